@@ -1,0 +1,12 @@
+using System.Security.Cryptography;
+using FrameworkBO.BusinessLayer.Communication;
+
+namespace AppService.DataAccessLayer.Attachments
+{
+    /// <summary>
+    /// Holds no members; nothing here stores or reads a licence.
+    /// </summary>
+    internal class FoxitLicenseRepository
+    {
+    }
+}

@@ -1,0 +1,18 @@
+using AppService.Core.Constant;
+using AppService.Core.Services;
+using AppService.Frameworks.Validation;
+using FrameworkBO;
+using cyviRix.FrameworkBO.Interfaces;
+using cyviRix.Prm.BusinessObject;
+using JobTask.Core;
+using Neo.Core;
+
+namespace AppService.DataAccessLayer.ERAService
+{
+    /// <summary>
+    /// Implements IERA277ResponseService with no members of its own.
+    /// </summary>
+    public class ERA277ResponseService : IERA277ResponseService
+    {
+    }
+}

@@ -1,0 +1,25 @@
+using AppService.Core.Models.Common;
+using AppService.Core.Models.Lists;
+using AppService.Core.Models.Patients;
+using AppService.DataAccessLayer.Internal.Lists.Validation;
+using AppService.DomainLayer.Internal.Lists.Queries;
+using AppService.Frameworks.Core.Queries;
+using AppService.Frameworks.Validation.Repositories;
+using AppService.Frameworks.Validation.Validators;
+using AppService.Frameworks.Validation.ValidationRules;
+using FluentValidation;
+
+namespace AppService.DataAccessLayer.Patients
+{
+    /// <summary>
+    /// All rules come from the registered model metadata through the base validator; no rules are
+    /// declared here.
+    /// </summary>
+    public class PatientDetailsDtoValidator : DralanoAbstractValidator<PatientDetailsDto>
+    {
+        public PatientDetailsDtoValidator(IModelMetadataRepository modelMetadataRepository, IValidatorFactory validatorFactory)
+            : base(modelMetadataRepository, validatorFactory)
+        {
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace AppService.DomainLayer.Appointments.PatientVisitAppointments.Commands
+{
+    /// <summary>
+    /// Create command; it adds nothing to the shared command fields.
+    /// </summary>
+    public class CreatePatientVisitAppointmentCommand : PatientVisitAppointmentCommand
+    {
+    }
+}

@@ -1,0 +1,23 @@
+using AppService.Core.BusinessObjects.Extensions;
+using AppService.DomainLayer.FNC.Entities;
+using AppService.Frameworks.Core.Mappers;
+using cyviRix.Prm.BusinessObject;
+
+namespace AppService.DomainLayer.FNC.Mappers
+{
+	public class PlanConfigurationDefaultsEntityMappers : ITypeMapper<ListPlanDefaults, PlanConfigurationDefaultsEntity>
+	{
+        public PlanConfigurationDefaultsEntity Map(ListPlanDefaults source)
+		{
+			return new PlanConfigurationDefaultsEntity(source.PlanDefaultsUid)
+			{
+				Name = source.Name,
+                PlanGroupId = source.PlanGroupUid,
+				SelectionXml = source.SelectionXML,
+				ProviderId = source.ProviderUid,
+				ClinicCenterId = source.ClinicCenterUid,
+				LastModifiedBy = source.LastModifiedBy
+			};
+		}
+	}
+}

@@ -1,0 +1,32 @@
+using System;
+
+namespace AppService.DomainLayer.Messages.PortalMessages.Values
+{
+    /// <summary>
+    /// Same fields as MessageSurveyValue but with non-nullable ids, so a missing id cannot be told
+    /// apart from Guid.Empty.
+    /// </summary>
+    public class PatientMessageMessageSurveyValue
+    {
+        public string SentDate { get; set; }
+        public string SentTime { get; set; }
+        /// <summary>
+        /// Non-nullable Guid; defaults to Guid.Empty when never set.
+        /// </summary>
+        public Guid ParentMessageUid { get; set; }
+        public Guid MessageTypeUid { get; set; }
+        public string MessageTypeText { get; set; }
+        public Guid MessageSubTypeUid { get; set; }
+        public string MessageSubTypeText { get; set; }
+        public Guid MessageUrgencyUid { get; set; }
+        public string MessageUrgencyText { get; set; }
+        public bool FromIsPerson { get; set; }
+        public Guid FromUid { get; set; }
+        public string FromName { get; set; }
+        public bool ToIsPerson { get; set; }
+        public Guid ToUid { get; set; }
+        public string ToName { get; set; }
+        public string MessageHeaderText { get; set; }
+        public string MessageBodyText { get; set; }
+    }
+}

@@ -1,0 +1,23 @@
+namespace AppService.DomainLayer.Messages.RxRefillMessages.Commands
+{
+    using System;
+
+    /// <summary>
+    /// RxRefillCommandV2 object.</summary>
+    public class UpdateRxRefillMessageCommandV2 : RxRefillMessageCommand<RxRefillMedicationCommandV2>
+    {
+        /// <summary>
+        /// Gets or sets the ID
+        /// </summary>
+        public Guid Id
+        {
+            // Identifies the message to update; Guid.Empty if it is not set.
+            get; set;
+        }
+
+        /// <summary>
+        /// Gets or sets whether a completion response should be sent after updating the message.  if so, this will override the completion response fields.
+        /// </summary>
+        public bool SendCompletionResponse { get; set; }
+    }
+}

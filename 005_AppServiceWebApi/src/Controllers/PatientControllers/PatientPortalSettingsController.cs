@@ -1,0 +1,44 @@
+using AppService.Core.Constants;
+using AppService.Core.Repositories.PatientPortal;
+using AppService.Core.Services.Logger;
+using AppService.Core.States;
+using System;
+using System.Linq;
+using System.Web.Http;
+using AppService.WebApi.CustomAttributes;
+
+namespace AppService.WebApi.Controllers.PatientControllers
+{
+    public class PatientPortalSettingsController : PatientPortalControllerBase
+    {
+        private readonly IPatientPortalSettingRepository _patientPortalSettingRepository;
+
+        public PatientPortalSettingsController(
+            IPatientPortalSettingRepository patientPortalSettingRepository)
+        {
+            _patientPortalSettingRepository = patientPortalSettingRepository;
+        }
+
+        [Route("api/patient/v1/settings/usersettings/{userId:guid}"), HttpGet]
+        [TokenType(AllowedTokens = Core.Models.Security.TokenType.Pin | Core.Models.Security.TokenType.All)]
+        public IHttpActionResult GetPatientPortalUserSettings(Guid userId)
+        {
+            var userSettings = _patientPortalSettingRepository.GetPatientPortalUserSettings(userId);
+            return Ok(userSettings);
+        }
+
+        [Route("api/patient/v1/settings/dashboardsettings/"), HttpGet]
+        [TokenType(AllowedTokens = Core.Models.Security.TokenType.Pin | Core.Models.Security.TokenType.All)]
+        public IHttpActionResult GetPatientPortalDashboardSettings()
+        {
+            return Ok(_patientPortalSettingRepository.GetPatientPortalDashboardSettings());
+        }
+
+        [Route("api/patient/v1/settings/{userId:guid}/message-settings"), HttpGet]
+        public IHttpActionResult GetPatientPortalMessageSettings(Guid userId)
+        {
+            var userSettings = _patientPortalSettingRepository.GetPatientPortalMessageSettings(userId);
+            return Ok(userSettings);
+        }
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace AppService.WebApi.CustomAttributes
+{
+	[AttributeUsage(AttributeTargets.Class | AttributeTargets.Method)]
+	public class DravatoAuthorizedAttribute : Attribute
+	{
+	}
+}

@@ -1,0 +1,15 @@
+using System;
+using Swashbuckle.Swagger.Annotations;
+
+namespace AppService.WebApi.Models
+{
+    /// <summary>
+    /// A named image with its attachment id.
+    /// </summary>
+    public class ImageDto
+    {
+        public string Image { get; set; }
+        public string FileName { get; set; }
+        public Guid AttachmentId { get; set; }
+    }
+}

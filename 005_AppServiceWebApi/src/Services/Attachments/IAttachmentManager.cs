@@ -1,0 +1,13 @@
+using AppService.Core.Models.Attachments;
+using AppService.WebApi.Models.Attachments;
+
+namespace AppService.WebApi.Services.Attachments
+{
+    public interface IAttachmentManager
+    {
+        /// <summary>
+        /// ForceDatabaseRead bypasses caching and conversion.
+        /// </summary>
+        AttachmentDto GetAttachmentResponse(AttachmentRequestSettings attachmentRequest);
+    }
+}

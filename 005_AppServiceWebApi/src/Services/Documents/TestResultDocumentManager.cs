@@ -1,0 +1,69 @@
+using System;
+using AppService.Caching.InMemory;
+using AppService.Core.Models.Attachments;
+using AppService.Core.Repositories;
+using AppService.Core.Repositories.PatientPortal;
+using AppService.Core.Repositories.RealWorldTesting;
+using AppService.Core.Services.Users;
+using AppService.DomainLayer.Common.Documents;
+using AppService.Frameworks.Validation;
+using AppService.WebApi.Models.Attachments;
+using AppService.WebApi.Models.Documents;
+
+namespace AppService.WebApi.Services.Documents
+{
+    /// <summary>
+    /// Serves lab results (observation orders) as PDFs and audits each delivered result.
+    /// </summary>
+    public class TestResultDocumentManager : DocumentManagerBase<PatientDocumentContext>, ITestResultDocumentManager
+    {
+        private readonly IPatientRepository _patientRepository;
+        private readonly IAuditPatientRepository _auditPatientRepository;
+
+        public TestResultDocumentManager(IAuditPatientRepository auditPatientRepository, IDralanoCache dralanoCache, IDocumentConverterFactory documentConverterFactory, IPatientRepository patientRepository, IRWTGenericUsageMetricRepository rwtGenericUsageMetricRepository, ICurrentUserContext currentUserContext) : base(dralanoCache, documentConverterFactory, rwtGenericUsageMetricRepository, currentUserContext)
+        {
+            _patientRepository = patientRepository;
+            _auditPatientRepository = auditPatientRepository;
+        }
+
+        protected override void AuditDocument(PatientDocumentContext context, AttachmentDto document)
+        {
+            // Only a produced document is audited as a viewed lab result.
+            if (document == null)
+            {
+                return;
+            }
+
+            var documentUid = context.DocumentRequestSettings.DocumentUid;
+            _auditPatientRepository.AuditLabResult(documentUid);
+        }
+
+        protected override CommandResult<AttachmentContentsDto> GetOriginalDocument(PatientDocumentContext context)
+        {
+            var documentUid = context.DocumentRequestSettings.DocumentUid;
+            var patientId = context.PatientId;
+
+            // Both patient and document uid are passed, so the order is looked up within that
+            // patient.
+            return GetObservationOrderDocument(patientId, documentUid);
+        }
+
+        public CommandResult<AttachmentDto> GetObservationOrder(DocumentRequestSettings documentRequestSettings, Guid patientId)
+        {
+            var context = new PatientDocumentContext(documentRequestSettings, patientId);
+            return GetDocument(context);
+        }
+
+        private AttachmentContentsDto GetObservationOrderDocument(Guid patientId, Guid documentId)
+        {
+            // Reads result.Result directly, so the repository result is assumed to hold a value.
+            var result = _patientRepository.GetObservationOrderPdf(patientId, documentId);
+            return new AttachmentContentsDto
+            {
+                Data = result.Result.ByteArray,
+                Extension = ".pdf",
+                FileName = "ObservationOrder"
+            };
+        }
+    }
+}

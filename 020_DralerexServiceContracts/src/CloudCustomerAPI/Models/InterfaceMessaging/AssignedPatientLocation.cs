@@ -1,0 +1,19 @@
+using Dralerex.ServiceContracts.CloudCustomerAPI.Models.Interfaces;
+using Dralerex.ServiceContracts.CodeMaps.CodeMapName;
+using Dralerex.Utilities;
+
+
+namespace Dralerex.ServiceContracts.CloudCustomerAPI.Models.InterfaceMessaging
+{
+    /// <summary>
+    /// Patient location, with the facility given as an assigning authority.
+    /// </summary>
+    public class AssignedPatientLocation
+    {
+        public AssigningAuthority Facility { get; set; }
+
+        public string PersonLocationType { get; set; }
+
+        public string LocationDescription { get; set; }
+    }
+}

@@ -1,0 +1,12 @@
+namespace Dralerex.ServiceContracts.PortalAPI
+{
+    /// <summary>
+    /// Purpose a token is issued for; None means no context set.
+    /// </summary>
+    public enum TokenContext
+    {
+        None,
+        PortalUserRegistration,
+        PortalForgotPassword
+    }
+}

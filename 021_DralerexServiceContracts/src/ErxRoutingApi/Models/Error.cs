@@ -1,0 +1,26 @@
+using System.ComponentModel.DataAnnotations;
+using Dralerex.ServiceContracts.Models;
+
+
+namespace Dralerex.ServiceContracts.ErxRoutingApi.Models
+{
+    public class Error
+    {
+      
+        /// <summary>
+        /// API result error code.
+        /// </summary>
+        public string ErrorCode { get; set; }
+
+        /// <summary>
+        /// Describes the general class of the status. 
+        /// </summary>
+        public string ErrorTextCode { get; set; }
+
+        /// <summary>
+        /// API result error message. 
+        /// </summary>
+        public string ErrorText { get; set; }
+
+    }
+}

@@ -1,0 +1,36 @@
+using System;
+using Neo.Core;
+using cyviRix.Prm.BusinessObject;
+using cyviRix.JobEngine;
+using cyviRix.Framework.Interfaces;
+using cyviRix.Framework.eRxWS.Parser.RxHub;
+using log4net;
+
+namespace cyviRix.Framework.eRxWS.JobTask
+{
+    // processes formulary coverage same as eRxWSProcessFormularyCoverage, import type is added for RD
+    public class eRxWSProcessFormularyCoverage_RRT : eRxWSJobTask
+    {
+        /// <summary>
+        /// Differs from the plain coverage job only in the import type passed to the processor.
+        /// </summary>
+        public eRxWSProcessFormularyCoverage_RRT()
+            : base() { }
+
+        protected override void ProcessJobTask(IDBContext dbContext, ListeRxWSPharmacyClearinghouse pharmacyClearinghouse, JobHistory eo, eRxWSJSMethodParam oMethodParam, ILog logger)
+        {
+            _percentCompleted = 0;
+            _statusMsg = "Checking for formulary coverage resource link - drug specific (RD) to process.";
+            string formularyType = "GHD";
+            // RD is the import type passed with formulary type GHD, for drug specific resource
+            // links.
+            String importType = "RD";
+
+            using (ImportFormularyProcessor proc = new ImportFormularyProcessor())
+            {
+                proc.Process(dbContext, pharmacyClearinghouse.eRxWSPharmacyClearinghouseUid, formularyType, importType,
+                    pharmacyClearinghouse.InterfaceDetails, logger);
+            }
+        }
+    }
+}

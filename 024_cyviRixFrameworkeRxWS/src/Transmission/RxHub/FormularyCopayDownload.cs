@@ -1,0 +1,62 @@
+using System;
+
+
+using cyviRix.Framework.BusinessObject;
+using cyviRix.Framework.Interfaces;
+using cyviRix.Framework.Exceptions;
+using cyviRix.Framework.Util;
+
+using cyviRix.Prm.BusinessObject;
+using cyviRix.Framework.eRxWS.Interface;
+
+using Neo.Core;
+using Neo.Core.Util;
+using Neo.Core.Qualifiers;
+using Neo.Database.SqlClient;
+
+using ICSharpCode.SharpZipLib.Zip;
+using ICSharpCode.SharpZipLib.Checksums;
+using Neo.Database;
+
+namespace cyviRix.Framework.eRxWS.Transmission.RxHub
+{
+    /// <summary>
+    /// Downloads formulary copay files through the shared formulary download, using the "CHD" file
+    /// type code.
+    /// </summary>
+    public class FormularyCopayDownload : FormularyDirectoryBase,
+        IeRxWSDownloadFileService, IDisposable
+    {
+        public FormularyCopayDownload()
+            : base()
+        {
+        }
+
+        public bool Download(IDBContext p_IDBConext, IeRxWSInterfaceDetails p_oInterfaceDetails,
+            VieweRxWSMessageType p_oeRxWSMessageType, log4net.ILog logger)
+        {
+            // The numeric result code is turned into a bool, and failure detail is available
+            // through ErrorMessage.
+            return eRxWSError.Success(DownloadFormulary(p_IDBConext, p_oInterfaceDetails, p_oeRxWSMessageType, "CHD", logger));
+        }
+
+        /// <summary>
+        /// Get error message property from this service class
+        /// </summary>
+        public string ErrorMessage
+        {
+            get
+            {
+                return m_sErrorMsg;
+            }
+        }
+
+        #region IDisposable Members
+
+        public void Dispose()
+        {
+        }
+
+        #endregion
+    } 
+}

@@ -1,0 +1,99 @@
+using System;
+
+using cyviRix.Framework.eRxWS.Interface;
+using cyviRix.Framework.Interfaces;
+using log4net;
+using Neo.Core; // ObjectContext
+using cyviRix.Framework.Util;
+using cyviRix.Prm.BusinessObject;
+
+namespace cyviRix.Framework.eRxWS.Transmission.SureScripts
+{
+    /// <summary>
+    /// This Pharmacy Message Handler Service provides a DownloadFile operation that transmits a Pharmacy Directory Download 
+    /// (Full) Request message and receives a Pharmacy Directory Download (Full) Response Plus message, saving the 
+    /// pharmacy referral download message to the file system.
+    /// </summary>
+    internal class PharmacyDownloadFileFull : IeRxWSDownloadFileService, IDisposable
+    {
+        #region Private data
+        /// <summary>
+        /// This field holds the last error text. It is replaced by each Download call.
+        /// </summary>
+        private string m_sErrorMessage = string.Empty;
+        #endregion
+
+        #region Contructors
+        /// <summary>
+        /// Constructor
+        /// </summary>
+        public PharmacyDownloadFileFull()
+        {
+        }
+        #endregion
+
+        #region IeRxWSDownloadFileService Members
+        /// <summary>
+        /// Download pharmacy file (full).
+        /// </summary>
+        /// <param name="p_IDBConext">Database context.</param>
+        /// <param name="p_oInterfaceDetails">Interface settings.</param>
+        /// <param name="p_oeRxWSMessageType">eRx message type.</param>
+        /// <param name="logger">Logger.</param>
+        /// <returns>Success or failure.</returns>
+        public bool Download(
+            IDBContext p_IDBConext,
+            IeRxWSInterfaceDetails p_oInterfaceDetails,
+            VieweRxWSMessageType p_oeRxWSMessageType,
+            ILog logger)
+        {
+            // The value -1 means failure. It is kept if an exception occurs.
+            int errorCode = -1;
+            try
+            {
+                // The directory handler is created from the pharmacy type name configured in the
+                // interface settings.
+                IeRxWSDirectoryDownload oeRxWSDirectoryDownload = eRxWSInterface.CreateIeRxWSDirectoryDownload(p_oInterfaceDetails.PharmacyDirectoryDownloadAQN, logger);
+
+                // A context is opened per call and named after this type. It is disposed when the
+                // call ends.
+                using (ObjectContext objectContext = p_IDBConext.GetObjectContext(this.GetType().ToString()))
+                {
+                    errorCode = oeRxWSDirectoryDownload.DownloadFileFull(objectContext, p_oInterfaceDetails, p_oeRxWSMessageType, out m_sErrorMessage);
+
+                    // Changes are saved only if the download step left changes, and the save uses
+                    // a longer limit than the directory request services.
+                    if (objectContext.HasChanges)
+                        objectContext.SaveChanges(true, 1800);
+                }
+            }
+            catch (Exception ex)
+            {
+                // Any exception becomes a false result with a fixed message. The exception details
+                // go only to the log.
+                errorCode = -1;
+                m_sErrorMessage = "Unexpected error occured during transmitting pharmacy directory download full message";
+                Logging.LogException(
+                                logger, "PharmacyDirectoryDownloadFileFull error: {0}\n", ex);
+                return false;
+            }
+
+            // The result is true only when the handler's code counts as success.
+            return eRxWSError.Success(errorCode);
+        }
+
+        /// <summary>
+        /// Error message if unsuccessful.
+        /// </summary>
+        public string ErrorMessage
+        {
+            get { return m_sErrorMessage; }
+        }
+        #endregion
+        #region IDisposable Members
+        public void Dispose()
+        {
+        }
+        #endregion
+    }
+}

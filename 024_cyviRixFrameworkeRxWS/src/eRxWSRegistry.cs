@@ -1,0 +1,19 @@
+using StructureMap;
+
+using log4net;
+
+using cyviRix.Framework.Util;
+using cyviRix.Framework.RegistryProxy;
+
+namespace cyviRix.Framework.eRxWS
+{
+    /// <summary>
+    /// Registration container for this namespace; no mappings are declared in its constructor.
+    /// </summary>
+    public class eRxWSRegistry : Registry
+    {
+        public eRxWSRegistry() : base()
+        {
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace FrameworkBO.Server.Interfaces.AiDocumentLinking
+{
+    /// <summary>
+    /// Entry point of a background job; takes no input and returns nothing.
+    /// </summary>
+    public interface IAidlKno2DocumentJobRunner
+    {
+        void Run();
+    }
+}

@@ -1,0 +1,10 @@
+namespace FrameworkBO.Server.Interfaces.DravaTo
+{
+	/// <summary>
+	/// Runs the portal message queue.
+	/// </summary>
+	public interface IPremiumPatientPortalMessageQueueJobRunner
+	{
+		void Run();
+	}
+}

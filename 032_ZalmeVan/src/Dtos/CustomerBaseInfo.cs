@@ -1,0 +1,9 @@
+using System;
+
+namespace ZalmeVan.Dtos
+{
+    public class CustomerBaseInfo
+    {
+        public Guid CustomerUid { get; set; }
+    }
+}

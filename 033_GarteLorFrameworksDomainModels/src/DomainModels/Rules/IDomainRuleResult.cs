@@ -1,0 +1,11 @@
+namespace GarteLor.Frameworks.DomainModels.DomainModels.Rules
+{
+    public interface IDomainRuleResult
+    {
+        /// <summary>
+        /// When IsValid is true, Message need not explain anything.
+        /// </summary>
+        bool IsValid { get; }
+        string Message { get; }
+    }
+}

@@ -1,0 +1,7 @@
+using System.Windows.Forms;
+
+using Microsoft.SqlServer.Management.Smo;
+
+namespace DatabaseCommon
+{
+}

@@ -1,0 +1,13 @@
+namespace FormLibrary.Creator.Controller
+{
+    /// <summary>
+    /// Kinds of page list changes reported to observers.
+    /// </summary>
+    public enum PageAction : byte
+    {
+        Added,
+        Removed,
+        MovedUp,
+        MovedDown
+    }
+}

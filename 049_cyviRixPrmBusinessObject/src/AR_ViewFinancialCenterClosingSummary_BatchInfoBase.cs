@@ -1,0 +1,589 @@
+using System;
+using System.Collections;
+using System.Collections.Specialized;
+using System.Collections.Generic;
+using System.Data;
+
+using Neo.Core;
+using Neo.Core.Util;
+using Neo.Core.Qualifiers;
+using Neo.Framework;
+
+namespace cyviRix.Prm.BusinessObject
+{
+	/// <summary>
+	/// The base class implementing AR_ViewFinancialCenterClosingSummary_BatchInfo and mapping the database columns.
+	/// It is recommended that you do not modify this class since it mimics the structure of 
+	/// the database table. If you need to add functionality you should add it directly in 
+	/// AR_ViewFinancialCenterClosingSummary_BatchInfo.
+	/// </summary>
+	[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
+	public partial class AR_ViewFinancialCenterClosingSummary_BatchInfoBase : EntityObject<AR_ViewFinancialCenterClosingSummary_BatchInfo>
+	{
+		public AR_ViewFinancialCenterClosingSummary_BatchInfoBase(DataRow aRow, ObjectContext aContext) : base(aRow, aContext)
+		{
+			// Only a newly created row gets a default creation time; rows loaded from the database
+			// keep whatever value they carry, including DBNull.
+			if (IsCreated)
+			{
+				// The row is written under the table-wide write lock so another thread sharing
+				// this context cannot read or write the same table while the default is filled in.
+				this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () =>
+				{
+					// Initialize any unspecified values that are required.
+					if (Row[CreatedDateTimePropName] == DBNull.Value) Row[CreatedDateTimePropName] = DateTime.UtcNow;
+				});
+			}
+		}
+
+
+		#region Public Properties
+		public virtual Guid FinancialCenterClosingSummaryUid
+		{
+			get {
+				// The key columns are read with the flag false while every other column passes
+				// true, so the key getters do not take the same null path as the rest.
+				return GetRowValue<Guid>(FinancialCenterClosingSummaryUidPropName, false);	
+			}
+			set {
+				SetRowValue<Guid>(FinancialCenterClosingSummaryUidPropName, value, true);
+			}
+		}
+
+		public virtual Guid ARBatchUid
+		{
+			get {
+				return GetRowValue<Guid>(ARBatchUidPropName, false);	
+			}
+			set {
+				SetRowValue<Guid>(ARBatchUidPropName, value, true);
+			}
+		}
+
+		public virtual System.String BatchName
+		{
+			get {
+				return GetRowValue<string>(BatchNamePropName, true);	
+			}
+			set {
+				SetRowValue<string>(BatchNamePropName, value, true);
+			}
+		}
+
+		public virtual NeoDate GLDate
+		{
+			get {
+				return GetRowValue<NeoDate>(GLDatePropName, false);	
+			}
+			set {
+				// Only the DateTime inside the NeoDate reaches the row, which matches the DateTime
+				// column type that WriteBasicSchema declares for GLDate.
+				SetRowValue<NeoDate>(GLDatePropName, value.DateTime, true);
+			}
+		}
+
+		public virtual bool Complete
+		{
+			get {
+				return GetRowValue<bool>(CompletePropName, true);	
+			}
+			set {
+				SetRowValue<bool>(CompletePropName, value, true);
+			}
+		}
+
+		public virtual DateTime CreatedDateTime
+		{
+			get {
+				// The row stores creation time in UTC; the getter turns it into local time for
+				// callers.
+				DateTime retValue = GetRowValue<DateTime>(CreatedDateTimePropName, true);
+				// DateTime.MinValue is passed through unchanged so an unset value stays
+				// recognisable instead of being shifted by the local offset.
+				if (retValue != DateTime.MinValue)
+					retValue = retValue.ToLocalTime();
+				return retValue;
+			}
+			set {
+				DateTime val = (DateTime)Convert.ChangeType(value, typeof(DateTime));
+				// The setter mirrors the getter: a local value goes back to UTC before storage,
+				// and MinValue is stored as is.
+				SetRowValue<DateTime>(CreatedDateTimePropName, val == DateTime.MinValue ? val : val.ToUniversalTime(), true);
+			}
+		}
+
+		#endregion		
+
+		/// <summary>
+		/// Determines if a particular value in the DataRow is set to DBNull.
+		/// </summary>
+		public override bool IsDBNullValue(string propName)
+		{
+			// The lookup runs under the table read lock so it cannot observe a half-finished write
+			// made under the write lock.
+			return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
+			{
+				switch (propName)
+				{
+					case FinancialCenterClosingSummaryUidPropName : return Row[FinancialCenterClosingSummaryUidColumn] == DBNull.Value;
+					case ARBatchUidPropName : return Row[ARBatchUidColumn] == DBNull.Value;
+					case BatchNamePropName : return Row[BatchNameColumn] == DBNull.Value;
+					case GLDatePropName : return Row[GLDateColumn] == DBNull.Value;
+					case CompletePropName : return Row[CompleteColumn] == DBNull.Value;
+					case CreatedDateTimePropName : return Row[CreatedDateTimeColumn] == DBNull.Value;
+
+					// A name that is not a column of this view reports not-null instead of
+					// throwing.
+					default: return false;
+				};
+			});
+		}
+
+		/// <summary>
+		/// Determines if this object is complete meaning no required properties are DBNull.
+		/// </summary>
+		public override bool IsComplete
+		{
+			get
+			{
+				// All six columns are required, so any DBNull makes the object incomplete, even
+				// when the map would later supply a default.
+				if (Row[FinancialCenterClosingSummaryUidColumn] == DBNull.Value) return false;
+				if (Row[ARBatchUidColumn] == DBNull.Value) return false;
+				if (Row[BatchNameColumn] == DBNull.Value) return false;
+				if (Row[GLDateColumn] == DBNull.Value) return false;
+				if (Row[CompleteColumn] == DBNull.Value) return false;
+				if (Row[CreatedDateTimeColumn] == DBNull.Value) return false;
+
+				return true;
+			}
+		}		
+
+		
+		/// <summary>
+		/// Polymorphic access to the property names.  The preferred method to access properties is to use the actual properties.
+		/// </summary>
+		/// <param name="propName">The name of the property.</param>
+		/// <returns>The value of the property.</returns>
+		public override object GetProperty(string propName)
+		{
+			switch (propName)
+			{
+				// The key getters are returned without a DBNull check, unlike the nullable columns
+				// below, which come back as null when DBNull.
+				case FinancialCenterClosingSummaryUidPropName : return this.FinancialCenterClosingSummaryUid;
+				case ARBatchUidPropName : return this.ARBatchUid;
+				case BatchNamePropName : return Row[BatchNameColumn] == DBNull.Value ? (string)null : this.BatchName;
+				// A DBNull column is returned as a typed null so callers get null rather than a
+				// default such as false or MinValue.
+				case GLDatePropName : return Row[GLDateColumn] == DBNull.Value ? (NeoDate?)null : this.GLDate;
+				case CompletePropName : return Row[CompleteColumn] == DBNull.Value ? (bool?)null : this.Complete;
+				case CreatedDateTimePropName : return Row[CreatedDateTimeColumn] == DBNull.Value ? (DateTime?)null : this.CreatedDateTime;
+				default : return base.GetProperty(propName);
+			}
+		}
+		
+		
+		/// <summary>
+		/// Polymorphic setting of the property values.  The  preferred method to set properties is to use the actual properties.
+		/// </summary>
+		/// <param name="propName">The name of the property.</param>
+		/// <param name="value">The value of the property.</param>
+		public override void SetProperty(string propName, object value)
+		{
+			switch (propName)
+			{
+				// A null key becomes Guid.Empty rather than DBNull, so the key columns are never
+				// cleared through this path.
+				case FinancialCenterClosingSummaryUidPropName : this.FinancialCenterClosingSummaryUid = (Guid)Convert.ChangeType((value == null ? Guid.Empty : value), typeof(Guid)); break;
+				case ARBatchUidPropName : this.ARBatchUid = (Guid)Convert.ChangeType((value == null ? Guid.Empty : value), typeof(Guid)); break;
+				case BatchNamePropName : if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[BatchNameColumn] = DBNull.Value); 
+					else this.BatchName = (string)Convert.ChangeType(value, typeof(string)); break;
+				case GLDatePropName : if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[GLDateColumn] = DBNull.Value); 
+					else this.GLDate = new NeoDate(value); break;
+				case CompletePropName : if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[CompleteColumn] = DBNull.Value); 
+					else this.Complete = (bool)Convert.ChangeType(value, typeof(bool)); break;
+				// A null value clears the column directly under the write lock and bypasses the
+				// property setter and its time conversion.
+				case CreatedDateTimePropName : if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[CreatedDateTimeColumn] = DBNull.Value); 
+					else this.CreatedDateTime = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); break;
+				default : base.SetProperty(propName, value); break;
+			}			
+		}
+	}
+	
+
+	/// <summary>
+	/// <para>AR_ViewFinancialCenterClosingSummary_BatchInfoMap generated using MyGeneration.  It encapsulates all the meta-data about 
+	/// the associated database table / view.  This class is generated from a table / view and would not normally
+	/// need to be modified.</para> 
+	/// </summary>
+	[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
+	public partial class AR_ViewFinancialCenterClosingSummary_BatchInfoMap : EntityMap
+	{
+		/// <summary>
+		/// The key is composite, so one closing summary can list many batches, but each batch only
+		/// once.
+		/// </summary>
+		private static readonly string[] pkcolumns = new string[] { "FinancialCenterClosingSummaryUid", "ARBatchUid" };
+		private static readonly string[] columns = new string[] { "FinancialCenterClosingSummaryUid", "ARBatchUid", "BatchName", "GLDate", "Complete", "CreatedDateTime" };
+		private static readonly string[] attributes = new string[] { "FinancialCenterClosingSummaryUid", "ARBatchUid", "BatchName", "GLDate", "Complete", "CreatedDateTime" };
+		private static readonly string[] relations = new string[0];
+		private static readonly string[] uniqueindexes = new string[0];
+		private static readonly string[] largeProperties = new string[0];
+		private static readonly System.Collections.Specialized.StringDictionary extendedProperties = new System.Collections.Specialized.StringDictionary();
+		private static readonly System.Collections.Generic.IDictionary<object, Type> classMaps = null;
+
+		#region Public Methods
+		/// <summary>
+		/// Creates an empty EntityObjectList for the underlying EntityObject.
+		/// </summary>
+		public override IEntityObjectList CreateEntityList(IEnumerable<IEntityObject> list)
+		{
+			EntityObjectList<AR_ViewFinancialCenterClosingSummary_BatchInfo> eolist = new EntityObjectList<AR_ViewFinancialCenterClosingSummary_BatchInfo>();
+			if (list != null)
+				eolist.AddRange(list);
+			return eolist;
+		}
+		#endregion
+
+		#region Public Properties
+		/// <summary>
+		/// Returns the Type of the EntityObject that this Map is for.
+		/// </summary>
+		public override System.Type ObjectType {
+			get { return typeof(AR_ViewFinancialCenterClosingSummary_BatchInfo);}
+		}
+		/// <summary>
+		/// Returns the Type of the List for the EntityObject that this Map is for.
+		/// </summary>
+		public override System.Type ObjectTypeList {
+			get { return typeof(EntityObjectList<AR_ViewFinancialCenterClosingSummary_BatchInfo>);}
+		}
+		/// <summary>
+		/// Returns the Table or View Name of the EntityObject that this Map is for.
+		/// </summary>
+		public override string TableName {
+			get { return @"AR_ViewFinancialCenterClosingSummary_BatchInfo";}
+		}
+		/// <summary>
+		/// Returns an array with the names of the columns that form the Primary Key of the underlying database table.
+		/// </summary>
+		public override string[] PrimaryKeyColumns {
+			get {return pkcolumns;}
+		}
+		/// <summary>
+		/// Returns an array with the names of the columns of the underlying database table or view.
+		/// </summary>
+		public override string[] Columns {
+			get {return columns;}
+		}
+		/// <summary>
+		/// Returns an array the names of the view properties.
+		/// </summary>
+		public override string[] Attributes {
+			get {return attributes;}
+		}
+		/// <summary>
+		/// Returns an array with the names of the relations.
+		/// </summary>
+		public override string[] Relations {
+			get {return relations;}
+		}
+		/// <summary>
+		/// Returns an array with the names of the large view properties.
+		/// </summary>
+		public override string[] LargeProperties {
+			get {return largeProperties;}
+		}
+		/// <summary>
+		/// Returns the IDictionary that contains an inverse mapping of the ObjectMapID and the MapClass Type.  The reason
+		/// this is static is that we don't instantiate a separate Map class for each type of map.
+		/// </summary>
+		public override System.Collections.Generic.IDictionary<object, Type> ClassMaps {
+			get {return classMaps;}
+		}
+		/// <summary>
+		/// Returns true if this map is for a simple Object IsView for example.
+		/// This is used to determine if we want to attempt to update the underlying table.
+		/// </summary>
+		public override bool IsView {
+			// The map reports a table rather than a view, so updates may be attempted against the
+			// underlying object.
+			get {return false;}
+		}
+		/// <summary>
+		/// Returns true if this map is for a view that was generated to represent UDF tables and fields.  This is used
+		/// mainly by Object.Properties to determine if we want to write updates to the UDF table instead of the
+		/// underlying table. It will only make a difference for UDF views.
+		/// </summary>
+		public override bool IsUDFView {
+			get {return false;}
+		}
+		/// <summary>
+		/// Returns true if this view has a custom implementation for Update/Insert/Delete (ICustomCommand)
+		/// </summary>
+		public override bool CustomUpdateCommand { get { return false; }
+		}
+		/// <summary>
+		/// Returns true if this view has a custom implementation for Update/Insert/Delete (ICustomCommand)
+		/// </summary>
+		public override bool CustomInsertCommand { get { return false; }
+		}
+		/// <summary>
+		/// Returns true if this view has a custom implementation for Update/Insert/Delete (ICustomCommand)
+		/// </summary>
+		public override bool CustomDeleteCommand { get { return false; }
+		}
+		/// <summary>
+		/// Returns the prefix for the Database.
+		/// </summary>
+		public override string DatabaseSuffix {
+			get {return "";}
+		}
+		/// <summary>
+		/// Returns the column that determines the ClassMap.
+		/// </summary>
+		public override string ClassMapColumn {
+			get {return null;}
+		}
+		/// <summary>
+		/// Returns the array of index name for the table
+		/// </summary>
+		public override string[] UniqueIndexes {
+			get { return uniqueindexes; }
+		}
+		/// <summary>
+		/// Returns the array of columns names for the given index
+		/// </summary>
+		public override string[] GetUniqueIndexColumns(string uniqueIndex)
+		{
+			// With no unique indexes declared, there are no columns to return for any index name.
+			return null;
+		}
+		/// <summary>
+		/// Returns the extended properties of the EntityObject.
+		/// </summary>
+		public override System.Collections.Specialized.StringDictionary ExtendedProperties {
+			get {return extendedProperties;}
+		}
+		#endregion
+
+		#region Protected methods
+		/// <summary>
+		/// Returns the IDictionary object that contains the RelationInfo objects for the object that this map is for.
+		/// </summary>
+		protected override IDictionary GetRelationInfos()
+		{
+		 	IDictionary h = new Hashtable(0);
+
+			return h;  
+		}
+		#endregion
+
+
+		#region Public Methods
+		public override IPkInitializer GetPkInitializer()
+		{
+			// New keys are filled with fresh GUIDs, although the key here is made of two GUID
+			// columns.
+			return new NewGuidPkInitializer();
+		}
+		#endregion
+
+		#region Protected Methods
+		/// <summary>
+		/// returns the base schema for this map.  This is used to create a DataTable for a new 
+		/// EntityObject of this type when one does not already exist.
+		/// </summary>
+		protected override void WriteBasicSchema(DataTable table) 
+		{
+			DataColumn col;
+			col = table.Columns.Add(@"FinancialCenterClosingSummaryUid", typeof(System.Guid));
+			col = table.Columns.Add(@"ARBatchUid", typeof(System.Guid));
+			col = table.Columns.Add(@"BatchName", typeof(System.String));
+			// GLDate is stored as DateTime in the DataTable but exposed as NeoDate;
+			// GetPropertyType reports NeoDate.
+			col = table.Columns.Add(@"GLDate", typeof(System.DateTime));
+			col = table.Columns.Add(@"Complete", typeof(System.Boolean));
+			col = table.Columns.Add(@"CreatedDateTime", typeof(System.DateTime));
+			
+		
+	    	//Set the primary key columns.
+			table.PrimaryKey = new DataColumn[] { 
+					table.Columns[FinancialCenterClosingSummaryUidColumn],
+					table.Columns[ARBatchUidColumn]
+			};
+		}		
+		/// <summary>
+		/// Returns true if this Map HasColumn (property)
+		/// </summary>
+		public override bool HasColumn(string propName) 
+		{
+            // The comparison is an exact, case-sensitive match against the column names.
+            foreach (string col in columns)
+			{
+				if (col == propName)
+					return true;
+			}
+			return false;
+		}			
+
+		/// <summary>
+		/// Returns true if this column cannot be DBNull in the database.  If the column is not nullable 
+		/// and isn't filled in, this will infer that it contains a default value.  Any modifications to the
+		/// EntityObject will automatically write the default value if an update occurs before the column value 
+		/// is set.  IsComplete will still be false until you explicitly set the value.
+		/// </summary>
+		public override bool IsRequired(string propName) 
+		{
+			switch(propName)
+			{
+				case FinancialCenterClosingSummaryUidPropName : return true;
+				case ARBatchUidPropName : return true;
+				case BatchNamePropName : return true;
+				case GLDatePropName : return true;
+				case CompletePropName : return true;
+				case CreatedDateTimePropName : return true;
+
+				default : return false;				
+			} //switch
+		}
+
+		/// <summary>
+		/// Returns true if this column is a hidden/internal column.		
+		/// </summary>
+		public override bool IsHidden(string propName) 
+		{
+			switch(propName)
+			{
+				default : return false;				
+			} //switch
+		}
+
+		/// <summary>
+		/// Returns true if this is a large view property.		
+		/// </summary>
+		public override bool IsLargeProperty(string propName) 
+		{
+			switch(propName)
+			{
+
+				default : return false;				
+			} //switch
+		}
+		
+		/// <summary>
+		/// Returns the maximum size of the 
+		/// </summary>
+		public override int GetPropertyMaxSize(string propName)
+		{
+			switch(propName)
+			{
+				// 255 is the length limit for BatchName; -1 means no limit applies.
+				case BatchNamePropName : return  255;
+				default : return -1;
+			} //switch
+		}
+
+		/// <summary>
+		/// Returns the Scale of the data element for the particular table or view
+		/// </summary>
+		public override int GetPropertyScale(string propName)
+		{
+			switch(propName)
+			{
+				default : return -1;
+			} //switch
+		}
+
+		/// <summary>
+		/// Returns the Precision of the data element for the particular table or view
+		/// </summary>
+		public override int GetPropertyPrecision(string propName)
+		{
+			switch(propName)
+			{
+				default : return -1;
+			} //switch
+		}
+		
+		/// <summary>
+		/// Returns the DateTimeBehavior as to whether or not it is Local time or LocalDate etc.
+		/// </summary>
+		public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
+		{
+			switch(propName)
+			{
+				// Only CreatedDateTime is marked LocalDateTime, matching the UTC storage and
+				// local-time getter above.
+				case CreatedDateTimePropName : return DateTimeBehavior.LocalDateTime;
+				default : return DateTimeBehavior.Other;
+			} //switch
+		}
+
+		/// <summary>
+		/// Returns the Database type name of the data element.  It excludes any type information
+		/// like length or precision.
+		/// </summary>
+		public override string GetPropertyTypeName(string propName)
+		{
+			switch(propName)
+			{
+				case FinancialCenterClosingSummaryUidPropName : return @"UNIQUEIDENTIFIER";
+				case ARBatchUidPropName : return @"UNIQUEIDENTIFIER";
+				case BatchNamePropName : return @"VARCHAR";
+				case GLDatePropName : return @"DATE";
+				case CompletePropName : return @"BIT";
+				case CreatedDateTimePropName : return @"DATETIME";
+
+				// Unknown names throw here, while GetPropertyType falls back to the base class.
+				default : throw new ApplicationException("Unable to find property " + propName);;
+			} //switch
+		}
+
+		/// <summary>
+		/// Returns the type of the data element for the underlying table.
+		/// </summary>
+		public override System.Type GetPropertyType(string propName)
+		{
+			switch(propName)
+			{
+				case FinancialCenterClosingSummaryUidPropName : return typeof(System.Guid);
+				case ARBatchUidPropName : return typeof(System.Guid);
+				case BatchNamePropName : return typeof(System.String);
+				case GLDatePropName : return typeof(Neo.Core.NeoDate);
+				case CompletePropName : return typeof(System.Boolean);
+				case CreatedDateTimePropName : return typeof(System.DateTime);
+
+				default : return base.GetPropertyType(propName);;
+			} //switch
+		} 
+
+		/// <summary>
+		/// Returns the RelationInfo object that represents the Relation, otherwise returns null;
+		/// </summary>
+		public override RelationInfo GetPropertyRelationInfo(string propName)
+		{
+			switch(propName)
+			{
+				default : return null;
+			} //switch
+		}
+		
+		/// <summary>
+		/// Returns the xml root name, used when writing out an xml schema of the object
+		/// </summary>
+		public override string GetXmlPropertyRootName(string propName)
+		{
+			switch(propName)
+			{
+
+				// No property has an XML root name, so every name throws.
+				default : throw new ApplicationException("Unable to find property " + propName);;		
+			} //switch
+		}
+		#endregion
+	
+	}
+}

@@ -1,0 +1,27 @@
+using System.Data;
+using Neo.Core;
+
+namespace cyviRix.Prm.BusinessObject
+{
+	/// <summary>
+	/// The object representing a directmailuser
+	/// </summary>
+	/// <remarks>
+    /// You should use this class to add code to the directmailuser.
+    /// 
+	/// Also added in this class should be things like intelligent defaults, overriding methods,
+	/// implementing interfaces, or implementing objects.
+	/// </remarks>
+	public class DirectMailUser : DirectMailUserBase
+	{
+		/// <summary>
+		/// Wraps an existing row; it is protected internal, so code outside this assembly cannot
+		/// construct one directly.
+		/// </summary>
+		protected internal DirectMailUser(DataRow aRow, ObjectContext aContext) : base(aRow, aContext)
+		{
+            
+		}
+
+	}
+}

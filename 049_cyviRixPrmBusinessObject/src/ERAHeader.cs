@@ -1,0 +1,18 @@
+using System.Data;
+using cyviRix.Prm.SYSTEM.Objects;
+using Neo.Core;
+
+namespace cyviRix.Prm.BusinessObject
+{
+    /// <summary>
+    /// Header record linking claim payments to their transaction set.
+    /// </summary>
+    public class ERAHeader : ERAHeaderBase
+    {
+        protected internal ERAHeader(DataRow aRow, ObjectContext aContext)
+            : base(aRow, aContext)
+        {
+        }
+
+    }
+}

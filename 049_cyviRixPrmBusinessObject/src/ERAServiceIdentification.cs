@@ -1,0 +1,20 @@
+using System.Data;
+using cyviRix.Prm.SYSTEM.Objects;
+using Neo.Core;
+
+namespace cyviRix.Prm.BusinessObject
+{
+    /// <summary>
+    /// Service identification record of an ERA file.
+    /// </summary>
+    public class ERAServiceIdentification : ERAServiceIdentificationBase
+    {
+        protected internal ERAServiceIdentification(DataRow aRow, ObjectContext aContext)
+            : base(aRow, aContext)
+        {
+        }
+
+
+
+    }
+}

@@ -1,0 +1,268 @@
+using System;
+using Neo.Core;
+using Neo.Core.Util;
+using Neo.Core.Schema;
+using Neo.Core.Repository;
+using Neo.Framework;
+
+namespace cyviRix.Prm.BusinessObject
+{
+	/// <summary>
+	///		Base generated class to store properties for underlying ERAServicePaymentInfoError object.
+	///		Developers should not change the code in here as it may be regenerated.
+	/// </summary>
+	[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverageAttribute]
+	public class ERAServicePaymentInfoErrorBase : EntityObject<ERAServicePaymentInfoError>
+	{
+		/// <summary>
+		/// Wraps one DataRow of the ERAServicePaymentInfoError table; reads and writes go through
+		/// the row under the context's per-table lock.
+		/// </summary>
+		public ERAServicePaymentInfoErrorBase(System.Data.DataRow aRow, ObjectContext aContext) : base(aRow, aContext)
+		{
+			// Set any global values
+			if (IsCreated)
+			{
+				// Only a newly created object gets defaults, and only for columns still DBNull, so
+				// a key or date supplied before construction is kept.
+				this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate
+				{
+					if (this.Row[EntityPropertyPropertyNames.ERAServicePaymentInfoErrorUid] == System.DBNull.Value) this.Row[EntityPropertyPropertyNames.ERAServicePaymentInfoErrorUid] = System.Guid.NewGuid();
+					// The date is stored as UTC; the LastModifiedDate getter converts it to local
+					// time on the way out.
+					if (this.Row[EntityPropertyPropertyNames.LastModifiedDate] == System.DBNull.Value) this.Row[EntityPropertyPropertyNames.LastModifiedDate] = System.DateTime.UtcNow;
+
+					// The write-lock helper expects a return value; the Guid is discarded.
+					return Guid.Empty;
+				});
+			}
+
+			// Add relation
+			this.AddRelation("ERAServicePaymentInfo", emap.GetRelationInfo("ERAServicePaymentInfo"));
+		}
+
+		// Property ERAServicePaymentInfoErrorUid
+		public virtual System.Guid ERAServicePaymentInfoErrorUid
+		{
+			get
+			{
+				return GetRowValue<System.Guid>(EntityPropertyPropertyNames.ERAServicePaymentInfoErrorUid, false);
+			}
+			set
+			{
+				SetRowValue<System.Guid>(EntityPropertyPropertyNames.ERAServicePaymentInfoErrorUid, value, true);
+			}
+		}
+
+		// Property ERAServicePaymentInfoUid
+		public virtual System.Guid ERAServicePaymentInfoUid
+		{
+			get
+			{
+				return GetRowValue<System.Guid>(EntityPropertyPropertyNames.ERAServicePaymentInfoUid, false);
+			}
+			set
+			{
+				SetRowValue<System.Guid>(EntityPropertyPropertyNames.ERAServicePaymentInfoUid, value, true);
+			}
+		}
+
+		// Property ErrorText
+		public virtual string ErrorText
+		{
+			get
+			{
+				return GetRowValue<string>(EntityPropertyPropertyNames.ErrorText, true);
+			}
+			set
+			{
+				SetRowValue<string>(EntityPropertyPropertyNames.ErrorText, value, true);
+			}
+		}
+
+		// Property LastModifiedDate
+		public virtual System.DateTime LastModifiedDate
+		{
+			get
+			{
+				System.DateTime value = GetRowValue<System.DateTime>(EntityPropertyPropertyNames.LastModifiedDate, true);
+				// DateTime.MinValue passes through unconverted, so an unset date is not shifted by
+				// the local offset.
+				return value == DateTime.MinValue ? value : value.ToLocalTime();
+			}
+			set
+			{
+				System.DateTime value2 = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
+				// Converts to UTC before storing, matching the UTC behaviour the map declares for
+				// this column. MinValue is again left as is.
+				SetRowValue<System.DateTime>(EntityPropertyPropertyNames.LastModifiedDate, value2 == DateTime.MinValue ? value2 : value2.ToUniversalTime(), true);
+			}
+		}
+
+		// Property Sequence
+		public virtual long Sequence
+		{
+			get
+			{
+				return GetRowValue<long>(EntityPropertyPropertyNames.Sequence, false);
+			}
+			set
+			{
+				// Unlike the other setters this passes false as the last argument, in step with
+				// Sequence being the only nullable column.
+				SetRowValue<long>(EntityPropertyPropertyNames.Sequence, value, false);
+			}
+		}
+
+		// Property SequenceNull
+		public virtual long? SequenceNull
+		{
+			get
+			{
+				// Nullable view of Sequence: DBNull becomes null instead of the default long value
+				// the Sequence getter would return.
+				return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate
+				{
+					object tempValue = this.Row[EntityPropertyPropertyNames.Sequence];
+					if (tempValue == System.DBNull.Value) return null;
+					return (long?) Sequence;
+				});
+			}
+			set
+			{
+				this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate
+				{
+					if (value == null)
+					{
+						// Null clears the column to DBNull directly, because the long-typed
+						// Sequence setter cannot carry null.
+						this.Row[EntityPropertyPropertyNames.Sequence] = System.DBNull.Value;
+					} 
+					else
+					{
+						Sequence = (long) value;
+					}
+				});
+			}
+		}
+
+		// Parent relation ERAServicePaymentInfo
+		public virtual ERAServicePaymentInfo ERAServicePaymentInfo
+		{
+			get
+			{
+				object tempValue = this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate
+				{
+					return Row[EntityPropertyPropertyNames.ERAServicePaymentInfoUid];
+				});
+				// A DBNull foreign key yields null without asking the relation for a parent.
+				if (tempValue != System.DBNull.Value)
+				{
+					return (ERAServicePaymentInfo)GetRelatedObject("ERAServicePaymentInfo", tempValue);
+				}
+				return null;
+			}
+			set
+			{
+				SetRelatedObject(value, EntityPropertyPropertyNames.ERAServicePaymentInfoUid, "ERAServicePaymentInfoUid");
+			}
+		}
+
+		// Parent as preferred relation ERAServicePaymentInfo
+		public virtual ERAServicePaymentInfo ERAServicePaymentInfoPreferred
+		{
+			get
+			{
+				return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate
+				{
+					object tempValue = Row[EntityPropertyPropertyNames.ERAServicePaymentInfoUid];
+					if (tempValue != System.DBNull.Value)
+					{
+						// Unlike the ERAServicePaymentInfo property, this resolves the parent from
+						// the context's table and loads it from the database if it is not already
+						// there.
+						return Context.GetObjectFromTable<ERAServicePaymentInfo>(tempValue, ObjectContext.LoadRules.Database | ObjectContext.LoadRules.IfNotExistsLoadFromDatabase);
+					}
+					return (ERAServicePaymentInfo) null;
+				});
+			}
+			set
+			{
+				SetRelatedObject(value, EntityPropertyPropertyNames.ERAServicePaymentInfoUid, EntityPropertyPropertyNames.ERAServicePaymentInfoUid);
+			}
+		}
+
+		// Make sure we implement IsDBNullValue
+		public override bool IsDBNullValue(string propName)
+		{
+			return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate
+			{
+				// Names not listed here report false rather than throwing.
+				return 
+					propName == EntityPropertyPropertyNames.ERAServicePaymentInfoErrorUid ? Row[EntityPropertyPropertyNames.ERAServicePaymentInfoErrorUid] == System.DBNull.Value : 
+					propName == EntityPropertyPropertyNames.ERAServicePaymentInfoUid ? Row[EntityPropertyPropertyNames.ERAServicePaymentInfoUid] == System.DBNull.Value : 
+					propName == EntityPropertyPropertyNames.ErrorText ? Row[EntityPropertyPropertyNames.ErrorText] == System.DBNull.Value : 
+					propName == EntityPropertyPropertyNames.LastModifiedDate ? Row[EntityPropertyPropertyNames.LastModifiedDate] == System.DBNull.Value : 
+					propName == EntityPropertyPropertyNames.Sequence ? Row[EntityPropertyPropertyNames.Sequence] == System.DBNull.Value :
+					false;
+			});
+		}
+
+		// Complete property
+		public override bool IsComplete
+		{
+			get
+			{
+				// LastModifiedDate and Sequence are not needed for completeness; LastModifiedDate
+				// is filled by the constructor anyway.
+				return 
+					Row[EntityPropertyPropertyNames.ERAServicePaymentInfoErrorUid] != System.DBNull.Value && 
+					Row[EntityPropertyPropertyNames.ERAServicePaymentInfoUid] != System.DBNull.Value && 
+					Row[EntityPropertyPropertyNames.ErrorText] != System.DBNull.Value;
+			}
+		}
+
+		// Generic GetProperty method.
+		public override object GetProperty(string propName)
+		{
+			// Nullable columns return null for DBNull. Both Guid keys return their typed value
+			// even when the column is DBNull.
+			return
+				propName == EntityPropertyPropertyNames.ERAServicePaymentInfoErrorUid ? ERAServicePaymentInfoErrorUid :
+				propName == EntityPropertyPropertyNames.ERAServicePaymentInfoUid ? ERAServicePaymentInfoUid :
+				propName == EntityPropertyPropertyNames.ErrorText ? !IsDBNullValue(EntityPropertyPropertyNames.ErrorText) ? ErrorText : null :
+				propName == EntityPropertyPropertyNames.LastModifiedDate ? !IsDBNullValue(EntityPropertyPropertyNames.LastModifiedDate) ? (object) LastModifiedDate : null :
+				propName == EntityPropertyPropertyNames.Sequence ? !IsDBNullValue(EntityPropertyPropertyNames.Sequence) ? (object) Sequence : null :
+				propName == EntityPropertyPropertyNames.ERAServicePaymentInfo ? this.ERAServicePaymentInfo :
+				base.GetProperty(propName);
+		}
+
+		// Generic SetProperty method.
+		public override void SetProperty(string propName, object value)
+		{
+			// A null Guid becomes Guid.Empty, not DBNull, so the key columns are never cleared
+			// through this method.
+			if (propName == EntityPropertyPropertyNames.ERAServicePaymentInfoErrorUid)
+				ERAServicePaymentInfoErrorUid = (System.Guid) Convert.ChangeType(value ?? System.Guid.Empty, typeof(System.Guid));
+			else 
+			if (propName == EntityPropertyPropertyNames.ERAServicePaymentInfoUid)
+				ERAServicePaymentInfoUid = (System.Guid) Convert.ChangeType(value ?? System.Guid.Empty, typeof(System.Guid));
+			else 
+			if (propName == EntityPropertyPropertyNames.ErrorText)
+				if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate { return this.Row[EntityPropertyPropertyNames.ErrorText] = DBNull.Value; });
+				else
+				ErrorText = (string) Convert.ChangeType(value, typeof(string));
+			else 
+			if (propName == EntityPropertyPropertyNames.LastModifiedDate)
+				if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate { return this.Row[EntityPropertyPropertyNames.LastModifiedDate] = DBNull.Value; });
+				else
+				LastModifiedDate = ((System.DateTime) Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+			else 
+			if (propName == EntityPropertyPropertyNames.Sequence)
+				if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate { return this.Row[EntityPropertyPropertyNames.Sequence] = DBNull.Value; });
+				else
+				Sequence = (long) Convert.ChangeType(value, typeof(long));
+			else base.SetProperty(propName, value);
+		}
+	}
+}

@@ -1,0 +1,20 @@
+using System.Data;
+using cyviRix.Prm.SYSTEM.Objects;
+using Neo.Core;
+
+namespace cyviRix.Prm.BusinessObject
+{
+    /// <summary>
+    /// Service remark record of an ERA file.
+    /// </summary>
+    public class ERAServiceRemark : ERAServiceRemarkBase
+    {
+        protected internal ERAServiceRemark(DataRow aRow, ObjectContext aContext)
+            : base(aRow, aContext)
+        {
+        }
+
+
+
+    }
+}

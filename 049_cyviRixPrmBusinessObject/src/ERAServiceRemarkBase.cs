@@ -1,0 +1,228 @@
+using System;
+using Neo.Core;
+using Neo.Core.Util;
+using Neo.Core.Schema;
+using Neo.Core.Repository;
+using Neo.Framework;
+
+namespace cyviRix.Prm.BusinessObject
+{
+	/// <summary>
+	///		Base generated class to store properties for underlying ERAServiceRemark object.
+	///		Developers should not change the code in here as it may be regenerated.
+	/// </summary>
+	[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverageAttribute]
+	public class ERAServiceRemarkBase : EntityObject<ERAServiceRemark>
+	{
+		/// <summary>
+		/// Same row-backed pattern as ERAServicePaymentInfoErrorBase, for remark codes that hang
+		/// under a service payment.
+		/// </summary>
+		public ERAServiceRemarkBase(System.Data.DataRow aRow, ObjectContext aContext) : base(aRow, aContext)
+		{
+			// Set any global values
+			if (IsCreated)
+			{
+				// Defaults are set only on creation and only into empty columns; existing values
+				// survive.
+				this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate
+				{
+					if (this.Row[EntityPropertyPropertyNames.ERAServiceRemarkUid] == System.DBNull.Value) this.Row[EntityPropertyPropertyNames.ERAServiceRemarkUid] = System.Guid.NewGuid();
+					// Stored in UTC; the getter returns local time.
+					if (this.Row[EntityPropertyPropertyNames.LastModifiedDate] == System.DBNull.Value) this.Row[EntityPropertyPropertyNames.LastModifiedDate] = System.DateTime.UtcNow;
+
+					return Guid.Empty;
+				});
+			}
+
+			// Add relation
+			this.AddRelation("ERAServicePaymentInfo", emap.GetRelationInfo("ERAServicePaymentInfo"));
+		}
+
+		// Property ERAServiceRemarkUid
+		public virtual System.Guid ERAServiceRemarkUid
+		{
+			get
+			{
+				return GetRowValue<System.Guid>(EntityPropertyPropertyNames.ERAServiceRemarkUid, false);
+			}
+			set
+			{
+				SetRowValue<System.Guid>(EntityPropertyPropertyNames.ERAServiceRemarkUid, value, true);
+			}
+		}
+
+		// Property ERAServicePaymentInfoUid
+		public virtual System.Guid ERAServicePaymentInfoUid
+		{
+			get
+			{
+				return GetRowValue<System.Guid>(EntityPropertyPropertyNames.ERAServicePaymentInfoUid, false);
+			}
+			set
+			{
+				SetRowValue<System.Guid>(EntityPropertyPropertyNames.ERAServicePaymentInfoUid, value, true);
+			}
+		}
+
+		// Property QualifierCode
+		public virtual string QualifierCode
+		{
+			get
+			{
+				return GetRowValue<string>(EntityPropertyPropertyNames.QualifierCode, true);
+			}
+			set
+			{
+				SetRowValue<string>(EntityPropertyPropertyNames.QualifierCode, value, true);
+			}
+		}
+
+		// Property RemarkCode
+		public virtual string RemarkCode
+		{
+			get
+			{
+				return GetRowValue<string>(EntityPropertyPropertyNames.RemarkCode, true);
+			}
+			set
+			{
+				SetRowValue<string>(EntityPropertyPropertyNames.RemarkCode, value, true);
+			}
+		}
+
+		// Property LastModifiedDate
+		public virtual System.DateTime LastModifiedDate
+		{
+			get
+			{
+				System.DateTime value = GetRowValue<System.DateTime>(EntityPropertyPropertyNames.LastModifiedDate, true);
+				// MinValue means unset and is returned without conversion.
+				return value == DateTime.MinValue ? value : value.ToLocalTime();
+			}
+			set
+			{
+				System.DateTime value2 = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
+				// Any input kind is stored as UTC, except MinValue, which is stored unchanged.
+				SetRowValue<System.DateTime>(EntityPropertyPropertyNames.LastModifiedDate, value2 == DateTime.MinValue ? value2 : value2.ToUniversalTime(), true);
+			}
+		}
+
+		// Parent relation ERAServicePaymentInfo
+		public virtual ERAServicePaymentInfo ERAServicePaymentInfo
+		{
+			get
+			{
+				object tempValue = this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate
+				{
+					return Row[EntityPropertyPropertyNames.ERAServicePaymentInfoUid];
+				});
+				// A DBNull key short-circuits to null without touching the relation.
+				if (tempValue != System.DBNull.Value)
+				{
+					return (ERAServicePaymentInfo)GetRelatedObject("ERAServicePaymentInfo", tempValue);
+				}
+				return null;
+			}
+			set
+			{
+				SetRelatedObject(value, EntityPropertyPropertyNames.ERAServicePaymentInfoUid, "ERAServicePaymentInfoUid");
+			}
+		}
+
+		// Parent as preferred relation ERAServicePaymentInfo
+		public virtual ERAServicePaymentInfo ERAServicePaymentInfoPreferred
+		{
+			get
+			{
+				return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate
+				{
+					object tempValue = Row[EntityPropertyPropertyNames.ERAServicePaymentInfoUid];
+					if (tempValue != System.DBNull.Value)
+					{
+						// Falls back to a database load when the parent is not already in the
+						// context.
+						return Context.GetObjectFromTable<ERAServicePaymentInfo>(tempValue, ObjectContext.LoadRules.Database | ObjectContext.LoadRules.IfNotExistsLoadFromDatabase);
+					}
+					return (ERAServicePaymentInfo) null;
+				});
+			}
+			set
+			{
+				SetRelatedObject(value, EntityPropertyPropertyNames.ERAServicePaymentInfoUid, EntityPropertyPropertyNames.ERAServicePaymentInfoUid);
+			}
+		}
+
+		// Make sure we implement IsDBNullValue
+		public override bool IsDBNullValue(string propName)
+		{
+			return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate
+			{
+				// Unrecognised property names return false.
+				return 
+					propName == EntityPropertyPropertyNames.ERAServiceRemarkUid ? Row[EntityPropertyPropertyNames.ERAServiceRemarkUid] == System.DBNull.Value : 
+					propName == EntityPropertyPropertyNames.ERAServicePaymentInfoUid ? Row[EntityPropertyPropertyNames.ERAServicePaymentInfoUid] == System.DBNull.Value : 
+					propName == EntityPropertyPropertyNames.QualifierCode ? Row[EntityPropertyPropertyNames.QualifierCode] == System.DBNull.Value : 
+					propName == EntityPropertyPropertyNames.RemarkCode ? Row[EntityPropertyPropertyNames.RemarkCode] == System.DBNull.Value : 
+					propName == EntityPropertyPropertyNames.LastModifiedDate ? Row[EntityPropertyPropertyNames.LastModifiedDate] == System.DBNull.Value :
+					false;
+			});
+		}
+
+		// Complete property
+		public override bool IsComplete
+		{
+			get
+			{
+				// Both codes must be present to count as complete; LastModifiedDate is not
+				// checked.
+				return 
+					Row[EntityPropertyPropertyNames.ERAServiceRemarkUid] != System.DBNull.Value && 
+					Row[EntityPropertyPropertyNames.ERAServicePaymentInfoUid] != System.DBNull.Value && 
+					Row[EntityPropertyPropertyNames.QualifierCode] != System.DBNull.Value && 
+					Row[EntityPropertyPropertyNames.RemarkCode] != System.DBNull.Value;
+			}
+		}
+
+		// Generic GetProperty method.
+		public override object GetProperty(string propName)
+		{
+			// Text and date columns map DBNull to null; the Guid keys always return a typed value.
+			return
+				propName == EntityPropertyPropertyNames.ERAServiceRemarkUid ? ERAServiceRemarkUid :
+				propName == EntityPropertyPropertyNames.ERAServicePaymentInfoUid ? ERAServicePaymentInfoUid :
+				propName == EntityPropertyPropertyNames.QualifierCode ? !IsDBNullValue(EntityPropertyPropertyNames.QualifierCode) ? QualifierCode : null :
+				propName == EntityPropertyPropertyNames.RemarkCode ? !IsDBNullValue(EntityPropertyPropertyNames.RemarkCode) ? RemarkCode : null :
+				propName == EntityPropertyPropertyNames.LastModifiedDate ? !IsDBNullValue(EntityPropertyPropertyNames.LastModifiedDate) ? (object) LastModifiedDate : null :
+				propName == EntityPropertyPropertyNames.ERAServicePaymentInfo ? this.ERAServicePaymentInfo :
+				base.GetProperty(propName);
+		}
+
+		// Generic SetProperty method.
+		public override void SetProperty(string propName, object value)
+		{
+			// Null for a Guid key becomes Guid.Empty, so keys cannot be reset to DBNull here.
+			if (propName == EntityPropertyPropertyNames.ERAServiceRemarkUid)
+				ERAServiceRemarkUid = (System.Guid) Convert.ChangeType(value ?? System.Guid.Empty, typeof(System.Guid));
+			else 
+			if (propName == EntityPropertyPropertyNames.ERAServicePaymentInfoUid)
+				ERAServicePaymentInfoUid = (System.Guid) Convert.ChangeType(value ?? System.Guid.Empty, typeof(System.Guid));
+			else 
+			if (propName == EntityPropertyPropertyNames.QualifierCode)
+				if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate { return this.Row[EntityPropertyPropertyNames.QualifierCode] = DBNull.Value; });
+				else
+				QualifierCode = (string) Convert.ChangeType(value, typeof(string));
+			else 
+			if (propName == EntityPropertyPropertyNames.RemarkCode)
+				if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate { return this.Row[EntityPropertyPropertyNames.RemarkCode] = DBNull.Value; });
+				else
+				RemarkCode = (string) Convert.ChangeType(value, typeof(string));
+			else 
+			if (propName == EntityPropertyPropertyNames.LastModifiedDate)
+				if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate { return this.Row[EntityPropertyPropertyNames.LastModifiedDate] = DBNull.Value; });
+				else
+				LastModifiedDate = ((System.DateTime) Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+			else base.SetProperty(propName, value);
+		}
+	}
+}

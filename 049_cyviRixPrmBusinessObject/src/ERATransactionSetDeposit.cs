@@ -1,0 +1,18 @@
+using System.Data;
+using cyviRix.Prm.SYSTEM.Objects;
+using Neo.Core;
+
+namespace cyviRix.Prm.BusinessObject
+{
+    /// <summary>
+    /// Payer entry of a transaction set, with its deposit and amount.
+    /// </summary>
+    public class ERATransactionSetDeposit : ERATransactionSetDepositBase
+    {
+        protected internal ERATransactionSetDeposit(DataRow aRow, ObjectContext aContext)
+            : base(aRow, aContext)
+        {
+        }
+    
+    }
+}

@@ -1,0 +1,29 @@
+using System;
+using System.Data;
+using cyviRix.Prm.SYSTEM.Objects;
+using Neo.Core;
+
+namespace cyviRix.Prm.BusinessObject
+{
+    /// <summary>
+    /// Error row for a transaction set.
+    /// </summary>
+    public class ERATransactionSetError : ERATransactionSetErrorBase
+    {
+        protected internal ERATransactionSetError(DataRow aRow, ObjectContext aContext)
+            : base(aRow, aContext)
+        {
+            if (this.IsCreated)
+            {
+                try
+                {
+                    // Creation time in ticks orders error rows; failures are ignored.
+                    Sequence = DateTime.Now.Ticks;
+                }
+                catch
+                {
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,23 @@
+using System.Data;
+using Neo.Core;
+
+namespace cyviRix.Prm.BusinessObject
+{
+	/// <summary>
+	/// The object representing a emailresponse
+	/// </summary>
+	/// <remarks>
+    /// You should use this class to add code to the emailresponse.
+    /// 
+	/// Also added in this class should be things like intelligent defaults, overriding methods,
+	/// implementing interfaces, or implementing objects.
+	/// </remarks>
+	public class EmailResponse : EmailResponseBase
+	{
+		protected internal EmailResponse(DataRow aRow, ObjectContext aContext) : base(aRow, aContext)
+		{
+            
+		}
+
+	}
+}

@@ -1,0 +1,101 @@
+using System;
+using System.Diagnostics.CodeAnalysis;
+using Neo.Core;
+using Neo.Framework;
+using Neo.Framework.ExceptionManagement;
+using cyviRix.Prm.BusinessObject.Meta;
+using cyviRix.Framework.FrameworkInterfaces;
+
+namespace cyviRix.Prm.BusinessObject
+{
+    /// <summary>
+    /// Composes and instantiates FindFacilityPatientProgram objects from schema information
+    /// </summary>
+    [ExcludeFromCodeCoverage]
+    public class FindFacilityPatientProgramFactory : ObjectFactoryView<FindFacilityPatientProgram>
+    {
+        /// <summary>
+        /// The factory serves a view, so it only reads rows; every lookup is keyed by the single
+        /// Guid column PatientProgramUid.
+        /// </summary>
+        public FindFacilityPatientProgramFactory(ObjectContext context) : base(context) { }
+
+
+        /// <summary>
+        /// Reloads the entity with the specified primary key(s) from the database, replacing the cached copy in the associated ObjectContext.
+        /// </summary>
+        public FindFacilityPatientProgram ReplaceObject(System.Guid arg0)
+        {
+            // The key goes in a one-element array in PrimaryKeyColumns order; this forces a
+            // database read, replacing the cached copy.
+            return ReloadObject(new object[] { arg0 });
+        }
+
+        /// <summary>
+        /// Searches all loaded objects for this object type by primary key(s), and if not found attempts to load it from the database.
+        /// </summary>
+        public FindFacilityPatientProgram FindObject(System.Guid arg0)
+        {
+            // The context's loaded objects are checked first, so the result may be stale; use
+            // ReplaceObject to force a fresh read.
+            return base.FindObject(new object[] { arg0 });
+        }
+
+        /// <summary>
+        /// Finds a list of view objects using the specified expression. Only the <see cref="Neo.Core.Qualifier.WhereAndOrderBy"/> part of the qualifier is used.
+        /// </summary>
+        /// <returns>A list of view object.</returns>
+        public IEntityObjectList<FindFacilityPatientProgram> Find(Qualifier q)
+        {
+            return base.Find(q);
+        }
+
+        /// <summary>
+        /// Finds a list of view objects.
+        /// </summary>
+        /// <param name="qualifierFormat">The where clause to be used. Syntax is like ADO so use ? as placeholder and provide parameters.</param>
+        /// <param name="parameters">The parameters.</param>
+        /// <returns>A List of view object.</returns>
+        public IEntityObjectList<FindFacilityPatientProgram> Find(string qualifierFormat, params object[] parameters)
+        {
+            // The placeholders are filled in order, so the parameters must match the ? marks in
+            // count and order.
+            Qualifier q = Qualifier.Format(qualifierFormat, parameters);
+            return Find(q);
+        }
+
+        /// <summary>
+        /// Calls a stored procedure and returns a list of child objects from the returned values.
+        /// </summary>
+        /// <param name="sSPName">Name of the stored procedure.</param>
+        /// <param name="args">Arguments of the stored procedure.</param>
+        /// <returns>List of child objects from the returned values.</returns>
+        public IEntityObjectList<FindFacilityPatientProgram> FetchEntityList(string sSPName, params Object[] args)
+        {
+                // The cast assumes the procedure returns FindFacilityPatientProgram rows; any
+                // other result shape fails at this cast.
+                return (IEntityObjectList<FindFacilityPatientProgram>)FindStoredProcedure(sSPName, args);
+        }
+
+		/// <summary>
+		/// Returns all view objects
+		/// </summary>
+		/// <returns>A list of view object.</returns>
+		public IEntityObjectList<FindFacilityPatientProgram> FindAllObjects()
+		{
+			return (IEntityObjectList<FindFacilityPatientProgram>)base.FindAllObjects();
+		}
+
+    /// <summary>
+    /// Calls a stored procedure and returns a list of child objects which have all been reloaded from the database at the point of execution.
+    /// </summary>
+    /// <param name="sSPName">Name of the stored procedure.</param>
+    /// <param name="args">Arguments of the stored procedure.</param>
+    /// <returns>List of child objects which have all been reloaded from the database.</returns>
+    public IEntityObjectList<FindFacilityPatientProgram> ReplaceEntityList(string sSPName, params Object[] args)
+    {
+       // Goes through the context so every returned row replaces its cached copy.
+       return (IEntityObjectList<FindFacilityPatientProgram>)((ObjectContext)Context).ReplaceEntityList(sSPName, args);
+    }
+    }
+}

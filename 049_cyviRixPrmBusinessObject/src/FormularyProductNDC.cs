@@ -1,0 +1,31 @@
+namespace cyviRix.Prm.BusinessObject
+{
+	#region Class FormularyProductNDC
+
+	/// <summary>
+	/// Business object class for the FormularyProductNDC.
+	/// </summary>
+	public class FormularyProductNDC : FormularyProductNDCBase
+	{
+
+		#region Constructors
+
+		// Normal users should not be calling this constructor.
+		// This constructor is used only be the ObjectFactory to construct an 
+		// instance of the object specified by the DataRow.
+		/// <summary>
+		/// Constructs an instance of FormularyProductNDC.
+		/// </summary>
+		/// <param name="aRow">A DataRow to use for creating the object.</param>
+		/// <param name="aContext">An ObjectContext to use.</param>		
+		protected internal FormularyProductNDC(System.Data.DataRow aRow,
+													Neo.Core.ObjectContext aContext) : 
+												  base(aRow, aContext)
+		{
+			// Add any custom constructor code here.
+		}
+		
+		#endregion // Constructors
+	}
+	#endregion // class FormularyProductNDC
+}

@@ -1,0 +1,9 @@
+namespace cyviRix.Prm.BusinessObject {
+    /// <summary>
+    /// Entity row class with no behaviour beyond the generated base.
+    /// </summary>
+    public class GarvivexListCitizenship : GarvivexListCitizenshipBase {
+        protected internal GarvivexListCitizenship( System.Data.DataRow aRow, Neo.Core.ObjectContext aContext ) : base( aRow, aContext ) {
+        }
+    }
+}

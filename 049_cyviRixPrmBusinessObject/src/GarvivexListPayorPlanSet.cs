@@ -1,0 +1,9 @@
+namespace cyviRix.Prm.BusinessObject {
+    /// <summary>
+    /// Entity row class with no behaviour beyond the generated base.
+    /// </summary>
+    public class GarvivexListPayorPlanSet: GarvivexListPayorPlanSetBase {
+        protected internal GarvivexListPayorPlanSet( System.Data.DataRow aRow, Neo.Core.ObjectContext aContext ) : base( aRow, aContext ) {
+        }
+    }
+}

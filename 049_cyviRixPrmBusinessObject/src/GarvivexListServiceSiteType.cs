@@ -1,0 +1,9 @@
+namespace cyviRix.Prm.BusinessObject {
+    /// <summary>
+    /// Entity row class with no behaviour beyond the generated base.
+    /// </summary>
+    public class GarvivexListServiceSiteType : GarvivexListServiceSiteTypeBase {
+        protected internal GarvivexListServiceSiteType(System.Data.DataRow aRow, Neo.Core.ObjectContext aContext) : base(aRow, aContext) {
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace cyviRix.Prm.BusinessObject {
+    /// <summary>
+    /// Entity row class with no behaviour beyond the generated base.
+    /// </summary>
+    public class GarvivexSuperbill : GarvivexSuperbillBase {
+        protected internal GarvivexSuperbill( System.Data.DataRow aRow, Neo.Core.ObjectContext aContext ) : base( aRow, aContext ) {
+        }
+
+    }
+}

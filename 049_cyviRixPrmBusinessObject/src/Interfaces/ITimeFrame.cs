@@ -1,0 +1,16 @@
+using System;
+using Neo.Storage.Persister.BL.BusinessObjects;
+
+namespace cyviRix.Prm.BusinessObject.Interfaces
+{
+    /// <summary>
+    /// Time frame answer that may carry a fuzzy date instead of an exact one.
+    /// </summary>
+    public interface ITimeFrame
+    {
+        string Answer { get; set; }
+        string Value { get; set; }
+        Nullable<Neo.Core.NeoDate> FuzzyDate { get; set; }
+        Guid TimeFrameUid { get; set; }
+    }
+}

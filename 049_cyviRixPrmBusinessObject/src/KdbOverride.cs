@@ -1,0 +1,85 @@
+using System.ComponentModel.Design;
+using System.Windows.Forms;
+using System.Xml;
+using Neo.Core;
+using Neo.Schema;
+using Neo.Validation;
+using cyviRix.Prm.BusinessObject;
+using cyviRix.Prm.BusinessObject.Interfaces;
+using cyviRix.Prm.Database;
+using cyviRix.Prm.MessageFactory;
+using cyviRix.Framework.Interfaces;
+
+namespace cyviRix.Prm.BusinessObject
+{
+	/// <summary>
+	/// Override list whose entries are repeatable XML elements of the nested generic type.
+	/// </summary>
+	public class KdbOverride : KdbOverrideBase, IKdbOverrideParent, IFilterOverride
+	{
+		#region constructors
+
+		public KdbOverride( IEntityObject eo, string propName )
+			: base( eo, propName )
+		{
+		}
+
+		#endregion constructors
+
+        #region properties
+
+        /// <summary>
+        /// the name of the repeating xml element property
+        /// </summary>
+        public string RepeatingProperty
+        {
+            // The containing element is named by adding "s" to the entry's root name.
+            get
+            {
+                return genericBase.RootName + "s";
+            }
+        }
+
+        #endregion properties
+        #region methods
+
+        /// <summary>
+        /// Removes the first entry whose attribute equals the value. Returns false and leaves the
+        /// list unchanged when there is no match.
+        /// </summary>
+        public bool DeleteGeneric(string attribute, string value)
+        {
+            var item = Getgeneric(attribute, value, false);
+            if (item == null)
+            {
+                return false;
+            }
+            base.DeleteValue(item);
+            return true;
+        }
+        #endregion methods
+
+        #region nested classes
+
+        /// <summary>
+        /// One repeatable XML entry of this override list.
+        /// </summary>
+        public class generic : genericBase, IKdbOverride, IXmlRepeatableProperty
+		{
+			#region constructors
+
+			public generic( XmlElement element )
+				: base( element )
+			{
+			}
+
+			public generic(XmlElement element, ObjectContext context)
+				: base(element, context)
+			{
+			}
+			#endregion constructors
+		}
+
+		#endregion nested classes
+	}
+}

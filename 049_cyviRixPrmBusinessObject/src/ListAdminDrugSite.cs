@@ -1,0 +1,20 @@
+using System.Data;
+using Neo.Core;
+using Neo.Schema;
+using Neo.Validation;
+
+namespace cyviRix.Prm.BusinessObject
+{
+    /// <summary>
+    /// Administration site list row. All behaviour comes from the base class.
+    /// </summary>
+    public class ListAdminDrugSite : ListAdminDrugSiteBase
+	{
+        #region constructors
+
+        protected internal ListAdminDrugSite(DataRow aRow, ObjectContext aContext) : base(aRow, aContext)
+        {
+        }
+        #endregion constructors
+    }
+}

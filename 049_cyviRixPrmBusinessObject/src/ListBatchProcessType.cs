@@ -1,0 +1,29 @@
+using System.Data;
+using Neo.Core;
+using Neo.Schema;
+using cyviRix.Prm.Common;
+using cyviRix.Prm.Common.TraceService;
+using cyviRix.Prm.BusinessObject.Interfaces;
+using cyviRix.Prm.Database;
+using cyviRix.Framework;
+using cyviRix.Framework.Exceptions;
+using cyviRix.Framework.Security;
+using cyviRix.Framework.BusinessRule;
+using cyviRix.Framework.Util;
+
+namespace cyviRix.Prm.BusinessObject
+{
+    /// <summary>
+    /// Batch process type row. All behaviour comes from the base class.
+    /// </summary>
+    public class ListBatchProcessType : ListBatchProcessTypeBase
+    {
+        #region constructors
+
+        protected internal ListBatchProcessType(DataRow aRow, ObjectContext aContext)
+            : base(aRow, aContext)
+        {
+        }
+        #endregion constructors
+    }
+}

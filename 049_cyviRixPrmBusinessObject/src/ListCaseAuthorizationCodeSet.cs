@@ -1,0 +1,20 @@
+using System.Data;
+using Neo.Core;
+using Neo.Framework;
+using Neo.Framework.Attributes;
+
+namespace cyviRix.Prm.BusinessObject
+{
+	/// <summary>
+	/// Row-backed list entry with no extra behaviour.
+	/// </summary>
+	public class ListCaseAuthorizationCodeSet : ListCaseAuthorizationCodeSetBase
+	{
+
+		protected internal ListCaseAuthorizationCodeSet(DataRow aRow, Neo.Core.ObjectContext aContext)
+			: base(aRow, aContext)
+		{
+		}
+
+	}
+}

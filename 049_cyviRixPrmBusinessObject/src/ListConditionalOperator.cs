@@ -1,0 +1,13 @@
+using Neo.Core;
+
+namespace cyviRix.Prm.BusinessObject
+{
+  /// <summary>
+  /// Lookup row, with all behaviour in the base class.
+  /// </summary>
+  public class ListConditionalOperator : ListConditionalOperatorBase
+  {
+    protected internal ListConditionalOperator(System.Data.DataRow aRow, Neo.Core.ObjectContext aContext)
+        : base(aRow, aContext) { }
+  }
+}

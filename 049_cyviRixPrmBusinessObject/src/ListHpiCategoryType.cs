@@ -1,0 +1,16 @@
+using System.Data;
+#if INCLUDE_LINQ_FEATURES
+#endif
+using Neo.Framework;
+using Neo.Core;
+using cyviRix.Prm.BusinessObject;
+using cyviRix.Prm.Utilities;
+using cyviRix.Prm.BusinessObject.Interfaces;
+
+namespace cyviRix.Prm.BusinessObject
+{
+    public class ListHpiCategoryType : ListHpiCategoryTypeBase
+    {
+        public ListHpiCategoryType(DataRow aRow, ObjectContext aContext) : base(aRow, aContext) { }
+    }
+}

@@ -1,0 +1,14 @@
+using System.Data;
+#if INCLUDE_LINQ_FEATURES
+#endif
+using Neo.Framework;
+using Neo.Core;
+using cyviRix.Prm.BusinessObject.Interfaces;
+
+namespace cyviRix.Prm.BusinessObject
+{
+    public class ListMaritalStatus : ListMaritalStatusBase, IGenericList
+    {
+        public ListMaritalStatus(DataRow aRow, ObjectContext aContext) : base(aRow, aContext) { }
+    }
+}

@@ -1,0 +1,17 @@
+using System.Data;
+#if INCLUDE_LINQ_FEATURES
+#endif
+using Neo.Framework;
+using Neo.Core;
+using cyviRix.Prm.Utilities;
+using cyviRix.Prm.BusinessObject.Interfaces;
+
+namespace cyviRix.Prm.BusinessObject
+{
+    public class ListMedicalServicesType : ListMedicalServicesTypeBase, IGenericList
+    {
+        protected internal ListMedicalServicesType(DataRow aRow, ObjectContext aContext) : base(aRow, aContext)
+        {
+        }
+    }
+}

@@ -1,0 +1,18 @@
+using System.Data;
+using System.Data.SqlClient;
+using Neo.Core;
+using Neo.Framework;
+using System.Windows.Forms;
+
+namespace cyviRix.Prm.BusinessObject
+{
+    /// <summary>
+    /// List entity for signature sources; it adds nothing to its generated base.
+    /// </summary>
+    public class ListSignatureSource: ListSignatureSourceBase
+    {
+        public ListSignatureSource(System.Data.DataRow aRow, Neo.Core.ObjectContext aContext) : base(aRow, aContext)
+        {
+        }
+    }
+}

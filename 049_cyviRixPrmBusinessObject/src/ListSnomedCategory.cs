@@ -1,0 +1,20 @@
+using System.Data;
+using System.Data.SqlClient;
+using Neo.Core;
+using Neo.Framework;
+using System.Windows.Forms;
+
+namespace cyviRix.Prm.BusinessObject
+{
+    /// <summary>
+    /// List entity for SNOMED categories; it adds nothing to its generated base.
+    /// </summary>
+    public class ListSnomedCategory : ListSnomedCategoryBase
+    {
+        protected internal ListSnomedCategory(DataRow aRow, ObjectContext aContext)
+            : base(aRow, aContext)
+        {
+        }
+
+    }
+}

@@ -1,0 +1,6 @@
+namespace cyviRix.Prm.BusinessObject
+{
+    public partial class ListState
+    {
+    }
+}

@@ -1,0 +1,20 @@
+using System.Data;
+using System.Data.SqlClient;
+using Neo.Core;
+using Neo.Framework;
+using System.Windows.Forms;
+
+
+namespace cyviRix.Prm.BusinessObject
+{
+    /// <summary>
+    /// List entity for states; it adds nothing to its generated base.
+    /// </summary>
+    public class ListState : ListStateBase
+    {
+        protected internal ListState(System.Data.DataRow aRow, Neo.Core.ObjectContext aContext)
+            : base(aRow, aContext)
+        {
+        }
+    }
+}

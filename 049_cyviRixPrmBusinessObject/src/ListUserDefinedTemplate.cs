@@ -1,0 +1,21 @@
+using System.Data;
+using System.Data.SqlClient;
+using Neo.Core;
+using Neo.Framework;
+using System.Windows.Forms;
+
+namespace cyviRix.Prm.BusinessObject
+{
+	 /// <summary>
+	 /// List entity for user-defined templates; it adds nothing to its generated base.
+	 /// </summary>
+	 public class ListUserDefinedTemplate : ListUserDefinedTemplateBase  
+	{
+        protected internal ListUserDefinedTemplate(System.Data.DataRow aRow, Neo.Core.ObjectContext aContext)
+			: base(aRow, aContext)
+		{
+		}
+
+
+	}
+}

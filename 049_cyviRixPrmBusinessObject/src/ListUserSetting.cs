@@ -1,0 +1,19 @@
+using System.Data;
+using System.Data.SqlClient;
+using Neo.Core;
+using Neo.Framework;
+using System.Windows.Forms;
+
+namespace cyviRix.Prm.BusinessObject
+{
+    /// <summary>
+    /// List entity for user settings; it adds nothing to its generated base.
+    /// </summary>
+    public class ListUserSetting : ListUserSettingBase
+    {
+        protected internal ListUserSetting(System.Data.DataRow aRow, Neo.Core.ObjectContext aContext)
+            : base(aRow, aContext)
+        {
+        }
+    }
+}

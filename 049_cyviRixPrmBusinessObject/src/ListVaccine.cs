@@ -1,0 +1,19 @@
+using System.Data;
+using System.Data.SqlClient;
+using Neo.Core;
+using Neo.Framework;
+using System.Windows.Forms;
+
+namespace cyviRix.Prm.BusinessObject
+{
+    /// <summary>
+    /// List entity for vaccines; it adds nothing to its generated base.
+    /// </summary>
+    public class ListVaccine : ListVaccineBase
+    {
+        protected internal ListVaccine(System.Data.DataRow aRow, Neo.Core.ObjectContext aContext)
+            : base(aRow, aContext)
+        {
+        }
+    }
+}

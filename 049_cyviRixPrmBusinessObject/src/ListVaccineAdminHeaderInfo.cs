@@ -1,0 +1,25 @@
+using System.Data;
+using System.Data.SqlClient;
+using Neo.Core;
+using Neo.Framework;
+using System.Windows.Forms;
+
+namespace cyviRix.Prm.BusinessObject
+{
+    /// <summary>
+    /// List entity for vaccine admin header info; it adds nothing to its generated base.
+    /// </summary>
+    public class ListVaccineAdminHeaderInfo : ListVaccineAdminHeaderInfoBase
+    {
+
+        #region Constructors/Destructors
+
+        protected internal ListVaccineAdminHeaderInfo(System.Data.DataRow aRow, Neo.Core.ObjectContext aContext)
+            : base(aRow, aContext)
+        {
+        }
+
+        #endregion
+
+    }
+}

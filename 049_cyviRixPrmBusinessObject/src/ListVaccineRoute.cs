@@ -1,0 +1,23 @@
+using System.Data;
+using System.Data.SqlClient;
+using Neo.Core;
+using Neo.Framework;
+using System.Windows.Forms;
+
+namespace cyviRix.Prm.BusinessObject
+{
+    /// <summary>
+    /// List entity for vaccine routes; it adds nothing to its generated base.
+    /// </summary>
+    public class ListVaccineRoute : ListVaccineRouteBase
+    {
+        #region Constructors/Destructors
+
+        protected internal ListVaccineRoute(System.Data.DataRow aRow, Neo.Core.ObjectContext aContext)
+            : base(aRow, aContext)
+        {
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,9 @@
+using Neo.Core;
+using Neo.Core.Util;
+using Neo.Framework;
+using Neo.Framework.Remoting;
+using System.Diagnostics.CodeAnalysis;
+
+namespace cyviRix.Prm.BusinessObject
+{
+}

@@ -1,0 +1,27 @@
+using System;
+using System.Data;
+
+using Neo.Core;
+using Neo.Framework;
+using cyviRix.Framework;
+using cyviRix.Framework.Scheduling;
+
+namespace cyviRix.Prm.BusinessObject
+{
+	/// <summary>
+	/// Collection message with no HTML content.
+	/// </summary>
+	public class MessageCollection : MessageCollectionBase, IMessageImpl
+	{
+		protected internal MessageCollection(DataRow aRow, ObjectContext aContext)
+			: base(aRow, aContext)
+		{
+		}
+
+		public string GetContentAsHtml()
+		{
+			return string.Empty;
+		}
+		public static Guid MessageType = SystemGuid.CollectionMessageMessageType;
+	}
+}

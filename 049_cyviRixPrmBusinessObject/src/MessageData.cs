@@ -1,0 +1,21 @@
+using Neo.Core;
+using Neo.Framework;
+using cyviRix.Framework;
+using cyviRix.Framework.Scheduling;
+using cyviRix.Framework.Context;
+using cyviRix.Security.Specification;
+using cyviRix.Security.Authorization;
+
+namespace cyviRix.Prm.BusinessObject
+{
+	/// <summary>
+	/// Wraps one named property of an entity; no behaviour of its own.
+	/// </summary>
+	public class MessageData : MessageDataBase
+	{
+		public MessageData(IEntityObject eo, string propName)
+			: base(eo, propName)
+		{
+		}
+	}
+}

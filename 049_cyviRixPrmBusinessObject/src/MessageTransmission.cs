@@ -1,0 +1,27 @@
+using System.Data;
+using System.Windows.Forms;
+using Neo.Core;
+using Neo.ApplicationFramework;
+using cyviRix.Prm.BusinessObject.Interface;
+
+namespace cyviRix.Prm.BusinessObject
+{
+  /// <summary>
+  /// Business object over its base mapping, with no added behaviour.
+  /// </summary>
+  public class MessageTransmission : MessageTransmissionBase
+  {
+    #region Constructors
+
+    protected internal MessageTransmission(System.Data.DataRow aRow, Neo.Core.ObjectContext aContext)
+      : base(aRow, aContext)
+    {
+    }
+
+    #endregion
+
+    #region public methods
+
+    #endregion
+  }
+}

@@ -1,0 +1,54 @@
+namespace cyviRix.Prm.BusinessObject.NCPDP
+{
+    using System.Xml.Serialization;
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class CFCompound : object, System.ComponentModel.INotifyPropertyChanged
+    {
+
+        private NCICode finalCompoundPharmaceuticalDosageFormField;
+
+        private CFCompoundIngredient[] cFCompoundIngredientsField;
+
+        public NCICode FinalCompoundPharmaceuticalDosageForm
+        {
+            get
+            {
+                return this.finalCompoundPharmaceuticalDosageFormField;
+            }
+            set
+            {
+                this.finalCompoundPharmaceuticalDosageFormField = value;
+                this.RaisePropertyChanged("FinalCompoundPharmaceuticalDosageForm");
+            }
+        }
+
+        [System.Xml.Serialization.XmlElementAttribute("CFCompoundIngredients")]
+        public CFCompoundIngredient[] CFCompoundIngredients
+        {
+            get
+            {
+                return this.cFCompoundIngredientsField;
+            }
+            set
+            {
+                this.cFCompoundIngredientsField = value;
+                this.RaisePropertyChanged("CFCompoundIngredients");
+            }
+        }
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName)
+        {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null))
+            {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+}

@@ -1,0 +1,62 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MUSCRIPT {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.ncpdp.org/schema/SCRIPT")]
+    public partial class FaciltyType {
+        
+        private OptionalProviderIDType identificationField;
+        
+        private string facilityNameField;
+        
+        private AddressType addressField;
+        
+        private CommunicationType[] communicationNumbersField;
+        
+        /// <remarks/>
+        public OptionalProviderIDType Identification {
+            get {
+                return this.identificationField;
+            }
+            set {
+                this.identificationField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string FacilityName {
+            get {
+                return this.facilityNameField;
+            }
+            set {
+                this.facilityNameField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public AddressType Address {
+            get {
+                return this.addressField;
+            }
+            set {
+                this.addressField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlArrayItemAttribute("Communication", IsNullable=false)]
+        public CommunicationType[] CommunicationNumbers {
+            get {
+                return this.communicationNumbersField;
+            }
+            set {
+                this.communicationNumbersField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,33 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT {
+    using System.Xml.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class AnswerChoiceForNumericType {
+        
+        private NumericType nextQuestionConditionField;
+        
+        private string answerField;
+        
+        public NumericType NextQuestionCondition {
+            get {
+                return this.nextQuestionConditionField;
+            }
+            set {
+                this.nextQuestionConditionField = value;
+            }
+        }
+        
+        public string Answer {
+            get {
+                return this.answerField;
+            }
+            set {
+                this.answerField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,34 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT {
+    using System.Xml.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class CFCompound {
+        
+        private NCICode finalCompoundPharmaceuticalDosageFormField;
+        
+        private CFCompoundIngredient[] cFCompoundIngredientsField;
+        
+        public NCICode FinalCompoundPharmaceuticalDosageForm {
+            get {
+                return this.finalCompoundPharmaceuticalDosageFormField;
+            }
+            set {
+                this.finalCompoundPharmaceuticalDosageFormField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute("CFCompoundIngredients")]
+        public CFCompoundIngredient[] CFCompoundIngredients {
+            get {
+                return this.cFCompoundIngredientsField;
+            }
+            set {
+                this.cFCompoundIngredientsField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,27 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
+{
+    using System.Xml.Serialization;
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class CoAgentCode
+    {
+
+        private CoAgentQualifiedEldeNorhDescription coAgentCode1Field;
+
+        [System.Xml.Serialization.XmlElementAttribute("CoAgentCode")]
+        public CoAgentQualifiedEldeNorhDescription CoAgentCode1
+        {
+            get
+            {
+                return this.coAgentCode1Field;
+            }
+            set
+            {
+                this.coAgentCode1Field = value;
+            }
+        }
+    }
+}

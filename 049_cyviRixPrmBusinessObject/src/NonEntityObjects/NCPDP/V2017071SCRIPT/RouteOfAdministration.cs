@@ -1,0 +1,33 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT {
+    using System.Xml.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class RouteOfAdministration {
+        
+        private RouteOfAdministrationCode routeOfAdministrationCodeField;
+        
+        private string multipleRouteOfAdministrationModifierField;
+        
+        public RouteOfAdministrationCode RouteOfAdministrationCode {
+            get {
+                return this.routeOfAdministrationCodeField;
+            }
+            set {
+                this.routeOfAdministrationCodeField = value;
+            }
+        }
+        
+        public string MultipleRouteOfAdministrationModifier {
+            get {
+                return this.multipleRouteOfAdministrationModifierField;
+            }
+            set {
+                this.multipleRouteOfAdministrationModifierField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,25 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
+{
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class PAResponseChoiceTypeRestricted
+    {
+        private object itemField;
+
+        [System.Xml.Serialization.XmlElementAttribute("Closed", typeof(PAReasonCodeType))]
+        [System.Xml.Serialization.XmlElementAttribute("Open", typeof(PAOpenType))]
+        public object Item
+        {
+            get
+            {
+                return this.itemField;
+            }
+            set
+            {
+                this.itemField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,726 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class TransferDispensedMedication
+    {
+        private string drugDescriptionField;
+
+        private DrugCoded drugCodedField;
+
+        private Quantity quantityField;
+
+        private string daysSupplyField;
+
+        private DateType writtenDateField;
+
+        private DateType lastFillDateField;
+
+        private SubstitutionCode substitutionsField;
+
+        private string numberOfRefillsField;
+
+        private DiagnosisRestricted[] diagnosisField;
+
+        private string priorAuthorizationNumberField;
+
+        private string noteField;
+
+        private DrugUseEvaluation drugUseEvaluationField;
+
+        private DrugCoverageStatusCode drugCoverageStatusCodeField;
+
+        private bool drugCoverageStatusCodeFieldSpecified;
+
+        private PriorAuthorizationStatus priorAuthorizationStatusField;
+
+        private bool priorAuthorizationStatusFieldSpecified;
+
+        private Sig sigField;
+
+        private string pharmacyRequestedRefillsField;
+
+        private DoNotFill doNotFillField;
+
+        private bool doNotFillFieldSpecified;
+
+        private string refillsRemainingField;
+
+        private string historyPrescriberOrderNumberField;
+
+        private OrderCaptureMethod orderCaptureMethodField;
+
+        private bool orderCaptureMethodFieldSpecified;
+
+        private OptionalPharmacy pharmacyField;
+
+        private HistoryPrescriberChoice prescriberField;
+
+        private HistorySourceForTransfer historySourceField;
+
+        private ReasonForSubstitutionCodeUsed reasonForSubstitutionCodeUsedField;
+
+        private bool reasonForSubstitutionCodeUsedFieldSpecified;
+
+        private SplitScriptIndicator splitScriptField;
+
+        private bool splitScriptFieldSpecified;
+
+        private string manufacturerNameField;
+
+        private LotNumber lotNumberField;
+
+        private RxFillIndicator rxFillIndicatorField;
+
+        private bool rxFillIndicatorFieldSpecified;
+
+        private CompoundLotNotUsed compoundInformationField;
+
+        private string numberOfPackagesDispensedField;
+
+        private FacilitySpecificHoursOfAdministrationTiming[] facilitySpecificHoursOfAdministrationTimingField;
+
+        private OtherMedicationDate[] otherMedicationDateField;
+
+        private NeedNoLaterThan needNoLaterThanField;
+
+        /// <remarks/>
+        public string DrugDescription
+        {
+            get
+            {
+                return this.drugDescriptionField;
+            }
+            set
+            {
+                this.drugDescriptionField = value;
+            }
+        }
+
+        /// <remarks/>
+        public DrugCoded DrugCoded
+        {
+            get
+            {
+                return this.drugCodedField;
+            }
+            set
+            {
+                this.drugCodedField = value;
+            }
+        }
+
+        /// <remarks/>
+        public Quantity Quantity
+        {
+            get
+            {
+                return this.quantityField;
+            }
+            set
+            {
+                this.quantityField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string DaysSupply
+        {
+            get
+            {
+                return this.daysSupplyField;
+            }
+            set
+            {
+                this.daysSupplyField = value;
+            }
+        }
+
+        /// <remarks/>
+        public DateType WrittenDate
+        {
+            get
+            {
+                return this.writtenDateField;
+            }
+            set
+            {
+                this.writtenDateField = value;
+            }
+        }
+
+        /// <remarks/>
+        public DateType LastFillDate
+        {
+            get
+            {
+                return this.lastFillDateField;
+            }
+            set
+            {
+                this.lastFillDateField = value;
+            }
+        }
+
+        /// <remarks/>
+        public SubstitutionCode Substitutions
+        {
+            get
+            {
+                return this.substitutionsField;
+            }
+            set
+            {
+                this.substitutionsField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string NumberOfRefills
+        {
+            get
+            {
+                return this.numberOfRefillsField;
+            }
+            set
+            {
+                this.numberOfRefillsField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("Diagnosis")]
+        public DiagnosisRestricted[] Diagnosis
+        {
+            get
+            {
+                return this.diagnosisField;
+            }
+            set
+            {
+                this.diagnosisField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string PriorAuthorizationNumber
+        {
+            get
+            {
+                return this.priorAuthorizationNumberField;
+            }
+            set
+            {
+                this.priorAuthorizationNumberField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string Note
+        {
+            get
+            {
+                return this.noteField;
+            }
+            set
+            {
+                this.noteField = value;
+            }
+        }
+
+        /// <remarks/>
+        public DrugUseEvaluation DrugUseEvaluation
+        {
+            get
+            {
+                return this.drugUseEvaluationField;
+            }
+            set
+            {
+                this.drugUseEvaluationField = value;
+            }
+        }
+
+        /// <remarks/>
+        public DrugCoverageStatusCode DrugCoverageStatusCode
+        {
+            get
+            {
+                return this.drugCoverageStatusCodeField;
+            }
+            set
+            {
+                this.drugCoverageStatusCodeField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool DrugCoverageStatusCodeSpecified
+        {
+            get
+            {
+                return this.drugCoverageStatusCodeFieldSpecified;
+            }
+            set
+            {
+                this.drugCoverageStatusCodeFieldSpecified = value;
+            }
+        }
+
+        /// <remarks/>
+        public PriorAuthorizationStatus PriorAuthorizationStatus
+        {
+            get
+            {
+                return this.priorAuthorizationStatusField;
+            }
+            set
+            {
+                this.priorAuthorizationStatusField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool PriorAuthorizationStatusSpecified
+        {
+            get
+            {
+                return this.priorAuthorizationStatusFieldSpecified;
+            }
+            set
+            {
+                this.priorAuthorizationStatusFieldSpecified = value;
+            }
+        }
+
+        /// <remarks/>
+        public Sig Sig
+        {
+            get
+            {
+                return this.sigField;
+            }
+            set
+            {
+                this.sigField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string PharmacyRequestedRefills
+        {
+            get
+            {
+                return this.pharmacyRequestedRefillsField;
+            }
+            set
+            {
+                this.pharmacyRequestedRefillsField = value;
+            }
+        }
+
+        /// <remarks/>
+        public DoNotFill DoNotFill
+        {
+            get
+            {
+                return this.doNotFillField;
+            }
+            set
+            {
+                this.doNotFillField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool DoNotFillSpecified
+        {
+            get
+            {
+                return this.doNotFillFieldSpecified;
+            }
+            set
+            {
+                this.doNotFillFieldSpecified = value;
+            }
+        }
+
+        /// <remarks/>
+        public string RefillsRemaining
+        {
+            get
+            {
+                return this.refillsRemainingField;
+            }
+            set
+            {
+                this.refillsRemainingField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string HistoryPrescriberOrderNumber
+        {
+            get
+            {
+                return this.historyPrescriberOrderNumberField;
+            }
+            set
+            {
+                this.historyPrescriberOrderNumberField = value;
+            }
+        }
+
+        /// <remarks/>
+        public OrderCaptureMethod OrderCaptureMethod
+        {
+            get
+            {
+                return this.orderCaptureMethodField;
+            }
+            set
+            {
+                this.orderCaptureMethodField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool OrderCaptureMethodSpecified
+        {
+            get
+            {
+                return this.orderCaptureMethodFieldSpecified;
+            }
+            set
+            {
+                this.orderCaptureMethodFieldSpecified = value;
+            }
+        }
+
+        /// <remarks/>
+        public OptionalPharmacy Pharmacy
+        {
+            get
+            {
+                return this.pharmacyField;
+            }
+            set
+            {
+                this.pharmacyField = value;
+            }
+        }
+
+        /// <remarks/>
+        public HistoryPrescriberChoice Prescriber
+        {
+            get
+            {
+                return this.prescriberField;
+            }
+            set
+            {
+                this.prescriberField = value;
+            }
+        }
+
+        /// <remarks/>
+        public HistorySourceForTransfer HistorySource
+        {
+            get
+            {
+                return this.historySourceField;
+            }
+            set
+            {
+                this.historySourceField = value;
+            }
+        }
+
+        /// <remarks/>
+        public ReasonForSubstitutionCodeUsed ReasonForSubstitutionCodeUsed
+        {
+            get
+            {
+                return this.reasonForSubstitutionCodeUsedField;
+            }
+            set
+            {
+                this.reasonForSubstitutionCodeUsedField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool ReasonForSubstitutionCodeUsedSpecified
+        {
+            get
+            {
+                return this.reasonForSubstitutionCodeUsedFieldSpecified;
+            }
+            set
+            {
+                this.reasonForSubstitutionCodeUsedFieldSpecified = value;
+            }
+        }
+
+        /// <remarks/>
+        public SplitScriptIndicator SplitScript
+        {
+            get
+            {
+                return this.splitScriptField;
+            }
+            set
+            {
+                this.splitScriptField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool SplitScriptSpecified
+        {
+            get
+            {
+                return this.splitScriptFieldSpecified;
+            }
+            set
+            {
+                this.splitScriptFieldSpecified = value;
+            }
+        }
+
+        /// <remarks/>
+        public string ManufacturerName
+        {
+            get
+            {
+                return this.manufacturerNameField;
+            }
+            set
+            {
+                this.manufacturerNameField = value;
+            }
+        }
+
+        /// <remarks/>
+        public LotNumber LotNumber
+        {
+            get
+            {
+                return this.lotNumberField;
+            }
+            set
+            {
+                this.lotNumberField = value;
+            }
+        }
+
+        /// <remarks/>
+        public RxFillIndicator RxFillIndicator
+        {
+            get
+            {
+                return this.rxFillIndicatorField;
+            }
+            set
+            {
+                this.rxFillIndicatorField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool RxFillIndicatorSpecified
+        {
+            get
+            {
+                return this.rxFillIndicatorFieldSpecified;
+            }
+            set
+            {
+                this.rxFillIndicatorFieldSpecified = value;
+            }
+        }
+
+        /// <remarks/>
+        public CompoundLotNotUsed CompoundInformation
+        {
+            get
+            {
+                return this.compoundInformationField;
+            }
+            set
+            {
+                this.compoundInformationField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string NumberOfPackagesDispensed
+        {
+            get
+            {
+                return this.numberOfPackagesDispensedField;
+            }
+            set
+            {
+                this.numberOfPackagesDispensedField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("FacilitySpecificHoursOfAdministrationTiming")]
+        public FacilitySpecificHoursOfAdministrationTiming[] FacilitySpecificHoursOfAdministrationTiming
+        {
+            get
+            {
+                return this.facilitySpecificHoursOfAdministrationTimingField;
+            }
+            set
+            {
+                this.facilitySpecificHoursOfAdministrationTimingField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("OtherMedicationDate")]
+        public OtherMedicationDate[] OtherMedicationDate
+        {
+            get
+            {
+                return this.otherMedicationDateField;
+            }
+            set
+            {
+                this.otherMedicationDateField = value;
+            }
+        }
+
+        /// <remarks/>
+        public NeedNoLaterThan NeedNoLaterThan
+        {
+            get
+            {
+                return this.needNoLaterThanField;
+            }
+            set
+            {
+                this.needNoLaterThanField = value;
+            }
+        }
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class HistorySourceForTransfer
+    {
+        private SourceQualifierForTransfer sourceField;
+
+        private string sourceReferenceField;
+
+        private string fillNumberField;
+
+        /// <remarks/>
+        public SourceQualifierForTransfer Source
+        {
+            get
+            {
+                return this.sourceField;
+            }
+            set
+            {
+                this.sourceField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string SourceReference
+        {
+            get
+            {
+                return this.sourceReferenceField;
+            }
+            set
+            {
+                this.sourceReferenceField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string FillNumber
+        {
+            get
+            {
+                return this.fillNumberField;
+            }
+            set
+            {
+                this.fillNumberField = value;
+            }
+        }
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class SourceQualifierForTransfer
+    {
+        private HistorySourceID referenceField;
+
+        private string sourceDescriptionField;
+
+        private eclSourceQualifier sourceQualifierField;
+
+        /// <remarks/>
+        public HistorySourceID Reference
+        {
+            get
+            {
+                return this.referenceField;
+            }
+            set
+            {
+                this.referenceField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string SourceDescription
+        {
+            get
+            {
+                return this.sourceDescriptionField;
+            }
+            set
+            {
+                this.sourceDescriptionField = value;
+            }
+        }
+
+        /// <remarks/>
+        public eclSourceQualifier SourceQualifier
+        {
+            get
+            {
+                return this.sourceQualifierField;
+            }
+            set
+            {
+                this.sourceQualifierField = value;
+            }
+        }
+    }
+}

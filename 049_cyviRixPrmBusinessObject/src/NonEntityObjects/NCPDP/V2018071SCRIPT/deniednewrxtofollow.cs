@@ -1,0 +1,86 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT {
+    using System.Xml.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class DeniedNewRxToFollowType {
+        
+        private ReasonCode[] denialReasonCodeField;
+        
+        private string referenceNumberField;
+        
+        private string denialReasonField;
+        
+        [System.Xml.Serialization.XmlElementAttribute("DenialReasonCode")]
+        public ReasonCode[] DenialReasonCode {
+            get {
+                return this.denialReasonCodeField;
+            }
+            set {
+                this.denialReasonCodeField = value;
+            }
+        }
+        
+        public string ReferenceNumber {
+            get {
+                return this.referenceNumberField;
+            }
+            set {
+                this.referenceNumberField = value;
+            }
+        }
+        
+        public string DenialReason {
+            get {
+                return this.denialReasonField;
+            }
+            set {
+                this.denialReasonField = value;
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class DeniedNewRxToFollowAbstractType {
+        
+        private ReasonCode[] denialReasonCodeField;
+        
+        private string referenceNumberField;
+        
+        private string denialReasonField;
+        
+        [System.Xml.Serialization.XmlElementAttribute("DenialReasonCode")]
+        public ReasonCode[] DenialReasonCode {
+            get {
+                return this.denialReasonCodeField;
+            }
+            set {
+                this.denialReasonCodeField = value;
+            }
+        }
+        
+        public string ReferenceNumber {
+            get {
+                return this.referenceNumberField;
+            }
+            set {
+                this.referenceNumberField = value;
+            }
+        }
+        
+        public string DenialReason {
+            get {
+                return this.denialReasonField;
+            }
+            set {
+                this.denialReasonField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,67 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT {
+    using System.Xml.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class AgencyOfServiceType {
+        
+        private string businessNameField;
+        
+        private AddressType addressField;
+        
+        private CommunicationNumbersTypeRestricted communicationNumbersField;
+        
+        private NameType agencyContactNameField;
+        
+        private Extension[] extensionField;
+        
+        public string BusinessName {
+            get {
+                return this.businessNameField;
+            }
+            set {
+                this.businessNameField = value;
+            }
+        }
+        
+        public AddressType Address {
+            get {
+                return this.addressField;
+            }
+            set {
+                this.addressField = value;
+            }
+        }
+        
+        public CommunicationNumbersTypeRestricted CommunicationNumbers {
+            get {
+                return this.communicationNumbersField;
+            }
+            set {
+                this.communicationNumbersField = value;
+            }
+        }
+        
+        public NameType AgencyContactName {
+            get {
+                return this.agencyContactNameField;
+            }
+            set {
+                this.agencyContactNameField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute("Extension")]
+        public Extension[] Extension {
+            get {
+                return this.extensionField;
+            }
+            set {
+                this.extensionField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,25 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
+{
+    using System.Xml.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class Dispenser {
+        
+        private object itemField;
+
+        [System.Xml.Serialization.XmlElementAttribute("Facility", typeof(Facility))]
+        [System.Xml.Serialization.XmlElementAttribute("Pharmacy", typeof(MandatoryAddressPharmacy))]
+        public object Item {
+            get {
+                return this.itemField;
+            }
+            set {
+                this.itemField = value;
+            }
+        }
+    }
+}

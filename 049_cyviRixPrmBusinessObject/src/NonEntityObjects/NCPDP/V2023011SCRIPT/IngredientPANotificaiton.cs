@@ -1,0 +1,25 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
+{
+    using System.Xml.Serialization;
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class IngredientPANotificaiton
+    {
+        private string compoundIngredientItemDescriptionField;
+
+        public string CompoundIngredientItemDescription
+        {
+            get
+            {
+                return this.compoundIngredientItemDescriptionField;
+            }
+            set
+            {
+                this.compoundIngredientItemDescriptionField = value;
+            }
+        }
+    }
+}

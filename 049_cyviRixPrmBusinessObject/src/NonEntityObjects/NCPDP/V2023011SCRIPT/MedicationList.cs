@@ -1,0 +1,22 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT {
+    using System.Xml.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class MedicationList {
+        private MedicationListItemType[] medicationListItemField;
+
+        [System.Xml.Serialization.XmlElementAttribute("MedicationListItem")]
+        public MedicationListItemType[] MedicationListItem {
+            get {
+                return this.medicationListItemField;
+            }
+            set {
+                this.medicationListItemField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,336 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT {
+    using System.Xml.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class NewRx {
+        private MessageRequestCode2 messageRequestCodeField;
+        
+        private bool messageRequestCodeFieldSpecified;
+        
+        private string requestReferenceNumberField;
+        
+        private UrgencyIndicatorCode urgencyIndicatorCodeField;
+        
+        private bool urgencyIndicatorCodeFieldSpecified;
+        
+        private string followUpRequestField;
+        
+        private ChangeOfPrescriptionStatusCode changeOfPrescriptionStatusFlagField;
+        
+        private bool changeOfPrescriptionStatusFlagFieldSpecified;
+        
+        private AllergyRestrictedChoice allergyOrAdverseEventField;
+        
+        private BenefitsCoordinationRestricted[] benefitsCoordinationField;
+        
+        private Facility facilityField;
+        
+        private StatusType statusTypeField;
+        
+        private PatientMandatoryAddressType patientField;
+        
+        private MandatoryPharmacy pharmacyField;
+        
+        private MandatoryPrescriberChoice prescriberField;
+        
+        private DispensingRequestCode dispensingRequestCodeField;
+        
+        private bool dispensingRequestCodeFieldSpecified;
+        
+        private DrugAdministrationRequest drugAdministrationRequestField;
+        
+        private Observation observationField;
+        
+        private PrescribedMedication medicationDispensedField;
+        
+        private NewRxPrescribedMedication medicationPrescribedField;
+        
+        private PrescribedMedication medicationRequestedField;
+        
+        private SupervisorMandatoryAddressType supervisorField;
+        
+        private DateRange requestedDatesField;
+        
+        private bool prohibitRenewalRequestField;
+        
+        private bool prohibitRenewalRequestFieldSpecified;
+        
+        private string changeReasonTextField;
+        
+        private FollowUpPrescriberType followUpPrescriberField;
+        
+        private Extension[] extensionField;
+        
+        public MessageRequestCode2 MessageRequestCode {
+            get {
+                return this.messageRequestCodeField;
+            }
+            set {
+                this.messageRequestCodeField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool MessageRequestCodeSpecified {
+            get {
+                return this.messageRequestCodeFieldSpecified;
+            }
+            set {
+                this.messageRequestCodeFieldSpecified = value;
+            }
+        }
+        
+        public string RequestReferenceNumber {
+            get {
+                return this.requestReferenceNumberField;
+            }
+            set {
+                this.requestReferenceNumberField = value;
+            }
+        }
+        
+        public UrgencyIndicatorCode UrgencyIndicatorCode {
+            get {
+                return this.urgencyIndicatorCodeField;
+            }
+            set {
+                this.urgencyIndicatorCodeField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool UrgencyIndicatorCodeSpecified {
+            get {
+                return this.urgencyIndicatorCodeFieldSpecified;
+            }
+            set {
+                this.urgencyIndicatorCodeFieldSpecified = value;
+            }
+        }
+        
+        public string FollowUpRequest {
+            get {
+                return this.followUpRequestField;
+            }
+            set {
+                this.followUpRequestField = value;
+            }
+        }
+        
+        public ChangeOfPrescriptionStatusCode ChangeOfPrescriptionStatusFlag {
+            get {
+                return this.changeOfPrescriptionStatusFlagField;
+            }
+            set {
+                this.changeOfPrescriptionStatusFlagField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool ChangeOfPrescriptionStatusFlagSpecified {
+            get {
+                return this.changeOfPrescriptionStatusFlagFieldSpecified;
+            }
+            set {
+                this.changeOfPrescriptionStatusFlagFieldSpecified = value;
+            }
+        }
+        
+        public AllergyRestrictedChoice AllergyOrAdverseEvent {
+            get {
+                return this.allergyOrAdverseEventField;
+            }
+            set {
+                this.allergyOrAdverseEventField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute("BenefitsCoordination")]
+        public BenefitsCoordinationRestricted[] BenefitsCoordination {
+            get {
+                return this.benefitsCoordinationField;
+            }
+            set {
+                this.benefitsCoordinationField = value;
+            }
+        }
+        
+        public Facility Facility {
+            get {
+                return this.facilityField;
+            }
+            set {
+                this.facilityField = value;
+            }
+        }
+        
+        public StatusType StatusType {
+            get {
+                return this.statusTypeField;
+            }
+            set {
+                this.statusTypeField = value;
+            }
+        }
+        
+        public PatientMandatoryAddressType Patient {
+            get {
+                return this.patientField;
+            }
+            set {
+                this.patientField = value;
+            }
+        }
+        
+        public MandatoryPharmacy Pharmacy {
+            get {
+                return this.pharmacyField;
+            }
+            set {
+                this.pharmacyField = value;
+            }
+        }
+        
+        public MandatoryPrescriberChoice Prescriber {
+            get {
+                return this.prescriberField;
+            }
+            set {
+                this.prescriberField = value;
+            }
+        }
+        
+        public DispensingRequestCode DispensingRequestCode {
+            get {
+                return this.dispensingRequestCodeField;
+            }
+            set {
+                this.dispensingRequestCodeField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool DispensingRequestCodeSpecified {
+            get {
+                return this.dispensingRequestCodeFieldSpecified;
+            }
+            set {
+                this.dispensingRequestCodeFieldSpecified = value;
+            }
+        }
+        
+        public DrugAdministrationRequest DrugAdministrationRequest {
+            get {
+                return this.drugAdministrationRequestField;
+            }
+            set {
+                this.drugAdministrationRequestField = value;
+            }
+        }
+        
+        public Observation Observation {
+            get {
+                return this.observationField;
+            }
+            set {
+                this.observationField = value;
+            }
+        }
+        
+        public PrescribedMedication MedicationDispensed {
+            get {
+                return this.medicationDispensedField;
+            }
+            set {
+                this.medicationDispensedField = value;
+            }
+        }
+        
+        public NewRxPrescribedMedication MedicationPrescribed {
+            get {
+                return this.medicationPrescribedField;
+            }
+            set {
+                this.medicationPrescribedField = value;
+            }
+        }
+        
+        public PrescribedMedication MedicationRequested {
+            get {
+                return this.medicationRequestedField;
+            }
+            set {
+                this.medicationRequestedField = value;
+            }
+        }
+        
+        public SupervisorMandatoryAddressType Supervisor {
+            get {
+                return this.supervisorField;
+            }
+            set {
+                this.supervisorField = value;
+            }
+        }
+        
+        public DateRange RequestedDates {
+            get {
+                return this.requestedDatesField;
+            }
+            set {
+                this.requestedDatesField = value;
+            }
+        }
+        
+        public bool ProhibitRenewalRequest {
+            get {
+                return this.prohibitRenewalRequestField;
+            }
+            set {
+                this.prohibitRenewalRequestField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool ProhibitRenewalRequestSpecified {
+            get {
+                return this.prohibitRenewalRequestFieldSpecified;
+            }
+            set {
+                this.prohibitRenewalRequestFieldSpecified = value;
+            }
+        }
+        
+        public string ChangeReasonText {
+            get {
+                return this.changeReasonTextField;
+            }
+            set {
+                this.changeReasonTextField = value;
+            }
+        }
+        
+        public FollowUpPrescriberType FollowUpPrescriber {
+            get {
+                return this.followUpPrescriberField;
+            }
+            set {
+                this.followUpPrescriberField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute("Extension")]
+        public Extension[] Extension {
+            get {
+                return this.extensionField;
+            }
+            set {
+                this.extensionField = value;
+            }
+        }
+    }
+}

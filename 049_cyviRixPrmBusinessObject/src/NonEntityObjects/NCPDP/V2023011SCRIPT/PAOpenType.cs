@@ -1,0 +1,110 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
+{
+    using System.Xml.Serialization;
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class PAOpenType
+    {
+        private string pACaseIDField;
+
+        private string expiringPACaseIDField;
+
+        private DateType expirationDateField;
+
+        private DateType deadlineForReplyField;
+
+        private QuestionSetGroup questionSetField;
+
+        private string pANoteField;
+
+        private Extension[] extensionField;
+
+        public string PACaseID
+        {
+            get
+            {
+                return this.pACaseIDField;
+            }
+            set
+            {
+                this.pACaseIDField = value;
+            }
+        }
+
+        public string ExpiringPACaseID
+        {
+            get
+            {
+                return this.expiringPACaseIDField;
+            }
+            set
+            {
+                this.expiringPACaseIDField = value;
+            }
+        }
+
+        public DateType ExpirationDate
+        {
+            get
+            {
+                return this.expirationDateField;
+            }
+            set
+            {
+                this.expirationDateField = value;
+            }
+        }
+
+        public DateType DeadlineForReply
+        {
+            get
+            {
+                return this.deadlineForReplyField;
+            }
+            set
+            {
+                this.deadlineForReplyField = value;
+            }
+        }
+
+        public QuestionSetGroup QuestionSet
+        {
+            get
+            {
+                return this.questionSetField;
+            }
+            set
+            {
+                this.questionSetField = value;
+            }
+        }
+
+        public string PANote
+        {
+            get
+            {
+                return this.pANoteField;
+            }
+            set
+            {
+                this.pANoteField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlElementAttribute("Extension")]
+        public Extension[] Extension
+        {
+            get
+            {
+                return this.extensionField;
+            }
+            set
+            {
+                this.extensionField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,85 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.SureScripts.eRx10_6 {
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.ncpdp.org/schema/SCRIPT")]
+    public class MandatoryAddressPharmacyType {
+        
+        private MandatoryProviderIDType identificationField;
+        
+        private string specialtyField;
+
+        private NameType pharmacistField;
+        
+        private string storeNameField;
+
+        private MandatoryAddressType addressField;
+
+        private CommunicationType[] communicationNumbersField;
+
+        /// <remarks/>
+        public MandatoryProviderIDType Identification {
+            get {
+                return this.identificationField;
+            }
+            set {
+                this.identificationField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string Specialty {
+            get {
+                return this.specialtyField;
+            }
+            set {
+                this.specialtyField = value;
+            }
+        }
+
+        /// <remarks/>
+        public NameType Pharmacist {
+            get {
+                return this.pharmacistField;
+            }
+            set {
+                this.pharmacistField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string StoreName {
+            get {
+                return this.storeNameField;
+            }
+            set {
+                this.storeNameField = value;
+            }
+        }
+
+        /// <remarks/>
+        public MandatoryAddressType Address {
+            get {
+                return this.addressField;
+            }
+            set {
+                this.addressField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlArrayItemAttribute("Communication", IsNullable=false)]
+        public CommunicationType[] CommunicationNumbers {
+            get {
+                return this.communicationNumbersField;
+            }
+            set {
+                this.communicationNumbersField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,28 @@
+using System.Data;
+using Neo.Core;
+using Neo.Core.Util;
+using Neo.Core.Types;
+using Neo.Core.Security;
+using Neo.Framework;
+using Neo.Framework.Util;
+using cyviRix.Prm.SystemUtilities;
+using cyviRix.Prm.Utility;
+
+namespace cyviRix.Prm.BusinessObject
+{
+    /// <summary>
+    /// Business object for a patient care management log row. It adds nothing to the generated base
+    /// class.
+    /// </summary>
+    public class PatientCareManagementLog : PatientCareManagementLogBase
+    {
+        /// <summary>
+        /// Rows are built by the object context from a data row, never constructed directly by
+        /// callers.
+        /// </summary>
+        protected internal PatientCareManagementLog( DataRow aRow, ObjectContext aContext )
+            : base( aRow, aContext )
+        {
+        }
+    }
+}

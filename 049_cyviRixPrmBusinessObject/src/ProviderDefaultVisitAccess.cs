@@ -1,0 +1,17 @@
+using System.Data;
+using cyviRix.Prm.BusinessLogic;
+using Neo.Core;
+
+namespace cyviRix.Prm.BusinessObject
+{
+    public class ProviderDefaultVisitAccess : ProviderDefaultVisitAccessBase
+    {
+        /// <summary>
+        /// Protected internal; instances are made from an existing row within the assembly, not by
+        /// callers.
+        /// </summary>
+        protected internal ProviderDefaultVisitAccess(DataRow aRow, ObjectContext aContext) : base(aRow, aContext)
+        {
+        }
+    }
+}

@@ -1,0 +1,32 @@
+using Neo.Core;
+using System.Data;
+using iCPCommonLib.GenLib;
+
+using cyviRixGlobalLib = iCPCommonLib.GenLib.GlobalLib;
+
+using System.Windows.Forms;
+using Opm;
+
+
+namespace cyviRix.Prm.BusinessObject
+{
+    /// <summary>
+    /// 病名セット(RelCaseAuthorizationDxCodeSet) 
+    /// </summary>
+    public class RelCaseAuthorizationDxCodeSet : RelCaseAuthorizationDxCodeSetBase
+    {
+        #region コンストラクタ、デストラクタ
+
+        /// <summary>
+        /// Each diagnosis set object wraps one data row; the context passed here is the one it
+        /// belongs to, so it must be the context holding that row.
+        /// </summary>
+        protected internal RelCaseAuthorizationDxCodeSet(DataRow aRow, ObjectContext aContext)
+            : base(aRow, aContext)
+        {
+        }
+
+        #endregion
+
+    }
+}

@@ -1,0 +1,32 @@
+using Neo.Core;
+using System.Data;
+using iCPCommonLib.GenLib;
+
+using cyviRixGlobalLib = iCPCommonLib.GenLib.GlobalLib;
+
+using System.Windows.Forms;
+using Opm;
+
+
+namespace cyviRix.Prm.BusinessObject
+{
+    /// <summary>
+    /// テンプレート(RelCaseTypePhaseLabTemplate) 
+    /// </summary>
+    public class RelCaseTypePhaseLabTemplate : RelCaseTypePhaseLabTemplateBase
+    {
+        #region コンストラクタ、デストラクタ
+
+        /// <summary>
+        /// Wraps one phase and lab template link row; the base class receives the row and context
+        /// unchanged.
+        /// </summary>
+        protected internal RelCaseTypePhaseLabTemplate(DataRow aRow, ObjectContext aContext)
+            : base(aRow, aContext)
+        {
+        }
+
+        #endregion
+
+    }
+}

@@ -1,0 +1,27 @@
+using Neo.Core;
+using System.Data;
+using System.Windows.Forms;
+
+/**
+ * <summary>
+ * This is where you can put code that will override code of the same name
+ * in the generated base class in order to customise the behaviour of your
+ * data objects. Don't edit the base class directly, as any changes will
+ * be overwritten when the framework is next run.
+ * </summary>
+*/
+namespace cyviRix.Prm.BusinessObject
+{
+    /// <summary>
+    /// Link record with no behaviour beyond the generated base.
+    /// </summary>
+    public class RelEduFormProcedure : RelEduFormProcedureBase
+    {
+        protected internal RelEduFormProcedure(DataRow aRow, ObjectContext aContext)
+            : base(aRow, aContext) { }
+    }
+
+
+
+
+}

@@ -1,0 +1,28 @@
+using System;using System.Collections.Generic;using System.Data;using System.Xml;using System.Text;using System.Xml.Serialization;using System.Collections;using System.ComponentModel;
+using Neo.Core;
+using Neo.Core.Util;
+using Neo.Framework;
+using Neo.Framework.Util;
+using Neo.Stub;using System.Drawing;using System.Text.RegularExpressions;
+using QRCoder;using System.IO;
+
+
+
+namespace cyviRix.Prm.BusinessObject
+{
+    /// <summary>
+    /// Links a health-maintenance rule to a gender. It adds nothing to the generated
+    /// RelHMRuleGenderBase.
+    /// </summary>
+    public class RelHMRuleGender : RelHMRuleGenderBase
+    {
+        /// <summary>
+        /// This constructor is public, unlike most siblings, so code outside this assembly can wrap
+        /// a row directly.
+        /// </summary>
+        public RelHMRuleGender(System.Data.DataRow aRow, ObjectContext aContext)
+			: base(aRow, aContext)
+        {
+        }
+    }
+}

@@ -1,0 +1,716 @@
+using System;
+using System.Data;
+using System.Collections;
+using Neo.Framework;
+using Neo.Core;
+using Neo.Core.Util;
+using System.ComponentModel;
+using System.Diagnostics.CodeAnalysis;
+
+#pragma warning disable 1591
+
+namespace cyviRix.Prm.BusinessObject {
+	#region RelPETemplateParentSystemBase
+	[ExcludeFromCodeCoverage]
+	public class RelPETemplateParentSystemBase : EntityObject<RelPETemplateParentSystem>, Neo.Core.IHasCustomType
+	{
+		readonly RelPETemplateSystemRelation _RelPETemplateSystemRelPETemplateParentSystem;
+		protected KdbOverride clinicCenterOverride;
+		protected KdbOverride providerOverride;
+      
+        public RelPETemplateParentSystemBase(DataRow aRow, ObjectContext aContext) : base(aRow,aContext)
+        {
+         // Defaults are filled only for new rows and only where the column is still DBNull, so
+         // values supplied by the caller or the factory are kept. The write lock guards the shared
+         // table while several columns are set.
+         if (IsCreated)
+         {
+          // Newly created object.
+                this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => {
+                     // A new row gets its own key when none was given, so IsComplete does not fail
+                     // on the key column.
+                     if (this.Row[emap.DB.RelPETemplateParentSystem.RelPETemplateParentSystemUid.FieldName] == DBNull.Value)
+                         this.Row[emap.DB.RelPETemplateParentSystem.RelPETemplateParentSystemUid.FieldName] = Guid.NewGuid();
+
+                     if (this.Row[emap.DB.RelPETemplateParentSystem.ColorID.FieldName] == DBNull.Value)
+                         this.Row[emap.DB.RelPETemplateParentSystem.ColorID.FieldName] = (short)0;
+
+                     if (this.Row[emap.DB.RelPETemplateParentSystem.AllowsBilaterality.FieldName] == DBNull.Value)
+                         this.Row[emap.DB.RelPETemplateParentSystem.AllowsBilaterality.FieldName] = (bool)false;
+
+                     if (this.Row[emap.DB.RelPETemplateParentSystem.DisplayOrder.FieldName] == DBNull.Value)
+                         this.Row[emap.DB.RelPETemplateParentSystem.DisplayOrder.FieldName] = (int)0;
+
+                     // New rows default UserDefined to 1, while the other defaults are zero or
+                     // false.
+                     if (this.Row[emap.DB.RelPETemplateParentSystem.UserDefined.FieldName] == DBNull.Value)
+                         this.Row[emap.DB.RelPETemplateParentSystem.UserDefined.FieldName] = (short)1;
+
+                     // Stored as UTC; the LastModifiedDate getter converts it to local time on
+                     // read.
+                     if (this.Row[emap.DB.RelPETemplateParentSystem.LastModifiedDate.FieldName] == DBNull.Value)
+                         this.Row[emap.DB.RelPETemplateParentSystem.LastModifiedDate.FieldName] = DateTime.UtcNow;
+                 });
+              }
+    
+            // The child relation is set with no update rule and a cascading delete rule. Deleting
+            // this record therefore also deletes the related RelPETemplateSystem rows.
+            _RelPETemplateSystemRelPETemplateParentSystem = new RelPETemplateSystemRelation(this, emap.RelPETemplateParentSystem.RelPETemplateSystemRelPETemplateParentSystem, Rule.None, Rule.Cascade);
+            AddRelation(emap.RelPETemplateParentSystem.RelPETemplateSystemRelPETemplateParentSystem, base.EntityMap.GetRelationInfo(emap.RelPETemplateParentSystem.RelPETemplateSystemRelPETemplateParentSystem), _RelPETemplateSystemRelPETemplateParentSystem);
+
+            // These relations are registered without a collection object, so each one is reached
+            // only through the matching single-object property below.
+            AddRelation(emap.RelPETemplateParentSystem.AgeGroup, base.EntityMap.GetRelationInfo(emap.RelPETemplateParentSystem.AgeGroup));
+            AddRelation(emap.RelPETemplateParentSystem.Gender, base.EntityMap.GetRelationInfo(emap.RelPETemplateParentSystem.Gender));
+            AddRelation(emap.RelPETemplateParentSystem.PEParentSystem, base.EntityMap.GetRelationInfo(emap.RelPETemplateParentSystem.PEParentSystem));
+            AddRelation(emap.RelPETemplateParentSystem.PETemplate, base.EntityMap.GetRelationInfo(emap.RelPETemplateParentSystem.PETemplate));
+      
+        }
+        
+		public virtual Guid RelPETemplateParentSystemUid
+		{
+			get { return GetRowValue<Guid>(emap.PropNames.RelPETemplateParentSystem.RelPETemplateParentSystemUid, false); }
+			set { SetRowValue<Guid>(emap.PropNames.RelPETemplateParentSystem.RelPETemplateParentSystemUid,value, true); }
+		}
+		
+		public virtual Guid PETemplateUid
+		{
+			get { return GetRowValue<Guid>(emap.PropNames.RelPETemplateParentSystem.PETemplateUid, false); }
+			set { SetRowValue<Guid>(emap.PropNames.RelPETemplateParentSystem.PETemplateUid,value, true); }
+		}
+		
+		public virtual Guid PEParentSystemUid
+		{
+			get { return GetRowValue<Guid>(emap.PropNames.RelPETemplateParentSystem.PEParentSystemUid, false); }
+			set { SetRowValue<Guid>(emap.PropNames.RelPETemplateParentSystem.PEParentSystemUid,value, true); }
+		}
+		
+		public virtual short ColorID
+		{
+			get { return GetRowValue<short>(emap.PropNames.RelPETemplateParentSystem.ColorID, true); }
+			set { SetRowValue<short>(emap.PropNames.RelPETemplateParentSystem.ColorID,value, true); }
+		}
+		
+		public virtual Guid AgeGroupUid
+		{
+			get { return GetRowValue<Guid>(emap.PropNames.RelPETemplateParentSystem.AgeGroupUid, false); }
+			set { SetRowValue<Guid>(emap.PropNames.RelPETemplateParentSystem.AgeGroupUid,value, false); }
+		}
+		
+		public virtual Guid GenderUid
+		{
+			get { return GetRowValue<Guid>(emap.PropNames.RelPETemplateParentSystem.GenderUid, false); }
+			set { SetRowValue<Guid>(emap.PropNames.RelPETemplateParentSystem.GenderUid,value, false); }
+		}
+		
+		public virtual bool AllowsBilaterality
+		{
+			get { return GetRowValue<bool>(emap.PropNames.RelPETemplateParentSystem.AllowsBilaterality, true); }
+			set { SetRowValue<bool>(emap.PropNames.RelPETemplateParentSystem.AllowsBilaterality,value, true); }
+		}
+		
+		public virtual int DisplayOrder
+		{
+			get { return GetRowValue<int>(emap.PropNames.RelPETemplateParentSystem.DisplayOrder, true); }
+			set { SetRowValue<int>(emap.PropNames.RelPETemplateParentSystem.DisplayOrder,value, true); }
+		}
+		
+		public virtual short UserDefined
+		{
+			get { return GetRowValue<short>(emap.PropNames.RelPETemplateParentSystem.UserDefined, true); }
+			set { SetRowValue<short>(emap.PropNames.RelPETemplateParentSystem.UserDefined,value, true); }
+		}
+		
+        public virtual KdbOverride ClinicCenterOverride
+		{
+            get {
+                if (clinicCenterOverride == null)
+                {
+                    clinicCenterOverride = new KdbOverride(this, emap.PropNames.RelPETemplateParentSystem.ClinicCenterOverride);
+                }
+                return clinicCenterOverride;
+            }
+            set
+            {
+                // The cached override is unhooked from the change handler and dropped before the
+                // new value is stored. The next read of ClinicCenterOverride then builds a fresh
+                // instance from the row instead of returning stale state, and the old instance can
+                // no longer mark this object as changed.
+                if (this.clinicCenterOverride != null)
+                {
+                    this.clinicCenterOverride.PropertyChanged -= new PropertyChangedEventHandler(base.CustomTypePropertyChanged);
+
+                }
+                this.clinicCenterOverride = null;
+                string objValue;
+                if (typeof(XmlProperty).IsAssignableFrom(typeof(KdbOverride)))
+                {
+                    objValue = value == null ? null : value.Serialize();
+                }
+                else
+                {
+                    objValue = Neo.Core.Util.SerializationLib.ToXml(ClinicCenterOverride);
+                }
+                // The serialized text, not the object, goes into the row. A null value stores
+                // null, and the getter later rebuilds an empty override from whatever the row
+                // holds.
+                SetRowValue<KdbOverride>(emap.PropNames.RelPETemplateParentSystem.ClinicCenterOverride, objValue, false);
+            }
+		}
+		
+        public virtual KdbOverride ProviderOverride
+		{
+            get {
+                if (providerOverride == null)
+                {
+                    providerOverride = new KdbOverride(this, emap.PropNames.RelPETemplateParentSystem.ProviderOverride);
+                }
+                return providerOverride;
+            }
+            set
+            {
+                // Same rule as ClinicCenterOverride: unhook and drop the cached instance so the
+                // next read rebuilds from the row.
+                if (this.providerOverride != null)
+                {
+                    this.providerOverride.PropertyChanged -= new PropertyChangedEventHandler(base.CustomTypePropertyChanged);
+
+                }
+                this.providerOverride = null;
+                string objValue;
+                if (typeof(XmlProperty).IsAssignableFrom(typeof(KdbOverride)))
+                {
+                    objValue = value == null ? null : value.Serialize();
+                }
+                else
+                {
+                    objValue = Neo.Core.Util.SerializationLib.ToXml(ProviderOverride);
+                }
+                SetRowValue<KdbOverride>(emap.PropNames.RelPETemplateParentSystem.ProviderOverride, objValue, false);
+            }
+		}
+		
+		public virtual Guid LastModifiedByUid
+		{
+			get { return GetRowValue<Guid>(emap.PropNames.RelPETemplateParentSystem.LastModifiedByUid, false); }
+			set { SetRowValue<Guid>(emap.PropNames.RelPETemplateParentSystem.LastModifiedByUid,value, false); }
+		}
+		
+		public virtual DateTime LastModifiedDate
+		{
+			get 
+			{ 
+				// The column holds UTC and reads convert it to local time. DateTime.MinValue is
+				// passed through unchanged so an unset date is not shifted by the local offset
+				// into a different, meaningless value.
+				DateTime value = GetRowValue<DateTime>(emap.PropNames.RelPETemplateParentSystem.LastModifiedDate, true);
+				if(value == DateTime.MinValue)
+					return value;
+				return value.ToLocalTime();
+			}
+			set 
+			{
+				DateTime value1 = (DateTime)Convert.ChangeType(value, typeof(DateTime));
+				// Writes convert to UTC so the stored column matches what the constructor stamps
+				// with DateTime.UtcNow. MinValue is kept as is, mirroring the getter, so it
+				// round-trips as the "unset" marker.
+				SetRowValue<DateTime>(emap.PropNames.RelPETemplateParentSystem.LastModifiedDate, value1 == DateTime.MinValue ? value1 : value1.ToUniversalTime(), true);
+			}
+		}
+		
+		public virtual ListAgeGroup AgeGroup
+		{
+			get
+			{
+                // Only the key read takes the read lock. The related object is resolved after the
+                // lock is released, and null is returned when the key column is DBNull.
+                object objValue = Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => Row[emap.DB.RelPETemplateParentSystem.AgeGroupUid.FieldName]);
+                if (objValue != DBNull.Value)
+                {
+                    return (ListAgeGroup)GetRelatedObject("ListAgeGroup", objValue);
+                }
+                return null;
+
+			}
+			set { SetRelatedObject(value, emap.RelPETemplateParentSystem.AgeGroupUid.DbName, emap.RelPETemplateParentSystem.AgeGroupUid.DbName); }
+		}
+
+        public virtual ListAgeGroup AgeGroupPreferred
+        {
+            get
+            {
+                // Unlike AgeGroup, the lookup runs inside the read lock and loads through
+                // LoadRules.NonArchived. The two properties may therefore return different results
+                // for the same key. The setter is the same as AgeGroup's.
+                return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
+                    object objValue = Row[emap.DB.RelPETemplateParentSystem.AgeGroupUid.FieldName];
+                    if (objValue != DBNull.Value)
+                    {
+                        return Context.GetObjectFromTable<ListAgeGroup>(objValue, ObjectContext.LoadRules.NonArchived);
+                    }
+                    return null;
+                });
+             }
+            set { SetRelatedObject(value, emap.RelPETemplateParentSystem.AgeGroupUid.DbName, emap.RelPETemplateParentSystem.AgeGroupUid.DbName); }
+        }
+        
+		public virtual ListGender Gender
+		{
+			get
+			{
+                object objValue = Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => Row[emap.DB.RelPETemplateParentSystem.GenderUid.FieldName]);
+                if (objValue != DBNull.Value)
+                {
+                    return (ListGender)GetRelatedObject("ListGender", objValue);
+                }
+                return null;
+
+			}
+			set { SetRelatedObject(value, emap.RelPETemplateParentSystem.GenderUid.DbName, emap.RelPETemplateParentSystem.GenderUid.DbName); }
+		}
+
+        public virtual ListGender GenderPreferred
+        {
+            get
+            {
+                // Same pattern as AgeGroupPreferred: the lookup runs under the read lock with
+                // LoadRules.NonArchived.
+                return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
+                    object objValue = Row[emap.DB.RelPETemplateParentSystem.GenderUid.FieldName];
+                    if (objValue != DBNull.Value)
+                    {
+                        return Context.GetObjectFromTable<ListGender>(objValue, ObjectContext.LoadRules.NonArchived);
+                    }
+                    return null;
+                });
+             }
+            set { SetRelatedObject(value, emap.RelPETemplateParentSystem.GenderUid.DbName, emap.RelPETemplateParentSystem.GenderUid.DbName); }
+        }
+        
+		public virtual ListPEParentSystem PEParentSystem
+		{
+			get
+			{
+                object objValue = Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => Row[emap.DB.RelPETemplateParentSystem.PEParentSystemUid.FieldName]);
+                if (objValue != DBNull.Value)
+                {
+                    return (ListPEParentSystem)GetRelatedObject("ListPEParentSystem", objValue);
+                }
+                return null;
+
+			}
+			set { SetRelatedObject(value, emap.RelPETemplateParentSystem.PEParentSystemUid.DbName, emap.RelPETemplateParentSystem.PEParentSystemUid.DbName); }
+		}
+
+        public virtual ListPEParentSystem PEParentSystemPreferred
+        {
+            get
+            {
+                // Same pattern as AgeGroupPreferred, for the parent system.
+                return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
+                    object objValue = Row[emap.DB.RelPETemplateParentSystem.PEParentSystemUid.FieldName];
+                    if (objValue != DBNull.Value)
+                    {
+                        return Context.GetObjectFromTable<ListPEParentSystem>(objValue, ObjectContext.LoadRules.NonArchived);
+                    }
+                    return null;
+                });
+             }
+            set { SetRelatedObject(value, emap.RelPETemplateParentSystem.PEParentSystemUid.DbName, emap.RelPETemplateParentSystem.PEParentSystemUid.DbName); }
+        }
+        
+		public virtual ListPETemplate PETemplate
+		{
+			get
+			{
+                object objValue = Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => Row[emap.DB.RelPETemplateParentSystem.PETemplateUid.FieldName]);
+                if (objValue != DBNull.Value)
+                {
+                    return (ListPETemplate)GetRelatedObject("ListPETemplate", objValue);
+                }
+                return null;
+
+			}
+			set { SetRelatedObject(value, emap.RelPETemplateParentSystem.PETemplateUid.DbName, emap.RelPETemplateParentSystem.PETemplateUid.DbName); }
+		}
+
+        public virtual ListPETemplate PETemplatePreferred
+        {
+            get
+            {
+                // Same pattern as AgeGroupPreferred, for the template.
+                return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
+                    object objValue = Row[emap.DB.RelPETemplateParentSystem.PETemplateUid.FieldName];
+                    if (objValue != DBNull.Value)
+                    {
+                        return Context.GetObjectFromTable<ListPETemplate>(objValue, ObjectContext.LoadRules.NonArchived);
+                    }
+                    return null;
+                });
+             }
+            set { SetRelatedObject(value, emap.RelPETemplateParentSystem.PETemplateUid.DbName, emap.RelPETemplateParentSystem.PETemplateUid.DbName); }
+        }
+        
+		public RelPETemplateSystemRelation RelPETemplateSystemRelPETemplateParentSystem
+		{
+			get{ return _RelPETemplateSystemRelPETemplateParentSystem; }
+		}
+
+        public override bool IsDBNullValue(string propName)
+        {
+            // Reports only whether the raw column is DBNull, under the read lock. Unknown names
+            // report false, not an error.
+            return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
+                switch (propName)
+                {
+                    case emap.PropNames.RelPETemplateParentSystem.RelPETemplateParentSystemUid: return this.Row[emap.DB.RelPETemplateParentSystem.RelPETemplateParentSystemUid.FieldName] == DBNull.Value;
+                    case emap.PropNames.RelPETemplateParentSystem.PETemplateUid: return this.Row[emap.DB.RelPETemplateParentSystem.PETemplateUid.FieldName] == DBNull.Value;
+                    case emap.PropNames.RelPETemplateParentSystem.PEParentSystemUid: return this.Row[emap.DB.RelPETemplateParentSystem.PEParentSystemUid.FieldName] == DBNull.Value;
+                    case emap.PropNames.RelPETemplateParentSystem.ColorID: return this.Row[emap.DB.RelPETemplateParentSystem.ColorID.FieldName] == DBNull.Value;
+                    case emap.PropNames.RelPETemplateParentSystem.AgeGroupUid: return this.Row[emap.DB.RelPETemplateParentSystem.AgeGroupUid.FieldName] == DBNull.Value;
+                    case emap.PropNames.RelPETemplateParentSystem.GenderUid: return this.Row[emap.DB.RelPETemplateParentSystem.GenderUid.FieldName] == DBNull.Value;
+                    case emap.PropNames.RelPETemplateParentSystem.AllowsBilaterality: return this.Row[emap.DB.RelPETemplateParentSystem.AllowsBilaterality.FieldName] == DBNull.Value;
+                    case emap.PropNames.RelPETemplateParentSystem.DisplayOrder: return this.Row[emap.DB.RelPETemplateParentSystem.DisplayOrder.FieldName] == DBNull.Value;
+                    case emap.PropNames.RelPETemplateParentSystem.UserDefined: return this.Row[emap.DB.RelPETemplateParentSystem.UserDefined.FieldName] == DBNull.Value;
+                    // The overrides never report as null because their getters always return an
+                    // object, empty when the column has no value.
+                    case emap.PropNames.RelPETemplateParentSystem.ClinicCenterOverride: return false;
+                    case emap.PropNames.RelPETemplateParentSystem.ProviderOverride: return false;
+                    case emap.PropNames.RelPETemplateParentSystem.LastModifiedByUid: return this.Row[emap.DB.RelPETemplateParentSystem.LastModifiedByUid.FieldName] == DBNull.Value;
+                    case emap.PropNames.RelPETemplateParentSystem.LastModifiedDate: return this.Row[emap.DB.RelPETemplateParentSystem.LastModifiedDate.FieldName] == DBNull.Value;
+                    default: return false;
+                }
+            });
+        }
+        
+        /// <summary>
+        /// AgeGroupUid, GenderUid, the overrides and the audit columns are left out of this check,
+        /// so a row counts as complete without them. The defaults set in the constructor already
+        /// satisfy ColorID, AllowsBilaterality, DisplayOrder and UserDefined.
+        /// </summary>
+        public override bool IsComplete
+        {
+            get
+            {
+                return
+                (
+                    this.Row[emap.DB.RelPETemplateParentSystem.RelPETemplateParentSystemUid.FieldName] != DBNull.Value &&
+                    this.Row[emap.DB.RelPETemplateParentSystem.PETemplateUid.FieldName] != DBNull.Value &&
+                    this.Row[emap.DB.RelPETemplateParentSystem.PEParentSystemUid.FieldName] != DBNull.Value &&
+                    this.Row[emap.DB.RelPETemplateParentSystem.ColorID.FieldName] != DBNull.Value &&
+                    this.Row[emap.DB.RelPETemplateParentSystem.AllowsBilaterality.FieldName] != DBNull.Value &&
+                    this.Row[emap.DB.RelPETemplateParentSystem.DisplayOrder.FieldName] != DBNull.Value &&
+                    this.Row[emap.DB.RelPETemplateParentSystem.UserDefined.FieldName] != DBNull.Value );
+            }
+        }
+		
+		public override object GetProperty(string propName)
+		{
+            switch (propName)
+            {
+                case emap.PropNames.RelPETemplateParentSystem.RelPETemplateParentSystemUid: return RelPETemplateParentSystemUid;
+                case emap.PropNames.RelPETemplateParentSystem.PETemplateUid: return PETemplateUid;
+                case emap.PropNames.RelPETemplateParentSystem.PEParentSystemUid: return PEParentSystemUid;
+                // Nullable value columns return null when the row holds DBNull, not the type's
+                // default. A stored 0 is thereby kept distinct from no value.
+                case emap.PropNames.RelPETemplateParentSystem.ColorID: return this.Row[emap.DB.RelPETemplateParentSystem.ColorID.FieldName] == DBNull.Value ? null : (object)ColorID;
+                // Guid columns are returned directly with no DBNull check, so callers get whatever
+                // GetRowValue yields for an empty column.
+                case emap.PropNames.RelPETemplateParentSystem.AgeGroupUid: return AgeGroupUid;
+                case emap.PropNames.RelPETemplateParentSystem.GenderUid: return GenderUid;
+                case emap.PropNames.RelPETemplateParentSystem.AllowsBilaterality: return this.Row[emap.DB.RelPETemplateParentSystem.AllowsBilaterality.FieldName] == DBNull.Value ? null : (object)AllowsBilaterality;
+                case emap.PropNames.RelPETemplateParentSystem.DisplayOrder: return this.Row[emap.DB.RelPETemplateParentSystem.DisplayOrder.FieldName] == DBNull.Value ? null : (object)DisplayOrder;
+                case emap.PropNames.RelPETemplateParentSystem.UserDefined: return this.Row[emap.DB.RelPETemplateParentSystem.UserDefined.FieldName] == DBNull.Value ? null : (object)UserDefined;
+                case emap.PropNames.RelPETemplateParentSystem.ClinicCenterOverride: return ClinicCenterOverride;
+                case emap.PropNames.RelPETemplateParentSystem.ProviderOverride: return ProviderOverride;
+                case emap.PropNames.RelPETemplateParentSystem.LastModifiedByUid: return LastModifiedByUid;
+                case emap.PropNames.RelPETemplateParentSystem.LastModifiedDate: return this.Row[emap.DB.RelPETemplateParentSystem.LastModifiedDate.FieldName] == DBNull.Value ? null : (object)LastModifiedDate;
+                case emap.PropNames.RelPETemplateParentSystem.AgeGroup: return AgeGroup;
+                case emap.PropNames.RelPETemplateParentSystem.Gender: return Gender;
+                case emap.PropNames.RelPETemplateParentSystem.PEParentSystem: return PEParentSystem;
+                case emap.PropNames.RelPETemplateParentSystem.PETemplate: return PETemplate;
+            }
+			return base.GetProperty(propName);
+		}
+		
+		public override void SetProperty(string propName, object value)
+		{
+			switch(propName)
+			{
+				case emap.PropNames.RelPETemplateParentSystem.RelPETemplateParentSystemUid:
+					// A null Guid is stored as Guid.Empty instead of DBNull. These columns
+					// therefore never become DBNull through SetProperty.
+					RelPETemplateParentSystemUid =(Guid)Convert.ChangeType(value == null ? (object)Guid.Empty : value, typeof(Guid));
+					break;
+				case emap.PropNames.RelPETemplateParentSystem.PETemplateUid:
+					PETemplateUid =(Guid)Convert.ChangeType(value == null ? (object)Guid.Empty : value, typeof(Guid));
+					break;
+				case emap.PropNames.RelPETemplateParentSystem.PEParentSystemUid:
+					PEParentSystemUid =(Guid)Convert.ChangeType(value == null ? (object)Guid.Empty : value, typeof(Guid));
+					break;
+				case emap.PropNames.RelPETemplateParentSystem.ColorID:
+                    // Null clears the column to DBNull directly, bypassing the typed setter, which
+                    // cannot take null. Other values are converted with Convert.ChangeType, which
+                    // throws on input that cannot be converted.
+                    if (value == null) {
+                        this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => this.Row[emap.JetNames.RelPETemplateParentSystem.ColorID] = DBNull.Value);
+                    } else {
+                        ColorID =(short)Convert.ChangeType(value, typeof(short));
+                    }							
+					break;
+				case emap.PropNames.RelPETemplateParentSystem.AgeGroupUid:
+					AgeGroupUid =(Guid)Convert.ChangeType(value == null ? (object)Guid.Empty : value, typeof(Guid));
+					break;
+				case emap.PropNames.RelPETemplateParentSystem.GenderUid:
+					GenderUid =(Guid)Convert.ChangeType(value == null ? (object)Guid.Empty : value, typeof(Guid));
+					break;
+				case emap.PropNames.RelPETemplateParentSystem.AllowsBilaterality:
+					if (value == null) {
+                        this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => this.Row[emap.JetNames.RelPETemplateParentSystem.AllowsBilaterality] = DBNull.Value);
+                    } else {
+                        AllowsBilaterality =(bool)Convert.ChangeType(value, typeof(bool));
+                    }							
+					break;
+				case emap.PropNames.RelPETemplateParentSystem.DisplayOrder:
+					if (value == null) {
+                        this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => this.Row[emap.JetNames.RelPETemplateParentSystem.DisplayOrder] = DBNull.Value);
+                    } else {
+                        DisplayOrder =(int)Convert.ChangeType(value, typeof(int));
+                    }							
+					break;
+				case emap.PropNames.RelPETemplateParentSystem.UserDefined:
+					if (value == null) {
+                        this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => this.Row[emap.JetNames.RelPETemplateParentSystem.UserDefined] = DBNull.Value);
+                    } else {
+                        UserDefined =(short)Convert.ChangeType(value, typeof(short));
+                    }							
+					break;
+				case emap.PropNames.RelPETemplateParentSystem.ClinicCenterOverride:
+					// The cast throws InvalidCastException for anything that is not a KdbOverride.
+					// Null goes through the setter and clears the stored text.
+					ClinicCenterOverride =(KdbOverride)value;
+                    break;
+				case emap.PropNames.RelPETemplateParentSystem.ProviderOverride:
+					ProviderOverride =(KdbOverride)value;
+                    break;
+				case emap.PropNames.RelPETemplateParentSystem.LastModifiedByUid:
+					LastModifiedByUid =(Guid)Convert.ChangeType(value == null ? (object)Guid.Empty : value, typeof(Guid));
+					break;
+				case emap.PropNames.RelPETemplateParentSystem.LastModifiedDate:
+                    if (value == null) {
+                        this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => this.Row[emap.JetNames.RelPETemplateParentSystem.LastModifiedDate] = DBNull.Value);
+                    } else {
+                        LastModifiedDate =((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                    }							
+					break;
+				default:
+					// Names not handled here, including the navigation properties AgeGroup,
+					// Gender, PEParentSystem and PETemplate, fall through to the base class.
+					base.SetProperty(propName, value);
+					break;
+			}
+		}
+
+        /// <summary>
+        /// Drops both cached override objects so the next read rebuilds them from the current row
+        /// contents. It is meant for use after the row has been reloaded. Unsent edits held in the
+        /// cached instances are lost if Validate has not run first.
+        /// </summary>
+        public virtual void ReloadProperties()
+        {
+            if (clinicCenterOverride != null)
+            {
+                this.clinicCenterOverride.PropertyChanged -= new PropertyChangedEventHandler(base.CustomTypePropertyChanged);
+            }
+            this.clinicCenterOverride = null;
+            if (providerOverride != null)
+            {
+                this.providerOverride.PropertyChanged -= new PropertyChangedEventHandler(base.CustomTypePropertyChanged);
+            }
+            this.providerOverride = null;
+
+        }
+		/// <summary>
+		/// Pending edits to the two override objects live only in the cached instances until this
+		/// point, so they are written back into the row as serialized text before base validation
+		/// runs. An override that was never read is still null and leaves its column untouched.
+		/// </summary>
+		public override void Validate()
+        {
+            if (clinicCenterOverride != null)
+            {
+                this.Row["ClinicCenterOverride"] = clinicCenterOverride.Serialize();
+            }
+            if (providerOverride != null)
+            {
+                this.Row["ProviderOverride"] = providerOverride.Serialize();
+            }
+            base.Validate();
+      }
+	}
+	#endregion	
+
+	#region RelPETemplateParentSystemRelation
+    /// <summary>
+    /// Represents a collection of relationships 
+    /// </summary>
+	[ExcludeFromCodeCoverage]
+	public class RelPETemplateParentSystemRelation :  ObjectRelationBase<RelPETemplateParentSystem>
+	{
+		public RelPETemplateParentSystemRelation(IEntityObject eo, string aRelation) : base(eo, aRelation)
+		{
+		}
+		
+		public RelPETemplateParentSystemRelation(IEntityObject eo, string aRelation, Rule updateRule, Rule deleteRule) : base(eo, aRelation, updateRule, deleteRule)
+		{
+        }
+		
+        
+        /// <summary>
+        /// Copies the list of objects currently in the relation collection 
+        /// to a new list, makes it read only and returns it to the caller.
+        /// Any edits to the list will not effect the collection.
+        /// </summary>
+        /// <returns>A list of objects in the collection</returns>
+		public IEntityObjectList<RelPETemplateParentSystem> GetReadOnlyList()
+			{
+			// The list comes from the factory and is filled as a read-only copy, so later changes
+			// to the relation do not show up in it.
+			IEntityObjectList<RelPETemplateParentSystem> eoList = ObjectContext.EntityMapFactory.CreateEntityList<RelPETemplateParentSystem>();
+			CopyToListAndMakeReadOnly(eoList);
+			return eoList;
+			}
+
+		/// <summary>
+		/// Copies the list of objects currently in the relation collection
+		/// and sorts the list based on the sort direction and property name passed in.
+		/// </summary>
+		/// <param name="propName">The property to sort on</param>
+		/// <param name="dir">The sort direction (i.e. ascending or descending).</param>
+        /// <returns>A list of objects in the collection along with sorting parameters</returns>
+        public IEntityObjectList<RelPETemplateParentSystem> GetSortedList(string propName, SortDirection dir) 
+        {
+            IEntityObjectList<RelPETemplateParentSystem> eoList = ObjectContext.EntityMapFactory.CreateEntityList<RelPETemplateParentSystem>();
+
+            // Each GetSortedList returns a new copy. Sorting never reorders the relation itself.
+            CopyToListAndSort(eoList, propName, dir);
+            
+            return eoList;
+
+        }
+
+        /// <summary>
+        /// Copies the list of objects currently in the relation collection
+        /// to a user defined array of object property names and sort direction.
+        /// </summary>
+        /// <param name="propertyNames">A list of string values representing the
+        /// object property to use when sorting</param>
+        /// <param name="dir">The sort direction (i.e. ascending or descending)</param>
+        /// <returns>A list of objects in the collection along with sorting parameters</returns>
+        public IEntityObjectList<RelPETemplateParentSystem> GetSortedList(string[] propertyNames, SortDirection dir)
+        {
+            IEntityObjectList<RelPETemplateParentSystem> eoList = ObjectContext.EntityMapFactory.CreateEntityList<RelPETemplateParentSystem>();
+            CopyToListAndSort(eoList, propertyNames, dir);
+
+            return eoList;
+
+        }
+
+        /// <summary>
+        /// Copies the list of objects currently in the relation collection to an
+        /// array list and sorts them in the order specified by the comparer parameter.
+        /// </summary>
+        /// <param name="comparer">A user defined implementation of a comparer class. 
+        /// Represents a range of values in the collection.</param>
+        /// <returns>A list of objects in the collection to a user defined 
+        /// comparer.
+        /// </returns>
+        public IEntityObjectList<RelPETemplateParentSystem> GetSortedList(IComparer comparer)
+        {
+            IEntityObjectList<RelPETemplateParentSystem> eoList = ObjectContext.EntityMapFactory.CreateEntityList<RelPETemplateParentSystem>();
+            CopyToListAndSort(eoList, comparer);
+
+            return eoList;
+
+        }
+
+		public IEntityObjectList<RelPETemplateParentSystem> Find(string qualifierFormat, params object[] parameters)
+		{
+			return (IEntityObjectList<RelPETemplateParentSystem>) base.Find(qualifierFormat, parameters);
+		}													
+    }
+	#endregion		
+	
+	#region RelPETemplateParentSystemFactory
+	[ExcludeFromCodeCoverage]
+	public class RelPETemplateParentSystemFactory : ObjectFactoryTable<RelPETemplateParentSystem> {
+
+		
+		public RelPETemplateParentSystemFactory(ObjectContext context) : base(context)
+		{
+		}
+	
+		
+		public RelPETemplateParentSystem CreateObject(Guid pkvalue)
+		{
+			// The key is wrapped in a one-element array because the base factory takes composite
+			// keys as object arrays.
+			return base.CreateObject(new object[]{pkvalue});
+		}
+		public RelPETemplateParentSystem ReplaceObject(Guid arg0)
+		{
+			// Reloads the object for this key from storage, replacing the copy held in the
+			// context.
+			return base.ReloadObject(new object[]{arg0});
+		}
+		public RelPETemplateParentSystem FindObject(Guid arg0)
+		{
+			return base.FindObject(new object[]{arg0});
+		}
+		
+		public IEntityObjectList<RelPETemplateParentSystem> Find(Qualifier q)
+		{
+			return base.Find(q);
+		}		
+		
+		public IEntityObjectList<RelPETemplateParentSystem> Find(string qualifierFormat, params object[] parameters)
+		{
+			// The format string and its parameters are turned into a Qualifier by
+			// Qualifier.Format. Parameters are passed separately rather than concatenated into the
+			// format.
+			Qualifier q = Qualifier.Format(qualifierFormat, parameters);
+			return base.Find(q);
+		}	
+
+		
+		public IEntityObjectList<RelPETemplateParentSystem> FetchEntityList(string sSPName, params object[] args)
+		{
+			// Runs the named stored procedure with the given arguments and returns the matching
+			// rows as entity objects.
+			return (IEntityObjectList<RelPETemplateParentSystem>)base.FindStoredProcedure(sSPName, args);
+		}		
+
+		public IEntityObjectList<RelPETemplateParentSystem> FindAllObjects()
+		{
+
+			return (IEntityObjectList<RelPETemplateParentSystem>)base.FindAllObjects();
+		}	
+
+		public IEntityObjectList<RelPETemplateParentSystem> ReplaceEntityList(string sSPName, params object[] args)
+		{
+			// Unlike FetchEntityList, this goes through the context's ReplaceEntityList, so the
+			// results replace objects already held in the context.
+			return (IEntityObjectList<RelPETemplateParentSystem>)this.Context.ReplaceEntityList(sSPName, args);
+		}		
+
+		public IEntityObjectList<RelPETemplateParentSystem> FindWithLimit(int limit, string qualifierFormat, params object[] parameters)
+		{
+			Qualifier q = Qualifier.Format(qualifierFormat, parameters);
+			// At most limit rows are returned for the qualifier.
+			return (IEntityObjectList<RelPETemplateParentSystem>)base.FindWithLimit(limit, q);
+		}	
+	}	
+	#endregion	 
+}
+
+#pragma warning restore 1591

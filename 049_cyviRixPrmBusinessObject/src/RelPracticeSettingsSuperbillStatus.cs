@@ -1,0 +1,13 @@
+using System.Data;
+using Neo.Core;
+
+namespace cyviRix.Prm.BusinessObject
+{
+	/// <summary>
+	/// A plain link entity with no extra behaviour.
+	/// </summary>
+	public class RelPracticeSettingsSuperbillStatus : RelPracticeSettingsSuperbillStatusBase
+	{
+		protected internal RelPracticeSettingsSuperbillStatus(DataRow aRow, ObjectContext aContext) : base(aRow, aContext) {}
+	}
+}

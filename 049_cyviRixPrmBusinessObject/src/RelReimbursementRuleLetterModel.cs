@@ -1,0 +1,17 @@
+namespace cyviRix.Prm.BusinessObject
+{
+  using Neo.Core;
+  using System.Data;
+
+  /// <summary>
+  /// Business object for the RelReimbursementRuleLetterModel table.
+  /// </summary>
+  public class RelReimbursementRuleLetterModel : RelReimbursementRuleLetterModelBase
+  {
+    /// <summary>
+    /// Constructor FYI - Should never be coded, This constructor is internal. Use Context.ContextObject()
+    /// </summary>
+    /// <param name="aRow">BusinessObject row returned from query</param>
+    protected internal RelReimbursementRuleLetterModel(DataRow aRow, ObjectContext aContext) : base(aRow, aContext) { }
+  }
+}

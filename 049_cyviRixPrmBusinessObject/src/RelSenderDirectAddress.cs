@@ -1,0 +1,17 @@
+namespace cyviRix.Prm.BusinessObject
+{
+  using Neo.Core;
+  using System.Data;
+
+  /// <summary>
+  /// Business object for the RelSenderDirectAddress table.
+  /// </summary>
+  public class RelSenderDirectAddress : RelSenderDirectAddressBase
+  {
+    /// <summary>
+    /// Constructor FYI - Should never be coded, This constructor is internal. Use Context.ContextObject()
+    /// </summary>
+    /// <param name="aRow">BusinessObject row returned from query</param>
+    protected internal RelSenderDirectAddress(DataRow aRow, ObjectContext aContext) : base(aRow, aContext) { }
+  }
+}

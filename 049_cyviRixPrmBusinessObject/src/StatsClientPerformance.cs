@@ -1,0 +1,25 @@
+using System.Data;
+using Neo.ApplicationFramework.BusinessObject;
+using Neo.ApplicationFramework.BusinessObject.Queries;
+using Neo.ApplicationFramework.Common;
+using Neo.ApplicationFramework.Generated.BusinessObject;
+using Neo.ApplicationFramework.Generated.MetaData;
+using Neo.Core;
+using Neo.Core.Collection;
+using Neo.Core.Generator;
+
+namespace cyviRix.Prm.BusinessObject {
+	/// <summary>
+	/// Row-backed entity whose fields all come from StatsClientPerformanceBase; this subclass adds
+	/// no members.
+	/// </summary>
+	public class StatsClientPerformance : StatsClientPerformanceBase {
+
+		/// <summary>
+		/// Construction is limited to this assembly and subclasses, tying each instance to one
+		/// DataRow and its ObjectContext.
+		/// </summary>
+		protected internal StatsClientPerformance (DataRow aRow, ObjectContext aContext) : base (aRow, aContext) {
+		}
+	}
+}

@@ -1,0 +1,12 @@
+using Neo.Core;
+
+namespace cyviRix.Prm.BusinessObject
+{
+	/// <summary>
+	/// Read-only view row; it only passes the row and context on.
+	/// </summary>
+	public class ViewActivePatientOutboundReferral : ViewActivePatientOutboundReferralBase
+	{
+		protected internal ViewActivePatientOutboundReferral(System.Data.DataRow aRow, ObjectContext aContext) : base(aRow, aContext){}
+	}
+}

@@ -1,0 +1,79 @@
+using Neo.Core;
+using System;
+using cyviRix.Prm.BusinessObject.Interfaces;
+using cyviRix.Prm.Managers;
+
+namespace cyviRix.Prm.BusinessObject
+{
+	public class ViewAppointment : ViewAppointmentBase, IScheduleEvent
+	{
+		public ViewAppointment( System.Data.DataRow aRow, ObjectContext aContext ) : base( aRow, aContext )
+		{
+		}
+
+		public bool AllowCheckout
+		{
+			// Checkout is allowed only on an exact match of the status name.
+			get { return AppointmentStatus.Name == "Ready to Discharge"; }
+		}
+
+		public override DateTime StartDateTime
+		{
+			get
+			{
+				// Stored times are converted into the row's TimeZone id, and an empty id leaves
+				// them unchanged. An unknown id throws TimeZoneNotFoundException.
+				return string.IsNullOrEmpty( TimeZone ) ? base.StartDateTime : 
+					TimeZoneInfo.ConvertTime( base.StartDateTime, TimeZoneInfo.FindSystemTimeZoneById( TimeZone ) );
+			}
+		}
+
+		public override DateTime EndDateTime
+		{
+			get
+			{
+				return string.IsNullOrEmpty( TimeZone ) ? base.EndDateTime :
+                    TimeZoneInfo.ConvertTime( base.EndDateTime, TimeZoneInfo.FindSystemTimeZoneById( TimeZone ) );
+			}
+		}
+
+		public short Duration
+		{
+			get
+			{
+				// Returns -1 when either end is missing.
+				if ( !StartDateTimeNull.HasValue || !EndDateTimeNull.HasValue )
+					return -1;
+				// Minutes between the converted times; for example, 9:00 to 9:45 gives 45.
+				// Convert.ToInt16 rounds the value and throws past 32767.
+				return Convert.ToInt16( (EndDateTime - StartDateTime).TotalMinutes );
+			}
+		}
+
+		public short StartTime
+		{
+			get
+			{
+				if ( !StartDateTimeNull.HasValue )
+					return -1;
+				// Minutes since midnight; for example, 13:30 gives 810.
+				return Convert.ToInt16( StartDateTime.TimeOfDay.TotalMinutes );
+			}
+		}
+
+		public short EndTime
+		{
+			get
+			{
+				if ( !EndDateTimeNull.HasValue )
+					return -1;
+				return Convert.ToInt16( EndDateTime.TimeOfDay.TotalMinutes );
+			}
+		}
+
+        public Guid Uid
+        {
+            get { return AppointmentUid; }
+        }
+    }
+}

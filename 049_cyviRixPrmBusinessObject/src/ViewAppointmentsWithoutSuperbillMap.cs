@@ -1,0 +1,6 @@
+namespace cyviRix.Prm.BusinessObject
+{
+    using Neo.Framework;
+    using Neo.Core;
+
+}

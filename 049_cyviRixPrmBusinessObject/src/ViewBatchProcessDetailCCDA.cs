@@ -1,0 +1,42 @@
+using System.Data;
+
+using Neo;
+using Neo.Core;
+using Neo.Framework;
+using Neo.ApplicationFramework.Interfaces;
+
+using Sunrise.Cpf.BusinessObject;
+using Sunrise.Cpf.Interface;
+using Sunrise.Cpf.DalObject;
+using Sunrise.Common.SecurityInterface;
+
+using cyviRix.Prm.DalObject;
+using cyviRix.Prm.Common;
+using cyviRix.Framework;
+using Neo.Core.Validation;
+using Neo.Core.Identity;
+using Neo.Core.Logging;
+
+
+namespace cyviRix.Prm.BusinessObject
+{
+    /// <summary>
+    /// Thin subclass over ViewBatchProcessDetailCCDABase that adds no members. Each instance wraps
+    /// one DataRow inside an ObjectContext, and the constructor is not public.
+    /// </summary>
+    public class ViewBatchProcessDetailCCDA : ViewBatchProcessDetailCCDABase
+    {
+        #region Constructor(s)
+
+        /// <summary>
+        /// Initializes a new instance of the <b>ViewBatchProcessDetailCCDA</b> class.
+        /// </summary>
+        protected internal ViewBatchProcessDetailCCDA(DataRow aRow, ObjectContext aContext)
+            :
+            base(aRow, aContext)
+        {
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,19 @@
+using System.Data;
+using Neo.Core;
+using Neo.Framework;
+using cyviRix.Framework.Util;
+
+namespace cyviRix.Prm.BusinessObject
+{
+	/// <summary>
+	/// Summary description for ViewCollectionsAccountResponsiblePartySearch.
+	/// </summary>
+	public class ViewCollectionsAccountResponsiblePartySearch : ViewCollectionsAccountResponsiblePartySearchBase
+	{
+		/// <summary>
+		/// Made by the Neo framework from a view row and context; it adds no members.
+		/// </summary>
+		protected internal ViewCollectionsAccountResponsiblePartySearch( DataRow aRow, ObjectContext aContext ) :
+			base( aRow, aContext ) {}
+	}
+}

@@ -1,0 +1,502 @@
+using System;
+using System.Diagnostics.CodeAnalysis;
+using System.Data;
+using System.Collections;
+using System.Collections.Specialized;
+using System.Collections.Generic;
+using Neo.Core;
+using Neo.Core.Util;
+using Neo.Core.IO;
+using Neo.Framework;
+using FO=FrameworkObjects;
+namespace cyviRix.Prm.BusinessObject
+{
+	/// <summary>
+	/// Entity mapping for the <c>ViewERARemarkCode</c> class. This class
+	/// keeps track of the <c>ViewERARemarkCode</c> class and its database schema.
+	/// </summary>
+    [ExcludeFromCodeCoverage]
+    public class ViewERARemarkCodeMap : EntityMap
+	{
+		#region Internal Data Members
+		private static readonly string[] pkcolumns = new string[] { "ERACodeUid" };
+		/// <summary>
+		/// This view has no StatementNote, InternalNote or LastModifiedDate columns, unlike the
+		/// reason-code view.
+		/// </summary>
+		private static readonly string[] columns = new string[] { "ERACodeUid", "ExternalID", "Code", "Type", "Description", "Notes", "Inactive", "UserDefined" };
+		private static readonly string[] attributes = new string[] { "ERACodeUid", "ExternalID", "Code", "Type", "Description", "Notes", "Inactive", "UserDefined" };
+		private static readonly string[] relations = new string[]{};
+		private static readonly string[] uniqueindexes = new string[]{};
+		private static readonly string[] largeProperties = new string[]{};
+		private static readonly StringDictionary extendedProperties = new StringDictionary();
+
+		/// <summary>
+		/// This field is never assigned, so ClassMaps is null.
+		/// </summary>
+		private static readonly IDictionary<object, Type> classMaps;
+		#endregion
+		#region Neo.Base.EntityMapBase Methods
+		///<summary>
+		/// Creates a new list of the object <c>ViewERARemarkCode</c>.
+		/// </summary>
+		public override IEntityObjectList CreateEntityList(IEnumerable<IEntityObject> list)
+		{
+			// A null input gives an empty list.
+			var eol = new EntityObjectList<ViewERARemarkCode>();
+			if(list != null)
+			{
+				eol.AddRange(list);
+			}
+			return eol;
+		}
+
+		/// <summary>
+		/// Returns the <c>Type</c> of the mapped object class <c>ViewERARemarkCode</c>.
+		/// </summary>
+		public override Type ObjectType
+		{
+			get
+			{
+				return typeof(ViewERARemarkCode);
+			}
+		}
+
+		/// <summary>
+		/// Returns the <c>Type</c> of the mapped object list of <c>ViewERARemarkCode</c>.
+		/// </summary>
+		public override Type ObjectTypeList
+		{
+			get
+			{
+				return typeof(EntityObjectList<ViewERARemarkCode>);
+			}
+		}
+
+		/// <summary>
+		/// Returns the name of the mapped view <c>ViewERARemarkCode</c>.
+		/// </summary>
+		public override string TableName
+		{
+			get
+			{
+				return "ViewERARemarkCode";
+			}
+		}
+
+		/// <summary>
+		/// Returns <c>true</c> if the mapped table is a view.
+		/// </summary>
+		public override bool IsView
+		{
+			get
+			{
+				// The view is read-only; there are no custom commands.
+				return true;
+			}
+		}
+
+		/// <summary>
+		/// Returns <c>true</c> if the mapped table is a UDF (User Defined Function).
+		/// </summary>
+		public override bool IsUDFView
+		{
+			get
+			{
+				return false;
+			}
+		}
+
+
+		/// <summary>
+		/// Returns <c>true</c> if the mapped object class <c>ViewERARemarkCode</c> requires a custom update command.
+		/// </summary>
+		public override bool CustomUpdateCommand
+		{
+			get
+			{
+				return false;
+			}
+		}
+
+		/// <summary>
+		/// Returns <c>true</c> if the mapped object class <c>ViewERARemarkCode</c> requires a custom insert command.
+		/// </summary>
+		public override bool CustomInsertCommand
+		{
+			get
+			{
+				return false;
+			}
+		}
+
+		/// <summary>
+		/// Returns <c>true</c> if the mapped object class <c>ViewERARemarkCode</c> requires a custom delete command.
+		/// </summary>
+		public override bool CustomDeleteCommand
+		{
+			get
+			{
+				return false;
+			}
+		}
+		/// <summary>
+		/// Returns the database suffix used in queries.
+		/// </summary>
+		public override String DatabaseSuffix
+		{
+			get
+			{
+				return "";
+			}
+		}
+		/// <summary>
+		/// Returns the column the object class resides in - if this entity object
+		/// is mapped to multiple database using class mapping.
+		/// </summary>
+		public override string ClassMapColumn
+		{
+			get
+			{
+				return null;
+			}
+		}
+		/// <summary>
+		/// Returns the class maps of the object class.
+		/// </summary>
+		public override IDictionary<object, Type> ClassMaps
+		{
+			get
+			{
+				return classMaps;
+			}
+		}
+		/// <summary>
+		/// Returns the primary key columns of the mapped view <c>ViewERARemarkCode</c>.
+		/// </summary>
+		public override string[] PrimaryKeyColumns
+		{
+			get
+			{
+				return pkcolumns;
+			}
+		}
+
+		/// <summary>
+		/// Returns the columns of the mapped view <c>ViewERARemarkCode</c>.
+		/// </summary>
+		public override string[] Columns
+		{
+			get
+			{
+				return columns;
+			}
+		}
+
+
+		/// <summary>
+		/// Returns the attributes for the object class <code>ViewERARemarkCode</code>.
+		/// </summary>
+		public override string[] Attributes
+		{
+			get
+			{
+				return attributes;
+			}
+		}
+
+		/// <summary>
+		/// Gets all available relations for the object class.
+		/// </summary>
+		public override string[] Relations
+		{
+			get
+			{
+				return relations;
+			}
+		}
+
+		/// <summary>
+		/// Returns a collection of unique indexes for the object class.
+		/// </summary>
+		public override string[] UniqueIndexes
+		{
+			get
+			{
+				return uniqueindexes;
+			}
+		}
+
+		/// <summary>
+		/// Returns an array of columns defining the unique index, given the unique index.
+		/// </summary>
+		/// <param name="uniqueIndex">The unique index key.</param>
+		/// <returns>An array of columns for the unique index.</returns>
+		public override string[] GetUniqueIndexColumns(string uniqueIndex)
+		{
+			// No unique indexes are declared, so this returns null for every index name.
+			return null;
+		}
+
+		/// <summary>
+		/// Returns a list of large properties for the object class.
+		/// </summary>
+		public override string[] LargeProperties
+		{
+			get
+			{
+				return largeProperties;
+			}
+		}
+		/// <summary>
+		/// Returns a list of extended properites for the object class.
+		/// </summary>
+		public override System.Collections.Specialized.StringDictionary ExtendedProperties
+		{
+			get
+			{
+				return extendedProperties;
+			}
+		}
+
+		/// <summary>
+		/// Returns the relation information of the object class.
+		/// </summary>
+		/// <returns>An empty dictionary.</returns>
+		protected override System.Collections.IDictionary GetRelationInfos()
+		{
+			System.Collections.IDictionary relationInfos = new System.Collections.Hashtable(0);
+			
+			return relationInfos;
+		}
+
+		/// <summary>
+		/// Returns a callback object used to generate primary keys for new business objects.
+		/// </summary>
+		/// <returns>Instance of an initializer.</returns>
+		public override IPkInitializer GetPkInitializer()
+		{
+			// New keys would be fresh GUIDs.
+			return new NewGuidPkInitializer();
+		}
+
+		#endregion
+		#region Schema
+		/// <summary>
+		/// Fills out the basic DataTable schema (with no constraints)
+		/// For the <c>ViewERARemarkCode</c> mapping.
+		/// </summary>
+		/// <param name="table">A DataTable to be created for the <c>ViewERARemarkCode</c> mapping.</param>
+		protected override void WriteBasicSchema(DataTable table)
+		{
+			DataColumn col;
+			col = table.Columns.Add("ERACodeUid", typeof(System.Guid));
+			col.Unique = true;
+			// Every column here allows DBNull, including the key, which fits IsRequired returning
+			// false for all columns.
+			col.AllowDBNull = true;
+			col = table.Columns.Add("ExternalID", typeof(string));
+			col.AllowDBNull = true;
+			col = table.Columns.Add("Code", typeof(string));
+			col.AllowDBNull = true;
+			col = table.Columns.Add("Type", typeof(string));
+			col.AllowDBNull = true;
+			col = table.Columns.Add("Description", typeof(string));
+			col.AllowDBNull = true;
+			col = table.Columns.Add("Notes", typeof(string));
+			col.AllowDBNull = true;
+			col = table.Columns.Add("Inactive", typeof(bool));
+			col.AllowDBNull = true;
+			col = table.Columns.Add("UserDefined", typeof(short));
+			col.AllowDBNull = true;
+			// Assigning the primary key makes ERACodeUid non-nullable, so the line after it turns
+			// DBNull back on.
+			table.PrimaryKey = new DataColumn[] { table.Columns["ERACodeUid"] };
+			// This has to stay after the PrimaryKey assignment; placed before it, the key setting
+			// would override it and the column would reject nulls.
+			table.Columns["ERACodeUid"].AllowDBNull = true;
+		}
+		#endregion
+
+		#region Schema Helper methods
+
+
+		/// <summary>
+		/// Returns <c>true</c> if the database columns contains the property column.
+		/// </summary>
+		/// <param name="propName">The name of the property.</param>
+		/// <returns><c>True</c> if the property exists.</returns>
+		public override bool HasColumn(string propName)
+		{
+			// A case-sensitive linear scan over 8 columns.
+			foreach (string col in columns)
+				if (col == propName)
+					return true;
+			return false;
+		}
+		/// <summary>
+		/// Returns <c>true</c> if the column cannot contain <c>null</c> values.
+		/// </summary>
+		/// <param name="propName">The name of the property.</param>
+		/// <returns><c>True</c> if the column is required.</returns>
+		public override bool IsRequired(string propName)
+		{
+			// No column is required, unlike the reason-code map where six are.
+			switch( propName )
+			{
+				default:
+					return false;
+			}
+		}
+
+		/// <summary>
+		/// Returns <c>true</c> if the column is marked as hidden.
+		/// </summary>
+		/// <param name="propName">The name of the property.</param>
+		public override bool IsHidden(string propName)
+		{
+			switch( propName )
+			{
+				default:
+					return false;
+			}
+		}
+
+		/// <summary>
+		/// Returns <c>true</c> if the column is a large property (blob / image).
+		/// </summary>
+		/// <param name="propName">The name of the property.</param>
+		/// <returns><c>True</c> if the property is a large property.</returns>
+		public override bool IsLargeProperty(string propName)
+		{
+			switch( propName )
+			{
+				default:
+					return false;
+			}
+		}
+
+		/// <summary>
+		/// Gets the maximum string length the string can hold.
+		/// </summary>
+		/// <param name="propName">The name of the property.</param>
+		/// <returns>Maximum length size of value in the property.</returns>
+		public override int GetPropertyMaxSize(string propName)
+		{
+			switch( propName )
+			{
+				case "ExternalID": return 25;
+				// Remark codes are at most 3 characters, while the reason-code map allows 30 for
+				// the same column.
+				case "Code": return 3;
+				case "Type": return 25;
+				default: return -1;
+			}
+		}
+		/// <summary>
+		/// Gets the scale size that the numeric value can represent.
+		/// </summary>
+		/// <param name="propName">The name of the property.</param>
+		/// <returns>Specifies the scale (the number of digits to the right of the decimal point) to which value is resolved</returns>
+		public override int GetPropertyScale(string propName)
+		{
+			switch( propName )
+			{
+				default: return -1;
+			}
+		}
+		/// <summary>
+		/// Gets the precison size that the numeric value can represent.
+		/// </summary>
+		/// <param name="propName">The name of the property.</param>
+		/// <returns>Specifies the precision (the number of digits) to which values is resolved.</returns>
+		public override int GetPropertyPrecision(string propName)
+		{
+			switch( propName )
+			{
+				// UserDefined has no precision here (-1), unlike the reason-code map, which uses
+				// 3.
+				default: return -1;
+			}
+		}
+		/// <summary>
+		/// Gets the behavior of a DateTime type property.
+		/// </summary>
+		/// <param name="propName">The name of the property.</param>
+		/// <returns>A DateTimeBehavoir Enumerable.</returns>
+		public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
+		{
+			switch(propName)
+			{
+				default: return DateTimeBehavior.Normal;
+			}
+		}
+
+		/// <summary>
+		/// Returns the database type name of the property.
+		/// </summary>
+		/// <param name="propName">The name of the property.</param>
+		/// <returns>The database type name.</returns>
+		public override string GetPropertyTypeName(string propName)
+		{
+			switch( propName )
+			{
+				case "ERACodeUid": return "UNIQUEIDENTIFIER";
+				case "ExternalID": return "VARCHAR";
+				case "Code": return "VARCHAR";
+				case "Type": return "VARCHAR";
+				// LONGVARCHAR here, where the reason-code view uses TEXT; the CLR type is string
+				// in both.
+				case "Description": return "LONGVARCHAR";
+				case "Notes": return "LONGVARCHAR";
+				case "Inactive": return "BIT";
+				case "UserDefined": return "TINYINT";
+				// Unknown names throw here, while GetPropertyType defers to the base class.
+				default: throw new ApplicationException("Unable to find property " + propName);
+			}
+		}
+
+		/// <summary>
+		/// Returns the CSharp Type of the property, like typeof(string) or typeof(int).
+		/// </summary>
+		/// <param name="propName">The name of the property.</param>
+		public override System.Type GetPropertyType(string propName)
+		{
+			switch( propName )
+			{
+				case "ERACodeUid": return typeof(System.Guid);
+				case "ExternalID": return typeof(System.String);
+				case "Code": return typeof(System.String);
+				case "Type": return typeof(System.String);
+				case "Description": return typeof(System.String);
+				case "Notes": return typeof(System.String);
+				case "Inactive": return typeof(System.Boolean);
+				case "UserDefined": return typeof(System.Int16);
+				default: return base.GetPropertyType(propName);
+			}
+		}
+		/// <summary>
+		/// Returns relation information for a property that represents a relation.
+		/// </summary>
+		public override RelationInfo GetPropertyRelationInfo(string propName)
+		{
+			switch( propName )
+			{
+				default: return null;
+			}
+		}
+		/// <summary>
+		/// Returns the XML element name for the database column name.
+		/// </summary>
+		/// <param name="propName">The name of the property.</param>
+		public override string GetXmlPropertyRootName(string propName)
+		{
+			switch(propName)
+			{
+				// Every call throws, even for mapped columns.
+				default: throw new System.ApplicationException("Unable to find property " + propName);
+			}
+		}
+		#endregion
+	}
+}

@@ -1,0 +1,18 @@
+using System.Data;
+using Neo.Core;
+using Neo.Framework;
+
+namespace cyviRix.Prm.BusinessObject
+{
+	/// <summary>
+	/// Summary description for ViewEandMLevel.
+	/// </summary>
+	public class ViewEandMLevel : ViewEandMLevelBase
+	{
+		/// <summary>
+		/// Made by the Neo framework from a view row and context; it adds no members.
+		/// </summary>
+		protected internal ViewEandMLevel( DataRow aRow, ObjectContext aContext ) :
+			base( aRow, aContext ) {}
+	}
+}

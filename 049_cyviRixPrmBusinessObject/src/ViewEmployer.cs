@@ -1,0 +1,20 @@
+using System.Data;
+using Neo.Core;
+using Neo.Framework;
+using cyviRix.Framework.Util;
+using Neo.ApplicationFramework.Common.Collections;
+
+namespace cyviRix.Prm.BusinessObject
+{
+    /// <summary>
+    /// Summary description for ViewEmployer.
+    /// </summary>
+    public class ViewEmployer : ViewEmployerBase
+    {
+        /// <summary>
+        /// Made by the Neo framework from a view row and context; it adds no members.
+        /// </summary>
+        protected internal ViewEmployer( DataRow aRow, ObjectContext aContext ) :
+            base( aRow, aContext ) {}
+    }
+}

@@ -1,0 +1,19 @@
+using System.Data;
+using Neo.Core;
+using Neo.Framework;
+using cyviRix.Framework.Util;
+
+namespace cyviRix.Prm.BusinessObject
+{
+	/// <summary>
+    /// Summary description for ViewFENBENIAInsuranceInformation.
+    /// </summary>
+    public class ViewFENBENIAInsuranceInformation : ViewFENBENIAInsuranceInformationBase
+	{
+        /// <summary>
+        /// Made by the Neo framework from a view row and context; it adds no members.
+        /// </summary>
+        protected internal ViewFENBENIAInsuranceInformation(DataRow aRow, ObjectContext aContext) :
+            base(aRow, aContext) { }
+	}
+}

@@ -1,0 +1,11 @@
+using System.Data;
+using Neo.Core;
+using Neo.Core.Qualifiers;
+
+namespace cyviRix.Prm.BusinessObject
+{
+	public class ViewFindAttachments : ViewFindAttachmentsBase
+	{
+		protected internal ViewFindAttachments(DataRow aRow, ObjectContext aContext) : base(aRow, aContext) { }
+	}
+}

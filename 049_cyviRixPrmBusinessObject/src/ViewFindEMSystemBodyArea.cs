@@ -1,0 +1,16 @@
+using Neo.Core;
+using cyviRix.Prm.BusinessObject.Baseclass;
+
+namespace cyviRix.Prm.BusinessObject
+{
+	/// <summary>
+	/// Search-result row type; all columns come from the base class.
+	/// </summary>
+	public class ViewFindEMSystemBodyArea: ViewFindEMSystemBodyAreaBase
+	{
+		protected internal ViewFindEMSystemBodyArea(System.Data.DataRow aRow, ObjectContext aContext) : 
+			base(aRow, aContext)
+		{
+		}
+	}
+}

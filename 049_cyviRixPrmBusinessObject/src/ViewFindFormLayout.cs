@@ -1,0 +1,16 @@
+using Neo.Core;
+using cyviRix.Prm.BusinessObject.Baseclass;
+
+namespace cyviRix.Prm.BusinessObject
+{
+	/// <summary>
+	/// Search-result row type; all columns come from the base class.
+	/// </summary>
+	public class ViewFindFormLayout: ViewFindFormLayoutBase
+	{
+		protected internal ViewFindFormLayout(System.Data.DataRow aRow, ObjectContext aContext) : 
+			base(aRow, aContext)
+		{
+		}
+	}
+}

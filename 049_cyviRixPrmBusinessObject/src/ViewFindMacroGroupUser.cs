@@ -1,0 +1,16 @@
+using cyviRix.Prm.BusinessObject.Baseclass;
+using Neo.Core;
+
+namespace cyviRix.Prm.BusinessObject
+{
+	/// <summary>
+	/// Search-result row type; all columns come from the base class.
+	/// </summary>
+	public class ViewFindMacroGroupUser: ViewFindMacroGroupUserBase
+	{
+		protected internal ViewFindMacroGroupUser(System.Data.DataRow aRow, ObjectContext aContext) : 
+			base(aRow, aContext)
+		{
+		}
+	}
+}

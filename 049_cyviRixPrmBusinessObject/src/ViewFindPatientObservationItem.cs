@@ -1,0 +1,16 @@
+using Neo.Core;
+using cyviRix.Prm.BusinessObject.Baseclass;
+
+namespace cyviRix.Prm.BusinessObject
+{
+	/// <summary>
+	/// Search-result row type for patient observation items; columns come from the base class.
+	/// </summary>
+	public class ViewFindPatientObservationItem: ViewFindPatientObservationItemBase
+	{
+		protected internal ViewFindPatientObservationItem(System.Data.DataRow aRow, ObjectContext aContext) : 
+			base(aRow, aContext)
+		{
+		}
+	}
+}

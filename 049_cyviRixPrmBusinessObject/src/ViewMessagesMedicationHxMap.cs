@@ -1,0 +1,460 @@
+namespace cyviRix.Prm.BusinessObject
+{
+	using System;
+	using System.Diagnostics.CodeAnalysis;
+	using Neo.Framework;
+	using Neo.Core;
+	using System.Data;
+	using System.Collections;
+	using System.Collections.Generic;
+	using System.Collections.Specialized;
+		
+	#region ViewMessagesMedicationHxMap
+
+	/// <summary>
+	/// Maps the read-only ViewMessagesMedicationHx view. It has the same 29 columns, types, sizes
+	/// and nullability as ViewMessagesNewRxMap, so a column change to one view usually needs the
+	/// same change here.
+	/// </summary>
+	[ExcludeFromCodeCoverage]
+	public class ViewMessagesMedicationHxMap : EntityMap
+	{
+		public override IEntityObjectList CreateEntityList(IEnumerable<IEntityObject> list)
+		{
+			// A null input list gives an empty typed list.
+			EntityObjectList<ViewMessagesMedicationHx> _list = new EntityObjectList<ViewMessagesMedicationHx>();
+			if (list != null) {
+				_list.AddRange(list);
+			}
+			return _list;
+		}
+		
+		public override Type ObjectType
+		{
+			get { return typeof(ViewMessagesMedicationHx); }
+		}
+		
+		public override Type ObjectTypeList
+		{
+			get { return typeof(EntityObjectList<ViewMessagesMedicationHx>); }
+		}
+		
+		public override string TableName
+		{
+			get { return "ViewMessagesMedicationHx"; }
+		}
+		
+		private static readonly string[] pkcolumns = new string[]
+			{
+			"Uid"			};
+		
+		private static readonly string[] columns = new string[]
+			{
+"Uid","Type","ViewXmlMessage","XmlMessageText","XmlMessage","RawMessage","StatusCode","Status","RetryTime","RetryMinutes","MessageControlID","Error","HL7PartnerMessageUid","HL7PartnerUid","Name","MessageType","LastModifiedDate","InOut","Reprocess","Patient","Provider","ServiceSite","Description","Pharmacy","VisitUid","PatientUid","ProviderUid","ServiceSiteUid","PharmacyUid"			};
+		
+		/// <summary>
+		/// Same names and order as columns, one property per view column.
+		/// </summary>
+		private static readonly string[] attributes = new string[]
+			{
+"Uid","Type","ViewXmlMessage","XmlMessageText","XmlMessage","RawMessage","StatusCode","Status","RetryTime","RetryMinutes","MessageControlID","Error","HL7PartnerMessageUid","HL7PartnerUid","Name","MessageType","LastModifiedDate","InOut","Reprocess","Patient","Provider","ServiceSite","Description","Pharmacy","VisitUid","PatientUid","ProviderUid","ServiceSiteUid","PharmacyUid"			};
+		
+		private static readonly string[] relations = new string[0];
+		
+		private static readonly string[] uniqueindexes = new string[0];
+		
+		private static readonly string[] largeProperties = new string[0];
+
+		public override string[] PrimaryKeyColumns
+		{
+			get { return pkcolumns; }
+		}
+
+		public override string[] Columns
+		{
+			get { return columns; }
+		}
+
+		public override string[] Attributes
+		{
+			get { return attributes; }
+		}
+
+		public override string[] Relations
+		{
+			get { return relations; }
+		}
+
+		public override string[] LargeProperties
+		{
+			get { return largeProperties; }
+		}
+
+		private static readonly StringDictionary extendedProperties = new StringDictionary();
+		
+		/// <summary>
+		/// There are no class maps and ClassMapColumn is null, so no row maps to a subtype.
+		/// </summary>
+		private static readonly System.Collections.Generic.IDictionary<object, Type> classMaps = null;
+		
+		public override System.Collections.Generic.IDictionary<object,Type> ClassMaps
+		{
+			get { return classMaps; }
+		}
+		
+		public override bool IsView
+		{
+			get { return true; }
+		}
+		
+		public override bool IsUDFView
+		{
+			get { return false; }
+		}
+		
+		public override bool CustomUpdateCommand
+		{
+			get { return false; }
+		}
+		
+		public override bool CustomInsertCommand
+		{
+			get { return false; }
+		}
+		
+		public override bool CustomDeleteCommand
+		{
+			get { return false; }
+		}
+
+		public override string DatabaseSuffix
+		{
+			get { return ""; }
+		}
+		
+		public override string ClassMapColumn
+		{
+			get { return null; }
+		}
+		
+		public override string[] UniqueIndexes
+		{
+			get { return uniqueindexes; }
+		}
+		
+		public override string[] GetUniqueIndexColumns(string uniqueIndex)
+		{
+			return null;
+		}
+
+		public override StringDictionary ExtendedProperties
+		{
+			get { return extendedProperties; }
+		}
+		
+		protected override IDictionary GetRelationInfos()
+		{
+			// No relations are defined, so this is an empty table.
+			IDictionary relations = new Hashtable(0);
+			return relations;
+		}
+		
+		public override IPkInitializer GetPkInitializer()
+		{
+			// Created objects get a new Guid as their Uid.
+			return new NewGuidPkInitializer();
+		}
+		
+		protected override void WriteBasicSchema(DataTable table)
+		{
+			// The columns with no AllowDBNull line are exactly the ten listed in IsRequired. Keep
+			// the two in step.
+			DataColumn column = table.Columns.Add("Uid",typeof(Guid));column.Unique = true;
+			column = table.Columns.Add("Type",typeof(Int32));
+			column = table.Columns.Add("ViewXmlMessage",typeof(String));column.AllowDBNull = true;
+			column = table.Columns.Add("XmlMessageText",typeof(String));column.AllowDBNull = true;
+			column = table.Columns.Add("XmlMessage",typeof(String));column.AllowDBNull = true;
+			column = table.Columns.Add("RawMessage",typeof(String));column.AllowDBNull = true;
+			column = table.Columns.Add("StatusCode",typeof(Int32));
+			column = table.Columns.Add("Status",typeof(String));column.AllowDBNull = true;
+			column = table.Columns.Add("RetryTime",typeof(DateTime));column.AllowDBNull = true;
+			column = table.Columns.Add("RetryMinutes",typeof(Int32));column.AllowDBNull = true;
+			column = table.Columns.Add("MessageControlID",typeof(Int32));column.AllowDBNull = true;
+			column = table.Columns.Add("Error",typeof(String));column.AllowDBNull = true;
+			column = table.Columns.Add("HL7PartnerMessageUid",typeof(Guid));
+			column = table.Columns.Add("HL7PartnerUid",typeof(Guid));column.AllowDBNull = true;
+			column = table.Columns.Add("Name",typeof(String));column.AllowDBNull = true;
+			column = table.Columns.Add("MessageType",typeof(String));
+			column = table.Columns.Add("LastModifiedDate",typeof(DateTime));
+			column = table.Columns.Add("InOut",typeof(String));
+			column = table.Columns.Add("Reprocess",typeof(Int32));
+			column = table.Columns.Add("Patient",typeof(String));column.AllowDBNull = true;
+			column = table.Columns.Add("Provider",typeof(String));column.AllowDBNull = true;
+			column = table.Columns.Add("ServiceSite",typeof(String));column.AllowDBNull = true;
+			column = table.Columns.Add("Description",typeof(String));column.AllowDBNull = true;
+			column = table.Columns.Add("Pharmacy",typeof(String));column.AllowDBNull = true;
+			column = table.Columns.Add("VisitUid",typeof(Guid));column.AllowDBNull = true;
+			column = table.Columns.Add("PatientUid",typeof(Guid));
+			column = table.Columns.Add("ProviderUid",typeof(Guid));
+			column = table.Columns.Add("ServiceSiteUid",typeof(Guid));column.AllowDBNull = true;
+			column = table.Columns.Add("PharmacyUid",typeof(Guid));column.AllowDBNull = true;
+			// Uid is the only primary key column, matching pkcolumns.
+			table.PrimaryKey = new DataColumn[]{table.Columns["Uid"]};
+		}
+		
+		#region Generated Members
+		
+		public override bool HasColumn(string propName)
+		{
+			// Case-sensitive linear scan. A null or unknown name gives false.
+			foreach (string s in columns) {
+				if (s == propName) return true;
+			}
+
+			return false;
+		}
+
+		public override bool IsRequired(string propName)
+		{
+			switch (propName) {
+				case ViewMessagesMedicationHx.UidColumn:
+				case ViewMessagesMedicationHx.TypeColumn:
+				case ViewMessagesMedicationHx.StatusCodeColumn:
+				case ViewMessagesMedicationHx.HL7PartnerMessageUidColumn:
+				case ViewMessagesMedicationHx.MessageTypeColumn:
+				case ViewMessagesMedicationHx.LastModifiedDateColumn:
+				case ViewMessagesMedicationHx.InOutColumn:
+				case ViewMessagesMedicationHx.ReprocessColumn:
+				case ViewMessagesMedicationHx.PatientUidColumn:
+				case ViewMessagesMedicationHx.ProviderUidColumn:
+					return true;
+				default:
+					return false;
+			}
+		}
+
+		public override bool IsHidden(string propName)
+		{
+				return false;
+		}
+
+		public override bool IsLargeProperty(string propName)
+		{
+				return false;
+		}
+
+		public override int GetPropertyMaxSize(string propName)
+		{
+			// Limits cover only the VARCHAR columns. -1 means no declared size.
+			switch (propName) {
+				case ViewMessagesMedicationHx.StatusColumn:
+					return 50;
+				case ViewMessagesMedicationHx.ErrorColumn:
+					return 8000;
+				case ViewMessagesMedicationHx.NameColumn:
+					return 250;
+				case ViewMessagesMedicationHx.MessageTypeColumn:
+					return 50;
+				case ViewMessagesMedicationHx.InOutColumn:
+					return 4;
+				case ViewMessagesMedicationHx.PatientColumn:
+					return 225;
+				case ViewMessagesMedicationHx.ProviderColumn:
+					return 225;
+				case ViewMessagesMedicationHx.ServiceSiteColumn:
+					return 50;
+				case ViewMessagesMedicationHx.DescriptionColumn:
+					return 247;
+				case ViewMessagesMedicationHx.PharmacyColumn:
+					return 2;
+				default:
+					return -1;
+			}
+		}
+
+		public override int GetPropertyScale(string propName)
+		{
+			switch (propName) {
+				default:
+					return -1;
+			}
+		}
+
+		public override int GetPropertyPrecision(string propName)
+		{
+			// 10 digits for each INTEGER column, read as Int32. All others return -1.
+			switch (propName) {
+				case ViewMessagesMedicationHx.TypeColumn:
+					return 10;
+				case ViewMessagesMedicationHx.StatusCodeColumn:
+					return 10;
+				case ViewMessagesMedicationHx.RetryMinutesColumn:
+					return 10;
+				case ViewMessagesMedicationHx.MessageControlIDColumn:
+					return 10;
+				case ViewMessagesMedicationHx.ReprocessColumn:
+					return 10;
+				default:
+					return -1;
+			}
+		}
+
+		public override Neo.Core.DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
+		{
+			// RetryTime and LastModifiedDate are the only UTC-converted columns. Their getters are
+			// expected to call ToLocalTime to reverse this.
+			if (propName == ViewMessagesMedicationHx.RetryTimeColumn) return Neo.Core.DateTimeBehavior.ConvertToUtc;
+			if (propName == ViewMessagesMedicationHx.LastModifiedDateColumn) return Neo.Core.DateTimeBehavior.ConvertToUtc;
+			return Neo.Core.DateTimeBehavior.None;
+		}
+
+		public override string GetPropertyTypeName(string propName)
+		{
+			// Throws on an unknown name, while GetPropertyType defers to the base class.
+			switch (propName) {
+				case ViewMessagesMedicationHx.UidColumn:
+					return "UNIQUEIDENTIFIER";
+				case ViewMessagesMedicationHx.TypeColumn:
+					return "INTEGER";
+				case ViewMessagesMedicationHx.ViewXmlMessageColumn:
+					return "XML";
+				case ViewMessagesMedicationHx.XmlMessageTextColumn:
+					return "TEXT";
+				case ViewMessagesMedicationHx.XmlMessageColumn:
+					return "XML";
+				case ViewMessagesMedicationHx.RawMessageColumn:
+					return "TEXT";
+				case ViewMessagesMedicationHx.StatusCodeColumn:
+					return "INTEGER";
+				case ViewMessagesMedicationHx.StatusColumn:
+					return "VARCHAR";
+				case ViewMessagesMedicationHx.RetryTimeColumn:
+					return "DATETIME";
+				case ViewMessagesMedicationHx.RetryMinutesColumn:
+					return "INTEGER";
+				case ViewMessagesMedicationHx.MessageControlIDColumn:
+					return "INTEGER";
+				case ViewMessagesMedicationHx.ErrorColumn:
+					return "VARCHAR";
+				case ViewMessagesMedicationHx.HL7PartnerMessageUidColumn:
+					return "UNIQUEIDENTIFIER";
+				case ViewMessagesMedicationHx.HL7PartnerUidColumn:
+					return "UNIQUEIDENTIFIER";
+				case ViewMessagesMedicationHx.NameColumn:
+					return "VARCHAR";
+				case ViewMessagesMedicationHx.MessageTypeColumn:
+					return "VARCHAR";
+				case ViewMessagesMedicationHx.LastModifiedDateColumn:
+					return "DATETIME";
+				case ViewMessagesMedicationHx.InOutColumn:
+					return "VARCHAR";
+				case ViewMessagesMedicationHx.ReprocessColumn:
+					return "INTEGER";
+				case ViewMessagesMedicationHx.PatientColumn:
+					return "VARCHAR";
+				case ViewMessagesMedicationHx.ProviderColumn:
+					return "VARCHAR";
+				case ViewMessagesMedicationHx.ServiceSiteColumn:
+					return "VARCHAR";
+				case ViewMessagesMedicationHx.DescriptionColumn:
+					return "VARCHAR";
+				case ViewMessagesMedicationHx.PharmacyColumn:
+					return "VARCHAR";
+				case ViewMessagesMedicationHx.VisitUidColumn:
+					return "UNIQUEIDENTIFIER";
+				case ViewMessagesMedicationHx.PatientUidColumn:
+					return "UNIQUEIDENTIFIER";
+				case ViewMessagesMedicationHx.ProviderUidColumn:
+					return "UNIQUEIDENTIFIER";
+				case ViewMessagesMedicationHx.ServiceSiteUidColumn:
+					return "UNIQUEIDENTIFIER";
+				case ViewMessagesMedicationHx.PharmacyUidColumn:
+					return "UNIQUEIDENTIFIER";
+				default:
+					throw new ApplicationException("Unable to find property " + propName);
+			}
+		}
+
+		public override Type GetPropertyType(string propName)
+		{
+			switch (propName) {
+				case ViewMessagesMedicationHx.UidColumn:
+					return typeof(Guid);
+				case ViewMessagesMedicationHx.TypeColumn:
+					return typeof(Int32);
+				case ViewMessagesMedicationHx.ViewXmlMessageColumn:
+					return typeof(String);
+				case ViewMessagesMedicationHx.XmlMessageTextColumn:
+					return typeof(String);
+				case ViewMessagesMedicationHx.XmlMessageColumn:
+					return typeof(String);
+				case ViewMessagesMedicationHx.RawMessageColumn:
+					return typeof(String);
+				case ViewMessagesMedicationHx.StatusCodeColumn:
+					return typeof(Int32);
+				case ViewMessagesMedicationHx.StatusColumn:
+					return typeof(String);
+				case ViewMessagesMedicationHx.RetryTimeColumn:
+					return typeof(DateTime);
+				case ViewMessagesMedicationHx.RetryMinutesColumn:
+					return typeof(Int32);
+				case ViewMessagesMedicationHx.MessageControlIDColumn:
+					return typeof(Int32);
+				case ViewMessagesMedicationHx.ErrorColumn:
+					return typeof(String);
+				case ViewMessagesMedicationHx.HL7PartnerMessageUidColumn:
+					return typeof(Guid);
+				case ViewMessagesMedicationHx.HL7PartnerUidColumn:
+					return typeof(Guid);
+				case ViewMessagesMedicationHx.NameColumn:
+					return typeof(String);
+				case ViewMessagesMedicationHx.MessageTypeColumn:
+					return typeof(String);
+				case ViewMessagesMedicationHx.LastModifiedDateColumn:
+					return typeof(DateTime);
+				case ViewMessagesMedicationHx.InOutColumn:
+					return typeof(String);
+				case ViewMessagesMedicationHx.ReprocessColumn:
+					return typeof(Int32);
+				case ViewMessagesMedicationHx.PatientColumn:
+					return typeof(String);
+				case ViewMessagesMedicationHx.ProviderColumn:
+					return typeof(String);
+				case ViewMessagesMedicationHx.ServiceSiteColumn:
+					return typeof(String);
+				case ViewMessagesMedicationHx.DescriptionColumn:
+					return typeof(String);
+				case ViewMessagesMedicationHx.PharmacyColumn:
+					return typeof(String);
+				case ViewMessagesMedicationHx.VisitUidColumn:
+					return typeof(Guid);
+				case ViewMessagesMedicationHx.PatientUidColumn:
+					return typeof(Guid);
+				case ViewMessagesMedicationHx.ProviderUidColumn:
+					return typeof(Guid);
+				case ViewMessagesMedicationHx.ServiceSiteUidColumn:
+					return typeof(Guid);
+				case ViewMessagesMedicationHx.PharmacyUidColumn:
+					return typeof(Guid);
+				default:
+					return base.GetPropertyType(propName);
+			}
+		}
+
+		public override Neo.Core.Util.RelationInfo GetPropertyRelationInfo(string propName)
+		{
+			return null;
+		}
+
+		public override string GetXmlPropertyRootName(string propName)
+		{
+			// Always throws, because no column declares an XML root name.
+			throw new ApplicationException("Unable to find property " + propName);
+		}
+
+
+		#endregion
+	}
+	
+	#endregion
+}

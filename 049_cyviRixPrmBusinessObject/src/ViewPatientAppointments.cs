@@ -1,0 +1,15 @@
+namespace cyviRix.Prm.BusinessObject
+{
+	using System.Diagnostics.CodeAnalysis;
+	using Neo.Core;
+	using Neo.Core.Util;
+	using Neo.Framework;
+
+	/// <summary>
+	/// Represents a "ViewPatientAppointments" object.
+	/// </summary>
+	[ExcludeFromCodeCoverage]
+	public partial class ViewPatientAppointments 
+	{
+	}
+}

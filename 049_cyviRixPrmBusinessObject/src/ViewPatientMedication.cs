@@ -1,0 +1,17 @@
+using System.Data;
+
+using Neo.Core;
+
+using cyviRix.Common;
+
+namespace cyviRix.Prm.BusinessObject {
+	/// <summary>
+	/// Row wrapper for the patient medication view.
+	/// </summary>
+	public class ViewPatientMedication : ViewPatientMedicationBase {
+
+		protected internal ViewPatientMedication( DataRow aRow, ObjectContext aContext ) : base( aRow, aContext ) {
+		}
+
+	}
+}

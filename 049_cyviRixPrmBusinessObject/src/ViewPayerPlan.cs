@@ -1,0 +1,16 @@
+using System.Data;
+using Neo.Core;
+using cyviRix.Common;
+
+namespace cyviRix.Prm.BusinessObject
+{
+    /// <summary>
+    /// Row wrapper for payer plans.
+    /// </summary>
+    public class ViewPayerPlan : ViewPayerPlanBase
+	{
+		public ViewPayerPlan( DataRow aRow, ObjectContext aContext ) : base( aRow, aContext )
+		{
+		}
+	}
+}

@@ -1,0 +1,16 @@
+using System.Data;
+
+using Neo.Core;
+
+using cyviRix.Common;
+
+namespace cyviRix.Prm.BusinessObject {
+	/// <summary>
+	/// Row wrapper for pending card payments; adds nothing over the base.
+	/// </summary>
+	public class ViewPendingCreditCardPayments : ViewPendingCreditCardPaymentsBase {
+
+		protected internal ViewPendingCreditCardPayments( DataRow aRow, ObjectContext aContext ) : base( aRow, aContext ) {
+		}
+	}
+}

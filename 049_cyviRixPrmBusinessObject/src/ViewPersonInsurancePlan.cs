@@ -1,0 +1,16 @@
+using System.Data;
+using Neo.Core;
+using cyviRix.Common;
+
+namespace cyviRix.Prm.BusinessObject
+{
+	/// <summary>
+	/// Row wrapper for a person's insurance plans.
+	/// </summary>
+	public class ViewPersonInsurancePlan : ViewPersonInsurancePlanBase
+	{
+		public ViewPersonInsurancePlan( DataRow aRow, ObjectContext aContext ) : base( aRow, aContext )
+		{
+		}
+	}
+}

@@ -1,0 +1,15 @@
+using System.Data;
+
+using Neo.Core;
+
+using cyviRix.Common;
+
+namespace cyviRix.Prm.BusinessObject {
+	/// <summary>
+	/// Row wrapper for the print set view.
+	/// </summary>
+	public class ViewPrintSet : ViewPrintSetBase {
+		protected internal ViewPrintSet(DataRow row, ObjectContext context) : base(row, context) {
+		}
+	}
+}

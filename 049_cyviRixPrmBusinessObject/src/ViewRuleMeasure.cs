@@ -1,0 +1,15 @@
+using System.Data;
+using Neo.Core;
+using cyviRix.Prm.DataAccess;
+
+namespace cyviRix.Prm.BusinessObject
+{
+	/// <summary>
+	/// Row object over its view with no added behavior.
+	/// </summary>
+	public class ViewRuleMeasure : ViewRuleMeasureBase
+	{
+		protected internal ViewRuleMeasure(DataRow aRow, Neo.Core.ObjectContext aContext)
+			: base(aRow, aContext) { }		
+	}
+}

@@ -1,0 +1,15 @@
+using System.Data;
+using Neo.Core;
+using cyviRix.Security.BusinessObject;
+
+namespace cyviRix.Prm.BusinessObject
+{		
+	/// <summary>
+	/// Row object over its view with no added behavior.
+	/// </summary>
+	public class ViewSecurity : ViewSecurityBase
+	{
+		protected internal ViewSecurity(DataRow aRow, Neo.Core.ObjectContext aContext)
+			: base(aRow, aContext) { }
+	}
+}

@@ -1,0 +1,126 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Xml;
+using Neo.Core;
+using cyviRix.Prm.DataAccess;
+
+namespace cyviRix.Prm.BusinessObject
+{
+	public class ViewStatementLineItemExcludeZeroBalancebyFinancialCenter : ViewStatementLineItemExcludeZeroBalancebyFinancialCenterBase
+	{
+		protected internal ViewStatementLineItemExcludeZeroBalancebyFinancialCenter(DataRow aRow, Neo.Core.ObjectContext aContext)
+			: base(aRow, aContext) { }
+
+		#region Public Methods
+
+		/// <summary>
+		/// Header rows also carry SuperbillID and ReferralSource, so other row types leave those
+		/// attributes out; a null ItemDate gives an empty attribute.
+		/// </summary>
+		public XmlNode GenerateStatementXML()
+		{
+			XmlDocument xDoc = new XmlDocument();
+
+			xDoc.LoadXml("<LineItem/>");
+			xDoc.DocumentElement.SetAttribute("Type", this.Type);
+			//If this is a header add the superbill ID/referral source
+			if (this.Type == "Header")
+			{
+				xDoc.DocumentElement.SetAttribute("SuperbillID", this.SuperbillID);
+				xDoc.DocumentElement.SetAttribute("ReferralSource", this.ReferralSourceName);
+			}
+
+			xDoc.DocumentElement.SetAttribute("ItemDate", this.IsDBNullValue("ItemDate") ? "" : this.ItemDate.ToString("d"));
+			xDoc.DocumentElement.SetAttribute("Description", this.Description);
+			xDoc.DocumentElement.SetAttribute("Charge", this.Charge.ToString());
+			xDoc.DocumentElement.SetAttribute("Insurance", this.Insurance.ToString());
+			xDoc.DocumentElement.SetAttribute("Patient", this.Patient.ToString());
+
+			return xDoc.DocumentElement;
+		}
+
+		#endregion
+	}
+
+	/// <summary>
+	/// Sorts ascending by superbill date, unlike the plain ExcludeZeroBalance sorter, which sorts
+	/// descending.
+	/// </summary>
+	public class ViewStatementLineItemExcludeZeroBalancebyFinancialCenterSort : System.Collections.IComparer
+	{
+		public ViewStatementLineItemExcludeZeroBalancebyFinancialCenterSort()
+		{ }
+
+		int System.Collections.IComparer.Compare(Object x, Object y)
+		{
+			//By SuperbillDate
+			//By SuperbillUid
+			//By Credit DisplayOrder
+			//By ItemDate
+			//By CreditGroupUid
+			//By CreditUid
+			//By CreditSubOrder
+			int compare = 0;
+
+			ViewStatementLineItemExcludeZeroBalancebyFinancialCenter a = (ViewStatementLineItemExcludeZeroBalancebyFinancialCenter)x;
+			ViewStatementLineItemExcludeZeroBalancebyFinancialCenter b = (ViewStatementLineItemExcludeZeroBalancebyFinancialCenter)y;
+
+			// Ascending: oldest superbill first, then by uid so lines of one superbill stay
+			// together.
+			compare = a.SuperbillDate.CompareTo(b.SuperbillDate);
+
+			if (compare == 0)
+				compare = a.SuperbillUid.CompareTo(b.SuperbillUid);
+
+			if (compare == 0)
+				compare = a.DisplayOrder.CompareTo(b.DisplayOrder);
+
+			if (compare == 0)
+			{
+				if (a.IsDBNullValue("ItemDate") && b.IsDBNullValue("ItemDate"))
+					compare = 0;
+				else if (a.IsDBNullValue("ItemDate"))
+					compare = -1;
+				else if (b.IsDBNullValue("ItemDate"))
+					compare = 1;
+				else
+					compare = a.ItemDate.CompareTo(b.ItemDate);
+			}
+
+			if (compare == 0)
+			{
+				if (a.IsDBNullValue("CreditGroupUid") && b.IsDBNullValue("CreditGroupUid"))
+					compare = 0;
+				else if (a.IsDBNullValue("CreditGroupUid"))
+					compare = -1;
+				else if (b.IsDBNullValue("CreditGroupUid"))
+					compare = 1;
+				else
+					compare = a.CreditGroupUid.CompareTo(b.CreditGroupUid);
+			}
+
+			// Swapped so payments come before non-payments when the credit group ties.
+			if (compare == 0)
+				compare = b.IsPayment.CompareTo(a.IsPayment);
+
+			// Null CreditUid sorts before any value; two nulls fall through to CreditSubOrder.
+			if (compare == 0)
+			{
+				if (a.IsDBNullValue("CreditUid") && b.IsDBNullValue("CreditUid"))
+					compare = 0;
+				else if (a.IsDBNullValue("CreditUid"))
+					compare = -1;
+				else if (b.IsDBNullValue("CreditUid"))
+					compare = 1;
+				else
+					compare = a.CreditUid.CompareTo(b.CreditUid);
+			}
+
+			if (compare == 0)
+				compare = a.CreditSubOrder.CompareTo(b.CreditSubOrder);
+
+			return compare;
+		}
+	}
+}

@@ -1,0 +1,26 @@
+using System.Data;
+using Neo.Core;
+
+namespace cyviRix.Prm.BusinessObject
+{
+	/// <summary>
+	/// The object representing a eclaimevents
+	/// </summary>
+	/// <remarks>
+    /// You should use this class to add code to the eclaimevents.
+    /// 
+	/// Also added in this class should be things like intelligent defaults, overriding methods,
+	/// implementing interfaces, or implementing objects.
+	/// </remarks>
+	public class eClaimEvents : eClaimEventsBase
+	{
+		/// <summary>
+		/// Wraps an existing row; creation is limited to this assembly and its subclasses.
+		/// </summary>
+		protected internal eClaimEvents(DataRow aRow, ObjectContext aContext) : base(aRow, aContext)
+		{
+            
+		}
+
+	}
+}

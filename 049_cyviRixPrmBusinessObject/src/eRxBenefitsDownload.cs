@@ -1,0 +1,18 @@
+using System.Data;
+using cyviRix.Prm.SYSTEM.Objects;
+using Neo.Core;
+
+namespace cyviRix.Prm.BusinessObject
+{
+    /// <summary>
+    /// Benefits download record.
+    /// </summary>
+    public class eRxBenefitsDownload : eRxBenefitsDownloadBase
+    {
+        protected internal eRxBenefitsDownload(DataRow aRow, ObjectContext aContext)
+            : base(aRow, aContext)
+        {
+        }
+    }
+
+}

@@ -1,0 +1,17 @@
+using System.Data;
+using Neo.Core;
+using cyviRix.Prm.BusinessObject.Interfaces;
+
+namespace cyviRix.Prm.BusinessObject
+{
+  public partial class ListDominantHand : ListDominantHandBase, IGenericList
+  {
+    /// <summary>
+    /// Neo entity; the list behaviour comes from IGenericList.
+    /// </summary>
+    protected internal ListDominantHand(DataRow aRow, ObjectContext aContext) 
+      : base(aRow, aContext) 
+    {		
+    }
+  }
+}

@@ -1,0 +1,79 @@
+using System;
+using System.Threading;
+using System.Windows.Forms;
+using log4net;
+
+namespace cyviRix.Prm.Client.Data
+{
+	/// <summary>
+	/// This class is used to asynchronously load a control that acts independently from others. Beware about cross threading errors!
+	/// </summary>
+	public class AsyncLoad : IDisposable
+	{
+		#region Delegates
+
+		public delegate bool LoadData( object data );
+		public delegate void LoadUI( object data );
+		#endregion
+
+		#region Properties
+		protected bool disposed = false;
+		private Control control;
+		private LoadData loadData;
+		private Delegate loadUI;
+		#endregion
+
+		#region Members
+
+		public AsyncLoad( Control control )
+		{
+			this.control = control;
+		}
+
+		/// <summary>
+		/// Start an asynchronous load 
+		/// <param name="loadData"/>The method that loads the data
+		/// <param name="loadUI"/>The method that updates the UI once loaded
+		/// <param name="data"/>The data to pass for the UI
+		/// </summary>
+		public void StartLoad( LoadData loadData, Delegate loadUI, object data )
+		{
+			this.loadUI = loadUI;
+			this.loadData = loadData;
+			// Each call starts a new thread. The fields are overwritten, so an overlapping
+			// StartLoad changes which delegates an earlier run uses.
+			Thread backgroundThread = new Thread( new ParameterizedThreadStart( this.Load ) );
+			// STA lets the loader use COM or clipboard components that require a single-threaded
+			// apartment.
+			backgroundThread.SetApartmentState( ApartmentState.STA );
+			backgroundThread.Start( data );
+		}
+
+		protected void Load( object data )
+		{
+			// Dispose only sets a flag and is checked before and after loading. A load already
+			// running is not interrupted, and its result is dropped.
+			if( disposed )
+				return;
+			//kick off the async
+			if( loadData( data ) && !disposed )
+			{
+				// The UI update runs on the control's thread. BeginInvoke throws if the control
+				// has no handle, and that exception is not caught on this thread.
+				control.BeginInvoke( loadUI, new object[]{ data } );
+			}
+		}
+
+		#endregion
+
+		#region IDisposable Members
+
+		public void Dispose()
+		{
+			disposed = true;
+		}
+
+		#endregion
+
+	}
+}

@@ -1,0 +1,8 @@
+namespace cyviRix.Prm.Client.Interfaces
+{
+    public interface IFNCControlMinMax
+    {
+        void Minimize();
+        void Maximize();
+    }
+}

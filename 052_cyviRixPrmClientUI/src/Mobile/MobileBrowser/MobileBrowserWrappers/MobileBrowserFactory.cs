@@ -1,0 +1,37 @@
+using cyviRix.Framework.Exceptions;
+using cyviRix.Prm.Client.Interfaces;
+using cyviRix.Prm.Client.Interfaces.Mobile;
+using cyviRix.FrameworkBO;
+namespace cyviRix.Prm.Client.UI.Mobile.MobileBrowser.MobileBrowserWrappers
+{
+    public class MobileBrowserFactory : IMobileBrowserFactory
+    {
+        #region IMobileBrowserFactory Implementation
+
+        public IMobileBrowser CreateMobileBrowser(EmbeddedBrowserEngine embeddedBrowserEngine = EmbeddedBrowserEngine.Chromium, bool createHandle = false)
+        {
+            // Make sure we choose a valid option.
+            if (!EmbeddedBrowserEngine.Chromium.HasFlag(embeddedBrowserEngine))
+            {
+                embeddedBrowserEngine = EmbeddedBrowserEngine.Chromium;
+            }
+
+            // After the fallback above this branch is always taken, so the throw below is not
+            // reached for flag-style enum values.
+            if (embeddedBrowserEngine == EmbeddedBrowserEngine.Chromium)
+            {
+                return CreateChromeMobileBrowser(createHandle);
+            }
+            else
+            {
+                throw new DeveloperException("Implement embedded browser type");
+            }
+        }
+
+        private static PrmChromeMobileBrowser CreateChromeMobileBrowser(bool createHandle)
+        {
+            return new PrmChromeMobileBrowser(createHandle);
+        }
+        #endregion
+    }
+}

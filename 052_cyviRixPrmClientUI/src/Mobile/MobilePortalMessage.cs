@@ -1,0 +1,40 @@
+using System;
+using cyviRix.Prm.Client.Interfaces;
+using cyviRix.Prm.Client.Interfaces.Mobile;
+using cyviRix.Prm.Client.UI.BaseControls;
+using cyviRix.Prm.Client.UI.Mobile.MobileBrowser;
+using cyviRix.Prm.Client.UI.Popup;
+using JsBridge.Interfaces;
+using JsBridge.Models;
+
+
+namespace cyviRix.Prm.Client.UI.Mobile
+{
+    /// <summary>
+    /// Shows a portal message by Id through MainMenu.ShowMessage, the same call used by the other
+    /// message routes.
+    /// </summary>
+    [Mobile("messages.portalmessage", "Portal Message")]
+    public class MobilePortalMessage : MobileRoutingBase<MobilePortalMessage.OptionsDto>
+    {
+        protected override bool Start(System.Windows.Forms.IWin32Window parentForm, IControlMobileBrowser controlMobileBrowser)
+        {
+            // A parent that is not a PrmForm is passed as null. Start always returns true.
+            MainMenu.ShowMessage(parentForm as PrmForm, Options.Id);
+
+            return true;
+        }
+
+        public override string Title => "Portal Message";
+
+        protected override void AddBridgeEventListeners()
+        {
+        }
+
+        public class OptionsDto
+        {
+            public Guid Id { get; set; }
+        }
+
+    }
+}

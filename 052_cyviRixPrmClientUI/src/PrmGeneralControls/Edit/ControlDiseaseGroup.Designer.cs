@@ -1,0 +1,157 @@
+namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
+{
+    partial class ControlDiseaseGroup
+    {
+        /// <summary> 
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary> 
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Component Designer generated code
+
+        /// <summary> 
+        /// Required method for Designer support - do not modify 
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.chkInactive = new cyviRix.Prm.Client.UI.BaseControls.PrmCheckBox();
+            this.txtExternalID = new cyviRix.Prm.Client.UI.BaseControls.PrmTextBox();
+            this.lblExternalID = new cyviRix.Prm.Client.UI.BaseControls.PrmLabel();
+            this.txtComment = new cyviRix.Prm.Client.UI.BaseControls.PrmTextBox();
+            this.lblComment = new cyviRix.Prm.Client.UI.BaseControls.PrmLabel();
+            this.txtDiseaseGroupName = new cyviRix.Prm.Client.UI.BaseControls.PrmTextBox();
+            this.lblDiseaseGroupName = new cyviRix.Prm.Client.UI.BaseControls.PrmLabel();
+            ((System.ComponentModel.ISupportInitialize)(this.txtExternalID)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtComment)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtDiseaseGroupName)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // chkInactive
+            // 
+            this.chkInactive.AutoSize = true;
+            this.chkInactive.ColumnName = "Inactive";
+            this.chkInactive.ControlContextKey = "Inactive";
+            this.chkInactive.Location = new System.Drawing.Point(15, 124);
+            this.chkInactive.Margin = new System.Windows.Forms.Padding(4);
+            this.chkInactive.Name = "chkInactive";
+            this.chkInactive.Size = new System.Drawing.Size(81, 22);
+            this.chkInactive.TabIndex = 20;
+            this.chkInactive.Text = "Inactive";
+            // 
+            // txtExternalID
+            // 
+            this.txtExternalID.ColumnName = "ExternalID";
+            this.txtExternalID.ControlContextKey = "ExternalID";
+            this.txtExternalID.Location = new System.Drawing.Point(96, 9);
+            this.txtExternalID.Margin = new System.Windows.Forms.Padding(4);
+            this.txtExternalID.Mask = null;
+            this.txtExternalID.Name = "txtExternalID";
+            this.txtExternalID.OnEnterValue = null;
+            this.txtExternalID.Size = new System.Drawing.Size(448, 30);
+            this.txtExternalID.TabIndex = 17;            
+            // 
+            // lblExternalID
+            // 
+            this.lblExternalID.AutoSize = true;
+            this.lblExternalID.Location = new System.Drawing.Point(11, 9);
+            this.lblExternalID.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.lblExternalID.Name = "lblExternalID";
+            this.lblExternalID.Size = new System.Drawing.Size(21, 17);
+            this.lblExternalID.TabIndex = 23;
+            this.lblExternalID.Text = "ID";
+            this.lblExternalID.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // txtComment
+            // 
+            this.txtComment.ColumnName = "Notes";
+            this.txtComment.ControlContextKey = "Notes";
+            this.txtComment.Location = new System.Drawing.Point(96, 68);
+            this.txtComment.Margin = new System.Windows.Forms.Padding(4);
+            this.txtComment.Mask = null;
+            this.txtComment.Multiline = true;
+            this.txtComment.Name = "txtComment";
+            this.txtComment.OnEnterValue = null;
+            this.txtComment.Size = new System.Drawing.Size(448, 49);
+            this.txtComment.TabIndex = 19;            
+            // 
+            // lblComment
+            // 
+            this.lblComment.AutoSize = true;
+            this.lblComment.Location = new System.Drawing.Point(11, 68);
+            this.lblComment.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.lblComment.Name = "lblComment";
+            this.lblComment.Size = new System.Drawing.Size(45, 17);
+            this.lblComment.TabIndex = 22;
+            this.lblComment.Text = "Notes";
+            this.lblComment.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // txtDiseaseGroupName
+            // 
+            this.txtDiseaseGroupName.ColumnName = "Name";
+            this.txtDiseaseGroupName.ControlContextKey = "Name";
+            this.txtDiseaseGroupName.Label = this.lblDiseaseGroupName;
+            this.txtDiseaseGroupName.Location = new System.Drawing.Point(96, 38);
+            this.txtDiseaseGroupName.Margin = new System.Windows.Forms.Padding(4);
+            this.txtDiseaseGroupName.Mask = null;
+            this.txtDiseaseGroupName.Name = "txtDiseaseGroupName";
+            this.txtDiseaseGroupName.OnEnterValue = null;
+            this.txtDiseaseGroupName.Required = true;
+            this.txtDiseaseGroupName.Size = new System.Drawing.Size(448, 30);
+            this.txtDiseaseGroupName.TabIndex = 18;            
+            // 
+            // lblDiseaseGroupName
+            // 
+            this.lblDiseaseGroupName.AutoSize = true;
+            this.lblDiseaseGroupName.Location = new System.Drawing.Point(11, 38);
+            this.lblDiseaseGroupName.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.lblDiseaseGroupName.Name = "lblDiseaseGroupName";
+            this.lblDiseaseGroupName.Size = new System.Drawing.Size(45, 17);
+            this.lblDiseaseGroupName.TabIndex = 21;
+            this.lblDiseaseGroupName.Text = "Name";
+            this.lblDiseaseGroupName.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // ControlDiseaseGroup
+            // 
+            this.Controls.Add(this.chkInactive);
+            this.Controls.Add(this.txtExternalID);
+            this.Controls.Add(this.lblExternalID);
+            this.Controls.Add(this.txtComment);
+            this.Controls.Add(this.lblComment);
+            this.Controls.Add(this.txtDiseaseGroupName);
+            this.Controls.Add(this.lblDiseaseGroupName);
+            this.Margin = new System.Windows.Forms.Padding(4);
+            this.Name = "ControlDiseaseGroup";
+            this.Size = new System.Drawing.Size(555, 156);
+            ((System.ComponentModel.ISupportInitialize)(this.txtExternalID)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtComment)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtDiseaseGroupName)).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+
+        #endregion
+
+        protected BaseControls.PrmCheckBox chkInactive;
+        private BaseControls.PrmTextBox txtExternalID;
+        private BaseControls.PrmLabel lblExternalID;
+        private BaseControls.PrmTextBox txtComment;
+        private BaseControls.PrmLabel lblComment;
+        private BaseControls.PrmTextBox txtDiseaseGroupName;
+        private BaseControls.PrmLabel lblDiseaseGroupName;
+    }
+}

@@ -1,0 +1,57 @@
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using cyviRix.Prm.BusinessObject;
+using cyviRix.Prm.Client.UI.BaseControls;
+using cyviRix.Prm.Client.Interfaces;
+using cyviRix.Prm.Client.UtilityLibrary.ClassExtension;
+using cyviRix.Prm.Client.UtilityLibrary;
+using cyviRix.Prm.Client.UtilityLibrary.Enums;
+using cyviRix.Prm.Client.UtilityLibrary.ServiceInterface;
+using cyviRix.Prm.Client.UtilityLibrary.ExceptionHandling;
+using cyviRix.Prm.Client.UtilityLibrary.Security;
+using cyviRix.Prm.Client.Data;
+
+namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
+{
+    /// <summary>
+    /// Adds only a designer name and size (729 x 214) to ControlPrmRuleControlGroupBase.
+    /// </summary>
+    public class ControlPrmCondition : ControlPrmRuleControlGroupBase
+    {
+        private IContainer components = null;
+
+        public ControlPrmCondition()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// Disposes only this class's designer container; base.Dispose disposes the inherited child
+        /// controls.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            ((System.ComponentModel.ISupportInitialize)(this._textBoxAQN)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // ControlPrmCondition
+            // 
+            this.Name = "ControlPrmCondition";
+            this.Size = new System.Drawing.Size(729, 214);
+            ((System.ComponentModel.ISupportInitialize)(this._textBoxAQN)).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+    }
+}

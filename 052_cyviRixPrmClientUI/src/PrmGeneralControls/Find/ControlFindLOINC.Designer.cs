@@ -1,0 +1,133 @@
+namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find {
+	partial class ControlFindLOINC {
+		private System.ComponentModel.IContainer components;
+		private cyviRix.Prm.Client.UI.BaseControls.PrmLabel labelSystem;
+		private cyviRix.Prm.Client.UI.BaseControls.PrmTextBox textSystem;
+		private cyviRix.Prm.Client.UI.BaseControls.PrmLabel prmLabel1;
+		private cyviRix.Prm.Client.UI.BaseControls.PrmTextBox textClass;
+		private cyviRix.Prm.Client.UI.BaseControls.PrmLabel prmLabel2;
+		private cyviRix.Prm.Client.UI.BaseControls.PrmTextBox textRelatedNames;
+
+		protected override void Dispose(bool disposing) {
+			if (disposing && (this.components != null)) {
+				this.components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+
+		private void InitializeComponent() {
+			this.labelSystem = new cyviRix.Prm.Client.UI.BaseControls.PrmLabel();
+			this.textSystem = new cyviRix.Prm.Client.UI.BaseControls.PrmTextBox();
+			this.prmLabel1 = new cyviRix.Prm.Client.UI.BaseControls.PrmLabel();
+			this.textClass = new cyviRix.Prm.Client.UI.BaseControls.PrmTextBox();
+			this.prmLabel2 = new cyviRix.Prm.Client.UI.BaseControls.PrmLabel();
+			this.textRelatedNames = new cyviRix.Prm.Client.UI.BaseControls.PrmTextBox();
+			((System.ComponentModel.ISupportInitialize)(this.textExternalId)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.textName)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.textSystem)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.textClass)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.textRelatedNames)).BeginInit();
+			this.SuspendLayout();
+			this.labelExternalId.Location = new System.Drawing.Point(4, 4);
+			this.textExternalId.ColumnName = "Name";
+			this.textExternalId.Location = new System.Drawing.Point(86, 4);
+			this.textExternalId.MaximumSize = new System.Drawing.Size(32000, 22);
+			this.labelName.Location = new System.Drawing.Point(4, 28);
+			this.labelName.Size = new System.Drawing.Size(61, 13);
+			this.labelName.Text = "Component";
+			this.textName.ColumnName = "";
+			this.textName.Location = new System.Drawing.Point(86, 28);
+			this.textName.MaximumSize = new System.Drawing.Size(32000, 22);
+			this.textName.Size = new System.Drawing.Size(258, 20);
+			this.checkIncludeInactive.FlatAppearance.BorderColor = System.Drawing.Color.LightGray;
+			this.checkIncludeInactive.FlatAppearance.MouseOverBackColor = System.Drawing.Color.LightCyan;
+			this.checkIncludeInactive.Location = new System.Drawing.Point(4, 124);
+			this.checkIncludeHidden.FlatAppearance.BorderColor = System.Drawing.Color.LightGray;
+			this.checkIncludeHidden.FlatAppearance.MouseOverBackColor = System.Drawing.Color.LightCyan;
+			this.checkIncludeHidden.Location = new System.Drawing.Point(164, 124);
+			this.checkOnlyUserDefined.FlatAppearance.BorderColor = System.Drawing.Color.LightGray;
+			this.checkOnlyUserDefined.FlatAppearance.MouseOverBackColor = System.Drawing.Color.LightCyan;
+			this.checkOnlyUserDefined.Location = new System.Drawing.Point(298, 126);
+			this.checkUserDefined.FlatAppearance.BorderColor = System.Drawing.Color.LightGray;
+			this.checkUserDefined.FlatAppearance.MouseOverBackColor = System.Drawing.Color.LightCyan;
+			this.checkUserDefined.Location = new System.Drawing.Point(290, 120);
+			this.labelSystem.AutoSize = true;
+			this.labelSystem.Location = new System.Drawing.Point(4, 54);
+			this.labelSystem.Name = "labelSystem";
+			this.labelSystem.Size = new System.Drawing.Size(41, 13);
+			this.labelSystem.TabIndex = 10;
+			this.labelSystem.Text = "System";
+			this.labelSystem.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.textSystem.Label = this.labelSystem;
+			this.textSystem.Location = new System.Drawing.Point(86, 52);
+			this.textSystem.Mask = null;
+			this.textSystem.MaximumSize = new System.Drawing.Size(32000, 22);
+			this.textSystem.Name = "textSystem";
+			this.textSystem.OnEnterValue = null;
+			this.textSystem.Padding = new System.Windows.Forms.Padding(4);
+			this.textSystem.Size = new System.Drawing.Size(258, 22);
+			this.textSystem.TabIndex = 11;
+			this.prmLabel1.AutoSize = true;
+			this.prmLabel1.Location = new System.Drawing.Point(4, 78);
+			this.prmLabel1.Name = "prmLabel1";
+			this.prmLabel1.Size = new System.Drawing.Size(32, 13);
+			this.prmLabel1.TabIndex = 12;
+			this.prmLabel1.Text = "Class";
+			this.prmLabel1.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.textClass.Label = this.prmLabel1;
+			this.textClass.Location = new System.Drawing.Point(86, 76);
+			this.textClass.Mask = null;
+			this.textClass.MaximumSize = new System.Drawing.Size(32000, 22);
+			this.textClass.Name = "textClass";
+			this.textClass.OnEnterValue = null;
+			this.textClass.Padding = new System.Windows.Forms.Padding(4);
+			this.textClass.Size = new System.Drawing.Size(258, 22);
+			this.textClass.TabIndex = 13;
+			this.prmLabel2.AutoSize = true;
+			this.prmLabel2.Location = new System.Drawing.Point(4, 102);
+			this.prmLabel2.Name = "prmLabel2";
+			this.prmLabel2.Size = new System.Drawing.Size(80, 13);
+			this.prmLabel2.TabIndex = 14;
+			this.prmLabel2.Text = "Related Names";
+			this.prmLabel2.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.textRelatedNames.Label = this.prmLabel2;
+			this.textRelatedNames.Location = new System.Drawing.Point(86, 100);
+			this.textRelatedNames.Mask = null;
+			this.textRelatedNames.MaximumSize = new System.Drawing.Size(32000, 22);
+			this.textRelatedNames.Name = "textRelatedNames";
+			this.textRelatedNames.OnEnterValue = null;
+			this.textRelatedNames.Padding = new System.Windows.Forms.Padding(4);
+			this.textRelatedNames.Size = new System.Drawing.Size(258, 22);
+			this.textRelatedNames.TabIndex = 15;
+			this.Controls.Add(this.prmLabel2);
+			this.Controls.Add(this.textRelatedNames);
+			this.Controls.Add(this.prmLabel1);
+			this.Controls.Add(this.textClass);
+			this.Controls.Add(this.labelSystem);
+			this.Controls.Add(this.textSystem);
+			this.Name = "ControlFindLOINC";
+			this.Size = new System.Drawing.Size(348, 144);
+			this.Controls.SetChildIndex(this.labelExternalId, 0);
+			this.Controls.SetChildIndex(this.textExternalId, 0);
+			this.Controls.SetChildIndex(this.labelName, 0);
+			this.Controls.SetChildIndex(this.textName, 0);
+			this.Controls.SetChildIndex(this.checkIncludeInactive, 0);
+			this.Controls.SetChildIndex(this.checkIncludeHidden, 0);
+			this.Controls.SetChildIndex(this.checkOnlyUserDefined, 0);
+			this.Controls.SetChildIndex(this.checkUserDefined, 0);
+			this.Controls.SetChildIndex(this.textSystem, 0);
+			this.Controls.SetChildIndex(this.labelSystem, 0);
+			this.Controls.SetChildIndex(this.textClass, 0);
+			this.Controls.SetChildIndex(this.prmLabel1, 0);
+			this.Controls.SetChildIndex(this.textRelatedNames, 0);
+			this.Controls.SetChildIndex(this.prmLabel2, 0);
+			((System.ComponentModel.ISupportInitialize)(this.textExternalId)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.textName)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.textSystem)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.textClass)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.textRelatedNames)).EndInit();
+			this.ResumeLayout(false);
+			this.PerformLayout();
+		}
+	}
+}

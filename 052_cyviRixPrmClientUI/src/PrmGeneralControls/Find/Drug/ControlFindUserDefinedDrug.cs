@@ -1,0 +1,27 @@
+using System.Windows.Forms;
+using Neo.Core;
+using Neo.Core.DataAccess;
+using Neo.Core.Qualifiers;
+using Neo.Core.TransactionFramework;
+using cyviRix.Prm.Client.UI.BaseControls;
+using cyviRix.Prm.BusinessObject.BusinessObjects;
+
+namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find.Drug
+{
+    public partial class ControlFindUserDefinedDrug : ControlFindGeneric
+    {
+        /// <summary>
+        /// Adds no query conditions of its own, so searches use only what ControlFindGeneric
+        /// builds.
+        /// </summary>
+        public ControlFindUserDefinedDrug() : base()
+        {
+            InitializeComponent();
+        }
+        public ControlFindUserDefinedDrug(FindDBAccess findDBAccess)
+            : base(findDBAccess)
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,3 @@
+namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.SendDocuments.Domain.Model
+{
+}

@@ -1,0 +1,7 @@
+using cyviRix.Framework.Setting;
+using cyviRix.FrameworkBO.Util.DisclosureReason;
+using cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.SendDocuments.Infrastructure;
+
+namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.SendDocuments.Domain.Model
+{
+}

@@ -1,0 +1,93 @@
+#region Using Directives
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+using cyviRix.FrameworkBO;
+using cyviRix.FrameworkBO.Interfaces;
+using cyviRix.FrameworkBO.Security.ACL;
+using cyviRix.FrameworkBO.Security.Entity;
+using cyviRix.FrameworkBO.Security.Principal;
+using cyviRix.FrameworkBO.Security.Resource;
+using cyviRix.Prm.Client.Data;
+using cyviRix.Prm.Client.Interfaces;
+
+using Neo.Core;
+using Neo.Data;
+using Neo.Framework;
+using Neo.Security;
+using Neo.Security.Session;
+using cyviRix.Prm.Client.UI.BaseControls.Security;
+using cyviRix.FrameworkBO.ActionsEngine;
+using cyviRix.Prm.Client.UI.BaseControls.Standard;
+using System.Runtime.Remoting;
+
+using cyviRix.FrameworkBO.ActionsEngine.Extensions;
+using cyviRix.FrameworkBO.ActionsEngine.IAEModels;
+using cyviRix.FrameworkBO.Services.ActionsEngine.Settings;
+using cyviRix.FrameworkBO.Attributes;
+using cyviRix.FrameworkBO.ExtensionMethods;
+using cyviRix.FrameworkBO.FCL.Core;
+using cyviRix.Prm.Client.UI.BaseControls.ControlWarning;
+using System.ServiceModel;
+
+using cyviRix.FrameworkBO.Attributes.Authorization;
+using cyviRix.FrameworkBO.Authorization;
+#endregion
+
+namespace cyviRix.Prm.Client.UI.BaseControls.FormLayoutControls.ActionStateData
+{
+    /// <summary>
+    /// Summary description for ActionsEditor.
+    /// </summary>
+    public class PrmRadioButtonActionStateDataListEditor : PrmCheckClearActionStateDataListEditor
+    {
+        /// <summary>
+        /// Separate from the base class's private components field; each class's Dispose releases
+        /// only its own container.
+        /// </summary>
+        private System.ComponentModel.IContainer components;
+
+        #region Construction and Finalization
+        /// <summary>
+        /// The data string goes to the base unchanged, where it is used as the json data string for
+        /// the spread's Init.
+        /// </summary>
+        public PrmRadioButtonActionStateDataListEditor(Control srcCtrl, string xmlDataStr, Control formDesigner, cyviRix.FrameworkBO.Interfaces.ActionsEngine.IActionService actionService)
+            : base(srcCtrl, xmlDataStr, formDesigner, actionService)
+        {
+        }
+        #endregion
+
+        #region Overrides PrmCheckClearActionListEditor
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        protected override void Dispose( bool disposing )
+        {
+            // Releases this class's container first, then the base releases its own and the child
+            // controls.
+            if( disposing )
+            {
+                if (components != null)
+                {
+                    components.Dispose();
+                }
+            }
+            base.Dispose( disposing );
+        }
+        #endregion
+
+        #region Component Designer generated code
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+        }
+        #endregion
+    }
+}

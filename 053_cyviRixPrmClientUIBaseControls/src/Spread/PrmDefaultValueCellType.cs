@@ -1,0 +1,41 @@
+using FarPoint.Win.Spread;
+using FarPoint.Win.Spread.CellType;
+using cyviRix.Prm.Client.Interfaces;
+using cyviRix.Framework;
+using cyviRix.Framework.Xml;
+
+
+namespace cyviRix.Prm.Client.UI.BaseControls.Spread
+{
+	/// <summary>
+	/// Summary description for DefaultValueCellType.
+	/// </summary>
+	internal class PrmDefaultValueCellType : TextCellType
+	{
+		private string _defaultValueColumnName = "";
+		
+		public PrmDefaultValueCellType(string defaultValueColumnName)
+		{
+			_defaultValueColumnName = defaultValueColumnName;
+		}
+
+		public override object GetEditorValue()
+		{
+			// Returns the cell type's own ToString, not the edited text.
+			return this.ToString();
+		}
+
+		public override void SetEditorValue(object value)
+		{
+			// The incoming value is discarded, so editing never changes what GetEditorValue
+			// returns.
+			object o = value;
+		}
+
+		public string DefaultValueColumnName
+		{
+			get {return _defaultValueColumnName;}
+		}
+
+	}
+}

@@ -1,0 +1,23 @@
+using System.Windows.Forms;
+
+using cyviRix.Prm.Client.Data;
+using cyviRix.Prm.Client.Interfaces;
+using Neo.Security;
+using Neo.Security.Session;
+
+namespace cyviRix.Prm.Client.UI.BaseControls.Voice
+{
+    /// <summary>
+    /// Not_Available is 0, so an unset status reads as Not_Available.
+    /// </summary>
+    public enum VoiceStatusType
+    {
+        Not_Available = 0,
+        Stopped = 1,
+        Stopping = 2,
+        Recording = 3,
+        Playing = 4,
+        Deleting = 5,
+        User_Disabled = 6
+    }
+}

@@ -1,0 +1,7 @@
+namespace Leadtools.DicomDemos.Scu
+{
+   /// <summary>
+   /// A callback that takes no arguments and returns nothing.
+   /// </summary>
+   public delegate void SCUProcessFunc();
+} 

@@ -1,0 +1,41 @@
+using System.Web;
+using System.Web.Services;
+
+using cyviRix.Framework;
+using cyviRix.Framework.Interfaces;
+using cyviRix.Framework.Context;
+using cyviRix.Framework.Security;
+using cyviRix.Framework.Service;
+using cyviRix.Framework.Exceptions;
+using cyviRix.Framework.Util;
+using cyviRix.Framework.Indexes;
+
+using cyviRix.Prm.BusinessObject;
+using cyviRix.FrameworkBO;
+using cyviRix.FrameworkInterfaces;
+
+using Neo.Framework.Qualifiers;
+using Neo.Core.Qualifiers;
+using Neo.Core;
+using Page = cyviRix.Framework.Query.Query.Page;
+using log4net;
+
+namespace PRMIntegrationService
+{
+    /// <summary>
+    /// Summary description for CommonProvider
+    /// </summary>
+    public class CommonProvider
+    {
+
+        /// <summary>
+        /// Holds the web service passed in. Nothing in this class reads it yet.
+        /// </summary>
+        private WebService webService;
+
+        public CommonProvider(WebService _webService)
+        {
+            webService = _webService;
+        }
+    }
+}

@@ -1,0 +1,23 @@
+using System.Windows.Forms;
+
+using NorvoZo.Drawing;
+
+namespace ShapePresets
+{
+    internal class PresetGeometry10 : ShapeObject
+    {
+        double guide1;
+        double guide2;
+
+        /// <summary>
+        /// Binds the shape and clears its computed guides; it sets no default adjustment values.
+        /// </summary>
+        public PresetGeometry10(Shape e)
+        {
+            this.shape = e;
+
+            // clear auto-generated gd values
+            this.shape.ᜀ().ᜀ().Clear();
+        }
+    }
+}

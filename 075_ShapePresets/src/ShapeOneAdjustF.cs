@@ -1,0 +1,76 @@
+using TXTextControl.Drawing;
+
+namespace ShapePresets {
+    /// <summary>
+    /// One adjustment value defaulting to 37500; the constructor order is clear, then default, then
+    /// loaded values.
+    /// </summary>
+    internal class ShapeOneAdjustF : ShapeObject {
+        double guide1;
+        double guide2;
+        double guide3;
+        double guide4;
+        double guide5;
+        double guide6;
+        double guide7;
+        double guide8;
+        double guide9;
+        double guide10;
+        double guide11;
+        double guide12;
+        double guide13;
+        double guide14;
+        double guide15;
+        double guide16;
+        double guide17;
+        double guide18;
+        double guide19;
+        double guide20;
+        double guide21;
+        double guide22;
+        double guide23;
+        double guide24;
+        double guide25;
+        double guide26;
+        double guide27;
+        double guide28;
+        double guide29;
+        double guide30;
+        double guide31;
+        double guide32;
+        double guide33;
+        double guide34;
+        double guide35;
+        double guide36;
+        double guide37;
+        double guide38;
+        double guide39;
+        double guide40;
+        double guide41;
+        double guide42;
+        double guide43;
+        double guide44;
+        double guide45;
+        double guide46;
+        double guide47;
+        double guide48;
+        double guide49;
+        double guide50;
+        double guide51;
+        double guide52;
+
+        public ShapeOneAdjustF(Shape source) {
+            shape = (Shape)source;
+
+            // Clears the stored adjustment values before the default is set, so the list starts
+            // empty.
+            shape.ᜀ().ᜀ().Clear(); // avLst
+
+            adj = TXTextControl.Drawing.Helper.FmlaLiteralValue(37500);
+
+            // If this call and the assignment above were swapped, the default would overwrite the
+            // loaded value.
+            SetLoadedAvLstValues(shape);
+        }
+    }
+}

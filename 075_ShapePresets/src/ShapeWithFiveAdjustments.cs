@@ -1,0 +1,226 @@
+using TXTextControl.Drawing.Shapes;
+
+namespace ShapePresets
+{
+    /// <summary>
+    /// Preset with five adjustment values, the largest guide set in this library.
+    /// </summary>
+    class ShapeWithFiveAdjustments : TXTextControl.Drawing.ShapeObject
+    {
+        double guide1;
+        double guide2;
+        double guide3;
+        double guide4;
+        double guide5;
+        double guide6;
+        double guide7;
+        double guide8;
+        double guide9;
+        double guide10;
+        double guide11;
+        double guide12;
+        double guide13;
+        double guide14;
+        double guide15;
+        double guide16;
+        double guide17;
+        double guide18;
+        double guide19;
+        double guide20;
+        double guide21;
+        double guide22;
+        double guide23;
+        double guide24;
+        double guide25;
+        double guide26;
+        double guide27;
+        double guide28;
+        double guide29;
+        double guide30;
+        double guide31;
+        double guide32;
+        double guide33;
+        double guide34;
+        double guide35;
+        double guide36;
+        double guide37;
+        double guide38;
+        double guide39;
+        double guide40;
+        double guide41;
+        double guide42;
+        double guide43;
+        double guide44;
+        double guide45;
+        double guide46;
+        double guide47;
+        double guide48;
+        double guide49;
+        double guide50;
+        double guide51;
+        double guide52;
+        double guide53;
+        double guide54;
+        double guide55;
+        double guide56;
+        double guide57;
+        double guide58;
+        double guide59;
+        double guide60;
+        double guide61;
+        double guide62;
+        double guide63;
+        double guide64;
+        double guide65;
+        double guide66;
+        double guide67;
+        double guide68;
+        double guide69;
+        double guide70;
+        double guide71;
+        double guide72;
+        double guide73;
+        double guide74;
+        double guide75;
+        double guide76;
+        double guide77;
+        double guide78;
+        double guide79;
+        double guide80;
+        double guide81;
+        double guide82;
+        double guide83;
+        double guide84;
+        double guide85;
+        double guide86;
+        double guide87;
+        double guide88;
+        double guide89;
+        double guide90;
+        double guide91;
+        double guide92;
+        double guide93;
+        double guide94;
+        double guide95;
+        double guide96;
+        double guide97;
+        double guide98;
+        double guide99;
+        double guide100;
+        double guide101;
+        double guide102;
+        double guide103;
+        double guide104;
+        double guide105;
+        double guide106;
+        double guide107;
+        double guide108;
+        double guide109;
+        double guide110;
+        double guide111;
+        double guide112;
+        double guide113;
+        double guide114;
+        double guide115;
+        double guide116;
+        double guide117;
+        double guide118;
+        double guide119;
+        double guide120;
+        double guide121;
+        double guide122;
+        double guide123;
+        double guide124;
+        double guide125;
+        double guide126;
+        double guide127;
+        double guide128;
+        double guide129;
+        double guide130;
+        double guide131;
+        double guide132;
+        double guide133;
+        double guide134;
+        double guide135;
+        double guide136;
+        double guide137;
+        double guide138;
+        double guide139;
+        double guide140;
+        double guide141;
+        double guide142;
+        double guide143;
+        double guide144;
+        double guide145;
+        double guide146;
+        double guide147;
+        double guide148;
+        double guide149;
+        double guide150;
+        double guide151;
+        double guide152;
+        double guide153;
+        double guide154;
+        double guide155;
+        double guide156;
+        double guide157;
+        double guide158;
+        double guide159;
+        double guide160;
+        double guide161;
+        double guide162;
+        double guide163;
+        double guide164;
+        double guide165;
+        double guide166;
+        double guide167;
+        double guide168;
+        double guide169;
+        double guide170;
+        double guide171;
+        double guide172;
+        double guide173;
+        double guide174;
+        double guide175;
+        double guide176;
+        double guide177;
+        double guide178;
+        double guide179;
+        double guide180;
+        double guide181;
+        double guide182;
+        double guide183;
+        double guide184;
+        double guide185;
+        double guide186;
+        double guide187;
+        double guide188;
+        double guide189;
+        double guide190;
+
+
+        public ShapeWithFiveAdjustments(TXTextControl.Drawing.Shape oShape)
+        {
+            this.shape = oShape;
+            // Clearing here starts each instance from an empty list, so a reused Shape does not
+            // keep old entries.
+            this.shape.ᜀ().ᜀ().Clear();
+
+            // load the default adj values for this shape
+            this.adj1 = TXTextControl.Drawing.Helper.FmlaLiteralValue(12500);
+            // adj2 and adj3 add up to 21600000 (1142319 + 20457681), which a related change should
+            // keep in mind.
+            this.adj2 = TXTextControl.Drawing.Helper.FmlaLiteralValue(1142319);
+            this.adj3 = TXTextControl.Drawing.Helper.FmlaLiteralValue(20457681);
+            // adj4 is exactly half of that sum: 21600000 / 2 = 10800000.
+            this.adj4 = TXTextControl.Drawing.Helper.FmlaLiteralValue(10800000);
+            // adj5 repeats the adj1 default of 12500; the two are set separately, so changing one
+            // leaves the other as it is.
+            this.adj5 = TXTextControl.Drawing.Helper.FmlaLiteralValue(12500);
+
+            // Must follow all five default assignments; stored values then override whichever of
+            // them the shape carries.
+            base.SetLoadedAvLstValues(this.shape);
+        }
+    }
+}

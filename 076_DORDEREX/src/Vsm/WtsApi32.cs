@@ -1,0 +1,48 @@
+#region Using Directives, Etc.
+using System;
+using System.Diagnostics.CodeAnalysis;
+using System.Runtime.InteropServices;
+#endregion
+
+
+namespace DORDEREX.Vsm {
+    /// <summary>
+    /// Remote Desktop Services virtual channel calls; the channel name is marshalled as an ANSI
+    /// string.
+    /// </summary>
+    [SuppressMessage("Microsoft.Design", "CA1060:MovePInvokesToNativeMethodsClass")]
+    internal class WtsApi32 {
+        [DllImport("Wtsapi32.dll")]
+        public static extern IntPtr WTSVirtualChannelOpen(IntPtr server, 
+            int sessionId, [MarshalAs(UnmanagedType.LPStr)] string virtualName);
+
+        [DllImport("Wtsapi32.dll")]
+        public static extern bool WTSVirtualChannelClose(IntPtr channelHandle);
+
+        /// <summary>
+        /// SetLastError lets failures of read, write and query be read with
+        /// Marshal.GetLastWin32Error; open, close and purge do not set it.
+        /// </summary>
+        [DllImport("Wtsapi32.dll", SetLastError = true)]
+        public static extern bool WTSVirtualChannelRead(IntPtr channelHandle, uint timeout,
+            byte[] buffer, uint length, ref uint bytesRead);
+
+        [DllImport("Wtsapi32.dll", SetLastError = true)]
+        public static extern bool WTSVirtualChannelWrite(IntPtr channelHandle, byte[] buffer, uint length, ref uint bytesWritten);
+
+        [DllImport("Wtsapi32.dll")]
+        public static extern bool WTSVirtualChannelPurgeInput(IntPtr channelHandle);
+
+        [DllImport("Wtsapi32.dll")]
+        public static extern bool WTSVirtualChannelPurgeOutput(IntPtr channelHandle);
+
+        /// <summary>
+        /// The buffer is passed by ref as a managed array, and bytesRead is an int here while read
+        /// and write use uint.
+        /// </summary>
+        [DllImport("Wtsapi32.dll", SetLastError = true)]
+        public static extern bool WTSVirtualChannelQuery(IntPtr channelHandle,
+                 int wts_virtual_class, ref byte[] buffer, ref int bytesRead);
+
+    }
+}
