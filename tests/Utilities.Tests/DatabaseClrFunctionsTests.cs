@@ -1,0 +1,25 @@
+using System.Data.SqlTypes;
+using Xunit;
+
+namespace Utilities.Tests
+{
+    // 070_cyviRix: the SQL CLR functions, called as the plain static methods they are.
+    public class DatabaseClrFunctionsTests
+    {
+        [Fact]
+        public void DiagnosisRangeMatchesCodesInsideAndRejectsOthers()
+        {
+            Assert.True(UserDefinedFunctions.IsDiagnosisCodeInRange(new SqlString("E10-E11"), new SqlString("E10.9")).Value);
+            Assert.False(UserDefinedFunctions.IsDiagnosisCodeInRange(new SqlString("E10-E11"), new SqlString("I10")).Value);
+            Assert.False(UserDefinedFunctions.IsDiagnosisCodeInRange(SqlString.Null, new SqlString("I10")).Value);
+        }
+
+        [Fact]
+        public void VersionsCompareByNumberNotByText()
+        {
+            Assert.Equal(-1, UserDefinedFunctions.ComparePRMVersion(new SqlString("9.1.0.0"), new SqlString("10.0.0.0")).Value);
+            Assert.True(UserDefinedFunctions.ComparePRMVersion(new SqlString("3.1"), new SqlString("3.1.0.0")).IsNull);
+            Assert.Equal("03.01.0045.0000", UserDefinedFunctions.GetFormattedPRMVersion(new SqlString("3.1.45")).Value);
+        }
+    }
+}
