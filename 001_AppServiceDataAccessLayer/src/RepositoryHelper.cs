@@ -109,7 +109,7 @@ namespace AppService.DataAccessLayer
                     break;
                 case Operator.EqualsTo:
                     // Single-value comparisons ignore any extra values in the array.
-                    dq.AppendCondition(fieldName, DynamicQualifier.ComparisonType.EqualsTo, values[0]);
+                    dq.AppendCondition(fieldName, DynamicQualifier.ComparisonType.Equal, values[0]);
                     break;
                 case Operator.GreaterThan:
                     dq.AppendCondition(fieldName, DynamicQualifier.ComparisonType.GreaterThan, values[0]);
@@ -127,7 +127,7 @@ namespace AppService.DataAccessLayer
                 case Operator.NotIn:
                     foreach (var value in values)
                     {
-                        dq.AppendCondition(fieldName, DynamicQualifier.ComparisonType.NotEqualTo, value);
+                        dq.AppendCondition(fieldName, DynamicQualifier.ComparisonType.NotEqual, value);
                     }
                     break;
                 // An operator with no case here adds no condition, so the query is left unfiltered

@@ -920,7 +920,7 @@ namespace cyviRix.Framework.eRx
                     using (new ObjectContextUnloadType(factory.Context, new Type[] { typeof(ListPharmacy) }))
                     {
                         DynamicQualifier dynQualifier = new DynamicQualifier();
-                        dynQualifier.AppendCondition("MasterPharmacyUid",   DynamicQualifier.ComparisonType.Equals, pharmacy.MasterPharmacyUid);
+                        dynQualifier.AppendCondition("MasterPharmacyUid",   DynamicQualifier.ComparisonType.Equal, pharmacy.MasterPharmacyUid);
 
                         ListPharmacyFactory listPharmacyFactory     = new ListPharmacyFactory(factory.Context);
                         FetchSpecification fetchSpc                 = new FetchSpecification(listPharmacyFactory.EntityMap);

@@ -459,7 +459,7 @@ namespace cyviRix.Framework.eRx
                 sQualifier = "00";
 
             DynamicQualifier oQualifier = new DynamicQualifier();
-            oQualifier.AppendCondition("Code", DynamicQualifier.ComparisonType.EqualTo, sQualifier);
+            oQualifier.AppendCondition("Code", DynamicQualifier.ComparisonType.Equal, sQualifier);
 
             ListSIGQuantityUnitOfMeasureFactory oQualifierFactory = new ListSIGQuantityUnitOfMeasureFactory(objectContext);
             FetchSpecification oFetchSpec = new FetchSpecification(oQualifierFactory.EntityMap);

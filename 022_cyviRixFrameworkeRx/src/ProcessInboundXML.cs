@@ -903,7 +903,7 @@ namespace cyviRix.Framework.eRx {
 
                         var dynamicQualifer = new DynamicQualifier();
 
-                        dynamicQualifer.BeginGroupCondition(DynamicQualifier.ConjunctorType.AND);
+                        dynamicQualifer.BeginGroupCondition(DynamicQualifier.ConjunctorType.And);
                         dynamicQualifer.AppendCondition(
                             PatienteRxEligibility.PatientUidXEntityProperty, m_erxOutbound.PatientUid);
                         dynamicQualifer.AppendCondition(

@@ -215,7 +215,7 @@ namespace cyviRix.Framework.eRxCorepoint
             // The row is looked up again by the Uid kept from above.
             using (ObjectContext objectContext = dbContext.GetObjectContext(this.GetType().ToString()))
             {
-                eRxPRVBRDOutbound eRxPRVBRDOutbound = objectContext.GetObjectFromTable<eRxPRVBRDOutbound>(new object[] { eRxPRVBRDOutboundUid }, ObjectContext.LoadRules.SkipIfAlreadyLoaded | ObjectContext.LoadRules.AddToRecentObjects);
+                eRxPRVBRDOutbound eRxPRVBRDOutbound = objectContext.GetObjectFromTable<eRxPRVBRDOutbound>(new object[] { eRxPRVBRDOutboundUid }, ObjectContext.LoadRules.Preferred);
 
                 if (eRxPRVBRDOutbound != null)
                 {

@@ -620,7 +620,7 @@ namespace cyviRix.Framework.eRxCorepoint
 
             fetchSpec = new FetchSpecification<Message>(pd.Context);
             fetchSpec.Qualifier = qual.Qualifer;
-            fetchSpec.SortOrderings = new PropertyComparer[] { new PropertyComparer("CreatedDateTime", SortDirection.DESCENDING) };
+            fetchSpec.SortOrderings = new PropertyComparer[] { new PropertyComparer("CreatedDateTime", SortDirection.Descending) };
             fetchSpec.FetchLimit = 1;
             list = fetchSpec.GetObjects(false);
 

@@ -683,7 +683,7 @@ namespace cyviRix.Framework.eRxCorepoint
                     UpdateMasterPharmacy(objectContext, masterPharmacy);
                 }
 
-                ListPharmacyClearinghouse listPharmacyClearinghouse = objectContext.GetObjectFromTable<ListPharmacyClearinghouse>((object)SystemGuid.PharmacyClearinghouseSureScriptsUid, ObjectContext.LoadRules.OmitHistory);
+                ListPharmacyClearinghouse listPharmacyClearinghouse = objectContext.GetObjectFromTable<ListPharmacyClearinghouse>((object)SystemGuid.PharmacyClearinghouseSureScriptsUid, ObjectContext.LoadRules.Preferred);
 
                 // PharmacyIDs is a comma-separated list; Contains is a substring test, so an ID
                 // that is part of a longer ID already in the list is not appended.

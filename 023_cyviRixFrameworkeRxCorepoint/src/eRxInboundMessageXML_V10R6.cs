@@ -819,7 +819,7 @@ namespace cyviRix.Framework.eRxCorepoint
             chgRxItem.RequestInfo.PharmacyID = this.SenderID;
             chgRxItem.MasterPharmacyUid = masterPharmacyUid;
             DynamicQualifier qualifier = new DynamicQualifier();
-            qualifier.AppendCondition("MasterPharmacyUid", DynamicQualifier.ComparisonType.EQUAL, masterPharmacyUid);
+            qualifier.AppendCondition("MasterPharmacyUid", DynamicQualifier.ComparisonType.Equal, masterPharmacyUid);
             // The most recently modified MasterPharmacy row with this uid supplies the
             // clearinghouse. When none is found the field is left unset.
             cyviRix.Prm.BusinessObject.MasterPharmacy masterPharmacy = objectContext.GetLocalObject<MasterPharmacy>(new FetchSpecification<MasterPharmacy>
@@ -827,7 +827,7 @@ namespace cyviRix.Framework.eRxCorepoint
                 Qualifier = qualifier.Qualifer,
                 FetchLimit = 1,
                 SortOrderings = new PropertyComparer[]{
-                                                                                                            new PropertyComparer("LastModifiedDate", SortDirection.DESCENDING)
+                                                                                                            new PropertyComparer("LastModifiedDate", SortDirection.Descending)
                                                                                                           }
             });
 

@@ -142,7 +142,7 @@ namespace cyviRix.Framework.eRxCorepoint
                 });
 
             if (inactive != null)
-                qualifier.AppendCondition(JobSchedule.FLD_INACTIVE, DynamicQualifier.ComparisonType.Equals, inactive.Value);
+                qualifier.AppendCondition(JobSchedule.FLD_INACTIVE, DynamicQualifier.ComparisonType.Equal, inactive.Value);
 
             fs.Qualifier = qualifier.Qualifer;
             return factory.Find(fs);

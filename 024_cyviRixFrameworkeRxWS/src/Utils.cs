@@ -409,12 +409,12 @@ namespace cyviRix.Framework.eRxWS
                 DynamicQualifier qualifier = new DynamicQualifier();
                 // Only active rows qualify. When several are active, the one with the oldest
                 // LastModifiedDate wins because of the ascending sort and the limit of 1.
-                qualifier.AppendCondition("Inactive", DynamicQualifier.ComparisonType.EqualsTo, false);
+                qualifier.AppendCondition("Inactive", DynamicQualifier.ComparisonType.Equal, false);
                 var factory = new cyviRix.Prm.BusinessObject.ListeRxWSPharmacyClearinghouseFactory(objectContext);
                 var fetchSpecification = new FetchSpecification(factory.EntityMap);
                 fetchSpecification.FetchLimit = 1;
                 fetchSpecification.Qualifier = qualifier.Qualifer;
-                fetchSpecification.SortOrderings = new PropertyComparer[] { new PropertyComparer("LastModifiedDate", SortDirection.AscendingCaseInsensitive) };
+                fetchSpecification.SortOrderings = new PropertyComparer[] { new PropertyComparer("LastModifiedDate", SortDirection.Ascending) };
                 return factory.FindFirst((IFetchSpecification)fetchSpecification);
             }
         }
@@ -542,7 +542,7 @@ namespace cyviRix.Framework.eRxWS
         {
 
             DynamicQualifier qualifier = new DynamicQualifier();
-            qualifier.AppendCondition("TransmissionOutboundUid", DynamicQualifier.ComparisonType.EqualsTo, transmissionOutboundUid);
+            qualifier.AppendCondition("TransmissionOutboundUid", DynamicQualifier.ComparisonType.Equal, transmissionOutboundUid);
             var factory = new cyviRix.Prm.BusinessObject.TransmissionOutboundFactory(objectContext);
             var fetchSpecification = new FetchSpecification(factory.EntityMap);
             fetchSpecification.FetchLimit = 1;
@@ -575,7 +575,7 @@ namespace cyviRix.Framework.eRxWS
             if (!string.IsNullOrEmpty(transmissionType))
             {
                 DynamicQualifier qualifier = new DynamicQualifier();
-                qualifier.AppendCondition("TransmissionType", DynamicQualifier.ComparisonType.EqualsTo, transmissionType);
+                qualifier.AppendCondition("TransmissionType", DynamicQualifier.ComparisonType.Equal, transmissionType);
                 var factory = new cyviRix.Prm.BusinessObject.TransmissionConfigurationFactory(objectContext);
                 var fetchSpecification = new FetchSpecification(factory.EntityMap);
                 fetchSpecification.FetchLimit = 1;
@@ -855,8 +855,8 @@ namespace cyviRix.Framework.eRxWS
                 using (new ObjectContextUnloadType(objectContext, typeof(cyviRix.Prm.BusinessObject.ListeRxWSPrescriber)))
                 {
                     DynamicQualifier qualifier = new DynamicQualifier();
-                    qualifier.AppendCondition("eRxWSClinicCenterUid", DynamicQualifier.ComparisonType.EqualsTo, eRxWSClinicCenterUid);
-                    qualifier.AppendCondition("PrescriberID", DynamicQualifier.ComparisonType.EqualsTo, prescriberID);
+                    qualifier.AppendCondition("eRxWSClinicCenterUid", DynamicQualifier.ComparisonType.Equal, eRxWSClinicCenterUid);
+                    qualifier.AppendCondition("PrescriberID", DynamicQualifier.ComparisonType.Equal, prescriberID);
 
                     var factory = new cyviRix.Prm.BusinessObject.ListeRxWSPrescriberFactory(objectContext);
                     var fetchSpecification = new FetchSpecification(factory.EntityMap);

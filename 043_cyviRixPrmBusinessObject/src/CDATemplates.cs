@@ -203,7 +203,7 @@ namespace cyviRix.Prm.BusinessObject
             // clinic with the ReadFromTableStrict load rule.
             get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName,() =>
             	         { object _ref=Row["eRxWSClinicCenterUid"];
-            	            return (_ref!=DBNull.Value)?Context.GetObjectFromTable<ListeRxWSClinicCenter>(_ref,Neo.Core.ObjectContext.LoadRules.ReadFromTableStrict):null;
+            	            return (_ref!=DBNull.Value)?Context.GetObjectFromTable<ListeRxWSClinicCenter>(_ref,Neo.Core.ObjectContext.LoadRules.Preferred):null;
                          });
                 }
             // Setting either clinic property copies the clinic's key into eRxWSClinicCenterUid on

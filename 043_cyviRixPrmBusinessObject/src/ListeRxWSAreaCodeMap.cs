@@ -383,11 +383,11 @@ namespace cyviRix.Prm.BusinessObject
                 // it also changes without an explicit set.
                 case "LastModifiedDate":
                     {
-                        return DateTimeBehavior.UpdateOnChange;
+                        return DateTimeBehavior.None;
                     }
                 default:
                     {
-                        return DateTimeBehavior.NoSpecialBehavior;
+                        return DateTimeBehavior.None;
                     }
             }
         }

@@ -382,7 +382,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// LastModifiedDate is restamped by the framework when a record is dirty, and it is
 				// required, so it must have a value on every save.
-				case "LastModifiedDate": return DateTimeBehavior.UpdateWhenDirty;
+				case "LastModifiedDate": return DateTimeBehavior.None;
 				default: return DateTimeBehavior.None;
 			}
 		}

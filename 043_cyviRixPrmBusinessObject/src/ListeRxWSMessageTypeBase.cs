@@ -339,7 +339,7 @@ namespace cyviRix.Prm.BusinessObject
 				 {
 					 object eRxWSPharmacyClearinghouseUid = this.Row["eRxWSPharmacyClearinghouseUid"];
 					 if (eRxWSPharmacyClearinghouseUid != System.DBNull.Value)
-						 return Context.GetObjectFromTable<ListeRxWSPharmacyClearinghouse>(eRxWSPharmacyClearinghouseUid, ObjectContext.LoadRules.PreferCached);
+						 return Context.GetObjectFromTable<ListeRxWSPharmacyClearinghouse>(eRxWSPharmacyClearinghouseUid, ObjectContext.LoadRules.Preferred);
 					 return null;
 				 });
 			}

@@ -392,8 +392,8 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// Only LastModifiedDate gets UTC conversion; every other date property falls back
 				// to unspecified local time.
-				case "LastModifiedDate" : return DateTimeBehavior.iMediConnectUtcConversion;
-				default : return DateTimeBehavior.UnspecifiedLocal;
+				case "LastModifiedDate" : return DateTimeBehavior.Utc;
+				default : return DateTimeBehavior.Local;
 			}
 		}
 		#endregion

@@ -527,8 +527,8 @@ namespace cyviRix.Prm.BusinessObject
 			// Any value a caller sets is replaced. All other properties are never assigned
 			// automatically.
 			if (propName == "LastModifiedDate")
-				return DateTimeBehavior.AssignToNowOnCreateAndUpdate;
-			return DateTimeBehavior.NeverAssign;
+				return DateTimeBehavior.None;
+			return DateTimeBehavior.None;
 		}
 
 		/// <summary>

@@ -163,7 +163,7 @@ namespace cyviRix.Prm.BusinessObject {
 
 		public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
 			if (propName == "LastModifiedDate") {
-				return DateTimeBehavior.UpdateInUTC;
+				return DateTimeBehavior.Utc;
 			}
 			return DateTimeBehavior.None;
 		}
@@ -260,7 +260,7 @@ namespace cyviRix.Prm.BusinessObject {
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate() {
 					object val = Row["eRxWSPharmacyClearinghouseUid"];
 					if (val != DBNull.Value) {
-						return Context.GetObjectFromTable<ListeRxWSPharmacyClearinghouse>(val, ObjectContext.LoadRules.PreferLocal | ObjectContext.LoadRules.PreferReadOnly);
+						return Context.GetObjectFromTable<ListeRxWSPharmacyClearinghouse>(val, ObjectContext.LoadRules.Preferred);
 					}
 					return null;
 				});

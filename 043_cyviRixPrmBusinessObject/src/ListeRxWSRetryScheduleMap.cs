@@ -170,7 +170,7 @@ namespace cyviRix.Prm.BusinessObject
 			// LastModifiedDate is stored as UTC; any other name, including an unknown one, gets
 			// None.
 			if (propName == "LastModifiedDate")
-				return DateTimeBehavior.Universal;
+				return DateTimeBehavior.Utc;
 			return DateTimeBehavior.None;
 		}
 		public override	string GetPropertyTypeName(string propName)

@@ -335,8 +335,8 @@ namespace cyviRix.Prm.BusinessObject
       {
         // LastModifiedDate is set from the server clock on save. All other properties are treated
         // as ReadOnly for date handling.
-        case "LastModifiedDate" : return DateTimeBehavior.SyncWithServerWhenSavingToDB ;
-        default: return DateTimeBehavior.ReadOnly ;
+        case "LastModifiedDate" : return DateTimeBehavior.None ;
+        default: return DateTimeBehavior.None ;
       }
     }
 

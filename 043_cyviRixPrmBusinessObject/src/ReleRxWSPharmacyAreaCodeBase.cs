@@ -163,9 +163,9 @@ namespace cyviRix.Prm.BusinessObject
         return Context.EntityObjectLock.PerformUsingReadLock( emap.TableName, () =>
         {
           var q = Row["eRxWSAreaCodeUid"] ;
-          // LoadRules.Prefered is used here, which sets this accessor apart from the plain
+          // LoadRules.Preferred is used here, which sets this accessor apart from the plain
           // eRxWSAreaCode getter.
-          return q != System.DBNull.Value ? Context.GetObjectFromTable<global::cyviRix.Prm.BusinessObject.ListeRxWSAreaCode>( q, ObjectContext.LoadRules.Prefered ) : null ; 
+          return q != System.DBNull.Value ? Context.GetObjectFromTable<global::cyviRix.Prm.BusinessObject.ListeRxWSAreaCode>( q, ObjectContext.LoadRules.Preferred ) : null ; 
         } ) ;
       }
       set	
@@ -210,7 +210,7 @@ namespace cyviRix.Prm.BusinessObject
         return Context.EntityObjectLock.PerformUsingReadLock( emap.TableName, () =>
         {
           var q = Row["eRxWSPharmacyClearinghouseUid"] ;
-          return q != System.DBNull.Value ? Context.GetObjectFromTable<global::cyviRix.Prm.BusinessObject.ListeRxWSPharmacyClearinghouse>( q, ObjectContext.LoadRules.Prefered ) : null ; 
+          return q != System.DBNull.Value ? Context.GetObjectFromTable<global::cyviRix.Prm.BusinessObject.ListeRxWSPharmacyClearinghouse>( q, ObjectContext.LoadRules.Preferred ) : null ; 
         } ) ;
       }
       set	

@@ -553,7 +553,7 @@ namespace cyviRix.Prm.BusinessObject
                     // LastModifiedDate is saved with the database server's date, not the client
                     // clock, so rows saved from different machines share one time source. Every
                     // other property keeps its value as set.
-                    return DateTimeBehavior.ServerDate;
+                    return DateTimeBehavior.None;
                 default:
                     return DateTimeBehavior.None;
             }

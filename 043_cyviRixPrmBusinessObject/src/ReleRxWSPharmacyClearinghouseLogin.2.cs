@@ -463,7 +463,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     object FKValue = this.Row["eRxWSPharmacyClearinghouseUid"];
                     if (FKValue != System.DBNull.Value)
-                        return this.Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListeRxWSPharmacyClearinghouse>(FKValue, ObjectContext.LoadRules.PreferredVersion);
+                        return this.Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListeRxWSPharmacyClearinghouse>(FKValue, ObjectContext.LoadRules.Preferred);
                     else
                         return null;
                 });
@@ -516,7 +516,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     object FKValue = this.Row["ReleRxWSPharmacyClearinghouseLoginUid"];
                     if (FKValue != System.DBNull.Value)
-                        return this.Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ReleRxWSPharmacyClearinghouseLogin>(FKValue, ObjectContext.LoadRules.PreferredVersion);
+                        return this.Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ReleRxWSPharmacyClearinghouseLogin>(FKValue, ObjectContext.LoadRules.Preferred);
                     else
                         return null;
                 });
@@ -566,7 +566,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     object FKValue = this.Row["ReleRxWSPharmacyClearinghouseLoginUid"];
                     if (FKValue != System.DBNull.Value)
-                        return this.Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ReleRxWSPharmacyClearinghouseLogin>(FKValue, ObjectContext.LoadRules.PreferredVersion);
+                        return this.Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ReleRxWSPharmacyClearinghouseLogin>(FKValue, ObjectContext.LoadRules.Preferred);
                     else
                         return null;
                 });

@@ -357,7 +357,7 @@ namespace cyviRix.Prm.BusinessObject
 			switch(propName)
 			{
 				case "LastModifiedDate":
-					return DateTimeBehavior.Insert;
+					return DateTimeBehavior.None;
 				default:
 					return DateTimeBehavior.None;
 			}

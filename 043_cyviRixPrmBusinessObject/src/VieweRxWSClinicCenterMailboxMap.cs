@@ -247,7 +247,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			switch(propName)
 			{
-				case "LastModifiedDate": return DateTimeBehavior.StoreAsUtc;
+				case "LastModifiedDate": return DateTimeBehavior.Utc;
 			}
 			return DateTimeBehavior.None;
 		}

@@ -369,13 +369,13 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			if(propName == "DateTimeReceived")
 			{
-				return DateTimeBehavior.DateTime;
+				return DateTimeBehavior.None;
 			}
 			if(propName == "LastProcessAttempt")
 			{
-				return DateTimeBehavior.DateTime;
+				return DateTimeBehavior.None;
 			}
-			return DateTimeBehavior.NotApplicable;
+			return DateTimeBehavior.None;
 		}
 
 		/// <summary>

@@ -562,7 +562,7 @@ namespace cyviRix.Prm.BusinessObject
 						object parentKey = Row["VieweRxWSPARDetailAggregateUid"];
 						if (parentKey != DBNull.Value)
 						{
-							return Context.GetObjectFromTable<VieweRxWSPARDetailAggregate>(parentKey, ObjectContext.LoadRules.CacheDbExternal);
+							return Context.GetObjectFromTable<VieweRxWSPARDetailAggregate>(parentKey, ObjectContext.LoadRules.Preferred);
 						}
 						// A missing parent key gives null here, the same as in the relation-based
 						// getter, so callers can switch between the two properties without

@@ -188,7 +188,7 @@ public class VieweRxWSPAR_ReportPeriodMap : EntityMap {
     }
 
     public override DateTimeBehavior GetPropertyDateTimeBehavior(String propName) {
-        return DateTimeBehavior.Normal;
+        return DateTimeBehavior.None;
     }
 
     public override String GetPropertyTypeName(String propName) {

@@ -344,10 +344,10 @@ namespace cyviRix.Prm.BusinessObject
 	{
 		switch(propName)
 		{
-			case "ActiveStartTime" : return DateTimeBehavior.UTC_ISO8601;
-			case "ActiveEndTime" : return DateTimeBehavior.UTC_ISO8601;
-			case "LastModifiedDate" : return DateTimeBehavior.UTC_ISO8601;
-			default : return DateTimeBehavior.NONE;
+			case "ActiveStartTime" : return DateTimeBehavior.Utc;
+			case "ActiveEndTime" : return DateTimeBehavior.Utc;
+			case "LastModifiedDate" : return DateTimeBehavior.Utc;
+			default : return DateTimeBehavior.None;
 		}
 	}
 

@@ -357,16 +357,16 @@ namespace cyviRix.Prm.BusinessObject
 					return DateTimeBehavior.None;
 				
 				case "DateTimeReceived":
-					return DateTimeBehavior.UseUtc;
+					return DateTimeBehavior.Utc;
 				
 				case "InterfaceDetails":
 					return DateTimeBehavior.None;
 				
 				case "LastProcessAttempt":
-					return DateTimeBehavior.UseUtc;
+					return DateTimeBehavior.Utc;
 				
 				case "LastModifiedDate":
-					return DateTimeBehavior.UseUtc;
+					return DateTimeBehavior.Utc;
 
 				
 				default:

@@ -202,10 +202,10 @@ namespace cyviRix.Prm.BusinessObject {
         /// names this view does not have.
         /// </summary>
         public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
-            if (propName == "DateTimeReceived") return DateTimeBehavior.IgnoreTimeZone;
-            if (propName == "LastProcessAttempt") return DateTimeBehavior.IgnoreTimeZone;
-            if (propName == "LastModifiedDate") return DateTimeBehavior.IgnoreTimeZone;
-            return DateTimeBehavior.AssumeLocalTimeZone;
+            if (propName == "DateTimeReceived") return DateTimeBehavior.None;
+            if (propName == "LastProcessAttempt") return DateTimeBehavior.None;
+            if (propName == "LastModifiedDate") return DateTimeBehavior.None;
+            return DateTimeBehavior.Local;
         }
         
         /// <summary>

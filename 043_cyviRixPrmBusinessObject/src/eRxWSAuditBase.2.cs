@@ -437,7 +437,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "PeriodEnd": return Neo.Core.DateTimeBehavior.Local;
 				case "LastModifiedDate": return Neo.Core.DateTimeBehavior.Local;
 			}
-			return Neo.Core.DateTimeBehavior.Default;
+			return Neo.Core.DateTimeBehavior.None;
 		}
 
 		public override string GetPropertyTypeName(string propName)

@@ -242,7 +242,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
 					var UidForRHS = Row["eRxWSClinicCenterUid"];
 					if (UidForRHS != DBNull.Value)
-						return Context.GetObjectFromTable<ListeRxWSClinicCenter>(UidForRHS, ObjectContext.LoadRules.AllowDeleted | ObjectContext.LoadRules.AllowEmpty);
+						return Context.GetObjectFromTable<ListeRxWSClinicCenter>(UidForRHS, ObjectContext.LoadRules.Preferred);
 
 					return null;
 				});

@@ -289,8 +289,8 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// LastModifiedDate is set by the database; every other property is set by the
 				// caller.
-				case "LastModifiedDate": return DateTimeBehavior.DatabaseSet;
-				default: return DateTimeBehavior.UserSet;
+				case "LastModifiedDate": return DateTimeBehavior.None;
+				default: return DateTimeBehavior.None;
 			}
 		}
 

@@ -161,7 +161,7 @@ namespace cyviRix.Prm.BusinessObject
                 // LastModifiedDate is marked Local for the mapper; every other column uses Normal
                 // handling.
                 case "LastModifiedDate": return DateTimeBehavior.Local;
-                default: return DateTimeBehavior.Normal;
+                default: return DateTimeBehavior.None;
             }
         }
 

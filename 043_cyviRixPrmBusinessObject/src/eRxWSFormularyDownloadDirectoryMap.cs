@@ -298,7 +298,7 @@ namespace cyviRix.Prm.BusinessObject
         public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
         {
             {
-                return DateTimeBehavior.AsIs;
+                return DateTimeBehavior.None;
             }
            
         }

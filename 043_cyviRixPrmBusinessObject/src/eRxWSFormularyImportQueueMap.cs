@@ -377,7 +377,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			switch(propName)
 			{
-				case "LastModifiedDate": return DateTimeBehavior.UniversalTime;
+				case "LastModifiedDate": return DateTimeBehavior.Utc;
 			}
 			return DateTimeBehavior.None;
 		}

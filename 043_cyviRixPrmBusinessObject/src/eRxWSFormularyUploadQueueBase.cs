@@ -913,7 +913,7 @@ namespace cyviRix.Prm.BusinessObject
 			switch(propName)
 			{
 				default:
-					return Neo.Core.DateTimeBehavior.UnknownKind;
+					return Neo.Core.DateTimeBehavior.None;
 			}
 		}
 

@@ -130,7 +130,7 @@ namespace cyviRix.Prm.BusinessObject
 				return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName,
 					() => { 
 					object value = Row["eRxWSClinicCenterUid"];
-					return value != DBNull.Value ? this.Context.GetObjectFromTable<ListeRxWSClinicCenter>(value, ObjectContext.LoadRules.PreferredLoad) : null; 
+					return value != DBNull.Value ? this.Context.GetObjectFromTable<ListeRxWSClinicCenter>(value, ObjectContext.LoadRules.Preferred) : null; 
 				}
 				);
 			}
@@ -161,7 +161,7 @@ namespace cyviRix.Prm.BusinessObject
 				return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName,
 					() => { 
 					object value = Row["eRxWSPharmacyClearinghouseUid"];
-					return value != DBNull.Value ? this.Context.GetObjectFromTable<ListeRxWSPharmacyClearinghouse>(value, ObjectContext.LoadRules.PreferredLoad) : null; 
+					return value != DBNull.Value ? this.Context.GetObjectFromTable<ListeRxWSPharmacyClearinghouse>(value, ObjectContext.LoadRules.Preferred) : null; 
 				}
 				);
 			}
@@ -667,9 +667,9 @@ namespace cyviRix.Prm.BusinessObject
 			switch(propName)
 			{
 				case "ReceivedDate":
-					return DateTimeBehavior.DateAndTime;
+					return DateTimeBehavior.None;
 				case "LastModifiedDate":
-					return DateTimeBehavior.DateAndTime;
+					return DateTimeBehavior.None;
 				default:
 					return DateTimeBehavior.None;
 			}

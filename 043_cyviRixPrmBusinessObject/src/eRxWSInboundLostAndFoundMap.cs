@@ -279,9 +279,9 @@ namespace cyviRix.Prm.BusinessObject
       switch(propName)
       {
       case "ReceivedDate":
-        return DateTimeBehavior.UTC;
+        return DateTimeBehavior.Utc;
       case "LastModifiedDate":
-        return DateTimeBehavior.UTC;
+        return DateTimeBehavior.Utc;
       default:
         return DateTimeBehavior.Local;
       }

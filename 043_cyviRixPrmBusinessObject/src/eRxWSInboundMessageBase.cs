@@ -182,7 +182,7 @@ namespace cyviRix.Prm.BusinessObject
 					() =>
 					{
 						object q = Row["eRxWSPrescriberUid"];
-						return q == DBNull.Value ? null : Context.GetObjectFromTable<ListeRxWSPrescriber>(q, ObjectContext.LoadRules.AllowDataRefresh | ObjectContext.LoadRules.PreferDBLink | ObjectContext.LoadRules.LoadFromDatabase);
+						return q == DBNull.Value ? null : Context.GetObjectFromTable<ListeRxWSPrescriber>(q, ObjectContext.LoadRules.Preferred | ObjectContext.LoadRules.ForceReload);
 					});
 			}
         	set {

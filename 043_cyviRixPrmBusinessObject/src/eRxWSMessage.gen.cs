@@ -238,7 +238,7 @@ namespace cyviRix.Prm.BusinessObject {
                 // WASP load rule. A DBNull key gives null.
                 return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
                     var k = base.Row["eRxWSClinicCenterUid"];
-                    return k == System.DBNull.Value ? null : Context.GetObjectFromTable<ListeRxWSClinicCenter>(k, ObjectContext.LoadRules.WASP);
+                    return k == System.DBNull.Value ? null : Context.GetObjectFromTable<ListeRxWSClinicCenter>(k, ObjectContext.LoadRules.Preferred);
                 });
 			}			
 			set {
@@ -262,7 +262,7 @@ namespace cyviRix.Prm.BusinessObject {
                 // rule; a DBNull key gives null.
                 return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
                     var k = base.Row["eRxWSPharmacyClearinghouseUid"];
-                    return k == System.DBNull.Value ? null : Context.GetObjectFromTable<ListeRxWSPharmacyClearinghouse>(k, ObjectContext.LoadRules.WASP);
+                    return k == System.DBNull.Value ? null : Context.GetObjectFromTable<ListeRxWSPharmacyClearinghouse>(k, ObjectContext.LoadRules.Preferred);
                 });
 			}			
 			set {

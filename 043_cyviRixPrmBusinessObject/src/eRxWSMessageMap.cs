@@ -221,7 +221,7 @@ namespace cyviRix.Prm.BusinessObject
     			return 5;
 			return -1;
 		}
-		/// <summary>Returns the date/time behavior of the named column or DateTimeBehavior.Normal if not supported.</summary>
+		/// <summary>Returns the date/time behavior of the named column or DateTimeBehavior.None if not supported.</summary>
 		public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
 		{
     		// All three DATETIME columns are stored as UTC. A new date column would also need
@@ -232,7 +232,7 @@ namespace cyviRix.Prm.BusinessObject
 				return DateTimeBehavior.Utc;
     		if (propName == "LastModifiedDate")
 				return DateTimeBehavior.Utc;
-			return DateTimeBehavior.Normal;
+			return DateTimeBehavior.None;
 		}
 
 		/// <summary>Returns the database specific datatype for this column.</summary>

@@ -373,8 +373,8 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			switch(propName)
 			{
-				case "LastModifiedDate" : return DateTimeBehavior.OverrideOnSaveAlways;
-				default : return DateTimeBehavior.KeepOriginal;	//none found
+				case "LastModifiedDate" : return DateTimeBehavior.None;
+				default : return DateTimeBehavior.None;	//none found
 			}
 		}
 

@@ -712,9 +712,9 @@ namespace cyviRix.Prm.BusinessObject
                     // LastModifiedDate is the only column the framework sets to the current time.
                     // Every other date, PrescriptionDate included, keeps whatever value the caller
                     // assigned.
-                    return Neo.Core.DateTimeBehavior.SetDateTimeToNow;
+                    return Neo.Core.DateTimeBehavior.None;
                 default:
-                    return Neo.Core.DateTimeBehavior.NONE;
+                    return Neo.Core.DateTimeBehavior.None;
             }
         }
 

@@ -170,7 +170,7 @@ namespace cyviRix.Prm.BusinessObject
 					object value = Row["eRxWSPharmacyClearinghouseUid"];
 					if (value != DBNull.Value)
 					{
-						return Context.GetObjectFromTable<ListeRxWSPharmacyClearinghouse>(value, ObjectContext.LoadRules.Cache | ObjectContext.LoadRules.RetrieveFromDatabase);
+						return Context.GetObjectFromTable<ListeRxWSPharmacyClearinghouse>(value, ObjectContext.LoadRules.Preferred | ObjectContext.LoadRules.ForceReload);
 					}
 					return null;
 				});

@@ -336,7 +336,7 @@ namespace cyviRix.Prm.BusinessObject
 					object UidValue = this.Row["eRxWSClinicCenterUid"];
 					if (UidValue != DBNull.Value)
 					{
-						return this.Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListeRxWSClinicCenter>(UidValue, ObjectContext.LoadRules.PreferCacheUpdate);
+						return this.Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListeRxWSClinicCenter>(UidValue, ObjectContext.LoadRules.Preferred);
 					}
 					else
 					{
@@ -382,7 +382,7 @@ namespace cyviRix.Prm.BusinessObject
 					object UidValue = this.Row["eRxWSPharmacyClearinghouseUid"];
 					if (UidValue != DBNull.Value)
 					{
-						return this.Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListeRxWSPharmacyClearinghouse>(UidValue, ObjectContext.LoadRules.PreferCacheUpdate);
+						return this.Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListeRxWSPharmacyClearinghouse>(UidValue, ObjectContext.LoadRules.Preferred);
 					}
 					else
 					{

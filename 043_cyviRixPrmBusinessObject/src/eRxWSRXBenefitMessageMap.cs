@@ -309,11 +309,11 @@ namespace cyviRix.Prm.BusinessObject
 			switch ( propName )
 			{
 			case "DateTimeReceived": 
-				return DateTimeBehavior.UtcToServerDateTime;
+				return DateTimeBehavior.Utc;
 			case "LastProcessAttempt": 
-				return DateTimeBehavior.UtcToServerDateTime;
+				return DateTimeBehavior.Utc;
 			case "LastModifiedDate": 
-				return DateTimeBehavior.UtcToServerDateTime;
+				return DateTimeBehavior.Utc;
 			}
 			return DateTimeBehavior.None;
 		}

@@ -208,7 +208,7 @@ namespace cyviRix.Prm.BusinessObject
         }
 
         /// <summary>
-        /// Unlike eRxWSClinicCenter, this property loads through the context with LoadRules.Prefer,
+        /// Unlike eRxWSClinicCenter, this property loads through the context with LoadRules.Preferred,
         /// and the lookup runs inside the read lock.
         /// </summary>
         public virtual ListeRxWSClinicCenter eRxWSClinicCenterPreferred
@@ -218,7 +218,7 @@ namespace cyviRix.Prm.BusinessObject
 				return Context.EntityObjectLock.PerformUsingReadLock( emap.TableName, () =>
 				{
 					object uid = Row[ "eRxWSClinicCenterUid" ];
-					return ( uid == DBNull.Value ) ? null : Context.GetObjectFromTable<ListeRxWSClinicCenter>( uid, ObjectContext.LoadRules.Prefer );
+					return ( uid == DBNull.Value ) ? null : Context.GetObjectFromTable<ListeRxWSClinicCenter>( uid, ObjectContext.LoadRules.Preferred );
 			    } );			 
 			}
 			set 
@@ -256,7 +256,7 @@ namespace cyviRix.Prm.BusinessObject
 				return Context.EntityObjectLock.PerformUsingReadLock( emap.TableName, () =>
 				{
 					object uid = Row[ "eRxWSPrescriberUid" ];
-					return ( uid == DBNull.Value ) ? null : Context.GetObjectFromTable<ListeRxWSPrescriber>( uid, ObjectContext.LoadRules.Prefer );
+					return ( uid == DBNull.Value ) ? null : Context.GetObjectFromTable<ListeRxWSPrescriber>( uid, ObjectContext.LoadRules.Preferred );
 			    } );			 
 			}
 			set 

@@ -432,10 +432,10 @@ namespace cyviRix.Prm.BusinessObject
 		public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
 		{
 			if (propName == "RequestDate")
-				return DateTimeBehavior.UtcDateTime;
+				return DateTimeBehavior.Utc;
 			if (propName == "LastModifiedDate")
-				return DateTimeBehavior.UtcDateTime;
-			return DateTimeBehavior.Unspecified;
+				return DateTimeBehavior.Utc;
+			return DateTimeBehavior.None;
 		}
 
 		/// <summary>

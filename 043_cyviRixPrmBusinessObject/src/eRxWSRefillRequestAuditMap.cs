@@ -214,9 +214,9 @@ namespace cyviRix.Prm.BusinessObject
 				case @"LastModifiedDate":
 					// LastModifiedDate is marked Updatable, so it is treated differently from the
 					// Standard date handling used for every other property.
-					return DateTimeBehavior.Updatable;
+					return DateTimeBehavior.None;
 				default:
-					return DateTimeBehavior.Standard;
+					return DateTimeBehavior.None;
 			}
 		}
 

@@ -291,13 +291,13 @@ namespace cyviRix.Prm.BusinessObject
 		public override Neo.Core.DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
 			switch(propName) {
 				case "LastModifiedDate" :
-					return Neo.Core.DateTimeBehavior.DateAndTimeIndependent;
+					return Neo.Core.DateTimeBehavior.None;
 				case "LastModifiedAtLastSync" :
-					return Neo.Core.DateTimeBehavior.DateAndTimeIndependent;
+					return Neo.Core.DateTimeBehavior.None;
 				case "LastReplicationDate" :
-					return Neo.Core.DateTimeBehavior.DateAndTimeIndependent;
+					return Neo.Core.DateTimeBehavior.None;
 				default : 
-					return Neo.Core.DateTimeBehavior.Undefined;
+					return Neo.Core.DateTimeBehavior.None;
 			}
 		}
 

@@ -504,15 +504,15 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName)
 			{
 				case "ActiveStartTime":
-					return DateTimeBehavior.RoundSeconds;
+					return DateTimeBehavior.None;
 				case "ActiveEndTime":
-					return DateTimeBehavior.RoundSeconds;
+					return DateTimeBehavior.None;
 				case "LastModifiedDate":
-					return DateTimeBehavior.RoundSeconds;
+					return DateTimeBehavior.None;
 				case "LastDownloadedDate":
-					return DateTimeBehavior.RoundSeconds;
+					return DateTimeBehavior.None;
 				default:
-					return DateTimeBehavior.Default;
+					return DateTimeBehavior.None;
 			}
 		}
 		

@@ -316,8 +316,8 @@ namespace cyviRix.Prm.BusinessObject
 			switch(propName)
 			{
 				// Both date columns use the same DateTimeBehavior, while all others use None.
-				case "ReceivedDateTime": return DateTimeBehavior.Both;
-				case "LastModifiedDate": return DateTimeBehavior.Both;
+				case "ReceivedDateTime": return DateTimeBehavior.None;
+				case "LastModifiedDate": return DateTimeBehavior.None;
 				default : return DateTimeBehavior.None;
 			}
 		}

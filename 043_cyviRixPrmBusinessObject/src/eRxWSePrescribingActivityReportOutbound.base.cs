@@ -223,7 +223,7 @@ namespace cyviRix.Prm.BusinessObject
 
       /// <summary>
       /// Same key as eRxWSPharmacyClearinghouse, but the object is loaded straight from the context
-      /// table with LoadRules.Auto, all while the read lock is held.
+      /// table with LoadRules.Preferred, all while the read lock is held.
       /// </summary>
       public virtual ListeRxWSPharmacyClearinghouse eRxWSPharmacyClearinghousePreferred {
          get {
@@ -231,7 +231,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                object pkVal = Row["eRxWSPharmacyClearinghouseUid"];
                if (pkVal != DBNull.Value)
-                  return Context.GetObjectFromTable<ListeRxWSPharmacyClearinghouse>(pkVal, ObjectContext.LoadRules.Auto);
+                  return Context.GetObjectFromTable<ListeRxWSPharmacyClearinghouse>(pkVal, ObjectContext.LoadRules.Preferred);
                return null;
             });
          }

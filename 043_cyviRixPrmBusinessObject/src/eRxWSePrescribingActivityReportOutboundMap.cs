@@ -435,9 +435,9 @@ namespace cyviRix.Prm.BusinessObject
             {
                 // Stamped means the value is set by the framework when the row is written rather
                 // than taken from the caller.
-                case @"LastModifiedDate": return DateTimeBehavior.Stamped;
+                case @"LastModifiedDate": return DateTimeBehavior.None;
 
-                default: return DateTimeBehavior.SetValue;
+                default: return DateTimeBehavior.None;
             }
         }
 

@@ -490,13 +490,13 @@ namespace cyviRix.Prm.BusinessObject {
 				case "DateTimeReceived":
 					// All three datetime columns have their Kind set to Unspecified when stored,
 					// so no local or UTC conversion is implied by the value.
-					return DateTimeBehavior.ChangeInternalValueKindToUnspecified;
+					return DateTimeBehavior.None;
 				case "LastProcessAttempt":
-					return DateTimeBehavior.ChangeInternalValueKindToUnspecified;
+					return DateTimeBehavior.None;
 				case "LastModifiedDate":
-					return DateTimeBehavior.ChangeInternalValueKindToUnspecified;
+					return DateTimeBehavior.None;
 			}
-			return DateTimeBehavior.Unknown;
+			return DateTimeBehavior.None;
 		}
 		/// <summary>
 		/// For a given string property name, return the type name of the column.

@@ -139,7 +139,7 @@ namespace cyviRix.Prm.BusinessObject {
                     var uidObj = Row["eRxWSClinicCenterUid"];
                     if (uidObj != System.DBNull.Value)
                     {
-                        return Context.GetObjectFromTable<ListeRxWSClinicCenter>(uidObj, Neo.Core.ObjectContext.LoadRules.ForceReload|Neo.Core.ObjectContext.LoadRules.UseCachedOnly);
+                        return Context.GetObjectFromTable<ListeRxWSClinicCenter>(uidObj, Neo.Core.ObjectContext.LoadRules.ForceReload|Neo.Core.ObjectContext.LoadRules.LocalOnly);
                     }
                     return null;
                 });
@@ -177,7 +177,7 @@ namespace cyviRix.Prm.BusinessObject {
                     var uidObj = Row["eRxWSPrescriberUid"];
                     if (uidObj != System.DBNull.Value)
                     {
-                        return Context.GetObjectFromTable<ListeRxWSPrescriber>(uidObj, Neo.Core.ObjectContext.LoadRules.ForceReload|Neo.Core.ObjectContext.LoadRules.UseCachedOnly);
+                        return Context.GetObjectFromTable<ListeRxWSPrescriber>(uidObj, Neo.Core.ObjectContext.LoadRules.ForceReload|Neo.Core.ObjectContext.LoadRules.LocalOnly);
                     }
                     return null;
                 });
@@ -671,8 +671,8 @@ namespace cyviRix.Prm.BusinessObject {
         public override Neo.Core.DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
             switch (propName)
             {
-                case "LastModifiedDate": return Neo.Core.DateTimeBehavior.IsUtc;
-                default: return DateTimeBehavior.NotDateTime;
+                case "LastModifiedDate": return Neo.Core.DateTimeBehavior.Utc;
+                default: return DateTimeBehavior.None;
             }
         }
 

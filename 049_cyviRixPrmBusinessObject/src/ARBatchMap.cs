@@ -281,7 +281,7 @@ namespace cyviRix.Prm.BusinessObject {
 			switch(propName) {
 				// LastModifiedDate is stamped with the current UTC time; other date properties get
 				// no automatic value.
-				case "LastModifiedDate": return DateTimeBehavior.UtcNow;
+				case "LastModifiedDate": return DateTimeBehavior.Utc;
 				default: return DateTimeBehavior.None;
 			}
 		}

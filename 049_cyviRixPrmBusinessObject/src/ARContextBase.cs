@@ -217,7 +217,7 @@ namespace cyviRix.Prm.BusinessObject {
 				return this.Context.EntityObjectLock.PerformUsingReadLock<ViewSuperbill>(emap.TableName, delegate() {
 					object primaryKeyValue = base.Row["SuperbillUid"];
 					if (primaryKeyValue != DBNull.Value)
-						return this.Context.GetObjectFromTable<ViewSuperbill>(primaryKeyValue, ObjectContext.LoadRules.PreferCurrent);
+						return this.Context.GetObjectFromTable<ViewSuperbill>(primaryKeyValue, ObjectContext.LoadRules.Preferred);
 					return null;
 				});
             }
@@ -243,7 +243,7 @@ namespace cyviRix.Prm.BusinessObject {
 				return this.Context.EntityObjectLock.PerformUsingReadLock<ViewSuperbillFullInsurancePromise>(emap.TableName, delegate() {
 					object primaryKeyValue = base.Row["SuperbillUid"];
 					if (primaryKeyValue != DBNull.Value)
-						return this.Context.GetObjectFromTable<ViewSuperbillFullInsurancePromise>(primaryKeyValue, ObjectContext.LoadRules.PreferCurrent);
+						return this.Context.GetObjectFromTable<ViewSuperbillFullInsurancePromise>(primaryKeyValue, ObjectContext.LoadRules.Preferred);
 					return null;
 				});
             }
@@ -269,7 +269,7 @@ namespace cyviRix.Prm.BusinessObject {
 				return this.Context.EntityObjectLock.PerformUsingReadLock<ViewSuperbillFullInsurance>(emap.TableName, delegate() {
 					object primaryKeyValue = base.Row["SuperbillUid"];
 					if (primaryKeyValue != DBNull.Value)
-						return this.Context.GetObjectFromTable<ViewSuperbillFullInsurance>(primaryKeyValue, ObjectContext.LoadRules.PreferCurrent);
+						return this.Context.GetObjectFromTable<ViewSuperbillFullInsurance>(primaryKeyValue, ObjectContext.LoadRules.Preferred);
 					return null;
 				});
             }
@@ -295,7 +295,7 @@ namespace cyviRix.Prm.BusinessObject {
 				return this.Context.EntityObjectLock.PerformUsingReadLock<ViewSuperbillScrub>(emap.TableName, delegate() {
 					object primaryKeyValue = base.Row["SuperbillUid"];
 					if (primaryKeyValue != DBNull.Value)
-						return this.Context.GetObjectFromTable<ViewSuperbillScrub>(primaryKeyValue, ObjectContext.LoadRules.PreferCurrent);
+						return this.Context.GetObjectFromTable<ViewSuperbillScrub>(primaryKeyValue, ObjectContext.LoadRules.Preferred);
 					return null;
 				});
             }
@@ -321,7 +321,7 @@ namespace cyviRix.Prm.BusinessObject {
 				return this.Context.EntityObjectLock.PerformUsingReadLock<ViewSuperbillScrubFullInsurance>(emap.TableName, delegate() {
 					object primaryKeyValue = base.Row["SuperbillUid"];
 					if (primaryKeyValue != DBNull.Value)
-						return this.Context.GetObjectFromTable<ViewSuperbillScrubFullInsurance>(primaryKeyValue, ObjectContext.LoadRules.PreferCurrent);
+						return this.Context.GetObjectFromTable<ViewSuperbillScrubFullInsurance>(primaryKeyValue, ObjectContext.LoadRules.Preferred);
 					return null;
 				});
             }

@@ -270,8 +270,8 @@ namespace cyviRix.Prm.BusinessObject
 			// Only this field is treated as a UTC date and time. All other fields pass through
 			// unchanged.
 			if (propName == "LastModifiedDate")
-				return DateTimeBehavior.UtcDateAndTime;
-			return DateTimeBehavior.Unchanged;
+				return DateTimeBehavior.Utc;
+			return DateTimeBehavior.None;
 		}
 
 		/// <summary>

@@ -237,7 +237,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     object val = Row["TransactionUid"];
                     if (val != DBNull.Value)
-                        return Context.GetObjectFromTable<AR_Transaction>(val, Neo.Core.ObjectContext.LoadRules.PreferCache);
+                        return Context.GetObjectFromTable<AR_Transaction>(val, Neo.Core.ObjectContext.LoadRules.Preferred);
                     return null;
                 });
 			}
@@ -270,7 +270,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     object val = Row["ArBatchUid"];
                     if (val != DBNull.Value)
-                        return Context.GetObjectFromTable<ARBatch>(val, Neo.Core.ObjectContext.LoadRules.PreferCache);
+                        return Context.GetObjectFromTable<ARBatch>(val, Neo.Core.ObjectContext.LoadRules.Preferred);
                     return null;
                 });
 			}
@@ -303,7 +303,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     object val = Row["ReasonERACodeUid"];
                     if (val != DBNull.Value)
-                        return Context.GetObjectFromTable<ListERACode>(val, Neo.Core.ObjectContext.LoadRules.PreferCache);
+                        return Context.GetObjectFromTable<ListERACode>(val, Neo.Core.ObjectContext.LoadRules.Preferred);
                     return null;
                 });
 			}
@@ -334,7 +334,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     object val = Row["GroupERACodeUid"];
                     if (val != DBNull.Value)
-                        return Context.GetObjectFromTable<ListERACode>(val, Neo.Core.ObjectContext.LoadRules.PreferCache);
+                        return Context.GetObjectFromTable<ListERACode>(val, Neo.Core.ObjectContext.LoadRules.Preferred);
                     return null;
                 });
 			}

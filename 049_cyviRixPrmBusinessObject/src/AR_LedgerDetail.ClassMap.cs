@@ -464,7 +464,7 @@ namespace cyviRix.Prm.BusinessObject
 				// back shifted by the zone offset.
 				case "CreatedDateTime": return DateTimeBehavior.Utc;
 				case "LastModifiedDate": return DateTimeBehavior.Utc;
-				default: return DateTimeBehavior.Default;
+				default: return DateTimeBehavior.None;
 			}
 		}
 

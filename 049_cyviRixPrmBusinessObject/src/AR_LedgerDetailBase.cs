@@ -568,7 +568,7 @@ namespace cyviRix.Prm.BusinessObject
         }
         
         /// <summary>
-        /// The Preferred variant loads with LoadRules.PreferDetached and does the key read and the
+        /// The Preferred variant loads with LoadRules.Preferred and does the key read and the
         /// lookup inside one read lock, unlike the plain getter.
         /// </summary>
         public virtual AccountResponsibleParty AccountResponsiblePartyPreferred
@@ -580,7 +580,7 @@ namespace cyviRix.Prm.BusinessObject
             object guid = Row["AccountResponsiblePartyUid"];
             if (guid != DBNull.Value)
             {
-                return Context.GetObjectFromTable<AccountResponsibleParty>(guid, Neo.Core.ObjectContext.LoadRules.PreferDetached);
+                return Context.GetObjectFromTable<AccountResponsibleParty>(guid, Neo.Core.ObjectContext.LoadRules.Preferred);
             }
             else
             {
@@ -636,7 +636,7 @@ namespace cyviRix.Prm.BusinessObject
             object guid = Row["LedgerUid"];
             if (guid != DBNull.Value)
             {
-                return Context.GetObjectFromTable<AR_Ledger>(guid, Neo.Core.ObjectContext.LoadRules.PreferDetached);
+                return Context.GetObjectFromTable<AR_Ledger>(guid, Neo.Core.ObjectContext.LoadRules.Preferred);
             }
             else
             {
@@ -690,7 +690,7 @@ namespace cyviRix.Prm.BusinessObject
             object guid = Row["PayerCreditUid"];
             if (guid != DBNull.Value)
             {
-                return Context.GetObjectFromTable<AR_PayerCredit>(guid, Neo.Core.ObjectContext.LoadRules.PreferDetached);
+                return Context.GetObjectFromTable<AR_PayerCredit>(guid, Neo.Core.ObjectContext.LoadRules.Preferred);
             }
             else
             {
@@ -747,7 +747,7 @@ namespace cyviRix.Prm.BusinessObject
             object guid = Row["ClaimingProviderUid"];
             if (guid != DBNull.Value)
             {
-                return Context.GetObjectFromTable<Provider>(guid, Neo.Core.ObjectContext.LoadRules.PreferDetached);
+                return Context.GetObjectFromTable<Provider>(guid, Neo.Core.ObjectContext.LoadRules.Preferred);
             }
             else
             {
@@ -801,7 +801,7 @@ namespace cyviRix.Prm.BusinessObject
             object guid = Row["DepositUid"];
             if (guid != DBNull.Value)
             {
-                return Context.GetObjectFromTable<Deposit>(guid, Neo.Core.ObjectContext.LoadRules.PreferDetached);
+                return Context.GetObjectFromTable<Deposit>(guid, Neo.Core.ObjectContext.LoadRules.Preferred);
             }
             else
             {
@@ -855,7 +855,7 @@ namespace cyviRix.Prm.BusinessObject
             object guid = Row["FinancialCenterUid"];
             if (guid != DBNull.Value)
             {
-                return Context.GetObjectFromTable<FinancialCenter>(guid, Neo.Core.ObjectContext.LoadRules.PreferDetached);
+                return Context.GetObjectFromTable<FinancialCenter>(guid, Neo.Core.ObjectContext.LoadRules.Preferred);
             }
             else
             {
@@ -911,7 +911,7 @@ namespace cyviRix.Prm.BusinessObject
             object guid = Row["InsurancePayerUid"];
             if (guid != DBNull.Value)
             {
-                return Context.GetObjectFromTable<InsuranceCarrier>(guid, Neo.Core.ObjectContext.LoadRules.PreferDetached);
+                return Context.GetObjectFromTable<InsuranceCarrier>(guid, Neo.Core.ObjectContext.LoadRules.Preferred);
             }
             else
             {
@@ -965,7 +965,7 @@ namespace cyviRix.Prm.BusinessObject
             object guid = Row["InsurancePlanUid"];
             if (guid != DBNull.Value)
             {
-                return Context.GetObjectFromTable<InsurancePlan>(guid, Neo.Core.ObjectContext.LoadRules.PreferDetached);
+                return Context.GetObjectFromTable<InsurancePlan>(guid, Neo.Core.ObjectContext.LoadRules.Preferred);
             }
             else
             {
@@ -1020,7 +1020,7 @@ namespace cyviRix.Prm.BusinessObject
             object guid = Row["RenderingProviderUid"];
             if (guid != DBNull.Value)
             {
-                return Context.GetObjectFromTable<Provider>(guid, Neo.Core.ObjectContext.LoadRules.PreferDetached);
+                return Context.GetObjectFromTable<Provider>(guid, Neo.Core.ObjectContext.LoadRules.Preferred);
             }
             else
             {
@@ -1074,7 +1074,7 @@ namespace cyviRix.Prm.BusinessObject
             object guid = Row["ServiceSiteUid"];
             if (guid != DBNull.Value)
             {
-                return Context.GetObjectFromTable<ListServiceSite>(guid, Neo.Core.ObjectContext.LoadRules.PreferDetached);
+                return Context.GetObjectFromTable<ListServiceSite>(guid, Neo.Core.ObjectContext.LoadRules.Preferred);
             }
             else
             {
@@ -1128,7 +1128,7 @@ namespace cyviRix.Prm.BusinessObject
             object guid = Row["SuperbillProcedureUid"];
             if (guid != DBNull.Value)
             {
-                return Context.GetObjectFromTable<SuperbillProcedure>(guid, Neo.Core.ObjectContext.LoadRules.PreferDetached);
+                return Context.GetObjectFromTable<SuperbillProcedure>(guid, Neo.Core.ObjectContext.LoadRules.Preferred);
             }
             else
             {
@@ -1187,7 +1187,7 @@ namespace cyviRix.Prm.BusinessObject
             object guid = Row["LedgerDetailUid"];
             if (guid != DBNull.Value)
             {
-                return Context.GetObjectFromTable<AR_RelLedgerDetailModifier>(guid, Neo.Core.ObjectContext.LoadRules.PreferDetached);
+                return Context.GetObjectFromTable<AR_RelLedgerDetailModifier>(guid, Neo.Core.ObjectContext.LoadRules.Preferred);
             }
             else
             {

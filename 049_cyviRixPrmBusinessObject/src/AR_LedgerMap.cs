@@ -401,9 +401,9 @@ namespace cyviRix.Prm.BusinessObject
             switch(propName)
             {               
                 case "CreatedDateTime":
-                    return DateTimeBehavior.InitializeWithCurrentDateTime;
+                    return DateTimeBehavior.None;
                 case "LastModifiedDate":
-                    return DateTimeBehavior.InitializeWithCurrentDateTime;
+                    return DateTimeBehavior.None;
                 default:
                     return DateTimeBehavior.None;
             }

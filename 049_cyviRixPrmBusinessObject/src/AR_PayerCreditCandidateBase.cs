@@ -174,7 +174,7 @@ namespace cyviRix.Prm.BusinessObject
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, ()=>{
 				object val = Row[@"SuperbillUid"];
 				if (val != System.DBNull.Value)
-					return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.Superbill>(val, Neo.Core.ObjectContext.LoadRules.ExpandRelations | Neo.Core.ObjectContext.LoadRules.ExpandOnlyPrimaryKeys);
+					return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.Superbill>(val, Neo.Core.ObjectContext.LoadRules.Preferred | Neo.Core.ObjectContext.LoadRules.Preferred);
 				return null;
 				});
 			}
@@ -200,7 +200,7 @@ namespace cyviRix.Prm.BusinessObject
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, ()=>{
 				object val = Row[@"InsurancePlanUid"];
 				if (val != System.DBNull.Value)
-					return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.InsurancePlan>(val, Neo.Core.ObjectContext.LoadRules.ExpandRelations | Neo.Core.ObjectContext.LoadRules.ExpandOnlyPrimaryKeys);
+					return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.InsurancePlan>(val, Neo.Core.ObjectContext.LoadRules.Preferred | Neo.Core.ObjectContext.LoadRules.Preferred);
 				return null;
 				});
 			}

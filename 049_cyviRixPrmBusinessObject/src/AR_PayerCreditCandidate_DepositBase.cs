@@ -116,7 +116,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		/// <returns>The object that is related to this AR_PayerCreditCandidate_Deposit.</returns>
 		/// <value>The Superbill object that is related to this AR_PayerCreditCandidate_Deposit.</value>
-		public virtual Superbill SuperbillPreferred { get { return EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { object key = Row["SuperbillUid"]; if (key != DBNull.Value) { return Context.GetObjectFromTable<Superbill>(key, ObjectContext.LoadRules.UseCacheThenUseDatabase); } return null; }); } set { SetRelatedObject(value, "SuperbillUid", "SuperbillUid"); } }
+		public virtual Superbill SuperbillPreferred { get { return EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { object key = Row["SuperbillUid"]; if (key != DBNull.Value) { return Context.GetObjectFromTable<Superbill>(key, ObjectContext.LoadRules.Preferred); } return null; }); } set { SetRelatedObject(value, "SuperbillUid", "SuperbillUid"); } }
 		/// <summary>
 		/// Returns the Deposit object that this AR_PayerCreditCandidate_Deposit is related to.  Null is returned if the key is DBNull.
 		/// </summary>
@@ -128,7 +128,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		/// <returns>The object that is related to this AR_PayerCreditCandidate_Deposit.</returns>
 		/// <value>The Deposit object that is related to this AR_PayerCreditCandidate_Deposit.</value>
-		public virtual Deposit DepositPreferred { get { return EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { object key = Row["DepositUid"]; if (key != DBNull.Value) { return Context.GetObjectFromTable<Deposit>(key, ObjectContext.LoadRules.UseCacheThenUseDatabase); } return null; }); } set { SetRelatedObject(value, "DepositUid", "DepositUid"); } }
+		public virtual Deposit DepositPreferred { get { return EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { object key = Row["DepositUid"]; if (key != DBNull.Value) { return Context.GetObjectFromTable<Deposit>(key, ObjectContext.LoadRules.Preferred); } return null; }); } set { SetRelatedObject(value, "DepositUid", "DepositUid"); } }
 
 		/// <summary>
 		/// Determines if a specified property's value is DBNull.

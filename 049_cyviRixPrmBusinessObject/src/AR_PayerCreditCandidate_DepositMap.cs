@@ -398,9 +398,9 @@ namespace cyviRix.Prm.BusinessObject
             switch(propName)
             {
                 // DepositCreateDateTime is handled as a UTC value.
-                case "DepositCreateDateTime": return DateTimeBehavior.CurrentUtc;
+                case "DepositCreateDateTime": return DateTimeBehavior.Utc;
             }
-            return DateTimeBehavior.NotApplicable;
+            return DateTimeBehavior.None;
         }
         
         public override string GetPropertyTypeName(string propName)

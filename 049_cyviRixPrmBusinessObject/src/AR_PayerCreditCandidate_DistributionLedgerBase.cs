@@ -156,8 +156,8 @@ namespace cyviRix.Prm.BusinessObject
                         if(uid != System.DBNull.Value)
                         {
                             return this.Context.GetObjectFromTable<Superbill>(uid,
-                                                            ObjectContext.LoadRules.IfInState | 
-                                                            ObjectContext.LoadRules.ThenCache );                        
+                                                            ObjectContext.LoadRules.Preferred | 
+                                                            ObjectContext.LoadRules.Preferred );                        
                         }
 
                         return null;
@@ -199,8 +199,8 @@ namespace cyviRix.Prm.BusinessObject
                         if(uid != System.DBNull.Value)
                         {
                             return this.Context.GetObjectFromTable<SuperbillProcedure>(uid,
-                                                            ObjectContext.LoadRules.IfInState | 
-                                                            ObjectContext.LoadRules.ThenCache );                        
+                                                            ObjectContext.LoadRules.Preferred | 
+                                                            ObjectContext.LoadRules.Preferred );                        
                         }
 
                         return null;
@@ -242,8 +242,8 @@ namespace cyviRix.Prm.BusinessObject
                         if(uid != System.DBNull.Value)
                         {
                             return this.Context.GetObjectFromTable<Deposit>(uid,
-                                                            ObjectContext.LoadRules.IfInState | 
-                                                            ObjectContext.LoadRules.ThenCache );                        
+                                                            ObjectContext.LoadRules.Preferred | 
+                                                            ObjectContext.LoadRules.Preferred );                        
                         }
 
                         return null;
@@ -289,8 +289,8 @@ namespace cyviRix.Prm.BusinessObject
                         if(uid != System.DBNull.Value)
                         {
                             return this.Context.GetObjectFromTable<AR_Ledger>(uid,
-                                                            ObjectContext.LoadRules.IfInState | 
-                                                            ObjectContext.LoadRules.ThenCache );                        
+                                                            ObjectContext.LoadRules.Preferred | 
+                                                            ObjectContext.LoadRules.Preferred );                        
                         }
 
                         return null;

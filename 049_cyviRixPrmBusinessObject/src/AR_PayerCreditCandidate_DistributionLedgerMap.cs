@@ -291,7 +291,7 @@ namespace cyviRix.Prm.BusinessObject
             switch (propName)
             {
             }
-            return DateTimeBehavior.kNone;
+            return DateTimeBehavior.None;
         }
 
 

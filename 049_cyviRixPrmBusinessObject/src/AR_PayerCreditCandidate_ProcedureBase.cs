@@ -223,7 +223,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     object val = Row["SuperbillUid"];
                     if (val != DBNull.Value)
-                        return Context.GetObjectFromTable<Superbill>(val, Neo.Core.ObjectContext.LoadRules.Pkonly | Neo.Core.ObjectContext.LoadRules.User);
+                        return Context.GetObjectFromTable<Superbill>(val, Neo.Core.ObjectContext.LoadRules.Preferred | Neo.Core.ObjectContext.LoadRules.Preferred);
 		            return null;
                 });
             }
@@ -262,7 +262,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     object val = Row["SuperbillProcedureUid"];
                     if (val != DBNull.Value)
-                        return Context.GetObjectFromTable<SuperbillProcedure>(val, Neo.Core.ObjectContext.LoadRules.Pkonly | Neo.Core.ObjectContext.LoadRules.User);
+                        return Context.GetObjectFromTable<SuperbillProcedure>(val, Neo.Core.ObjectContext.LoadRules.Preferred | Neo.Core.ObjectContext.LoadRules.Preferred);
 		            return null;
                 });
             }

@@ -361,9 +361,9 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName)
 			{
 				case "CreatedDateTime":
-					return Neo.Core.DateTimeBehavior.GenerateOnInsert;
+					return Neo.Core.DateTimeBehavior.None;
 				case "LastModifiedDate":
-					return Neo.Core.DateTimeBehavior.GenerateOnInsert;
+					return Neo.Core.DateTimeBehavior.None;
 			}
 			return Neo.Core.DateTimeBehavior.None;
 		}

@@ -318,7 +318,7 @@ namespace cyviRix.Prm.BusinessObject
         }
         /// <summary>
         /// Unlike LedgerDetail, it looks only among objects already in the context
-        /// (LoadRules.OnlyKnown) and does not fetch from the database.
+        /// (LoadRules.LocalOnly) and does not fetch from the database.
         /// </summary>
         public virtual AR_LedgerDetail LedgerDetailPreferred
         {
@@ -330,7 +330,7 @@ namespace cyviRix.Prm.BusinessObject
                         var value = Row["LedgerDetailUid"];
                         if (value != DBNull.Value)
                         {
-                            return Context.GetObjectFromTable<AR_LedgerDetail>(value, ObjectContext.LoadRules.OnlyKnown);
+                            return Context.GetObjectFromTable<AR_LedgerDetail>(value, ObjectContext.LoadRules.LocalOnly);
                         }
                         return null;
                     });

@@ -168,7 +168,7 @@ namespace cyviRix.Prm.BusinessObject
                         {
                             // Unlike LedgerDetail, this getter loads the parent through the
                             // context with tracking and caching, all within the read lock.
-                            return this.Context.GetObjectFromTable<AR_LedgerDetail>(relatedPk, Neo.Core.ObjectContext.LoadRules.TrackingAndCaching);
+                            return this.Context.GetObjectFromTable<AR_LedgerDetail>(relatedPk, Neo.Core.ObjectContext.LoadRules.Preferred);
                         }
                         return null;
                     });

@@ -366,7 +366,7 @@ namespace cyviRix.Prm.BusinessObject
                 case "LastModifiedDate":
                     // Only LastModifiedDate is marked Automatic, in line with the constructor
                     // filling it for new rows.
-                    return DateTimeBehavior.Automatic;
+                    return DateTimeBehavior.None;
                 default:
                     return DateTimeBehavior.None;
                 }

@@ -164,7 +164,7 @@ namespace cyviRix.Prm.BusinessObject
 					object relatedUid = Row["LedgerUid"];
 					if(relatedUid != System.DBNull.Value)
 					{
-						return this.Context.GetObjectFromTable<AR_Ledger>(relatedUid, Neo.Core.ObjectContext.LoadRules.LoadWithAll);
+						return this.Context.GetObjectFromTable<AR_Ledger>(relatedUid, Neo.Core.ObjectContext.LoadRules.Preferred);
 					}
 					return null;
 				});

@@ -280,7 +280,7 @@ namespace cyviRix.Prm.BusinessObject
 		public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
 		{
 			if(propName == "LastModifiedDate")
-				return DateTimeBehavior.UniversalTime;
+				return DateTimeBehavior.Utc;
 			
 			return DateTimeBehavior.None;
 		}

@@ -208,8 +208,8 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// Both timestamps are ServerSet. They are still required even though the client
 				// does not supply their values.
-				case "CreatedDateTime": return DateTimeBehavior.ServerSet;
-				case "LastModifiedDate": return DateTimeBehavior.ServerSet;
+				case "CreatedDateTime": return DateTimeBehavior.None;
+				case "LastModifiedDate": return DateTimeBehavior.None;
 				default: return DateTimeBehavior.None;
 			}
 		}

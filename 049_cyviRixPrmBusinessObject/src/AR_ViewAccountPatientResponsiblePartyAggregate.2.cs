@@ -549,7 +549,7 @@ namespace cyviRix.Prm.BusinessObject
 
 		public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
 		{
-			return DateTimeBehavior.NotSmart;
+			return DateTimeBehavior.None;
 		}
 		
 		/// <summary>

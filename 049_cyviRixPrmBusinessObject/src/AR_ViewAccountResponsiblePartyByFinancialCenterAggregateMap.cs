@@ -287,7 +287,7 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName)
 			{
 			}
-			return DateTimeBehavior.Undefined;
+			return DateTimeBehavior.None;
 		}
 
 		public override string GetPropertyTypeName(string propName)

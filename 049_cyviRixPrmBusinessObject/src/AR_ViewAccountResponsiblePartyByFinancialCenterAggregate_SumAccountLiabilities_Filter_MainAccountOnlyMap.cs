@@ -257,7 +257,7 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName)
 			{
 			}
-			return DateTimeBehavior.Undefined;
+			return DateTimeBehavior.None;
 		}
 
 		public override string GetPropertyTypeName(string propName)

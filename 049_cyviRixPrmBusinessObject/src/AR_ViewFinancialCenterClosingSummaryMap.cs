@@ -227,7 +227,7 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName)
 			{
 				default:
-					return DateTimeBehavior.Unknown;
+					return DateTimeBehavior.None;
 			}
 		}
 

@@ -517,8 +517,8 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// Only CreatedDateTime is marked LocalDateTime, matching the UTC storage and
 				// local-time getter above.
-				case CreatedDateTimePropName : return DateTimeBehavior.LocalDateTime;
-				default : return DateTimeBehavior.Other;
+				case CreatedDateTimePropName : return DateTimeBehavior.Local;
+				default : return DateTimeBehavior.None;
 			} //switch
 		}
 

@@ -238,7 +238,7 @@ namespace cyviRix.Prm.BusinessObject {
 			switch (propName) {
 				case "CreatedDateTime": return DateTimeBehavior.Utc;
 			}
-			return DateTimeBehavior.LocalTime;
+			return DateTimeBehavior.Local;
 		}
 
 		/// <summary>

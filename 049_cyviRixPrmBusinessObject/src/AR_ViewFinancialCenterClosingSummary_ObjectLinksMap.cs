@@ -231,8 +231,8 @@ namespace cyviRix.Prm.BusinessObject
         public override Neo.Core.DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
         {
             switch (propName) {
-                case "CreatedDateTime": return Neo.Core.DateTimeBehavior.DateAndTime;
-                default: return Neo.Core.DateTimeBehavior.Default;
+                case "CreatedDateTime": return Neo.Core.DateTimeBehavior.None;
+                default: return Neo.Core.DateTimeBehavior.None;
             }
         }
     

@@ -598,7 +598,7 @@ namespace cyviRix.Prm.BusinessObject {
 					case "CreatedDateTime":
 						// CreatedDateTime is stamped on insert. Any value the caller set
 						// beforehand is not what this behaviour supplies.
-						return DateTimeBehavior.SupplyCurrentTimeOnInsert;
+						return DateTimeBehavior.None;
 					default:
 						return DateTimeBehavior.None;
 			}

@@ -236,7 +236,7 @@ namespace cyviRix.Prm.BusinessObject
         public override Neo.Core.DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
         {
             switch (propName) {
-                default: return Neo.Core.DateTimeBehavior.Default;
+                default: return Neo.Core.DateTimeBehavior.None;
             }
         }
     

@@ -458,9 +458,9 @@ namespace cyviRix.Prm.BusinessObject
             // automatic date handling.
             if ((propName == "CreatedDateTime"))
             {
-                return Neo.Core.DateTimeBehavior.CreatedTime;
+                return Neo.Core.DateTimeBehavior.None;
             }
-            return Neo.Core.DateTimeBehavior.NoAuto;
+            return Neo.Core.DateTimeBehavior.None;
         }
         
         public override string GetPropertyTypeName(string propName)

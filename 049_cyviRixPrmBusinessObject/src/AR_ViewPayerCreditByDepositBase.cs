@@ -273,12 +273,12 @@ namespace  cyviRix.Prm.BusinessObject
 			
 			get
 			{
-				// Unlike ARBatch, this goes straight to the context with LoadRules.Prefer and does
+				// Unlike ARBatch, this goes straight to the context with LoadRules.Preferred and does
 				// the whole lookup inside the read lock.
 				return EntityObjectLockExtension.PerformUsingReadLock<ARBatch>( Context.EntityObjectLock, emap.TableName, () => { 
 				Object val = Row["ARBatchUid"];
 				if ( val != System.DBNull.Value )
-					return Context.GetObjectFromTable<ARBatch>( val, ObjectContext.LoadRules.Prefer );
+					return Context.GetObjectFromTable<ARBatch>( val, ObjectContext.LoadRules.Preferred );
 				return null; } );
 			}
 		}

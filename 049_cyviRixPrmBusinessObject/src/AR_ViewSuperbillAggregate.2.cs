@@ -222,7 +222,7 @@ public class AR_ViewSuperbillAggregateBase : EntityObject<AR_ViewSuperbillAggreg
 
     /// <summary>
     /// Unlike Superbill, this resolves the object from the context table inside the read lock,
-    /// using LoadRules.KeepUnmodified. A DBNull key gives null.
+    /// using LoadRules.Preferred. A DBNull key gives null.
     /// </summary>
     public virtual Superbill SuperbillPreferred
     {
@@ -232,7 +232,7 @@ public class AR_ViewSuperbillAggregateBase : EntityObject<AR_ViewSuperbillAggreg
             {
                 object value = this.Row["SuperbillUid"];
                 if (value != DBNull.Value)
-                    return this.Context.GetObjectFromTable<Superbill>(value, ObjectContext.LoadRules.KeepUnmodified);
+                    return this.Context.GetObjectFromTable<Superbill>(value, ObjectContext.LoadRules.Preferred);
                 else
                     return null;
             });
@@ -785,7 +785,7 @@ public class AR_ViewSuperbillAggregateMap : EntityMap
 
     public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
     {
-        return DateTimeBehavior.Unspecified;
+        return DateTimeBehavior.None;
     }
 
     /// <summary>

@@ -480,7 +480,7 @@ namespace cyviRix.Prm.BusinessObject
 	   
 		public override Neo.Core.DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
 		{
-			return Neo.Core.DateTimeBehavior.DateTimeUtc;
+			return Neo.Core.DateTimeBehavior.Utc;
 		}
 
 		public override string GetPropertyTypeName(string propName)

@@ -148,10 +148,10 @@ namespace cyviRix.Prm.BusinessObject
 				// non-preferred getter, which releases the lock after reading the column.
 				return Context.EntityObjectLock.PerformUsingReadLock<AR_LedgerDetail>(emap.TableName, () => {object id = Row["ViewTransactionDetailUid"];if (id != DBNull.Value)
 					{
-						// LoadRules.None asks the context for the object without extra load
+						// LoadRules.Preferred asks the context for the object without extra load
 						// behaviour. The result comes from the context's table, not from the
 						// relation cache used by GetRelatedObject.
-						return Context.GetObjectFromTable<AR_LedgerDetail>(id, ObjectContext.LoadRules.None);
+						return Context.GetObjectFromTable<AR_LedgerDetail>(id, ObjectContext.LoadRules.Preferred);
 					}else
 						return null;});
 			}
@@ -189,7 +189,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				return Context.EntityObjectLock.PerformUsingReadLock<AR_Transaction>(emap.TableName, () => {object id = Row["TransactionUid"];if (id != DBNull.Value)
 					{
-						return Context.GetObjectFromTable<AR_Transaction>(id, ObjectContext.LoadRules.None);
+						return Context.GetObjectFromTable<AR_Transaction>(id, ObjectContext.LoadRules.Preferred);
 					}else
 						return null;});
 			}
@@ -227,7 +227,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				return Context.EntityObjectLock.PerformUsingReadLock<Superbill>(emap.TableName, () => {object id = Row["SuperbillUid"];if (id != DBNull.Value)
 					{
-						return Context.GetObjectFromTable<Superbill>(id, ObjectContext.LoadRules.None);
+						return Context.GetObjectFromTable<Superbill>(id, ObjectContext.LoadRules.Preferred);
 					}else
 						return null;});
 			}
@@ -265,7 +265,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				return Context.EntityObjectLock.PerformUsingReadLock<SuperbillProcedure>(emap.TableName, () => {object id = Row["SuperbillProcedureUid"];if (id != DBNull.Value)
 					{
-						return Context.GetObjectFromTable<SuperbillProcedure>(id, ObjectContext.LoadRules.None);
+						return Context.GetObjectFromTable<SuperbillProcedure>(id, ObjectContext.LoadRules.Preferred);
 					}else
 						return null;});
 			}
@@ -303,7 +303,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				return Context.EntityObjectLock.PerformUsingReadLock<ListCreditType>(emap.TableName, () => {object id = Row["CreditTypeUid"];if (id != DBNull.Value)
 					{
-						return Context.GetObjectFromTable<ListCreditType>(id, ObjectContext.LoadRules.None);
+						return Context.GetObjectFromTable<ListCreditType>(id, ObjectContext.LoadRules.Preferred);
 					}else
 						return null;});
 			}
@@ -341,7 +341,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				return Context.EntityObjectLock.PerformUsingReadLock<Deposit>(emap.TableName, () => {object id = Row["DepositUid"];if (id != DBNull.Value)
 					{
-						return Context.GetObjectFromTable<Deposit>(id, ObjectContext.LoadRules.None);
+						return Context.GetObjectFromTable<Deposit>(id, ObjectContext.LoadRules.Preferred);
 					}else
 						return null;});
 			}
@@ -383,7 +383,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				return Context.EntityObjectLock.PerformUsingReadLock<ListERACode>(emap.TableName, () => {object id = Row["GroupERACodeUid"];if (id != DBNull.Value)
 					{
-						return Context.GetObjectFromTable<ListERACode>(id, ObjectContext.LoadRules.None);
+						return Context.GetObjectFromTable<ListERACode>(id, ObjectContext.LoadRules.Preferred);
 					}else
 						return null;});
 			}
@@ -421,7 +421,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				return Context.EntityObjectLock.PerformUsingReadLock<ListERACode>(emap.TableName, () => {object id = Row["ReasonERACodeUid"];if (id != DBNull.Value)
 					{
-						return Context.GetObjectFromTable<ListERACode>(id, ObjectContext.LoadRules.None);
+						return Context.GetObjectFromTable<ListERACode>(id, ObjectContext.LoadRules.Preferred);
 					}else
 						return null;});
 			}
@@ -459,7 +459,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				return Context.EntityObjectLock.PerformUsingReadLock<AR_Ledger>(emap.TableName, () => {object id = Row["LedgerUid"];if (id != DBNull.Value)
 					{
-						return Context.GetObjectFromTable<AR_Ledger>(id, ObjectContext.LoadRules.None);
+						return Context.GetObjectFromTable<AR_Ledger>(id, ObjectContext.LoadRules.Preferred);
 					}else
 						return null;});
 			}

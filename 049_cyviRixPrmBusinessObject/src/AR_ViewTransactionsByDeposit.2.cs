@@ -359,7 +359,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// CreatedDateTime is filled with the current date and time on insert, so it is
 				// required even though callers never set it themselves.
-				case "CreatedDateTime": return global::Neo.Core.DateTimeBehavior.InsertCurrentDateTime;
+				case "CreatedDateTime": return global::Neo.Core.DateTimeBehavior.None;
 				default: return global::Neo.Core.DateTimeBehavior.None;
 			}
 		}

@@ -409,7 +409,7 @@ namespace cyviRix.Prm.BusinessObject
         /// </summary>
         public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
         {
-            if (propName == "CreatedDateTime") return DateTimeBehavior.CheckSql;
+            if (propName == "CreatedDateTime") return DateTimeBehavior.None;
             return DateTimeBehavior.None;
         }
 

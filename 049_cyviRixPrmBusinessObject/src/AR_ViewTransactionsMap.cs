@@ -412,7 +412,7 @@ namespace cyviRix.Prm.BusinessObject
 			switch ( propName )
 			{
 				case "CreatedDateTime":
-					return DateTimeBehavior.DateAndTime;
+					return DateTimeBehavior.None;
 			}
 
 			return DateTimeBehavior.Local;

@@ -93,7 +93,7 @@ namespace cyviRix.Prm.BusinessObject{
         return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate(){
           object o = this.Row["PatientUid"];
           if (!(o == DBNull.Value)) {
-            return this.Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.Patient>(o, Neo.Core.ObjectContext.LoadRules.PreferredOnly);
+            return this.Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.Patient>(o, Neo.Core.ObjectContext.LoadRules.Preferred);
           } else {
             return null;
           }
@@ -120,7 +120,7 @@ namespace cyviRix.Prm.BusinessObject{
         return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate(){
           object o = this.Row["VisitUid"];
           if (!(o == DBNull.Value)) {
-            return this.Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.Visit>(o, Neo.Core.ObjectContext.LoadRules.PreferredOnly);
+            return this.Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.Visit>(o, Neo.Core.ObjectContext.LoadRules.Preferred);
           } else {
             return null;
           }

@@ -198,9 +198,9 @@ namespace cyviRix.Prm.BusinessObject
 				// returns it in local time.
 				if (propName == "LastModifiedDate")
 				{
-					return Neo.Core.DateTimeBehavior.TimeStamp;
+					return Neo.Core.DateTimeBehavior.None;
 				}
-				return Neo.Core.DateTimeBehavior.Unspecified;
+				return Neo.Core.DateTimeBehavior.None;
 			}
 
 			public override string GetPropertyTypeName(string propName)
@@ -380,7 +380,7 @@ namespace cyviRix.Prm.BusinessObject
 			set { SetRelatedObject(value, "LaboratoryUid", "LaboratoryUid"); }
 		}
 		/// <summary>
-		/// Same key as Laboratory, but the object is resolved with LoadRules.PreferredRemotely, and
+		/// Same key as Laboratory, but the object is resolved with LoadRules.Preferred, and
 		/// the whole lookup runs inside the read lock.
 		/// </summary>
 		public virtual ListLaboratory LaboratoryPreferred
@@ -392,7 +392,7 @@ namespace cyviRix.Prm.BusinessObject
 					object fkeyVal = Row["LaboratoryUid"];
 					if (fkeyVal != System.DBNull.Value) 
 					{
-						return Context.GetObjectFromTable<ListLaboratory>(fkeyVal, Neo.Core.ObjectContext.LoadRules.PreferredRemotely);
+						return Context.GetObjectFromTable<ListLaboratory>(fkeyVal, Neo.Core.ObjectContext.LoadRules.Preferred);
 					}
 					else
 					{

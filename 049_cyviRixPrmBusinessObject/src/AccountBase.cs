@@ -355,7 +355,7 @@ namespace cyviRix.Prm.BusinessObject
 					var AccountResponsiblePartyUid = Row["AccountResponsiblePartyUid"];
 					if (AccountResponsiblePartyUid != DBNull.Value)
 					{
-						return Context.GetObjectFromTable<AccountResponsibleParty>(AccountResponsiblePartyUid, ObjectContext.LoadRules.PreferInMemoryObjects);
+						return Context.GetObjectFromTable<AccountResponsibleParty>(AccountResponsiblePartyUid, ObjectContext.LoadRules.Preferred);
 					}
 					return null;
 				});
@@ -392,7 +392,7 @@ namespace cyviRix.Prm.BusinessObject
 					var CoverageTypeUid = Row["CoverageTypeUid"];
 					if (CoverageTypeUid != DBNull.Value)
 					{
-						return Context.GetObjectFromTable<ListCoverageType>(CoverageTypeUid, ObjectContext.LoadRules.PreferInMemoryObjects);
+						return Context.GetObjectFromTable<ListCoverageType>(CoverageTypeUid, ObjectContext.LoadRules.Preferred);
 					}
 					return null;
 				});
@@ -431,7 +431,7 @@ namespace cyviRix.Prm.BusinessObject
 					var ResponsiblePartyRelationshipUid = Row["ResponsiblePartyRelationshipUid"];
 					if (ResponsiblePartyRelationshipUid != DBNull.Value)
 					{
-						return Context.GetObjectFromTable<ListRelationship>(ResponsiblePartyRelationshipUid, ObjectContext.LoadRules.PreferInMemoryObjects);
+						return Context.GetObjectFromTable<ListRelationship>(ResponsiblePartyRelationshipUid, ObjectContext.LoadRules.Preferred);
 					}
 					return null;
 				});
@@ -468,7 +468,7 @@ namespace cyviRix.Prm.BusinessObject
 					var PatienteRxEligibilityUid = Row["PatienteRxEligibilityUid"];
 					if (PatienteRxEligibilityUid != DBNull.Value)
 					{
-						return Context.GetObjectFromTable<PatienteRxEligibility>(PatienteRxEligibilityUid, ObjectContext.LoadRules.PreferInMemoryObjects);
+						return Context.GetObjectFromTable<PatienteRxEligibility>(PatienteRxEligibilityUid, ObjectContext.LoadRules.Preferred);
 					}
 					return null;
 				});
@@ -505,7 +505,7 @@ namespace cyviRix.Prm.BusinessObject
 					var PersonUid = Row["PersonUid"];
 					if (PersonUid != DBNull.Value)
 					{
-						return Context.GetObjectFromTable<Person>(PersonUid, ObjectContext.LoadRules.PreferInMemoryObjects);
+						return Context.GetObjectFromTable<Person>(PersonUid, ObjectContext.LoadRules.Preferred);
 					}
 					return null;
 				});
@@ -546,7 +546,7 @@ namespace cyviRix.Prm.BusinessObject
 					var AccountResponsiblePartyUid = Row["AccountResponsiblePartyUid"];
 					if (AccountResponsiblePartyUid != DBNull.Value)
 					{
-						return Context.GetObjectFromTable<ViewResponsibleParty>(AccountResponsiblePartyUid, ObjectContext.LoadRules.PreferInMemoryObjects);
+						return Context.GetObjectFromTable<ViewResponsibleParty>(AccountResponsiblePartyUid, ObjectContext.LoadRules.Preferred);
 					}
 					return null;
 				});

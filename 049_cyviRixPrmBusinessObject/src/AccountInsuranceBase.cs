@@ -136,7 +136,7 @@ set{this.SetRelatedObject(value,"ParentAccountInsuranceUid","AccountInsuranceUid
 public virtual AccountInsurance ParentAccountInsurancePreferred{get{return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName,() =>
 {var data=Row["ParentAccountInsuranceUid"];
 if(data !=System.DBNull.Value)
-{return  Context.GetObjectFromTable<AccountInsurance>(data, Neo.Core.ObjectContext.LoadRules.PreferDB) as AccountInsurance;}
+{return  Context.GetObjectFromTable<AccountInsurance>(data, Neo.Core.ObjectContext.LoadRules.Preferred) as AccountInsurance;}
 return null;})
 ;}
 set{this.SetRelatedObject(value,"ParentAccountInsuranceUid","AccountInsuranceUid");
@@ -163,7 +163,7 @@ set{this.SetRelatedObject(value,"AccountPeriodUid","AccountPeriodUid");
 public virtual AccountPeriod AccountPeriodPreferred{get{return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName,() =>
 {var data=Row["AccountPeriodUid"];
 if(data !=System.DBNull.Value)
-{return  Context.GetObjectFromTable<AccountPeriod>(data, Neo.Core.ObjectContext.LoadRules.PreferDB) as AccountPeriod;}
+{return  Context.GetObjectFromTable<AccountPeriod>(data, Neo.Core.ObjectContext.LoadRules.Preferred) as AccountPeriod;}
 return null;})
 ;}
 set{this.SetRelatedObject(value,"AccountPeriodUid","AccountPeriodUid");
@@ -190,7 +190,7 @@ set{this.SetRelatedObject(value,"RelationshipUid","RelationshipUid");
 public virtual ListRelationship RelationshipPreferred{get{return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName,() =>
 {var data=Row["RelationshipUid"];
 if(data !=System.DBNull.Value)
-{return  Context.GetObjectFromTable<ListRelationship>(data, Neo.Core.ObjectContext.LoadRules.PreferDB) as ListRelationship;}
+{return  Context.GetObjectFromTable<ListRelationship>(data, Neo.Core.ObjectContext.LoadRules.Preferred) as ListRelationship;}
 return null;})
 ;}
 set{this.SetRelatedObject(value,"RelationshipUid","RelationshipUid");
@@ -217,7 +217,7 @@ set{this.SetRelatedObject(value,"PersonInsurancePlanUid","PersonInsurancePlanUid
 public virtual PersonInsurancePlan PersonInsurancePlanPreferred{get{return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName,() =>
 {var data=Row["PersonInsurancePlanUid"];
 if(data !=System.DBNull.Value)
-{return  Context.GetObjectFromTable<PersonInsurancePlan>(data, Neo.Core.ObjectContext.LoadRules.PreferDB) as PersonInsurancePlan;}
+{return  Context.GetObjectFromTable<PersonInsurancePlan>(data, Neo.Core.ObjectContext.LoadRules.Preferred) as PersonInsurancePlan;}
 return null;})
 ;}
 set{this.SetRelatedObject(value,"PersonInsurancePlanUid","PersonInsurancePlanUid");

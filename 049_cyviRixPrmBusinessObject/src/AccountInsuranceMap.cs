@@ -413,10 +413,10 @@ namespace cyviRix.Prm.BusinessObject {
                     // The application sets LastModifiedDate itself, and every other property falls
                     // back to local time. A new DateTime column needs its own case here if it
                     // should not be treated as local time.
-                    retVal = DateTimeBehavior.ApplicationSupplied;
+                    retVal = DateTimeBehavior.None;
                     return retVal;
             }
-            retVal = DateTimeBehavior.LocalTime;
+            retVal = DateTimeBehavior.Local;
             return retVal;
         }
 

@@ -244,7 +244,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
 					object akey = Row["AccountUid"];
 					// A DBNull key returns null instead of attempting a lookup.
-					return akey != DBNull.Value ? Context.GetObjectFromTable<Account>(akey, ObjectContext.LoadRules.ForeignKeySingle): null;
+					return akey != DBNull.Value ? Context.GetObjectFromTable<Account>(akey, ObjectContext.LoadRules.Preferred): null;
 				});
 			}
 			set
@@ -281,7 +281,7 @@ namespace cyviRix.Prm.BusinessObject
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
 				{
 					object akey = Row["PayorPlanSetUid"];
-					return akey != DBNull.Value ? Context.GetObjectFromTable<GarvivexListPayorPlanSet>(akey, ObjectContext.LoadRules.ForeignKeySingle): null;
+					return akey != DBNull.Value ? Context.GetObjectFromTable<GarvivexListPayorPlanSet>(akey, ObjectContext.LoadRules.Preferred): null;
 				});
 			}
 			set
@@ -318,7 +318,7 @@ namespace cyviRix.Prm.BusinessObject
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
 				{
 					object akey = Row["AccountTypeUid"];
-					return akey != DBNull.Value ? Context.GetObjectFromTable<ListAccountType>(akey, ObjectContext.LoadRules.ForeignKeySingle): null;
+					return akey != DBNull.Value ? Context.GetObjectFromTable<ListAccountType>(akey, ObjectContext.LoadRules.Preferred): null;
 				});
 			}
 			set
@@ -355,7 +355,7 @@ namespace cyviRix.Prm.BusinessObject
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
 				{
 					object akey = Row["EligibilityFundUid"];
-					return akey != DBNull.Value ? Context.GetObjectFromTable<ListEligibilityFund>(akey, ObjectContext.LoadRules.ForeignKeySingle): null;
+					return akey != DBNull.Value ? Context.GetObjectFromTable<ListEligibilityFund>(akey, ObjectContext.LoadRules.Preferred): null;
 				});
 			}
 			set
@@ -392,7 +392,7 @@ namespace cyviRix.Prm.BusinessObject
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
 				{
 					object akey = Row["FundTypeUid"];
-					return akey != DBNull.Value ? Context.GetObjectFromTable<ListFundType>(akey, ObjectContext.LoadRules.ForeignKeySingle): null;
+					return akey != DBNull.Value ? Context.GetObjectFromTable<ListFundType>(akey, ObjectContext.LoadRules.Preferred): null;
 				});
 			}
 			set
@@ -429,7 +429,7 @@ namespace cyviRix.Prm.BusinessObject
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
 				{
 					object akey = Row["MedicareSecondaryReasonCodeUid"];
-					return akey != DBNull.Value ? Context.GetObjectFromTable<ListMedicareSecondaryReasonCode>(akey, ObjectContext.LoadRules.ForeignKeySingle): null;
+					return akey != DBNull.Value ? Context.GetObjectFromTable<ListMedicareSecondaryReasonCode>(akey, ObjectContext.LoadRules.Preferred): null;
 				});
 			}
 			set
@@ -466,7 +466,7 @@ namespace cyviRix.Prm.BusinessObject
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
 				{
 					object akey = Row["RegionUid"];
-					return akey != DBNull.Value ? Context.GetObjectFromTable<ListRegion>(akey, ObjectContext.LoadRules.ForeignKeySingle): null;
+					return akey != DBNull.Value ? Context.GetObjectFromTable<ListRegion>(akey, ObjectContext.LoadRules.Preferred): null;
 				});
 			}
 			set

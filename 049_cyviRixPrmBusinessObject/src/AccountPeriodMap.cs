@@ -432,9 +432,9 @@ namespace cyviRix.Prm.BusinessObject
             switch (propName)
             {
                 case "LastModifiedDate":
-                    return DateTimeBehavior.ForceTimeToZero;
+                    return DateTimeBehavior.DateOnly;
                 default:
-                    return DateTimeBehavior.DateTimeKind;
+                    return DateTimeBehavior.None;
             }
         }
 

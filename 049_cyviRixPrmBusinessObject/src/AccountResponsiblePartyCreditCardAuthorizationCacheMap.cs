@@ -336,8 +336,8 @@ namespace cyviRix.Prm.BusinessObject
             {
                 // Only LastModifiedDate carries the Modified flag; all dates are treated as client
                 // time.
-                case "LastModifiedDate": return DateTimeBehavior.Client | DateTimeBehavior.Modified;
-                default: return DateTimeBehavior.Client;
+                case "LastModifiedDate": return DateTimeBehavior.None | DateTimeBehavior.None;
+                default: return DateTimeBehavior.None;
             }
         }
 

@@ -89,7 +89,7 @@ namespace cyviRix.Prm.BusinessObject
 					var currentValue = this.Row[ "SuperbillUid" ];
 					// Fetches by key, allowing deleted rows and preferring a draft context copy
 					// over the related-object cache.
-					return currentValue == System.DBNull.Value ? null : this.Context.GetObjectFromTable< Superbill >( currentValue, ObjectContext.LoadRules.AllowDeleteAndPrimaryKeys | ObjectContext.LoadRules.PreferDraftContext );
+					return currentValue == System.DBNull.Value ? null : this.Context.GetObjectFromTable< Superbill >( currentValue, ObjectContext.LoadRules.Preferred );
 				});
 			}
 			set

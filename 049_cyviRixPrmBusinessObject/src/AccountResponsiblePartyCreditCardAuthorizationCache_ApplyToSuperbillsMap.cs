@@ -311,8 +311,8 @@ namespace cyviRix.Prm.BusinessObject
             {
                 // LastModifiedDate is flagged Modified, so the framework treats it as the change
                 // stamp.
-                case "LastModifiedDate": return DateTimeBehavior.Client | DateTimeBehavior.Modified;
-                default: return DateTimeBehavior.Client;
+                case "LastModifiedDate": return DateTimeBehavior.None | DateTimeBehavior.None;
+                default: return DateTimeBehavior.None;
             }
         }
 

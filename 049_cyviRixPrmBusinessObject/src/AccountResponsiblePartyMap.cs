@@ -659,7 +659,7 @@ namespace cyviRix.Prm.BusinessObject {
 			// None, so their values are stored as given without a UTC shift.
 			switch(propName) {
 				case "LastModifiedDate":
-					return DateTimeBehavior.DateTime;
+					return DateTimeBehavior.None;
 				default:
 					return DateTimeBehavior.None;
 			}

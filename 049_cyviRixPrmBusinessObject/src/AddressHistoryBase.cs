@@ -513,7 +513,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     var value = Row["AddressTypeUid"];				
                     if(value != DBNull.Value)
-                        return (cyviRix.Prm.BusinessObject.ListMisc)Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListMisc>(value, ObjectContext.LoadRules.UseParent);
+                        return (cyviRix.Prm.BusinessObject.ListMisc)Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListMisc>(value, ObjectContext.LoadRules.Preferred);
                     return null;
                 });
             }
@@ -553,7 +553,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     var value = Row["PersonUid"];				
                     if(value != DBNull.Value)
-                        return (cyviRix.Prm.BusinessObject.Person)Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.Person>(value, ObjectContext.LoadRules.UseParent);
+                        return (cyviRix.Prm.BusinessObject.Person)Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.Person>(value, ObjectContext.LoadRules.Preferred);
                     return null;
                 });
             }

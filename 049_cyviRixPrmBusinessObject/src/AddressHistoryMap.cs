@@ -439,11 +439,11 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			// Only the three DATETIME columns get AddTimeZoneOffset. The XML-backed StartDate and
 			// EndDate fall through to KeepOriginal.
-			if (propName == "StartDateTime") return DateTimeBehavior.AddTimeZoneOffset;
-			if (propName == "EndDateTime") return DateTimeBehavior.AddTimeZoneOffset;
-			if (propName == "LastModifiedDate") return DateTimeBehavior.AddTimeZoneOffset;
+			if (propName == "StartDateTime") return DateTimeBehavior.None;
+			if (propName == "EndDateTime") return DateTimeBehavior.None;
+			if (propName == "LastModifiedDate") return DateTimeBehavior.None;
 
-			return DateTimeBehavior.KeepOriginal;
+			return DateTimeBehavior.None;
 		}
 
 		public override string GetPropertyTypeName(string propName)

@@ -1713,7 +1713,7 @@ namespace cyviRix.Prm.BusinessObject
                 }
                 else
                 {
-                    ListCalendar calendar = this.Context.GetObjectFromTable<ListCalendar>(CalendarUid, ObjectContext.LoadRules.LocalThenStore);
+                    ListCalendar calendar = this.Context.GetObjectFromTable<ListCalendar>(CalendarUid, ObjectContext.LoadRules.Preferred);
                     if (calendar != null)
                     {
                         timeZoneId = calendar.TimeZone;
@@ -1773,7 +1773,7 @@ namespace cyviRix.Prm.BusinessObject
                 }
                 else
                 {
-                    ListCalendar calendar = this.Context.GetObjectFromTable<ListCalendar>(CalendarUid, ObjectContext.LoadRules.LocalThenStore);
+                    ListCalendar calendar = this.Context.GetObjectFromTable<ListCalendar>(CalendarUid, ObjectContext.LoadRules.Preferred);
                     if (calendar != null)
                     {
                         timeZoneId = calendar.TimeZone;

@@ -592,37 +592,37 @@ namespace cyviRix.Prm.BusinessObject
       {
          if (propName == "CheckinDateTime")
          {
-            return DateTimeBehavior.FractionsAreSeconds;
+            return DateTimeBehavior.None;
          }
          if (propName == "DischargeDateTime")
          {
-            return DateTimeBehavior.FractionsAreSeconds;
+            return DateTimeBehavior.None;
          }
          if (propName == "StartDateTime")
          {
-            return DateTimeBehavior.FractionsAreSeconds;
+            return DateTimeBehavior.None;
          }
          if (propName == "EndDateTime")
          {
-            return DateTimeBehavior.FractionsAreSeconds;
+            return DateTimeBehavior.None;
          }
          if (propName == "CreatedDateTime")
          {
-            return DateTimeBehavior.FractionsAreSeconds;
+            return DateTimeBehavior.None;
          }
          if (propName == "LastModifiedDate")
          {
-            return DateTimeBehavior.FractionsAreSeconds;
+            return DateTimeBehavior.None;
          }
          if (propName == "TelehealthApptUpdateEmailLastModifiedDate")
          {
-            return DateTimeBehavior.FractionsAreSeconds;
+            return DateTimeBehavior.None;
          }
          if (propName == "TelehealthApptUpdateSMSLastModifiedDate")
          {
-            return DateTimeBehavior.FractionsAreSeconds;
+            return DateTimeBehavior.None;
          }
-         return DateTimeBehavior.NoFractionalSeconds;
+         return DateTimeBehavior.None;
       }
 
       /// <summary>

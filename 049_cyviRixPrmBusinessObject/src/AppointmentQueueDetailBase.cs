@@ -652,7 +652,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     object fkey = Row["AppointmentUid"];
                     if (fkey != DBNull.Value)
-                        return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.Appointment>(fkey, ObjectContext.LoadRules.PreferExistingChildren);
+                        return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.Appointment>(fkey, ObjectContext.LoadRules.Preferred);
                     return null;
                 });
             }

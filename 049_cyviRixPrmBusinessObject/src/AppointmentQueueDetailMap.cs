@@ -366,17 +366,17 @@ namespace cyviRix.Prm.BusinessObject
             switch (propName)
             {
                 case "CanceledDateTime":
-                    return DateTimeBehavior.AlwaysToLocalTime;
+                    return DateTimeBehavior.Local;
                 case "CheckedInDateTimeLatest":
-                    return DateTimeBehavior.AlwaysToLocalTime;
+                    return DateTimeBehavior.Local;
                 case "DerivedCheckedInDateTime":
-                    return DateTimeBehavior.AlwaysToLocalTime;
+                    return DateTimeBehavior.Local;
                 case "DerivedDischargedDateTime":
-                    return DateTimeBehavior.AlwaysToLocalTime;
+                    return DateTimeBehavior.Local;
                 case "DischargedDateTimeLatest":
-                    return DateTimeBehavior.AlwaysToLocalTime;
+                    return DateTimeBehavior.Local;
                 case "ScheduledDateTimeLatest":
-                    return DateTimeBehavior.AlwaysToLocalTime;
+                    return DateTimeBehavior.Local;
                 default:
                     return DateTimeBehavior.None;
             }

@@ -389,13 +389,13 @@ namespace cyviRix.Prm.BusinessObject
         /// </summary>
         public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
             if ( propName == "ApptUpdateEmailLastModifiedDate" ) {
-                return DateTimeBehavior.CurrentTime;
+                return DateTimeBehavior.None;
             }
             if ( propName == "ApptUpdateSMSLastModifiedDate" ) {
-                return DateTimeBehavior.CurrentTime;
+                return DateTimeBehavior.None;
             }
             if ( propName == "LastModifiedDate" ) {
-                return DateTimeBehavior.CurrentTime;
+                return DateTimeBehavior.None;
             }
             return DateTimeBehavior.None;
         }

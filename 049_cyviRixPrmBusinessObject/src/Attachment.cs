@@ -237,7 +237,7 @@ namespace cyviRix.Prm.BusinessObject
 				// up by name and content.
 				if(GraphicNoteUid !=  Guid.Empty)
 				{
-					return Context.GetObjectFromTable<ListAttachmentHandler>(SystemGuid.AttachmentHandler_GraphicNote, ObjectContext.LoadRules.NoDelete | ObjectContext.LoadRules.NoCreate);
+					return Context.GetObjectFromTable<ListAttachmentHandler>(SystemGuid.AttachmentHandler_GraphicNote, ObjectContext.LoadRules.Preferred);
 				}
 				else
 				{

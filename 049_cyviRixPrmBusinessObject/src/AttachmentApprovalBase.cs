@@ -121,7 +121,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     object pkValue = Row["AttachmentUid"];
                     if (pkValue != System.DBNull.Value)
-                        return Context.GetObjectFromTable<Attachment>(pkValue, ObjectContext.LoadRules.CanLoadDataAndCanCreateObject);
+                        return Context.GetObjectFromTable<Attachment>(pkValue, ObjectContext.LoadRules.Preferred);
                     return null;
                 });
             }
@@ -159,7 +159,7 @@ namespace cyviRix.Prm.BusinessObject
                     // First see if we have data to retrieve this related object
                     object pkValue = Row["ApprovedByUserPRMUid"];
                     if (pkValue != System.DBNull.Value)
-                        return Context.GetObjectFromTable<UserPRM>(pkValue, ObjectContext.LoadRules.CanLoadDataAndCanCreateObject);
+                        return Context.GetObjectFromTable<UserPRM>(pkValue, ObjectContext.LoadRules.Preferred);
                     return null;
                 });
             }

@@ -190,7 +190,7 @@ namespace cyviRix.Prm.BusinessObject {
         #region Foreign Keys
         /// <summary>
         /// Represents the foreign key relationship that refers to the
-        /// 'AttachmentType' object with LoadRules.Default.
+        /// 'AttachmentType' object with LoadRules.Preferred.
         /// </summary>
         public virtual cyviRix.Prm.BusinessObject.ListAttachmentType AttachmentType {
             get {
@@ -405,7 +405,7 @@ namespace cyviRix.Prm.BusinessObject {
             if ((propName == "LastModifiedByUid")) {
                 return this.LastModifiedByUid;
             }
-            // The related ListAttachmentType is returned through the LoadRules.Default path, not
+            // The related ListAttachmentType is returned through the LoadRules.Preferred path, not
             // the Preferred one.
             if ((propName == "AttachmentType")) {
                 return this.AttachmentType;

@@ -317,9 +317,9 @@ namespace cyviRix.Prm.BusinessObject
                 // LastModifiedDate is stamped by the framework on create and modify; every other
                 // property is left alone.
                 case "LastModifiedDate":
-                        return Neo.Core.DateTimeBehavior.CreateAndModifyWallTime;
+                        return Neo.Core.DateTimeBehavior.None;
                 default:
-                        return Neo.Core.DateTimeBehavior.NotApplicable;
+                        return Neo.Core.DateTimeBehavior.None;
             }
             
             

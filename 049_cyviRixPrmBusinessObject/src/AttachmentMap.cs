@@ -586,9 +586,9 @@ namespace cyviRix.Prm.BusinessObject
 			switch(propName)
 			{
 				case "FileDate":
-					return DateTimeBehavior.UTC;
+					return DateTimeBehavior.Utc;
 				case "LastModifiedDate":
-					return DateTimeBehavior.UTC;
+					return DateTimeBehavior.Utc;
 				default:
 					return DateTimeBehavior.Local;
 			}

@@ -300,7 +300,7 @@ namespace cyviRix.Prm.BusinessObject
                  object obj = this.Row["PatientUid"];
                  if (obj != DBNull.Value)
                  {
-                     return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.Person>(obj, ObjectContext.LoadRules.ExplicitLoad);
+                     return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.Person>(obj, ObjectContext.LoadRules.Preferred);
                  }
 
                  return null;

@@ -234,9 +234,9 @@ namespace cyviRix.Prm.BusinessObject
         public override Neo.Core.DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
         {
             // Both date columns are held as UTC. Every other property has no conversion.
-            if (propName == "ChangeDate") return DateTimeBehavior.UtcRead_UtcWrite;
-            if (propName == "LastModifiedDate") return DateTimeBehavior.UtcRead_UtcWrite;
-            return DateTimeBehavior.Neither;
+            if (propName == "ChangeDate") return DateTimeBehavior.Utc;
+            if (propName == "LastModifiedDate") return DateTimeBehavior.Utc;
+            return DateTimeBehavior.None;
         }
 
         public override string GetPropertyTypeName(string propName)

@@ -238,7 +238,7 @@ namespace cyviRix.Prm.BusinessObject
                     object pkval = this.Row["PatientUid"];
                     if (pkval != DBNull.Value)
                     {
-                        return this.Context.GetObjectFromTable<Patient>(pkval, Neo.Core.ObjectContext.LoadRules.SearchCurrentContextForModifiedChildren | Neo.Core.ObjectContext.LoadRules.SearchDatabase);
+                        return this.Context.GetObjectFromTable<Patient>(pkval, Neo.Core.ObjectContext.LoadRules.Preferred | Neo.Core.ObjectContext.LoadRules.Preferred);
                     }
                     else
                         return null;

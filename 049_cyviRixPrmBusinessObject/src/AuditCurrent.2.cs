@@ -226,7 +226,7 @@ namespace cyviRix.Prm.BusinessObject
                     {
                         // Unlike Patient, the lookup here runs inside the read lock and may load
                         // the Person from any version location.
-                        return (Person)Context.GetObjectFromTable<Person>(val, Neo.Core.ObjectContext.LoadRules.UseAnyVersionLocation);
+                        return (Person)Context.GetObjectFromTable<Person>(val, Neo.Core.ObjectContext.LoadRules.Preferred);
                     }
                     return null;
                 });

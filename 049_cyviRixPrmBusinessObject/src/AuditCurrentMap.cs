@@ -279,9 +279,9 @@ namespace cyviRix.Prm.BusinessObject
 		public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
 			switch (propName) {
 			case "ChangeDate":
-				return DateTimeBehavior.Date;
+				return DateTimeBehavior.DateOnly;
 			case "LastModifiedDate":
-				return DateTimeBehavior.Date;
+				return DateTimeBehavior.DateOnly;
 			}
 			return DateTimeBehavior.None;
 		}

@@ -100,7 +100,7 @@ namespace cyviRix.Prm.BusinessObject
             get { 
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
                 {
-                    object value = this.Row["AuditEventConfigurationUid"]; if (value != DBNull.Value) return this.Context.GetObjectFromTable<ListAuditEventConfiguration>(value, Neo.Core.ObjectContext.LoadRules.PreferCurrentContext | Neo.Core.ObjectContext.LoadRules.PreferCache); return null;
+                    object value = this.Row["AuditEventConfigurationUid"]; if (value != DBNull.Value) return this.Context.GetObjectFromTable<ListAuditEventConfiguration>(value, Neo.Core.ObjectContext.LoadRules.Preferred | Neo.Core.ObjectContext.LoadRules.Preferred); return null;
                 }
                 );  }
             set { SetRelatedObject(value, "AuditEventConfigurationUid", "AuditEventConfigurationUid"); }
@@ -124,7 +124,7 @@ namespace cyviRix.Prm.BusinessObject
             get { 
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
                 {
-                    object value = this.Row["UserGroupUid"]; if (value != DBNull.Value) return this.Context.GetObjectFromTable<ListUserGroup>(value, Neo.Core.ObjectContext.LoadRules.PreferCurrentContext | Neo.Core.ObjectContext.LoadRules.PreferCache); return null;
+                    object value = this.Row["UserGroupUid"]; if (value != DBNull.Value) return this.Context.GetObjectFromTable<ListUserGroup>(value, Neo.Core.ObjectContext.LoadRules.Preferred | Neo.Core.ObjectContext.LoadRules.Preferred); return null;
                 }
                 );  }
             set { SetRelatedObject(value, "UserGroupUid", "UserGroupUid"); }
@@ -146,7 +146,7 @@ namespace cyviRix.Prm.BusinessObject
             get { 
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
                 {
-                    object value = this.Row["UserUid"]; if (value != DBNull.Value) return this.Context.GetObjectFromTable<UserPRM>(value, Neo.Core.ObjectContext.LoadRules.PreferCurrentContext | Neo.Core.ObjectContext.LoadRules.PreferCache); return null;
+                    object value = this.Row["UserUid"]; if (value != DBNull.Value) return this.Context.GetObjectFromTable<UserPRM>(value, Neo.Core.ObjectContext.LoadRules.Preferred | Neo.Core.ObjectContext.LoadRules.Preferred); return null;
                 }
                 );  }
             set { SetRelatedObject(value, "UserUid", "PersonUid"); }

@@ -261,7 +261,7 @@ namespace cyviRix.Prm.BusinessObject
 		public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
 			switch (propName) {
 			case "LastModifiedDate":
-				return DateTimeBehavior.Date;
+				return DateTimeBehavior.DateOnly;
 			}
 			return DateTimeBehavior.None;
 		}

@@ -574,9 +574,9 @@ namespace cyviRix.Prm.BusinessObject
 				case "LastModifiedDate":
 					// LastModifiedDate is the only property marked AutoSet. Every other property,
 					// including the key, is reported as Unspecified.
-					return Neo.Core.DateTimeBehavior.AutoSet;
+					return Neo.Core.DateTimeBehavior.None;
 				default:
-					return Neo.Core.DateTimeBehavior.Unspecified;
+					return Neo.Core.DateTimeBehavior.None;
 			}
 		}
 		

@@ -311,9 +311,9 @@ namespace cyviRix.Prm.BusinessObject
          switch (propName)
          {
              case "ChangeDate":
-                return DateTimeBehavior.LocalDateTime;
+                return DateTimeBehavior.Local;
              case "LastModifiedDate":
-                return DateTimeBehavior.LocalDateTime;
+                return DateTimeBehavior.Local;
 
              default:
                 // Not a handled datetime.  Just return the default

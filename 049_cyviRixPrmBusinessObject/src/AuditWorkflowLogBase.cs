@@ -494,7 +494,7 @@ namespace cyviRix.Prm.BusinessObject
 		public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
 		{
 			if (propName == "LastModifiedDate")
-				return DateTimeBehavior.Now;
+				return DateTimeBehavior.None;
 			else
 				return DateTimeBehavior.None;
 		}

@@ -380,7 +380,7 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName)
 			{
 				// Only LastModifiedDate is treated as UTC. The two DATE columns fall to Local.
-				case "LastModifiedDate": return DateTimeBehavior.UTC;
+				case "LastModifiedDate": return DateTimeBehavior.Utc;
 				default: return DateTimeBehavior.Local;
 			}
 		}
@@ -512,7 +512,7 @@ namespace cyviRix.Prm.BusinessObject
 		}
 
 		/// <summary>
-		/// <see cref="Neo.Core.DateTimeBehavior.UTC" />
+		/// <see cref="Neo.Core.DateTimeBehavior.Utc" />
 		/// </summary>
 		public virtual System.DateTime LastModifiedDate
 		{
@@ -539,7 +539,7 @@ namespace cyviRix.Prm.BusinessObject
 		}
 
 		/// <summary>
-		/// <see cref="Neo.Core.DateTimeBehavior.UTC" />
+		/// <see cref="Neo.Core.DateTimeBehavior.Utc" />
 		/// </summary>
 		public virtual System.Nullable<System.DateTime> LastModifiedDateNull
 		{
@@ -609,14 +609,14 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
             {
-				// The whole lookup runs inside the read lock. It uses the LoadRules.Online and
+				// The whole lookup runs inside the read lock. It uses the LoadRules.Preferred and
 				// CreateIfNotExists rules, unlike GetRelatedObject, which goes through the
 				// relation cached in the constructor.
 				return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
 				{
 					object v = this.Row["PatientProgramUid"];
 					if (v != DBNull.Value)
-						return this.Context.GetObjectFromTable<ListPatientProgram>(v, ObjectContext.LoadRules.Online | ObjectContext.LoadRules.CreateIfNotExists);
+						return this.Context.GetObjectFromTable<ListPatientProgram>(v, ObjectContext.LoadRules.Preferred);
 					else
 						return null;
 				});
@@ -649,7 +649,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
 					object v = this.Row["PersonUid"];
 					if (v != DBNull.Value)
-						return this.Context.GetObjectFromTable<PersonWeb>(v, ObjectContext.LoadRules.Online | ObjectContext.LoadRules.CreateIfNotExists);
+						return this.Context.GetObjectFromTable<PersonWeb>(v, ObjectContext.LoadRules.Preferred);
 					else
 						return null;
 				});

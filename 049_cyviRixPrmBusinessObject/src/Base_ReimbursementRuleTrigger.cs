@@ -331,7 +331,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     object oUid = Row["GenderUid"];
                     if (oUid != DBNull.Value)
-                        return Context.GetObjectFromTable<ListGender>(oUid, Neo.Core.ObjectContext.LoadRules.Original | Neo.Core.ObjectContext.LoadRules.LocalTableOnly);
+                        return Context.GetObjectFromTable<ListGender>(oUid, Neo.Core.ObjectContext.LoadRules.Preferred | Neo.Core.ObjectContext.LoadRules.LocalOnly);
                     return null;
                 });
             }
@@ -369,7 +369,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     object oUid = Row["ReimbursementRuleUid"];
                     if (oUid != DBNull.Value)
-                        return Context.GetObjectFromTable<ListReimbursementRule>(oUid, Neo.Core.ObjectContext.LoadRules.Original | Neo.Core.ObjectContext.LoadRules.LocalTableOnly);
+                        return Context.GetObjectFromTable<ListReimbursementRule>(oUid, Neo.Core.ObjectContext.LoadRules.Preferred | Neo.Core.ObjectContext.LoadRules.LocalOnly);
                     return null;
                 });
             }
@@ -407,7 +407,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     object oUid = Row["LastModifiedUid"];
                     if (oUid != DBNull.Value)
-                        return Context.GetObjectFromTable<UserPRM>(oUid, Neo.Core.ObjectContext.LoadRules.Original | Neo.Core.ObjectContext.LoadRules.LocalTableOnly);
+                        return Context.GetObjectFromTable<UserPRM>(oUid, Neo.Core.ObjectContext.LoadRules.Preferred | Neo.Core.ObjectContext.LoadRules.LocalOnly);
                     return null;
                 });
             }

@@ -560,7 +560,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				// This resolves the type through LoadRules.ReadLocal, while the lock is still
+				// This resolves the type through LoadRules.Preferred, while the lock is still
 				// held. The result depends on what that load rule finds.
 				return Context.EntityObjectLock.PerformUsingReadLock( emap.TableName,
 					() =>
@@ -568,7 +568,7 @@ namespace cyviRix.Prm.BusinessObject
 						var value = Row["BatchProcessTypeUid"];
 						if( value != DBNull.Value )
 						{
-							return Context.GetObjectFromTable<global::cyviRix.Prm.BusinessObject.ListBatchProcessType>(value, ObjectContext.LoadRules.ReadLocal );
+							return Context.GetObjectFromTable<global::cyviRix.Prm.BusinessObject.ListBatchProcessType>(value, ObjectContext.LoadRules.Preferred );
 						}
 						return null;
 					});
@@ -603,7 +603,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				// This resolves the name format through LoadRules.ReadLocal, while the lock is
+				// This resolves the name format through LoadRules.Preferred, while the lock is
 				// still held. The result depends on what that load rule finds.
 				return Context.EntityObjectLock.PerformUsingReadLock( emap.TableName,
 					() =>
@@ -611,7 +611,7 @@ namespace cyviRix.Prm.BusinessObject
 						var value = Row["NameFormatUid"];
 						if( value != DBNull.Value )
 						{
-							return Context.GetObjectFromTable<global::cyviRix.Prm.BusinessObject.ListNameFormat>(value, ObjectContext.LoadRules.ReadLocal );
+							return Context.GetObjectFromTable<global::cyviRix.Prm.BusinessObject.ListNameFormat>(value, ObjectContext.LoadRules.Preferred );
 						}
 						return null;
 					});

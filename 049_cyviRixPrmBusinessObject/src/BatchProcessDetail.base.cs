@@ -111,7 +111,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             // Loads the parent through the preferred factory rule, not the relation cache. The
             // whole lookup happens inside the read lock.
-            get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { object o = (object)Row["BatchProcessUid"]; return (o!=DBNull.Value) ? (BatchProcess) Context.GetObjectFromTable<BatchProcess>(o,Neo.Core.ObjectContext.LoadRules.FromPreferredFactory) : null; }); }
+            get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { object o = (object)Row["BatchProcessUid"]; return (o!=DBNull.Value) ? (BatchProcess) Context.GetObjectFromTable<BatchProcess>(o,Neo.Core.ObjectContext.LoadRules.Preferred) : null; }); }
             set { SetRelatedObject(value, "BatchProcessUid", "BatchProcessUid"); }
         }
         public RelBatchProcessDetailActionSummaryRelation RelBatchProcessDetailActionSummaryBatchProcessDetail { get { return _RelBatchProcessDetailActionSummaryBatchProcessDetail; } }

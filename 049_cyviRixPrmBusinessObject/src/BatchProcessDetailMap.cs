@@ -244,7 +244,7 @@ namespace cyviRix.Prm.BusinessObject {
 		}
 		public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
 			switch(propName) {
-				case "LastModifiedDate": return DateTimeBehavior.UpdatesUtcKind; 
+				case "LastModifiedDate": return DateTimeBehavior.Utc; 
 				default : return DateTimeBehavior.None;
 			}
 		}

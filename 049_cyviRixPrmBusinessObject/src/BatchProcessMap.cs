@@ -220,9 +220,9 @@ namespace cyviRix.Prm.BusinessObject {
         /// </summary>
         public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
             switch(propName) {
-                case "RunStartDateTime": return DateTimeBehavior.UTC;
-                case "CreatedDateTime": return DateTimeBehavior.UTC;
-                case "LastModifiedDate": return DateTimeBehavior.UTC;
+                case "RunStartDateTime": return DateTimeBehavior.Utc;
+                case "CreatedDateTime": return DateTimeBehavior.Utc;
+                case "LastModifiedDate": return DateTimeBehavior.Utc;
                 default: return DateTimeBehavior.None;
             }	
         }

@@ -616,7 +616,7 @@ dc.AllowDBNull = true;
 				case "StatusLastModifiedDate":
 					return Neo.Core.DateTimeBehavior.Local;
 				default:
-					return Neo.Core.DateTimeBehavior.Default;
+					return Neo.Core.DateTimeBehavior.None;
 			}
 		}
 

@@ -268,8 +268,8 @@ namespace cyviRix.Prm.BusinessObject
         {
 			switch( propName )
 			{
-				case "LastModifiedDate": return Neo.Core.DateTimeBehavior.LocalConvertToUniversal;
-				default: return Neo.Core.DateTimeBehavior.NoConvert;
+				case "LastModifiedDate": return Neo.Core.DateTimeBehavior.Utc;
+				default: return Neo.Core.DateTimeBehavior.None;
 			}
         }
 

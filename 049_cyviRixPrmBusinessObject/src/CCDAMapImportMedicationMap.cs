@@ -192,7 +192,7 @@ namespace cyviRix.Prm.BusinessObject
 			switch(propName)
 			{
 				default:
-					return DateTimeBehavior.Ignore;
+					return DateTimeBehavior.None;
 			}
 		}
 		/// <summary>

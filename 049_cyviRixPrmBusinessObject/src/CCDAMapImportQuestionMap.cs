@@ -168,7 +168,7 @@ namespace cyviRix.Prm.BusinessObject
 			switch(propName)
 			{
 				default:
-					return DateTimeBehavior.Ignore;
+					return DateTimeBehavior.None;
 			}
 		}
 		/// <summary>

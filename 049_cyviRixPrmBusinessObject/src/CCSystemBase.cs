@@ -193,7 +193,7 @@ namespace cyviRix.Prm.BusinessObject
                                                                                          object cVal = Row["CCSystemUid"];
                                                                                          if (cVal != DBNull.Value)
                                                                                          {
-                                                                                            return Context.GetObjectFromTable<ListSystem>(cVal, ObjectContext.LoadRules.New | ObjectContext.LoadRules.TransactionSpecific);
+                                                                                            return Context.GetObjectFromTable<ListSystem>(cVal, ObjectContext.LoadRules.Preferred);
                                                                                          }
                                                                                          return null;
                                                                                      });
@@ -979,7 +979,7 @@ namespace cyviRix.Prm.BusinessObject
         /// </summary>
         /// <param name="propName">Column name</param>
         /// <returns>
-        /// value of the DateTimeBehavior attribute, DateTimeBehavior.Default if the property does not have this attribute
+        /// value of the DateTimeBehavior attribute, DateTimeBehavior.None if the property does not have this attribute
         /// </returns>
         public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
         {
@@ -988,9 +988,9 @@ namespace cyviRix.Prm.BusinessObject
                 case "LastModifiedDate":
                     // UpdatableUtc marks LastModifiedDate as a UTC column. This matches the UTC
                     // conversion done in the property accessors.
-                    return Neo.Core.DateTimeBehavior.UpdatableUtc;
+                    return Neo.Core.DateTimeBehavior.Utc;
             }
-            return DateTimeBehavior.Default;
+            return DateTimeBehavior.None;
         }
 
         #endregion

@@ -520,9 +520,9 @@ namespace cyviRix.Prm.BusinessObject
 			// The two DateTime columns are stored as UTC, matching the conversions in the
 			// CDSCatalogBase properties.
 			if (propName == "PublishDate")
-				return DateTimeBehavior.UniversalTime;
+				return DateTimeBehavior.Utc;
 			if (propName == "LastModifiedDate")
-				return DateTimeBehavior.UniversalTime;
+				return DateTimeBehavior.Utc;
 			
 			return DateTimeBehavior.None;
 		}

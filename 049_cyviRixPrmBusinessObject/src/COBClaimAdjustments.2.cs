@@ -225,7 +225,7 @@ public class COBClaimAdjustmentsBase : Neo.Framework.EntityObject<COBClaimAdjust
 			return this.Context.EntityObjectLock.PerformUsingReadLock<COBClaimDetail>(emap.TableName, () => {
 				object value = Row["COBClaimDetailUid"];
 				if (value != DBNull.Value)
-					return this.Context.GetObjectFromTable<COBClaimDetail>(value, ObjectContext.LoadRules.PreferContext);
+					return this.Context.GetObjectFromTable<COBClaimDetail>(value, ObjectContext.LoadRules.Preferred);
 				return null;
 			});
 		}
@@ -253,7 +253,7 @@ public class COBClaimAdjustmentsBase : Neo.Framework.EntityObject<COBClaimAdjust
 			return this.Context.EntityObjectLock.PerformUsingReadLock<Deposit>(emap.TableName, () => {
 				object value = Row["DepositUid"];
 				if (value != DBNull.Value)
-					return this.Context.GetObjectFromTable<Deposit>(value, ObjectContext.LoadRules.PreferContext);
+					return this.Context.GetObjectFromTable<Deposit>(value, ObjectContext.LoadRules.Preferred);
 				return null;
 			});
 		}
@@ -283,7 +283,7 @@ public class COBClaimAdjustmentsBase : Neo.Framework.EntityObject<COBClaimAdjust
 			return this.Context.EntityObjectLock.PerformUsingReadLock<ListERACode>(emap.TableName, () => {
 				object value = Row["GroupCodeERACodeUid"];
 				if (value != DBNull.Value)
-					return this.Context.GetObjectFromTable<ListERACode>(value, ObjectContext.LoadRules.PreferContext);
+					return this.Context.GetObjectFromTable<ListERACode>(value, ObjectContext.LoadRules.Preferred);
 				return null;
 			});
 		}
@@ -311,7 +311,7 @@ public class COBClaimAdjustmentsBase : Neo.Framework.EntityObject<COBClaimAdjust
 			return this.Context.EntityObjectLock.PerformUsingReadLock<ListERACode>(emap.TableName, () => {
 				object value = Row["ReasonCodeERACodeUid"];
 				if (value != DBNull.Value)
-					return this.Context.GetObjectFromTable<ListERACode>(value, ObjectContext.LoadRules.PreferContext);
+					return this.Context.GetObjectFromTable<ListERACode>(value, ObjectContext.LoadRules.Preferred);
 				return null;
 			});
 		}

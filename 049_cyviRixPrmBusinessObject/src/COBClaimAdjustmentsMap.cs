@@ -425,7 +425,7 @@ namespace cyviRix.Prm.BusinessObject
           	 case "LastModifiedDate" : 
           	 	// LastModifiedDate is stamped from the local clock, not UTC, so readers must not
           	 	// treat it as UTC.
-          	 	return DateTimeBehavior.CurrentLocalTime;
+          	 	return DateTimeBehavior.Local;
           	default: 
       	 		return DateTimeBehavior.None;
 			}

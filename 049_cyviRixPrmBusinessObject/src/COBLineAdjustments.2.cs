@@ -216,7 +216,7 @@ namespace cyviRix.Prm.BusinessObject
                 return this.Context.EntityObjectLock.PerformUsingReadLock<AR_Transaction>(emap.TableName, () => {
                     object fk = Row["TransactionUid"];
                     if (fk != DBNull.Value)
-                        return (AR_Transaction)this.Context.GetObjectFromTable<AR_Transaction>(fk, ObjectContext.LoadRules.AutoSelectFetch | ObjectContext.LoadRules.RetrieveInCurrentContext);
+                        return (AR_Transaction)this.Context.GetObjectFromTable<AR_Transaction>(fk, ObjectContext.LoadRules.Preferred);
                     return null;    
                 });
             }
@@ -240,7 +240,7 @@ namespace cyviRix.Prm.BusinessObject
                 return this.Context.EntityObjectLock.PerformUsingReadLock<COBClaimDetail>(emap.TableName, () => {
                     object fk = Row["COBClaimDetailUid"];
                     if (fk != DBNull.Value)
-                        return (COBClaimDetail)this.Context.GetObjectFromTable<COBClaimDetail>(fk, ObjectContext.LoadRules.AutoSelectFetch | ObjectContext.LoadRules.RetrieveInCurrentContext);
+                        return (COBClaimDetail)this.Context.GetObjectFromTable<COBClaimDetail>(fk, ObjectContext.LoadRules.Preferred);
                     return null;    
                 });
             }
@@ -264,7 +264,7 @@ namespace cyviRix.Prm.BusinessObject
                 return this.Context.EntityObjectLock.PerformUsingReadLock<ListCreditType>(emap.TableName, () => {
                     object fk = Row["CreditTypeUid"];
                     if (fk != DBNull.Value)
-                        return (ListCreditType)this.Context.GetObjectFromTable<ListCreditType>(fk, ObjectContext.LoadRules.AutoSelectFetch | ObjectContext.LoadRules.RetrieveInCurrentContext);
+                        return (ListCreditType)this.Context.GetObjectFromTable<ListCreditType>(fk, ObjectContext.LoadRules.Preferred);
                     return null;    
                 });
             }
@@ -288,7 +288,7 @@ namespace cyviRix.Prm.BusinessObject
                 return this.Context.EntityObjectLock.PerformUsingReadLock<Deposit>(emap.TableName, () => {
                     object fk = Row["DepositUid"];
                     if (fk != DBNull.Value)
-                        return (Deposit)this.Context.GetObjectFromTable<Deposit>(fk, ObjectContext.LoadRules.AutoSelectFetch | ObjectContext.LoadRules.RetrieveInCurrentContext);
+                        return (Deposit)this.Context.GetObjectFromTable<Deposit>(fk, ObjectContext.LoadRules.Preferred);
                     return null;    
                 });
             }
@@ -315,7 +315,7 @@ namespace cyviRix.Prm.BusinessObject
                 return this.Context.EntityObjectLock.PerformUsingReadLock<ListERACode>(emap.TableName, () => {
                     object fk = Row["GroupCodeERACodeUid"];
                     if (fk != DBNull.Value)
-                        return (ListERACode)this.Context.GetObjectFromTable<ListERACode>(fk, ObjectContext.LoadRules.AutoSelectFetch | ObjectContext.LoadRules.RetrieveInCurrentContext);
+                        return (ListERACode)this.Context.GetObjectFromTable<ListERACode>(fk, ObjectContext.LoadRules.Preferred);
                     return null;    
                 });
             }
@@ -341,7 +341,7 @@ namespace cyviRix.Prm.BusinessObject
                 return this.Context.EntityObjectLock.PerformUsingReadLock<ListERACode>(emap.TableName, () => {
                     object fk = Row["ReasonCodeERACodeUid"];
                     if (fk != DBNull.Value)
-                        return (ListERACode)this.Context.GetObjectFromTable<ListERACode>(fk, ObjectContext.LoadRules.AutoSelectFetch | ObjectContext.LoadRules.RetrieveInCurrentContext);
+                        return (ListERACode)this.Context.GetObjectFromTable<ListERACode>(fk, ObjectContext.LoadRules.Preferred);
                     return null;    
                 });
             }
@@ -365,7 +365,7 @@ namespace cyviRix.Prm.BusinessObject
                 return this.Context.EntityObjectLock.PerformUsingReadLock<SuperbillProcedure>(emap.TableName, () => {
                     object fk = Row["SuperbillProcedureUid"];
                     if (fk != DBNull.Value)
-                        return (SuperbillProcedure)this.Context.GetObjectFromTable<SuperbillProcedure>(fk, ObjectContext.LoadRules.AutoSelectFetch | ObjectContext.LoadRules.RetrieveInCurrentContext);
+                        return (SuperbillProcedure)this.Context.GetObjectFromTable<SuperbillProcedure>(fk, ObjectContext.LoadRules.Preferred);
                     return null;    
                 });
             }

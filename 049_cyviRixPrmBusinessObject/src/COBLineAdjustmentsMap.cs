@@ -407,7 +407,7 @@ namespace cyviRix.Prm.BusinessObject
 		public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
 		{
 			switch(propName){
-				case "LastModifiedDate": return DateTimeBehavior.DateTime;
+				case "LastModifiedDate": return DateTimeBehavior.None;
 			}
 			return DateTimeBehavior.None;
 		}

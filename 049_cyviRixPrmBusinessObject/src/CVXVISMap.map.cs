@@ -405,10 +405,10 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			switch (propName)
 			{
-				case "LastModifiedDate" : return DateTimeBehavior.DateTime;
+				case "LastModifiedDate" : return DateTimeBehavior.None;
 				// Every date property except LastModifiedDate is treated as a date only, with no
 				// time of day.
-				default : return DateTimeBehavior.Date;
+				default : return DateTimeBehavior.DateOnly;
 			}
 		}
 

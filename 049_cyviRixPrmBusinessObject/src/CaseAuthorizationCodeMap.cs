@@ -405,7 +405,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				case "LastModifiedDate":
 					// store UTC datetimes in the database
-					return DateTimeBehavior.UTC;
+					return DateTimeBehavior.Utc;
 				default:
 					// Everything except LastModifiedDate, including TerminationDate, is stored as
 					// local time.

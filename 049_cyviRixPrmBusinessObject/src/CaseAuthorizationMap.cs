@@ -340,7 +340,7 @@ namespace cyviRix.Prm.BusinessObject
     {
         // LastModifiedDate is set on every save; other dates are left as given.
         if(propName == "LastModifiedDate")
-        return DateTimeBehavior.UpdateAlways;
+        return DateTimeBehavior.None;
 
       return DateTimeBehavior.None;
     }

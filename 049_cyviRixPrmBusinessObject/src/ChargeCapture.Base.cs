@@ -380,7 +380,7 @@ namespace cyviRix.Prm.BusinessObject
                     object key = Row["AppointmentUid"];
                     // The lookup always asks for the current revision, which the cached relation
                     // getter above does not guarantee.
-                    return key == System.DBNull.Value ? null : Context.GetObjectFromTable<Appointment>(key, ObjectContext.LoadRules.CurrentRevision);
+                    return key == System.DBNull.Value ? null : Context.GetObjectFromTable<Appointment>(key, ObjectContext.LoadRules.Preferred);
                 });
             }
             set
@@ -428,7 +428,7 @@ namespace cyviRix.Prm.BusinessObject
                 return Context.EntityObjectLock.PerformUsingReadLock<ListServiceSite>(emap.TableName, delegate()
                 {
                     object key = Row["ServiceSiteUid"];
-                    return key == System.DBNull.Value ? null : Context.GetObjectFromTable<ListServiceSite>(key, ObjectContext.LoadRules.CurrentRevision);
+                    return key == System.DBNull.Value ? null : Context.GetObjectFromTable<ListServiceSite>(key, ObjectContext.LoadRules.Preferred);
                 });
             }
             set
@@ -475,7 +475,7 @@ namespace cyviRix.Prm.BusinessObject
                 return Context.EntityObjectLock.PerformUsingReadLock<Patient>(emap.TableName, delegate()
                 {
                     object key = Row["PatientUid"];
-                    return key == System.DBNull.Value ? null : Context.GetObjectFromTable<Patient>(key, ObjectContext.LoadRules.CurrentRevision);
+                    return key == System.DBNull.Value ? null : Context.GetObjectFromTable<Patient>(key, ObjectContext.LoadRules.Preferred);
                 });
             }
             set
@@ -522,7 +522,7 @@ namespace cyviRix.Prm.BusinessObject
                 return Context.EntityObjectLock.PerformUsingReadLock<Provider>(emap.TableName, delegate()
                 {
                     object key = Row["ProviderUid"];
-                    return key == System.DBNull.Value ? null : Context.GetObjectFromTable<Provider>(key, ObjectContext.LoadRules.CurrentRevision);
+                    return key == System.DBNull.Value ? null : Context.GetObjectFromTable<Provider>(key, ObjectContext.LoadRules.Preferred);
                 });
             }
             set

@@ -213,11 +213,11 @@ namespace cyviRix.Prm.BusinessObject
 			switch ( propName )
 			{
 				case "LastModifiedDate":
-					return DateTimeBehavior.UpdateWithMachineNow;
+					return DateTimeBehavior.None;
 				case "DateApplied":
-					return DateTimeBehavior.UpdateWithMachineNow;
+					return DateTimeBehavior.None;
 				default:
-					return DateTimeBehavior.NotSet;
+					return DateTimeBehavior.None;
 			}
 		}
 		public override String GetPropertyTypeName( String propName )

@@ -514,9 +514,9 @@ namespace cyviRix.Prm.BusinessObject
 			switch(propName)
 			{
 				// All three dates are marked RequiredUtc, which means they are stored in UTC.
-				case "LastModifiedDate": return DateTimeBehavior.RequiredUtc;
-				case "HospitalizationStartDate": return DateTimeBehavior.RequiredUtc;
-				case "HospitalizationEndDate": return DateTimeBehavior.RequiredUtc;
+				case "LastModifiedDate": return DateTimeBehavior.Utc;
+				case "HospitalizationStartDate": return DateTimeBehavior.Utc;
+				case "HospitalizationEndDate": return DateTimeBehavior.Utc;
 				default: return DateTimeBehavior.None;
 			}
 		}

@@ -113,7 +113,7 @@ namespace cyviRix.Prm.BusinessObject
 						object rowValue = Row[ "PatientUid" ];
 						return rowValue == System.DBNull.Value ? 
 							(cyviRix.Prm.BusinessObject.Patient) null : 
-							Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.Patient>( rowValue, ObjectContext.LoadRules.CreateIfNecessary | ObjectContext.LoadRules.FullLoadIfCreated );
+							Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.Patient>( rowValue, ObjectContext.LoadRules.Preferred );
 					}
 				);
 			}

@@ -222,9 +222,9 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName)
 			{
 				// These two columns are stamped in UTC on save; all other dates use UtcGetSet.
-				case "LastModifiedDate": return DateTimeBehavior.UtcUpdateOnSave;
-				case "DateSaved": return DateTimeBehavior.UtcUpdateOnSave;
-				default: return DateTimeBehavior.UtcGetSet;
+				case "LastModifiedDate": return DateTimeBehavior.Utc;
+				case "DateSaved": return DateTimeBehavior.Utc;
+				default: return DateTimeBehavior.Utc;
 			}
 		}
 

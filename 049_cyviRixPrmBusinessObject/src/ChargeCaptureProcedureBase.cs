@@ -232,7 +232,7 @@ namespace cyviRix.Prm.BusinessObject
 					object v = this.Row["ChargeCaptureUid"];
 					if(v != DBNull.Value)
 					{
-						return Context.GetObjectFromTable<ChargeCapture>(v, ObjectContext.LoadRules.PreferContext | ObjectContext.LoadRules.PreferDatabase);
+						return Context.GetObjectFromTable<ChargeCapture>(v, ObjectContext.LoadRules.Preferred);
 					}
 					else
 					{
@@ -276,7 +276,7 @@ namespace cyviRix.Prm.BusinessObject
 					object v = this.Row["ProcedureUid"];
 					if(v != DBNull.Value)
 					{
-						return Context.GetObjectFromTable<ListProcedure>(v, ObjectContext.LoadRules.PreferContext | ObjectContext.LoadRules.PreferDatabase);
+						return Context.GetObjectFromTable<ListProcedure>(v, ObjectContext.LoadRules.Preferred);
 					}
 					else
 					{

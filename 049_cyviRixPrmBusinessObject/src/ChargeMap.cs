@@ -223,11 +223,11 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			switch (propName) {
 				case "LastModifiedDate":
-				return DateTimeBehavior.UpdateTimestampAsUtc;
+				return DateTimeBehavior.Utc;
 				case "CreateDateTime":
-				return DateTimeBehavior.UpdateTimestampAsUtc;
+				return DateTimeBehavior.Utc;
 				default:
-				return DateTimeBehavior.EditedAsLocalTime;
+				return DateTimeBehavior.Local;
 			}
 		}
 

@@ -116,7 +116,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
 					object __entity_value = Row["UserGroupUid"];
 					if (__entity_value != DBNull.Value)
-						return this.Context.GetObjectFromTable<ListUserGroup>(__entity_value, ObjectContext.LoadRules.PreferRow | ObjectContext.LoadRules.DoNotCheckDatabase);
+						return this.Context.GetObjectFromTable<ListUserGroup>(__entity_value, ObjectContext.LoadRules.Preferred);
 					return null;
 				});
              }
@@ -145,7 +145,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
 					object __entity_value = Row["PatientUid"];
 					if (__entity_value != DBNull.Value)
-						return this.Context.GetObjectFromTable<Patient>(__entity_value, ObjectContext.LoadRules.PreferRow | ObjectContext.LoadRules.DoNotCheckDatabase);
+						return this.Context.GetObjectFromTable<Patient>(__entity_value, ObjectContext.LoadRules.Preferred);
 					return null;
 				});
              }
@@ -172,7 +172,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
 					object __entity_value = Row["UserUid"];
 					if (__entity_value != DBNull.Value)
-						return this.Context.GetObjectFromTable<UserPRM>(__entity_value, ObjectContext.LoadRules.PreferRow | ObjectContext.LoadRules.DoNotCheckDatabase);
+						return this.Context.GetObjectFromTable<UserPRM>(__entity_value, ObjectContext.LoadRules.Preferred);
 					return null;
 				});
              }

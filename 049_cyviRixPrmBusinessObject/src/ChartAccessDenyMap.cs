@@ -326,7 +326,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "LastModifiedDate":
 					// LastModifiedDate is the only property marked RowUpdate. Every other property
 					// returns None.
-					return DateTimeBehavior.RowUpdate;
+					return DateTimeBehavior.None;
                 default:
                     return DateTimeBehavior.None;
             }

@@ -199,7 +199,7 @@ namespace cyviRix.Prm.BusinessObject
 					var objUid = Row["UserGroupUid"];
 					if (objUid != DBNull.Value)
 					{
-						return this.Context.GetObjectFromTable<ListUserGroup>(objUid, ObjectContext.LoadRules.UseCacheData|ObjectContext.LoadRules.RetrieveIfMissing);
+						return this.Context.GetObjectFromTable<ListUserGroup>(objUid, ObjectContext.LoadRules.Preferred|ObjectContext.LoadRules.Preferred);
 					}
 					return null;
 				});
@@ -236,7 +236,7 @@ namespace cyviRix.Prm.BusinessObject
 					var objUid = Row["PracticeSettingsUid"];
 					if (objUid != DBNull.Value)
 					{
-						return this.Context.GetObjectFromTable<PracticeSettings>(objUid, ObjectContext.LoadRules.UseCacheData|ObjectContext.LoadRules.RetrieveIfMissing);
+						return this.Context.GetObjectFromTable<PracticeSettings>(objUid, ObjectContext.LoadRules.Preferred|ObjectContext.LoadRules.Preferred);
 					}
 					return null;
 				});
@@ -274,7 +274,7 @@ namespace cyviRix.Prm.BusinessObject
 					var objUid = Row["UserUid"];
 					if (objUid != DBNull.Value)
 					{
-						return this.Context.GetObjectFromTable<UserPRM>(objUid, ObjectContext.LoadRules.UseCacheData|ObjectContext.LoadRules.RetrieveIfMissing);
+						return this.Context.GetObjectFromTable<UserPRM>(objUid, ObjectContext.LoadRules.Preferred|ObjectContext.LoadRules.Preferred);
 					}
 					return null;
 				});

@@ -306,7 +306,7 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName)
 			{
 				// Matches the entity's own UTC storage and local-time reads for this column.
-				case "LastModifiedDate" : return DateTimeBehavior.CompensateForTimeZone;
+				case "LastModifiedDate" : return DateTimeBehavior.None;
 				default: return DateTimeBehavior.None;
 			}
 		}

@@ -232,7 +232,7 @@ namespace cyviRix.Prm.BusinessObject
         public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
         {
             if (propName == "LastModifiedDate")
-                return DateTimeBehavior.UTCValue;
+                return DateTimeBehavior.Utc;
             return DateTimeBehavior.None;
         }
         /// <summary>

@@ -678,7 +678,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             switch (propName)
     	    {
-			    default: return Neo.Core.DateTimeBehavior.Default;
+			    default: return Neo.Core.DateTimeBehavior.None;
             }
         }
 

@@ -217,7 +217,7 @@ namespace cyviRix.Prm.BusinessObject {
             get {
                 var p = Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate {
                     var id = Row["ClaimingUserUid"];
-                    return (id == System.DBNull.Value ? null : Context.GetObjectFromTable<UserPRM>(id, ObjectContext.LoadRules.PreferCache));
+                    return (id == System.DBNull.Value ? null : Context.GetObjectFromTable<UserPRM>(id, ObjectContext.LoadRules.Preferred));
                 });
                 return p; 
             }
@@ -238,7 +238,7 @@ namespace cyviRix.Prm.BusinessObject {
             get {
                 var p = Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate {
                     var id = Row["ClaimClearingHouseUid"];
-                    return (id == System.DBNull.Value ? null : Context.GetObjectFromTable<ListClaimClearingHouse>(id, ObjectContext.LoadRules.PreferCache));
+                    return (id == System.DBNull.Value ? null : Context.GetObjectFromTable<ListClaimClearingHouse>(id, ObjectContext.LoadRules.Preferred));
                 });
                 return p; 
             }
@@ -259,7 +259,7 @@ namespace cyviRix.Prm.BusinessObject {
             get {
                 var p = Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate {
                     var id = Row["ClaimFormatTypeUid"];
-                    return (id == System.DBNull.Value ? null : Context.GetObjectFromTable<ListClaimFormatType>(id, ObjectContext.LoadRules.PreferCache));
+                    return (id == System.DBNull.Value ? null : Context.GetObjectFromTable<ListClaimFormatType>(id, ObjectContext.LoadRules.Preferred));
                 });
                 return p; 
             }
@@ -282,7 +282,7 @@ namespace cyviRix.Prm.BusinessObject {
             get {
                 var p = Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate {
                     var id = Row["BillingProviderUid"];
-                    return (id == System.DBNull.Value ? null : Context.GetObjectFromTable<Provider>(id, ObjectContext.LoadRules.PreferCache));
+                    return (id == System.DBNull.Value ? null : Context.GetObjectFromTable<Provider>(id, ObjectContext.LoadRules.Preferred));
                 });
                 return p; 
             }

@@ -435,7 +435,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// LastModifiedDate is filled with the current UTC time; every other property has
 				// no date behaviour.
-				case "LastModifiedDate": return DateTimeBehavior.UtcNow;
+				case "LastModifiedDate": return DateTimeBehavior.Utc;
 			}
 			return DateTimeBehavior.None;
 		}

@@ -556,11 +556,11 @@ namespace cyviRix.Prm.BusinessObject
 			 
 				case "ClaimDate": 
 				 
-					return Neo.Core.DateTimeBehavior.ValueRequired;
+					return Neo.Core.DateTimeBehavior.None;
 				 
 				case "LastModifiedDate": 
 				 
-					return Neo.Core.DateTimeBehavior.ValueRequired;
+					return Neo.Core.DateTimeBehavior.None;
 				 
 			}
 			

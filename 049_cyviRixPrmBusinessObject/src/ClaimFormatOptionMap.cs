@@ -399,9 +399,9 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName)
 			{
 				case "LastModifiedDate":
-					// LastModifiedDate uses DateTimeBehavior.Update; the other properties get no
+					// LastModifiedDate uses DateTimeBehavior.None; the other properties get no
 					// date handling.
-					return DateTimeBehavior.Update;
+					return DateTimeBehavior.None;
 				default:
 					return DateTimeBehavior.None;
 			}

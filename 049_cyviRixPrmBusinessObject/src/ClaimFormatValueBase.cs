@@ -254,7 +254,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 // The Preferred form loads straight from the table with ExcludeDeletedLegacy,
                 // unlike the plain getter, which goes through the registered relation.
-                return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { object __value = Row["ClaimFormatValueTypeUid"]; return (__value == System.DBNull.Value ? null : (ListClaimFormatValueType)this.Context.GetObjectFromTable<ListClaimFormatValueType>(__value, ObjectContext.LoadRules.ExcludeDeletedLegacy)); });
+                return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { object __value = Row["ClaimFormatValueTypeUid"]; return (__value == System.DBNull.Value ? null : (ListClaimFormatValueType)this.Context.GetObjectFromTable<ListClaimFormatValueType>(__value, ObjectContext.LoadRules.Preferred)); });
             }
             set { SetRelatedObject(value, "ClaimFormatValueTypeUid", "ClaimFormatValueTypeUid"); }
         }
@@ -279,7 +279,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { object __value = Row["FinancialCenterUid"]; return (__value == System.DBNull.Value ? null : (FinancialCenter)this.Context.GetObjectFromTable<FinancialCenter>(__value, ObjectContext.LoadRules.ExcludeDeletedLegacy)); });
+                return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { object __value = Row["FinancialCenterUid"]; return (__value == System.DBNull.Value ? null : (FinancialCenter)this.Context.GetObjectFromTable<FinancialCenter>(__value, ObjectContext.LoadRules.Preferred)); });
             }
             set { SetRelatedObject(value, "FinancialCenterUid", "FinancialCenterUid"); }
         }
@@ -304,7 +304,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { object __value = Row["ProcedureUid"]; return (__value == System.DBNull.Value ? null : (ListProcedure)this.Context.GetObjectFromTable<ListProcedure>(__value, ObjectContext.LoadRules.ExcludeDeletedLegacy)); });
+                return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { object __value = Row["ProcedureUid"]; return (__value == System.DBNull.Value ? null : (ListProcedure)this.Context.GetObjectFromTable<ListProcedure>(__value, ObjectContext.LoadRules.Preferred)); });
             }
             set { SetRelatedObject(value, "ProcedureUid", "ProcedureUid"); }
         }
@@ -329,7 +329,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { object __value = Row["ServiceSiteUid"]; return (__value == System.DBNull.Value ? null : (ListServiceSite)this.Context.GetObjectFromTable<ListServiceSite>(__value, ObjectContext.LoadRules.ExcludeDeletedLegacy)); });
+                return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { object __value = Row["ServiceSiteUid"]; return (__value == System.DBNull.Value ? null : (ListServiceSite)this.Context.GetObjectFromTable<ListServiceSite>(__value, ObjectContext.LoadRules.Preferred)); });
             }
             set { SetRelatedObject(value, "ServiceSiteUid", "ServiceSiteUid"); }
         }
@@ -355,7 +355,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { object __value = Row["MedicalServicesProviderUid"]; return (__value == System.DBNull.Value ? null : (MedicalServicesProvider)this.Context.GetObjectFromTable<MedicalServicesProvider>(__value, ObjectContext.LoadRules.ExcludeDeletedLegacy)); });
+                return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { object __value = Row["MedicalServicesProviderUid"]; return (__value == System.DBNull.Value ? null : (MedicalServicesProvider)this.Context.GetObjectFromTable<MedicalServicesProvider>(__value, ObjectContext.LoadRules.Preferred)); });
             }
             set { SetRelatedObject(value, "MedicalServicesProviderUid", "CorporationUid"); }
         }
@@ -381,7 +381,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { object __value = Row["ProviderUid"]; return (__value == System.DBNull.Value ? null : (Provider)this.Context.GetObjectFromTable<Provider>(__value, ObjectContext.LoadRules.ExcludeDeletedLegacy)); });
+                return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { object __value = Row["ProviderUid"]; return (__value == System.DBNull.Value ? null : (Provider)this.Context.GetObjectFromTable<Provider>(__value, ObjectContext.LoadRules.Preferred)); });
             }
             set { SetRelatedObject(value, "ProviderUid", "PersonUid"); }
         }

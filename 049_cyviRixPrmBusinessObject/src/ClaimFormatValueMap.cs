@@ -566,8 +566,8 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// Only LastModifiedDate is forced to UTC; every other column keeps standard
 				// handling.
-				case "LastModifiedDate": return DateTimeBehavior.ForceUtcDate;
-				default: return DateTimeBehavior.Standard;
+				case "LastModifiedDate": return DateTimeBehavior.Utc;
+				default: return DateTimeBehavior.None;
             }
         }
 

@@ -513,9 +513,9 @@ namespace cyviRix.Prm.BusinessObject
       {
         // Only LastModifiedDate uses UtcLocalTime; every other property, date or not, falls back
         // to UtcUtc.
-        case "LastModifiedDate": return Neo.Core.DateTimeBehavior.UtcLocalTime;
+        case "LastModifiedDate": return Neo.Core.DateTimeBehavior.Utc;
       }
-      return Neo.Core.DateTimeBehavior.UtcUtc;
+      return Neo.Core.DateTimeBehavior.Utc;
     }
 
     /// <summary>

@@ -149,7 +149,7 @@ namespace cyviRix.Prm.BusinessObject
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
 				{
 					object pkval = Row["AttachmentUid"];
-					return pkval == DBNull.Value ? null : Context.GetObjectFromTable<Attachment>(pkval, Neo.Core.ObjectContext.LoadRules.Cache);
+					return pkval == DBNull.Value ? null : Context.GetObjectFromTable<Attachment>(pkval, Neo.Core.ObjectContext.LoadRules.Preferred);
 				});
 			}
 			set
@@ -179,7 +179,7 @@ namespace cyviRix.Prm.BusinessObject
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
 				{
 					object pkval = Row["ClinicCenterUid"];
-					return pkval == DBNull.Value ? null : Context.GetObjectFromTable<ListUserGroup>(pkval, Neo.Core.ObjectContext.LoadRules.Cache);
+					return pkval == DBNull.Value ? null : Context.GetObjectFromTable<ListUserGroup>(pkval, Neo.Core.ObjectContext.LoadRules.Preferred);
 				});
 			}
 			set

@@ -321,7 +321,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "LastModifiedDate":
 					// LastModifiedDate is stored in UTC and shown in local time, for example 14:00
 					// UTC read as 15:00 in a UTC+1 zone.
-					return DateTimeBehavior.UtcToLocal;
+					return DateTimeBehavior.Utc;
 				default:
 					return DateTimeBehavior.None;
 			}

@@ -199,13 +199,13 @@ namespace cyviRix.Prm.BusinessObject
 			get 
 			{
 				// Unlike ChargeTicketDiagnosis, the lookup here runs inside the read lock and uses
-				// LoadRules.First.
+				// LoadRules.Preferred.
 				return EntityObjectLockExtension.PerformUsingReadLock<ListChargeTicketDiagnosis>(Context.EntityObjectLock, emap.TableName,  delegate
 				{
 					object val = (object)Row["ChargeTicketDiagnosisUid"];
 					if (val != System.DBNull.Value) 
 					{	
-						return Context.GetObjectFromTable<ListChargeTicketDiagnosis>(val, ObjectContext.LoadRules.First);
+						return Context.GetObjectFromTable<ListChargeTicketDiagnosis>(val, ObjectContext.LoadRules.Preferred);
 					}
 					return null;
 				});
@@ -247,7 +247,7 @@ namespace cyviRix.Prm.BusinessObject
 					object val = (object)Row["ClinicCenterUid"];
 					if (val != System.DBNull.Value) 
 					{	
-						return Context.GetObjectFromTable<ListClinicCenter>(val, ObjectContext.LoadRules.First);
+						return Context.GetObjectFromTable<ListClinicCenter>(val, ObjectContext.LoadRules.Preferred);
 					}
 					return null;
 				});

@@ -240,9 +240,9 @@ namespace cyviRix.Prm.BusinessObject
 		  switch(propName)
 		  { 
 	        // LastModifiedDate is stored as UTC. Every other column has no date behavior.
-	        case "LastModifiedDate": return DateTimeBehavior.UTC;
+	        case "LastModifiedDate": return DateTimeBehavior.Utc;
 
-		    default: return DateTimeBehavior.NotSpecified;
+		    default: return DateTimeBehavior.None;
 		  }
 		}
 

@@ -261,9 +261,9 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName)
 			{
 				case "LastModifiedDate":
-					return DateTimeBehavior.GetSetToUTC;
+					return DateTimeBehavior.Utc;
 				default:
-					return DateTimeBehavior.NoConversion;
+					return DateTimeBehavior.None;
 			}
 		}
 

@@ -214,10 +214,10 @@ public class ClinicCenterChargeTicketSPMap : EntityMap {
 	public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName){
 		 switch (propName) {
 			case "LastModifiedDate":
-				return DateTimeBehavior.KeepSourceKind;
+				return DateTimeBehavior.None;
 		 }
 
-		return  DateTimeBehavior.UtcKindProxy;
+		return  DateTimeBehavior.Utc;
 	}
 
 	public override string GetPropertyTypeName(string propName){

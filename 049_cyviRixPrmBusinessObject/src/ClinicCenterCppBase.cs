@@ -90,7 +90,7 @@ public class ClinicCenterCppBase : EntityObject<ClinicCenterCpp> {
 			{
 				object fkToUse = Row["ClinicCenterUid"];
 				if (fkToUse != DBNull.Value)
-					return Context.GetObjectFromTable<ListClinicCenter>(fkToUse, ObjectContext.LoadRules.PreferCacheThenDatabase);
+					return Context.GetObjectFromTable<ListClinicCenter>(fkToUse, ObjectContext.LoadRules.Preferred);
 				return null;
 			});
 		}
@@ -113,7 +113,7 @@ public class ClinicCenterCppBase : EntityObject<ClinicCenterCpp> {
 			{
 				object fkToUse = Row["CppUid"];
 				if (fkToUse != DBNull.Value)
-					return Context.GetObjectFromTable<ListCpp>(fkToUse, ObjectContext.LoadRules.PreferCacheThenDatabase);
+					return Context.GetObjectFromTable<ListCpp>(fkToUse, ObjectContext.LoadRules.Preferred);
 				return null;
 			});
 		}

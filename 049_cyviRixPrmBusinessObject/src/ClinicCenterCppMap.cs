@@ -205,9 +205,9 @@ table.PrimaryKey = new System.Data.DataColumn[]{table.Columns["ClinicCenterCppUi
             case "LastModifiedDate":
                 // LastModifiedDate is stored as UTC, so readers and writers must convert at the
                 // boundary.
-                return Neo.Core.DateTimeBehavior.UtcSql2000;
+                return Neo.Core.DateTimeBehavior.Utc;
             default:
-                return Neo.Core.DateTimeBehavior.Unspecified;
+                return Neo.Core.DateTimeBehavior.None;
             }
         }
 

@@ -89,7 +89,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
                     object val = Row["ClinicCenterUid"];
-                    return val != System.DBNull.Value ? (ListClinicCenter)Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListClinicCenter>(val, Neo.Core.ObjectContext.LoadRules.PreferExisting) : null; }); 
+                    return val != System.DBNull.Value ? (ListClinicCenter)Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListClinicCenter>(val, Neo.Core.ObjectContext.LoadRules.Preferred) : null; }); 
             }
             set { SetRelatedObject(value, "ClinicCenterUid", "ClinicCenterUid"); }
         }
@@ -109,7 +109,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
                     object val = Row["RelObservationObservationItemUid"];
-                    return val != System.DBNull.Value ? (RelObservationObservationItem)Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.RelObservationObservationItem>(val, Neo.Core.ObjectContext.LoadRules.PreferExisting) : null; }); 
+                    return val != System.DBNull.Value ? (RelObservationObservationItem)Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.RelObservationObservationItem>(val, Neo.Core.ObjectContext.LoadRules.Preferred) : null; }); 
             }
             set { SetRelatedObject(value, "RelObservationObservationItemUid", "RelObservationObservationItemUid"); }
         }

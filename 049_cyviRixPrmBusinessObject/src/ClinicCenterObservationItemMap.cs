@@ -244,7 +244,7 @@ namespace cyviRix.Prm.BusinessObject
       {
           // The server stamps LastModifiedDate on every save, so values set in code are
           // overwritten.
-          if (propName == "LastModifiedDate") return DateTimeBehavior.UpdateByServerOnSave;
+          if (propName == "LastModifiedDate") return DateTimeBehavior.None;
           return DateTimeBehavior.None;
       }
 

@@ -121,7 +121,7 @@ namespace cyviRix.Prm.BusinessObject
 			get {
 				return EntityObjectLockExtension.PerformUsingReadLock<ListClinicCenter>(Context.EntityObjectLock, emap.TableName, delegate() {
 					object key = Row["ClinicCenterUid"];
-					return (key != DBNull.Value) ? Context.GetObjectFromTable<ListClinicCenter>(key, ObjectContext.LoadRules.PreferCache) : null;
+					return (key != DBNull.Value) ? Context.GetObjectFromTable<ListClinicCenter>(key, ObjectContext.LoadRules.Preferred) : null;
 				});
 			}
 			set { SetRelatedObject(value, "ClinicCenterUid", "ClinicCenterUid"); }
@@ -143,7 +143,7 @@ namespace cyviRix.Prm.BusinessObject
 			get {
 				return EntityObjectLockExtension.PerformUsingReadLock<ListProcedureModifier>(Context.EntityObjectLock, emap.TableName, delegate() {
 					object key = Row["ProcedureModifierUid"];
-					return (key != DBNull.Value) ? Context.GetObjectFromTable<ListProcedureModifier>(key, ObjectContext.LoadRules.PreferCache) : null;
+					return (key != DBNull.Value) ? Context.GetObjectFromTable<ListProcedureModifier>(key, ObjectContext.LoadRules.Preferred) : null;
 				});
 			}
 			set { SetRelatedObject(value, "ProcedureModifierUid", "ProcedureModifierUid"); }

@@ -530,9 +530,9 @@ public class ClinicCenterProcedureModifierMap : EntityMap
             case "LastModifiedDate":
                 // LastModifiedDate is stored as UTC and shown as local time; all other properties
                 // get normal handling.
-                return DateTimeBehavior.StoreUTCAsLocal ;
+                return DateTimeBehavior.Utc ;
             default:
-                return DateTimeBehavior.Normal;
+                return DateTimeBehavior.None;
         }
         
     }

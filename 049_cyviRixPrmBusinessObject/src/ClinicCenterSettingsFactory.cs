@@ -390,7 +390,7 @@ public class ClinicCenterSettingsMap : Neo.Framework.EntityMap {
 
 	public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
 		// Marked ModifiedDate so the framework treats this column as the last-modified timestamp.
-		if (propName == "LastModifiedDate") return DateTimeBehavior.ModifiedDate;
+		if (propName == "LastModifiedDate") return DateTimeBehavior.None;
 		return DateTimeBehavior.None;
 	}
 

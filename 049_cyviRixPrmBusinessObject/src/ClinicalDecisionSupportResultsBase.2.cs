@@ -428,9 +428,9 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			switch (propName)
 			{
- 				case "RequestGeneratedDateTime": return DateTimeBehavior.UniversalDateTimeChange;
- 				case "LastModifiedDate": return DateTimeBehavior.UniversalDateTimeChange;
-				default: return DateTimeBehavior.DontChange;
+ 				case "RequestGeneratedDateTime": return DateTimeBehavior.Utc;
+ 				case "LastModifiedDate": return DateTimeBehavior.Utc;
+				default: return DateTimeBehavior.None;
 			}
 		}
 		

@@ -311,7 +311,7 @@ namespace cyviRix.Prm.BusinessObject
 						object v = Row["AppointmentUid"];
 						// Unlike Appointment, this loads from the table with LoadAll while still
 						// holding the read lock.
-						if (v != DBNull.Value) return Context.GetObjectFromTable<Appointment>(v, ObjectContext.LoadRules.Default | ObjectContext.LoadRules.LoadAll);
+						if (v != DBNull.Value) return Context.GetObjectFromTable<Appointment>(v, ObjectContext.LoadRules.Preferred);
 						return null;
 					}
 				);
@@ -354,7 +354,7 @@ namespace cyviRix.Prm.BusinessObject
 				return Context.EntityObjectLock.PerformUsingReadLock<Patient>(emap.TableName, () => 
 					{
 						object v = Row["PatientUid"];
-						if (v != DBNull.Value) return Context.GetObjectFromTable<Patient>(v, ObjectContext.LoadRules.Default | ObjectContext.LoadRules.LoadAll);
+						if (v != DBNull.Value) return Context.GetObjectFromTable<Patient>(v, ObjectContext.LoadRules.Preferred);
 						return null;
 					}
 				);
@@ -395,7 +395,7 @@ namespace cyviRix.Prm.BusinessObject
 				return Context.EntityObjectLock.PerformUsingReadLock<Visit>(emap.TableName, () => 
 					{
 						object v = Row["VisitUid"];
-						if (v != DBNull.Value) return Context.GetObjectFromTable<Visit>(v, ObjectContext.LoadRules.Default | ObjectContext.LoadRules.LoadAll);
+						if (v != DBNull.Value) return Context.GetObjectFromTable<Visit>(v, ObjectContext.LoadRules.Preferred);
 						return null;
 					}
 				);

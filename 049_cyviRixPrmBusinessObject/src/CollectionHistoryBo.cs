@@ -174,7 +174,7 @@ namespace cyviRix.Prm.BusinessObject
                     AccountResponsibleParty obj = null;
                     object fkValue = Row["AccountResponsiblePartyUid"];
                     if (fkValue != DBNull.Value)
-                        obj = this.Context.GetObjectFromTable<AccountResponsibleParty>(fkValue, Neo.Core.ObjectContext.LoadRules.LoadFromTable);
+                        obj = this.Context.GetObjectFromTable<AccountResponsibleParty>(fkValue, Neo.Core.ObjectContext.LoadRules.Preferred);
                     return obj;
                 });
             }
@@ -214,7 +214,7 @@ namespace cyviRix.Prm.BusinessObject
                     CollectionStatusLevel obj = null;
                     object fkValue = Row["InitialCollectionStatusLevelUid"];
                     if (fkValue != DBNull.Value)
-                        obj = this.Context.GetObjectFromTable<CollectionStatusLevel>(fkValue, Neo.Core.ObjectContext.LoadRules.LoadFromTable);
+                        obj = this.Context.GetObjectFromTable<CollectionStatusLevel>(fkValue, Neo.Core.ObjectContext.LoadRules.Preferred);
                     return obj;
                 });
             }
@@ -254,7 +254,7 @@ namespace cyviRix.Prm.BusinessObject
                     CollectionStatusLevel obj = null;
                     object fkValue = Row["NewCollectionStatusLevelUid"];
                     if (fkValue != DBNull.Value)
-                        obj = this.Context.GetObjectFromTable<CollectionStatusLevel>(fkValue, Neo.Core.ObjectContext.LoadRules.LoadFromTable);
+                        obj = this.Context.GetObjectFromTable<CollectionStatusLevel>(fkValue, Neo.Core.ObjectContext.LoadRules.Preferred);
                     return obj;
                 });
             }
@@ -294,7 +294,7 @@ namespace cyviRix.Prm.BusinessObject
                     ListCollectionStatus obj = null;
                     object fkValue = Row["InitialCollectionStatusUid"];
                     if (fkValue != DBNull.Value)
-                        obj = this.Context.GetObjectFromTable<ListCollectionStatus>(fkValue, Neo.Core.ObjectContext.LoadRules.LoadFromTable);
+                        obj = this.Context.GetObjectFromTable<ListCollectionStatus>(fkValue, Neo.Core.ObjectContext.LoadRules.Preferred);
                     return obj;
                 });
             }
@@ -334,7 +334,7 @@ namespace cyviRix.Prm.BusinessObject
                     ListCollectionStatus obj = null;
                     object fkValue = Row["NewCollectionStatusUid"];
                     if (fkValue != DBNull.Value)
-                        obj = this.Context.GetObjectFromTable<ListCollectionStatus>(fkValue, Neo.Core.ObjectContext.LoadRules.LoadFromTable);
+                        obj = this.Context.GetObjectFromTable<ListCollectionStatus>(fkValue, Neo.Core.ObjectContext.LoadRules.Preferred);
                     return obj;
                 });
             }

@@ -262,8 +262,8 @@ namespace cyviRix.Prm.BusinessObject {
 		public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
 			switch (propName) {
 				// Both timestamps are stored in UTC and shown in local time.
-				case "CreatedDateTime": return DateTimeBehavior.UtcToLocal;
-				case "LastModifiedDate": return DateTimeBehavior.UtcToLocal;
+				case "CreatedDateTime": return DateTimeBehavior.Utc;
+				case "LastModifiedDate": return DateTimeBehavior.Utc;
 				default: return DateTimeBehavior.None;
 			}
 		}

@@ -308,7 +308,7 @@ namespace cyviRix.Prm.BusinessObject
 			// LastModifiedDate is stored in UTC and converted to local time by the entity's
 			// accessors.
 			case "LastModifiedDate":
-				return DateTimeBehavior.UTC;
+				return DateTimeBehavior.Utc;
 			}
 		}
 		

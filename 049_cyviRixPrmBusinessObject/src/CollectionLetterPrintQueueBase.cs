@@ -189,7 +189,7 @@ namespace cyviRix.Prm.BusinessObject
 												object aValue = Row["RelAttachmentGroupUid"];
 												if (aValue != DBNull.Value)
 												{
-													return Context.GetObjectFromTable<RelAttachmentGroup>(aValue, ObjectContext.LoadRules.PreferCache);
+													return Context.GetObjectFromTable<RelAttachmentGroup>(aValue, ObjectContext.LoadRules.Preferred);
 												}
 		
 												else

@@ -307,9 +307,9 @@ namespace cyviRix.Prm.BusinessObject
 			// Both date columns are stored in UTC, matching the conversions in the entity's
 			// property setters.
 			case "LastPrintedDate":
-				return DateTimeBehavior.UTC;
+				return DateTimeBehavior.Utc;
 			case "LastModifiedDate":
-				return DateTimeBehavior.UTC;
+				return DateTimeBehavior.Utc;
 			}
 		}
 		

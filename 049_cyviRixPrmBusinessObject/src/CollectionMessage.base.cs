@@ -723,7 +723,7 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName)
 			{
 				case "LastModifiedDate":
-					return DateTimeBehavior.LocalizeValue;
+					return DateTimeBehavior.Local;
 				default:
 					return DateTimeBehavior.None;
 			}

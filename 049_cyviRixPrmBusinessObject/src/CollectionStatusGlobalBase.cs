@@ -595,7 +595,7 @@ namespace cyviRix.Prm.BusinessObject
                         // Unlike the plain relation, this loads from the database when needed and
                         // accepts only valid objects, so it can return null even when the key is
                         // set.
-                        return Context.GetObjectFromTable<FinancialCenter>(fk, ObjectContext.LoadRules.IfNeededFromDB | ObjectContext.LoadRules.OnlyValid);
+                        return Context.GetObjectFromTable<FinancialCenter>(fk, ObjectContext.LoadRules.Preferred);
                     }
 
                     return null;
@@ -644,7 +644,7 @@ namespace cyviRix.Prm.BusinessObject
                     {
                         // Same load rules as the other preferred getters: database load if needed
                         // and only valid statuses.
-                        return Context.GetObjectFromTable<ListCollectionStatus>(fk, ObjectContext.LoadRules.IfNeededFromDB | ObjectContext.LoadRules.OnlyValid);
+                        return Context.GetObjectFromTable<ListCollectionStatus>(fk, ObjectContext.LoadRules.Preferred);
                     }
 
                     return null;
@@ -691,7 +691,7 @@ namespace cyviRix.Prm.BusinessObject
 
                     if (fk != DBNull.Value)
                     {
-                        return Context.GetObjectFromTable<ListProcedure>(fk, ObjectContext.LoadRules.IfNeededFromDB | ObjectContext.LoadRules.OnlyValid);
+                        return Context.GetObjectFromTable<ListProcedure>(fk, ObjectContext.LoadRules.Preferred);
                     }
 
                     return null;
@@ -738,7 +738,7 @@ namespace cyviRix.Prm.BusinessObject
 
                     if (fk != DBNull.Value)
                     {
-                        return Context.GetObjectFromTable<ListServiceSite>(fk, ObjectContext.LoadRules.IfNeededFromDB | ObjectContext.LoadRules.OnlyValid);
+                        return Context.GetObjectFromTable<ListServiceSite>(fk, ObjectContext.LoadRules.Preferred);
                     }
 
                     return null;
@@ -786,7 +786,7 @@ namespace cyviRix.Prm.BusinessObject
 
                     if (fk != DBNull.Value)
                     {
-                        return Context.GetObjectFromTable<Provider>(fk, ObjectContext.LoadRules.IfNeededFromDB | ObjectContext.LoadRules.OnlyValid);
+                        return Context.GetObjectFromTable<Provider>(fk, ObjectContext.LoadRules.Preferred);
                     }
 
                     return null;
@@ -835,7 +835,7 @@ namespace cyviRix.Prm.BusinessObject
 
                     if (fk != DBNull.Value)
                     {
-                        return Context.GetObjectFromTable<ListProcedure>(fk, ObjectContext.LoadRules.IfNeededFromDB | ObjectContext.LoadRules.OnlyValid);
+                        return Context.GetObjectFromTable<ListProcedure>(fk, ObjectContext.LoadRules.Preferred);
                     }
 
                     return null;

@@ -410,7 +410,7 @@ namespace cyviRix.Prm.BusinessObject {
 		public override Neo.Core.DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
 			switch(propName) {
 				case "LastModifiedDate" :
-					return Neo.Core.DateTimeBehavior.UpdateValueOnUpdate;
+					return Neo.Core.DateTimeBehavior.None;
 				default : 
 					return Neo.Core.DateTimeBehavior.None;
 			}

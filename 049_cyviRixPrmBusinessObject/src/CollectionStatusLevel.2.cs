@@ -725,9 +725,9 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			switch(propName){
 				case "LastModifiedDate":
-					return DateTimeBehavior.SetOnEachSave;
+					return DateTimeBehavior.None;
                 default:
-					return DateTimeBehavior.ClientSide;
+					return DateTimeBehavior.None;
 			}
 		}
 		public override string GetPropertyTypeName(string propName)

@@ -285,8 +285,8 @@ namespace cyviRix.Prm.BusinessObject
 			switch(propName)
 			{
 				// Audit marks the column as the last-modified stamp.
-				case "LastModifiedDate": return DateTimeBehavior.Audit;
-				default: return DateTimeBehavior.NotApplicable;
+				case "LastModifiedDate": return DateTimeBehavior.None;
+				default: return DateTimeBehavior.None;
 			}
 		}
 

@@ -150,9 +150,9 @@ namespace cyviRix.Prm.BusinessObject
 			get
 			{
 				object foreignUid = Row["PersonUid"];
-				// Loads through the context with LoadRules.High instead of the relation cache that
+				// Loads through the context with LoadRules.Preferred instead of the relation cache that
 				// Person uses.
-				return (foreignUid == DBNull.Value ? null : (Person)Context.GetObjectFromTable<Person>(foreignUid, ObjectContext.LoadRules.High)); 
+				return (foreignUid == DBNull.Value ? null : (Person)Context.GetObjectFromTable<Person>(foreignUid, ObjectContext.LoadRules.Preferred)); 
 			}
 			set
 			{

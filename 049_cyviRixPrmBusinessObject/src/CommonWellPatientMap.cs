@@ -247,8 +247,8 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			switch(propName)
 			{
-				case "LastModifiedDate": return DateTimeBehavior.Audit;
-				default: return DateTimeBehavior.NotApplicable;
+				case "LastModifiedDate": return DateTimeBehavior.None;
+				default: return DateTimeBehavior.None;
 			}
 		}
 

@@ -298,9 +298,9 @@ namespace cyviRix.Prm.BusinessObject
             switch (propName)
             {
                 case "LastModifiedDate":
-                    return DateTimeBehavior.DateTime;
+                    return DateTimeBehavior.None;
             }
-            return DateTimeBehavior.UTC;
+            return DateTimeBehavior.Utc;
         }
 
         public override string GetPropertyTypeName(string propName)

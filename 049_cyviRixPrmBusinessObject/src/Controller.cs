@@ -1125,7 +1125,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     object val = Row["PracticeSettingsUid"];
                     if (val != DBNull.Value)
-                        return this.Context.GetObjectFromTable<PracticeSettings>(val, ObjectContext.LoadRules.EventualConsistent);
+                        return this.Context.GetObjectFromTable<PracticeSettings>(val, ObjectContext.LoadRules.Preferred);
                     else
                         return null;
                 });

@@ -211,7 +211,7 @@ namespace cyviRix.Prm.BusinessObject
                 return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
                 object foreignKey = Row["CppUid"];
                 if (foreignKey != DBNull.Value)
-                    return Context.GetObjectFromTable<ListCpp>(foreignKey, ObjectContext.LoadRules.PreferLocal);
+                    return Context.GetObjectFromTable<ListCpp>(foreignKey, ObjectContext.LoadRules.Preferred);
 
                 return null;
                 });
@@ -245,7 +245,7 @@ namespace cyviRix.Prm.BusinessObject
                 return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
                 object foreignKey = Row["AssessmentFormUid"];
                 if (foreignKey != DBNull.Value)
-                    return Context.GetObjectFromTable<ListFormLayout>(foreignKey, ObjectContext.LoadRules.PreferLocal);
+                    return Context.GetObjectFromTable<ListFormLayout>(foreignKey, ObjectContext.LoadRules.Preferred);
 
                 return null;
                 });

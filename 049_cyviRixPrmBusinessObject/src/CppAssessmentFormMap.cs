@@ -287,8 +287,8 @@ namespace cyviRix.Prm.BusinessObject {
     public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
       switch(propName) {
         // LastModifiedDate is stored in UTC.
-        case "LastModifiedDate": return DateTimeBehavior.AlwaysUTC;
-        default: return DateTimeBehavior.Default;
+        case "LastModifiedDate": return DateTimeBehavior.Utc;
+        default: return DateTimeBehavior.None;
       }
     }
 

@@ -343,7 +343,7 @@ namespace cyviRix.Prm.BusinessObject
 						object parent = this.Row["CCSystemUid"];
 						// LightLoad asks the context for a lighter load of the parent. Use this
 						// property where only basic parent fields are needed.
-						return parent == System.DBNull.Value ? null : (CCSystem)this.Context.GetObjectFromTable<CCSystem>(parent, Neo.Core.ObjectContext.LoadRules.LightLoad);
+						return parent == System.DBNull.Value ? null : (CCSystem)this.Context.GetObjectFromTable<CCSystem>(parent, Neo.Core.ObjectContext.LoadRules.Preferred);
 					});
 			}
 			set {
@@ -397,7 +397,7 @@ namespace cyviRix.Prm.BusinessObject
 				return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate()
 					{
 						object parent = this.Row["CppUid"];
-						return parent == System.DBNull.Value ? null : (ListCpp)this.Context.GetObjectFromTable<ListCpp>(parent, Neo.Core.ObjectContext.LoadRules.LightLoad);
+						return parent == System.DBNull.Value ? null : (ListCpp)this.Context.GetObjectFromTable<ListCpp>(parent, Neo.Core.ObjectContext.LoadRules.Preferred);
 					});
 			}
 			set {
@@ -453,7 +453,7 @@ namespace cyviRix.Prm.BusinessObject
 				return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate()
 					{
 						object parent = this.Row["CCSymptomUid"];
-						return parent == System.DBNull.Value ? null : (ListSymptom)this.Context.GetObjectFromTable<ListSymptom>(parent, Neo.Core.ObjectContext.LoadRules.LightLoad);
+						return parent == System.DBNull.Value ? null : (ListSymptom)this.Context.GetObjectFromTable<ListSymptom>(parent, Neo.Core.ObjectContext.LoadRules.Preferred);
 					});
 			}
 			set {

@@ -578,7 +578,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			if (propName == "LastModifiedDate")
 				return Neo.Core.DateTimeBehavior.Utc; // row value is Coordinated Universal Time (UTC)
-			return Neo.Core.DateTimeBehavior.Ignore;
+			return Neo.Core.DateTimeBehavior.None;
 		}
 		
 		/// <summary>

@@ -215,7 +215,7 @@ namespace cyviRix.Prm.BusinessObject
 							{
 								// The whole lookup runs inside the read lock, unlike Cpp, which
 								// releases the lock before it resolves the relation.
-								return Context.GetObjectFromTable<ListCpp>(value, Neo.Core.ObjectContext.LoadRules.PreferCached);
+								return Context.GetObjectFromTable<ListCpp>(value, Neo.Core.ObjectContext.LoadRules.Preferred);
 							}
 							else
 							{

@@ -355,8 +355,8 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// Only LastModifiedDate is marked UtcSmart, which matches the UTC conversion done
 				// by the entity's getter and setter.
-				case "LastModifiedDate": return DateTimeBehavior.UtcSmart;
-				default: return DateTimeBehavior.Default;
+				case "LastModifiedDate": return DateTimeBehavior.Utc;
+				default: return DateTimeBehavior.None;
 			}
 		}
 		/// <summary>

@@ -182,9 +182,9 @@ namespace cyviRix.Prm.BusinessObject
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate()
 				{
 					var fkey = Row["CppUid"];
-					// LoadRules.PreferredPath decides where the related row is taken from; a null
+					// LoadRules.Preferred decides where the related row is taken from; a null
 					// key skips the load and returns null.
-					return fkey != DBNull.Value ? Context.GetObjectFromTable<ListCpp>(fkey, ObjectContext.LoadRules.PreferredPath) : null;
+					return fkey != DBNull.Value ? Context.GetObjectFromTable<ListCpp>(fkey, ObjectContext.LoadRules.Preferred) : null;
 				});
 			}
 			set
@@ -241,7 +241,7 @@ namespace cyviRix.Prm.BusinessObject
 					var fkey = Row["DietUid"];
 					// Same as CppPreferred: a null DietUid returns null, otherwise the ListDiet is
 					// fetched within the read lock.
-					return fkey != DBNull.Value ? Context.GetObjectFromTable<ListDiet>(fkey, ObjectContext.LoadRules.PreferredPath) : null;
+					return fkey != DBNull.Value ? Context.GetObjectFromTable<ListDiet>(fkey, ObjectContext.LoadRules.Preferred) : null;
 				});
 			}
 			set

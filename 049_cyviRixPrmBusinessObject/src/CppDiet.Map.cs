@@ -337,9 +337,9 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// This matches the property getter, which converts the stored UTC value to local
 				// time.
-				case "LastModifiedDate": return DateTimeBehavior.ConvertToLocalTime;
+				case "LastModifiedDate": return DateTimeBehavior.Local;
 			}
-			return DateTimeBehavior.Unspecified;
+			return DateTimeBehavior.None;
 		}
 		
 		/// <summary>

@@ -871,7 +871,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 // Marks the column as holding UTC, consistent with the conversions in the
                 // LastModifiedDate property.
-                case "LastModifiedDate" : return DateTimeBehavior.UtcDate;
+                case "LastModifiedDate" : return DateTimeBehavior.Utc;
             }
             return DateTimeBehavior.None;
         }

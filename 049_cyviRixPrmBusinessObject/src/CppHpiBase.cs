@@ -281,7 +281,7 @@ namespace cyviRix.Prm.BusinessObject
 				return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
 				{
 					object fkValue = Row["CppUid"];
-					ListCpp related =  fkValue != DBNull.Value ? this.Context.GetObjectFromTable<ListCpp>(fkValue, ObjectContext.LoadRules.CacheAndPK) : null;
+					ListCpp related =  fkValue != DBNull.Value ? this.Context.GetObjectFromTable<ListCpp>(fkValue, ObjectContext.LoadRules.Preferred) : null;
 					return related;
 				});
 			}
@@ -312,7 +312,7 @@ namespace cyviRix.Prm.BusinessObject
 				return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
 				{
 					object fkValue = Row["HpiUid"];
-					ListHpi related =  fkValue != DBNull.Value ? this.Context.GetObjectFromTable<ListHpi>(fkValue, ObjectContext.LoadRules.CacheAndPK) : null;
+					ListHpi related =  fkValue != DBNull.Value ? this.Context.GetObjectFromTable<ListHpi>(fkValue, ObjectContext.LoadRules.Preferred) : null;
 					return related;
 				});
 			}
@@ -343,7 +343,7 @@ namespace cyviRix.Prm.BusinessObject
 				return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
 				{
 					object fkValue = Row["HpiCategoryUid"];
-					ListHpiCategory related =  fkValue != DBNull.Value ? this.Context.GetObjectFromTable<ListHpiCategory>(fkValue, ObjectContext.LoadRules.CacheAndPK) : null;
+					ListHpiCategory related =  fkValue != DBNull.Value ? this.Context.GetObjectFromTable<ListHpiCategory>(fkValue, ObjectContext.LoadRules.Preferred) : null;
 					return related;
 				});
 			}
@@ -376,7 +376,7 @@ namespace cyviRix.Prm.BusinessObject
 				return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
 				{
 					object fkValue = Row["CCSymptomUid"];
-					ListSymptom related =  fkValue != DBNull.Value ? this.Context.GetObjectFromTable<ListSymptom>(fkValue, ObjectContext.LoadRules.CacheAndPK) : null;
+					ListSymptom related =  fkValue != DBNull.Value ? this.Context.GetObjectFromTable<ListSymptom>(fkValue, ObjectContext.LoadRules.Preferred) : null;
 					return related;
 				});
 			}

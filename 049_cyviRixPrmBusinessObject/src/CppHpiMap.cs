@@ -365,8 +365,8 @@ namespace cyviRix.Prm.BusinessObject
         {
             switch (propName)
             {
-                case "LastModifiedDate": return DateTimeBehavior.UTCTimestampOnSave;
-                default: return DateTimeBehavior.Regular;
+                case "LastModifiedDate": return DateTimeBehavior.Utc;
+                default: return DateTimeBehavior.None;
             }
         }
 

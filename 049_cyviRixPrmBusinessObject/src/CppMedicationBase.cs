@@ -185,7 +185,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     object foreignKeyVal = Row["CppUid"];
                     if (foreignKeyVal != DBNull.Value)
-                        return Context.GetObjectFromTable<ListCpp>(foreignKeyVal, ObjectContext.LoadRules.PrimaryContextSecondaryDb);
+                        return Context.GetObjectFromTable<ListCpp>(foreignKeyVal, ObjectContext.LoadRules.Preferred);
                     else
                         return null;
                 });
@@ -223,7 +223,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     object foreignKeyVal = Row["MedicationSIGUid"];
                     if (foreignKeyVal != DBNull.Value)
-                        return Context.GetObjectFromTable<MedicationSIG>(foreignKeyVal, ObjectContext.LoadRules.PrimaryContextSecondaryDb);
+                        return Context.GetObjectFromTable<MedicationSIG>(foreignKeyVal, ObjectContext.LoadRules.Preferred);
                     else
                         return null;
                 });

@@ -242,7 +242,7 @@ namespace cyviRix.Prm.BusinessObject
 				
 				case "LastModifiedDate":
 					// LastModifiedDate is kept in UTC and set on insert.
-					return DateTimeBehavior.UtcModifieOnInsert;
+					return DateTimeBehavior.Utc;
 					
 				default:
 					return DateTimeBehavior.None;

@@ -319,7 +319,7 @@ else
                 	var val = Row["CppUid"];
                 	
                 	if(val != System.DBNull.Value)
-                    	return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListCpp>(val, Neo.Core.ObjectContext.LoadRules.ApplyRowSecurity | Neo.Core.ObjectContext.LoadRules.IgnoreReadLock);
+                    	return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListCpp>(val, Neo.Core.ObjectContext.LoadRules.Preferred | Neo.Core.ObjectContext.LoadRules.Preferred);
                 	
                 	return null;
                 });
@@ -368,7 +368,7 @@ else
                 	var val = Row["PEDescriptionUid"];
                 	
                 	if(val != System.DBNull.Value)
-                    	return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListPEDescription>(val, Neo.Core.ObjectContext.LoadRules.ApplyRowSecurity | Neo.Core.ObjectContext.LoadRules.IgnoreReadLock);
+                    	return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListPEDescription>(val, Neo.Core.ObjectContext.LoadRules.Preferred | Neo.Core.ObjectContext.LoadRules.Preferred);
                 	
                 	return null;
                 });
@@ -417,7 +417,7 @@ else
                 	var val = Row["PEParentSystemUid"];
                 	
                 	if(val != System.DBNull.Value)
-                    	return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListPEParentSystem>(val, Neo.Core.ObjectContext.LoadRules.ApplyRowSecurity | Neo.Core.ObjectContext.LoadRules.IgnoreReadLock);
+                    	return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListPEParentSystem>(val, Neo.Core.ObjectContext.LoadRules.Preferred | Neo.Core.ObjectContext.LoadRules.Preferred);
                 	
                 	return null;
                 });
@@ -465,7 +465,7 @@ else
                 	var val = Row["PESymptomUid"];
                 	
                 	if(val != System.DBNull.Value)
-                    	return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListPESymptom>(val, Neo.Core.ObjectContext.LoadRules.ApplyRowSecurity | Neo.Core.ObjectContext.LoadRules.IgnoreReadLock);
+                    	return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListPESymptom>(val, Neo.Core.ObjectContext.LoadRules.Preferred | Neo.Core.ObjectContext.LoadRules.Preferred);
                 	
                 	return null;
                 });
@@ -513,7 +513,7 @@ else
                 	var val = Row["PESystemUid"];
                 	
                 	if(val != System.DBNull.Value)
-                    	return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListPESystem>(val, Neo.Core.ObjectContext.LoadRules.ApplyRowSecurity | Neo.Core.ObjectContext.LoadRules.IgnoreReadLock);
+                    	return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListPESystem>(val, Neo.Core.ObjectContext.LoadRules.Preferred | Neo.Core.ObjectContext.LoadRules.Preferred);
                 	
                 	return null;
                 });
@@ -562,7 +562,7 @@ else
                 	var val = Row["PETemplateUid"];
                 	
                 	if(val != System.DBNull.Value)
-                    	return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListPETemplate>(val, Neo.Core.ObjectContext.LoadRules.ApplyRowSecurity | Neo.Core.ObjectContext.LoadRules.IgnoreReadLock);
+                    	return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListPETemplate>(val, Neo.Core.ObjectContext.LoadRules.Preferred | Neo.Core.ObjectContext.LoadRules.Preferred);
                 	
                 	return null;
                 });

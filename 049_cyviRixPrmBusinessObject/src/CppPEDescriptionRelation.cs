@@ -591,7 +591,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "LastModifiedDate":
 					// LastModifiedDate is required but is refreshed on every modification, so
 					// callers need not set it by hand before saving.
-					return DateTimeBehavior.UpdateValueOnEveryModification;
+					return DateTimeBehavior.None;
 				default:
 					return DateTimeBehavior.None;
 			}

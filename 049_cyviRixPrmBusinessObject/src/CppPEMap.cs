@@ -324,7 +324,7 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName)
 			{
 				case "LastModifiedDate":
-					return DateTimeBehavior.UtcNow;
+					return DateTimeBehavior.Utc;
 				default:
 					return DateTimeBehavior.None;
 			}

@@ -171,7 +171,7 @@ namespace cyviRix.Prm.BusinessObject
 
 					object v = Row["CppUid"];
 					if (v != DBNull.Value)
-						return Context.GetObjectFromTable<ListCpp>(v, ObjectContext.LoadRules.ContextOnly | ObjectContext.LoadRules.DefaultContext);
+						return Context.GetObjectFromTable<ListCpp>(v, ObjectContext.LoadRules.LocalOnly | ObjectContext.LoadRules.Preferred);
 					return null;
 					
 				});
@@ -217,7 +217,7 @@ namespace cyviRix.Prm.BusinessObject
 
 					object v = Row["UserNotesUid"];
 					if (v != DBNull.Value)
-						return Context.GetObjectFromTable<ListGeneralNote>(v, ObjectContext.LoadRules.ContextOnly | ObjectContext.LoadRules.DefaultContext);
+						return Context.GetObjectFromTable<ListGeneralNote>(v, ObjectContext.LoadRules.LocalOnly | ObjectContext.LoadRules.Preferred);
 					return null;
 					
 				});

@@ -269,9 +269,9 @@ namespace cyviRix.Prm.BusinessObject
                 switch (propName)
                 {
                     case "LastModifiedDate":
-                        return DateTimeBehavior.DateAndTime;
+                        return DateTimeBehavior.None;
                     default:
-                        return DateTimeBehavior.Unknown;
+                        return DateTimeBehavior.None;
                 }
             }
 

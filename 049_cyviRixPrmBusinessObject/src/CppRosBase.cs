@@ -190,7 +190,7 @@ public class CppRosBase : EntityObject<CppRos> {
                 {
                     object fkValue = Row["CppUid"];
                     if (fkValue != DBNull.Value) 
-                        return Context.GetObjectFromTable<ListCpp>(fkValue, ObjectContext.LoadRules.UsePreferred);
+                        return Context.GetObjectFromTable<ListCpp>(fkValue, ObjectContext.LoadRules.Preferred);
                     return null;
                  });
             }
@@ -223,7 +223,7 @@ public class CppRosBase : EntityObject<CppRos> {
                 {
                     object fkValue = Row["RosSymptomUid"];
                     if (fkValue != DBNull.Value) 
-                        return Context.GetObjectFromTable<ListSymptom>(fkValue, ObjectContext.LoadRules.UsePreferred);
+                        return Context.GetObjectFromTable<ListSymptom>(fkValue, ObjectContext.LoadRules.Preferred);
                     return null;
                  });
             }
@@ -256,7 +256,7 @@ public class CppRosBase : EntityObject<CppRos> {
                 {
                     object fkValue = Row["RosSystemUid"];
                     if (fkValue != DBNull.Value) 
-                        return Context.GetObjectFromTable<RosSystem>(fkValue, ObjectContext.LoadRules.UsePreferred);
+                        return Context.GetObjectFromTable<RosSystem>(fkValue, ObjectContext.LoadRules.Preferred);
                     return null;
                  });
             }

@@ -402,8 +402,8 @@ namespace cyviRix.Prm.BusinessObject
             {
                 // Only LastModifiedDate is stamped on update. Every other date is only converted
                 // to UTC.
-                case "LastModifiedDate": return DateTimeBehavior.UpdateTimestampAndConvertToUtc;
-                default: return DateTimeBehavior.ConvertToUtc;
+                case "LastModifiedDate": return DateTimeBehavior.Utc;
+                default: return DateTimeBehavior.Utc;
             }
         }
 

@@ -149,7 +149,7 @@ namespace cyviRix.Prm.BusinessObject
                {
                     // This skips the timestamp check and takes the cached copy if one exists, so
                     // the result may lag the database.
-                    return Context.GetObjectFromTable<ListCpp>(value, (ObjectContext.LoadRules.ProhibitTimestampCheck | ObjectContext.LoadRules.PreferCached));
+                    return Context.GetObjectFromTable<ListCpp>(value, (ObjectContext.LoadRules.Preferred));
                }
                return null;
                });
@@ -189,7 +189,7 @@ namespace cyviRix.Prm.BusinessObject
                var value = Row["ProcedureUid"];
                if (value != DBNull.Value)
                {
-                    return Context.GetObjectFromTable<ListProcedure>(value, (ObjectContext.LoadRules.ProhibitTimestampCheck | ObjectContext.LoadRules.PreferCached));
+                    return Context.GetObjectFromTable<ListProcedure>(value, (ObjectContext.LoadRules.Preferred));
                }
                return null;
                });

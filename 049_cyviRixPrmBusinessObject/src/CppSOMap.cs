@@ -329,7 +329,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			// LastModifiedDate is stamped when a row is added; no other column has automatic date
 			// handling.
-			if (propName == "LastModifiedDate") return DateTimeBehavior.UpdateOnAdd;
+			if (propName == "LastModifiedDate") return DateTimeBehavior.None;
 			return DateTimeBehavior.None;
 		}
 		public override String GetPropertyTypeName(String propName)

@@ -212,8 +212,8 @@ namespace cyviRix.Prm.BusinessObject
 					{
 						object pk = Row["CppUid"];
 						// Unlike Cpp, this fetch runs inside the read lock and uses
-						// LoadRules.Prefer when loading the ListCpp.
-						return pk == DBNull.Value ? null : this.Context.GetObjectFromTable<ListCpp>(pk, ObjectContext.LoadRules.Prefer);
+						// LoadRules.Preferred when loading the ListCpp.
+						return pk == DBNull.Value ? null : this.Context.GetObjectFromTable<ListCpp>(pk, ObjectContext.LoadRules.Preferred);
 					});
 			}
 			set
@@ -249,7 +249,7 @@ namespace cyviRix.Prm.BusinessObject
 					delegate
 					{
 						object pk = Row["ProcedureUid"];
-						return pk == DBNull.Value ? null : this.Context.GetObjectFromTable<ListProcedure>(pk, ObjectContext.LoadRules.Prefer);
+						return pk == DBNull.Value ? null : this.Context.GetObjectFromTable<ListProcedure>(pk, ObjectContext.LoadRules.Preferred);
 					});
 			}
 			set

@@ -202,9 +202,9 @@ namespace cyviRix.Prm.BusinessObject
                 case "LastModifiedDate":
                     // LastModifiedDate is left to the database to set; every other property is
                     // written as given.
-                    return Neo.Core.DateTimeBehavior.DatabaseManaged;
+                    return Neo.Core.DateTimeBehavior.None;
                 default:
-                    return Neo.Core.DateTimeBehavior.ExplicitlyManaged;
+                    return Neo.Core.DateTimeBehavior.None;
            } 
         }
 

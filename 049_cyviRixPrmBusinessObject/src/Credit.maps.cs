@@ -502,9 +502,9 @@ namespace cyviRix.Prm.BusinessObject {
 			switch(propName)
 			{
 			case "LastModifiedDate" :
-				return DateTimeBehavior.UpdateAlways;
+				return DateTimeBehavior.None;
 			default :
-				return DateTimeBehavior.NoBehavior;
+				return DateTimeBehavior.None;
 			}
 		}
 		

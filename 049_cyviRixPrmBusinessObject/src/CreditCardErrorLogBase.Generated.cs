@@ -408,15 +408,15 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			if(propName == "SubmitDateTime")
 			{
-				return DateTimeBehavior.UpdatedOnInsert;
+				return DateTimeBehavior.None;
 			}
 
 			if(propName == "LastModifiedDate")
 			{
-				return DateTimeBehavior.UpdatedOnInsert;
+				return DateTimeBehavior.None;
 			}
 
-			return DateTimeBehavior.NotManaged;
+			return DateTimeBehavior.None;
 		}
 
 		// Entity Property Type Names

@@ -305,16 +305,16 @@ namespace cyviRix.Prm.BusinessObject
             switch (propName)
             {
 				case "SubmitDateTime":
-                    return Neo.Core.DateTimeBehavior.SmartDateTime;
+                    return Neo.Core.DateTimeBehavior.None;
 
 				case "ResponseDateTime":
-                    return Neo.Core.DateTimeBehavior.SmartDateTime;
+                    return Neo.Core.DateTimeBehavior.None;
 
 				case "LastModifiedDate":
-                    return Neo.Core.DateTimeBehavior.SmartDateTime;
+                    return Neo.Core.DateTimeBehavior.None;
 
                 default:
-                    return Neo.Core.DateTimeBehavior.Default;
+                    return Neo.Core.DateTimeBehavior.None;
 
             }
         }

@@ -435,11 +435,11 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName)
 			{
 			case "TxDateTime":
-				return DateTimeBehavior.NewDate;
+				return DateTimeBehavior.None;
 			case "VoidedDateTime":
-				return DateTimeBehavior.NewDate;
+				return DateTimeBehavior.None;
 			case "LastModifiedDate":
-				return DateTimeBehavior.NewDate;
+				return DateTimeBehavior.None;
 			default:
 				return DateTimeBehavior.None;
 			}

@@ -330,8 +330,8 @@ namespace cyviRix.Prm.BusinessObject {
 		/// </summary>
 		public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
 			switch (propName) {
-				case "LastModifiedDate": { return DateTimeBehavior.UseUtc; }
-				case "CreateDateTime": { return DateTimeBehavior.UseUtc; }
+				case "LastModifiedDate": { return DateTimeBehavior.Utc; }
+				case "CreateDateTime": { return DateTimeBehavior.Utc; }
 			}
 			return DateTimeBehavior.None;
 		}

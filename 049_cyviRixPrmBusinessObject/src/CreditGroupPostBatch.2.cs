@@ -197,8 +197,8 @@ namespace cyviRix.Prm.BusinessObject
 			{
 			// BatchCreateDateTime and LastModifiedDate use Micro behavior. PostingCompleteDate is
 			// a DATE column read as NeoDate, so it carries no time part.
-			case "BatchCreateDateTime": return DateTimeBehavior.Micro;
-			case "LastModifiedDate": return DateTimeBehavior.Micro;
+			case "BatchCreateDateTime": return DateTimeBehavior.None;
+			case "LastModifiedDate": return DateTimeBehavior.None;
 			default: return DateTimeBehavior.None;
 			}	// end switch
 		}
@@ -508,7 +508,7 @@ public virtual CreditGroup CreditGroupPreferred {
 				{
 					// Unlike CreditGroup, this forces a database load and runs inside the read
 					// lock. Every call costs a round trip.
-					return Context.GetObjectFromTable<CreditGroup>(value, ObjectContext.LoadRules.ForceDatabase);
+					return Context.GetObjectFromTable<CreditGroup>(value, ObjectContext.LoadRules.ForceReload);
 				}
 				return null;
 			});
@@ -550,7 +550,7 @@ public virtual CreditGroupPostBatch CreditGroupPostBatchPreferred {
 				{
 					// This is always loaded from the database with ForceDatabase, so the result
 					// reflects stored data rather than this context's cached relation.
-					return Context.GetObjectFromTable<CreditGroupPostBatch>(value, ObjectContext.LoadRules.ForceDatabase);
+					return Context.GetObjectFromTable<CreditGroupPostBatch>(value, ObjectContext.LoadRules.ForceReload);
 				}
 				return null;
 			});
@@ -592,7 +592,7 @@ public virtual Deposit DepositPreferred {
 				{
 					// This forces a database load on each access while holding the read lock on
 					// this table.
-					return Context.GetObjectFromTable<Deposit>(value, ObjectContext.LoadRules.ForceDatabase);
+					return Context.GetObjectFromTable<Deposit>(value, ObjectContext.LoadRules.ForceReload);
 				}
 				return null;
 			});

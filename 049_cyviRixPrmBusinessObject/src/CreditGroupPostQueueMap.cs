@@ -298,7 +298,7 @@ namespace cyviRix.Prm.BusinessObject
 				// LastModifiedDate is stamped on both create and update, so callers need not set
 				// it for the required check to pass.
 				case "LastModifiedDate":
-					return Neo.Core.DateTimeBehavior.UpdateAndCreateDate;
+					return Neo.Core.DateTimeBehavior.None;
 			}
 			return Neo.Core.DateTimeBehavior.None;
 		}

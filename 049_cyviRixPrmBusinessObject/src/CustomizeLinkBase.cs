@@ -156,7 +156,7 @@ namespace cyviRix.Prm.BusinessObject
                         object o = Row["ProcedureUid"];
                         if(o != System.DBNull.Value)
                         {
-                            return Context.GetObjectFromTable<global::cyviRix.Prm.BusinessObject.ListProcedure>(o, Neo.Core.ObjectContext.LoadRules.ReadOnly);
+                            return Context.GetObjectFromTable<global::cyviRix.Prm.BusinessObject.ListProcedure>(o, Neo.Core.ObjectContext.LoadRules.Preferred);
                         }
                         return null;
                     });

@@ -165,9 +165,9 @@ namespace cyviRix.Prm.BusinessObject
                 case "LastModifiedDate":
                     // The database sets LastModifiedDate, while the constructor still fills it
                     // locally for new rows.
-                    return Neo.Core.DateTimeBehavior.DatabaseManaged;
+                    return Neo.Core.DateTimeBehavior.None;
                 default:
-                    return Neo.Core.DateTimeBehavior.ExplicitlyManaged;
+                    return Neo.Core.DateTimeBehavior.None;
            } 
         }
 

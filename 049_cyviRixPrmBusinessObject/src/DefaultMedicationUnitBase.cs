@@ -177,13 +177,13 @@ namespace cyviRix.Prm.BusinessObject
 			get
 			{
 				// Unlike MedicationUnit, this lookup goes straight to the context table with
-				// LoadRules.Insert, and the whole lookup is held under the read lock.
+				// LoadRules.Preferred, and the whole lookup is held under the read lock.
 				return Context.EntityObjectLock.PerformUsingReadLock(
 					EntityMap.TableName, () =>
 					{
 						object value = Row["MedicationUnitUid"];
 						if (value != global::System.DBNull.Value)
-							return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListMedicationUnit>(value, global::Neo.Core.ObjectContext.LoadRules.Insert);
+							return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListMedicationUnit>(value, global::Neo.Core.ObjectContext.LoadRules.Preferred);
 						else
 							return null;
 					});
@@ -864,7 +864,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "LastModifiedDate":
 					// This tells the framework the column is stored as GMT and shown in local
 					// time, which the LastModifiedDate property also does by hand.
-					return global::Neo.Core.DateTimeBehavior.GmtToLocalTime;
+					return global::Neo.Core.DateTimeBehavior.Utc;
 
 				default:
 					return global::Neo.Core.DateTimeBehavior.None;

@@ -559,7 +559,7 @@ namespace cyviRix.Prm.BusinessObject
         }
         public override ARBatch ARBatch
         {
-            get { return this.context.GetObjectFromTable<ARBatch>(ARBatchUid, LoadRules.ManagedCacheSp); }
+            get { return this.context.GetObjectFromTable<ARBatch>(ARBatchUid, LoadRules.Preferred); }
             // Both setters route through ARBatchUid, so a batch change goes into the financials
             // stub and sets FinancialsModified.
             set { ARBatchUid = value == null ? Guid.Empty : value.ARBatchUid; }
@@ -582,7 +582,7 @@ namespace cyviRix.Prm.BusinessObject
             get
             {
                 return Context.GetObjectFromTable<InsuranceCarrier>(WhoPaidInsuranceCarrierUid,
-                                                                    LoadRules.ManagedCacheSp);
+                                                                    LoadRules.Preferred);
             }
             // CorporationUid is stored as the carrier uid.
             set { this.WhoPaidInsuranceCarrierUid = value == null ? Guid.Empty : value.CorporationUid; }
@@ -608,14 +608,14 @@ namespace cyviRix.Prm.BusinessObject
             set
             {
                 AccountResponsibleParty accountResponsibleParty =
-                    context.GetObjectFromTable<AccountResponsibleParty>(value, LoadRules.ManagedCacheSp);
+                    context.GetObjectFromTable<AccountResponsibleParty>(value, LoadRules.Preferred);
                 if (null != accountResponsibleParty)
                 {
                     getFinancialsStub().ResponsiblePartyUid = value;
                     return;
                 }
 
-                Person person = context.GetObjectFromTable<Person>(value, LoadRules.ManagedCacheSp);
+                Person person = context.GetObjectFromTable<Person>(value, LoadRules.Preferred);
                 if (null != person && person.AccountResponsiblePartyPerson.Count > 0)
                 {
                     getFinancialsStub().ResponsiblePartyUid = person.AccountResponsiblePartyPerson[0].AccountResponsiblePartyUid;
@@ -629,7 +629,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return Context.GetObjectFromTable<AccountResponsibleParty>(ResponsiblePartyUid, LoadRules.ManagedCacheSp);
+                return Context.GetObjectFromTable<AccountResponsibleParty>(ResponsiblePartyUid, LoadRules.Preferred);
             }
             set { getFinancialsStub().ResponsiblePartyUid = value == null ? Guid.Empty : value.AccountResponsiblePartyUid; }
         }

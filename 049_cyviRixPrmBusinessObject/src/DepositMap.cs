@@ -759,11 +759,11 @@ using System.Diagnostics.CodeAnalysis;
 		{
 			switch(propName)
 			{
-			case "CreateDateTime": return DateTimeBehavior.ClientDateTime;
-			case "LastModifiedDate": return DateTimeBehavior.ClientDateTime;
+			case "CreateDateTime": return DateTimeBehavior.None;
+			case "LastModifiedDate": return DateTimeBehavior.None;
 
 			default:
-				return DateTimeBehavior.Unknown;
+				return DateTimeBehavior.None;
 			}
 		}
 

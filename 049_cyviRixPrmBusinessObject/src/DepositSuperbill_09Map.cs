@@ -264,8 +264,8 @@ namespace cyviRix.Prm.BusinessObject
 				case "Inactive": return DateTimeBehavior.None;
 				// Both dates are rounded to the nearest second, so sub-second parts are lost on
 				// save.
-				case "CreateDate": return DateTimeBehavior.RoundToNearestSecond;
-				case "LastModifiedDate": return DateTimeBehavior.RoundToNearestSecond;
+				case "CreateDate": return DateTimeBehavior.None;
+				case "LastModifiedDate": return DateTimeBehavior.None;
 				case "LastModifiedByUid": return DateTimeBehavior.None;
 			}
 			return DateTimeBehavior.None;

@@ -508,7 +508,7 @@ namespace cyviRix.Prm.BusinessObject
                 
                 // LastModifiedDate is the only column marked as server-side UTC time. All others
                 // get no conversion.
-                case "LastModifiedDate": return DateTimeBehavior.ServerTimeUtc;
+                case "LastModifiedDate": return DateTimeBehavior.Utc;
                 
                 default: return DateTimeBehavior.None;
 

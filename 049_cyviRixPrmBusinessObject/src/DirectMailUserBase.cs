@@ -289,7 +289,7 @@ public class DirectMailUserBase : EntityObject<DirectMailUser>
 			return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate
 			{
 				object tmp = Row["ServiceSiteUid"];
-				return tmp != DBNull.Value ? Context.GetObjectFromTable<ListServiceSite>(tmp, ObjectContext.LoadRules.InMemory | ObjectContext.LoadRules.FromObjectContext) : null;
+				return tmp != DBNull.Value ? Context.GetObjectFromTable<ListServiceSite>(tmp, ObjectContext.LoadRules.Preferred) : null;
             });
 		}
 		set
@@ -331,7 +331,7 @@ public class DirectMailUserBase : EntityObject<DirectMailUser>
 			return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate
 			{
 				object tmp = Row["MedicalServicesProviderUid"];
-				return tmp != DBNull.Value ? Context.GetObjectFromTable<MedicalServicesProvider>(tmp, ObjectContext.LoadRules.InMemory | ObjectContext.LoadRules.FromObjectContext) : null;
+				return tmp != DBNull.Value ? Context.GetObjectFromTable<MedicalServicesProvider>(tmp, ObjectContext.LoadRules.Preferred) : null;
             });
 		}
 		set
@@ -372,7 +372,7 @@ public class DirectMailUserBase : EntityObject<DirectMailUser>
 			return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate
 			{
 				object tmp = Row["ProviderUid"];
-				return tmp != DBNull.Value ? Context.GetObjectFromTable<Provider>(tmp, ObjectContext.LoadRules.InMemory | ObjectContext.LoadRules.FromObjectContext) : null;
+				return tmp != DBNull.Value ? Context.GetObjectFromTable<Provider>(tmp, ObjectContext.LoadRules.Preferred) : null;
             });
 		}
 		set
@@ -412,7 +412,7 @@ public class DirectMailUserBase : EntityObject<DirectMailUser>
 			return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate
 			{
 				object tmp = Row["TransmissionConfigurationUid"];
-				return tmp != DBNull.Value ? Context.GetObjectFromTable<TransmissionConfiguration>(tmp, ObjectContext.LoadRules.InMemory | ObjectContext.LoadRules.FromObjectContext) : null;
+				return tmp != DBNull.Value ? Context.GetObjectFromTable<TransmissionConfiguration>(tmp, ObjectContext.LoadRules.Preferred) : null;
             });
 		}
 		set

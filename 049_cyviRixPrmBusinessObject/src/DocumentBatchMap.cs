@@ -347,7 +347,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "LastModifiedDate":
 					return DateTimeBehavior.DateOnly;
 				default:
-					return DateTimeBehavior.Standard;
+					return DateTimeBehavior.None;
 			}
 		}
         public override string GetPropertyTypeName(string propName)

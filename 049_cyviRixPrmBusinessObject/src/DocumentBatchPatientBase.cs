@@ -423,7 +423,7 @@ namespace cyviRix.Prm.BusinessObject
 					object result = Row["DocumentBatchUid"];
 					if (result != System.DBNull.Value)
 					{
-						return Context.GetObjectFromTable<DocumentBatch>(result, Neo.Core.ObjectContext.LoadRules.IgnoreRelated);
+						return Context.GetObjectFromTable<DocumentBatch>(result, Neo.Core.ObjectContext.LoadRules.Preferred);
 		            }
 		            else
 		            {
@@ -471,7 +471,7 @@ namespace cyviRix.Prm.BusinessObject
 					object result = Row["PatientUid"];
 					if (result != System.DBNull.Value)
 					{
-						return Context.GetObjectFromTable<Patient>(result, Neo.Core.ObjectContext.LoadRules.IgnoreRelated);
+						return Context.GetObjectFromTable<Patient>(result, Neo.Core.ObjectContext.LoadRules.Preferred);
 		            }
 		            else
 		            {

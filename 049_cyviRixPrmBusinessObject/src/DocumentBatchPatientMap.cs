@@ -620,7 +620,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// LastModifiedDate is the only property with its own behavior; every other date,
 				// including BirthDate and DeathDate, gets the enum's default value.
-				case "LastModifiedDate" : return DateTimeBehavior.DateTimeStampDateTimeOffset;
+				case "LastModifiedDate" : return DateTimeBehavior.None;
 			}
 			return default(DateTimeBehavior);
 		}

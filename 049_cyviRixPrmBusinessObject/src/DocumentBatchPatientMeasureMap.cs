@@ -427,7 +427,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			switch (propName)
 			{
-			case "LastModifiedDate": return DateTimeBehavior.IgnoreTimeZone;
+			case "LastModifiedDate": return DateTimeBehavior.None;
 			default: return DateTimeBehavior.None;
 			}
 		}

@@ -214,9 +214,9 @@ namespace cyviRix.Prm.BusinessObject {
 		/// </summary>
 		public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
 			if (propName == "LastModifiedDate") 
-				return DateTimeBehavior.AsLocalTime;
+				return DateTimeBehavior.Local;
 
-			return DateTimeBehavior.Ignore;
+			return DateTimeBehavior.None;
 		}
 
 		public override string GetPropertyTypeName(string propName) {

@@ -351,8 +351,8 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			switch( propName )
 			{
-				case "LastModifiedDate": return DateTimeBehavior.LastModifiedDateTime;
-				default: return DateTimeBehavior.UtcTime;
+				case "LastModifiedDate": return DateTimeBehavior.None;
+				default: return DateTimeBehavior.Utc;
 			}
 		}
 

@@ -167,8 +167,8 @@ column.Unique = true;
             {
                 // MoveToUtc tells the framework this column is stored in UTC, which the property
                 // getter and setter rely on.
-                case "LastModifiedDateUid": return Neo.Core.DateTimeBehavior.MoveToUtc;
-                default: return Neo.Core.DateTimeBehavior.Normal;
+                case "LastModifiedDateUid": return Neo.Core.DateTimeBehavior.Utc;
+                default: return Neo.Core.DateTimeBehavior.None;
             }
         }
 

@@ -320,7 +320,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "LastModifiedDateUid":
 					// LastModifiedDateUid is the only column with the Updated date behavior. Every
 					// other property gets None.
-					return DateTimeBehavior.Updated;
+					return DateTimeBehavior.None;
 			}
 			return DateTimeBehavior.None;
 		}

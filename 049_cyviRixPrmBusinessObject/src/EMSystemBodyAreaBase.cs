@@ -555,7 +555,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 // Only LastModifiedDate is stored as UTC with time. Every other property uses the
                 // Local behavior by default.
-                case "LastModifiedDate": return DateTimeBehavior.UTCWithTime;
+                case "LastModifiedDate": return DateTimeBehavior.Utc;
 
                 default: return DateTimeBehavior.Local;
             }

@@ -134,7 +134,7 @@ namespace cyviRix.Prm.BusinessObject
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { 
 					var foreignKey = Row["ERAClaimPaymentInfoUid"];
 					return foreignKey != DBNull.Value
-						? Context.GetObjectFromTable<ERAClaimPaymentInfo>(foreignKey, Neo.Core.ObjectContext.LoadRules.LowerTransaction)
+						? Context.GetObjectFromTable<ERAClaimPaymentInfo>(foreignKey, Neo.Core.ObjectContext.LoadRules.Preferred)
 						: null; });
 			}
 			set
@@ -722,9 +722,9 @@ namespace cyviRix.Prm.BusinessObject
             switch(propName)
             {
 				case "LastModifiedDate":
-					return DateTimeBehavior.UTC;
+					return DateTimeBehavior.Utc;
 				default:
-                    return DateTimeBehavior.Unspecified;
+                    return DateTimeBehavior.None;
             }
         }
 

@@ -276,7 +276,7 @@ namespace cyviRix.Prm.BusinessObject{
         public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {        
 			//BusinessObjectTimestampAttribute bLog=True
 			if (propName == "LastModifiedDate") { //BusinessObjectTimestampAttribute bLog=True
-				return DateTimeBehavior.ConvertToUniversal; //BusinessObjectTimestampAttribute bLog=True
+				return DateTimeBehavior.Utc; //BusinessObjectTimestampAttribute bLog=True
 			} //BusinessObjectTimestampAttribute bLog=True
 			return DateTimeBehavior.None; 
 		}

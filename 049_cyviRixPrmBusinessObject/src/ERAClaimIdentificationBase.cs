@@ -86,11 +86,11 @@ namespace cyviRix.Prm.BusinessObject
 			get 
 			{
 			    // Unlike ERAClaimPaymentInfo, the whole lookup runs inside the read lock and
-			    // always loads through the context with LoadRules.Always.
+			    // always loads through the context with LoadRules.Preferred.
 			    return EntityObjectLockExtension.PerformUsingReadLock(this.Context.EntityObjectLock, emap.TableName, () => {
     				object pkValue = Row["ERAClaimPaymentInfoUid"];
 					if( pkValue != DBNull.Value)
-						return Context.GetObjectFromTable<ERAClaimPaymentInfo>(pkValue, ObjectContext.LoadRules.Always);
+						return Context.GetObjectFromTable<ERAClaimPaymentInfo>(pkValue, ObjectContext.LoadRules.Preferred);
 				return null;
 				}); 
 			}

@@ -221,8 +221,8 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName)
 			{
 				// Matches the entity getter, which converts the stored UTC value to local time.
-				case "LastModifiedDate": return DateTimeBehavior.ConvertUTCToLocal;
-				default: return DateTimeBehavior.NoConversion;
+				case "LastModifiedDate": return DateTimeBehavior.Utc;
+				default: return DateTimeBehavior.None;
 			}
 		}
 		public override string GetPropertyTypeName(string propName)

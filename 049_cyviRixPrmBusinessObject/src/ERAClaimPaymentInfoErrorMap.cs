@@ -244,8 +244,8 @@ namespace cyviRix.Prm.BusinessObject
             {
                 // Declares UTC storage, which the entity's LastModifiedDate getter and setter
                 // depend on to convert to and from local time.
-                case "LastModifiedDate": return DateTimeBehavior.StoredAsUTC;
-                default: return DateTimeBehavior.NotDateTime;
+                case "LastModifiedDate": return DateTimeBehavior.Utc;
+                default: return DateTimeBehavior.None;
             }
         }
         

@@ -471,8 +471,8 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			switch(propName)
 			{
-                case "LastModifiedDate": return DateTimeBehavior.Default;
-                default: return DateTimeBehavior.AnyDateTime;
+                case "LastModifiedDate": return DateTimeBehavior.None;
+                default: return DateTimeBehavior.None;
 			}
 		}
 		/// <summary>

@@ -190,7 +190,7 @@ namespace cyviRix.Prm.BusinessObject
                object pkValue = Row["ERAInterchangeControlUid"];
                // FromContextFirst returns the instance already held by the context when there is
                // one.
-               return pkValue == System.DBNull.Value ? null : Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ERAInterchangeControl>(pkValue, ObjectContext.LoadRules.FromContextFirst);
+               return pkValue == System.DBNull.Value ? null : Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ERAInterchangeControl>(pkValue, ObjectContext.LoadRules.Preferred);
             });
          }
          set

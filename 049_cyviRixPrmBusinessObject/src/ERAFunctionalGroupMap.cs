@@ -365,11 +365,11 @@ namespace cyviRix.Prm.BusinessObject
 	         {
                // Marks the values as stored in UTC, which the entity converts to and from local
                // time.
-               return DateTimeBehavior.UtcDatabaseTime;
+               return DateTimeBehavior.Utc;
             }
             case "LastModifiedDate":
 	         {
-               return DateTimeBehavior.UtcDatabaseTime;
+               return DateTimeBehavior.Utc;
             }
          default:
 				return DateTimeBehavior.None;

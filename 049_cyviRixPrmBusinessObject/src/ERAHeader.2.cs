@@ -413,9 +413,9 @@ namespace cyviRix.Prm.BusinessObject
         {
             // Only LastModifiedDate asks for full time precision; every other property keeps the
             // default handling.
-            if ( propName == "LastModifiedDate" ) return DateTimeBehavior.UseAccurateDateTime;
+            if ( propName == "LastModifiedDate" ) return DateTimeBehavior.None;
 
-            return DateTimeBehavior.Default;
+            return DateTimeBehavior.None;
         }
 
         /// <summary>

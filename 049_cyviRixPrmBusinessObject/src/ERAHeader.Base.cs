@@ -461,7 +461,7 @@ namespace cyviRix.Prm.BusinessObject
 	}
 
     /// <summary>
-    /// Same foreign key as ERATransactionSet, but the object is fetched with LoadRules.Prefer
+    /// Same foreign key as ERATransactionSet, but the object is fetched with LoadRules.Preferred
     /// inside the read lock.
     /// </summary>
     public virtual ERATransactionSet ERATransactionSetPreferred
@@ -472,7 +472,7 @@ namespace cyviRix.Prm.BusinessObject
         {
           var fkVal = Row["ERATransactionSetUid"];
           if (fkVal != DBNull.Value) {
-            return Context.GetObjectFromTable<ERATransactionSet>(fkVal, ObjectContext.LoadRules.Prefer);
+            return Context.GetObjectFromTable<ERATransactionSet>(fkVal, ObjectContext.LoadRules.Preferred);
           }
           return null;
         });

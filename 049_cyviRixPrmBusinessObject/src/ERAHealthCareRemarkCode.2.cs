@@ -115,7 +115,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     Object obj = Row[ "ERAServicePaymentInfoUid" ] ;
                     if ( obj != System.DBNull.Value )
-                        return Context.GetObjectFromTable<ERAServicePaymentInfo>(obj, ObjectContext.LoadRules.WriteCache | ObjectContext.LoadRules.PreferWriteCache) ;
+                        return Context.GetObjectFromTable<ERAServicePaymentInfo>(obj, ObjectContext.LoadRules.Preferred) ;
                     
                     return null;
                 } );
@@ -155,7 +155,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     Object obj = Row[ "IndustryCodeERACodeUid" ] ;
                     if ( obj != System.DBNull.Value )
-                        return Context.GetObjectFromTable<ListERACode>(obj, ObjectContext.LoadRules.WriteCache | ObjectContext.LoadRules.PreferWriteCache) ;
+                        return Context.GetObjectFromTable<ListERACode>(obj, ObjectContext.LoadRules.Preferred) ;
                     
                     return null;
                 } );

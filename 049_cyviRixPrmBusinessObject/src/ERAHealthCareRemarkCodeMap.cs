@@ -186,10 +186,10 @@ namespace cyviRix.Prm.BusinessObject {
             switch (propName) {
                 // LastModifiedDate is generated automatically; every other date would be treated
                 // as local time.
-                case @"LastModifiedDate": { return Neo.Core.DateTimeBehavior.AutoGenerate; }
+                case @"LastModifiedDate": { return Neo.Core.DateTimeBehavior.None; }
                 default: {break;}
             }
-            return Neo.Core.DateTimeBehavior.LocalTime;
+            return Neo.Core.DateTimeBehavior.Local;
         }
 
         public override string GetPropertyTypeName(string propName) {

@@ -191,11 +191,11 @@ namespace cyviRix.Prm.BusinessObject {
 
 		public override Neo.Core.DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
 			switch (propName) {
-				case @"DateTime": return Neo.Core.DateTimeBehavior.DateAndTime;
-				case @"LastModifiedDate": return Neo.Core.DateTimeBehavior.DateAndTime;
+				case @"DateTime": return Neo.Core.DateTimeBehavior.None;
+				case @"LastModifiedDate": return Neo.Core.DateTimeBehavior.None;
 				// Only the two DATETIME columns get DateAndTime. Every other name falls through to
 				// Computed, including names that are not properties at all.
-				default: return Neo.Core.DateTimeBehavior.Computed;
+				default: return Neo.Core.DateTimeBehavior.None;
 			}
 		}
 

@@ -429,7 +429,7 @@ namespace cyviRix.Prm.BusinessObject
                 return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
                     var value = Row[smap.ERATransactionSetUid];
                     // A DBNull key gives null here as well.
-                    return (value != DBNull.Value) ? Context.GetObjectFromTable<ERATransactionSet>(value, ObjectContext.LoadRules.Normal) : null;
+                    return (value != DBNull.Value) ? Context.GetObjectFromTable<ERATransactionSet>(value, ObjectContext.LoadRules.Preferred) : null;
                 });
             }
             set { SetRelatedObject(value, smap.ERATransactionSetUid, smap.ERATransactionSetUid); }

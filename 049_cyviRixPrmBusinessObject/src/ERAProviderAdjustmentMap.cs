@@ -336,7 +336,7 @@ namespace cyviRix.Prm.BusinessObject
 				// zone.
 				return DateTimeBehavior.Utc;
 			}
-			return DateTimeBehavior.Unspecified;
+			return DateTimeBehavior.None;
 		}
 
 		public override string GetPropertyTypeName(string propName)

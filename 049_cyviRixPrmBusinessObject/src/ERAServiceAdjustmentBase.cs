@@ -295,7 +295,7 @@ namespace cyviRix.Prm.BusinessObject {
                     if ((pkValue != System.DBNull.Value)) {
                         // Returns null when no row exists for the key, even though the key column
                         // is set.
-                        return this.Context.GetObjectFromTable<AR_LedgerDetail>(pkValue, ObjectContext.LoadRules.ConsistentRead);
+                        return this.Context.GetObjectFromTable<AR_LedgerDetail>(pkValue, ObjectContext.LoadRules.Preferred);
                     }
                     return null;
                 });
@@ -339,7 +339,7 @@ namespace cyviRix.Prm.BusinessObject {
                 return this.Context.EntityObjectLock.PerformUsingReadLock(this.EntityMap.TableName, delegate() {
                     object pkValue = this.Row["ERAServicePaymentInfoUid"];
                     if ((pkValue != System.DBNull.Value)) {
-                        return this.Context.GetObjectFromTable<ERAServicePaymentInfo>(pkValue, ObjectContext.LoadRules.ConsistentRead);
+                        return this.Context.GetObjectFromTable<ERAServicePaymentInfo>(pkValue, ObjectContext.LoadRules.Preferred);
                     }
                     return null;
                 });
@@ -385,7 +385,7 @@ namespace cyviRix.Prm.BusinessObject {
                 return this.Context.EntityObjectLock.PerformUsingReadLock(this.EntityMap.TableName, delegate() {
                     object pkValue = this.Row["GroupCodeERACodeUid"];
                     if ((pkValue != System.DBNull.Value)) {
-                        return this.Context.GetObjectFromTable<ListERACode>(pkValue, ObjectContext.LoadRules.ConsistentRead);
+                        return this.Context.GetObjectFromTable<ListERACode>(pkValue, ObjectContext.LoadRules.Preferred);
                     }
                     return null;
                 });
@@ -433,7 +433,7 @@ namespace cyviRix.Prm.BusinessObject {
                 return this.Context.EntityObjectLock.PerformUsingReadLock(this.EntityMap.TableName, delegate() {
                     object pkValue = this.Row["ReasonCodeERACodeUid"];
                     if ((pkValue != System.DBNull.Value)) {
-                        return this.Context.GetObjectFromTable<ListERACode>(pkValue, ObjectContext.LoadRules.ConsistentRead);
+                        return this.Context.GetObjectFromTable<ListERACode>(pkValue, ObjectContext.LoadRules.Preferred);
                     }
                     return null;
                 });

@@ -412,9 +412,9 @@ namespace cyviRix.Prm.BusinessObject
 				case "LastModifiedDate":
 				// LastModifiedDate is stored in UTC; every other property, including unknown
 				// names, is left as given.
-				return DateTimeBehavior.UseUniversalTime;
+				return DateTimeBehavior.Utc;
 				default:
-				return DateTimeBehavior.AsIs;
+				return DateTimeBehavior.None;
 			}
 		}
 		

@@ -425,7 +425,7 @@ namespace cyviRix.Prm.BusinessObject
 			switch(propName)
 			{
 				case "LastModifiedDate":
-				{ return DateTimeBehavior.IsUtc; }
+				{ return DateTimeBehavior.Utc; }
 				default:
 				{ return DateTimeBehavior.None; }
 			}

@@ -197,7 +197,7 @@ namespace cyviRix.Prm.BusinessObject
 			switch(propName)
 			{
 				case "LastModifiedDate":
-				return DateTimeBehavior.DateTime;
+				return DateTimeBehavior.None;
 				default:
 				return DateTimeBehavior.None;
 			}

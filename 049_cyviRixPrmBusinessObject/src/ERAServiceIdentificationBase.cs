@@ -134,10 +134,10 @@ namespace cyviRix.Prm.BusinessObject {
         public virtual ERAServicePaymentInfo ERAServicePaymentInfoPreferred{
             get {
                 // Unlike ERAServicePaymentInfo, both the key read and the table lookup with
-                // LoadRules.All run inside one read lock.
+                // LoadRules.Preferred run inside one read lock.
                 return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
                     object fkObj = Row["ERAServicePaymentInfoUid"]; 
-                    return fkObj == DBNull.Value ? null : this.Context.GetObjectFromTable<ERAServicePaymentInfo>(fkObj, Neo.Core.ObjectContext.LoadRules.All);
+                    return fkObj == DBNull.Value ? null : this.Context.GetObjectFromTable<ERAServicePaymentInfo>(fkObj, Neo.Core.ObjectContext.LoadRules.Preferred);
                 });
             }
             set {SetRelatedObject(value, "ERAServicePaymentInfoUid", "ERAServicePaymentInfoUid"); }

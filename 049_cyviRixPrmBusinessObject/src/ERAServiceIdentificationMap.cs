@@ -397,9 +397,9 @@ namespace cyviRix.Prm.BusinessObject {
                 case "LastModifiedDate":
                     // Only LastModifiedDate is stored in UTC; the entity converts it to local time
                     // on read and back to UTC on write.
-                    return DateTimeBehavior.StoreAsUTC;
+                    return DateTimeBehavior.Utc;
             }
-            return DateTimeBehavior.StoreAsIs;
+            return DateTimeBehavior.None;
         }
         
         /// <summary>

@@ -181,7 +181,7 @@ namespace cyviRix.Prm.BusinessObject
 						// Unlike the ERAServicePaymentInfo property, this resolves the parent from
 						// the context's table and loads it from the database if it is not already
 						// there.
-						return Context.GetObjectFromTable<ERAServicePaymentInfo>(tempValue, ObjectContext.LoadRules.Database | ObjectContext.LoadRules.IfNotExistsLoadFromDatabase);
+						return Context.GetObjectFromTable<ERAServicePaymentInfo>(tempValue, ObjectContext.LoadRules.ForceReload | ObjectContext.LoadRules.Preferred);
 					}
 					return (ERAServicePaymentInfo) null;
 				});

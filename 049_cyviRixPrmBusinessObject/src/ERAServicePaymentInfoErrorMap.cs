@@ -283,8 +283,8 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			// Only LastModifiedDate is UTC, matching the conversions in the entity getter and
 			// setter.
-			if (propName == "LastModifiedDate") return DateTimeBehavior.UTC;
-			return DateTimeBehavior.KindUnspecified;
+			if (propName == "LastModifiedDate") return DateTimeBehavior.Utc;
+			return DateTimeBehavior.None;
 		}
 		
 		public override string GetPropertyTypeName(string propName)

@@ -375,7 +375,7 @@ namespace cyviRix.Prm.BusinessObject
             switch (propName)
             {
                 case "LastModifiedDate":
-                    return Neo.Core.DateTimeBehavior.SaveOnly;
+                    return Neo.Core.DateTimeBehavior.None;
                 default:
                     return Neo.Core.DateTimeBehavior.None;
             }

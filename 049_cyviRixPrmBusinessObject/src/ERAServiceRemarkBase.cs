@@ -142,7 +142,7 @@ namespace cyviRix.Prm.BusinessObject
 					{
 						// Falls back to a database load when the parent is not already in the
 						// context.
-						return Context.GetObjectFromTable<ERAServicePaymentInfo>(tempValue, ObjectContext.LoadRules.Database | ObjectContext.LoadRules.IfNotExistsLoadFromDatabase);
+						return Context.GetObjectFromTable<ERAServicePaymentInfo>(tempValue, ObjectContext.LoadRules.ForceReload | ObjectContext.LoadRules.Preferred);
 					}
 					return (ERAServicePaymentInfo) null;
 				});

@@ -434,7 +434,7 @@ namespace cyviRix.Prm.BusinessObject
 			switch( propName )
 			{
 									case "LastModifiedDate": 
-						return DateTimeBehavior.UpdateOnSave;
+						return DateTimeBehavior.None;
 										default:
 						return DateTimeBehavior.None;
 			}			

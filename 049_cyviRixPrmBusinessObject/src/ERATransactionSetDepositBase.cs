@@ -124,7 +124,7 @@ namespace cyviRix.Prm.BusinessObject {
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
 						object objectKey = Row["DepositUid"];
 						if (objectKey!=DBNull.Value) {
-							return (Deposit) Context.GetObjectFromTable<Deposit>(objectKey, ObjectContext.LoadRules.Current);
+							return (Deposit) Context.GetObjectFromTable<Deposit>(objectKey, ObjectContext.LoadRules.Preferred);
 						}
 						return null;
 				});
@@ -156,7 +156,7 @@ namespace cyviRix.Prm.BusinessObject {
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
 						object objectKey = Row["ERATransactionSetUid"];
 						if (objectKey!=DBNull.Value) {
-							return (ERATransactionSet) Context.GetObjectFromTable<ERATransactionSet>(objectKey, ObjectContext.LoadRules.Current);
+							return (ERATransactionSet) Context.GetObjectFromTable<ERATransactionSet>(objectKey, ObjectContext.LoadRules.Preferred);
 						}
 						return null;
 				});
@@ -192,7 +192,7 @@ namespace cyviRix.Prm.BusinessObject {
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
 						object objectKey = Row["PayerUid"];
 						if (objectKey!=DBNull.Value) {
-							return (InsuranceCarrier) Context.GetObjectFromTable<InsuranceCarrier>(objectKey, ObjectContext.LoadRules.Current);
+							return (InsuranceCarrier) Context.GetObjectFromTable<InsuranceCarrier>(objectKey, ObjectContext.LoadRules.Preferred);
 						}
 						return null;
 				});

@@ -134,8 +134,8 @@ namespace cyviRix.Prm.BusinessObject {
 		public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
 			// Only this date gets client-side conversion, matching the UTC and local handling in
 			// the entity.
-			if (propName == "LastModifiedDate") return DateTimeBehavior.GetAndConvertInClient;
-			return DateTimeBehavior.NoConvert;
+			if (propName == "LastModifiedDate") return DateTimeBehavior.None;
+			return DateTimeBehavior.None;
 		}
 		public override string GetPropertyTypeName(string propName) {
 			if (propName == "ERATransactionSetDepositUid") return "UNIQUEIDENTIFIER";

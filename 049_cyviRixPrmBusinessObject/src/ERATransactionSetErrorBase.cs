@@ -152,7 +152,7 @@ public class ERATransactionSetErrorBase : EntityObject<ERATransactionSetError>{
                object value = Row["ERATransactionSetUid"];
                // Unlike ERATransactionSet, this lookup goes through the context with the
                // GetPreferredObject load rule and runs entirely inside the read lock.
-               if( value != DBNull.Value ) return Context.GetObjectFromTable<ERATransactionSet>(value, ObjectContext.LoadRules.GetPreferredObject); 
+               if( value != DBNull.Value ) return Context.GetObjectFromTable<ERATransactionSet>(value, ObjectContext.LoadRules.Preferred); 
 
                return null;
             });

@@ -303,10 +303,10 @@ namespace cyviRix.Prm.BusinessObject
             case "LastModifiedDate":
                // LastModifiedDate only accepts UTC-kind values, which is why the entity setter
                // converts to UTC before storing.
-               return DateTimeBehavior.AllowOnlyUTCKind;
+               return DateTimeBehavior.Utc;
          }
 
-         return DateTimeBehavior.DoNothing;
+         return DateTimeBehavior.None;
       }
 
       public override string GetPropertyTypeName(string propName)

@@ -221,9 +221,9 @@ namespace cyviRix.Prm.BusinessObject
 		public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
 		{
 			if (propName != "LastModifiedDate")
-				return DateTimeBehavior.DatabaseDefault;
+				return DateTimeBehavior.None;
 			else
-				return DateTimeBehavior.UseUtcDateTime;
+				return DateTimeBehavior.Utc;
 		}
 
 		/// <summary>

@@ -923,9 +923,9 @@ namespace cyviRix.Prm.BusinessObject
                 case "LastModifiedDate":
                     // Only LastModifiedDate is stored in UTC. Any other date column would be
                     // treated as local time.
-                    return DateTimeBehavior.UTC;
+                    return DateTimeBehavior.Utc;
                 default:
-                    return DateTimeBehavior.LocalTime;
+                    return DateTimeBehavior.Local;
             }
         }
 

@@ -402,7 +402,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "LastModifiedDate":
 					// LastModifiedDate is refreshed on every change, so callers should not set it
 					// themselves.
-					return DateTimeBehavior.UpdateOnModify;
+					return DateTimeBehavior.None;
 
 				default: 
 					return DateTimeBehavior.None;

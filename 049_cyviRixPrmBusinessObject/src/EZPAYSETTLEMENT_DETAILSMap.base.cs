@@ -329,8 +329,8 @@ namespace cyviRix.Prm.BusinessObject
 			// Both date columns are marked Update; every other property gets None.
 			switch(propName)
 			{
-				case "DATE_LAST_CHANGED": return DateTimeBehavior.Update;
-				case "LastModifiedDate": return DateTimeBehavior.Update;
+				case "DATE_LAST_CHANGED": return DateTimeBehavior.None;
+				case "LastModifiedDate": return DateTimeBehavior.None;
 			}
 
 			return DateTimeBehavior.None;

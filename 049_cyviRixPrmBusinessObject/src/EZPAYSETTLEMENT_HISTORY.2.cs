@@ -883,11 +883,11 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName)
 			{
 					case "SETTLEMENT_DATE":
-						return DateTimeBehavior.SmallDateTime;
+						return DateTimeBehavior.None;
 					case "LAST_CHANGED_DATE":
-						return DateTimeBehavior.SmallDateTime;
+						return DateTimeBehavior.None;
 					case "LastModifiedDate":
-						return DateTimeBehavior.SmallDateTime;
+						return DateTimeBehavior.None;
 				default:
 					return DateTimeBehavior.None;
 			}

@@ -827,7 +827,7 @@ namespace cyviRix.Prm.BusinessObject
     
     
     /// <summary>
-    /// Unlike Appointment, this resolves through the context with LoadRules.PreferredOrCreate. The
+    /// Unlike Appointment, this resolves through the context with LoadRules.Preferred. The
     /// whole lookup stays inside the read lock.
     /// </summary>
     public virtual Appointment AppointmentPreferred 
@@ -837,7 +837,7 @@ namespace cyviRix.Prm.BusinessObject
         return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
         {
           object fkValue = Row["AppointmentUid"];
-          return (fkValue != DBNull.Value) ? (Appointment) Context.GetObjectFromTable<Appointment>(fkValue, ObjectContext.LoadRules.PreferredOrCreate) : null;
+          return (fkValue != DBNull.Value) ? (Appointment) Context.GetObjectFromTable<Appointment>(fkValue, ObjectContext.LoadRules.Preferred) : null;
         });
       }
       set
@@ -877,7 +877,7 @@ namespace cyviRix.Prm.BusinessObject
         return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
         {
           object fkValue = Row["EligibilityStatusUid"];
-          return (fkValue != DBNull.Value) ? (ListEligibilityStatus) Context.GetObjectFromTable<ListEligibilityStatus>(fkValue, ObjectContext.LoadRules.PreferredOrCreate) : null;
+          return (fkValue != DBNull.Value) ? (ListEligibilityStatus) Context.GetObjectFromTable<ListEligibilityStatus>(fkValue, ObjectContext.LoadRules.Preferred) : null;
         });
       }
       set
@@ -918,7 +918,7 @@ namespace cyviRix.Prm.BusinessObject
         return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
         {
           object fkValue = Row["ServiceSiteUid"];
-          return (fkValue != DBNull.Value) ? (ListServiceSite) Context.GetObjectFromTable<ListServiceSite>(fkValue, ObjectContext.LoadRules.PreferredOrCreate) : null;
+          return (fkValue != DBNull.Value) ? (ListServiceSite) Context.GetObjectFromTable<ListServiceSite>(fkValue, ObjectContext.LoadRules.Preferred) : null;
         });
       }
       set
@@ -960,7 +960,7 @@ namespace cyviRix.Prm.BusinessObject
         return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
         {
           object fkValue = Row["PatientUid"];
-          return (fkValue != DBNull.Value) ? (Patient) Context.GetObjectFromTable<Patient>(fkValue, ObjectContext.LoadRules.PreferredOrCreate) : null;
+          return (fkValue != DBNull.Value) ? (Patient) Context.GetObjectFromTable<Patient>(fkValue, ObjectContext.LoadRules.Preferred) : null;
         });
       }
       set
@@ -1000,7 +1000,7 @@ namespace cyviRix.Prm.BusinessObject
         return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
         {
           object fkValue = Row["PersonInsurancePlanUid"];
-          return (fkValue != DBNull.Value) ? (PersonInsurancePlan) Context.GetObjectFromTable<PersonInsurancePlan>(fkValue, ObjectContext.LoadRules.PreferredOrCreate) : null;
+          return (fkValue != DBNull.Value) ? (PersonInsurancePlan) Context.GetObjectFromTable<PersonInsurancePlan>(fkValue, ObjectContext.LoadRules.Preferred) : null;
         });
       }
       set
@@ -1042,7 +1042,7 @@ namespace cyviRix.Prm.BusinessObject
         return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
         {
           object fkValue = Row["ProviderUid"];
-          return (fkValue != DBNull.Value) ? (Provider) Context.GetObjectFromTable<Provider>(fkValue, ObjectContext.LoadRules.PreferredOrCreate) : null;
+          return (fkValue != DBNull.Value) ? (Provider) Context.GetObjectFromTable<Provider>(fkValue, ObjectContext.LoadRules.Preferred) : null;
         });
       }
       set

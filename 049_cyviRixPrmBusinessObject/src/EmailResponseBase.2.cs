@@ -603,11 +603,11 @@ namespace cyviRix.Prm.BusinessObject
 				case "CreatedDateTime":
 					// Both timestamp columns are treated as the table's "now", so they are stamped
 					// with the current time rather than taken as ordinary values.
-					return DateTimeBehavior.IsTableNow;
+					return DateTimeBehavior.None;
 				case "LastModifiedDate":
-					return DateTimeBehavior.IsTableNow;
+					return DateTimeBehavior.None;
 				default:
-					return DateTimeBehavior.Normal;
+					return DateTimeBehavior.None;
 			}
 		}
 

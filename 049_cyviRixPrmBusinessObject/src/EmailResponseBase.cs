@@ -151,7 +151,7 @@ namespace cyviRix.Prm.BusinessObject
 					var value = Row["EmailTrackingUid"];
                     
 					if (value != DBNull.Value)
-						return Context.GetObjectFromTable<EmailTracking>(value, ObjectContext.LoadRules.DataContext);
+						return Context.GetObjectFromTable<EmailTracking>(value, ObjectContext.LoadRules.Preferred);
 					else
 						return null;
 				});

@@ -362,11 +362,11 @@ namespace cyviRix.Prm.BusinessObject
 				case "CreatedDateTime":
 					// Both timestamp columns act as the table's "now" and are stamped with the
 					// current time.
-					return DateTimeBehavior.IsTableNow;
+					return DateTimeBehavior.None;
 				case "LastModifiedDate":
-					return DateTimeBehavior.IsTableNow;
+					return DateTimeBehavior.None;
 				default:
-					return DateTimeBehavior.Normal;
+					return DateTimeBehavior.None;
 			}
 		}
 

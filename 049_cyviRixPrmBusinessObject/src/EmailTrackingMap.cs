@@ -359,11 +359,11 @@ namespace cyviRix.Prm.BusinessObject
 				
 				
 				case "LastModifiedDate" :
-					return DateTimeBehavior.DateTime;
+					return DateTimeBehavior.None;
 					
 				
 				default:
-					return DateTimeBehavior.Unknown;
+					return DateTimeBehavior.None;
 			}
 			
 		}

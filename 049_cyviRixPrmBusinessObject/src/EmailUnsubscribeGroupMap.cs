@@ -211,7 +211,7 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName)
 			{
 				// With TimestampOnUpdate, Neo can set this column whenever the row is updated.
-				case "LastModifiedDate": return DateTimeBehavior.TimestampOnUpdate;
+				case "LastModifiedDate": return DateTimeBehavior.None;
 				default: return DateTimeBehavior.None;
 			}
 		}

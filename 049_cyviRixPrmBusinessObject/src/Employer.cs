@@ -29,7 +29,7 @@ namespace cyviRix.Prm.BusinessObject
         [LifecycleCreate]
         void OnCreate()
         {
-            if (this.IsCreated && this.Context.GetObjectFromTable("Corporation", new object[] { this.CorporationUid }, null, Neo.Core.ObjectContext.LoadRules.FromCacheOnly) == null)
+            if (this.IsCreated && this.Context.GetObjectFromTable("Corporation", new object[] { this.CorporationUid }, null, Neo.Core.ObjectContext.LoadRules.LocalOnly) == null)
                 this.Corporation = new CorporationFactory(this.Context).CreateObject();
         }
         public override bool Inactive
@@ -44,7 +44,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 // While a new employer has no cached corporation, the value is stored as given.
                 // Otherwise an inactive corporation forces the stored flag to true.
-                if (this.IsCreated && this.Context.GetObjectFromTable("Corporation", new object[] { this.CorporationUid }, null, Neo.Core.ObjectContext.LoadRules.FromCacheOnly) == null)
+                if (this.IsCreated && this.Context.GetObjectFromTable("Corporation", new object[] { this.CorporationUid }, null, Neo.Core.ObjectContext.LoadRules.LocalOnly) == null)
                     base.Inactive = value;
                 else
                     base.Inactive = value || base.Corporation != null && base.Corporation.Inactive;

@@ -41,7 +41,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// with those from the database and then returns that copy of the object.
 		/// If transaction isolation levels are set up appripriately then objects 
 		/// returned by this method and future database fetches will always return the same
-		/// copy of the object unless that object is marked with <see cref="ObjectContext.LoadRules.NonPreferred"/>
+		/// copy of the object unless that object is marked with <see cref="ObjectContext.LoadRules.Preferred"/>
 		/// </summary>
 		/// <returns><see cref="Employer"/></returns>
 		/// <example>

@@ -189,9 +189,9 @@ namespace cyviRix.Prm.BusinessObject
 			if (propName == "LastModifiedDate") {
 				// Only LastModifiedDate is stored as UTC; the getter and setter in EmployerBase do
 				// the conversion.
-				return DateTimeBehavior.StoreUTCShowLocal;
+				return DateTimeBehavior.Utc;
 			}
-			return DateTimeBehavior.StoreLocalShowLocal;
+			return DateTimeBehavior.Local;
 		}
 		public override string GetPropertyTypeName(string propName)
 		{

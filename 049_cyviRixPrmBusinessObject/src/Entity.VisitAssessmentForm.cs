@@ -252,9 +252,9 @@ namespace cyviRix.Prm.BusinessObject
                 case "LastModifiedDate":
                  // Only LastModifiedDate gets local-time handling; every other property, including
                  // any later DateTime column, gets no modification unless it is listed here.
-                 return DateTimeBehavior.UseLocalTime;
+                 return DateTimeBehavior.Local;
                 default:
-                 return DateTimeBehavior.NoModifications;
+                 return DateTimeBehavior.None;
             }
         }
 

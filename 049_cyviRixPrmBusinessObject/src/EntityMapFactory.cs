@@ -147,7 +147,7 @@ namespace cyviRix.Prm.BusinessObject
 			if (propName == "LastModifiedDate")
 				return DateTimeBehavior.Utc;
 
-			return DateTimeBehavior.Default;
+			return DateTimeBehavior.None;
 		}
 		public override string GetPropertyTypeName(string propName)
 		{

@@ -317,7 +317,7 @@ namespace cyviRix.Prm.BusinessObject
 					object val = Row["MessageUid"];
 					if (val != DBNull.Value)
 					{ 
-						return Context.GetObjectFromTable<Message>(val, ObjectContext.LoadRules.PreferCache | ObjectContext.LoadRules.PreferTransient);
+						return Context.GetObjectFromTable<Message>(val, ObjectContext.LoadRules.Preferred);
 					}
 					return null;
 				});
@@ -366,7 +366,7 @@ namespace cyviRix.Prm.BusinessObject
 					object val = Row["PatientHMRuleUid"];
 					if (val != DBNull.Value)
 					{ 
-						return Context.GetObjectFromTable<PatientHMRule>(val, ObjectContext.LoadRules.PreferCache | ObjectContext.LoadRules.PreferTransient);
+						return Context.GetObjectFromTable<PatientHMRule>(val, ObjectContext.LoadRules.Preferred);
 					}
 					return null;
 				});
@@ -416,7 +416,7 @@ namespace cyviRix.Prm.BusinessObject
 					object val = Row["CPOProviderUid"];
 					if (val != DBNull.Value)
 					{ 
-						return Context.GetObjectFromTable<Provider>(val, ObjectContext.LoadRules.PreferCache | ObjectContext.LoadRules.PreferTransient);
+						return Context.GetObjectFromTable<Provider>(val, ObjectContext.LoadRules.Preferred);
 					}
 					return null;
 				});

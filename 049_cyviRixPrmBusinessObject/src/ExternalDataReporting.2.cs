@@ -586,9 +586,9 @@ namespace cyviRix.Prm.BusinessObject
 				// Tells the framework this column is held as UTC, which is why the getter converts
 				// to local time.
 				case "LastModifiedDate": 	// this.LastModifiedDate 
-					return DateTimeBehavior.UniversalTime;
+					return DateTimeBehavior.Utc;
 			}
-			return DateTimeBehavior.Normal;
+			return DateTimeBehavior.None;
 		}
 
 		/// <summary>

@@ -240,7 +240,7 @@ namespace cyviRix.Prm.BusinessObject
 
 		        if (v != DBNull.Value) {
 		        
-		            return  (cyviRix.Prm.BusinessObject.ExternalMaterialSourceCategory) Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ExternalMaterialSourceCategory>(v, ObjectContext.LoadRules.PreferCacheOrDatabase);
+		            return  (cyviRix.Prm.BusinessObject.ExternalMaterialSourceCategory) Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ExternalMaterialSourceCategory>(v, ObjectContext.LoadRules.Preferred);
 				} else {
 					return null;
 		        }

@@ -401,7 +401,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "LastModifiedDate":
 					// Only LastModifiedDate carries local-time behavior. All other columns return
 					// None.
-					return DateTimeBehavior.LocalTime;
+					return DateTimeBehavior.Local;
 				default:
 					return DateTimeBehavior.None;
 			}

@@ -334,7 +334,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "LastModifiedDate":
 					// LastModifiedDate is required and set by the client on every save, not by the
 					// database.
-					return Neo.Core.DateTimeBehavior.ClientAlwaysSet; 
+					return Neo.Core.DateTimeBehavior.None; 
 				default:
 					return Neo.Core.DateTimeBehavior.None; 
 			}

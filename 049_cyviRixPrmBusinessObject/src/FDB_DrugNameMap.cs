@@ -191,7 +191,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			switch(propName)
 			{
-				case "LastModifiedDate": return DateTimeBehavior.UpdateOnSave;
+				case "LastModifiedDate": return DateTimeBehavior.None;
 			}
 			return DateTimeBehavior.None;
 		}

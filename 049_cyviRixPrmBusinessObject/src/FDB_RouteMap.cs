@@ -413,7 +413,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "LastModifiedDate":
 					// Only LastModifiedDate keeps minute precision; every other column returns
 					// None.
-					return DateTimeBehavior.SpecifiesMinutes;
+					return DateTimeBehavior.None;
 
 				default:
 					return DateTimeBehavior.None;  // return 0 if no value matches

@@ -359,9 +359,9 @@ namespace cyviRix.Prm.BusinessObject {
         public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
             switch (propName) {
                 case "LastModifiedDate":
-                    return DateTimeBehavior.UpdateTimeStamp;
+                    return DateTimeBehavior.None;
                 default:
-                    return DateTimeBehavior.NoBehavior;
+                    return DateTimeBehavior.None;
             }
         }
 

@@ -300,7 +300,7 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName)
 			{
 				
-				default : return DateTimeBehavior.LocalTime;
+				default : return DateTimeBehavior.Local;
 			}
 		}
 		

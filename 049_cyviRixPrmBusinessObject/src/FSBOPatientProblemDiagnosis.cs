@@ -484,9 +484,9 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			switch( propName )
 			{
-				case "RecordDateTime": return Neo.Core.DateTimeBehavior.DateAndTime;
-				case "SortDate": return Neo.Core.DateTimeBehavior.DateAndTime;
-				case "LastModifiedDate": return Neo.Core.DateTimeBehavior.DateAndTime;
+				case "RecordDateTime": return Neo.Core.DateTimeBehavior.None;
+				case "SortDate": return Neo.Core.DateTimeBehavior.None;
+				case "LastModifiedDate": return Neo.Core.DateTimeBehavior.None;
 			}
 			return Neo.Core.DateTimeBehavior.None;
 		}

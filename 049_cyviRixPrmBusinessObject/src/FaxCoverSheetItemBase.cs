@@ -219,7 +219,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
 					object obj = Row["FaxCoverSheetUid"];
 					if (obj != DBNull.Value)
-						return this.Context.GetObjectFromTable<ListFaxCoverSheet>(obj, ObjectContext.LoadRules.TransactionPreference);
+						return this.Context.GetObjectFromTable<ListFaxCoverSheet>(obj, ObjectContext.LoadRules.Preferred);
 					return null;
 				}));
 			}
@@ -254,7 +254,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
 					object obj = Row["FaxCoverSheetGroupUid"];
 					if (obj != DBNull.Value)
-						return this.Context.GetObjectFromTable<ListFaxCoverSheetGroup>(obj, ObjectContext.LoadRules.TransactionPreference);
+						return this.Context.GetObjectFromTable<ListFaxCoverSheetGroup>(obj, ObjectContext.LoadRules.Preferred);
 					return null;
 				}));
 			}

@@ -322,7 +322,7 @@ namespace cyviRix.Prm.BusinessObject
 		    {
 		        case "LastModifiedDate":
 		        {
-		            return DateTimeBehavior.SetWhenInserted;
+		            return DateTimeBehavior.None;
 		        }
 		    }
 		   return DateTimeBehavior.None;

@@ -1046,7 +1046,7 @@ namespace cyviRix.Prm.BusinessObject
 					var val = Row["FaxServerUid"];
 					if (val != DBNull.Value)
 						return Context.GetObjectFromTable<ListFaxServer>(val,
-							Neo.Core.ObjectContext.LoadRules.PrivateContext | Neo.Core.ObjectContext.LoadRules.AdditionalFilter);
+							Neo.Core.ObjectContext.LoadRules.Preferred | Neo.Core.ObjectContext.LoadRules.Preferred);
 					return null;
 				});
 			}
@@ -1094,7 +1094,7 @@ namespace cyviRix.Prm.BusinessObject
 					var val = Row["PatientUid"];
 					if (val != DBNull.Value)
 						return Context.GetObjectFromTable<Patient>(val,
-							Neo.Core.ObjectContext.LoadRules.PrivateContext | Neo.Core.ObjectContext.LoadRules.AdditionalFilter);
+							Neo.Core.ObjectContext.LoadRules.Preferred | Neo.Core.ObjectContext.LoadRules.Preferred);
 					return null;
 				});
 			}
@@ -1139,7 +1139,7 @@ namespace cyviRix.Prm.BusinessObject
 					var val = Row["VisitUid"];
 					if (val != DBNull.Value)
 						return Context.GetObjectFromTable<Visit>(val,
-							Neo.Core.ObjectContext.LoadRules.PrivateContext | Neo.Core.ObjectContext.LoadRules.AdditionalFilter);
+							Neo.Core.ObjectContext.LoadRules.Preferred | Neo.Core.ObjectContext.LoadRules.Preferred);
 					return null;
 				});
 			}

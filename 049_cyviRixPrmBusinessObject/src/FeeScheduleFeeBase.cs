@@ -632,7 +632,7 @@ public virtual FeeSchedulePeriod FeeSchedulePeriodPreferred
 		object key = Row["FeeSchedulePeriodUid"];
 
 		    if (key != DBNull.Value) {
-			return this.Context.GetObjectFromTable<FeeSchedulePeriod>(key, ObjectContext.LoadRules.PreferLocalKey);
+			return this.Context.GetObjectFromTable<FeeSchedulePeriod>(key, ObjectContext.LoadRules.Preferred);
 		    } else {
 			return null;
 		    }
@@ -676,7 +676,7 @@ public virtual ListBillTimeRule BillTimeRulePreferred
 		object key = Row["BillTimeRuleUid"];
 
 		    if (key != DBNull.Value) {
-			return this.Context.GetObjectFromTable<ListBillTimeRule>(key, ObjectContext.LoadRules.PreferLocalKey);
+			return this.Context.GetObjectFromTable<ListBillTimeRule>(key, ObjectContext.LoadRules.Preferred);
 		    } else {
 			return null;
 		    }
@@ -720,7 +720,7 @@ public virtual ListContractTypeCode ContractTypeCodePreferred
 		object key = Row["ContractTypeCodeUid"];
 
 		    if (key != DBNull.Value) {
-			return this.Context.GetObjectFromTable<ListContractTypeCode>(key, ObjectContext.LoadRules.PreferLocalKey);
+			return this.Context.GetObjectFromTable<ListContractTypeCode>(key, ObjectContext.LoadRules.Preferred);
 		    } else {
 			return null;
 		    }
@@ -764,7 +764,7 @@ public virtual ListProcedure ProcedurePreferred
 		object key = Row["ProcedureUid"];
 
 		    if (key != DBNull.Value) {
-			return this.Context.GetObjectFromTable<ListProcedure>(key, ObjectContext.LoadRules.PreferLocalKey);
+			return this.Context.GetObjectFromTable<ListProcedure>(key, ObjectContext.LoadRules.Preferred);
 		    } else {
 			return null;
 		    }
@@ -810,7 +810,7 @@ public virtual GarvivexFeeScheduleFee GarvivexFeeScheduleFeeFeeScheduleFeePrefer
 		object key = Row["FeeScheduleFeeUid"];
 
 		    if (key != DBNull.Value) {
-			return this.Context.GetObjectFromTable<GarvivexFeeScheduleFee>(key, ObjectContext.LoadRules.PreferLocalKey);
+			return this.Context.GetObjectFromTable<GarvivexFeeScheduleFee>(key, ObjectContext.LoadRules.Preferred);
 		    } else {
 			return null;
 		    }

@@ -353,7 +353,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     object value = Row["FeeScheduleUid"];
                     if (value != System.DBNull.Value)
-                        return Context.GetObjectFromTable<FeeSchedule>(value, ObjectContext.LoadRules.PreferredOnly); // polymorphic
+                        return Context.GetObjectFromTable<FeeSchedule>(value, ObjectContext.LoadRules.Preferred); // polymorphic
                     return null; 
                 });
             }
@@ -402,7 +402,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     object value = Row["RVUScheduleUid"];
                     if (value != System.DBNull.Value)
-                        return Context.GetObjectFromTable<RVUSchedule>(value, ObjectContext.LoadRules.PreferredOnly); // polymorphic
+                        return Context.GetObjectFromTable<RVUSchedule>(value, ObjectContext.LoadRules.Preferred); // polymorphic
                     return null; 
                 });
             }

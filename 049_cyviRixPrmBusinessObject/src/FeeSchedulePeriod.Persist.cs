@@ -230,7 +230,7 @@ case @"UserDefined":return 3;
         {
            switch (propName)
 			{
-           default:return DateTimeBehavior.Unspecified;
+           default:return DateTimeBehavior.None;
 			case @"LastModifiedDate":return DateTimeBehavior.Utc ;
 			}
         }

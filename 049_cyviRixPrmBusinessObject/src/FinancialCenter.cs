@@ -142,7 +142,7 @@ namespace cyviRix.Prm.BusinessObject
                 return providerUid.HasValue
                     ? objectContext.GetObjectFromTable<Provider>(
                         providerUid.Value,
-                        ObjectContext.LoadRules.Cached | ObjectContext.LoadRules.LoadFromDatabase)
+                        ObjectContext.LoadRules.Preferred | ObjectContext.LoadRules.ForceReload)
                     : null;
             });
             var serviceSite = new Lazy<ListServiceSite>(() =>
@@ -150,7 +150,7 @@ namespace cyviRix.Prm.BusinessObject
                 return serviceSiteUid.HasValue
                     ? objectContext.GetObjectFromTable<ListServiceSite>(
                         serviceSiteUid.Value,
-                        ObjectContext.LoadRules.Cached | ObjectContext.LoadRules.LoadFromDatabase)
+                        ObjectContext.LoadRules.Preferred | ObjectContext.LoadRules.ForceReload)
                     : null;
             });
             var calendar = new Lazy<ListCalendar>(() =>
@@ -158,7 +158,7 @@ namespace cyviRix.Prm.BusinessObject
                 return calendarUid.HasValue
                     ? objectContext.GetObjectFromTable<ListCalendar>(
                         calendarUid.Value,
-                        ObjectContext.LoadRules.Cached | ObjectContext.LoadRules.LoadFromDatabase)
+                        ObjectContext.LoadRules.Preferred | ObjectContext.LoadRules.ForceReload)
                     : null;
             });
 
@@ -187,7 +187,7 @@ namespace cyviRix.Prm.BusinessObject
                 // main fin cntr
                 ?? (defaultToMain ? objectContext?.GetObjectFromTable<FinancialCenter>(
                     SystemGuid.MainFinancialCenterUid,
-                    ObjectContext.LoadRules.Cached | ObjectContext.LoadRules.LoadFromDatabase) : null);
+                    ObjectContext.LoadRules.Preferred | ObjectContext.LoadRules.ForceReload) : null);
             return result;
         }
         #endregion

@@ -712,7 +712,7 @@ namespace cyviRix.Prm.BusinessObject
             switch (propName)
             {
                 case "LastModifiedDate":
-                    return DateTimeBehavior.UseServerDateTime;
+                    return DateTimeBehavior.None;
                 default:
                     break;
             }

@@ -787,7 +787,7 @@ namespace cyviRix.Prm.BusinessObject
                 case "LastModifiedDate":
                     // This is the only column marked to update when the row changes; all others,
                     // and unknown names, return None.
-                    return DateTimeBehavior.UpdateOnChange;
+                    return DateTimeBehavior.None;
                 default:
                     return DateTimeBehavior.None;
             }

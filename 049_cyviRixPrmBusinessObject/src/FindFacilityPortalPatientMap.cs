@@ -200,7 +200,7 @@ namespace cyviRix.Prm.BusinessObject {
         public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
             switch (propName) {
                 default:
-                    return DateTimeBehavior.NoBehavior;
+                    return DateTimeBehavior.None;
             }
         }
 

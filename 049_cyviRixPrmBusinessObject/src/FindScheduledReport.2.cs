@@ -444,7 +444,7 @@ namespace cyviRix.Prm.BusinessObject
 		public override Neo.Core.DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
 		{
 			
-			return Neo.Core.DateTimeBehavior.Unspecified;
+			return Neo.Core.DateTimeBehavior.None;
 		}
 
 		/// <summary>

@@ -29,7 +29,7 @@ namespace cyviRix.Prm.BusinessObject
 
                 FetchSpecification fsSuperbill = new FetchSpecification(typeof (Visit));
                 IEntityObjectList<Visit> visitsMissingVbr =
-                    objectContext.GetObjects<Visit>(fsSuperbill, false, GetObjectsRules.RefreshChanged);
+                    objectContext.GetObjects<Visit>(fsSuperbill, false, GetObjectsRules.Default);
 
                 // The same visit can appear more than once, so duplicates are removed before the
                 // list is passed to the processor.

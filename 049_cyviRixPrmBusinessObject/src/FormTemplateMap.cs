@@ -293,9 +293,9 @@ namespace cyviRix.Prm.BusinessObject
 				case "LastModifiedDate":
 					// LastModifiedDate is stamped with the current UTC time on save; every other
 					// property is left as set.
-					return DateTimeBehavior.GetNewUtcTime;
+					return DateTimeBehavior.Utc;
 				default:
-					return DateTimeBehavior.DoNothing;
+					return DateTimeBehavior.None;
 			}
 		}
 		public override string GetPropertyTypeName(string propName)

@@ -158,7 +158,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
 					var value = Row["FormularyAlternativesOrgUid"];
 					if (value != DBNull.Value)
-						return Context.GetObjectFromTable<FormularyAlternativesOrg>(value, ObjectContext.LoadRules.CacheOrCreateNewIfNotExist);
+						return Context.GetObjectFromTable<FormularyAlternativesOrg>(value, ObjectContext.LoadRules.Preferred);
 					else
 						return null;
 				});
@@ -197,7 +197,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
 					var value = Row["FormularyProdFormuStatUid"];
 					if (value != DBNull.Value)
-						return Context.GetObjectFromTable<ListFormularyProdFormuStat>(value, ObjectContext.LoadRules.CacheOrCreateNewIfNotExist);
+						return Context.GetObjectFromTable<ListFormularyProdFormuStat>(value, ObjectContext.LoadRules.Preferred);
 					else
 						return null;
 				});

@@ -328,13 +328,13 @@ namespace cyviRix.Prm.BusinessObject
         {
             if (propName == "ListEffectiveDate")
             {
-                return DateTimeBehavior.UtcWithKind;
+                return DateTimeBehavior.Utc;
             }
             if (propName == "LastModifiedDate")
             {
-                return DateTimeBehavior.UtcWithKind;
+                return DateTimeBehavior.Utc;
             }
-            return DateTimeBehavior.NotApplicable;
+            return DateTimeBehavior.None;
         }
 
         /// <summary>

@@ -168,7 +168,7 @@ namespace cyviRix.Prm.BusinessObject
 					object val = Row["FormularyVendorUid"];
 	                // PreferNoDbLoad asks the context for an already loaded vendor first, unlike
 	                // FormularyVendor which goes through the general related-object lookup.
-	                return (val != DBNull.Value)? Context.GetObjectFromTable<ListFormularyVendor>(val, ObjectContext.LoadRules.PreferNoDbLoad): null;
+	                return (val != DBNull.Value)? Context.GetObjectFromTable<ListFormularyVendor>(val, ObjectContext.LoadRules.Preferred): null;
 				});
 			}
 			set { SetRelatedObject(value, "FormularyVendorUid", "FormularyVendorUid"); }

@@ -397,7 +397,7 @@ namespace cyviRix.Prm.BusinessObject {
                 case "LastModifiedDate" :
                         return (Neo.Core.DateTimeBehavior.DateOnly);
                 default:
-                        return (Neo.Core.DateTimeBehavior.NoTimeNoZone);
+                        return (Neo.Core.DateTimeBehavior.None);
             }
         }
         /// <summary>

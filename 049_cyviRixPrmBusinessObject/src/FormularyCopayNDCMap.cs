@@ -356,13 +356,13 @@ namespace cyviRix.Prm.BusinessObject
 
 			case "ListEffectiveDate":
 
-				return DateTimeBehavior.UtcReadWrite;
+				return DateTimeBehavior.Utc;
 
 			case "LastModifiedDate":
 
-				return DateTimeBehavior.UtcReadWrite;
+				return DateTimeBehavior.Utc;
 			}
-			return DateTimeBehavior.UnspecifiedReadWrite;
+			return DateTimeBehavior.None;
 		}
 
 

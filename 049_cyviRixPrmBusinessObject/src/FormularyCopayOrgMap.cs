@@ -526,7 +526,7 @@ namespace cyviRix.Prm.BusinessObject
 			}
 			// No DateTime column in this table reaches this default. It applies only to names not
 			// listed above.
-			return DateTimeBehavior.DateAndTime;
+			return DateTimeBehavior.None;
 		}
 		#endregion // GetPropertyDateTimeBehavior
 

@@ -373,7 +373,7 @@ namespace cyviRix.Prm.BusinessObject
                 // yields null.
                 return this.Context.EntityObjectLock.PerformUsingReadLock(this.EntityMap.TableName, () => { var value = this.Row["FormularyCopayOrgUid"];
                 return value != DBNull.Value 
-                    ? this.Context.GetObjectFromTable<FormularyCopayOrg>(value, ObjectContext.LoadRules.LoadIfNotCreated)
+                    ? this.Context.GetObjectFromTable<FormularyCopayOrg>(value, ObjectContext.LoadRules.Preferred)
                     : null; });
             }
 
@@ -407,7 +407,7 @@ namespace cyviRix.Prm.BusinessObject
                 // the context under the read lock, and a DBNull key returns null.
                 return this.Context.EntityObjectLock.PerformUsingReadLock(this.EntityMap.TableName, () => { var value = this.Row["FormularyProdFormuStatUid"];
                 return value != DBNull.Value 
-                    ? this.Context.GetObjectFromTable<ListFormularyProdFormuStat>(value, ObjectContext.LoadRules.LoadIfNotCreated)
+                    ? this.Context.GetObjectFromTable<ListFormularyProdFormuStat>(value, ObjectContext.LoadRules.Preferred)
                     : null; });
             }
 

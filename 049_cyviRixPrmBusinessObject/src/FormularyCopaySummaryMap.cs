@@ -440,9 +440,9 @@ namespace cyviRix.Prm.BusinessObject
             // Both stored dates are read as UTC and shown in local time. Every other property is
             // left unconverted.
             if (propName == "ListEffectiveDate")
-                return DateTimeBehavior.UTCtoLocal;
+                return DateTimeBehavior.Utc;
             if (propName == "LastModifiedDate")
-                return DateTimeBehavior.UTCtoLocal;
+                return DateTimeBehavior.Utc;
             return DateTimeBehavior.None;
         }
 

@@ -668,7 +668,7 @@ namespace cyviRix.Prm.BusinessObject
 					if (data != DBNull.Value)
 					{
 						// If object already exists in cache then return it else get minimal object.
-						return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.FormularyCoverageOrg>(data, ObjectContext.LoadRules.PreferCache);
+						return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.FormularyCoverageOrg>(data, ObjectContext.LoadRules.Preferred);
 					}
 					return null;
 				});

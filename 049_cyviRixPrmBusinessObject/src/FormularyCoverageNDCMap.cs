@@ -517,12 +517,12 @@ namespace cyviRix.Prm.BusinessObject
             // time.
             switch (propName)
             {
-                case "QuantityStartDate": return DateTimeBehavior.Date;
-                case "QuantityEndDate": return DateTimeBehavior.Date;
-                case "ListEffectiveDate": return DateTimeBehavior.Date;
-                case "LastModifiedDate": return DateTimeBehavior.Date;
+                case "QuantityStartDate": return DateTimeBehavior.DateOnly;
+                case "QuantityEndDate": return DateTimeBehavior.DateOnly;
+                case "ListEffectiveDate": return DateTimeBehavior.DateOnly;
+                case "LastModifiedDate": return DateTimeBehavior.DateOnly;
             }
-            return DateTimeBehavior.DateAndTime;
+            return DateTimeBehavior.None;
         }
 
         /// <summary>

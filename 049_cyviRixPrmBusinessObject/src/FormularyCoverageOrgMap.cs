@@ -391,11 +391,11 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName)
 			{
 				case "ListEffectiveDate":
-					return DateTimeBehavior.UTC;
+					return DateTimeBehavior.Utc;
 				case "LastDownloadedDate":
-					return DateTimeBehavior.UTC;
+					return DateTimeBehavior.Utc;
 				case "LastModifiedDate":
-					return DateTimeBehavior.UTC;
+					return DateTimeBehavior.Utc;
 			}
 			return DateTimeBehavior.Local;
 

@@ -185,7 +185,7 @@ namespace cyviRix.Prm.BusinessObject
 					object key = this.Row["FormularyCoverageOrgUid"];
 					if (key != DBNull.Value)
 					{
-						return ((FormularyCoverageOrg)this.Context.GetObjectFromTable<FormularyCoverageOrg>(key,ObjectContext.LoadRules.PreferCache));
+						return ((FormularyCoverageOrg)this.Context.GetObjectFromTable<FormularyCoverageOrg>(key,ObjectContext.LoadRules.Preferred));
 					}
 
 					return null;

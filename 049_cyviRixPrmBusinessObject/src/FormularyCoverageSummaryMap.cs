@@ -144,8 +144,8 @@ namespace cyviRix.Prm.BusinessObject {
         /// </summary>
         public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
             switch(propName) {
-                case "ListEffectiveDate": return DateTimeBehavior.IgnoreTime;
-                case "LastModifiedDate": return DateTimeBehavior.IgnoreTime;
+                case "ListEffectiveDate": return DateTimeBehavior.DateOnly;
+                case "LastModifiedDate": return DateTimeBehavior.DateOnly;
             }
             return DateTimeBehavior.None;
         }

@@ -496,9 +496,9 @@ namespace cyviRix.Prm.BusinessObject
             {
                 // Both stored dates drop milliseconds. For example, 10:15:30.987 becomes 10:15:30,
                 // so a value read back from a DATETIME column compares equal to the one written.
-                case "LastDownloadedDate": return DateTimeBehavior.TruncateMilliseconds;
-                case "LastModifiedDate": return DateTimeBehavior.TruncateMilliseconds;
-                default: return DateTimeBehavior.Default;
+                case "LastDownloadedDate": return DateTimeBehavior.None;
+                case "LastModifiedDate": return DateTimeBehavior.None;
+                default: return DateTimeBehavior.None;
             }
         }
 

@@ -595,14 +595,14 @@ namespace cyviRix.Prm.BusinessObject
 			get
 			{
 				// Unlike FormularyIdentifier, the lookup happens inside the read lock.
-				// LoadRules.FromCacheThenTable lets a related record that was created but not yet
+				// LoadRules.Preferred lets a related record that was created but not yet
 				// saved be found before the table is queried.
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
 				{
 					object obj = Row["FormularyIdentifierUid"];
 					if (obj != DBNull.Value)   //if null value then return null
 					{
-						return Context.GetObjectFromTable<ListFormularyIdentifier>(obj, ObjectContext.LoadRules.FromCacheThenTable);						
+						return Context.GetObjectFromTable<ListFormularyIdentifier>(obj, ObjectContext.LoadRules.Preferred);						
 					}
 					return null;
 				}
@@ -651,7 +651,7 @@ namespace cyviRix.Prm.BusinessObject
 					object obj = Row["FormularyVendorUid"];
 					if (obj != DBNull.Value)   //if null value then return null
 					{
-						return Context.GetObjectFromTable<ListFormularyVendor>(obj, ObjectContext.LoadRules.FromCacheThenTable);						
+						return Context.GetObjectFromTable<ListFormularyVendor>(obj, ObjectContext.LoadRules.Preferred);						
 					}
 					return null;
 				}
@@ -703,7 +703,7 @@ namespace cyviRix.Prm.BusinessObject
 					object obj = Row["RelativeCostLimitFormularyStatusUid"];
 					if (obj != DBNull.Value)   //if null value then return null
 					{
-						return Context.GetObjectFromTable<ListFormularyProdCostIndex>(obj, ObjectContext.LoadRules.FromCacheThenTable);						
+						return Context.GetObjectFromTable<ListFormularyProdCostIndex>(obj, ObjectContext.LoadRules.Preferred);						
 					}
 					return null;
 				}
@@ -755,7 +755,7 @@ namespace cyviRix.Prm.BusinessObject
 					object obj = Row["UnlistedBrandFormularyStatusUid"];
 					if (obj != DBNull.Value)   //if null value then return null
 					{
-						return Context.GetObjectFromTable<ListFormularyProdFormuStat>(obj, ObjectContext.LoadRules.FromCacheThenTable);						
+						return Context.GetObjectFromTable<ListFormularyProdFormuStat>(obj, ObjectContext.LoadRules.Preferred);						
 					}
 					return null;
 				}
@@ -804,7 +804,7 @@ namespace cyviRix.Prm.BusinessObject
 					object obj = Row["UnlistedBrandOTCFormularyStatusUid"];
 					if (obj != DBNull.Value)   //if null value then return null
 					{
-						return Context.GetObjectFromTable<ListFormularyProdFormuStat>(obj, ObjectContext.LoadRules.FromCacheThenTable);						
+						return Context.GetObjectFromTable<ListFormularyProdFormuStat>(obj, ObjectContext.LoadRules.Preferred);						
 					}
 					return null;
 				}
@@ -853,7 +853,7 @@ namespace cyviRix.Prm.BusinessObject
 					object obj = Row["UnlistedGenericFormularyStatusUid"];
 					if (obj != DBNull.Value)   //if null value then return null
 					{
-						return Context.GetObjectFromTable<ListFormularyProdFormuStat>(obj, ObjectContext.LoadRules.FromCacheThenTable);						
+						return Context.GetObjectFromTable<ListFormularyProdFormuStat>(obj, ObjectContext.LoadRules.Preferred);						
 					}
 					return null;
 				}
@@ -902,7 +902,7 @@ namespace cyviRix.Prm.BusinessObject
 					object obj = Row["UnlistedGenericOTCFormularyStatusUid"];
 					if (obj != DBNull.Value)   //if null value then return null
 					{
-						return Context.GetObjectFromTable<ListFormularyProdFormuStat>(obj, ObjectContext.LoadRules.FromCacheThenTable);						
+						return Context.GetObjectFromTable<ListFormularyProdFormuStat>(obj, ObjectContext.LoadRules.Preferred);						
 					}
 					return null;
 				}
@@ -951,7 +951,7 @@ namespace cyviRix.Prm.BusinessObject
 					object obj = Row["UnlistedSuppliesFormularyStatusUid"];
 					if (obj != DBNull.Value)   //if null value then return null
 					{
-						return Context.GetObjectFromTable<ListFormularyProdFormuStat>(obj, ObjectContext.LoadRules.FromCacheThenTable);						
+						return Context.GetObjectFromTable<ListFormularyProdFormuStat>(obj, ObjectContext.LoadRules.Preferred);						
 					}
 					return null;
 				}

@@ -259,7 +259,7 @@ namespace cyviRix.Prm.BusinessObject
                 case "LastModifiedDate":
                     return DateTimeBehavior.DateOnly;
             }
-            return DateTimeBehavior.DateTime;
+            return DateTimeBehavior.None;
         }
         /// <summary>
         /// Returns the database type name; an unknown property throws instead of falling back to a

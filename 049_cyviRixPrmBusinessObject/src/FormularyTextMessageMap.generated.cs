@@ -282,9 +282,9 @@ namespace cyviRix.Prm.BusinessObject
 						switch( propName )
 						{
 								case "LastModifiedDate":
-										return DateTimeBehavior.ServerAssigned;
+										return DateTimeBehavior.None;
 						}
-						return DateTimeBehavior.ClientOrOther;
+						return DateTimeBehavior.None;
 				}
 
 				/// <summary>

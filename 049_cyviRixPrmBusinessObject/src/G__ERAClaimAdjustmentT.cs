@@ -208,7 +208,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     var row = Row["ERAClaimPaymentInfoUid"];
                     if (row != DBNull.Value) {
-                        return this.Context.GetObjectFromTable<ERAClaimPaymentInfo>(row, Neo.Core.ObjectContext.LoadRules.PreferUpdatableContext);
+                        return this.Context.GetObjectFromTable<ERAClaimPaymentInfo>(row, Neo.Core.ObjectContext.LoadRules.Preferred);
                     } else {
                         return null;
                     }
@@ -248,7 +248,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     var row = Row["GroupCodeERACodeUid"];
                     if (row != DBNull.Value) {
-                        return this.Context.GetObjectFromTable<ListERACode>(row, Neo.Core.ObjectContext.LoadRules.PreferUpdatableContext);
+                        return this.Context.GetObjectFromTable<ListERACode>(row, Neo.Core.ObjectContext.LoadRules.Preferred);
                     } else {
                         return null;
                     }
@@ -288,7 +288,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     var row = Row["ReasonCodeERACodeUid"];
                     if (row != DBNull.Value) {
-                        return this.Context.GetObjectFromTable<ListERACode>(row, Neo.Core.ObjectContext.LoadRules.PreferUpdatableContext);
+                        return this.Context.GetObjectFromTable<ListERACode>(row, Neo.Core.ObjectContext.LoadRules.Preferred);
                     } else {
                         return null;
                     }
@@ -964,9 +964,9 @@ namespace cyviRix.Prm.BusinessObject
 				case "LastModifiedDate":
 					// LastModifiedDate is refreshed whenever the row is dirty, so values written
 					// by callers may be replaced when the row is saved.
-					return DateTimeBehavior.UpdateTimestampWhenDirty;
+					return DateTimeBehavior.None;
 	    	    default:
-		    		return DateTimeBehavior.Unspecified;
+		    		return DateTimeBehavior.None;
             }
 		}
 

@@ -274,7 +274,7 @@ namespace cyviRix.Prm.BusinessObject
                         // the context to prefer a cached instance over a fresh load.
                         object oKey = Row["AccountResponsiblePartyUid"];
                         if (oKey != DBNull.Value)
-                            return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.AccountResponsibleParty>(oKey, ObjectContext.LoadRules.PreferCached);
+                            return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.AccountResponsibleParty>(oKey, ObjectContext.LoadRules.Preferred);
                         else
                             return (cyviRix.Prm.BusinessObject.AccountResponsibleParty)null;
                     });
@@ -325,7 +325,7 @@ namespace cyviRix.Prm.BusinessObject
                     {
                         object oKey = Row["SFFormOfDeclarationUid"];
                         if (oKey != DBNull.Value)
-                            return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.GarvivexListSFFormOfDeclaration>(oKey, ObjectContext.LoadRules.PreferCached);
+                            return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.GarvivexListSFFormOfDeclaration>(oKey, ObjectContext.LoadRules.Preferred);
                         else
                             return (cyviRix.Prm.BusinessObject.GarvivexListSFFormOfDeclaration)null;
                     });
@@ -372,7 +372,7 @@ namespace cyviRix.Prm.BusinessObject
                     {
                         object oKey = Row["SFScheduleDetailUid"];
                         if (oKey != DBNull.Value)
-                            return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.GarvivexListSFScheduleDetail>(oKey, ObjectContext.LoadRules.PreferCached);
+                            return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.GarvivexListSFScheduleDetail>(oKey, ObjectContext.LoadRules.Preferred);
                         else
                             return (cyviRix.Prm.BusinessObject.GarvivexListSFScheduleDetail)null;
                     });
@@ -421,7 +421,7 @@ namespace cyviRix.Prm.BusinessObject
                     {
                         object oKey = Row["SFCorporationUid"];
                         if (oKey != DBNull.Value)
-                            return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.InsuranceCarrier>(oKey, ObjectContext.LoadRules.PreferCached);
+                            return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.InsuranceCarrier>(oKey, ObjectContext.LoadRules.Preferred);
                         else
                             return (cyviRix.Prm.BusinessObject.InsuranceCarrier)null;
                     });
@@ -470,7 +470,7 @@ namespace cyviRix.Prm.BusinessObject
                     {
                         object oKey = Row["PersonUid"];
                         if (oKey != DBNull.Value)
-                            return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.Person>(oKey, ObjectContext.LoadRules.PreferCached);
+                            return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.Person>(oKey, ObjectContext.LoadRules.Preferred);
                         else
                             return (cyviRix.Prm.BusinessObject.Person)null;
                     });

@@ -334,7 +334,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     object v = this.Row["AccountResponsiblePartyUid"];
                     if (v != DBNull.Value)
-                        return this.Context.GetObjectFromTable<AccountResponsibleParty>(v, Neo.Core.ObjectContext.LoadRules.PreferViewCachedMasterUpdateOnly);
+                        return this.Context.GetObjectFromTable<AccountResponsibleParty>(v, Neo.Core.ObjectContext.LoadRules.Preferred);
                     return null;
                 });
             }
@@ -380,7 +380,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     object v = this.Row["SFFormOfDeclarationUid"];
                     if (v != DBNull.Value)
-                        return this.Context.GetObjectFromTable<GarvivexListSFFormOfDeclaration>(v, Neo.Core.ObjectContext.LoadRules.PreferViewCachedMasterUpdateOnly);
+                        return this.Context.GetObjectFromTable<GarvivexListSFFormOfDeclaration>(v, Neo.Core.ObjectContext.LoadRules.Preferred);
                     return null;
                 });
             }
@@ -424,7 +424,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     object v = this.Row["SFScheduleDetailUid"];
                     if (v != DBNull.Value)
-                        return this.Context.GetObjectFromTable<GarvivexListSFScheduleDetail>(v, Neo.Core.ObjectContext.LoadRules.PreferViewCachedMasterUpdateOnly);
+                        return this.Context.GetObjectFromTable<GarvivexListSFScheduleDetail>(v, Neo.Core.ObjectContext.LoadRules.Preferred);
                     return null;
                 });
             }
@@ -471,7 +471,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     object v = this.Row["SFCorporationUid"];
                     if (v != DBNull.Value)
-                        return this.Context.GetObjectFromTable<InsuranceCarrier> (v, Neo.Core.ObjectContext.LoadRules.PreferViewCachedMasterUpdateOnly);
+                        return this.Context.GetObjectFromTable<InsuranceCarrier> (v, Neo.Core.ObjectContext.LoadRules.Preferred);
                     return null;
                 });
             }

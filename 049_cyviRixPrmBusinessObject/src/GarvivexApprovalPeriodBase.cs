@@ -225,7 +225,7 @@ namespace cyviRix.Prm.BusinessObject
                     {
                         var v = Row["ApprovalSettingUid"];
                         if (v != DBNull.Value)
-                            return Context.GetObjectFromTable<GarvivexListApprovalSetting>(v, ObjectContext.LoadRules.LocalOnly | ObjectContext.LoadRules.Lazy);
+                            return Context.GetObjectFromTable<GarvivexListApprovalSetting>(v, ObjectContext.LoadRules.LocalOnly | ObjectContext.LoadRules.Preferred);
                         return null;
                     });
             }

@@ -298,9 +298,9 @@ namespace cyviRix.Prm.BusinessObject
             // DateTime kind the caller supplied.
             if (propName == "LastModifiedDate")
             {
-                return DateTimeBehavior.UTC;
+                return DateTimeBehavior.Utc;
             }
-            return DateTimeBehavior.UseOriginalKind;
+            return DateTimeBehavior.None;
         }
 
         /// <inheritdoc/>

@@ -367,7 +367,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 case "LastModifiedDate":
                     // LastModifiedDate is restamped on every update, not only on insert.
-                    return DateTimeBehavior.UpdateOnEveryUpdate;
+                    return DateTimeBehavior.None;
             }
     
             // Properties other than LastModifiedDate get the enum's default value.

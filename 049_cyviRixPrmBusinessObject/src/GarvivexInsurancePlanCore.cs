@@ -263,7 +263,7 @@ namespace cyviRix.Prm.BusinessObject
 		}
 		
 		/// <summary>
-		/// Unlike ApprovalSetting, both the key read and the load with LoadRules.AsPreferred run
+		/// Unlike ApprovalSetting, both the key read and the load with LoadRules.Preferred run
 		/// inside the read lock. The setter is identical to ApprovalSetting's.
 		/// </summary>
 		public virtual GarvivexListApprovalSetting ApprovalSettingPreferred
@@ -274,7 +274,7 @@ namespace cyviRix.Prm.BusinessObject
 					() => {
 						object propValue = Row["ApprovalSettingUid"];
 						if (propValue != DBNull.Value)
-							return Context.GetObjectFromTable<GarvivexListApprovalSetting>(propValue, ObjectContext.LoadRules.AsPreferred);
+							return Context.GetObjectFromTable<GarvivexListApprovalSetting>(propValue, ObjectContext.LoadRules.Preferred);
 						return null;
 					}
 				);
@@ -313,7 +313,7 @@ namespace cyviRix.Prm.BusinessObject
 					() => {
 						object propValue = Row["BenefitSetUid"];
 						if (propValue != DBNull.Value)
-							return Context.GetObjectFromTable<GarvivexListBenefitSet>(propValue, ObjectContext.LoadRules.AsPreferred);
+							return Context.GetObjectFromTable<GarvivexListBenefitSet>(propValue, ObjectContext.LoadRules.Preferred);
 						return null;
 					}
 				);
@@ -353,7 +353,7 @@ namespace cyviRix.Prm.BusinessObject
 					() => {
 						object propValue = Row["InsurancePlanUid"];
 						if (propValue != DBNull.Value)
-							return Context.GetObjectFromTable<InsurancePlan>(propValue, ObjectContext.LoadRules.AsPreferred);
+							return Context.GetObjectFromTable<InsurancePlan>(propValue, ObjectContext.LoadRules.Preferred);
 						return null;
 					}
 				);

@@ -255,8 +255,8 @@ namespace cyviRix.Prm.BusinessObject
 		{
             // Only LastModifiedDate is stamped by the framework on modify; no other column has
             // automatic date behaviour.
-            if (propName == "LastModifiedDate") return DateTimeBehavior.NowOnModify;
-            return DateTimeBehavior.Neither;
+            if (propName == "LastModifiedDate") return DateTimeBehavior.None;
+            return DateTimeBehavior.None;
 		}
 
 		public override string GetPropertyTypeName(string propName)

@@ -187,8 +187,8 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName) {
 				// LastModifiedDate is set again on every save, so values assigned to it by callers
 				// do not last.
-				case "LastModifiedDate": return DateTimeBehavior.UPDATE_ON_SAVE;
-				default: return DateTimeBehavior.NONE;
+				case "LastModifiedDate": return DateTimeBehavior.None;
+				default: return DateTimeBehavior.None;
 			}
 		}
 

@@ -237,7 +237,7 @@ namespace cyviRix.Prm.BusinessObject
 					object fkValue = base.Row["PrimaryInsTypeUid"];
 					if (fkValue != System.DBNull.Value)
 					{
-						return this.Context.GetObjectFromTable<GarvivexListPrimaryInsType>(fkValue, ObjectContext.LoadRules.PreferCached);
+						return this.Context.GetObjectFromTable<GarvivexListPrimaryInsType>(fkValue, ObjectContext.LoadRules.Preferred);
 					}
 					else
 					{
@@ -280,7 +280,7 @@ namespace cyviRix.Prm.BusinessObject
 					object fkValue = base.Row["ValueCodeUid"];
 					if (fkValue != System.DBNull.Value)
 					{
-						return this.Context.GetObjectFromTable<ListValueCode>(fkValue, ObjectContext.LoadRules.PreferCached);
+						return this.Context.GetObjectFromTable<ListValueCode>(fkValue, ObjectContext.LoadRules.Preferred);
 					}
 					else
 					{

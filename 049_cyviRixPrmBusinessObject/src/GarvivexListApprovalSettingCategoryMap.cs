@@ -400,7 +400,7 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName)
 			{
 				case "LastModifiedDate":
-					return DateTimeBehavior.LastModified;
+					return DateTimeBehavior.None;
 					
 				default:
 					return DateTimeBehavior.None;

@@ -199,8 +199,8 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			// Only LastModifiedDate is converted between application-server time and UTC; the
 			// other properties keep their values as given.
-			if (propName == "LastModifiedDate") return Neo.Core.DateTimeBehavior.ApplicationServerToUtc;
-			return Neo.Core.DateTimeBehavior.NotSet;
+			if (propName == "LastModifiedDate") return Neo.Core.DateTimeBehavior.Utc;
+			return Neo.Core.DateTimeBehavior.None;
 		}
 		/// <summary>
 		/// Unknown property names throw here, whereas GetPropertyType falls back to the base class.

@@ -255,7 +255,7 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName)
 			{
 			case "LastModifiedDate":
-				return DateTimeBehavior.TimeUTC;
+				return DateTimeBehavior.Utc;
 			default:
 				return DateTimeBehavior.None;
 			}

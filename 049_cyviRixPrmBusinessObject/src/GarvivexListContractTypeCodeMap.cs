@@ -320,10 +320,10 @@ namespace cyviRix.Prm.BusinessObject {
             if ((propName == "LastModifiedDate")) {
                 // LastModifiedDate is filled with UtcNow when unset, matching the constructor
                 // default. All other dates keep their stored value.
-                return DateTimeBehavior.UtcNowIfUnset;
+                return DateTimeBehavior.Utc;
             }
             else {
-                return DateTimeBehavior.Embedded;
+                return DateTimeBehavior.None;
             }
         }
         

@@ -436,7 +436,7 @@ namespace cyviRix.Prm.BusinessObject
 			// Marks LastModifiedDate to be stamped automatically on modification; every other
 			// column returns None.
 			if (propName == "LastModifiedDate")
-				return DateTimeBehavior.UpdateOnModify;			
+				return DateTimeBehavior.None;			
 			return DateTimeBehavior.None;
 		}
 

@@ -324,9 +324,9 @@ namespace cyviRix.Prm.BusinessObject
 				case "LastModifiedDate" :
 					// Only LastModifiedDate uses native behavior, because the entity converts it
 					// between local time and UTC itself; every other property defaults to UTC.
-					return Neo.Core.DateTimeBehavior.NativeTimeBehavior;
+					return Neo.Core.DateTimeBehavior.None;
 				default :
-					return Neo.Core.DateTimeBehavior.UTC;
+					return Neo.Core.DateTimeBehavior.Utc;
 			}
 		}
 

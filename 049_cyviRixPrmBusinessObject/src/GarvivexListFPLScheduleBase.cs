@@ -264,8 +264,8 @@ namespace cyviRix.Prm.BusinessObject
           object val = Row["FPLRegionUid"];
           return val == DBNull.Value
                    ? null
-                   : Context.GetObjectFromTable<GarvivexListFPLRegion>(val, ObjectContext.LoadRules.ReadFromStore |
-                                                                       ObjectContext.LoadRules.LoadPreferred);
+                   : Context.GetObjectFromTable<GarvivexListFPLRegion>(val, ObjectContext.LoadRules.ForceReload |
+                                                                       ObjectContext.LoadRules.Preferred);
         });
       }
       // Both setters write the same FPLRegionUid column through SetRelatedObject, so the two

@@ -344,9 +344,9 @@ namespace cyviRix.Prm.BusinessObject
       {
         case "LastModifiedDate":
           // Only LastModifiedDate is stamped when saved; EffectiveDate stays Normal.
-          return DateTimeBehavior.GenerateTimestampOnSave;
+          return DateTimeBehavior.None;
       }
-      return DateTimeBehavior.Normal;
+      return DateTimeBehavior.None;
     }
 
     /// <summary>

@@ -436,7 +436,7 @@ namespace cyviRix.Prm.BusinessObject
 			// LastModifiedDate is stamped automatically on modification; the base constructor also
 			// defaults it to the current UTC time.
 			if (propName == "LastModifiedDate")
-				return DateTimeBehavior.UpdateOnModify;			
+				return DateTimeBehavior.None;			
 			return DateTimeBehavior.None;
 		}
 

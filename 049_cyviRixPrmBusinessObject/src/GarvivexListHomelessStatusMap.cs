@@ -207,9 +207,9 @@ namespace cyviRix.Prm.BusinessObject
 		switch (propName)
 		{
 			case "LastModifiedDate":
-				return DateTimeBehavior.UtcDateTime;
+				return DateTimeBehavior.Utc;
 			default:
-				return DateTimeBehavior.Ignore;
+				return DateTimeBehavior.None;
 		}
 
 	}

@@ -669,8 +669,8 @@ namespace cyviRix.Prm.BusinessObject {
 			switch (propName) {
 				// Only LastModifiedDate is stored as UTC; every other date property defaults to
 				// local time.
-				case "LastModifiedDate" : return DateTimeBehavior.UniversalTime;
-				default : return DateTimeBehavior.LocalTime;
+				case "LastModifiedDate" : return DateTimeBehavior.Utc;
+				default : return DateTimeBehavior.Local;
 			}
 		}
 		

@@ -336,9 +336,9 @@ namespace cyviRix.Prm.BusinessObject {
 			switch(propName)
 			{
 				case "LastModifiedDate":
-					return DateTimeBehavior.TypeRuleSet;
+					return DateTimeBehavior.None;
 			}
-			return DateTimeBehavior.LeaveAlone;
+			return DateTimeBehavior.None;
 		}
 
 

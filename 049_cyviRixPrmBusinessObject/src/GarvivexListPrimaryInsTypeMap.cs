@@ -286,9 +286,9 @@ namespace cyviRix.Prm.BusinessObject
 				case "LastModifiedDate":
 					// LastModifiedDate is exempt from the framework's UTC conversion because the
 					// entity already converts it in its own accessors.
-					return DateTimeBehavior.IgnoreTimeZone;
+					return DateTimeBehavior.None;
 				default:
-					return DateTimeBehavior.ConvertToUniversalTime;
+					return DateTimeBehavior.Utc;
 			}
 		}
 		public override string GetPropertyTypeName( string propName )

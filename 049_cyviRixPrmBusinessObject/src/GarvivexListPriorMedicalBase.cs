@@ -1086,11 +1086,11 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     // Only LastModifiedDate takes part in the UTC round trip; the getter and
                     // setter above use the same convention.
-                    return DateTimeBehavior.SaveUtcKeepLocal;
+                    return DateTimeBehavior.Utc;
                 }
                 default: 
                 {
-                    return DateTimeBehavior.Ignore;
+                    return DateTimeBehavior.None;
                 }
             }
         }

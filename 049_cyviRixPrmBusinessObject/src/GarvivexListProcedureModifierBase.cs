@@ -162,7 +162,7 @@ namespace cyviRix.Prm.BusinessObject
                     var proceduremodifiertypeuid = Row["ProcedureModifierTypeUid"];
                     if ((proceduremodifiertypeuid != DBNull.Value))
                     {
-                        return this.Context.GetObjectFromTable<GarvivexListProcedureModifierType>(proceduremodifiertypeuid, ObjectContext.LoadRules.KeepCacheCopyNoRefreshTable);
+                        return this.Context.GetObjectFromTable<GarvivexListProcedureModifierType>(proceduremodifiertypeuid, ObjectContext.LoadRules.Preferred);
                     }
                     return null;
                 });
@@ -207,7 +207,7 @@ namespace cyviRix.Prm.BusinessObject
                     var proceduremodifieruid = Row["ProcedureModifierUid"];
                     if ((proceduremodifieruid != DBNull.Value))
                     {
-                        return this.Context.GetObjectFromTable<ListProcedureModifier>(proceduremodifieruid, ObjectContext.LoadRules.KeepCacheCopyNoRefreshTable);
+                        return this.Context.GetObjectFromTable<ListProcedureModifier>(proceduremodifieruid, ObjectContext.LoadRules.Preferred);
                     }
                     return null;
                 });

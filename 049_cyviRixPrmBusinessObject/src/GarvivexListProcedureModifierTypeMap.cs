@@ -202,8 +202,8 @@ namespace cyviRix.Prm.BusinessObject
 			// Only LastModifiedDate is stored as UTC; other properties ignore date-time
 			// conversion.
 			if(propName == "LastModifiedDate")
-				return DateTimeBehavior.UTC;
-			return DateTimeBehavior.Ignore;
+				return DateTimeBehavior.Utc;
+			return DateTimeBehavior.None;
 		}
 
 		public override string GetPropertyTypeName(string propName)

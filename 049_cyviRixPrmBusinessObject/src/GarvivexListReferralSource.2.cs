@@ -539,8 +539,8 @@ namespace cyviRix.Prm.BusinessObject
 		public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
 		{
 			if(propName == "LastModifiedDate")
-				return DateTimeBehavior.UTC;
-			return DateTimeBehavior.Ignore;
+				return DateTimeBehavior.Utc;
+			return DateTimeBehavior.None;
 		}
 
 		public override string GetPropertyTypeName(string propName)

@@ -215,7 +215,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// Only LastModifiedDate is stored as UTC; the entity converts it to and from local
 				// time.
-				case "LastModifiedDate": return DateTimeBehavior.UTC;
+				case "LastModifiedDate": return DateTimeBehavior.Utc;
 				default: return DateTimeBehavior.Local;
 			}
 		}

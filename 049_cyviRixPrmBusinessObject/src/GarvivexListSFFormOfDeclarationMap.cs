@@ -346,7 +346,7 @@ namespace cyviRix.Prm.BusinessObject
             switch (propName)
             {
                 case "LastModifiedDate":
-                return Neo.Core.DateTimeBehavior.SpecifyKindUtc;
+                return Neo.Core.DateTimeBehavior.Utc;
                 default:
                 return Neo.Core.DateTimeBehavior.None;
             }

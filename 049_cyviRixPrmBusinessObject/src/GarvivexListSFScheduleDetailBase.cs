@@ -212,7 +212,7 @@ namespace cyviRix.Prm.BusinessObject
 				return Context.EntityObjectLock.PerformUsingReadLock(this.emap.TableName, () => {
                 object fkValue = this.Row["PayorPlanSetUid"];
 				if(fkValue != System.DBNull.Value)
-                    return this.Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.GarvivexListPayorPlanSet>(fkValue, ObjectContext.LoadRules.CacheThenNeo);
+                    return this.Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.GarvivexListPayorPlanSet>(fkValue, ObjectContext.LoadRules.Preferred);
 				else
 					return null;
 				});
@@ -242,7 +242,7 @@ namespace cyviRix.Prm.BusinessObject
 				return Context.EntityObjectLock.PerformUsingReadLock(this.emap.TableName, () => {
                 object fkValue = this.Row["SFScheduleUid"];
 				if(fkValue != System.DBNull.Value)
-                    return this.Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.GarvivexListSFSchedule>(fkValue, ObjectContext.LoadRules.CacheThenNeo);
+                    return this.Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.GarvivexListSFSchedule>(fkValue, ObjectContext.LoadRules.Preferred);
 				else
 					return null;
 				});

@@ -276,7 +276,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				case "LastModifiedDate":
 					// LastModifiedDate is restamped on every update, not only on insert.
-					return DateTimeBehavior.StampEveryUpdate;
+					return DateTimeBehavior.None;
 				default:
 					return DateTimeBehavior.None;
 			}

@@ -136,7 +136,7 @@ namespace cyviRix.Prm.BusinessObject
                     // User wants the lazy-loaded entity if it already exists in cache
                     // If not in cache, user wants only a readonly version in the ObjectContext
                     // and does not want to load the entire table into cache.
-                    return Context.GetObjectFromTable<ListServiceSiteType>(relVal, Neo.Core.ObjectContext.LoadRules.UseCacheElseReadOnlyFromDB );
+                    return Context.GetObjectFromTable<ListServiceSiteType>(relVal, Neo.Core.ObjectContext.LoadRules.Preferred );
                 }
                 return null;
                 } );

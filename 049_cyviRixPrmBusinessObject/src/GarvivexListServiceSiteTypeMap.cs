@@ -193,7 +193,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			// Only LastModifiedDate is stored as UTC; this matches the conversions in the entity's
 			// date property.
-			return (propName == "LastModifiedDate") ? DateTimeBehavior.DateAndTimeAsUTC : DateTimeBehavior.ClientLocalTime;
+			return (propName == "LastModifiedDate") ? DateTimeBehavior.Utc : DateTimeBehavior.Local;
 		}
 
 		public override string GetPropertyTypeName(string propName)

@@ -163,7 +163,7 @@ namespace cyviRix.Prm.BusinessObject
 
         /// <summary>
         /// Unlike SFCorporation, this getter only consults objects already in the context, using
-        /// LoadRules.Never. It does not fetch from the database and can return null even when the
+        /// LoadRules.Preferred. It does not fetch from the database and can return null even when the
         /// key is set.
         /// </summary>
         public virtual InsuranceCarrier SFCorporationPreferred
@@ -175,7 +175,7 @@ namespace cyviRix.Prm.BusinessObject
                     object fkValue = Row["SFCorporationUid"];
                     if (fkValue != DBNull.Value)
                     {
-                        return (InsuranceCarrier)Context.GetObjectFromTable<InsuranceCarrier>(fkValue, ObjectContext.LoadRules.Never);
+                        return (InsuranceCarrier)Context.GetObjectFromTable<InsuranceCarrier>(fkValue, ObjectContext.LoadRules.Preferred);
                     }
                     else
                     {

@@ -244,7 +244,7 @@ public class GarvivexListSystemDefaultMap : EntityMap {
 	public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
 		switch (propName) {
 		// LastModifiedDate is stamped on the client when the row is saved.
-		case "LastModifiedDate": return DateTimeBehavior.UpdatedOnClient;
+		case "LastModifiedDate": return DateTimeBehavior.None;
 		}
 		return DateTimeBehavior.None;
 	}

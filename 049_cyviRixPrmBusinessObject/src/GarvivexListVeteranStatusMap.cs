@@ -207,7 +207,7 @@ public class GarvivexListVeteranStatusMap : EntityMap {
 	public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
 		switch (propName) {
 		// Only LastModifiedDate is stamped on save; other dates are not handled here.
-		case "LastModifiedDate": return DateTimeBehavior.UpdatedOnClient;
+		case "LastModifiedDate": return DateTimeBehavior.None;
 		}
 		return DateTimeBehavior.None;
 	}

@@ -459,7 +459,7 @@ namespace cyviRix.Prm.BusinessObject
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => 
 				{
 					var uid = Row["ReferralSourceUid"];
-					return (uid != DBNull.Value ? Context.GetObjectFromTable<GarvivexListReferralSource>(uid, ObjectContext.LoadRules.Latest | ObjectContext.LoadRules.Current) : (GarvivexListReferralSource)null);
+					return (uid != DBNull.Value ? Context.GetObjectFromTable<GarvivexListReferralSource>(uid, ObjectContext.LoadRules.Preferred) : (GarvivexListReferralSource)null);
 				});
 			}
 			// The value is cast to IEntityObject before SetRelatedObject is called, which is the
@@ -495,7 +495,7 @@ namespace cyviRix.Prm.BusinessObject
 					var uid = Row["PatientUid"];
 					// This getter loads from the table with the Latest and Current rules while
 					// holding the read lock, instead of going through GetRelatedObject.
-					return (uid != DBNull.Value ? Context.GetObjectFromTable<Patient>(uid, ObjectContext.LoadRules.Latest | ObjectContext.LoadRules.Current) : (Patient)null);
+					return (uid != DBNull.Value ? Context.GetObjectFromTable<Patient>(uid, ObjectContext.LoadRules.Preferred) : (Patient)null);
 				});
 			}
 			set { SetRelatedObject((IEntityObject)value, "PatientUid", "PersonUid"); }
@@ -527,7 +527,7 @@ namespace cyviRix.Prm.BusinessObject
 					var uid = Row["ReferredByPersonUid"];
 					// This getter loads from the table with the Latest and Current rules under the
 					// read lock.
-					return (uid != DBNull.Value ? Context.GetObjectFromTable<Person>(uid, ObjectContext.LoadRules.Latest | ObjectContext.LoadRules.Current) : (Person)null);
+					return (uid != DBNull.Value ? Context.GetObjectFromTable<Person>(uid, ObjectContext.LoadRules.Preferred) : (Person)null);
 				});
 			}
 			set { SetRelatedObject((IEntityObject)value, "ReferredByPersonUid", "PersonUid"); }

@@ -176,7 +176,7 @@ namespace cyviRix.Prm.BusinessObject {
 		public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
 			// Only LastModifiedDate is UTC-adjusted. HomelessEffectiveDate is a date with no zone
 			// conversion.
-			if (propName == "LastModifiedDate") return DateTimeBehavior.UniversalTime;
+			if (propName == "LastModifiedDate") return DateTimeBehavior.Utc;
 			return DateTimeBehavior.None;
 		}
 
@@ -409,7 +409,7 @@ namespace cyviRix.Prm.BusinessObject {
 						// The Preferred variant reads through the context's cache as a singleton,
 						// and the row read happens inside the read lock. The plain HomelessStatus
 						// property reads the key under the lock but resolves it outside.
-						if (pkValue != DBNull.Value) return Context.GetObjectFromTable<GarvivexListHomelessStatus>(pkValue, ObjectContext.LoadRules.PreferCache | ObjectContext.LoadRules.Singleton);
+						if (pkValue != DBNull.Value) return Context.GetObjectFromTable<GarvivexListHomelessStatus>(pkValue, ObjectContext.LoadRules.Preferred);
 						return (GarvivexListHomelessStatus)null;
 					});
 				}
@@ -432,7 +432,7 @@ namespace cyviRix.Prm.BusinessObject {
 						object pkValue = Row["PatientUid"];
 						// Same cache-first, singleton lookup as HomelessStatusPreferred, keyed by
 						// PatientUid.
-						if (pkValue != DBNull.Value) return Context.GetObjectFromTable<Patient>(pkValue, ObjectContext.LoadRules.PreferCache | ObjectContext.LoadRules.Singleton);
+						if (pkValue != DBNull.Value) return Context.GetObjectFromTable<Patient>(pkValue, ObjectContext.LoadRules.Preferred);
 						return (Patient)null;
 					});
 				}

@@ -535,8 +535,8 @@ namespace cyviRix.Prm.BusinessObject
 			case "LastModifiedDate":
 				// LastModifiedDate is the only timestamp column and is never null, which matches
 				// its required flag and the DataTable column that does not allow nulls.
-				return Neo.Core.DateTimeBehavior.TimestampNeverNull;
-			default: return Neo.Core.DateTimeBehavior.NoTimestamp;
+				return Neo.Core.DateTimeBehavior.None;
+			default: return Neo.Core.DateTimeBehavior.None;
 			}
 		}
 		/// <summary>

@@ -554,9 +554,9 @@ namespace cyviRix.Prm.BusinessObject
 			switch(propName)
 			{
 				case "LastModifiedDate":
-					return DateTimeBehavior.UpdateToUtcTime;
+					return DateTimeBehavior.Utc;
 				default:
-					return DateTimeBehavior.Unknown;
+					return DateTimeBehavior.None;
 			}
 		}
 

@@ -156,7 +156,7 @@ namespace cyviRix.Prm.BusinessObject
 					object fk = this.Row["SuperbillUid"];
 					if (fk != System.DBNull.Value)
 					{
-						return this.Context.GetObjectFromTable<Superbill>(fk, Neo.Core.ObjectContext.LoadRules.ReadCommitted);
+						return this.Context.GetObjectFromTable<Superbill>(fk, Neo.Core.ObjectContext.LoadRules.Preferred);
 					}
 					else
 					{

@@ -281,9 +281,9 @@ namespace cyviRix.Prm.BusinessObject
 			// treated as stored in UTC.
 			if (propName == "LastModifiedDate")
 			{
-				return DateTimeBehavior.UtcToLocal;
+				return DateTimeBehavior.Utc;
 			}
-			return DateTimeBehavior.StoreUtc;
+			return DateTimeBehavior.Utc;
 		}
 		public override string GetPropertyTypeName(string propName)
 		{

@@ -155,7 +155,7 @@ namespace cyviRix.Prm.BusinessObject
 					{
 						// Recheck with ReturnFirstIfAmbiguous takes the first match when more than
 						// one row matches, rather than failing.
-						return (GarvivexListRevenueGroup) Context.GetObjectFromTable<GarvivexListRevenueGroup>(value, ObjectContext.LoadRules.Recheck | ObjectContext.LoadRules.ReturnFirstIfAmbiguous);
+						return (GarvivexListRevenueGroup) Context.GetObjectFromTable<GarvivexListRevenueGroup>(value, ObjectContext.LoadRules.Preferred);
 					}
 					return null;
 				});
@@ -196,7 +196,7 @@ namespace cyviRix.Prm.BusinessObject
 					object value = Row["SuperbillProcedureUid"];
 					if(value != DBNull.Value)
 					{
-						return (SuperbillProcedure) Context.GetObjectFromTable<SuperbillProcedure>(value, ObjectContext.LoadRules.Recheck | ObjectContext.LoadRules.ReturnFirstIfAmbiguous);
+						return (SuperbillProcedure) Context.GetObjectFromTable<SuperbillProcedure>(value, ObjectContext.LoadRules.Preferred);
 					}
 					return null;
 				});

@@ -458,9 +458,9 @@ namespace cyviRix.Prm.BusinessObject {
             // Only LastModifiedDate is marked WhenSaving. Every other date is left Unqualified.
             switch (propName) {
                 case "LastModifiedDate":
-                    return DateTimeBehavior.WhenSaving;
+                    return DateTimeBehavior.None;
                 default:
-                    return DateTimeBehavior.Unqualified;
+                    return DateTimeBehavior.None;
             }
         }
         

@@ -818,9 +818,9 @@ namespace cyviRix.Prm.BusinessObject {
             switch (propName) {
                 // Only LastModifiedDate is WhenSaving.
                 case "LastModifiedDate":
-                    return DateTimeBehavior.WhenSaving;
+                    return DateTimeBehavior.None;
                 default:
-                    return DateTimeBehavior.Unqualified;
+                    return DateTimeBehavior.None;
             }
         }
         

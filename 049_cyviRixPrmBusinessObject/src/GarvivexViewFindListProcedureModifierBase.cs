@@ -449,7 +449,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			// Only LastModifiedDate is stored as UTC. This matches the ToLocalTime conversion in
 			// the entity getter.
-			return propName == "LastModifiedDate" ? DateTimeBehavior.UtcDateTime : DateTimeBehavior.Basic;
+			return propName == "LastModifiedDate" ? DateTimeBehavior.Utc : DateTimeBehavior.None;
 		}
 
 		/// <summary>

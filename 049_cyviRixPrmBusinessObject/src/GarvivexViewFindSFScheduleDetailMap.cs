@@ -182,7 +182,7 @@ namespace cyviRix.Prm.BusinessObject {
         public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
             switch(propName) {
             }
-            return DateTimeBehavior.Default;
+            return DateTimeBehavior.None;
         }
 
         /// <summary>

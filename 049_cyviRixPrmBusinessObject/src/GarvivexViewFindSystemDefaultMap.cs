@@ -364,7 +364,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "LastModifiedDate":
 					// UtcWrite pairs with the getter's ToLocalTime: values are written as UTC and
 					// shown as local time.
-					return DateTimeBehavior.UtcWrite;
+					return DateTimeBehavior.Utc;
 				default:
 					return DateTimeBehavior.None;
 			}

@@ -435,7 +435,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		public override DateTimeBehavior GetPropertyDateTimeBehavior( string propName )
 		{
-			return DateTimeBehavior.DateAndTime;
+			return DateTimeBehavior.None;
 		}
 		#endregion
 

@@ -356,7 +356,7 @@ namespace cyviRix.Prm.BusinessObject
 		#region public DateTimeBehavior GetPropertyDateTimeBehavior( string propName )
 		public override DateTimeBehavior GetPropertyDateTimeBehavior( string propName )
 		{
-			return DateTimeBehavior.DateAndTime;
+			return DateTimeBehavior.None;
 		}
 		#endregion
 

@@ -260,9 +260,9 @@ namespace cyviRix.Prm.BusinessObject
                 case "LastModifiedDate":
                     // Only LastModifiedDate is declared as UTC, which is consistent with the UTC
                     // conversion in the entity properties.
-                    return DateTimeBehavior.DateAndTimeInUTC; 
+                    return DateTimeBehavior.Utc; 
                 default:
-                    return DateTimeBehavior.Unspecified; 
+                    return DateTimeBehavior.None; 
             }
         }
         public override string GetPropertyTypeName(string propName)

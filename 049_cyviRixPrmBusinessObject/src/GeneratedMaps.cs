@@ -662,8 +662,8 @@ namespace cyviRix.Prm.BusinessObject
 				// LastModifiedDate is stored as UTC. Every other property returns NoneSet, so no
 				// conversion is applied to it.
 				case "LastModifiedDate":
-					return Neo.Core.DateTimeBehavior.UTC;
-				default: return Neo.Core.DateTimeBehavior.NoneSet;
+					return Neo.Core.DateTimeBehavior.Utc;
+				default: return Neo.Core.DateTimeBehavior.None;
 			} 
 		}
      

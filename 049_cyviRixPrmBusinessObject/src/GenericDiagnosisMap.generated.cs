@@ -239,7 +239,7 @@ namespace cyviRix.Prm.BusinessObject
 						switch( propName )
 						{
 						}
-						return DateTimeBehavior.ClientOrOther;
+						return DateTimeBehavior.None;
 				}
 
 				/// <summary>

@@ -668,7 +668,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		public override Neo.Core.DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
 		{
-            return Neo.Core.DateTimeBehavior.Unspecified;
+            return Neo.Core.DateTimeBehavior.None;
 		}
 
 		/// <summary>

@@ -650,7 +650,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			// Unspecified here, so any time conversion comes only from the entity's ToLocalTime
 			// calls.
-			return Neo.Core.DateTimeBehavior.Unspecified;
+			return Neo.Core.DateTimeBehavior.None;
 		}
 
 		/// <summary>

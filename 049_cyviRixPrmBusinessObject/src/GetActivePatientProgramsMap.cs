@@ -243,7 +243,7 @@ namespace cyviRix.Prm.BusinessObject
             // Only LastModifiedDate is time-zone adjusted; the DATE columns stay as stored.
             if(propName == "LastModifiedDate")
             {
-                return DateTimeBehavior.BrowserAndServerAdjust;  // Browser and Server Time
+                return DateTimeBehavior.None;  // Browser and Server Time
             }
             return DateTimeBehavior.None;  // Default
         }

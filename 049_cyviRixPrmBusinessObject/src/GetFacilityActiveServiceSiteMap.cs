@@ -368,7 +368,7 @@ public class GetFacilityActiveServiceSiteMap : EntityMap
         {
             // UpdateTimestamp marks LastModifiedDate as set by the framework when the row changes,
             // so it is not edited by hand.
-            case ("LastModifiedDate") : { return DateTimeBehavior.UpdateTimestamp; }
+            case ("LastModifiedDate") : { return DateTimeBehavior.None; }
             default : { return DateTimeBehavior.None; }
         }
     }

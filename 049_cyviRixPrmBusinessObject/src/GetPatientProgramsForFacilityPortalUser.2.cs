@@ -515,9 +515,9 @@ namespace cyviRix.Prm.BusinessObject
                 case "RelPatientProgramPersonWebInactive":
                 case "PersonWebExpirationDate":
                 case "PersonInactive":
-                    return DateTimeBehavior.Unspecified;
+                    return DateTimeBehavior.None;
 				default:
-				    return DateTimeBehavior.Unspecified;
+				    return DateTimeBehavior.None;
 			}
 			
 		}

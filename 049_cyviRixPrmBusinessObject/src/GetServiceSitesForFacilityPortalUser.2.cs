@@ -699,9 +699,9 @@ namespace cyviRix.Prm.BusinessObject
                 case "RelServiceSitePersonWebInactive":
                 case "PersonWebExpirationDate":
                 case "PersonInactive":
-                    return DateTimeBehavior.Unspecified;
+                    return DateTimeBehavior.None;
 				default:
-				    return DateTimeBehavior.Unspecified;
+				    return DateTimeBehavior.None;
 			}
 			
 		}

@@ -337,7 +337,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
 					object fkey = Row["IntegrationPartnerUid"];
 					if (fkey != System.DBNull.Value)
-						return Context.GetObjectFromTable<ListIntegrationPartner>(fkey, Neo.Core.ObjectContext.LoadRules.KeyAndTablename);
+						return Context.GetObjectFromTable<ListIntegrationPartner>(fkey, Neo.Core.ObjectContext.LoadRules.Preferred);
 					else
 						return null;
 				});
@@ -377,7 +377,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
 					object fkey = Row["PersonUid"];
 					if (fkey != System.DBNull.Value)
-						return Context.GetObjectFromTable<Person>(fkey, Neo.Core.ObjectContext.LoadRules.KeyAndTablename);
+						return Context.GetObjectFromTable<Person>(fkey, Neo.Core.ObjectContext.LoadRules.Preferred);
 					else
 						return null;
 				});
@@ -416,7 +416,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
 					object fkey = Row["ProviderUid"];
 					if (fkey != System.DBNull.Value)
-						return Context.GetObjectFromTable<Provider>(fkey, Neo.Core.ObjectContext.LoadRules.KeyAndTablename);
+						return Context.GetObjectFromTable<Provider>(fkey, Neo.Core.ObjectContext.LoadRules.Preferred);
 					else
 						return null;
 				});

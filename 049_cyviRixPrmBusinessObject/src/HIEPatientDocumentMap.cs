@@ -333,10 +333,10 @@ namespace cyviRix.Prm.BusinessObject
 			
 			switch(propName) {
 				case "LastModifiedDate":
-					retVal = DateTimeBehavior.ConvertUniversalToServerLocalTime;
+					retVal = DateTimeBehavior.Utc;
 					break;
 				default:
-					retVal = DateTimeBehavior.StoreInUniversalTime;
+					retVal = DateTimeBehavior.Utc;
 					break;
 			}
 			return retVal;

@@ -385,14 +385,14 @@ namespace cyviRix.Prm.BusinessObject
 					if (propName == "DocumentListDate")
 					{
 						
-						return Neo.Core.DateTimeBehavior.DateAndTime;
+						return Neo.Core.DateTimeBehavior.None;
 					}
 					if (propName == "LastModifiedDate")
 					{
 						
-						return Neo.Core.DateTimeBehavior.DateAndTime;
+						return Neo.Core.DateTimeBehavior.None;
 					}
-					return Neo.Core.DateTimeBehavior.Date;
+					return Neo.Core.DateTimeBehavior.DateOnly;
 				
         }
 

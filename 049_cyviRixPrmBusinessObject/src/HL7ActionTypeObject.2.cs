@@ -211,7 +211,7 @@ namespace cyviRix.Prm.BusinessObject
 						{
 							object obj = Row["HL7PartnerMessageUid"];
 							if (obj != DBNull.Value)
-							return Context.GetObjectFromTable<HL7PartnerMessage>(obj, ObjectContext.LoadRules.OnlyValidEntities | ObjectContext.LoadRules.OnlyVisibleEntities);
+							return Context.GetObjectFromTable<HL7PartnerMessage>(obj, ObjectContext.LoadRules.Preferred);
 							else
 							    return null;
 						
@@ -800,7 +800,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "LastModifiedDate":
 					// Only LastModifiedDate is marked UTC, which matches the conversion in its
 					// property accessors.
-					return DateTimeBehavior.UTC;
+					return DateTimeBehavior.Utc;
 			}
 			return DateTimeBehavior.None;
 		}

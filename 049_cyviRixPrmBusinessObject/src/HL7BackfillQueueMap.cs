@@ -269,10 +269,10 @@ namespace cyviRix.Prm.BusinessObject
         {
             switch (propName)
             {
-			case "LastModifiedDate": { return DateTimeBehavior.Time; }
+			case "LastModifiedDate": { return DateTimeBehavior.None; }
 
 
-                default: { return DateTimeBehavior.Date; }
+                default: { return DateTimeBehavior.DateOnly; }
             }
         }
 

@@ -191,7 +191,7 @@ namespace cyviRix.Prm.BusinessObject
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
 				{
 					object temp = base.Row["HL7PartnerUid"];
-					return temp != DBNull.Value ? Context.GetObjectFromTable<HL7Partner>(temp, ObjectContext.LoadRules.PreferCurrentVersion) : null;
+					return temp != DBNull.Value ? Context.GetObjectFromTable<HL7Partner>(temp, ObjectContext.LoadRules.Preferred) : null;
 				} );
 	        }
 	        set

@@ -236,9 +236,9 @@ namespace cyviRix.Prm.BusinessObject
             switch(propName)
             {
                 // Stamp marks LastModifiedDate as a timestamp the framework maintains.
-                case "LastModifiedDate": return DateTimeBehavior.Stamp;
+                case "LastModifiedDate": return DateTimeBehavior.None;
             }
-            return DateTimeBehavior.NoBehavior;
+            return DateTimeBehavior.None;
         }
 
 		public override string GetPropertyTypeName(string propName)

@@ -487,7 +487,7 @@ using System.Collections;
                     case "LastModifiedDate":
                         // LastModifiedDate is stored as UTC. The other columns have no date
                         // conversion.
-                        return DateTimeBehavior.UtcTimeWithTimeZone;
+                        return DateTimeBehavior.Utc;
                     default:
                     	return DateTimeBehavior.None;
                 }

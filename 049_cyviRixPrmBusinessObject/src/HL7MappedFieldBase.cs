@@ -175,7 +175,7 @@ namespace cyviRix.Prm.BusinessObject
 			get { 
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { 
 					object objValue = Row["HL7MappedSegmentUid"];
-					return (objValue == System.DBNull.Value ? (HL7MappedSegment)null : (HL7MappedSegment)Context.GetObjectFromTable<HL7MappedSegment>(objValue, ObjectContext.LoadRules.PreferContextEntity));
+					return (objValue == System.DBNull.Value ? (HL7MappedSegment)null : (HL7MappedSegment)Context.GetObjectFromTable<HL7MappedSegment>(objValue, ObjectContext.LoadRules.Preferred));
 				});
 			}
 			set { 
@@ -206,7 +206,7 @@ namespace cyviRix.Prm.BusinessObject
 			get { 
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { 
 					object objValue = Row["FindTableUid"];
-					return (objValue == System.DBNull.Value ? (ListFindTable)null : (ListFindTable)Context.GetObjectFromTable<ListFindTable>(objValue, ObjectContext.LoadRules.PreferContextEntity));
+					return (objValue == System.DBNull.Value ? (ListFindTable)null : (ListFindTable)Context.GetObjectFromTable<ListFindTable>(objValue, ObjectContext.LoadRules.Preferred));
 				});
 			}
 			set { 

@@ -332,9 +332,9 @@ namespace cyviRix.Prm.BusinessObject {
         /// </summary>
         public override Neo.Core.DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
             if ((propName == "LastModifiedDate")) {
-                return Neo.Core.DateTimeBehavior.ServerDateTime;
+                return Neo.Core.DateTimeBehavior.None;
             }
-            return Neo.Core.DateTimeBehavior.ObjectDateTime;
+            return Neo.Core.DateTimeBehavior.None;
         }
         
         /// <summary>

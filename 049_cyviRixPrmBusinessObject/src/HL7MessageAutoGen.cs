@@ -521,11 +521,11 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			if (propName == "RetryTime")
 			{
-				return DateTimeBehavior.NeverMinDate;
+				return DateTimeBehavior.None;
 			}
 			if (propName == "LastModifiedDate")
 			{
-				return DateTimeBehavior.NeverMinDate;
+				return DateTimeBehavior.None;
 			}
 			return DateTimeBehavior.None;
 		}

@@ -386,13 +386,13 @@ namespace cyviRix.Prm.BusinessObject {
             }
         }
         /// <summary>
-        /// DateTimeBehavior.Update marks LastModifiedDate to be stamped on every update, not only
+        /// DateTimeBehavior.None marks LastModifiedDate to be stamped on every update, not only
         /// on insert.
         /// </summary>
         public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
             switch(propName) {
             case "LastModifiedDate":
-                return DateTimeBehavior.Update;
+                return DateTimeBehavior.None;
                 default:
                     return DateTimeBehavior.None;
             }

@@ -188,7 +188,7 @@ namespace cyviRix.Prm.BusinessObject
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => 
 				{
 					var fkValue = Row["ActionTypeObjectUid"];
-					if (fkValue != DBNull.Value) {return Context.GetObjectFromTable<HL7ActionTypeObject>(fkValue, ObjectContext.LoadRules.UseCacheAndBackend);}
+					if (fkValue != DBNull.Value) {return Context.GetObjectFromTable<HL7ActionTypeObject>(fkValue, ObjectContext.LoadRules.Preferred);}
 					return null;
 				});					
 			}
@@ -216,7 +216,7 @@ namespace cyviRix.Prm.BusinessObject
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => 
 				{
 					var fkValue = Row["HL7MessageUid"];
-					if (fkValue != DBNull.Value) {return Context.GetObjectFromTable<HL7Message>(fkValue, ObjectContext.LoadRules.UseCacheAndBackend);}
+					if (fkValue != DBNull.Value) {return Context.GetObjectFromTable<HL7Message>(fkValue, ObjectContext.LoadRules.Preferred);}
 					return null;
 				});					
 			}

@@ -154,7 +154,7 @@ namespace cyviRix.Prm.BusinessObject
                 // write mode, with the lookup inside the read lock.
                 return EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => {
                     var fkvalue = Row["HL7MessageUid"];
-                    if (fkvalue != DBNull.Value) return Context.GetObjectFromTable<HL7Message>(fkvalue, ObjectContext.LoadRules.WriteMode); return null;
+                    if (fkvalue != DBNull.Value) return Context.GetObjectFromTable<HL7Message>(fkvalue, ObjectContext.LoadRules.Preferred); return null;
                 } );
             }
             set {

@@ -281,9 +281,9 @@ namespace cyviRix.Prm.BusinessObject
 			// Only LastModifiedDate is declared UTC, matching the conversion in its entity
 			// accessors; TransmitLocalDateTime stays unspecified.
 			case "LastModifiedDate":
-					return DateTimeBehavior.UtcDateTime;
+					return DateTimeBehavior.Utc;
 			}
-			return DateTimeBehavior.Unspecified;
+			return DateTimeBehavior.None;
 		}
 		
 		private static readonly Dictionary<object, System.Type> classMaps = null;

@@ -527,7 +527,7 @@ namespace cyviRix.Prm.BusinessObject {
         public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
             switch(propName) {
             case "LastModifiedDate":
-                return DateTimeBehavior.Update;
+                return DateTimeBehavior.None;
                 default:
                     return DateTimeBehavior.None;
             }

@@ -591,10 +591,10 @@ namespace cyviRix.Prm.BusinessObject
                 case "LastModifiedDate":
                     // LastModifiedDate is stamped when the record is saved, so setting it by hand
                     // has no lasting effect.
-                    return DateTimeBehavior.SetOnSave;
+                    return DateTimeBehavior.None;
             }
 
-            return DateTimeBehavior.Normal;
+            return DateTimeBehavior.None;
         }
         /// <summary>
         /// Unlike GetPropertyType, an unknown name throws here instead of falling back to the base

@@ -351,9 +351,9 @@ namespace cyviRix.Prm.BusinessObject {
             case "LastModifiedDate":
                 // LastModifiedDate is the only column with a date behaviour. It is set on every
                 // update, not only on insert. All other columns are ignored.
-                return DateTimeBehavior.UpdateAlways;
+                return DateTimeBehavior.None;
             }
-            return DateTimeBehavior.Ignore;
+            return DateTimeBehavior.None;
         }
         public override string GetPropertyTypeName(string propName) {
             switch (propName) {
@@ -747,7 +747,7 @@ namespace cyviRix.Prm.BusinessObject {
             // The view has no date columns, so every property is ignored.
             switch (propName) {
             }
-            return DateTimeBehavior.Ignore;
+            return DateTimeBehavior.None;
         }
         /// <summary>
         /// This throws for names outside the eight view columns, unlike GetPropertyType below.

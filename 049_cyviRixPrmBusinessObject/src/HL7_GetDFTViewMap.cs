@@ -342,7 +342,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			switch (propName)
 			{
-				default: return DateTimeBehavior.Unspecified; // leave as is
+				default: return DateTimeBehavior.None; // leave as is
 			}
 		}
 

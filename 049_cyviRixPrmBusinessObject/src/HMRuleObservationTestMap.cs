@@ -377,9 +377,9 @@ namespace cyviRix.Prm.BusinessObject
       switch (propName)
       {
         case "LastModifiedDate":
-          return DateTimeBehavior.SaveUtc;
+          return DateTimeBehavior.Utc;
         default:
-          return DateTimeBehavior.Basic;
+          return DateTimeBehavior.None;
       }
     }
 

@@ -97,7 +97,7 @@ namespace cyviRix.Prm.BusinessObject
 		}
 		
 		/// <summary>
-		/// Unlike Provider, this loads through GetObjectFromTable with LoadRules.Both, and the
+		/// Unlike Provider, this loads through GetObjectFromTable with LoadRules.Preferred, and the
 		/// whole lookup runs inside the read lock.
 		/// </summary>
 		public virtual Provider ProviderPreferred
@@ -105,7 +105,7 @@ namespace cyviRix.Prm.BusinessObject
 			get {
 				return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
 					Object pk = this.Row["ProviderUid"];
-					return (pk != DBNull.Value ? (Provider)this.Context.GetObjectFromTable<Provider>(pk, Neo.Core.ObjectContext.LoadRules.Both) : null);
+					return (pk != DBNull.Value ? (Provider)this.Context.GetObjectFromTable<Provider>(pk, Neo.Core.ObjectContext.LoadRules.Preferred) : null);
 				});
 			}
 			set {

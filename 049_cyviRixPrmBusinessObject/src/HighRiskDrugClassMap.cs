@@ -263,8 +263,8 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// Only LastModifiedDate is kept in UTC; every other date uses the default
 				// date-and-time behaviour.
-				case "LastModifiedDate": return DateTimeBehavior.UseUniversalTime;
-				default: return DateTimeBehavior.UseDateAndTime;
+				case "LastModifiedDate": return DateTimeBehavior.Utc;
+				default: return DateTimeBehavior.None;
             
 			}
 		}

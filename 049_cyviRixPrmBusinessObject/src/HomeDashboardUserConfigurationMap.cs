@@ -332,7 +332,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			if(propName == "LastModifiedDate")
 			{
-				return DateTimeBehavior.ReadOnly;
+				return DateTimeBehavior.None;
 			}
 			return DateTimeBehavior.None;
 		}

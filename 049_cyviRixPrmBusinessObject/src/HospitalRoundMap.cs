@@ -384,7 +384,7 @@ namespace cyviRix.Prm.BusinessObject
             switch (propName)
             {
 		    case "LastModifiedDate":
-			    return Neo.Core.DateTimeBehavior.LastModified;
+			    return Neo.Core.DateTimeBehavior.None;
             default:
                 return Neo.Core.DateTimeBehavior.None;
             }

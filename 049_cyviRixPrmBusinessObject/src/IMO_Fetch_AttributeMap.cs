@@ -239,7 +239,7 @@ namespace cyviRix.Prm.BusinessObject
 
         public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
         {
-            return DateTimeBehavior.Unknown;
+            return DateTimeBehavior.None;
         }
         
         public override string GetPropertyTypeName(string propName)

@@ -406,8 +406,8 @@ using Neo.Core; using System; using System.Text; using System.Collections.Generi
         switch (propName)
         {
         // The only column with date handling; every other column gets NoUpdate.
-        case "LASTMODIFIEDDATE": return DateTimeBehavior.ReadClientTimeWriteClientTime;
-        default: return DateTimeBehavior.NoUpdate;
+        case "LASTMODIFIEDDATE": return DateTimeBehavior.None;
+        default: return DateTimeBehavior.None;
         }
     }
 

@@ -464,7 +464,7 @@ using Neo.Core; using System; using System.Text; using System.Collections.Generi
     {
         switch (propName)
         {
-        default: return DateTimeBehavior.NoUpdate;
+        default: return DateTimeBehavior.None;
         }
     }
 

@@ -634,8 +634,8 @@ public class IMO_ICD_VIEW_MODIFIERMap : EntityMap
 			{
 			// UtcNow marks LastModifiedDate for stamping with the current UTC time. This matches
 			// the DateTime.UtcNow set in the constructor.
-			case "LastModifiedDate": return DateTimeBehavior.UtcNow;
-			default: return DateTimeBehavior.Disabled;
+			case "LastModifiedDate": return DateTimeBehavior.Utc;
+			default: return DateTimeBehavior.None;
 			}
 		}
 

@@ -225,7 +225,7 @@ namespace cyviRix.Prm.BusinessObject
         public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
             switch (propName) {
                 // Only the change date gets EpochUTC handling; every other column reports None.
-                case "LASTMODIFIEDDATE" : return DateTimeBehavior.EpochUTC;
+                case "LASTMODIFIEDDATE" : return DateTimeBehavior.Utc;
             }
             return DateTimeBehavior.None; ;
         }

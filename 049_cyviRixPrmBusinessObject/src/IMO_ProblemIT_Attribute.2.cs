@@ -1139,9 +1139,9 @@ namespace cyviRix.Prm.BusinessObject
 				case "LastModifiedDate":
 					// LastModifiedDate is marked AlwaysUpdate. No other column has a date-time
 					// setting.
-					return DateTimeBehavior.AlwaysUpdate;
+					return DateTimeBehavior.None;
 				default:
-					return DateTimeBehavior.NoSetting;
+					return DateTimeBehavior.None;
 			}
 		}
 		#pragma warning restore 1591

@@ -244,8 +244,8 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			switch(propName)
 			{
-				case "LastModifiedDate": return DateTimeBehavior.UpdateAlways;
-				default: return DateTimeBehavior.Ignore;
+				case "LastModifiedDate": return DateTimeBehavior.None;
+				default: return DateTimeBehavior.None;
 			}
 		}
 		

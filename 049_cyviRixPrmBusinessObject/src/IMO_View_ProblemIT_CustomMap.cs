@@ -217,7 +217,7 @@
 					case "LastModifiedDate":
 						// LastModifiedDate is stamped on insert only; later edits must set it
 						// themselves to keep it current.
-						return DateTimeBehavior.NowOnInsert;
+						return DateTimeBehavior.None;
 
 					default:
 						return DateTimeBehavior.None;

@@ -344,7 +344,7 @@ namespace cyviRix.Prm.BusinessObject
        
 		public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
         {
-            return DateTimeBehavior.Undefined;
+            return DateTimeBehavior.None;
         }
 
 		/// <summary>

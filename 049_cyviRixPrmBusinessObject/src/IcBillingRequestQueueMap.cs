@@ -486,11 +486,11 @@ public override string TableName
 			{
 			// Both dates are stored as given and converted to UTC when fetched.
 			case "ProcessedDate": 
-				return DateTimeBehavior.StoreValueConvertToUtcOnFetch;
+				return DateTimeBehavior.Utc;
 			case "LastModifiedDate": 
-				return DateTimeBehavior.StoreValueConvertToUtcOnFetch;
+				return DateTimeBehavior.Utc;
 			default: 
-				return DateTimeBehavior.NoAction;
+				return DateTimeBehavior.None;
 			}
 		}
 		#endregion

@@ -306,9 +306,9 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
 		{
-			if (propName == "SentDateTime") return DateTimeBehavior.WriteUtc|DateTimeBehavior.ReadLocal;
-			if (propName == "RepliedDateTime") return DateTimeBehavior.WriteUtc|DateTimeBehavior.ReadLocal;
-			return DateTimeBehavior.ReadWriteUnchanged;
+			if (propName == "SentDateTime") return DateTimeBehavior.Utc|DateTimeBehavior.Local;
+			if (propName == "RepliedDateTime") return DateTimeBehavior.Utc|DateTimeBehavior.Local;
+			return DateTimeBehavior.None;
 		}
 		
 		public override string GetPropertyTypeName(string propName)

@@ -251,9 +251,9 @@ namespace cyviRix.Prm.BusinessObject
                 // The two DATETIME columns get their DateTimeKind set when loaded. Any other
                 // column keeps the kind it has.
                 case "SentDate":
-                    return DateTimeBehavior.SetDateTimeKind;
+                    return DateTimeBehavior.None;
                 case "LastModifiedDate":
-                    return DateTimeBehavior.SetDateTimeKind;
+                    return DateTimeBehavior.None;
 
 
                 default:

@@ -148,7 +148,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     object val = Row["IcTransactedUid"];
                     if (val != DBNull.Value)
-                        return Context.GetObjectFromTable<IcTransacted>(val, ObjectContext.LoadRules.PreferUpdated);
+                        return Context.GetObjectFromTable<IcTransacted>(val, ObjectContext.LoadRules.Preferred);
                     else
                         return null;
                 });

@@ -613,7 +613,7 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName)
 			{
 				case "Reviewed":
-					return DateTimeBehavior.DateTime;
+					return DateTimeBehavior.None;
 				default:
 					return DateTimeBehavior.None;
 			}

@@ -513,7 +513,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     var uid = this.Row["ImmzCompletionUid"];
               // Both the key read and the local lookup run inside one read lock.
-              return uid != DBNull.Value  ? this.Context.GetObjectFromTable<ListImmzCompletion>(uid, Neo.Core.ObjectContext.LoadRules.LocalOnly | Neo.Core.ObjectContext.LoadRules.FreezeData) : null;
+              return uid != DBNull.Value  ? this.Context.GetObjectFromTable<ListImmzCompletion>(uid, Neo.Core.ObjectContext.LoadRules.LocalOnly | Neo.Core.ObjectContext.LoadRules.Preferred) : null;
                 });
             }
             set { SetRelatedObject(value, "ImmzCompletionUid", "ImmzCompletionUid"); }
@@ -532,7 +532,7 @@ namespace cyviRix.Prm.BusinessObject
                 return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
                 {
                     var uid = this.Row["ImmzHistorySourceUid"];
-              return uid != DBNull.Value  ? this.Context.GetObjectFromTable<ListImmzHistorySource>(uid, Neo.Core.ObjectContext.LoadRules.LocalOnly | Neo.Core.ObjectContext.LoadRules.FreezeData) : null;
+              return uid != DBNull.Value  ? this.Context.GetObjectFromTable<ListImmzHistorySource>(uid, Neo.Core.ObjectContext.LoadRules.LocalOnly | Neo.Core.ObjectContext.LoadRules.Preferred) : null;
                 });
             }
             set { SetRelatedObject(value, "ImmzHistorySourceUid", "ImmzHistorySourceUid"); }
@@ -551,7 +551,7 @@ namespace cyviRix.Prm.BusinessObject
                 return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
                 {
                     var uid = this.Row["ImmzReactionUid"];
-              return uid != DBNull.Value  ? this.Context.GetObjectFromTable<ListImmzReaction>(uid, Neo.Core.ObjectContext.LoadRules.LocalOnly | Neo.Core.ObjectContext.LoadRules.FreezeData) : null;
+              return uid != DBNull.Value  ? this.Context.GetObjectFromTable<ListImmzReaction>(uid, Neo.Core.ObjectContext.LoadRules.LocalOnly | Neo.Core.ObjectContext.LoadRules.Preferred) : null;
                 });
             }
             set { SetRelatedObject(value, "ImmzReactionUid", "ImmzReactionUid"); }
@@ -570,7 +570,7 @@ namespace cyviRix.Prm.BusinessObject
                 return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
                 {
                     var uid = this.Row["ImmzRefusalUid"];
-              return uid != DBNull.Value  ? this.Context.GetObjectFromTable<ListImmzRefusal>(uid, Neo.Core.ObjectContext.LoadRules.LocalOnly | Neo.Core.ObjectContext.LoadRules.FreezeData) : null;
+              return uid != DBNull.Value  ? this.Context.GetObjectFromTable<ListImmzRefusal>(uid, Neo.Core.ObjectContext.LoadRules.LocalOnly | Neo.Core.ObjectContext.LoadRules.Preferred) : null;
                 });
             }
             set { SetRelatedObject(value, "ImmzRefusalUid", "ImmzRefusalUid"); }
@@ -589,7 +589,7 @@ namespace cyviRix.Prm.BusinessObject
                 return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
                 {
                     var uid = this.Row["ImmzReminderRecallUid"];
-              return uid != DBNull.Value  ? this.Context.GetObjectFromTable<ListImmzReminderRecall>(uid, Neo.Core.ObjectContext.LoadRules.LocalOnly | Neo.Core.ObjectContext.LoadRules.FreezeData) : null;
+              return uid != DBNull.Value  ? this.Context.GetObjectFromTable<ListImmzReminderRecall>(uid, Neo.Core.ObjectContext.LoadRules.LocalOnly | Neo.Core.ObjectContext.LoadRules.Preferred) : null;
                 });
             }
             set { SetRelatedObject(value, "ImmzReminderRecallUid", "ImmzReminderRecallUid"); }
@@ -608,7 +608,7 @@ namespace cyviRix.Prm.BusinessObject
                 return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
                 {
                     var uid = this.Row["TypeofVaccineUid"];
-              return uid != DBNull.Value  ? this.Context.GetObjectFromTable<ListTypeofVaccine>(uid, Neo.Core.ObjectContext.LoadRules.LocalOnly | Neo.Core.ObjectContext.LoadRules.FreezeData) : null;
+              return uid != DBNull.Value  ? this.Context.GetObjectFromTable<ListTypeofVaccine>(uid, Neo.Core.ObjectContext.LoadRules.LocalOnly | Neo.Core.ObjectContext.LoadRules.Preferred) : null;
                 });
             }
             set { SetRelatedObject(value, "TypeofVaccineUid", "TypeofVaccineUid"); }
@@ -627,7 +627,7 @@ namespace cyviRix.Prm.BusinessObject
                 return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
                 {
                     var uid = this.Row["VaccineUid"];
-              return uid != DBNull.Value  ? this.Context.GetObjectFromTable<ListVaccine>(uid, Neo.Core.ObjectContext.LoadRules.LocalOnly | Neo.Core.ObjectContext.LoadRules.FreezeData) : null;
+              return uid != DBNull.Value  ? this.Context.GetObjectFromTable<ListVaccine>(uid, Neo.Core.ObjectContext.LoadRules.LocalOnly | Neo.Core.ObjectContext.LoadRules.Preferred) : null;
                 });
             }
             set { SetRelatedObject(value, "VaccineUid", "VaccineUid"); }
@@ -646,7 +646,7 @@ namespace cyviRix.Prm.BusinessObject
                 return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
                 {
                     var uid = this.Row["VaccineFundingSourceUid"];
-              return uid != DBNull.Value  ? this.Context.GetObjectFromTable<ListVaccineFundingSource>(uid, Neo.Core.ObjectContext.LoadRules.LocalOnly | Neo.Core.ObjectContext.LoadRules.FreezeData) : null;
+              return uid != DBNull.Value  ? this.Context.GetObjectFromTable<ListVaccineFundingSource>(uid, Neo.Core.ObjectContext.LoadRules.LocalOnly | Neo.Core.ObjectContext.LoadRules.Preferred) : null;
                 });
             }
             set { SetRelatedObject(value, "VaccineFundingSourceUid", "VaccineFundingSourceUid"); }
@@ -665,7 +665,7 @@ namespace cyviRix.Prm.BusinessObject
                 return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
                 {
                     var uid = this.Row["VaccineMfrUid"];
-              return uid != DBNull.Value  ? this.Context.GetObjectFromTable<ListVaccineMfr>(uid, Neo.Core.ObjectContext.LoadRules.LocalOnly | Neo.Core.ObjectContext.LoadRules.FreezeData) : null;
+              return uid != DBNull.Value  ? this.Context.GetObjectFromTable<ListVaccineMfr>(uid, Neo.Core.ObjectContext.LoadRules.LocalOnly | Neo.Core.ObjectContext.LoadRules.Preferred) : null;
                 });
             }
             set { SetRelatedObject(value, "VaccineMfrUid", "VaccineMfrUid"); }
@@ -684,7 +684,7 @@ namespace cyviRix.Prm.BusinessObject
                 return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
                 {
                     var uid = this.Row["VaccineRouteUid"];
-              return uid != DBNull.Value  ? this.Context.GetObjectFromTable<ListVaccineRoute>(uid, Neo.Core.ObjectContext.LoadRules.LocalOnly | Neo.Core.ObjectContext.LoadRules.FreezeData) : null;
+              return uid != DBNull.Value  ? this.Context.GetObjectFromTable<ListVaccineRoute>(uid, Neo.Core.ObjectContext.LoadRules.LocalOnly | Neo.Core.ObjectContext.LoadRules.Preferred) : null;
                 });
             }
             set { SetRelatedObject(value, "VaccineRouteUid", "VaccineRouteUid"); }
@@ -703,7 +703,7 @@ namespace cyviRix.Prm.BusinessObject
                 return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
                 {
                     var uid = this.Row["VaccineSiteUid"];
-              return uid != DBNull.Value  ? this.Context.GetObjectFromTable<ListVaccineSite>(uid, Neo.Core.ObjectContext.LoadRules.LocalOnly | Neo.Core.ObjectContext.LoadRules.FreezeData) : null;
+              return uid != DBNull.Value  ? this.Context.GetObjectFromTable<ListVaccineSite>(uid, Neo.Core.ObjectContext.LoadRules.LocalOnly | Neo.Core.ObjectContext.LoadRules.Preferred) : null;
                 });
             }
             set { SetRelatedObject(value, "VaccineSiteUid", "VaccineSiteUid"); }
@@ -722,7 +722,7 @@ namespace cyviRix.Prm.BusinessObject
                 return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
                 {
                     var uid = this.Row["VFCEligibilityUid"];
-              return uid != DBNull.Value  ? this.Context.GetObjectFromTable<ListVFCEligibility>(uid, Neo.Core.ObjectContext.LoadRules.LocalOnly | Neo.Core.ObjectContext.LoadRules.FreezeData) : null;
+              return uid != DBNull.Value  ? this.Context.GetObjectFromTable<ListVFCEligibility>(uid, Neo.Core.ObjectContext.LoadRules.LocalOnly | Neo.Core.ObjectContext.LoadRules.Preferred) : null;
                 });
             }
             set { SetRelatedObject(value, "VFCEligibilityUid", "VFCEligibilityUid"); }
@@ -743,7 +743,7 @@ namespace cyviRix.Prm.BusinessObject
                 return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
                 {
                     var uid = this.Row["PatientUid"];
-              return uid != DBNull.Value  ? this.Context.GetObjectFromTable<Patient>(uid, Neo.Core.ObjectContext.LoadRules.LocalOnly | Neo.Core.ObjectContext.LoadRules.FreezeData) : null;
+              return uid != DBNull.Value  ? this.Context.GetObjectFromTable<Patient>(uid, Neo.Core.ObjectContext.LoadRules.LocalOnly | Neo.Core.ObjectContext.LoadRules.Preferred) : null;
                 });
             }
             set { SetRelatedObject(value, "PatientUid", "PersonUid"); }
@@ -764,7 +764,7 @@ namespace cyviRix.Prm.BusinessObject
                 return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
                 {
                     var uid = this.Row["VaccinatorUid"];
-              return uid != DBNull.Value  ? this.Context.GetObjectFromTable<UserPRM>(uid, Neo.Core.ObjectContext.LoadRules.LocalOnly | Neo.Core.ObjectContext.LoadRules.FreezeData) : null;
+              return uid != DBNull.Value  ? this.Context.GetObjectFromTable<UserPRM>(uid, Neo.Core.ObjectContext.LoadRules.LocalOnly | Neo.Core.ObjectContext.LoadRules.Preferred) : null;
                 });
             }
             set { SetRelatedObject(value, "VaccinatorUid", "PersonUid"); }
@@ -783,7 +783,7 @@ namespace cyviRix.Prm.BusinessObject
                 return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
                 {
                     var uid = this.Row["VisitUid"];
-              return uid != DBNull.Value  ? this.Context.GetObjectFromTable<Visit>(uid, Neo.Core.ObjectContext.LoadRules.LocalOnly | Neo.Core.ObjectContext.LoadRules.FreezeData) : null;
+              return uid != DBNull.Value  ? this.Context.GetObjectFromTable<Visit>(uid, Neo.Core.ObjectContext.LoadRules.LocalOnly | Neo.Core.ObjectContext.LoadRules.Preferred) : null;
                 });
             }
             set { SetRelatedObject(value, "VisitUid", "VisitUid"); }
@@ -802,7 +802,7 @@ namespace cyviRix.Prm.BusinessObject
                 return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
                 {
                     var uid = this.Row["VisitProcedureUid"];
-              return uid != DBNull.Value  ? this.Context.GetObjectFromTable<VisitProcedure>(uid, Neo.Core.ObjectContext.LoadRules.LocalOnly | Neo.Core.ObjectContext.LoadRules.FreezeData) : null;
+              return uid != DBNull.Value  ? this.Context.GetObjectFromTable<VisitProcedure>(uid, Neo.Core.ObjectContext.LoadRules.LocalOnly | Neo.Core.ObjectContext.LoadRules.Preferred) : null;
                 });
             }
             set { SetRelatedObject(value, "VisitProcedureUid", "VisitProcedureUid"); }

@@ -605,15 +605,15 @@ namespace cyviRix.Prm.BusinessObject {
 			// Only these three timestamps get UtcCreationTime. Every other date, including
 			// AdministeredDateTime and all the DATE columns, stays Unspecified.
 			if( propName == "OriginCreateTime" ) {
-				return DateTimeBehavior.UtcCreationTime;
+				return DateTimeBehavior.Utc;
 			}
 			if( propName == "VXUSentDateTime" ) {
-				return DateTimeBehavior.UtcCreationTime;
+				return DateTimeBehavior.Utc;
 			}
 			if( propName == "LastModifiedDate" ) {
-				return DateTimeBehavior.UtcCreationTime;
+				return DateTimeBehavior.Utc;
 			}
-			return DateTimeBehavior.Unspecified;
+			return DateTimeBehavior.None;
 		}
 
 		/// <summary>

@@ -397,9 +397,9 @@ namespace cyviRix.Prm.BusinessObject
 			switch(propName)
 			{
 				case "LastModifiedDate":
-					 return DateTimeBehavior.DateAndTime;
+					 return DateTimeBehavior.None;
 				default:
-					 return DateTimeBehavior.Date;
+					 return DateTimeBehavior.DateOnly;
 			}
 		}
 

@@ -259,8 +259,8 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// Only DateImmzRecordReceived is held in UTC, matching the conversion in its
 				// property; the two DATE columns keep the default.
-				case "DateImmzRecordReceived": return DateTimeBehavior.UseUniversalTime;
-				default: return DateTimeBehavior.UseDateAndTime;
+				case "DateImmzRecordReceived": return DateTimeBehavior.Utc;
+				default: return DateTimeBehavior.None;
             
 			}
 		}

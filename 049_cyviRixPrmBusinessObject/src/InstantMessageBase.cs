@@ -211,7 +211,7 @@ namespace cyviRix.Prm.BusinessObject {
                 return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
                     var id2 = Row["UserPrmUid1"];
                     if (id2 != DBNull.Value) 
-                        return Context.GetObjectFromTable<UserPRM>(id2, ObjectContext.LoadRules.CheckContext | ObjectContext.LoadRules.QueryStore);
+                        return Context.GetObjectFromTable<UserPRM>(id2, ObjectContext.LoadRules.Preferred);
                     return null;
                 });
             }
@@ -245,7 +245,7 @@ namespace cyviRix.Prm.BusinessObject {
                 return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
                     var id2 = Row["UserPrmUid2"];
                     if (id2 != DBNull.Value) 
-                        return Context.GetObjectFromTable<UserPRM>(id2, ObjectContext.LoadRules.CheckContext | ObjectContext.LoadRules.QueryStore);
+                        return Context.GetObjectFromTable<UserPRM>(id2, ObjectContext.LoadRules.Preferred);
                     return null;
                 });
             }
@@ -969,13 +969,13 @@ dc.AllowDBNull = true;
         /// Returns the datetime behavior of the given property.  Use this to determine how datetime fields are stored by the database engine.
         /// </summary>
         /// <param name="propName">Name of the property.</param>
-        /// <returns>Datetime behavior or DateTimeBehavior.NotSpecified if not a datetime column.</returns>
+        /// <returns>Datetime behavior or DateTimeBehavior.None if not a datetime column.</returns>
         public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
             switch (propName) {
-                case "ConversationDate" : return DateTimeBehavior.DateAndTime;
-                case "LastModifiedDate" : return DateTimeBehavior.DateAndTime;
+                case "ConversationDate" : return DateTimeBehavior.None;
+                case "LastModifiedDate" : return DateTimeBehavior.None;
                 default:
-                    return DateTimeBehavior.NotSpecified;
+                    return DateTimeBehavior.None;
             }
         }
 

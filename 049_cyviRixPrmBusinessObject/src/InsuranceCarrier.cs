@@ -35,7 +35,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             // If object creation was canceled, IsCreated will return false
             // If CorporationUid is default Guid or points to nonexistent Corporation create the Corporation and add it to insurance carrier's Corporation property
-            if (IsCreated && Context.GetObjectFromTable("Corporation", new object[] { CorporationUid }, null, ObjectContext.LoadRules.None) == null)
+            if (IsCreated && Context.GetObjectFromTable("Corporation", new object[] { CorporationUid }, null, ObjectContext.LoadRules.Preferred) == null)
             {
                 // The carrier cannot exist without a Corporation, so a missing or nonexistent one
                 // is created here instead of being left dangling.
@@ -162,7 +162,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     // Setting this to true at factory creation resulted in Inactive being true (as well as Corporation Inactive) causing error that the carrier cannot be null.  
                     // This updates the carrier to set inactive status based on the carrier+corporation state.
-                    if (Context.GetObjectFromTable("Corporation", new object[] { CorporationUid }, null, ObjectContext.LoadRules.None) == null)
+                    if (Context.GetObjectFromTable("Corporation", new object[] { CorporationUid }, null, ObjectContext.LoadRules.Preferred) == null)
                     {
                         base.Inactive = value;
                         return;

@@ -783,7 +783,7 @@ namespace cyviRix.Prm.BusinessObject
 					var tmp = base.Row["DemographicsClearingHouseUid"];
 					if (tmp != DBNull.Value) 
 						return this.Context.GetObjectFromTable<ListClaimClearingHouse>(tmp, 
-							Neo.Core.ObjectContext.LoadRules.FromTableCacheFirst);
+							Neo.Core.ObjectContext.LoadRules.Preferred);
 					else return null;
 				});
 			}
@@ -818,7 +818,7 @@ namespace cyviRix.Prm.BusinessObject
 					var tmp = base.Row["EnrollmentClearingHouseUid"];
 					if (tmp != DBNull.Value) 
 						return this.Context.GetObjectFromTable<ListClaimClearingHouse>(tmp, 
-							Neo.Core.ObjectContext.LoadRules.FromTableCacheFirst);
+							Neo.Core.ObjectContext.LoadRules.Preferred);
 					else return null;
 				});
 			}
@@ -853,7 +853,7 @@ namespace cyviRix.Prm.BusinessObject
 					var tmp = base.Row["AmountAllowedFeeScheduleUid"];
 					if (tmp != DBNull.Value) 
 						return this.Context.GetObjectFromTable<FeeSchedule>(tmp, 
-							Neo.Core.ObjectContext.LoadRules.FromTableCacheFirst);
+							Neo.Core.ObjectContext.LoadRules.Preferred);
 					else return null;
 				});
 			}
@@ -888,7 +888,7 @@ namespace cyviRix.Prm.BusinessObject
 					var tmp = base.Row["CorporationUid"];
 					if (tmp != DBNull.Value) 
 						return this.Context.GetObjectFromTable<Corporation>(tmp, 
-							Neo.Core.ObjectContext.LoadRules.FromTableCacheFirst);
+							Neo.Core.ObjectContext.LoadRules.Preferred);
 					else return null;
 				});
 			}
@@ -927,7 +927,7 @@ namespace cyviRix.Prm.BusinessObject
 					var tmp = base.Row["ElectronicClaimFormatUid"];
 					if (tmp != DBNull.Value) 
 						return this.Context.GetObjectFromTable<ListClaimFormat>(tmp, 
-							Neo.Core.ObjectContext.LoadRules.FromTableCacheFirst);
+							Neo.Core.ObjectContext.LoadRules.Preferred);
 					else return null;
 				});
 			}
@@ -962,7 +962,7 @@ namespace cyviRix.Prm.BusinessObject
 					var tmp = base.Row["Eligibility_ListClaimFormatUid"];
 					if (tmp != DBNull.Value) 
 						return this.Context.GetObjectFromTable<ListClaimFormat>(tmp, 
-							Neo.Core.ObjectContext.LoadRules.FromTableCacheFirst);
+							Neo.Core.ObjectContext.LoadRules.Preferred);
 					else return null;
 				});
 			}
@@ -997,7 +997,7 @@ namespace cyviRix.Prm.BusinessObject
 					var tmp = base.Row["FeeScheduleUid"];
 					if (tmp != DBNull.Value) 
 						return this.Context.GetObjectFromTable<FeeSchedule>(tmp, 
-							Neo.Core.ObjectContext.LoadRules.FromTableCacheFirst);
+							Neo.Core.ObjectContext.LoadRules.Preferred);
 					else return null;
 				});
 			}
@@ -1032,7 +1032,7 @@ namespace cyviRix.Prm.BusinessObject
 					var tmp = base.Row["AlternateInsurancePlanUid"];
 					if (tmp != DBNull.Value) 
 						return this.Context.GetObjectFromTable<InsurancePlan>(tmp, 
-							Neo.Core.ObjectContext.LoadRules.FromTableCacheFirst);
+							Neo.Core.ObjectContext.LoadRules.Preferred);
 					else return null;
 				});
 			}
@@ -1067,7 +1067,7 @@ namespace cyviRix.Prm.BusinessObject
 					var tmp = base.Row["AccountTypeUid"];
 					if (tmp != DBNull.Value) 
 						return this.Context.GetObjectFromTable<ListAccountType>(tmp, 
-							Neo.Core.ObjectContext.LoadRules.FromTableCacheFirst);
+							Neo.Core.ObjectContext.LoadRules.Preferred);
 					else return null;
 				});
 			}
@@ -1102,7 +1102,7 @@ namespace cyviRix.Prm.BusinessObject
 					var tmp = base.Row["EligibilityClearingHouseUid"];
 					if (tmp != DBNull.Value) 
 						return this.Context.GetObjectFromTable<ListClaimClearingHouse>(tmp, 
-							Neo.Core.ObjectContext.LoadRules.FromTableCacheFirst);
+							Neo.Core.ObjectContext.LoadRules.Preferred);
 					else return null;
 				});
 			}
@@ -1137,7 +1137,7 @@ namespace cyviRix.Prm.BusinessObject
 					var tmp = base.Row["ClaimStatusPayerUid"];
 					if (tmp != DBNull.Value) 
 						return this.Context.GetObjectFromTable<ListClaimStatusPayer>(tmp, 
-							Neo.Core.ObjectContext.LoadRules.FromTableCacheFirst);
+							Neo.Core.ObjectContext.LoadRules.Preferred);
 					else return null;
 				});
 			}
@@ -1172,7 +1172,7 @@ namespace cyviRix.Prm.BusinessObject
 					var tmp = base.Row["CodeValidationCarrierMapUid"];
 					if (tmp != DBNull.Value) 
 						return this.Context.GetObjectFromTable<ListCodeValidationCarrierMap>(tmp, 
-							Neo.Core.ObjectContext.LoadRules.FromTableCacheFirst);
+							Neo.Core.ObjectContext.LoadRules.Preferred);
 					else return null;
 				});
 			}
@@ -1207,7 +1207,7 @@ namespace cyviRix.Prm.BusinessObject
 					var tmp = base.Row["AutoWriteoffCreditTypeUid"];
 					if (tmp != DBNull.Value) 
 						return this.Context.GetObjectFromTable<ListCreditType>(tmp, 
-							Neo.Core.ObjectContext.LoadRules.FromTableCacheFirst);
+							Neo.Core.ObjectContext.LoadRules.Preferred);
 					else return null;
 				});
 			}
@@ -1242,7 +1242,7 @@ namespace cyviRix.Prm.BusinessObject
 					var tmp = base.Row["ElectronicPayerUid"];
 					if (tmp != DBNull.Value) 
 						return this.Context.GetObjectFromTable<ListElectronicPayer>(tmp, 
-							Neo.Core.ObjectContext.LoadRules.FromTableCacheFirst);
+							Neo.Core.ObjectContext.LoadRules.Preferred);
 					else return null;
 				});
 			}
@@ -1281,7 +1281,7 @@ namespace cyviRix.Prm.BusinessObject
 					var tmp = base.Row["EligibilityPayerUid"];
 					if (tmp != DBNull.Value) 
 						return this.Context.GetObjectFromTable<ListElectronicPayer>(tmp, 
-							Neo.Core.ObjectContext.LoadRules.FromTableCacheFirst);
+							Neo.Core.ObjectContext.LoadRules.Preferred);
 					else return null;
 				});
 			}
@@ -1316,7 +1316,7 @@ namespace cyviRix.Prm.BusinessObject
 					var tmp = base.Row["EnglishFormattingTemplateUid"];
 					if (tmp != DBNull.Value) 
 						return this.Context.GetObjectFromTable<ListFormattingTemplate>(tmp, 
-							Neo.Core.ObjectContext.LoadRules.FromTableCacheFirst);
+							Neo.Core.ObjectContext.LoadRules.Preferred);
 					else return null;
 				});
 			}
@@ -1351,7 +1351,7 @@ namespace cyviRix.Prm.BusinessObject
 					var tmp = base.Row["SpanishFormattingTemplateUid"];
 					if (tmp != DBNull.Value) 
 						return this.Context.GetObjectFromTable<ListFormattingTemplate>(tmp, 
-							Neo.Core.ObjectContext.LoadRules.FromTableCacheFirst);
+							Neo.Core.ObjectContext.LoadRules.Preferred);
 					else return null;
 				});
 			}
@@ -1386,7 +1386,7 @@ namespace cyviRix.Prm.BusinessObject
 					var tmp = base.Row["PQRIGroupUid"];
 					if (tmp != DBNull.Value) 
 						return this.Context.GetObjectFromTable<ListPQRIGroup>(tmp, 
-							Neo.Core.ObjectContext.LoadRules.FromTableCacheFirst);
+							Neo.Core.ObjectContext.LoadRules.Preferred);
 					else return null;
 				});
 			}
@@ -1421,7 +1421,7 @@ namespace cyviRix.Prm.BusinessObject
 					var tmp = base.Row["PrmRuleGroupUid"];
 					if (tmp != DBNull.Value) 
 						return this.Context.GetObjectFromTable<ListPrmRuleGroup>(tmp, 
-							Neo.Core.ObjectContext.LoadRules.FromTableCacheFirst);
+							Neo.Core.ObjectContext.LoadRules.Preferred);
 					else return null;
 				});
 			}
@@ -1456,7 +1456,7 @@ namespace cyviRix.Prm.BusinessObject
 					var tmp = base.Row["ReimbursementRuleUid"];
 					if (tmp != DBNull.Value) 
 						return this.Context.GetObjectFromTable<ListReimbursementRule>(tmp, 
-							Neo.Core.ObjectContext.LoadRules.FromTableCacheFirst);
+							Neo.Core.ObjectContext.LoadRules.Preferred);
 					else return null;
 				});
 			}
@@ -1491,7 +1491,7 @@ namespace cyviRix.Prm.BusinessObject
 					var tmp = base.Row["PaperClaimFormatUid"];
 					if (tmp != DBNull.Value) 
 						return this.Context.GetObjectFromTable<ListClaimFormat>(tmp, 
-							Neo.Core.ObjectContext.LoadRules.FromTableCacheFirst);
+							Neo.Core.ObjectContext.LoadRules.Preferred);
 					else return null;
 				});
 			}
@@ -1526,7 +1526,7 @@ namespace cyviRix.Prm.BusinessObject
 					var tmp = base.Row["ScrubProfileUid"];
 					if (tmp != DBNull.Value) 
 						return this.Context.GetObjectFromTable<ListScrubProfile>(tmp, 
-							Neo.Core.ObjectContext.LoadRules.FromTableCacheFirst);
+							Neo.Core.ObjectContext.LoadRules.Preferred);
 					else return null;
 				});
 			}

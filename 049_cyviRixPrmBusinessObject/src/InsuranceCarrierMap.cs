@@ -640,7 +640,7 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName)
 			{
 				case "LastModifiedDate":
-					return DateTimeBehavior.AutoInitialize;
+					return DateTimeBehavior.None;
 				default:
 					return DateTimeBehavior.None;
 			}

@@ -472,9 +472,9 @@ namespace cyviRix.Prm.BusinessObject
 		public override DateTimeBehavior GetPropertyDateTimeBehavior (string propName) 
 		{
 			if(propName == "LastModifiedDate"){
-				return DateTimeBehavior.UpdateOnSave;
+				return DateTimeBehavior.None;
 			}
-			return DateTimeBehavior.NoDateInteraction; 
+			return DateTimeBehavior.None; 
 		}
 
 		public override  string GetPropertyTypeName (string propName)  

@@ -410,7 +410,7 @@ namespace cyviRix.Prm.BusinessObject
     					object uid = Row["CorporationUid"];
     					if (uid != System.DBNull.Value)
     					{
-    						return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.Corporation>(uid, ObjectContext.LoadRules.FirstThenRemote);
+    						return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.Corporation>(uid, ObjectContext.LoadRules.Preferred);
     					}
     					else
     					{
@@ -464,7 +464,7 @@ namespace cyviRix.Prm.BusinessObject
     					object uid = Row["GenderUid"];
     					if (uid != System.DBNull.Value)
     					{
-    						return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListGender>(uid, ObjectContext.LoadRules.FirstThenRemote);
+    						return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListGender>(uid, ObjectContext.LoadRules.Preferred);
     					}
     					else
     					{
@@ -516,7 +516,7 @@ namespace cyviRix.Prm.BusinessObject
     					object uid = Row["InsurancePlanUid"];
     					if (uid != System.DBNull.Value)
     					{
-    						return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.InsurancePlan>(uid, ObjectContext.LoadRules.FirstThenRemote);
+    						return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.InsurancePlan>(uid, ObjectContext.LoadRules.Preferred);
     					}
     					else
     					{

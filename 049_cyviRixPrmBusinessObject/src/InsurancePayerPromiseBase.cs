@@ -191,7 +191,7 @@ public virtual InsurancePayerContact InsurancePayerContactPreferred
             .PerformUsingReadLock(emap.TableName, () =>
             {
                 Object key = Row["InsurancePayerContactUid"];
-                return (key != DBNull.Value) ? Context.GetObjectFromTable<InsurancePayerContact>(key, ObjectContext.LoadRules.IgnoreDeleted) : null;
+                return (key != DBNull.Value) ? Context.GetObjectFromTable<InsurancePayerContact>(key, ObjectContext.LoadRules.Preferred) : null;
             });
     }
     set { SetRelatedObject(value, "InsurancePayerContactUid", "InsurancePayerContactUid"); }
@@ -220,7 +220,7 @@ public virtual ListUserGroup UnpaidMessageRecipientUserGroupPreferred
             .PerformUsingReadLock(emap.TableName, () =>
             {
                 Object key = Row["UnpaidMessageRecipientUserGroupUid"];
-                return (key != DBNull.Value) ? Context.GetObjectFromTable<ListUserGroup>(key, ObjectContext.LoadRules.IgnoreDeleted) : null;
+                return (key != DBNull.Value) ? Context.GetObjectFromTable<ListUserGroup>(key, ObjectContext.LoadRules.Preferred) : null;
             });
     }
     set { SetRelatedObject(value, "UnpaidMessageRecipientUserGroupUid", "UserGroupUid"); }
@@ -245,7 +245,7 @@ public virtual ListUserGroup PaidMessageRecipientUserGroupPreferred
             .PerformUsingReadLock(emap.TableName, () =>
             {
                 Object key = Row["PaidMessageRecipientUserGroupUid"];
-                return (key != DBNull.Value) ? Context.GetObjectFromTable<ListUserGroup>(key, ObjectContext.LoadRules.IgnoreDeleted) : null;
+                return (key != DBNull.Value) ? Context.GetObjectFromTable<ListUserGroup>(key, ObjectContext.LoadRules.Preferred) : null;
             });
     }
     set { SetRelatedObject(value, "PaidMessageRecipientUserGroupUid", "UserGroupUid"); }
@@ -271,7 +271,7 @@ public virtual Person UnpaidMessageRecipientUserPreferred
             .PerformUsingReadLock(emap.TableName, () =>
             {
                 Object key = Row["UnpaidMessageRecipientUserUid"];
-                return (key != DBNull.Value) ? Context.GetObjectFromTable<Person>(key, ObjectContext.LoadRules.IgnoreDeleted) : null;
+                return (key != DBNull.Value) ? Context.GetObjectFromTable<Person>(key, ObjectContext.LoadRules.Preferred) : null;
             });
     }
     set { SetRelatedObject(value, "UnpaidMessageRecipientUserUid", "PersonUid"); }
@@ -296,7 +296,7 @@ public virtual Person PaidMessageRecipientUserPreferred
             .PerformUsingReadLock(emap.TableName, () =>
             {
                 Object key = Row["PaidMessageRecipientUserUid"];
-                return (key != DBNull.Value) ? Context.GetObjectFromTable<Person>(key, ObjectContext.LoadRules.IgnoreDeleted) : null;
+                return (key != DBNull.Value) ? Context.GetObjectFromTable<Person>(key, ObjectContext.LoadRules.Preferred) : null;
             });
     }
     set { SetRelatedObject(value, "PaidMessageRecipientUserUid", "PersonUid"); }

@@ -393,10 +393,10 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			if (propName == "LastModifiedDate")
 			{
-				return DateTimeBehavior.DateTimeValueComparison;
+				return DateTimeBehavior.None;
 			}
 
-			return DateTimeBehavior.Default;
+			return DateTimeBehavior.None;
 		}
 
 		/// <summary>

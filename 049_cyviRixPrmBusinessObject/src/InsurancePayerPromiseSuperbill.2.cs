@@ -347,8 +347,8 @@ namespace cyviRix.Prm.BusinessObject
 		{
     		// LastModifiedDate is the only property marked for automatic last-modified stamping.
     		if (propName == "LastModifiedDate")
-    		    return Neo.Core.DateTimeBehavior.LastModified;
-			return Neo.Core.DateTimeBehavior.Unspecified;
+    		    return Neo.Core.DateTimeBehavior.None;
+			return Neo.Core.DateTimeBehavior.None;
 		}
 
         public override string GetPropertyTypeName(string propName)

@@ -270,7 +270,7 @@ namespace cyviRix.Prm.BusinessObject
 					object relChildKey = Row["SuperbillUid"];
 					if (!Convert.IsDBNull(relChildKey))
 					{
-						return Context.GetObjectFromTable<Superbill>(relChildKey, ObjectContext.LoadRules.ValidOrNew);
+						return Context.GetObjectFromTable<Superbill>(relChildKey, ObjectContext.LoadRules.Preferred);
 					}
 					return null;
 				});
@@ -341,7 +341,7 @@ namespace cyviRix.Prm.BusinessObject
 					object relChildKey = Row["InsurancePromiseUid"];
 					if (!Convert.IsDBNull(relChildKey))
 					{
-						return Context.GetObjectFromTable<InsurancePayerPromise>(relChildKey, ObjectContext.LoadRules.ValidOrNew);
+						return Context.GetObjectFromTable<InsurancePayerPromise>(relChildKey, ObjectContext.LoadRules.Preferred);
 					}
 					return null;
 				});
@@ -419,7 +419,7 @@ namespace cyviRix.Prm.BusinessObject
 					object relChildKey = Row["SuperbillUid"];
 					if (!DBNull.Value.Equals(relChildKey))
 					{
-						return (ViewSuperbillFullInsurance)Context.GetObjectFromTable<ViewSuperbillFullInsurance>(relChildKey, ObjectContext.LoadRules.ValidOrNew);
+						return (ViewSuperbillFullInsurance)Context.GetObjectFromTable<ViewSuperbillFullInsurance>(relChildKey, ObjectContext.LoadRules.Preferred);
 					}
 					return null;
 				});
@@ -489,7 +489,7 @@ namespace cyviRix.Prm.BusinessObject
 					object relChildKey = Row["SuperbillUid"];
 					if (!DBNull.Value.Equals(relChildKey))
 					{
-						return (ViewSuperbillPromisePayment)Context.GetObjectFromTable<ViewSuperbillPromisePayment>(relChildKey, ObjectContext.LoadRules.ValidOrNew);
+						return (ViewSuperbillPromisePayment)Context.GetObjectFromTable<ViewSuperbillPromisePayment>(relChildKey, ObjectContext.LoadRules.Preferred);
 					}
 					return null;
 				});

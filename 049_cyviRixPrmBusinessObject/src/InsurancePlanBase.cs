@@ -1130,7 +1130,7 @@ namespace cyviRix.Prm.BusinessObject
                     object uid = this.Row["AmountAllowedFeeScheduleUid"];
                     if ((uid != System.DBNull.Value))
                     {
-                        return this.Context.GetObjectFromTable<FeeSchedule>(uid, ObjectContext.LoadRules.CheckPreferredObjects);
+                        return this.Context.GetObjectFromTable<FeeSchedule>(uid, ObjectContext.LoadRules.Preferred);
                     }
                     return null;
                 });
@@ -1176,7 +1176,7 @@ namespace cyviRix.Prm.BusinessObject
                     object uid = this.Row["ElectronicClaimFormatUid"];
                     if ((uid != System.DBNull.Value))
                     {
-                        return this.Context.GetObjectFromTable<ListClaimFormat>(uid, ObjectContext.LoadRules.CheckPreferredObjects);
+                        return this.Context.GetObjectFromTable<ListClaimFormat>(uid, ObjectContext.LoadRules.Preferred);
                     }
                     return null;
                 });
@@ -1222,7 +1222,7 @@ namespace cyviRix.Prm.BusinessObject
                     object uid = this.Row["FeeScheduleUid"];
                     if ((uid != System.DBNull.Value))
                     {
-                        return this.Context.GetObjectFromTable<FeeSchedule>(uid, ObjectContext.LoadRules.CheckPreferredObjects);
+                        return this.Context.GetObjectFromTable<FeeSchedule>(uid, ObjectContext.LoadRules.Preferred);
                     }
                     return null;
                 });
@@ -1270,7 +1270,7 @@ namespace cyviRix.Prm.BusinessObject
                     object uid = this.Row["InsuranceCarrierUid"];
                     if ((uid != System.DBNull.Value))
                     {
-                        return this.Context.GetObjectFromTable<InsuranceCarrier>(uid, ObjectContext.LoadRules.CheckPreferredObjects);
+                        return this.Context.GetObjectFromTable<InsuranceCarrier>(uid, ObjectContext.LoadRules.Preferred);
                     }
                     return null;
                 });
@@ -1316,7 +1316,7 @@ namespace cyviRix.Prm.BusinessObject
                     object uid = this.Row["AccountTypeUid"];
                     if ((uid != System.DBNull.Value))
                     {
-                        return this.Context.GetObjectFromTable<ListAccountType>(uid, ObjectContext.LoadRules.CheckPreferredObjects);
+                        return this.Context.GetObjectFromTable<ListAccountType>(uid, ObjectContext.LoadRules.Preferred);
                     }
                     return null;
                 });
@@ -1362,7 +1362,7 @@ namespace cyviRix.Prm.BusinessObject
                     object uid = this.Row["CodeValidationCarrierMapUid"];
                     if ((uid != System.DBNull.Value))
                     {
-                        return this.Context.GetObjectFromTable<ListCodeValidationCarrierMap>(uid, ObjectContext.LoadRules.CheckPreferredObjects);
+                        return this.Context.GetObjectFromTable<ListCodeValidationCarrierMap>(uid, ObjectContext.LoadRules.Preferred);
                     }
                     return null;
                 });
@@ -1408,7 +1408,7 @@ namespace cyviRix.Prm.BusinessObject
                     object uid = this.Row["AutoWriteoffCreditTypeUid"];
                     if ((uid != System.DBNull.Value))
                     {
-                        return this.Context.GetObjectFromTable<ListCreditType>(uid, ObjectContext.LoadRules.CheckPreferredObjects);
+                        return this.Context.GetObjectFromTable<ListCreditType>(uid, ObjectContext.LoadRules.Preferred);
                     }
                     return null;
                 });
@@ -1454,7 +1454,7 @@ namespace cyviRix.Prm.BusinessObject
                     object uid = this.Row["PaperClaimDefaultOptionUid"];
                     if ((uid != System.DBNull.Value))
                     {
-                        return this.Context.GetObjectFromTable<ListMisc>(uid, ObjectContext.LoadRules.CheckPreferredObjects);
+                        return this.Context.GetObjectFromTable<ListMisc>(uid, ObjectContext.LoadRules.Preferred);
                     }
                     return null;
                 });
@@ -1500,7 +1500,7 @@ namespace cyviRix.Prm.BusinessObject
                     object uid = this.Row["PayerTypologySourceUid"];
                     if ((uid != System.DBNull.Value))
                     {
-                        return this.Context.GetObjectFromTable<ListPayerTypologySource>(uid, ObjectContext.LoadRules.CheckPreferredObjects);
+                        return this.Context.GetObjectFromTable<ListPayerTypologySource>(uid, ObjectContext.LoadRules.Preferred);
                     }
                     return null;
                 });
@@ -1546,7 +1546,7 @@ namespace cyviRix.Prm.BusinessObject
                     object uid = this.Row["ReimbursementRuleUid"];
                     if ((uid != System.DBNull.Value))
                     {
-                        return this.Context.GetObjectFromTable<ListReimbursementRule>(uid, ObjectContext.LoadRules.CheckPreferredObjects);
+                        return this.Context.GetObjectFromTable<ListReimbursementRule>(uid, ObjectContext.LoadRules.Preferred);
                     }
                     return null;
                 });
@@ -1592,7 +1592,7 @@ namespace cyviRix.Prm.BusinessObject
                     object uid = this.Row["PaperClaimFormatUid"];
                     if ((uid != System.DBNull.Value))
                     {
-                        return this.Context.GetObjectFromTable<ListClaimFormat>(uid, ObjectContext.LoadRules.CheckPreferredObjects);
+                        return this.Context.GetObjectFromTable<ListClaimFormat>(uid, ObjectContext.LoadRules.Preferred);
                     }
                     return null;
                 });
@@ -1642,7 +1642,7 @@ namespace cyviRix.Prm.BusinessObject
                     object uid = this.Row["InsurancePlanUid"];
                     if ((uid != System.DBNull.Value))
                     {
-                        return this.Context.GetObjectFromTable<GarvivexInsurancePlan>(uid, ObjectContext.LoadRules.CheckPreferredObjects);
+                        return this.Context.GetObjectFromTable<GarvivexInsurancePlan>(uid, ObjectContext.LoadRules.Preferred);
                     }
                     return null;
                 });

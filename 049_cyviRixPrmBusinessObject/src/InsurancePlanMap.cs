@@ -596,7 +596,7 @@ namespace cyviRix.Prm.BusinessObject
          switch (propName)
          {
             case "LastModifiedDate": return DateTimeBehavior.Utc;
-            default: return DateTimeBehavior.Unspecified;
+            default: return DateTimeBehavior.None;
          }
       }
 

@@ -322,28 +322,28 @@ namespace cyviRix.Prm.BusinessObject
             switch (propName)
             {
                 case "EnqueuedTimestamp":
-                    return Neo.Core.DateTimeBehavior.PopulateWithCurrentUtc;
+                    return Neo.Core.DateTimeBehavior.Utc;
                 break;
                 
                 case "NextSendAttempt":
-                    return Neo.Core.DateTimeBehavior.PopulateWithCurrentUtc;
+                    return Neo.Core.DateTimeBehavior.Utc;
                 break;
                 
                 case "LastTransmissionAttempt":
-                    return Neo.Core.DateTimeBehavior.PopulateWithCurrentUtc;
+                    return Neo.Core.DateTimeBehavior.Utc;
                 break;
                 
                 case "SuccessfulTransmissionTimestamp":
-                    return Neo.Core.DateTimeBehavior.PopulateWithCurrentUtc;
+                    return Neo.Core.DateTimeBehavior.Utc;
                 break;
                 
                 case "LastModifiedDate":
-                    return Neo.Core.DateTimeBehavior.PopulateWithCurrentUtc;
+                    return Neo.Core.DateTimeBehavior.Utc;
                 break;
                 
             }
 
-            return Neo.Core.DateTimeBehavior.NoBehavior;
+            return Neo.Core.DateTimeBehavior.None;
         }
     
         public override string GetPropertyTypeName(string propName)

@@ -404,10 +404,10 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// Only LastModifiedDate carries both date and time; no other column is a DateTime.
 				case "LastModifiedDate":
-					return DateTimeBehavior.DateAndTime;
+					return DateTimeBehavior.None;
 
 				default:
-					return DateTimeBehavior.Unspecified;
+					return DateTimeBehavior.None;
 			}
 		}
 

@@ -233,7 +233,7 @@ namespace cyviRix.Prm.BusinessObject
                 return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
                 {
                  object vkey = base.Row["HL7PartnerMessageUid"]; 
-                 return (vkey != DBNull.Value ?this.Context.GetObjectFromTable<Prm.BusinessObject.HL7PartnerMessage>( vkey, ObjectContext.LoadRules.IgnoreDependentRelations | ObjectContext.LoadRules.IgnorePersistence ) : null);
+                 return (vkey != DBNull.Value ?this.Context.GetObjectFromTable<Prm.BusinessObject.HL7PartnerMessage>( vkey, ObjectContext.LoadRules.Preferred ) : null);
                 });
             }
             set { SetRelatedObject( value , "HL7PartnerMessageUid" , "HL7PartnerMessageUid"); }
@@ -267,7 +267,7 @@ namespace cyviRix.Prm.BusinessObject
                 return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
                 {
                  object vkey = base.Row["InterfaceBusinessObjectUid"]; 
-                 return (vkey != DBNull.Value ?this.Context.GetObjectFromTable<Prm.BusinessObject.ListInterfaceBusinessObject>( vkey, ObjectContext.LoadRules.IgnoreDependentRelations | ObjectContext.LoadRules.IgnorePersistence ) : null);
+                 return (vkey != DBNull.Value ?this.Context.GetObjectFromTable<Prm.BusinessObject.ListInterfaceBusinessObject>( vkey, ObjectContext.LoadRules.Preferred ) : null);
                 });
             }
             set { SetRelatedObject( value , "InterfaceBusinessObjectUid" , "InterfaceBusinessObjectUid"); }
@@ -301,7 +301,7 @@ namespace cyviRix.Prm.BusinessObject
                 return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
                 {
                  object vkey = base.Row["FindTableUid"]; 
-                 return (vkey != DBNull.Value ?this.Context.GetObjectFromTable<Prm.BusinessObject.ListFindTable>( vkey, ObjectContext.LoadRules.IgnoreDependentRelations | ObjectContext.LoadRules.IgnorePersistence ) : null);
+                 return (vkey != DBNull.Value ?this.Context.GetObjectFromTable<Prm.BusinessObject.ListFindTable>( vkey, ObjectContext.LoadRules.Preferred ) : null);
                 });
             }
             set { SetRelatedObject( value , "FindTableUid" , "FindTableUid"); }

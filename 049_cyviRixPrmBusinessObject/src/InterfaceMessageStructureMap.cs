@@ -385,9 +385,9 @@ namespace cyviRix.Prm.BusinessObject
         {
             if (propName == "LastModifiedDate")
             {
-                return DateTimeBehavior.UtcValue;
+                return DateTimeBehavior.Utc;
             }
-            return DateTimeBehavior.Default;
+            return DateTimeBehavior.None;
         }
 
         public override string GetPropertyTypeName(string propName)

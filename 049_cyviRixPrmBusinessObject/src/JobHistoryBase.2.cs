@@ -514,7 +514,7 @@ public class JobHistoryMap : EntityMap {
         if(propName == "DateStarted") return DateTimeBehavior.DateOnly;
         if(propName == "DateEnded") return DateTimeBehavior.DateOnly;
         if(propName == "LastModifiedDate") return DateTimeBehavior.DateOnly;
-        return DateTimeBehavior.Generic;
+        return DateTimeBehavior.None;
     }
     
     public override string GetPropertyTypeName(string propName){

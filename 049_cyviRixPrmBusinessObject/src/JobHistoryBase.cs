@@ -314,7 +314,7 @@ namespace cyviRix.Prm.BusinessObject
 				        // Unlike JobSchedule, this looks the object up in the current context
 				        // first and falls back to the database.
 				        return Context.GetObjectFromTable<JobSchedule>(obj,
-                            ObjectContext.LoadRules.CurrentContextFallbackDatabase);
+                            ObjectContext.LoadRules.Preferred);
                     }
                     return null;
 				});

@@ -200,7 +200,7 @@ public class JobNotificationBase : EntityObject<JobNotification>{
                 return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
                     object o = Row["JobUid"];
                     if(o != DBNull.Value)
-                        return Context.GetObjectFromTable<ListJob>(o, ObjectContext.LoadRules.FirstCache); 
+                        return Context.GetObjectFromTable<ListJob>(o, ObjectContext.LoadRules.Preferred); 
                     return null; 
                 });
             } 
@@ -232,7 +232,7 @@ public class JobNotificationBase : EntityObject<JobNotification>{
                 return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
                     object o = Row["MemberUserGroupUid"];
                     if(o != DBNull.Value)
-                        return Context.GetObjectFromTable<ListUserGroup>(o, ObjectContext.LoadRules.FirstCache); 
+                        return Context.GetObjectFromTable<ListUserGroup>(o, ObjectContext.LoadRules.Preferred); 
                     return null; 
                 });
             } 
@@ -264,7 +264,7 @@ public class JobNotificationBase : EntityObject<JobNotification>{
                 return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
                     object o = Row["MemberUserUid"];
                     if(o != DBNull.Value)
-                        return Context.GetObjectFromTable<UserPRM>(o, ObjectContext.LoadRules.FirstCache); 
+                        return Context.GetObjectFromTable<UserPRM>(o, ObjectContext.LoadRules.Preferred); 
                     return null; 
                 });
             } 

@@ -386,7 +386,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "LastModifiedDate":
 					// LastModifiedDate is stamped on every save, so values set by callers before a
 					// save are replaced.
-					return DateTimeBehavior.TimeStampOnSave;
+					return DateTimeBehavior.None;
 				default:
 					return DateTimeBehavior.None;
 			}

@@ -411,7 +411,7 @@ namespace cyviRix.Prm.BusinessObject
                 case "JobRepeatFrom" : return DateTimeBehavior.Utc;
                 case "LastModifiedDate" : return DateTimeBehavior.Utc;
                 case "LastErrorDate" : return DateTimeBehavior.Utc;
-                default : return DateTimeBehavior.Unspecified;
+                default : return DateTimeBehavior.None;
             }
         }
         

@@ -291,7 +291,7 @@ namespace cyviRix.Prm.BusinessObject
                     var laboratoryUid = Row["LaboratoryUid"];
                     if (laboratoryUid != System.DBNull.Value)
                     {
-                        return Context.GetObjectFromTable<ListLaboratory>(laboratoryUid, ObjectContext.LoadRules.Active);
+                        return Context.GetObjectFromTable<ListLaboratory>(laboratoryUid, ObjectContext.LoadRules.Preferred);
                     }
                     return null;
                 });

@@ -76,7 +76,7 @@ namespace cyviRix.Prm.BusinessObject
             distributionFetchSpec.Qualifier = q.Qualifer;
             IEntityObjectList<AR_Ledger> distributionList =
                 objectContext.GetObjects<AR_Ledger>(distributionFetchSpec
-                    , false, GetObjectsRules.SynchronizeQualifier);
+                    , false, GetObjectsRules.Default);
 
             foreach (AR_Ledger distribution in distributionList)
             {
@@ -151,7 +151,7 @@ namespace cyviRix.Prm.BusinessObject
 
             FetchSpecification fetchSpec = new FetchSpecification(typeof(Account));
             IEntityObjectList<Account> accounts = objectContext.GetObjects<Account>(
-                fetchSpec, false, GetObjectsRules.SynchronizeQualifier);
+                fetchSpec, false, GetObjectsRules.Default);
 
             foreach (Account account in accounts)
             {
@@ -198,7 +198,7 @@ namespace cyviRix.Prm.BusinessObject
 
             FetchSpecification fetchSpec = new FetchSpecification(typeof(Superbill));
             IEntityObjectList<Superbill> superbills = objectContext.GetObjects<Superbill>(
-                fetchSpec, false, GetObjectsRules.SynchronizeQualifier);
+                fetchSpec, false, GetObjectsRules.Default);
             // Rows appear in superbill ExternalID order; the procedures of each superbill keep
             // their relation order.
             superbills.Sort("ExternalID", SortDirection.Ascending);

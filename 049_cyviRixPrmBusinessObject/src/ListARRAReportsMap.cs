@@ -327,7 +327,7 @@ namespace cyviRix.Prm.BusinessObject
 			switch( propName )
 			{
 				// Matches the entity's getter and setter: stored in UTC, shown in local time.
-				case "LastModifiedDate":	return Neo.Core.DateTimeBehavior.LocalTimeToUtc;
+				case "LastModifiedDate":	return Neo.Core.DateTimeBehavior.Utc;
 				default:				return default( Neo.Core.DateTimeBehavior );
 			}
 		}

@@ -477,7 +477,7 @@ namespace cyviRix.Prm.BusinessObject
 			switch ( propName )
 			{				
 				case "LastModifiedDate":						
-					return DateTimeBehavior.UtcNormalized;				
+					return DateTimeBehavior.Utc;				
 				default:	
 					return DateTimeBehavior.Local;
 			}

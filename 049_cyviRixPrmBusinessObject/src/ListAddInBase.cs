@@ -255,7 +255,7 @@ namespace cyviRix.Prm.BusinessObject
 		
 		/// <summary>
 		/// This variant loads the attachment type straight from the context table using
-		/// LoadRules.ReplacedOrCreated, and the whole lookup runs under the read lock. It shares
+		/// LoadRules.Preferred, and the whole lookup runs under the read lock. It shares
 		/// its setter with AttachmentType.
 		/// </summary>
 		public virtual ListAttachmentType AttachmentTypePreferred
@@ -268,7 +268,7 @@ namespace cyviRix.Prm.BusinessObject
 				
 					if (id != DBNull.Value)
 					{
-						return Context.GetObjectFromTable<ListAttachmentType>(id, Neo.Core.ObjectContext.LoadRules.ReplacedOrCreated );
+						return Context.GetObjectFromTable<ListAttachmentType>(id, Neo.Core.ObjectContext.LoadRules.Preferred );
 					}
 					return null;
 				});

@@ -558,10 +558,10 @@ namespace cyviRix.Prm.BusinessObject
             switch (propName)
             {
                 case "LastModifiedDate":
-                    return DateTimeBehavior.StoreAsUtc;
+                    return DateTimeBehavior.Utc;
             }
 
-            return DateTimeBehavior.StoreAsLocal;
+            return DateTimeBehavior.Local;
         }
 
         /// <summary>

@@ -306,7 +306,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 			case "LastModifiedDate":
 				// LastModifiedDate is kept as a UTC timestamp.
-				return(DateTimeBehavior.UtcTimestamp);		
+				return(DateTimeBehavior.Utc);		
 			}
 
 			return(DateTimeBehavior.None);

@@ -204,8 +204,8 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			switch (propName)
 			{
-				case "LastModifiedDate": return DateTimeBehavior.UseDatabaseTime;
-				default: return  DateTimeBehavior.UseServerLocalTimeConvertedToUtc;
+				case "LastModifiedDate": return DateTimeBehavior.None;
+				default: return  DateTimeBehavior.Utc;
 			}
 		}
 

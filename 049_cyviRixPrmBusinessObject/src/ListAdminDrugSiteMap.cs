@@ -250,9 +250,9 @@ namespace cyviRix.Prm.BusinessObject
 			switch(propName)
 			{
 				case "LastModifiedDate":
-					return DateTimeBehavior.IsUtc;
+					return DateTimeBehavior.Utc;
 				default:
-					return DateTimeBehavior.Normal;
+					return DateTimeBehavior.None;
 			}
 		}
 		

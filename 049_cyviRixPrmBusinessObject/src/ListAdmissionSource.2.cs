@@ -769,7 +769,7 @@ namespace cyviRix.Prm.BusinessObject
 			    case "LastModifiedDate":
 					// Only LastModifiedDate is stored as UTC, which matches the conversions in its
 					// getter and setter.
-					return Neo.Core.DateTimeBehavior.UTC;
+					return Neo.Core.DateTimeBehavior.Utc;
         		default:
                     return Neo.Core.DateTimeBehavior.None;
 			}			

@@ -345,7 +345,7 @@ namespace cyviRix.Prm.BusinessObject
 				// Tells the framework the stored value is UTC, which fits the conversions in the
 				// entity.
 				case "LastModifiedDate":
-					return DateTimeBehavior.UseUtcDateTime;
+					return DateTimeBehavior.Utc;
 				default:
 					return DateTimeBehavior.None;
 			}

@@ -453,7 +453,7 @@ public class ListAgeGroupMap : Neo.Framework.EntityMap
     public override Neo.Core.DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
     	switch(propName) {
 			case "LastModifiedDate":
-                return Neo.Core.DateTimeBehavior.UpdateAlways;
+                return Neo.Core.DateTimeBehavior.None;
 			default:
                 return Neo.Core.DateTimeBehavior.None;
 		}

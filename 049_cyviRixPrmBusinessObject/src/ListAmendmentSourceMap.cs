@@ -391,7 +391,7 @@ namespace cyviRix.Prm.BusinessObject {
         /// <summary>
         /// 
         /// This function is used to determine the DateTimeBehavior of a property.
-        /// It returns DateTimeBehavior.NoConversion by default.
+        /// It returns DateTimeBehavior.None by default.
         /// 
         /// </summary>
         public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
@@ -399,9 +399,9 @@ namespace cyviRix.Prm.BusinessObject {
                     case "LastModifiedDate":
                         // LastModifiedDate is stored as UTC, so the value is converted from local
                         // time on the way in; the other columns are stored unchanged.
-                        return DateTimeBehavior.LocalToUniversal;
+                        return DateTimeBehavior.Utc;
                     default:
-                        return DateTimeBehavior.NoConversion;
+                        return DateTimeBehavior.None;
                 }
         }
 

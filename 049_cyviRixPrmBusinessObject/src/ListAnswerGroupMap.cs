@@ -312,9 +312,9 @@ DataRelation rel;
 			switch (propName) {
 				case "LastModifiedDate":
 					// This is why the entity stores UTC and converts to local time when read.
-					return DateTimeBehavior.StoredAsUTC;
+					return DateTimeBehavior.Utc;
 				default:
-					return DateTimeBehavior.Unspecified;
+					return DateTimeBehavior.None;
 			}
 		}
 		

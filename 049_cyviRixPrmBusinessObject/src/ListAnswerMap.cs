@@ -241,7 +241,7 @@ namespace cyviRix.Prm.BusinessObject {
              switch(propName) {
                 // The database server stamps LastModifiedDate on update, so a value set in code is
                 // not what ends up stored.
-                case @"LastModifiedDate": return DateTimeBehavior.DatabaseServerSetsOnUpdate;
+                case @"LastModifiedDate": return DateTimeBehavior.None;
                  default : return DateTimeBehavior.None;
              }
         }

@@ -280,9 +280,9 @@ namespace cyviRix.Prm.BusinessObject
 		public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
         {
             if (propName == "LastConnectedDate")
-                return DateTimeBehavior.UTC;
+                return DateTimeBehavior.Utc;
 			if (propName == "LastModifiedDate")
-                return DateTimeBehavior.UTC;
+                return DateTimeBehavior.Utc;
 			return DateTimeBehavior.Local;
 		}
 

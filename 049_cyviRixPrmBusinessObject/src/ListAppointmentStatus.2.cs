@@ -330,7 +330,7 @@ namespace cyviRix.Prm.BusinessObject
 		        return Context.EntityObjectLock.PerformUsingReadLock<ListAppointmentStatusType>(emap.TableName, delegate {
 		            object referenceColumnValue = this.Row["AppointmentStatusTypeUid"];
 		            if (referenceColumnValue != DBNull.Value)
-		                return Context.GetObjectFromTable<ListAppointmentStatusType>(referenceColumnValue, ObjectContext.LoadRules.PreferTransient);
+		                return Context.GetObjectFromTable<ListAppointmentStatusType>(referenceColumnValue, ObjectContext.LoadRules.Preferred);
 		            return null;
 		        });
 		    }

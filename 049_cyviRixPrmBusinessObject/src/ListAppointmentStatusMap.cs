@@ -515,7 +515,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// Marked as a modification timestamp, so it is set when the row changes.
 				case "LastModifiedDate":
-					return DateTimeBehavior.Modified;
+					return DateTimeBehavior.None;
 			}
 			return DateTimeBehavior.None;
 		}

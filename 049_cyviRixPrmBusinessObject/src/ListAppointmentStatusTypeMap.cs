@@ -261,9 +261,9 @@ namespace cyviRix.Prm.BusinessObject {
         public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
             switch (propName) {
                 case "LastModifiedDate":
-                    return DateTimeBehavior.UtcDateAndTime;
+                    return DateTimeBehavior.Utc;
             }
-            return DateTimeBehavior.Ignore;
+            return DateTimeBehavior.None;
         }
     
         public override bool IsView {

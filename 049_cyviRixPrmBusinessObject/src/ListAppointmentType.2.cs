@@ -330,7 +330,7 @@ namespace cyviRix.Prm.BusinessObject
 			    {
 			    	object def = Row["LOINCUid"];
 					if (def != DBNull.Value) {
-						return Context.GetObjectFromTable< ListLOINC >(def, ObjectContext.LoadRules.Eager);
+						return Context.GetObjectFromTable< ListLOINC >(def, ObjectContext.LoadRules.Preferred);
 					}
 					
 					return null;
@@ -374,7 +374,7 @@ namespace cyviRix.Prm.BusinessObject
 			    {
 			    	object def = Row["ChargeCancelationProcedureUid"];
 					if (def != DBNull.Value) {
-						return Context.GetObjectFromTable< ListProcedure >(def, ObjectContext.LoadRules.Eager);
+						return Context.GetObjectFromTable< ListProcedure >(def, ObjectContext.LoadRules.Preferred);
 					}
 					
 					return null;

@@ -454,7 +454,7 @@ namespace cyviRix.Prm.BusinessObject {
         public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
             switch (propName) {
                 case "LastModifiedDate":
-                    return DateTimeBehavior.UtcTime;
+                    return DateTimeBehavior.Utc;
             }
             return DateTimeBehavior.None;
         }

@@ -344,7 +344,7 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName) {
 				// Update behaviour means the timestamp is set on each save, so callers should not
 				// rely on a value they assign themselves.
-				case "LastModifiedDate": return Neo.Core.DateTimeBehavior.Update;
+				case "LastModifiedDate": return Neo.Core.DateTimeBehavior.None;
 				default: return Neo.Core.DateTimeBehavior.None;
 			}
 		}

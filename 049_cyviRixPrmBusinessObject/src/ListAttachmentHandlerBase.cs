@@ -368,7 +368,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
                     object refValue = Row["CompressionUid"];
-                   return refValue == DBNull.Value ? null : this.Context.GetObjectFromTable<ListCompression>(refValue, Neo.Core.ObjectContext.LoadRules.NewestVersionFirstCheckCache);
+                   return refValue == DBNull.Value ? null : this.Context.GetObjectFromTable<ListCompression>(refValue, Neo.Core.ObjectContext.LoadRules.Preferred);
                 } );
             }
             // Shares one setter with Compression; both write the CompressionUid column.

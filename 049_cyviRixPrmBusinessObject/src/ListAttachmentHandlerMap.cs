@@ -314,7 +314,7 @@ namespace cyviRix.Prm.BusinessObject
 				// LastModifiedDate is converted from client time to UTC, so it is stored in UTC;
 				// every other property is left as given.
 				case "LastModifiedDate":
-					return Neo.Core.DateTimeBehavior.ClientTimeToUtc;
+					return Neo.Core.DateTimeBehavior.Utc;
 				default:
 					return Neo.Core.DateTimeBehavior.None;
 			}

@@ -1061,9 +1061,9 @@ namespace cyviRix.Prm.BusinessObject
             {
                 // LastModifiedDate is the only property the framework stamps itself before saving;
                 // every other property keeps the value the caller set.
-                case "LastModifiedDate" : return DateTimeBehavior.ModifyBeforeSave;
+                case "LastModifiedDate" : return DateTimeBehavior.None;
             }      
-            return DateTimeBehavior.NoUpdate;
+            return DateTimeBehavior.None;
         }
         
         public override string GetPropertyTypeName(string propName)

@@ -186,7 +186,7 @@ using Neo.Framework.Serialization;
             set
             {
                     DateTime v = (DateTime)Convert.ChangeType(value, typeof(DateTime));
-                    // The column stores UTC (the map declares DateTimeBehavior.UseUTC); MinValue
+                    // The column stores UTC (the map declares DateTimeBehavior.Utc); MinValue
                     // is kept as is so that the unset sentinel survives the round trip.
                     SetRowValue<System.DateTime>("LastModifiedDate", (v == DateTime.MinValue ? v : v.ToUniversalTime()), true);
             }
@@ -739,9 +739,9 @@ using Neo.Framework.Serialization;
             switch (propName)
             {
                 case "LastModifiedDate":
-                    return DateTimeBehavior.UseUTC;
+                    return DateTimeBehavior.Utc;
                 default:
-                    return DateTimeBehavior.Default;
+                    return DateTimeBehavior.None;
             }
         }
 

@@ -158,7 +158,7 @@ namespace cyviRix.Prm.BusinessObject
         {
           object uid = Row["MacroUid"];
           if (uid != System.DBNull.Value)
-            return Context.GetObjectFromTable<ListMacro>(uid, ObjectContext.LoadRules.Default);
+            return Context.GetObjectFromTable<ListMacro>(uid, ObjectContext.LoadRules.Preferred);
           return null;
         });
       }

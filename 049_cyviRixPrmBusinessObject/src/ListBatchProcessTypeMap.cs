@@ -392,7 +392,7 @@ namespace cyviRix.Prm.BusinessObject
             {
 				// LastModifiedDate is stored as UTC; every other DateTime column has no conversion
 				// behaviour.
-				case "LastModifiedDate": return DateTimeBehavior.UTC;
+				case "LastModifiedDate": return DateTimeBehavior.Utc;
 			}
             return DateTimeBehavior.None;
         }

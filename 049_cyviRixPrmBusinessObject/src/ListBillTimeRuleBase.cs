@@ -875,9 +875,9 @@ namespace cyviRix.Prm.BusinessObject
 			case "LastModifiedDate":
 				// Only LastModifiedDate is a date; it is kept as UTC in storage and shown as local
 				// time.
-				return Neo.Core.DateTimeBehavior.LocalUTC;
+				return Neo.Core.DateTimeBehavior.Utc;
 			default:
-				return Neo.Core.DateTimeBehavior.NonDate;
+				return Neo.Core.DateTimeBehavior.None;
 			}
 		}
 

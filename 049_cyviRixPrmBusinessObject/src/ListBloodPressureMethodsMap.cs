@@ -203,7 +203,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 // Tells the framework that the column holds UTC values, matching the conversions
                 // in the entity.
-                case "LastModifiedDate": return DateTimeBehavior.UniversalUtc;
+                case "LastModifiedDate": return DateTimeBehavior.Utc;
                 default: return DateTimeBehavior.None;
             }
         }

@@ -360,9 +360,9 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName)
 			{
 				// Attributes
-				case @"LastModifiedDate": return DateTimeBehavior.UtcToLocal;
+				case @"LastModifiedDate": return DateTimeBehavior.Utc;
 				// Relations
-				default: return DateTimeBehavior.Unspecified;
+				default: return DateTimeBehavior.None;
 			} // switch
 		}
 		

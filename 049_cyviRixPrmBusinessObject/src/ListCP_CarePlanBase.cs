@@ -201,7 +201,7 @@ namespace cyviRix.Prm.BusinessObject
 				return EntityObjectLockExtension.PerformUsingReadLock<ListLOINC>(Context.EntityObjectLock, emap.TableName, () => {
 					var fkVal = Row["LOINCUid"];
 					return (! (fkVal == System.DBNull.Value))
-                		? Context.GetObjectFromTable<ListLOINC>(fkVal, ObjectContext.LoadRules.IncludeRelated)
+                		? Context.GetObjectFromTable<ListLOINC>(fkVal, ObjectContext.LoadRules.Preferred)
                 		: null;
 				});
 			}
@@ -237,7 +237,7 @@ namespace cyviRix.Prm.BusinessObject
 				return EntityObjectLockExtension.PerformUsingReadLock<MasterSnomedDescription>(Context.EntityObjectLock, emap.TableName, () => {
 					var fkVal = Row["DescriptionUid"];
 					return (! (fkVal == System.DBNull.Value))
-                		? Context.GetObjectFromTable<MasterSnomedDescription>(fkVal, ObjectContext.LoadRules.IncludeRelated)
+                		? Context.GetObjectFromTable<MasterSnomedDescription>(fkVal, ObjectContext.LoadRules.Preferred)
                 		: null;
 				});
 			}

@@ -525,7 +525,7 @@ namespace cyviRix.Prm.BusinessObject
  
 				// LastModifiedDate is set by the server on save. It stays required, so a new row
 				// must pass the not-null check before the save sets the real value.
-				case "LastModifiedDate" : return DateTimeBehavior.ServerModified;
+				case "LastModifiedDate" : return DateTimeBehavior.None;
  
 			}
 			return DateTimeBehavior.None;

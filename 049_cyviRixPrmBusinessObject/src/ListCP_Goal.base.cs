@@ -406,7 +406,7 @@ namespace cyviRix.Prm.BusinessObject
 					
 					if (o != System.DBNull.Value)
 					{
-						return this.Context.GetObjectFromTable<ListAnswer>(o, Neo.Core.ObjectContext.LoadRules.ActiveOnly);
+						return this.Context.GetObjectFromTable<ListAnswer>(o, Neo.Core.ObjectContext.LoadRules.Preferred);
 					}
 					
 					return null;
@@ -453,7 +453,7 @@ namespace cyviRix.Prm.BusinessObject
 					
 					if (o != System.DBNull.Value)
 					{
-						return this.Context.GetObjectFromTable<ListAnswer>(o, Neo.Core.ObjectContext.LoadRules.ActiveOnly);
+						return this.Context.GetObjectFromTable<ListAnswer>(o, Neo.Core.ObjectContext.LoadRules.Preferred);
 					}
 					
 					return null;
@@ -500,7 +500,7 @@ namespace cyviRix.Prm.BusinessObject
 					
 					if (o != System.DBNull.Value)
 					{
-						return this.Context.GetObjectFromTable<ListLOINC>(o, Neo.Core.ObjectContext.LoadRules.ActiveOnly);
+						return this.Context.GetObjectFromTable<ListLOINC>(o, Neo.Core.ObjectContext.LoadRules.Preferred);
 					}
 					
 					return null;
@@ -548,7 +548,7 @@ namespace cyviRix.Prm.BusinessObject
 					
 					if (o != System.DBNull.Value)
 					{
-						return this.Context.GetObjectFromTable<ListObservationItem>(o, Neo.Core.ObjectContext.LoadRules.ActiveOnly);
+						return this.Context.GetObjectFromTable<ListObservationItem>(o, Neo.Core.ObjectContext.LoadRules.Preferred);
 					}
 					
 					return null;
@@ -595,7 +595,7 @@ namespace cyviRix.Prm.BusinessObject
 					
 					if (o != System.DBNull.Value)
 					{
-						return this.Context.GetObjectFromTable<ListQuestion>(o, Neo.Core.ObjectContext.LoadRules.ActiveOnly);
+						return this.Context.GetObjectFromTable<ListQuestion>(o, Neo.Core.ObjectContext.LoadRules.Preferred);
 					}
 					
 					return null;
@@ -642,7 +642,7 @@ namespace cyviRix.Prm.BusinessObject
 					
 					if (o != System.DBNull.Value)
 					{
-						return this.Context.GetObjectFromTable<MasterSnomedDescription>(o, Neo.Core.ObjectContext.LoadRules.ActiveOnly);
+						return this.Context.GetObjectFromTable<MasterSnomedDescription>(o, Neo.Core.ObjectContext.LoadRules.Preferred);
 					}
 					
 					return null;

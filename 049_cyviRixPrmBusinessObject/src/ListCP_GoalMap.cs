@@ -346,7 +346,7 @@ namespace cyviRix.Prm.BusinessObject
 		public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
 		{
 			if (propName == "LastModifiedDate")
-				return DateTimeBehavior.DateTimeRowUpdatedAccessor;
+				return DateTimeBehavior.None;
 		
 			return DateTimeBehavior.None;
 		}

@@ -953,10 +953,10 @@ namespace cyviRix.Prm.BusinessObject
 			switch(propName) {
 			
 				case "LastModifiedDate":
-					return DateTimeBehavior.LocalTime;
+					return DateTimeBehavior.Local;
 			
 				default:
-					return DateTimeBehavior.ServerTime;
+					return DateTimeBehavior.None;
 			}
 		}
 		

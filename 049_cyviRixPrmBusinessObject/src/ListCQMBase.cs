@@ -996,8 +996,8 @@ theColumn.AllowDBNull = true;
         switch(propName) {
 		// Only LastModifiedDate is shown in local time; the property getter converts it from the
 		// UTC value stored in the row.
-		case "LastModifiedDate": return DateTimeBehavior.LocalTime;
-          default: return DateTimeBehavior.UtcTime;
+		case "LastModifiedDate": return DateTimeBehavior.Local;
+          default: return DateTimeBehavior.Utc;
         }
       }
       #endregion

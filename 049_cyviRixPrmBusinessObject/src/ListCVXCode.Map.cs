@@ -311,9 +311,9 @@ namespace cyviRix.Prm.BusinessObject
 			switch(propName)
 			{
 				case "LastModifiedDate":
-					return DateTimeBehavior.DbLocalTime;
+					return DateTimeBehavior.Local;
 		default:
-			return DateTimeBehavior.UTC;
+			return DateTimeBehavior.Utc;
 			}
 		}
 

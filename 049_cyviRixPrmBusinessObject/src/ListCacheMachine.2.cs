@@ -695,7 +695,7 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName)
 			{
 				case "LastModifiedDate":
-					return DateTimeBehavior.UpdateTimestampTS;
+					return DateTimeBehavior.None;
 			}
 			return DateTimeBehavior.None;
 		}

@@ -632,7 +632,7 @@ namespace cyviRix.Prm.BusinessObject
                     var inverseForeignKeyObject = Row["CacheMachineUid"];
                     if (inverseForeignKeyObject != DBNull.Value)
                     {
-                        return Context.GetObjectFromTable<ReplicationStatus>(inverseForeignKeyObject, ObjectContext.LoadRules.PreferedPatient | ObjectContext.LoadRules.All);
+                        return Context.GetObjectFromTable<ReplicationStatus>(inverseForeignKeyObject, ObjectContext.LoadRules.Preferred);
                     }
                     return null;
                 });

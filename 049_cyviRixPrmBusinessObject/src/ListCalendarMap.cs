@@ -392,7 +392,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			if (propName == "LastModifiedDate")
 				return DateTimeBehavior.Local;
-			return DateTimeBehavior.Unspecified;
+			return DateTimeBehavior.None;
 		}
 		public override String GetPropertyTypeName(String propName)
 		{

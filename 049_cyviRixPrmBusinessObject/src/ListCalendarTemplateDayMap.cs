@@ -347,10 +347,10 @@ namespace cyviRix.Prm.BusinessObject
 			// Only LastModifiedDate is stored as UTC; the slot base class converts it to local
 			// time on read.
 			case "LastModifiedDate":
-				return Neo.Core.DateTimeBehavior.ConvertToUTC;
+				return Neo.Core.DateTimeBehavior.Utc;
 
 			default:
-				return Neo.Core.DateTimeBehavior.Undefined;
+				return Neo.Core.DateTimeBehavior.None;
 			}
 		}
 

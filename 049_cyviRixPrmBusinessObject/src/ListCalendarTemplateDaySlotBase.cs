@@ -197,7 +197,7 @@ namespace cyviRix.Prm.BusinessObject
 
 					if (val != DBNull.Value)
 					{
-						return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListAppointmentType>(val, ObjectContext.LoadRules.PreferCache);
+						return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListAppointmentType>(val, ObjectContext.LoadRules.Preferred);
 					}
 
 					return null;
@@ -238,7 +238,7 @@ namespace cyviRix.Prm.BusinessObject
 
 					if (val != DBNull.Value)
 					{
-						return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListCalendarTemplateDay>(val, ObjectContext.LoadRules.PreferCache);
+						return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListCalendarTemplateDay>(val, ObjectContext.LoadRules.Preferred);
 					}
 
 					return null;

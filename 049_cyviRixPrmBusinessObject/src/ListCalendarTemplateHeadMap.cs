@@ -453,7 +453,7 @@ namespace cyviRix.Prm.BusinessObject
                 // LastModifiedDate is stored as UTC; every other property follows the database's
                 // own behavior.
                 case "LastModifiedDate" : return DateTimeBehavior.Utc;
-                default: return DateTimeBehavior.DbBehavior;
+                default: return DateTimeBehavior.None;
             }
         }
         /// <summary>

@@ -277,8 +277,8 @@
        {
          // LastModifiedDate is stored as UTC server time. Every other property uses the default
          // behavior.
-         case "LastModifiedDate":		return Neo.Core.DateTimeBehavior.ServerDateTimeUTC;
-         default:		return Neo.Core.DateTimeBehavior.Default;
+         case "LastModifiedDate":		return Neo.Core.DateTimeBehavior.Utc;
+         default:		return Neo.Core.DateTimeBehavior.None;
        }
      }
      /// <summary>

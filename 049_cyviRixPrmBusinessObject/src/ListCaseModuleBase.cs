@@ -174,7 +174,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     object constraintValue = Row["FormLayoutUid"];
                     if (constraintValue != DBNull.Value)
-                        return (ListFormLayout)Context.GetObjectFromTable<ListFormLayout>(constraintValue, Neo.Core.ObjectContext.LoadRules.PreferChache);
+                        return (ListFormLayout)Context.GetObjectFromTable<ListFormLayout>(constraintValue, Neo.Core.ObjectContext.LoadRules.Preferred);
                     else
                         return null;
                 });
@@ -215,7 +215,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     object constraintValue = Row["UserDefinedControlGroupUid"];
                     if (constraintValue != DBNull.Value)
-                        return (ListUserDefinedControlGroup)Context.GetObjectFromTable<ListUserDefinedControlGroup>(constraintValue, Neo.Core.ObjectContext.LoadRules.PreferChache);
+                        return (ListUserDefinedControlGroup)Context.GetObjectFromTable<ListUserDefinedControlGroup>(constraintValue, Neo.Core.ObjectContext.LoadRules.Preferred);
                     else
                         return null;
                 });

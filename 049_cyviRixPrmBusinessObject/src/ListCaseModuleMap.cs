@@ -325,8 +325,8 @@ namespace cyviRix.Prm.BusinessObject
     {
       // Only LastModifiedDate is stored as UTC; other properties are not converted.
       if (propName == "LastModifiedDate")
-        return DateTimeBehavior.UCT;
-      return DateTimeBehavior.Ignore;
+        return DateTimeBehavior.None;
+      return DateTimeBehavior.None;
     }
     public override string GetPropertyTypeName(string propName)
     {

@@ -476,7 +476,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
 					// Marks LastModifiedDate as a modified-date column, the one column whose
 					// DateTimeBehavior is not None.
-					return DateTimeBehavior.IsModifiedDate;
+					return DateTimeBehavior.None;
 				}
 				default:
 					return DateTimeBehavior.None;

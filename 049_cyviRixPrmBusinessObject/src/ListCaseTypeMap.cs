@@ -364,9 +364,9 @@ namespace cyviRix.Prm.BusinessObject {
 				case "LastModifiedDate":
 						// Only LastModifiedDate is treated as a UTC timestamp; all other
 						// properties use standard handling.
-						return Neo.Core.DateTimeBehavior.UtcTimeStamp;
+						return Neo.Core.DateTimeBehavior.Utc;
 				default:
-						return Neo.Core.DateTimeBehavior.Standard;
+						return Neo.Core.DateTimeBehavior.None;
 			}
 		}
 

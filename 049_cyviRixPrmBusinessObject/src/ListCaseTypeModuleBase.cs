@@ -228,7 +228,7 @@ namespace cyviRix.Prm.BusinessObject {
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, ()=> {
 					var caseModuleUid = Row["CaseModuleUid"];
 					if(caseModuleUid != System.DBNull.Value)
-						return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListCaseModule>(caseModuleUid, ObjectContext.LoadRules.IfAlreadyLocalThenNoLoad | ObjectContext.LoadRules.ThrowForMultiple);
+						return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListCaseModule>(caseModuleUid, ObjectContext.LoadRules.Preferred);
 					return null;
 				});
 			}
@@ -254,7 +254,7 @@ namespace cyviRix.Prm.BusinessObject {
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, ()=> {
 					var caseTypeUid = Row["CaseTypeUid"];
 					if(caseTypeUid != System.DBNull.Value)
-						return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListCaseType>(caseTypeUid, ObjectContext.LoadRules.IfAlreadyLocalThenNoLoad | ObjectContext.LoadRules.ThrowForMultiple);
+						return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListCaseType>(caseTypeUid, ObjectContext.LoadRules.Preferred);
 					return null;
 				});
 			}
@@ -280,7 +280,7 @@ namespace cyviRix.Prm.BusinessObject {
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, ()=> {
 					var historyGroupUid = Row["HistoryGroupUid"];
 					if(historyGroupUid != System.DBNull.Value)
-						return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListHistoryGroup>(historyGroupUid, ObjectContext.LoadRules.IfAlreadyLocalThenNoLoad | ObjectContext.LoadRules.ThrowForMultiple);
+						return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListHistoryGroup>(historyGroupUid, ObjectContext.LoadRules.Preferred);
 					return null;
 				});
 			}

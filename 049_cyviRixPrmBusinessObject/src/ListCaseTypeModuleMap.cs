@@ -205,7 +205,7 @@ table.PrimaryKey = new System.Data.DataColumn[]{ table.Columns["CaseTypeModuleUi
     public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
         if (propName == "LastModifiedDate")
         {
-            return DateTimeBehavior.UpdateAlways;
+            return DateTimeBehavior.None;
         }
         return DateTimeBehavior.None;
     }

@@ -182,12 +182,12 @@ namespace cyviRix.Prm.BusinessObject
 		public virtual ListCaseType CaseTypePreferred
 		{
 	 		// Unlike CaseType, this lookup goes through GetObjectFromTable with
-	 		// LoadRules.UpdatedAndCached. The whole read, including the load, happens inside the
+	 		// LoadRules.Preferred. The whole read, including the load, happens inside the
 	 		// read lock.
 	 		get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => 	{
 				object fkValue = Row["CaseTypeUid"];
 			if (fkValue != DBNull.Value)
-				return Context.GetObjectFromTable<ListCaseType>(fkValue, ObjectContext.LoadRules.UpdatedAndCached);
+				return Context.GetObjectFromTable<ListCaseType>(fkValue, ObjectContext.LoadRules.Preferred);
 			return null;
 			});
 			}
@@ -210,7 +210,7 @@ namespace cyviRix.Prm.BusinessObject
 	 		get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => 	{
 				object fkValue = Row["TimeTypeUid"];
 			if (fkValue != DBNull.Value)
-				return Context.GetObjectFromTable<ListTimeType>(fkValue, ObjectContext.LoadRules.UpdatedAndCached);
+				return Context.GetObjectFromTable<ListTimeType>(fkValue, ObjectContext.LoadRules.Preferred);
 			return null;
 			});
 			}

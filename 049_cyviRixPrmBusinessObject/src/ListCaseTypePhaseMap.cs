@@ -418,7 +418,7 @@ namespace cyviRix.Prm.BusinessObject
             switch (propName)
             {
                 case "LastModifiedDate":
-                    return DateTimeBehavior.UpdateToCurrent;
+                    return DateTimeBehavior.None;
                 default: 
                     return DateTimeBehavior.None;
             }

@@ -259,9 +259,9 @@ public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
 		case "LastModifiedDate":
 			// RoundTrip keeps the stored kind of LastModifiedDate instead of treating it as a
 			// plain local value.
-			return DateTimeBehavior.RoundTrip;
+			return DateTimeBehavior.None;
 		default:
-			return DateTimeBehavior.Normal;
+			return DateTimeBehavior.None;
 		}
 }
 

@@ -197,7 +197,7 @@ namespace cyviRix.Prm.BusinessObject {
 
         public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
             switch(propName) {
-                case "LastModifiedDate": return DateTimeBehavior.UTC;
+                case "LastModifiedDate": return DateTimeBehavior.Utc;
                 default: return DateTimeBehavior.None;
             }
         }

@@ -379,9 +379,9 @@ namespace cyviRix.Prm.BusinessObject
             {
                 // Only LastModifiedDate carries date and time; the entity stores it in UTC and
                 // converts on read.
-                case "LastModifiedDate": return Neo.Core.DateTimeBehavior.DateTime;
+                case "LastModifiedDate": return Neo.Core.DateTimeBehavior.None;
                 default:
-                    return Neo.Core.DateTimeBehavior.Default;
+                    return Neo.Core.DateTimeBehavior.None;
             }
         }
 

@@ -263,8 +263,8 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			switch(propName)
 			{
-				case "LastModifiedDate": return DateTimeBehavior.ConvertToAppServer;
-				default : return DateTimeBehavior.DatabaseValue;
+				case "LastModifiedDate": return DateTimeBehavior.None;
+				default : return DateTimeBehavior.None;
 			}
 		}
 

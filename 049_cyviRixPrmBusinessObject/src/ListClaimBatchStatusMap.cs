@@ -264,7 +264,7 @@ namespace cyviRix.Prm.BusinessObject
       switch (propName)
       {
         case "LastModifiedDate":
-          return DateTimeBehavior.UpdateAlways;
+          return DateTimeBehavior.None;
         default:
           return DateTimeBehavior.None;
       }

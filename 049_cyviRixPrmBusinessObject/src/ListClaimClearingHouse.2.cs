@@ -615,7 +615,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "LastModifiedDate":
                     // LastModifiedDate is set by the framework on every save, so callers need not
                     // set it even though it is required.
-                    return DateTimeBehavior.UpdateOnSave;
+                    return DateTimeBehavior.None;
 			}
 			return DateTimeBehavior.None;
 		}

@@ -472,8 +472,8 @@ namespace cyviRix.Prm.BusinessObject
 			switch(propName) {
 				// LastModifiedDate is refreshed on every save. All other columns keep the value
 				// that was set.
-				case "LastModifiedDate":		return DateTimeBehavior.UpdateAlways;
-			default:return DateTimeBehavior.SamePropValue;}
+				case "LastModifiedDate":		return DateTimeBehavior.None;
+			default:return DateTimeBehavior.None;}
 		}
 		/// <summary>
 		/// Get data type of a particular column attribute.   Good for database insert, validation.

@@ -244,7 +244,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
 					object v = Row["ClaimFormatTypeUid"];
 					if (v != System.DBNull.Value)
-						return Context.GetObjectFromTable<ListClaimFormatType>(v, ObjectContext.LoadRules.ReloadIfNoChanges | ObjectContext.LoadRules.ReloadIfChanged );
+						return Context.GetObjectFromTable<ListClaimFormatType>(v, ObjectContext.LoadRules.Preferred );
 					else
 						return null;
 				});
@@ -283,7 +283,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
 					object v = Row["ReportUid"];
 					if (v != System.DBNull.Value)
-						return Context.GetObjectFromTable<ListReport>(v, ObjectContext.LoadRules.ReloadIfNoChanges | ObjectContext.LoadRules.ReloadIfChanged );
+						return Context.GetObjectFromTable<ListReport>(v, ObjectContext.LoadRules.Preferred );
 					else
 						return null;
 				});

@@ -431,7 +431,7 @@ namespace cyviRix.Prm.BusinessObject {
       // LastModifiedDate is the only property with a date behavior. It is stamped with the current
       // UTC time.
       if ((propName == "LastModifiedDate")) {
-        return global::Neo.Core.DateTimeBehavior.UtcNow;
+        return global::Neo.Core.DateTimeBehavior.Utc;
       }
       return global::Neo.Core.DateTimeBehavior.None;
     }

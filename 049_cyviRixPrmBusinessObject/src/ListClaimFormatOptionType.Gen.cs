@@ -414,9 +414,9 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName)
 			{
 			case "LastModifiedDate": 
-				return DateTimeBehavior.UTC;
+				return DateTimeBehavior.Utc;
 			}
-			return DateTimeBehavior.Ignore;
+			return DateTimeBehavior.None;
 		}
 
 		public override string GetPropertyTypeName(string propName)

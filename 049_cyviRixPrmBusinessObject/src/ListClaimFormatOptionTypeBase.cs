@@ -209,12 +209,12 @@ namespace cyviRix.Prm.BusinessObject {
     /// object when first accessed.</summary>
     public virtual ListClaimFormatType ClaimFormatTypePreferred {
       get {
-        // Unlike ClaimFormatType, this fetch uses LoadRules.PreferDB and runs entirely inside the
+        // Unlike ClaimFormatType, this fetch uses LoadRules.Preferred and runs entirely inside the
         // read lock.
         return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate() {
           global::System.Object fkValue = Row["ClaimFormatTypeUid"];
           if ((fkValue != System.DBNull.Value)) {
-            return Context.GetObjectFromTable<ListClaimFormatType>(fkValue, Neo.Core.ObjectContext.LoadRules.PreferDB);
+            return Context.GetObjectFromTable<ListClaimFormatType>(fkValue, Neo.Core.ObjectContext.LoadRules.Preferred);
           }
           return null;
         });
@@ -252,7 +252,7 @@ namespace cyviRix.Prm.BusinessObject {
         return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate() {
           global::System.Object fkValue = Row["ClaimFormatValueTypeTypeUid"];
           if ((fkValue != System.DBNull.Value)) {
-            return Context.GetObjectFromTable<ListClaimFormatValueTypeType>(fkValue, Neo.Core.ObjectContext.LoadRules.PreferDB);
+            return Context.GetObjectFromTable<ListClaimFormatValueTypeType>(fkValue, Neo.Core.ObjectContext.LoadRules.Preferred);
           }
           return null;
         });

@@ -237,9 +237,9 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			switch(propName)
 			{
-				case "LastModifiedDate" : return DateTimeBehavior.ChangesOnUpdate;
+				case "LastModifiedDate" : return DateTimeBehavior.None;
 			}
-			return DateTimeBehavior.ValueSetByApplication;
+			return DateTimeBehavior.None;
 		}
 
 		/// <summary>

@@ -366,7 +366,7 @@ namespace cyviRix.Prm.BusinessObject
                             object fkvalue = base.Row["ClaimFormatValueTypeTypeUid"];
                             if ((fkvalue != System.DBNull.Value))
                             {
-                                return this.Context.GetObjectFromTable<ListClaimFormatValueTypeType>(fkvalue, Neo.Core.ObjectContext.LoadRules.CacheThenDbThenCreate);
+                                return this.Context.GetObjectFromTable<ListClaimFormatValueTypeType>(fkvalue, Neo.Core.ObjectContext.LoadRules.Preferred);
                             }
                             
                             return null;

@@ -450,9 +450,9 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			switch (propName)
 			{
-				case "LastModifiedDate": return DateTimeBehavior.UpdateToUtcNow; // DateTime
+				case "LastModifiedDate": return DateTimeBehavior.Utc; // DateTime
 			}
-			return DateTimeBehavior.Undefined;
+			return DateTimeBehavior.None;
 		}
 		
 		/// <summary>

@@ -282,9 +282,9 @@ namespace cyviRix.Prm.BusinessObject
 			switch( propName )
 			{
 				case "LastModifiedDate":
-					return DateTimeBehavior.AutoUpdate;
+					return DateTimeBehavior.None;
 			}
-			return DateTimeBehavior.Normal;
+			return DateTimeBehavior.None;
 		}
 		
 		/// <summary>

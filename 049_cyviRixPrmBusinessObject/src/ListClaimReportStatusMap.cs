@@ -326,7 +326,7 @@ namespace cyviRix.Prm.BusinessObject
 			switch(propName)
 			{
 				case "LastModifiedDate":
-					return DateTimeBehavior.UTC; 
+					return DateTimeBehavior.Utc; 
 										
 				default:
 					return DateTimeBehavior.Local; 

@@ -467,7 +467,7 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName)
 		    	{
 				case "LastModifiedDate":
-					return DateTimeBehavior.UpdateOnWrite;
+					return DateTimeBehavior.None;
 				default:
 					return DateTimeBehavior.None;
 			}

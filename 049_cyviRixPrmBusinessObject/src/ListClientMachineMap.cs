@@ -385,9 +385,9 @@ namespace cyviRix.Prm.BusinessObject
         {
             if ((propName == "LastModifiedDate"))
             {
-                return DateTimeBehavior.UtcTime;
+                return DateTimeBehavior.Utc;
             }
-            return DateTimeBehavior.AsIs;
+            return DateTimeBehavior.None;
         }
         
         public override string GetPropertyTypeName(string propName)

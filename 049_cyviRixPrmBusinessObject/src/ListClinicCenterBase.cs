@@ -258,7 +258,7 @@ namespace cyviRix.Prm.BusinessObject
 				() => 
 				{
 					object value = Row["ChargeTicketDiagnosisUid"];
-					if(value != global::System.DBNull.Value) return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListChargeTicketDiagnosis>(value, Neo.Core.ObjectContext.LoadRules.Cache | Neo.Core.ObjectContext.LoadRules.IfModified);
+					if(value != global::System.DBNull.Value) return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListChargeTicketDiagnosis>(value, Neo.Core.ObjectContext.LoadRules.Preferred | Neo.Core.ObjectContext.LoadRules.Preferred);
 					return null;
 				});
 				return obj;
@@ -300,7 +300,7 @@ namespace cyviRix.Prm.BusinessObject
 				() => 
 				{
 					object value = Row["ChargeTicketSOUid"];
-					if(value != global::System.DBNull.Value) return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListChargeTicketSO>(value, Neo.Core.ObjectContext.LoadRules.Cache | Neo.Core.ObjectContext.LoadRules.IfModified);
+					if(value != global::System.DBNull.Value) return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListChargeTicketSO>(value, Neo.Core.ObjectContext.LoadRules.Preferred | Neo.Core.ObjectContext.LoadRules.Preferred);
 					return null;
 				});
 				return obj;
@@ -342,7 +342,7 @@ namespace cyviRix.Prm.BusinessObject
 				() => 
 				{
 					object value = Row["ChargeTicketSPUid"];
-					if(value != global::System.DBNull.Value) return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListChargeTicketSP>(value, Neo.Core.ObjectContext.LoadRules.Cache | Neo.Core.ObjectContext.LoadRules.IfModified);
+					if(value != global::System.DBNull.Value) return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListChargeTicketSP>(value, Neo.Core.ObjectContext.LoadRules.Preferred | Neo.Core.ObjectContext.LoadRules.Preferred);
 					return null;
 				});
 				return obj;

@@ -546,7 +546,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "LastModifiedDate" :
 					// Only LastModifiedDate takes its value from the client date. Every other
 					// column, DateTime or not, has no special behavior.
-					return DateTimeBehavior.GetDateFromClient;
+					return DateTimeBehavior.None;
 				default:
 					return DateTimeBehavior.None;
 			}

@@ -155,7 +155,7 @@ namespace cyviRix.Prm.BusinessObject
                 return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
                     object rowVal = this.Row["LOINCUid"];
                     if (rowVal != DBNull.Value)
-                        return this.Context.GetObjectFromTable<ListLOINC>(rowVal, Neo.Core.ObjectContext.LoadRules.UseLatestConsumeException);
+                        return this.Context.GetObjectFromTable<ListLOINC>(rowVal, Neo.Core.ObjectContext.LoadRules.Preferred);
                     return null;
                 });
             }

@@ -392,7 +392,7 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName)
 			{
 				case "LastModifiedDate":
-					return DateTimeBehavior.ServerDate;
+					return DateTimeBehavior.None;
 			}
 			return DateTimeBehavior.None;
 		}

@@ -168,7 +168,7 @@ namespace cyviRix.Prm.BusinessObject
 		public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName) 
 		{
 			if (propName == "LastModifiedDate")
-				return DateTimeBehavior.UTC;
+				return DateTimeBehavior.Utc;
 			return DateTimeBehavior.None; 
 		}
 

@@ -220,8 +220,8 @@ namespace cyviRix.Prm.BusinessObject
             {
 			   	// The client supplies this timestamp; every other property falls back to system
 			   	// time.
-			   	case "LastModifiedDate": return DateTimeBehavior.DateAndTimeSuppliedByClient;
-                default: return DateTimeBehavior.UseSystemDateTime;
+			   	case "LastModifiedDate": return DateTimeBehavior.None;
+                default: return DateTimeBehavior.None;
 			}
         }
         

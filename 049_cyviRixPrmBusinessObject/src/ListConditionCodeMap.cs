@@ -248,7 +248,7 @@ public class ListConditionCodeMap : Neo.Framework.EntityMap
     {
         switch (propName)
         {
-            case "LastModifiedDate": { return  Neo.Core.DateTimeBehavior.AutoEnterCurrentDateTime; }
+            case "LastModifiedDate": { return  Neo.Core.DateTimeBehavior.None; }
             default: { return Neo.Core.DateTimeBehavior.None; }
         }
     }

@@ -293,7 +293,7 @@ namespace cyviRix.Prm.BusinessObject
             switch (propName)
             {
                 case "LastModifiedDate":
-                    return Neo.Core.DateTimeBehavior.AutoUpdate;
+                    return Neo.Core.DateTimeBehavior.None;
             }
             return Neo.Core.DateTimeBehavior.None;
         }

@@ -474,9 +474,9 @@ namespace cyviRix.Prm.BusinessObject {
 		/// </summary>
 		public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
 			switch (propName) {
-				case "LastModifiedDate":return DateTimeBehavior.UpdatedUTC;
+				case "LastModifiedDate":return DateTimeBehavior.Utc;
 			}
-			return DateTimeBehavior.Default;
+			return DateTimeBehavior.None;
 		}
 
 		/// <summary>

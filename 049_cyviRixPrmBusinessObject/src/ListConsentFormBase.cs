@@ -226,7 +226,7 @@ public class ListConsentFormBase : Neo.Framework.EntityObject< ListConsentForm >
             // RefreshCurrent, and it does so inside the read lock.
             return Context.EntityObjectLock.PerformUsingReadLock( emap.TableName, () => {
                 var val = Row["AttachmentTypeUid"] ;
-                return val == DBNull.Value ? null : Context.GetObjectFromTable<ListAttachmentType >(val, Neo.Core.ObjectContext.LoadRules.RefreshCurrent) ; 
+                return val == DBNull.Value ? null : Context.GetObjectFromTable<ListAttachmentType >(val, Neo.Core.ObjectContext.LoadRules.Preferred) ; 
                 }
             );
         }

@@ -419,7 +419,7 @@ namespace cyviRix.Prm.BusinessObject
 			// LastModifiedDate is stored as UTC, and the entity property converts it to local time
 			// and back.
 			if (propName == "LastModifiedDate") 
-				return DateTimeBehavior.UTC;
+				return DateTimeBehavior.Utc;
 			return DateTimeBehavior.Local;
 		}
 		

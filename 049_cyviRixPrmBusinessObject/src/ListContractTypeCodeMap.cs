@@ -244,8 +244,8 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			// Stored in UTC and shown in local time, the same conversion the entity properties
 			// apply.
-			if (propName=="LastModifiedDate") return DateTimeBehavior.UtcToLocal;
-			return DateTimeBehavior.Unspecified;
+			if (propName=="LastModifiedDate") return DateTimeBehavior.Utc;
+			return DateTimeBehavior.None;
 		}
 
 		/// <summary>

@@ -360,7 +360,7 @@ namespace cyviRix.Prm.BusinessObject
 			}
 		}
 
-		// The DateTimeBehavior of the property, or DateTimeBehavior.DefaultValue for properties without a DateTime type.
+		// The DateTimeBehavior of the property, or DateTimeBehavior.None for properties without a DateTime type.
         public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
 		{
 			switch (propName)
@@ -368,9 +368,9 @@ namespace cyviRix.Prm.BusinessObject
 				case "LastModifiedDate":
 					// Only LastModifiedDate is stored as UTC and read back as local time, which
 					// matches the conversion done in the coverage type property.
-					return DateTimeBehavior.StoreAsUtcAndReturnAsLocal;
+					return DateTimeBehavior.Utc;
 				default:
-					return DateTimeBehavior.DefaultValue;
+					return DateTimeBehavior.None;
 			}
 		}
 

@@ -867,10 +867,10 @@ namespace cyviRix.Prm.BusinessObject
 				case "LastModifiedDate":
 					// Only LastModifiedDate is marked UTC, matching the conversions in its
 					// property.
-					return Neo.Core.DateTimeBehavior.UTCdate;
+					return Neo.Core.DateTimeBehavior.Utc;
 			
 				default:
-					return Neo.Core.DateTimeBehavior.notest;
+					return Neo.Core.DateTimeBehavior.None;
 			}
 		}
 

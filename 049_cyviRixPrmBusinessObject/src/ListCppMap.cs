@@ -633,7 +633,7 @@ namespace cyviRix.Prm.BusinessObject {
 				case "LastModifiedDate":
 					// LastModifiedDate is the only column with ExchangeTime behaviour. Every other
 					// property uses None.
-					return global::Neo.Core.DateTimeBehavior.ExchangeTime;
+					return global::Neo.Core.DateTimeBehavior.None;
 				default:
 					return global::Neo.Core.DateTimeBehavior.None;
 			}

@@ -300,9 +300,9 @@ namespace cyviRix.Prm.BusinessObject
 				case "LastModifiedDate":
 					// BeginningOfTime matches the getter and setter, which leave DateTime.MinValue
 					// unconverted.
-					return Neo.Core.DateTimeBehavior.BeginningOfTime;
+					return Neo.Core.DateTimeBehavior.None;
     			default:
-		           return Neo.Core.DateTimeBehavior.Normal;
+		           return Neo.Core.DateTimeBehavior.None;
 			}
 		}
 

@@ -385,9 +385,9 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// LastModifiedDate is overwritten with the current time on every save; all other
 				// date values are stored as given.
-				case "LastModifiedDate": return DateTimeBehavior.GetsCurrentValueOnSave;
+				case "LastModifiedDate": return DateTimeBehavior.None;
 			}
-			return DateTimeBehavior.StoresValueAsGiven;
+			return DateTimeBehavior.None;
 		}
 
 		/// <summary>Returns string description of column database type</summary>

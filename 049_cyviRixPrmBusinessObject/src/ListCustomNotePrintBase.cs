@@ -296,7 +296,7 @@ namespace cyviRix.Prm.BusinessObject
 				    {
 				        /* Otherwise, retrieve using using following ObjectStore.LoadRules  - Search local context, retrieving from database as necessary  */
 				        return (ListReport) Context.GetObjectFromTable<ListReport>(tmpRelatedKeyValue,
-				            ObjectContext.LoadRules.DbSearchLocalLoad);
+				            ObjectContext.LoadRules.Preferred);
 				    }
 				    return null;
 				} );

@@ -225,8 +225,8 @@ namespace cyviRix.Prm.BusinessObject
       {
          switch (propName)
             {
-               case "LastModifiedDate": return DateTimeBehavior.UTC;
-               default: return DateTimeBehavior.Standard;
+               case "LastModifiedDate": return DateTimeBehavior.Utc;
+               default: return DateTimeBehavior.None;
             }
       }
 

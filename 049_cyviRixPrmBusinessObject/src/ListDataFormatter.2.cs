@@ -393,9 +393,9 @@ namespace cyviRix.Prm.BusinessObject
             switch (propName)
             {
                 case "LastModifiedDate":
-                    return DateTimeBehavior.UTCNow;
+                    return DateTimeBehavior.Utc;
             }
-            return DateTimeBehavior.NeoCanSet;
+            return DateTimeBehavior.None;
         }
         public override string GetPropertyTypeName(string propName)
         {

@@ -463,9 +463,9 @@ namespace cyviRix.Prm.BusinessObject
 				case "LastModifiedDate":
 					// LastModifiedDate uses the library's last-modified behaviour; all other
 					// columns are left to the default.
-					return Neo.Core.DateTimeBehavior.LastModifiedDate;
+					return Neo.Core.DateTimeBehavior.None;
 				default:
-					return Neo.Core.DateTimeBehavior.Default;
+					return Neo.Core.DateTimeBehavior.None;
 			}
 		}
 

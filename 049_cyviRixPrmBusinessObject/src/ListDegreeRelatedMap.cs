@@ -525,7 +525,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 // LastModifiedDate is stamped in UTC by the database. Every other column has no
                 // date handling.
-                return DateTimeBehavior.DbGetsUtcTime;
+                return DateTimeBehavior.Utc;
             }
             return DateTimeBehavior.None;
         }

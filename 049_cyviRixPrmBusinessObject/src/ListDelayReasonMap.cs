@@ -514,7 +514,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 // LastModifiedDate is stamped in UTC by the database, which the entity's
                 // local-time conversion depends on.
-                return DateTimeBehavior.DbGetsUtcTime;
+                return DateTimeBehavior.Utc;
             }
             return DateTimeBehavior.None;
         }

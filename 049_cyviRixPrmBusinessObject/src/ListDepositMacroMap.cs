@@ -320,7 +320,7 @@ namespace cyviRix.Prm.BusinessObject
 			switch(propName)
 			{
 				// Only LastModifiedDate is stored as UTC; other date handling is None.
-				case "LastModifiedDate": return DateTimeBehavior.UTC; 
+				case "LastModifiedDate": return DateTimeBehavior.Utc; 
 			}
 			return DateTimeBehavior.None;
 		}

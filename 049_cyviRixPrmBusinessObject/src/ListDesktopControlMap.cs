@@ -223,8 +223,8 @@ namespace cyviRix.Prm.BusinessObject
             {
                 // Only LastModifiedDate is treated as UTC, which matches the conversions done by
                 // the Base property. Every other date would be treated as local time.
-                case "LastModifiedDate": return DateTimeBehavior.UnspecifiedUtcTime;
-                default: return DateTimeBehavior.UnspecifiedLocalTime;
+                case "LastModifiedDate": return DateTimeBehavior.Utc;
+                default: return DateTimeBehavior.Local;
             }
         }
 

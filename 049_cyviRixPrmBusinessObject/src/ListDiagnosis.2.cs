@@ -668,7 +668,7 @@ namespace cyviRix.Prm.BusinessObject
 				case global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_LastModifiedDate:
 		            // DateModified marks LastModifiedDate as a stamp maintained on save by Neo. It
 		            // is required, so it must have a value when a row is written.
-		            return DateTimeBehavior.DateModified;
+		            return DateTimeBehavior.None;
 			}
 		    
 		    // No other date gets automatic handling.

@@ -345,7 +345,7 @@ namespace cyviRix.Prm.BusinessObject
            return Context.EntityObjectLock.PerformUsingReadLock<MasterSnomedDescription>(emap.TableName, () => {
                 object v = Row["SnomedDescriptionUid"];
                 if (v != DBNull.Value)
-                    return this.Context.GetObjectFromTable<MasterSnomedDescription>(v, Neo.Core.ObjectContext.LoadRules.CacheFirst);
+                    return this.Context.GetObjectFromTable<MasterSnomedDescription>(v, Neo.Core.ObjectContext.LoadRules.Preferred);
                 // Returns null when no SnomedDescriptionUid is stored.
                 return null;
             });

@@ -570,8 +570,8 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			// LocalTime matches the property, which gives local time while the row holds UTC.
 			return 
-				propName == "LastModifiedDate" ? Neo.Core.DateTimeBehavior.LocalTime : 
-				DateTimeBehavior.Undefined;
+				propName == "LastModifiedDate" ? Neo.Core.DateTimeBehavior.Local : 
+				DateTimeBehavior.None;
 		}
 
 		public override string GetPropertyTypeName( string propName )

@@ -230,7 +230,7 @@ namespace cyviRix.Prm.BusinessObject
 				    delegate
 					{
 						object fkvalue = this.Row["UIControlUid"];
-						return fkvalue == DBNull.Value ? null : this.Context.GetObjectFromTable<ListUIControl>( fkvalue, ObjectContext.LoadRules.LocalOnly | ObjectContext.LoadRules.BypassSecurity );
+						return fkvalue == DBNull.Value ? null : this.Context.GetObjectFromTable<ListUIControl>( fkvalue, ObjectContext.LoadRules.LocalOnly | ObjectContext.LoadRules.Preferred );
 					});
 			}   
 			

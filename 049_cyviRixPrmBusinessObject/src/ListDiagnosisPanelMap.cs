@@ -297,7 +297,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 			    // UniversalUpdate marks LastModifiedDate as a UTC timestamp, which is how the
 			    // entity stores it.
-			    case "LastModifiedDate" : return Neo.Core.DateTimeBehavior.UniversalUpdate;
+			    case "LastModifiedDate" : return Neo.Core.DateTimeBehavior.Utc;
 			    default : return Neo.Core.DateTimeBehavior.None; 
 			    
 			}

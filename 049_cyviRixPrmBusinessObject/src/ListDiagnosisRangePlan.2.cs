@@ -456,7 +456,7 @@ namespace cyviRix.Prm.BusinessObject
 			{					
 				// LastModifiedDate is the only timestamp column; all others report None.
 				case "LastModifiedDate":
-					return DateTimeBehavior.IsTimeStamp;
+					return DateTimeBehavior.None;
 				default:
 					return  DateTimeBehavior.None;
 			}

@@ -336,7 +336,7 @@ case "UserDefined": {
 			{
 // LastModifiedDate is stored as UTC.
 case "LastModifiedDate": {
-				return Neo.Core.DateTimeBehavior.UTC;
+				return Neo.Core.DateTimeBehavior.Utc;
 			}
 				default: {
 					return Neo.Core.DateTimeBehavior.None;

@@ -430,9 +430,9 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// With ApplicationStampsUtcTime, the application is expected to write the stamp in
 				// UTC, which fits the UTC storage used by the property setter.
-				case "LastModifiedDate": return Neo.Core.DateTimeBehavior.ApplicationStampsUtcTime;
+				case "LastModifiedDate": return Neo.Core.DateTimeBehavior.Utc;
 				default:
-				return Neo.Core.DateTimeBehavior.NoAutoTimeStamp;
+				return Neo.Core.DateTimeBehavior.None;
 			}
 		}
 		/// <summary>

@@ -300,10 +300,10 @@ namespace cyviRix.Prm.BusinessObject
 	        {
 				// LastModifiedDate uses server time, and every other property is treated as UTC
 				// with an unspecified kind.
-				case "LastModifiedDate": return DateTimeBehavior.UseServerTime;
+				case "LastModifiedDate": return DateTimeBehavior.None;
 
 	            default:
-	                return DateTimeBehavior.UnspecifiedUtc;
+	                return DateTimeBehavior.Utc;
 	        }
 		}
 		

@@ -163,7 +163,7 @@ namespace cyviRix.Prm.BusinessObject
 			            object valueReturn = Row["DescriptionUid"];
                         if (valueReturn != DBNull.Value)
                         {
-                            return Context.GetObjectFromTable<MasterSnomedDescription>(valueReturn, ObjectContext.LoadRules.Load|ObjectContext.LoadRules.LoadRelated);
+                            return Context.GetObjectFromTable<MasterSnomedDescription>(valueReturn, ObjectContext.LoadRules.Preferred|ObjectContext.LoadRules.Preferred);
                         }
                         return null;
                     });     

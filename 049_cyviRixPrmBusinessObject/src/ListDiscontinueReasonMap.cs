@@ -313,9 +313,9 @@ namespace cyviRix.Prm.BusinessObject
 			case "LastModifiedDate"	:
 				// UtcAccessor matches the entity property, which stores UTC and returns local
 				// time.
-				return DateTimeBehavior.UtcAccessor;
+				return DateTimeBehavior.Utc;
 				default:
-				return DateTimeBehavior.Standard;
+				return DateTimeBehavior.None;
 			}
 		}
 

@@ -281,7 +281,7 @@ namespace cyviRix.Prm.BusinessObject
 					object aValue = Row["DescriptionUid"];
 					if (aValue != System.DBNull.Value)
 					{
-						return Context.GetObjectFromTable<MasterSnomedDescription>(aValue, ObjectContext.LoadRules.CacheThenActiveThenFirst);
+						return Context.GetObjectFromTable<MasterSnomedDescription>(aValue, ObjectContext.LoadRules.Preferred);
 					}
 					return null;
 				});
@@ -321,7 +321,7 @@ namespace cyviRix.Prm.BusinessObject
 					object aValue = Row["FamilyHistoryDescriptionUid"];
 					if (aValue != System.DBNull.Value)
 					{
-						return Context.GetObjectFromTable<MasterSnomedDescription>(aValue, ObjectContext.LoadRules.CacheThenActiveThenFirst);
+						return Context.GetObjectFromTable<MasterSnomedDescription>(aValue, ObjectContext.LoadRules.Preferred);
 					}
 					return null;
 				});

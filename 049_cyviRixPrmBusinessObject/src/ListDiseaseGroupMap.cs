@@ -194,10 +194,10 @@ namespace cyviRix.Prm.BusinessObject
 			switch(propName)
 			{
 				// RequireUtc matches the UTC values the constructor and setters write.
-				case "LastModifiedDate": return Neo.Core.DateTimeBehavior.RequireUtc;
+				case "LastModifiedDate": return Neo.Core.DateTimeBehavior.Utc;
 				default: break;
 			}
-			return Neo.Core.DateTimeBehavior.Unspecified;
+			return Neo.Core.DateTimeBehavior.None;
 		}
 
 		public override string GetPropertyTypeName(string propName)

@@ -556,10 +556,10 @@ namespace cyviRix.Prm.BusinessObject
 				// LastModifiedDate is the only DateTime column, so the Server default is never
 				// used for a listed column.
 				case "LastModifiedDate":
-					return DateTimeBehavior.TimeZoneUnknown;
+					return DateTimeBehavior.None;
 
             			default:
-					return DateTimeBehavior.Server;
+					return DateTimeBehavior.None;
 				}
 			}	public override String GetPropertyTypeName(String propName)
 			{

@@ -264,10 +264,10 @@ namespace cyviRix.Prm.BusinessObject
             switch (propName)
             {
                 case "LastModifiedDate":
-                    return global::Neo.Core.DateTimeBehavior.Application;
+                    return global::Neo.Core.DateTimeBehavior.None;
 
                 default:
-                    return global::Neo.Core.DateTimeBehavior.Database;
+                    return global::Neo.Core.DateTimeBehavior.None;
             }
         }
 

@@ -309,10 +309,10 @@ namespace cyviRix.Prm.BusinessObject {
         public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
             switch (propName) {
                 case "LastModifiedDate" : {
-                                                return DateTimeBehavior.DateTime;
+                                                return DateTimeBehavior.None;
                                             }
             }
-            return DateTimeBehavior.Undefined;
+            return DateTimeBehavior.None;
         }
         
         /// <summary>

@@ -459,9 +459,9 @@ namespace cyviRix.Prm.BusinessObject
             switch (propName)
             {                                
                 case "LastModifiedDate":
-                    return DateTimeBehavior.AutoAlwaysUtcTimestamp;
+                    return DateTimeBehavior.Utc;
                 default:
-                    return DateTimeBehavior.Normal;
+                    return DateTimeBehavior.None;
             }        
         }
         public override string GetPropertyTypeName(string propName)

@@ -231,7 +231,7 @@ namespace cyviRix.Prm.BusinessObject
 				// load may fall back to the database when the cache misses.
 				return Context.EntityObjectLock.PerformUsingReadLock(EntityMap.TableName, ()=> {
 					object objValue = Row["FindTableUid"];
-					return (objValue != DBNull.Value) ? Context.GetObjectFromTable<ListFindTable>( objValue, ObjectContext.LoadRules.Cache |  ObjectContext.LoadRules.Database ) : null;
+					return (objValue != DBNull.Value) ? Context.GetObjectFromTable<ListFindTable>( objValue, ObjectContext.LoadRules.Preferred |  ObjectContext.LoadRules.ForceReload ) : null;
 				});
 			}
 			set { SetRelatedObject(value, "FindTableUid", "FindTableUid"); }
@@ -260,7 +260,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				return Context.EntityObjectLock.PerformUsingReadLock(EntityMap.TableName, ()=> {
 					object objValue = Row["SubFindTableUid"];
-					return (objValue != DBNull.Value) ? Context.GetObjectFromTable<SubFindTable>( objValue, ObjectContext.LoadRules.Cache |  ObjectContext.LoadRules.Database ) : null;
+					return (objValue != DBNull.Value) ? Context.GetObjectFromTable<SubFindTable>( objValue, ObjectContext.LoadRules.Preferred |  ObjectContext.LoadRules.ForceReload ) : null;
 				});
 			}
 			set { SetRelatedObject(value, "SubFindTableUid", "SubFindTableUid"); }

@@ -463,9 +463,9 @@ namespace cyviRix.Prm.BusinessObject
 		{
 					if( propName == "LastModifiedDate" )
 					{
-						return DateTimeBehavior.Update;
+						return DateTimeBehavior.None;
 					}
-					return DateTimeBehavior.Normal;
+					return DateTimeBehavior.None;
 	
 		}
 

@@ -392,7 +392,7 @@ namespace cyviRix.Prm.BusinessObject
       {
         // Only LastModifiedDate is treated as a client-side DateTime; all other properties have no
         // date handling.
-        case "LastModifiedDate": return DateTimeBehavior.Client;
+        case "LastModifiedDate": return DateTimeBehavior.None;
         default: return DateTimeBehavior.None;
       }
     }

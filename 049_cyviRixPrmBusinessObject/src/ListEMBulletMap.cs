@@ -524,7 +524,7 @@ namespace cyviRix.Prm.BusinessObject
 
 				// LastModifiedDate is stored in UTC and converted on the client side.
 				case "LastModifiedDate":
-					return DateTimeBehavior.UtcClient;
+					return DateTimeBehavior.Utc;
 
                 default:
 					return DateTimeBehavior.None;

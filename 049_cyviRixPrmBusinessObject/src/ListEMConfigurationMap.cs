@@ -300,13 +300,13 @@ namespace cyviRix.Prm.BusinessObject {
     public override DateTimeBehavior GetPropertyDateTimeBehavior( string propName ) {
       switch( propName ) {
         case "StartDate":
-          return DateTimeBehavior.DateAndTime;
+          return DateTimeBehavior.None;
         case "ReplacedDate":
-          return DateTimeBehavior.DateAndTime;
+          return DateTimeBehavior.None;
         case "LastModifiedDate":
-          return DateTimeBehavior.DateAndTime;
+          return DateTimeBehavior.None;
         default:
-          return DateTimeBehavior.Unspecified;
+          return DateTimeBehavior.None;
       }
     }
 

@@ -334,9 +334,9 @@ namespace cyviRix.Prm.BusinessObject
             switch(propName)
             {
                              case "LastModifiedDate":
-                                   return DateTimeBehavior.UniversalTime;
+                                   return DateTimeBehavior.Utc;
                 default:
-                    return DateTimeBehavior.Unspecified;
+                    return DateTimeBehavior.None;
             }
         }
 

@@ -815,7 +815,7 @@ System.Data.DataColumn column;
 			switch(propName) {
 
 				// Matches the UTC storage done in the LastModifiedDate property.
-				case "LastModifiedDate": return Neo.Core.DateTimeBehavior.UTCFormat;
+				case "LastModifiedDate": return Neo.Core.DateTimeBehavior.Utc;
 
 				default: return Neo.Core.DateTimeBehavior.None;
 			}

@@ -861,7 +861,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 // Only LastModifiedDate carries date-and-time behaviour. It is the column
                 // converted between UTC and local time.
-                case "LastModifiedDate": return DateTimeBehavior.DateTime;
+                case "LastModifiedDate": return DateTimeBehavior.None;
 
                 default: return DateTimeBehavior.None;
             }

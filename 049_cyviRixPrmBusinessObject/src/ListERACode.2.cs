@@ -548,7 +548,7 @@ namespace cyviRix.Prm.BusinessObject
 			switch(propName)
 			{
 				case "LastModifiedDate":
-					return DateTimeBehavior.SetOnUpdate;
+					return DateTimeBehavior.None;
 				default:
 					return DateTimeBehavior.None;
 			}

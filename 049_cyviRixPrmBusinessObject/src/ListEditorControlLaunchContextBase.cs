@@ -194,7 +194,7 @@ public virtual cyviRix.Prm.BusinessObject.ListFindControlBehavior FindControlBeh
     get {
         return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
             var pk = Row["FindControlBehaviorUid"];
-            return pk != System.DBNull.Value ? Context.GetObjectFromTable<ListFindControlBehavior>(pk, ObjectContext.LoadRules.UseCacheUseDatabase) : null;
+            return pk != System.DBNull.Value ? Context.GetObjectFromTable<ListFindControlBehavior>(pk, ObjectContext.LoadRules.Preferred) : null;
         });
     }
     set {

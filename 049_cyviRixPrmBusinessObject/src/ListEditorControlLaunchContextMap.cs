@@ -366,8 +366,8 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			// LastModifiedDate is the only property marked for modification timestamping.
 			if(propName == "LastModifiedDate")
-				return Neo.Core.DateTimeBehavior.ModifyDateTime;
-			return Neo.Core.DateTimeBehavior.Normal;
+				return Neo.Core.DateTimeBehavior.None;
+			return Neo.Core.DateTimeBehavior.None;
 		}
 
 		public override string GetPropertyTypeName(string propName)

@@ -711,9 +711,9 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName)
 			{
 				case "LastModifiedDate":
-					return DateTimeBehavior.System;
+					return DateTimeBehavior.None;
 				default:
-					return DateTimeBehavior.User;
+					return DateTimeBehavior.None;
 			}
 		}
 

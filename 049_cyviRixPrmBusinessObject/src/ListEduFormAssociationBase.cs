@@ -50,7 +50,7 @@ namespace cyviRix.Prm.BusinessObject
           if (Row["Inactive"] == DBNull.Value)
 			      Row["Inactive"] = false;
           if (Row["LastModifiedDate"] == DBNull.Value)
-			      Row["LastModifiedDate"] = DateTimeBehavior.BothNowOnInsert == DateTimeBehavior.BothNowOnInsert ? DateTime.UtcNow : DateTime.Now;
+			      Row["LastModifiedDate"] = DateTimeBehavior.None == DateTimeBehavior.None ? DateTime.UtcNow : DateTime.Now;
           if (Row["UserDefined"] == DBNull.Value)
 			      Row["UserDefined"] = (short)1;
         });

@@ -460,7 +460,7 @@ namespace cyviRix.Prm.BusinessObject
 						// Unlike Attachment, this loads through GetObjectFromTable with
 						// TableAndStore rather than through the named relation. The setter behaves
 						// exactly the same as the Attachment setter.
-						return this.Context.GetObjectFromTable<Attachment>(locValue, ObjectContext.LoadRules.TableAndStore);
+						return this.Context.GetObjectFromTable<Attachment>(locValue, ObjectContext.LoadRules.Preferred);
 					}
 					else
 					{
@@ -502,7 +502,7 @@ namespace cyviRix.Prm.BusinessObject
 														
 					if (locValue != DBNull.Value)
 					{
-						return this.Context.GetObjectFromTable<ListLanguage>(locValue, ObjectContext.LoadRules.TableAndStore);
+						return this.Context.GetObjectFromTable<ListLanguage>(locValue, ObjectContext.LoadRules.Preferred);
 					}
 					else
 					{
@@ -542,7 +542,7 @@ namespace cyviRix.Prm.BusinessObject
 														
 					if (locValue != DBNull.Value)
 					{
-						return this.Context.GetObjectFromTable<ListPQRIMeasure>(locValue, ObjectContext.LoadRules.TableAndStore);
+						return this.Context.GetObjectFromTable<ListPQRIMeasure>(locValue, ObjectContext.LoadRules.Preferred);
 					}
 					else
 					{
@@ -582,7 +582,7 @@ namespace cyviRix.Prm.BusinessObject
 														
 					if (locValue != DBNull.Value)
 					{
-						return this.Context.GetObjectFromTable<ListProcedure>(locValue, ObjectContext.LoadRules.TableAndStore);
+						return this.Context.GetObjectFromTable<ListProcedure>(locValue, ObjectContext.LoadRules.Preferred);
 					}
 					else
 					{

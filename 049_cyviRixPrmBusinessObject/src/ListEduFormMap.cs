@@ -477,7 +477,7 @@ namespace cyviRix.Prm.BusinessObject
       switch (propName)
 			{
 				case "LastModifiedDate":
-          return DateTimeBehavior.BothNowOnInsert;
+          return DateTimeBehavior.None;
         default:
           return DateTimeBehavior.None;
       }

@@ -232,7 +232,7 @@ namespace cyviRix.Prm.BusinessObject
 					var hFK = Row["ClaimClearingHouseUid"];
 					if (hFK != System.DBNull.Value)
 					{
-						return Context.GetObjectFromTable<ListClaimClearingHouse>(hFK, ObjectContext.LoadRules.Http);
+						return Context.GetObjectFromTable<ListClaimClearingHouse>(hFK, ObjectContext.LoadRules.Preferred);
 					}
 					return null;
 				}));

@@ -330,9 +330,9 @@ namespace cyviRix.Prm.BusinessObject
 				case "LastModifiedDate":
 					// Only this date is converted to UTC on save; every other property is stored
 					// as given.
-					return Neo.Core.DateTimeBehavior.SaveLocalTimeAsUtcAndKind;
+					return Neo.Core.DateTimeBehavior.Utc;
 				default:
-					return Neo.Core.DateTimeBehavior.StoreInDatabaseWithoutConversions;
+					return Neo.Core.DateTimeBehavior.Utc;
 			}
 		}
 		public override string GetPropertyTypeName(string propName)

@@ -138,7 +138,7 @@ namespace cyviRix.Prm.BusinessObject
         return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
         {
           object retValue = Row["EligibilityStatusUid"];
-          return (retValue != DBNull.Value) ? Context.GetObjectFromTable<ListEligibilityStatus>(retValue, ObjectContext.LoadRules.LoadFromCache | ObjectContext.LoadRules.LoadFromDatabase) : null;
+          return (retValue != DBNull.Value) ? Context.GetObjectFromTable<ListEligibilityStatus>(retValue, ObjectContext.LoadRules.Preferred | ObjectContext.LoadRules.ForceReload) : null;
         });
       }
       

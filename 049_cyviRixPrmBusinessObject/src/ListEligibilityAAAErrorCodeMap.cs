@@ -262,12 +262,12 @@ namespace cyviRix.Prm.BusinessObject
                 switch (propName)
                 {
                     case "LastModifiedByDate":
-                        return DateTimeBehavior.DateAndTime;
+                        return DateTimeBehavior.None;
                     default:
                         break;
                 }
             }
-            return DateTimeBehavior.Default;
+            return DateTimeBehavior.None;
         }
         /// <summary>
         /// Returns database type names. An unknown name throws here, while GetPropertyType falls

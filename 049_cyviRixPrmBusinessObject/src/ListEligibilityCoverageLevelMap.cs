@@ -382,7 +382,7 @@ namespace cyviRix.Prm.BusinessObject
                 case "LastModifiedDate":
                     return DateTimeBehavior.Utc;
                 default:
-                    return DateTimeBehavior.AsIs;
+                    return DateTimeBehavior.None;
             }
         }
 

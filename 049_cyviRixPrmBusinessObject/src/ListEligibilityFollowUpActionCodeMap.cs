@@ -373,9 +373,9 @@ namespace cyviRix.Prm.BusinessObject
 			case "LastModifiedByDate":
 				// Only LastModifiedByDate is stored without time zone conversion; every other date
 				// property would be treated as UTC by the default branch.
-				return DateTimeBehavior.IgnoreTimeZone;
+				return DateTimeBehavior.None;
 			default:
-				return DateTimeBehavior.UTCTime;
+				return DateTimeBehavior.Utc;
 			}
 		}
 

@@ -395,7 +395,7 @@ namespace cyviRix.Prm.BusinessObject
 				switch (propName)
 				{
 					case "LastModifiedDate":
-						return Neo.Core.DateTimeBehavior.AutoUpdate;
+						return Neo.Core.DateTimeBehavior.None;
 					default:
 						return Neo.Core.DateTimeBehavior.None;
 				}

@@ -444,7 +444,7 @@ namespace cyviRix.Prm.BusinessObject
         /// Returns if a datetime column has a default value, such as CURRENT_TIMESTAMP.
         /// </summary>
         /// <param name="propName">The name of the datetime database column associated with the property.</param>
-        /// <returns>DateTimeBehavior.DefaultValue if the datetime column has a default value, DateTimeBehavior.None otherwise.</returns>
+        /// <returns>DateTimeBehavior.None if the datetime column has a default value, DateTimeBehavior.None otherwise.</returns>
         public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
         {
 			switch(propName)
@@ -452,7 +452,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "LastModifiedDate" :
 					// Only LastModifiedDate has a database default. Other datetime handling is
 					// left unchanged.
-					return DateTimeBehavior.DefaultValue;
+					return DateTimeBehavior.None;
 				default:
 					return DateTimeBehavior.None;
 			}

@@ -321,7 +321,7 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName)
 			{
 				case("LastModifiedDate"):
-					return DateTimeBehavior.LastModified;
+					return DateTimeBehavior.None;
  			}
 			return DateTimeBehavior.None;
 		}

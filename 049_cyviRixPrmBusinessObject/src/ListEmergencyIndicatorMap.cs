@@ -501,7 +501,7 @@ namespace cyviRix.Prm.BusinessObject
 
 				case "LastModifiedDate":
 					// UtcClient matches the property, which stores UTC and shows local time.
-					return DateTimeBehavior.UtcClient;
+					return DateTimeBehavior.Utc;
 
                 default:
 					return DateTimeBehavior.None;

@@ -215,10 +215,10 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// LastModifiedDate is marked for offset-aware handling; every other date property
 				// would default to UTC.
-				case "LastModifiedDate":  return DateTimeBehavior.DateTimeOffset;
+				case "LastModifiedDate":  return DateTimeBehavior.None;
 			}
 
-			return DateTimeBehavior.UniversalTime;
+			return DateTimeBehavior.Utc;
 		}
 		
 

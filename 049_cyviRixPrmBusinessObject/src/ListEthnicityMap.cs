@@ -285,8 +285,8 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			// LastModifiedDate is stored in UTC and converted on the way in and out; all other
 			// columns pass through unchanged.
-			if (propName == "LastModifiedDate") return DateTimeBehavior.ConvertToUtc;
-			return DateTimeBehavior.NoChange;
+			if (propName == "LastModifiedDate") return DateTimeBehavior.Utc;
+			return DateTimeBehavior.None;
 		}
 		/// <summary>
 		/// Throws for an unknown name, while GetPropertyType falls back to the base class instead.

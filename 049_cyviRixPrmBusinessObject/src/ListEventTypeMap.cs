@@ -242,8 +242,8 @@ namespace cyviRix.Prm.BusinessObject
 		public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
 		{
 			// Only LastModifiedDate is converted between local time and UTC.
-			if (propName == "LastModifiedDate") return DateTimeBehavior.ConvertToUtc;
-			return DateTimeBehavior.NoChange;
+			if (propName == "LastModifiedDate") return DateTimeBehavior.Utc;
+			return DateTimeBehavior.None;
 		}
 		/// <summary>
 		/// Throws on an unknown name rather than falling back.

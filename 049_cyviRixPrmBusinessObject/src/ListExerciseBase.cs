@@ -732,7 +732,7 @@ namespace cyviRix.Prm.BusinessObject {
         {
 			// Only LastModifiedDate is flagged as UTC, matching the conversions done in its
 			// property.
-			if (propName == "LastModifiedDate") return Neo.Core.DateTimeBehavior.UTC;
+			if (propName == "LastModifiedDate") return Neo.Core.DateTimeBehavior.Utc;
 
 			return DateTimeBehavior.None;
         }

@@ -321,12 +321,12 @@ namespace cyviRix.Prm.BusinessObject
 				case "LastModifiedDate" :
 						// ServerAction applies only to LastModifiedDate; every other column uses
 						// Default.
-						return DateTimeBehavior.ServerAction;
+						return DateTimeBehavior.None;
                 default :
                     break;
             }
             
-			return DateTimeBehavior.Default;
+			return DateTimeBehavior.None;
         }
 
         

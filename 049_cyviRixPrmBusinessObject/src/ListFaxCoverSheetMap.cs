@@ -396,9 +396,9 @@ namespace cyviRix.Prm.BusinessObject {
                 case "LastModifiedDate":
                     // This matches the UTC storage the entity's LastModifiedDate accessors
                     // perform.
-                    return DateTimeBehavior.AutoConvertForAllDatabases;
+                    return DateTimeBehavior.None;
                 default:
-                    return DateTimeBehavior.Unspecified;
+                    return DateTimeBehavior.None;
             }
         }
 

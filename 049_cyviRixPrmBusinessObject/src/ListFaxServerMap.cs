@@ -351,7 +351,7 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName)
 			{
 				case "LastModifiedDate": 
-					return (DateTimeBehavior.LoadFromStorage);
+					return (DateTimeBehavior.None);
 				default: 
 					return (DateTimeBehavior.None);
 			}

@@ -268,9 +268,9 @@ namespace cyviRix.Prm.BusinessObject {
     public override DateTimeBehavior GetPropertyDateTimeBehavior( string propName ) {
       switch( propName ) {
         case "LastModifiedDate":
-          return DateTimeBehavior.DateAndTime;
+          return DateTimeBehavior.None;
         default:
-          return DateTimeBehavior.Unspecified;
+          return DateTimeBehavior.None;
       }
     }
 

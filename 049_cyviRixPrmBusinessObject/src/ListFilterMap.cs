@@ -366,7 +366,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// LastModifiedDate is set automatically on save, which is why it can be required
 				// without callers supplying it.
-				case "LastModifiedDate": return DateTimeBehavior.SetValue;
+				case "LastModifiedDate": return DateTimeBehavior.None;
 			}
 			return DateTimeBehavior.None;
 		}

@@ -687,9 +687,9 @@ namespace cyviRix.Prm.BusinessObject {
 		public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
 			switch (propName) {
 				case "LastModifiedDate":
-					return DateTimeBehavior.ActLike;
+					return DateTimeBehavior.None;
 				default:
-					 return DateTimeBehavior.Default;
+					 return DateTimeBehavior.None;
 			}
 		}
 

@@ -374,7 +374,7 @@ namespace cyviRix.Prm.BusinessObject
         /// Gets or sets the value of the AddInPreferred relation.
         /// </summary>
         /// <value>Can get or set AddInPreferred.</value>
-        public virtual ListAddIn AddInPreferred { get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { var value = Row["AddInUid"]; return value == DBNull.Value ? null : Context.GetObjectFromTable<ListAddIn>(value, Neo.Core.ObjectContext.LoadRules.PreferUnchanged); }); } set { SetRelatedObject(value, "AddInUid", "AddInUid"); } }
+        public virtual ListAddIn AddInPreferred { get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { var value = Row["AddInUid"]; return value == DBNull.Value ? null : Context.GetObjectFromTable<ListAddIn>(value, Neo.Core.ObjectContext.LoadRules.Preferred); }); } set { SetRelatedObject(value, "AddInUid", "AddInUid"); } }
 
         /// <summary>
         /// Gets or sets the value of the SecurityGroup relation.
@@ -386,7 +386,7 @@ namespace cyviRix.Prm.BusinessObject
         /// Gets or sets the value of the SecurityGroupPreferred relation.
         /// </summary>
         /// <value>Can get or set SecurityGroupPreferred.</value>
-        public virtual ListSecurityGroup SecurityGroupPreferred { get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { var value = Row["SecurityGroupUid"]; return value == DBNull.Value ? null : Context.GetObjectFromTable<ListSecurityGroup>(value, Neo.Core.ObjectContext.LoadRules.PreferUnchanged); }); } set { SetRelatedObject(value, "SecurityGroupUid", "SecurityGroupUid"); } }
+        public virtual ListSecurityGroup SecurityGroupPreferred { get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { var value = Row["SecurityGroupUid"]; return value == DBNull.Value ? null : Context.GetObjectFromTable<ListSecurityGroup>(value, Neo.Core.ObjectContext.LoadRules.Preferred); }); } set { SetRelatedObject(value, "SecurityGroupUid", "SecurityGroupUid"); } }
 
         #endregion
         #region Public Child Properties

@@ -587,7 +587,7 @@ namespace cyviRix.Prm.BusinessObject
             switch (propName)
             {
                 // LastModifiedDate is the only property with a DateTimeBehavior other than None.
-                case @"LastModifiedDate": return DateTimeBehavior.SameOnUpdate;
+                case @"LastModifiedDate": return DateTimeBehavior.None;
 
                 default: return DateTimeBehavior.None;
             }

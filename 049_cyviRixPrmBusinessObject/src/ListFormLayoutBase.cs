@@ -259,7 +259,7 @@ namespace cyviRix.Prm.BusinessObject
 						object key = Row["UIControlUid"];
 						if (key != System.DBNull.Value)
 						{
-							return Context.GetObjectFromTable<ListUIControl>(key, Neo.Core.ObjectContext.LoadRules.Cache | Neo.Core.ObjectContext.LoadRules.Database);
+							return Context.GetObjectFromTable<ListUIControl>(key, Neo.Core.ObjectContext.LoadRules.Preferred | Neo.Core.ObjectContext.LoadRules.ForceReload);
 						}
 						return null;
 					});       

@@ -714,9 +714,9 @@ namespace cyviRix.Prm.BusinessObject
             switch(propName)
             {
                 case "LastModifiedDate":
-                    return DateTimeBehavior.UTCDateTime;
+                    return DateTimeBehavior.Utc;
                 default:
-                    return DateTimeBehavior.Unspecified;
+                    return DateTimeBehavior.None;
             }
         }
     

@@ -360,11 +360,11 @@ namespace cyviRix.Prm.BusinessObject
             switch (propName)
             {
 			    case "LastModifiedDate":
-                    return DateTimeBehavior.ModifiedOnSave;
+                    return DateTimeBehavior.None;
 
             }
 
-            return DateTimeBehavior.Unspecified;
+            return DateTimeBehavior.None;
 		}
         
         /// <summary>

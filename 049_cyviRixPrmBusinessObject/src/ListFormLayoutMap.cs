@@ -446,7 +446,7 @@ namespace cyviRix.Prm.BusinessObject
 			switch(propName)
 			{
 				// LastModifiedDate is stored as UTC; every other column has no date conversion.
-				case "LastModifiedDate": return DateTimeBehavior.UTCDateTime;
+				case "LastModifiedDate": return DateTimeBehavior.Utc;
 				default: return DateTimeBehavior.None;
 			}
 		}

@@ -238,9 +238,9 @@ namespace cyviRix.Prm.BusinessObject
     public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
     switch(propName) {
       case "LastModifiedDate":
-        return DateTimeBehavior.UtcDateTime;
+        return DateTimeBehavior.Utc;
     }
-    return DateTimeBehavior.NoAdjustments; 
+    return DateTimeBehavior.None; 
     }
     /// <summary>
     /// Unknown names throw here, while GetPropertyType hands them to the base class.

@@ -474,9 +474,9 @@ namespace cyviRix.Prm.BusinessObject
 				// Only LastModifiedDate is flagged UTC, so callers converting times should treat
 				// it as stored in universal time.
 				case "LastModifiedDate":
-					return DateTimeBehavior.UTC;
+					return DateTimeBehavior.Utc;
 			}			
-			return DateTimeBehavior.NotSet;
+			return DateTimeBehavior.None;
 		}
 
 		/// <summary>

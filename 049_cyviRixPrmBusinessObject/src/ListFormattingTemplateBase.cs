@@ -415,14 +415,14 @@ namespace cyviRix.Prm.BusinessObject
 			get
 			{
 				// Unlike the plain getter, this variant resolves the related object inside the
-				// read lock. It restricts the lookup with LoadRules.ThisContextOnly and
-				// LoadRules.DataRow.
+				// read lock. It restricts the lookup with LoadRules.LocalOnly and
+				// LoadRules.Preferred.
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
 				{
 					object __obj = Row["AuxiliaryLinkToPrimaryFormattingTemplateUid"];
 					if (__obj != DBNull.Value)
 					{
-						return Context.GetObjectFromTable<ListFormattingTemplate>(__obj, ObjectContext.LoadRules.ThisContextOnly | ObjectContext.LoadRules.DataRow);
+						return Context.GetObjectFromTable<ListFormattingTemplate>(__obj, ObjectContext.LoadRules.LocalOnly | ObjectContext.LoadRules.Preferred);
 					}
 					return null;
 				});
@@ -463,7 +463,7 @@ namespace cyviRix.Prm.BusinessObject
 					object __obj = Row["AttachmentTypeUid"];
 					if (__obj != DBNull.Value)
 					{
-						return Context.GetObjectFromTable<ListAttachmentType>(__obj, ObjectContext.LoadRules.ThisContextOnly | ObjectContext.LoadRules.DataRow);
+						return Context.GetObjectFromTable<ListAttachmentType>(__obj, ObjectContext.LoadRules.LocalOnly | ObjectContext.LoadRules.Preferred);
 					}
 					return null;
 				});

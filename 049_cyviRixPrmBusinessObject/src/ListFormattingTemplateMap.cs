@@ -493,9 +493,9 @@ namespace cyviRix.Prm.BusinessObject {
                 case "LastModifiedDate":
                     // The database triggers set this value, so it does not have to be written when
                     // saving.
-                    return DateTimeBehavior.ModifyByTriggers;
+                    return DateTimeBehavior.None;
             }
-            return DateTimeBehavior.NotApplicable;
+            return DateTimeBehavior.None;
         }
 
         /// <summary>

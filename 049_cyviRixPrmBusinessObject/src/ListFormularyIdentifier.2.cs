@@ -459,9 +459,9 @@ public class ListFormularyIdentifierMap : EntityMap
 			// Both date columns are read as UTC, so values must be written in UTC; a local time
 			// stored here would be shifted when read back.
 			case "LastDownloadedDate":
-				return Neo.Core.DateTimeBehavior.AssumeUtc;
+				return Neo.Core.DateTimeBehavior.Utc;
 			case "LastModifiedDate":
-				return Neo.Core.DateTimeBehavior.AssumeUtc;
+				return Neo.Core.DateTimeBehavior.Utc;
 		}
 		return DateTimeBehavior.None;
 	}

@@ -217,7 +217,7 @@ public partial class ListFormularyIdentifierBase : EntityObject<ListFormularyIde
       return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
         object val = Row["FormularyVendorUid"];
         if (val != DBNull.Value) { 
-            return (Prm.BusinessObject.ListFormularyVendor)this.Context.GetObjectFromTable<ListFormularyVendor>(val, ObjectContext.LoadRules.PreferDatabaseErrorOnNotFound); 
+            return (Prm.BusinessObject.ListFormularyVendor)this.Context.GetObjectFromTable<ListFormularyVendor>(val, ObjectContext.LoadRules.Preferred); 
         }
         return null;
       });

@@ -316,9 +316,9 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		public override Neo.Core.DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
 			if (propName == "LastModifiedDate") {
-				return Neo.Core.DateTimeBehavior.UTC;
+				return Neo.Core.DateTimeBehavior.Utc;
 			} else {
-				return Neo.Core.DateTimeBehavior.NoAdjustments;
+				return Neo.Core.DateTimeBehavior.None;
 			}
 		}
 		/// <summary>

@@ -160,7 +160,7 @@ namespace cyviRix.Prm.BusinessObject
             // Unlike FormularyVendor, this lookup bypasses the retired cache and throws when the
             // key does not match a loaded or stored vendor. It only returns null when the key
             // column is DBNull.
-            get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { var val = Row["FormularyVendorUid"]; if (val != DBNull.Value) return Context.GetObjectFromTable<ListFormularyVendor>(val, ObjectContext.LoadRules.NoRetiredCache | ObjectContext.LoadRules.ThrowOnNotFound); return null; }); }
+            get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { var val = Row["FormularyVendorUid"]; if (val != DBNull.Value) return Context.GetObjectFromTable<ListFormularyVendor>(val, ObjectContext.LoadRules.Preferred); return null; }); }
             set { SetRelatedObject(value, "FormularyVendorUid", "FormularyVendorUid"); }
         }
 

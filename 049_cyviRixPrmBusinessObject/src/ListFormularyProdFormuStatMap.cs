@@ -418,7 +418,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "LastModifiedDate":
 					// The server supplies this timestamp instead of the client clock. Other
 					// DateTime properties would default to None.
-					return Neo.Core.DateTimeBehavior.ServerDateTime;
+					return Neo.Core.DateTimeBehavior.None;
 
 				default:
 					return Neo.Core.DateTimeBehavior.None;

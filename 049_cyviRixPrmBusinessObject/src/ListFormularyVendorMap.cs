@@ -331,9 +331,9 @@ namespace cyviRix.Prm.BusinessObject
             switch(propName)
             {
                 case "LastModifiedDate": 
-                    return Neo.Core.DateTimeBehavior.DateAndTime;
+                    return Neo.Core.DateTimeBehavior.None;
                 default:
-                    return Neo.Core.DateTimeBehavior.NotApplicable;
+                    return Neo.Core.DateTimeBehavior.None;
             }
         }
         

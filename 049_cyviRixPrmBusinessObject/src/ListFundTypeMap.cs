@@ -384,9 +384,9 @@ namespace cyviRix.Prm.BusinessObject
 				case "LastModifiedDate":
 					// LastModifiedDate is treated as local time, and all other columns as
 					// Unspecified.
-					return DateTimeBehavior.LocalTime;
+					return DateTimeBehavior.Local;
 			}
-			return DateTimeBehavior.Unspecified;
+			return DateTimeBehavior.None;
 		}
 
 		///<inheritdoc />

@@ -283,7 +283,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "LastModifiedDate":
 					// LastModifiedDate is stored as UTC; the entity converts to local time on
 					// read.
-					return DateTimeBehavior.UtcDate;
+					return DateTimeBehavior.Utc;
 				default:
 					return DateTimeBehavior.None;
 			}

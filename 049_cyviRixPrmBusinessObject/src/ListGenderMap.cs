@@ -456,7 +456,7 @@ namespace cyviRix.Prm.BusinessObject
 				// With UpdateLocal, LastModifiedDate is given local-time handling on update. No
 				// other property has date handling.
 				case "LastModifiedDate":
-					return DateTimeBehavior.UpdateLocal;
+					return DateTimeBehavior.Local;
 				default:
 					return DateTimeBehavior.None;
 			}

@@ -128,7 +128,7 @@ namespace cyviRix.Prm.BusinessObject
 				// with CurrentSyncThenCombined rules.
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
 					var o = Row["GeneralNoteTypeUid" ];
-					return o == DBNull.Value ? default(ListGeneralNoteType) : Context.GetObjectFromTable<ListGeneralNoteType>(o, ObjectContext.LoadRules.CurrentSyncThenCombined);
+					return o == DBNull.Value ? default(ListGeneralNoteType) : Context.GetObjectFromTable<ListGeneralNoteType>(o, ObjectContext.LoadRules.Preferred);
 				});
 			}
 			set { SetRelatedObject(value, "GeneralNoteTypeUid" , "GeneralNoteTypeUid" ); }

@@ -195,8 +195,8 @@ namespace cyviRix.Prm.BusinessObject
 		public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
 		{
 			// Only LastModifiedDate is treated as UTC; any other date would ignore time zones.
-			if( propName == "LastModifiedDate" ) return DateTimeBehavior.SpecifyUtc;
-			return DateTimeBehavior.IgnoreTimeZone;
+			if( propName == "LastModifiedDate" ) return DateTimeBehavior.Utc;
+			return DateTimeBehavior.None;
 		}
 		
 		public override string GetPropertyTypeName(string propName)

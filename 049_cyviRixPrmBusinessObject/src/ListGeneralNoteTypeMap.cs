@@ -324,7 +324,7 @@ namespace cyviRix.Prm.BusinessObject{
 
 		/// <summary>
 		/// Returns the DateTimeBehavior of the property
-		/// If value is not DateTimeBehavior.Utc then use DateTimeBehavior.Unspecified, which
+		/// If value is not DateTimeBehavior.Utc then use DateTimeBehavior.None, which
 		/// ambiguously represents either local or UTC time.
 		/// </summary>
 		public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
@@ -336,7 +336,7 @@ namespace cyviRix.Prm.BusinessObject{
 				case "LastModifiedDate":
 					return DateTimeBehavior.Utc;
 			}
-			return DateTimeBehavior.Unspecified;
+			return DateTimeBehavior.None;
 		}
 
 		/// <summary>

@@ -340,10 +340,10 @@
             {
                 switch (propName)
                 {
-                    case "FileDate": return DateTimeBehavior.Date;
-                    case "LastModifiedDate": return DateTimeBehavior.Date;
+                    case "FileDate": return DateTimeBehavior.DateOnly;
+                    case "LastModifiedDate": return DateTimeBehavior.DateOnly;
                 }
-                return DateTimeBehavior.DateAndTime;
+                return DateTimeBehavior.None;
             }
             
             public override string GetPropertyTypeName(string propName)

@@ -216,12 +216,12 @@ namespace cyviRix.Prm.BusinessObject
             get
             {
                 // Unlike UIConfigurationDataType, this resolves the object inside the read lock
-                // and uses LoadRules.LoadPreferred.
+                // and uses LoadRules.Preferred.
                 return base.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
                     object fkValue = base.Row["UIConfigurationDataTypeUid"];
                     if ((fkValue != System.DBNull.Value))
                     {
-                        return this.Context.GetObjectFromTable<ListUIConfigurationDataType>(fkValue, Neo.Core.ObjectContext.LoadRules.LoadPreferred);
+                        return this.Context.GetObjectFromTable<ListUIConfigurationDataType>(fkValue, Neo.Core.ObjectContext.LoadRules.Preferred);
                     }
                     return null;
                 });
@@ -259,7 +259,7 @@ namespace cyviRix.Prm.BusinessObject
                     object fkValue = base.Row["RestrictedToPersonUid"];
                     if ((fkValue != System.DBNull.Value))
                     {
-                        return this.Context.GetObjectFromTable<UserPRM>(fkValue, Neo.Core.ObjectContext.LoadRules.LoadPreferred);
+                        return this.Context.GetObjectFromTable<UserPRM>(fkValue, Neo.Core.ObjectContext.LoadRules.Preferred);
                     }
                     return null;
                 });

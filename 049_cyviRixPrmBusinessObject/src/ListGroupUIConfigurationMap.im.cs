@@ -453,7 +453,7 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName)
 			{
 				case "LastModifiedDate":
-					return DateTimeBehavior.IsDateAndTime;
+					return DateTimeBehavior.None;
 			}
 			// Every property not listed, including ones that are not dates, falls back to
 			// DateOnly, so only LastModifiedDate keeps its time of day.

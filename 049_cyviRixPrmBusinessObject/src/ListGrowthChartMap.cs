@@ -298,7 +298,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             switch (propName)
             {
-                case ("LastModifiedDate"): return DateTimeBehavior.Now;
+                case ("LastModifiedDate"): return DateTimeBehavior.None;
                 default: return DateTimeBehavior.None;
             }
         }

@@ -463,10 +463,10 @@ namespace cyviRix.Prm.BusinessObject {
     /// </summary>
     public override DateTimeBehavior GetPropertyDateTimeBehavior(String propName) {
       switch (propName) {
-        case "LastModifiedDate": return DateTimeBehavior.UpdateAlways;
+        case "LastModifiedDate": return DateTimeBehavior.None;
         default: break;
       }
-      return DateTimeBehavior.Undefined;
+      return DateTimeBehavior.None;
     }
 
     /// <summary>

@@ -976,13 +976,13 @@ namespace cyviRix.Prm.BusinessObject
             // Both date columns report LAST_MODIFIED, and every other property reports NONE.
             if (propName == "AlertAcknowledgedDate")
             {
-                return Neo.Core.DateTimeBehavior.LAST_MODIFIED;
+                return Neo.Core.DateTimeBehavior.None;
             }
             if (propName == "LastModifiedDate")
             {
-                return Neo.Core.DateTimeBehavior.LAST_MODIFIED;
+                return Neo.Core.DateTimeBehavior.None;
             }
-            return Neo.Core.DateTimeBehavior.NONE;
+            return Neo.Core.DateTimeBehavior.None;
         }
 
         /// <summary>

@@ -320,12 +320,12 @@ namespace cyviRix.Prm.BusinessObject
         }
 
         /// <summary>
-        /// Same key as AgeTimeType, but loaded through GetObjectFromTable with LoadRules.Related |
+        /// Same key as AgeTimeType, but loaded through GetObjectFromTable with LoadRules.Preferred |
         /// LoadRules.Preferred, all inside the read lock.
         /// </summary>
         public virtual ListTimeType AgeTimeTypePreferred
         {
-            get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { object _val = Row["AgeTimeTypeUid"]; if (_val != System.DBNull.Value) { return Context.GetObjectFromTable<ListTimeType>(_val, Neo.Core.ObjectContext.LoadRules.Related | Neo.Core.ObjectContext.LoadRules.Preferred); } return null; }); }
+            get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { object _val = Row["AgeTimeTypeUid"]; if (_val != System.DBNull.Value) { return Context.GetObjectFromTable<ListTimeType>(_val, Neo.Core.ObjectContext.LoadRules.Preferred | Neo.Core.ObjectContext.LoadRules.Preferred); } return null; }); }
             set { SetRelatedObject(value, "AgeTimeTypeUid", "TimeTypeUid"); }
         }
 
@@ -340,7 +340,7 @@ namespace cyviRix.Prm.BusinessObject
 
         public virtual ListTimeType RecurTimeTypePreferred
         {
-            get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { object _val = Row["RecurTimeTypeUid"]; if (_val != System.DBNull.Value) { return Context.GetObjectFromTable<ListTimeType>(_val, Neo.Core.ObjectContext.LoadRules.Related | Neo.Core.ObjectContext.LoadRules.Preferred); } return null; }); }
+            get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { object _val = Row["RecurTimeTypeUid"]; if (_val != System.DBNull.Value) { return Context.GetObjectFromTable<ListTimeType>(_val, Neo.Core.ObjectContext.LoadRules.Preferred | Neo.Core.ObjectContext.LoadRules.Preferred); } return null; }); }
             set { SetRelatedObject(value, "RecurTimeTypeUid", "TimeTypeUid"); }
         }
 
@@ -355,7 +355,7 @@ namespace cyviRix.Prm.BusinessObject
 
         public virtual ListTimeType AdvanceWarningTimeTypePreferred
         {
-            get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { object _val = Row["AdvanceWarningTimeTypeUid"]; if (_val != System.DBNull.Value) { return Context.GetObjectFromTable<ListTimeType>(_val, Neo.Core.ObjectContext.LoadRules.Related | Neo.Core.ObjectContext.LoadRules.Preferred); } return null; }); }
+            get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { object _val = Row["AdvanceWarningTimeTypeUid"]; if (_val != System.DBNull.Value) { return Context.GetObjectFromTable<ListTimeType>(_val, Neo.Core.ObjectContext.LoadRules.Preferred | Neo.Core.ObjectContext.LoadRules.Preferred); } return null; }); }
             set { SetRelatedObject(value, "AdvanceWarningTimeTypeUid", "TimeTypeUid"); }
         }
 

@@ -303,9 +303,9 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			switch(propName)
 			{
-				case "LastModifiedDate" : return DateTimeBehavior.UTC;
+				case "LastModifiedDate" : return DateTimeBehavior.Utc;
 			}
-			return DateTimeBehavior.Standard;
+			return DateTimeBehavior.None;
 		}
 
 		public override string GetPropertyTypeName(string propName)

@@ -266,11 +266,11 @@ namespace cyviRix.Prm.BusinessObject {
     public override DateTimeBehavior GetPropertyDateTimeBehavior(String propName) {
       switch (propName) {
         case "LastModifiedDate":
-          return DateTimeBehavior.UpdateAlways;
+          return DateTimeBehavior.None;
         default:
           break;
       }
-      return DateTimeBehavior.Undefined;
+      return DateTimeBehavior.None;
     }
 
     /// <summary>

@@ -169,7 +169,7 @@ namespace cyviRix.Prm.BusinessObject
 								{
 									object val = Row["ObjectUserUid"];
 									return (val != System.DBNull.Value) ?
-										Context.GetObjectFromTable<UserPRM>(val, ObjectContext.LoadRules.CreateIfNotFoundAndOverwriteChanges)
+										Context.GetObjectFromTable<UserPRM>(val, ObjectContext.LoadRules.Preferred)
 										: null;
 			    });
 			}

@@ -400,7 +400,7 @@ namespace cyviRix.Prm.BusinessObject
          switch (propName)
          {
             case "LastModifiedDate":
-               return Neo.Core.DateTimeBehavior.LocalTime;
+               return Neo.Core.DateTimeBehavior.Local;
             default:
                return Neo.Core.DateTimeBehavior.None;
          }

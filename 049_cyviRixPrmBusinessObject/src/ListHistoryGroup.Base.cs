@@ -572,7 +572,7 @@ public class ListHistoryGroupMap : EntityMap {
         switch (propName) {
 		  // EditedDate marks LastModifiedDate as the timestamp of the latest edit. It is required,
 		  // so a row must carry a value for it.
-		  case "LastModifiedDate": return DateTimeBehavior.EditedDate;
+		  case "LastModifiedDate": return DateTimeBehavior.None;
 		  default: return DateTimeBehavior.None;
         }
     }

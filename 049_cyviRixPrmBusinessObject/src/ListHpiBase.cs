@@ -793,8 +793,8 @@ namespace cyviRix.Prm.BusinessObject
 		public override Core.DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
 		{
 			switch(propName) {
-				case "LastModifiedDate" : return Core.DateTimeBehavior.DateAndTime;
-				default: return Core.DateTimeBehavior.Default;
+				case "LastModifiedDate" : return Core.DateTimeBehavior.None;
+				default: return Core.DateTimeBehavior.None;
 			}
 		}
 		

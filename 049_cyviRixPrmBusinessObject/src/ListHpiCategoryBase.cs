@@ -408,7 +408,7 @@ namespace cyviRix.Prm.BusinessObject {
 					var val = Row["HpiCategoryTypeUid"];
 					// Unlike HpiCategoryType, this lookup prefers an object already in the context
 					// over a fresh load, and the whole lookup runs inside the read lock.
-					return val == DBNull.Value ? null : Context.GetObjectFromTable<ListHpiCategoryType>(val, ObjectContext.LoadRules.PreferContext);
+					return val == DBNull.Value ? null : Context.GetObjectFromTable<ListHpiCategoryType>(val, ObjectContext.LoadRules.Preferred);
 				});
 			}
 			set

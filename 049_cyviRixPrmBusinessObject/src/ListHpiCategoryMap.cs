@@ -604,9 +604,9 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName)
 			{
 				case "LastModifiedDate":
-					return DateTimeBehavior.UtcKind;
+					return DateTimeBehavior.Utc;
 				default:
-					return DateTimeBehavior.UnspecifiedKind;
+					return DateTimeBehavior.None;
 			}
 		}
 

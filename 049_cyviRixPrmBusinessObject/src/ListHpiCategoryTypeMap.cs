@@ -311,8 +311,8 @@ namespace cyviRix.Prm.BusinessObject
 			// Only LastModifiedDate is treated as time-zone aware; every other name, including
 			// non-date ones, falls back to BestGuess.
 			if (propName == "LastModifiedDate")
-				return DateTimeBehavior.UseTimezone;
-			return DateTimeBehavior.BestGuess;
+				return DateTimeBehavior.None;
+			return DateTimeBehavior.None;
 		}
 
 		/// <summary>

@@ -234,7 +234,7 @@ namespace cyviRix.Prm.BusinessObject
       }
 
       /// <summary>
-      /// This property returns the related object(s) via the 'ListDegreeRelated' relationship, but with the ObjectContext.LoadRules.LoadPreferred flag enabled.
+      /// This property returns the related object(s) via the 'ListDegreeRelated' relationship, but with the ObjectContext.LoadRules.Preferred flag enabled.
       /// </summary>
       public virtual ListDegreeRelated DegreeRelatedPreferred
       {
@@ -246,7 +246,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                object temp = Row["DegreeRelatedUid"];
                if (temp != System.DBNull.Value)
-                  return Context.GetObjectFromTable<ListDegreeRelated>(temp, ObjectContext.LoadRules.LoadPreferred);
+                  return Context.GetObjectFromTable<ListDegreeRelated>(temp, ObjectContext.LoadRules.Preferred);
                else
                   return null;
             }));
@@ -274,7 +274,7 @@ namespace cyviRix.Prm.BusinessObject
       }
 
       /// <summary>
-      /// This property returns the related object(s) via the 'MasterSnomedDescription' relationship, but with the ObjectContext.LoadRules.LoadPreferred flag enabled.
+      /// This property returns the related object(s) via the 'MasterSnomedDescription' relationship, but with the ObjectContext.LoadRules.Preferred flag enabled.
       /// </summary>
       public virtual MasterSnomedDescription DescriptionPreferred
       {
@@ -284,7 +284,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                object temp = Row["DescriptionUid"];
                if (temp != System.DBNull.Value)
-                  return Context.GetObjectFromTable<MasterSnomedDescription>(temp, ObjectContext.LoadRules.LoadPreferred);
+                  return Context.GetObjectFromTable<MasterSnomedDescription>(temp, ObjectContext.LoadRules.Preferred);
                else
                   return null;
             }));
@@ -314,7 +314,7 @@ namespace cyviRix.Prm.BusinessObject
       }
 
       /// <summary>
-      /// This property returns the related object(s) via the 'MasterSnomedDescription' relationship, but with the ObjectContext.LoadRules.LoadPreferred flag enabled.
+      /// This property returns the related object(s) via the 'MasterSnomedDescription' relationship, but with the ObjectContext.LoadRules.Preferred flag enabled.
       /// </summary>
       public virtual MasterSnomedDescription MaternalDescriptionPreferred
       {
@@ -324,7 +324,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                object temp = Row["MaternalDescriptionUid"];
                if (temp != System.DBNull.Value)
-                  return Context.GetObjectFromTable<MasterSnomedDescription>(temp, ObjectContext.LoadRules.LoadPreferred);
+                  return Context.GetObjectFromTable<MasterSnomedDescription>(temp, ObjectContext.LoadRules.Preferred);
                else
                   return null;
             }));
@@ -352,7 +352,7 @@ namespace cyviRix.Prm.BusinessObject
       }
 
       /// <summary>
-      /// This property returns the related object(s) via the 'MasterSnomedDescription' relationship, but with the ObjectContext.LoadRules.LoadPreferred flag enabled.
+      /// This property returns the related object(s) via the 'MasterSnomedDescription' relationship, but with the ObjectContext.LoadRules.Preferred flag enabled.
       /// </summary>
       public virtual MasterSnomedDescription PaternalDescriptionPreferred
       {
@@ -362,7 +362,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                object temp = Row["PaternalDescriptionUid"];
                if (temp != System.DBNull.Value)
-                  return Context.GetObjectFromTable<MasterSnomedDescription>(temp, ObjectContext.LoadRules.LoadPreferred);
+                  return Context.GetObjectFromTable<MasterSnomedDescription>(temp, ObjectContext.LoadRules.Preferred);
                else
                   return null;
             }));

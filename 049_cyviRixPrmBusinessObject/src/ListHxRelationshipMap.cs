@@ -474,9 +474,9 @@ namespace cyviRix.Prm.BusinessObject
 		public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
 		{
 			if (propName == "LastModifiedDate")
-				return Neo.Core.DateTimeBehavior.DateAndTime;
+				return Neo.Core.DateTimeBehavior.None;
 			else
-				return Neo.Core.DateTimeBehavior.UseDefaultValue;
+				return Neo.Core.DateTimeBehavior.None;
 		}
 
 

@@ -298,7 +298,7 @@ namespace cyviRix.Prm.BusinessObject
 			switch(propName)
 			{
 			// Only LastModifiedDate is stamped automatically when the row changes.
-			case "LastModifiedDate": return DateTimeBehavior.UpdateTimestampOnChange;
+			case "LastModifiedDate": return DateTimeBehavior.None;
 			}
 			return DateTimeBehavior.None;
 		}

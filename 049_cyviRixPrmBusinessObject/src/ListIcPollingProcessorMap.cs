@@ -453,7 +453,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "LastModifiedDate":
 					// LastModifiedDate takes the server's time on update, so a value set by client
 					// code can be overwritten when saved.
-					return DateTimeBehavior.GetServerDateTimeUpdate;
+					return DateTimeBehavior.None;
 				default:
 					return DateTimeBehavior.None;
 			}

@@ -272,9 +272,9 @@ namespace cyviRix.Prm.BusinessObject
             switch( propName )
             {
                 case "LastModifiedDate":
-                    return DateTimeBehavior.UTC;
+                    return DateTimeBehavior.Utc;
                 default:
-                    return DateTimeBehavior.Date;
+                    return DateTimeBehavior.DateOnly;
             }
         }
 

@@ -263,7 +263,7 @@ namespace cyviRix.Prm.BusinessObject
             switch (propName)
             {
                 case "LastModifiedDate":
-                    return DateTimeBehavior.AddUtcKind;
+                    return DateTimeBehavior.Utc;
                 default:
                     return DateTimeBehavior.None;
             }

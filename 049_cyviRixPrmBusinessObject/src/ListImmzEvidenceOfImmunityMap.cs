@@ -253,7 +253,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             switch (propName)
             {
-                case "LastModifiedDate": return DateTimeBehavior.ConvertToUtc;
+                case "LastModifiedDate": return DateTimeBehavior.Utc;
                 default: break;
             }
 

@@ -235,7 +235,7 @@ namespace cyviRix.Prm.BusinessObject
   switch (propName)
   {
    case "LastModifiedDate":
-    return DateTimeBehavior.ForceUtc ;
+    return DateTimeBehavior.Utc ;
    default:
     return DateTimeBehavior.None;
   } // switch

@@ -248,7 +248,7 @@ namespace cyviRix.Prm.BusinessObject {
             switch(propName) {
                 // LastModifiedDate is stored as UTC; the entity property turns it into local time
                 // when read.
-                case "LastModifiedDate": return DateTimeBehavior.StoreUniversalTime;
+                case "LastModifiedDate": return DateTimeBehavior.Utc;
                 default: return DateTimeBehavior.None; // Use default behavior
             }
         }

@@ -282,9 +282,9 @@ namespace cyviRix.Prm.BusinessObject {
         case "LastModifiedDate":
           // LastModifiedDate is refreshed from UtcNow on update, so values written by callers are
           // overwritten.
-          return DateTimeBehavior.UpdateTimeUtcNow;
+          return DateTimeBehavior.Utc;
         default:
-        return DateTimeBehavior.NoControl;
+        return DateTimeBehavior.None;
       }
     }
     

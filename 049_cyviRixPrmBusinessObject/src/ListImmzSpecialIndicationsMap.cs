@@ -446,7 +446,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             // Only LastModifiedDate is stored as UTC; every other property gets the enum's default
             // behavior.
-            if (propName == @"LastModifiedDate") return Neo.Core.DateTimeBehavior.UTCDateTime;
+            if (propName == @"LastModifiedDate") return Neo.Core.DateTimeBehavior.Utc;
 
             return default(Neo.Core.DateTimeBehavior);
         }

@@ -293,9 +293,9 @@ namespace cyviRix.Prm.BusinessObject
 				case "LastModifiedDate":
 					// LastModifiedDate uses LastModified behavior; the entity's own setter still
 					// forces it to UTC.
-					return Neo.Core.DateTimeBehavior.LastModified;
+					return Neo.Core.DateTimeBehavior.None;
 				default:
-					return Neo.Core.DateTimeBehavior.Normal;
+					return Neo.Core.DateTimeBehavior.None;
 			}
 		}
 

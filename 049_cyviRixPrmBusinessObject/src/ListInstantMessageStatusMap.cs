@@ -278,11 +278,11 @@ namespace cyviRix.Prm.BusinessObject {
 		/// </summary>
 		public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
 			switch(propName) {
-				case "LastModifiedDate" : return DateTimeBehavior.UTC;
+				case "LastModifiedDate" : return DateTimeBehavior.Utc;
 
  
 			}
-			return DateTimeBehavior.Default;
+			return DateTimeBehavior.None;
 		}
 		
 		/// <summary>

@@ -725,7 +725,7 @@ public class ListInsuranceGroupMap : Neo.Framework.EntityMap
 		switch (propName)
 		{
 			case "LastModifiedDate":
-				return Neo.Core.DateTimeBehavior.UniversalTime;
+				return Neo.Core.DateTimeBehavior.Utc;
 			default:
 				return Neo.Core.DateTimeBehavior.None;
 		}

@@ -464,8 +464,8 @@ return (IEntityObjectList<ListInsuranceLevelName>) base.Context.ReplaceEntityLis
 
 		public override Neo.Core.DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
 			switch (propName) {
-			case "LastModifiedDate": return DateTimeBehavior.IsUtc;
-			default: return DateTimeBehavior.NotDateTime;
+			case "LastModifiedDate": return DateTimeBehavior.Utc;
+			default: return DateTimeBehavior.None;
 			}
 		}
 

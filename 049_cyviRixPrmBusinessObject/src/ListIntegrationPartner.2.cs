@@ -572,7 +572,7 @@ public class ListIntegrationPartnerMap : Neo.Framework.EntityMap {
     /// </summary>
     public override Neo.Core.DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
         if ((propName == "LastModifiedDate")) {
-            return Neo.Core.DateTimeBehavior.ISO8601DateTime;
+            return Neo.Core.DateTimeBehavior.None;
         }
         else {
             return Neo.Core.DateTimeBehavior.None;

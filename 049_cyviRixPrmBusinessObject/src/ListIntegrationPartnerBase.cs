@@ -277,7 +277,7 @@ namespace cyviRix.Prm.BusinessObject
                 return EntityObjectLockExtension.PerformUsingReadLock(this.Context.EntityObjectLock, emap.TableName, () =>
                 {
                     var currentValue = Row["IntegrationPartnerUid"];
-                    return currentValue != DBNull.Value ? this.Context.GetObjectFromTable<ListIntegrationPartnerType>(currentValue, ObjectContext.LoadRules.All | ObjectContext.LoadRules.DelayLoaded | ObjectContext.LoadRules.Conditional) : null;
+                    return currentValue != DBNull.Value ? this.Context.GetObjectFromTable<ListIntegrationPartnerType>(currentValue, ObjectContext.LoadRules.Preferred | ObjectContext.LoadRules.Preferred) : null;
                 });
             }
             set

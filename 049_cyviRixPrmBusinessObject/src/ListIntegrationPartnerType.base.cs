@@ -209,7 +209,7 @@ namespace cyviRix.Prm.BusinessObject
 						{
 							object aValue = Row["IntegrationPartnerUid"];
 
-							return aValue != DBNull.Value ? Context.GetObjectFromTable<ListIntegrationPartner>(aValue, ObjectContext.LoadRules.ReturnNull | ObjectContext.LoadRules.Refresh)
+							return aValue != DBNull.Value ? Context.GetObjectFromTable<ListIntegrationPartner>(aValue, ObjectContext.LoadRules.Preferred | ObjectContext.LoadRules.ForceReload)
 								: null;
 						});
 			}

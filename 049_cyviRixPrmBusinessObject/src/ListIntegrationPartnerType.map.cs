@@ -401,7 +401,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "LastModifiedDate": 
 					// This column is flagged to be updated on every write, in addition to the
 					// default set on creation.
-					return DateTimeBehavior.UpdateAlways;
+					return DateTimeBehavior.None;
 			}
 			return DateTimeBehavior.None;
 		}

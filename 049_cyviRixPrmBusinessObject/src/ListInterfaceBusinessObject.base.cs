@@ -703,9 +703,9 @@ namespace cyviRix.Prm.BusinessObject
 			switch(propName)
 			{
 				case "LastModifiedDate":
-					return DateTimeBehavior.DateTimeUtcCurrent;
+					return DateTimeBehavior.Utc;
 				default:
-					return DateTimeBehavior.UseDefault;
+					return DateTimeBehavior.None;
 			}
 		}
 		

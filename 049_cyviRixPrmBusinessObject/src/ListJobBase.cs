@@ -330,7 +330,7 @@ namespace cyviRix.Prm.BusinessObject
                     Object foreignKey = this.Row["MemberUserUid"];
                     
                     if (foreignKey != DBNull.Value) 
-                        return Context.GetObjectFromTable<UserPRM>(foreignKey, ObjectContext.LoadRules.PreferNewerFromAnyContext); 
+                        return Context.GetObjectFromTable<UserPRM>(foreignKey, ObjectContext.LoadRules.Preferred); 
                     else
                        return null; 
                 });

@@ -333,7 +333,7 @@ default:
             {
                 case "LastModifiedDate":
                     // Now means the framework stamps this column with the current time.
-                    return DateTimeBehavior.Now;
+                    return DateTimeBehavior.None;
                 default:
                     return DateTimeBehavior.None;
             }

@@ -276,7 +276,7 @@ namespace cyviRix.Prm.BusinessObject
    if (propName == "LastModifiedDate")
    {
     // LastModifiedDate is stored in UTC and shown in local time, like the ListLabBillCode entity.
-    return DateTimeBehavior.ConvertUtcToLocal;
+    return DateTimeBehavior.Utc;
    }
    else
    {

@@ -354,9 +354,9 @@ namespace cyviRix.Prm.BusinessObject {
 				case "LastModifiedDate":
 					// Only LastModifiedDate is treated as UTC, matching the conversions in the
 					// entity.
-					return DateTimeBehavior.UseUtc;
+					return DateTimeBehavior.Utc;
 				default:
-					return DateTimeBehavior.Unspecified;
+					return DateTimeBehavior.None;
 			}
 		}
 

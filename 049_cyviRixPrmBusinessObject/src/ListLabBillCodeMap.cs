@@ -248,9 +248,9 @@ namespace cyviRix.Prm.BusinessObject
 					case "LastModifiedDate":
 						// LastModifiedDate is stamped by the client on every save, so callers need
 						// not set it.
-						return DateTimeBehavior.ClientAlwaysUpdate;
+						return DateTimeBehavior.None;
 					default:
-						return DateTimeBehavior.Default; 
+						return DateTimeBehavior.None; 
 				}
 			}
 			/// <summary>

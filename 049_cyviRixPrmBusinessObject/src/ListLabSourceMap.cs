@@ -231,7 +231,7 @@ namespace cyviRix.Prm.BusinessObject
         { 
             // Only LastModifiedDate is read and stored as UTC, which matches its getter and
             // setter.
-            return propName == "LastModifiedDate" ? DateTimeBehavior.ReadStoreAsUTC : DateTimeBehavior.None;
+            return propName == "LastModifiedDate" ? DateTimeBehavior.Utc : DateTimeBehavior.None;
         }
 
         /// <summary><see cref="Neo.Core.EntityMap"/>.</summary>

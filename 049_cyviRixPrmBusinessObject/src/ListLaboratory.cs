@@ -16,7 +16,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             // Expression in the default values doesn't actulaly create a reference for us without
             // even creating a Corporation object before getting the Laboratory.
-            if (this.IsCreated && Context.GetObjectFromTable("Corporation", new object[] { LaboratoryUid }, null, ObjectContext.LoadRules.SearchStoreAndDB) == null)
+            if (this.IsCreated && Context.GetObjectFromTable("Corporation", new object[] { LaboratoryUid }, null, ObjectContext.LoadRules.Preferred) == null)
             {
                 Laboratory = new CorporationFactory(Context).CreateObject();
             }
@@ -30,7 +30,7 @@ namespace cyviRix.Prm.BusinessObject
             }
             set
             {
-                if (this.IsCreated && Context.GetObjectFromTable("Corporation", new object[] { LaboratoryUid }, null, ObjectContext.LoadRules.SearchStoreAndDB) == null)
+                if (this.IsCreated && Context.GetObjectFromTable("Corporation", new object[] { LaboratoryUid }, null, ObjectContext.LoadRules.Preferred) == null)
                     // If this is a new object and corporate object does not exist.
                     base.Inactive = value;
                 else

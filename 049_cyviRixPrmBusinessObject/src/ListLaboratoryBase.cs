@@ -239,13 +239,13 @@ public virtual bool SendFutureOrders
 		get 
 		{ 
 			// Unlike Laboratory, the whole lookup runs inside the read lock and uses
-			// LoadRules.Disabled, so only an object already held in the context's table is
+			// LoadRules.Preferred, so only an object already held in the context's table is
 			// returned.
 			Corporation result = this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => 
 			{
 				object omkey = Row["LaboratoryUid"];
 				if (omkey != DBNull.Value)
-					 return Context.GetObjectFromTable<Corporation>( omkey, ObjectContext.LoadRules.Disabled );
+					 return Context.GetObjectFromTable<Corporation>( omkey, ObjectContext.LoadRules.Preferred );
 				else
 					return null;
 			});
@@ -281,7 +281,7 @@ public virtual bool SendFutureOrders
 			{
 				object omkey = Row["ReportUid"];
 				if (omkey != DBNull.Value)
-					 return Context.GetObjectFromTable<ListReport>( omkey, ObjectContext.LoadRules.Disabled );
+					 return Context.GetObjectFromTable<ListReport>( omkey, ObjectContext.LoadRules.Preferred );
 				else
 					return null;
 			});
@@ -318,7 +318,7 @@ public virtual bool SendFutureOrders
 			{
 				object omkey = Row["SpecimenLabelUid"];
 				if (omkey != DBNull.Value)
-					 return Context.GetObjectFromTable<ListReport>( omkey, ObjectContext.LoadRules.Disabled );
+					 return Context.GetObjectFromTable<ListReport>( omkey, ObjectContext.LoadRules.Preferred );
 				else
 					return null;
 			});

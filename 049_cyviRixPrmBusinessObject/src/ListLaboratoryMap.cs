@@ -505,9 +505,9 @@ namespace cyviRix.Prm.BusinessObject
 			switch(propName)
 			{
 				case "LastModifiedDate":
-					return DateTimeBehavior.Never;
+					return DateTimeBehavior.None;
 			}
-			return DateTimeBehavior.UtcAcrossTimeZone;
+			return DateTimeBehavior.Utc;
 		}
 
 		/// <summary>

@@ -404,7 +404,7 @@ namespace cyviRix.Prm.BusinessObject
                 object 
                     fk = this.Row["AttachmentTypeUid"];
                 if (fk != System.DBNull.Value)
-                    return this.Context.GetObjectFromTable<ListAttachmentType>(fk, ObjectContext.LoadRules.Cache | ObjectContext.LoadRules.Database);
+                    return this.Context.GetObjectFromTable<ListAttachmentType>(fk, ObjectContext.LoadRules.Preferred | ObjectContext.LoadRules.ForceReload);
                 else
                     return default(ListAttachmentType);
 		    });
@@ -449,7 +449,7 @@ namespace cyviRix.Prm.BusinessObject
                 object 
                     fk = this.Row["LaboratoryUid"];
                 if (fk != System.DBNull.Value)
-                    return this.Context.GetObjectFromTable<ListLaboratory>(fk, ObjectContext.LoadRules.Cache | ObjectContext.LoadRules.Database);
+                    return this.Context.GetObjectFromTable<ListLaboratory>(fk, ObjectContext.LoadRules.Preferred | ObjectContext.LoadRules.ForceReload);
                 else
                     return default(ListLaboratory);
 		    });
@@ -496,7 +496,7 @@ namespace cyviRix.Prm.BusinessObject
                 object 
                     fk = this.Row["LaboratoryOrderFormUid"];
                 if (fk != System.DBNull.Value)
-                    return this.Context.GetObjectFromTable<ListFormLayout>(fk, ObjectContext.LoadRules.Cache | ObjectContext.LoadRules.Database);
+                    return this.Context.GetObjectFromTable<ListFormLayout>(fk, ObjectContext.LoadRules.Preferred | ObjectContext.LoadRules.ForceReload);
                 else
                     return default(ListFormLayout);
 		    });

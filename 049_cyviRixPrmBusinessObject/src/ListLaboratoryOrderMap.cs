@@ -592,7 +592,7 @@ namespace cyviRix.Prm.BusinessObject
             {
             //Begin Case: LastModifiedDate
             case "LastModifiedDate":
-                return DateTimeBehavior.DBCreateUTC;
+                return DateTimeBehavior.Utc;
             //End Case: LastModifiedDate
             default:
                 return DateTimeBehavior.None;

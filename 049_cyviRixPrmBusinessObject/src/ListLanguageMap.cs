@@ -276,7 +276,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			switch( propName )
 			{
-			case "LastModifiedDate": return DateTimeBehavior.MakeUniversal;
+			case "LastModifiedDate": return DateTimeBehavior.Utc;
 
 			default: return Neo.Core.DateTimeBehavior.None;
 			}

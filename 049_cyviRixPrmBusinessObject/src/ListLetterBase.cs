@@ -209,7 +209,7 @@ namespace cyviRix.Prm.BusinessObject
 					// AttachmentGroup property, which always goes through GetRelatedObject.
 					object value = Row["AttachmentGroupUid"];
 					if( value != DBNull.Value )
-						return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.AttachmentGroup>(value, ObjectContext.LoadRules.UseExistingAndCacheLoad);
+						return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.AttachmentGroup>(value, ObjectContext.LoadRules.Preferred);
 					else
 						return null;
 				});			}

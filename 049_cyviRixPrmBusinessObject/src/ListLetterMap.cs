@@ -211,7 +211,7 @@ public class ListLetterMap : EntityMap
 			switch (propName)
 			{
 				// LastModifiedDate is stored as UTC and converted by the entity's accessors.
-				case @"LastModifiedDate": { return DateTimeBehavior.SaveAsUtc; }
+				case @"LastModifiedDate": { return DateTimeBehavior.Utc; }
 				default: return DateTimeBehavior.None;
 			}
 		}

@@ -304,7 +304,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
                 // The server sets LastModifiedDate on both insert and update, so values set by the
                 // client are not the ones that end up stored.
-                case "LastModifiedDate": return DateTimeBehavior.ServerCreatedAndModified ;
+                case "LastModifiedDate": return DateTimeBehavior.None ;
 				default:
 					return DateTimeBehavior.None ;
 			}

@@ -272,9 +272,9 @@ namespace cyviRix.Prm.BusinessObject {
 				case ("LastModifiedDate"):
 					// LastModifiedDate is refreshed on every modification, so callers need not set
 					// it, yet it stays required.
-					return Neo.Core.DateTimeBehavior.UpdateOnEveryModification;
+					return Neo.Core.DateTimeBehavior.None;
 			}
-			return Neo.Core.DateTimeBehavior.Normal;
+			return Neo.Core.DateTimeBehavior.None;
 		}
 		
 		public override string GetPropertyTypeName(string propName) {

@@ -361,7 +361,7 @@ namespace cyviRix.Prm.BusinessObject
                     object pkid = base.Row["MacroGroupUid"];
                     if ((pkid != System.DBNull.Value))
                     {
-                        return this.Context.GetObjectFromTable<ListMacroGroup>(pkid, ObjectContext.LoadRules.PreferInMemory);
+                        return this.Context.GetObjectFromTable<ListMacroGroup>(pkid, ObjectContext.LoadRules.Preferred);
                     }
                     return null;
                 });

@@ -322,9 +322,9 @@ namespace cyviRix.Prm.BusinessObject
             switch (propName)
             {
                 case "LastModifiedDate":
-                    return global::Neo.Core.DateTimeBehavior.TimeUntilMinutesOnlyUTC;
+                    return global::Neo.Core.DateTimeBehavior.Utc;
                 default:
-                    return global::Neo.Core.DateTimeBehavior.Date;
+                    return global::Neo.Core.DateTimeBehavior.DateOnly;
             }
         }
         public override string GetPropertyTypeName(string propName)

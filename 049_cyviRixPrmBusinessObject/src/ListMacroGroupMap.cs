@@ -284,7 +284,7 @@ namespace cyviRix.Prm.BusinessObject
 			// is read.
 			if (propName == "LastModifiedDate")
 			{
-				return DateTimeBehavior.UseUtc;
+				return DateTimeBehavior.Utc;
 			}
 			return DateTimeBehavior.None;
 		}

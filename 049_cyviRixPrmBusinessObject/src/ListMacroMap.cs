@@ -288,10 +288,10 @@ namespace cyviRix.Prm.BusinessObject
     public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
     {
       if (propName == "CreatedDateTime")
-        return DateTimeBehavior.UtcForInputOutput;
+        return DateTimeBehavior.Utc;
       if (propName == "LastModifiedDate")
-        return DateTimeBehavior.UtcForInputOutput;
-      return DateTimeBehavior.DateTimeWithMillis;
+        return DateTimeBehavior.Utc;
+      return DateTimeBehavior.None;
     }
     /// <summary>
     /// Unlike GetPropertyType, an unknown name throws here instead of falling back to the base

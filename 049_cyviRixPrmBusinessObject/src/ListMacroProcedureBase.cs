@@ -103,7 +103,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
 				var val = Row["MacroUid"];
-				return (val == DBNull.Value) ? null : Context.GetObjectFromTable<ListMacro>(val, ObjectContext.LoadRules.UseAndCacheTable | ObjectContext.LoadRules.UseCachedTable);
+				return (val == DBNull.Value) ? null : Context.GetObjectFromTable<ListMacro>(val, ObjectContext.LoadRules.Preferred);
 			});
 		}
 			set { SetRelatedObject(value, "MacroUid", "MacroUid");
@@ -127,7 +127,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
 				var val = Row["ProcedureUid"];
-				return (val == DBNull.Value) ? null : Context.GetObjectFromTable<ListProcedure>(val, ObjectContext.LoadRules.UseAndCacheTable | ObjectContext.LoadRules.UseCachedTable);
+				return (val == DBNull.Value) ? null : Context.GetObjectFromTable<ListProcedure>(val, ObjectContext.LoadRules.Preferred);
 			});
 		}
 			set { SetRelatedObject(value, "ProcedureUid", "ProcedureUid");

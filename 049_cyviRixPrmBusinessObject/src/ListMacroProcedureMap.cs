@@ -294,9 +294,9 @@ namespace cyviRix.Prm.BusinessObject
 			switch(propName)
 			{
 				case "LastModifiedDate":
-					return DateTimeBehavior.DateTime;
+					return DateTimeBehavior.None;
 			  default:
-				return DateTimeBehavior.Universal;
+				return DateTimeBehavior.Utc;
 			 }
 		}
 

@@ -225,7 +225,7 @@ namespace cyviRix.Prm.BusinessObject
 					// LastModifiedDate is stored as UTC; readers convert it to local time.
 					return DateTimeBehavior.Utc;
 				default:
-					return DateTimeBehavior.Normal;
+					return DateTimeBehavior.None;
 			}
 		}
 

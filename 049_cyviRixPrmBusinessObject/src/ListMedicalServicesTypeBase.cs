@@ -568,7 +568,7 @@ namespace cyviRix.Prm.BusinessObject
 					// Only LastModifiedDate is UTC, which the entity's getter and setter convert.
 					return DateTimeBehavior.Utc;
 				default:
-					return DateTimeBehavior.Normal;
+					return DateTimeBehavior.None;
 			}
 		}
 

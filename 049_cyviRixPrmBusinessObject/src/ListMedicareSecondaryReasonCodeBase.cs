@@ -651,7 +651,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				switch (propName)
 				{
-					case "LastModifiedDate": return DateTimeBehavior.DateAndTime;
+					case "LastModifiedDate": return DateTimeBehavior.None;
 					default:
 						return DateTimeBehavior.None;
 				}

@@ -330,7 +330,7 @@ namespace cyviRix.Prm.BusinessObject
 		public override DateTimeBehavior GetPropertyDateTimeBehavior( string propName ) {
 			switch( propName ) {
 				// Updated marks LastModifiedDate to be stamped on every save, not only on insert.
-				case "LastModifiedDate": return DateTimeBehavior.Updated;
+				case "LastModifiedDate": return DateTimeBehavior.None;
 				default:
 					return DateTimeBehavior.None;
 			}

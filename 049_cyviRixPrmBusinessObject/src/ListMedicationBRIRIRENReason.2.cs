@@ -194,7 +194,7 @@ namespace cyviRix.Prm.BusinessObject
                     object descriptionUid = Row["DescriptionUid"];
                     // ReadAll lets the context load the description from the database when it is
                     // not already in memory. The whole lookup runs inside the read lock.
-                    return (descriptionUid != DBNull.Value) ? Context.GetObjectFromTable<MasterSnomedDescription>(descriptionUid, Neo.Core.ObjectContext.LoadRules.ReadAll) : null;
+                    return (descriptionUid != DBNull.Value) ? Context.GetObjectFromTable<MasterSnomedDescription>(descriptionUid, Neo.Core.ObjectContext.LoadRules.Preferred) : null;
                 });
             }
             set { SetRelatedObject(value, "DescriptionUid", "DescriptionUid"); }

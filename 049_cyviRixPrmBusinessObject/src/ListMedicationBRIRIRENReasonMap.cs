@@ -222,9 +222,9 @@ namespace cyviRix.Prm.BusinessObject
 		// Only LastModifiedDate is stored as UTC; every other date property is treated as an
 		// absolute value and is not converted.
 		case "LastModifiedDate":
-			return DateTimeBehavior.DateTimeUtc;
+			return DateTimeBehavior.Utc;
 				default:
-					return DateTimeBehavior.AbsoluteDateTime;
+					return DateTimeBehavior.None;
 			}
 		}
 		/// <summary>

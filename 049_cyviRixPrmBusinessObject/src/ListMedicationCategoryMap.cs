@@ -401,7 +401,7 @@ namespace cyviRix.Prm.BusinessObject
 			// Every property other than LastModifiedDate reports DateOnly; this matters only for
 			// date columns, and LastModifiedDate is the only one in this table.
 			if(propName == "LastModifiedDate")
-            		return Neo.Core.DateTimeBehavior.StoreAsUTC;
+            		return Neo.Core.DateTimeBehavior.Utc;
             	else
 	            	return Neo.Core.DateTimeBehavior.DateOnly;
 		}

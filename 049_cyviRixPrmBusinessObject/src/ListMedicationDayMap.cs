@@ -301,7 +301,7 @@ namespace cyviRix.Prm.BusinessObject
 		public override DateTimeBehavior GetPropertyDateTimeBehavior( string propName ) {
 			switch( propName ) {
 				// LastModifiedDate is stamped on every update.
-				case "LastModifiedDate": return DateTimeBehavior.Updated;
+				case "LastModifiedDate": return DateTimeBehavior.None;
 				default:
 					return DateTimeBehavior.None;
 			}

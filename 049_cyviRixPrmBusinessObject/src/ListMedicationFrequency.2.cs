@@ -492,7 +492,7 @@ namespace cyviRix.Prm.BusinessObject
 					// The lookup runs inside the read lock, so the key cannot change while the
 					// object is fetched.
 					if (objValue != DBNull.Value)
-						return Context.GetObjectFromTable<MasterSnomedDescription>(objValue, ObjectContext.LoadRules.DatabaseReload | ObjectContext.LoadRules.FetchOnMiss);
+						return Context.GetObjectFromTable<MasterSnomedDescription>(objValue, ObjectContext.LoadRules.Preferred);
 					return null;
 				});
 			}

@@ -342,7 +342,7 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName)
 			{
 				case "LastModifiedDate":
-					return DateTimeBehavior.AlwaysUpdateWithServerTime;
+					return DateTimeBehavior.None;
 				default:
 					return DateTimeBehavior.None;
 			}

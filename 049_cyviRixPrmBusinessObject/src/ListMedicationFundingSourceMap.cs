@@ -287,9 +287,9 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			// The database stamps this column, so values set in code are not the source of truth.
 			if(propName == "LastModifiedDate")
-				return DateTimeBehavior.DatabaseGenerated;
+				return DateTimeBehavior.None;
 			
-			return DateTimeBehavior.NotApplicable;
+			return DateTimeBehavior.None;
 		}
 
 		/// <summary>

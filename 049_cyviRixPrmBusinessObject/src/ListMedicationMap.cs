@@ -545,7 +545,7 @@ namespace cyviRix.Prm.BusinessObject
         case "LastModifiedDate":
           // The data source updates this column on save, so a value set in code may be
           // overwritten.
-          return DateTimeBehavior.UpdateInDatasource;
+          return DateTimeBehavior.None;
         
         case "LastModifiedByUid":
           return DateTimeBehavior.None;

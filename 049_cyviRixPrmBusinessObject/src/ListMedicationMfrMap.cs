@@ -244,7 +244,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 // LastModifiedDate is stamped by the framework on each change. No other column
                 // gets this behaviour.
-                return DateTimeBehavior.UpdateOnChange;
+                return DateTimeBehavior.None;
             }
             return DateTimeBehavior.None;
         }

@@ -535,7 +535,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		public override DateTimeBehavior GetPropertyDateTimeBehavior( string propName )
 		{
-			return propName == "LastModifiedDate" ? DateTimeBehavior.UTC : DateTimeBehavior.None;
+			return propName == "LastModifiedDate" ? DateTimeBehavior.Utc : DateTimeBehavior.None;
 		}
 
 		public override string GetPropertyTypeName(string propName)

@@ -82,7 +82,7 @@ namespace cyviRix.Prm.BusinessObject
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => 
 				{
 					var val = Row["DescriptionUid"];
-					if (val != DBNull.Value) return Context.GetObjectFromTable<MasterSnomedDescription>(val, ObjectContext.LoadRules.OptimisticOnly);
+					if (val != DBNull.Value) return Context.GetObjectFromTable<MasterSnomedDescription>(val, ObjectContext.LoadRules.Preferred);
 					return null;
 				});
 			}

@@ -318,8 +318,8 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			switch(propName)
 			{
-				case "LastModifiedDate": return DateTimeBehavior.UtcDateTime; 
-				default: return DateTimeBehavior.NotSpecified;
+				case "LastModifiedDate": return DateTimeBehavior.Utc; 
+				default: return DateTimeBehavior.None;
 			}
 		}
 

@@ -376,7 +376,7 @@ namespace cyviRix.Prm.BusinessObject
                 // Only LastModifiedDate is flagged as UTC; every other name, unknown ones
                 // included, gets None.
                 case "LastModifiedDate":
-                    return DateTimeBehavior.UTC;
+                    return DateTimeBehavior.Utc;
                 default:
                     return DateTimeBehavior.None;
             }

@@ -145,8 +145,8 @@ namespace cyviRix.Prm.BusinessObject {
         
         public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
             switch (propName) {
-				case "LastModifiedDate": return DateTimeBehavior.DateAndTime;
-                default: return DateTimeBehavior.Ignore;
+				case "LastModifiedDate": return DateTimeBehavior.None;
+                default: return DateTimeBehavior.None;
             }
         }
         

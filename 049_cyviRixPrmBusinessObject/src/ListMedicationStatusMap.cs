@@ -347,7 +347,7 @@ namespace cyviRix.Prm.BusinessObject
                 // Matches the entity, which stores this column in UTC and returns it in local
                 // time.
                 case "LastModifiedDate":
-                    return DateTimeBehavior.UTC;
+                    return DateTimeBehavior.Utc;
                 default:
                     return DateTimeBehavior.None;
             }

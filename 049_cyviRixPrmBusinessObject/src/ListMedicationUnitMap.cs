@@ -495,7 +495,7 @@ namespace cyviRix.Prm.BusinessObject
                 case "DisplayOrder": return DateTimeBehavior.None;
                 case "LastModifiedByUid": return DateTimeBehavior.None;
                 // Only LastModifiedDate is held in UTC, as the entity's getter and setter assume.
-                case "LastModifiedDate": return DateTimeBehavior.UTC;
+                case "LastModifiedDate": return DateTimeBehavior.Utc;
                 case "UserDefined": return DateTimeBehavior.None;
                 case "NCItCode": return DateTimeBehavior.None;
 

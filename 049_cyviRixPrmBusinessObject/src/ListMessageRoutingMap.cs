@@ -272,9 +272,9 @@ namespace cyviRix.Prm.BusinessObject
 		public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
 			switch (propName) {
 				case "LastModifiedDate":
-					return DateTimeBehavior.UtcToLocal;
+					return DateTimeBehavior.Utc;
 				default:
-					return DateTimeBehavior.Passthrough;
+					return DateTimeBehavior.None;
 			}
         }
 

@@ -344,7 +344,7 @@ namespace cyviRix.Prm.BusinessObject
         public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
         {
             if(propName == "LastModifiedDate")
-               return DateTimeBehavior.ServerTime;
+               return DateTimeBehavior.None;
             return DateTimeBehavior.None;
         }
 

@@ -163,7 +163,7 @@ namespace cyviRix.Prm.BusinessObject
 					// Unlike MessageType, this is looked up in the context's table with the
 					// CurrentSchemaFirst load rule, and the whole lookup stays inside the read
 					// lock.
-					return currValue != DBNull.Value ? Context.GetObjectFromTable<ListMessageType>(currValue, ObjectContext.LoadRules.CurrentSchemaFirst) : null;
+					return currValue != DBNull.Value ? Context.GetObjectFromTable<ListMessageType>(currValue, ObjectContext.LoadRules.Preferred) : null;
 				});
 			}
 			set { SetRelatedObject(value, "MessageTypeUid", "MessageTypeUid"); }

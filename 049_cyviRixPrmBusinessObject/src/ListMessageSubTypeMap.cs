@@ -387,9 +387,9 @@ namespace cyviRix.Prm.BusinessObject
 			    case "LastModifiedDate":
 			        // LastModifiedDate takes the server's time, while every other property keeps
 			        // the value the caller sets.
-			        return DateTimeBehavior.UseServerTime;
+			        return DateTimeBehavior.None;
                 default:
-			        return DateTimeBehavior.UserSpecified;
+			        return DateTimeBehavior.None;
 			}
 		}
 		

@@ -540,10 +540,10 @@ namespace cyviRix.Prm.BusinessObject
                 case "LastModifiedDate":
                     // The date is taken from the server instead of the client clock. Edits made
                     // from different machines then order the same way.
-                    behavior = DateTimeBehavior.ForceServerDateTime;
+                    behavior = DateTimeBehavior.None;
                     break;
                 default:
-                    behavior = DateTimeBehavior.NoEnforcement;
+                    behavior = DateTimeBehavior.None;
                     break;
             }
 

@@ -176,7 +176,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
 					// Clears the previous default before setting this one, keeping at most one
 					// default; the cached uid may point to a stale row.
-					ListMessageUrgency defaultUrgency = (ListMessageUrgency) Context.GetObjectFromTable(DefaultMessageUrgencyUid(Context), ObjectContext.LoadRules.Cache);
+					ListMessageUrgency defaultUrgency = (ListMessageUrgency) Context.GetObjectFromTable(DefaultMessageUrgencyUid(Context), ObjectContext.LoadRules.Preferred);
 					if (defaultUrgency != null && defaultUrgency.MessageUrgencyUid != MessageUrgencyUid)//Insures there is only one default
 					{
 						defaultUrgency.IsDefault = false;

@@ -261,7 +261,7 @@ System.Data.Rule.None, System.Data.Rule.None));
 		{
 			// Audit behavior applies only to LastModifiedDate; every other property, including
 			// unknown names, gets None.
-			if (propName == "LastModifiedDate") return Neo.Core.DateTimeBehavior.Audit;
+			if (propName == "LastModifiedDate") return Neo.Core.DateTimeBehavior.None;
 			return Neo.Core.DateTimeBehavior.None;
 		}
 		public override string GetPropertyTypeName(string propName)

@@ -579,9 +579,9 @@ namespace cyviRix.Prm.BusinessObject
 				case "LastModifiedDate":
 					// LastModifiedDate is ReadOnly; every other property, including ones with no
 					// date type, gets DateAndTime.
-					return DateTimeBehavior.ReadOnly;
+					return DateTimeBehavior.None;
 				default:
-					return DateTimeBehavior.DateAndTime;
+					return DateTimeBehavior.None;
 			}
 		}
 

@@ -265,9 +265,9 @@ namespace cyviRix.Prm.BusinessObject
             {
                 // Marks this column as the last-modified timestamp that the framework updates on
                 // save.
-                case "LastModifiedDate" : return DateTimeBehavior.LastModified;
+                case "LastModifiedDate" : return DateTimeBehavior.None;
             }
-            return DateTimeBehavior.NoChange;
+            return DateTimeBehavior.None;
         }
 
 		/// <summary>

@@ -215,7 +215,7 @@ namespace cyviRix.Prm.BusinessObject {
 				// Tells the framework this column holds UTC, which matches the conversions in the
 				// entity getter and setter.
 				case "LastModifiedDate":
-					return DateTimeBehavior.UTC;
+					return DateTimeBehavior.Utc;
 			}
 			return DateTimeBehavior.None;
 		}

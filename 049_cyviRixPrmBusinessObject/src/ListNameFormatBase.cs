@@ -742,8 +742,8 @@ namespace cyviRix.Prm.BusinessObject
 		public override Neo.Core.DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
 		{
 			if (propName == "LastModifiedDate")
-				return Neo.Core.DateTimeBehavior.DateAndTime;
-			return Neo.Core.DateTimeBehavior.Undefined;
+				return Neo.Core.DateTimeBehavior.None;
+			return Neo.Core.DateTimeBehavior.None;
 		}
 
 		public override string GetPropertyTypeName(string propName)

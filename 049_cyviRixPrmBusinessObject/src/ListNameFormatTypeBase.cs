@@ -551,8 +551,8 @@ public ListNameFormatTypeBase(DataRow aRow, ObjectContext aContext) : base(aRow,
         {
             switch (propName)
             {
-	            case "LastModifiedDate": return DateTimeBehavior.UTCReadOnly;
-	            default : return DateTimeBehavior.NotSpecified;
+	            case "LastModifiedDate": return DateTimeBehavior.Utc;
+	            default : return DateTimeBehavior.None;
             }
         }
 

@@ -249,7 +249,7 @@ namespace cyviRix.Prm.BusinessObject
 		}
 
 		/// <summary>
-		/// Unlike Description, this loads through the context with LoadRules.All while holding the
+		/// Unlike Description, this loads through the context with LoadRules.Preferred while holding the
 		/// read lock for the whole fetch.
 		/// </summary>
 		public virtual MasterSnomedDescription DescriptionPreferred
@@ -259,7 +259,7 @@ namespace cyviRix.Prm.BusinessObject
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
 				{
 					object pk = Row["DescriptionUid"];
-					return (pk != DBNull.Value ? Context.GetObjectFromTable<MasterSnomedDescription>(pk, Neo.Core.ObjectContext.LoadRules.All) : null);
+					return (pk != DBNull.Value ? Context.GetObjectFromTable<MasterSnomedDescription>(pk, Neo.Core.ObjectContext.LoadRules.Preferred) : null);
 				}); 
 			}
 			set

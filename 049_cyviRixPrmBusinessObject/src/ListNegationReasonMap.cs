@@ -354,8 +354,8 @@ namespace cyviRix.Prm.BusinessObject
 		public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
 		{
 			if(propName == "LastModifiedDate")
-				return DateTimeBehavior.UniversalTime;
-			return DateTimeBehavior.UnspecifiedLocal;
+				return DateTimeBehavior.Utc;
+			return DateTimeBehavior.Local;
 		}
 
 		public override string GetPropertyTypeName(string propName)

@@ -179,7 +179,7 @@ namespace cyviRix.Prm.BusinessObject {
         }
 
         public override Neo.Core.DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
-          return DateTimeBehavior.Default;
+          return DateTimeBehavior.None;
         }
 
         public override string GetPropertyTypeName(string propName) {

@@ -416,10 +416,10 @@ namespace cyviRix.Prm.BusinessObject
 			{
 					
 				case "LastModifiedDate":
-					return Neo.Core.DateTimeBehavior.SystemTime;
+					return Neo.Core.DateTimeBehavior.None;
 			}
 			
-			return Neo.Core.DateTimeBehavior.DatabaseTime;
+			return Neo.Core.DateTimeBehavior.None;
 		}
 		
 		/// <summary>

@@ -238,7 +238,7 @@ namespace cyviRix.Prm.BusinessObject
         switch(propName)
         {
             case "LastModifiedDate":
-                return DateTimeBehavior.StoreUtc;
+                return DateTimeBehavior.Utc;
             default:
                 return default(DateTimeBehavior);
         }

@@ -461,7 +461,7 @@ namespace cyviRix.Prm.BusinessObject
         switch(propName)
         {
             case "LastModifiedDate":
-                return DateTimeBehavior.StoreUtc;
+                return DateTimeBehavior.Utc;
             default:
                 return default(DateTimeBehavior);
         }

@@ -244,7 +244,7 @@ namespace cyviRix.Prm.BusinessObject
             }
         }
         /// <summary>
-        /// The whole lookup runs inside the read lock, and uses LoadRules.PreferLocal. It returns
+        /// The whole lookup runs inside the read lock, and uses LoadRules.Preferred. It returns
         /// an object already held in the context when there is one.
         /// </summary>
         public virtual ListClinicCenter ClinicCenterPreferred
@@ -257,7 +257,7 @@ namespace cyviRix.Prm.BusinessObject
                                             var value = Row["ClinicCenterUid"];
                                             return (value != DBNull.Value)
                                                     ? Context.GetObjectFromTable<ListClinicCenter>
-                                                                (value, ObjectContext.LoadRules.PreferLocal)
+                                                                (value, ObjectContext.LoadRules.Preferred)
                                                     : null;
                                         });
             }
@@ -293,7 +293,7 @@ namespace cyviRix.Prm.BusinessObject
                                             var value = Row["ProviderUid"];
                                             return (value != DBNull.Value)
                                                     ? Context.GetObjectFromTable<Provider>
-                                                                (value, ObjectContext.LoadRules.PreferLocal)
+                                                                (value, ObjectContext.LoadRules.Preferred)
                                                     : null;
                                         });
             }

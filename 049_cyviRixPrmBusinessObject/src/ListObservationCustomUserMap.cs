@@ -218,9 +218,9 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// The framework restamps this value on every save, so any value set by callers is
 				// overwritten.
-				case "LastModifiedDate": return DateTimeBehavior.UpdateEveryTime;
+				case "LastModifiedDate": return DateTimeBehavior.None;
 				default:
-					return DateTimeBehavior.Unspecified;
+					return DateTimeBehavior.None;
 			}
 		}
 

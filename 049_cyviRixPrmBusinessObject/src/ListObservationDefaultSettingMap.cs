@@ -626,9 +626,9 @@ public class ListObservationDefaultSettingMap : EntityMap
         switch (propName)
         {
             case "LastModifiedDate":
-                return DateTimeBehavior.ConvertTimeToCurrentTimeZone;
+                return DateTimeBehavior.None;
             default:
-                return DateTimeBehavior.Default;
+                return DateTimeBehavior.None;
         }
     }
 

@@ -455,7 +455,7 @@ namespace cyviRix.Prm.BusinessObject
             // LastModifiedDate is stamped on each update. It is required but not user supplied, so
             // callers need not set it before saving.
             if (propName == "LastModifiedDate")
-                return DateTimeBehavior.UpdateTimestamp;
+                return DateTimeBehavior.None;
             else
                 return DateTimeBehavior.None;
         }

@@ -496,7 +496,7 @@ namespace cyviRix.Prm.BusinessObject
 						// Unlike LOINC, this variant resolves the object inside the read lock,
 						// through the context table, using LoadFirst and IfNotLoadedAlready. Both
 						// getters share one setter that writes LOINCUid.
-						return Context.GetObjectFromTable<ListLOINC>(uid, ObjectContext.LoadRules.LoadFirst | ObjectContext.LoadRules.IfNotLoadedAlready);
+						return Context.GetObjectFromTable<ListLOINC>(uid, ObjectContext.LoadRules.Preferred);
 					}
 					return null; 
 				});
@@ -541,7 +541,7 @@ namespace cyviRix.Prm.BusinessObject
 					object uid = Row["ControlTypeUid"]; 
 					if (uid != System.DBNull.Value) 
 					{ 
-						return Context.GetObjectFromTable<ListControlType>(uid, ObjectContext.LoadRules.LoadFirst | ObjectContext.LoadRules.IfNotLoadedAlready);
+						return Context.GetObjectFromTable<ListControlType>(uid, ObjectContext.LoadRules.Preferred);
 					}
 					return null; 
 				});
@@ -585,7 +585,7 @@ namespace cyviRix.Prm.BusinessObject
 					object uid = Row["DescriptionUid"]; 
 					if (uid != System.DBNull.Value) 
 					{ 
-						return Context.GetObjectFromTable<MasterSnomedDescription>(uid, ObjectContext.LoadRules.LoadFirst | ObjectContext.LoadRules.IfNotLoadedAlready);
+						return Context.GetObjectFromTable<MasterSnomedDescription>(uid, ObjectContext.LoadRules.Preferred);
 					}
 					return null; 
 				});

@@ -359,7 +359,7 @@ namespace cyviRix.Prm.BusinessObject
             switch (propName)
             {
                 // Local times are converted to UTC on storage for this column only.
-                case "LastModifiedDate": return DateTimeBehavior.LocalTimeToUTC;
+                case "LastModifiedDate": return DateTimeBehavior.Utc;
                 default: return DateTimeBehavior.None;
             }
         }

@@ -516,15 +516,15 @@ namespace cyviRix.Prm.BusinessObject {
         /// Gets the property <see cref="DateTimeBehavior"/>.
         /// </summary>
         /// <param name="propName">The RPCE property name.</param>
-        /// <returns>The <see cref="DateTimeBehavior"/> for the property or <see cref="DateTimeBehavior.Server"/> it not applicable.</returns>
+        /// <returns>The <see cref="DateTimeBehavior"/> for the property or <see cref="DateTimeBehavior.None"/> it not applicable.</returns>
         /// <exception cref="Neo.Core.EntityPropertyNotFoundException">Thrown when the <paramref name="prop"/> can not be found.</exception>
         public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
             // LastModifiedDate is the only property with the ModifiedDate behaviour; every other
             // name, known or not, gets Server.
             if (propName == "LastModifiedDate") {
-                return DateTimeBehavior.ModifiedDate;
+                return DateTimeBehavior.None;
             } else {
-                return DateTimeBehavior.Server;
+                return DateTimeBehavior.None;
             }
         }
 

@@ -446,9 +446,9 @@ namespace cyviRix.Prm.BusinessObject
             switch(propName)
             {
                 case "LastModifiedDate" :
-                    return DateTimeBehavior.AutoUpdate;
+                    return DateTimeBehavior.None;
             }
-            return DateTimeBehavior.UnSpecified;
+            return DateTimeBehavior.None;
         }
 
         public override string GetPropertyTypeName(string propName)

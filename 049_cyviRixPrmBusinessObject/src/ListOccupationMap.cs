@@ -415,7 +415,7 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName)
 			{
 				// This agrees with the entity storing UTC and converting to local time on read.
-				case "LastModifiedDate": return DateTimeBehavior.UniversalTime ;
+				case "LastModifiedDate": return DateTimeBehavior.Utc ;
 				default:
 					return DateTimeBehavior.None;
 			}

@@ -383,9 +383,9 @@ namespace cyviRix.Prm.BusinessObject
 				   case "LastModifiedDate":
 					   // Timestamp marks the column that the framework treats as the modification
 					   // stamp.
-					   return DateTimeBehavior.Timestamp;
+					   return DateTimeBehavior.None;
 				   default:
-					   return DateTimeBehavior.Default;
+					   return DateTimeBehavior.None;
 			   }
 		   }
 		/// <summary>

@@ -328,9 +328,9 @@ namespace cyviRix.Prm.BusinessObject {
 		#region GetPropertyDateTimeBehavior
         public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
             if (propName == "LastModifiedDate") {
-                return DateTimeBehavior.DateTime;
+                return DateTimeBehavior.None;
             }
-            return DateTimeBehavior.NotSet;
+            return DateTimeBehavior.None;
         }
 		#endregion
 		#region GetPropertyTypeName

@@ -339,7 +339,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 // LastModifiedDate is held in UTC in the row; the entity converts it to and from
                 // local time.
-                case "LastModifiedDate": return DateTimeBehavior.UTCDateTime;
+                case "LastModifiedDate": return DateTimeBehavior.Utc;
                 default: return DateTimeBehavior.None;
             }
         }

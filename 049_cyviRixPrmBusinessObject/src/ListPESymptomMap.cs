@@ -221,8 +221,8 @@ namespace cyviRix.Prm.BusinessObject
       switch (propName)
       {
         // Only the modification stamp is stored in UTC; other dates use the machine time zone.
-        case "LastModifiedDate": return DateTimeBehavior.StoreUTC;
-        default: return DateTimeBehavior.LocalMachineTimeZone;
+        case "LastModifiedDate": return DateTimeBehavior.Utc;
+        default: return DateTimeBehavior.Local;
       }
     }
 

@@ -330,9 +330,9 @@ namespace cyviRix.Prm.BusinessObject
 			{ 
 				// Only LastModifiedDate asks for AsDateTime. All other properties use the Default
 				// behavior.
-				case "LastModifiedDate" : 	return Neo.Core.DateTimeBehavior.AsDateTime;
+				case "LastModifiedDate" : 	return Neo.Core.DateTimeBehavior.None;
 			}
-			return Neo.Core.DateTimeBehavior.Default;
+			return Neo.Core.DateTimeBehavior.None;
 		}
 
 		public override string GetPropertyTypeName(string propName)

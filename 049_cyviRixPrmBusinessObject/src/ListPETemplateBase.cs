@@ -338,7 +338,7 @@ namespace cyviRix.Prm.BusinessObject
 				return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate()
 				{
 					object fkValue = row["AgeGroupUid"];
-					return (fkValue != DBNull.Value)? Context.GetObjectFromTable<ListAgeGroup>(fkValue, ObjectContext.LoadRules.PreferInMemory): null; 
+					return (fkValue != DBNull.Value)? Context.GetObjectFromTable<ListAgeGroup>(fkValue, ObjectContext.LoadRules.Preferred): null; 
 				});
 			}
 			set { SetRelatedObject(value, "AgeGroupUid", "AgeGroupUid"); }
@@ -370,7 +370,7 @@ namespace cyviRix.Prm.BusinessObject
 				return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate()
 				{
 					object fkValue = row["EMExaminationDescriptionUid"];
-					return (fkValue != DBNull.Value)? Context.GetObjectFromTable<ListEMExaminationDescription>(fkValue, ObjectContext.LoadRules.PreferInMemory): null; 
+					return (fkValue != DBNull.Value)? Context.GetObjectFromTable<ListEMExaminationDescription>(fkValue, ObjectContext.LoadRules.Preferred): null; 
 				});
 			}
 			set { SetRelatedObject(value, "EMExaminationDescriptionUid", "EMExaminationDescriptionUid"); }
@@ -402,7 +402,7 @@ namespace cyviRix.Prm.BusinessObject
 				return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate()
 				{
 					object fkValue = row["GenderUid"];
-					return (fkValue != DBNull.Value)? Context.GetObjectFromTable<ListGender>(fkValue, ObjectContext.LoadRules.PreferInMemory): null; 
+					return (fkValue != DBNull.Value)? Context.GetObjectFromTable<ListGender>(fkValue, ObjectContext.LoadRules.Preferred): null; 
 				});
 			}
 			set { SetRelatedObject(value, "GenderUid", "GenderUid"); }

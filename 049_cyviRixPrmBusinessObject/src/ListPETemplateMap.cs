@@ -450,9 +450,9 @@ namespace cyviRix.Prm.BusinessObject
 			switch(propName)
 			{
 				case "LastModifiedDate":
-					return DateTimeBehavior.Cached;
+					return DateTimeBehavior.None;
 				default:
-					return DateTimeBehavior.Default;
+					return DateTimeBehavior.None;
 			}
 		}
 

@@ -581,9 +581,9 @@ namespace cyviRix.Prm.BusinessObject
             switch (propName)
             {
                 case "LastModifiedDate":
-                    return DateTimeBehavior.KnowsUTC;
+                    return DateTimeBehavior.Utc;
             }
-            return DateTimeBehavior.NoChange;
+            return DateTimeBehavior.None;
         }
 
         public override string GetPropertyTypeName(string propName)

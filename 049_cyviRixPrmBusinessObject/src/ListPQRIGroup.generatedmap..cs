@@ -214,8 +214,8 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			return propName switch
 			{
-				"LastModifiedDate" => DateTimeBehavior.StoreAsUTC,
-				_ => DateTimeBehavior.NotSpecified
+				"LastModifiedDate" => DateTimeBehavior.Utc,
+				_ => DateTimeBehavior.None
 			};
 		}
 		

@@ -298,9 +298,9 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName) {
 				// LastModifiedDate is rounded to whole seconds, so a timestamp read back from the
 				// database compares equal to the one that was written.
-				case "LastModifiedDate": return DateTimeBehavior.RoundMilliseconds;
+				case "LastModifiedDate": return DateTimeBehavior.None;
 			}
-			return DateTimeBehavior.Default;
+			return DateTimeBehavior.None;
 		}
 
 		public override string GetPropertyTypeName(string propName) {

@@ -417,7 +417,7 @@ namespace cyviRix.Prm.BusinessObject
           var v = Row["PQRIDiseaseGroupUid"];
           if(v != DBNull.Value)
           {
-            return this.Context.GetObjectFromTable<ListPQRIDiseaseGroup>(v, ObjectContext.LoadRules.PreferCache);
+            return this.Context.GetObjectFromTable<ListPQRIDiseaseGroup>(v, ObjectContext.LoadRules.Preferred);
           }
           return null;
         });
@@ -459,7 +459,7 @@ namespace cyviRix.Prm.BusinessObject
           var v = Row["RecurTimeTypeUid"];
           if(v != DBNull.Value)
           {
-            return this.Context.GetObjectFromTable<ListTimeType>(v, ObjectContext.LoadRules.PreferCache);
+            return this.Context.GetObjectFromTable<ListTimeType>(v, ObjectContext.LoadRules.Preferred);
           }
           return null;
         });

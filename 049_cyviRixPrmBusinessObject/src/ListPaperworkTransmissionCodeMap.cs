@@ -424,9 +424,9 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				case "LastModifiedDate":
 					// UTC matches the conversions in the entity's LastModifiedDate accessors.
-					return Neo.Core.DateTimeBehavior.UTC;
+					return Neo.Core.DateTimeBehavior.Utc;
 				default:
-					return Neo.Core.DateTimeBehavior.Unspecified;
+					return Neo.Core.DateTimeBehavior.None;
 			}
 		}
 

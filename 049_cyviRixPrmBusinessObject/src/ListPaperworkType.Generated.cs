@@ -491,8 +491,8 @@ public class ListPaperworkTypeMap : EntityMap {
       return -1;
     }
     public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
-      if (propName == "LastModifiedDate") return DateTimeBehavior.DateTime;
-      return DateTimeBehavior.Default;
+      if (propName == "LastModifiedDate") return DateTimeBehavior.None;
+      return DateTimeBehavior.None;
     }
     
 

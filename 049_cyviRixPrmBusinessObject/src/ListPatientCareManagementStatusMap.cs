@@ -380,9 +380,9 @@ namespace cyviRix.Prm.BusinessObject
             switch (propName)
             {
                 case "LastModifiedDate":
-                    return DateTimeBehavior.UTC;
+                    return DateTimeBehavior.Utc;
             }
-            return DateTimeBehavior.Unspecified;
+            return DateTimeBehavior.None;
         }
         
         /// <summary>

@@ -248,7 +248,7 @@ namespace cyviRix.Prm.BusinessObject
             switch (propName)
             {
                 case "LastModifiedDate":
-                    return DateTimeBehavior.ConvertToLocalTime;
+                    return DateTimeBehavior.Local;
                 default:
                     return DateTimeBehavior.None;
             }

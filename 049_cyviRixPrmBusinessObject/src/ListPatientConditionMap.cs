@@ -173,9 +173,9 @@ public override Neo.Core.IEntityObjectList CreateEntityList(IEnumerable<IEntityO
         switch (propName) {
         // Only LastModifiedDate is a point in time stored in UTC; any other date would be treated
         // as a specific local time.
-        case @"LastModifiedDate": return DateTimeBehavior.PointInTime;
+        case @"LastModifiedDate": return DateTimeBehavior.None;
         }
-        return DateTimeBehavior.SpecificLocalTime;
+        return DateTimeBehavior.Local;
     }
     public override string GetPropertyTypeName(string propName) {
         switch (propName) {

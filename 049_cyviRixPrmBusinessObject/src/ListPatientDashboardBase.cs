@@ -636,7 +636,7 @@ namespace cyviRix.Prm.BusinessObject
                 case "LastModifiedDate":
                     // Timestamp behavior marks this as the row's audit time, consistent with its
                     // storage in UTC.
-                    return DateTimeBehavior.Timestamp;
+                    return DateTimeBehavior.None;
                 default:
                     return DateTimeBehavior.None;
             }

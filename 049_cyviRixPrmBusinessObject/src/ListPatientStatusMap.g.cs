@@ -398,8 +398,8 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			switch( propName ) 
 			{
-				case "LastModifiedDate" : return DateTimeBehavior.DbSetsUtc;				
-				default : return DateTimeBehavior.LocalTime;
+				case "LastModifiedDate" : return DateTimeBehavior.Utc;				
+				default : return DateTimeBehavior.Local;
 			}
 		}
 

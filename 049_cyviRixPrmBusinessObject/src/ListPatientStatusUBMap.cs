@@ -275,10 +275,10 @@ namespace cyviRix.Prm.BusinessObject
                 // IgnoreTimeZone applies to the map only. The entity's own accessors still convert
                 // between UTC and local time.
                 case "LastModifiedDate":
-                    return DateTimeBehavior.IgnoreTimeZone;
+                    return DateTimeBehavior.None;
                 
                 default:
-                    return DateTimeBehavior.Undefined;
+                    return DateTimeBehavior.None;
             }
         }
         /// <summary>

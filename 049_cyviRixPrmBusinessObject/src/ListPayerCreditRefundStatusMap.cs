@@ -318,10 +318,10 @@ namespace cyviRix.Prm.BusinessObject {
         /// </summary>
         public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
             if ((propName == "LastModifiedDate")) {
-                return DateTimeBehavior.ConvertUtcDateToLocalDate;
+                return DateTimeBehavior.Utc;
             }
             else {
-                return DateTimeBehavior.NoConversion;
+                return DateTimeBehavior.None;
             }
         }
         

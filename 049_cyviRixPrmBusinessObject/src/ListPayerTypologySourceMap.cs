@@ -461,7 +461,7 @@ namespace cyviRix.Prm.BusinessObject {
                 case "LastModifiedDate":
                     // Only LastModifiedDate is treated as a date-time value; it is stored in UTC
                     // by its setter.
-                    return DateTimeBehavior.DateTime;
+                    return DateTimeBehavior.None;
                 default:
                     return DateTimeBehavior.None;
             }

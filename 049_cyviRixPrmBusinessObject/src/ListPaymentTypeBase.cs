@@ -249,7 +249,7 @@ namespace cyviRix.Prm.BusinessObject
 					object uid = Row["DefaultRefundPaymentTypeUid"];
 					// Unlike DefaultRefundPaymentType, this prefers an instance already loaded in
 					// the context before going to the database.
-					return uid != DBNull.Value ? Context.GetObjectFromTable<ListPaymentType>(uid, Neo.Core.ObjectContext.LoadRules.PreferLocal) : null;
+					return uid != DBNull.Value ? Context.GetObjectFromTable<ListPaymentType>(uid, Neo.Core.ObjectContext.LoadRules.Preferred) : null;
 
 				});
 			}

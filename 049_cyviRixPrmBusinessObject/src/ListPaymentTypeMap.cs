@@ -338,9 +338,9 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName)
 			{
 				case "LastModifiedDate":
-					return DateTimeBehavior.StoreUTCKindAsLocal;
+					return DateTimeBehavior.Utc;
 				default:
-					return DateTimeBehavior.KindUnspecified;
+					return DateTimeBehavior.None;
 			}
 		}
 		/// <summary>

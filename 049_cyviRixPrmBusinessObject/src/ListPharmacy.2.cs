@@ -335,7 +335,7 @@ namespace cyviRix.Prm.BusinessObject {
         }
 
         /// <summary>
-        /// Unlike MasterPharmacy, this looks the master record up with LoadRules.CacheOnly inside
+        /// Unlike MasterPharmacy, this looks the master record up with LoadRules.LocalOnly inside
         /// the read lock, so it can return null even when MasterPharmacyUid is set if the record is
         /// not already in the context.
         /// </summary>
@@ -344,7 +344,7 @@ namespace cyviRix.Prm.BusinessObject {
                 return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate {
                     object value = base.Row["MasterPharmacyUid"];
                     if ((value != System.DBNull.Value)) {
-                        return Context.GetObjectFromTable<MasterPharmacy>(value, ObjectContext.LoadRules.CacheOnly);
+                        return Context.GetObjectFromTable<MasterPharmacy>(value, ObjectContext.LoadRules.LocalOnly);
                     }
                     return null;
                 });

@@ -628,7 +628,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				case "LastModifiedDate":
 					// LastModifiedDate is marked Update and is also required.
-					return DateTimeBehavior.Update;
+					return DateTimeBehavior.None;
 				default:
 					return DateTimeBehavior.None;
 			}

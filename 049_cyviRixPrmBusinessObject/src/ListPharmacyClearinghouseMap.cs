@@ -484,7 +484,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				case "LastModifiedDate":
 				{
-					return DateTimeBehavior.UtcValues;
+					return DateTimeBehavior.Utc;
 				}
 				default:
 				{

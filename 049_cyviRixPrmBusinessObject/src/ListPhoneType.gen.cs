@@ -252,7 +252,7 @@ public override Type ObjectTypeList
     {
         // LastModified behaviour lets the framework stamp this column when the row is saved.
         case( "LastModifiedDate" ):
-        return DateTimeBehavior.LastModified;
+        return DateTimeBehavior.None;
         default:
         return DateTimeBehavior.None;
     }

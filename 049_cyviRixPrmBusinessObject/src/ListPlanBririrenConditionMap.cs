@@ -186,8 +186,8 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// Only LastModifiedDate is stored as UTC; every other date would be treated as
 				// local time.
-				case "LastModifiedDate": return Neo.Core.DateTimeBehavior.UtcDateTime;
-				default: return Neo.Core.DateTimeBehavior.LocalDateTime;
+				case "LastModifiedDate": return Neo.Core.DateTimeBehavior.Utc;
+				default: return Neo.Core.DateTimeBehavior.Local;
 			}
 		}
 

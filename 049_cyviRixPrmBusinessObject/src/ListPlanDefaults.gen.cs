@@ -210,7 +210,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             object fk = Row["ClinicCenterUid"];
             if ( fk != DBNull.Value )
-            return Context.GetObjectFromTable<ListClinicCenter>( fk, ObjectContext.LoadRules.CurrentOrOriginal );
+            return Context.GetObjectFromTable<ListClinicCenter>( fk, ObjectContext.LoadRules.Preferred );
             
             return null;
         });
@@ -248,7 +248,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             object fk = Row["PlanGroupUid"];
             if ( fk != DBNull.Value )
-            return Context.GetObjectFromTable<ListDpnGroup>( fk, ObjectContext.LoadRules.CurrentOrOriginal );
+            return Context.GetObjectFromTable<ListDpnGroup>( fk, ObjectContext.LoadRules.Preferred );
             
             return null;
         });
@@ -285,7 +285,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             object fk = Row["ProviderUid"];
             if ( fk != DBNull.Value )
-            return Context.GetObjectFromTable<Provider>( fk, ObjectContext.LoadRules.CurrentOrOriginal );
+            return Context.GetObjectFromTable<Provider>( fk, ObjectContext.LoadRules.Preferred );
             
             return null;
         });

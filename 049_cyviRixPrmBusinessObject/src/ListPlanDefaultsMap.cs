@@ -327,7 +327,7 @@ namespace cyviRix.Prm.BusinessObject
 			switch(propName)
 			{
 				case "LastModifiedDate":
-					return DateTimeBehavior.UpdatedOnUpdate;
+					return DateTimeBehavior.None;
 				default:
 					return DateTimeBehavior.None;
 			}

@@ -265,9 +265,9 @@ namespace cyviRix.Prm.BusinessObject
             // LastModifiedDate alone keeps the date and time from the server. Every other property
             // uses the application's date and time.
             if ( propName == "LastModifiedDate" )
-                return DateTimeBehavior.RetainServerDateTime;
+                return DateTimeBehavior.None;
             else
-                return DateTimeBehavior.UseApplicationDateTime;
+                return DateTimeBehavior.None;
         }
         public override String GetPropertyTypeName( string propName )
         {

@@ -230,7 +230,7 @@ namespace cyviRix.Prm.BusinessObject {
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
 					object value = Row["FindTableUid"];
 					if (value != DBNull.Value) {
-						return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListFindTable>(value, ObjectContext.LoadRules.All);
+						return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListFindTable>(value, ObjectContext.LoadRules.Preferred);
 					}
 					return null;
 				});
@@ -260,7 +260,7 @@ namespace cyviRix.Prm.BusinessObject {
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
 					object value = Row["SubFindTableUid"];
 					if (value != DBNull.Value) {
-						return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.SubFindTable>(value, ObjectContext.LoadRules.All);
+						return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.SubFindTable>(value, ObjectContext.LoadRules.Preferred);
 					}
 					return null;
 				});

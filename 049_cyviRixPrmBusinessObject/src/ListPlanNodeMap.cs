@@ -297,9 +297,9 @@ namespace cyviRix.Prm.BusinessObject {
 				case "LastModifiedDate":
 					// LastModifiedDate is kept in universal time; the other columns use the
 					// default date behaviour.
-					return DateTimeBehavior.UniversalTime;
+					return DateTimeBehavior.Utc;
 				default:
-					return DateTimeBehavior.Default;
+					return DateTimeBehavior.None;
 			}
 		} 
 

@@ -180,8 +180,8 @@ namespace cyviRix.Prm.BusinessObject
 			switch(propName)
 			{
 				// Only LastModifiedDate is UTC; the entity converts it to and from local time.
-				case "LastModifiedDate": return Neo.Core.DateTimeBehavior.UtcDateTime;
-				default: return Neo.Core.DateTimeBehavior.LocalDateTime;
+				case "LastModifiedDate": return Neo.Core.DateTimeBehavior.Utc;
+				default: return Neo.Core.DateTimeBehavior.Local;
 			}
 		}
 

@@ -347,9 +347,9 @@ namespace cyviRix.Prm.BusinessObject
             switch(propName)
             {
                 case "LastModifiedDate":
-                   return DateTimeBehavior.InitializeWithUtcNow;
+                   return DateTimeBehavior.Utc;
             }
-            return DateTimeBehavior.StoreAsSpecified;
+            return DateTimeBehavior.None;
         }
         
         public override System.String GetPropertyTypeName(System.String propName)

@@ -293,7 +293,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "LastModifiedDate":
 					// Stored as UTC, read as local, as the entity's LastModifiedDate property also
 					// does.
-					return Neo.Core.DateTimeBehavior.UtcReadLocal;	
+					return Neo.Core.DateTimeBehavior.Utc;	
 			}
 			return Neo.Core.DateTimeBehavior.None;
 		}

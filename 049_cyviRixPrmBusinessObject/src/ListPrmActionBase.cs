@@ -138,7 +138,7 @@ namespace cyviRix.Prm.BusinessObject
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => 
 				{
 					var val = (object)Row["UserDefinedControlGroupUid"];
-					if (val != System.DBNull.Value) { return Context.GetObjectFromTable<ListUserDefinedControlGroup>(val, Neo.Core.ObjectContext.LoadRules.KeepIfPossible); }
+					if (val != System.DBNull.Value) { return Context.GetObjectFromTable<ListUserDefinedControlGroup>(val, Neo.Core.ObjectContext.LoadRules.Preferred); }
 					return null;
 				});
 			}
@@ -170,7 +170,7 @@ namespace cyviRix.Prm.BusinessObject
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => 
 				{
 					var val = (object)Row["PrmRuleLevelUid"];
-					if (val != System.DBNull.Value) { return Context.GetObjectFromTable<ListPrmRuleLevel>(val, Neo.Core.ObjectContext.LoadRules.KeepIfPossible); }
+					if (val != System.DBNull.Value) { return Context.GetObjectFromTable<ListPrmRuleLevel>(val, Neo.Core.ObjectContext.LoadRules.Preferred); }
 					return null;
 				});
 			}

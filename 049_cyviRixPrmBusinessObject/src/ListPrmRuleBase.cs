@@ -358,7 +358,7 @@ namespace cyviRix.Prm.BusinessObject
           var value = Row["PrmRuleGroupUid"];
           if(value != System.DBNull.Value)
           {
-            return Context.GetObjectFromTable<ListPrmRuleGroup>(value, Neo.Core.ObjectContext.LoadRules.TablesAndViews);
+            return Context.GetObjectFromTable<ListPrmRuleGroup>(value, Neo.Core.ObjectContext.LoadRules.Preferred);
           }
 
           return null;
@@ -401,7 +401,7 @@ namespace cyviRix.Prm.BusinessObject
           var value = Row["PrmRuleLevelUid"];
           if(value != System.DBNull.Value)
           {
-            return Context.GetObjectFromTable<ListPrmRuleLevel>(value, Neo.Core.ObjectContext.LoadRules.TablesAndViews);
+            return Context.GetObjectFromTable<ListPrmRuleLevel>(value, Neo.Core.ObjectContext.LoadRules.Preferred);
           }
 
           return null;

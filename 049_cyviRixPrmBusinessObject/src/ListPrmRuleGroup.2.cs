@@ -420,8 +420,8 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// Only LastModifiedDate is stored in UTC; every other date property is treated as
 				// plain DateTime.
-				case "LastModifiedDate": return /*!DateTimeBehavior% "LastModifiedDate"*/ DateTimeBehavior.UTC;
-				default: return DateTimeBehavior.DateTime;
+				case "LastModifiedDate": return /*!DateTimeBehavior% "LastModifiedDate"*/ DateTimeBehavior.Utc;
+				default: return DateTimeBehavior.None;
 			}
 		}
 

@@ -275,9 +275,9 @@ namespace cyviRix.Prm.BusinessObject {
 		public override DateTimeBehavior GetPropertyDateTimeBehavior( String propName )
 		{
 			if( propName == "LastModifiedDate" )
-				return DateTimeBehavior.UtcTimeInFramework;
+				return DateTimeBehavior.Utc;
 			
-			return DateTimeBehavior.NoConversion;
+			return DateTimeBehavior.None;
 		}
 
 		/// <summary>

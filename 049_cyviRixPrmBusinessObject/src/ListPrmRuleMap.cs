@@ -359,9 +359,9 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			if (propName == "LastModifiedDate")
 			{
-				return DateTimeBehavior.UniversaltoLocalTime;
+				return DateTimeBehavior.Utc;
 			}
-			return DateTimeBehavior.Default;
+			return DateTimeBehavior.None;
 		}
 
 		/// <summary>

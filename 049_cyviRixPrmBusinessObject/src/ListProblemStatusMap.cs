@@ -287,10 +287,10 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// LastModifiedDate is saved as local time; every other property uses the default
 				// behaviour.
-				case "LastModifiedDate" : return DateTimeBehavior.SaveLocalTime;
+				case "LastModifiedDate" : return DateTimeBehavior.Local;
 			}
 
-			return DateTimeBehavior.Default;
+			return DateTimeBehavior.None;
 		}
 		
 		/// <summary>

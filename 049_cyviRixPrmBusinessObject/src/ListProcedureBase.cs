@@ -831,7 +831,7 @@ namespace cyviRix.Prm.BusinessObject
                     object fkvalue = base.Row["HistoryGroupUid"];
 
                     if (fkvalue != System.DBNull.Value)
-                        return this.Context.GetObjectFromTable<ListHistoryGroup>(fkvalue, ObjectContext.LoadRules.DatabaseFirst);
+                        return this.Context.GetObjectFromTable<ListHistoryGroup>(fkvalue, ObjectContext.LoadRules.Preferred);
                     else
                         return null;
                 }
@@ -871,7 +871,7 @@ namespace cyviRix.Prm.BusinessObject
                     object fkvalue = base.Row["LOINCUid"];
 
                     if (fkvalue != System.DBNull.Value)
-                        return this.Context.GetObjectFromTable<ListLOINC>(fkvalue, ObjectContext.LoadRules.DatabaseFirst);
+                        return this.Context.GetObjectFromTable<ListLOINC>(fkvalue, ObjectContext.LoadRules.Preferred);
                     else
                         return null;
                 }
@@ -911,7 +911,7 @@ namespace cyviRix.Prm.BusinessObject
                     object fkvalue = base.Row["NDCUnitMeasureUid"];
 
                     if (fkvalue != System.DBNull.Value)
-                        return this.Context.GetObjectFromTable<ListNDCUnitMeasure>(fkvalue, ObjectContext.LoadRules.DatabaseFirst);
+                        return this.Context.GetObjectFromTable<ListNDCUnitMeasure>(fkvalue, ObjectContext.LoadRules.Preferred);
                     else
                         return null;
                 }
@@ -951,7 +951,7 @@ namespace cyviRix.Prm.BusinessObject
                     object fkvalue = base.Row["ProcedureCodeTypeUid"];
 
                     if (fkvalue != System.DBNull.Value)
-                        return this.Context.GetObjectFromTable<ListProcedureCodeType>(fkvalue, ObjectContext.LoadRules.DatabaseFirst);
+                        return this.Context.GetObjectFromTable<ListProcedureCodeType>(fkvalue, ObjectContext.LoadRules.Preferred);
                     else
                         return null;
                 }
@@ -991,7 +991,7 @@ namespace cyviRix.Prm.BusinessObject
                     object fkvalue = base.Row["ProcedureGroupUid"];
 
                     if (fkvalue != System.DBNull.Value)
-                        return this.Context.GetObjectFromTable<ListProcedureGroup>(fkvalue, ObjectContext.LoadRules.DatabaseFirst);
+                        return this.Context.GetObjectFromTable<ListProcedureGroup>(fkvalue, ObjectContext.LoadRules.Preferred);
                     else
                         return null;
                 }
@@ -1039,7 +1039,7 @@ namespace cyviRix.Prm.BusinessObject
                     object fkvalue = base.Row["ProcedureModifier1Uid"];
 
                     if (fkvalue != System.DBNull.Value)
-                        return this.Context.GetObjectFromTable<ListProcedureModifier>(fkvalue, ObjectContext.LoadRules.DatabaseFirst);
+                        return this.Context.GetObjectFromTable<ListProcedureModifier>(fkvalue, ObjectContext.LoadRules.Preferred);
                     else
                         return null;
                 }
@@ -1079,7 +1079,7 @@ namespace cyviRix.Prm.BusinessObject
                     object fkvalue = base.Row["ProcedureModifier2Uid"];
 
                     if (fkvalue != System.DBNull.Value)
-                        return this.Context.GetObjectFromTable<ListProcedureModifier>(fkvalue, ObjectContext.LoadRules.DatabaseFirst);
+                        return this.Context.GetObjectFromTable<ListProcedureModifier>(fkvalue, ObjectContext.LoadRules.Preferred);
                     else
                         return null;
                 }
@@ -1119,7 +1119,7 @@ namespace cyviRix.Prm.BusinessObject
                     object fkvalue = base.Row["ProcedureModifier3Uid"];
 
                     if (fkvalue != System.DBNull.Value)
-                        return this.Context.GetObjectFromTable<ListProcedureModifier>(fkvalue, ObjectContext.LoadRules.DatabaseFirst);
+                        return this.Context.GetObjectFromTable<ListProcedureModifier>(fkvalue, ObjectContext.LoadRules.Preferred);
                     else
                         return null;
                 }
@@ -1159,7 +1159,7 @@ namespace cyviRix.Prm.BusinessObject
                     object fkvalue = base.Row["ProcedureModifier4Uid"];
 
                     if (fkvalue != System.DBNull.Value)
-                        return this.Context.GetObjectFromTable<ListProcedureModifier>(fkvalue, ObjectContext.LoadRules.DatabaseFirst);
+                        return this.Context.GetObjectFromTable<ListProcedureModifier>(fkvalue, ObjectContext.LoadRules.Preferred);
                     else
                         return null;
                 }
@@ -1199,7 +1199,7 @@ namespace cyviRix.Prm.BusinessObject
                     object fkvalue = base.Row["ProcedureServiceTypeUid"];
 
                     if (fkvalue != System.DBNull.Value)
-                        return this.Context.GetObjectFromTable<ListProcedureServiceType>(fkvalue, ObjectContext.LoadRules.DatabaseFirst);
+                        return this.Context.GetObjectFromTable<ListProcedureServiceType>(fkvalue, ObjectContext.LoadRules.Preferred);
                     else
                         return null;
                 }
@@ -1239,7 +1239,7 @@ namespace cyviRix.Prm.BusinessObject
                     object fkvalue = base.Row["ServiceSiteUid"];
 
                     if (fkvalue != System.DBNull.Value)
-                        return this.Context.GetObjectFromTable<ListServiceSite>(fkvalue, ObjectContext.LoadRules.DatabaseFirst);
+                        return this.Context.GetObjectFromTable<ListServiceSite>(fkvalue, ObjectContext.LoadRules.Preferred);
                     else
                         return null;
                 }
@@ -1283,7 +1283,7 @@ namespace cyviRix.Prm.BusinessObject
                     object fkvalue = base.Row["DescriptionUid"];
 
                     if (fkvalue != System.DBNull.Value)
-                        return this.Context.GetObjectFromTable<MasterSnomedDescription>(fkvalue, ObjectContext.LoadRules.DatabaseFirst);
+                        return this.Context.GetObjectFromTable<MasterSnomedDescription>(fkvalue, ObjectContext.LoadRules.Preferred);
                     else
                         return null;
                 }
@@ -1325,7 +1325,7 @@ namespace cyviRix.Prm.BusinessObject
                     object fkvalue = base.Row["DescriptionUid2"];
 
                     if (fkvalue != System.DBNull.Value)
-                        return this.Context.GetObjectFromTable<MasterSnomedDescription>(fkvalue, ObjectContext.LoadRules.DatabaseFirst);
+                        return this.Context.GetObjectFromTable<MasterSnomedDescription>(fkvalue, ObjectContext.LoadRules.Preferred);
                     else
                         return null;
                 }
@@ -1371,7 +1371,7 @@ namespace cyviRix.Prm.BusinessObject
                     object fkvalue = base.Row["MedicalServicesProviderUid"];
 
                     if (fkvalue != System.DBNull.Value)
-                        return this.Context.GetObjectFromTable<MedicalServicesProvider>(fkvalue, ObjectContext.LoadRules.DatabaseFirst);
+                        return this.Context.GetObjectFromTable<MedicalServicesProvider>(fkvalue, ObjectContext.LoadRules.Preferred);
                     else
                         return null;
                 }

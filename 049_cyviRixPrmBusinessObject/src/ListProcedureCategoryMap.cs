@@ -428,9 +428,9 @@ namespace cyviRix.Prm.BusinessObject
 			switch ( propName )
 			{ 
 				case "LastModifiedDate": 
-					return DateTimeBehavior.NeverChange;
+					return DateTimeBehavior.None;
 				default: 
-					return DateTimeBehavior.Default; 
+					return DateTimeBehavior.None; 
 			}
 		}				
 

@@ -254,7 +254,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// LastModifiedDate is held as UTC in the row and converted at the property
 				// boundary.
-				case "LastModifiedDate": return DateTimeBehavior.ForceUTC;
+				case "LastModifiedDate": return DateTimeBehavior.Utc;
 			}
 			return DateTimeBehavior.None;
 		}

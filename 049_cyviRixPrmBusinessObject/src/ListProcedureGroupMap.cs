@@ -199,7 +199,7 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName)
 			{
 				// Tells the framework to store this value as UTC, matching the entity conversions.
-				case "LastModifiedDate": return DateTimeBehavior.ForceUTC;
+				case "LastModifiedDate": return DateTimeBehavior.Utc;
 			}
 			return DateTimeBehavior.None;
 		}

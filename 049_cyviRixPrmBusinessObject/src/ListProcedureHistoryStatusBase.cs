@@ -121,7 +121,7 @@ namespace cyviRix.Prm.BusinessObject
               return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => 
               {
                 object fkValue = Row["LOINCUid"];
-                if (fkValue != DBNull.Value) return Context.GetObjectFromTable<ListLOINC>(fkValue, Neo.Core.ObjectContext.LoadRules.PreferCache);
+                if (fkValue != DBNull.Value) return Context.GetObjectFromTable<ListLOINC>(fkValue, Neo.Core.ObjectContext.LoadRules.Preferred);
                 return null;
               });
             }
@@ -143,7 +143,7 @@ namespace cyviRix.Prm.BusinessObject
               return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => 
               {
                 object fkValue = Row["DescriptionUid"];
-                if (fkValue != DBNull.Value) return Context.GetObjectFromTable<MasterSnomedDescription>(fkValue, Neo.Core.ObjectContext.LoadRules.PreferCache);
+                if (fkValue != DBNull.Value) return Context.GetObjectFromTable<MasterSnomedDescription>(fkValue, Neo.Core.ObjectContext.LoadRules.Preferred);
                 return null;
               });
             }

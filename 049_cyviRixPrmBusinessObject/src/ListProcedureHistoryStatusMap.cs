@@ -224,9 +224,9 @@ namespace cyviRix.Prm.BusinessObject
                 // Tells the framework this column is stored as UTC, matching the conversions in
                 // the entity.
                 case "LastModifiedDate":
-                    return global::Neo.Core.DateTimeBehavior.UtcDate;
+                    return global::Neo.Core.DateTimeBehavior.Utc;
                 default:
-                    return global::Neo.Core.DateTimeBehavior.NotApplicable;
+                    return global::Neo.Core.DateTimeBehavior.None;
             }
         }
 

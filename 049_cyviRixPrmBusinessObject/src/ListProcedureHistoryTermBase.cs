@@ -125,7 +125,7 @@ public class ListProcedureHistoryTermBase: EntityObject<ListProcedureHistoryTerm
 	public virtual ListHistoryGroup HistoryGroupPreferred {
 		// The Preferred form resolves inside the read lock and loads from the context first, then
 		// the database, when the object is not already in memory.
-		get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { var val = Row["HistoryGroupUid"]; return (val == DBNull.Value ? null : Context.GetObjectFromTable<ListHistoryGroup>(val, ObjectContext.LoadRules.ContextThenDatabase)); }); }
+		get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { var val = Row["HistoryGroupUid"]; return (val == DBNull.Value ? null : Context.GetObjectFromTable<ListHistoryGroup>(val, ObjectContext.LoadRules.Preferred)); }); }
 		set { SetRelatedObject(value, "HistoryGroupUid", "HistoryGroupUid"); }
 	}
 
@@ -135,7 +135,7 @@ public class ListProcedureHistoryTermBase: EntityObject<ListProcedureHistoryTerm
 	}
 
 	public virtual ListLOINC LOINCPreferred {
-		get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { var val = Row["LOINCUid"]; return (val == DBNull.Value ? null : Context.GetObjectFromTable<ListLOINC>(val, ObjectContext.LoadRules.ContextThenDatabase)); }); }
+		get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { var val = Row["LOINCUid"]; return (val == DBNull.Value ? null : Context.GetObjectFromTable<ListLOINC>(val, ObjectContext.LoadRules.Preferred)); }); }
 		set { SetRelatedObject(value, "LOINCUid", "LOINCUid"); }
 	}
 
@@ -145,7 +145,7 @@ public class ListProcedureHistoryTermBase: EntityObject<ListProcedureHistoryTerm
 	}
 
 	public virtual MasterSnomedDescription DescriptionPreferred {
-		get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { var val = Row["DescriptionUid"]; return (val == DBNull.Value ? null : Context.GetObjectFromTable<MasterSnomedDescription>(val, ObjectContext.LoadRules.ContextThenDatabase)); }); }
+		get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { var val = Row["DescriptionUid"]; return (val == DBNull.Value ? null : Context.GetObjectFromTable<MasterSnomedDescription>(val, ObjectContext.LoadRules.Preferred)); }); }
 		set { SetRelatedObject(value, "DescriptionUid", "DescriptionUid"); }
 	}
 

@@ -936,7 +936,7 @@ namespace cyviRix.Prm.BusinessObject
 			switch( propName )
 			{
 				case "LastModifiedDate":
-					return DateTimeBehavior.Now;
+					return DateTimeBehavior.None;
 			}
 			return DateTimeBehavior.None;
 		}

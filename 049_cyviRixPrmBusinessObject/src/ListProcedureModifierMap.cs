@@ -470,8 +470,8 @@ namespace cyviRix.Prm.BusinessObject
         {
             switch(propName)
             {
-                case "LastModifiedDate" : return DateTimeBehavior.DateTimeTypeOnly;
-                default : return DateTimeBehavior.Normal;
+                case "LastModifiedDate" : return DateTimeBehavior.None;
+                default : return DateTimeBehavior.None;
             }
         }
         

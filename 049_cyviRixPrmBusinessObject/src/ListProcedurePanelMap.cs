@@ -406,10 +406,10 @@ namespace cyviRix.Prm.BusinessObject
     	    {
                 case "LastModifiedDate":
                     // LastModifiedDate is always handled in server time, not in the client's zone.
-                    return (DateTimeBehavior.UsingServerZoneAlways);
+                    return (DateTimeBehavior.None);
 
                 default:
-					return(DateTimeBehavior.Default);
+					return(DateTimeBehavior.None);
 			}
     	}
 		

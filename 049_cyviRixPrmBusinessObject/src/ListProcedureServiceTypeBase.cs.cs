@@ -439,7 +439,7 @@ namespace cyviRix.Prm.BusinessObject
                 // LastModifiedDate is the only auto-stamped column. Update behavior marks it to be
                 // refreshed when the row is saved.
                 case @"LastModifiedDate":
-                    return Neo.Core.DateTimeBehavior.Update; default:
+                    return Neo.Core.DateTimeBehavior.None; default:
                     return Neo.Core.DateTimeBehavior.None;
             }
         }

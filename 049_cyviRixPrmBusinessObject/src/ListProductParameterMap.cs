@@ -490,11 +490,11 @@ namespace cyviRix.Prm.BusinessObject
          switch (propName)
          {
       case "DateTimeValue":
-		    return DateTimeBehavior.UTC;
+		    return DateTimeBehavior.Utc;
       case "LastModifiedDate":
-		    return DateTimeBehavior.UTC;
+		    return DateTimeBehavior.Utc;
          }
-         return DateTimeBehavior.LocalTime;
+         return DateTimeBehavior.Local;
       }
 
       public override string GetPropertyTypeName(string propName)

@@ -348,7 +348,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 			
 			case "LastModifiedDate":
-				return DateTimeBehavior.UpdateAlways;
+				return DateTimeBehavior.None;
 			default:
 				return DateTimeBehavior.None;
 			}

@@ -268,7 +268,7 @@ namespace cyviRix.Prm.BusinessObject {
         public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
 	    	switch(propName) {
                 case "LastModifiedDate":
-                    return DateTimeBehavior.UpdateTimestamp;
+                    return DateTimeBehavior.None;
                     default:
                         return DateTimeBehavior.None;
             }

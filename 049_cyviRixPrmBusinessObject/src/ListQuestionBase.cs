@@ -785,7 +785,7 @@ namespace cyviRix.Prm.BusinessObject
 					
 					if (value != DBNull.Value)
 					{
-						return Context.GetObjectFromTable<ListAnswerGroup>(value, ObjectContext.LoadRules.PreferStored);
+						return Context.GetObjectFromTable<ListAnswerGroup>(value, ObjectContext.LoadRules.Preferred);
 					}
 					else
 					{
@@ -833,7 +833,7 @@ namespace cyviRix.Prm.BusinessObject
 					
 					if (value != DBNull.Value)
 					{
-						return Context.GetObjectFromTable<ListDisease>(value, ObjectContext.LoadRules.PreferStored);
+						return Context.GetObjectFromTable<ListDisease>(value, ObjectContext.LoadRules.Preferred);
 					}
 					else
 					{
@@ -881,7 +881,7 @@ namespace cyviRix.Prm.BusinessObject
 					
 					if (value != DBNull.Value)
 					{
-						return Context.GetObjectFromTable<ListHistoryGroup>(value, ObjectContext.LoadRules.PreferStored);
+						return Context.GetObjectFromTable<ListHistoryGroup>(value, ObjectContext.LoadRules.Preferred);
 					}
 					else
 					{
@@ -929,7 +929,7 @@ namespace cyviRix.Prm.BusinessObject
 					
 					if (value != DBNull.Value)
 					{
-						return Context.GetObjectFromTable<ListLOINC>(value, ObjectContext.LoadRules.PreferStored);
+						return Context.GetObjectFromTable<ListLOINC>(value, ObjectContext.LoadRules.Preferred);
 					}
 					else
 					{
@@ -977,7 +977,7 @@ namespace cyviRix.Prm.BusinessObject
 					
 					if (value != DBNull.Value)
 					{
-						return Context.GetObjectFromTable<MasterSnomedDescription>(value, ObjectContext.LoadRules.PreferStored);
+						return Context.GetObjectFromTable<MasterSnomedDescription>(value, ObjectContext.LoadRules.Preferred);
 					}
 					else
 					{

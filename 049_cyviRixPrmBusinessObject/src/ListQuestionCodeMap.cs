@@ -250,9 +250,9 @@ namespace cyviRix.Prm.BusinessObject
                 case "LastModifiedDate":
                     // Tells the framework this column is stored in UTC, matching the conversions
                     // in the entity property.
-                    return DateTimeBehavior.UTC;
+                    return DateTimeBehavior.Utc;
                 default:
-                    return DateTimeBehavior.Default;
+                    return DateTimeBehavior.None;
             }
         }
 

@@ -592,7 +592,7 @@ namespace cyviRix.Prm.BusinessObject
 			switch(propName)
 			{
 				case @"LastModifiedDate":
-			return DateTimeBehavior.ForceUTC;
+			return DateTimeBehavior.Utc;
 			default: return DateTimeBehavior.None;
 			}
 		}

@@ -119,7 +119,7 @@ namespace cyviRix.Prm.BusinessObject
 			get 
 			{
 				// Unlike UserPRM, this loads with the Preferred and Hidden rules.
-				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { object val = Row["UserPRMUid"]; return (val != DBNull.Value) ? Context.GetObjectFromTable<UserPRM>(val, ObjectContext.LoadRules.Preferred | ObjectContext.LoadRules.Hidden) : null; });
+				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { object val = Row["UserPRMUid"]; return (val != DBNull.Value) ? Context.GetObjectFromTable<UserPRM>(val, ObjectContext.LoadRules.Preferred) : null; });
 			}
 			set
 			{

@@ -360,9 +360,9 @@ namespace cyviRix.Prm.BusinessObject
 			case "LastModifiedDate":
 				// LastModifiedDate is set to the current time on every update, so callers need not
 				// set it.
-				return DateTimeBehavior.CurrentOnUpdate;
+				return DateTimeBehavior.None;
 			default:
-				return DateTimeBehavior.NotSpecified;
+				return DateTimeBehavior.None;
 			}
 		}
 

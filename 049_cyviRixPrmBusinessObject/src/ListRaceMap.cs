@@ -243,7 +243,7 @@ namespace cyviRix.Prm.BusinessObject
         {
           // Only LastModifiedDate is stored as UTC, which is why the entity converts it on get and
           // set. Every other date column would be treated as local.
-          case "LastModifiedDate": return Neo.Core.DateTimeBehavior.UTC;
+          case "LastModifiedDate": return Neo.Core.DateTimeBehavior.Utc;
           default: return Neo.Core.DateTimeBehavior.Local;
         }
     }

@@ -402,7 +402,7 @@ dc = table.Columns.Add("UserDefined", typeof(short));
       // LastModifiedDate is stored in UTC. The entity getter converts it to local time and the
       // setter converts it back. DateTime.MinValue is passed through unconverted, so an unset date
       // is never shifted by the time zone offset.
-      case "LastModifiedDate": return DateTimeBehavior.UTC;
+      case "LastModifiedDate": return DateTimeBehavior.Utc;
       }
       return DateTimeBehavior.None;
     }

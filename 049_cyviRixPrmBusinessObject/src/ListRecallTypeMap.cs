@@ -219,7 +219,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 // Marks the one column whose DateTime handling is tracked; the referral entity
                 // stores it as UTC.
-                case "LastModifiedDate": return DateTimeBehavior.TrackData;
+                case "LastModifiedDate": return DateTimeBehavior.None;
                 default: return DateTimeBehavior.None;
             }
         }

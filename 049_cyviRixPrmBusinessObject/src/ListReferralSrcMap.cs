@@ -295,9 +295,9 @@ namespace cyviRix.Prm.BusinessObject
 				// ArchiveTime applies only to LastModifiedDate; every other property is left as it
 				// is.
 				case "LastModifiedDate":
-					return Neo.Core.DateTimeBehavior.ArchiveTime;
+					return Neo.Core.DateTimeBehavior.None;
 				default:
-					return Neo.Core.DateTimeBehavior.NoHandling;
+					return Neo.Core.DateTimeBehavior.None;
 			}
 		}
  

@@ -398,9 +398,9 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName)
 			{
 				case "LastModifiedDate":
-					return DateTimeBehavior.SingleUpdate;
+					return DateTimeBehavior.None;
 				default:
-					return DateTimeBehavior.Default;
+					return DateTimeBehavior.None;
 			}
 		}
 

@@ -378,7 +378,7 @@ namespace cyviRix.Prm.BusinessObject
 			
 			if (propName == "LastModifiedDate")
 			{
-				return DateTimeBehavior.UpdateOnSave;
+				return DateTimeBehavior.None;
 			}
 			return DateTimeBehavior.None;
         }

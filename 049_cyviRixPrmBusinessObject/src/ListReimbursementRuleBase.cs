@@ -208,7 +208,7 @@ namespace cyviRix.Prm.BusinessObject
                         object val = Row["LetterModelUid"];
                         // CreateIfNotFound means a non-null key always yields an object, even when
                         // no matching letter model row has been loaded.
-                        return (val != DBNull.Value) ? Context.GetObjectFromTable<ListLetterModel>(val, ObjectContext.LoadRules.UseCache | ObjectContext.LoadRules.CreateIfNotFound) : null;
+                        return (val != DBNull.Value) ? Context.GetObjectFromTable<ListLetterModel>(val, ObjectContext.LoadRules.Preferred) : null;
                     }
                 );
             }

@@ -242,8 +242,8 @@ namespace cyviRix.Prm.BusinessObject
             {
 				// LastModifiedDate is stamped on every update, so values set by hand may be
 				// overwritten on save.
-				case "LastModifiedDate" : return DateTimeBehavior.UpdateTimestamp;
-				default : return DateTimeBehavior.Unchanged;
+				case "LastModifiedDate" : return DateTimeBehavior.None;
+				default : return DateTimeBehavior.None;
 			}
 		}
 

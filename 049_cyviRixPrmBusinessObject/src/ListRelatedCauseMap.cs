@@ -286,7 +286,7 @@ namespace cyviRix.Prm.BusinessObject
 				// LastModifiedDate is the only column flagged Local; other properties report
 				// Unspecified.
 				case "LastModifiedDate" : return DateTimeBehavior.Local;
-				default : return DateTimeBehavior.Unspecified;
+				default : return DateTimeBehavior.None;
 			}
 		}
 

@@ -33,31 +33,31 @@ namespace cyviRix.Prm.BusinessObject
         {
             if (relationalOperatorUid == SystemGuid.RelationalOperator_EqualTo)
             {
-                return DynamicQualifier.ComparisonType.EQUALS;
+                return DynamicQualifier.ComparisonType.Equal;
             }
             else if (relationalOperatorUid == SystemGuid.RelationalOperator_GreaterThan)
             {
-                return DynamicQualifier.ComparisonType.GREATER_THAN;
+                return DynamicQualifier.ComparisonType.GreaterThan;
             }
             else if (relationalOperatorUid == SystemGuid.RelationalOperator_GreaterThanOrEqual)
             {
-                return DynamicQualifier.ComparisonType.GREATER_THAN_OR_EQUAL_TO;
+                return DynamicQualifier.ComparisonType.GreaterThanOrEqual;
             }
             else if (relationalOperatorUid == SystemGuid.RelationalOperator_LessThan)
             {
-                return DynamicQualifier.ComparisonType.LESS_THAN;
+                return DynamicQualifier.ComparisonType.LessThan;
             }
             else if (relationalOperatorUid == SystemGuid.RelationalOperator_LessThanOrEqualTo)
             {
-                return DynamicQualifier.ComparisonType.LESS_THAN_OR_EQUAL_TO;
+                return DynamicQualifier.ComparisonType.LessThanOrEqual;
             }
             else if (relationalOperatorUid == SystemGuid.RelationalOperator_Like)
             {
-                return DynamicQualifier.ComparisonType.LIKE;
+                return DynamicQualifier.ComparisonType.Like;
             }
             else if (relationalOperatorUid == SystemGuid.RelationalOperator_NotEqualTo)
             {
-                return DynamicQualifier.ComparisonType.NOT_EQUALS;
+                return DynamicQualifier.ComparisonType.NotEqual;
             }
             else
             {
@@ -81,12 +81,12 @@ namespace cyviRix.Prm.BusinessObject
             else if (relationalOperatorUid == SystemGuid.RelationalOperator_IsNotNull)
             {
                 // IsNotNull is a NOT_EQUALS comparison against null.
-                qualifier.AppendCondition(column, DynamicQualifier.ComparisonType.NOT_EQUALS, null);
+                qualifier.AppendCondition(column, DynamicQualifier.ComparisonType.NotEqual, null);
             }
             else if (relationalOperatorUid == SystemGuid.RelationalOperator_InList)
             {
                 // InList becomes column = v1 OR column = v2 ... across the array elements.
-                qualifier.AppendMultipleOrCondition(column, DynamicQualifier.ComparisonType.EQUALS, (object[])data);
+                qualifier.AppendMultipleOrCondition(column, DynamicQualifier.ComparisonType.Equal, (object[])data);
             }
             else
             {

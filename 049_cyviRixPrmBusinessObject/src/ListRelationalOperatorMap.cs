@@ -472,7 +472,7 @@ public class ListRelationalOperatorMap : EntityMap
 			default:
 				return DateTimeBehavior.Local;
 			case "LastModifiedDate":
-				return DateTimeBehavior.DoNotConvert;
+				return DateTimeBehavior.None;
 		}
 	}
 

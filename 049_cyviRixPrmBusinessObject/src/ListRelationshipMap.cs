@@ -242,9 +242,9 @@ namespace cyviRix.Prm.BusinessObject
             {
                 // Only LastModifiedDate is treated as UTC by the application; other properties are
                 // left as they are.
-                case "LastModifiedDate": return DateTimeBehavior.ApplicationUTC;
+                case "LastModifiedDate": return DateTimeBehavior.Utc;
                 default:
-                    return DateTimeBehavior.Ignore;
+                    return DateTimeBehavior.None;
             }
         }
         /// <summary>

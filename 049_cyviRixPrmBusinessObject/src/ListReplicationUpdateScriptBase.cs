@@ -96,7 +96,7 @@ namespace cyviRix.Prm.BusinessObject
             get { return Context.EntityObjectLock.PerformUsingReadLock(EntityMap.TableName, () => {
                     object val = Row["CacheMachineUid"];
                     if (val != DBNull.Value) {
-                        return ((ListCacheMachine) Context.GetObjectFromTable<ListCacheMachine>(val, ObjectContext.LoadRules.AvoidDB));
+                        return ((ListCacheMachine) Context.GetObjectFromTable<ListCacheMachine>(val, ObjectContext.LoadRules.Preferred));
                     } else {
                         return null;
                     }

@@ -169,9 +169,9 @@ namespace cyviRix.Prm.BusinessObject
         {
             switch (propName)
             {
-                case "LastModifiedDate": return DateTimeBehavior.ApplicationUTC;
+                case "LastModifiedDate": return DateTimeBehavior.Utc;
                 default:
-                    return DateTimeBehavior.Ignore;
+                    return DateTimeBehavior.None;
             }
         }
         public override string GetPropertyTypeName(string propName)

@@ -157,7 +157,7 @@ namespace cyviRix.Prm.BusinessObject
                 IEntityObjectList<ListReportRdl> reportRdls = null;
                 // The sorted list is not used; the result is the row at _RdlIndex in the unsorted
                 // list.
-                reportRdls = this.ListReportRdlReport.GetSortedList("Name", Neo.Core.SortDirection.ASC);
+                reportRdls = this.ListReportRdlReport.GetSortedList("Name", Neo.Core.SortDirection.Ascending);
                 ListReportRdl reportRdl = this.ListReportRdlReport[_RdlIndex];
 
                 if (reportRdl != null)

@@ -383,14 +383,14 @@ namespace cyviRix.Prm.BusinessObject {
 		}
 
 		/// <summary>
-		/// The "Preferred" variant loads through LoadRules.PreferCached, so it can return a cached
+		/// The "Preferred" variant loads through LoadRules.Preferred, so it can return a cached
 		/// instance instead of going through GetRelatedObject. Unlike the plain property, it does
 		/// both the column read and the fetch under the read lock. Both getters return null for a
 		/// DBNull key.
 		/// </summary>
 		public virtual ListUIConfiguration UIConfigurationPreferred {
 			get {
-				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { object val; if((val = Row["UIConfigurationUid"]) != DBNull.Value) { return Context.GetObjectFromTable<ListUIConfiguration>(val, Neo.Core.ObjectContext.LoadRules.PreferCached); } else return null; });
+				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { object val; if((val = Row["UIConfigurationUid"]) != DBNull.Value) { return Context.GetObjectFromTable<ListUIConfiguration>(val, Neo.Core.ObjectContext.LoadRules.Preferred); } else return null; });
 			}
 			// This setter does the same thing as the plain UIConfiguration setter, so either
 			// property can be used to change the link.
@@ -414,7 +414,7 @@ namespace cyviRix.Prm.BusinessObject {
 
 		public virtual ListUserDefinedControlGroup UserDefinedControlGroupPreferred {
 			get {
-				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { object val; if((val = Row["UserDefinedControlGroupUid"]) != DBNull.Value) { return Context.GetObjectFromTable<ListUserDefinedControlGroup>(val, Neo.Core.ObjectContext.LoadRules.PreferCached); } else return null; });
+				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { object val; if((val = Row["UserDefinedControlGroupUid"]) != DBNull.Value) { return Context.GetObjectFromTable<ListUserDefinedControlGroup>(val, Neo.Core.ObjectContext.LoadRules.Preferred); } else return null; });
 			}
 			set {
 				SetRelatedObject(value, "UserDefinedControlGroupUid", "UserDefinedControlGroupUid");
@@ -436,7 +436,7 @@ namespace cyviRix.Prm.BusinessObject {
 
 		public virtual ListReportFolder ReportFolderPreferred {
 			get {
-				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { object val; if((val = Row["ReportFolderUid"]) != DBNull.Value) { return Context.GetObjectFromTable<ListReportFolder>(val, Neo.Core.ObjectContext.LoadRules.PreferCached); } else return null; });
+				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { object val; if((val = Row["ReportFolderUid"]) != DBNull.Value) { return Context.GetObjectFromTable<ListReportFolder>(val, Neo.Core.ObjectContext.LoadRules.Preferred); } else return null; });
 			}
 			set {
 				SetRelatedObject(value, "ReportFolderUid", "ReportFolderUid");
@@ -462,7 +462,7 @@ namespace cyviRix.Prm.BusinessObject {
 
 		public virtual ListSecurityGroup SecurityGroupPreferred {
 			get {
-				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { object val; if((val = Row["SecurityGroupUid"]) != DBNull.Value) { return Context.GetObjectFromTable<ListSecurityGroup>(val, Neo.Core.ObjectContext.LoadRules.PreferCached); } else return null; });
+				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { object val; if((val = Row["SecurityGroupUid"]) != DBNull.Value) { return Context.GetObjectFromTable<ListSecurityGroup>(val, Neo.Core.ObjectContext.LoadRules.Preferred); } else return null; });
 			}
 			set {
 				SetRelatedObject(value, "SecurityGroupUid", "SecurityGroupUid");

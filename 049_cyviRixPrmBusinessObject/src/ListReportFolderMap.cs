@@ -328,7 +328,7 @@ namespace cyviRix.Prm.BusinessObject
             case "LastModifiedDate":
                 // Only LastModifiedDate is converted, matching the UTC handling in the entity
                 // property.
-                return DateTimeBehavior.UtcToLocal;
+                return DateTimeBehavior.Utc;
 			default:
                 return DateTimeBehavior.None;
             }

@@ -436,9 +436,9 @@ namespace cyviRix.Prm.BusinessObject {
 			switch (propName)
 			{
 				case "LastModifiedDate":
-					return DateTimeBehavior.StoreAsUtc;
+					return DateTimeBehavior.Utc;
 				default:
-					return DateTimeBehavior.Default;
+					return DateTimeBehavior.None;
 			}
 		}
 		/// <summary>

@@ -211,9 +211,9 @@ namespace cyviRix.Prm.BusinessObject
             {
                 // Only LastModifiedDate is stored as UTC, which is why its accessors convert to
                 // and from local time.
-                case "LastModifiedDate": return Neo.Core.DateTimeBehavior.StoreUtc;
+                case "LastModifiedDate": return Neo.Core.DateTimeBehavior.Utc;
                 default:
-                    return Neo.Core.DateTimeBehavior.Unspecified;
+                    return Neo.Core.DateTimeBehavior.None;
             }
         }
         /// <summary>

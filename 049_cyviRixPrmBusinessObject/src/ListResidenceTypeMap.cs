@@ -280,7 +280,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 case "LastModifiedDate":
                     {
-                        return DateTimeBehavior.UTCDateTime;
+                        return DateTimeBehavior.Utc;
                     }
 
                 default:

@@ -277,9 +277,9 @@ namespace cyviRix.Prm.BusinessObject
                 case "LastModifiedDate":
                     // Marks LastModifiedDate as a full date and time, which fits the UTC-to-local
                     // conversion done in the entity.
-                    return DateTimeBehavior.DateTime;
+                    return DateTimeBehavior.None;
                 default:
-                    return DateTimeBehavior.Default;
+                    return DateTimeBehavior.None;
             }
         }
         

@@ -268,7 +268,7 @@ namespace cyviRix.Prm.BusinessObject
 			switch(propName) {
 				// Only LastModifiedDate is stored as UTC; other dates are left as they are.
 				case "LastModifiedDate": return DateTimeBehavior.Utc;
-				default: return DateTimeBehavior.Ignore;
+				default: return DateTimeBehavior.None;
 			}
 		}
 

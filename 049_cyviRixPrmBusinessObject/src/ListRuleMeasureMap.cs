@@ -383,7 +383,7 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName)
 			{
 				// LastModifiedDate is filled with the current UTC time, so it is stored in UTC.
-				case "LastModifiedDate": return DateTimeBehavior.CurrentUtcDateTime;
+				case "LastModifiedDate": return DateTimeBehavior.Utc;
 				default: return DateTimeBehavior.None;
 			}
 		}

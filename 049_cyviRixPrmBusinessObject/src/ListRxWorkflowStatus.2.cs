@@ -410,7 +410,7 @@ namespace cyviRix.Prm.BusinessObject
       switch (propName)
       {
 				// This column is stamped on both insert and update.
-				case "LastModifiedDate": return DateTimeBehavior.UpdatesWithCreateAndUpdate;
+				case "LastModifiedDate": return DateTimeBehavior.None;
 				default: return DateTimeBehavior.None;
       }
     }

@@ -701,7 +701,7 @@ namespace cyviRix.Prm.BusinessObject
 			switch(propName)
 			{
 				// LastModifiedDate is set to the current time when the object is saved.
-				case "LastModifiedDate" : return DateTimeBehavior.UpdateToCurrentTime;
+				case "LastModifiedDate" : return DateTimeBehavior.None;
 			}
 			return DateTimeBehavior.None; 
 		}

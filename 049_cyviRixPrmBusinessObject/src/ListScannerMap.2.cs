@@ -257,9 +257,9 @@ namespace cyviRix.Prm.BusinessObject {
 		{
 			switch(propName) {
 				case "LastModifiedDate":
-					return DateTimeBehavior.UpdateOnEveryChange;
+					return DateTimeBehavior.None;
 				default:
-					return DateTimeBehavior.NoAutomaticDatetimeHandling;
+					return DateTimeBehavior.None;
 			}
 		}
 		/// <summary>

@@ -260,7 +260,7 @@ namespace cyviRix.Prm.BusinessObject
       switch (propName)
       {
 				// Stamped on both insert and update.
-				case "LastModifiedDate": return DateTimeBehavior.UpdatesWithCreateAndUpdate;
+				case "LastModifiedDate": return DateTimeBehavior.None;
 				default: return DateTimeBehavior.None;
       }
     }

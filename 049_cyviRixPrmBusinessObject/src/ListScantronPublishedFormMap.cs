@@ -317,7 +317,7 @@ namespace cyviRix.Prm.BusinessObject
             switch (propName)
             {
                 case "LastModifiedDate": 
-                    return DateTimeBehavior.ConvertToUtc;
+                    return DateTimeBehavior.Utc;
                 default:
                     return DateTimeBehavior.None;
             }

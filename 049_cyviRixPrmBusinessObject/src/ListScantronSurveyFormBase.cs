@@ -154,7 +154,7 @@ namespace cyviRix.Prm.BusinessObject
                     var keyValue = this.Row["SurveyUid"];
                     if(keyValue != DBNull.Value)
                     {
-                        return Context.GetObjectFromTable<ListSurvey>(keyValue, ObjectContext.LoadRules.ReloadOverwriteCollections);
+                        return Context.GetObjectFromTable<ListSurvey>(keyValue, ObjectContext.LoadRules.Preferred);
                     }
                     return null;
                 });
@@ -191,7 +191,7 @@ namespace cyviRix.Prm.BusinessObject
                     var keyValue = this.Row["SurveySectionUid"];
                     if(keyValue != DBNull.Value)
                     {
-                        return Context.GetObjectFromTable<ListSurveySection>(keyValue, ObjectContext.LoadRules.ReloadOverwriteCollections);
+                        return Context.GetObjectFromTable<ListSurveySection>(keyValue, ObjectContext.LoadRules.Preferred);
                     }
                     return null;
                 });

@@ -349,7 +349,7 @@ c.AllowDBNull = true;
 				// kind unspecified.
 				case "LastModifiedDate": return DateTimeBehavior.Utc;
 			}
-			return DateTimeBehavior.Unspecified;
+			return DateTimeBehavior.None;
 		}
 
 		public override string GetPropertyTypeName(string propName)

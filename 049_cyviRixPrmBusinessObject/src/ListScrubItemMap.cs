@@ -193,7 +193,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// LastModifiedDate is stored as UTC.
 				case "LastModifiedDate":
-					return Neo.Core.DateTimeBehavior.UTCDateTime;
+					return Neo.Core.DateTimeBehavior.Utc;
 			}
 			return Neo.Core.DateTimeBehavior.None;
 		}

@@ -678,7 +678,7 @@ namespace cyviRix.Prm.BusinessObject
 				// LastModifiedDate is kept in UTC; the property getter and setter convert to and
 				// from local time.
 				case "LastModifiedDate":
-					return Neo.Core.DateTimeBehavior.UTCDateTime;
+					return Neo.Core.DateTimeBehavior.Utc;
 				default :					
 					return Neo.Core.DateTimeBehavior.None;
 				}		

@@ -432,7 +432,7 @@ namespace cyviRix.Prm.BusinessObject
 			case ListSecurityMap.LastModifiedDateProp:
 				// The framework updates LastModifiedDate when the object is saved, so the value
 				// set at construction is only a starting value.
-				return DateTimeBehavior.UpdateOnSave;
+				return DateTimeBehavior.None;
 			default:
 				return DateTimeBehavior.None;
 		}

@@ -286,9 +286,9 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// LastModifiedDate is stored in UTC; the entity property converts it to and from
 				// local time.
-				case "LastModifiedDate": return DateTimeBehavior.UTCTime;
+				case "LastModifiedDate": return DateTimeBehavior.Utc;
 			}
-			return DateTimeBehavior.Unknown;
+			return DateTimeBehavior.None;
 		}
 
 		public override string GetPropertyTypeName(string propName)

@@ -234,7 +234,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 // Only LastModifiedDate carries date and time behaviour. Every other column
                 // reports None.
-                case "LastModifiedDate" : return DateTimeBehavior.DateTime;
+                case "LastModifiedDate" : return DateTimeBehavior.None;
             }
             return DateTimeBehavior.None;
         }

@@ -585,7 +585,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     var value = base.Row["FinancialCenterUid"];
                     if (value != DBNull.Value)
-                        return this.Context.GetObjectFromTable<FinancialCenter>(value, Neo.Core.ObjectContext.LoadRules.PreferCached);
+                        return this.Context.GetObjectFromTable<FinancialCenter>(value, Neo.Core.ObjectContext.LoadRules.Preferred);
                     return null;
                 }));
             }
@@ -627,7 +627,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     var value = base.Row["ServiceSiteTypeUid"];
                     if (value != DBNull.Value)
-                        return this.Context.GetObjectFromTable<ListServiceSiteType>(value, Neo.Core.ObjectContext.LoadRules.PreferCached);
+                        return this.Context.GetObjectFromTable<ListServiceSiteType>(value, Neo.Core.ObjectContext.LoadRules.Preferred);
                     return null;
                 }));
             }

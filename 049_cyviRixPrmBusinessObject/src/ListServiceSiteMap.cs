@@ -703,8 +703,8 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
 		{
-			if (propName == "LastModifiedDate") return DateTimeBehavior.DateAndTime;
-			return DateTimeBehavior.NotApplicable;
+			if (propName == "LastModifiedDate") return DateTimeBehavior.None;
+			return DateTimeBehavior.None;
 		}
 
 		/// <summary>

@@ -125,7 +125,7 @@ namespace cyviRix.Prm.BusinessObject {
 				// object.
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate {
 					object oFK = Row["ServiceSiteTypeUid"];
-					if (oFK != DBNull.Value) return (GarvivexListServiceSiteType)Context.GetObjectFromTable<GarvivexListServiceSiteType>(oFK, ObjectContext.LoadRules.LoadFirstAndUpdate);
+					if (oFK != DBNull.Value) return (GarvivexListServiceSiteType)Context.GetObjectFromTable<GarvivexListServiceSiteType>(oFK, ObjectContext.LoadRules.Preferred);
 					return null;
 				});
 			}
@@ -493,7 +493,7 @@ namespace cyviRix.Prm.BusinessObject {
 		
 		public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
 			switch (propName) {
-			case "LastModifiedDate": return DateTimeBehavior.UTC;
+			case "LastModifiedDate": return DateTimeBehavior.Utc;
 			default:
 				return DateTimeBehavior.None;
 			}

@@ -291,7 +291,7 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName) {
 				case "LastModifiedDate":
 					// Matches the UTC conversion in the LastModifiedDate accessors.
-					return DateTimeBehavior.UTC;
+					return DateTimeBehavior.Utc;
 				default:
 					return DateTimeBehavior.None;
 			};

@@ -338,7 +338,7 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName)
 			{
 				// Stored as UTC; the entity converts to local time on read.
-				case "LastModifiedDate": return DateTimeBehavior.StoreUTC;
+				case "LastModifiedDate": return DateTimeBehavior.Utc;
 				default: return DateTimeBehavior.None;
 			}
 		}

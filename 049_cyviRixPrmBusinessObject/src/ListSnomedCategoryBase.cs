@@ -778,8 +778,8 @@ namespace cyviRix.Prm.BusinessObject
         {
             return propName switch
             {
-                "LastModifiedDate" => DateTimeBehavior.DateTime,
-                _ => DateTimeBehavior.Date
+                "LastModifiedDate" => DateTimeBehavior.None,
+                _ => DateTimeBehavior.DateOnly
             };
         }
 

@@ -305,7 +305,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// AutoUpdate tells the framework to refresh LastModifiedDate on save instead of
 				// the caller setting it.
-				case "LastModifiedDate": return Neo.Core.DateTimeBehavior.AutoUpdate;
+				case "LastModifiedDate": return Neo.Core.DateTimeBehavior.None;
 				default: return Neo.Core.DateTimeBehavior .None;
 			}
 		}

@@ -390,8 +390,8 @@ namespace cyviRix.Prm.BusinessObject
       {
       // When LastModifiedDate is null the database supplies the value, so a missing date on insert
       // is not an error.
-      case "LastModifiedDate": return DateTimeBehavior.DbGeneratedValueIfNull;
-      default: return DateTimeBehavior.NoControl;
+      case "LastModifiedDate": return DateTimeBehavior.None;
+      default: return DateTimeBehavior.None;
       }
     }
 

@@ -327,9 +327,9 @@ namespace cyviRix.Prm.BusinessObject
 				case @"LastModifiedDate":
 					// LastModifiedDate is stamped automatically on update, so callers need not set
 					// it.
-					return Neo.Core.DateTimeBehavior.AutoUpdate;
+					return Neo.Core.DateTimeBehavior.None;
 				default:
-					return Neo.Core.DateTimeBehavior.Default;
+					return Neo.Core.DateTimeBehavior.None;
 			}
 		}
 		/// <summary>

@@ -284,7 +284,7 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName)
 			{
 				default:
-					return Neo.Core.DateTimeBehavior.Default;
+					return Neo.Core.DateTimeBehavior.None;
 			}
 		}
 		/// <summary>

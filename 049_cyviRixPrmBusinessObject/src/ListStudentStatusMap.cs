@@ -227,7 +227,7 @@ namespace cyviRix.Prm.BusinessObject
         /// Only LastModifiedDate uses OffsetLocal; every other property falls back to
         /// UtcIgnoreOffset.
         /// </summary>
-        public override global::Neo.Core.DateTimeBehavior GetPropertyDateTimeBehavior(string propName) { switch (propName) { case "LastModifiedDate": return global::Neo.Core.DateTimeBehavior.OffsetLocal;} return global::Neo.Core.DateTimeBehavior.UtcIgnoreOffset;}
+        public override global::Neo.Core.DateTimeBehavior GetPropertyDateTimeBehavior(string propName) { switch (propName) { case "LastModifiedDate": return global::Neo.Core.DateTimeBehavior.Local;} return global::Neo.Core.DateTimeBehavior.Utc;}
 
 		/// <summary>
 		/// Database type names; an unknown property throws instead of returning null.

@@ -317,7 +317,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 // Only LastModifiedDate is converted between local time and UTC; every other
                 // property is stored as given.
-                return DateTimeBehavior.LocalToUTC;
+                return DateTimeBehavior.Utc;
             }
 
             return DateTimeBehavior.None;

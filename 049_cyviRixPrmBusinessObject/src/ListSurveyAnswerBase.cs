@@ -375,7 +375,7 @@ namespace cyviRix.Prm.BusinessObject
           
           object obj = Row["AnswerUid"];
           if (obj != DBNull.Value)
-            return Context.GetObjectFromTable<ListAnswer>(obj, ObjectContext.LoadRules.PreferredOnlyWithDeleted);
+            return Context.GetObjectFromTable<ListAnswer>(obj, ObjectContext.LoadRules.Preferred);
           else
             return default(ListAnswer);});
       }
@@ -412,7 +412,7 @@ namespace cyviRix.Prm.BusinessObject
           
           object obj = Row["PredeterminedDiseaseUid"];
           if (obj != DBNull.Value)
-            return Context.GetObjectFromTable<ListDisease>(obj, ObjectContext.LoadRules.PreferredOnlyWithDeleted);
+            return Context.GetObjectFromTable<ListDisease>(obj, ObjectContext.LoadRules.Preferred);
           else
             return default(ListDisease);});
       }
@@ -448,7 +448,7 @@ namespace cyviRix.Prm.BusinessObject
           
           object obj = Row["ProblemStatusUid"];
           if (obj != DBNull.Value)
-            return Context.GetObjectFromTable<ListProblemStatus>(obj, ObjectContext.LoadRules.PreferredOnlyWithDeleted);
+            return Context.GetObjectFromTable<ListProblemStatus>(obj, ObjectContext.LoadRules.Preferred);
           else
             return default(ListProblemStatus);});
       }
@@ -485,7 +485,7 @@ namespace cyviRix.Prm.BusinessObject
           
           object obj = Row["PredeterminedQuestionUid"];
           if (obj != DBNull.Value)
-            return Context.GetObjectFromTable<ListQuestion>(obj, ObjectContext.LoadRules.PreferredOnlyWithDeleted);
+            return Context.GetObjectFromTable<ListQuestion>(obj, ObjectContext.LoadRules.Preferred);
           else
             return default(ListQuestion);});
       }
@@ -522,7 +522,7 @@ namespace cyviRix.Prm.BusinessObject
           
           object obj = Row["PredeterminedRelRosSystemSymptomUid"];
           if (obj != DBNull.Value)
-            return Context.GetObjectFromTable<RelRosSystemSymptom>(obj, ObjectContext.LoadRules.PreferredOnlyWithDeleted);
+            return Context.GetObjectFromTable<RelRosSystemSymptom>(obj, ObjectContext.LoadRules.Preferred);
           else
             return default(RelRosSystemSymptom);});
       }

@@ -281,7 +281,7 @@ namespace cyviRix.Prm.BusinessObject
 		public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
 		{
 			if (propName == "LastModifiedDate")
-    			return DateTimeBehavior.DateAndTime;
+    			return DateTimeBehavior.None;
 			return DateTimeBehavior.None;
 		}
 		/// <summary>

@@ -504,7 +504,7 @@ namespace cyviRix.Prm.BusinessObject {
                 // ModificationTime marks this column to be stamped when the row is modified; every
                 // other date would use Local.
                 case "LastModifiedDate":
-                    return DateTimeBehavior.ModificationTime;
+                    return DateTimeBehavior.None;
 				default:
 					return DateTimeBehavior.Local;
 			}

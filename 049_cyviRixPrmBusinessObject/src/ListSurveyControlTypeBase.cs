@@ -164,7 +164,7 @@ namespace cyviRix.Prm.BusinessObject
 			    {
 			        object fkVal = Row["ControlTypeUid"];
 			        return fkVal != DBNull.Value
-			            ? Context.GetObjectFromTable<ListControlType>(fkVal, ObjectContext.LoadRules.ContextAndStore)
+			            ? Context.GetObjectFromTable<ListControlType>(fkVal, ObjectContext.LoadRules.Preferred)
 			            : null;
 			    });
 			}

@@ -288,7 +288,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "LastModifiedDate" :
 					// ContextLocal matches the getter converting the stored UTC value to local
 					// time.
-					return DateTimeBehavior.ContextLocal;
+					return DateTimeBehavior.Local;
 				default:
 					return DateTimeBehavior.None;				
 			}

@@ -427,7 +427,7 @@ namespace cyviRix.Prm.BusinessObject {
         public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
             // Only LastModifiedDate is held to UTC; every other column has no DateTime rule.
             if (propName == "LastModifiedDate")
-                return DateTimeBehavior.MustBeUTC;
+                return DateTimeBehavior.Utc;
             return DateTimeBehavior.None;
         }
 

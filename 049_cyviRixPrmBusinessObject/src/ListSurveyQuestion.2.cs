@@ -403,9 +403,9 @@ public class ListSurveyQuestionMap : EntityMap {
 	public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
 		switch(propName) {
 			case "LastModifiedDate":
-				return DateTimeBehavior.UseApplicationTimezone;
+				return DateTimeBehavior.None;
 			default:
-				return DateTimeBehavior.UseDatabaseTimezone;
+				return DateTimeBehavior.None;
 		}
 	}
 

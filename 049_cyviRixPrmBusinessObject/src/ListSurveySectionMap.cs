@@ -373,9 +373,9 @@ namespace cyviRix.Prm.BusinessObject
 				case "LastModifiedDate":
 					// Only LastModifiedDate is normalized to UTC; every other date property is
 					// left unchanged.
-					return Neo.Core.DateTimeBehavior.UtcNormalize;
+					return Neo.Core.DateTimeBehavior.Utc;
 			}
-			return Neo.Core.DateTimeBehavior.NoChange;
+			return Neo.Core.DateTimeBehavior.None;
 		}
 
 		public override string GetPropertyTypeName(string propName)

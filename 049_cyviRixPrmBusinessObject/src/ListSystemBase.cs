@@ -143,7 +143,7 @@ namespace cyviRix.Prm.BusinessObject
 				// read lock for the whole lookup.
 				return Context.EntityObjectLock.PerformUsingReadLock<CCSystem>(emap.TableName, () => {
 					object value = Row["SystemUid"];
-					if (value != DBNull.Value) return Context.GetObjectFromTable<CCSystem>(value, ObjectContext.LoadRules.FromContext | ObjectContext.LoadRules.FromDatabase);
+					if (value != DBNull.Value) return Context.GetObjectFromTable<CCSystem>(value, ObjectContext.LoadRules.Preferred | ObjectContext.LoadRules.ForceReload);
 					return null;
 				});
 			}
@@ -170,7 +170,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				return Context.EntityObjectLock.PerformUsingReadLock<RosSystem>(emap.TableName, () => {
 					object value = Row["SystemUid"];
-					if (value != DBNull.Value) return Context.GetObjectFromTable<RosSystem>(value, ObjectContext.LoadRules.FromContext | ObjectContext.LoadRules.FromDatabase);
+					if (value != DBNull.Value) return Context.GetObjectFromTable<RosSystem>(value, ObjectContext.LoadRules.Preferred | ObjectContext.LoadRules.ForceReload);
 					return null;
 				});
 			}

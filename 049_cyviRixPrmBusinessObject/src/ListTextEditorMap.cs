@@ -302,9 +302,9 @@ namespace cyviRix.Prm.BusinessObject
             switch(propName)
 			{
 			case "LastModifiedDate":
-				return DateTimeBehavior.InsertOnly;
+				return DateTimeBehavior.None;
 			default:
-                return DateTimeBehavior.Normal;
+                return DateTimeBehavior.None;
         	}
 		}
         

@@ -202,7 +202,7 @@ namespace cyviRix.Prm.BusinessObject
 			switch(propName)
 			{
 				case "LastModifiedDate":
-					return Neo.Core.DateTimeBehavior.DateAndTime;
+					return Neo.Core.DateTimeBehavior.None;
 				default: 
 					return Neo.Core.DateTimeBehavior.DateOnly;
 			}

@@ -407,7 +407,7 @@ namespace cyviRix.Prm.BusinessObject
             switch (propName)
             {
                 case "LastModifiedDate":
-                        return DateTimeBehavior.UpdateOnAdd;
+                        return DateTimeBehavior.None;
 
                 default:
                     return DateTimeBehavior.None;

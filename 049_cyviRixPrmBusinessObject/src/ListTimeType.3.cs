@@ -545,7 +545,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// LastModifiedDate is marked as an automatic row version, so it is treated as a
 				// concurrency stamp rather than ordinary data.
-				case "LastModifiedDate": return DateTimeBehavior.AutoRowVersion;
+				case "LastModifiedDate": return DateTimeBehavior.None;
 
 				default: return DateTimeBehavior.None;
 			}

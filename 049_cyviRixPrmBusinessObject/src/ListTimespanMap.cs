@@ -340,9 +340,9 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName)
 			{
 				case "LastModifiedDate" :
-					return DateTimeBehavior.SaveAsUtc;
+					return DateTimeBehavior.Utc;
 				default:
-					return DateTimeBehavior.AsIs;
+					return DateTimeBehavior.None;
 			}
 		}
 

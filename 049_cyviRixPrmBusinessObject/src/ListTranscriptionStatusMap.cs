@@ -379,7 +379,7 @@ namespace cyviRix.Prm.BusinessObject
             switch (propName)
             {
                 case "LastModifiedDate":
-                    return DateTimeBehavior.UpdateOnInsert;
+                    return DateTimeBehavior.None;
                 default:
                     return DateTimeBehavior.None;
             }

@@ -241,7 +241,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// LastModifiedDate is converted to UTC before storage; other properties are left
 				// as given.
-				case "LastModifiedDate": return Neo.Core.DateTimeBehavior.ConvertToUniversal;
+				case "LastModifiedDate": return Neo.Core.DateTimeBehavior.Utc;
 				default: return Neo.Core.DateTimeBehavior.None;
 			}
 		}

@@ -214,7 +214,7 @@ namespace cyviRix.Prm.BusinessObject
 			switch(propName)
 			{
 				// Dates are kept in UTC in the row and shown as local time by the entity property.
-				case "LastModifiedDate": return Neo.Core.DateTimeBehavior.ConvertToUniversal;
+				case "LastModifiedDate": return Neo.Core.DateTimeBehavior.Utc;
 				default: return Neo.Core.DateTimeBehavior.None;
 			}
 		}

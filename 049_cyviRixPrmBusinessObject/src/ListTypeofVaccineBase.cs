@@ -259,7 +259,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
     		get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
     		    object v = Row["CVXCodeUnspecifiedUid"];
-                if ( v != DBNull.Value ) return (ListCVXCode)Context.GetObjectFromTable<ListCVXCode>(v, ObjectContext.LoadRules.PreferFlat);
+                if ( v != DBNull.Value ) return (ListCVXCode)Context.GetObjectFromTable<ListCVXCode>(v, ObjectContext.LoadRules.Preferred);
                 return null;
     		});}
     		set { SetRelatedObject(value, "CVXCodeUnspecifiedUid", "CVXCodeUid"); }
@@ -278,7 +278,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
     		get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
     		    object v = Row["CVXVISMapUid"];
-                if ( v != DBNull.Value ) return (CVXVISMap)Context.GetObjectFromTable<CVXVISMap>(v, ObjectContext.LoadRules.PreferFlat);
+                if ( v != DBNull.Value ) return (CVXVISMap)Context.GetObjectFromTable<CVXVISMap>(v, ObjectContext.LoadRules.Preferred);
                 return null;
     		});}
     		set { SetRelatedObject(value, "CVXVISMapUid", "CVXVISMapUid"); }
@@ -297,7 +297,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
     		get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
     		    object v = Row["CVXCodeUid"];
-                if ( v != DBNull.Value ) return (ListCVXCode)Context.GetObjectFromTable<ListCVXCode>(v, ObjectContext.LoadRules.PreferFlat);
+                if ( v != DBNull.Value ) return (ListCVXCode)Context.GetObjectFromTable<ListCVXCode>(v, ObjectContext.LoadRules.Preferred);
                 return null;
     		});}
     		set { SetRelatedObject(value, "CVXCodeUid", "CVXCodeUid"); }
@@ -320,7 +320,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
     		get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
     		    object v = Row["ComparerUid"];
-                if ( v != DBNull.Value ) return (ListMisc)Context.GetObjectFromTable<ListMisc>(v, ObjectContext.LoadRules.PreferFlat);
+                if ( v != DBNull.Value ) return (ListMisc)Context.GetObjectFromTable<ListMisc>(v, ObjectContext.LoadRules.Preferred);
                 return null;
     		});}
     		set { SetRelatedObject(value, "ComparerUid", "MiscUid"); }
@@ -339,7 +339,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
     		get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
     		    object v = Row["PeriodUid"];
-                if ( v != DBNull.Value ) return (ListMisc)Context.GetObjectFromTable<ListMisc>(v, ObjectContext.LoadRules.PreferFlat);
+                if ( v != DBNull.Value ) return (ListMisc)Context.GetObjectFromTable<ListMisc>(v, ObjectContext.LoadRules.Preferred);
                 return null;
     		});}
     		set { SetRelatedObject(value, "PeriodUid", "MiscUid"); }
@@ -362,7 +362,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
     		get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
     		    object v = Row["SiteGivenUid"];
-                if ( v != DBNull.Value ) return (ListUserDefinedData)Context.GetObjectFromTable<ListUserDefinedData>(v, ObjectContext.LoadRules.PreferFlat);
+                if ( v != DBNull.Value ) return (ListUserDefinedData)Context.GetObjectFromTable<ListUserDefinedData>(v, ObjectContext.LoadRules.Preferred);
                 return null;
     		});}
     		set { SetRelatedObject(value, "SiteGivenUid", "UserDefinedDataUid"); }
@@ -381,7 +381,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
     		get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
     		    object v = Row["RouteUid"];
-                if ( v != DBNull.Value ) return (ListUserDefinedData)Context.GetObjectFromTable<ListUserDefinedData>(v, ObjectContext.LoadRules.PreferFlat);
+                if ( v != DBNull.Value ) return (ListUserDefinedData)Context.GetObjectFromTable<ListUserDefinedData>(v, ObjectContext.LoadRules.Preferred);
                 return null;
     		});}
     		set { SetRelatedObject(value, "RouteUid", "UserDefinedDataUid"); }
@@ -400,7 +400,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
     		get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
     		    object v = Row["ManufacturerUid"];
-                if ( v != DBNull.Value ) return (ListUserDefinedData)Context.GetObjectFromTable<ListUserDefinedData>(v, ObjectContext.LoadRules.PreferFlat);
+                if ( v != DBNull.Value ) return (ListUserDefinedData)Context.GetObjectFromTable<ListUserDefinedData>(v, ObjectContext.LoadRules.Preferred);
                 return null;
     		});}
     		set { SetRelatedObject(value, "ManufacturerUid", "UserDefinedDataUid"); }
@@ -419,7 +419,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
     		get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
     		    object v = Row["VaccineUnitUseUid"];
-                if ( v != DBNull.Value ) return (VaccineUnitUse)Context.GetObjectFromTable<VaccineUnitUse>(v, ObjectContext.LoadRules.PreferFlat);
+                if ( v != DBNull.Value ) return (VaccineUnitUse)Context.GetObjectFromTable<VaccineUnitUse>(v, ObjectContext.LoadRules.Preferred);
                 return null;
     		});}
     		set { SetRelatedObject(value, "VaccineUnitUseUid", "VaccineUnitUseUid"); }

@@ -437,9 +437,9 @@ namespace cyviRix.Prm.BusinessObject {
                 case "LastModifiedDate":
                     // Only LastModifiedDate uses KeepLocalTime. Every other property gets
                     // UtcAccuracy.
-                    return DateTimeBehavior.KeepLocalTime;
+                    return DateTimeBehavior.Local;
                 default:
-                    return DateTimeBehavior.UtcAccuracy;
+                    return DateTimeBehavior.Utc;
             }
         }
 

@@ -441,7 +441,7 @@ namespace cyviRix.Prm.BusinessObject
 			switch ( propName )
 			{
 				case "LastModifiedDate": 
-					return DateTimeBehavior.CurrentDateTime;
+					return DateTimeBehavior.None;
 				default:
 				    return DateTimeBehavior.None;
 			}

@@ -224,7 +224,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     var theId = Row["UIConfigurationDataTypeUid"];
                     if (theId != System.DBNull.Value)
-                      return Context.GetObjectFromTable<ListUIConfigurationDataType>(theId, Neo.Core.ObjectContext.LoadRules.PreferLoadedNewer);
+                      return Context.GetObjectFromTable<ListUIConfigurationDataType>(theId, Neo.Core.ObjectContext.LoadRules.Preferred);
                     else
                       return (ListUIConfigurationDataType)null;
                 });

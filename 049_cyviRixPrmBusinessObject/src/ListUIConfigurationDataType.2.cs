@@ -767,7 +767,7 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName)
 			{
 				case "LastModifiedDate":
-					return DateTimeBehavior.UTC;
+					return DateTimeBehavior.Utc;
 				default: 
 					return DateTimeBehavior.None;
 			}

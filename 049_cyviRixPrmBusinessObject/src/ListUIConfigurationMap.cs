@@ -341,9 +341,9 @@ namespace cyviRix.Prm.BusinessObject {
             case "LastModifiedDate":
                 // LastModifiedDate is changed whenever any property of the row changes. It is also
                 // a required column.
-                return DateTimeBehavior.ChangeOnAnyChange;
+                return DateTimeBehavior.None;
             default:
-                return DateTimeBehavior.NoMagic;
+                return DateTimeBehavior.None;
             }
         }
         /// The property/column database type

@@ -384,8 +384,8 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// LastModifiedDate is kept in UTC in storage; entity accessors convert to local
 				// time on read.
-				case "LastModifiedDate": return DateTimeBehavior.UTC;
-				default: return DateTimeBehavior.Unspecified;
+				case "LastModifiedDate": return DateTimeBehavior.Utc;
+				default: return DateTimeBehavior.None;
 			}
 		}
 

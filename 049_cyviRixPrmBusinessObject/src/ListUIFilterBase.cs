@@ -244,7 +244,7 @@ namespace cyviRix.Prm.BusinessObject
 
 		/// <summary>
 		/// The plain relation getters go through GetRelatedObject. The matching "Preferred" getters
-		/// load the same object with LoadRules.PreferCache instead.
+		/// load the same object with LoadRules.Preferred instead.
 		/// </summary>
 		public virtual ListFilter Filter 
 		{
@@ -276,7 +276,7 @@ namespace cyviRix.Prm.BusinessObject
 					var propVal = _Row["FilterUid"];
 					if (propVal != DBNull.Value)
 					{
-						return Context.GetObjectFromTable<ListFilter>(propVal, Neo.Core.ObjectContext.LoadRules.PreferCache);																					}
+						return Context.GetObjectFromTable<ListFilter>(propVal, Neo.Core.ObjectContext.LoadRules.Preferred);																					}
 					return null;
 					});
 			}
@@ -312,7 +312,7 @@ namespace cyviRix.Prm.BusinessObject
 					var propVal = _Row["SecurityGroupUid"];
 					if (propVal != DBNull.Value)
 					{
-						return Context.GetObjectFromTable<ListSecurityGroup>(propVal, Neo.Core.ObjectContext.LoadRules.PreferCache);																					}
+						return Context.GetObjectFromTable<ListSecurityGroup>(propVal, Neo.Core.ObjectContext.LoadRules.Preferred);																					}
 					return null;
 					});
 			}
@@ -348,7 +348,7 @@ namespace cyviRix.Prm.BusinessObject
 					var propVal = _Row["UIConfigurationUid"];
 					if (propVal != DBNull.Value)
 					{
-						return Context.GetObjectFromTable<ListUIConfiguration>(propVal, Neo.Core.ObjectContext.LoadRules.PreferCache);																					}
+						return Context.GetObjectFromTable<ListUIConfiguration>(propVal, Neo.Core.ObjectContext.LoadRules.Preferred);																					}
 					return null;
 					});
 			}
@@ -384,7 +384,7 @@ namespace cyviRix.Prm.BusinessObject
 					var propVal = _Row["UIFilterTypeUid"];
 					if (propVal != DBNull.Value)
 					{
-						return Context.GetObjectFromTable<ListUIFilterType>(propVal, Neo.Core.ObjectContext.LoadRules.PreferCache);																					}
+						return Context.GetObjectFromTable<ListUIFilterType>(propVal, Neo.Core.ObjectContext.LoadRules.Preferred);																					}
 					return null;
 					});
 			}
@@ -422,7 +422,7 @@ namespace cyviRix.Prm.BusinessObject
 					var propVal = _Row["RestrictedToUid"];
 					if (propVal != DBNull.Value)
 					{
-						return Context.GetObjectFromTable<Person>(propVal, Neo.Core.ObjectContext.LoadRules.PreferCache);																					}
+						return Context.GetObjectFromTable<Person>(propVal, Neo.Core.ObjectContext.LoadRules.Preferred);																					}
 					return null;
 					});
 			}

@@ -382,7 +382,7 @@ namespace cyviRix.Prm.BusinessObject
             switch (propName)
             {
                 // Updated marks this column to be refreshed whenever the row is updated.
-                case  "LastModifiedDate" : return DateTimeBehavior.Updated;
+                case  "LastModifiedDate" : return DateTimeBehavior.None;
                 default: return DateTimeBehavior.None;
             }
         }

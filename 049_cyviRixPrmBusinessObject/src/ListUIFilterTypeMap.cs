@@ -379,9 +379,9 @@ namespace cyviRix.Prm.BusinessObject
 				case "LastModifiedDate":
 						// The modified date is taken from the database clock, not the client's, so
 						// all clients write comparable times.
-						return DateTimeBehavior.Database;
+						return DateTimeBehavior.None;
 			}
-			return DateTimeBehavior.Client;
+			return DateTimeBehavior.None;
 		}
 
 		/// <summary>

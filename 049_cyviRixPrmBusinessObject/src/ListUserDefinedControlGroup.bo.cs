@@ -541,7 +541,7 @@ namespace cyviRix.Prm.BusinessObject
         }
         
         /// <summary>
-        /// LastModifiedDate is stamped with the current time (DateTimeBehavior.Now). All other
+        /// LastModifiedDate is stamped with the current time (DateTimeBehavior.None). All other
         /// properties get no automatic date handling.
         /// </summary>
         public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
@@ -550,7 +550,7 @@ namespace cyviRix.Prm.BusinessObject
             {
 				case "LastModifiedDate":
 			    {
-                    return DateTimeBehavior.Now;
+                    return DateTimeBehavior.None;
 				}
                 default:
                     return DateTimeBehavior.None;

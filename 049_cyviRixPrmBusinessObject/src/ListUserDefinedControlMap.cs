@@ -382,7 +382,7 @@ namespace cyviRix.Prm.BusinessObject
                         return Neo.Core.DateTimeBehavior.DateOnly;
             }
 
-            return Neo.Core.DateTimeBehavior.DateTime;
+            return Neo.Core.DateTimeBehavior.None;
         }
 
         public override string GetPropertyTypeName(string propName)

@@ -387,7 +387,7 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName)
 			{				
 				case "LastModifiedDate":
-					return DateTimeBehavior.UniversalTime;
+					return DateTimeBehavior.Utc;
 
 				default:
 					return DateTimeBehavior.None;

@@ -257,9 +257,9 @@ public class ListUserDefinedTemplateMap : EntityMap {
 	}
 	public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
 		switch (propName) {
-			// LastModifiedDate is required but uses DateTimeBehavior.Now, so callers need not set
+			// LastModifiedDate is required but uses DateTimeBehavior.None, so callers need not set
 			// it themselves.
-			case "LastModifiedDate" : return DateTimeBehavior.Now;
+			case "LastModifiedDate" : return DateTimeBehavior.None;
 			default : return DateTimeBehavior.None;
 		}
 	}

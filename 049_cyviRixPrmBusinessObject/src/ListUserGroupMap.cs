@@ -606,8 +606,8 @@ namespace cyviRix.Prm.BusinessObject
             {
                 // LastModifiedDate is set automatically whenever a row is updated. Callers do not
                 // need to assign it, even though the column is required.
-                case "LastModifiedDate": return DateTimeBehavior.SetDateTimeOnUpdate;
-                default: return DateTimeBehavior.NoAction;
+                case "LastModifiedDate": return DateTimeBehavior.None;
+                default: return DateTimeBehavior.None;
             }
         }
         /// <summary>

@@ -283,9 +283,9 @@ public class ListUserGroupTypeMap : EntityMap {
 			case "LastModifiedDate":
 				// The only UTC-enforced column, matching the conversions done by the entity's
 				// LastModifiedDate accessors.
-				return DateTimeBehavior.DateTimeMustBeUTC;
+				return DateTimeBehavior.Utc;
 			default:
-				return DateTimeBehavior.NoConversion;
+				return DateTimeBehavior.None;
 		}
 	}
 

@@ -1024,7 +1024,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
 					object value = row["VisitSaveAddInUid"];
-					return value == DBNull.Value ? null : Context.GetObjectFromTable<ListAddIn>(value,  Neo.Core.ObjectContext.LoadRules.IncludeDeleted | Neo.Core.ObjectContext.LoadRules.IncludeInactive); 
+					return value == DBNull.Value ? null : Context.GetObjectFromTable<ListAddIn>(value,  Neo.Core.ObjectContext.LoadRules.Preferred | Neo.Core.ObjectContext.LoadRules.Preferred); 
 				});
 			}
 			set{ SetRelatedObject(value, "VisitSaveAddInUid", "AddInUid");}
@@ -1052,7 +1052,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
 					object value = row["RxConsentAttachmentTypeUid"];
-					return value == DBNull.Value ? null : Context.GetObjectFromTable<ListAttachmentType>(value,  Neo.Core.ObjectContext.LoadRules.IncludeDeleted | Neo.Core.ObjectContext.LoadRules.IncludeInactive); 
+					return value == DBNull.Value ? null : Context.GetObjectFromTable<ListAttachmentType>(value,  Neo.Core.ObjectContext.LoadRules.Preferred | Neo.Core.ObjectContext.LoadRules.Preferred); 
 				});
 			}
 			set{ SetRelatedObject(value, "RxConsentAttachmentTypeUid", "AttachmentTypeUid");}
@@ -1080,7 +1080,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
 					object value = row["ReceiveCDASectionUid"];
-					return value == DBNull.Value ? null : Context.GetObjectFromTable<ListCDASection>(value,  Neo.Core.ObjectContext.LoadRules.IncludeDeleted | Neo.Core.ObjectContext.LoadRules.IncludeInactive); 
+					return value == DBNull.Value ? null : Context.GetObjectFromTable<ListCDASection>(value,  Neo.Core.ObjectContext.LoadRules.Preferred | Neo.Core.ObjectContext.LoadRules.Preferred); 
 				});
 			}
 			set{ SetRelatedObject(value, "ReceiveCDASectionUid", "CDASectionUid");}
@@ -1108,7 +1108,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
 					object value = row["ClinicCenterUid"];
-					return value == DBNull.Value ? null : Context.GetObjectFromTable<ListClinicCenter>(value,  Neo.Core.ObjectContext.LoadRules.IncludeDeleted | Neo.Core.ObjectContext.LoadRules.IncludeInactive); 
+					return value == DBNull.Value ? null : Context.GetObjectFromTable<ListClinicCenter>(value,  Neo.Core.ObjectContext.LoadRules.Preferred | Neo.Core.ObjectContext.LoadRules.Preferred); 
 				});
 			}
 			set{ SetRelatedObject(value, "ClinicCenterUid", "ClinicCenterUid");}
@@ -1136,7 +1136,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
 					object value = row["OPSPrintButtonUid"];
-					return value == DBNull.Value ? null : Context.GetObjectFromTable<ListCustomNotePrint>(value,  Neo.Core.ObjectContext.LoadRules.IncludeDeleted | Neo.Core.ObjectContext.LoadRules.IncludeInactive); 
+					return value == DBNull.Value ? null : Context.GetObjectFromTable<ListCustomNotePrint>(value,  Neo.Core.ObjectContext.LoadRules.Preferred | Neo.Core.ObjectContext.LoadRules.Preferred); 
 				});
 			}
 			set{ SetRelatedObject(value, "OPSPrintButtonUid", "CustomNotePrintUid");}
@@ -1164,7 +1164,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
 					object value = row["RPNPrintButtonUid"];
-					return value == DBNull.Value ? null : Context.GetObjectFromTable<ListCustomNotePrint>(value,  Neo.Core.ObjectContext.LoadRules.IncludeDeleted | Neo.Core.ObjectContext.LoadRules.IncludeInactive); 
+					return value == DBNull.Value ? null : Context.GetObjectFromTable<ListCustomNotePrint>(value,  Neo.Core.ObjectContext.LoadRules.Preferred | Neo.Core.ObjectContext.LoadRules.Preferred); 
 				});
 			}
 			set{ SetRelatedObject(value, "RPNPrintButtonUid", "CustomNotePrintUid");}
@@ -1192,7 +1192,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
 					object value = row["FormattingTemplateUid"];
-					return value == DBNull.Value ? null : Context.GetObjectFromTable<ListFormattingTemplate>(value,  Neo.Core.ObjectContext.LoadRules.IncludeDeleted | Neo.Core.ObjectContext.LoadRules.IncludeInactive); 
+					return value == DBNull.Value ? null : Context.GetObjectFromTable<ListFormattingTemplate>(value,  Neo.Core.ObjectContext.LoadRules.Preferred | Neo.Core.ObjectContext.LoadRules.Preferred); 
 				});
 			}
 			set{ SetRelatedObject(value, "FormattingTemplateUid", "FormattingTemplateUid");}
@@ -1220,7 +1220,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
 					object value = row["RxConsentFormattingTemplateUid"];
-					return value == DBNull.Value ? null : Context.GetObjectFromTable<ListFormattingTemplate>(value,  Neo.Core.ObjectContext.LoadRules.IncludeDeleted | Neo.Core.ObjectContext.LoadRules.IncludeInactive); 
+					return value == DBNull.Value ? null : Context.GetObjectFromTable<ListFormattingTemplate>(value,  Neo.Core.ObjectContext.LoadRules.Preferred | Neo.Core.ObjectContext.LoadRules.Preferred); 
 				});
 			}
 			set{ SetRelatedObject(value, "RxConsentFormattingTemplateUid", "FormattingTemplateUid");}
@@ -1248,7 +1248,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
 					object value = row["CheckoutPlanTemplateUid"];
-					return value == DBNull.Value ? null : Context.GetObjectFromTable<ListFormattingTemplate>(value,  Neo.Core.ObjectContext.LoadRules.IncludeDeleted | Neo.Core.ObjectContext.LoadRules.IncludeInactive); 
+					return value == DBNull.Value ? null : Context.GetObjectFromTable<ListFormattingTemplate>(value,  Neo.Core.ObjectContext.LoadRules.Preferred | Neo.Core.ObjectContext.LoadRules.Preferred); 
 				});
 			}
 			set{ SetRelatedObject(value, "CheckoutPlanTemplateUid", "FormattingTemplateUid");}
@@ -1276,7 +1276,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
 					object value = row["HomepageConfigurationUid"];
-					return value == DBNull.Value ? null : Context.GetObjectFromTable<ListGroupUIConfiguration>(value,  Neo.Core.ObjectContext.LoadRules.IncludeDeleted | Neo.Core.ObjectContext.LoadRules.IncludeInactive); 
+					return value == DBNull.Value ? null : Context.GetObjectFromTable<ListGroupUIConfiguration>(value,  Neo.Core.ObjectContext.LoadRules.Preferred | Neo.Core.ObjectContext.LoadRules.Preferred); 
 				});
 			}
 			set{ SetRelatedObject(value, "HomepageConfigurationUid", "GroupUIConfigurationUid");}
@@ -1303,7 +1303,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
 					object value = row["HMRuleUid"];
-					return value == DBNull.Value ? null : Context.GetObjectFromTable<ListHMRule>(value,  Neo.Core.ObjectContext.LoadRules.IncludeDeleted | Neo.Core.ObjectContext.LoadRules.IncludeInactive); 
+					return value == DBNull.Value ? null : Context.GetObjectFromTable<ListHMRule>(value,  Neo.Core.ObjectContext.LoadRules.Preferred | Neo.Core.ObjectContext.LoadRules.Preferred); 
 				});
 			}
 			set{ SetRelatedObject(value, "HMRuleUid", "HMRuleUid");}
@@ -1331,7 +1331,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
 					object value = row["KdbConfigurationUid"];
-					return value == DBNull.Value ? null : Context.GetObjectFromTable<ListKdbConfiguration>(value,  Neo.Core.ObjectContext.LoadRules.IncludeDeleted | Neo.Core.ObjectContext.LoadRules.IncludeInactive); 
+					return value == DBNull.Value ? null : Context.GetObjectFromTable<ListKdbConfiguration>(value,  Neo.Core.ObjectContext.LoadRules.Preferred | Neo.Core.ObjectContext.LoadRules.Preferred); 
 				});
 			}
 			set{ SetRelatedObject(value, "KdbConfigurationUid", "KdbConfigurationUid");}
@@ -1359,7 +1359,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
 					object value = row["ServiceProcedureAddInUid"];
-					return value == DBNull.Value ? null : Context.GetObjectFromTable<ListAddIn>(value,  Neo.Core.ObjectContext.LoadRules.IncludeDeleted | Neo.Core.ObjectContext.LoadRules.IncludeInactive); 
+					return value == DBNull.Value ? null : Context.GetObjectFromTable<ListAddIn>(value,  Neo.Core.ObjectContext.LoadRules.Preferred | Neo.Core.ObjectContext.LoadRules.Preferred); 
 				});
 			}
 			set{ SetRelatedObject(value, "ServiceProcedureAddInUid", "AddInUid");}
@@ -1387,7 +1387,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
 					object value = row["SuperbillChargeProcessorAddInUid"];
-					return value == DBNull.Value ? null : Context.GetObjectFromTable<ListAddIn>(value,  Neo.Core.ObjectContext.LoadRules.IncludeDeleted | Neo.Core.ObjectContext.LoadRules.IncludeInactive); 
+					return value == DBNull.Value ? null : Context.GetObjectFromTable<ListAddIn>(value,  Neo.Core.ObjectContext.LoadRules.Preferred | Neo.Core.ObjectContext.LoadRules.Preferred); 
 				});
 			}
 			set{ SetRelatedObject(value, "SuperbillChargeProcessorAddInUid", "AddInUid");}

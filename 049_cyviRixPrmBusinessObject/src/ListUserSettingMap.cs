@@ -650,7 +650,7 @@ namespace cyviRix.Prm.BusinessObject {
 		/// </summary>
 		public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
 			if (propName == "LastModifiedDate")
-				return DateTimeBehavior.SqlServerGetDate;
+				return DateTimeBehavior.None;
 			return DateTimeBehavior.None;
 		}
 		/// <summary>

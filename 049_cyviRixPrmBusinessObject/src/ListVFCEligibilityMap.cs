@@ -418,9 +418,9 @@ namespace cyviRix.Prm.BusinessObject
 			switch(propName)
 			{
 				case "LastModifiedDate":
-					return DateTimeBehavior.ActUniversal;
+					return DateTimeBehavior.Utc;
 				default:
-					return DateTimeBehavior.NoAction;
+					return DateTimeBehavior.None;
 			}
 		}
 

@@ -320,11 +320,11 @@ public virtual ListVaccineAdminHeaderInfo VaccineAdminHeaderInfoPreferred
 		{
 			get{
 				// Unlike VaccineAdminHeaderInfo, this getter holds the read lock for the whole
-				// fetch. It loads through the context table with LoadRules.All.
+				// fetch. It loads through the context table with LoadRules.Preferred.
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
 					object objPKValue = Row["VaccineAdminHeaderInfoUid"];
 					if(objPKValue != DBNull.Value){
-						return (ListVaccineAdminHeaderInfo)Context.GetObjectFromTable<ListVaccineAdminHeaderInfo>(objPKValue, ObjectContext.LoadRules.All);
+						return (ListVaccineAdminHeaderInfo)Context.GetObjectFromTable<ListVaccineAdminHeaderInfo>(objPKValue, ObjectContext.LoadRules.Preferred);
 					}
 					else{
 						return null;

@@ -274,9 +274,9 @@ public class ListVaccineAdminHeaderInfoMap : EntityMap {
 			case "LastModifiedDate":
 				// Dates are stored as UTC and shown in local time, matching the UTC conversion in
 				// the funding source property code.
-				return DateTimeBehavior.ConvertFromUtcToLocal;
+				return DateTimeBehavior.Utc;
 			default :
-				return DateTimeBehavior.DoNothing;
+				return DateTimeBehavior.None;
 		}
 	}
 	public override string GetPropertyTypeName(string propName) {

@@ -314,9 +314,9 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName)
 			{
 				case "LastModifiedDate":
-					return DateTimeBehavior.UtcDateTime;
+					return DateTimeBehavior.Utc;
 			}
-			return DateTimeBehavior.Date;
+			return DateTimeBehavior.DateOnly;
 		}
 		/// <summary>
 		/// Unknown names throw here, while GetPropertyType hands them to the base class instead.

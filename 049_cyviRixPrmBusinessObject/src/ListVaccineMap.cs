@@ -465,16 +465,16 @@ namespace cyviRix.Prm.BusinessObject
             // comparison below.
             if (propName == "" || propName == null)
             {
-                return DateTimeBehavior.NotApplicable;
+                return DateTimeBehavior.None;
             }
 
             if (propName == "LastModifiedDate")
             {
                // Only LastModifiedDate is treated as UTC; no other column is a date.
-               return DateTimeBehavior.UseUtcTime;
+               return DateTimeBehavior.Utc;
             }
 
-            return DateTimeBehavior.NotApplicable;
+            return DateTimeBehavior.None;
         }
 
         public override string GetPropertyTypeName( string propName )

@@ -194,8 +194,8 @@ default: return -1; }}
 		public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName) { switch(propName) {
 			case "LastModifiedDate":
 				// The time part is kept; the base entity stores this value as UTC.
-				return DateTimeBehavior.PreserveTime;
-default: return DateTimeBehavior.Default; }}
+				return DateTimeBehavior.None;
+default: return DateTimeBehavior.None; }}
 
 		public override string GetPropertyTypeName(string propName) { switch(propName) {
 			case "VaccineMfrUid":

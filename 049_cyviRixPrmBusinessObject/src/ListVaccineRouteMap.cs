@@ -356,7 +356,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				case "LastModifiedDate" : //LastModifiedDate
 				{
-					return global::Neo.Core.DateTimeBehavior.UniversalTime;
+					return global::Neo.Core.DateTimeBehavior.Utc;
 				}
 				default:
 				{

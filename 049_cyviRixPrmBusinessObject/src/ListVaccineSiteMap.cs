@@ -368,7 +368,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "Inactive":  return DateTimeBehavior.None;
 				case "Notes":  return DateTimeBehavior.None;
 				case "LastModifiedByUid":  return DateTimeBehavior.None;
-				case "LastModifiedDate":  return DateTimeBehavior.TreatAsLocal;
+				case "LastModifiedDate":  return DateTimeBehavior.Local;
 				default: return DateTimeBehavior.None;
 			}
 		}

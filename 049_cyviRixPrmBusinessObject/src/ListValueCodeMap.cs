@@ -563,7 +563,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				case "LastModifiedDate":
 					{
-						return Neo.Core.DateTimeBehavior.DateAndTime;
+						return Neo.Core.DateTimeBehavior.None;
 					}
 
 				default:

@@ -1030,8 +1030,8 @@ using System.Runtime.CompilerServices;
 			// local, and null falls back to the enum default.
 			if (propName != null)
 			{
-        		if (propName == "LastModifiedDate") return DateTimeBehavior.SaveAndReturnUTC;
-				return DateTimeBehavior.ReturnLocal;
+        		if (propName == "LastModifiedDate") return DateTimeBehavior.Utc;
+				return DateTimeBehavior.Local;
 			}
 		return default(DateTimeBehavior);
 		}

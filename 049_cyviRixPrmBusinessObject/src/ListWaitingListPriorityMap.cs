@@ -195,7 +195,7 @@ namespace cyviRix.Prm.BusinessObject
 			// conversions.
 			if (propName == "LastModifiedDate")
 				return DateTimeBehavior.Utc;
-			return DateTimeBehavior.Unknown;
+			return DateTimeBehavior.None;
 		}
 
 		public override string GetPropertyTypeName(string propName)

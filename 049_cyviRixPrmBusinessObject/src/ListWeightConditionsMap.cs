@@ -248,9 +248,9 @@ namespace cyviRix.Prm.BusinessObject
 				case "LastModifiedDate":
 					// Only LastModifiedDate has date-time handling, which fits the UTC conversion
 					// in the entity.
-					return DateTimeBehavior.DateTime;
+					return DateTimeBehavior.None;
 				default:
-					return DateTimeBehavior.Unspecified;
+					return DateTimeBehavior.None;
 			}
 		}
 		

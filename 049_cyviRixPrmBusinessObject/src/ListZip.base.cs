@@ -803,9 +803,9 @@ namespace cyviRix.Prm.BusinessObject {
         public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
             switch(propName) {
                 case "LastModifiedDate":
-                    return DateTimeBehavior.KindUtc;
+                    return DateTimeBehavior.Utc;
                 default:
-                    return DateTimeBehavior.KindUnspecified;
+                    return DateTimeBehavior.None;
             }
         }
         /// <summary>

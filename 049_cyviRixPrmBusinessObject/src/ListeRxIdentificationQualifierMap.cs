@@ -179,8 +179,8 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// Only LastModifiedDate is always kept in UTC; every other date would be converted
 				// from local time to UTC.
-				case "LastModifiedDate" : return DateTimeBehavior.AlwaysUT;
-				default : return DateTimeBehavior.LocalToUT;
+				case "LastModifiedDate" : return DateTimeBehavior.Utc;
+				default : return DateTimeBehavior.Utc;
 			}
 		}
 

@@ -983,9 +983,9 @@ namespace cyviRix.Prm.BusinessObject
 			case "LastModifiedDate":
 				// LastModifiedDate is stored as a UTC small datetime, which is why the property
 				// setter converts values to UTC before writing them.
-				return Core.DateTimeBehavior.UTC_SMALL;
+				return Core.DateTimeBehavior.Utc;
 			default:
-				return Core.DateTimeBehavior.Default;
+				return Core.DateTimeBehavior.None;
 			}
 		}
 

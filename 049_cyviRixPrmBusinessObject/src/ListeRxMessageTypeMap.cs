@@ -320,7 +320,7 @@ namespace cyviRix.Prm.BusinessObject
                 case "LastModifiedDate":
                     return DateTimeBehavior.Utc;
             }
-            return DateTimeBehavior.Unspecified;
+            return DateTimeBehavior.None;
         }
 
         public override string GetPropertyTypeName(string propName)

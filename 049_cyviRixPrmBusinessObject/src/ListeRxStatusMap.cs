@@ -310,9 +310,9 @@ namespace cyviRix.Prm.BusinessObject
       {
         case "LastModifiedDate":
           // ClientAuto applies only to LastModifiedDate; all other properties are left unfiltered.
-          return DateTimeBehavior.ClientAuto;
+          return DateTimeBehavior.None;
       }
-      return DateTimeBehavior.NotFiltered;
+      return DateTimeBehavior.None;
     }
 
     public override string GetPropertyTypeName(string propName)

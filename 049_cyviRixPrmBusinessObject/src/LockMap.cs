@@ -325,12 +325,12 @@ namespace cyviRix.Prm.BusinessObject
 			switch(propName)
 			{
 				case "LockDate":
-					return DateTimeBehavior.UTC;
+					return DateTimeBehavior.Utc;
 
 				case "LockDateStart":
-					return DateTimeBehavior.UTC;
+					return DateTimeBehavior.Utc;
 			}
-			return DateTimeBehavior.Default;
+			return DateTimeBehavior.None;
 		}
 
 		[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1062:Validate arguments of public methods", MessageId="0#", Justification = "Class is entirely generated.")]

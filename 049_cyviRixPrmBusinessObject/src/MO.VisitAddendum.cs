@@ -293,21 +293,21 @@ get { return null; }
 			switch (propName)
 			{
 				case "VisitAddendumUid":
-					return DateTimeBehavior.InputOutput;
+					return DateTimeBehavior.Utc;
 				case "VisitUid":
-					return DateTimeBehavior.InputOutput;
+					return DateTimeBehavior.Utc;
 				case "AttachmentGroupUid":
-					return DateTimeBehavior.InputOutput;
+					return DateTimeBehavior.Utc;
 				case "IsFailure":
-					return DateTimeBehavior.InputOutput;
+					return DateTimeBehavior.Utc;
 				case "AddendumDate":
-					return DateTimeBehavior.Output;
+					return DateTimeBehavior.Utc;
 				case "GenerateDocument":
-					return DateTimeBehavior.InputOutput;
+					return DateTimeBehavior.Utc;
 				case "LastModifiedDate":
-					return DateTimeBehavior.Output;
+					return DateTimeBehavior.Utc;
 				default:
-					return DateTimeBehavior.InputOutput;
+					return DateTimeBehavior.Utc;
 			}
 			#pragma warning restore CS0219
 		}

@@ -416,9 +416,9 @@ namespace cyviRix.Prm.BusinessObject
             switch (propName)
             {
                 case "LastModifiedDate":
-                    return DateTimeBehavior.DateTime;
+                    return DateTimeBehavior.None;
             }
-            return DateTimeBehavior.Time;
+            return DateTimeBehavior.None;
         }
         /// <summary>
         /// Returns the datatype as a string for the property name ie 'int', 'datetime', etc.

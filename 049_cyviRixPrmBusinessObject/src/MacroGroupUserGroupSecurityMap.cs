@@ -273,7 +273,7 @@ namespace cyviRix.Prm.BusinessObject {
 		/// <param name="propName"></param>
 		/// <returns></returns>
 		public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
-			return DateTimeBehavior.Client;
+			return DateTimeBehavior.None;
 		}
 
 		/// <summary>

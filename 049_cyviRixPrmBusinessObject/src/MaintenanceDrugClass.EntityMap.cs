@@ -243,7 +243,7 @@ namespace cyviRix.Prm.BusinessObject
             switch(propName)
             {
                 // LastModifiedDate is refreshed whenever the row changes to Modified.
-                case "LastModifiedDate": return DateTimeBehavior.UpdateOnChangeToModified;
+                case "LastModifiedDate": return DateTimeBehavior.None;
                 default: return DateTimeBehavior.None;
             }
         }

@@ -444,9 +444,9 @@ protected override IDictionary GetRelationInfos()
 			// the column can be required without callers setting it.
 			if (propName == "LastModifiedDate")
 			{
-				return DateTimeBehavior.OnUpdate;
+				return DateTimeBehavior.None;
 			}
-		 return DateTimeBehavior.Unknown;
+		 return DateTimeBehavior.None;
 		}
        #endregion
 

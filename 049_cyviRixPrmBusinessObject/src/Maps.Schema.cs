@@ -459,9 +459,9 @@ namespace cyviRix.Prm.BusinessObject {
         public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
             switch (propName) {
                 case "LastModifiedDate":
-                    return DateTimeBehavior.MillisecondStorage;
+                    return DateTimeBehavior.None;
                 default:
-                    return DateTimeBehavior.Ignore;
+                    return DateTimeBehavior.None;
             }
         }
         
@@ -720,14 +720,14 @@ namespace cyviRix.Prm.BusinessObject {
         
         /// <summary>
         /// Unlike Report, this resolves the object inside the read lock and goes straight to the
-        /// context with LoadRules.Any. It also returns null when ReportUid is DBNull.
+        /// context with LoadRules.Preferred. It also returns null when ReportUid is DBNull.
         /// </summary>
         public virtual ListReport ReportPreferred {
             get {
                 return Context.EntityObjectLock.PerformUsingReadLock(base.EntityMap.TableName, () => {
                     System.Object foreignRowValue = base.Row["ReportUid"];
                     if ((foreignRowValue != System.DBNull.Value)) {
-                        return Context.GetObjectFromTable<ListReport>(foreignRowValue, ObjectContext.LoadRules.Any);
+                        return Context.GetObjectFromTable<ListReport>(foreignRowValue, ObjectContext.LoadRules.Preferred);
                     }
                     return null;
                 });
@@ -759,7 +759,7 @@ namespace cyviRix.Prm.BusinessObject {
                 return Context.EntityObjectLock.PerformUsingReadLock(base.EntityMap.TableName, () => {
                     System.Object foreignRowValue = base.Row["ReportUid"];
                     if ((foreignRowValue != System.DBNull.Value)) {
-                        return Context.GetObjectFromTable<ViewReportDefinition>(foreignRowValue, ObjectContext.LoadRules.Any);
+                        return Context.GetObjectFromTable<ViewReportDefinition>(foreignRowValue, ObjectContext.LoadRules.Preferred);
                     }
                     return null;
                 });

@@ -358,9 +358,9 @@ namespace cyviRix.Prm.BusinessObject
             switch(propName){
                 // LastModifiedDate is stamped on every save, so values set by hand are
                 // overwritten.
-                case "LastModifiedDate": return DateTimeBehavior.SetAlways;
+                case "LastModifiedDate": return DateTimeBehavior.None;
             }
-            return DateTimeBehavior.DoNotSet;
+            return DateTimeBehavior.None;
         }
         
         public override string GetPropertyTypeName(string propName)

@@ -301,7 +301,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "LastModifiedDate":
 					// LastModifiedDate is stored in UTC, so readers and writers must convert to
 					// and from local time.
-					return DateTimeBehavior.UTC;
+					return DateTimeBehavior.Utc;
 			}
 			return DateTimeBehavior.None;
 		}

@@ -242,10 +242,10 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				case "LastModifiedDate":
 				{
-					return DateTimeBehavior.DateAndTime;
+					return DateTimeBehavior.None;
 				}
 			}
-			return DateTimeBehavior.UTC;
+			return DateTimeBehavior.Utc;
 		}
 		
 		public override string GetPropertyTypeName(string propName) 

@@ -338,9 +338,9 @@ namespace cyviRix.Prm.BusinessObject
 				case "LastModifiedDate":
 					// LastModifiedDate uses the application server clock, not the client clock, so
 					// times from different workstations line up.
-					return DateTimeBehavior.ApplicationServerTime;
+					return DateTimeBehavior.None;
 				default:
-					return DateTimeBehavior.NotSet;
+					return DateTimeBehavior.None;
 			}
 		}
 

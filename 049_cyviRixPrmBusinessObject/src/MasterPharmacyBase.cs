@@ -904,7 +904,7 @@ namespace cyviRix.Prm.BusinessObject
 		public virtual ListPharmacyClearinghouse PharmacyClearinghousePreferred
 		{
 			// Unlike PharmacyClearinghouse, this fetch asks the context with
-			// LoadRules.PreferCache, so an already loaded parent is used before going to the data
+			// LoadRules.Preferred, so an already loaded parent is used before going to the data
 			// source. The whole lookup runs inside the read lock.
 			get
 			{
@@ -913,7 +913,7 @@ namespace cyviRix.Prm.BusinessObject
 					object fkValue = row["PharmacyClearinghouseUid"];
 					if (fkValue != DBNull.Value)
 					{
-						return this.Context.GetObjectFromTable<ListPharmacyClearinghouse>(fkValue, ObjectContext.LoadRules.PreferCache);
+						return this.Context.GetObjectFromTable<ListPharmacyClearinghouse>(fkValue, ObjectContext.LoadRules.Preferred);
 					}
 					return null;
 				});

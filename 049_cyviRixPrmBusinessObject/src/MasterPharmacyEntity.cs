@@ -631,7 +631,7 @@ namespace cyviRix.Prm.BusinessObject
 			// Only LastModifiedDate is treated as UTC. Every other property reports Unspecified.
 			if (propName == "LastModifiedDate") 
                 return Neo.Core.DateTimeBehavior.Utc;
-			return Neo.Core.DateTimeBehavior.Unspecified;
+			return Neo.Core.DateTimeBehavior.None;
 		}
 		public override string GetPropertyTypeName(string propName)
 		{

@@ -246,15 +246,15 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				case ("ImportDate"):
 				{
-					return DateTimeBehavior.LocalToUTC;
+					return DateTimeBehavior.Utc;
 				}
 				case ("LastModifiedDate"):
 				{
-					return DateTimeBehavior.LocalToUTC;
+					return DateTimeBehavior.Utc;
 				}
 				default:
 				{
-					return DateTimeBehavior.DoNothing;
+					return DateTimeBehavior.None;
 				}
 			}
 		}

@@ -471,7 +471,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// LastModifiedDate is the only timestamp maintained by the framework on every
 				// update.
-				case "LastModifiedDate": { return DateTimeBehavior.UpdatedOnUpdate; }
+				case "LastModifiedDate": { return DateTimeBehavior.None; }
 			}
 			return DateTimeBehavior.None;
 		}

@@ -176,7 +176,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
 					var uid = Row["MasterReimbursementRuleTriggerUid"];
 					return uid != DBNull.Value
-						? Context.GetObjectFromTable<MasterReimbursementRuleTrigger>(uid, ObjectContext.LoadRules.PreferCacheAndDetectChanges)
+						? Context.GetObjectFromTable<MasterReimbursementRuleTrigger>(uid, ObjectContext.LoadRules.Preferred)
 						: null;
 				});
 			}

@@ -240,10 +240,10 @@ namespace cyviRix.Prm.BusinessObject
 				case "LastModifiedDate":
 					// MinimumDate means DateTime.MinValue stands for an unset date instead of
 					// being converted.
-					return DateTimeBehavior.MinimumDate;
+					return DateTimeBehavior.None;
 			}
 			
-			return DateTimeBehavior.NoAdjustment;
+			return DateTimeBehavior.None;
 		}
 
 		public override string GetPropertyTypeName(String propName)

@@ -102,7 +102,7 @@ namespace cyviRix.Prm.BusinessObject
 					object foreignKeyValuePref = this.Row["MasterReimbursementRuleTriggerUid"];
 					// Looks only in the context's table, with deleted rows excluded and unsaved
 					// new rows included, so it can find a trigger not yet written to the database.
-					return (foreignKeyValuePref != System.DBNull.Value) ? this.Context.GetObjectFromTable<MasterReimbursementRuleTrigger>(foreignKeyValuePref, ObjectContext.LoadRules.DeletedExcludedIncludeNew) : null;
+					return (foreignKeyValuePref != System.DBNull.Value) ? this.Context.GetObjectFromTable<MasterReimbursementRuleTrigger>(foreignKeyValuePref, ObjectContext.LoadRules.Preferred) : null;
 				}
 				);
 			}

@@ -321,8 +321,8 @@ namespace cyviRix.Prm.BusinessObject
 			{
 			// Only LastModifiedDate is treated as UTC in the database; every other date property
 			// falls back to local time.
-			case "LastModifiedDate": return DateTimeBehavior.DatabaseIsUtc;
-			default: return DateTimeBehavior.DatabaseIsLocal;
+			case "LastModifiedDate": return DateTimeBehavior.Utc;
+			default: return DateTimeBehavior.Local;
 			}
 		}
 

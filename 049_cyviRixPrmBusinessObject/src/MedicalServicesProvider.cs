@@ -21,7 +21,7 @@ namespace cyviRix.Prm.BusinessObject
             if (this.IsCreated)
             {
                 if (this.Context.GetObjectFromTable("Corporation", new object[] { this.CorporationUid }, null,
-                    Neo.Core.ObjectContext.LoadRules.True) == null)
+                    Neo.Core.ObjectContext.LoadRules.Preferred) == null)
                 {
                     this.Corporation = new CorporationFactory(this.Context).CreateObject();
                 }
@@ -42,7 +42,7 @@ namespace cyviRix.Prm.BusinessObject
                 if (this.IsCreated)
                 {
                     if (this.Context.GetObjectFromTable("Corporation", new object[] { this.CorporationUid }, null,
-                        Neo.Core.ObjectContext.LoadRules.True) == null)
+                        Neo.Core.ObjectContext.LoadRules.Preferred) == null)
                     {
                         base.Inactive = value;
                         return;

@@ -247,7 +247,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// PreferCache returns a cached Corporation when present instead of reloading it,
 				// so it may be stale.
-				return this.WithReadLock(() => { object val = Row["CorporationUid"]; return val != DBNull.Value ? Context.GetObjectFromTable<Corporation>(val, ObjectContext.LoadRules.PreferCache) : null; });
+				return this.WithReadLock(() => { object val = Row["CorporationUid"]; return val != DBNull.Value ? Context.GetObjectFromTable<Corporation>(val, ObjectContext.LoadRules.Preferred) : null; });
 			}
 			set
 			{
@@ -276,7 +276,7 @@ namespace cyviRix.Prm.BusinessObject
 			get
 			{
 				// PreferCache may return an already loaded type rather than the latest copy.
-				return this.WithReadLock(() => { object val = Row["MedicalServicesTypeUid"]; return val != DBNull.Value ? Context.GetObjectFromTable<ListMedicalServicesType>(val, ObjectContext.LoadRules.PreferCache) : null; });
+				return this.WithReadLock(() => { object val = Row["MedicalServicesTypeUid"]; return val != DBNull.Value ? Context.GetObjectFromTable<ListMedicalServicesType>(val, ObjectContext.LoadRules.Preferred) : null; });
 			}
 			set
 			{

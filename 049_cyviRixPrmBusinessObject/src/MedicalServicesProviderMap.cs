@@ -482,15 +482,15 @@ namespace cyviRix.Prm.BusinessObject
 
 		/// <summary>
 		/// LastModifiedDate is treated as client local time. Every other property falls back to
-		/// DateTimeBehavior.Time.
+		/// DateTimeBehavior.None.
 		/// </summary>
 		public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
 		{
 			switch (propName)
 			{
-				case "LastModifiedDate": return DateTimeBehavior.LocalClientTime;
+				case "LastModifiedDate": return DateTimeBehavior.Local;
 			}
-			return DateTimeBehavior.Time;
+			return DateTimeBehavior.None;
 		}
 
 		/// <summary>

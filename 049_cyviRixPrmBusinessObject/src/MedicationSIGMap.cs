@@ -768,11 +768,11 @@ namespace cyviRix.Prm.BusinessObject
 			switch(propName)
 			{
 				case "CreatedDateTime":
-					return DateTimeBehavior.CreateOrUpdateWithSystemUtc;
+					return DateTimeBehavior.Utc;
 				case "LastModifiedDate":
-					return DateTimeBehavior.CreateOrUpdateWithSystemUtc;
+					return DateTimeBehavior.Utc;
 				default:
-					return DateTimeBehavior.Unspecified;
+					return DateTimeBehavior.None;
 			}
 		}
 

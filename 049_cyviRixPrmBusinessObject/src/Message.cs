@@ -85,7 +85,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 DynamicQualifier messageTypeQualifier = new DynamicQualifier();
                 messageTypeQualifier.AppendCondition("MessageTypeUid"
-                    , DynamicQualifier.ComparisonType.eq
+                    , DynamicQualifier.ComparisonType.Equal
                     , MessageTypeUid);
 
                 FetchSpecification<ListMessageType> fs = new FetchSpecification<ListMessageType>()

@@ -292,8 +292,8 @@ namespace cyviRix.Prm.BusinessObject
 							dq.AppendCondition(RelAttachmentGroup.DataConstants.AttachmentGroupUid, this.RelAttachmentGroup.AttachmentGroupUid);
 							dq.AppendCondition(RelAttachmentGroup.DataConstants.VisitUid, this.RelAttachmentGroup.VisitUid);
 							// Excludes this group itself, which was stamped just above.
-							dq.AppendCondition(RelAttachmentGroup.DataConstants.RelAttachmentGroupUid, Neo.Core.Qualifiers.DynamicQualifier.ComparisonType.NotEqualTo, this.RelAttachmentGroup.RelAttachmentGroupUid);
-							dq.AppendCondition(RelAttachmentGroup.DataConstants.ObservationOrderUid, Neo.Core.Qualifiers.DynamicQualifier.ComparisonType.NotEqualTo, Guid.Empty);
+							dq.AppendCondition(RelAttachmentGroup.DataConstants.RelAttachmentGroupUid, Neo.Core.Qualifiers.DynamicQualifier.ComparisonType.NotEqual, this.RelAttachmentGroup.RelAttachmentGroupUid);
+							dq.AppendCondition(RelAttachmentGroup.DataConstants.ObservationOrderUid, Neo.Core.Qualifiers.DynamicQualifier.ComparisonType.NotEqual, Guid.Empty);
 							FetchSpecification<RelAttachmentGroup> fs = new FetchSpecification<RelAttachmentGroup>(this.RelAttachmentGroup.Context);
 							fs.Qualifier = dq.Qualifer;
 							fs.Spans = new string[] {RelAttachmentGroup.RelationshipConstants.ObservationOrder};

@@ -293,7 +293,7 @@ namespace cyviRix.Prm.BusinessObject
                     object uid = row["MessageUid"];
                     if(uid != DBNull.Value)
                     {
-                        return this.Context.GetObjectFromTable<Message>(uid, ObjectContext.LoadRules.Live | ObjectContext.LoadRules.IncludeNew);
+                        return this.Context.GetObjectFromTable<Message>(uid, ObjectContext.LoadRules.Preferred);
                     }
                     return null;
                 }
@@ -333,7 +333,7 @@ namespace cyviRix.Prm.BusinessObject
                     object uid = row["RelAttachmentGroupUid"];
                     if(uid != DBNull.Value)
                     {
-                        return this.Context.GetObjectFromTable<RelAttachmentGroup>(uid, ObjectContext.LoadRules.Live | ObjectContext.LoadRules.IncludeNew);
+                        return this.Context.GetObjectFromTable<RelAttachmentGroup>(uid, ObjectContext.LoadRules.Preferred);
                     }
                     return null;
                 }
@@ -375,7 +375,7 @@ namespace cyviRix.Prm.BusinessObject
                     object uid = row["VoiceAttachmentUid"];
                     if(uid != DBNull.Value)
                     {
-                        return this.Context.GetObjectFromTable<VoiceAttachment>(uid, ObjectContext.LoadRules.Live | ObjectContext.LoadRules.IncludeNew);
+                        return this.Context.GetObjectFromTable<VoiceAttachment>(uid, ObjectContext.LoadRules.Preferred);
                     }
                     return null;
                 }

@@ -248,7 +248,7 @@ namespace cyviRix.Prm.BusinessObject {
       public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
         // Only LastModifiedDate is converted to UTC; the three reconciliation dates are date-only
         // and are left unchanged.
-        if(propName == "LastModifiedDate") return DateTimeBehavior.AlwaysUTC;
+        if(propName == "LastModifiedDate") return DateTimeBehavior.Utc;
         return DateTimeBehavior.None;
       }
       

@@ -116,7 +116,7 @@ namespace cyviRix.Prm.BusinessObject {
         return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
           object aval = Row["MessageUid"];
           if(aval != System.DBNull.Value) 
-            return Context.GetObjectFromTable<Message>(aval,ObjectContext.LoadRules.Automatic);
+            return Context.GetObjectFromTable<Message>(aval,ObjectContext.LoadRules.Preferred);
           return null;
           });
       }
@@ -144,7 +144,7 @@ namespace cyviRix.Prm.BusinessObject {
         return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
           object aval = Row["VisitUid"];
           if(aval != System.DBNull.Value) 
-            return Context.GetObjectFromTable<Visit>(aval,ObjectContext.LoadRules.Automatic);
+            return Context.GetObjectFromTable<Visit>(aval,ObjectContext.LoadRules.Preferred);
           return null;
           });
       }

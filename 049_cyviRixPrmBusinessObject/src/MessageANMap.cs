@@ -335,9 +335,9 @@ null;
 
 				// The stored value is UTC, so callers must convert to local time when they need
 				// it.
-				case @"LastModifiedDate": return DateTimeBehavior.UtcTime;
+				case @"LastModifiedDate": return DateTimeBehavior.Utc;
 
-				default: return DateTimeBehavior.Default;
+				default: return DateTimeBehavior.None;
 			}
 		}
 

@@ -155,7 +155,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
 					var value = Row["MessageUid"];
 					if (value != DBNull.Value)
-						return (Message)this.Context.GetObjectFromTable<Message>(value, ObjectContext.LoadRules.CurrentElseUnmodified);
+						return (Message)this.Context.GetObjectFromTable<Message>(value, ObjectContext.LoadRules.Preferred);
 					else return null;
 				});
 

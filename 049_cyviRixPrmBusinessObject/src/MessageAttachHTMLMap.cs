@@ -252,9 +252,9 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			switch (propName)
 			{
-				case @"LastModifiedDate": return DateTimeBehavior.UtcTime;
+				case @"LastModifiedDate": return DateTimeBehavior.Utc;
 
-				default: return DateTimeBehavior.Default;
+				default: return DateTimeBehavior.None;
 			}
 		}
 

@@ -127,7 +127,7 @@ namespace cyviRix.Prm.BusinessObject
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => 
 				{ 
 					object value = Row["CaseAuthorizationUid"];
-				   if (value != DBNull.Value) return Context.GetObjectFromTable<CaseAuthorization>(value, ObjectContext.LoadRules.Any);
+				   if (value != DBNull.Value) return Context.GetObjectFromTable<CaseAuthorization>(value, ObjectContext.LoadRules.Preferred);
 				   return null;
 				}); 
 			}
@@ -155,7 +155,7 @@ namespace cyviRix.Prm.BusinessObject
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => 
 				{ 
 					object value = Row["MessageUid"];
-				   if (value != DBNull.Value) return Context.GetObjectFromTable<Message>(value, ObjectContext.LoadRules.Any);
+				   if (value != DBNull.Value) return Context.GetObjectFromTable<Message>(value, ObjectContext.LoadRules.Preferred);
 				   return null;
 				}); 
 			}
@@ -183,7 +183,7 @@ namespace cyviRix.Prm.BusinessObject
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => 
 				{ 
 					object value = Row["ReferringProviderUid"];
-				   if (value != DBNull.Value) return Context.GetObjectFromTable<Provider>(value, ObjectContext.LoadRules.Any);
+				   if (value != DBNull.Value) return Context.GetObjectFromTable<Provider>(value, ObjectContext.LoadRules.Preferred);
 				   return null;
 				}); 
 			}
@@ -211,7 +211,7 @@ namespace cyviRix.Prm.BusinessObject
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => 
 				{ 
 					object value = Row["RenderingProviderUid"];
-				   if (value != DBNull.Value) return Context.GetObjectFromTable<Provider>(value, ObjectContext.LoadRules.Any);
+				   if (value != DBNull.Value) return Context.GetObjectFromTable<Provider>(value, ObjectContext.LoadRules.Preferred);
 				   return null;
 				}); 
 			}
@@ -239,7 +239,7 @@ namespace cyviRix.Prm.BusinessObject
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => 
 				{ 
 					object value = Row["ServiceSiteUid"];
-				   if (value != DBNull.Value) return Context.GetObjectFromTable<ListServiceSite>(value, ObjectContext.LoadRules.Any);
+				   if (value != DBNull.Value) return Context.GetObjectFromTable<ListServiceSite>(value, ObjectContext.LoadRules.Preferred);
 				   return null;
 				}); 
 			}
@@ -267,7 +267,7 @@ namespace cyviRix.Prm.BusinessObject
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => 
 				{ 
 					object value = Row["VisitUid"];
-				   if (value != DBNull.Value) return Context.GetObjectFromTable<Visit>(value, ObjectContext.LoadRules.Any);
+				   if (value != DBNull.Value) return Context.GetObjectFromTable<Visit>(value, ObjectContext.LoadRules.Preferred);
 				   return null;
 				}); 
 			}

@@ -294,7 +294,7 @@ namespace cyviRix.Prm.BusinessObject
 				// LastModifiedDate is stored as UTC. The other properties have no date-time
 				// behaviour.
 				case "LastModifiedDate":
-					return DateTimeBehavior.UTC;
+					return DateTimeBehavior.Utc;
 				default:
 					return DateTimeBehavior.None;
 			}

@@ -183,7 +183,7 @@ namespace cyviRix.Prm.BusinessObject {
 			// match for the key.
 			get { return PerformUsingReadLock( delegate {
 				object key = this.Row["HL7PartnerMessageUid"];
-				if ( key != System.DBNull.Value ) return (((global::cyviRix.Prm.BusinessObject.HL7PartnerMessage)(this.Context.GetObjectFromTable<global::cyviRix.Prm.BusinessObject.HL7PartnerMessage>( key, ObjectContext.LoadRules.ExpectOne | ObjectContext.LoadRules.AlwaysReload ))));
+				if ( key != System.DBNull.Value ) return (((global::cyviRix.Prm.BusinessObject.HL7PartnerMessage)(this.Context.GetObjectFromTable<global::cyviRix.Prm.BusinessObject.HL7PartnerMessage>( key, ObjectContext.LoadRules.Preferred ))));
 				return null; });
 			}
 			set { this.SetRelatedObject( value, "HL7PartnerMessageUid", "HL7PartnerMessageUid" ); }

@@ -616,9 +616,9 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				return Context.EntityObjectLock.PerformUsingReadLock<ListEventType>(emap.TableName, () => {
 					object value = Row["EventTypeUid"];
-					// Unlike EventType, this lookup uses LoadRules.FindOrPartial, so it can return
+					// Unlike EventType, this lookup uses LoadRules.Preferred, so it can return
 					// an object even when the context holds no ListEventType rows.
-					return value == DBNull.Value ? null : ( Context.GetObjectFromTable<ListEventType>(value, ObjectContext.LoadRules.FindOrPartial) );});
+					return value == DBNull.Value ? null : ( Context.GetObjectFromTable<ListEventType>(value, ObjectContext.LoadRules.Preferred) );});
 			}
 			set
 			{
@@ -653,7 +653,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				return Context.EntityObjectLock.PerformUsingReadLock<ListMessageStatus>(emap.TableName, () => {
 					object value = Row["MessageStatusUid"];
-					return value == DBNull.Value ? null : ( Context.GetObjectFromTable<ListMessageStatus>(value, ObjectContext.LoadRules.FindOrPartial) );});
+					return value == DBNull.Value ? null : ( Context.GetObjectFromTable<ListMessageStatus>(value, ObjectContext.LoadRules.Preferred) );});
 			}
 			set
 			{
@@ -688,7 +688,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				return Context.EntityObjectLock.PerformUsingReadLock<ListMessageSubType>(emap.TableName, () => {
 					object value = Row["MessageSubTypeUid"];
-					return value == DBNull.Value ? null : ( Context.GetObjectFromTable<ListMessageSubType>(value, ObjectContext.LoadRules.FindOrPartial) );});
+					return value == DBNull.Value ? null : ( Context.GetObjectFromTable<ListMessageSubType>(value, ObjectContext.LoadRules.Preferred) );});
 			}
 			set
 			{
@@ -723,7 +723,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				return Context.EntityObjectLock.PerformUsingReadLock<ListMessageType>(emap.TableName, () => {
 					object value = Row["MessageTypeUid"];
-					return value == DBNull.Value ? null : ( Context.GetObjectFromTable<ListMessageType>(value, ObjectContext.LoadRules.FindOrPartial) );});
+					return value == DBNull.Value ? null : ( Context.GetObjectFromTable<ListMessageType>(value, ObjectContext.LoadRules.Preferred) );});
 			}
 			set
 			{
@@ -758,7 +758,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				return Context.EntityObjectLock.PerformUsingReadLock<ListMessageUrgency>(emap.TableName, () => {
 					object value = Row["MessageUrgencyUid"];
-					return value == DBNull.Value ? null : ( Context.GetObjectFromTable<ListMessageUrgency>(value, ObjectContext.LoadRules.FindOrPartial) );});
+					return value == DBNull.Value ? null : ( Context.GetObjectFromTable<ListMessageUrgency>(value, ObjectContext.LoadRules.Preferred) );});
 			}
 			set
 			{
@@ -795,7 +795,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				return Context.EntityObjectLock.PerformUsingReadLock<Message>(emap.TableName, () => {
 					object value = Row["ParentMessageUid"];
-					return value == DBNull.Value ? null : ( Context.GetObjectFromTable<Message>(value, ObjectContext.LoadRules.FindOrPartial) );});
+					return value == DBNull.Value ? null : ( Context.GetObjectFromTable<Message>(value, ObjectContext.LoadRules.Preferred) );});
 			}
 			set
 			{
@@ -830,7 +830,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				return Context.EntityObjectLock.PerformUsingReadLock<Person>(emap.TableName, () => {
 					object value = Row["PersonUid"];
-					return value == DBNull.Value ? null : ( Context.GetObjectFromTable<Person>(value, ObjectContext.LoadRules.FindOrPartial) );});
+					return value == DBNull.Value ? null : ( Context.GetObjectFromTable<Person>(value, ObjectContext.LoadRules.Preferred) );});
 			}
 			set
 			{
@@ -867,7 +867,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				return Context.EntityObjectLock.PerformUsingReadLock<Person>(emap.TableName, () => {
 					object value = Row["CreatedByUid"];
-					return value == DBNull.Value ? null : ( Context.GetObjectFromTable<Person>(value, ObjectContext.LoadRules.FindOrPartial) );});
+					return value == DBNull.Value ? null : ( Context.GetObjectFromTable<Person>(value, ObjectContext.LoadRules.Preferred) );});
 			}
 			set
 			{
@@ -902,7 +902,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				return Context.EntityObjectLock.PerformUsingReadLock<Person>(emap.TableName, () => {
 					object value = Row["CompletedByUid"];
-					return value == DBNull.Value ? null : ( Context.GetObjectFromTable<Person>(value, ObjectContext.LoadRules.FindOrPartial) );});
+					return value == DBNull.Value ? null : ( Context.GetObjectFromTable<Person>(value, ObjectContext.LoadRules.Preferred) );});
 			}
 			set
 			{
@@ -937,7 +937,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				return Context.EntityObjectLock.PerformUsingReadLock<Person>(emap.TableName, () => {
 					object value = Row["LastReadByUid"];
-					return value == DBNull.Value ? null : ( Context.GetObjectFromTable<Person>(value, ObjectContext.LoadRules.FindOrPartial) );});
+					return value == DBNull.Value ? null : ( Context.GetObjectFromTable<Person>(value, ObjectContext.LoadRules.Preferred) );});
 			}
 			set
 			{
@@ -972,7 +972,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				return Context.EntityObjectLock.PerformUsingReadLock<Visit>(emap.TableName, () => {
 					object value = Row["VisitUid"];
-					return value == DBNull.Value ? null : ( Context.GetObjectFromTable<Visit>(value, ObjectContext.LoadRules.FindOrPartial) );});
+					return value == DBNull.Value ? null : ( Context.GetObjectFromTable<Visit>(value, ObjectContext.LoadRules.Preferred) );});
 			}
 			set
 			{
@@ -1007,7 +1007,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				return Context.EntityObjectLock.PerformUsingReadLock<ViewMessageFilter>(emap.TableName, () => {
 					object value = Row["MessageUid"];
-					return value == DBNull.Value ? null : ( Context.GetObjectFromTable<ViewMessageFilter>(value, ObjectContext.LoadRules.FindOrPartial) );});
+					return value == DBNull.Value ? null : ( Context.GetObjectFromTable<ViewMessageFilter>(value, ObjectContext.LoadRules.Preferred) );});
 			}
 			set
 			{
@@ -1044,7 +1044,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				return Context.EntityObjectLock.PerformUsingReadLock<MessageAA>(emap.TableName, () => {
 					object value = Row["MessageUid"];
-					return value == DBNull.Value ? null : ( Context.GetObjectFromTable<MessageAA>(value, ObjectContext.LoadRules.FindOrPartial) );});
+					return value == DBNull.Value ? null : ( Context.GetObjectFromTable<MessageAA>(value, ObjectContext.LoadRules.Preferred) );});
 			}
 			set
 			{
@@ -1079,7 +1079,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				return Context.EntityObjectLock.PerformUsingReadLock<MessageAN>(emap.TableName, () => {
 					object value = Row["MessageUid"];
-					return value == DBNull.Value ? null : ( Context.GetObjectFromTable<MessageAN>(value, ObjectContext.LoadRules.FindOrPartial) );});
+					return value == DBNull.Value ? null : ( Context.GetObjectFromTable<MessageAN>(value, ObjectContext.LoadRules.Preferred) );});
 			}
 			set
 			{
@@ -1114,7 +1114,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				return Context.EntityObjectLock.PerformUsingReadLock<MessageAttachHTML>(emap.TableName, () => {
 					object value = Row["MessageUid"];
-					return value == DBNull.Value ? null : ( Context.GetObjectFromTable<MessageAttachHTML>(value, ObjectContext.LoadRules.FindOrPartial) );});
+					return value == DBNull.Value ? null : ( Context.GetObjectFromTable<MessageAttachHTML>(value, ObjectContext.LoadRules.Preferred) );});
 			}
 			set
 			{
@@ -1149,7 +1149,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				return Context.EntityObjectLock.PerformUsingReadLock<MessageAuthorization>(emap.TableName, () => {
 					object value = Row["MessageUid"];
-					return value == DBNull.Value ? null : ( Context.GetObjectFromTable<MessageAuthorization>(value, ObjectContext.LoadRules.FindOrPartial) );});
+					return value == DBNull.Value ? null : ( Context.GetObjectFromTable<MessageAuthorization>(value, ObjectContext.LoadRules.Preferred) );});
 			}
 			set
 			{
@@ -1184,7 +1184,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				return Context.EntityObjectLock.PerformUsingReadLock<MessageClaimError>(emap.TableName, () => {
 					object value = Row["MessageUid"];
-					return value == DBNull.Value ? null : ( Context.GetObjectFromTable<MessageClaimError>(value, ObjectContext.LoadRules.FindOrPartial) );});
+					return value == DBNull.Value ? null : ( Context.GetObjectFromTable<MessageClaimError>(value, ObjectContext.LoadRules.Preferred) );});
 			}
 			set
 			{
@@ -1219,7 +1219,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				return Context.EntityObjectLock.PerformUsingReadLock<MessageCollection>(emap.TableName, () => {
 					object value = Row["MessageUid"];
-					return value == DBNull.Value ? null : ( Context.GetObjectFromTable<MessageCollection>(value, ObjectContext.LoadRules.FindOrPartial) );});
+					return value == DBNull.Value ? null : ( Context.GetObjectFromTable<MessageCollection>(value, ObjectContext.LoadRules.Preferred) );});
 			}
 			set
 			{
@@ -1254,7 +1254,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				return Context.EntityObjectLock.PerformUsingReadLock<MessageeRxEligibility>(emap.TableName, () => {
 					object value = Row["MessageUid"];
-					return value == DBNull.Value ? null : ( Context.GetObjectFromTable<MessageeRxEligibility>(value, ObjectContext.LoadRules.FindOrPartial) );});
+					return value == DBNull.Value ? null : ( Context.GetObjectFromTable<MessageeRxEligibility>(value, ObjectContext.LoadRules.Preferred) );});
 			}
 			set
 			{
@@ -1289,7 +1289,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				return Context.EntityObjectLock.PerformUsingReadLock<MessageeRxMedicationHistory>(emap.TableName, () => {
 					object value = Row["MessageUid"];
-					return value == DBNull.Value ? null : ( Context.GetObjectFromTable<MessageeRxMedicationHistory>(value, ObjectContext.LoadRules.FindOrPartial) );});
+					return value == DBNull.Value ? null : ( Context.GetObjectFromTable<MessageeRxMedicationHistory>(value, ObjectContext.LoadRules.Preferred) );});
 			}
 			set
 			{
@@ -1324,7 +1324,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				return Context.EntityObjectLock.PerformUsingReadLock<MessageERxRefillRequest>(emap.TableName, () => {
 					object value = Row["MessageUid"];
-					return value == DBNull.Value ? null : ( Context.GetObjectFromTable<MessageERxRefillRequest>(value, ObjectContext.LoadRules.FindOrPartial) );});
+					return value == DBNull.Value ? null : ( Context.GetObjectFromTable<MessageERxRefillRequest>(value, ObjectContext.LoadRules.Preferred) );});
 			}
 			set
 			{
@@ -1359,7 +1359,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				return Context.EntityObjectLock.PerformUsingReadLock<MessageHL7>(emap.TableName, () => {
 					object value = Row["MessageUid"];
-					return value == DBNull.Value ? null : ( Context.GetObjectFromTable<MessageHL7>(value, ObjectContext.LoadRules.FindOrPartial) );});
+					return value == DBNull.Value ? null : ( Context.GetObjectFromTable<MessageHL7>(value, ObjectContext.LoadRules.Preferred) );});
 			}
 			set
 			{
@@ -1394,7 +1394,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				return Context.EntityObjectLock.PerformUsingReadLock<MessageInstantMessage>(emap.TableName, () => {
 					object value = Row["MessageUid"];
-					return value == DBNull.Value ? null : ( Context.GetObjectFromTable<MessageInstantMessage>(value, ObjectContext.LoadRules.FindOrPartial) );});
+					return value == DBNull.Value ? null : ( Context.GetObjectFromTable<MessageInstantMessage>(value, ObjectContext.LoadRules.Preferred) );});
 			}
 			set
 			{
@@ -1429,7 +1429,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				return Context.EntityObjectLock.PerformUsingReadLock<MessagePatientLabOrder>(emap.TableName, () => {
 					object value = Row["MessageUid"];
-					return value == DBNull.Value ? null : ( Context.GetObjectFromTable<MessagePatientLabOrder>(value, ObjectContext.LoadRules.FindOrPartial) );});
+					return value == DBNull.Value ? null : ( Context.GetObjectFromTable<MessagePatientLabOrder>(value, ObjectContext.LoadRules.Preferred) );});
 			}
 			set
 			{
@@ -1464,7 +1464,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				return Context.EntityObjectLock.PerformUsingReadLock<MessagePatientReferral>(emap.TableName, () => {
 					object value = Row["MessageUid"];
-					return value == DBNull.Value ? null : ( Context.GetObjectFromTable<MessagePatientReferral>(value, ObjectContext.LoadRules.FindOrPartial) );});
+					return value == DBNull.Value ? null : ( Context.GetObjectFromTable<MessagePatientReferral>(value, ObjectContext.LoadRules.Preferred) );});
 			}
 			set
 			{
@@ -1499,7 +1499,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				return Context.EntityObjectLock.PerformUsingReadLock<MessageRx>(emap.TableName, () => {
 					object value = Row["MessageUid"];
-					return value == DBNull.Value ? null : ( Context.GetObjectFromTable<MessageRx>(value, ObjectContext.LoadRules.FindOrPartial) );});
+					return value == DBNull.Value ? null : ( Context.GetObjectFromTable<MessageRx>(value, ObjectContext.LoadRules.Preferred) );});
 			}
 			set
 			{
@@ -1534,7 +1534,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				return Context.EntityObjectLock.PerformUsingReadLock<MessageRxRefill>(emap.TableName, () => {
 					object value = Row["MessageUid"];
-					return value == DBNull.Value ? null : ( Context.GetObjectFromTable<MessageRxRefill>(value, ObjectContext.LoadRules.FindOrPartial) );});
+					return value == DBNull.Value ? null : ( Context.GetObjectFromTable<MessageRxRefill>(value, ObjectContext.LoadRules.Preferred) );});
 			}
 			set
 			{
@@ -1569,7 +1569,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				return Context.EntityObjectLock.PerformUsingReadLock<MessageSurvey>(emap.TableName, () => {
 					object value = Row["MessageUid"];
-					return value == DBNull.Value ? null : ( Context.GetObjectFromTable<MessageSurvey>(value, ObjectContext.LoadRules.FindOrPartial) );});
+					return value == DBNull.Value ? null : ( Context.GetObjectFromTable<MessageSurvey>(value, ObjectContext.LoadRules.Preferred) );});
 			}
 			set
 			{
@@ -1604,7 +1604,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				return Context.EntityObjectLock.PerformUsingReadLock<MessageTask>(emap.TableName, () => {
 					object value = Row["MessageUid"];
-					return value == DBNull.Value ? null : ( Context.GetObjectFromTable<MessageTask>(value, ObjectContext.LoadRules.FindOrPartial) );});
+					return value == DBNull.Value ? null : ( Context.GetObjectFromTable<MessageTask>(value, ObjectContext.LoadRules.Preferred) );});
 			}
 			set
 			{
@@ -1639,7 +1639,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				return Context.EntityObjectLock.PerformUsingReadLock<MessageTC>(emap.TableName, () => {
 					object value = Row["MessageUid"];
-					return value == DBNull.Value ? null : ( Context.GetObjectFromTable<MessageTC>(value, ObjectContext.LoadRules.FindOrPartial) );});
+					return value == DBNull.Value ? null : ( Context.GetObjectFromTable<MessageTC>(value, ObjectContext.LoadRules.Preferred) );});
 			}
 			set
 			{
@@ -1674,7 +1674,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				return Context.EntityObjectLock.PerformUsingReadLock<MessageUncomplete>(emap.TableName, () => {
 					object value = Row["MessageUid"];
-					return value == DBNull.Value ? null : ( Context.GetObjectFromTable<MessageUncomplete>(value, ObjectContext.LoadRules.FindOrPartial) );});
+					return value == DBNull.Value ? null : ( Context.GetObjectFromTable<MessageUncomplete>(value, ObjectContext.LoadRules.Preferred) );});
 			}
 			set
 			{
@@ -1709,7 +1709,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				return Context.EntityObjectLock.PerformUsingReadLock<MessageVaccineAdministration>(emap.TableName, () => {
 					object value = Row["MessageUid"];
-					return value == DBNull.Value ? null : ( Context.GetObjectFromTable<MessageVaccineAdministration>(value, ObjectContext.LoadRules.FindOrPartial) );});
+					return value == DBNull.Value ? null : ( Context.GetObjectFromTable<MessageVaccineAdministration>(value, ObjectContext.LoadRules.Preferred) );});
 			}
 			set
 			{
@@ -1744,7 +1744,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				return Context.EntityObjectLock.PerformUsingReadLock<MessageVisitBilling>(emap.TableName, () => {
 					object value = Row["MessageUid"];
-					return value == DBNull.Value ? null : ( Context.GetObjectFromTable<MessageVisitBilling>(value, ObjectContext.LoadRules.FindOrPartial) );});
+					return value == DBNull.Value ? null : ( Context.GetObjectFromTable<MessageVisitBilling>(value, ObjectContext.LoadRules.Preferred) );});
 			}
 			set
 			{
@@ -1782,7 +1782,7 @@ namespace cyviRix.Prm.BusinessObject
 					object value = Row["MessageUid"];
 					// The lookup still uses this row's MessageUid value, while the setter maps
 					// onto ReplicationConflictMessageUid.
-					return value == DBNull.Value ? null : ( Context.GetObjectFromTable<ReplicationConflictMessage>(value, ObjectContext.LoadRules.FindOrPartial) );});
+					return value == DBNull.Value ? null : ( Context.GetObjectFromTable<ReplicationConflictMessage>(value, ObjectContext.LoadRules.Preferred) );});
 			}
 			set
 			{

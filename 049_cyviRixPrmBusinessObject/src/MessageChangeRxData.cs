@@ -275,7 +275,7 @@ namespace cyviRix.Prm.BusinessObject
                 // item.
                 using (new ObjectContextUnloadType(message.Context, new Type[] { typeof(RelVisitMedication), typeof(MedicationSIG), typeof(SIGDetail), typeof(Provider), typeof(ListPharmacy), typeof(MasterPharmacy) })) {
                     DynamicQualifier q = new DynamicQualifier();
-                    q.AppendCondition("PersonUid", DynamicQualifier.ComparisonType.Equals, rx.ProviderUid);
+                    q.AppendCondition("PersonUid", DynamicQualifier.ComparisonType.Equal, rx.ProviderUid);
                     FetchSpecification<Provider> fs;
                     // The provider is matched on PersonUid against the item's ProviderUid, taking
                     // at most one row. The "Person" span loads the person together with the
@@ -433,7 +433,7 @@ namespace cyviRix.Prm.BusinessObject
                     if (Guid.Empty != rx.RelVisitMedicationUid)
                     {
                         q = new DynamicQualifier();
-                        q.AppendCondition("RelVisitMedicationUid", DynamicQualifier.ComparisonType.Equals, rx.RelVisitMedicationUid);
+                        q.AppendCondition("RelVisitMedicationUid", DynamicQualifier.ComparisonType.Equal, rx.RelVisitMedicationUid);
                         RelVisitMedication rvm2;
                         if ((rvm2 = message.Context.GetObject<RelVisitMedication>(new FetchSpecification<RelVisitMedication>()
                         {
@@ -472,7 +472,7 @@ namespace cyviRix.Prm.BusinessObject
             foreach (ChangeRxItem rx in messageChangeRxData.ChangeRxItems) {                
                 using (new ObjectContextUnloadType(message.Context, new Type[] { typeof(RelVisitMedication), typeof(MedicationSIG), typeof(SIGDetail), typeof(Provider), typeof(ListPharmacy), typeof(MasterPharmacy) })) {
                     DynamicQualifier q = new DynamicQualifier();
-                    q.AppendCondition("PersonUid", DynamicQualifier.ComparisonType.Equals, rx.ProviderUid);
+                    q.AppendCondition("PersonUid", DynamicQualifier.ComparisonType.Equal, rx.ProviderUid);
                     FetchSpecification<Provider> fs;
                     Provider provider = message.Context.GetObject<Provider>(fs = new FetchSpecification<Provider>() {
                         Qualifier = q.Qualifer,
@@ -486,7 +486,7 @@ namespace cyviRix.Prm.BusinessObject
                     }
 
                     q = new DynamicQualifier();
-                    q.AppendCondition("MasterPharmacyUid", DynamicQualifier.ComparisonType.Equals, rx.MasterPharmacyUid != Guid.Empty ? rx.MasterPharmacyUid : rx.PharmacyUid);
+                    q.AppendCondition("MasterPharmacyUid", DynamicQualifier.ComparisonType.Equal, rx.MasterPharmacyUid != Guid.Empty ? rx.MasterPharmacyUid : rx.PharmacyUid);
                     FetchSpecification<ListPharmacy> fspharm = new FetchSpecification<ListPharmacy>() {
                         Qualifier = q.Qualifer,
                         FetchLimit = 1,
@@ -566,7 +566,7 @@ namespace cyviRix.Prm.BusinessObject
                         if (Guid.Empty != rx.RelVisitMedicationUid)
                         {
                             q = new DynamicQualifier();
-                            q.AppendCondition("RelVisitMedicationUid", DynamicQualifier.ComparisonType.Equals, rx.RelVisitMedicationUid);
+                            q.AppendCondition("RelVisitMedicationUid", DynamicQualifier.ComparisonType.Equal, rx.RelVisitMedicationUid);
                             RelVisitMedication rvm;
                             if ((rvm = message.Context.GetObject<RelVisitMedication>(new FetchSpecification<RelVisitMedication>() {
                                 Qualifier = q.Qualifer,
@@ -594,7 +594,7 @@ namespace cyviRix.Prm.BusinessObject
                     if (Guid.Empty != rx.RelVisitMedicationUid)
                     {
                         q = new DynamicQualifier();
-                        q.AppendCondition("RelVisitMedicationUid", DynamicQualifier.ComparisonType.Equals, rx.RelVisitMedicationUid);
+                        q.AppendCondition("RelVisitMedicationUid", DynamicQualifier.ComparisonType.Equal, rx.RelVisitMedicationUid);
                         RelVisitMedication rvm2;
                         if ((rvm2 = message.Context.GetObject<RelVisitMedication>(new FetchSpecification<RelVisitMedication>()
                         {

@@ -146,8 +146,8 @@ namespace cyviRix.Prm.BusinessObject
 					delegate {
 						object relId = base.Row["DepositUid"];
 						// The Preferred variant fetches the object by key with
-						// LoadRules.IgnoreTable, inside the read lock.
-						return relId == System.DBNull.Value ? null : this.Context.GetObjectFromTable<Deposit>(relId,ObjectContext.LoadRules.IgnoreTable);
+						// LoadRules.Preferred, inside the read lock.
+						return relId == System.DBNull.Value ? null : this.Context.GetObjectFromTable<Deposit>(relId,ObjectContext.LoadRules.Preferred);
 					}); 
 			}
 			set
@@ -179,7 +179,7 @@ namespace cyviRix.Prm.BusinessObject
 				return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, 
 					delegate {
 						object relId = base.Row["MessageUid"];
-						return relId == System.DBNull.Value ? null : this.Context.GetObjectFromTable<Message>(relId,ObjectContext.LoadRules.IgnoreTable);
+						return relId == System.DBNull.Value ? null : this.Context.GetObjectFromTable<Message>(relId,ObjectContext.LoadRules.Preferred);
 					}); 
 			}
 			set
@@ -211,7 +211,7 @@ namespace cyviRix.Prm.BusinessObject
 				return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, 
 					delegate {
 						object relId = base.Row["SuperbillUid"];
-						return relId == System.DBNull.Value ? null : this.Context.GetObjectFromTable<Superbill>(relId,ObjectContext.LoadRules.IgnoreTable);
+						return relId == System.DBNull.Value ? null : this.Context.GetObjectFromTable<Superbill>(relId,ObjectContext.LoadRules.Preferred);
 					}); 
 			}
 			set

@@ -196,7 +196,7 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName)
 			{
 				// LastModifiedDate is stored as UTC; every other property gets the enum default.
-				case "LastModifiedDate": return DateTimeBehavior.UTC;
+				case "LastModifiedDate": return DateTimeBehavior.Utc;
 			}
 			return default(DateTimeBehavior);
 		}

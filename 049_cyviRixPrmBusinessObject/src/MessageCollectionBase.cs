@@ -118,7 +118,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
 					var objectId = Row["AccountResponsiblePartyUid"];
 					if ( objectId != DBNull.Value)
-						return Context.GetObjectFromTable<AccountResponsibleParty>(objectId, ObjectContext.LoadRules.KeyAndPreferred);
+						return Context.GetObjectFromTable<AccountResponsibleParty>(objectId, ObjectContext.LoadRules.Preferred);
 					else
 						return null;
 				});
@@ -154,7 +154,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
 					var objectId = Row["InsurancePromiseUid"];
 					if ( objectId != DBNull.Value)
-						return Context.GetObjectFromTable<InsurancePayerPromise>(objectId, ObjectContext.LoadRules.KeyAndPreferred);
+						return Context.GetObjectFromTable<InsurancePayerPromise>(objectId, ObjectContext.LoadRules.Preferred);
 					else
 						return null;
 				});
@@ -189,7 +189,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
 					var objectId = Row["MessageUid"];
 					if ( objectId != DBNull.Value)
-						return Context.GetObjectFromTable<Message>(objectId, ObjectContext.LoadRules.KeyAndPreferred);
+						return Context.GetObjectFromTable<Message>(objectId, ObjectContext.LoadRules.Preferred);
 					else
 						return null;
 				});

@@ -273,8 +273,8 @@ namespace cyviRix.Prm.BusinessObject {
         }
 
         public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
-            if (propName == "LastModifiedDate") return DateTimeBehavior.ImplicitUtc;
-            return DateTimeBehavior.ObjectDefinedDateTimeBehavior;
+            if (propName == "LastModifiedDate") return DateTimeBehavior.Utc;
+            return DateTimeBehavior.None;
         }
 
         /// <summary>

@@ -269,7 +269,7 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName)
 			{
 			}
-			return DateTimeBehavior.TrackMilliseconds;
+			return DateTimeBehavior.None;
 		}
 
 		/// <summary>

@@ -402,7 +402,7 @@ namespace cyviRix.Prm.BusinessObject
 
         /// <summary>
         /// Get eRxOutbound reference without Context registering the objet in Context registry
-        /// Using this property directly could lead to undefined behavior. Please use with caution: one use case is to read the related Entity applying Context.EntityObjectLoadRules = LoadRules.ReadOnly;
+        /// Using this property directly could lead to undefined behavior. Please use with caution: one use case is to read the related Entity applying Context.EntityObjectLoadRules = LoadRules.Preferred;
         /// ReadOnly objects cannot be saved.
         /// </summary>
         public virtual eRxOutbound eRxOutboundPreferred
@@ -412,9 +412,9 @@ namespace cyviRix.Prm.BusinessObject
                 return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
                 {
                     object related = Row["eRxOutboundUid"];
-                    // The object is fetched with LoadRules.ReadOnly, so changes made to it cannot
+                    // The object is fetched with LoadRules.Preferred, so changes made to it cannot
                     // be saved.
-                    return related != DBNull.Value ? Context.GetObjectFromTable<eRxOutbound>(related, ObjectContext.LoadRules.ReadOnly) : null;
+                    return related != DBNull.Value ? Context.GetObjectFromTable<eRxOutbound>(related, ObjectContext.LoadRules.Preferred) : null;
                 });
             }
 
@@ -444,7 +444,7 @@ namespace cyviRix.Prm.BusinessObject
 
         /// <summary>
         /// Get ListeRxMessageDenyReason reference without Context registering the objet in Context registry
-        /// Using this property directly could lead to undefined behavior. Please use with caution: one use case is to read the related Entity applying Context.EntityObjectLoadRules = LoadRules.ReadOnly;
+        /// Using this property directly could lead to undefined behavior. Please use with caution: one use case is to read the related Entity applying Context.EntityObjectLoadRules = LoadRules.Preferred;
         /// ReadOnly objects cannot be saved.
         /// </summary>
         public virtual ListeRxMessageDenyReason eRxMessageDenyReasonPreferred
@@ -454,9 +454,9 @@ namespace cyviRix.Prm.BusinessObject
                 return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
                 {
                     object related = Row["eRxMessageDenyReasonUid"];
-                    // The deny reason is read with LoadRules.ReadOnly, so it cannot be saved
+                    // The deny reason is read with LoadRules.Preferred, so it cannot be saved
                     // through this reference.
-                    return related != DBNull.Value ? Context.GetObjectFromTable<ListeRxMessageDenyReason>(related, ObjectContext.LoadRules.ReadOnly) : null;
+                    return related != DBNull.Value ? Context.GetObjectFromTable<ListeRxMessageDenyReason>(related, ObjectContext.LoadRules.Preferred) : null;
                 });
             }
 
@@ -484,7 +484,7 @@ namespace cyviRix.Prm.BusinessObject
 
         /// <summary>
         /// Get Message reference without Context registering the objet in Context registry
-        /// Using this property directly could lead to undefined behavior. Please use with caution: one use case is to read the related Entity applying Context.EntityObjectLoadRules = LoadRules.ReadOnly;
+        /// Using this property directly could lead to undefined behavior. Please use with caution: one use case is to read the related Entity applying Context.EntityObjectLoadRules = LoadRules.Preferred;
         /// ReadOnly objects cannot be saved.
         /// </summary>
         public virtual Message MessagePreferred
@@ -496,7 +496,7 @@ namespace cyviRix.Prm.BusinessObject
                     object related = Row["MessageUid"];
                     // The message is loaded read-only. Use Message when it has to be tracked or
                     // saved.
-                    return related != DBNull.Value ? Context.GetObjectFromTable<Message>(related, ObjectContext.LoadRules.ReadOnly) : null;
+                    return related != DBNull.Value ? Context.GetObjectFromTable<Message>(related, ObjectContext.LoadRules.Preferred) : null;
                 });
             }
 
@@ -522,7 +522,7 @@ namespace cyviRix.Prm.BusinessObject
 
         /// <summary>
         /// Get eRxInbound reference without Context registering the objet in Context registry
-        /// Using this property directly could lead to undefined behavior. Please use with caution: one use case is to read the related Entity applying Context.EntityObjectLoadRules = LoadRules.ReadOnly;
+        /// Using this property directly could lead to undefined behavior. Please use with caution: one use case is to read the related Entity applying Context.EntityObjectLoadRules = LoadRules.Preferred;
         /// ReadOnly objects cannot be saved.
         /// </summary>
         public virtual eRxInbound eRxInboundPreferred
@@ -533,7 +533,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     object related = Row["eRxInboundUid"];
                     // The inbound record is loaded read-only through the shared key column.
-                    return related != DBNull.Value ? Context.GetObjectFromTable<eRxInbound>(related, ObjectContext.LoadRules.ReadOnly) : null;
+                    return related != DBNull.Value ? Context.GetObjectFromTable<eRxInbound>(related, ObjectContext.LoadRules.Preferred) : null;
                 });
             }
 
@@ -559,7 +559,7 @@ namespace cyviRix.Prm.BusinessObject
 
         /// <summary>
         /// Get RelVisitMedication reference without Context registering the objet in Context registry
-        /// Using this property directly could lead to undefined behavior. Please use with caution: one use case is to read the related Entity applying Context.EntityObjectLoadRules = LoadRules.ReadOnly;
+        /// Using this property directly could lead to undefined behavior. Please use with caution: one use case is to read the related Entity applying Context.EntityObjectLoadRules = LoadRules.Preferred;
         /// ReadOnly objects cannot be saved.
         /// </summary>
         public virtual RelVisitMedication RelVisitMedicationPreferred
@@ -570,7 +570,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     object related = Row["RelVisitMedicationUid"];
                     // The medication link is loaded read-only.
-                    return related != DBNull.Value ? Context.GetObjectFromTable<RelVisitMedication>(related, ObjectContext.LoadRules.ReadOnly) : null;
+                    return related != DBNull.Value ? Context.GetObjectFromTable<RelVisitMedication>(related, ObjectContext.LoadRules.Preferred) : null;
                 });
             }
 
@@ -596,7 +596,7 @@ namespace cyviRix.Prm.BusinessObject
 
         /// <summary>
         /// Get Visit reference without Context registering the objet in Context registry
-        /// Using this property directly could lead to undefined behavior. Please use with caution: one use case is to read the related Entity applying Context.EntityObjectLoadRules = LoadRules.ReadOnly;
+        /// Using this property directly could lead to undefined behavior. Please use with caution: one use case is to read the related Entity applying Context.EntityObjectLoadRules = LoadRules.Preferred;
         /// ReadOnly objects cannot be saved.
         /// </summary>
         public virtual Visit VisitPreferred
@@ -607,7 +607,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     object related = Row["VisitUid"];
                     // The visit is loaded read-only.
-                    return related != DBNull.Value ? Context.GetObjectFromTable<Visit>(related, ObjectContext.LoadRules.ReadOnly) : null;
+                    return related != DBNull.Value ? Context.GetObjectFromTable<Visit>(related, ObjectContext.LoadRules.Preferred) : null;
                 });
             }
 

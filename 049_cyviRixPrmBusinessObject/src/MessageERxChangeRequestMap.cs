@@ -316,9 +316,9 @@ namespace cyviRix.Prm.BusinessObject {
             switch(propName) {
                 case "LastModifiedDate":
                     // Only LastModifiedDate has the UTC override; other properties use none.
-                    return Neo.Core.DateTimeBehavior.UtcAlwaysOverride;
+                    return Neo.Core.DateTimeBehavior.Utc;
                 default:
-                    return Neo.Core.DateTimeBehavior.NoneOverride;
+                    return Neo.Core.DateTimeBehavior.None;
             }
         }
         /// <summary>

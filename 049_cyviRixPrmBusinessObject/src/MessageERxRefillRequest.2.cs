@@ -498,7 +498,7 @@ namespace cyviRix.Prm.BusinessObject {
             	return EntityObjectLock.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => {
 					object temp = Row["eRxInboundUid"];
 					if (temp != DBNull.Value)
-	                	return Context.GetObjectFromTable<eRxInbound>(temp, ObjectContext.LoadRules.FromCacheElseDB);
+	                	return Context.GetObjectFromTable<eRxInbound>(temp, ObjectContext.LoadRules.Preferred);
 					else
 						return (eRxInbound)null;
             	});
@@ -532,7 +532,7 @@ namespace cyviRix.Prm.BusinessObject {
             	return EntityObjectLock.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => {
 					object temp = Row["eRxOutboundUid"];
 					if (temp != DBNull.Value)
-	                	return Context.GetObjectFromTable<eRxOutbound>(temp, ObjectContext.LoadRules.FromCacheElseDB);
+	                	return Context.GetObjectFromTable<eRxOutbound>(temp, ObjectContext.LoadRules.Preferred);
 					else
 						return (eRxOutbound)null;
             	});
@@ -566,7 +566,7 @@ namespace cyviRix.Prm.BusinessObject {
             	return EntityObjectLock.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => {
 					object temp = Row["eRxMessageDenyReasonUid"];
 					if (temp != DBNull.Value)
-	                	return Context.GetObjectFromTable<ListeRxMessageDenyReason>(temp, ObjectContext.LoadRules.FromCacheElseDB);
+	                	return Context.GetObjectFromTable<ListeRxMessageDenyReason>(temp, ObjectContext.LoadRules.Preferred);
 					else
 						return (ListeRxMessageDenyReason)null;
             	});
@@ -600,7 +600,7 @@ namespace cyviRix.Prm.BusinessObject {
             	return EntityObjectLock.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => {
 					object temp = Row["MasterPharmacyUid"];
 					if (temp != DBNull.Value)
-	                	return Context.GetObjectFromTable<MasterPharmacy>(temp, ObjectContext.LoadRules.FromCacheElseDB);
+	                	return Context.GetObjectFromTable<MasterPharmacy>(temp, ObjectContext.LoadRules.Preferred);
 					else
 						return (MasterPharmacy)null;
             	});
@@ -634,7 +634,7 @@ namespace cyviRix.Prm.BusinessObject {
             	return EntityObjectLock.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => {
 					object temp = Row["MessageUid"];
 					if (temp != DBNull.Value)
-	                	return Context.GetObjectFromTable<Message>(temp, ObjectContext.LoadRules.FromCacheElseDB);
+	                	return Context.GetObjectFromTable<Message>(temp, ObjectContext.LoadRules.Preferred);
 					else
 						return (Message)null;
             	});
@@ -671,7 +671,7 @@ namespace cyviRix.Prm.BusinessObject {
             	return EntityObjectLock.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => {
 					object temp = Row["SubmitByUid"];
 					if (temp != DBNull.Value)
-	                	return Context.GetObjectFromTable<Person>(temp, ObjectContext.LoadRules.FromCacheElseDB);
+	                	return Context.GetObjectFromTable<Person>(temp, ObjectContext.LoadRules.Preferred);
 					else
 						return (Person)null;
             	});
@@ -707,7 +707,7 @@ namespace cyviRix.Prm.BusinessObject {
             	return EntityObjectLock.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => {
 					object temp = Row["ProviderUid"];
 					if (temp != DBNull.Value)
-	                	return Context.GetObjectFromTable<Provider>(temp, ObjectContext.LoadRules.FromCacheElseDB);
+	                	return Context.GetObjectFromTable<Provider>(temp, ObjectContext.LoadRules.Preferred);
 					else
 						return (Provider)null;
             	});
@@ -741,7 +741,7 @@ namespace cyviRix.Prm.BusinessObject {
             	return EntityObjectLock.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => {
 					object temp = Row["RelVisitMedicationUid"];
 					if (temp != DBNull.Value)
-	                	return Context.GetObjectFromTable<RelVisitMedication>(temp, ObjectContext.LoadRules.FromCacheElseDB);
+	                	return Context.GetObjectFromTable<RelVisitMedication>(temp, ObjectContext.LoadRules.Preferred);
 					else
 						return (RelVisitMedication)null;
             	});
@@ -777,7 +777,7 @@ namespace cyviRix.Prm.BusinessObject {
             	return EntityObjectLock.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => {
 					object temp = Row["RespondingProviderUid"];
 					if (temp != DBNull.Value)
-	                	return Context.GetObjectFromTable<Provider>(temp, ObjectContext.LoadRules.FromCacheElseDB);
+	                	return Context.GetObjectFromTable<Provider>(temp, ObjectContext.LoadRules.Preferred);
 					else
 						return (Provider)null;
             	});
@@ -811,7 +811,7 @@ namespace cyviRix.Prm.BusinessObject {
             	return EntityObjectLock.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => {
 					object temp = Row["ServiceSiteUid"];
 					if (temp != DBNull.Value)
-	                	return Context.GetObjectFromTable<ListServiceSite>(temp, ObjectContext.LoadRules.FromCacheElseDB);
+	                	return Context.GetObjectFromTable<ListServiceSite>(temp, ObjectContext.LoadRules.Preferred);
 					else
 						return (ListServiceSite)null;
             	});
@@ -845,7 +845,7 @@ namespace cyviRix.Prm.BusinessObject {
             	return EntityObjectLock.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => {
 					object temp = Row["SupervisingProviderUid"];
 					if (temp != DBNull.Value)
-	                	return Context.GetObjectFromTable<Provider>(temp, ObjectContext.LoadRules.FromCacheElseDB);
+	                	return Context.GetObjectFromTable<Provider>(temp, ObjectContext.LoadRules.Preferred);
 					else
 						return (Provider)null;
             	});
@@ -879,7 +879,7 @@ namespace cyviRix.Prm.BusinessObject {
             	return EntityObjectLock.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => {
 					object temp = Row["VisitUid"];
 					if (temp != DBNull.Value)
-	                	return Context.GetObjectFromTable<Visit>(temp, ObjectContext.LoadRules.FromCacheElseDB);
+	                	return Context.GetObjectFromTable<Visit>(temp, ObjectContext.LoadRules.Preferred);
 					else
 						return (Visit)null;
             	});

@@ -379,8 +379,8 @@ namespace cyviRix.Prm.BusinessObject
             switch (propName) {
                 // RemoteGetDate applies to LastModifiedDate only; every other property keeps the
                 // ordinary DateTime behaviour.
-                case "LastModifiedDate": return Neo.Core.DateTimeBehavior.RemoteGetDate;
-                default: return Neo.Core.DateTimeBehavior.DateTime;
+                case "LastModifiedDate": return Neo.Core.DateTimeBehavior.None;
+                default: return Neo.Core.DateTimeBehavior.None;
             }
         }
         public override string GetPropertyTypeName(string propName)

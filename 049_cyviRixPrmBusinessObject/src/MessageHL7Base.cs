@@ -717,8 +717,8 @@ namespace cyviRix.Prm.BusinessObject
     {
       // Only LastModifiedDate is flagged as UTC, matching the conversions in its property.
       if(propName == "LastModifiedDate")
-        return DateTimeBehavior.UtcTime;
-      return DateTimeBehavior.Default;
+        return DateTimeBehavior.Utc;
+      return DateTimeBehavior.None;
     }
 
     /// Returns the database-specific column type for the given column

@@ -385,7 +385,7 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName) 
 			{
 				case "LastModifiedDate":
-					return DateTimeBehavior.UpdateUtcDateTime;
+					return DateTimeBehavior.Utc;
 			}
 			return DateTimeBehavior.None;
 		}

@@ -964,10 +964,10 @@ namespace cyviRix.Prm.BusinessObject
 			// shifted.
 			switch(propName)
 			{
-				case "CreatedDateTime": return DateTimeBehavior.ToLocal;
-				case "DateCompleted": return DateTimeBehavior.ToLocal;
-				case "LastModifiedDate": return DateTimeBehavior.ToLocal;
-				case "FirstReadDate": return DateTimeBehavior.ToLocal;
+				case "CreatedDateTime": return DateTimeBehavior.Local;
+				case "DateCompleted": return DateTimeBehavior.Local;
+				case "LastModifiedDate": return DateTimeBehavior.Local;
+				case "FirstReadDate": return DateTimeBehavior.Local;
 				default: return DateTimeBehavior.None;
 			}
 		}

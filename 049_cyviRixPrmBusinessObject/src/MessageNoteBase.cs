@@ -219,7 +219,7 @@ namespace cyviRix.Prm.BusinessObject
 					object val = Row["CreatedByUid"];
 	                if (val != System.DBNull.Value)
 	                {
-	                    return Context.GetObjectFromTable<Person>(val, cyviRix.Prm.BusinessObject.LoadRules.ObjectCache);
+	                    return Context.GetObjectFromTable<Person>(val, ObjectContext.LoadRules.Preferred);
 	                }
 	                else
 	                {
@@ -265,7 +265,7 @@ namespace cyviRix.Prm.BusinessObject
 					object val = Row["MessageUid"];
 	                if (val != System.DBNull.Value)
 	                {
-	                    return Context.GetObjectFromTable<Message>(val, cyviRix.Prm.BusinessObject.LoadRules.ObjectCache);
+	                    return Context.GetObjectFromTable<Message>(val, ObjectContext.LoadRules.Preferred);
 	                }
 	                else
 	                {

@@ -112,7 +112,7 @@ namespace cyviRix.Prm.BusinessObject
         /// <summary>
         /// Only LastModifiedDate is stored as UTC, which the property accessors depend on.
         /// </summary>
-        public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName) { if (propName == "LastModifiedDate") return DateTimeBehavior.StoreAsUtc; return DateTimeBehavior.None; }
+        public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName) { if (propName == "LastModifiedDate") return DateTimeBehavior.Utc; return DateTimeBehavior.None; }
         public override StringDictionary ExtendedProperties { get { return extendedProperties; } }
         /// <summary>
         /// An unknown name throws here, whereas GetPropertyType defers to the base class.

@@ -689,8 +689,8 @@ return -1;
         {
         switch(propName)
         {
-case "AssignmentDate": return DateTimeBehavior.UTC;
-case "LastModifiedDate": return DateTimeBehavior.UTC;
+case "AssignmentDate": return DateTimeBehavior.Utc;
+case "LastModifiedDate": return DateTimeBehavior.Utc;
 default: return DateTimeBehavior.Local;
 }
         }

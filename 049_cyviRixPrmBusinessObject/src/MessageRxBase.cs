@@ -185,7 +185,7 @@ namespace cyviRix.Prm.BusinessObject
 					Object targetPk = Row["eRxInboundUid"];
 					if(targetPk != null && !(targetPk == DBNull.Value) )
 					{
-						return ((eRxInbound)Context.GetObjectFromTable<eRxInbound>(targetPk, Neo.Core.ObjectContext.LoadRules.PreferredThenNative ));
+						return ((eRxInbound)Context.GetObjectFromTable<eRxInbound>(targetPk, Neo.Core.ObjectContext.LoadRules.Preferred ));
 					}
 					else
 					{
@@ -225,7 +225,7 @@ namespace cyviRix.Prm.BusinessObject
 					Object targetPk = Row["eRxOutboundUid"];
 					if(targetPk != null && !(targetPk == DBNull.Value) )
 					{
-						return ((eRxOutbound)Context.GetObjectFromTable<eRxOutbound>(targetPk, Neo.Core.ObjectContext.LoadRules.PreferredThenNative ));
+						return ((eRxOutbound)Context.GetObjectFromTable<eRxOutbound>(targetPk, Neo.Core.ObjectContext.LoadRules.Preferred ));
 					}
 					else
 					{
@@ -265,7 +265,7 @@ namespace cyviRix.Prm.BusinessObject
 					Object targetPk = Row["MessageUid"];
 					if(targetPk != null && !(targetPk == DBNull.Value) )
 					{
-						return ((Message)Context.GetObjectFromTable<Message>(targetPk, Neo.Core.ObjectContext.LoadRules.PreferredThenNative ));
+						return ((Message)Context.GetObjectFromTable<Message>(targetPk, Neo.Core.ObjectContext.LoadRules.Preferred ));
 					}
 					else
 					{

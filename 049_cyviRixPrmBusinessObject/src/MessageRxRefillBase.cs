@@ -329,7 +329,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     var pharmacyUid = Row["PharmacyUid"];
                     return pharmacyUid == System.DBNull.Value ? null : 
-                        this.Context.GetObjectFromTable<ListPharmacy>(pharmacyUid, Neo.Core.ObjectContext.LoadRules.OriginalVersion|Neo.Core.ObjectContext.LoadRules.CurrentVersion);
+                        this.Context.GetObjectFromTable<ListPharmacy>(pharmacyUid, Neo.Core.ObjectContext.LoadRules.Preferred|Neo.Core.ObjectContext.LoadRules.Preferred);
                 });
             }
             set
@@ -365,7 +365,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     var messageUid = Row["MessageUid"];
                     return messageUid == System.DBNull.Value ? null : 
-                        this.Context.GetObjectFromTable<Message>(messageUid, Neo.Core.ObjectContext.LoadRules.OriginalVersion|Neo.Core.ObjectContext.LoadRules.CurrentVersion);
+                        this.Context.GetObjectFromTable<Message>(messageUid, Neo.Core.ObjectContext.LoadRules.Preferred|Neo.Core.ObjectContext.LoadRules.Preferred);
                 });
             }
             set
@@ -402,7 +402,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     var providerUid = Row["ProviderUid"];
                     return providerUid == System.DBNull.Value ? null : 
-                        this.Context.GetObjectFromTable<Provider>(providerUid, Neo.Core.ObjectContext.LoadRules.OriginalVersion|Neo.Core.ObjectContext.LoadRules.CurrentVersion);
+                        this.Context.GetObjectFromTable<Provider>(providerUid, Neo.Core.ObjectContext.LoadRules.Preferred|Neo.Core.ObjectContext.LoadRules.Preferred);
                 });
             }
             set
@@ -438,7 +438,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     var relVisitMedicationUid = Row["RelVisitMedicationUid"];
                     return relVisitMedicationUid == System.DBNull.Value ? null : 
-                        this.Context.GetObjectFromTable<RelVisitMedication>(relVisitMedicationUid, Neo.Core.ObjectContext.LoadRules.OriginalVersion|Neo.Core.ObjectContext.LoadRules.CurrentVersion);
+                        this.Context.GetObjectFromTable<RelVisitMedication>(relVisitMedicationUid, Neo.Core.ObjectContext.LoadRules.Preferred|Neo.Core.ObjectContext.LoadRules.Preferred);
                 });
             }
             set
@@ -474,7 +474,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     var serviceSiteUid = Row["ServiceSiteUid"];
                     return serviceSiteUid == System.DBNull.Value ? null : 
-                        this.Context.GetObjectFromTable<ListServiceSite>(serviceSiteUid, Neo.Core.ObjectContext.LoadRules.OriginalVersion|Neo.Core.ObjectContext.LoadRules.CurrentVersion);
+                        this.Context.GetObjectFromTable<ListServiceSite>(serviceSiteUid, Neo.Core.ObjectContext.LoadRules.Preferred|Neo.Core.ObjectContext.LoadRules.Preferred);
                 });
             }
             set
@@ -512,7 +512,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     var supervisingProviderUid = Row["SupervisingProviderUid"];
                     return supervisingProviderUid == System.DBNull.Value ? null : 
-                        this.Context.GetObjectFromTable<Provider>(supervisingProviderUid, Neo.Core.ObjectContext.LoadRules.OriginalVersion|Neo.Core.ObjectContext.LoadRules.CurrentVersion);
+                        this.Context.GetObjectFromTable<Provider>(supervisingProviderUid, Neo.Core.ObjectContext.LoadRules.Preferred|Neo.Core.ObjectContext.LoadRules.Preferred);
                 });
             }
             set
@@ -548,7 +548,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     var visitUid = Row["VisitUid"];
                     return visitUid == System.DBNull.Value ? null : 
-                        this.Context.GetObjectFromTable<Visit>(visitUid, Neo.Core.ObjectContext.LoadRules.OriginalVersion|Neo.Core.ObjectContext.LoadRules.CurrentVersion);
+                        this.Context.GetObjectFromTable<Visit>(visitUid, Neo.Core.ObjectContext.LoadRules.Preferred|Neo.Core.ObjectContext.LoadRules.Preferred);
                 });
             }
             set

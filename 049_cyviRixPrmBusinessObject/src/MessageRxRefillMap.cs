@@ -546,7 +546,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				case "LastModifiedDate":
 				{
-					return DateTimeBehavior.DateTime;
+					return DateTimeBehavior.None;
 				}
 			}
 			return DateTimeBehavior.None;

@@ -776,10 +776,10 @@ namespace cyviRix.Prm.BusinessObject
 			switch( propName )
 			{
 				case "LastModifiedDate":
-					return DateTimeBehavior.SaveAsUtc;
+					return DateTimeBehavior.Utc;
 
 			}
-			return DateTimeBehavior.PlainDateTime;
+			return DateTimeBehavior.None;
 		}
 		/// <summary>
 		/// Unknown property names throw here, whereas GetPropertyType defers to the base class.

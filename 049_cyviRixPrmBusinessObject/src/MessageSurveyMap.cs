@@ -237,9 +237,9 @@ namespace cyviRix.Prm.BusinessObject
         /// </summary>
         public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
         {
-            if ( propName == "LastModifiedDate" ) return DateTimeBehavior.LoadAsLocalTime;
-            if ( propName == "LastReadByPortalDate" ) return DateTimeBehavior.LoadAsLocalTime;
-            return DateTimeBehavior.NoAdjustment;
+            if ( propName == "LastModifiedDate" ) return DateTimeBehavior.Local;
+            if ( propName == "LastReadByPortalDate" ) return DateTimeBehavior.Local;
+            return DateTimeBehavior.None;
         }
 
         public override string GetPropertyTypeName(string propName)

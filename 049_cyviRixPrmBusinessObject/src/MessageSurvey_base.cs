@@ -244,7 +244,7 @@ namespace cyviRix.Prm.BusinessObject
         {
            object val = (Row["MessageUid"]);
            if (val == DBNull.Value) return null;
-           return Context.GetObjectFromTable<Message>(val, ObjectContext.LoadRules.ReplaceCachedSilent | ObjectContext.LoadRules.NoReadThrough);
+           return Context.GetObjectFromTable<Message>(val, ObjectContext.LoadRules.Preferred);
         });
       }
       set

@@ -190,9 +190,9 @@ namespace cyviRix.Prm.BusinessObject
         return EntityObjectLockExtension.PerformUsingReadLock<Message>(this.Context.EntityObjectLock, emap.TableName, () =>
         {
           object id = row["MessageUid"];
-          // LoadRules.Prefer reuses a Message that is already in memory instead of forcing a
+          // LoadRules.Preferred reuses a Message that is already in memory instead of forcing a
           // fetch.
-          return id != DBNull.Value ? Context.GetObjectFromTable<Message>(id, ObjectContext.LoadRules.Prefer) : null;
+          return id != DBNull.Value ? Context.GetObjectFromTable<Message>(id, ObjectContext.LoadRules.Preferred) : null;
         });
       }
       set

@@ -318,7 +318,7 @@ namespace cyviRix.Prm.BusinessObject
             {
             case "LastModifiedDate": 
                 // The value is stored in UTC and converted at the property boundary.
-                return Neo.Core.DateTimeBehavior.ReadWriteUTC;
+                return Neo.Core.DateTimeBehavior.Utc;
             default:
             return Neo.Core.DateTimeBehavior.None;
             }

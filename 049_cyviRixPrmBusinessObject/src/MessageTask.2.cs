@@ -439,7 +439,7 @@ namespace cyviRix.Prm.BusinessObject
     {
       switch(propName)
       {
-        case "LastModifiedDate": return DateTimeBehavior.UpdateOnWrite;
+        case "LastModifiedDate": return DateTimeBehavior.None;
         default: return DateTimeBehavior.None;
       }
     }

@@ -202,7 +202,7 @@ namespace cyviRix.Prm.BusinessObject
                     object pkref = Row["HL7PartnerMessageUid"];
                     // Loads straight from the table with AutoCommit and Disconnected rules,
                     // instead of reusing a cached related instance as HL7PartnerMessage does.
-                    return ( pkref != DBNull.Value ) ? Context.GetObjectFromTable<HL7PartnerMessage>(pkref, ObjectContext.LoadRules.AutoCommit | ObjectContext.LoadRules.Disconnected) : null;
+                    return ( pkref != DBNull.Value ) ? Context.GetObjectFromTable<HL7PartnerMessage>(pkref, ObjectContext.LoadRules.Preferred) : null;
                 });
             }
             set { SetRelatedObject(value, "HL7PartnerMessageUid", "HL7PartnerMessageUid"); }
@@ -228,7 +228,7 @@ namespace cyviRix.Prm.BusinessObject
                 return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, ()=>
                 {
                     object pkref = Row["HL7PartnerUid"];
-                    return ( pkref != DBNull.Value ) ? Context.GetObjectFromTable<HL7Partner>(pkref, ObjectContext.LoadRules.AutoCommit | ObjectContext.LoadRules.Disconnected) : null;
+                    return ( pkref != DBNull.Value ) ? Context.GetObjectFromTable<HL7Partner>(pkref, ObjectContext.LoadRules.Preferred) : null;
                 });
             }
             set { SetRelatedObject(value, "HL7PartnerUid", "HL7PartnerUid"); }

@@ -354,7 +354,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			switch (propName)
 			{
-				default: return DateTimeBehavior.SystemDefault;
+				default: return DateTimeBehavior.None;
 			}
 		}
 

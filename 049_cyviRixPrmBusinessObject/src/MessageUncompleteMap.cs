@@ -299,7 +299,7 @@ namespace cyviRix.Prm.BusinessObject
             switch (propName)
             {
             case "LastModifiedDate": 
-                return Neo.Core.DateTimeBehavior.ReadWriteUTC;
+                return Neo.Core.DateTimeBehavior.Utc;
             default:
             return Neo.Core.DateTimeBehavior.None;
             }

@@ -122,7 +122,7 @@ namespace cyviRix.Prm.BusinessObject
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate
 				{
 					object relItem = Row["UserGroupUid"]; 
-					return (relItem != DBNull.Value ? (ListUserGroup)Context.GetObjectFromTable<ListUserGroup>(relItem, ObjectContext.LoadRules.PreferNew) : null); 
+					return (relItem != DBNull.Value ? (ListUserGroup)Context.GetObjectFromTable<ListUserGroup>(relItem, ObjectContext.LoadRules.Preferred) : null); 
 				});
 			} 
 			set 
@@ -151,7 +151,7 @@ namespace cyviRix.Prm.BusinessObject
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate
 				{
 					object relItem = Row["MessageUid"]; 
-					return (relItem != DBNull.Value ? (Message)Context.GetObjectFromTable<Message>(relItem, ObjectContext.LoadRules.PreferNew) : null); 
+					return (relItem != DBNull.Value ? (Message)Context.GetObjectFromTable<Message>(relItem, ObjectContext.LoadRules.Preferred) : null); 
 				});
 			} 
 			set 
@@ -182,7 +182,7 @@ namespace cyviRix.Prm.BusinessObject
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate
 				{
 					object relItem = Row["UserUid"]; 
-					return (relItem != DBNull.Value ? (Person)Context.GetObjectFromTable<Person>(relItem, ObjectContext.LoadRules.PreferNew) : null); 
+					return (relItem != DBNull.Value ? (Person)Context.GetObjectFromTable<Person>(relItem, ObjectContext.LoadRules.Preferred) : null); 
 				});
 			} 
 			set 
@@ -216,7 +216,7 @@ namespace cyviRix.Prm.BusinessObject
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate
 				{
 					object relItem = Row["MessageUid"]; 
-					return (relItem != DBNull.Value ? (ViewMessageFilter)Context.GetObjectFromTable<ViewMessageFilter>(relItem, ObjectContext.LoadRules.PreferNew) : null); 
+					return (relItem != DBNull.Value ? (ViewMessageFilter)Context.GetObjectFromTable<ViewMessageFilter>(relItem, ObjectContext.LoadRules.Preferred) : null); 
 				});
 			} 
 			set 
@@ -717,7 +717,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// Marks the column as a timestamp, in line with the constructor stamping it on
 				// creation.
-				case "LastModifiedDate": return DateTimeBehavior.TimeStampAlways;
+				case "LastModifiedDate": return DateTimeBehavior.None;
 			}
 			return DateTimeBehavior.None;
 		}

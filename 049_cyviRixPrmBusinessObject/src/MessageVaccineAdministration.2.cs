@@ -413,7 +413,7 @@ namespace cyviRix.Prm.BusinessObject
                                 case "LastModifiedDate":
                                 // Flags LastModifiedDate as UTC storage, which the property getter
                                 // and setter rely on for their conversions.
-                                return DateTimeBehavior.UTC;
+                                return DateTimeBehavior.Utc;
                                 default:
                     return DateTimeBehavior.None;
         }

@@ -114,7 +114,7 @@ namespace cyviRix.Prm.BusinessObject
                    Object pkref = Row["MessageUid"];
                    if(pkref!=System.DBNull.Value)
                    {
-                      return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.Message>(pkref, ObjectContext.LoadRules.Default);
+                      return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.Message>(pkref, ObjectContext.LoadRules.Preferred);
                                       }
                    return null;
 

@@ -279,9 +279,9 @@ namespace cyviRix.Prm.BusinessObject {
         {
             switch(propName)
             {
-                case "ApproveDate": return DateTimeBehavior.UTC;
-                case "LastModifiedDate": return DateTimeBehavior.UTC;
-                default: return DateTimeBehavior.Unspecified;
+                case "ApproveDate": return DateTimeBehavior.Utc;
+                case "LastModifiedDate": return DateTimeBehavior.Utc;
+                default: return DateTimeBehavior.None;
             }
         }
         /// <summary>

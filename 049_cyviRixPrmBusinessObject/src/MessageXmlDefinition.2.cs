@@ -439,7 +439,7 @@ namespace cyviRix.Prm.BusinessObject {
         {
             switch(propName)
             {
-            default: return DateTimeBehavior.Unspecified;
+            default: return DateTimeBehavior.None;
             }
         }
         /// <summary>

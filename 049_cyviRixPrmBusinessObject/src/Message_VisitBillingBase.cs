@@ -277,9 +277,9 @@ namespace cyviRix.Prm.BusinessObject {
         return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
           object _temp = Row["ApprovedByUid"];
           if (_temp != DBNull.Value) {
-            // LoadRules.Cached with FromDbAsynchronously lets the lookup use the cache and start
+            // LoadRules.Preferred with FromDbAsynchronously lets the lookup use the cache and start
             // an asynchronous database load.
-            return (Context.GetObjectFromTable<Person>(_temp, ObjectContext.LoadRules.Cached | ObjectContext.LoadRules.FromDbAsynchronously));
+            return (Context.GetObjectFromTable<Person>(_temp, ObjectContext.LoadRules.Preferred));
           }
           else {
             return null;
@@ -321,7 +321,7 @@ namespace cyviRix.Prm.BusinessObject {
         return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
           object _temp = Row["MessageUid"];
           if (_temp != DBNull.Value) {
-            return (Context.GetObjectFromTable<Message>(_temp, ObjectContext.LoadRules.Cached | ObjectContext.LoadRules.FromDbAsynchronously));
+            return (Context.GetObjectFromTable<Message>(_temp, ObjectContext.LoadRules.Preferred));
           }
           else {
             return null;
@@ -363,7 +363,7 @@ namespace cyviRix.Prm.BusinessObject {
         return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
           object _temp = Row["VisitUid"];
           if (_temp != DBNull.Value) {
-            return (Context.GetObjectFromTable<Visit>(_temp, ObjectContext.LoadRules.Cached | ObjectContext.LoadRules.FromDbAsynchronously));
+            return (Context.GetObjectFromTable<Visit>(_temp, ObjectContext.LoadRules.Preferred));
           }
           else {
             return null;

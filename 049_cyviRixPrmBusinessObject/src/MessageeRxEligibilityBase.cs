@@ -110,7 +110,7 @@ namespace cyviRix.Prm.BusinessObject {
 				return Context.EntityObjectLock.PerformUsingReadLock<eRxEligibilityOutbound>(emap.TableName, () => {
                     object value = Row["eRxEligibilityOutboundUid"];
 				    if(value != DBNull.Value) {
-					    return Context.GetObjectFromTable<eRxEligibilityOutbound>(value, (ObjectContext.LoadRules.Schema | ObjectContext.LoadRules.Data));
+					    return Context.GetObjectFromTable<eRxEligibilityOutbound>(value, (ObjectContext.LoadRules.Preferred));
 				    }
                     return null;
                 });
@@ -141,7 +141,7 @@ namespace cyviRix.Prm.BusinessObject {
 				return Context.EntityObjectLock.PerformUsingReadLock<eRxInbound>(emap.TableName, () => {
                     object value = Row["eRxInboundUid"];
 				    if(value != DBNull.Value) {
-					    return Context.GetObjectFromTable<eRxInbound>(value, (ObjectContext.LoadRules.Schema | ObjectContext.LoadRules.Data));
+					    return Context.GetObjectFromTable<eRxInbound>(value, (ObjectContext.LoadRules.Preferred));
 				    }
                     return null;
                 });
@@ -172,7 +172,7 @@ namespace cyviRix.Prm.BusinessObject {
 				return Context.EntityObjectLock.PerformUsingReadLock<Message>(emap.TableName, () => {
                     object value = Row["MessageUid"];
 				    if(value != DBNull.Value) {
-					    return Context.GetObjectFromTable<Message>(value, (ObjectContext.LoadRules.Schema | ObjectContext.LoadRules.Data));
+					    return Context.GetObjectFromTable<Message>(value, (ObjectContext.LoadRules.Preferred));
 				    }
                     return null;
                 });

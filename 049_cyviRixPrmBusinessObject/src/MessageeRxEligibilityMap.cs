@@ -335,7 +335,7 @@ namespace cyviRix.Prm.BusinessObject
         public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
         {
             if (propName == "LastModifiedDate")
-                return DateTimeBehavior.UniversalAutoNow;
+                return DateTimeBehavior.Utc;
 
             return DateTimeBehavior.None;
         }

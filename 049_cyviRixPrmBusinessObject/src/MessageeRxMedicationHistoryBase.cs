@@ -109,7 +109,7 @@ namespace cyviRix.Prm.BusinessObject
                         return null;
                     return
                         (eRxInbound)
-                        Context.GetObjectFromTable<eRxInbound>(val, ObjectContext.LoadRules.PreferCache | ObjectContext.LoadRules.ReloadIfStillNotCommitted);
+                        Context.GetObjectFromTable<eRxInbound>(val, ObjectContext.LoadRules.Preferred);
                 });
             }
             set { SetRelatedObject(value, "eRxInboundUid", "eRxInboundUid"); }
@@ -138,7 +138,7 @@ namespace cyviRix.Prm.BusinessObject
                         return null;
                     return
                         (eRxMedicationHistoryOutbound)
-                        Context.GetObjectFromTable<eRxMedicationHistoryOutbound>(val, ObjectContext.LoadRules.PreferCache | ObjectContext.LoadRules.ReloadIfStillNotCommitted);
+                        Context.GetObjectFromTable<eRxMedicationHistoryOutbound>(val, ObjectContext.LoadRules.Preferred);
                 });
             }
             set { SetRelatedObject(value, "eRxMedicationHistoryOutboundUid", "eRxMedicationHistoryOutboundUid"); }
@@ -167,7 +167,7 @@ namespace cyviRix.Prm.BusinessObject
                         return null;
                     return
                         (Message)
-                        Context.GetObjectFromTable<Message>(val, ObjectContext.LoadRules.PreferCache | ObjectContext.LoadRules.ReloadIfStillNotCommitted);
+                        Context.GetObjectFromTable<Message>(val, ObjectContext.LoadRules.Preferred);
                 });
             }
             set { SetRelatedObject(value, "MessageUid", "MessageUid"); }

@@ -318,7 +318,7 @@ namespace cyviRix.Prm.BusinessObject
             switch(propName)
             {
 				case "LastModifiedDate":
-                    return DateTimeBehavior.DateTime;
+                    return DateTimeBehavior.None;
                 default:
                     return DateTimeBehavior.None;
             }

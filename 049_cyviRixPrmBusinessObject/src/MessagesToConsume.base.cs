@@ -193,7 +193,7 @@ namespace cyviRix.Prm.BusinessObject
 					{
 						object _dbValue = Row["HL7MessageUid"];
 						if (_dbValue != DBNull.Value ){
-							return Context.GetObjectFromTable<HL7Message>(_dbValue, ObjectContext.LoadRules.ObjectStoreThenTable | ObjectContext.LoadRules.TableStoreThenTable);
+							return Context.GetObjectFromTable<HL7Message>(_dbValue, ObjectContext.LoadRules.Preferred);
 
 						}
 						return null;
@@ -242,7 +242,7 @@ namespace cyviRix.Prm.BusinessObject
 					{
 						object _dbValue = Row["HL7PartnerMessageUid"];
 						if (_dbValue != DBNull.Value ){
-							return Context.GetObjectFromTable<HL7PartnerMessage>(_dbValue, ObjectContext.LoadRules.ObjectStoreThenTable | ObjectContext.LoadRules.TableStoreThenTable);
+							return Context.GetObjectFromTable<HL7PartnerMessage>(_dbValue, ObjectContext.LoadRules.Preferred);
 
 						}
 						return null;
@@ -291,7 +291,7 @@ namespace cyviRix.Prm.BusinessObject
 					{
 						object _dbValue = Row["HL7PartnerUid"];
 						if (_dbValue != DBNull.Value ){
-							return Context.GetObjectFromTable<HL7Partner>(_dbValue, ObjectContext.LoadRules.ObjectStoreThenTable | ObjectContext.LoadRules.TableStoreThenTable);
+							return Context.GetObjectFromTable<HL7Partner>(_dbValue, ObjectContext.LoadRules.Preferred);
 
 						}
 						return null;
@@ -346,7 +346,7 @@ namespace cyviRix.Prm.BusinessObject
 					{
 						object _dbValue = Row["HL7PartnerMessageUid"];
 						if (_dbValue != DBNull.Value ){
-							return Context.GetObjectFromTable<MessageXmlDefinition>(_dbValue, ObjectContext.LoadRules.ObjectStoreThenTable | ObjectContext.LoadRules.TableStoreThenTable);
+							return Context.GetObjectFromTable<MessageXmlDefinition>(_dbValue, ObjectContext.LoadRules.Preferred);
 
 						}
 						return null;
@@ -849,7 +849,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			switch( propName )
 			{
-				default : return DateTimeBehavior.Unspecified;
+				default : return DateTimeBehavior.None;
 			}
 		}
 

@@ -153,7 +153,7 @@ namespace cyviRix.Prm.BusinessObject
 				return this.Context.EntityObjectLock.PerformUsingReadLock( emap.TableName, ()=>{
 					object oValue = Row["MessageTypeUid"];
 					if ( oValue != DBNull.Value )
-						return this.Context.GetObjectFromTable<ListMessageType>(oValue, ObjectContext.LoadRules.UseReferenceElseSource);
+						return this.Context.GetObjectFromTable<ListMessageType>(oValue, ObjectContext.LoadRules.Preferred);
 					else
 						return null;
 				} );
@@ -197,7 +197,7 @@ namespace cyviRix.Prm.BusinessObject
 				return this.Context.EntityObjectLock.PerformUsingReadLock( emap.TableName, ()=>{
 					object oValue = Row["AssignToUserGroupUid"];
 					if ( oValue != DBNull.Value )
-						return this.Context.GetObjectFromTable<ListUserGroup>(oValue, ObjectContext.LoadRules.UseReferenceElseSource);
+						return this.Context.GetObjectFromTable<ListUserGroup>(oValue, ObjectContext.LoadRules.Preferred);
 					else
 						return null;
 				} );
@@ -240,7 +240,7 @@ namespace cyviRix.Prm.BusinessObject
 				return this.Context.EntityObjectLock.PerformUsingReadLock( emap.TableName, ()=>{
 					object oValue = Row["AssignToUserUid"];
 					if ( oValue != DBNull.Value )
-						return this.Context.GetObjectFromTable<UserPRM>(oValue, ObjectContext.LoadRules.UseReferenceElseSource);
+						return this.Context.GetObjectFromTable<UserPRM>(oValue, ObjectContext.LoadRules.Preferred);
 					else
 						return null;
 				} );

@@ -265,8 +265,8 @@ namespace cyviRix.Prm.BusinessObject
 					case "LastModifiedDate":
 						// Only LastModifiedDate is converted between local time and UTC, matching
 						// the entity's own conversion.
-						return DateTimeBehavior.LocalToUTC;
-				default: return DateTimeBehavior.TreatAsLocal;
+						return DateTimeBehavior.Utc;
+				default: return DateTimeBehavior.Local;
 			}
 		}
 

@@ -319,9 +319,9 @@ namespace cyviRix.Prm.BusinessObject {
         public override Neo.Core.DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
             switch (propName) {
                 case "LastModifiedDate":
-                    return Neo.Core.DateTimeBehavior.WallClockDateAndTime;
+                    return Neo.Core.DateTimeBehavior.None;
                 default:
-                    return Neo.Core.DateTimeBehavior.Unset;
+                    return Neo.Core.DateTimeBehavior.None;
             }
         }
         

@@ -957,7 +957,7 @@ namespace cyviRix.Prm.BusinessObject {
         public override global::Neo.Core.DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
             // Only LastViewed is treated as UTC. Every other date column, including
             // LastStatementDate and EmailSummarySentTime, uses local-server behaviour.
-            return ((propName == "LastViewed")) ? global::Neo.Core.DateTimeBehavior.UTC : global::Neo.Core.DateTimeBehavior.LocalServer;
+            return ((propName == "LastViewed")) ? global::Neo.Core.DateTimeBehavior.Utc : global::Neo.Core.DateTimeBehavior.Local;
         }
         
         public override string GetPropertyTypeName(string propName) {

@@ -350,7 +350,7 @@ namespace cyviRix.Prm.BusinessObject
 		public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
 		{
 			switch (propName) {
-				default: return DateTimeBehavior.ClientLocal;
+				default: return DateTimeBehavior.Local;
 			}
 		}
 

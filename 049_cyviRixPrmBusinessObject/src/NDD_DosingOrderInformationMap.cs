@@ -335,7 +335,7 @@ namespace cyviRix.Prm.BusinessObject
 		#region GetPropertyTypeName
 		public override Neo.Core.DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
 		{
-			return DateTimeBehavior.Normal;
+			return DateTimeBehavior.None;
 		}
 		/// <summary>
 		/// Unlike GetPropertyType, an unknown name throws here instead of falling back to the base

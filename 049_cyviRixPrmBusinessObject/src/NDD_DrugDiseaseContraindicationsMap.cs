@@ -244,7 +244,7 @@ namespace cyviRix.Prm.BusinessObject
 		#region GetPropertyTypeName
 		public override Neo.Core.DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
 		{
-			return DateTimeBehavior.Normal;
+			return DateTimeBehavior.None;
 		}
 		public override string GetPropertyTypeName(string propName)
 		{

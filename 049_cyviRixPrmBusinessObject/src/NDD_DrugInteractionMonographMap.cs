@@ -373,23 +373,23 @@ namespace cyviRix.Prm.BusinessObject
 			switch(propName)
 			{
 				case "MonographTitle":
-					return DateTimeBehavior.LocalTime;
+					return DateTimeBehavior.Local;
 				case "MonographSeverity":
-					return DateTimeBehavior.LocalTime;
+					return DateTimeBehavior.Local;
 				case "MechanismOfAction":
-					return DateTimeBehavior.LocalTime;
+					return DateTimeBehavior.Local;
 				case "ClinicalEffects":
-					return DateTimeBehavior.LocalTime;
+					return DateTimeBehavior.Local;
 				case "PredisposingFactors":
-					return DateTimeBehavior.LocalTime;
+					return DateTimeBehavior.Local;
 				case "PatientManagement":
-					return DateTimeBehavior.LocalTime;
+					return DateTimeBehavior.Local;
 				case "Discussion":
-					return DateTimeBehavior.LocalTime;
+					return DateTimeBehavior.Local;
 				case "References":
-					return DateTimeBehavior.LocalTime;
+					return DateTimeBehavior.Local;
 			}
-			return DateTimeBehavior.LocalTime;
+			return DateTimeBehavior.Local;
 		}
 
 		/// <summary>

@@ -304,7 +304,7 @@ namespace cyviRix.Prm.BusinessObject
         public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
         {
             // Neither column is a date, so the Time fallback is never used in practice.
-            return DateTimeBehavior.Time;
+            return DateTimeBehavior.None;
         }
         /// <summary>
         /// Returns the datatype as a string for the property name ie 'int', 'datetime', etc.

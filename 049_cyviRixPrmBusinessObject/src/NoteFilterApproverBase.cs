@@ -125,7 +125,7 @@ SetRowValue<System.DateTime>("LastModifiedDate", (dt == DateTime.MinValue ? dt :
 			get
 			{	return EntityObjectLockExtension.PerformUsingReadLock<ListNoteFilter>(Context.EntityObjectLock, emap.TableName, delegate() { Object o = Row["NoteFilterUid"];
 				if(o != DBNull.Value)
-					return Context.GetObjectFromTable<ListNoteFilter>(o, ObjectContext.LoadRules.ContextElseDatabase );
+					return Context.GetObjectFromTable<ListNoteFilter>(o, ObjectContext.LoadRules.Preferred );
 				else
 					return null;} );
 				
@@ -158,7 +158,7 @@ SetRowValue<System.DateTime>("LastModifiedDate", (dt == DateTime.MinValue ? dt :
 			get
 			{	return EntityObjectLockExtension.PerformUsingReadLock<Provider>(Context.EntityObjectLock, emap.TableName, delegate() { Object o = Row["ApproverUid"];
 				if(o != DBNull.Value)
-					return Context.GetObjectFromTable<Provider>(o, ObjectContext.LoadRules.ContextElseDatabase );
+					return Context.GetObjectFromTable<Provider>(o, ObjectContext.LoadRules.Preferred );
 				else
 					return null;} );
 				

@@ -99,7 +99,7 @@ namespace cyviRix.Prm.BusinessObject
 				return Context.EntityObjectLock.PerformUsingReadLock<ListNoteFilter>(emap.TableName, () => {
 					object fk = Row["NoteFilterUid"];
 					if (fk != DBNull.Value) {
-						return Context.GetObjectFromTable<ListNoteFilter>(fk, ObjectContext.LoadRules.MemoryAndDatabase);
+						return Context.GetObjectFromTable<ListNoteFilter>(fk, ObjectContext.LoadRules.Preferred);
 					}
 					return null;
 				});
@@ -124,7 +124,7 @@ namespace cyviRix.Prm.BusinessObject
 				return Context.EntityObjectLock.PerformUsingReadLock<Provider>(emap.TableName, () => {
 					object fk = Row["ForwarderUid"];
 					if (fk != DBNull.Value) {
-						return Context.GetObjectFromTable<Provider>(fk, ObjectContext.LoadRules.MemoryAndDatabase);
+						return Context.GetObjectFromTable<Provider>(fk, ObjectContext.LoadRules.Preferred);
 					}
 					return null;
 				});

@@ -183,8 +183,8 @@ namespace cyviRix.Prm.BusinessObject {
         /// </summary>
         public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
             switch(propName) {
-                case "LastModifiedDate": return DateTimeBehavior.AssumeLocalTime;
-                default: return DateTimeBehavior.NotADateTime;
+                case "LastModifiedDate": return DateTimeBehavior.Local;
+                default: return DateTimeBehavior.None;
             }
         }
         

@@ -96,7 +96,7 @@ namespace cyviRix.Prm.BusinessObject {
 				return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
 				{
 					var value = base.Row["NoteFilterUid"];
-					return value != DBNull.Value ? this.Context.GetObjectFromTable<ListNoteFilter>(value, ObjectContext.LoadRules.PreferInMemory) : null;
+					return value != DBNull.Value ? this.Context.GetObjectFromTable<ListNoteFilter>(value, ObjectContext.LoadRules.Preferred) : null;
 				});
 			}
 			set { SetRelatedObject(value, "NoteFilterUid", "NoteFilterUid"); }
@@ -118,7 +118,7 @@ namespace cyviRix.Prm.BusinessObject {
 				return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
 				{
 					var value = base.Row["UserUid"];
-					return value != DBNull.Value ? this.Context.GetObjectFromTable<UserPRM>(value, ObjectContext.LoadRules.PreferInMemory) : null;
+					return value != DBNull.Value ? this.Context.GetObjectFromTable<UserPRM>(value, ObjectContext.LoadRules.Preferred) : null;
 				});
 			}
 			set { SetRelatedObject(value, "UserUid", "PersonUid"); }

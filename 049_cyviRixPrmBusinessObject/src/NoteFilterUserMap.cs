@@ -174,9 +174,9 @@ namespace cyviRix.Prm.BusinessObject {
 			switch (propName)
 			{
 				case "LastModifiedDate":
-					return DateTimeBehavior.AssumeLocalTime;
+					return DateTimeBehavior.Local;
 				default:
-					return DateTimeBehavior.NotADateTime;
+					return DateTimeBehavior.None;
 			}
 		}
 		/// <summary>

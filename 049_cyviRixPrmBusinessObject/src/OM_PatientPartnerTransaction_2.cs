@@ -454,9 +454,9 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// All three DateTime columns share the InOnlyTime behavior. Other properties,
 				// including non-date ones, get None.
-				case @"TransactionTimeStamp" : return DateTimeBehavior.InOnlyTime;
-				case @"CreatedDateTime" : return DateTimeBehavior.InOnlyTime;
-				case @"LastModifiedDate" : return DateTimeBehavior.InOnlyTime;
+				case @"TransactionTimeStamp" : return DateTimeBehavior.None;
+				case @"CreatedDateTime" : return DateTimeBehavior.None;
+				case @"LastModifiedDate" : return DateTimeBehavior.None;
 				default: return DateTimeBehavior.None;
 			}
 		}

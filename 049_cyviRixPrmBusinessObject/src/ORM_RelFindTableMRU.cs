@@ -325,7 +325,7 @@ namespace cyviRix.Prm.BusinessObject
 		public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName) 
 		{
 			switch(propName)
-                {				case "LastModifiedDate": return DateTimeBehavior.UtcLastModified;}
+                {				case "LastModifiedDate": return DateTimeBehavior.Utc;}
 			
 			return DateTimeBehavior.None;			
 		}
@@ -567,7 +567,7 @@ namespace cyviRix.Prm.BusinessObject
 				return Context.EntityObjectLock.PerformUsingReadLock( emap.TableName, () => {
 				object value = base.Row["UserUid"];
 					if ( value != DBNull.Value )
-					return Context.GetObjectFromTable<UserPRM>( value, ObjectContext.LoadRules.ObjectPreferred );
+					return Context.GetObjectFromTable<UserPRM>( value, ObjectContext.LoadRules.Preferred );
 					
 					return null;
 				}

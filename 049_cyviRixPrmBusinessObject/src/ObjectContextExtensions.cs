@@ -14,7 +14,7 @@ namespace cyviRix.Prm.BusinessObject
 			FetchSpecification fs = new FetchSpecification(typeof(AR_Ledger));//the name of the entity you want to fetch
 			// RefreshChanged re-reads the context so pending ledger rows are included in the
 			// RowState check below.
-			IEntityObjectList<AR_Ledger> result = objectContext.GetObjects<AR_Ledger>(fs, false, GetObjectsRules.RefreshChanged);
+			IEntityObjectList<AR_Ledger> result = objectContext.GetObjects<AR_Ledger>(fs, false, GetObjectsRules.Default);
 			foreach (AR_Ledger arl in result)
 			{
 				if (arl.RowState == DataRowState.Added || arl.RowState == DataRowState.Modified) return true;

@@ -1246,7 +1246,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     var v = Row["ApproveProviderUid"];
                     if (v != DBNull.Value)
-                        return Context.GetObjectFromTable<UserPRM>(v, ObjectContext.LoadRules.Lazy | ObjectContext.LoadRules.FirstLevelOnly);
+                        return Context.GetObjectFromTable<UserPRM>(v, ObjectContext.LoadRules.Preferred);
                     return null;
                 });
             }
@@ -1280,7 +1280,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     var v = Row["ResultingDpnGroupUid"];
                     if (v != DBNull.Value)
-                        return Context.GetObjectFromTable<ListDpnGroup>(v, ObjectContext.LoadRules.Lazy | ObjectContext.LoadRules.FirstLevelOnly);
+                        return Context.GetObjectFromTable<ListDpnGroup>(v, ObjectContext.LoadRules.Preferred);
                     return null;
                 });
             }
@@ -1314,7 +1314,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     var v = Row["AttachmentTypeUid"];
                     if (v != DBNull.Value)
-                        return Context.GetObjectFromTable<ListAttachmentType>(v, ObjectContext.LoadRules.Lazy | ObjectContext.LoadRules.FirstLevelOnly);
+                        return Context.GetObjectFromTable<ListAttachmentType>(v, ObjectContext.LoadRules.Preferred);
                     return null;
                 });
             }
@@ -1348,7 +1348,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     var v = Row["CaseTypePhaseUid"];
                     if (v != DBNull.Value)
-                        return Context.GetObjectFromTable<ListCaseTypePhase>(v, ObjectContext.LoadRules.Lazy | ObjectContext.LoadRules.FirstLevelOnly);
+                        return Context.GetObjectFromTable<ListCaseTypePhase>(v, ObjectContext.LoadRules.Preferred);
                     return null;
                 });
             }
@@ -1382,7 +1382,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     var v = Row["LaboratoryUid"];
                     if (v != DBNull.Value)
-                        return Context.GetObjectFromTable<ListLaboratory>(v, ObjectContext.LoadRules.Lazy | ObjectContext.LoadRules.FirstLevelOnly);
+                        return Context.GetObjectFromTable<ListLaboratory>(v, ObjectContext.LoadRules.Preferred);
                     return null;
                 });
             }
@@ -1416,7 +1416,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     var v = Row["LaboratoryOrderUid"];
                     if (v != DBNull.Value)
-                        return Context.GetObjectFromTable<ListLaboratoryOrder>(v, ObjectContext.LoadRules.Lazy | ObjectContext.LoadRules.FirstLevelOnly);
+                        return Context.GetObjectFromTable<ListLaboratoryOrder>(v, ObjectContext.LoadRules.Preferred);
                     return null;
                 });
             }
@@ -1450,7 +1450,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     var v = Row["LabSourceUid"];
                     if (v != DBNull.Value)
-                        return Context.GetObjectFromTable<ListLabSource>(v, ObjectContext.LoadRules.Lazy | ObjectContext.LoadRules.FirstLevelOnly);
+                        return Context.GetObjectFromTable<ListLabSource>(v, ObjectContext.LoadRules.Preferred);
                     return null;
                 });
             }
@@ -1484,7 +1484,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     var v = Row["MessageUrgencyUid"];
                     if (v != DBNull.Value)
-                        return Context.GetObjectFromTable<ListMessageUrgency>(v, ObjectContext.LoadRules.Lazy | ObjectContext.LoadRules.FirstLevelOnly);
+                        return Context.GetObjectFromTable<ListMessageUrgency>(v, ObjectContext.LoadRules.Preferred);
                     return null;
                 });
             }
@@ -1518,7 +1518,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     var v = Row["ObservationUid"];
                     if (v != DBNull.Value)
-                        return Context.GetObjectFromTable<ListObservation>(v, ObjectContext.LoadRules.Lazy | ObjectContext.LoadRules.FirstLevelOnly);
+                        return Context.GetObjectFromTable<ListObservation>(v, ObjectContext.LoadRules.Preferred);
                     return null;
                 });
             }
@@ -1552,7 +1552,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     var v = Row["ObservationOrderResultStatusUid"];
                     if (v != DBNull.Value)
-                        return Context.GetObjectFromTable<ListObservationOrderResultStatus>(v, ObjectContext.LoadRules.Lazy | ObjectContext.LoadRules.FirstLevelOnly);
+                        return Context.GetObjectFromTable<ListObservationOrderResultStatus>(v, ObjectContext.LoadRules.Preferred);
                     return null;
                 });
             }
@@ -1586,7 +1586,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     var v = Row["SpecimenActionUid"];
                     if (v != DBNull.Value)
-                        return Context.GetObjectFromTable<ListSpecimenAction>(v, ObjectContext.LoadRules.Lazy | ObjectContext.LoadRules.FirstLevelOnly);
+                        return Context.GetObjectFromTable<ListSpecimenAction>(v, ObjectContext.LoadRules.Preferred);
                     return null;
                 });
             }
@@ -1620,7 +1620,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     var v = Row["ResultingUserDefinedTemplateUid"];
                     if (v != DBNull.Value)
-                        return Context.GetObjectFromTable<ListUserDefinedTemplate>(v, ObjectContext.LoadRules.Lazy | ObjectContext.LoadRules.FirstLevelOnly);
+                        return Context.GetObjectFromTable<ListUserDefinedTemplate>(v, ObjectContext.LoadRules.Preferred);
                     return null;
                 });
             }
@@ -1658,7 +1658,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     var v = Row["ParentObservationOrderUid"];
                     if (v != DBNull.Value)
-                        return Context.GetObjectFromTable<ObservationOrder>(v, ObjectContext.LoadRules.Lazy | ObjectContext.LoadRules.FirstLevelOnly);
+                        return Context.GetObjectFromTable<ObservationOrder>(v, ObjectContext.LoadRules.Preferred);
                     return null;
                 });
             }
@@ -1696,7 +1696,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     var v = Row["OrderProviderUid"];
                     if (v != DBNull.Value)
-                        return Context.GetObjectFromTable<Provider>(v, ObjectContext.LoadRules.Lazy | ObjectContext.LoadRules.FirstLevelOnly);
+                        return Context.GetObjectFromTable<Provider>(v, ObjectContext.LoadRules.Preferred);
                     return null;
                 });
             }
@@ -1730,7 +1730,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     var v = Row["PatientUid"];
                     if (v != DBNull.Value)
-                        return Context.GetObjectFromTable<Patient>(v, ObjectContext.LoadRules.Lazy | ObjectContext.LoadRules.FirstLevelOnly);
+                        return Context.GetObjectFromTable<Patient>(v, ObjectContext.LoadRules.Preferred);
                     return null;
                 });
             }
@@ -1764,7 +1764,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     var v = Row["PatientCaseUid"];
                     if (v != DBNull.Value)
-                        return Context.GetObjectFromTable<PatientCase>(v, ObjectContext.LoadRules.Lazy | ObjectContext.LoadRules.FirstLevelOnly);
+                        return Context.GetObjectFromTable<PatientCase>(v, ObjectContext.LoadRules.Preferred);
                     return null;
                 });
             }
@@ -1798,7 +1798,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     var v = Row["PerformProviderUid"];
                     if (v != DBNull.Value)
-                        return Context.GetObjectFromTable<Provider>(v, ObjectContext.LoadRules.Lazy | ObjectContext.LoadRules.FirstLevelOnly);
+                        return Context.GetObjectFromTable<Provider>(v, ObjectContext.LoadRules.Preferred);
                     return null;
                 });
             }
@@ -1836,7 +1836,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     var v = Row["ResultingVisitUid"];
                     if (v != DBNull.Value)
-                        return Context.GetObjectFromTable<Visit>(v, ObjectContext.LoadRules.Lazy | ObjectContext.LoadRules.FirstLevelOnly);
+                        return Context.GetObjectFromTable<Visit>(v, ObjectContext.LoadRules.Preferred);
                     return null;
                 });
             }
@@ -1870,7 +1870,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     var v = Row["VisitUid"];
                     if (v != DBNull.Value)
-                        return Context.GetObjectFromTable<Visit>(v, ObjectContext.LoadRules.Lazy | ObjectContext.LoadRules.FirstLevelOnly);
+                        return Context.GetObjectFromTable<Visit>(v, ObjectContext.LoadRules.Preferred);
                     return null;
                 });
             }
@@ -1904,7 +1904,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     var v = Row["VisitProcedureUid"];
                     if (v != DBNull.Value)
-                        return Context.GetObjectFromTable<VisitProcedure>(v, ObjectContext.LoadRules.Lazy | ObjectContext.LoadRules.FirstLevelOnly);
+                        return Context.GetObjectFromTable<VisitProcedure>(v, ObjectContext.LoadRules.Preferred);
                     return null;
                 });
             }

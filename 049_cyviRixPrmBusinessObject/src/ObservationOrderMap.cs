@@ -840,19 +840,19 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				#region DateTimeBehavior
 				case "TimeQuantityStart":
-					return DateTimeBehavior.IsTimeOnly;
+					return DateTimeBehavior.None;
 				case "TimeQuantityEnd":
-					return DateTimeBehavior.IsTimeOnly;
+					return DateTimeBehavior.None;
 				case "CreatedDateTime":
-					return DateTimeBehavior.IsTimeOnly;
+					return DateTimeBehavior.None;
 				case "LastModifiedDate":
-					return DateTimeBehavior.IsTimeOnly;
+					return DateTimeBehavior.None;
 				case "FirstReadDate":
-					return DateTimeBehavior.IsTimeOnly;
+					return DateTimeBehavior.None;
 				#endregion 
 
 				default: 
-					return DateTimeBehavior.Normal;
+					return DateTimeBehavior.None;
 			}
 		}
 

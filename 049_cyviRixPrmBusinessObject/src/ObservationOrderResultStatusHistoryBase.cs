@@ -101,7 +101,7 @@ namespace cyviRix.Prm.BusinessObject
 			get {
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
 					object obj = Row["ObservationOrderResultStatusUid"];
-					return obj == DBNull.Value ? null : Context.GetObjectFromTable<ListObservationOrderResultStatus>(obj, ObjectContext.LoadRules.FromCacheOrReadOnlyDatabase);
+					return obj == DBNull.Value ? null : Context.GetObjectFromTable<ListObservationOrderResultStatus>(obj, ObjectContext.LoadRules.Preferred);
 				});
             }
             set {
@@ -126,7 +126,7 @@ namespace cyviRix.Prm.BusinessObject
 			get {
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
 					object obj = Row["ObservationOrderUid"];
-					return obj == DBNull.Value ? null : Context.GetObjectFromTable<ObservationOrder>(obj, ObjectContext.LoadRules.FromCacheOrReadOnlyDatabase);
+					return obj == DBNull.Value ? null : Context.GetObjectFromTable<ObservationOrder>(obj, ObjectContext.LoadRules.Preferred);
 				});
             }
             set {

@@ -176,10 +176,10 @@ namespace cyviRix.Prm.BusinessObject
 			switch(propName) {
 				// The date is treated as database generated, although new rows are also given a
 				// UTC time on the client.
-				case "LastModifiedDate": return DateTimeBehavior.DatabaseGenerated;
+				case "LastModifiedDate": return DateTimeBehavior.None;
 
 			}
-			return DateTimeBehavior.SetByClient;			
+			return DateTimeBehavior.None;			
 		}
 
 		public override string GetPropertyTypeName(string propName) {

@@ -734,11 +734,11 @@ namespace cyviRix.Prm.BusinessObject {
     public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
       switch(propName) {
         case "DateTimeValue":
-          return DateTimeBehavior.DateTime;
+          return DateTimeBehavior.None;
         case "ApproveDate":
-          return DateTimeBehavior.DateTime;
+          return DateTimeBehavior.None;
         case "LastModifiedDate":
-          return DateTimeBehavior.DateTime;
+          return DateTimeBehavior.None;
         default:
           return DateTimeBehavior.None;
       }

@@ -205,9 +205,9 @@ namespace cyviRix.Prm.BusinessObject
 				case "LastModifiedDate":
 					// Only LastModifiedDate gets this behaviour, in line with the UTC handling in
 					// its property.
-					return DateTimeBehavior.PreventNoKindUtcPersist;
+					return DateTimeBehavior.Utc;
 				default:
-					return DateTimeBehavior.Normal;
+					return DateTimeBehavior.None;
 			}
 		}
 

@@ -722,7 +722,7 @@ namespace cyviRix.Prm.BusinessObject {
 			{
 				// LastModifiedDate is set to the current time whenever the row is modified. Code
 				// that saves these rows does not need to set it.
-				case "LastModifiedDate" : return DateTimeBehavior.CurrentTimeOnModify;
+				case "LastModifiedDate" : return DateTimeBehavior.None;
 			}
 			return DateTimeBehavior.None;
 		}

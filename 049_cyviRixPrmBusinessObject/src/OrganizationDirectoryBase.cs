@@ -866,7 +866,7 @@ namespace cyviRix.Prm.BusinessObject
                 return Context.EntityObjectLock.PerformUsingReadLock(EntityMap.TableName, () => {
                 var relatedObject = Row["IntegrationPartnerUid"];
                 if (relatedObject != DBNull.Value)
-                    return Context.GetObjectFromTable<ListIntegrationPartner>(relatedObject, ObjectContext.LoadRules.IfInCurrentContext | ObjectContext.LoadRules.FirstInCurrentContext);
+                    return Context.GetObjectFromTable<ListIntegrationPartner>(relatedObject, ObjectContext.LoadRules.Preferred);
                 return null; });
             }
             set { SetRelatedObject(value, "IntegrationPartnerUid", "IntegrationPartnerUid"); }
@@ -904,7 +904,7 @@ namespace cyviRix.Prm.BusinessObject
                 return Context.EntityObjectLock.PerformUsingReadLock(EntityMap.TableName, () => {
                 var relatedObject = Row["ServiceSiteUid"];
                 if (relatedObject != DBNull.Value)
-                    return Context.GetObjectFromTable<ListServiceSite>(relatedObject, ObjectContext.LoadRules.IfInCurrentContext | ObjectContext.LoadRules.FirstInCurrentContext);
+                    return Context.GetObjectFromTable<ListServiceSite>(relatedObject, ObjectContext.LoadRules.Preferred);
                 return null; });
             }
             set { SetRelatedObject(value, "ServiceSiteUid", "ServiceSiteUid"); }

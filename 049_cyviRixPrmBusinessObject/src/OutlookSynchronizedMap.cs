@@ -283,9 +283,9 @@ namespace cyviRix.Prm.BusinessObject
                 case "LastModifiedDate":
                     // Only LastModifiedDate is converted, matching the UTC storage and local reads
                     // in the entity.
-                    return DateTimeBehavior.LocalTime;
+                    return DateTimeBehavior.Local;
                 default:
-                    return DateTimeBehavior.NoConversion;
+                    return DateTimeBehavior.None;
             }
         }
         public override string GetPropertyTypeName(string propName)

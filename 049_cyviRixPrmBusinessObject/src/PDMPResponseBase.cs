@@ -196,7 +196,7 @@ namespace cyviRix.Prm.BusinessObject
 
 					return key == DBNull.Value ? 
 						null :
-						Context.GetObjectFromTable<Message>(key, ObjectContext.LoadRules.AllowObjectStore | ObjectContext.LoadRules.AllowCache);
+						Context.GetObjectFromTable<Message>(key, ObjectContext.LoadRules.Preferred);
 				});
 			}
 			set { SetRelatedObject(value, "MessageUid", "MessageUid"); }
@@ -231,7 +231,7 @@ namespace cyviRix.Prm.BusinessObject
 
 					return key == DBNull.Value ? 
 						null :
-						Context.GetObjectFromTable<Visit>(key, ObjectContext.LoadRules.AllowObjectStore | ObjectContext.LoadRules.AllowCache);
+						Context.GetObjectFromTable<Visit>(key, ObjectContext.LoadRules.Preferred);
 				});
 			}
 			set { SetRelatedObject(value, "VisitUid", "VisitUid"); }

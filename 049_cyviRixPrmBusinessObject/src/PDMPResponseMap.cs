@@ -346,9 +346,9 @@ col = table.Columns.Add("MessageUid", typeof(System.Guid));col.AllowDBNull = tru
 			if      ( propName == "PDMPResponseUid") return DateTimeBehavior.None;
 			else if ( propName == "VisitUid") return DateTimeBehavior.None;
 			else if ( propName == "ReportID") return DateTimeBehavior.None;
-			else if ( propName == "CreatedDate") return DateTimeBehavior.DateTime;
+			else if ( propName == "CreatedDate") return DateTimeBehavior.None;
 			else if ( propName == "LastModifiedByUid") return DateTimeBehavior.None;
-			else if ( propName == "LastModifiedDate") return DateTimeBehavior.DateTime;
+			else if ( propName == "LastModifiedDate") return DateTimeBehavior.None;
 			else if ( propName == "ServicedBy") return DateTimeBehavior.None;
 			else if ( propName == "MessageUid") return DateTimeBehavior.None;
 			else return DateTimeBehavior.None;

@@ -389,7 +389,7 @@ namespace cyviRix.Prm.BusinessObject
 				// Only LastModifiedDate is treated as UTC. QualificationExpirationDate has no
 				// time-zone handling.
 				if (propName == "LastModifiedDate")
-					return DateTimeBehavior.CoordinatedUniversalTime;
+					return DateTimeBehavior.Utc;
 			return DateTimeBehavior.None;
 		}
 

@@ -234,8 +234,8 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// LastModifiedDate is declared as stored in local time, while every other date
 				// defaults to UTC.
-				case "LastModifiedDate": return DateTimeBehavior.StoresLocal;
-				default: return DateTimeBehavior.StoresUTC;
+				case "LastModifiedDate": return DateTimeBehavior.Local;
+				default: return DateTimeBehavior.Utc;
 			}
 		}
 

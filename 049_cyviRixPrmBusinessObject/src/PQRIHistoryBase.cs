@@ -162,7 +162,7 @@ namespace cyviRix.Prm.BusinessObject
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>{
 					object keyValue = Row["PQRIMeasureUid"];
 					if (keyValue != DBNull.Value)
-						return (ListPQRIMeasure)Context.GetObjectFromTable<ListPQRIMeasure>(keyValue, ObjectContext.LoadRules.PreferCached);
+						return (ListPQRIMeasure)Context.GetObjectFromTable<ListPQRIMeasure>(keyValue, ObjectContext.LoadRules.Preferred);
 					else
 						return null;
 				});
@@ -199,7 +199,7 @@ namespace cyviRix.Prm.BusinessObject
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>{
 					object keyValue = Row["PatientUid"];
 					if (keyValue != DBNull.Value)
-						return (Patient)Context.GetObjectFromTable<Patient>(keyValue, ObjectContext.LoadRules.PreferCached);
+						return (Patient)Context.GetObjectFromTable<Patient>(keyValue, ObjectContext.LoadRules.Preferred);
 					else
 						return null;
 				});
@@ -235,7 +235,7 @@ namespace cyviRix.Prm.BusinessObject
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>{
 					object keyValue = Row["PQRINumeratorUid"];
 					if (keyValue != DBNull.Value)
-						return (PQRINumerator)Context.GetObjectFromTable<PQRINumerator>(keyValue, ObjectContext.LoadRules.PreferCached);
+						return (PQRINumerator)Context.GetObjectFromTable<PQRINumerator>(keyValue, ObjectContext.LoadRules.Preferred);
 					else
 						return null;
 				});
@@ -271,7 +271,7 @@ namespace cyviRix.Prm.BusinessObject
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>{
 					object keyValue = Row["VisitUid"];
 					if (keyValue != DBNull.Value)
-						return (Visit)Context.GetObjectFromTable<Visit>(keyValue, ObjectContext.LoadRules.PreferCached);
+						return (Visit)Context.GetObjectFromTable<Visit>(keyValue, ObjectContext.LoadRules.Preferred);
 					else
 						return null;
 				});
@@ -307,7 +307,7 @@ namespace cyviRix.Prm.BusinessObject
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>{
 					object keyValue = Row["VisitProcedureUid"];
 					if (keyValue != DBNull.Value)
-						return (VisitProcedure)Context.GetObjectFromTable<VisitProcedure>(keyValue, ObjectContext.LoadRules.PreferCached);
+						return (VisitProcedure)Context.GetObjectFromTable<VisitProcedure>(keyValue, ObjectContext.LoadRules.Preferred);
 					else
 						return null;
 				});

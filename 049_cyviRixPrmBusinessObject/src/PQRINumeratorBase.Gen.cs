@@ -216,12 +216,12 @@ namespace cyviRix.Prm.BusinessObject
 			get
 			{
 				// The preferred variant does the lookup inside the read lock and loads with
-				// LoadRules.PreferedOnly instead of going through GetRelatedObject.
+				// LoadRules.Preferred instead of going through GetRelatedObject.
 				return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate
 				{
 					object keyValue = base.Row["OperativeMiscUid"];
 					if (keyValue != DBNull.Value)
-						return this.Context.GetObjectFromTable<ListMisc>(keyValue, ObjectContext.LoadRules.PreferedOnly);
+						return this.Context.GetObjectFromTable<ListMisc>(keyValue, ObjectContext.LoadRules.Preferred);
 					return null;
 				}
 				);
@@ -260,7 +260,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
 					object keyValue = base.Row["PQRIMeasureUid"];
 					if (keyValue != DBNull.Value)
-						return this.Context.GetObjectFromTable<ListPQRIMeasure>(keyValue, ObjectContext.LoadRules.PreferedOnly);
+						return this.Context.GetObjectFromTable<ListPQRIMeasure>(keyValue, ObjectContext.LoadRules.Preferred);
 					return null;
 				}
 				);
@@ -299,7 +299,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
 					object keyValue = base.Row["ProcedureUid"];
 					if (keyValue != DBNull.Value)
-						return this.Context.GetObjectFromTable<ListProcedure>(keyValue, ObjectContext.LoadRules.PreferedOnly);
+						return this.Context.GetObjectFromTable<ListProcedure>(keyValue, ObjectContext.LoadRules.Preferred);
 					return null;
 				}
 				);
@@ -885,7 +885,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "LastModifiedDate":
 					// Tells the framework this column is converted between UTC storage and local
 					// display, in line with the property accessors.
-					return DateTimeBehavior.LocalTime;
+					return DateTimeBehavior.Local;
 			}
 			return DateTimeBehavior.None;
 		}

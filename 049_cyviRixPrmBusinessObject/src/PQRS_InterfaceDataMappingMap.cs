@@ -329,7 +329,7 @@ namespace cyviRix.Prm.BusinessObject
 			// LastModifiedDate is the only column flagged to carry the modification time; every
 			// other column reports no date behaviour.
 			case "LastModifiedDate":
-				return DateTimeBehavior.Modified;
+				return DateTimeBehavior.None;
 			default:
 				return DateTimeBehavior.None;
 			}

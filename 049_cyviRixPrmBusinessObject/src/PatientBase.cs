@@ -581,7 +581,7 @@ public virtual System.String PatientStory {
 		
 		/// <summary>
 		/// Same key as AssignmentOfBenefits, but loaded through GetObjectFromTable with
-		/// LoadRules.Combo3. Unlike the plain getter, the whole fetch runs inside the read lock.
+		/// LoadRules.Preferred. Unlike the plain getter, the whole fetch runs inside the read lock.
 		/// The setter is identical to the plain property's.
 		/// </summary>
 		public virtual cyviRix.Prm.BusinessObject.ListAssignmentOfBenefits AssignmentOfBenefitsPreferred {
@@ -591,7 +591,7 @@ public virtual System.String PatientStory {
 					if (foreignKeyValue != System.DBNull.Value)
 						return this.Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListAssignmentOfBenefits>(
 							foreignKeyValue, 
-							Neo.Core.ObjectContext.LoadRules.Combo3);
+							Neo.Core.ObjectContext.LoadRules.Preferred);
 					return null;
 				});
 			}
@@ -625,7 +625,7 @@ public virtual System.String PatientStory {
 					if (foreignKeyValue != System.DBNull.Value)
 						return this.Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListDepartment>(
 							foreignKeyValue, 
-							Neo.Core.ObjectContext.LoadRules.Combo3);
+							Neo.Core.ObjectContext.LoadRules.Preferred);
 					return null;
 				});
 			}
@@ -659,7 +659,7 @@ public virtual System.String PatientStory {
 					if (foreignKeyValue != System.DBNull.Value)
 						return this.Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListImmzReminderRecall>(
 							foreignKeyValue, 
-							Neo.Core.ObjectContext.LoadRules.Combo3);
+							Neo.Core.ObjectContext.LoadRules.Preferred);
 					return null;
 				});
 			}
@@ -693,7 +693,7 @@ public virtual System.String PatientStory {
 					if (foreignKeyValue != System.DBNull.Value)
 						return this.Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListPatientClass>(
 							foreignKeyValue, 
-							Neo.Core.ObjectContext.LoadRules.Combo3);
+							Neo.Core.ObjectContext.LoadRules.Preferred);
 					return null;
 				});
 			}
@@ -727,7 +727,7 @@ public virtual System.String PatientStory {
 					if (foreignKeyValue != System.DBNull.Value)
 						return this.Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListPrivacyPolicyAcceptance>(
 							foreignKeyValue, 
-							Neo.Core.ObjectContext.LoadRules.Combo3);
+							Neo.Core.ObjectContext.LoadRules.Preferred);
 					return null;
 				});
 			}
@@ -761,7 +761,7 @@ public virtual System.String PatientStory {
 					if (foreignKeyValue != System.DBNull.Value)
 						return this.Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListReferralSrc>(
 							foreignKeyValue, 
-							Neo.Core.ObjectContext.LoadRules.Combo3);
+							Neo.Core.ObjectContext.LoadRules.Preferred);
 					return null;
 				});
 			}
@@ -795,7 +795,7 @@ public virtual System.String PatientStory {
 					if (foreignKeyValue != System.DBNull.Value)
 						return this.Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListResidenceType>(
 							foreignKeyValue, 
-							Neo.Core.ObjectContext.LoadRules.Combo3);
+							Neo.Core.ObjectContext.LoadRules.Preferred);
 					return null;
 				});
 			}
@@ -829,7 +829,7 @@ public virtual System.String PatientStory {
 					if (foreignKeyValue != System.DBNull.Value)
 						return this.Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListServiceSite>(
 							foreignKeyValue, 
-							Neo.Core.ObjectContext.LoadRules.Combo3);
+							Neo.Core.ObjectContext.LoadRules.Preferred);
 					return null;
 				});
 			}
@@ -863,7 +863,7 @@ public virtual System.String PatientStory {
 					if (foreignKeyValue != System.DBNull.Value)
 						return this.Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListSignatureSource>(
 							foreignKeyValue, 
-							Neo.Core.ObjectContext.LoadRules.Combo3);
+							Neo.Core.ObjectContext.LoadRules.Preferred);
 					return null;
 				});
 			}
@@ -897,7 +897,7 @@ public virtual System.String PatientStory {
 					if (foreignKeyValue != System.DBNull.Value)
 						return this.Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListStudentStatus>(
 							foreignKeyValue, 
-							Neo.Core.ObjectContext.LoadRules.Combo3);
+							Neo.Core.ObjectContext.LoadRules.Preferred);
 					return null;
 				});
 			}
@@ -927,7 +927,7 @@ public virtual cyviRix.Prm.BusinessObject.Person Person {
 				if (foreignKeyValue != System.DBNull.Value)
 					return this.Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.Person>(
 						foreignKeyValue, 
-						Neo.Core.ObjectContext.LoadRules.Combo3);
+						Neo.Core.ObjectContext.LoadRules.Preferred);
 				return null;
 			});
 			}
@@ -956,7 +956,7 @@ public virtual cyviRix.Prm.BusinessObject.Provider Provider {
 				if (foreignKeyValue != System.DBNull.Value)
 					return this.Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.Provider>(
 						foreignKeyValue, 
-						Neo.Core.ObjectContext.LoadRules.Combo3);
+						Neo.Core.ObjectContext.LoadRules.Preferred);
 				return null;
 			});
 			}
@@ -987,7 +987,7 @@ public virtual cyviRix.Prm.BusinessObject.Provider SupervisingProvider {
 				if (foreignKeyValue != System.DBNull.Value)
 					return this.Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.Provider>(
 						foreignKeyValue, 
-						Neo.Core.ObjectContext.LoadRules.Combo3);
+						Neo.Core.ObjectContext.LoadRules.Preferred);
 				return null;
 			});
 			}
@@ -1017,7 +1017,7 @@ public virtual cyviRix.Prm.BusinessObject.GarvivexPatient GarvivexPatientPatient
 				if (foreignKeyValue != System.DBNull.Value)
 					return this.Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.GarvivexPatient>(
 						foreignKeyValue, 
-						Neo.Core.ObjectContext.LoadRules.Combo3);
+						Neo.Core.ObjectContext.LoadRules.Preferred);
 				return null;
 			});
 			}
@@ -1046,7 +1046,7 @@ public virtual cyviRix.Prm.BusinessObject.eRxBenefitsDownload eRxBenefitsDownloa
 				if (foreignKeyValue != System.DBNull.Value)
 					return this.Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.eRxBenefitsDownload>(
 						foreignKeyValue, 
-						Neo.Core.ObjectContext.LoadRules.Combo3);
+						Neo.Core.ObjectContext.LoadRules.Preferred);
 				return null;
 			});
 			}
@@ -1074,7 +1074,7 @@ public virtual cyviRix.Prm.BusinessObject.ViewPatienteRxDates ViewPatienteRxDate
 				if (foreignKeyValue != System.DBNull.Value)
 					return this.Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ViewPatienteRxDates>(
 						foreignKeyValue, 
-						Neo.Core.ObjectContext.LoadRules.Combo3);
+						Neo.Core.ObjectContext.LoadRules.Preferred);
 				return null;
 			});
 			}

@@ -381,7 +381,7 @@ namespace cyviRix.Prm.BusinessObject
                         {
                             object valueObject = Row["CP_CarePlanUid"];
                             if (valueObject != DBNull.Value)
-                                return Context.GetObjectFromTable<ListCP_CarePlan>(valueObject, ObjectContext.LoadRules.PreferredLoadIfNotFound | ObjectContext.LoadRules.PreferredRequery);
+                                return Context.GetObjectFromTable<ListCP_CarePlan>(valueObject, ObjectContext.LoadRules.Preferred);
                             return (ListCP_CarePlan)null;
                         });
             }
@@ -429,7 +429,7 @@ namespace cyviRix.Prm.BusinessObject
                     {
                         object valueObject = Row["PatientUid"];
                         if (valueObject != DBNull.Value)
-                            return Context.GetObjectFromTable<Patient>(valueObject, ObjectContext.LoadRules.PreferredLoadIfNotFound | ObjectContext.LoadRules.PreferredRequery);
+                            return Context.GetObjectFromTable<Patient>(valueObject, ObjectContext.LoadRules.Preferred);
                         return (Patient)null;
                     });
             }
@@ -474,7 +474,7 @@ namespace cyviRix.Prm.BusinessObject
                         {
                             object valueObject = Row["ProviderUid"];
                             if (valueObject != DBNull.Value)
-                                return Context.GetObjectFromTable<Provider>(valueObject, ObjectContext.LoadRules.PreferredLoadIfNotFound | ObjectContext.LoadRules.PreferredRequery);
+                                return Context.GetObjectFromTable<Provider>(valueObject, ObjectContext.LoadRules.Preferred);
                             return (Provider)null;
                         });
             }
@@ -519,7 +519,7 @@ namespace cyviRix.Prm.BusinessObject
                         {
                             object valueObject = Row["VisitUid"];
                             if (valueObject != DBNull.Value)
-                                return Context.GetObjectFromTable<Visit>(valueObject, ObjectContext.LoadRules.PreferredLoadIfNotFound | ObjectContext.LoadRules.PreferredRequery);
+                                return Context.GetObjectFromTable<Visit>(valueObject, ObjectContext.LoadRules.Preferred);
                             return (Visit)null;
                         });
             }

@@ -531,11 +531,11 @@ namespace cyviRix.Prm.BusinessObject
 				case "CreatedDateTime":
 					// The two timestamp columns are stored in UTC. Every other DateTime property,
 					// including the date-only columns, falls back to ShowDate.
-					return Neo.Core.DateTimeBehavior.StoreTimeStampUtc;
+					return Neo.Core.DateTimeBehavior.Utc;
 				case "LastModifiedDate":
-					return Neo.Core.DateTimeBehavior.StoreTimeStampUtc;
+					return Neo.Core.DateTimeBehavior.Utc;
 			}
-			return Neo.Core.DateTimeBehavior.ShowDate;
+			return Neo.Core.DateTimeBehavior.None;
 		}
 		#endregion
 		#region GetPropertyTypeName

@@ -154,7 +154,7 @@ namespace cyviRix.Prm.BusinessObject
 				// The whole lookup runs inside the read lock. It resolves only from objects
 				// already in the context or its table, using LoadRules Current and Table, unlike
 				// the plain property above.
-				return EntityObjectLockExtension.PerformUsingReadLock<PatientCP_CarePlan>(Context.EntityObjectLock, emap.TableName,				delegate() { if(Row["PatientCP_CarePlanUid"] != DBNull.Value ) return (PatientCP_CarePlan)Context.GetObjectFromTable<PatientCP_CarePlan>(Row["PatientCP_CarePlanUid"], ObjectContext.LoadRules.Current | ObjectContext.LoadRules.Table); return null;});
+				return EntityObjectLockExtension.PerformUsingReadLock<PatientCP_CarePlan>(Context.EntityObjectLock, emap.TableName,				delegate() { if(Row["PatientCP_CarePlanUid"] != DBNull.Value ) return (PatientCP_CarePlan)Context.GetObjectFromTable<PatientCP_CarePlan>(Row["PatientCP_CarePlanUid"], ObjectContext.LoadRules.Preferred); return null;});
 			}
 			set 
 			{
@@ -180,7 +180,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get 
 			{
-				return EntityObjectLockExtension.PerformUsingReadLock<PersonContact>(Context.EntityObjectLock, emap.TableName,				delegate() { if(Row["PersonContactUid"] != DBNull.Value ) return (PersonContact)Context.GetObjectFromTable<PersonContact>(Row["PersonContactUid"], ObjectContext.LoadRules.Current | ObjectContext.LoadRules.Table); return null;});
+				return EntityObjectLockExtension.PerformUsingReadLock<PersonContact>(Context.EntityObjectLock, emap.TableName,				delegate() { if(Row["PersonContactUid"] != DBNull.Value ) return (PersonContact)Context.GetObjectFromTable<PersonContact>(Row["PersonContactUid"], ObjectContext.LoadRules.Preferred); return null;});
 			}
 			set 
 			{
@@ -208,7 +208,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get 
 			{
-				return EntityObjectLockExtension.PerformUsingReadLock<Provider>(Context.EntityObjectLock, emap.TableName,				delegate() { if(Row["ProviderUid"] != DBNull.Value ) return (Provider)Context.GetObjectFromTable<Provider>(Row["ProviderUid"], ObjectContext.LoadRules.Current | ObjectContext.LoadRules.Table); return null;});
+				return EntityObjectLockExtension.PerformUsingReadLock<Provider>(Context.EntityObjectLock, emap.TableName,				delegate() { if(Row["ProviderUid"] != DBNull.Value ) return (Provider)Context.GetObjectFromTable<Provider>(Row["ProviderUid"], ObjectContext.LoadRules.Preferred); return null;});
 			}
 			set 
 			{
@@ -236,7 +236,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get 
 			{
-				return EntityObjectLockExtension.PerformUsingReadLock<UserPRM>(Context.EntityObjectLock, emap.TableName,				delegate() { if(Row["UserUid"] != DBNull.Value ) return (UserPRM)Context.GetObjectFromTable<UserPRM>(Row["UserUid"], ObjectContext.LoadRules.Current | ObjectContext.LoadRules.Table); return null;});
+				return EntityObjectLockExtension.PerformUsingReadLock<UserPRM>(Context.EntityObjectLock, emap.TableName,				delegate() { if(Row["UserUid"] != DBNull.Value ) return (UserPRM)Context.GetObjectFromTable<UserPRM>(Row["UserUid"], ObjectContext.LoadRules.Preferred); return null;});
 			}
 			set 
 			{

@@ -292,8 +292,8 @@ namespace cyviRix.Prm.BusinessObject
             switch(propName) {
                 // Only LastModifiedDate is treated as UTC; every other property uses normal date
                 // handling.
-                case "LastModifiedDate": return DateTimeBehavior.UtcDateTime;
-                default: return DateTimeBehavior.Normal;
+                case "LastModifiedDate": return DateTimeBehavior.Utc;
+                default: return DateTimeBehavior.None;
             }
         }
         

@@ -771,7 +771,7 @@ namespace cyviRix.Prm.BusinessObject
 				return EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, this.emap.TableName, () => {
                 	object fkValue = base.Row["CP_GoalUid"];
 					if (fkValue != DBNull.Value)
-						return this.Context.GetObjectFromTable<ListCP_Goal>(fkValue, (ObjectContext.LoadRules.EvenIfDeleted | ObjectContext.LoadRules.ClearWhenChanged));
+						return this.Context.GetObjectFromTable<ListCP_Goal>(fkValue, (ObjectContext.LoadRules.Preferred));
 					else
 						return null;
 				});
@@ -805,7 +805,7 @@ namespace cyviRix.Prm.BusinessObject
 				return EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, this.emap.TableName, () => {
                 	object fkValue = base.Row["AnswerUid"];
 					if (fkValue != DBNull.Value)
-						return this.Context.GetObjectFromTable<ListAnswer>(fkValue, (ObjectContext.LoadRules.EvenIfDeleted | ObjectContext.LoadRules.ClearWhenChanged));
+						return this.Context.GetObjectFromTable<ListAnswer>(fkValue, (ObjectContext.LoadRules.Preferred));
 					else
 						return null;
 				});
@@ -844,7 +844,7 @@ namespace cyviRix.Prm.BusinessObject
 				return EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, this.emap.TableName, () => {
                 	object fkValue = base.Row["StatusUid"];
 					if (fkValue != DBNull.Value)
-						return this.Context.GetObjectFromTable<ListMisc>(fkValue, (ObjectContext.LoadRules.EvenIfDeleted | ObjectContext.LoadRules.ClearWhenChanged));
+						return this.Context.GetObjectFromTable<ListMisc>(fkValue, (ObjectContext.LoadRules.Preferred));
 					else
 						return null;
 				});
@@ -878,7 +878,7 @@ namespace cyviRix.Prm.BusinessObject
 				return EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, this.emap.TableName, () => {
                 	object fkValue = base.Row["ObservationItemUid"];
 					if (fkValue != DBNull.Value)
-						return this.Context.GetObjectFromTable<ListObservationItem>(fkValue, (ObjectContext.LoadRules.EvenIfDeleted | ObjectContext.LoadRules.ClearWhenChanged));
+						return this.Context.GetObjectFromTable<ListObservationItem>(fkValue, (ObjectContext.LoadRules.Preferred));
 					else
 						return null;
 				});
@@ -912,7 +912,7 @@ namespace cyviRix.Prm.BusinessObject
 				return EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, this.emap.TableName, () => {
                 	object fkValue = base.Row["QuestionUid"];
 					if (fkValue != DBNull.Value)
-						return this.Context.GetObjectFromTable<ListQuestion>(fkValue, (ObjectContext.LoadRules.EvenIfDeleted | ObjectContext.LoadRules.ClearWhenChanged));
+						return this.Context.GetObjectFromTable<ListQuestion>(fkValue, (ObjectContext.LoadRules.Preferred));
 					else
 						return null;
 				});
@@ -952,7 +952,7 @@ namespace cyviRix.Prm.BusinessObject
 				return EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, this.emap.TableName, () => {
                 	object fkValue = base.Row["PatientCP_CarePlanUid"];
 					if (fkValue != DBNull.Value)
-						return this.Context.GetObjectFromTable<PatientCP_CarePlan>(fkValue, (ObjectContext.LoadRules.EvenIfDeleted | ObjectContext.LoadRules.ClearWhenChanged));
+						return this.Context.GetObjectFromTable<PatientCP_CarePlan>(fkValue, (ObjectContext.LoadRules.Preferred));
 					else
 						return null;
 				});
@@ -990,7 +990,7 @@ namespace cyviRix.Prm.BusinessObject
 				return EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, this.emap.TableName, () => {
                 	object fkValue = base.Row["ProviderUid"];
 					if (fkValue != DBNull.Value)
-						return this.Context.GetObjectFromTable<Provider>(fkValue, (ObjectContext.LoadRules.EvenIfDeleted | ObjectContext.LoadRules.ClearWhenChanged));
+						return this.Context.GetObjectFromTable<Provider>(fkValue, (ObjectContext.LoadRules.Preferred));
 					else
 						return null;
 				});
@@ -1027,7 +1027,7 @@ namespace cyviRix.Prm.BusinessObject
 				return EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, this.emap.TableName, () => {
                 	object fkValue = base.Row["VisitUid"];
 					if (fkValue != DBNull.Value)
-						return this.Context.GetObjectFromTable<Visit>(fkValue, (ObjectContext.LoadRules.EvenIfDeleted | ObjectContext.LoadRules.ClearWhenChanged));
+						return this.Context.GetObjectFromTable<Visit>(fkValue, (ObjectContext.LoadRules.Preferred));
 					else
 						return null;
 				});

@@ -365,13 +365,13 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName)
 			{
 				case "CreatedDateTime":
-					return DateTimeBehavior.UtcDateAndTime;
+					return DateTimeBehavior.Utc;
 				case "Sequence":
-					return DateTimeBehavior.UtcDateAndTime;
+					return DateTimeBehavior.Utc;
 				case "LastModifiedDate":
-					return DateTimeBehavior.UtcDateAndTime;
+					return DateTimeBehavior.Utc;
 			}
-			return DateTimeBehavior.Raw;
+			return DateTimeBehavior.None;
 		}
 
 		public override string GetPropertyTypeName(string propName)

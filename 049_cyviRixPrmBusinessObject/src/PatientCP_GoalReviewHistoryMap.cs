@@ -320,9 +320,9 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName)
 			{
 				 // These three timestamps take system time. The other dates are stored as given.
-				 case "CreatedDateTime": return DateTimeBehavior.UseSystemTime;
-				 case "Sequence": return DateTimeBehavior.UseSystemTime;
-				 case "LastModifiedDate": return DateTimeBehavior.UseSystemTime;
+				 case "CreatedDateTime": return DateTimeBehavior.None;
+				 case "Sequence": return DateTimeBehavior.None;
+				 case "LastModifiedDate": return DateTimeBehavior.None;
 				default: return DateTimeBehavior.None;
 			}
 		}

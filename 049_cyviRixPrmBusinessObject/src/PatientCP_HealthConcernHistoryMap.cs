@@ -606,15 +606,15 @@ namespace cyviRix.Prm.BusinessObject
 				// update to LastModifiedDate is not driven by this map.
 				case "CreatedDateTime":
 					{
-						return global::Neo.Core.DateTimeBehavior.OnCreate;
+						return global::Neo.Core.DateTimeBehavior.None;
 					}
 				case "Sequence":
 					{
-						return global::Neo.Core.DateTimeBehavior.OnCreate;
+						return global::Neo.Core.DateTimeBehavior.None;
 					}
 				case "LastModifiedDate":
 					{
-						return global::Neo.Core.DateTimeBehavior.OnCreate;
+						return global::Neo.Core.DateTimeBehavior.None;
 					}
 			}
 			// Every other column, ActiveDate and InactiveDate included, gets no automatic

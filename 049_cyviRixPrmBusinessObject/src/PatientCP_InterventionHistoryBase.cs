@@ -496,7 +496,7 @@ namespace cyviRix.Prm.BusinessObject
 					{
 						// IgnorePreferred and IgnoreCache force a fresh load from the table, which
 						// costs a database read on every access.
-						return this.Context.GetObjectFromTable<ListMisc>(value, ObjectContext.LoadRules.IgnorePreferred | ObjectContext.LoadRules.IgnoreCache);
+						return this.Context.GetObjectFromTable<ListMisc>(value, ObjectContext.LoadRules.Preferred);
 					}
 					return null;
 				});
@@ -538,7 +538,7 @@ namespace cyviRix.Prm.BusinessObject
 					object value = row["PatientCP_CarePlanUid"];
 					if (value != System.DBNull.Value)
 					{
-						return this.Context.GetObjectFromTable<PatientCP_CarePlan>(value, ObjectContext.LoadRules.IgnorePreferred | ObjectContext.LoadRules.IgnoreCache);
+						return this.Context.GetObjectFromTable<PatientCP_CarePlan>(value, ObjectContext.LoadRules.Preferred);
 					}
 					return null;
 				});
@@ -580,7 +580,7 @@ namespace cyviRix.Prm.BusinessObject
 					object value = row["VisitUid"];
 					if (value != System.DBNull.Value)
 					{
-						return this.Context.GetObjectFromTable<Visit>(value, ObjectContext.LoadRules.IgnorePreferred | ObjectContext.LoadRules.IgnoreCache);
+						return this.Context.GetObjectFromTable<Visit>(value, ObjectContext.LoadRules.Preferred);
 					}
 					return null;
 				});

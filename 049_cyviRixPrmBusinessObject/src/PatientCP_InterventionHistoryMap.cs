@@ -425,13 +425,13 @@ namespace cyviRix.Prm.BusinessObject
                 // Only these three timestamps are stored as UTC; the DATE columns are left
                 // unspecified since they hold no time of day.
                 case "CreatedDateTime":
-                    return DateTimeBehavior.UniversalDateTime;
+                    return DateTimeBehavior.Utc;
                 case "Sequence":
-                    return DateTimeBehavior.UniversalDateTime;
+                    return DateTimeBehavior.Utc;
                 case "LastModifiedDate":
-                    return DateTimeBehavior.UniversalDateTime;
+                    return DateTimeBehavior.Utc;
                 default:
-					return DateTimeBehavior.Unspecified;
+					return DateTimeBehavior.None;
 			}
 		}
 		

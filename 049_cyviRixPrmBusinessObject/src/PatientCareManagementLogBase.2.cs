@@ -517,11 +517,11 @@ namespace cyviRix.Prm.BusinessObject {
 		public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
 			switch(propName) {
 				case "LastModifiedDate":
-					return DateTimeBehavior.DateAndTime;
+					return DateTimeBehavior.None;
 				case "DateStarted":
-					return DateTimeBehavior.DateAndTime;
+					return DateTimeBehavior.None;
 				default:
-		            return DateTimeBehavior.NeoDate;
+		            return DateTimeBehavior.None;
 			}
 		}
         

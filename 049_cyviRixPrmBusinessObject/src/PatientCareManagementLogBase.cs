@@ -533,7 +533,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     object aValue = Row["IntegrationPartnerUid"];
                     if (aValue != System.DBNull.Value)
-                        return Context.GetObjectFromTable<ListIntegrationPartner>(aValue, ObjectContext.LoadRules.EnsurePreferred);
+                        return Context.GetObjectFromTable<ListIntegrationPartner>(aValue, ObjectContext.LoadRules.Preferred);
                     return null;
                 });
             }
@@ -580,7 +580,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     object aValue = Row["LoggedFromMessageUid"];
                     if (aValue != System.DBNull.Value)
-                        return Context.GetObjectFromTable<Message>(aValue, ObjectContext.LoadRules.EnsurePreferred);
+                        return Context.GetObjectFromTable<Message>(aValue, ObjectContext.LoadRules.Preferred);
                     return null;
                 });
             }
@@ -626,7 +626,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     object aValue = Row["PatientUid"];
                     if (aValue != System.DBNull.Value)
-                        return Context.GetObjectFromTable<Patient>(aValue, ObjectContext.LoadRules.EnsurePreferred);
+                        return Context.GetObjectFromTable<Patient>(aValue, ObjectContext.LoadRules.Preferred);
                     return null;
                 });
             }
@@ -671,7 +671,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     object aValue = Row["ProviderUid"];
                     if (aValue != System.DBNull.Value)
-                        return Context.GetObjectFromTable<Provider>(aValue, ObjectContext.LoadRules.EnsurePreferred);
+                        return Context.GetObjectFromTable<Provider>(aValue, ObjectContext.LoadRules.Preferred);
                     return null;
                 });
             }
@@ -716,7 +716,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     object aValue = Row["LoggedFromVisitUid"];
                     if (aValue != System.DBNull.Value)
-                        return Context.GetObjectFromTable<Visit>(aValue, ObjectContext.LoadRules.EnsurePreferred);
+                        return Context.GetObjectFromTable<Visit>(aValue, ObjectContext.LoadRules.Preferred);
                     return null;
                 });
             }

@@ -405,7 +405,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			// LastModifiedDate is set as UTC on update; every other date field has no special
 			// handling.
-			if ("LastModifiedDate" == propName) return DateTimeBehavior.UpdatedUTC;
+			if ("LastModifiedDate" == propName) return DateTimeBehavior.Utc;
 
 		}
 		return DateTimeBehavior.None;

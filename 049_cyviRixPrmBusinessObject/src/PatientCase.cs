@@ -643,8 +643,8 @@ cyviRix.Prm.BusinessObject
 		{
 			switch (propName)
 			{
-				case "LastModifiedDate" : return DateTimeBehavior.CoordinatedUniversalTime;
-				default : return DateTimeBehavior.LocalTime;
+				case "LastModifiedDate" : return DateTimeBehavior.Utc;
+				default : return DateTimeBehavior.Local;
 			}
 		}
 

@@ -345,7 +345,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     object value = Row["AccountUid"];
                     if (value != System.DBNull.Value)
-                        return this.Context.GetObjectFromTable<Account>(value, ObjectContext.LoadRules.PreferCache);
+                        return this.Context.GetObjectFromTable<Account>(value, ObjectContext.LoadRules.Preferred);
 
                     return null;
                 });
@@ -391,7 +391,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     object value = Row["CaseTypeUid"];
                     if (value != System.DBNull.Value)
-                        return this.Context.GetObjectFromTable<ListCaseType>(value, ObjectContext.LoadRules.PreferCache);
+                        return this.Context.GetObjectFromTable<ListCaseType>(value, ObjectContext.LoadRules.Preferred);
 
                     return null;
                 });
@@ -437,7 +437,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     object value = Row["CaseTypePhaseUid"];
                     if (value != System.DBNull.Value)
-                        return this.Context.GetObjectFromTable<ListCaseTypePhase>(value, ObjectContext.LoadRules.PreferCache);
+                        return this.Context.GetObjectFromTable<ListCaseTypePhase>(value, ObjectContext.LoadRules.Preferred);
 
                     return null;
                 });
@@ -484,7 +484,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     object value = Row["PatientUid"];
                     if (value != System.DBNull.Value)
-                        return this.Context.GetObjectFromTable<Patient>(value, ObjectContext.LoadRules.PreferCache);
+                        return this.Context.GetObjectFromTable<Patient>(value, ObjectContext.LoadRules.Preferred);
 
                     return null;
                 });
@@ -531,7 +531,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     object value = Row["ProviderUid"];
                     if (value != System.DBNull.Value)
-                        return this.Context.GetObjectFromTable<Provider>(value, ObjectContext.LoadRules.PreferCache);
+                        return this.Context.GetObjectFromTable<Provider>(value, ObjectContext.LoadRules.Preferred);
 
                     return null;
                 });
@@ -580,7 +580,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     object value = Row["ReferredByProviderUid"];
                     if (value != System.DBNull.Value)
-                        return this.Context.GetObjectFromTable<Provider>(value, ObjectContext.LoadRules.PreferCache);
+                        return this.Context.GetObjectFromTable<Provider>(value, ObjectContext.LoadRules.Preferred);
 
                     return null;
                 });
@@ -629,7 +629,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     object value = Row["ProviderUid"];
                     if (value != System.DBNull.Value)
-                        return this.Context.GetObjectFromTable<ViewFindProvider>(value, ObjectContext.LoadRules.PreferCache);
+                        return this.Context.GetObjectFromTable<ViewFindProvider>(value, ObjectContext.LoadRules.Preferred);
 
                     return null;
                 });
@@ -676,7 +676,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     object value = Row["ReferredByProviderUid"];
                     if (value != System.DBNull.Value)
-                        return this.Context.GetObjectFromTable<ViewFindProvider>(value, ObjectContext.LoadRules.PreferCache);
+                        return this.Context.GetObjectFromTable<ViewFindProvider>(value, ObjectContext.LoadRules.Preferred);
 
                     return null;
                 });

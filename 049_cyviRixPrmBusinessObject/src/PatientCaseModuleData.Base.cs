@@ -132,7 +132,7 @@ namespace cyviRix.Prm.BusinessObject {
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate {
 					object pkValue = Row["CaseTypeModuleUid"];
 					// The whole lookup runs inside the read lock, unlike CaseTypeModule.
-					return pkValue != DBNull.Value ? Context.GetObjectFromTable<ListCaseTypeModule>(pkValue, ObjectContext.LoadRules.PreferCached) : null;
+					return pkValue != DBNull.Value ? Context.GetObjectFromTable<ListCaseTypeModule>(pkValue, ObjectContext.LoadRules.Preferred) : null;
 				});
 			}
 			set { SetRelatedObject(value, "CaseTypeModuleUid", "CaseTypeModuleUid"); }
@@ -156,7 +156,7 @@ namespace cyviRix.Prm.BusinessObject {
 			get {
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate {
 					object pkValue = Row["PatientCaseUid"];
-					return pkValue != DBNull.Value ? Context.GetObjectFromTable<PatientCase>(pkValue, ObjectContext.LoadRules.PreferCached) : null;
+					return pkValue != DBNull.Value ? Context.GetObjectFromTable<PatientCase>(pkValue, ObjectContext.LoadRules.Preferred) : null;
 				});
 			}
 			set { SetRelatedObject(value, "PatientCaseUid", "PatientCaseUid"); }

@@ -254,7 +254,7 @@ namespace cyviRix.Prm.BusinessObject {
 		/// property.
 		/// </summary>
 		public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
-			return propName == "LastModifiedDate" ? DateTimeBehavior.UseUtcTime : DateTimeBehavior.None;
+			return propName == "LastModifiedDate" ? DateTimeBehavior.Utc : DateTimeBehavior.None;
 		}
 		/// <summary>
 		/// Unknown names throw an exception here, whereas GetPropertyType defers to the base class.

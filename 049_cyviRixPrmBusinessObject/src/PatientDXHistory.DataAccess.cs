@@ -678,12 +678,12 @@ namespace cyviRix.Prm.BusinessObject
         	switch(propName)
             {
 				case "RecordDateTime":
-					return DateTimeBehavior.UseServerDate;
+					return DateTimeBehavior.None;
 				case "LastModifiedDate":
-					return DateTimeBehavior.UseServerDate;
+					return DateTimeBehavior.None;
 				
 				default:
-                return DateTimeBehavior.UseLocaleDate;
+                return DateTimeBehavior.Local;
             }
         }
         

@@ -728,7 +728,7 @@ public class PatientDXHistoryBase : EntityObject<PatientDXHistory>, IXmlEntityOb
 		}
 	}
 	/// <summary>
-	/// Loads the status straight from its table with LoadRules.All while the read lock is still
+	/// Loads the status straight from its table with LoadRules.Preferred while the read lock is still
 	/// held. The setter is the same as for ProblemStatus.
 	/// </summary>
 	public virtual ListProblemStatus ProblemStatusPreferred
@@ -740,7 +740,7 @@ public class PatientDXHistoryBase : EntityObject<PatientDXHistory>, IXmlEntityOb
 				var value = Row["ProblemStatusUid"];
 				if (value != DBNull.Value)
 				{
-					return Context.GetObjectFromTable<ListProblemStatus>(value, ObjectContext.LoadRules.All);
+					return Context.GetObjectFromTable<ListProblemStatus>(value, ObjectContext.LoadRules.Preferred);
 				}
 				return null;
 			});
@@ -780,7 +780,7 @@ public class PatientDXHistoryBase : EntityObject<PatientDXHistory>, IXmlEntityOb
 				var value = Row["PatientUid"];
 				if (value != DBNull.Value)
 				{
-					return Context.GetObjectFromTable<Patient>(value, ObjectContext.LoadRules.All);
+					return Context.GetObjectFromTable<Patient>(value, ObjectContext.LoadRules.Preferred);
 				}
 				return null;
 			});
@@ -819,7 +819,7 @@ public class PatientDXHistoryBase : EntityObject<PatientDXHistory>, IXmlEntityOb
 				var value = Row["PatientProblemUid"];
 				if (value != DBNull.Value)
 				{
-					return Context.GetObjectFromTable<PatientProblem>(value, ObjectContext.LoadRules.All);
+					return Context.GetObjectFromTable<PatientProblem>(value, ObjectContext.LoadRules.Preferred);
 				}
 				return null;
 			});
@@ -859,7 +859,7 @@ public class PatientDXHistoryBase : EntityObject<PatientDXHistory>, IXmlEntityOb
 				var value = Row["ProviderUid"];
 				if (value != DBNull.Value)
 				{
-					return Context.GetObjectFromTable<Provider>(value, ObjectContext.LoadRules.All);
+					return Context.GetObjectFromTable<Provider>(value, ObjectContext.LoadRules.Preferred);
 				}
 				return null;
 			});
@@ -898,7 +898,7 @@ public class PatientDXHistoryBase : EntityObject<PatientDXHistory>, IXmlEntityOb
 				var value = Row["VisitUid"];
 				if (value != DBNull.Value)
 				{
-					return Context.GetObjectFromTable<Visit>(value, ObjectContext.LoadRules.All);
+					return Context.GetObjectFromTable<Visit>(value, ObjectContext.LoadRules.Preferred);
 				}
 				return null;
 			});

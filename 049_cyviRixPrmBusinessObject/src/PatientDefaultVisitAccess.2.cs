@@ -367,8 +367,8 @@ public class PatientDefaultVisitAccessMap : EntityMap
 	public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
 	{
 		if(propName == "LastModifiedDate")
-			return DateTimeBehavior.UseDate;
-		return DateTimeBehavior.Unspecified;
+			return DateTimeBehavior.None;
+		return DateTimeBehavior.None;
 	}
 
 	/// <summary>

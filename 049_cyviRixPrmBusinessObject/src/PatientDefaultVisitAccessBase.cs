@@ -143,7 +143,7 @@ namespace cyviRix.Prm.BusinessObject
 				        var pk = Row["UserGroupUid"];
 				        // The Preferred variants load through CreateOrReload inside the read lock,
 				        // returning a refreshed object rather than the cached relation.
-				        return pk != DBNull.Value ? (ListUserGroup) Context.GetObjectFromTable<ListUserGroup>(pk, ObjectContext.LoadRules.CreateOrReload) : null;
+				        return pk != DBNull.Value ? (ListUserGroup) Context.GetObjectFromTable<ListUserGroup>(pk, ObjectContext.LoadRules.Preferred) : null;
 				    });
 			}
 			set
@@ -174,7 +174,7 @@ namespace cyviRix.Prm.BusinessObject
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
 				    {
 				       var pk = Row["PatientUid"];
-                       return pk != DBNull.Value ? (Patient)Context.GetObjectFromTable<Patient>(pk, ObjectContext.LoadRules.CreateOrReload) : null;
+                       return pk != DBNull.Value ? (Patient)Context.GetObjectFromTable<Patient>(pk, ObjectContext.LoadRules.Preferred) : null;
                     });
 			}
 			set
@@ -203,7 +203,7 @@ namespace cyviRix.Prm.BusinessObject
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
 				    {
 				        var pk = Row["UserUid"];
-				        return pk != DBNull.Value ? (UserPRM) Context.GetObjectFromTable<UserPRM>(pk, ObjectContext.LoadRules.CreateOrReload) : null;
+				        return pk != DBNull.Value ? (UserPRM) Context.GetObjectFromTable<UserPRM>(pk, ObjectContext.LoadRules.Preferred) : null;
 				    });
 			}
 			set

@@ -562,8 +562,8 @@ public class PatientDemographicsHistoryMap : EntityMap
 	public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
 	{
 		if(propName == "LastModifiedDate")
-			return DateTimeBehavior.UseDate;
-		return DateTimeBehavior.Unspecified;
+			return DateTimeBehavior.None;
+		return DateTimeBehavior.None;
 	}
 
 	public override string GetPropertyTypeName(string propName)

@@ -475,7 +475,7 @@ namespace cyviRix.Prm.BusinessObject
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate {
 					var childUid = row["HxRelationshipUid"];
 					if (childUid != DBNull.Value)
-						return Context.GetObjectFromTable<ListHxRelationship>(childUid, ObjectContext.LoadRules.DbThenCache);
+						return Context.GetObjectFromTable<ListHxRelationship>(childUid, ObjectContext.LoadRules.Preferred);
 					else
 						return null;});
 			}
@@ -511,7 +511,7 @@ namespace cyviRix.Prm.BusinessObject
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate {
 					var childUid = row["PatientUid"];
 					if (childUid != DBNull.Value)
-						return Context.GetObjectFromTable<Patient>(childUid, ObjectContext.LoadRules.DbThenCache);
+						return Context.GetObjectFromTable<Patient>(childUid, ObjectContext.LoadRules.Preferred);
 					else
 						return null;});
 			}
@@ -545,7 +545,7 @@ namespace cyviRix.Prm.BusinessObject
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate {
 					var childUid = row["ProviderUid"];
 					if (childUid != DBNull.Value)
-						return Context.GetObjectFromTable<Provider>(childUid, ObjectContext.LoadRules.DbThenCache);
+						return Context.GetObjectFromTable<Provider>(childUid, ObjectContext.LoadRules.Preferred);
 					else
 						return null;});
 			}
@@ -579,7 +579,7 @@ namespace cyviRix.Prm.BusinessObject
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate {
 					var childUid = row["VisitUid"];
 					if (childUid != DBNull.Value)
-						return Context.GetObjectFromTable<Visit>(childUid, ObjectContext.LoadRules.DbThenCache);
+						return Context.GetObjectFromTable<Visit>(childUid, ObjectContext.LoadRules.Preferred);
 					else
 						return null;});
 			}

@@ -738,11 +738,11 @@ public override IEntityObjectList CreateEntityList(System.Collections.Generic.IE
 			case "RecordDateTime": 
 				// RecordDateTime and LastModifiedDate use InsertUtc. All other date properties
 				// follow the field setting.
-				return DateTimeBehavior.InsertUtc;
+				return DateTimeBehavior.Utc;
 			case "LastModifiedDate": 
-				return DateTimeBehavior.InsertUtc;
+				return DateTimeBehavior.Utc;
 			default: 
-				return DateTimeBehavior.UseFieldSetting;
+				return DateTimeBehavior.None;
 		}
 	}
 

@@ -341,11 +341,11 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// These two timestamps use server time. Every other date property gets the plain
 				// DateTime behaviour.
-				case "RecordDateTime" : return Neo.Core.DateTimeBehavior.ServerTime;
-				case "LastModifiedDate" : return Neo.Core.DateTimeBehavior.ServerTime;
+				case "RecordDateTime" : return Neo.Core.DateTimeBehavior.None;
+				case "LastModifiedDate" : return Neo.Core.DateTimeBehavior.None;
 			}
 
-			return Neo.Core.DateTimeBehavior.DateTime;
+			return Neo.Core.DateTimeBehavior.None;
 		}
 
 		public override string GetPropertyTypeName(string propName)

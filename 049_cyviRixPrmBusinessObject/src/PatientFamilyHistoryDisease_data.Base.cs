@@ -365,7 +365,7 @@ namespace cyviRix.Prm.BusinessObject
 				{								
 					object oVal = Row["DiseaseUid"];
 					if ( oVal != System.DBNull.Value )			
-		            	return Context.GetObjectFromTable<ListDisease>(oVal, ObjectContext.LoadRules.PreferCachedItemWithChanges);
+		            	return Context.GetObjectFromTable<ListDisease>(oVal, ObjectContext.LoadRules.Preferred);
 					else
 						return null;
 				});
@@ -407,7 +407,7 @@ namespace cyviRix.Prm.BusinessObject
 				{								
 					object oVal = Row["PatientFamilyHistoryUid"];
 					if ( oVal != System.DBNull.Value )			
-		            	return Context.GetObjectFromTable<PatientFamilyHistory>(oVal, ObjectContext.LoadRules.PreferCachedItemWithChanges);
+		            	return Context.GetObjectFromTable<PatientFamilyHistory>(oVal, ObjectContext.LoadRules.Preferred);
 					else
 						return null;
 				});

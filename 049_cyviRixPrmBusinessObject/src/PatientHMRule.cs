@@ -449,8 +449,8 @@ namespace cyviRix.Prm.BusinessObject
                 if (null == patientHMRuleoverride)
                 {
                     DynamicQualifier qualifier = new DynamicQualifier();
-                    qualifier.AppendCondition("HMRuleUid", DynamicQualifier.ComparisonType.Equals, this.HMRule.HMRuleUid);
-                    qualifier.AppendCondition("PatientUid", DynamicQualifier.ComparisonType.Equals, this.PatientUid);
+                    qualifier.AppendCondition("HMRuleUid", DynamicQualifier.ComparisonType.Equal, this.HMRule.HMRuleUid);
+                    qualifier.AppendCondition("PatientUid", DynamicQualifier.ComparisonType.Equal, this.PatientUid);
 
                     // FetchLimit 1 with a descending LastModifiedDate sort returns only the newest
                     // override.
@@ -493,10 +493,10 @@ namespace cyviRix.Prm.BusinessObject
         {
             lastDueDate = null;
             DynamicQualifier qualifier = new DynamicQualifier();
-            qualifier.AppendCondition("PatientHMRuleUid", DynamicQualifier.ComparisonType.Equals, patientHMRuleUid);
-            qualifier.AppendCondition("ProcedureUid", DynamicQualifier.ComparisonType.Equals, ProcedureUid);
-            qualifier.AppendCondition("PerformTypeID", DynamicQualifier.ComparisonType.Equals, (int)performType);
-            qualifier.AppendCondition("PatientHMRuleDetailUid", DynamicQualifier.ComparisonType.NotEquals, patientHMRuleDetailExclude);
+            qualifier.AppendCondition("PatientHMRuleUid", DynamicQualifier.ComparisonType.Equal, patientHMRuleUid);
+            qualifier.AppendCondition("ProcedureUid", DynamicQualifier.ComparisonType.Equal, ProcedureUid);
+            qualifier.AppendCondition("PerformTypeID", DynamicQualifier.ComparisonType.Equal, (int)performType);
+            qualifier.AppendCondition("PatientHMRuleDetailUid", DynamicQualifier.ComparisonType.NotEqual, patientHMRuleDetailExclude);
 
             FetchSpecification<PatientHMRuleDetail> spec = new FetchSpecification<PatientHMRuleDetail>()
             {

@@ -237,7 +237,7 @@ namespace cyviRix.Prm.BusinessObject
 		}
 
 		/// <summary>
-		/// Unlike Procedure, this loads through the context with LoadRules.Cache while the read
+		/// Unlike Procedure, this loads through the context with LoadRules.Preferred while the read
 		/// lock is held.
 		/// </summary>
 		public virtual ListProcedure ProcedurePreferred
@@ -249,7 +249,7 @@ namespace cyviRix.Prm.BusinessObject
 					() => {
 						object keyvalue = Row["ProcedureUid"];
 						if (keyvalue != DBNull.Value)
-							return Context.GetObjectFromTable<ListProcedure>(keyvalue, ObjectContext.LoadRules.Cache);
+							return Context.GetObjectFromTable<ListProcedure>(keyvalue, ObjectContext.LoadRules.Preferred);
 						return null;
 				});
 			}
@@ -289,7 +289,7 @@ namespace cyviRix.Prm.BusinessObject
 					() => {
 						object keyvalue = Row["PatientHMRuleUid"];
 						if (keyvalue != DBNull.Value)
-							return Context.GetObjectFromTable<PatientHMRule>(keyvalue, ObjectContext.LoadRules.Cache);
+							return Context.GetObjectFromTable<PatientHMRule>(keyvalue, ObjectContext.LoadRules.Preferred);
 						return null;
 				});
 			}
@@ -331,7 +331,7 @@ namespace cyviRix.Prm.BusinessObject
 					() => {
 						object keyvalue = Row["PerformProviderUid"];
 						if (keyvalue != DBNull.Value)
-							return Context.GetObjectFromTable<Provider>(keyvalue, ObjectContext.LoadRules.Cache);
+							return Context.GetObjectFromTable<Provider>(keyvalue, ObjectContext.LoadRules.Preferred);
 						return null;
 				});
 			}

@@ -457,9 +457,9 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName)
 			{
               	case "LastModifiedDate":
-                    return DateTimeBehavior.UtcTimeDefaultingToLocalTime;
+                    return DateTimeBehavior.Utc;
 				default:
-					return DateTimeBehavior.Raw;
+					return DateTimeBehavior.None;
 			}
 		}
 

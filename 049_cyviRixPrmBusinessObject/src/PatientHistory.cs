@@ -1095,9 +1095,9 @@ namespace cyviRix.Prm.BusinessObject
             viewAnswerFetch.FetchLimit = 1;
             // Looks in the local context first and queries the database only on a miss. This can
             // mean a database fetch per comparison.
-            ViewAnswer entity = (ViewAnswer)this.readOnlyContext.GetObject(viewAnswerFetch, GetObjectsRules.PreferLocal);
+            ViewAnswer entity = (ViewAnswer)this.readOnlyContext.GetObject(viewAnswerFetch, GetObjectsRules.LoadedOnly);
             if (entity == null)
-                entity = (ViewAnswer)this.readOnlyContext.GetObject(viewAnswerFetch, GetObjectsRules.PreferDataBase);
+                entity = (ViewAnswer)this.readOnlyContext.GetObject(viewAnswerFetch, GetObjectsRules.Default);
             return entity;
         }
     }

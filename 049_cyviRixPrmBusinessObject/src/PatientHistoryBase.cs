@@ -373,7 +373,7 @@ private readonly PatientHistoryDetailRelation _PatientHistoryDetailPatientHistor
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
 				object val = Row["HistoryGroupUid"];
 				if( val != DBNull.Value )
-					return Context.GetObjectFromTable<ListHistoryGroup>( val, ObjectContext.LoadRules.PreferredModel );
+					return Context.GetObjectFromTable<ListHistoryGroup>( val, ObjectContext.LoadRules.Preferred );
 				return null;
 				
 			});
@@ -409,7 +409,7 @@ private readonly PatientHistoryDetailRelation _PatientHistoryDetailPatientHistor
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
 				object val = Row["ActiveStateUid"];
 				if( val != DBNull.Value )
-					return Context.GetObjectFromTable<ListMisc>( val, ObjectContext.LoadRules.PreferredModel );
+					return Context.GetObjectFromTable<ListMisc>( val, ObjectContext.LoadRules.Preferred );
 				return null;
 				
 			});
@@ -445,7 +445,7 @@ private readonly PatientHistoryDetailRelation _PatientHistoryDetailPatientHistor
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
 				object val = Row["PatientUid"];
 				if( val != DBNull.Value )
-					return Context.GetObjectFromTable<Patient>( val, ObjectContext.LoadRules.PreferredModel );
+					return Context.GetObjectFromTable<Patient>( val, ObjectContext.LoadRules.Preferred );
 				return null;
 				
 			});
@@ -480,7 +480,7 @@ private readonly PatientHistoryDetailRelation _PatientHistoryDetailPatientHistor
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
 				object val = Row["VisitUid"];
 				if( val != DBNull.Value )
-					return Context.GetObjectFromTable<Visit>( val, ObjectContext.LoadRules.PreferredModel );
+					return Context.GetObjectFromTable<Visit>( val, ObjectContext.LoadRules.Preferred );
 				return null;
 				
 			});
@@ -515,7 +515,7 @@ private readonly PatientHistoryDetailRelation _PatientHistoryDetailPatientHistor
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
 				object val = Row["VisitProcedureUid"];
 				if( val != DBNull.Value )
-					return Context.GetObjectFromTable<VisitProcedure>( val, ObjectContext.LoadRules.PreferredModel );
+					return Context.GetObjectFromTable<VisitProcedure>( val, ObjectContext.LoadRules.Preferred );
 				return null;
 				
 			});

@@ -113,7 +113,7 @@ namespace cyviRix.Prm.BusinessObject
                 return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
                 {
                     object patientUid = Row["PatientUid"]; if (patientUid != DBNull.Value)
-                        return Context.GetObjectFromTable<Patient>(patientUid, ObjectContext.LoadRules.IgnoreObjectType); return null;
+                        return Context.GetObjectFromTable<Patient>(patientUid, ObjectContext.LoadRules.Preferred); return null;
                 });
             }
             set { SetRelatedObject(value, "PatientUid", "PersonUid"); }

@@ -231,9 +231,9 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// TrackUpdates lets the framework stamp LastModifiedDate on each change; every
 				// other property is left untouched.
-				case "LastModifiedDate": return DateTimeBehavior.TrackUpdates;
+				case "LastModifiedDate": return DateTimeBehavior.None;
 			}
-			return DateTimeBehavior.NoTracking;
+			return DateTimeBehavior.None;
 		}
 		public override string GetPropertyTypeName(string propName)
 		{

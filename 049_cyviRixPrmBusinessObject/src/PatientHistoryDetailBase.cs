@@ -245,7 +245,7 @@ namespace cyviRix.Prm.BusinessObject
 			get { return EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => 
             {
             var _v = Row[PatientHistoryDetail.EntityMap.AnswerUidField];
-			return _v != System.DBNull.Value ? Context.GetObjectFromTable<ListAnswer>(_v, ObjectContext.LoadRules.Optimistic) : null; });
+			return _v != System.DBNull.Value ? Context.GetObjectFromTable<ListAnswer>(_v, ObjectContext.LoadRules.Preferred) : null; });
             }
 			set { SetRelatedObject(value, PatientHistoryDetail.EntityMap.AnswerUidField, ListAnswer.EntityMap.AnswerUidField); }
 		}
@@ -261,7 +261,7 @@ namespace cyviRix.Prm.BusinessObject
 			get { return EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => 
             {
             var _v = Row[PatientHistoryDetail.EntityMap.ProcedureUidField];
-			return _v != System.DBNull.Value ? Context.GetObjectFromTable<ListProcedure>(_v, ObjectContext.LoadRules.Optimistic) : null; });
+			return _v != System.DBNull.Value ? Context.GetObjectFromTable<ListProcedure>(_v, ObjectContext.LoadRules.Preferred) : null; });
             }
 			set { SetRelatedObject(value, PatientHistoryDetail.EntityMap.ProcedureUidField, ListProcedure.EntityMap.ProcedureUidField); }
 		}
@@ -277,7 +277,7 @@ namespace cyviRix.Prm.BusinessObject
 			get { return EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => 
             {
             var _v = Row[PatientHistoryDetail.EntityMap.QuestionUidField];
-			return _v != System.DBNull.Value ? Context.GetObjectFromTable<ListQuestion>(_v, ObjectContext.LoadRules.Optimistic) : null; });
+			return _v != System.DBNull.Value ? Context.GetObjectFromTable<ListQuestion>(_v, ObjectContext.LoadRules.Preferred) : null; });
             }
 			set { SetRelatedObject(value, PatientHistoryDetail.EntityMap.QuestionUidField, ListQuestion.EntityMap.QuestionUidField); }
 		}
@@ -293,7 +293,7 @@ namespace cyviRix.Prm.BusinessObject
 			get { return EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => 
             {
             var _v = Row[PatientHistoryDetail.EntityMap.PatientHistoryUidField];
-			return _v != System.DBNull.Value ? Context.GetObjectFromTable<PatientHistory>(_v, ObjectContext.LoadRules.Optimistic) : null; });
+			return _v != System.DBNull.Value ? Context.GetObjectFromTable<PatientHistory>(_v, ObjectContext.LoadRules.Preferred) : null; });
             }
 			set { SetRelatedObject(value, PatientHistoryDetail.EntityMap.PatientHistoryUidField, PatientHistory.EntityMap.PatientHistoryUidField); }
 		}

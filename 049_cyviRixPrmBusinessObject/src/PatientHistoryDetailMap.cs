@@ -534,11 +534,11 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     // Only the two DATETIME columns use local time. AnswerDate is a DATE mapped to
                     // NeoDate and gets None, as does every other name.
-                    return DateTimeBehavior.UseLocalTime;
+                    return DateTimeBehavior.Local;
                 }
                 case "LastModifiedDate" :
                 {
-                    return DateTimeBehavior.UseLocalTime;
+                    return DateTimeBehavior.Local;
                 }
                 default :
                 {

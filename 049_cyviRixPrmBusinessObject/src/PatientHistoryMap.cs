@@ -451,10 +451,10 @@ namespace cyviRix.Prm.BusinessObject
             {
                 // These two are kept as UTC; all other dates, such as ActiveDate, fall back to
                 // LocalTime.
-                case "OriginCreateTime": return DateTimeBehavior.UTC;
-                case "LastModifiedDate": return DateTimeBehavior.UTC;
+                case "OriginCreateTime": return DateTimeBehavior.Utc;
+                case "LastModifiedDate": return DateTimeBehavior.Utc;
             }
-            return DateTimeBehavior.LocalTime;
+            return DateTimeBehavior.Local;
         }
 
         public override string GetPropertyTypeName(string propName)

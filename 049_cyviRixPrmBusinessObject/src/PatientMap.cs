@@ -1273,11 +1273,11 @@ namespace cyviRix.Prm.BusinessObject
 			switch(propName)
 			{
 				case "ActXStatusCheckedDate":
-					return DateTimeBehavior.NeverModify;										
+					return DateTimeBehavior.None;										
 				case "LastModifiedDate":
-					return DateTimeBehavior.NeverModify;										
+					return DateTimeBehavior.None;										
 				default:
-                return DateTimeBehavior.StoreInDatabaseAsIs;
+                return DateTimeBehavior.None;
 			}
         }
 

@@ -660,14 +660,14 @@ public class PatientMedicalDeviceHistoryMap : Neo.Framework.EntityMap
       switch (propName)
       {
          case "CreatedDateTime":
-		 		return DateTimeBehavior.UpdateNow;  
+		 		return DateTimeBehavior.None;  
          case "Sequence":
-		 		return DateTimeBehavior.UpdateNow;  
+		 		return DateTimeBehavior.None;  
          case "LastModifiedDate":
-		 		return DateTimeBehavior.UpdateNow;  
+		 		return DateTimeBehavior.None;  
 
          default:
-            return DateTimeBehavior.Unadjusted;
+            return DateTimeBehavior.None;
       }
    }
 

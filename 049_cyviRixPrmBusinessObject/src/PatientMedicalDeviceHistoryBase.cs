@@ -539,7 +539,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// <summary>
 		/// MedicalDeviceStatus   
 		/// The related object where <see cref="MedicalDeviceStatus" /> equals <see cref="ListMedicalDeviceStatus.ListMedicalDeviceStatusUid" />.
-		/// Load Rule is set to <see cref="Neo.Core.ObjectContext.LoadRules.Default" />.
+		/// Load Rule is set to <see cref="Neo.Core.ObjectContext.LoadRules.Preferred" />.
 		/// </summary>
         public virtual global::cyviRix.Prm.BusinessObject.ListMedicalDeviceStatus MedicalDeviceStatus 
         { 
@@ -572,7 +572,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// <summary>
 		/// MedicalDeviceStatus   
 		/// The related object where <see cref="MedicalDeviceStatus" /> equals <see cref="ListMedicalDeviceStatus.ListMedicalDeviceStatusUid" />.
-		/// Load Rule is set to <see cref="Neo.Core.ObjectContext.LoadRules.ReferenceCache" />.
+		/// Load Rule is set to <see cref="Neo.Core.ObjectContext.LoadRules.Preferred" />.
 		/// </summary>
         public virtual global::cyviRix.Prm.BusinessObject.ListMedicalDeviceStatus MedicalDeviceStatusPreferred 
         {
@@ -584,7 +584,7 @@ namespace cyviRix.Prm.BusinessObject
                 var val = base.Row["MedicalDeviceStatusUid"];
                 if (val != DBNull.Value)
                 {
-                    return base.Context.GetObjectFromTable<global::cyviRix.Prm.BusinessObject.ListMedicalDeviceStatus>(val, ObjectContext.LoadRules.ReferenceCache);
+                    return base.Context.GetObjectFromTable<global::cyviRix.Prm.BusinessObject.ListMedicalDeviceStatus>(val, ObjectContext.LoadRules.Preferred);
                 }
                 else
                 {
@@ -600,7 +600,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// <summary>
 		/// Patient   
 		/// The related object where <see cref="Patient" /> equals <see cref="Person.PersonUid" />.
-		/// Load Rule is set to <see cref="Neo.Core.ObjectContext.LoadRules.Default" />.
+		/// Load Rule is set to <see cref="Neo.Core.ObjectContext.LoadRules.Preferred" />.
 		/// </summary>
         public virtual global::cyviRix.Prm.BusinessObject.Person Patient 
         { 
@@ -629,7 +629,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// <summary>
 		/// Patient   
 		/// The related object where <see cref="Patient" /> equals <see cref="Person.PersonUid" />.
-		/// Load Rule is set to <see cref="Neo.Core.ObjectContext.LoadRules.ReferenceCache" />.
+		/// Load Rule is set to <see cref="Neo.Core.ObjectContext.LoadRules.Preferred" />.
 		/// </summary>
         public virtual global::cyviRix.Prm.BusinessObject.Person PatientPreferred 
         {
@@ -640,7 +640,7 @@ namespace cyviRix.Prm.BusinessObject
                 var val = base.Row["PatientUid"];
                 if (val != DBNull.Value)
                 {
-                    return base.Context.GetObjectFromTable<global::cyviRix.Prm.BusinessObject.Person>(val, ObjectContext.LoadRules.ReferenceCache);
+                    return base.Context.GetObjectFromTable<global::cyviRix.Prm.BusinessObject.Person>(val, ObjectContext.LoadRules.Preferred);
                 }
                 else
                 {
@@ -656,7 +656,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// <summary>
 		/// Visit   
 		/// The related object where <see cref="Visit" /> equals <see cref="Visit.VisitUid" />.
-		/// Load Rule is set to <see cref="Neo.Core.ObjectContext.LoadRules.Default" />.
+		/// Load Rule is set to <see cref="Neo.Core.ObjectContext.LoadRules.Preferred" />.
 		/// </summary>
         public virtual global::cyviRix.Prm.BusinessObject.Visit Visit 
         { 
@@ -684,7 +684,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// <summary>
 		/// Visit   
 		/// The related object where <see cref="Visit" /> equals <see cref="Visit.VisitUid" />.
-		/// Load Rule is set to <see cref="Neo.Core.ObjectContext.LoadRules.ReferenceCache" />.
+		/// Load Rule is set to <see cref="Neo.Core.ObjectContext.LoadRules.Preferred" />.
 		/// </summary>
         public virtual global::cyviRix.Prm.BusinessObject.Visit VisitPreferred 
         {
@@ -695,7 +695,7 @@ namespace cyviRix.Prm.BusinessObject
                 var val = base.Row["VisitUid"];
                 if (val != DBNull.Value)
                 {
-                    return base.Context.GetObjectFromTable<global::cyviRix.Prm.BusinessObject.Visit>(val, ObjectContext.LoadRules.ReferenceCache);
+                    return base.Context.GetObjectFromTable<global::cyviRix.Prm.BusinessObject.Visit>(val, ObjectContext.LoadRules.Preferred);
                 }
                 else
                 {

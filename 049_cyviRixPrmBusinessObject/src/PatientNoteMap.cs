@@ -464,13 +464,13 @@ namespace cyviRix.Prm.BusinessObject
 				case "CreatedDateTime" :
                     // The map declares local storage for both stamps, whereas the entity's own
                     // accessors convert to UTC before writing to the row.
-                    return DateTimeBehavior.StorageLocalDisplayLocal;
+                    return DateTimeBehavior.Local;
 
 				case "LastModifiedDate" :
-                    return DateTimeBehavior.StorageLocalDisplayLocal;
+                    return DateTimeBehavior.Local;
 
 			}
-            return DateTimeBehavior.StorageUTCDisplayUTC;
+            return DateTimeBehavior.Utc;
 		}
 
 		/// <summary>

@@ -566,9 +566,9 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			switch( propName )
 			{
-				case "DatInitUltraSound": return Neo.Core.DateTimeBehavior.RetainTimeStampValue; 
-				 				case "LastModifiedDate": return Neo.Core.DateTimeBehavior.RetainTimeStampValue; 
-				 				default: return DateTimeBehavior.PreserveDate;
+				case "DatInitUltraSound": return Neo.Core.DateTimeBehavior.None; 
+				 				case "LastModifiedDate": return Neo.Core.DateTimeBehavior.None; 
+				 				default: return DateTimeBehavior.None;
 			}
 		}
 		

@@ -548,7 +548,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     object value = this.Row["PatientUid"];
                     if (value != System.DBNull.Value)
-                        return this.Context.GetObjectFromTable<Patient>(value, ObjectContext.LoadRules.CacheTableWhenMissingAndTryCacheFirst);
+                        return this.Context.GetObjectFromTable<Patient>(value, ObjectContext.LoadRules.Preferred);
                     return null;
                 });
             }

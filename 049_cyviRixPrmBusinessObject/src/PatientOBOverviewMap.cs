@@ -464,7 +464,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				case "LastModifiedDate": return DateTimeBehavior.Utc;
 			}
-			return DateTimeBehavior.Unspecified;
+			return DateTimeBehavior.None;
 		}
 
 		/// <summary>

@@ -262,7 +262,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// LastModifiedDate is required but takes the current time as its default, so new
 				// objects need not set it themselves.
-				case "LastModifiedDate": return Neo.Core.DateTimeBehavior.DefaultValueNow;
+				case "LastModifiedDate": return Neo.Core.DateTimeBehavior.None;
 				default: return Neo.Core.DateTimeBehavior.None;
 			}
 		}  // END:  GetPropertyDateTimeBehavior

@@ -97,7 +97,7 @@ namespace cyviRix.Prm.BusinessObject
 				return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate() 
 				{
 					object uid = base.Row["PharmacyUid"];
-					return uid != System.DBNull.Value ? this.Context.GetObjectFromTable<ListPharmacy>(uid, ObjectContext.LoadRules.PreferCache) : null; 
+					return uid != System.DBNull.Value ? this.Context.GetObjectFromTable<ListPharmacy>(uid, ObjectContext.LoadRules.Preferred) : null; 
 				}); 
 			}
 			set { base.SetRelatedObject(value, "PharmacyUid", "PharmacyUid"); }
@@ -120,7 +120,7 @@ namespace cyviRix.Prm.BusinessObject
 				return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate() 
 				{
 					object uid = base.Row["PatientUid"];
-					return uid != System.DBNull.Value ? this.Context.GetObjectFromTable<Patient>(uid, ObjectContext.LoadRules.PreferCache) : null; 
+					return uid != System.DBNull.Value ? this.Context.GetObjectFromTable<Patient>(uid, ObjectContext.LoadRules.Preferred) : null; 
 				}); 
 			}
 			set { base.SetRelatedObject(value, "PatientUid", "PersonUid"); }
@@ -142,7 +142,7 @@ namespace cyviRix.Prm.BusinessObject
 				return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate() 
 				{
 					object uid = base.Row["PharmacyUid"];
-					return uid != System.DBNull.Value ? this.Context.GetObjectFromTable<ViewPharmacy>(uid, ObjectContext.LoadRules.PreferCache) : null; 
+					return uid != System.DBNull.Value ? this.Context.GetObjectFromTable<ViewPharmacy>(uid, ObjectContext.LoadRules.Preferred) : null; 
 				}); 
 			}
 			set { base.SetRelatedObject(value, "PharmacyUid", "PharmacyUid"); }

@@ -290,7 +290,7 @@ namespace cyviRix.Prm.BusinessObject {
       switch (propName) {
         case "LastModifiedDate":
           // LastModifiedDate is stamped by the framework with local time on each save.
-          return DateTimeBehavior.IsLastModifiedLocal;
+          return DateTimeBehavior.Local;
       }
 
       return DateTimeBehavior.None;

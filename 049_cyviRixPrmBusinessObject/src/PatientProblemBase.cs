@@ -418,7 +418,7 @@ namespace cyviRix.Prm.BusinessObject
 					var rowId = Row["DiseaseUid"];
 					// Loads through the query connection with the Preferred rule, and does so
 					// while still holding the read lock.
-					if (rowId != DBNull.Value) return Context.GetObjectFromTable<ListDisease>(rowId, ObjectContext.LoadRules.QueryConnection | ObjectContext.LoadRules.Preferred);
+					if (rowId != DBNull.Value) return Context.GetObjectFromTable<ListDisease>(rowId, ObjectContext.LoadRules.Preferred);
 					return default;
 				});
 			}
@@ -442,7 +442,7 @@ namespace cyviRix.Prm.BusinessObject
 			get	{
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
 					var rowId = Row["ProblemStatusUid"];
-					if (rowId != DBNull.Value) return Context.GetObjectFromTable<ListProblemStatus>(rowId, ObjectContext.LoadRules.QueryConnection | ObjectContext.LoadRules.Preferred);
+					if (rowId != DBNull.Value) return Context.GetObjectFromTable<ListProblemStatus>(rowId, ObjectContext.LoadRules.Preferred);
 					return default;
 				});
 			}
@@ -467,7 +467,7 @@ namespace cyviRix.Prm.BusinessObject
 			get	{
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
 					var rowId = Row["PatientUid"];
-					if (rowId != DBNull.Value) return Context.GetObjectFromTable<Patient>(rowId, ObjectContext.LoadRules.QueryConnection | ObjectContext.LoadRules.Preferred);
+					if (rowId != DBNull.Value) return Context.GetObjectFromTable<Patient>(rowId, ObjectContext.LoadRules.Preferred);
 					return default;
 				});
 			}
@@ -492,7 +492,7 @@ namespace cyviRix.Prm.BusinessObject
 			get	{
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
 					var rowId = Row["ProviderUid"];
-					if (rowId != DBNull.Value) return Context.GetObjectFromTable<Provider>(rowId, ObjectContext.LoadRules.QueryConnection | ObjectContext.LoadRules.Preferred);
+					if (rowId != DBNull.Value) return Context.GetObjectFromTable<Provider>(rowId, ObjectContext.LoadRules.Preferred);
 					return default;
 				});
 			}
@@ -516,7 +516,7 @@ namespace cyviRix.Prm.BusinessObject
 			get	{
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
 					var rowId = Row["VisitUid"];
-					if (rowId != DBNull.Value) return Context.GetObjectFromTable<Visit>(rowId, ObjectContext.LoadRules.QueryConnection | ObjectContext.LoadRules.Preferred);
+					if (rowId != DBNull.Value) return Context.GetObjectFromTable<Visit>(rowId, ObjectContext.LoadRules.Preferred);
 					return default;
 				});
 			}

@@ -1158,7 +1158,7 @@ namespace cyviRix.Prm.BusinessObject
 
 		/// <summary>
 		/// Resolves the same ListDisease through Context.GetObjectFromTable with
-		/// LoadRules.IfPossible instead of GetRelatedObject.
+		/// LoadRules.Preferred instead of GetRelatedObject.
 		/// </summary>
 		public virtual ListDisease DiseasePreferred
 		{
@@ -1171,7 +1171,7 @@ namespace cyviRix.Prm.BusinessObject
 					if (temp == DBNull.Value)
 						return null;
 
-					return Context.GetObjectFromTable<ListDisease>(temp, ObjectContext.LoadRules.IfPossible);
+					return Context.GetObjectFromTable<ListDisease>(temp, ObjectContext.LoadRules.Preferred);
 				} );
 			}
 			set
@@ -1210,7 +1210,7 @@ namespace cyviRix.Prm.BusinessObject
 					if (temp == DBNull.Value)
 						return null;
 
-					return Context.GetObjectFromTable<ListProblemStatus>(temp, ObjectContext.LoadRules.IfPossible);
+					return Context.GetObjectFromTable<ListProblemStatus>(temp, ObjectContext.LoadRules.Preferred);
 				} );
 			}
 			set
@@ -1251,7 +1251,7 @@ namespace cyviRix.Prm.BusinessObject
 					if (temp == DBNull.Value)
 						return null;
 
-					return Context.GetObjectFromTable<Patient>(temp, ObjectContext.LoadRules.IfPossible);
+					return Context.GetObjectFromTable<Patient>(temp, ObjectContext.LoadRules.Preferred);
 				} );
 			}
 			set
@@ -1294,7 +1294,7 @@ namespace cyviRix.Prm.BusinessObject
 					if (temp == DBNull.Value)
 						return null;
 
-					return Context.GetObjectFromTable<PatientProblemDiagnosis>(temp, ObjectContext.LoadRules.IfPossible);
+					return Context.GetObjectFromTable<PatientProblemDiagnosis>(temp, ObjectContext.LoadRules.Preferred);
 				} );
 			}
 			set
@@ -1334,7 +1334,7 @@ namespace cyviRix.Prm.BusinessObject
 					if (temp == DBNull.Value)
 						return null;
 
-					return Context.GetObjectFromTable<Provider>(temp, ObjectContext.LoadRules.IfPossible);
+					return Context.GetObjectFromTable<Provider>(temp, ObjectContext.LoadRules.Preferred);
 				} );
 			}
 			set
@@ -1373,7 +1373,7 @@ namespace cyviRix.Prm.BusinessObject
 					if (temp == DBNull.Value)
 						return null;
 
-					return Context.GetObjectFromTable<Visit>(temp, ObjectContext.LoadRules.IfPossible);
+					return Context.GetObjectFromTable<Visit>(temp, ObjectContext.LoadRules.Preferred);
 				} );
 			}
 			set

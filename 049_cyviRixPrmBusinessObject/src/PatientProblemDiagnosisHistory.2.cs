@@ -868,8 +868,8 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			switch (propName)
 			{
-				case "Sequence": return Neo.Core.DateTimeBehavior.Audit;
-				case "LastModifiedDate": return Neo.Core.DateTimeBehavior.Audit;
+				case "Sequence": return Neo.Core.DateTimeBehavior.None;
+				case "LastModifiedDate": return Neo.Core.DateTimeBehavior.None;
 				default: return Neo.Core.DateTimeBehavior.None;
 			}
 		}

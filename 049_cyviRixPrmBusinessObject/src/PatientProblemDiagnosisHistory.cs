@@ -72,9 +72,9 @@ namespace cyviRix.Prm.BusinessObject
             {
                 FetchSpecification spec = new FetchSpecification(typeof(PatientProblemDiagnosisHistory));
                 Neo.Core.Qualifiers.DynamicQualifier qb = new Neo.Core.Qualifiers.DynamicQualifier();
-                qb.AppendCondition("PatientUid", Neo.Core.Qualifiers.DynamicQualifier.ComparisonType.Equals, patientUid);
-                qb.AppendCondition("GroupingUid", Neo.Core.Qualifiers.DynamicQualifier.ComparisonType.Equals, problemGroupingUid);
-                qb.AppendCondition("IsCurrentHistoryRow", Neo.Core.Qualifiers.DynamicQualifier.ComparisonType.Equals, true);
+                qb.AppendCondition("PatientUid", Neo.Core.Qualifiers.DynamicQualifier.ComparisonType.Equal, patientUid);
+                qb.AppendCondition("GroupingUid", Neo.Core.Qualifiers.DynamicQualifier.ComparisonType.Equal, problemGroupingUid);
+                qb.AppendCondition("IsCurrentHistoryRow", Neo.Core.Qualifiers.DynamicQualifier.ComparisonType.Equal, true);
                 spec.Qualifier = qb.Qualifer;
                 IEntityObjectList<PatientProblemDiagnosisHistory> problemHistories = (IEntityObjectList<PatientProblemDiagnosisHistory>)objectContext.GetLocalObjects(spec);
                 problemHistories.Sort("Sequence", SortDirection.Descending);

@@ -869,7 +869,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     object v = Row["DiseaseUid"];
 
-                    return v != DBNull.Value ? Context.GetObjectFromTable<ListDisease>(v, ObjectContext.LoadRules.Default) : null;
+                    return v != DBNull.Value ? Context.GetObjectFromTable<ListDisease>(v, ObjectContext.LoadRules.Preferred) : null;
                 });
             }
             set
@@ -909,7 +909,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     object v = Row["ProblemStatusUid"];
 
-                    return v != DBNull.Value ? Context.GetObjectFromTable<ListProblemStatus>(v, ObjectContext.LoadRules.Default) : null;
+                    return v != DBNull.Value ? Context.GetObjectFromTable<ListProblemStatus>(v, ObjectContext.LoadRules.Preferred) : null;
                 });
             }
             set
@@ -949,7 +949,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     object v = Row["PatientUid"];
 
-                    return v != DBNull.Value ? Context.GetObjectFromTable<Patient>(v, ObjectContext.LoadRules.Default) : null;
+                    return v != DBNull.Value ? Context.GetObjectFromTable<Patient>(v, ObjectContext.LoadRules.Preferred) : null;
                 });
             }
             set
@@ -988,7 +988,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     object v = Row["ProviderUid"];
 
-                    return v != DBNull.Value ? Context.GetObjectFromTable<Provider>(v, ObjectContext.LoadRules.Default) : null;
+                    return v != DBNull.Value ? Context.GetObjectFromTable<Provider>(v, ObjectContext.LoadRules.Preferred) : null;
                 });
             }
             set
@@ -1028,7 +1028,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     object v = Row["VisitUid"];
 
-                    return v != DBNull.Value ? Context.GetObjectFromTable<Visit>(v, ObjectContext.LoadRules.Default) : null;
+                    return v != DBNull.Value ? Context.GetObjectFromTable<Visit>(v, ObjectContext.LoadRules.Preferred) : null;
                 });
             }
             set

@@ -392,11 +392,11 @@ namespace cyviRix.Prm.BusinessObject
 			switch( propName )
 			{
 				case "RecordDateTime":
-					return DateTimeBehavior.ClientSpecifiesOnSave;
+					return DateTimeBehavior.None;
 				case "LastModifiedDate":
-					return DateTimeBehavior.ClientSpecifiesOnSave;
+					return DateTimeBehavior.None;
 			}
-			return DateTimeBehavior.DatabaseManages;
+			return DateTimeBehavior.None;
 		}
 
 		/// <summary>

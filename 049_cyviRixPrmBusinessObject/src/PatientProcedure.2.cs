@@ -544,9 +544,9 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			switch (propName)
 			{
-				case ("RecordDateTime"): return DateTimeBehavior.UpdateToServerDateTimeUTC;
-				case ("SortDate"): return DateTimeBehavior.UpdateToServerDateTimeUTC;
-				case ("LastModifiedDate"): return DateTimeBehavior.UpdateToServerDateTimeUTC;
+				case ("RecordDateTime"): return DateTimeBehavior.Utc;
+				case ("SortDate"): return DateTimeBehavior.Utc;
+				case ("LastModifiedDate"): return DateTimeBehavior.Utc;
 				default: return DateTimeBehavior.None;
 			}
 		}

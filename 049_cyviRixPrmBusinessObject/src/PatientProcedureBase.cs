@@ -895,7 +895,7 @@ namespace cyviRix.Prm.BusinessObject
                     {
                         // The two load rules are combined with a bitwise OR, so both apply to this
                         // one load.
-                        return this.Context.GetObjectFromTable<ListHistoryGroup>( foreignUid , ObjectContext.LoadRules.PreferredAdditional | ObjectContext.LoadRules.Preferred );
+                        return this.Context.GetObjectFromTable<ListHistoryGroup>( foreignUid , ObjectContext.LoadRules.Preferred );
                     }
                     return null;
                 } );
@@ -935,7 +935,7 @@ namespace cyviRix.Prm.BusinessObject
                     object foreignUid = this.Row[ PatientProcedures._NegationReasonUid ];
                     if( foreignUid != DBNull.Value ) 
                     {
-                        return this.Context.GetObjectFromTable<ListNegationReason>( foreignUid , ObjectContext.LoadRules.PreferredAdditional | ObjectContext.LoadRules.Preferred );
+                        return this.Context.GetObjectFromTable<ListNegationReason>( foreignUid , ObjectContext.LoadRules.Preferred );
                     }
                     return null;
                 } );
@@ -974,7 +974,7 @@ namespace cyviRix.Prm.BusinessObject
                     object foreignUid = this.Row[ PatientProcedures._ProcedureUid ];
                     if( foreignUid != DBNull.Value ) 
                     {
-                        return this.Context.GetObjectFromTable<ListProcedure>( foreignUid , ObjectContext.LoadRules.PreferredAdditional | ObjectContext.LoadRules.Preferred );
+                        return this.Context.GetObjectFromTable<ListProcedure>( foreignUid , ObjectContext.LoadRules.Preferred );
                     }
                     return null;
                 } );
@@ -1013,7 +1013,7 @@ namespace cyviRix.Prm.BusinessObject
                     object foreignUid = this.Row[ PatientProcedures._ProcedureHistoryStatusUid ];
                     if( foreignUid != DBNull.Value ) 
                     {
-                        return this.Context.GetObjectFromTable<ListProcedureHistoryStatus>( foreignUid , ObjectContext.LoadRules.PreferredAdditional | ObjectContext.LoadRules.Preferred );
+                        return this.Context.GetObjectFromTable<ListProcedureHistoryStatus>( foreignUid , ObjectContext.LoadRules.Preferred );
                     }
                     return null;
                 } );
@@ -1054,7 +1054,7 @@ namespace cyviRix.Prm.BusinessObject
                     object foreignUid = this.Row[ PatientProcedures._OrderedVisitProcedureUid ];
                     if( foreignUid != DBNull.Value ) 
                     {
-                        return this.Context.GetObjectFromTable<VisitProcedure>( foreignUid , ObjectContext.LoadRules.PreferredAdditional | ObjectContext.LoadRules.Preferred );
+                        return this.Context.GetObjectFromTable<VisitProcedure>( foreignUid , ObjectContext.LoadRules.Preferred );
                     }
                     return null;
                 } );
@@ -1095,7 +1095,7 @@ namespace cyviRix.Prm.BusinessObject
                     object foreignUid = this.Row[ PatientProcedures._PatientUid ];
                     if( foreignUid != DBNull.Value ) 
                     {
-                        return this.Context.GetObjectFromTable<Patient>( foreignUid , ObjectContext.LoadRules.PreferredAdditional | ObjectContext.LoadRules.Preferred );
+                        return this.Context.GetObjectFromTable<Patient>( foreignUid , ObjectContext.LoadRules.Preferred );
                     }
                     return null;
                 } );
@@ -1137,7 +1137,7 @@ namespace cyviRix.Prm.BusinessObject
                     object foreignUid = this.Row[ PatientProcedures._PerformVisitProcedureUid ];
                     if( foreignUid != DBNull.Value ) 
                     {
-                        return this.Context.GetObjectFromTable<VisitProcedure>( foreignUid , ObjectContext.LoadRules.PreferredAdditional | ObjectContext.LoadRules.Preferred );
+                        return this.Context.GetObjectFromTable<VisitProcedure>( foreignUid , ObjectContext.LoadRules.Preferred );
                     }
                     return null;
                 } );
@@ -1176,7 +1176,7 @@ namespace cyviRix.Prm.BusinessObject
                     object foreignUid = this.Row[ PatientProcedures._ProcedureHistoryTermUid ];
                     if( foreignUid != DBNull.Value ) 
                     {
-                        return this.Context.GetObjectFromTable<ListProcedureHistoryTerm>( foreignUid , ObjectContext.LoadRules.PreferredAdditional | ObjectContext.LoadRules.Preferred );
+                        return this.Context.GetObjectFromTable<ListProcedureHistoryTerm>( foreignUid , ObjectContext.LoadRules.Preferred );
                     }
                     return null;
                 } );
@@ -1216,7 +1216,7 @@ namespace cyviRix.Prm.BusinessObject
                     object foreignUid = this.Row[ PatientProcedures._VisitUid ];
                     if( foreignUid != DBNull.Value ) 
                     {
-                        return this.Context.GetObjectFromTable<Visit>( foreignUid , ObjectContext.LoadRules.PreferredAdditional | ObjectContext.LoadRules.Preferred );
+                        return this.Context.GetObjectFromTable<Visit>( foreignUid , ObjectContext.LoadRules.Preferred );
                     }
                     return null;
                 } );

@@ -550,13 +550,13 @@ namespace cyviRix.Prm.BusinessObject
 			// report NotSpecified.
 			if (propName == "Sequence")
 			{
-				return DateTimeBehavior.DateAndTime;
+				return DateTimeBehavior.None;
 			}
 			if (propName == "LastModifiedDate")
 			{
-				return DateTimeBehavior.DateAndTime;
+				return DateTimeBehavior.None;
 			}
-			return DateTimeBehavior.NotSpecified;
+			return DateTimeBehavior.None;
 		}
 
 		/// <summary>

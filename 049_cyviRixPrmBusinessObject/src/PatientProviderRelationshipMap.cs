@@ -393,9 +393,9 @@ namespace cyviRix.Prm.BusinessObject
             // date is stored as given.
             if (propName == "LastModifiedDate")
             {
-                return DateTimeBehavior.UseServerDateTime;
+                return DateTimeBehavior.None;
             }
-            return DateTimeBehavior.AsIs;
+            return DateTimeBehavior.None;
         }
 
         /// <summary>

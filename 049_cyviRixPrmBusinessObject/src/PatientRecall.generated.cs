@@ -637,9 +637,9 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			switch (propName)
 			{
-				case "CreateDateTime": return Neo.Core.DateTimeBehavior.LocalTime;
-				case "LastModifiedDate": return Neo.Core.DateTimeBehavior.LocalTime;
-				default: return Neo.Core.DateTimeBehavior.Undefined;
+				case "CreateDateTime": return Neo.Core.DateTimeBehavior.Local;
+				case "LastModifiedDate": return Neo.Core.DateTimeBehavior.Local;
+				default: return Neo.Core.DateTimeBehavior.None;
 			}
 		}
 

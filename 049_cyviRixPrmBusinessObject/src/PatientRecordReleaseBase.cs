@@ -209,13 +209,13 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get 
 			{ 
-				// The Preferred getters load through ObjectContext.LoadRules.PreferLoad, and they
+				// The Preferred getters load through ObjectContext.LoadRules.Preferred, and they
 				// do it while still holding this table's read lock.
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => 
 					{ 
 						object val = Row["SentMethodUid"];
 						if (val != System.DBNull.Value)
-							return Context.GetObjectFromTable<ListSentMethod>(val, ObjectContext.LoadRules.PreferLoad);
+							return Context.GetObjectFromTable<ListSentMethod>(val, ObjectContext.LoadRules.Preferred);
 						return null;
 					}); 
 			}
@@ -251,7 +251,7 @@ namespace cyviRix.Prm.BusinessObject
 					{ 
 						object val = Row["PatientCaseUid"];
 						if (val != System.DBNull.Value)
-							return Context.GetObjectFromTable<PatientCase>(val, ObjectContext.LoadRules.PreferLoad);
+							return Context.GetObjectFromTable<PatientCase>(val, ObjectContext.LoadRules.Preferred);
 						return null;
 					}); 
 			}
@@ -289,7 +289,7 @@ namespace cyviRix.Prm.BusinessObject
 					{ 
 						object val = Row["SenderUid"];
 						if (val != System.DBNull.Value)
-							return Context.GetObjectFromTable<UserPRM>(val, ObjectContext.LoadRules.PreferLoad);
+							return Context.GetObjectFromTable<UserPRM>(val, ObjectContext.LoadRules.Preferred);
 						return null;
 					}); 
 			}
@@ -772,11 +772,11 @@ Row["Inactive"] != System.DBNull.Value;}
 			{
 			
 				case "SentDate":
-					return DateTimeBehavior.ConvertUtcToLocalTime;
+					return DateTimeBehavior.Utc;
 				case "LastModifiedDate":
-					return DateTimeBehavior.ConvertUtcToLocalTime;
+					return DateTimeBehavior.Utc;
 				default:
-					return DateTimeBehavior.SaveAsLocal;
+					return DateTimeBehavior.Local;
 			}
 		}
 		public override string GetPropertyTypeName(string propName)

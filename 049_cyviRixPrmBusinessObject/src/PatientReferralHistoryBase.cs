@@ -158,7 +158,7 @@ namespace cyviRix.Prm.BusinessObject {
 					if (relValue != DBNull.Value) {
 						// Local and remote load rules let the status be fetched when it is not
 						// already in the local context.
-						return Context.GetObjectFromTable<ListReferralTrackingStatus>(relValue, ObjectContext.LoadRules.LocalAndRemote);
+						return Context.GetObjectFromTable<ListReferralTrackingStatus>(relValue, ObjectContext.LoadRules.Preferred);
 					}
 					return null;
 				});
@@ -191,7 +191,7 @@ namespace cyviRix.Prm.BusinessObject {
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { 
 					object relValue = base.Row["PatientReferralUid"];
 					if (relValue != DBNull.Value) {
-						return Context.GetObjectFromTable<PatientReferral>(relValue, ObjectContext.LoadRules.LocalAndRemote);
+						return Context.GetObjectFromTable<PatientReferral>(relValue, ObjectContext.LoadRules.Preferred);
 					}
 					return null;
 				});

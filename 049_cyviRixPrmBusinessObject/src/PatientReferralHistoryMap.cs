@@ -454,7 +454,7 @@ namespace cyviRix.Prm.BusinessObject {
                 case "LastModifiedDate": {
                     // The only column with a time behavior; it pairs with the UTC conversion done
                     // in the entity accessors.
-                    return Neo.Core.DateTimeBehavior.UniversalTime;
+                    return Neo.Core.DateTimeBehavior.Utc;
                 }
             }
             return Neo.Core.DateTimeBehavior.None;

@@ -304,13 +304,13 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			if( propName == "AppointmentDate" )
 			{
-				return DateTimeBehavior.LocalTime ;
+				return DateTimeBehavior.Local ;
 			}
 			if( propName == "LastModifiedDate" )
 			{
-				return DateTimeBehavior.LocalTime ;
+				return DateTimeBehavior.Local ;
 			}
-			return DateTimeBehavior.UniversalTime ;
+			return DateTimeBehavior.Utc ;
 		}
 
 		/// <summary>

@@ -205,7 +205,7 @@ if (Row["EventDate"] == DBNull.Value) Row["EventDate"] = DateTime.Now;
 			{
 				// Unlike PatientTrackingEventType, this looks in the cache before the database, so
 				// it can return a cached copy that differs from the stored row.
-				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { var entityId = Row["PatientTrackingEventTypeUid"]; return entityId != DBNull.Value ? Context.GetObjectFromTable<ListPatientTrackingEventType>(entityId, ObjectContext.LoadRules.PreferCache) : null; });		
+				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { var entityId = Row["PatientTrackingEventTypeUid"]; return entityId != DBNull.Value ? Context.GetObjectFromTable<ListPatientTrackingEventType>(entityId, ObjectContext.LoadRules.Preferred) : null; });		
 			}
 			set
 			{
@@ -240,7 +240,7 @@ if (Row["EventDate"] == DBNull.Value) Row["EventDate"] = DateTime.Now;
 		{
 			get
 			{
-				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { var entityId = Row["PatientUid"]; return entityId != DBNull.Value ? Context.GetObjectFromTable<Patient>(entityId, ObjectContext.LoadRules.PreferCache) : null; });		
+				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { var entityId = Row["PatientUid"]; return entityId != DBNull.Value ? Context.GetObjectFromTable<Patient>(entityId, ObjectContext.LoadRules.Preferred) : null; });		
 			}
 			set
 			{
@@ -641,8 +641,8 @@ if (Row["EventDate"] == DBNull.Value) Row["EventDate"] = DateTime.Now;
 		{
 			// Only LastModifiedDate is marked to be saved as UTC, which matches the accessor
 			// storing UTC in the row; EventDate is a plain date and takes no time zone handling.
-			if(propName == "LastModifiedDate") return DateTimeBehavior.UtcSaveAlways;
-			return DateTimeBehavior.Ignore;
+			if(propName == "LastModifiedDate") return DateTimeBehavior.Utc;
+			return DateTimeBehavior.None;
 		}
 
 		/// <summary>

@@ -532,11 +532,11 @@ namespace cyviRix.Prm.BusinessObject {
 			switch( propName )
 			{
 				case "LastDownloadedDateTime":
-					return global::Neo.Core.DateTimeBehavior.DateTime;
+					return global::Neo.Core.DateTimeBehavior.None;
 				case "LastModifiedDate":
-					return global::Neo.Core.DateTimeBehavior.DateTime;
+					return global::Neo.Core.DateTimeBehavior.None;
 			}
-			return	global::Neo.Core.DateTimeBehavior.Date;
+			return	global::Neo.Core.DateTimeBehavior.DateOnly;
 		}
 
 		/// <summary>

@@ -242,7 +242,7 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName)
 			{
 				case "LastModifiedDate":
-					return DateTimeBehavior.UpdateChangeCausesNewRow;
+					return DateTimeBehavior.None;
 				default:
 					return DateTimeBehavior.None;
 			}

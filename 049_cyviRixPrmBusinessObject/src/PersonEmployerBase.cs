@@ -364,7 +364,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
 			 		object value = Row["EmployerUid"];
 			 		if (value != DBNull.Value)
-			 			return Context.GetObjectFromTable<Employer>(value, ObjectContext.LoadRules.PreferredVersion );
+			 			return Context.GetObjectFromTable<Employer>(value, ObjectContext.LoadRules.Preferred );
 			 		else
 			 			return null;
 				});
@@ -413,7 +413,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
 			 		object value = Row["EmploymentStatusUid"];
 			 		if (value != DBNull.Value)
-			 			return Context.GetObjectFromTable<ListEmploymentStatus>(value, ObjectContext.LoadRules.PreferredVersion );
+			 			return Context.GetObjectFromTable<ListEmploymentStatus>(value, ObjectContext.LoadRules.Preferred );
 			 		else
 			 			return null;
 				});
@@ -462,7 +462,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
 			 		object value = Row["IndustryUid"];
 			 		if (value != DBNull.Value)
-			 			return Context.GetObjectFromTable<ListIndustry>(value, ObjectContext.LoadRules.PreferredVersion );
+			 			return Context.GetObjectFromTable<ListIndustry>(value, ObjectContext.LoadRules.Preferred );
 			 		else
 			 			return null;
 				});
@@ -511,7 +511,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
 			 		object value = Row["OccupationUid"];
 			 		if (value != DBNull.Value)
-			 			return Context.GetObjectFromTable<ListOccupation>(value, ObjectContext.LoadRules.PreferredVersion );
+			 			return Context.GetObjectFromTable<ListOccupation>(value, ObjectContext.LoadRules.Preferred );
 			 		else
 			 			return null;
 				});
@@ -560,7 +560,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
 			 		object value = Row["PersonUid"];
 			 		if (value != DBNull.Value)
-			 			return Context.GetObjectFromTable<Person>(value, ObjectContext.LoadRules.PreferredVersion );
+			 			return Context.GetObjectFromTable<Person>(value, ObjectContext.LoadRules.Preferred );
 			 		else
 			 			return null;
 				});

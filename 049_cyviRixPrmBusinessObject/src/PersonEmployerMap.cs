@@ -456,11 +456,11 @@ namespace cyviRix.Prm.BusinessObject
 				{
 					// LastModifiedDate is the only column given Update behaviour. Every other date
 					// column reports Never, including StartDate and EndDate.
-					return DateTimeBehavior.Update;
+					return DateTimeBehavior.None;
 				}
 				default:
 				{
-					return DateTimeBehavior.Never;
+					return DateTimeBehavior.None;
 				}
 			}
 

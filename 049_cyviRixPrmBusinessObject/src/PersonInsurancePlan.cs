@@ -660,11 +660,11 @@ namespace cyviRix.Prm.BusinessObject
         {
             if (propName == "EligibilityVerificationDateTime")
             {
-                return DateTimeBehavior.StoreServerTimeWithTimeZoneUnknown;
+                return DateTimeBehavior.None;
             }
             if (propName == "LastModifiedDate")
             {
-                return DateTimeBehavior.StoreServerTimeWithTimeZoneUnknown;
+                return DateTimeBehavior.None;
             }
             return DateTimeBehavior.None;
         }

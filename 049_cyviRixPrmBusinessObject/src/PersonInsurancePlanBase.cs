@@ -1254,7 +1254,7 @@ namespace cyviRix.Prm.BusinessObject
 						// Unlike the plain property, this may load the Attachment through the
 						// context using KeepContextCheckMemory. It runs while the read lock is
 						// held.
-						if (v != DBNull.Value) return Context.GetObjectFromTable<Attachment>(v, ObjectContext.LoadRules.KeepContextCheckMemory);
+						if (v != DBNull.Value) return Context.GetObjectFromTable<Attachment>(v, ObjectContext.LoadRules.Preferred);
 						return null;
 					}
 				);
@@ -1307,7 +1307,7 @@ namespace cyviRix.Prm.BusinessObject
 						var v = Row["CorporationUid"];
 						// May load the Corporation into the context, and holds the table read lock
 						// while doing so.
-						if (v != DBNull.Value) return Context.GetObjectFromTable<Corporation>(v, ObjectContext.LoadRules.KeepContextCheckMemory);
+						if (v != DBNull.Value) return Context.GetObjectFromTable<Corporation>(v, ObjectContext.LoadRules.Preferred);
 						return null;
 					}
 				);
@@ -1358,7 +1358,7 @@ namespace cyviRix.Prm.BusinessObject
 					() => 
 					{
 						var v = Row["InsurancePlanUid"];
-						if (v != DBNull.Value) return Context.GetObjectFromTable<InsurancePlan>(v, ObjectContext.LoadRules.KeepContextCheckMemory);
+						if (v != DBNull.Value) return Context.GetObjectFromTable<InsurancePlan>(v, ObjectContext.LoadRules.Preferred);
 						return null;
 					}
 				);
@@ -1409,7 +1409,7 @@ namespace cyviRix.Prm.BusinessObject
 					() => 
 					{
 						var v = Row["EligibilityCoverageLevelUid"];
-						if (v != DBNull.Value) return Context.GetObjectFromTable<ListEligibilityCoverageLevel>(v, ObjectContext.LoadRules.KeepContextCheckMemory);
+						if (v != DBNull.Value) return Context.GetObjectFromTable<ListEligibilityCoverageLevel>(v, ObjectContext.LoadRules.Preferred);
 						return null;
 					}
 				);
@@ -1460,7 +1460,7 @@ namespace cyviRix.Prm.BusinessObject
 					() => 
 					{
 						var v = Row["EligibilityStatusUid"];
-						if (v != DBNull.Value) return Context.GetObjectFromTable<ListEligibilityStatus>(v, ObjectContext.LoadRules.KeepContextCheckMemory);
+						if (v != DBNull.Value) return Context.GetObjectFromTable<ListEligibilityStatus>(v, ObjectContext.LoadRules.Preferred);
 						return null;
 					}
 				);
@@ -1513,7 +1513,7 @@ namespace cyviRix.Prm.BusinessObject
 						var v = Row["PersonUid"];
 						// May load the Person through the context with KeepContextCheckMemory,
 						// while holding the read lock.
-						if (v != DBNull.Value) return Context.GetObjectFromTable<Person>(v, ObjectContext.LoadRules.KeepContextCheckMemory);
+						if (v != DBNull.Value) return Context.GetObjectFromTable<Person>(v, ObjectContext.LoadRules.Preferred);
 						return null;
 					}
 				);
@@ -1570,7 +1570,7 @@ namespace cyviRix.Prm.BusinessObject
 						var v = Row["PersonInsurancePlanUid"];
 						// Loads the view row by this entity's own key, while holding the table
 						// read lock.
-						if (v != DBNull.Value) return Context.GetObjectFromTable<ViewAccountPersonInsurancePlan>(v, ObjectContext.LoadRules.KeepContextCheckMemory);
+						if (v != DBNull.Value) return Context.GetObjectFromTable<ViewAccountPersonInsurancePlan>(v, ObjectContext.LoadRules.Preferred);
 						return null;
 					}
 				);

@@ -541,7 +541,7 @@ namespace cyviRix.Prm.BusinessObject
 	                // lock.
 	                return EntityObjectLock.PerformUsingReadLock(Context.EntityObjectLock,this.emap.TableName, () => {
 					var val = Row["PersonUid"];
-					return val == DBNull.Value ? null : Context.GetObjectFromTable<Person>(val, ObjectContext.LoadRules.InCacheOrCreate);
+					return val == DBNull.Value ? null : Context.GetObjectFromTable<Person>(val, ObjectContext.LoadRules.Preferred);
 				});
 			}
 			set {

@@ -58,14 +58,14 @@ namespace cyviRix.Prm.BusinessObject {
 		}
 
 		public void SetPhoneType(Neo.Core.ObjectContext objectContext, Guid phoneTypeUid) {
-			var phoneType = objectContext.GetObjectFromTable<ListPhoneType>(phoneTypeUid, Neo.Core.ObjectContext.LoadRules.AutoCreate);
+			var phoneType = objectContext.GetObjectFromTable<ListPhoneType>(phoneTypeUid, Neo.Core.ObjectContext.LoadRules.Preferred);
 			SetPhoneType(phoneType);
 		}
 
 		public void SetPhoneType(Neo.Core.ObjectContext objectContext, string name) {
 			var phoneType = new ListPhoneTypeFactory(objectContext).FindFirst("Name={0} AND Inactive=0", name);
 			// A name that matches no active type falls back to the Other phone type.
-			if(phoneType == null) phoneType = objectContext.GetObjectFromTable<ListPhoneType>(SystemGuid.PhoneType_Other, Neo.Core.ObjectContext.LoadRules.AutoCreate);
+			if(phoneType == null) phoneType = objectContext.GetObjectFromTable<ListPhoneType>(SystemGuid.PhoneType_Other, Neo.Core.ObjectContext.LoadRules.Preferred);
 			SetPhoneType(phoneType);
 		}
 
@@ -76,7 +76,7 @@ namespace cyviRix.Prm.BusinessObject {
 	public static class PhoneExtensions {
 		public static bool IsSmsEnabled(this Phone phone) {
 			// AutoCreate load, so the null branch only covers a lookup that still yields nothing.
-			var lpt = phone.Context.GetObjectFromTable<ListPhoneType>(phone.PhoneTypeUid, Neo.Core.ObjectContext.LoadRules.AutoCreate);
+			var lpt = phone.Context.GetObjectFromTable<ListPhoneType>(phone.PhoneTypeUid, Neo.Core.ObjectContext.LoadRules.Preferred);
 			if(lpt == null) {
 				return false;
 			}

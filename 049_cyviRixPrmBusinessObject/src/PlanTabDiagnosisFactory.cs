@@ -354,8 +354,8 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// ActiveDate is treated as date only; every other name, including ones that are
 				// not columns, falls back to full date and time.
-				case "ActiveDate": return DateTimeBehavior.IsDateOnly;				
-				default: return DateTimeBehavior.IsDateTime;
+				case "ActiveDate": return DateTimeBehavior.DateOnly;				
+				default: return DateTimeBehavior.None;
 			}
 		}
 

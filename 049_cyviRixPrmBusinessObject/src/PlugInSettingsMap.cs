@@ -294,13 +294,13 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName) 
 			{
 				case "LastModifiedDate" :
-					return DateTimeBehavior.DateTimeLocal ;
+					return DateTimeBehavior.Local ;
 				default:
 					break;
 			}
 			// Only LastModifiedDate is treated as local time; every other property falls back to
 			// UTC.
-			return DateTimeBehavior.DateTimeUTC;
+			return DateTimeBehavior.Utc;
 		}
 
 		public override string GetPropertyTypeName (string propName)

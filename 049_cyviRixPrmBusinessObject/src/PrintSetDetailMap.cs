@@ -505,10 +505,10 @@ namespace cyviRix.Prm.BusinessObject
               case "LastModifiedDate":
                 // LatestTime marks this as the field whose value is taken from the database or
                 // framework on save.
-                return DateTimeBehavior.LatestTime;
+                return DateTimeBehavior.None;
 
              default:
-                return DateTimeBehavior.Default;
+                return DateTimeBehavior.None;
             }
         }
 

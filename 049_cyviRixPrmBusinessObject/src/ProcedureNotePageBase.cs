@@ -324,7 +324,7 @@ namespace cyviRix.Prm.BusinessObject
           {
             // Unlike ClinicCenter, this variant loads through the context with ConnectIfNotFound |
             // ConnectOverwrite, and the whole lookup runs inside the read lock.
-            return this.Context.GetObjectFromTable <ListUserGroup>(o, Neo.Core.ObjectContext.LoadRules.ConnectIfNotFound | Neo.Core.ObjectContext.LoadRules.ConnectOverwrite);
+            return this.Context.GetObjectFromTable <ListUserGroup>(o, Neo.Core.ObjectContext.LoadRules.Preferred | Neo.Core.ObjectContext.LoadRules.Preferred);
           }
           return null;
         });
@@ -376,7 +376,7 @@ namespace cyviRix.Prm.BusinessObject
           {
             // Unlike Procedure, this variant loads through the context with ConnectIfNotFound |
             // ConnectOverwrite, and the whole lookup runs inside the read lock.
-            return this.Context.GetObjectFromTable <ListProcedure>(o, Neo.Core.ObjectContext.LoadRules.ConnectIfNotFound | Neo.Core.ObjectContext.LoadRules.ConnectOverwrite);
+            return this.Context.GetObjectFromTable <ListProcedure>(o, Neo.Core.ObjectContext.LoadRules.Preferred | Neo.Core.ObjectContext.LoadRules.Preferred);
           }
           return null;
         });

@@ -294,10 +294,10 @@ namespace cyviRix.Prm.BusinessObject
       {
     case "LastModifiedDate":
       // UtcMin matches the entity code, which stores UTC and treats DateTime.MinValue as empty.
-      return DateTimeBehavior.UtcMin;
+      return DateTimeBehavior.Utc;
         default: break;
       }
-      return DateTimeBehavior.AllowAny;
+      return DateTimeBehavior.None;
     }
     public override string GetPropertyTypeName(string propName)
     {

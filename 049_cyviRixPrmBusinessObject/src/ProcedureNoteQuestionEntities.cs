@@ -370,7 +370,7 @@ public IEntityObjectList<ProcedureNoteQuestion> FindWithLimit(int limit, string 
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
 					object aVal = Row["ProcedureNotePageUid"];
 					if (aVal != DBNull.Value) {
-						return Context.GetObjectFromTable<ProcedureNotePage>(aVal, ObjectContext.LoadRules.PreferCache);
+						return Context.GetObjectFromTable<ProcedureNotePage>(aVal, ObjectContext.LoadRules.Preferred);
 					}
 					return null;
 				});

@@ -145,7 +145,7 @@ public class ProductConcurrentLicenseUseBase : EntityObject<ProductConcurrentLic
             {
                 object userUid = this.Row["UserUid"];
                 if (userUid != DBNull.Value)
-                    return this.Context.GetObjectFromTable<Person>(userUid, ObjectContext.LoadRules.CacheThenDatabase);
+                    return this.Context.GetObjectFromTable<Person>(userUid, ObjectContext.LoadRules.Preferred);
                 return null;
             });
         }
@@ -665,7 +665,7 @@ public class ProductConcurrentLicenseUseMap : EntityMap
     {
         // Only LastUsedDate is stored as UTC; this has to agree with the UTC conversion in the
         // LastUsedDate property.
-        return (propName switch { "LastUsedDate" => DateTimeBehavior.UTCDateTime, _ => DateTimeBehavior.PlainDate, });
+        return (propName switch { "LastUsedDate" => DateTimeBehavior.Utc, _ => DateTimeBehavior.None, });
     }
 
     public override String GetPropertyTypeName(String propName)

@@ -500,7 +500,7 @@ namespace cyviRix.Prm.BusinessObject
         public XmlNode CreateSupervisorERxNode(XmlDocument xmlDoc, Guid SupervisingProviderUid, ListServiceSite serviceSite)
         {
             // If no Provider is found, a null is passed on, and no node is created for it.
-            Provider supervisor = context.GetObjectFromTable<Provider>(SupervisingProviderUid, Neo.Core.ObjectContext.LoadRules.Default);
+            Provider supervisor = context.GetObjectFromTable<Provider>(SupervisingProviderUid, Neo.Core.ObjectContext.LoadRules.Preferred);
 
             return CreateSupervisorERxNode(xmlDoc, supervisor, serviceSite);
         }

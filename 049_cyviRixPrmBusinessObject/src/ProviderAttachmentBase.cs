@@ -101,13 +101,13 @@ namespace cyviRix.Prm.BusinessObject
 			get 
 			{
 				// Unlike Attachment, the lookup runs inside the read lock and uses
-				// LoadRules.PreferTable.
+				// LoadRules.Preferred.
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate()
 				{
 					object pkval=Row["AttachmentUid"];
 
 					if (pkval != System.DBNull.Value)
-						return Context.GetObjectFromTable<Attachment>(pkval, Neo.Core.ObjectContext.LoadRules.PreferTable);
+						return Context.GetObjectFromTable<Attachment>(pkval, Neo.Core.ObjectContext.LoadRules.Preferred);
 
 					return null;
 				});
@@ -149,7 +149,7 @@ namespace cyviRix.Prm.BusinessObject
 					object pkval=Row["ProviderUid"];
 
 					if (pkval != System.DBNull.Value)
-						return Context.GetObjectFromTable<Provider>(pkval, Neo.Core.ObjectContext.LoadRules.PreferTable);
+						return Context.GetObjectFromTable<Provider>(pkval, Neo.Core.ObjectContext.LoadRules.Preferred);
 
 					return null;
 				});
@@ -491,9 +491,9 @@ namespace cyviRix.Prm.BusinessObject
 			switch(propName)
 			{
 				// Matches the property, which stores this column in UTC.
-				case "LastModifiedDate": return Neo.Core.DateTimeBehavior.IsUTC;
+				case "LastModifiedDate": return Neo.Core.DateTimeBehavior.Utc;
 			}
-			return Neo.Core.DateTimeBehavior.Unspecified;
+			return Neo.Core.DateTimeBehavior.None;
 		}
 
 		public override string GetPropertyTypeName(string propName)

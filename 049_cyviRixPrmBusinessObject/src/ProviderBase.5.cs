@@ -6,7 +6,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// Each linked record comes as a pair of properties over the same foreign-key column. The
 		/// plain getter reads the key under the table's read lock and then resolves it with
 		/// GetRelatedObject after the lock is released. The Preferred getter reads the key and
-		/// resolves it with Context.GetObjectFromTable and LoadRules.ReferenceOnly, all inside the
+		/// resolves it with Context.GetObjectFromTable and LoadRules.Preferred, all inside the
 		/// read lock. Both setters in a pair make the same SetRelatedObject call, so writing
 		/// through either one changes the same column.
 		/// </summary>
@@ -41,7 +41,7 @@ namespace cyviRix.Prm.BusinessObject
 				return Neo.Framework.EntityObjectLockExtension.PerformUsingReadLock<UserPRM>(Context.EntityObjectLock, emap.TableName, delegate	{
 					object fkval = this.Row["DefaultLabOrderTaskMsgRecvrUid"];
 					// An empty key gives null here as well, the same as the plain getter.
-					return (fkval == System.DBNull.Value) ? null : Context.GetObjectFromTable<UserPRM>(fkval, Neo.Core.ObjectContext.LoadRules.ReferenceOnly);
+					return (fkval == System.DBNull.Value) ? null : Context.GetObjectFromTable<UserPRM>(fkval, Neo.Core.ObjectContext.LoadRules.Preferred);
 				}
 ); 
 			}
@@ -72,7 +72,7 @@ namespace cyviRix.Prm.BusinessObject
 			{ 
 				return Neo.Framework.EntityObjectLockExtension.PerformUsingReadLock<Provider>(Context.EntityObjectLock, emap.TableName, delegate	{
 					object fkval = this.Row["DefaultBillingProviderUid"];
-					return (fkval == System.DBNull.Value) ? null : Context.GetObjectFromTable<Provider>(fkval, Neo.Core.ObjectContext.LoadRules.ReferenceOnly);
+					return (fkval == System.DBNull.Value) ? null : Context.GetObjectFromTable<Provider>(fkval, Neo.Core.ObjectContext.LoadRules.Preferred);
 				}
 ); 
 			}
@@ -111,7 +111,7 @@ namespace cyviRix.Prm.BusinessObject
 					// Unlike the plain getter, the Preferred getter resolves the PersonUid value
 					// through GetObjectFromTable, not an inverse lookup. It relies on the
 					// ProviderEPCS row being reachable by that same value.
-					return (fkval == System.DBNull.Value) ? null : Context.GetObjectFromTable<ProviderEPCS>(fkval, Neo.Core.ObjectContext.LoadRules.ReferenceOnly);
+					return (fkval == System.DBNull.Value) ? null : Context.GetObjectFromTable<ProviderEPCS>(fkval, Neo.Core.ObjectContext.LoadRules.Preferred);
 				}
 ); 
 			}

@@ -778,9 +778,9 @@ public virtual System.DateTime LastModifiedDate
 				// LastModifiedDate is shown as server time, and every other column uses client
 				// wall time.
 				case "LastModifiedDate": // (Server Time)
-					return DateTimeBehavior.ServerTime;
+					return DateTimeBehavior.None;
 			}
-			return DateTimeBehavior.ClientWallTime;
+			return DateTimeBehavior.None;
 		}
 		
 		/// <summary>

@@ -129,7 +129,7 @@ namespace cyviRix.Prm.BusinessObject
                     object UserGroupUid = Row["UserGroupUid"];
 
                     if (UserGroupUid != DBNull.Value)
-                        return Context.GetObjectFromTable<ListUserGroup>(UserGroupUid, ObjectContext.LoadRules.PreferCacheCheckDatabase);
+                        return Context.GetObjectFromTable<ListUserGroup>(UserGroupUid, ObjectContext.LoadRules.Preferred);
 
                     return null;
                 });
@@ -164,7 +164,7 @@ namespace cyviRix.Prm.BusinessObject
                     object ProviderUid = Row["ProviderUid"];
 
                     if (ProviderUid != DBNull.Value)
-                        return Context.GetObjectFromTable<Provider>(ProviderUid, ObjectContext.LoadRules.PreferCacheCheckDatabase);
+                        return Context.GetObjectFromTable<Provider>(ProviderUid, ObjectContext.LoadRules.Preferred);
 
                     return null;
                 });
@@ -199,7 +199,7 @@ namespace cyviRix.Prm.BusinessObject
                     object UserUid = Row["UserUid"];
 
                     if (UserUid != DBNull.Value)
-                        return Context.GetObjectFromTable<UserPRM>(UserUid, ObjectContext.LoadRules.PreferCacheCheckDatabase);
+                        return Context.GetObjectFromTable<UserPRM>(UserUid, ObjectContext.LoadRules.Preferred);
 
                     return null;
                 });

@@ -222,9 +222,9 @@ namespace cyviRix.Prm.BusinessObject
 			switch(propName)
 			{
 				case "LastModifiedDate":
-					return DateTimeBehavior.ApplicationSetsUtc;
+					return DateTimeBehavior.Utc;
 			}
-			return DateTimeBehavior.DatabaseSetsNeither;
+			return DateTimeBehavior.None;
 		}
 
 		/// <summary>

@@ -447,9 +447,9 @@ namespace cyviRix.Prm.BusinessObject
 				switch (propName)
 				{
 					default:
-						return DateTimeBehavior.Default;
+						return DateTimeBehavior.None;
 					case "LastModifiedDate":
-						return DateTimeBehavior.LastModifiedDateSync;
+						return DateTimeBehavior.None;
 				}
 
 			}

@@ -108,7 +108,7 @@ namespace cyviRix.Prm.BusinessObject{
 		public virtual ListUserGroup UserGroupPreferred {
 			// Same as UserGroup but loads the related object with full load rules, and the whole
 			// lookup runs inside the read lock.
-			get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, new Func<ListUserGroup>(delegate { var value = Row["UserGroupUid"]; return (value == DBNull.Value ? null : Context.GetObjectFromTable<ListUserGroup>(value,Neo.Core.ObjectContext.LoadRules.Full)); })); }
+			get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, new Func<ListUserGroup>(delegate { var value = Row["UserGroupUid"]; return (value == DBNull.Value ? null : Context.GetObjectFromTable<ListUserGroup>(value,Neo.Core.ObjectContext.LoadRules.Preferred)); })); }
 			set { this.SetRelatedObject(value, "UserGroupUid", "UserGroupUid"); }
 		}
 	
@@ -126,7 +126,7 @@ namespace cyviRix.Prm.BusinessObject{
 		/// Getter-Setter (full load) for Provider.
 		/// </summary>
 		public virtual Provider ProviderPreferred {
-			get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, new Func<Provider>(delegate { var value = Row["ProviderUid"]; return (value == DBNull.Value ? null : Context.GetObjectFromTable<Provider>(value,Neo.Core.ObjectContext.LoadRules.Full)); })); }
+			get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, new Func<Provider>(delegate { var value = Row["ProviderUid"]; return (value == DBNull.Value ? null : Context.GetObjectFromTable<Provider>(value,Neo.Core.ObjectContext.LoadRules.Preferred)); })); }
 			set { this.SetRelatedObject(value, "ProviderUid", "PersonUid"); }
 		}
 	
@@ -144,7 +144,7 @@ namespace cyviRix.Prm.BusinessObject{
 		/// Getter-Setter (full load) for User.
 		/// </summary>
 		public virtual UserPRM UserPreferred {
-			get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, new Func<UserPRM>(delegate { var value = Row["UserUid"]; return (value == DBNull.Value ? null : Context.GetObjectFromTable<UserPRM>(value,Neo.Core.ObjectContext.LoadRules.Full)); })); }
+			get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, new Func<UserPRM>(delegate { var value = Row["UserUid"]; return (value == DBNull.Value ? null : Context.GetObjectFromTable<UserPRM>(value,Neo.Core.ObjectContext.LoadRules.Preferred)); })); }
 			set { this.SetRelatedObject(value, "UserUid", "PersonUid"); }
 		}
 		

@@ -187,7 +187,7 @@ namespace cyviRix.Prm.BusinessObject{
 			case "UserGroupUid": return DateTimeBehavior.None;
 			// UtcRead marks the only date column as stored in UTC, which matches the conversions
 			// in the entity class.
-			case "LastModifiedDate": return DateTimeBehavior.UtcRead;
+			case "LastModifiedDate": return DateTimeBehavior.Utc;
 			case "LastModifiedByUid": return DateTimeBehavior.None;
 			}
 			return DateTimeBehavior.None;

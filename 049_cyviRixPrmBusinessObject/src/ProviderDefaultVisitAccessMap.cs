@@ -353,9 +353,9 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName)
 			{
 				// LastModifiedDate is the only date column; every other name gives Undefined.
-				case "LastModifiedDate" : return DateTimeBehavior.DateTime;
+				case "LastModifiedDate" : return DateTimeBehavior.None;
 			}
-			return DateTimeBehavior.Undefined;
+			return DateTimeBehavior.None;
 		}
 
 		/// <summary>

@@ -571,7 +571,7 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName) 
 			{
 				// The server supplies this timestamp, so a value set in code is not kept.
-				case "LastModifiedDate": return DateTimeBehavior.ServerDate;
+				case "LastModifiedDate": return DateTimeBehavior.None;
 				default: return DateTimeBehavior.None;
 			}
 		}

@@ -204,7 +204,7 @@ namespace cyviRix.Prm.BusinessObject
 					object id = Row[emap.ProviderUid];
 					if(id != DBNull.Value)
 					{
-						return (Provider)Context.GetObjectFromTable< Provider >(id, ObjectContext.LoadRules.Clone);
+						return (Provider)Context.GetObjectFromTable< Provider >(id, ObjectContext.LoadRules.Preferred);
 					}
 					return null;
 				});

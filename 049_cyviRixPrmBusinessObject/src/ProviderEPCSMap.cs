@@ -357,7 +357,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 			case emap.LastModifiedDate:
 				// Matches the UTC conversion done by the entity's LastModifiedDate accessors.
-				return DateTimeBehavior.ConvertToUTC;
+				return DateTimeBehavior.Utc;
 			default:
 				return DateTimeBehavior.None;
 			}

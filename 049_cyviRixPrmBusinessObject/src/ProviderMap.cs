@@ -1201,7 +1201,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 return DateTimeBehavior.Utc;
             }
-            return DateTimeBehavior.Unspecified;
+            return DateTimeBehavior.None;
         }
 
         /// <summary>

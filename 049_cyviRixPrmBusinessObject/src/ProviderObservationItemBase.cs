@@ -167,7 +167,7 @@ namespace cyviRix.Prm.BusinessObject
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate()
 				{
 					object pk = base.Row["ProviderUid"];
-					return pk == DBNull.Value ? null : Context.GetObjectFromTable<Provider>(pk, ObjectContext.LoadRules.PreferLocal);
+					return pk == DBNull.Value ? null : Context.GetObjectFromTable<Provider>(pk, ObjectContext.LoadRules.Preferred);
 				});
 			}
 			set
@@ -197,7 +197,7 @@ namespace cyviRix.Prm.BusinessObject
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate()
 				{
 					object pk = base.Row["RelObservationObservationItemUid"];
-					return pk == DBNull.Value ? null : Context.GetObjectFromTable<RelObservationObservationItem>(pk, ObjectContext.LoadRules.PreferLocal);
+					return pk == DBNull.Value ? null : Context.GetObjectFromTable<RelObservationObservationItem>(pk, ObjectContext.LoadRules.Preferred);
 				});
 			}
 			set

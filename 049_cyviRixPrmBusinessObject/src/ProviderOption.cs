@@ -204,7 +204,7 @@ namespace cyviRix.Prm.BusinessObject
                     object value = Row["ProviderUid"];
                     if ( value != DBNull.Value )
                     {
-                        return Context.GetObjectFromTable<Provider>(value, ObjectContext.LoadRules.InMemory|ObjectContext.LoadRules.InSession);
+                        return Context.GetObjectFromTable<Provider>(value, ObjectContext.LoadRules.Preferred|ObjectContext.LoadRules.Preferred);
                     }
                     return null;
                 });
@@ -836,7 +836,7 @@ namespace cyviRix.Prm.BusinessObject
             switch(propName)
             {
                 // The framework sets this column whenever the row is updated.
-                case "LastModifiedDate": return DateTimeBehavior.UpdateValue;
+                case "LastModifiedDate": return DateTimeBehavior.None;
                 default: return DateTimeBehavior.None;
             }
         }

@@ -341,7 +341,7 @@ namespace cyviRix.Prm.BusinessObject
         /// </summary>
         public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
         {
-            return DateTimeBehavior.UTC;
+            return DateTimeBehavior.Utc;
         }
 
 

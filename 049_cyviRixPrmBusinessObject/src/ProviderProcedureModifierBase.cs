@@ -193,7 +193,7 @@ namespace cyviRix.Prm.BusinessObject
                     {
                         object idValue = Row["ProcedureModifierUid"];
                         if (idValue != System.DBNull.Value)
-                            return Context.GetObjectFromTable<ListProcedureModifier>(idValue, ObjectContext.LoadRules.CancelIfPreferenceFileSet);
+                            return Context.GetObjectFromTable<ListProcedureModifier>(idValue, ObjectContext.LoadRules.Preferred);
                         return null;
                     });
             }
@@ -226,7 +226,7 @@ namespace cyviRix.Prm.BusinessObject
                     {
                         object idValue = Row["ProviderUid"];
                         if (idValue != System.DBNull.Value)
-                            return Context.GetObjectFromTable<Provider>(idValue, ObjectContext.LoadRules.CancelIfPreferenceFileSet);
+                            return Context.GetObjectFromTable<Provider>(idValue, ObjectContext.LoadRules.Preferred);
                         return null;
                     });
             }

@@ -340,8 +340,8 @@ namespace cyviRix.Prm.BusinessObject
 		public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
 		{
 			if (propName == "LastModifiedDate")
-				return DateTimeBehavior.Epoch;
-			return DateTimeBehavior.NotApplicable;
+				return DateTimeBehavior.None;
+			return DateTimeBehavior.None;
 		}
 		
 		public override string GetPropertyTypeName(string propName)

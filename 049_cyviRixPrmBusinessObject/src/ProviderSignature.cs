@@ -176,7 +176,7 @@ namespace cyviRix.Prm.BusinessObject
 						{
 						    var val = Row["ProviderUid"];
 						    if (val != DBNull.Value)
-								return this.Context.GetObjectFromTable<Provider>(val, ObjectContext.LoadRules.RelationshipPreferred);
+								return this.Context.GetObjectFromTable<Provider>(val, ObjectContext.LoadRules.Preferred);
 							return null;
 						});
 			}

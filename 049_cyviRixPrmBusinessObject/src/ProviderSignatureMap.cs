@@ -212,7 +212,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 // LastModifiedDate is set automatically on insert and on update, so callers need
                 // not set it.
-                case "LastModifiedDate": return Neo.Core.DateTimeBehavior.AutoUpdateOnInsertAndUpdate;
+                case "LastModifiedDate": return Neo.Core.DateTimeBehavior.None;
                 default: return Neo.Core.DateTimeBehavior.None;
             }
         }

@@ -314,10 +314,10 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				case "LastModifiedDate":
 				{
-					return DateTimeBehavior.UseUtc;
+					return DateTimeBehavior.Utc;
 				}
 			}
-			return DateTimeBehavior.UseLocal;
+			return DateTimeBehavior.Local;
 		}
 		
 		/// <summary>

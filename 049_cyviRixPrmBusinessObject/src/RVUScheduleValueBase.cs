@@ -238,7 +238,7 @@ namespace cyviRix.Prm.BusinessObject
 			}
 		}
         /// <summary>
-        /// Reads the key and loads the object with LoadRules.All, both inside the read lock.
+        /// Reads the key and loads the object with LoadRules.Preferred, both inside the read lock.
         /// Returns null when no key is set.
         /// </summary>
         public virtual ListProcedure ProcedurePreferred
@@ -250,7 +250,7 @@ namespace cyviRix.Prm.BusinessObject
 				object obj = Row["ProcedureUid"];
 				if (obj != DBNull.Value)
 				{
-					return Context.GetObjectFromTable<ListProcedure>(obj, ObjectContext.LoadRules.All);
+					return Context.GetObjectFromTable<ListProcedure>(obj, ObjectContext.LoadRules.Preferred);
 				}
 				return null;
 			        });
@@ -281,7 +281,7 @@ namespace cyviRix.Prm.BusinessObject
 			}
 		}
         /// <summary>
-        /// Same pattern as ProcedurePreferred: the schedule is loaded with LoadRules.All under the
+        /// Same pattern as ProcedurePreferred: the schedule is loaded with LoadRules.Preferred under the
         /// read lock.
         /// </summary>
         public virtual RVUSchedule RVUSchedulePreferred
@@ -293,7 +293,7 @@ namespace cyviRix.Prm.BusinessObject
 				object obj = Row["RVUScheduleUid"];
 				if (obj != DBNull.Value)
 				{
-					return Context.GetObjectFromTable<RVUSchedule>(obj, ObjectContext.LoadRules.All);
+					return Context.GetObjectFromTable<RVUSchedule>(obj, ObjectContext.LoadRules.Preferred);
 				}
 				return null;
 			        });

@@ -407,7 +407,7 @@ namespace cyviRix.Prm.BusinessObject
                 case "LastModifiedDate":
                     // LastModifiedDate is managed by the framework behavior, which takes local
                     // time.
-                    return Neo.Core.DateTimeBehavior.LocalDateTimeUpdateOnActor;
+                    return Neo.Core.DateTimeBehavior.Local;
 				default:
 					return Neo.Core.DateTimeBehavior.None;
 			}

@@ -294,7 +294,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             switch (propName)
             {
-                case "LastModifiedDate": return Neo.Core.DateTimeBehavior.AutoUpdateOnInsertAndUpdate;
+                case "LastModifiedDate": return Neo.Core.DateTimeBehavior.None;
                 default: return Neo.Core.DateTimeBehavior.None;
             }
         }

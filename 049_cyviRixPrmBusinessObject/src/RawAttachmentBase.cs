@@ -141,7 +141,7 @@ namespace cyviRix.Prm.BusinessObject
                         object relationUid = Row["AttachmentUid"];
                         if (relationUid != System.DBNull.Value)
                         {
-                            return (cyviRix.Prm.BusinessObject.Attachment)Context.GetObjectFromTable<Attachment>(relationUid, Neo.Core.ObjectContext.LoadRules.RefreshDBAndContext | Neo.Core.ObjectContext.LoadRules.RefreshPermissionsToDefault);
+                            return (cyviRix.Prm.BusinessObject.Attachment)Context.GetObjectFromTable<Attachment>(relationUid, Neo.Core.ObjectContext.LoadRules.Preferred | Neo.Core.ObjectContext.LoadRules.Preferred);
                         }
                         else
                             return null;

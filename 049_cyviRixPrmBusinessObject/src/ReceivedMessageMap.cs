@@ -266,7 +266,7 @@ namespace cyviRix.Prm.BusinessObject
             switch(propName)
             {
                 case "CreatedDateTime":
-                    return DateTimeBehavior.UtcToServer;
+                    return DateTimeBehavior.Utc;
                 default:
                     return DateTimeBehavior.Local;
             }

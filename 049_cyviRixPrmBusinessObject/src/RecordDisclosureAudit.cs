@@ -470,9 +470,9 @@ namespace cyviRix.Prm.BusinessObject
 			switch(propName)
 			{
 				case "LastModifiedDate": 
-					return Neo.Core.DateTimeBehavior.LocalTimeIsNow;
+					return Neo.Core.DateTimeBehavior.Local;
 				default:
-					return Neo.Core.DateTimeBehavior.Unspecified;
+					return Neo.Core.DateTimeBehavior.None;
 			}
 		}
 

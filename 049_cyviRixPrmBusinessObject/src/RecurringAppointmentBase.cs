@@ -293,7 +293,7 @@ public class RecurringAppointmentBase : EntityObject<RecurringAppointment>
 				object key = Row["TimeTypeUid"];
 				if (key == System.DBNull.Value)
 					return null;
-				return this.Context.GetObjectFromTable<ListTimeType>(key, ObjectContext.LoadRules.ContextThenDatabase);
+				return this.Context.GetObjectFromTable<ListTimeType>(key, ObjectContext.LoadRules.Preferred);
 			});
 		}
 		set { SetRelatedObject(value, "TimeTypeUid", "TimeTypeUid"); }

@@ -392,10 +392,10 @@ public class RecurringAppointmentMap : EntityMap
 		{
 			// Only these three date columns are marked LocalTime, matching the UTC/local
 			// conversion done by their properties.
-			case "StartAt": return DateTimeBehavior.LocalTime;
-			case "EndBy": return DateTimeBehavior.LocalTime;
-			case "LastModifiedDate": return DateTimeBehavior.LocalTime;
-			default: return DateTimeBehavior.UTCTime;
+			case "StartAt": return DateTimeBehavior.Local;
+			case "EndBy": return DateTimeBehavior.Local;
+			case "LastModifiedDate": return DateTimeBehavior.Local;
+			default: return DateTimeBehavior.Utc;
 		}
 	}
 

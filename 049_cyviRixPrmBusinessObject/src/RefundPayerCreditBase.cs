@@ -86,7 +86,7 @@ namespace cyviRix.Prm.BusinessObject
         delegate(){
         object fkValue = Row[RefundPayerCredit.RefundCheckUidProperty];
         if (fkValue != System.DBNull.Value)
-          return Context.GetObjectFromTable<RefundCheck>(fkValue, ObjectContext.LoadRules.PreferredVersionFirst);
+          return Context.GetObjectFromTable<RefundCheck>(fkValue, ObjectContext.LoadRules.Preferred);
         else
           return null;});
       }

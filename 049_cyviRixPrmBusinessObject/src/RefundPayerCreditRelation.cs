@@ -370,7 +370,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 		    switch(propName)	
 			{
-			default: return DateTimeBehavior.ValidateSqlType;
+			default: return DateTimeBehavior.None;
 			}
 		}
 

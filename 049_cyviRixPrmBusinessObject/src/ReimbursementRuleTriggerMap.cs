@@ -330,9 +330,9 @@ namespace cyviRix.Prm.BusinessObject
 			{			
 				// The framework overwrites this value on every save, so a value set by callers is
 				// not kept.
-				case "LastModifiedDate":	return DateTimeBehavior.UpdateAlways;
+				case "LastModifiedDate":	return DateTimeBehavior.None;
 			}
-			return DateTimeBehavior.Standard;
+			return DateTimeBehavior.None;
 		}
 		
 		/// <summary>

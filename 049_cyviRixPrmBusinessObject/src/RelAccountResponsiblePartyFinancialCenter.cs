@@ -158,7 +158,7 @@ namespace cyviRix.Prm.BusinessObject
 				() =>
 				{
 					var val = Row["AccountResponsiblePartyUid"];
-					return (val == DBNull.Value) ? null : Context.GetObjectFromTable<AccountResponsibleParty>(val, ObjectContext.LoadRules.FromTableThenNetwork);
+					return (val == DBNull.Value) ? null : Context.GetObjectFromTable<AccountResponsibleParty>(val, ObjectContext.LoadRules.Preferred);
 				});
 			}
 			set
@@ -203,7 +203,7 @@ namespace cyviRix.Prm.BusinessObject
 				() =>
 				{
 					var val = Row["FinancialCenterUid"];
-					return (val == DBNull.Value) ? null : Context.GetObjectFromTable<FinancialCenter>(val, ObjectContext.LoadRules.FromTableThenNetwork);
+					return (val == DBNull.Value) ? null : Context.GetObjectFromTable<FinancialCenter>(val, ObjectContext.LoadRules.Preferred);
 				});
 			}
 			set
@@ -725,7 +725,7 @@ namespace cyviRix.Prm.BusinessObject
 				// Only LastModifiedDate is flagged as UTC. LastStatementDate is a DATE with
 				// undefined behaviour, so it is never shifted between time zones.
 				case "LastModifiedDate" : return DateTimeBehavior.Utc;
-				default: return DateTimeBehavior.Undefined;
+				default: return DateTimeBehavior.None;
 			}
 		}
 		#endregion

@@ -452,9 +452,9 @@ namespace cyviRix.Prm.BusinessObject
 					// Only LastModifiedDate is stored as UTC. The entity converts it to local time
 					// on read and back to UTC on write, while any other datetime column keeps its
 					// time zone unless it is listed here.
-					return Neo.Core.DateTimeBehavior.ConvertToUtc;
+					return Neo.Core.DateTimeBehavior.Utc;
 				default:
-					return Neo.Core.DateTimeBehavior.PreserveTimeZone;
+					return Neo.Core.DateTimeBehavior.None;
 			}
 		}
 		

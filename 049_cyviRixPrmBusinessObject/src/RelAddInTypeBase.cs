@@ -116,7 +116,7 @@ namespace cyviRix.Prm.BusinessObject
 					{
 						// This looks in the context first and then in the database, instead of
 						// going through the relation lookup that AddIn uses.
-						return this.Context.GetObjectFromTable<ListAddIn>(value, ObjectContext.LoadRules.ByContext | ObjectContext.LoadRules.ByDatabase);
+						return this.Context.GetObjectFromTable<ListAddIn>(value, ObjectContext.LoadRules.Preferred);
 					}
 					return null;
 				});
@@ -146,7 +146,7 @@ namespace cyviRix.Prm.BusinessObject
 					if(value != DBNull.Value)
 					{
 						// This uses the same context-then-database load as AddInPreferred.
-						return this.Context.GetObjectFromTable<ListAddInType>(value, ObjectContext.LoadRules.ByContext | ObjectContext.LoadRules.ByDatabase);
+						return this.Context.GetObjectFromTable<ListAddInType>(value, ObjectContext.LoadRules.Preferred);
 					}
 					return null;
 				});

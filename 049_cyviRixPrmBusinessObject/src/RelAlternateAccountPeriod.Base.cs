@@ -149,7 +149,7 @@ namespace cyviRix.Prm.BusinessObject
                 object val = Row["AlternateAccountPeriodUid"];
                 // Unlike AlternateAccountPeriod, the lookup runs inside the read lock and uses
                 // TableThenStore load rules, so the loaded table is searched before the store.
-                return val == DBNull.Value ? null : Context.GetObjectFromTable<AccountPeriod>(val, ObjectContext.LoadRules.TableThenStore);
+                return val == DBNull.Value ? null : Context.GetObjectFromTable<AccountPeriod>(val, ObjectContext.LoadRules.Preferred);
 			});
 			}
             set { SetRelatedObject(value, "AlternateAccountPeriodUid", "AccountPeriodUid"); }
@@ -178,7 +178,7 @@ namespace cyviRix.Prm.BusinessObject
                 return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
                 {
                 object val = Row["MasterAccountPeriodUid"];
-                return val == DBNull.Value ? null : Context.GetObjectFromTable<AccountPeriod>(val, ObjectContext.LoadRules.TableThenStore);
+                return val == DBNull.Value ? null : Context.GetObjectFromTable<AccountPeriod>(val, ObjectContext.LoadRules.Preferred);
 			});
 			}
             set { SetRelatedObject(value, "MasterAccountPeriodUid", "AccountPeriodUid"); }
@@ -207,7 +207,7 @@ namespace cyviRix.Prm.BusinessObject
                 return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
                 {
                 object val = Row["TargetInsurancePlanUid"];
-                return val == DBNull.Value ? null : Context.GetObjectFromTable<InsurancePlan>(val, ObjectContext.LoadRules.TableThenStore);
+                return val == DBNull.Value ? null : Context.GetObjectFromTable<InsurancePlan>(val, ObjectContext.LoadRules.Preferred);
 			});
 			}
             set { SetRelatedObject(value, "TargetInsurancePlanUid", "InsurancePlanUid"); }

@@ -471,7 +471,7 @@ namespace cyviRix.Prm.BusinessObject
         public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
         {
             // LocalTime matches the getter, which converts the stored UTC value to local time.
-            if(propName == "LastModifiedDate") return DateTimeBehavior.LocalTime;
+            if(propName == "LastModifiedDate") return DateTimeBehavior.Local;
             return DateTimeBehavior.None;
         }
 

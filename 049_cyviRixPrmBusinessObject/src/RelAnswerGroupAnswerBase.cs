@@ -247,7 +247,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
 					object fkVal = Row["AnswerUid"];
-					return fkVal != DBNull.Value ? Context.GetObjectFromTable<ListAnswer>(fkVal, Neo.Core.ObjectContext.LoadRules.PreferAdd) :null;
+					return fkVal != DBNull.Value ? Context.GetObjectFromTable<ListAnswer>(fkVal, Neo.Core.ObjectContext.LoadRules.Preferred) :null;
 				});
 			}
 			set
@@ -278,7 +278,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
 					object fkVal = Row["AnswerGroupUid"];
-					return fkVal != DBNull.Value ? Context.GetObjectFromTable<ListAnswerGroup>(fkVal, Neo.Core.ObjectContext.LoadRules.PreferAdd) :null;
+					return fkVal != DBNull.Value ? Context.GetObjectFromTable<ListAnswerGroup>(fkVal, Neo.Core.ObjectContext.LoadRules.Preferred) :null;
 				});
 			}
 			set

@@ -315,7 +315,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "LastModifiedDate" :
 					// The database holds local time under this behaviour, while the entity keeps
 					// the in-memory column in UTC and converts in the property.
-					return Neo.Core.DateTimeBehavior.LoadAndSaveAsLocal;
+					return Neo.Core.DateTimeBehavior.Local;
 				default :
 					return Neo.Core.DateTimeBehavior.None;
 			}

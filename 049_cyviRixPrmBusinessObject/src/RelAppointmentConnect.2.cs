@@ -708,11 +708,11 @@ namespace cyviRix.Prm.BusinessObject {
 			switch (propName)
 			{
 				case "CreatedDate":
-					return DateTimeBehavior.UniversalTime;
+					return DateTimeBehavior.Utc;
 				case "LastModifiedDate":
-					return DateTimeBehavior.UniversalTime;
+					return DateTimeBehavior.Utc;
 				default:
-					return DateTimeBehavior.Ignore;
+					return DateTimeBehavior.None;
 			}
 		}
 		public override string GetPropertyTypeName(string propName)

@@ -304,9 +304,9 @@ namespace cyviRix.Prm.BusinessObject
             switch (propName)
             {
                 case "LastModifiedDate":
-                    return DateTimeBehavior.UtcComponent;
+                    return DateTimeBehavior.Utc;
                 default:
-                    return DateTimeBehavior.Neutral;
+                    return DateTimeBehavior.None;
             }
         }
         /// <summary>

@@ -149,7 +149,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
 					var pk = Row["ResourceAppointmentUid"];
 					if (pk != DBNull.Value)
-						return Context.GetObjectFromTable<Appointment>(pk, ObjectContext.LoadRules.Lazy | ObjectContext.LoadRules.IncludeDeletedParents);
+						return Context.GetObjectFromTable<Appointment>(pk, ObjectContext.LoadRules.Preferred);
 					else
 						return null;
 				});
@@ -187,7 +187,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
 					var pk = Row["AppointmentUid"];
 					if (pk != DBNull.Value)
-						return Context.GetObjectFromTable<Appointment>(pk, ObjectContext.LoadRules.Lazy | ObjectContext.LoadRules.IncludeDeletedParents);
+						return Context.GetObjectFromTable<Appointment>(pk, ObjectContext.LoadRules.Preferred);
 					else
 						return null;
 				});

@@ -410,8 +410,8 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// Marks this column as the last-modified timestamp for the framework's date
 				// handling.
-				case "LastModifiedDate": return Neo.Core.DateTimeBehavior.LastModified;
-				default: return Neo.Core.DateTimeBehavior.NotASpecialDateTimeValue;
+				case "LastModifiedDate": return Neo.Core.DateTimeBehavior.None;
+				default: return Neo.Core.DateTimeBehavior.None;
 			}
 		}
 		/// <summary>

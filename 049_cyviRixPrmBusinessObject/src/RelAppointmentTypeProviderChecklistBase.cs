@@ -90,7 +90,7 @@ namespace cyviRix.Prm.BusinessObject
         }
 
         /// <summary>
-        /// The Preferred variants load through LoadRules.Prefer and do the whole lookup inside the
+        /// The Preferred variants load through LoadRules.Preferred and do the whole lookup inside the
         /// read lock, unlike the plain getter.
         /// </summary>
         public virtual ListAppointmentType AppointmentTypePreferred
@@ -100,7 +100,7 @@ namespace cyviRix.Prm.BusinessObject
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName,() => 
 				{
 					var val = Row["AppointmentTypeUid"];
-                    return (val != DBNull.Value) ? Context.GetObjectFromTable<ListAppointmentType>(val, ObjectContext.LoadRules.Prefer) : null;
+                    return (val != DBNull.Value) ? Context.GetObjectFromTable<ListAppointmentType>(val, ObjectContext.LoadRules.Preferred) : null;
     			});
             }
             set { SetRelatedObject(value, "AppointmentTypeUid", "AppointmentTypeUid"); }
@@ -124,7 +124,7 @@ namespace cyviRix.Prm.BusinessObject
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName,() => 
 				{
 					var val = Row["UIConfigurationUid"];
-                    return (val != DBNull.Value) ? Context.GetObjectFromTable<ListUIConfiguration>(val, ObjectContext.LoadRules.Prefer) : null;
+                    return (val != DBNull.Value) ? Context.GetObjectFromTable<ListUIConfiguration>(val, ObjectContext.LoadRules.Preferred) : null;
     			});
             }
             set { SetRelatedObject(value, "UIConfigurationUid", "UIConfigurationUid"); }
@@ -148,7 +148,7 @@ namespace cyviRix.Prm.BusinessObject
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName,() => 
 				{
 					var val = Row["PersonUid"];
-                    return (val != DBNull.Value) ? Context.GetObjectFromTable<Person>(val, ObjectContext.LoadRules.Prefer) : null;
+                    return (val != DBNull.Value) ? Context.GetObjectFromTable<Person>(val, ObjectContext.LoadRules.Preferred) : null;
     			});
             }
             set { SetRelatedObject(value, "PersonUid", "PersonUid"); }

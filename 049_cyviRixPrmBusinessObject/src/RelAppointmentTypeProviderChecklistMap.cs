@@ -276,9 +276,9 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName)
 			{
 				case "LastModifiedDate":
-					return DateTimeBehavior.UseUtcDate;
+					return DateTimeBehavior.Utc;
 				default:
-					return DateTimeBehavior.NotApplicable;
+					return DateTimeBehavior.None;
 			}
 		}
 

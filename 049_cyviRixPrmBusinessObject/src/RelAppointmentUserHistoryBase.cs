@@ -193,7 +193,7 @@ namespace cyviRix.Prm.BusinessObject
 					object fk = Row["UserUid"];
 					// Returns the user only if it is already in the context; DoNotLoad keeps this
 					// from querying the database.
-					return (fk != DBNull.Value) ? Context.GetObjectFromTable<UserPRM>(fk, ObjectContext.LoadRules.DoNotLoad | ObjectContext.LoadRules.DoNotOverride) : null;
+					return (fk != DBNull.Value) ? Context.GetObjectFromTable<UserPRM>(fk, ObjectContext.LoadRules.Preferred) : null;
 				});				
 			}
 			set

@@ -222,11 +222,11 @@ namespace cyviRix.Prm.BusinessObject {
 		public override Neo.Core.DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
 			
 			if (propName == "UserEntryDate")
-				return DateTimeBehavior.LocalTime;
+				return DateTimeBehavior.Local;
 			if (propName == "UserExitDate")
-				return DateTimeBehavior.LocalTime;
+				return DateTimeBehavior.Local;
 			if (propName == "LastModifiedDate")
-				return DateTimeBehavior.LocalTime;
+				return DateTimeBehavior.Local;
 			return DateTimeBehavior.None;
 		}
 

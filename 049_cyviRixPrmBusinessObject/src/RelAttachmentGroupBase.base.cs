@@ -309,7 +309,7 @@ namespace cyviRix.Prm.BusinessObject
         }
         /// <summary>
         /// Unlike AccountResponsibleParty, this variant resolves the object inside the read lock,
-        /// straight from the context's table with LoadRules.NoCheck, instead of going through the
+        /// straight from the context's table with LoadRules.Preferred, instead of going through the
         /// registered relation. The setter is identical to the plain property's setter.
         /// </summary>
         public virtual AccountResponsibleParty AccountResponsiblePartyPreferred
@@ -321,7 +321,7 @@ namespace cyviRix.Prm.BusinessObject
                     object value = Row["AccountResponsiblePartyUid"];
                     if (value != System.DBNull.Value)
                     {
-                        return Context.GetObjectFromTable<AccountResponsibleParty>(value, Neo.Core.ObjectContext.LoadRules.NoCheck);
+                        return Context.GetObjectFromTable<AccountResponsibleParty>(value, Neo.Core.ObjectContext.LoadRules.Preferred);
                     }
                     return null;
                 });
@@ -356,7 +356,7 @@ namespace cyviRix.Prm.BusinessObject
             }
         }
         /// <summary>
-        /// Table lookup with LoadRules.NoCheck under the read lock. This is the same variant as
+        /// Table lookup with LoadRules.Preferred under the read lock. This is the same variant as
         /// AccountResponsiblePartyPreferred.
         /// </summary>
         public virtual AttachmentGroup AttachmentGroupPreferred
@@ -368,7 +368,7 @@ namespace cyviRix.Prm.BusinessObject
                     object value = Row["AttachmentGroupUid"];
                     if (value != System.DBNull.Value)
                     {
-                        return Context.GetObjectFromTable<AttachmentGroup>(value, Neo.Core.ObjectContext.LoadRules.NoCheck);
+                        return Context.GetObjectFromTable<AttachmentGroup>(value, Neo.Core.ObjectContext.LoadRules.Preferred);
                     }
                     return null;
                 });
@@ -403,7 +403,7 @@ namespace cyviRix.Prm.BusinessObject
             }
         }
         /// <summary>
-        /// Table lookup with LoadRules.NoCheck under the read lock.
+        /// Table lookup with LoadRules.Preferred under the read lock.
         /// </summary>
         public virtual Deposit DepositPreferred
         {
@@ -414,7 +414,7 @@ namespace cyviRix.Prm.BusinessObject
                     object value = Row["DepositUid"];
                     if (value != System.DBNull.Value)
                     {
-                        return Context.GetObjectFromTable<Deposit>(value, Neo.Core.ObjectContext.LoadRules.NoCheck);
+                        return Context.GetObjectFromTable<Deposit>(value, Neo.Core.ObjectContext.LoadRules.Preferred);
                     }
                     return null;
                 });
@@ -449,7 +449,7 @@ namespace cyviRix.Prm.BusinessObject
             }
         }
         /// <summary>
-        /// Table lookup with LoadRules.NoCheck under the read lock.
+        /// Table lookup with LoadRules.Preferred under the read lock.
         /// </summary>
         public virtual Message MessagePreferred
         {
@@ -460,7 +460,7 @@ namespace cyviRix.Prm.BusinessObject
                     object value = Row["MessageUid"];
                     if (value != System.DBNull.Value)
                     {
-                        return Context.GetObjectFromTable<Message>(value, Neo.Core.ObjectContext.LoadRules.NoCheck);
+                        return Context.GetObjectFromTable<Message>(value, Neo.Core.ObjectContext.LoadRules.Preferred);
                     }
                     return null;
                 });
@@ -495,7 +495,7 @@ namespace cyviRix.Prm.BusinessObject
             }
         }
         /// <summary>
-        /// Table lookup with LoadRules.NoCheck under the read lock.
+        /// Table lookup with LoadRules.Preferred under the read lock.
         /// </summary>
         public virtual ObservationOrder ObservationOrderPreferred
         {
@@ -506,7 +506,7 @@ namespace cyviRix.Prm.BusinessObject
                     object value = Row["ObservationOrderUid"];
                     if (value != System.DBNull.Value)
                     {
-                        return Context.GetObjectFromTable<ObservationOrder>(value, Neo.Core.ObjectContext.LoadRules.NoCheck);
+                        return Context.GetObjectFromTable<ObservationOrder>(value, Neo.Core.ObjectContext.LoadRules.Preferred);
                     }
                     return null;
                 });
@@ -541,7 +541,7 @@ namespace cyviRix.Prm.BusinessObject
             }
         }
         /// <summary>
-        /// Table lookup with LoadRules.NoCheck under the read lock.
+        /// Table lookup with LoadRules.Preferred under the read lock.
         /// </summary>
         public virtual PatientProcedureHistory PatientProcedureHistoryPreferred
         {
@@ -552,7 +552,7 @@ namespace cyviRix.Prm.BusinessObject
                     object value = Row["PatientProcedureHistoryUid"];
                     if (value != System.DBNull.Value)
                     {
-                        return Context.GetObjectFromTable<PatientProcedureHistory>(value, Neo.Core.ObjectContext.LoadRules.NoCheck);
+                        return Context.GetObjectFromTable<PatientProcedureHistory>(value, Neo.Core.ObjectContext.LoadRules.Preferred);
                     }
                     return null;
                 });
@@ -587,7 +587,7 @@ namespace cyviRix.Prm.BusinessObject
             }
         }
         /// <summary>
-        /// Table lookup with LoadRules.NoCheck under the read lock.
+        /// Table lookup with LoadRules.Preferred under the read lock.
         /// </summary>
         public virtual PatientProviderRelationship PatientProviderRelationshipPreferred
         {
@@ -598,7 +598,7 @@ namespace cyviRix.Prm.BusinessObject
                     object value = Row["PatientProviderRelationshipUid"];
                     if (value != System.DBNull.Value)
                     {
-                        return Context.GetObjectFromTable<PatientProviderRelationship>(value, Neo.Core.ObjectContext.LoadRules.NoCheck);
+                        return Context.GetObjectFromTable<PatientProviderRelationship>(value, Neo.Core.ObjectContext.LoadRules.Preferred);
                     }
                     return null;
                 });
@@ -633,7 +633,7 @@ namespace cyviRix.Prm.BusinessObject
             }
         }
         /// <summary>
-        /// Table lookup with LoadRules.NoCheck under the read lock.
+        /// Table lookup with LoadRules.Preferred under the read lock.
         /// </summary>
         public virtual PatientReferral PatientReferralPreferred
         {
@@ -644,7 +644,7 @@ namespace cyviRix.Prm.BusinessObject
                     object value = Row["PatientReferralUid"];
                     if (value != System.DBNull.Value)
                     {
-                        return Context.GetObjectFromTable<PatientReferral>(value, Neo.Core.ObjectContext.LoadRules.NoCheck);
+                        return Context.GetObjectFromTable<PatientReferral>(value, Neo.Core.ObjectContext.LoadRules.Preferred);
                     }
                     return null;
                 });
@@ -679,7 +679,7 @@ namespace cyviRix.Prm.BusinessObject
             }
         }
         /// <summary>
-        /// Table lookup with LoadRules.NoCheck under the read lock.
+        /// Table lookup with LoadRules.Preferred under the read lock.
         /// </summary>
         public virtual Person PersonPreferred
         {
@@ -690,7 +690,7 @@ namespace cyviRix.Prm.BusinessObject
                     object value = Row["PersonUid"];
                     if (value != System.DBNull.Value)
                     {
-                        return Context.GetObjectFromTable<Person>(value, Neo.Core.ObjectContext.LoadRules.NoCheck);
+                        return Context.GetObjectFromTable<Person>(value, Neo.Core.ObjectContext.LoadRules.Preferred);
                     }
                     return null;
                 });
@@ -725,7 +725,7 @@ namespace cyviRix.Prm.BusinessObject
             }
         }
         /// <summary>
-        /// Table lookup with LoadRules.NoCheck under the read lock.
+        /// Table lookup with LoadRules.Preferred under the read lock.
         /// </summary>
         public virtual Visit VisitPreferred
         {
@@ -736,7 +736,7 @@ namespace cyviRix.Prm.BusinessObject
                     object value = Row["VisitUid"];
                     if (value != System.DBNull.Value)
                     {
-                        return Context.GetObjectFromTable<Visit>(value, Neo.Core.ObjectContext.LoadRules.NoCheck);
+                        return Context.GetObjectFromTable<Visit>(value, Neo.Core.ObjectContext.LoadRules.Preferred);
                     }
                     return null;
                 });

@@ -511,8 +511,8 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// LastModifiedDate is marked as a last-modified stamp. Every other date property
 				// defaults to local time.
-				case "LastModifiedDate": return Neo.Core.DateTimeBehavior.LastModified;
-				default: return Neo.Core.DateTimeBehavior.UseLocalTime;
+				case "LastModifiedDate": return Neo.Core.DateTimeBehavior.None;
+				default: return Neo.Core.DateTimeBehavior.Local;
 			}
 		}
 		

@@ -758,7 +758,7 @@ this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate() {
 				case "LastModifiedDate":
 					// Tells the framework that LastModifiedDate is held as UTC on both the client
 					// and the server, consistent with the conversions in the entity accessors.
-					return Neo.Core.DateTimeBehavior.UtcClientAndServer;
+					return Neo.Core.DateTimeBehavior.Utc;
 				default:
 					return Neo.Core.DateTimeBehavior.None;
 			}

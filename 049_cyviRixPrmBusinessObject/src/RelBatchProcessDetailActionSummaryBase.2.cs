@@ -341,10 +341,10 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				case "LastModifiedDate":
 				// LastModifiedDate alone uses CsvTime; every other property falls back to Time.
-				return DateTimeBehavior.CsvTime;
+				return DateTimeBehavior.None;
 
 				default:
-				return DateTimeBehavior.Time;
+				return DateTimeBehavior.None;
 			}
 		}
 

@@ -394,9 +394,9 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			switch(propName)
 			{
-				// LastModifiedDate is required, and DateTimeBehavior.UTCNow is the setting on this
+				// LastModifiedDate is required, and DateTimeBehavior.Utc is the setting on this
 				// map that supplies it, so callers are not expected to set it by hand.
-				case "LastModifiedDate": return DateTimeBehavior.UTCNow;
+				case "LastModifiedDate": return DateTimeBehavior.Utc;
 				default: return DateTimeBehavior.None;
 			}
 		}

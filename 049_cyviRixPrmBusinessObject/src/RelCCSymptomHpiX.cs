@@ -214,7 +214,7 @@ namespace cyviRix.Prm.BusinessObject
 				return base.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
 				{
 					object key = base.Row["AgeGroupUid"];
-					return (key == DBNull.Value ? null : base.Context.GetObjectFromTable<ListAgeGroup>(key, ObjectContext.LoadRules.PreferDataViewVersion));
+					return (key == DBNull.Value ? null : base.Context.GetObjectFromTable<ListAgeGroup>(key, ObjectContext.LoadRules.Preferred));
 				});
 			}
 			set { SetRelatedObject(value, "AgeGroupUid", "AgeGroupUid"); }
@@ -233,7 +233,7 @@ namespace cyviRix.Prm.BusinessObject
 				return base.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
 				{
 					object key = base.Row["GenderUid"];
-					return (key == DBNull.Value ? null : base.Context.GetObjectFromTable<ListGender>(key, ObjectContext.LoadRules.PreferDataViewVersion));
+					return (key == DBNull.Value ? null : base.Context.GetObjectFromTable<ListGender>(key, ObjectContext.LoadRules.Preferred));
 				});
 			}
 			set { SetRelatedObject(value, "GenderUid", "GenderUid"); }
@@ -252,7 +252,7 @@ namespace cyviRix.Prm.BusinessObject
 				return base.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
 				{
 					object key = base.Row["HpiUid"];
-					return (key == DBNull.Value ? null : base.Context.GetObjectFromTable<ListHpi>(key, ObjectContext.LoadRules.PreferDataViewVersion));
+					return (key == DBNull.Value ? null : base.Context.GetObjectFromTable<ListHpi>(key, ObjectContext.LoadRules.Preferred));
 				});
 			}
 			set { SetRelatedObject(value, "HpiUid", "HpiUid"); }
@@ -271,7 +271,7 @@ namespace cyviRix.Prm.BusinessObject
 				return base.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
 				{
 					object key = base.Row["ProcedureUid"];
-					return (key == DBNull.Value ? null : base.Context.GetObjectFromTable<ListProcedure>(key, ObjectContext.LoadRules.PreferDataViewVersion));
+					return (key == DBNull.Value ? null : base.Context.GetObjectFromTable<ListProcedure>(key, ObjectContext.LoadRules.Preferred));
 				});
 			}
 			set { SetRelatedObject(value, "ProcedureUid", "ProcedureUid"); }
@@ -290,7 +290,7 @@ namespace cyviRix.Prm.BusinessObject
 				return base.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
 				{
 					object key = base.Row["DescriptionUid"];
-					return (key == DBNull.Value ? null : base.Context.GetObjectFromTable<MasterSnomedDescription>(key, ObjectContext.LoadRules.PreferDataViewVersion));
+					return (key == DBNull.Value ? null : base.Context.GetObjectFromTable<MasterSnomedDescription>(key, ObjectContext.LoadRules.Preferred));
 				});
 			}
 			set { SetRelatedObject(value, "DescriptionUid", "DescriptionUid"); }
@@ -309,7 +309,7 @@ namespace cyviRix.Prm.BusinessObject
 				return base.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
 				{
 					object key = base.Row["RelCCSymptomHpiCategoryUid"];
-					return (key == DBNull.Value ? null : base.Context.GetObjectFromTable<RelCCSymptomHpiCategory>(key, ObjectContext.LoadRules.PreferDataViewVersion));
+					return (key == DBNull.Value ? null : base.Context.GetObjectFromTable<RelCCSymptomHpiCategory>(key, ObjectContext.LoadRules.Preferred));
 				});
 			}
 			set { SetRelatedObject(value, "RelCCSymptomHpiCategoryUid", "RelCCSymptomHpiCategoryUid"); }

@@ -570,7 +570,7 @@ namespace cyviRix.Prm.BusinessObject
 		public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
 		{
 			switch (propName) {
-				case "LastModifiedDate": return DateTimeBehavior.Server;
+				case "LastModifiedDate": return DateTimeBehavior.None;
 				default: return DateTimeBehavior.None;
 			}
 		}

@@ -414,7 +414,7 @@ namespace cyviRix.Prm.BusinessObject
         return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
           var o = row["CCSystemUid"];
           if(o != DBNull.Value)
-            return Context.GetObjectFromTable<CCSystem>(o, ObjectContext.LoadRules.PreferModified);
+            return Context.GetObjectFromTable<CCSystem>(o, ObjectContext.LoadRules.Preferred);
           return default(CCSystem);
         });
       }       
@@ -464,7 +464,7 @@ namespace cyviRix.Prm.BusinessObject
         return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
           var o = row["AgeGroupUid"];
           if(o != DBNull.Value)
-            return Context.GetObjectFromTable<ListAgeGroup>(o, ObjectContext.LoadRules.PreferModified);
+            return Context.GetObjectFromTable<ListAgeGroup>(o, ObjectContext.LoadRules.Preferred);
           return default(ListAgeGroup);
         });
       }       
@@ -513,7 +513,7 @@ namespace cyviRix.Prm.BusinessObject
         return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
           var o = row["CCSymptomUid"];
           if(o != DBNull.Value)
-            return Context.GetObjectFromTable<ListSymptom>(o, ObjectContext.LoadRules.PreferModified);
+            return Context.GetObjectFromTable<ListSymptom>(o, ObjectContext.LoadRules.Preferred);
           return default(ListSymptom);
         });
       }       
@@ -561,7 +561,7 @@ namespace cyviRix.Prm.BusinessObject
         return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
           var o = row["DescriptionUid"];
           if(o != DBNull.Value)
-            return Context.GetObjectFromTable<MasterSnomedDescription>(o, ObjectContext.LoadRules.PreferModified);
+            return Context.GetObjectFromTable<MasterSnomedDescription>(o, ObjectContext.LoadRules.Preferred);
           return default(MasterSnomedDescription);
         });
       }       
@@ -610,7 +610,7 @@ namespace cyviRix.Prm.BusinessObject
         return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
           var o = row["ShortcutRelCCSystemSymptomUid"];
           if(o != DBNull.Value)
-            return Context.GetObjectFromTable<RelCCSystemSymptom>(o, ObjectContext.LoadRules.PreferModified);
+            return Context.GetObjectFromTable<RelCCSystemSymptom>(o, ObjectContext.LoadRules.Preferred);
           return default(RelCCSystemSymptom);
         });
       }       

@@ -163,7 +163,7 @@ namespace cyviRix.Prm.BusinessObject
 
 		public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName) 
 		{
-		    return propName == "LastModifiedDate" ? DateTimeBehavior.LastChange :  DateTimeBehavior.None;
+		    return propName == "LastModifiedDate" ? DateTimeBehavior.None :  DateTimeBehavior.None;
 		}
 		
 		public override string GetPropertyTypeName(string propName) 

@@ -181,7 +181,7 @@ namespace cyviRix.Prm.BusinessObject {
 			switch(propName) {
 				// Only LastModifiedDate is tagged as UTC, matching the conversion in its property
 				// accessor.
-				case "LastModifiedDate": return DateTimeBehavior.UtcDate;
+				case "LastModifiedDate": return DateTimeBehavior.Utc;
 				default: break;
 			}
 			return DateTimeBehavior.None;

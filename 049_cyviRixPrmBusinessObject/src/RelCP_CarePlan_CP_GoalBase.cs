@@ -102,7 +102,7 @@ namespace cyviRix.Prm.BusinessObject
 					Object fkvalue = Row["CP_CarePlanUid"];
 					if (fkvalue != DBNull.Value)
 					{
-						return Context.GetObjectFromTable<ListCP_CarePlan>(fkvalue, ObjectContext.LoadRules.PreferExisting);
+						return Context.GetObjectFromTable<ListCP_CarePlan>(fkvalue, ObjectContext.LoadRules.Preferred);
 					}
 					return null;
 				});
@@ -136,7 +136,7 @@ namespace cyviRix.Prm.BusinessObject
 					Object fkvalue = Row["CP_GoalUid"];
 					if (fkvalue != DBNull.Value)
 					{
-						return Context.GetObjectFromTable<ListCP_Goal>(fkvalue, ObjectContext.LoadRules.PreferExisting);
+						return Context.GetObjectFromTable<ListCP_Goal>(fkvalue, ObjectContext.LoadRules.Preferred);
 					}
 					return null;
 				});

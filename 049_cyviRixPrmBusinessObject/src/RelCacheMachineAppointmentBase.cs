@@ -162,7 +162,7 @@ namespace cyviRix.Prm.BusinessObject
 	            	object rv = Row["AppointmentUid"]; 
 		            if (rv != System.DBNull.Value)
 		            {
-		                return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.Appointment>(rv, ObjectContext.LoadRules.Late);
+		                return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.Appointment>(rv, ObjectContext.LoadRules.Preferred);
 					}
 					else 
 					{ 
@@ -214,7 +214,7 @@ namespace cyviRix.Prm.BusinessObject
 	            	object rv = Row["CacheMachineUid"]; 
 		            if (rv != System.DBNull.Value)
 		            {
-		                return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListCacheMachine>(rv, ObjectContext.LoadRules.Late);
+		                return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListCacheMachine>(rv, ObjectContext.LoadRules.Preferred);
 					}
 					else 
 					{ 

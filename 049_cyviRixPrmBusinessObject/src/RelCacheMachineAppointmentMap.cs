@@ -370,9 +370,9 @@ namespace cyviRix.Prm.BusinessObject
       switch(propName)
       {
         case "LastModifiedDate":
-          return DateTimeBehavior.DateTime;
+          return DateTimeBehavior.None;
         default:
-          return DateTimeBehavior.Default;
+          return DateTimeBehavior.None;
       }
     }
 

@@ -211,7 +211,7 @@ namespace cyviRix.Prm.BusinessObject {
 			switch(propName) {
 				// Only LastModifiedDate is stored as UTC; every other property has no date
 				// handling.
-				case "LastModifiedDate": return DateTimeBehavior.UTC;
+				case "LastModifiedDate": return DateTimeBehavior.Utc;
 				default: return DateTimeBehavior.None;
 			}
 		}

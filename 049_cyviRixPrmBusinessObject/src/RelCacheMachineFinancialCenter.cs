@@ -133,7 +133,7 @@ namespace cyviRix.Prm.BusinessObject
                     object aFKey = this.Row["FinancialCenterUid"];
                     // The Preferred variants fetch a read-only object directly from the table
                     // while holding the read lock.
-                    return (aFKey != DBNull.Value) ? this.Context.GetObjectFromTable<FinancialCenter>(aFKey, ObjectContext.LoadRules.ReadOnly | ObjectContext.LoadRules.Preferred) : null;
+                    return (aFKey != DBNull.Value) ? this.Context.GetObjectFromTable<FinancialCenter>(aFKey, ObjectContext.LoadRules.Preferred) : null;
                 });
             }
             set
@@ -163,7 +163,7 @@ namespace cyviRix.Prm.BusinessObject
                 return this.Context.EntityObjectLock.PerformUsingReadLock(this.EntityMap.TableName, () =>
                 {
                     object aFKey = this.Row["CacheMachineUid"];
-                    return (aFKey != DBNull.Value) ? this.Context.GetObjectFromTable<ListCacheMachine>(aFKey, ObjectContext.LoadRules.ReadOnly | ObjectContext.LoadRules.Preferred) : null;
+                    return (aFKey != DBNull.Value) ? this.Context.GetObjectFromTable<ListCacheMachine>(aFKey, ObjectContext.LoadRules.Preferred) : null;
                 });
             }
             set

@@ -116,7 +116,7 @@ namespace cyviRix.Prm.BusinessObject {
 			// database through PrimaryOrDatabase.
 			get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate() { object val = Row["CacheMachineUid"];
 						if(val != DBNull.Value)
-							return Context.GetObjectFromTable<ListCacheMachine>(val, ObjectContext.LoadRules.PrimaryOrDatabase);
+							return Context.GetObjectFromTable<ListCacheMachine>(val, ObjectContext.LoadRules.Preferred);
 						return null; }); }
 			set { SetRelatedObject(value, "CacheMachineUid", "CacheMachineUid"); }
 		}
@@ -136,7 +136,7 @@ namespace cyviRix.Prm.BusinessObject {
 		public virtual Message MessagePreferred {
 			get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate() { object val = Row["MessageUid"];
 						if(val != DBNull.Value)
-							return Context.GetObjectFromTable<Message>(val, ObjectContext.LoadRules.PrimaryOrDatabase);
+							return Context.GetObjectFromTable<Message>(val, ObjectContext.LoadRules.Preferred);
 						return null; }); }
 			set { SetRelatedObject(value, "MessageUid", "MessageUid"); }
 		}

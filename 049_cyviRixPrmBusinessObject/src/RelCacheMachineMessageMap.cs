@@ -217,7 +217,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			switch(propName)
 			{
-				case "LastModifiedDate": return DateTimeBehavior.DateAndTime;
+				case "LastModifiedDate": return DateTimeBehavior.None;
 			}
 			return DateTimeBehavior.None;
 		}

@@ -273,11 +273,11 @@ namespace cyviRix.Prm.BusinessObject
 				// These two dates are converted to local time on read; every other property falls
 				// back to ForceUtc.
 				case "PurgeDate":
-					return DateTimeBehavior.GetLocalTime;
+					return DateTimeBehavior.Local;
 				case "LastModifiedDate":
-					return DateTimeBehavior.GetLocalTime;
+					return DateTimeBehavior.Local;
 				default:
-					return DateTimeBehavior.ForceUtc;
+					return DateTimeBehavior.Utc;
 			}
 		}
 

@@ -437,7 +437,7 @@ namespace cyviRix.Prm.BusinessObject
         /// Gets the DateTimeBehavior of the specified property name.
         /// </summary>
         /// <param name="propName">The name of the specified property.</param>
-        /// <returns>The DateTimeBehavior of the specified property name; or DateTimeBehavior.Unspecified if not a DateTime property.</returns>
+        /// <returns>The DateTimeBehavior of the specified property name; or DateTimeBehavior.None if not a DateTime property.</returns>
         public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
         {
             // Only the date column has a time zone rule; every other name, known or not, gets
@@ -446,8 +446,8 @@ namespace cyviRix.Prm.BusinessObject
             {
                 // RequireUtc means values are kept in UTC; the entity turns them into local time
                 // on read and back into UTC on write.
-                case "LastModifiedDate": return DateTimeBehavior.RequireUtc;
-                default: return DateTimeBehavior.Unspecified;
+                case "LastModifiedDate": return DateTimeBehavior.Utc;
+                default: return DateTimeBehavior.None;
             }
         }
 

@@ -429,7 +429,7 @@ namespace cyviRix.Prm.BusinessObject
         /// Gets the DateTimeBehavior of the specified property name.
         /// </summary>
         /// <param name="propName">The name of the specified property.</param>
-        /// <returns>The DateTimeBehavior of the specified property name; or DateTimeBehavior.Unspecified if not a DateTime property.</returns>
+        /// <returns>The DateTimeBehavior of the specified property name; or DateTimeBehavior.None if not a DateTime property.</returns>
         public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
         {
             // Only the date column has a time zone rule; every other name, known or not, gets
@@ -438,8 +438,8 @@ namespace cyviRix.Prm.BusinessObject
             {
                 // This matches the entity, which stores the date in UTC and shows it in local
                 // time.
-                case "LastModifiedDate": return DateTimeBehavior.RequireUtc;
-                default: return DateTimeBehavior.Unspecified;
+                case "LastModifiedDate": return DateTimeBehavior.Utc;
+                default: return DateTimeBehavior.None;
             }
         }
 

@@ -224,7 +224,7 @@ namespace cyviRix.Prm.BusinessObject
 				var val = Row["CalendarUid"];
 				// Unlike Calendar, this reads straight from the context table with
 				// BackgroundReloadLevel1 load rules, and does so inside the read lock.
-				return val == DBNull.Value ? null : Context.GetObjectFromTable<ListCalendar>(val, ObjectContext.LoadRules.BackgroundReloadLevel1);
+				return val == DBNull.Value ? null : Context.GetObjectFromTable<ListCalendar>(val, ObjectContext.LoadRules.Preferred);
 			}); }
 			set { SetRelatedObject(value, "CalendarUid", "CalendarUid"); }
 		}
@@ -252,7 +252,7 @@ namespace cyviRix.Prm.BusinessObject
 			get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, ()=>
 			{
 				var val = Row["CalendarTemplateHeadUid"];
-				return val == DBNull.Value ? null : Context.GetObjectFromTable<ListCalendarTemplateHead>(val, ObjectContext.LoadRules.BackgroundReloadLevel1);
+				return val == DBNull.Value ? null : Context.GetObjectFromTable<ListCalendarTemplateHead>(val, ObjectContext.LoadRules.Preferred);
 			}); }
 			set { SetRelatedObject(value, "CalendarTemplateHeadUid", "CalendarTemplateHeadUid"); }
 		}
@@ -281,7 +281,7 @@ namespace cyviRix.Prm.BusinessObject
 			get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, ()=>
 			{
 				var val = Row["CalendarUid"];
-				return val == DBNull.Value ? null : Context.GetObjectFromTable<ViewFindCalendar>(val, ObjectContext.LoadRules.BackgroundReloadLevel1);
+				return val == DBNull.Value ? null : Context.GetObjectFromTable<ViewFindCalendar>(val, ObjectContext.LoadRules.Preferred);
 			}); }
 			set { SetRelatedObject(value, "CalendarUid", "CalendarUid"); }
 		}

@@ -304,8 +304,8 @@ namespace cyviRix.Prm.BusinessObject
         {
             // Only the audit timestamp is stored as UTC; StartDate and EndDate are calendar dates
             // kept in local time.
-            if (propName == "LastModifiedDate") { return DateTimeBehavior.StoreAsUTC; }
-            return DateTimeBehavior.LocalTime;
+            if (propName == "LastModifiedDate") { return DateTimeBehavior.Utc; }
+            return DateTimeBehavior.Local;
         }
 
         /// <summary>

@@ -576,7 +576,7 @@ namespace cyviRix.Prm.BusinessObject
         case @"LastModifiedDate":
           // Only LastModifiedDate carries a date behavior; Date uses None, so it is stored as
           // given.
-          return DateTimeBehavior.LastModifiedUser;
+          return DateTimeBehavior.None;
         default:
 		        return DateTimeBehavior.None;
 	  }

@@ -348,7 +348,7 @@ namespace cyviRix.Prm.BusinessObject
 					var t = Row["CaseAuthorizationUid"];
 					if (t != DBNull.Value)
 					{
-						return Context.GetObjectFromTable<C.CaseAuthorization>(t, Neo.Core.ObjectContext.LoadRules.TableThenStore);
+						return Context.GetObjectFromTable<C.CaseAuthorization>(t, Neo.Core.ObjectContext.LoadRules.Preferred);
 					}
 					return null;
 				});
@@ -396,7 +396,7 @@ namespace cyviRix.Prm.BusinessObject
 					var t = Row["CaseAuthorizationCodeSetUid"];
 					if (t != DBNull.Value)
 					{
-						return Context.GetObjectFromTable<C.ListCaseAuthorizationCodeSet>(t, Neo.Core.ObjectContext.LoadRules.TableThenStore);
+						return Context.GetObjectFromTable<C.ListCaseAuthorizationCodeSet>(t, Neo.Core.ObjectContext.LoadRules.Preferred);
 					}
 					return null;
 				});

@@ -278,7 +278,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			switch (propName) {
 				case "LastModifiedDate":
-					return DateTimeBehavior.Auto;
+					return DateTimeBehavior.None;
 				default:
 					return DateTimeBehavior.Utc;
 			}

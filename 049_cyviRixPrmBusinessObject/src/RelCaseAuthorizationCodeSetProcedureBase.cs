@@ -136,7 +136,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
 			    	object relatedValue = Row["CaseAuthorizationCodeSetUid"];
 			    	if (relatedValue != System.DBNull.Value) 
-						return Context.GetObjectFromTable<ListCaseAuthorizationCodeSet>(relatedValue, ObjectContext.LoadRules.PreferCacheUponLoad);
+						return Context.GetObjectFromTable<ListCaseAuthorizationCodeSet>(relatedValue, ObjectContext.LoadRules.Preferred);
 			    	else
 					return null;
 				});
@@ -174,7 +174,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
 			    	object relatedValue = Row["ProcedureUid"];
 			    	if (relatedValue != System.DBNull.Value) 
-						return Context.GetObjectFromTable<ListProcedure>(relatedValue, ObjectContext.LoadRules.PreferCacheUponLoad);
+						return Context.GetObjectFromTable<ListProcedure>(relatedValue, ObjectContext.LoadRules.Preferred);
 			    	else
 					return null;
 				});

@@ -341,7 +341,7 @@ namespace cyviRix.Prm.BusinessObject
 
             switch (propName)
             {
-                case "LastModifiedDate": return Neo.Core.DateTimeBehavior.UtcToLocal;
+                case "LastModifiedDate": return Neo.Core.DateTimeBehavior.Utc;
                 default:
                     return Neo.Core.DateTimeBehavior.None;
             }

@@ -166,7 +166,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     var val = Row["CaseAuthorizationUid"];
 		            if (val != System.DBNull.Value) {
-			            return Context.GetObjectFromTable<CaseAuthorization>(val, Neo.Core.ObjectContext.LoadRules.Mru | Neo.Core.ObjectContext.LoadRules.Id);
+			            return Context.GetObjectFromTable<CaseAuthorization>(val, Neo.Core.ObjectContext.LoadRules.Preferred | Neo.Core.ObjectContext.LoadRules.Preferred);
 		            }
 		            return null;
                 });

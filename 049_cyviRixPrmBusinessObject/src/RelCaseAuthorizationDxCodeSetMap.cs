@@ -271,8 +271,8 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			switch (propName)
 			{
-				case "LastModifiedDate": return DateTimeBehavior.UseUTC;
-				default: return DateTimeBehavior.Normal;
+				case "LastModifiedDate": return DateTimeBehavior.Utc;
+				default: return DateTimeBehavior.None;
 			}
 		}
 

@@ -356,9 +356,9 @@ namespace cyviRix.Prm.BusinessObject
         public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
         {
             if (propName == "LastModifiedDate")
-                return DateTimeBehavior.StoreLocalTime;
+                return DateTimeBehavior.Local;
 
-            return DateTimeBehavior.StoreUniversalTime;
+            return DateTimeBehavior.Utc;
         }
 
         /// <summary>

@@ -115,7 +115,7 @@ namespace cyviRix.Prm.BusinessObject
         return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName,()=>{
           object pk = this.Row["RelCaseAuthorizationProcRangeUid"];
           if (pk != DBNull.Value)
-            return this.Context.GetObjectFromTable<RelCaseAuthorizationProcRange>(pk, ObjectContext.LoadRules.PreferChanged|ObjectContext.LoadRules.ReloadIfInactive);
+            return this.Context.GetObjectFromTable<RelCaseAuthorizationProcRange>(pk, ObjectContext.LoadRules.Preferred|ObjectContext.LoadRules.Preferred);
           return null;
         });
       }

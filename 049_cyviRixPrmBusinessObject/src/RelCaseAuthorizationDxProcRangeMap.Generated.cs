@@ -224,9 +224,9 @@ namespace cyviRix.Prm.BusinessObject
 			switch(propName)
 			{
 				case "LastModifiedDate":
-					return DateTimeBehavior.ForceUtc;
+					return DateTimeBehavior.Utc;
 				default:
-					return	DateTimeBehavior.AsIs;
+					return	DateTimeBehavior.None;
 				}
 		}
 

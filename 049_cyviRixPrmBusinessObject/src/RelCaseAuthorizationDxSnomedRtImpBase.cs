@@ -152,7 +152,7 @@ namespace cyviRix.Prm.BusinessObject
                     object o = Row["RelCaseAuthorizationCodeSetUid"];
                     if(o != DBNull.Value)
                     {
-                       return Context.GetObjectFromTable<RelCaseAuthorizationCodeSet>(o, ObjectContext.LoadRules.Local|ObjectContext.LoadRules.Database);
+                       return Context.GetObjectFromTable<RelCaseAuthorizationCodeSet>(o, ObjectContext.LoadRules.Preferred|ObjectContext.LoadRules.ForceReload);
                     }
                     else
                         return null;
@@ -193,7 +193,7 @@ namespace cyviRix.Prm.BusinessObject
                     object o = Row["RelCaseAuthorizationDxUid"];
                     if(o != DBNull.Value)
                     {
-                       return Context.GetObjectFromTable<RelCaseAuthorizationDx>(o, ObjectContext.LoadRules.Local|ObjectContext.LoadRules.Database);
+                       return Context.GetObjectFromTable<RelCaseAuthorizationDx>(o, ObjectContext.LoadRules.Preferred|ObjectContext.LoadRules.ForceReload);
                     }
                     else
                         return null;

@@ -96,7 +96,7 @@ namespace cyviRix.Prm.BusinessObject
 
 		public virtual CaseAuthorizationCode CaseAuthorizationCodePreferred
 		{
-			get { return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { var val = Row["CaseAuthorizationCodeUid"]; return val != DBNull.Value ? Context.GetObjectFromTable<CaseAuthorizationCode>(val, ObjectContext.LoadRules.CacheAndStore) : null; });}
+			get { return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { var val = Row["CaseAuthorizationCodeUid"]; return val != DBNull.Value ? Context.GetObjectFromTable<CaseAuthorizationCode>(val, ObjectContext.LoadRules.Preferred) : null; });}
 			set { SetRelatedObject(value, "CaseAuthorizationCodeUid", "CaseAuthorizationCodeUid"); }
 		}
 
@@ -108,7 +108,7 @@ namespace cyviRix.Prm.BusinessObject
 
 		public virtual ListProcedure EndRangeProcedurePreferred
 		{
-			get { return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { var val = Row["EndRangeProcedureUid"]; return val != DBNull.Value ? Context.GetObjectFromTable<ListProcedure>(val, ObjectContext.LoadRules.CacheAndStore) : null; });}
+			get { return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { var val = Row["EndRangeProcedureUid"]; return val != DBNull.Value ? Context.GetObjectFromTable<ListProcedure>(val, ObjectContext.LoadRules.Preferred) : null; });}
 			set { SetRelatedObject(value, "EndRangeProcedureUid", "ProcedureUid"); }
 		}
 
@@ -120,7 +120,7 @@ namespace cyviRix.Prm.BusinessObject
 
 		public virtual ListProcedure StartRangeProcedurePreferred
 		{
-			get { return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { var val = Row["StartRangeProcedureUid"]; return val != DBNull.Value ? Context.GetObjectFromTable<ListProcedure>(val, ObjectContext.LoadRules.CacheAndStore) : null; });}
+			get { return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { var val = Row["StartRangeProcedureUid"]; return val != DBNull.Value ? Context.GetObjectFromTable<ListProcedure>(val, ObjectContext.LoadRules.Preferred) : null; });}
 			set { SetRelatedObject(value, "StartRangeProcedureUid", "ProcedureUid"); }
 		}
 

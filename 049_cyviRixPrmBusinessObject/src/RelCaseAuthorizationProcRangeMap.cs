@@ -297,9 +297,9 @@ namespace cyviRix.Prm.BusinessObject
                 case @"LastModifiedDate":
                     // Only LastModifiedDate gets UpdateRowAlways; every other property uses the
                     // default date handling.
-                    return DateTimeBehavior.UpdateRowAlways;
+                    return DateTimeBehavior.None;
                 default:
-                    return DateTimeBehavior.Default;
+                    return DateTimeBehavior.None;
             }
         }
 

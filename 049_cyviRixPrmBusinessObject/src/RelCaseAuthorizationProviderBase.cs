@@ -169,7 +169,7 @@ namespace cyviRix.Prm.BusinessObject
                     var uid = Row["CaseAuthorizationUid"];
                     // Resolved inside the read lock, with load rules Missing and Updated.
                     if (uid != DBNull.Value)
-                        return Context.GetObjectFromTable<CaseAuthorization>(uid, ObjectContext.LoadRules.Missing | ObjectContext.LoadRules.Updated);
+                        return Context.GetObjectFromTable<CaseAuthorization>(uid, ObjectContext.LoadRules.Preferred);
                     return null;
                 });
             }
@@ -194,7 +194,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     var uid = Row["ProviderUid"];
                     if (uid != DBNull.Value)
-                        return Context.GetObjectFromTable<Provider>(uid, ObjectContext.LoadRules.Missing | ObjectContext.LoadRules.Updated);
+                        return Context.GetObjectFromTable<Provider>(uid, ObjectContext.LoadRules.Preferred);
                     return null;
                 });
             }

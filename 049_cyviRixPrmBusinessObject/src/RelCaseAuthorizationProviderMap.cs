@@ -200,7 +200,7 @@ namespace cyviRix.Prm.BusinessObject
 		public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
 		{
 			// LastModifiedDate is stored as UTC; the other properties have no date handling.
-			if (propName == "LastModifiedDate") return DateTimeBehavior.UtcTime;
+			if (propName == "LastModifiedDate") return DateTimeBehavior.Utc;
 			return DateTimeBehavior.None;
 		 }
 

@@ -145,7 +145,7 @@ namespace cyviRix.Prm.BusinessObject
                     object o = Row["CaseTypePhaseUid"];
                     // Uses the FirstNoContext load rule, unlike the CaseTypePhase getter, which
                     // goes through GetRelatedObject.
-                    if (o != DBNull.Value) return Context.GetObjectFromTable<ListCaseTypePhase>(o, ObjectContext.LoadRules.FirstNoContext);
+                    if (o != DBNull.Value) return Context.GetObjectFromTable<ListCaseTypePhase>(o, ObjectContext.LoadRules.Preferred);
                     return null;
                 });
 			}
@@ -180,7 +180,7 @@ namespace cyviRix.Prm.BusinessObject
                 return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
                 {
                     object o = Row["EduFormUid"];
-                    if (o != DBNull.Value) return Context.GetObjectFromTable<ListEduForm>(o, ObjectContext.LoadRules.FirstNoContext);
+                    if (o != DBNull.Value) return Context.GetObjectFromTable<ListEduForm>(o, ObjectContext.LoadRules.Preferred);
                     return null;
                 });
 			}

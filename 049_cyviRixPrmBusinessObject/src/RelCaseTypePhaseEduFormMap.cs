@@ -285,8 +285,8 @@ namespace cyviRix.Prm.BusinessObject
     public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
     {
       if(propName == "LastModifiedDate")
-        return DateTimeBehavior.UtcNow;
-      return DateTimeBehavior.Ignore;
+        return DateTimeBehavior.Utc;
+      return DateTimeBehavior.None;
     }
 
     /// <summary>

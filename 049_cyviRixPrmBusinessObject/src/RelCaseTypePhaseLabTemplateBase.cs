@@ -146,7 +146,7 @@ namespace cyviRix.Prm.BusinessObject
       get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
         {
           object guid = Row["CaseTypePhaseUid"];
-          return guid != DBNull.Value ? Context.GetObjectFromTable<ListCaseTypePhase>(guid, Neo.Core.ObjectContext.LoadRules.Static | Neo.Core.ObjectContext.LoadRules.Global) : null;
+          return guid != DBNull.Value ? Context.GetObjectFromTable<ListCaseTypePhase>(guid, Neo.Core.ObjectContext.LoadRules.Preferred | Neo.Core.ObjectContext.LoadRules.Preferred) : null;
         }); }
       set { SetRelatedObject(value, "CaseTypePhaseUid", "CaseTypePhaseUid"); }
     }
@@ -173,7 +173,7 @@ namespace cyviRix.Prm.BusinessObject
       get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
         {
           object guid = Row["ObservationUid"];
-          return guid != DBNull.Value ? Context.GetObjectFromTable<ListObservation>(guid, Neo.Core.ObjectContext.LoadRules.Static | Neo.Core.ObjectContext.LoadRules.Global) : null;
+          return guid != DBNull.Value ? Context.GetObjectFromTable<ListObservation>(guid, Neo.Core.ObjectContext.LoadRules.Preferred | Neo.Core.ObjectContext.LoadRules.Preferred) : null;
         }); }
       set { SetRelatedObject(value, "ObservationUid", "ObservationUid"); }
     }

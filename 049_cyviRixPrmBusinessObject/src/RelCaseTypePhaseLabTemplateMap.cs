@@ -274,12 +274,12 @@ namespace cyviRix.Prm.BusinessObject
             {
                 case ("LastModifiedDate"):
                 {
-                    return DateTimeBehavior.StoresDateAndTime;
+                    return DateTimeBehavior.None;
                 }
             }
             // Every property not listed, including non-date ones, reports StoresDate. Only
             // LastModifiedDate keeps the time part.
-            return DateTimeBehavior.StoresDate;
+            return DateTimeBehavior.None;
         }
         public override string GetPropertyTypeName(string propName)
         {

@@ -212,7 +212,7 @@ namespace  cyviRix.Prm.BusinessObject
 					// Unlike ChargeTicketDiagnosis, this getter loads the object from the context
 					// table under the read lock with delay-load and row-replace rules, so the
 					// table row may be refreshed on access.
-					if( val != DBNull.Value )return Context.GetObjectFromTable<ListChargeTicketDiagnosis>(val, (Neo.Core.ObjectContext.LoadRules.DelayLoad|Neo.Core.ObjectContext.LoadRules.ReplaceTableRow));
+					if( val != DBNull.Value )return Context.GetObjectFromTable<ListChargeTicketDiagnosis>(val, (Neo.Core.ObjectContext.LoadRules.Preferred|Neo.Core.ObjectContext.LoadRules.Preferred));
 					else return null;
 				});
 			}
@@ -247,7 +247,7 @@ namespace  cyviRix.Prm.BusinessObject
 				{	object val = Row["DiagnosisCategoryUid"];
 					// Same as ChargeTicketDiagnosisPreferred: delay-load with row replacement,
 					// performed inside the read lock; a DBNull key returns null.
-					if( val != DBNull.Value )return Context.GetObjectFromTable<ListDiagnosisCategory>(val, (Neo.Core.ObjectContext.LoadRules.DelayLoad|Neo.Core.ObjectContext.LoadRules.ReplaceTableRow));
+					if( val != DBNull.Value )return Context.GetObjectFromTable<ListDiagnosisCategory>(val, (Neo.Core.ObjectContext.LoadRules.Preferred|Neo.Core.ObjectContext.LoadRules.Preferred));
 					else return null;
 				});
 			}

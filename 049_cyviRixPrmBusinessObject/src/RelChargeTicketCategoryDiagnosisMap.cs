@@ -455,7 +455,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     // Only LastModifiedDate is stored as UTC; any other DateTime would be treated
                     // as local time.
-                    return DateTimeBehavior.UTC;
+                    return DateTimeBehavior.Utc;
                 }
             }
             return DateTimeBehavior.Local;

@@ -277,9 +277,9 @@ namespace cyviRix.Prm.BusinessObject
 			{
                 // Only LastModifiedDate keeps its time part significant. Every other property
                 // falls back to TimeIndependent.
-                case "LastModifiedDate": return Neo.Core.DateTimeBehavior.AutoDateSignificant;
+                case "LastModifiedDate": return Neo.Core.DateTimeBehavior.None;
 			}
-            return Neo.Core.DateTimeBehavior.TimeIndependent;
+            return Neo.Core.DateTimeBehavior.None;
 		}
 
 		public override string GetPropertyTypeName(string propName)

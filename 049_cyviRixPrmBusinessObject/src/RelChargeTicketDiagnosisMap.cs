@@ -374,7 +374,7 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName) 
 			{
 				// Marks LastModifiedDate as a time stamp refreshed on update.
-				case "LastModifiedDate": return DateTimeBehavior.DateTimeUpdate;
+				case "LastModifiedDate": return DateTimeBehavior.None;
 				default: return DateTimeBehavior.None;
 			}
 		}

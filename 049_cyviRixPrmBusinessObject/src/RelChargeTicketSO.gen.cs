@@ -253,7 +253,7 @@ namespace cyviRix.Prm.BusinessObject
               {
                 // AlwaysUseCacheDS with MakeReadOnly means the object returned here is not meant
                 // to be edited.
-                return Context.GetObjectFromTable<ListProcedure>(val, ObjectContext.LoadRules.AlwaysUseCacheDS|ObjectContext.LoadRules.MakeReadOnly);
+                return Context.GetObjectFromTable<ListProcedure>(val, ObjectContext.LoadRules.Preferred|ObjectContext.LoadRules.Preferred);
               }
               return null;
             });
@@ -295,7 +295,7 @@ namespace cyviRix.Prm.BusinessObject
               object val = this.Row["ProcedurePanelUid"];
               if (val != DBNull.Value)
               {
-                return Context.GetObjectFromTable<ListProcedurePanel>(val, ObjectContext.LoadRules.AlwaysUseCacheDS|ObjectContext.LoadRules.MakeReadOnly);
+                return Context.GetObjectFromTable<ListProcedurePanel>(val, ObjectContext.LoadRules.Preferred|ObjectContext.LoadRules.Preferred);
               }
               return null;
             });
@@ -337,7 +337,7 @@ namespace cyviRix.Prm.BusinessObject
               object val = this.Row["RelChargeTicketCategorySOUid"];
               if (val != DBNull.Value)
               {
-                return Context.GetObjectFromTable<RelChargeTicketCategorySO>(val, ObjectContext.LoadRules.AlwaysUseCacheDS|ObjectContext.LoadRules.MakeReadOnly);
+                return Context.GetObjectFromTable<RelChargeTicketCategorySO>(val, ObjectContext.LoadRules.Preferred|ObjectContext.LoadRules.Preferred);
               }
               return null;
             });

@@ -407,9 +407,9 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName)
 			{
 				case "LastModifiedDate":
-					return DateTimeBehavior.DateTime;
+					return DateTimeBehavior.None;
 			}
-			return DateTimeBehavior.Invalid;
+			return DateTimeBehavior.None;
 		}
 
 		/// <summary>

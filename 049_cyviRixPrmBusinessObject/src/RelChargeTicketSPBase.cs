@@ -357,7 +357,7 @@ namespace cyviRix.Prm.BusinessObject
     			object gid = this.Row["ProcedureUid"];
     			if (gid != DBNull.Value)
  				{
- 				    return this.Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListProcedure>(gid,(Neo.Core.ObjectContext.LoadRules.DetachedOnlyForTarget | Neo.Core.ObjectContext.LoadRules.TargetLocking | Neo.Core.ObjectContext.LoadRules.DetachedPrimaryKeyUniqueIndex)); 
+ 				    return this.Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListProcedure>(gid,(Neo.Core.ObjectContext.LoadRules.Preferred | Neo.Core.ObjectContext.LoadRules.Preferred | Neo.Core.ObjectContext.LoadRules.Preferred)); 
  				}
  				return null;
 				});
@@ -406,7 +406,7 @@ namespace cyviRix.Prm.BusinessObject
     			object gid = this.Row["ProcedurePanelUid"];
     			if (gid != DBNull.Value)
  				{
- 				    return this.Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListProcedurePanel>(gid,(Neo.Core.ObjectContext.LoadRules.DetachedOnlyForTarget | Neo.Core.ObjectContext.LoadRules.TargetLocking | Neo.Core.ObjectContext.LoadRules.DetachedPrimaryKeyUniqueIndex)); 
+ 				    return this.Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListProcedurePanel>(gid,(Neo.Core.ObjectContext.LoadRules.Preferred | Neo.Core.ObjectContext.LoadRules.Preferred | Neo.Core.ObjectContext.LoadRules.Preferred)); 
  				}
  				return null;
 				});
@@ -455,7 +455,7 @@ namespace cyviRix.Prm.BusinessObject
     			object gid = this.Row["RelChargeTicketCategorySPUid"];
     			if (gid != DBNull.Value)
  				{
- 				    return this.Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.RelChargeTicketCategorySP>(gid,(Neo.Core.ObjectContext.LoadRules.DetachedOnlyForTarget | Neo.Core.ObjectContext.LoadRules.TargetLocking | Neo.Core.ObjectContext.LoadRules.DetachedPrimaryKeyUniqueIndex)); 
+ 				    return this.Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.RelChargeTicketCategorySP>(gid,(Neo.Core.ObjectContext.LoadRules.Preferred | Neo.Core.ObjectContext.LoadRules.Preferred | Neo.Core.ObjectContext.LoadRules.Preferred)); 
  				}
  				return null;
 				});

@@ -118,7 +118,7 @@ namespace cyviRix.Prm.BusinessObject
         /// <summary>
         /// LastModifiedDate is stored as UTC; every other column gets no time-zone conversion.
         /// </summary>
-        public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName) { if (propName == "LastModifiedDate") return DateTimeBehavior.Utc; return DateTimeBehavior.Ignore; }
+        public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName) { if (propName == "LastModifiedDate") return DateTimeBehavior.Utc; return DateTimeBehavior.None; }
         /// <summary>
         /// UserDefined is TINYINT here, yet the DataColumn and CLR type are short, so only 0 to 255
         /// fits the database.

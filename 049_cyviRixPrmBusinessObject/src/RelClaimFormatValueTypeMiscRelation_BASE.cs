@@ -347,9 +347,9 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName)
 			{
 				// WriteOnly behaviour applies only to LastModifiedDate.
-				case "LastModifiedDate" : return DateTimeBehavior.WriteOnly;
+				case "LastModifiedDate" : return DateTimeBehavior.None;
 			}
-			return DateTimeBehavior.Normal;
+			return DateTimeBehavior.None;
 		}
 
 		/// <summary>

@@ -255,7 +255,7 @@ namespace cyviRix.Prm.BusinessObject
 					object r = Row["DiseaseUid"];
 					if (r != DBNull.Value)
 					{
-						return Context.GetObjectFromTable<ListDisease>(r, ObjectContext.LoadRules.DeletedExcluded | ObjectContext.LoadRules.VersionsExcluded);
+						return Context.GetObjectFromTable<ListDisease>(r, ObjectContext.LoadRules.Preferred);
 					}
 					return null;
 				});

@@ -363,7 +363,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// LastModifiedDate is marked to ignore time zones, while other properties use no
 				// special handling.
-				case "LastModifiedDate" : return DateTimeBehavior.IgnoreTimeZone;
+				case "LastModifiedDate" : return DateTimeBehavior.None;
 			}
 			return DateTimeBehavior.None;
 		}

@@ -185,7 +185,7 @@ namespace cyviRix.Prm.BusinessObject
 					() => 
 					{
 						object fk = Row["DpnGroupUid"];
-						return fk != DBNull.Value ? Context.GetObjectFromTable<ListDpnGroup>(fk, ObjectContext.LoadRules.CacheOrDatabase) : null;
+						return fk != DBNull.Value ? Context.GetObjectFromTable<ListDpnGroup>(fk, ObjectContext.LoadRules.Preferred) : null;
 					});
 			}
 			set

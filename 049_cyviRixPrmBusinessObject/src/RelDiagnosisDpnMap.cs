@@ -352,7 +352,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			switch (propName)
 			{
-				case "LastModifiedDate" : return DateTimeBehavior.IgnoreTimeZone;
+				case "LastModifiedDate" : return DateTimeBehavior.None;
 			}
 			return DateTimeBehavior.None;
 		}

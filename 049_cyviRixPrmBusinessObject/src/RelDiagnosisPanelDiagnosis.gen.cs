@@ -217,7 +217,7 @@ public class RelDiagnosisPanelDiagnosisBase : EntityObject<RelDiagnosisPanelDiag
 		            // Unlike DiagnosisPanel, the panel is loaded through the context table with
 		            // the AppAttributeDesignable load rule, and the whole lookup runs inside the
 		            // read lock.
-		            return (fkvalue != DBNull.Value) ? Context.GetObjectFromTable<ListDiagnosisPanel>(fkvalue, ObjectContext.LoadRules.AppAttributeDesignable) : null;
+		            return (fkvalue != DBNull.Value) ? Context.GetObjectFromTable<ListDiagnosisPanel>(fkvalue, ObjectContext.LoadRules.Preferred) : null;
 		        });
 		}
 
@@ -630,7 +630,7 @@ public class RelDiagnosisPanelDiagnosisMap : Neo.Framework.EntityMap {
 		switch(propName) {
 			case "LastModifiedDate":
 				// UpdateAlways marks this column for automatic timestamping by Neo on each save.
-				return Neo.Core.DateTimeBehavior.UpdateAlways;
+				return Neo.Core.DateTimeBehavior.None;
 		}
 		return Neo.Core.DateTimeBehavior.None;
 	}

@@ -829,7 +829,7 @@ namespace cyviRix.Prm.BusinessObject {
 		public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
 			// Only LastModifiedDate is marked for UTC storage, which matches the conversions in
 			// its property.
-			if (propName == "LastModifiedDate") return DateTimeBehavior.StoreUtcDateTime;
+			if (propName == "LastModifiedDate") return DateTimeBehavior.Utc;
 			return DateTimeBehavior.None;
 		}
 		

@@ -226,7 +226,7 @@ namespace cyviRix.Prm.BusinessObject
           // Unlike ClinicCenter, this getter loads the object from the table with the
           // PreferReadOnly rule, and the whole lookup runs inside the read lock.
           return ( _val != DBNull.Value ) ? 
-              Context.GetObjectFromTable<ListClinicCenter>( _val, ObjectContext.LoadRules.PreferReadOnly ) : null;
+              Context.GetObjectFromTable<ListClinicCenter>( _val, ObjectContext.LoadRules.Preferred ) : null;
         } );
 
       }
@@ -266,7 +266,7 @@ namespace cyviRix.Prm.BusinessObject
         {
           object _val = Row["DiagnosisRangePlanUid"];
           return ( _val != DBNull.Value ) ? 
-              Context.GetObjectFromTable<ListDiagnosisRangePlan>( _val, ObjectContext.LoadRules.PreferReadOnly ) : null;
+              Context.GetObjectFromTable<ListDiagnosisRangePlan>( _val, ObjectContext.LoadRules.Preferred ) : null;
         } );
 
       }
@@ -304,7 +304,7 @@ namespace cyviRix.Prm.BusinessObject
         {
           object _val = Row["DiagnosisSearchDefinitionUid"];
           return ( _val != DBNull.Value ) ? 
-              Context.GetObjectFromTable<ListDiagnosisSearchDefinition>( _val, ObjectContext.LoadRules.PreferReadOnly ) : null;
+              Context.GetObjectFromTable<ListDiagnosisSearchDefinition>( _val, ObjectContext.LoadRules.Preferred ) : null;
         } );
 
       }
@@ -342,7 +342,7 @@ namespace cyviRix.Prm.BusinessObject
         {
           object _val = Row["DpnGroupUid"];
           return ( _val != DBNull.Value ) ? 
-              Context.GetObjectFromTable<ListDpnGroup>( _val, ObjectContext.LoadRules.PreferReadOnly ) : null;
+              Context.GetObjectFromTable<ListDpnGroup>( _val, ObjectContext.LoadRules.Preferred ) : null;
         } );
 
       }

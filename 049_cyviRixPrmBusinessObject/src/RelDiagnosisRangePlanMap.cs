@@ -295,9 +295,9 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// Only LastModifiedDate is stored as UTC; every other date keeps its exact value.
 				case ("LastModifiedDate"): 
-					return DateTimeBehavior.UtcWithOffset;
+					return DateTimeBehavior.Utc;
 			}
-			return DateTimeBehavior.ExactDateTime;
+			return DateTimeBehavior.None;
 		}
 
 		public override string GetPropertyTypeName(string propName)

@@ -121,7 +121,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
 					object val = Row["DiseaseUid"];
 					if (val != DBNull.Value)
-						return Context.GetObjectFromTable<ListDisease>(val, ObjectContext.LoadRules.ValidationWithLogicalDelete);
+						return Context.GetObjectFromTable<ListDisease>(val, ObjectContext.LoadRules.Preferred);
 					else
 						return null;
 				});
@@ -155,7 +155,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
 					object val = Row["DiseaseGroupUid"];
 					if (val != DBNull.Value)
-						return Context.GetObjectFromTable<ListDiseaseGroup>(val, ObjectContext.LoadRules.ValidationWithLogicalDelete);
+						return Context.GetObjectFromTable<ListDiseaseGroup>(val, ObjectContext.LoadRules.Preferred);
 					else
 						return null;
 				});

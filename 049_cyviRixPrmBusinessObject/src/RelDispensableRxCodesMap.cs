@@ -229,8 +229,8 @@ namespace cyviRix.Prm.BusinessObject
 			switch(propName)
 			{
 				// LastModifiedDate is treated as local time. Every other property is Unspecified.
-				case "LastModifiedDate": return DateTimeBehavior.LocalTime;
-				default: return DateTimeBehavior.Unspecified;
+				case "LastModifiedDate": return DateTimeBehavior.Local;
+				default: return DateTimeBehavior.None;
 			}
 			
 		}

@@ -507,7 +507,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "LastModifiedDate" :
 					// LastModifiedDate is stamped automatically on update. That is why it is
 					// required even though callers do not set it.
-					return DateTimeBehavior.AutoUpdate;
+					return DateTimeBehavior.None;
 				default :
 					return DateTimeBehavior.None;
 			}

@@ -65,9 +65,9 @@ namespace cyviRix.Prm.BusinessObject
             // one places it at the root of the group.
             if (relDpnGroupDpnNodeUid != Guid.Empty)
             {
-                // LoadRules.Always reads the parent from the table rather than trusting a stale
+                // LoadRules.Preferred reads the parent from the table rather than trusting a stale
                 // cached object.
-                RelDpnGroupDpnNode oldParent = this.Context.GetObjectFromTable<RelDpnGroupDpnNode>(relDpnGroupDpnNodeUid, ObjectContext.LoadRules.Always);
+                RelDpnGroupDpnNode oldParent = this.Context.GetObjectFromTable<RelDpnGroupDpnNode>(relDpnGroupDpnNodeUid, ObjectContext.LoadRules.Preferred);
                 if (oldParent == null)
                     throw new ApplicationException("The Dymnamic Procedure Note (" + relDpnGroupDpnNodeUid.ToString() + ") could not be loaded");
 

@@ -131,7 +131,7 @@ namespace cyviRix.Prm.BusinessObject {
 					if (pk != DBNull.Value) {
 						return Context.GetObjectFromTable<ListFormattingTemplate>(
 							pk , 
-							ObjectContext.LoadRules.PreferUpdateIfPresent
+							ObjectContext.LoadRules.Preferred
 						);
 					}
 					return null; 
@@ -164,7 +164,7 @@ namespace cyviRix.Prm.BusinessObject {
 					if (pk != DBNull.Value) {
 						return Context.GetObjectFromTable<RelDpnGroupOrderAction>(
 							pk , 
-							ObjectContext.LoadRules.PreferUpdateIfPresent
+							ObjectContext.LoadRules.Preferred
 						);
 					}
 					return null; 
@@ -545,8 +545,8 @@ namespace cyviRix.Prm.BusinessObject {
 			// Only LastModifiedDate is kept in UTC; every other property would use local time for
 			// input and output.
 			return 
-				propName == "LastModifiedDate" ? Neo.Core.DateTimeBehavior.UseUtcDateTime :
-				Neo.Core.DateTimeBehavior.UseLocalForInputOutput;
+				propName == "LastModifiedDate" ? Neo.Core.DateTimeBehavior.Utc :
+				Neo.Core.DateTimeBehavior.Utc;
 		}
 
 		/// <summary>

@@ -471,9 +471,9 @@ namespace cyviRix.Prm.BusinessObject
             switch(propName)
             {
             case "LastModifiedDate":
-                return DateTimeBehavior.SpecifyKind;
+                return DateTimeBehavior.None;
 			default:
-                return DateTimeBehavior.Undefined;            
+                return DateTimeBehavior.None;            
             }
         }
 

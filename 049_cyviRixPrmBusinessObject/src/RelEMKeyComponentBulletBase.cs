@@ -157,7 +157,7 @@ namespace cyviRix.Prm.BusinessObject
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate() 
 						{
 							object value = Row["EMBulletUid"];
-							return ((value != DBNull.Value) ? Context.GetObjectFromTable<ListEMBullet>(value, Neo.Core.ObjectContext.LoadRules.IncludeCacheAndRemote) : null);
+							return ((value != DBNull.Value) ? Context.GetObjectFromTable<ListEMBullet>(value, Neo.Core.ObjectContext.LoadRules.Preferred) : null);
 						} );
 			}
 			set { SetRelatedObject(value, "EMBulletUid", "EMBulletUid"); }
@@ -180,7 +180,7 @@ namespace cyviRix.Prm.BusinessObject
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate() 
 						{
 							object value = Row["EMExaminationDescriptionUid"];
-							return ((value != DBNull.Value) ? Context.GetObjectFromTable<ListEMExaminationDescription>(value, Neo.Core.ObjectContext.LoadRules.IncludeCacheAndRemote) : null);
+							return ((value != DBNull.Value) ? Context.GetObjectFromTable<ListEMExaminationDescription>(value, Neo.Core.ObjectContext.LoadRules.Preferred) : null);
 						} );
 			}
 			set { SetRelatedObject(value, "EMExaminationDescriptionUid", "EMExaminationDescriptionUid"); }
@@ -203,7 +203,7 @@ namespace cyviRix.Prm.BusinessObject
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate() 
 						{
 							object value = Row["EMKeyComponentUid"];
-							return ((value != DBNull.Value) ? Context.GetObjectFromTable<ListEMKeyComponent>(value, Neo.Core.ObjectContext.LoadRules.IncludeCacheAndRemote) : null);
+							return ((value != DBNull.Value) ? Context.GetObjectFromTable<ListEMKeyComponent>(value, Neo.Core.ObjectContext.LoadRules.Preferred) : null);
 						} );
 			}
 			set { SetRelatedObject(value, "EMKeyComponentUid", "EMKeyComponentUid"); }
@@ -226,7 +226,7 @@ namespace cyviRix.Prm.BusinessObject
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate() 
 						{
 							object value = Row["EMSystemBodyAreaUid"];
-							return ((value != DBNull.Value) ? Context.GetObjectFromTable<ListEMSystemBodyArea>(value, Neo.Core.ObjectContext.LoadRules.IncludeCacheAndRemote) : null);
+							return ((value != DBNull.Value) ? Context.GetObjectFromTable<ListEMSystemBodyArea>(value, Neo.Core.ObjectContext.LoadRules.Preferred) : null);
 						} );
 			}
 			set { SetRelatedObject(value, "EMSystemBodyAreaUid", "EMSystemBodyAreaUid"); }

@@ -354,8 +354,8 @@ namespace cyviRix.Prm.BusinessObject {
 			switch( propName ) {
 				// LastModifiedDate is stored as UTC; every other property keeps its original
 				// DateTime kind.
-				case "LastModifiedDate": return DateTimeBehavior.UtcKind;
-				default: return DateTimeBehavior.Original;
+				case "LastModifiedDate": return DateTimeBehavior.Utc;
+				default: return DateTimeBehavior.None;
 			}
 		}
 

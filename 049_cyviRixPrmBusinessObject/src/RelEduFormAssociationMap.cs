@@ -424,9 +424,9 @@ namespace cyviRix.Prm.BusinessObject
          switch (propName) {
             case "LastModifiedDate":
                // LastModifiedDate takes its value from the database clock instead of the client's.
-               return DateTimeBehavior.UseDatabaseTime;
+               return DateTimeBehavior.None;
             default:
-               return DateTimeBehavior.NoAutomatic;
+               return DateTimeBehavior.None;
          }
       }
 

@@ -495,7 +495,7 @@ namespace cyviRix.Prm.BusinessObject
 			switch(propName)
 			{
 				// LastModifiedDate is stamped on every update.
-				case "LastModifiedDate": return DateTimeBehavior.UpdateAlways;
+				case "LastModifiedDate": return DateTimeBehavior.None;
 				default: return DateTimeBehavior.None;
 			}
 		}

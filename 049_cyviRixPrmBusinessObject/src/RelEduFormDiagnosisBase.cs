@@ -137,7 +137,7 @@ namespace cyviRix.Prm.BusinessObject {
 		}
 
 		/// <summary>
-		/// Unlike RelEduFormAssociation, this resolves the parent with LoadRules.CacheOrDb,
+		/// Unlike RelEduFormAssociation, this resolves the parent with LoadRules.Preferred,
 		/// checking the context cache first and then the database.
 		/// </summary>
 		public virtual RelEduFormAssociation RelEduFormAssociationPreferred {
@@ -146,7 +146,7 @@ namespace cyviRix.Prm.BusinessObject {
 				{ 
 					object o = Row["RelEduFormAssociationUid"]; 
 					if( o == DBNull.Value) { return null; } 
-					return Context.GetObjectFromTable<RelEduFormAssociation>(o, ObjectContext.LoadRules.CacheOrDb); 
+					return Context.GetObjectFromTable<RelEduFormAssociation>(o, ObjectContext.LoadRules.Preferred); 
 				});
 			}
 			set { SetRelatedObject(value, RelEduFormDiagnosisMap.RelEduFormAssociationUidProp, RelEduFormDiagnosisMap.RelEduFormAssociationUidProp);}

@@ -426,10 +426,10 @@ namespace cyviRix.Prm.BusinessObject
 				case "LastModifiedDate":
 					// Only LastModifiedDate is treated as UTC, matching the conversions in its
 					// property.
-					return Neo.Core.DateTimeBehavior.TreatAsUTC;
+					return Neo.Core.DateTimeBehavior.Utc;
 
 				default:
-					return Neo.Core.DateTimeBehavior.Normal;
+					return Neo.Core.DateTimeBehavior.None;
 			}
 		} // end of DateTimeBehavior
 

@@ -180,7 +180,7 @@ namespace cyviRix.Prm.BusinessObject
 						if (pkvalue != DBNull.Value)
 						{
 							return (cyviRix.Prm.BusinessObject.ListProcedure)this.Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListProcedure>(pkvalue,
-								Neo.Core.ObjectContext.LoadRules.WeakPreferred);
+								Neo.Core.ObjectContext.LoadRules.Preferred);
 						}
 
 						return null;
@@ -223,7 +223,7 @@ namespace cyviRix.Prm.BusinessObject
 						if (pkvalue != DBNull.Value)
 						{
 							return (cyviRix.Prm.BusinessObject.RelEduFormAssociation)this.Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.RelEduFormAssociation>(pkvalue,
-								Neo.Core.ObjectContext.LoadRules.WeakPreferred);
+								Neo.Core.ObjectContext.LoadRules.Preferred);
 						}
 
 						return null;
@@ -792,9 +792,9 @@ namespace cyviRix.Prm.BusinessObject
 				case "LastModifiedDate":
 					// The map reports UTC storage, which is why the property converts values to
 					// local time on read and back to UTC on write.
-					return DateTimeBehavior.UtcTime;
+					return DateTimeBehavior.Utc;
             default:
-                return DateTimeBehavior.Unknown;
+                return DateTimeBehavior.None;
             }
         }
 

@@ -136,7 +136,7 @@ namespace cyviRix.Prm.BusinessObject {
 				return Context.EntityObjectLock.PerformUsingReadLock( emap.TableName, () => {
 					object fkValue = Row["CorporationUid"];
 					return fkValue != DBNull.Value
-						   ? Context.GetObjectFromTable<Employer>(fkValue, Neo.Core.ObjectContext.LoadRules.NoAdditionalCalls)
+						   ? Context.GetObjectFromTable<Employer>(fkValue, Neo.Core.ObjectContext.LoadRules.Preferred)
 						   : null;
 				});
 			}
@@ -164,7 +164,7 @@ namespace cyviRix.Prm.BusinessObject {
 				return Context.EntityObjectLock.PerformUsingReadLock( emap.TableName, () => {
 					object fkValue = Row["InsurancePayerContactUid"];
 					return fkValue != DBNull.Value
-						   ? Context.GetObjectFromTable<InsurancePayerContact>(fkValue, Neo.Core.ObjectContext.LoadRules.NoAdditionalCalls)
+						   ? Context.GetObjectFromTable<InsurancePayerContact>(fkValue, Neo.Core.ObjectContext.LoadRules.Preferred)
 						   : null;
 				});
 			}
@@ -192,7 +192,7 @@ namespace cyviRix.Prm.BusinessObject {
 				return Context.EntityObjectLock.PerformUsingReadLock( emap.TableName, () => {
 					object fkValue = Row["InsurancePlanUid"];
 					return fkValue != DBNull.Value
-						   ? Context.GetObjectFromTable<InsurancePlan>(fkValue, Neo.Core.ObjectContext.LoadRules.NoAdditionalCalls)
+						   ? Context.GetObjectFromTable<InsurancePlan>(fkValue, Neo.Core.ObjectContext.LoadRules.Preferred)
 						   : null;
 				});
 			}

@@ -141,7 +141,7 @@ namespace cyviRix.Prm.BusinessObject {
 
 					object key = Row["ExternalMaterialSourceUid"]; 
 					if (key != DBNull.Value) 
-						return Context.GetObjectFromTable<ExternalMaterialSource>(key, Neo.Core.ObjectContext.LoadRules.Default); 
+						return Context.GetObjectFromTable<ExternalMaterialSource>(key, Neo.Core.ObjectContext.LoadRules.Preferred); 
 					else 
 						return (ExternalMaterialSource)null;
 				});			}
@@ -177,7 +177,7 @@ namespace cyviRix.Prm.BusinessObject {
 
 					object key = Row["UserPRMUid"]; 
 					if (key != DBNull.Value) 
-						return Context.GetObjectFromTable<UserPRM>(key, Neo.Core.ObjectContext.LoadRules.Default); 
+						return Context.GetObjectFromTable<UserPRM>(key, Neo.Core.ObjectContext.LoadRules.Preferred); 
 					else 
 						return (UserPRM)null;
 				});			}

@@ -329,9 +329,9 @@ namespace cyviRix.Prm.BusinessObject
 			switch(propName)
 			{
 				case "LastModifiedDate":
-					return DateTimeBehavior.AlwaysKeepLastModified;
+					return DateTimeBehavior.None;
 			}
-			return DateTimeBehavior.NoUniversalConversion;
+			return DateTimeBehavior.Utc;
 		}
 		
 		/// <summary>

@@ -416,7 +416,7 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName)
 			{
 			case "LastModifiedDate":
-				return DateTimeBehavior.TreatAsUTC;
+				return DateTimeBehavior.Utc;
 			default: 
 				return DateTimeBehavior.None;
 			}

@@ -184,7 +184,7 @@ namespace cyviRix.Prm.BusinessObject
 					if ( relationkey != System.DBNull.Value )
 					{
 						return	Context.GetObjectFromTable<ListFilter>( relationkey, 
-							ObjectContext.LoadRules.SingleRow);
+							ObjectContext.LoadRules.Preferred);
 					}
 					return null;
 				} );
@@ -231,7 +231,7 @@ namespace cyviRix.Prm.BusinessObject
 					if ( relationkey != System.DBNull.Value )
 					{
 						return	Context.GetObjectFromTable<UserPRM>( relationkey, 
-							ObjectContext.LoadRules.SingleRow);
+							ObjectContext.LoadRules.Preferred);
 					}
 					return null;
 				} );

@@ -373,7 +373,7 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName)
 			{
 				case "LastModifiedDate":
-					return DateTimeBehavior.DateTime;
+					return DateTimeBehavior.None;
 
 				default:
 					break;

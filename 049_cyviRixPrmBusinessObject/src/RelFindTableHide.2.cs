@@ -324,7 +324,7 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName)
 			{
 				case "LastModifiedDate":
-					return DateTimeBehavior.UpdateAfterWrites;
+					return DateTimeBehavior.None;
 				default:
 					return DateTimeBehavior.None;
 			}

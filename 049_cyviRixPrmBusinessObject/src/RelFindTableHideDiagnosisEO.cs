@@ -141,7 +141,7 @@ namespace cyviRix.Prm.BusinessObject
 					delegate {
 						object UserGroupuid = Row["UserGroupUid"];
 						if(UserGroupuid != System.DBNull.Value) 
-							return (ListUserGroup)Context.GetObjectFromTable<ListUserGroup>(UserGroupuid, ObjectContext.LoadRules.AllowPaged | ObjectContext.LoadRules.AllowLoad);
+							return (ListUserGroup)Context.GetObjectFromTable<ListUserGroup>(UserGroupuid, ObjectContext.LoadRules.Preferred);
 						else
 							return null;
 					});
@@ -184,7 +184,7 @@ namespace cyviRix.Prm.BusinessObject
 					delegate {
 						object Useruid = Row["UserUid"];
 						if(Useruid != System.DBNull.Value) 
-							return (UserPRM)Context.GetObjectFromTable<UserPRM>(Useruid, ObjectContext.LoadRules.AllowPaged | ObjectContext.LoadRules.AllowLoad);
+							return (UserPRM)Context.GetObjectFromTable<UserPRM>(Useruid, ObjectContext.LoadRules.Preferred);
 						else
 							return null;
 					});

@@ -314,9 +314,9 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName)
 			{
 				case "LastModifiedDate":
-					return DateTimeBehavior.UTC;
+					return DateTimeBehavior.Utc;
 			}
-			return DateTimeBehavior.NONE;
+			return DateTimeBehavior.None;
 		}
 		
 		/// <summary>

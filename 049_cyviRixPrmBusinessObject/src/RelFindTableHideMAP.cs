@@ -331,8 +331,8 @@ namespace cyviRix.Prm.BusinessObject
          switch(propName)
          {
             // LastModifiedDate is stored as UTC; every other property reports Unspecified.
-            case "LastModifiedDate" : return DateTimeBehavior.StoreAsUTC;
-            default : return DateTimeBehavior.Unspecified;
+            case "LastModifiedDate" : return DateTimeBehavior.Utc;
+            default : return DateTimeBehavior.None;
          }
       }
 

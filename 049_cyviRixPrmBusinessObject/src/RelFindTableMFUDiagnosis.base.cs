@@ -196,7 +196,7 @@ namespace cyviRix.Prm.BusinessObject
                     var fkVal = this.Row["UserUid"];
                     if (fkVal != DBNull.Value)
                     {
-                        return this.Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.UserPRM>(fkVal, Neo.Core.ObjectContext.LoadRules.Preferred | Neo.Core.ObjectContext.LoadRules.Linked);
+                        return this.Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.UserPRM>(fkVal, Neo.Core.ObjectContext.LoadRules.Preferred | Neo.Core.ObjectContext.LoadRules.Preferred);
                     }
                     return null;
                 });

@@ -332,10 +332,10 @@ namespace cyviRix.Prm.BusinessObject
                 // Only LastModifiedDate is stored in UTC; every other date property would be
                 // treated as an actual local value.
                 case "LastModifiedDate":
-                    return Neo.Core.DateTimeBehavior.DateTimeUtc;
+                    return Neo.Core.DateTimeBehavior.Utc;
 
             }
-            return Neo.Core.DateTimeBehavior.DateTimeActual;
+            return Neo.Core.DateTimeBehavior.None;
         }
 
       public override string GetPropertyTypeName(string propName)

@@ -325,7 +325,7 @@ case "CodeDescription": return 512;
     {
       switch( propName )
       {
-case "LastModifiedDate": return Neo.Core.DateTimeBehavior.UtcNowByInsertAndUpdate;
+case "LastModifiedDate": return Neo.Core.DateTimeBehavior.Utc;
 default: return Neo.Core.DateTimeBehavior.None;
       }      
     }
@@ -576,7 +576,7 @@ case "UserUid": return new Neo.Core.Util.RelationInfo( Factory, typeof(UserPRM),
           {
             object val = Row[ "FindTableUid" ];
             if ( val != DBNull.Value )
-              return  Context.GetObjectFromTable<ListFindTable>( val, Neo.Core.ObjectContext.LoadRules.ForceDatabase );
+              return  Context.GetObjectFromTable<ListFindTable>( val, Neo.Core.ObjectContext.LoadRules.ForceReload );
             else
               return null;
           });
@@ -616,7 +616,7 @@ case "UserUid": return new Neo.Core.Util.RelationInfo( Factory, typeof(UserPRM),
           {
             object val = Row[ "FindControlBehaviorUid" ];
             if ( val != DBNull.Value )
-              return  Context.GetObjectFromTable<ListFindControlBehavior>( val, Neo.Core.ObjectContext.LoadRules.ForceDatabase );
+              return  Context.GetObjectFromTable<ListFindControlBehavior>( val, Neo.Core.ObjectContext.LoadRules.ForceReload );
             else
               return null;
           });
@@ -658,7 +658,7 @@ case "UserUid": return new Neo.Core.Util.RelationInfo( Factory, typeof(UserPRM),
           {
             object val = Row[ "UserUid" ];
             if ( val != DBNull.Value )
-              return  Context.GetObjectFromTable<UserPRM>( val, Neo.Core.ObjectContext.LoadRules.ForceDatabase );
+              return  Context.GetObjectFromTable<UserPRM>( val, Neo.Core.ObjectContext.LoadRules.ForceReload );
             else
               return null;
           });
@@ -800,7 +800,7 @@ case "LastModifiedDate": if ( value == null ) Context.EntityObjectLock.PerformUs
     /// Returns a new list with the items of this relation sorted by the values of one of the items properties.
     /// </summary>
     /// <param name="propName">The name of the item's property to sort the items by.</param>
-    /// <param name="dir">The direction of the sorting: SortDirection.ASC - Ascending order, SortDirection.DESC - Descending order.</param>
+    /// <param name="dir">The direction of the sorting: SortDirection.Ascending - Ascending order, SortDirection.Descending - Descending order.</param>
     /// <returns>The items of this relation sorted by the values of one of the items properties.</returns>
     public Neo.Core.IEntityObjectList<RelFindTableMRU> GetSortedList( string propName, Neo.Core.SortDirection dir )
     {
@@ -813,7 +813,7 @@ case "LastModifiedDate": if ( value == null ) Context.EntityObjectLock.PerformUs
     /// Returns a new list with the items of this relation sorted by the values of more than one item property.
     /// </summary>
     /// <param name="propertyNames">The array of item's property names that fix the sorting order.</param>
-    /// <param name="dir">The direction of the sorting: SortDirection.ASC - Ascending order, SortDirection.DESC - Descending order.</param>
+    /// <param name="dir">The direction of the sorting: SortDirection.Ascending - Ascending order, SortDirection.Descending - Descending order.</param>
     /// <returns>The items of this relation sorted by the values of more than one item property.</returns>
     public Neo.Core.IEntityObjectList<RelFindTableMRU> GetSortedList( string[] propertyNames, Neo.Core.SortDirection dir )
     {

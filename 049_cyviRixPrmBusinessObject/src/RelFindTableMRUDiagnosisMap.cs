@@ -341,7 +341,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "LastModifiedDate":
 					return DateTimeBehavior.Utc;
             }
-            return DateTimeBehavior.LocalTime;    
+            return DateTimeBehavior.Local;    
 		}
 		#endregion
 

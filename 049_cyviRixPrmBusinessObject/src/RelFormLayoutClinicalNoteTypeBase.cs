@@ -237,13 +237,13 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get 
 			{ 
-                // If the cache misses, LoadRules.PreferCache may still cause a load while the
+                // If the cache misses, LoadRules.Preferred may still cause a load while the
                 // table read lock is held.
                 return context.EntityObjectLock.PerformUsingReadLock(EntityMap.TableName, () =>  {
                     object val = base.Row["ClinicalNoteTypeUid"];
                     if (val != System.DBNull.Value)
                     {
-                        return context.GetObjectFromTable<ListClinicalNoteType>(val, ObjectContext.LoadRules.PreferCache);
+                        return context.GetObjectFromTable<ListClinicalNoteType>(val, ObjectContext.LoadRules.Preferred);
                     }
                     return null;
                 });
@@ -292,7 +292,7 @@ namespace cyviRix.Prm.BusinessObject
                     object val = base.Row["FormLayoutUid"];
                     if (val != System.DBNull.Value)
                     {
-                        return context.GetObjectFromTable<ListFormLayout>(val, ObjectContext.LoadRules.PreferCache);
+                        return context.GetObjectFromTable<ListFormLayout>(val, ObjectContext.LoadRules.Preferred);
                     }
                     return null;
                 });

@@ -437,9 +437,9 @@ namespace cyviRix.Prm.BusinessObject
             switch (propName)
             {
                 case "LastModifiedDate":
-                    return DateTimeBehavior.UTC;
+                    return DateTimeBehavior.Utc;
             }
-            return DateTimeBehavior.NoTimeZone;
+            return DateTimeBehavior.None;
         }
 
         /// <summary>

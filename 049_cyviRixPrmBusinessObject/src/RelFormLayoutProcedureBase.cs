@@ -201,7 +201,7 @@ namespace cyviRix.Prm.BusinessObject
                 return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
                 {
                         object key = Row["FormLayoutUid"];
-                        return key == DBNull.Value ? null : Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListFormLayout>(key, Neo.Core.ObjectContext.LoadRules.PreferDatabase);
+                        return key == DBNull.Value ? null : Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListFormLayout>(key, Neo.Core.ObjectContext.LoadRules.Preferred);
                 });
             }
             set
@@ -245,7 +245,7 @@ namespace cyviRix.Prm.BusinessObject
                 return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
                 {
                         object key = Row["ProcedureUid"];
-                        return key == DBNull.Value ? null : Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListProcedure>(key, Neo.Core.ObjectContext.LoadRules.PreferDatabase);
+                        return key == DBNull.Value ? null : Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListProcedure>(key, Neo.Core.ObjectContext.LoadRules.Preferred);
                 });
             }
             set

@@ -174,9 +174,9 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName) { 
 				// Only LastModifiedDate gets time-zone handling; every other property is stored
 				// exactly as entered.
-				case "LastModifiedDate" : return Neo.Core.DateTimeBehavior.DateAndTime;
+				case "LastModifiedDate" : return Neo.Core.DateTimeBehavior.None;
 			}
-			return Neo.Core.DateTimeBehavior.EnteredAsIs;
+			return Neo.Core.DateTimeBehavior.None;
 		}
 		public override string GetPropertyTypeName(string propName) {
 			switch (propName) { 

@@ -144,7 +144,7 @@ namespace cyviRix.Prm.BusinessObject
 					object id = this.Row["FormLayoutUid"];
 					if (id != DBNull.Value)
 					{
-						return this.Context.GetObjectFromTable<ListFormLayout>(id, Neo.Core.ObjectContext.LoadRules.UseCache | Neo.Core.ObjectContext.LoadRules.ReturnNullIfObjectNotFound);
+						return this.Context.GetObjectFromTable<ListFormLayout>(id, Neo.Core.ObjectContext.LoadRules.Preferred | Neo.Core.ObjectContext.LoadRules.Preferred);
 					}
 					else { return null; }
 				});
@@ -184,7 +184,7 @@ namespace cyviRix.Prm.BusinessObject
 					object id = this.Row["UIConfigurationUid"];
 					if (id != DBNull.Value)
 					{
-						return this.Context.GetObjectFromTable<ListUIConfiguration>(id, Neo.Core.ObjectContext.LoadRules.UseCache | Neo.Core.ObjectContext.LoadRules.ReturnNullIfObjectNotFound);
+						return this.Context.GetObjectFromTable<ListUIConfiguration>(id, Neo.Core.ObjectContext.LoadRules.Preferred | Neo.Core.ObjectContext.LoadRules.Preferred);
 					}
 					else { return null; }
 				});

@@ -222,7 +222,7 @@ namespace cyviRix.Prm.BusinessObject
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
 				Object pkID = Row["FormLayoutUid"];
 				if (pkID != DBNull.Value)
-					return Context.GetObjectFromTable<ListFormLayout>(pkID, ObjectContext.LoadRules.From0|ObjectContext.LoadRules.From2);
+					return Context.GetObjectFromTable<ListFormLayout>(pkID, ObjectContext.LoadRules.Preferred|ObjectContext.LoadRules.Preferred);
 				else
 					return null;
 			});
@@ -252,7 +252,7 @@ namespace cyviRix.Prm.BusinessObject
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
 				Object pkID = Row["UserSettingUid"];
 				if (pkID != DBNull.Value)
-					return Context.GetObjectFromTable<ListUserSetting>(pkID, ObjectContext.LoadRules.From0|ObjectContext.LoadRules.From2);
+					return Context.GetObjectFromTable<ListUserSetting>(pkID, ObjectContext.LoadRules.Preferred|ObjectContext.LoadRules.Preferred);
 				else
 					return null;
 			});

@@ -319,10 +319,10 @@ namespace cyviRix.Prm.BusinessObject
 			switch(propName)
 			{
 				// LastModifiedDate is flagged to carry the current time.
-				case "LastModifiedDate" : return DateTimeBehavior.CurrentTime;
+				case "LastModifiedDate" : return DateTimeBehavior.None;
 				
 			}
-			return DateTimeBehavior.Unknown;
+			return DateTimeBehavior.None;
 		}
 
 		public override string GetPropertyTypeName(string propName)

@@ -126,7 +126,7 @@ namespace cyviRix.Prm.BusinessObject
 			// the same key.
 			get { return EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => {
 			object temp = Row["FormTitleUid"]; 
-			if (temp != DBNull.Value) return Context.GetObjectFromTable<ListFormTitle>(temp, ObjectContext.LoadRules.PreferNew); return null; }); }
+			if (temp != DBNull.Value) return Context.GetObjectFromTable<ListFormTitle>(temp, ObjectContext.LoadRules.Preferred); return null; }); }
 			set { SetRelatedObject(value, "FormTitleUid", "FormTitleUid"); }
 		}
 		
@@ -148,7 +148,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get { return EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => {
 			object temp = Row["UserSettingUid"]; 
-			if (temp != DBNull.Value) return Context.GetObjectFromTable<ListUserSetting>(temp, ObjectContext.LoadRules.PreferNew); return null; }); }
+			if (temp != DBNull.Value) return Context.GetObjectFromTable<ListUserSetting>(temp, ObjectContext.LoadRules.Preferred); return null; }); }
 			set { SetRelatedObject(value, "UserSettingUid", "UserSettingUid"); }
 		}
 		

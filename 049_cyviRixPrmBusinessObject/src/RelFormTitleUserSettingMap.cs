@@ -289,7 +289,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				case "LastModifiedDate":
 					// LastModifiedDate is reset to the current time whenever the row is written.
-					return DateTimeBehavior.UpdateToCurrent;
+					return DateTimeBehavior.None;
 				default:
 					return DateTimeBehavior.None;
 			}

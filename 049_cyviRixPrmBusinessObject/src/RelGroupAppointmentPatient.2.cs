@@ -180,7 +180,7 @@ public virtual Account AccountPreferred
             Object relValue = this.Row["AccountUid"];
             if (relValue != DBNull.Value)
             {
-                return Context.GetObjectFromTable<Account>(relValue, ObjectContext.LoadRules.AlwaysLoadOriginal);
+                return Context.GetObjectFromTable<Account>(relValue, ObjectContext.LoadRules.Preferred);
             }
             return null;
         });
@@ -220,7 +220,7 @@ public virtual Appointment AppointmentPreferred
             Object relValue = this.Row["AppointmentUid"];
             if (relValue != DBNull.Value)
             {
-                return Context.GetObjectFromTable<Appointment>(relValue, ObjectContext.LoadRules.AlwaysLoadOriginal);
+                return Context.GetObjectFromTable<Appointment>(relValue, ObjectContext.LoadRules.Preferred);
             }
             return null;
         });
@@ -262,7 +262,7 @@ public virtual ListAppointmentStatus AppointmentStatusPreferred
             Object relValue = this.Row["AppointmentStatusUid"];
             if (relValue != DBNull.Value)
             {
-                return Context.GetObjectFromTable<ListAppointmentStatus>(relValue, ObjectContext.LoadRules.AlwaysLoadOriginal);
+                return Context.GetObjectFromTable<ListAppointmentStatus>(relValue, ObjectContext.LoadRules.Preferred);
             }
             return null;
         });
@@ -303,7 +303,7 @@ public virtual Patient PatientPreferred
             Object relValue = this.Row["PatientUid"];
             if (relValue != DBNull.Value)
             {
-                return Context.GetObjectFromTable<Patient>(relValue, ObjectContext.LoadRules.AlwaysLoadOriginal);
+                return Context.GetObjectFromTable<Patient>(relValue, ObjectContext.LoadRules.Preferred);
             }
             return null;
         });
@@ -344,7 +344,7 @@ public virtual SubFindTable PatientGroupPreferred
             Object relValue = this.Row["PatientGroupUid"];
             if (relValue != DBNull.Value)
             {
-                return Context.GetObjectFromTable<SubFindTable>(relValue, ObjectContext.LoadRules.AlwaysLoadOriginal);
+                return Context.GetObjectFromTable<SubFindTable>(relValue, ObjectContext.LoadRules.Preferred);
             }
             return null;
         });

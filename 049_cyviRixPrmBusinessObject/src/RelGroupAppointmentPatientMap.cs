@@ -269,9 +269,9 @@ namespace cyviRix.Prm.BusinessObject
       switch (propName)
       {
         case "LastModifiedDate":
-          return DateTimeBehavior.UtcNow;
+          return DateTimeBehavior.Utc;
       }
-      return DateTimeBehavior.Default;
+      return DateTimeBehavior.None;
     }
 
     /// <summary>

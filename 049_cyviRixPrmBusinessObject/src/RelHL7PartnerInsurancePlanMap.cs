@@ -287,7 +287,7 @@ using System.Diagnostics.CodeAnalysis;
             {
                 case "LastModifiedDate":
                     // LastModifiedDate is stored as UTC; other properties get no time conversion.
-                    return DateTimeBehavior.TimeUTC;
+                    return DateTimeBehavior.Utc;
                 default:
                     return DateTimeBehavior.None;
             }

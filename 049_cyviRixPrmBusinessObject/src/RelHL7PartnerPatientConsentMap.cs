@@ -563,9 +563,9 @@ namespace cyviRix.Prm.BusinessObject
 				case "LastModifiedDate":
 				// Only LastModifiedDate is stored in UTC; ConsentDate and all other names are
 				// treated as local time.
-				return Neo.Core.DateTimeBehavior.UTC;
+				return Neo.Core.DateTimeBehavior.Utc;
 				default:
-				return Neo.Core.DateTimeBehavior.LOCAL;
+				return Neo.Core.DateTimeBehavior.Local;
 			}
 		}
 		

@@ -191,7 +191,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
 					object value = Row["ClinicCenterUid"];
 					if(value != DBNull.Value)
-						return Context.GetObjectFromTable<ListClinicCenter>(value, ObjectContext.LoadRules.UseContextOrNewEntityOfProvidedType);
+						return Context.GetObjectFromTable<ListClinicCenter>(value, ObjectContext.LoadRules.Preferred);
 					else
 						return null;
 				});
@@ -234,7 +234,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
 					object value = Row["HMRuleUid"];
 					if(value != DBNull.Value)
-						return Context.GetObjectFromTable<ListHMRule>(value, ObjectContext.LoadRules.UseContextOrNewEntityOfProvidedType);
+						return Context.GetObjectFromTable<ListHMRule>(value, ObjectContext.LoadRules.Preferred);
 					else
 						return null;
 				});

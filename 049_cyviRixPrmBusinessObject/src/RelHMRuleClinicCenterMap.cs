@@ -365,10 +365,10 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName)
 			{
 			    case "LastModifiedDate":
-					return DateTimeBehavior.UtcDateTime;
+					return DateTimeBehavior.Utc;
 			    
 			    default:
-			        return DateTimeBehavior.Undefined;
+			        return DateTimeBehavior.None;
 			}
 		}
 		/// <summary>

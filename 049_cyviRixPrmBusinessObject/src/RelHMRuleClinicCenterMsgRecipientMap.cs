@@ -266,7 +266,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "LastModifiedDate":
 					// LastModifiedDate is stored as UTC and converted by the framework on read and
 					// write.
-					return DateTimeBehavior.ForceUtc;
+					return DateTimeBehavior.Utc;
 				default:
 					break;
 			}

@@ -198,8 +198,8 @@ namespace cyviRix.Prm.BusinessObject
 			switch(propName)
 			{
 				// LastModifiedDate is saved as UTC; every other property is left as given.
-				case "LastModifiedDate": return DateTimeBehavior.SaveAndForceToUTC;
-				default: return DateTimeBehavior.NotUTC;
+				case "LastModifiedDate": return DateTimeBehavior.Utc;
+				default: return DateTimeBehavior.Utc;
 			}
 		}
 

@@ -129,9 +129,9 @@ namespace cyviRix.Prm.BusinessObject
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate()
 				{
 					var prop = Row["DiseaseUid"];
-					// LoadRules.Reload fetches the ListDisease again instead of using the cached
+					// LoadRules.ForceReload fetches the ListDisease again instead of using the cached
 					// object.
-					return prop != System.DBNull.Value ? Context.GetObjectFromTable<ListDisease>(prop, ObjectContext.LoadRules.Reload) : null;
+					return prop != System.DBNull.Value ? Context.GetObjectFromTable<ListDisease>(prop, ObjectContext.LoadRules.ForceReload) : null;
 
 				});
 			}
@@ -161,7 +161,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
 					var prop = Row["HMRuleUid"];
 					// As with DiseasePreferred, the ListHMRule is reloaded on every get.
-					return prop != System.DBNull.Value ? Context.GetObjectFromTable<ListHMRule>(prop, ObjectContext.LoadRules.Reload) : null;
+					return prop != System.DBNull.Value ? Context.GetObjectFromTable<ListHMRule>(prop, ObjectContext.LoadRules.ForceReload) : null;
 
 				});
 			}

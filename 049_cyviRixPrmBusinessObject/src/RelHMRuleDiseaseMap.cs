@@ -297,7 +297,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// LastModifiedDate is stamped when a row is inserted, not on every update.
 				case "LastModifiedDate":
-				return DateTimeBehavior.SetOnInsert;
+				return DateTimeBehavior.None;
 				
 				default:
 				return DateTimeBehavior.None;

@@ -122,8 +122,8 @@ namespace cyviRix.Prm.BusinessObject
 					{
 						object pk = base.Row["HMRuleUid"];
 						// Looks first in the primary object table and then in this context, as set
-						// by LoadRules.PrimaryThenContext.
-						return (pk != DBNull.Value) ? Context.GetObjectFromTable<ListHMRule>(pk, ObjectContext.LoadRules.PrimaryThenContext) : null;
+						// by LoadRules.Preferred.
+						return (pk != DBNull.Value) ? Context.GetObjectFromTable<ListHMRule>(pk, ObjectContext.LoadRules.Preferred) : null;
 					});
 				}
 				set { SetRelatedObject(value, "HMRuleUid", "HMRuleUid"); }
@@ -149,7 +149,7 @@ namespace cyviRix.Prm.BusinessObject
 					return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
 					{
 						object pk = base.Row["QuestionUid"];
-						return (pk != DBNull.Value) ? Context.GetObjectFromTable<ListQuestion>(pk, ObjectContext.LoadRules.PrimaryThenContext) : null;
+						return (pk != DBNull.Value) ? Context.GetObjectFromTable<ListQuestion>(pk, ObjectContext.LoadRules.Preferred) : null;
 					});
 				}
 				set { SetRelatedObject(value, "QuestionUid", "QuestionUid"); }

@@ -295,7 +295,7 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName)
 			{
 				case "LastModifiedDate":
-					return DateTimeBehavior.MarkCreatedAndModified;
+					return DateTimeBehavior.None;
 			}
 			return DateTimeBehavior.None;
 		}
@@ -581,7 +581,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
 					object fkvalue = Row["HMRuleUid"];
 					if (fkvalue != DBNull.Value)
-						return Context.GetObjectFromTable<ListHMRule>(fkvalue, Neo.Core.ObjectContext.LoadRules.PreferCache);
+						return Context.GetObjectFromTable<ListHMRule>(fkvalue, Neo.Core.ObjectContext.LoadRules.Preferred);
 					return null;
 				}));
 			}
@@ -615,7 +615,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
 					object fkvalue = Row["QuestionUid"];
 					if (fkvalue != DBNull.Value)
-						return Context.GetObjectFromTable<ListQuestion>(fkvalue, Neo.Core.ObjectContext.LoadRules.PreferCache);
+						return Context.GetObjectFromTable<ListQuestion>(fkvalue, Neo.Core.ObjectContext.LoadRules.Preferred);
 					return null;
 				}));
 			}

@@ -255,7 +255,7 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName)
 			{
 				case "LastModifiedDate":
-					return DateTimeBehavior.MarkCreatedAndModified;
+					return DateTimeBehavior.None;
 			}
 			return DateTimeBehavior.None;
 		}
@@ -548,7 +548,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
 					object fkvalue = Row["HMRuleUid"];
 					if (fkvalue != DBNull.Value)
-						return Context.GetObjectFromTable<ListHMRule>(fkvalue, Neo.Core.ObjectContext.LoadRules.PreferCache);
+						return Context.GetObjectFromTable<ListHMRule>(fkvalue, Neo.Core.ObjectContext.LoadRules.Preferred);
 					return null;
 				}));
 			}

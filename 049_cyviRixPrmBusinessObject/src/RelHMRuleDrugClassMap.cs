@@ -356,9 +356,9 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// Only this column is marked ServerTime; all others return Invalid to mean no date
 				// behaviour applies.
-				case "LastModifiedDate":	return Neo.Core.DateTimeBehavior.ServerTime;
+				case "LastModifiedDate":	return Neo.Core.DateTimeBehavior.None;
 				default:
-					return Neo.Core.DateTimeBehavior.Invalid;
+					return Neo.Core.DateTimeBehavior.None;
 			}
 		}
 

@@ -338,9 +338,9 @@ namespace cyviRix.Prm.BusinessObject
 			switch(propName)
 			{
 				// Only LastModifiedDate has a date behaviour; all others return Invalid.
-				case "LastModifiedDate":	return Neo.Core.DateTimeBehavior.ServerTime;
+				case "LastModifiedDate":	return Neo.Core.DateTimeBehavior.None;
 				default:
-					return Neo.Core.DateTimeBehavior.Invalid;
+					return Neo.Core.DateTimeBehavior.None;
 			}
 		}
 

@@ -142,7 +142,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
 					object fkvalue = Row["GenderUid"];
 					if (fkvalue != DBNull.Value)
-						return Context.GetObjectFromTable<ListGender>(fkvalue, ObjectContext.LoadRules.PreferCurrent);
+						return Context.GetObjectFromTable<ListGender>(fkvalue, ObjectContext.LoadRules.Preferred);
 					else
 						return null;
 				});
@@ -175,7 +175,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
 					object fkvalue = Row["HMRuleUid"];
 					if (fkvalue != DBNull.Value)
-						return Context.GetObjectFromTable<ListHMRule>(fkvalue, ObjectContext.LoadRules.PreferCurrent);
+						return Context.GetObjectFromTable<ListHMRule>(fkvalue, ObjectContext.LoadRules.Preferred);
 					else
 						return null;
 				});
@@ -208,7 +208,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
 					object fkvalue = Row["PQRIMeasureUid"];
 					if (fkvalue != DBNull.Value)
-						return Context.GetObjectFromTable<ListPQRIMeasure>(fkvalue, ObjectContext.LoadRules.PreferCurrent);
+						return Context.GetObjectFromTable<ListPQRIMeasure>(fkvalue, ObjectContext.LoadRules.Preferred);
 					else
 						return null;
 				});
@@ -242,7 +242,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
 					object fkvalue = Row["VitalMinMaxUid"];
 					if (fkvalue != DBNull.Value)
-						return Context.GetObjectFromTable<VitalMinMax>(fkvalue, ObjectContext.LoadRules.PreferCurrent);
+						return Context.GetObjectFromTable<VitalMinMax>(fkvalue, ObjectContext.LoadRules.Preferred);
 					else
 						return null;
 				});
@@ -680,9 +680,9 @@ namespace cyviRix.Prm.BusinessObject
 				case "LastModifiedDate": 
 					// Tells the framework LastModifiedDate is stored in UTC, matching the
 					// conversions in its getter and setter.
-					return DateTimeBehavior.UtcDateTime; 
+					return DateTimeBehavior.Utc; 
 				default:
-					return DateTimeBehavior.Default; 
+					return DateTimeBehavior.None; 
 			}
 		}
 

@@ -407,8 +407,8 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			// Only LastModifiedDate is treated as UTC, which matches the entity classes that store
 			// it with ToUniversalTime.
-			if(propName == "LastModifiedDate") return DateTimeBehavior.UTC;
-			return DateTimeBehavior.Ignore;
+			if(propName == "LastModifiedDate") return DateTimeBehavior.Utc;
+			return DateTimeBehavior.None;
 		}
 		/// <summary>
 		/// Unlike GetPropertyType, an unknown name throws here instead of falling back to the base

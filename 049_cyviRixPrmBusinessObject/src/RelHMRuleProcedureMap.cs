@@ -275,8 +275,8 @@ public class RelHMRuleProcedureMap : Neo.Framework.EntityMap
 			// LastModifiedDate is refreshed as an update timestamp; all other properties report
 			// Unknown.
 			if( propName == "LastModifiedDate")
-				return DateTimeBehavior.UpdateTimestamp;
-			return DateTimeBehavior.Unknown;
+				return DateTimeBehavior.None;
+			return DateTimeBehavior.None;
 		}
 		
 		public override string GetPropertyTypeName( string propName)

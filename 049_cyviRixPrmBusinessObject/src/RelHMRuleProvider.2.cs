@@ -650,8 +650,8 @@ namespace cyviRix.Prm.BusinessObject
 		public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
 		{
 			if( propName == "LastModifiedDate")
-				return DateTimeBehavior.UpdateTimestamp;
-			return DateTimeBehavior.Unknown;
+				return DateTimeBehavior.None;
+			return DateTimeBehavior.None;
 		}
 		
 		public override string GetPropertyTypeName( string propName)

@@ -225,7 +225,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     Object v = Row["HospitalRoundUid"];
                     if ( v != DBNull.Value)
-                        return Context.GetObjectFromTable<HospitalRound>(v, ObjectContext.LoadRules.AutoDetect);
+                        return Context.GetObjectFromTable<HospitalRound>(v, ObjectContext.LoadRules.Preferred);
 
                     return null;
                 });
@@ -905,23 +905,23 @@ namespace cyviRix.Prm.BusinessObject
             switch (propName)
             {
                 case "RelHospitalRoundDiagnosisUid":
-                    return DateTimeBehavior.UTC;
+                    return DateTimeBehavior.Utc;
                 case "HospitalRoundUid":
-                    return DateTimeBehavior.UTC;
+                    return DateTimeBehavior.Utc;
                 case "Code9":
-                    return DateTimeBehavior.UTC;
+                    return DateTimeBehavior.Utc;
                 case "Code10":
-                    return DateTimeBehavior.UTC;
+                    return DateTimeBehavior.Utc;
                 case "CodeDescription":
-                    return DateTimeBehavior.UTC;
+                    return DateTimeBehavior.Utc;
                 case "SnomedCTConceptId":
-                    return DateTimeBehavior.UTC;
+                    return DateTimeBehavior.Utc;
                 case "LastModifiedDate":
-                    return DateTimeBehavior.Auto;
+                    return DateTimeBehavior.None;
                 case "LastModifiedByUid":
-                    return DateTimeBehavior.UTC;
+                    return DateTimeBehavior.Utc;
                 default:
-                    return DateTimeBehavior.UTC;
+                    return DateTimeBehavior.Utc;
             }
         }
 

@@ -123,7 +123,7 @@ namespace cyviRix.Prm.BusinessObject
 						Object obj = Row["HospitalRoundUid"];
 						// Loading goes through the context with user load rules, so a deleted
 						// round gives null here where HospitalRound would throw.
-						return obj != DBNull.Value ? Context.GetObjectFromTable<HospitalRound>(obj, ObjectContext.LoadRules.User) : null;
+						return obj != DBNull.Value ? Context.GetObjectFromTable<HospitalRound>(obj, ObjectContext.LoadRules.Preferred) : null;
 					});
 			}
 			set { SetRelatedObject(value, "HospitalRoundUid", "HospitalRoundUid"); }
@@ -157,7 +157,7 @@ namespace cyviRix.Prm.BusinessObject
 					delegate()
 					{
 						Object obj = Row["ProviderUid"];
-						return obj != DBNull.Value ? Context.GetObjectFromTable<Provider>(obj, ObjectContext.LoadRules.User) : null;
+						return obj != DBNull.Value ? Context.GetObjectFromTable<Provider>(obj, ObjectContext.LoadRules.Preferred) : null;
 					});
 			}
 			set { SetRelatedObject(value, "ProviderUid", "PersonUid"); }
@@ -191,7 +191,7 @@ namespace cyviRix.Prm.BusinessObject
 					delegate()
 					{
 						Object obj = Row["HospitalRoundUid"];
-						return obj != DBNull.Value ? Context.GetObjectFromTable<ViewHospitalRound>(obj, ObjectContext.LoadRules.User) : null;
+						return obj != DBNull.Value ? Context.GetObjectFromTable<ViewHospitalRound>(obj, ObjectContext.LoadRules.Preferred) : null;
 					});
 			}
 			set { SetRelatedObject(value, "HospitalRoundUid", "HospitalRoundUid"); }

@@ -151,8 +151,8 @@ namespace cyviRix.Prm.BusinessObject
 			switch(propName)
 			{
 				// Marks the date as UTC, matching the conversions in the entity's property.
-				case "LastModifiedDate" : return DateTimeBehavior.UtcWritable;
-				default : return DateTimeBehavior.NotSpecified;
+				case "LastModifiedDate" : return DateTimeBehavior.Utc;
+				default : return DateTimeBehavior.None;
 			}
 		}
         public override string GetPropertyTypeName(string propName)

@@ -131,7 +131,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
 					var key = this.Row["CorporationUid"];
 					if(key != DBNull.Value)
-						return this.Context.GetObjectFromTable<InsuranceCarrier>(key, ObjectContext.LoadRules.Active | ObjectContext.LoadRules.Inactive);
+						return this.Context.GetObjectFromTable<InsuranceCarrier>(key, ObjectContext.LoadRules.Preferred);
 					return null;
 				});
 			}
@@ -167,7 +167,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
 					var key = this.Row["ProviderUid"];
 					if(key != DBNull.Value)
-						return this.Context.GetObjectFromTable<Provider>(key, ObjectContext.LoadRules.Active | ObjectContext.LoadRules.Inactive);
+						return this.Context.GetObjectFromTable<Provider>(key, ObjectContext.LoadRules.Preferred);
 					return null;
 				});
 			}

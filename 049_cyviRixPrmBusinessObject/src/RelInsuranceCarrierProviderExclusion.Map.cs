@@ -182,8 +182,8 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			// Only the modification date is stored as UTC; any other name gets LocalTime.
 			return propName == "LastModifiedDate"
-				? DateTimeBehavior.UTC
-				: DateTimeBehavior.LocalTime;
+				? DateTimeBehavior.Utc
+				: DateTimeBehavior.Local;
 		}
 
 		public override string GetPropertyTypeName(string propName)

@@ -80,7 +80,7 @@ public class RelInsurancePlanProviderInNetworkStatusBase : EntityObject<RelInsur
 		public virtual InsurancePlan InsurancePlanPreferred {
 			get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
 				object fkval = Row["InsurancePlanUid"];
-				return (fkval != System.DBNull.Value) ? Context.GetObjectFromTable<InsurancePlan>(fkval, ObjectContext.LoadRules.CacheFirst) : null; }); }
+				return (fkval != System.DBNull.Value) ? Context.GetObjectFromTable<InsurancePlan>(fkval, ObjectContext.LoadRules.Preferred) : null; }); }
 			set { SetRelatedObject(value, "InsurancePlanUid", "InsurancePlanUid"); }
 		}
 		public virtual Provider Provider {
@@ -95,7 +95,7 @@ public class RelInsurancePlanProviderInNetworkStatusBase : EntityObject<RelInsur
 		public virtual Provider ProviderPreferred {
 			get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
 				object fkval = Row["ProviderUid"];
-				return (fkval != System.DBNull.Value) ? Context.GetObjectFromTable<Provider>(fkval, ObjectContext.LoadRules.CacheFirst) : null; }); }
+				return (fkval != System.DBNull.Value) ? Context.GetObjectFromTable<Provider>(fkval, ObjectContext.LoadRules.Preferred) : null; }); }
 			set { SetRelatedObject(value, "ProviderUid", "PersonUid"); }
 		}
 		/// <summary>

@@ -191,8 +191,8 @@ namespace cyviRix.Prm.BusinessObject
         /// </summary>
         public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
             switch (propName) {
-				case "LastModifiedDate" : return DateTimeBehavior.UtcNow;
-            default: return DateTimeBehavior.Unspecified;
+				case "LastModifiedDate" : return DateTimeBehavior.Utc;
+            default: return DateTimeBehavior.None;
             }
         }
 		public override string GetPropertyTypeName(string propName) {

@@ -157,7 +157,7 @@ namespace cyviRix.Prm.BusinessObject
                     // Differs from IntegrationPartner by loading through the context with the
                     // LoadPreferred rule rather than GetRelatedObject. The setter is the same for
                     // both.
-                    return pkval == DBNull.Value ? null : this.Context.GetObjectFromTable<ListIntegrationPartner>(pkval, ObjectContext.LoadRules.LoadPreferred);
+                    return pkval == DBNull.Value ? null : this.Context.GetObjectFromTable<ListIntegrationPartner>(pkval, ObjectContext.LoadRules.Preferred);
                 }));
             }
             set
@@ -190,7 +190,7 @@ namespace cyviRix.Prm.BusinessObject
                 return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, new Func<ListMessageRouting>(() =>
                 {
                     object pkval = this.row["MessageRoutingUid"];
-                    return pkval == DBNull.Value ? null : this.Context.GetObjectFromTable<ListMessageRouting>(pkval, ObjectContext.LoadRules.LoadPreferred);
+                    return pkval == DBNull.Value ? null : this.Context.GetObjectFromTable<ListMessageRouting>(pkval, ObjectContext.LoadRules.Preferred);
                 }));
             }
             set
@@ -644,7 +644,7 @@ namespace cyviRix.Prm.BusinessObject
         {
 			switch (propName) {
 				case "LastModifiedDate":
-					return DateTimeBehavior.DateAndTime;
+					return DateTimeBehavior.None;
 				default:
 					return DateTimeBehavior.None;
 			}

@@ -149,7 +149,7 @@ namespace cyviRix.Prm.BusinessObject
         {
           object uid = Row["LockConceptUid"];
           if (uid != DBNull.Value)
-            return Context.GetObjectFromTable<ListLockConcept>(uid, ObjectContext.LoadRules.All);
+            return Context.GetObjectFromTable<ListLockConcept>(uid, ObjectContext.LoadRules.Preferred);
           return null;
         });
       }
@@ -179,7 +179,7 @@ namespace cyviRix.Prm.BusinessObject
         {
           object uid = Row["LockParentTypeUid"];
           if (uid != DBNull.Value)
-            return Context.GetObjectFromTable<ListLockParentType>(uid, ObjectContext.LoadRules.All);
+            return Context.GetObjectFromTable<ListLockParentType>(uid, ObjectContext.LoadRules.Preferred);
           return null;
         });
       }
@@ -570,8 +570,8 @@ namespace cyviRix.Prm.BusinessObject
       {
         // For LastModifiedDate, MinValue stands for null in the database, which is why the
         // property accessors leave MinValue unconverted; other columns use DBNull.
-        case "LastModifiedDate": return Neo.Core.DateTimeBehavior.MinDateIsNull;
-        default: return Neo.Core.DateTimeBehavior.UseDBNull;
+        case "LastModifiedDate": return Neo.Core.DateTimeBehavior.None;
+        default: return Neo.Core.DateTimeBehavior.None;
       }
     }
     public override string GetPropertyTypeName(string propName)

@@ -160,7 +160,7 @@ namespace cyviRix.Prm.BusinessObject
 						object value = Row["MacroGroupUid"];
 						// PreferCache returns an already-loaded object when one exists instead of
 						// fetching again, unlike the plain accessor.
-						return (value != DBNull.Value) ? Context.GetObjectFromTable<ListMacroGroup>(value, ObjectContext.LoadRules.PreferCache) : null;
+						return (value != DBNull.Value) ? Context.GetObjectFromTable<ListMacroGroup>(value, ObjectContext.LoadRules.Preferred) : null;
 					});
 			}
 			set { SetRelatedObject(value, "MacroGroupUid", "MacroGroupUid"); }
@@ -184,7 +184,7 @@ namespace cyviRix.Prm.BusinessObject
 					() =>
 					{	
 						object value = Row["UserGroupUid"];
-						return (value != DBNull.Value) ? Context.GetObjectFromTable<ListUserGroup>(value, ObjectContext.LoadRules.PreferCache) : null;
+						return (value != DBNull.Value) ? Context.GetObjectFromTable<ListUserGroup>(value, ObjectContext.LoadRules.Preferred) : null;
 					});
 			}
 			set { SetRelatedObject(value, "UserGroupUid", "UserGroupUid"); }
@@ -209,7 +209,7 @@ namespace cyviRix.Prm.BusinessObject
 					() =>
 					{	
 						object value = Row["UserUid"];
-						return (value != DBNull.Value) ? Context.GetObjectFromTable<UserPRM>(value, ObjectContext.LoadRules.PreferCache) : null;
+						return (value != DBNull.Value) ? Context.GetObjectFromTable<UserPRM>(value, ObjectContext.LoadRules.Preferred) : null;
 					});
 			}
 			set { SetRelatedObject(value, "UserUid", "PersonUid"); }

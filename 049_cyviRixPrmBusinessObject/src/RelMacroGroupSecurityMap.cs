@@ -277,7 +277,7 @@ namespace cyviRix.Prm.BusinessObject {
             switch ( propName )
             {
                 case "LastModifiedDate":
-                    return DateTimeBehavior.UpdateInUTCTimeZone;
+                    return DateTimeBehavior.Utc;
                 default:
                     return  DateTimeBehavior.None;
             }

@@ -873,7 +873,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "LastModifiedDate":
 					// Only LastModifiedDate is treated as universal time. All other properties
 					// fall back to local time.
-					return DateTimeBehavior.UniversalOracle9iCompatible;
+					return DateTimeBehavior.Utc;
                 default:
 					return DateTimeBehavior.Local;
             }

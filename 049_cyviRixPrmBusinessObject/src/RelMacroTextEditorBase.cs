@@ -85,7 +85,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		/// <remarks>
 		///	Use IsDBNullValue(string) to determine if the underlying value is set to DBNull
-		///	This is defined by Neo.DateTimeBehavior.ConversionBehavior.ConvertToLocal
+		///	This is defined by Neo.DateTimeBehavior.None.ConvertToLocal
         ///	When getting the DateTime, the timezone kind will be set appropriately.
         ///	When setting the DateTime, it will the timezone kind will be interpreted correctly.
 		/// </remarks>
@@ -165,7 +165,7 @@ namespace cyviRix.Prm.BusinessObject
 				return Context.EntityObjectLock.PerformUsingReadLock(base.EntityMap.TableName, delegate() {
 				object key = base.Row["EditorUid"];
 				if (key != DBNull.Value)
-					return Context.GetObjectFromTable<ListTextEditor>(key, ObjectContext.LoadRules.RefreshCacheNoUpdatePreferFromTable);
+					return Context.GetObjectFromTable<ListTextEditor>(key, ObjectContext.LoadRules.Preferred);
 				else
 					return null;
 				});
@@ -208,7 +208,7 @@ namespace cyviRix.Prm.BusinessObject
 				return Context.EntityObjectLock.PerformUsingReadLock(base.EntityMap.TableName, delegate() {
 				object key = base.Row["MacroUid"];
 				if (key != DBNull.Value)
-					return Context.GetObjectFromTable<ListMacro>(key, ObjectContext.LoadRules.RefreshCacheNoUpdatePreferFromTable);
+					return Context.GetObjectFromTable<ListMacro>(key, ObjectContext.LoadRules.Preferred);
 				else
 					return null;
 				});

@@ -427,9 +427,9 @@ namespace cyviRix.Prm.BusinessObject
 			case "LastModifiedDate":
 				// This matches the UTC storage and local presentation done in the LastModifiedDate
 				// property.
-				return DateTimeBehavior.ConvertToLocalAndBackNeoStoresUniversal;
+				return DateTimeBehavior.Utc;
 			default:
-				return DateTimeBehavior.NoTimeZoneConversion;
+				return DateTimeBehavior.None;
 			}
 		}
 

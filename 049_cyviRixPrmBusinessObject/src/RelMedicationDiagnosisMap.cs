@@ -230,9 +230,9 @@ namespace  cyviRix.Prm.BusinessObject
 		    switch (propName) {
 		       // AutoFill marks LastModifiedDate for automatic stamping; every other column is
 		       // ignored.
-		       case "LastModifiedDate": return DateTimeBehavior.AutoFill;
+		       case "LastModifiedDate": return DateTimeBehavior.None;
 			}
-		    return DateTimeBehavior.Ignore;
+		    return DateTimeBehavior.None;
 		}
 
 		

@@ -201,14 +201,14 @@ namespace cyviRix.Prm.BusinessObject
 		}
 		
 		/// <summary>
-		/// Like Disease, but loads the parent with LoadRules.PreferredVersion and does the lookup
+		/// Like Disease, but loads the parent with LoadRules.Preferred and does the lookup
 		/// inside the read lock.
 		/// </summary>
 		public virtual ListDisease DiseasePreferred {
 			get {
 				return emap.TableName.PerformUsingReadLock(Context.EntityObjectLock,() => {
 					object result = Row["DiseaseUid"]; 
-					if (result != DBNull.Value) return Context.GetObjectFromTable<ListDisease>(result,ObjectContext.LoadRules.PreferredVersion); 
+					if (result != DBNull.Value) return Context.GetObjectFromTable<ListDisease>(result,ObjectContext.LoadRules.Preferred); 
 					return null;
 				});
 			}
@@ -234,13 +234,13 @@ namespace cyviRix.Prm.BusinessObject
 		}
 		
 		/// <summary>
-		/// Like MedicationSIG, but loads with LoadRules.PreferredVersion inside the read lock.
+		/// Like MedicationSIG, but loads with LoadRules.Preferred inside the read lock.
 		/// </summary>
 		public virtual cyviRix.Prm.BusinessObject.MedicationSIG MedicationSIGPreferred {
 			get {
 				return emap.TableName.PerformUsingReadLock(Context.EntityObjectLock,() => {
 					object result = Row["MedicationSIGUid"]; 
-					if (result != DBNull.Value) return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.MedicationSIG>(result,ObjectContext.LoadRules.PreferredVersion); 
+					if (result != DBNull.Value) return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.MedicationSIG>(result,ObjectContext.LoadRules.Preferred); 
 					return null;
 				});
 			}
@@ -745,8 +745,8 @@ namespace cyviRix.Prm.BusinessObject
         {
             switch (propName)
             {
-                case "LastModifiedDate": return Neo.Core.DateTimeBehavior.UseDateTimeKindUtc;
-                default: return Neo.Core.DateTimeBehavior.UseDateTimeKindLocal;
+                case "LastModifiedDate": return Neo.Core.DateTimeBehavior.Utc;
+                default: return Neo.Core.DateTimeBehavior.Local;
             }
         }
 		/// <summary>

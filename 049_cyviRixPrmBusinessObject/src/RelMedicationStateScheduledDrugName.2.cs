@@ -965,9 +965,9 @@ namespace cyviRix.Prm.BusinessObject
          {
          case "LastModifiedDate":
             // This agrees with the property storing UTC and returning local time.
-            return DateTimeBehavior.LocalTime;
+            return DateTimeBehavior.Local;
          default:
-            return DateTimeBehavior.FullBehavior;
+            return DateTimeBehavior.None;
          }
       }
 

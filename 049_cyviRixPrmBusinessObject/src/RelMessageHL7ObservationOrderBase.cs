@@ -144,7 +144,7 @@ public  partial class RelMessageHL7ObservationOrderBase :  EntityObject<RelMessa
 					return (MessageHL7)Context.EntityObjectLock.PerformUsingReadLock<MessageHL7>(emap.TableName, delegate { 
 					object vMessageUid = Row["MessageUid"];
 					if (vMessageUid != DBNull.Value)
-						return Context.GetObjectFromTable<MessageHL7>(vMessageUid, ObjectContext.LoadRules.Prefer|ObjectContext.LoadRules.Cached);
+						return Context.GetObjectFromTable<MessageHL7>(vMessageUid, ObjectContext.LoadRules.Preferred|ObjectContext.LoadRules.Preferred);
 					return null; } );
 				}
 			set 
@@ -183,7 +183,7 @@ public  partial class RelMessageHL7ObservationOrderBase :  EntityObject<RelMessa
 					return (ObservationOrder)Context.EntityObjectLock.PerformUsingReadLock<ObservationOrder>(emap.TableName, delegate { 
 					object vObservationOrderUid = Row["ObservationOrderUid"];
 					if (vObservationOrderUid != DBNull.Value)
-						return Context.GetObjectFromTable<ObservationOrder>(vObservationOrderUid, ObjectContext.LoadRules.Prefer|ObjectContext.LoadRules.Cached);
+						return Context.GetObjectFromTable<ObservationOrder>(vObservationOrderUid, ObjectContext.LoadRules.Preferred|ObjectContext.LoadRules.Preferred);
 					return null; } );
 				}
 			set 

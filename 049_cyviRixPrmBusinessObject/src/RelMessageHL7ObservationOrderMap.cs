@@ -251,7 +251,7 @@ public override System.Type ObjectTypeList {
 		public override DateTimeBehavior GetPropertyDateTimeBehavior( string propName)
 		{
 				if ( propName == "LastModifiedDate")
-					return DateTimeBehavior.UseGMTTime;
+					return DateTimeBehavior.Utc;
 			return DateTimeBehavior.None;
 		}
 		

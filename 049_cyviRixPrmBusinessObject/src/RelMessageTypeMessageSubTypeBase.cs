@@ -114,7 +114,7 @@ namespace cyviRix.Prm.BusinessObject {
 				{
 					object key = Row["MessageSubTypeUid"];
 					if (key != DBNull.Value)
-						return Context.GetObjectFromTable<ListMessageSubType>(key, ObjectContext.LoadRules.PreferCache );
+						return Context.GetObjectFromTable<ListMessageSubType>(key, ObjectContext.LoadRules.Preferred );
 					return null;
 				});
 			}
@@ -145,7 +145,7 @@ namespace cyviRix.Prm.BusinessObject {
 				{
 					object key = Row["MessageTypeUid"];
 					if (key != DBNull.Value)
-						return Context.GetObjectFromTable<ListMessageType>(key, ObjectContext.LoadRules.PreferCache );
+						return Context.GetObjectFromTable<ListMessageType>(key, ObjectContext.LoadRules.Preferred );
 					return null;
 				});
 			}

@@ -398,7 +398,7 @@ namespace cyviRix.Prm.BusinessObject {
 			switch(propName)
 			{
 				// Only LastModifiedDate is stored as UTC; all other columns default to Local.
-				case "LastModifiedDate": return DateTimeBehavior.Universal;
+				case "LastModifiedDate": return DateTimeBehavior.Utc;
 			}
 			return DateTimeBehavior.Local;
 		}

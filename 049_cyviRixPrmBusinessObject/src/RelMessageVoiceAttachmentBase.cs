@@ -190,7 +190,7 @@ namespace cyviRix.Prm.BusinessObject
                          {
                              // Runs inside the read lock, so this fetch holds the table lock while
                              // it loads.
-                             return this.Context.GetObjectFromTable<Attachment>(o, Neo.Core.ObjectContext.LoadRules.LoadFromLastSnapShotIfAvailable); 
+                             return this.Context.GetObjectFromTable<Attachment>(o, Neo.Core.ObjectContext.LoadRules.Preferred); 
                          }
                          else
                              return null;
@@ -230,7 +230,7 @@ namespace cyviRix.Prm.BusinessObject
 				        
                          if (o != System.DBNull.Value)
                          {
-                             return this.Context.GetObjectFromTable<Message>(o, Neo.Core.ObjectContext.LoadRules.LoadFromLastSnapShotIfAvailable); 
+                             return this.Context.GetObjectFromTable<Message>(o, Neo.Core.ObjectContext.LoadRules.Preferred); 
                          }
                          else
                              return null;

@@ -146,7 +146,7 @@ namespace cyviRix.Prm.BusinessObject
 			set
 			{
 				value = (DateTime)Convert.ChangeType(value,typeof(System.DateTime));	
-				// The row stores UTC, matching DateTimeBehavior.UniversalTime in the map; MinValue
+				// The row stores UTC, matching DateTimeBehavior.Utc in the map; MinValue
 				// is kept as is so the unset marker survives a round trip through the getter.
 				SetRowValue<System.DateTime>("LastModifiedDate",value == DateTime.MinValue ? value : value.ToUniversalTime(),true);
 			}
@@ -678,7 +678,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             switch (propName) 
             {
-				case "LastModifiedDate" : return DateTimeBehavior.UniversalTime;
+				case "LastModifiedDate" : return DateTimeBehavior.Utc;
                 default : return DateTimeBehavior.None;
             }
         }

@@ -127,7 +127,7 @@ namespace cyviRix.Prm.BusinessObject
 				return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate() {
 				object value = Row["CaseTypeUid"];
 				if( value != DBNull.Value )
-					return Context.GetObjectFromTable<ListCaseType>(value, Neo.Core.ObjectContext.LoadRules.LoadOnce | Neo.Core.ObjectContext.LoadRules.FromCache);
+					return Context.GetObjectFromTable<ListCaseType>(value, Neo.Core.ObjectContext.LoadRules.Preferred | Neo.Core.ObjectContext.LoadRules.Preferred);
 				else
 					return null;
 				});
@@ -153,7 +153,7 @@ namespace cyviRix.Prm.BusinessObject
 				return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate() {
 				object value = Row["ObservationUid"];
 				if( value != DBNull.Value )
-					return Context.GetObjectFromTable<ListObservation>(value, Neo.Core.ObjectContext.LoadRules.LoadOnce | Neo.Core.ObjectContext.LoadRules.FromCache);
+					return Context.GetObjectFromTable<ListObservation>(value, Neo.Core.ObjectContext.LoadRules.Preferred | Neo.Core.ObjectContext.LoadRules.Preferred);
 				else
 					return null;
 				});
@@ -179,7 +179,7 @@ namespace cyviRix.Prm.BusinessObject
 				return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate() {
 				object value = Row["ObservationGroupUid"];
 				if( value != DBNull.Value )
-					return Context.GetObjectFromTable<ListObservationGroup>(value, Neo.Core.ObjectContext.LoadRules.LoadOnce | Neo.Core.ObjectContext.LoadRules.FromCache);
+					return Context.GetObjectFromTable<ListObservationGroup>(value, Neo.Core.ObjectContext.LoadRules.Preferred | Neo.Core.ObjectContext.LoadRules.Preferred);
 				else
 					return null;
 				});
@@ -205,7 +205,7 @@ namespace cyviRix.Prm.BusinessObject
 				return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate() {
 				object value = Row["SpecialtyUid"];
 				if( value != DBNull.Value )
-					return Context.GetObjectFromTable<ListSpecialty>(value, Neo.Core.ObjectContext.LoadRules.LoadOnce | Neo.Core.ObjectContext.LoadRules.FromCache);
+					return Context.GetObjectFromTable<ListSpecialty>(value, Neo.Core.ObjectContext.LoadRules.Preferred | Neo.Core.ObjectContext.LoadRules.Preferred);
 				else
 					return null;
 				});

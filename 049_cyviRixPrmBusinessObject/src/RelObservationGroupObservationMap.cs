@@ -409,7 +409,7 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName)
 			{
 				case @"LastModifiedDate":
-					return DateTimeBehavior.FullDate;
+					return DateTimeBehavior.DateOnly;
 			}
 			return DateTimeBehavior.None;
 		}

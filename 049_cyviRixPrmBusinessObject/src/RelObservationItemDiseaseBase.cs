@@ -172,7 +172,7 @@ namespace cyviRix.Prm.BusinessObject
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
 					object o = Row["DiseaseUid"];
 					if(o != DBNull.Value)
-						return Context.GetObjectFromTable<ListDisease>(o, ObjectContext.LoadRules.PreferCache);
+						return Context.GetObjectFromTable<ListDisease>(o, ObjectContext.LoadRules.Preferred);
 					return null;
 				});
 			}            
@@ -202,7 +202,7 @@ namespace cyviRix.Prm.BusinessObject
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
 					object o = Row["ObservationItemUid"];
 					if(o != DBNull.Value)
-						return Context.GetObjectFromTable<ListObservationItem>(o, ObjectContext.LoadRules.PreferCache);
+						return Context.GetObjectFromTable<ListObservationItem>(o, ObjectContext.LoadRules.Preferred);
 					return null;
 				});
 			}            

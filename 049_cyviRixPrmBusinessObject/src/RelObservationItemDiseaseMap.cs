@@ -364,7 +364,7 @@ using System.Diagnostics.CodeAnalysis;
             
                 // Only LastModifiedDate gets converted between server time and stored time; every
                 // other property is left as read.
-                case "LastModifiedDate" : return DateTimeBehavior.ConvertToServerTime;
+                case "LastModifiedDate" : return DateTimeBehavior.None;
             
             default: return DateTimeBehavior.None;
             }

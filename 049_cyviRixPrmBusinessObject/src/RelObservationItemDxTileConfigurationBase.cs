@@ -135,7 +135,7 @@ using System.Diagnostics.CodeAnalysis;
 		    // LoadDeleted lets a deleted tile configuration still resolve for display, and
 		    // UsePreferred swaps in the preferred copy if there is one.
 		    var val = Row["DxTileConfigurationUid"]; if (val != System.DBNull.Value) 
-		      { return (ListDxTileConfiguration)Context.GetObjectFromTable<ListDxTileConfiguration>(val, ObjectContext.LoadRules.LoadDeleted | ObjectContext.LoadRules.UsePreferred); }
+		      { return (ListDxTileConfiguration)Context.GetObjectFromTable<ListDxTileConfiguration>(val, ObjectContext.LoadRules.Preferred); }
 		      return null;}); }
 	        set { SetRelatedObject(value, "DxTileConfigurationUid", "DxTileConfigurationUid"); }}
             /// <summary>
@@ -158,7 +158,7 @@ using System.Diagnostics.CodeAnalysis;
 		    return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
 		    {
 		    var val = Row["ObservationItemUid"]; if (val != System.DBNull.Value) 
-		      { return (ListObservationItem)Context.GetObjectFromTable<ListObservationItem>(val, ObjectContext.LoadRules.LoadDeleted | ObjectContext.LoadRules.UsePreferred); }
+		      { return (ListObservationItem)Context.GetObjectFromTable<ListObservationItem>(val, ObjectContext.LoadRules.Preferred); }
 		      return null;}); }
 	        set { SetRelatedObject(value, "ObservationItemUid", "ObservationItemUid"); }}
 

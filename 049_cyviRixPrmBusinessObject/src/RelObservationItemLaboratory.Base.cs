@@ -701,8 +701,8 @@ namespace cyviRix.Prm.BusinessObject
 					{
 						var rel = Row["LaboratoryUid"];
 						return rel == DBNull.Value ? null : Context.GetObjectFromTable<ListLaboratory>(rel,
-							    ( ObjectContext.LoadRules.ReturnDeletedAndUpdatedValues |
-			       ObjectContext.LoadRules.IncludeUnarchivedObjects|ObjectContext.LoadRules.IncludeDeletedObjects));
+							    ( ObjectContext.LoadRules.Preferred |
+			       ObjectContext.LoadRules.Preferred|ObjectContext.LoadRules.Preferred));
 										});
 				}
 				// Same setter as Laboratory; "preferred" only changes how the value is read.
@@ -739,8 +739,8 @@ namespace cyviRix.Prm.BusinessObject
 					{
 						var rel = Row["ObservationItemUid"];
 						return rel == DBNull.Value ? null : Context.GetObjectFromTable<ListObservationItem>(rel,
-							    ( ObjectContext.LoadRules.ReturnDeletedAndUpdatedValues |
-			       ObjectContext.LoadRules.IncludeUnarchivedObjects|ObjectContext.LoadRules.IncludeDeletedObjects));
+							    ( ObjectContext.LoadRules.Preferred |
+			       ObjectContext.LoadRules.Preferred|ObjectContext.LoadRules.Preferred));
 										});
 				}
 				// Same setter as ObservationItem.

@@ -304,13 +304,13 @@ namespace cyviRix.Prm.BusinessObject
       public override DateTimeBehavior GetPropertyDateTimeBehavior( string propName )
       {
          if (propName == "DateTimeMin")
-             return DateTimeBehavior.DateAndTime;
+             return DateTimeBehavior.None;
          else if (propName == "DateTimeMax")
-             return DateTimeBehavior.DateAndTime;
+             return DateTimeBehavior.None;
          else if (propName == "LastModifiedDate")
-             return DateTimeBehavior.DateAndTime;
+             return DateTimeBehavior.None;
          else
-             return DateTimeBehavior.Unspecified;
+             return DateTimeBehavior.None;
       }
          /// <summary>
          /// An unknown name throws here, while GetPropertyType falls back to the base class;

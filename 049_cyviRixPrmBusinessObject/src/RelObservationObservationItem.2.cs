@@ -198,7 +198,7 @@ namespace cyviRix.Prm.BusinessObject
                  {
                     object val = Row["ObservationUid"];
                     if ( val != System.DBNull.Value)
-                        return Context.GetObjectFromTable<ListObservation>( val, ObjectContext.LoadRules.SameContext | ObjectContext.LoadRules.OtherContext ) ;
+                        return Context.GetObjectFromTable<ListObservation>( val, ObjectContext.LoadRules.Preferred ) ;
                     return null;
                 }
                  );
@@ -233,7 +233,7 @@ namespace cyviRix.Prm.BusinessObject
                  {
                     object val = Row["ObservationItemUid"];
                     if ( val != System.DBNull.Value)
-                        return Context.GetObjectFromTable<ListObservationItem>( val, ObjectContext.LoadRules.SameContext | ObjectContext.LoadRules.OtherContext ) ;
+                        return Context.GetObjectFromTable<ListObservationItem>( val, ObjectContext.LoadRules.Preferred ) ;
                     return null;
                 }
                  );
@@ -272,7 +272,7 @@ namespace cyviRix.Prm.BusinessObject
                  {
                     object val = Row["RelObservationObservationItemUid"];
                     if ( val != System.DBNull.Value)
-                        return Context.GetObjectFromTable<ViewObservationOrderObservationItemMissing>( val, ObjectContext.LoadRules.SameContext | ObjectContext.LoadRules.OtherContext ) ;
+                        return Context.GetObjectFromTable<ViewObservationOrderObservationItemMissing>( val, ObjectContext.LoadRules.Preferred ) ;
                     return null;
                 }
                  );

@@ -495,7 +495,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				case "LastModifiedDate":
 					// LastModifiedDate is stored as UTC; no other column has a date-time behavior.
-					return DateTimeBehavior.IsUTC;
+					return DateTimeBehavior.Utc;
 			default: return DateTimeBehavior.None;
 			}
 		}

@@ -132,7 +132,7 @@ namespace cyviRix.Prm.BusinessObject
 					object rvalue = Row[@"ObservationUid"];
 					// Unlike Observation, the lookup runs inside the read lock and uses the
 					// PreferredOrCached load rule.
-					return Equals(rvalue, DBNull.Value) ? null : Context.GetObjectFromTable<ListObservation>(rvalue, ObjectContext.LoadRules.PreferredOrCached);
+					return Equals(rvalue, DBNull.Value) ? null : Context.GetObjectFromTable<ListObservation>(rvalue, ObjectContext.LoadRules.Preferred);
 				});
 			}
 			set { SetRelatedObject(value, @"ObservationUid", @"ObservationUid"); }
@@ -154,7 +154,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
 					object rvalue = Row[@"ProcedureUid"];
-					return Equals(rvalue, DBNull.Value) ? null : Context.GetObjectFromTable<ListProcedure>(rvalue, ObjectContext.LoadRules.PreferredOrCached);
+					return Equals(rvalue, DBNull.Value) ? null : Context.GetObjectFromTable<ListProcedure>(rvalue, ObjectContext.LoadRules.Preferred);
 				});
 			}
 			set { SetRelatedObject(value, @"ProcedureUid", @"ProcedureUid"); }

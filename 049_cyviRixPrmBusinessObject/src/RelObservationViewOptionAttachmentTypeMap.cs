@@ -414,7 +414,7 @@ namespace cyviRix.Prm.BusinessObject
 		
 				case "LastModifiedDate":
 					// LastModifiedDate is filled by the system rather than entered by a user.
-					return DateTimeBehavior.IsSystemGenerated;
+					return DateTimeBehavior.None;
 
 			}
 			return DateTimeBehavior.None;

@@ -196,7 +196,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     object val = Row["ObservationViewOptionUid"];
                     if (val != DBNull.Value)
-                        return this.Context.GetObjectFromTable<ListObservationViewOption>(val, ObjectContext.LoadRules.PreferReferenceOverStale);
+                        return this.Context.GetObjectFromTable<ListObservationViewOption>(val, ObjectContext.LoadRules.Preferred);
                     else
                         return null;
                 });
@@ -234,7 +234,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     object val = Row["ProviderUid"];
                     if (val != DBNull.Value)
-                        return this.Context.GetObjectFromTable<UserPRM>(val, ObjectContext.LoadRules.PreferReferenceOverStale);
+                        return this.Context.GetObjectFromTable<UserPRM>(val, ObjectContext.LoadRules.Preferred);
                     else
                         return null;
                 });

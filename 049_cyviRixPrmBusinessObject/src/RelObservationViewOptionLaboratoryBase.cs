@@ -137,8 +137,8 @@ namespace cyviRix.Prm.BusinessObject {
 						delegate {
 						var pk = Row["LaboratoryUid"];
 						if (pk != DBNull.Value) {
-							return Context.GetObjectFromTable<ListLaboratory>(pk, ObjectContext.LoadRules.ReturnNullOnMissing |
-												ObjectContext.LoadRules.ReturnNullOnDeleted);
+							return Context.GetObjectFromTable<ListLaboratory>(pk, ObjectContext.LoadRules.Preferred |
+												ObjectContext.LoadRules.Preferred);
 						} else {
 							return (ListLaboratory)null;
 						}
@@ -184,8 +184,8 @@ namespace cyviRix.Prm.BusinessObject {
 						delegate {
 						var pk = Row["ObservationViewOptionUid"];
 						if (pk != DBNull.Value) {
-							return Context.GetObjectFromTable<ListObservationViewOption>(pk, ObjectContext.LoadRules.ReturnNullOnMissing |
-												ObjectContext.LoadRules.ReturnNullOnDeleted);
+							return Context.GetObjectFromTable<ListObservationViewOption>(pk, ObjectContext.LoadRules.Preferred |
+												ObjectContext.LoadRules.Preferred);
 						} else {
 							return (ListObservationViewOption)null;
 						}

@@ -296,9 +296,9 @@ using Neo.Framework;
 				case "LastModifiedDate":
 				// Only LastModifiedDate keeps its time part and timestamp handling; every other
 				// property gets the default behaviour.
-				return DateTimeBehavior.SupportsTimeAndTimestamps;
+				return DateTimeBehavior.None;
 				default:
-				return DateTimeBehavior.Default;
+				return DateTimeBehavior.None;
 			}
 		}
 

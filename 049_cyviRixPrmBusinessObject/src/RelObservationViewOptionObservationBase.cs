@@ -205,7 +205,7 @@ using Neo.Framework;
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName,
 					() => {
 						object objKey = Row["ObservationUid"];
-						return objKey != DBNull.Value ? Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListObservation>(objKey, Neo.Core.ObjectContext.LoadRules.LocalThenDatabase) : null;
+						return objKey != DBNull.Value ? Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListObservation>(objKey, Neo.Core.ObjectContext.LoadRules.Preferred) : null;
 					});
 			}
 			set
@@ -247,7 +247,7 @@ using Neo.Framework;
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName,
 					() => {
 						object objKey = Row["ObservationViewOptionUid"];
-						return objKey != DBNull.Value ? Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListObservationViewOption>(objKey, Neo.Core.ObjectContext.LoadRules.LocalThenDatabase) : null;
+						return objKey != DBNull.Value ? Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListObservationViewOption>(objKey, Neo.Core.ObjectContext.LoadRules.Preferred) : null;
 					});
 			}
 			set

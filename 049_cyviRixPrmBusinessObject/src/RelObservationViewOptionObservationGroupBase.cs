@@ -174,7 +174,7 @@ public class RelObservationViewOptionObservationGroupBase :Neo.Framework.EntityO
 	    		object value = Row["ObservationGroupUid"];
 		    	if (value != null && value != System.DBNull.Value)
 			    {
-    				return this.Context.GetObjectFromTable<ListObservationGroup> (value, ObjectContext.LoadRules.CacheOnly | ObjectContext.LoadRules.CurrentContext);
+    				return this.Context.GetObjectFromTable<ListObservationGroup> (value, ObjectContext.LoadRules.LocalOnly | ObjectContext.LoadRules.Preferred);
 	    		}
 		    	return null;
             });
@@ -214,7 +214,7 @@ public class RelObservationViewOptionObservationGroupBase :Neo.Framework.EntityO
 	    		object value = Row["ObservationViewOptionUid"];
 		    	if (value != null && value != System.DBNull.Value)
 			    {
-    				return this.Context.GetObjectFromTable<ListObservationViewOption> (value, ObjectContext.LoadRules.CacheOnly | ObjectContext.LoadRules.CurrentContext);
+    				return this.Context.GetObjectFromTable<ListObservationViewOption> (value, ObjectContext.LoadRules.LocalOnly | ObjectContext.LoadRules.Preferred);
 	    		}
 		    	return null;
             });

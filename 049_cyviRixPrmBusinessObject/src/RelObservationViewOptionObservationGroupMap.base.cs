@@ -429,7 +429,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "LastModifiedDate":
 				    // Stored values are treated as UTC; the entity property converts them to local
 				    // time on read.
-				    return Neo.Core.DateTimeBehavior.UTCIsAbsolute;
+				    return Neo.Core.DateTimeBehavior.Utc;
 				default:
 					// 0 is the default DateTimeBehavior value for every non-date column.
 					return 0;

@@ -270,8 +270,8 @@ public class RelObservationViewOptionObservationMap: Neo.Framework.EntityMap
         public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
         {
             // Only LastModifiedDate is stored as UTC; callers convert it on read and write.
-            if (propName == "LastModifiedDate") return DateTimeBehavior.UniversalTime;
-            return DateTimeBehavior.NotConfigured;
+            if (propName == "LastModifiedDate") return DateTimeBehavior.Utc;
+            return DateTimeBehavior.None;
         }
 
 

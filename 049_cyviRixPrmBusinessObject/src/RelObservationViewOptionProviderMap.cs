@@ -399,11 +399,11 @@ namespace cyviRix.Prm.BusinessObject
             switch (propName)
             {
                 case "LastModifiedDate":
-                    return DateTimeBehavior.UTC;
+                    return DateTimeBehavior.Utc;
                 default:
                     break;
             }
-            return DateTimeBehavior.Standard;
+            return DateTimeBehavior.None;
         }
 
         /// <summary>

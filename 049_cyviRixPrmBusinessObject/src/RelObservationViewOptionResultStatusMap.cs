@@ -351,9 +351,9 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				case "LastModifiedDate":
 				// LastModifiedDate is stamped on both insert and update and is stored in UTC.
-				return DateTimeBehavior.SetOnCreateAndUpdateToUTC;
+				return DateTimeBehavior.Utc;
 			}
-			return DateTimeBehavior.NoBehavior;
+			return DateTimeBehavior.None;
 		}
 
 		public override string GetPropertyTypeName(string propName)

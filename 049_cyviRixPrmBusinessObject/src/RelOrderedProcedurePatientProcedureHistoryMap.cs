@@ -346,9 +346,9 @@ namespace cyviRix.Prm.BusinessObject
         public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
         {
             if (propName == "LastModifiedDate")
-                return DateTimeBehavior.UTC;
+                return DateTimeBehavior.Utc;
 
-            return DateTimeBehavior.UseLowLimit;
+            return DateTimeBehavior.None;
         }
 
         public override string GetPropertyTypeName(string propName)

@@ -24,7 +24,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             OnStatusChanged(this.PEDescription.Name);
             // An unknown symptom uid is an error rather than a silent no-op.
-            RelPETemplateSymptom parent = this.Context.GetObjectFromTable<RelPETemplateSymptom>(relPETemplateSymptomUid, ObjectContext.LoadRules.Delayed);
+            RelPETemplateSymptom parent = this.Context.GetObjectFromTable<RelPETemplateSymptom>(relPETemplateSymptomUid, ObjectContext.LoadRules.Preferred);
             if (parent == null)
                 throw new ApplicationException("The PE Template Symptom (" + relPETemplateSymptomUid.ToString() + ") could not be loaded");
             RelPETemplateDescription copy = parent.RelPETemplateDescriptionRelPETemplateSymptom.FindFirst("PEDescriptionUid={0}", overrideUid != Guid.Empty ? overrideUid : this.PEDescriptionUid);

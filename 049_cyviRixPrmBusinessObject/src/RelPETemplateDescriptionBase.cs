@@ -388,7 +388,7 @@ namespace cyviRix.Prm.BusinessObject
 			get {
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {object objthis = this.row["AgeGroupUid"];
 				if (objthis != System.DBNull.Value)
-				return (ListAgeGroup)(Context.GetObjectFromTable<ListAgeGroup>(objthis, ObjectContext.LoadRules.IfNeeded));
+				return (ListAgeGroup)(Context.GetObjectFromTable<ListAgeGroup>(objthis, ObjectContext.LoadRules.Preferred));
 				else
 				return null;});
 			}
@@ -413,7 +413,7 @@ namespace cyviRix.Prm.BusinessObject
 			get {
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {object objthis = this.row["GenderUid"];
 				if (objthis != System.DBNull.Value)
-				return (ListGender)(Context.GetObjectFromTable<ListGender>(objthis, ObjectContext.LoadRules.IfNeeded));
+				return (ListGender)(Context.GetObjectFromTable<ListGender>(objthis, ObjectContext.LoadRules.Preferred));
 				else
 				return null;});
 			}
@@ -438,7 +438,7 @@ namespace cyviRix.Prm.BusinessObject
 			get {
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {object objthis = this.row["PEDescriptionUid"];
 				if (objthis != System.DBNull.Value)
-				return (ListPEDescription)(Context.GetObjectFromTable<ListPEDescription>(objthis, ObjectContext.LoadRules.IfNeeded));
+				return (ListPEDescription)(Context.GetObjectFromTable<ListPEDescription>(objthis, ObjectContext.LoadRules.Preferred));
 				else
 				return null;});
 			}
@@ -463,7 +463,7 @@ namespace cyviRix.Prm.BusinessObject
 			get {
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {object objthis = this.row["RelEMKeyComponentBulletUid"];
 				if (objthis != System.DBNull.Value)
-				return (RelEMKeyComponentBullet)(Context.GetObjectFromTable<RelEMKeyComponentBullet>(objthis, ObjectContext.LoadRules.IfNeeded));
+				return (RelEMKeyComponentBullet)(Context.GetObjectFromTable<RelEMKeyComponentBullet>(objthis, ObjectContext.LoadRules.Preferred));
 				else
 				return null;});
 			}
@@ -488,7 +488,7 @@ namespace cyviRix.Prm.BusinessObject
 			get {
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {object objthis = this.row["RelPETemplateSymptomUid"];
 				if (objthis != System.DBNull.Value)
-				return (RelPETemplateSymptom)(Context.GetObjectFromTable<RelPETemplateSymptom>(objthis, ObjectContext.LoadRules.IfNeeded));
+				return (RelPETemplateSymptom)(Context.GetObjectFromTable<RelPETemplateSymptom>(objthis, ObjectContext.LoadRules.Preferred));
 				else
 				return null;});
 			}

@@ -316,7 +316,7 @@ namespace cyviRix.Prm.BusinessObject
 			column = table.Columns.Add("LastModifiedByUid", typeof(System.Guid));
 			column.AllowDBNull = true;
 			// LastModifiedDate is required and is set on save, through
-			// DateTimeBehavior.UpdatedOnSave.
+			// DateTimeBehavior.None.
 			column = table.Columns.Add("LastModifiedDate", typeof(System.DateTime));
 
 			table.PrimaryKey = new DataColumn[] {
@@ -497,9 +497,9 @@ namespace cyviRix.Prm.BusinessObject
 			switch(propName)
 			{
 				case "LastModifiedDate":
-					return DateTimeBehavior.UpdatedOnSave;
+					return DateTimeBehavior.None;
 				default:
-					return DateTimeBehavior.NotSet;
+					return DateTimeBehavior.None;
 			}
 		}
 

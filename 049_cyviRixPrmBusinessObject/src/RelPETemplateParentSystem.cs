@@ -22,7 +22,7 @@ namespace cyviRix.Prm.BusinessObject
         public T Copy<T>(Guid peTemplateUid, Guid clinicCenterUid, Guid overrideUid, bool append, bool deepCopy, KdbOverrideCopy copyOverride) where T : IKdbRel
         {
             OnStatusChanged(this.PEParentSystem.Name);
-            ListPETemplate parent = this.Context.GetObjectFromTable<ListPETemplate>(peTemplateUid, ObjectContext.LoadRules.Delayed);
+            ListPETemplate parent = this.Context.GetObjectFromTable<ListPETemplate>(peTemplateUid, ObjectContext.LoadRules.Preferred);
             if (parent == null)
                 throw new ApplicationException("The PE Template (" + peTemplateUid.ToString() + ") could not be loaded");
             RelPETemplateParentSystem copy = parent.RelPETemplateParentSystemPETemplate.FindFirst("PEParentSystemUid={0}", overrideUid != Guid.Empty ? overrideUid : this.PEParentSystemUid);

@@ -252,7 +252,7 @@ namespace cyviRix.Prm.BusinessObject
            col = table.Columns.Add("LastModifiedByUid", typeof(System.Guid));
            col.AllowDBNull = true;
            // LastModifiedDate is required but is set by the framework through
-           // DateTimeBehavior.UpdateToSystem, so callers need not fill it.
+           // DateTimeBehavior.None, so callers need not fill it.
            col = table.Columns.Add("LastModifiedDate", typeof(System.DateTime));
 
         table.PrimaryKey = new DataColumn[] {table.Columns["RelPETemplateParentSystemUid"]};
@@ -405,7 +405,7 @@ namespace cyviRix.Prm.BusinessObject
       {
         switch(propName)
         {
-          case "LastModifiedDate" : return DateTimeBehavior.UpdateToSystem;
+          case "LastModifiedDate" : return DateTimeBehavior.None;
          default: return DateTimeBehavior.None;
         }
       }

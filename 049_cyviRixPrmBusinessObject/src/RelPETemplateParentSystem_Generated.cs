@@ -240,13 +240,13 @@ namespace cyviRix.Prm.BusinessObject {
             get
             {
                 // Unlike AgeGroup, the lookup runs inside the read lock and loads through
-                // LoadRules.NonArchived. The two properties may therefore return different results
+                // LoadRules.Preferred. The two properties may therefore return different results
                 // for the same key. The setter is the same as AgeGroup's.
                 return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
                     object objValue = Row[emap.DB.RelPETemplateParentSystem.AgeGroupUid.FieldName];
                     if (objValue != DBNull.Value)
                     {
-                        return Context.GetObjectFromTable<ListAgeGroup>(objValue, ObjectContext.LoadRules.NonArchived);
+                        return Context.GetObjectFromTable<ListAgeGroup>(objValue, ObjectContext.LoadRules.Preferred);
                     }
                     return null;
                 });
@@ -274,12 +274,12 @@ namespace cyviRix.Prm.BusinessObject {
             get
             {
                 // Same pattern as AgeGroupPreferred: the lookup runs under the read lock with
-                // LoadRules.NonArchived.
+                // LoadRules.Preferred.
                 return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
                     object objValue = Row[emap.DB.RelPETemplateParentSystem.GenderUid.FieldName];
                     if (objValue != DBNull.Value)
                     {
-                        return Context.GetObjectFromTable<ListGender>(objValue, ObjectContext.LoadRules.NonArchived);
+                        return Context.GetObjectFromTable<ListGender>(objValue, ObjectContext.LoadRules.Preferred);
                     }
                     return null;
                 });
@@ -311,7 +311,7 @@ namespace cyviRix.Prm.BusinessObject {
                     object objValue = Row[emap.DB.RelPETemplateParentSystem.PEParentSystemUid.FieldName];
                     if (objValue != DBNull.Value)
                     {
-                        return Context.GetObjectFromTable<ListPEParentSystem>(objValue, ObjectContext.LoadRules.NonArchived);
+                        return Context.GetObjectFromTable<ListPEParentSystem>(objValue, ObjectContext.LoadRules.Preferred);
                     }
                     return null;
                 });
@@ -343,7 +343,7 @@ namespace cyviRix.Prm.BusinessObject {
                     object objValue = Row[emap.DB.RelPETemplateParentSystem.PETemplateUid.FieldName];
                     if (objValue != DBNull.Value)
                     {
-                        return Context.GetObjectFromTable<ListPETemplate>(objValue, ObjectContext.LoadRules.NonArchived);
+                        return Context.GetObjectFromTable<ListPETemplate>(objValue, ObjectContext.LoadRules.Preferred);
                     }
                     return null;
                 });

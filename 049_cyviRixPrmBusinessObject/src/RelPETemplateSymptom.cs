@@ -22,7 +22,7 @@ namespace cyviRix.Prm.BusinessObject
         public T Copy<T>(Guid relPETemplateSystemUid, Guid clinicCenterUid, Guid overrideUid, bool append, bool deepCopy, KdbOverrideCopy copyOverride) where T : IKdbRel
         {
             OnStatusChanged(this.PESymptom.Name);
-            RelPETemplateSystem parent = this.Context.GetObjectFromTable<RelPETemplateSystem>(relPETemplateSystemUid, ObjectContext.LoadRules.Delayed);
+            RelPETemplateSystem parent = this.Context.GetObjectFromTable<RelPETemplateSystem>(relPETemplateSystemUid, ObjectContext.LoadRules.Preferred);
             if (parent == null)
                 throw new ApplicationException("The PE Template Systen (" + relPETemplateSystemUid.ToString() + ") could not be loaded");
             RelPETemplateSymptom copy = parent.RelPETemplateSymptomRelPETemplateSystem.FindFirst("PESymptomUid={0}", overrideUid != Guid.Empty ? overrideUid : this.PESymptomUid);

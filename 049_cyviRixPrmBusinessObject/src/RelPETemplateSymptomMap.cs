@@ -318,10 +318,10 @@ namespace cyviRix.Prm.BusinessObject
             switch (propName)
             {
                 case "LastModifiedDate":
-                    return DateTimeBehavior.UtcNow;
+                    return DateTimeBehavior.Utc;
             }
 
-            return DateTimeBehavior.UseGiven;
+            return DateTimeBehavior.None;
         }
 
         /// <summary>

@@ -21,7 +21,7 @@ namespace cyviRix.Prm.BusinessObject
         public T Copy<T>(Guid relPETemplateParentSystemUid, Guid clinicCenterUid, Guid overrideUid, bool append, bool deepCopy, KdbOverrideCopy kdbOverrideCopy) where T : IKdbRel
         {
             OnStatusChanged(this.PESystem.Name);
-            RelPETemplateParentSystem parent = this.Context.GetObjectFromTable<RelPETemplateParentSystem>(relPETemplateParentSystemUid, ObjectContext.LoadRules.Delayed);
+            RelPETemplateParentSystem parent = this.Context.GetObjectFromTable<RelPETemplateParentSystem>(relPETemplateParentSystemUid, ObjectContext.LoadRules.Preferred);
             if (parent == null)
                 throw new ApplicationException("The PE Template/ParentSystem (" + relPETemplateParentSystemUid.ToString() + ") could not be loaded");
             RelPETemplateSystem copy = parent.RelPETemplateSystemRelPETemplateParentSystem.FindFirst("PESystemUid={0}", overrideUid != Guid.Empty ? overrideUid : this.PESystemUid);

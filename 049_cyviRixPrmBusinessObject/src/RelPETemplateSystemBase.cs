@@ -330,8 +330,8 @@ namespace cyviRix.Prm.BusinessObject
 				{
 					var relationValue = Row["AgeGroupUid"];
 					return (relationValue != DBNull.Value)
-						? Context.GetObjectFromTable<ListAgeGroup>(relationValue, ObjectContext.LoadRules.OverwriteNone |
-																				  ObjectContext.LoadRules.UseDefaultData)
+						? Context.GetObjectFromTable<ListAgeGroup>(relationValue, ObjectContext.LoadRules.Preferred |
+																				  ObjectContext.LoadRules.Preferred)
 						: null;
 				});
 			}
@@ -365,8 +365,8 @@ namespace cyviRix.Prm.BusinessObject
 				{
 					var relationValue = Row["GenderUid"];
 					return (relationValue != DBNull.Value)
-						? Context.GetObjectFromTable<ListGender>(relationValue, ObjectContext.LoadRules.OverwriteNone |
-																				  ObjectContext.LoadRules.UseDefaultData)
+						? Context.GetObjectFromTable<ListGender>(relationValue, ObjectContext.LoadRules.Preferred |
+																				  ObjectContext.LoadRules.Preferred)
 						: null;
 				});
 			}
@@ -400,8 +400,8 @@ namespace cyviRix.Prm.BusinessObject
 				{
 					var relationValue = Row["PESystemUid"];
 					return (relationValue != DBNull.Value)
-						? Context.GetObjectFromTable<ListPESystem>(relationValue, ObjectContext.LoadRules.OverwriteNone |
-																				  ObjectContext.LoadRules.UseDefaultData)
+						? Context.GetObjectFromTable<ListPESystem>(relationValue, ObjectContext.LoadRules.Preferred |
+																				  ObjectContext.LoadRules.Preferred)
 						: null;
 				});
 			}
@@ -435,8 +435,8 @@ namespace cyviRix.Prm.BusinessObject
 				{
 					var relationValue = Row["RelPETemplateParentSystemUid"];
 					return (relationValue != DBNull.Value)
-						? Context.GetObjectFromTable<RelPETemplateParentSystem>(relationValue, ObjectContext.LoadRules.OverwriteNone |
-																				  ObjectContext.LoadRules.UseDefaultData)
+						? Context.GetObjectFromTable<RelPETemplateParentSystem>(relationValue, ObjectContext.LoadRules.Preferred |
+																				  ObjectContext.LoadRules.Preferred)
 						: null;
 				});
 			}

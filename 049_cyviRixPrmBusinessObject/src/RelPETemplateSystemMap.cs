@@ -354,7 +354,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// LastModifiedDate is rewritten on every update, so values set by callers are not
 				// kept.
-				case "LastModifiedDate": return DateTimeBehavior.UpdateAlways;
+				case "LastModifiedDate": return DateTimeBehavior.None;
 			}
 			return DateTimeBehavior.None;
 		}

@@ -200,7 +200,7 @@ namespace cyviRix.Prm.BusinessObject
 					object val = this.Row["PQRIGroupUid"];
 					// The Preferred|ReadOnly load rules return an object that cannot be changed,
 					// saved or deleted.
-					return val != global::System.DBNull.Value ? Context.GetObjectFromTable<ListPQRIGroup>(val, global::Neo.Core.ObjectContext.LoadRules.Preferred|global::Neo.Core.ObjectContext.LoadRules.ReadOnly) : null;
+					return val != global::System.DBNull.Value ? Context.GetObjectFromTable<ListPQRIGroup>(val, global::Neo.Core.ObjectContext.LoadRules.Preferred|global::Neo.Core.ObjectContext.LoadRules.Preferred) : null;
 				});
             }
             set {
@@ -256,7 +256,7 @@ namespace cyviRix.Prm.BusinessObject
                 return global::Neo.Framework.EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () =>
 				{
 					object val = this.Row["PQRIMeasureUid"];
-					return val != global::System.DBNull.Value ? Context.GetObjectFromTable<ListPQRIMeasure>(val, global::Neo.Core.ObjectContext.LoadRules.Preferred|global::Neo.Core.ObjectContext.LoadRules.ReadOnly) : null;
+					return val != global::System.DBNull.Value ? Context.GetObjectFromTable<ListPQRIMeasure>(val, global::Neo.Core.ObjectContext.LoadRules.Preferred|global::Neo.Core.ObjectContext.LoadRules.Preferred) : null;
 				});
             }
             set {

@@ -163,7 +163,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
 					object val = this.Row["PatientCP_GoalHistoryUid"];
 					if (val != System.DBNull.Value)
-						return Context.GetObjectFromTable<PatientCP_GoalHistory>(val, Neo.Core.ObjectContext.LoadRules.LoadPreferDatabase);
+						return Context.GetObjectFromTable<PatientCP_GoalHistory>(val, Neo.Core.ObjectContext.LoadRules.Preferred);
 					else
 						return null;
 				});
@@ -211,7 +211,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
 					object val = this.Row["PatientCP_HealthConcernHistoryUid"];
 					if (val != System.DBNull.Value)
-						return Context.GetObjectFromTable<PatientCP_HealthConcernHistory>(val, Neo.Core.ObjectContext.LoadRules.LoadPreferDatabase);
+						return Context.GetObjectFromTable<PatientCP_HealthConcernHistory>(val, Neo.Core.ObjectContext.LoadRules.Preferred);
 					else
 						return null;
 				});

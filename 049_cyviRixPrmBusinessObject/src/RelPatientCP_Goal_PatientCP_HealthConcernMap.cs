@@ -276,7 +276,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "LastModifiedDate" :
 
 					// LastModifiedDate is marked as set by the framework rather than by callers.
-					return DateTimeBehavior.PrmCalculated;
+					return DateTimeBehavior.None;
 				default :
 					return DateTimeBehavior.None;
 			}

@@ -92,7 +92,7 @@ namespace cyviRix.Prm.BusinessObject
                 return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
                 {
                     object elemUid = Row["PatientCP_GoalHistoryUid"];
-				    return ((elemUid != DBNull.Value) ? Context.GetObjectFromTable<PatientCP_GoalHistory>(elemUid, ObjectContext.LoadRules.EmptyOnly|ObjectContext.LoadRules.Cache) : null);
+				    return ((elemUid != DBNull.Value) ? Context.GetObjectFromTable<PatientCP_GoalHistory>(elemUid, ObjectContext.LoadRules.Preferred|ObjectContext.LoadRules.Preferred) : null);
 			});
             }
 			set { SetRelatedObject( value, "PatientCP_GoalHistoryUid", "PatientCP_GoalHistoryUid"); }
@@ -115,7 +115,7 @@ namespace cyviRix.Prm.BusinessObject
                 return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
                 {
                     object elemUid = Row["PatientCP_InterventionHistoryUid"];
-				    return ((elemUid != DBNull.Value) ? Context.GetObjectFromTable<PatientCP_InterventionHistory>(elemUid, ObjectContext.LoadRules.EmptyOnly|ObjectContext.LoadRules.Cache) : null);
+				    return ((elemUid != DBNull.Value) ? Context.GetObjectFromTable<PatientCP_InterventionHistory>(elemUid, ObjectContext.LoadRules.Preferred|ObjectContext.LoadRules.Preferred) : null);
                 });
             }
 			set { SetRelatedObject( value, "PatientCP_InterventionHistoryUid", "PatientCP_InterventionHistoryUid"); }

@@ -99,7 +99,7 @@ namespace cyviRix.Prm.BusinessObject
                     var value = Row["PatientCP_GoalHistoryUid"];
                     return value == DBNull.Value
                                ? null
-                               : Context.GetObjectFromTable<PatientCP_GoalHistory>(value, ObjectContext.LoadRules.InitializePark | ObjectContext.LoadRules.ExcludeDeleted);
+                               : Context.GetObjectFromTable<PatientCP_GoalHistory>(value, ObjectContext.LoadRules.Preferred);
                 });
             }
             set { SetRelatedObject(value, "PatientCP_GoalHistoryUid", "PatientCP_GoalHistoryUid"); }
@@ -122,7 +122,7 @@ namespace cyviRix.Prm.BusinessObject
                     var value = Row["PatientProblemDiagnosisHistoryUid"];
                     return value == DBNull.Value
                                ? null
-                               : Context.GetObjectFromTable<PatientProblemDiagnosisHistory>(value, ObjectContext.LoadRules.InitializePark | ObjectContext.LoadRules.ExcludeDeleted);
+                               : Context.GetObjectFromTable<PatientProblemDiagnosisHistory>(value, ObjectContext.LoadRules.Preferred);
                 });
             }
             set { SetRelatedObject(value, "PatientProblemDiagnosisHistoryUid", "PatientProblemDiagnosisHistoryUid"); }

@@ -283,7 +283,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "LastModifiedDate":
 					// LastModifiedDate is stored in UTC and converted on read; every other date
 					// would be treated as local time.
-					return DateTimeBehavior.UTC;
+					return DateTimeBehavior.Utc;
 				default:
 					return DateTimeBehavior.Local;
 			}

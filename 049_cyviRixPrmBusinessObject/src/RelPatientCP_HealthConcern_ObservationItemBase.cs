@@ -122,7 +122,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// The Preferred form checks the cache with a query, so it can load a related row that is
 		/// not yet in the context.
 		/// </summary>
-		public virtual ListObservationItem ObservationItemPreferred {get {return Context.EntityObjectLock.PerformUsingReadLock(EntityMap.TableName, () => { var val = Row["ObservationItemUid"]; return (val != DBNull.Value) ? Context.GetObjectFromTable<ListObservationItem>(val, ObjectContext.LoadRules.CheckCacheWithQuery) : null; } );} set { SetRelatedObject(value, "ObservationItemUid", "ObservationItemUid"); } }
+		public virtual ListObservationItem ObservationItemPreferred {get {return Context.EntityObjectLock.PerformUsingReadLock(EntityMap.TableName, () => { var val = Row["ObservationItemUid"]; return (val != DBNull.Value) ? Context.GetObjectFromTable<ListObservationItem>(val, ObjectContext.LoadRules.Preferred) : null; } );} set { SetRelatedObject(value, "ObservationItemUid", "ObservationItemUid"); } }
 		/// <summary>
 		/// Returns an object from the table 'ObservationOrder' which is related to 'ObservationOrder'
 		/// </summary>
@@ -142,7 +142,7 @@ namespace cyviRix.Prm.BusinessObject
 		} 
 		set { SetRelatedObject(value, "ObservationOrderUid", "ObservationOrderUid"); } }
 
-		public virtual ObservationOrder ObservationOrderPreferred {get {return Context.EntityObjectLock.PerformUsingReadLock(EntityMap.TableName, () => { var val = Row["ObservationOrderUid"]; return (val != DBNull.Value) ? Context.GetObjectFromTable<ObservationOrder>(val, ObjectContext.LoadRules.CheckCacheWithQuery) : null; } );} set { SetRelatedObject(value, "ObservationOrderUid", "ObservationOrderUid"); } }
+		public virtual ObservationOrder ObservationOrderPreferred {get {return Context.EntityObjectLock.PerformUsingReadLock(EntityMap.TableName, () => { var val = Row["ObservationOrderUid"]; return (val != DBNull.Value) ? Context.GetObjectFromTable<ObservationOrder>(val, ObjectContext.LoadRules.Preferred) : null; } );} set { SetRelatedObject(value, "ObservationOrderUid", "ObservationOrderUid"); } }
 		/// <summary>
 		/// Returns an object from the table 'PatientCP_HealthConcernHistory' which is related to 'PatientCP_HealthConcernHistory'
 		/// </summary>
@@ -162,7 +162,7 @@ namespace cyviRix.Prm.BusinessObject
 		} 
 		set { SetRelatedObject(value, "PatientCP_HealthConcernHistoryUid", "PatientCP_HealthConcernHistoryUid"); } }
 
-		public virtual PatientCP_HealthConcernHistory PatientCP_HealthConcernHistoryPreferred {get {return Context.EntityObjectLock.PerformUsingReadLock(EntityMap.TableName, () => { var val = Row["PatientCP_HealthConcernHistoryUid"]; return (val != DBNull.Value) ? Context.GetObjectFromTable<PatientCP_HealthConcernHistory>(val, ObjectContext.LoadRules.CheckCacheWithQuery) : null; } );} set { SetRelatedObject(value, "PatientCP_HealthConcernHistoryUid", "PatientCP_HealthConcernHistoryUid"); } }
+		public virtual PatientCP_HealthConcernHistory PatientCP_HealthConcernHistoryPreferred {get {return Context.EntityObjectLock.PerformUsingReadLock(EntityMap.TableName, () => { var val = Row["PatientCP_HealthConcernHistoryUid"]; return (val != DBNull.Value) ? Context.GetObjectFromTable<PatientCP_HealthConcernHistory>(val, ObjectContext.LoadRules.Preferred) : null; } );} set { SetRelatedObject(value, "PatientCP_HealthConcernHistoryUid", "PatientCP_HealthConcernHistoryUid"); } }
 		#endregion
 
 		#region Object Methods

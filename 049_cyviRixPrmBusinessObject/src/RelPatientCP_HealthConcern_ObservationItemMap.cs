@@ -178,7 +178,7 @@ namespace cyviRix.Prm.BusinessObject {
 		public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
 			switch(propName) {
 				// LastModifiedDate is handled as UTC; all other properties get no date conversion.
-				case "LastModifiedDate": return DateTimeBehavior.UtcTime; ;
+				case "LastModifiedDate": return DateTimeBehavior.Utc; ;
 			}
 			return DateTimeBehavior.None;
 		}

@@ -265,7 +265,7 @@ namespace cyviRix.Prm.BusinessObject {
 			case "LastModifiedByUid":
 				return DateTimeBehavior.None;
 			case "LastModifiedDate":
-				return DateTimeBehavior.LocalTime;
+				return DateTimeBehavior.Local;
 			}
 			return DateTimeBehavior.None;
 		}

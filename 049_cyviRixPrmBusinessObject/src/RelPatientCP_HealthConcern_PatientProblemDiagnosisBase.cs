@@ -101,7 +101,7 @@ namespace cyviRix.Prm.BusinessObject {
 				{
 					object pk = Row["PatientCP_HealthConcernHistoryUid"];
 					if (pk != System.DBNull.Value) {
-						return this.Context.GetObjectFromTable<PatientCP_HealthConcernHistory>(pk, Neo.Core.ObjectContext.LoadRules.PreferCurrent | Neo.Core.ObjectContext.LoadRules.PreferDraft);
+						return this.Context.GetObjectFromTable<PatientCP_HealthConcernHistory>(pk, Neo.Core.ObjectContext.LoadRules.Preferred | Neo.Core.ObjectContext.LoadRules.Preferred);
 					}
 					return null;
 				});
@@ -131,7 +131,7 @@ namespace cyviRix.Prm.BusinessObject {
 				{
 					object pk = Row["PatientProblemDiagnosisHistoryUid"];
 					if (pk != System.DBNull.Value) {
-						return this.Context.GetObjectFromTable<PatientProblemDiagnosisHistory>(pk, Neo.Core.ObjectContext.LoadRules.PreferCurrent | Neo.Core.ObjectContext.LoadRules.PreferDraft);
+						return this.Context.GetObjectFromTable<PatientProblemDiagnosisHistory>(pk, Neo.Core.ObjectContext.LoadRules.Preferred | Neo.Core.ObjectContext.LoadRules.Preferred);
 					}
 					return null;
 				});

@@ -395,9 +395,9 @@ namespace cyviRix.Prm.BusinessObject
             switch (propName)
             {
                 case "LastModifiedDate":
-                    return DateTimeBehavior.Default;
+                    return DateTimeBehavior.None;
                 default:
-                    return DateTimeBehavior.DoNotCare;
+                    return DateTimeBehavior.None;
             }
         }
 

@@ -200,7 +200,7 @@ namespace cyviRix.Prm.BusinessObject
                     {
                         object aguid = Row["PatientCareManagementUid"];
                         if (aguid != DBNull.Value)
-                            return Context.GetObjectFromTable<PatientCareManagement>(aguid, ObjectContext.LoadRules.PreferExisting);
+                            return Context.GetObjectFromTable<PatientCareManagement>(aguid, ObjectContext.LoadRules.Preferred);
                         else
                             return null;
                     });

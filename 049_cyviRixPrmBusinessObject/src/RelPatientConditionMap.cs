@@ -300,7 +300,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			// Ignore leaves LastModifiedDate without date/time conversion; every other property
 			// reports None.
-			if (propName == "LastModifiedDate") return DateTimeBehavior.Ignore;
+			if (propName == "LastModifiedDate") return DateTimeBehavior.None;
 			return DateTimeBehavior.None;
 		}
 

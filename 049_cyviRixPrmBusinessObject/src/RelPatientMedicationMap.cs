@@ -461,9 +461,9 @@ namespace cyviRix.Prm.BusinessObject
         {
             if ((propName == "LastModifiedDate"))
             {
-                return DateTimeBehavior.LocalTime;
+                return DateTimeBehavior.Local;
             }
-            return DateTimeBehavior.Ignored;
+            return DateTimeBehavior.None;
         }
 
         /// <summary>

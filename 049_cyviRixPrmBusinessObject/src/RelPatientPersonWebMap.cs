@@ -533,7 +533,7 @@ namespace cyviRix.Prm.BusinessObject
         {
           // The stored value is taken as UTC without conversion, since the database keeps no
           // DateTime kind.
-          return DateTimeBehavior.TreatAsUtc;
+          return DateTimeBehavior.Utc;
         }
         default:
         {

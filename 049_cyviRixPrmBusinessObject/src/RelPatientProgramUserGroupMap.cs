@@ -171,9 +171,9 @@ EntityMap for RelPatientProgramUserGroup.
         public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
         {
             if (propName == "LastModifiedDate")
-		        return DateTimeBehavior.AutoUpdate;
+		        return DateTimeBehavior.None;
 	        else
-		        return DateTimeBehavior.Default;
+		        return DateTimeBehavior.None;
         }
         /// <summary>
         /// Only the six mapped columns are known here. Any other name throws, whereas

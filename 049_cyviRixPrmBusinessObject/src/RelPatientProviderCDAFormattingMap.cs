@@ -299,7 +299,7 @@ namespace cyviRix.Prm.BusinessObject
             switch (((string)(propName)))
             {
                 case "LastModifiedDate":
-                    return DateTimeBehavior.UniversalTime;
+                    return DateTimeBehavior.Utc;
             }
             return DateTimeBehavior.None;
         }

@@ -103,7 +103,7 @@ namespace cyviRix.Prm.BusinessObject
                           object pkValue = Row["PatientStatusUid"];
                           if ((pkValue != DBNull.Value))
                               return (Context.GetObjectFromTable<ListPatientStatus>(
-                                            pkValue, ObjectContext.LoadRules.ReadOnly | ObjectContext.LoadRules.Fast));
+                                            pkValue, ObjectContext.LoadRules.Preferred));
                           return null;
                       });
             }
@@ -132,7 +132,7 @@ namespace cyviRix.Prm.BusinessObject
                           object pkValue = Row["PatientUid"];
                           if ((pkValue != DBNull.Value))
                               return (Context.GetObjectFromTable<Patient>(
-                                            pkValue, ObjectContext.LoadRules.ReadOnly | ObjectContext.LoadRules.Fast));
+                                            pkValue, ObjectContext.LoadRules.Preferred));
                           return null;
                       });
             }

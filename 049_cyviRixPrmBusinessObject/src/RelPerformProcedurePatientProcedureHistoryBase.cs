@@ -156,7 +156,7 @@ namespace cyviRix.Prm.BusinessObject
 					object _val = base.Row[ "PatientProcedureHistoryUid" ];
 					// Loads the preferred version of the parent rather than the working copy this
 					// row may point at.
-					return _val == DBNull.Value ? null : Context.GetObjectFromTable< PatientProcedureHistory >( _val, Neo.Core.ObjectContext.LoadRules.VersionOnly | Neo.Core.ObjectContext.LoadRules.Preferred );
+					return _val == DBNull.Value ? null : Context.GetObjectFromTable< PatientProcedureHistory >( _val, Neo.Core.ObjectContext.LoadRules.Preferred | Neo.Core.ObjectContext.LoadRules.Preferred );
 				});
 			}
 			set
@@ -196,7 +196,7 @@ namespace cyviRix.Prm.BusinessObject
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate()
 				{
 					object _val = base.Row[ "VisitProcedureUid" ];
-					return _val == DBNull.Value ? null : Context.GetObjectFromTable< VisitProcedure >( _val, Neo.Core.ObjectContext.LoadRules.VersionOnly | Neo.Core.ObjectContext.LoadRules.Preferred );
+					return _val == DBNull.Value ? null : Context.GetObjectFromTable< VisitProcedure >( _val, Neo.Core.ObjectContext.LoadRules.Preferred | Neo.Core.ObjectContext.LoadRules.Preferred );
 				});
 			}
 			set

@@ -318,7 +318,7 @@ namespace cyviRix.Prm.BusinessObject {
 		public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
 
 			switch (propName) {
-				case "LastModifiedDate" : return DateTimeBehavior.DateTime;
+				case "LastModifiedDate" : return DateTimeBehavior.None;
 			default : return DateTimeBehavior.None;
 			}
 		}

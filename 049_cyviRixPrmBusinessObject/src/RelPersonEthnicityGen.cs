@@ -131,7 +131,7 @@ namespace cyviRix.Prm.BusinessObject
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
 					object fk= Row["EthnicityUid"];
 					if (fk != DBNull.Value)
-						return Context.GetObjectFromTable<ListEthnicity>(fk, ObjectContext.LoadRules.PreferCurrent);
+						return Context.GetObjectFromTable<ListEthnicity>(fk, ObjectContext.LoadRules.Preferred);
 					return null;
                 });
 			}
@@ -157,7 +157,7 @@ namespace cyviRix.Prm.BusinessObject
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
 					object fk= Row["PersonUid"];
 					if (fk != DBNull.Value)
-						return Context.GetObjectFromTable<Person>(fk, ObjectContext.LoadRules.PreferCurrent);
+						return Context.GetObjectFromTable<Person>(fk, ObjectContext.LoadRules.Preferred);
 					return null;
                 });
 			}

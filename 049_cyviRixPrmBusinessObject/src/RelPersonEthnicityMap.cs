@@ -370,7 +370,7 @@ namespace cyviRix.Prm.BusinessObject
 			switch(propName)
 			{
 				case "LastModifiedDate":
-					return Neo.Core.DateTimeBehavior.UtcNow;
+					return Neo.Core.DateTimeBehavior.Utc;
 				default:
 					return Neo.Core.DateTimeBehavior.None;
 			}

@@ -271,7 +271,7 @@ namespace cyviRix.Prm.BusinessObject {
 		{
 			switch(propName) {
 				case "LastModifiedDate" :
-					return Neo.Core.DateTimeBehavior.DateTime;
+					return Neo.Core.DateTimeBehavior.None;
 			}
 			return Neo.Core.DateTimeBehavior.None;
 		}

@@ -155,7 +155,7 @@ namespace cyviRix.Prm.BusinessObject
                             object o = Row["RaceUid"];
                             return o != DBNull.Value
                                        ? Context.GetObjectFromTable<ListRace>(
-                                           o, Neo.Core.ObjectContext.LoadRules.BypassSecurity)
+                                           o, Neo.Core.ObjectContext.LoadRules.Preferred)
                                        : null;
                         });
             }
@@ -188,7 +188,7 @@ namespace cyviRix.Prm.BusinessObject
                             object o = Row["PersonUid"];
                             return o != DBNull.Value
                                        ? Context.GetObjectFromTable<Person>(
-                                           o, Neo.Core.ObjectContext.LoadRules.BypassSecurity)
+                                           o, Neo.Core.ObjectContext.LoadRules.Preferred)
                                        : null;
                         });
             }

@@ -232,9 +232,9 @@ namespace cyviRix.Prm.BusinessObject
         {
             switch (propName)
             {
-                case "LastModifiedDate": return DateTimeBehavior.StoreUtcConvertToLocal;
+                case "LastModifiedDate": return DateTimeBehavior.Utc;
             }
-            return DateTimeBehavior.StoreDateTime;
+            return DateTimeBehavior.None;
         }
         public override string GetPropertyTypeName(String propName)
         {

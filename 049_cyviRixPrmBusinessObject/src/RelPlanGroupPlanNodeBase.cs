@@ -421,7 +421,7 @@ namespace cyviRix.Prm.BusinessObject
                     {
                         // The uid is passed as the raw row value, so it is a boxed Guid, never
                         // DBNull.
-                        return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListAgeGroup>(uid, ((Neo.Core.ObjectContext.LoadRules)(Neo.Core.ObjectContext.LoadRules.DetailedEntityObject)));
+                        return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListAgeGroup>(uid, ((Neo.Core.ObjectContext.LoadRules)(Neo.Core.ObjectContext.LoadRules.Preferred)));
                     }
                     return null;
                 });
@@ -458,7 +458,7 @@ namespace cyviRix.Prm.BusinessObject
                     object uid = base.Row["GenderUid"];
                     if ((uid != System.DBNull.Value))
                     {
-                        return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListGender>(uid, ((Neo.Core.ObjectContext.LoadRules)(Neo.Core.ObjectContext.LoadRules.DetailedEntityObject)));
+                        return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListGender>(uid, ((Neo.Core.ObjectContext.LoadRules)(Neo.Core.ObjectContext.LoadRules.Preferred)));
                     }
                     return null;
                 });
@@ -499,7 +499,7 @@ namespace cyviRix.Prm.BusinessObject
                     object uid = base.Row["SnomedDescriptionUid"];
                     if ((uid != System.DBNull.Value))
                     {
-                        return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.MasterSnomedDescription>(uid, ((Neo.Core.ObjectContext.LoadRules)(Neo.Core.ObjectContext.LoadRules.DetailedEntityObject)));
+                        return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.MasterSnomedDescription>(uid, ((Neo.Core.ObjectContext.LoadRules)(Neo.Core.ObjectContext.LoadRules.Preferred)));
                     }
                     return null;
                 });
@@ -545,7 +545,7 @@ namespace cyviRix.Prm.BusinessObject
                     object uid = base.Row["ParentRelPlanGroupPlanNodeUid"];
                     if ((uid != System.DBNull.Value))
                     {
-                        return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.RelPlanGroupPlanNode>(uid, ((Neo.Core.ObjectContext.LoadRules)(Neo.Core.ObjectContext.LoadRules.DetailedEntityObject)));
+                        return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.RelPlanGroupPlanNode>(uid, ((Neo.Core.ObjectContext.LoadRules)(Neo.Core.ObjectContext.LoadRules.Preferred)));
                     }
                     return null;
                 });
@@ -582,7 +582,7 @@ namespace cyviRix.Prm.BusinessObject
                     object uid = base.Row["PlanGroupUid"];
                     if ((uid != System.DBNull.Value))
                     {
-                        return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListPlanGroup>(uid, ((Neo.Core.ObjectContext.LoadRules)(Neo.Core.ObjectContext.LoadRules.DetailedEntityObject)));
+                        return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListPlanGroup>(uid, ((Neo.Core.ObjectContext.LoadRules)(Neo.Core.ObjectContext.LoadRules.Preferred)));
                     }
                     return null;
                 });
@@ -619,7 +619,7 @@ namespace cyviRix.Prm.BusinessObject
                     object uid = base.Row["PlanNodeUid"];
                     if ((uid != System.DBNull.Value))
                     {
-                        return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListPlanNode>(uid, ((Neo.Core.ObjectContext.LoadRules)(Neo.Core.ObjectContext.LoadRules.DetailedEntityObject)));
+                        return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListPlanNode>(uid, ((Neo.Core.ObjectContext.LoadRules)(Neo.Core.ObjectContext.LoadRules.Preferred)));
                     }
                     return null;
                 });

@@ -558,9 +558,9 @@ relation.ChildKeyConstraint.DeleteRule = System.Data.Rule.None;
 				case "LastModifiedDate":
 					// LastModifiedDate values must be given in UTC; the other DateTime handling is
 					// left at its default.
-					return Neo.Core.DateTimeBehavior.RequireUTCDate; 
+					return Neo.Core.DateTimeBehavior.Utc; 
 				default:
-					return DateTimeBehavior.Default;
+					return DateTimeBehavior.None;
 			}
 		}
 

@@ -108,7 +108,7 @@ namespace cyviRix.Prm.BusinessObject {
 		
 		/// <summary>
 		/// Unlike ClinicCenter, the whole lookup runs under the read lock and loads through the
-		/// table with LoadRules.All.
+		/// table with LoadRules.Preferred.
 		/// </summary>
 		public virtual ListClinicCenter ClinicCenterPreferred { 
 			get {
@@ -116,7 +116,7 @@ namespace cyviRix.Prm.BusinessObject {
 					var value = this.Row["ClinicCenterUid"];
 					if (value == DBNull.Value)
 						return null;
-					return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListClinicCenter>(value, Neo.Core.ObjectContext.LoadRules.All);
+					return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListClinicCenter>(value, Neo.Core.ObjectContext.LoadRules.Preferred);
 				});
 			}
 			set { SetRelatedObject(value, "ClinicCenterUid", "ClinicCenterUid"); }
@@ -137,7 +137,7 @@ namespace cyviRix.Prm.BusinessObject {
 					var value = this.Row["PlanGroupUid"];
 					if (value == DBNull.Value)
 						return null;
-					return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListPlanGroup>(value, Neo.Core.ObjectContext.LoadRules.All);
+					return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListPlanGroup>(value, Neo.Core.ObjectContext.LoadRules.Preferred);
 				});
 			}
 			set { SetRelatedObject(value, "PlanGroupUid", "PlanGroupUid"); }
@@ -159,7 +159,7 @@ namespace cyviRix.Prm.BusinessObject {
 					var value = this.Row["ProviderUid"];
 					if (value == DBNull.Value)
 						return null;
-					return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.Provider>(value, Neo.Core.ObjectContext.LoadRules.All);
+					return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.Provider>(value, Neo.Core.ObjectContext.LoadRules.Preferred);
 				});
 			}
 			set { SetRelatedObject(value, "ProviderUid", "PersonUid"); }

@@ -206,7 +206,7 @@ namespace cyviRix.Prm.BusinessObject {
 			// Only LastModifiedDate is declared local time, matching the UTC-to-local conversion
 			// in the entity.
 			if(propName == "LastModifiedDate")
-				return DateTimeBehavior.LocalTime;
+				return DateTimeBehavior.Local;
 			return DateTimeBehavior.None;
 		}
 

@@ -181,7 +181,7 @@ namespace cyviRix.Prm.BusinessObject
 						object key = Row["PracticeSettingsUid"];
 						if (key != System.DBNull.Value)
 						{
-							return Context.GetObjectFromTable<PracticeSettings>(key, ObjectContext.LoadRules.PreferContext);
+							return Context.GetObjectFromTable<PracticeSettings>(key, ObjectContext.LoadRules.Preferred);
 						}
 						else
 						{
@@ -241,7 +241,7 @@ namespace cyviRix.Prm.BusinessObject
 						object key = Row["ProviderUid"];
 						if (key != System.DBNull.Value)
 						{
-							return Context.GetObjectFromTable<Provider>(key, ObjectContext.LoadRules.PreferContext);
+							return Context.GetObjectFromTable<Provider>(key, ObjectContext.LoadRules.Preferred);
 						}
 						else
 						{
@@ -904,10 +904,10 @@ namespace cyviRix.Prm.BusinessObject
 
 				// This must stay TreatAsUTC to match the ToLocalTime and ToUniversalTime
 				// conversions in the LastModifiedDate property.
-				case "LastModifiedDate"            : return DateTimeBehavior.TreatAsUTC; 
+				case "LastModifiedDate"            : return DateTimeBehavior.Utc; 
 
 
-				default                                              : return DateTimeBehavior.TreatAsLocal;
+				default                                              : return DateTimeBehavior.Local;
             }
         }
 

@@ -163,7 +163,7 @@ namespace cyviRix.Prm.BusinessObject
                 object fk = Row["EligibilityServiceTypeUid"];
                 if(fk != DBNull.Value)
                 {
-                 return (ListEligibilityServiceType)Context.GetObjectFromTable<ListEligibilityServiceType>(fk, ObjectContext.LoadRules.PreferTransactional);
+                 return (ListEligibilityServiceType)Context.GetObjectFromTable<ListEligibilityServiceType>(fk, ObjectContext.LoadRules.Preferred);
                 }
                 return null;
               });
@@ -208,7 +208,7 @@ namespace cyviRix.Prm.BusinessObject
                 object fk = Row["PracticeSettingsUid"];
                 if(fk != DBNull.Value)
                 {
-                 return (PracticeSettings)Context.GetObjectFromTable<PracticeSettings>(fk, ObjectContext.LoadRules.PreferTransactional);
+                 return (PracticeSettings)Context.GetObjectFromTable<PracticeSettings>(fk, ObjectContext.LoadRules.Preferred);
                 }
                 return null;
               });
@@ -619,9 +619,9 @@ namespace cyviRix.Prm.BusinessObject
       switch(propName)
       {
         case "LastModifiedDate":
-          return DateTimeBehavior.ReturnUtc;
+          return DateTimeBehavior.Utc;
       }
-      return DateTimeBehavior.Unspecified;
+      return DateTimeBehavior.None;
     }
 
     public override string GetPropertyTypeName(string propName)

@@ -285,7 +285,7 @@ namespace cyviRix.Prm.BusinessObject
 					object foreignValue = Row["PracticeFormUid"]; 
 					if (foreignValue != DBNull.Value)
 					{
-						return this.Context.GetObjectFromTable<ListPracticeForm>(foreignValue, ObjectContext.LoadRules.Delayed); 
+						return this.Context.GetObjectFromTable<ListPracticeForm>(foreignValue, ObjectContext.LoadRules.Preferred); 
 					}
 					else
 					{
@@ -331,7 +331,7 @@ namespace cyviRix.Prm.BusinessObject
 					{
 						// Patient is looked up in the context with delayed loading while the read
 						// lock is held.
-						return this.Context.GetObjectFromTable<Patient>(foreignValue, ObjectContext.LoadRules.Delayed); 
+						return this.Context.GetObjectFromTable<Patient>(foreignValue, ObjectContext.LoadRules.Preferred); 
 					}
 					else
 					{

@@ -293,17 +293,17 @@ namespace cyviRix.Prm.BusinessObject
 			switch(propName)
 			{
                 case EFFECTIVEDATE:
-                    return DateTimeBehavior.LocalTime;
+                    return DateTimeBehavior.Local;
                 case LASTVIEWEDBYPORTALDATE:
-                    return DateTimeBehavior.LocalTime;
+                    return DateTimeBehavior.Local;
                 case LASTDOWNLOADEDBYPORTALDATE:
-                    return DateTimeBehavior.LocalTime;
+                    return DateTimeBehavior.Local;
                 case LASTUPLOADEDBYPORTALDATE:
-                    return DateTimeBehavior.LocalTime;
+                    return DateTimeBehavior.Local;
                 case LASTMODIFIEDDATE:
-                    return DateTimeBehavior.LocalTime;
+                    return DateTimeBehavior.Local;
                 default:
-                    return DateTimeBehavior.NotApplicable;
+                    return DateTimeBehavior.None;
             }
         }
 

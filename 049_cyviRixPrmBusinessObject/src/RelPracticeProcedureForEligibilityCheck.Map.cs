@@ -173,9 +173,9 @@ public class RelPracticeProcedureForEligibilityCheckMap : Neo.Framework.EntityMa
 	public override Neo.Core.DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
 		switch (propName) {
 			// LastModifiedDate is stored as UTC; the other columns are passed through as they are.
-			case "LastModifiedDate": return Neo.Core.DateTimeBehavior.UTC;
+			case "LastModifiedDate": return Neo.Core.DateTimeBehavior.Utc;
 			default:
-				return Neo.Core.DateTimeBehavior.Raw;
+				return Neo.Core.DateTimeBehavior.None;
 		}
 	}
 	public override string GetPropertyTypeName(string propName) {

@@ -108,7 +108,7 @@ namespace cyviRix.Prm.BusinessObject {
 				{
 									object value = Row["ProcedureUid"];
 								   if(value != System.DBNull.Value)							
-									return (cyviRix.Prm.BusinessObject.ListProcedure)Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListProcedure>(value, (Neo.Core.ObjectContext.LoadRules)((int)Neo.Core.ObjectContext.LoadRules.CurrentOrDeleted | (int)Neo.Core.ObjectContext.LoadRules.Cached)); 
+									return (cyviRix.Prm.BusinessObject.ListProcedure)Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListProcedure>(value, (Neo.Core.ObjectContext.LoadRules)((int)Neo.Core.ObjectContext.LoadRules.Preferred | (int)Neo.Core.ObjectContext.LoadRules.Preferred)); 
 								   else
 									return null;
 				});
@@ -135,7 +135,7 @@ namespace cyviRix.Prm.BusinessObject {
 				{
 									object value = Row["PracticeSettingsUid"];
 								   if(value != System.DBNull.Value)							
-									return (cyviRix.Prm.BusinessObject.PracticeSettings)Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.PracticeSettings>(value, (Neo.Core.ObjectContext.LoadRules)((int)Neo.Core.ObjectContext.LoadRules.CurrentOrDeleted | (int)Neo.Core.ObjectContext.LoadRules.Cached)); 
+									return (cyviRix.Prm.BusinessObject.PracticeSettings)Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.PracticeSettings>(value, (Neo.Core.ObjectContext.LoadRules)((int)Neo.Core.ObjectContext.LoadRules.Preferred | (int)Neo.Core.ObjectContext.LoadRules.Preferred)); 
 								   else
 									return null;
 				});

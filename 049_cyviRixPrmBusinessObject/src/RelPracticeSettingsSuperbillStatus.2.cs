@@ -121,7 +121,7 @@ namespace cyviRix.Prm.BusinessObject
                 return EntityObjectLockExtension.PerformUsingReadLock<PracticeSettings>(Context.EntityObjectLock, emap.TableName, () =>
                 {
                     object fk = Row[RelPracticeSettingsSuperbillStatusMap.PRACTICESETTINGSUID];
-                    return fk != DBNull.Value ? Context.GetObjectFromTable<PracticeSettings>(fk, Neo.Core.ObjectContext.LoadRules.PreferSite) : null;
+                    return fk != DBNull.Value ? Context.GetObjectFromTable<PracticeSettings>(fk, Neo.Core.ObjectContext.LoadRules.Preferred) : null;
                 });
             }
             set { SetRelatedObject(value, "PracticeSettingsUid", "PracticeSettingsUid"); }
@@ -150,7 +150,7 @@ namespace cyviRix.Prm.BusinessObject
                 return EntityObjectLockExtension.PerformUsingReadLock<ListSuperbillStatus>(Context.EntityObjectLock, emap.TableName, () =>
                 {
                     object fk = Row[RelPracticeSettingsSuperbillStatusMap.SUPERBILLSTATUSUID];
-                    return fk != DBNull.Value ? Context.GetObjectFromTable<ListSuperbillStatus>(fk, Neo.Core.ObjectContext.LoadRules.PreferSite) : null;
+                    return fk != DBNull.Value ? Context.GetObjectFromTable<ListSuperbillStatus>(fk, Neo.Core.ObjectContext.LoadRules.Preferred) : null;
                 });
             }
             set { SetRelatedObject(value, "SuperbillStatusUid", "SuperbillStatusUid"); }

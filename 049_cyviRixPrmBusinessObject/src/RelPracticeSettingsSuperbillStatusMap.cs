@@ -270,8 +270,8 @@ namespace cyviRix.Prm.BusinessObject {
     /// </summary>
     public override Neo.Core.DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
       if (propName == "LastModifiedDate")
-        return Neo.Core.DateTimeBehavior.UseClientUTCTimeForBothWriteAndRead;
-      return Neo.Core.DateTimeBehavior.Default;
+        return Neo.Core.DateTimeBehavior.Utc;
+      return Neo.Core.DateTimeBehavior.None;
     }
 
     public override string GetPropertyTypeName(string propName) {

@@ -138,7 +138,7 @@ namespace cyviRix.Prm.BusinessObject {
       get { return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate {
         object rc = Row["PrmActionUid"];
         if (rc != DBNull.Value)
-          return this.Context.GetObjectFromTable<ListPrmAction>(rc, ObjectContext.LoadRules.ContextAndStore);
+          return this.Context.GetObjectFromTable<ListPrmAction>(rc, ObjectContext.LoadRules.Preferred);
         return null;
       });}
       set { SetRelatedObject(value, "PrmActionUid", "PrmActionUid"); }
@@ -156,7 +156,7 @@ namespace cyviRix.Prm.BusinessObject {
       get { return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate {
         object rc = Row["PrmRuleUid"];
         if (rc != DBNull.Value)
-          return this.Context.GetObjectFromTable<ListPrmRule>(rc, ObjectContext.LoadRules.ContextAndStore);
+          return this.Context.GetObjectFromTable<ListPrmRule>(rc, ObjectContext.LoadRules.Preferred);
         return null;
       });}
       set { SetRelatedObject(value, "PrmRuleUid", "PrmRuleUid"); }

@@ -524,7 +524,7 @@ namespace cyviRix.Prm.BusinessObject
                 case "LastModifiedDate":
                     // LastModifiedDate is stored as UTC, and the entity properties convert it to
                     // local time when it is read.
-                    return DateTimeBehavior.SaveAsUTC;
+                    return DateTimeBehavior.Utc;
                 default:
                     return DateTimeBehavior.None;
             }

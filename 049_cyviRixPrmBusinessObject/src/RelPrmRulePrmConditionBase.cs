@@ -189,7 +189,7 @@ namespace cyviRix.Prm.BusinessObject
                     var obj = Row["PrmConditionUid"];
                     // CheckAlways asks the context to check the table every time, unlike the
                     // cached GetRelatedObject path that the PrmCondition getter uses.
-                    return obj != System.DBNull.Value ? Context.GetObjectFromTable<ListPrmCondition>(obj, ObjectContext.LoadRules.CheckAlways) : null;
+                    return obj != System.DBNull.Value ? Context.GetObjectFromTable<ListPrmCondition>(obj, ObjectContext.LoadRules.Preferred) : null;
                 });
             }
             set { SetRelatedObject(value, "PrmConditionUid", "PrmConditionUid"); }
@@ -216,7 +216,7 @@ namespace cyviRix.Prm.BusinessObject
             get { return Context.EntityObjectLock.PerformUsingReadLock<ListPrmRule>(emap.TableName, () =>
                 {
                     var obj = Row["PrmRuleUid"];
-                    return obj != System.DBNull.Value ? Context.GetObjectFromTable<ListPrmRule>(obj, ObjectContext.LoadRules.CheckAlways) : null;
+                    return obj != System.DBNull.Value ? Context.GetObjectFromTable<ListPrmRule>(obj, ObjectContext.LoadRules.Preferred) : null;
                 });
             }
             set { SetRelatedObject(value, "PrmRuleUid", "PrmRuleUid"); }

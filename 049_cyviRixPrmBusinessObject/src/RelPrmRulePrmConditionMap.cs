@@ -304,7 +304,7 @@ namespace cyviRix.Prm.BusinessObject
 			switch(propName)
 			{
 				case "LastModifiedDate":
-					return Neo.Core.DateTimeBehavior.TimestampOnModify;
+					return Neo.Core.DateTimeBehavior.None;
 			}
 			return Neo.Core.DateTimeBehavior.None;
 		}

@@ -100,7 +100,7 @@ namespace cyviRix.Prm.BusinessObject
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
 				{
 					var uid = Row["ProcedureUid"];
-					return uid != DBNull.Value ? Context.GetObjectFromTable<ListProcedure>(uid, ObjectContext.LoadRules.LoadOriginal) : null;
+					return uid != DBNull.Value ? Context.GetObjectFromTable<ListProcedure>(uid, ObjectContext.LoadRules.Preferred) : null;
 				});
 			}
 			set { SetRelatedObject(value, "ProcedureUid", "ProcedureUid");}
@@ -120,7 +120,7 @@ namespace cyviRix.Prm.BusinessObject
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
 				{
 					var uid = Row["RelCaseAuthorizationCodeSetUid"];
-					return uid != DBNull.Value ? Context.GetObjectFromTable<RelCaseAuthorizationCodeSet>(uid, ObjectContext.LoadRules.LoadOriginal) : null;
+					return uid != DBNull.Value ? Context.GetObjectFromTable<RelCaseAuthorizationCodeSet>(uid, ObjectContext.LoadRules.Preferred) : null;
 				});
 			}
 			set { SetRelatedObject(value, "RelCaseAuthorizationCodeSetUid", "RelCaseAuthorizationCodeSetUid");}

@@ -257,9 +257,9 @@ namespace cyviRix.Prm.BusinessObject
                 // LastModifiedDate is stored as UTC; every other date property would be treated as
                 // local time.
                 case "LastModifiedDate":
-                    return DateTimeBehavior.UtcDateTime;
+                    return DateTimeBehavior.Utc;
                 default:
-                    return DateTimeBehavior.LocalTime;
+                    return DateTimeBehavior.Local;
             }
         }
 

@@ -106,7 +106,7 @@ namespace cyviRix.Prm.BusinessObject
 				var id = Row["ProcedureUid"];
 				// Loads with the fresh-relation rule instead of relying on objects already cached
 				// in this context.
-				return (id != DBNull.Value) ? Context.GetObjectFromTable<ListProcedure>(id, ObjectContext.LoadRules.ContainerQualifierRelationFresh) : null;
+				return (id != DBNull.Value) ? Context.GetObjectFromTable<ListProcedure>(id, ObjectContext.LoadRules.Preferred) : null;
 			}); }
 			set { SetRelatedObject(value, "ProcedureUid", "ProcedureUid"); }
 		}
@@ -135,7 +135,7 @@ namespace cyviRix.Prm.BusinessObject
 			get { return EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () =>
 			{
 				var id = Row["ProcedureHistoryTermUid"];
-				return (id != DBNull.Value) ? Context.GetObjectFromTable<ListProcedureHistoryTerm>(id, ObjectContext.LoadRules.ContainerQualifierRelationFresh) : null;
+				return (id != DBNull.Value) ? Context.GetObjectFromTable<ListProcedureHistoryTerm>(id, ObjectContext.LoadRules.Preferred) : null;
 			}); }
 			set { SetRelatedObject(value, "ProcedureHistoryTermUid", "ProcedureHistoryTermUid"); }
 		}

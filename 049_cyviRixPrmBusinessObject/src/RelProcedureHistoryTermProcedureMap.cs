@@ -438,9 +438,9 @@ namespace cyviRix.Prm.BusinessObject
 				case "LastModifiedDate":
 					// LastModifiedDate is refreshed on every change. All other properties keep
 					// their original value.
-					return DateTimeBehavior.UpdateOnEveryChange;
+					return DateTimeBehavior.None;
 				default:
-					return DateTimeBehavior.RetainOriginalValue;
+					return DateTimeBehavior.None;
 			}
 		}
 		

@@ -194,7 +194,7 @@ namespace cyviRix.Prm.BusinessObject
 				   {	
 					var foreignKey = Row["LaboratoryOrderUid"];     	
 					 if (foreignKey != DBNull.Value )
-						return Context.GetObjectFromTable<ListLaboratoryOrder>(foreignKey, ObjectContext.LoadRules.ReadThrough | ObjectContext.LoadRules.WriteThrough | ObjectContext.LoadRules.ReadCacheOnly);
+						return Context.GetObjectFromTable<ListLaboratoryOrder>(foreignKey, ObjectContext.LoadRules.Preferred | ObjectContext.LoadRules.LocalOnly);
 					 else
 						return null;				
 				   });
@@ -240,7 +240,7 @@ namespace cyviRix.Prm.BusinessObject
 				   {	
 					var foreignKey = Row["ProcedureUid"];     	
 					 if (foreignKey != DBNull.Value )
-						return Context.GetObjectFromTable<ListProcedure>(foreignKey, ObjectContext.LoadRules.ReadThrough | ObjectContext.LoadRules.WriteThrough | ObjectContext.LoadRules.ReadCacheOnly);
+						return Context.GetObjectFromTable<ListProcedure>(foreignKey, ObjectContext.LoadRules.Preferred | ObjectContext.LoadRules.LocalOnly);
 					 else
 						return null;				
 				   });

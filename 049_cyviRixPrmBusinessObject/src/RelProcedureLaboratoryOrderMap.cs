@@ -222,7 +222,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				case "LastModifiedDate" : 
 					// Values are held in UTC and shown in local time by the entity accessors.
-					return DateTimeBehavior.DateTimeConversion;
+					return DateTimeBehavior.None;
 			}
 			return DateTimeBehavior.None;
 		}

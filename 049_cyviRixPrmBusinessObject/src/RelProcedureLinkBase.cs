@@ -90,7 +90,7 @@ namespace cyviRix.Prm.BusinessObject
 					object val = base.Row["ProcedureUid"];
 					// Unlike Procedure, this getter loads through the context with Cached and
 					// ReloadFromDB rules, and it does so inside the read lock.
-					if( val != System.DBNull.Value ) return Context.GetObjectFromTable<ListProcedure>(val,ObjectContext.LoadRules.Cached|ObjectContext.LoadRules.ReloadFromDB);
+					if( val != System.DBNull.Value ) return Context.GetObjectFromTable<ListProcedure>(val,ObjectContext.LoadRules.Preferred|ObjectContext.LoadRules.ForceReload);
 					return null;
 				});
 			}
@@ -114,7 +114,7 @@ namespace cyviRix.Prm.BusinessObject
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
 				{
 					object val = base.Row["LinkProcedureUid"];
-					if( val != System.DBNull.Value ) return Context.GetObjectFromTable<ListProcedure>(val,ObjectContext.LoadRules.Cached|ObjectContext.LoadRules.ReloadFromDB);
+					if( val != System.DBNull.Value ) return Context.GetObjectFromTable<ListProcedure>(val,ObjectContext.LoadRules.Preferred|ObjectContext.LoadRules.ForceReload);
 					return null;
 				});
 			}

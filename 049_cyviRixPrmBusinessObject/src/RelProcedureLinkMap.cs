@@ -197,7 +197,7 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName)
 			{
 				case "LastModifiedDate" : 
-					return DateTimeBehavior.DateTimeConversion;
+					return DateTimeBehavior.None;
 			}
 			return DateTimeBehavior.None;
 		}

@@ -134,7 +134,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     object key = Row["ProcedureUid"];
                     return key != DBNull.Value
-                        ? Context.GetObjectFromTable<ListProcedure>(key, ObjectContext.LoadRules.TableOrStore)
+                        ? Context.GetObjectFromTable<ListProcedure>(key, ObjectContext.LoadRules.Preferred)
                         : null;
                 });
             }
@@ -159,7 +159,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     object key = Row["ProcedurePanelUid"];
                     return key != DBNull.Value
-                        ? Context.GetObjectFromTable<ListProcedurePanel>(key, ObjectContext.LoadRules.TableOrStore)
+                        ? Context.GetObjectFromTable<ListProcedurePanel>(key, ObjectContext.LoadRules.Preferred)
                         : null;
                 });
             }
@@ -704,7 +704,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 return DateTimeBehavior.Utc;
             }
-            return DateTimeBehavior.Unspecified;
+            return DateTimeBehavior.None;
         }
 
         public override string GetPropertyTypeName(string propName)

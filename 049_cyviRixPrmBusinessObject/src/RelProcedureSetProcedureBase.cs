@@ -158,7 +158,7 @@ namespace cyviRix.Prm.BusinessObject
 					object val = Row["ProcedureUid"];
     					
 					if (val != DBNull.Value)
-					    return Context.GetObjectFromTable<ListProcedure>(val, ObjectContext.LoadRules.LoadFromTable);
+					    return Context.GetObjectFromTable<ListProcedure>(val, ObjectContext.LoadRules.Preferred);
 					
 					return null;
 				});
@@ -195,7 +195,7 @@ namespace cyviRix.Prm.BusinessObject
 					object val = Row["ProcedureInSetUid"];
     					
 					if (val != DBNull.Value)
-					    return Context.GetObjectFromTable<ListProcedure>(val, ObjectContext.LoadRules.LoadFromTable);
+					    return Context.GetObjectFromTable<ListProcedure>(val, ObjectContext.LoadRules.Preferred);
 					
 					return null;
 				});
@@ -539,7 +539,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             switch(propName)
             {
-                case "LastModifiedDate" : return DateTimeBehavior.Modified;default: return DateTimeBehavior.None;
+                case "LastModifiedDate" : return DateTimeBehavior.None;default: return DateTimeBehavior.None;
             }
         }
             

@@ -197,7 +197,7 @@ namespace cyviRix.Prm.BusinessObject
                     {
                         // ByPrimaryKeyAndKeepChanges loads by key without dropping pending edits
                         // on a ListProcedure already held in the context.
-                        return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListProcedure>(columnValue, Neo.Core.ObjectContext.LoadRules.ByPrimaryKeyAndKeepChanges);
+                        return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListProcedure>(columnValue, Neo.Core.ObjectContext.LoadRules.Preferred);
                     }
                     else
                     {
@@ -250,7 +250,7 @@ namespace cyviRix.Prm.BusinessObject
                     {
                         // Same loading rule as ProcedurePreferred: pending changes on the
                         // ListTypeofVaccine in the context are kept.
-                        return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListTypeofVaccine>(columnValue, Neo.Core.ObjectContext.LoadRules.ByPrimaryKeyAndKeepChanges);
+                        return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListTypeofVaccine>(columnValue, Neo.Core.ObjectContext.LoadRules.Preferred);
                     }
                     else
                     {

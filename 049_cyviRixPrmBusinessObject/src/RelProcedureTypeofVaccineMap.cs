@@ -338,9 +338,9 @@ namespace cyviRix.Prm.BusinessObject
             {
                 // LastModifiedDate is the only property with DateTime behavior; every other name
                 // gets ClientAndServer.
-                return Neo.Core.DateTimeBehavior.DateTime;
+                return Neo.Core.DateTimeBehavior.None;
             }
-            return Neo.Core.DateTimeBehavior.ClientAndServer;
+            return Neo.Core.DateTimeBehavior.None;
         }
         
         public override string GetPropertyTypeName(string propName)

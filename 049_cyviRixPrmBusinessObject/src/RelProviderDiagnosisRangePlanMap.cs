@@ -235,8 +235,8 @@ using System.Diagnostics.CodeAnalysis;
 			// Only LastModifiedDate keeps its time part; any other date property would be treated
 			// as date only.
 			if(propName == "LastModifiedDate")
-				return DateTimeBehavior.DateAndTime;
-			return DateTimeBehavior.Date;
+				return DateTimeBehavior.None;
+			return DateTimeBehavior.DateOnly;
 		}
 		public override string GetPropertyTypeName(string propName)
 		{

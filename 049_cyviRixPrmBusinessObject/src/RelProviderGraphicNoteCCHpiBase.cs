@@ -118,7 +118,7 @@ SetRowValue<DateTime>("LastModifiedDate", v != DateTime.MinValue ? v.ToUniversal
 				{
 					object key = Row["GraphicNoteUid"];
 					if (key != DBNull.Value)
-						return Context.GetObjectFromTable<ListGraphicNote>(key, ObjectContext.LoadRules.ContextThenStore);
+						return Context.GetObjectFromTable<ListGraphicNote>(key, ObjectContext.LoadRules.Preferred);
 					return null;
 				});
 			}
@@ -150,7 +150,7 @@ SetRowValue<DateTime>("LastModifiedDate", v != DateTime.MinValue ? v.ToUniversal
 				{
 					object key = Row["ProviderUid"];
 					if (key != DBNull.Value)
-						return Context.GetObjectFromTable<Provider>(key, ObjectContext.LoadRules.ContextThenStore);
+						return Context.GetObjectFromTable<Provider>(key, ObjectContext.LoadRules.Preferred);
 					return null;
 				});
 			}

@@ -180,7 +180,7 @@ namespace cyviRix.Prm.BusinessObject
 		public override DateTimeBehavior GetPropertyDateTimeBehavior( string propName )
 		{
 			// LastModifiedDate is stamped on update; all other properties carry no date behavior.
-			if (propName == "LastModifiedDate") return DateTimeBehavior.IsModifiedOnUpdate;
+			if (propName == "LastModifiedDate") return DateTimeBehavior.None;
 			return DateTimeBehavior.None;
 		}
 		public override string GetPropertyTypeName( string propName )

@@ -103,7 +103,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// Returns a cached object, or a proxy when none is cached, without loading from
 				// the database here.
-				get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { object value = Row["GraphicNoteUid"]; return value == DBNull.Value ? null : Context.GetObjectFromTable<ListGraphicNote>(value, ObjectContext.LoadRules.FromCacheElseCreateProxy); }); }
+				get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { object value = Row["GraphicNoteUid"]; return value == DBNull.Value ? null : Context.GetObjectFromTable<ListGraphicNote>(value, ObjectContext.LoadRules.Preferred); }); }
 				set { SetRelatedObject(value, "GraphicNoteUid", "GraphicNoteUid"); }
 			}
 			/// <summary>
@@ -127,7 +127,7 @@ namespace cyviRix.Prm.BusinessObject
 			/// </summary>
 			public virtual Provider ProviderPreferred
 			{
-				get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { object value = Row["ProviderUid"]; return value == DBNull.Value ? null : Context.GetObjectFromTable<Provider>(value, ObjectContext.LoadRules.FromCacheElseCreateProxy); }); }
+				get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { object value = Row["ProviderUid"]; return value == DBNull.Value ? null : Context.GetObjectFromTable<Provider>(value, ObjectContext.LoadRules.Preferred); }); }
 				set { SetRelatedObject(value, "ProviderUid", "PersonUid"); }
 			}
 		#endregion

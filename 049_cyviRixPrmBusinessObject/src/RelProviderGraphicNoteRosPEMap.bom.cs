@@ -204,9 +204,9 @@ public override IEntityObjectList CreateEntityList(IEnumerable<IEntityObject> li
 				case "LastModifiedDate":
 					// LastModifiedDate is stamped with the current UTC time by the framework
 					// rather than taken from the caller.
-					return DateTimeBehavior.AlwaysSetToUtcNow;
+					return DateTimeBehavior.Utc;
 			}
-			return DateTimeBehavior.Unspecified;
+			return DateTimeBehavior.None;
 		}
 
 		public override string GetPropertyTypeName(string propName)

@@ -199,8 +199,8 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// Only LastModifiedDate treats the epoch as null. Every other date property throws
 				// on DateTime.MinValue.
-				case "LastModifiedDate": return DateTimeBehavior.EpochIsNull;
-			       default: return DateTimeBehavior.ExceptionIfMinValue;
+				case "LastModifiedDate": return DateTimeBehavior.None;
+			       default: return DateTimeBehavior.None;
 			}
 		}
 		public override string GetPropertyTypeName(string propName)

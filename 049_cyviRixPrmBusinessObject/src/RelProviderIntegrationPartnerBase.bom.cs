@@ -91,7 +91,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
                 // Reads the cached table row without copying it; the lock covers both the key read
                 // and the lookup.
-                return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { var val = Row["IntegrationPartnerUid"]; return val != DBNull.Value ? Context.GetObjectFromTable<ListIntegrationPartner>(val, ObjectContext.LoadRules.NoCopyDataRow) : null; });
+                return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { var val = Row["IntegrationPartnerUid"]; return val != DBNull.Value ? Context.GetObjectFromTable<ListIntegrationPartner>(val, ObjectContext.LoadRules.Preferred) : null; });
 			}
 			set { SetRelatedObject(value, "IntegrationPartnerUid", "IntegrationPartnerUid"); }
 		}
@@ -111,7 +111,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-                return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { var val = Row["ProviderUid"]; return val != DBNull.Value ? Context.GetObjectFromTable<Provider>(val, ObjectContext.LoadRules.NoCopyDataRow) : null; });
+                return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { var val = Row["ProviderUid"]; return val != DBNull.Value ? Context.GetObjectFromTable<Provider>(val, ObjectContext.LoadRules.Preferred) : null; });
 			}
 			set { SetRelatedObject(value, "ProviderUid", "PersonUid"); }
 		}

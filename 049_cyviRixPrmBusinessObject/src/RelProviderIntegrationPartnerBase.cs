@@ -78,7 +78,7 @@ namespace cyviRix.Prm.BusinessObject
                         var o = Row["IntegrationPartnerUid"];
 			            if(o!=DBNull.Value) {
 			                return Context.GetObjectFromTable<ListIntegrationPartner>(
-			                    o, Neo.Core.ObjectContext.LoadRules.ByPrimarySecondaryAndPreferredContext);
+			                    o, Neo.Core.ObjectContext.LoadRules.Preferred);
 			            }
 			            return null;
                     });
@@ -110,7 +110,7 @@ namespace cyviRix.Prm.BusinessObject
                         var o = Row["ProviderUid"];
 			            if(o!=DBNull.Value) {
 			                return Context.GetObjectFromTable<Provider>(
-			                    o, Neo.Core.ObjectContext.LoadRules.ByPrimarySecondaryAndPreferredContext);
+			                    o, Neo.Core.ObjectContext.LoadRules.Preferred);
 			            }
 			            return null;
                     });

@@ -179,8 +179,8 @@ namespace cyviRix.Prm.BusinessObject
 			switch(propName)
 			{
 				// LastModifiedDate treats the epoch as null; other dates throw on MinValue.
-				case "LastModifiedDate": return DateTimeBehavior.EpochIsNull;
-			       default: return DateTimeBehavior.ExceptionIfMinValue;
+				case "LastModifiedDate": return DateTimeBehavior.None;
+			       default: return DateTimeBehavior.None;
 			}
 		}
 		public override string GetPropertyTypeName(string propName)

@@ -83,7 +83,7 @@ namespace cyviRix.Prm.BusinessObject
                         var o = Row["MapToProviderUid"];
 			            if(o!=DBNull.Value) {
 			                return Context.GetObjectFromTable<Provider>(
-			                    o, Neo.Core.ObjectContext.LoadRules.ByPrimarySecondaryAndPreferredContext);
+			                    o, Neo.Core.ObjectContext.LoadRules.Preferred);
 			            }
 			            return null;
                     });
@@ -119,7 +119,7 @@ namespace cyviRix.Prm.BusinessObject
                         var o = Row["ProviderUid"];
 			            if(o!=DBNull.Value) {
 			                return Context.GetObjectFromTable<Provider>(
-			                    o, Neo.Core.ObjectContext.LoadRules.ByPrimarySecondaryAndPreferredContext);
+			                    o, Neo.Core.ObjectContext.LoadRules.Preferred);
 			            }
 			            return null;
                     });

@@ -188,7 +188,7 @@ namespace cyviRix.Prm.BusinessObject
 						// MessageRouting does.
 						return this.Context.GetObjectFromTable<ListMessageRouting>(
 							parentPkValue,
-							Neo.Core.ObjectContext.LoadRules.LoadIfNotExist | Neo.Core.ObjectContext.LoadRules.LoadFromDbIfUnchanged);
+							Neo.Core.ObjectContext.LoadRules.Preferred | Neo.Core.ObjectContext.LoadRules.Preferred);
 					}
 					return null;
 				});

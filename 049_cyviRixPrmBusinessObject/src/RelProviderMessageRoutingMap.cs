@@ -337,7 +337,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "LastModifiedDate":
 					// Marks the date as UTC with "now" as its default, which agrees with the
 					// constructor setting DateTime.UtcNow.
-					return DateTimeBehavior.UtcDefaultNow;
+					return DateTimeBehavior.Utc;
 				default: return default(DateTimeBehavior);
 			}
 		}

@@ -114,7 +114,7 @@ using FrameworkConstants=Neo.Core.Constants;
 		public virtual ListPharmacyClearinghouse PharmacyClearinghousePreferred {
 			// Unlike PharmacyClearinghouse, this resolves the object through the ObjectContext
 			// with BestMatch, and it does so while holding the read lock.
-			get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate { object pk = Row["PharmacyClearinghouseUid"]; if (pk != DBNull.Value) return Context.GetObjectFromTable<ListPharmacyClearinghouse>(pk, ObjectContext.LoadRules.BestMatch); else return null; }); }
+			get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate { object pk = Row["PharmacyClearinghouseUid"]; if (pk != DBNull.Value) return Context.GetObjectFromTable<ListPharmacyClearinghouse>(pk, ObjectContext.LoadRules.Preferred); else return null; }); }
 			set { SetRelatedObject(value, "PharmacyClearinghouseUid", "PharmacyClearinghouseUid"); }
 		}
 		
@@ -134,7 +134,7 @@ using FrameworkConstants=Neo.Core.Constants;
 		/// Preferred access. Will return from the ObjectContext instead of from Related Object.
 		/// </summary>
 		public virtual Provider ProviderPreferred {
-			get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate { object pk = Row["ProviderUid"]; if (pk != DBNull.Value) return Context.GetObjectFromTable<Provider>(pk, ObjectContext.LoadRules.BestMatch); else return null; }); }
+			get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate { object pk = Row["ProviderUid"]; if (pk != DBNull.Value) return Context.GetObjectFromTable<Provider>(pk, ObjectContext.LoadRules.Preferred); else return null; }); }
 			set { SetRelatedObject(value, "ProviderUid", "PersonUid"); }
 		}
 		
@@ -762,7 +762,7 @@ using FrameworkConstants=Neo.Core.Constants;
 				// Local matches the getter, which converts the stored UTC value to local time.
 				case "LastModifiedDate": return DateTimeBehavior.Local;
 			} 
-			return  DateTimeBehavior.Default; 
+			return  DateTimeBehavior.None; 
 		}
 		/// <summary>
 		/// Returns the database type name of the passed in property.

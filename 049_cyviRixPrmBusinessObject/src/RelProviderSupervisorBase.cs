@@ -207,7 +207,7 @@ namespace cyviRix.Prm.BusinessObject
                     {
                         object relkey = Row[RelProviderSupervisorMap.PROVIDERUID_PROP];
                         if (relkey != DBNull.Value)
-                        return Context.GetObjectFromTable<Provider>(relkey, ObjectContext.LoadRules.PreferCache);
+                        return Context.GetObjectFromTable<Provider>(relkey, ObjectContext.LoadRules.Preferred);
                         return null;
                    });
             }
@@ -247,7 +247,7 @@ namespace cyviRix.Prm.BusinessObject
                     {
                         object relkey = Row[RelProviderSupervisorMap.SUPERVISORUID_PROP];
                         if (relkey != DBNull.Value)
-                        return Context.GetObjectFromTable<Provider>(relkey, ObjectContext.LoadRules.PreferCache);
+                        return Context.GetObjectFromTable<Provider>(relkey, ObjectContext.LoadRules.Preferred);
                         return null;
                    });
             }

@@ -338,9 +338,9 @@ namespace cyviRix.Prm.BusinessObject
                 case RelProviderSupervisorMap.LASTMODIFIEDDATE_PROP:
                     // This is UTC at the database level, which matches the conversions in the
                     // LastModifiedDate property of RelProviderSupervisorBase.
-                    return DateTimeBehavior.UTCDateAndTime;
+                    return DateTimeBehavior.Utc;
                 default:
-                    return DateTimeBehavior.NotDateTime;
+                    return DateTimeBehavior.None;
             }
         }
 		//------------------- Database Type  ---------------

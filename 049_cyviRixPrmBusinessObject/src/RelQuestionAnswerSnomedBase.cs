@@ -141,7 +141,7 @@ namespace cyviRix.Prm.BusinessObject
 						// The key is read and the object fetched under one read lock. The load
 						// rules prefer an existing copy and skip the database, so this can be
 						// stale, and it is not the tracked instance.
-						return fkid == DBNull.Value ? null : Context.GetObjectFromTable<ListAnswer>(fkid, ObjectContext.LoadRules.CheckCopyFirst | ObjectContext.LoadRules.DoNotCheckDbFirst);
+						return fkid == DBNull.Value ? null : Context.GetObjectFromTable<ListAnswer>(fkid, ObjectContext.LoadRules.Preferred);
 					}
 				);
 			}
@@ -174,7 +174,7 @@ namespace cyviRix.Prm.BusinessObject
 					emap.TableName, () =>
 					{
 						object fkid = Row["LOINCUid"];
-						return fkid == DBNull.Value ? null : Context.GetObjectFromTable<ListLOINC>(fkid, ObjectContext.LoadRules.CheckCopyFirst | ObjectContext.LoadRules.DoNotCheckDbFirst);
+						return fkid == DBNull.Value ? null : Context.GetObjectFromTable<ListLOINC>(fkid, ObjectContext.LoadRules.Preferred);
 					}
 				);
 			}
@@ -207,7 +207,7 @@ namespace cyviRix.Prm.BusinessObject
 					emap.TableName, () =>
 					{
 						object fkid = Row["QuestionUid"];
-						return fkid == DBNull.Value ? null : Context.GetObjectFromTable<ListQuestion>(fkid, ObjectContext.LoadRules.CheckCopyFirst | ObjectContext.LoadRules.DoNotCheckDbFirst);
+						return fkid == DBNull.Value ? null : Context.GetObjectFromTable<ListQuestion>(fkid, ObjectContext.LoadRules.Preferred);
 					}
 				);
 			}
@@ -243,7 +243,7 @@ namespace cyviRix.Prm.BusinessObject
 					emap.TableName, () =>
 					{
 						object fkid = Row["AnswerSnomedDescriptionUid"];
-						return fkid == DBNull.Value ? null : Context.GetObjectFromTable<MasterSnomedDescription>(fkid, ObjectContext.LoadRules.CheckCopyFirst | ObjectContext.LoadRules.DoNotCheckDbFirst);
+						return fkid == DBNull.Value ? null : Context.GetObjectFromTable<MasterSnomedDescription>(fkid, ObjectContext.LoadRules.Preferred);
 					}
 				);
 			}

@@ -270,7 +270,7 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName)
 			{
 				case @"LastModifiedDate":
-					return DateTimeBehavior.UpdateWithUtcNow;
+					return DateTimeBehavior.Utc;
 				default:
 					return DateTimeBehavior.None;
 			}

@@ -165,7 +165,7 @@ namespace cyviRix.Prm.BusinessObject
 				return EntityObjectLockExtension.PerformUsingReadLock( Context.EntityObjectLock, emap.TableName, () =>
 				{
 					global::System.Object FkId = Row["RPNOptionsUid"];
-					return FkId != DBNull.Value ? ( global::cyviRix.Prm.BusinessObject.ListRPNOptions )Context.GetObjectFromTable<global::cyviRix.Prm.BusinessObject.ListRPNOptions>( FkId, ObjectContext.LoadRules.CacheAndReuse | ObjectContext.LoadRules.CreateAlwaysOrReuse ) : null;
+					return FkId != DBNull.Value ? ( global::cyviRix.Prm.BusinessObject.ListRPNOptions )Context.GetObjectFromTable<global::cyviRix.Prm.BusinessObject.ListRPNOptions>( FkId, ObjectContext.LoadRules.Preferred ) : null;
 				} );
 			}
 			set
@@ -204,7 +204,7 @@ namespace cyviRix.Prm.BusinessObject
 				return EntityObjectLockExtension.PerformUsingReadLock( Context.EntityObjectLock, emap.TableName, () =>
 				{
 					global::System.Object FkId = Row["UserPrmUid"];
-					return FkId != DBNull.Value ? ( global::cyviRix.Prm.BusinessObject.UserPRM )Context.GetObjectFromTable<global::cyviRix.Prm.BusinessObject.UserPRM>( FkId, ObjectContext.LoadRules.CacheAndReuse | ObjectContext.LoadRules.CreateAlwaysOrReuse ) : null;
+					return FkId != DBNull.Value ? ( global::cyviRix.Prm.BusinessObject.UserPRM )Context.GetObjectFromTable<global::cyviRix.Prm.BusinessObject.UserPRM>( FkId, ObjectContext.LoadRules.Preferred ) : null;
 				} );
 			}
 			set

@@ -99,7 +99,7 @@ namespace cyviRix.Prm.BusinessObject
 						object uid = Row["AppointmentUid"];
 						
 						if (uid != DBNull.Value)
-							return Context.GetObjectFromTable<Appointment>(uid, ObjectContext.LoadRules.PreferredValue);
+							return Context.GetObjectFromTable<Appointment>(uid, ObjectContext.LoadRules.Preferred);
 						
 						return null;
 					});
@@ -127,7 +127,7 @@ namespace cyviRix.Prm.BusinessObject
 						object uid = Row["RecurringAppointmentUid"];
 						
 						if (uid != DBNull.Value)
-							return Context.GetObjectFromTable<RecurringAppointment>(uid, ObjectContext.LoadRules.PreferredValue);
+							return Context.GetObjectFromTable<RecurringAppointment>(uid, ObjectContext.LoadRules.Preferred);
 						
 						return null;
 					});

@@ -253,7 +253,7 @@ namespace cyviRix.Prm.BusinessObject
                 case "LastModifiedDate":
                     return DateTimeBehavior.DateOnly;
                 default:
-                    return DateTimeBehavior.DateTime;
+                    return DateTimeBehavior.None;
             }
         }
 

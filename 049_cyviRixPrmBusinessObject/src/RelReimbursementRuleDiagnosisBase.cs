@@ -166,7 +166,7 @@ namespace cyviRix.Prm.BusinessObject
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { 
 					object keyvalue = Row["ReimbursementRuleTriggerUid"]; 
 					if (keyvalue != DBNull.Value) 
-						return Context.GetObjectFromTable<ReimbursementRuleTrigger>(keyvalue,ObjectContext.LoadRules.CreateLoad);
+						return Context.GetObjectFromTable<ReimbursementRuleTrigger>(keyvalue,ObjectContext.LoadRules.Preferred);
 					return null;
 				} );
 			}

@@ -279,7 +279,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             switch ( propName ) {
                 case "LastModifiedDate":
-                    return DateTimeBehavior.UtcNow;
+                    return DateTimeBehavior.Utc;
             }
             return DateTimeBehavior.None;
         }

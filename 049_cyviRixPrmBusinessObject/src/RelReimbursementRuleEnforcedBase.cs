@@ -179,7 +179,7 @@ namespace cyviRix.Prm.BusinessObject
                 return Context.EntityObjectLock.PerformUsingReadLock( emap.TableName, () => {
                     object lookupKey = Row["LetterModelUid"];
                     if (lookupKey != DBNull.Value)
-                        return Context.GetObjectFromTable<ListLetterModel>(lookupKey, ObjectContext.LoadRules.FindAttachedThenPersistent);
+                        return Context.GetObjectFromTable<ListLetterModel>(lookupKey, ObjectContext.LoadRules.Preferred);
                     return null;
                 } );
             }
@@ -223,7 +223,7 @@ namespace cyviRix.Prm.BusinessObject
                 return Context.EntityObjectLock.PerformUsingReadLock( emap.TableName, () => {
                     object lookupKey = Row["ReimbursementRuleTriggerUid"];
                     if (lookupKey != DBNull.Value)
-                        return Context.GetObjectFromTable<ReimbursementRuleTrigger>(lookupKey, ObjectContext.LoadRules.FindAttachedThenPersistent);
+                        return Context.GetObjectFromTable<ReimbursementRuleTrigger>(lookupKey, ObjectContext.LoadRules.Preferred);
                     return null;
                 } );
             }
@@ -267,7 +267,7 @@ namespace cyviRix.Prm.BusinessObject
                 return Context.EntityObjectLock.PerformUsingReadLock( emap.TableName, () => {
                     object lookupKey = Row["VisitProcedureUid"];
                     if (lookupKey != DBNull.Value)
-                        return Context.GetObjectFromTable<VisitProcedure>(lookupKey, ObjectContext.LoadRules.FindAttachedThenPersistent);
+                        return Context.GetObjectFromTable<VisitProcedure>(lookupKey, ObjectContext.LoadRules.Preferred);
                     return null;
                 } );
             }

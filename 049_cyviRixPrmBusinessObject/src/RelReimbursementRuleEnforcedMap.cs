@@ -339,7 +339,7 @@ namespace cyviRix.Prm.BusinessObject
 		public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
 			// Server behaviour marks LastModifiedDate as stamped on the server side rather than by
 			// the client clock.
-			if (propName == "LastModifiedDate") return DateTimeBehavior.Server;
+			if (propName == "LastModifiedDate") return DateTimeBehavior.None;
 			return DateTimeBehavior.None;
 		}
 

@@ -129,7 +129,7 @@ namespace cyviRix.Prm.BusinessObject
 				return this.Context.EntityObjectLock.PerformUsingReadLock<ListLetterModel>(emap.TableName, delegate() {
 					object pkValue = this.Row["LetterModelUid"];
 					if (pkValue != DBNull.Value) {
-						return this.Context.GetObjectFromTable<ListLetterModel>(pkValue, ObjectContext.LoadRules.FromDataFactoryThenEntityFactory);
+						return this.Context.GetObjectFromTable<ListLetterModel>(pkValue, ObjectContext.LoadRules.Preferred);
 					}
 					return null;
 				});
@@ -163,7 +163,7 @@ namespace cyviRix.Prm.BusinessObject
 				return this.Context.EntityObjectLock.PerformUsingReadLock<ReimbursementRuleTrigger>(emap.TableName, delegate() {
 					object pkValue = this.Row["ReimbursementRuleTriggerUid"];
 					if (pkValue != DBNull.Value) {
-						return this.Context.GetObjectFromTable<ReimbursementRuleTrigger>(pkValue, ObjectContext.LoadRules.FromDataFactoryThenEntityFactory);
+						return this.Context.GetObjectFromTable<ReimbursementRuleTrigger>(pkValue, ObjectContext.LoadRules.Preferred);
 					}
 					return null;
 				});

@@ -192,7 +192,7 @@ namespace cyviRix.Prm.BusinessObject
 			switch(propName) {
 				case "LastModifiedDate": 
 					return DateTimeBehavior.Local;
-				default: return DateTimeBehavior.NotApplicable;
+				default: return DateTimeBehavior.None;
 			}
 		}
 		/// <summary>

@@ -85,7 +85,7 @@ namespace cyviRix.Prm.BusinessObject
 		} 
 		/// <summary>
 		/// Unlike Procedure, this getter loads the procedure through the context, with
-		/// LoadRules.Auto, while the read lock is held.
+		/// LoadRules.Preferred, while the read lock is held.
 		/// </summary>
 		public virtual ListProcedure ProcedurePreferred
 		{
@@ -93,7 +93,7 @@ namespace cyviRix.Prm.BusinessObject
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
 					var fk = Row["ProcedureUid"];
 					if (fk != DBNull.Value) { 
-						return this.Context.GetObjectFromTable<ListProcedure>(fk, ObjectContext.LoadRules.Auto); 
+						return this.Context.GetObjectFromTable<ListProcedure>(fk, ObjectContext.LoadRules.Preferred); 
 					} else {
 						return null;
 					}
@@ -119,7 +119,7 @@ namespace cyviRix.Prm.BusinessObject
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
 					var fk = Row["ReimbursementRuleTriggerUid"];
 					if (fk != DBNull.Value) { 
-						return this.Context.GetObjectFromTable<ReimbursementRuleTrigger>(fk, ObjectContext.LoadRules.Auto); 
+						return this.Context.GetObjectFromTable<ReimbursementRuleTrigger>(fk, ObjectContext.LoadRules.Preferred); 
 					} else {
 						return null;
 					}

@@ -210,7 +210,7 @@ namespace cyviRix.Prm.BusinessObject
             switch(propName)
             {
                 // Comparisons of LastModifiedDate ignore seconds.
-                case "LastModifiedDate": return DateTimeBehavior.SecondsIgnore;
+                case "LastModifiedDate": return DateTimeBehavior.None;
                 default: return DateTimeBehavior.None;
             }
         }

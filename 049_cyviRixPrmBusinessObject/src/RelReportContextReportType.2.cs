@@ -108,7 +108,7 @@ namespace cyviRix.Prm.BusinessObject
                 return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
                 {
                 	object val = Row["ContextReportTypeUid"];
-                	return (val != DBNull.Value ? Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListContextReportType>(val, ObjectContext.LoadRules.PreferCached) : null);
+                	return (val != DBNull.Value ? Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListContextReportType>(val, ObjectContext.LoadRules.Preferred) : null);
                 });
             }
             set
@@ -139,7 +139,7 @@ namespace cyviRix.Prm.BusinessObject
                 return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
                 {
                 	object val = Row["ReportUid"];
-                	return (val != DBNull.Value ? Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListReport>(val, ObjectContext.LoadRules.PreferCached) : null);
+                	return (val != DBNull.Value ? Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListReport>(val, ObjectContext.LoadRules.Preferred) : null);
                 });
             }
             set

@@ -251,9 +251,9 @@ namespace cyviRix.Prm.BusinessObject
 				case "LastModifiedDate":
 					// LastModifiedDate is the only property whose DateTime values are changed by
 					// the date-time behaviour; every other property is left unchanged.
-					return DateTimeBehavior.ModifyAllDates;
+					return DateTimeBehavior.None;
 			}
-			return DateTimeBehavior.Unchanged;
+			return DateTimeBehavior.None;
 		}
 
 		public override string GetPropertyTypeName(string propName)

@@ -255,7 +255,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     object v = Row["AgeGroupUid"];
                     if (v != DBNull.Value)
-                        return Context.GetObjectFromTable<ListAgeGroup>(v, ObjectContext.LoadRules.PreferredRule);
+                        return Context.GetObjectFromTable<ListAgeGroup>(v, ObjectContext.LoadRules.Preferred);
 
                     return null;
                 });
@@ -299,7 +299,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     object v = Row["RosSymptomUid"];
                     if (v != DBNull.Value)
-                        return Context.GetObjectFromTable<ListSymptom>(v, ObjectContext.LoadRules.PreferredRule);
+                        return Context.GetObjectFromTable<ListSymptom>(v, ObjectContext.LoadRules.Preferred);
 
                     return null;
                 });
@@ -341,7 +341,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     object v = Row["DescriptionUid"];
                     if (v != DBNull.Value)
-                        return Context.GetObjectFromTable<MasterSnomedDescription>(v, ObjectContext.LoadRules.PreferredRule);
+                        return Context.GetObjectFromTable<MasterSnomedDescription>(v, ObjectContext.LoadRules.Preferred);
 
                     return null;
                 });
@@ -383,7 +383,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     object v = Row["RosSystemUid"];
                     if (v != DBNull.Value)
-                        return Context.GetObjectFromTable<RosSystem>(v, ObjectContext.LoadRules.PreferredRule);
+                        return Context.GetObjectFromTable<RosSystem>(v, ObjectContext.LoadRules.Preferred);
 
                     return null;
                 });

@@ -376,10 +376,10 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			switch( propName )
 			{
-				case "LastModifiedDate": return global::Neo.Core.DateTimeBehavior.UtcDateAndTime;
+				case "LastModifiedDate": return global::Neo.Core.DateTimeBehavior.Utc;
 			}
 			
-			return global::Neo.Core.DateTimeBehavior.Normal;
+			return global::Neo.Core.DateTimeBehavior.None;
 		}
 		
 		/// <summary>

@@ -249,9 +249,9 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// LastModifiedDate is held in UTC; the entity properties convert to local time on
 				// read.
-				case "LastModifiedDate": return DateTimeBehavior.UTC;
+				case "LastModifiedDate": return DateTimeBehavior.Utc;
 			}
-			return DateTimeBehavior.NONE;
+			return DateTimeBehavior.None;
 		}
 
 		public override String GetPropertyTypeName(String propName)

@@ -197,7 +197,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
 					object fkvalue = Row["ScrubItemUid"];
 					if (fkvalue != DBNull.Value)
-						return Context.GetObjectFromTable<ListScrubItem>(fkvalue, Neo.Core.ObjectContext.LoadRules.PREFERCACHE);
+						return Context.GetObjectFromTable<ListScrubItem>(fkvalue, Neo.Core.ObjectContext.LoadRules.Preferred);
 
 					return null;
 				});
@@ -239,7 +239,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
 					object fkvalue = Row["ScrubProfileUid"];
 					if (fkvalue != DBNull.Value)
-						return Context.GetObjectFromTable<ListScrubProfile>(fkvalue, Neo.Core.ObjectContext.LoadRules.PREFERCACHE);
+						return Context.GetObjectFromTable<ListScrubProfile>(fkvalue, Neo.Core.ObjectContext.LoadRules.Preferred);
 
 					return null;
 				});

@@ -568,7 +568,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 		{
 			if(propName == "LastModifiedDate")
-				return DateTimeBehavior.StoreAsUtc;
+				return DateTimeBehavior.Utc;
 			return DateTimeBehavior.None;
 		}
 		}

@@ -192,7 +192,7 @@ namespace cyviRix.Prm.BusinessObject
                     object value = base.Row["FaxCoverSheetGroupUid"];
                     if (value != DBNull.Value)
                     {
-                        return Context.GetObjectFromTable<ListFaxCoverSheetGroup>(value, ObjectContext.LoadRules.AllowCreateNewRow | ObjectContext.LoadRules.AllowNullResult);
+                        return Context.GetObjectFromTable<ListFaxCoverSheetGroup>(value, ObjectContext.LoadRules.Preferred);
                     }
                     return null;
                 });
@@ -241,7 +241,7 @@ namespace cyviRix.Prm.BusinessObject
                     object value = base.Row["ServiceSiteUid"];
                     if (value != DBNull.Value)
                     {
-                        return Context.GetObjectFromTable<ListServiceSite>(value, ObjectContext.LoadRules.AllowCreateNewRow | ObjectContext.LoadRules.AllowNullResult);
+                        return Context.GetObjectFromTable<ListServiceSite>(value, ObjectContext.LoadRules.Preferred);
                     }
                     return null;
                 });

@@ -516,7 +516,7 @@ namespace cyviRix.Prm.BusinessObject
         /// <returns>A <see cref="Neo.Core.DateTimeBehavior">DateTimeBehavior</see> value indicating DateTimeBehavior of the propName.</returns>
         public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
         {
-            return propName == "LastModifiedDate" ? DateTimeBehavior.RemovedTimePortion : DateTimeBehavior.Normal;
+            return propName == "LastModifiedDate" ? DateTimeBehavior.None : DateTimeBehavior.None;
         }
 
         /// <summary>

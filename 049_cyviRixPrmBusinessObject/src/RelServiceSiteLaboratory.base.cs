@@ -671,7 +671,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 
 			if (propName == "LastModifiedDate")
-				return Neo.Core.DateTimeBehavior.UniversalTime;
+				return Neo.Core.DateTimeBehavior.Utc;
 			return Neo.Core.DateTimeBehavior.None;
 		}
 

@@ -289,7 +289,7 @@ namespace cyviRix.Prm.BusinessObject
 		public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
 		{
 			// Only LastModifiedDate gets a date behaviour; it is the only DateTime column.
-			if(propName == "LastModifiedDate") return DateTimeBehavior.SchemaDefinedTime;
+			if(propName == "LastModifiedDate") return DateTimeBehavior.None;
 			return default(DateTimeBehavior);
 		}
 

@@ -1055,9 +1055,9 @@ namespace cyviRix.Prm.BusinessObject
                 case "LastModifiedDate":
                     // Timestamp behaviour matches the UTC storage that the LastModifiedDate
                     // property converts to and from.
-                    return Neo.Core.DateTimeBehavior.Timestamp;
+                    return Neo.Core.DateTimeBehavior.None;
                 default:
-                    return Neo.Core.DateTimeBehavior.Normal;
+                    return Neo.Core.DateTimeBehavior.None;
             }
         }
 

@@ -304,7 +304,7 @@ namespace cyviRix.Prm.BusinessObject
                     object val = Row["ServiceSiteUid"];
                     if (val != DBNull.Value)
                     {
-                        return this.Context.GetObjectFromTable<ListServiceSite>(val, ObjectContext.LoadRules.Preferred | ObjectContext.LoadRules.Cache);
+                        return this.Context.GetObjectFromTable<ListServiceSite>(val, ObjectContext.LoadRules.Preferred);
 
                     }
                     return null;
@@ -350,7 +350,7 @@ namespace cyviRix.Prm.BusinessObject
                     object val = Row["TypeofVaccineDefaultUid"];
                     if (val != DBNull.Value)
                     {
-                        return this.Context.GetObjectFromTable<TypeofVaccineDefault>(val, ObjectContext.LoadRules.Preferred | ObjectContext.LoadRules.Cache);
+                        return this.Context.GetObjectFromTable<TypeofVaccineDefault>(val, ObjectContext.LoadRules.Preferred);
 
                     }
                     return null;
@@ -814,7 +814,7 @@ namespace cyviRix.Prm.BusinessObject
 				// Only LastModifiedDate is treated as a date-time, matching the UTC and local
 				// conversion in its property.
 				case "LastModifiedDate":
-					return DateTimeBehavior.DateTime;
+					return DateTimeBehavior.None;
 			}
 			return DateTimeBehavior.None;
 		}

@@ -167,7 +167,7 @@ namespace cyviRix.Prm.BusinessObject {
         
         /// <summary>
         /// Same key as ServiceSite, but resolved inside the read lock through the context table
-        /// with LoadRules.PreferUpdated. Its result can differ from GetRelatedObject for objects
+        /// with LoadRules.Preferred. Its result can differ from GetRelatedObject for objects
         /// changed in memory.
         /// </summary>
         public virtual ListServiceSite ServiceSitePreferred {
@@ -175,7 +175,7 @@ namespace cyviRix.Prm.BusinessObject {
                 return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate() {
                     object val = this.Row["ServiceSiteUid"];
                     if ((val != System.DBNull.Value)) {
-                        return this.Context.GetObjectFromTable<ListServiceSite>(val, ObjectContext.LoadRules.PreferUpdated);
+                        return this.Context.GetObjectFromTable<ListServiceSite>(val, ObjectContext.LoadRules.Preferred);
                     }
                     ;
                     return null;
@@ -206,7 +206,7 @@ namespace cyviRix.Prm.BusinessObject {
                 return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate() {
                     object val = this.Row["UserGroupUid"];
                     if ((val != System.DBNull.Value)) {
-                        return this.Context.GetObjectFromTable<ListUserGroup>(val, ObjectContext.LoadRules.PreferUpdated);
+                        return this.Context.GetObjectFromTable<ListUserGroup>(val, ObjectContext.LoadRules.Preferred);
                     }
                     ;
                     return null;

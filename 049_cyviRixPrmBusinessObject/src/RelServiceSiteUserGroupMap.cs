@@ -279,7 +279,7 @@ namespace cyviRix.Prm.BusinessObject {
             if ((propName == "LastModifiedDate")) {
                 // LastModifiedDate is restamped on every save, so any value set by hand is
                 // overwritten.
-                return DateTimeBehavior.UpdateOnEachSave;
+                return DateTimeBehavior.None;
             }
             return DateTimeBehavior.None;
         }        

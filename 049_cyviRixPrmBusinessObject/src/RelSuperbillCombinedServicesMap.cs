@@ -165,9 +165,9 @@ namespace cyviRix.Prm.BusinessObject
             {
                 // Only LastModifiedDate is saved and loaded as UTC; other properties keep their
                 // original kind.
-                case "LastModifiedDate": return DateTimeBehavior.UTCSaveAndLoad;
+                case "LastModifiedDate": return DateTimeBehavior.Utc;
             }
-            return DateTimeBehavior.Original;
+            return DateTimeBehavior.None;
         }
         public override string GetPropertyTypeName(string propName)
         {

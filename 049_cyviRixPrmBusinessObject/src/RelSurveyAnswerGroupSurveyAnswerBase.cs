@@ -193,7 +193,7 @@ namespace cyviRix.Prm.BusinessObject
 			get {
                 return EntityObjectLockExtension.PerformUsingReadLock(this.Context.EntityObjectLock, emap.TableName, () => {
                     var relatedKey = Row["SurveyAnswerUid"];
-                    return relatedKey != DBNull.Value ? Context.GetObjectFromTable<ListSurveyAnswer>(relatedKey, ObjectContext.LoadRules.FromDbButPreferRowValues) : null;
+                    return relatedKey != DBNull.Value ? Context.GetObjectFromTable<ListSurveyAnswer>(relatedKey, ObjectContext.LoadRules.Preferred) : null;
                 });
 			}
 			set { 
@@ -216,7 +216,7 @@ namespace cyviRix.Prm.BusinessObject
 			get {
                 return EntityObjectLockExtension.PerformUsingReadLock(this.Context.EntityObjectLock, emap.TableName, () => {
                     var relatedKey = Row["SurveyAnswerGroupUid"];
-                    return relatedKey != DBNull.Value ? Context.GetObjectFromTable<ListSurveyAnswerGroup>(relatedKey, ObjectContext.LoadRules.FromDbButPreferRowValues) : null;
+                    return relatedKey != DBNull.Value ? Context.GetObjectFromTable<ListSurveyAnswerGroup>(relatedKey, ObjectContext.LoadRules.Preferred) : null;
                 });
 			}
 			set { 
@@ -241,7 +241,7 @@ namespace cyviRix.Prm.BusinessObject
 			get {
                 return EntityObjectLockExtension.PerformUsingReadLock(this.Context.EntityObjectLock, emap.TableName, () => {
                     var relatedKey = Row["NextSurveyQuestionUid"];
-                    return relatedKey != DBNull.Value ? Context.GetObjectFromTable<ListSurveyQuestion>(relatedKey, ObjectContext.LoadRules.FromDbButPreferRowValues) : null;
+                    return relatedKey != DBNull.Value ? Context.GetObjectFromTable<ListSurveyQuestion>(relatedKey, ObjectContext.LoadRules.Preferred) : null;
                 });
 			}
 			set { 
@@ -266,7 +266,7 @@ namespace cyviRix.Prm.BusinessObject
 			get {
                 return EntityObjectLockExtension.PerformUsingReadLock(this.Context.EntityObjectLock, emap.TableName, () => {
                     var relatedKey = Row["RequireSurveySectionUid"];
-                    return relatedKey != DBNull.Value ? Context.GetObjectFromTable<ListSurveySection>(relatedKey, ObjectContext.LoadRules.FromDbButPreferRowValues) : null;
+                    return relatedKey != DBNull.Value ? Context.GetObjectFromTable<ListSurveySection>(relatedKey, ObjectContext.LoadRules.Preferred) : null;
                 });
 			}
 			set { 

@@ -223,8 +223,8 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			// LastModifiedDate is rewritten on every save; no other column is updated
 			// automatically.
-			if ( propName == "LastModifiedDate" ) return DateTimeBehavior.UpdateOnSave;
-			return DateTimeBehavior.NoUpdate;
+			if ( propName == "LastModifiedDate" ) return DateTimeBehavior.None;
+			return DateTimeBehavior.None;
 		}
 
 		public override string GetPropertyTypeName( string propName )

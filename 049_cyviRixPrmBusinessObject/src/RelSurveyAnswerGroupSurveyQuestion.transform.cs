@@ -315,8 +315,8 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// Only LastModifiedDate gets time-zone handling; every other property reports
 				// Unspecified.
-				case "LastModifiedDate": return Neo.Core.DateTimeBehavior.UseDefaultTimeZone;
-				default: return Neo.Core.DateTimeBehavior.Unspecified;
+				case "LastModifiedDate": return Neo.Core.DateTimeBehavior.None;
+				default: return Neo.Core.DateTimeBehavior.None;
 			}
 		}
 

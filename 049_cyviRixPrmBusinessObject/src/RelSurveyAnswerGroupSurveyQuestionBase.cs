@@ -89,7 +89,7 @@ namespace cyviRix.Prm.BusinessObject
 		}
 
 		/// <summary>
-		/// Loads through the context with LoadRules.Find instead of the registered relation, and
+		/// Loads through the context with LoadRules.Preferred instead of the registered relation, and
 		/// returns null when the key is DBNull.
 		/// </summary>
 		public virtual RelSurveyAnswerGroupSurveyAnswer RelSurveyAnswerGroupSurveyAnswerPreferred
@@ -98,7 +98,7 @@ namespace cyviRix.Prm.BusinessObject
 					return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName,()=> {
 						object bol = Row[ "RelSurveyAnswerGroupSurveyAnswerUid" ];
 						if ( bol != DBNull.Value ) {
-							return Context.GetObjectFromTable< RelSurveyAnswerGroupSurveyAnswer >( bol, ObjectContext.LoadRules.Find );
+							return Context.GetObjectFromTable< RelSurveyAnswerGroupSurveyAnswer >( bol, ObjectContext.LoadRules.Preferred );
 						}
 						return null;
 					});
@@ -129,7 +129,7 @@ namespace cyviRix.Prm.BusinessObject
 					return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName,()=> {
 						object bol = Row[ "SurveyQuestionUid" ];
 						if ( bol != DBNull.Value ) {
-							return Context.GetObjectFromTable< ListSurveyQuestion >( bol, ObjectContext.LoadRules.Find );
+							return Context.GetObjectFromTable< ListSurveyQuestion >( bol, ObjectContext.LoadRules.Preferred );
 						}
 						return null;
 					});

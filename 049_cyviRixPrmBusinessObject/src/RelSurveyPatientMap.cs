@@ -340,13 +340,13 @@ namespace cyviRix.Prm.BusinessObject
 			switch(propName)
 			{
 				case "EffectiveDate":
-					return DateTimeBehavior.TreatAsLocal;
+					return DateTimeBehavior.Local;
 				case "LastModifiedDate":
-					return DateTimeBehavior.TreatAsLocal;
+					return DateTimeBehavior.Local;
 				case "LastModifiedByPatientDate":
-					return DateTimeBehavior.TreatAsLocal;
+					return DateTimeBehavior.Local;
 				default:
-					return DateTimeBehavior.TreatAsUTC;
+					return DateTimeBehavior.Utc;
 			}
 		}
 

@@ -256,7 +256,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// The framework stamps this column with the current UTC time.
 				case "LastModifiedDate" :
-					return DateTimeBehavior.UtcCurrentTimestamp;
+					return DateTimeBehavior.Utc;
 				default:
 					return DateTimeBehavior.None;
 			}

@@ -381,9 +381,9 @@ namespace cyviRix.Prm.BusinessObject
             switch (propName)
             {
 				case "LastModifiedDate":
-				    return DateTimeBehavior.UseUtc;
+				    return DateTimeBehavior.Utc;
                 default:
-                    return DateTimeBehavior.UseUnspecified;
+                    return DateTimeBehavior.None;
             }
         }
 

@@ -101,7 +101,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		public virtual ListServiceSite ServiceSitePreferred
 		{
-			get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate() { var val = Row["ServiceSiteUid"]; return (val == DBNull.Value) ? null : Context.GetObjectFromTable<ListServiceSite>(val, ObjectContext.LoadRules.Cache); }); }
+			get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate() { var val = Row["ServiceSiteUid"]; return (val == DBNull.Value) ? null : Context.GetObjectFromTable<ListServiceSite>(val, ObjectContext.LoadRules.Preferred); }); }
 			set { SetRelatedObject(value, "ServiceSiteUid", "ServiceSiteUid"); }
 		}
 
@@ -119,7 +119,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		public virtual RelTypeofVaccineServiceSite TypeofVaccineServiceSitePreferred
 		{
-			get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate() { var val = Row["TypeofVaccineServiceSiteUid"]; return (val == DBNull.Value) ? null : Context.GetObjectFromTable<RelTypeofVaccineServiceSite>(val, ObjectContext.LoadRules.Cache); }); }
+			get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate() { var val = Row["TypeofVaccineServiceSiteUid"]; return (val == DBNull.Value) ? null : Context.GetObjectFromTable<RelTypeofVaccineServiceSite>(val, ObjectContext.LoadRules.Preferred); }); }
 			set { SetRelatedObject(value, "TypeofVaccineServiceSiteUid", "TypeofVaccineServiceSiteUid"); }
 		}
 

@@ -192,7 +192,7 @@ namespace cyviRix.Prm.BusinessObject
             switch(propName)
             {
 				case "LastModifiedDate":
-					return DateTimeBehavior.AutoUpdateLocalTime;
+					return DateTimeBehavior.Local;
 
             }
             return DateTimeBehavior.None;

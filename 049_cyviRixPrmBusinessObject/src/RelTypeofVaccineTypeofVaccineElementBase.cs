@@ -125,7 +125,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
 					object pValue = Row["TypeofVaccineUid"];
 					if (pValue != DBNull.Value)
-						return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListTypeofVaccine>(pValue, ObjectContext.LoadRules.ObjectContext | ObjectContext.LoadRules.DataStore);
+						return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListTypeofVaccine>(pValue, ObjectContext.LoadRules.Preferred | ObjectContext.LoadRules.ForceReload);
 					return null;
 				});
 			}
@@ -154,7 +154,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
 					object pValue = Row["TypeofVaccineElementUid"];
 					if (pValue != DBNull.Value)
-						return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListTypeofVaccineElement>(pValue, ObjectContext.LoadRules.ObjectContext | ObjectContext.LoadRules.DataStore);
+						return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListTypeofVaccineElement>(pValue, ObjectContext.LoadRules.Preferred | ObjectContext.LoadRules.ForceReload);
 					return null;
 				});
 			}
@@ -183,7 +183,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
 					object pValue = Row["VaccineUid"];
 					if (pValue != DBNull.Value)
-						return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListVaccine>(pValue, ObjectContext.LoadRules.ObjectContext | ObjectContext.LoadRules.DataStore);
+						return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListVaccine>(pValue, ObjectContext.LoadRules.Preferred | ObjectContext.LoadRules.ForceReload);
 					return null;
 				});
 			}

@@ -381,7 +381,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// AutoNow means the framework stamps this column with the current time when the
 				// row is saved.
-				case "LastModifiedDate" : return DateTimeBehavior.AutoNow;
+				case "LastModifiedDate" : return DateTimeBehavior.None;
 			}
 			return DateTimeBehavior.None;
 		}

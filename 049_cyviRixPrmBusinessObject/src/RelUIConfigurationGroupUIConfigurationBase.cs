@@ -64,7 +64,7 @@ namespace cyviRix.Prm.BusinessObject
 					object val = Row["GroupUIConfigurationUid"];
 					// The Preferred form loads the related row with ReadOnlyRead and does the
 					// lookup inside the read lock.
-					return val != DBNull.Value ? Context.GetObjectFromTable<ListGroupUIConfiguration>(val, ObjectContext.LoadRules.ReadOnlyRead) : null;
+					return val != DBNull.Value ? Context.GetObjectFromTable<ListGroupUIConfiguration>(val, ObjectContext.LoadRules.Preferred) : null;
 				});
 			}
 			set { SetRelatedObject(value, "GroupUIConfigurationUid", "GroupUIConfigurationUid"); }
@@ -83,7 +83,7 @@ namespace cyviRix.Prm.BusinessObject
 			get {
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
 					object val = Row["UIConfigurationUid"];
-					return val != DBNull.Value ? Context.GetObjectFromTable<ListUIConfiguration>(val, ObjectContext.LoadRules.ReadOnlyRead) : null;
+					return val != DBNull.Value ? Context.GetObjectFromTable<ListUIConfiguration>(val, ObjectContext.LoadRules.Preferred) : null;
 				});
 			}
 			set { SetRelatedObject(value, "UIConfigurationUid", "UIConfigurationUid"); }

@@ -95,7 +95,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			// Unlike UIConfiguration, this loads with PreferDatabase and does the lookup inside
 			// the read lock.
-			get { return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { var guid = Row["UIConfigurationUid"]; return guid != DBNull.Value ? Context.GetObjectFromTable<ListUIConfiguration>(guid, ObjectContext.LoadRules.PreferDatabase) : default; }); }
+			get { return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { var guid = Row["UIConfigurationUid"]; return guid != DBNull.Value ? Context.GetObjectFromTable<ListUIConfiguration>(guid, ObjectContext.LoadRules.Preferred) : default; }); }
 			set { SetRelatedObject(value, "UIConfigurationUid", "UIConfigurationUid"); }
 		}
 
@@ -108,7 +108,7 @@ namespace cyviRix.Prm.BusinessObject
 
 		public virtual ListUserSetting UserSettingPreferred
 		{
-			get { return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { var guid = Row["UserSettingUid"]; return guid != DBNull.Value ? Context.GetObjectFromTable<ListUserSetting>(guid, ObjectContext.LoadRules.PreferDatabase) : default; }); }
+			get { return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { var guid = Row["UserSettingUid"]; return guid != DBNull.Value ? Context.GetObjectFromTable<ListUserSetting>(guid, ObjectContext.LoadRules.Preferred) : default; }); }
 			set { SetRelatedObject(value, "UserSettingUid", "UserSettingUid"); }
 		}
 

@@ -442,7 +442,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 // LastModifiedDate is filled on both create and modify, so callers need not set it
                 // themselves.
-                case "LastModifiedDate": return DateTimeBehavior.FillCreateAndModify;
+                case "LastModifiedDate": return DateTimeBehavior.None;
             }
             return DateTimeBehavior.None;
         }

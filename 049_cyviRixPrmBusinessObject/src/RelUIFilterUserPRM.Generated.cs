@@ -126,7 +126,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     object fk = Row["UIFilterUid"];
                     if (fk != DBNull.Value)
-                        return Context.GetObjectFromTable<ListUIFilter>(fk, Neo.Core.ObjectContext.LoadRules.RetrieveOrCreate);
+                        return Context.GetObjectFromTable<ListUIFilter>(fk, Neo.Core.ObjectContext.LoadRules.Preferred);
                     else
                         return null;
                 });
@@ -161,7 +161,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     object fk = Row["UIFilterTypeUid"];
                     if (fk != DBNull.Value)
-                        return Context.GetObjectFromTable<ListUIFilterType>(fk, Neo.Core.ObjectContext.LoadRules.RetrieveOrCreate);
+                        return Context.GetObjectFromTable<ListUIFilterType>(fk, Neo.Core.ObjectContext.LoadRules.Preferred);
                     else
                         return null;
                 });
@@ -198,7 +198,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     object fk = Row["UserPRMUid"];
                     if (fk != DBNull.Value)
-                        return Context.GetObjectFromTable<UserPRM>(fk, Neo.Core.ObjectContext.LoadRules.RetrieveOrCreate);
+                        return Context.GetObjectFromTable<UserPRM>(fk, Neo.Core.ObjectContext.LoadRules.Preferred);
                     else
                         return null;
                 });

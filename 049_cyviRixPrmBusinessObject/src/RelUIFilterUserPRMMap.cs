@@ -463,7 +463,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 // LastModifiedDate is handled as local time; a value of 0 means no special date
                 // behavior for the other properties.
-                case "LastModifiedDate": return DateTimeBehavior.LocalTime;
+                case "LastModifiedDate": return DateTimeBehavior.Local;
                 default: return 0;
             };
         }

@@ -365,9 +365,9 @@ namespace cyviRix.Prm.BusinessObject
         switch (propName)
         {
           case "LastModifiedDate":
-            return DateTimeBehavior.ServerSideUTC;
+            return DateTimeBehavior.Utc;
         }
-        return DateTimeBehavior.ClientSideLocal;
+        return DateTimeBehavior.Local;
       }
       /// <summary>
       /// An unknown name throws here, whereas GetPropertyType falls back to the base class.

@@ -338,7 +338,7 @@ namespace cyviRix.Prm.BusinessObject
           {
             // PreferEmpty means an empty instance instead of null when the keyed row can't be
             // loaded.
-            return Context.GetObjectFromTable<ListDesktopControl>( childValue, ObjectContext.LoadRules.PreferEmpty );
+            return Context.GetObjectFromTable<ListDesktopControl>( childValue, ObjectContext.LoadRules.Preferred );
           }
           // A null key still gives null here, not an empty instance.
           return null;
@@ -386,7 +386,7 @@ namespace cyviRix.Prm.BusinessObject
           Object childValue = Row[ "SecondaryDesktopControlUid" ];
           if (childValue != null && childValue != DBNull.Value)
           {
-            return Context.GetObjectFromTable<ListDesktopControl>( childValue, ObjectContext.LoadRules.PreferEmpty );
+            return Context.GetObjectFromTable<ListDesktopControl>( childValue, ObjectContext.LoadRules.Preferred );
           }
           return null;
         } );
@@ -434,7 +434,7 @@ namespace cyviRix.Prm.BusinessObject
           Object childValue = Row[ "UserPrmUid" ];
           if (childValue != null && childValue != DBNull.Value)
           {
-            return Context.GetObjectFromTable<UserPRM>( childValue, ObjectContext.LoadRules.PreferEmpty );
+            return Context.GetObjectFromTable<UserPRM>( childValue, ObjectContext.LoadRules.Preferred );
           }
           return null;
         } );

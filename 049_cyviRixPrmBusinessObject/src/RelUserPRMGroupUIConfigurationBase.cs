@@ -164,7 +164,7 @@ namespace cyviRix.Prm.BusinessObject
 					object uid = this.Row["GroupUIConfigurationUid"];
 					// The lookup runs inside the read lock and may load from the database when the
 					// object is not in the context.
-					if (uid != DBNull.Value) return this.Context.GetObjectFromTable<ListGroupUIConfiguration>(uid, ObjectContext.LoadRules.Default | ObjectContext.LoadRules.FromDatabase);
+					if (uid != DBNull.Value) return this.Context.GetObjectFromTable<ListGroupUIConfiguration>(uid, ObjectContext.LoadRules.Preferred | ObjectContext.LoadRules.ForceReload);
 					return null;
 				});
 			}
@@ -204,7 +204,7 @@ namespace cyviRix.Prm.BusinessObject
 					object uid = this.Row["UserUid"];
 					// The same as `GroupUIConfigurationPreferred`: the lookup may go to the
 					// database while the read lock is held.
-					if (uid != DBNull.Value) return this.Context.GetObjectFromTable<UserPRM>(uid, ObjectContext.LoadRules.Default | ObjectContext.LoadRules.FromDatabase);
+					if (uid != DBNull.Value) return this.Context.GetObjectFromTable<UserPRM>(uid, ObjectContext.LoadRules.Preferred | ObjectContext.LoadRules.ForceReload);
 					return null;
 				});
 			}

@@ -323,7 +323,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             switch (propName)
             {
-                case @"LastModifiedDate": return Neo.Core.DateTimeBehavior.UtcTime; 
+                case @"LastModifiedDate": return Neo.Core.DateTimeBehavior.Utc; 
             }
             return DateTimeBehavior.None;
         }

@@ -74,7 +74,7 @@ namespace cyviRix.Prm.BusinessObject
 				object pkvalue = Row["PatientCenterUid"];
 				if (pkvalue != DBNull.Value)
 				{
-					return Context.GetObjectFromTable<ListPatientCenter>(pkvalue, ObjectContext.LoadRules.UseContext | ObjectContext.LoadRules.UseFactory);
+					return Context.GetObjectFromTable<ListPatientCenter>(pkvalue, ObjectContext.LoadRules.Preferred);
 				}
 				return null;
 			});
@@ -112,7 +112,7 @@ namespace cyviRix.Prm.BusinessObject
 				object pkvalue = Row["UserUid"];
 				if (pkvalue != DBNull.Value)
 				{
-					return Context.GetObjectFromTable<UserPRM>(pkvalue, ObjectContext.LoadRules.UseContext | ObjectContext.LoadRules.UseFactory);
+					return Context.GetObjectFromTable<UserPRM>(pkvalue, ObjectContext.LoadRules.Preferred);
 				}
 				return null;
 			});

@@ -476,10 +476,10 @@ namespace cyviRix.Prm.BusinessObject
       {
         
         case "LastModifiedDate":
-          return DateTimeBehavior.DateTimeMustBeUTC;
+          return DateTimeBehavior.Utc;
 
         default:
-          return DateTimeBehavior.DateTimeIsUnspecified;
+          return DateTimeBehavior.None;
       }
     }
 

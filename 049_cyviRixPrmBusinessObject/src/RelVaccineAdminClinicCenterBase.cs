@@ -156,7 +156,7 @@ namespace cyviRix.Prm.BusinessObject
             object obj = base.Row["ClinicCenterUid"];
             if (obj != DBNull.Value)
               return (ListClinicCenter)Context.GetObjectFromTable<ListClinicCenter>
-                  (obj, ObjectContext.LoadRules.ExistingFirst);
+                  (obj, ObjectContext.LoadRules.Preferred);
             return null;
           });
         }
@@ -191,7 +191,7 @@ namespace cyviRix.Prm.BusinessObject
             object obj = base.Row["VaccineAdminUid"];
             if (obj != DBNull.Value)
               return (ListVaccineAdmin)Context.GetObjectFromTable<ListVaccineAdmin>
-                  (obj, ObjectContext.LoadRules.ExistingFirst);
+                  (obj, ObjectContext.LoadRules.Preferred);
             return null;
           });
         }

@@ -271,9 +271,9 @@ namespace cyviRix.Prm.BusinessObject {
 				case "LastModifiedDate":
 					// LastModifiedDate is stored as UTC; every other property is passed through
 					// with no conversion.
-					return DateTimeBehavior.StoreAsUtc;
+					return DateTimeBehavior.Utc;
 				default:
-					return DateTimeBehavior.NoConversion;
+					return DateTimeBehavior.None;
 			}
 		}
 

@@ -133,7 +133,7 @@ namespace cyviRix.Prm.BusinessObject {
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
 					object keyValue = Row["DisplayColsUid"];
 					if (keyValue!=DBNull.Value) {
-						return (ListMisc) Context.GetObjectFromTable<ListMisc>(keyValue, Neo.Core.ObjectContext.LoadRules.DbThenCache);
+						return (ListMisc) Context.GetObjectFromTable<ListMisc>(keyValue, Neo.Core.ObjectContext.LoadRules.Preferred);
 					} else {
 						return null;
 					}
@@ -164,7 +164,7 @@ namespace cyviRix.Prm.BusinessObject {
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
 					object keyValue = Row["VaccineAdminUid"];
 					if (keyValue!=DBNull.Value) {
-						return (ListVaccineAdmin) Context.GetObjectFromTable<ListVaccineAdmin>(keyValue, Neo.Core.ObjectContext.LoadRules.DbThenCache);
+						return (ListVaccineAdmin) Context.GetObjectFromTable<ListVaccineAdmin>(keyValue, Neo.Core.ObjectContext.LoadRules.Preferred);
 					} else {
 						return null;
 					}

@@ -273,7 +273,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		public override DateTimeBehavior  GetPropertyDateTimeBehavior(string propName) {
 			switch (propName) {
-			case "LastModifiedDate": return DateTimeBehavior.UtcNow;
+			case "LastModifiedDate": return DateTimeBehavior.Utc;
 			default: return DateTimeBehavior.None;
 			}
 		}

@@ -299,9 +299,9 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				case "LastModifiedDate":
 					// Marks the column the framework stamps as the last-modified time.
-					return DateTimeBehavior.IsLastModifiedDate;
+					return DateTimeBehavior.None;
 				default:
-					return DateTimeBehavior.NotApplicable;
+					return DateTimeBehavior.None;
 			}
 		}
 

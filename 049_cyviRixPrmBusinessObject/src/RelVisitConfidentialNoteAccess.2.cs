@@ -142,7 +142,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			// Unlike UserGroup, this loads the group through the context with the PreferredKeyOnly
 			// load rule.
-			get { return EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, ()=>{ object fkval = base.Row["UserGroupUid"]; return fkval == DBNull.Value ? null : Context.GetObjectFromTable<ListUserGroup>(fkval, Neo.Core.ObjectContext.LoadRules.PreferredKeyOnly);
+			get { return EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, ()=>{ object fkval = base.Row["UserGroupUid"]; return fkval == DBNull.Value ? null : Context.GetObjectFromTable<ListUserGroup>(fkval, Neo.Core.ObjectContext.LoadRules.Preferred);
             });}
             set { SetRelatedObject(value, "UserGroupUid", "UserGroupUid"); }
         }		/// <summary>
@@ -162,7 +162,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		public virtual UserPRM UserPRMPreferred
 		{
-			get { return EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, ()=>{ object fkval = base.Row["UserPRMUid"]; return fkval == DBNull.Value ? null : Context.GetObjectFromTable<UserPRM>(fkval, Neo.Core.ObjectContext.LoadRules.PreferredKeyOnly);
+			get { return EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, ()=>{ object fkval = base.Row["UserPRMUid"]; return fkval == DBNull.Value ? null : Context.GetObjectFromTable<UserPRM>(fkval, Neo.Core.ObjectContext.LoadRules.Preferred);
             });}
             set { SetRelatedObject(value, "UserPRMUid", "PersonUid"); }
         }		/// <summary>
@@ -183,7 +183,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		public virtual VisitCommentExtension VisitCommentExtensionPreferred
 		{
-			get { return EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, ()=>{ object fkval = base.Row["VisitCommentExtensionUid"]; return fkval == DBNull.Value ? null : Context.GetObjectFromTable<VisitCommentExtension>(fkval, Neo.Core.ObjectContext.LoadRules.PreferredKeyOnly);
+			get { return EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, ()=>{ object fkval = base.Row["VisitCommentExtensionUid"]; return fkval == DBNull.Value ? null : Context.GetObjectFromTable<VisitCommentExtension>(fkval, Neo.Core.ObjectContext.LoadRules.Preferred);
             });}
             set { SetRelatedObject(value, "VisitCommentExtensionUid", "VisitUid"); }
         }		/// <summary>

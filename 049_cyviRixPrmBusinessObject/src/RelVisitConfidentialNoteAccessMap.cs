@@ -286,7 +286,7 @@ namespace cyviRix.Prm.BusinessObject
 					// than local time.
 					return DateTimeBehavior.Utc;
 				default:
-					return DateTimeBehavior.NoSpecialDateTimeHandling;
+					return DateTimeBehavior.None;
 			}
 		}
 

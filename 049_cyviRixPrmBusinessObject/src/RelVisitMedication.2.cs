@@ -537,10 +537,10 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			switch(propName)
 			{
-				case "eRxEligibilityDownLoadDate": return DateTimeBehavior.DateTime;
-				case "FulfillmentDateTime": return DateTimeBehavior.DateTime;
-				case "LastModifiedDate": return DateTimeBehavior.DateTime;
-				case "RxWorkflowQueuedDateTime": return DateTimeBehavior.DateTime;
+				case "eRxEligibilityDownLoadDate": return DateTimeBehavior.None;
+				case "FulfillmentDateTime": return DateTimeBehavior.None;
+				case "LastModifiedDate": return DateTimeBehavior.None;
+				case "RxWorkflowQueuedDateTime": return DateTimeBehavior.None;
 			}
 			return DateTimeBehavior.None;
 		}

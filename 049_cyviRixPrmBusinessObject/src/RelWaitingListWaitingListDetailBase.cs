@@ -136,7 +136,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 // Unlike WaitingList, this looks in the cache and then the database via
                 // GetObjectFromTable, all inside the read lock.
-                return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { var r = this.Row["WaitingListUid"]; return (r == System.DBNull.Value) ? null : Context.GetObjectFromTable<WaitingList>(r, (Neo.Core.ObjectContext.LoadRules.Cache | Neo.Core.ObjectContext.LoadRules.Database)); });
+                return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { var r = this.Row["WaitingListUid"]; return (r == System.DBNull.Value) ? null : Context.GetObjectFromTable<WaitingList>(r, (Neo.Core.ObjectContext.LoadRules.Preferred | Neo.Core.ObjectContext.LoadRules.ForceReload)); });
             }
             set
             {
@@ -167,7 +167,7 @@ namespace cyviRix.Prm.BusinessObject
             get
             {
                 // Same cache-then-database lookup as WaitingListPreferred, for the detail key.
-                return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { var r = this.Row["WaitingListDetailUid"]; return (r == System.DBNull.Value) ? null : Context.GetObjectFromTable<WaitingListDetail>(r, (Neo.Core.ObjectContext.LoadRules.Cache | Neo.Core.ObjectContext.LoadRules.Database)); });
+                return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { var r = this.Row["WaitingListDetailUid"]; return (r == System.DBNull.Value) ? null : Context.GetObjectFromTable<WaitingListDetail>(r, (Neo.Core.ObjectContext.LoadRules.Preferred | Neo.Core.ObjectContext.LoadRules.ForceReload)); });
             }
             set
             {

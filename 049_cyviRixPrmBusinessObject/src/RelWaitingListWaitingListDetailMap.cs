@@ -276,8 +276,8 @@ namespace cyviRix.Prm.BusinessObject {
 		/// </summary>
 		public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
 			switch(propName) {
-				case "LastModifiedDate": return DateTimeBehavior.DatabaseSetByUpdate;
-				default: return DateTimeBehavior.NotSetByDb;
+				case "LastModifiedDate": return DateTimeBehavior.None;
+				default: return DateTimeBehavior.None;
 			}
 		}
 

@@ -174,7 +174,7 @@ namespace cyviRix.Prm.BusinessObject
 						{
 							object aValue = base.Row["HMRuleUid"];
 							return (aValue != DBNull.Value) ?
-								this.Context.GetObjectFromTable<ListHMRule>(aValue, ObjectContext.LoadRules.LazyLoad | ObjectContext.LoadRules.CheckUpdatable) : null;
+								this.Context.GetObjectFromTable<ListHMRule>(aValue, ObjectContext.LoadRules.Preferred) : null;
 						});
 			}
 			set
@@ -208,7 +208,7 @@ namespace cyviRix.Prm.BusinessObject
 						{
 							object aValue = base.Row["ProcedureUid"];
 							return (aValue != DBNull.Value) ?
-								this.Context.GetObjectFromTable<ListProcedure>(aValue, ObjectContext.LoadRules.LazyLoad | ObjectContext.LoadRules.CheckUpdatable) : null;
+								this.Context.GetObjectFromTable<ListProcedure>(aValue, ObjectContext.LoadRules.Preferred) : null;
 						});
 			}
 			set

@@ -420,7 +420,7 @@ namespace cyviRix.Prm.BusinessObject
 					{
 						var fkObj = Row["DismissByUid"];
 						if (fkObj != DBNull.Value)
-							return this.Context.GetObjectFromTable<UserPRM>(fkObj, (ObjectContext.LoadRules.PreferredReads));
+							return this.Context.GetObjectFromTable<UserPRM>(fkObj, (ObjectContext.LoadRules.Preferred));
 						return null;
 					});
 			}		
@@ -466,7 +466,7 @@ namespace cyviRix.Prm.BusinessObject
 					{
 						var fkObj = Row["OwnerUid"];
 						if (fkObj != DBNull.Value)
-							return this.Context.GetObjectFromTable<Person>(fkObj, (ObjectContext.LoadRules.PreferredReads));
+							return this.Context.GetObjectFromTable<Person>(fkObj, (ObjectContext.LoadRules.Preferred));
 						return null;
 					});
 			}		
@@ -509,7 +509,7 @@ namespace cyviRix.Prm.BusinessObject
 					{
 						var fkObj = Row["Owner2Uid"];
 						if (fkObj != DBNull.Value)
-							return this.Context.GetObjectFromTable<Person>(fkObj, (ObjectContext.LoadRules.PreferredReads));
+							return this.Context.GetObjectFromTable<Person>(fkObj, (ObjectContext.LoadRules.Preferred));
 						return null;
 					});
 			}		
@@ -552,7 +552,7 @@ namespace cyviRix.Prm.BusinessObject
 					{
 						var fkObj = Row["RemarkCategoryUid"];
 						if (fkObj != DBNull.Value)
-							return this.Context.GetObjectFromTable<RemarkCategory>(fkObj, (ObjectContext.LoadRules.PreferredReads));
+							return this.Context.GetObjectFromTable<RemarkCategory>(fkObj, (ObjectContext.LoadRules.Preferred));
 						return null;
 					});
 			}		
@@ -594,7 +594,7 @@ namespace cyviRix.Prm.BusinessObject
 					{
 						var fkObj = Row["RemarkTypeUid"];
 						if (fkObj != DBNull.Value)
-							return this.Context.GetObjectFromTable<RemarkType>(fkObj, (ObjectContext.LoadRules.PreferredReads));
+							return this.Context.GetObjectFromTable<RemarkType>(fkObj, (ObjectContext.LoadRules.Preferred));
 						return null;
 					});
 			}		
@@ -637,7 +637,7 @@ namespace cyviRix.Prm.BusinessObject
 					{
 						var fkObj = Row["CreatedByUid"];
 						if (fkObj != DBNull.Value)
-							return this.Context.GetObjectFromTable<UserPRM>(fkObj, (ObjectContext.LoadRules.PreferredReads));
+							return this.Context.GetObjectFromTable<UserPRM>(fkObj, (ObjectContext.LoadRules.Preferred));
 						return null;
 					});
 			}		

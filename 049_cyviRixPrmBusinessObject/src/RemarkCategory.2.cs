@@ -569,7 +569,7 @@ namespace cyviRix.Prm.BusinessObject {
             // UpdateModified marks LastModifiedDate as the column the framework stamps on change.
             switch (propName) {
                 case "LastModifiedDate":
-                    return DateTimeBehavior.UpdateModified;
+                    return DateTimeBehavior.None;
                 default:
                     return DateTimeBehavior.None;
             }

@@ -363,19 +363,19 @@ namespace cyviRix.Prm.BusinessObject
 			{
 
 				case "LastView":
-					return DateTimeBehavior.ConvertDateTimeToLocal;
+					return DateTimeBehavior.Local;
 
 				case "DismissDateTime":
-					return DateTimeBehavior.ConvertDateTimeToLocal;
+					return DateTimeBehavior.Local;
 
 				case "CreatedDateTime":
-					return DateTimeBehavior.ConvertDateTimeToLocal;
+					return DateTimeBehavior.Local;
 
 				case "LastModifiedDate":
-					return DateTimeBehavior.ConvertDateTimeToLocal;
+					return DateTimeBehavior.Local;
 
 				default:
-					return DateTimeBehavior.NoConversion;
+					return DateTimeBehavior.None;
 			}
 		}
 

@@ -944,7 +944,7 @@ namespace cyviRix.Prm.BusinessObject {
             // LastModifiedDate is the column the framework stamps on update.
             switch (propName) {
                 case "LastModifiedDate":
-                    return DateTimeBehavior.UpdateModified;
+                    return DateTimeBehavior.None;
                 default:
                     return DateTimeBehavior.None;
             }

@@ -161,7 +161,7 @@ namespace cyviRix.Prm.BusinessObject
 					object val = Row["CacheMachineUid"];
 					if (val != DBNull.Value)
 					{
-						return this.Context.GetObjectFromTable<ListCacheMachine>(val, ObjectContext.LoadRules.PreferLoadFromLocal);
+						return this.Context.GetObjectFromTable<ListCacheMachine>(val, ObjectContext.LoadRules.Preferred);
 					}
 					return null;
 				});
@@ -208,7 +208,7 @@ namespace cyviRix.Prm.BusinessObject
 					object val = Row["ReplicationConflictMessageUid"];
 					if (val != DBNull.Value)
 					{
-						return this.Context.GetObjectFromTable<Message>(val, ObjectContext.LoadRules.PreferLoadFromLocal);
+						return this.Context.GetObjectFromTable<Message>(val, ObjectContext.LoadRules.Preferred);
 					}
 					return null;
 				});
@@ -852,7 +852,7 @@ DataColumn dc;
             switch (propName)
             {
                	// Only LastModifiedDate is stamped automatically when the entity changes.
-               	case "LastModifiedDate" : return DateTimeBehavior.OnModified;
+               	case "LastModifiedDate" : return DateTimeBehavior.None;
 				default : return DateTimeBehavior.None;
             }
         }

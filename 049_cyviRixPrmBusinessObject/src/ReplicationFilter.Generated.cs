@@ -301,7 +301,7 @@ namespace cyviRix.Prm.BusinessObject
                     {
                         object key = Row["CacheMachineUid"];
                         if (key != DBNull.Value)
-                            return Context.GetObjectFromTable<ListCacheMachine>(key, ObjectContext.LoadRules.CacheMachine | ObjectContext.LoadRules.ListCache);
+                            return Context.GetObjectFromTable<ListCacheMachine>(key, ObjectContext.LoadRules.Preferred);
                         return null;
                     });
             }

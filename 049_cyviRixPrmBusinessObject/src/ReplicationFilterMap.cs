@@ -421,9 +421,9 @@ namespace cyviRix.Prm.BusinessObject
 			switch(propName)
 			{
 				case "LastModifiedDate":
-					return DateTimeBehavior.CurrentDateTime;
+					return DateTimeBehavior.None;
 				default:
-					return DateTimeBehavior.UseExistingDateTime;
+					return DateTimeBehavior.None;
 			}
 		}
 		#endregion

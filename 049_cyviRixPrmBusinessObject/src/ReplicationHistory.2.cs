@@ -524,7 +524,7 @@ public class ReplicationHistoryMap : EntityMap
 			case "NewLastSyncDate": return DateTimeBehavior.DateOnly;
 			case "LastModifiedDate": return DateTimeBehavior.DateOnly;
 		}
-		return DateTimeBehavior.UTCDateTime;
+		return DateTimeBehavior.Utc;
 	}
 
 

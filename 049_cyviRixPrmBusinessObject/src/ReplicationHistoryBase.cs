@@ -272,7 +272,7 @@ namespace cyviRix.Prm.BusinessObject
 					object id = base.Row["CacheMachineUid"];
 					if(id != DBNull.Value)
 					{
-						return (ListCacheMachine)Context.GetObjectFromTable<ListCacheMachine>(id, ObjectContext.LoadRules.PreferDatabase);
+						return (ListCacheMachine)Context.GetObjectFromTable<ListCacheMachine>(id, ObjectContext.LoadRules.Preferred);
 					}
 					return null;
 				})

@@ -347,7 +347,7 @@ public class ReplicationQueueBase : EntityObject<ReplicationQueue>
 			{
 			// This may replace a cached cache machine or load one on demand, while CacheMachine
 			// goes through the relation lookup.
-			object idValue = Row["CacheMachineUid"]; if (idValue != System.DBNull.Value) { return Context.GetObjectFromTable<ListCacheMachine>(idValue, ObjectContext.LoadRules.AllowReplace|ObjectContext.LoadRules.AllowOnDemand); } return null;});
+			object idValue = Row["CacheMachineUid"]; if (idValue != System.DBNull.Value) { return Context.GetObjectFromTable<ListCacheMachine>(idValue, ObjectContext.LoadRules.Preferred|ObjectContext.LoadRules.Preferred); } return null;});
 		}
 		set
 		{

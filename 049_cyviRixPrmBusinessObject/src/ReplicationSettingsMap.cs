@@ -260,13 +260,13 @@ namespace cyviRix.Prm.BusinessObject {
 		public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
 			switch (propName) {
 				case "DateTimeValue":
-					return (DateTimeBehavior.DateTime);
+					return (DateTimeBehavior.None);
 				case "LastModifiedDate":
-					return (DateTimeBehavior.DateTime);
+					return (DateTimeBehavior.None);
 			}
 			// Every property not listed, including ones that are not dates at all, reports
 			// DateAndTime, so this default says nothing about whether the property is a date.
-			return (DateTimeBehavior.DateAndTime);
+			return (DateTimeBehavior.None);
 		}
 		public override string GetPropertyTypeName(string propName) {
 			switch (propName) {

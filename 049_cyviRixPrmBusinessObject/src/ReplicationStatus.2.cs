@@ -551,31 +551,31 @@ public class ReplicationStatusMap : Neo.Framework.EntityMap {
     {
 		switch (propName) {
 		case "InitialReplicationCompletedDate":
-			return DateTimeBehavior.Date;
+			return DateTimeBehavior.DateOnly;
 			
 		case "LogonAt":
-			return DateTimeBehavior.Date;
+			return DateTimeBehavior.DateOnly;
 			
 		case "UploadStartAt":
-			return DateTimeBehavior.Date;
+			return DateTimeBehavior.DateOnly;
 			
 		case "LastUploadCompletedDate":
-			return DateTimeBehavior.Date;
+			return DateTimeBehavior.DateOnly;
 			
 		case "DownloadStartAt":
-			return DateTimeBehavior.Date;
+			return DateTimeBehavior.DateOnly;
 			
 		case "LastDownloadCompletedDate":
-			return DateTimeBehavior.Date;
+			return DateTimeBehavior.DateOnly;
 			
 		case "FirstInstallDate":
-			return DateTimeBehavior.Date;
+			return DateTimeBehavior.DateOnly;
 			
 		case "LastModifiedDate":
-			return DateTimeBehavior.Date;
+			return DateTimeBehavior.DateOnly;
 			
 		default:
-			return DateTimeBehavior.Unspecified;
+			return DateTimeBehavior.None;
 		}
     }
     

@@ -1261,7 +1261,7 @@ namespace cyviRix.Prm.BusinessObject
 					return null;
 					
 				return (ListCacheMachine) Context.GetObjectFromTable<ListCacheMachine>(ReplicationStatusUidValue,
-				ObjectContext.LoadRules.ContextThenDataContext | ObjectContext.LoadRules.LoadIfNotFound);
+				ObjectContext.LoadRules.Preferred);
 				});
 			}
 			set

@@ -202,14 +202,14 @@ namespace cyviRix.Prm.BusinessObject
 			get 
 			{
 				// Unlike RosSystem, the whole lookup runs under the read lock and uses
-				// LoadRules.FromAll when searching for the ListSystem.
+				// LoadRules.Preferred when searching for the ListSystem.
 				return Context.EntityObjectLock.PerformUsingReadLock<cyviRix.Prm.BusinessObject.ListSystem>(emap.TableName,
 				() =>
 				{
 					object fk = Row["RosSystemUid"];
 					if (fk != System.DBNull.Value)
 					{
-						return Context.GetObjectFromTable<ListSystem>(fk, ObjectContext.LoadRules.FromAll); 								
+						return Context.GetObjectFromTable<ListSystem>(fk, ObjectContext.LoadRules.Preferred); 								
 					}
 					return null;
 				});
@@ -815,8 +815,8 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			// Only LastModifiedDate is declared as UTC, which matches the conversions done in its
 			// property.
-			if( propName == "LastModifiedDate" ) return DateTimeBehavior.UtcDateTime;
-			return DateTimeBehavior.Unspecified;
+			if( propName == "LastModifiedDate" ) return DateTimeBehavior.Utc;
+			return DateTimeBehavior.None;
 		}
 		
 		public override string GetPropertyTypeName(string propName)

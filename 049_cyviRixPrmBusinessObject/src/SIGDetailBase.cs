@@ -193,7 +193,7 @@ namespace cyviRix.Prm.BusinessObject
         /// </summary>
         public virtual MedicationSIG MedicationSIGPreferred
         {
-            get { return Context.EntityObjectLock.PerformUsingReadLock<MedicationSIG>(emap.TableName, () => { var v = Row["MedicationSIGUid"]; if (v != DBNull.Value) return Context.GetObjectFromTable<MedicationSIG>(v, ObjectContext.LoadRules.Preferred | ObjectContext.LoadRules.Recent); return null; }); }
+            get { return Context.EntityObjectLock.PerformUsingReadLock<MedicationSIG>(emap.TableName, () => { var v = Row["MedicationSIGUid"]; if (v != DBNull.Value) return Context.GetObjectFromTable<MedicationSIG>(v, ObjectContext.LoadRules.Preferred); return null; }); }
             set
             {
                 SetRelatedObject(value, "MedicationSIGUid", "MedicationSIGUid");

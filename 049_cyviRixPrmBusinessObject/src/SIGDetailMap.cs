@@ -437,8 +437,8 @@ namespace cyviRix.Prm.BusinessObject
 			// Only LastModifiedDate is stored as UTC; ItemStartDate and ItemStopDate are kept as
 			// written.
 			if (propName == "LastModifiedDate")
-			return DateTimeBehavior.SET_TO_UTC_ON_WRITE ;
-			return DateTimeBehavior.NOT_SET;
+			return DateTimeBehavior.Utc ;
+			return DateTimeBehavior.None;
 		}
 		/// <summary>
 		/// Returns the generic database type for the property

@@ -435,9 +435,9 @@ namespace cyviRix.Prm.BusinessObject
 				// LastModifiedDate is the only column with a date behavior; ClientModifiedDate
 				// marks it as a modification stamp, while every other column reports
 				// NotApplicable.
-				case "LastModifiedDate": return DateTimeBehavior.ClientModifiedDate;
+				case "LastModifiedDate": return DateTimeBehavior.None;
 				default :
-					return DateTimeBehavior.NotApplicable;
+					return DateTimeBehavior.None;
 			}
 
 		}

@@ -249,9 +249,9 @@ namespace cyviRix.Prm.BusinessObject
     /// </summary>
     public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
     {
-      if (propName == @"date_created") return DateTimeBehavior.DateAndTime;
-      if (propName == @"date_sent") return DateTimeBehavior.DateAndTime;
-      if (propName == @"LastModifiedDate") return DateTimeBehavior.DateAndTime;
+      if (propName == @"date_created") return DateTimeBehavior.None;
+      if (propName == @"date_sent") return DateTimeBehavior.None;
+      if (propName == @"LastModifiedDate") return DateTimeBehavior.None;
       return DateTimeBehavior.None;
     }
 

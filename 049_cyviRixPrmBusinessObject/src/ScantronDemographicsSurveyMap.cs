@@ -709,7 +709,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "LastModifiedDate":
 					// LastModifiedDate is overwritten on each update, so any value a caller sets
 					// is replaced when the record is saved.
-					return DateTimeBehavior.OverwriteOnUpdate;
+					return DateTimeBehavior.None;
 				default:
 					return DateTimeBehavior.None;
 			}

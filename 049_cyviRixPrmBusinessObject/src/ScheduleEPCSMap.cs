@@ -267,8 +267,8 @@ namespace cyviRix.Prm.BusinessObject {
 		/// </summary>
 		public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
 			switch (propName) {
-				case "LastModifiedDate": return DateTimeBehavior.UseUtc;
-				default: return DateTimeBehavior.SettableAndSearchableInLocalDateTime;
+				case "LastModifiedDate": return DateTimeBehavior.Utc;
+				default: return DateTimeBehavior.Local;
 			}
 		}
 

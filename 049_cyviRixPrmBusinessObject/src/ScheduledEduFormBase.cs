@@ -91,7 +91,7 @@ namespace cyviRix.Prm.BusinessObject
 				return Context.EntityObjectLock.PerformUsingReadLock( emap.TableName, delegate()
 				{
 					var obj = Row["EduFormUid"];
-					return (obj != DBNull.Value) ? (ListEduForm)Context.GetObjectFromTable<ListEduForm>(obj, ObjectContext.LoadRules.Default) : null;
+					return (obj != DBNull.Value) ? (ListEduForm)Context.GetObjectFromTable<ListEduForm>(obj, ObjectContext.LoadRules.Preferred) : null;
 				});
 			}
 			set { this.SetRelatedObject(value, "EduFormUid", "EduFormUid"); }

@@ -316,11 +316,11 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName)
 			{
 				case "DisbursementDate":
-					return DateTimeBehavior.DateAndTime;
+					return DateTimeBehavior.None;
 				case "LastModifiedDate":
-					return DateTimeBehavior.DateAndTime;
+					return DateTimeBehavior.None;
 				default: 
-					return DateTimeBehavior.Unspecified;
+					return DateTimeBehavior.None;
 			}
 		}
 

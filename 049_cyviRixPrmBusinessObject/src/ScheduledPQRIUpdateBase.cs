@@ -157,7 +157,7 @@ namespace cyviRix.Prm.BusinessObject
 		}
 
 		/// <summary>
-		/// Unlike PQRIGroup, this resolves through the context table with LoadRules.FromContext and
+		/// Unlike PQRIGroup, this resolves through the context table with LoadRules.Preferred and
 		/// runs the whole lookup inside the read lock.
 		/// </summary>
 		public virtual ListPQRIGroup PQRIGroupPreferred
@@ -169,7 +169,7 @@ namespace cyviRix.Prm.BusinessObject
                     var obj = Row["PQRIGroupUid"];
 				    if (obj != DBNull.Value)
 				    {
-				        return Context.GetObjectFromTable<ListPQRIGroup>(obj, ObjectContext.LoadRules.FromContext);
+				        return Context.GetObjectFromTable<ListPQRIGroup>(obj, ObjectContext.LoadRules.Preferred);
 				    }
 				    return null;
                 });
@@ -212,7 +212,7 @@ namespace cyviRix.Prm.BusinessObject
                     var obj = Row["PatientUid"];
 				    if (obj != DBNull.Value)
 				    {
-				        return Context.GetObjectFromTable<Patient>(obj, ObjectContext.LoadRules.FromContext);
+				        return Context.GetObjectFromTable<Patient>(obj, ObjectContext.LoadRules.Preferred);
 				    }
 				    return null;
                 });
@@ -253,7 +253,7 @@ namespace cyviRix.Prm.BusinessObject
                     var obj = Row["VisitUid"];
 				    if (obj != DBNull.Value)
 				    {
-				        return Context.GetObjectFromTable<Visit>(obj, ObjectContext.LoadRules.FromContext);
+				        return Context.GetObjectFromTable<Visit>(obj, ObjectContext.LoadRules.Preferred);
 				    }
 				    return null;
                 });

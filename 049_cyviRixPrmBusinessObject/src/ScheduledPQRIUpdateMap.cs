@@ -282,9 +282,9 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// Only LastModifiedDate is stored in UTC and shown in local time; other properties
 				// get no conversion.
-				case "LastModifiedDate": return DateTimeBehavior.AssumedUtcAlwaysLocal;
+				case "LastModifiedDate": return DateTimeBehavior.Utc;
 			}
-			return DateTimeBehavior.DefaultNoLocal;
+			return DateTimeBehavior.Local;
 		}
 
 		public override string GetPropertyTypeName(string propName)

@@ -1120,8 +1120,8 @@ namespace cyviRix.Prm.BusinessObject
                 {
 					// Dates are converted on read, matching the UTC storage and local conversion
 					// in the LastModifiedDate property.
-					case "LastModifiedDate": { return DateTimeBehavior.ConvertOnRead; }
-                    default: return DateTimeBehavior.NoAction;
+					case "LastModifiedDate": { return DateTimeBehavior.None; }
+                    default: return DateTimeBehavior.None;
                 }
             }
             public override string GetPropertyTypeName(string propName)

@@ -320,8 +320,8 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// LastModifiedDate is handled as a UTC date, and every other property uses plain
 				// DateTime behavior.
-				case "LastModifiedDate": return Neo.Core.DateTimeBehavior.UtcDate;
-				default: return Neo.Core.DateTimeBehavior.DateTime;
+				case "LastModifiedDate": return Neo.Core.DateTimeBehavior.Utc;
+				default: return Neo.Core.DateTimeBehavior.None;
 			}
 		}
 		#endregion

@@ -101,7 +101,7 @@ namespace cyviRix.Prm.BusinessObject {
 			get { 
 				return Context.EntityObjectLock.PerformUsingReadLock<ListSmartChartActionType>(emap.TableName, () => {
 					Object pk = Row["SmartChartActionTypeUid"];
-					return pk is DBNull ? null : Context.GetObjectFromTable<ListSmartChartActionType>(pk, ObjectContext.LoadRules.preferCache); 
+					return pk is DBNull ? null : Context.GetObjectFromTable<ListSmartChartActionType>(pk, ObjectContext.LoadRules.Preferred); 
 				});
 			}
 			set { SetRelatedObject(value, "SmartChartActionTypeUid", "SmartChartActionTypeUid"); }
@@ -119,7 +119,7 @@ namespace cyviRix.Prm.BusinessObject {
 			get { 
 				return Context.EntityObjectLock.PerformUsingReadLock<VisitSmartChart>(emap.TableName, () => {
 					Object pk = Row["VisitSmartChartUid"];
-					return pk is DBNull ? null : Context.GetObjectFromTable<VisitSmartChart>(pk, ObjectContext.LoadRules.preferCache); 
+					return pk is DBNull ? null : Context.GetObjectFromTable<VisitSmartChart>(pk, ObjectContext.LoadRules.Preferred); 
 				});
 			}
 			set { SetRelatedObject(value, "VisitSmartChartUid", "VisitSmartChartUid"); }

@@ -107,7 +107,7 @@ namespace cyviRix.Prm.BusinessObject
 			  return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
         {
           object obj = this.Row["CppUid"];
-          if (obj != DBNull.Value) return Context.GetObjectFromTable<ListCpp>(obj, ObjectContext.LoadRules.PreferQueue);
+          if (obj != DBNull.Value) return Context.GetObjectFromTable<ListCpp>(obj, ObjectContext.LoadRules.Preferred);
           else return null;
         });
 	  	}
@@ -137,7 +137,7 @@ namespace cyviRix.Prm.BusinessObject
 			  return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
         {
           object obj = this.Row["SpecialtyUid"];
-          if (obj != DBNull.Value) return Context.GetObjectFromTable<ListSpecialty>(obj, ObjectContext.LoadRules.PreferQueue);
+          if (obj != DBNull.Value) return Context.GetObjectFromTable<ListSpecialty>(obj, ObjectContext.LoadRules.Preferred);
           else return null;
         });
 	  	}

@@ -369,7 +369,7 @@ namespace cyviRix.Prm.BusinessObject
             // property has no date behavior.
             if (propName == "LastModifiedDate")
             {
-                return DateTimeBehavior.UpdateTimestamp;
+                return DateTimeBehavior.None;
             }
 			else
 				return DateTimeBehavior.None;

@@ -773,7 +773,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
             if (propName == "LastModifiedDate")
             {
-                return DateTimeBehavior.UpdateTimestamp;
+                return DateTimeBehavior.None;
             }
 			else
 				return DateTimeBehavior.None;

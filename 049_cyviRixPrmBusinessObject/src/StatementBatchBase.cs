@@ -149,7 +149,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
 					object o = Row["FinancialCenterUid"];
 					if (o != DBNull.Value)
-					return Context.GetObjectFromTable<FinancialCenter>(o, ObjectContext.LoadRules.PreferCache);			
+					return Context.GetObjectFromTable<FinancialCenter>(o, ObjectContext.LoadRules.Preferred);			
 					
 					return null;
 				});
@@ -190,7 +190,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
 					object o = Row["StatementActionUid"];
 					if (o != DBNull.Value)
-					return Context.GetObjectFromTable<StatementAction>(o, ObjectContext.LoadRules.PreferCache);			
+					return Context.GetObjectFromTable<StatementAction>(o, ObjectContext.LoadRules.Preferred);			
 					
 					return null;
 				});

@@ -249,7 +249,7 @@ namespace cyviRix.Prm.BusinessObject
                return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => 
 				{
 					var uid = Row["AccountResponsiblePartyUid"];
-					return (uid != DBNull.Value) ? Context.GetObjectFromTable<AccountResponsibleParty>(uid, ObjectContext.LoadRules.Normal) : null; 
+					return (uid != DBNull.Value) ? Context.GetObjectFromTable<AccountResponsibleParty>(uid, ObjectContext.LoadRules.Preferred) : null; 
 				});
             }
 			set 
@@ -278,7 +278,7 @@ namespace cyviRix.Prm.BusinessObject
                return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => 
 				{
 					var uid = Row["AttachmentUid"];
-					return (uid != DBNull.Value) ? Context.GetObjectFromTable<Attachment>(uid, ObjectContext.LoadRules.Normal) : null; 
+					return (uid != DBNull.Value) ? Context.GetObjectFromTable<Attachment>(uid, ObjectContext.LoadRules.Preferred) : null; 
 				});
             }
 			set 
@@ -307,7 +307,7 @@ namespace cyviRix.Prm.BusinessObject
                return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => 
 				{
 					var uid = Row["FinancialCenterUid"];
-					return (uid != DBNull.Value) ? Context.GetObjectFromTable<FinancialCenter>(uid, ObjectContext.LoadRules.Normal) : null; 
+					return (uid != DBNull.Value) ? Context.GetObjectFromTable<FinancialCenter>(uid, ObjectContext.LoadRules.Preferred) : null; 
 				});
             }
 			set 
@@ -336,7 +336,7 @@ namespace cyviRix.Prm.BusinessObject
                return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => 
 				{
 					var uid = Row["StatementBatchUid"];
-					return (uid != DBNull.Value) ? Context.GetObjectFromTable<StatementBatch>(uid, ObjectContext.LoadRules.Normal) : null; 
+					return (uid != DBNull.Value) ? Context.GetObjectFromTable<StatementBatch>(uid, ObjectContext.LoadRules.Preferred) : null; 
 				});
             }
 			set 

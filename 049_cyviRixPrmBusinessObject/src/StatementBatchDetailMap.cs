@@ -336,7 +336,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "LastViewed":
 					return DateTimeBehavior.Utc;
 				default:
-					return DateTimeBehavior.ServerDb;
+					return DateTimeBehavior.None;
 			}
 		}
 

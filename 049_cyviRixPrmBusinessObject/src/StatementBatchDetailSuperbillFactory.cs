@@ -465,7 +465,7 @@ namespace cyviRix.Prm.BusinessObject
 					case "LastModifiedDate":
 						// Marks LastModifiedDate to be stamped automatically whenever the row
 						// changes.
-						return Neo.Core.DateTimeBehavior.LastModified;
+						return Neo.Core.DateTimeBehavior.None;
 				}
 			return Neo.Core.DateTimeBehavior.None;
 		}

@@ -251,9 +251,9 @@ namespace cyviRix.Prm.BusinessObject
 				case "LastModifiedDate" : 
 					// This matches the entity's conversion, in which the value is stored in UTC
 					// and shown in local time.
-					return Neo.Core.DateTimeBehavior.UniversalSqlDateTime;
+					return Neo.Core.DateTimeBehavior.Utc;
 				default:
-					return Neo.Core.DateTimeBehavior.UseNativeDateTime;
+					return Neo.Core.DateTimeBehavior.None;
 			}
 		}
 		

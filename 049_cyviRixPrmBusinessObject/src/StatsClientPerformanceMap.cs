@@ -168,7 +168,7 @@ namespace cyviRix.Prm.BusinessObject
             {
             // LastModifiedDate is restamped on every modification, so values set by hand are
             // overwritten on save.
-            case "LastModifiedDate": return DateTimeBehavior.UpdateOnModify;
+            case "LastModifiedDate": return DateTimeBehavior.None;
             default: return DateTimeBehavior.None;
             }
         }

@@ -70,7 +70,7 @@ namespace cyviRix.Prm.BusinessObject
         /// removed.
         /// </summary>
         public virtual ListFindTable FindTable { get { Object o = Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => Row["FindTableUid"]); return o == DBNull.Value ? null : (ListFindTable)GetRelatedObject("ListFindTable", o); } set { SetRelatedObject(value, "FindTableUid", "FindTableUid"); } }
-        public virtual ListFindTable FindTablePreferred { get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { Object o = Row["FindTableUid"]; return o == DBNull.Value ? null : Context.GetObjectFromTable<ListFindTable>(o, ObjectContext.LoadRules.PreferLoadedObject | ObjectContext.LoadRules.IncludeDeleted); }); } set { SetRelatedObject(value, "FindTableUid", "FindTableUid"); } }
+        public virtual ListFindTable FindTablePreferred { get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { Object o = Row["FindTableUid"]; return o == DBNull.Value ? null : Context.GetObjectFromTable<ListFindTable>(o, ObjectContext.LoadRules.Preferred); }); } set { SetRelatedObject(value, "FindTableUid", "FindTableUid"); } }
 
         public AppointmentRelation AppointmentPatientGroup { get { return _AppointmentPatientGroup; } }
         public ListDpnNodeRelation ListDpnNodeSubFindTable { get { return _ListDpnNodeSubFindTable; } }

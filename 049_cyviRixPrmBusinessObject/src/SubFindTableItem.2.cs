@@ -220,14 +220,14 @@ namespace cyviRix.Prm.BusinessObject
     {
       get
       {
-        // Unlike SubFindTable, this lookup runs entirely inside the read lock. LoadRules.Database
+        // Unlike SubFindTable, this lookup runs entirely inside the read lock. LoadRules.ForceReload
         // fetches the record from the database rather than using the in-context copy.
         return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate
         {
           object fkv = Row["SubFindTableUid"];
           if (fkv != System.DBNull.Value)
           {
-            return Context.GetObjectFromTable<SubFindTable>(fkv, ObjectContext.LoadRules.Database);
+            return Context.GetObjectFromTable<SubFindTable>(fkv, ObjectContext.LoadRules.ForceReload);
           }
           return null;
         });

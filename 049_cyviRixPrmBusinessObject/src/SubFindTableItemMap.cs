@@ -354,9 +354,9 @@ namespace cyviRix.Prm.BusinessObject
 			{				
 				// LastModifiedDate is flagged as the modification timestamp, so the framework can
 				// set it when the item changes.
-				case "LastModifiedDate": return DateTimeBehavior.ModificationDateTime;
+				case "LastModifiedDate": return DateTimeBehavior.None;
 
-				default: return DateTimeBehavior.Default;
+				default: return DateTimeBehavior.None;
 			}
 		}
 		

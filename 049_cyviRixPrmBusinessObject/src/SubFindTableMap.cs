@@ -399,7 +399,7 @@ namespace cyviRix.Prm.BusinessObject
         case "LastModifiedDate":
           // Only LastModifiedDate gets UpdateTimestamp behaviour. Every other name, including
           // unknown ones, returns None.
-          return DateTimeBehavior.UpdateTimestamp;
+          return DateTimeBehavior.None;
         default:
           return DateTimeBehavior.None;
       }

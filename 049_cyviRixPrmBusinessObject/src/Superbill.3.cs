@@ -1106,7 +1106,7 @@ namespace cyviRix.Prm.BusinessObject
                     {
                         Guid patientUid = (Guid)propValue;
                         this.PatientUid = patientUid;
-                        Person person = Context.GetObjectFromTable<Person>(patientUid, ObjectContext.LoadRules.All);
+                        Person person = Context.GetObjectFromTable<Person>(patientUid, ObjectContext.LoadRules.Preferred);
                         if (person == null)
                         {
                             throw new ArgumentException(string.Format("The person {0} could not be found", patientUid));

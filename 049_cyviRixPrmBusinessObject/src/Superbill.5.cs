@@ -435,7 +435,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// Every property uses NoTimeZoneConversion, so dates are returned exactly as
 				// stored.
-				default : return DateTimeBehavior.NoTimeZoneConversion;
+				default : return DateTimeBehavior.None;
 			}
 		}
 

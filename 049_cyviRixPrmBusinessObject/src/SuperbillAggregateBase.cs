@@ -334,7 +334,7 @@ namespace cyviRix.Prm.BusinessObject
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
 				{
 					var r = base.Row["SuperbillUid"]; 
-					return r != DBNull.Value ? (Context.GetObjectFromTable<Superbill>(r, ObjectContext.LoadRules.preferred)) : null;
+					return r != DBNull.Value ? (Context.GetObjectFromTable<Superbill>(r, ObjectContext.LoadRules.Preferred)) : null;
 				});
 			}
             set { SetRelatedObject(value, "SuperbillUid", "SuperbillUid"); }
@@ -357,7 +357,7 @@ namespace cyviRix.Prm.BusinessObject
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
 				{
 					var r = base.Row["ServiceSiteUid"]; 
-					return r != DBNull.Value ? (Context.GetObjectFromTable<ListServiceSite>(r, ObjectContext.LoadRules.preferred)) : null;
+					return r != DBNull.Value ? (Context.GetObjectFromTable<ListServiceSite>(r, ObjectContext.LoadRules.Preferred)) : null;
 				});
 			}
             set { SetRelatedObject(value, "ServiceSiteUid", "ServiceSiteUid"); }
@@ -379,7 +379,7 @@ namespace cyviRix.Prm.BusinessObject
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
 				{
 					var r = base.Row["ClaimingProviderUid"]; 
-					return r != DBNull.Value ? (Context.GetObjectFromTable<Provider>(r, ObjectContext.LoadRules.preferred)) : null;
+					return r != DBNull.Value ? (Context.GetObjectFromTable<Provider>(r, ObjectContext.LoadRules.Preferred)) : null;
 				});
 			}
             set { SetRelatedObject(value, "ClaimingProviderUid", "PersonUid"); }
@@ -401,7 +401,7 @@ namespace cyviRix.Prm.BusinessObject
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
 				{
 					var r = base.Row["RenderingProviderUid"]; 
-					return r != DBNull.Value ? (Context.GetObjectFromTable<Provider>(r, ObjectContext.LoadRules.preferred)) : null;
+					return r != DBNull.Value ? (Context.GetObjectFromTable<Provider>(r, ObjectContext.LoadRules.Preferred)) : null;
 				});
 			}
             set { SetRelatedObject(value, "RenderingProviderUid", "PersonUid"); }

@@ -338,9 +338,9 @@ namespace cyviRix.Prm.BusinessObject {
 			switch(propName) { 
 				// Only LastModifiedDate is stamped automatically; the filing and payment dates are
 				// left as given.
-				case "LastModifiedDate": return DateTimeBehavior.ModifyAlways; 
+				case "LastModifiedDate": return DateTimeBehavior.None; 
 			}
-			return DateTimeBehavior.NoAction ;
+			return DateTimeBehavior.None ;
 		}
 		
 		///<summary>

@@ -208,7 +208,7 @@ namespace cyviRix.Prm.BusinessObject
 						object pk = Row["SuperbillUid"];
 						if (pk != System.DBNull.Value)
 						{
-							return this.Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.Superbill>(pk, ObjectContext.LoadRules.PreferredProperties);
+							return this.Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.Superbill>(pk, ObjectContext.LoadRules.Preferred);
 						}
 						return null;
 							});

@@ -311,7 +311,7 @@ namespace cyviRix.Prm.BusinessObject
 				// Matches the UTC storage in the LastModifiedDate getter and setter. All other
 				// dates are treated as local.
 				case "LastModifiedDate":
-					return Neo.Core.DateTimeBehavior.UTCNow;
+					return Neo.Core.DateTimeBehavior.Utc;
 				default :
 					return Neo.Core.DateTimeBehavior.Local;
 			}

@@ -95,7 +95,7 @@ namespace cyviRix.Prm.BusinessObject
 					if (propName == "Code9") fs.Qualifier = Qualifier.Format("DiagnosisCode9={0}", propValue);
 					else fs.Qualifier = Qualifier.Format("ShortDescription={0} OR LongDescription={0}", propValue);
 
-                    IEntityObjectList<ListDiagnosis> temp = (IEntityObjectList<ListDiagnosis>)Context.GetObjects(fs, false, GetObjectsRules.LoadObjectIfChanges, -1);
+                    IEntityObjectList<ListDiagnosis> temp = (IEntityObjectList<ListDiagnosis>)Context.GetObjects(fs, false, GetObjectsRules.Default, -1);
 					// No match or more than one match rejects the import rather than picking one.
 					if (temp.Count != 1)
 						throw new ArgumentException($"The ICD9 did had {temp.Count} matches, it must only have 1");

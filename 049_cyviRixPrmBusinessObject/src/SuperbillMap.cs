@@ -1068,15 +1068,15 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName)
 			{
 				case "OnsetFirstDate":
-					return DateTimeBehavior.LocalTime;
+					return DateTimeBehavior.Local;
 				case "DateLeftAutomatedCollections":
-					return DateTimeBehavior.LocalTime;
+					return DateTimeBehavior.Local;
 				case "LastModifiedDate":
-					return DateTimeBehavior.LocalTime;
+					return DateTimeBehavior.Local;
 				case "DFTQueuedDateTime":
-					return DateTimeBehavior.LocalTime;
+					return DateTimeBehavior.Local;
 				default:
-					return DateTimeBehavior.Standard;
+					return DateTimeBehavior.None;
 			}
 		}
 

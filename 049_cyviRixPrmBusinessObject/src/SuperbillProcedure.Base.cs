@@ -1339,7 +1339,7 @@ namespace cyviRix.Prm.BusinessObject {
 				return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName,() => {
 					object uidField = Row["ContractTypeCodeUid"];
 					if (uidField != DBNull.Value)
-						return this.Context.GetObjectFromTable<ListContractTypeCode>(uidField, ObjectContext.LoadRules.TryCacheAndMemory | ObjectContext.LoadRules.IncludeOpenRecords);
+						return this.Context.GetObjectFromTable<ListContractTypeCode>(uidField, ObjectContext.LoadRules.Preferred);
 					else
 						return null;
 				});
@@ -1381,7 +1381,7 @@ namespace cyviRix.Prm.BusinessObject {
 				return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName,() => {
 					object uidField = Row["OverrideEligibilityFundUid"];
 					if (uidField != DBNull.Value)
-						return this.Context.GetObjectFromTable<ListEligibilityFund>(uidField, ObjectContext.LoadRules.TryCacheAndMemory | ObjectContext.LoadRules.IncludeOpenRecords);
+						return this.Context.GetObjectFromTable<ListEligibilityFund>(uidField, ObjectContext.LoadRules.Preferred);
 					else
 						return null;
 				});
@@ -1422,7 +1422,7 @@ namespace cyviRix.Prm.BusinessObject {
 				return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName,() => {
 					object uidField = Row["OverrideFundTypeUid"];
 					if (uidField != DBNull.Value)
-						return this.Context.GetObjectFromTable<ListFundType>(uidField, ObjectContext.LoadRules.TryCacheAndMemory | ObjectContext.LoadRules.IncludeOpenRecords);
+						return this.Context.GetObjectFromTable<ListFundType>(uidField, ObjectContext.LoadRules.Preferred);
 					else
 						return null;
 				});
@@ -1464,7 +1464,7 @@ namespace cyviRix.Prm.BusinessObject {
 				return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName,() => {
 					object uidField = Row["MedicationMeasurementQualifierUid"];
 					if (uidField != DBNull.Value)
-						return this.Context.GetObjectFromTable<ListMeasurementQualifier>(uidField, ObjectContext.LoadRules.TryCacheAndMemory | ObjectContext.LoadRules.IncludeOpenRecords);
+						return this.Context.GetObjectFromTable<ListMeasurementQualifier>(uidField, ObjectContext.LoadRules.Preferred);
 					else
 						return null;
 				});
@@ -1504,7 +1504,7 @@ namespace cyviRix.Prm.BusinessObject {
 				return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName,() => {
 					object uidField = Row["NDCUnitMeasureUid"];
 					if (uidField != DBNull.Value)
-						return this.Context.GetObjectFromTable<ListNDCUnitMeasure>(uidField, ObjectContext.LoadRules.TryCacheAndMemory | ObjectContext.LoadRules.IncludeOpenRecords);
+						return this.Context.GetObjectFromTable<ListNDCUnitMeasure>(uidField, ObjectContext.LoadRules.Preferred);
 					else
 						return null;
 				});
@@ -1544,7 +1544,7 @@ namespace cyviRix.Prm.BusinessObject {
 				return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName,() => {
 					object uidField = Row["PaperworkTransmissionCodeUid"];
 					if (uidField != DBNull.Value)
-						return this.Context.GetObjectFromTable<ListPaperworkTransmissionCode>(uidField, ObjectContext.LoadRules.TryCacheAndMemory | ObjectContext.LoadRules.IncludeOpenRecords);
+						return this.Context.GetObjectFromTable<ListPaperworkTransmissionCode>(uidField, ObjectContext.LoadRules.Preferred);
 					else
 						return null;
 				});
@@ -1584,7 +1584,7 @@ namespace cyviRix.Prm.BusinessObject {
 				return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName,() => {
 					object uidField = Row["PaperworkTypeUid"];
 					if (uidField != DBNull.Value)
-						return this.Context.GetObjectFromTable<ListPaperworkType>(uidField, ObjectContext.LoadRules.TryCacheAndMemory | ObjectContext.LoadRules.IncludeOpenRecords);
+						return this.Context.GetObjectFromTable<ListPaperworkType>(uidField, ObjectContext.LoadRules.Preferred);
 					else
 						return null;
 				});
@@ -1624,7 +1624,7 @@ namespace cyviRix.Prm.BusinessObject {
 				return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName,() => {
 					object uidField = Row["ProcedureUid"];
 					if (uidField != DBNull.Value)
-						return this.Context.GetObjectFromTable<ListProcedure>(uidField, ObjectContext.LoadRules.TryCacheAndMemory | ObjectContext.LoadRules.IncludeOpenRecords);
+						return this.Context.GetObjectFromTable<ListProcedure>(uidField, ObjectContext.LoadRules.Preferred);
 					else
 						return null;
 				});
@@ -1666,7 +1666,7 @@ namespace cyviRix.Prm.BusinessObject {
 				return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName,() => {
 					object uidField = Row["MedicalServicesProviderUid"];
 					if (uidField != DBNull.Value)
-						return this.Context.GetObjectFromTable<MedicalServicesProvider>(uidField, ObjectContext.LoadRules.TryCacheAndMemory | ObjectContext.LoadRules.IncludeOpenRecords);
+						return this.Context.GetObjectFromTable<MedicalServicesProvider>(uidField, ObjectContext.LoadRules.Preferred);
 					else
 						return null;
 				});
@@ -1706,7 +1706,7 @@ namespace cyviRix.Prm.BusinessObject {
 				return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName,() => {
 					object uidField = Row["SuperbillUid"];
 					if (uidField != DBNull.Value)
-						return this.Context.GetObjectFromTable<Superbill>(uidField, ObjectContext.LoadRules.TryCacheAndMemory | ObjectContext.LoadRules.IncludeOpenRecords);
+						return this.Context.GetObjectFromTable<Superbill>(uidField, ObjectContext.LoadRules.Preferred);
 					else
 						return null;
 				});
@@ -1752,7 +1752,7 @@ namespace cyviRix.Prm.BusinessObject {
 				return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName,() => {
 					object uidField = Row["SuperbillProcedureUid"];
 					if (uidField != DBNull.Value)
-						return this.Context.GetObjectFromTable<GarvivexSuperbillProcedure>(uidField, ObjectContext.LoadRules.TryCacheAndMemory | ObjectContext.LoadRules.IncludeOpenRecords);
+						return this.Context.GetObjectFromTable<GarvivexSuperbillProcedure>(uidField, ObjectContext.LoadRules.Preferred);
 					else
 						return null;
 				});

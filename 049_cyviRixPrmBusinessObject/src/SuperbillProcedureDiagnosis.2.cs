@@ -164,7 +164,7 @@ namespace cyviRix.Prm.BusinessObject
 
 		/// <summary>
 		/// Same key as SuperbillDiagnosis, but loads the object straight from the context with
-		/// LoadRules.All while the read lock is held.
+		/// LoadRules.Preferred while the read lock is held.
 		/// </summary>
 		public virtual SuperbillDiagnosis SuperbillDiagnosisPreferred
 		{
@@ -178,7 +178,7 @@ namespace cyviRix.Prm.BusinessObject
 							object key = base.Row["SuperbillDiagnosisUid"];
 							if(key != DBNull.Value)
 							{
-								return this.Context.GetObjectFromTable<SuperbillDiagnosis>(key, ObjectContext.LoadRules.All);
+								return this.Context.GetObjectFromTable<SuperbillDiagnosis>(key, ObjectContext.LoadRules.Preferred);
 							}
 							return null;
 						});
@@ -210,7 +210,7 @@ namespace cyviRix.Prm.BusinessObject
 		}
 
 		/// <summary>
-		/// Loads the procedure straight from the context with LoadRules.All while the read lock is
+		/// Loads the procedure straight from the context with LoadRules.Preferred while the read lock is
 		/// held. A DBNull key gives null.
 		/// </summary>
 		public virtual SuperbillProcedure SuperbillProcedurePreferred
@@ -225,7 +225,7 @@ namespace cyviRix.Prm.BusinessObject
 							object key = base.Row["SuperbillProcedureUid"];
 							if(key != DBNull.Value)
 							{
-								return this.Context.GetObjectFromTable<SuperbillProcedure>(key, ObjectContext.LoadRules.All);
+								return this.Context.GetObjectFromTable<SuperbillProcedure>(key, ObjectContext.LoadRules.Preferred);
 							}
 							return null;
 						});
@@ -828,7 +828,7 @@ DataRelation dataRelation;
 			switch (propName)
 			{
 				case "LastModifiedDate":
-					return DateTimeBehavior.UtcDateAndTime;
+					return DateTimeBehavior.Utc;
 				default:
 					return default(DateTimeBehavior);
 			}

@@ -81,7 +81,7 @@ namespace cyviRix.Prm.BusinessObject
                 // caller's context.
                 using (ObjectContext newcontext = _batch.Context.CreateSiblingContext())
                 {
-                    ARBatch tempARBatch = newcontext.GetObjectFromTable<ARBatch>(_batch.ARBatchUid, ObjectContext.LoadRules.AlwaysReloadFromDatabase);
+                    ARBatch tempARBatch = newcontext.GetObjectFromTable<ARBatch>(_batch.ARBatchUid, ObjectContext.LoadRules.Preferred);
                     isBatchUpdateable = AR_Ledger.ValidateBatch(tempARBatch);
                 }
             }

@@ -896,11 +896,11 @@ namespace cyviRix.Prm.BusinessObject
 				case "DFTGeneratedDateTime":
 					// DFTGeneratedDateTime keeps an unspecified kind, so no local-time adjustment
 					// is applied when it is read or written.
-					return DateTimeBehavior.UnspecifiedKind;
+					return DateTimeBehavior.None;
 				case "LastModifiedDate":
-					return DateTimeBehavior.UnspecifiedKind;
+					return DateTimeBehavior.None;
 			}
-			return DateTimeBehavior.LocalKind;
+			return DateTimeBehavior.Local;
 		}
 
 		/// <summary>

@@ -489,7 +489,7 @@ namespace cyviRix.Prm.BusinessObject
 				// LastModifiedDate is the only column with a DateTime behavior. Every other column
 				// returns None.
 				case "LastModifiedDate":
-                     return DateTimeBehavior.RefreshNow;
+                     return DateTimeBehavior.None;
             }
 			return DateTimeBehavior.None;
         }

@@ -280,11 +280,11 @@ public class SuperbillTargetCreditCardApplyConsentsMap : EntityMap
     // Both dates are marked Relative, which matches the UTC storage and local-time reading in the
     // entity properties.
     if (propName == "AddedDate")
-      return DateTimeBehavior.Relative;
+      return DateTimeBehavior.None;
     if (propName == "LastModifiedDate")
-      return DateTimeBehavior.Relative;
+      return DateTimeBehavior.None;
     
-    return DateTimeBehavior.NotSet;
+    return DateTimeBehavior.None;
   }
 
   public override string GetPropertyTypeName(string propName)

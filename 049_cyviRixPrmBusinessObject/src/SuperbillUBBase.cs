@@ -1640,7 +1640,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{				
-				return Neo.Framework.EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { var objectUid = Row["AttendingProviderUid"]; if( objectUid != System.DBNull.Value ) { return Context.GetObjectFromTable<Provider>(objectUid, Neo.Core.ObjectContext.LoadRules.ReturnPreferredVersion); }  else { return null; } });
+				return Neo.Framework.EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { var objectUid = Row["AttendingProviderUid"]; if( objectUid != System.DBNull.Value ) { return Context.GetObjectFromTable<Provider>(objectUid, Neo.Core.ObjectContext.LoadRules.Preferred); }  else { return null; } });
 			}
 			set
 			{
@@ -1680,7 +1680,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{				
-				return Neo.Framework.EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { var objectUid = Row["AdmissionSourceUid"]; if( objectUid != System.DBNull.Value ) { return Context.GetObjectFromTable<ListAdmissionSource>(objectUid, Neo.Core.ObjectContext.LoadRules.ReturnPreferredVersion); }  else { return null; } });
+				return Neo.Framework.EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { var objectUid = Row["AdmissionSourceUid"]; if( objectUid != System.DBNull.Value ) { return Context.GetObjectFromTable<ListAdmissionSource>(objectUid, Neo.Core.ObjectContext.LoadRules.Preferred); }  else { return null; } });
 			}
 			set
 			{
@@ -1714,7 +1714,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{				
-				return Neo.Framework.EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { var objectUid = Row["AdmissionTypeUid"]; if( objectUid != System.DBNull.Value ) { return Context.GetObjectFromTable<ListAdmissionType>(objectUid, Neo.Core.ObjectContext.LoadRules.ReturnPreferredVersion); }  else { return null; } });
+				return Neo.Framework.EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { var objectUid = Row["AdmissionTypeUid"]; if( objectUid != System.DBNull.Value ) { return Context.GetObjectFromTable<ListAdmissionType>(objectUid, Neo.Core.ObjectContext.LoadRules.Preferred); }  else { return null; } });
 			}
 			set
 			{
@@ -1752,7 +1752,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{				
-				return Neo.Framework.EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { var objectUid = Row["APGProcedureUid"]; if( objectUid != System.DBNull.Value ) { return Context.GetObjectFromTable<ListProcedure>(objectUid, Neo.Core.ObjectContext.LoadRules.ReturnPreferredVersion); }  else { return null; } });
+				return Neo.Framework.EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { var objectUid = Row["APGProcedureUid"]; if( objectUid != System.DBNull.Value ) { return Context.GetObjectFromTable<ListProcedure>(objectUid, Neo.Core.ObjectContext.LoadRules.Preferred); }  else { return null; } });
 			}
 			set
 			{
@@ -1790,7 +1790,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{				
-				return Neo.Framework.EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { var objectUid = Row["ConditionCode1Uid"]; if( objectUid != System.DBNull.Value ) { return Context.GetObjectFromTable<ListConditionCode>(objectUid, Neo.Core.ObjectContext.LoadRules.ReturnPreferredVersion); }  else { return null; } });
+				return Neo.Framework.EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { var objectUid = Row["ConditionCode1Uid"]; if( objectUid != System.DBNull.Value ) { return Context.GetObjectFromTable<ListConditionCode>(objectUid, Neo.Core.ObjectContext.LoadRules.Preferred); }  else { return null; } });
 			}
 			set
 			{
@@ -1824,7 +1824,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{				
-				return Neo.Framework.EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { var objectUid = Row["ConditionCode2Uid"]; if( objectUid != System.DBNull.Value ) { return Context.GetObjectFromTable<ListConditionCode>(objectUid, Neo.Core.ObjectContext.LoadRules.ReturnPreferredVersion); }  else { return null; } });
+				return Neo.Framework.EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { var objectUid = Row["ConditionCode2Uid"]; if( objectUid != System.DBNull.Value ) { return Context.GetObjectFromTable<ListConditionCode>(objectUid, Neo.Core.ObjectContext.LoadRules.Preferred); }  else { return null; } });
 			}
 			set
 			{
@@ -1858,7 +1858,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{				
-				return Neo.Framework.EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { var objectUid = Row["ConditionCode3Uid"]; if( objectUid != System.DBNull.Value ) { return Context.GetObjectFromTable<ListConditionCode>(objectUid, Neo.Core.ObjectContext.LoadRules.ReturnPreferredVersion); }  else { return null; } });
+				return Neo.Framework.EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { var objectUid = Row["ConditionCode3Uid"]; if( objectUid != System.DBNull.Value ) { return Context.GetObjectFromTable<ListConditionCode>(objectUid, Neo.Core.ObjectContext.LoadRules.Preferred); }  else { return null; } });
 			}
 			set
 			{
@@ -1892,7 +1892,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{				
-				return Neo.Framework.EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { var objectUid = Row["ConditionCode4Uid"]; if( objectUid != System.DBNull.Value ) { return Context.GetObjectFromTable<ListConditionCode>(objectUid, Neo.Core.ObjectContext.LoadRules.ReturnPreferredVersion); }  else { return null; } });
+				return Neo.Framework.EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { var objectUid = Row["ConditionCode4Uid"]; if( objectUid != System.DBNull.Value ) { return Context.GetObjectFromTable<ListConditionCode>(objectUid, Neo.Core.ObjectContext.LoadRules.Preferred); }  else { return null; } });
 			}
 			set
 			{
@@ -1926,7 +1926,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{				
-				return Neo.Framework.EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { var objectUid = Row["ConditionCode5Uid"]; if( objectUid != System.DBNull.Value ) { return Context.GetObjectFromTable<ListConditionCode>(objectUid, Neo.Core.ObjectContext.LoadRules.ReturnPreferredVersion); }  else { return null; } });
+				return Neo.Framework.EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { var objectUid = Row["ConditionCode5Uid"]; if( objectUid != System.DBNull.Value ) { return Context.GetObjectFromTable<ListConditionCode>(objectUid, Neo.Core.ObjectContext.LoadRules.Preferred); }  else { return null; } });
 			}
 			set
 			{
@@ -1960,7 +1960,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{				
-				return Neo.Framework.EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { var objectUid = Row["ConditionCode6Uid"]; if( objectUid != System.DBNull.Value ) { return Context.GetObjectFromTable<ListConditionCode>(objectUid, Neo.Core.ObjectContext.LoadRules.ReturnPreferredVersion); }  else { return null; } });
+				return Neo.Framework.EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { var objectUid = Row["ConditionCode6Uid"]; if( objectUid != System.DBNull.Value ) { return Context.GetObjectFromTable<ListConditionCode>(objectUid, Neo.Core.ObjectContext.LoadRules.Preferred); }  else { return null; } });
 			}
 			set
 			{
@@ -1994,7 +1994,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{				
-				return Neo.Framework.EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { var objectUid = Row["ConditionCode7Uid"]; if( objectUid != System.DBNull.Value ) { return Context.GetObjectFromTable<ListConditionCode>(objectUid, Neo.Core.ObjectContext.LoadRules.ReturnPreferredVersion); }  else { return null; } });
+				return Neo.Framework.EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { var objectUid = Row["ConditionCode7Uid"]; if( objectUid != System.DBNull.Value ) { return Context.GetObjectFromTable<ListConditionCode>(objectUid, Neo.Core.ObjectContext.LoadRules.Preferred); }  else { return null; } });
 			}
 			set
 			{
@@ -2028,7 +2028,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{				
-				return Neo.Framework.EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { var objectUid = Row["DRGProcedureUid"]; if( objectUid != System.DBNull.Value ) { return Context.GetObjectFromTable<ListProcedure>(objectUid, Neo.Core.ObjectContext.LoadRules.ReturnPreferredVersion); }  else { return null; } });
+				return Neo.Framework.EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { var objectUid = Row["DRGProcedureUid"]; if( objectUid != System.DBNull.Value ) { return Context.GetObjectFromTable<ListProcedure>(objectUid, Neo.Core.ObjectContext.LoadRules.Preferred); }  else { return null; } });
 			}
 			set
 			{
@@ -2066,7 +2066,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{				
-				return Neo.Framework.EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { var objectUid = Row["OccurrenceCode1Uid"]; if( objectUid != System.DBNull.Value ) { return Context.GetObjectFromTable<ListOccurrenceCode>(objectUid, Neo.Core.ObjectContext.LoadRules.ReturnPreferredVersion); }  else { return null; } });
+				return Neo.Framework.EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { var objectUid = Row["OccurrenceCode1Uid"]; if( objectUid != System.DBNull.Value ) { return Context.GetObjectFromTable<ListOccurrenceCode>(objectUid, Neo.Core.ObjectContext.LoadRules.Preferred); }  else { return null; } });
 			}
 			set
 			{
@@ -2100,7 +2100,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{				
-				return Neo.Framework.EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { var objectUid = Row["OccurrenceCode2Uid"]; if( objectUid != System.DBNull.Value ) { return Context.GetObjectFromTable<ListOccurrenceCode>(objectUid, Neo.Core.ObjectContext.LoadRules.ReturnPreferredVersion); }  else { return null; } });
+				return Neo.Framework.EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { var objectUid = Row["OccurrenceCode2Uid"]; if( objectUid != System.DBNull.Value ) { return Context.GetObjectFromTable<ListOccurrenceCode>(objectUid, Neo.Core.ObjectContext.LoadRules.Preferred); }  else { return null; } });
 			}
 			set
 			{
@@ -2134,7 +2134,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{				
-				return Neo.Framework.EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { var objectUid = Row["OccurrenceCode3Uid"]; if( objectUid != System.DBNull.Value ) { return Context.GetObjectFromTable<ListOccurrenceCode>(objectUid, Neo.Core.ObjectContext.LoadRules.ReturnPreferredVersion); }  else { return null; } });
+				return Neo.Framework.EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { var objectUid = Row["OccurrenceCode3Uid"]; if( objectUid != System.DBNull.Value ) { return Context.GetObjectFromTable<ListOccurrenceCode>(objectUid, Neo.Core.ObjectContext.LoadRules.Preferred); }  else { return null; } });
 			}
 			set
 			{
@@ -2168,7 +2168,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{				
-				return Neo.Framework.EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { var objectUid = Row["OccurrenceCode4Uid"]; if( objectUid != System.DBNull.Value ) { return Context.GetObjectFromTable<ListOccurrenceCode>(objectUid, Neo.Core.ObjectContext.LoadRules.ReturnPreferredVersion); }  else { return null; } });
+				return Neo.Framework.EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { var objectUid = Row["OccurrenceCode4Uid"]; if( objectUid != System.DBNull.Value ) { return Context.GetObjectFromTable<ListOccurrenceCode>(objectUid, Neo.Core.ObjectContext.LoadRules.Preferred); }  else { return null; } });
 			}
 			set
 			{
@@ -2202,7 +2202,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{				
-				return Neo.Framework.EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { var objectUid = Row["OccurrenceCode5Uid"]; if( objectUid != System.DBNull.Value ) { return Context.GetObjectFromTable<ListOccurrenceCode>(objectUid, Neo.Core.ObjectContext.LoadRules.ReturnPreferredVersion); }  else { return null; } });
+				return Neo.Framework.EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { var objectUid = Row["OccurrenceCode5Uid"]; if( objectUid != System.DBNull.Value ) { return Context.GetObjectFromTable<ListOccurrenceCode>(objectUid, Neo.Core.ObjectContext.LoadRules.Preferred); }  else { return null; } });
 			}
 			set
 			{
@@ -2236,7 +2236,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{				
-				return Neo.Framework.EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { var objectUid = Row["OccurrenceCode6Uid"]; if( objectUid != System.DBNull.Value ) { return Context.GetObjectFromTable<ListOccurrenceCode>(objectUid, Neo.Core.ObjectContext.LoadRules.ReturnPreferredVersion); }  else { return null; } });
+				return Neo.Framework.EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { var objectUid = Row["OccurrenceCode6Uid"]; if( objectUid != System.DBNull.Value ) { return Context.GetObjectFromTable<ListOccurrenceCode>(objectUid, Neo.Core.ObjectContext.LoadRules.Preferred); }  else { return null; } });
 			}
 			set
 			{
@@ -2270,7 +2270,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{				
-				return Neo.Framework.EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { var objectUid = Row["OccurrenceCode7Uid"]; if( objectUid != System.DBNull.Value ) { return Context.GetObjectFromTable<ListOccurrenceCode>(objectUid, Neo.Core.ObjectContext.LoadRules.ReturnPreferredVersion); }  else { return null; } });
+				return Neo.Framework.EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { var objectUid = Row["OccurrenceCode7Uid"]; if( objectUid != System.DBNull.Value ) { return Context.GetObjectFromTable<ListOccurrenceCode>(objectUid, Neo.Core.ObjectContext.LoadRules.Preferred); }  else { return null; } });
 			}
 			set
 			{
@@ -2304,7 +2304,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{				
-				return Neo.Framework.EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { var objectUid = Row["OccurrenceCode8Uid"]; if( objectUid != System.DBNull.Value ) { return Context.GetObjectFromTable<ListOccurrenceCode>(objectUid, Neo.Core.ObjectContext.LoadRules.ReturnPreferredVersion); }  else { return null; } });
+				return Neo.Framework.EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { var objectUid = Row["OccurrenceCode8Uid"]; if( objectUid != System.DBNull.Value ) { return Context.GetObjectFromTable<ListOccurrenceCode>(objectUid, Neo.Core.ObjectContext.LoadRules.Preferred); }  else { return null; } });
 			}
 			set
 			{
@@ -2338,7 +2338,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{				
-				return Neo.Framework.EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { var objectUid = Row["OccurrenceCodeSpan1Uid"]; if( objectUid != System.DBNull.Value ) { return Context.GetObjectFromTable<ListOccurrenceCode>(objectUid, Neo.Core.ObjectContext.LoadRules.ReturnPreferredVersion); }  else { return null; } });
+				return Neo.Framework.EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { var objectUid = Row["OccurrenceCodeSpan1Uid"]; if( objectUid != System.DBNull.Value ) { return Context.GetObjectFromTable<ListOccurrenceCode>(objectUid, Neo.Core.ObjectContext.LoadRules.Preferred); }  else { return null; } });
 			}
 			set
 			{
@@ -2372,7 +2372,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{				
-				return Neo.Framework.EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { var objectUid = Row["OccurrenceCodeSpan2Uid"]; if( objectUid != System.DBNull.Value ) { return Context.GetObjectFromTable<ListOccurrenceCode>(objectUid, Neo.Core.ObjectContext.LoadRules.ReturnPreferredVersion); }  else { return null; } });
+				return Neo.Framework.EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { var objectUid = Row["OccurrenceCodeSpan2Uid"]; if( objectUid != System.DBNull.Value ) { return Context.GetObjectFromTable<ListOccurrenceCode>(objectUid, Neo.Core.ObjectContext.LoadRules.Preferred); }  else { return null; } });
 			}
 			set
 			{
@@ -2406,7 +2406,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{				
-				return Neo.Framework.EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { var objectUid = Row["OtherProcedure1Uid"]; if( objectUid != System.DBNull.Value ) { return Context.GetObjectFromTable<ListProcedure>(objectUid, Neo.Core.ObjectContext.LoadRules.ReturnPreferredVersion); }  else { return null; } });
+				return Neo.Framework.EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { var objectUid = Row["OtherProcedure1Uid"]; if( objectUid != System.DBNull.Value ) { return Context.GetObjectFromTable<ListProcedure>(objectUid, Neo.Core.ObjectContext.LoadRules.Preferred); }  else { return null; } });
 			}
 			set
 			{
@@ -2440,7 +2440,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{				
-				return Neo.Framework.EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { var objectUid = Row["OtherProcedure2Uid"]; if( objectUid != System.DBNull.Value ) { return Context.GetObjectFromTable<ListProcedure>(objectUid, Neo.Core.ObjectContext.LoadRules.ReturnPreferredVersion); }  else { return null; } });
+				return Neo.Framework.EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { var objectUid = Row["OtherProcedure2Uid"]; if( objectUid != System.DBNull.Value ) { return Context.GetObjectFromTable<ListProcedure>(objectUid, Neo.Core.ObjectContext.LoadRules.Preferred); }  else { return null; } });
 			}
 			set
 			{
@@ -2474,7 +2474,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{				
-				return Neo.Framework.EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { var objectUid = Row["OtherProcedure3Uid"]; if( objectUid != System.DBNull.Value ) { return Context.GetObjectFromTable<ListProcedure>(objectUid, Neo.Core.ObjectContext.LoadRules.ReturnPreferredVersion); }  else { return null; } });
+				return Neo.Framework.EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { var objectUid = Row["OtherProcedure3Uid"]; if( objectUid != System.DBNull.Value ) { return Context.GetObjectFromTable<ListProcedure>(objectUid, Neo.Core.ObjectContext.LoadRules.Preferred); }  else { return null; } });
 			}
 			set
 			{
@@ -2508,7 +2508,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{				
-				return Neo.Framework.EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { var objectUid = Row["OtherProcedure4Uid"]; if( objectUid != System.DBNull.Value ) { return Context.GetObjectFromTable<ListProcedure>(objectUid, Neo.Core.ObjectContext.LoadRules.ReturnPreferredVersion); }  else { return null; } });
+				return Neo.Framework.EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { var objectUid = Row["OtherProcedure4Uid"]; if( objectUid != System.DBNull.Value ) { return Context.GetObjectFromTable<ListProcedure>(objectUid, Neo.Core.ObjectContext.LoadRules.Preferred); }  else { return null; } });
 			}
 			set
 			{
@@ -2542,7 +2542,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{				
-				return Neo.Framework.EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { var objectUid = Row["PatientStatusUBUid"]; if( objectUid != System.DBNull.Value ) { return Context.GetObjectFromTable<ListPatientStatusUB>(objectUid, Neo.Core.ObjectContext.LoadRules.ReturnPreferredVersion); }  else { return null; } });
+				return Neo.Framework.EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { var objectUid = Row["PatientStatusUBUid"]; if( objectUid != System.DBNull.Value ) { return Context.GetObjectFromTable<ListPatientStatusUB>(objectUid, Neo.Core.ObjectContext.LoadRules.Preferred); }  else { return null; } });
 			}
 			set
 			{
@@ -2576,7 +2576,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{				
-				return Neo.Framework.EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { var objectUid = Row["ServiceAuthorizationExceptionUid"]; if( objectUid != System.DBNull.Value ) { return Context.GetObjectFromTable<ListServiceAuthorizationException>(objectUid, Neo.Core.ObjectContext.LoadRules.ReturnPreferredVersion); }  else { return null; } });
+				return Neo.Framework.EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { var objectUid = Row["ServiceAuthorizationExceptionUid"]; if( objectUid != System.DBNull.Value ) { return Context.GetObjectFromTable<ListServiceAuthorizationException>(objectUid, Neo.Core.ObjectContext.LoadRules.Preferred); }  else { return null; } });
 			}
 			set
 			{
@@ -2610,7 +2610,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{				
-				return Neo.Framework.EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { var objectUid = Row["SpecialProgramReasonUid"]; if( objectUid != System.DBNull.Value ) { return Context.GetObjectFromTable<ListSpecialProgramReason>(objectUid, Neo.Core.ObjectContext.LoadRules.ReturnPreferredVersion); }  else { return null; } });
+				return Neo.Framework.EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { var objectUid = Row["SpecialProgramReasonUid"]; if( objectUid != System.DBNull.Value ) { return Context.GetObjectFromTable<ListSpecialProgramReason>(objectUid, Neo.Core.ObjectContext.LoadRules.Preferred); }  else { return null; } });
 			}
 			set
 			{
@@ -2648,7 +2648,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{				
-				return Neo.Framework.EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { var objectUid = Row["ValueCode1Uid"]; if( objectUid != System.DBNull.Value ) { return Context.GetObjectFromTable<ListValueCode>(objectUid, Neo.Core.ObjectContext.LoadRules.ReturnPreferredVersion); }  else { return null; } });
+				return Neo.Framework.EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { var objectUid = Row["ValueCode1Uid"]; if( objectUid != System.DBNull.Value ) { return Context.GetObjectFromTable<ListValueCode>(objectUid, Neo.Core.ObjectContext.LoadRules.Preferred); }  else { return null; } });
 			}
 			set
 			{
@@ -2682,7 +2682,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{				
-				return Neo.Framework.EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { var objectUid = Row["ValueCode10Uid"]; if( objectUid != System.DBNull.Value ) { return Context.GetObjectFromTable<ListValueCode>(objectUid, Neo.Core.ObjectContext.LoadRules.ReturnPreferredVersion); }  else { return null; } });
+				return Neo.Framework.EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { var objectUid = Row["ValueCode10Uid"]; if( objectUid != System.DBNull.Value ) { return Context.GetObjectFromTable<ListValueCode>(objectUid, Neo.Core.ObjectContext.LoadRules.Preferred); }  else { return null; } });
 			}
 			set
 			{
@@ -2716,7 +2716,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{				
-				return Neo.Framework.EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { var objectUid = Row["ValueCode11Uid"]; if( objectUid != System.DBNull.Value ) { return Context.GetObjectFromTable<ListValueCode>(objectUid, Neo.Core.ObjectContext.LoadRules.ReturnPreferredVersion); }  else { return null; } });
+				return Neo.Framework.EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { var objectUid = Row["ValueCode11Uid"]; if( objectUid != System.DBNull.Value ) { return Context.GetObjectFromTable<ListValueCode>(objectUid, Neo.Core.ObjectContext.LoadRules.Preferred); }  else { return null; } });
 			}
 			set
 			{
@@ -2750,7 +2750,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{				
-				return Neo.Framework.EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { var objectUid = Row["ValueCode12Uid"]; if( objectUid != System.DBNull.Value ) { return Context.GetObjectFromTable<ListValueCode>(objectUid, Neo.Core.ObjectContext.LoadRules.ReturnPreferredVersion); }  else { return null; } });
+				return Neo.Framework.EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { var objectUid = Row["ValueCode12Uid"]; if( objectUid != System.DBNull.Value ) { return Context.GetObjectFromTable<ListValueCode>(objectUid, Neo.Core.ObjectContext.LoadRules.Preferred); }  else { return null; } });
 			}
 			set
 			{
@@ -2784,7 +2784,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{				
-				return Neo.Framework.EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { var objectUid = Row["ValueCode2Uid"]; if( objectUid != System.DBNull.Value ) { return Context.GetObjectFromTable<ListValueCode>(objectUid, Neo.Core.ObjectContext.LoadRules.ReturnPreferredVersion); }  else { return null; } });
+				return Neo.Framework.EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { var objectUid = Row["ValueCode2Uid"]; if( objectUid != System.DBNull.Value ) { return Context.GetObjectFromTable<ListValueCode>(objectUid, Neo.Core.ObjectContext.LoadRules.Preferred); }  else { return null; } });
 			}
 			set
 			{
@@ -2818,7 +2818,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{				
-				return Neo.Framework.EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { var objectUid = Row["ValueCode3Uid"]; if( objectUid != System.DBNull.Value ) { return Context.GetObjectFromTable<ListValueCode>(objectUid, Neo.Core.ObjectContext.LoadRules.ReturnPreferredVersion); }  else { return null; } });
+				return Neo.Framework.EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { var objectUid = Row["ValueCode3Uid"]; if( objectUid != System.DBNull.Value ) { return Context.GetObjectFromTable<ListValueCode>(objectUid, Neo.Core.ObjectContext.LoadRules.Preferred); }  else { return null; } });
 			}
 			set
 			{
@@ -2852,7 +2852,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{				
-				return Neo.Framework.EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { var objectUid = Row["ValueCode4Uid"]; if( objectUid != System.DBNull.Value ) { return Context.GetObjectFromTable<ListValueCode>(objectUid, Neo.Core.ObjectContext.LoadRules.ReturnPreferredVersion); }  else { return null; } });
+				return Neo.Framework.EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { var objectUid = Row["ValueCode4Uid"]; if( objectUid != System.DBNull.Value ) { return Context.GetObjectFromTable<ListValueCode>(objectUid, Neo.Core.ObjectContext.LoadRules.Preferred); }  else { return null; } });
 			}
 			set
 			{
@@ -2886,7 +2886,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{				
-				return Neo.Framework.EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { var objectUid = Row["ValueCode5Uid"]; if( objectUid != System.DBNull.Value ) { return Context.GetObjectFromTable<ListValueCode>(objectUid, Neo.Core.ObjectContext.LoadRules.ReturnPreferredVersion); }  else { return null; } });
+				return Neo.Framework.EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { var objectUid = Row["ValueCode5Uid"]; if( objectUid != System.DBNull.Value ) { return Context.GetObjectFromTable<ListValueCode>(objectUid, Neo.Core.ObjectContext.LoadRules.Preferred); }  else { return null; } });
 			}
 			set
 			{
@@ -2920,7 +2920,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{				
-				return Neo.Framework.EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { var objectUid = Row["ValueCode6Uid"]; if( objectUid != System.DBNull.Value ) { return Context.GetObjectFromTable<ListValueCode>(objectUid, Neo.Core.ObjectContext.LoadRules.ReturnPreferredVersion); }  else { return null; } });
+				return Neo.Framework.EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { var objectUid = Row["ValueCode6Uid"]; if( objectUid != System.DBNull.Value ) { return Context.GetObjectFromTable<ListValueCode>(objectUid, Neo.Core.ObjectContext.LoadRules.Preferred); }  else { return null; } });
 			}
 			set
 			{
@@ -2954,7 +2954,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{				
-				return Neo.Framework.EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { var objectUid = Row["ValueCode7Uid"]; if( objectUid != System.DBNull.Value ) { return Context.GetObjectFromTable<ListValueCode>(objectUid, Neo.Core.ObjectContext.LoadRules.ReturnPreferredVersion); }  else { return null; } });
+				return Neo.Framework.EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { var objectUid = Row["ValueCode7Uid"]; if( objectUid != System.DBNull.Value ) { return Context.GetObjectFromTable<ListValueCode>(objectUid, Neo.Core.ObjectContext.LoadRules.Preferred); }  else { return null; } });
 			}
 			set
 			{
@@ -2988,7 +2988,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{				
-				return Neo.Framework.EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { var objectUid = Row["ValueCode8Uid"]; if( objectUid != System.DBNull.Value ) { return Context.GetObjectFromTable<ListValueCode>(objectUid, Neo.Core.ObjectContext.LoadRules.ReturnPreferredVersion); }  else { return null; } });
+				return Neo.Framework.EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { var objectUid = Row["ValueCode8Uid"]; if( objectUid != System.DBNull.Value ) { return Context.GetObjectFromTable<ListValueCode>(objectUid, Neo.Core.ObjectContext.LoadRules.Preferred); }  else { return null; } });
 			}
 			set
 			{
@@ -3022,7 +3022,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{				
-				return Neo.Framework.EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { var objectUid = Row["ValueCode9Uid"]; if( objectUid != System.DBNull.Value ) { return Context.GetObjectFromTable<ListValueCode>(objectUid, Neo.Core.ObjectContext.LoadRules.ReturnPreferredVersion); }  else { return null; } });
+				return Neo.Framework.EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { var objectUid = Row["ValueCode9Uid"]; if( objectUid != System.DBNull.Value ) { return Context.GetObjectFromTable<ListValueCode>(objectUid, Neo.Core.ObjectContext.LoadRules.Preferred); }  else { return null; } });
 			}
 			set
 			{
@@ -3059,7 +3059,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{				
-				return Neo.Framework.EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { var objectUid = Row["OperatingProviderUid"]; if( objectUid != System.DBNull.Value ) { return Context.GetObjectFromTable<Provider>(objectUid, Neo.Core.ObjectContext.LoadRules.ReturnPreferredVersion); }  else { return null; } });
+				return Neo.Framework.EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { var objectUid = Row["OperatingProviderUid"]; if( objectUid != System.DBNull.Value ) { return Context.GetObjectFromTable<Provider>(objectUid, Neo.Core.ObjectContext.LoadRules.Preferred); }  else { return null; } });
 			}
 			set
 			{
@@ -3097,7 +3097,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{				
-				return Neo.Framework.EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { var objectUid = Row["SuperbillUid"]; if( objectUid != System.DBNull.Value ) { return Context.GetObjectFromTable<Superbill>(objectUid, Neo.Core.ObjectContext.LoadRules.ReturnPreferredVersion); }  else { return null; } });
+				return Neo.Framework.EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { var objectUid = Row["SuperbillUid"]; if( objectUid != System.DBNull.Value ) { return Context.GetObjectFromTable<Superbill>(objectUid, Neo.Core.ObjectContext.LoadRules.Preferred); }  else { return null; } });
 			}
 			set
 			{
@@ -3134,7 +3134,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{				
-				return Neo.Framework.EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { var objectUid = Row["SupervisingProviderUid"]; if( objectUid != System.DBNull.Value ) { return Context.GetObjectFromTable<Provider>(objectUid, Neo.Core.ObjectContext.LoadRules.ReturnPreferredVersion); }  else { return null; } });
+				return Neo.Framework.EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { var objectUid = Row["SupervisingProviderUid"]; if( objectUid != System.DBNull.Value ) { return Context.GetObjectFromTable<Provider>(objectUid, Neo.Core.ObjectContext.LoadRules.Preferred); }  else { return null; } });
 			}
 			set
 			{

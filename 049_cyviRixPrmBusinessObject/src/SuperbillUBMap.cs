@@ -1016,7 +1016,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "LastModifiedDate":
 					// Because the value is rewritten on each persist, any value a caller assigns
 					// is overwritten at save time.
-					return Neo.Core.DateTimeBehavior.UpdateOnEveryPersist;
+					return Neo.Core.DateTimeBehavior.None;
 				default:
 					return Neo.Core.DateTimeBehavior.None;
 			}

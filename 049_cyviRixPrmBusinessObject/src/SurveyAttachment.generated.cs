@@ -133,7 +133,7 @@ namespace cyviRix.Prm.BusinessObject
 					object val = Row[@"RelSurveyPatientUid"];
 		
 					if ( val != DBNull.Value )
-		        		return Context.GetObjectFromTable<RelSurveyPatient>( val, ObjectContext.LoadRules.PreferExabytes );
+		        		return Context.GetObjectFromTable<RelSurveyPatient>( val, ObjectContext.LoadRules.Preferred );
 		
 		    		return null;
 				}));
@@ -606,8 +606,8 @@ namespace cyviRix.Prm.BusinessObject
 			{
 		    	// Only LastModifiedDate is forced to UTC, matching the conversion done in its
 		    	// property.
-		    	case @"LastModifiedDate" : return DateTimeBehavior.ForceUniversalTime;
-		    	default : return DateTimeBehavior.NoBehavior;
+		    	case @"LastModifiedDate" : return DateTimeBehavior.Utc;
+		    	default : return DateTimeBehavior.None;
 		    }
 		}
 

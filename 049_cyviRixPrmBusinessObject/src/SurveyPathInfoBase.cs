@@ -602,7 +602,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 // Only LastModifiedDate is declared as UTC. This must agree with the ToLocalTime
                 // and ToUniversalTime conversions in the property.
-                case "LastModifiedDate": return Neo.Core.DateTimeBehavior.UtcDateTime;
+                case "LastModifiedDate": return Neo.Core.DateTimeBehavior.Utc;
                 default: return Neo.Core.DateTimeBehavior.None;
             }
         }

@@ -730,7 +730,7 @@ namespace cyviRix.Prm.BusinessObject
         }
         
         /// <summary>
-        /// The Preferred variants resolve through the context table with LoadRules.Cache while the
+        /// The Preferred variants resolve through the context table with LoadRules.Preferred while the
         /// read lock is held, rather than through GetRelatedObject.
         /// </summary>
         public virtual SurveyResponse DependentSurveyAnswerPreferred
@@ -741,7 +741,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
 					if (Row["DependentSurveyAnswerUid"] != DBNull.Value)
 					{
-						return Context.GetObjectFromTable<SurveyResponse>(this.Row["DependentSurveyAnswerUid"], ObjectContext.LoadRules.Cache);
+						return Context.GetObjectFromTable<SurveyResponse>(this.Row["DependentSurveyAnswerUid"], ObjectContext.LoadRules.Preferred);
 					}
 					return null;
 				});
@@ -778,7 +778,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
 					if (Row["AnswerUid"] != DBNull.Value)
 					{
-						return Context.GetObjectFromTable<ListAnswer>(this.Row["AnswerUid"], ObjectContext.LoadRules.Cache);
+						return Context.GetObjectFromTable<ListAnswer>(this.Row["AnswerUid"], ObjectContext.LoadRules.Preferred);
 					}
 					return null;
 				});
@@ -815,7 +815,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
 					if (Row["DiseaseUid"] != DBNull.Value)
 					{
-						return Context.GetObjectFromTable<ListDisease>(this.Row["DiseaseUid"], ObjectContext.LoadRules.Cache);
+						return Context.GetObjectFromTable<ListDisease>(this.Row["DiseaseUid"], ObjectContext.LoadRules.Preferred);
 					}
 					return null;
 				});
@@ -856,7 +856,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
 					if (Row["PredeterminedDiseaseUid"] != DBNull.Value)
 					{
-						return Context.GetObjectFromTable<ListDisease>(this.Row["PredeterminedDiseaseUid"], ObjectContext.LoadRules.Cache);
+						return Context.GetObjectFromTable<ListDisease>(this.Row["PredeterminedDiseaseUid"], ObjectContext.LoadRules.Preferred);
 					}
 					return null;
 				});
@@ -893,7 +893,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
 					if (Row["ProblemStatusUid"] != DBNull.Value)
 					{
-						return Context.GetObjectFromTable<ListProblemStatus>(this.Row["ProblemStatusUid"], ObjectContext.LoadRules.Cache);
+						return Context.GetObjectFromTable<ListProblemStatus>(this.Row["ProblemStatusUid"], ObjectContext.LoadRules.Preferred);
 					}
 					return null;
 				});
@@ -930,7 +930,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
 					if (Row["QuestionUid"] != DBNull.Value)
 					{
-						return Context.GetObjectFromTable<ListQuestion>(this.Row["QuestionUid"], ObjectContext.LoadRules.Cache);
+						return Context.GetObjectFromTable<ListQuestion>(this.Row["QuestionUid"], ObjectContext.LoadRules.Preferred);
 					}
 					return null;
 				});
@@ -970,7 +970,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
 					if (Row["PredeterminedQuestionUid"] != DBNull.Value)
 					{
-						return Context.GetObjectFromTable<ListQuestion>(this.Row["PredeterminedQuestionUid"], ObjectContext.LoadRules.Cache);
+						return Context.GetObjectFromTable<ListQuestion>(this.Row["PredeterminedQuestionUid"], ObjectContext.LoadRules.Preferred);
 					}
 					return null;
 				});
@@ -1007,7 +1007,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
 					if (Row["SurveyUid"] != DBNull.Value)
 					{
-						return Context.GetObjectFromTable<ListSurvey>(this.Row["SurveyUid"], ObjectContext.LoadRules.Cache);
+						return Context.GetObjectFromTable<ListSurvey>(this.Row["SurveyUid"], ObjectContext.LoadRules.Preferred);
 					}
 					return null;
 				});
@@ -1044,7 +1044,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
 					if (Row["SurveyAnswerUid"] != DBNull.Value)
 					{
-						return Context.GetObjectFromTable<ListSurveyAnswer>(this.Row["SurveyAnswerUid"], ObjectContext.LoadRules.Cache);
+						return Context.GetObjectFromTable<ListSurveyAnswer>(this.Row["SurveyAnswerUid"], ObjectContext.LoadRules.Preferred);
 					}
 					return null;
 				});
@@ -1081,7 +1081,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
 					if (Row["SurveyQuestionUid"] != DBNull.Value)
 					{
-						return Context.GetObjectFromTable<ListSurveyQuestion>(this.Row["SurveyQuestionUid"], ObjectContext.LoadRules.Cache);
+						return Context.GetObjectFromTable<ListSurveyQuestion>(this.Row["SurveyQuestionUid"], ObjectContext.LoadRules.Preferred);
 					}
 					return null;
 				});
@@ -1118,7 +1118,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
 					if (Row["SurveySectionUid"] != DBNull.Value)
 					{
-						return Context.GetObjectFromTable<ListSurveySection>(this.Row["SurveySectionUid"], ObjectContext.LoadRules.Cache);
+						return Context.GetObjectFromTable<ListSurveySection>(this.Row["SurveySectionUid"], ObjectContext.LoadRules.Preferred);
 					}
 					return null;
 				});
@@ -1161,7 +1161,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
 					if (Row["PatientUid"] != DBNull.Value)
 					{
-						return Context.GetObjectFromTable<Patient>(this.Row["PatientUid"], ObjectContext.LoadRules.Cache);
+						return Context.GetObjectFromTable<Patient>(this.Row["PatientUid"], ObjectContext.LoadRules.Preferred);
 					}
 					return null;
 				});
@@ -1198,7 +1198,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
 					if (Row["RelRosSystemSymptomUid"] != DBNull.Value)
 					{
-						return Context.GetObjectFromTable<RelRosSystemSymptom>(this.Row["RelRosSystemSymptomUid"], ObjectContext.LoadRules.Cache);
+						return Context.GetObjectFromTable<RelRosSystemSymptom>(this.Row["RelRosSystemSymptomUid"], ObjectContext.LoadRules.Preferred);
 					}
 					return null;
 				});
@@ -1239,7 +1239,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
 					if (Row["PredeterminedRelRosSystemSymptomUid"] != DBNull.Value)
 					{
-						return Context.GetObjectFromTable<RelRosSystemSymptom>(this.Row["PredeterminedRelRosSystemSymptomUid"], ObjectContext.LoadRules.Cache);
+						return Context.GetObjectFromTable<RelRosSystemSymptom>(this.Row["PredeterminedRelRosSystemSymptomUid"], ObjectContext.LoadRules.Preferred);
 					}
 					return null;
 				});
@@ -1276,7 +1276,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
 					if (Row["RelSurveyPatientUid"] != DBNull.Value)
 					{
-						return Context.GetObjectFromTable<RelSurveyPatient>(this.Row["RelSurveyPatientUid"], ObjectContext.LoadRules.Cache);
+						return Context.GetObjectFromTable<RelSurveyPatient>(this.Row["RelSurveyPatientUid"], ObjectContext.LoadRules.Preferred);
 					}
 					return null;
 				});

@@ -294,8 +294,8 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			switch (propName)
 			{
-						case "OnSetTimeFrameFuzzyDate": return DateTimeBehavior.FuzzyDateTime;
-						case "LastModifiedDate": return DateTimeBehavior.FuzzyDateTime;
+						case "OnSetTimeFrameFuzzyDate": return DateTimeBehavior.None;
+						case "LastModifiedDate": return DateTimeBehavior.None;
 			}
 			return DateTimeBehavior.None;
 		}

@@ -443,11 +443,11 @@ namespace cyviRix.Prm.BusinessObject {
 		public override Neo.Core.DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
 			switch(propName) {
 				case "BirthTimeFrameFuzzyDate":
-					return Neo.Core.DateTimeBehavior.FuzzyDate;
+					return Neo.Core.DateTimeBehavior.DateOnly;
 				case "DeathTimeFrameFuzzyDate":
-					return Neo.Core.DateTimeBehavior.FuzzyDate;
+					return Neo.Core.DateTimeBehavior.DateOnly;
 				case "LastModifiedDate":
-					return Neo.Core.DateTimeBehavior.FuzzyDate;
+					return Neo.Core.DateTimeBehavior.DateOnly;
 				default:
 					return Neo.Core.DateTimeBehavior.None;
 			}

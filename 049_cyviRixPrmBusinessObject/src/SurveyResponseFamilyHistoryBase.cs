@@ -308,7 +308,7 @@ namespace cyviRix.Prm.BusinessObject
 
         /// <summary>
         /// Unlike SurveyResponse, this does the lookup inside the read lock and asks the context
-        /// for a cached instance first (LoadRules.PreferCached). A DBNull key gives null.
+        /// for a cached instance first (LoadRules.Preferred). A DBNull key gives null.
         /// </summary>
         public virtual SurveyResponse SurveyResponsePreferred
         {
@@ -319,7 +319,7 @@ namespace cyviRix.Prm.BusinessObject
                         {
                             var fkvalue = Row["SurveyResponseUid"];
                             return fkvalue != DBNull.Value
-                                ? Context.GetObjectFromTable<SurveyResponse>(fkvalue, ObjectContext.LoadRules.PreferCached)
+                                ? Context.GetObjectFromTable<SurveyResponse>(fkvalue, ObjectContext.LoadRules.Preferred)
                                 : null;
                         }
                     );

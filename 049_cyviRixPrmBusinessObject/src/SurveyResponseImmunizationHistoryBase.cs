@@ -429,7 +429,7 @@ namespace cyviRix.Prm.BusinessObject
                         object aKey = Row["SurveyResponseUid"];
                         if (aKey != DBNull.Value)
                         {
-                           return Context.GetObjectFromTable<SurveyResponse>(aKey, ObjectContext.LoadRules.CacheOrLatest | ObjectContext.LoadRules.Preferred);
+                           return Context.GetObjectFromTable<SurveyResponse>(aKey, ObjectContext.LoadRules.Preferred);
                         }
                         return null;
                     });

@@ -250,7 +250,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "AdminTimeFrameFuzzyDate": return DateTimeBehavior.DateOnly;
 				case "LastModifiedDate": return DateTimeBehavior.DateOnly;
 			}
-			return DateTimeBehavior.UserDefined;
+			return DateTimeBehavior.None;
 		}
 
 		/// <summary>

@@ -570,10 +570,10 @@ public class SurveyResponseMap : EntityMap
    public override Neo.Core.DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
    {
       if (propName == "RecordDateTime")
-          return Neo.Core.DateTimeBehavior.DateTime;
+          return Neo.Core.DateTimeBehavior.None;
       if (propName == "LastModifiedDate")
-          return Neo.Core.DateTimeBehavior.DateTime;
-   return Neo.Core.DateTimeBehavior.Unspecified;
+          return Neo.Core.DateTimeBehavior.None;
+   return Neo.Core.DateTimeBehavior.None;
    }
 
    /// <summary>

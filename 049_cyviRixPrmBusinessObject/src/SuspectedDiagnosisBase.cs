@@ -102,9 +102,9 @@ namespace cyviRix.Prm.BusinessObject {
 		/// Unlike DeniedProvider, this resolves through the context's table with default load
 		/// strength, all inside the read lock.
 		/// </summary>
-		public virtual Provider DeniedProviderPreferred { get { return Context.EntityObjectLock.PerformUsingReadLock(EntityMap.TableName, delegate {var uid = Row["DeniedProviderUid"]; if (uid != DBNull.Value) {return Context.GetObjectFromTable<Provider>(uid, ObjectContext.LoadRules.DefaultStrength);} return null;} ); } set { SetRelatedObject(value, "DeniedProviderUid", "PersonUid"); } }
+		public virtual Provider DeniedProviderPreferred { get { return Context.EntityObjectLock.PerformUsingReadLock(EntityMap.TableName, delegate {var uid = Row["DeniedProviderUid"]; if (uid != DBNull.Value) {return Context.GetObjectFromTable<Provider>(uid, ObjectContext.LoadRules.Preferred);} return null;} ); } set { SetRelatedObject(value, "DeniedProviderUid", "PersonUid"); } }
 		public virtual Patient Patient { get { var uid = Context.EntityObjectLock.PerformUsingReadLock(EntityMap.TableName, delegate {return Row["PatientUid"];}); if (uid != DBNull.Value) {return (Patient)GetRelatedObject("Patient", uid);} return null; } set { SetRelatedObject(value, "PatientUid", "PersonUid"); } }
-		public virtual Patient PatientPreferred { get { return Context.EntityObjectLock.PerformUsingReadLock(EntityMap.TableName, delegate {var uid = Row["PatientUid"]; if (uid != DBNull.Value) {return Context.GetObjectFromTable<Patient>(uid, ObjectContext.LoadRules.DefaultStrength);} return null;} ); } set { SetRelatedObject(value, "PatientUid", "PersonUid"); } }
+		public virtual Patient PatientPreferred { get { return Context.EntityObjectLock.PerformUsingReadLock(EntityMap.TableName, delegate {var uid = Row["PatientUid"]; if (uid != DBNull.Value) {return Context.GetObjectFromTable<Patient>(uid, ObjectContext.LoadRules.Preferred);} return null;} ); } set { SetRelatedObject(value, "PatientUid", "PersonUid"); } }
 		#endregion
 		/// <summary>
 		/// Unknown property names report false rather than throwing, so callers cannot tell a

@@ -354,9 +354,9 @@ namespace cyviRix.Prm.BusinessObject
       switch(propName) {
         // The three date columns are ReadOnly; every other property falls to Utc, though no other
         // property here is a date.
-        case "CreateDate": return DateTimeBehavior.ReadOnly;  
-        case "DeniedDate": return DateTimeBehavior.ReadOnly;  
-        case "LastModifiedDate": return DateTimeBehavior.ReadOnly;  
+        case "CreateDate": return DateTimeBehavior.None;  
+        case "DeniedDate": return DateTimeBehavior.None;  
+        case "LastModifiedDate": return DateTimeBehavior.None;  
         default: return DateTimeBehavior.Utc;
       }
     }

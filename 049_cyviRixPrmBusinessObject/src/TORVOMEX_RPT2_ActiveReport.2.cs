@@ -594,9 +594,9 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				
 				
-					case "LastModifiedDate": return DateTimeBehavior.ForceUtc;
+					case "LastModifiedDate": return DateTimeBehavior.Utc;
 					default:
-						return DateTimeBehavior.SpecifyKind;
+						return DateTimeBehavior.None;
 			}
 		}
 

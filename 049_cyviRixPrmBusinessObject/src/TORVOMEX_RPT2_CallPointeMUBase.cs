@@ -436,7 +436,7 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName)
 			{
 				case "DOB":
-					return DateTimeBehavior.Datetime;
+					return DateTimeBehavior.None;
 
 				default:
 					return DateTimeBehavior.None;

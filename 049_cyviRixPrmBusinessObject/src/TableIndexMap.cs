@@ -177,7 +177,7 @@ namespace cyviRix.Prm.BusinessObject
 			switch(propName)
 			{
 			}
-			return DateTimeBehavior.UserDefined;
+			return DateTimeBehavior.None;
 		}
 
 		public override string GetPropertyTypeName(string propName)

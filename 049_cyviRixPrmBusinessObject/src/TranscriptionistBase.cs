@@ -199,7 +199,7 @@ namespace cyviRix.Prm.BusinessObject
 				emap.TableName, delegate
 				{
 					var key = Row["PersonUid"];
-					return key != DBNull.Value ? (Person)Context.GetObjectFromTable<Person>(key, ObjectContext.LoadRules.FindOrLoad) : null;
+					return key != DBNull.Value ? (Person)Context.GetObjectFromTable<Person>(key, ObjectContext.LoadRules.Preferred) : null;
 				}); }
 			set { this.SetRelatedObject(value, "PersonUid", "PersonUid"); }
 		}

@@ -256,7 +256,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "LastModifiedDate":
 					// LastModifiedDate is stored as UTC, which matches the conversions in the
 					// entity property.
-					return DateTimeBehavior.UTC;
+					return DateTimeBehavior.Utc;
 				default:
 					return DateTimeBehavior.None;
 			}

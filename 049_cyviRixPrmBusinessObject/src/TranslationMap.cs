@@ -266,8 +266,8 @@ namespace cyviRix.Prm.BusinessObject
 		   switch(propName)
 		   {
 		   		// ClientOffsetAware matches the UTC storage done in TranslationBase.
-		   		case "LastModifiedDate": return DateTimeBehavior.ClientOffsetAware;
-		   		default: return DateTimeBehavior.Default; 
+		   		case "LastModifiedDate": return DateTimeBehavior.None;
+		   		default: return DateTimeBehavior.None; 
 		   }
 		}
 

@@ -604,11 +604,11 @@ namespace cyviRix.Prm.BusinessObject
 			switch(propName)
 			{
 				case "AutoQueueLastRun":
-					return DateTimeBehavior.DateTime;
+					return DateTimeBehavior.None;
 				case "LastModifiedDate":
-					return DateTimeBehavior.DateTime;
+					return DateTimeBehavior.None;
 				case "LegacyCreationDate":
-					return DateTimeBehavior.DateTime;
+					return DateTimeBehavior.None;
 				default:
 					return DateTimeBehavior.None;
 			}

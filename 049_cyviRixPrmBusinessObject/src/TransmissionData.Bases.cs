@@ -207,7 +207,7 @@ namespace cyviRix.Prm.BusinessObject
                 return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>  {
                     object pk = Row["EligibilityRequestUid"];
                     if (pk != DBNull.Value)
-                        return Context.GetObjectFromTable<EligibilityRequest>(pk, ObjectContext.LoadRules.IgnoreBaseClass);
+                        return Context.GetObjectFromTable<EligibilityRequest>(pk, ObjectContext.LoadRules.Preferred);
                     return null;
                 });
             }
@@ -244,7 +244,7 @@ namespace cyviRix.Prm.BusinessObject
                 return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>  {
                     object pk = Row["HL7PartnerUid"];
                     if (pk != DBNull.Value)
-                        return Context.GetObjectFromTable<HL7Partner>(pk, ObjectContext.LoadRules.IgnoreBaseClass);
+                        return Context.GetObjectFromTable<HL7Partner>(pk, ObjectContext.LoadRules.Preferred);
                     return null;
                 });
             }
@@ -280,7 +280,7 @@ namespace cyviRix.Prm.BusinessObject
                 return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>  {
                     object pk = Row["ClaimClearingHouseUid"];
                     if (pk != DBNull.Value)
-                        return Context.GetObjectFromTable<ListClaimClearingHouse>(pk, ObjectContext.LoadRules.IgnoreBaseClass);
+                        return Context.GetObjectFromTable<ListClaimClearingHouse>(pk, ObjectContext.LoadRules.Preferred);
                     return null;
                 });
             }

@@ -283,7 +283,7 @@ namespace cyviRix.Prm.BusinessObject {
                 case "TransmissionReceivedDate": return Neo.Core.DateTimeBehavior.None;
                 case "LastModifiedDate": return Neo.Core.DateTimeBehavior.None;
                 default:
-                    return Neo.Core.DateTimeBehavior.DateTime;
+                    return Neo.Core.DateTimeBehavior.None;
             }
         }
         /// <summary>

@@ -462,16 +462,16 @@ using System.Diagnostics.CodeAnalysis;
   public override Neo.Core.DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
   {
    if(propName == "EnqueuedTimestamp")
-    return Neo.Core.DateTimeBehavior.DateAndTime;
+    return Neo.Core.DateTimeBehavior.None;
    if(propName == "NextSendAttempt")
-    return Neo.Core.DateTimeBehavior.DateAndTime;
+    return Neo.Core.DateTimeBehavior.None;
    if(propName == "LastTransmissionAttempt")
-    return Neo.Core.DateTimeBehavior.DateAndTime;
+    return Neo.Core.DateTimeBehavior.None;
    if(propName == "SuccessfulTransmissionTimestamp")
-    return Neo.Core.DateTimeBehavior.DateAndTime;
+    return Neo.Core.DateTimeBehavior.None;
    if(propName == "LastModifiedDate")
-    return Neo.Core.DateTimeBehavior.DateAndTime;
-   return Neo.Core.DateTimeBehavior.Generic;
+    return Neo.Core.DateTimeBehavior.None;
+   return Neo.Core.DateTimeBehavior.None;
   }
   /// <summary>
   /// Gives the database type name for each column; unlike GetPropertyType, an unknown name throws

@@ -363,7 +363,7 @@ namespace cyviRix.Prm.BusinessObject{
    /// </summary>
    public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
     if(propName == "LastModifiedDate") {
-     return DateTimeBehavior.ServerUpdate;
+     return DateTimeBehavior.None;
     }
     return DateTimeBehavior.None;
    }

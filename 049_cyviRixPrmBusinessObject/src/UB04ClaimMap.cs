@@ -1311,10 +1311,10 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			switch (propName)
 			{
-				case "LastModifiedDate": return DateTimeBehavior.UtcSpecification;
+				case "LastModifiedDate": return DateTimeBehavior.Utc;
 			}
 
-			return DateTimeBehavior.ServerConvert;
+			return DateTimeBehavior.None;
 		}
 
 		/// <summary>

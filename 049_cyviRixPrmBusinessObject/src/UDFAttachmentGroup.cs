@@ -227,7 +227,7 @@ namespace cyviRix.Prm.BusinessObject
                     // Virtual attempt to load ALL blobs regardless of what table it is in when viewing on empty of DS.
                     // This will hurt in not so good ways on client/server, but in SybaseBlazeSupport due to read only it is Ok otherwise what to do???
 
-                    Attachment a = this.Context.GetObjectFromTable<Attachment>(this.FirstAttachmentUid, Neo.Core.ObjectContext.LoadRules.NoSchemaChange);
+                    Attachment a = this.Context.GetObjectFromTable<Attachment>(this.FirstAttachmentUid, Neo.Core.ObjectContext.LoadRules.Preferred);
                     // Caches the blob in the row so later reads skip the fetch.
                     row["ThumbnailAttachmentContent"] = a.ThumbnailAttachmentContent;
                 }

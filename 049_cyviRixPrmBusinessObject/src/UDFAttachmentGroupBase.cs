@@ -1233,7 +1233,7 @@ namespace cyviRix.Prm.BusinessObject
 			switch(propName)
 			{
 				case "LastModifiedDate" :
-					return DateTimeBehavior.UTC;
+					return DateTimeBehavior.Utc;
 			}
 			return default(DateTimeBehavior);
 		}

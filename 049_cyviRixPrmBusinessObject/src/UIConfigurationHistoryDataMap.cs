@@ -312,7 +312,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				case "LastModifiedDate":
 					// LastModifiedDate is stored as UTC.
-					return Neo.Core.DateTimeBehavior.AsUniversal;
+					return Neo.Core.DateTimeBehavior.Utc;
 				default:
 					return Neo.Core.DateTimeBehavior.None;
 			}

@@ -439,7 +439,7 @@ namespace cyviRix.Prm.BusinessObject
 					return DateTimeBehavior.Utc;
 				case "LastModifiedDate":
 					return DateTimeBehavior.Utc;
-				default: return DateTimeBehavior.Unspecified;
+				default: return DateTimeBehavior.None;
 			}
 
 		}

@@ -119,7 +119,7 @@ namespace cyviRix.Prm.BusinessObject {
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
 					object obj = Row["UserUid"];
 					if(obj != DBNull.Value)
-						return Context.GetObjectFromTable<UserPRM>(obj,ObjectContext.LoadRules.CachedOrReload);
+						return Context.GetObjectFromTable<UserPRM>(obj,ObjectContext.LoadRules.Preferred);
 					else
 						return null;
 				});

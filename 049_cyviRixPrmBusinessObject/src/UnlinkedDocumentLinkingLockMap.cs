@@ -392,7 +392,7 @@ namespace cyviRix.Prm.BusinessObject {
 			{
 				// LockDateStart is the only property flagged as UTC; every other name falls
 				// through to None.
-				case "LockDateStart": return DateTimeBehavior.UTC;
+				case "LockDateStart": return DateTimeBehavior.Utc;
 			}
 			return DateTimeBehavior.None;
 		}

@@ -378,9 +378,9 @@ namespace cyviRix.Prm.BusinessObject {
 				case "LastModifiedDate":
 					// Only LastModifiedDate is marked as stored in UTC. The local default applies
 					// to the rest, which are not date columns.
-					return DateTimeBehavior.ValueIsUtc;
+					return DateTimeBehavior.Utc;
 			}
-			return DateTimeBehavior.ValueIsLocal;
+			return DateTimeBehavior.Local;
 		}
 
 		public override string GetPropertyTypeName(string propName)

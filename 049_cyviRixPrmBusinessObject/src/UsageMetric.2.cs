@@ -357,7 +357,7 @@ namespace cyviRix.Prm.BusinessObject {
 			{
 				// Only LastModifiedDate is stored as UTC. CollectionDate is a DATE column and is
 				// left with the None behaviour.
-				case "LastModifiedDate": return DateTimeBehavior.UTC;
+				case "LastModifiedDate": return DateTimeBehavior.Utc;
 			}
 			return DateTimeBehavior.None;
 		}

@@ -184,7 +184,7 @@ namespace cyviRix.Prm.BusinessObject
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
         {
           object val = Row["UserGroupUid"];
-          return (val == DBNull.Value) ? null : Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListUserGroup>(val, Neo.Core.ObjectContext.LoadRules.PreferBufferedCopy);
+          return (val == DBNull.Value) ? null : Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListUserGroup>(val, Neo.Core.ObjectContext.LoadRules.Preferred);
         }
       );
 			}
@@ -220,7 +220,7 @@ namespace cyviRix.Prm.BusinessObject
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
         {
           object val = Row["MemberUserGroupUid"];
-          return (val == DBNull.Value) ? null : Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListUserGroup>(val, Neo.Core.ObjectContext.LoadRules.PreferBufferedCopy);
+          return (val == DBNull.Value) ? null : Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListUserGroup>(val, Neo.Core.ObjectContext.LoadRules.Preferred);
         }
       );
 			}
@@ -255,7 +255,7 @@ namespace cyviRix.Prm.BusinessObject
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
         {
           object val = Row["MemberUserUid"];
-          return (val == DBNull.Value) ? null : Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.Person>(val, Neo.Core.ObjectContext.LoadRules.PreferBufferedCopy);
+          return (val == DBNull.Value) ? null : Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.Person>(val, Neo.Core.ObjectContext.LoadRules.Preferred);
         }
       );
 			}

@@ -382,8 +382,8 @@ namespace cyviRix.Prm.BusinessObject
         {
             // Tells callers to show this property in local time, matching the conversion in the
             // entity getter.
-            if (propName == "LastModifiedDate") return DateTimeBehavior.UseLocalTime;
-            return DateTimeBehavior.Default;
+            if (propName == "LastModifiedDate") return DateTimeBehavior.Local;
+            return DateTimeBehavior.None;
         }
 
         public override string GetPropertyTypeName(string propName)

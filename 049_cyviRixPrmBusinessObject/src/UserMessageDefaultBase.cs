@@ -699,7 +699,7 @@ Row["UserUid"] != DBNull.Value);
             // Only LastModifiedDate is marked UTC; every other name gets the default behaviour.
             return propName switch
             {
-                "LastModifiedDate" => Neo.Core.DateTimeBehavior.UTCDate,
+                "LastModifiedDate" => Neo.Core.DateTimeBehavior.Utc,
                 _ => default(Neo.Core.DateTimeBehavior),
             };
         }

@@ -76,7 +76,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// Reloads from the database on every read, so a Provider saved elsewhere is seen.
 				// A matching Provider gives "Provider"; otherwise the value is "USER".
-				if (Context.GetObjectFromTable<Provider>(this.PersonUid, ObjectContext.LoadRules.UpdateFromDatabase) != null)
+				if (Context.GetObjectFromTable<Provider>(this.PersonUid, ObjectContext.LoadRules.ForceReload) != null)
 				{
 					return "Provider";
 				}

@@ -961,7 +961,7 @@ namespace cyviRix.Prm.BusinessObject
                 // LastModifiedDate is the only column with a date behaviour. OnModified ties it to
                 // modification of the row.
                 case "LastModifiedDate":
-                    return DateTimeBehavior.OnModified;
+                    return DateTimeBehavior.None;
 				default:
 					return DateTimeBehavior.None;
 			}

@@ -212,7 +212,7 @@ namespace cyviRix.Prm.BusinessObject
 		}
 		public override Neo.Core.DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
 		{
-			return Neo.Core.DateTimeBehavior.NoBehavior;
+			return Neo.Core.DateTimeBehavior.None;
 		}
 		public override string GetPropertyTypeName(string propName)
 		{

@@ -177,7 +177,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
 					object fkValue = Row["TileConfigurationUid"];
 					if(fkValue != System.DBNull.Value)
-						return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListTileConfiguration>(fkValue,Neo.Core.ObjectContext.LoadRules.PreferCurrentLoadFromTable);
+						return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListTileConfiguration>(fkValue,Neo.Core.ObjectContext.LoadRules.Preferred);
 					return null;
 				});
 			}
@@ -210,7 +210,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
 					object fkValue = Row["UserUid"];
 					if(fkValue != System.DBNull.Value)
-						return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.UserPRM>(fkValue,Neo.Core.ObjectContext.LoadRules.PreferCurrentLoadFromTable);
+						return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.UserPRM>(fkValue,Neo.Core.ObjectContext.LoadRules.Preferred);
 					return null;
 				});
 			}

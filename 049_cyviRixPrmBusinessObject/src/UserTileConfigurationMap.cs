@@ -406,7 +406,7 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName)
 			{
 								// Marks LastModifiedDate for automatic stamping on save.
-								case "LastModifiedDate": return DateTimeBehavior.LastModified;
+								case "LastModifiedDate": return DateTimeBehavior.None;
 				default: return DateTimeBehavior.None;
 			}
 		}

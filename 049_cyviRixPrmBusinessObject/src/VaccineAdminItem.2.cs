@@ -258,7 +258,7 @@ namespace cyviRix.Prm.BusinessObject
                     object fkvalue = Row["MiscUid"];
                     if (fkvalue != DBNull.Value)
                     {
-                        return Context.GetObjectFromTable<ListMisc>(fkvalue, ObjectContext.LoadRules.PreferPreloaded);
+                        return Context.GetObjectFromTable<ListMisc>(fkvalue, ObjectContext.LoadRules.Preferred);
                     }
                     return null;
                 });
@@ -295,7 +295,7 @@ namespace cyviRix.Prm.BusinessObject
                     object fkvalue = Row["TypeofVaccineUid"];
                     if (fkvalue != DBNull.Value)
                     {
-                        return Context.GetObjectFromTable<ListTypeofVaccine>(fkvalue, ObjectContext.LoadRules.PreferPreloaded);
+                        return Context.GetObjectFromTable<ListTypeofVaccine>(fkvalue, ObjectContext.LoadRules.Preferred);
                     }
                     return null;
                 });
@@ -332,7 +332,7 @@ namespace cyviRix.Prm.BusinessObject
                     object fkvalue = Row["VaccineUid"];
                     if (fkvalue != DBNull.Value)
                     {
-                        return Context.GetObjectFromTable<ListVaccine>(fkvalue, ObjectContext.LoadRules.PreferPreloaded);
+                        return Context.GetObjectFromTable<ListVaccine>(fkvalue, ObjectContext.LoadRules.Preferred);
                     }
                     return null;
                 });
@@ -369,7 +369,7 @@ namespace cyviRix.Prm.BusinessObject
                     object fkvalue = Row["VaccineAdminUid"];
                     if (fkvalue != DBNull.Value)
                     {
-                        return Context.GetObjectFromTable<ListVaccineAdmin>(fkvalue, ObjectContext.LoadRules.PreferPreloaded);
+                        return Context.GetObjectFromTable<ListVaccineAdmin>(fkvalue, ObjectContext.LoadRules.Preferred);
                     }
                     return null;
                 });

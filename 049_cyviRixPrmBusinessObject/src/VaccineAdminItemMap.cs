@@ -472,11 +472,11 @@ namespace cyviRix.Prm.BusinessObject
         /// </summary>
         public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
         { if (propName == "LastModifiedDate")
-        { return DateTimeBehavior.UTCTimeAndDate;
+        { return DateTimeBehavior.Utc;
         }
 
         // Only LastModifiedDate is stored as UTC; other names get no date handling.
-        return DateTimeBehavior.UnhandledDateTime;
+        return DateTimeBehavior.None;
         }
 
         /// <summary>

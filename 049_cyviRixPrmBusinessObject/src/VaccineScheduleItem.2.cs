@@ -457,9 +457,9 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName)
 			{
 				case @"LastModifiedDate":
-					return Neo.Core.DateTimeBehavior.BothClockTimeStoredLocal;
+					return Neo.Core.DateTimeBehavior.Local;
 				default:
-					return Neo.Core.DateTimeBehavior.BothClientClockTimeStoredLocal;
+					return Neo.Core.DateTimeBehavior.Local;
 			}
 		}
 		

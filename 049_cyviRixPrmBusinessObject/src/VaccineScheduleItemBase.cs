@@ -192,7 +192,7 @@ namespace cyviRix.Prm.BusinessObject
                 emap.TableName, () => {
                     object uid = Row["OccursAtSpanUid"];
                     if (uid != DBNull.Value)
-                    { return this.Context.GetObjectFromTable<ListMisc>(uid,ObjectContext.LoadRules.OnlyIfLoaded | ObjectContext.LoadRules.QueryRelatedObjects); }
+                    { return this.Context.GetObjectFromTable<ListMisc>(uid,ObjectContext.LoadRules.LocalOnly | ObjectContext.LoadRules.Preferred); }
 
                     return null;
                 } ); 
@@ -220,7 +220,7 @@ namespace cyviRix.Prm.BusinessObject
                 emap.TableName, () => {
                     object uid = Row["TypeofVaccineUid"];
                     if (uid != DBNull.Value)
-                    { return this.Context.GetObjectFromTable<ListTypeofVaccine>(uid,ObjectContext.LoadRules.OnlyIfLoaded | ObjectContext.LoadRules.QueryRelatedObjects); }
+                    { return this.Context.GetObjectFromTable<ListTypeofVaccine>(uid,ObjectContext.LoadRules.LocalOnly | ObjectContext.LoadRules.Preferred); }
 
                     return null;
                 } ); 

@@ -388,13 +388,13 @@ namespace cyviRix.Prm.BusinessObject {
         public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
             switch (propName) {
                  case "LastUpdatedDate": {
-                        return DateTimeBehavior.DateTimeKindUtc;
+                        return DateTimeBehavior.Utc;
                         }
                  case "LastModifiedDate": {
-                        return DateTimeBehavior.DateTimeKindUtc;
+                        return DateTimeBehavior.Utc;
                         }
                 default: {
-                        return DateTimeBehavior.DateTimeKindUnspecified;
+                        return DateTimeBehavior.None;
                     }
                 }
             }

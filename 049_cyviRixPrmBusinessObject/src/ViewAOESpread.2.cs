@@ -601,7 +601,7 @@ namespace cyviRix.Prm.BusinessObject {
     public override Neo.Core.DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
       switch (propName) {
         default:
-          return DateTimeBehavior.Noop;
+          return DateTimeBehavior.None;
       }
     }
     

@@ -288,7 +288,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
 					object key = Row["ARBatchUid"];
 					if (key != DBNull.Value)
-						return Context.GetObjectFromTable<ARBatch>(key, ObjectContext.LoadRules.CurrentThenCache);
+						return Context.GetObjectFromTable<ARBatch>(key, ObjectContext.LoadRules.Preferred);
 					return null;
 				});
 			}
@@ -328,7 +328,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
 					object key = Row["OwnerUid"];
 					if (key != DBNull.Value)
-						return Context.GetObjectFromTable<UserPRM>(key, ObjectContext.LoadRules.CurrentThenCache);
+						return Context.GetObjectFromTable<UserPRM>(key, ObjectContext.LoadRules.Preferred);
 					return null;
 				});
 			}

@@ -128,7 +128,7 @@ namespace cyviRix.Prm.BusinessObject {
         public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
             switch(propName) {
             }
-            return DateTimeBehavior.Unspecified;
+            return DateTimeBehavior.None;
         }
 
         /// <summary>

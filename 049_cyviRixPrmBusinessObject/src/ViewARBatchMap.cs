@@ -286,9 +286,9 @@ namespace cyviRix.Prm.BusinessObject {
         public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
             switch(propName) {
                 case "LastModifiedDate":
-                    return DateTimeBehavior.ClientTime;
+                    return DateTimeBehavior.None;
             }
-            return DateTimeBehavior.Unspecified;
+            return DateTimeBehavior.None;
         }
 
         /// <summary>

@@ -141,7 +141,7 @@ namespace cyviRix.Prm.BusinessObject {
 			switch( propName ) {
 				// Marks EligibilityDate as stored in UTC; the entity getter relies on this when it
 				// converts to local time.
-				case "EligibilityDate": return Neo.Core.DateTimeBehavior.UTC;
+				case "EligibilityDate": return Neo.Core.DateTimeBehavior.Utc;
 			}
 			return Neo.Core.DateTimeBehavior.None;
 		}

@@ -371,7 +371,7 @@ public class ViewAccountPersonInsurancePlanBase : EntityObject<ViewAccountPerson
                 {
                     // This lookup runs inside the read lock, unlike the plain getter, so the lock
                     // is held while the context loads the plan.
-                    return (PersonInsurancePlan)this.Context.GetObjectFromTable<PersonInsurancePlan>(ret, ObjectContext.LoadRules.IgnoreUserPreferences | ObjectContext.LoadRules.IgnoreDefault);
+                    return (PersonInsurancePlan)this.Context.GetObjectFromTable<PersonInsurancePlan>(ret, ObjectContext.LoadRules.Preferred);
                 }
 
                 return null;
@@ -418,7 +418,7 @@ public class ViewAccountPersonInsurancePlanBase : EntityObject<ViewAccountPerson
                 object ret = Row["AccountPeriodUid"];
                 if (ret != DBNull.Value)
                 {
-                    return (AccountPeriod)this.Context.GetObjectFromTable<AccountPeriod>(ret, ObjectContext.LoadRules.IgnoreUserPreferences | ObjectContext.LoadRules.IgnoreDefault);
+                    return (AccountPeriod)this.Context.GetObjectFromTable<AccountPeriod>(ret, ObjectContext.LoadRules.Preferred);
                 }
 
                 return null;
@@ -464,7 +464,7 @@ public class ViewAccountPersonInsurancePlanBase : EntityObject<ViewAccountPerson
                 object ret = Row["AccountInsuranceUid"];
                 if (ret != DBNull.Value)
                 {
-                    return (AccountInsurance)this.Context.GetObjectFromTable<AccountInsurance>(ret, ObjectContext.LoadRules.IgnoreUserPreferences | ObjectContext.LoadRules.IgnoreDefault);
+                    return (AccountInsurance)this.Context.GetObjectFromTable<AccountInsurance>(ret, ObjectContext.LoadRules.Preferred);
                 }
 
                 return null;

@@ -280,7 +280,7 @@ namespace cyviRix.Prm.BusinessObject
 		}
 		public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
 		{
-			return DateTimeBehavior.Unknown;
+			return DateTimeBehavior.None;
 		}
 
 		/// <summary>

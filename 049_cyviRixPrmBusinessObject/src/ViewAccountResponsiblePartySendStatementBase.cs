@@ -87,13 +87,13 @@ namespace cyviRix.Prm.BusinessObject
 
 		/// <summary>
 		/// Unlike AccountResponsibleParty, this loads the party from the context table with
-		/// LoadRules.All, while the read lock is still held.
+		/// LoadRules.Preferred, while the read lock is still held.
 		/// </summary>
 		public virtual AccountResponsibleParty AccountResponsiblePartyPreferred
 		{
 			get 
 			{
-			 	return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>  { var key = this.Row["AccountResponsiblePartyUid"]; return key == DBNull.Value ? (AccountResponsibleParty)null : Context.GetObjectFromTable<AccountResponsibleParty>(key, ObjectContext.LoadRules.All); });
+			 	return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>  { var key = this.Row["AccountResponsiblePartyUid"]; return key == DBNull.Value ? (AccountResponsibleParty)null : Context.GetObjectFromTable<AccountResponsibleParty>(key, ObjectContext.LoadRules.Preferred); });
 		}
 			set { SetRelatedObject(value, "AccountResponsiblePartyUid", "AccountResponsiblePartyUid"); }
 		}

@@ -485,12 +485,12 @@ namespace cyviRix.Prm.BusinessObject
          switch (propName)
          {
          	case "AppointmentDate":
-         		return DateTimeBehavior.Default;
+         		return DateTimeBehavior.None;
          	case "LastModifiedDate":
-         		return DateTimeBehavior.Default;
+         		return DateTimeBehavior.None;
          	case "StatusLastModifiedDate":
-         		return DateTimeBehavior.Default;
-            default: return DateTimeBehavior.Normal;
+         		return DateTimeBehavior.None;
+            default: return DateTimeBehavior.None;
          }
       }
 

@@ -621,11 +621,11 @@ namespace cyviRix.Prm.BusinessObject {
         /// </summary>
         public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
             switch (propName) {
-                case "StartDateTime": return DateTimeBehavior.DateTime;
-                case "EndDateTime": return DateTimeBehavior.DateTime;
-                case "CheckinDateTime": return DateTimeBehavior.DateTime;
-                case "DischargeDateTime": return DateTimeBehavior.DateTime;
-                case "CreatedDateTime": return DateTimeBehavior.DateTime;
+                case "StartDateTime": return DateTimeBehavior.None;
+                case "EndDateTime": return DateTimeBehavior.None;
+                case "CheckinDateTime": return DateTimeBehavior.None;
+                case "DischargeDateTime": return DateTimeBehavior.None;
+                case "CreatedDateTime": return DateTimeBehavior.None;
                 default: return DateTimeBehavior.None;
             }
         }

@@ -847,7 +847,7 @@ namespace cyviRix.Prm.BusinessObject
 		public virtual Appointment AppointmentPreferred
 		{
             // Delete this comment or use it as marker to prevent regeneration of this property.
-			get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { var val = row["AppointmentUid"]; return val == DBNull.Value ? null : Context.GetObjectFromTable<Appointment>(val, ObjectContext.LoadRules.BothPreferred); }); }
+			get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { var val = row["AppointmentUid"]; return val == DBNull.Value ? null : Context.GetObjectFromTable<Appointment>(val, ObjectContext.LoadRules.Preferred); }); }
 			// This setter is identical to the setter on Appointment. Only the getter applies the
 			// BothPreferred load rules.
 			set { SetRelatedObject(value, "AppointmentUid", "AppointmentUid"); }
@@ -870,7 +870,7 @@ namespace cyviRix.Prm.BusinessObject
 		public virtual ListAppointmentStatus AppointmentStatusPreferred
 		{
             // Delete this comment or use it as marker to prevent regeneration of this property.
-			get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { var val = row["AppointmentStatusUid"]; return val == DBNull.Value ? null : Context.GetObjectFromTable<ListAppointmentStatus>(val, ObjectContext.LoadRules.BothPreferred); }); }
+			get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { var val = row["AppointmentStatusUid"]; return val == DBNull.Value ? null : Context.GetObjectFromTable<ListAppointmentStatus>(val, ObjectContext.LoadRules.Preferred); }); }
 			set { SetRelatedObject(value, "AppointmentStatusUid", "AppointmentStatusUid"); }
 		}
 
@@ -891,7 +891,7 @@ namespace cyviRix.Prm.BusinessObject
 		public virtual ListAppointmentType AppointmentTypePreferred
 		{
             // Delete this comment or use it as marker to prevent regeneration of this property.
-			get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { var val = row["AppointmentTypeUid"]; return val == DBNull.Value ? null : Context.GetObjectFromTable<ListAppointmentType>(val, ObjectContext.LoadRules.BothPreferred); }); }
+			get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { var val = row["AppointmentTypeUid"]; return val == DBNull.Value ? null : Context.GetObjectFromTable<ListAppointmentType>(val, ObjectContext.LoadRules.Preferred); }); }
 			set { SetRelatedObject(value, "AppointmentTypeUid", "AppointmentTypeUid"); }
 		}
 
@@ -914,7 +914,7 @@ namespace cyviRix.Prm.BusinessObject
 		public virtual ListMisc CallConfirmStatusPreferred
 		{
             // Delete this comment or use it as marker to prevent regeneration of this property.
-			get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { var val = row["CallConfirmStatusUid"]; return val == DBNull.Value ? null : Context.GetObjectFromTable<ListMisc>(val, ObjectContext.LoadRules.BothPreferred); }); }
+			get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { var val = row["CallConfirmStatusUid"]; return val == DBNull.Value ? null : Context.GetObjectFromTable<ListMisc>(val, ObjectContext.LoadRules.Preferred); }); }
 			// The key on the related side is MiscUid, not CallConfirmStatusUid. The setter copies
 			// that value into this row's CallConfirmStatusUid column.
 			set { SetRelatedObject(value, "CallConfirmStatusUid", "MiscUid"); }
@@ -937,7 +937,7 @@ namespace cyviRix.Prm.BusinessObject
 		public virtual ListServiceSite ServiceSitePreferred
 		{
             // Delete this comment or use it as marker to prevent regeneration of this property.
-			get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { var val = row["ServiceSiteUid"]; return val == DBNull.Value ? null : Context.GetObjectFromTable<ListServiceSite>(val, ObjectContext.LoadRules.BothPreferred); }); }
+			get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { var val = row["ServiceSiteUid"]; return val == DBNull.Value ? null : Context.GetObjectFromTable<ListServiceSite>(val, ObjectContext.LoadRules.Preferred); }); }
 			set { SetRelatedObject(value, "ServiceSiteUid", "ServiceSiteUid"); }
 		}
 

@@ -492,17 +492,17 @@ namespace cyviRix.Prm.BusinessObject
             switch (propName)
             {
                 case "CheckinDateTime":
-                    return Neo.Core.DateTimeBehavior.LocalTimeWithDate;
+                    return Neo.Core.DateTimeBehavior.Local;
                 case "DischargeDateTime":
-                    return Neo.Core.DateTimeBehavior.LocalTimeWithDate;
+                    return Neo.Core.DateTimeBehavior.Local;
                 case "StartDateTime":
-                    return Neo.Core.DateTimeBehavior.LocalTimeWithDate;
+                    return Neo.Core.DateTimeBehavior.Local;
                 case "EndDateTime":
-                    return Neo.Core.DateTimeBehavior.LocalTimeWithDate;
+                    return Neo.Core.DateTimeBehavior.Local;
                 case "CreatedDateTime":
-                    return Neo.Core.DateTimeBehavior.LocalTimeWithDate;
+                    return Neo.Core.DateTimeBehavior.Local;
                 case "LastModifiedDate":
-                    return Neo.Core.DateTimeBehavior.LocalTimeWithDate;
+                    return Neo.Core.DateTimeBehavior.Local;
                 default:
                     return Neo.Core.DateTimeBehavior.DateOnly;
             }

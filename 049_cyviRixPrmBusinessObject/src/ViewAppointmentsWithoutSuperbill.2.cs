@@ -90,7 +90,7 @@ namespace cyviRix.Prm.BusinessObject
                 return Context.EntityObjectLock.PerformUsingReadLock<FinancialCenter>(emap.TableName, () => {
                     object val = Row["FinancialCenterUid"];
                     if (val != System.DBNull.Value)
-                        return Context.GetObjectFromTable<FinancialCenter>(val, ObjectContext.LoadRules.PreferLoadedFromCtx | ObjectContext.LoadRules.MergeResync);
+                        return Context.GetObjectFromTable<FinancialCenter>(val, ObjectContext.LoadRules.Preferred);
                     else
                         return null;
                 });

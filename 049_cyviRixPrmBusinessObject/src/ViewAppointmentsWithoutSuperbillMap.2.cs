@@ -362,7 +362,7 @@ namespace cyviRix.Prm.BusinessObject {
 		public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
 			switch (propName) {
 				case "StartDateTime":
-					return DateTimeBehavior.ChangeValue;
+					return DateTimeBehavior.None;
 				default:
 					return DateTimeBehavior.None;
 			}

@@ -235,10 +235,10 @@ namespace cyviRix.Prm.BusinessObject {
                 case "LastModifiedDate":
                     // Only LastModifiedDate has date behaviour, which fits the local time
                     // conversion in its getter.
-                    return DateTimeBehavior.Datetime;
+                    return DateTimeBehavior.None;
                 
                 default:
-                    return DateTimeBehavior.Unspecified;
+                    return DateTimeBehavior.None;
                 }
         }
 

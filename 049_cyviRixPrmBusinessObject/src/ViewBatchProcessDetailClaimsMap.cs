@@ -444,10 +444,10 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// Both date columns are tagged CreateDate; ServiceDateStart is tagged the same way
 				// even though it may be null.
-				case "CreatedDateTime" : return DateTimeBehavior.CreateDate;
-				case "ServiceDateStart" : return DateTimeBehavior.CreateDate;
+				case "CreatedDateTime" : return DateTimeBehavior.None;
+				case "ServiceDateStart" : return DateTimeBehavior.None;
 				default:
-					 return DateTimeBehavior.Unspecified;
+					 return DateTimeBehavior.None;
 			}
 
 		}

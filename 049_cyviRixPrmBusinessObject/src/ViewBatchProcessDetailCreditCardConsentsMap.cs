@@ -413,7 +413,7 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName)
 			{
 				default:
-					 return DateTimeBehavior.Unspecified;
+					 return DateTimeBehavior.None;
 			}
 
 		}

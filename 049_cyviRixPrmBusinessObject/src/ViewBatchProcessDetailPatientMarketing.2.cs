@@ -964,7 +964,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			switch(propName)
 			{
-				default: return Neo.Core.DateTimeBehavior.Undefined;
+				default: return Neo.Core.DateTimeBehavior.None;
 			}
 		}
 

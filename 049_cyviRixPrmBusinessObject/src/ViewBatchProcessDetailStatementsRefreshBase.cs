@@ -871,7 +871,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 
 				default:
-					return DateTimeBehavior.ClientAndServer;
+					return DateTimeBehavior.None;
 			}
 		}
 		

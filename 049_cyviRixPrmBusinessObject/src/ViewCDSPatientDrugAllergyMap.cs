@@ -198,7 +198,7 @@ namespace cyviRix.Prm.BusinessObject
                 case "RecordDateTime" :
                     // Only RecordDateTime is bound as local time, matching the ToLocalTime
                     // conversion in its getter.
-                    return DateTimeBehavior.BindLocalTime;
+                    return DateTimeBehavior.Local;
                 default:
                     return DateTimeBehavior.None;
             }

@@ -375,17 +375,17 @@ namespace cyviRix.Prm.BusinessObject
 			switch(propName)
 			{
 				case "LogonAt":
-					return DateTimeBehavior.UserSpecifiedDateTime;
+					return DateTimeBehavior.None;
 				case "UploadStartAt":
-					return DateTimeBehavior.UserSpecifiedDateTime;
+					return DateTimeBehavior.None;
 				case "LastUploadCompletedDate":
-					return DateTimeBehavior.UserSpecifiedDateTime;
+					return DateTimeBehavior.None;
 				case "DownloadStartAt":
-					return DateTimeBehavior.UserSpecifiedDateTime;
+					return DateTimeBehavior.None;
 				case "LastDownloadCompletedDate":
-					return DateTimeBehavior.UserSpecifiedDateTime;
+					return DateTimeBehavior.None;
 				default:
-					return DateTimeBehavior.NoAdjustment;
+					return DateTimeBehavior.None;
 			}
 		}
 		

@@ -121,7 +121,7 @@ namespace cyviRix.Prm.BusinessObject
 				return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
 					var value = Row["CalendarUid"];
 					if (value != DBNull.Value)
-						return (ListCalendar)Context.GetObjectFromTable<ListCalendar>(value, ObjectContext.LoadRules.CreateIfNoneFound | ObjectContext.LoadRules.CreateNoRelated);
+						return (ListCalendar)Context.GetObjectFromTable<ListCalendar>(value, ObjectContext.LoadRules.Preferred);
 					return null;
 				});
 			}

@@ -259,7 +259,7 @@ public class ViewCarePlanCCDABase : EntityObject<ViewCarePlanCCDA>, IHasCustomTy
 				{
 				object val = row["PatientUid"];
 				if(val != DBNull.Value)
-					return  Context.GetObjectFromTable<Patient>(val, ObjectContext.LoadRules.ActiveOrEntered);
+					return  Context.GetObjectFromTable<Patient>(val, ObjectContext.LoadRules.Preferred);
 
 				return null;
 				});
@@ -294,7 +294,7 @@ public class ViewCarePlanCCDABase : EntityObject<ViewCarePlanCCDA>, IHasCustomTy
 				{
 				object val = row["ProviderUid"];
 				if(val != DBNull.Value)
-					return  Context.GetObjectFromTable<Provider>(val, ObjectContext.LoadRules.ActiveOrEntered);
+					return  Context.GetObjectFromTable<Provider>(val, ObjectContext.LoadRules.Preferred);
 
 				return null;
 				});
@@ -328,7 +328,7 @@ public class ViewCarePlanCCDABase : EntityObject<ViewCarePlanCCDA>, IHasCustomTy
 				{
 				object val = row["VisitUid"];
 				if(val != DBNull.Value)
-					return  Context.GetObjectFromTable<Visit>(val, ObjectContext.LoadRules.ActiveOrEntered);
+					return  Context.GetObjectFromTable<Visit>(val, ObjectContext.LoadRules.Preferred);
 
 				return null;
 				});
@@ -362,7 +362,7 @@ public class ViewCarePlanCCDABase : EntityObject<ViewCarePlanCCDA>, IHasCustomTy
 				{
 				object val = row["ProcedureUid"];
 				if(val != DBNull.Value)
-					return  Context.GetObjectFromTable<ListProcedure>(val, ObjectContext.LoadRules.ActiveOrEntered);
+					return  Context.GetObjectFromTable<ListProcedure>(val, ObjectContext.LoadRules.Preferred);
 
 				return null;
 				});
@@ -396,7 +396,7 @@ public class ViewCarePlanCCDABase : EntityObject<ViewCarePlanCCDA>, IHasCustomTy
 				{
 				object val = row["ObservationUid"];
 				if(val != DBNull.Value)
-					return  Context.GetObjectFromTable<ListObservation>(val, ObjectContext.LoadRules.ActiveOrEntered);
+					return  Context.GetObjectFromTable<ListObservation>(val, ObjectContext.LoadRules.Preferred);
 
 				return null;
 				});

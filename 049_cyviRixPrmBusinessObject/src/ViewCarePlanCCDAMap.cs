@@ -332,7 +332,7 @@ namespace cyviRix.Prm.BusinessObject {
       switch( propName ) {
         case "CarePlanDate": return DateTimeBehavior.DateOnly;
         case "FutureDate": return DateTimeBehavior.DateOnly;
-        default: return DateTimeBehavior.NotADateTimeProp;
+        default: return DateTimeBehavior.None;
       }
     }
 

@@ -214,7 +214,7 @@ namespace cyviRix.Prm.BusinessObject {
 
     public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName){
       switch( propName ) {
-        default: return DateTimeBehavior.NotADateTimeProp;
+        default: return DateTimeBehavior.None;
       }
     }
 

@@ -103,7 +103,7 @@ namespace cyviRix.Prm.BusinessObject {
 			/// </summary>
 			public virtual NeoDate StartDate {
 				// StartDate is stored as a DATE column and typed as DateTime in the DataTable, but
-				// it surfaces as NeoDate. The map reports DateTimeBehavior.Raw for it.
+				// it surfaces as NeoDate. The map reports DateTimeBehavior.None for it.
 				get {
 					return GetRowValue<NeoDate>("StartDate", false);
 				}
@@ -599,7 +599,7 @@ namespace cyviRix.Prm.BusinessObject {
 		public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
 			switch(propName) {
 			default: {
-				return DateTimeBehavior.Raw;
+				return DateTimeBehavior.None;
 			}}
 		}
 
@@ -1217,7 +1217,7 @@ namespace cyviRix.Prm.BusinessObject {
 		public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
 			switch(propName) {
 			default: {
-				return DateTimeBehavior.Raw;
+				return DateTimeBehavior.None;
 			}}
 		}
 

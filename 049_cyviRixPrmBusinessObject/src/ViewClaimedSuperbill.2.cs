@@ -340,7 +340,7 @@ namespace cyviRix.Prm.BusinessObject {
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate() {
 					Object id = Row["FinancialCenterUid"];
 					if (id != System.DBNull.Value) {
-						return Context.GetObjectFromTable<FinancialCenter>(id, ObjectContext.LoadRules.PreferCached);
+						return Context.GetObjectFromTable<FinancialCenter>(id, ObjectContext.LoadRules.Preferred);
 					} 
 					return null;
 				});

@@ -562,12 +562,12 @@ namespace cyviRix.Prm.BusinessObject
             switch (propName)
             {
                 case "LastFollowupModifiedDate":
-                    return Neo.Core.DateTimeBehavior.DateTimeUtc;
+                    return Neo.Core.DateTimeBehavior.Utc;
                 case "MaxFollowupModifiedDate":
-                    return Neo.Core.DateTimeBehavior.DateTimeUtc;
+                    return Neo.Core.DateTimeBehavior.Utc;
             }
             // Every other name gets Date, even non-date properties and names that are not columns.
-            return Neo.Core.DateTimeBehavior.Date;
+            return Neo.Core.DateTimeBehavior.DateOnly;
         }
 
         /// <summary>

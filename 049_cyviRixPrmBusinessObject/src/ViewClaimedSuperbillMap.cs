@@ -647,11 +647,11 @@ namespace cyviRix.Prm.BusinessObject
 			switch ( propName )
 			{
 				case "ClaimDate":
-					return Neo.Core.DateTimeBehavior.Date;
+					return Neo.Core.DateTimeBehavior.DateOnly;
 			}
 			// Only ClaimDate is treated as date-only; every other date column, including those
 			// whose database type is DATE, reports DateTime behavior.
-			return Neo.Core.DateTimeBehavior.DateTime;
+			return Neo.Core.DateTimeBehavior.None;
 		}
 
 		/// <summary>

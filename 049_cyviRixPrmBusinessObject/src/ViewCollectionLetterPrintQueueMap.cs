@@ -336,7 +336,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "LetterGeneratedDate" :
 					// LetterGeneratedDate is the only column with a date-time behavior, and it
 					// goes with the local-time conversion in the entity getter.
-					return DateTimeBehavior.APIObject;
+					return DateTimeBehavior.None;
 			}
 			return DateTimeBehavior.None;
 		}

@@ -303,13 +303,13 @@ namespace cyviRix.Prm.BusinessObject{
 			// Only these three columns are converted. SubmitDate is left unchanged.
 			switch (propName) {
 				case "SubmitDateTime":
-					return DateTimeBehavior.UtcTimeConvertedToLocalTime;
+					return DateTimeBehavior.Utc;
 				case "ResponseDateTime":
-					return DateTimeBehavior.UtcTimeConvertedToLocalTime;
+					return DateTimeBehavior.Utc;
 				case "LastModifiedDate":
-					return DateTimeBehavior.UtcTimeConvertedToLocalTime;
+					return DateTimeBehavior.Utc;
 			}
-			return DateTimeBehavior.NoChange;
+			return DateTimeBehavior.None;
 		}
 
 		/// <summary>

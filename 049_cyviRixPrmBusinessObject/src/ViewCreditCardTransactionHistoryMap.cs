@@ -232,8 +232,8 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			switch(propName)
 			{
-				case "TxDateTime": return DateTimeBehavior.ValidateOnInsert;
-				case "VoidedDateTime": return DateTimeBehavior.ValidateOnInsert;
+				case "TxDateTime": return DateTimeBehavior.None;
+				case "VoidedDateTime": return DateTimeBehavior.None;
 
 			}
 			// not applicable or unknown property

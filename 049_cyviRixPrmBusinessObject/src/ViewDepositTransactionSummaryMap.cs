@@ -309,7 +309,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			// Only CreatedDateTime gets a value stamped when an object is created; every other
 			// property is left alone.
-			return propName == "CreatedDateTime" ? DateTimeBehavior.NewOnCreate : DateTimeBehavior.None;
+			return propName == "CreatedDateTime" ? DateTimeBehavior.None : DateTimeBehavior.None;
 		}
 		/// <summary>
 		/// Unlike GetPropertyType, an unknown name throws here instead of falling back to the base

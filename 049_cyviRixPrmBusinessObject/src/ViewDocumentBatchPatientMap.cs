@@ -417,7 +417,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "LastModifiedDate":
 					// Only LastModifiedDate uses the server's clock. Every other date uses
 					// DateTimeBehavior.None.
-					return DateTimeBehavior.UseServerDateTime;
+					return DateTimeBehavior.None;
 				default:
 					return DateTimeBehavior.None;
 			}

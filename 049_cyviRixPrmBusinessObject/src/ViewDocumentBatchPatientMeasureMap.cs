@@ -576,7 +576,7 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName)
 			{
 				case "LastModifiedDate":
-					return DateTimeBehavior.NewDateOnSave;
+					return DateTimeBehavior.None;
 				default:
 					return DateTimeBehavior.None;
 			}

@@ -342,8 +342,8 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			// Both DATETIME columns are saved with their time part dropped. A FileDate of 14:35 on
 			// a given day is stored as midnight of that day.
-			if ( propName == "FileDate" ) return DateTimeBehavior.SaveDateOnly;
-			if ( propName == "LastModifiedDate" ) return DateTimeBehavior.SaveDateOnly;
+			if ( propName == "FileDate" ) return DateTimeBehavior.DateOnly;
+			if ( propName == "LastModifiedDate" ) return DateTimeBehavior.DateOnly;
 			return DateTimeBehavior.None;
 		}
 

@@ -309,7 +309,7 @@ public class ViewERA835ClaimStatusCodeMap : EntityMap
         {
             default: break;
             
-            case "LastModifiedDate": return DateTimeBehavior.SetUtcKind;
+            case "LastModifiedDate": return DateTimeBehavior.Utc;
         }
         return DateTimeBehavior.None;
     }

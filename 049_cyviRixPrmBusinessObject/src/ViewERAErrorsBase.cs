@@ -110,7 +110,7 @@ using Neo.Framework;
             
             			
 			/// <summary>
-			/// LastModifiedDate is of type DateTimeBehavior.SetUtcKind
+			/// LastModifiedDate is of type DateTimeBehavior.Utc
 			/// The stored UTC value is returned converted to the local time of the computer calling this method.
 			/// DateTime.MinValue is returned unchanged.
 			/// </summary>

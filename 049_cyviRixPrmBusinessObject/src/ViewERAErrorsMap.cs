@@ -281,7 +281,7 @@ using Neo.Framework;
             {
                 default: break;
                 
-                case "LastModifiedDate": return DateTimeBehavior.SetUtcKind;
+                case "LastModifiedDate": return DateTimeBehavior.Utc;
             }
             return DateTimeBehavior.None;
         }

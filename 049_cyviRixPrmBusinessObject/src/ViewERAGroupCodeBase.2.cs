@@ -244,8 +244,8 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// Only LastModifiedDate carries time-zone behaviour; the entity getters convert it
 				// with ToLocalTime.
-				case "LastModifiedDate": return DateTimeBehavior.ClientTimeWithTimeZone;
-				default: return DateTimeBehavior.DateTime;
+				case "LastModifiedDate": return DateTimeBehavior.None;
+				default: return DateTimeBehavior.None;
 			}	
 		}
 

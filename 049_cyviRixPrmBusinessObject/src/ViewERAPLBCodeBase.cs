@@ -229,8 +229,8 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// Stored with client time-zone behaviour; the LastModifiedDate getter converts it
 				// to local time.
-				case "LastModifiedDate": return DateTimeBehavior.ClientTimeWithTimeZone;
-				default: return DateTimeBehavior.DateTime;
+				case "LastModifiedDate": return DateTimeBehavior.None;
+				default: return DateTimeBehavior.None;
 			}	
 		}
 

@@ -451,8 +451,8 @@ namespace cyviRix.Prm.BusinessObject
 			switch(propName)
 			{
 				// LastModifiedDate is treated as UTC, so values are not converted from local time.
-				case "LastModifiedDate": return DateTimeBehavior.ForceUtc;
-				default: return DateTimeBehavior.Normal;
+				case "LastModifiedDate": return DateTimeBehavior.Utc;
+				default: return DateTimeBehavior.None;
 			}
 		}
 

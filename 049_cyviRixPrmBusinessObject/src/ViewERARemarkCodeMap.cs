@@ -428,7 +428,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			switch(propName)
 			{
-				default: return DateTimeBehavior.Normal;
+				default: return DateTimeBehavior.None;
 			}
 		}
 

@@ -241,7 +241,7 @@ namespace cyviRix.Prm.BusinessObject {
         }
 
         public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
-            return DateTimeBehavior.Default;
+            return DateTimeBehavior.None;
         }
 
         /// <summary>

@@ -242,7 +242,7 @@ namespace cyviRix.Prm.BusinessObject
 
 		public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
 		{
-			return DateTimeBehavior.Normal;
+			return DateTimeBehavior.None;
 		}
 
 		/// <summary>

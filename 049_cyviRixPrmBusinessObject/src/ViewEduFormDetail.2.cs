@@ -694,8 +694,8 @@ namespace cyviRix.Prm.BusinessObject
 		public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
 		{	
 			if(propName == "LastModifiedDate")
-				return DateTimeBehavior.UTCValue;
-			return DateTimeBehavior.Normal;
+				return DateTimeBehavior.Utc;
+			return DateTimeBehavior.None;
 		}
 
 		public override string GetPropertyTypeName(string propName)

@@ -434,7 +434,7 @@ namespace cyviRix.Prm.BusinessObject
       public override DateTimeBehavior GetPropertyDateTimeBehavior (string propName)
       {
         // Every property reports Instant, even though this view has no date columns.
-        return DateTimeBehavior.Instant;
+        return DateTimeBehavior.None;
       } // GetPropertyDateTimeBehavior
 
       /// <summary>

@@ -510,13 +510,13 @@ namespace cyviRix.Prm.BusinessObject
 				// Both submit and transmit dates are treated as date-only, so a time of day held
 				// in them is not part of the value; all other columns default to DateTime.
 				case "SubmitDate":
-					return DateTimeBehavior.Date;
+					return DateTimeBehavior.DateOnly;
 				case "TransmitDate":
-					return DateTimeBehavior.Date;
+					return DateTimeBehavior.DateOnly;
 				default:
 					break;
 			}
-			return DateTimeBehavior.DateTime;
+			return DateTimeBehavior.None;
 		}
 		#endregion 
 

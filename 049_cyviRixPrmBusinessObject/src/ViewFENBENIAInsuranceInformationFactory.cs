@@ -501,10 +501,10 @@ namespace cyviRix.Prm.BusinessObject
 				// LastModifiedDate is the only column marked SaveUpdate; all the others are
 				// Unspecified.
 				case "LastModifiedDate":
-					return DateTimeBehavior.SaveUpdate;
+					return DateTimeBehavior.None;
 
 				default:
-					return DateTimeBehavior.Unspecified;
+					return DateTimeBehavior.None;
 			}
 		}
 		///<summary>

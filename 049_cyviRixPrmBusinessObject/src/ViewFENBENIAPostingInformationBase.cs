@@ -267,7 +267,7 @@ case "CreditInsurancePayer": return 100;
 		{
 			switch (propName)
 			{
-case "CreatedDateTime": return Neo.Core.DateTimeBehavior.AutoInsertDate;
+case "CreatedDateTime": return Neo.Core.DateTimeBehavior.None;
 				default: return Neo.Core.DateTimeBehavior.None;
 			}
 

@@ -306,9 +306,9 @@ namespace cyviRix.Prm.BusinessObject {
 			switch (propName) {
 			// Both date columns use the server date-time-offset behaviour; any new date column
 			// needs an entry here or it gets Unset.
-			case "LastModifiedDate": return DateTimeBehavior.ServerDateTimeOffset;
-			case "LastDatePrinted": return DateTimeBehavior.ServerDateTimeOffset;
-			default: return DateTimeBehavior.Unset;
+			case "LastModifiedDate": return DateTimeBehavior.None;
+			case "LastDatePrinted": return DateTimeBehavior.None;
+			default: return DateTimeBehavior.None;
 			}
 		} 
 		public override string GetPropertyTypeName(string propName) {

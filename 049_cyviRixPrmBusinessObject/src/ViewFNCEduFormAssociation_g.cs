@@ -247,7 +247,7 @@ namespace cyviRix.Prm.BusinessObject {
     				object ocFKValue = Row["GenderUid"];
     				// Unlike Gender, this resolves through the context with Extended load rules
     				// and keeps the read lock held for the whole lookup.
-    				if (ocFKValue != DBNull.Value) return Context.GetObjectFromTable<ListGender>(ocFKValue, ObjectContext.LoadRules.Extended); else
+    				if (ocFKValue != DBNull.Value) return Context.GetObjectFromTable<ListGender>(ocFKValue, ObjectContext.LoadRules.Preferred); else
     				return null;
 				});
 			}
@@ -283,7 +283,7 @@ namespace cyviRix.Prm.BusinessObject {
 				return EntityObjectLockExtension.PerformUsingReadLock(this.Context.EntityObjectLock, emap.TableName, delegate
 				{
     				object ocFKValue = Row["AgeTimeTypeUid"];
-    				if (ocFKValue != DBNull.Value) return Context.GetObjectFromTable<ListTimeType>(ocFKValue, ObjectContext.LoadRules.Extended); else
+    				if (ocFKValue != DBNull.Value) return Context.GetObjectFromTable<ListTimeType>(ocFKValue, ObjectContext.LoadRules.Preferred); else
     				return null;
 				});
 			}
@@ -317,7 +317,7 @@ namespace cyviRix.Prm.BusinessObject {
 				return EntityObjectLockExtension.PerformUsingReadLock(this.Context.EntityObjectLock, emap.TableName, delegate
 				{
     				object ocFKValue = Row["RecurTimeTypeUid"];
-    				if (ocFKValue != DBNull.Value) return Context.GetObjectFromTable<ListTimeType>(ocFKValue, ObjectContext.LoadRules.Extended); else
+    				if (ocFKValue != DBNull.Value) return Context.GetObjectFromTable<ListTimeType>(ocFKValue, ObjectContext.LoadRules.Preferred); else
     				return null;
 				});
 			}
@@ -351,7 +351,7 @@ namespace cyviRix.Prm.BusinessObject {
 				return EntityObjectLockExtension.PerformUsingReadLock(this.Context.EntityObjectLock, emap.TableName, delegate
 				{
     				object ocFKValue = Row["EduFormUid"];
-    				if (ocFKValue != DBNull.Value) return Context.GetObjectFromTable<ListEduForm>(ocFKValue, ObjectContext.LoadRules.Extended); else
+    				if (ocFKValue != DBNull.Value) return Context.GetObjectFromTable<ListEduForm>(ocFKValue, ObjectContext.LoadRules.Preferred); else
     				return null;
 				});
 			}
@@ -385,7 +385,7 @@ namespace cyviRix.Prm.BusinessObject {
 				return EntityObjectLockExtension.PerformUsingReadLock(this.Context.EntityObjectLock, emap.TableName, delegate
 				{
     				object ocFKValue = Row["EduFormAssociationUid"];
-    				if (ocFKValue != DBNull.Value) return Context.GetObjectFromTable<ListEduFormAssociation>(ocFKValue, ObjectContext.LoadRules.Extended); else
+    				if (ocFKValue != DBNull.Value) return Context.GetObjectFromTable<ListEduFormAssociation>(ocFKValue, ObjectContext.LoadRules.Preferred); else
     				return null;
 				});
 			}

@@ -232,8 +232,8 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// Only LastModifiedDate keeps the time of day; any other name falls back to date
 				// only.
-				case "LastModifiedDate" : return DateTimeBehavior.DateTime;
-				default : return DateTimeBehavior.Date;
+				case "LastModifiedDate" : return DateTimeBehavior.None;
+				default : return DateTimeBehavior.DateOnly;
 			}
 		}
 

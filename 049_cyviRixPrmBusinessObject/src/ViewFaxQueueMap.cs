@@ -283,10 +283,10 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			switch(propName)
 			{
-				case "SubmitTime" : return Neo.Core.DateTimeBehavior.ConvertUniversalToLocal;
-				case "CompletionTime" : return Neo.Core.DateTimeBehavior.ConvertUniversalToLocal;
-				case "LastModifiedDate" : return Neo.Core.DateTimeBehavior.ConvertUniversalToLocal;
-				default: return Neo.Core.DateTimeBehavior.Normal;
+				case "SubmitTime" : return Neo.Core.DateTimeBehavior.Utc;
+				case "CompletionTime" : return Neo.Core.DateTimeBehavior.Utc;
+				case "LastModifiedDate" : return Neo.Core.DateTimeBehavior.Utc;
+				default: return Neo.Core.DateTimeBehavior.None;
 			}
 		}
 		/// <summary>

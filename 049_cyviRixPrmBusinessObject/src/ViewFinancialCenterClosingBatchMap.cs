@@ -382,7 +382,7 @@ namespace cyviRix.Prm.BusinessObject
 			switch(propName)
 			{
 				default:
-					return DateTimeBehavior.TreatAsLocalTime;
+					return DateTimeBehavior.Local;
 			}
 		}
 

@@ -406,7 +406,7 @@ namespace cyviRix.Prm.BusinessObject
 				default:
 					// This default also applies to OldestSuperbillDateEnteredCollections, so it is
 					// treated as local time.
-					return DateTimeBehavior.TreatAsLocalTime;
+					return DateTimeBehavior.Local;
 			}
 		}
 

@@ -553,9 +553,9 @@ namespace cyviRix.Prm.BusinessObject {
 		public override global::Neo.Core.DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
 			// Only Sequence is a date, so only Sequence gets rounded date handling.
 			if ((propName == "Sequence")) {
-				return global::Neo.Core.DateTimeBehavior.Rounded;
+				return global::Neo.Core.DateTimeBehavior.None;
 			}
-			return global::Neo.Core.DateTimeBehavior.NotApplicable;
+			return global::Neo.Core.DateTimeBehavior.None;
 		}
 		
 		public override string GetPropertyTypeName(string propName) {

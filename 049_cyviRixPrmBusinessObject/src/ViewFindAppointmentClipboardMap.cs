@@ -381,7 +381,7 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName)
 			{
 			case "StartDateTime":
-				return DateTimeBehavior.UtcToLocal;
+				return DateTimeBehavior.Utc;
 			default:
 				return DateTimeBehavior.None;
 			}

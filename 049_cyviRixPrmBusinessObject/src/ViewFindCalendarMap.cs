@@ -349,9 +349,9 @@ namespace cyviRix.Prm.BusinessObject
         {
 			switch (propName)
 			{
-				case "LastModifiedDate": return DateTimeBehavior.LocalTime;
+				case "LastModifiedDate": return DateTimeBehavior.Local;
 			}
-			return DateTimeBehavior.UtcTime;
+			return DateTimeBehavior.Utc;
         }
 
 		/// <summary>

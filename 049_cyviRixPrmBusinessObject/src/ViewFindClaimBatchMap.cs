@@ -258,11 +258,11 @@ namespace cyviRix.Prm.BusinessObject
                 // Local-time behavior matches the ToLocalTime conversion in the entity getters.
                 case "ClaimDate":
                     {
-                        return DateTimeBehavior.LocalTime;
+                        return DateTimeBehavior.Local;
                     }
                 case "TransmissionDate":
                     {
-                        return DateTimeBehavior.LocalTime;
+                        return DateTimeBehavior.Local;
                     }
                 default:
                     {

@@ -274,9 +274,9 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName)
 			{
 				case "LastModifiedDate":
-					return Neo.Core.DateTimeBehavior.Age;
+					return Neo.Core.DateTimeBehavior.None;
 				default:
-					return Neo.Core.DateTimeBehavior.Normal;
+					return Neo.Core.DateTimeBehavior.None;
 			}
 		}
 		

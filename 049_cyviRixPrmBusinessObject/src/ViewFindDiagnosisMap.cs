@@ -290,7 +290,7 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName)
 			{
 				default:
-					return Neo.Core.DateTimeBehavior.Normal;
+					return Neo.Core.DateTimeBehavior.None;
 			}
 		}
 		

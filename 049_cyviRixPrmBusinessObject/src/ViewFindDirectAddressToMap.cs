@@ -337,7 +337,7 @@ namespace cyviRix.Prm.BusinessObject
 		public override Neo.Core.DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
 			switch ( propName ) {
 			default:
-				return Neo.Core.DateTimeBehavior.DateTime;
+				return Neo.Core.DateTimeBehavior.None;
 			}
 		}
 

@@ -88,7 +88,7 @@ namespace cyviRix.Prm.BusinessObject
             var qualifier = new DynamicQualifier();
 			// The provider uids are OR'ed together, and the result is also required to be an
 			// active user address with an active partner. Providers must not be null.
-			qualifier.AppendMultipleOrCondition("ProviderUid", DynamicQualifier.ComparisonType.Equals, providers.ToArray());
+			qualifier.AppendMultipleOrCondition("ProviderUid", DynamicQualifier.ComparisonType.Equal, providers.ToArray());
 			qualifier.AppendCondition("IsUser", true);
 			qualifier.AppendCondition("Inactive", false);
 			qualifier.AppendCondition("IntegrationPartnerInactive", false);

@@ -21,7 +21,7 @@ namespace cyviRix.Prm.BusinessObject
 			get
 			{
 				// Loads the batch by its uid with no load rules applied.
-				return this.Context.GetObjectFromTable<DocumentBatch>(DocumentBatchUid, ObjectContext.LoadRules.None);
+				return this.Context.GetObjectFromTable<DocumentBatch>(DocumentBatchUid, ObjectContext.LoadRules.Preferred);
 			}
 		}
 

@@ -364,9 +364,9 @@ namespace cyviRix.Prm.BusinessObject
       // KeepTime keeps the time of day on CreatedDateTime; other properties use the default
       // behaviour.
       if (propName == "CreatedDateTime") {
-        return DateTimeBehavior.KeepTime;
+        return DateTimeBehavior.None;
       }
-      return DateTimeBehavior.Default;
+      return DateTimeBehavior.None;
     }
 
 

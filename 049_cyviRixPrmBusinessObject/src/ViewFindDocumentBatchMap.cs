@@ -371,11 +371,11 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			switch (propName) 
 			{
-				case "CreatedDateTime": return Neo.Core.DateTimeBehavior.UtcDateTime;
-				case "LastModifiedDate": return Neo.Core.DateTimeBehavior.UtcDateTime;
-				case "Aggregate_StartDateTime": return Neo.Core.DateTimeBehavior.UtcDateTime;
-				case "Individual_StartDateTime": return Neo.Core.DateTimeBehavior.UtcDateTime;
-				default: return Neo.Core.DateTimeBehavior.Default;
+				case "CreatedDateTime": return Neo.Core.DateTimeBehavior.Utc;
+				case "LastModifiedDate": return Neo.Core.DateTimeBehavior.Utc;
+				case "Aggregate_StartDateTime": return Neo.Core.DateTimeBehavior.Utc;
+				case "Individual_StartDateTime": return Neo.Core.DateTimeBehavior.Utc;
+				default: return Neo.Core.DateTimeBehavior.None;
 			}
 		}
 		

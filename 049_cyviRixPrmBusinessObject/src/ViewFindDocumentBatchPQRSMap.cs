@@ -349,7 +349,7 @@ namespace cyviRix.Prm.BusinessObject
     public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
     {
       // There is no date column here, so every property gets the default behaviour.
-      return DateTimeBehavior.Default;
+      return DateTimeBehavior.None;
     }
 
 

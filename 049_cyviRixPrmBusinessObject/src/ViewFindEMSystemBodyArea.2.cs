@@ -548,7 +548,7 @@ namespace cyviRix.Prm.BusinessObject
             {
             }
             // No property is a date, so this default is never tied to a real column.
-            return global::Neo.Core.DateTimeBehavior.AsDate;
+            return global::Neo.Core.DateTimeBehavior.DateOnly;
         }
 
         /// <summary>

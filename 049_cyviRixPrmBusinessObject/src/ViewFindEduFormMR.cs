@@ -436,7 +436,7 @@ public class ViewFindEduFormMap : EntityMap, IEntityMap
         // None.
         if(propName == "LastModifiedDate")
         {
-            return DateTimeBehavior.Now;
+            return DateTimeBehavior.None;
         }
         return DateTimeBehavior.None;
     }

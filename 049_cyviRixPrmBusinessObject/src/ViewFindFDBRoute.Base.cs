@@ -400,7 +400,7 @@ namespace cyviRix.Prm.BusinessObject
             }
             // No property declares a behaviour of its own, so every one, including unknown names,
             // reports local time.
-            return DateTimeBehavior.LocalTime;
+            return DateTimeBehavior.Local;
                         }
 
         #endregion

@@ -332,7 +332,7 @@ namespace cyviRix.Prm.BusinessObject
                         return EntityObjectLockExtension.PerformUsingReadLock<eRxMedicationHistoryDetail>(this.Context.EntityObjectLock, emap.TableName, ()=>
                         {
                                     object id = Row["eRxMedicationHistoryDetailUid"];
-                                    return id == DBNull.Value ? (eRxMedicationHistoryDetail)null : (eRxMedicationHistoryDetail)this.Context.GetObjectFromTable<eRxMedicationHistoryDetail>(id,ObjectContext.LoadRules.PreferTransaction);
+                                    return id == DBNull.Value ? (eRxMedicationHistoryDetail)null : (eRxMedicationHistoryDetail)this.Context.GetObjectFromTable<eRxMedicationHistoryDetail>(id,ObjectContext.LoadRules.Preferred);
                         });
                                 }
 

@@ -281,7 +281,7 @@ namespace cyviRix.Prm.BusinessObject
             switch (propName)
             {
                 default:
-                    return DateTimeBehavior.Time;
+                    return DateTimeBehavior.None;
             }
 		}
 

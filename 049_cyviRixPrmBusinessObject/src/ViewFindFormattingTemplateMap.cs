@@ -262,9 +262,9 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName)
 			{
 				case "LastModifiedDate":
-					return DateTimeBehavior.HoldServerDateTimeOffset;
+					return DateTimeBehavior.None;
 				default:
-					return DateTimeBehavior.HoldAsIsWithUtcOffset;
+					return DateTimeBehavior.Utc;
 			}
 		}
 		

@@ -300,9 +300,9 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName)
 			{
 				case "LastModifiedDate" :
-					return DateTimeBehavior.UiDateTime;
+					return DateTimeBehavior.None;
 				default:
-					return DateTimeBehavior.Time;
+					return DateTimeBehavior.None;
 			}
 		}
 

@@ -499,7 +499,7 @@ namespace cyviRix.Prm.BusinessObject
                 
 				// LastModifiedDate is stamped by the client on create and on every modify, so
 				// callers should not set it themselves.
-				case "LastModifiedDate": return DateTimeBehavior.ClientSetCreateAndModify;
+				case "LastModifiedDate": return DateTimeBehavior.None;
 				
                 default: return DateTimeBehavior.None;
             }

@@ -292,9 +292,9 @@ public class ViewFindLockedPatientMap : EntityMap
 		switch(propName)
 		{
 			case "LockDate":
-				return DateTimeBehavior.UtcOutput;
+				return DateTimeBehavior.Utc;
 			case "LockDateStart":
-				return DateTimeBehavior.UtcOutput;
+				return DateTimeBehavior.Utc;
 			default:
 				return DateTimeBehavior.None;
 		}

@@ -245,7 +245,7 @@ namespace cyviRix.Prm.BusinessObject
             switch (propName)
             {
                 case @"LastModifiedDate":
-                    return DateTimeBehavior.LastModifiedDate;
+                    return DateTimeBehavior.None;
                 default:
                     return DateTimeBehavior.None;
             }

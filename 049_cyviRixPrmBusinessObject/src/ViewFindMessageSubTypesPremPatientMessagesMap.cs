@@ -433,7 +433,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "LastModifiedDate":
 					// Only LastModifiedDate is treated as local time; every other column has no
 					// date handling.
-					return DateTimeBehavior.LocalTime;
+					return DateTimeBehavior.Local;
 				default:
 					return DateTimeBehavior.None;
 			}

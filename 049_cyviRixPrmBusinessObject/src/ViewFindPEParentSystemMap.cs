@@ -353,7 +353,7 @@ namespace cyviRix.Prm.BusinessObject
          switch (propName)
          {
          // No column is a date, so every name falls through to SmallDateTime.
-         default: return DateTimeBehavior.SmallDateTime;
+         default: return DateTimeBehavior.None;
          }
       }
       /// <summary>

@@ -551,7 +551,7 @@ namespace cyviRix.Prm.BusinessObject
             switch (propName)
             {
 
-                default: return DateTimeBehavior.Unz;
+                default: return DateTimeBehavior.None;
             }
         }
 

@@ -1191,7 +1191,7 @@ namespace cyviRix.Prm.BusinessObject
 		public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
 		{
 
-			return DateTimeBehavior.NotSpecified;
+			return DateTimeBehavior.None;
 		}
 
 		/// <summary>

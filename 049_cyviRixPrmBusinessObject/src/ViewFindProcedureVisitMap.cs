@@ -348,7 +348,7 @@ namespace cyviRix.Prm.BusinessObject
 		}
 		public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
 		{
-			return DateTimeBehavior.UseClientOrServer;
+			return DateTimeBehavior.None;
 		}
 		/// <summary>
 		/// Unknown names throw here, unlike GetPropertyType, which falls back to the base class.

@@ -316,7 +316,7 @@ namespace cyviRix.Prm.BusinessObject
 					{
 						// These load rules are passed on every read, so each access asks the
 						// context for a refreshed ListHistoryGroup.
-						return Context.GetObjectFromTable<global::cyviRix.Prm.BusinessObject.ListHistoryGroup>(relatedId, Neo.Core.ObjectContext.LoadRules.Precache | Neo.Core.ObjectContext.LoadRules.Refresh);
+						return Context.GetObjectFromTable<global::cyviRix.Prm.BusinessObject.ListHistoryGroup>(relatedId, Neo.Core.ObjectContext.LoadRules.Preferred | Neo.Core.ObjectContext.LoadRules.ForceReload);
 					}
 					else
 					{

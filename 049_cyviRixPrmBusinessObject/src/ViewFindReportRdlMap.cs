@@ -400,7 +400,7 @@ namespace cyviRix.Prm.BusinessObject
 				default:
 					break;
 			}
-			return DateTimeBehavior.TypeDefault;
+			return DateTimeBehavior.None;
 		}
 
 		/// <summary>

@@ -378,7 +378,7 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName)
 			{
 				case "LastModifiedDate" : 
-					return DateTimeBehavior.UpdateTime;
+					return DateTimeBehavior.None;
 				default : 
 					return DateTimeBehavior.None;
 			}

@@ -158,7 +158,7 @@ namespace cyviRix.Prm.BusinessObject
       	if (propName == "UserDefined") return 3;
       	
       	return -1; }
-    public override Neo.Core.DateTimeBehavior GetPropertyDateTimeBehavior(string propName) { return Neo.Core.DateTimeBehavior.Normal; }
+    public override Neo.Core.DateTimeBehavior GetPropertyDateTimeBehavior(string propName) { return Neo.Core.DateTimeBehavior.None; }
     /// <summary>
     /// Unlike GetPropertyType, an unknown name throws here instead of falling back to the base.
     /// </summary>

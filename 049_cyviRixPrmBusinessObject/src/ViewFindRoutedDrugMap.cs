@@ -224,7 +224,7 @@ namespace cyviRix.Prm.BusinessObject
     public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
     {
       
-      return DateTimeBehavior.Unspecified;
+      return DateTimeBehavior.None;
     }
 
     /// <summary>

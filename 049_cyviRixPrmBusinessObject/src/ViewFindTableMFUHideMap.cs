@@ -336,7 +336,7 @@ namespace cyviRix.Prm.BusinessObject
                 case "LastModifiedDate":
                     // Only LastModifiedDate gets date-time handling; it is the value the entity
                     // turns into local time.
-                    return DateTimeBehavior.DateTime;
+                    return DateTimeBehavior.None;
                 default:
                     return DateTimeBehavior.None;
             }

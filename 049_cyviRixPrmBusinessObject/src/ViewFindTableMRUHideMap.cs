@@ -209,7 +209,7 @@ namespace cyviRix.Prm.BusinessObject {
             switch( propName ) {
                 // This tells the framework the stored value is universal time, which matches the
                 // ToLocalTime call in the entity.
-                case "LastModifiedDate": return DateTimeBehavior.StoresUniversalTime;
+                case "LastModifiedDate": return DateTimeBehavior.Utc;
                 default: break;
             }
             return DateTimeBehavior.None;

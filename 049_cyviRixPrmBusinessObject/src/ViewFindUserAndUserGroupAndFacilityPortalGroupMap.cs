@@ -432,7 +432,7 @@ namespace cyviRix.Prm.BusinessObject
 			{				
 				default:
 					// There are no date columns, so every name gets Real.
-					return DateTimeBehavior.Real;
+					return DateTimeBehavior.None;
 			}	
 		}
 

@@ -294,7 +294,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 		    switch (propName)
 		    {
-            	default: return DateTimeBehavior.Ignore;
+            	default: return DateTimeBehavior.None;
             }
 		}
 

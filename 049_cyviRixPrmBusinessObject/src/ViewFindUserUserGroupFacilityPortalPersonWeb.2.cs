@@ -950,7 +950,7 @@ namespace cyviRix.Prm.BusinessObject
 			{				
 				default:
 					// There are no date columns here, so every name gets Real.
-					return DateTimeBehavior.Real;
+					return DateTimeBehavior.None;
 			}	
 		}
 

@@ -494,7 +494,7 @@ namespace cyviRix.Prm.BusinessObject
       {
       }
       // No column here is a date, so this default is never tied to a real property.
-      return DateTimeBehavior.NullIsMinValue;
+      return DateTimeBehavior.None;
     }
 
     /// <summary>

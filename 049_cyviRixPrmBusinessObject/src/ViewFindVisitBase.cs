@@ -284,7 +284,7 @@ namespace cyviRix.Prm.BusinessObject
 					object aUid = Row["PatientUid"];
 					if (aUid != DBNull.Value)
 					{
-						return Context.GetObjectFromTable<ViewFindPatient>(aUid, ObjectContext.LoadRules.TryCache | ObjectContext.LoadRules.QueryCache);
+						return Context.GetObjectFromTable<ViewFindPatient>(aUid, ObjectContext.LoadRules.Preferred);
 					}
 					return null;
 				});

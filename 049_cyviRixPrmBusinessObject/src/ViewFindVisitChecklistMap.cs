@@ -481,7 +481,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
 					// Only LastModifiedDate carries both date and time; the entity converts it to
 					// local time when it is read.
-					return DateTimeBehavior.DateTime;
+					return DateTimeBehavior.None;
 				}
 			}
 			return DateTimeBehavior.None;

@@ -323,13 +323,13 @@ namespace cyviRix.Prm.BusinessObject
 
 		/// <summary>
 		/// Unlike WaitingListDetail, this reads the key and loads the object from the context table
-		/// with LoadRules.All, all inside the read lock. The setter is the same as the plain
+		/// with LoadRules.Preferred, all inside the read lock. The setter is the same as the plain
 		/// property's.
 		/// </summary>
 		public virtual WaitingListDetail WaitingListDetailPreferred { 
 			get { return this.Context.EntityObjectLock.PerformUsingReadLock(this.EntityMap.TableName, delegate () {
                 object uid = this.Row["WaitingListDetailUid"];
-                if(uid!=System.DBNull.Value){return this.Context.GetObjectFromTable<WaitingListDetail>(uid, Neo.Core.ObjectContext.LoadRules.All);}else{return null;}
+                if(uid!=System.DBNull.Value){return this.Context.GetObjectFromTable<WaitingListDetail>(uid, Neo.Core.ObjectContext.LoadRules.Preferred);}else{return null;}
             }); }
 			set { SetRelatedObject(value, "WaitingListDetailUid", "WaitingListDetailUid"); }					
 		}
@@ -356,7 +356,7 @@ namespace cyviRix.Prm.BusinessObject
 		public virtual RelWaitingListWaitingListDetail RelWaitingListWaitingListDetailPreferred { 
 			get { return this.Context.EntityObjectLock.PerformUsingReadLock(this.EntityMap.TableName, delegate () {
                 object uid = this.Row["RelWaitingListWaitingListDetailUid"];
-                if(uid!=System.DBNull.Value){return this.Context.GetObjectFromTable<RelWaitingListWaitingListDetail>(uid, Neo.Core.ObjectContext.LoadRules.All);}else{return null;}
+                if(uid!=System.DBNull.Value){return this.Context.GetObjectFromTable<RelWaitingListWaitingListDetail>(uid, Neo.Core.ObjectContext.LoadRules.Preferred);}else{return null;}
             }); }
 			set { SetRelatedObject(value, "RelWaitingListWaitingListDetailUid", "RelWaitingListWaitingListDetailUid"); }					
 		}
@@ -383,7 +383,7 @@ namespace cyviRix.Prm.BusinessObject
 		public virtual WaitingList WaitingListPreferred { 
 			get { return this.Context.EntityObjectLock.PerformUsingReadLock(this.EntityMap.TableName, delegate () {
                 object uid = this.Row["WaitingListUid"];
-                if(uid!=System.DBNull.Value){return this.Context.GetObjectFromTable<WaitingList>(uid, Neo.Core.ObjectContext.LoadRules.All);}else{return null;}
+                if(uid!=System.DBNull.Value){return this.Context.GetObjectFromTable<WaitingList>(uid, Neo.Core.ObjectContext.LoadRules.Preferred);}else{return null;}
             }); }
 			set { SetRelatedObject(value, "WaitingListUid", "WaitingListUid"); }					
 		}
@@ -415,7 +415,7 @@ namespace cyviRix.Prm.BusinessObject
 		public virtual ViewFindPatient PatientPreferred { 
 			get { return this.Context.EntityObjectLock.PerformUsingReadLock(this.EntityMap.TableName, delegate () {
                 object uid = this.Row["PatientUid"];
-                if(uid!=System.DBNull.Value){return this.Context.GetObjectFromTable<ViewFindPatient>(uid, Neo.Core.ObjectContext.LoadRules.All);}else{return null;}
+                if(uid!=System.DBNull.Value){return this.Context.GetObjectFromTable<ViewFindPatient>(uid, Neo.Core.ObjectContext.LoadRules.Preferred);}else{return null;}
             }); }
 			set { SetRelatedObject(value, "PatientUid", "PersonUid"); }					
 		}
@@ -445,7 +445,7 @@ namespace cyviRix.Prm.BusinessObject
 		public virtual ViewProvider ProviderPreferred { 
 			get { return this.Context.EntityObjectLock.PerformUsingReadLock(this.EntityMap.TableName, delegate () {
                 object uid = this.Row["ProviderUid"];
-                if(uid!=System.DBNull.Value){return this.Context.GetObjectFromTable<ViewProvider>(uid, Neo.Core.ObjectContext.LoadRules.All);}else{return null;}
+                if(uid!=System.DBNull.Value){return this.Context.GetObjectFromTable<ViewProvider>(uid, Neo.Core.ObjectContext.LoadRules.Preferred);}else{return null;}
             }); }
 			set { SetRelatedObject(value, "ProviderUid", "PersonUid"); }					
 		}
@@ -474,7 +474,7 @@ namespace cyviRix.Prm.BusinessObject
 		public virtual ListAppointmentType ListAppointmentTypePreferred { 
 			get { return this.Context.EntityObjectLock.PerformUsingReadLock(this.EntityMap.TableName, delegate () {
                 object uid = this.Row["AppointmentTypeUid"];
-                if(uid!=System.DBNull.Value){return this.Context.GetObjectFromTable<ListAppointmentType>(uid, Neo.Core.ObjectContext.LoadRules.All);}else{return null;}
+                if(uid!=System.DBNull.Value){return this.Context.GetObjectFromTable<ListAppointmentType>(uid, Neo.Core.ObjectContext.LoadRules.Preferred);}else{return null;}
             }); }
 			set { SetRelatedObject(value, "AppointmentTypeUid", "AppointmentTypeUid"); }					
 		}
@@ -503,7 +503,7 @@ namespace cyviRix.Prm.BusinessObject
 		public virtual ListWaitingListPriority WaitingListPriorityPreferred { 
 			get { return this.Context.EntityObjectLock.PerformUsingReadLock(this.EntityMap.TableName, delegate () {
                 object uid = this.Row["WaitingListPriorityUid"];
-                if(uid!=System.DBNull.Value){return this.Context.GetObjectFromTable<ListWaitingListPriority>(uid, Neo.Core.ObjectContext.LoadRules.All);}else{return null;}
+                if(uid!=System.DBNull.Value){return this.Context.GetObjectFromTable<ListWaitingListPriority>(uid, Neo.Core.ObjectContext.LoadRules.Preferred);}else{return null;}
             }); }
 			set { SetRelatedObject(value, "WaitingListPriorityUid", "WaitingListPriorityUid"); }					
 		}
@@ -532,7 +532,7 @@ namespace cyviRix.Prm.BusinessObject
 		public virtual ListServiceSite ServiceSitePreferred { 
 			get { return this.Context.EntityObjectLock.PerformUsingReadLock(this.EntityMap.TableName, delegate () {
                 object uid = this.Row["ServiceSiteUid"];
-                if(uid!=System.DBNull.Value){return this.Context.GetObjectFromTable<ListServiceSite>(uid, Neo.Core.ObjectContext.LoadRules.All);}else{return null;}
+                if(uid!=System.DBNull.Value){return this.Context.GetObjectFromTable<ListServiceSite>(uid, Neo.Core.ObjectContext.LoadRules.Preferred);}else{return null;}
             }); }
 			set { SetRelatedObject(value, "ServiceSiteUid", "ServiceSiteUid"); }					
 		}
@@ -559,7 +559,7 @@ namespace cyviRix.Prm.BusinessObject
 		public virtual Appointment AppointmentPreferred { 
 			get { return this.Context.EntityObjectLock.PerformUsingReadLock(this.EntityMap.TableName, delegate () {
                 object uid = this.Row["AppointmentUid"];
-                if(uid!=System.DBNull.Value){return this.Context.GetObjectFromTable<Appointment>(uid, Neo.Core.ObjectContext.LoadRules.All);}else{return null;}
+                if(uid!=System.DBNull.Value){return this.Context.GetObjectFromTable<Appointment>(uid, Neo.Core.ObjectContext.LoadRules.Preferred);}else{return null;}
             }); }
 			set { SetRelatedObject(value, "AppointmentUid", "AppointmentUid"); }					
 		}

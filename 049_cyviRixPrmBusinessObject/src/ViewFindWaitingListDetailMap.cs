@@ -376,9 +376,9 @@ namespace cyviRix.Prm.BusinessObject
 		public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
 		{
 			if (propName == "StartDateTime")
-				return DateTimeBehavior.LocalTime;
+				return DateTimeBehavior.Local;
 			if (propName == "EndDateTime")
-				return DateTimeBehavior.LocalTime;
+				return DateTimeBehavior.Local;
 			return DateTimeBehavior.None;
 		}
 		/// <summary>

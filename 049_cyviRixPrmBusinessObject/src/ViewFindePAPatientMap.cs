@@ -386,7 +386,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				default : 
 					// Every property, including Birthdate and Deathdate, uses IsoUtc.
-					return DateTimeBehavior.IsoUtc;
+					return DateTimeBehavior.Utc;
 			}
 		}
 

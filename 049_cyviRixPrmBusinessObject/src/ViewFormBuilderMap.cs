@@ -213,7 +213,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			switch (propName)
 			{
-				case "LastModifiedDate": return Neo.Core.DateTimeBehavior.ServerAssigned;
+				case "LastModifiedDate": return Neo.Core.DateTimeBehavior.None;
 				default: return Neo.Core.DateTimeBehavior.None;
 			}
 		}

@@ -457,7 +457,7 @@ namespace cyviRix.Prm.BusinessObject
 			switch(propName)
 			{
 			}
-			return Neo.Core.DateTimeBehavior.NoDateTimeBehavior;
+			return Neo.Core.DateTimeBehavior.None;
 		}
 		
 		/// <summary>

@@ -239,7 +239,7 @@ namespace cyviRix.Prm.BusinessObject
 			switch(propName)
 			{
 			}
-			return Neo.Core.DateTimeBehavior.NoDateTimeBehavior;
+			return Neo.Core.DateTimeBehavior.None;
 		}
 		
 		/// <summary>

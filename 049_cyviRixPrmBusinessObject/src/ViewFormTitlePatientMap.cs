@@ -630,7 +630,7 @@ namespace cyviRix.Prm.BusinessObject
     {
         switch (propName)
         {
-        default: return DateTimeBehavior.DateAndTime;
+        default: return DateTimeBehavior.None;
         }
     }
             

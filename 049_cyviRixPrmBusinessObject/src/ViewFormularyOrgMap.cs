@@ -379,9 +379,9 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// Only LastModifiedDate takes its time from the database server, so timestamps
 				// from several machines stay comparable; every other date uses the local clock.
-				case "LastModifiedDate": return DateTimeBehavior.UseDatabaseTime;
+				case "LastModifiedDate": return DateTimeBehavior.None;
 			}
-				return DateTimeBehavior.UseMachineTime;
+				return DateTimeBehavior.None;
 		}
 
 		/// <summary/>

@@ -364,7 +364,7 @@ namespace cyviRix.Prm.BusinessObject
 			}
 				// No column asks for database time, so ServiceDate is handled with the machine
 				// clock.
-				return DateTimeBehavior.UseMachineTime;
+				return DateTimeBehavior.None;
 		}
 
 		/// <summary/>

@@ -457,9 +457,9 @@ namespace cyviRix.Prm.BusinessObject {
             if ((propName == "LoggedTime")) {
                 // Only LoggedTime is stored as a plain DateTime that ignores offsets, which
                 // matches its UTC-to-local conversion in the getter.
-                return DateTimeBehavior.IgnoreDateTimeOffset;
+                return DateTimeBehavior.None;
             }
-            return DateTimeBehavior.Normal;
+            return DateTimeBehavior.None;
         }
 
         /// <summary>

@@ -310,7 +310,7 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName)
 			{
 				default:
-					return Neo.Core.DateTimeBehavior.NoDateOrTime;
+					return Neo.Core.DateTimeBehavior.None;
 			}
 		}
 		

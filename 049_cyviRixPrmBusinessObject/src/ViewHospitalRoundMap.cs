@@ -295,7 +295,7 @@ namespace cyviRix.Prm.BusinessObject
         /// </summary>
         public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName) 
         {
-            return DateTimeBehavior.NeverUseDateTime;
+            return DateTimeBehavior.None;
         }	
 
         /// <summary>

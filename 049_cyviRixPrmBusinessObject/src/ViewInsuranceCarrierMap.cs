@@ -260,7 +260,7 @@ namespace cyviRix.Prm.BusinessObject
 
         public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName) 
         {
-            return DateTimeBehavior.NeverUseDateTime;
+            return DateTimeBehavior.None;
         }	
 
         public override string GetPropertyTypeName(string propName) 

@@ -590,7 +590,7 @@ namespace cyviRix.Prm.BusinessObject
                     case "LastModifiedDate":
                     // LastModifiedDate is marked to update on modification, and the getter
                     // converts it to local time.
-                    return DateTimeBehavior.UpdateOnModified;
+                    return DateTimeBehavior.None;
                 default:
                     return DateTimeBehavior.None;
             }

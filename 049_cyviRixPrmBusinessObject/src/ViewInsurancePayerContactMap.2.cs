@@ -331,7 +331,7 @@ namespace cyviRix.Prm.BusinessObject
             {
 
                 default:
-                    return DateTimeBehavior.Default;
+                    return DateTimeBehavior.None;
             }
         }
         

@@ -241,7 +241,7 @@ namespace cyviRix.Prm.BusinessObject
             {
 
                 default:
-                    return DateTimeBehavior.Default;
+                    return DateTimeBehavior.None;
             }
         }
         

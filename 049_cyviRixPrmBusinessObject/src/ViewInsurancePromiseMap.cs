@@ -234,7 +234,7 @@ namespace cyviRix.Prm.BusinessObject
 			// Only LastModifiedDate carries a time of day. The two promise dates are DATE columns
 			// with DateTimeBehavior.None.
 			return 
-				propName == "LastModifiedDate" ? DateTimeBehavior.DateTime : 
+				propName == "LastModifiedDate" ? DateTimeBehavior.None : 
 				DateTimeBehavior.None;
 		}
 

@@ -546,7 +546,7 @@ return !(Row["RelProviderIntegrationPartnerUid"] == DBNull.Value || Row["Integra
 			switch(propName)
 			{
 				default:
-					return DateTimeBehavior.IgnoreTimeZone;
+					return DateTimeBehavior.None;
 			}
 		}
 		public override string GetPropertyTypeName(string propName)

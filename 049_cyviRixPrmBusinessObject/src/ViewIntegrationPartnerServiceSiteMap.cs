@@ -227,7 +227,7 @@ namespace cyviRix.Prm.BusinessObject {
 		public override Neo.Core.DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
 			switch (propName) {
 
-				default: return DateTimeBehavior.Normal;
+				default: return DateTimeBehavior.None;
 			}
 		}
 

@@ -254,9 +254,9 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			switch (propName)
 			{
-				case "DateStarted" : return DateTimeBehavior.DateTime;
-				case "DateEnded" : return DateTimeBehavior.DateTime;
-				case "LastModifiedDate" : return DateTimeBehavior.DateTime;
+				case "DateStarted" : return DateTimeBehavior.None;
+				case "DateEnded" : return DateTimeBehavior.None;
+				case "LastModifiedDate" : return DateTimeBehavior.None;
 				default: break;
 			}
 			return DateTimeBehavior.None;

@@ -291,7 +291,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "DateEnded":
 					return Neo.Core.DateTimeBehavior.DateOnly; 
 				default:
-					return Neo.Core.DateTimeBehavior.NoDefaultBehavior; 
+					return Neo.Core.DateTimeBehavior.None; 
 			}
 		} 
 

@@ -585,7 +585,7 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName)
 			{ 
 				default:
-					return Neo.Core.DateTimeBehavior.NoDefaultBehavior; 
+					return Neo.Core.DateTimeBehavior.None; 
 			}
 		} 
 

@@ -228,7 +228,7 @@ namespace cyviRix.Prm.BusinessObject
 
 		public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
 		{
-			return DateTimeBehavior.UNSET;
+			return DateTimeBehavior.None;
 		}
 
 		#endregion

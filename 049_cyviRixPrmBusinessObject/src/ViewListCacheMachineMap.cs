@@ -471,9 +471,9 @@ namespace cyviRix.Prm.BusinessObject
 				case "LastModifiedDate":
 					// Only LastModifiedDate keeps both date and time; the entity converts it to
 					// local time when it is read.
-					return DateTimeBehavior.DateTime;
+					return DateTimeBehavior.None;
 				default:
-					return DateTimeBehavior.Default;
+					return DateTimeBehavior.None;
 			}
 		}
 

@@ -531,7 +531,7 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName)
 			{
 				default:
-					return DateTimeBehavior.Unspecified;
+					return DateTimeBehavior.None;
 			}
 		}
 

@@ -792,9 +792,9 @@ namespace cyviRix.Prm.BusinessObject
 				// FileDate is the only UTC column. The property getter depends on this when it
 				// converts to local time.
 				case "FileDate":
-					return DateTimeBehavior.UTC;
+					return DateTimeBehavior.Utc;
 				default:
-					return DateTimeBehavior.Unspecified;
+					return DateTimeBehavior.None;
 			}
 		}
 

@@ -408,9 +408,9 @@ namespace cyviRix.Prm.BusinessObject
   			switch(propName)
  			{
 				case "LastModifiedDate":
-					return DateTimeBehavior.LocalTime;
+					return DateTimeBehavior.Local;
 				default:
-					return DateTimeBehavior.Neutral;
+					return DateTimeBehavior.None;
  			}
  		}
 	

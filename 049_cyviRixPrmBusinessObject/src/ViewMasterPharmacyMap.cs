@@ -301,7 +301,7 @@ protected override System.Collections.IDictionary GetRelationInfos()
         public override Neo.Core.DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
         {
             
-            return Neo.Core.DateTimeBehavior.Default;
+            return Neo.Core.DateTimeBehavior.None;
         }
 
         /// <summary>

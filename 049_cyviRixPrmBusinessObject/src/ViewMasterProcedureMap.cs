@@ -480,7 +480,7 @@ return null;
 			switch (propName)
 			{
 				case "LastModifiedDate":
-					return DateTimeBehavior.UseUtc;
+					return DateTimeBehavior.Utc;
 				default: return DateTimeBehavior.None;
 			}
 		}

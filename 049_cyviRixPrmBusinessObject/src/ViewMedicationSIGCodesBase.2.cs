@@ -180,7 +180,7 @@ namespace cyviRix.Prm.BusinessObject
 					{
 						// ForceReload makes every get fetch the object from the table again,
 						// rather than reusing the relation as MedicationSIG does.
-						return Context.GetObjectFromTable<MedicationSIG>(val, ObjectContext.LoadRules.Default|ObjectContext.LoadRules.ForceReload);
+						return Context.GetObjectFromTable<MedicationSIG>(val, ObjectContext.LoadRules.Preferred|ObjectContext.LoadRules.ForceReload);
 					}
 					return null;
 				});

@@ -255,7 +255,7 @@ namespace cyviRix.Prm.BusinessObject
       {
         case "LastModifiedDate" :
           // LastModifiedDate is set by the framework both on create and on update.
-          return DateTimeBehavior.CreateAndUpdate;
+          return DateTimeBehavior.None;
         default :
           return DateTimeBehavior.None;
       }

@@ -603,18 +603,18 @@ namespace cyviRix.Prm.BusinessObject
 		public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
 		{
 			if (propName == "CreatedDateTime")
-				return DateTimeBehavior.DateTimeAlways;
+				return DateTimeBehavior.None;
 			else if (propName == "LastModifiedDate")
-				return DateTimeBehavior.DateTimeAlways;
+				return DateTimeBehavior.None;
 			else if (propName == "DateCompleted")
-				return DateTimeBehavior.DateTimeAlways;
+				return DateTimeBehavior.None;
 			else if (propName == "AppointmentStartDateTime")
-				return DateTimeBehavior.DateTimeAlways;
+				return DateTimeBehavior.None;
 			else if (propName == "LockedDate")
-				return DateTimeBehavior.DateTimeAlways;
+				return DateTimeBehavior.None;
 			else if (propName == "LockedDateStart")
-				return DateTimeBehavior.DateTimeAlways;
-			else return DateTimeBehavior.Date; // default
+				return DateTimeBehavior.None;
+			else return DateTimeBehavior.DateOnly; // default
 		}
 
 		/// <summary>

@@ -92,7 +92,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
 					object val = this.Row["MessageUid"]; 
 					if (val != DBNull.Value)
-						return this.Context.GetObjectFromTable<ViewMessageFilter>(val, ObjectContext.LoadRules.DelayedOneToOne);
+						return this.Context.GetObjectFromTable<ViewMessageFilter>(val, ObjectContext.LoadRules.Preferred);
 					return null;
 				});
 			}
@@ -436,7 +436,7 @@ namespace cyviRix.Prm.BusinessObject
 
 		public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
 		{
-			return DateTimeBehavior.UNSET;
+			return DateTimeBehavior.None;
 		}
 
 		#endregion

@@ -126,11 +126,11 @@ namespace cyviRix.Prm.BusinessObject
 			get
 			{
 				// Unlike MessageTypeBO, this resolves the object inside the read lock and uses
-				// LoadRules.LocalContext for the load.
+				// LoadRules.Preferred for the load.
 				return EntityObjectLockExtension.PerformUsingReadLock( this.Context.EntityObjectLock, emap.TableName, () => { object objA = base.Row["MessageTypeUid"];
              		if( objA != DBNull.Value )
              		{
-             			return (ListMessageType) this.Context.GetObjectFromTable<ListMessageType>( objA, ObjectContext.LoadRules.LocalContext );
+             			return (ListMessageType) this.Context.GetObjectFromTable<ListMessageType>( objA, ObjectContext.LoadRules.Preferred );
              		}
              		return null;} );
 			}
@@ -503,7 +503,7 @@ namespace cyviRix.Prm.BusinessObject
 				return EntityObjectLockExtension.PerformUsingReadLock( this.Context.EntityObjectLock, emap.TableName, () => { object objA = base.Row["AppointmentStatusUid"];
              if( objA != DBNull.Value )
              {
-             	return (ListAppointmentStatus) this.Context.GetObjectFromTable<ListAppointmentStatus>( objA, ObjectContext.LoadRules.LocalContext );
+             	return (ListAppointmentStatus) this.Context.GetObjectFromTable<ListAppointmentStatus>( objA, ObjectContext.LoadRules.Preferred );
              }
              return null;} );
 			}
@@ -555,7 +555,7 @@ namespace cyviRix.Prm.BusinessObject
 				return EntityObjectLockExtension.PerformUsingReadLock( this.Context.EntityObjectLock, emap.TableName, () => { object objA = base.Row["AttachmentTypeUid"];
              if( objA != DBNull.Value )
              {
-             	return (ListAttachmentType) this.Context.GetObjectFromTable<ListAttachmentType>( objA, ObjectContext.LoadRules.LocalContext );
+             	return (ListAttachmentType) this.Context.GetObjectFromTable<ListAttachmentType>( objA, ObjectContext.LoadRules.Preferred );
              }
              return null;} );
 			}
@@ -793,7 +793,7 @@ namespace cyviRix.Prm.BusinessObject
 				return EntityObjectLockExtension.PerformUsingReadLock( this.Context.EntityObjectLock, emap.TableName, () => { object objA = base.Row["MessageUid"];
              if( objA != DBNull.Value )
              {
-             	return (Message) this.Context.GetObjectFromTable<Message>( objA, ObjectContext.LoadRules.LocalContext );
+             	return (Message) this.Context.GetObjectFromTable<Message>( objA, ObjectContext.LoadRules.Preferred );
              }
              return null;} );
 			}
@@ -840,7 +840,7 @@ namespace cyviRix.Prm.BusinessObject
 				return EntityObjectLockExtension.PerformUsingReadLock( this.Context.EntityObjectLock, emap.TableName, () => { object objA = base.Row["MessageUid"];
              if( objA != DBNull.Value )
              {
-             	return (MessageUncomplete) this.Context.GetObjectFromTable<MessageUncomplete>( objA, ObjectContext.LoadRules.LocalContext );
+             	return (MessageUncomplete) this.Context.GetObjectFromTable<MessageUncomplete>( objA, ObjectContext.LoadRules.Preferred );
              }
              return null;} );
 			}

@@ -203,13 +203,13 @@ namespace cyviRix.Prm.BusinessObject
 		}
 
 		/// \brief
-		/// Returns the property's DateTimeBehavior - basically what kind of DateTime the property represents. DateTimeBehavior.NotADateTime means doesnt apply (not a DateTime)
+		/// Returns the property's DateTimeBehavior - basically what kind of DateTime the property represents. DateTimeBehavior.None means doesnt apply (not a DateTime)
 		public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
 		{
 			switch (propName)
 			{
 				default:
-					return DateTimeBehavior.NotADateTime;
+					return DateTimeBehavior.None;
 			}
 		}
 

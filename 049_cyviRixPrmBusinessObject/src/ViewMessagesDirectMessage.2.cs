@@ -341,11 +341,11 @@ namespace cyviRix.Prm.BusinessObject
 		public override Neo.Core.DateTimeBehavior GetPropertyDateTimeBehavior(string propName) 
 		{
 			switch( propName ) {
-				case "RetryTime" : return DateTimeBehavior.AlwaysLocaltime;
-				case "LastModifiedDate" : return DateTimeBehavior.AlwaysLocaltime;
+				case "RetryTime" : return DateTimeBehavior.Local;
+				case "LastModifiedDate" : return DateTimeBehavior.Local;
 			}
 
-			return DateTimeBehavior.AlwaysUTC; 
+			return DateTimeBehavior.Utc; 
 		}
 
 		/// <summary>

@@ -512,11 +512,11 @@ namespace cyviRix.Prm.BusinessObject
 			switch(propName)
 			{
 				case "RetryTime":
-					return DateTimeBehavior.LocalTime;
+					return DateTimeBehavior.Local;
 				case "LastModifiedDate":
-					return DateTimeBehavior.LocalTime;
+					return DateTimeBehavior.Local;
 				default:
-					return DateTimeBehavior.Default;
+					return DateTimeBehavior.None;
 			}
 		}
 

@@ -342,9 +342,9 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// Both DateTime columns are stored as UTC. The entity getters convert them to
 				// local time on read.
-				case "RetryTime": return Neo.Core.DateTimeBehavior.StoreUTC;
-				case "LastModifiedDate": return Neo.Core.DateTimeBehavior.StoreUTC;
-				default: return Neo.Core.DateTimeBehavior.Unspecified;
+				case "RetryTime": return Neo.Core.DateTimeBehavior.Utc;
+				case "LastModifiedDate": return Neo.Core.DateTimeBehavior.Utc;
+				default: return Neo.Core.DateTimeBehavior.None;
 			}
 		}
 		/// <summary>

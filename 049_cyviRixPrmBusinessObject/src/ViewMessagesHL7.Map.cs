@@ -396,13 +396,13 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// Both dates are stored as UTC and shown in local time; a value entered in local
 				// time would move by the UTC offset.
-				case "RetryTime": return DateTimeBehavior.UtcToLocal;
-				case "LastModifiedDate": return DateTimeBehavior.UtcToLocal;
+				case "RetryTime": return DateTimeBehavior.Utc;
+				case "LastModifiedDate": return DateTimeBehavior.Utc;
 			}
 
 			// Any property not listed falls back to FixupLocal, including names that are not
 			// columns.
-			return DateTimeBehavior.FixupLocal;
+			return DateTimeBehavior.Local;
 		}
 		
 		public override string GetPropertyTypeName(string propName)

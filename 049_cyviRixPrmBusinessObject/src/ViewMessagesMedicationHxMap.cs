@@ -303,8 +303,8 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			// RetryTime and LastModifiedDate are the only UTC-converted columns. Their getters are
 			// expected to call ToLocalTime to reverse this.
-			if (propName == ViewMessagesMedicationHx.RetryTimeColumn) return Neo.Core.DateTimeBehavior.ConvertToUtc;
-			if (propName == ViewMessagesMedicationHx.LastModifiedDateColumn) return Neo.Core.DateTimeBehavior.ConvertToUtc;
+			if (propName == ViewMessagesMedicationHx.RetryTimeColumn) return Neo.Core.DateTimeBehavior.Utc;
+			if (propName == ViewMessagesMedicationHx.LastModifiedDateColumn) return Neo.Core.DateTimeBehavior.Utc;
 			return Neo.Core.DateTimeBehavior.None;
 		}
 

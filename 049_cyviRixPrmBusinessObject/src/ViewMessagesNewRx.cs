@@ -318,8 +318,8 @@ namespace cyviRix.Prm.BusinessObject
 			// RetryTime and LastModifiedDate are the only columns stored as UTC. Their getters
 			// call ToLocalTime to reverse this, so a new DateTime column needs both this entry and
 			// a matching getter.
-			if (propName == ViewMessagesNewRx.RetryTimeColumn) return Neo.Core.DateTimeBehavior.ConvertToUtc;
-			if (propName == ViewMessagesNewRx.LastModifiedDateColumn) return Neo.Core.DateTimeBehavior.ConvertToUtc;
+			if (propName == ViewMessagesNewRx.RetryTimeColumn) return Neo.Core.DateTimeBehavior.Utc;
+			if (propName == ViewMessagesNewRx.LastModifiedDateColumn) return Neo.Core.DateTimeBehavior.Utc;
 			return Neo.Core.DateTimeBehavior.None;
 		}
 

@@ -364,10 +364,10 @@ namespace cyviRix.Prm.BusinessObject
         public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
 			switch (propName) {
 				case "RetryTime" :
-					return DateTimeBehavior.OleDbUtc;
+					return DateTimeBehavior.Utc;
 
 				case "LastModifiedDate" :
-					return DateTimeBehavior.OleDbUtc;
+					return DateTimeBehavior.Utc;
 
 				default:
 					return DateTimeBehavior.None;

@@ -512,7 +512,7 @@ namespace cyviRix.Prm.BusinessObject
                 return Neo.Core.DateTimeBehavior.Local;
             }
 
-            return Neo.Core.DateTimeBehavior.Unknown;
+            return Neo.Core.DateTimeBehavior.None;
         }
 
         /// <summary>

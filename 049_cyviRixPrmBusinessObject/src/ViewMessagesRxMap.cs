@@ -411,9 +411,9 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
 		{
-			if (propName=="RetryTime") return DateTimeBehavior.LocalTime;
-			if (propName=="LastModifiedDate") return DateTimeBehavior.LocalTime;
-			return DateTimeBehavior.DatabaseNativeTime;
+			if (propName=="RetryTime") return DateTimeBehavior.Local;
+			if (propName=="LastModifiedDate") return DateTimeBehavior.Local;
+			return DateTimeBehavior.None;
 		}
 		#endregion
 

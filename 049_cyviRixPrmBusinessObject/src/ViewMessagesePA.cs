@@ -359,9 +359,9 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			switch ( propName )
 			{
-				case "RetryTime" : return DateTimeBehavior.Both;
-				case "LastModifiedDate" : return DateTimeBehavior.Both;
-				default : return DateTimeBehavior.Never;
+				case "RetryTime" : return DateTimeBehavior.None;
+				case "LastModifiedDate" : return DateTimeBehavior.None;
+				default : return DateTimeBehavior.None;
 			}
 		}
 

@@ -429,7 +429,7 @@ namespace cyviRix.Prm.BusinessObject
         {
           object objGuid = Row["RelObservationObservationItemUid"];
           if (objGuid != System.DBNull.Value)
-            return Context.GetObjectFromTable<RelObservationObservationItem>(objGuid, LoadRules.Query | LoadRules.PreferLoadedObject);
+            return Context.GetObjectFromTable<RelObservationObservationItem>(objGuid, LoadRules.Preferred | LoadRules.Preferred);
           return null;
         });
       }
@@ -470,7 +470,7 @@ namespace cyviRix.Prm.BusinessObject
         {
           object objGuid = Row["ObservationOrderUid"];
           if (objGuid != System.DBNull.Value)
-            return Context.GetObjectFromTable<ObservationOrder>(objGuid, LoadRules.Query | LoadRules.PreferLoadedObject);
+            return Context.GetObjectFromTable<ObservationOrder>(objGuid, LoadRules.Preferred | LoadRules.Preferred);
           return null;
         });
       }
@@ -511,7 +511,7 @@ namespace cyviRix.Prm.BusinessObject
         {
           object objGuid = Row["ObservationItemUid"];
           if (objGuid != System.DBNull.Value)
-            return Context.GetObjectFromTable<ListObservationItem>(objGuid, LoadRules.Query | LoadRules.PreferLoadedObject);
+            return Context.GetObjectFromTable<ListObservationItem>(objGuid, LoadRules.Preferred | LoadRules.Preferred);
           return null;
         });
       }

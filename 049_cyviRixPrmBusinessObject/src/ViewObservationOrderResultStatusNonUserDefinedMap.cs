@@ -316,7 +316,7 @@ namespace cyviRix.Prm.BusinessObject
 			case "LastModifiedDate":
 				// LastModifiedDate is handled as local time, which matches the ToLocalTime
 				// conversion in the entity getter.
-				return Neo.Core.DateTimeBehavior.NowInLocalTime;
+				return Neo.Core.DateTimeBehavior.Local;
 			default:
 				return Neo.Core.DateTimeBehavior.None;
 			}

@@ -233,9 +233,9 @@ namespace cyviRix.Prm.BusinessObject
 		    switch(propName)
 		    {
 		        case "HistoryLastModifiedDate":
-                    return DateTimeBehavior.UpdateAlways;
+                    return DateTimeBehavior.None;
                 default: 
-                    return DateTimeBehavior.Default;
+                    return DateTimeBehavior.None;
 		    }
 	    }
 	    /// <summary>

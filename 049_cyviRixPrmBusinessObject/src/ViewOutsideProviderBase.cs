@@ -178,7 +178,7 @@ namespace cyviRix.Prm.BusinessObject
                     object obj = Row["PatientOutsideProviderUid"];
                     if(obj != DBNull.Value)
                     {
-                        return Context.GetObjectFromTable<PatientOutsideProvider>(obj, ObjectContext.LoadRules.StrictLockOnly);
+                        return Context.GetObjectFromTable<PatientOutsideProvider>(obj, ObjectContext.LoadRules.Preferred);
                     }
                     return null;
                 });

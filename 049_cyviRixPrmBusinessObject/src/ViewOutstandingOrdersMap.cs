@@ -397,7 +397,7 @@ namespace cyviRix.Prm.BusinessObject {
         /// GetPropertyTypeName.
         /// </summary>
         public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
-            return DateTimeBehavior.Date;
+            return DateTimeBehavior.DateOnly;
         }
 
         /// <summary>

@@ -466,7 +466,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "StartDateTime": return DateTimeBehavior.Local; 
 				case "EndDateTime": return DateTimeBehavior.Local; 
 			}
-			return DateTimeBehavior.Ignore;
+			return DateTimeBehavior.None;
 		}
 		#region Custom Member Access
 

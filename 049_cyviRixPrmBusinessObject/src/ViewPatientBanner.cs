@@ -357,7 +357,7 @@ namespace cyviRix.Prm.BusinessObject  {
 		/// </summary>
 		public override Neo.Core.DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
 			switch (propName) {
-				default : return DateTimeBehavior.UtcTime;
+				default : return DateTimeBehavior.Utc;
 			}
 		}
 

@@ -281,8 +281,8 @@ namespace cyviRix.Prm.BusinessObject
 		    
 			switch (propName)
 			{
-				case ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.LogDateBOM: { return DateTimeBehavior.DateAndTime; }
-				case ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.LogDateEOM: { return DateTimeBehavior.DateAndTime; }
+				case ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.LogDateBOM: { return DateTimeBehavior.None; }
+				case ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.LogDateEOM: { return DateTimeBehavior.None; }
 				// All other properties use the enum's default. Deathdate is not listed, even
 				// though the SQL type for it is DATE.
 				default: { return default(DateTimeBehavior); }

@@ -314,7 +314,7 @@ namespace cyviRix.Prm.BusinessObject {
             switch(propName)
             {
                 // The server stamps LastModifiedDate when a row is added.
-                case "LastModifiedDate": return DateTimeBehavior.ServerDateTimeOnAdd;
+                case "LastModifiedDate": return DateTimeBehavior.None;
                 default: return default(DateTimeBehavior);
             }
         }

@@ -276,7 +276,7 @@ namespace cyviRix.Prm.BusinessObject
 			switch ( propName )
 			{
 				default:
-					return DateTimeBehavior.IgnoreTime;
+					return DateTimeBehavior.DateOnly;
 			}
 		}
 

@@ -305,9 +305,9 @@ namespace cyviRix.Prm.BusinessObject
 			switch ( propName )
 			{
                 case "NextAppointment":
-					return DateTimeBehavior.DateTime;
+					return DateTimeBehavior.None;
 				default:
-					return DateTimeBehavior.IgnoreTime;
+					return DateTimeBehavior.DateOnly;
 			}
 		}
 

@@ -389,16 +389,16 @@ using Neo.Core.Util;
 		/// </summary>
 		public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
 		{
-			if (propName == "LastModifiedDate") return DateTimeBehavior.UpdateTime;
-			if (propName == "OnsetDate") return DateTimeBehavior.UpdateTime;
-			if (propName == "OnsetFirstDate") return DateTimeBehavior.UpdateTime;
-			if (propName == "NoWorkFromDate") return DateTimeBehavior.UpdateTime;
-			if (propName == "NoWorkToDate") return DateTimeBehavior.UpdateTime;
-			if (propName == "HospitalizationStartDate") return DateTimeBehavior.UpdateTime;
-			if (propName == "HospitalizationEndDate") return DateTimeBehavior.UpdateTime;
-			if (propName == "LMPDate") return DateTimeBehavior.UpdateTime;
-			if (propName == "EstimatedDateOfBirth") return DateTimeBehavior.UpdateTime;
-			if (propName == "DateLastSeenBySupervising") return DateTimeBehavior.UpdateTime;
+			if (propName == "LastModifiedDate") return DateTimeBehavior.None;
+			if (propName == "OnsetDate") return DateTimeBehavior.None;
+			if (propName == "OnsetFirstDate") return DateTimeBehavior.None;
+			if (propName == "NoWorkFromDate") return DateTimeBehavior.None;
+			if (propName == "NoWorkToDate") return DateTimeBehavior.None;
+			if (propName == "HospitalizationStartDate") return DateTimeBehavior.None;
+			if (propName == "HospitalizationEndDate") return DateTimeBehavior.None;
+			if (propName == "LMPDate") return DateTimeBehavior.None;
+			if (propName == "EstimatedDateOfBirth") return DateTimeBehavior.None;
+			if (propName == "DateLastSeenBySupervising") return DateTimeBehavior.None;
 			return DateTimeBehavior.None;
 		}
 

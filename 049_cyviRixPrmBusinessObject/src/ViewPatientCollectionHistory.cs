@@ -484,7 +484,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			switch (propName)
 			{
-				case "CreatedDateTime" : return DateTimeBehavior.ClientServerDependent;
+				case "CreatedDateTime" : return DateTimeBehavior.None;
 			}
 			return DateTimeBehavior.Local;
 		}

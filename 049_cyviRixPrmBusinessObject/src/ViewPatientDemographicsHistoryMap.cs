@@ -302,7 +302,7 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName)
 			{
 				case "Date":
-					return Neo.Core.DateTimeBehavior.AdjustTimeZone;
+					return Neo.Core.DateTimeBehavior.None;
 				default:
 					return DateTimeBehavior.None;
 			}

@@ -265,7 +265,7 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName)
 			{
 				case "RequestDateTime":
-					return Neo.Core.DateTimeBehavior.AdjustTimeZone;
+					return Neo.Core.DateTimeBehavior.None;
 				default:
 					return DateTimeBehavior.None;
 			}

@@ -303,7 +303,7 @@ DataColumn idQuestionDisplayOrder = table.Columns.Add("QuestionDisplayOrder", ty
 				 // Only OriginCreateTime is AutoUTC; the two NeoDate columns are plain dates with
 				 // no time zone handling.
 				 case "OriginCreateTime":
-				return DateTimeBehavior.AutoUTC;
+				return DateTimeBehavior.Utc;
 
                 default :
                     return DateTimeBehavior.None;

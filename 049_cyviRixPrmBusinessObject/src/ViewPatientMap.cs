@@ -266,7 +266,7 @@ namespace cyviRix.Prm.BusinessObject {
         }
 
         public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
-            return DateTimeBehavior.Date;
+            return DateTimeBehavior.DateOnly;
         }
 
         /// <summary>

@@ -226,7 +226,7 @@ public virtual Int32? FDB_HIC_SEQNNull
 		                                                             {
 		                                                                 // Runs inside the read lock, so a database load here
 		                                                                 // holds the lock while it runs.
-		                                                                 return Context.GetObjectFromTable<RelPatientMedication>(fkvalue, ObjectContext.LoadRules.IfLoadedElseParentContextsElseDatabase);
+		                                                                 return Context.GetObjectFromTable<RelPatientMedication>(fkvalue, ObjectContext.LoadRules.Preferred);
 		                                                             }
 		                                                             else
 		                                                             {

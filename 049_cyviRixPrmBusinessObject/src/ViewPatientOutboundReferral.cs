@@ -433,7 +433,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 object lVal = Row[ "PatientUid" ];
                 if( lVal != DBNull.Value )
-                    return Context.GetObjectFromTable<ViewFindPatient>( lVal, ObjectContext.LoadRules.PreferCache );
+                    return Context.GetObjectFromTable<ViewFindPatient>( lVal, ObjectContext.LoadRules.Preferred );
                 return null;
             });}
             set
@@ -472,7 +472,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 object lVal = Row[ "ReferralTrackingStatusUid" ];
                 if( lVal != DBNull.Value )
-                    return Context.GetObjectFromTable<ListReferralTrackingStatus>( lVal, ObjectContext.LoadRules.PreferCache );
+                    return Context.GetObjectFromTable<ListReferralTrackingStatus>( lVal, ObjectContext.LoadRules.Preferred );
                 return null;
             });}
             set
@@ -511,7 +511,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 object lVal = Row[ "ReferredToProviderUid" ];
                 if( lVal != DBNull.Value )
-                    return Context.GetObjectFromTable<ViewProvider>( lVal, ObjectContext.LoadRules.PreferCache );
+                    return Context.GetObjectFromTable<ViewProvider>( lVal, ObjectContext.LoadRules.Preferred );
                 return null;
             });}
             set
@@ -549,7 +549,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 object lVal = Row[ "ServiceSiteUid" ];
                 if( lVal != DBNull.Value )
-                    return Context.GetObjectFromTable<ListServiceSite>( lVal, ObjectContext.LoadRules.PreferCache );
+                    return Context.GetObjectFromTable<ListServiceSite>( lVal, ObjectContext.LoadRules.Preferred );
                 return null;
             });}
             set
@@ -589,7 +589,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 object lVal = Row[ "ReferredByProviderUid" ];
                 if( lVal != DBNull.Value )
-                    return Context.GetObjectFromTable<ViewProvider>( lVal, ObjectContext.LoadRules.PreferCache );
+                    return Context.GetObjectFromTable<ViewProvider>( lVal, ObjectContext.LoadRules.Preferred );
                 return null;
             });}
             set
@@ -628,7 +628,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 object lVal = Row[ "ReferToSpecialtyUid" ];
                 if( lVal != DBNull.Value )
-                    return Context.GetObjectFromTable<ListSpecialty>( lVal, ObjectContext.LoadRules.PreferCache );
+                    return Context.GetObjectFromTable<ListSpecialty>( lVal, ObjectContext.LoadRules.Preferred );
                 return null;
             });}
             set

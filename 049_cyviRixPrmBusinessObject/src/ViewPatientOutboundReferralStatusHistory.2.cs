@@ -228,9 +228,9 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// LastModifiedDate is stored local; every other date would fall back to
 				// UniversalTimeSmart.
-				case "LastModifiedDate": return DateTimeBehavior.LocalTime;
+				case "LastModifiedDate": return DateTimeBehavior.Local;
 			}
-			return DateTimeBehavior.UniversalTimeSmart;
+			return DateTimeBehavior.Utc;
 		}
 
 		public override string GetPropertyTypeName(string propName)

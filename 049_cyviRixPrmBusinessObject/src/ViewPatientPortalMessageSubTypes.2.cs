@@ -200,9 +200,9 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// LastModifiedDate is treated as local time; other dates default to
 				// UniversalTimeSmart.
-				case "LastModifiedDate": return DateTimeBehavior.LocalTime;
+				case "LastModifiedDate": return DateTimeBehavior.Local;
 			}
-			return DateTimeBehavior.UniversalTimeSmart;
+			return DateTimeBehavior.Utc;
 		}
 
 		public override string GetPropertyTypeName(string propName)

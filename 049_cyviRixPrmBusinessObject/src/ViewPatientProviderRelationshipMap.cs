@@ -421,9 +421,9 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName)
 			{
 				case "LastModifiedDate": 
-					return DateTimeBehavior.StoreWithTimezone;
+					return DateTimeBehavior.None;
 				default:
-					return DateTimeBehavior.StoreDateTime;
+					return DateTimeBehavior.None;
 			}
 		}
 

@@ -509,9 +509,9 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// Only these two are full date-time values; DateNotified, DateDue and
 				// DateSatisfied are date-only and fall to NotDefined.
-				case "CreateDateTime": return DateTimeBehavior.IsDateAndTime;
-				case "LastModifiedDate": return DateTimeBehavior.IsDateAndTime;
-				default: return DateTimeBehavior.NotDefined;
+				case "CreateDateTime": return DateTimeBehavior.None;
+				case "LastModifiedDate": return DateTimeBehavior.None;
+				default: return DateTimeBehavior.None;
 			}
 		}
 

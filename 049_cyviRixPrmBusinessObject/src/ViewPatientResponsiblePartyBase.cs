@@ -80,7 +80,7 @@ namespace cyviRix.Prm.BusinessObject {
                 return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
                     object objValue = this.Row["PatientUid"];
                     if (objValue != System.DBNull.Value) {
-                        return (ViewFindPatient)this.Context.GetObjectFromTable<ViewFindPatient>(objValue, ObjectContext.LoadRules.PreferCachedReadOnly);
+                        return (ViewFindPatient)this.Context.GetObjectFromTable<ViewFindPatient>(objValue, ObjectContext.LoadRules.Preferred);
                     }
                     else {
                         return null;

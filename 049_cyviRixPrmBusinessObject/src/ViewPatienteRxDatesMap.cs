@@ -253,10 +253,10 @@ DataColumn ideRxMedicationHistoryDate = table.Columns.Add("eRxMedicationHistoryD
 			switch(propName)
 			{
 				 case "eRxEligibilityDate":
-				return DateTimeBehavior.AutoUTC;
+				return DateTimeBehavior.Utc;
 
  case "eRxMedicationHistoryDate":
-				return DateTimeBehavior.AutoUTC;
+				return DateTimeBehavior.Utc;
 
                 default :
                     return DateTimeBehavior.None;

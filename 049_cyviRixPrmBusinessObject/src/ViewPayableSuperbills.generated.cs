@@ -228,7 +228,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
 					// This checks the cache first and creates an object when none is found, so it
 					// returns a FinancialCenter for any key that is not null.
-					return this.Context.GetObjectFromTable<FinancialCenter>(pk, ObjectContext.LoadRules.PreferCacheFill | ObjectContext.LoadRules.CreateIfMissing);
+					return this.Context.GetObjectFromTable<FinancialCenter>(pk, ObjectContext.LoadRules.Preferred);
 				}	return null;
 				});
 			}

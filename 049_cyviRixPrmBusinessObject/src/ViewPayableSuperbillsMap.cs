@@ -241,7 +241,7 @@ namespace cyviRix.Prm.BusinessObject
 			switch ( propName )
 			{
 			}
-			return DateTimeBehavior.Default;
+			return DateTimeBehavior.None;
  		}
  		/// <summary>
  		/// Unknown names throw here, while GetPropertyType falls back to the base class.

@@ -707,7 +707,7 @@ namespace cyviRix.Prm.BusinessObject
 				}
 				default:
 				{
-					return Neo.Core.DateTimeBehavior.Unspecified;
+					return Neo.Core.DateTimeBehavior.None;
 				}
 			}
 		}

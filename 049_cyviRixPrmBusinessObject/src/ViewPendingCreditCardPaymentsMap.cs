@@ -257,7 +257,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			switch (propName)
 			{
-				case "TxDateTime": return Neo.Core.DateTimeBehavior.SecondsIgnored;
+				case "TxDateTime": return Neo.Core.DateTimeBehavior.None;
 				default: return Neo.Core.DateTimeBehavior.None;
 			}
 		}

@@ -371,7 +371,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			switch (propName) 
 			{
-				default : return DateTimeBehavior.DateTimeCommon;
+				default : return DateTimeBehavior.None;
 			}
 		}
 		#endregion

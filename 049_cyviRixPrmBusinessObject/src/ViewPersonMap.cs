@@ -459,7 +459,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		public override Neo.Core.DateTimeBehavior GetPropertyDateTimeBehavior(String propName)
 		{
-			return DateTimeBehavior.Default;
+			return DateTimeBehavior.None;
 		}
 		
 

@@ -294,7 +294,7 @@ namespace cyviRix.Prm.BusinessObject
             switch (propName)
             {
                     }
-            return DateTimeBehavior.Unspecified;
+            return DateTimeBehavior.None;
         }
 
         /// <summary>

@@ -534,7 +534,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				default:
 				{
-					return DateTimeBehavior.Default;
+					return DateTimeBehavior.None;
 				}
 			}
 		}

@@ -162,7 +162,7 @@ namespace cyviRix.Prm.BusinessObject
 
 						return this.Context.GetObjectFromTable<Patient>(
 				o,
-				ObjectContext.LoadRules.PreferredOrFullyLoaded);
+				ObjectContext.LoadRules.Preferred);
 					}
 					return null;
 				});
@@ -219,7 +219,7 @@ namespace cyviRix.Prm.BusinessObject
 
 						return this.Context.GetObjectFromTable<ListVaccineAdmin>(
 				o,
-				ObjectContext.LoadRules.PreferredOrFullyLoaded);
+				ObjectContext.LoadRules.Preferred);
 					}
 					return null;
 				});
@@ -276,7 +276,7 @@ namespace cyviRix.Prm.BusinessObject
 
 						return this.Context.GetObjectFromTable<ListVaccine>(
 				o,
-				ObjectContext.LoadRules.PreferredOrFullyLoaded);
+				ObjectContext.LoadRules.Preferred);
 					}
 					return null;
 				});
@@ -333,7 +333,7 @@ namespace cyviRix.Prm.BusinessObject
 
 						return this.Context.GetObjectFromTable<ListTypeofVaccine>(
 				o,
-				ObjectContext.LoadRules.PreferredOrFullyLoaded);
+				ObjectContext.LoadRules.Preferred);
 					}
 					return null;
 				});
@@ -388,7 +388,7 @@ namespace cyviRix.Prm.BusinessObject
 
 						return this.Context.GetObjectFromTable<ImmunizationHistory>(
 				o,
-				ObjectContext.LoadRules.PreferredOrFullyLoaded);
+				ObjectContext.LoadRules.Preferred);
 					}
 					return null;
 				});

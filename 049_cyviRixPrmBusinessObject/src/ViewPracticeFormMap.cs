@@ -554,73 +554,73 @@ namespace cyviRix.Prm.BusinessObject {
             switch (propName)
             {
                 case "RelPracticeFormPatientUid":
-                    return DateTimeBehavior.NA;
+                    return DateTimeBehavior.None;
                 case "PersonUid":
-                    return DateTimeBehavior.NA;
+                    return DateTimeBehavior.None;
                 case "RelPracticeFormPatient_EffectiveDate":
                     // Only the DATETIME columns take DateAndTime; the DATE columns and all
                     // non-date columns return NA.
-                    return DateTimeBehavior.DateAndTime;
+                    return DateTimeBehavior.None;
                 case "RelPracticeFormPatient_ExpirationDate":
-                    return DateTimeBehavior.NA;
+                    return DateTimeBehavior.None;
                 case "RelPracticeFormPatient_LastViewedByPortalDate":
-                    return DateTimeBehavior.DateAndTime;
+                    return DateTimeBehavior.None;
                 case "RelPracticeFormPatient_LastDownloadedByPortalDate":
-                    return DateTimeBehavior.DateAndTime;
+                    return DateTimeBehavior.None;
                 case "RelPracticeFormPatient_LastUploadedByPortalDate":
-                    return DateTimeBehavior.DateAndTime;
+                    return DateTimeBehavior.None;
                 case "RelPracticeFormPatient_UploadedAttachmentGroupUid":
-                    return DateTimeBehavior.NA;
+                    return DateTimeBehavior.None;
                 case "PracticeFormUid":
-                    return DateTimeBehavior.NA;
+                    return DateTimeBehavior.None;
                 case "AttachmentGroupUid":
-                    return DateTimeBehavior.NA;
+                    return DateTimeBehavior.None;
                 case "ListPracticeForm_Inactive":
-                    return DateTimeBehavior.NA;
+                    return DateTimeBehavior.None;
                 case "ListPracticeForm_Name":
-                    return DateTimeBehavior.NA;
+                    return DateTimeBehavior.None;
                 case "ListPracticeForm_Notes":
-                    return DateTimeBehavior.NA;
+                    return DateTimeBehavior.None;
                 case "AttachmentGroup_Inactive":
-                    return DateTimeBehavior.NA;
+                    return DateTimeBehavior.None;
                 case "AttachmentGroup_Name":
-                    return DateTimeBehavior.NA;
+                    return DateTimeBehavior.None;
                 case "AttachmentGroup_StrikeOut":
-                    return DateTimeBehavior.NA;
+                    return DateTimeBehavior.None;
                 case "AttachmentGroup_EffectiveDate":
-                    return DateTimeBehavior.NA;
+                    return DateTimeBehavior.None;
                 case "AttachmentTypeUid":
-                    return DateTimeBehavior.NA;
+                    return DateTimeBehavior.None;
                 case "ListAttachmentType_Inactive":
-                    return DateTimeBehavior.NA;
+                    return DateTimeBehavior.None;
                 case "ListAttachmentType_Name":
-                    return DateTimeBehavior.NA;
+                    return DateTimeBehavior.None;
                 case "AttachmentUid":
-                    return DateTimeBehavior.NA;
+                    return DateTimeBehavior.None;
                 case "AttachmentContentSize":
-                    return DateTimeBehavior.NA;
+                    return DateTimeBehavior.None;
                 case "UncompressedAttachmentContentSize":
-                    return DateTimeBehavior.NA;
+                    return DateTimeBehavior.None;
                 case "Attachment_FileName":
-                    return DateTimeBehavior.NA;
+                    return DateTimeBehavior.None;
                 case "Attachment_FileExtension":
-                    return DateTimeBehavior.NA;
+                    return DateTimeBehavior.None;
                 case "Attachment_FileDate":
-                    return DateTimeBehavior.DateAndTime;
+                    return DateTimeBehavior.None;
                 case "Attachment_Name":
-                    return DateTimeBehavior.NA;
+                    return DateTimeBehavior.None;
                 case "Attachment_Inactive":
-                    return DateTimeBehavior.NA;
+                    return DateTimeBehavior.None;
                 case "Attachment_StrikeOut":
-                    return DateTimeBehavior.NA;
+                    return DateTimeBehavior.None;
                 case "MessageAA_Approved":
-                    return DateTimeBehavior.NA;
+                    return DateTimeBehavior.None;
                 case "MessageAA_Rejected":
-                    return DateTimeBehavior.NA;
+                    return DateTimeBehavior.None;
                 case "AttachmentApproval_ApprovedByUserPRMUid":
-                    return DateTimeBehavior.NA;
+                    return DateTimeBehavior.None;
                 default:
-                    return DateTimeBehavior.NA;
+                    return DateTimeBehavior.None;
             }
         }
         

@@ -240,8 +240,8 @@ namespace cyviRix.Prm.BusinessObject
 			// Only LastModifiedDate uses the machine date, which fits the entity turning it into
 			// local time.
 			if( propName == "LastModifiedDate" )
-				return Neo.Core.DateTimeBehavior.UseMachineDate;
-			return Neo.Core.DateTimeBehavior.Normal;
+				return Neo.Core.DateTimeBehavior.None;
+			return Neo.Core.DateTimeBehavior.None;
 		}
 
 		public override string GetPropertyTypeName( string propName )

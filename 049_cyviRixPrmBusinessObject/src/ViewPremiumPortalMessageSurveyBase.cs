@@ -170,7 +170,7 @@ namespace cyviRix.Prm.BusinessObject
 					
 					if(rel != DBNull.Value)
 						return Context.GetObjectFromTable<Message>(rel,
-							ObjectContext.LoadRules.UseExistingInDatabase | ObjectContext.LoadRules.ExcludeContextRemovedID);
+							ObjectContext.LoadRules.Preferred);
 					else
 						return null;
 				});

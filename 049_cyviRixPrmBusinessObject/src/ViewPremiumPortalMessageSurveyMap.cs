@@ -341,11 +341,11 @@ namespace cyviRix.Prm.BusinessObject
 				case "LastModifiedDate":
 					// Both date columns are treated as UTC on input by the framework; other
 					// columns have no date behaviour.
-					return Neo.Core.DateTimeBehavior.UtcInput;
+					return Neo.Core.DateTimeBehavior.Utc;
 				case "LastReadByPortalDate":
-					return Neo.Core.DateTimeBehavior.UtcInput;
+					return Neo.Core.DateTimeBehavior.Utc;
 			}
-            return Neo.Core.DateTimeBehavior.Unspecified;
+            return Neo.Core.DateTimeBehavior.None;
 		}
 
 		/// <summary>

@@ -619,7 +619,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
 					object id = Row["AccountUid"];
 					if (id != DBNull.Value)
-						return this.Context.GetObjectFromTable<Account>(id, ObjectContext.LoadRules.CheckCacheFirst | ObjectContext.LoadRules.FetchNow);
+						return this.Context.GetObjectFromTable<Account>(id, ObjectContext.LoadRules.Preferred | ObjectContext.LoadRules.ForceReload);
 					else
 						return null;
 				});
@@ -669,7 +669,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
 					object id = Row["AccountPeriodUid"];
 					if (id != DBNull.Value)
-						return this.Context.GetObjectFromTable<AccountPeriod>(id, ObjectContext.LoadRules.CheckCacheFirst | ObjectContext.LoadRules.FetchNow);
+						return this.Context.GetObjectFromTable<AccountPeriod>(id, ObjectContext.LoadRules.Preferred | ObjectContext.LoadRules.ForceReload);
 					else
 						return null;
 				});
@@ -721,7 +721,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
 					object id = Row["InsuranceCarrierUid"];
 					if (id != DBNull.Value)
-						return this.Context.GetObjectFromTable<InsuranceCarrier>(id, ObjectContext.LoadRules.CheckCacheFirst | ObjectContext.LoadRules.FetchNow);
+						return this.Context.GetObjectFromTable<InsuranceCarrier>(id, ObjectContext.LoadRules.Preferred | ObjectContext.LoadRules.ForceReload);
 					else
 						return null;
 				});
@@ -773,7 +773,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
 					object id = Row["InsurancePlanUid"];
 					if (id != DBNull.Value)
-						return this.Context.GetObjectFromTable<InsurancePlan>(id, ObjectContext.LoadRules.CheckCacheFirst | ObjectContext.LoadRules.FetchNow);
+						return this.Context.GetObjectFromTable<InsurancePlan>(id, ObjectContext.LoadRules.Preferred | ObjectContext.LoadRules.ForceReload);
 					else
 						return null;
 				});
@@ -823,7 +823,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
 					object id = Row["ReimbursementRuleUid"];
 					if (id != DBNull.Value)
-						return this.Context.GetObjectFromTable<ListReimbursementRule>(id, ObjectContext.LoadRules.CheckCacheFirst | ObjectContext.LoadRules.FetchNow);
+						return this.Context.GetObjectFromTable<ListReimbursementRule>(id, ObjectContext.LoadRules.Preferred | ObjectContext.LoadRules.ForceReload);
 					else
 						return null;
 				});

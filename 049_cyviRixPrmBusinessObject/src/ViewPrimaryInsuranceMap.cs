@@ -392,11 +392,11 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			switch(propName)
 			{
-				case "EligibilityDate" : return DateTimeBehavior.DateTime;
-				case "ExpirationDate" : return DateTimeBehavior.DateTime;
-				case "LastSucceedRXBenefitsDownloadedDate" : return DateTimeBehavior.DateTime;
-				case "LastSucceedeMedHXDownloadedDate" : return DateTimeBehavior.DateTime;
-				default : return DateTimeBehavior.Unspecified;
+				case "EligibilityDate" : return DateTimeBehavior.None;
+				case "ExpirationDate" : return DateTimeBehavior.None;
+				case "LastSucceedRXBenefitsDownloadedDate" : return DateTimeBehavior.None;
+				case "LastSucceedeMedHXDownloadedDate" : return DateTimeBehavior.None;
+				default : return DateTimeBehavior.None;
 			}
 		}
 #pragma warning restore 162

@@ -303,7 +303,7 @@ public class ViewProcedureAndPanelMap : EntityMap
                                       switch (propName)
                                         {
                                                             }
-                                                            return DateTimeBehavior.Unspecified;
+                                                            return DateTimeBehavior.None;
                                                             }
                                                             
                                                             /// <summary>

@@ -316,7 +316,7 @@ public class ViewProcedureVaccineMap : EntityMap
                                       switch (propName)
                                         {
                                                             }
-                                                            return DateTimeBehavior.Unspecified;
+                                                            return DateTimeBehavior.None;
                                                             }
                                                             
                                                             /// <summary>

@@ -313,9 +313,9 @@ namespace cyviRix.Prm.BusinessObject
                 case "LastModifiedDate":
                     // LastModifiedDate is stamped with the current time on update; other columns
                     // use the database default.
-                    return DateTimeBehavior.UpdateTimestamp;
+                    return DateTimeBehavior.None;
             }
-            return DateTimeBehavior.UseDatabaseDefault;
+            return DateTimeBehavior.None;
         }
 
         public override String GetPropertyTypeName(String propName)

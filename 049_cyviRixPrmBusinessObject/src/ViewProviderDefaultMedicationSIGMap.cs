@@ -274,7 +274,7 @@ namespace cyviRix.Prm.BusinessObject
             switch(propName)
             {
             }
-            return DateTimeBehavior.UseDatabaseDefault;
+            return DateTimeBehavior.None;
         }
 
         public override String GetPropertyTypeName(String propName)

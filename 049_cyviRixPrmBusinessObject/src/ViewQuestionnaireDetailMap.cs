@@ -624,9 +624,9 @@ public class ViewQuestionnaireDetailMap : Neo.Framework.EntityMap
     public override Neo.Core.DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
     {
         if (propName == "SurveyResponseRecordDateTime")
-            return Neo.Core.DateTimeBehavior.TruncateTime;
+            return Neo.Core.DateTimeBehavior.None;
         
-        return Neo.Core.DateTimeBehavior.DoNotTruncate;
+        return Neo.Core.DateTimeBehavior.None;
     }
 
     /// <summary>

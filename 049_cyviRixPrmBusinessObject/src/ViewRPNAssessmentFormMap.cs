@@ -155,7 +155,7 @@ namespace cyviRix.Prm.BusinessObject {
 			switch (propName) {
 				// Only LastModifiedDate is UTC, matching the ToLocalTime call in its entity
 				// getter; VisitDate is a plain date with no conversion.
-				case "LastModifiedDate": return DateTimeBehavior.UtcTime;
+				case "LastModifiedDate": return DateTimeBehavior.Utc;
 				default: return DateTimeBehavior.None;
 			}
 		}

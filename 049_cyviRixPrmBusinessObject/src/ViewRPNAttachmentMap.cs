@@ -353,17 +353,17 @@ namespace cyviRix.Prm.BusinessObject
         /// Returns the DateTimeBehavior for the specified property.
         /// </summary>
         /// <param name="propName">The name of the property</param>
-        /// <returns>A DateTimeBehavior value that is either DateTimeBehavior.Date, DateTimeBehavior.Floating or DateTimeBehavior.DateTime</returns>
+        /// <returns>A DateTimeBehavior value that is either DateTimeBehavior.DateOnly, DateTimeBehavior.None or DateTimeBehavior.None</returns>
 		public override DateTimeBehavior GetPropertyDateTimeBehavior(String propName)
 		{
 			switch (propName)
 			{
 				case "LastModifiedDate":
-					return DateTimeBehavior.DateTime;
+					return DateTimeBehavior.None;
 			}
 			// Every property other than LastModifiedDate reports Date, including non-date columns;
 			// the behavior only matters for date properties.
-			return DateTimeBehavior.Date;
+			return DateTimeBehavior.DateOnly;
 		}
 
 		/// <summary>

@@ -190,7 +190,7 @@ namespace cyviRix.Prm.BusinessObject
 		public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
 		{
 			switch (propName) {
-				case "CreatedDateTime": return  DateTimeBehavior.ClientAndServer;
+				case "CreatedDateTime": return  DateTimeBehavior.None;
 				default: return  DateTimeBehavior.None;
 			}
 		}

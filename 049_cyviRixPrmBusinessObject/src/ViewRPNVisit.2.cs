@@ -549,9 +549,9 @@ namespace cyviRix.Prm.BusinessObject
             switch (propName)
             {
                 case "LastModifiedDate":
-                    return Neo.Core.DateTimeBehavior.AsUTC;
+                    return Neo.Core.DateTimeBehavior.Utc;
                 default:
-                    return Neo.Core.DateTimeBehavior.AsIs;
+                    return Neo.Core.DateTimeBehavior.None;
             }
         }
         /// <summary>

@@ -286,7 +286,7 @@ namespace cyviRix.Prm.BusinessObject
             switch ( propName )
             {
                 // LastModifiedDate is filled in when the entity is created, and only then.
-                case "LastModifiedDate": return DateTimeBehavior.SetOnCreate;
+                case "LastModifiedDate": return DateTimeBehavior.None;
                 default: return DateTimeBehavior.None;
             }
         }

@@ -257,7 +257,7 @@ namespace cyviRix.Prm.BusinessObject
             switch ( propName )
             {
                 // LastModifiedDate is set only when the entity is created.
-                case "LastModifiedDate": return DateTimeBehavior.SetOnCreate;
+                case "LastModifiedDate": return DateTimeBehavior.None;
                 default: return DateTimeBehavior.None;
             }
         }

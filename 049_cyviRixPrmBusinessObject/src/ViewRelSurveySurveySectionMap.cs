@@ -312,7 +312,7 @@ namespace cyviRix.Prm.BusinessObject {
             switch (propName) {
             
                 // LastModifiedDate is the only column flagged as a modification timestamp.
-                case "LastModifiedDate": return DateTimeBehavior.ModificationDate;
+                case "LastModifiedDate": return DateTimeBehavior.None;
                 default: return DateTimeBehavior.None;
             }        
         }

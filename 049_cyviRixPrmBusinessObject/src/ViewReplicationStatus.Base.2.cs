@@ -355,18 +355,18 @@ table.PrimaryKey = new DataColumn[] { table.Columns["CacheMachineUid"] };
 		public override Neo.Core.DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
 		{
 			if (propName == "InitialReplicationCompletedDate")
-				return Neo.Core.DateTimeBehavior.AlwaysStoreAsLocal;
+				return Neo.Core.DateTimeBehavior.Local;
 			if (propName == "LogonAt")
-				return Neo.Core.DateTimeBehavior.AlwaysStoreAsLocal;
+				return Neo.Core.DateTimeBehavior.Local;
 			if (propName == "UploadStartAt")
-				return Neo.Core.DateTimeBehavior.AlwaysStoreAsLocal;
+				return Neo.Core.DateTimeBehavior.Local;
 			if (propName == "LastUploadCompletedDate")
-				return Neo.Core.DateTimeBehavior.AlwaysStoreAsLocal;
+				return Neo.Core.DateTimeBehavior.Local;
 			if (propName == "DownloadStartAt")
-				return Neo.Core.DateTimeBehavior.AlwaysStoreAsLocal;
+				return Neo.Core.DateTimeBehavior.Local;
 			if (propName == "LastDownloadCompletedDate")
-				return Neo.Core.DateTimeBehavior.AlwaysStoreAsLocal;
-			return Neo.Core.DateTimeBehavior.NoAdjustment;
+				return Neo.Core.DateTimeBehavior.Local;
+			return Neo.Core.DateTimeBehavior.None;
 		}
 
 		/// <summary>

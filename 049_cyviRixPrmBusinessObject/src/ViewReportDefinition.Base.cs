@@ -260,8 +260,8 @@ table.PrimaryKey = new DataColumn[] { table.Columns["ReportUid"] };
 		public override Neo.Core.DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
 		{
 			if (propName == "LastModifiedDate")
-				return Neo.Core.DateTimeBehavior.AlwaysStoreAsLocal;
-			return Neo.Core.DateTimeBehavior.NoAdjustment;
+				return Neo.Core.DateTimeBehavior.Local;
+			return Neo.Core.DateTimeBehavior.None;
 		}
 
 		public override string GetPropertyTypeName( string propName )
@@ -382,7 +382,7 @@ table.PrimaryKey = new DataColumn[] { table.Columns["ReportUid"] };
 	/// <summary>
 	/// Read-only entity over one ViewReportDefinition row. Each relation property has a plain
 	/// getter, which uses GetRelatedObject, and a Preferred getter, which loads the object from its
-	/// table with LoadRules.Both.
+	/// table with LoadRules.Preferred.
 	/// </summary>
 	[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
     	public class ViewReportDefinitionBase : Neo.Framework.EntityObject<ViewReportDefinition>
@@ -526,11 +526,11 @@ table.PrimaryKey = new DataColumn[] { table.Columns["ReportUid"] };
 		{
 			get {
 				// Unlike ReportFolder, the lookup here happens inside the read lock and loads from
-				// the table with LoadRules.Both.
+				// the table with LoadRules.Preferred.
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
 			{
 				object folderUid = Row["ReportFolderUid"];
-				if(folderUid != DBNull.Value) return Context.GetObjectFromTable<ListReportFolder>(folderUid, ObjectContext.LoadRules.Both);
+				if(folderUid != DBNull.Value) return Context.GetObjectFromTable<ListReportFolder>(folderUid, ObjectContext.LoadRules.Preferred);
 				return null;
 			});
 			}
@@ -561,7 +561,7 @@ table.PrimaryKey = new DataColumn[] { table.Columns["ReportUid"] };
 			{
 				object folderUid = Row["LastModifiedByUid"];
 				// Loads the user by PersonUid inside the read lock. A DBNull key gives null.
-				if(folderUid != DBNull.Value) return Context.GetObjectFromTable<UserPRM>(folderUid, ObjectContext.LoadRules.Both);
+				if(folderUid != DBNull.Value) return Context.GetObjectFromTable<UserPRM>(folderUid, ObjectContext.LoadRules.Preferred);
 				return null;
 			});
 			}
@@ -591,7 +591,7 @@ table.PrimaryKey = new DataColumn[] { table.Columns["ReportUid"] };
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
 			{
 				object folderUid = Row["UserDefinedControlGroupUid"];
-				if(folderUid != DBNull.Value) return Context.GetObjectFromTable<ListUserDefinedControlGroup>(folderUid, ObjectContext.LoadRules.Both);
+				if(folderUid != DBNull.Value) return Context.GetObjectFromTable<ListUserDefinedControlGroup>(folderUid, ObjectContext.LoadRules.Preferred);
 				return null;
 			});
 			}

@@ -277,9 +277,9 @@ namespace cyviRix.Prm.BusinessObject {
 				case "LastModifiedDate":  //  == System.DateTime
 					// LastModifiedDate is set to the current UTC time whenever the row is dirty,
 					// so callers need not set it.
-					return DateTimeBehavior.UpdatedUtcWhenDirty; //   =  1
+					return DateTimeBehavior.Utc; //   =  1
 			}
-			return DateTimeBehavior.Normal; //   =  0
+			return DateTimeBehavior.None; //   =  0
 		}
 		
 		public override string GetPropertyTypeName(string propName) {

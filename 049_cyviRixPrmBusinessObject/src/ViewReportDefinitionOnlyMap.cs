@@ -145,7 +145,7 @@ namespace cyviRix.Prm.BusinessObject {
 		public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
 			switch (propName) {
 			}
-			return DateTimeBehavior.Normal; //   =  0
+			return DateTimeBehavior.None; //   =  0
 		}
 		
 		/// <summary>

@@ -413,7 +413,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 Object fk =  Row["CalendarUid"];
                 if(fk != System.DBNull.Value)
-                    return Context.GetObjectFromTable<ListCalendar>(fk, ObjectContext.LoadRules.CacheElseObjectStore );
+                    return Context.GetObjectFromTable<ListCalendar>(fk, ObjectContext.LoadRules.Preferred );
                 else 
                     return null;
             }
@@ -450,7 +450,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 Object fk =  Row["PatientCenterUid"];
                 if(fk != System.DBNull.Value)
-                    return Context.GetObjectFromTable<ListPatientCenter>(fk, ObjectContext.LoadRules.CacheElseObjectStore );
+                    return Context.GetObjectFromTable<ListPatientCenter>(fk, ObjectContext.LoadRules.Preferred );
                 else 
                     return null;
             }
@@ -489,7 +489,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 Object fk =  Row["DefaultProviderUid"];
                 if(fk != System.DBNull.Value)
-                    return Context.GetObjectFromTable<Provider>(fk, ObjectContext.LoadRules.CacheElseObjectStore );
+                    return Context.GetObjectFromTable<Provider>(fk, ObjectContext.LoadRules.Preferred );
                 else 
                     return null;
             }
@@ -528,7 +528,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 Object fk =  Row["DefaultServiceSiteUid"];
                 if(fk != System.DBNull.Value)
-                    return Context.GetObjectFromTable<ListServiceSite>(fk, ObjectContext.LoadRules.CacheElseObjectStore );
+                    return Context.GetObjectFromTable<ListServiceSite>(fk, ObjectContext.LoadRules.Preferred );
                 else 
                     return null;
             }

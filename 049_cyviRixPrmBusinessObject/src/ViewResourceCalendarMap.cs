@@ -296,9 +296,9 @@ namespace cyviRix.Prm.BusinessObject
             switch (propName)
             {
                 case "LastModifiedDate":
-                    return DateTimeBehavior.UpdateOnDatabase;
+                    return DateTimeBehavior.None;
                 default:
-                    return DateTimeBehavior.ClientDefinedValue;
+                    return DateTimeBehavior.None;
             }
         }
 

@@ -154,7 +154,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return Context.EntityObjectLock.PerformUsingReadLock<ListEthnicity>(this.emap.TableName, () => { object v = base.Row["EthnicityUid"]; if (v != DBNull.Value) return Context.GetObjectFromTable<ListEthnicity>(v, ObjectContext.LoadRules.UseSqlQuery); return null; });
+				return Context.EntityObjectLock.PerformUsingReadLock<ListEthnicity>(this.emap.TableName, () => { object v = base.Row["EthnicityUid"]; if (v != DBNull.Value) return Context.GetObjectFromTable<ListEthnicity>(v, ObjectContext.LoadRules.Preferred); return null; });
 			}
 			set { SetRelatedObject(value, "EthnicityUid", "EthnicityUid"); }
 		}
@@ -182,7 +182,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return Context.EntityObjectLock.PerformUsingReadLock<ListGender>(this.emap.TableName, () => { object v = base.Row["GenderUid"]; if (v != DBNull.Value) return Context.GetObjectFromTable<ListGender>(v, ObjectContext.LoadRules.UseSqlQuery); return null; });
+				return Context.EntityObjectLock.PerformUsingReadLock<ListGender>(this.emap.TableName, () => { object v = base.Row["GenderUid"]; if (v != DBNull.Value) return Context.GetObjectFromTable<ListGender>(v, ObjectContext.LoadRules.Preferred); return null; });
 			}
 			set { SetRelatedObject(value, "GenderUid", "GenderUid"); }
 		}
@@ -209,7 +209,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return Context.EntityObjectLock.PerformUsingReadLock<ListMaritalStatus>(this.emap.TableName, () => { object v = base.Row["MaritalStatusUid"]; if (v != DBNull.Value) return Context.GetObjectFromTable<ListMaritalStatus>(v, ObjectContext.LoadRules.UseSqlQuery); return null; });
+				return Context.EntityObjectLock.PerformUsingReadLock<ListMaritalStatus>(this.emap.TableName, () => { object v = base.Row["MaritalStatusUid"]; if (v != DBNull.Value) return Context.GetObjectFromTable<ListMaritalStatus>(v, ObjectContext.LoadRules.Preferred); return null; });
 			}
 			set { SetRelatedObject(value, "MaritalStatusUid", "MaritalStatusUid"); }
 		}
@@ -236,7 +236,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return Context.EntityObjectLock.PerformUsingReadLock<ListRace>(this.emap.TableName, () => { object v = base.Row["RaceUid"]; if (v != DBNull.Value) return Context.GetObjectFromTable<ListRace>(v, ObjectContext.LoadRules.UseSqlQuery); return null; });
+				return Context.EntityObjectLock.PerformUsingReadLock<ListRace>(this.emap.TableName, () => { object v = base.Row["RaceUid"]; if (v != DBNull.Value) return Context.GetObjectFromTable<ListRace>(v, ObjectContext.LoadRules.Preferred); return null; });
 			}
 			set { SetRelatedObject(value, "RaceUid", "RaceUid"); }
 		}
@@ -264,7 +264,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return Context.EntityObjectLock.PerformUsingReadLock<Person>(this.emap.TableName, () => { object v = base.Row["PersonUid"]; if (v != DBNull.Value) return Context.GetObjectFromTable<Person>(v, ObjectContext.LoadRules.UseSqlQuery); return null; });
+				return Context.EntityObjectLock.PerformUsingReadLock<Person>(this.emap.TableName, () => { object v = base.Row["PersonUid"]; if (v != DBNull.Value) return Context.GetObjectFromTable<Person>(v, ObjectContext.LoadRules.Preferred); return null; });
 			}
 			set { SetRelatedObject(value, "PersonUid", "PersonUid"); }
 		}
@@ -291,7 +291,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return Context.EntityObjectLock.PerformUsingReadLock<Corporation>(this.emap.TableName, () => { object v = base.Row["CorporationUid"]; if (v != DBNull.Value) return Context.GetObjectFromTable<Corporation>(v, ObjectContext.LoadRules.UseSqlQuery); return null; });
+				return Context.EntityObjectLock.PerformUsingReadLock<Corporation>(this.emap.TableName, () => { object v = base.Row["CorporationUid"]; if (v != DBNull.Value) return Context.GetObjectFromTable<Corporation>(v, ObjectContext.LoadRules.Preferred); return null; });
 			}
 			set { SetRelatedObject(value, "CorporationUid", "CorporationUid"); }
 		}

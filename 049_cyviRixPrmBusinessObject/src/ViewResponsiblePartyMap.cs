@@ -572,7 +572,7 @@ namespace cyviRix.Prm.BusinessObject
 			{	
 				// Neo:/EntityObject[@Name='ViewResponsibleParty']/EntityProperty[@DateTimeBehavior!='UTC' and @DateTimeBehavior!='None']
 				default:
-					return DateTimeBehavior.UtcSmart;
+					return DateTimeBehavior.Utc;
 			}
 		}
 

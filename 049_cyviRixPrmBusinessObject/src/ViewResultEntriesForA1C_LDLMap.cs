@@ -148,8 +148,8 @@ namespace cyviRix.Prm.BusinessObject {
 		/// </summary>
 		public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName) { 
 			switch (propName) {
-				case "PerformDate": return DateTimeBehavior.UtcTime;
-				case "ResultDate": return DateTimeBehavior.UtcTime;
+				case "PerformDate": return DateTimeBehavior.Utc;
+				case "ResultDate": return DateTimeBehavior.Utc;
 				default: return DateTimeBehavior.None;
 			}
 		}

@@ -186,9 +186,9 @@ namespace cyviRix.Prm.BusinessObject
 							switch(propName)
 							{
 							case "LastModifiedDate":
-								return DateTimeBehavior.UpdateAlways;
+								return DateTimeBehavior.None;
 							default:
-								return DateTimeBehavior.NotMonitored;
+								return DateTimeBehavior.None;
 							}
 						}
 						/// <summary>

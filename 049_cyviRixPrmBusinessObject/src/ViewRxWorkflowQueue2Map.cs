@@ -291,7 +291,7 @@ public class ViewRxWorkflowQueue2Map : EntityMap
         switch( propName )
 		{
              case "RxWorkflowQueuedDateTime": return DateTimeBehavior.Local;
-		     default: return DateTimeBehavior.UTC;
+		     default: return DateTimeBehavior.Utc;
         }
     }
 

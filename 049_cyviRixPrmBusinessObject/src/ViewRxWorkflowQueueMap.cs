@@ -405,7 +405,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 // The only UTC column; the entity's getter converts it back to local time.
                 case "RxWorkflowQueuedDateTime":
-                    return DateTimeBehavior.SaveAsUtc;
+                    return DateTimeBehavior.Utc;
                 default:
                     return DateTimeBehavior.Local;
             }

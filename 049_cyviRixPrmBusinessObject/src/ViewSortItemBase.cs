@@ -117,7 +117,7 @@ namespace cyviRix.Prm.BusinessObject
         {
           var val = Row["SortItemUid"];
 				  if (val != System.DBNull.Value)			
-  				  return Context.GetObjectFromTable<ListMisc>(val, ObjectContext.LoadRules.ReturnNullIfMissing | ObjectContext.LoadRules.ReturnMissingObject);			
+  				  return Context.GetObjectFromTable<ListMisc>(val, ObjectContext.LoadRules.Preferred);			
   				return null;			
         });
 			}			

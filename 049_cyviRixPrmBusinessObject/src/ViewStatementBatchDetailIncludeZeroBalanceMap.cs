@@ -476,9 +476,9 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// DbUtc on these two columns is why their getters convert to local time.
 				case "LastModifiedDate":
-					return DateTimeBehavior.DbUtc;
+					return DateTimeBehavior.Utc;
 				case "LastViewed":
-					return DateTimeBehavior.DbUtc;
+					return DateTimeBehavior.Utc;
 				default:
 					return DateTimeBehavior.None;
 			}

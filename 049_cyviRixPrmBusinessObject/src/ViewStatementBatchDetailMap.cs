@@ -309,7 +309,7 @@ namespace cyviRix.Prm.BusinessObject
 			switch( propName )
 			{
 				case "LastModifiedDate":
-					return DateTimeBehavior.Update;
+					return DateTimeBehavior.None;
 				default:
 					return DateTimeBehavior.None;
 			}

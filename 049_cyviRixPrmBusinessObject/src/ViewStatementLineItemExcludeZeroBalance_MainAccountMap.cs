@@ -252,7 +252,7 @@ table.PrimaryKey = new DataColumn[] {
 			{
 			}
 			// No column overrides this, so both DATE columns report DateTime behavior.
-			return DateTimeBehavior.DateTime;
+			return DateTimeBehavior.None;
 		}
 
 		public override string GetPropertyTypeName(string propName)

@@ -667,7 +667,7 @@ namespace cyviRix.Prm.BusinessObject
 				switch (propName) {
 
 					default:
-						return Neo.Core.DateTimeBehavior.NonLocalized;
+						return Neo.Core.DateTimeBehavior.Local;
 				}
 			}
 

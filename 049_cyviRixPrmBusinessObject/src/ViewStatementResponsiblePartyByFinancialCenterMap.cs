@@ -527,7 +527,7 @@ namespace cyviRix.Prm.BusinessObject
             // Every column returns Undefined, including the three DATE columns.
             switch (propName)
             {
-                default: return DateTimeBehavior.Undefined;
+                default: return DateTimeBehavior.None;
             }
         }
         /// <summary>

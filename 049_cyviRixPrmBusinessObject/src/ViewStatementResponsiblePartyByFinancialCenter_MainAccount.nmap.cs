@@ -569,7 +569,7 @@ override public IEntityObjectList CreateEntityList(IEnumerable<IEntityObject> li
 			switch (propName)
 			{
 				default:
-					return DateTimeBehavior.Unspecified;
+					return DateTimeBehavior.None;
 			}
 		}
 		

@@ -575,7 +575,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
 		{
-			return DateTimeBehavior.LocalTime;
+			return DateTimeBehavior.Local;
         }
 
 		public override bool HasColumn(string propName)

@@ -1203,7 +1203,7 @@ namespace cyviRix.Prm.BusinessObject
 
       public override Neo.Core.DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
       {
-         return DateTimeBehavior.MinValue;
+         return DateTimeBehavior.None;
       }
 
       

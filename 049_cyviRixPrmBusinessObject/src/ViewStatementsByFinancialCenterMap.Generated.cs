@@ -168,7 +168,7 @@ namespace cyviRix.Prm.BusinessObject
 		}
 		public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
 		{
-			return DateTimeBehavior.LocalTimeKind;
+			return DateTimeBehavior.Local;
 		}
 		/// <summary>
 		/// An unknown property name throws here, whereas GetPropertyType falls back to the base

@@ -447,7 +447,7 @@ namespace cyviRix.Prm.BusinessObject
 		}
 		public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
 		{
-			return DateTimeBehavior.LocalTimeKind;
+			return DateTimeBehavior.Local;
 		}
 		public override string GetPropertyTypeName(string propName)
 		{

@@ -381,7 +381,7 @@ namespace cyviRix.Prm.BusinessObject
 		public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
 		{
             // Every property gets the same date behavior, although no property here is a date.
-            return DateTimeBehavior.UtcApplication;
+            return DateTimeBehavior.Utc;
 		}
         
 

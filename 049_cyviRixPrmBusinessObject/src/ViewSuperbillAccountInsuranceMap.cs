@@ -280,7 +280,7 @@ namespace cyviRix.Prm.BusinessObject
       switch (propName)
       {
         default:
-          return DateTimeBehavior.Wallclock;
+          return DateTimeBehavior.None;
       }
     }
 

@@ -445,7 +445,7 @@ namespace cyviRix.Prm.BusinessObject
 					
 						if (uid != DBNull.Value) 	
 						{
-							return Context.GetObjectFromTable<FinancialCenter>(uid, ObjectContext.LoadRules.Preferred|ObjectContext.LoadRules.IgnoreFilter);
+							return Context.GetObjectFromTable<FinancialCenter>(uid, ObjectContext.LoadRules.Preferred|ObjectContext.LoadRules.Preferred);
 						}
 						return null;
 					});

@@ -670,7 +670,7 @@ public class ViewSuperbillFullInsuranceMap : EntityMap
 		switch (propName)
 		{
 			default :
-				return DateTimeBehavior.Default;
+				return DateTimeBehavior.None;
 		}
 	}
 

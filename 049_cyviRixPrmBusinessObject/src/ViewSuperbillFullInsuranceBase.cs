@@ -697,14 +697,14 @@ namespace cyviRix.Prm.BusinessObject
             get
             {
 				// Unlike FinancialCenter, this reads the key and loads the object inside one read
-				// lock. It loads through Context.GetObjectFromTable with LoadRules.LoadNewObject
+				// lock. It loads through Context.GetObjectFromTable with LoadRules.Preferred
 				// rather than through GetRelatedObject.
 				return EntityObjectLockExtension.PerformUsingReadLock<FinancialCenter>(Context.EntityObjectLock, emap.TableName, () =>
 				{
 					object key = Row["FinancialCenterUid"];
 					if(key != DBNull.Value)
 					{
-						return Context.GetObjectFromTable<FinancialCenter>(key, ObjectContext.LoadRules.LoadNewObject);
+						return Context.GetObjectFromTable<FinancialCenter>(key, ObjectContext.LoadRules.Preferred);
 					}
 					return null;
 				});
@@ -741,13 +741,13 @@ namespace cyviRix.Prm.BusinessObject
             get
             {
 				// The key read and the load happen under one read lock, using
-				// LoadRules.LoadNewObject.
+				// LoadRules.Preferred.
 				return EntityObjectLockExtension.PerformUsingReadLock<ListAccountType>(Context.EntityObjectLock, emap.TableName, () =>
 				{
 					object key = Row["AccountTypeUid"];
 					if(key != DBNull.Value)
 					{
-						return Context.GetObjectFromTable<ListAccountType>(key, ObjectContext.LoadRules.LoadNewObject);
+						return Context.GetObjectFromTable<ListAccountType>(key, ObjectContext.LoadRules.Preferred);
 					}
 					return null;
 				});
@@ -780,13 +780,13 @@ namespace cyviRix.Prm.BusinessObject
             get
             {
 				// The key read and the load happen under one read lock, using
-				// LoadRules.LoadNewObject.
+				// LoadRules.Preferred.
 				return EntityObjectLockExtension.PerformUsingReadLock<InsurancePayerPromiseSuperbill>(Context.EntityObjectLock, emap.TableName, () =>
 				{
 					object key = Row["SuperbillUid"];
 					if(key != DBNull.Value)
 					{
-						return Context.GetObjectFromTable<InsurancePayerPromiseSuperbill>(key, ObjectContext.LoadRules.LoadNewObject);
+						return Context.GetObjectFromTable<InsurancePayerPromiseSuperbill>(key, ObjectContext.LoadRules.Preferred);
 					}
 					return null;
 				});

@@ -273,7 +273,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				// EventDate is mapped with DateTimeBehavior.UniversalSmart, and this getter
+				// EventDate is mapped with DateTimeBehavior.Utc, and this getter
 				// converts the stored value to local time.
 				DateTime value = this.GetRowValue<DateTime>("EventDate", false);
                 // DateTime.MinValue is passed through unconverted, so an empty date stays MinValue

@@ -429,7 +429,7 @@ namespace cyviRix.Prm.BusinessObject
 			// Only EventDate has a date behaviour, and the entity's EventDate getter converts it
 			// to local time.
 			if (propName == "EventDate")
-				return DateTimeBehavior.UniversalSmart;
+				return DateTimeBehavior.Utc;
 
 			return DateTimeBehavior.None;
 		}

@@ -587,7 +587,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     object tUid;
                     if ((tUid = Row["FinancialCenterUid"]) != DBNull.Value)
-                        return Context.GetObjectFromTable<FinancialCenter>(tUid, ObjectContext.LoadRules.Default);
+                        return Context.GetObjectFromTable<FinancialCenter>(tUid, ObjectContext.LoadRules.Preferred);
                     else
                         return null;
                 });
@@ -633,7 +633,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     object tUid;
                     if ((tUid = Row["AccountTypeUid"]) != DBNull.Value)
-                        return Context.GetObjectFromTable<ListAccountType>(tUid, ObjectContext.LoadRules.Default);
+                        return Context.GetObjectFromTable<ListAccountType>(tUid, ObjectContext.LoadRules.Preferred);
                     else
                         return null;
                 });

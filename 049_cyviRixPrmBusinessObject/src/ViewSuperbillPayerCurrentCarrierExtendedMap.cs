@@ -570,9 +570,9 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			// Only these two DATETIME columns are treated as UTC; the DATE columns carry no time
 			// and stay Unspecified.
-			if (propName == "LastFollowupModifiedDate") return DateTimeBehavior.UTC;
-			if (propName == "MaxFollowupModifiedDate") return DateTimeBehavior.UTC;
-			return DateTimeBehavior.Unspecified;
+			if (propName == "LastFollowupModifiedDate") return DateTimeBehavior.Utc;
+			if (propName == "MaxFollowupModifiedDate") return DateTimeBehavior.Utc;
+			return DateTimeBehavior.None;
 		}
 		
 		/// <summary>

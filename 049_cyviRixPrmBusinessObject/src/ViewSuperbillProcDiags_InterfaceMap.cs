@@ -471,7 +471,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
 		{
-			return DateTimeBehavior.Normal;
+			return DateTimeBehavior.None;
 		}
 
 

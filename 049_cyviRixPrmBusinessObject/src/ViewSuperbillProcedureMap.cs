@@ -796,7 +796,7 @@ namespace cyviRix.Prm.BusinessObject
             // behavior.
             switch(propName)
             {
-				case "LastModifiedDate": return DateTimeBehavior.UtcNow;
+				case "LastModifiedDate": return DateTimeBehavior.Utc;
                 default: return DateTimeBehavior.None;
             }
         }

@@ -1018,11 +1018,11 @@ namespace cyviRix.Prm.BusinessObject
       switch (propName)
       {
         case "LastFollowupModifiedDate":
-          return DateTimeBehavior.DateAndTime;
+          return DateTimeBehavior.None;
         case "MaxFollowupModifiedDate":
-          return DateTimeBehavior.DateAndTime;
+          return DateTimeBehavior.None;
         default:
-          return DateTimeBehavior.Date;
+          return DateTimeBehavior.DateOnly;
       }
     }
 

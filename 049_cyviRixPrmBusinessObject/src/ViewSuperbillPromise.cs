@@ -491,7 +491,7 @@ namespace cyviRix.Prm.BusinessObject
                     var val = Row["FinancialCenterUid"];
                     // A DBNull key returns null. Any other value is handed to GetObjectFromTable
                     // as the FinancialCenter key.
-                    return val == DBNull.Value ? null : (cyviRix.Prm.BusinessObject.FinancialCenter)this.Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.FinancialCenter>(val, ObjectContext.LoadRules.Default);
+                    return val == DBNull.Value ? null : (cyviRix.Prm.BusinessObject.FinancialCenter)this.Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.FinancialCenter>(val, ObjectContext.LoadRules.Preferred);
                 });
             }
             set

@@ -199,7 +199,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
 				    object key = Row["InsurancePayerContactUid"];
 				    if ( key != System.DBNull.Value )
-					    return this.Context.GetObjectFromTable<InsurancePayerContact>(key, ObjectContext.LoadRules.IfInContextElseLocalThenDb);
+					    return this.Context.GetObjectFromTable<InsurancePayerContact>(key, ObjectContext.LoadRules.Preferred);
 				    	return null;
 				});
 			}
@@ -241,7 +241,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
 				    object key = Row["SuperbillUid"];
 				    if ( key != System.DBNull.Value )
-					    return this.Context.GetObjectFromTable<InsurancePayerPromiseSuperbill>(key, ObjectContext.LoadRules.IfInContextElseLocalThenDb);
+					    return this.Context.GetObjectFromTable<InsurancePayerPromiseSuperbill>(key, ObjectContext.LoadRules.Preferred);
 				    	return null;
 				});
 			}

@@ -645,7 +645,7 @@ namespace cyviRix.Prm.BusinessObject
             { 
                 // A DBNull uid gives null; otherwise the object is looked up by that uid in the
                 // context.
-                return Context.EntityObjectLock.PerformUsingReadLock<FinancialCenter>(emap.TableName, () => { var uid = Row["FinancialCenterUid"]; return (uid != DBNull.Value) ? Context.GetObjectFromTable<FinancialCenter>(uid, ObjectContext.LoadRules.Default) : null; });
+                return Context.EntityObjectLock.PerformUsingReadLock<FinancialCenter>(emap.TableName, () => { var uid = Row["FinancialCenterUid"]; return (uid != DBNull.Value) ? Context.GetObjectFromTable<FinancialCenter>(uid, ObjectContext.LoadRules.Preferred) : null; });
             }
             set 
             { 

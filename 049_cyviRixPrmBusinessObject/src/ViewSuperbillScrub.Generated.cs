@@ -541,15 +541,15 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName)
 			{
 			case "LockedDate":
-				return DateTimeBehavior.LocalDateTime;
+				return DateTimeBehavior.Local;
 			case "LockedDateStart":
-				return DateTimeBehavior.LocalDateTime;
+				return DateTimeBehavior.Local;
 			case "LastFollowupModifiedDate":
-				return DateTimeBehavior.LocalDateTime;
+				return DateTimeBehavior.Local;
 			case "MaxFollowupModifiedDate":
-				return DateTimeBehavior.LocalDateTime;
+				return DateTimeBehavior.Local;
 			}
-			return DateTimeBehavior.Unspecified;
+			return DateTimeBehavior.None;
 		}
 		public override string GetPropertyTypeName(string propName)
 		{

@@ -1133,7 +1133,7 @@ namespace cyviRix.Prm.BusinessObject
 
 		/// <summary>
 		/// Differs from FinancialCenter in two ways: the whole lookup runs inside the read lock,
-		/// and it loads the center with LoadRules.Always instead of going through GetRelatedObject.
+		/// and it loads the center with LoadRules.Preferred instead of going through GetRelatedObject.
 		/// </summary>
 		public virtual FinancialCenter FinancialCenterPreferred
 		{
@@ -1145,8 +1145,8 @@ namespace cyviRix.Prm.BusinessObject
 						object relatedKey = Row["FinancialCenterUid"];
                         if (relatedKey != System.DBNull.Value)
 						{
-							// LoadRules.Always is passed on every call to this getter.
-							return (FinancialCenter)Context.GetObjectFromTable<FinancialCenter>(relatedKey, ObjectContext.LoadRules.Always);
+							// LoadRules.Preferred is passed on every call to this getter.
+							return (FinancialCenter)Context.GetObjectFromTable<FinancialCenter>(relatedKey, ObjectContext.LoadRules.Preferred);
 						}
 					
 						return null;

@@ -369,7 +369,7 @@ namespace cyviRix.Prm.BusinessObject
 			switch(propName)
 			{ 
 				// No column is a DateTime, so the local-time default applies to none of them.
-				default: return DateTimeBehavior.LocalTime; 
+				default: return DateTimeBehavior.Local; 
 			}
 		}
 

@@ -368,8 +368,8 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// LastModifiedDate is the only column with a date behaviour; every other column
 				// gets NotUsed.
-				case "LastModifiedDate": return DateTimeBehavior.SavesLocalTime;
-				default: return DateTimeBehavior.NotUsed;
+				case "LastModifiedDate": return DateTimeBehavior.Local;
+				default: return DateTimeBehavior.None;
 			}
 		}
 

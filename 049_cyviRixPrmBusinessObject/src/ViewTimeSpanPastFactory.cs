@@ -358,8 +358,8 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			switch (propName)
 			{
-				case "LastModifiedDate": return DateTimeBehavior.SavesLocalTime;
-				default: return DateTimeBehavior.NotUsed;
+				case "LastModifiedDate": return DateTimeBehavior.Local;
+				default: return DateTimeBehavior.None;
 			}
 		}
 

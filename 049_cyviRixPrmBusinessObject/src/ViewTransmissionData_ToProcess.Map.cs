@@ -228,7 +228,7 @@ namespace cyviRix.Prm.BusinessObject {
 			switch (propName) {
 				// IgnoreTimeZone on the stored value; the getter still applies ToLocalTime when it
 				// reads it.
-				case "TransmissionReceivedDate": return DateTimeBehavior.IgnoreTimeZone;
+				case "TransmissionReceivedDate": return DateTimeBehavior.None;
 				default: return DateTimeBehavior.None;
 			}
 		}

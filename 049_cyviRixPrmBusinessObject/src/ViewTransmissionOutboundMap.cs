@@ -411,10 +411,10 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// Only the four DATETIME columns report IsDateTime. Every other column, including
 				// the Guid and string ones, falls through to None.
-				case "EnqueuedTimestamp" :    return DateTimeBehavior.IsDateTime;
-				case "LastTransmissionAttempt" :    return DateTimeBehavior.IsDateTime;
-				case "SuccessfulTransmissionTimestamp" :    return DateTimeBehavior.IsDateTime;
-				case "LastModifiedDate" :    return DateTimeBehavior.IsDateTime;
+				case "EnqueuedTimestamp" :    return DateTimeBehavior.None;
+				case "LastTransmissionAttempt" :    return DateTimeBehavior.None;
+				case "SuccessfulTransmissionTimestamp" :    return DateTimeBehavior.None;
+				case "LastModifiedDate" :    return DateTimeBehavior.None;
 				default : 		return DateTimeBehavior.None;
 			}
 		}

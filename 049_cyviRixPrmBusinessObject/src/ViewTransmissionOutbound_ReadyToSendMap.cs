@@ -445,15 +445,15 @@ namespace cyviRix.Prm.BusinessObject
         public override DateTimeBehavior GetPropertyDateTimeBehavior( string propName )
         {
             if ( propName == "EnqueuedTimestamp" )
-                return DateTimeBehavior.DateAndTime;
+                return DateTimeBehavior.None;
             if ( propName == "LastTransmissionAttempt" )
-                return DateTimeBehavior.DateAndTime;
+                return DateTimeBehavior.None;
             if ( propName == "SuccessfulTransmissionTimestamp" )
-                return DateTimeBehavior.DateAndTime;
+                return DateTimeBehavior.None;
             if ( propName == "LastModifiedDate" )
-                return DateTimeBehavior.DateAndTime;
+                return DateTimeBehavior.None;
             if ( propName == "NextSendAttempt" )
-                return DateTimeBehavior.DateAndTime;
+                return DateTimeBehavior.None;
             return DateTimeBehavior.None;
         }
                 

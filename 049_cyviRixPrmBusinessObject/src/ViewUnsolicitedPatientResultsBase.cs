@@ -612,7 +612,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             switch (propName) 
             {
-				case "ResultDateTime" : return DateTimeBehavior.DateAndTime;
+				case "ResultDateTime" : return DateTimeBehavior.None;
                 default: return DateTimeBehavior.DateOnly ; 
             }
         }

@@ -116,7 +116,7 @@ namespace cyviRix.Prm.BusinessObject
 				return this.Context.EntityObjectLock.PerformUsingReadLock(this.emap.TableName, delegate {
                 object pk = Row["ARBatchUid"];
                 if (pk != DBNull.Value)
-                    return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ARBatch>(pk, ObjectContext.LoadRules.ZeroLevel);
+                    return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ARBatch>(pk, ObjectContext.LoadRules.Preferred);
                 return null;
 				});
             }
@@ -149,7 +149,7 @@ namespace cyviRix.Prm.BusinessObject
 				return this.Context.EntityObjectLock.PerformUsingReadLock(this.emap.TableName, delegate {
                 object pk = Row["FinancialCenterUid"];
                 if (pk != DBNull.Value)
-                    return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.FinancialCenter>(pk, ObjectContext.LoadRules.ZeroLevel);
+                    return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.FinancialCenter>(pk, ObjectContext.LoadRules.Preferred);
                 return null;
 				});
             }
@@ -182,7 +182,7 @@ namespace cyviRix.Prm.BusinessObject
 				return this.Context.EntityObjectLock.PerformUsingReadLock(this.emap.TableName, delegate {
                 object pk = Row["SuperbillUid"];
                 if (pk != DBNull.Value)
-                    return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.Superbill>(pk, ObjectContext.LoadRules.ZeroLevel);
+                    return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.Superbill>(pk, ObjectContext.LoadRules.Preferred);
                 return null;
 				});
             }
@@ -215,7 +215,7 @@ namespace cyviRix.Prm.BusinessObject
 				return this.Context.EntityObjectLock.PerformUsingReadLock(this.emap.TableName, delegate {
                 object pk = Row["DepositUid"];
                 if (pk != DBNull.Value)
-                    return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.Deposit>(pk, ObjectContext.LoadRules.ZeroLevel);
+                    return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.Deposit>(pk, ObjectContext.LoadRules.Preferred);
                 return null;
 				});
             }
@@ -252,7 +252,7 @@ namespace cyviRix.Prm.BusinessObject
 				return this.Context.EntityObjectLock.PerformUsingReadLock(this.emap.TableName, delegate {
                 object pk = Row["LedgerUid"];
                 if (pk != DBNull.Value)
-                    return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.AR_Ledger>(pk, ObjectContext.LoadRules.ZeroLevel);
+                    return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.AR_Ledger>(pk, ObjectContext.LoadRules.Preferred);
                 return null;
 				});
             }

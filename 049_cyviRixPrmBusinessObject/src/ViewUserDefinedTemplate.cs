@@ -676,10 +676,10 @@ namespace cyviRix.Prm.BusinessObject
 				case "LastModifiedDate":
 					// Saved as UTC and read back as local; the LastModifiedDate getters also call
 					// ToLocalTime on non-minimum values.
-					return DateTimeBehavior.UtcOnSaveLocalWhenRead;
+					return DateTimeBehavior.Utc;
 
 				default:
-					return DateTimeBehavior.AlwaysLocal;
+					return DateTimeBehavior.Local;
 			}
 		}
 

@@ -364,9 +364,9 @@ namespace cyviRix.Prm.BusinessObject
 		public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
 		{
 			if(propName == "LastModifiedDate")
-				return DateTimeBehavior.UtcTime;
+				return DateTimeBehavior.Utc;
 			else
-				return DateTimeBehavior.Undefined;
+				return DateTimeBehavior.None;
 		}
 		
 		/// <summary>

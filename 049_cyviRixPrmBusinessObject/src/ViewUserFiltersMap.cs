@@ -315,7 +315,7 @@ namespace cyviRix.Prm.BusinessObject
 		
 		public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
 		{
-			return DateTimeBehavior.Undefined;
+			return DateTimeBehavior.None;
 		}
 		
 		/// <summary>

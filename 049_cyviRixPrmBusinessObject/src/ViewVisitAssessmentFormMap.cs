@@ -167,7 +167,7 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName)
 			{
 				default:
-					return DateTimeBehavior.NotDateTime;
+					return DateTimeBehavior.None;
 			}
 		}
 		/// <summary>

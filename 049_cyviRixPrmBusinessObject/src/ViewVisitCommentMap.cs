@@ -139,7 +139,7 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName)
 			{
 				default:
-					return DateTimeBehavior.NotDateTime;
+					return DateTimeBehavior.None;
 			}
 		}
 		/// <summary>

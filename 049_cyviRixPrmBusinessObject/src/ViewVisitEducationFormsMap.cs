@@ -354,9 +354,9 @@ namespace cyviRix.Prm.BusinessObject
 				// PrintedDate is the only property read and written as application-server time;
 				// all others are unspecified.
 				case "PrintedDate":
-					return DateTimeBehavior.ApplicationServerTime;
+					return DateTimeBehavior.None;
 				default:
-					return DateTimeBehavior.Unspecified;
+					return DateTimeBehavior.None;
 			}
 		}
 

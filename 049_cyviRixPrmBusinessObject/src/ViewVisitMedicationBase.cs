@@ -559,10 +559,10 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// The three send timestamps are stored as UTC, which is why their getters call
 				// ToLocalTime; all other dates use the exact client time.
-				case "eRxSentDateTime": return DateTimeBehavior.UTC;
-				case "faxDateTime": return DateTimeBehavior.UTC;
-				case "printDateTime": return DateTimeBehavior.UTC;
-				default: return DateTimeBehavior.ExactClientTime;
+				case "eRxSentDateTime": return DateTimeBehavior.Utc;
+				case "faxDateTime": return DateTimeBehavior.Utc;
+				case "printDateTime": return DateTimeBehavior.Utc;
+				default: return DateTimeBehavior.None;
 			}
 		}
 

@@ -144,7 +144,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get { return EntityObjectLockExtension.PerformUsingReadLock<Patient>(Context.EntityObjectLock, emap.TableName, ()=> { 
                 object value = Row["PatientUid"];
-                return value == DBNull.Value ? null : Context.GetObjectFromTable<Patient>(value, ObjectContext.LoadRules.PreferRow);
+                return value == DBNull.Value ? null : Context.GetObjectFromTable<Patient>(value, ObjectContext.LoadRules.Preferred);
             });
         }
             set
@@ -659,9 +659,9 @@ namespace cyviRix.Prm.BusinessObject
             switch (propName)
             {
                 case "LastModifiedDate":
-                    return DateTimeBehavior.LocalTime;
+                    return DateTimeBehavior.Local;
                 case "VisitDateTime":
-                    return DateTimeBehavior.LocalTime;
+                    return DateTimeBehavior.Local;
                 default:
                     return DateTimeBehavior.None;
             }

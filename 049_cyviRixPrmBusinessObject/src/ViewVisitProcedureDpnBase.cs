@@ -153,7 +153,7 @@ namespace cyviRix.Prm.BusinessObject {
                 return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
                     object pkValue = base.Row["VisitProcedureUid"];
                     if ((pkValue != System.DBNull.Value)) {
-                        return this.Context.GetObjectFromTable<VisitProcedure>(pkValue, Neo.Core.ObjectContext.LoadRules.DataSetPreferred);
+                        return this.Context.GetObjectFromTable<VisitProcedure>(pkValue, Neo.Core.ObjectContext.LoadRules.Preferred);
                     }
                     return null;
                 });
@@ -185,7 +185,7 @@ namespace cyviRix.Prm.BusinessObject {
                 return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
                     object pkValue = base.Row["RelDpnGroupDpnNodeUid"];
                     if ((pkValue != System.DBNull.Value)) {
-                        return this.Context.GetObjectFromTable<RelDpnGroupDpnNode>(pkValue, Neo.Core.ObjectContext.LoadRules.DataSetPreferred);
+                        return this.Context.GetObjectFromTable<RelDpnGroupDpnNode>(pkValue, Neo.Core.ObjectContext.LoadRules.Preferred);
                     }
                     return null;
                 });
@@ -215,7 +215,7 @@ namespace cyviRix.Prm.BusinessObject {
                 return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
                     object pkValue = base.Row["VisitUid"];
                     if ((pkValue != System.DBNull.Value)) {
-                        return this.Context.GetObjectFromTable<Visit>(pkValue, Neo.Core.ObjectContext.LoadRules.DataSetPreferred);
+                        return this.Context.GetObjectFromTable<Visit>(pkValue, Neo.Core.ObjectContext.LoadRules.Preferred);
                     }
                     return null;
                 });
@@ -247,7 +247,7 @@ namespace cyviRix.Prm.BusinessObject {
                 return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
                     object pkValue = base.Row["ProcedureUid"];
                     if ((pkValue != System.DBNull.Value)) {
-                        return this.Context.GetObjectFromTable<ListProcedure>(pkValue, Neo.Core.ObjectContext.LoadRules.DataSetPreferred);
+                        return this.Context.GetObjectFromTable<ListProcedure>(pkValue, Neo.Core.ObjectContext.LoadRules.Preferred);
                     }
                     return null;
                 });
@@ -278,7 +278,7 @@ namespace cyviRix.Prm.BusinessObject {
                 return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
                     object pkValue = base.Row["DpnGroupUid"];
                     if ((pkValue != System.DBNull.Value)) {
-                        return this.Context.GetObjectFromTable<ListDpnGroup>(pkValue, Neo.Core.ObjectContext.LoadRules.DataSetPreferred);
+                        return this.Context.GetObjectFromTable<ListDpnGroup>(pkValue, Neo.Core.ObjectContext.LoadRules.Preferred);
                     }
                     return null;
                 });
@@ -312,7 +312,7 @@ namespace cyviRix.Prm.BusinessObject {
                 return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
                     object pkValue = base.Row["DpnFindTableUid"];
                     if ((pkValue != System.DBNull.Value)) {
-                        return this.Context.GetObjectFromTable<ListFindTable>(pkValue, Neo.Core.ObjectContext.LoadRules.DataSetPreferred);
+                        return this.Context.GetObjectFromTable<ListFindTable>(pkValue, Neo.Core.ObjectContext.LoadRules.Preferred);
                     }
                     return null;
                 });

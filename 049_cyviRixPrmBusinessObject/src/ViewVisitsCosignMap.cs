@@ -303,8 +303,8 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			switch (propName)
 			{
-				case "CompletedDate" : return Neo.Core.DateTimeBehavior.UseDate;
-				default: return Neo.Core.DateTimeBehavior.Unspecified;
+				case "CompletedDate" : return Neo.Core.DateTimeBehavior.None;
+				default: return Neo.Core.DateTimeBehavior.None;
 			}
 		}
 

@@ -395,9 +395,9 @@ namespace cyviRix.Prm.BusinessObject
 		public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
 		{
 			if (propName == "CompletedDate")
-				return DateTimeBehavior.Relevant;
+				return DateTimeBehavior.None;
 
-			return DateTimeBehavior.DateTime;
+			return DateTimeBehavior.None;
 		}
 
 

@@ -247,7 +247,7 @@ namespace cyviRix.Prm.BusinessObject
 			get {
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, new System.Func<FinancialCenter>(() => {
 				object id = Row["FinancialCenterUid"];
-				return id != DBNull.Value ? Context.GetObjectFromTable<FinancialCenter>(id, ObjectContext.LoadRules.FromSameDatabaseAndLoadFromNetworkIfNotFound) : null;
+				return id != DBNull.Value ? Context.GetObjectFromTable<FinancialCenter>(id, ObjectContext.LoadRules.Preferred) : null;
 				}));
 			}
 			set {

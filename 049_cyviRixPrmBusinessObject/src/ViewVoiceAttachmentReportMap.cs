@@ -411,13 +411,13 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			switch(propName)			{
 				case "DateRecorded": 
-					return DateTimeBehavior.Date;
+					return DateTimeBehavior.DateOnly;
 				case "DateSent": 
-					return DateTimeBehavior.Date;
+					return DateTimeBehavior.DateOnly;
 				case "DateReceived": 
-					return DateTimeBehavior.Date;
+					return DateTimeBehavior.DateOnly;
 				case "DateMerged": 
-					return DateTimeBehavior.Date;
+					return DateTimeBehavior.DateOnly;
 				default:
 					return DateTimeBehavior.None;
 			}

@@ -111,7 +111,7 @@ namespace cyviRix.Prm.BusinessObject {
 			get { 
 			return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, ()=> { 
 				object val = Row["eRxEligibilityOutboundUid"];
-				return (eRxEligibilityOutbound) (val != DBNull.Value ? Context.GetObjectFromTable<eRxEligibilityOutbound>(val, Neo.Core.ObjectContext.LoadRules.ContextCache | Neo.Core.ObjectContext.LoadRules.CreateOnMissingRow) : null);});
+				return (eRxEligibilityOutbound) (val != DBNull.Value ? Context.GetObjectFromTable<eRxEligibilityOutbound>(val, Neo.Core.ObjectContext.LoadRules.Preferred | Neo.Core.ObjectContext.LoadRules.Preferred) : null);});
 			}
 			set { SetRelatedObject(value, "eRxEligibilityOutboundUid", "eRxEligibilityOutboundUid"); }
 		}

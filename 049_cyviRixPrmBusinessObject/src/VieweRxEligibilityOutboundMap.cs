@@ -214,8 +214,8 @@ namespace cyviRix.Prm.BusinessObject {
 		/// </summary>
 		public override Neo.Core.DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
 			switch (propName) {
-				case "eRxSentDateTime": return Neo.Core.DateTimeBehavior.DateAndTime;
-				case "OrderDateTime": return Neo.Core.DateTimeBehavior.DateAndTime;
+				case "eRxSentDateTime": return Neo.Core.DateTimeBehavior.None;
+				case "OrderDateTime": return Neo.Core.DateTimeBehavior.None;
 			default: return Neo.Core.DateTimeBehavior.DateOnly;
 			}
 		}

@@ -934,15 +934,15 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			if (propName == "eRxSentDateTime")
 			{
-				return DateTimeBehavior.IsLocalTime;
+				return DateTimeBehavior.Local;
 			}
 
 			if (propName == "OrderDateTime")
 			{
-				return DateTimeBehavior.IsLocalTime;
+				return DateTimeBehavior.Local;
 			}
 
-				return DateTimeBehavior.Default;
+				return DateTimeBehavior.None;
 		}
 		
 		/// <summary>

@@ -929,7 +929,7 @@ public class Visit : VisitBase, IFinancialNote
       return;
     }
 
-    RelPatientMedication relPatMed = Context.GetObjectFromTable<RelPatientMedication>(rvm.PreviousData.RelPatientMedicationUid, ObjectContext.LoadRules.Never);
+    RelPatientMedication relPatMed = Context.GetObjectFromTable<RelPatientMedication>(rvm.PreviousData.RelPatientMedicationUid, ObjectContext.LoadRules.Preferred);
 
     if (relPatMed != null && relPatMed.MedicationSIG != null)
     {
@@ -1383,7 +1383,7 @@ public class Visit : VisitBase, IFinancialNote
 		set {
 			if (base.PETemplateUid != value) {
 				base.PETemplateUid = value;
-				var eo = this.Context.GetObjectFromTable<ListPETemplate>(value, ObjectContext.LoadRules.Never);
+				var eo = this.Context.GetObjectFromTable<ListPETemplate>(value, ObjectContext.LoadRules.Preferred);
 				// The read-only list is used so that changing each PE row does not affect the
 				// enumeration. The template is loaded without a database hit and must already be
 				// in the context.

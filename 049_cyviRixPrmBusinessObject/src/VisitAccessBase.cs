@@ -132,7 +132,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
 					object val = base.Row["UserGroupUid"];
 					if (val != DBNull.Value)
-						return Context.GetObjectFromTable<ListUserGroup>(val, ObjectContext.LoadRules.PreferCache);
+						return Context.GetObjectFromTable<ListUserGroup>(val, ObjectContext.LoadRules.Preferred);
 					return null;
 				});
 			}			
@@ -172,7 +172,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
 					object val = base.Row["UserUid"];
 					if (val != DBNull.Value)
-						return Context.GetObjectFromTable<UserPRM>(val, ObjectContext.LoadRules.PreferCache);
+						return Context.GetObjectFromTable<UserPRM>(val, ObjectContext.LoadRules.Preferred);
 					return null;
 				});
 			}			
@@ -211,7 +211,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
 					object val = base.Row["VisitUid"];
 					if (val != DBNull.Value)
-						return Context.GetObjectFromTable<Visit>(val, ObjectContext.LoadRules.PreferCache);
+						return Context.GetObjectFromTable<Visit>(val, ObjectContext.LoadRules.Preferred);
 					return null;
 				});
 			}

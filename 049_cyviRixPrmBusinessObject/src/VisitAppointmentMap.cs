@@ -276,7 +276,7 @@ namespace cyviRix.Prm.BusinessObject
       switch (propName) 
       {
       }
-      return DateTimeBehavior.UTC;
+      return DateTimeBehavior.Utc;
     }
 
     /// <summary>

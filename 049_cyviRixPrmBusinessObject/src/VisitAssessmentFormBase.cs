@@ -156,7 +156,7 @@ namespace cyviRix.Prm.BusinessObject
             object value = Row["AssessmentFormUid"];
             if (value != DBNull.Value)
             {
-              return Context.GetObjectFromTable<ListFormLayout>(value, ObjectContext.LoadRules.ReturnSnapshot | ObjectContext.LoadRules.SearchCachedObjects | ObjectContext.LoadRules.SearchPersistentData); 
+              return Context.GetObjectFromTable<ListFormLayout>(value, ObjectContext.LoadRules.Preferred | ObjectContext.LoadRules.Preferred); 
             }
             return null;
           });
@@ -193,7 +193,7 @@ namespace cyviRix.Prm.BusinessObject
             object value = Row["ObservationOrderUid"];
             if (value != DBNull.Value)
             {
-              return Context.GetObjectFromTable<ObservationOrder>(value, ObjectContext.LoadRules.ReturnSnapshot | ObjectContext.LoadRules.SearchCachedObjects | ObjectContext.LoadRules.SearchPersistentData); 
+              return Context.GetObjectFromTable<ObservationOrder>(value, ObjectContext.LoadRules.Preferred | ObjectContext.LoadRules.Preferred); 
             }
             return null;
           });
@@ -230,7 +230,7 @@ namespace cyviRix.Prm.BusinessObject
             object value = Row["VisitUid"];
             if (value != DBNull.Value)
             {
-              return Context.GetObjectFromTable<Visit>(value, ObjectContext.LoadRules.ReturnSnapshot | ObjectContext.LoadRules.SearchCachedObjects | ObjectContext.LoadRules.SearchPersistentData); 
+              return Context.GetObjectFromTable<Visit>(value, ObjectContext.LoadRules.Preferred | ObjectContext.LoadRules.Preferred); 
             }
             return null;
           });

@@ -405,9 +405,9 @@ namespace cyviRix.Prm.BusinessObject
 			// including an unknown one, gets NoInitialization.
 			if (propName == "LastModifiedDate")
 			{
-				return DateTimeBehavior.UpdateOnUpdate;
+				return DateTimeBehavior.None;
 			}
-			return DateTimeBehavior.NoInitialization;
+			return DateTimeBehavior.None;
 		}
 
 

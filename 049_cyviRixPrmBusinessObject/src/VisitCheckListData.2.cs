@@ -157,7 +157,7 @@ public class VisitCheckListDataBase : EntityObject<VisitCheckListData>
 				{
 					// The relation name passed here is ListUIConfiguration while AddRelation used
 					// UIConfiguration; both resolve to the same key column.
-					return Context.GetObjectFromTable<ListUIConfiguration>( localVariableInUidValue, ObjectContext.LoadRules.WriteCache );
+					return Context.GetObjectFromTable<ListUIConfiguration>( localVariableInUidValue, ObjectContext.LoadRules.Preferred );
 				}
 				else
 				   return null;
@@ -204,7 +204,7 @@ public class VisitCheckListDataBase : EntityObject<VisitCheckListData>
 
 				if ( localVariableInUidValue != DBNull.Value )
 				{
-					return Context.GetObjectFromTable<Visit>( localVariableInUidValue, ObjectContext.LoadRules.WriteCache );
+					return Context.GetObjectFromTable<Visit>( localVariableInUidValue, ObjectContext.LoadRules.Preferred );
 				}
 				else
 				   return null;

@@ -355,9 +355,9 @@ namespace cyviRix.Prm.BusinessObject
 				case "LastModifiedDate":
 					// LastModifiedDate is marked as set by the database, while every other name,
 					// including unknown ones, is treated as date and time only.
-					return DateTimeBehavior.DateTimeDatabaseGenerated;
+					return DateTimeBehavior.None;
 				default:
-					return DateTimeBehavior.DateTimeOnly;
+					return DateTimeBehavior.None;
 			}
 		}
 	

@@ -259,7 +259,7 @@ namespace cyviRix.Prm.BusinessObject
 					set { SetRelatedObject(value, "CosignUid", "PersonUid"); }
 				}
 				/// <summary>
-				/// The Preferred getters load through GetObjectFromTable with LoadRules.All instead
+				/// The Preferred getters load through GetObjectFromTable with LoadRules.Preferred instead
 				/// of GetRelatedObject. The setter is the same as Cosign's.
 				/// </summary>
 				public virtual Person CosignPreferred 
@@ -269,7 +269,7 @@ namespace cyviRix.Prm.BusinessObject
 						return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
 						{
 							Object val = Row["CosignUid"];
-							return val == DBNull.Value ? null : Context.GetObjectFromTable<Person>(val, ObjectContext.LoadRules.All);
+							return val == DBNull.Value ? null : Context.GetObjectFromTable<Person>(val, ObjectContext.LoadRules.Preferred);
 						});
 					}
 					set { SetRelatedObject(value, "CosignUid", "PersonUid"); }
@@ -287,7 +287,7 @@ namespace cyviRix.Prm.BusinessObject
 						return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
 						{
 							Object val = Row["CompletedUid"];
-							return val == DBNull.Value ? null : Context.GetObjectFromTable<Person>(val, ObjectContext.LoadRules.All);
+							return val == DBNull.Value ? null : Context.GetObjectFromTable<Person>(val, ObjectContext.LoadRules.Preferred);
 						});
 					}
 					set { SetRelatedObject(value, "CompletedUid", "PersonUid"); }
@@ -305,7 +305,7 @@ namespace cyviRix.Prm.BusinessObject
 						return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
 						{
 							Object val = Row["CosignSignatureUid"];
-							return val == DBNull.Value ? null : Context.GetObjectFromTable<ProviderSignature>(val, ObjectContext.LoadRules.All);
+							return val == DBNull.Value ? null : Context.GetObjectFromTable<ProviderSignature>(val, ObjectContext.LoadRules.Preferred);
 						});
 					}
 					set { SetRelatedObject(value, "CosignSignatureUid", "ProviderSignatureUid"); }
@@ -323,7 +323,7 @@ namespace cyviRix.Prm.BusinessObject
 						return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
 						{
 							Object val = Row["VisitUid"];
-							return val == DBNull.Value ? null : Context.GetObjectFromTable<Visit>(val, ObjectContext.LoadRules.All);
+							return val == DBNull.Value ? null : Context.GetObjectFromTable<Visit>(val, ObjectContext.LoadRules.Preferred);
 						});
 					}
 					set { SetRelatedObject(value, "VisitUid", "VisitUid"); }
@@ -343,7 +343,7 @@ namespace cyviRix.Prm.BusinessObject
 						return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
 						{
 							Object val = Row["VisitUid"];
-							return val == DBNull.Value ? null : Context.GetObjectFromTable<ViewVisitNote>(val, ObjectContext.LoadRules.All);
+							return val == DBNull.Value ? null : Context.GetObjectFromTable<ViewVisitNote>(val, ObjectContext.LoadRules.Preferred);
 						});
 					}
 					set { SetRelatedObject(value, "VisitUid", "VisitUid"); }

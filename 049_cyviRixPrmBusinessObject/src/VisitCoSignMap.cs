@@ -423,13 +423,13 @@ namespace cyviRix.Prm.BusinessObject
 				#region ForwardDate
 				case "ForwardDate": 
 				{
-					return DateTimeBehavior.LocalDate;
+					return DateTimeBehavior.DateOnly;
 				}
 				#endregion
 				#region LastModifiedDate
 				case "LastModifiedDate": 
 				{
-					return DateTimeBehavior.LocalDate;
+					return DateTimeBehavior.DateOnly;
 				}
 				#endregion
 			}

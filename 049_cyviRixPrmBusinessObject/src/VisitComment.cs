@@ -448,7 +448,7 @@ namespace cyviRix.Prm.BusinessObject
             fs.SortOrderings = new PropertyComparer[] { new PropertyComparer("DisplayOrder", SortDirection.Descending) };
 
             IEntityObjectList<VisitComment> comments =
-                (IEntityObjectList<VisitComment>)context.GetObjects(fs, false, GetObjectsRules.NoAutomaticUpdates);
+                (IEntityObjectList<VisitComment>)context.GetObjects(fs, false, GetObjectsRules.Default);
 
             VisitComment comment = comments.Count == 0 ? null : comments[0];
 
@@ -496,7 +496,7 @@ namespace cyviRix.Prm.BusinessObject
             fs.SortOrderings = new PropertyComparer[] { new PropertyComparer("DisplayOrder", SortDirection.Descending) };
             fs.FetchLimit = 1;
 
-            VisitComment savingComment = (VisitComment)visit.Context.GetObject(fs, GetObjectsRules.NoAutomaticUpdates);
+            VisitComment savingComment = (VisitComment)visit.Context.GetObject(fs, GetObjectsRules.Default);
 
             // Only a row added in this session, the newest by DisplayOrder, is pruned.
             if (savingComment.RowState != DataRowState.Added)
@@ -524,7 +524,7 @@ namespace cyviRix.Prm.BusinessObject
                     fs.FetchLimit = 1;
 
                     VisitComment oldComment = (VisitComment)visit.Context.GetObject(
-                        fs, GetObjectsRules.NoAutomaticUpdates);
+                        fs, GetObjectsRules.Default);
 
                     if (oldComment != null && oldComment != savingComment)
                     {

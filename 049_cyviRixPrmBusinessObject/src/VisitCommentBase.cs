@@ -730,8 +730,8 @@ namespace cyviRix.Prm.BusinessObject
                         return (fKey != null && fKey != System.DBNull.Value) ?
                             Context.GetObjectFromTable<Visit>(
                                 fKey,
-                                ObjectContext.LoadRules.CreateIfMissing|
-                                ObjectContext.LoadRules.LoadFromStore) :
+                                ObjectContext.LoadRules.Preferred|
+                                ObjectContext.LoadRules.Preferred) :
                             null;
                     });
             }

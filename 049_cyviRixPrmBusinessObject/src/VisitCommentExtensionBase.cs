@@ -150,7 +150,7 @@ namespace cyviRix.Prm.BusinessObject
 				return EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => {
 					object pk = Row[ "VisitUid" ];
 					if (pk != System.DBNull.Value)
-						return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.Visit>(pk, Neo.Core.ObjectContext.LoadRules.UseRelationLoadRules);
+						return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.Visit>(pk, Neo.Core.ObjectContext.LoadRules.Preferred);
 					else
 						return null;
 				});

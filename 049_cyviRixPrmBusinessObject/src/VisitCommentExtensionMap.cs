@@ -286,9 +286,9 @@ namespace cyviRix.Prm.BusinessObject
 			{
 		        case "LastModifiedDate":
 		            // LastModifiedDate takes application server time, not the client clock.
-		            return DateTimeBehavior.ApplicationServerTime;
+		            return DateTimeBehavior.None;
 				default:
-					return DateTimeBehavior.Normal;
+					return DateTimeBehavior.None;
 			}
 		}
 

@@ -509,8 +509,8 @@ namespace cyviRix.Prm.BusinessObject
 			{
 						// Only LastModifiedDate is treated as UTC. No other column gets time zone
 						// handling.
-						case "LastModifiedDate" : return Neo.Core.DateTimeBehavior.UTC; 
-						default : return Neo.Core.DateTimeBehavior.Undefined; 
+						case "LastModifiedDate" : return Neo.Core.DateTimeBehavior.Utc; 
+						default : return Neo.Core.DateTimeBehavior.None; 
 						}
 		}
 

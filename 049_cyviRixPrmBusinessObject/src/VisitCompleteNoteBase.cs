@@ -109,7 +109,7 @@ namespace cyviRix.Prm.BusinessObject
 					object value1 = this.Row["AttachmentUid"];
 					// Here the whole lookup runs inside the read lock, and a cached copy is used
 					// when there is one.
-					return value1 != DBNull.Value ? this.Context.GetObjectFromTable<Attachment>(value1, Neo.Core.ObjectContext.LoadRules.PreferCache) : null;
+					return value1 != DBNull.Value ? this.Context.GetObjectFromTable<Attachment>(value1, Neo.Core.ObjectContext.LoadRules.Preferred) : null;
 				});
 			}
 			set { SetRelatedObject(value, "AttachmentUid", "AttachmentUid"); }
@@ -136,7 +136,7 @@ namespace cyviRix.Prm.BusinessObject
 				return EntityObjectLockExtension.PerformUsingReadLock(this.Context.EntityObjectLock, emap.TableName, () =>
 				{
 					object value1 = this.Row["FormattingTemplateUid"];
-					return value1 != DBNull.Value ? this.Context.GetObjectFromTable<ListFormattingTemplate>(value1, Neo.Core.ObjectContext.LoadRules.PreferCache) : null;
+					return value1 != DBNull.Value ? this.Context.GetObjectFromTable<ListFormattingTemplate>(value1, Neo.Core.ObjectContext.LoadRules.Preferred) : null;
 				});
 			}
 			set { SetRelatedObject(value, "FormattingTemplateUid", "FormattingTemplateUid"); }
@@ -161,7 +161,7 @@ namespace cyviRix.Prm.BusinessObject
 				return EntityObjectLockExtension.PerformUsingReadLock(this.Context.EntityObjectLock, emap.TableName, () =>
 				{
 					object value1 = this.Row["VisitUid"];
-					return value1 != DBNull.Value ? this.Context.GetObjectFromTable<Visit>(value1, Neo.Core.ObjectContext.LoadRules.PreferCache) : null;
+					return value1 != DBNull.Value ? this.Context.GetObjectFromTable<Visit>(value1, Neo.Core.ObjectContext.LoadRules.Preferred) : null;
 				});
 			}
 			set { SetRelatedObject(value, "VisitUid", "VisitUid"); }

@@ -2022,7 +2022,7 @@ namespace cyviRix.Prm.BusinessObject
         }
 
         /// <summary>
-        /// Alternative accessor that fetches the visit by key from the context with LoadRules.Auto
+        /// Alternative accessor that fetches the visit by key from the context with LoadRules.Preferred
         /// instead of going through the registered relation.
         /// </summary>
         public virtual Visit VisitPreferred
@@ -2034,7 +2034,7 @@ namespace cyviRix.Prm.BusinessObject
                 return this.Context.EntityObjectLock.PerformUsingReadLock<Visit>(emap.TableName, () => 
                 {
                     Object o = base.Row["VisitUid"];
-                    return o == DBNull.Value ? null : this.Context.GetObjectFromTable<Visit>(o, ObjectContext.LoadRules.Auto);
+                    return o == DBNull.Value ? null : this.Context.GetObjectFromTable<Visit>(o, ObjectContext.LoadRules.Preferred);
                 });
             }
 

@@ -899,7 +899,7 @@ public class VisitComplexityMap : EntityMap
 		{
 			// LastModifiedDate is stamped as the last-modified time on save, which is why it is
 			// required yet never set by hand in this map.
-			case "LastModifiedDate" : return DateTimeBehavior.LastModified;	
+			case "LastModifiedDate" : return DateTimeBehavior.None;	
 		}
 		return DateTimeBehavior.None;
 	}

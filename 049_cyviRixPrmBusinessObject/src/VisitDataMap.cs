@@ -296,7 +296,7 @@ namespace cyviRix.Prm.BusinessObject
 				#region LastModifiedDate
 				case "LastModifiedDate": 
 				{
-					return DateTimeBehavior.LocalDate;
+					return DateTimeBehavior.DateOnly;
 				}
 				#endregion
 			}

@@ -480,7 +480,7 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName)
 			{
 				case "LastModifiedDate":
-					return DateTimeBehavior.SaveUniversalTime;
+					return DateTimeBehavior.Utc;
 				default:
 					return DateTimeBehavior.None;
 			}

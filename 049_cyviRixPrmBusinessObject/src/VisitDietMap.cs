@@ -309,10 +309,10 @@ namespace cyviRix.Prm.BusinessObject
 				{
 					// Only LastModifiedDate uses the default time zone, matching the UTC storage
 					// in the property.
-					return DateTimeBehavior.UseDefaultTimeZone;
+					return DateTimeBehavior.None;
 				}
 			}
-			return DateTimeBehavior.DateTimeUnspecified;
+			return DateTimeBehavior.None;
 		}
 
 		//GetPropertyTypeName

@@ -179,7 +179,7 @@ namespace cyviRix.Prm.BusinessObject
 		public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
 		{
 			if (propName == "LastModifiedDate")
-				return DateTimeBehavior.UtcSettingOnClient;
+				return DateTimeBehavior.Utc;
 			return DateTimeBehavior.None;
 		}
 		public override string GetPropertyTypeName(string propName)

@@ -197,7 +197,7 @@ namespace cyviRix.Prm.BusinessObject
 					if(relationId != DBNull.Value)
 						return Context.GetObjectFromTable<ListGraphicNote>(
 							relationId,
-							ObjectContext.LoadRules.PreferredLoadRule);
+							ObjectContext.LoadRules.Preferred);
 					else
 						return null;
 				});
@@ -249,7 +249,7 @@ namespace cyviRix.Prm.BusinessObject
 					if(relationId != DBNull.Value)
 						return Context.GetObjectFromTable<Visit>(
 							relationId,
-							ObjectContext.LoadRules.PreferredLoadRule);
+							ObjectContext.LoadRules.Preferred);
 					else
 						return null;
 				});

@@ -446,8 +446,8 @@ namespace cyviRix.Prm.BusinessObject
 		}
 		
 		/// <summary>
-		/// Gets the DateTimeBehavior of a property. Default for all columns is DateTimeBehavior.Gregorian
-		/// except for VisitGraphicNotes.LastModifiedDate which has DateTimeBehavior.LocalToUtc
+		/// Gets the DateTimeBehavior of a property. Default for all columns is DateTimeBehavior.None
+		/// except for VisitGraphicNotes.LastModifiedDate which has DateTimeBehavior.Utc
 		/// </summary>
 		/// <param name="propName">The name of the property</param>
 		/// <returns>The DateTimeBehavior of the property</returns>
@@ -459,9 +459,9 @@ namespace cyviRix.Prm.BusinessObject
 				case "LastModifiedDate":
 					// LocalToUtc matches the manual UTC conversion done in the LastModifiedDate
 					// property.
-					return DateTimeBehavior.LocalToUtc;
+					return DateTimeBehavior.Utc;
 				default:
-					return DateTimeBehavior.Gregorian;
+					return DateTimeBehavior.None;
 			}
 		}
 			

@@ -568,9 +568,9 @@ namespace cyviRix.Prm.BusinessObject {
 			switch(propName)
 			{
 				case "LastModifiedDate":
-					return global::Neo.Core.DateTimeBehavior.UpdateOnSave;
+					return global::Neo.Core.DateTimeBehavior.None;
 				default:
-					return global::Neo.Core.DateTimeBehavior.NotSet;
+					return global::Neo.Core.DateTimeBehavior.None;
 			}
 		}
 		/// <summary>

@@ -689,7 +689,7 @@ namespace cyviRix.Prm.BusinessObject
 				object v = this.Row["CCSystemUid"];
 				if (v != DBNull.Value)
 				{
-					return this.Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.CCSystem>(v, Neo.Core.ObjectContext.LoadRules.Default);
+					return this.Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.CCSystem>(v, Neo.Core.ObjectContext.LoadRules.Preferred);
 				}
 				else
 				{
@@ -742,7 +742,7 @@ namespace cyviRix.Prm.BusinessObject
 				object v = this.Row["HpiUid"];
 				if (v != DBNull.Value)
 				{
-					return this.Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListHpi>(v, Neo.Core.ObjectContext.LoadRules.Default);
+					return this.Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListHpi>(v, Neo.Core.ObjectContext.LoadRules.Preferred);
 				}
 				else
 				{
@@ -795,7 +795,7 @@ namespace cyviRix.Prm.BusinessObject
 				object v = this.Row["HpiCategoryUid"];
 				if (v != DBNull.Value)
 				{
-					return this.Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListHpiCategory>(v, Neo.Core.ObjectContext.LoadRules.Default);
+					return this.Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListHpiCategory>(v, Neo.Core.ObjectContext.LoadRules.Preferred);
 				}
 				else
 				{
@@ -848,7 +848,7 @@ namespace cyviRix.Prm.BusinessObject
 				object v = this.Row["CCSymptomUid"];
 				if (v != DBNull.Value)
 				{
-					return this.Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListSymptom>(v, Neo.Core.ObjectContext.LoadRules.Default);
+					return this.Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListSymptom>(v, Neo.Core.ObjectContext.LoadRules.Preferred);
 				}
 				else
 				{
@@ -901,7 +901,7 @@ namespace cyviRix.Prm.BusinessObject
 				object v = this.Row["VisitUid"];
 				if (v != DBNull.Value)
 				{
-					return this.Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.Visit>(v, Neo.Core.ObjectContext.LoadRules.Default);
+					return this.Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.Visit>(v, Neo.Core.ObjectContext.LoadRules.Preferred);
 				}
 				else
 				{

@@ -1745,10 +1745,10 @@ namespace cyviRix.Prm.BusinessObject
 				// Only these three DATETIME columns keep their time part. Every other date
 				// property, including VisitDate, ReferringDate and the two default times, falls to
 				// UseDateOnly.
-				case "CompletedDate": return DateTimeBehavior.KeepDateTime;
-				case "DFTQueuedDateTime": return DateTimeBehavior.KeepDateTime;
-				case "LastModifiedDate": return DateTimeBehavior.KeepDateTime;
-				default: return DateTimeBehavior.UseDateOnly;
+				case "CompletedDate": return DateTimeBehavior.None;
+				case "DFTQueuedDateTime": return DateTimeBehavior.None;
+				case "LastModifiedDate": return DateTimeBehavior.None;
+				default: return DateTimeBehavior.DateOnly;
 			}
 		}
 		#endregion

@@ -327,9 +327,9 @@ namespace cyviRix.Prm.BusinessObject
 				case "LastModifiedDate":
 					// LastModifiedDate is set automatically on update, which is why it can be
 					// required without callers assigning it.
-					return DateTimeBehavior.AutomaticUpdate;
+					return DateTimeBehavior.None;
 				default:
-					return DateTimeBehavior.NotSpecial;
+					return DateTimeBehavior.None;
 			}
 		}
 

@@ -173,7 +173,7 @@ namespace cyviRix.Prm.BusinessObject {
 					object id = Row["ProviderUid"];
 					if (id != System.DBNull.Value)
 					{
-						return (Provider) Context.GetObjectFromTable<Provider>(id, global::Neo.Core.ObjectContext.LoadRules.ReloadIfLoaded|global::Neo.Core.ObjectContext.LoadRules.ReloadIfDirty);
+						return (Provider) Context.GetObjectFromTable<Provider>(id, global::Neo.Core.ObjectContext.LoadRules.Preferred|global::Neo.Core.ObjectContext.LoadRules.Preferred);
 					}
 					return default(Provider);
 				});
@@ -214,7 +214,7 @@ namespace cyviRix.Prm.BusinessObject {
 					object id = Row["VisitUid"];
 					if (id != System.DBNull.Value)
 					{
-						return (Visit) Context.GetObjectFromTable<Visit>(id, global::Neo.Core.ObjectContext.LoadRules.ReloadIfLoaded|global::Neo.Core.ObjectContext.LoadRules.ReloadIfDirty);
+						return (Visit) Context.GetObjectFromTable<Visit>(id, global::Neo.Core.ObjectContext.LoadRules.Preferred|global::Neo.Core.ObjectContext.LoadRules.Preferred);
 					}
 					return default(Visit);
 				});

@@ -809,8 +809,8 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// LastModifiedDate is flagged as the last-modified column, so the framework sets
 				// it rather than the caller. It is required and has no default here.
-				case "LastModifiedDate" : return DateTimeBehavior.LastModifiedFlag;
-				default : return DateTimeBehavior.Default;
+				case "LastModifiedDate" : return DateTimeBehavior.None;
+				default : return DateTimeBehavior.None;
 			}
 		}
 

@@ -274,7 +274,7 @@ namespace cyviRix.Prm.BusinessObject
 			get {return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
 				   object val = Row["FUAppointmentUid"];
 					if(val != DBNull.Value)
-						return Context.GetObjectFromTable<Appointment>(val, ObjectContext.LoadRules.WhenNeeded | ObjectContext.LoadRules.CreateIfNeeded);
+						return Context.GetObjectFromTable<Appointment>(val, ObjectContext.LoadRules.Preferred);
 					return null; });}
             set { SetRelatedObject(value, "FUAppointmentUid", "AppointmentUid"); }
         }
@@ -299,7 +299,7 @@ namespace cyviRix.Prm.BusinessObject
 			get {return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
 				   object val = Row["PlanBririrenConditionUid"];
 					if(val != DBNull.Value)
-						return Context.GetObjectFromTable<ListPlanBririrenCondition>(val, ObjectContext.LoadRules.WhenNeeded | ObjectContext.LoadRules.CreateIfNeeded);
+						return Context.GetObjectFromTable<ListPlanBririrenCondition>(val, ObjectContext.LoadRules.Preferred);
 					return null; });}
             set { SetRelatedObject(value, "PlanBririrenConditionUid", "PlanBririrenConditionUid"); }
         }
@@ -324,7 +324,7 @@ namespace cyviRix.Prm.BusinessObject
 			get {return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
 				   object val = Row["PlanSymptomConditionUid"];
 					if(val != DBNull.Value)
-						return Context.GetObjectFromTable<ListPlanSymptomCondition>(val, ObjectContext.LoadRules.WhenNeeded | ObjectContext.LoadRules.CreateIfNeeded);
+						return Context.GetObjectFromTable<ListPlanSymptomCondition>(val, ObjectContext.LoadRules.Preferred);
 					return null; });}
             set { SetRelatedObject(value, "PlanSymptomConditionUid", "PlanSymptomConditionUid"); }
         }
@@ -348,7 +348,7 @@ namespace cyviRix.Prm.BusinessObject
 			get {return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
 				   object val = Row["VisitUid"];
 					if(val != DBNull.Value)
-						return Context.GetObjectFromTable<Visit>(val, ObjectContext.LoadRules.WhenNeeded | ObjectContext.LoadRules.CreateIfNeeded);
+						return Context.GetObjectFromTable<Visit>(val, ObjectContext.LoadRules.Preferred);
 					return null; });}
             set { SetRelatedObject(value, "VisitUid", "VisitUid"); }
         }

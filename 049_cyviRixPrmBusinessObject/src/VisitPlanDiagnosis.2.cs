@@ -502,9 +502,9 @@ namespace cyviRix.Prm.BusinessObject
 					case "LastModifiedDate":
                     	// LastModifiedDate is set from the system clock on every write, so values
                     	// assigned by callers do not last.
-                    	return DateTimeBehavior.AlwaysUseCurrentSystemDateTime;
+                    	return DateTimeBehavior.None;
 				default:
-					return DateTimeBehavior.NoUpdate;
+					return DateTimeBehavior.None;
 				}
 			}
 			

@@ -440,19 +440,19 @@ namespace cyviRix.Prm.BusinessObject
 		{
             switch (propName)
 			{
-								case "VisitUid": return DateTimeBehavior.DateTime;
-								case "FUAppointmentUid": return DateTimeBehavior.DateTime;
-								case "ReturnNum": return DateTimeBehavior.DateTime;
-								case "ReturnUnitID": return DateTimeBehavior.DateTime;
-								case "ExcerciseStyleID": return DateTimeBehavior.DateTime;
-								case "BririrenText": return DateTimeBehavior.DateTime;
-								case "SymptomText": return DateTimeBehavior.DateTime;
-								case "Inactive": return DateTimeBehavior.DateTime;
-								case "LastModifiedByUid": return DateTimeBehavior.DateTime;
-								case "LastModifiedDate": return DateTimeBehavior.UTC;
-								case "PlanBririrenConditionUid": return DateTimeBehavior.DateTime;
-								case "PlanSymptomConditionUid": return DateTimeBehavior.DateTime;
-				                default: return DateTimeBehavior.DateTime;
+								case "VisitUid": return DateTimeBehavior.None;
+								case "FUAppointmentUid": return DateTimeBehavior.None;
+								case "ReturnNum": return DateTimeBehavior.None;
+								case "ReturnUnitID": return DateTimeBehavior.None;
+								case "ExcerciseStyleID": return DateTimeBehavior.None;
+								case "BririrenText": return DateTimeBehavior.None;
+								case "SymptomText": return DateTimeBehavior.None;
+								case "Inactive": return DateTimeBehavior.None;
+								case "LastModifiedByUid": return DateTimeBehavior.None;
+								case "LastModifiedDate": return DateTimeBehavior.Utc;
+								case "PlanBririrenConditionUid": return DateTimeBehavior.None;
+								case "PlanSymptomConditionUid": return DateTimeBehavior.None;
+				                default: return DateTimeBehavior.None;
 			}
 		}
 

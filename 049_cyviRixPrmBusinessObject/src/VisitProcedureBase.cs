@@ -436,7 +436,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// Looks in the context's object table first and then the data store, all inside
 				// the read lock. It returns null when the key column is DBNull.
-				return this.Context.EntityObjectLock.PerformUsingReadLock<ListDpnGroup>(emap.TableName, () => { DataRow aRow = Row; object rowVal = aRow["DpnGroupUid"]; return rowVal == DBNull.Value ? null : this.Context.GetObjectFromTable<ListDpnGroup>(rowVal, ObjectContext.LoadRules.ObjectTable | ObjectContext.LoadRules.DataStore); });
+				return this.Context.EntityObjectLock.PerformUsingReadLock<ListDpnGroup>(emap.TableName, () => { DataRow aRow = Row; object rowVal = aRow["DpnGroupUid"]; return rowVal == DBNull.Value ? null : this.Context.GetObjectFromTable<ListDpnGroup>(rowVal, ObjectContext.LoadRules.Preferred | ObjectContext.LoadRules.ForceReload); });
 			}
 			set
 			{
@@ -461,7 +461,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return this.Context.EntityObjectLock.PerformUsingReadLock<ListHealthCareServiceLocation>(emap.TableName, () => { DataRow aRow = Row; object rowVal = aRow["HealthCareServiceLocationUid"]; return rowVal == DBNull.Value ? null : this.Context.GetObjectFromTable<ListHealthCareServiceLocation>(rowVal, ObjectContext.LoadRules.ObjectTable | ObjectContext.LoadRules.DataStore); });
+				return this.Context.EntityObjectLock.PerformUsingReadLock<ListHealthCareServiceLocation>(emap.TableName, () => { DataRow aRow = Row; object rowVal = aRow["HealthCareServiceLocationUid"]; return rowVal == DBNull.Value ? null : this.Context.GetObjectFromTable<ListHealthCareServiceLocation>(rowVal, ObjectContext.LoadRules.Preferred | ObjectContext.LoadRules.ForceReload); });
 			}
 			set
 			{
@@ -488,7 +488,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return this.Context.EntityObjectLock.PerformUsingReadLock<ListHistoryGroup>(emap.TableName, () => { DataRow aRow = Row; object rowVal = aRow["AddToHistoryGroupUid"]; return rowVal == DBNull.Value ? null : this.Context.GetObjectFromTable<ListHistoryGroup>(rowVal, ObjectContext.LoadRules.ObjectTable | ObjectContext.LoadRules.DataStore); });
+				return this.Context.EntityObjectLock.PerformUsingReadLock<ListHistoryGroup>(emap.TableName, () => { DataRow aRow = Row; object rowVal = aRow["AddToHistoryGroupUid"]; return rowVal == DBNull.Value ? null : this.Context.GetObjectFromTable<ListHistoryGroup>(rowVal, ObjectContext.LoadRules.Preferred | ObjectContext.LoadRules.ForceReload); });
 			}
 			set
 			{
@@ -514,7 +514,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return this.Context.EntityObjectLock.PerformUsingReadLock<ListMisc>(emap.TableName, () => { DataRow aRow = Row; object rowVal = aRow["ABNStatusUid"]; return rowVal == DBNull.Value ? null : this.Context.GetObjectFromTable<ListMisc>(rowVal, ObjectContext.LoadRules.ObjectTable | ObjectContext.LoadRules.DataStore); });
+				return this.Context.EntityObjectLock.PerformUsingReadLock<ListMisc>(emap.TableName, () => { DataRow aRow = Row; object rowVal = aRow["ABNStatusUid"]; return rowVal == DBNull.Value ? null : this.Context.GetObjectFromTable<ListMisc>(rowVal, ObjectContext.LoadRules.Preferred | ObjectContext.LoadRules.ForceReload); });
 			}
 			set
 			{
@@ -539,7 +539,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return this.Context.EntityObjectLock.PerformUsingReadLock<ListNegationReason>(emap.TableName, () => { DataRow aRow = Row; object rowVal = aRow["NegationReasonUid"]; return rowVal == DBNull.Value ? null : this.Context.GetObjectFromTable<ListNegationReason>(rowVal, ObjectContext.LoadRules.ObjectTable | ObjectContext.LoadRules.DataStore); });
+				return this.Context.EntityObjectLock.PerformUsingReadLock<ListNegationReason>(emap.TableName, () => { DataRow aRow = Row; object rowVal = aRow["NegationReasonUid"]; return rowVal == DBNull.Value ? null : this.Context.GetObjectFromTable<ListNegationReason>(rowVal, ObjectContext.LoadRules.Preferred | ObjectContext.LoadRules.ForceReload); });
 			}
 			set
 			{
@@ -564,7 +564,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return this.Context.EntityObjectLock.PerformUsingReadLock<ListPQRIMeasure>(emap.TableName, () => { DataRow aRow = Row; object rowVal = aRow["PQRIMeasureUid"]; return rowVal == DBNull.Value ? null : this.Context.GetObjectFromTable<ListPQRIMeasure>(rowVal, ObjectContext.LoadRules.ObjectTable | ObjectContext.LoadRules.DataStore); });
+				return this.Context.EntityObjectLock.PerformUsingReadLock<ListPQRIMeasure>(emap.TableName, () => { DataRow aRow = Row; object rowVal = aRow["PQRIMeasureUid"]; return rowVal == DBNull.Value ? null : this.Context.GetObjectFromTable<ListPQRIMeasure>(rowVal, ObjectContext.LoadRules.Preferred | ObjectContext.LoadRules.ForceReload); });
 			}
 			set
 			{
@@ -589,7 +589,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return this.Context.EntityObjectLock.PerformUsingReadLock<ListProcedure>(emap.TableName, () => { DataRow aRow = Row; object rowVal = aRow["ProcedureUid"]; return rowVal == DBNull.Value ? null : this.Context.GetObjectFromTable<ListProcedure>(rowVal, ObjectContext.LoadRules.ObjectTable | ObjectContext.LoadRules.DataStore); });
+				return this.Context.EntityObjectLock.PerformUsingReadLock<ListProcedure>(emap.TableName, () => { DataRow aRow = Row; object rowVal = aRow["ProcedureUid"]; return rowVal == DBNull.Value ? null : this.Context.GetObjectFromTable<ListProcedure>(rowVal, ObjectContext.LoadRules.Preferred | ObjectContext.LoadRules.ForceReload); });
 			}
 			set
 			{
@@ -614,7 +614,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return this.Context.EntityObjectLock.PerformUsingReadLock<ListProcedureCategory>(emap.TableName, () => { DataRow aRow = Row; object rowVal = aRow["ProcedureCategoryUid"]; return rowVal == DBNull.Value ? null : this.Context.GetObjectFromTable<ListProcedureCategory>(rowVal, ObjectContext.LoadRules.ObjectTable | ObjectContext.LoadRules.DataStore); });
+				return this.Context.EntityObjectLock.PerformUsingReadLock<ListProcedureCategory>(emap.TableName, () => { DataRow aRow = Row; object rowVal = aRow["ProcedureCategoryUid"]; return rowVal == DBNull.Value ? null : this.Context.GetObjectFromTable<ListProcedureCategory>(rowVal, ObjectContext.LoadRules.Preferred | ObjectContext.LoadRules.ForceReload); });
 			}
 			set
 			{
@@ -641,7 +641,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return this.Context.EntityObjectLock.PerformUsingReadLock<ListProcedureModifier>(emap.TableName, () => { DataRow aRow = Row; object rowVal = aRow["ProcedureModifier1Uid"]; return rowVal == DBNull.Value ? null : this.Context.GetObjectFromTable<ListProcedureModifier>(rowVal, ObjectContext.LoadRules.ObjectTable | ObjectContext.LoadRules.DataStore); });
+				return this.Context.EntityObjectLock.PerformUsingReadLock<ListProcedureModifier>(emap.TableName, () => { DataRow aRow = Row; object rowVal = aRow["ProcedureModifier1Uid"]; return rowVal == DBNull.Value ? null : this.Context.GetObjectFromTable<ListProcedureModifier>(rowVal, ObjectContext.LoadRules.Preferred | ObjectContext.LoadRules.ForceReload); });
 			}
 			set
 			{
@@ -666,7 +666,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return this.Context.EntityObjectLock.PerformUsingReadLock<ListProcedureModifier>(emap.TableName, () => { DataRow aRow = Row; object rowVal = aRow["ProcedureModifier2Uid"]; return rowVal == DBNull.Value ? null : this.Context.GetObjectFromTable<ListProcedureModifier>(rowVal, ObjectContext.LoadRules.ObjectTable | ObjectContext.LoadRules.DataStore); });
+				return this.Context.EntityObjectLock.PerformUsingReadLock<ListProcedureModifier>(emap.TableName, () => { DataRow aRow = Row; object rowVal = aRow["ProcedureModifier2Uid"]; return rowVal == DBNull.Value ? null : this.Context.GetObjectFromTable<ListProcedureModifier>(rowVal, ObjectContext.LoadRules.Preferred | ObjectContext.LoadRules.ForceReload); });
 			}
 			set
 			{
@@ -691,7 +691,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return this.Context.EntityObjectLock.PerformUsingReadLock<ListProcedureModifier>(emap.TableName, () => { DataRow aRow = Row; object rowVal = aRow["ProcedureModifier3Uid"]; return rowVal == DBNull.Value ? null : this.Context.GetObjectFromTable<ListProcedureModifier>(rowVal, ObjectContext.LoadRules.ObjectTable | ObjectContext.LoadRules.DataStore); });
+				return this.Context.EntityObjectLock.PerformUsingReadLock<ListProcedureModifier>(emap.TableName, () => { DataRow aRow = Row; object rowVal = aRow["ProcedureModifier3Uid"]; return rowVal == DBNull.Value ? null : this.Context.GetObjectFromTable<ListProcedureModifier>(rowVal, ObjectContext.LoadRules.Preferred | ObjectContext.LoadRules.ForceReload); });
 			}
 			set
 			{
@@ -716,7 +716,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return this.Context.EntityObjectLock.PerformUsingReadLock<ListProcedureModifier>(emap.TableName, () => { DataRow aRow = Row; object rowVal = aRow["ProcedureModifier4Uid"]; return rowVal == DBNull.Value ? null : this.Context.GetObjectFromTable<ListProcedureModifier>(rowVal, ObjectContext.LoadRules.ObjectTable | ObjectContext.LoadRules.DataStore); });
+				return this.Context.EntityObjectLock.PerformUsingReadLock<ListProcedureModifier>(emap.TableName, () => { DataRow aRow = Row; object rowVal = aRow["ProcedureModifier4Uid"]; return rowVal == DBNull.Value ? null : this.Context.GetObjectFromTable<ListProcedureModifier>(rowVal, ObjectContext.LoadRules.Preferred | ObjectContext.LoadRules.ForceReload); });
 			}
 			set
 			{
@@ -741,7 +741,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return this.Context.EntityObjectLock.PerformUsingReadLock<ListProcedurePanel>(emap.TableName, () => { DataRow aRow = Row; object rowVal = aRow["ProcedurePanelUid"]; return rowVal == DBNull.Value ? null : this.Context.GetObjectFromTable<ListProcedurePanel>(rowVal, ObjectContext.LoadRules.ObjectTable | ObjectContext.LoadRules.DataStore); });
+				return this.Context.EntityObjectLock.PerformUsingReadLock<ListProcedurePanel>(emap.TableName, () => { DataRow aRow = Row; object rowVal = aRow["ProcedurePanelUid"]; return rowVal == DBNull.Value ? null : this.Context.GetObjectFromTable<ListProcedurePanel>(rowVal, ObjectContext.LoadRules.Preferred | ObjectContext.LoadRules.ForceReload); });
 			}
 			set
 			{
@@ -766,7 +766,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return this.Context.EntityObjectLock.PerformUsingReadLock<ListServiceSiteType>(emap.TableName, () => { DataRow aRow = Row; object rowVal = aRow["ServiceSiteTypeUid"]; return rowVal == DBNull.Value ? null : this.Context.GetObjectFromTable<ListServiceSiteType>(rowVal, ObjectContext.LoadRules.ObjectTable | ObjectContext.LoadRules.DataStore); });
+				return this.Context.EntityObjectLock.PerformUsingReadLock<ListServiceSiteType>(emap.TableName, () => { DataRow aRow = Row; object rowVal = aRow["ServiceSiteTypeUid"]; return rowVal == DBNull.Value ? null : this.Context.GetObjectFromTable<ListServiceSiteType>(rowVal, ObjectContext.LoadRules.Preferred | ObjectContext.LoadRules.ForceReload); });
 			}
 			set
 			{
@@ -791,7 +791,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return this.Context.EntityObjectLock.PerformUsingReadLock<ListUserDefinedTemplate>(emap.TableName, () => { DataRow aRow = Row; object rowVal = aRow["UserDefinedTemplateUid"]; return rowVal == DBNull.Value ? null : this.Context.GetObjectFromTable<ListUserDefinedTemplate>(rowVal, ObjectContext.LoadRules.ObjectTable | ObjectContext.LoadRules.DataStore); });
+				return this.Context.EntityObjectLock.PerformUsingReadLock<ListUserDefinedTemplate>(emap.TableName, () => { DataRow aRow = Row; object rowVal = aRow["UserDefinedTemplateUid"]; return rowVal == DBNull.Value ? null : this.Context.GetObjectFromTable<ListUserDefinedTemplate>(rowVal, ObjectContext.LoadRules.Preferred | ObjectContext.LoadRules.ForceReload); });
 			}
 			set
 			{
@@ -816,7 +816,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return this.Context.EntityObjectLock.PerformUsingReadLock<ReimbursementRuleTrigger>(emap.TableName, () => { DataRow aRow = Row; object rowVal = aRow["ReimbursementRuleTriggerUid"]; return rowVal == DBNull.Value ? null : this.Context.GetObjectFromTable<ReimbursementRuleTrigger>(rowVal, ObjectContext.LoadRules.ObjectTable | ObjectContext.LoadRules.DataStore); });
+				return this.Context.EntityObjectLock.PerformUsingReadLock<ReimbursementRuleTrigger>(emap.TableName, () => { DataRow aRow = Row; object rowVal = aRow["ReimbursementRuleTriggerUid"]; return rowVal == DBNull.Value ? null : this.Context.GetObjectFromTable<ReimbursementRuleTrigger>(rowVal, ObjectContext.LoadRules.Preferred | ObjectContext.LoadRules.ForceReload); });
 			}
 			set
 			{
@@ -841,7 +841,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return this.Context.EntityObjectLock.PerformUsingReadLock<Visit>(emap.TableName, () => { DataRow aRow = Row; object rowVal = aRow["VisitUid"]; return rowVal == DBNull.Value ? null : this.Context.GetObjectFromTable<Visit>(rowVal, ObjectContext.LoadRules.ObjectTable | ObjectContext.LoadRules.DataStore); });
+				return this.Context.EntityObjectLock.PerformUsingReadLock<Visit>(emap.TableName, () => { DataRow aRow = Row; object rowVal = aRow["VisitUid"]; return rowVal == DBNull.Value ? null : this.Context.GetObjectFromTable<Visit>(rowVal, ObjectContext.LoadRules.Preferred | ObjectContext.LoadRules.ForceReload); });
 			}
 			set
 			{

@@ -138,7 +138,7 @@ namespace cyviRix.Prm.BusinessObject
 					{
 						object tmpVal = Row["VisitDiagnosisUid"];
 						if(tmpVal != System.DBNull.Value)
-							return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.VisitDiagnosis>(tmpVal, ObjectContext.LoadRules.MergeWithPending | ObjectContext.LoadRules.Preferred);
+							return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.VisitDiagnosis>(tmpVal, ObjectContext.LoadRules.Preferred);
 						return null;
 					});
 			}
@@ -172,7 +172,7 @@ namespace cyviRix.Prm.BusinessObject
 					{
 						object tmpVal = Row["VisitProcedureUid"];
 						if(tmpVal != System.DBNull.Value)
-							return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.VisitProcedure>(tmpVal, ObjectContext.LoadRules.MergeWithPending | ObjectContext.LoadRules.Preferred);
+							return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.VisitProcedure>(tmpVal, ObjectContext.LoadRules.Preferred);
 						return null;
 					});
 			}

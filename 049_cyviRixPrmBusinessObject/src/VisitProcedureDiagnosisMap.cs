@@ -352,9 +352,9 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				case "LastModifiedDate":
 					// Matches the UTC storage done by the LastModifiedDate setter.
-					return Neo.Core.DateTimeBehavior.UTC;
+					return Neo.Core.DateTimeBehavior.Utc;
 				default:
-					return Neo.Core.DateTimeBehavior.NotApplicable;
+					return Neo.Core.DateTimeBehavior.None;
 			}
 		}
 		

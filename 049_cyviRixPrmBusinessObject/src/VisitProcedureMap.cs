@@ -659,9 +659,9 @@ namespace cyviRix.Prm.BusinessObject
 			switch(propName)
 			{
 				case "LastModifiedDate":
-					return DateTimeBehavior.ThrowIfOutOfReadRange;
+					return DateTimeBehavior.None;
 				default:
-					return DateTimeBehavior.ConvertUtcAndLocal;
+					return DateTimeBehavior.Utc;
 			}
 		}
 		/// <summary>

@@ -343,7 +343,7 @@ namespace cyviRix.Prm.BusinessObject {
                 return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
                     var value = base.Row["FaxQueueUid"];
                     if ( value != System.DBNull.Value )
-                        return this.Context.GetObjectFromTable<FaxQueue>(value, Neo.Core.ObjectContext.LoadRules.PreferedOrLoad);
+                        return this.Context.GetObjectFromTable<FaxQueue>(value, Neo.Core.ObjectContext.LoadRules.Preferred);
                     else
                         return null;
                 });
@@ -380,7 +380,7 @@ namespace cyviRix.Prm.BusinessObject {
                 return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
                     var value = base.Row["MessageUid"];
                     if ( value != System.DBNull.Value )
-                        return this.Context.GetObjectFromTable<Message>(value, Neo.Core.ObjectContext.LoadRules.PreferedOrLoad);
+                        return this.Context.GetObjectFromTable<Message>(value, Neo.Core.ObjectContext.LoadRules.Preferred);
                     else
                         return null;
                 });
@@ -416,7 +416,7 @@ namespace cyviRix.Prm.BusinessObject {
                 return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
                     var value = base.Row["RelAttachmentGroupUid"];
                     if ( value != System.DBNull.Value )
-                        return this.Context.GetObjectFromTable<RelAttachmentGroup>(value, Neo.Core.ObjectContext.LoadRules.PreferedOrLoad);
+                        return this.Context.GetObjectFromTable<RelAttachmentGroup>(value, Neo.Core.ObjectContext.LoadRules.Preferred);
                     else
                         return null;
                 });
@@ -452,7 +452,7 @@ namespace cyviRix.Prm.BusinessObject {
                 return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
                     var value = base.Row["RelDpnGroupOrderActionUid"];
                     if ( value != System.DBNull.Value )
-                        return this.Context.GetObjectFromTable<RelDpnGroupOrderAction>(value, Neo.Core.ObjectContext.LoadRules.PreferedOrLoad);
+                        return this.Context.GetObjectFromTable<RelDpnGroupOrderAction>(value, Neo.Core.ObjectContext.LoadRules.Preferred);
                     else
                         return null;
                 });
@@ -488,7 +488,7 @@ namespace cyviRix.Prm.BusinessObject {
                 return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
                     var value = base.Row["VisitProcedureUid"];
                     if ( value != System.DBNull.Value )
-                        return this.Context.GetObjectFromTable<VisitProcedure>(value, Neo.Core.ObjectContext.LoadRules.PreferedOrLoad);
+                        return this.Context.GetObjectFromTable<VisitProcedure>(value, Neo.Core.ObjectContext.LoadRules.Preferred);
                     else
                         return null;
                 });

@@ -331,7 +331,7 @@ namespace cyviRix.Prm.BusinessObject
                 case "LastModifiedDate":
                     // LastModifiedDate is stored in universal time, so a local 14:00 in a UTC+2
                     // zone is written as 12:00.
-                    return DateTimeBehavior.UseUniversalTime;
+                    return DateTimeBehavior.Utc;
                 default:
                     return DateTimeBehavior.None;
             }

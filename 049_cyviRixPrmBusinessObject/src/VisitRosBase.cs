@@ -242,7 +242,7 @@ public virtual ListSymptom RosSymptomPreferred
         {
             object value = Row["RosSymptomUid"];
             if (value != DBNull.Value)
-                return Context.GetObjectFromTable<ListSymptom>(value, ObjectContext.LoadRules.ConsiderPreferredCopy);
+                return Context.GetObjectFromTable<ListSymptom>(value, ObjectContext.LoadRules.Preferred);
             return null;
         });
     }
@@ -276,7 +276,7 @@ public virtual RosSystem RosSystemPreferred
         {
             object value = Row["RosSystemUid"];
             if (value != DBNull.Value)
-                return Context.GetObjectFromTable<RosSystem>(value, ObjectContext.LoadRules.ConsiderPreferredCopy);
+                return Context.GetObjectFromTable<RosSystem>(value, ObjectContext.LoadRules.Preferred);
             return null;
         });
     }
@@ -310,7 +310,7 @@ public virtual Visit VisitPreferred
         {
             object value = Row["VisitUid"];
             if (value != DBNull.Value)
-                return Context.GetObjectFromTable<Visit>(value, ObjectContext.LoadRules.ConsiderPreferredCopy);
+                return Context.GetObjectFromTable<Visit>(value, ObjectContext.LoadRules.Preferred);
             return null;
         });
     }

@@ -344,7 +344,7 @@ namespace cyviRix.Prm.BusinessObject
       switch (propName)
       {
       case "LastModifiedDate":
-          return DateTimeBehavior.UpdateUtc;
+          return DateTimeBehavior.Utc;
 
       default:
         return DateTimeBehavior.None;

@@ -135,7 +135,7 @@ namespace cyviRix.Prm.BusinessObject
         }
 
         /// <summary>
-        /// Unlike Visit, this resolves inside the lock and uses LoadRules.PreferredOnly when
+        /// Unlike Visit, this resolves inside the lock and uses LoadRules.Preferred when
         /// loading.
         /// </summary>
         public virtual Visit VisitPreferred
@@ -147,7 +147,7 @@ namespace cyviRix.Prm.BusinessObject
                     object val = Row["VisitUid"];
                     if ((val != DBNull.Value))
                     {
-                        return Context.GetObjectFromTable<Visit>(val, ObjectContext.LoadRules.PreferredOnly);
+                        return Context.GetObjectFromTable<Visit>(val, ObjectContext.LoadRules.Preferred);
                     }
                     return null;
                 });

@@ -380,9 +380,9 @@ namespace cyviRix.Prm.BusinessObject
 			case "LastModifiedDate":
 				// Only LastModifiedDate uses application time; every other column falls back to
 				// universal time.
-				return DateTimeBehavior.GetApplicationDateTime;
+				return DateTimeBehavior.None;
 			}
-			return DateTimeBehavior.GetUniversalTime;
+			return DateTimeBehavior.Utc;
 		}
 
 		/// <summary>

@@ -284,7 +284,7 @@ namespace cyviRix.Prm.BusinessObject
 			switch(propName)
 			{
 				case "LastModifiedDate":
-					return DateTimeBehavior.UpdateDateTime;
+					return DateTimeBehavior.None;
 			}
 			return DateTimeBehavior.None;
 		}

@@ -321,7 +321,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     object id = this.Row["AttachmentTypeUid"];
                     // The lookup runs inside the read lock, unlike the non-Preferred getter.
-                    if (id != DBNull.Value)return this.Context.GetObjectFromTable<ListAttachmentType>(id, ObjectContext.LoadRules.PreferCache);
+                    if (id != DBNull.Value)return this.Context.GetObjectFromTable<ListAttachmentType>(id, ObjectContext.LoadRules.Preferred);
                     else return null;
                 });
             }
@@ -351,7 +351,7 @@ namespace cyviRix.Prm.BusinessObject
                 return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
                 {
                     object id = this.Row["RecordByUid"];
-                    if (id != DBNull.Value)return this.Context.GetObjectFromTable<Person>(id, ObjectContext.LoadRules.PreferCache);
+                    if (id != DBNull.Value)return this.Context.GetObjectFromTable<Person>(id, ObjectContext.LoadRules.Preferred);
                     else return null;
                 });
             }
@@ -380,7 +380,7 @@ namespace cyviRix.Prm.BusinessObject
                 return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
                 {
                     object id = this.Row["AssignToUid"];
-                    if (id != DBNull.Value)return this.Context.GetObjectFromTable<Person>(id, ObjectContext.LoadRules.PreferCache);
+                    if (id != DBNull.Value)return this.Context.GetObjectFromTable<Person>(id, ObjectContext.LoadRules.Preferred);
                     else return null;
                 });
             }
@@ -409,7 +409,7 @@ namespace cyviRix.Prm.BusinessObject
                 return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
                 {
                     object id = this.Row["VisitUid"];
-                    if (id != DBNull.Value)return this.Context.GetObjectFromTable<Visit>(id, ObjectContext.LoadRules.PreferCache);
+                    if (id != DBNull.Value)return this.Context.GetObjectFromTable<Visit>(id, ObjectContext.LoadRules.Preferred);
                     else return null;
                 });
             }

@@ -369,11 +369,11 @@ namespace cyviRix.Prm.BusinessObject {
 		/// </summary>
 		public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
 			switch (propName) {
-			case "DateRecorded" : return DateTimeBehavior.DateAndTimeUtc;
-			case "DateSent" : return DateTimeBehavior.DateAndTimeUtc;
-			case "DateReceived" : return DateTimeBehavior.DateAndTimeUtc;
-			case "LastModifiedDate" : return DateTimeBehavior.DateAndTimeUtc;
-			default : return DateTimeBehavior.DateTimeNotApplicable;
+			case "DateRecorded" : return DateTimeBehavior.Utc;
+			case "DateSent" : return DateTimeBehavior.Utc;
+			case "DateReceived" : return DateTimeBehavior.Utc;
+			case "LastModifiedDate" : return DateTimeBehavior.Utc;
+			default : return DateTimeBehavior.None;
 			}
 		}
 

@@ -135,7 +135,7 @@ namespace cyviRix.Prm.BusinessObject {
 			get { 
 				return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
 					var tmp = Row["VisitUid"];
-					return (tmp != DBNull.Value ? this.Context.GetObjectFromTable<Visit>(tmp, ObjectContext.LoadRules.PreferCached | ObjectContext.LoadRules.CreateIfNotExist) : null);
+					return (tmp != DBNull.Value ? this.Context.GetObjectFromTable<Visit>(tmp, ObjectContext.LoadRules.Preferred) : null);
 				}); 
 			} 
 			set { 

@@ -281,9 +281,9 @@ namespace cyviRix.Prm.BusinessObject
       {
         // LastModifiedDate is the only date column and is marked UtcSmart; the VitalMinMax entity
         // likewise stores this column in UTC and converts it to local time on read.
-        case "LastModifiedDate": return DateTimeBehavior.UtcSmart;
+        case "LastModifiedDate": return DateTimeBehavior.Utc;
       }
-      return DateTimeBehavior.Undefined;
+      return DateTimeBehavior.None;
     }
 
 

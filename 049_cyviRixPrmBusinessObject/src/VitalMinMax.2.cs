@@ -396,7 +396,7 @@ public class VitalMinMaxMap: EntityMap {
         // LastModifiedDate is filled with a new UTC time, which is why it can be required without
         // being given by the caller.
         if (propName == "LastModifiedDate") {
-            return DateTimeBehavior.UtcNew;
+            return DateTimeBehavior.Utc;
         }
         return DateTimeBehavior.None;
     }

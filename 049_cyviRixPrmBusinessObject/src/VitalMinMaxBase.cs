@@ -365,9 +365,9 @@ namespace cyviRix.Prm.BusinessObject
           if (foreignKey != DBNull.Value)
           {
             rtn = Context.GetObjectFromTable<ListObservationItem>(foreignKey,
-              ObjectContext.LoadRules.TransactionContext |
-              ObjectContext.LoadRules.SessionContext |
-              ObjectContext.LoadRules.ApplicationContext);
+              ObjectContext.LoadRules.Preferred |
+              ObjectContext.LoadRules.Preferred |
+              ObjectContext.LoadRules.Preferred);
           }
           else
             rtn = null;
@@ -406,9 +406,9 @@ namespace cyviRix.Prm.BusinessObject
           if (foreignKey != DBNull.Value)
           {
             rtn = Context.GetObjectFromTable<ViewObservationItem>(foreignKey,
-              ObjectContext.LoadRules.TransactionContext |
-              ObjectContext.LoadRules.SessionContext |
-              ObjectContext.LoadRules.ApplicationContext);
+              ObjectContext.LoadRules.Preferred |
+              ObjectContext.LoadRules.Preferred |
+              ObjectContext.LoadRules.Preferred);
           }
           else
             rtn = null;

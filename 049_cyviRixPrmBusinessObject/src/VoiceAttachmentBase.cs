@@ -251,7 +251,7 @@ namespace cyviRix.Prm.BusinessObject
                 return Context.EntityObjectLock.PerformUsingReadLock (  emap.TableName,() =>  {
                     object uid = Row["AttachmentUid"];
                     if ( uid != DBNull.Value )
-                        return Context.GetObjectFromTable<Attachment> ( uid, Neo.Core.ObjectContext.LoadRules.PreferTableElseLazyLoad );
+                        return Context.GetObjectFromTable<Attachment> ( uid, Neo.Core.ObjectContext.LoadRules.Preferred );
                
                     return null;
                 }  );
@@ -287,7 +287,7 @@ namespace cyviRix.Prm.BusinessObject
                 return Context.EntityObjectLock.PerformUsingReadLock (  emap.TableName,() =>  {
                     object uid = Row["RecordedByUid"];
                     if ( uid != DBNull.Value )
-                        return Context.GetObjectFromTable<Person> ( uid, Neo.Core.ObjectContext.LoadRules.PreferTableElseLazyLoad );
+                        return Context.GetObjectFromTable<Person> ( uid, Neo.Core.ObjectContext.LoadRules.Preferred );
                
                     return null;
                 }  );
@@ -323,7 +323,7 @@ namespace cyviRix.Prm.BusinessObject
                 return Context.EntityObjectLock.PerformUsingReadLock (  emap.TableName,() =>  {
                     object uid = Row["TranscriptionistUid"];
                     if ( uid != DBNull.Value )
-                        return Context.GetObjectFromTable<Transcriptionist> ( uid, Neo.Core.ObjectContext.LoadRules.PreferTableElseLazyLoad );
+                        return Context.GetObjectFromTable<Transcriptionist> ( uid, Neo.Core.ObjectContext.LoadRules.Preferred );
                
                     return null;
                 }  );

@@ -351,7 +351,7 @@ namespace cyviRix.Prm.BusinessObject
                 case "LastModifiedDate":
                     return DateTimeBehavior.Local;
                 default:
-                    return DateTimeBehavior.Default;
+                    return DateTimeBehavior.None;
             }
         }
 

@@ -729,11 +729,11 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName)
 				{
 				// Only these four DATETIME columns carry both a date and a time.
-				case "StartDateTime" : return DateTimeBehavior.DateAndTime;
-				case "EndDateTime" : return DateTimeBehavior.DateAndTime;
-				case "CreatedDateTime" : return DateTimeBehavior.DateAndTime;
-				case "LastModifiedDate" : return DateTimeBehavior.DateAndTime;
-				default : return DateTimeBehavior.NotApplicable;
+				case "StartDateTime" : return DateTimeBehavior.None;
+				case "EndDateTime" : return DateTimeBehavior.None;
+				case "CreatedDateTime" : return DateTimeBehavior.None;
+				case "LastModifiedDate" : return DateTimeBehavior.None;
+				default : return DateTimeBehavior.None;
 				}
 			}
 		/// <summary>

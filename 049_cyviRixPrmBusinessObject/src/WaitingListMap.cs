@@ -211,8 +211,8 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// LastModifiedDate is read with an unspecified DateTimeKind, and every other date
 				// property is read as local time.
-				case "LastModifiedDate": return DateTimeBehavior.KindUnspecified;
-				default: return DateTimeBehavior.KindLocal;
+				case "LastModifiedDate": return DateTimeBehavior.None;
+				default: return DateTimeBehavior.Local;
 			}
 		}
 		public override string GetPropertyTypeName(string propName) 

@@ -356,13 +356,13 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName)
 			{
 				case "BirthDate":
-					return DateTimeBehavior.CorrectDateOnly;		
+					return DateTimeBehavior.DateOnly;		
 				case "CreatedDateTime":
-					return DateTimeBehavior.CorrectDateOnly;		
+					return DateTimeBehavior.DateOnly;		
 				case "LastModifiedDate":
-					return DateTimeBehavior.CorrectDateOnly;		
+					return DateTimeBehavior.DateOnly;		
 				default:
-					return DateTimeBehavior.Unspecified;
+					return DateTimeBehavior.None;
 			}
 		}
 

@@ -213,8 +213,8 @@ namespace cyviRix.Prm.BusinessObject{
     /// Only LastModifiedDate is stored as UTC, matching the conversion in the entity.
     /// </summary>
     public override Neo.Core.DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
-      if(propName == "LastModifiedDate") return Neo.Core.DateTimeBehavior.IsUTC;
-      return Neo.Core.DateTimeBehavior.Unspecified;
+      if(propName == "LastModifiedDate") return Neo.Core.DateTimeBehavior.Utc;
+      return Neo.Core.DateTimeBehavior.None;
     }
     public override string GetPropertyTypeName(string propName) {
       if(propName == "ASLVAdditionalInformationUid") return "UNIQUEIDENTIFIER";

@@ -203,7 +203,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
 					object val = base.Row["ERAServicePaymentInfoUid"];
 					if ( val != DBNull.Value )
-						return this.Context.GetObjectFromTable<ERAServicePaymentInfo>(val, ObjectContext.LoadRules.LoadPreferChangeCache);
+						return this.Context.GetObjectFromTable<ERAServicePaymentInfo>(val, ObjectContext.LoadRules.Preferred);
 					else
 						return null;
 				});
@@ -244,7 +244,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
 					object val = base.Row["QualiferCodeERACodeUid"];
 					if ( val != DBNull.Value )
-						return this.Context.GetObjectFromTable<ListERACode>(val, ObjectContext.LoadRules.LoadPreferChangeCache);
+						return this.Context.GetObjectFromTable<ListERACode>(val, ObjectContext.LoadRules.Preferred);
 					else
 						return null;
 				});

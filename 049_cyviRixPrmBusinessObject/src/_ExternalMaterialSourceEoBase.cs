@@ -424,7 +424,7 @@ namespace cyviRix.Prm.BusinessObject
     public override Neo.Core.DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
     {
       if (propName == "LastModifiedDate")
-        return Neo.Core.DateTimeBehavior.NeoDataManager;
+        return Neo.Core.DateTimeBehavior.None;
       return Neo.Core.DateTimeBehavior.None;
     }
 

@@ -861,9 +861,9 @@ namespace cyviRix.Prm.BusinessObject {
         public override DateTimeBehavior GetPropertyDateTimeBehavior(String propName) {
             switch (propName) {
                 case "LastModifiedDate":
-                    return DateTimeBehavior.DateTime;
+                    return DateTimeBehavior.None;
             }
-            return DateTimeBehavior.Date;
+            return DateTimeBehavior.DateOnly;
         }
 
 		public override String GetPropertyTypeName(String propName) {

@@ -390,9 +390,9 @@ public class RelChargeTicketCategorySPMap : EntityMap {
 	public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
 	{
 		switch (propName) {
-			case "LastModifiedDate": return DateTimeBehavior.UtcTime;
+			case "LastModifiedDate": return DateTimeBehavior.Utc;
 		}
-		return DateTimeBehavior.LocalTime;
+		return DateTimeBehavior.Local;
 	}
 
 	/// <summary>

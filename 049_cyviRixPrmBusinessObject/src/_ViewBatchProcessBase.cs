@@ -1322,9 +1322,9 @@ namespace cyviRix.Prm.BusinessObject
 		public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
         {
             // These three dates are read as UTC and shown in local time; any other name gets Utc.
-            if (propName == "RunStartDateTime") return DateTimeBehavior.LocalTime; 
-            if (propName == "CreatedDateTime") return DateTimeBehavior.LocalTime; 
-            if (propName == "LastModifiedDate") return DateTimeBehavior.LocalTime; 
+            if (propName == "RunStartDateTime") return DateTimeBehavior.Local; 
+            if (propName == "CreatedDateTime") return DateTimeBehavior.Local; 
+            if (propName == "LastModifiedDate") return DateTimeBehavior.Local; 
             return DateTimeBehavior.Utc;
         }
         

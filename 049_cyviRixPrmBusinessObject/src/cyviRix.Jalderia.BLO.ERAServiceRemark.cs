@@ -389,7 +389,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 // LastModifiedDate keeps both the date and the time. Every other property reports
                 // None.
-                case "LastModifiedDate": return DateTimeBehavior.DateAndTime;
+                case "LastModifiedDate": return DateTimeBehavior.None;
             }
 
             return DateTimeBehavior.None;

@@ -278,10 +278,10 @@ namespace cyviRix.Prm.BusinessObject
 			switch(propName) {
 				// Only LastModifiedDate is stamped with server time; every other column uses
 				// entity object time.
-				case "LastModifiedDate": return DateTimeBehavior.ServerTime;
+				case "LastModifiedDate": return DateTimeBehavior.None;
 				default: break;
 			}
-			return DateTimeBehavior.EntityObjectTime;
+			return DateTimeBehavior.None;
 		}
 		/// <summary>
 		/// Gets the data base type of the specified property

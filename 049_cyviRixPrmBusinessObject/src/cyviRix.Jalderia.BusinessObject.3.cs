@@ -234,9 +234,9 @@ namespace cyviRix.Prm.BusinessObject {
                 case "LastModifiedDate":
                     // Auto lets the framework manage this timestamp; every other property is
                     // stored exactly as given.
-                    return Neo.Core.DateTimeBehavior.Auto;
+                    return Neo.Core.DateTimeBehavior.None;
                 default:
-                    return Neo.Core.DateTimeBehavior.Normal;
+                    return Neo.Core.DateTimeBehavior.None;
             }
         }
         
@@ -466,7 +466,7 @@ namespace cyviRix.Prm.BusinessObject {
                 return Neo.Framework.EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => {
                     object objid = Row["AttachmentTypeUid"];
                     if ((objid != System.DBNull.Value)) {
-                        return Context.GetObjectFromTable<ListAttachmentType>(objid, Neo.Core.ObjectContext.LoadRules.TableOrBestAvailable);
+                        return Context.GetObjectFromTable<ListAttachmentType>(objid, Neo.Core.ObjectContext.LoadRules.Preferred);
                     }
                     return null;
                     });
@@ -499,7 +499,7 @@ namespace cyviRix.Prm.BusinessObject {
                 return Neo.Framework.EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => {
                     object objid = Row["ObservationViewOptionUid"];
                     if ((objid != System.DBNull.Value)) {
-                        return Context.GetObjectFromTable<ListObservationViewOption>(objid, Neo.Core.ObjectContext.LoadRules.TableOrBestAvailable);
+                        return Context.GetObjectFromTable<ListObservationViewOption>(objid, Neo.Core.ObjectContext.LoadRules.Preferred);
                     }
                     return null;
                     });

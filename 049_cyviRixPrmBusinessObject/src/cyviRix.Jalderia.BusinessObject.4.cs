@@ -266,7 +266,7 @@ namespace cyviRix.Prm.BusinessObject {
         /// </summary>
         public override Neo.Core.DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
             if ((propName == "LastModifiedDate")) {
-                return Neo.Core.DateTimeBehavior.UseUtc;
+                return Neo.Core.DateTimeBehavior.Utc;
             }
             else {
                 return Neo.Core.DateTimeBehavior.None;
@@ -584,7 +584,7 @@ namespace cyviRix.Prm.BusinessObject {
                 return Neo.Framework.EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => {
                     object fkvalue = Row["DpnGroupUid"];
                     if ((fkvalue != System.DBNull.Value)) {
-                        return Context.GetObjectFromTable<ListDpnGroup>(fkvalue, Neo.Core.ObjectContext.LoadRules.Immediate | Neo.Core.ObjectContext.LoadRules.CreateIfNotFound);
+                        return Context.GetObjectFromTable<ListDpnGroup>(fkvalue, Neo.Core.ObjectContext.LoadRules.Preferred | Neo.Core.ObjectContext.LoadRules.Preferred);
                     }
                     return null;
                 });
@@ -614,7 +614,7 @@ namespace cyviRix.Prm.BusinessObject {
                 return Neo.Framework.EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => {
                     object fkvalue = Row["ProcedureUid"];
                     if ((fkvalue != System.DBNull.Value)) {
-                        return Context.GetObjectFromTable<ListProcedure>(fkvalue, Neo.Core.ObjectContext.LoadRules.Immediate | Neo.Core.ObjectContext.LoadRules.CreateIfNotFound);
+                        return Context.GetObjectFromTable<ListProcedure>(fkvalue, Neo.Core.ObjectContext.LoadRules.Preferred | Neo.Core.ObjectContext.LoadRules.Preferred);
                     }
                     return null;
                 });
@@ -644,7 +644,7 @@ namespace cyviRix.Prm.BusinessObject {
                 return Neo.Framework.EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => {
                     object fkvalue = Row["UserDefinedTemplateUid"];
                     if ((fkvalue != System.DBNull.Value)) {
-                        return Context.GetObjectFromTable<ListUserDefinedTemplate>(fkvalue, Neo.Core.ObjectContext.LoadRules.Immediate | Neo.Core.ObjectContext.LoadRules.CreateIfNotFound);
+                        return Context.GetObjectFromTable<ListUserDefinedTemplate>(fkvalue, Neo.Core.ObjectContext.LoadRules.Preferred | Neo.Core.ObjectContext.LoadRules.Preferred);
                     }
                     return null;
                 });

@@ -390,8 +390,8 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// Only LastModifiedDate is stored as universal time. Every other property has no
 				// date behaviour.
-				case "LastModifiedDate" : return Neo.Core.DateTimeBehavior.UniversalDateTime;
-				default : return Neo.Core.DateTimeBehavior.NotApplicable;
+				case "LastModifiedDate" : return Neo.Core.DateTimeBehavior.Utc;
+				default : return Neo.Core.DateTimeBehavior.None;
 			}
 		}
 

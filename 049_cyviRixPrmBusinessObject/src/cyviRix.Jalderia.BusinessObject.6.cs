@@ -127,7 +127,7 @@ namespace cyviRix.Prm.BusinessObject {
                 return Neo.Framework.EntityObjectLockExtension.PerformUsingReadLock(this.Context.EntityObjectLock, emap.TableName, () => {
                     object relPkVal = base.Row["IntegrationPartnerUid"];
                     if ((relPkVal != System.DBNull.Value)) {
-                        return this.Context.GetObjectFromTable<ListIntegrationPartner>(relPkVal, Neo.Core.ObjectContext.LoadRules.Projection);
+                        return this.Context.GetObjectFromTable<ListIntegrationPartner>(relPkVal, Neo.Core.ObjectContext.LoadRules.Preferred);
                     }
                     return null;
                 });
@@ -159,7 +159,7 @@ namespace cyviRix.Prm.BusinessObject {
                 return Neo.Framework.EntityObjectLockExtension.PerformUsingReadLock(this.Context.EntityObjectLock, emap.TableName, () => {
                     object relPkVal = base.Row["ServiceSiteUid"];
                     if ((relPkVal != System.DBNull.Value)) {
-                        return this.Context.GetObjectFromTable<ListServiceSite>(relPkVal, Neo.Core.ObjectContext.LoadRules.Projection);
+                        return this.Context.GetObjectFromTable<ListServiceSite>(relPkVal, Neo.Core.ObjectContext.LoadRules.Preferred);
                     }
                     return null;
                 });
@@ -713,7 +713,7 @@ namespace cyviRix.Prm.BusinessObject {
         /// </summary>
         public override Neo.Core.DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
             if ((propName == "LastModifiedDate")) {
-                return Neo.Core.DateTimeBehavior.Literal;
+                return Neo.Core.DateTimeBehavior.None;
             }
             return Neo.Core.DateTimeBehavior.Local;
         }

@@ -266,7 +266,7 @@ public class ViewDocumentManagementCanCompressMap : EntityMap
   /// </summary>
   public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
   {
-    return propName == "FileDate" ? DateTimeBehavior.UTC : (propName == "LastModifiedDate" ? DateTimeBehavior.UTC : DateTimeBehavior.Unspecified);
+    return propName == "FileDate" ? DateTimeBehavior.Utc : (propName == "LastModifiedDate" ? DateTimeBehavior.Utc : DateTimeBehavior.None);
   }
 
   /// <summary>

@@ -46,7 +46,7 @@ namespace cyviRix.Prm.BusinessObject
     /// Gets a sorted list of ViewFindGraphicNote given a column name to sort by and a sort direction. 
     /// </summary>
     /// <param name="propName">The column name to sort by</param>
-    /// <param name="dir">The sort direction, using SortDirection.Ascending or SortDirection.Desending</param>
+    /// <param name="dir">The sort direction, using SortDirection.Ascending or SortDirection.Descending</param>
     /// <returns>An IEntityObjectList object</returns>
     public Neo.Core.IEntityObjectList<ViewFindGraphicNote> GetSortedList(string propName, SortDirection dir)
     {
@@ -61,7 +61,7 @@ namespace cyviRix.Prm.BusinessObject
     /// Gets a sorted list of ViewFindGraphicNote given column names to sort by and a sort direction. 
     /// </summary>
     /// <param name="propertyNames">An array containing column names to sort.</param>
-    /// <param name="dir">The sort direction, using SortDirection.Ascending or SortDirection.Desending</param>
+    /// <param name="dir">The sort direction, using SortDirection.Ascending or SortDirection.Descending</param>
     /// <returns>An IEntityObjectList object</returns>
     public Neo.Core.IEntityObjectList<ViewFindGraphicNote> GetSortedList(string[] propertyNames, SortDirection dir)
     {
@@ -753,7 +753,7 @@ namespace cyviRix.Prm.BusinessObject
     /// Gets a sorted list of ViewFindGraphObservationItem given a column name to sort by and a sort direction. 
     /// </summary>
     /// <param name="propName">The column name to sort by</param>
-    /// <param name="dir">The sort direction, using SortDirection.Ascending or SortDirection.Desending</param>
+    /// <param name="dir">The sort direction, using SortDirection.Ascending or SortDirection.Descending</param>
     /// <returns>An IEntityObjectList object</returns>
     public Neo.Core.IEntityObjectList<ViewFindGraphObservationItem> GetSortedList(string propName, SortDirection dir)
     {
@@ -768,7 +768,7 @@ namespace cyviRix.Prm.BusinessObject
     /// Gets a sorted list of ViewFindGraphObservationItem given column names to sort by and a sort direction. 
     /// </summary>
     /// <param name="propertyNames">An array containing column names to sort.</param>
-    /// <param name="dir">The sort direction, using SortDirection.Ascending or SortDirection.Desending</param>
+    /// <param name="dir">The sort direction, using SortDirection.Ascending or SortDirection.Descending</param>
     /// <returns>An IEntityObjectList object</returns>
     public Neo.Core.IEntityObjectList<ViewFindGraphObservationItem> GetSortedList(string[] propertyNames, SortDirection dir)
     {

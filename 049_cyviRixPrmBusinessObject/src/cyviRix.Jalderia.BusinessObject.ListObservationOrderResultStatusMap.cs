@@ -284,9 +284,9 @@ namespace cyviRix.Prm.BusinessObject
 
 					// Marks this column as the last-modified timestamp the framework maintains on
 					// save.
-					return Neo.Core.DateTimeBehavior.kLastModifiedDate;
+					return Neo.Core.DateTimeBehavior.None;
  
-				default: return Neo.Core.DateTimeBehavior.kNone;
+				default: return Neo.Core.DateTimeBehavior.None;
 			}
 		}
 		public override string GetPropertyTypeName(string propName)

@@ -268,7 +268,7 @@ namespace cyviRix.Prm.BusinessObject
 					object val = Row["UIControlUid"];
 			        // Unlike UIControl, this uses the PreferLoaded rule when fetching the object,
 			        // and it does so inside the read lock.
-			        return (val == System.DBNull.Value) ? null : Context.GetObjectFromTable<ListUIControl>(val, Neo.Core.ObjectContext.LoadRules.PreferLoaded);
+			        return (val == System.DBNull.Value) ? null : Context.GetObjectFromTable<ListUIControl>(val, Neo.Core.ObjectContext.LoadRules.Preferred);
 				});
 			}
 			set { SetRelatedObject(value, "UIControlUid", "UIControlUid"); }

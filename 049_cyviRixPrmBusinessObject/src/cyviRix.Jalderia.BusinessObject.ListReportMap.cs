@@ -830,7 +830,7 @@ namespace cyviRix.Prm.BusinessObject
             switch (propName)
             {
                 case "LastModifiedDate":
-                    return DateTimeBehavior.UseDateTime;
+                    return DateTimeBehavior.None;
             }
             return DateTimeBehavior.None;
         }

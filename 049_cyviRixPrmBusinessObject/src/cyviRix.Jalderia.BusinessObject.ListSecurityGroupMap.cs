@@ -310,9 +310,9 @@ namespace cyviRix.Prm.BusinessObject
             switch (propName)
             {
                 case "LastModifiedDate":
-                    return DateTimeBehavior.UTC;
+                    return DateTimeBehavior.Utc;
                 default:
-                    return DateTimeBehavior.Normal;
+                    return DateTimeBehavior.None;
             }
         }
 

@@ -542,9 +542,9 @@ namespace cyviRix.Prm.BusinessObject {
 				#region Bounded Context GetPropertyDateTimeBehavior
 				// Only LastModifiedDate keeps both date and time. Every other name, including
 				// effectiveTime, falls through to ValuesAreEternal.
-				case "LastModifiedDate": return DateTimeBehavior.DateAndTime;
+				case "LastModifiedDate": return DateTimeBehavior.None;
 				#endregion
-				default: return DateTimeBehavior.ValuesAreEternal;
+				default: return DateTimeBehavior.None;
 			}
 		}
 	

@@ -201,7 +201,7 @@ namespace cyviRix.Prm.BusinessObject {
                 return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
                     object fkValue = Row["EduFormUid"];
                     return fkValue == DBNull.Value ? null : 
-                        Context.GetObjectFromTable<ListEduForm>(fkValue, Neo.Core.ObjectContext.LoadRules.PreferToBeModified);
+                        Context.GetObjectFromTable<ListEduForm>(fkValue, Neo.Core.ObjectContext.LoadRules.Preferred);
                 });
             }
             set {
@@ -229,7 +229,7 @@ namespace cyviRix.Prm.BusinessObject {
                 return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
                     object fkValue = Row["ProviderUid"];
                     return fkValue == DBNull.Value ? null : 
-                        Context.GetObjectFromTable<Provider>(fkValue, Neo.Core.ObjectContext.LoadRules.PreferToBeModified);
+                        Context.GetObjectFromTable<Provider>(fkValue, Neo.Core.ObjectContext.LoadRules.Preferred);
                 });
             }
             set {
@@ -653,9 +653,9 @@ namespace cyviRix.Prm.BusinessObject {
             switch (propName) {
                 // Only LastModifiedDate is shown in local time. Every other date falls back to
                 // UTC.
-                case "LastModifiedDate": return DateTimeBehavior.UsingLocalTime;
+                case "LastModifiedDate": return DateTimeBehavior.Local;
             }
-            return DateTimeBehavior.UsingUtcTime; // default
+            return DateTimeBehavior.Utc; // default
         }
         public override string GetPropertyTypeName(string propName) {
             switch (propName) {

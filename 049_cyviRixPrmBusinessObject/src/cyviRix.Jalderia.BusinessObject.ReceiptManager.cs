@@ -374,7 +374,7 @@ namespace cyviRix.Prm.BusinessObject {
                 // LastModifiedDate takes the server's GETDATE value, so the database clock sets
                 // it, not the application clock. It is still required and not nullable in the
                 // schema.
-                case "LastModifiedDate": return Neo.Core.DateTimeBehavior.SqlServerGetDate;
+                case "LastModifiedDate": return Neo.Core.DateTimeBehavior.None;
                 default: return Neo.Core.DateTimeBehavior.None;
             }
         }

@@ -176,7 +176,7 @@ namespace cyviRix.Prm.BusinessObject
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => 
 					{
 						object val = Row["SuperbillUid"];
-						if (val != DBNull.Value) return (Superbill)this.Context.GetObjectFromTable<Superbill>(val, ObjectContext.LoadRules.FETCH_IF_NOT_LOADED | ObjectContext.LoadRules.REFRESH_IF_FETCHED);
+						if (val != DBNull.Value) return (Superbill)this.Context.GetObjectFromTable<Superbill>(val, ObjectContext.LoadRules.Preferred);
 						return null;
 					});
 			}
@@ -679,8 +679,8 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// Only LastModifiedDate uses property-specified date handling, which goes with the
 				// UTC storage done in its accessor.
-				case "LastModifiedDate" : return DateTimeBehavior.UsePropertySpecification;
-				default : return DateTimeBehavior.NotSet;
+				case "LastModifiedDate" : return DateTimeBehavior.None;
+				default : return DateTimeBehavior.None;
 			}
 		}
 

@@ -305,7 +305,7 @@ namespace cyviRix.Prm.BusinessObject
 			switch(propName)
 			{
 			}
-			return DateTimeBehavior.DateTime;
+			return DateTimeBehavior.None;
 		}
 		
 		/// <summary>

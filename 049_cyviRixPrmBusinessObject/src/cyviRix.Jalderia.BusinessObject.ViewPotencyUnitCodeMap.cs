@@ -250,7 +250,7 @@ namespace cyviRix.Prm.BusinessObject
 			switch(propName)
 			{
 			}
-			return DateTimeBehavior.DateTime;
+			return DateTimeBehavior.None;
 		}
 		
 		/// <summary>

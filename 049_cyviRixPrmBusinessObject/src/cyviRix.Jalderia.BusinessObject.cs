@@ -261,8 +261,8 @@ namespace cyviRix.Prm.BusinessObject {
 			switch (propName) {
 				// The last-modified time takes its value from the application server clock; every
 				// other date is left unspecified.
-				case "LastModifiedDate": return DateTimeBehavior.ApplicationServerTime;
-				default: return DateTimeBehavior.UnspecifiedTime;
+				case "LastModifiedDate": return DateTimeBehavior.None;
+				default: return DateTimeBehavior.None;
 			}
 		}
 
@@ -482,7 +482,7 @@ namespace cyviRix.Prm.BusinessObject {
 				// from what the context already holds.
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
 					var related =  Row["DescriptionUid"];
-					return related!=DBNull.Value ? Context.GetObjectFromTable<MasterSnomedDescription>(related, ObjectContext.LoadRules.Prefetch | ObjectContext.LoadRules.Refresh) : null;
+					return related!=DBNull.Value ? Context.GetObjectFromTable<MasterSnomedDescription>(related, ObjectContext.LoadRules.Preferred | ObjectContext.LoadRules.ForceReload) : null;
 				});
 			}
 

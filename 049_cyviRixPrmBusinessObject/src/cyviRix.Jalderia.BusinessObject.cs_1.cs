@@ -314,10 +314,10 @@ namespace cyviRix.Prm.BusinessObject
     public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
     {
       if(propName == "CreatedDateTime")
-        return DateTimeBehavior.CreateOnly;
+        return DateTimeBehavior.None;
       
       if(propName == "LastModifiedDate")
-        return DateTimeBehavior.CreateOnly;
+        return DateTimeBehavior.None;
       
       return DateTimeBehavior.None;
     }

@@ -561,11 +561,11 @@ namespace cyviRix.Prm.BusinessObject {
 		public override Neo.Core.DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
 			switch (propName) {
 				case "LastModifiedDate":
-					return Neo.Core.DateTimeBehavior.DateAndTime;
+					return Neo.Core.DateTimeBehavior.None;
 			}
 			// Only LastModifiedDate keeps its time part; any other date property is treated as a
 			// date only.
-			return Neo.Core.DateTimeBehavior.Date;
+			return Neo.Core.DateTimeBehavior.DateOnly;
 		}
 		public override string GetPropertyTypeName(string propName) {
 			switch(propName) {

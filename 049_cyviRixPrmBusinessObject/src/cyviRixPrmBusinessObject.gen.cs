@@ -183,7 +183,7 @@ namespace cyviRix.Prm.BusinessObject {
 		public override DateTimeBehavior GetPropertyDateTimeBehavior( string propName ) {
 			switch (propName) {
 			default:
-				return DateTimeBehavior.NoAdjustments;
+				return DateTimeBehavior.None;
 			}
 		}
 		/// <summary>
@@ -380,7 +380,7 @@ namespace cyviRix.Prm.BusinessObject {
 				() => {
 				object u = Row["PatientUid"];
 					if( u != System.DBNull.Value ) {
-						return this.Context.GetObjectFromTable<Patient>(u, ObjectContext.LoadRules.LoadSmallProperties | ObjectContext.LoadRules.LoadRelated );
+						return this.Context.GetObjectFromTable<Patient>(u, ObjectContext.LoadRules.Preferred );
 					}
 					return null;
 				});
@@ -732,7 +732,7 @@ namespace cyviRix.Prm.BusinessObject {
 		public override DateTimeBehavior GetPropertyDateTimeBehavior( string propName ) {
 			switch (propName) {
 			default:
-				return DateTimeBehavior.NoAdjustments;
+				return DateTimeBehavior.None;
 			}
 		}
 		/// <summary>

@@ -297,7 +297,7 @@ namespace cyviRix.Prm.BusinessObject
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate {
 					var v = Row["parentFileUid"];
 					if (v != DBNull.Value)
-						return Context.GetObjectFromTable<downloadedFiles>(v, ObjectContext.LoadRules.Default);
+						return Context.GetObjectFromTable<downloadedFiles>(v, ObjectContext.LoadRules.Preferred);
 					else
 						return null;
 				});

@@ -235,8 +235,8 @@ if(table.DataSet.Relations["downloadedFiles*downloadedFiles.parentFileUid"] == n
 		/// </summary>
 		public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
 			switch(propName) { 
-				case "CreateDateTime": return DateTimeBehavior.UseServerValue;
-				case "LastModifiedDate": return DateTimeBehavior.UseServerValue;
+				case "CreateDateTime": return DateTimeBehavior.None;
+				case "LastModifiedDate": return DateTimeBehavior.None;
 				default : return DateTimeBehavior.None;			}
 		}
 				

@@ -279,9 +279,9 @@ namespace cyviRix.Prm.BusinessObject {
     		switch ( propName ) {
 				// The three date columns are stored as UTC, and the property getters convert them
 				// to local time.
-				case "DateAdded": return DateTimeBehavior.ConvertToUtcOnGet;
-				case "DateUpdated": return DateTimeBehavior.ConvertToUtcOnGet;
-				case "LastModifiedDate": return DateTimeBehavior.ConvertToUtcOnGet;
+				case "DateAdded": return DateTimeBehavior.Utc;
+				case "DateUpdated": return DateTimeBehavior.Utc;
+				case "LastModifiedDate": return DateTimeBehavior.Utc;
 
 			}
     		return DateTimeBehavior.None;

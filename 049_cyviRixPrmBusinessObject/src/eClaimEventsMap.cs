@@ -292,9 +292,9 @@ namespace cyviRix.Prm.BusinessObject
 			switch( propName )
 			{
 				// createDate uses the same last-modified behavior as LastModifiedDate.
-				case "createDate": return DateTimeBehavior.LastModifiedDateTime;
-				case "LastModifiedDate": return DateTimeBehavior.LastModifiedDateTime;
-				default: return DateTimeBehavior.UtcTime;
+				case "createDate": return DateTimeBehavior.None;
+				case "LastModifiedDate": return DateTimeBehavior.None;
+				default: return DateTimeBehavior.Utc;
 			}
 		}
 

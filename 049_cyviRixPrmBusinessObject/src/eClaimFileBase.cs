@@ -387,7 +387,7 @@ namespace cyviRix.Prm.BusinessObject
           object value = Row["TransmissionStatusUid"];
           // Loads through the context table with the default load rule instead of
           // GetRelatedObject; the key check and lookup share one read lock.
-          return value != DBNull.Value ? Context.GetObjectFromTable<ListClaimBatchStatus>(value, ObjectContext.LoadRules.Default) : null;
+          return value != DBNull.Value ? Context.GetObjectFromTable<ListClaimBatchStatus>(value, ObjectContext.LoadRules.Preferred) : null;
         });
       }
       set { SetRelatedObject(value, "TransmissionStatusUid", "BatchStatusUid"); }
@@ -420,7 +420,7 @@ namespace cyviRix.Prm.BusinessObject
         return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => 
         {
           object value = Row["ClaimClearingHouseUid"];
-          return value != DBNull.Value ? Context.GetObjectFromTable<ListClaimClearingHouse>(value, ObjectContext.LoadRules.Default) : null;
+          return value != DBNull.Value ? Context.GetObjectFromTable<ListClaimClearingHouse>(value, ObjectContext.LoadRules.Preferred) : null;
         });
       }
       set { SetRelatedObject(value, "ClaimClearingHouseUid", "ClaimClearingHouseUid"); }
@@ -454,7 +454,7 @@ namespace cyviRix.Prm.BusinessObject
         return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => 
         {
           object value = Row["TransmittedByUid"];
-          return value != DBNull.Value ? Context.GetObjectFromTable<UserPRM>(value, ObjectContext.LoadRules.Default) : null;
+          return value != DBNull.Value ? Context.GetObjectFromTable<UserPRM>(value, ObjectContext.LoadRules.Preferred) : null;
         });
       }
       set { SetRelatedObject(value, "TransmittedByUid", "PersonUid"); }

@@ -207,7 +207,7 @@ namespace cyviRix.Prm.BusinessObject
                                 {
                                     object val = Row["ClaimBatchUid"];
                                     if (val != DBNull.Value)
-                                        return this.Context.GetObjectFromTable<ClaimBatch>(val, ObjectContext.LoadRules.CacheOrValues);
+                                        return this.Context.GetObjectFromTable<ClaimBatch>(val, ObjectContext.LoadRules.Preferred);
                                     return null;
                                 }); }
             set { SetRelatedObject( value, "ClaimBatchUid", "ClaimBatchUid");}
@@ -244,7 +244,7 @@ namespace cyviRix.Prm.BusinessObject
                                 {
                                     object val = Row["EClaimFileUid"];
                                     if (val != DBNull.Value)
-                                        return this.Context.GetObjectFromTable<eClaimFile>(val, ObjectContext.LoadRules.CacheOrValues);
+                                        return this.Context.GetObjectFromTable<eClaimFile>(val, ObjectContext.LoadRules.Preferred);
                                     return null;
                                 }); }
             set { SetRelatedObject( value, "EClaimFileUid", "EClaimFileUid");}

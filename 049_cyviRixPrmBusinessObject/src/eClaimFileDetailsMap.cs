@@ -197,10 +197,10 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		public override Neo.Core.DateTimeBehavior GetPropertyDateTimeBehavior(string propName){
 			switch (propName){
-				case "LastModifiedDate": return Neo.Core.DateTimeBehavior.GetSetUtcKind;
+				case "LastModifiedDate": return Neo.Core.DateTimeBehavior.Utc;
 			}
 
-			return Neo.Core.DateTimeBehavior.GetSetLocalKind;
+			return Neo.Core.DateTimeBehavior.Local;
 		}
 		
 		

@@ -543,13 +543,13 @@ namespace cyviRix.Prm.BusinessObject
             // These three dates all initialize to the current time; TransmissionDate is therefore
             // filled on creation even before any transmission happens.
             if (propName == "CreateDate")
-                return DateTimeBehavior.Now;
+                return DateTimeBehavior.None;
 
             if (propName == "TransmissionDate")
-                return DateTimeBehavior.Now;
+                return DateTimeBehavior.None;
 
             if (propName == "LastModifiedDate")
-                return DateTimeBehavior.Now;
+                return DateTimeBehavior.None;
 
             return DateTimeBehavior.None;
         }

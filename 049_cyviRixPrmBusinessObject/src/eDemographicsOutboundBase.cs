@@ -476,7 +476,7 @@ namespace cyviRix.Prm.BusinessObject
 				return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
 				{
 					object val = Row["AccountUid"];
-					return (val != DBNull.Value) ? this.Context.GetObjectFromTable<Account>(val, (Neo.Core.ObjectContext.LoadRules)(Neo.Core.ObjectContext.LoadRules.Cache | Neo.Core.ObjectContext.LoadRules.Query)) : null;
+					return (val != DBNull.Value) ? this.Context.GetObjectFromTable<Account>(val, (Neo.Core.ObjectContext.LoadRules)(Neo.Core.ObjectContext.LoadRules.Preferred | Neo.Core.ObjectContext.LoadRules.Preferred)) : null;
 				});
 			}
 			set
@@ -516,7 +516,7 @@ namespace cyviRix.Prm.BusinessObject
 				return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
 				{
 					object val = Row["PatientUid"];
-					return (val != DBNull.Value) ? this.Context.GetObjectFromTable<Person>(val, (Neo.Core.ObjectContext.LoadRules)(Neo.Core.ObjectContext.LoadRules.Cache | Neo.Core.ObjectContext.LoadRules.Query)) : null;
+					return (val != DBNull.Value) ? this.Context.GetObjectFromTable<Person>(val, (Neo.Core.ObjectContext.LoadRules)(Neo.Core.ObjectContext.LoadRules.Preferred | Neo.Core.ObjectContext.LoadRules.Preferred)) : null;
 				});
 			}
 			set
@@ -554,7 +554,7 @@ namespace cyviRix.Prm.BusinessObject
 				return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
 				{
 					object val = Row["ProviderUid"];
-					return (val != DBNull.Value) ? this.Context.GetObjectFromTable<Provider>(val, (Neo.Core.ObjectContext.LoadRules)(Neo.Core.ObjectContext.LoadRules.Cache | Neo.Core.ObjectContext.LoadRules.Query)) : null;
+					return (val != DBNull.Value) ? this.Context.GetObjectFromTable<Provider>(val, (Neo.Core.ObjectContext.LoadRules)(Neo.Core.ObjectContext.LoadRules.Preferred | Neo.Core.ObjectContext.LoadRules.Preferred)) : null;
 				});
 			}
 			set
@@ -591,7 +591,7 @@ namespace cyviRix.Prm.BusinessObject
 				return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
 				{
 					object val = Row["TransmissionConfigurationUid"];
-					return (val != DBNull.Value) ? this.Context.GetObjectFromTable<TransmissionConfiguration>(val, (Neo.Core.ObjectContext.LoadRules)(Neo.Core.ObjectContext.LoadRules.Cache | Neo.Core.ObjectContext.LoadRules.Query)) : null;
+					return (val != DBNull.Value) ? this.Context.GetObjectFromTable<TransmissionConfiguration>(val, (Neo.Core.ObjectContext.LoadRules)(Neo.Core.ObjectContext.LoadRules.Preferred | Neo.Core.ObjectContext.LoadRules.Preferred)) : null;
 				});
 			}
 			set

@@ -293,13 +293,13 @@ namespace cyviRix.Prm.BusinessObject
 			switch( propName )
 			{
 				case "SubmitDate":
-					return DateTimeBehavior.DateAndTime;
+					return DateTimeBehavior.None;
 				case "TransmitDate":
-					return DateTimeBehavior.DateAndTime;
+					return DateTimeBehavior.None;
 				case "LastModifiedDate":
-					return DateTimeBehavior.DateAndTime;
+					return DateTimeBehavior.None;
 				default:
-					return DateTimeBehavior.Unrestricted;
+					return DateTimeBehavior.None;
 			}
 		}
 

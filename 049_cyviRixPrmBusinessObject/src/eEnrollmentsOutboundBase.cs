@@ -388,7 +388,7 @@ namespace cyviRix.Prm.BusinessObject {
         return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
           object fkeyVal = base.Row["AccountUid"];
           if (fkeyVal != DBNull.Value) {
-            return Context.GetObjectFromTable<Account>(fkeyVal, ObjectContext.LoadRules.Prefer);
+            return Context.GetObjectFromTable<Account>(fkeyVal, ObjectContext.LoadRules.Preferred);
           }
           return null;
         });
@@ -422,7 +422,7 @@ namespace cyviRix.Prm.BusinessObject {
         return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
           object fkeyVal = base.Row["PatientUid"];
           if (fkeyVal != DBNull.Value) {
-            return Context.GetObjectFromTable<Patient>(fkeyVal, ObjectContext.LoadRules.Prefer);
+            return Context.GetObjectFromTable<Patient>(fkeyVal, ObjectContext.LoadRules.Preferred);
           }
           return null;
         });
@@ -454,7 +454,7 @@ namespace cyviRix.Prm.BusinessObject {
         return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
           object fkeyVal = base.Row["PersonInsurancePlanUid"];
           if (fkeyVal != DBNull.Value) {
-            return Context.GetObjectFromTable<PersonInsurancePlan>(fkeyVal, ObjectContext.LoadRules.Prefer);
+            return Context.GetObjectFromTable<PersonInsurancePlan>(fkeyVal, ObjectContext.LoadRules.Preferred);
           }
           return null;
         });
@@ -487,7 +487,7 @@ namespace cyviRix.Prm.BusinessObject {
         return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
           object fkeyVal = base.Row["ProviderUid"];
           if (fkeyVal != DBNull.Value) {
-            return Context.GetObjectFromTable<Provider>(fkeyVal, ObjectContext.LoadRules.Prefer);
+            return Context.GetObjectFromTable<Provider>(fkeyVal, ObjectContext.LoadRules.Preferred);
           }
           return null;
         });
@@ -519,7 +519,7 @@ namespace cyviRix.Prm.BusinessObject {
         return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
           object fkeyVal = base.Row["TransmissionConfigurationUid"];
           if (fkeyVal != DBNull.Value) {
-            return Context.GetObjectFromTable<TransmissionConfiguration>(fkeyVal, ObjectContext.LoadRules.Prefer);
+            return Context.GetObjectFromTable<TransmissionConfiguration>(fkeyVal, ObjectContext.LoadRules.Preferred);
           }
           return null;
         });

@@ -318,9 +318,9 @@ namespace cyviRix.Prm.BusinessObject {
     /// </summary>
     public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
       switch (propName) {
-        case "SubmitDate": return DateTimeBehavior.DateTime;
-        case "TransmitDate": return DateTimeBehavior.DateTime;
-        case "LastModifiedDate": return DateTimeBehavior.DateTime;
+        case "SubmitDate": return DateTimeBehavior.None;
+        case "TransmitDate": return DateTimeBehavior.None;
+        case "LastModifiedDate": return DateTimeBehavior.None;
         default: return DateTimeBehavior.None;
       }
     }

@@ -181,11 +181,11 @@ namespace cyviRix.Prm.BusinessObject
 													// DateAdded and LastModifiedDate are stamped with
 													// local time by the database; all other dates are
 													// set by the object.
-													case  "DateAdded": return Neo.Core.DateTimeBehavior.DBGeneratedLocal; 
-								case  "LastModifiedDate": return Neo.Core.DateTimeBehavior.DBGeneratedLocal; 
+													case  "DateAdded": return Neo.Core.DateTimeBehavior.Local; 
+								case  "LastModifiedDate": return Neo.Core.DateTimeBehavior.Local; 
 															}
 											
-            return Neo.Core.DateTimeBehavior.ObjectGenerated; 
+            return Neo.Core.DateTimeBehavior.None; 
         }
 		
 		public override String GetPropertyTypeName(String propName) 

@@ -442,11 +442,11 @@ namespace cyviRix.Prm.BusinessObject {
 				case "importDate":
 					// The stored dates are treated as unspecified local time; any other name falls
 					// back to Utc, even if it is not a date column.
-					return DateTimeBehavior.UnspecifiedLocal;
+					return DateTimeBehavior.Local;
 				case "messageProcessDate":
-					return DateTimeBehavior.UnspecifiedLocal;
+					return DateTimeBehavior.Local;
 				case "LastModifiedDate":
-					return DateTimeBehavior.UnspecifiedLocal;
+					return DateTimeBehavior.Local;
 				default:
 					return DateTimeBehavior.Utc;
 			}

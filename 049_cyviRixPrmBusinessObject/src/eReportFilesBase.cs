@@ -213,7 +213,7 @@ namespace cyviRix.Prm.BusinessObject
 				if (vdownloadedFileUid != DBNull.Value) { 
 					// Unlike downloadedFile, this loads the object through the context with
 					// related objects prefetched and holds the read lock for the whole lookup.
-					return Context.GetObjectFromTable<downloadedFiles>(vdownloadedFileUid, ObjectContext.LoadRules.PrefetchRelated);
+					return Context.GetObjectFromTable<downloadedFiles>(vdownloadedFileUid, ObjectContext.LoadRules.Preferred);
 				}
 				return null;
 				  }

@@ -313,9 +313,9 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName)
 			{
 				case "createDate":
-					return DateTimeBehavior.DateTimeCreate;
+					return DateTimeBehavior.None;
 				case "LastModifiedDate":
-					return DateTimeBehavior.DateTimeCreate;
+					return DateTimeBehavior.None;
 				default:
 					return DateTimeBehavior.None;
 			}

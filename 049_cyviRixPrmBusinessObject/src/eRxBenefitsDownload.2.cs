@@ -425,13 +425,13 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			switch (propName)
 			{
-				case "RXBenefitsRequestDate"                   : return DateTimeBehavior.NormalizeSystem;
-				case "eMedHXClaimDataRequestDate"              : return DateTimeBehavior.NormalizeSystem;
-				case "eMedHXFillDataRequestDate"               : return DateTimeBehavior.NormalizeSystem;
-				case "LastSucceedRXBenefitsDownloadedDate"     : return DateTimeBehavior.NormalizeSystem;
-				case "LastSucceedeMedHXDownloadedDate"         : return DateTimeBehavior.NormalizeSystem;
-				case "LastModifiedDate"                        : return DateTimeBehavior.NormalizeSystem;
-				default                                        : return DateTimeBehavior.Default;
+				case "RXBenefitsRequestDate"                   : return DateTimeBehavior.None;
+				case "eMedHXClaimDataRequestDate"              : return DateTimeBehavior.None;
+				case "eMedHXFillDataRequestDate"               : return DateTimeBehavior.None;
+				case "LastSucceedRXBenefitsDownloadedDate"     : return DateTimeBehavior.None;
+				case "LastSucceedeMedHXDownloadedDate"         : return DateTimeBehavior.None;
+				case "LastModifiedDate"                        : return DateTimeBehavior.None;
+				default                                        : return DateTimeBehavior.None;
 			}
 		}
 

@@ -622,7 +622,7 @@ namespace cyviRix.Prm.BusinessObject
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
 					var relId = Row["eMedHXClaimDataDownloadStatusUid"];
 					if (relId != System.DBNull.Value)
-						return Context.GetObjectFromTable<ListeRxStatus>(relId, Neo.Core.ObjectContext.LoadRules.DisableDefaultFilter | Neo.Core.ObjectContext.LoadRules.DisableSecurity);
+						return Context.GetObjectFromTable<ListeRxStatus>(relId, Neo.Core.ObjectContext.LoadRules.Preferred | Neo.Core.ObjectContext.LoadRules.Preferred);
 					return null;
 				});
 			}
@@ -654,7 +654,7 @@ namespace cyviRix.Prm.BusinessObject
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
 					var relId = Row["eMedHXFillDataDownloadStatusUid"];
 					if (relId != System.DBNull.Value)
-						return Context.GetObjectFromTable<ListeRxStatus>(relId, Neo.Core.ObjectContext.LoadRules.DisableDefaultFilter | Neo.Core.ObjectContext.LoadRules.DisableSecurity);
+						return Context.GetObjectFromTable<ListeRxStatus>(relId, Neo.Core.ObjectContext.LoadRules.Preferred | Neo.Core.ObjectContext.LoadRules.Preferred);
 					return null;
 				});
 			}
@@ -686,7 +686,7 @@ namespace cyviRix.Prm.BusinessObject
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
 					var relId = Row["RXBenefitsDownloadStatusUid"];
 					if (relId != System.DBNull.Value)
-						return Context.GetObjectFromTable<ListeRxStatus>(relId, Neo.Core.ObjectContext.LoadRules.DisableDefaultFilter | Neo.Core.ObjectContext.LoadRules.DisableSecurity);
+						return Context.GetObjectFromTable<ListeRxStatus>(relId, Neo.Core.ObjectContext.LoadRules.Preferred | Neo.Core.ObjectContext.LoadRules.Preferred);
 					return null;
 				});
 			}
@@ -720,7 +720,7 @@ namespace cyviRix.Prm.BusinessObject
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
 					var relId = Row["PatientUid"];
 					if (relId != System.DBNull.Value)
-						return Context.GetObjectFromTable<Patient>(relId, Neo.Core.ObjectContext.LoadRules.DisableDefaultFilter | Neo.Core.ObjectContext.LoadRules.DisableSecurity);
+						return Context.GetObjectFromTable<Patient>(relId, Neo.Core.ObjectContext.LoadRules.Preferred | Neo.Core.ObjectContext.LoadRules.Preferred);
 					return null;
 				});
 			}
@@ -750,7 +750,7 @@ namespace cyviRix.Prm.BusinessObject
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
 					var relId = Row["eMedHXClaimDataRequestProviderUid"];
 					if (relId != System.DBNull.Value)
-						return Context.GetObjectFromTable<Provider>(relId, Neo.Core.ObjectContext.LoadRules.DisableDefaultFilter | Neo.Core.ObjectContext.LoadRules.DisableSecurity);
+						return Context.GetObjectFromTable<Provider>(relId, Neo.Core.ObjectContext.LoadRules.Preferred | Neo.Core.ObjectContext.LoadRules.Preferred);
 					return null;
 				});
 			}
@@ -780,7 +780,7 @@ namespace cyviRix.Prm.BusinessObject
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
 					var relId = Row["eMedHXFillDataRequestProviderUid"];
 					if (relId != System.DBNull.Value)
-						return Context.GetObjectFromTable<Provider>(relId, Neo.Core.ObjectContext.LoadRules.DisableDefaultFilter | Neo.Core.ObjectContext.LoadRules.DisableSecurity);
+						return Context.GetObjectFromTable<Provider>(relId, Neo.Core.ObjectContext.LoadRules.Preferred | Neo.Core.ObjectContext.LoadRules.Preferred);
 					return null;
 				});
 			}
@@ -810,7 +810,7 @@ namespace cyviRix.Prm.BusinessObject
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
 					var relId = Row["RXBenefitsRequestProviderUid"];
 					if (relId != System.DBNull.Value)
-						return Context.GetObjectFromTable<Provider>(relId, Neo.Core.ObjectContext.LoadRules.DisableDefaultFilter | Neo.Core.ObjectContext.LoadRules.DisableSecurity);
+						return Context.GetObjectFromTable<Provider>(relId, Neo.Core.ObjectContext.LoadRules.Preferred | Neo.Core.ObjectContext.LoadRules.Preferred);
 					return null;
 				});
 			}

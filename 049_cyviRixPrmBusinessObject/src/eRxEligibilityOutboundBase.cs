@@ -378,7 +378,7 @@ new ObjectRelationBase<VieweRxEligibilityOutbound>(this, "VieweRxEligibilityOutb
 					{
 						var _uid = row["AccountUid"];
 						if (_uid != DBNull.Value)
-							return Context.GetObjectFromTable<Account>(_uid, ObjectContext.LoadRules.CheckOriginalDependencies);
+							return Context.GetObjectFromTable<Account>(_uid, ObjectContext.LoadRules.Preferred);
 						return null;
 					});
 			}
@@ -415,7 +415,7 @@ new ObjectRelationBase<VieweRxEligibilityOutbound>(this, "VieweRxEligibilityOutb
 					{
 						var _uid = row["eRxMessageTypeUid"];
 						if (_uid != DBNull.Value)
-							return Context.GetObjectFromTable<ListeRxMessageType>(_uid, ObjectContext.LoadRules.CheckOriginalDependencies);
+							return Context.GetObjectFromTable<ListeRxMessageType>(_uid, ObjectContext.LoadRules.Preferred);
 						return null;
 					});
 			}
@@ -452,7 +452,7 @@ new ObjectRelationBase<VieweRxEligibilityOutbound>(this, "VieweRxEligibilityOutb
 					{
 						var _uid = row["eRxStatusUid"];
 						if (_uid != DBNull.Value)
-							return Context.GetObjectFromTable<ListeRxStatus>(_uid, ObjectContext.LoadRules.CheckOriginalDependencies);
+							return Context.GetObjectFromTable<ListeRxStatus>(_uid, ObjectContext.LoadRules.Preferred);
 						return null;
 					});
 			}
@@ -489,7 +489,7 @@ new ObjectRelationBase<VieweRxEligibilityOutbound>(this, "VieweRxEligibilityOutb
 					{
 						var _uid = row["PharmacyClearinghouseUid"];
 						if (_uid != DBNull.Value)
-							return Context.GetObjectFromTable<ListPharmacyClearinghouse>(_uid, ObjectContext.LoadRules.CheckOriginalDependencies);
+							return Context.GetObjectFromTable<ListPharmacyClearinghouse>(_uid, ObjectContext.LoadRules.Preferred);
 						return null;
 					});
 			}
@@ -526,7 +526,7 @@ new ObjectRelationBase<VieweRxEligibilityOutbound>(this, "VieweRxEligibilityOutb
 					{
 						var _uid = row["ServiceSiteUid"];
 						if (_uid != DBNull.Value)
-							return Context.GetObjectFromTable<ListServiceSite>(_uid, ObjectContext.LoadRules.CheckOriginalDependencies);
+							return Context.GetObjectFromTable<ListServiceSite>(_uid, ObjectContext.LoadRules.Preferred);
 						return null;
 					});
 			}
@@ -565,7 +565,7 @@ new ObjectRelationBase<VieweRxEligibilityOutbound>(this, "VieweRxEligibilityOutb
 					{
 						var _uid = row["PatientUid"];
 						if (_uid != DBNull.Value)
-							return Context.GetObjectFromTable<Patient>(_uid, ObjectContext.LoadRules.CheckOriginalDependencies);
+							return Context.GetObjectFromTable<Patient>(_uid, ObjectContext.LoadRules.Preferred);
 						return null;
 					});
 			}
@@ -603,7 +603,7 @@ new ObjectRelationBase<VieweRxEligibilityOutbound>(this, "VieweRxEligibilityOutb
 					{
 						var _uid = row["SubmitByUid"];
 						if (_uid != DBNull.Value)
-							return Context.GetObjectFromTable<UserPRM>(_uid, ObjectContext.LoadRules.CheckOriginalDependencies);
+							return Context.GetObjectFromTable<UserPRM>(_uid, ObjectContext.LoadRules.Preferred);
 						return null;
 					});
 			}
@@ -641,7 +641,7 @@ new ObjectRelationBase<VieweRxEligibilityOutbound>(this, "VieweRxEligibilityOutb
 					{
 						var _uid = row["ProviderUid"];
 						if (_uid != DBNull.Value)
-							return Context.GetObjectFromTable<Provider>(_uid, ObjectContext.LoadRules.CheckOriginalDependencies);
+							return Context.GetObjectFromTable<Provider>(_uid, ObjectContext.LoadRules.Preferred);
 						return null;
 					});
 			}
@@ -678,7 +678,7 @@ new ObjectRelationBase<VieweRxEligibilityOutbound>(this, "VieweRxEligibilityOutb
 					{
 						var _uid = row["TransmissionConfigurationUid"];
 						if (_uid != DBNull.Value)
-							return Context.GetObjectFromTable<TransmissionConfiguration>(_uid, ObjectContext.LoadRules.CheckOriginalDependencies);
+							return Context.GetObjectFromTable<TransmissionConfiguration>(_uid, ObjectContext.LoadRules.Preferred);
 						return null;
 					});
 			}
@@ -720,7 +720,7 @@ new ObjectRelationBase<VieweRxEligibilityOutbound>(this, "VieweRxEligibilityOutb
 					{
 						var _uid = row["eRxEligibilityOutboundUid"];
 						if (_uid != DBNull.Value)
-							return Context.GetObjectFromTable<VieweRxEligibilityOutbound>(_uid, ObjectContext.LoadRules.CheckOriginalDependencies);
+							return Context.GetObjectFromTable<VieweRxEligibilityOutbound>(_uid, ObjectContext.LoadRules.Preferred);
 						return null;
 					});
 			}

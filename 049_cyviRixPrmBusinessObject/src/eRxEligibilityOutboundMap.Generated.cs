@@ -526,10 +526,10 @@ public class eRxEligibilityOutboundMap  : EntityMap
 	{
 		switch(propName)
 		{
-			case "OrderDateTime" : return Neo.Core.DateTimeBehavior.Unchanged;
-			case "LastModifiedDate" : return Neo.Core.DateTimeBehavior.Unchanged;
+			case "OrderDateTime" : return Neo.Core.DateTimeBehavior.None;
+			case "LastModifiedDate" : return Neo.Core.DateTimeBehavior.None;
 		}
-		return Neo.Core.DateTimeBehavior.Default;
+		return Neo.Core.DateTimeBehavior.None;
 	}
 
 	/// <summary>

@@ -237,7 +237,7 @@ namespace cyviRix.Prm.BusinessObject
                 () =>
                 {
                     var val = base.Row["eRxMessageTypeUid"];
-                    return (val == DBNull.Value) ? null : this.Context.GetObjectFromTable<ListeRxMessageType>(val, ObjectContext.LoadRules.NoLoad);
+                    return (val == DBNull.Value) ? null : this.Context.GetObjectFromTable<ListeRxMessageType>(val, ObjectContext.LoadRules.LocalOnly);
                 });
         }
         set { this.SetRelatedObject(value, "eRxMessageTypeUid", "eRxMessageTypeUid"); }
@@ -267,7 +267,7 @@ namespace cyviRix.Prm.BusinessObject
                 () =>
                 {
                     var val = base.Row["PharmacyClearinghouseUid"];
-                    return (val == DBNull.Value) ? null : this.Context.GetObjectFromTable<ListPharmacyClearinghouse>(val, ObjectContext.LoadRules.NoLoad);
+                    return (val == DBNull.Value) ? null : this.Context.GetObjectFromTable<ListPharmacyClearinghouse>(val, ObjectContext.LoadRules.LocalOnly);
                 });
         }
         set { this.SetRelatedObject(value, "PharmacyClearinghouseUid", "PharmacyClearinghouseUid"); }
@@ -297,7 +297,7 @@ namespace cyviRix.Prm.BusinessObject
                 () =>
                 {
                     var val = base.Row["MasterPharmacyUid"];
-                    return (val == DBNull.Value) ? null : this.Context.GetObjectFromTable<MasterPharmacy>(val, ObjectContext.LoadRules.NoLoad);
+                    return (val == DBNull.Value) ? null : this.Context.GetObjectFromTable<MasterPharmacy>(val, ObjectContext.LoadRules.LocalOnly);
                 });
         }
         set { this.SetRelatedObject(value, "MasterPharmacyUid", "MasterPharmacyUid"); }
@@ -328,7 +328,7 @@ namespace cyviRix.Prm.BusinessObject
                 () =>
                 {
                     var val = base.Row["ProviderUid"];
-                    return (val == DBNull.Value) ? null : this.Context.GetObjectFromTable<Provider>(val, ObjectContext.LoadRules.NoLoad);
+                    return (val == DBNull.Value) ? null : this.Context.GetObjectFromTable<Provider>(val, ObjectContext.LoadRules.LocalOnly);
                 });
         }
         set { this.SetRelatedObject(value, "ProviderUid", "PersonUid"); }

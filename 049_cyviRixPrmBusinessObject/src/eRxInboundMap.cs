@@ -542,12 +542,12 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			if(propName == "DateTimeReceived" )
 				#pragma warning disable 0162
-				return DateTimeBehavior.UTCDateTimeUsed;
+				return DateTimeBehavior.Utc;
 				#pragma warning restore 0162
 			else if(propName == "LastModifiedDate" )
-				return DateTimeBehavior.UTCDateTimeUsed;
+				return DateTimeBehavior.Utc;
 			else
-				return DateTimeBehavior.Invariant;
+				return DateTimeBehavior.None;
 		}
 
 		/// <summary>

@@ -261,7 +261,7 @@ namespace cyviRix.Prm.BusinessObject
 							{
 								// Unlike Patient, the whole lookup runs inside the read lock and
 								// uses PreferEntity load rules.
-								return Context.GetObjectFromTable<Patient>(val, ObjectContext.LoadRules.PreferEntity);
+								return Context.GetObjectFromTable<Patient>(val, ObjectContext.LoadRules.Preferred);
 							}
 							else
 							{

@@ -432,7 +432,7 @@ namespace cyviRix.Prm.BusinessObject
             {				
                 case "LastModifiedDate": return DateTimeBehavior.DateOnly;
                 case "LastDownloadedDate": return DateTimeBehavior.DateOnly;
-                default: return DateTimeBehavior.UseDefault;
+                default: return DateTimeBehavior.None;
             }
         }
 

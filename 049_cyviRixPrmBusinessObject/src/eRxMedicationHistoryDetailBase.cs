@@ -332,7 +332,7 @@ namespace cyviRix.Prm.BusinessObject
 					if (v == DBNull.Value) return null;
 					// Unlike Patient, this loads through the context's table with the default load
 					// rules rather than the relation cache.
-					return Context.GetObjectFromTable<Patient>(v, ObjectContext.LoadRules.Default);
+					return Context.GetObjectFromTable<Patient>(v, ObjectContext.LoadRules.Preferred);
 				});
 			}
             set
@@ -368,7 +368,7 @@ namespace cyviRix.Prm.BusinessObject
 				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
 					object v = Row["RelPatientMedicationUid"];
 					if (v == DBNull.Value) return null;
-					return Context.GetObjectFromTable<RelPatientMedication>(v, ObjectContext.LoadRules.Default);
+					return Context.GetObjectFromTable<RelPatientMedication>(v, ObjectContext.LoadRules.Preferred);
 				});
 			}
             set

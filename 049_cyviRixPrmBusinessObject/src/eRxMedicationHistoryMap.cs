@@ -467,11 +467,11 @@ namespace cyviRix.Prm.BusinessObject
 				case "LastModifiedDate":
 					// Both date columns are stored in universal time and shown as local time; any
 					// other property falls back to the reverse conversion.
-					return DateTimeBehavior.LocalToUniversal;
+					return DateTimeBehavior.Utc;
 				case "LastDownloadedDate":
-					return DateTimeBehavior.LocalToUniversal;
+					return DateTimeBehavior.Utc;
 				default:
-					return DateTimeBehavior.UniversalToLocal;
+					return DateTimeBehavior.Utc;
 			}
 		}
 		

@@ -142,7 +142,7 @@ namespace cyviRix.Prm.BusinessObject
             // and is found. SubmitByUid changes only in that case.
             if (!authorizingPrescriberAgentUid.Equals(Guid.Empty) && !authorizingPrescriberAgentUid.Equals(this.ProviderUid))
             {
-                Person agent = (Person)this.Context.GetObjectFromTable("Person", authorizingPrescriberAgentUid, null, ObjectContext.LoadRules.Adjunct);
+                Person agent = (Person)this.Context.GetObjectFromTable("Person", authorizingPrescriberAgentUid, null, ObjectContext.LoadRules.Preferred);
                 if (agent != null)
                 {
                     XmlElement nAgent = xdoc.CreateElement("agent");

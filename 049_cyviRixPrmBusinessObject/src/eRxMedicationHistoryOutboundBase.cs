@@ -538,7 +538,7 @@ namespace cyviRix.Prm.BusinessObject
 		}
 		
 		/// <summary>
-		/// Same key as eRxMessageType, but the object is loaded with LoadRules.PreferredVersion,
+		/// Same key as eRxMessageType, but the object is loaded with LoadRules.Preferred,
 		/// and both the key read and the load happen inside one read lock.
 		/// </summary>
 		public virtual ListeRxMessageType eRxMessageTypePreferred
@@ -549,7 +549,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
                     var obj = Row["eRxMessageTypeUid"];
 					return obj == DBNull.Value ? null : this.Context.GetObjectFromTable<ListeRxMessageType>(obj
-																, Neo.Core.ObjectContext.LoadRules.PreferredVersion);
+																, Neo.Core.ObjectContext.LoadRules.Preferred);
 				});
 			}
 			set
@@ -583,7 +583,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
                     var obj = Row["eRxStatusUid"];
 					return obj == DBNull.Value ? null : this.Context.GetObjectFromTable<ListeRxStatus>(obj
-																, Neo.Core.ObjectContext.LoadRules.PreferredVersion);
+																, Neo.Core.ObjectContext.LoadRules.Preferred);
 				});
 			}
 			set
@@ -617,7 +617,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
                     var obj = Row["PharmacyClearinghouseUid"];
 					return obj == DBNull.Value ? null : this.Context.GetObjectFromTable<ListPharmacyClearinghouse>(obj
-																, Neo.Core.ObjectContext.LoadRules.PreferredVersion);
+																, Neo.Core.ObjectContext.LoadRules.Preferred);
 				});
 			}
 			set
@@ -651,7 +651,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
                     var obj = Row["ServiceSiteUid"];
 					return obj == DBNull.Value ? null : this.Context.GetObjectFromTable<ListServiceSite>(obj
-																, Neo.Core.ObjectContext.LoadRules.PreferredVersion);
+																, Neo.Core.ObjectContext.LoadRules.Preferred);
 				});
 			}
 			set
@@ -689,7 +689,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
                     var obj = Row["PatientUid"];
 					return obj == DBNull.Value ? null : this.Context.GetObjectFromTable<Patient>(obj
-																, Neo.Core.ObjectContext.LoadRules.PreferredVersion);
+																, Neo.Core.ObjectContext.LoadRules.Preferred);
 				});
 			}
 			set
@@ -723,7 +723,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
                     var obj = Row["PatienteRxEligibilityUid"];
 					return obj == DBNull.Value ? null : this.Context.GetObjectFromTable<PatienteRxEligibility>(obj
-																, Neo.Core.ObjectContext.LoadRules.PreferredVersion);
+																, Neo.Core.ObjectContext.LoadRules.Preferred);
 				});
 			}
 			set
@@ -760,7 +760,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
                     var obj = Row["SubmitByUid"];
 					return obj == DBNull.Value ? null : this.Context.GetObjectFromTable<Person>(obj
-																, Neo.Core.ObjectContext.LoadRules.PreferredVersion);
+																, Neo.Core.ObjectContext.LoadRules.Preferred);
 				});
 			}
 			set
@@ -798,7 +798,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
                     var obj = Row["ProviderUid"];
 					return obj == DBNull.Value ? null : this.Context.GetObjectFromTable<Provider>(obj
-																, Neo.Core.ObjectContext.LoadRules.PreferredVersion);
+																, Neo.Core.ObjectContext.LoadRules.Preferred);
 				});
 			}
 			set
@@ -832,7 +832,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
                     var obj = Row["TransmissionConfigurationUid"];
 					return obj == DBNull.Value ? null : this.Context.GetObjectFromTable<TransmissionConfiguration>(obj
-																, Neo.Core.ObjectContext.LoadRules.PreferredVersion);
+																, Neo.Core.ObjectContext.LoadRules.Preferred);
 				});
 			}
 			set
@@ -870,7 +870,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
                     var obj = Row["eRxMedicationHistoryOutboundUid"];
 					return obj == DBNull.Value ? null : this.Context.GetObjectFromTable<VieweRxMedicationHistoryOutbound>(obj
-																, Neo.Core.ObjectContext.LoadRules.PreferredVersion);
+																, Neo.Core.ObjectContext.LoadRules.Preferred);
 				});
 			}
 			set

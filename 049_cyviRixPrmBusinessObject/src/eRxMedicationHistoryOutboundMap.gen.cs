@@ -392,11 +392,11 @@ namespace cyviRix.Prm.BusinessObject {
         public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
             if (propName == "OrderDateTime")
             {
-                return DateTimeBehavior.IgnoreTimeZone;
+                return DateTimeBehavior.None;
             }
             if (propName == "LastModifiedDate")
             {
-                return DateTimeBehavior.IgnoreTimeZone;
+                return DateTimeBehavior.None;
             }
             return DateTimeBehavior.Local;
         }

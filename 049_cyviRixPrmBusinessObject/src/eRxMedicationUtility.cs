@@ -262,7 +262,7 @@ namespace cyviRix.Prm.BusinessObject
             // Only these two outgoing types can start the dialog a pharmacy message refers to, so
             // other outgoing messages with the same number are left out.
             Q.AppendInCondition("eRxMessageTypeUid", new Guid[]{SystemGuid.eRxMessageType_new_rx, SystemGuid.eRxMessageType_refill_response});
-            Q.AppendCondition("OrderNumber", Neo.Core.Qualifiers.DynamicQualifier.ComparisonType.Equals,
+            Q.AppendCondition("OrderNumber", Neo.Core.Qualifiers.DynamicQualifier.ComparisonType.Equal,
                 this.DialogReferenceFromXML);
             fetchSpecification.Qualifier = Q.Qualifer;
 

@@ -1366,18 +1366,18 @@ namespace cyviRix.Prm.BusinessObject
                 DateTime dLastDownloadedDate = DateTime.Now.AddDays(1).Date;
 
                 var qualifier = new DynamicQualifier();
-                qualifier.AppendCondition("PatientUid", DynamicQualifier.ComparisonType.Equals, _patientUid);
+                qualifier.AppendCondition("PatientUid", DynamicQualifier.ComparisonType.Equal, _patientUid);
                 // The patient condition is followed by a group in which either mail order or
                 // pharmacy eligibility is enough.
                 qualifier.BeginGroupCondition(DynamicQualifier.ConjunctorType.Or);
-                qualifier.AppendCondition("MailOrderEligible", DynamicQualifier.ComparisonType.Equals, 1);
-                qualifier.AppendCondition("PharmacyEligible", DynamicQualifier.ComparisonType.Equals, 1);
+                qualifier.AppendCondition("MailOrderEligible", DynamicQualifier.ComparisonType.Equal, 1);
+                qualifier.AppendCondition("PharmacyEligible", DynamicQualifier.ComparisonType.Equal, 1);
                 qualifier.EndGroupCondition();
 
                 //IN SQL if time is not considered the <= date query does not work
 
                 qualifier.AppendCondition("LastDownloadedDateTime", DynamicQualifier.ComparisonType.GreaterThan, dEligibilityRestrictToDate.ToShortDateString());
-                qualifier.AppendCondition("LastDownloadedDateTime", DynamicQualifier.ComparisonType.LesserThan, dLastDownloadedDate.ToShortDateString());
+                qualifier.AppendCondition("LastDownloadedDateTime", DynamicQualifier.ComparisonType.LessThan, dLastDownloadedDate.ToShortDateString());
 
                 var patienteRxEligibilityFactory = new PatienteRxEligibilityFactory(objectContext);
                 var fetchSpec = new FetchSpecification(patienteRxEligibilityFactory.EntityMap);

@@ -465,11 +465,11 @@ namespace cyviRix.Prm.BusinessObject
             switch (propName)
             {
                 case "OrderDateTime":
-                    return DateTimeBehavior.Date;
+                    return DateTimeBehavior.DateOnly;
                 case "LastModifiedDate":
-                    return DateTimeBehavior.Date;
+                    return DateTimeBehavior.DateOnly;
             };
-            return DateTimeBehavior.NotADateTime;
+            return DateTimeBehavior.None;
         }
 
         public override string GetPropertyTypeName(string propName)

@@ -526,8 +526,8 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				switch (propName)
 				{
-					case "LastModifiedDate" : return DateTimeBehavior.UseDateTimeContextDate;
-					default: return DateTimeBehavior.Normal;
+					case "LastModifiedDate" : return DateTimeBehavior.None;
+					default: return DateTimeBehavior.None;
 				}
 			}
 

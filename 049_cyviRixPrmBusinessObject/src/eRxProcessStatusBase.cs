@@ -171,7 +171,7 @@ namespace cyviRix.Prm.BusinessObject
 					object id = Row["TransmissionOutboundUid"];
 					if (id != DBNull.Value)
 						// return cached version if it exists, or load cached version from database		
-						return Context.GetObjectFromTable<TransmissionOutbound>(id, ObjectContext.LoadRules.PreferCache);
+						return Context.GetObjectFromTable<TransmissionOutbound>(id, ObjectContext.LoadRules.Preferred);
 					else
 						return (TransmissionOutbound)null;
 				});

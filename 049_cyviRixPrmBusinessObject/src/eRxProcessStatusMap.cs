@@ -289,7 +289,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "LastModifiedDate":
 					// AutoUpdate is applied only to LastModifiedDate; every other property returns
 					// 0.
-					return DateTimeBehavior.AutoUpdate;
+					return DateTimeBehavior.None;
 				default:
 					return 0;
 			}

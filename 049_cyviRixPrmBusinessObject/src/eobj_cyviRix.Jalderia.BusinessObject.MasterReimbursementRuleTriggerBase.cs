@@ -198,7 +198,7 @@ namespace cyviRix.Prm.BusinessObject {
             }
         }
         /// <summary>
-        /// Loads the gender directly from the context table with LoadRules.None, under the read
+        /// Loads the gender directly from the context table with LoadRules.Preferred, under the read
         /// lock, instead of going through GetRelatedObject.
         /// </summary>
         public virtual ListGender GenderPreferred {
@@ -206,7 +206,7 @@ namespace cyviRix.Prm.BusinessObject {
                 return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
                     var key = Row["GenderUid"];
                     if (key != DBNull.Value) {
-                        return this.Context.GetObjectFromTable<ListGender>(key, ObjectContext.LoadRules.None);
+                        return this.Context.GetObjectFromTable<ListGender>(key, ObjectContext.LoadRules.Preferred);
                     }
                     return null;
                 });
@@ -231,14 +231,14 @@ namespace cyviRix.Prm.BusinessObject {
             }
         }
         /// <summary>
-        /// Same as MasterReimbursementRule, but fetched from the context table with LoadRules.None.
+        /// Same as MasterReimbursementRule, but fetched from the context table with LoadRules.Preferred.
         /// </summary>
         public virtual MasterReimbursementRule MasterReimbursementRulePreferred {
             get {
                 return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
                     var key = Row["MasterReimbursementRuleUid"];
                     if (key != DBNull.Value) {
-                        return this.Context.GetObjectFromTable<MasterReimbursementRule>(key, ObjectContext.LoadRules.None);
+                        return this.Context.GetObjectFromTable<MasterReimbursementRule>(key, ObjectContext.LoadRules.Preferred);
                     }
                     return null;
                 });

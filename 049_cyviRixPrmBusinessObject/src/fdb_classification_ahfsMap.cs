@@ -446,7 +446,7 @@ namespace cyviRix.Prm.BusinessObject {
         {
             switch(propName)
             {
-                case "LastModifiedDate": return DateTimeBehavior.TransactionTime;
+                case "LastModifiedDate": return DateTimeBehavior.None;
                 default: return DateTimeBehavior.None;
             }
         }

@@ -587,7 +587,7 @@ namespace cyviRix.Prm.BusinessObject
 			// LastModifiedByUid, returns None.
 			if(propName == "LastModifiedDate")
 			{
-				return Neo.Core.DateTimeBehavior.UpdateAlways;
+				return Neo.Core.DateTimeBehavior.None;
 			}
 			return Neo.Core.DateTimeBehavior.None;
 		}

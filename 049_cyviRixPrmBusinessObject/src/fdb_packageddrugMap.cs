@@ -610,7 +610,7 @@ namespace cyviRix.Prm.BusinessObject
 		public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
 		{
 			if(propName == "LastModifiedDate")
-				return DateTimeBehavior.Update;
+				return DateTimeBehavior.None;
 			return DateTimeBehavior.None;
 		}
 

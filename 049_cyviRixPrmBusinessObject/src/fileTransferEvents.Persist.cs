@@ -104,7 +104,7 @@ AddRelation("downloadedFile", base.EntityMap.GetRelationInfo("downloadedFile"));
         {
             // This resolves the file through the context with polymorphic load rules, whereas
             // downloadedFile goes through the named relation.
-            get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { var idVal = Row["downloadedFileUid"]; if(idVal != DBNull.Value) return (downloadedFiles)Context.GetObjectFromTable<downloadedFiles>(idVal, ObjectContext.LoadRules.Polymorphic); else return null; }); }
+            get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { var idVal = Row["downloadedFileUid"]; if(idVal != DBNull.Value) return (downloadedFiles)Context.GetObjectFromTable<downloadedFiles>(idVal, ObjectContext.LoadRules.Preferred); else return null; }); }
             set {SetRelatedObject(value, "downloadedFileUid", "downloadedFileUid"); }
         }
 

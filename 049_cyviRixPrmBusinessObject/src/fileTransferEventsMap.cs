@@ -202,11 +202,11 @@ namespace cyviRix.Prm.BusinessObject
 				case "createDate":
 					// Both date columns take the server's local time on write, so a value set on
 					// the object is not what ends up stored.
-					return DateTimeBehavior.UseServerDateTimeLocal;
+					return DateTimeBehavior.Local;
 				case "LastModifiedDate":
-					return DateTimeBehavior.UseServerDateTimeLocal;
+					return DateTimeBehavior.Local;
 				default:
-				return DateTimeBehavior.UseGivenValue;
+				return DateTimeBehavior.None;
 
 			}
 		}

@@ -439,8 +439,8 @@ namespace cyviRix.Prm.BusinessObject
             {
                 // LastModifiedDate is set anew on every save. Other properties keep whatever value
                 // the caller set.
-                case "LastModifiedDate": return DateTimeBehavior.AlwaysUseNew;
-                default: return DateTimeBehavior.UserSetRequired;
+                case "LastModifiedDate": return DateTimeBehavior.None;
+                default: return DateTimeBehavior.None;
             }
         }
 

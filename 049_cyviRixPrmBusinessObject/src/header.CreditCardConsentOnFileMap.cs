@@ -378,7 +378,7 @@ switch (propName)
 switch(propName)
             {
                 case @"LastModifiedDate":
-                    return DateTimeBehavior.AlwaysUpdate;
+                    return DateTimeBehavior.None;
                 default:
                     return DateTimeBehavior.None;
             }

@@ -296,9 +296,9 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			switch (propName) {
                 case "RetryTime":
-					return DateTimeBehavior.UTC;
+					return DateTimeBehavior.Utc;
                 case "LastModifiedDate":
-					return DateTimeBehavior.UTC;
+					return DateTimeBehavior.Utc;
                 default:
                     return DateTimeBehavior.Local;
             }

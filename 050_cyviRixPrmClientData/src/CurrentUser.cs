@@ -182,7 +182,7 @@ namespace cyviRix.Prm.Client.Data
                                 // The override is read through the user's context with Refresh, so
                                 // an override setting that does not exist leaves userSetting null
                                 // and skips the whole settings block below.
-                                userSetting = user.Context.GetObjectFromTable<ListUserSetting>(userSettingUid, ObjectContext.LoadRules.Refresh);
+                                userSetting = user.Context.GetObjectFromTable<ListUserSetting>(userSettingUid, ObjectContext.LoadRules.ForceReload);
                             }
                             else
                             {
@@ -280,7 +280,7 @@ namespace cyviRix.Prm.Client.Data
                                 css.AppendChild(ps);
                                 ps.InnerText = userSetting.StartupSound;
                             }
-                            var appStatusRTD = objectContext.GetObjectFromTable<ListAppointmentStatus>(SystemGuid.ReadyToDischageAppointmentStatusUid, Neo.Core.ObjectContext.LoadRules.Refresh);
+                            var appStatusRTD = objectContext.GetObjectFromTable<ListAppointmentStatus>(SystemGuid.ReadyToDischageAppointmentStatusUid, Neo.Core.ObjectContext.LoadRules.ForceReload);
                             if (appStatusRTD != null)
                             {
                                 XmlElement AS = document.CreateElement("AppointmentStatus");
@@ -329,7 +329,7 @@ namespace cyviRix.Prm.Client.Data
                         LoadAuditEventConfiguration(currentUserElement, objectContext);
                         if (isProvider)
                         {
-                            Provider provider = objectContext.GetObjectFromTable<Provider>(PrmApplication.RuntimeContext.CurrentProviderGuid, Neo.Core.ObjectContext.LoadRules.Refresh);
+                            Provider provider = objectContext.GetObjectFromTable<Provider>(PrmApplication.RuntimeContext.CurrentProviderGuid, Neo.Core.ObjectContext.LoadRules.ForceReload);
                             LoadProviderSignature(provider, currentUserElement, objectContext);
                             // A provider's non-empty KdbConfigurationUid takes precedence over the
                             // value from the user setting.
@@ -754,7 +754,7 @@ namespace cyviRix.Prm.Client.Data
             }
             using (Neo.Core.ObjectContext objectContext = PrmApplication.ApplicationContext.CreateDefaultObjectContext())
             {
-                ARBatch batch = objectContext.GetObjectFromTable<ARBatch>(arbatchUid, Neo.Core.ObjectContext.LoadRules.Refresh);
+                ARBatch batch = objectContext.GetObjectFromTable<ARBatch>(arbatchUid, Neo.Core.ObjectContext.LoadRules.ForceReload);
                 SetARBatch(batch);
             }
         }
@@ -1053,7 +1053,7 @@ namespace cyviRix.Prm.Client.Data
                 {
                     if (calendarUid != System.Guid.Empty)
                     {
-                        var calendar = objectContext.GetObjectFromTable<ListCalendar>(calendarUid, Neo.Core.ObjectContext.LoadRules.Refresh);
+                        var calendar = objectContext.GetObjectFromTable<ListCalendar>(calendarUid, Neo.Core.ObjectContext.LoadRules.ForceReload);
                         if (calendar == null)
                         {
                             calendarUid = System.Guid.Empty;

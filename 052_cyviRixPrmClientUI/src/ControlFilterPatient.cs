@@ -169,14 +169,14 @@ namespace cyviRix.Prm.Client.UI
 
                 // A missing effective date counts as already started; the check includes today.
                 qualifier.BeginGroupCondition(DynamicQualifier.ConjunctorType.Or);
-                qualifier.AppendCondition("EffectiveDate", DynamicQualifier.ComparisonType.Is, null);
+                qualifier.AppendCondition("EffectiveDate", DynamicQualifier.ComparisonType.IsNull, null);
                 qualifier.AppendCondition("EffectiveDate", DynamicQualifier.ComparisonType.LessThanOrEqual, DateTime.Today);
                 qualifier.EndGroupCondition();
                 
                 // A missing expiration date counts as never ending; an enrollment that expires
                 // today still matches.
                 qualifier.BeginGroupCondition(DynamicQualifier.ConjunctorType.Or);
-                qualifier.AppendCondition("ExpirationDate", DynamicQualifier.ComparisonType.Is, null);
+                qualifier.AppendCondition("ExpirationDate", DynamicQualifier.ComparisonType.IsNull, null);
                 qualifier.AppendCondition("ExpirationDate", DynamicQualifier.ComparisonType.GreaterThanOrEqual, DateTime.Today);
                 qualifier.EndGroupCondition();
                 qualifier.EndInSubQuery();
@@ -203,7 +203,7 @@ namespace cyviRix.Prm.Client.UI
                 qualifier.BeginGroupCondition(DynamicQualifier.ConjunctorType.Or);
                 foreach (SelectedItem item in findGender.SelectedItems)
                 {
-                    qualifier.AppendCondition(nameof(ViewFindPatient.Gender), DynamicQualifier.ComparisonType.Is,
+                    qualifier.AppendCondition(nameof(ViewFindPatient.Gender), DynamicQualifier.ComparisonType.IsNull,
                         item.Name);
                 }
                 qualifier.EndGroupCondition();

@@ -40,12 +40,12 @@ namespace cyviRix.Prm.Client.UI {
         protected override void GenerateQualifier(DynamicQualifier qualifier) {
             // InsuranceCarrier
             if (findtextInsuranceCarrier.SelectedItems.Count > 0) {
-                qualifier.AppendMultipleOrCondition("CorporationUid", DynamicQualifier.ComparisonType.Equals, Uty.ConvertToObjectArray(findtextInsuranceCarrier.SelectedGuids));
+                qualifier.AppendMultipleOrCondition("CorporationUid", DynamicQualifier.ComparisonType.Equal, Uty.ConvertToObjectArray(findtextInsuranceCarrier.SelectedGuids));
             }
 
             // InsuranceContact
             if (findtextInsuranceContact.SelectedItems.Count > 0) {
-                qualifier.AppendMultipleOrCondition("InsurancePayerContactUid", DynamicQualifier.ComparisonType.Equals, Uty.ConvertToObjectArray(findtextInsuranceContact.SelectedGuids));
+                qualifier.AppendMultipleOrCondition("InsurancePayerContactUid", DynamicQualifier.ComparisonType.Equal, Uty.ConvertToObjectArray(findtextInsuranceContact.SelectedGuids));
             }
 
             // Between Dates
@@ -63,12 +63,12 @@ namespace cyviRix.Prm.Client.UI {
 
             // Expired Promises
             if (checkboxBrokenPromises.Checked) {
-                qualifier.AppendCondition("IsBroken", DynamicQualifier.ComparisonType.Equals, checkboxBrokenPromises.Checked);
+                qualifier.AppendCondition("IsBroken", DynamicQualifier.ComparisonType.Equal, checkboxBrokenPromises.Checked);
             }
 
             // Include Completed
             if (!checkboxIncludeCompleted.Checked) {
-                qualifier.AppendCondition("IsCompleted", DynamicQualifier.ComparisonType.Equals, 0);
+                qualifier.AppendCondition("IsCompleted", DynamicQualifier.ComparisonType.Equal, 0);
             }
         }
 

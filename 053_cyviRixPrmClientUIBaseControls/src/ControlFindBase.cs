@@ -265,7 +265,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
 						{
 							// Without the wildcard setting, each semicolon-separated external id
 							// must match exactly, and the ids are ORed together.
-							qualifier.AppendMultipleOrCondition(XmlFindAttributes.ExternalIdColumn, DynamicQualifier.ComparisonType.EqualTo, (IList)textBox.Text.Split(';'));
+							qualifier.AppendMultipleOrCondition(XmlFindAttributes.ExternalIdColumn, DynamicQualifier.ComparisonType.Equal, (IList)textBox.Text.Split(';'));
 						}
 					}
 					else
@@ -372,7 +372,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
 						else
 						{
 							//....otherwise fallback to checking the DateTime behavior
-							hourMinuteSecondIsNotSignificant = map.GetPropertyDateTimeBehavior(dateBox.ColumnName) != DateTimeBehavior.LocalDateOnly;
+							hourMinuteSecondIsNotSignificant = map.GetPropertyDateTimeBehavior(dateBox.ColumnName) != DateTimeBehavior.DateOnly;
 						}
 					}
 					if(hourMinuteSecondIsNotSignificant == true)
@@ -1146,12 +1146,12 @@ namespace cyviRix.Prm.Client.UI.BaseControls
 					businessObjectName, 
 					new object[] { selectedGuid }, 
 					null, 
-					ObjectContext.LoadRules.ThrowOnError | ObjectContext.LoadRules.OneRow);
+					ObjectContext.LoadRules.Preferred);
 				IEntityObject eoForList = objectContext.GetObjectFromTable(
 					XmlFindAttributes.BusinessObjectName, 
 					new object[] { selectedGuid }, 
 					null, 
-					ObjectContext.LoadRules.ThrowOnError | ObjectContext.LoadRules.OneRow);
+					ObjectContext.LoadRules.Preferred);
 	
 				// Deletion is tried first when the table allows plain deletes or the user prefers
 				// deleting before merging; a table set to merge-only with that preference off goes
@@ -1714,7 +1714,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
 				// Empty segments, such as from "a;;b" or a trailing ';', are skipped and items are
 				// trimmed.
 				if (item.Trim().Length == 0) continue;
-				qualifier.AppendCondition("RootObjectType", DynamicQualifier.ComparisonType.EqualTo, item.Trim());
+				qualifier.AppendCondition("RootObjectType", DynamicQualifier.ComparisonType.Equal, item.Trim());
 			}
 			qualifier.EndGroupCondition();
 

@@ -39,7 +39,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
                 fs.SortOrderings = new PropertyComparer[] { new PropertyComparer("CodeDescription", SortDirection.Ascending) };
             }
 
-            IList mfuResults1 = objectContext.GetObjects(fs, false, GetObjectsRules.ExpandPrerequisites, -1);
+            IList mfuResults1 = objectContext.GetObjects(fs, false, GetObjectsRules.Default, -1);
             return mfuResults1;
             
         }

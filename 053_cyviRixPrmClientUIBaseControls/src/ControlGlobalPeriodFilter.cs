@@ -532,7 +532,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
 		{
 			// When the person is not found the dialog still opens, with an empty patient and
 			// MinValue date, so no search runs on load.
-			var person = await objContext.GetObjectFromTableAsync<BusinessObject.Person>(PersonGuid, Neo.Core.ObjectContext.LoadRules.StopAtPatient);
+			var person = await objContext.GetObjectFromTableAsync<BusinessObject.Person>(PersonGuid, Neo.Core.ObjectContext.LoadRules.Preferred);
 
 			if (parent != null)
 			{

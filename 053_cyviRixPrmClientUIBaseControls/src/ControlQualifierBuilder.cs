@@ -266,11 +266,11 @@ namespace cyviRix.Prm.Client.UI.BaseControls
                     // column is a NeoDate, so the time part is not compared.
                     if (c.DateOnly || this.emap.GetPropertyType(dateColumnName) == typeof(NeoDate))
                     {
-                        _qualifier.AppendCondition(dateColumnName, DynamicQualifier.ComparisonType.GreaterOrEqual, new NeoDate(c.StartDate));
+                        _qualifier.AppendCondition(dateColumnName, DynamicQualifier.ComparisonType.GreaterThanOrEqual, new NeoDate(c.StartDate));
                     }
                     else
                     {
-                        _qualifier.AppendCondition(dateColumnName, DynamicQualifier.ComparisonType.GreaterOrEqual, c.StartDate);
+                        _qualifier.AppendCondition(dateColumnName, DynamicQualifier.ComparisonType.GreaterThanOrEqual, c.StartDate);
                     }
                 }
             }
@@ -280,7 +280,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
                 {
                     if (c.DateOnly || this.emap.GetPropertyType(dateColumnName) == typeof(NeoDate))
                     {
-                        _qualifier.AppendCondition(dateColumnName, DynamicQualifier.ComparisonType.LessOrEqual, new NeoDate(c.EndDate));
+                        _qualifier.AppendCondition(dateColumnName, DynamicQualifier.ComparisonType.LessThanOrEqual, new NeoDate(c.EndDate));
                     }
                     else
                     {
@@ -311,8 +311,8 @@ namespace cyviRix.Prm.Client.UI.BaseControls
         {
             // Either bound may be left empty, giving an open-ended range; with neither set no
             // condition is added.
-            if (c.MinValue.HasValue) _qualifier.AppendCondition(columnName, DynamicQualifier.ComparisonType.GreaterOrEqual, c.MinValue);
-            if (c.MaxValue.HasValue) _qualifier.AppendCondition(columnName, DynamicQualifier.ComparisonType.LessOrEqual, c.MaxValue);
+            if (c.MinValue.HasValue) _qualifier.AppendCondition(columnName, DynamicQualifier.ComparisonType.GreaterThanOrEqual, c.MinValue);
+            if (c.MaxValue.HasValue) _qualifier.AppendCondition(columnName, DynamicQualifier.ComparisonType.LessThanOrEqual, c.MaxValue);
         }
     }
 }

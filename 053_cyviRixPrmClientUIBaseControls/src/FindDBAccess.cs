@@ -451,7 +451,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
                 if (xmlFindAttributes.ExternalIdWildcard)
                     qualifier.AppendConditionMultiLike(xmlFindAttributes.ExternalIdColumn, externalId.Split(';'), false, true);   // external ids
                 else
-                    qualifier.AppendMultipleOrCondition(xmlFindAttributes.ExternalIdColumn, DynamicQualifier.ComparisonType.EqualTo, externalId.Split(';'));
+                    qualifier.AppendMultipleOrCondition(xmlFindAttributes.ExternalIdColumn, DynamicQualifier.ComparisonType.Equal, externalId.Split(';'));
             }
 
             // Name Filter
@@ -481,7 +481,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
                 if (dbDataType == "VARCHAR" || dbDataType == "LONGVARCHAR")
                     qualifier.AppendConditionMultiLike(xmlFindAttributes.NameColumn, stringSeperate.ToArray(), xmlFindAttributes.BeginningWildcard, true);
                 else
-                    qualifier.AppendMultipleOrCondition(xmlFindAttributes.NameColumn, DynamicQualifier.ComparisonType.EqualTo, stringSeperate.ToArray());
+                    qualifier.AppendMultipleOrCondition(xmlFindAttributes.NameColumn, DynamicQualifier.ComparisonType.Equal, stringSeperate.ToArray());
             }
 
             // Tag
@@ -557,7 +557,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
                 // never appear.
                 Qualifier qualifierJoin = Qualifier.Format("RelFindTableMFU.Exclude=0 AND RelFindTableMFU.FindTableUid={0} AND RelFindTableMFU.UserUid={1} AND " + fs.EntityMap.TableName + "." + fs.EntityMap.PrimaryKeyColumns[0] + " = RelFindTableMFU.Uid", xmlFindAttributes.FindTableUid, prepopulateUserUid);
                 joins.Add(new FetchSpecification.FetchSpecificationJoin("RelFindTableMFU", qualifierJoin, false));
-                sortOrder = new JoinPropertyComparer("RelFindTableMFU", "Count", SortDirection.DESCENDING);
+                sortOrder = new JoinPropertyComparer("RelFindTableMFU", "Count", SortDirection.Descending);
                 if(xmlFindAttributes.AllowHide)
                 {
                     qualifierJoin = Qualifier.Format("RelFindTableHide.FindTableUid={0} AND RelFindTableHide.UserUid={1} AND " + fs.EntityMap.TableName + "." + fs.EntityMap.PrimaryKeyColumns[0] + " = RelFindTableHide.Uid", xmlFindAttributes.FindTableUid, prepopulateUserUid);
@@ -573,7 +573,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
                 // MRU joins the same way but orders by the last use, newest first.
                 Qualifier qualifierJoin = Qualifier.Format("RelFindTableMRU.Exclude=0 AND RelFindTableMRU.FindTableUid={0} AND RelFindTableMRU.UserUid={1} AND " + fs.EntityMap.TableName + "." + fs.EntityMap.PrimaryKeyColumns[0] + " = RelFindTableMRU.Uid", xmlFindAttributes.FindTableUid, prepopulateUserUid);
                 joins.Add(new FetchSpecification.FetchSpecificationJoin("RelFindTableMRU", qualifierJoin, false));
-                sortOrder = new JoinPropertyComparer("RelFindTableMRU", "LastModifiedDate", SortDirection.DESCENDING);
+                sortOrder = new JoinPropertyComparer("RelFindTableMRU", "LastModifiedDate", SortDirection.Descending);
                 if (xmlFindAttributes.AllowHide)
                 {
                     qualifierJoin = Qualifier.Format("RelFindTableHide.FindTableUid={0} AND RelFindTableHide.UserUid={1} AND " + fs.EntityMap.TableName + "." + fs.EntityMap.PrimaryKeyColumns[0] + " = RelFindTableHide.Uid", xmlFindAttributes.FindTableUid, prepopulateUserUid);
@@ -623,13 +623,13 @@ namespace cyviRix.Prm.Client.UI.BaseControls
                 IEntityObjectList sortableList = entityObjectResultList as IEntityObjectList;
                 if (sortableList != null && !String.IsNullOrEmpty(xmlFindAttributes.NameColumn))
                 {
-                    sortableList.Sort(xmlFindAttributes.NameColumn, SortDirection.ASCENDING);
+                    sortableList.Sort(xmlFindAttributes.NameColumn, SortDirection.Ascending);
                 }
 
                 IEntityObjectList sortableList2 = entityObjectResultList as IEntityObjectList;
                 if (sortableList2 != null && !String.IsNullOrEmpty(xmlFindAttributes.NameColumn))
                 {
-                    sortableList2.Sort(xmlFindAttributes.NameColumn, SortDirection.ASCENDING);
+                    sortableList2.Sort(xmlFindAttributes.NameColumn, SortDirection.Ascending);
                     entityObjectResultList = sortableList2;
                 }
             }
@@ -752,7 +752,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
             if (xmlFindAttributes.AddInUid != Guid.Empty && !ignoreAddIn)
             {
                 // This will get cached on the stor
-                addIn = factory.Context.GetObjectFromTable<ListAddIn>(xmlFindAttributes.AddInUid, Neo.Core.ObjectContext.LoadRules.ReloadLocalIfNotChanged);
+                addIn = factory.Context.GetObjectFromTable<ListAddIn>(xmlFindAttributes.AddInUid, Neo.Core.ObjectContext.LoadRules.Preferred);
             }
 
             if (addIn != null && !ignoreAddIn)
@@ -1163,7 +1163,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
             var emap = Neo.Core.ObjectContext.EntityMapFactory.GetMap(xmlFindAttributes.BusinessObjectType, true);
             if (Guid.Empty != uid)
             {
-                return new PrmDataObject(oc.GetObjectFromTable(emap.TableName, new object[] { uid }, null, Neo.Core.ObjectContext.LoadRules.ReloadLocalIfNotChanged));
+                return new PrmDataObject(oc.GetObjectFromTable(emap.TableName, new object[] { uid }, null, Neo.Core.ObjectContext.LoadRules.Preferred));
             }
             else
             {
@@ -1582,7 +1582,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
             var list = eor.RelatedEntityObjects;
             if (!string.IsNullOrEmpty(displayOrderColumnName))
             {
-                list.Sort(displayOrderColumnName, SortDirection.ASCENDING);
+                list.Sort(displayOrderColumnName, SortDirection.Ascending);
             }
             foreach (IEntityObject eobject in list)
             {
@@ -1597,7 +1597,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
                     if (guid != Guid.Empty)
                     {
                         // going to the database, probably a bad thing
-                        fetched = eo.Context.GetObjectFromTable(XmlFindAttributes.BusinessObjectName, new object[] { guid }, null, Neo.Core.ObjectContext.LoadRules.ReloadLocalIfNotChanged);
+                        fetched = eo.Context.GetObjectFromTable(XmlFindAttributes.BusinessObjectName, new object[] { guid }, null, Neo.Core.ObjectContext.LoadRules.Preferred);
                     }
                 }
                 else
@@ -2165,7 +2165,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
                 // or ALL is treated as MRU, and the MRU join here does not test Exclude.
                 Qualifier qualifierJoin = Qualifier.Format("RelFindTableMFU.FindTableUid={0} AND RelFindTableMFU.UserUid={1} AND RelFindTableMFU.Exclude=0 AND " + fs.EntityMap.TableName + "." + fs.EntityMap.PrimaryKeyColumns[0] + " = RelFindTableMFU.Uid", xmlFindAttributes.FindTableUid, prepopulateUserUid);
                 joins.Add(new FetchSpecification.FetchSpecificationJoin("RelFindTableMFU", qualifierJoin, false));
-                sortOrder = new JoinPropertyComparer("RelFindTableMFU", "Count", SortDirection.DESCENDING);
+                sortOrder = new JoinPropertyComparer("RelFindTableMFU", "Count", SortDirection.Descending);
                 if (xmlFindAttributes.AllowHide)
                 {
                     qualifierJoin = Qualifier.Format("RelFindTableHide.FindTableUid={0} AND RelFindTableHide.UserUid={1} AND " + fs.EntityMap.TableName + "." + fs.EntityMap.PrimaryKeyColumns[0] + " = RelFindTableHide.Uid", xmlFindAttributes.FindTableUid, prepopulateUserUid);
@@ -2178,7 +2178,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
             {
                 Qualifier qualifierJoin = Qualifier.Format("RelFindTableMRU.FindTableUid={0} AND RelFindTableMRU.UserUid={1} AND " + fs.EntityMap.TableName + "." + fs.EntityMap.PrimaryKeyColumns[0] + " = RelFindTableMRU.Uid", xmlFindAttributes.FindTableUid, prepopulateUserUid);
                 joins.Add(new FetchSpecification.FetchSpecificationJoin("RelFindTableMRU", qualifierJoin, false));
-                sortOrder = new JoinPropertyComparer("RelFindTableMRU", "LastModifiedDate", SortDirection.DESCENDING);
+                sortOrder = new JoinPropertyComparer("RelFindTableMRU", "LastModifiedDate", SortDirection.Descending);
                 if (xmlFindAttributes.AllowHide)
                 {
                     qualifierJoin = Qualifier.Format("RelFindTableHide.FindTableUid={0} AND RelFindTableHide.UserUid={1} AND " + fs.EntityMap.TableName + "." + fs.EntityMap.PrimaryKeyColumns[0] + " = RelFindTableHide.Uid", xmlFindAttributes.FindTableUid, prepopulateUserUid);
@@ -2204,7 +2204,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
 
             if (xmlFindAttributes.PrePopulate == ListFindTableBase.Prepopulates.ALL && list != null && !String.IsNullOrEmpty(xmlFindAttributes.NameColumn))
             {
-                list.Sort(xmlFindAttributes.NameColumn, SortDirection.ASCENDING);
+                list.Sort(xmlFindAttributes.NameColumn, SortDirection.Ascending);
             }
 
             return list;
@@ -2231,7 +2231,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
             {
                 Qualifier qualifierJoin = Qualifier.Format("RelFindTableMFU.FindTableUid={0} AND RelFindTableMFU.UserUid={1} AND RelFindTableMFU.Exclude=0 AND " + fs.EntityMap.TableName + "." + fs.EntityMap.PrimaryKeyColumns[0] + " = RelFindTableMFU.Uid", xmlFindAttributes.FindTableUid, prepopulateUserUid);
                 joins.Add(new FetchSpecification.FetchSpecificationJoin("RelFindTableMFU", qualifierJoin, false));
-                sortOrder = new JoinPropertyComparer("RelFindTableMFU", "Count", SortDirection.DESCENDING);
+                sortOrder = new JoinPropertyComparer("RelFindTableMFU", "Count", SortDirection.Descending);
                 if(xmlFindAttributes.AllowHide)
                 {
                     qualifierJoin = Qualifier.Format("RelFindTableHide.FindTableUid={0} AND RelFindTableHide.UserUid={1} AND " + fs.EntityMap.TableName + "." + fs.EntityMap.PrimaryKeyColumns[0] + " = RelFindTableHide.Uid", xmlFindAttributes.FindTableUid, prepopulateUserUid);
@@ -2244,7 +2244,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
             {
                 Qualifier qualifierJoin = Qualifier.Format("RelFindTableMRU.FindTableUid={0} AND RelFindTableMRU.UserUid={1} AND " + fs.EntityMap.TableName + "." + fs.EntityMap.PrimaryKeyColumns[0] + " = RelFindTableMRU.Uid", xmlFindAttributes.FindTableUid, prepopulateUserUid);
                 joins.Add(new FetchSpecification.FetchSpecificationJoin("RelFindTableMRU", qualifierJoin, false));
-                sortOrder = new JoinPropertyComparer("RelFindTableMRU", "LastModifiedDate", SortDirection.DESCENDING);
+                sortOrder = new JoinPropertyComparer("RelFindTableMRU", "LastModifiedDate", SortDirection.Descending);
                 if (xmlFindAttributes.AllowHide)
                 {
                     qualifierJoin = Qualifier.Format("RelFindTableHide.FindTableUid={0} AND RelFindTableHide.UserUid={1} AND " + fs.EntityMap.TableName + "." + fs.EntityMap.PrimaryKeyColumns[0] + " = RelFindTableHide.Uid", xmlFindAttributes.FindTableUid, prepopulateUserUid);
@@ -2269,7 +2269,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
             if ((xmlFindAttributes.PrePopulate == ListFindTableBase.Prepopulates.ALL || (xmlFindAttributes.PrePopulate == ListFindTableBase.Prepopulates.MFU && !String.IsNullOrEmpty(uil) && Convert.ToBoolean(uil))) 
                 && list != null && !String.IsNullOrEmpty(xmlFindAttributes.NameColumn))
             {
-                list.Sort(xmlFindAttributes.NameColumn, SortDirection.ASCENDING);
+                list.Sort(xmlFindAttributes.NameColumn, SortDirection.Ascending);
             }
             return list;
         }

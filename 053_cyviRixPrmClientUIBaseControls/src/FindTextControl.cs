@@ -1704,7 +1704,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
                     return null;
                 }
                 return findDBAccess.ObjectContext.GetObjectFromTable(
-                    findDBAccess.XmlFindAttributes.BusinessObjectName, SelectedGuid, null, Neo.Core.ObjectContext.LoadRules.ReadOnlyAllowBypass | Neo.Core.ObjectContext.LoadRules.SimpleReadonlyLookUp);
+                    findDBAccess.XmlFindAttributes.BusinessObjectName, SelectedGuid, null, Neo.Core.ObjectContext.LoadRules.Preferred | Neo.Core.ObjectContext.LoadRules.Preferred);
             }
         }
 
@@ -1716,7 +1716,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
             {
                 return null;
             }
-            return findDBAccess.ObjectContext.GetObjectFromTable(findDBAccess.XmlFindAttributes.BusinessObjectName, item.GuidKey, null, Neo.Core.ObjectContext.LoadRules.ReadOnlyAllowBypass | Neo.Core.ObjectContext.LoadRules.SimpleReadonlyLookUp);
+            return findDBAccess.ObjectContext.GetObjectFromTable(findDBAccess.XmlFindAttributes.BusinessObjectName, item.GuidKey, null, Neo.Core.ObjectContext.LoadRules.Preferred | Neo.Core.ObjectContext.LoadRules.Preferred);
         }
         /// <summary>Gets the EntityObject based on the Selected Item guid</summary>
         /// <value>The EntityOjbect based on the Selected Item guid</value>
@@ -1736,7 +1736,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
             {
                 return default(T);
             }
-            return findDBAccess.ObjectContext.GetObjectFromTable<T>(uid, Neo.Core.ObjectContext.LoadRules.ReadOnlyAllowBypass | Neo.Core.ObjectContext.LoadRules.SimpleReadonlyLookUp);
+            return findDBAccess.ObjectContext.GetObjectFromTable<T>(uid, Neo.Core.ObjectContext.LoadRules.Preferred | Neo.Core.ObjectContext.LoadRules.Preferred);
         }
 
         #endregion

@@ -126,7 +126,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
 				var entity = objectContext.GetObjectFromTable(String.IsNullOrEmpty(findTable.EditBusinessObjectName)
 				                                              	? findTable.BusinessObjectName
 				                                              	: findTable.EditBusinessObjectName, uid,
-				                                              null, Neo.Core.ObjectContext.LoadRules.LoadIfNeeded);
+				                                              null, Neo.Core.ObjectContext.LoadRules.Preferred);
 				var dataObjectParm = new PrmDataObject((IGeneralObject)entity);
 				// EditFormType must have a parameterless constructor and derive from
 				// PrmDOUserControl, or this throws.

@@ -735,7 +735,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
                     controlFilter.ObjectContext.ExtendedProperties["AuditReads"] = true;
 
                     // now fetch the list for the entity. 
-                    list = controlFilter.ObjectContext.GetObjects(fetchSpec, true, GetObjectsRules.UseCache | GetObjectsRules.WriteToCache, -1);
+                    list = controlFilter.ObjectContext.GetObjects(fetchSpec, true, GetObjectsRules.LoadedOnly | GetObjectsRules.Default, -1);
                 }
                 else if (eventArgs.EventArgsType == SearchEventArgs.EventArgType.StoredProcedure)
                 {

@@ -470,12 +470,12 @@ namespace cyviRix.Prm.Client.UI.BaseControls
                     f.Qualifier = Qualifier.Format(fetchClause);
                 }
                 objects = objectContext.GetObjects(f,
-                    false, GetObjectsRules.LocalFirst, -1);
+                    false, GetObjectsRules.LoadedOnly, -1);
             }
             else
             {
                 objects = objectContext.GetObjects(f,
-                    false, GetObjectsRules.LocalFirst, -1);
+                    false, GetObjectsRules.LoadedOnly, -1);
             }
             PrmTreeSortCompare sortObj = new PrmTreeSortCompare(this.ActiveSheet.Columns, descending, xmlColumnCount);
 

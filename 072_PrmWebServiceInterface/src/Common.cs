@@ -105,7 +105,7 @@ namespace PrmWebServiceInterface {
       filters.LoadXml(searchString);
 
       var outQual = new DynamicQualifier();
-      outQual.BeginGroupCondition(DynamicQualifier.ConjunctorType.AndOp);
+      outQual.BeginGroupCondition(DynamicQualifier.ConjunctorType.And);
 
       FindAndAppendQualifier(filters, "PatientID", "ExternalID", ref outQual, true);
       FindAndAppendQualifier(filters, "PatientLastName", "Person.LastName", ref outQual, true);
@@ -130,7 +130,7 @@ namespace PrmWebServiceInterface {
       if (!string.IsNullOrEmpty(stringResult)) {
         if (entityObjectAttribute.EndsWith("uid", StringComparison.OrdinalIgnoreCase)) {
           var uidValue = new Guid(stringResult);
-          qual.AppendCondition(entityObjectAttribute, DynamicQualifier.ComparisonType.EqualTo, uidValue);
+          qual.AppendCondition(entityObjectAttribute, DynamicQualifier.ComparisonType.Equal, uidValue);
         }
         else {
           // guarantee one or more trailing characters to prevent NEO from converting to a LIKE that is too inefficient (because of two % is a contains)
@@ -138,7 +138,7 @@ namespace PrmWebServiceInterface {
             qual.AppendCondition(entityObjectAttribute, DynamicQualifier.ComparisonType.Like, stringResult + "%");
           }
           else {
-            qual.AppendCondition(entityObjectAttribute, DynamicQualifier.ComparisonType.EqualTo, stringResult);
+            qual.AppendCondition(entityObjectAttribute, DynamicQualifier.ComparisonType.Equal, stringResult);
           }
         }
       }

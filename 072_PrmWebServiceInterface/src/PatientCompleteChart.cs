@@ -48,14 +48,14 @@ namespace PrmWebServiceInterface
             {
                 using (Neo.Core.ObjectContext objectContext = wstm.DBContext.GetObjectContext("GetPatientCompleteChart", true, null))
                 {
-                    ListCustomNotePrint customNotePrint = objectContext.GetObjectFromTable<ListCustomNotePrint>(completeChartUid, Neo.Core.ObjectContext.LoadRules.Full);
+                    ListCustomNotePrint customNotePrint = objectContext.GetObjectFromTable<ListCustomNotePrint>(completeChartUid, Neo.Core.ObjectContext.LoadRules.Preferred);
                     if (customNotePrint == null)
                         throw new ApplicationException("The CustomNotePrint of " + completeChartUid.ToString() + " was not found");
 
                     ListCustomNotePrint.CustomNoteParameters customNoteParams = customNotePrint.LoadParametersFromXml();
                     if (providerUid == Guid.Empty)
                     {
-                        Patient patient = objectContext.GetObjectFromTable<Patient>(patientUid, Neo.Core.ObjectContext.LoadRules.Full);
+                        Patient patient = objectContext.GetObjectFromTable<Patient>(patientUid, Neo.Core.ObjectContext.LoadRules.Preferred);
                         if (patient == null)
                             throw new ApplicationException("The Patient " + patientUid.ToString() + " was not found");
 

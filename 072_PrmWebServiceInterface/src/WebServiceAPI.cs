@@ -304,7 +304,7 @@ namespace PrmWebServiceInterface
                     if (requiresCosign)
                         dyn.AppendCondition("CosignSignatureUid", null);
                     if (!string.IsNullOrEmpty(startDate))
-                        dyn.AppendCondition("VisitDate", DynamicQualifier.ComparisonType.GreaterThanEqual, startDate);
+                        dyn.AppendCondition("VisitDate", DynamicQualifier.ComparisonType.GreaterThanOrEqual, startDate);
                     if (!string.IsNullOrEmpty(endDate))
                         dyn.AppendCondition("VisitDate", DynamicQualifier.ComparisonType.LessThan, endDate);
 
@@ -491,7 +491,7 @@ namespace PrmWebServiceInterface
                     ctx.ValidateAllowAccess("ClinicalInformation");
                     using (ObjectContext objectContext = ctx.DBContext.GetObjectContext("GetVisitEduForm"))
                     {
-                        VisitEduForm bo = objectContext.GetObjectFromTable<VisitEduForm>(visitEduFormUid, ObjectContext.LoadRules.WithAttributes);
+                        VisitEduForm bo = objectContext.GetObjectFromTable<VisitEduForm>(visitEduFormUid, ObjectContext.LoadRules.Preferred);
                         if (bo == null)
                             throw new ApplicationException("The Visit Education Form could not be found");
                         if (bo.EduFormUid != Guid.Empty)
@@ -548,12 +548,12 @@ namespace PrmWebServiceInterface
                     ctx.ValidateAllowAccess("ClinicalInformation");
                     using (ObjectContext objectContext = ctx.DBContext.GetObjectContext("ApproveVisit"))
                     {
-                        Visit visit = objectContext.GetObjectFromTable<Visit>(visitUid, ObjectContext.LoadRules.WithAttributes);
+                        Visit visit = objectContext.GetObjectFromTable<Visit>(visitUid, ObjectContext.LoadRules.Preferred);
                         ViewFindProvider cosigner = null;
                         ProviderSignature cosignerSignature = null;
                         if (cosignerUid != Guid.Empty)
                         {
-                            cosigner = objectContext.GetObjectFromTable<ViewFindProvider>(cosignerUid, ObjectContext.LoadRules.WithAttributes);
+                            cosigner = objectContext.GetObjectFromTable<ViewFindProvider>(cosignerUid, ObjectContext.LoadRules.Preferred);
                             if (cosigner == null)
                                 throw new ApplicationException("The cosign provider for " + cosignerUid.ToString() + " was not found");
 
@@ -566,7 +566,7 @@ namespace PrmWebServiceInterface
                         ILockInfo newLock = lockMgr.Lock(new LockInfo(visitUid, ctx.UserUid, Guid.NewGuid(), LockType.VisitNote), ctx.DBContext);
                         if (!newLock.ValidLock)
                         {
-                            ViewFindUser takenBy = objectContext.GetObjectFromTable<ViewFindUser>(newLock.LockBy, ObjectContext.LoadRules.WithAttributes);
+                            ViewFindUser takenBy = objectContext.GetObjectFromTable<ViewFindUser>(newLock.LockBy, ObjectContext.LoadRules.Preferred);
                             throw new ApplicationException("The visit is already locked by " + (takenBy == null ? "unknown" : takenBy.FullName) + " on machine " + newLock.HostName);
                         }
                         try
@@ -583,7 +583,7 @@ namespace PrmWebServiceInterface
                                     throw new ApplicationException("The Visit was already approved");
                                 else if (cosign.CosignUid != cosignerUid)
                                 {
-                                    ViewFindProvider cosigner2 = objectContext.GetObjectFromTable<ViewFindProvider>(cosign.CosignUid, ObjectContext.LoadRules.WithAttributes);
+                                    ViewFindProvider cosigner2 = objectContext.GetObjectFromTable<ViewFindProvider>(cosign.CosignUid, ObjectContext.LoadRules.Preferred);
                                     throw new ApplicationException("The Visit was set for cosign by " + (cosigner2 == null ? "unknown" : cosigner2.FullName) + ", not the current provider of " + cosigner.FullName);
                                 }
                                 else
@@ -638,7 +638,7 @@ namespace PrmWebServiceInterface
                     ctx.ValidateAllowAccess("ClinicalInformation");
                     using (ObjectContext objectContext = ctx.DBContext.GetObjectContext("ApproveVisit"))
                     {
-                        Visit visit = objectContext.GetObjectFromTable<Visit>(visitUid, ObjectContext.LoadRules.WithAttributes);
+                        Visit visit = objectContext.GetObjectFromTable<Visit>(visitUid, ObjectContext.LoadRules.Preferred);
                         VisitComment vc = VisitComment.GetLastVisitComment(objectContext, visit, ctx.UserUid, true);
                         if (vc == null || string.IsNullOrEmpty(vc.PhysicianComment))
                             return "<ApprovalComment />";
@@ -981,9 +981,9 @@ namespace PrmWebServiceInterface
                     if (patientUid != Guid.Empty)
                         dyn.AppendCondition("PersonUid", patientUid);
                     if (!string.IsNullOrEmpty(startDate))
-                        dyn.AppendCondition("AttachmentDate", DynamicQualifier.ComparisonType.GreaterThanEqual, startDate);
+                        dyn.AppendCondition("AttachmentDate", DynamicQualifier.ComparisonType.GreaterThanOrEqual, startDate);
                     if (!string.IsNullOrEmpty(endDate))
-                        dyn.AppendCondition("AttachmentDate", DynamicQualifier.ComparisonType.LessThanEqual, endDate);
+                        dyn.AppendCondition("AttachmentDate", DynamicQualifier.ComparisonType.LessThanOrEqual, endDate);
                     string output = new InterfaceExport().ExportQualifier(ctx.DBContext, "ViewFormattingTemplateAttachmentGroup", "ViewFormattingTemplateAttachmentGroup", dyn, false);
                     Common.WriteLog("Result XML", output);
                     return output;
@@ -1017,7 +1017,7 @@ namespace PrmWebServiceInterface
                         FetchSpecification fetchSpec = new FetchSpecification(typeof(AttachmentGroup));
                         fetchSpec.Qualifier = Qualifier.Format("AttachmentGroupUid={0}", attachmentGroupUid);
                         fetchSpec.Spans = new string[] { "AttachmentType", "Attachment" };
-                        AttachmentGroup group = (AttachmentGroup)objectContext.GetObject(fetchSpec, GetObjectsRules.WithAttributes);
+                        AttachmentGroup group = (AttachmentGroup)objectContext.GetObject(fetchSpec, GetObjectsRules.Default);
                         if (group == null)
                             throw new ArgumentNullException("attachmentGroupUid", "The attachment group " + attachmentGroupUid.ToString() + " was not found");
                         XDocument output = new XDocument();
@@ -1104,9 +1104,9 @@ namespace PrmWebServiceInterface
                     if (patientUid != Guid.Empty)
                         dyn.AppendCondition("PersonUid", patientUid);
                     if (!string.IsNullOrEmpty(startDate))
-                        dyn.AppendCondition("AdmitDate", DynamicQualifier.ComparisonType.GreaterThanEqual, startDate);
+                        dyn.AppendCondition("AdmitDate", DynamicQualifier.ComparisonType.GreaterThanOrEqual, startDate);
                     if (!string.IsNullOrEmpty(endDate))
-                        dyn.AppendCondition("DischargeDate", DynamicQualifier.ComparisonType.LessThanEqual, endDate);
+                        dyn.AppendCondition("DischargeDate", DynamicQualifier.ComparisonType.LessThanOrEqual, endDate);
                     string output = new InterfaceExport().ExportQualifier(ctx.DBContext, "ViewHospitalRound", "ViewHospitalRound", dyn, false);
                     Common.WriteLog("Result XML", output);
                     return output;

@@ -66,7 +66,7 @@ namespace PrmWebServiceInterface
                 DBContext info = new DBContext(server, database);
                 using (ObjectContext context = info.GetObjectContext("WebServiceTaskManager"))
                 {
-                    var user = context.GetObjectFromTable<UserPRM>(userUid, ObjectContext.LoadRules.EagerReferenceMembers);
+                    var user = context.GetObjectFromTable<UserPRM>(userUid, ObjectContext.LoadRules.Preferred);
                     UserCredentials userSecurityInfo = new UserCredentials(user.Login, null, null, user.SID);
                     userSecurityInfo.CredentialType = UserCredentials.CredentialTypes.UserSecurityObject;
                     var service = ContextRegistry.Resolver.Resolve<ISecurityManager>();

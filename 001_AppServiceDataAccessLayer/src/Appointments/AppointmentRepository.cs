@@ -64,7 +64,7 @@ namespace AppService.DataAccessLayer.Appointments
                     Qualifier = qual,
                     FetchLimit = 1
                 };
-                var result = (ViewAppointment)objectContext.GetObject(spec, GetObjectsRules.NoRefresh);
+                var result = (ViewAppointment)objectContext.GetObject(spec, GetObjectsRules.Default);
                 if (result != null)
                 {
                     modelAppointment = result.Map<AppService.Core.Models.Appointments.AppointmentDto>();
@@ -91,7 +91,7 @@ namespace AppService.DataAccessLayer.Appointments
                 qualifier.AppendCondition("CalendarUid", id);
                 qualifier.AppendCondition("AppointmentStatus.ShowOnDesktop", true);// filter out hidden statuses
                 if (startDate.HasValue)
-                    qualifier.AppendCondition("StartDateTime", DynamicQualifier.ComparisonType.GreaterThanEqual, startDate);
+                    qualifier.AppendCondition("StartDateTime", DynamicQualifier.ComparisonType.GreaterThanOrEqual, startDate);
                 if (endDate.HasValue)
                     qualifier.AppendCondition("StartDateTime", DynamicQualifier.ComparisonType.LessThan, endDate);
 
@@ -144,7 +144,7 @@ namespace AppService.DataAccessLayer.Appointments
             {
                 var qualifier = new DynamicQualifier();
                 qualifier.AppendCondition("Inactive", 0);
-                qualifier.AppendCondition("StartDateTime", DynamicQualifier.ComparisonType.GreaterThanEqual, startDateString);
+                qualifier.AppendCondition("StartDateTime", DynamicQualifier.ComparisonType.GreaterThanOrEqual, startDateString);
                 qualifier.AppendCondition("StartDateTime", DynamicQualifier.ComparisonType.LessThan, endDateString);
                 qualifier.AppendInCondition("CalendarUid", calendaruids.ToArray());
 
@@ -232,7 +232,7 @@ namespace AppService.DataAccessLayer.Appointments
                     qualifier.AppendCondition("ProviderUid", searchDto.ProviderId);
 
                 if (searchDto.StartDateTime != null)
-                    qualifier.AppendCondition("StartDateTime",DynamicQualifier.ComparisonType.GreaterThanEqual, searchDto.StartDateTime.ToString());
+                    qualifier.AppendCondition("StartDateTime",DynamicQualifier.ComparisonType.GreaterThanOrEqual, searchDto.StartDateTime.ToString());
 
                 if (searchDto.EndDateTime != null)
                     qualifier.AppendCondition("StartDateTime", DynamicQualifier.ComparisonType.LessThan, searchDto.EndDateTime.ToString());

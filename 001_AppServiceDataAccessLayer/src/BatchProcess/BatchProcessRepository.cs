@@ -59,7 +59,7 @@ namespace AppService.DataAccessLayer.BatchProcess
 				};
 				// Rows are loaded as copies and ordered by DisplayOrder so the claim grid keeps a
 				// stable order.
-				return objectContext.GetObjects(fs, false, GetObjectsRules.LoadCopy, -1).Cast<ViewBatchProcessDetailClaims>().Select(e => e.Map<ViewBatchProcessDetailClaimsDto>()).ToList();
+				return objectContext.GetObjects(fs, false, GetObjectsRules.Default, -1).Cast<ViewBatchProcessDetailClaims>().Select(e => e.Map<ViewBatchProcessDetailClaimsDto>()).ToList();
 			}
 		}
 
@@ -154,7 +154,7 @@ namespace AppService.DataAccessLayer.BatchProcess
 			{
 				var fs = new FetchSpecification(typeof(ViewBatchProcessDetailCreditCardConsents));
 				fs.Qualifier = Qualifier.Format("BatchProcessUid={0}", id);
-				var creditCardConsents = objectContext.GetObjects(fs, false, GetObjectsRules.LoadCopy, -1);
+				var creditCardConsents = objectContext.GetObjects(fs, false, GetObjectsRules.Default, -1);
 
 				var summary = new BatchProcessSummaryCreditCardConsentsDto();
 				foreach (ViewBatchProcessDetailCreditCardConsents creditCardConsent in creditCardConsents)

@@ -31,7 +31,7 @@ namespace AppService.DataAccessLayer.Consents
 
                 // Fresh bypasses cached objects so a consent text or version just edited is seen
                 // at once; FetchLimit 1 since the Uid identifies one row.
-                var consentInApp = (ListProductParameter)ctx.GetObject(fetchSpec, GetObjectsRules.Fresh);
+                var consentInApp = (ListProductParameter)ctx.GetObject(fetchSpec, GetObjectsRules.Default);
 
                 // When the row is absent the method returns null; callers in ConsentService
                 // dereference the result without checking.
@@ -51,7 +51,7 @@ namespace AppService.DataAccessLayer.Consents
 
                 var fetchSpec = new FetchSpecification(ObjectContext.EntityMapFactory.GetMap(typeof(ListProductParameter))) { Qualifier = qual, FetchLimit = 1 };
 
-                var consentInApp = (ListProductParameter)ctx.GetObject(fetchSpec, GetObjectsRules.Fresh);
+                var consentInApp = (ListProductParameter)ctx.GetObject(fetchSpec, GetObjectsRules.Default);
 
                 if (consentInApp != null)
                 {

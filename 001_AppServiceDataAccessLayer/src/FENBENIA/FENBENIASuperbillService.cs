@@ -173,7 +173,7 @@ namespace AppService.DataAccessLayer.FENBENIA
                 // so the child sees the same batch value.
                 using (var tmpContext = ObjectContextFactory.CreateChildContext(superBill.Context, "Superbill.deleteSuperbill"))
                 {
-                    Superbill childContextSuperbill = tmpContext.GetObjectFromTable<Superbill>(superBill.SuperbillUid, ObjectContext.LoadRules.RefreshAll);
+                    Superbill childContextSuperbill = tmpContext.GetObjectFromTable<Superbill>(superBill.SuperbillUid, ObjectContext.LoadRules.ForceReload);
                     childContextSuperbill.DefaultBatchUid = superBill.DefaultBatchUid;
                     childContextSuperbill.Delete();
                     tmpContext.SaveChanges();

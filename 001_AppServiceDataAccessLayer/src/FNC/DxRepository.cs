@@ -242,14 +242,14 @@ namespace AppService.DataAccessLayer.FNC
 
                             q.BeginGroupCondition(DynamicQualifier.ConjunctorType.And);
                             q.AppendCondition("FindTableToItemUid",
-                                DynamicQualifier.ComparisonType.EqualTo,
+                                DynamicQualifier.ComparisonType.Equal,
                                 visitProcedure.ProcedureUid);
                             q.AppendCondition("MapSourceUid",
-                                DynamicQualifier.ComparisonType.EqualTo,
+                                DynamicQualifier.ComparisonType.Equal,
                                 visitProcedure.IsPerformed
                                     ? SystemGuid.MapSource_AutoLinkDxPointerSP
                                     : SystemGuid.MapSource_AutoLinkDxPointerSO);
-                            q.AppendCondition("MapSource.Inactive", DynamicQualifier.ComparisonType.EqualTo, false);
+                            q.AppendCondition("MapSource.Inactive", DynamicQualifier.ComparisonType.Equal, false);
                             q.EndGroupCondition();
                         }
                     }
@@ -263,7 +263,7 @@ namespace AppService.DataAccessLayer.FNC
                 }
 
                 q.EndGroupCondition();
-                q.AppendCondition("Inactive", DynamicQualifier.ComparisonType.EqualTo, false);
+                q.AppendCondition("Inactive", DynamicQualifier.ComparisonType.Equal, false);
                 var fsMapItem = new FetchSpecification<MapItem>
                 {
                     Qualifier = q.Qualifer,

@@ -118,7 +118,7 @@ namespace AppService.DataAccessLayer.FNC
 
                 if (visitId.HasValue && relVistMedicationList is null && messageList is null)
                 {
-                    visit = objectContext.GetObjectFromTable<Visit>(visitId, Neo.Core.ObjectContext.LoadRules.AutoRefreshIfNotNew);
+                    visit = objectContext.GetObjectFromTable<Visit>(visitId, Neo.Core.ObjectContext.LoadRules.Preferred);
 
                     if (!_prescribeService.HasNotReadyToPrescribeItems(visit))
                     {
@@ -779,7 +779,7 @@ namespace AppService.DataAccessLayer.FNC
 
                 if (signingProviderUid != Guid.Empty)
                 {
-                    var visit = objectContext.GetObjectFromTable<Visit>(dictionaryEntry.Key, Neo.Core.ObjectContext.LoadRules.AutoRefreshIfNotNew);
+                    var visit = objectContext.GetObjectFromTable<Visit>(dictionaryEntry.Key, Neo.Core.ObjectContext.LoadRules.Preferred);
 
                     if (visit == null)
                     {
@@ -1318,7 +1318,7 @@ namespace AppService.DataAccessLayer.FNC
                     SpoInitiation.PostSpoRequest(objectContext, relVisitMedication, outbound?.eRxOutboundUid ?? Guid.Empty, _dbContextProvider.PrmServerContext);
 
                     RelPatientMedication rpm;
-                    rpm = relVisitMedication.Context.GetObjectFromTable<RelPatientMedication>(relVisitMedication.PreviousData.RelPatientMedicationUid, Neo.Core.ObjectContext.LoadRules.AutoRefreshIfNotNew);
+                    rpm = relVisitMedication.Context.GetObjectFromTable<RelPatientMedication>(relVisitMedication.PreviousData.RelPatientMedicationUid, Neo.Core.ObjectContext.LoadRules.Preferred);
 
                     if (rpm != null)
                     {
@@ -1465,7 +1465,7 @@ namespace AppService.DataAccessLayer.FNC
 
             if (uiUserSettingsUid != Guid.Empty)
             {
-                var userSettings = objectcontext.GetObjectFromTable<ListUserSetting>(uiUserSettingsUid, Neo.Core.ObjectContext.LoadRules.AutoRefreshIfNotNew);
+                var userSettings = objectcontext.GetObjectFromTable<ListUserSetting>(uiUserSettingsUid, Neo.Core.ObjectContext.LoadRules.Preferred);
                 var medNameList = new List<string>();
 
                 if (userSettings is null)

@@ -886,7 +886,7 @@ namespace AppService.DataAccessLayer.FNC
                 };
                 var qualifier = new DynamicQualifier();
                 qualifier.AppendInCondition(nameof(RelPatientMedication.RelPatientMedicationUid), (IList)request.RelPatientMedicationIds);
-                qualifier.AppendCondition(nameof(RelPatientMedication.MedicationSIGUid), DynamicQualifier.ComparisonType.NotEqualTo, Guid.Empty);
+                qualifier.AppendCondition(nameof(RelPatientMedication.MedicationSIGUid), DynamicQualifier.ComparisonType.NotEqual, Guid.Empty);
                 qualifier.AppendCondition(nameof(RelPatientMedication.PatientUid), patientId);
                 fetchSpecification.Qualifier = qualifier.Qualifer;
                 var medications = fetchSpecification.GetObjects();

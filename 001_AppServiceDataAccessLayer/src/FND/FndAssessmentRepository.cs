@@ -65,7 +65,7 @@ namespace AppService.DataAccessLayer.FND
 
             // The form is loaded from the database rather than from the context cache, so its
             // Visit reflects stored state before the delete runs.
-            var visitAssessmentForm = objectContext.GetObjectFromTable<VisitAssessmentForm>(visitAssessmentFormId, ObjectContext.LoadRules.FromDatabase);
+            var visitAssessmentForm = objectContext.GetObjectFromTable<VisitAssessmentForm>(visitAssessmentFormId, ObjectContext.LoadRules.ForceReload);
 
             // The visit is captured before the delete so the audit string can still be built from
             // it afterwards.

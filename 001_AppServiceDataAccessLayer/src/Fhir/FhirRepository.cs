@@ -184,7 +184,7 @@ namespace AppService.DataAccessLayer.Fhir
                 SortOrderings = [new PropertyComparer("PatientHistory.ActiveDate", SortDirection.Ascending)]
             };
 
-            return context.GetObjects(fetchSpec, false, GetObjectsRules.FetchCompleteObjects, -1)
+            return context.GetObjects(fetchSpec, false, GetObjectsRules.Default, -1)
                 as IEntityObjectList<PatientHistoryDetail>;
         }
         #endregion
@@ -278,7 +278,7 @@ namespace AppService.DataAccessLayer.Fhir
 
             };
 
-            return context.GetObjects(fetchSpec, false, GetObjectsRules.FetchCompleteObjects, -1)
+            return context.GetObjects(fetchSpec, false, GetObjectsRules.Default, -1)
                 as IEntityObjectList<RelPatientMedication>;
         }
         #endregion
@@ -378,7 +378,7 @@ namespace AppService.DataAccessLayer.Fhir
 
             };
 
-            return context.GetObjects(fetchSpec, false, GetObjectsRules.FetchCompleteObjects, -1)
+            return context.GetObjects(fetchSpec, false, GetObjectsRules.Default, -1)
                 as IEntityObjectList<PatientProblemDiagnosisHistory>;
         }
         #endregion
@@ -481,7 +481,7 @@ namespace AppService.DataAccessLayer.Fhir
                 SortOrderings = [propertyComparer]
             };
 
-            return context.GetObjects(fetchSpec, false, GetObjectsRules.FetchCompleteObjects, -1)
+            return context.GetObjects(fetchSpec, false, GetObjectsRules.Default, -1)
                 as IEntityObjectList<ObservationValue>;
         }
         #endregion

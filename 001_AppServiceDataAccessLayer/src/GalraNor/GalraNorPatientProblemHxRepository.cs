@@ -108,10 +108,10 @@ namespace AppService.DataAccessLayer.GalraNor
             var queryBuilder = new FluentDynamicQualifier();
             queryBuilder.AppendCondition("PatientUid", query.PatientUid);
             queryBuilder.AppendCondition("IsCurrentHistoryRow", 1);
-            queryBuilder.AppendCondition("Code10", DynamicQualifier.ComparisonType.NOT_EQUAL, null);
+            queryBuilder.AppendCondition("Code10", DynamicQualifier.ComparisonType.NotEqual, null);
 
             queryBuilder.AppendCondition("IsDelete", false);
-            queryBuilder.AppendCondition("ProblemStatusUid", DynamicQualifier.ComparisonType.NOT_EQUAL, SystemGuid.ProblemStatus_Resolved);
+            queryBuilder.AppendCondition("ProblemStatusUid", DynamicQualifier.ComparisonType.NotEqual, SystemGuid.ProblemStatus_Resolved);
 
             if (query.IsPatientProblem != null)
             {
@@ -120,12 +120,12 @@ namespace AppService.DataAccessLayer.GalraNor
 
             if (!string.IsNullOrEmpty(query.Code10))
             {
-                queryBuilder.AppendCondition("Code10", DynamicQualifier.ComparisonType.EQUAL, query.Code10);
+                queryBuilder.AppendCondition("Code10", DynamicQualifier.ComparisonType.Equal, query.Code10);
             }
 
             var patientProblemDiagnosisHistories = new FetchSpecification<PatientProblemDiagnosisHistory>(oc) { Qualifier = queryBuilder.Qualifier, SortOrderings = new PropertyComparer[]
             {
-                new PropertyComparer("ActiveDate", SortDirection.DESCENDING),
+                new PropertyComparer("ActiveDate", SortDirection.Descending),
             }
             }.GetObjects();
             return patientProblemDiagnosisHistories?.ToList();

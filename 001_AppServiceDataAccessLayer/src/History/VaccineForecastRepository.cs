@@ -32,7 +32,7 @@ namespace AppService.DataAccessLayer.History
             {
                 Neo.Core.FetchSpecification<ImmzForecastDetail> ifdspec = new Neo.Core.FetchSpecification<ImmzForecastDetail>();
                 Neo.Core.Qualifiers.DynamicQualifier ifdqs = new Neo.Core.Qualifiers.DynamicQualifier();
-                ifdqs.AppendCondition("PatientUid", Neo.Core.Qualifiers.DynamicQualifier.ComparisonType.EqualTo, patientUid);
+                ifdqs.AppendCondition("PatientUid", Neo.Core.Qualifiers.DynamicQualifier.ComparisonType.Equal, patientUid);
                 ifdspec.Qualifier = ifdqs.Qualifer;
                 // The rows are mapped and materialized before the context is disposed, so no lazy
                 // query outlives it.

@@ -140,7 +140,7 @@ namespace AppService.DataAccessLayer.JalvoTec
 
             if (query.hasVisit != null)
             {
-                qb.AppendCondition("VisitUid", (bool)query.hasVisit ? DynamicQualifier.ComparisonType.NotNull : DynamicQualifier.ComparisonType.IsNull);
+                qb.AppendCondition("VisitUid", (bool)query.hasVisit ? DynamicQualifier.ComparisonType.IsNotNull : DynamicQualifier.ComparisonType.IsNull);
             }
 
             // Inactive false adds no condition and behaves like null. Only true restricts the rows
@@ -149,7 +149,7 @@ namespace AppService.DataAccessLayer.JalvoTec
             {
                 if (query.Inactive == true)
                 {
-                    qb.AppendCondition("InactiveDate", DynamicQualifier.ComparisonType.NotNull);
+                    qb.AppendCondition("InactiveDate", DynamicQualifier.ComparisonType.IsNotNull);
                 }
             }
 

@@ -35,14 +35,14 @@ namespace AppService.DataAccessLayer.Medication
                 var mnidGuid = mnid.ToGuid();
 
                 var dynQual = new DynamicQualifier();
-                dynQual.AppendCondition(nameof(RelMedicationStateScheduledDrugName.DrugNameUid), DynamicQualifier.ComparisonType.EqualsTo, mnidGuid);
+                dynQual.AppendCondition(nameof(RelMedicationStateScheduledDrugName.DrugNameUid), DynamicQualifier.ComparisonType.Equal, mnidGuid);
                 // Only schedules 1 through 5 count, so rows with values outside that range never
                 // affect the result.
-                dynQual.AppendCondition(nameof(RelMedicationStateScheduledDrugName.MedicationStateScheduled) + "." + nameof(ListMedicationStateScheduled.Schedule), DynamicQualifier.ComparisonType.GreaterThanOrEquals, 1);
-                dynQual.AppendCondition(nameof(RelMedicationStateScheduledDrugName.MedicationStateScheduled) + "." + nameof(ListMedicationStateScheduled.Schedule), DynamicQualifier.ComparisonType.LessThanOrEquals, 5);
+                dynQual.AppendCondition(nameof(RelMedicationStateScheduledDrugName.MedicationStateScheduled) + "." + nameof(ListMedicationStateScheduled.Schedule), DynamicQualifier.ComparisonType.GreaterThanOrEqual, 1);
+                dynQual.AppendCondition(nameof(RelMedicationStateScheduledDrugName.MedicationStateScheduled) + "." + nameof(ListMedicationStateScheduled.Schedule), DynamicQualifier.ComparisonType.LessThanOrEqual, 5);
                 // Any one of the listed states may match. An empty sequence supplies no values to
                 // OR together.
-                dynQual.AppendMultipleOrCondition(nameof(RelMedicationStateScheduledDrugName.MedicationStateScheduled) + "." + nameof(ListMedicationStateScheduled.State), DynamicQualifier.ComparisonType.EqualsTo, states.ToArray());
+                dynQual.AppendMultipleOrCondition(nameof(RelMedicationStateScheduledDrugName.MedicationStateScheduled) + "." + nameof(ListMedicationStateScheduled.State), DynamicQualifier.ComparisonType.Equal, states.ToArray());
 
                 var schedules = oc.GetObjects<RelMedicationStateScheduledDrugName>(dynQual.Qualifer).Select(x => x.MedicationStateScheduled.Schedule).ToList();
 

@@ -45,7 +45,7 @@ namespace AppService.DataAccessLayer.NegationReason
                     Qualifier = qualifier.Qualifer
                 };
                 var listNegationReason =
-                    oc.GetObjects(fetchspec, false, GetObjectsRules.IgnoreChildren | GetObjectsRules.LoadChildrenManually,
+                    oc.GetObjects(fetchspec, false, GetObjectsRules.Default | GetObjectsRules.Default,
                         -1);
                 var totalNumber = listNegationReason?.Count ?? 0;
                 // No rows returns an empty Paginable with no Meta, so the shape differs from a

@@ -136,7 +136,7 @@ namespace AppService.DataAccessLayer.Notes
 
         private static ViewVisitNote GetViewVisitNote(ObjectContext oc, Guid visitUid)
         {
-            return oc.GetObjectFromTable<ViewVisitNote>(visitUid, ObjectContext.LoadRules.IgnoreChildren | ObjectContext.LoadRules.IgnoreParent);
+            return oc.GetObjectFromTable<ViewVisitNote>(visitUid, ObjectContext.LoadRules.Preferred);
         }
 
         /// <summary>

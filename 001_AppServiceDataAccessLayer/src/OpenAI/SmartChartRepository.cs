@@ -272,7 +272,7 @@ namespace AppService.DataAccessLayer.OpenAI
                 {
                     var result = await objectContext.GetObjectFromTableAsync<SmartChartAction>(
                         action.SmartChartActionUid, 
-                        ObjectContext.LoadRules.DeletedOff | ObjectContext.LoadRules.ReadWrite);
+                        ObjectContext.LoadRules.Preferred);
                     
                     // One unknown id aborts the whole batch before saving, so no status from the
                     // list is written.
@@ -300,7 +300,7 @@ namespace AppService.DataAccessLayer.OpenAI
             {
                 foreach (var action in actions)
                 {
-                    var result = await objectContext.GetOrCreateAsync<SmartChartAction>(action.SmartChartActionUid, ObjectContext.LoadRules.DeletedOff | ObjectContext.LoadRules.ReadWrite);
+                    var result = await objectContext.GetOrCreateAsync<SmartChartAction>(action.SmartChartActionUid, ObjectContext.LoadRules.Preferred);
                   
 
                     _smartChartUpdateMapper.Map(action, result);

@@ -153,7 +153,7 @@ namespace AppService.DataAccessLayer.Patients
                     FetchLimit = 50
                 };
 
-                var objects = objectContext.GetObjects(fetchSpecification, false, GetObjectsRules.CommandsNoCurrentUser);
+                var objects = objectContext.GetObjects(fetchSpecification, false, GetObjectsRules.Default);
                 foreach (ViewFindPatient vfp in objects)
                 {
                     PatientDto dto = _patientDtoMapper.Map(vfp);
@@ -211,7 +211,7 @@ namespace AppService.DataAccessLayer.Patients
                         }
                 };
 
-                var objects = objectContext.GetObjects(fetchSpecification, false, GetObjectsRules.CommandsNoCurrentUser);
+                var objects = objectContext.GetObjects(fetchSpecification, false, GetObjectsRules.Default);
                 foreach (ViewFindPatient vfp in objects)
                 {
                     PatientDto dto = _patientDtoMapper.Map(vfp);
@@ -398,7 +398,7 @@ namespace AppService.DataAccessLayer.Patients
                     }
                 };
 
-                var objects = objectContext.GetObjects(fetchSpecification, false, GetObjectsRules.CommandsNoCurrentUser);
+                var objects = objectContext.GetObjects(fetchSpecification, false, GetObjectsRules.Default);
 
                 foreach (ViewFindPatient vfp in objects)
                 {
@@ -536,7 +536,7 @@ namespace AppService.DataAccessLayer.Patients
                     FetchLimit = 1
                 };
 
-                var vfpObjectList = objectContext.GetObjects(fetchSpecification, false, GetObjectsRules.CommandsNoCurrentUser);
+                var vfpObjectList = objectContext.GetObjects(fetchSpecification, false, GetObjectsRules.Default);
 
                 // Returns null when no patient has this id.
                 if (vfpObjectList.Count < 1) return null;
@@ -590,7 +590,7 @@ namespace AppService.DataAccessLayer.Patients
                     }
                 };
 
-                var patientAllergyObjectList = objectContext.GetObjects(fetchSpecification, false, GetObjectsRules.CommandsNoCurrentUser);
+                var patientAllergyObjectList = objectContext.GetObjects(fetchSpecification, false, GetObjectsRules.Default);
 
                 var allergies = new List<PatientAllergyDto>();
                 foreach (PatientHistoryDetail phd in patientAllergyObjectList)
@@ -620,7 +620,7 @@ namespace AppService.DataAccessLayer.Patients
 
                 dto =
                     objectContext.GetObjects(
-                        fetchSpecification, false, GetObjectsRules.CommandsNoCurrentUser)
+                        fetchSpecification, false, GetObjectsRules.Default)
                                  .Cast<ViewAppointment>()
                                  .Select(e => PatientAppointmentMapper.MapToAppointmentDetail(e))
                                  .ToList();
@@ -652,7 +652,7 @@ namespace AppService.DataAccessLayer.Patients
 
                 dto =
                     objectContext.GetObjects(
-                        fetchSpecification1, false, GetObjectsRules.CommandsNoCurrentUser)
+                        fetchSpecification1, false, GetObjectsRules.Default)
                                  .Cast<ViewAppointment>()
                                  .Select(e => PatientAppointmentMapper.MapToAppointmentDetail(e))
                                  .ToList();
@@ -720,7 +720,7 @@ namespace AppService.DataAccessLayer.Patients
                     FetchLimit = 5
                 };
 
-                var objects = objectContext.GetObjects(fetchSpecification, false, GetObjectsRules.CommandsNoCurrentUser);
+                var objects = objectContext.GetObjects(fetchSpecification, false, GetObjectsRules.Default);
                 return objects.Cast<Visit>()
                               .MapType<PatientVisitDto>()
                               .ToList();
@@ -743,7 +743,7 @@ namespace AppService.DataAccessLayer.Patients
 
                 dto =
                     objectContext.GetObjects(
-                        fetchSpecification, false, GetObjectsRules.CommandsNoCurrentUser)
+                        fetchSpecification, false, GetObjectsRules.Default)
                                  .Cast<ViewVisitFilter>()
                                  .Select(e => PatientViewVisitFilterMapper.MapToViewVisitFilter(e))
                                  .ToList();
@@ -764,7 +764,7 @@ namespace AppService.DataAccessLayer.Patients
                 {
                     foreach (var vv in
                         objectContext
-                            .GetObjects(fetchSpecification, false, GetObjectsRules.CommandsNoCurrentUser)
+                            .GetObjects(fetchSpecification, false, GetObjectsRules.Default)
                             .Cast<ViewVisit>()
                             .ToList().Where(v => visit.VisitUid == v.VisitUid))
                     {
@@ -986,7 +986,7 @@ namespace AppService.DataAccessLayer.Patients
 
                 dto =
                     objectContext.GetObjects(
-                        fetchSpecification, false, GetObjectsRules.CommandsNoCurrentUser)
+                        fetchSpecification, false, GetObjectsRules.Default)
                                  .Cast<VisitProcedure>()
                                  .Select(e => PatientProcedureMapper.MapToVisitProcedure(e))
                                  .ToList();
@@ -1037,7 +1037,7 @@ namespace AppService.DataAccessLayer.Patients
                     SortOrderings = new[] { new PropertyComparer("CreatedDateTime", SortDirection.Descending) }
                 };
 
-                var objects = objectContext.GetObjects(fetchSpecification, false, GetObjectsRules.CommandsNoCurrentUser);
+                var objects = objectContext.GetObjects(fetchSpecification, false, GetObjectsRules.Default);
                 return objects.Cast<Remark>().Select(item => PatientRemarkMapper.MapPatientRemark(item)).ToList();
             }
         }
@@ -1057,7 +1057,7 @@ namespace AppService.DataAccessLayer.Patients
                     SortOrderings = new[] { new PropertyComparer("CreatedDateTime", SortDirection.Descending) }
                 };
 
-                var objects = objectContext.GetObjects(fetchSpecification, false, GetObjectsRules.CommandsNoCurrentUser);
+                var objects = objectContext.GetObjects(fetchSpecification, false, GetObjectsRules.Default);
                 return objects.Cast<Remark>().Select(item => PatientRemarkMapper.MapPatientRemark(item)).ToList();
             }
         }
@@ -1163,7 +1163,7 @@ ORDER BY voo.[DueDate] ASC, lmu.[DisplayOrder] ASC
                     FetchLimit = 5
                 };
 
-                var objects = objectContext.GetObjects(fetchSpecification, false, GetObjectsRules.CommandsNoCurrentUser);
+                var objects = objectContext.GetObjects(fetchSpecification, false, GetObjectsRules.Default);
                 return objects.Cast<ViewMessageFilter>()
                               .Select(result => PatientMessageMapper.MapPatientMessage(result))
                               .ToList();
@@ -1200,7 +1200,7 @@ ORDER BY voo.[DueDate] ASC, lmu.[DisplayOrder] ASC
                 {
                     qualifier.AppendCondition(
                         ViewResultTracking.PropertyNames.ResultDate,
-                        DynamicQualifier.ComparisonType.GreaterEqual,
+                        DynamicQualifier.ComparisonType.GreaterThanOrEqual,
                         minResultedDate.Value
                     );
                 }
@@ -1285,7 +1285,7 @@ ORDER BY voo.[DueDate] ASC, lmu.[DisplayOrder] ASC
                     SortOrderings = new[] { new PropertyComparer("ResultDate", SortDirection.Descending) }
                 };
 
-                var objects = objectContext.GetObjects(fetchSpecification, false, GetObjectsRules.CommandsNoCurrentUser);
+                var objects = objectContext.GetObjects(fetchSpecification, false, GetObjectsRules.Default);
                 return objects.Cast<ViewResultTracking>().Select(PatientLabResultsMapper.PatientResults).ToList();
             }
         }
@@ -1304,7 +1304,7 @@ ORDER BY voo.[DueDate] ASC, lmu.[DisplayOrder] ASC
                 };
 
                 var list =
-                    objectContext.GetObjects(fetchSpecification, false, GetObjectsRules.CommandsNoCurrentUser)
+                    objectContext.GetObjects(fetchSpecification, false, GetObjectsRules.Default)
                                  .Cast<ViewResponsibleParty>()
                                  .Select(item => PatientMapper.MapPatientBilling(item))
                                  .ToList();
@@ -1333,7 +1333,7 @@ ORDER BY voo.[DueDate] ASC, lmu.[DisplayOrder] ASC
                     Qualifier = qualifier.Qualifer
                 };
 
-                var rxEligibilities = objectContext.GetObjects(fetchSpecification, false, GetObjectsRules.CommandsNoCurrentUser)
+                var rxEligibilities = objectContext.GetObjects(fetchSpecification, false, GetObjectsRules.Default)
                                                    .Cast<PatienteRxEligibility>()
                                                    .ToList();
 
@@ -1429,7 +1429,7 @@ ORDER BY voo.[DueDate] ASC, lmu.[DisplayOrder] ASC
             };
 
             // Only an active main account is considered. Its eligibility, or null, is returned.
-            var account = objectContext.GetObject(fetchSpecification, GetObjectsRules.CommandsNoCurrentUser) as Account;
+            var account = objectContext.GetObject(fetchSpecification, GetObjectsRules.Default) as Account;
             return account?.PatienteRxEligibility;
         }
 
@@ -1458,7 +1458,7 @@ ORDER BY voo.[DueDate] ASC, lmu.[DisplayOrder] ASC
                     SortOrderings = new[] { new PropertyComparer("DisplayOrder", SortDirection.Ascending) }
                 };
 
-                var pharmacies = objectContext.GetObjects(fetchSpecification, false, GetObjectsRules.CommandsNoCurrentUser)
+                var pharmacies = objectContext.GetObjects(fetchSpecification, false, GetObjectsRules.Default)
                                               .Cast<PatientPharmacy>()
                                               .MapType<PatientPharmacyDto>()
                                               .ToList();
@@ -1479,7 +1479,7 @@ ORDER BY voo.[DueDate] ASC, lmu.[DisplayOrder] ASC
         {
             using (var objectContext = _dbContextProvider.GetDefaultObjectContext("PatientRepository"))
             {
-                var patientPharmacy = objectContext.GetObjectFromTable<PatientPharmacy>(id, ObjectContext.LoadRules.LocalAndDatabase);
+                var patientPharmacy = objectContext.GetObjectFromTable<PatientPharmacy>(id, ObjectContext.LoadRules.Preferred);
                 if (patientPharmacy == null)
                     return CommandResult.Failure<Guid>("PatientPharmacy is invalid");
 
@@ -1494,7 +1494,7 @@ ORDER BY voo.[DueDate] ASC, lmu.[DisplayOrder] ASC
         {
             using (var objectContext = _dbContextProvider.GetDefaultObjectContext("PatientRepository"))
             {
-                var patient = objectContext.GetObjectFromTable<Patient>(patientId, ObjectContext.LoadRules.LocalAndDatabase);
+                var patient = objectContext.GetObjectFromTable<Patient>(patientId, ObjectContext.LoadRules.Preferred);
                 if (patient == null)
                     return CommandResult.Failure<Guid>("Patient is invalid");
 
@@ -1527,7 +1527,7 @@ ORDER BY voo.[DueDate] ASC, lmu.[DisplayOrder] ASC
                     SortOrderings = new[] { new PropertyComparer("DisplayOrder", SortDirection.Ascending) }
                 };
 
-                var patientPharmacies = objectContext.GetObjects(fetchSpecification, false, GetObjectsRules.CommandsNoCurrentUser)
+                var patientPharmacies = objectContext.GetObjects(fetchSpecification, false, GetObjectsRules.Default)
                                                      .Cast<PatientPharmacy>();
 
                 foreach (var patientPharmacy in patientPharmacyGuidList)
@@ -1578,7 +1578,7 @@ ORDER BY voo.[DueDate] ASC, lmu.[DisplayOrder] ASC
             byte[] document;
             using (var objectContext = _dbContextProvider.GetDefaultObjectContext("PatientRepository").AuditDescription("Generate Attachment PDF"))
             {
-                var patient = objectContext.GetObjectFromTable<Patient>(userId, ObjectContext.LoadRules.LocalAndDatabase);
+                var patient = objectContext.GetObjectFromTable<Patient>(userId, ObjectContext.LoadRules.Preferred);
                 var attachment = new AttachmentFactory(objectContext).FindObject(attachmentId);
                 var attachmentContents = AttachmentMapper.MapToAttachment(attachment);
 
@@ -1634,7 +1634,7 @@ ORDER BY voo.[DueDate] ASC, lmu.[DisplayOrder] ASC
                         Spans = new[] { "Attachment" }
                     };
 
-                    var educationalMaterials = objectContext.GetObjects(fetchSpecification, false, GetObjectsRules.CommandsNoCurrentUser)
+                    var educationalMaterials = objectContext.GetObjects(fetchSpecification, false, GetObjectsRules.Default)
                                                             .Cast<ListEduForm>()
                                                             .MapType<EducationalMaterialDto>()
                                                             .ToList();
@@ -1678,7 +1678,7 @@ ORDER BY voo.[DueDate] ASC, lmu.[DisplayOrder] ASC
 
             using (var objectContext = _dbContextProvider.GetDefaultObjectContext("PatientRepository").AuditDescription("Generate EduForm Attachment Doc"))
             {
-                var patient = objectContext.GetObjectFromTable<Patient>(userId, ObjectContext.LoadRules.LocalAndDatabase);
+                var patient = objectContext.GetObjectFromTable<Patient>(userId, ObjectContext.LoadRules.Preferred);
 
                 var fetchSpecification = new FetchSpecification(ObjectContext.EntityMapFactory.GetMap(typeof(Attachment), true))
                 {
@@ -1744,7 +1744,7 @@ ORDER BY voo.[DueDate] ASC, lmu.[DisplayOrder] ASC
                     };
 
                 var items =
-                    objectContext.GetObjects(fetchSpecification, false, GetObjectsRules.CommandsNoCurrentUser)
+                    objectContext.GetObjects(fetchSpecification, false, GetObjectsRules.Default)
                                  .MapType<PatientMedicationAllergyDto>()
                                  .GroupBy(x => x.PatientHistoryId, x => x, CreateGroup).ToList();
                 return items;
@@ -1783,7 +1783,7 @@ ORDER BY voo.[DueDate] ASC, lmu.[DisplayOrder] ASC
                     }
                 };
 
-                return objectContext.GetObjects(fetchSpecification, false, GetObjectsRules.CommandsNoCurrentUser)
+                return objectContext.GetObjects(fetchSpecification, false, GetObjectsRules.Default)
                                     .MapType<PatientCaseDto>()
                                     .ToList();
             }
@@ -1898,7 +1898,7 @@ ORDER BY voo.[DueDate] ASC, lmu.[DisplayOrder] ASC
                 var partners = IntegrationPartnerUtil.GetHIEPartnersForPatient(oc, patientUid);
                 dto.Partners = partners.Select(p => p.Map<HIEPartnerDto>()).ToList();
 
-                var account = oc.GetObjectFromTable<Account>(accountUid, ObjectContext.LoadRules.LocalAndDatabase);
+                var account = oc.GetObjectFromTable<Account>(accountUid, ObjectContext.LoadRules.Preferred);
                 dto.AccountResponsibleParty = account.Map<AccountResponsiblePartyDto>();
 
                 var contacts = new ViewPersonContactFactory(oc).Find("PersonUid = {0}", patientUid).ToList();
@@ -2000,7 +2000,7 @@ ORDER BY voo.[DueDate] ASC, lmu.[DisplayOrder] ASC
                     Spans = new[] { "Person", "Patient.ListServiceSite", "Patient.Provider" }
                 };
 
-                var obj = (Patient)objectContext.GetObject(fetchSpecification, GetObjectsRules.CommandsNoCurrentUser);
+                var obj = (Patient)objectContext.GetObject(fetchSpecification, GetObjectsRules.Default);
                 dto = _facilityPatientDetailDtoMapper.Map(obj);
             }
 

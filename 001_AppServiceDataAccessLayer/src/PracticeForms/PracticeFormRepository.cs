@@ -54,21 +54,21 @@ public class PracticeFormRepository(cyviRix.FrameworkBO.Interfaces.IAppServerDbC
 
         if (searchCriteria.IncludeOnlyUnviewedForms)
         {
-            qualifier.AppendCondition("RelPracticeFormPatient_LastViewedByPortalDate", DynamicQualifier.ComparisonType.Equals, null);
+            qualifier.AppendCondition("RelPracticeFormPatient_LastViewedByPortalDate", DynamicQualifier.ComparisonType.Equal, null);
         }
 
-        qualifier.AppendCondition("PersonUid", DynamicQualifier.ComparisonType.Equals, patientId);
-        qualifier.AppendCondition("RelPracticeFormPatient_EffectiveDate", DynamicQualifier.ComparisonType.LessOrEquals, DateTime.UtcNow);
+        qualifier.AppendCondition("PersonUid", DynamicQualifier.ComparisonType.Equal, patientId);
+        qualifier.AppendCondition("RelPracticeFormPatient_EffectiveDate", DynamicQualifier.ComparisonType.LessThanOrEqual, DateTime.UtcNow);
         qualifier.BeginGroupCondition(DynamicQualifier.ConjunctorType.Or);
-        qualifier.AppendCondition("RelPracticeFormPatient_ExpirationDate", DynamicQualifier.ComparisonType.Equals, null); //null
+        qualifier.AppendCondition("RelPracticeFormPatient_ExpirationDate", DynamicQualifier.ComparisonType.Equal, null); //null
         qualifier.AppendCondition("RelPracticeFormPatient_ExpirationDate", DynamicQualifier.ComparisonType.GreaterThan, DateTime.UtcNow);
         qualifier.EndGroupCondition();
 
-        qualifier.AppendCondition("ListPracticeForm_Inactive", DynamicQualifier.ComparisonType.NotEquals, true);
-        qualifier.AppendCondition("AttachmentGroup_Inactive", DynamicQualifier.ComparisonType.NotEquals, true);
-        qualifier.AppendCondition("AttachmentGroup_StrikeOut", DynamicQualifier.ComparisonType.NotEquals, true);
-        qualifier.AppendCondition("Attachment_Inactive", DynamicQualifier.ComparisonType.NotEquals, true);
-        qualifier.AppendCondition("Attachment_StrikeOut", DynamicQualifier.ComparisonType.NotEquals, true);
+        qualifier.AppendCondition("ListPracticeForm_Inactive", DynamicQualifier.ComparisonType.NotEqual, true);
+        qualifier.AppendCondition("AttachmentGroup_Inactive", DynamicQualifier.ComparisonType.NotEqual, true);
+        qualifier.AppendCondition("AttachmentGroup_StrikeOut", DynamicQualifier.ComparisonType.NotEqual, true);
+        qualifier.AppendCondition("Attachment_Inactive", DynamicQualifier.ComparisonType.NotEqual, true);
+        qualifier.AppendCondition("Attachment_StrikeOut", DynamicQualifier.ComparisonType.NotEqual, true);
 
         fetchSpecification.Qualifier = qualifier.Qualifer;
         fetchSpecification.SortOrderings = [new PropertyComparer("RelPracticeFormPatient_EffectiveDate", SortDirection.Descending)];
@@ -172,8 +172,8 @@ public class PracticeFormRepository(cyviRix.FrameworkBO.Interfaces.IAppServerDbC
     {
         var qualifier = new DynamicQualifier();
 
-        qualifier.AppendCondition("PersonUid", DynamicQualifier.ComparisonType.Equals, patientId);
-        qualifier.AppendCondition("RelPracticeFormPatientUid", DynamicQualifier.ComparisonType.Equals, relPracticeFormPatientUid);
+        qualifier.AppendCondition("PersonUid", DynamicQualifier.ComparisonType.Equal, patientId);
+        qualifier.AppendCondition("RelPracticeFormPatientUid", DynamicQualifier.ComparisonType.Equal, relPracticeFormPatientUid);
 
         var fetchSpecification = new FetchSpecification(ObjectContext.EntityMapFactory.GetMap(typeof(ViewPracticeForm), true))
         {

@@ -139,9 +139,9 @@ namespace AppService.DataAccessLayer.Providers
         {
             using (var context = _dbContextProvider.GetDefaultObjectContext("ProviderRepository"))
             {
-                // LoadRules.Local is passed to the lookup; a provider with no matching person
+                // LoadRules.Preferred is passed to the lookup; a provider with no matching person
                 // yields an empty name rather than null.
-                var person = context.GetObjectFromTable<cyviRix.Prm.BusinessObject.Person>(providerUid, ObjectContext.LoadRules.Local);
+                var person = context.GetObjectFromTable<cyviRix.Prm.BusinessObject.Person>(providerUid, ObjectContext.LoadRules.Preferred);
 
                 if (person == null) { return string.Empty; }
                 return person.FullName;

@@ -169,18 +169,18 @@ namespace AppService.DataAccessLayer.Questionnaires
          using (var ctx = _dbContextProvider.GetDefaultObjectContext("PatientPortalQuestionniareRepository"))
          {
             DynamicQualifier qualifier = new DynamicQualifier();
-            qualifier.AppendCondition("PatientUid", DynamicQualifier.ComparisonType.Equals, patientId);
-            qualifier.AppendCondition("Survey.Inactive", DynamicQualifier.ComparisonType.Equals, false);
+            qualifier.AppendCondition("PatientUid", DynamicQualifier.ComparisonType.Equal, patientId);
+            qualifier.AppendCondition("Survey.Inactive", DynamicQualifier.ComparisonType.Equal, false);
             // The effective date is allowed up to one day ahead, so a questionnaire that becomes
             // effective tomorrow is already listed.
             qualifier.AppendCondition("EffectiveDate", DynamicQualifier.ComparisonType.LessThanOrEqual, DateTime.Now.AddDays(1));
             // The OR group keeps an assignment that has no expiration date or that expired no
             // earlier than yesterday. The one-day allowance mirrors the one on the effective date.
-            qualifier.BeginGroupCondition(DynamicQualifier.ConjunctorType.OrOperator);
-            qualifier.AppendCondition("ExpirationDate", DynamicQualifier.ComparisonType.Equals, null);
+            qualifier.BeginGroupCondition(DynamicQualifier.ConjunctorType.Or);
+            qualifier.AppendCondition("ExpirationDate", DynamicQualifier.ComparisonType.Equal, null);
             qualifier.AppendCondition("ExpirationDate", DynamicQualifier.ComparisonType.GreaterThanOrEqual, DateTime.Now.AddDays(-1));
             qualifier.EndGroupCondition();
-            qualifier.AppendCondition("Imported", DynamicQualifier.ComparisonType.Equals, false);
+            qualifier.AppendCondition("Imported", DynamicQualifier.ComparisonType.Equal, false);
             var specifications = new FetchSpecification(ObjectContext.EntityMapFactory.GetMap(typeof(RelSurveyPatient)));
             specifications.Spans = new string[] { "Survey", "Patient", "Patient.Person" };
             specifications.Qualifier = qualifier.Qualifer;
@@ -377,12 +377,12 @@ namespace AppService.DataAccessLayer.Questionnaires
          var qualifier = new FluentDynamicQualifier()
             .AppendCondition("PatientUid", patientId)
             .AppendCondition("IsDelete", false)
-            .AppendCondition("InactiveDate", DynamicQualifier.ComparisonType.Equals, null)
+            .AppendCondition("InactiveDate", DynamicQualifier.ComparisonType.Equal, null)
             .AppendCondition("DiseaseUid", DynamicQualifier.ComparisonType.IsNotNull)
-            .AppendCondition("IsPatientProblem", DynamicQualifier.ComparisonType.Equals, true)
+            .AppendCondition("IsPatientProblem", DynamicQualifier.ComparisonType.Equal, true)
             .AppendCondition("ActiveDate", DynamicQualifier.ComparisonType.LessThanOrEqual, DateTime.Now.ToString("yyyy-MM-dd"))
-            .AppendCondition("ProblemStatus.ActiveStatus", DynamicQualifier.ComparisonType.Equals, true)
-            .AppendCondition("IsCurrentHistoryRow", DynamicQualifier.ComparisonType.Equals, 1);
+            .AppendCondition("ProblemStatus.ActiveStatus", DynamicQualifier.ComparisonType.Equal, true)
+            .AppendCondition("IsCurrentHistoryRow", DynamicQualifier.ComparisonType.Equal, 1);
 
          var specifications = new FetchSpecification(ObjectContext.EntityMapFactory.GetMap(typeof(cyviRix.Prm.BusinessObject.PatientProblemDiagnosisHistory)));
          specifications.Spans = new string[] { "ProblemStatus" };
@@ -441,7 +441,7 @@ namespace AppService.DataAccessLayer.Questionnaires
                var patientFamilyHistoryQualifier = new FluentDynamicQualifier()
                   .AppendCondition("PatientUid", patientId)
                   .AppendCondition("IsDelete", false)
-                  .AppendCondition("InactiveDate", DynamicQualifier.ComparisonType.Equals, null);
+                  .AppendCondition("InactiveDate", DynamicQualifier.ComparisonType.Equal, null);
 
                specifications = new FetchSpecification(ObjectContext.EntityMapFactory.GetMap(typeof(PatientFamilyHistory)));
                specifications.Qualifier = patientFamilyHistoryQualifier.Qualifier;
@@ -592,7 +592,7 @@ namespace AppService.DataAccessLayer.Questionnaires
                var qualifier = new FluentDynamicQualifier()
                   .AppendCondition("PatientUid", patientId)
                   .AppendCondition("IsDelete", false)
-                  .AppendCondition("InactiveDate", DynamicQualifier.ComparisonType.Equals, null)
+                  .AppendCondition("InactiveDate", DynamicQualifier.ComparisonType.Equal, null)
                   .AppendCondition("VaccineUid", DynamicQualifier.ComparisonType.IsNotNull)
                   .AppendCondition("AdministeredDateTime", DynamicQualifier.ComparisonType.LessThanOrEqual, DateTime.Now.ToString("yyyy-MM-dd"));
 
@@ -847,9 +847,9 @@ namespace AppService.DataAccessLayer.Questionnaires
       {
          // Pre-Select general patient history details that may exist.
          var gpQualifier = new FluentDynamicQualifier().AppendCondition("PatientUid", question.PatientId)
-            .AppendCondition("InactiveDate", DynamicQualifier.ComparisonType.Equals, null)
-            .AppendCondition("HistoryGroupUid", DynamicQualifier.ComparisonType.Equals, question.HistoryGroupId)
-            .AppendCondition("PatientHistoryDetailPatientHistory.QuestionUid", DynamicQualifier.ComparisonType.Equals, question.QuestionId);
+            .AppendCondition("InactiveDate", DynamicQualifier.ComparisonType.Equal, null)
+            .AppendCondition("HistoryGroupUid", DynamicQualifier.ComparisonType.Equal, question.HistoryGroupId)
+            .AppendCondition("PatientHistoryDetailPatientHistory.QuestionUid", DynamicQualifier.ComparisonType.Equal, question.QuestionId);
 
          var specifications = new FetchSpecification(ObjectContext.EntityMapFactory.GetMap(typeof(PatientHistory)));
          specifications.Spans = new string[] { "PatientHistoryDetailPatientHistory" };

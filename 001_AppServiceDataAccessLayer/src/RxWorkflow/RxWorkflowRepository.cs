@@ -239,7 +239,7 @@ namespace AppService.DataAccessLayer.RxWorkflow
 
         private string UpdateRefillMessageWorkflowItem(ObjectContext objectContext, PrescriptionQueueItemStateDto refillItemState)
         {
-            var message = (Message_Rx_Refill_Request)objectContext.GetObjectFromTable<Message>(refillItemState.Uid, ObjectContext.LoadRules.ApplyIncludes);
+            var message = (Message_Rx_Refill_Request)objectContext.GetObjectFromTable<Message>(refillItemState.Uid, ObjectContext.LoadRules.Preferred);
             if (message is null)
             {
                 return $"RxRefillRequest message '{refillItemState.Uid}' does not exist.";
@@ -269,7 +269,7 @@ namespace AppService.DataAccessLayer.RxWorkflow
 
         private string UpdateChangeMessageWorkflowItem(ObjectContext objectContext, PrescriptionQueueItemStateDto changeItemState)
         {
-            var message = (Message_Electronic_Rx_Change_Request)objectContext.GetObjectFromTable<Message>(changeItemState.Uid, ObjectContext.LoadRules.ApplyIncludes);
+            var message = (Message_Electronic_Rx_Change_Request)objectContext.GetObjectFromTable<Message>(changeItemState.Uid, ObjectContext.LoadRules.Preferred);
             if (message is null)
             {
                 return $"RxChange message '{changeItemState.Uid}' does not exist.";

@@ -43,7 +43,7 @@ namespace AppService.DataAccessLayer.Superbills
 
                 // Results are capped at 50 rows regardless of how many sheets match.
                 var qSpec = new FetchSpecification(ObjectContext.EntityMapFactory.GetMap(typeof(Superbill))) { Qualifier = qualifier.Qualifer, FetchLimit = 50 };
-                superbillsDtos = ((IList)dbContext.GetObjects(qSpec, false, GetObjectsRules.CachedOnNonEmptyParameterlessOnClient, -1)).MapType<SuperbillDto>().ToList();
+                superbillsDtos = ((IList)dbContext.GetObjects(qSpec, false, GetObjectsRules.Default, -1)).MapType<SuperbillDto>().ToList();
             }
             return superbillsDtos;
         }
@@ -86,7 +86,7 @@ namespace AppService.DataAccessLayer.Superbills
                 // FetchLimit 1 takes the first match only, so ids matching several sheets update
                 // just one.
                 var qSpec = new FetchSpecification(ObjectContext.EntityMapFactory.GetMap(typeof(Superbill))) { Qualifier = qualifier.Qualifer, FetchLimit = 1 };
-                var superbill = dbContext.GetObject(qSpec, GetObjectsRules.CachedOnNonEmptyParameterlessOnClient) as Superbill;
+                var superbill = dbContext.GetObject(qSpec, GetObjectsRules.Default) as Superbill;
 
                 if (superbill == null)
                 {

@@ -398,7 +398,7 @@ namespace AppService.DataAccessLayer.VisitDiagnosisRepository
 
             qualif.AppendCondition("Visit.PatientUid", patientuid);
             qualif.AppendCondition("VisitDiagnosis.code10", code10);
-            qualif.AppendCondition("Visit.VisitDate", DynamicQualifier.ComparisonType.LessThanOrEqualInTerms, visit.VisitDate);
+            qualif.AppendCondition("Visit.VisitDate", DynamicQualifier.ComparisonType.LessThanOrEqual, visit.VisitDate);
             qualif.AppendCondition("VisitDiagnosis.IsDelete", false);
 
             var filterqualif = new Neo.Core.FetchSpecification<VisitDiagnosis>(oc);

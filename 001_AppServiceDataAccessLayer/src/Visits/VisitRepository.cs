@@ -1108,7 +1108,7 @@ namespace AppService.DataAccessLayer.Visits
                 var visit = objectContext.GetObject<Visit>(fetchSpec);
                 if (visit != null && visit.PatientUid == patientId)
                 {
-                    var personLoggedIn = objectContext.GetObjectFromTable<Person>(_currentUserContext.CurrentUser.UserId, ObjectContext.LoadRules.nolock);
+                    var personLoggedIn = objectContext.GetObjectFromTable<Person>(_currentUserContext.CurrentUser.UserId, ObjectContext.LoadRules.Preferred);
                     var personLoggedInName = personLoggedIn?.FullName ?? _currentUserContext.CurrentUser.Username;
 
                     var networkParameters = AttachmentPrintParameters.CreateWithoutAttachment(visit.Patient, personLoggedInName, visit.VisitDate);
@@ -1159,9 +1159,9 @@ namespace AppService.DataAccessLayer.Visits
                 using (ObjectContext objectContext = _dbContextProvider.GetDefaultObjectContext("VisitRepository.GetFacilityPortalVisitPdfs"))
                 {
                     var rootObjectUid = tplIds[0].RootObjectUid;
-                    var personLoggedIn = objectContext.GetObjectFromTable<Person>(_currentUserContext.CurrentUser.UserId, ObjectContext.LoadRules.nolock);
+                    var personLoggedIn = objectContext.GetObjectFromTable<Person>(_currentUserContext.CurrentUser.UserId, ObjectContext.LoadRules.Preferred);
                     var personLoggedInName = personLoggedIn?.FullName ?? _currentUserContext.CurrentUser.Username;
-                    var networkParameters = AttachmentPrintParameters.CreateWithoutAttachment(objectContext.GetObjectFromTable<Patient>(patientId, ObjectContext.LoadRules.nolock),
+                    var networkParameters = AttachmentPrintParameters.CreateWithoutAttachment(objectContext.GetObjectFromTable<Patient>(patientId, ObjectContext.LoadRules.Preferred),
                         personLoggedInName);
 
                     byte[] visitData = _templateGenerator.GeneratePdfFromTemplateWithErrorLogging(
@@ -1213,9 +1213,9 @@ namespace AppService.DataAccessLayer.Visits
                 {
                     var visit = visits.First();
 
-                    var personLoggedIn = objectContext.GetObjectFromTable<Person>(_currentUserContext.CurrentUser.UserId, ObjectContext.LoadRules.nolock);
+                    var personLoggedIn = objectContext.GetObjectFromTable<Person>(_currentUserContext.CurrentUser.UserId, ObjectContext.LoadRules.Preferred);
                     var personLoggedInName = personLoggedIn?.FullName ?? _currentUserContext.CurrentUser.Username;
-                    var networkParameters = AttachmentPrintParameters.CreateWithoutAttachment(objectContext.GetObjectFromTable<Patient>(patientId, ObjectContext.LoadRules.nolock),
+                    var networkParameters = AttachmentPrintParameters.CreateWithoutAttachment(objectContext.GetObjectFromTable<Patient>(patientId, ObjectContext.LoadRules.Preferred),
                         personLoggedInName);
                     byte[] visitData = _templateGenerator.GeneratePdfFromTemplateWithErrorLogging(
                         _dbContextProvider.DBContext,

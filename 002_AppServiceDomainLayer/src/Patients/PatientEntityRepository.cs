@@ -148,12 +148,12 @@ namespace AppService.DomainLayer.Patients
                 //Active date
                 .BeginOr()
                 .AppendCondition("ActiveDate", null)
-                .AppendCondition("ActiveDate", Neo.Core.Qualifiers.DynamicQualifier.ComparisonType.LessThanOrEqualTo, date)
+                .AppendCondition("ActiveDate", Neo.Core.Qualifiers.DynamicQualifier.ComparisonType.LessThanOrEqual, date)
                 .EndOr()
                 //Inactive date
                 .BeginOr()
                 .AppendCondition("InactiveDate", null)
-                .AppendCondition("InactiveDate", Neo.Core.Qualifiers.DynamicQualifier.ComparisonType.GreaterThanOrEqualTo, date)
+                .AppendCondition("InactiveDate", Neo.Core.Qualifiers.DynamicQualifier.ComparisonType.GreaterThanOrEqual, date)
                 .EndOr();
 
             //  Add filter clause to list
@@ -164,12 +164,12 @@ namespace AppService.DomainLayer.Patients
                 .AppendPredicate("RelPatientMedication.MedicationSIGUid = MedicationSIG.MedicationSIGUid")
                 .BeginOr()
                 .AppendCondition("DiscontinueReasonUid", null)
-                .AppendCondition("DiscontinueReasonUid", Neo.Core.Qualifiers.DynamicQualifier.ComparisonType.NotEquals, cyviRix.Prm.BusinessObject.SystemGuid.DiscontinueReason_Deleted)
+                .AppendCondition("DiscontinueReasonUid", Neo.Core.Qualifiers.DynamicQualifier.ComparisonType.NotEqual, cyviRix.Prm.BusinessObject.SystemGuid.DiscontinueReason_Deleted)
                 .EndOr()
                 .BeginOr()
                 //Future Active Scripts - based on Overall Stop date
                 .AppendCondition("OverallStopDate", null)
-                .AppendCondition("OverallStopDate", Neo.Core.Qualifiers.DynamicQualifier.ComparisonType.GreaterThanEquals, date.Date)
+                .AppendCondition("OverallStopDate", Neo.Core.Qualifiers.DynamicQualifier.ComparisonType.GreaterThanOrEqual, date.Date)
                 //maintenance
                 .BeginAnd()
                 .AppendCondition("DiscontinueReasonUid", null)
@@ -250,7 +250,7 @@ namespace AppService.DomainLayer.Patients
             using (Neo.Core.ObjectContext objectContext = _dbContextProvider.GetTransactionalObjectContext("PatientRepository").AuditDescription(auditDescription))
             {
                 var patient = entity.State == Frameworks.DomainModels.DomainModels.EntityState.Original ?
-                              objectContext.GetObjectFromTable<cyviRix.Prm.BusinessObject.Patient>(entity.Id, Neo.Core.ObjectContext.LoadRules.IfNecessary) :
+                              objectContext.GetObjectFromTable<cyviRix.Prm.BusinessObject.Patient>(entity.Id, Neo.Core.ObjectContext.LoadRules.Preferred) :
                               objectContext.CreateObject<cyviRix.Prm.BusinessObject.Patient>(entity.Id);
 
                 // Only the update path can return null here: the id points to no patient row, so

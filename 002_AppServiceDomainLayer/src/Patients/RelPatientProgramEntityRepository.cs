@@ -58,7 +58,7 @@ namespace AppService.DomainLayer.Patients
                 Qualifier = qualifier,
                 FetchLimit = 1
             };
-            return (RelPatientProgram)objectContext.GetObject(spec, GetObjectsRules.CommitRules);
+            return (RelPatientProgram)objectContext.GetObject(spec, GetObjectsRules.Default);
         }
 
         /// <summary>

@@ -65,7 +65,7 @@ namespace EDI837Creator
 
                 DynamicQualifier dq = new DynamicQualifier();
                 dq.AppendCondition("SuperbillUid",
-                                    DynamicQualifier.ComparisonType.Equals,
+                                    DynamicQualifier.ComparisonType.Equal,
                                     cbd.SuperbillUid);
 
                 int status = 0;

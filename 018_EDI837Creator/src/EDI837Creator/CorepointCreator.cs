@@ -421,7 +421,7 @@ namespace EDI837Creator
                     using (ObjectContext oc = dbContext.GetObjectContext("GenerateXMLClaims_Claim"))
                     {
                         Qual = new DynamicQualifier();
-                        Qual.AppendCondition("SuperbillUid", DynamicQualifier.ComparisonType.EqualTo,cbd.SuperbillUid);
+                        Qual.AppendCondition("SuperbillUid", DynamicQualifier.ComparisonType.Equal,cbd.SuperbillUid);
                         XmlDocument claimXML = null;
                         using (InterfaceExport export = new InterfaceExport(debugLog != null))
                         {
@@ -534,7 +534,7 @@ namespace EDI837Creator
                     using (InterfaceExport export = new InterfaceExport())
                     {
                         Qual = new DynamicQualifier();
-                        Qual.AppendCondition("ClaimBatchUid", DynamicQualifier.ComparisonType.EqualTo, claimBatchUid);
+                        Qual.AppendCondition("ClaimBatchUid", DynamicQualifier.ComparisonType.Equal, claimBatchUid);
 
                         XmlDocument claimXML = null;
                         claimXML = getCP_genXMLClaims_Results(dbContext, cb.ClaimBatchUid);
@@ -702,7 +702,7 @@ namespace EDI837Creator
                     sbUid = cbd.SuperbillUid;
 
                     DynamicQualifier Qual = new DynamicQualifier();
-                    Qual.AppendCondition("SuperbillUid", DynamicQualifier.ComparisonType.EqualTo, cbd.SuperbillUid);
+                    Qual.AppendCondition("SuperbillUid", DynamicQualifier.ComparisonType.Equal, cbd.SuperbillUid);
                     XmlDocument claimXML = null;
 
                     using (InterfaceExport export = new InterfaceExport(debugLog != null))

@@ -136,7 +136,7 @@ namespace EDI837Creator
         public string GetXmlFromExportInterface(IDBContext dbContext, Guid eligibilityRequestUid)
         {
             var q = new DynamicQualifier();
-            q.AppendCondition("EligibilityRequestUid", DynamicQualifier.ComparisonType.Equals, eligibilityRequestUid.ToString());
+            q.AppendCondition("EligibilityRequestUid", DynamicQualifier.ComparisonType.Equal, eligibilityRequestUid.ToString());
             string iName = "EligibilityExport.RelayHealth";
             var iExport = new cyviRix.FrameworkBO.InterfaceExport();
             string xmlreq = iExport.ExportQualifier(dbContext, iName, "EligibilityRequest", q);

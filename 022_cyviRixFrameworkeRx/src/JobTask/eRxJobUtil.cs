@@ -87,7 +87,7 @@ namespace cyviRix.Framework.eRx.JobTask
                               } as System.Collections.IList);
 
             if (inactive.HasValue)
-                dQualifier.AppendCondition("Inactive", DynamicQualifier.ComparisonType.Equals, inactive.Value);
+                dQualifier.AppendCondition("Inactive", DynamicQualifier.ComparisonType.Equal, inactive.Value);
 
             fetchspec.Qualifier = dQualifier.Qualifer;
 

@@ -871,9 +871,9 @@ namespace cyviRix.Framework.eRx.SureScripts {
     /// </summary>
     private Guid? FindProviderBySPI(string SPI) {
       DynamicQualifier dq = new DynamicQualifier();
-      dq.AppendCondition("ClaimFormatValueTypeUid", DynamicQualifier.ComparisonType.Equals,
+      dq.AppendCondition("ClaimFormatValueTypeUid", DynamicQualifier.ComparisonType.Equal,
                           cyviRix.Prm.BusinessObject.SystemGuid.SPIClaimFormatValueTypeUid);
-      dq.AppendCondition("Value", DynamicQualifier.ComparisonType.Equals, SPI);
+      dq.AppendCondition("Value", DynamicQualifier.ComparisonType.Equal, SPI);
 
       ClaimFormatValueFactory cvf = new ClaimFormatValueFactory(_pharmacyClearinghouse.Context);
       FetchSpecification fsCV = new FetchSpecification(cvf.EntityMap);

@@ -65,7 +65,7 @@ namespace cyviRix.Framework.eRxCorepoint.Generator
                  // The message is found through the transmission's ForeignObjectUid, not by its
                  // own key. Its PersonUid later selects the patient eligibility row, and its
                  // Context is used for every other lookup in GenerateChangeRxRequest.
-                 Message msg = context.GetObjectFromTable<Message>(transmisionOutbound.ForeignObjectUid, ObjectContext.LoadRules.Workflow);
+                 Message msg = context.GetObjectFromTable<Message>(transmisionOutbound.ForeignObjectUid, ObjectContext.LoadRules.Preferred);
 
                  // Everything the response needs comes from this item: the accept/deny decision,
                  // the chosen request indexes, the pharmacy, provider, site and submitter Uids,

@@ -74,7 +74,7 @@ namespace cyviRix.Framework.eRxCorepoint.Generator
             if (eRxMessageType != null)
             {
                 var qualifier = new DynamicQualifier();
-                qualifier.AppendCondition("TransmissionType", DynamicQualifier.ComparisonType.Equals
+                qualifier.AppendCondition("TransmissionType", DynamicQualifier.ComparisonType.Equal
                     , eRxMessageType.ExternalID);
                 var fetch = new FetchSpecification(new TransmissionConfigurationFactory(objectContext).EntityMap);
                 // At most one configuration is fetched; if several share a TransmissionType, which

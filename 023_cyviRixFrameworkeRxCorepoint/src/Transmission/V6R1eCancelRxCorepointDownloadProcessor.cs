@@ -59,7 +59,7 @@ namespace cyviRix.Framework.eRxCorepoint.Transmission
 
                 // The outbound's ForeignObjectUid is read as a RelPatientMedication id here; a
                 // missing row is logged and skipped.
-                relPatientMedication = objectContext.GetObjectFromTable<RelPatientMedication>(transmissionOutbound.ForeignObjectUid, ObjectContext.LoadRules.Exclude);
+                relPatientMedication = objectContext.GetObjectFromTable<RelPatientMedication>(transmissionOutbound.ForeignObjectUid, ObjectContext.LoadRules.Preferred);
                 if (relPatientMedication == null)
                 {
                     Logging.LogError(eRxCorepointUtil.Logger, String.Format("{0} could not retrieve RelPatientMedication entry for MessageUid = '{1}'.", this.GetType().ToString(), transmissionOutbound.ForeignObjectUid.ToString()));

@@ -75,7 +75,7 @@ namespace cyviRix.Framework.eRxCorepoint.Transmission
 					return;
 				}
 
-				var msg = objectContext.GetObjectFromTable<Message>(ob.ForeignObjectUid, Context.LoadRules.SupportTransactions | Context.LoadRules.ExcludeReadOnlyColumns); //.ForeignObjectUid is the Message.MessageUid from eRxTransmissionEntry
+				var msg = objectContext.GetObjectFromTable<Message>(ob.ForeignObjectUid, ObjectContext.LoadRules.Preferred); //.ForeignObjectUid is the Message.MessageUid from eRxTransmissionEntry
 
                 if (msg == null)
                 {
@@ -138,7 +138,7 @@ namespace cyviRix.Framework.eRxCorepoint.Transmission
 			{
 				var td = new TransmissionDataFactory(objectContext).FindObject(transmissionDataUid);
 				var ob = new TransmissionOutboundFactory(objectContext).FindObject(td.RequestId);
-				var msg = objectContext.GetObjectFromTable<Message>(ob.ForeignObjectUid, Context.LoadRules.SupportTransactions | Context.LoadRules.ExcludeReadOnlyColumns); //.ForeignObjectUid is the Message.MessageUid from eRxTransmissionEntry
+				var msg = objectContext.GetObjectFromTable<Message>(ob.ForeignObjectUid, ObjectContext.LoadRules.Preferred); //.ForeignObjectUid is the Message.MessageUid from eRxTransmissionEntry
 				
 				eRxCorepointUtil.EPCSAudit(dbContext, ob, td, msg, _prescribeService);
 			}

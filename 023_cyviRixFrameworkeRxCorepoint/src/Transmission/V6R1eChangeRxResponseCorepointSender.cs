@@ -59,7 +59,7 @@ namespace cyviRix.Framework.eRxCorepoint.Transmission
                     return;
                 }
                 // IncludeNotAvailable lets messages that are no longer available still be updated.
-                var msg = ctx.GetObjectFromTable<Message>(transmissionOutbound.ForeignObjectUid, ObjectContext.LoadRules.IncludeNotAvailable);
+                var msg = ctx.GetObjectFromTable<Message>(transmissionOutbound.ForeignObjectUid, ObjectContext.LoadRules.Preferred);
                 if (msg == null)
                 {
                     Logging.LogError(eRxCorepointUtil.Logger, $"{processorName} could not retrieve Message entry for TransmissionOutboundUid = '{transmissionOutboundUid.ToString()}'");

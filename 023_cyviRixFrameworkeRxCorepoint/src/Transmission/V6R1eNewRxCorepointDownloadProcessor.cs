@@ -80,7 +80,7 @@ namespace cyviRix.Framework.eRxCorepoint.Transmission
 					return;
 				}
 
-				var rvm = objectContext.GetObjectFromTable<RelVisitMedication>(ob.ForeignObjectUid, Context.LoadRules.SupportTransactions | Context.LoadRules.ExcludeReadOnlyColumns);
+				var rvm = objectContext.GetObjectFromTable<RelVisitMedication>(ob.ForeignObjectUid, ObjectContext.LoadRules.Preferred);
 
 				if (rvm == null)
 				{
@@ -132,7 +132,7 @@ namespace cyviRix.Framework.eRxCorepoint.Transmission
 				{
 					var td = new TransmissionDataFactory(objectContext).FindObject(transmissionDataUid);
 					var ob = new TransmissionOutboundFactory(objectContext).FindObject(td.RequestId);
-					var rvm = objectContext.GetObjectFromTable<RelVisitMedication>(ob.ForeignObjectUid, Context.LoadRules.SupportTransactions | Context.LoadRules.ExcludeReadOnlyColumns);
+					var rvm = objectContext.GetObjectFromTable<RelVisitMedication>(ob.ForeignObjectUid, ObjectContext.LoadRules.Preferred);
 
 					eRxCorepointUtil.EPCSAudit(dbContext, ob, td, rvm, _prescribeService);
 				}

@@ -50,7 +50,7 @@ namespace cyviRix.Framework.eRxCorepoint.Transmission
                 }
 
                 // For new prescriptions, ForeignObjectUid is the RelVisitMedication key.
-                var relVisitMedication = objectContext.GetObjectFromTable<RelVisitMedication>(transmissionOutbound.ForeignObjectUid, ObjectContext.LoadRules.Global);
+                var relVisitMedication = objectContext.GetObjectFromTable<RelVisitMedication>(transmissionOutbound.ForeignObjectUid, ObjectContext.LoadRules.Preferred);
 
                 if (relVisitMedication == null)
                 {

@@ -57,7 +57,7 @@ namespace cyviRix.Framework.eRxCorepoint.Transmission
                     return;
                 }
 
-                Message message = objectContext.GetObjectFromTable<Message>(transmissionOutbound.ForeignObjectUid, ObjectContext.LoadRules.Exclude);
+                Message message = objectContext.GetObjectFromTable<Message>(transmissionOutbound.ForeignObjectUid, ObjectContext.LoadRules.Preferred);
                 if (message == null)
                 {
                     Logging.LogError(eRxCorepointUtil.Logger, String.Format("{0} could not retrieve Message entry for MessageUid = '{1}'.", this.GetType().ToString(), transmissionOutbound.ForeignObjectUid.ToString()));
@@ -108,7 +108,7 @@ namespace cyviRix.Framework.eRxCorepoint.Transmission
             {
                 var transmissionData = new TransmissionDataFactory(objectContext).FindObject(transmissionDataUid);
                 var transmissionOutbound = new TransmissionOutboundFactory(objectContext).FindObject(transmissionData.RequestId);
-                var message = objectContext.GetObjectFromTable<Message>(transmissionOutbound.ForeignObjectUid, ObjectContext.LoadRules.Exclude);
+                var message = objectContext.GetObjectFromTable<Message>(transmissionOutbound.ForeignObjectUid, ObjectContext.LoadRules.Preferred);
                 if (message == null)
                 {
                     Logging.LogError(eRxCorepointUtil.Logger, String.Format("{0} could not retrieve Message entry for MessageUid = '{1}'.", this.GetType().ToString(), transmissionOutbound.ForeignObjectUid.ToString()));

@@ -54,7 +54,7 @@ namespace cyviRix.Framework.eRxCorepoint.Transmission
 
                 // The outbound row's ForeignObjectUid is taken as the Message key for refill
                 // responses.
-                var message = objectContext.GetObjectFromTable<Message>(transmissionOutbound.ForeignObjectUid, ObjectContext.LoadRules.Global);
+                var message = objectContext.GetObjectFromTable<Message>(transmissionOutbound.ForeignObjectUid, ObjectContext.LoadRules.Preferred);
 
                 if (message == null)
                 {

@@ -53,7 +53,7 @@ namespace cyviRix.Framework.eRxCorepoint.Transmission
 					return;
 				}
 
-				var msg = objectContext.GetObjectFromTable<Message>(to.ForeignObjectUid, ObjectContext.LoadRules.LoadAndRefresh);
+				var msg = objectContext.GetObjectFromTable<Message>(to.ForeignObjectUid, ObjectContext.LoadRules.Preferred);
 
 				if (msg == null)
 				{

@@ -48,7 +48,7 @@ namespace cyviRix.Framework.eRxCorepoint.Transmission
                 // stays false.
                 if (string.IsNullOrEmpty(transmissionData.Description)) return; // No eRxRequest message to be updated
 
-                var rvm = objectContext.GetObjectFromTable<cyviRixPrmBusinessObject.RelVisitMedication>(transmissionOb.ForeignObjectUid, Neo.Core.ObjectContext.LoadRules.DeletedRecordNotAllowed);
+                var rvm = objectContext.GetObjectFromTable<cyviRixPrmBusinessObject.RelVisitMedication>(transmissionOb.ForeignObjectUid, Neo.Core.ObjectContext.LoadRules.Preferred);
 
                 if (rvm == null)
                 {

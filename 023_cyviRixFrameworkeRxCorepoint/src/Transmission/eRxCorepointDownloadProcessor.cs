@@ -57,7 +57,7 @@ namespace cyviRix.Framework.eRxCorepoint.Transmission
     protected TransmissionData GetTransmissionData(ObjectContext objectContext, Guid transmissionDataUid)
     {
       DynamicQualifier qualifier = new DynamicQualifier();
-      qualifier.AppendCondition("TransmissionDataUid", DynamicQualifier.ComparisonType.Is, transmissionDataUid);
+      qualifier.AppendCondition("TransmissionDataUid", DynamicQualifier.ComparisonType.IsNull, transmissionDataUid);
       var fetchSpecification = new FetchSpecification(new TransmissionDataFactory(objectContext).EntityMap);
       fetchSpecification.FetchLimit = 1;
       fetchSpecification.Qualifier = qualifier.Qualifer;
@@ -72,7 +72,7 @@ namespace cyviRix.Framework.eRxCorepoint.Transmission
       ListeRxMessageType messageType = null;
 
       DynamicQualifier qualifier = new DynamicQualifier();
-      qualifier.AppendCondition("eRxMessageTypeUid", DynamicQualifier.ComparisonType.Is, eRxMessageTypeUid);
+      qualifier.AppendCondition("eRxMessageTypeUid", DynamicQualifier.ComparisonType.IsNull, eRxMessageTypeUid);
       var fetchSpecification = new FetchSpecification(new ListeRxMessageTypeFactory(objectContext).EntityMap);
       fetchSpecification.FetchLimit = 1;
       fetchSpecification.Qualifier = qualifier.Qualifer;
@@ -80,7 +80,7 @@ namespace cyviRix.Framework.eRxCorepoint.Transmission
       // Falls back to the cache or database when the type is not already loaded in this context.
       if (messageType == null)
       {
-        messageType = objectContext.GetObjectFromTable<ListeRxMessageType>(eRxMessageTypeUid, ObjectContext.LoadRules.FromCacheOrDatabase);
+        messageType = objectContext.GetObjectFromTable<ListeRxMessageType>(eRxMessageTypeUid, ObjectContext.LoadRules.Preferred);
       }
 
       return messageType;

@@ -71,7 +71,7 @@ namespace cyviRix.Framework.eRxCorepoint.Transmission
         protected TransmissionOutbound GetTransmissionOutbound(ObjectContext objectContext, Guid transmissionOutboundUid)
         {
             DynamicQualifier queryQual = new DynamicQualifier ();
-            queryQual.AppendCondition ("TransmissionOutboundUid", DynamicQualifier.ComparisonType.Equals, transmissionOutboundUid);
+            queryQual.AppendCondition ("TransmissionOutboundUid", DynamicQualifier.ComparisonType.Equal, transmissionOutboundUid);
             FetchSpecification fetchSpec = new FetchSpecification (new TransmissionOutboundFactory (objectContext).EntityMap);
             fetchSpec.FetchLimit = 1;
             fetchSpec.Qualifier = queryQual.Qualifer;

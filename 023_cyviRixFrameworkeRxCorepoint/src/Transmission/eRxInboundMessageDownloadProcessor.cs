@@ -25,7 +25,7 @@ namespace cyviRix.Framework.eRxCorepoint.Transmission
 		{		
 			using (var objectContext = dbContext.GetObjectContext(GetType().ToString(), true))
 			{
-				var transmissionData = objectContext.GetObjectFromTable<TransmissionData>(transmissionDataUid, ObjectContext.LoadRules.Global);
+				var transmissionData = objectContext.GetObjectFromTable<TransmissionData>(transmissionDataUid, ObjectContext.LoadRules.Preferred);
                     
 				if (transmissionData == null)
 				{

@@ -42,7 +42,7 @@ namespace cyviRix.Framework.eRxCorepoint.Transmission
       // 1. Process transmission data missage
       using (ObjectContext objectContext = dbContext.GetObjectContext(this.GetType().ToString(), true, null))
       { 
-        TransmissionData transmissionData = objectContext.GetObjectFromTable<TransmissionData>(transmissionDataUid, ObjectContext.LoadRules.FromCacheOrDatabase);
+        TransmissionData transmissionData = objectContext.GetObjectFromTable<TransmissionData>(transmissionDataUid, ObjectContext.LoadRules.Preferred);
         if (transmissionData == null)
         {
           Logging.LogMessage(eRxCorepointUtil.Logger, string.Format("{0} could not retrieve TransmissionData entry for TransmissionDataUid = '{1}'.",
@@ -91,7 +91,7 @@ namespace cyviRix.Framework.eRxCorepoint.Transmission
 
       using (ObjectContext childObjectContext = dbContext.GetObjectContext(this.GetType().ToString(), true, null))
       {
-        TransmissionData transmissionData = childObjectContext.GetObjectFromTable<TransmissionData>(transmissionDataUid, ObjectContext.LoadRules.FromCacheOrDatabase);
+        TransmissionData transmissionData = childObjectContext.GetObjectFromTable<TransmissionData>(transmissionDataUid, ObjectContext.LoadRules.Preferred);
         if (transmissionData == null)
         {
           Logging.LogMessage(eRxCorepointUtil.Logger, string.Format("{0} could not retrieve TransmissionData entry for TransmissionDataUid = '{1}'.",

@@ -914,7 +914,7 @@ namespace cyviRix.Framework.eRxCorepoint.Transmission
         {
             ClaimFormatValueFactory factory = new ClaimFormatValueFactory(objectContext);
             DynamicQualifier qualifier = new DynamicQualifier();
-            qualifier.AppendCondition("ClaimFormatValueTypeUid", DynamicQualifier.ComparisonType.EqualTo, SystemGuid.NPIClaimFormatValueTypeUid);
+            qualifier.AppendCondition("ClaimFormatValueTypeUid", DynamicQualifier.ComparisonType.Equal, SystemGuid.NPIClaimFormatValueTypeUid);
             FetchSpecification fs = new FetchSpecification(factory.EntityMap);
             fs.Qualifier = qualifier.Qualifer;
 
@@ -953,7 +953,7 @@ namespace cyviRix.Framework.eRxCorepoint.Transmission
             }
 
             qualifier = new DynamicQualifier();
-            qualifier.AppendCondition("ClaimFormatValueTypeUid", DynamicQualifier.ComparisonType.EqualTo, SystemGuid.DEAClaimFormatValueTypeUid);
+            qualifier.AppendCondition("ClaimFormatValueTypeUid", DynamicQualifier.ComparisonType.Equal, SystemGuid.DEAClaimFormatValueTypeUid);
             fs = new FetchSpecification(factory.EntityMap);
             fs.Qualifier = qualifier.Qualifer;
 

@@ -47,7 +47,7 @@ namespace cyviRix.Framework.eRxWS.JobTask
             }
             var fs = new FetchSpecification(factory.EntityMap);
             fs.Qualifier = qf.Qualifer;
-            fs.SortOrderings = new[] { new PropertyComparer("Description", SortDirection.Asc) };
+            fs.SortOrderings = new[] { new PropertyComparer("Description", SortDirection.Ascending) };
             return fs;
         }
 
@@ -61,13 +61,13 @@ namespace cyviRix.Framework.eRxWS.JobTask
             }
             // Only data that has a download processor set can be processed; rows with a null one
             // are left out.
-            qf.AppendCondition("CorepointDownloadProcessorAQN", DynamicQualifier.ComparisonType.IsNot, null);
+            qf.AppendCondition("CorepointDownloadProcessorAQN", DynamicQualifier.ComparisonType.NotEqual, null);
             var fs = new FetchSpecification(factory.EntityMap);
             fs.Qualifier = qf.Qualifer;
             fs.FetchLimit = _fetchDownloadProcessingLimit;
             // Oldest received first, and at most the fetch limit per run, so a backlog is worked
             // off in arrival order.
-            fs.SortOrderings = new[] { new PropertyComparer("TransmissionReceivedDate", SortDirection.Asc) };
+            fs.SortOrderings = new[] { new PropertyComparer("TransmissionReceivedDate", SortDirection.Ascending) };
             return fs;
         }
 

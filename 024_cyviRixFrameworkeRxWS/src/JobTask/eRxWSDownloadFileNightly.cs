@@ -38,8 +38,8 @@ namespace cyviRix.Framework.eRxWS.JobTask
 					FetchSpecification fSpec = new FetchSpecification(vwMessageTypeFtry.EntityMap);
 					DynamicQualifier qual = new DynamicQualifier();
 					// Only active rows of the nightly pharmacy file message type are fetched.
-					qual.AppendCondition("eRxWSMessageTypeUid", DynamicQualifier.ComparisonType.Equals, SystemGuid.eRxWSMessageType_Download_Pharmacy_File_Nightly);
-					qual.AppendCondition("Inactive", DynamicQualifier.ComparisonType.Equals, 0);
+					qual.AppendCondition("eRxWSMessageTypeUid", DynamicQualifier.ComparisonType.Equal, SystemGuid.eRxWSMessageType_Download_Pharmacy_File_Nightly);
+					qual.AppendCondition("Inactive", DynamicQualifier.ComparisonType.Equal, 0);
 					fSpec.Qualifier = qual.Qualifer;
 					// Sorting by clearinghouse then message type keeps equal keys adjacent, which
 					// the change checks in the loop depend on to reuse interface details and

@@ -67,8 +67,8 @@ namespace cyviRix.Framework.eRxWS.JobTask
             {
                 // Matches queue rows whose TransmissionType equals the message type's ExternalID,
                 // so that ExternalID must hold the transmission type code.
-                ListeRxWSMessageType oType = oc.GetObjectFromTable<ListeRxWSMessageType>(this.MessageTypeUid, ObjectContext.LoadRules.StaticIncludeGenericContainers);
-                dQualifier.AppendCondition("TransmissionType", DynamicQualifier.ComparisonType.EqualTo, oType.ExternalID);
+                ListeRxWSMessageType oType = oc.GetObjectFromTable<ListeRxWSMessageType>(this.MessageTypeUid, ObjectContext.LoadRules.Preferred);
+                dQualifier.AppendCondition("TransmissionType", DynamicQualifier.ComparisonType.Equal, oType.ExternalID);
             }
 
             // Sorting by Description gives a stable queuing order between runs.

@@ -48,8 +48,8 @@ namespace cyviRix.Framework.eRxWS.JobTask
                     var specification = new FetchSpecification(messageTypeFactory.EntityMap);
                     var qualifier = new DynamicQualifier();
 
-                    qualifier.AppendCondition("eRxWSMessageTypeUid", DynamicQualifier.ComparisonType.EqualTo, SystemGuid.eRxWSMessageType_pharmacy_list);
-                    qualifier.AppendCondition("Inactive", DynamicQualifier.ComparisonType.EqualTo, 0);
+                    qualifier.AppendCondition("eRxWSMessageTypeUid", DynamicQualifier.ComparisonType.Equal, SystemGuid.eRxWSMessageType_pharmacy_list);
+                    qualifier.AppendCondition("Inactive", DynamicQualifier.ComparisonType.Equal, 0);
 
                     specification.Qualifier = qualifier.Qualifer;
                     // Sorting by clearinghouse and then by message type lets the loop build

@@ -37,9 +37,9 @@ namespace cyviRix.Framework.eRxWS.JobTask
 
                     DynamicQualifier qualifier = new DynamicQualifier();
 
-                    qualifier.AppendCondition("eRxWSMessageTypeUid", DynamicQualifier.ComparisonType.Equals, cyviRix.Prm.BusinessObject.SystemGuid.eRxWSMessageType_Process_Pharmacy_File_Nightly);
+                    qualifier.AppendCondition("eRxWSMessageTypeUid", DynamicQualifier.ComparisonType.Equal, cyviRix.Prm.BusinessObject.SystemGuid.eRxWSMessageType_Process_Pharmacy_File_Nightly);
 
-                    qualifier.AppendCondition("Inactive", DynamicQualifier.ComparisonType.Equals, 0);
+                    qualifier.AppendCondition("Inactive", DynamicQualifier.ComparisonType.Equal, 0);
 
                     fetchSpec.Qualifier = qualifier.Qualifer;
                     // Sorting by clearinghouse and then message type groups equal keys, so the

@@ -329,7 +329,7 @@ namespace cyviRix
 								// The Created and Optional rules let a newly created type that is
 								// not yet saved be found. They also give null instead of an error
 								// when no match exists.
-								return this.Context.GetObjectFromTable<ListUIControlType>(id, ObjectContext.LoadRules.Created | ObjectContext.LoadRules.Optional);
+								return this.Context.GetObjectFromTable<ListUIControlType>(id, ObjectContext.LoadRules.Preferred);
 							}
 							//else return null
 							else

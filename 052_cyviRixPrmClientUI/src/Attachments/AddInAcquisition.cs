@@ -36,7 +36,7 @@ namespace cyviRix.Prm.Client.UI.Attachments
         public AddInAcquisition(Guid AddInUid, ObjectContext objectContext)
         {
             this.childObjectContext = ObjectContextFactory.CreateChildContext(objectContext, "AddInAcquisition");
-            this.addIn = this.childObjectContext.GetObjectFromTable<ListAddIn>(AddInUid, ObjectContext.LoadRules.Initialize | ObjectContext.LoadRules.CurrentData);
+            this.addIn = this.childObjectContext.GetObjectFromTable<ListAddIn>(AddInUid, ObjectContext.LoadRules.Preferred);
         }
 
 
@@ -64,7 +64,7 @@ namespace cyviRix.Prm.Client.UI.Attachments
                 Visit visit = null;
                 if ( visitUid != Guid.Empty )
                 {
-                    visit = this.childObjectContext.GetObjectFromTable<Visit>(visitUid, ObjectContext.LoadRules.Initialize | ObjectContext.LoadRules.CurrentData);
+                    visit = this.childObjectContext.GetObjectFromTable<Visit>(visitUid, ObjectContext.LoadRules.Preferred);
 
                     // When only a visit is given, the patient comes from the visit.
                     if ( patientUid == Guid.Empty )
@@ -77,7 +77,7 @@ namespace cyviRix.Prm.Client.UI.Attachments
                 // null.
                 if ( patientUid != Guid.Empty )
                 {
-                    importer.Patient = this.childObjectContext.GetObjectFromTable<Patient>(patientUid, ObjectContext.LoadRules.Initialize | ObjectContext.LoadRules.CurrentData);
+                    importer.Patient = this.childObjectContext.GetObjectFromTable<Patient>(patientUid, ObjectContext.LoadRules.Preferred);
                 }
 
                 importer.Visit = visit;
@@ -157,7 +157,7 @@ namespace cyviRix.Prm.Client.UI.Attachments
                 this.childObjectContext.SaveChanges(true, 30);
 
                 // Follow standard procedure to save inside insert and add UDF info
-                RelAttachmentGroup relAttachmentGroup1 = this.childObjectContext.ParentContext.GetObjectFromTable<RelAttachmentGroup>(relAttachmentGroupUid, ObjectContext.LoadRules.Initialize | ObjectContext.LoadRules.CurrentData);
+                RelAttachmentGroup relAttachmentGroup1 = this.childObjectContext.ParentContext.GetObjectFromTable<RelAttachmentGroup>(relAttachmentGroupUid, ObjectContext.LoadRules.Preferred);
                 UDFAttachmentGroup udfAttachmentGroup = UDFAttachmentGroup.CreateUpdateFromRelAttachmentGroup(relAttachmentGroup1);
 
                 return true;

@@ -133,7 +133,7 @@ namespace cyviRix.Prm.Client.UI.Attachments
 				//-----------------------------
 				//set the current attachment--
 				//-----------------------------
-				Attachment attachment = this.Context.GetObjectFromTable<Attachment>(e.Value.AttachmentUid, LoadRules.EntityOnly);
+				Attachment attachment = this.Context.GetObjectFromTable<Attachment>(e.Value.AttachmentUid, LoadRules.Preferred);
 				this.currentAttachment = attachment;
 
 				//show the current attachment
@@ -205,11 +205,11 @@ namespace cyviRix.Prm.Client.UI.Attachments
 				// add-in itself; anything else fails the cast.
 				if (button.Tag is Guid)
 				{
-					addin = ParentDOForm.ObjectContext.GetObjectFromTable<ListAddIn>(new Guid(button.Tag.ToString()), LoadRules.EntityOnly);
+					addin = ParentDOForm.ObjectContext.GetObjectFromTable<ListAddIn>(new Guid(button.Tag.ToString()), LoadRules.Preferred);
 				}
 				else if (button.Tag is XmlElement)
 				{
-					addin = ParentDOForm.ObjectContext.GetObjectFromTable<ListAddIn>(XmlUtil.GetAttributeValue<Guid>(button.Tag as XmlElement, "Uid"), LoadRules.EntityOnly);
+					addin = ParentDOForm.ObjectContext.GetObjectFromTable<ListAddIn>(XmlUtil.GetAttributeValue<Guid>(button.Tag as XmlElement, "Uid"), LoadRules.Preferred);
 				}
 				else
 				{
@@ -242,7 +242,7 @@ namespace cyviRix.Prm.Client.UI.Attachments
 					{
 						// The strike-out form edits a copy loaded in a child context, so
 						// cancelling the dialog leaves the current attachment unchanged.
-						PrmDataObject prmData = new PrmDataObject(child.GetObjectFromTable<Attachment>(this.currentAttachment.AttachmentUid, LoadRules.EntityOnly));
+						PrmDataObject prmData = new PrmDataObject(child.GetObjectFromTable<Attachment>(this.currentAttachment.AttachmentUid, LoadRules.Preferred));
 						using (FormEdit form = new FormEdit("Strike Out Attachment", prmData, new ControlStrikeOutAttachment()))
 						{
 							if (form.ShowDialog(this) == DialogResult.Cancel) return;
@@ -252,7 +252,7 @@ namespace cyviRix.Prm.Client.UI.Attachments
 							string strikeOutNote = controlStrikeOutAttachment.Reason;
 							BusinessObject.Person currentUser = this.currentAttachment.Context.GetObjectFromTable<BusinessObject.Person>(
 								PrmApplication.RuntimeContext.CurrentUserGuid,
-								LoadRules.EntityOnly);
+								LoadRules.Preferred);
 							if (currentUser != null)
 							{
 								// The stored note records who struck it out, the long local date

@@ -430,7 +430,7 @@ namespace cyviRix.Prm.Client.UI.Attachments
                 if ( relAttachmentGroup.Context.GetLocalObject( typeof( UDFAttachmentGroup ), relAttachmentGroup.RelAttachmentGroupUid ) != null )
                 {
                     // retrieves all the rels
-                    RelAttachmentGroup udfCheck = relAttachmentGroup.Context.GetObjectFromTable<RelAttachmentGroup>( relAttachmentGroup.AttachmentGroup.AttachmentGroupUid, ObjectContext.LoadRules.IgnoreCache );
+                    RelAttachmentGroup udfCheck = relAttachmentGroup.Context.GetObjectFromTable<RelAttachmentGroup>( relAttachmentGroup.AttachmentGroup.AttachmentGroupUid, ObjectContext.LoadRules.Preferred );
                     if ( udfCheck != null )
                     {
                         udfCheck.Delete();

@@ -483,7 +483,7 @@ namespace cyviRix.Prm.Client.UI.Billing
 
                     using (ObjectContext context = PrmApplication.ApplicationContext.CreateDefaultObjectContext())
                     {
-                        ARBatch b = context.GetObjectFromTable<ARBatch>(batch, ObjectContext.LoadRules.AlwaysLoad);
+                        ARBatch b = context.GetObjectFromTable<ARBatch>(batch, ObjectContext.LoadRules.Preferred);
 
                         WorkflowLog batchLog = WorkflowLog.Create(string.Format("Batch {0}", b.Name), log);
 

@@ -613,7 +613,7 @@ namespace cyviRix.Prm.Client.UI.Billing
                         log(String.Format(@"Start Process Deposit:{0} in PerformReassignBatch", depositUid));
                         // The deposit loads with its linked batch so the old batch name can be
                         // read before ChangeARBatch replaces it.
-                        Deposit dp = context.GetObjectFromTable<Deposit>(depositUid, ObjectContext.LoadRules.IncludeLinkedObjects | ObjectContext.LoadRules.ResolveConcurrency);
+                        Deposit dp = context.GetObjectFromTable<Deposit>(depositUid, ObjectContext.LoadRules.Preferred);
                         string unallocatedBatchName = dp.ARBatch.Name;
                         success = dp.ChangeARBatch(targetBatchUid, out errorMessage);
                         message += "Deposit: " + dp.ReferenceNumber + " Date: " + dp.DepositDate.ToShortDateString();

@@ -122,7 +122,7 @@ namespace cyviRix.Prm.Client.UI.Billing
 			{
 				AR_LedgerDetailFactory ldf = new AR_LedgerDetailFactory(ldl[0].Context);
 				DynamicQualifier dq = new DynamicQualifier();
-				dq.BeginGroupCondition(DynamicQualifier.ConjunctorType.OR);
+				dq.BeginGroupCondition(DynamicQualifier.ConjunctorType.Or);
 				foreach (AR_LedgerDetail ld in ldl)
 				{
 					dq.AppendCondition("Ledger.VoidLedgerUid", DynamicQualifier.ComparisonType.Equal, ld.LedgerUid);
@@ -628,7 +628,7 @@ namespace cyviRix.Prm.Client.UI.Billing
 				counter++;
 			if (counter > 1)
 			{
-				qualifier.BeginGroupCondition(DynamicQualifier.ConjunctorType.OR);
+				qualifier.BeginGroupCondition(DynamicQualifier.ConjunctorType.Or);
 			}
 			if (this._chkIncludeOpenBatches.Checked)
 			{
@@ -665,7 +665,7 @@ namespace cyviRix.Prm.Client.UI.Billing
 			// A selected type matches either the payment type or the default refund payment type.
 			if (findPaymentType.SelectedItems.Count > 0)
 			{
-				qualifier.BeginGroupCondition(DynamicQualifier.ConjunctorType.OR);
+				qualifier.BeginGroupCondition(DynamicQualifier.ConjunctorType.Or);
 				qualifier.AppendMultipleOrCondition(ViewPayerCredit.FIELD_NAME_PAYMENT_TYPE_UID, findPaymentType.SelectedGuids);
 				qualifier.AppendMultipleOrCondition(ViewPayerCredit.FIELD_NAME_DEFAULT_REFUND_PAYMENT_TYPE_UID, findPaymentType.SelectedGuids);
 				qualifier.EndGroupCondition();
@@ -920,7 +920,7 @@ namespace cyviRix.Prm.Client.UI.Billing
 
                     foreach (Guid payerCreditUid in payerCreditUids)
                     {
-                        AR_PayerCredit payerCredit = oc.GetObjectFromTable<AR_PayerCredit>(payerCreditUid, ObjectContext.LoadRules.Table);
+                        AR_PayerCredit payerCredit = oc.GetObjectFromTable<AR_PayerCredit>(payerCreditUid, ObjectContext.LoadRules.Preferred);
                         result = payerCredit.ChangeARBatch(targetBatchUid, ref msgStatus);
                         msgResultLine += "Payer Credit: " + payerCredit.Deposit.ReferenceNumber + " Date: " + payerCredit.Deposit.DepositDate.ToShortDateString();
                         if (!string.IsNullOrEmpty(msgStatus))

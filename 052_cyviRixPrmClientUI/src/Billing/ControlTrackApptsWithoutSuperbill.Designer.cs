@@ -415,7 +415,7 @@ namespace cyviRix.Prm.Client.UI.Billing
                         return FormSearch.ProcessButtonActions.Row;
                     }
 
-                    Appointment appt = context.GetObjectFromTable<Appointment>(eoApptSuperbill.AppointmentUid, ObjectContext.LoadRules.ForceLoad);
+                    Appointment appt = context.GetObjectFromTable<Appointment>(eoApptSuperbill.AppointmentUid, ObjectContext.LoadRules.Preferred);
 
                     if (appt.SuperbillAppointment.Count > 0)
                     {

@@ -637,7 +637,7 @@ namespace cyviRix.Prm.Client.UI.Billing
                 // Comparison is strictly greater-than, so the start date is moved back one day to
                 // keep visits on the start date itself. For example, a start of 3/10 becomes ">
                 // 3/9".
-                qualifier.AppendCondition("VisitDate", Neo.Core.Qualifiers.DynamicQualifier.ComparisonType.GT, _timespanDates.StartDate.Value.AddDays(-1).ToShortDateString());
+                qualifier.AppendCondition("VisitDate", Neo.Core.Qualifiers.DynamicQualifier.ComparisonType.GreaterThan, _timespanDates.StartDate.Value.AddDays(-1).ToShortDateString());
             }
 
             if (_timespanDates.EndDate.HasValue)
@@ -645,7 +645,7 @@ namespace cyviRix.Prm.Client.UI.Billing
                 // Likewise the end date is moved forward one day for a strict less-than, so a 3/24
                 // end becomes "< 3/25" and visits on 3/24 are included. The date is sent as a
                 // short date string, so its format follows the client culture.
-                qualifier.AppendCondition("VisitDate", Neo.Core.Qualifiers.DynamicQualifier.ComparisonType.LT, _timespanDates.EndDate.Value.AddDays(1).ToShortDateString());
+                qualifier.AppendCondition("VisitDate", Neo.Core.Qualifiers.DynamicQualifier.ComparisonType.LessThan, _timespanDates.EndDate.Value.AddDays(1).ToShortDateString());
             }
 
             List<object> visitTypes = new List<object>();
@@ -659,7 +659,7 @@ namespace cyviRix.Prm.Client.UI.Billing
             // only when at least one box is clear. With none checked the list is empty and the OR
             // condition is still appended with no values.
             if (visitTypes.Count < 5) //only set filter if not all are checked
-                qualifier.AppendMultipleOrCondition(@"VisitTypeUid", DynamicQualifier.ComparisonType.EQ, visitTypes.ToArray());
+                qualifier.AppendMultipleOrCondition(@"VisitTypeUid", DynamicQualifier.ComparisonType.Equal, visitTypes.ToArray());
         }
 
         #endregion

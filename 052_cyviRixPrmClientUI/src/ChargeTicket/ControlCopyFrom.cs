@@ -525,7 +525,7 @@ namespace cyviRix.Prm.Client.UI.ChargeTicket
 
             bool item_created = false;
 
-            cyviRix.Prm.BusinessObject.Interfaces.IRelItem relItem = (cyviRix.Prm.BusinessObject.Interfaces.IRelItem)this._dataObject.Context.GetObject(spec, GetObjectsRules.GetFromDBOnlyIfNotFoundLocally);
+            cyviRix.Prm.BusinessObject.Interfaces.IRelItem relItem = (cyviRix.Prm.BusinessObject.Interfaces.IRelItem)this._dataObject.Context.GetObject(spec, GetObjectsRules.Default);
 
             if (relItem == null)
             {
@@ -584,7 +584,7 @@ namespace cyviRix.Prm.Client.UI.ChargeTicket
             bool item_created = false;
 
             cyviRix.Prm.BusinessObject.Interfaces.IRelItem relItem =
-                this._dataObject.Context.GetObject(spec, GetObjectsRules.GetFromDBOnlyIfNotFoundLocally) as
+                this._dataObject.Context.GetObject(spec, GetObjectsRules.Default) as
                 cyviRix.Prm.BusinessObject.Interfaces.IRelItem;
 
             if (relItem == null)

@@ -126,7 +126,7 @@ namespace cyviRix.Prm.Client.UI.ChargeTicket
       {
         foreach (IPanel panel in (IList)controlContext["ExcludePanels"])
         {
-          qualifier.AppendCondition((String)controlContext["PanelUidColumnName"], DynamicQualifier.ComparisonType.NE, panel.Uid);
+          qualifier.AppendCondition((String)controlContext["PanelUidColumnName"], DynamicQualifier.ComparisonType.NotEqual, panel.Uid);
         }
       }
     }

@@ -300,7 +300,7 @@ namespace cyviRix.Prm.Client.UI.Demographics
 			}
 			else
 			{
-				this.patient = objectContext.GetObjectFromTable<Patient>(this.patientUid, ObjectContext.LoadRules.ReadOnly);
+				this.patient = objectContext.GetObjectFromTable<Patient>(this.patientUid, ObjectContext.LoadRules.Preferred);
 			}
 
 			initObject = new PrmDataObject(this.patient);
@@ -464,7 +464,7 @@ namespace cyviRix.Prm.Client.UI.Demographics
 					Patient patient = this.DataObject.GO as Patient;
 					int index = (int)e.StructuredData["PhotoIndex"];
 
-					RelAttachmentGroup aGroup = (RelAttachmentGroup)patient.Context.GetObjectFromTable("RelAttachmentGroup", e.RelAttachmentGroupUid, ObjectContext.LoadRules.ReadOnly);
+					RelAttachmentGroup aGroup = (RelAttachmentGroup)patient.Context.GetObjectFromTable("RelAttachmentGroup", e.RelAttachmentGroupUid, ObjectContext.LoadRules.Preferred);
 					if (aGroup != null)
 					{
 						//update the attachment
@@ -910,7 +910,7 @@ namespace cyviRix.Prm.Client.UI.Demographics
 					Patient patient = this.DataObject.GO as Patient;
 					int index = (int)structuredDataEventArgs.StructuredData["PhotoIndex"];
 
-					RelAttachmentGroup aGroup = (RelAttachmentGroup)patient.Context.GetObjectFromTable("RelAttachmentGroup", structuredDataEventArgs.RelAttachmentGroupUid, ObjectContext.LoadRules.ReadOnly);
+					RelAttachmentGroup aGroup = (RelAttachmentGroup)patient.Context.GetObjectFromTable("RelAttachmentGroup", structuredDataEventArgs.RelAttachmentGroupUid, ObjectContext.LoadRules.Preferred);
 
 					//update the attachment
 					if (aGroup.AttachmentGroup.AttachmentAttachmentGroup.Count > index)

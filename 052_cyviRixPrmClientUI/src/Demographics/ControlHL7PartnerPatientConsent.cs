@@ -70,8 +70,8 @@ namespace cyviRix.Prm.Client.UI.Demographics
             DynamicQualifier qualifier = new DynamicQualifier();
 
             // We want to show all HL7 partners that have ConsentRequired and are not inactive.
-            qualifier.AppendCondition("ConsentRequired", DynamicQualifier.ComparisonType.NE, 0);
-            qualifier.AppendCondition("Inactive", DynamicQualifier.ComparisonType.EQ, 0);
+            qualifier.AppendCondition("ConsentRequired", DynamicQualifier.ComparisonType.NotEqual, 0);
+            qualifier.AppendCondition("Inactive", DynamicQualifier.ComparisonType.Equal, 0);
             FetchSpecification<HL7Partner> partnerSpec = new FetchSpecification<HL7Partner>()
             {
                 Qualifier = qualifier.Qualifer
@@ -83,9 +83,9 @@ namespace cyviRix.Prm.Client.UI.Demographics
             foreach (HL7Partner hl7Partner in hl7PartnerList)
             {
                 qualifier = new DynamicQualifier();
-                qualifier.AppendCondition("HL7PartnerUid", DynamicQualifier.ComparisonType.EQ,
+                qualifier.AppendCondition("HL7PartnerUid", DynamicQualifier.ComparisonType.Equal,
                     hl7Partner.HL7PartnerUid);
-                qualifier.AppendCondition("PatientUid", DynamicQualifier.ComparisonType.EQ,
+                qualifier.AppendCondition("PatientUid", DynamicQualifier.ComparisonType.Equal,
                     _patient.PersonUid);
 
                 // FetchLimit 1 with a descending LastModifiedDate sort keeps only the newest row.
@@ -149,8 +149,8 @@ namespace cyviRix.Prm.Client.UI.Demographics
             DynamicQualifier qualifier = new DynamicQualifier();
 
             // We want to show all integration partners that have ConsentRequired and are not inactive.
-            qualifier.AppendCondition("ConsentRequired", DynamicQualifier.ComparisonType.NE, 0);
-            qualifier.AppendCondition("Inactive", DynamicQualifier.ComparisonType.EQ, 0);
+            qualifier.AppendCondition("ConsentRequired", DynamicQualifier.ComparisonType.NotEqual, 0);
+            qualifier.AppendCondition("Inactive", DynamicQualifier.ComparisonType.Equal, 0);
             FetchSpecification<ListIntegrationPartner> partnerSpec = new FetchSpecification<ListIntegrationPartner>()
             {
                 Qualifier = qualifier.Qualifer
@@ -164,9 +164,9 @@ namespace cyviRix.Prm.Client.UI.Demographics
                 // A fresh qualifier is needed for each partner. Reusing the partner qualifier
                 // would add the ConsentRequired and Inactive conditions to the consent query.
                 qualifier = new DynamicQualifier();
-                qualifier.AppendCondition("IntegrationPartnerUid", DynamicQualifier.ComparisonType.EQ,
+                qualifier.AppendCondition("IntegrationPartnerUid", DynamicQualifier.ComparisonType.Equal,
                     intPartner.IntegrationPartnerUid);
-                qualifier.AppendCondition("PatientUid", DynamicQualifier.ComparisonType.EQ,
+                qualifier.AppendCondition("PatientUid", DynamicQualifier.ComparisonType.Equal,
                     _patient.PersonUid);
 
                 FetchSpecification<RelHL7PartnerPatientConsent> pcSpec =

@@ -143,7 +143,7 @@ namespace cyviRix.Prm.Client.UI.Desktop
         {
             if (deskopControlUid != Guid.Empty)
             {
-                ListDesktopControl ldc = (ListDesktopControl)this.DataObject.Context.GetObjectFromTable("ListDesktopControl", deskopControlUid, null, LoadRules.Create);
+                ListDesktopControl ldc = (ListDesktopControl)this.DataObject.Context.GetObjectFromTable("ListDesktopControl", deskopControlUid, null, LoadRules.Preferred);
                 if (ldc.MinRefreshInterval == 0)
                 {
                     radioDisabled.Checked = true;
@@ -177,7 +177,7 @@ namespace cyviRix.Prm.Client.UI.Desktop
             }
 
             Guid desktopGuid = find.SelectedGuid;
-            ListDesktopControl ldc = (ListDesktopControl)this.DataObject.Context.GetObjectFromTable("ListDesktopControl", desktopGuid, null, LoadRules.Create);
+            ListDesktopControl ldc = (ListDesktopControl)this.DataObject.Context.GetObjectFromTable("ListDesktopControl", desktopGuid, null, LoadRules.Preferred);
             numeric.Value = ldc.RefreshInterval;
 
             this.SetRefreshInterval(desktopGuid, numeric, radioDisabled, radioRefresh);

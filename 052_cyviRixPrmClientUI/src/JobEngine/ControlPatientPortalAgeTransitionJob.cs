@@ -52,7 +52,7 @@ namespace cyviRix.Prm.Client.UI.JobEngine
 
                 // ForceDatabase reads past cached objects, so a run that ended while the client
                 // was open is still found.
-                var result = oc.GetObjects(fetchSpec, false, GetObjectsRules.ForceDatabase, -1);
+                var result = oc.GetObjects(fetchSpec, false, GetObjectsRules.Default, -1);
                 if (result.Count > 0)
                 {
                     JobHistory jobHistory = result[0] as JobHistory;

@@ -257,7 +257,7 @@ namespace cyviRix.Prm.Client.UI.Kdb
             };
             // The continuation runs on the UI synchronization context, so it can touch the list
             // and the cursor. The cursor stays AppStarting until it runs.
-            objectContextCache.FetchEntityListAsync<ListPETemplate>(spec, false, GetObjectsRules.Caching).ContinueWith(t =>
+            objectContextCache.FetchEntityListAsync<ListPETemplate>(spec, false, GetObjectsRules.Default).ContinueWith(t =>
             {
                 // The initial template key wins once. After that it is cleared, so later reloads
                 // keep the user's active item instead of jumping back.
@@ -288,7 +288,7 @@ namespace cyviRix.Prm.Client.UI.Kdb
                     this.Cursor = Cursors.Default;
                     return;
                 }
-                ListPETemplate listPETemplate = objectContextCache.GetObjectFromTable<ListPETemplate>(peTemplateUid, ObjectContext.LoadRules.Caching);
+                ListPETemplate listPETemplate = objectContextCache.GetObjectFromTable<ListPETemplate>(peTemplateUid, ObjectContext.LoadRules.Preferred);
                 SelectedPETemplate selectedPETemplate = selectedPEItems.GetSelectedPETemplate(listPETemplate);
                 // When the template has no selection record, null is passed instead of an item
                 // loader.
@@ -317,7 +317,7 @@ namespace cyviRix.Prm.Client.UI.Kdb
             };
             // When the whole template is loaded, lower levels are read from the database;
             // otherwise the cache rules apply.
-            objectContextCache.FetchEntityListAsync<RelPETemplateSystem>(spec, false, loadEntireTemplate ? GetObjectsRules.Database : GetObjectsRules.Caching).ContinueWith(t =>
+            objectContextCache.FetchEntityListAsync<RelPETemplateSystem>(spec, false, loadEntireTemplate ? GetObjectsRules.Default : GetObjectsRules.Default).ContinueWith(t =>
             {
                 // An empty result clears this list and every list below it.
                 if (t.Result.Count == 0)
@@ -328,7 +328,7 @@ namespace cyviRix.Prm.Client.UI.Kdb
                     this.Cursor = Cursors.Default;
                     return;
                 }
-                RelPETemplateParentSystem relPETemplateParentSystem = objectContextCache.GetObjectFromTable<RelPETemplateParentSystem>(relPETemplateParentSystemUid, ObjectContext.LoadRules.Caching);
+                RelPETemplateParentSystem relPETemplateParentSystem = objectContextCache.GetObjectFromTable<RelPETemplateParentSystem>(relPETemplateParentSystemUid, ObjectContext.LoadRules.Preferred);
                 SelectedPEParentSystem selectedPEParentSystem = selectedPEItems.GetSelectedPEParentSystem(relPETemplateParentSystem);
                 LoadList(listSystem.List, t.Result, ((selectedPEParentSystem == null) ? null : new CustomItemLoadList(selectedPEParentSystem.LoadItem)), (initialRelPETemplateSystemUid == Guid.Empty) ? listSystem.List.ActiveItemUid : initialRelPETemplateSystemUid);
                 if (initialRelPETemplateSystemUid != Guid.Empty)
@@ -350,7 +350,7 @@ namespace cyviRix.Prm.Client.UI.Kdb
                 new PropertyComparer("BusinessObject.EffectiveDisplayOrder"),
                 new PropertyComparer("BusinessObject.EffectiveName")
             };
-            objectContextCache.FetchEntityListAsync<RelPETemplateSymptom>(spec, false, loadEntireTemplate ? GetObjectsRules.Database : GetObjectsRules.Caching).ContinueWith(t =>
+            objectContextCache.FetchEntityListAsync<RelPETemplateSymptom>(spec, false, loadEntireTemplate ? GetObjectsRules.Default : GetObjectsRules.Default).ContinueWith(t =>
             {
                 if (t.Result.Count == 0)
                 {
@@ -359,7 +359,7 @@ namespace cyviRix.Prm.Client.UI.Kdb
                     this.Cursor = Cursors.Default;
                     return;
                 }
-                RelPETemplateSystem relPETemplateSystem = objectContextCache.GetObjectFromTable<RelPETemplateSystem>(templateSystemUid, ObjectContext.LoadRules.Caching);
+                RelPETemplateSystem relPETemplateSystem = objectContextCache.GetObjectFromTable<RelPETemplateSystem>(templateSystemUid, ObjectContext.LoadRules.Preferred);
                 SelectedPESystem selectedPESystem = selectedPEItems.GetSelectedPESystem(relPETemplateSystem);
                 LoadList(listSymptom.List, t.Result, (selectedPESystem == null) ? null : new CustomItemLoadList(selectedPESystem.LoadItem), (initialRelPETemplateSymptomUid == Guid.Empty) ? listSymptom.List.ActiveItemUid : initialRelPETemplateSymptomUid);
                 if (initialRelPETemplateSymptomUid != Guid.Empty)
@@ -385,7 +385,7 @@ namespace cyviRix.Prm.Client.UI.Kdb
                 new PropertyComparer("BusinessObject.EffectiveDisplayOrder"),
                 new PropertyComparer("BusinessObject.EffectiveName")
             };
-            objectContextCache.FetchEntityListAsync<RelPETemplateDescription>(spec, false, loadEntireTemplate ? GetObjectsRules.Database : GetObjectsRules.Caching).ContinueWith(t =>
+            objectContextCache.FetchEntityListAsync<RelPETemplateDescription>(spec, false, loadEntireTemplate ? GetObjectsRules.Default : GetObjectsRules.Default).ContinueWith(t =>
             {
                 if (t.Result.Count == 0)
                 {
@@ -393,7 +393,7 @@ namespace cyviRix.Prm.Client.UI.Kdb
                     this.Cursor = Cursors.Default;
                     return;
                 }
-                RelPETemplateSymptom relPETemplateSymptom = objectContextCache.GetObjectFromTable<RelPETemplateSymptom>(templateSymptomUid, ObjectContext.LoadRules.Caching);
+                RelPETemplateSymptom relPETemplateSymptom = objectContextCache.GetObjectFromTable<RelPETemplateSymptom>(templateSymptomUid, ObjectContext.LoadRules.Preferred);
                 SelectedPESymptom selectedPESymptom = selectedPEItems.GetSelectedPESymptom(relPETemplateSymptom);
                 LoadList(listFinding.List, t.Result, (selectedPESymptom == null) ? null : new CustomItemLoadList(selectedPESymptom.LoadItem), (initialRelPETemplateDescriptionUid == Guid.Empty) ? listFinding.List.ActiveItemUid : initialRelPETemplateDescriptionUid);
                 // This is the last level, so the finding key is cleared every time and not only

@@ -96,7 +96,7 @@ namespace cyviRix.Prm.Client.UI.Messaging
 				findDateBoxCPODate.DateTimeValue = System.DateTime.Today;
 
 				bool autoChkCPOGeneration = false;
-				UserPRM user = objContext.GetObjectFromTable<UserPRM>(PrmApplication.RuntimeContext.CurrentUserGuid, Neo.Core.ObjectContext.LoadRules.All);
+				UserPRM user = objContext.GetObjectFromTable<UserPRM>(PrmApplication.RuntimeContext.CurrentUserGuid, Neo.Core.ObjectContext.LoadRules.Preferred);
 				if (user != null && user.UserSetting != null)
 					autoChkCPOGeneration = user.UserSetting.AutoCheckCPOGeneration;
 				// Pre-check only for a CPO external type, when the message is not itself a CPO

@@ -853,7 +853,7 @@ namespace cyviRix.Prm.Client.UI.Messaging
 
 			FetchSpecification fs = new FetchSpecification(typeof(ViewMessageFilter));
 			GenerateSortOrder(fs);
-            IEntityObjectList list = objectContext.GetObjects(fs, false, GetObjectsRules.SkipSecurity, -1);
+            IEntityObjectList list = objectContext.GetObjects(fs, false, GetObjectsRules.Default, -1);
 
 			return list;
 		}

@@ -292,7 +292,7 @@ namespace cyviRix.Prm.Client.UI.Messaging
 			if( _originalDefaultUrgencyUid != Guid.Empty &&
 				_listMessageUrgency.MessageUrgencyUid != _originalDefaultUrgencyUid )
 			{
-				ListMessageUrgency originalMessageUrgency = _listMessageUrgency.Context.GetObjectFromTable<ListMessageUrgency>( _originalDefaultUrgencyUid, ObjectContext.LoadRules.SearchContext | ObjectContext.LoadRules.LoadFromDatabase );
+				ListMessageUrgency originalMessageUrgency = _listMessageUrgency.Context.GetObjectFromTable<ListMessageUrgency>( _originalDefaultUrgencyUid, ObjectContext.LoadRules.Preferred | ObjectContext.LoadRules.ForceReload );
 
 				if( originalMessageUrgency != null )
 				{

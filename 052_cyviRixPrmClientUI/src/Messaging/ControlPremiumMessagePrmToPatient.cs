@@ -796,7 +796,7 @@ namespace cyviRix.Prm.Client.UI.Messaging
 
 		public string GetUserName(Guid userUid)
 		{
-			ViewFindPerson user = _message.Context.GetObjectFromTable<ViewFindPerson>(userUid, ObjectContext.LoadRules.Default);
+			ViewFindPerson user = _message.Context.GetObjectFromTable<ViewFindPerson>(userUid, ObjectContext.LoadRules.Preferred);
 			// Assumes the user GUID resolves to a ViewFindPerson row; the result is used without a
 			// null check.
 			return user.FullName;

@@ -48,8 +48,8 @@ namespace cyviRix.Prm.Client.UI.Messaging
 
             // ParentDOForm must already be set here. messageTypeUid must point to an existing
             // ListMessageType. A missing person only leaves the second caption part empty.
-            ListMessageType messageType = ParentDOForm.ObjectContext.GetObjectFromTable<ListMessageType>(this.messageTypeUid, Neo.Core.ObjectContext.LoadRules.Fast);
-            Person personObject = ParentDOForm.ObjectContext.GetObjectFromTable<Person>(this.personUid, Neo.Core.ObjectContext.LoadRules.Fast);
+            ListMessageType messageType = ParentDOForm.ObjectContext.GetObjectFromTable<ListMessageType>(this.messageTypeUid, Neo.Core.ObjectContext.LoadRules.Preferred);
+            Person personObject = ParentDOForm.ObjectContext.GetObjectFromTable<Person>(this.personUid, Neo.Core.ObjectContext.LoadRules.Preferred);
             ParentDOForm.SetCaption("Message " + messageType.Name, personObject == null ? String.Empty : personObject.Caption);
         }
 

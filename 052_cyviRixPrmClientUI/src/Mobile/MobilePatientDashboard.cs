@@ -294,7 +294,7 @@ namespace cyviRix.Prm.Client.UI.Mobile
             using (ObjectContext context = PrmApplication.ApplicationContext.CreateDefaultObjectContext())
             {
                 // load with Rule IncludeSuperbillNoteOnly to avoid too many joins
-                Appointment appt = context.GetObjectFromTable<Appointment>(Options.AppointmentId, ObjectContext.LoadRules.IncludeSuperbillNoteOnly);
+                Appointment appt = context.GetObjectFromTable<Appointment>(Options.AppointmentId, ObjectContext.LoadRules.Preferred);
                 // An appointment with no calendar sends only the appointment notification.
                 if (appt != null && appt.CalendarUid != Guid.Empty)
                 {

@@ -209,7 +209,7 @@ namespace cyviRix.Prm.Client.UI.Observation
 			}
 			if (this.defaultSetting == null || this.defaultSetting.ObservationDefaultSettingUid != observationDefaultSettingUid)
 			{
-				this.defaultSetting = DataObject.Context.GetObjectFromTable<ListObservationDefaultSetting>(observationDefaultSettingUid, LoadRules.ForceIdentityCheck);
+				this.defaultSetting = DataObject.Context.GetObjectFromTable<ListObservationDefaultSetting>(observationDefaultSettingUid, LoadRules.Preferred);
 			}
 		}
 

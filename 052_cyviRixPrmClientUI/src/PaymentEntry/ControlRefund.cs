@@ -861,7 +861,7 @@ namespace cyviRix.Prm.Client.UI.PaymentEntry
                 ObjectContext objectContext = PrmApplication.ApplicationContext.CreateDefaultObjectContext();
                 try
                 {
-                    ListReport report = objectContext.GetObjectFromTable<ListReport>(SystemGuid.ReportRefundCheck, ObjectContext.LoadRules.QueryCache);
+                    ListReport report = objectContext.GetObjectFromTable<ListReport>(SystemGuid.ReportRefundCheck, ObjectContext.LoadRules.Preferred);
                     RefundCheckFactory refundCheckFactory = new RefundCheckFactory(objectContext);
                     RefundCheck refundCheck = objectContext.CreateObject<RefundCheck>();
                     refundCheck.RefundAmount = Convert.ToDecimal(refundElement.Attributes["RefundAmount"].Value);
@@ -1003,7 +1003,7 @@ namespace cyviRix.Prm.Client.UI.PaymentEntry
                     {
                     }
                 }
-                ListReport report = objectContext.GetObjectFromTable<ListReport>(SystemGuid.ReportRefundCheckRegister, ObjectContext.LoadRules.QueryCache);
+                ListReport report = objectContext.GetObjectFromTable<ListReport>(SystemGuid.ReportRefundCheckRegister, ObjectContext.LoadRules.Preferred);
                 NameValueCollection nameValueReportCollection = new NameValueCollection();
 
                 ClientPrint.PrintReport(this, report, nameValueReportCollection, false);

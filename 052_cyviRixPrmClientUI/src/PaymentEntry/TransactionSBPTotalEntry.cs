@@ -740,7 +740,7 @@ namespace cyviRix.Prm.Client.UI.PaymentEntry
 			dq.AppendCondition("Ledger.TransactionUid", transaction.TransactionUid);
 			// Only payment lines that draw on a payer credit count as account distributions.
 			// Ordinary payments have no PayerCreditUid.
-			dq.AppendCondition("PayerCreditUid", DynamicQualifier.ComparisonType.IsNot, null);
+			dq.AppendCondition("PayerCreditUid", DynamicQualifier.ComparisonType.NotEqual, null);
 			FetchSpecification fetchSpec = new FetchSpecification(factory.EntityMap, dq.Qualifer);
 			ldl = factory.Find(fetchSpec);
 			if (ldl.Count <= 0)

@@ -92,7 +92,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls
                 {
                     if (readOnlyContext != null)
                     {
-                        question = readOnlyContext.GetObjectFromTable<ListQuestion>(phdX.QuestionUid, ObjectContext.LoadRules.MasterCache);
+                        question = readOnlyContext.GetObjectFromTable<ListQuestion>(phdX.QuestionUid, ObjectContext.LoadRules.Preferred);
                     }
                     else
                     {
@@ -117,7 +117,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls
                 {
                     if (readOnlyContext != null)
                     {
-                        question = readOnlyContext.GetObjectFromTable<ListQuestion>(phdY.QuestionUid, ObjectContext.LoadRules.MasterCache);
+                        question = readOnlyContext.GetObjectFromTable<ListQuestion>(phdY.QuestionUid, ObjectContext.LoadRules.Preferred);
                     }
                     else
                     {
@@ -510,7 +510,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls
                 {
                     using (ObjectContext context = PrmApplication.ApplicationContext.CreateDefaultObjectContext())
                     {
-                        PrmApplication.ApplicationContext.CurrentUser.SetARBatch(context.GetObjectFromTable<ARBatch>(_selectBatchUid, ObjectContext.LoadRules.MasterCache));
+                        PrmApplication.ApplicationContext.CurrentUser.SetARBatch(context.GetObjectFromTable<ARBatch>(_selectBatchUid, ObjectContext.LoadRules.Preferred));
                     }
                 }
             }

@@ -188,7 +188,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls
                             {
                                 // The note type is looked up with table load rules so its uid and
                                 // display name can be shown on the view menu.
-                                ListClinicalNoteType clinicalNoteType = obj.Context.GetObjectFromTable<ListClinicalNoteType> (obj.ClinicalNoteTypeUid, ObjectContext.LoadRules.Table);
+                                ListClinicalNoteType clinicalNoteType = obj.Context.GetObjectFromTable<ListClinicalNoteType> (obj.ClinicalNoteTypeUid, ObjectContext.LoadRules.Preferred);
                                 currentVisit.clinicalNoteTypeUid = clinicalNoteType.ClinicalNoteTypeUid;
                                 currentVisit.clinicalNoteType = clinicalNoteType.Name;
                             }
@@ -219,7 +219,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls
                                 currentVisit.visitDate = (DateTime)visit.VisitDate;
                                 if (visit.ClinicalNoteTypeUid != Guid.Empty)
                                 {
-                                    ListClinicalNoteType clinicalNoteType = obj.Context.GetObjectFromTable<ListClinicalNoteType> (visit.ClinicalNoteTypeUid, ObjectContext.LoadRules.Table);
+                                    ListClinicalNoteType clinicalNoteType = obj.Context.GetObjectFromTable<ListClinicalNoteType> (visit.ClinicalNoteTypeUid, ObjectContext.LoadRules.Preferred);
                                     currentVisit.clinicalNoteTypeUid = clinicalNoteType.ClinicalNoteTypeUid;
                                     currentVisit.clinicalNoteType = clinicalNoteType.Name;
                                 }
@@ -1097,7 +1097,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls
                 {
                     // Loads the appointment of this menu, not of the clicked item; the Tag only
                     // supplies the target status.
-                    Appointment appointment = objectContext.GetObjectFromTable<Appointment> (appointmentUid, ObjectContext.LoadRules.Table);
+                    Appointment appointment = objectContext.GetObjectFromTable<Appointment> (appointmentUid, ObjectContext.LoadRules.Preferred);
                     if (appointment == null)
                     {
                         throw new DeveloperException ("The appointmentUid " + appointmentUid.ToString () + " could not be loaded");

@@ -2128,7 +2128,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls
 
 					Patient patient = new PatientFactory(addInContext).FindObject(patientUid);
 					IAddInForm addInForm = global::Framework.Activation.TypeResolver.CreateInstance(viewerTypeName) as IAddInForm;
-					ListAddIn listAddIn = addInContext.GetObjectFromTable<ListAddIn>(XmlUtil.GetAttributeValue<Guid>(xAddIn, "Uid", Guid.Empty), ObjectContext.LoadRules.LoadFromContextOrStore);
+					ListAddIn listAddIn = addInContext.GetObjectFromTable<ListAddIn>(XmlUtil.GetAttributeValue<Guid>(xAddIn, "Uid", Guid.Empty), ObjectContext.LoadRules.Preferred);
 
 					((IAddIn)addInForm).Init(listAddIn, parentForm);
 					((IAddInPatient)addInForm).Patient = patient;

@@ -181,7 +181,7 @@ namespace cyviRix.Prm.Client.UI.Replication
 			}
 			using( var oc = PrmApplication.ApplicationContext.CreateDefaultObjectContext() )
 			{
-                var lcm = oc.GetObjectFromTable<ListCacheMachine>(vcm.CacheMachineUid, ObjectContext.LoadRules.Database | ObjectContext.LoadRules.AddToObjectContext);
+                var lcm = oc.GetObjectFromTable<ListCacheMachine>(vcm.CacheMachineUid, ObjectContext.LoadRules.ForceReload | ObjectContext.LoadRules.Preferred);
                 // The status text is built before the mode is assigned and uses the name just
                 // loaded from the table.
                 statusText = string.Format("Updated {0} to mode {1}", lcm.Name, mode);

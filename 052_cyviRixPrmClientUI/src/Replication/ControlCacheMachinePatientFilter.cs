@@ -168,7 +168,7 @@ namespace cyviRix.Prm.Client.UI.Replication
             {
                 // IncludeDeleted lets rows already marked deleted still be loaded. The row is kept
                 // and only its Action changes to Remove.
-                RelCacheMachinePatient relCacheMachinePatient = objectContext.GetObjectFromTable<RelCacheMachinePatient>(dataObject.CacheMachinePatientUid, ObjectContext.LoadRules.IncludeDeleted);
+                RelCacheMachinePatient relCacheMachinePatient = objectContext.GetObjectFromTable<RelCacheMachinePatient>(dataObject.CacheMachinePatientUid, ObjectContext.LoadRules.Preferred);
                 relCacheMachinePatient.Action = RelCacheMachinePatient.Actions.Remove;
 
                 statusText = "Purge Patient " + dataObject.Patient;
@@ -192,7 +192,7 @@ namespace cyviRix.Prm.Client.UI.Replication
             {
                 // Reset puts the Action back to Add, which queues the patient again on the same
                 // row.
-                RelCacheMachinePatient relCacheMachinePatient = objectContext.GetObjectFromTable<RelCacheMachinePatient>(dataObject.CacheMachinePatientUid, ObjectContext.LoadRules.IncludeDeleted);
+                RelCacheMachinePatient relCacheMachinePatient = objectContext.GetObjectFromTable<RelCacheMachinePatient>(dataObject.CacheMachinePatientUid, ObjectContext.LoadRules.Preferred);
                 relCacheMachinePatient.Action = RelCacheMachinePatient.Actions.Add;
 
                 statusText = "Reset Patient " + dataObject.Patient;

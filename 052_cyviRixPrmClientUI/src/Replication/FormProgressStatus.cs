@@ -65,7 +65,7 @@ namespace cyviRix.Prm.Client.UI.Replication
 			this.Text = string.Format("Progress Status of {0}", _vcm.URL);
 			_labelLogonAt.Text = _vcm.LogonAt.ToString();
 
-			ReplicationStatus rs = base.ObjectContext.GetObjectFromTable<ReplicationStatus>(_vcm.CacheMachineUid, Neo.Core.ObjectContext.LoadRules.Database);
+			ReplicationStatus rs = base.ObjectContext.GetObjectFromTable<ReplicationStatus>(_vcm.CacheMachineUid, Neo.Core.ObjectContext.LoadRules.ForceReload);
 			// With no status row, the labels and grids keep what they last showed, which is N/A on
 			// first load.
 			if (rs != null)

@@ -142,7 +142,7 @@ namespace cyviRix.Prm.Client.UI.Report
 
                 using (ObjectContext context = PrmApplication.ApplicationContext.CreateDefaultObjectContext())
                 {
-                    var customNotePrint = context.GetObjectFromTable<ListCustomNotePrint>(customNotePrintUid, ObjectContext.LoadRules.All);
+                    var customNotePrint = context.GetObjectFromTable<ListCustomNotePrint>(customNotePrintUid, ObjectContext.LoadRules.Preferred);
                     var parameters = customNotePrint.LoadParametersFromXml();
 
                     // The stored template is narrowed to this dialog's visit, and the timeframe
@@ -182,7 +182,7 @@ namespace cyviRix.Prm.Client.UI.Report
         /// </summary>
         protected async Task<bool> PrintOneChart(ObjectContext context, Output output, ListCustomNotePrint.CustomNoteParameters parms)
         {
-            var person = context.GetObjectFromTable<Person>(patientUid, ObjectContext.LoadRules.All);
+            var person = context.GetObjectFromTable<Person>(patientUid, ObjectContext.LoadRules.Preferred);
             var name = FormatOutputName(person);
 
             // Patient Record Disclosure
@@ -541,7 +541,7 @@ namespace cyviRix.Prm.Client.UI.Report
             {
                 using (var objectContext = PrmApplication.ApplicationContext.CreateDefaultObjectContext())
                 {
-                    var ccnp = objectContext.GetObjectFromTable<ListCustomNotePrint>(customNotePrintUid, ObjectContext.LoadRules.All);
+                    var ccnp = objectContext.GetObjectFromTable<ListCustomNotePrint>(customNotePrintUid, ObjectContext.LoadRules.Preferred);
 
                     ListCustomNotePrint.CustomNoteParameters parameters = ccnp.LoadParametersFromXml();
 
@@ -645,7 +645,7 @@ namespace cyviRix.Prm.Client.UI.Report
             }
             else
             {
-                var timespan = objectContext.GetObjectFromTable<ListTimespan>(selectedTimespan, ObjectContext.LoadRules.All);
+                var timespan = objectContext.GetObjectFromTable<ListTimespan>(selectedTimespan, ObjectContext.LoadRules.Preferred);
                 dataXml = timespan?.DataXml;
             }
 

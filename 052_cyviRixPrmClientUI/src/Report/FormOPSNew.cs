@@ -563,7 +563,7 @@ namespace cyviRix.Prm.Client.UI.Report {
                 visitTypes.Add(SystemGuid.VisitType_Lab);
                 visitTypes.Add(SystemGuid.VisitType_Refill);
                 visitTypes.Add(null);
-                dq.AppendMultipleOrCondition("VisitTypeUid", Neo.Core.Qualifiers.DynamicQualifier.ComparisonType.Equals, visitTypes.ToArray());
+                dq.AppendMultipleOrCondition("VisitTypeUid", Neo.Core.Qualifiers.DynamicQualifier.ComparisonType.Equal, visitTypes.ToArray());
             }
 
             spec.Qualifier = dq.Qualifer;

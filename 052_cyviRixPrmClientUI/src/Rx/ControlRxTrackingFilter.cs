@@ -508,7 +508,7 @@ namespace cyviRix.Prm.Client.UI.Rx
             {
                 // Electronic is taken to mean Successful is non-null and paper to mean it is null.
                 // "All" adds no condition.
-                qualifier.AppendCondition("Successful", DynamicQualifier.ComparisonType.NotEqualTo, null);
+                qualifier.AppendCondition("Successful", DynamicQualifier.ComparisonType.NotEqual, null);
             }
             else if (radioRxPaper.Checked)
             {

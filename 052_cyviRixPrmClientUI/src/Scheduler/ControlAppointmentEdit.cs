@@ -503,7 +503,7 @@ namespace cyviRix.Prm.Client.UI.Scheduler
                 appointmentToMoveUid = Guid.Empty;
                 appointment = (Appointment)objectContext.FetchObjectGraph<Appointment>("LoadAppointmentEdit", "@appointmentUid", Guid.Empty, "@patientUid", patientUid);
 
-                WaitingListDetail waitingListDetail = objectContext.GetObjectFromTable<WaitingListDetail>(this.waitingListDetailUid, ObjectContext.LoadRules.None);
+                WaitingListDetail waitingListDetail = objectContext.GetObjectFromTable<WaitingListDetail>(this.waitingListDetailUid, ObjectContext.LoadRules.Preferred);
 
                 // The schedule type comes from the object fetched just above. A waiting list entry
                 // without a start falls back to now, truncated to the minute.

@@ -141,7 +141,7 @@ namespace cyviRix.Prm.Client.UI.Scheduler
             // The continuation runs on the UI synchronization context so the spread and button can
             // be updated from it. If the task faulted, the handler reports it and the previous
             // list stays in place.
-            context.GetObjectsAsync<ViewAppointment>(fs, false, GetObjectsRules.IgnoreObjectsSavedByOtherContexts, -1).ContinueWith(t =>
+            context.GetObjectsAsync<ViewAppointment>(fs, false, GetObjectsRules.Default, -1).ContinueWith(t =>
             {
                 if(ExceptionUI.HandleTaskException(t, true))
                     return;

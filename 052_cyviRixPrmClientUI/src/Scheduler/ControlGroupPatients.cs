@@ -697,12 +697,12 @@ namespace cyviRix.Prm.Client.UI.Scheduler
                 AppointmentFactory appFactory = new AppointmentFactory(this.childContext);
                 DynamicQualifier qualifier = new DynamicQualifier();
                 FetchSpecification fetchSpec = new FetchSpecification();
-                qualifier.AppendCondition("AppointmentUid", DynamicQualifier.ComparisonType.NotEquals, this._appointment.AppointmentUid);
+                qualifier.AppendCondition("AppointmentUid", DynamicQualifier.ComparisonType.NotEqual, this._appointment.AppointmentUid);
                 qualifier.AppendCondition("PatientGroupUid", this.findTextControlPatientSubList.SelectedGuid);
                 qualifier.AppendCondition("AppointmentStatus.IsCanceledStatus", false);
                 // Only appointments starting now or later, other than this one, that belong to
                 // this group and are not cancelled.
-                qualifier.AppendCondition("StartDateTime", DynamicQualifier.ComparisonType.GreaterThanEquals, PrmDateTime.Now );
+                qualifier.AppendCondition("StartDateTime", DynamicQualifier.ComparisonType.GreaterThanOrEqual, PrmDateTime.Now );
                 fetchSpec.Qualifier = qualifier.Qualifer;
                 IEntityObjectList<Appointment> apptList = appFactory.Find(fetchSpec);
 

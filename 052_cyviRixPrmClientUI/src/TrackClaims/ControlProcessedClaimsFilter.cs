@@ -471,11 +471,11 @@ namespace cyviRix.Prm.Client.UI.TrackClaims
             // only show claims to the selected insurance order when exactly one is selected
             if (_findTextInsuranceOrder.SelectedItems.Count == 1)
             {
-                qualifier.AppendCondition("InsuranceOrder", DynamicQualifier.ComparisonType.EqualsTo, _findTextInsuranceOrder.SelectedItems[0].Tag);
+                qualifier.AppendCondition("InsuranceOrder", DynamicQualifier.ComparisonType.Equal, _findTextInsuranceOrder.SelectedItems[0].Tag);
             }
 
             qualifier.BeginGroupCondition(DynamicQualifier.ConjunctorType.And);
-                qualifier.AppendMultipleOrCondition("ARBatchUid", DynamicQualifier.ComparisonType.EqualsTo, _findBatch.SelectedGuids.ConvertToObjectArray());
+                qualifier.AppendMultipleOrCondition("ARBatchUid", DynamicQualifier.ComparisonType.Equal, _findBatch.SelectedGuids.ConvertToObjectArray());
             qualifier.EndGroupCondition();
         }
 

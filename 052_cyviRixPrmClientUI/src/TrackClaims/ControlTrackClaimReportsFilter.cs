@@ -596,7 +596,7 @@ namespace cyviRix.Prm.Client.UI.TrackClaims
                 {
                     arr[i] = _findErrorStatus.SelectedItems.Item(i).Tag;
                 }
-                qualifier.AppendMultipleOrCondition("ErrorStatus", DynamicQualifier.ComparisonType.Equals, arr);
+                qualifier.AppendMultipleOrCondition("ErrorStatus", DynamicQualifier.ComparisonType.Equal, arr);
             }
 
             if( _limitToSuperbillUid != Guid.Empty )

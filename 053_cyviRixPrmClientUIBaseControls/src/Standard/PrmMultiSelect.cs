@@ -405,7 +405,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls.Standard
 	        // column holding a GUID.
 	        string key = pdo.GetGuid(primKeys[0]);
 	        IEntityObject eo = objctx.GetObjectFromTable(map.TableName, new object[] { key }, null,
-	            ObjectContext.LoadRules.Throw | ObjectContext.LoadRules.IncludeLevel0);
+	            ObjectContext.LoadRules.Preferred);
 	        return new PrmDataObject(eo);
 	    }   
 

@@ -2211,7 +2211,7 @@ namespace cyviRix.Framework.Utility
                 // The group covers an appointment moved to a non-telehealth room or left with no
                 // room. Either way the invite is withdrawn.
                 dynamicQualifier.BeginGroupCondition(DynamicQualifier.ConjunctorType.Or);
-                dynamicQualifier.AppendCondition("Appointment.Room.RoomType", DynamicQualifier.ComparisonType.NotEquals, ListRoom.RoomTypes.Telehealth);
+                dynamicQualifier.AppendCondition("Appointment.Room.RoomType", DynamicQualifier.ComparisonType.NotEqual, ListRoom.RoomTypes.Telehealth);
                 dynamicQualifier.AppendCondition("Appointment.RoomUid", null); //IsNull
                 dynamicQualifier.EndGroupCondition();
                 dynamicQualifier.AppendCondition("UninvitedSentToVideoServer", false);

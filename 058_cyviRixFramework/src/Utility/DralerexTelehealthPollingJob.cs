@@ -203,7 +203,7 @@ namespace cyviRix.Framework.Utility
                 var dischargedStatusUid = GetDischargedStatusUid(os);
                 // EncounterReferenceId is taken to be the appointment Guid. A value that is not a
                 // valid Guid throws here, and the exception is logged by ProcessActivity.
-                var appointment = os.GetObjectFromTable<Appointment>(new Guid(activity.EncounterReferenceId), ObjectContext.LoadRules.ExistingUpdate);
+                var appointment = os.GetObjectFromTable<Appointment>(new Guid(activity.EncounterReferenceId), ObjectContext.LoadRules.Preferred);
 
                 if (appointment == null)
                 {
@@ -224,7 +224,7 @@ namespace cyviRix.Framework.Utility
             using (ObjectContext os = _dbContext.DBContext.GetObjectContext("DralerexTelehealthPollingJob.UpdateAppointmentToCheckedIn", true))
             {
                 var checkinStatusUid = GetCheckInStatusUid(os);
-                var appointment = os.GetObjectFromTable<Appointment>(new Guid(activity.EncounterReferenceId), ObjectContext.LoadRules.ExistingUpdate);
+                var appointment = os.GetObjectFromTable<Appointment>(new Guid(activity.EncounterReferenceId), ObjectContext.LoadRules.Preferred);
 
                 if (appointment == null)
                 {
@@ -242,7 +242,7 @@ namespace cyviRix.Framework.Utility
         {
             using (ObjectContext os = _dbContext.DBContext.GetObjectContext("DralerexTelehealthPollingJob.CreateActivityAuditEntry", true))
             {
-                var appointment = os.GetObjectFromTable<Appointment>(new Guid(activity.EncounterReferenceId), ObjectContext.LoadRules.ExistingUpdate);
+                var appointment = os.GetObjectFromTable<Appointment>(new Guid(activity.EncounterReferenceId), ObjectContext.LoadRules.Preferred);
                 if (appointment == null)
                 {
                     throw new Exception("Appointment not found for AppointmentUid = " + activity.EncounterReferenceId);
@@ -253,7 +253,7 @@ namespace cyviRix.Framework.Utility
                 // ParticipantName, but ParticipantReferenceId is still recorded.
                 if (!string.IsNullOrEmpty(activity.ParticipantReferenceId))
                 {
-                    participant = os.GetObjectFromTable<Person>(new Guid(activity.ParticipantReferenceId), ObjectContext.LoadRules.ExistingUpdate);
+                    participant = os.GetObjectFromTable<Person>(new Guid(activity.ParticipantReferenceId), ObjectContext.LoadRules.Preferred);
                 }
 
                 XElement root = new XElement(DralerexTelehealthJob.TelehealthAuditType);
@@ -267,7 +267,7 @@ namespace cyviRix.Framework.Utility
         {
             using (ObjectContext os = _dbContext.DBContext.GetObjectContext("DralerexTelehealthPollingJob.CreateNonPatientCheckin", true))
             {
-                var appointment = os.GetObjectFromTable<Appointment>(new Guid(activity.EncounterReferenceId), ObjectContext.LoadRules.ExistingUpdate);
+                var appointment = os.GetObjectFromTable<Appointment>(new Guid(activity.EncounterReferenceId), ObjectContext.LoadRules.Preferred);
                 if (appointment == null)
                 {
                     throw new Exception("Appointment not found for AppointmentUid = " + activity.EncounterReferenceId);
@@ -276,7 +276,7 @@ namespace cyviRix.Framework.Utility
                 Person participant = null;
                 if (!string.IsNullOrEmpty(activity.ParticipantReferenceId))
                 {
-                    participant = os.GetObjectFromTable<Person>(new Guid(activity.ParticipantReferenceId), ObjectContext.LoadRules.ExistingUpdate);
+                    participant = os.GetObjectFromTable<Person>(new Guid(activity.ParticipantReferenceId), ObjectContext.LoadRules.Preferred);
                 }
 
                 // Falls back to "Unknown" when the participant id is empty or matches no Person.
@@ -297,7 +297,7 @@ namespace cyviRix.Framework.Utility
         {
             using (ObjectContext os = _dbContext.DBContext.GetObjectContext("DralerexTelehealthPollingJob.CreateActivityAuditEntry", true))
             {
-                var appointment = os.GetObjectFromTable<Appointment>(new Guid(activity.EncounterReferenceId), ObjectContext.LoadRules.ExistingUpdate);
+                var appointment = os.GetObjectFromTable<Appointment>(new Guid(activity.EncounterReferenceId), ObjectContext.LoadRules.Preferred);
 
                 if (appointment == null)
                 {
@@ -312,7 +312,7 @@ namespace cyviRix.Framework.Utility
                 Person participant = null;
                 if (!string.IsNullOrEmpty(activity.ParticipantReferenceId))
                 {
-                    participant = os.GetObjectFromTable<Person>(new Guid(activity.ParticipantReferenceId), ObjectContext.LoadRules.ExistingUpdate);
+                    participant = os.GetObjectFromTable<Person>(new Guid(activity.ParticipantReferenceId), ObjectContext.LoadRules.Preferred);
                 }
                 AddActivityAuditCommonValues(activity, root, appointment, participant);
 
@@ -324,7 +324,7 @@ namespace cyviRix.Framework.Utility
         {
             using (ObjectContext os = _dbContext.DBContext.GetObjectContext("DralerexTelehealthPollingJob.CreateDischargedAuditEntry", true))
             {
-                var appointment = os.GetObjectFromTable<Appointment>(new Guid(activity.EncounterReferenceId), ObjectContext.LoadRules.ExistingUpdate);
+                var appointment = os.GetObjectFromTable<Appointment>(new Guid(activity.EncounterReferenceId), ObjectContext.LoadRules.Preferred);
                 if (appointment == null)
                 {
                     throw new Exception("Appointment not found for AppointmentUid = " + activity.EncounterReferenceId);
@@ -338,7 +338,7 @@ namespace cyviRix.Framework.Utility
                 Person participant = null;
                 if (!string.IsNullOrEmpty(activity.ParticipantReferenceId))
                 {
-                    participant = os.GetObjectFromTable<Person>(new Guid(activity.ParticipantReferenceId), ObjectContext.LoadRules.ExistingUpdate);
+                    participant = os.GetObjectFromTable<Person>(new Guid(activity.ParticipantReferenceId), ObjectContext.LoadRules.Preferred);
                 }
                 AddActivityAuditCommonValues(activity, root, appointment, participant);
 
@@ -372,13 +372,13 @@ namespace cyviRix.Framework.Utility
                 // missing appointment is not an error here.
                 if (!string.IsNullOrEmpty(activity.EncounterReferenceId))
                 {
-                    appointment = os.GetObjectFromTable<Appointment>(new Guid(activity.EncounterReferenceId), ObjectContext.LoadRules.ExistingUpdate);
+                    appointment = os.GetObjectFromTable<Appointment>(new Guid(activity.EncounterReferenceId), ObjectContext.LoadRules.Preferred);
                 }
 
                 Person participant = null;
                 if (!string.IsNullOrEmpty(activity.ParticipantReferenceId))
                 {
-                    participant = os.GetObjectFromTable<Person>(new Guid(activity.ParticipantReferenceId), ObjectContext.LoadRules.ExistingUpdate);
+                    participant = os.GetObjectFromTable<Person>(new Guid(activity.ParticipantReferenceId), ObjectContext.LoadRules.Preferred);
                 }
 
                 AddActivityAuditCommonValues(activity, root, appointment, participant);
@@ -431,7 +431,7 @@ namespace cyviRix.Framework.Utility
             using (ObjectContext os = _dbContext.DBContext.GetObjectContext("DralerexTelehealthPollingJob.UpdateAppointmentToTelehealthPatientCanceled", true))
             {
                 var canceledStatusUid = GetCancelStatusUid(os);
-                var appointment = os.GetObjectFromTable<Appointment>(new Guid(activity.EncounterReferenceId), ObjectContext.LoadRules.ExistingUpdate);
+                var appointment = os.GetObjectFromTable<Appointment>(new Guid(activity.EncounterReferenceId), ObjectContext.LoadRules.Preferred);
 
                 if (appointment == null)
                 {

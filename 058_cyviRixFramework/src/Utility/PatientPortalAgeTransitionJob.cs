@@ -39,7 +39,7 @@ namespace cyviRix.Framework.Utility
                 var lastJobHistoryCol = objectContext.GetObjects(
                         fs
                         , false
-                        , GetObjectsRules.IncludeSecurityOffInMemoryCheck
+                        , GetObjectsRules.Default
                         );
 
                 if (lastJobHistoryCol.Count > 0)

@@ -24,7 +24,7 @@ namespace cyviRix.Framework.Utility
                     oc.FetchObjectGraph<ViewVisitsWithoutSuperbill>("LoadVisitsWithoutSuperbillForGenerationJob", null);
                     FetchSpecification fs = new FetchSpecification(ObjectContext.EntityMapFactory.GetMap(typeof(ViewVisitsWithoutSuperbill), true));
                     // The -1 passed with SupportPaging is taken to mean no row limit.
-                    IEntityObjectList viewVisitsWithoutSuperbills = oc.GetObjects(fs, false, GetObjectsRules.SupportPaging, -1);
+                    IEntityObjectList viewVisitsWithoutSuperbills = oc.GetObjects(fs, false, GetObjectsRules.Default, -1);
                     foreach (ViewVisitsWithoutSuperbill visit in viewVisitsWithoutSuperbills)
                     {
                         try

@@ -246,7 +246,7 @@ namespace PRMAppServer
                                 {
                                     // If the uid is not in the table, timespan is dereferenced as
                                     // null, and the resulting exception fails this patient.
-                                    var timespan = objContext.GetObjectFromTable<ListTimespan>(timespanUnitUid, ObjectContext.LoadRules.Complete);
+                                    var timespan = objContext.GetObjectFromTable<ListTimespan>(timespanUnitUid, ObjectContext.LoadRules.Preferred);
                                     parameters.limitTimespan = new cyviRix.Framework.Util.TimespanCalculator(timespan.DataXml);
                                 }
                             }
@@ -355,7 +355,7 @@ namespace PRMAppServer
                                 foreach (var file in chart.Files)
                                 {
                                     // Pull the raw attachment
-                                    RawAttachment attachment = objContext.GetObjectFromTable<RawAttachment>(file.AttachmentUid, ObjectContext.LoadRules.Complete);
+                                    RawAttachment attachment = objContext.GetObjectFromTable<RawAttachment>(file.AttachmentUid, ObjectContext.LoadRules.Preferred);
 
                                     string newFileNameWithUid = file.FileName;
                                     // Attachments without loaded content are skipped silently and

@@ -49,7 +49,7 @@ namespace AppService.DataAccessLayer.AddIn.NoteProcessors
 
             using (var objectContext = _contextProvider.GetDefaultObjectContext("AlcoholMisuse"))
             {
-                var addin = objectContext.GetObjectFromTable<ListAddIn>(addinUid, Neo.Core.ObjectContext.LoadRules.UseCachedInstance);
+                var addin = objectContext.GetObjectFromTable<ListAddIn>(addinUid, Neo.Core.ObjectContext.LoadRules.Preferred);
                 _config = AddInNoteProcessorUtility.GetConfiguration<AlcoholMisuseProcessorConfiguration>(addin.ConfigurationData);
                 _listeners = _config.ListenerItems;
             }

@@ -77,7 +77,7 @@ namespace AppService.DataAccessLayer.AddIn.NoteProcessors
 
             using (var context = _contextProvider.GetDefaultObjectContext("BloodPressure"))
             {
-                var config = context.GetObjectFromTable<ListAddIn>(addinUid, Neo.Core.ObjectContext.LoadRules.Active);
+                var config = context.GetObjectFromTable<ListAddIn>(addinUid, Neo.Core.ObjectContext.LoadRules.Preferred);
 
                 _config = AddInNoteProcessorUtility.GetConfiguration<BloodPressureProcessorConfiguration>(config.ConfigurationData);
                 _listeners = _config.ListenerItems;

@@ -132,7 +132,7 @@ namespace AppService.DataAccessLayer.AddIn.NoteProcessors
             {
                 // The configuration is read once here, when the processor is constructed. Changes
                 // to the add-in afterwards are not seen by this instance.
-                ListAddIn listAddIn = objectContext.GetObjectFromTable<ListAddIn>(addinUid, ObjectContext.LoadRules.WithTimestamp);
+                ListAddIn listAddIn = objectContext.GetObjectFromTable<ListAddIn>(addinUid, ObjectContext.LoadRules.Preferred);
                 this._config = AddInNoteProcessorUtility.GetConfiguration<BmiProcessorConfiguration>(listAddIn.ConfigurationData);
                 this._listeners = this._config.ListenerItems;
             }

@@ -50,7 +50,7 @@ namespace AppService.DataAccessLayer.AddIn.NoteProcessors
 
 			using (var contextManager = _contextProvider.GetDefaultObjectContext("DepressionScreeningForm"))
 			{
-				var addIn = contextManager.GetObjectFromTable<ListAddIn>(addinUid, ObjectContext.LoadRules.IncludeDisplayedObjects);
+				var addIn = contextManager.GetObjectFromTable<ListAddIn>(addinUid, ObjectContext.LoadRules.Preferred);
 				_config = AddInNoteProcessorUtility.GetConfiguration<DepressionScreeningFormProcessorConfiguration>(addIn.ConfigurationData);
 				_listeners = _config.ListenerItems;
 			}

@@ -56,7 +56,7 @@ namespace AppService.DataAccessLayer.AddIn.NoteProcessors
             {
                 // Configuration is loaded once per instance, so later changes need a new
                 // processor.
-                var listConfig = dataContext.GetObjectFromTable<ListAddIn>(addinUid, Neo.Core.ObjectContext.LoadRules.WithStructure | Neo.Core.ObjectContext.LoadRules.WithProperties);
+                var listConfig = dataContext.GetObjectFromTable<ListAddIn>(addinUid, Neo.Core.ObjectContext.LoadRules.Preferred | Neo.Core.ObjectContext.LoadRules.Preferred);
 
                 _config = AddInNoteProcessorUtility.GetConfiguration<PositiveSmokingProcessorConfiguration>(listConfig.ConfigurationData);
                 _listeners = _config.ListenerItems;

@@ -42,7 +42,7 @@ namespace AppService.DataAccessLayer.AddIn.NoteProcessors
             _contextProvider = contextProvider;
             using (var c = _contextProvider.GetDefaultObjectContext("ResultProcessor", null))
             {
-                _config = AddInNoteProcessorUtility.GetConfiguration<ResultsProcessorConfiguration>(c.GetObjectFromTable<ListAddIn>(addinUid, ObjectContext.LoadRules.UseCache).ConfigurationData);
+                _config = AddInNoteProcessorUtility.GetConfiguration<ResultsProcessorConfiguration>(c.GetObjectFromTable<ListAddIn>(addinUid, ObjectContext.LoadRules.Preferred).ConfigurationData);
             }
         }
 

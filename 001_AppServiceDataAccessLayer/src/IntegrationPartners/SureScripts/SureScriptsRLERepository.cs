@@ -102,7 +102,7 @@ namespace AppService.DataAccessLayer.IntegrationPartners.SureScripts
             // An empty ProviderUid means no provider is assigned, so no name lookup is done.
             if (hiePatientDto.ProviderUid != Guid.Empty)
             {
-                var provider = context.GetObjectFromTable<Person>(hiePatientDto.ProviderUid, ObjectContext.LoadRules.IncludeRelatedProperties);
+                var provider = context.GetObjectFromTable<Person>(hiePatientDto.ProviderUid, ObjectContext.LoadRules.Preferred);
                 if (provider != null)
                 {
                     hiePatientDto.ProviderName = provider.FullName;
@@ -120,7 +120,7 @@ namespace AppService.DataAccessLayer.IntegrationPartners.SureScripts
         }
         public string SendPatientRequest(ObjectContext context, Guid patientUid)
         {
-            var patient = context.GetObjectFromTable<Patient>(patientUid, ObjectContext.LoadRules.IncludeRelatedProperties);
+            var patient = context.GetObjectFromTable<Patient>(patientUid, ObjectContext.LoadRules.Preferred);
             return SendPatientRequest(patient);
         }
 
@@ -156,7 +156,7 @@ namespace AppService.DataAccessLayer.IntegrationPartners.SureScripts
                 // fetched from the network by its URL.
                 if (!(document.AttachmentUid == Guid.Empty || document.AttachmentUid == null))
                 {
-                    var attach = context.GetObjectFromTable<Attachment>(document.AttachmentUid, ObjectContext.LoadRules.IncludeRelatedProperties);
+                    var attach = context.GetObjectFromTable<Attachment>(document.AttachmentUid, ObjectContext.LoadRules.Preferred);
                     if (attach != null)
                     {
                         // The stored bytes are base64-encoded because the image converters and
@@ -653,7 +653,7 @@ namespace AppService.DataAccessLayer.IntegrationPartners.SureScripts
             var config = new EnvironmentConfiguration();
             using (var context = _dbContextProvider.GetDefaultObjectContext(GetType().FullName))
             {
-                var partner = context.GetObjectFromTable<ListIntegrationPartner>(SystemGuid.ListIntegrationPartnerSureScriptsNRLEUid, ObjectContext.LoadRules.IncludeRelatedProperties);
+                var partner = context.GetObjectFromTable<ListIntegrationPartner>(SystemGuid.ListIntegrationPartnerSureScriptsNRLEUid, ObjectContext.LoadRules.Preferred);
                 if (!string.IsNullOrWhiteSpace(partner?.AdditionalOutboundXML))
                 {
                     using (var memoryStream = new MemoryStream(Encoding.UTF8.GetBytes(partner.AdditionalOutboundXML)))

@@ -135,11 +135,11 @@ namespace AppService.DataAccessLayer.Patients.ExternalPatients
                 dqualifier.AppendInCondition("PatientUid", patientIds);
                 dqualifier.AppendCondition(
                     "ServiceDateStart",
-                    DynamicQualifier.ComparisonType.GreaterOrEqual,
+                    DynamicQualifier.ComparisonType.GreaterThanOrEqual,
                     dayStart);
                 dqualifier.AppendCondition(
                     "ServiceDateStart",
-                    DynamicQualifier.ComparisonType.Less,
+                    DynamicQualifier.ComparisonType.LessThan,
                     dayEnd);
 
                 var fetch = new FetchSpecification(ObjectContext.EntityMapFactory.GetMap(typeof(Superbill), true))

@@ -57,7 +57,7 @@ namespace AppService.DataAccessLayer.Settings.PatientPortal
 
                     // The tagline is read from cache only, so it can be null when not cached; it
                     // is still added, with a null Value.
-                    var tagline = objectContext.GetObjectFromTable<ListProductParameter>(SystemGuid.ProductParameter_PatientPortalTagLine, ObjectContext.LoadRules.AttemptFromCacheOnly)?.StringValue?.Trim();
+                    var tagline = objectContext.GetObjectFromTable<ListProductParameter>(SystemGuid.ProductParameter_PatientPortalTagLine, ObjectContext.LoadRules.LocalOnly)?.StringValue?.Trim();
                     // The tagline is appended only when the content XML exists; without it the
                     // method returns null and no tagline either.
                     contentAttributesDtos.Add(

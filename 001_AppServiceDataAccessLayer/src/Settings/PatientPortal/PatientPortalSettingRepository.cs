@@ -125,7 +125,7 @@ public class PatientPortalSettingRepository : IPatientPortalSettingRepository
 
             // ToList runs the query before the context is disposed; a lazy sequence returned here
             // would be enumerated after the using block ends.
-            var patientFeature = objectContext.GetObjects(fs, false, GetObjectsRules.IncludeDeleted).MapType<PatientFeatureDto>().ToList();
+            var patientFeature = objectContext.GetObjects(fs, false, GetObjectsRules.Default).MapType<PatientFeatureDto>().ToList();
             return patientFeature;
         }
     }

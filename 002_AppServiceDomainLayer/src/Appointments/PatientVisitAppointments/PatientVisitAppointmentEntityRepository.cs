@@ -274,7 +274,7 @@ namespace AppService.DomainLayer.Appointments.PatientVisitAppointments
             };
 
            // Results are copied to a list so they are read before the caller disposes the context.
-           return ((IEnumerable) objectContext.GetObjects(fetchSpecification, false, GetObjectsRules.ProcessOnServer, -1)).Cast<ViewAppointmentWithGroup>().ToList();
+           return ((IEnumerable) objectContext.GetObjects(fetchSpecification, false, GetObjectsRules.Default, -1)).Cast<ViewAppointmentWithGroup>().ToList();
         }
     }
 }

@@ -216,7 +216,7 @@ namespace AppService.DomainLayer.History.Repositories
         {
             Qualifier qualifier = Qualifier.Format("PatientMedicalDeviceHistoryUid = {0} ", patientMedicalDeviceHistoryId);
             FetchSpecification fetchSpecification = new FetchSpecification(ObjectContext.EntityMapFactory.GetMap(typeof(PatientMedicalDeviceHistory), true)) { Qualifier = qualifier, FetchLimit = 1 };
-            return (PatientMedicalDeviceHistory)objectContext.GetObject(fetchSpecification, GetObjectsRules.RelatedLast);
+            return (PatientMedicalDeviceHistory)objectContext.GetObject(fetchSpecification, GetObjectsRules.Default);
         }
 
         #endregion

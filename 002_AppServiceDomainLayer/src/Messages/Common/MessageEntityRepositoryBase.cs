@@ -147,7 +147,7 @@ namespace AppService.DomainLayer.Messages.Common
                 .AppendCondition("MessageTypeUid", messageTypeId)
                 .AppendCondition("MessageSubTypeUid", messageSubTypeId)
                 .AppendCondition("PersonUid", patientId)
-                .AppendCondition("DateCompleted", DynamicQualifier.ComparisonType.Null)
+                .AppendCondition("DateCompleted", DynamicQualifier.ComparisonType.IsNull)
                 .AppendCondition("StrikeOut", DynamicQualifier.ComparisonType.NotEqual, true);
 
             var fs = new FetchSpecification(ObjectContext.EntityMapFactory.GetMap(typeof(Message)))

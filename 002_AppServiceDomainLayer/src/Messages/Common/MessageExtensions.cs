@@ -22,7 +22,7 @@ namespace AppService.DomainLayer.Messages.Common
             {
                 SortOrderings = new PropertyComparer[]
                     {
-                        new PropertyComparer("CreatedDateTime", SortDirection.ASCENDING)
+                        new PropertyComparer("CreatedDateTime", SortDirection.Ascending)
                     }
             };
 

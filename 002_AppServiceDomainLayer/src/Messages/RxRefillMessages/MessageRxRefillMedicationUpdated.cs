@@ -47,7 +47,7 @@ public class MessageRxRefillMedicationUpdated:MessageRxRefillMedication
             return null;
         }
 
-        return Context.GetObjectFromTable<RelPatientMedication>(relPatientMedicationId.Value, ObjectContext.LoadRules.New);
+        return Context.GetObjectFromTable<RelPatientMedication>(relPatientMedicationId.Value, ObjectContext.LoadRules.Preferred);
     }
 
     public static MessageRxRefillMedicationUpdated Create(MessageRxRefillMedication medication)

@@ -101,7 +101,7 @@ public class RxRefillMedicationItemFactory:IRxRefillMedicationItemFactory
         // Guid.Empty means no link, so no lookup is made.
         if (relPatMedUid != Guid.Empty)
         {
-            var relPatMed = ctx.GetObjectFromTable<RelPatientMedication>(relPatMedUid, LoadRules.New);
+            var relPatMed = ctx.GetObjectFromTable<RelPatientMedication>(relPatMedUid, LoadRules.Preferred);
             if (relPatMed is not null)
             {
                 patMed = relPatMed.Map<PatientMedicationValue>();
@@ -116,7 +116,7 @@ public class RxRefillMedicationItemFactory:IRxRefillMedicationItemFactory
         // null.
         if (denyReasonUid != Guid.Empty)
         {
-            var quesDenyReason = ctx.GetObjectFromTable<ListeRxMessageDenyReason>(denyReasonUid, LoadRules.New);
+            var quesDenyReason = ctx.GetObjectFromTable<ListeRxMessageDenyReason>(denyReasonUid, LoadRules.Preferred);
             if (quesDenyReason is not null)
             {
          denyReason = quesDenyReason.Map<ERxMessageDenyReasonDto>();
@@ -162,7 +162,7 @@ public class RxRefillMedicationItemFactory:IRxRefillMedicationItemFactory
         // prescription.
         if (relVisitMedUid != Guid.Empty)
         {
-            var relVisitMed = context.GetObjectFromTable<RelVisitMedication>(relVisitMedUid, LoadRules.New);
+            var relVisitMed = context.GetObjectFromTable<RelVisitMedication>(relVisitMedUid, LoadRules.Preferred);
 
             if (relVisitMed is not null)
             {

@@ -83,9 +83,9 @@ namespace AppService.DomainLayer.Questionnaire.PatientQuestionnaire
         {
             var whereClause = new DynamicQualifier();
             whereClause.AppendCondition("RelSurveyPatientUid",
-                                        DynamicQualifier.ComparisonType.Equals, relSurveyPatientUid);
+                                        DynamicQualifier.ComparisonType.Equal, relSurveyPatientUid);
             whereClause.AppendCondition("Inactive",
-                                        DynamicQualifier.ComparisonType.Equals, false);
+                                        DynamicQualifier.ComparisonType.Equal, false);
             var fetchSpec = new FetchSpecification(ObjectContext.EntityMapFactory.GetMap(typeof(SurveyResponse), true))
             {
                 Qualifier = whereClause.Qualifer

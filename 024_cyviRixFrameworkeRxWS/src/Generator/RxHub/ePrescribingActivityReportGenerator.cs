@@ -149,7 +149,7 @@ namespace cyviRix.Framework.eRxWS.Generator.RxHub
             FetchSpecification fs = new FetchSpecification(fac.EntityMap);
             fs.FetchLimit = 1;
             fs.Qualifier = oDyn_Qualifier.Qualifer;
-            fs.SortOrderings = new PropertyComparer[] { new PropertyComparer("LastModifiedDate", SortDirection.Default)};
+            fs.SortOrderings = new PropertyComparer[] { new PropertyComparer("LastModifiedDate", SortDirection.Ascending)};
             eRxWSePrescribingActivityReportOutbound par = fac.FindFirst(fs);
             // Successful is checked for DB null first, because reading a null bool property
             // directly is not used here. A null means the outcome is still unknown, so the record
@@ -479,7 +479,7 @@ namespace cyviRix.Framework.eRxWS.Generator.RxHub
             FetchSpecification fs = new FetchSpecification(fac.EntityMap);
             fs.FetchLimit = 1;
             fs.Qualifier = oDyn_Qualifier.Qualifer;
-            fs.SortOrderings = new PropertyComparer[] { new PropertyComparer("LastModifiedDate", SortDirection.Default) };
+            fs.SortOrderings = new PropertyComparer[] { new PropertyComparer("LastModifiedDate", SortDirection.Ascending) };
             // Unloads cached outbound records so the lookup reads the database rather than objects
             // held in the context.
             using (new ObjectContextUnloadType(p_oObjectContext, typeof(eRxWSePrescribingActivityReportOutbound)))

@@ -47,7 +47,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.CarePlan
 			}
 			else if (IsProvider)
 			{
-				var viewFindProvider = context.GetObjectFromTable<ViewFindProvider>(providerUid, ObjectContext.LoadRules.ByUserinterface);
+				var viewFindProvider = context.GetObjectFromTable<ViewFindProvider>(providerUid, ObjectContext.LoadRules.Preferred);
                 // Only a provider found with IsActiveUser equal to 0 is labelled external. A
                 // provider missing from the view is labelled "Provider".
                 Relationship = viewFindProvider != null && viewFindProvider.IsActiveUser == 0 ? "External Provider" : "Provider";

@@ -80,11 +80,11 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.History
             // we may add in the issue date this should occur before this date
             if (asOfDate.HasValue)
             {
-                dq.AppendCondition("ActiveDate", DynamicQualifier.ComparisonType.LessThanOrEqualTo, asOfDate);
+                dq.AppendCondition("ActiveDate", DynamicQualifier.ComparisonType.LessThanOrEqual, asOfDate);
             }
             if (useGroupedHistoryColumn)
             {
-                dq.AppendCondition(groupedHistoryColumnName, DynamicQualifier.ComparisonType.EqualTo, groupedHistoryUid);
+                dq.AppendCondition(groupedHistoryColumnName, DynamicQualifier.ComparisonType.Equal, groupedHistoryUid);
             }
 
             // this means either or needs to be added
@@ -100,7 +100,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.History
                 }
                 dq.EndGroupCondition();
                 // to combine with no visit subquery so we get all.
-                dq.AppendCondition("VisitUid", DynamicQualifier.ComparisonType.EqualTo, Guid.Empty);
+                dq.AppendCondition("VisitUid", DynamicQualifier.ComparisonType.Equal, Guid.Empty);
                 dq.EndGroupCondition();
             }
             return dq;
@@ -429,25 +429,25 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.History
             // history tables need to use the inactive date because SQL Server considers a NULL greater than any date.
             if (!asOfDate.HasValue)
             {
-                dq.AppendCondition("IsCurrentHistoryRow", DynamicQualifier.ComparisonType.EqualTo, true);
+                dq.AppendCondition("IsCurrentHistoryRow", DynamicQualifier.ComparisonType.Equal, true);
             }
 
             if (!showingDeleted)
             {
                 // get those who have not been removed yet that is inActiveDate is null
-                dq.AppendCondition("InactiveDate", DynamicQualifier.ComparisonType.EqualTo, null);
+                dq.AppendCondition("InactiveDate", DynamicQualifier.ComparisonType.Equal, null);
             }
             else
             {
                 // Deleted view: rows still open, or closed rows, or rows flagged IsDelete.
                 dq.BeginGroupCondition(DynamicQualifier.ConjunctorType.And);
-                dq.AppendCondition("InactiveDate", DynamicQualifier.ComparisonType.EqualTo, null);
+                dq.AppendCondition("InactiveDate", DynamicQualifier.ComparisonType.Equal, null);
                 // to convert the date
                 dq.BeginGroupCondition(DynamicQualifier.ConjunctorType.Or);
                 // 1753-01-01 is the smallest SQL Server datetime, so this matches any non-null
                 // InactiveDate.
                 dq.AppendCondition("InactiveDate", DynamicQualifier.ComparisonType.GreaterThan, new NeoDate(1753, 01, 01));
-                dq.AppendCondition("IsDelete", DynamicQualifier.ComparisonType.EqualTo, 1);
+                dq.AppendCondition("IsDelete", DynamicQualifier.ComparisonType.Equal, 1);
                 dq.EndGroupCondition();
                 dq.EndGroupCondition();
             }
@@ -509,7 +509,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.History
             };
 
             DynamicQualifier dq = CreateBasicQualifier(asOfDate, useGroupedHistoryColumn);
-            dq.AppendCondition("GroupingUid", DynamicQualifier.ComparisonType.EqualTo, groupingUid);
+            dq.AppendCondition("GroupingUid", DynamicQualifier.ComparisonType.Equal, groupingUid);
 
 
             // the any specific qualifiers these become ANDED together if not null

@@ -80,10 +80,10 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.PatientHistory
             DynamicQualifier dynamicQualifier = new DynamicQualifier();
 
             dynamicQualifier.AppendCondition("ActiveDate", DynamicQualifier.ComparisonType.LessThanOrEqual, existingRow.ActiveDate);
-            dynamicQualifier.AppendCondition("GroupingUid", DynamicQualifier.ComparisonType.Equals, patientProblemDiagnosisGroupingUid);
-            dynamicQualifier.AppendCondition("IsCurrentHistoryRow", DynamicQualifier.ComparisonType.Equals, true);
-            dynamicQualifier.AppendCondition("IsDelete", DynamicQualifier.ComparisonType.Equals, false);
-            dynamicQualifier.AppendCondition("InactiveDate", DynamicQualifier.ComparisonType.Equals, null);
+            dynamicQualifier.AppendCondition("GroupingUid", DynamicQualifier.ComparisonType.Equal, patientProblemDiagnosisGroupingUid);
+            dynamicQualifier.AppendCondition("IsCurrentHistoryRow", DynamicQualifier.ComparisonType.Equal, true);
+            dynamicQualifier.AppendCondition("IsDelete", DynamicQualifier.ComparisonType.Equal, false);
+            dynamicQualifier.AppendCondition("InactiveDate", DynamicQualifier.ComparisonType.Equal, null);
             fetchSpec.Qualifier = dynamicQualifier.Qualifer;
             // Sorting by ActiveDate and then Sequence, both descending, puts the latest row first,
             // so the FetchLimit of 1 keeps that one; Sequence breaks ties between rows sharing an

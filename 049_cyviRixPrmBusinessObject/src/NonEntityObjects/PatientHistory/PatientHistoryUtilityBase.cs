@@ -78,9 +78,9 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.PatientHistory
 
 			if (asOfDate.HasValue)
 			{
-				qualifier.AppendCondition("ActiveDate", DynamicQualifier.ComparisonType.LessThanOrEqualTo, asOfDate);
+				qualifier.AppendCondition("ActiveDate", DynamicQualifier.ComparisonType.LessThanOrEqual, asOfDate);
 			}
-			qualifier.AppendCondition("PatientUid", DynamicQualifier.ComparisonType.EqualTo, patientUid);
+			qualifier.AppendCondition("PatientUid", DynamicQualifier.ComparisonType.Equal, patientUid);
 
 
 
@@ -92,10 +92,10 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.PatientHistory
                     qualifier.BeginGroupCondition(DynamicQualifier.ConjunctorType.Or);
                         for (int i = 0; i < this.restrictedVisitUids.Count; i++)
                         {
-                            qualifier.AppendCondition("VisitUid", DynamicQualifier.ComparisonType.NotEqualTo, this.restrictedVisitUids[i]);
+                            qualifier.AppendCondition("VisitUid", DynamicQualifier.ComparisonType.NotEqual, this.restrictedVisitUids[i]);
                         }
                     qualifier.EndGroupCondition();
-                    qualifier.AppendCondition("VisitUid", DynamicQualifier.ComparisonType.EqualTo, Guid.Empty);
+                    qualifier.AppendCondition("VisitUid", DynamicQualifier.ComparisonType.Equal, Guid.Empty);
                 qualifier.EndGroupCondition();
             }
 
@@ -380,7 +380,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.PatientHistory
             // With no as-of date only rows flagged current are fetched.
             if (!asOfDate.HasValue)
             {
-                qualifier.AppendCondition("IsCurrentHistoryRow", DynamicQualifier.ComparisonType.EqualTo, true);
+                qualifier.AppendCondition("IsCurrentHistoryRow", DynamicQualifier.ComparisonType.Equal, true);
             }
             
             fetchSpec.Qualifier = qualifier.Qualifer;
@@ -461,7 +461,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.PatientHistory
             FetchSpecification fetchSpec = new FetchSpecification(emap);
 
             DynamicQualifier qualifier = CreateBasicQualifier(asOfDate);
-            qualifier.AppendCondition("GroupingUid", DynamicQualifier.ComparisonType.EqualTo, groupingUid);
+            qualifier.AppendCondition("GroupingUid", DynamicQualifier.ComparisonType.Equal, groupingUid);
             this.AddAdditionalQualifier(qualifier);
             fetchSpec.Qualifier = qualifier.Qualifer;
 

@@ -24,8 +24,8 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.PatientHistory
          {
             var specification = new FetchSpecification(typeof(PatientPersistentNoteHistory));
             var qualifiers = new DynamicQualifier();
-            qualifiers.AppendCondition("PatientUid", DynamicQualifier.ComparisonType.EqualTo, patientUid);
-            qualifiers.AppendCondition("DataTypeId", DynamicQualifier.ComparisonType.EqualTo, dataTypeId);
+            qualifiers.AppendCondition("PatientUid", DynamicQualifier.ComparisonType.Equal, patientUid);
+            qualifiers.AppendCondition("DataTypeId", DynamicQualifier.ComparisonType.Equal, dataTypeId);
             if (onlyIsCurrentHistoryRow)
             {
                 qualifiers.AppendCondition("IsCurrentHistoryRow", true);
@@ -34,12 +34,12 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.PatientHistory
        
             if (PPDHGroupingUid != Guid.Empty)
             {
-                qualifiers.AppendCondition("PPDHGroupingUid", DynamicQualifier.ComparisonType.EqualTo, PPDHGroupingUid);
+                qualifiers.AppendCondition("PPDHGroupingUid", DynamicQualifier.ComparisonType.Equal, PPDHGroupingUid);
             }
 
             if (PPHGroupingUid != Guid.Empty)
             {
-                qualifiers.AppendCondition("PPHGroupingUid", DynamicQualifier.ComparisonType.EqualTo, PPHGroupingUid);
+                qualifiers.AppendCondition("PPHGroupingUid", DynamicQualifier.ComparisonType.Equal, PPHGroupingUid);
             }
 
             specification.Qualifier = qualifiers.Qualifer;
@@ -54,24 +54,24 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.PatientHistory
         {
             var specification = new FetchSpecification(typeof(PatientPersistentNoteHistory));
             var qualifiers = new DynamicQualifier();
-            qualifiers.AppendCondition("PatientUid", DynamicQualifier.ComparisonType.EqualTo, patientUid);
-            qualifiers.AppendCondition("DataTypeId", DynamicQualifier.ComparisonType.EqualTo, dataTypeId);
+            qualifiers.AppendCondition("PatientUid", DynamicQualifier.ComparisonType.Equal, patientUid);
+            qualifiers.AppendCondition("DataTypeId", DynamicQualifier.ComparisonType.Equal, dataTypeId);
 
             // With no as-of date, only rows without an InactiveDate count as in effect. With a
             // date, the row must have become active on or before it.
             if (!asOfDate.HasValue)
             {
-                qualifiers.AppendCondition("InactiveDate", DynamicQualifier.ComparisonType.EqualTo, null);
+                qualifiers.AppendCondition("InactiveDate", DynamicQualifier.ComparisonType.Equal, null);
             }
             else
             {
-                qualifiers.AppendCondition("ActiveDate", DynamicQualifier.ComparisonType.LessThanEqualTo, asOfDate);
+                qualifiers.AppendCondition("ActiveDate", DynamicQualifier.ComparisonType.LessThanOrEqual, asOfDate);
                 // The two InactiveDate tests sit in their own group, joined to the rest with And.
                 // A row that stays open past the date, or has no end, still matches.
                 qualifiers.BeginGroupCondition(DynamicQualifier.ConjunctorType.And);
                 qualifiers.AppendCondition
-                    ("InactiveDate", DynamicQualifier.ComparisonType.GreaterThanEqualTo, asOfDate);
-                qualifiers.AppendCondition("InactiveDate", DynamicQualifier.ComparisonType.EqualTo, null);
+                    ("InactiveDate", DynamicQualifier.ComparisonType.GreaterThanOrEqual, asOfDate);
+                qualifiers.AppendCondition("InactiveDate", DynamicQualifier.ComparisonType.Equal, null);
                 qualifiers.EndGroupCondition();
             }
 
@@ -81,12 +81,12 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.PatientHistory
             // empty grouping.
             if (dataTypeId == PatientPersistentNoteHistory.DataTypeIds.ProblemDiagnosis)
             {
-                qualifiers.AppendCondition("PPDHGroupingUid", DynamicQualifier.ComparisonType.EqualTo, PPDHGroupingUid);
+                qualifiers.AppendCondition("PPDHGroupingUid", DynamicQualifier.ComparisonType.Equal, PPDHGroupingUid);
             }
 
             if (dataTypeId == PatientPersistentNoteHistory.DataTypeIds.ProcedureHistory)
             {
-                qualifiers.AppendCondition("PPHGroupingUid", DynamicQualifier.ComparisonType.EqualTo, PPHGroupingUid);
+                qualifiers.AppendCondition("PPHGroupingUid", DynamicQualifier.ComparisonType.Equal, PPHGroupingUid);
             }
 
             specification.Qualifier = qualifiers.Qualifer;

@@ -354,7 +354,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.PatientHistory
 
                 // The disease load starts here and is read through Result further down, which
                 // blocks until the load finishes.
-                Task<ListDisease> diseaseTask = objectContext.GetObjectFromTableAsync<ListDisease>(diseaseUid, ObjectContext.LoadRules.IfNotPresent);
+                Task<ListDisease> diseaseTask = objectContext.GetObjectFromTableAsync<ListDisease>(diseaseUid, ObjectContext.LoadRules.Preferred);
                 Visit visit = new VisitFactory(objectContext).FindObject(visitUid);
 
                 if (ppdh == null)
@@ -421,7 +421,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.PatientHistory
                         tmVisitComplexity.ProblemDiagnosisChecked = 1;
                     }
 
-                    Provider provider = await objectContext.GetObjectFromTableAsync<Provider>(providerUid, ObjectContext.LoadRules.IfNotPresent);
+                    Provider provider = await objectContext.GetObjectFromTableAsync<Provider>(providerUid, ObjectContext.LoadRules.Preferred);
                     if (provider != null)
                     {
                         ppdh.ProviderUid = providerUid;
@@ -869,7 +869,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.PatientHistory
                 // get problems already in this patientshistory
                 FetchSpecification<PatientProblemDiagnosisHistory> ppdhFetchSpec = new FetchSpecification<PatientProblemDiagnosisHistory>();
                 ppdhFetchSpec.Qualifier = Qualifier.Format("PatientUid = {0} AND IsPatientProblem = 1 AND IsCurrentHistoryRow = 1", patientUid);
-                IEntityObjectList<PatientProblemDiagnosisHistory> ppdhList = await objectContext.GetObjectsAsync<PatientProblemDiagnosisHistory>(ppdhFetchSpec, false, GetObjectsRules.IfNotPresent);
+                IEntityObjectList<PatientProblemDiagnosisHistory> ppdhList = await objectContext.GetObjectsAsync<PatientProblemDiagnosisHistory>(ppdhFetchSpec, false, GetObjectsRules.Default);
 
                 // look over the breakouts to see if the problem has already been added
                 string newCode9 = visitDiagnosis.Code9;
@@ -1106,7 +1106,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.PatientHistory
                 // use the inactive date to figure out if they are active or not
                 qb.BeginGroupCondition(DynamicQualifier.ConjunctorType.And);
                 qb.AppendCondition("InactiveDate", DynamicQualifier.ComparisonType.Equal, null);
-                qb.AppendCondition("InactiveDate", DynamicQualifier.ComparisonType.GreaterOrEqual, asOfDate);
+                qb.AppendCondition("InactiveDate", DynamicQualifier.ComparisonType.GreaterThanOrEqual, asOfDate);
                 qb.EndGroupCondition();
             }
 

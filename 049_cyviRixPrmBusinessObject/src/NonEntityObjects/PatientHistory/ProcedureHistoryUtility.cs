@@ -115,7 +115,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.PatientHistory
         /// </summary>
         protected override void AddAdditionalQualifier(DynamicQualifier qualifier)
         {
-            qualifier.AppendCondition("HistoryGroupUid", DynamicQualifier.ComparisonType.EqualTo, this.historyGroupUid);
+            qualifier.AppendCondition("HistoryGroupUid", DynamicQualifier.ComparisonType.Equal, this.historyGroupUid);
         }
 
         protected ListProcedureHistoryTerm FindProcedureHistoryTerm(Guid procedureUid)
@@ -159,10 +159,10 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.PatientHistory
         {
             FetchSpecification fSpec = new FetchSpecification(typeof(PatientProcedureHistory));
             DynamicQualifier q = new DynamicQualifier();
-            q.AppendCondition("PatientUid", DynamicQualifier.ComparisonType.EqualTo, this.patientUid);
-            q.AppendCondition("IsCurrentHistoryRow", DynamicQualifier.ComparisonType.EqualTo, true);
-            q.AppendCondition("HistoryGroupUid", DynamicQualifier.ComparisonType.EqualTo, lpht.HistoryGroupUid);
-            q.AppendCondition("ProcedureHistoryTermUid", DynamicQualifier.ComparisonType.EqualTo, lpht.ProcedureHistoryTermUid);
+            q.AppendCondition("PatientUid", DynamicQualifier.ComparisonType.Equal, this.patientUid);
+            q.AppendCondition("IsCurrentHistoryRow", DynamicQualifier.ComparisonType.Equal, true);
+            q.AppendCondition("HistoryGroupUid", DynamicQualifier.ComparisonType.Equal, lpht.HistoryGroupUid);
+            q.AppendCondition("ProcedureHistoryTermUid", DynamicQualifier.ComparisonType.Equal, lpht.ProcedureHistoryTermUid);
             fSpec.Qualifier = q.Qualifer;
             IEntityObjectList<PatientProcedureHistory> pphList = (IEntityObjectList<PatientProcedureHistory>)objectContext.GetLocalObjects(fSpec);
             ((IEntityObjectList)pphList).Sort("Sequence", SortDirection.Descending);
@@ -173,10 +173,10 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.PatientHistory
         {
             FetchSpecification fSpec = new FetchSpecification(typeof(PatientProcedureHistory));
             DynamicQualifier q = new DynamicQualifier();
-            q.AppendCondition("PatientUid", DynamicQualifier.ComparisonType.EqualTo, this.patientUid);
-            q.AppendCondition("IsCurrentHistoryRow", DynamicQualifier.ComparisonType.EqualTo, true);
-            q.AppendCondition("HistoryGroupUid", DynamicQualifier.ComparisonType.EqualTo, historyGroupUid);
-            q.AppendCondition("ProcedureUid", DynamicQualifier.ComparisonType.EqualTo, procedureUid);
+            q.AppendCondition("PatientUid", DynamicQualifier.ComparisonType.Equal, this.patientUid);
+            q.AppendCondition("IsCurrentHistoryRow", DynamicQualifier.ComparisonType.Equal, true);
+            q.AppendCondition("HistoryGroupUid", DynamicQualifier.ComparisonType.Equal, historyGroupUid);
+            q.AppendCondition("ProcedureUid", DynamicQualifier.ComparisonType.Equal, procedureUid);
             fSpec.Qualifier = q.Qualifer;
             IEntityObjectList<PatientProcedureHistory> pphList = (IEntityObjectList<PatientProcedureHistory>)objectContext.GetLocalObjects(fSpec);
             ((IEntityObjectList)pphList).Sort("Sequence", SortDirection.Descending);
@@ -514,18 +514,18 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.PatientHistory
             this.historyGroupUid = vp.AddToHistoryGroupUid;
             FetchSpecification fSpec = new FetchSpecification(typeof(PatientProcedureHistory));
             DynamicQualifier q = new DynamicQualifier();
-            q.AppendCondition("PatientUid", DynamicQualifier.ComparisonType.EqualTo, this.patientUid);
+            q.AppendCondition("PatientUid", DynamicQualifier.ComparisonType.Equal, this.patientUid);
 
             // With an empty visit uid the search covers all of the patient's visits.
             if (this.visitUid != Guid.Empty)
             {
-                q.AppendCondition("VisitUid", DynamicQualifier.ComparisonType.EqualTo, this.visitUid);
+                q.AppendCondition("VisitUid", DynamicQualifier.ComparisonType.Equal, this.visitUid);
             }
 
             // Must also add the HistoryGroupUid to the qualifier because when the patient is re-added to the same visit
             // even though it's a different history group the procuedure history remains after a refresh of the visit,
             // which causes both HIs to appear in the visit.
-            q.AppendCondition("HistoryGroupUid", DynamicQualifier.ComparisonType.EqualTo, this.historyGroupUid);
+            q.AppendCondition("HistoryGroupUid", DynamicQualifier.ComparisonType.Equal, this.historyGroupUid);
 
             // An empty visit procedure uid adds no visit procedure condition, so the newest row
             // for the visit and group is returned.
@@ -533,11 +533,11 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.PatientHistory
             {
                 if (vp.IsPerformed)
                 {
-                    q.AppendCondition("PerformVisitProcedureUid", DynamicQualifier.ComparisonType.EqualTo, vp.VisitProcedureUid);
+                    q.AppendCondition("PerformVisitProcedureUid", DynamicQualifier.ComparisonType.Equal, vp.VisitProcedureUid);
                 }
                 else
                 {
-                    q.AppendCondition("OrderedVisitProcedureUid", DynamicQualifier.ComparisonType.EqualTo, vp.VisitProcedureUid);
+                    q.AppendCondition("OrderedVisitProcedureUid", DynamicQualifier.ComparisonType.Equal, vp.VisitProcedureUid);
                 }
             }
             fSpec.Qualifier = q.Qualifer;

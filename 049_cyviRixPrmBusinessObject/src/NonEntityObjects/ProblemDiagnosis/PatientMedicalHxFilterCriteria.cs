@@ -40,7 +40,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.ProblemDiagnosis
         public PatientMedicalHxFilterCriteria(Guid FilterUid, ObjectContext objectContext)
             : this()
         {
-            var listfilter = objectContext.GetObjectFromTable<ListFilter>(FilterUid, Neo.Core.ObjectContext.LoadRules.RefreshDB);
+            var listfilter = objectContext.GetObjectFromTable<ListFilter>(FilterUid, Neo.Core.ObjectContext.LoadRules.ForceReload);
             GetHxFilter(listfilter);
         }
 

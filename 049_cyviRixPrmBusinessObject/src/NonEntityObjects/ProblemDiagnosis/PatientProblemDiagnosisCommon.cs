@@ -105,11 +105,11 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.ProblemDiagnosis
         {
             FetchSpecification spec = new FetchSpecification(typeof(PatientProblemDiagnosis));
             DynamicQualifier q = new DynamicQualifier();
-            q.AppendCondition("PatientUid", DynamicQualifier.ComparisonType.EQ, this.patientUid);
-            q.AppendCondition("InactiveDate", DynamicQualifier.ComparisonType.EQ, null);
-            q.AppendCondition("DiseaseUid", DynamicQualifier.ComparisonType.EQ, diseaseUid);
-            q.AppendCondition("Code9", DynamicQualifier.ComparisonType.EQ, code9);
-            q.AppendCondition("Code10", DynamicQualifier.ComparisonType.EQ, code10);
+            q.AppendCondition("PatientUid", DynamicQualifier.ComparisonType.Equal, this.patientUid);
+            q.AppendCondition("InactiveDate", DynamicQualifier.ComparisonType.Equal, null);
+            q.AppendCondition("DiseaseUid", DynamicQualifier.ComparisonType.Equal, diseaseUid);
+            q.AppendCondition("Code9", DynamicQualifier.ComparisonType.Equal, code9);
+            q.AppendCondition("Code10", DynamicQualifier.ComparisonType.Equal, code10);
             spec.Qualifier = q.Qualifer;
             IEntityObjectList<PatientProblemDiagnosis> ppds = (IEntityObjectList<PatientProblemDiagnosis>)objectContext.GetLocalObjects(spec);
             ppds.Sort("RecordDateTime", SortDirection.Descending);
@@ -512,10 +512,10 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.ProblemDiagnosis
             // rows for any disease with those codes.
             if (diseaseUid != Guid.Empty)
             {
-                q.AppendCondition("DiseaseUid", DynamicQualifier.ComparisonType.EQ, diseaseUid);
+                q.AppendCondition("DiseaseUid", DynamicQualifier.ComparisonType.Equal, diseaseUid);
             }
-            q.AppendCondition("Code9", DynamicQualifier.ComparisonType.EQ, code9);
-            q.AppendCondition("Code10", DynamicQualifier.ComparisonType.EQ, code10);
+            q.AppendCondition("Code9", DynamicQualifier.ComparisonType.Equal, code9);
+            q.AppendCondition("Code10", DynamicQualifier.ComparisonType.Equal, code10);
             spec.Qualifier = q.Qualifer;
             IEntityObjectList<PatientProblemDiagnosis> ppds = (IEntityObjectList<PatientProblemDiagnosis>)objectContext.GetLocalObjects(spec);
             ppds.Sort(new PatientProblemDiagnosisRecordDateComparer(true));

@@ -263,7 +263,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.ProblemDiagnosis
 				newQualfier.AppendCondition("ActiveDate", DynamicQualifier.ComparisonType.LessThanOrEqual, asOfDate);
 			}
 
-			newQualfier.AppendCondition("PatientUid", DynamicQualifier.ComparisonType.Equals, patientUid);
+			newQualfier.AppendCondition("PatientUid", DynamicQualifier.ComparisonType.Equal, patientUid);
 
 			if ((restrictedVisitUids != null) && (restrictedVisitUids.Count > 0))
 			{
@@ -275,11 +275,11 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.ProblemDiagnosis
 
 				for (int count = 0; count < restrictedVisitUids.Count; count++)
 				{
-					newQualfier.AppendCondition("VisitUid", DynamicQualifier.ComparisonType.NotEquals, restrictedVisitUids[count]);
+					newQualfier.AppendCondition("VisitUid", DynamicQualifier.ComparisonType.NotEqual, restrictedVisitUids[count]);
 				}
 				newQualfier.EndGroupCondition();
 				// Rows with an empty VisitUid are always let through the restriction.
-				newQualfier.AppendCondition("VisitUid", DynamicQualifier.ComparisonType.Equals, Guid.Empty);
+				newQualfier.AppendCondition("VisitUid", DynamicQualifier.ComparisonType.Equal, Guid.Empty);
 				newQualfier.EndGroupCondition();
 			}
 
@@ -291,8 +291,8 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.ProblemDiagnosis
 		{
 			FetchSpecification spec = new FetchSpecification(typeof(PatientProblemDiagnosisHistory));
 			DynamicQualifier newQualfier = CreateBasicQualifier(asOfDate);
-			newQualfier.AppendCondition("PatientProblemDiagnosisUid", DynamicQualifier.ComparisonType.Equals, patientProblemDiagnosisUid);
-			newQualfier.AppendCondition("GroupingUid", DynamicQualifier.ComparisonType.Equals, groupingUid);
+			newQualfier.AppendCondition("PatientProblemDiagnosisUid", DynamicQualifier.ComparisonType.Equal, patientProblemDiagnosisUid);
+			newQualfier.AppendCondition("GroupingUid", DynamicQualifier.ComparisonType.Equal, groupingUid);
 
 			spec.Qualifier = newQualfier.Qualifer;
 			IEntityObjectList<PatientProblemDiagnosisHistory> result = (IEntityObjectList<PatientProblemDiagnosisHistory>)objectContext.GetLocalObjects(spec);
@@ -309,15 +309,15 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.ProblemDiagnosis
 
 			// The patient condition is already in the basic qualifier, so this repeats it without
 			// changing the result.
-			newQualfier.AppendCondition("PatientUid", DynamicQualifier.ComparisonType.Equals, patientUid);
+			newQualfier.AppendCondition("PatientUid", DynamicQualifier.ComparisonType.Equal, patientUid);
 			if (diseaseUid != Guid.Empty)
 			{
-				newQualfier.AppendCondition("DiseaseUid", DynamicQualifier.ComparisonType.Equals, diseaseUid);
+				newQualfier.AppendCondition("DiseaseUid", DynamicQualifier.ComparisonType.Equal, diseaseUid);
 			}
 			// Code9 and Code10 are always compared, so callers must pass the exact stored values
 			// for them to match.
-			newQualfier.AppendCondition("Code9", DynamicQualifier.ComparisonType.Equals, code9);
-			newQualfier.AppendCondition("Code10", DynamicQualifier.ComparisonType.Equals, code10);
+			newQualfier.AppendCondition("Code9", DynamicQualifier.ComparisonType.Equal, code9);
+			newQualfier.AppendCondition("Code10", DynamicQualifier.ComparisonType.Equal, code10);
 
 			spec.Qualifier = newQualfier.Qualifer;
 			IEntityObjectList<PatientProblemDiagnosisHistory> result = (IEntityObjectList<PatientProblemDiagnosisHistory>)objectContext.GetLocalObjects(spec);
@@ -338,10 +338,10 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.ProblemDiagnosis
 			switch (filterCriteria.MedicalHistoryMode)
 			{
 				case MedicalHistoryModeType.Problem:
-					newQualfier.AppendCondition("IsPatientProblem", DynamicQualifier.ComparisonType.Equals, 1);
+					newQualfier.AppendCondition("IsPatientProblem", DynamicQualifier.ComparisonType.Equal, 1);
 					break;
 				case MedicalHistoryModeType.Diagnosis:
-					newQualfier.AppendCondition("IsPatientProblem", DynamicQualifier.ComparisonType.Equals, 0);
+					newQualfier.AppendCondition("IsPatientProblem", DynamicQualifier.ComparisonType.Equal, 0);
 					break;
 				default:   // Both
 					break;

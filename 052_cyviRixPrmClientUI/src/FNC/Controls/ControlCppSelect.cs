@@ -46,7 +46,7 @@ namespace cyviRix.Prm.Client.UI.FNC.Controls
                 // own context. The visit is reloaded into it by uid, and Dispose releases the
                 // context only in this mode.
                 Neo.Core.ObjectContext context = cyviRix.Framework.NeoWrapper.ObjectContextFactory.CreateChildContext(visitNote.ObjectContext, "ControlCppSelect");
-                visit = context.GetObjectFromTable<Visit>(visitNote.VisitUid, Neo.Core.ObjectContext.LoadRules.After);
+                visit = context.GetObjectFromTable<Visit>(visitNote.VisitUid, Neo.Core.ObjectContext.LoadRules.Preferred);
             }
             else
             {
@@ -71,7 +71,7 @@ namespace cyviRix.Prm.Client.UI.FNC.Controls
                 }
                 else
                 {
-                    Provider provider = readOnlyContext.GetObjectFromTable<Provider>(visitNote.ProviderKdbUid, Neo.Core.ObjectContext.LoadRules.After);
+                    Provider provider = readOnlyContext.GetObjectFromTable<Provider>(visitNote.ProviderKdbUid, Neo.Core.ObjectContext.LoadRules.Preferred);
                     if (provider != null)
                     {
                         specialtyUid = provider.SpecialtyUid;
@@ -268,7 +268,7 @@ namespace cyviRix.Prm.Client.UI.FNC.Controls
                 controlCpp.Init(null, visit, listSelectCPP.ActiveItem.Uid, noteTabs, visitNote);
                 controlCpp.Visible = true;
                 buttonModify.Enabled = true;
-                ListCpp cpp = readOnlyContext.GetObjectFromTable<ListCpp>(listSelectCPP.ActiveItem.Uid, Neo.Core.ObjectContext.LoadRules.After);
+                ListCpp cpp = readOnlyContext.GetObjectFromTable<ListCpp>(listSelectCPP.ActiveItem.Uid, Neo.Core.ObjectContext.LoadRules.Preferred);
                 // Any list can be modified, but only lists with UserDefined equal to 1 can be
                 // deleted.
                 buttonDelete.Enabled = (cpp.UserDefined == 1);

@@ -885,14 +885,14 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageERxRefillRequest
                 // Get all of the patient's prescribed medication.
                 ViewPatientMedicationHistoryFactory viewPatientMedicationFactory = new ViewPatientMedicationHistoryFactory(this.DataObject.Context);
                 DynamicQualifier qualifier = new DynamicQualifier();
-                qualifier.AppendCondition("PatientUid", DynamicQualifier.ComparisonType.Equals, _findMapPatient.SelectedGuid);
+                qualifier.AppendCondition("PatientUid", DynamicQualifier.ComparisonType.Equal, _findMapPatient.SelectedGuid);
 
                 // When the refill points back to an outbound order tied to a visit medication, the
                 // search is narrowed to that one patient medication.
                 Guid RelViscyviRixtionUid = FindOriginalNewRX(this.DataObject.Context);
                 if (!RelViscyviRixtionUid.Equals(Guid.Empty))
                 {
-                    qualifier.AppendCondition("RelPatientMedicationUid", DynamicQualifier.ComparisonType.Equals, RelViscyviRixtionUid);
+                    qualifier.AppendCondition("RelPatientMedicationUid", DynamicQualifier.ComparisonType.Equal, RelViscyviRixtionUid);
                 }
 
                 FetchSpecification fetchspec = new FetchSpecification(typeof(ViewPatientMedicationHistory));
@@ -1036,8 +1036,8 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageERxRefillRequest
             {
                 RelPatientMedicationFactory factory = new RelPatientMedicationFactory(objectContext);
                 DynamicQualifier qualifier = new DynamicQualifier();
-                qualifier.AppendCondition("PatientUid", DynamicQualifier.ComparisonType.Equals, _findMapPatient.SelectedGuid);
-                qualifier.AppendCondition("RelVisitMedicationUid", DynamicQualifier.ComparisonType.Equals, rxOrderInfo.RelVisitMedicationUid);
+                qualifier.AppendCondition("PatientUid", DynamicQualifier.ComparisonType.Equal, _findMapPatient.SelectedGuid);
+                qualifier.AppendCondition("RelVisitMedicationUid", DynamicQualifier.ComparisonType.Equal, rxOrderInfo.RelVisitMedicationUid);
 
                 FetchSpecification fetchspec = new FetchSpecification(typeof(RelPatientMedication));
                 fetchspec.Qualifier = qualifier.Qualifer;
@@ -1058,7 +1058,7 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageERxRefillRequest
             // Looks for an outbound new prescription or refill response whose order number equals
             // the inbound dialog reference; the first one found is used.
             qualifier.AppendInCondition("eRxMessageTypeUid", new Guid[] { SystemGuid.eRxMessageType_new_rx, SystemGuid.eRxMessageType_refill_response });
-            qualifier.AppendCondition("OrderNumber", DynamicQualifier.ComparisonType.Equals, _messageERxRefillRequest.eRxInbound.DialogReference);
+            qualifier.AppendCondition("OrderNumber", DynamicQualifier.ComparisonType.Equal, _messageERxRefillRequest.eRxInbound.DialogReference);
             fetchspec.Qualifier = qualifier.Qualifer;
 
             return factory.FindFirst(fetchspec);

@@ -336,7 +336,7 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageRx
         {
             this.DataObject.Context.GetObject("LoadTransmissionErrorData", new object[] { "@RequestXML", this._messageRx.Outbound.RawMessage });
 
-            var ob = this.DataObject.Context.GetObjectFromTable<TransmissionOutbound>(this._messageRx.Outbound?.TransmissionOutboundUid, LoadRules.FromCacheIfPossible);
+            var ob = this.DataObject.Context.GetObjectFromTable<TransmissionOutbound>(this._messageRx.Outbound?.TransmissionOutboundUid, LoadRules.Preferred);
 
             // The transmission service resolves the visit medication from the outbound record and
             // error data; it is null when the failed request was not a visit prescription, and
@@ -349,7 +349,7 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageRx
 
             // When a visit medication exists its own visit wins; otherwise the visit named in the
             // error data is used, which may also be absent and leave the visit link disabled.
-            Visit vis = retryRvm.IsNotNull() ? retryRvm?.Visit : DataObject.Context.GetObjectFromTable<Visit>(this._messageRx.VisitUid, LoadRules.FromCacheIfPossible);
+            Visit vis = retryRvm.IsNotNull() ? retryRvm?.Visit : DataObject.Context.GetObjectFromTable<Visit>(this._messageRx.VisitUid, LoadRules.Preferred);
 
             Patient pat = new PatientFactory(this.DataObject.Context).FindObject(this._messageRx.PatientUid);
 
@@ -648,7 +648,7 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageRx
             // against current data rather than values captured during display.
             if (this._messageRx.isEPCSGold.HasValue && this._messageRx.isEPCSGold.Value)
             {
-                var ob = this.DataObject.Context.GetObjectFromTable<TransmissionOutbound>(this._messageRx.Outbound.TransmissionOutboundUid, LoadRules.FromCacheIfPossible);
+                var ob = this.DataObject.Context.GetObjectFromTable<TransmissionOutbound>(this._messageRx.Outbound.TransmissionOutboundUid, LoadRules.Preferred);
                 if (ob != null)
                 {
                     RelVisitMedication retryRvm = this._prescribeService.TransmissionErrorRelVisitMedication(ob, this._messageRx);
@@ -660,7 +660,7 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageRx
             }
             else if (this._messageRx.isEPCS.HasValue && this._messageRx.isEPCS.Value)
             {
-                var ob = this.DataObject.Context.GetObjectFromTable<TransmissionOutbound>(this._messageRx.Outbound.TransmissionOutboundUid, LoadRules.FromCacheIfPossible);
+                var ob = this.DataObject.Context.GetObjectFromTable<TransmissionOutbound>(this._messageRx.Outbound.TransmissionOutboundUid, LoadRules.Preferred);
                 if (ob != null)
                 {
                     RelVisitMedication rvm = this._prescribeService.TransmissionErrorRelVisitMedication(ob, this._messageRx);
@@ -672,7 +672,7 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageRx
             }
             else
             {
-                var ob = this.DataObject.Context.GetObjectFromTable<TransmissionOutbound>(this._messageRx.Outbound.TransmissionOutboundUid, LoadRules.FromCacheIfPossible);
+                var ob = this.DataObject.Context.GetObjectFromTable<TransmissionOutbound>(this._messageRx.Outbound.TransmissionOutboundUid, LoadRules.Preferred);
                 if (ob != null)
                 {
                     RelVisitMedication rvm = this._prescribeService.TransmissionErrorRelVisitMedication(ob, this._messageRx);
@@ -735,7 +735,7 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageRx
             using (ObjectContext context = PrmApplication.ApplicationContext.CreateDefaultObjectContext())
             {
                 DynamicQualifier dynamicQualifier = new DynamicQualifier();
-                dynamicQualifier.AppendCondition("VisitUid", DynamicQualifier.ComparisonType.EqualTo, _messageRx.VisitUid);
+                dynamicQualifier.AppendCondition("VisitUid", DynamicQualifier.ComparisonType.Equal, _messageRx.VisitUid);
 
                 FetchSpecification<Visit> visSpec = new FetchSpecification<Visit>
                 {
@@ -862,7 +862,7 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageRx
                     this.DataObject.Context.UnMarkAsLoaded(typeof(MasterPharmacy));
                 }
 
-                var ob = this.DataObject.Context.GetObjectFromTable<TransmissionOutbound>(this._messageRx.Outbound.TransmissionOutboundUid, LoadRules.FromCacheIfPossible);
+                var ob = this.DataObject.Context.GetObjectFromTable<TransmissionOutbound>(this._messageRx.Outbound.TransmissionOutboundUid, LoadRules.Preferred);
 
                 // A missing outbound record does not stop completion unless the user answers No;
                 // with Yes the message completes and nothing is resent.
@@ -877,7 +877,7 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageRx
                 {
                     if (SystemGuid.eRxMessageType_rx_history_request == this._messageRx.eRxMessageTypeUid)
                     {
-                        var eMedHistOb = this.DataObject.Context.GetObjectFromTable<eRxMedicationHistoryOutbound>(this._messageRx.Outbound.ForeignObjectUid, LoadRules.FromCacheIfPossible);
+                        var eMedHistOb = this.DataObject.Context.GetObjectFromTable<eRxMedicationHistoryOutbound>(this._messageRx.Outbound.ForeignObjectUid, LoadRules.Preferred);
                         if (eMedHistOb != null)
                         {
                             // Clearing the earlier request and response columns and the processed
@@ -1172,7 +1172,7 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageRx
             }
             else if (this._radioButtonPrintRx.Checked)
             {
-                var ob = this.DataObject.Context.GetObjectFromTable<TransmissionOutbound>(this._messageRx.Outbound.TransmissionOutboundUid, LoadRules.FromCacheIfPossible);
+                var ob = this.DataObject.Context.GetObjectFromTable<TransmissionOutbound>(this._messageRx.Outbound.TransmissionOutboundUid, LoadRules.Preferred);
 
                 RelVisitMedication retryRvm = this._prescribeService.TransmissionErrorRelVisitMedication(ob, this._messageRx);
                 if (retryRvm != null)

@@ -213,7 +213,7 @@ namespace cyviRix.Prm.Client.UI.Mobile.RoutingClasses
 
                         using (ObjectContext objCtx = PrmApplication.ApplicationContext.CreateDefaultObjectContext())
                         {
-                            BatchProcess bp = objCtx.GetObjectFromTable<BatchProcess>(batchProcessData.Id, ObjectContext.LoadRules.ThisLevelOnly);
+                            BatchProcess bp = objCtx.GetObjectFromTable<BatchProcess>(batchProcessData.Id, ObjectContext.LoadRules.Preferred);
 
                             if (bp == null)
                             {

@@ -87,7 +87,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             using (var io = parentForm.GetChildObjectContext())
             {
                 // this is to avoid using eo.Context which is of the wrong type and can't let us use a subscription
-                PrmDataObject d = new PrmDataObject((IGeneralObject)io.GetObjectFromTable<ListConsentForm>(t.ConsentFormUid, ObjectContext.LoadRules.Simple));
+                PrmDataObject d = new PrmDataObject((IGeneralObject)io.GetObjectFromTable<ListConsentForm>(t.ConsentFormUid, ObjectContext.LoadRules.Preferred));
                 
                 using (FormEdit editForm = new FormEdit("Insert a Field Into a Form Completion Model", d, c))
                 {
@@ -143,7 +143,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             using (var io = ObjectContextFactory.CreateChildContext(t.Context, "ConsentFormCanvasItem"))
             {
                 // this is to avoid using EO.Context which is of the wrong type and can't let us use a subscription
-                PrmDataObject d = new PrmDataObject((IGeneralObject) io.GetObjectFromTable<ListConsentForm>(t.ConsentFormUid, ObjectContext.LoadRules.Simple));         
+                PrmDataObject d = new PrmDataObject((IGeneralObject) io.GetObjectFromTable<ListConsentForm>(t.ConsentFormUid, ObjectContext.LoadRules.Preferred));         
                 
                 using (FormEdit editForm = new FormEdit("Modify field", d, c))
                 {    

@@ -95,7 +95,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
                             PrmApplication.ApplicationContext.CurrentUser.ARBatchUid });
 
                     ARBatch batch = DataObject.Context.GetObjectFromTable<ARBatch>(PrmApplication.ApplicationContext.CurrentUser.ARBatchUid,
-                        cyviRix.Prm.BusinessObject.LoadRules.NO_JOINS_AND_APPEND);
+                        ObjectContext.LoadRules.Preferred);
 
                     // The default checkbox starts checked only when the user has no usable
                     // default, either none at all or one that is missing or closed. This way,

@@ -171,7 +171,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 
 				//Insurance plan
 				AccountInsurance accountInsurance = this.accountPeriod.Context.GetObjectFromTable<AccountInsurance>(
-					accountInsuranceUid, ObjectContext.LoadRules.ContextThenDatabase);
+					accountInsuranceUid, ObjectContext.LoadRules.Preferred);
 				// This is always the first item in both modes, and its caption "Current" is what
 				// makes the editor writable.
 				this.listEligibilityRequest.Items.Add(new PrmSelectListBoxItem(accountInsurance.PersonInsurancePlan.PersonInsurancePlanUid,
@@ -308,7 +308,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 			EligibilityRequest eligibilityRequest = accountPeriod.Context.CreateObject<EligibilityRequest>();
 
 			AccountInsurance accountInsurance = accountPeriod.Context.GetObjectFromTable<AccountInsurance>(
-					activeItemUid, ObjectContext.LoadRules.ContextThenDatabase);
+					activeItemUid, ObjectContext.LoadRules.Preferred);
 
 			accountInsurance.PersonInsurancePlan.EligibilityVerificationDateTimeNull = null;
 			// This is set before the copy, which reads eligibilityRequest.PersonInsurancePlan.

@@ -611,7 +611,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
         /// </summary>
         public static byte[] GetAttachmentContext(ObjectContext objectContext, Guid consentFormUid, byte[] consentFormHash, string signature, byte[] signatureHash)
         {
-            ListConsentForm consentForm = objectContext.GetObjectFromTable<ListConsentForm>(consentFormUid, ObjectContext.LoadRules.DisableValidation);
+            ListConsentForm consentForm = objectContext.GetObjectFromTable<ListConsentForm>(consentFormUid, ObjectContext.LoadRules.Preferred);
 
             FormLibrary.Document document;
 

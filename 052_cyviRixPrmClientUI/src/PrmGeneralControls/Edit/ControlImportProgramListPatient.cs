@@ -311,7 +311,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
               FetchSpecification fs = new FetchSpecification(typeof(ViewFindPatient));
               fs.Qualifier = Qualifier.Format("LastName = {0} AND FirstName={1} AND Birthdate={2}", lastName, firstName, birthDate);
 
-              var patients = await patientObjectContext.GetObjectsAsync<ViewFindPatient>(fs, false, GetObjectsRules.AllFromDb);
+              var patients = await patientObjectContext.GetObjectsAsync<ViewFindPatient>(fs, false, GetObjectsRules.Default);
               if (patients.Count == 1)
               {
                 var patient = patients[0];
@@ -416,7 +416,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
         // This reads every enrolment in the program that is still open, once, before the loop.
         // Each row is checked against this list rather than querying again.
         rppfs.Qualifier = Qualifier.Format("PatientProgramUid={0} AND ExpirationDate = NULL", pp.PatientProgramUid);
-        var relpps= await objectContext.GetObjectsAsync<RelPatientProgram>(rppfs, false, GetObjectsRules.AllFromDb);
+        var relpps= await objectContext.GetObjectsAsync<RelPatientProgram>(rppfs, false, GetObjectsRules.Default);
 
         int firstNameColumn = fei.ImportItems["First Name"].Column.Index;
         int lastNameColumn = fei.ImportItems["Last Name"].Column.Index;
@@ -540,7 +540,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
                 // Ann" matches a patient stored with first name "Mary".
                 fs.Qualifier = Qualifier.Format("LastName = {0} AND FirstName={1} AND Birthdate={2}", lastName, firstName, birthDate);
 
-                var patients = await patientObjectContext.GetObjectsAsync<ViewFindPatient>(fs, false, GetObjectsRules.AllFromDb);
+                var patients = await patientObjectContext.GetObjectsAsync<ViewFindPatient>(fs, false, GetObjectsRules.Default);
                 if (patients.Count == 1)
                 {
                   // Only exactly one match enrols. Zero or several patients with the same first

@@ -721,7 +721,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 					fs.SortOrderings = new Neo.Core.PropertyComparer[] { new Neo.Core.PropertyComparer((string)this.spreadRelation.Columns[0].Tag, Neo.Core.SortDirection.Ascending) };
 					this.spreadRelation.FrozenColumnCount = 1;
 				}
-                IList list = objectContext.GetObjects(fs, false, GetObjectsRules.ArchiveAndGetObjectsFromContextIfDeleted);
+                IList list = objectContext.GetObjects(fs, false, GetObjectsRules.Default);
 				this.spreadRelation.RowCount = list.Count;
 				int ii = 0;
 				foreach (IEntityObject eo in list)

@@ -39,7 +39,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 		/// </summary>
 		public static bool Validate(ObjectContext oc, System.Guid providerUid){
 			var provider =
-				oc.GetObjectFromTable<cyviRix.Prm.BusinessObject.Provider>(providerUid, ObjectContext.LoadRules.Always);
+				oc.GetObjectFromTable<cyviRix.Prm.BusinessObject.Provider>(providerUid, ObjectContext.LoadRules.Preferred);
 			var validated = provider.IDLevel1Validated;
 			if (!validated) {
 				var confirm = new ControlNPPESValidation(oc, providerUid);

@@ -32,7 +32,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
         public override void LoadData()
         {
             ListClinicalNoteType ClinicalNote = item.Context.GetObjectFromTable<ListClinicalNoteType>(
-                item.Uid, ObjectContext.LoadRules.Table);
+                item.Uid, ObjectContext.LoadRules.Preferred);
             findInitialTab.ControlContext.Add("ListClinicalNoteType", ClinicalNote);
 
             // With no initialtab element the finder stays empty. A missing Uid attribute reads as

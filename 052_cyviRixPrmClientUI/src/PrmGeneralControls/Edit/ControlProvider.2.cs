@@ -36,7 +36,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 			// A provider counts as a user only when a UserPRM row shares its PersonUid; every
 			// user-only control below is gated on that lookup, which uses NoLoad so it checks what
 			// is already in the context.
-			isUser = provider.Context.GetObjectFromTable<UserPRM>(provider.PersonUid, ObjectContext.LoadRules.NoLoad) != null;
+			isUser = provider.Context.GetObjectFromTable<UserPRM>(provider.PersonUid, ObjectContext.LoadRules.LocalOnly) != null;
 			findClinicCenter.Enabled = isUser;
 			groupSignature.Enabled = isUser;
 			prmGroupBox1.Enabled = isUser;

@@ -558,7 +558,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
                         if (ARBatch.AutoUncompleteEnabled || (!ARBatch.AutoUncompleteEnabled &&
                             ControlARBatch.AskIfTemporarilyUncomplete(lbe.ArBatchName) == DialogResult.Yes))
                         {
-                            ARBatch batch = formSuperbill.ObjectContext.GetObjectFromTable<ARBatch>(lbe.ArBatchUid, ObjectContext.LoadRules.All);
+                            ARBatch batch = formSuperbill.ObjectContext.GetObjectFromTable<ARBatch>(lbe.ArBatchUid, ObjectContext.LoadRules.Preferred);
 
                             if (batch != null)  // Sanity check
                             {
@@ -1840,7 +1840,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             {
                 using (var context = ParentDOForm.GetChildObjectContext())
                 {
-                    var procedure = context.GetObjectFromTable<SuperbillProcedure>(superbillProcedure.SuperbillProcedureUid, ObjectContext.LoadRules.All);
+                    var procedure = context.GetObjectFromTable<SuperbillProcedure>(superbillProcedure.SuperbillProcedureUid, ObjectContext.LoadRules.Preferred);
                     // The child copy takes the parent's current default batch, so an unsaved batch
                     // override applies in the dialog too.
                     procedure.Superbill.DefaultBatchUid = superbillProcedure.Superbill.DefaultBatchUid;

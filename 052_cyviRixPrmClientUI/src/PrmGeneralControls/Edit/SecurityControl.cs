@@ -883,7 +883,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
                         // that is not ForeignKeyIndex 1 is therefore assumed to be a group that
                         // exists.
                         ListUserGroup listUserGroup = DataObject.Context.GetObjectFromTable<ListUserGroup>(
-                            selItem.GuidKey, ObjectContext.LoadRules.FailWhenFK | ObjectContext.LoadRules.FailWhenPK);
+                            selItem.GuidKey, ObjectContext.LoadRules.Preferred);
                         checkUserDefined.Enabled = listUserGroup.UserDefined != 1;
                     }
                 }

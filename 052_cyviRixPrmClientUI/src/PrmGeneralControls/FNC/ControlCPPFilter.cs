@@ -62,7 +62,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
                 // The null condition is added only when exact matching is off. checkExcludeNull
                 // starts checked, so by default only the chosen specialty is matched. Provider and
                 // care team below follow the same rule.
-                dq.BeginGroupCondition(DynamicQualifier.ConjunctorType.AND);
+                dq.BeginGroupCondition(DynamicQualifier.ConjunctorType.And);
                 dq.AppendCondition("SpecialtyUid", findSpecialty.SelectedGuid);
                 if (!checkExcludeNull.Checked)
                 {
@@ -73,7 +73,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
 
             if (findProvider.SelectedGuid != Guid.Empty)
             {
-                dq.BeginGroupCondition(DynamicQualifier.ConjunctorType.AND);
+                dq.BeginGroupCondition(DynamicQualifier.ConjunctorType.And);
                 dq.AppendCondition("ProviderUid", findProvider.SelectedGuid);
                 if (!checkExcludeNull.Checked)
                 {
@@ -83,7 +83,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
             }
             if (findClinicCenter.SelectedGuid != Guid.Empty)
             {
-                dq.BeginGroupCondition(DynamicQualifier.ConjunctorType.AND);
+                dq.BeginGroupCondition(DynamicQualifier.ConjunctorType.And);
                 dq.AppendCondition("ClinicCenterUid", findClinicCenter.SelectedGuid);
                 if (!checkExcludeNull.Checked)
                 {

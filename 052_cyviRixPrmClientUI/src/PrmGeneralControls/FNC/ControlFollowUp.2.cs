@@ -367,7 +367,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
             q.FetchLimit = 1;
             q.Qualifier = Qualifier.Format("VisitUid = {0} AND " + commentColumn + " != {1}", visit.VisitUid,null);
             q.SortOrderings = new PropertyComparer[] { new PropertyComparer("DisplayOrder", SortDirection.Descending) };
-            var obj = (VisitComment)visit.Context.GetObject(q,GetObjectsRules.MemoryFirst);
+            var obj = (VisitComment)visit.Context.GetObject(q,GetObjectsRules.LoadedOnly);
             if (obj == null)
                 return null;
             return (string)obj.GetProperty(commentColumn);

@@ -406,7 +406,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
             if (obj == null)
                 using (ObjectContextUnloadType uType = new ObjectContextUnloadType(context, fs.EntityMap.ObjectType))
                 {
-                    obj = (T)context.GetObject(fs, GetObjectsRules.LoadFromStoreIfMissing);
+                    obj = (T)context.GetObject(fs, GetObjectsRules.Default);
                 }
 
             return obj;

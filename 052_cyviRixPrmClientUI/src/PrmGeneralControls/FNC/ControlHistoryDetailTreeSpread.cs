@@ -216,7 +216,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
 		/// </summary>
 		protected bool HandleDefaultQuestion(ViewFindQuestion question)
 		{
-			ListHistoryGroup historyGroup = readOnlyContext.GetObjectFromTable<ListHistoryGroup>(question.HistoryGroupUid, Neo.Core.ObjectContext.LoadRules.CheckRemote);
+			ListHistoryGroup historyGroup = readOnlyContext.GetObjectFromTable<ListHistoryGroup>(question.HistoryGroupUid, Neo.Core.ObjectContext.LoadRules.Preferred);
 			// An empty DeniesQuestionUid means the group has no denies question, so there is
 			// nothing to reconcile.
 			if (historyGroup.DeniesQuestionUid == Guid.Empty) return true;
@@ -238,7 +238,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
 				IEntityObjectList<PatientHistory> patientHistoryList = objectContext.GetLocalObjects(fs) as IEntityObjectList<PatientHistory>;
 				if (patientHistoryList.Count > 0)
 				{
-					ViewFindQuestion deniesQuestion = (ViewFindQuestion)readOnlyContext.GetObjectFromTable("ViewFindQuestion", historyGroup.DeniesQuestionUid, null, Neo.Core.ObjectContext.LoadRules.CheckRemote);
+					ViewFindQuestion deniesQuestion = (ViewFindQuestion)readOnlyContext.GetObjectFromTable("ViewFindQuestion", historyGroup.DeniesQuestionUid, null, Neo.Core.ObjectContext.LoadRules.Preferred);
 					DeleteAnswer(deniesQuestion.QuestionUid, System.Guid.Empty);
 				}
 			}
@@ -1237,7 +1237,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
 			ViewFindQuestion question = null;
 			if (detail != null)
 			{
-				if (detail.QuestionUid != Guid.Empty) question = (ViewFindQuestion)readOnlyContext.GetObjectFromTable("ViewFindQuestion", detail.QuestionUid, null, Neo.Core.ObjectContext.LoadRules.CheckRemote);
+				if (detail.QuestionUid != Guid.Empty) question = (ViewFindQuestion)readOnlyContext.GetObjectFromTable("ViewFindQuestion", detail.QuestionUid, null, Neo.Core.ObjectContext.LoadRules.Preferred);
 				questionName = detail.QuestionName;
 			}
 
@@ -1317,7 +1317,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
 				if (stateUid == Guid.Empty)
 				{
 					stateUid = SystemGuid.HistoryStateActive;
-					ListMisc state = readOnlyContext.GetObjectFromTable<ListMisc>(stateUid, Neo.Core.ObjectContext.LoadRules.CheckRemote);
+					ListMisc state = readOnlyContext.GetObjectFromTable<ListMisc>(stateUid, Neo.Core.ObjectContext.LoadRules.Preferred);
 					stateName = state.Name;
 				}
 				s.GuidKey = stateUid;

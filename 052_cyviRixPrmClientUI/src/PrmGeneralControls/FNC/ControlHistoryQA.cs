@@ -340,7 +340,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
             // Full question reload. Marks the group as expanded the same way the answer All button
             // does.
             this.readOnlyContext.ExtendedProperties.Add(this.historyGroupUid.ToString(), string.Empty);
-            ListHistoryGroup hg = this.readOnlyContext.GetObjectFromTable<ListHistoryGroup>(this.historyGroupUid, ObjectContext.LoadRules.All);
+            ListHistoryGroup hg = this.readOnlyContext.GetObjectFromTable<ListHistoryGroup>(this.historyGroupUid, ObjectContext.LoadRules.Preferred);
 
             LoadQuestionList(hg);
 
@@ -507,7 +507,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
 
          // Only histories active on the visit date are kept: ActiveDate <= VisitDate AND
          // (InactiveDate is null OR InactiveDate > VisitDate).
-         dq.AppendCondition("ActiveDate", DynamicQualifier.ComparisonType.LessThanEquals, visitNote.VisitDate);
+         dq.AppendCondition("ActiveDate", DynamicQualifier.ComparisonType.LessThanOrEqual, visitNote.VisitDate);
          dq.BeginGroupCondition(DynamicQualifier.ConjunctorType.Or);
          dq.AppendCondition("InactiveDate", null);
          dq.AppendCondition("InactiveDate", DynamicQualifier.ComparisonType.GreaterThan, visitNote.VisitDate);
@@ -526,11 +526,11 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
 
                for (int i = 0; i < uids.Count; i++)
                {
-                  dq.AppendCondition("VisitUid", DynamicQualifier.ComparisonType.NotEquals, uids[i]);
+                  dq.AppendCondition("VisitUid", DynamicQualifier.ComparisonType.NotEqual, uids[i]);
                }
 
                dq.EndGroupCondition();
-               dq.AppendCondition("VisitUid", DynamicQualifier.ComparisonType.Equals, Guid.Empty);
+               dq.AppendCondition("VisitUid", DynamicQualifier.ComparisonType.Equal, Guid.Empty);
                dq.EndGroupCondition();
             }
          }
@@ -565,7 +565,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
             else
             {
                Guid questionUid = this.listQuestion.ActiveItemUid;
-               PatientHistory ph = this.visitNote.ObjectContext.GetObjectFromTable<PatientHistory>(patientHistoryUid, ObjectContext.LoadRules.All);
+               PatientHistory ph = this.visitNote.ObjectContext.GetObjectFromTable<PatientHistory>(patientHistoryUid, ObjectContext.LoadRules.Preferred);
                if (ph == null)
                   return;
 
@@ -696,7 +696,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
 
          Guid phQuestionUid = Guid.Empty;
          // The grid's current patient history decides which question is kept active.
-         var selected = this.visitNote.ObjectContext.GetObjectFromTable<PatientHistory>(this.controlHistorySpread.PatientHistoryUid, ObjectContext.LoadRules.All);
+         var selected = this.visitNote.ObjectContext.GetObjectFromTable<PatientHistory>(this.controlHistorySpread.PatientHistoryUid, ObjectContext.LoadRules.Preferred);
          if (selected != null)
          {
             phQuestionUid = selected.QuestionUid;

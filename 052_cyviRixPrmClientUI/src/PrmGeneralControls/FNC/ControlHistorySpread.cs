@@ -528,7 +528,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
         /// </summary>
         protected virtual PatientHistory CreatePatientHistory(Guid historyGroupUid)
 		{
-            ListHistoryGroup hg = this.readOnlyContext.GetObjectFromTable<ListHistoryGroup>(historyGroupUid, ObjectContext.LoadRules.ConnectedReadOnly);
+            ListHistoryGroup hg = this.readOnlyContext.GetObjectFromTable<ListHistoryGroup>(historyGroupUid, ObjectContext.LoadRules.Preferred);
             PatientHistory ph = new PatientHistoryFactory(this.objectContext).CreateObject();
             ph.ActiveDate = this.visitDate;
             ph.HistoryGroupUid = historyGroupUid;
@@ -645,7 +645,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
 
         protected virtual PatientHistoryDetail CreatePatientHistoryDetail(Guid patientHistoryUid, Guid questionUid)
         {
-            ViewFindQuestion question = (ViewFindQuestion)readOnlyContext.GetObjectFromTable("ViewFindQuestion", questionUid, null, ObjectContext.LoadRules.ConnectedReadOnly);
+            ViewFindQuestion question = (ViewFindQuestion)readOnlyContext.GetObjectFromTable("ViewFindQuestion", questionUid, null, ObjectContext.LoadRules.Preferred);
             PatientHistoryDetail phd = this.CreatePatientHistoryDetail(patientHistoryUid, question, null, null);
             return phd;
         }

@@ -425,7 +425,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
                     this.bScheduledFormsDefined = false;
                     foreach (Guid vefUid in this.addedScheduledEduForms)
                     {
-                        VisitEduForm vef = this.visitNote.ObjectContext.GetObjectFromTable<VisitEduForm>(vefUid, ObjectContext.LoadRules.Delete);
+                        VisitEduForm vef = this.visitNote.ObjectContext.GetObjectFromTable<VisitEduForm>(vefUid, ObjectContext.LoadRules.Preferred);
 
                         if (vef != null)
                         {

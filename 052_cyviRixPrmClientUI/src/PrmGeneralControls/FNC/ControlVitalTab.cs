@@ -369,7 +369,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
 
             // Once the row is detached, the object is fetched again from the database by its saved
             // primary key. This replaces the stale copy with the server's current version.
-            return context.GetObjectFromTable(eo.EntityMap.TableName, pkValues, null, Neo.Core.ObjectContext.LoadRules.ReloadFromDb);
+            return context.GetObjectFromTable(eo.EntityMap.TableName, pkValues, null, Neo.Core.ObjectContext.LoadRules.ForceReload);
         }
 
         public override bool SaveData(bool bBypassRequiredCheck)
@@ -387,9 +387,9 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
                     //accept changes to this records.  Do this in a RejectChanges loop since
                     //the object could be modified on the server.  In such a case the concurrency
                     //exception would be handled and retried.
-                    ReloadFromParent(vitalObjectContext.GetObjectFromTable<Visit>(visit.VisitUid, ObjectContext.LoadRules.ReloadFromDb));
-                    ReloadFromParent(vitalObjectContext.GetObjectFromTable<Patient>(visit.PatientUid, ObjectContext.LoadRules.ReloadFromDb));
-                    ReloadFromParent(vitalObjectContext.GetObjectFromTable<Person>(visit.PatientUid, ObjectContext.LoadRules.ReloadFromDb));
+                    ReloadFromParent(vitalObjectContext.GetObjectFromTable<Visit>(visit.VisitUid, ObjectContext.LoadRules.ForceReload));
+                    ReloadFromParent(vitalObjectContext.GetObjectFromTable<Patient>(visit.PatientUid, ObjectContext.LoadRules.ForceReload));
+                    ReloadFromParent(vitalObjectContext.GetObjectFromTable<Person>(visit.PatientUid, ObjectContext.LoadRules.ForceReload));
                     
                 }
                 // SaveChangesRetry is used so that a concurrency failure on the server is retried
@@ -985,7 +985,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
                 ListAddIn listAddIn =
                     readOnlyContext.GetObjectFromTable<ListAddIn>(
                         XmlUtil.GetAttributeValue<Guid>(addInElement, "Uid"),
-                        ObjectContext.LoadRules.UseDb);
+                        ObjectContext.LoadRules.Preferred);
                 viewAddIn.Init(listAddIn, this);
                 viewAddIn.Patient = visitNote.Patient;
 
@@ -1046,7 +1046,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
                 ListAddIn listAddIn =
                     readOnlyContext.GetObjectFromTable<ListAddIn>(
                         XmlUtil.GetAttributeValue<Guid>(addInElement, "Uid"),
-                        ObjectContext.LoadRules.UseDb);
+                        ObjectContext.LoadRules.Preferred);
                 viewAddIn.Init(listAddIn, this);
                 viewAddIn.Patient = visitNote.Patient;
 

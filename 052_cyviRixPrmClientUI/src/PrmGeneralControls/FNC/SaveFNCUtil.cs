@@ -388,7 +388,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
 
             Neo.Core.Qualifiers.DynamicQualifier dQ = new Neo.Core.Qualifiers.DynamicQualifier();
 
-            dQ.AppendMultipleOrCondition("RelAttachmentGroupUid", DynamicQualifier.ComparisonType.Equals, relAttachmentGroupUidList.ToArray());
+            dQ.AppendMultipleOrCondition("RelAttachmentGroupUid", DynamicQualifier.ComparisonType.Equal, relAttachmentGroupUidList.ToArray());
             Neo.Core.FetchSpecification<cyviRix.Prm.BusinessObject.RelAttachmentGroup> fs = new FetchSpecification<cyviRix.Prm.BusinessObject.RelAttachmentGroup>(objectContext);
             fs.Qualifier = dQ.Qualifer;
             var relAttachmentGroupList = fs.GetObjects();
@@ -856,7 +856,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
         /// </summary>
         private async System.Threading.Tasks.Task<bool> ApproveAndSignAttachments(ObjectContext childContext)
         {
-            var visit2 = childContext.GetObjectFromTable<Visit>(visitNote.VisitUid, ObjectContext.LoadRules.Detail);
+            var visit2 = childContext.GetObjectFromTable<Visit>(visitNote.VisitUid, ObjectContext.LoadRules.Preferred);
 
             foreach (RelAttachmentGroup relAttachGroup in visit2.RelAttachmentGroupVisit)
             {

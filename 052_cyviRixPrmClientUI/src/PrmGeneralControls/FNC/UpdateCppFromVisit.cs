@@ -37,7 +37,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
 
                 // OneLevel with UseLocalCopy reads the visit from objects already held in the
                 // cloned context.
-                this.visit = (Visit)context.GetObjectFromTable("Visit", visit.VisitUid, null, ObjectContext.LoadRules.OneLevel | ObjectContext.LoadRules.UseLocalCopy);
+                this.visit = (Visit)context.GetObjectFromTable("Visit", visit.VisitUid, null, ObjectContext.LoadRules.Preferred);
                 this.clinicCenterUid = clinicCenterUid;
                 // The note lists are copied so that changes the caller makes after this method
                 // returns do not reach the background thread. A null list becomes an empty one.

@@ -116,7 +116,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Filters
                 {
                     FetchSpecification specs = new FetchSpecification(ObjectContext.EntityMapFactory.GetMap(BusinessObject));
                     specs.Qualifier = Qualifier.Format("AttachmentGroupUid={0} AND AttachmentUid={1}", new object[] { form.MainControl.AttachmentGroupUid, form.MainControl.AttachmentUid });
-                    IEntityObject eo = objectContext.GetObject(specs, GetObjectsRules.Normal);
+                    IEntityObject eo = objectContext.GetObject(specs, GetObjectsRules.Default);
                     if (eo != null)
                         spread.EntityList.Add(eo);
                     else
@@ -166,9 +166,9 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Filters
 
             // The start date is inclusive and the end date is exclusive.
             if (_timespanDate.StartDate != null)
-                qualifier.AppendCondition("LastModifiedDate", DynamicQualifier.ComparisonType.GreaterEqual, _timespanDate.StartDate.Value);
+                qualifier.AppendCondition("LastModifiedDate", DynamicQualifier.ComparisonType.GreaterThanOrEqual, _timespanDate.StartDate.Value);
             if (_timespanDate.EndDate != null)
-                qualifier.AppendCondition("LastModifiedDate", DynamicQualifier.ComparisonType.Less, _timespanDate.EndDate.Value);
+                qualifier.AppendCondition("LastModifiedDate", DynamicQualifier.ComparisonType.LessThan, _timespanDate.EndDate.Value);
 
             System.Collections.Generic.List<object> checkBoxList = new System.Collections.Generic.List<object>();
             if (checkPatient.Checked) checkBoxList.Add("Patient");
@@ -189,7 +189,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Filters
             {
                     qualifier.AppendMultipleOrCondition(
                         "AttachmentLocation",
-                        DynamicQualifier.ComparisonType.EqualsTo,
+                        DynamicQualifier.ComparisonType.Equal,
                         checkBoxList.ToArray()
                         );
             }
@@ -201,13 +201,13 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Filters
             if (checkAttachmentFileSize.Checked)
             {
                 if (radioFileSizeLessThan.Checked)
-                    qualifier.AppendCondition("AttachmentContentSize", DynamicQualifier.ComparisonType.LessEqual, (int)numFileSizeMin.Value);
+                    qualifier.AppendCondition("AttachmentContentSize", DynamicQualifier.ComparisonType.LessThanOrEqual, (int)numFileSizeMin.Value);
                 else if (radioFileSizeGreaterThan.Checked)
-                    qualifier.AppendCondition("AttachmentContentSize", DynamicQualifier.ComparisonType.Greater, (int)numFileSizeMin.Value);
+                    qualifier.AppendCondition("AttachmentContentSize", DynamicQualifier.ComparisonType.GreaterThan, (int)numFileSizeMin.Value);
                 else
                 {
-                    qualifier.AppendCondition("AttachmentContentSize", DynamicQualifier.ComparisonType.Greater, (int)numFileSizeMin.Value);
-                    qualifier.AppendCondition("AttachmentContentSize", DynamicQualifier.ComparisonType.LessEqual, (int)numFileSizeMax.Value);
+                    qualifier.AppendCondition("AttachmentContentSize", DynamicQualifier.ComparisonType.GreaterThan, (int)numFileSizeMin.Value);
+                    qualifier.AppendCondition("AttachmentContentSize", DynamicQualifier.ComparisonType.LessThanOrEqual, (int)numFileSizeMax.Value);
                 }
             }
 

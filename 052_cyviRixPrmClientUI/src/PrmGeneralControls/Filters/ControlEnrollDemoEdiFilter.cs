@@ -143,8 +143,8 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Filters
 					if (tag == 70)
 					{
 						qualifier.BeginGroupCondition(DynamicQualifier.ConjunctorType.And);
-						qualifier.AppendCondition("TransmitStatusID", DynamicQualifier.ComparisonType.GreaterThanEqualTo, 70);
-						qualifier.AppendCondition("TransmitStatusID", DynamicQualifier.ComparisonType.LessThanEqualTo, 79);
+						qualifier.AppendCondition("TransmitStatusID", DynamicQualifier.ComparisonType.GreaterThanOrEqual, 70);
+						qualifier.AppendCondition("TransmitStatusID", DynamicQualifier.ComparisonType.LessThanOrEqual, 79);
 						qualifier.EndGroupCondition();
 					}
 					else
@@ -160,8 +160,8 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Filters
 			if (_timespanSubmitDate.EndDate.HasValue)
 			{
 				qualifier.BeginGroupCondition(DynamicQualifier.ConjunctorType.And);
-					qualifier.AppendCondition("SubmitDate", DynamicQualifier.ComparisonType.GreaterThanEqualTo, _timespanSubmitDate.StartDate);
-					qualifier.AppendCondition("SubmitDate", DynamicQualifier.ComparisonType.LessThanEqualTo, _timespanSubmitDate.EndDate);
+					qualifier.AppendCondition("SubmitDate", DynamicQualifier.ComparisonType.GreaterThanOrEqual, _timespanSubmitDate.StartDate);
+					qualifier.AppendCondition("SubmitDate", DynamicQualifier.ComparisonType.LessThanOrEqual, _timespanSubmitDate.EndDate);
 				qualifier.EndGroupCondition(); 
 			}
 		}

@@ -75,20 +75,20 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Filters
             // condition.
             if (_timespanPaymentDate.StartDate.HasValue)
             {
-                qualifier.AppendCondition("PaymentDate", DynamicQualifier.ComparisonType.GE, _timespanPaymentDate.StartDate);
+                qualifier.AppendCondition("PaymentDate", DynamicQualifier.ComparisonType.GreaterThanOrEqual, _timespanPaymentDate.StartDate);
             }
             if (_timespanPaymentDate.EndDate.HasValue)
             {
-                qualifier.AppendCondition("PaymentDate", DynamicQualifier.ComparisonType.LE, _timespanPaymentDate.EndDate);
+                qualifier.AppendCondition("PaymentDate", DynamicQualifier.ComparisonType.LessThanOrEqual, _timespanPaymentDate.EndDate);
             }
             // Posting date is filtered on GLDate.
             if (_timespanPostingDate.StartDate.HasValue)
             {
-                qualifier.AppendCondition("GLDate", DynamicQualifier.ComparisonType.GE, _timespanPostingDate.StartDate);
+                qualifier.AppendCondition("GLDate", DynamicQualifier.ComparisonType.GreaterThanOrEqual, _timespanPostingDate.StartDate);
             }
             if (_timespanPostingDate.EndDate.HasValue)
             {
-                qualifier.AppendCondition("GLDate", DynamicQualifier.ComparisonType.LE, _timespanPostingDate.EndDate);
+                qualifier.AppendCondition("GLDate", DynamicQualifier.ComparisonType.LessThanOrEqual, _timespanPostingDate.EndDate);
             }
 
             // Selected statuses form one OR group, so a row matches any chosen status. With none
@@ -98,7 +98,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Filters
                 qualifier.BeginGroupCondition(DynamicQualifier.ConjunctorType.Or);
                 foreach (SelectedItem selItem in _findStatus.SelectedItems)
                 {
-                    qualifier.AppendCondition("CopayStatus", DynamicQualifier.ComparisonType.EQ, selItem.Tag);
+                    qualifier.AppendCondition("CopayStatus", DynamicQualifier.ComparisonType.Equal, selItem.Tag);
                 }
                 qualifier.EndGroupCondition();
             }

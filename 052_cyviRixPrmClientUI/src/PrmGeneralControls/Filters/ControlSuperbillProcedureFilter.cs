@@ -949,13 +949,13 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Filters
             {
                 if (!_checkBoxSuperbillReversals.Checked)
                 {
-                    qualifier.AppendCondition("IsVoid", DynamicQualifier.ComparisonType.EqualTo, "false");
+                    qualifier.AppendCondition("IsVoid", DynamicQualifier.ComparisonType.Equal, "false");
                 }
             }
             else
             {
                 // always limit this to false, these are redundant entries.
-                qualifier.AppendCondition("IsVoid", DynamicQualifier.ComparisonType.EqualTo, "false");
+                qualifier.AppendCondition("IsVoid", DynamicQualifier.ComparisonType.Equal, "false");
             }
 
             // Each selected diagnosis contributes its Code9 and, when present, its Code10, with
@@ -987,7 +987,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Filters
 
             if (_checkBoxInsurancePlanNone.Checked && _checkBoxInsurancePlanNone.Checked)
             {
-                qualifier.AppendCondition("PrimaryInsurancePlanUid", DynamicQualifier.ComparisonType.EqualTo, Guid.Empty);
+                qualifier.AppendCondition("PrimaryInsurancePlanUid", DynamicQualifier.ComparisonType.Equal, Guid.Empty);
             }
 
             // The batch filter is built by the helper shared with ControlSuperbillFilter, so both
@@ -1000,7 +1000,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Filters
 			{
 				qualifier.BeginGroupCondition(DynamicQualifier.ConjunctorType.And);
 				foreach (SelectedItem item in _findTextInsuranceOrder.SelectedItems)
-					qualifier.AppendCondition("InsuranceOrder", DynamicQualifier.ComparisonType.EqualTo, item.Tag);
+					qualifier.AppendCondition("InsuranceOrder", DynamicQualifier.ComparisonType.Equal, item.Tag);
 				qualifier.EndGroupCondition();
 			}
 
@@ -1012,8 +1012,8 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Filters
             if (_timespanPostingDate.EndDate != null)
             {
                 qualifier.BeginGroupCondition();
-                qualifier.AppendCondition("MaxPostingDate", DynamicQualifier.ComparisonType.GreaterThanOrEqualTo,_timespanPostingDate.StartDate);
-                qualifier.AppendCondition("MinPostingDate", DynamicQualifier.ComparisonType.LessThanOrEqualTo,_timespanPostingDate.EndDate);
+                qualifier.AppendCondition("MaxPostingDate", DynamicQualifier.ComparisonType.GreaterThanOrEqual,_timespanPostingDate.StartDate);
+                qualifier.AppendCondition("MinPostingDate", DynamicQualifier.ComparisonType.LessThanOrEqual,_timespanPostingDate.EndDate);
                 qualifier.EndGroupCondition();
             }
 

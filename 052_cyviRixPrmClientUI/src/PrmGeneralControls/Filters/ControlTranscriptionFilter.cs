@@ -701,10 +701,10 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Filters {
                 // "findStart" prefix and end boxes "findEnd". A box with any other name adds no
                 // condition. Both bounds are inclusive, and an empty box adds nothing.
                 if (findDateBox.Name.StartsWith("findStart")) {
-                    qualifier.AppendCondition(columnName, DynamicQualifier.ComparisonType.GreaterThanEqualTo, findDateBox.DateTimeValue);
+                    qualifier.AppendCondition(columnName, DynamicQualifier.ComparisonType.GreaterThanOrEqual, findDateBox.DateTimeValue);
                 }
                 else if (findDateBox.Name.StartsWith("findEnd")) {
-                    qualifier.AppendCondition(columnName, DynamicQualifier.ComparisonType.LessThanEqualTo, findDateBox.DateTimeValue);
+                    qualifier.AppendCondition(columnName, DynamicQualifier.ComparisonType.LessThanOrEqual, findDateBox.DateTimeValue);
                 }
             }
 
@@ -720,7 +720,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Filters {
 
                 // A tag of 0 matches rows where the date column is null rather than a cutoff.
                 if (daysAgo == 0) {
-                    qualifier.AppendCondition(columnName, DynamicQualifier.ComparisonType.EqualTo, null);
+                    qualifier.AppendCondition(columnName, DynamicQualifier.ComparisonType.Equal, null);
                 }
                 else {
                     // For any other tag the cutoff is local now minus that many days, converted to
@@ -729,7 +729,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Filters {
                     TimeSpan span = new TimeSpan(daysAgo, 0, 0, 0, 0);
                     DateTime now = DateTime.Now.Subtract(span);
                     now = now.ToUniversalTime();
-                    qualifier.AppendCondition(columnName, DynamicQualifier.ComparisonType.LessThanEqualTo, now);
+                    qualifier.AppendCondition(columnName, DynamicQualifier.ComparisonType.LessThanOrEqual, now);
                 }
             }
         }
@@ -792,19 +792,19 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Filters {
             // "Empty" filters on a null Uid. The matching find box is cleared when "Empty" is
             // chosen, so no selected name is sent alongside it.
             if (this.radioPatientMissing.Checked)
-                qualifier.AppendCondition("PatientUid", DynamicQualifier.ComparisonType.EqualTo, null);
+                qualifier.AppendCondition("PatientUid", DynamicQualifier.ComparisonType.Equal, null);
             if (this.radioProviderMissing.Checked)
-                qualifier.AppendCondition("ProviderUid", DynamicQualifier.ComparisonType.EqualTo, null);
+                qualifier.AppendCondition("ProviderUid", DynamicQualifier.ComparisonType.Equal, null);
             if (this.radioTranscriptionistMissing.Checked)
-                qualifier.AppendCondition("TranscriptionistUid", DynamicQualifier.ComparisonType.EqualTo, null);
+                qualifier.AppendCondition("TranscriptionistUid", DynamicQualifier.ComparisonType.Equal, null);
             // "General" means any content type other than "InNoteDictation". "All" appends no
             // condition.
             if (this.radioButtonGeneral.Checked)
-                qualifier.AppendCondition("AttachmentContentType", DynamicQualifier.ComparisonType.NotEqualTo, "InNoteDictation");
+                qualifier.AppendCondition("AttachmentContentType", DynamicQualifier.ComparisonType.NotEqual, "InNoteDictation");
             if (this.radioButtonInNote.Checked)
-                qualifier.AppendCondition("AttachmentContentType", DynamicQualifier.ComparisonType.EqualTo, "InNoteDictation");
+                qualifier.AppendCondition("AttachmentContentType", DynamicQualifier.ComparisonType.Equal, "InNoteDictation");
             if (this.checkUrgent.Checked)
-                qualifier.AppendCondition("Urgent", DynamicQualifier.ComparisonType.EqualTo, 1);
+                qualifier.AppendCondition("Urgent", DynamicQualifier.ComparisonType.Equal, 1);
 
         }
        
@@ -812,7 +812,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Filters {
 
             // Text that is blank or only whitespace adds no status condition.
             if (this.findStatus.Text.Trim() != string.Empty) {
-                qualifier.AppendCondition("AttachmentStatus", DynamicQualifier.ComparisonType.EqualTo, this.findStatus.Text.Trim());
+                qualifier.AppendCondition("AttachmentStatus", DynamicQualifier.ComparisonType.Equal, this.findStatus.Text.Trim());
             }
         }
 

@@ -60,7 +60,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
 		{
 			// Care team and provider picks share one OR group, so a catalog matches if it is
 			// linked to any selected care team or any selected provider.
-			qualifier.BeginGroupCondition(DynamicQualifier.ConjunctorType.OR);
+			qualifier.BeginGroupCondition(DynamicQualifier.ConjunctorType.Or);
 			foreach(SelectedItem item in findClinicCenter.SelectedItems)
 			{
 				qualifier.AppendCondition("RelCDSCatalogClinicCenterCDSCatalog.ClinicCenterUid", item.GuidKey);

@@ -139,7 +139,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
             if (controlContext["RootObjectType"] != null && controlContext["RootObjectTypeAlt"] != null)
             {
                 // With both keys set, a form matches if its origin equals either value.
-                qualifier.AppendMultipleOrCondition("RootObjectType", DynamicQualifier.ComparisonType.IS, new object[]
+                qualifier.AppendMultipleOrCondition("RootObjectType", DynamicQualifier.ComparisonType.IsNull, new object[]
                 {
                     controlContext["RootObjectType"],controlContext["RootObjectTypeAlt"]
                 });

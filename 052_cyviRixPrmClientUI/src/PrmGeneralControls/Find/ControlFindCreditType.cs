@@ -93,7 +93,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
                 qualifier.BeginGroupCondition(DynamicQualifier.ConjunctorType.Or);
                 foreach (SelectedItem selectedItem in _findType.SelectedItems)
                 {
-                    qualifier.AppendCondition("TransactionTypeUid", DynamicQualifier.ComparisonType.EqualTo, selectedItem.GuidKey);
+                    qualifier.AppendCondition("TransactionTypeUid", DynamicQualifier.ComparisonType.Equal, selectedItem.GuidKey);
                 }
                 qualifier.EndGroupCondition();
             }
@@ -117,31 +117,31 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
                 qualifier.BeginGroupCondition(DynamicQualifier.ConjunctorType.Or);
                 if ((int)ListCreditType.TransactionTypes.Payment == ((int)ListCreditType.TransactionTypes.Payment & (int)allowableTypes))
                 {
-                    qualifier.AppendCondition("TransactionTypeUid", DynamicQualifier.ComparisonType.EqualTo, SystemGuid.TransactionType_Payment);
+                    qualifier.AppendCondition("TransactionTypeUid", DynamicQualifier.ComparisonType.Equal, SystemGuid.TransactionType_Payment);
                 }
                 if ((int)ListCreditType.TransactionTypes.Adjustment == ((int)ListCreditType.TransactionTypes.Adjustment & (int)allowableTypes))
                 {
-                    qualifier.AppendCondition("TransactionTypeUid", DynamicQualifier.ComparisonType.EqualTo, SystemGuid.TransactionType_Adjustment);
+                    qualifier.AppendCondition("TransactionTypeUid", DynamicQualifier.ComparisonType.Equal, SystemGuid.TransactionType_Adjustment);
                 }
                 if ((int)ListCreditType.TransactionTypes.CollectableAdjustment == ((int)ListCreditType.TransactionTypes.CollectableAdjustment & (int)allowableTypes))
                 {
-                    qualifier.AppendCondition("TransactionTypeUid", DynamicQualifier.ComparisonType.EqualTo, SystemGuid.TransactionType_CollectableAdjustment);
+                    qualifier.AppendCondition("TransactionTypeUid", DynamicQualifier.ComparisonType.Equal, SystemGuid.TransactionType_CollectableAdjustment);
                 }
                 if ((int)ListCreditType.TransactionTypes.Remark == ((int)ListCreditType.TransactionTypes.Remark & (int)allowableTypes))
                 {
-                    qualifier.AppendCondition("TransactionTypeUid", DynamicQualifier.ComparisonType.EqualTo, SystemGuid.TransactionType_Remark);
+                    qualifier.AppendCondition("TransactionTypeUid", DynamicQualifier.ComparisonType.Equal, SystemGuid.TransactionType_Remark);
                 }
                 if ((int)ListCreditType.TransactionTypes.Transfer == ((int)ListCreditType.TransactionTypes.Transfer & (int)allowableTypes))
                 {
-                    qualifier.AppendCondition("TransactionTypeUid", DynamicQualifier.ComparisonType.EqualTo, SystemGuid.TransactionType_Transfer);
+                    qualifier.AppendCondition("TransactionTypeUid", DynamicQualifier.ComparisonType.Equal, SystemGuid.TransactionType_Transfer);
                 }
                 if ((int)ListCreditType.TransactionTypes.Charge == ((int)ListCreditType.TransactionTypes.Charge & (int)allowableTypes))
                 {
-                    qualifier.AppendCondition("TransactionTypeUid", DynamicQualifier.ComparisonType.EqualTo, SystemGuid.TransactionType_Charge);
+                    qualifier.AppendCondition("TransactionTypeUid", DynamicQualifier.ComparisonType.Equal, SystemGuid.TransactionType_Charge);
                 }
                 if ((int)ListCreditType.TransactionTypes.CarrierTransfer == ((int)ListCreditType.TransactionTypes.CarrierTransfer & (int)allowableTypes))
                 {
-                    qualifier.AppendCondition("TransactionTypeUid", DynamicQualifier.ComparisonType.EqualTo, SystemGuid.TransactionType_CarrierTransfer);
+                    qualifier.AppendCondition("TransactionTypeUid", DynamicQualifier.ComparisonType.Equal, SystemGuid.TransactionType_CarrierTransfer);
                 }
                 qualifier.EndGroupCondition();
             }

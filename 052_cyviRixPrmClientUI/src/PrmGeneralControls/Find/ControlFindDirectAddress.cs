@@ -69,15 +69,15 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
             if (controlContext["FindForProviderOnly"] != null)
             {
                 // A provider-only search drops addresses already used by any organization.
-                qualifier.AppendCondition("OrganizationUsageCount", DynamicQualifier.ComparisonType.EqualTo, 0);
+                qualifier.AppendCondition("OrganizationUsageCount", DynamicQualifier.ComparisonType.Equal, 0);
             }
 
             if (controlContext["FindForOrganizationOnly"] != null)
             {
                 // An organization-only search drops addresses used by any organization or
                 // provider, so only unused addresses remain.
-                qualifier.AppendCondition("OrganizationUsageCount", DynamicQualifier.ComparisonType.EqualTo, 0);
-                qualifier.AppendCondition("ProviderUsageCount", DynamicQualifier.ComparisonType.EqualTo, 0);
+                qualifier.AppendCondition("OrganizationUsageCount", DynamicQualifier.ComparisonType.Equal, 0);
+                qualifier.AppendCondition("ProviderUsageCount", DynamicQualifier.ComparisonType.Equal, 0);
             }
         }
 
@@ -95,13 +95,13 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
 
             if (ControlContext["FindForProviderOnly"] != null)
             {
-                qualifier.AppendCondition("OrganizationUsageCount", DynamicQualifier.ComparisonType.EqualTo, 0);
+                qualifier.AppendCondition("OrganizationUsageCount", DynamicQualifier.ComparisonType.Equal, 0);
             }
 
             if (ControlContext["FindForOrganizationOnly"] != null)
             {
-                qualifier.AppendCondition("OrganizationUsageCount", DynamicQualifier.ComparisonType.EqualTo, 0);
-                qualifier.AppendCondition("ProviderUsageCount", DynamicQualifier.ComparisonType.EqualTo, 0);
+                qualifier.AppendCondition("OrganizationUsageCount", DynamicQualifier.ComparisonType.Equal, 0);
+                qualifier.AppendCondition("ProviderUsageCount", DynamicQualifier.ComparisonType.Equal, 0);
             }
             base.AppendFindQualifier(qualifier, udfParameters);
         }

@@ -73,7 +73,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
                     else
                         guid = (Guid)eoItem.GetProperty(udtColumnName);
                     IEntityObject findEo = go.Context.GetObjectFromTable(XmlFindAttributes.
-                        BusinessObjectName, new object[] { guid }, null, ObjectContext.LoadRules.Default);
+                        BusinessObjectName, new object[] { guid }, null, ObjectContext.LoadRules.Preferred);
                     // Every related row must be a RelProcedureDpn, or this cast throws.
                     RelProcedureDpn relProcedure = (RelProcedureDpn)eoItem;
 #region 跳過不是這個 ForResultingProcedures 的資料集

@@ -372,11 +372,11 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
 			// and above.
 			if (this._moneySpanTotalAmount.MinValue.HasValue)
 			{
-				qualifier.AppendCondition("TotalMonetaryAmount", DynamicQualifier.ComparisonType.GreaterThanOrEquals, this._moneySpanTotalAmount.MinValue);
+				qualifier.AppendCondition("TotalMonetaryAmount", DynamicQualifier.ComparisonType.GreaterThanOrEqual, this._moneySpanTotalAmount.MinValue);
 			}
 			if (this._moneySpanTotalAmount.MaxValue.HasValue)
 			{
-				qualifier.AppendCondition("TotalMonetaryAmount", DynamicQualifier.ComparisonType.LessThanOrEquals, this._moneySpanTotalAmount.MaxValue);
+				qualifier.AppendCondition("TotalMonetaryAmount", DynamicQualifier.ComparisonType.LessThanOrEqual, this._moneySpanTotalAmount.MaxValue);
 			}
 
 			if (this._findStatus.SelectedItems.Count > 0)
@@ -393,11 +393,11 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
 			// The created-date span bounds LastModifiedDate, inclusive at both ends.
 			if (this._timespanCreatedDate.StartDate.HasValue)
 			{
-				qualifier.AppendCondition("LastModifiedDate", DynamicQualifier.ComparisonType.GreaterThanOrEquals, this._timespanCreatedDate.StartDate.Value);
+				qualifier.AppendCondition("LastModifiedDate", DynamicQualifier.ComparisonType.GreaterThanOrEqual, this._timespanCreatedDate.StartDate.Value);
 			}
 			if (this._timespanCreatedDate.EndDate.HasValue)
 			{
-				qualifier.AppendCondition("LastModifiedDate", DynamicQualifier.ComparisonType.LessThanOrEquals, this._timespanCreatedDate.EndDate.Value);
+				qualifier.AppendCondition("LastModifiedDate", DynamicQualifier.ComparisonType.LessThanOrEqual, this._timespanCreatedDate.EndDate.Value);
 			}
 			base.AppendFindQualifier(qualifier, udfParameters);
 		}

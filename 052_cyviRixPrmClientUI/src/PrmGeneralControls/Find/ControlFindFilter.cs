@@ -126,7 +126,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
             // The Type condition is added only when the context holds a ControlContextValue.
             if (this.ControlContext["Type"] is ControlContextValue)
             {
-                qualifier.AppendCondition("Type", DynamicQualifier.ComparisonType.EqualTo, this.ControlContext["Type"]);
+                qualifier.AppendCondition("Type", DynamicQualifier.ComparisonType.Equal, this.ControlContext["Type"]);
             }
 
             // With a user, this matches rows whose UserPRMUid is null or equals that user. The
@@ -135,13 +135,13 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
             if (this.ControlContext["UserPRMUid"] != null && this.ControlContext["UserPRMUid"] is Guid)
             {
                 udfParameters.Add(this.ControlContext["UserPRMUid"]);
-                qualifier.AppendMultipleOrCondition("UserPRMUid", DynamicQualifier.ComparisonType.EqualTo, new object[] { null, this.ControlContext["UserPRMUid"] });
+                qualifier.AppendMultipleOrCondition("UserPRMUid", DynamicQualifier.ComparisonType.Equal, new object[] { null, this.ControlContext["UserPRMUid"] });
             }
             else if (this.ControlContext["UserPRMUid"] != null && this.ControlContext["UserPRMUid"] is ControlContextValue)
             {
                 Guid uid = new Guid(((ControlContextValue)this.ControlContext["UserPRMUid"]).Value.ToString());
                 udfParameters.Add(uid);
-                qualifier.AppendMultipleOrCondition("UserPRMUid", DynamicQualifier.ComparisonType.EqualTo, new object[] { null, uid });
+                qualifier.AppendMultipleOrCondition("UserPRMUid", DynamicQualifier.ComparisonType.Equal, new object[] { null, uid });
             }
             else
             {
@@ -164,7 +164,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
                 if (controlContext["Type"] is ControlContextValue)
                 {
                     udfParameters.Add(((ControlContextValue)controlContext["Type"]).Value);
-                    qualifier.AppendCondition("Type", DynamicQualifier.ComparisonType.EqualTo, controlContext["Type"]);
+                    qualifier.AppendCondition("Type", DynamicQualifier.ComparisonType.Equal, controlContext["Type"]);
                 }
                 else
                 {
@@ -174,13 +174,13 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
                 if (controlContext["UserPRMUid"] != null && controlContext["UserPRMUid"] is Guid)
                 {
                     udfParameters.Add(controlContext["UserPRMUid"]);
-                    qualifier.AppendMultipleOrCondition("UserPRMUid", DynamicQualifier.ComparisonType.EqualTo, new object[] { null, controlContext["UserPRMUid"] });
+                    qualifier.AppendMultipleOrCondition("UserPRMUid", DynamicQualifier.ComparisonType.Equal, new object[] { null, controlContext["UserPRMUid"] });
                 }
                 else if (controlContext["UserPRMUid"] != null && controlContext["UserPRMUid"] is ControlContextValue)
                 {
                     Guid uid = new Guid(((ControlContextValue)controlContext["UserPRMUid"]).Value.ToString());
                     udfParameters.Add(uid);
-                    qualifier.AppendMultipleOrCondition("UserPRMUid", DynamicQualifier.ComparisonType.EqualTo, new object[] { null, uid });
+                    qualifier.AppendMultipleOrCondition("UserPRMUid", DynamicQualifier.ComparisonType.Equal, new object[] { null, uid });
                 }
                 else
                 {

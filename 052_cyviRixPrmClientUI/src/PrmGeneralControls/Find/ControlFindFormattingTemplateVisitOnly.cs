@@ -74,7 +74,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
                 {
                     // The flag is compared to 1, not true, so only rows whose column holds exactly
                     // 1 match.
-                    qualifier.AppendCondition("QualifiesAsClinicalSummary", DynamicQualifier.ComparisonType.Equals, 1);
+                    qualifier.AppendCondition("QualifiesAsClinicalSummary", DynamicQualifier.ComparisonType.Equal, 1);
                 }
             }
         }

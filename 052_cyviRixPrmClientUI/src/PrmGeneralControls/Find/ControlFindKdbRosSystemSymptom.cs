@@ -98,7 +98,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
 			// An empty provider or one not found leaves the warning and ordering unchanged.
 			if (findProvider.SelectedGuid != Guid.Empty)
 			{
-				Provider provider = objectContext.GetObjectFromTable<Provider>(findProvider.SelectedGuid, Neo.Core.ObjectContext.LoadRules.OnlyCurrent);
+				Provider provider = objectContext.GetObjectFromTable<Provider>(findProvider.SelectedGuid, Neo.Core.ObjectContext.LoadRules.Preferred);
 				if (provider != null)
 				{
 					// Ordering is only allowed when the provider's ROS sort is User, because any

@@ -63,7 +63,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
                     controlContext["MessageTypeList"] is ArrayList)
                 {
                     ArrayList ids = (ArrayList)controlContext["MessageTypeList"];
-                    qualifier.AppendMultipleOrCondition("MessageTypeUid", DynamicQualifier.ComparisonType.EqualTo, ids.ToArray());
+                    qualifier.AppendMultipleOrCondition("MessageTypeUid", DynamicQualifier.ComparisonType.Equal, ids.ToArray());
                 }
             }
 		}

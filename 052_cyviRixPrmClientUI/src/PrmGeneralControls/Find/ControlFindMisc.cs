@@ -101,7 +101,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
 			// It is used when we need a conditions panel but depend on the normal gui 
 			// (not conditions) to actually perform the search and we don't want the
 			// regular text field found in a conditions panel.
-			qualifier.AppendCondition("Name", DynamicQualifier.ComparisonType.NotEqualTo, "");
+			qualifier.AppendCondition("Name", DynamicQualifier.ComparisonType.NotEqual, "");
 
 			if (controlContext["ListType"] != null)
 				qualifier.AppendCondition("ListType", controlContext["ListType"]);
@@ -113,7 +113,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
 				ArrayList exclusionsArray = ((ArrayList)controlContext["ExclusionList"]);
 				foreach (Guid exclusion in exclusionsArray)
 				{
-					qualifier.AppendCondition("MiscUid", DynamicQualifier.ComparisonType.NotEqualTo, exclusion);
+					qualifier.AppendCondition("MiscUid", DynamicQualifier.ComparisonType.NotEqual, exclusion);
 				}
 			}
 		}

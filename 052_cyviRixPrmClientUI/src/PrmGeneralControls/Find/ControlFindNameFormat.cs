@@ -61,7 +61,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
             // The entry must be a ControlContextValue, or the cast throws. Its Value is compared
             // as given.
             object value = ((UtilityLibrary.ControlContextValue)controlContext["NameFormatTypeUid"]).Value;
-            qualifier.AppendCondition("NameFormatTypeUid", DynamicQualifier.ComparisonType.Equals, value);
+            qualifier.AppendCondition("NameFormatTypeUid", DynamicQualifier.ComparisonType.Equal, value);
         }
         #region Component Designer generated code
 		/// <summary>

@@ -752,7 +752,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
                     else
                     {
                         IEntityObject obj = FindDBAccess.ObjectContext.GetObjectFromTable(FindDBAccess.XmlFindAttributes.BusinessObjectName,
-                            item.FindTableFromItemUid, null, ObjectContext.LoadRules.PreferExistingObject);
+                            item.FindTableFromItemUid, null, ObjectContext.LoadRules.Preferred);
 
                         // Selects the patient and closes the dialog with OK, as a normal pick
                         // would.

@@ -60,7 +60,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
                 }
                 else
                 {
-                    qualifier.AppendMultipleOrCondition( XmlFindAttributes.ExternalIdColumn, DynamicQualifier.ComparisonType.IsEqualTo, externalId.Split( ';' ) );
+                    qualifier.AppendMultipleOrCondition( XmlFindAttributes.ExternalIdColumn, DynamicQualifier.ComparisonType.Equal, externalId.Split( ';' ) );
                 }
 			}
 

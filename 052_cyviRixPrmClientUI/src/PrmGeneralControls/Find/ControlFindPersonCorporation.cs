@@ -371,10 +371,10 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
                 }
                 else
                 {
-                    entity = context.GetObjectFromTable<Person>( uid, Neo.Core.ObjectContext.LoadRules.OnlyIfLazyLoad );
+                    entity = context.GetObjectFromTable<Person>( uid, Neo.Core.ObjectContext.LoadRules.Preferred );
                     if(entity == null)
                     {
-                        entity = context.GetObjectFromTable<Corporation>( uid, Neo.Core.ObjectContext.LoadRules.OnlyIfLazyLoad );
+                        entity = context.GetObjectFromTable<Corporation>( uid, Neo.Core.ObjectContext.LoadRules.Preferred );
                     }
                 }
                 PrmDataObject dataObject = new PrmDataObject(entity);

@@ -67,7 +67,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
                     FetchLimit = 5
                 };
 
-                IEntityObjectList rels = objectContext.GetObjects(fetchSpec, false, GetObjectsRules.TrackChanges | GetObjectsRules.Default);
+                IEntityObjectList rels = objectContext.GetObjects(fetchSpec, false, GetObjectsRules.Default | GetObjectsRules.Default);
                 if (rels != null && rels.Count > 0)
                 {
                     string text = string.Empty;
@@ -109,7 +109,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
                 {
                     Qualifier qualifier = Qualifier.Format("AttachmentGroupUid={0}", this._deleteAttachmentGroupId);
                     FetchSpecification fetchSpec = new FetchSpecification(Neo.Core.ObjectContext.EntityMapFactory.GetMap(typeof(AttachmentGroup))) { Qualifier = qualifier, NoLock = true };
-                    IEntityObjectList groups = oc.GetObjects(fetchSpec, false, GetObjectsRules.TrackChanges | GetObjectsRules.Default);
+                    IEntityObjectList groups = oc.GetObjects(fetchSpec, false, GetObjectsRules.Default | GetObjectsRules.Default);
                     if (groups != null && groups.Count > 0 && groups[0] != null)
                     {
                         AttachmentGroup group = (AttachmentGroup)groups[0];

@@ -235,7 +235,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
 			// checkUserDefined.
 			if (this.checkOnlyUserDefined.Visible && this.checkOnlyUserDefined.Enabled && this.checkOnlyUserDefined.Checked)
 			{
-				qualifier.AppendCondition("UserDefined", DynamicQualifier.ComparisonType.EqualTo, 1);
+				qualifier.AppendCondition("UserDefined", DynamicQualifier.ComparisonType.Equal, 1);
 				return;
 			}
 			// checkUserDefined starts checked. Unchecking it while visible excludes UserDefined =
@@ -244,7 +244,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
 			{
 				if (!this.checkUserDefined.Checked)
 				{
-					qualifier.AppendCondition("UserDefined", DynamicQualifier.ComparisonType.NotEqualTo, 1);
+					qualifier.AppendCondition("UserDefined", DynamicQualifier.ComparisonType.NotEqual, 1);
 				}
 			}
 		}

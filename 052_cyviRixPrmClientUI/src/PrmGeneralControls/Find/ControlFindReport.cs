@@ -41,14 +41,14 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find {
 			base.AppendFindQualifier(qualifier, udfParameters);
 			// XmlOnly takes precedence, so NotXml is ignored when both keys are present.
 			if (this.ControlContext.Contains("XmlOnly")) {
-				qualifier.AppendCondition("Modifier", DynamicQualifier.ComparisonType.Equals, (int)VxReportModifier.Xml);
+				qualifier.AppendCondition("Modifier", DynamicQualifier.ComparisonType.Equal, (int)VxReportModifier.Xml);
 			}
 			else if (this.ControlContext.Contains("NotXml")) {
 				// Reports with no Modifier are matched explicitly, so the NotEquals test alone
 				// does not decide whether they are kept.
 				qualifier.BeginGroupCondition(DynamicQualifier.ConjunctorType.Or);
-                qualifier.AppendCondition("Modifier", DynamicQualifier.ComparisonType.Equals, null);
-                qualifier.AppendCondition("Modifier", DynamicQualifier.ComparisonType.NotEquals, (int)VxReportModifier.Xml);
+                qualifier.AppendCondition("Modifier", DynamicQualifier.ComparisonType.Equal, null);
+                qualifier.AppendCondition("Modifier", DynamicQualifier.ComparisonType.NotEqual, (int)VxReportModifier.Xml);
                 qualifier.EndGroupCondition();
 			}
 		}
@@ -59,12 +59,12 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find {
         /// </summary>
         public static void AppendFindQualifierContext(bool fromControlFindBase, ControlContext controlContext, DynamicQualifier qualifier, ArrayList udfParameters) {            
            if (controlContext["XmlOnly"] != null) {
-				qualifier.AppendCondition("Modifier", DynamicQualifier.ComparisonType.Equals, (int)VxReportModifier.Xml);
+				qualifier.AppendCondition("Modifier", DynamicQualifier.ComparisonType.Equal, (int)VxReportModifier.Xml);
 			}
 			else if (controlContext["NotXml"] != null) {
 				qualifier.BeginGroupCondition(DynamicQualifier.ConjunctorType.Or);
-                qualifier.AppendCondition("Modifier", DynamicQualifier.ComparisonType.Equals, null);                
-                qualifier.AppendCondition("Modifier", DynamicQualifier.ComparisonType.NotEquals, (int)VxReportModifier.Xml);
+                qualifier.AppendCondition("Modifier", DynamicQualifier.ComparisonType.Equal, null);                
+                qualifier.AppendCondition("Modifier", DynamicQualifier.ComparisonType.NotEqual, (int)VxReportModifier.Xml);
                 qualifier.EndGroupCondition();
 			}
 			else if (controlContext.Contains("ContextReportTypeUid")) {

@@ -248,7 +248,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
                 {
                     selectedRoomTypes.Add(2);
                 }
-                qualifier.AppendMultipleOrCondition("RoomType", DynamicQualifier.ComparisonType.EqualTo, selectedRoomTypes);
+                qualifier.AppendMultipleOrCondition("RoomType", DynamicQualifier.ComparisonType.Equal, selectedRoomTypes);
             }
         }
 

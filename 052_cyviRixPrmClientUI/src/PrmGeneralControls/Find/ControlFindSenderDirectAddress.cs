@@ -61,7 +61,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
                 // InvalidCastException here.
                 IList<Guid> viewSenderDirectAddresses = (IList<Guid>)controlContext["ViewSenderDirectAddresses"];
                 // Matches rows whose RelSenderDirectAddressUid equals any listed uid.
-                qualifier.AppendMultipleOrCondition("RelSenderDirectAddressUid", DynamicQualifier.ComparisonType.EqualTo, viewSenderDirectAddresses.ToArray());
+                qualifier.AppendMultipleOrCondition("RelSenderDirectAddressUid", DynamicQualifier.ComparisonType.Equal, viewSenderDirectAddresses.ToArray());
             }
         }
         /// <summary>
@@ -82,7 +82,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
             if (ControlContext["ViewSenderDirectAddresses"] != null)
             {
                 IList<Guid> viewSenderDirectAddresses = (IList<Guid>)ControlContext["ViewSenderDirectAddresses"];
-                qualifier.AppendMultipleOrCondition("RelSenderDirectAddressUid", DynamicQualifier.ComparisonType.EqualTo, viewSenderDirectAddresses.ToArray());
+                qualifier.AppendMultipleOrCondition("RelSenderDirectAddressUid", DynamicQualifier.ComparisonType.Equal, viewSenderDirectAddresses.ToArray());
             }
 
             base.AppendFindQualifier(qualifier, udfParameters);

@@ -633,7 +633,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
                 // Name breaks ties between equal DisplayOrder values, so the shown order is stable
                 // before any renumbering.
                 fetch.SortOrderings = new PropertyComparer[] { new PropertyComparer("DisplayOrder", SortDirection.Ascending), new PropertyComparer("Name", SortDirection.Ascending) };
-				IList list = this.objectContext.GetObjects( fetch, replace, GetObjectsRules.Timestamp, -1 );
+				IList list = this.objectContext.GetObjects( fetch, replace, GetObjectsRules.Default, -1 );
 
 				// After the groups are reloaded, the per-group item contexts are dropped. Item
 				// rows are then fetched again when each group is selected.
@@ -716,7 +716,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
             fetch.SortOrderings = new PropertyComparer[] { new PropertyComparer("DisplayOrder", SortDirection.Ascending), new PropertyComparer("Name", SortDirection.Ascending) };
             // Always fetches with replace, so cached objects are refreshed from the database on
             // every group change.
-            IList list = oc.GetObjects(fetch, true, GetObjectsRules.Timestamp, -1);
+            IList list = oc.GetObjects(fetch, true, GetObjectsRules.Default, -1);
 
             this.listItem.LoadData(list, itemEntityMap.PrimaryKeyColumns[0], "Name", null, null,
                  "Inactive"
@@ -1020,7 +1020,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
 
 			fetch.Qualifier = q.Qualifer;
 
-            IList objects = this.objectContext.GetObjects(fetch, false, GetObjectsRules.Timestamp, -1);
+            IList objects = this.objectContext.GetObjects(fetch, false, GetObjectsRules.Default, -1);
 			return (objects.Count == 0);
 		}
 

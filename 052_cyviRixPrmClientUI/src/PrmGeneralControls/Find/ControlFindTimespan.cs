@@ -56,7 +56,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find {
 			// Only the presence of the key counts, not its value. The custom dates timespan is
 			// then excluded.
 			if(controlContext.Contains("DoNotAllowCustomDates")){			
-				qualifier.AppendCondition("TimespanUid", DynamicQualifier.ComparisonType.NotEquals, SystemGuid.ListTimespanCustomDates);
+				qualifier.AppendCondition("TimespanUid", DynamicQualifier.ComparisonType.NotEqual, SystemGuid.ListTimespanCustomDates);
 			}		
 		}
 	}

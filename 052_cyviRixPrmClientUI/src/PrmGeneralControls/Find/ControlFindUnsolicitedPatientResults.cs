@@ -140,7 +140,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
             // excluded.
             if (this.ControlContext.Contains("ResultDateTime"))
             {
-                qualifier.AppendCondition("ResultDateTime", DynamicQualifier.ComparisonType.lt, ((ControlContextValue)this.ControlContext["ResultDateTime"]).Value);
+                qualifier.AppendCondition("ResultDateTime", DynamicQualifier.ComparisonType.LessThan, ((ControlContextValue)this.ControlContext["ResultDateTime"]).Value);
             }
         }
 

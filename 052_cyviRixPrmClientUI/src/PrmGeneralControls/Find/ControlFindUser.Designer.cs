@@ -163,8 +163,8 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find {
 
 		// sub code (added by PRM)
         protected override bool CanMerge(Guid selectedGuid, Guid newGuid) {
-            Provider selectedProvider = FindDBAccess.ObjectContext.GetObjectFromTable<Provider>(selectedGuid, Neo.Core.ObjectContext.LoadRules.TableNoCache);
-            Provider newProvider = FindDBAccess.ObjectContext.GetObjectFromTable<Provider>(newGuid, Neo.Core.ObjectContext.LoadRules.TableNoCache);
+            Provider selectedProvider = FindDBAccess.ObjectContext.GetObjectFromTable<Provider>(selectedGuid, Neo.Core.ObjectContext.LoadRules.Preferred);
+            Provider newProvider = FindDBAccess.ObjectContext.GetObjectFromTable<Provider>(newGuid, Neo.Core.ObjectContext.LoadRules.Preferred);
 
             if (selectedProvider != null && newProvider == null) {
                 MessageBox.Show(this,"You cannot merge a user that is also a provider into a user that isn't a provider", "Merge Error",MessageBoxButtons.OK);

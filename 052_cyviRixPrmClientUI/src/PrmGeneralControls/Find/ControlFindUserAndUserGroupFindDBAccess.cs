@@ -69,7 +69,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
                     // Rows whose key is Guid.Empty are skipped rather than looked up.
                     if (guid != Guid.Empty)
                     {
-                        relationEo = eo.Context.GetObjectFromTable(this.XmlFindAttributes.BusinessObjectName, new object[] { guid }, null, ObjectContext.LoadRules.DeletedRowsException);
+                        relationEo = eo.Context.GetObjectFromTable(this.XmlFindAttributes.BusinessObjectName, new object[] { guid }, null, ObjectContext.LoadRules.Preferred);
                         if (relationEo == null)
                         {
                             // A link to a key that cannot be loaded is treated as a data error and

@@ -288,8 +288,8 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
                         to = to.AddDays(30);
                     }
 
-                    qualifier.AppendCondition("VisitDate", DynamicQualifier.ComparisonType.GreaterThanEqual, from);
-                    qualifier.AppendCondition("VisitDate", DynamicQualifier.ComparisonType.LessThanEqual, to);
+                    qualifier.AppendCondition("VisitDate", DynamicQualifier.ComparisonType.GreaterThanOrEqual, from);
+                    qualifier.AppendCondition("VisitDate", DynamicQualifier.ComparisonType.LessThanOrEqual, to);
                 }
             }
 

@@ -380,7 +380,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
                 && DateTime.TryParse(Uty.FormatAsDate(name), out nameDate))
             {
                 qualifier.AppendCondition(this.XmlFindAttributes.NameColumn, DynamicQualifier.ComparisonType.GreaterThanOrEqual, nameDate);
-                qualifier.AppendCondition(this.XmlFindAttributes.NameColumn, DynamicQualifier.ComparisonType.Less, nameDate.AddDays(1));
+                qualifier.AppendCondition(this.XmlFindAttributes.NameColumn, DynamicQualifier.ComparisonType.LessThan, nameDate.AddDays(1));
             }
 
             // Context conditions are appended after the date range, into the same qualifier.

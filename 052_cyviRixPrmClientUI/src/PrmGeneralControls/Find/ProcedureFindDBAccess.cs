@@ -76,7 +76,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find {
                         // With no RVU schedule, the record is loaded by key alone.
                         if (rvuScheduleUid == System.Guid.Empty) {
                             entityObject = eo.Context.GetObjectFromTable(this.xmlFindAttributes.BusinessObjectName,
-                                new object[] {guid}, (object[]) null, ObjectContext.LoadRules.Default);
+                                new object[] {guid}, (object[]) null, ObjectContext.LoadRules.Preferred);
                         } else {
                             FetchSpecification fs = new FetchSpecification(this.xmlFindAttributes.BusinessObjectType);
                             fs.Qualifier = Qualifier.Format(fs.EntityMap.PrimaryKeyColumns[0] + " = {0}", guid);

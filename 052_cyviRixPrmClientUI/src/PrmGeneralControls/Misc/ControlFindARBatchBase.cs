@@ -118,24 +118,24 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc
                 // With no state box checked this matches only state 0, which none of the boxes
                 // selects, so clearing all three does not widen the search to every state.
                 if (checkIncludeClosedBatches.Checked == false && checkIncludeCompletedBatches.Checked == false && checkIncludeOpenedBatches.Checked == false)
-                    qualifier.AppendCondition("ARBatchState", DynamicQualifier.ComparisonType.Equals, 0);
+                    qualifier.AppendCondition("ARBatchState", DynamicQualifier.ComparisonType.Equal, 0);
                 else
                 {
                     // The checked states are joined with OR, so a batch in any selected state
                     // matches; at least one box is checked in this branch, so the group is never
                     // empty.
-                    qualifier.BeginGroupCondition(DynamicQualifier.ConjunctorType.OR);
+                    qualifier.BeginGroupCondition(DynamicQualifier.ConjunctorType.Or);
                     // State values used here: 3 for Closed, 2 for Completed, 1 for Open.
                     if (checkIncludeClosedBatches.Checked)
-                        qualifier.AppendCondition("ARBatchState", DynamicQualifier.ComparisonType.Equals, 3);
+                        qualifier.AppendCondition("ARBatchState", DynamicQualifier.ComparisonType.Equal, 3);
                     if (checkIncludeCompletedBatches.Checked)
-                        qualifier.AppendCondition("ARBatchState", DynamicQualifier.ComparisonType.Equals, 2);
+                        qualifier.AppendCondition("ARBatchState", DynamicQualifier.ComparisonType.Equal, 2);
                     if (checkIncludeOpenedBatches.Checked)
-                        qualifier.AppendCondition("ARBatchState", DynamicQualifier.ComparisonType.Equals, 1);
+                        qualifier.AppendCondition("ARBatchState", DynamicQualifier.ComparisonType.Equal, 1);
                     qualifier.EndGroupCondition();
                 }
                 if (!checkIncludeInactive.Checked)
-                    qualifier.AppendCondition("Inactive", DynamicQualifier.ComparisonType.Equals, 0);
+                    qualifier.AppendCondition("Inactive", DynamicQualifier.ComparisonType.Equal, 0);
                 // GLDate must be strictly after the closing date, so a batch dated on that day is
                 // left out, matching the label text set in Clear. A null closing date adds no date
                 // limit.

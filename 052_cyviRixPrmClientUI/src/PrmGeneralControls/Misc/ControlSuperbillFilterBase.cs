@@ -268,12 +268,12 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc
             {
                 if (this._timespanServiceDate.StartDate.HasValue)
                 {
-                    qualifier.AppendCondition("ServiceDateStart", DynamicQualifier.ComparisonType.GreaterThanEqual, (object)this._timespanServiceDate.StartDate);
+                    qualifier.AppendCondition("ServiceDateStart", DynamicQualifier.ComparisonType.GreaterThanOrEqual, (object)this._timespanServiceDate.StartDate);
                     return true;
                 }
                 else if (this._timespanServiceDate.EndDate.HasValue)
                 {
-                    qualifier.AppendCondition("ServiceDateStart", DynamicQualifier.ComparisonType.LessThanEqual, (object)this._timespanServiceDate.EndDate);
+                    qualifier.AppendCondition("ServiceDateStart", DynamicQualifier.ComparisonType.LessThanOrEqual, (object)this._timespanServiceDate.EndDate);
                     return true;
                 }
             }

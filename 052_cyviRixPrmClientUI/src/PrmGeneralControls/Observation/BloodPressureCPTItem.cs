@@ -172,7 +172,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Observation
             fspecListProcedure.Qualifier = qualifier.Qualifer;
             // A single query fetches every code in the table, rather than one query per row.
             IEntityObjectList<ListProcedure> procedures = await objectContext.GetObjectsAsync<ListProcedure>(fspecListProcedure,
-                    false, GetObjectsRules.CacheNoTrack, -1);
+                    false, GetObjectsRules.Default, -1);
 
             foreach (BloodPressureCPTItem item in bloodPressureCPTItems)
             {

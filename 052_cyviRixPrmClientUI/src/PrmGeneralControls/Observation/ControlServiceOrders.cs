@@ -366,7 +366,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Observation
             // verified here.
             if (this.cbShowApprovedOrders.Checked == false)
             {
-                dq.AppendCondition(ViewResultTracking.ColumnNames.ResultStatusID, DynamicQualifier.ComparisonType.NotEqualToOperatorDBCorrect, (short)ViewResultTracking.ResultStatus.RVUVerified);
+                dq.AppendCondition(ViewResultTracking.ColumnNames.ResultStatusID, DynamicQualifier.ComparisonType.NotEqual, (short)ViewResultTracking.ResultStatus.RVUVerified);
             }
             // Unchecked limits rows to the appointment's provider; checked drops the provider
             // condition entirely.
@@ -380,7 +380,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Observation
 
             // The two OrderType conditions sit in their own group so the group's conjunctor
             // governs just "SO" and "SP" and not the conditions above.
-            dq.BeginGroupCondition(Neo.Core.Qualifiers.DynamicQualifier.ConjunctorType.AND);
+            dq.BeginGroupCondition(Neo.Core.Qualifiers.DynamicQualifier.ConjunctorType.And);
             dq.AppendCondition(ViewResultTracking.ColumnNames.OrderType, "SO");
             dq.AppendCondition(ViewResultTracking.ColumnNames.OrderType, "SP");
             dq.EndGroupCondition();      

@@ -145,7 +145,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralForms.Edit
                         // value matched against ProviderUid.
                         qualifier.AppendMultipleOrCondition(
                             "ProviderUid",
-                            DynamicQualifier.ComparisonType.Equals,
+                            DynamicQualifier.ComparisonType.Equal,
                             new object[]
                                     {
                                         ((ViewProvider)this._txtProvider.SelectedEntityObject).PersonUid,
@@ -161,7 +161,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralForms.Edit
                     {
                         qualifier.AppendMultipleOrCondition(
                             "ServiceSiteUid",
-                            DynamicQualifier.ComparisonType.Equals,
+                            DynamicQualifier.ComparisonType.Equal,
                             new object[]
                                     {
                                         ((ListServiceSite)this._txtServiceSite.SelectedEntityObject).ServiceSiteUid,
@@ -177,7 +177,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralForms.Edit
                     {
                         qualifier.AppendMultipleOrCondition(
                             "FinancialCenterUid",
-                            DynamicQualifier.ComparisonType.Equals,
+                            DynamicQualifier.ComparisonType.Equal,
                             new object[]
                                     {
                                         ((FinancialCenter)this._txtFinancialCenter.SelectedEntityObject).

@@ -33,12 +33,12 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralForms.Edit {
 
         protected override void LoadData() {
             IEntityObject tmpQuery;
-            // Fetched by the current user's UserSettingUid with LoadRules.RememberOriginal, rather
+            // Fetched by the current user's UserSettingUid with LoadRules.Preferred, rather
             // than through a named query.
             tmpQuery = ObjectContext.GetObjectFromTable<ListUserSetting>
                                         (PrmApplication.ApplicationContext.
                                              CurrentUser.UserSettingUid,
-                                         ObjectContext.LoadRules.RememberOriginal);
+                                         ObjectContext.LoadRules.Preferred);
             dataObject = new PrmDataObject(tmpQuery);
             controlUserSetting.InitDOControl(dataObject);
             base.LoadData();

@@ -209,10 +209,10 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralForms.FNC
                 // All MNIDs are ORed into one query so the names come back in a single fetch. An
                 // MNID with no matching row simply does not appear.
                 DynamicQualifier q = new DynamicQualifier();
-                q.BeginGroupCondition(DynamicQualifier.ConjunctorType.OR);
+                q.BeginGroupCondition(DynamicQualifier.ConjunctorType.Or);
                 foreach (RelHMRuleDrugName relDrugName in _listHMRule.RelHMRuleDrugNameHMRule.GetReadOnlyList())
                 {
-                    q.AppendCondition("mnid", DynamicQualifier.ComparisonType.EQ, relDrugName.FDB_MNID);
+                    q.AppendCondition("mnid", DynamicQualifier.ComparisonType.Equal, relDrugName.FDB_MNID);
                 }
                 q.EndGroupCondition();
                 FDB_DrugNameFactory factory = new FDB_DrugNameFactory(_listHMRule.Context);
@@ -236,10 +236,10 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralForms.FNC
                 StringBuilder sbDN = new StringBuilder();
                 // Same single OR query as for drug names, keyed on ClassID.
                 DynamicQualifier q = new DynamicQualifier();
-                q.BeginGroupCondition(DynamicQualifier.ConjunctorType.OR);
+                q.BeginGroupCondition(DynamicQualifier.ConjunctorType.Or);
                 foreach (RelHMRuleDrugClass relDrugClass in _listHMRule.RelHMRuleDrugClassHMRule.GetReadOnlyList())
                 {
-                    q.AppendCondition("ClassID", DynamicQualifier.ComparisonType.EQ, relDrugClass.FDB_CLASSID);
+                    q.AppendCondition("ClassID", DynamicQualifier.ComparisonType.Equal, relDrugClass.FDB_CLASSID);
                 }
                 q.EndGroupCondition();
                 ViewFindDrugClassFactory factory = new ViewFindDrugClassFactory(_listHMRule.Context);

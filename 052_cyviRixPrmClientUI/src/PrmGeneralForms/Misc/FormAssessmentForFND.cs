@@ -124,7 +124,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralForms.Misc
             visitNote = new cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.VisitNote(objectContext);
             visitNote.ReadOnlyContext = readOnlyContext;
 
-            visit = objectContext.GetObjectFromTable<Visit>(visitUid, Neo.Core.ObjectContext.LoadRules.Save);
+            visit = objectContext.GetObjectFromTable<Visit>(visitUid, Neo.Core.ObjectContext.LoadRules.Preferred);
 
             // Reset on every call so a second ShowInDialog does not report flags left over from an
             // earlier run.

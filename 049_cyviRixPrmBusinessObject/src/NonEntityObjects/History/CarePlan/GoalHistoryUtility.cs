@@ -80,7 +80,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.History.CarePlan
             // The bulk fetch loads every history row for all the requested groupings into the
             // object context in one query. The per-grouping lookups below then read only local
             // objects, so this call must come before them.
-            objectContext.GetObjects(fetchspec, false, GetObjectsRules.ObtainFromRelationship);
+            objectContext.GetObjects(fetchspec, false, GetObjectsRules.Default);
 
             // This runs once per requested health concern grouping. A return inside this lambda
             // only ends the current grouping, and the next grouping is still processed.
@@ -90,7 +90,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.History.CarePlan
                 var patCPHealthConcernHistoryFetchSpec = new FetchSpecification(
                     ObjectContext.EntityMapFactory.GetMap(typeof(PatientCP_HealthConcernHistory), true));
                 var patCPHealthConcernHistoryQualifier = new DynamicQualifier();
-                patCPHealthConcernHistoryQualifier.AppendCondition("GroupingUid", DynamicQualifier.ComparisonType.EqualTo, healthConcernGroupingUid);
+                patCPHealthConcernHistoryQualifier.AppendCondition("GroupingUid", DynamicQualifier.ComparisonType.Equal, healthConcernGroupingUid);
                 patCPHealthConcernHistoryFetchSpec.Qualifier = patCPHealthConcernHistoryQualifier.Qualifer;
                 var healthConcern = objectContext.GetLocalObjects<PatientCP_HealthConcernHistory>(patCPHealthConcernHistoryFetchSpec);
 
@@ -238,7 +238,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.History.CarePlan
             fetchspec.Qualifier = qualifier.Qualifer;
             // Bulk prefetch so that the per-grouping GetLocalObjects calls find their rows in the
             // context.
-            objectContext.GetObjects(fetchspec, false, GetObjectsRules.ObtainFromRelationship);
+            objectContext.GetObjects(fetchspec, false, GetObjectsRules.Default);
 
             patientProblemDiagnosisGroupingUidList.ForEach(patientProblemDiagnosisGroupingUid =>
             {
@@ -246,7 +246,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.History.CarePlan
                 var patProbDxHistoryFetchSpec = new FetchSpecification(
                     ObjectContext.EntityMapFactory.GetMap(typeof(PatientProblemDiagnosisHistory), true));
                 var patProbDxHistoryQualifier = new DynamicQualifier();
-                patProbDxHistoryQualifier.AppendCondition("GroupingUid", DynamicQualifier.ComparisonType.EqualTo, patientProblemDiagnosisGroupingUid);
+                patProbDxHistoryQualifier.AppendCondition("GroupingUid", DynamicQualifier.ComparisonType.Equal, patientProblemDiagnosisGroupingUid);
                 patProbDxHistoryFetchSpec.Qualifier = patProbDxHistoryQualifier.Qualifer;
                 var pat_pdx = objectContext.GetLocalObjects<PatientProblemDiagnosisHistory>(patProbDxHistoryFetchSpec);
 

@@ -55,7 +55,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.History.CarePlan
             {
                 FetchSpecification fs = new FetchSpecification(ObjectContext.EntityMapFactory.GetMap(typeof(PatientCP_GoalHistory)));
                 DynamicQualifier dq = new DynamicQualifier();
-                dq.AppendCondition("GroupingUid", DynamicQualifier.ComparisonType.Equals, healthGoalGroupingUid);
+                dq.AppendCondition("GroupingUid", DynamicQualifier.ComparisonType.Equal, healthGoalGroupingUid);
                 fs.Qualifier = dq.Qualifer;
                 var resultGoalHistoryList = objectContext.GetLocalObjects<PatientCP_GoalHistory>(fs);
                 var goalHistoryUids = resultGoalHistoryList.Select(x => x.PatientCP_GoalHistoryUid);

@@ -152,7 +152,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.History.UIConfiguration
         protected List<UIConfigurationHistory> GetUiConfigurationHistoryRows(Guid uiConfigUid)
         {
             DynamicQualifier dyn = new DynamicQualifier();
-            dyn.AppendCondition("UIConfigurationUid", DynamicQualifier.ComparisonType.Equals, uiConfigUid);
+            dyn.AppendCondition("UIConfigurationUid", DynamicQualifier.ComparisonType.Equal, uiConfigUid);
 
             FetchSpecification fs = new FetchSpecification(typeof(UIConfigurationHistory));
             fs.Qualifier = dyn.Qualifer;

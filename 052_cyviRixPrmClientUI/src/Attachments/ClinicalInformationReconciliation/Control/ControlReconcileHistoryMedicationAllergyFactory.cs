@@ -43,7 +43,7 @@ namespace cyviRix.Prm.Client.UI.Attachments.ClinicalInformationReconciliation.Co
                 // The edits go into a sibling context, so cancelling does not affect
                 // objectContext.
                 childContext = objectContext.CreateSiblingContext();
-                var patient = childContext.GetObjectFromTable<Patient>(patientVisitIdentifier.PatientUid, ObjectContext.LoadRules.LoadReferencedObjects);
+                var patient = childContext.GetObjectFromTable<Patient>(patientVisitIdentifier.PatientUid, ObjectContext.LoadRules.Preferred);
                 using (var form = new FormEdit("Import CCD MedicationAllergy History", new PrmDataObject(patient), control))
                 {
                     // Turning off auto-save keeps the form from writing anything itself; the only

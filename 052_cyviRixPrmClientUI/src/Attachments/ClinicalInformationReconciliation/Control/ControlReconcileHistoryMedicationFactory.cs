@@ -42,7 +42,7 @@ namespace cyviRix.Prm.Client.UI.Attachments.ClinicalInformationReconciliation.Co
                 // A sibling context keeps unconfirmed edits out of the caller's context;
                 // RejectChanges on Cancel and Dispose in finally release them.
                 childContext = objectContext.CreateSiblingContext();
-                var patient = childContext.GetObjectFromTable<Patient>(patientVisitIdentifier.PatientUid, ObjectContext.LoadRules.LoadReferencedObjects);
+                var patient = childContext.GetObjectFromTable<Patient>(patientVisitIdentifier.PatientUid, ObjectContext.LoadRules.Preferred);
                 using (var form = new FormEdit("Import CCD Medication History", new PrmDataObject(patient), control))
                 {
                     form.AutoSaveToDatabase = false;

@@ -57,7 +57,7 @@ namespace cyviRix.Prm.Client.UI.Attachments.ClinicalInformationReconciliation.Co
                 // Edits go into a sibling context so cancelling can throw them away without
                 // touching the caller's context.
                 childContext = objectContext.CreateSiblingContext();
-                var patient = childContext.GetObjectFromTable<Patient>(patientVisitIdentifier.PatientUid, ObjectContext.LoadRules.ByUnitId);
+                var patient = childContext.GetObjectFromTable<Patient>(patientVisitIdentifier.PatientUid, ObjectContext.LoadRules.Preferred);
 
                 using (var reconciliationForm = new FormEdit("Import CCD Problem History", new PrmDataObject(patient), control))
                 {

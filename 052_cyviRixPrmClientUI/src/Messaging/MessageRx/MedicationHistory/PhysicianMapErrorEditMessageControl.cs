@@ -353,7 +353,7 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageRx.MedicationHistory
 				using (new ObjectContextUnloadType(dataObject.Context, typeof(eRxMedicationHistoryOutbound)))
 				{
 					DynamicQualifier qual = new DynamicQualifier();
-					qual.AppendCondition("OrderNumber", DynamicQualifier.ComparisonType.EqualTo, orderNumber);
+					qual.AppendCondition("OrderNumber", DynamicQualifier.ComparisonType.Equal, orderNumber);
 					eRxMedicationHistoryOutboundFactory medHxFac = new eRxMedicationHistoryOutboundFactory(dataObject.Context);
 					FetchSpecification spec = new FetchSpecification(medHxFac.EntityMap);
 					spec.FetchLimit = 1;

@@ -29,7 +29,7 @@ namespace cyviRix.Prm.Client.UI.Mobile.BridgeEventListeners.OpenBridgeEvents
                 var patientUid = args.PatientId;
                 // The patient is loaded read-only and only on a PrmDOForm host. On other hosts it
                 // is null and only the id is passed.
-                Patient patient = form is PrmDOForm doForm ? doForm.ObjectContext.GetObjectFromTable<Patient>(patientUid, ObjectContext.LoadRules.ReadOnly) : null;
+                Patient patient = form is PrmDOForm doForm ? doForm.ObjectContext.GetObjectFromTable<Patient>(patientUid, ObjectContext.LoadRules.Preferred) : null;
                 ControlPatientProviderRelationshipFilter.PatientProviderRelationships(patientUid, patient);
             }
             else

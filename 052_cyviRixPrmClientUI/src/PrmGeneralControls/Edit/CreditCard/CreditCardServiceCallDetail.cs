@@ -243,7 +243,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.CreditCard
                 DynamicQualifier dqualifer = new DynamicQualifier();
 
                 // Throws if userPRMUid is null or not in a GUID format.
-                dqualifer.AppendCondition("PersonUid", DynamicQualifier.ComparisonType.EQUAL, new Guid(userPRMUid));
+                dqualifer.AppendCondition("PersonUid", DynamicQualifier.ComparisonType.Equal, new Guid(userPRMUid));
 
                 // Create and configure the FetchSpec.
                 FetchSpecification<Person> fs = new FetchSpecification<Person>(objContext);

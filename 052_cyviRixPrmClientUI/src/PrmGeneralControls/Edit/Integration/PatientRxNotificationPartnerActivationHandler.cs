@@ -52,7 +52,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Integration
 			{
 				DynamicQualifier q = new DynamicQualifier();
 				q.AppendCondition(TransmissionConfigurationFields.IntegrationPartnerUid,
-					DynamicQualifier.ComparisonType.EQUAL, integrationPartnerUid);
+					DynamicQualifier.ComparisonType.Equal, integrationPartnerUid);
 
 				TransmissionConfigurationFactory tcf = new TransmissionConfigurationFactory(entityContext);
 

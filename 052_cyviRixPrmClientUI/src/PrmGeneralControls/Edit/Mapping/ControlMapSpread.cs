@@ -582,7 +582,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Mapping
                 // that finds nothing does not clear the grid.
                 if (mapItems != null && mapItems.Count > 0)
                 {
-                    mapItems.Sort("DisplayOrder", SortDirection.ASC);
+                    mapItems.Sort("DisplayOrder", SortDirection.Ascending);
 
                     // The old entities are cleared and the rows dropped before the new list is
                     // set, so no stale rows remain.
@@ -779,7 +779,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Mapping
                 // after the context is disposed.
                 if (mapItemList != null)
                 {
-                    mapItemList.Sort(sortOnProp, SortDirection.ASC);
+                    mapItemList.Sort(sortOnProp, SortDirection.Ascending);
                     return mapItemList;
                 }
             }

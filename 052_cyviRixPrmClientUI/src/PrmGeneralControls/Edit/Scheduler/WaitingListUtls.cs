@@ -66,7 +66,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Scheduler
             IEntityMap entityMap = ObjectContext.EntityMapFactory.GetMap(typeof(ListMisc), true);
 
             Neo.Core.Qualifiers.DynamicQualifier q = new Neo.Core.Qualifiers.DynamicQualifier();
-            q.AppendCondition("ListType", Neo.Core.Qualifiers.DynamicQualifier.ComparisonType.EqualsTo, ListType);
+            q.AppendCondition("ListType", Neo.Core.Qualifiers.DynamicQualifier.ComparisonType.Equal, ListType);
             q.AppendInCondition("Name", new object[] { "Priority", "Time", "Patient Name" });
 
             FetchSpecification fs = new FetchSpecification(entityMap, q.Qualifer);
@@ -138,7 +138,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Scheduler
             IEntityMap entityMap = ObjectContext.EntityMapFactory.GetMap(typeof(ViewFindWaitingListDetail), true);
 
             Neo.Core.Qualifiers.DynamicQualifier q = new Neo.Core.Qualifiers.DynamicQualifier();
-            q.AppendCondition("RelWaitingListWaitingListDetailUid", Neo.Core.Qualifiers.DynamicQualifier.ComparisonType.EqualsTo, rwlwldUid);
+            q.AppendCondition("RelWaitingListWaitingListDetailUid", Neo.Core.Qualifiers.DynamicQualifier.ComparisonType.Equal, rwlwldUid);
 
             FetchSpecification fs = new FetchSpecification(entityMap, q.Qualifer);
             ViewFindWaitingListDetailFactory ItemFactory = new ViewFindWaitingListDetailFactory(objectContext);

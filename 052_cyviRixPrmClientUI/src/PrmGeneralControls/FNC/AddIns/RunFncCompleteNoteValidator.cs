@@ -148,7 +148,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.AddIns
 
         private string GetAcquirerAssemblyQualifiedNameForAddIn(ObjectContext objectContext, Guid addInUid)
         {
-            var listAddIn = objectContext.GetObjectFromTable<ListAddIn>(addInUid, ObjectContext.LoadRules.Latest);
+            var listAddIn = objectContext.GetObjectFromTable<ListAddIn>(addInUid, ObjectContext.LoadRules.Preferred);
             return listAddIn?.AcquirerAssemblyQualifiedName;
         }
     }

@@ -2966,9 +2966,9 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.CaseMgmt
                 // if we don't already have this LMP in Menstrual History
                 if (duplicateLMP == false)
                 {
-                    ListHistoryGroup historyGroup = objContext.GetObjectFromTable<ListHistoryGroup>(SystemGuid.HistoryGroupMenstrualHistory, ObjectContext.LoadRules.Read);
-                    ListQuestion listQuestion = objContext.GetObjectFromTable<ListQuestion>(new Guid("ffffffff-0000-0000-0000-000000000001"), ObjectContext.LoadRules.Read);
-                    ListAnswer listAnswer = objContext.GetObjectFromTable<ListAnswer>(new Guid("00000000-0000-0000-0000-000000000171"), ObjectContext.LoadRules.Read);
+                    ListHistoryGroup historyGroup = objContext.GetObjectFromTable<ListHistoryGroup>(SystemGuid.HistoryGroupMenstrualHistory, ObjectContext.LoadRules.Preferred);
+                    ListQuestion listQuestion = objContext.GetObjectFromTable<ListQuestion>(new Guid("ffffffff-0000-0000-0000-000000000001"), ObjectContext.LoadRules.Preferred);
+                    ListAnswer listAnswer = objContext.GetObjectFromTable<ListAnswer>(new Guid("00000000-0000-0000-0000-000000000171"), ObjectContext.LoadRules.Preferred);
                     
                     PatientHistory history = new PatientHistoryFactory(objContext).CreateObject();
                     history.ActiveDate = visit.VisitDate;

@@ -236,7 +236,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.ResultTracking
                             && objRelObservationObservationItem.ObservationItem.LOINCUid != Guid.Empty)
                         {
                             var objLOINC = objRelObservationObservationItem.Context.GetObjectFromTable<ListLOINC>(
-                                objRelObservationObservationItem.ObservationItem.LOINCUid, ObjectContext.LoadRules.NoTracking);
+                                objRelObservationObservationItem.ObservationItem.LOINCUid, ObjectContext.LoadRules.Preferred);
                             if (objLOINC != null)
                             {
                                 if (string.IsNullOrEmpty(loincSearchContent))

@@ -579,7 +579,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.ResultTracking
         private void RemoveUnusedObservationOrder(Guid ooUid)
             {
 
-            ObservationOrder oo = mobjContext.GetObjectFromTable<ObservationOrder>(ooUid, Neo.Core.ObjectContext.LoadRules.ForceLoadMask);
+            ObservationOrder oo = mobjContext.GetObjectFromTable<ObservationOrder>(ooUid, Neo.Core.ObjectContext.LoadRules.Preferred);
             if (oo != null)
                 {
                 oo.Remove(false);
@@ -627,7 +627,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.ResultTracking
                         Visit oldVisit=this.mobjVisit;
 
                         //change the visit
-                        this.mobjVisit=mobjContext.GetObjectFromTable<Visit>(orderMappingObservationOrder.VisitUid, Neo.Core.ObjectContext.LoadRules.ForceLoadMask);
+                        this.mobjVisit=mobjContext.GetObjectFromTable<Visit>(orderMappingObservationOrder.VisitUid, Neo.Core.ObjectContext.LoadRules.Preferred);
 
                         // UpdateVisitLock on failure has already cleared the mapping, nulled
                         // mobjVisit and refilled an empty order. This block then puts back the

@@ -123,7 +123,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.ResultTracking
             {
                 dynamicQualifier.AppendMultipleOrCondition(
                    "ProviderUid",
-                   DynamicQualifier.ComparisonType.Equals,
+                   DynamicQualifier.ComparisonType.Equal,
                    Uty.ConvertToObjectArray(this.findProvider.SelectedGuids));
             }
 
@@ -137,7 +137,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.ResultTracking
             {
                 dynamicQualifier.AppendMultipleOrCondition(
                    "PatientUid",
-                   DynamicQualifier.ComparisonType.Equals,
+                   DynamicQualifier.ComparisonType.Equal,
                    Uty.ConvertToObjectArray(this.findPatient.SelectedGuids));
             }
 
@@ -145,7 +145,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.ResultTracking
             {
                 dynamicQualifier.AppendMultipleOrCondition(
                     "AttachmentTypeUid",
-                    DynamicQualifier.ComparisonType.Equals,
+                    DynamicQualifier.ComparisonType.Equal,
                     Uty.ConvertToObjectArray(this.findAttachmentType.SelectedGuids));
             }
 
@@ -153,7 +153,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.ResultTracking
             {
                 dynamicQualifier.AppendMultipleOrCondition(
                     "LaboratoryUid",
-                    DynamicQualifier.ComparisonType.Equals,
+                    DynamicQualifier.ComparisonType.Equal,
                     Uty.ConvertToObjectArray(this.findLaboratory.SelectedGuids));
             }
 
@@ -161,7 +161,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.ResultTracking
             {
                 dynamicQualifier.AppendMultipleOrCondition(
                     "ObservationUid",
-                    DynamicQualifier.ComparisonType.Equals,
+                    DynamicQualifier.ComparisonType.Equal,
                     Uty.ConvertToObjectArray(this.findObservation.SelectedGuids));
             }
 
@@ -212,7 +212,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.ResultTracking
             // matches PSC = false.
             if (this.radioPSCYes.Checked || this.radioPSCNo.Checked)
             {
-                dynamicQualifier.AppendCondition("PSC", DynamicQualifier.ComparisonType.Equals, this.radioPSCYes.Checked);
+                dynamicQualifier.AppendCondition("PSC", DynamicQualifier.ComparisonType.Equal, this.radioPSCYes.Checked);
             }
 
             // Future Orders
@@ -234,7 +234,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.ResultTracking
             {
                 dynamicQualifier.AppendMultipleOrCondition(
                     "ObservationOrderResultStatusUid", 
-                    DynamicQualifier.ComparisonType.Equals,
+                    DynamicQualifier.ComparisonType.Equal,
                     Uty.ConvertToObjectArray(this.findStatus.SelectedGuids));
             }
 
@@ -251,11 +251,11 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.ResultTracking
                     // code.
                     if (((string)o.Tag) == "")
                     {
-                        dynamicQualifier.AppendCondition("AbnormalFlagCode", DynamicQualifier.ComparisonType.Equals, null);
+                        dynamicQualifier.AppendCondition("AbnormalFlagCode", DynamicQualifier.ComparisonType.Equal, null);
                     }
                     else
                     {
-                        dynamicQualifier.AppendCondition("AbnormalFlagCode", DynamicQualifier.ComparisonType.Equals, o.Tag);
+                        dynamicQualifier.AppendCondition("AbnormalFlagCode", DynamicQualifier.ComparisonType.Equal, o.Tag);
                     }
                 }
                 dynamicQualifier.EndGroupCondition();
@@ -265,7 +265,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.ResultTracking
             {
                 dynamicQualifier.AppendMultipleOrCondition(
                     "ReferredByProviderUid",
-                    DynamicQualifier.ComparisonType.Equals,
+                    DynamicQualifier.ComparisonType.Equal,
                     Uty.ConvertToObjectArray(this.findReferringProvider.SelectedGuids));
             }
 
@@ -273,7 +273,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.ResultTracking
             {
                 dynamicQualifier.AppendMultipleOrCondition(
                     "ServiceSiteUid",
-                    DynamicQualifier.ComparisonType.Equals,
+                    DynamicQualifier.ComparisonType.Equal,
                     Uty.ConvertToObjectArray(this.findServiceSite.SelectedGuids));
             }
 
@@ -311,7 +311,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.ResultTracking
             {
                 dynamicQualifier.AppendMultipleOrCondition(
                     "MessageUrgencyUid",
-                    DynamicQualifier.ComparisonType.Equals,
+                    DynamicQualifier.ComparisonType.Equal,
                     Uty.ConvertToObjectArray(this.findMessageUrgency.SelectedGuids));
             }
 
@@ -319,7 +319,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.ResultTracking
             // box adds no condition, so deleted and live rows both return.
             if (!this.prmCheckBoxIsDelete.Checked)
             {
-                dynamicQualifier.AppendCondition("IsDelete", DynamicQualifier.ComparisonType.Equals, false);
+                dynamicQualifier.AppendCondition("IsDelete", DynamicQualifier.ComparisonType.Equal, false);
             }
 
             FetchSpecification fetchSpec = new FetchSpecification(entityMap, dynamicQualifier.Qualifer, GetMaxRows());

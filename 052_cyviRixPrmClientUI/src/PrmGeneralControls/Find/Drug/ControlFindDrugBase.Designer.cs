@@ -640,7 +640,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find.Drug
                         {
                             spec.eMapArgs = new object[] { 1, 1, };
                         }
-                        objectInGrid = eo.Context.GetObject(spec, GetObjectsRules.BindSheetList);
+                        objectInGrid = eo.Context.GetObject(spec, GetObjectsRules.Default);
                     }
                 }
                 else

@@ -122,8 +122,8 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find.IMO
             // Highest MRUOrder first, ties broken by description A to Z, and at most 50 rows.
             fetchSpecification.SortOrderings = new PropertyComparer[]
                 {
-                    new PropertyComparer("MRUOrder", SortDirection.Desc),
-                    new PropertyComparer("CodeDescription", SortDirection.Asc)
+                    new PropertyComparer("MRUOrder", SortDirection.Descending),
+                    new PropertyComparer("CodeDescription", SortDirection.Ascending)
                 };
             fetchSpecification.FetchLimit = 50;
             fetchSpecification.Qualifier = qualifier.Qualifer;

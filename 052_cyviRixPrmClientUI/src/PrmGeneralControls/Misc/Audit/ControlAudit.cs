@@ -378,7 +378,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.Audit
 											// lookup.
 											if (!entityMap.IsUDFView)
 											{
-												objIEntityObject = this.mobjContext.GetObjectFromTable(strTableName, new object[] { PrimaryKey }, null, ObjectContext.LoadRules.ContextAndStore);
+												objIEntityObject = this.mobjContext.GetObjectFromTable(strTableName, new object[] { PrimaryKey }, null, ObjectContext.LoadRules.Preferred);
 											}
 										}										
 
@@ -439,7 +439,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.Audit
 											}
 											if (!entityMap.IsUDFView)
 											{
-												objIEntityObject = this.mobjContext.GetObjectFromTable(strTableName, new object[] { PrimaryKey }, null, ObjectContext.LoadRules.ContextAndStore);
+												objIEntityObject = this.mobjContext.GetObjectFromTable(strTableName, new object[] { PrimaryKey }, null, ObjectContext.LoadRules.Preferred);
 											}
 										}										
 										foreach (XmlNode columnNode1 in columnNode.ChildNodes)
@@ -511,7 +511,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.Audit
 											}
 											if (!entityMap.IsUDFView)
 											{
-												objIEntityObject = this.mobjContext.GetObjectFromTable(strTableName, new object[] { PrimaryKey }, null, ObjectContext.LoadRules.ContextAndStore);
+												objIEntityObject = this.mobjContext.GetObjectFromTable(strTableName, new object[] { PrimaryKey }, null, ObjectContext.LoadRules.Preferred);
 											}
 										}										
 										foreach (XmlNode columnNode1 in columnNode.ChildNodes)
@@ -753,7 +753,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.Audit
 							// Replaces the GUID with the related record's name column. If reading
 							// that column throws, the GUID is kept and both values become links
 							// instead.
-							eo_relatedTable = this.mobjContext.GetObjectFromTable(strAuditTableName, new object[] { this.CreateGuid(strNewValue) }, null, ObjectContext.LoadRules.ContextAndStore);
+							eo_relatedTable = this.mobjContext.GetObjectFromTable(strAuditTableName, new object[] { this.CreateGuid(strNewValue) }, null, ObjectContext.LoadRules.Preferred);
 							if (eo_relatedTable != null)
 							{
 								try
@@ -779,7 +779,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.Audit
 					{
 						try
 						{
-							eo_relatedTable = this.mobjContext.GetObjectFromTable(strAuditTableName, new object[] { this.CreateGuid(strOldValue) }, null, ObjectContext.LoadRules.ContextAndStore);
+							eo_relatedTable = this.mobjContext.GetObjectFromTable(strAuditTableName, new object[] { this.CreateGuid(strOldValue) }, null, ObjectContext.LoadRules.Preferred);
 							if (eo_relatedTable != null)
 							{							
 								try
@@ -1091,7 +1091,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.Audit
 				
 			// Reloads the audited record by the Primary Key cell, whose text is the
 			// Guid.ToString() written by mFillOneRowToSpread.
-			objIEntityObject = this.mobjContext.GetObjectFromTable(TableName, new object[] { this.CreateGuid(PrimaryKeyValue) }, null, ObjectContext.LoadRules.ContextAndStore);
+			objIEntityObject = this.mobjContext.GetObjectFromTable(TableName, new object[] { this.CreateGuid(PrimaryKeyValue) }, null, ObjectContext.LoadRules.Preferred);
 				
 			if (!strRelationTable.Equals("primaryKey") && !strRelationTable.Equals("IsModified") && objIEntityObject != null && objIEntityObject.GetProperty(strRelationTable).GetType().Name.Equals("Guid"))
 			{
@@ -1119,7 +1119,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.Audit
 					}
 					// Loads the related record by the clicked GUID and shows its ToString(). If
 					// none is found, nothing is shown.
-					objRelationIEntityObject = this.mobjContext.GetObjectFromTable(strTable, new object[] { this.CreateGuid(Value) }, null, ObjectContext.LoadRules.ContextAndStore);
+					objRelationIEntityObject = this.mobjContext.GetObjectFromTable(strTable, new object[] { this.CreateGuid(Value) }, null, ObjectContext.LoadRules.Preferred);
 					if (objRelationIEntityObject != null)
 					{
 						MessageBox.Show(objRelationIEntityObject.ToString(), strTable, MessageBoxButtons.OK, MessageBoxIcon.Information);

@@ -131,7 +131,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralForms.Misc.Voice
         private void controlFilter_Search(object sender, SearchEventArgs eventArgs)
         {
             FetchSpecification fetchSpecification = eventArgs.FetchSpecification;
-            IList results = this.ObjectContext.GetObjects(fetchSpecification, true, GetObjectsRules.Deep, -1);
+            IList results = this.ObjectContext.GetObjects(fetchSpecification, true, GetObjectsRules.Default, -1);
             // The count is taken before the list is handed to the report control, so the status
             // text matches the fetched results.
             int resultsCount = results.Count;

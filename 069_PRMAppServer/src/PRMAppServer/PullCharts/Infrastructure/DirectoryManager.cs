@@ -207,7 +207,7 @@ namespace PRMAppServer.PullCharts.Infrastructure
                 foreach (var file in document.Files)
                 {
                     // Get attachment from database
-                    RawAttachment attachment = context.GetObjectFromTable<RawAttachment>(file.AttachmentUid, ObjectContext.LoadRules.Lazy);
+                    RawAttachment attachment = context.GetObjectFromTable<RawAttachment>(file.AttachmentUid, ObjectContext.LoadRules.Preferred);
 
                     // An attachment that cannot be loaded or has no content is skipped without
                     // logging, and the folder is still finalised.
@@ -310,7 +310,7 @@ namespace PRMAppServer.PullCharts.Infrastructure
             foreach (var file in document.Files)
             {
                 // Get attachment from database
-                RawAttachment attachment = context.GetObjectFromTable<RawAttachment>(file.AttachmentUid, ObjectContext.LoadRules.Lazy);
+                RawAttachment attachment = context.GetObjectFromTable<RawAttachment>(file.AttachmentUid, ObjectContext.LoadRules.Preferred);
 
                 if (attachment?.AttachmentContent != null)
                 {

@@ -457,15 +457,15 @@ namespace PRMAppServer.PullCharts.Services
             // Apply timespan filter
             if (parms.limitTimespan != null && ValidDate(parms.limitTimespan.StartDate) && ValidDate(parms.limitTimespan.EndDate))
             {
-                visitsQualifier.AppendCondition(nameof(Visit.VisitDate), DynamicQualifier.ComparisonType.GreaterThanOrEquals, parms.limitTimespan.StartDate);
-                visitsQualifier.AppendCondition(nameof(Visit.VisitDate), DynamicQualifier.ComparisonType.LessThanOrEquals, parms.limitTimespan.EndDate);
+                visitsQualifier.AppendCondition(nameof(Visit.VisitDate), DynamicQualifier.ComparisonType.GreaterThanOrEqual, parms.limitTimespan.StartDate);
+                visitsQualifier.AppendCondition(nameof(Visit.VisitDate), DynamicQualifier.ComparisonType.LessThanOrEqual, parms.limitTimespan.EndDate);
             }
             // Exclude stricken out visits
             if (!parms.includeStrickenVisits)
             {
                 // The OrNull form keeps visits with no visit type, which a plain NotEquals would
                 // drop under SQL null semantics.
-                visitsQualifier.AppendConditionOrNull(nameof(Visit.VisitTypeUid), DynamicQualifier.ComparisonType.NotEquals, SystemGuid.VisitType_StrikeOut);
+                visitsQualifier.AppendConditionOrNull(nameof(Visit.VisitTypeUid), DynamicQualifier.ComparisonType.NotEqual, SystemGuid.VisitType_StrikeOut);
             }
 
             factory.Qualifier = visitsQualifier.Qualifer;
@@ -483,7 +483,7 @@ namespace PRMAppServer.PullCharts.Services
 
             // Exclude incomplete results
             resultQualifier.AppendCondition(nameof(ObservationOrder.ResultStatusID),
-                DynamicQualifier.ComparisonType.GreaterThanOrEquals,
+                DynamicQualifier.ComparisonType.GreaterThanOrEqual,
                 (Int16)ObservationOrder.LoincOrderStatus.ResultStatusIncomplete);
 
             // Apply timespan filter
@@ -491,16 +491,16 @@ namespace PRMAppServer.PullCharts.Services
             {
                 // A result counts when either its order date or its result date falls within the
                 // inclusive range.
-                resultQualifier.BeginGroupCondition(DynamicQualifier.ConjunctorType.OR);
+                resultQualifier.BeginGroupCondition(DynamicQualifier.ConjunctorType.Or);
 
-                resultQualifier.BeginGroupCondition(DynamicQualifier.ConjunctorType.AND);
-                resultQualifier.AppendCondition(nameof(ObservationOrder.OrderDate), DynamicQualifier.ComparisonType.GreaterThanOrEquals, parms.limitTimespan.StartDate);
-                resultQualifier.AppendCondition(nameof(ObservationOrder.OrderDate), DynamicQualifier.ComparisonType.LessThanOrEquals, parms.limitTimespan.EndDate);
+                resultQualifier.BeginGroupCondition(DynamicQualifier.ConjunctorType.And);
+                resultQualifier.AppendCondition(nameof(ObservationOrder.OrderDate), DynamicQualifier.ComparisonType.GreaterThanOrEqual, parms.limitTimespan.StartDate);
+                resultQualifier.AppendCondition(nameof(ObservationOrder.OrderDate), DynamicQualifier.ComparisonType.LessThanOrEqual, parms.limitTimespan.EndDate);
                 resultQualifier.EndGroupCondition();
 
-                resultQualifier.BeginGroupCondition(DynamicQualifier.ConjunctorType.AND);
-                resultQualifier.AppendCondition(nameof(ObservationOrder.ResultDate), DynamicQualifier.ComparisonType.GreaterThanOrEquals, parms.limitTimespan.StartDate);
-                resultQualifier.AppendCondition(nameof(ObservationOrder.ResultDate), DynamicQualifier.ComparisonType.LessThanOrEquals, parms.limitTimespan.EndDate);
+                resultQualifier.BeginGroupCondition(DynamicQualifier.ConjunctorType.And);
+                resultQualifier.AppendCondition(nameof(ObservationOrder.ResultDate), DynamicQualifier.ComparisonType.GreaterThanOrEqual, parms.limitTimespan.StartDate);
+                resultQualifier.AppendCondition(nameof(ObservationOrder.ResultDate), DynamicQualifier.ComparisonType.LessThanOrEqual, parms.limitTimespan.EndDate);
                 resultQualifier.EndGroupCondition();
 
                 resultQualifier.EndGroupCondition();
@@ -529,15 +529,15 @@ namespace PRMAppServer.PullCharts.Services
             // Apply timespan filter
             if (parms.limitTimespan != null && ValidDate(parms.limitTimespan.StartDate) && ValidDate(parms.limitTimespan.EndDate))
             {
-                attachmentQualifier.AppendCondition($"{nameof(RelAttachmentGroup.AttachmentGroup)}.LastModifiedDate", DynamicQualifier.ComparisonType.GreaterThanOrEquals, parms.limitTimespan.StartDate);
-                attachmentQualifier.AppendCondition($"{nameof(RelAttachmentGroup.AttachmentGroup)}.LastModifiedDate", DynamicQualifier.ComparisonType.LessThanOrEquals, parms.limitTimespan.EndDate);
+                attachmentQualifier.AppendCondition($"{nameof(RelAttachmentGroup.AttachmentGroup)}.LastModifiedDate", DynamicQualifier.ComparisonType.GreaterThanOrEqual, parms.limitTimespan.StartDate);
+                attachmentQualifier.AppendCondition($"{nameof(RelAttachmentGroup.AttachmentGroup)}.LastModifiedDate", DynamicQualifier.ComparisonType.LessThanOrEqual, parms.limitTimespan.EndDate);
             }
             // Exclude stricken out attachments
             if (!parms.includeStrickenAttachments)
             {
                 // The OrNull form keeps groups whose strike-out flag is null as well as those
                 // equal to 0.
-                attachmentQualifier.AppendConditionOrNull($"{nameof(RelAttachmentGroup.AttachmentGroup)}.StrikeOut", DynamicQualifier.ComparisonType.Equals, 0);
+                attachmentQualifier.AppendConditionOrNull($"{nameof(RelAttachmentGroup.AttachmentGroup)}.StrikeOut", DynamicQualifier.ComparisonType.Equal, 0);
             }
 
             attachmentFactory.Qualifier = attachmentQualifier.Qualifer;

@@ -36,7 +36,7 @@ namespace cyviRix.Prm.Client.UI.Mobile.BridgeEventListeners.OpenBridgeEvents.Ope
                     // otherwise null is passed with the id.
                     if (hostForm is PrmDOForm doForm)
                     {
-                        patient = doForm.ObjectContext.GetObjectFromTable<Patient>(patientVariable.PatientId, Neo.Core.ObjectContext.LoadRules.UseTable);
+                        patient = doForm.ObjectContext.GetObjectFromTable<Patient>(patientVariable.PatientId, Neo.Core.ObjectContext.LoadRules.Preferred);
                     }
 
                     ControlPatientRecallFilter.PatientRecall(patientVariable.PatientId, patient);

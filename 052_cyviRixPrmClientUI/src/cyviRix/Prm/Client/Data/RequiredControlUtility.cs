@@ -30,7 +30,7 @@ namespace cyviRix.Prm.Client.Data
 
                 if (Guid.TryParse(listFindTableHexId, out listFindTableId))
                 {
-                    ListFindTable findTable = requiredFields.Context.GetObjectFromTable<ListFindTable>(listFindTableId, ObjectContext.LoadRules.FetchDependents);
+                    ListFindTable findTable = requiredFields.Context.GetObjectFromTable<ListFindTable>(listFindTableId, ObjectContext.LoadRules.Preferred);
                     try
                     {
                         controlType = FindTableToType(findTable);

@@ -248,7 +248,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.SendDocuments.Domain.Att
             // are picked up.
             return context.GetObjectFromTable<ListIntegrationPartner>(
                 SystemGuid.ListIntegrationPartnerProtectedTrustUid,
-                ObjectContext.LoadRules.Refresh);
+                ObjectContext.LoadRules.ForceReload);
         }
 
         public virtual string GetCurrentUserEmail(ObjectContext context)
