@@ -11,6 +11,8 @@ namespace SCALEXLib
     [ComImport, Guid("92562B3E-4D04-47B5-ABFA-498C4C4059FA"), TypeLibType(TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FControl), ClassInterface(ClassInterfaceType.None), ComSourceInterfaces("SCALEXLib._DScaleXEvents\0\0")]
     public class ScaleXClass : _DScaleX, ScaleX, _DScaleXEvents_Event
     {
+        public virtual extern event _DScaleXEvents_WeightReadyEventHandler WeightReady;
+        public virtual extern event _DScaleXEvents_ScaleXSettingsChangedEventHandler ScaleXSettingsChanged;
         /// <summary>
         /// Each extern forwards through COM to the member with this DispId, so the DispIds must
         /// match _DScaleX exactly.

@@ -29,10 +29,9 @@ namespace SCALEXLib
 
 
 
-        void _DScaleXEvents_Event.add_WeightReady
-
-            (_DScaleXEvents_WeightReadyEventHandler handler)
-
+        event _DScaleXEvents_WeightReadyEventHandler _DScaleXEvents_Event.WeightReady
+        {
+        add
         {
 
             // All four accessors lock the same object, so the list and the connection point change
@@ -63,7 +62,7 @@ namespace SCALEXLib
 
                 oSink.m_dwCookie = cookie;
 
-                oSink.m_WeightReadyDelegate = handler;
+                oSink.m_WeightReadyDelegate = value;
 
                 m_aEventSinkHelpers.Add(oSink);
 
@@ -71,8 +70,7 @@ namespace SCALEXLib
 
         }
 
-        void _DScaleXEvents_Event.remove_WeightReady(_DScaleXEvents_WeightReadyEventHandler handler)
-
+        remove
         {
 
             lock (this)
@@ -100,7 +98,7 @@ namespace SCALEXLib
                         // Sinks for both events share one list; the null check skips sinks that
                         // hold the other event's handler. Delegate Equals compares target and
                         // method, so an equal handler created separately still matches.
-                        if (oSink.m_WeightReadyDelegate != null && oSink.m_WeightReadyDelegate.Equals(handler))
+                        if (oSink.m_WeightReadyDelegate != null && oSink.m_WeightReadyDelegate.Equals(value))
 
                         {
 
@@ -137,11 +135,11 @@ namespace SCALEXLib
             }
 
         }
+        }
 
-        void _DScaleXEvents_Event.add_ScaleXSettingsChanged
-
-            (_DScaleXEvents_ScaleXSettingsChangedEventHandler handler)
-
+        event _DScaleXEvents_ScaleXSettingsChangedEventHandler _DScaleXEvents_Event.ScaleXSettingsChanged
+        {
+        add
         {
 
             lock (this)
@@ -166,7 +164,7 @@ namespace SCALEXLib
 
                 oSink.m_dwCookie = cookie;
 
-                oSink.m_ScaleXSettingsChangedDelegate = handler;
+                oSink.m_ScaleXSettingsChangedDelegate = value;
 
                 m_aEventSinkHelpers.Add(oSink);
 
@@ -174,8 +172,7 @@ namespace SCALEXLib
 
         }
 
-        void _DScaleXEvents_Event.remove_ScaleXSettingsChanged(_DScaleXEvents_ScaleXSettingsChangedEventHandler handler)
-
+        remove
         {
 
             lock (this)
@@ -198,7 +195,7 @@ namespace SCALEXLib
 
 
 
-                        if (oSink.m_ScaleXSettingsChangedDelegate != null && oSink.m_ScaleXSettingsChangedDelegate.Equals(handler))
+                        if (oSink.m_ScaleXSettingsChangedDelegate != null && oSink.m_ScaleXSettingsChangedDelegate.Equals(value))
 
                         {
 
@@ -228,6 +225,7 @@ namespace SCALEXLib
 
             }
 
+        }
         }
 
         //--------------------------------------------------//
@@ -311,7 +309,6 @@ namespace SCALEXLib
 
         {
 
-            this.Finalize();
 
             GC.SuppressFinalize(this);
 

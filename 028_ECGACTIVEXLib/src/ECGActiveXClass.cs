@@ -17,6 +17,10 @@ namespace ECGACTIVEXLib
     [ComImport]
     public class ECGActiveXClass : _DECGActiveX, ECGActiveX, _DECGActiveXEvents_Event
     {
+        public virtual extern event _DECGActiveXEvents_ClickEventHandler Click;
+        public virtual extern event _DECGActiveXEvents_ECGReportReadyEventHandler ECGReportReady;
+        public virtual extern event _DECGActiveXEvents_RRReportReadyEventHandler RRReportReady;
+        public virtual extern event _DECGActiveXEvents_ECGEndingEventHandler ECGEnding;
         /// <summary>
         /// PreserveSig stops failure results from being turned into exceptions, so callers must
         /// check the int returns themselves.

@@ -38,7 +38,10 @@ namespace ECGACTIVEXLib {
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         
-        public void add_Click(_DECGActiveXEvents_ClickEventHandler handler) {
+        event _DECGActiveXEvents_ClickEventHandler _DECGActiveXEvents_Event.Click
+        {
+        add
+        {
             // Locking on this serializes adds and removes for all four events, since they share
             // the list and the connection point.
             System.Threading.Monitor.Enter(this);
@@ -54,7 +57,7 @@ namespace ECGACTIVEXLib {
                 // the sink so Unadvise can detach exactly this one.
                 this.m_ConnectionPoint.Advise(((object)(sinkHelper)), out dwCookie);
                 sinkHelper.m_dwCookie = dwCookie;
-                sinkHelper.m_ClickDelegate = handler;
+                sinkHelper.m_ClickDelegate = value;
                 this.m_aEventSinkHelpers.Add(((object)(sinkHelper)));
             }
             finally {
@@ -62,7 +65,8 @@ namespace ECGACTIVEXLib {
             }
         }
         
-        public void remove_Click(_DECGActiveXEvents_ClickEventHandler handler) {
+        remove
+        {
             System.Threading.Monitor.Enter(this);
             try {
                 // A null list means nothing is subscribed, so removing does nothing.
@@ -74,7 +78,7 @@ namespace ECGACTIVEXLib {
                         // Each sink fills only the delegate slot of the event it was added for, so
                         // sinks belonging to the other three events are skipped here.
                         if (((sinkHelper.m_ClickDelegate != null) 
-                                    && sinkHelper.m_ClickDelegate.Equals(handler))) {
+                                    && sinkHelper.m_ClickDelegate.Equals(value))) {
                             // Only the first sink holding an equal delegate is removed. A handler
                             // added twice needs two removals, and a handler that was never added
                             // is ignored.
@@ -98,11 +102,15 @@ namespace ECGACTIVEXLib {
                 System.Threading.Monitor.Exit(this);
             }
         }
+        }
         
         /// <summary>
         /// Same steps as add_Click, storing the handler in the ECGReportReady slot.
         /// </summary>
-        public void add_ECGReportReady(_DECGActiveXEvents_ECGReportReadyEventHandler handler) {
+        event _DECGActiveXEvents_ECGReportReadyEventHandler _DECGActiveXEvents_Event.ECGReportReady
+        {
+        add
+        {
             System.Threading.Monitor.Enter(this);
             try {
                 if ((this.m_ConnectionPoint == null)) {
@@ -112,7 +120,7 @@ namespace ECGACTIVEXLib {
                 int dwCookie = 0;
                 this.m_ConnectionPoint.Advise(((object)(sinkHelper)), out dwCookie);
                 sinkHelper.m_dwCookie = dwCookie;
-                sinkHelper.m_ECGReportReadyDelegate = handler;
+                sinkHelper.m_ECGReportReadyDelegate = value;
                 this.m_aEventSinkHelpers.Add(((object)(sinkHelper)));
             }
             finally {
@@ -123,7 +131,8 @@ namespace ECGACTIVEXLib {
         /// <summary>
         /// Same steps as remove_Click, matching on the ECGReportReady slot.
         /// </summary>
-        public void remove_ECGReportReady(_DECGActiveXEvents_ECGReportReadyEventHandler handler) {
+        remove
+        {
             System.Threading.Monitor.Enter(this);
             try {
                 if ((this.m_aEventSinkHelpers != null)) {
@@ -132,7 +141,7 @@ namespace ECGACTIVEXLib {
                     while ((index < count)) {
                         _DECGActiveXEvents_SinkHelper sinkHelper = ((_DECGActiveXEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                         if (((sinkHelper.m_ECGReportReadyDelegate != null) 
-                                    && sinkHelper.m_ECGReportReadyDelegate.Equals(handler))) {
+                                    && sinkHelper.m_ECGReportReadyDelegate.Equals(value))) {
                             this.m_aEventSinkHelpers.RemoveAt(index);
                             this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                             if ((count == 1)) {
@@ -150,11 +159,15 @@ namespace ECGACTIVEXLib {
                 System.Threading.Monitor.Exit(this);
             }
         }
+        }
         
         /// <summary>
         /// Same steps as add_Click, storing the handler in the RRReportReady slot.
         /// </summary>
-        public void add_RRReportReady(_DECGActiveXEvents_RRReportReadyEventHandler handler) {
+        event _DECGActiveXEvents_RRReportReadyEventHandler _DECGActiveXEvents_Event.RRReportReady
+        {
+        add
+        {
             System.Threading.Monitor.Enter(this);
             try {
                 if ((this.m_ConnectionPoint == null)) {
@@ -164,7 +177,7 @@ namespace ECGACTIVEXLib {
                 int dwCookie = 0;
                 this.m_ConnectionPoint.Advise(((object)(sinkHelper)), out dwCookie);
                 sinkHelper.m_dwCookie = dwCookie;
-                sinkHelper.m_RRReportReadyDelegate = handler;
+                sinkHelper.m_RRReportReadyDelegate = value;
                 this.m_aEventSinkHelpers.Add(((object)(sinkHelper)));
             }
             finally {
@@ -175,7 +188,8 @@ namespace ECGACTIVEXLib {
         /// <summary>
         /// Same steps as remove_Click, matching on the RRReportReady slot.
         /// </summary>
-        public void remove_RRReportReady(_DECGActiveXEvents_RRReportReadyEventHandler handler) {
+        remove
+        {
             System.Threading.Monitor.Enter(this);
             try {
                 if ((this.m_aEventSinkHelpers != null)) {
@@ -184,7 +198,7 @@ namespace ECGACTIVEXLib {
                     while ((index < count)) {
                         _DECGActiveXEvents_SinkHelper sinkHelper = ((_DECGActiveXEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                         if (((sinkHelper.m_RRReportReadyDelegate != null) 
-                                    && sinkHelper.m_RRReportReadyDelegate.Equals(handler))) {
+                                    && sinkHelper.m_RRReportReadyDelegate.Equals(value))) {
                             this.m_aEventSinkHelpers.RemoveAt(index);
                             this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                             if ((count == 1)) {
@@ -202,11 +216,15 @@ namespace ECGACTIVEXLib {
                 System.Threading.Monitor.Exit(this);
             }
         }
+        }
         
         /// <summary>
         /// Same steps as add_Click, storing the handler in the ECGEnding slot.
         /// </summary>
-        public void add_ECGEnding(_DECGActiveXEvents_ECGEndingEventHandler handler) {
+        event _DECGActiveXEvents_ECGEndingEventHandler _DECGActiveXEvents_Event.ECGEnding
+        {
+        add
+        {
             System.Threading.Monitor.Enter(this);
             try {
                 if ((this.m_ConnectionPoint == null)) {
@@ -216,7 +234,7 @@ namespace ECGACTIVEXLib {
                 int dwCookie = 0;
                 this.m_ConnectionPoint.Advise(((object)(sinkHelper)), out dwCookie);
                 sinkHelper.m_dwCookie = dwCookie;
-                sinkHelper.m_ECGEndingDelegate = handler;
+                sinkHelper.m_ECGEndingDelegate = value;
                 this.m_aEventSinkHelpers.Add(((object)(sinkHelper)));
             }
             finally {
@@ -227,7 +245,8 @@ namespace ECGACTIVEXLib {
         /// <summary>
         /// Same steps as remove_Click, matching on the ECGEnding slot.
         /// </summary>
-        public void remove_ECGEnding(_DECGActiveXEvents_ECGEndingEventHandler handler) {
+        remove
+        {
             System.Threading.Monitor.Enter(this);
             try {
                 if ((this.m_aEventSinkHelpers != null)) {
@@ -236,7 +255,7 @@ namespace ECGACTIVEXLib {
                     while ((index < count)) {
                         _DECGActiveXEvents_SinkHelper sinkHelper = ((_DECGActiveXEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                         if (((sinkHelper.m_ECGEndingDelegate != null) 
-                                    && sinkHelper.m_ECGEndingDelegate.Equals(handler))) {
+                                    && sinkHelper.m_ECGEndingDelegate.Equals(value))) {
                             this.m_aEventSinkHelpers.RemoveAt(index);
                             this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                             if ((count == 1)) {
@@ -254,6 +273,7 @@ namespace ECGACTIVEXLib {
                 System.Threading.Monitor.Exit(this);
             }
         }
+        }
         
         public _DECGActiveXEvents_EventProvider(object container) {
             // The cast throws if container is not a connection point container. No connection
@@ -262,9 +282,6 @@ namespace ECGACTIVEXLib {
         }
         
         public void Dispose() {
-            // Runs the finalizer's cleanup now, then keeps the runtime from running it a second
-            // time.
-            this.Finalize();
             System.GC.SuppressFinalize(this);
         }
     }

@@ -37,7 +37,7 @@ namespace HOLTERANALYSTXLib
     int SetPrinter([MarshalAs(UnmanagedType.BStr)] string PrinterName);
     
     [DispId(8)]
-    void UseBrentwoodStorageFormat();
+    void UseLanbezoStorageFormat();
     
     [DispId(9)]
     int GetVersion();

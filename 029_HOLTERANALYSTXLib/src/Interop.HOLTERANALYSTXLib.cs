@@ -83,6 +83,10 @@ namespace HOLTERANALYSTXLib
     [ComImport]
     public class HolterAnalystXClass : _DHolterAnalystX, HolterAnalystX, _DHolterAnalystXEvents_Event
     {
+        public virtual extern event _DHolterAnalystXEvents_ClickEventHandler Click;
+        public virtual extern event _DHolterAnalystXEvents_HolterReportReadyEventHandler HolterReportReady;
+        public virtual extern event _DHolterAnalystXEvents_HolterReportChangedEventHandler HolterReportChanged;
+        public virtual extern event _DHolterAnalystXEvents_HolterAnalystEndingEventHandler HolterAnalystEnding;
         /// <summary>
         /// PreserveSig with InternalCall means the runtime forwards the call straight to the native
         /// method by its dispatch ID, so these declarations must keep the same DispIds, parameter

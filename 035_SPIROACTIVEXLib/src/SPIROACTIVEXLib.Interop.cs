@@ -21,7 +21,10 @@ namespace SPIROACTIVEXLib {
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
-        public void add_Click(_DSpiroActiveXEvents_ClickEventHandler handler) {
+        event _DSpiroActiveXEvents_ClickEventHandler _DSpiroActiveXEvents_Event.Click
+        {
+        add
+        {
             lock (this) {
                 if (m_ConnectionPoint == null)
                     Init();
@@ -29,19 +32,20 @@ namespace SPIROACTIVEXLib {
                 int cookie = 0;
                 m_ConnectionPoint.Advise(eventSinkHelper, out cookie);
                 eventSinkHelper.m_dwCookie = cookie;
-                eventSinkHelper.m_ClickDelegate = handler;
+                eventSinkHelper.m_ClickDelegate = value;
                 m_aEventSinkHelpers.Add(eventSinkHelper);
             }
         }
 
-        public void remove_Click(_DSpiroActiveXEvents_ClickEventHandler handler) {
+        remove
+        {
             lock (this) {
                 if (m_aEventSinkHelpers == null)
                     return;
                 int count = m_aEventSinkHelpers.Count;
                 for (int index = 0; index < count; ++index) {
                     _DSpiroActiveXEvents_SinkHelper eventSinkHelper = (_DSpiroActiveXEvents_SinkHelper) m_aEventSinkHelpers[index];
-                    if (eventSinkHelper.m_ClickDelegate != null && eventSinkHelper.m_ClickDelegate.Equals(handler)) {
+                    if (eventSinkHelper.m_ClickDelegate != null && eventSinkHelper.m_ClickDelegate.Equals(value)) {
                         m_aEventSinkHelpers.RemoveAt(index);
                         m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
                         if (count == 1) {
@@ -54,8 +58,12 @@ namespace SPIROACTIVEXLib {
                 }
             }
         }
+        }
 
-        public void add_SpiroReportReady(_DSpiroActiveXEvents_SpiroReportReadyEventHandler handler) {
+        event _DSpiroActiveXEvents_SpiroReportReadyEventHandler _DSpiroActiveXEvents_Event.SpiroReportReady
+        {
+        add
+        {
             lock (this) {
                 if (m_ConnectionPoint == null)
                     Init();
@@ -63,19 +71,20 @@ namespace SPIROACTIVEXLib {
                 int cookie = 0;
                 m_ConnectionPoint.Advise(eventSinkHelper, out cookie);
                 eventSinkHelper.m_dwCookie = cookie;
-                eventSinkHelper.m_SpiroReportReadyDelegate = handler;
+                eventSinkHelper.m_SpiroReportReadyDelegate = value;
                 m_aEventSinkHelpers.Add(eventSinkHelper);
             }
         }
 
-        public void remove_SpiroReportReady(_DSpiroActiveXEvents_SpiroReportReadyEventHandler handler) {
+        remove
+        {
             lock (this) {
                 if (m_aEventSinkHelpers == null)
                     return;
                 int count = m_aEventSinkHelpers.Count;
                 for (int index = 0; index < count; ++index) {
                     _DSpiroActiveXEvents_SinkHelper eventSinkHelper = (_DSpiroActiveXEvents_SinkHelper) m_aEventSinkHelpers[index];
-                    if (eventSinkHelper.m_SpiroReportReadyDelegate != null && eventSinkHelper.m_SpiroReportReadyDelegate.Equals(handler)) {
+                    if (eventSinkHelper.m_SpiroReportReadyDelegate != null && eventSinkHelper.m_SpiroReportReadyDelegate.Equals(value)) {
                         m_aEventSinkHelpers.RemoveAt(index);
                         m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
                         if (count == 1) {
@@ -88,8 +97,12 @@ namespace SPIROACTIVEXLib {
                 }
             }
         }
+        }
 
-        public void add_CalReportReady(_DSpiroActiveXEvents_CalReportReadyEventHandler handler) {
+        event _DSpiroActiveXEvents_CalReportReadyEventHandler _DSpiroActiveXEvents_Event.CalReportReady
+        {
+        add
+        {
             lock (this) {
                 if (m_ConnectionPoint == null)
                     Init();
@@ -97,19 +110,20 @@ namespace SPIROACTIVEXLib {
                 int cookie = 0;
                 m_ConnectionPoint.Advise(eventSinkHelper, out cookie);
                 eventSinkHelper.m_dwCookie = cookie;
-                eventSinkHelper.m_CalReportReadyDelegate = handler;
+                eventSinkHelper.m_CalReportReadyDelegate = value;
                 m_aEventSinkHelpers.Add(eventSinkHelper);
             }
         }
 
-        public void remove_CalReportReady(_DSpiroActiveXEvents_CalReportReadyEventHandler handler) {
+        remove
+        {
             lock (this) {
                 if (m_aEventSinkHelpers == null)
                     return;
                 int count = m_aEventSinkHelpers.Count;
                 for (int index = 0; index < count; ++index) {
                     _DSpiroActiveXEvents_SinkHelper eventSinkHelper = (_DSpiroActiveXEvents_SinkHelper) m_aEventSinkHelpers[index];
-                    if (eventSinkHelper.m_CalReportReadyDelegate != null && eventSinkHelper.m_CalReportReadyDelegate.Equals(handler)) {
+                    if (eventSinkHelper.m_CalReportReadyDelegate != null && eventSinkHelper.m_CalReportReadyDelegate.Equals(value)) {
                         m_aEventSinkHelpers.RemoveAt(index);
                         m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
                         if (count == 1) {
@@ -122,8 +136,12 @@ namespace SPIROACTIVEXLib {
                 }
             }
         }
+        }
 
-        public void add_RequestSensorCalibration(_DSpiroActiveXEvents_RequestSensorCalibrationEventHandler handler) {
+        event _DSpiroActiveXEvents_RequestSensorCalibrationEventHandler _DSpiroActiveXEvents_Event.RequestSensorCalibration
+        {
+        add
+        {
             lock (this) {
                 if (m_ConnectionPoint == null)
                     Init();
@@ -131,19 +149,20 @@ namespace SPIROACTIVEXLib {
                 int cookie = 0;
                 m_ConnectionPoint.Advise(eventSinkHelper, out cookie);
                 eventSinkHelper.m_dwCookie = cookie;
-                eventSinkHelper.m_RequestSensorCalibrationDelegate = handler;
+                eventSinkHelper.m_RequestSensorCalibrationDelegate = value;
                 m_aEventSinkHelpers.Add(eventSinkHelper);
             }
         }
 
-        public void remove_RequestSensorCalibration(_DSpiroActiveXEvents_RequestSensorCalibrationEventHandler handler) {
+        remove
+        {
             lock (this) {
                 if (m_aEventSinkHelpers == null)
                     return;
                 int count = m_aEventSinkHelpers.Count;
                 for (int index = 0; index < count; ++index) {
                     _DSpiroActiveXEvents_SinkHelper eventSinkHelper = (_DSpiroActiveXEvents_SinkHelper) m_aEventSinkHelpers[index];
-                    if (eventSinkHelper.m_RequestSensorCalibrationDelegate != null && eventSinkHelper.m_RequestSensorCalibrationDelegate.Equals(handler)) {
+                    if (eventSinkHelper.m_RequestSensorCalibrationDelegate != null && eventSinkHelper.m_RequestSensorCalibrationDelegate.Equals(value)) {
                         m_aEventSinkHelpers.RemoveAt(index);
                         m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
                         if (count == 1) {
@@ -156,8 +175,12 @@ namespace SPIROACTIVEXLib {
                 }
             }
         }
+        }
 
-        public void add_SpiroConfigChanged(_DSpiroActiveXEvents_SpiroConfigChangedEventHandler handler) {
+        event _DSpiroActiveXEvents_SpiroConfigChangedEventHandler _DSpiroActiveXEvents_Event.SpiroConfigChanged
+        {
+        add
+        {
             lock (this) {
                 if (m_ConnectionPoint == null)
                     Init();
@@ -165,19 +188,20 @@ namespace SPIROACTIVEXLib {
                 int cookie = 0;
                 m_ConnectionPoint.Advise(eventSinkHelper, out cookie);
                 eventSinkHelper.m_dwCookie = cookie;
-                eventSinkHelper.m_SpiroConfigChangedDelegate = handler;
+                eventSinkHelper.m_SpiroConfigChangedDelegate = value;
                 m_aEventSinkHelpers.Add(eventSinkHelper);
             }
         }
 
-        public void remove_SpiroConfigChanged(_DSpiroActiveXEvents_SpiroConfigChangedEventHandler handler) {
+        remove
+        {
             lock (this) {
                 if (m_aEventSinkHelpers == null)
                     return;
                 int count = m_aEventSinkHelpers.Count;
                 for (int index = 0; index < count; ++index) {
                     _DSpiroActiveXEvents_SinkHelper eventSinkHelper = (_DSpiroActiveXEvents_SinkHelper) m_aEventSinkHelpers[index];
-                    if (eventSinkHelper.m_SpiroConfigChangedDelegate != null && eventSinkHelper.m_SpiroConfigChangedDelegate.Equals(handler)) {
+                    if (eventSinkHelper.m_SpiroConfigChangedDelegate != null && eventSinkHelper.m_SpiroConfigChangedDelegate.Equals(value)) {
                         m_aEventSinkHelpers.RemoveAt(index);
                         m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
                         if (count == 1) {
@@ -190,8 +214,12 @@ namespace SPIROACTIVEXLib {
                 }
             }
         }
+        }
 
-        public void add_CommonConfigChanged(_DSpiroActiveXEvents_CommonConfigChangedEventHandler handler) {
+        event _DSpiroActiveXEvents_CommonConfigChangedEventHandler _DSpiroActiveXEvents_Event.CommonConfigChanged
+        {
+        add
+        {
             lock (this) {
                 if (m_ConnectionPoint == null)
                     Init();
@@ -199,19 +227,20 @@ namespace SPIROACTIVEXLib {
                 int cookie = 0;
                 m_ConnectionPoint.Advise(eventSinkHelper, out cookie);
                 eventSinkHelper.m_dwCookie = cookie;
-                eventSinkHelper.m_CommonConfigChangedDelegate = handler;
+                eventSinkHelper.m_CommonConfigChangedDelegate = value;
                 m_aEventSinkHelpers.Add(eventSinkHelper);
             }
         }
 
-        public void remove_CommonConfigChanged(_DSpiroActiveXEvents_CommonConfigChangedEventHandler handler) {
+        remove
+        {
             lock (this) {
                 if (m_aEventSinkHelpers == null)
                     return;
                 int count = m_aEventSinkHelpers.Count;
                 for (int index = 0; index < count; ++index) {
                     _DSpiroActiveXEvents_SinkHelper eventSinkHelper = (_DSpiroActiveXEvents_SinkHelper) m_aEventSinkHelpers[index];
-                    if (eventSinkHelper.m_CommonConfigChangedDelegate != null && eventSinkHelper.m_CommonConfigChangedDelegate.Equals(handler)) {
+                    if (eventSinkHelper.m_CommonConfigChangedDelegate != null && eventSinkHelper.m_CommonConfigChangedDelegate.Equals(value)) {
                         m_aEventSinkHelpers.RemoveAt(index);
                         m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
                         if (count == 1) {
@@ -224,8 +253,12 @@ namespace SPIROACTIVEXLib {
                 }
             }
         }
+        }
 
-        public void add_SpiroEnding(_DSpiroActiveXEvents_SpiroEndingEventHandler handler) {
+        event _DSpiroActiveXEvents_SpiroEndingEventHandler _DSpiroActiveXEvents_Event.SpiroEnding
+        {
+        add
+        {
             lock (this) {
                 if (m_ConnectionPoint == null)
                     Init();
@@ -233,19 +266,20 @@ namespace SPIROACTIVEXLib {
                 int cookie = 0;
                 m_ConnectionPoint.Advise(eventSinkHelper, out cookie);
                 eventSinkHelper.m_dwCookie = cookie;
-                eventSinkHelper.m_SpiroEndingDelegate = handler;
+                eventSinkHelper.m_SpiroEndingDelegate = value;
                 m_aEventSinkHelpers.Add(eventSinkHelper);
             }
         }
 
-        public void remove_SpiroEnding(_DSpiroActiveXEvents_SpiroEndingEventHandler handler) {
+        remove
+        {
             lock (this) {
                 if (m_aEventSinkHelpers == null)
                     return;
                 int count = m_aEventSinkHelpers.Count;
                 for (int index = 0; index < count; ++index) {
                     _DSpiroActiveXEvents_SinkHelper eventSinkHelper = (_DSpiroActiveXEvents_SinkHelper) m_aEventSinkHelpers[index];
-                    if (eventSinkHelper.m_SpiroEndingDelegate != null && eventSinkHelper.m_SpiroEndingDelegate.Equals(handler)) {
+                    if (eventSinkHelper.m_SpiroEndingDelegate != null && eventSinkHelper.m_SpiroEndingDelegate.Equals(value)) {
                         m_aEventSinkHelpers.RemoveAt(index);
                         m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
                         if (count == 1) {
@@ -257,6 +291,7 @@ namespace SPIROACTIVEXLib {
                     }
                 }
             }
+        }
         }
 
         public _DSpiroActiveXEvents_EventProvider(object container) {

@@ -16,6 +16,13 @@ namespace SPIROACTIVEXLib {
     [ComSourceInterfacesAttribute("SPIROACTIVEXLib._DSpiroActiveXEvents\0\0")]
     [ClassInterfaceAttribute(ClassInterfaceType.None)]
     public class SpiroActiveXClass : _DSpiroActiveX, SpiroActiveX, _DSpiroActiveXEvents_Event {
+        public virtual extern event _DSpiroActiveXEvents_ClickEventHandler Click;
+        public virtual extern event _DSpiroActiveXEvents_SpiroReportReadyEventHandler SpiroReportReady;
+        public virtual extern event _DSpiroActiveXEvents_CalReportReadyEventHandler CalReportReady;
+        public virtual extern event _DSpiroActiveXEvents_RequestSensorCalibrationEventHandler RequestSensorCalibration;
+        public virtual extern event _DSpiroActiveXEvents_SpiroConfigChangedEventHandler SpiroConfigChanged;
+        public virtual extern event _DSpiroActiveXEvents_CommonConfigChangedEventHandler CommonConfigChanged;
+        public virtual extern event _DSpiroActiveXEvents_SpiroEndingEventHandler SpiroEnding;
         
         /// <summary>
         /// PreserveSig means the int result is the control's own return value and not a mapped

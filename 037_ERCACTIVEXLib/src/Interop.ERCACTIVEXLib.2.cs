@@ -15,6 +15,15 @@ namespace ERCACTIVEXLib
 	[TypeLibType(TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FControl)]
 	public class ERCActiveXClass : _DERCActiveX, ERCActiveX, _DERCActiveXEvents_Event
 	{
+		public virtual extern event _DERCActiveXEvents_ClickEventHandler Click;
+		public virtual extern event _DERCActiveXEvents_ReportDataChangedEventHandler ReportDataChanged;
+		public virtual extern event _DERCActiveXEvents_ReviewEndingEventHandler ReviewEnding;
+		public virtual extern event _DERCActiveXEvents_DoSpiroPostEventHandler DoSpiroPost;
+		public virtual extern event _DERCActiveXEvents_ReturnToSpiroTestEventHandler ReturnToSpiroTest;
+		public virtual extern event _DERCActiveXEvents_RequestSerialCompareEventHandler RequestSerialCompare;
+		public virtual extern event _DERCActiveXEvents_RequestSpiroTrendingEventHandler RequestSpiroTrending;
+		public virtual extern event _DERCActiveXEvents_SpiroConfigChangedEventHandler SpiroConfigChanged;
+		public virtual extern event _DERCActiveXEvents_CommonConfigChangedEventHandler CommonConfigChanged;
 		/// <summary>
 		/// PreserveSig means a failing HRESULT is not turned into a managed exception. Callers must
 		/// check the int result themselves, and a void method gives no sign of failure.

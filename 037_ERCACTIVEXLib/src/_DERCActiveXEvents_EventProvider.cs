@@ -47,7 +47,9 @@ namespace ERCACTIVEXLib
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         
-        public void add_Click(_DERCActiveXEvents_ClickEventHandler handler)
+        event _DERCActiveXEvents_ClickEventHandler _DERCActiveXEvents_Event.Click
+        {
+        add
         {
             // Every add and remove locks the provider itself, so the list, the cookies and the
             // connection point change together.
@@ -68,7 +70,7 @@ namespace ERCACTIVEXLib
                 _DERCActiveXEvents_SinkHelper.m_dwCookie = dwCookie;
                 // Only the Click delegate is set on this helper. Its other delegate fields stay
                 // null, so a remove for a different event never matches it.
-                _DERCActiveXEvents_SinkHelper.m_ClickDelegate = handler;
+                _DERCActiveXEvents_SinkHelper.m_ClickDelegate = value;
                 this.m_aEventSinkHelpers.Add(_DERCActiveXEvents_SinkHelper);
             }
         }
@@ -77,7 +79,7 @@ namespace ERCACTIVEXLib
         /// Removes the first helper whose Click delegate equals handler. A handler that was never
         /// added does nothing, and so does any call after the last remove.
         /// </summary>
-        public void remove_Click(_DERCActiveXEvents_ClickEventHandler handler)
+        remove
         {
             lock (this)
             {
@@ -92,7 +94,7 @@ namespace ERCACTIVEXLib
                         // Delegate.Equals compares target and method, so a new delegate wrapping
                         // the same method still matches the earlier subscription.
                         if (((_DERCActiveXEvents_SinkHelper.m_ClickDelegate != null) 
-                                    && _DERCActiveXEvents_SinkHelper.m_ClickDelegate.Equals(handler)))
+                                    && _DERCActiveXEvents_SinkHelper.m_ClickDelegate.Equals(value)))
                         {
                             // The loop breaks right after this branch, so the shrunken list is
                             // never indexed with the old count.
@@ -115,11 +117,14 @@ namespace ERCACTIVEXLib
                 }
             }
         }
+        }
         
         /// <summary>
         /// Same pattern as add_Click, storing the ReportDataChanged delegate.
         /// </summary>
-        public void add_ReportDataChanged(_DERCActiveXEvents_ReportDataChangedEventHandler handler)
+        event _DERCActiveXEvents_ReportDataChangedEventHandler _DERCActiveXEvents_Event.ReportDataChanged
+        {
+        add
         {
             lock (this)
             {
@@ -131,7 +136,7 @@ namespace ERCACTIVEXLib
                 int dwCookie = 0;
                 this.m_ConnectionPoint.Advise(_DERCActiveXEvents_SinkHelper, out dwCookie);
                 _DERCActiveXEvents_SinkHelper.m_dwCookie = dwCookie;
-                _DERCActiveXEvents_SinkHelper.m_ReportDataChangedDelegate = handler;
+                _DERCActiveXEvents_SinkHelper.m_ReportDataChangedDelegate = value;
                 this.m_aEventSinkHelpers.Add(_DERCActiveXEvents_SinkHelper);
             }
         }
@@ -140,7 +145,7 @@ namespace ERCACTIVEXLib
         /// Same as remove_Click, matching on the ReportDataChanged delegate. The last-helper test
         /// still counts helpers of every kind.
         /// </summary>
-        public void remove_ReportDataChanged(_DERCActiveXEvents_ReportDataChangedEventHandler handler)
+        remove
         {
             lock (this)
             {
@@ -151,7 +156,7 @@ namespace ERCACTIVEXLib
                     {
                         ERCACTIVEXLib._DERCActiveXEvents_SinkHelper _DERCActiveXEvents_SinkHelper = ((ERCACTIVEXLib._DERCActiveXEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                         if (((_DERCActiveXEvents_SinkHelper.m_ReportDataChangedDelegate != null) 
-                                    && _DERCActiveXEvents_SinkHelper.m_ReportDataChangedDelegate.Equals(handler)))
+                                    && _DERCActiveXEvents_SinkHelper.m_ReportDataChangedDelegate.Equals(value)))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(index);
                             this.m_ConnectionPoint.Unadvise(_DERCActiveXEvents_SinkHelper.m_dwCookie);
@@ -167,11 +172,14 @@ namespace ERCACTIVEXLib
                 }
             }
         }
+        }
         
         /// <summary>
         /// Same pattern as add_Click, storing the ReviewEnding delegate.
         /// </summary>
-        public void add_ReviewEnding(_DERCActiveXEvents_ReviewEndingEventHandler handler)
+        event _DERCActiveXEvents_ReviewEndingEventHandler _DERCActiveXEvents_Event.ReviewEnding
+        {
+        add
         {
             lock (this)
             {
@@ -183,7 +191,7 @@ namespace ERCACTIVEXLib
                 int dwCookie = 0;
                 this.m_ConnectionPoint.Advise(_DERCActiveXEvents_SinkHelper, out dwCookie);
                 _DERCActiveXEvents_SinkHelper.m_dwCookie = dwCookie;
-                _DERCActiveXEvents_SinkHelper.m_ReviewEndingDelegate = handler;
+                _DERCActiveXEvents_SinkHelper.m_ReviewEndingDelegate = value;
                 this.m_aEventSinkHelpers.Add(_DERCActiveXEvents_SinkHelper);
             }
         }
@@ -191,7 +199,7 @@ namespace ERCACTIVEXLib
         /// <summary>
         /// Same as remove_Click, matching on the ReviewEnding delegate.
         /// </summary>
-        public void remove_ReviewEnding(_DERCActiveXEvents_ReviewEndingEventHandler handler)
+        remove
         {
             lock (this)
             {
@@ -202,7 +210,7 @@ namespace ERCACTIVEXLib
                     {
                         ERCACTIVEXLib._DERCActiveXEvents_SinkHelper _DERCActiveXEvents_SinkHelper = ((ERCACTIVEXLib._DERCActiveXEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                         if (((_DERCActiveXEvents_SinkHelper.m_ReviewEndingDelegate != null) 
-                                    && _DERCActiveXEvents_SinkHelper.m_ReviewEndingDelegate.Equals(handler)))
+                                    && _DERCActiveXEvents_SinkHelper.m_ReviewEndingDelegate.Equals(value)))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(index);
                             this.m_ConnectionPoint.Unadvise(_DERCActiveXEvents_SinkHelper.m_dwCookie);
@@ -218,11 +226,14 @@ namespace ERCACTIVEXLib
                 }
             }
         }
+        }
         
         /// <summary>
         /// Same pattern as add_Click, storing the DoSpiroPost delegate.
         /// </summary>
-        public void add_DoSpiroPost(_DERCActiveXEvents_DoSpiroPostEventHandler handler)
+        event _DERCActiveXEvents_DoSpiroPostEventHandler _DERCActiveXEvents_Event.DoSpiroPost
+        {
+        add
         {
             lock (this)
             {
@@ -234,7 +245,7 @@ namespace ERCACTIVEXLib
                 int dwCookie = 0;
                 this.m_ConnectionPoint.Advise(_DERCActiveXEvents_SinkHelper, out dwCookie);
                 _DERCActiveXEvents_SinkHelper.m_dwCookie = dwCookie;
-                _DERCActiveXEvents_SinkHelper.m_DoSpiroPostDelegate = handler;
+                _DERCActiveXEvents_SinkHelper.m_DoSpiroPostDelegate = value;
                 this.m_aEventSinkHelpers.Add(_DERCActiveXEvents_SinkHelper);
             }
         }
@@ -242,7 +253,7 @@ namespace ERCACTIVEXLib
         /// <summary>
         /// Same as remove_Click, matching on the DoSpiroPost delegate.
         /// </summary>
-        public void remove_DoSpiroPost(_DERCActiveXEvents_DoSpiroPostEventHandler handler)
+        remove
         {
             lock (this)
             {
@@ -253,7 +264,7 @@ namespace ERCACTIVEXLib
                     {
                         ERCACTIVEXLib._DERCActiveXEvents_SinkHelper _DERCActiveXEvents_SinkHelper = ((ERCACTIVEXLib._DERCActiveXEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                         if (((_DERCActiveXEvents_SinkHelper.m_DoSpiroPostDelegate != null) 
-                                    && _DERCActiveXEvents_SinkHelper.m_DoSpiroPostDelegate.Equals(handler)))
+                                    && _DERCActiveXEvents_SinkHelper.m_DoSpiroPostDelegate.Equals(value)))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(index);
                             this.m_ConnectionPoint.Unadvise(_DERCActiveXEvents_SinkHelper.m_dwCookie);
@@ -269,11 +280,14 @@ namespace ERCACTIVEXLib
                 }
             }
         }
+        }
         
         /// <summary>
         /// Same pattern as add_Click, storing the ReturnToSpiroTest delegate.
         /// </summary>
-        public void add_ReturnToSpiroTest(_DERCActiveXEvents_ReturnToSpiroTestEventHandler handler)
+        event _DERCActiveXEvents_ReturnToSpiroTestEventHandler _DERCActiveXEvents_Event.ReturnToSpiroTest
+        {
+        add
         {
             lock (this)
             {
@@ -285,7 +299,7 @@ namespace ERCACTIVEXLib
                 int dwCookie = 0;
                 this.m_ConnectionPoint.Advise(_DERCActiveXEvents_SinkHelper, out dwCookie);
                 _DERCActiveXEvents_SinkHelper.m_dwCookie = dwCookie;
-                _DERCActiveXEvents_SinkHelper.m_ReturnToSpiroTestDelegate = handler;
+                _DERCActiveXEvents_SinkHelper.m_ReturnToSpiroTestDelegate = value;
                 this.m_aEventSinkHelpers.Add(_DERCActiveXEvents_SinkHelper);
             }
         }
@@ -293,7 +307,7 @@ namespace ERCACTIVEXLib
         /// <summary>
         /// Same as remove_Click, matching on the ReturnToSpiroTest delegate.
         /// </summary>
-        public void remove_ReturnToSpiroTest(_DERCActiveXEvents_ReturnToSpiroTestEventHandler handler)
+        remove
         {
             lock (this)
             {
@@ -304,7 +318,7 @@ namespace ERCACTIVEXLib
                     {
                         ERCACTIVEXLib._DERCActiveXEvents_SinkHelper _DERCActiveXEvents_SinkHelper = ((ERCACTIVEXLib._DERCActiveXEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                         if (((_DERCActiveXEvents_SinkHelper.m_ReturnToSpiroTestDelegate != null) 
-                                    && _DERCActiveXEvents_SinkHelper.m_ReturnToSpiroTestDelegate.Equals(handler)))
+                                    && _DERCActiveXEvents_SinkHelper.m_ReturnToSpiroTestDelegate.Equals(value)))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(index);
                             this.m_ConnectionPoint.Unadvise(_DERCActiveXEvents_SinkHelper.m_dwCookie);
@@ -320,11 +334,14 @@ namespace ERCACTIVEXLib
                 }
             }
         }
+        }
         
         /// <summary>
         /// Same pattern as add_Click, storing the RequestSerialCompare delegate.
         /// </summary>
-        public void add_RequestSerialCompare(_DERCActiveXEvents_RequestSerialCompareEventHandler handler)
+        event _DERCActiveXEvents_RequestSerialCompareEventHandler _DERCActiveXEvents_Event.RequestSerialCompare
+        {
+        add
         {
             lock (this)
             {
@@ -336,7 +353,7 @@ namespace ERCACTIVEXLib
                 int dwCookie = 0;
                 this.m_ConnectionPoint.Advise(_DERCActiveXEvents_SinkHelper, out dwCookie);
                 _DERCActiveXEvents_SinkHelper.m_dwCookie = dwCookie;
-                _DERCActiveXEvents_SinkHelper.m_RequestSerialCompareDelegate = handler;
+                _DERCActiveXEvents_SinkHelper.m_RequestSerialCompareDelegate = value;
                 this.m_aEventSinkHelpers.Add(_DERCActiveXEvents_SinkHelper);
             }
         }
@@ -344,7 +361,7 @@ namespace ERCACTIVEXLib
         /// <summary>
         /// Same as remove_Click, matching on the RequestSerialCompare delegate.
         /// </summary>
-        public void remove_RequestSerialCompare(_DERCActiveXEvents_RequestSerialCompareEventHandler handler)
+        remove
         {
             lock (this)
             {
@@ -355,7 +372,7 @@ namespace ERCACTIVEXLib
                     {
                         ERCACTIVEXLib._DERCActiveXEvents_SinkHelper _DERCActiveXEvents_SinkHelper = ((ERCACTIVEXLib._DERCActiveXEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                         if (((_DERCActiveXEvents_SinkHelper.m_RequestSerialCompareDelegate != null) 
-                                    && _DERCActiveXEvents_SinkHelper.m_RequestSerialCompareDelegate.Equals(handler)))
+                                    && _DERCActiveXEvents_SinkHelper.m_RequestSerialCompareDelegate.Equals(value)))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(index);
                             this.m_ConnectionPoint.Unadvise(_DERCActiveXEvents_SinkHelper.m_dwCookie);
@@ -371,11 +388,14 @@ namespace ERCACTIVEXLib
                 }
             }
         }
+        }
         
         /// <summary>
         /// Same pattern as add_Click, storing the RequestSpiroTrending delegate.
         /// </summary>
-        public void add_RequestSpiroTrending(_DERCActiveXEvents_RequestSpiroTrendingEventHandler handler)
+        event _DERCActiveXEvents_RequestSpiroTrendingEventHandler _DERCActiveXEvents_Event.RequestSpiroTrending
+        {
+        add
         {
             lock (this)
             {
@@ -387,7 +407,7 @@ namespace ERCACTIVEXLib
                 int dwCookie = 0;
                 this.m_ConnectionPoint.Advise(_DERCActiveXEvents_SinkHelper, out dwCookie);
                 _DERCActiveXEvents_SinkHelper.m_dwCookie = dwCookie;
-                _DERCActiveXEvents_SinkHelper.m_RequestSpiroTrendingDelegate = handler;
+                _DERCActiveXEvents_SinkHelper.m_RequestSpiroTrendingDelegate = value;
                 this.m_aEventSinkHelpers.Add(_DERCActiveXEvents_SinkHelper);
             }
         }
@@ -395,7 +415,7 @@ namespace ERCACTIVEXLib
         /// <summary>
         /// Same as remove_Click, matching on the RequestSpiroTrending delegate.
         /// </summary>
-        public void remove_RequestSpiroTrending(_DERCActiveXEvents_RequestSpiroTrendingEventHandler handler)
+        remove
         {
             lock (this)
             {
@@ -406,7 +426,7 @@ namespace ERCACTIVEXLib
                     {
                         ERCACTIVEXLib._DERCActiveXEvents_SinkHelper _DERCActiveXEvents_SinkHelper = ((ERCACTIVEXLib._DERCActiveXEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                         if (((_DERCActiveXEvents_SinkHelper.m_RequestSpiroTrendingDelegate != null) 
-                                    && _DERCActiveXEvents_SinkHelper.m_RequestSpiroTrendingDelegate.Equals(handler)))
+                                    && _DERCActiveXEvents_SinkHelper.m_RequestSpiroTrendingDelegate.Equals(value)))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(index);
                             this.m_ConnectionPoint.Unadvise(_DERCActiveXEvents_SinkHelper.m_dwCookie);
@@ -422,11 +442,14 @@ namespace ERCACTIVEXLib
                 }
             }
         }
+        }
         
         /// <summary>
         /// Same pattern as add_Click, storing the SpiroConfigChanged delegate.
         /// </summary>
-        public void add_SpiroConfigChanged(_DERCActiveXEvents_SpiroConfigChangedEventHandler handler)
+        event _DERCActiveXEvents_SpiroConfigChangedEventHandler _DERCActiveXEvents_Event.SpiroConfigChanged
+        {
+        add
         {
             lock (this)
             {
@@ -438,7 +461,7 @@ namespace ERCACTIVEXLib
                 int dwCookie = 0;
                 this.m_ConnectionPoint.Advise(_DERCActiveXEvents_SinkHelper, out dwCookie);
                 _DERCActiveXEvents_SinkHelper.m_dwCookie = dwCookie;
-                _DERCActiveXEvents_SinkHelper.m_SpiroConfigChangedDelegate = handler;
+                _DERCActiveXEvents_SinkHelper.m_SpiroConfigChangedDelegate = value;
                 this.m_aEventSinkHelpers.Add(_DERCActiveXEvents_SinkHelper);
             }
         }
@@ -446,7 +469,7 @@ namespace ERCACTIVEXLib
         /// <summary>
         /// Same as remove_Click, matching on the SpiroConfigChanged delegate.
         /// </summary>
-        public void remove_SpiroConfigChanged(_DERCActiveXEvents_SpiroConfigChangedEventHandler handler)
+        remove
         {
             lock (this)
             {
@@ -457,7 +480,7 @@ namespace ERCACTIVEXLib
                     {
                         ERCACTIVEXLib._DERCActiveXEvents_SinkHelper _DERCActiveXEvents_SinkHelper = ((ERCACTIVEXLib._DERCActiveXEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                         if (((_DERCActiveXEvents_SinkHelper.m_SpiroConfigChangedDelegate != null) 
-                                    && _DERCActiveXEvents_SinkHelper.m_SpiroConfigChangedDelegate.Equals(handler)))
+                                    && _DERCActiveXEvents_SinkHelper.m_SpiroConfigChangedDelegate.Equals(value)))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(index);
                             this.m_ConnectionPoint.Unadvise(_DERCActiveXEvents_SinkHelper.m_dwCookie);
@@ -473,11 +496,14 @@ namespace ERCACTIVEXLib
                 }
             }
         }
+        }
         
         /// <summary>
         /// Same pattern as add_Click, storing the CommonConfigChanged delegate.
         /// </summary>
-        public void add_CommonConfigChanged(_DERCActiveXEvents_CommonConfigChangedEventHandler handler)
+        event _DERCActiveXEvents_CommonConfigChangedEventHandler _DERCActiveXEvents_Event.CommonConfigChanged
+        {
+        add
         {
             lock (this)
             {
@@ -489,7 +515,7 @@ namespace ERCACTIVEXLib
                 int dwCookie = 0;
                 this.m_ConnectionPoint.Advise(_DERCActiveXEvents_SinkHelper, out dwCookie);
                 _DERCActiveXEvents_SinkHelper.m_dwCookie = dwCookie;
-                _DERCActiveXEvents_SinkHelper.m_CommonConfigChangedDelegate = handler;
+                _DERCActiveXEvents_SinkHelper.m_CommonConfigChangedDelegate = value;
                 this.m_aEventSinkHelpers.Add(_DERCActiveXEvents_SinkHelper);
             }
         }
@@ -498,7 +524,7 @@ namespace ERCACTIVEXLib
         /// Same as remove_Click, matching on the CommonConfigChanged delegate. It releases the
         /// connection only when no helper of any kind remains.
         /// </summary>
-        public void remove_CommonConfigChanged(_DERCActiveXEvents_CommonConfigChangedEventHandler handler)
+        remove
         {
             lock (this)
             {
@@ -509,7 +535,7 @@ namespace ERCACTIVEXLib
                     {
                         ERCACTIVEXLib._DERCActiveXEvents_SinkHelper _DERCActiveXEvents_SinkHelper = ((ERCACTIVEXLib._DERCActiveXEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                         if (((_DERCActiveXEvents_SinkHelper.m_CommonConfigChangedDelegate != null) 
-                                    && _DERCActiveXEvents_SinkHelper.m_CommonConfigChangedDelegate.Equals(handler)))
+                                    && _DERCActiveXEvents_SinkHelper.m_CommonConfigChangedDelegate.Equals(value)))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(index);
                             this.m_ConnectionPoint.Unadvise(_DERCActiveXEvents_SinkHelper.m_dwCookie);
@@ -524,6 +550,7 @@ namespace ERCACTIVEXLib
                     }
                 }
             }
+        }
         }
         
         /// <summary>
@@ -537,9 +564,6 @@ namespace ERCACTIVEXLib
         
         public void Dispose()
         {
-            // Calls Finalize directly, then SuppressFinalize keeps the garbage collector from
-            // running it a second time.
-            Finalize();
             System.GC.SuppressFinalize(this);
         }
     }

@@ -108,6 +108,8 @@ namespace ECGSERIALXLib
     [global::System.Runtime.InteropServices.TypeLibType((System.Int16)34)]
     public class EcgSerialXClass : global::ECGSERIALXLib._DEcgSerialX, global::ECGSERIALXLib.EcgSerialX, global::ECGSERIALXLib._DEcgSerialXEvents_Event
     {
+        public virtual extern event _DEcgSerialXEvents_ClickEventHandler Click;
+        public virtual extern event _DEcgSerialXEvents_EcgConfigChangedEventHandler EcgConfigChanged;
         [global::System.Runtime.InteropServices.DispId(1)]
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall | global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig, MethodCodeType = global::System.Runtime.CompilerServices.MethodCodeType.Runtime)]
         public virtual extern System.Int32 AddEcgReportFromFile([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] System.String FullFileName);

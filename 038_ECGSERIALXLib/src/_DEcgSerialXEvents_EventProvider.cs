@@ -36,7 +36,9 @@ namespace ECGSERIALXLib
 		
 		#region  _DEcgSerialXEvents_Event Members
 		
-		public void add_Click(_DEcgSerialXEvents_ClickEventHandler handler)
+		event _DEcgSerialXEvents_ClickEventHandler _DEcgSerialXEvents_Event.Click
+		{
+		add
 		{
 			Monitor.Enter(this);
 			
@@ -54,7 +56,7 @@ namespace ECGSERIALXLib
 				// Each handler gets its own sink and cookie, so removal unadvises just that one.
 				m_ConnectionPoint.Advise(eventSink, out cookie);
 				eventSink.m_dwCookie = cookie;
-				eventSink.m_ClickDelegate = handler;
+				eventSink.m_ClickDelegate = value;
 				m_aEventSinkHelpers.Add(eventSink);
 			}
 			finally
@@ -63,7 +65,7 @@ namespace ECGSERIALXLib
 			}
 		}
 		
-		public void remove_Click(_DEcgSerialXEvents_ClickEventHandler handler)
+		remove
 		{
 			Monitor.Enter(this);
 			
@@ -81,7 +83,7 @@ namespace ECGSERIALXLib
 						// A sink holds one delegate, so sinks added for the other event are
 						// skipped here. Only the first match goes, so a handler added twice needs
 						// two removes.
-						if ((eventSink.m_ClickDelegate != null) &&  eventSink.m_ClickDelegate.Equals(handler))
+						if ((eventSink.m_ClickDelegate != null) &&  eventSink.m_ClickDelegate.Equals(value))
 						{
 							m_aEventSinkHelpers.RemoveAt(intHelper);
 							m_ConnectionPoint.Unadvise(eventSink.m_dwCookie);
@@ -107,8 +109,11 @@ namespace ECGSERIALXLib
 				Monitor.Exit(this);
 			}
 		}
+		}
 		
-		public void add_EcgConfigChanged(_DEcgSerialXEvents_EcgConfigChangedEventHandler handler)
+		event _DEcgSerialXEvents_EcgConfigChangedEventHandler _DEcgSerialXEvents_Event.EcgConfigChanged
+		{
+		add
 		{
 			Monitor.Enter(this);
 			
@@ -124,7 +129,7 @@ namespace ECGSERIALXLib
 				
 				m_ConnectionPoint.Advise(eventSink, out cookie);
 				eventSink.m_dwCookie = cookie;
-				eventSink.m_EcgConfigChangedDelegate = handler;
+				eventSink.m_EcgConfigChangedDelegate = value;
 				m_aEventSinkHelpers.Add(eventSink);
 			}
 			finally
@@ -133,7 +138,7 @@ namespace ECGSERIALXLib
 			}
 		}
 		
-		public void remove_EcgConfigChanged(_DEcgSerialXEvents_EcgConfigChangedEventHandler handler)
+		remove
 		{
 			Monitor.Enter(this);
 			
@@ -147,7 +152,7 @@ namespace ECGSERIALXLib
 					{
 						_DEcgSerialXEvents_SinkHelper eventSink = (_DEcgSerialXEvents_SinkHelper) m_aEventSinkHelpers[intHelper];
 						
-						if ((eventSink.m_EcgConfigChangedDelegate != null) &&  eventSink.m_EcgConfigChangedDelegate.Equals(handler))
+						if ((eventSink.m_EcgConfigChangedDelegate != null) &&  eventSink.m_EcgConfigChangedDelegate.Equals(value))
 						{
 							m_aEventSinkHelpers.RemoveAt(intHelper);
 							m_ConnectionPoint.Unadvise(eventSink.m_dwCookie);
@@ -169,6 +174,7 @@ namespace ECGSERIALXLib
 				Monitor.Exit(this);
 			}
 		}
+		}
 		#endregion
 		
         /// <summary>
@@ -182,7 +188,6 @@ namespace ECGSERIALXLib
 
         public void Dispose()
         {
-            this.Finalize();
             System.GC.SuppressFinalize(this);
         }
         #endregion	

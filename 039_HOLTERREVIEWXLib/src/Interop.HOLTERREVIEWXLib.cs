@@ -80,6 +80,9 @@ namespace HOLTERREVIEWXLib {
     [ComImport]
     public class HolterReviewXClass : _DHolterReviewX, HolterReviewX, _DHolterReviewXEvents_Event
     {
+        public virtual extern event _DHolterReviewXEvents_ClickEventHandler Click;
+        public virtual extern event _DHolterReviewXEvents_HolterReportChangedEventHandler HolterReportChanged;
+        public virtual extern event _DHolterReviewXEvents_HolterReviewEndingEventHandler HolterReviewEnding;
         /// <summary>
         /// PreserveSig means the method returns the raw int result and no COM exception is thrown.
         /// Callers have to check the value themselves.

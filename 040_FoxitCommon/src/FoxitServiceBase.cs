@@ -1,5 +1,4 @@
 using System;
-using cyviRix.Framework.Extensions;
 using cyviRix.Framework.Memory;
 
 namespace Foxit.Common

@@ -306,7 +306,7 @@ namespace Melvoria.Utilities.IQLogUtility
                 throw ex;
         }
 
-        public static Exception HandleContinue(Exception ex,
+        public static Exception HandleContinue(this Exception ex,
             ExceptionPolicies Policy)
         {
             IQLog.LogInformation("HandleContinue:" + ex.Message, IQLogSeverity.Error, IQLogPriority.High);
@@ -370,7 +370,14 @@ namespace Melvoria.Utilities.IQLogUtility
         LogAndWrap,
         Replace,
         Wrap,
-        Log
+        Log,
+        LogAndContinue,
+        LogAndThrow,
+        Logout,
+        General,
+        Report,
+        DataBoundaryPolicy,
+        UserErrorIncident
     }
 
 
@@ -395,7 +402,7 @@ namespace Melvoria.Utilities.IQLogUtility
         /// <summary>
         /// High is 0, so numeric order runs opposite to importance.
         /// </summary>
-        High, Medium, Low
+        VeryHigh = -1, High, Medium, Low
     }
 
 }

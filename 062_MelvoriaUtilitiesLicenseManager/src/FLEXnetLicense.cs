@@ -25,7 +25,12 @@ namespace Melvoria.Utilities.LicenseManager
         /// <summary>
         /// License server is non-functional
         /// </summary>
-        LicenseServerDown
+        LicenseServerDown,
+
+        /// <summary>
+        /// The status could not be queried
+        /// </summary>
+        Unknown
     };
 
     /// <summary>

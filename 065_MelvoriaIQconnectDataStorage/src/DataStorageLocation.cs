@@ -16,6 +16,7 @@ namespace Melvoria.IQconnect.DataStorage
         File,           // Simple File Storage
         HTTP,           // Web Services
         FTP,            // FTP or SFP Service
-        TCPIP           // TCP/IP
+        TCPIP,          // TCP/IP
+        DATABASE        // SQL Server, through Entity Framework
     }
 }

@@ -16,7 +16,7 @@ namespace Melvoria.IQconnect.DataStorage
     /// Supplies patient name and display id for report file names; when it is not set, those parts
     /// of the name stay empty.
     /// </summary>
-    public delegate IQconnect.Models.PatientInfo QueryPatientInfoDelegate(string patientId);
+    public delegate JallaRex.PatientInfo QueryPatientInfoDelegate(string patientId);
 
     #region Constructors
     public DataStorageManager()
@@ -38,7 +38,7 @@ namespace Melvoria.IQconnect.DataStorage
     /// the database insert succeeds. Only the DATABASE location does any work, and any other
     /// location returns null.
     /// </summary>
-    public string SaveReport(IQconnect.Models.DeviceReport deviceReport, bool isUpdate, DataStorageLocation storeLoc, string reportsFolder = null)
+    public string SaveReport(JallaRex.DeviceReport deviceReport, bool isUpdate, DataStorageLocation storeLoc, string reportsFolder = null)
     {
       string rc = null;
 
@@ -134,9 +134,9 @@ namespace Melvoria.IQconnect.DataStorage
     /// Returns null when the lookup fails or throws, and an empty list when the patient has no
     /// reports.
     /// </summary>
-    public List<IQconnect.Models.DeviceReportInfo> GetReportListForPatient(string strPatientId)
+    public List<JallaRex.DeviceReportInfo> GetReportListForPatient(string strPatientId)
     {
-      List<IQconnect.Models.DeviceReportInfo> returnList = null;
+      List<JallaRex.DeviceReportInfo> returnList = null;
 
       try
       {
@@ -147,10 +147,10 @@ namespace Melvoria.IQconnect.DataStorage
 
         if (reportList != null)
         {
-          returnList = new List<IQconnect.Models.DeviceReportInfo>();
+          returnList = new List<JallaRex.DeviceReportInfo>();
           foreach (Report report in reportList)
           {
-            IQconnect.Models.DeviceReportInfo deviceReport = new IQconnect.Models.DeviceReportInfo();
+            JallaRex.DeviceReportInfo deviceReport = new JallaRex.DeviceReportInfo();
             deviceReport.ReportId         = report.ReportId.ToString();
             deviceReport.PatientId        = report.PatientId;
             deviceReport.DeviceId         = report.DeviceId;
@@ -182,9 +182,9 @@ namespace Melvoria.IQconnect.DataStorage
         return null;
       }
     }
-    public IQconnect.Models.DeviceReport GetSelectedReport(Guid reportId)
+    public JallaRex.DeviceReport GetSelectedReport(Guid reportId)
     {
-      IQconnect.Models.DeviceReport returnReport = null;
+      JallaRex.DeviceReport returnReport = null;
 
       try
       {
@@ -194,7 +194,7 @@ namespace Melvoria.IQconnect.DataStorage
 
         if (report != null)
         {
-          returnReport = new IQconnect.Models.DeviceReport();
+          returnReport = new JallaRex.DeviceReport();
           returnReport.ReportId               = report.ReportId.ToString();
           returnReport.PatientId              = report.PatientId;
           returnReport.DeviceId               = report.DeviceId;
@@ -227,7 +227,7 @@ namespace Melvoria.IQconnect.DataStorage
             }
             else
             {
-              Utilities.IQLogUtility.IQLog.LogInformation($"Error opening CAR file, file path=\"{carfn}\"", Utilities.IQLogUtility.IQLogSeverity.Error, Utilities.IQLogUtility.IQLogPriority.Normal);
+              Utilities.IQLogUtility.IQLog.LogInformation($"Error opening CAR file, file path=\"{carfn}\"", Utilities.IQLogUtility.IQLogSeverity.Error, Utilities.IQLogUtility.IQLogPriority.Medium);
               return null;
             }
           }
@@ -274,9 +274,9 @@ namespace Melvoria.IQconnect.DataStorage
         return false;
       }
     }
-    public List<IQconnect.Models.DeviceReportInfo> GetReportList(string strPatientId, string strReportType)
+    public List<JallaRex.DeviceReportInfo> GetReportList(string strPatientId, string strReportType)
     {
-      List<IQconnect.Models.DeviceReportInfo> returnList = null;
+      List<JallaRex.DeviceReportInfo> returnList = null;
 
       try
       {
@@ -287,13 +287,13 @@ namespace Melvoria.IQconnect.DataStorage
 
         if (reportList != null)
         {
-          returnList = new List<IQconnect.Models.DeviceReportInfo>();
+          returnList = new List<JallaRex.DeviceReportInfo>();
         }
 
         // If the list is null this loop throws, and the catch below then returns null.
         foreach (Report report in reportList)
         {
-          IQconnect.Models.DeviceReportInfo deviceReport = new IQconnect.Models.DeviceReportInfo();
+          JallaRex.DeviceReportInfo deviceReport = new JallaRex.DeviceReportInfo();
           deviceReport.ReportId         = report.ReportId.ToString();
           deviceReport.PatientId        = report.PatientId;
           deviceReport.DeviceId         = report.DeviceId;
@@ -324,9 +324,9 @@ namespace Melvoria.IQconnect.DataStorage
         return null;
       }
     }
-    public List<IQconnect.Models.DeviceReportInfo> GetReportList(string strPatientId, Guid pluginId)
+    public List<JallaRex.DeviceReportInfo> GetReportList(string strPatientId, Guid pluginId)
     {
-      List<IQconnect.Models.DeviceReportInfo> returnList = null;
+      List<JallaRex.DeviceReportInfo> returnList = null;
 
       try
       {
@@ -337,13 +337,13 @@ namespace Melvoria.IQconnect.DataStorage
 
         if (reportList != null)
         {
-          returnList = new List<IQconnect.Models.DeviceReportInfo>();
+          returnList = new List<JallaRex.DeviceReportInfo>();
         }
 
         // If the list is null this loop throws, and the catch below then returns null.
         foreach (Report report in reportList)
         {
-          IQconnect.Models.DeviceReportInfo deviceReport = new IQconnect.Models.DeviceReportInfo();
+          JallaRex.DeviceReportInfo deviceReport = new JallaRex.DeviceReportInfo();
           deviceReport.ReportId         = report.ReportId.ToString();
           deviceReport.PatientId        = report.PatientId;
           deviceReport.DeviceId         = report.DeviceId;
@@ -503,7 +503,7 @@ namespace Melvoria.IQconnect.DataStorage
     /// "SmithAnn_123_ECG__05032021_020509.car". The "hh" format is a 12-hour clock, so morning and
     /// afternoon times can give the same name.
     /// </summary>
-    public string MakeCarfileName(IQconnect.Models.DeviceReport devRpt)
+    public string MakeCarfileName(JallaRex.DeviceReport devRpt)
     {
       string lastName = "";
       string firstName = "";
@@ -511,7 +511,7 @@ namespace Melvoria.IQconnect.DataStorage
       if (QueryPatientInfo != null)
       {
         // The delegate's result is used without a null check.
-        IQconnect.Models.PatientInfo pInfo = QueryPatientInfo(devRpt.PatientId);
+        JallaRex.PatientInfo pInfo = QueryPatientInfo(devRpt.PatientId);
         lastName = pInfo.LastName;
         firstName = pInfo.FirstName;
         patientDisplayId = pInfo.PatientDisplayId;
@@ -548,7 +548,7 @@ namespace Melvoria.IQconnect.DataStorage
     /// Tries the write up to 3 times back to back, with no delay, and throws the last error. The
     /// outer catch logs it and returns null, so callers only ever see null.
     /// </summary>
-    private string WriteCarFile(IQconnect.Models.DeviceReport devRpt, int reportVersion, string reportFolder = null)
+    private string WriteCarFile(JallaRex.DeviceReport devRpt, int reportVersion, string reportFolder = null)
     {
       Utilities.IQLogUtility.IQLog.LogInformation($"{GetType().ToString()} - Inside WriteCarFile(), ReportId is {devRpt.DeviceId.ToString()}, Version is {reportVersion.ToString()}, reportFolder = {reportFolder}");
       string fullPathname = null;

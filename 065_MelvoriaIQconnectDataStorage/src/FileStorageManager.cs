@@ -13,7 +13,7 @@ namespace Melvoria.IQconnect.DataStorage
   /// Stores plugin settings as files under folders chosen by subclasses, with an optional History
   /// subfolder for older copies.
   /// </summary>
-  public abstract class FileStorageManager : IQconnect.Models.PluginStorageManager
+  public abstract class FileStorageManager : JallaRex.PluginStorageManager
   {
     #region Statics
     private const string APPLICATION_NAME = "IQconnect";

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Reflection;
 using System.Text;
 using System.Xml.Serialization;
-using ExtendedXmlSerialization;
 
 namespace Melvoria.IQconnect.DataStorage
 {
@@ -85,8 +84,7 @@ namespace Melvoria.IQconnect.DataStorage
 
         public byte[] Serialize<T>(T data) where T : class
         {
-            // Writes with XmlSerializer, while ReadSettings reads with ExtendedXmlSerializer, so
-            // both formats must agree for a round trip.
+            // Writes with XmlSerializer, which ReadSettings reads back with.
             var xsr = new XmlSerializer(typeof(T));
             using (var writer = new StringWriter())
             {
@@ -145,18 +143,7 @@ namespace Melvoria.IQconnect.DataStorage
                 if (data == null)
                     settingsObj.SettingsObject = Activator.CreateInstance(generic);
                 else
-                {
-                    var serializer = new ExtendedXmlSerializer();
-                    using (StreamReader Sreader = new StreamReader(new MemoryStream(data), System.Text.Encoding.UTF8))
-                    {
-                        string xmlData = Sreader.ReadToEnd();
-                        // Single throws if the serializer ever has more or fewer than one generic
-                        // Deserialize method.
-                        var deserializeMethod = serializer.GetType().GetMethods().Single(
-                            m => m.Name == "Deserialize" && m.IsGenericMethodDefinition).MakeGenericMethod(generic);
-                        settingsObj.SettingsObject = deserializeMethod.Invoke(serializer, new object[] {xmlData});
-                    }
-                }
+                    settingsObj.SettingsObject = data.Deserialize(generic);
                 
                 // Static generic ApplyConfiguration is called with the third argument null; its
                 // result, not SettingsObject, is returned.

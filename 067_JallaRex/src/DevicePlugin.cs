@@ -18,8 +18,6 @@ using Melvoria.Utilities.IQLogUtility;
 using Melvoria.Utilities.LicenseManager;
 using JallaRex.Properties;
 using JallaRex.WebApiHelpers;
-using JallaRex.Interfaces;
-using Melvoria.Devices.Models.Core;
 
 namespace JallaRex
 {
@@ -892,16 +890,16 @@ namespace JallaRex
 		public LicenseStatus GetLicenseStatus(string featureName, string featureVersion = "1.0")
 		{
 			if (CommonSettings.DemoMode || featureName == "Spiro_GOLD")
-				return LicenseStatus.ValidLicense;
+				return LicenseStatus.LicenseFound;
 
-			// Only a successful checkout short-circuits to ValidLicense. Otherwise the status is
+			// Only a successful checkout short-circuits to LicenseFound. Otherwise the status is
 			// queried fresh through FLEXnet.
 			DevicePluginLicense devPluginLicense = !_CheckedOutLicenses.ContainsKey(featureName)
 													? new DevicePluginLicense { IsLicenseCheckedOut = false, License = new FLEXnetLicense() }
 													: _CheckedOutLicenses[featureName];
 
 			if (devPluginLicense.IsLicenseCheckedOut)
-				return LicenseStatus.ValidLicense;
+				return LicenseStatus.LicenseFound;
 
 			// default status
 			LicenseStatus licStatus = LicenseStatus.Unknown;

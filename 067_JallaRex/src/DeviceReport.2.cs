@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Xml.Serialization;
 using System.ComponentModel;
 using Newtonsoft.Json;
-using Melvoria.IQconnect.PluginInterfaces;
-using Melvoria.IQconnect.Utilities;
 using IQLogUtility = Melvoria.Utilities.IQLogUtility;
 
 namespace JallaRex

@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Linq.Expressions;
 using System.Linq;
 using System.Xml.Serialization;
-using JallaRex.Interfaces;
 
 namespace JallaRex
 {

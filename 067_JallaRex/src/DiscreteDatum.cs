@@ -6,7 +6,6 @@ using System.Xml.Serialization;
 namespace JallaRex
 {
 	/// <summary>DiscreteDatum</summary>
-	[Serializable]
 	public partial class DiscreteDatum
 	{
 		/// <summary>

@@ -2,7 +2,6 @@ using System;
 using System.Xml.Serialization;
 using System.Windows.Controls;
 using System.Windows;
-using Melvoria.IQconnect.Utilities;
 
 
 namespace JallaRex
@@ -43,6 +42,10 @@ namespace JallaRex
             Succeeded = succeeded;
             Message = msg;
         }
+
+        public static PluginResult Success => new PluginResult(true);
+
+        public static PluginResult Failure => new PluginResult(false);
         /// <summary>
         /// Lets plugin methods return a plain bool, which becomes a result with no message.
         /// </summary>

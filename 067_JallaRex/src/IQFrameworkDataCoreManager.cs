@@ -1,5 +1,4 @@
 using System;
-using Melvoria.IQconnect.Utilities;
 using Melvoria.Utilities.IQLogUtility;
 using IQLogUtility = Melvoria.Utilities.IQLogUtility;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 using System.IO;
-using Melvoria.IQconnect.Utilities;
 using System.Xml.Serialization;
 
 namespace JallaRex

@@ -7,7 +7,7 @@ namespace JallaRex.ViewModels
     /// null value that stands for "use the default or the parent's value", and each setter stores
     /// only values found in its list, so a value not in the list is never written.
     /// </summary>
-    public class CommonSettingsViewModel : ViewModelBase
+    public class CommonSettingsViewModel : BaseViewModel
     {
         #region"CBXLanguages 'Language' items class"
         public class LanguageItem

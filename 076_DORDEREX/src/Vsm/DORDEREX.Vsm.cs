@@ -34,7 +34,8 @@ namespace DORDEREX.Vsm
         NoError = 0x00,
         InvalidValue = 0x01,
         MeasureInProgress = 0x02,
-        MeasurementComplete = 0x03
+        MeasurementComplete = 0x03,
+        StadiometerNotFound = 0x04
     };
 
     public enum PainLevelStatus
@@ -42,7 +43,8 @@ namespace DORDEREX.Vsm
         NoError = 0x00,
         InvalidValue = 0x01,
         MeasureInProgress = 0x02,
-        MeasurementComplete = 0x03
+        MeasurementComplete = 0x03,
+        InputDeviceError = 0x04
     };
 
     public enum RespRateStatus
@@ -50,7 +52,8 @@ namespace DORDEREX.Vsm
         NoError = 0x00,
         InvalidValue = 0x01,
         MeasureInProgress = 0x02,
-        MeasurementComplete = 0x03
+        MeasurementComplete = 0x03,
+        NoSpirometerConnected = 0x04
     };
 
     public enum SpO2Setting
@@ -81,7 +84,8 @@ namespace DORDEREX.Vsm
         InvalidValue = 0x01,
         MeasureInProgress = 0x02,
         MeasurementComplete = 0x03,
-        ScaleNotDetected = 0x04
+        ScaleNotDetected = 0x04,
+        OutOfRangeHigh = 0x05
     };
 
     public enum AlarmSoundVol
@@ -123,12 +127,14 @@ namespace DORDEREX.Vsm
     /// </summary>
     public enum VsmModeErrorCode
     {
+        IncompleteDefaultConfig = 0x00,
         InAlarmSettingMode = 0x01,
         InConfigurationMode = 0x02,
         InTestMode = 0x03,
         NibpMeasurementInProgress = 0x04,
         CommunicationsNotEnabled = 0x05,
-        UnknownError = 0x06
+        UnknownError = 0x06,
+        ConfigSaveFailure = 0x07
     }
 
     /// <summary>
@@ -170,7 +176,8 @@ namespace DORDEREX.Vsm
         ProbeFault = 0x06,                  // Faulty probe
         PulseSearch = 0x07,                 // Pulse search
         MeasTimeExccedsLimit = 0x08,        // Failure to finish the measurement from start within specified time
-        UnknownStatus = 0x09
+        UnknownStatus = 0x09,
+        WaitingForPulse = 0x0A
 
     }
 

@@ -10,9 +10,8 @@ namespace DORDEREX.Vsm
     /// </summary>
     class ThdBase
     {
-        [DllImport("kernel32.dll", CallingConvention = CallingConvention.Cdecl)]
-        [return: MarshalAs(UnmanagedType.U4)]
-        public static extern uint GetTickCount();
+        /// <summary>Milliseconds since the system started, wrapping at 32 bits like kernel32's GetTickCount.</summary>
+        public static uint GetTickCount() => unchecked((uint)System.Environment.TickCount);
 
         /// <summary>
         /// The thread for sending and receiving messages with the vital sign meter

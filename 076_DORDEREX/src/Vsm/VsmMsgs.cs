@@ -189,7 +189,7 @@ namespace DORDEREX.Vsm
                 string s = "";
                 // Version info is returned only when the module is installed and responding.
                 // Otherwise the result is an empty string.
-                if ((SpO2Setting == SpO2Setting.NotInstalled) ||
+                if ((SpO2Setting == SpO2Setting.None) ||
                     (SpO2Status == PostModuleStatus.ModuleNotResponding))
                 {
                     // If the status in invalid, don't return any version info;
@@ -233,7 +233,7 @@ namespace DORDEREX.Vsm
 
                 // The temperature version bytes are formatted as characters, as NIBP's are, not as
                 // numbers, as SpO2's are.
-                if ((TempSetting == TemperatureSetting.NotInstalled) ||
+                if ((TempSetting == TemperatureSetting.None) ||
                     (TempStatus == PostModuleStatus.ModuleNotResponding))
                 {
                     // If the status in invalid, don't return any version info;
