@@ -1,5 +1,4 @@
 using DatabaseCommon;
-using Microsoft.SqlServer.Management.Sdk.Sfc;
 using Microsoft.SqlServer.Management.Smo;
 using System;
 using System.Data;

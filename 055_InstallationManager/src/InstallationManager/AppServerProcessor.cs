@@ -321,6 +321,7 @@ namespace InstallationManager
 						// for the validation message itself.
 						this.RaiseNumberofTasksChanged(new NumberofTasksEventArgs(directories.GetUpperBound(0) + 2));
 						this.LocalRaiseTaskStartedWithTrace(EventArgs.Empty, string.Format("Validating {0} AppServer Folders.  Please Wait... ", directories.Length));
+						Directory.CreateDirectory(installPath);
 						foreach (string directory in directories)
 						{
 							Directory.CreateDirectory(installPath + directory.Substring(sourcePath.Length));
@@ -350,7 +351,7 @@ namespace InstallationManager
 							string relativePath = sourceFile.Substring(sourcePath.Length);
 							// PRM.config is never overwritten from the source folder; the existing
 							// file is converted and saved further down.
-							if (string.Compare(relativePath, "\\PRM.config", true) != 0)
+							if (string.Compare(relativePath, Path.DirectorySeparatorChar + "PRM.config", true) != 0)
 							{
 								string targetFile = installPath + relativePath;
 								// A copy is tried up to 32 times, but the rethrow at attempt 30

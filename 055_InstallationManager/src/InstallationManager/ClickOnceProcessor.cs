@@ -54,6 +54,24 @@ namespace InstallationManager
                 RaiseCompleted(new EventArgs());
         }
 
+        /// <summary>
+        /// Updates the deployment manifest for its URL and install option and signs it again with
+        /// mage, using the SSL certificate.
+        /// </summary>
+        public void SignManifest()
+        {
+            string manifest = apps.GetSettingByKey("DeploymentManifestPath");
+            RaiseTaskStarted(EventArgs.Empty, "Signing " + manifest);
+            string args = string.Format("-Update \"{0}\" -ProviderUrl \"{1}\" -Install {2} -CertHash {3}",
+                manifest, ApplicationManifest, apps.GetSettingByKey("ClientInstallLocal").ToLower(), SSLProcessor.CertificateThumbprint);
+            int exitCode = CoreTask.RunCommand("mage.exe", args);
+            if (exitCode != 0)
+            {
+                throw new ApplicationException(string.Format("Signing {0} failed with return code: {1}", manifest, exitCode));
+            }
+            RaiseTaskCompleted(EventArgs.Empty);
+        }
+
         public void CopyFiles()
         {
             try

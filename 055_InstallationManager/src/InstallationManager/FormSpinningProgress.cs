@@ -22,7 +22,7 @@ namespace InstallationManager
 		protected object target;
 
 		private System.ComponentModel.Container components = null;
-		private MatrixCircularProgressControl matrixCircularProgressControl;
+		private cyviRix.Prm.Client.UI.BaseControls.MatrixCircularProgressControl matrixCircularProgressControl;
 		private TextBox textBoxProgress;
 
 		public FormSpinningProgress(IWin32Window parent)
@@ -246,7 +246,7 @@ namespace InstallationManager
 		private void InitializeComponent()
 		{
 			this.textBoxProgress = new System.Windows.Forms.TextBox();
-			this.matrixCircularProgressControl = new InstallationManager.MatrixCircularProgressControl();
+			this.matrixCircularProgressControl = new cyviRix.Prm.Client.UI.BaseControls.MatrixCircularProgressControl();
 			this.SuspendLayout();
 			// 
 			// textBoxProgress
@@ -271,7 +271,7 @@ namespace InstallationManager
 			this.matrixCircularProgressControl.Location = new System.Drawing.Point(2, 2);
 			this.matrixCircularProgressControl.MinimumSize = new System.Drawing.Size(28, 28);
 			this.matrixCircularProgressControl.Name = "matrixCircularProgressControl";
-			this.matrixCircularProgressControl.Rotation = InstallationManager.MatrixCircularProgressControl.Direction.CLOCKWISE;
+			this.matrixCircularProgressControl.Rotation = cyviRix.Prm.Client.UI.BaseControls.MatrixCircularProgressControl.Direction.CLOCKWISE;
 			this.matrixCircularProgressControl.Size = new System.Drawing.Size(279, 223);
 			this.matrixCircularProgressControl.StartAngle = 270F;
 			this.matrixCircularProgressControl.TabIndex = 0;

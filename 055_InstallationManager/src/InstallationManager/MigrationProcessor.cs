@@ -8,8 +8,8 @@ using System.Diagnostics;
 using System.Windows.Forms;
 
 using DatabaseCommon;
+using Wizard;
 using System.Data;
-using InstallationManager.Wizard;
 
 
 

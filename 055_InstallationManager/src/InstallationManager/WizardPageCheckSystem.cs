@@ -136,7 +136,7 @@ namespace InstallationManager
 
         public override bool ValidatePage()
         {
-            this.SetActionList();
+            this.SetActionList(true);
             return base.ValidatePage();
         }
 

@@ -7,7 +7,6 @@ using System.Management;
 using System.Windows.Forms;
 
 using DatabaseCommon;
-using SevenZip;
 using System.ServiceProcess;
 
 namespace InstallationManager

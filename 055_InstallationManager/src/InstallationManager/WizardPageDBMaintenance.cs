@@ -1,11 +1,9 @@
-using BusinessLayer;
 using System;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using DatabaseCommon;
-using Utils;
 using System.Reflection;
 
 namespace InstallationManager

@@ -136,7 +136,7 @@ namespace InstallationManager
                     string details = "";
                     string message = "";
                     // details is filled by IsCommonDatabase and shown in the message.
-                    if (DatabaseUtil.IsCommonDatabase(apps.GetSettingByKey("SqlServerName"), txtbxDatabaseName.Text, ref details))
+                    if (DatabaseUtil.IsCommonDatabase(apps.GetSettingByKey("SqlServerName"), txtbxDatabaseName.Text, out details))
                     {
                         message = "A Common database with the name " + txtbxDatabaseName.Text + " already exists." + Environment.NewLine + details + Environment.NewLine + Environment.NewLine
                             + "If you want to replace this database, press OK to continue." + Environment.NewLine

@@ -7,7 +7,6 @@ using System.Management;
 using System.Windows.Forms;
 
 using DatabaseCommon;
-using SevenZip;
 
 namespace InstallationManager
 {

@@ -7,7 +7,6 @@ using System.Xml;
 using System.Data;
 using System.Configuration;
 using System.Drawing;
-using SevenZip;
 
 namespace InstallationManager
 {

@@ -14,6 +14,7 @@ namespace Wizard
       private static string HelpFileName = Path.Combine(Application.StartupPath, "Dralano Installation Manager User's Guide.pdf");
 
       protected WizardPage CurrentPage;
+      private string listedAction;
       protected DatabaseCommon.ApplicationSettings apps = DatabaseCommon.ApplicationSettings.appSettings;
 
       public WizardForm()
@@ -94,10 +95,33 @@ namespace Wizard
             // CurrentPage changes only after the new page's OnLoad has run.
             CurrentPage = wizardpage;
             LabelActionList.Text = WizardNavigation.Instance.CurrentActionName;
+            if (listedAction != WizardNavigation.Instance.CurrentActionName)
+            {
+               LoadActionList();
+            }
          }
          else
          {
             NavigatePages(WizardNavigation.Instance.CurrentDirection);
+         }
+      }
+
+      /// <summary>
+      /// Lists the pages of the current action (their displayName in the flow), which SetActionList
+      /// marks as they are passed.
+      /// </summary>
+      private void LoadActionList()
+      {
+         listedAction = WizardNavigation.Instance.CurrentActionName;
+         ListViewAction.Items.Clear();
+         if (listedAction == null)
+         {
+            return;
+         }
+         foreach (System.Xml.XmlElement page in WizardNavigation.Instance.xmlNavigation.SelectNodes("WizardFlow/MenuChoices[@name='" + WizardNavigation.Instance.CurrentMenuName
+            + "']/Choice[@displayName='" + listedAction + "']/PageLayout/Page"))
+         {
+            ListViewAction.Items.Add(page.GetAttribute("displayName"));
          }
       }
 

@@ -45,6 +45,9 @@ namespace Wizard
             ButtonNext.Visible = true;
             ParentForm.AcceptButton = ButtonNext;
          }
+         // Pages that scale to their font lose the button's distance to the bottom under Mono, so it
+         // is put back 24 pixels above the bottom edge, where the designer placed it.
+         ButtonNext.Top = ClientSize.Height - 24 - ButtonNext.Height;
          Focus();
       }
 

@@ -30,5 +30,8 @@ namespace InstallationManager.Registration {
 
         [global::System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IRegistration/TestRegisterLicensing", ReplyAction="http://tempuri.org/IRegistration/TestRegisterLicensingResponse")]
         string TestRegisterLicensing(string input);
+
+        [global::System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IRegistration/ActivateAsset", ReplyAction="http://tempuri.org/IRegistration/ActivateAssetResponse")]
+        string ActivateAsset(string customerNumber, string productCode);
     }
 }
