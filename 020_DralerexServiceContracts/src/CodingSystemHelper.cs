@@ -57,7 +57,7 @@ namespace Dralerex.ServiceContracts
         public static Boolean TryGetCodingSystem(CodeMapName.ExtVocabularyType extVocabularyType, out CodingSystem codingSystem)
         {
             // Overwritten by TryGetValue either way; the initial value is never read.
-            CodingSystemName name = CodingSystemName.Unspecified;
+            CodingSystemName name = CodingSystemName.Unknown;
 
             if (GetCache().ExtVocabularyTypeToName.TryGetValue(extVocabularyType, out name))
                 return TryGetCodingSystem(name, out codingSystem);
@@ -81,7 +81,7 @@ namespace Dralerex.ServiceContracts
         /// </summary>
         public static Boolean TryGetCodingSystem(CodeMapName.ExternalIdentifierType externalIdentifierType, out CodingSystem codingSystem)
         {
-            CodingSystemName name = CodingSystemName.Unspecified;
+            CodingSystemName name = CodingSystemName.Unknown;
 
             if (GetCache().ExternalIdentifierTypeToName.TryGetValue(externalIdentifierType, out name))
                 return TryGetCodingSystem(name, out codingSystem);
@@ -100,7 +100,7 @@ namespace Dralerex.ServiceContracts
         }
 
         /// <summary>
-        /// Unspecified is never a key in NamesToSystem, so looking it up always returns false.
+        /// Unknown is never a key in NamesToSystem, so looking it up always returns false.
         /// </summary>
         public static Boolean TryGetCodingSystem(CodingSystemName name, out CodingSystem codingSystem)
         {
@@ -210,7 +210,7 @@ namespace Dralerex.ServiceContracts
             IDictionary<CodingSystemName, CodeMapName.ExtVocabularyType> nameToExtVocabularyType = new Dictionary<CodingSystemName, CodeMapName.ExtVocabularyType>();
 
             // Every public static field of an enum is one of its members, so this visits each
-            // CodingSystemName once, Unspecified included.
+            // CodingSystemName once, Unknown included.
             foreach (FieldInfo field in typeof(CodingSystemName).GetFields(BindingFlags.Static | BindingFlags.Public))
             {
                 var name = (CodingSystemName)field.GetValue(null);
@@ -276,7 +276,7 @@ namespace Dralerex.ServiceContracts
             Cache cache = new Cache
             {
                 CodingSystems = codingSystems,
-                NamesToSystem = codingSystems.Where(c => c.Name != CodingSystemName.Unspecified).ToDictionary(c => c.Name),
+                NamesToSystem = codingSystems.Where(c => c.Name != CodingSystemName.Unknown).ToDictionary(c => c.Name),
                 OidsToSystem = codingSystems.Where(c => !string.IsNullOrEmpty(c.Oid)).ToDictionary(c => c.Oid),
                 ExtVocabularyTypeToName = extVocabularyTypeToName,
                 NameToExtVocabularyType = nameToExtVocabularyType,

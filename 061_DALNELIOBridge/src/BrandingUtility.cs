@@ -162,12 +162,9 @@ namespace DALNELIO.Bridge
 
 			// Locate the "logo" field, and insert the logo into its location
 			AcroFields form = stamper.AcroFields;
-			// Only the first widget of the "logo" field is used; a form without that field throws
-			// here.
-			AcroFields.FieldPosition field = form.GetFieldPositions("logo")[0];
-
-			// Layout is page, left, bottom, right, top, indexed by mp below.
-			float[] mp = { field.page, field.position.Left, field.position.Bottom, field.position.Right, field.position.Top };
+			// Only the first widget of the "logo" field is used, laid out as page, left, bottom,
+			// right, top and indexed by mp below; a form without that field throws at mp[0].
+			float[] mp = form.GetFieldPositions("logo");
 
 			PdfContentByte pdfContent = stamper.GetOverContent((int)mp[0]);
 			Rectangle pageRect = reader.GetPageSize((int)mp[0]);

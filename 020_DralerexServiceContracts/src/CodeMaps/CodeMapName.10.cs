@@ -1,5 +1,4 @@
 using System;
-using Dralerex.Common;
 using Dralerex.ServiceContracts;
 using Dralerex.ServiceContracts.CodeMaps.Attributes;
 

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.ServiceModel;
 using System.ServiceModel.Web;
 using Models = Dralerex.ServiceContracts.DocumentUploadService.Models;
-using Dralerex.ServiceContracts.AcquisitionTool.Models;
 using Dralerex.ServiceContracts.EMRService;
 using Dralerex.ServiceContracts.Service;
 

@@ -1,10 +1,7 @@
 using Dralerex.ServiceContracts.EMRService.Models;
-using Dralerex.ServiceContracts.EMRService.Models.Audit;
-using Dralerex.ServiceContracts.EMRService.Models.Demographics;
 using Dralerex.ServiceContracts.EMRService.Models.Messaging;
 using Dralerex.ServiceContracts.EMRService.Models.MyDoctor;
 using Dralerex.ServiceContracts.EMRService.Models.Preference;
-using Dralerex.ServiceContracts.EMRService.Models.ServiceUser;
 using Dralerex.ServiceContracts.ExternalGatewayService.Models;
 using Dralerex.ServiceContracts.MasterPatientService.Models;
 using Dralerex.ServiceContracts.Service;

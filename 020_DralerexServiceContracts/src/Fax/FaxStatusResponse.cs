@@ -1,4 +1,3 @@
-using Dralerex.ServiceContracts.EMRService.Models.Fax;
 using System.Linq;
 
 namespace Dralerex.ServiceContracts.Fax

@@ -241,7 +241,7 @@ namespace Dralerex.ServiceContracts.MasterPatientService
 
         [OperationContract]
         [WebInvoke(ResponseFormat = WebMessageFormat.Json, BodyStyle = WebMessageBodyStyle.Wrapped, UriTemplate = "preference/ScheduleMessageTypes")]
-        List<ScheduleMessageType> GetScheduleMessageTypes();
+        List<Models.ScheduleMessageType> GetScheduleMessageTypes();
 
         [OperationContract]
         [WebInvoke(ResponseFormat = WebMessageFormat.Json, BodyStyle = WebMessageBodyStyle.Wrapped, UriTemplate = "patient/preferences")]

@@ -1,4 +1,3 @@
-using Dralerex.ServiceContracts.PatientPortalServices.Models;
 
 namespace Dralerex.ServiceContracts.PortalAPI
 {

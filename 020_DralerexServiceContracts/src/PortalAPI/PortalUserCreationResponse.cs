@@ -1,4 +1,3 @@
-using Dralerex.ServiceContracts.PatientPortalServices.Models;
 using System;
 
 namespace Dralerex.ServiceContracts.PortalAPI

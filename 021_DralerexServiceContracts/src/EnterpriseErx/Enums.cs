@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 
 namespace Dralerex.ServiceContracts.EnterpriseErx
 {

@@ -1,3 +1,5 @@
+using System.ComponentModel;
+
 namespace Dralerex.ServiceContracts.EnterpriseErx
 {
     /// <summary>

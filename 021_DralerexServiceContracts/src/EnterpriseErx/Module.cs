@@ -41,6 +41,9 @@ namespace Dralerex.ServiceContracts.EnterpriseErx
         /// <summary>
         /// The newest value, 9. Unlike the other members it has no summary.
         /// </summary>
-        CoverMyMedsSigning = 9
+        CoverMyMedsSigning = 9,
+        Menu = 10,
+        PatientAlert = 11,
+        RefreshCareConnect = 12
     }
 }

@@ -43,7 +43,7 @@ namespace ZalmeVan.Database
                 restRequest.AddHeader("Content-Type", "application/json");
                 restRequest.AddJsonBody(customerDatabaseInfoDto);
                 var customerUid = await warehouseEndpoint.CreateRestClient().ExecutePostTaskAsync<System.Guid>(restRequest, logger,
-                    xTask: null);
+                    xTaskParent: null);
                 return customerUid;
             }
             catch (Exception ex)
@@ -65,7 +65,7 @@ namespace ZalmeVan.Database
                 restRequest.AddHeader("Content-Type", "application/json");
                 restRequest.AddJsonBody(synchronizationRequest);
                 var result = await warehouseEndpoint.CreateRestClient().ExecutePostTaskAsync<SynchronizationResponse>(restRequest, logger,
-                    xTask: null);
+                    xTaskParent: null);
                 return result;
             }
             catch (Exception ex)

@@ -19,7 +19,7 @@ namespace ZalmeVan.Warehouse
         /// or under a new XTask if none is given. A non-success response does not throw. It comes
         /// back as a PostResult holding an Exception.
         /// </summary>
-        public static async Task<PostResult<T>> ExecutePostTaskAsync<T>(RestClient restCient, RestRequest restRequest, ILog logger, XTask xTaskParent = null)
+        public static async Task<PostResult<T>> ExecutePostTaskAsync<T>(this RestClient restCient, RestRequest restRequest, ILog logger, XTask xTaskParent = null)
         {
             var xTask = xTaskParent != null ? xTaskParent.CreateChild("ExtensionsCommon.ExecutePostTaskAsync") : XTask.Create("ExtensionsCommon.ExecutePostTaskAsync");
 

@@ -1,4 +1,5 @@
 using log4net;
+using ZalmeVan.Warehouse.Management;
 using System;
 using System.Linq;
 using System.Reflection;

@@ -135,13 +135,12 @@ namespace DALNELIO.Bridge.Overlay
                                 else
                                 {
                                     // compel erase it (might not work)
-                                    var fp = af.GetFieldPositions("image")[0];
                                     // Element 0 holds the page and elements 1 to 4 hold left,
                                     // bottom, right and top, which is why the rectangle is built
                                     // from indexes 1 to 4.
-                                    var pos = new float[] { fp.page, fp.position.Left, fp.position.Bottom, fp.position.Right, fp.position.Top };
+                                    var pos = af.GetFieldPositions("image");
                                     var rect = new Rectangle(pos[1], pos[2], pos[3], pos[4]);
-                                    rect.BackgroundColor = BaseColor.WHITE;
+                                    rect.BackgroundColor = BaseColor.White;
                                     PdfContentByte cb = stamper.GetOverContent(1);
                                     cb.Rectangle(rect);
                                 }
@@ -285,7 +284,7 @@ namespace DALNELIO.Bridge.Overlay
                                 pdf.AddPage(page);
                             }
 
-                            PRAcroForm form = reader.AcroForm;
+                            PrAcroForm form = reader.AcroForm;
                             if (form != null)
                             {
                                 pdf.CopyAcroForm(reader);

@@ -8,6 +8,7 @@ namespace Dralerex.ServiceContracts.CloudCustomerAPI.Models
     [Flags]
     public enum EntityType
     {
+        None = 0,
         Person = 1,
         Organization = 2,
         Patient = 5,

@@ -28,7 +28,7 @@ namespace Dralerex.ServiceContracts.MasterPatientService.Models
         /// Not serialized. ConvertToPatientCustomer reads these settings from PortalPreferences
         /// instead.
         /// </summary>
-        public ScheduleMessageType ScheduleMessageType { get; set; }
+        public Enums.ScheduleMessageType ScheduleMessageType { get; set; }
 
         public bool IsMessagingEnabled { get; set; }
 
@@ -77,7 +77,7 @@ namespace Dralerex.ServiceContracts.MasterPatientService.Models
         public PatientCustomer ConvertToPatientCustomer(int customerID)
         {
             bool isMessagingAllowed = false;
-            ScheduleMessageType scheduleMessageType = ScheduleMessageType.Default;
+            Enums.ScheduleMessageType scheduleMessageType = Enums.ScheduleMessageType.Default;
 
             if (PortalPreferences != null)
             {

@@ -28,7 +28,7 @@ namespace Dralerex.ServiceContracts.MasterPatientService.Models
         public bool IsMessagingAllowed { get; set; }
 
         [DataMember]
-        public ScheduleMessageType ScheduleMessageType { get; set; }
+        public Enums.ScheduleMessageType ScheduleMessageType { get; set; }
 
         /// <summary>
         /// Serialized as a data member, so the type must be known to the WCF serializer.

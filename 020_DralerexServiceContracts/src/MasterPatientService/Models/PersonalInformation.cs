@@ -51,11 +51,11 @@ namespace Dralerex.ServiceContracts.MasterPatientService.Models
         public Prefix Prefix { get; set; }
         /// <summary>
         /// This property is write-only and is not a data member. A name that does not parse,
-        /// including null, sets Prefix to Prefix.None instead of throwing. Enum.TryParse also
+        /// including null, sets Prefix to Prefix.Default instead of throwing. Enum.TryParse also
         /// accepts numeric text such as "3".
         /// </summary>
         public string PrefixStr {
-            set { Prefix = Enum.TryParse(value, out Prefix prefix) ? prefix : Prefix.None; }
+            set { Prefix = Enum.TryParse(value, out Prefix prefix) ? prefix : Prefix.Default; }
         }
 
         /// <summary>
@@ -70,10 +70,10 @@ namespace Dralerex.ServiceContracts.MasterPatientService.Models
         }
         /// <summary>
         /// This is the same write-only parsing as PrefixStr. A name that does not match any value
-        /// falls back to Suffix.None.
+        /// falls back to Suffix.Default.
         /// </summary>
         public string SuffixStr {
-            set { Suffix = Enum.TryParse(value, out Suffix suffix) ? suffix : Suffix.None; }
+            set { Suffix = Enum.TryParse(value, out Suffix suffix) ? suffix : Suffix.Default; }
         }
         [DataMember()]
         public Suffix Suffix { get; set; }
@@ -95,13 +95,13 @@ namespace Dralerex.ServiceContracts.MasterPatientService.Models
             set { _maritalStatusID = value ?? 0; }
         }
         /// <summary>
-        /// Unparsable text maps to MaritalStatus.None.
+        /// Unparsable text maps to MaritalStatus.Default.
         /// </summary>
         public string MaritalStatusStr {
-            set { MaritalStatus = Enum.TryParse(value, out MaritalStatus maritalstatus) ? maritalstatus : MaritalStatus.None; }
+            set { MaritalStatus = Enum.TryParse(value, out Enums.MaritalStatus maritalstatus) ? maritalstatus : Enums.MaritalStatus.Default; }
         }
         [DataMember]
-        public MaritalStatus MaritalStatus { get; set; }
+        public Enums.MaritalStatus MaritalStatus { get; set; }
 
         /// <summary>
         /// Null is stored as 0, the same as the other lookup IDs.
@@ -120,7 +120,7 @@ namespace Dralerex.ServiceContracts.MasterPatientService.Models
         /// string and this setter does not change it.
         /// </summary>
         public string DriversLicenseStateStr {
-            set { DriversLicenseState = Enum.TryParse(value, out State driversLicenseState) ? driversLicenseState : State.None; }
+            set { DriversLicenseState = Enum.TryParse(value, out State driversLicenseState) ? driversLicenseState : State.Default; }
         }
         [DataMember()]
         public string DriversLicense { get; set; }

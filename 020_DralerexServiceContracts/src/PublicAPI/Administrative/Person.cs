@@ -1,4 +1,4 @@
-using Dralerex.ServiceContracts.CodeMaps.CodeMapName;
+using static Dralerex.ServiceContracts.CodeMaps.CodeMapName;
 using System;
 
 namespace Dralerex.ServiceContracts.PublicAPI.Administrative
@@ -37,7 +37,7 @@ namespace Dralerex.ServiceContracts.PublicAPI.Administrative
     /// Date of birth and gender filters on top of the entity search. A null value leaves that
     /// filter out.
     /// </summary>
-    public class PersonSearchRequest : EntitySearchRequest
+    public class PersonSearchRequest : CloudCustomerAPI.Models.Demographics.EntitySearchRequest
     {
         public DateTime? DateOfBirth { get; set; }
         public Gender? Gender { get; set; }

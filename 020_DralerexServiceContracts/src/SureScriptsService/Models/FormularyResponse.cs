@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
+using Dralerex.Surescripts.DataModel.Formulary;
 
 namespace Dralerex.ServiceContracts.SureScriptsService.Models
 {
@@ -72,14 +73,14 @@ namespace Dralerex.ServiceContracts.SureScriptsService.Models
 
         [DataMember(Name = "copayDetails")]
         [XmlArray("copayDetails")]
-        public List<CopayDetail> CopayDetails { get; set; }
+        public List<Copay> CopayDetails { get; set; }
 
         [DataMember(Name = "summaryCopays")]
         [XmlArray("summaryCopays")]
-        public List<CopayDetail> SummaryCopays { get; set; }
+        public List<Copay> SummaryCopays { get; set; }
 
         [DataMember(Name = "coverageDetails")]
         [XmlArray("coverageDetails")]
-        public List<CoverageDetail> CoverageDetails { get; set; }
+        public List<Coverage> CoverageDetails { get; set; }
     }
 }

@@ -1,5 +1,4 @@
 using System.ComponentModel.DataAnnotations;
-using Dralerex.ServiceContracts.Models;
 
 
 namespace Dralerex.ServiceContracts.ErxRoutingApi.Models

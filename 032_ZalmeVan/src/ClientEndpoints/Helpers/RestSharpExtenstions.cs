@@ -25,10 +25,10 @@ namespace ZalmeVan.ClientEndpoints.Helpers
                 {
                     xTaskPost.SetAttributeValue("Failure", response.StatusCode.ToString());
                     xTaskPost.SetAttributeValue("Error", CleanInput(response.Content));
-                    return new PostResult<T>(default(T), new Exception("Failure on Post: " + response.StatusCode.ToString()));
+                    return new PostResult<T>(default(T), new Exception("Failure on Post: " + response.StatusCode.ToString()), requestXTask);
                 }
                 xTaskPost.SetSuccess(true);
-                return new PostResult<T>(response.GetResponse<T>(), GetBodySize(request));
+                return new PostResult<T>(response.GetResponse<T>(), GetBodySize(request), requestXTask);
             }
         }
         static string CleanInput(string strIn)

@@ -1,5 +1,4 @@
 using System.ServiceModel;
-using Dralerex.ServiceContracts.Shared.Common;
 
 namespace Dralerex.ServiceContracts.CloudCustomerAPI.Models.CaseManager
 {

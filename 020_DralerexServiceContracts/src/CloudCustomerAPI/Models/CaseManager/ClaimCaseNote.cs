@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ServiceModel;
-using Dralerex.ServiceContracts.Shared.Common;
 using Dralerex.ServiceContracts.CloudCustomerAPI.Models.Demographics;
 
 namespace Dralerex.ServiceContracts.CloudCustomerAPI.Models.CaseManager

@@ -1,5 +1,5 @@
 using Dralerex.ServiceContracts.CloudCustomerAPI.Models.Demographics;
-using Dralerex.ServiceContracts.CodeMaps.CodeMapName;
+using static Dralerex.ServiceContracts.CodeMaps.CodeMapName;
 using System;
 
 namespace Dralerex.ServiceContracts.CloudCustomerAPI.Models.ChartNote

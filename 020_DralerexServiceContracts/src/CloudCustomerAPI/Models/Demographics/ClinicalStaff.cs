@@ -1,7 +1,6 @@
 using Dralerex.ServiceContracts.CodeMaps;
 using System.ComponentModel.DataAnnotations;
 using System.ServiceModel;
-using Dralerex.ServiceContracts.Shared.Common;
 
 namespace Dralerex.ServiceContracts.CloudCustomerAPI.Models.Demographics
 {

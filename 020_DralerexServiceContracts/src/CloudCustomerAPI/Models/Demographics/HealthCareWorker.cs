@@ -1,4 +1,3 @@
-using Dralerex.ServiceContracts.Shared.Common;
 using System.ServiceModel;
 using System.ComponentModel.DataAnnotations;
 

@@ -1,4 +1,3 @@
-using Dralerex.ServiceContracts.Shared.Common;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;

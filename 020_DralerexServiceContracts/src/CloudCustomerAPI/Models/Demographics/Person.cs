@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ServiceModel;
-using Dralerex.ServiceContracts.Shared.Common;
 using Dralerex.ServiceContracts.CodeMaps;
 using Dralerex.ServiceContracts.CloudCustomerAPI.Attributes;
 

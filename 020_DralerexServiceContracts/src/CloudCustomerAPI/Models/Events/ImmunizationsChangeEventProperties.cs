@@ -1,5 +1,4 @@
 using Dralerex.ServiceContracts.CloudCustomerAPI.Models.HealthSummary;
-using Dralerex.Utilities;
 using System.Collections.Generic;
 
 namespace Dralerex.ServiceContracts.CloudCustomerAPI.Models.Events

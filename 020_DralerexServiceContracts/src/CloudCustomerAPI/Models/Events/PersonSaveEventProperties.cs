@@ -1,5 +1,4 @@
 using Dralerex.ServiceContracts.CloudCustomerAPI.Models.Demographics;
-using Dralerex.Utilities;
 
 namespace Dralerex.ServiceContracts.CloudCustomerAPI.Models.Events
 {

@@ -1,7 +1,6 @@
 using System;
-using Dralerex.ServiceContracts.CodeMaps.CodeMapName;
+using static Dralerex.ServiceContracts.CodeMaps.CodeMapName;
 using Dralerex.ServiceContracts.CloudCustomerAPI.Models.InterfaceMessaging;
-using Dralerex.Utilities;
 
 namespace Dralerex.ServiceContracts.CloudCustomerAPI.Models.Events
 {

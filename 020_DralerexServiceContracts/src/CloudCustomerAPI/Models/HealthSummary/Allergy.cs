@@ -1,5 +1,5 @@
 using Dralerex.ServiceContracts.CloudCustomerAPI.Attributes;
-using Dralerex.ServiceContracts.CodeMaps.CodeMapName;
+using static Dralerex.ServiceContracts.CodeMaps.CodeMapName;
 using System;
 using System.ComponentModel.DataAnnotations;
 

@@ -1,4 +1,4 @@
-using Dralerex.ServiceContracts.CodeMaps.CodeMapName;
+using static Dralerex.ServiceContracts.CodeMaps.CodeMapName;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,5 +1,5 @@
 using System;
-using Dralerex.ServiceContracts.CodeMaps.CodeMapName;
+using static Dralerex.ServiceContracts.CodeMaps.CodeMapName;
 
 namespace Dralerex.ServiceContracts.CloudCustomerAPI.Models.HealthSummary
 {

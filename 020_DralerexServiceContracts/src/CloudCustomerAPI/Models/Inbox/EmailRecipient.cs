@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using Dralerex.ServiceContracts.CloudAPI.Models.Interfaces;
 
 namespace Dralerex.ServiceContracts.CloudCustomerAPI.Models.Inbox
 {

@@ -1,6 +1,5 @@
 using Dralerex.ServiceContracts.CloudCustomerAPI.Models.Interfaces;
-using Dralerex.ServiceContracts.CodeMaps.CodeMapName;
-using Dralerex.Utilities;
+using static Dralerex.ServiceContracts.CodeMaps.CodeMapName;
 
 
 namespace Dralerex.ServiceContracts.CloudCustomerAPI.Models.InterfaceMessaging

@@ -1,5 +1,4 @@
 using Dralerex.ServiceContracts.CloudCustomerAPI.Models.Interfaces;
-using Dralerex.Utilities;
 using System;
 using System.Collections.Generic;
 

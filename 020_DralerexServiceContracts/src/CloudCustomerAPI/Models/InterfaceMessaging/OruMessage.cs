@@ -1,7 +1,6 @@
 using Dralerex.ServiceContracts.CloudCustomerAPI.Models.Demographics;
 using Dralerex.ServiceContracts.CloudCustomerAPI.Models.HealthSummary;
 using System.Collections.Generic;
-using Dralerex.Utilities;
 
 namespace Dralerex.ServiceContracts.CloudCustomerAPI.Models.InterfaceMessaging
 {

@@ -1,6 +1,5 @@
 using Dralerex.ServiceContracts.CloudCustomerAPI.Models.Demographics;
 using System;
-using Dralerex.Utilities;
 
 namespace Dralerex.ServiceContracts.CloudCustomerAPI.Models.InterfaceMessaging
 {

@@ -1,6 +1,5 @@
-using Dralerex.Utilities;
 using Dralerex.ServiceContracts.CloudCustomerAPI.Models.Demographics;
-using Dralerex.ServiceContracts.CodeMaps.CodeMapName;
+using static Dralerex.ServiceContracts.CodeMaps.CodeMapName;
 
 namespace Dralerex.ServiceContracts.CloudCustomerAPI.Models.InterfaceMessaging
 {

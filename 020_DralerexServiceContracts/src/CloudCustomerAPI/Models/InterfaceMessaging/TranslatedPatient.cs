@@ -1,7 +1,6 @@
 using Dralerex.ServiceContracts.CloudCustomerAPI.Models.Demographics;
 using Dralerex.ServiceContracts.CloudCustomerAPI.Models.Interfaces;
-using Dralerex.ServiceContracts.CodeMaps.CodeMapName;
-using Dralerex.Utilities;
+using static Dralerex.ServiceContracts.CodeMaps.CodeMapName;
 using System.Collections.Generic;
 
 

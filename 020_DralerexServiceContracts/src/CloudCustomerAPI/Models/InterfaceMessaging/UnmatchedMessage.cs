@@ -2,7 +2,6 @@ using Dralerex.ServiceContracts.CloudCustomerAPI.Models.Demographics;
 using Dralerex.ServiceContracts.CloudCustomerAPI.Models.HealthSummary;
 using Dralerex.ServiceContracts.ClusterAPI.Models.Interfaces;
 using System.Collections.Generic;
-using Dralerex.Utilities;
 
 namespace Dralerex.ServiceContracts.CloudCustomerAPI.Models.InterfaceMessaging
 {

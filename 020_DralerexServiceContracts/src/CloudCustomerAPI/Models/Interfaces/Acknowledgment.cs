@@ -1,5 +1,4 @@
-using Dralerex.Utilities;
-using Dralerex.ServiceContracts.CodeMaps.CodeMapName;
+using static Dralerex.ServiceContracts.CodeMaps.CodeMapName;
 
 namespace Dralerex.ServiceContracts.CloudCustomerAPI.Models.Interfaces
 {

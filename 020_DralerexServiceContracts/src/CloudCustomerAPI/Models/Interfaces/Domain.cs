@@ -1,4 +1,3 @@
-using Dralerex.Utilities;
 
 namespace Dralerex.ServiceContracts.CloudCustomerAPI.Models.Interfaces
 {

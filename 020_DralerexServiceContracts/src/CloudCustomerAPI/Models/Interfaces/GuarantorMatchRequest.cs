@@ -1,5 +1,4 @@
 using System;
-using Dralerex.Utilities;
 
 namespace Dralerex.ServiceContracts.CloudCustomerAPI.Models.Interfaces
 {

@@ -1,5 +1,4 @@
 using Dralerex.ServiceContracts.ClusterAPI.Models.Interfaces;
-using Dralerex.Utilities;
 
 namespace Dralerex.ServiceContracts.CloudCustomerAPI.Models.Interfaces
 {
@@ -24,11 +23,11 @@ namespace Dralerex.ServiceContracts.CloudCustomerAPI.Models.Interfaces
         /// Computed from Code and TriggerEvent, so a new instance is returned on each get. Setting
         /// null throws.
         /// </summary>
-        public MessageType MessageType
+        public ClusterAPI.Models.Interfaces.MessageType MessageType
         {
             get
             {
-                return new MessageType(Code, TriggerEvent);
+                return new ClusterAPI.Models.Interfaces.MessageType(Code, TriggerEvent);
             }
             set
             {

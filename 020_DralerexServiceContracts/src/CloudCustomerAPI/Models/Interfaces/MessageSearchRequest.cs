@@ -1,6 +1,5 @@
 using System;
-using Dralerex.ServiceContracts.CodeMaps.CodeMapName;
-using Dralerex.ServiceContracts.CodeMaps.CodeMapValue;
+using static Dralerex.ServiceContracts.CodeMaps.CodeMapName;
 using Dralerex.ServiceContracts.CloudCustomerAPI.Attributes;
 using Dralerex.ServiceContracts.ClusterAPI.Models.Interfaces;
 

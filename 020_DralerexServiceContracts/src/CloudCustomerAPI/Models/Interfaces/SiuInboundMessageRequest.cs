@@ -1,7 +1,6 @@
 using Dralerex.ServiceContracts.CloudCustomerAPI.Models.Interfaces;
-using Dralerex.ServiceContracts.CodeMaps.CodeMapName;
+using static Dralerex.ServiceContracts.CodeMaps.CodeMapName;
 using Dralerex.ServiceContracts.ClusterAPI.Models.Interfaces;
-using Dralerex.Utilities;
 
 namespace Dralerex.ServiceContracts.CloudCustomerAPI.Models.Interfaces
 {

@@ -1,5 +1,4 @@
 using Dralerex.ServiceContracts.ClusterAPI.Models.Interfaces;
-using Dralerex.Utilities;
 
 namespace Dralerex.ServiceContracts.CloudCustomerAPI.Models.Interfaces
 {

@@ -1,6 +1,6 @@
 using System;
 using System.ComponentModel.DataAnnotations;
-using Dralerex.ServiceContracts.CodeMaps.CodeMapName;
+using static Dralerex.ServiceContracts.CodeMaps.CodeMapName;
 using DescAttribute = System.ComponentModel.DescriptionAttribute;
 
 namespace Dralerex.ServiceContracts.CloudCustomerAPI.Models.Job

@@ -1,5 +1,5 @@
 using System;
-using Dralerex.ServiceContracts.CodeMaps.CodeMapName;
+using static Dralerex.ServiceContracts.CodeMaps.CodeMapName;
 using Dralerex.ServiceContracts.CloudCustomerAPI.Models.Shared;
 
 namespace Dralerex.ServiceContracts.CloudCustomerAPI.Models.Note

@@ -13,13 +13,13 @@ namespace Dralerex.ServiceContracts.CloudCustomerAPI.Models.Note
 
         public int RowSequence { get; set; }
 
-        public CodeMaps.CodeMapValue.CodeableConcept Diagnosis { get; set; }
+        public CodeableConcept Diagnosis { get; set; }
 
-        public CodeMaps.CodeMapValue.CodeableConcept Severity { get; set; }
+        public CodeableConcept Severity { get; set; }
 
-        public CodeMaps.CodeMapValue.CodeableConcept Course { get; set; }
+        public CodeableConcept Course { get; set; }
 
-        public CodeMaps.CodeMapValue.CodeableConcept Chronicity { get; set; }
+        public CodeableConcept Chronicity { get; set; }
 
         public string DiagnosesRuleOut { get; set; }
 
@@ -27,7 +27,7 @@ namespace Dralerex.ServiceContracts.CloudCustomerAPI.Models.Note
 
         public string DiscussionFreeText { get; set; }
 
-        public CodeMaps.CodeMapValue.CodeableConcept Status { get; set; }
+        public CodeableConcept Status { get; set; }
 
         public bool AddToHealthSummary { get; set; }
 

@@ -1,5 +1,4 @@
-using Dralerex.ServiceContracts.CodeMaps.CodeMapName;
-using Dralerex.ServiceContracts.CodeMaps.CodeMapValue;
+using static Dralerex.ServiceContracts.CodeMaps.CodeMapName;
 
 
 namespace Dralerex.ServiceContracts.CloudCustomerAPI.Models.Note

@@ -1,6 +1,5 @@
 using System.ComponentModel.DataAnnotations;
-using Dralerex.ServiceContracts.CodeMaps.CodeMapName;
-using Dralerex.ServiceContracts.CodeMaps.CodeMapValue;
+using static Dralerex.ServiceContracts.CodeMaps.CodeMapName;
 using Dralerex.ServiceContracts.CloudCustomerAPI.Attributes;
 
 namespace Dralerex.ServiceContracts.CloudCustomerAPI.Models.Schedule

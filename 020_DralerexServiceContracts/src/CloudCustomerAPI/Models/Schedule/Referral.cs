@@ -2,7 +2,6 @@ using System;
 using System.Runtime.Serialization;
 using System.ComponentModel.DataAnnotations;
 using Dralerex.ServiceContracts.CloudCustomerAPI.Attributes;
-using Dralerex.ServiceContracts.CodeMaps.CodeMapValue;
 using Dralerex.ServiceContracts.CloudCustomerAPI.Models.Schedule;
 
 

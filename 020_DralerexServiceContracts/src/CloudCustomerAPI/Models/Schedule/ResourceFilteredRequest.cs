@@ -1,5 +1,4 @@
 using System.ComponentModel.DataAnnotations;
-using Dralerex.ServiceContracts.CodeMaps.CodeMapValue;
 using Dralerex.ServiceContracts.CloudCustomerAPI.Attributes;
 
 namespace Dralerex.ServiceContracts.CloudCustomerAPI.Models.Schedule

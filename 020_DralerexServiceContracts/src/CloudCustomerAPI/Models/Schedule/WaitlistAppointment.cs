@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Dralerex.ServiceContracts.CodeMaps.CodeMapName;
-using Dralerex.ServiceContracts.CodeMaps.CodeMapValue;
+using static Dralerex.ServiceContracts.CodeMaps.CodeMapName;
 using Dralerex.ServiceContracts.CloudCustomerAPI.Attributes;
 using Dralerex.ServiceContracts.CloudCustomerAPI.Models.Demographics;
 

@@ -1,6 +1,5 @@
 using Dralerex.ServiceContracts.CodeMaps;
 using System;
-using Dralerex.ServiceContracts.CloudAPI.Models.Interfaces;
 using Dralerex.ServiceContracts.CloudCustomerAPI.Models.Interfaces;
 
 namespace Dralerex.ServiceContracts.CloudCustomerAPI.Models.Tasking

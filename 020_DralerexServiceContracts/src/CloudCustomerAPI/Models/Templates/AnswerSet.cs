@@ -1,4 +1,3 @@
-using Dralerex.ServiceContracts.CloudAPI.Models;
 using Dralerex.ServiceContracts.CloudCustomerAPI.Models.Interfaces;
 using System;
 using System.ComponentModel;

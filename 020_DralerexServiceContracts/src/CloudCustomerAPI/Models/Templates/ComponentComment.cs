@@ -1,5 +1,5 @@
 using Dralerex.ServiceContracts.CloudCustomerAPI.Models.Shared;
-using Dralerex.ServiceContracts.CodeMaps.CodeMapName;
+using static Dralerex.ServiceContracts.CodeMaps.CodeMapName;
 using System.ComponentModel.DataAnnotations;
 
 namespace Dralerex.ServiceContracts.CloudCustomerAPI.Models.Templates

@@ -1,3 +1,4 @@
+using static Dralerex.ServiceContracts.CodeMaps.CodeMapName;
 using System.Xml.Serialization;
 
 namespace Dralerex.ServiceContracts.ClusterAPI.Models.ApiKeys

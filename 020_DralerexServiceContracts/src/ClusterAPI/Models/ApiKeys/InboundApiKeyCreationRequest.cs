@@ -1,3 +1,4 @@
+using static Dralerex.ServiceContracts.CodeMaps.CodeMapName;
 using System.Collections.Generic;
 
 namespace Dralerex.ServiceContracts.ClusterAPI.Models.ApiKeys

@@ -1,4 +1,3 @@
-using Dralerex.ServiceContracts.ClusterService.Models.Application;
 using System;
 using System.ComponentModel.DataAnnotations;
 

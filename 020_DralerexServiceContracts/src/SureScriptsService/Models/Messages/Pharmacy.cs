@@ -217,7 +217,7 @@ namespace Dralerex.ServiceContracts.SureScriptsService.Models.Messages
             get { return Name.FirstName; }
             set
             {
-                Name.FirstName = SureScriptsXmlHelper.ReplaceSpecialCharacters(value);
+                Name.FirstName = ErxRoutingApi.Models.Surescripts.SureScriptsXmlHelper.ReplaceSpecialCharacters(value);
             }
         }
 
@@ -227,7 +227,7 @@ namespace Dralerex.ServiceContracts.SureScriptsService.Models.Messages
             get { return Name.LastName; }
             set
             {
-                Name.LastName = SureScriptsXmlHelper.ReplaceSpecialCharacters(value);
+                Name.LastName = ErxRoutingApi.Models.Surescripts.SureScriptsXmlHelper.ReplaceSpecialCharacters(value);
             }
         }
 
@@ -237,7 +237,7 @@ namespace Dralerex.ServiceContracts.SureScriptsService.Models.Messages
             get { return Name.MiddleName; }
             set
             {
-                Name.MiddleName = SureScriptsXmlHelper.ReplaceSpecialCharacters(value);
+                Name.MiddleName = ErxRoutingApi.Models.Surescripts.SureScriptsXmlHelper.ReplaceSpecialCharacters(value);
             }
         }
 

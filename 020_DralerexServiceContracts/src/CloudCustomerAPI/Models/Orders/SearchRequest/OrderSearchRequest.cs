@@ -1,8 +1,7 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Collections.Generic;
-using Dralerex.ServiceContracts.CodeMaps.CodeMapName;
-using Dralerex.ServiceContracts.CodeMaps.CodeMapValue;
+using static Dralerex.ServiceContracts.CodeMaps.CodeMapName;
 using Dralerex.ServiceContracts.CloudCustomerAPI.Attributes;
 
 namespace Dralerex.ServiceContracts.CloudCustomerAPI.Models.Orders.SearchRequest

@@ -1,5 +1,4 @@
-using Dralerex.ServiceContracts.CodeMaps.CodeMapName;
-using Dralerex.ServiceContracts.CodeMaps.CodeMapValue;
+using static Dralerex.ServiceContracts.CodeMaps.CodeMapName;
 using Dralerex.ServiceContracts.CloudCustomerAPI.Attributes;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;

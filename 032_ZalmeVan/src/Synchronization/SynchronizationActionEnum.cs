@@ -1,0 +1,10 @@
+namespace ZalmeVan.Synchronization
+{
+    public enum SynchronizationActionEnum
+    {
+        Approved,
+        Denied,
+        RescheduleAndContinue,
+        RescheduleAndExit
+    }
+}

@@ -1,0 +1,9 @@
+namespace ZalmeVan.Warehouse
+{
+    public enum CertificateTypeEnum
+    {
+        Undefined,
+        Dralano,
+        Collector
+    }
+}
