@@ -1,7 +1,6 @@
 namespace cyviRix.Prm.BusinessObject
 {
     using Neo.Framework;
-    using Neo.Utility;
     using System;
     using System.Data;
     using Neo.Core;

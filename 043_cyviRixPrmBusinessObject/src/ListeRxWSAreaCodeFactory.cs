@@ -5,7 +5,6 @@ namespace cyviRix.Prm.BusinessObject
 	using System.Diagnostics.CodeAnalysis;
 	using Neo.Core;
 	using Neo.Core.Util;
-	using Neo.Utility;
 
     /// <summary>
     /// Typed factory for area code entities; each Guid overload wraps the value in a one-element

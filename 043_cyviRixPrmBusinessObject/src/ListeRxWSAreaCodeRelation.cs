@@ -3,7 +3,6 @@ namespace cyviRix.Prm.BusinessObject
 	using Neo.Core;
 	using Neo.Core.Util;
 	using Neo.Framework;
-	using Neo.Utility;
 	using System.Collections;
 	using System.Collections.Generic;
 	using System.Data;

@@ -6,11 +6,8 @@ using System.Collections.Specialized;
 using System.Diagnostics.CodeAnalysis;
 
 using Neo.Core;
-using Neo.Core.Data;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Framework.Attributes;
-using Neo.Framework.Constants;
 
 namespace cyviRix.Prm.BusinessObject
 {

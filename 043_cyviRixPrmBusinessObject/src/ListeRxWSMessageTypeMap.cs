@@ -8,7 +8,6 @@ namespace cyviRix.Prm.BusinessObject
     using System.Diagnostics.CodeAnalysis;
 	using Neo.Framework;
 	using Neo.Core;
-	using Neo.Core.Provider;
 	using Neo.Core.Util;
 	
 	[ExcludeFromCodeCoverage]

@@ -24,7 +24,6 @@ using System.Data;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Needle;
 
 
 namespace cyviRix.Prm.BusinessObject

@@ -8,8 +8,6 @@ namespace cyviRix.Prm.BusinessObject
 	using Neo.Core;
 	using Neo.Framework;
 	using System.Xml.Serialization;
-	using ServiceStack.ServiceHost;
-	using ServiceStack.ServiceInterface.ServiceModel;
 	using System.Data.Common;
 	using System.Diagnostics.CodeAnalysis;
 

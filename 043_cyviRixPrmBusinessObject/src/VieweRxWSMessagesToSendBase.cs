@@ -3,7 +3,6 @@ namespace cyviRix.Prm.BusinessObject {
     using System.Data;
     using System.Diagnostics.CodeAnalysis;
     using Neo.Framework;
-    using Neo.Framework.Util;
     using Neo.Core;
     using Neo.Core.Util;
 

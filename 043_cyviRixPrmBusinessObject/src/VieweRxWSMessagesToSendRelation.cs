@@ -4,7 +4,6 @@ namespace cyviRix.Prm.BusinessObject {
     using System.Collections.Generic;
     using System.Diagnostics.CodeAnalysis;
     using Neo.Framework;
-    using Neo.Framework.Util;
     using Neo.Core;
     using Neo.Core.Util;
 

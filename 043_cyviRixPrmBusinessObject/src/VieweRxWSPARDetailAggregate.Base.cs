@@ -1,6 +1,5 @@
 using System;
 using Neo;
-using Neo.Data;
 using Neo.Framework;
 using Neo.Core;
 using Neo.Core.Util;

@@ -7,7 +7,6 @@ using System.Diagnostics.CodeAnalysis;
 using Neo;
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Lang;
 using Neo.Framework;
 
 

@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics.CodeAnalysis;
 using Neo;
 using Neo.Core;
-using Neo.Data;
 using Neo.Framework;
 
 

@@ -7,7 +7,6 @@ using System.Diagnostics.CodeAnalysis;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Framework.Qualifiers;
 using System.Collections.Specialized;
 
 

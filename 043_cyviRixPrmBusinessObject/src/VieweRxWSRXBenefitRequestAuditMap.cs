@@ -4,10 +4,7 @@ using System.Collections.Specialized;
 using System.Data;
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Expressions;
 using Neo.Framework;
-using Neo.Framework.Expressions;
-using Rule = Neo.Core.Rule;
 
 namespace cyviRix.Prm.BusinessObject 
 {

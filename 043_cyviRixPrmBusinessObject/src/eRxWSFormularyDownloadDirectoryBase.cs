@@ -4,7 +4,6 @@ using System.Data;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Expressions;
 using System.Collections;
 using System.Reflection;
 using System.Diagnostics.CodeAnalysis;

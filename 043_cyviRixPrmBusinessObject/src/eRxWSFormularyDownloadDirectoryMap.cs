@@ -4,7 +4,6 @@ using System.Data;
 using System.Collections.Generic;
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Core.Chain;
 using Neo.Framework;
 using cyviRix.Framework.Types;
 using System.Diagnostics.CodeAnalysis;

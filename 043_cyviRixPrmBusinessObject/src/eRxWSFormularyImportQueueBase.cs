@@ -4,7 +4,6 @@ using System.Runtime.ExceptionServices;
 using System.Diagnostics.CodeAnalysis;
 using System.Reflection;
 using Neo.Core;
-using Neo.Core.Exceptions;
 using Neo.Framework;
 
 namespace cyviRix.Prm.BusinessObject

@@ -8,10 +8,7 @@ using System.Data.SqlClient;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Core.BusinessObject;
-using cyviRix.Framework.BusinessObject;
 using cyviRix.Framework.Types;
-using Neo.Framework.Logging;
 using cyviRix.Prm.BusinessObject;
 
 namespace cyviRix.Prm.BusinessObject
@@ -36,7 +33,7 @@ namespace cyviRix.Prm.BusinessObject
 			}
 			// Both relations must be registered here; the names must match the keys added in
 			// eRxWSFormularyUploadQueueMap.GetRelationInfos, or lookups for them fail.
-			IDictionary relationInfoTable = EntityMap.GetRelationInfo("eRxWSClinicCenter");
+			var relationInfoTable = EntityMap.GetRelationInfo("eRxWSClinicCenter");
 			AddRelation("eRxWSClinicCenter", relationInfoTable);
 			relationInfoTable = EntityMap.GetRelationInfo("eRxWSPharmacyClearinghouse");
 			AddRelation("eRxWSPharmacyClearinghouse", relationInfoTable);

@@ -31,7 +31,7 @@ namespace cyviRix.Prm.BusinessObject
                 // table name, so it serializes against every other row access of this type that
                 // uses the same lock.
                 this.Context.EntityObjectLock.PerformUsingWriteLock(
-                            global::cyviRix.Prm.BusinessObject.eRxWSPARDetailAggregate.emap.TableName,
+                            emap.TableName,
                             delegate()
                             {
                                 // Each default is written only when the column is still DBNull, so
@@ -322,7 +322,7 @@ namespace cyviRix.Prm.BusinessObject
             // The read lock is on the same table-name key as the writes, so this check never sees
             // a half-applied write made under that lock.
             return this.Context.EntityObjectLock.PerformUsingReadLock(
-                            global::cyviRix.Prm.BusinessObject.eRxWSPARDetailAggregate.emap.TableName,
+                            emap.TableName,
                             delegate()
                             {
                                 switch (propName)
@@ -518,7 +518,7 @@ namespace cyviRix.Prm.BusinessObject
                         // table write lock. The typed setters cannot express DBNull for these
                         // column types.
                         this.Context.EntityObjectLock.PerformUsingWriteLock(
-                            global::cyviRix.Prm.BusinessObject.eRxWSPARDetailAggregate.emap.TableName,
+                            emap.TableName,
                             delegate()
                             {
                                 return this.Row["DestinationParticipantID"] = global::System.DBNull.Value;
@@ -538,7 +538,7 @@ namespace cyviRix.Prm.BusinessObject
                     if (value == null)
                     {
                         this.Context.EntityObjectLock.PerformUsingWriteLock(
-                            global::cyviRix.Prm.BusinessObject.eRxWSPARDetailAggregate.emap.TableName,
+                            emap.TableName,
                             delegate()
                             {
                                 return this.Row["PrescriberDEA"] = global::System.DBNull.Value;
@@ -556,7 +556,7 @@ namespace cyviRix.Prm.BusinessObject
                     if (value == null)
                     {
                         this.Context.EntityObjectLock.PerformUsingWriteLock(
-                            global::cyviRix.Prm.BusinessObject.eRxWSPARDetailAggregate.emap.TableName,
+                            emap.TableName,
                             delegate()
                             {
                                 return this.Row["PrescriberNPI"] = global::System.DBNull.Value;
@@ -574,7 +574,7 @@ namespace cyviRix.Prm.BusinessObject
                     if (value == null)
                     {
                         this.Context.EntityObjectLock.PerformUsingWriteLock(
-                            global::cyviRix.Prm.BusinessObject.eRxWSPARDetailAggregate.emap.TableName,
+                            emap.TableName,
                             delegate()
                             {
                                 return this.Row["PrescriberStateLicenseNumber"] = global::System.DBNull.Value;
@@ -592,7 +592,7 @@ namespace cyviRix.Prm.BusinessObject
                     if (value == null)
                     {
                         this.Context.EntityObjectLock.PerformUsingWriteLock(
-                            global::cyviRix.Prm.BusinessObject.eRxWSPARDetailAggregate.emap.TableName,
+                            emap.TableName,
                             delegate()
                             {
                                 return this.Row["PrescriberState"] = global::System.DBNull.Value;
@@ -610,7 +610,7 @@ namespace cyviRix.Prm.BusinessObject
                     if (value == null)
                     {
                         this.Context.EntityObjectLock.PerformUsingWriteLock(
-                            global::cyviRix.Prm.BusinessObject.eRxWSPARDetailAggregate.emap.TableName,
+                            emap.TableName,
                             delegate()
                             {
                                 return this.Row["PrescriberZipCode"] = global::System.DBNull.Value;
@@ -628,7 +628,7 @@ namespace cyviRix.Prm.BusinessObject
                     if (value == null)
                     {
                         this.Context.EntityObjectLock.PerformUsingWriteLock(
-                            global::cyviRix.Prm.BusinessObject.eRxWSPARDetailAggregate.emap.TableName,
+                            emap.TableName,
                             delegate()
                             {
                                 return this.Row["PrescriberConfidentialID"] = global::System.DBNull.Value;
@@ -646,7 +646,7 @@ namespace cyviRix.Prm.BusinessObject
                     if (value == null)
                     {
                         this.Context.EntityObjectLock.PerformUsingWriteLock(
-                            global::cyviRix.Prm.BusinessObject.eRxWSPARDetailAggregate.emap.TableName,
+                            emap.TableName,
                             delegate()
                             {
                                 return this.Row["PrescriptionDate"] = global::System.DBNull.Value;
@@ -666,7 +666,7 @@ namespace cyviRix.Prm.BusinessObject
                     if (value == null)
                     {
                         this.Context.EntityObjectLock.PerformUsingWriteLock(
-                            global::cyviRix.Prm.BusinessObject.eRxWSPARDetailAggregate.emap.TableName,
+                            emap.TableName,
                             delegate()
                             {
                                 return this.Row["ElectronicPrescriptionCount"] = global::System.DBNull.Value;
@@ -686,7 +686,7 @@ namespace cyviRix.Prm.BusinessObject
                     if (value == null)
                     {
                         this.Context.EntityObjectLock.PerformUsingWriteLock(
-                            global::cyviRix.Prm.BusinessObject.eRxWSPARDetailAggregate.emap.TableName,
+                            emap.TableName,
                             delegate()
                             {
                                 return this.Row["FaxPrescriptionCount"] = global::System.DBNull.Value;
@@ -704,7 +704,7 @@ namespace cyviRix.Prm.BusinessObject
                     if (value == null)
                     {
                         this.Context.EntityObjectLock.PerformUsingWriteLock(
-                            global::cyviRix.Prm.BusinessObject.eRxWSPARDetailAggregate.emap.TableName,
+                            emap.TableName,
                             delegate()
                             {
                                 return this.Row["PrintedPrescriptionCount"] = global::System.DBNull.Value;
@@ -722,7 +722,7 @@ namespace cyviRix.Prm.BusinessObject
                     if (value == null)
                     {
                         this.Context.EntityObjectLock.PerformUsingWriteLock(
-                            global::cyviRix.Prm.BusinessObject.eRxWSPARDetailAggregate.emap.TableName,
+                            emap.TableName,
                             delegate()
                             {
                                 return this.Row["RountedPrescriptionCount"] = global::System.DBNull.Value;
@@ -740,7 +740,7 @@ namespace cyviRix.Prm.BusinessObject
                     if (value == null)
                     {
                         this.Context.EntityObjectLock.PerformUsingWriteLock(
-                            global::cyviRix.Prm.BusinessObject.eRxWSPARDetailAggregate.emap.TableName,
+                            emap.TableName,
                             delegate()
                             {
                                 return this.Row["Processed"] = global::System.DBNull.Value;
@@ -758,7 +758,7 @@ namespace cyviRix.Prm.BusinessObject
                     if (value == null)
                     {
                         this.Context.EntityObjectLock.PerformUsingWriteLock(
-                            global::cyviRix.Prm.BusinessObject.eRxWSPARDetailAggregate.emap.TableName,
+                            emap.TableName,
                             delegate()
                             {
                                 return this.Row["LastModifiedDate"] = global::System.DBNull.Value;

@@ -6,7 +6,6 @@ using System.Data;
 using Neo.Framework;
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Core.Types;
 using cyviRix.Framework;
 using cyviRix.Framework.Types;
 using System.Diagnostics.CodeAnalysis;

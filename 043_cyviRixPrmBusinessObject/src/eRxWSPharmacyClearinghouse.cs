@@ -34,7 +34,7 @@ namespace cyviRix.Prm.BusinessObject
                 // are kept. The write lock is taken on the table so that other users of the same
                 // context do not see a half-initialised row.
                 if (IsCreated) {
-                    EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () =>
+                    EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () =>
                     {
                         // A new row needs a key before it can be tracked. When the key was not
                         // supplied, a fresh Guid is generated here.
@@ -205,7 +205,7 @@ namespace cyviRix.Prm.BusinessObject
 
 			public override  bool IsDBNullValue(string propName)  
 			{
-				return EntityObjectLock.PerformUsingReadLock<bool>(Context.EntityObjectLock, emap.TableName, () =>
+				return EntityObjectLockExtension.PerformUsingReadLock<bool>(Context.EntityObjectLock, emap.TableName, () =>
 				{
 					// Property names that are not listed here return false. They are not passed to
 					// the base class, so an unknown name is reported as "not null".
@@ -269,31 +269,31 @@ namespace cyviRix.Prm.BusinessObject
 					case "eRxWSPharmacyClearinghouseUid" : this.eRxWSPharmacyClearinghouseUid = (System.Guid)Convert.ChangeType(value == null ? System.Guid.Empty : value, typeof(System.Guid)); break;
 					case "Name" : 
 						if(value == null)
-							EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => Row["Name"] = System.DBNull.Value);
+							EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => Row["Name"] = System.DBNull.Value);
 						else
 							this.Name = (System.String)Convert.ChangeType(value, typeof(System.String)); 
 						break;
 					case "Inactive" : 
 						if(value == null)
-							EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => Row["Inactive"] = System.DBNull.Value);
+							EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => Row["Inactive"] = System.DBNull.Value);
 						else
 							this.Inactive = (System.Boolean)Convert.ChangeType(value, typeof(System.Boolean)); 
 						break;
 					case "Note" : 
 						if(value == null)
-							EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => Row["Note"] = System.DBNull.Value);
+							EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => Row["Note"] = System.DBNull.Value);
 						else
 							this.Note = (System.String)Convert.ChangeType(value, typeof(System.String)); 
 						break;
 					case "InterfaceDetails" : 
 						if(value == null)
-							EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => Row["InterfaceDetails"] = System.DBNull.Value);
+							EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => Row["InterfaceDetails"] = System.DBNull.Value);
 						else
 							this.InterfaceDetails = (System.String)Convert.ChangeType(value, typeof(System.String)); 
 						break;
 					case "LastModifiedDate" : 
 						if(value == null)
-							EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => Row["LastModifiedDate"] = System.DBNull.Value);
+							EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => Row["LastModifiedDate"] = System.DBNull.Value);
 						else
 							this.LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); 
 						break;

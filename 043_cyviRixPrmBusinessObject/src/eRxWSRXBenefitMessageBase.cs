@@ -26,7 +26,7 @@ namespace cyviRix.Prm.BusinessObject
 			// or Processed stays null here.
 			if (this.IsCreated)
 			{
-				emap.TableName.PerformUsingWriteLock(() =>
+				Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () =>
 				{
 					if (this.Row["eRxWSRXBenefitMessageUid"] == DBNull.Value)
 						this.Row["eRxWSRXBenefitMessageUid"] = Guid.NewGuid();
@@ -117,10 +117,10 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			// The DBNull check and the typed read happen under one read lock, so another thread
 			// cannot null the column between them.
-			get   { return emap.TableName.PerformUsingReadLock(() => { var value = this.Row["DateTimeReceived"]; return value == DBNull.Value ? (System.DateTime?)null :  (System.DateTime?)DateTimeReceived; } ); }
+			get   { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { var value = this.Row["DateTimeReceived"]; return value == DBNull.Value ? (System.DateTime?)null :  (System.DateTime?)DateTimeReceived; } ); }
 			// Setting a value goes through DateTimeReceived, so it gets the same UTC conversion
 			// and MinValue rule as a direct set.
-			set   { emap.TableName.PerformUsingWriteLock(() => { if (!value.HasValue) { this.Row["DateTimeReceived"] = DBNull.Value; } else { this.DateTimeReceived = value.Value; } } ); }
+			set   { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { if (!value.HasValue) { this.Row["DateTimeReceived"] = DBNull.Value; } else { this.DateTimeReceived = value.Value; } } ); }
 		}
 		#endregion
 
@@ -203,8 +203,8 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		public virtual System.DateTime? LastProcessAttemptNull
 		{
-			get   { return emap.TableName.PerformUsingReadLock(() => { var value = this.Row["LastProcessAttempt"]; return value == DBNull.Value ? (System.DateTime?)null :  (System.DateTime?)LastProcessAttempt; } ); }
-			set   { emap.TableName.PerformUsingWriteLock(() => { if (!value.HasValue) { this.Row["LastProcessAttempt"] = DBNull.Value; } else { this.LastProcessAttempt = value.Value; } } ); }
+			get   { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { var value = this.Row["LastProcessAttempt"]; return value == DBNull.Value ? (System.DateTime?)null :  (System.DateTime?)LastProcessAttempt; } ); }
+			set   { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { if (!value.HasValue) { this.Row["LastProcessAttempt"] = DBNull.Value; } else { this.LastProcessAttempt = value.Value; } } ); }
 		}
 		#endregion
 
@@ -306,7 +306,7 @@ namespace cyviRix.Prm.BusinessObject
 			get
 			{                    
 				// The key is copied under the lock, but the related object is fetched outside it.
-				object UidValue = emap.TableName.PerformUsingReadLock(() =>  this.Row["eRxWSClinicCenterUid"]);
+				object UidValue = Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>  this.Row["eRxWSClinicCenterUid"]);
 				if (UidValue != DBNull.Value)
 				{
 					return (cyviRix.Prm.BusinessObject.ListeRxWSClinicCenter) this.GetRelatedObject("ListeRxWSClinicCenter", UidValue);
@@ -331,7 +331,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{         
-				return emap.TableName.PerformUsingReadLock(() =>
+				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
 				{
 					object UidValue = this.Row["eRxWSClinicCenterUid"];
 					if (UidValue != DBNull.Value)
@@ -353,7 +353,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{                    
-				object UidValue = emap.TableName.PerformUsingReadLock(() =>  this.Row["eRxWSPharmacyClearinghouseUid"]);
+				object UidValue = Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>  this.Row["eRxWSPharmacyClearinghouseUid"]);
 				if (UidValue != DBNull.Value)
 				{
 					return (cyviRix.Prm.BusinessObject.ListeRxWSPharmacyClearinghouse) this.GetRelatedObject("ListeRxWSPharmacyClearinghouse", UidValue);
@@ -377,7 +377,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{         
-				return emap.TableName.PerformUsingReadLock(() =>
+				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
 				{
 					object UidValue = this.Row["eRxWSPharmacyClearinghouseUid"];
 					if (UidValue != DBNull.Value)
@@ -404,7 +404,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		public override bool IsDBNullValue(string propName)
 		{
-			return emap.TableName.PerformUsingReadLock(() =>
+			return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
 			{
 				switch(propName)
 				{
@@ -530,13 +530,13 @@ namespace cyviRix.Prm.BusinessObject
 					if (value!=null)
 						MessageID = (System.String)Convert.ChangeType(value, typeof(System.String));
 					else
-						emap.TableName.PerformUsingWriteLock(() =>  { return (object)(this.Row["MessageID"] = DBNull.Value); });
+						Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () =>  { return (object)(this.Row["MessageID"] = DBNull.Value); });
 					break;
 				case "DateTimeReceived":
 					if (value!=null)
 						DateTimeReceived = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
 					else
-						emap.TableName.PerformUsingWriteLock(() =>  { return (object)(this.Row["DateTimeReceived"] = DBNull.Value); });
+						Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () =>  { return (object)(this.Row["DateTimeReceived"] = DBNull.Value); });
 					break;
 				case "eRxWSPharmacyClearinghouseUid":
 					eRxWSPharmacyClearinghouseUid = (System.Guid)Convert.ChangeType(value ?? System.Guid.Empty, typeof(System.Guid)); break;
@@ -544,13 +544,13 @@ namespace cyviRix.Prm.BusinessObject
 					if (value!=null)
 						MessageFunction = (System.String)Convert.ChangeType(value, typeof(System.String));
 					else
-						emap.TableName.PerformUsingWriteLock(() =>  { return (object)(this.Row["MessageFunction"] = DBNull.Value); });
+						Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () =>  { return (object)(this.Row["MessageFunction"] = DBNull.Value); });
 					break;
 				case "MessageXML":
 					if (value!=null)
 						MessageXML = (System.String)Convert.ChangeType(value, typeof(System.String));
 					else
-						emap.TableName.PerformUsingWriteLock(() =>  { return (object)(this.Row["MessageXML"] = DBNull.Value); });
+						Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () =>  { return (object)(this.Row["MessageXML"] = DBNull.Value); });
 					break;
 				case "Processed":
 					// Convert.ChangeType throws OverflowException if the value falls outside the
@@ -558,49 +558,49 @@ namespace cyviRix.Prm.BusinessObject
 					if (value!=null)
 						Processed = (System.Int16)Convert.ChangeType(value, typeof(System.Int16));
 					else
-						emap.TableName.PerformUsingWriteLock(() =>  { return (object)(this.Row["Processed"] = DBNull.Value); });
+						Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () =>  { return (object)(this.Row["Processed"] = DBNull.Value); });
 					break;
 				case "LastProcessAttempt":
 					if (value!=null)
 						LastProcessAttempt = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
 					else
-						emap.TableName.PerformUsingWriteLock(() =>  { return (object)(this.Row["LastProcessAttempt"] = DBNull.Value); });
+						Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () =>  { return (object)(this.Row["LastProcessAttempt"] = DBNull.Value); });
 					break;
 				case "RequestXML":
 					if (value!=null)
 						RequestXML = (System.String)Convert.ChangeType(value, typeof(System.String));
 					else
-						emap.TableName.PerformUsingWriteLock(() =>  { return (object)(this.Row["RequestXML"] = DBNull.Value); });
+						Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () =>  { return (object)(this.Row["RequestXML"] = DBNull.Value); });
 					break;
 				case "RequestX12":
 					if (value!=null)
 						RequestX12 = (System.String)Convert.ChangeType(value, typeof(System.String));
 					else
-						emap.TableName.PerformUsingWriteLock(() =>  { return (object)(this.Row["RequestX12"] = DBNull.Value); });
+						Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () =>  { return (object)(this.Row["RequestX12"] = DBNull.Value); });
 					break;
 				case "ResponseXML":
 					if (value!=null)
 						ResponseXML = (System.String)Convert.ChangeType(value, typeof(System.String));
 					else
-						emap.TableName.PerformUsingWriteLock(() =>  { return (object)(this.Row["ResponseXML"] = DBNull.Value); });
+						Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () =>  { return (object)(this.Row["ResponseXML"] = DBNull.Value); });
 					break;
 				case "ResponseX12":
 					if (value!=null)
 						ResponseX12 = (System.String)Convert.ChangeType(value, typeof(System.String));
 					else
-						emap.TableName.PerformUsingWriteLock(() =>  { return (object)(this.Row["ResponseX12"] = DBNull.Value); });
+						Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () =>  { return (object)(this.Row["ResponseX12"] = DBNull.Value); });
 					break;
 				case "ProcessStatus":
 					if (value!=null)
 						ProcessStatus = (System.String)Convert.ChangeType(value, typeof(System.String));
 					else
-						emap.TableName.PerformUsingWriteLock(() =>  { return (object)(this.Row["ProcessStatus"] = DBNull.Value); });
+						Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () =>  { return (object)(this.Row["ProcessStatus"] = DBNull.Value); });
 					break;
 				case "LastModifiedDate":
 					if (value!=null)
 						LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
 					else
-						emap.TableName.PerformUsingWriteLock(() =>  { return (object)(this.Row["LastModifiedDate"] = DBNull.Value); });
+						Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () =>  { return (object)(this.Row["LastModifiedDate"] = DBNull.Value); });
 					break;
 				case "LastModifiedByUid":
 					LastModifiedByUid = (System.Guid)Convert.ChangeType(value ?? System.Guid.Empty, typeof(System.Guid)); break;

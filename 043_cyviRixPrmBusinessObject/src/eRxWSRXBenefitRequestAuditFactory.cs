@@ -7,9 +7,6 @@ using System.Diagnostics.CodeAnalysis;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Framework.Util;
-using Neo.Framework.JournalSupport;
-using Neo.Framework.CompositeSupport;
 
 #endregion
 

@@ -5,7 +5,6 @@ namespace cyviRix.Prm.BusinessObject
 	using Neo.Core.Util;
 	using Neo.Core;
 	using Neo.Framework;
-	using Neo.Core.Replication;
     using System.Diagnostics.CodeAnalysis;
 
     #region Factory

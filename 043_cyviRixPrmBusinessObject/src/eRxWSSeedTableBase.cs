@@ -7,10 +7,7 @@ using System.Diagnostics.CodeAnalysis;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Framework.Util;
 using System.Data;
-using Neo.Framework.JournalSupport;
-using Neo.Framework.CompositeSupport;
 
 #endregion
 

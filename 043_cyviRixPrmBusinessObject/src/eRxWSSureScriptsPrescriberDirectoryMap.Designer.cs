@@ -7,7 +7,6 @@ namespace cyviRix.Prm.BusinessObject
 	
 	using Neo.Core;
 	using Neo.Core.Util;
-	using Neo.Core.Search;
 	using Neo.Framework;
 	using System.Diagnostics.CodeAnalysis;
 

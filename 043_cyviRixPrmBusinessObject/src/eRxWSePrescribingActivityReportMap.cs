@@ -13,7 +13,6 @@ using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Diagnostics.CodeAnalysis;
 using Neo.Core;
-using Neo.Core.Data;
 using Neo.Core.Util;
 using Neo.Framework;
 

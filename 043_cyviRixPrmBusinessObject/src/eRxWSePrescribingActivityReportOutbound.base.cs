@@ -4,7 +4,6 @@ using System.Collections;
 using System.Diagnostics.CodeAnalysis;
 using cyviRix.Framework.Types;
 using Neo.Core;
-using Neo.Core.Serialization;
 using Neo.Framework;
 
 namespace cyviRix.Prm.BusinessObject

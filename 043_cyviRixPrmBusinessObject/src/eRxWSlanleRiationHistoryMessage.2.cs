@@ -5,7 +5,6 @@ using System.Collections;
 using System.Collections.Generic;
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Core.Database;
 using System.Xml.Serialization;
 using Neo.Framework;
 using System.Diagnostics.CodeAnalysis;

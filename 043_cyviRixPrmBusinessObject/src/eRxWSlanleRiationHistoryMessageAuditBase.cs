@@ -4,7 +4,6 @@ using Neo.Framework;
 using cyviRix.Framework.Types;
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Core.Interface;
 using System.Diagnostics.CodeAnalysis;
 namespace cyviRix.Prm.BusinessObject {
 

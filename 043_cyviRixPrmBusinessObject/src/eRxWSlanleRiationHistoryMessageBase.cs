@@ -5,8 +5,6 @@ using System.Data;
 using System.Reflection;
 
 using Neo.Core;
-using Neo.Core.Interface;
-using Neo.Core.View;
 using Neo.Framework;
 
 #pragma warning restore

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Text;
-using cyviRix.Framework.Utilities;
 using cyviRix.Prm.BusinessObject;
 using Neo;
 using Neo.Core;
@@ -14,7 +13,6 @@ using Neo.Framework;
 using cyviRix.Framework.Exceptions;
 using cyviRix.Prm.BusinessObject.Interfaces;
 using cyviRix.Prm.BusinessObject.NonEntityObjects.Financials;
-using cyviRix.Prm.BusinessObject.NonEntityObjects.Security;
 using cyviRix.Framework.Reporting;
 
 namespace cyviRix.Prm.BusinessObject

@@ -3,7 +3,6 @@
 using System.Collections;
 using System.Data;
 using System.Diagnostics.CodeAnalysis;
-using Neo.Core.Collections;
 using Neo.Core;
 using Neo.Framework;
 using cyviRix.Prm.BusinessObject;

@@ -90,7 +90,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 // The built explanation applies only when the batch is not inactive; an inactive
                 // batch always gets the plain base message, whatever the type.
-                if (_exceptionType == ExceptionType.CompleteOrClosedBatch && _arBatchState != ARBatchStateEnum.Inactive)
+                if (_exceptionType == ExceptionType.CompleteOrClosedBatch && _arBatchState != ARBatchStateEnum.Undefined)
                 {
                     System.Text.StringBuilder outputMessage = new System.Text.StringBuilder();
 
@@ -115,7 +115,7 @@ namespace cyviRix.Prm.BusinessObject
 
                     return detailMessage;
                 }
-                else if (_exceptionType == ExceptionType.FinancialCenterConflict && _arBatchState != ARBatchStateEnum.Inactive)
+                else if (_exceptionType == ExceptionType.FinancialCenterConflict && _arBatchState != ARBatchStateEnum.Undefined)
                 {
                     return "Unable to create ledger in Financial Center closed after Batch date";
                 }

@@ -9,7 +9,6 @@ using System.Runtime.InteropServices;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Framework.ComponentModel;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -3,8 +3,6 @@ using System.Data;
 using System.Collections.Generic;
 using System.Linq;
 
-using FrameworkModel;
-using FrameworkData;
 
 using Neo.Core;
 
@@ -17,6 +15,17 @@ namespace cyviRix.Prm.BusinessObject
 	/// </summary>
 	public class AR_LedgerDetail : AR_LedgerDetailBase
 	{
+		/// <summary>
+		/// Column and relation names, for qualifiers.
+		/// </summary>
+		public static class Columns
+		{
+			public const string Ledger = "Ledger";
+			public const string IsCredit = "IsCredit";
+			public const string SuperbillProcedureUid = "SuperbillProcedureUid";
+			public const string CreatedDateTime = "CreatedDateTime";
+		}
+
 		#region Constructors
 
 		protected internal AR_LedgerDetail(DataRow aRow, ObjectContext aContext)

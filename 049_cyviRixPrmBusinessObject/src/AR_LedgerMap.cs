@@ -10,8 +10,6 @@ using Neo.Core;
 using Neo.Core.Util;
 
 using Neo.Framework;
-using Neo.Framework.Schema;
-using Neo.Framework.Runtime;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using Neo.Framework;
 using Neo.Core;
-using Neo.Core.Query;
 using cyviRix.Prm.BusinessObject.NonEntityObjects;
 using cyviRix.Prm.BusinessObject.NonEntityObjects.ServiceLocator;
 using cyviRix.Framework.Context;

@@ -8,7 +8,6 @@ namespace cyviRix.Prm.BusinessObject
     using Neo.Framework;
     using Neo.Core;
     using Neo.Core.Util;
-    using Neo.Core.Data;
 
     /// <summary>
     /// Entity for a ledger detail adjustment row: allowed amounts, work and total RVUs and tax,

@@ -6,8 +6,6 @@ using System.Data;
 using Neo.Framework;
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Utility;
-using KeyPairList = System.Collections.Generic.List<Neo.Utility.KeyPair<string, object>>;
 using log4net;
 
 namespace cyviRix.Prm.BusinessObject

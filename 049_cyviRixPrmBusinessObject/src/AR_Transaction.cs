@@ -3,11 +3,8 @@ using System.Collections.Generic;
 using Neo;
 using Neo.Core;
 using Neo.Framework;
-using Neo.Framework.Collections;
 using cyviRix.Framework;
 using cyviRix.Framework.Exceptions;
-using cyviRix.Prm.BusinessObject.Security;
-using cyviRix.Prm.BusinessObject.VariableInterpreter;
 using System.Linq;
 
 namespace cyviRix.Prm.BusinessObject

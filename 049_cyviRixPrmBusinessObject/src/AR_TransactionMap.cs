@@ -3,7 +3,6 @@ using System.Data;
 using System.Collections;
 using System.Collections.Specialized;
 using Neo.Core;
-using Neo.Core.Qualifier;
 using Neo.Framework;
 using Neo.Core.Util;
 

@@ -5,7 +5,6 @@ namespace cyviRix.Prm.BusinessObject
 	using System.Data.SqlClient;
 	using System.Data.OleDb;
 	using Neo.Core;
-	using Neo.Core.DataAccess;
 	using Neo.Database;
 
     /// <summary>
@@ -48,8 +47,6 @@ namespace cyviRix.Prm.BusinessObject
                     AR_Ledger.EvaluateAdjustmentForUplineChange(_chargeRelatedEntry.Ledger);
                     break;
                 case AR_LedgerBase.EntryTypes.Distribution:
-                    break;
-                case AR_LedgerBase.EntryTypes.Reversal:
                     break;
 
             }

@@ -4,7 +4,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Collections.Specialized;
 using Neo.Core;
-using Neo.Core.Qualifier;
 using Neo.Framework;
 using Neo.Core.Util;
 
@@ -28,11 +27,11 @@ namespace cyviRix.Prm.BusinessObject
 		#region Methods
 		public virtual System.Guid AccountUid
 		{
-			get { return GetRowValue<System.Guid>(AR_ViewAccountAggregate.accountUidKey); }
+			get { return GetRowValue<System.Guid>("AccountUid"); }
 		}
 		public virtual System.Decimal Liability
 		{
-			get { return GetRowValue<System.Decimal>(AR_ViewAccountAggregate.liabilityKey); }
+			get { return GetRowValue<System.Decimal>("Liability"); }
 		}
 		/// <summary>
 		/// Each ...Null property returns null when the column holds DBNull. The plain decimal
@@ -43,39 +42,39 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			// The DBNull check and the value read run under the context's read lock for this
 			// table, so the two reads see the same row state.
-			get { return this.Context.EntityObjectLock.PerformUsingReadLock<Nullable<System.Decimal>>(emap.TableName, delegate() { object val = this.Row[AR_ViewAccountAggregate.liabilityKey]; return (val==System.DBNull.Value ? (Nullable<System.Decimal>)null : Liability); }); }
+			get { return this.Context.EntityObjectLock.PerformUsingReadLock<Nullable<System.Decimal>>(emap.TableName, delegate() { object val = this.Row["Liability"]; return (val==System.DBNull.Value ? (Nullable<System.Decimal>)null : Liability); }); }
 		}
 		public virtual System.Decimal AssignedLiability
 		{
-			get { return GetRowValue<System.Decimal>(AR_ViewAccountAggregate.assignedLiabilityKey); }
+			get { return GetRowValue<System.Decimal>("AssignedLiability"); }
 		}
 		public virtual Nullable<System.Decimal> AssignedLiabilityNull
 		{
-			get { return this.Context.EntityObjectLock.PerformUsingReadLock<Nullable<System.Decimal>>(emap.TableName, delegate() { object val = this.Row[AR_ViewAccountAggregate.assignedLiabilityKey]; return (val==System.DBNull.Value ? (Nullable<System.Decimal>)null : AssignedLiability); }); }
+			get { return this.Context.EntityObjectLock.PerformUsingReadLock<Nullable<System.Decimal>>(emap.TableName, delegate() { object val = this.Row["AssignedLiability"]; return (val==System.DBNull.Value ? (Nullable<System.Decimal>)null : AssignedLiability); }); }
 		}
 		public virtual System.Decimal LiabilityBalance
 		{
-			get { return GetRowValue<System.Decimal>(AR_ViewAccountAggregate.liabilityBalanceKey); }
+			get { return GetRowValue<System.Decimal>("LiabilityBalance"); }
 		}
 		public virtual Nullable<System.Decimal> LiabilityBalanceNull
 		{
-			get { return this.Context.EntityObjectLock.PerformUsingReadLock<Nullable<System.Decimal>>(emap.TableName, delegate() { object val = this.Row[AR_ViewAccountAggregate.liabilityBalanceKey]; return (val==System.DBNull.Value ? (Nullable<System.Decimal>)null : LiabilityBalance); }); }
+			get { return this.Context.EntityObjectLock.PerformUsingReadLock<Nullable<System.Decimal>>(emap.TableName, delegate() { object val = this.Row["LiabilityBalance"]; return (val==System.DBNull.Value ? (Nullable<System.Decimal>)null : LiabilityBalance); }); }
 		}
 		public virtual System.Decimal AssignedLiabilityBalance
 		{
-			get { return GetRowValue<System.Decimal>(AR_ViewAccountAggregate.assignedLiabilityBalanceKey); }
+			get { return GetRowValue<System.Decimal>("AssignedLiabilityBalance"); }
 		}
 		public virtual Nullable<System.Decimal> AssignedLiabilityBalanceNull
 		{
-			get { return this.Context.EntityObjectLock.PerformUsingReadLock<Nullable<System.Decimal>>(emap.TableName, delegate() { object val = this.Row[AR_ViewAccountAggregate.assignedLiabilityBalanceKey]; return (val==System.DBNull.Value ? (Nullable<System.Decimal>)null : AssignedLiabilityBalance); }); }
+			get { return this.Context.EntityObjectLock.PerformUsingReadLock<Nullable<System.Decimal>>(emap.TableName, delegate() { object val = this.Row["AssignedLiabilityBalance"]; return (val==System.DBNull.Value ? (Nullable<System.Decimal>)null : AssignedLiabilityBalance); }); }
 		}
 		public virtual System.Decimal UnassignedLiabilityBalance
 		{
-			get { return GetRowValue<System.Decimal>(AR_ViewAccountAggregate.unassignedLiabilityBalanceKey); }
+			get { return GetRowValue<System.Decimal>("UnassignedLiabilityBalance"); }
 		}
 		public virtual Nullable<System.Decimal> UnassignedLiabilityBalanceNull
 		{
-			get { return this.Context.EntityObjectLock.PerformUsingReadLock<Nullable<System.Decimal>>(emap.TableName, delegate() { object val = this.Row[AR_ViewAccountAggregate.unassignedLiabilityBalanceKey]; return (val==System.DBNull.Value ? (Nullable<System.Decimal>)null : UnassignedLiabilityBalance); }); }
+			get { return this.Context.EntityObjectLock.PerformUsingReadLock<Nullable<System.Decimal>>(emap.TableName, delegate() { object val = this.Row["UnassignedLiabilityBalance"]; return (val==System.DBNull.Value ? (Nullable<System.Decimal>)null : UnassignedLiabilityBalance); }); }
 		}
 		
 		#pragma warning disable 0169
@@ -87,18 +86,18 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			return this.Context.EntityObjectLock.PerformUsingReadLock<bool>(emap.TableName, delegate() { switch(propName)
 			{
-							case AR_ViewAccountAggregate.accountUidKey:
-				return (this.Row[AR_ViewAccountAggregate.accountUidKey] == System.DBNull.Value);
-			case AR_ViewAccountAggregate.liabilityKey:
-				return (this.Row[AR_ViewAccountAggregate.liabilityKey] == System.DBNull.Value);
-			case AR_ViewAccountAggregate.assignedLiabilityKey:
-				return (this.Row[AR_ViewAccountAggregate.assignedLiabilityKey] == System.DBNull.Value);
-			case AR_ViewAccountAggregate.liabilityBalanceKey:
-				return (this.Row[AR_ViewAccountAggregate.liabilityBalanceKey] == System.DBNull.Value);
-			case AR_ViewAccountAggregate.assignedLiabilityBalanceKey:
-				return (this.Row[AR_ViewAccountAggregate.assignedLiabilityBalanceKey] == System.DBNull.Value);
-			case AR_ViewAccountAggregate.unassignedLiabilityBalanceKey:
-				return (this.Row[AR_ViewAccountAggregate.unassignedLiabilityBalanceKey] == System.DBNull.Value);
+							case "AccountUid":
+				return (this.Row["AccountUid"] == System.DBNull.Value);
+			case "Liability":
+				return (this.Row["Liability"] == System.DBNull.Value);
+			case "AssignedLiability":
+				return (this.Row["AssignedLiability"] == System.DBNull.Value);
+			case "LiabilityBalance":
+				return (this.Row["LiabilityBalance"] == System.DBNull.Value);
+			case "AssignedLiabilityBalance":
+				return (this.Row["AssignedLiabilityBalance"] == System.DBNull.Value);
+			case "UnassignedLiabilityBalance":
+				return (this.Row["UnassignedLiabilityBalance"] == System.DBNull.Value);
 			default: return false;
 			}
 			
@@ -116,7 +115,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get 
 			{  
-				return !(this.Row[AR_ViewAccountAggregate.accountUidKey] == System.DBNull.Value);
+				return !(this.Row["AccountUid"] == System.DBNull.Value);
 			}
 		}
 
@@ -130,12 +129,12 @@ namespace cyviRix.Prm.BusinessObject
 			switch(propName)
 			{
 				
-				case AR_ViewAccountAggregate.accountUidKey: return AccountUid;
-				case AR_ViewAccountAggregate.liabilityKey: return (Row[AR_ViewAccountAggregate.liabilityKey] == System.DBNull.Value ? null : (Object) (Liability));
-				case AR_ViewAccountAggregate.assignedLiabilityKey: return (Row[AR_ViewAccountAggregate.assignedLiabilityKey] == System.DBNull.Value ? null : (Object) (AssignedLiability));
-				case AR_ViewAccountAggregate.liabilityBalanceKey: return (Row[AR_ViewAccountAggregate.liabilityBalanceKey] == System.DBNull.Value ? null : (Object) (LiabilityBalance));
-				case AR_ViewAccountAggregate.assignedLiabilityBalanceKey: return (Row[AR_ViewAccountAggregate.assignedLiabilityBalanceKey] == System.DBNull.Value ? null : (Object) (AssignedLiabilityBalance));
-				case AR_ViewAccountAggregate.unassignedLiabilityBalanceKey: return (Row[AR_ViewAccountAggregate.unassignedLiabilityBalanceKey] == System.DBNull.Value ? null : (Object) (UnassignedLiabilityBalance));
+				case "AccountUid": return AccountUid;
+				case "Liability": return (Row["Liability"] == System.DBNull.Value ? null : (Object) (Liability));
+				case "AssignedLiability": return (Row["AssignedLiability"] == System.DBNull.Value ? null : (Object) (AssignedLiability));
+				case "LiabilityBalance": return (Row["LiabilityBalance"] == System.DBNull.Value ? null : (Object) (LiabilityBalance));
+				case "AssignedLiabilityBalance": return (Row["AssignedLiabilityBalance"] == System.DBNull.Value ? null : (Object) (AssignedLiabilityBalance));
+				case "UnassignedLiabilityBalance": return (Row["UnassignedLiabilityBalance"] == System.DBNull.Value ? null : (Object) (UnassignedLiabilityBalance));
 				default: return base.GetProperty(propName);
 			}
 		}

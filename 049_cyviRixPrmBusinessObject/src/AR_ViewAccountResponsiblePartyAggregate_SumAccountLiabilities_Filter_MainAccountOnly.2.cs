@@ -13,11 +13,6 @@ namespace cyviRix.Prm.BusinessObject
     public partial class AR_ViewAccountResponsiblePartyAggregate_SumAccountLiabilities_Filter_MainAccountOnly : AR_ViewAccountResponsiblePartyAggregate_SumAccountLiabilities_Filter_MainAccountOnlyBase
     {
       #region Constructors
-      /// <summary>
-      /// Constructor for AR_ViewAccountResponsiblePartyAggregate_SumAccountLiabilities_Filter_MainAccountOnly.
-      /// </summary>
-      public AR_ViewAccountResponsiblePartyAggregate_SumAccountLiabilities_Filter_MainAccountOnly(DataRow aRow, ObjectContext aContext) : base(aRow, aContext) {
-      }
       #endregion
       #region Factory Method
       #endregion

@@ -8,7 +8,7 @@ namespace cyviRix.Prm.BusinessObject
     /// Read-only row of summed account liabilities, limited to main accounts, with no added
     /// behaviour.
     /// </summary>
-    public class AR_ViewAccountResponsiblePartyAggregate_SumAccountLiabilities_Filter_MainAccountOnly : AR_ViewAccountResponsiblePartyAggregate_SumAccountLiabilities_Filter_MainAccountOnlyBase
+    public partial class AR_ViewAccountResponsiblePartyAggregate_SumAccountLiabilities_Filter_MainAccountOnly : AR_ViewAccountResponsiblePartyAggregate_SumAccountLiabilities_Filter_MainAccountOnlyBase
     {
         #region Constructors
 

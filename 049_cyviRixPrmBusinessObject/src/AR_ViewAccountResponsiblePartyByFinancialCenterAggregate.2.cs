@@ -16,11 +16,6 @@ namespace cyviRix.Prm.BusinessObject
     public partial class AR_ViewAccountResponsiblePartyByFinancialCenterAggregate : AR_ViewAccountResponsiblePartyByFinancialCenterAggregateBase
     {
       #region Constructors
-      /// <summary>
-      /// Constructor for AR_ViewAccountResponsiblePartyByFinancialCenterAggregate.
-      /// </summary>
-      public AR_ViewAccountResponsiblePartyByFinancialCenterAggregate(DataRow aRow, ObjectContext aContext) : base(aRow, aContext) {
-      }
       #endregion
       #region Factory Method
       #endregion

@@ -6,7 +6,7 @@ namespace cyviRix.Prm.BusinessObject
     /// <summary>
     /// Read-only aggregate row per responsible party and financial center, with no added behaviour.
     /// </summary>
-    public class AR_ViewAccountResponsiblePartyByFinancialCenterAggregate : AR_ViewAccountResponsiblePartyByFinancialCenterAggregateBase
+    public partial class AR_ViewAccountResponsiblePartyByFinancialCenterAggregate : AR_ViewAccountResponsiblePartyByFinancialCenterAggregateBase
     {
         #region Constructors
 

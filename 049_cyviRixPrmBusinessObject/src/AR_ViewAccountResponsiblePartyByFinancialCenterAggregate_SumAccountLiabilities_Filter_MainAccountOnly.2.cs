@@ -5,7 +5,6 @@ using System.Reflection;
 
 using Neo.Framework;
 using Neo.Core;
-using Neo.Core.Misc;
 using Neo.Core.Util;
 using System.Diagnostics.CodeAnalysis;
 

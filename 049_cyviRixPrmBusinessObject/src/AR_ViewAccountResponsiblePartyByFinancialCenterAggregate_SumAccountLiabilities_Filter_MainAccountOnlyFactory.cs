@@ -2,7 +2,6 @@ using System;
 
 using Neo.Framework;
 using Neo.Core;
-using Neo.Core.Misc;
 using Neo.Core.Util;
 using System.Diagnostics.CodeAnalysis;
 

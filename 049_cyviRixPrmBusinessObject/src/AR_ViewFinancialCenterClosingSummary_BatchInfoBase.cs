@@ -31,7 +31,7 @@ namespace cyviRix.Prm.BusinessObject
 				this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () =>
 				{
 					// Initialize any unspecified values that are required.
-					if (Row[CreatedDateTimePropName] == DBNull.Value) Row[CreatedDateTimePropName] = DateTime.UtcNow;
+					if (Row["CreatedDateTime"] == DBNull.Value) Row["CreatedDateTime"] = DateTime.UtcNow;
 				});
 			}
 		}
@@ -43,52 +43,52 @@ namespace cyviRix.Prm.BusinessObject
 			get {
 				// The key columns are read with the flag false while every other column passes
 				// true, so the key getters do not take the same null path as the rest.
-				return GetRowValue<Guid>(FinancialCenterClosingSummaryUidPropName, false);	
+				return GetRowValue<Guid>("FinancialCenterClosingSummaryUid", false);	
 			}
 			set {
-				SetRowValue<Guid>(FinancialCenterClosingSummaryUidPropName, value, true);
+				SetRowValue<Guid>("FinancialCenterClosingSummaryUid", value, true);
 			}
 		}
 
 		public virtual Guid ARBatchUid
 		{
 			get {
-				return GetRowValue<Guid>(ARBatchUidPropName, false);	
+				return GetRowValue<Guid>("ARBatchUid", false);	
 			}
 			set {
-				SetRowValue<Guid>(ARBatchUidPropName, value, true);
+				SetRowValue<Guid>("ARBatchUid", value, true);
 			}
 		}
 
 		public virtual System.String BatchName
 		{
 			get {
-				return GetRowValue<string>(BatchNamePropName, true);	
+				return GetRowValue<string>("BatchName", true);	
 			}
 			set {
-				SetRowValue<string>(BatchNamePropName, value, true);
+				SetRowValue<string>("BatchName", value, true);
 			}
 		}
 
 		public virtual NeoDate GLDate
 		{
 			get {
-				return GetRowValue<NeoDate>(GLDatePropName, false);	
+				return GetRowValue<NeoDate>("GLDate", false);	
 			}
 			set {
 				// Only the DateTime inside the NeoDate reaches the row, which matches the DateTime
 				// column type that WriteBasicSchema declares for GLDate.
-				SetRowValue<NeoDate>(GLDatePropName, value.DateTime, true);
+				SetRowValue<NeoDate>("GLDate", value.DateTime, true);
 			}
 		}
 
 		public virtual bool Complete
 		{
 			get {
-				return GetRowValue<bool>(CompletePropName, true);	
+				return GetRowValue<bool>("Complete", true);	
 			}
 			set {
-				SetRowValue<bool>(CompletePropName, value, true);
+				SetRowValue<bool>("Complete", value, true);
 			}
 		}
 
@@ -97,7 +97,7 @@ namespace cyviRix.Prm.BusinessObject
 			get {
 				// The row stores creation time in UTC; the getter turns it into local time for
 				// callers.
-				DateTime retValue = GetRowValue<DateTime>(CreatedDateTimePropName, true);
+				DateTime retValue = GetRowValue<DateTime>("CreatedDateTime", true);
 				// DateTime.MinValue is passed through unchanged so an unset value stays
 				// recognisable instead of being shifted by the local offset.
 				if (retValue != DateTime.MinValue)
@@ -108,7 +108,7 @@ namespace cyviRix.Prm.BusinessObject
 				DateTime val = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 				// The setter mirrors the getter: a local value goes back to UTC before storage,
 				// and MinValue is stored as is.
-				SetRowValue<DateTime>(CreatedDateTimePropName, val == DateTime.MinValue ? val : val.ToUniversalTime(), true);
+				SetRowValue<DateTime>("CreatedDateTime", val == DateTime.MinValue ? val : val.ToUniversalTime(), true);
 			}
 		}
 
@@ -125,12 +125,12 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				switch (propName)
 				{
-					case FinancialCenterClosingSummaryUidPropName : return Row[FinancialCenterClosingSummaryUidColumn] == DBNull.Value;
-					case ARBatchUidPropName : return Row[ARBatchUidColumn] == DBNull.Value;
-					case BatchNamePropName : return Row[BatchNameColumn] == DBNull.Value;
-					case GLDatePropName : return Row[GLDateColumn] == DBNull.Value;
-					case CompletePropName : return Row[CompleteColumn] == DBNull.Value;
-					case CreatedDateTimePropName : return Row[CreatedDateTimeColumn] == DBNull.Value;
+					case "FinancialCenterClosingSummaryUid" : return Row["FinancialCenterClosingSummaryUid"] == DBNull.Value;
+					case "ARBatchUid" : return Row["ARBatchUid"] == DBNull.Value;
+					case "BatchName" : return Row["BatchName"] == DBNull.Value;
+					case "GLDate" : return Row["GLDate"] == DBNull.Value;
+					case "Complete" : return Row["Complete"] == DBNull.Value;
+					case "CreatedDateTime" : return Row["CreatedDateTime"] == DBNull.Value;
 
 					// A name that is not a column of this view reports not-null instead of
 					// throwing.
@@ -148,12 +148,12 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// All six columns are required, so any DBNull makes the object incomplete, even
 				// when the map would later supply a default.
-				if (Row[FinancialCenterClosingSummaryUidColumn] == DBNull.Value) return false;
-				if (Row[ARBatchUidColumn] == DBNull.Value) return false;
-				if (Row[BatchNameColumn] == DBNull.Value) return false;
-				if (Row[GLDateColumn] == DBNull.Value) return false;
-				if (Row[CompleteColumn] == DBNull.Value) return false;
-				if (Row[CreatedDateTimeColumn] == DBNull.Value) return false;
+				if (Row["FinancialCenterClosingSummaryUid"] == DBNull.Value) return false;
+				if (Row["ARBatchUid"] == DBNull.Value) return false;
+				if (Row["BatchName"] == DBNull.Value) return false;
+				if (Row["GLDate"] == DBNull.Value) return false;
+				if (Row["Complete"] == DBNull.Value) return false;
+				if (Row["CreatedDateTime"] == DBNull.Value) return false;
 
 				return true;
 			}
@@ -171,14 +171,14 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// The key getters are returned without a DBNull check, unlike the nullable columns
 				// below, which come back as null when DBNull.
-				case FinancialCenterClosingSummaryUidPropName : return this.FinancialCenterClosingSummaryUid;
-				case ARBatchUidPropName : return this.ARBatchUid;
-				case BatchNamePropName : return Row[BatchNameColumn] == DBNull.Value ? (string)null : this.BatchName;
+				case "FinancialCenterClosingSummaryUid" : return this.FinancialCenterClosingSummaryUid;
+				case "ARBatchUid" : return this.ARBatchUid;
+				case "BatchName" : return Row["BatchName"] == DBNull.Value ? (string)null : this.BatchName;
 				// A DBNull column is returned as a typed null so callers get null rather than a
 				// default such as false or MinValue.
-				case GLDatePropName : return Row[GLDateColumn] == DBNull.Value ? (NeoDate?)null : this.GLDate;
-				case CompletePropName : return Row[CompleteColumn] == DBNull.Value ? (bool?)null : this.Complete;
-				case CreatedDateTimePropName : return Row[CreatedDateTimeColumn] == DBNull.Value ? (DateTime?)null : this.CreatedDateTime;
+				case "GLDate" : return Row["GLDate"] == DBNull.Value ? (NeoDate?)null : this.GLDate;
+				case "Complete" : return Row["Complete"] == DBNull.Value ? (bool?)null : this.Complete;
+				case "CreatedDateTime" : return Row["CreatedDateTime"] == DBNull.Value ? (DateTime?)null : this.CreatedDateTime;
 				default : return base.GetProperty(propName);
 			}
 		}
@@ -195,17 +195,17 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// A null key becomes Guid.Empty rather than DBNull, so the key columns are never
 				// cleared through this path.
-				case FinancialCenterClosingSummaryUidPropName : this.FinancialCenterClosingSummaryUid = (Guid)Convert.ChangeType((value == null ? Guid.Empty : value), typeof(Guid)); break;
-				case ARBatchUidPropName : this.ARBatchUid = (Guid)Convert.ChangeType((value == null ? Guid.Empty : value), typeof(Guid)); break;
-				case BatchNamePropName : if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[BatchNameColumn] = DBNull.Value); 
+				case "FinancialCenterClosingSummaryUid" : this.FinancialCenterClosingSummaryUid = (Guid)Convert.ChangeType((value == null ? Guid.Empty : value), typeof(Guid)); break;
+				case "ARBatchUid" : this.ARBatchUid = (Guid)Convert.ChangeType((value == null ? Guid.Empty : value), typeof(Guid)); break;
+				case "BatchName" : if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["BatchName"] = DBNull.Value); 
 					else this.BatchName = (string)Convert.ChangeType(value, typeof(string)); break;
-				case GLDatePropName : if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[GLDateColumn] = DBNull.Value); 
+				case "GLDate" : if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["GLDate"] = DBNull.Value); 
 					else this.GLDate = new NeoDate(value); break;
-				case CompletePropName : if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[CompleteColumn] = DBNull.Value); 
+				case "Complete" : if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Complete"] = DBNull.Value); 
 					else this.Complete = (bool)Convert.ChangeType(value, typeof(bool)); break;
 				// A null value clears the column directly under the write lock and bypasses the
 				// property setter and its time conversion.
-				case CreatedDateTimePropName : if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[CreatedDateTimeColumn] = DBNull.Value); 
+				case "CreatedDateTime" : if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["CreatedDateTime"] = DBNull.Value); 
 					else this.CreatedDateTime = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); break;
 				default : base.SetProperty(propName, value); break;
 			}			
@@ -411,8 +411,8 @@ namespace cyviRix.Prm.BusinessObject
 		
 	    	//Set the primary key columns.
 			table.PrimaryKey = new DataColumn[] { 
-					table.Columns[FinancialCenterClosingSummaryUidColumn],
-					table.Columns[ARBatchUidColumn]
+					table.Columns["FinancialCenterClosingSummaryUid"],
+					table.Columns["ARBatchUid"]
 			};
 		}		
 		/// <summary>
@@ -439,12 +439,12 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			switch(propName)
 			{
-				case FinancialCenterClosingSummaryUidPropName : return true;
-				case ARBatchUidPropName : return true;
-				case BatchNamePropName : return true;
-				case GLDatePropName : return true;
-				case CompletePropName : return true;
-				case CreatedDateTimePropName : return true;
+				case "FinancialCenterClosingSummaryUid" : return true;
+				case "ARBatchUid" : return true;
+				case "BatchName" : return true;
+				case "GLDate" : return true;
+				case "Complete" : return true;
+				case "CreatedDateTime" : return true;
 
 				default : return false;				
 			} //switch
@@ -481,7 +481,7 @@ namespace cyviRix.Prm.BusinessObject
 			switch(propName)
 			{
 				// 255 is the length limit for BatchName; -1 means no limit applies.
-				case BatchNamePropName : return  255;
+				case "BatchName" : return  255;
 				default : return -1;
 			} //switch
 		}
@@ -517,7 +517,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// Only CreatedDateTime is marked LocalDateTime, matching the UTC storage and
 				// local-time getter above.
-				case CreatedDateTimePropName : return DateTimeBehavior.Local;
+				case "CreatedDateTime" : return DateTimeBehavior.Local;
 				default : return DateTimeBehavior.None;
 			} //switch
 		}
@@ -530,12 +530,12 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			switch(propName)
 			{
-				case FinancialCenterClosingSummaryUidPropName : return @"UNIQUEIDENTIFIER";
-				case ARBatchUidPropName : return @"UNIQUEIDENTIFIER";
-				case BatchNamePropName : return @"VARCHAR";
-				case GLDatePropName : return @"DATE";
-				case CompletePropName : return @"BIT";
-				case CreatedDateTimePropName : return @"DATETIME";
+				case "FinancialCenterClosingSummaryUid" : return @"UNIQUEIDENTIFIER";
+				case "ARBatchUid" : return @"UNIQUEIDENTIFIER";
+				case "BatchName" : return @"VARCHAR";
+				case "GLDate" : return @"DATE";
+				case "Complete" : return @"BIT";
+				case "CreatedDateTime" : return @"DATETIME";
 
 				// Unknown names throw here, while GetPropertyType falls back to the base class.
 				default : throw new ApplicationException("Unable to find property " + propName);;
@@ -549,12 +549,12 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			switch(propName)
 			{
-				case FinancialCenterClosingSummaryUidPropName : return typeof(System.Guid);
-				case ARBatchUidPropName : return typeof(System.Guid);
-				case BatchNamePropName : return typeof(System.String);
-				case GLDatePropName : return typeof(Neo.Core.NeoDate);
-				case CompletePropName : return typeof(System.Boolean);
-				case CreatedDateTimePropName : return typeof(System.DateTime);
+				case "FinancialCenterClosingSummaryUid" : return typeof(System.Guid);
+				case "ARBatchUid" : return typeof(System.Guid);
+				case "BatchName" : return typeof(System.String);
+				case "GLDate" : return typeof(Neo.Core.NeoDate);
+				case "Complete" : return typeof(System.Boolean);
+				case "CreatedDateTime" : return typeof(System.DateTime);
 
 				default : return base.GetPropertyType(propName);;
 			} //switch

@@ -26,7 +26,7 @@ namespace cyviRix.Prm.BusinessObject
 				this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () =>
 				{
 					// Initialize any unspecified values that are required.
-					if (Row[CreatedDateTimePropName] == DBNull.Value) Row[CreatedDateTimePropName] = DateTime.UtcNow;
+					if (Row["CreatedDateTime"] == DBNull.Value) Row["CreatedDateTime"] = DateTime.UtcNow;
 				});
 			}
 		}
@@ -36,30 +36,30 @@ namespace cyviRix.Prm.BusinessObject
 		public virtual Guid FinancialCenterClosingSummaryUid
 		{
 			get {
-				return GetRowValue<Guid>(FinancialCenterClosingSummaryUidPropName, false);	
+				return GetRowValue<Guid>("FinancialCenterClosingSummaryUid", false);	
 			}
 			set {
-				SetRowValue<Guid>(FinancialCenterClosingSummaryUidPropName, value, true);
+				SetRowValue<Guid>("FinancialCenterClosingSummaryUid", value, true);
 			}
 		}
 
 		public virtual Guid DepositUid
 		{
 			get {
-				return GetRowValue<Guid>(DepositUidPropName, false);	
+				return GetRowValue<Guid>("DepositUid", false);	
 			}
 			set {
-				SetRowValue<Guid>(DepositUidPropName, value, true);
+				SetRowValue<Guid>("DepositUid", value, true);
 			}
 		}
 
 		public virtual System.String DepositReferenceNumber
 		{
 			get {
-				return GetRowValue<string>(DepositReferenceNumberPropName, true);	
+				return GetRowValue<string>("DepositReferenceNumber", true);	
 			}
 			set {
-				SetRowValue<string>(DepositReferenceNumberPropName, value, true);
+				SetRowValue<string>("DepositReferenceNumber", value, true);
 			}
 		}
 
@@ -68,27 +68,27 @@ namespace cyviRix.Prm.BusinessObject
 			get {
 				// A DBNull balance takes the same null path as the other non-key columns;
 				// GetProperty reports it as null.
-				return GetRowValue<Decimal>(DepositReceiptBalancePropName, true);	
+				return GetRowValue<Decimal>("DepositReceiptBalance", true);	
 			}
 			set {
-				SetRowValue<Decimal>(DepositReceiptBalancePropName, value, true);
+				SetRowValue<Decimal>("DepositReceiptBalance", value, true);
 			}
 		}
 
 		public virtual System.String ArBatchName
 		{
 			get {
-				return GetRowValue<string>(ArBatchNamePropName, true);	
+				return GetRowValue<string>("ArBatchName", true);	
 			}
 			set {
-				SetRowValue<string>(ArBatchNamePropName, value, true);
+				SetRowValue<string>("ArBatchName", value, true);
 			}
 		}
 
 		public virtual DateTime CreatedDateTime
 		{
 			get {
-				DateTime retValue = GetRowValue<DateTime>(CreatedDateTimePropName, true);
+				DateTime retValue = GetRowValue<DateTime>("CreatedDateTime", true);
 				// MinValue stays unconverted so an unset time is not shifted by the local offset.
 				if (retValue != DateTime.MinValue)
 					retValue = retValue.ToLocalTime();
@@ -97,7 +97,7 @@ namespace cyviRix.Prm.BusinessObject
 			set {
 				DateTime val = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 				// Local input goes back to UTC for storage; MinValue is stored unchanged.
-				SetRowValue<DateTime>(CreatedDateTimePropName, val == DateTime.MinValue ? val : val.ToUniversalTime(), true);
+				SetRowValue<DateTime>("CreatedDateTime", val == DateTime.MinValue ? val : val.ToUniversalTime(), true);
 			}
 		}
 
@@ -114,12 +114,12 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				switch (propName)
 				{
-					case FinancialCenterClosingSummaryUidPropName : return Row[FinancialCenterClosingSummaryUidColumn] == DBNull.Value;
-					case DepositUidPropName : return Row[DepositUidColumn] == DBNull.Value;
-					case DepositReferenceNumberPropName : return Row[DepositReferenceNumberColumn] == DBNull.Value;
-					case DepositReceiptBalancePropName : return Row[DepositReceiptBalanceColumn] == DBNull.Value;
-					case ArBatchNamePropName : return Row[ArBatchNameColumn] == DBNull.Value;
-					case CreatedDateTimePropName : return Row[CreatedDateTimeColumn] == DBNull.Value;
+					case "FinancialCenterClosingSummaryUid" : return Row["FinancialCenterClosingSummaryUid"] == DBNull.Value;
+					case "DepositUid" : return Row["DepositUid"] == DBNull.Value;
+					case "DepositReferenceNumber" : return Row["DepositReferenceNumber"] == DBNull.Value;
+					case "DepositReceiptBalance" : return Row["DepositReceiptBalance"] == DBNull.Value;
+					case "ArBatchName" : return Row["ArBatchName"] == DBNull.Value;
+					case "CreatedDateTime" : return Row["CreatedDateTime"] == DBNull.Value;
 
 					default: return false;
 				};
@@ -133,12 +133,12 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				if (Row[FinancialCenterClosingSummaryUidColumn] == DBNull.Value) return false;
-				if (Row[DepositUidColumn] == DBNull.Value) return false;
-				if (Row[DepositReferenceNumberColumn] == DBNull.Value) return false;
-				if (Row[DepositReceiptBalanceColumn] == DBNull.Value) return false;
-				if (Row[ArBatchNameColumn] == DBNull.Value) return false;
-				if (Row[CreatedDateTimeColumn] == DBNull.Value) return false;
+				if (Row["FinancialCenterClosingSummaryUid"] == DBNull.Value) return false;
+				if (Row["DepositUid"] == DBNull.Value) return false;
+				if (Row["DepositReferenceNumber"] == DBNull.Value) return false;
+				if (Row["DepositReceiptBalance"] == DBNull.Value) return false;
+				if (Row["ArBatchName"] == DBNull.Value) return false;
+				if (Row["CreatedDateTime"] == DBNull.Value) return false;
 
 				return true;
 			}
@@ -154,13 +154,13 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			switch (propName)
 			{
-				case FinancialCenterClosingSummaryUidPropName : return this.FinancialCenterClosingSummaryUid;
-				case DepositUidPropName : return this.DepositUid;
-				case DepositReferenceNumberPropName : return Row[DepositReferenceNumberColumn] == DBNull.Value ? (string)null : this.DepositReferenceNumber;
+				case "FinancialCenterClosingSummaryUid" : return this.FinancialCenterClosingSummaryUid;
+				case "DepositUid" : return this.DepositUid;
+				case "DepositReferenceNumber" : return Row["DepositReferenceNumber"] == DBNull.Value ? (string)null : this.DepositReferenceNumber;
 				// A DBNull balance comes back as a null decimal, not as zero.
-				case DepositReceiptBalancePropName : return Row[DepositReceiptBalanceColumn] == DBNull.Value ? (decimal?)null : this.DepositReceiptBalance;
-				case ArBatchNamePropName : return Row[ArBatchNameColumn] == DBNull.Value ? (string)null : this.ArBatchName;
-				case CreatedDateTimePropName : return Row[CreatedDateTimeColumn] == DBNull.Value ? (DateTime?)null : this.CreatedDateTime;
+				case "DepositReceiptBalance" : return Row["DepositReceiptBalance"] == DBNull.Value ? (decimal?)null : this.DepositReceiptBalance;
+				case "ArBatchName" : return Row["ArBatchName"] == DBNull.Value ? (string)null : this.ArBatchName;
+				case "CreatedDateTime" : return Row["CreatedDateTime"] == DBNull.Value ? (DateTime?)null : this.CreatedDateTime;
 				default : return base.GetProperty(propName);
 			}
 		}
@@ -176,19 +176,19 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName)
 			{
 				// A null key becomes Guid.Empty rather than DBNull.
-				case FinancialCenterClosingSummaryUidPropName : this.FinancialCenterClosingSummaryUid = (Guid)Convert.ChangeType((value == null ? Guid.Empty : value), typeof(Guid)); break;
-				case DepositUidPropName : this.DepositUid = (Guid)Convert.ChangeType((value == null ? Guid.Empty : value), typeof(Guid)); break;
-				case DepositReferenceNumberPropName : if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[DepositReferenceNumberColumn] = DBNull.Value); 
+				case "FinancialCenterClosingSummaryUid" : this.FinancialCenterClosingSummaryUid = (Guid)Convert.ChangeType((value == null ? Guid.Empty : value), typeof(Guid)); break;
+				case "DepositUid" : this.DepositUid = (Guid)Convert.ChangeType((value == null ? Guid.Empty : value), typeof(Guid)); break;
+				case "DepositReferenceNumber" : if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["DepositReferenceNumber"] = DBNull.Value); 
 					else this.DepositReferenceNumber = (string)Convert.ChangeType(value, typeof(string)); break;
 				// A non-null value goes through Convert.ChangeType, so a value that cannot be
 				// converted to decimal throws.
-				case DepositReceiptBalancePropName : if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[DepositReceiptBalanceColumn] = DBNull.Value); 
+				case "DepositReceiptBalance" : if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["DepositReceiptBalance"] = DBNull.Value); 
 					else this.DepositReceiptBalance = (decimal)Convert.ChangeType(value, typeof(decimal)); break;
-				case ArBatchNamePropName : if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[ArBatchNameColumn] = DBNull.Value); 
+				case "ArBatchName" : if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["ArBatchName"] = DBNull.Value); 
 					else this.ArBatchName = (string)Convert.ChangeType(value, typeof(string)); break;
 				// The value is converted to UTC here and again in the setter; a Utc-kind value is
 				// not shifted a second time.
-				case CreatedDateTimePropName : if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[CreatedDateTimeColumn] = DBNull.Value); 
+				case "CreatedDateTime" : if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["CreatedDateTime"] = DBNull.Value); 
 					else this.CreatedDateTime = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); break;
 				default : base.SetProperty(propName, value); break;
 			}			

@@ -26,7 +26,7 @@ namespace cyviRix.Prm.BusinessObject {
 		/// Key order is closing summary, deposit, then batch name, matching pkcolumns in the map.
 		/// </summary>
 		public AR_ViewFinancialCenterClosingSummary_DepositsWithBalance ReplaceObject(Guid arg0, Guid arg1, String arg2) {
-			return ReloadObject(arg0, arg1, arg2);
+			return ReloadObject(new object[] { arg0, arg1, arg2 });
 		}
 
 		/// <summary>

@@ -3,7 +3,6 @@ namespace cyviRix.Prm.BusinessObject {
 	using System.Data;
 	using System.Diagnostics.CodeAnalysis;
 	using Neo.Core;
-	using Neo.Core.SharedProps;
 	using Neo.Core.Util;
 	using Neo.Framework;
 

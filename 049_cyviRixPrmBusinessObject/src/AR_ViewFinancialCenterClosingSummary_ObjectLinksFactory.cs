@@ -24,7 +24,7 @@ namespace cyviRix.Prm.BusinessObject {
 		/// Argument order must follow the key order closing summary, object, financial center.
 		/// </summary>
 		public AR_ViewFinancialCenterClosingSummary_ObjectLinks ReplaceObject(Guid arg0, Guid arg1, Guid arg2) {
-			return ReloadObject(arg0, arg1, arg2);
+			return ReloadObject(new object[] { arg0, arg1, arg2 });
 		}
 
 		/// <summary>

@@ -3,7 +3,6 @@ using System.Collections;
 using Neo;
 using Neo.Core;
 using Neo.Framework;
-using Neo.ApplicationFramework.Interfaces;
 
 
 namespace cyviRix.Prm.BusinessObject

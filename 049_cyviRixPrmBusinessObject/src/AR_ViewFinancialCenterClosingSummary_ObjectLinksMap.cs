@@ -12,11 +12,8 @@ namespace cyviRix.Prm.BusinessObject
     
     using Neo.Core;
     using Neo.Core.Util;
-    using Neo.Core.Cache;
     using Neo.Framework;
-    using Neo.Framework.Attributes;
     
-    using cyviRix.Prm.FrameworkCoreInterfaces;
     using cyviRix.Prm.BusinessObject;
     [ExcludeFromCodeCoverage]
     public class AR_ViewFinancialCenterClosingSummary_ObjectLinksMap : EntityMap

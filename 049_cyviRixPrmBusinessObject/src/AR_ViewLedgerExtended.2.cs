@@ -14,8 +14,6 @@ namespace cyviRix.Prm.BusinessObject {
 	using Neo.Core;
 	using Neo.Core.Util;
 	using Neo.Framework;
-	using Neo.Framework.Core;
-	using Neo.Framework.Core.Reflection;
 
 	/// <summary>
 	/// Relation wrapper for the AR_ViewLedgerExtended rows reached from one owning entity. Every

@@ -1,10 +1,7 @@
 using Neo;
 using Neo.Core;
 using Neo.Framework;
-using Neo.Framework.Collections;
 using cyviRix.Framework;
-using cyviRix.Prm.BusinessObject.Security;
-using cyviRix.Prm.BusinessObject.VariableInterpreter;
 using System;
 
 namespace cyviRix.Prm.BusinessObject

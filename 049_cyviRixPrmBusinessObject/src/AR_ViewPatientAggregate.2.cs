@@ -13,8 +13,6 @@ namespace cyviRix.Prm.BusinessObject {
 	using Neo.Core;
 	using Neo.Core.Util;
 	using Neo.Framework;
-	using Neo.Framework.Core;
-	using Neo.Framework.Core.Reflection;
 
 	/// <summary>
 	/// Relation wrapper for AR_ViewPatientAggregate rows. Each call returns a new list, leaving the
@@ -102,7 +100,6 @@ namespace cyviRix.Prm.BusinessObject {
 	using Neo.Core;
 	using Neo.Core.Util;
 	using Neo.Framework;
-	using Neo.Framework.Core.Reflection;
 	
 	/// <summary>
 	/// Base implementation of AR_ViewPatientAggregate

@@ -9,7 +9,6 @@ using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
 using System.Diagnostics.CodeAnalysis;
-using Neo.Framework.FrameworkAttributes;
 
 namespace cyviRix.Prm.BusinessObject
 {

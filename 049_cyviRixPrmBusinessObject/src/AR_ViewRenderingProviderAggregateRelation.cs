@@ -3,7 +3,6 @@ using Neo.Framework;
 using Neo.Core;
 using Neo.Core.Util;
 
-using Neo.ApplicationFramework.Common;
  
 namespace cyviRix.Prm.BusinessObject
 {

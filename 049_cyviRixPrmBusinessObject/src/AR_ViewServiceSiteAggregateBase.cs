@@ -2,10 +2,8 @@ using System;
 using System.Data;
 using Neo.Framework;
 using Neo.Core;
-using Neo.Core.Exceptions;
 using Neo.Core.Util;
 
-using Neo.ApplicationFramework.Common;
  #pragma warning disable 1591
 namespace cyviRix.Prm.BusinessObject
 {

@@ -1,6 +1,7 @@
 using System;
 using Neo.Framework;
 using Neo.Core;
+using Neo.Core.Util;
 
 namespace cyviRix.Prm.BusinessObject {
     /// <summary>
@@ -302,7 +303,7 @@ namespace cyviRix.Prm.BusinessObject {
         /// <param name="propName">The name of the property.</param>
         /// <returns>A DateTimeBehavior instance.</returns>
         public override Neo.Core.DateTimeBehavior GetPropertyDateTimeBehavior(string propName) {
-            return (Neo.Core.DateTimeBehavior)(int)(EntityMapDateTimeBehavior.NoBehavior);
+            return Neo.Core.DateTimeBehavior.None;
         }
         
         /// <summary>Returns the property type name as specified in the schema.</summary>

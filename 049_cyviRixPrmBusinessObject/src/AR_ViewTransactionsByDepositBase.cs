@@ -87,7 +87,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
+				return Context.EntityObjectLock.PerformUsingReadLock<System.Decimal?>(emap.TableName, () =>
 				{
 				 object val = Row["InsDistribution"];
 				 if ( val == System.DBNull.Value )
@@ -109,7 +109,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
+				return Context.EntityObjectLock.PerformUsingReadLock<System.Decimal?>(emap.TableName, () =>
 				{
 				 object val = Row["InsPayerCreditDistributions"];
 				 if ( val == System.DBNull.Value )
@@ -129,7 +129,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
+				return Context.EntityObjectLock.PerformUsingReadLock<System.Decimal?>(emap.TableName, () =>
 				{
 				 object val = Row["PatientDistribution"];
 				 if ( val == System.DBNull.Value )
@@ -149,7 +149,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
+				return Context.EntityObjectLock.PerformUsingReadLock<System.Decimal?>(emap.TableName, () =>
 				{
 				 object val = Row["PtPayerCreditDistributions"];
 				 if ( val == System.DBNull.Value )
@@ -169,7 +169,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
+				return Context.EntityObjectLock.PerformUsingReadLock<System.Decimal?>(emap.TableName, () =>
 				{
 				 object val = Row["InsAdjustment"];
 				 if ( val == System.DBNull.Value )
@@ -189,7 +189,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
+				return Context.EntityObjectLock.PerformUsingReadLock<System.Decimal?>(emap.TableName, () =>
 				{
 				 object val = Row["PatientAdjustment"];
 				 if ( val == System.DBNull.Value )
@@ -209,7 +209,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
+				return Context.EntityObjectLock.PerformUsingReadLock<System.Decimal?>(emap.TableName, () =>
 				{
 				 object val = Row["PatientTransfer"];
 				 if ( val == System.DBNull.Value )
@@ -229,7 +229,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
+				return Context.EntityObjectLock.PerformUsingReadLock<System.Decimal?>(emap.TableName, () =>
 				{
 				 object val = Row["InsTransfer"];
 				 if ( val == System.DBNull.Value )
@@ -277,7 +277,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
+				return Context.EntityObjectLock.PerformUsingReadLock<System.Decimal?>(emap.TableName, () =>
 				{
 				 object val = Row["SuperbillLiability"];
 				 if ( val == System.DBNull.Value )
@@ -297,7 +297,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
+				return Context.EntityObjectLock.PerformUsingReadLock<System.Decimal?>(emap.TableName, () =>
 				{
 				 object val = Row["SuperbillLiabilityBalance"];
 				 if ( val == System.DBNull.Value )
@@ -317,7 +317,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
+				return Context.EntityObjectLock.PerformUsingReadLock<System.Decimal?>(emap.TableName, () =>
 				{
 				 object val = Row["SuperbillAssignedLiabilityBalance"];
 				 if ( val == System.DBNull.Value )

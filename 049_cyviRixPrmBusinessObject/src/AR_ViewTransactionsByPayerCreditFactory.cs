@@ -3,9 +3,6 @@ using System.Diagnostics.CodeAnalysis;
 
 using Neo;
 using Neo.Core;
-using Neo.Collections;
-using Neo.Query;
-using Neo.Utility;
 using Neo.Framework;
 
 namespace cyviRix.Prm.BusinessObject

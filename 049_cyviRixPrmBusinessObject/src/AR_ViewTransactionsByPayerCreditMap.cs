@@ -7,8 +7,6 @@ using System.Diagnostics.CodeAnalysis;
 
 using Neo.Core;
 using Neo.Framework;
-using Neo.Core.Validation;
-using Neo.Framework.Validation;
 using Neo.Core.Util;
 
 namespace cyviRix.Prm.BusinessObject

@@ -5,7 +5,6 @@ using System.Data;
 using System.Xml.XPath;
 using System.Diagnostics.CodeAnalysis;
 using Neo.Core;
-using Neo.Core.Expressions;
 using Neo.Core.Util;
 using Neo.Framework;
 

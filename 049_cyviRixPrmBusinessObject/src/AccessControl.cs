@@ -2,7 +2,7 @@ using Neo.Core;
 
 namespace cyviRix.Prm.BusinessObject
 {
-	public class AccessControl : AccessControlBase
+	public partial class AccessControl : AccessControlBase
 	{
 		#region  Constructors
 

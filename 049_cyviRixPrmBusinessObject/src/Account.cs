@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Linq;
-using cyviRix.Prm.BusinessObject.Rules;
-using cyviRix.Prm.DataAccess;
 using cyviRix.Framework;
 using cyviRix.Framework.Service;
 using Neo.Core;
@@ -12,7 +10,6 @@ using Neo.Framework;
 using System.Text;
 using cyviRix.Framework.Reporting;
 using cyviRix.Framework.Context;
-using cyviRix.Framework.Domain.Common;
 
 namespace cyviRix.Prm.BusinessObject
 {
@@ -192,7 +189,7 @@ namespace cyviRix.Prm.BusinessObject
                 return null;
             }
 
-            return Account.NewPersonAccount(person, aContext);
+            return cyviRix.Prm.BusinessObject.Account.NewPersonAccount(person, aContext);
         }
         #endregion
 
@@ -575,7 +572,7 @@ namespace cyviRix.Prm.BusinessObject
                 base.IsMain = value;
                 // The verification may in turn set IsMain on sibling accounts, which re-enters
                 // this setter for them.
-                Account.PerformIsMainVerification(this, Account.GetMainAccountsForIsMainVerification);
+                cyviRix.Prm.BusinessObject.Account.PerformIsMainVerification(this, cyviRix.Prm.BusinessObject.Account.GetMainAccountsForIsMainVerification);
             }
         }
 
@@ -878,16 +875,16 @@ namespace cyviRix.Prm.BusinessObject
             try
             {
                 // Step 1: Get All accountInsurances with reference to its accountPeriod.
-                IEntityObjectList<AccountInsurance> accountInsurances = Account.GetAccountInsurances(oc, accountUid, InsuranceDate);
+                IEntityObjectList<AccountInsurance> accountInsurances = cyviRix.Prm.BusinessObject.Account.GetAccountInsurances(oc, accountUid, InsuranceDate);
 
                 // Step 2: Get All PersonInsurancePlans with reference to its AccountInsurance.
-                IEntityObjectList<PersonInsurancePlan> personInsurancePlans = Account.GetPersonInsurancePlans(oc, accountInsurances);
+                IEntityObjectList<PersonInsurancePlan> personInsurancePlans = cyviRix.Prm.BusinessObject.Account.GetPersonInsurancePlans(oc, accountInsurances);
 
                 // Step 3: Get All InsurancePlans with reference to its PersonInsurancePlan.
-                IEntityObjectList<InsurancePlan> insurancePlans = Account.GetInsurancePlans(oc, personInsurancePlans);
+                IEntityObjectList<InsurancePlan> insurancePlans = cyviRix.Prm.BusinessObject.Account.GetInsurancePlans(oc, personInsurancePlans);
 
                 // Step 4: Get All InsuranceCarrier with reference insurancePlan.
-                IEntityObjectList<InsuranceCarrier> insuranceCarriers = Account.GetInsuranceCarriers(oc, insurancePlans);
+                IEntityObjectList<InsuranceCarrier> insuranceCarriers = cyviRix.Prm.BusinessObject.Account.GetInsuranceCarriers(oc, insurancePlans);
 
                 // The carriers come from the account's insurances in effect on the date, filtered
                 // by claim format type. The lowest DisplayOrder wins, which is normally the

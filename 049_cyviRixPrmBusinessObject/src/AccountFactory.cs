@@ -4,7 +4,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Linq;
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Core.ObjectSpace;
 using Neo.Framework;
 
 namespace cyviRix.Prm.BusinessObject

@@ -4,7 +4,6 @@ using Neo.Core;
 using Neo.Framework;
 using System.Data;
 using cyviRix.Framework.Services;
-using cyviRix.Prm.BusinessObject.Block;
 
 namespace cyviRix.Prm.BusinessObject {
     /// <summary>

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Neo.Core;
 using Neo.Framework;
 using System.Data;
-using cyviRix.Prm.BusinessObject.Block;
 using cyviRix.Framework.Services;
 
 namespace cyviRix.Prm.BusinessObject {

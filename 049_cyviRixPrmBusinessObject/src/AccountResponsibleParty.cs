@@ -3,7 +3,6 @@ using System.Linq;
 using Neo.Core;
 using Neo.Framework;
 using System.Data;
-using cyviRix.Framework.Block;
 
 namespace cyviRix.Prm.BusinessObject {
     /// <summary>

@@ -2,9 +2,6 @@ using System;
 using System.Data;
 using System.Reflection;
 using System.Diagnostics.CodeAnalysis;
-using Neo.Common;
-using Neo.Common.Extensions;
-using Neo.Common.Validation;
 using Neo.Core;
 using Neo.Framework;
 

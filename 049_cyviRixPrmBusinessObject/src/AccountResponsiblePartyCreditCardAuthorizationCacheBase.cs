@@ -5,7 +5,6 @@ using System.Linq;
 using Neo;
 using Neo.Core;
 using Neo.Framework;
-using cyviRix.BusinessRules.Framework;
 
 namespace cyviRix.Prm.BusinessObject
 {

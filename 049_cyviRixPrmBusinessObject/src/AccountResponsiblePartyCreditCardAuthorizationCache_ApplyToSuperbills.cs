@@ -2,16 +2,9 @@ using System.Data;
 
 using log4net.Core;
 
-using Neo.ApplicationFramework.Interfaces;
 using Neo.Core;
-using Neo.Core.DynamicForms;
-using Neo.Core.Security;
-using Neo.ExtensionMethods;
 using Neo.Framework;
-using Neo.WebApplicationHelper;
 
-using cyviRix.Prm.BusinessObject.Utilities;
-using cyviRix.Prm.BusinessObject.Utilities.EOUtilities;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -1,8 +1,6 @@
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Diagnostics;
 using Neo.Framework;
-using Neo.Framework.Util;
 using System;
 using System.Data;
 using System.Diagnostics.CodeAnalysis;

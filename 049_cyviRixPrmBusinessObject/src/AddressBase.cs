@@ -1,13 +1,9 @@
 using System;
 using System.Diagnostics.CodeAnalysis;
-using Neo.Core.JSON;
 using System.Runtime.CompilerServices;
 using Neo.Core;
-using Neo.Core.Logging;
-using Neo.Core.Query;
 using Neo.Core.Util;
 using System.Reflection;
-using Neo.Framework.FrameworkInterfaces;
 using Neo.Framework;
 
 namespace cyviRix.Prm.BusinessObject 

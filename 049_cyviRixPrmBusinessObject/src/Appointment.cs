@@ -2,8 +2,6 @@ using System;
 using System.Data;
 using System.Linq;
 using Neo.Core;
-using Neo.Core.QueryInfrastructure;
-using Neo.Core.Filters;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.BusinessObject.Interfaces;
 using Neo.Framework;
@@ -14,16 +12,12 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using Neo.Core.Util;
 using cyviRix.Framework.NeoWrapper;
-using Neo.Core.Entities;
-using cyviRix.Prm.BusinessObject.Query;
 using Newtonsoft.Json;
-using Microsoft.ReportingServices.DataProcessing;
 using cyviRix.Framework.Exceptions;
 using cyviRix.Framework;
 using cyviRix.Framework.Reporting;
 using cyviRix.Framework.Xml;
 using cyviRix.Prm.BusinessObject.NonEntityObjects;
-using cyviRix.Prm.BusinessObject.Interfaces.db;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -6,7 +6,6 @@ using System.Linq.Expressions;
 using Neo.Framework;
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Framework.Attribute;
 using System.Diagnostics.CodeAnalysis;
 
 

@@ -19,7 +19,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             if (IsCreated)
             {
-                object o = emap.TableName;
+                string o = emap.TableName;
                 EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, o, () =>
                 {
                     if (Row["LastModifiedDate"] == System.DBNull.Value) // Default value is Now
@@ -173,7 +173,7 @@ namespace cyviRix.Prm.BusinessObject
         #region Methods
         public override bool IsDBNullValue(string propName)
         {
-            object o = emap.TableName;
+            string o = emap.TableName;
             return EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, o, () =>
             {
                 switch (propName)

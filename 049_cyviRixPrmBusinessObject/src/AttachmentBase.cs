@@ -4,7 +4,6 @@ using System.Data.SqlTypes;
 using System.Diagnostics.CodeAnalysis;
 using Neo.Core;
 using Neo.Framework;
-using Neo.SqlClient;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -2,7 +2,6 @@ namespace cyviRix.Prm.BusinessObject
 {
     using System.Data;
     using Neo.Core;
-    using Neo.Extensions;
 
     /// <summary>
     /// Entity for an attachment group; cloning copies its attachments and their raw content into

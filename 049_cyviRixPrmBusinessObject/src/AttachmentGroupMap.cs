@@ -4,7 +4,6 @@ using System.Collections.Specialized;
 using System.Collections.Generic;
 using System.Data;
 
-using Neo.ApplicationFramework.Interfaces;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;

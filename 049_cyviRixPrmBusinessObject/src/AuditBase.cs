@@ -5,7 +5,6 @@ using System.Reflection;
 
 using Neo.Core;
 using Neo.Framework;
-using Neo.Core.Dynamic;
 using Neo.Core.Util;
 
 

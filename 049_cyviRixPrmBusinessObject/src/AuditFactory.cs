@@ -1,6 +1,5 @@
 using System;
 
-using Neo.ApplicationFramework.Interfaces;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;

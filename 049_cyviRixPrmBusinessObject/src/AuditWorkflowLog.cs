@@ -2,11 +2,9 @@ namespace cyviRix.Prm.BusinessObject
 {
     using System;
     using System.Data;
-    using cyviRix.Framework.Common;
     using cyviRix.Framework.Interfaces;
     using cyviRix.Framework.Reporting;
     using Neo.Core;
-    using Neo.Extensions;
 
     /// <summary>
     /// Writes workflow audit logs: a parent Audit of type "workflow", a child log holding the

@@ -3,7 +3,6 @@ using Neo.Core;
 using Neo.Framework;
 using System.Data;
 using System.Diagnostics.CodeAnalysis;
-using Neo.Resources;
 
 namespace cyviRix.Prm.BusinessObject
 {

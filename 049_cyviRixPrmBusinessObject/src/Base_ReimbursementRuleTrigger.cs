@@ -5,7 +5,6 @@
 using System;
 using Neo.Core;
 using Neo.Framework;
-using Neo.ApplicationFramework.Interfaces;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data;

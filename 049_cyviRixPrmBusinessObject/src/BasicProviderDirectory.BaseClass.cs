@@ -4,9 +4,6 @@ using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
 using System.ComponentModel;
-using Neo.ApplicationFramework.Interfaces;
-using Neo.ApplicationFramework.Common;
-using Neo.ApplicationFramework.Interfaces.Rules;
 using System.Diagnostics.CodeAnalysis;
 
 namespace cyviRix.Prm.BusinessObject

@@ -3,7 +3,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Data.SqlTypes;
 using Neo.Core;
 using Neo.Framework;
-using Neo.Core.Provider;
 
 
 namespace cyviRix.Prm.BusinessObject {

@@ -1,11 +1,8 @@
 namespace cyviRix.Prm.BusinessObject
 {
     using System.Data;
-    using cyviRix.Framework.Common;
     using cyviRix.Framework.Interfaces;
     using Neo.Core;
-    using Neo.Extensions;
-    using cyviRix.Prm.BusinessObject.Lib;
 
 
     /// <summary>

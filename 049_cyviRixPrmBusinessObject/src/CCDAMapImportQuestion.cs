@@ -2,11 +2,8 @@ namespace cyviRix.Prm.BusinessObject
 {
     using System;
     using System.Data;
-    using cyviRix.Framework.Common;
     using cyviRix.Framework.Interfaces;
     using Neo.Core;
-    using Neo.Extensions;
-    using cyviRix.Prm.BusinessObject.Lib;
 
     /// <summary>
     /// CCDA question import mapping that can carry an unsaved replacement question uid.

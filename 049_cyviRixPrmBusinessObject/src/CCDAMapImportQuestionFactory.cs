@@ -19,11 +19,11 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		public CCDAMapImportQuestion ReplaceObject(string arg0,string arg1,string arg2)
 		{
-		  return base.ReloadObject(arg0,arg1,arg2) as CCDAMapImportQuestion;
+		  return base.ReloadObject(new object[] { arg0, arg1, arg2 }) as CCDAMapImportQuestion;
 		}
 		public CCDAMapImportQuestion FindObject(string arg0,string arg1,string arg2)
 		{
-		  return base.FindObject(arg0,arg1,arg2) as CCDAMapImportQuestion;
+		  return base.FindObject(new object[] { arg0, arg1, arg2 }) as CCDAMapImportQuestion;
 		}
 		public IEntityObjectList<CCDAMapImportQuestion> Find(Neo.Core.Qualifier q)
 		{

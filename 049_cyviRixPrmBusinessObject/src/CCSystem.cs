@@ -2,7 +2,6 @@ namespace cyviRix.Prm.BusinessObject
 {
     using System;
     using Neo.Core;
-    using Neo.Extensions;
     using System.Data;
     using cyviRix.Prm.BusinessObject.Interfaces;
     using System.Collections;
@@ -10,7 +9,7 @@ namespace cyviRix.Prm.BusinessObject
     /// <summary>
     /// cyviRix.Prm.BusinessObject.CCSystem
     /// </summary>
-    public class CCSystem : CCSystemBase, IKdbImage
+    public class CCSystem : CCSystemBase, IKdb, IKdbLicense, IKdbImage
     {
         /// <summary>
         /// Knowledge base entry for a complaint system, exposing names, ordering, hiding and its

@@ -10,12 +10,9 @@ using System.Xml.Serialization;
 
 using log4net;
 using Neo;
-using Neo.Core.Matching;
 using Neo.Core.Util;
 using Neo.Core;
 using Neo.Framework;
-using Neo.Framework.Dao;
-using Neo.Framework.Util;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -4,8 +4,6 @@ namespace cyviRix.Prm.BusinessObject
     using System.Xml.Serialization;
     using System.Data;
     using Neo.Core;
-    using Neo.Extensions;
-    using cyviRix.Framework.Common;
     using cyviRix.Framework.Interfaces;
     using cyviRix.Framework.NeoWrapper;
 

@@ -3,7 +3,6 @@ namespace cyviRix.Prm.BusinessObject {
 	using System.Data;
 	using Neo.Core;
 	using Neo.Framework;
-	using Neo.Framework.Data;
 
 	#region Base Class
 /// <summary>

@@ -2,13 +2,10 @@
 namespace cyviRix.Prm.BusinessObject
 {
 	using System;
-	using cyviRix.Prm.BusinessRule;
 	using System.Diagnostics.CodeAnalysis;
 	using Neo.Framework;
 	using Neo.Core;
 	using Neo.Core.Util;
-	using Neo.Core.Config;
-	using Neo.Core.Attributes;
 
 	[ExcludeFromCodeCoverage]
 	public class COBClaimAdjustmentsFactory : ObjectFactoryTable<COBClaimAdjustments>

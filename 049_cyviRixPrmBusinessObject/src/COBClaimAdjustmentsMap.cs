@@ -8,7 +8,6 @@ namespace cyviRix.Prm.BusinessObject
     using Neo.Core;
     using Neo.Framework;
     using Neo.Core.Util;
-    using Neo.Core.Config;
 
     [ExcludeFromCodeCoverage]
     public class COBClaimAdjustmentsMap : EntityMap

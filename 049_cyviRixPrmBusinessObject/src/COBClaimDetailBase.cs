@@ -8,7 +8,6 @@ namespace cyviRix.Prm.BusinessObject
 	using Neo;
 	using Neo.Core;
 	using Neo.Framework;
-	using Neo.Framework.Interface;
 
 	/// <summary>
 	/// The base class for the COBClaimDetail EntityObject class.

@@ -4,10 +4,8 @@ using System.Data;
 using System.Diagnostics.CodeAnalysis;
 using System.Diagnostics.CodeAnalysis;
 using Neo.Core;
-using Neo.Core.Data;
 using Neo.Core.Util;
 using Neo.Framework;
-using ctx = Neo.Core.ObjectContext.FrameworkContext;
 
 
 namespace cyviRix.Prm.BusinessObject

@@ -7,7 +7,7 @@ namespace cyviRix.Prm.BusinessObject
 	/// <summary>
 	/// Summary description for CVXVISMap.
 	/// </summary>
-	public class CVXVISMap : CVXVISMapBase
+	public partial class CVXVISMap : CVXVISMapBase
 	{
 		/// <summary>
 		/// Entity wrapper; columns come from the base.

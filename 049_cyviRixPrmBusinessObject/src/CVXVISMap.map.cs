@@ -5,10 +5,8 @@ using System.Data;
 using System.Diagnostics.CodeAnalysis;
 using System.Collections.Generic;
 using Neo.Core;
-using Neo.Core.Data;
 using Neo.Core.Util;
 using Neo.Framework;
-using ctx = Neo.Core.ObjectContext.FrameworkContext;
 
 
 namespace cyviRix.Prm.BusinessObject

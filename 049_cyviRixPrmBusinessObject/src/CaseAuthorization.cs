@@ -3,9 +3,6 @@ namespace cyviRix.Prm.BusinessObject
     using System.Data;
     using System.Xml.Serialization;    
     using Neo.Core;
-    using cyviRix.Framework.Common;
-    using Neo.Extensions;
-    using cyviRix.Prm.BusinessObject.Lib;
 
     /// <summary>
     /// Case authorization entity; exposes a name length limit for callers.

@@ -5,8 +5,6 @@ namespace cyviRix.Prm.BusinessObject
     using Neo.Framework;
     using Neo.Core;
     using System.Diagnostics.CodeAnalysis;
-    using Neo.Linq;
-    using Neo.Linq.SqlExpressions;
     using System.Linq.Expressions;
 
     [ExcludeFromCodeCoverage]

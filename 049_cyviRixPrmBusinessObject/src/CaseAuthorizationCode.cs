@@ -3,9 +3,6 @@ namespace cyviRix.Prm.BusinessObject
     using System.Data;
     using System.Xml.Serialization;    
     using Neo.Core;
-    using cyviRix.Framework.Common;
-    using Neo.Extensions;
-    using cyviRix.Prm.BusinessObject.Lib;
 
     /// <summary>
     /// Entity for a case authorization code; no behaviour beyond the base.

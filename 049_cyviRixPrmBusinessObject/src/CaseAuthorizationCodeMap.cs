@@ -10,7 +10,6 @@ using System.Diagnostics.CodeAnalysis;
 
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Core.Data;
 using Neo.Framework;
 
 using cyviRix.Prm.BusinessObject;

@@ -3,8 +3,6 @@ using Neo.Framework;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo;
-using MiscUtil;
-using MiscUtil.Collections.Specialized;
 using cyviRix.Prm.BusinessObject;
 
 namespace cyviRix.Prm.BusinessObject

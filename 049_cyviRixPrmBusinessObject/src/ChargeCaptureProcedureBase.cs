@@ -10,8 +10,6 @@ using System.Diagnostics.CodeAnalysis;
 
 using Neo.Core;
 using Neo.Framework;
-using Neo.Framework.Configuration;
-using Neo.Framework.Logging;
 using Neo.Core.Util;
 namespace cyviRix.Prm.BusinessObject
 {

@@ -7,9 +7,6 @@ using System.Data;
 using Neo.Framework;
 using System.Diagnostics.CodeAnalysis;
 using System.Collections.Generic;
-using Neo.Framework.Extensions.LayoutViewer;
-using Neo.Framework.Extensions;
-using cyviRix.Frm.BusinessObject;
 
 
 
@@ -102,7 +99,7 @@ namespace cyviRix.Prm.BusinessObject
 		protected override IDictionary GetRelationInfos()
 		{
 			IDictionary _relationInfos = new Hashtable(2);
-			_relationInfos.Add ("ChargeCapture", new RelationInfo(Factory, typeof(cyviRix.Frm.BusinessObject.ChargeCapture), typeof(ChargeCaptureProcedure), "ChargeCaptureUid", "ChargeCaptureUid"));
+			_relationInfos.Add ("ChargeCapture", new RelationInfo(Factory, typeof(ChargeCapture), typeof(ChargeCaptureProcedure), "ChargeCaptureUid", "ChargeCaptureUid"));
 			_relationInfos.Add ("Procedure", new RelationInfo(Factory, typeof(cyviRix.Prm.BusinessObject.ListProcedure), typeof(ChargeCaptureProcedure), "ProcedureUid", "ProcedureUid"));
 			return _relationInfos;
 		}
@@ -306,7 +303,7 @@ namespace cyviRix.Prm.BusinessObject
 				switch (propName)
 				{
 					case "ChargeCaptureUid":
-						return new RelationInfo(Factory, typeof(cyviRix.Frm.BusinessObject.ChargeCapture), typeof(ChargeCaptureProcedure), "ChargeCaptureUid", "ChargeCaptureUid");
+						return new RelationInfo(Factory, typeof(ChargeCapture), typeof(ChargeCaptureProcedure), "ChargeCaptureUid", "ChargeCaptureUid");
 					case "ProcedureUid":
 						return new RelationInfo(Factory, typeof(cyviRix.Prm.BusinessObject.ListProcedure), typeof(ChargeCaptureProcedure), "ProcedureUid", "ProcedureUid");
 				} 

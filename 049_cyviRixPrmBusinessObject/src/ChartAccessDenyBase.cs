@@ -6,11 +6,7 @@ using System.CodeDom.Compiler;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Framework.Base;
 using System.Diagnostics.CodeAnalysis;
-using Neo.Framework.Extensions.LayoutViewer;
-using Neo.Framework.Extensions;
-using cyviRix.Frm.BusinessObject;
 
 
 

@@ -5,8 +5,6 @@ using System.Diagnostics.CodeAnalysis;
 using Neo.Framework;
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Core.Expr;
-using Neo.Core.Annotations;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -5,8 +5,6 @@ using System.Data;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Framework.Runtime;
-using Neo.Framework.QueryAnalyzer;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -4,7 +4,6 @@ using System.Collections.Specialized;
 using System.Data;
 using System.Collections;
 using Neo.Core;
-using Neo.Core.Xml;
 using Neo.Core.Util;
 using Neo.Framework;
 using System.Diagnostics.CodeAnalysis;

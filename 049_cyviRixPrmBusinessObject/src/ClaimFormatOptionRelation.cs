@@ -1,7 +1,6 @@
 using System.Data;
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Core.Data;
 using Neo.Framework;
 using System.Diagnostics.CodeAnalysis;
 

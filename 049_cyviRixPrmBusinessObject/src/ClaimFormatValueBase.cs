@@ -5,8 +5,6 @@ namespace cyviRix.Prm.BusinessObject
     using System.Diagnostics.CodeAnalysis;
     using Neo.Core;
     using Neo.Framework;
-    using SysWinControl;
-    using BizDesk = global::SysWinControl.BizDesk;
 
     /// <summary>
     /// Represents the entity object for the ClaimFormatValue table.

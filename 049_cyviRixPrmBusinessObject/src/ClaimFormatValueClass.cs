@@ -2,9 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data;
-using cyviRix.Framework.Constants;
 using cyviRix.Framework.Exceptions;
-using cyviRix.Prm.Server;
 using Neo.Core;
 using Neo.Framework;
 

@@ -5,7 +5,6 @@ namespace cyviRix.Prm.BusinessObject
     using System.Collections;
     using Neo.Core;
     using Neo.Framework;
-    using BizDesk = global::SysWinControl.BizDesk;
 
     [ExcludeFromCodeCoverage]
     [SuppressMessage("Microsoft.Performance", "CA1812:AvoidUninstantiatedInternalClasses", Justification = "Is instantiated by the framework.")]

@@ -5,7 +5,6 @@ using System.Collections.Specialized;
 using System.Data;
 
 using Neo.Core;
-using Neo.Core.Data;
 using Neo.Core.Util;
 using Neo.Framework;
 using System.Diagnostics.CodeAnalysis;

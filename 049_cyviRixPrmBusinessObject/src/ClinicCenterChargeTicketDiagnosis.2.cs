@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Data;
 
 using Neo.Core;
-using Neo.Core.Data;
 using Neo.Core.Util;
 using Neo.Framework;
 using System.Diagnostics.CodeAnalysis;

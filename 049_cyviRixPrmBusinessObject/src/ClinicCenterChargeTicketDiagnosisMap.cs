@@ -5,13 +5,9 @@ using System.Collections.Specialized;
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 
-using Neo.ApplicationFramework.Common;
-using Neo.ApplicationFramework.BusinessObjects;
-using Neo.Environment;
 using Neo.Core;
 using Neo.Framework;
 using Neo.Core.Util;
-using Neo.SqlAnalyzer;
 
 namespace cyviRix.Prm.BusinessObject
 {

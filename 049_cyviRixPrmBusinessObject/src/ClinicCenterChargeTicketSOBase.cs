@@ -4,13 +4,9 @@ using System.Xml.Serialization;
 using System.Diagnostics.CodeAnalysis;
 using System.Collections.Generic;
 
-using Neo.ApplicationFramework.Common;
-using Neo.ApplicationFramework.BusinessObjects;
-using Neo.Environment;
 using Neo.Core;
 using Neo.Framework;
 using Neo.Core.Util;
-using Neo.SqlAnalyzer;
 
 namespace cyviRix.Prm.BusinessObject
 {
@@ -31,7 +27,7 @@ namespace cyviRix.Prm.BusinessObject
 		  // read with.
 		  if(this.IsCreated)
 		  {
-		    this.Context.EntityObjectLock.PerformUsingWriteLock(ClinicCenterChargeTicketSOBase.emap.TableName, delegate()
+		    this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate()
 		    {
 		      // A key supplied before construction is kept, and a new Guid is assigned only when
 		      // it is missing.
@@ -144,7 +140,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 		  get
 		  {
-		    object id = this.Context.EntityObjectLock.PerformUsingReadLock(ClinicCenterChargeTicketSOBase.emap.TableName, 
+		    object id = this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, 
 		    delegate() 
 		    { 
 		      // Only the key is read under the lock. The related object is then resolved outside
@@ -169,7 +165,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 		  get
 		  {
-		    return this.Context.EntityObjectLock.PerformUsingReadLock(ClinicCenterChargeTicketSOBase.emap.TableName, delegate() 
+		    return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate() 
 		    {
 		      object id = this.Row["ChargeTicketSOUid"];
 		      if(id != System.DBNull.Value)
@@ -187,7 +183,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 		  get
 		  {
-		    object id = this.Context.EntityObjectLock.PerformUsingReadLock(ClinicCenterChargeTicketSOBase.emap.TableName, 
+		    object id = this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, 
 		    delegate() 
 		    { 
 		      return this.Row["ClinicCenterUid"]; 
@@ -206,7 +202,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 		  get
 		  {
-		    return this.Context.EntityObjectLock.PerformUsingReadLock(ClinicCenterChargeTicketSOBase.emap.TableName, delegate() 
+		    return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate() 
 		    {
 		      object id = this.Row["ClinicCenterUid"];
 		      if(id != System.DBNull.Value)
@@ -222,7 +218,7 @@ namespace cyviRix.Prm.BusinessObject
 
 		public override bool IsDBNullValue(string propName)
 		{
-		  return this.Context.EntityObjectLock.PerformUsingReadLock(ClinicCenterChargeTicketSOBase.emap.TableName, 
+		  return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, 
 		  delegate() 
 		  {
 		    switch(propName)
@@ -282,10 +278,10 @@ namespace cyviRix.Prm.BusinessObject
 		    case "ChargeTicketSOUid": this.ChargeTicketSOUid = (Guid)Convert.ChangeType(value != null ? value : Guid.Empty, typeof(Guid)); break;
 		    // Null writes DBNull directly under the write lock, because the typed setter cannot
 		    // store null.
-		    case "Name": if(value == null) {this.Context.EntityObjectLock.PerformUsingWriteLock(ClinicCenterChargeTicketSOBase.emap.TableName, delegate() {return this.Row["Name"] = DBNull.Value;}); break;}
+		    case "Name": if(value == null) {this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate() {return this.Row["Name"] = DBNull.Value;}); break;}
 		    			 this.Name = (string)Convert.ChangeType(value, typeof(string)); break;
 		    case "LastModifiedByUid": this.LastModifiedByUid = (Guid)Convert.ChangeType(value != null ? value : Guid.Empty, typeof(Guid)); break;
-		    case "LastModifiedDate": if(value == null) {this.Context.EntityObjectLock.PerformUsingWriteLock(ClinicCenterChargeTicketSOBase.emap.TableName, delegate() {return this.Row["LastModifiedDate"] = DBNull.Value;}); break;}
+		    case "LastModifiedDate": if(value == null) {this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate() {return this.Row["LastModifiedDate"] = DBNull.Value;}); break;}
 		    			 // The value is converted to UTC here and again by the setter. A value
 		    			 // already marked Utc comes through unchanged.
 		    			 this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); break;

@@ -4,8 +4,6 @@ using System.Data;
 using Neo.Framework;
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Core.Transaction;
-using Neo.Core.UserManager.Module;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -3,8 +3,6 @@ using System;
 using Neo.Framework;
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Core.Transaction;
-using Neo.Core.UserManager.Module;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -4,9 +4,7 @@ using System.Collections;
 using System.Collections.Specialized;
 using log4net;
 using Neo.Core;
-using Neo.Core.Collections;
 using Neo.Core.Util;
-using Neo.Core.DataUtil;
 using Neo.Framework;
 
 namespace cyviRix.Prm.BusinessObject

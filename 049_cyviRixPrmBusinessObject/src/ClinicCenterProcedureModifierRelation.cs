@@ -5,8 +5,6 @@ using System.Collections.Generic;
 using Neo.Framework;
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Core.UserManager.Module;
-using Neo.Core.Transaction;
 
 namespace cyviRix.Prm.BusinessObject
 {

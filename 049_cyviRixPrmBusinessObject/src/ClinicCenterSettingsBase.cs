@@ -2,9 +2,7 @@ using System;
 using System.Data;
 using log4net;
 using Neo.Core;
-using Neo.Core.Collections;
 using Neo.Core.Util;
-using Neo.Core.DataUtil;
 using Neo.Framework;
 namespace cyviRix.Prm.BusinessObject
 {

@@ -1,6 +1,5 @@
 using Neo.Core;
 using Neo.Framework;
-using Neo.Core.Collections;
 using Neo.Core.Util;
 namespace cyviRix.Prm.BusinessObject
 {

@@ -3,7 +3,6 @@
 using System;
 using System.Data;
 using Neo.Core;
-using Neo.Core.Logic;
 using Neo.Core.Util;
 using Neo.Framework;
 using System.Diagnostics.CodeAnalysis;

@@ -9,7 +9,6 @@ namespace cyviRix.Prm.BusinessObject {
 	using System.Diagnostics.CodeAnalysis;
 
 	using Neo;
-	using Neo.ApplicationFramework.Common;
 	using Neo.Core;
 	using Neo.Core.Util;
 	using Neo.Framework;

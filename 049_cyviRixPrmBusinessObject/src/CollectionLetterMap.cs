@@ -7,7 +7,6 @@ namespace cyviRix.Prm.BusinessObject
     using System.Data;
     using System.Xml;
 	using System.Diagnostics.CodeAnalysis;
-	using Neo.Data;
 	using Neo.Core;
 	using Neo.Core.Util;
 	using Neo.Framework;

@@ -2,7 +2,6 @@ namespace cyviRix.Prm.BusinessObject
 {
 	using System;
 	using System.Data;
-	using Neo.Data;
 	using Neo.Core;
 	using Neo.Core.Util;
 	using Neo.Framework;

@@ -4,7 +4,6 @@ namespace cyviRix.Prm.BusinessObject
 	using Neo.Core;
 	using Neo.Core.Util;
 	using Neo.Framework;
-	using Neo.Data;
 	using System.Diagnostics.CodeAnalysis;
 	  
 	///<summary>

@@ -3,7 +3,6 @@ namespace cyviRix.Prm.BusinessObject
 	using System.Data;
 	using Neo.Core;
 	using Neo.Core.Util;
-	using Neo.Data;
 	using Neo.Framework;
 	using System.Diagnostics.CodeAnalysis;
 

@@ -5,7 +5,6 @@ namespace cyviRix.Prm.BusinessObject {
 	using System.Data;
 	using System.Diagnostics.CodeAnalysis;
 
-	using Neo.ApplicationFramework.Common;
 	using Neo.Core;
 	using Neo.Core.Util;
 	using Neo.Framework;

@@ -36,17 +36,17 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     // A fresh Guid is given to the row so it satisfies the key check in IsComplete
                     // from the start.
-                    if (Row[emap.CollectionStatusGlobalUid] == DBNull.Value) Row[emap.CollectionStatusGlobalUid] = Guid.NewGuid();
+                    if (Row["CollectionStatusGlobalUid"] == DBNull.Value) Row["CollectionStatusGlobalUid"] = Guid.NewGuid();
                     // Name and UserDefined are required by IsComplete, so a new object defaults
                     // both and is complete without further input.
-                    if (Row[emap.Name] == DBNull.Value) Row[emap.Name] = "Global Settings";
+                    if (Row["Name"] == DBNull.Value) Row["Name"] = "Global Settings";
                     // A new settings row starts with 60 patient liability days; other numeric
                     // settings stay DBNull until set.
-                    if (Row[emap.PatientLiabilityDays] == DBNull.Value) Row[emap.PatientLiabilityDays] = 60;
-                    if (Row[emap.UserDefined] == DBNull.Value) Row[emap.UserDefined] = 1;
+                    if (Row["PatientLiabilityDays"] == DBNull.Value) Row["PatientLiabilityDays"] = 60;
+                    if (Row["UserDefined"] == DBNull.Value) Row["UserDefined"] = 1;
                     // The creation time is stored as UtcNow because the LastModifiedDate getter
                     // converts stored values to local time.
-                    if (Row[emap.LastModifiedDate] == DBNull.Value) Row[emap.LastModifiedDate] = DateTime.UtcNow;
+                    if (Row["LastModifiedDate"] == DBNull.Value) Row["LastModifiedDate"] = DateTime.UtcNow;
                 });
             }
 
@@ -76,11 +76,11 @@ namespace cyviRix.Prm.BusinessObject
                 // A nullable key read through the plain Guid getters yields whatever GetRowValue
                 // returns for DBNull; use IsDBNullValue or the relation getters to tell an unset
                 // key apart.
-                return GetRowValue<Guid>(emap.CollectionStatusGlobalUid, false);
+                return GetRowValue<Guid>("CollectionStatusGlobalUid", false);
             }
             set
             {
-                SetRowValue(emap.CollectionStatusGlobalUid, value, true);
+                SetRowValue("CollectionStatusGlobalUid", value, true);
             }
         }
         
@@ -93,11 +93,11 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return GetRowValue<String>(emap.ExternalID, false);
+                return GetRowValue<String>("ExternalID", false);
             }
             set
             {
-                SetRowValue(emap.ExternalID, value, false);
+                SetRowValue("ExternalID", value, false);
             }
         }
 
@@ -111,11 +111,11 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return GetRowValue<String>(emap.Name, true);
+                return GetRowValue<String>("Name", true);
             }
             set
             {
-                SetRowValue(emap.Name, value, true);
+                SetRowValue("Name", value, true);
             }
         }
 
@@ -129,11 +129,11 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return GetRowValue<Guid>(emap.InitialCollectionStatusUid, false);
+                return GetRowValue<Guid>("InitialCollectionStatusUid", false);
             }
             set
             {
-                SetRowValue(emap.InitialCollectionStatusUid, value, false);
+                SetRowValue("InitialCollectionStatusUid", value, false);
             }
         }
 
@@ -147,11 +147,11 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return GetRowValue<Int32>(emap.GlobalSufficientPercentage, false);
+                return GetRowValue<Int32>("GlobalSufficientPercentage", false);
             }
             set
             {
-                SetRowValue(emap.GlobalSufficientPercentage, value, false);
+                SetRowValue("GlobalSufficientPercentage", value, false);
             }
         }
 
@@ -165,9 +165,9 @@ namespace cyviRix.Prm.BusinessObject
             {
                 // The read lock covers both the DBNull check and the inner read, so the value
                 // cannot be cleared between them.
-                return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
+                return this.Context.EntityObjectLock.PerformUsingReadLock<Int32?>(emap.TableName, () =>
                 {
-                    object value = Row[emap.GlobalSufficientPercentage];
+                    object value = Row["GlobalSufficientPercentage"];
                     if (value == DBNull.Value) return null;
 
                     return GlobalSufficientPercentage;
@@ -180,7 +180,7 @@ namespace cyviRix.Prm.BusinessObject
                 this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate()
                 {
                     if (value.HasValue) GlobalSufficientPercentage = value.Value;
-                    else Row[emap.GlobalSufficientPercentage] = DBNull.Value;
+                    else Row["GlobalSufficientPercentage"] = DBNull.Value;
                 });
             }
         }
@@ -194,11 +194,11 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return GetRowValue<Int32>(emap.PatientLiabilityDays, false);
+                return GetRowValue<Int32>("PatientLiabilityDays", false);
             }
             set
             {
-                SetRowValue(emap.PatientLiabilityDays, value, false);
+                SetRowValue("PatientLiabilityDays", value, false);
             }
         }
 
@@ -210,9 +210,9 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
+                return this.Context.EntityObjectLock.PerformUsingReadLock<Int32?>(emap.TableName, () =>
                 {
-                    object value = Row[emap.PatientLiabilityDays];
+                    object value = Row["PatientLiabilityDays"];
                     if (value == DBNull.Value) return null;
 
                     return PatientLiabilityDays;
@@ -223,7 +223,7 @@ namespace cyviRix.Prm.BusinessObject
                 this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate()
                 {
                     if (value.HasValue) PatientLiabilityDays = value.Value;
-                    else Row[emap.PatientLiabilityDays] = DBNull.Value;
+                    else Row["PatientLiabilityDays"] = DBNull.Value;
                 });
             }
         }
@@ -237,11 +237,11 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return GetRowValue<Guid>(emap.OverrideProcedureUid, false);
+                return GetRowValue<Guid>("OverrideProcedureUid", false);
             }
             set
             {
-                SetRowValue(emap.OverrideProcedureUid, value, false);
+                SetRowValue("OverrideProcedureUid", value, false);
             }
         }
 
@@ -255,11 +255,11 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return GetRowValue<Guid>(emap.FeeDefaultProcedureUid, false);
+                return GetRowValue<Guid>("FeeDefaultProcedureUid", false);
             }
             set
             {
-                SetRowValue(emap.FeeDefaultProcedureUid, value, false);
+                SetRowValue("FeeDefaultProcedureUid", value, false);
             }
         }
 
@@ -273,11 +273,11 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return GetRowValue<Guid>(emap.FeeDefaultProviderUid, false);
+                return GetRowValue<Guid>("FeeDefaultProviderUid", false);
             }
             set
             {
-                SetRowValue(emap.FeeDefaultProviderUid, value, false);
+                SetRowValue("FeeDefaultProviderUid", value, false);
             }
         }
 
@@ -291,11 +291,11 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return GetRowValue<Guid>(emap.FeeDefaultFinancialCenterUid, false);
+                return GetRowValue<Guid>("FeeDefaultFinancialCenterUid", false);
             }
             set
             {
-                SetRowValue(emap.FeeDefaultFinancialCenterUid, value, false);
+                SetRowValue("FeeDefaultFinancialCenterUid", value, false);
             }
         }
 
@@ -309,11 +309,11 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return GetRowValue<Guid>(emap.FeeDefaultServiceSiteUid, false);
+                return GetRowValue<Guid>("FeeDefaultServiceSiteUid", false);
             }
             set
             {
-                SetRowValue(emap.FeeDefaultServiceSiteUid, value, false);
+                SetRowValue("FeeDefaultServiceSiteUid", value, false);
             }
         }
 
@@ -327,11 +327,11 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return GetRowValue<Guid>(emap.FeeBatchOwnerUid, false);
+                return GetRowValue<Guid>("FeeBatchOwnerUid", false);
             }
             set
             {
-                SetRowValue(emap.FeeBatchOwnerUid, value, false);
+                SetRowValue("FeeBatchOwnerUid", value, false);
             }
         }
 
@@ -345,11 +345,11 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return GetRowValue<String>(emap.FeeNamingPrefix, false);
+                return GetRowValue<String>("FeeNamingPrefix", false);
             }
             set
             {
-                SetRowValue(emap.FeeNamingPrefix, value, false);
+                SetRowValue("FeeNamingPrefix", value, false);
             }
         }
 
@@ -363,11 +363,11 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return GetRowValue<Int16>(emap.UserDefined, true);
+                return GetRowValue<Int16>("UserDefined", true);
             }
             set
             {
-                SetRowValue(emap.UserDefined, value, true);
+                SetRowValue("UserDefined", value, true);
             }
         }
 
@@ -381,11 +381,11 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return GetRowValue<Guid>(emap.LastModifiedByUid, false);
+                return GetRowValue<Guid>("LastModifiedByUid", false);
             }
             set
             {
-                SetRowValue(emap.LastModifiedByUid, value, false);
+                SetRowValue("LastModifiedByUid", value, false);
             }
         }
 
@@ -401,7 +401,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 // Check if value is DateTime.MinValue. If it is we don't need
                 // to convert to local time.
-                DateTime dateTimeValue = GetRowValue<DateTime>(emap.LastModifiedDate, true);
+                DateTime dateTimeValue = GetRowValue<DateTime>("LastModifiedDate", true);
                 // DateTime.MinValue is treated as "no date" and returned as is, because converting
                 // it to local time in a zone ahead of UTC would give a value that no longer equals
                 // MinValue.
@@ -419,7 +419,7 @@ namespace cyviRix.Prm.BusinessObject
                  
                 // Check if value is DateTime.MinValue. If it is we don't need
                 // to convert to local time.                       
-                SetRowValue(emap.LastModifiedDate, dateTimeValue == DateTime.MinValue ? dateTimeValue : dateTimeValue.ToUniversalTime(), true);
+                SetRowValue("LastModifiedDate", dateTimeValue == DateTime.MinValue ? dateTimeValue : dateTimeValue.ToUniversalTime(), true);
             }
         }
 
@@ -433,11 +433,11 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return GetRowValue<Boolean>(emap.UseStatementCountSinceLastPayment, false);
+                return GetRowValue<Boolean>("UseStatementCountSinceLastPayment", false);
             }
             set
             {
-                SetRowValue(emap.UseStatementCountSinceLastPayment, value, false);
+                SetRowValue("UseStatementCountSinceLastPayment", value, false);
             }
         }
 
@@ -449,9 +449,9 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
+                return this.Context.EntityObjectLock.PerformUsingReadLock<Boolean?>(emap.TableName, () =>
                 {
-                    object value = Row[emap.UseStatementCountSinceLastPayment];
+                    object value = Row["UseStatementCountSinceLastPayment"];
                     if (value == DBNull.Value) return null;
 
                     return UseStatementCountSinceLastPayment;
@@ -462,7 +462,7 @@ namespace cyviRix.Prm.BusinessObject
                 this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate()
                 {
                     if (value.HasValue) UseStatementCountSinceLastPayment = value.Value;
-                    else Row[emap.UseStatementCountSinceLastPayment] = DBNull.Value;
+                    else Row["UseStatementCountSinceLastPayment"] = DBNull.Value;
                 });
             }
         }
@@ -476,11 +476,11 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return GetRowValue<Int32>(emap.StatmentCountSinceLastPayment, false);
+                return GetRowValue<Int32>("StatmentCountSinceLastPayment", false);
             }
             set
             {
-                SetRowValue(emap.StatmentCountSinceLastPayment, value, false);
+                SetRowValue("StatmentCountSinceLastPayment", value, false);
             }
         }
 
@@ -491,9 +491,9 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
+                return this.Context.EntityObjectLock.PerformUsingReadLock<Int32?>(emap.TableName, () =>
                 {
-                    object value = Row[emap.StatmentCountSinceLastPayment];
+                    object value = Row["StatmentCountSinceLastPayment"];
                     if (value == DBNull.Value) return null;
 
                     return StatmentCountSinceLastPayment;
@@ -504,7 +504,7 @@ namespace cyviRix.Prm.BusinessObject
                 this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate()
                 {
                     if (value.HasValue) StatmentCountSinceLastPayment = value.Value;
-                    else Row[emap.StatmentCountSinceLastPayment] = DBNull.Value;
+                    else Row["StatmentCountSinceLastPayment"] = DBNull.Value;
                 });
             }
         }
@@ -518,11 +518,11 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return GetRowValue<Int32>(emap.NumberOfDaysForResponseAfterLastStatmentDate, false);
+                return GetRowValue<Int32>("NumberOfDaysForResponseAfterLastStatmentDate", false);
             }
             set
             {
-                SetRowValue(emap.NumberOfDaysForResponseAfterLastStatmentDate, value, false);
+                SetRowValue("NumberOfDaysForResponseAfterLastStatmentDate", value, false);
             }
         }
 
@@ -534,9 +534,9 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
+                return this.Context.EntityObjectLock.PerformUsingReadLock<Int32?>(emap.TableName, () =>
                 {
-                    object value = Row[emap.NumberOfDaysForResponseAfterLastStatmentDate];
+                    object value = Row["NumberOfDaysForResponseAfterLastStatmentDate"];
                     if (value == DBNull.Value) return null;
 
                     return NumberOfDaysForResponseAfterLastStatmentDate;
@@ -547,7 +547,7 @@ namespace cyviRix.Prm.BusinessObject
                 this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate()
                 {
                     if (value.HasValue) NumberOfDaysForResponseAfterLastStatmentDate = value.Value;
-                    else Row[emap.NumberOfDaysForResponseAfterLastStatmentDate] = DBNull.Value;
+                    else Row["NumberOfDaysForResponseAfterLastStatmentDate"] = DBNull.Value;
                 });
             }
         }
@@ -565,7 +565,7 @@ namespace cyviRix.Prm.BusinessObject
                 // released.
                 object fk = this.Context.EntityObjectLock.PerformUsingReadLock<object>(emap.TableName, delegate()
                 {
-                    return Row[emap.FeeDefaultFinancialCenterUid];
+                    return Row["FeeDefaultFinancialCenterUid"];
                 });
 
                 // An unset key gives null instead of a lookup with DBNull.
@@ -575,7 +575,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 // Assigning a related object copies its FinancialCenterUid into
                 // FeeDefaultFinancialCenterUid through SetRelatedObject.
-                SetRelatedObject(value, emap.FeeDefaultFinancialCenterUid, FinancialCenterMap.FinancialCenterUid);
+                SetRelatedObject(value, "FeeDefaultFinancialCenterUid", "FinancialCenterUid");
             }
         }
 
@@ -588,7 +588,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate()
                 {				
-                    object fk = Row[emap.FeeDefaultFinancialCenterUid];
+                    object fk = Row["FeeDefaultFinancialCenterUid"];
 
                     if (fk != DBNull.Value)
                     {
@@ -603,7 +603,7 @@ namespace cyviRix.Prm.BusinessObject
             }
             set
             {
-                SetRelatedObject(value, emap.FeeDefaultFinancialCenterUid, FinancialCenterMap.FinancialCenterUid);
+                SetRelatedObject(value, "FeeDefaultFinancialCenterUid", "FinancialCenterUid");
             }
         }
 
@@ -618,14 +618,14 @@ namespace cyviRix.Prm.BusinessObject
             {
                 object fk = this.Context.EntityObjectLock.PerformUsingReadLock<object>(emap.TableName, delegate()
                 {
-                    return Row[emap.InitialCollectionStatusUid];
+                    return Row["InitialCollectionStatusUid"];
                 });
 
                 return fk != DBNull.Value ? (ListCollectionStatus)(GetRelatedObject("ListCollectionStatus", fk)) : null;
             }
             set
             {
-                SetRelatedObject(value, emap.InitialCollectionStatusUid, ListCollectionStatusMap.CollectionStatusUid);
+                SetRelatedObject(value, "InitialCollectionStatusUid", "CollectionStatusUid");
             }
         }
 
@@ -638,7 +638,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate()
                 {				
-                    object fk = Row[emap.InitialCollectionStatusUid];
+                    object fk = Row["InitialCollectionStatusUid"];
 
                     if (fk != DBNull.Value)
                     {
@@ -652,7 +652,7 @@ namespace cyviRix.Prm.BusinessObject
             }
             set
             {
-                SetRelatedObject(value, emap.InitialCollectionStatusUid, ListCollectionStatusMap.CollectionStatusUid);
+                SetRelatedObject(value, "InitialCollectionStatusUid", "CollectionStatusUid");
             }
         }
 
@@ -667,14 +667,14 @@ namespace cyviRix.Prm.BusinessObject
             {
                 object fk = this.Context.EntityObjectLock.PerformUsingReadLock<object>(emap.TableName, delegate()
                 {
-                    return Row[emap.FeeDefaultProcedureUid];
+                    return Row["FeeDefaultProcedureUid"];
                 });
 
                 return fk != DBNull.Value ? (ListProcedure)(GetRelatedObject("ListProcedure", fk)) : null;
             }
             set
             {
-                SetRelatedObject(value, emap.FeeDefaultProcedureUid, ListProcedureMap.ProcedureUid);
+                SetRelatedObject(value, "FeeDefaultProcedureUid", "ProcedureUid");
             }
         }
 
@@ -687,7 +687,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate()
                 {				
-                    object fk = Row[emap.FeeDefaultProcedureUid];
+                    object fk = Row["FeeDefaultProcedureUid"];
 
                     if (fk != DBNull.Value)
                     {
@@ -699,7 +699,7 @@ namespace cyviRix.Prm.BusinessObject
             }
             set
             {
-                SetRelatedObject(value, emap.FeeDefaultProcedureUid, ListProcedureMap.ProcedureUid);
+                SetRelatedObject(value, "FeeDefaultProcedureUid", "ProcedureUid");
             }
         }
 
@@ -714,14 +714,14 @@ namespace cyviRix.Prm.BusinessObject
             {
                 object fk = this.Context.EntityObjectLock.PerformUsingReadLock<object>(emap.TableName, delegate()
                 {
-                    return Row[emap.FeeDefaultServiceSiteUid];
+                    return Row["FeeDefaultServiceSiteUid"];
                 });
 
                 return fk != DBNull.Value ? (ListServiceSite)(GetRelatedObject("ListServiceSite", fk)) : null;
             }
             set
             {
-                SetRelatedObject(value, emap.FeeDefaultServiceSiteUid, ListServiceSiteMap.ServiceSiteUid);
+                SetRelatedObject(value, "FeeDefaultServiceSiteUid", "ServiceSiteUid");
             }
         }
 
@@ -734,7 +734,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate()
                 {				
-                    object fk = Row[emap.FeeDefaultServiceSiteUid];
+                    object fk = Row["FeeDefaultServiceSiteUid"];
 
                     if (fk != DBNull.Value)
                     {
@@ -746,7 +746,7 @@ namespace cyviRix.Prm.BusinessObject
             }
             set
             {
-                SetRelatedObject(value, emap.FeeDefaultServiceSiteUid, ListServiceSiteMap.ServiceSiteUid);
+                SetRelatedObject(value, "FeeDefaultServiceSiteUid", "ServiceSiteUid");
             }
         }
 
@@ -761,7 +761,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 object fk = this.Context.EntityObjectLock.PerformUsingReadLock<object>(emap.TableName, delegate()
                 {
-                    return Row[emap.FeeDefaultProviderUid];
+                    return Row["FeeDefaultProviderUid"];
                 });
 
                 return fk != DBNull.Value ? (Provider)(GetRelatedObject("Provider", fk)) : null;
@@ -769,7 +769,7 @@ namespace cyviRix.Prm.BusinessObject
             set
             {
                 // The provider key is matched against the provider's PersonUid column.
-                SetRelatedObject(value, emap.FeeDefaultProviderUid, ProviderMap.PersonUid);
+                SetRelatedObject(value, "FeeDefaultProviderUid", "PersonUid");
             }
         }
 
@@ -782,7 +782,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate()
                 {				
-                    object fk = Row[emap.FeeDefaultProviderUid];
+                    object fk = Row["FeeDefaultProviderUid"];
 
                     if (fk != DBNull.Value)
                     {
@@ -794,7 +794,7 @@ namespace cyviRix.Prm.BusinessObject
             }
             set
             {
-                SetRelatedObject(value, emap.FeeDefaultProviderUid, ProviderMap.PersonUid);
+                SetRelatedObject(value, "FeeDefaultProviderUid", "PersonUid");
             }
         }
 
@@ -809,7 +809,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 object fk = this.Context.EntityObjectLock.PerformUsingReadLock<object>(emap.TableName, delegate()
                 {
-                    return Row[emap.OverrideProcedureUid];
+                    return Row["OverrideProcedureUid"];
                 });
 
                 // OverrideProcedure resolves through the same "ListProcedure" relation name as
@@ -818,7 +818,7 @@ namespace cyviRix.Prm.BusinessObject
             }
             set
             {
-                SetRelatedObject(value, emap.OverrideProcedureUid, ListProcedureMap.ProcedureUid);
+                SetRelatedObject(value, "OverrideProcedureUid", "ProcedureUid");
             }
         }
 
@@ -831,7 +831,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate()
                 {				
-                    object fk = Row[emap.OverrideProcedureUid];
+                    object fk = Row["OverrideProcedureUid"];
 
                     if (fk != DBNull.Value)
                     {
@@ -843,7 +843,7 @@ namespace cyviRix.Prm.BusinessObject
             }
             set
             {
-                SetRelatedObject(value, emap.OverrideProcedureUid, ListProcedureMap.ProcedureUid);
+                SetRelatedObject(value, "OverrideProcedureUid", "ProcedureUid");
             }
         }
 
@@ -862,25 +862,25 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     // Only the listed column names are checked; any other name, including relation
                     // names, returns false and is never treated as null.
-                    return propName == emap.CollectionStatusGlobalUid ? Row[emap.CollectionStatusGlobalUid] == DBNull.Value :
-                            propName == emap.ExternalID ? Row[emap.ExternalID] == DBNull.Value :
-                            propName == emap.Name ? Row[emap.Name] == DBNull.Value :
-                            propName == emap.InitialCollectionStatusUid ? Row[emap.InitialCollectionStatusUid] == DBNull.Value :
-                            propName == emap.GlobalSufficientPercentage ? Row[emap.GlobalSufficientPercentage] == DBNull.Value :
-                            propName == emap.PatientLiabilityDays ? Row[emap.PatientLiabilityDays] == DBNull.Value :
-                            propName == emap.OverrideProcedureUid ? Row[emap.OverrideProcedureUid] == DBNull.Value :
-                            propName == emap.FeeDefaultProcedureUid ? Row[emap.FeeDefaultProcedureUid] == DBNull.Value :
-                            propName == emap.FeeDefaultProviderUid ? Row[emap.FeeDefaultProviderUid] == DBNull.Value :
-                            propName == emap.FeeDefaultFinancialCenterUid ? Row[emap.FeeDefaultFinancialCenterUid] == DBNull.Value :
-                            propName == emap.FeeDefaultServiceSiteUid ? Row[emap.FeeDefaultServiceSiteUid] == DBNull.Value :
-                            propName == emap.FeeBatchOwnerUid ? Row[emap.FeeBatchOwnerUid] == DBNull.Value :
-                            propName == emap.FeeNamingPrefix ? Row[emap.FeeNamingPrefix] == DBNull.Value :
-                            propName == emap.UserDefined ? Row[emap.UserDefined] == DBNull.Value :
-                            propName == emap.LastModifiedByUid ? Row[emap.LastModifiedByUid] == DBNull.Value :
-                            propName == emap.LastModifiedDate ? Row[emap.LastModifiedDate] == DBNull.Value :
-                            propName == emap.UseStatementCountSinceLastPayment ? Row[emap.UseStatementCountSinceLastPayment] == DBNull.Value :
-                            propName == emap.StatmentCountSinceLastPayment ? Row[emap.StatmentCountSinceLastPayment] == DBNull.Value :
-                            propName == emap.NumberOfDaysForResponseAfterLastStatmentDate ? Row[emap.NumberOfDaysForResponseAfterLastStatmentDate] == DBNull.Value :
+                    return propName == "CollectionStatusGlobalUid" ? Row["CollectionStatusGlobalUid"] == DBNull.Value :
+                            propName == "ExternalID" ? Row["ExternalID"] == DBNull.Value :
+                            propName == "Name" ? Row["Name"] == DBNull.Value :
+                            propName == "InitialCollectionStatusUid" ? Row["InitialCollectionStatusUid"] == DBNull.Value :
+                            propName == "GlobalSufficientPercentage" ? Row["GlobalSufficientPercentage"] == DBNull.Value :
+                            propName == "PatientLiabilityDays" ? Row["PatientLiabilityDays"] == DBNull.Value :
+                            propName == "OverrideProcedureUid" ? Row["OverrideProcedureUid"] == DBNull.Value :
+                            propName == "FeeDefaultProcedureUid" ? Row["FeeDefaultProcedureUid"] == DBNull.Value :
+                            propName == "FeeDefaultProviderUid" ? Row["FeeDefaultProviderUid"] == DBNull.Value :
+                            propName == "FeeDefaultFinancialCenterUid" ? Row["FeeDefaultFinancialCenterUid"] == DBNull.Value :
+                            propName == "FeeDefaultServiceSiteUid" ? Row["FeeDefaultServiceSiteUid"] == DBNull.Value :
+                            propName == "FeeBatchOwnerUid" ? Row["FeeBatchOwnerUid"] == DBNull.Value :
+                            propName == "FeeNamingPrefix" ? Row["FeeNamingPrefix"] == DBNull.Value :
+                            propName == "UserDefined" ? Row["UserDefined"] == DBNull.Value :
+                            propName == "LastModifiedByUid" ? Row["LastModifiedByUid"] == DBNull.Value :
+                            propName == "LastModifiedDate" ? Row["LastModifiedDate"] == DBNull.Value :
+                            propName == "UseStatementCountSinceLastPayment" ? Row["UseStatementCountSinceLastPayment"] == DBNull.Value :
+                            propName == "StatmentCountSinceLastPayment" ? Row["StatmentCountSinceLastPayment"] == DBNull.Value :
+                            propName == "NumberOfDaysForResponseAfterLastStatmentDate" ? Row["NumberOfDaysForResponseAfterLastStatmentDate"] == DBNull.Value :
                             false;
                     });
         }
@@ -900,9 +900,9 @@ namespace cyviRix.Prm.BusinessObject
             {
                 // Only the key, Name and UserDefined are required; every settings and fee default
                 // column may stay DBNull.
-                return Row[emap.CollectionStatusGlobalUid] != DBNull.Value &&
-                        Row[emap.Name] != DBNull.Value &&
-                        Row[emap.UserDefined] != DBNull.Value;
+                return Row["CollectionStatusGlobalUid"] != DBNull.Value &&
+                        Row["Name"] != DBNull.Value &&
+                        Row["UserDefined"] != DBNull.Value;
             }
         }
         
@@ -948,17 +948,17 @@ namespace cyviRix.Prm.BusinessObject
 				case ("CollectionStatusGlobalUid"):
 					return this.CollectionStatusGlobalUid;
 				case ("ExternalID"):
-					return this.Row[emap.ExternalID] != DBNull.Value ? this.ExternalID : null;
+					return this.Row["ExternalID"] != DBNull.Value ? this.ExternalID : null;
 				case ("Name"):
-					return this.Row[emap.Name] != DBNull.Value ? this.Name : null;
+					return this.Row["Name"] != DBNull.Value ? this.Name : null;
 				case ("InitialCollectionStatusUid"):
 					return this.InitialCollectionStatusUid;
 				case ("GlobalSufficientPercentage"):
 					// The "as Int32?" cast makes both branches the same type, so an unset value
 					// boxes to null instead of a default integer.
-					return this.Row[emap.GlobalSufficientPercentage] != DBNull.Value ? this.GlobalSufficientPercentage : null as Int32?;
+					return this.Row["GlobalSufficientPercentage"] != DBNull.Value ? this.GlobalSufficientPercentage : null as Int32?;
 				case ("PatientLiabilityDays"):
-					return this.Row[emap.PatientLiabilityDays] != DBNull.Value ? this.PatientLiabilityDays : null as Int32?;
+					return this.Row["PatientLiabilityDays"] != DBNull.Value ? this.PatientLiabilityDays : null as Int32?;
 				case ("OverrideProcedureUid"):
 					return this.OverrideProcedureUid;
 				case ("FeeDefaultProcedureUid"):
@@ -972,20 +972,20 @@ namespace cyviRix.Prm.BusinessObject
 				case ("FeeBatchOwnerUid"):
 					return this.FeeBatchOwnerUid;
 				case ("FeeNamingPrefix"):
-					return this.Row[emap.FeeNamingPrefix] != DBNull.Value ? this.FeeNamingPrefix : null;
+					return this.Row["FeeNamingPrefix"] != DBNull.Value ? this.FeeNamingPrefix : null;
 				case ("UserDefined"):
-					return this.Row[emap.UserDefined] != DBNull.Value ? this.UserDefined : null as Int16?;
+					return this.Row["UserDefined"] != DBNull.Value ? this.UserDefined : null as Int16?;
 				case ("LastModifiedByUid"):
 					return this.LastModifiedByUid;
 				case ("LastModifiedDate"):
 					// LastModifiedDate comes back as local time through its getter.
-					return this.Row[emap.LastModifiedDate] != DBNull.Value ? this.LastModifiedDate : null as DateTime?;
+					return this.Row["LastModifiedDate"] != DBNull.Value ? this.LastModifiedDate : null as DateTime?;
 				case ("UseStatementCountSinceLastPayment"):
-					return this.Row[emap.UseStatementCountSinceLastPayment] != DBNull.Value ? this.UseStatementCountSinceLastPayment : null as Boolean?;
+					return this.Row["UseStatementCountSinceLastPayment"] != DBNull.Value ? this.UseStatementCountSinceLastPayment : null as Boolean?;
 				case ("StatmentCountSinceLastPayment"):
-					return this.Row[emap.StatmentCountSinceLastPayment] != DBNull.Value ? this.StatmentCountSinceLastPayment : null as Int32?;
+					return this.Row["StatmentCountSinceLastPayment"] != DBNull.Value ? this.StatmentCountSinceLastPayment : null as Int32?;
 				case ("NumberOfDaysForResponseAfterLastStatmentDate"):
-					return this.Row[emap.NumberOfDaysForResponseAfterLastStatmentDate] != DBNull.Value ? this.NumberOfDaysForResponseAfterLastStatmentDate : null as Int32?;
+					return this.Row["NumberOfDaysForResponseAfterLastStatmentDate"] != DBNull.Value ? this.NumberOfDaysForResponseAfterLastStatmentDate : null as Int32?;
 				case ("FeeDefaultFinancialCenter"):
 					return this.FeeDefaultFinancialCenter;
 				case ("InitialCollectionStatus"):
@@ -1043,24 +1043,24 @@ namespace cyviRix.Prm.BusinessObject
 				case ("ExternalID"):
 					// Clearing takes the write lock directly because it writes the row without
 					// going through the property setter.
-					if (value == null) {this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[emap.ExternalID] = DBNull.Value); break;}
+					if (value == null) {this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["ExternalID"] = DBNull.Value); break;}
 					this.ExternalID = (String)Convert.ChangeType(value, typeof(String));
 					break;
 				case ("Name"):
-					if (value == null) {this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[emap.Name] = DBNull.Value); break;}
+					if (value == null) {this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Name"] = DBNull.Value); break;}
 					this.Name = (String)Convert.ChangeType(value, typeof(String));
 					break;
 				case ("InitialCollectionStatusUid"):
 					this.InitialCollectionStatusUid = (Guid)Convert.ChangeType(value ?? Guid.Empty, typeof(Guid));
 					break;
 				case ("GlobalSufficientPercentage"):
-					if (value == null) {this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[emap.GlobalSufficientPercentage] = DBNull.Value); break;}
+					if (value == null) {this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["GlobalSufficientPercentage"] = DBNull.Value); break;}
 					// Convert.ChangeType accepts strings and other numeric types; text that does
 					// not parse throws, and out-of-range numbers throw OverflowException.
 					this.GlobalSufficientPercentage = (Int32)Convert.ChangeType(value, typeof(Int32));
 					break;
 				case ("PatientLiabilityDays"):
-					if (value == null) {this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[emap.PatientLiabilityDays] = DBNull.Value); break;}
+					if (value == null) {this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["PatientLiabilityDays"] = DBNull.Value); break;}
 					this.PatientLiabilityDays = (Int32)Convert.ChangeType(value, typeof(Int32));
 					break;
 				case ("OverrideProcedureUid"):
@@ -1082,11 +1082,11 @@ namespace cyviRix.Prm.BusinessObject
 					this.FeeBatchOwnerUid = (Guid)Convert.ChangeType(value ?? Guid.Empty, typeof(Guid));
 					break;
 				case ("FeeNamingPrefix"):
-					if (value == null) {this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[emap.FeeNamingPrefix] = DBNull.Value); break;}
+					if (value == null) {this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["FeeNamingPrefix"] = DBNull.Value); break;}
 					this.FeeNamingPrefix = (String)Convert.ChangeType(value, typeof(String));
 					break;
 				case ("UserDefined"):
-					if (value == null) {this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[emap.UserDefined] = DBNull.Value); break;}
+					if (value == null) {this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["UserDefined"] = DBNull.Value); break;}
 					// Values outside the Int16 range throw OverflowException during the
 					// conversion.
 					this.UserDefined = (Int16)Convert.ChangeType(value, typeof(Int16));
@@ -1095,24 +1095,24 @@ namespace cyviRix.Prm.BusinessObject
 					this.LastModifiedByUid = (Guid)Convert.ChangeType(value ?? Guid.Empty, typeof(Guid));
 					break;
 				case ("LastModifiedDate"):
-					if (value == null) {this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[emap.LastModifiedDate] = DBNull.Value); break;}
+					if (value == null) {this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); break;}
 					// LastModifiedDate is converted to UTC here and the property setter converts
 					// again; for a Local value the second call leaves it unchanged, but an
 					// Unspecified value is treated as local by each call, so it is shifted twice.
 					this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
 					break;
 				case ("UseStatementCountSinceLastPayment"):
-					if (value == null) {this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[emap.UseStatementCountSinceLastPayment] = DBNull.Value); break;}
+					if (value == null) {this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["UseStatementCountSinceLastPayment"] = DBNull.Value); break;}
 					// Boolean conversion accepts "True"/"False" strings and numbers, where any
 					// non-zero number is true.
 					this.UseStatementCountSinceLastPayment = (Boolean)Convert.ChangeType(value, typeof(Boolean));
 					break;
 				case ("StatmentCountSinceLastPayment"):
-					if (value == null) {this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[emap.StatmentCountSinceLastPayment] = DBNull.Value); break;}
+					if (value == null) {this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["StatmentCountSinceLastPayment"] = DBNull.Value); break;}
 					this.StatmentCountSinceLastPayment = (Int32)Convert.ChangeType(value, typeof(Int32));
 					break;
 				case ("NumberOfDaysForResponseAfterLastStatmentDate"):
-					if (value == null) {this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[emap.NumberOfDaysForResponseAfterLastStatmentDate] = DBNull.Value); break;}
+					if (value == null) {this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["NumberOfDaysForResponseAfterLastStatmentDate"] = DBNull.Value); break;}
 					this.NumberOfDaysForResponseAfterLastStatmentDate = (Int32)Convert.ChangeType(value, typeof(Int32));
 					break;
                 default:                

@@ -36,7 +36,7 @@ namespace cyviRix.Prm.BusinessObject {
 			return base.FindObject(new object[]{arg0});
 		}
 
-		public override Neo.Core.IEntityObjectList<CollectionStatusGlobal> Find(Neo.Core.Qualifier q) {
+		public new Neo.Core.IEntityObjectList<CollectionStatusGlobal> Find(Neo.Core.Qualifier q) {
 			return base.Find(q);
 		}
 		/// <summary>

@@ -5,12 +5,8 @@ using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Diagnostics.CodeAnalysis;
 using Neo.Core;
-using Neo.Core.SystemObject;
-using Neo.Core.SystemObjectBase;
 using Neo.Core.Util;
 using Neo.Framework;
-using cyviRix.Common.Foundation;
-using cyviRix.Common.FoundationBase;
 namespace cyviRix.Prm.BusinessObject {
 	/// <summary>
 	/// This class is the map for the CollectionStatusGlobal EO.

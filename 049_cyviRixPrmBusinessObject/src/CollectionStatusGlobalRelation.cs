@@ -2,7 +2,6 @@ using System.Data;
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using Neo.Core;
-using Neo.Core.SystemObjectBase;
 using Neo.Framework;
 namespace cyviRix.Prm.BusinessObject {
 	/// <summary>

@@ -4,7 +4,6 @@ using System.Data;
 using Neo;
 using Neo.Core;
 using Neo.Framework;
-using Neo.ApplicationFramework.Interfaces;
 
 
 namespace cyviRix.Prm.BusinessObject

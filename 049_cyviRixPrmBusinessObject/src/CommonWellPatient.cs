@@ -3,19 +3,9 @@ using System.Data;
 using Neo;
 using Neo.Core;
 using Neo.Framework;
-using Neo.ApplicationFramework.Interfaces;
 
-using Sunrise.Cpf.BusinessObject;
-using Sunrise.Cpf.Interface;
-using Sunrise.Cpf.DalObject;
-using Sunrise.Common.SecurityInterface;
 
-using cyviRix.Prm.DalObject;
-using cyviRix.Prm.Common;
 using cyviRix.Framework;
-using Neo.Core.Validation;
-using Neo.Core.Identity;
-using Neo.Core.Logging;
 
 
 namespace cyviRix.Prm.BusinessObject

@@ -4,7 +4,6 @@ using Neo.Core;
 using Neo.Framework;
 using Neo.Core.Util;
 using System.Data;
-using cyviRix.Utilities;
 using System.Reflection;
 
 namespace cyviRix.Prm.BusinessObject

@@ -6,7 +6,6 @@ using Neo.Core;
 using Neo.Framework;
 using Neo.Core.Util;
 using System.Data;
-using cyviRix.Utilities;
 
 namespace cyviRix.Prm.BusinessObject
 {

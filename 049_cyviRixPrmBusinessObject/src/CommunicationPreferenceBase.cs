@@ -5,7 +5,6 @@ using System.Data;
 using System.Diagnostics.CodeAnalysis;
 using Neo.Framework;
 using Neo.Core;
-using Neo.Core.Collections;
 using System.Data.SqlTypes;
 using System.Xml.Serialization;
 
@@ -93,7 +92,7 @@ namespace cyviRix.Prm.BusinessObject
         /// </summary>
         public virtual System.Nullable<System.Boolean> OptOutNull
         {
-            get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { object rowVal = Row["OptOut"]; if (rowVal == System.DBNull.Value) return null; else return OptOut; }); }
+            get { return Context.EntityObjectLock.PerformUsingReadLock<System.Nullable<System.Boolean>>(emap.TableName, () => { object rowVal = Row["OptOut"]; if (rowVal == System.DBNull.Value) return null; else return OptOut; }); }
             set { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { if (value == null) Row["OptOut"] = System.DBNull.Value; else OptOut = (System.Boolean)value; }); }
         }
 

@@ -4,7 +4,6 @@ using System;
 using System.Diagnostics.CodeAnalysis;
 using Neo.Framework;
 using Neo.Core;
-using Neo.Core.Collections;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -3,10 +3,7 @@
 using System.Data;
 using System.Diagnostics.CodeAnalysis;
 using Neo.Core;
-using Neo.Core.Sql;
-using Neo.Core.SqlClient;
 using Neo.Framework;
-using Neo.Core.Collections;
 using System.Collections;
 
 namespace cyviRix.Prm.BusinessObject

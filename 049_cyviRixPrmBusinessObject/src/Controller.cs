@@ -380,7 +380,7 @@ namespace cyviRix.Prm.BusinessObject
                 // The DBNull test and the typed read both run under the table read lock, so the
                 // row cannot change between the check and the read. A DBNull column gives null
                 // rather than the non-nullable BitValue, which cannot represent a missing value.
-                return this.Context.EntityObjectLock.PerformUsingReadLock(EntityMap.TableName, delegate()
+                return this.Context.EntityObjectLock.PerformUsingReadLock<long?>(EntityMap.TableName, delegate()
                 {
                     // This checks the raw row value because BitValue alone cannot tell a stored
                     // null from a real value.
@@ -931,7 +931,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 // This is the nullable form of DownloadeMedHx: DBNull maps to null, and any other
                 // value goes through the typed getter inside the same read lock.
-                return this.Context.EntityObjectLock.PerformUsingReadLock(EntityMap.TableName, delegate()
+                return this.Context.EntityObjectLock.PerformUsingReadLock<bool?>(EntityMap.TableName, delegate()
                 {
                     object value = Row["DownloadeMedHx"];
                     if (value == DBNull.Value)
@@ -960,7 +960,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 // This is the nullable form of LastSuccessfulDate. It returns null only when the
                 // column holds DBNull.
-                return this.Context.EntityObjectLock.PerformUsingReadLock(EntityMap.TableName, delegate()
+                return this.Context.EntityObjectLock.PerformUsingReadLock<bool?>(EntityMap.TableName, delegate()
                 {
                     object value = Row["LastSuccessfulDate"];
                     if (value == DBNull.Value)
@@ -989,7 +989,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 // This is the nullable form of DownloadPreviuos. It returns null only when the
                 // column holds DBNull.
-                return this.Context.EntityObjectLock.PerformUsingReadLock(EntityMap.TableName, delegate()
+                return this.Context.EntityObjectLock.PerformUsingReadLock<bool?>(EntityMap.TableName, delegate()
                 {
                     object value = Row["DownloadPreviuos"];
                     if (value == DBNull.Value)
@@ -1018,7 +1018,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 // This is the nullable form of MonthstoDownload. DBNull gives null, so a stored 0
                 // stays distinct from a missing value.
-                return this.Context.EntityObjectLock.PerformUsingReadLock(EntityMap.TableName, delegate()
+                return this.Context.EntityObjectLock.PerformUsingReadLock<short?>(EntityMap.TableName, delegate()
                 {
                     object value = Row["MonthstoDownload"];
                     if (value == DBNull.Value)
@@ -1047,7 +1047,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 // This is the nullable form of DownloadRxBenefits. It returns null only when the
                 // column holds DBNull.
-                return this.Context.EntityObjectLock.PerformUsingReadLock(EntityMap.TableName, delegate()
+                return this.Context.EntityObjectLock.PerformUsingReadLock<bool?>(EntityMap.TableName, delegate()
                 {
                     object value = Row["DownloadRxBenefits"];
                     if (value == DBNull.Value)
@@ -1076,7 +1076,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 // This is the nullable form of DAWIgnoreMatch. It returns null only when the
                 // column holds DBNull.
-                return this.Context.EntityObjectLock.PerformUsingReadLock(EntityMap.TableName, delegate()
+                return this.Context.EntityObjectLock.PerformUsingReadLock<bool?>(EntityMap.TableName, delegate()
                 {
                     object value = Row["DAWIgnoreMatch"];
                     if (value == DBNull.Value)

@@ -3,12 +3,8 @@ namespace cyviRix.Prm.BusinessObject {
 	using System.Runtime;
 	using System.Data;
 	using System.Windows.Forms;
-	using cyviRix.Framework.General;
-	using Framework = cyviRix.Framework.General;
 	using Neo.Framework;
-	using Neo.Reporting;
 	using cyviRix.Framework;
-	using cyviRix.Framework.Core;
 	using cyviRix.Framework.Reporting;
 	using cyviRix.Prm.BusinessObject.Interfaces;
 

@@ -3,7 +3,6 @@ namespace cyviRix.Prm.BusinessObject
 	using System;
 
 	using Neo.Core;
-	using Neo.Core.Collections;
 	using Neo.Core.Util;
 	using Neo.Framework;
 

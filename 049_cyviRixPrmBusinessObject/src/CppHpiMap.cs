@@ -6,11 +6,8 @@ using System.Diagnostics.CodeAnalysis;
 using System.Linq;
 
 using Neo.Core;
-using Neo.Core.CacheService;
-using Neo.Core.Configuration;
 using Neo.Framework;
 using Neo.Core.Util;
-using Neo.Framework.UserDefinedFields;
 using System.Data;
 
 namespace cyviRix.Prm.BusinessObject

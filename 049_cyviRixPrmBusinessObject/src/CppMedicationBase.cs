@@ -4,7 +4,6 @@ using System.Diagnostics.CodeAnalysis;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Framework.UserDefinedFields;
 
 namespace cyviRix.Prm.BusinessObject
 {
@@ -24,7 +23,7 @@ namespace cyviRix.Prm.BusinessObject
             #region Default Value Initialization
             if (IsCreated)
             {
-                emap.TableName.PerformUsingWriteLock(Context.EntityObjectLock, () =>
+                Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () =>
                 {
                     if (Row["CppMedicationUid"] == DBNull.Value)
                         Row["CppMedicationUid"] = Guid.NewGuid();
@@ -90,7 +89,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return emap.TableName.PerformUsingReadLock(Context.EntityObjectLock, () =>
+                return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
                 {
                     object readVal = Row["FDB_HIC_SEQN"];
                     if (readVal == DBNull.Value)
@@ -101,7 +100,7 @@ namespace cyviRix.Prm.BusinessObject
             }
             set
             {
-                emap.TableName.PerformUsingWriteLock(Context.EntityObjectLock, () =>
+                Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () =>
                 {
                     // Assigning the non-null value goes through FDB_HIC_SEQN, which nests another
                     // row write inside this write lock.
@@ -158,7 +157,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                object useVal = emap.TableName.PerformUsingReadLock(Context.EntityObjectLock, () =>
+                object useVal = Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
                 {
                     return Row["CppUid"];
                 });
@@ -181,7 +180,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return emap.TableName.PerformUsingReadLock(Context.EntityObjectLock, () =>
+                return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
                 {
                     object foreignKeyVal = Row["CppUid"];
                     if (foreignKeyVal != DBNull.Value)
@@ -200,7 +199,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                object useVal = emap.TableName.PerformUsingReadLock(Context.EntityObjectLock, () =>
+                object useVal = Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
                 {
                     return Row["MedicationSIGUid"];
                 });
@@ -219,7 +218,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return emap.TableName.PerformUsingReadLock(Context.EntityObjectLock, () =>
+                return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
                 {
                     object foreignKeyVal = Row["MedicationSIGUid"];
                     if (foreignKeyVal != DBNull.Value)
@@ -246,7 +245,7 @@ namespace cyviRix.Prm.BusinessObject
         /// </summary>
         public override bool IsDBNullValue(string propName)
         {
-            return emap.TableName.PerformUsingReadLock(Context.EntityObjectLock, () =>
+            return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
             {
                 switch (propName)
                 {
@@ -313,14 +312,14 @@ namespace cyviRix.Prm.BusinessObject
                 case "CppMedicationUid": CppMedicationUid = (System.Guid)Convert.ChangeType((value ?? (object)Guid.Empty), typeof(System.Guid)); break;
                 case "CppUid": CppUid = (System.Guid)Convert.ChangeType((value ?? (object)Guid.Empty), typeof(System.Guid)); break;
                 case "MedicationSIGUid": MedicationSIGUid = (System.Guid)Convert.ChangeType((value ?? (object)Guid.Empty), typeof(System.Guid)); break;
-                case "Name": if (value == null) emap.TableName.PerformUsingWriteLock(Context.EntityObjectLock, () => Row["Name"] = DBNull.Value); else Name = (System.String)Convert.ChangeType(value, typeof(System.String)); break;
-                case "FDB_HIC_SEQN": if (value == null) emap.TableName.PerformUsingWriteLock(Context.EntityObjectLock, () => Row["FDB_HIC_SEQN"] = DBNull.Value); else FDB_HIC_SEQN = (System.Int32)Convert.ChangeType(value, typeof(System.Int32)); break;
-                case "DisplayOrder": if (value == null) emap.TableName.PerformUsingWriteLock(Context.EntityObjectLock, () => Row["DisplayOrder"] = DBNull.Value); else DisplayOrder = (System.Int32)Convert.ChangeType(value, typeof(System.Int32)); break;
+                case "Name": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Name"] = DBNull.Value); else Name = (System.String)Convert.ChangeType(value, typeof(System.String)); break;
+                case "FDB_HIC_SEQN": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["FDB_HIC_SEQN"] = DBNull.Value); else FDB_HIC_SEQN = (System.Int32)Convert.ChangeType(value, typeof(System.Int32)); break;
+                case "DisplayOrder": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["DisplayOrder"] = DBNull.Value); else DisplayOrder = (System.Int32)Convert.ChangeType(value, typeof(System.Int32)); break;
                 case "LastModifiedByUid": LastModifiedByUid = (System.Guid)Convert.ChangeType((value ?? (object)Guid.Empty), typeof(System.Guid)); break;
                 // The value is converted to UTC here, and the LastModifiedDate setter converts it
                 // again. For a Utc-kind DateTime the second conversion leaves it unchanged.
-                case "LastModifiedDate": if (value == null) emap.TableName.PerformUsingWriteLock(Context.EntityObjectLock, () => Row["LastModifiedDate"] = DBNull.Value); else LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); break;
-                case "UserDefined": if (value == null) emap.TableName.PerformUsingWriteLock(Context.EntityObjectLock, () => Row["UserDefined"] = DBNull.Value); else UserDefined = (System.Int16)Convert.ChangeType(value, typeof(System.Int16)); break;
+                case "LastModifiedDate": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); else LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); break;
+                case "UserDefined": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["UserDefined"] = DBNull.Value); else UserDefined = (System.Int16)Convert.ChangeType(value, typeof(System.Int16)); break;
                 default: base.SetProperty(propName, value); break;
             }
         }

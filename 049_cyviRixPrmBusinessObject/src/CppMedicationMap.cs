@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Data;
 using System.Diagnostics.CodeAnalysis;
-using Neo.ApplicationFramework.Interfaces;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Diagnostics.CodeAnalysis;
-using Neo.ApplicationFramework.Interfaces;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;

@@ -1,6 +1,5 @@
 using System;
 using System.Diagnostics.CodeAnalysis;
-using Neo.ApplicationFramework.Interfaces;
 using Neo.Core;
 using Neo.Framework;
 

@@ -1,7 +1,6 @@
 using System.Collections;
 using System.Data;
 using System.Diagnostics.CodeAnalysis;
-using Neo.ApplicationFramework.Interfaces;
 using Neo.Core;
 using Neo.Framework;
 

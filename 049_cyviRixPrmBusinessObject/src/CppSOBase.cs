@@ -19,7 +19,7 @@ namespace cyviRix.Prm.BusinessObject
             // DBNull. Values the caller already set are kept, and loaded rows are left unchanged.
             if (IsCreated)
             {
-                EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () =>
+                EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () =>
                 {
                 if (Row["CppSOUid"] == DBNull.Value)
                 {
@@ -122,7 +122,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 // The key is read under the read lock, but the related object is fetched after the
                 // lock is released.
-                var value = EntityObjectLock.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () =>
+                var value = EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () =>
                 {
                     return Row["CppUid"];
                 });
@@ -142,7 +142,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-               return EntityObjectLock.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () =>
+               return EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () =>
                {
                var value = Row["CppUid"];
                if (value != DBNull.Value)
@@ -164,7 +164,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                var value = EntityObjectLock.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () =>
+                var value = EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () =>
                 {
                     return Row["ProcedureUid"];
                 });
@@ -184,7 +184,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-               return EntityObjectLock.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () =>
+               return EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () =>
                {
                var value = Row["ProcedureUid"];
                if (value != DBNull.Value)
@@ -208,7 +208,7 @@ namespace cyviRix.Prm.BusinessObject
         /// </summary>
         public override Boolean IsDBNullValue(string propName)
         {
-            return EntityObjectLock.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () =>
+            return EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () =>
             {
                 switch (propName)
                 {
@@ -274,7 +274,7 @@ namespace cyviRix.Prm.BusinessObject
                 // the typed setter.
                 case "Name": if (value == null)
                     {
-                        EntityObjectLock.PerformUsingWriteLock<object>(Context.EntityObjectLock, emap.TableName, () =>
+                        EntityObjectLockExtension.PerformUsingWriteLock<object>(Context.EntityObjectLock, emap.TableName, () =>
                         {
                         return Row["Name"] = System.DBNull.Value;
                         }); break;
@@ -282,7 +282,7 @@ namespace cyviRix.Prm.BusinessObject
                     Name = (string) Convert.ChangeType(value, typeof(string)); break;
                 case "DisplayOrder": if (value == null)
                     {
-                        EntityObjectLock.PerformUsingWriteLock<object>(Context.EntityObjectLock, emap.TableName, () =>
+                        EntityObjectLockExtension.PerformUsingWriteLock<object>(Context.EntityObjectLock, emap.TableName, () =>
                         {
                         return Row["DisplayOrder"] = System.DBNull.Value;
                         }); break;
@@ -291,7 +291,7 @@ namespace cyviRix.Prm.BusinessObject
                 case "LastModifiedByUid": LastModifiedByUid = (Guid) Convert.ChangeType((value == null) ? Guid.Empty : value, typeof(Guid)); break;
                 case "LastModifiedDate": if (value == null)
                     {
-                        EntityObjectLock.PerformUsingWriteLock<object>(Context.EntityObjectLock, emap.TableName, () =>
+                        EntityObjectLockExtension.PerformUsingWriteLock<object>(Context.EntityObjectLock, emap.TableName, () =>
                         {
                         return Row["LastModifiedDate"] = System.DBNull.Value;
                         }); break;
@@ -301,7 +301,7 @@ namespace cyviRix.Prm.BusinessObject
                     LastModifiedDate = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); break;
                 case "UserDefined": if (value == null)
                     {
-                        EntityObjectLock.PerformUsingWriteLock<object>(Context.EntityObjectLock, emap.TableName, () =>
+                        EntityObjectLockExtension.PerformUsingWriteLock<object>(Context.EntityObjectLock, emap.TableName, () =>
                         {
                         return Row["UserDefined"] = System.DBNull.Value;
                         }); break;

@@ -5,7 +5,6 @@ using System.Collections;
 using Neo.Framework;
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Core.Siesta;
 using System.Collections.Specialized;
 
 namespace cyviRix.Prm.BusinessObject {

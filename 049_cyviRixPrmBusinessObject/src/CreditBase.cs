@@ -1,4 +1,3 @@
-using cyviRix.Shared.Localization;
 using System;
 using System.Data;
 using Neo.Core;

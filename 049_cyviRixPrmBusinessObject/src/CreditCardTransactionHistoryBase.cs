@@ -8,7 +8,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Reflection;
 using Neo.Framework;
 using Neo.Core;
-using Neo.Data;
 
 namespace cyviRix.Prm.BusinessObject {
     /// <summary>

@@ -4,15 +4,8 @@ using System;
 using System.Data.SqlClient;
 using System.Reflection;
 using System.Data;
-using Neo.Metadata;
 using Neo.Framework;
 using Neo.Core;
-using Neo.Core.Messaging;
-using cyviRix.Core.BusinessObject;
-using cyviRix.Reporting.BusinessObject;
-using cyviRix.Reporting.BusinessObject.cyviRixReports;
-using emap = Neo.Core.ObjectContext.EntityMapFactory;
-using LayerMap = Neo.Core.ObjectContext.LayerMapFactory;
 
 
 namespace cyviRix.Prm.BusinessObject
@@ -36,7 +29,7 @@ namespace cyviRix.Prm.BusinessObject
          {
             // Defaults are written under the table's write lock so no other thread sees a new row
             // without its key and audit dates.
-            EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, EntityMap.TableName, delegate()
+            EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, EntityMap.TableName, delegate()
             {
                // A new row gets a fresh key only if none was set, which keeps a key passed to
                // CreateObject.
@@ -67,7 +60,7 @@ namespace cyviRix.Prm.BusinessObject
       {
          get
          {
-            return EntityObjectLock.PerformUsingReadLock<System.Guid>(Context.EntityObjectLock, EntityMap.TableName, delegate()
+            return EntityObjectLockExtension.PerformUsingReadLock<System.Guid>(Context.EntityObjectLock, EntityMap.TableName, delegate()
             {
                // A detached or deleted row has no readable current values, so Guid.Empty stands in
                // for it as it does for DBNull.
@@ -81,7 +74,7 @@ namespace cyviRix.Prm.BusinessObject
          }
          set
          {
-            EntityObjectLock.PerformUsingWriteLock<object>(Context.EntityObjectLock, EntityMap.TableName, delegate()
+            EntityObjectLockExtension.PerformUsingWriteLock<object>(Context.EntityObjectLock, EntityMap.TableName, delegate()
             {
                   object val;
                   // Guid.Empty is stored as DBNull, so Guid.Empty and a missing value cannot be
@@ -102,7 +95,7 @@ namespace cyviRix.Prm.BusinessObject
       {
          get
          {
-            return EntityObjectLock.PerformUsingReadLock<System.Guid>(Context.EntityObjectLock, EntityMap.TableName, delegate()
+            return EntityObjectLockExtension.PerformUsingReadLock<System.Guid>(Context.EntityObjectLock, EntityMap.TableName, delegate()
             {
                if (RowState == DataRowState.Detached || RowState == DataRowState.Deleted)
                   return System.Guid.Empty;
@@ -114,7 +107,7 @@ namespace cyviRix.Prm.BusinessObject
          }
          set
          {
-            EntityObjectLock.PerformUsingWriteLock<object>(Context.EntityObjectLock, EntityMap.TableName, delegate()
+            EntityObjectLockExtension.PerformUsingWriteLock<object>(Context.EntityObjectLock, EntityMap.TableName, delegate()
             {
                   object val;
                   return Row["DepositUid"] = val =
@@ -133,7 +126,7 @@ namespace cyviRix.Prm.BusinessObject
       {
          get
          {
-            return EntityObjectLock.PerformUsingReadLock<System.Guid>(Context.EntityObjectLock, EntityMap.TableName, delegate()
+            return EntityObjectLockExtension.PerformUsingReadLock<System.Guid>(Context.EntityObjectLock, EntityMap.TableName, delegate()
             {
                if (RowState == DataRowState.Detached || RowState == DataRowState.Deleted)
                   return System.Guid.Empty;
@@ -145,7 +138,7 @@ namespace cyviRix.Prm.BusinessObject
          }
          set
          {
-            EntityObjectLock.PerformUsingWriteLock<object>(Context.EntityObjectLock, EntityMap.TableName, delegate()
+            EntityObjectLockExtension.PerformUsingWriteLock<object>(Context.EntityObjectLock, EntityMap.TableName, delegate()
             {
                   object val;
                   return Row["ChargeUid"] = val =
@@ -164,7 +157,7 @@ namespace cyviRix.Prm.BusinessObject
       {
          get
          {
-            return EntityObjectLock.PerformUsingReadLock<NeoDate>(Context.EntityObjectLock, EntityMap.TableName, delegate()
+            return EntityObjectLockExtension.PerformUsingReadLock<NeoDate>(Context.EntityObjectLock, EntityMap.TableName, delegate()
             {
                // NeoDate.Null is returned for a detached or deleted row, while a DBNull column
                // gives new NeoDate(); callers should test HasValue rather than compare with one of
@@ -182,7 +175,7 @@ namespace cyviRix.Prm.BusinessObject
          }
          set
          {
-            EntityObjectLock.PerformUsingWriteLock<object>(Context.EntityObjectLock, EntityMap.TableName, delegate()
+            EntityObjectLockExtension.PerformUsingWriteLock<object>(Context.EntityObjectLock, EntityMap.TableName, delegate()
             {
                // A NeoDate without a value is stored as DBNull.
                return Row["GLDate"] = ( ! value.HasValue ? System.DBNull.Value : (object)value.DateTime);
@@ -195,7 +188,7 @@ namespace cyviRix.Prm.BusinessObject
       {
          get
          {
-            return EntityObjectLock.PerformUsingReadLock<System.String>(Context.EntityObjectLock, EntityMap.TableName, delegate()
+            return EntityObjectLockExtension.PerformUsingReadLock<System.String>(Context.EntityObjectLock, EntityMap.TableName, delegate()
             {
                if (RowState == DataRowState.Detached || RowState == DataRowState.Deleted)
                   return null;
@@ -207,7 +200,7 @@ namespace cyviRix.Prm.BusinessObject
          }
          set
          {
-            EntityObjectLock.PerformUsingWriteLock<object>(Context.EntityObjectLock, EntityMap.TableName, delegate()
+            EntityObjectLockExtension.PerformUsingWriteLock<object>(Context.EntityObjectLock, EntityMap.TableName, delegate()
             {
                   object val;
                   // Null becomes DBNull; an empty string is stored as is.
@@ -223,7 +216,7 @@ namespace cyviRix.Prm.BusinessObject
       {
          get
          {
-            return EntityObjectLock.PerformUsingReadLock<System.Decimal>(Context.EntityObjectLock, EntityMap.TableName, delegate()
+            return EntityObjectLockExtension.PerformUsingReadLock<System.Decimal>(Context.EntityObjectLock, EntityMap.TableName, delegate()
             {
                if (RowState == DataRowState.Detached || RowState == DataRowState.Deleted)
                   return System.Decimal.Zero;
@@ -238,7 +231,7 @@ namespace cyviRix.Prm.BusinessObject
          }
          set
          {
-            EntityObjectLock.PerformUsingWriteLock<object>(Context.EntityObjectLock, EntityMap.TableName, delegate()
+            EntityObjectLockExtension.PerformUsingWriteLock<object>(Context.EntityObjectLock, EntityMap.TableName, delegate()
             {
                   // Always stores a value, since a decimal cannot be null; use AllowedAmountNull
                   // to clear the column.
@@ -258,7 +251,7 @@ namespace cyviRix.Prm.BusinessObject
          {
             object v;
 
-            return EntityObjectLock.PerformUsingReadLock<System.Decimal?>(Context.EntityObjectLock,
+            return EntityObjectLockExtension.PerformUsingReadLock<System.Decimal?>(Context.EntityObjectLock,
                EntityMap.TableName, 
                delegate()
                {
@@ -280,7 +273,7 @@ namespace cyviRix.Prm.BusinessObject
          }
          set
          {
-            EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, 
+            EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, 
                EntityMap.TableName, 
                delegate()
                {
@@ -306,7 +299,7 @@ namespace cyviRix.Prm.BusinessObject
       {
          get
          {
-            return EntityObjectLock.PerformUsingReadLock<System.Guid>(Context.EntityObjectLock, EntityMap.TableName, delegate()
+            return EntityObjectLockExtension.PerformUsingReadLock<System.Guid>(Context.EntityObjectLock, EntityMap.TableName, delegate()
             {
                if (RowState == DataRowState.Detached || RowState == DataRowState.Deleted)
                   return System.Guid.Empty;
@@ -318,7 +311,7 @@ namespace cyviRix.Prm.BusinessObject
          }
          set
          {
-            EntityObjectLock.PerformUsingWriteLock<object>(Context.EntityObjectLock, EntityMap.TableName, delegate()
+            EntityObjectLockExtension.PerformUsingWriteLock<object>(Context.EntityObjectLock, EntityMap.TableName, delegate()
             {
                   object val;
                   return Row["ARLockUid"] = val =
@@ -337,7 +330,7 @@ namespace cyviRix.Prm.BusinessObject
       {
          get
          {
-            return EntityObjectLock.PerformUsingReadLock<System.DateTime>(Context.EntityObjectLock, EntityMap.TableName, delegate()
+            return EntityObjectLockExtension.PerformUsingReadLock<System.DateTime>(Context.EntityObjectLock, EntityMap.TableName, delegate()
             {
                if (RowState == DataRowState.Detached || RowState == DataRowState.Deleted)
                   return System.DateTime.MinValue;
@@ -354,7 +347,7 @@ namespace cyviRix.Prm.BusinessObject
          }
          set
          {
-            EntityObjectLock.PerformUsingWriteLock<object>(Context.EntityObjectLock, EntityMap.TableName, delegate()
+            EntityObjectLockExtension.PerformUsingWriteLock<object>(Context.EntityObjectLock, EntityMap.TableName, delegate()
             {
                   // Converts the incoming value to UTC before storing, so the column always holds
                   // UTC no matter what Kind the caller passed.
@@ -370,7 +363,7 @@ namespace cyviRix.Prm.BusinessObject
       {
          get
          {
-            return EntityObjectLock.PerformUsingReadLock<System.Guid>(Context.EntityObjectLock, EntityMap.TableName, delegate()
+            return EntityObjectLockExtension.PerformUsingReadLock<System.Guid>(Context.EntityObjectLock, EntityMap.TableName, delegate()
             {
                if (RowState == DataRowState.Detached || RowState == DataRowState.Deleted)
                   return System.Guid.Empty;
@@ -382,7 +375,7 @@ namespace cyviRix.Prm.BusinessObject
          }
          set
          {
-            EntityObjectLock.PerformUsingWriteLock<object>(Context.EntityObjectLock, EntityMap.TableName, delegate()
+            EntityObjectLockExtension.PerformUsingWriteLock<object>(Context.EntityObjectLock, EntityMap.TableName, delegate()
             {
                   object val;
                   return Row["LastModifiedByUid"] = val =
@@ -400,7 +393,7 @@ namespace cyviRix.Prm.BusinessObject
       {
          get
          {
-            return EntityObjectLock.PerformUsingReadLock<System.DateTime>(Context.EntityObjectLock, EntityMap.TableName, delegate()
+            return EntityObjectLockExtension.PerformUsingReadLock<System.DateTime>(Context.EntityObjectLock, EntityMap.TableName, delegate()
             {
                if (RowState == DataRowState.Detached || RowState == DataRowState.Deleted)
                   return System.DateTime.MinValue;
@@ -416,7 +409,7 @@ namespace cyviRix.Prm.BusinessObject
          }
          set
          {
-            EntityObjectLock.PerformUsingWriteLock<object>(Context.EntityObjectLock, EntityMap.TableName, delegate()
+            EntityObjectLockExtension.PerformUsingWriteLock<object>(Context.EntityObjectLock, EntityMap.TableName, delegate()
             {
                   return Row["CreateDateTime"] = (object)((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
             }
@@ -434,7 +427,7 @@ namespace cyviRix.Prm.BusinessObject
          {
             object v;
 
-            return EntityObjectLock.PerformUsingReadLock<System.DateTime?>(Context.EntityObjectLock,
+            return EntityObjectLockExtension.PerformUsingReadLock<System.DateTime?>(Context.EntityObjectLock,
                EntityMap.TableName, 
                delegate()
                {
@@ -453,7 +446,7 @@ namespace cyviRix.Prm.BusinessObject
          }
          set
          {
-            EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, 
+            EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, 
                EntityMap.TableName, 
                delegate()
                {
@@ -475,7 +468,7 @@ namespace cyviRix.Prm.BusinessObject
       {
          get
          {
-            return EntityObjectLock.PerformUsingReadLock<System.Guid>(Context.EntityObjectLock, EntityMap.TableName, delegate()
+            return EntityObjectLockExtension.PerformUsingReadLock<System.Guid>(Context.EntityObjectLock, EntityMap.TableName, delegate()
             {
                if (RowState == DataRowState.Detached || RowState == DataRowState.Deleted)
                   return System.Guid.Empty;
@@ -487,7 +480,7 @@ namespace cyviRix.Prm.BusinessObject
          }
          set
          {
-            EntityObjectLock.PerformUsingWriteLock<object>(Context.EntityObjectLock, EntityMap.TableName, delegate()
+            EntityObjectLockExtension.PerformUsingWriteLock<object>(Context.EntityObjectLock, EntityMap.TableName, delegate()
             {
                   object val;
                   return Row["ARBatchUid"] = val =
@@ -512,7 +505,7 @@ namespace cyviRix.Prm.BusinessObject
       /// </summary>
       public override bool IsDBNullValue(string propName)
       {
-         return EntityObjectLock.PerformUsingReadLock<System.Boolean>(Context.EntityObjectLock,
+         return EntityObjectLockExtension.PerformUsingReadLock<System.Boolean>(Context.EntityObjectLock,
             EntityMap.TableName, 
             delegate()
             {
@@ -584,17 +577,17 @@ namespace cyviRix.Prm.BusinessObject
          if (propName == "ChargeUid") {ChargeUid = (System.Guid)Convert.ChangeType((value == null ? System.Guid.Empty : value), typeof(System.Guid)); return;}
          // Null goes straight to DBNull because the NeoDate setter would need a NeoDate without a
          // value to do the same.
-         if (propName == "GLDate") {if (value == null) {EntityObjectLock.PerformUsingWriteLock<object>(Context.EntityObjectLock, EntityMap.TableName, delegate(){ return Row["GLDate"] = (object)System.DBNull.Value;}); return;} GLDate = new NeoDate(value);return;}
-         if (propName == "Note") {if (value == null) {EntityObjectLock.PerformUsingWriteLock<object>(Context.EntityObjectLock, EntityMap.TableName, delegate(){ return Row["Note"] = (object)System.DBNull.Value;}); return;} Note = (string)Convert.ChangeType(value, typeof(string)); return;}
+         if (propName == "GLDate") {if (value == null) {EntityObjectLockExtension.PerformUsingWriteLock<object>(Context.EntityObjectLock, EntityMap.TableName, delegate(){ return Row["GLDate"] = (object)System.DBNull.Value;}); return;} GLDate = new NeoDate(value);return;}
+         if (propName == "Note") {if (value == null) {EntityObjectLockExtension.PerformUsingWriteLock<object>(Context.EntityObjectLock, EntityMap.TableName, delegate(){ return Row["Note"] = (object)System.DBNull.Value;}); return;} Note = (string)Convert.ChangeType(value, typeof(string)); return;}
          // Null is written directly because the decimal setter cannot store DBNull.
-         if (propName == "AllowedAmount") {if (value == null) {EntityObjectLock.PerformUsingWriteLock<object>(Context.EntityObjectLock, EntityMap.TableName, delegate(){ return Row["AllowedAmount"] = (object)System.DBNull.Value;}); return;} AllowedAmount = (System.Decimal)Convert.ChangeType(value, typeof(System.Decimal)); return;}
+         if (propName == "AllowedAmount") {if (value == null) {EntityObjectLockExtension.PerformUsingWriteLock<object>(Context.EntityObjectLock, EntityMap.TableName, delegate(){ return Row["AllowedAmount"] = (object)System.DBNull.Value;}); return;} AllowedAmount = (System.Decimal)Convert.ChangeType(value, typeof(System.Decimal)); return;}
          if (propName == "ARLockUid") {ARLockUid = (System.Guid)Convert.ChangeType((value == null ? System.Guid.Empty : value), typeof(System.Guid)); return;}
          // The setter already calls ToUniversalTime, so this converts twice; for a value of Kind
          // Utc the second call leaves it unchanged, but a Local or Unspecified value is shifted
          // only by the first call.
-         if (propName == "LastModifiedDate") {if (value == null) {EntityObjectLock.PerformUsingWriteLock<object>(Context.EntityObjectLock, EntityMap.TableName, delegate(){ return Row["LastModifiedDate"] = (object)System.DBNull.Value;}); return;} LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); return;}
+         if (propName == "LastModifiedDate") {if (value == null) {EntityObjectLockExtension.PerformUsingWriteLock<object>(Context.EntityObjectLock, EntityMap.TableName, delegate(){ return Row["LastModifiedDate"] = (object)System.DBNull.Value;}); return;} LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); return;}
          if (propName == "LastModifiedByUid") {LastModifiedByUid = (System.Guid)Convert.ChangeType((value == null ? System.Guid.Empty : value), typeof(System.Guid)); return;}
-         if (propName == "CreateDateTime") {if (value == null) {EntityObjectLock.PerformUsingWriteLock<object>(Context.EntityObjectLock, EntityMap.TableName, delegate(){ return Row["CreateDateTime"] = (object)System.DBNull.Value;}); return;} CreateDateTime = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); return;}
+         if (propName == "CreateDateTime") {if (value == null) {EntityObjectLockExtension.PerformUsingWriteLock<object>(Context.EntityObjectLock, EntityMap.TableName, delegate(){ return Row["CreateDateTime"] = (object)System.DBNull.Value;}); return;} CreateDateTime = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); return;}
          if (propName == "ARBatchUid") {ARBatchUid = (System.Guid)Convert.ChangeType((value == null ? System.Guid.Empty : value), typeof(System.Guid)); return;}
          base.SetProperty(propName, value);
       }
@@ -622,7 +615,7 @@ namespace cyviRix.Prm.BusinessObject
       {
             // The returned list is read-only; callers that need to change it must create their own
             // list.
-            IEntityObjectList<CreditGroup> value = (IEntityObjectList<CreditGroup>)emap.CreateEntityList<CreditGroup>();
+            IEntityObjectList<CreditGroup> value = (IEntityObjectList<CreditGroup>)ObjectContext.EntityMapFactory.CreateEntityList<CreditGroup>();
             CopyToListAndMakeReadOnly(value);
             return value;
       }
@@ -633,21 +626,21 @@ namespace cyviRix.Prm.BusinessObject
       /// <returns>List containing entities</returns>
       public IEntityObjectList<CreditGroup> GetSortedList(string propName, SortDirection dir)
       {
-         IEntityObjectList<CreditGroup> value = emap.CreateEntityList<CreditGroup>();
+         IEntityObjectList<CreditGroup> value = ObjectContext.EntityMapFactory.CreateEntityList<CreditGroup>();
          CopyToListAndSort(value, propName, dir);
          return value;
       }
 
       public IEntityObjectList<CreditGroup> GetSortedList(string[] propertyNames, SortDirection dir)
       {
-         IEntityObjectList<CreditGroup> value = emap.CreateEntityList<CreditGroup>();
+         IEntityObjectList<CreditGroup> value = ObjectContext.EntityMapFactory.CreateEntityList<CreditGroup>();
          CopyToListAndSort(value, propertyNames, dir);
          return value;
       }
 
       public IEntityObjectList<CreditGroup> GetSortedList(System.Collections.IComparer comparer)
       {
-         IEntityObjectList<CreditGroup> value = emap.CreateEntityList<CreditGroup>();
+         IEntityObjectList<CreditGroup> value = ObjectContext.EntityMapFactory.CreateEntityList<CreditGroup>();
          CopyToListAndSort(value, comparer);
          return value;
       }

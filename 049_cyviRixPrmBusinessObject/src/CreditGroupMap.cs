@@ -9,12 +9,9 @@ namespace cyviRix.Prm.BusinessObject {
 	using System.Linq;
 	using Newtonsoft.Json.Linq;
 	using Neo;
-	using Neo.ApplicationFramework.Interfaces;
-	using Neo.BusinessObjectLayer;
 	using Neo.Core;
 	using Neo.Framework;
 	using Neo.Core.Util;
-	using Neo.Query;
 
 	#region CreditGroupMap Class
 

@@ -4,12 +4,9 @@ namespace cyviRix.Prm.BusinessObject {
 	using System;
 	using System.Data;
     using Neo;
-    using Neo.ApplicationFramework.Interfaces;
-	using Neo.BusinessObjectLayer;
 	using Neo.Core;
 	using Neo.Core.Util;
 	using Neo.Framework;
-    using Neo.Query;
 
 	#region CreditGroupPostBatchBase Class
 

@@ -4,7 +4,6 @@ namespace cyviRix.Prm.BusinessObject {
 	using System;
 	using Neo.Core;
     using Neo.Framework;
-    using Neo.Query;
 
 	/// <summary>
 	/// Factory class for CreditGroupPostBatch

@@ -7,7 +7,6 @@ namespace cyviRix.Prm.BusinessObject {
 	using System.Collections;
 	using Neo.Framework;
 	using Neo.Core;
-    using Neo.Query;
 
 	/// <summary>
 	/// Represents the relationship between a CreditGroupPostBatch and CreditGroupPostQueue

@@ -1,4 +1,3 @@
-using cyviRix.Shared.Localization;
 using System.Collections;
 using Neo.Core;
 using Neo.Core.Util;

@@ -1,11 +1,9 @@
 using Neo.Core;
-using Neo.Core.Enums;
 using Neo.Core.Util;
 using Neo.Framework;
 using cyviRix.Framework.Xml;
 using cyviRix.Prm.BusinessObject.Interfaces;
 using cyviRix.Framework.Exceptions;
-using cyviRix.Prm.BusinessObject.Common;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -1725,7 +1723,7 @@ namespace cyviRix.Prm.BusinessObject
                 // The true argument makes the document create any missing part of the path.
                 // Because of this, getters built on GetElement can add empty elements to the
                 // profile.
-                return document.GetElement(path, true);
+                return XmlUtil.GetElement(document, path, true);
             }
         }
 
@@ -1742,7 +1740,7 @@ namespace cyviRix.Prm.BusinessObject
                 XmlElement element = GetElement(path, isProperty);
                 // Items are returned in DisplayOrder order. The containing element is created if
                 // it is missing, so the result is an empty list instead of a null.
-                return element.GetSortedChildNodes("item", "DisplayOrder", true);
+                return XmlUtil.GetSortedChildNodes(element, "item", "DisplayOrder", true);
             }
         }
 
@@ -1999,7 +1997,7 @@ namespace cyviRix.Prm.BusinessObject
                     // The folder name is placed inside the quotes of the XPath string, so a name
                     // containing an apostrophe breaks the expression. With create set to false, a
                     // missing folder or contact gives null.
-                    contactElement = instantMessagerSettings.GetElement("./Folders/Folder[@Name='" + folder + "']/Contact[@uid='" + userUid.ToString() + "']", false);
+                    contactElement = XmlUtil.GetElement(instantMessagerSettings, "./Folders/Folder[@Name='" + folder + "']/Contact[@uid='" + userUid.ToString() + "']", false);
                     if (contactElement != null)
                     {
                         folderName = folder;
@@ -2033,16 +2031,16 @@ namespace cyviRix.Prm.BusinessObject
                 // before being added to the new one.
                 if (currentFolder != null)
                 {
-                    contactElement = instantMessagerSettings.GetElement("./Folders/Folder[@Name='" + currentFolder + "']/Contact[@uid='" + userUid.ToString() + "']", false);
+                    contactElement = XmlUtil.GetElement(instantMessagerSettings, "./Folders/Folder[@Name='" + currentFolder + "']/Contact[@uid='" + userUid.ToString() + "']", false);
                     contactElement.ParentNode.RemoveChild(contactElement);
                 }
                 //now add the contact in the new folder
-                instantMessagerSettings.GetElement("./Folders/Folder[@Name='" + folderName + "']/Contact[@uid='" + userUid.ToString() + "']", true);
+                XmlUtil.GetElement(instantMessagerSettings, "./Folders/Folder[@Name='" + folderName + "']/Contact[@uid='" + userUid.ToString() + "']", true);
             }
 
             protected XmlElement GetFolder(string folderName, bool create)
             {
-                return instantMessagerSettings.GetElement("./Folders/Folder[@Name='" + folderName + "']", create);
+                return XmlUtil.GetElement(instantMessagerSettings, "./Folders/Folder[@Name='" + folderName + "']", create);
             }
         }
 

@@ -40,9 +40,9 @@ namespace cyviRix.Prm.BusinessObject {
                 switch (_garvivexAccountResponsibleParty.PayFrequencyNull) {
                     case (int)GarvivexAccountResponsibleParty.PayPeriodType.Weekly:
                         return (MonthlyIncome*12)/52;
-                    case (int)GarvivexAccountResponsibleParty.PayPeriodType.BiWeekly:
+                    case (int)GarvivexAccountResponsibleParty.PayPeriodType.EveryTwoWeeks:
                         return (MonthlyIncome*12) / 26;
-                    case (int)GarvivexAccountResponsibleParty.PayPeriodType.BiMonthly:
+                    case (int)GarvivexAccountResponsibleParty.PayPeriodType.TwiceAMonth:
                         return (MonthlyIncome*12) / 24;
                     case (int)GarvivexAccountResponsibleParty.PayPeriodType.Monthly:
                         // This branch divides monthly income by 12 rather than returning it, so

@@ -9,7 +9,6 @@ using Neo;
 using Neo.Core;
 using Neo.Database;
 using Neo.Framework;
-using ValidationResults;
 
 namespace cyviRix.Prm.BusinessObject
 {
@@ -559,7 +558,7 @@ namespace cyviRix.Prm.BusinessObject
         }
         public override ARBatch ARBatch
         {
-            get { return this.context.GetObjectFromTable<ARBatch>(ARBatchUid, LoadRules.Preferred); }
+            get { return this.context.GetObjectFromTable<ARBatch>(ARBatchUid, ObjectContext.LoadRules.Preferred); }
             // Both setters route through ARBatchUid, so a batch change goes into the financials
             // stub and sets FinancialsModified.
             set { ARBatchUid = value == null ? Guid.Empty : value.ARBatchUid; }
@@ -582,7 +581,7 @@ namespace cyviRix.Prm.BusinessObject
             get
             {
                 return Context.GetObjectFromTable<InsuranceCarrier>(WhoPaidInsuranceCarrierUid,
-                                                                    LoadRules.Preferred);
+                                                                    ObjectContext.LoadRules.Preferred);
             }
             // CorporationUid is stored as the carrier uid.
             set { this.WhoPaidInsuranceCarrierUid = value == null ? Guid.Empty : value.CorporationUid; }
@@ -608,14 +607,14 @@ namespace cyviRix.Prm.BusinessObject
             set
             {
                 AccountResponsibleParty accountResponsibleParty =
-                    context.GetObjectFromTable<AccountResponsibleParty>(value, LoadRules.Preferred);
+                    context.GetObjectFromTable<AccountResponsibleParty>(value, ObjectContext.LoadRules.Preferred);
                 if (null != accountResponsibleParty)
                 {
                     getFinancialsStub().ResponsiblePartyUid = value;
                     return;
                 }
 
-                Person person = context.GetObjectFromTable<Person>(value, LoadRules.Preferred);
+                Person person = context.GetObjectFromTable<Person>(value, ObjectContext.LoadRules.Preferred);
                 if (null != person && person.AccountResponsiblePartyPerson.Count > 0)
                 {
                     getFinancialsStub().ResponsiblePartyUid = person.AccountResponsiblePartyPerson[0].AccountResponsiblePartyUid;
@@ -629,7 +628,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return Context.GetObjectFromTable<AccountResponsibleParty>(ResponsiblePartyUid, LoadRules.Preferred);
+                return Context.GetObjectFromTable<AccountResponsibleParty>(ResponsiblePartyUid, ObjectContext.LoadRules.Preferred);
             }
             set { getFinancialsStub().ResponsiblePartyUid = value == null ? Guid.Empty : value.AccountResponsiblePartyUid; }
         }

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Diagnostics.CodeAnalysis;
 using Neo.Framework;
-using Neo.Framework.Utilities;
 using Neo.Core;
 
 namespace cyviRix.Prm.BusinessObject

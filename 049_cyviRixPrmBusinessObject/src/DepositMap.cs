@@ -7,7 +7,6 @@ namespace cyviRix.Prm.BusinessObject
 	using Neo.Core;
 	using Neo.Core.Util;
 	using Neo.Framework;
-	using cyviRix.Prm.DataAccess;
 	using cyviRix.Prm.BusinessObject;
 #region Additional Namespaces
 

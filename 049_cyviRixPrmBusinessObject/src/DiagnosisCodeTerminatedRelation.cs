@@ -6,8 +6,6 @@ using System.CodeDom.Compiler;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Framework.Logging;
-using Neo.Framework.XmlWrapper;
 using System.Diagnostics.CodeAnalysis;
 using System.Data;
 using cyviRix.Prm.BusinessObject;

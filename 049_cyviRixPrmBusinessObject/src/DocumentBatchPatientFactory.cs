@@ -10,7 +10,6 @@
 //------------------------------------------------------------------------------
 using System;
 using Neo.Framework;
-using Neo.Core.Extensions;
 using Neo.Core;
 
 namespace cyviRix.Prm.BusinessObject

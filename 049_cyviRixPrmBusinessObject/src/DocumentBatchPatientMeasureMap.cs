@@ -11,18 +11,8 @@ using System.Xml.Schema;
 using System.Security.Cryptography;
 using Neo;
 using Neo.Core;
-using Neo.Core.Objects;
 using Neo.Core.Util;
-using Neo.Core.State;
-using Neo.Core.Type;
 using Neo.Framework;
-using Neo.Framework.Util;
-using cyviRix.Prm.Entity;
-using cyviRix.Prm.Core;
-using cyviRix.Prm.Core.Objects;
-using cyviRix.Prm.Core.Util;
-using cyviRix.Prm.Core.State;
-using cyviRix.Prm.Core.Type;
 
 namespace cyviRix.Prm.BusinessObject
 {

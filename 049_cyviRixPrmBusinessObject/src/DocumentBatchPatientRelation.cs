@@ -11,7 +11,6 @@
 using System.Collections;
 using System.Data;
 using Neo.Framework;
-using Neo.Core.Extensions;
 using Neo.Core;
 
 namespace cyviRix.Prm.BusinessObject

@@ -12,20 +12,10 @@ using System.Security.Cryptography;
 
 using Neo;
 using Neo.Core;
-using Neo.Core.Objects;
 using Neo.Core.Util;
-using Neo.Core.State;
-using Neo.Core.Type;
 using Neo.Framework;
-using Neo.Framework.Util;
 
-using cyviRix.Prm.Entity;
 
-using cyviRix.Prm.Core;
-using cyviRix.Prm.Core.Objects;
-using cyviRix.Prm.Core.Util;
-using cyviRix.Prm.Core.State;
-using cyviRix.Prm.Core.Type;
 
 namespace cyviRix.Prm.BusinessObject
 {
@@ -33,12 +23,6 @@ namespace cyviRix.Prm.BusinessObject
 	[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
 	public partial class DocumentLinkingDesktop:DocumentLinkingDesktopBase
 	{
-		/// <summary>
-		/// This partial class is where hand-written members go; the base class below holds the
-		/// mapped row access.
-		/// </summary>
-		public DocumentLinkingDesktop(DataRow aRow, ObjectContext aContext) : base(aRow, aContext)
-		{}
 	}
 	#endregion
 	

@@ -12,7 +12,7 @@ namespace cyviRix.Prm.BusinessObject
 	/// Also added in this class should be things like intelligent defaults, overriding methods,
 	/// implementing interfaces, or implementing objects.
 	/// </remarks>
-	public class DocumentLinkingDesktop : DocumentLinkingDesktopBase
+	public partial class DocumentLinkingDesktop : DocumentLinkingDesktopBase
 	{
 		protected internal DocumentLinkingDesktop(DataRow aRow, ObjectContext aContext) : base(aRow, aContext)
 		{

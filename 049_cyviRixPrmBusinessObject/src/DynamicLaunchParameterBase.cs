@@ -5,7 +5,6 @@ using System.Data;
 using System.Diagnostics.CodeAnalysis;
 using Neo.Framework;
 using Neo.Core;
-using Neo.Core.Collections;
 using System.Data.SqlTypes;
 using System.Xml.Serialization;
 

@@ -2,16 +2,8 @@ using System;
 using System.Data;
 using System.Diagnostics.CodeAnalysis;
 using Neo.Core;
-using Neo.Data;
-using Neo.Data.Builder;
 using Neo.Framework;
-using Neo.Framework.I18n;
-using Neo.Util;
-using Neo.Core.Data;
-using Neo.Framework.ExceptionHandling;
 using Neo.Core.Util;
-using Neo.Data.Provider;
-using Neo.Extentions.BusinessObjectGenerator;
 
 namespace cyviRix.Prm.BusinessObject
 {

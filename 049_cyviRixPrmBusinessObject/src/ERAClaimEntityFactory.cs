@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics.CodeAnalysis;
 using Neo.Core;
-using Neo.Extentions.BusinessObjectGenerator;
 
 namespace cyviRix.Prm.BusinessObject{
 	/// <summary>

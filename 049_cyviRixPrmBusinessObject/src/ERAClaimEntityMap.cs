@@ -4,7 +4,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using System.Collections.Specialized;
-using Neo.Common;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;

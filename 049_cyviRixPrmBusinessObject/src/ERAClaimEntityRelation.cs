@@ -3,11 +3,9 @@ using System.Data;
 using System.Collections;
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
-using Neo.Common;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Extentions.BusinessObjectGenerator;
 using RI = Neo.Core.Util.RelationInfo;
 
 namespace cyviRix.Prm.BusinessObject{

@@ -1,7 +1,6 @@
 using System.Collections;
 using System.Data;
 
-using Neo.Framework.Model; // For ChangedPropertyChangedEvenHandler etc
 using Neo.Framework;
 using Neo.Core;
 using System.Collections.Generic;

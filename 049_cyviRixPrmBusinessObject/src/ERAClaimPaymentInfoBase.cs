@@ -1,7 +1,6 @@
 using System;
 using Neo.Core;
 using Neo.Framework;
-using Neo.Framework.cyviRix;
 using JetBrains.Annotations;
 using System.ComponentModel;
 //!BEGIN CUSTOM CODE
@@ -103,7 +102,7 @@ namespace cyviRix.Prm.BusinessObject
 		}
 
 
-		[RelationalReference("ERAHeader", emap.ERAHeader.ERAHeaderUid)]
+		[RelationalReference("ERAHeader", "ERAHeaderUid")]
 		[Description("")]
 		public virtual System.Guid ERAHeaderUid
 		{
@@ -682,7 +681,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// The foreign key points at the patient's PersonUid, which is why the Patient setter maps
 		/// PatientUid to PersonUid.
 		/// </summary>
-		[RelationalReference("Patient", emap.Patient.PersonUid)]
+		[RelationalReference("Patient", "PersonUid")]
 		[Description("")]
 		public virtual System.Guid PatientUid
 		{
@@ -700,7 +699,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// <summary>
 		/// The foreign key points at the provider's PersonUid, as with PatientUid.
 		/// </summary>
-		[RelationalReference("Provider", emap.Provider.PersonUid)]
+		[RelationalReference("Provider", "PersonUid")]
 		[Description("")]
 		public virtual System.Guid ProviderUid
 		{
@@ -816,7 +815,7 @@ namespace cyviRix.Prm.BusinessObject
 		}
 
 
-		[RelationalReference("Transaction", emap.ERAClaimPaymentInfo.TransactionUid)]
+		[RelationalReference("Transaction", "TransactionUid")]
 		[Description("")]
 		public virtual System.Guid TransactionUid
 		{

@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics.CodeAnalysis;
 
 using Neo.Core;
-using Neo.Core.Collections;
 using Neo.Core.Util;
 using Neo.Framework;
 

@@ -3,7 +3,6 @@ using System.Data;
 using System.Diagnostics.CodeAnalysis;
 
 using Neo.Core;
-using Neo.Core.Collections;
 using Neo.Core.Util;
 using Neo.Framework;
 

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using cyviRix.Prm.SYSTEM.Objects;
 using Neo.Core;
 
 namespace cyviRix.Prm.BusinessObject

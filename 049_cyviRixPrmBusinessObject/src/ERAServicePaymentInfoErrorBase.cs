@@ -1,8 +1,6 @@
 using System;
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Core.Schema;
-using Neo.Core.Repository;
 using Neo.Framework;
 
 namespace cyviRix.Prm.BusinessObject
@@ -27,10 +25,10 @@ namespace cyviRix.Prm.BusinessObject
 				// a key or date supplied before construction is kept.
 				this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate
 				{
-					if (this.Row[EntityPropertyPropertyNames.ERAServicePaymentInfoErrorUid] == System.DBNull.Value) this.Row[EntityPropertyPropertyNames.ERAServicePaymentInfoErrorUid] = System.Guid.NewGuid();
+					if (this.Row["ERAServicePaymentInfoErrorUid"] == System.DBNull.Value) this.Row["ERAServicePaymentInfoErrorUid"] = System.Guid.NewGuid();
 					// The date is stored as UTC; the LastModifiedDate getter converts it to local
 					// time on the way out.
-					if (this.Row[EntityPropertyPropertyNames.LastModifiedDate] == System.DBNull.Value) this.Row[EntityPropertyPropertyNames.LastModifiedDate] = System.DateTime.UtcNow;
+					if (this.Row["LastModifiedDate"] == System.DBNull.Value) this.Row["LastModifiedDate"] = System.DateTime.UtcNow;
 
 					// The write-lock helper expects a return value; the Guid is discarded.
 					return Guid.Empty;
@@ -46,11 +44,11 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return GetRowValue<System.Guid>(EntityPropertyPropertyNames.ERAServicePaymentInfoErrorUid, false);
+				return GetRowValue<System.Guid>("ERAServicePaymentInfoErrorUid", false);
 			}
 			set
 			{
-				SetRowValue<System.Guid>(EntityPropertyPropertyNames.ERAServicePaymentInfoErrorUid, value, true);
+				SetRowValue<System.Guid>("ERAServicePaymentInfoErrorUid", value, true);
 			}
 		}
 
@@ -59,11 +57,11 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return GetRowValue<System.Guid>(EntityPropertyPropertyNames.ERAServicePaymentInfoUid, false);
+				return GetRowValue<System.Guid>("ERAServicePaymentInfoUid", false);
 			}
 			set
 			{
-				SetRowValue<System.Guid>(EntityPropertyPropertyNames.ERAServicePaymentInfoUid, value, true);
+				SetRowValue<System.Guid>("ERAServicePaymentInfoUid", value, true);
 			}
 		}
 
@@ -72,11 +70,11 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return GetRowValue<string>(EntityPropertyPropertyNames.ErrorText, true);
+				return GetRowValue<string>("ErrorText", true);
 			}
 			set
 			{
-				SetRowValue<string>(EntityPropertyPropertyNames.ErrorText, value, true);
+				SetRowValue<string>("ErrorText", value, true);
 			}
 		}
 
@@ -85,7 +83,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				System.DateTime value = GetRowValue<System.DateTime>(EntityPropertyPropertyNames.LastModifiedDate, true);
+				System.DateTime value = GetRowValue<System.DateTime>("LastModifiedDate", true);
 				// DateTime.MinValue passes through unconverted, so an unset date is not shifted by
 				// the local offset.
 				return value == DateTime.MinValue ? value : value.ToLocalTime();
@@ -95,7 +93,7 @@ namespace cyviRix.Prm.BusinessObject
 				System.DateTime value2 = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 				// Converts to UTC before storing, matching the UTC behaviour the map declares for
 				// this column. MinValue is again left as is.
-				SetRowValue<System.DateTime>(EntityPropertyPropertyNames.LastModifiedDate, value2 == DateTime.MinValue ? value2 : value2.ToUniversalTime(), true);
+				SetRowValue<System.DateTime>("LastModifiedDate", value2 == DateTime.MinValue ? value2 : value2.ToUniversalTime(), true);
 			}
 		}
 
@@ -104,13 +102,13 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return GetRowValue<long>(EntityPropertyPropertyNames.Sequence, false);
+				return GetRowValue<long>("Sequence", false);
 			}
 			set
 			{
 				// Unlike the other setters this passes false as the last argument, in step with
 				// Sequence being the only nullable column.
-				SetRowValue<long>(EntityPropertyPropertyNames.Sequence, value, false);
+				SetRowValue<long>("Sequence", value, false);
 			}
 		}
 
@@ -123,7 +121,7 @@ namespace cyviRix.Prm.BusinessObject
 				// the Sequence getter would return.
 				return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate
 				{
-					object tempValue = this.Row[EntityPropertyPropertyNames.Sequence];
+					object tempValue = this.Row["Sequence"];
 					if (tempValue == System.DBNull.Value) return null;
 					return (long?) Sequence;
 				});
@@ -136,7 +134,7 @@ namespace cyviRix.Prm.BusinessObject
 					{
 						// Null clears the column to DBNull directly, because the long-typed
 						// Sequence setter cannot carry null.
-						this.Row[EntityPropertyPropertyNames.Sequence] = System.DBNull.Value;
+						this.Row["Sequence"] = System.DBNull.Value;
 					} 
 					else
 					{
@@ -153,7 +151,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				object tempValue = this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate
 				{
-					return Row[EntityPropertyPropertyNames.ERAServicePaymentInfoUid];
+					return Row["ERAServicePaymentInfoUid"];
 				});
 				// A DBNull foreign key yields null without asking the relation for a parent.
 				if (tempValue != System.DBNull.Value)
@@ -164,7 +162,7 @@ namespace cyviRix.Prm.BusinessObject
 			}
 			set
 			{
-				SetRelatedObject(value, EntityPropertyPropertyNames.ERAServicePaymentInfoUid, "ERAServicePaymentInfoUid");
+				SetRelatedObject(value, "ERAServicePaymentInfoUid", "ERAServicePaymentInfoUid");
 			}
 		}
 
@@ -175,7 +173,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate
 				{
-					object tempValue = Row[EntityPropertyPropertyNames.ERAServicePaymentInfoUid];
+					object tempValue = Row["ERAServicePaymentInfoUid"];
 					if (tempValue != System.DBNull.Value)
 					{
 						// Unlike the ERAServicePaymentInfo property, this resolves the parent from
@@ -188,7 +186,7 @@ namespace cyviRix.Prm.BusinessObject
 			}
 			set
 			{
-				SetRelatedObject(value, EntityPropertyPropertyNames.ERAServicePaymentInfoUid, EntityPropertyPropertyNames.ERAServicePaymentInfoUid);
+				SetRelatedObject(value, "ERAServicePaymentInfoUid", "ERAServicePaymentInfoUid");
 			}
 		}
 
@@ -199,11 +197,11 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// Names not listed here report false rather than throwing.
 				return 
-					propName == EntityPropertyPropertyNames.ERAServicePaymentInfoErrorUid ? Row[EntityPropertyPropertyNames.ERAServicePaymentInfoErrorUid] == System.DBNull.Value : 
-					propName == EntityPropertyPropertyNames.ERAServicePaymentInfoUid ? Row[EntityPropertyPropertyNames.ERAServicePaymentInfoUid] == System.DBNull.Value : 
-					propName == EntityPropertyPropertyNames.ErrorText ? Row[EntityPropertyPropertyNames.ErrorText] == System.DBNull.Value : 
-					propName == EntityPropertyPropertyNames.LastModifiedDate ? Row[EntityPropertyPropertyNames.LastModifiedDate] == System.DBNull.Value : 
-					propName == EntityPropertyPropertyNames.Sequence ? Row[EntityPropertyPropertyNames.Sequence] == System.DBNull.Value :
+					propName == "ERAServicePaymentInfoErrorUid" ? Row["ERAServicePaymentInfoErrorUid"] == System.DBNull.Value : 
+					propName == "ERAServicePaymentInfoUid" ? Row["ERAServicePaymentInfoUid"] == System.DBNull.Value : 
+					propName == "ErrorText" ? Row["ErrorText"] == System.DBNull.Value : 
+					propName == "LastModifiedDate" ? Row["LastModifiedDate"] == System.DBNull.Value : 
+					propName == "Sequence" ? Row["Sequence"] == System.DBNull.Value :
 					false;
 			});
 		}
@@ -216,9 +214,9 @@ namespace cyviRix.Prm.BusinessObject
 				// LastModifiedDate and Sequence are not needed for completeness; LastModifiedDate
 				// is filled by the constructor anyway.
 				return 
-					Row[EntityPropertyPropertyNames.ERAServicePaymentInfoErrorUid] != System.DBNull.Value && 
-					Row[EntityPropertyPropertyNames.ERAServicePaymentInfoUid] != System.DBNull.Value && 
-					Row[EntityPropertyPropertyNames.ErrorText] != System.DBNull.Value;
+					Row["ERAServicePaymentInfoErrorUid"] != System.DBNull.Value && 
+					Row["ERAServicePaymentInfoUid"] != System.DBNull.Value && 
+					Row["ErrorText"] != System.DBNull.Value;
 			}
 		}
 
@@ -228,12 +226,12 @@ namespace cyviRix.Prm.BusinessObject
 			// Nullable columns return null for DBNull. Both Guid keys return their typed value
 			// even when the column is DBNull.
 			return
-				propName == EntityPropertyPropertyNames.ERAServicePaymentInfoErrorUid ? ERAServicePaymentInfoErrorUid :
-				propName == EntityPropertyPropertyNames.ERAServicePaymentInfoUid ? ERAServicePaymentInfoUid :
-				propName == EntityPropertyPropertyNames.ErrorText ? !IsDBNullValue(EntityPropertyPropertyNames.ErrorText) ? ErrorText : null :
-				propName == EntityPropertyPropertyNames.LastModifiedDate ? !IsDBNullValue(EntityPropertyPropertyNames.LastModifiedDate) ? (object) LastModifiedDate : null :
-				propName == EntityPropertyPropertyNames.Sequence ? !IsDBNullValue(EntityPropertyPropertyNames.Sequence) ? (object) Sequence : null :
-				propName == EntityPropertyPropertyNames.ERAServicePaymentInfo ? this.ERAServicePaymentInfo :
+				propName == "ERAServicePaymentInfoErrorUid" ? ERAServicePaymentInfoErrorUid :
+				propName == "ERAServicePaymentInfoUid" ? ERAServicePaymentInfoUid :
+				propName == "ErrorText" ? !IsDBNullValue("ErrorText") ? ErrorText : null :
+				propName == "LastModifiedDate" ? !IsDBNullValue("LastModifiedDate") ? (object) LastModifiedDate : null :
+				propName == "Sequence" ? !IsDBNullValue("Sequence") ? (object) Sequence : null :
+				propName == "ERAServicePaymentInfo" ? this.ERAServicePaymentInfo :
 				base.GetProperty(propName);
 		}
 
@@ -242,24 +240,24 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			// A null Guid becomes Guid.Empty, not DBNull, so the key columns are never cleared
 			// through this method.
-			if (propName == EntityPropertyPropertyNames.ERAServicePaymentInfoErrorUid)
+			if (propName == "ERAServicePaymentInfoErrorUid")
 				ERAServicePaymentInfoErrorUid = (System.Guid) Convert.ChangeType(value ?? System.Guid.Empty, typeof(System.Guid));
 			else 
-			if (propName == EntityPropertyPropertyNames.ERAServicePaymentInfoUid)
+			if (propName == "ERAServicePaymentInfoUid")
 				ERAServicePaymentInfoUid = (System.Guid) Convert.ChangeType(value ?? System.Guid.Empty, typeof(System.Guid));
 			else 
-			if (propName == EntityPropertyPropertyNames.ErrorText)
-				if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate { return this.Row[EntityPropertyPropertyNames.ErrorText] = DBNull.Value; });
+			if (propName == "ErrorText")
+				if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate { return this.Row["ErrorText"] = DBNull.Value; });
 				else
 				ErrorText = (string) Convert.ChangeType(value, typeof(string));
 			else 
-			if (propName == EntityPropertyPropertyNames.LastModifiedDate)
-				if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate { return this.Row[EntityPropertyPropertyNames.LastModifiedDate] = DBNull.Value; });
+			if (propName == "LastModifiedDate")
+				if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate { return this.Row["LastModifiedDate"] = DBNull.Value; });
 				else
 				LastModifiedDate = ((System.DateTime) Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
 			else 
-			if (propName == EntityPropertyPropertyNames.Sequence)
-				if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate { return this.Row[EntityPropertyPropertyNames.Sequence] = DBNull.Value; });
+			if (propName == "Sequence")
+				if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate { return this.Row["Sequence"] = DBNull.Value; });
 				else
 				Sequence = (long) Convert.ChangeType(value, typeof(long));
 			else base.SetProperty(propName, value);

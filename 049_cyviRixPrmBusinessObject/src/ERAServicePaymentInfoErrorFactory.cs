@@ -1,8 +1,5 @@
 using System;
 using Neo.Core;
-using Neo.Core.Data;
-using Neo.Core.Repository;
-using Neo.Core.Schema;
 using Neo.Framework;
 
 namespace cyviRix.Prm.BusinessObject

@@ -4,11 +4,7 @@ using System.Collections;
 using System.Collections.Specialized;
 using System.Collections.Generic;
 using Neo.Core;
-using Neo.Core.Attributes;
-using Neo.Core.Data;
-using Neo.Core.Repository;
 using Neo.Core.Util;
-using Neo.Core.Schema;
 using Neo.Framework;
 
 namespace cyviRix.Prm.BusinessObject

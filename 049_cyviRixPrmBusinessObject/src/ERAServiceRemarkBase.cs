@@ -1,8 +1,6 @@
 using System;
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Core.Schema;
-using Neo.Core.Repository;
 using Neo.Framework;
 
 namespace cyviRix.Prm.BusinessObject
@@ -27,9 +25,9 @@ namespace cyviRix.Prm.BusinessObject
 				// survive.
 				this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate
 				{
-					if (this.Row[EntityPropertyPropertyNames.ERAServiceRemarkUid] == System.DBNull.Value) this.Row[EntityPropertyPropertyNames.ERAServiceRemarkUid] = System.Guid.NewGuid();
+					if (this.Row["ERAServiceRemarkUid"] == System.DBNull.Value) this.Row["ERAServiceRemarkUid"] = System.Guid.NewGuid();
 					// Stored in UTC; the getter returns local time.
-					if (this.Row[EntityPropertyPropertyNames.LastModifiedDate] == System.DBNull.Value) this.Row[EntityPropertyPropertyNames.LastModifiedDate] = System.DateTime.UtcNow;
+					if (this.Row["LastModifiedDate"] == System.DBNull.Value) this.Row["LastModifiedDate"] = System.DateTime.UtcNow;
 
 					return Guid.Empty;
 				});
@@ -44,11 +42,11 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return GetRowValue<System.Guid>(EntityPropertyPropertyNames.ERAServiceRemarkUid, false);
+				return GetRowValue<System.Guid>("ERAServiceRemarkUid", false);
 			}
 			set
 			{
-				SetRowValue<System.Guid>(EntityPropertyPropertyNames.ERAServiceRemarkUid, value, true);
+				SetRowValue<System.Guid>("ERAServiceRemarkUid", value, true);
 			}
 		}
 
@@ -57,11 +55,11 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return GetRowValue<System.Guid>(EntityPropertyPropertyNames.ERAServicePaymentInfoUid, false);
+				return GetRowValue<System.Guid>("ERAServicePaymentInfoUid", false);
 			}
 			set
 			{
-				SetRowValue<System.Guid>(EntityPropertyPropertyNames.ERAServicePaymentInfoUid, value, true);
+				SetRowValue<System.Guid>("ERAServicePaymentInfoUid", value, true);
 			}
 		}
 
@@ -70,11 +68,11 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return GetRowValue<string>(EntityPropertyPropertyNames.QualifierCode, true);
+				return GetRowValue<string>("QualifierCode", true);
 			}
 			set
 			{
-				SetRowValue<string>(EntityPropertyPropertyNames.QualifierCode, value, true);
+				SetRowValue<string>("QualifierCode", value, true);
 			}
 		}
 
@@ -83,11 +81,11 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return GetRowValue<string>(EntityPropertyPropertyNames.RemarkCode, true);
+				return GetRowValue<string>("RemarkCode", true);
 			}
 			set
 			{
-				SetRowValue<string>(EntityPropertyPropertyNames.RemarkCode, value, true);
+				SetRowValue<string>("RemarkCode", value, true);
 			}
 		}
 
@@ -96,7 +94,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				System.DateTime value = GetRowValue<System.DateTime>(EntityPropertyPropertyNames.LastModifiedDate, true);
+				System.DateTime value = GetRowValue<System.DateTime>("LastModifiedDate", true);
 				// MinValue means unset and is returned without conversion.
 				return value == DateTime.MinValue ? value : value.ToLocalTime();
 			}
@@ -104,7 +102,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				System.DateTime value2 = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 				// Any input kind is stored as UTC, except MinValue, which is stored unchanged.
-				SetRowValue<System.DateTime>(EntityPropertyPropertyNames.LastModifiedDate, value2 == DateTime.MinValue ? value2 : value2.ToUniversalTime(), true);
+				SetRowValue<System.DateTime>("LastModifiedDate", value2 == DateTime.MinValue ? value2 : value2.ToUniversalTime(), true);
 			}
 		}
 
@@ -115,7 +113,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				object tempValue = this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate
 				{
-					return Row[EntityPropertyPropertyNames.ERAServicePaymentInfoUid];
+					return Row["ERAServicePaymentInfoUid"];
 				});
 				// A DBNull key short-circuits to null without touching the relation.
 				if (tempValue != System.DBNull.Value)
@@ -126,7 +124,7 @@ namespace cyviRix.Prm.BusinessObject
 			}
 			set
 			{
-				SetRelatedObject(value, EntityPropertyPropertyNames.ERAServicePaymentInfoUid, "ERAServicePaymentInfoUid");
+				SetRelatedObject(value, "ERAServicePaymentInfoUid", "ERAServicePaymentInfoUid");
 			}
 		}
 
@@ -137,7 +135,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate
 				{
-					object tempValue = Row[EntityPropertyPropertyNames.ERAServicePaymentInfoUid];
+					object tempValue = Row["ERAServicePaymentInfoUid"];
 					if (tempValue != System.DBNull.Value)
 					{
 						// Falls back to a database load when the parent is not already in the
@@ -149,7 +147,7 @@ namespace cyviRix.Prm.BusinessObject
 			}
 			set
 			{
-				SetRelatedObject(value, EntityPropertyPropertyNames.ERAServicePaymentInfoUid, EntityPropertyPropertyNames.ERAServicePaymentInfoUid);
+				SetRelatedObject(value, "ERAServicePaymentInfoUid", "ERAServicePaymentInfoUid");
 			}
 		}
 
@@ -160,11 +158,11 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// Unrecognised property names return false.
 				return 
-					propName == EntityPropertyPropertyNames.ERAServiceRemarkUid ? Row[EntityPropertyPropertyNames.ERAServiceRemarkUid] == System.DBNull.Value : 
-					propName == EntityPropertyPropertyNames.ERAServicePaymentInfoUid ? Row[EntityPropertyPropertyNames.ERAServicePaymentInfoUid] == System.DBNull.Value : 
-					propName == EntityPropertyPropertyNames.QualifierCode ? Row[EntityPropertyPropertyNames.QualifierCode] == System.DBNull.Value : 
-					propName == EntityPropertyPropertyNames.RemarkCode ? Row[EntityPropertyPropertyNames.RemarkCode] == System.DBNull.Value : 
-					propName == EntityPropertyPropertyNames.LastModifiedDate ? Row[EntityPropertyPropertyNames.LastModifiedDate] == System.DBNull.Value :
+					propName == "ERAServiceRemarkUid" ? Row["ERAServiceRemarkUid"] == System.DBNull.Value : 
+					propName == "ERAServicePaymentInfoUid" ? Row["ERAServicePaymentInfoUid"] == System.DBNull.Value : 
+					propName == "QualifierCode" ? Row["QualifierCode"] == System.DBNull.Value : 
+					propName == "RemarkCode" ? Row["RemarkCode"] == System.DBNull.Value : 
+					propName == "LastModifiedDate" ? Row["LastModifiedDate"] == System.DBNull.Value :
 					false;
 			});
 		}
@@ -177,10 +175,10 @@ namespace cyviRix.Prm.BusinessObject
 				// Both codes must be present to count as complete; LastModifiedDate is not
 				// checked.
 				return 
-					Row[EntityPropertyPropertyNames.ERAServiceRemarkUid] != System.DBNull.Value && 
-					Row[EntityPropertyPropertyNames.ERAServicePaymentInfoUid] != System.DBNull.Value && 
-					Row[EntityPropertyPropertyNames.QualifierCode] != System.DBNull.Value && 
-					Row[EntityPropertyPropertyNames.RemarkCode] != System.DBNull.Value;
+					Row["ERAServiceRemarkUid"] != System.DBNull.Value && 
+					Row["ERAServicePaymentInfoUid"] != System.DBNull.Value && 
+					Row["QualifierCode"] != System.DBNull.Value && 
+					Row["RemarkCode"] != System.DBNull.Value;
 			}
 		}
 
@@ -189,12 +187,12 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			// Text and date columns map DBNull to null; the Guid keys always return a typed value.
 			return
-				propName == EntityPropertyPropertyNames.ERAServiceRemarkUid ? ERAServiceRemarkUid :
-				propName == EntityPropertyPropertyNames.ERAServicePaymentInfoUid ? ERAServicePaymentInfoUid :
-				propName == EntityPropertyPropertyNames.QualifierCode ? !IsDBNullValue(EntityPropertyPropertyNames.QualifierCode) ? QualifierCode : null :
-				propName == EntityPropertyPropertyNames.RemarkCode ? !IsDBNullValue(EntityPropertyPropertyNames.RemarkCode) ? RemarkCode : null :
-				propName == EntityPropertyPropertyNames.LastModifiedDate ? !IsDBNullValue(EntityPropertyPropertyNames.LastModifiedDate) ? (object) LastModifiedDate : null :
-				propName == EntityPropertyPropertyNames.ERAServicePaymentInfo ? this.ERAServicePaymentInfo :
+				propName == "ERAServiceRemarkUid" ? ERAServiceRemarkUid :
+				propName == "ERAServicePaymentInfoUid" ? ERAServicePaymentInfoUid :
+				propName == "QualifierCode" ? !IsDBNullValue("QualifierCode") ? QualifierCode : null :
+				propName == "RemarkCode" ? !IsDBNullValue("RemarkCode") ? RemarkCode : null :
+				propName == "LastModifiedDate" ? !IsDBNullValue("LastModifiedDate") ? (object) LastModifiedDate : null :
+				propName == "ERAServicePaymentInfo" ? this.ERAServicePaymentInfo :
 				base.GetProperty(propName);
 		}
 
@@ -202,24 +200,24 @@ namespace cyviRix.Prm.BusinessObject
 		public override void SetProperty(string propName, object value)
 		{
 			// Null for a Guid key becomes Guid.Empty, so keys cannot be reset to DBNull here.
-			if (propName == EntityPropertyPropertyNames.ERAServiceRemarkUid)
+			if (propName == "ERAServiceRemarkUid")
 				ERAServiceRemarkUid = (System.Guid) Convert.ChangeType(value ?? System.Guid.Empty, typeof(System.Guid));
 			else 
-			if (propName == EntityPropertyPropertyNames.ERAServicePaymentInfoUid)
+			if (propName == "ERAServicePaymentInfoUid")
 				ERAServicePaymentInfoUid = (System.Guid) Convert.ChangeType(value ?? System.Guid.Empty, typeof(System.Guid));
 			else 
-			if (propName == EntityPropertyPropertyNames.QualifierCode)
-				if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate { return this.Row[EntityPropertyPropertyNames.QualifierCode] = DBNull.Value; });
+			if (propName == "QualifierCode")
+				if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate { return this.Row["QualifierCode"] = DBNull.Value; });
 				else
 				QualifierCode = (string) Convert.ChangeType(value, typeof(string));
 			else 
-			if (propName == EntityPropertyPropertyNames.RemarkCode)
-				if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate { return this.Row[EntityPropertyPropertyNames.RemarkCode] = DBNull.Value; });
+			if (propName == "RemarkCode")
+				if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate { return this.Row["RemarkCode"] = DBNull.Value; });
 				else
 				RemarkCode = (string) Convert.ChangeType(value, typeof(string));
 			else 
-			if (propName == EntityPropertyPropertyNames.LastModifiedDate)
-				if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate { return this.Row[EntityPropertyPropertyNames.LastModifiedDate] = DBNull.Value; });
+			if (propName == "LastModifiedDate")
+				if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate { return this.Row["LastModifiedDate"] = DBNull.Value; });
 				else
 				LastModifiedDate = ((System.DateTime) Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
 			else base.SetProperty(propName, value);

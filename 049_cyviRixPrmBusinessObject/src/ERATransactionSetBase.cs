@@ -4,16 +4,7 @@ using System.ComponentModel;
 
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Core.Data;
-using Neo.ExceptionHandling;
 using Neo.Framework;
-using Neo.Framework.Rules;
-using Neo.Framework.Messaging;
-using Neo.Framework.Configuration;
-using Neo.Framework.Communication;
-using Neo.Framework.Data;
-using Neo.Forms.Resources;
-using Neo.Reporting;
 
 namespace cyviRix.Prm.BusinessObject {
   [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
@@ -200,7 +191,7 @@ namespace cyviRix.Prm.BusinessObject {
     /// </summary>
     public virtual int? RuleStatusNull {
       get {
-        return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
+        return Context.EntityObjectLock.PerformUsingReadLock<int?>(emap.TableName, () => {
           object v = Row["RuleStatus"];
           if (v == System.DBNull.Value)
             return null;
@@ -243,7 +234,7 @@ namespace cyviRix.Prm.BusinessObject {
     /// </summary>
     public virtual bool? ArchivedNull {
       get {
-        return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
+        return Context.EntityObjectLock.PerformUsingReadLock<bool?>(emap.TableName, () => {
           object v = Row["Archived"];
           if (v == System.DBNull.Value)
             return null;

@@ -4,7 +4,6 @@ namespace cyviRix.Prm.BusinessObject {
 	using System;
 	using Neo.Framework;
 	using Neo.Core;
-	using Neo.Qf;
 	using cyviRix.Prm.BusinessObject;
 	
 	/// <summary>

@@ -1,10 +1,8 @@
 using System;
 using System.Data;
-using Neo.Common;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Framework.Database;
 using System.Diagnostics.CodeAnalysis;
 
 namespace cyviRix.Prm.BusinessObject
@@ -77,7 +75,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 // Reads DBNull as null instead of letting the non-nullable BINLO getter handle a
                 // missing value.
-                return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
+                return this.Context.EntityObjectLock.PerformUsingReadLock<int?>(emap.TableName, () =>
                     {
                         var v = Row["BINLO"];
                         if (v == DBNull.Value)
@@ -118,7 +116,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
+                return this.Context.EntityObjectLock.PerformUsingReadLock<int?>(emap.TableName, () =>
                     {
                         var v = Row["BINHI"];
                         if (v == DBNull.Value)
@@ -165,7 +163,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
+                return this.Context.EntityObjectLock.PerformUsingReadLock<int?>(emap.TableName, () =>
                     {
                         var v = Row["LEN"];
                         if (v == DBNull.Value)
@@ -211,7 +209,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
+                return this.Context.EntityObjectLock.PerformUsingReadLock<int?>(emap.TableName, () =>
                     {
                         var v = Row["ENABLED"];
                         if (v == DBNull.Value)

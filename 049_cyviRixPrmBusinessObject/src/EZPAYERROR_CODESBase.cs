@@ -988,7 +988,7 @@ namespace cyviRix.Prm.BusinessObject
         /// <summary>
         ///     Returns the relationship info for the mapped property (pretty much used to deduce pk relationship)
         /// </summary>
-        public override Util.RelationInfo GetPropertyRelationInfo(string propName)
+        public override Neo.Core.Util.RelationInfo GetPropertyRelationInfo(string propName)
         {
             switch (propName)
             {

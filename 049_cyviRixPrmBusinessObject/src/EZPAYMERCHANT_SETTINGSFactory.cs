@@ -4,7 +4,6 @@ using System;
 using Neo.Core;
 using Neo.Framework;
 using System.Xml.Serialization;
-using Neo.Framework.Interface;
 using System.Diagnostics.CodeAnalysis;
 
 namespace cyviRix.Prm.BusinessObject

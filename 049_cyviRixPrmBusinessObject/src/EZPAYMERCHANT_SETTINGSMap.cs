@@ -7,7 +7,6 @@ using System.Collections.Generic;
 using Neo.Framework;
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Core.Map;
 using System.Data;
 using System.Diagnostics.CodeAnalysis;
 

@@ -5,8 +5,6 @@ using System.Diagnostics.CodeAnalysis;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Oql;
-using cyviRix.Prm.UDOQL;
 
 
 namespace cyviRix.Prm.BusinessObject

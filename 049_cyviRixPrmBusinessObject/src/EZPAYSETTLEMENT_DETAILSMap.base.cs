@@ -6,11 +6,8 @@ using System.Data;
 using System.Diagnostics.CodeAnalysis;
 
 using Neo.Framework;
-using Neo.Framework.Attributes;
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Oql;
-using cyviRix.Prm.UDOQL;
 
 namespace cyviRix.Prm.BusinessObject
 {

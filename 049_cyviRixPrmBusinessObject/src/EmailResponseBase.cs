@@ -1,8 +1,5 @@
 using System;
 using System.Data;
-using Neo.ApplicationFramework;
-using Neo.ApplicationFramework.Common;
-using Neo.ApplicationFramework.Interfaces;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;

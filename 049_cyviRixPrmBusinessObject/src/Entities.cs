@@ -6,7 +6,6 @@ namespace cyviRix.Prm.BusinessObject
     using System.Collections.Specialized;
     using System.Data;
     using Neo.Core;
-    using Neo.Core.Metadata;
     using Neo.Core.Util;
     using Neo.Framework;
 

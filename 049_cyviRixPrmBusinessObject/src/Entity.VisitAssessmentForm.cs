@@ -7,8 +7,6 @@ using System.Xml.Serialization;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Framework.Metadata;
-using Neo.Framework.Util;
 using cyviRix.Prm.BusinessObject;
 using System.Diagnostics.CodeAnalysis;
 namespace cyviRix.Prm.BusinessObject

@@ -120,7 +120,7 @@ public class DocumentBatchBase : EntityObject<DocumentBatch>
     /// </summary>
     public virtual int? Aggregate_PatientNumberNull
     {
-        get { return Context.EntityObjectLock.PerformUsingReadLock(this.emap.TableName, () => { var fval = Row["Aggregate_PatientNumber"]; if (fval == DBNull.Value) return null; else return Aggregate_PatientNumber;}); }
+        get { return Context.EntityObjectLock.PerformUsingReadLock<int?>(this.emap.TableName, () => { var fval = Row["Aggregate_PatientNumber"]; if (fval == DBNull.Value) return null; else return Aggregate_PatientNumber;}); }
         set { Context.EntityObjectLock.PerformUsingWriteLock(this.emap.TableName, () => { if (value == null) Row["Aggregate_PatientNumber"] = DBNull.Value; else Aggregate_PatientNumber = value.Value;}); }
     }
 
@@ -143,7 +143,7 @@ public class DocumentBatchBase : EntityObject<DocumentBatch>
     /// </summary>
     public virtual DateTime? Aggregate_StartDateTimeNull
     {
-        get { return Context.EntityObjectLock.PerformUsingReadLock(this.emap.TableName, () => { var fval = Row["Aggregate_StartDateTime"]; if (fval == DBNull.Value) return null; else return Aggregate_StartDateTime;}); }
+        get { return Context.EntityObjectLock.PerformUsingReadLock<DateTime?>(this.emap.TableName, () => { var fval = Row["Aggregate_StartDateTime"]; if (fval == DBNull.Value) return null; else return Aggregate_StartDateTime;}); }
         set { Context.EntityObjectLock.PerformUsingWriteLock(this.emap.TableName, () => { if (value == null) Row["Aggregate_StartDateTime"] = DBNull.Value; else Aggregate_StartDateTime = value.Value;}); }
     }
 
@@ -155,7 +155,7 @@ public class DocumentBatchBase : EntityObject<DocumentBatch>
 
     public virtual int? Aggregate_TotalPatientNumberNull
     {
-        get { return Context.EntityObjectLock.PerformUsingReadLock(this.emap.TableName, () => { var fval = Row["Aggregate_TotalPatientNumber"]; if (fval == DBNull.Value) return null; else return Aggregate_TotalPatientNumber;}); }
+        get { return Context.EntityObjectLock.PerformUsingReadLock<int?>(this.emap.TableName, () => { var fval = Row["Aggregate_TotalPatientNumber"]; if (fval == DBNull.Value) return null; else return Aggregate_TotalPatientNumber;}); }
         set { Context.EntityObjectLock.PerformUsingWriteLock(this.emap.TableName, () => { if (value == null) Row["Aggregate_TotalPatientNumber"] = DBNull.Value; else Aggregate_TotalPatientNumber = value.Value;}); }
     }
 
@@ -177,7 +177,7 @@ public class DocumentBatchBase : EntityObject<DocumentBatch>
     /// </summary>
     public virtual DateTime? Individual_StartDateTimeNull
     {
-        get { return Context.EntityObjectLock.PerformUsingReadLock(this.emap.TableName, () => { var fval = Row["Individual_StartDateTime"]; if (fval == DBNull.Value) return null; else return Individual_StartDateTime;}); }
+        get { return Context.EntityObjectLock.PerformUsingReadLock<DateTime?>(this.emap.TableName, () => { var fval = Row["Individual_StartDateTime"]; if (fval == DBNull.Value) return null; else return Individual_StartDateTime;}); }
         set { Context.EntityObjectLock.PerformUsingWriteLock(this.emap.TableName, () => { if (value == null) Row["Individual_StartDateTime"] = DBNull.Value; else Individual_StartDateTime = value.Value;}); }
     }
 

@@ -16,8 +16,6 @@ namespace cyviRix.Prm.BusinessObject
 	using Neo.Core;
 	using Neo.Core.Util;
 	using Neo.Framework;
-	using Neo.Framework.LiveData;
-	using Neo.Framework.Util;
 	using cyviRix.Prm.BusinessObject;
 
     [ExcludeFromCodeCoverage]

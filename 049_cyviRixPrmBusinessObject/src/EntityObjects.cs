@@ -3,7 +3,6 @@ using System.Data;
 using Neo.Framework; 
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Image;
 using log4net;
 using System.Collections;
 using System.Collections.Generic;

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Reflection;
-using cyviRix.Prm.SYSTEM.Objects;
 using Neo.Core;
 
 namespace cyviRix.Prm.BusinessObject

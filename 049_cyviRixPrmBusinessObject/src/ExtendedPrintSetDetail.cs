@@ -8,7 +8,6 @@ using cyviRix.Framework.Util;
 using log4net;
 using Microsoft.CSharp.RuntimeBinder;
 using Neo.Core;
-using Neo.Data;
 
 namespace cyviRix.Prm.BusinessObject
 {

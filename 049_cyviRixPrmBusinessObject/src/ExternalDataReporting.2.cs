@@ -5,7 +5,6 @@ using System.Collections.Specialized;
 using System.Data;
 using Neo.Framework;
 using Neo.Core;
-using Neo.Core.Security;
 using Neo.Core.Util;
 using System.Diagnostics.CodeAnalysis;
 
@@ -14,13 +13,6 @@ namespace cyviRix.Prm.BusinessObject
 	[ExcludeFromCodeCoverage] 
 	public partial class ExternalDataReporting : ExternalDataReportingBase
 	{
-		/// <summary>
-		/// Wraps one DataRow of the ExternalDataReporting table inside the given ObjectContext;
-		/// every property reads straight from that row.
-		/// </summary>
-		public ExternalDataReporting(DataRow aRow,ObjectContext aContext) : base(aRow,aContext)
-		{
-		}
 		
 		/// <summary>
 		/// Hides the inherited Factory so callers get the factory registered for this exact type
@@ -110,41 +102,12 @@ namespace cyviRix.Prm.BusinessObject
 
 	}
 
-	[ExcludeFromCodeCoverage] 
 	public partial class ExternalDataReportingBase : EntityObject<ExternalDataReporting>
 	{
 		#region Wrapped Properties 
 		
-		/// <summary>
-		/// Primary key; new objects get a fresh Guid from NewGuidPkInitializer in the map.
-		/// </summary>
-		public virtual System.Guid ExternalDataReportingUid
-		{
-			get
-			{
-				return GetRowValue<System.Guid>("ExternalDataReportingUid",false);
-			}
-		}
 		
-		public virtual System.Guid ReportInstanceUid
-		{
-			get
-			{
-				return GetRowValue<System.Guid>("ReportInstanceUid",false);
-			}
-		}
 		
-		/// <summary>
-		/// Reading this on a row where the column is DBNull goes through GetRowValue; use
-		/// InsertSequenceNull to see a missing value as null.
-		/// </summary>
-		public virtual int InsertSequence
-		{
-			get
-			{
-				return GetRowValue<int>("InsertSequence",false);
-			}
-		}
 		
 		/// <summary>
 		/// The DBNull check and the read happen under one read lock, so the value cannot change
@@ -163,108 +126,19 @@ namespace cyviRix.Prm.BusinessObject
 			}
 		}
 		
-		public virtual string XmlData
-		{
-			get
-			{
-				return GetRowValue<string>("XmlData",false);
-			}
-		}
 		
-		/// <summary>
-		/// Stored as UTC (see GetPropertyDateTimeBehavior) and returned in local time.
-		/// DateTime.MinValue is passed through unchanged so the empty marker is not shifted by the
-		/// time zone offset.
-		/// </summary>
-		public virtual System.DateTime LastModifiedDate
-		{
-			get
-			{
-				System.DateTime dt = GetRowValue<System.DateTime>("LastModifiedDate",false);
-				if(dt != DateTime.MinValue)
-					return dt.ToLocalTime();
-				return dt;
-			}
-		}
 
-		public virtual System.Guid LastModifiedByUid
-		{
-			get
-			{
-				return GetRowValue<System.Guid>("LastModifiedByUid",false);
-			}
-		}
 		#endregion 
 		
 		#region Relations 
 		#endregion 
 		
 		#region Methods 
-		/// <summary>
-		/// Reports false for every property name, including unknown ones; callers needing the true
-		/// null state must use GetProperty or the Null properties.
-		/// </summary>
-		public override bool IsDBNullValue(string propName)
-		{
-			return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName,() =>
-				{
-					switch (propName)
-					{
-						default:
-							return false;
-					}
-				});
-		}
 
-		/// <summary>
-		/// Requires the five columns that IsRequired marks as required; LastModifiedByUid is left
-		/// out because it is the one column that allows DBNull.
-		/// </summary>
-		public override bool IsComplete
-		{
-			get
-			{
-				return 
-					Row["ExternalDataReportingUid"] != DBNull.Value 
-					&& Row["ReportInstanceUid"] != DBNull.Value 
-					&& Row["InsertSequence"] != DBNull.Value 
-					&& Row["XmlData"] != DBNull.Value 
-					&& Row["LastModifiedDate"] != DBNull.Value 
-				;
-			}
-		}
 
-		/// <summary>
-		/// Nullable columns come back as null instead of a default value. The Guid keys and
-		/// LastModifiedByUid are read directly with no DBNull check. Unknown names fall through to
-		/// the base class.
-		/// </summary>
-		public override object GetProperty(string propName)
-		{
-			switch (propName)
-			{
-				case "ExternalDataReportingUid":
-					return ExternalDataReportingUid;
-				case "ReportInstanceUid":
-					return ReportInstanceUid;
-				case "InsertSequence":
-					return (Row["InsertSequence"] == DBNull.Value ? null : (object)InsertSequence);
-				case "XmlData":
-					return (Row["XmlData"] == DBNull.Value ? null : (object)XmlData);
-				case "LastModifiedDate":
-					return (Row["LastModifiedDate"] == DBNull.Value ? null : (object)LastModifiedDate);
-				case "LastModifiedByUid":
-					return LastModifiedByUid;
-			}
-			return base.GetProperty(propName);
-		}
 		#endregion 
 		
 		#region Constructor
-		public ExternalDataReportingBase(DataRow aRow,ObjectContext aContext) : base(aRow,aContext)
-		{
-			bool col_PrimaryKeyExternalDataReportingUid_Created = IsCreated;
-		}
 		#endregion
 	}
 

@@ -9,7 +9,7 @@ namespace cyviRix.Prm.BusinessObject
 	/// <summary>
 	/// External data reporting row with no added behaviour.
 	/// </summary>
-	public class ExternalDataReporting : ExternalDataReportingBase
+	public partial class ExternalDataReporting : ExternalDataReportingBase
 	{
 		protected internal ExternalDataReporting(System.Data.DataRow aRow, ObjectContext aContext) : base(aRow, aContext) {}
 	}

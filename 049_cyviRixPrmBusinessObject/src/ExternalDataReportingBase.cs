@@ -10,7 +10,7 @@ namespace cyviRix.Prm.BusinessObject
 	/// Business object base class for ExternalDataReporting.
 	/// </summary>
 	[global::System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-	public class ExternalDataReportingBase : EntityObject<ExternalDataReporting>
+	public partial class ExternalDataReportingBase : EntityObject<ExternalDataReporting>
 	{
 		/// <summary>
 		/// Creates an instance from Neo.Framework.EntityObject that is wrapping aRow.

@@ -8,7 +8,6 @@ using System.Data;
 using Neo.Framework;
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Core.Data;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -6,8 +6,6 @@
 using System;
 using Neo.Core;
 using Neo.Framework;
-using Neo.Core.Data;
-using cyviRix.Prm.Shared;
 using cyviRix.Prm.BusinessObject;
 
 namespace cyviRix.Prm.BusinessObject
@@ -86,7 +84,7 @@ namespace cyviRix.Prm.BusinessObject
     /// </summary>
     public IEntityObjectList<ExternalMaterialSourceCategory> ReplaceEntityList(string sSPName, params object[] args)
     {
-      return Context.ReplaceEntityList(sSPName, args);
+      return (IEntityObjectList<ExternalMaterialSourceCategory>)Context.ReplaceEntityList(sSPName, args);
     }
 
     /// <summary>

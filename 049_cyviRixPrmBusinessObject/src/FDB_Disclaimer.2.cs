@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Data;
 
 using Neo.Core;
-using Neo.Core.Data;
 using Neo.Framework;
 
 namespace cyviRix.Prm.BusinessObject {

@@ -3,7 +3,6 @@ using System.Data.SqlTypes;
 using System.Collections;
 using Neo.Core;
 using Neo.Framework;
-using Neo.Framework.Classes;
 using System.Diagnostics.CodeAnalysis;
 
 namespace cyviRix.Prm.BusinessObject

@@ -2,9 +2,6 @@ using System;
 using System.Data;
 
 using Neo;
-using Neo.ApplicationFramework;
-using Neo.ApplicationFramework.Common;
-using Neo.ApplicationFramework.Interfaces;
 using Neo.Core;
 using Neo.Framework;
 

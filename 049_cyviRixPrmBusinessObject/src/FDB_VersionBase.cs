@@ -3,12 +3,8 @@ using System.Data.SqlClient;
 using System.Data;
 using System.Xml.Serialization;
 using Neo.Core;
-using Neo.Core.Resources;
 using Neo.Core.Util;
-using Neo.Core.ChangeTracking;
 using Neo.Framework;
-using Neo.Framework.DataObjectDatabase;
-using Neo.Framework.Resources;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -7,9 +7,7 @@ using System.Data.OleDb;
 
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Core.ChangeTracking;
 using Neo.Framework;
-using Neo.Framework.DataObjectDatabase;
 
 namespace cyviRix.Prm.BusinessObject
 {

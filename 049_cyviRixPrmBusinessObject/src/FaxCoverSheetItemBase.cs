@@ -3,9 +3,7 @@ namespace cyviRix.Prm.BusinessObject
 	using System;
 	using System.Data;
 	using Neo.Core;
-	using Neo.Core.Data;
 	using Neo.Framework;
-	using Neo.Framework.Provider;
 	using System.Diagnostics.CodeAnalysis;
 
 	#region FaxCoverSheetItemBase

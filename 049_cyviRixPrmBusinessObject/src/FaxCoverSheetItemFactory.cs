@@ -5,8 +5,6 @@ namespace cyviRix.Prm.BusinessObject
 	using Neo.Core;
 	using Neo.Core.Util;
 	using Neo.Framework;
-	using Neo.Framework.ObjectMapping;
-	using Neo.Core.Data;
 	using System.Diagnostics.CodeAnalysis;
 
 	#region FaxCoverSheetItemFactory

@@ -7,10 +7,8 @@ namespace cyviRix.Prm.BusinessObject
 	using System.Data;
 
 	using Neo.Core;
-	using Neo.Core.Data;
 	using Neo.Core.Util;
 	using Neo.Framework;
-	using Neo.Framework.Provider;
 	using System.Diagnostics.CodeAnalysis;
 	#region FaxCoverSheetItemMap
 

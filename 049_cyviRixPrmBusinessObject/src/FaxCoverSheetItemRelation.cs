@@ -2,10 +2,7 @@ using System;
 using System.Collections;
 
 using Neo.Core;
-using Neo.Core.Data;
-using Neo.Core.Provider;
 using Neo.Framework;
-using Neo.Framework.Provider;
 using System.Diagnostics.CodeAnalysis;
 namespace cyviRix.Prm.BusinessObject
 {

@@ -140,7 +140,7 @@ namespace cyviRix.Prm.BusinessObject
 
 		public IEntityObjectList<FaxQueue> FindAllObjects()
 		{
-			return (IEntityObjectList<FaxQueue>)((IObjectFactory)this).FindAllObjects();
+			return (IEntityObjectList<FaxQueue>)base.FindAllObjects();
 		}
 
 		#endregion

@@ -1,17 +1,11 @@
 using System;
 using System.Data;
 using System.Xml;
-using cyviRix.BusinessLib;
-using cyviRix.Framework.Security.Cryptography;
 using Neo.Core;
 using Neo.Framework;
 using cyviRix.Framework.Util;
-using cyviRix.BusinessLib.TeleVox;
 using cyviRix.Framework.Interfaces;
 using cyviRix.Framework.Xml;
-using cyviRix.Prm.Fax;
-using cyviRix.Framework.Util.File;
-using cyviRix.Prm.eRx;
 
 namespace cyviRix.Prm.BusinessObject
 {

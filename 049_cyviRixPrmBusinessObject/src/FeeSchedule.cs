@@ -2,7 +2,6 @@ using System;
 using System.Data;
 
 using Neo;
-using Neo.ApplicationFramework.Common;
 using Neo.Core;
 using Neo.Framework;
 

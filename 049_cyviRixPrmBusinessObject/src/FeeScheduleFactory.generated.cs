@@ -2,7 +2,6 @@ using System;
 using Neo.Core;
 using Neo.Framework;
 
-using cyviRix.Prm.CodeGen;
 
 namespace cyviRix.Prm.BusinessObject {
 	/// <summary>

@@ -3,11 +3,10 @@ using System.Data;
 using System.Xml;
 
 using Neo;
-using Neo.ApplicationFramework.Common;
 using Neo.Core;
 using Neo.Framework;
 using cyviRix.Framework.Reporting;
-using cyviRix.Framework.Util.Logging;
+using cyviRix.Framework.Util;
 
 namespace cyviRix.Prm.BusinessObject
 {
@@ -541,8 +540,8 @@ namespace cyviRix.Prm.BusinessObject
                 }
                 catch
                 {
-                    if (MyLogger.IsErrorEnabled)
-                        MyLogger.Error("Exception occured implementing billTimeRule for FeeScheduleFee: (" + FeeScheduleFeeUid + ")");
+                    if (Logging.MyLogger.IsErrorEnabled)
+                        Logging.MyLogger.Error("Exception occured implementing billTimeRule for FeeScheduleFee: (" + FeeScheduleFeeUid + ")");
                 }
             }
 
@@ -575,8 +574,8 @@ namespace cyviRix.Prm.BusinessObject
             }
             catch
             {
-                if (MyLogger.IsErrorEnabled)
-                    MyLogger.Error("Exception occured reading BillTimeXml for FeeScheduleFee: (" + FeeScheduleFeeUid + ")");
+                if (Logging.MyLogger.IsErrorEnabled)
+                    Logging.MyLogger.Error("Exception occured reading BillTimeXml for FeeScheduleFee: (" + FeeScheduleFeeUid + ")");
             }
 
             return null;

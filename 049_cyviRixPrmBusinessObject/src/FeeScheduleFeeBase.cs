@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using Neo.Core;
 using Neo.Framework;
-using PrmInterface;
 using System.Diagnostics.CodeAnalysis;
 
 namespace cyviRix.Prm.BusinessObject {
@@ -123,7 +122,7 @@ public virtual Nullable<decimal> FeeNull
 
 	// The DBNull check and the value read happen inside the same read lock. A concurrent writer
 	// cannot clear the column between the two.
-	get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { object v = Row["Fee"]; if (v == DBNull.Value) return null; return Fee; }); }
+	get { return Context.EntityObjectLock.PerformUsingReadLock<Nullable<decimal>>(emap.TableName, () => { object v = Row["Fee"]; if (v == DBNull.Value) return null; return Fee; }); }
 	set { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { if (value == null) Row["Fee"] = DBNull.Value; else Fee = value.Value; }); }
 
 }
@@ -179,7 +178,7 @@ public virtual decimal FixedCopayAmount
 public virtual Nullable<decimal> FixedCopayAmountNull
 {
 
-	get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { object v = Row["FixedCopayAmount"]; if (v == DBNull.Value) return null; return FixedCopayAmount; }); }
+	get { return Context.EntityObjectLock.PerformUsingReadLock<Nullable<decimal>>(emap.TableName, () => { object v = Row["FixedCopayAmount"]; if (v == DBNull.Value) return null; return FixedCopayAmount; }); }
 	set { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { if (value == null) Row["FixedCopayAmount"] = DBNull.Value; else FixedCopayAmount = value.Value; }); }
 
 }
@@ -220,7 +219,7 @@ public virtual short InsurancePercent
 public virtual Nullable<short> InsurancePercentNull
 {
 
-	get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { object v = Row["InsurancePercent"]; if (v == DBNull.Value) return null; return InsurancePercent; }); }
+	get { return Context.EntityObjectLock.PerformUsingReadLock<Nullable<short>>(emap.TableName, () => { object v = Row["InsurancePercent"]; if (v == DBNull.Value) return null; return InsurancePercent; }); }
 	set { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { if (value == null) Row["InsurancePercent"] = DBNull.Value; else InsurancePercent = value.Value; }); }
 
 }
@@ -276,7 +275,7 @@ public virtual int GlobalPeriodDays
 public virtual Nullable<int> GlobalPeriodDaysNull
 {
 
-	get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { object v = Row["GlobalPeriodDays"]; if (v == DBNull.Value) return null; return GlobalPeriodDays; }); }
+	get { return Context.EntityObjectLock.PerformUsingReadLock<Nullable<int>>(emap.TableName, () => { object v = Row["GlobalPeriodDays"]; if (v == DBNull.Value) return null; return GlobalPeriodDays; }); }
 	set { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { if (value == null) Row["GlobalPeriodDays"] = DBNull.Value; else GlobalPeriodDays = value.Value; }); }
 
 }

@@ -4,7 +4,6 @@ using System.Data;
 using Neo.Core;
 using Neo.Framework;
 
-using cyviRix.Prm.CodeGen;
 using cyviRix.Prm.BusinessObject;
 
 namespace cyviRix.Prm.BusinessObject {

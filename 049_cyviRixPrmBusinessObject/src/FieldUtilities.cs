@@ -2,12 +2,10 @@ using System;
 using System.Text;
 using Neo.Framework;
 using Neo.Core;
-using Neo.Core.Http;
 using System.Data.SqlClient;
 using System.Web;
 using System.Linq;
 using Neo.Database;
-using Neo.Core.Extensions;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.BusinessObject.Interfaces;
 

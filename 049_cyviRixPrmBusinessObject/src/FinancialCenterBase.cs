@@ -5,7 +5,6 @@ namespace cyviRix.Prm.BusinessObject
     using System.Data;
     using Neo.Core;
     using Neo.Framework;
-    using Neo.Core.Types;
     using Neo.Core.Util;
     using System.Diagnostics.CodeAnalysis;
 

@@ -2,9 +2,6 @@ using System;
 using System.Diagnostics.CodeAnalysis;
 using Neo.Core;
 using Neo.Framework;
-using Neo.Framework.ExceptionManagement;
-using cyviRix.Prm.BusinessObject.Meta;
-using cyviRix.Framework.FrameworkInterfaces;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -1,5 +1,4 @@
 using Neo.Core;
-using Neo.Core.Exceptions;
 using Neo.Framework;
 using System.Data;
 

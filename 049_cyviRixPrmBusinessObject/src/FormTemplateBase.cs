@@ -204,7 +204,7 @@ namespace cyviRix.Prm.BusinessObject
                     object key = Row["FormTemplateTypeUid"];
                     // Unlike FormTemplateType, this loads the related row through the factory's
                     // stored-procedure row loader, and does so inside the read lock.
-                    return key == DBNull.Value ? null : Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListFormTemplateType>(key, cyviRix.Prm.BusinessObject.ListFormTemplateTypeFactory.SpRowLoadOperations);
+                    return key == DBNull.Value ? null : Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListFormTemplateType>(key, ObjectContext.LoadRules.Preferred);
                 });
             }
             set {
@@ -230,7 +230,7 @@ namespace cyviRix.Prm.BusinessObject
                     object key = Row["ClinicCenterUid"];
                     // The key is paired with ListUserGroup, so a clinic center is looked up as a
                     // user group.
-                    return key == DBNull.Value ? null : Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListUserGroup>(key, cyviRix.Prm.BusinessObject.ListUserGroupFactory.SpRowLoadOperations);
+                    return key == DBNull.Value ? null : Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListUserGroup>(key, ObjectContext.LoadRules.Preferred);
                 });
             }
             set {
@@ -252,7 +252,7 @@ namespace cyviRix.Prm.BusinessObject
             get {
                 return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, ()=>{ //lock just checking value
                     object key = Row["SpecialtyUid"];
-                    return key == DBNull.Value ? null : Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListSpecialty>(key, cyviRix.Prm.BusinessObject.ListSpecialtyFactory.SpRowLoadOperations);
+                    return key == DBNull.Value ? null : Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListSpecialty>(key, ObjectContext.LoadRules.Preferred);
                 });
             }
             set {

@@ -7,7 +7,6 @@ using System.Collections.Specialized;
 using System.Linq;
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Core.Command;
 using Neo.Framework;
 
 namespace cyviRix.Prm.BusinessObject

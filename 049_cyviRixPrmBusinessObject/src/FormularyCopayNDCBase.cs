@@ -4,7 +4,6 @@ using System.Data;
 
 using Neo.Core;
 using Neo.Framework;
-using Neo.Lib;
 
 
 namespace cyviRix.Prm.BusinessObject

@@ -4,10 +4,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Collections.Specialized;
 using Neo.Core;
-using Neo.Core.Data;
 using Neo.Core.Util;
-using Neo.Core.Persist;
-using Neo.Core.Query;
 using Neo.Framework;
 namespace cyviRix.Prm.BusinessObject
 {

@@ -3,7 +3,6 @@ using System.Data;
 using System.Reflection;
 using System.Xml.Serialization;
 using Neo.Core;
-using Neo.Core.QueryLanguage;
 using Neo.Framework;
 using System.Diagnostics.CodeAnalysis;
 

@@ -2,9 +2,7 @@ namespace cyviRix.Prm.BusinessObject
 {
 	using System;
 	using Neo.Core;
-	using Neo.Core.Actors;
 	using Neo.Core.Util;
-	using Neo.Core.Util.Diag;
 	using Neo.Framework;
 	using System.Data;
 	using System.Collections;

@@ -7,7 +7,6 @@ namespace cyviRix.Prm.BusinessObject
 	using Neo.Framework;
 	using Neo.Core;
 	using Neo.Core.Util;
-	using Neo.Core.Util.Diag;	
 
 	/// <summary>
 	/// Generated base for FormularyCoverageSummary; dates are stored in UTC and shown in local

@@ -1,4 +1,3 @@
-using cyviRix.Prm.BusinessObject.Database;
 using Neo.Core;
 using Newtonsoft.Json;
 using System;

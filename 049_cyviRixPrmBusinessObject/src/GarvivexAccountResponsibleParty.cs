@@ -2,11 +2,8 @@ namespace cyviRix.Prm.BusinessObject
 {
     using System.Data;
     using Neo.Core;
-    using Neo.Extensions;
-    using cyviRix.Framework.Common;
     using cyviRix.Framework.Interfaces;
     using System.Xml.Serialization;
-    using cyviRix.Framework.Http;
 
     public class GarvivexAccountResponsibleParty : GarvivexAccountResponsiblePartyBase, IGarvivexAccountResponsibleParty
     {

@@ -8,14 +8,7 @@ using System.Data.SqlTypes;
 
 using Neo;
 using Neo.Core;
-using Neo.Core.Configuration;
-using Neo.Core.Security;
 using Neo.Framework;
-using Neo.Framework.Exceptions;
-using Neo.Framework.Exceptions.Client;
-using Neo.Framework.Exceptions.Server;
-using Neo.Services.Messages;
-using Neo.Services;
 
 namespace cyviRix.Prm.BusinessObject
 {

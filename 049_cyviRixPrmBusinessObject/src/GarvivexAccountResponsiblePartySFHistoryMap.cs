@@ -9,10 +9,6 @@ namespace cyviRix.Prm.BusinessObject
 	using Neo.Core;
 	using Neo.Framework;
 	using Neo.Core.Util;
-	using Neo.Framework.HandleManagement;
-	using Neo.Framework.ImplCommon;
-	using Neo.Framework.ImplCommon.Uid;
-	using Neo.Framework.ImplCommon.Pk;
 
 	/// <summary>
 	/// Maps the sliding-fee history table for a responsible party: column list, schema types,

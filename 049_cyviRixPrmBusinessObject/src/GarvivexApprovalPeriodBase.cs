@@ -23,7 +23,7 @@ namespace cyviRix.Prm.BusinessObject
             // column null. Rows loaded from the database keep their stored values.
             if (IsCreated)
             {
-                EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () =>
+                EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () =>
                     {
                         if (Row["ApprovalPeriodUid"] == DBNull.Value)
                         {
@@ -123,7 +123,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return EntityObjectLock.PerformUsingReadLock<int?>(Context.EntityObjectLock, emap.TableName, () =>
+                return EntityObjectLockExtension.PerformUsingReadLock<int?>(Context.EntityObjectLock, emap.TableName, () =>
                     {
                         var v = Row["BillingType"];
                         if (v == DBNull.Value)
@@ -135,7 +135,7 @@ namespace cyviRix.Prm.BusinessObject
             }
             set
             {
-                EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () =>
+                EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () =>
                     {
                         // The set also goes through BillingType while the write lock is held.
                         if (!value.HasValue)
@@ -197,7 +197,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                var v = EntityObjectLock.PerformUsingReadLock<object>(Context.EntityObjectLock, emap.TableName, () =>
+                var v = EntityObjectLockExtension.PerformUsingReadLock<object>(Context.EntityObjectLock, emap.TableName, () =>
                     {
                         return Row["ApprovalSettingUid"];
                     });
@@ -221,7 +221,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return EntityObjectLock.PerformUsingReadLock<GarvivexListApprovalSetting>(Context.EntityObjectLock, emap.TableName, () =>
+                return EntityObjectLockExtension.PerformUsingReadLock<GarvivexListApprovalSetting>(Context.EntityObjectLock, emap.TableName, () =>
                     {
                         var v = Row["ApprovalSettingUid"];
                         if (v != DBNull.Value)
@@ -257,7 +257,7 @@ namespace cyviRix.Prm.BusinessObject
         /// </summary>
         public override bool IsDBNullValue(string propName)
         {
-            return EntityObjectLock.PerformUsingReadLock<bool>(Context.EntityObjectLock, emap.TableName, () =>
+            return EntityObjectLockExtension.PerformUsingReadLock<bool>(Context.EntityObjectLock, emap.TableName, () =>
                 {
                     switch (propName)
                     {
@@ -349,31 +349,31 @@ namespace cyviRix.Prm.BusinessObject
                     break;
                 case "EffectiveDate":
                     if (value == null)
-                        EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => Row["EffectiveDate"] = DBNull.Value);
+                        EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => Row["EffectiveDate"] = DBNull.Value);
                     else
                         EffectiveDate = new NeoDate(value);
                     break;
                 case "ExpirationDate":
                     if (value == null)
-                        EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => Row["ExpirationDate"] = DBNull.Value);
+                        EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => Row["ExpirationDate"] = DBNull.Value);
                     else
                         ExpirationDate = new NeoDate(value);
                     break;
                 case "BillingType":
                     if (value == null)
-                        EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => Row["BillingType"] = DBNull.Value);
+                        EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => Row["BillingType"] = DBNull.Value);
                     else
                         BillingType = (int)Convert.ChangeType(value, typeof(int));
                     break;
                 case "UserDefined":
                     if (value == null)
-                        EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => Row["UserDefined"] = DBNull.Value);
+                        EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => Row["UserDefined"] = DBNull.Value);
                     else
                         UserDefined = (short)Convert.ChangeType(value, typeof(short));
                     break;
                 case "LastModifiedDate":
                     if (value == null)
-                        EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value);
+                        EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value);
                     else
                         LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
                     break;

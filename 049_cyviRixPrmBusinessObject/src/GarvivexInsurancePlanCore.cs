@@ -253,7 +253,7 @@ namespace cyviRix.Prm.BusinessObject
 					() => Row["ApprovalSettingUid"]);
 
 				if (propValue != DBNull.Value)
-					return (GarvivexListApprovalSetting)GetRelatedObject(GarvivexListApprovalSetting.ModelClassInfo.ClassName, propValue);
+					return (GarvivexListApprovalSetting)GetRelatedObject("GarvivexListApprovalSetting", propValue);
 				return null;
 			}
 			set
@@ -296,7 +296,7 @@ namespace cyviRix.Prm.BusinessObject
 					() => Row["BenefitSetUid"]);
 
 				if (propValue != DBNull.Value)
-					return (GarvivexListBenefitSet)GetRelatedObject(GarvivexListBenefitSet.ModelClassInfo.ClassName, propValue);
+					return (GarvivexListBenefitSet)GetRelatedObject("GarvivexListBenefitSet", propValue);
 				return null;
 			}
 			set
@@ -336,7 +336,7 @@ namespace cyviRix.Prm.BusinessObject
 					() => Row["InsurancePlanUid"]);
 
 				if (propValue != DBNull.Value)
-					return (InsurancePlan)GetRelatedObject(InsurancePlan.ModelClassInfo.ClassName, propValue);
+					return (InsurancePlan)GetRelatedObject("InsurancePlan", propValue);
 				return null;
 			}
 			set

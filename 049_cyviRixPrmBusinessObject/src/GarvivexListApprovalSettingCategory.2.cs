@@ -3,13 +3,8 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using Neo.Core;
-using Neo.Core.Debug;
-using Neo.Core.Query.Entity;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Framework.Qualifier;
-using Neo.Framework.Query;
-using Neo.Framework.Mapping;
 
 
 

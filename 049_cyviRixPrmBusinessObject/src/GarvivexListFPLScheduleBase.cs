@@ -3,7 +3,6 @@ using Neo.Framework;
 using System.Data;
 using Neo.Core.Util;
 using System;
-using Neo.IntegrationModel;
 using System.Diagnostics.CodeAnalysis;
 
 namespace cyviRix.Prm.BusinessObject

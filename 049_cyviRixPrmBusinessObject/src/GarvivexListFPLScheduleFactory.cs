@@ -2,7 +2,6 @@ using System;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.IntegrationModel;
 using System.Diagnostics.CodeAnalysis;
 
 namespace cyviRix.Prm.BusinessObject

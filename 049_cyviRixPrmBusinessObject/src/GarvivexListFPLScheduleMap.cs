@@ -7,7 +7,6 @@ using System.Data;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.IntegrationModel;
 using System.Diagnostics.CodeAnalysis;
 
 namespace cyviRix.Prm.BusinessObject

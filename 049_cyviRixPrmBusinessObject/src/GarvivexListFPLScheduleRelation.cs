@@ -4,7 +4,6 @@ using System.Data;
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using Neo.IntegrationModel;
 using System.Diagnostics.CodeAnalysis;
 
 namespace cyviRix.Prm.BusinessObject

@@ -6,11 +6,7 @@ namespace cyviRix.Prm.BusinessObject
 	using System.Collections.Generic;
 	using Neo.Framework;
 	using Neo.Core;
-	using Neo.Data.SqlClient;
-	using Neo.Data.SqlCe;
 	using Neo.Core.Util;
-	using Neo.Core.ObjectNormalizer;
-	using Neo.Data;
 	using System.Data;
 	using System.Diagnostics.CodeAnalysis;
 	

@@ -6,11 +6,8 @@ namespace cyviRix.Prm.BusinessObject
 	using System.Collections.Generic;
 	using System.Collections.Specialized;
 	using Neo.Core;
-	using Neo.Core.Services;
 	using Neo.Core.Util;
 	using Neo.Framework;
-	using Neo.Report;
-	using cyviRix.Prm.BOFramework;
 
 
 	#region GarvivexListPayorPlanTypeBase

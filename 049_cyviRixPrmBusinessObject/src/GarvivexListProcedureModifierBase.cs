@@ -11,7 +11,6 @@ namespace cyviRix.Prm.BusinessObject
     using Neo.Core;
     using Neo.Core.Util;
     using Neo.Framework;
-    using Neo.FrameworkInterfaces;
     using System.Diagnostics.CodeAnalysis;
     
     

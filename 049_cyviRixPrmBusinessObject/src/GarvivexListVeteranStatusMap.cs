@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Framework.Mapping;
 using System.Diagnostics.CodeAnalysis;
 
 /// <summary>

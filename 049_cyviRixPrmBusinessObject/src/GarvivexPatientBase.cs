@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Diagnostics.CodeAnalysis;
 using System.Dynamic;
-using Neo.ApplicationFramework.Common;
 using Neo.Core;
 using Neo.Framework;
 using Newtonsoft.Json.Linq;
@@ -82,7 +81,7 @@ namespace cyviRix.Prm.BusinessObject
 			// and the read happen under one read lock, so they see the same row state.
 			get
 			{
-				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => 
+				return Context.EntityObjectLock.PerformUsingReadLock<System.Int16?>(emap.TableName, () => 
 				{
 					var v = Row["CallCriteria"]; 
 					if (v == DBNull.Value) return null; 
@@ -130,7 +129,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => 
+				return Context.EntityObjectLock.PerformUsingReadLock<System.Int16?>(emap.TableName, () => 
 				{
 					var v = Row["CallCriteriaW"]; 
 					if (v == DBNull.Value) return null; 
@@ -233,7 +232,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => 
+				return Context.EntityObjectLock.PerformUsingReadLock<System.Int16?>(emap.TableName, () => 
 				{
 					var v = Row["MailOK"]; 
 					if (v == DBNull.Value) return null; 

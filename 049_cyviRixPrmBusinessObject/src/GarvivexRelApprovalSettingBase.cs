@@ -7,16 +7,9 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using cyviRix.Prm;
-using cyviRix.Prm.BusinessLogic;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.BusinessRule;
-using Neo.ApplicationFramework.Common;
-using Neo.ApplicationFramework.Common.Validation;
-using Neo.ApplicationFramework.Interfaces;
 using Neo.Core;
-using Neo.Core.Matching;
 using Neo.Framework;
-using NeoMapping=Neo.ApplicationFramework.Common.Mapping;
 
 #endregion Using Directives
 

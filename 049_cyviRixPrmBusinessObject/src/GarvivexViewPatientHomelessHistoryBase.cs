@@ -7,7 +7,6 @@ using System.Reflection;
 using System.Xml.Serialization;
 using Neo.Framework;
 using Neo.Core;
-using Neo.Cdr;
 using cyviRix.Prm.BusinessObject;
 #pragma warning restore 0108
 

@@ -3,8 +3,6 @@ using System.Diagnostics.CodeAnalysis;
 using Neo.Framework;
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Core.DataAccess;
-using Neo.Core.DataAccess.CommandBufferCommands;
 
 namespace cyviRix.Prm.BusinessObject
 {

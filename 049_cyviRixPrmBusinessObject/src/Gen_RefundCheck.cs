@@ -29,46 +29,46 @@ namespace cyviRix.Prm.BusinessObject
     {
         // The Uid and reference number pass false as the last flag, while the optional payer
         // fields pass true, so the two groups follow different row-access rules in the base.
-        get { return GetRowValue<Guid>(RefundCheck.RefundCheckUidProperty, false); }
-        set { SetRowValue<Guid>(RefundCheck.RefundCheckUidProperty, value, false); }
+        get { return GetRowValue<Guid>("RefundCheckUid", false); }
+        set { SetRowValue<Guid>("RefundCheckUid", value, false); }
     }
 
     public virtual String RefundReferenceNumber
     {
-        get { return GetRowValue<String>(RefundCheck.RefundReferenceNumberProperty, false); }
-        set { SetRowValue<String>(RefundCheck.RefundReferenceNumberProperty, value, false); }
+        get { return GetRowValue<String>("RefundReferenceNumber", false); }
+        set { SetRowValue<String>("RefundReferenceNumber", value, false); }
     }
 
     public virtual NeoDate RefundDate
     {
-        get { return GetRowValue<NeoDate>(RefundCheck.RefundDateProperty, false); }
+        get { return GetRowValue<NeoDate>("RefundDate", false); }
         // The setter stores value.DateTime, the plain DateTime, because the DataTable column for
         // the date is typed System.DateTime, not NeoDate.
-        set { SetRowValue<NeoDate>(RefundCheck.RefundDateProperty, value.DateTime, true); }
+        set { SetRowValue<NeoDate>("RefundDate", value.DateTime, true); }
     }
 
     public virtual String RefundPayerName
     {
-        get { return GetRowValue<String>(RefundCheck.RefundPayerNameProperty, true); }
-        set { SetRowValue<String>(RefundCheck.RefundPayerNameProperty, value, true); }
+        get { return GetRowValue<String>("RefundPayerName", true); }
+        set { SetRowValue<String>("RefundPayerName", value, true); }
     }
 
     public virtual String RefundPayerID
     {
-        get { return GetRowValue<String>(RefundCheck.RefundPayerIDProperty, false); }
-        set { SetRowValue<String>(RefundCheck.RefundPayerIDProperty, value, false); }
+        get { return GetRowValue<String>("RefundPayerID", false); }
+        set { SetRowValue<String>("RefundPayerID", value, false); }
     }
 
     public virtual String RefundPayerAddress
     {
-        get { return GetRowValue<String>(RefundCheck.RefundPayerAddressProperty, true); }
-        set { SetRowValue<String>(RefundCheck.RefundPayerAddressProperty, value, true); }
+        get { return GetRowValue<String>("RefundPayerAddress", true); }
+        set { SetRowValue<String>("RefundPayerAddress", value, true); }
     }
 
     public virtual String RefundPayerCityStateZip
     {
-        get { return GetRowValue<String>(RefundCheck.RefundPayerCityStateZipProperty, true); }
-        set { SetRowValue<String>(RefundCheck.RefundPayerCityStateZipProperty, value, true); }
+        get { return GetRowValue<String>("RefundPayerCityStateZip", true); }
+        set { SetRowValue<String>("RefundPayerCityStateZip", value, true); }
     }
 
     /// <summary>
@@ -77,14 +77,14 @@ namespace cyviRix.Prm.BusinessObject
     /// </summary>
     public virtual Decimal RefundAmount
     {
-        get { return GetRowValue<Decimal>(RefundCheck.RefundAmountProperty, true); }
-        set { SetRowValue<Decimal>(RefundCheck.RefundAmountProperty, value, true); }
+        get { return GetRowValue<Decimal>("RefundAmount", true); }
+        set { SetRowValue<Decimal>("RefundAmount", value, true); }
     }
 
     public virtual String RefundComment
     {
-        get { return GetRowValue<String>(RefundCheck.RefundCommentProperty, true); }
-        set { SetRowValue<String>(RefundCheck.RefundCommentProperty, value, true); }
+        get { return GetRowValue<String>("RefundComment", true); }
+        set { SetRowValue<String>("RefundComment", value, true); }
     }
 
     /// <summary>
@@ -97,24 +97,24 @@ namespace cyviRix.Prm.BusinessObject
         delegate(){
           switch (propName)
           {
-            case RefundCheck.RefundCheckUidProperty:
-              return Row[RefundCheck.RefundCheckUidProperty] == System.DBNull.Value;
-            case RefundCheck.RefundReferenceNumberProperty:
-              return Row[RefundCheck.RefundReferenceNumberProperty] == System.DBNull.Value;
-            case RefundCheck.RefundDateProperty:
-              return Row[RefundCheck.RefundDateProperty] == System.DBNull.Value;
-            case RefundCheck.RefundPayerNameProperty:
-              return Row[RefundCheck.RefundPayerNameProperty] == System.DBNull.Value;
-            case RefundCheck.RefundPayerIDProperty:
-              return Row[RefundCheck.RefundPayerIDProperty] == System.DBNull.Value;
-            case RefundCheck.RefundPayerAddressProperty:
-              return Row[RefundCheck.RefundPayerAddressProperty] == System.DBNull.Value;
-            case RefundCheck.RefundPayerCityStateZipProperty:
-              return Row[RefundCheck.RefundPayerCityStateZipProperty] == System.DBNull.Value;
-            case RefundCheck.RefundAmountProperty:
-              return Row[RefundCheck.RefundAmountProperty] == System.DBNull.Value;
-            case RefundCheck.RefundCommentProperty:
-              return Row[RefundCheck.RefundCommentProperty] == System.DBNull.Value;
+            case "RefundCheckUid":
+              return Row["RefundCheckUid"] == System.DBNull.Value;
+            case "RefundReferenceNumber":
+              return Row["RefundReferenceNumber"] == System.DBNull.Value;
+            case "RefundDate":
+              return Row["RefundDate"] == System.DBNull.Value;
+            case "RefundPayerName":
+              return Row["RefundPayerName"] == System.DBNull.Value;
+            case "RefundPayerID":
+              return Row["RefundPayerID"] == System.DBNull.Value;
+            case "RefundPayerAddress":
+              return Row["RefundPayerAddress"] == System.DBNull.Value;
+            case "RefundPayerCityStateZip":
+              return Row["RefundPayerCityStateZip"] == System.DBNull.Value;
+            case "RefundAmount":
+              return Row["RefundAmount"] == System.DBNull.Value;
+            case "RefundComment":
+              return Row["RefundComment"] == System.DBNull.Value;
             default:
               return false;
           }
@@ -131,12 +131,12 @@ namespace cyviRix.Prm.BusinessObject
         get
         {
             return
-                ((this.Row[RefundCheck.RefundDateProperty] != System.DBNull.Value) && 
-                (this.Row[RefundCheck.RefundPayerNameProperty] != System.DBNull.Value) && 
-                (this.Row[RefundCheck.RefundPayerAddressProperty] != System.DBNull.Value) && 
-                (this.Row[RefundCheck.RefundPayerCityStateZipProperty] != System.DBNull.Value) && 
-                (this.Row[RefundCheck.RefundAmountProperty] != System.DBNull.Value) && 
-                (this.Row[RefundCheck.RefundCommentProperty] != System.DBNull.Value));
+                ((this.Row["RefundDate"] != System.DBNull.Value) && 
+                (this.Row["RefundPayerName"] != System.DBNull.Value) && 
+                (this.Row["RefundPayerAddress"] != System.DBNull.Value) && 
+                (this.Row["RefundPayerCityStateZip"] != System.DBNull.Value) && 
+                (this.Row["RefundAmount"] != System.DBNull.Value) && 
+                (this.Row["RefundComment"] != System.DBNull.Value));
         }
     }
     /// <summary>
@@ -147,45 +147,45 @@ namespace cyviRix.Prm.BusinessObject
     {
         switch (propName)
         {
-          case RefundCheck.RefundCheckUidProperty:
+          case "RefundCheckUid":
             return RefundCheckUid;
-          case RefundCheck.RefundReferenceNumberProperty:
-            if (Row[RefundCheck.RefundReferenceNumberProperty] == System.DBNull.Value)
+          case "RefundReferenceNumber":
+            if (Row["RefundReferenceNumber"] == System.DBNull.Value)
               return null;
             else
               return RefundReferenceNumber;
-          case RefundCheck.RefundDateProperty:
-            if (Row[RefundCheck.RefundDateProperty] == System.DBNull.Value)
+          case "RefundDate":
+            if (Row["RefundDate"] == System.DBNull.Value)
               return null;
             else
               return RefundDate;
-          case RefundCheck.RefundPayerNameProperty:
-            if (Row[RefundCheck.RefundPayerNameProperty] == System.DBNull.Value)
+          case "RefundPayerName":
+            if (Row["RefundPayerName"] == System.DBNull.Value)
               return null;
             else
               return RefundPayerName;
-          case RefundCheck.RefundPayerIDProperty:
-            if (Row[RefundCheck.RefundPayerIDProperty] == System.DBNull.Value)
+          case "RefundPayerID":
+            if (Row["RefundPayerID"] == System.DBNull.Value)
               return null;
             else
               return RefundPayerID;
-          case RefundCheck.RefundPayerAddressProperty:
-            if (Row[RefundCheck.RefundPayerAddressProperty] == System.DBNull.Value)
+          case "RefundPayerAddress":
+            if (Row["RefundPayerAddress"] == System.DBNull.Value)
               return null;
             else
               return RefundPayerAddress;
-          case RefundCheck.RefundPayerCityStateZipProperty:
-            if (Row[RefundCheck.RefundPayerCityStateZipProperty] == System.DBNull.Value)
+          case "RefundPayerCityStateZip":
+            if (Row["RefundPayerCityStateZip"] == System.DBNull.Value)
               return null;
             else
               return RefundPayerCityStateZip;
-          case RefundCheck.RefundAmountProperty:
-            if (Row[RefundCheck.RefundAmountProperty] == System.DBNull.Value)
+          case "RefundAmount":
+            if (Row["RefundAmount"] == System.DBNull.Value)
               return null;
             else
               return RefundAmount;
-          case RefundCheck.RefundCommentProperty:
-            if (Row[RefundCheck.RefundCommentProperty] == System.DBNull.Value)
+          case "RefundComment":
+            if (Row["RefundComment"] == System.DBNull.Value)
               return null;
             else
               return RefundComment;
@@ -201,17 +201,17 @@ namespace cyviRix.Prm.BusinessObject
     {
       switch (propName)
       {
-        case RefundCheck.RefundCheckUidProperty:
+        case "RefundCheckUid":
           // A null Uid is stored as Guid.Empty rather than DBNull. A Guid passed in is stored as
           // is; Convert.ChangeType cannot turn a string into a Guid.
           RefundCheckUid = (Guid) Convert.ChangeType((value == null) ? Guid.Empty : value, typeof(System.Guid));
           break;
-        case RefundCheck.RefundReferenceNumberProperty:
+        case "RefundReferenceNumber":
           if (value == null)
           {
             this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate()
             {
-              return Row[RefundCheck.RefundReferenceNumberProperty] = DBNull.Value;
+              return Row["RefundReferenceNumber"] = DBNull.Value;
             });
           }
           else
@@ -219,12 +219,12 @@ namespace cyviRix.Prm.BusinessObject
             RefundReferenceNumber = (String) Convert.ChangeType(value, typeof(System.String));
           }
           break;
-        case RefundCheck.RefundDateProperty:
+        case "RefundDate":
           if (value == null)
           {
             this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate()
             {
-              return Row[RefundCheck.RefundDateProperty] = DBNull.Value;
+              return Row["RefundDate"] = DBNull.Value;
             });
           }
           else
@@ -234,12 +234,12 @@ namespace cyviRix.Prm.BusinessObject
             RefundDate = new NeoDate(value);
           }
           break;
-        case RefundCheck.RefundPayerNameProperty:
+        case "RefundPayerName":
           if (value == null)
           {
             this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate()
             {
-              return Row[RefundCheck.RefundPayerNameProperty] = DBNull.Value;
+              return Row["RefundPayerName"] = DBNull.Value;
             });
           }
           else
@@ -247,12 +247,12 @@ namespace cyviRix.Prm.BusinessObject
             RefundPayerName = (String) Convert.ChangeType(value, typeof(System.String));
           }
           break;
-        case RefundCheck.RefundPayerIDProperty:
+        case "RefundPayerID":
           if (value == null)
           {
             this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate()
             {
-              return Row[RefundCheck.RefundPayerIDProperty] = DBNull.Value;
+              return Row["RefundPayerID"] = DBNull.Value;
             });
           }
           else
@@ -260,12 +260,12 @@ namespace cyviRix.Prm.BusinessObject
             RefundPayerID = (String) Convert.ChangeType(value, typeof(System.String));
           }
           break;
-        case RefundCheck.RefundPayerAddressProperty:
+        case "RefundPayerAddress":
           if (value == null)
           {
             this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate()
             {
-              return Row[RefundCheck.RefundPayerAddressProperty] = DBNull.Value;
+              return Row["RefundPayerAddress"] = DBNull.Value;
             });
           }
           else
@@ -273,12 +273,12 @@ namespace cyviRix.Prm.BusinessObject
             RefundPayerAddress = (String) Convert.ChangeType(value, typeof(System.String));
           }
           break;
-        case RefundCheck.RefundPayerCityStateZipProperty:
+        case "RefundPayerCityStateZip":
           if (value == null)
           {
             this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate()
             {
-              return Row[RefundCheck.RefundPayerCityStateZipProperty] = DBNull.Value;
+              return Row["RefundPayerCityStateZip"] = DBNull.Value;
             });
           }
           else
@@ -286,12 +286,12 @@ namespace cyviRix.Prm.BusinessObject
             RefundPayerCityStateZip = (String) Convert.ChangeType(value, typeof(System.String));
           }
           break;
-        case RefundCheck.RefundAmountProperty:
+        case "RefundAmount":
           if (value == null)
           {
             this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate()
             {
-              return Row[RefundCheck.RefundAmountProperty] = DBNull.Value;
+              return Row["RefundAmount"] = DBNull.Value;
             });
           }
           else
@@ -300,12 +300,12 @@ namespace cyviRix.Prm.BusinessObject
             RefundAmount = (Decimal) Convert.ChangeType(value, typeof(System.Decimal));
           }
           break;
-        case RefundCheck.RefundCommentProperty:
+        case "RefundComment":
           if (value == null)
           {
             this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate()
             {
-              return Row[RefundCheck.RefundCommentProperty] = DBNull.Value;
+              return Row["RefundComment"] = DBNull.Value;
             });
           }
           else
@@ -584,28 +584,28 @@ namespace cyviRix.Prm.BusinessObject
     {
         DataColumn column;
 
-      column = table.Columns.Add(RefundCheck.RefundCheckUidProperty, typeof(System.Guid));
+      column = table.Columns.Add("RefundCheckUid", typeof(System.Guid));
       // Unique lets the DataTable reject a second row with the same Uid before it reaches the
       // database.
       column.Unique = true;
       column.AllowDBNull = true;
 
-      column = table.Columns.Add(RefundCheck.RefundReferenceNumberProperty, typeof(System.String));
+      column = table.Columns.Add("RefundReferenceNumber", typeof(System.String));
       column.AllowDBNull = true;
-      column = table.Columns.Add(RefundCheck.RefundDateProperty, typeof(System.DateTime));
-      column = table.Columns.Add(RefundCheck.RefundPayerNameProperty, typeof(System.String));
-      column = table.Columns.Add(RefundCheck.RefundPayerIDProperty, typeof(System.String));
+      column = table.Columns.Add("RefundDate", typeof(System.DateTime));
+      column = table.Columns.Add("RefundPayerName", typeof(System.String));
+      column = table.Columns.Add("RefundPayerID", typeof(System.String));
       column.AllowDBNull = true;
-      column = table.Columns.Add(RefundCheck.RefundPayerAddressProperty, typeof(System.String));
-      column = table.Columns.Add(RefundCheck.RefundPayerCityStateZipProperty, typeof(System.String));
-      column = table.Columns.Add(RefundCheck.RefundAmountProperty, typeof(System.Decimal));
-      column = table.Columns.Add(RefundCheck.RefundCommentProperty, typeof(System.String));
+      column = table.Columns.Add("RefundPayerAddress", typeof(System.String));
+      column = table.Columns.Add("RefundPayerCityStateZip", typeof(System.String));
+      column = table.Columns.Add("RefundAmount", typeof(System.Decimal));
+      column = table.Columns.Add("RefundComment", typeof(System.String));
 
       // Setting the key column as PrimaryKey makes it non-nullable, so the next line sets
       // AllowDBNull back to true afterwards. The order matters: set before the key, it would be
       // overridden.
-      table.PrimaryKey = new DataColumn[] { table.Columns[RefundCheck.RefundCheckUidProperty] };
-      table.Columns[RefundCheck.RefundCheckUidProperty].AllowDBNull = true;
+      table.PrimaryKey = new DataColumn[] { table.Columns["RefundCheckUid"] };
+      table.Columns["RefundCheckUid"].AllowDBNull = true;
     }
     public override bool HasColumn(string propName)
     {
@@ -624,17 +624,17 @@ namespace cyviRix.Prm.BusinessObject
     {
       switch (propName)
       {
-        case RefundCheck.RefundDateProperty:
+        case "RefundDate":
           return true;
-        case RefundCheck.RefundPayerNameProperty:
+        case "RefundPayerName":
           return true;
-        case RefundCheck.RefundPayerAddressProperty:
+        case "RefundPayerAddress":
           return true;
-        case RefundCheck.RefundPayerCityStateZipProperty:
+        case "RefundPayerCityStateZip":
           return true;
-        case RefundCheck.RefundAmountProperty:
+        case "RefundAmount":
           return true;
-        case RefundCheck.RefundCommentProperty:
+        case "RefundComment":
           return true;
         default:
           return false;
@@ -658,12 +658,12 @@ namespace cyviRix.Prm.BusinessObject
     {
       switch (propName)
       {
-        case RefundCheck.RefundReferenceNumberProperty: return 255;
-        case RefundCheck.RefundPayerNameProperty: return 255;
-        case RefundCheck.RefundPayerIDProperty: return 255;
-        case RefundCheck.RefundPayerAddressProperty: return 255;
-        case RefundCheck.RefundPayerCityStateZipProperty: return 255;
-        case RefundCheck.RefundCommentProperty: return 255;
+        case "RefundReferenceNumber": return 255;
+        case "RefundPayerName": return 255;
+        case "RefundPayerID": return 255;
+        case "RefundPayerAddress": return 255;
+        case "RefundPayerCityStateZip": return 255;
+        case "RefundComment": return 255;
         default: return -1;
       }
     }
@@ -674,7 +674,7 @@ namespace cyviRix.Prm.BusinessObject
     public override int GetPropertyPrecision(string propName)
     {
             // Precision 19 with scale -1 describes the MONEY amount column.
-            if (propName == RefundCheck.RefundAmountProperty)
+            if (propName == "RefundAmount")
                 return 19;
             else
                 return -1;
@@ -691,23 +691,23 @@ namespace cyviRix.Prm.BusinessObject
     {
       switch (propName)
       {
-        case RefundCheck.RefundCheckUidProperty:
+        case "RefundCheckUid":
           return "UNIQUEIDENTIFIER";
-        case RefundCheck.RefundReferenceNumberProperty:
+        case "RefundReferenceNumber":
           return "VARCHAR";
-        case RefundCheck.RefundDateProperty:
+        case "RefundDate":
           return "DATE";
-        case RefundCheck.RefundPayerNameProperty:
+        case "RefundPayerName":
           return "VARCHAR";
-        case RefundCheck.RefundPayerIDProperty:
+        case "RefundPayerID":
           return "VARCHAR";
-        case RefundCheck.RefundPayerAddressProperty:
+        case "RefundPayerAddress":
           return "VARCHAR";
-        case RefundCheck.RefundPayerCityStateZipProperty:
+        case "RefundPayerCityStateZip":
           return "VARCHAR";
-        case RefundCheck.RefundAmountProperty:
+        case "RefundAmount":
           return "MONEY";
-        case RefundCheck.RefundCommentProperty:
+        case "RefundComment":
           return "LONGVARCHAR";
         default:
           throw new System.ApplicationException("Unable to find property " + propName);
@@ -717,24 +717,24 @@ namespace cyviRix.Prm.BusinessObject
     {
       switch (propName)
       {
-        case RefundCheck.RefundCheckUidProperty:
+        case "RefundCheckUid":
           return typeof(System.Guid);
-        case RefundCheck.RefundReferenceNumberProperty:
+        case "RefundReferenceNumber":
           return typeof(System.String);
-        case RefundCheck.RefundDateProperty:
+        case "RefundDate":
           // Reported as NeoDate, although the DataTable column is DateTime.
           return typeof(NeoDate);
-        case RefundCheck.RefundPayerNameProperty:
+        case "RefundPayerName":
           return typeof(System.String);
-        case RefundCheck.RefundPayerIDProperty:
+        case "RefundPayerID":
           return typeof(System.String);
-        case RefundCheck.RefundPayerAddressProperty:
+        case "RefundPayerAddress":
           return typeof(System.String);
-        case RefundCheck.RefundPayerCityStateZipProperty:
+        case "RefundPayerCityStateZip":
           return typeof(System.String);
-        case RefundCheck.RefundAmountProperty:
+        case "RefundAmount":
           return typeof(System.Decimal);
-        case RefundCheck.RefundCommentProperty:
+        case "RefundComment":
           return typeof(System.String);
         default :
           return base.GetPropertyType(propName);

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 
 using Neo.Core;
 using Neo.Framework;
-using AngelPatient.Utilities;
 
 namespace cyviRix.Prm.BusinessObject
 {

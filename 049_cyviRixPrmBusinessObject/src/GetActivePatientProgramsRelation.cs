@@ -2,9 +2,6 @@ using Neo.Framework;
 using Neo.Core;
 using cyviRix.Framework;
 using cyviRix.Framework.Types;
-using cyviRix.Framework.SQL;
-using cyviRix.Framework.Security;
-using cyviRix.Framework.Enums;
 using System.Data.SqlClient;
 using System.Diagnostics.CodeAnalysis;
 

@@ -10,7 +10,6 @@ using System.ComponentModel;
 using System.Diagnostics.CodeAnalysis;
 using Neo;
 using Neo.Core;
-using Neo.Core.Types;
 using Neo.Core.Util;
 using Neo.Framework;
 
@@ -42,7 +41,7 @@ public class GetFacilityActiveServiceSiteBase : Neo.Framework.EntityObject<GetFa
     public GetFacilityActiveServiceSiteBase(System.Data.DataRow aRow, ObjectContext aContext) : base(aRow, aContext)
     {
         // Just to get this local variable stub, not even used, out of the way. 
-        if (created) {}
+        if (IsCreated) {}
     }
 
     /// <summary>

@@ -16,13 +16,8 @@ namespace cyviRix.Prm.BusinessObject
     ///  This area may be used to supplement to the auto-generated code that represents the
     ///  business logic.
 	/// </summary>	
-	public class GetPatientProgramsForFacilityPortalUser : GetPatientProgramsForFacilityPortalUserBase
+	public partial class GetPatientProgramsForFacilityPortalUser : GetPatientProgramsForFacilityPortalUserBase
 	{
-		/// <summary>
-		/// Only a constructor passing the row and context to the generated base; custom logic for
-		/// this view goes in this class so it survives regeneration of the base.
-		/// </summary>
-		public GetPatientProgramsForFacilityPortalUser(System.Data.DataRow aRow, Neo.Core.ObjectContext aContext) : base( aRow,  aContext){}
 
 	}
 

@@ -9,7 +9,7 @@ namespace cyviRix.Prm.BusinessObject
 	/// <summary>
 	/// Business object class for the GetPatientProgramsForFacilityPortalUser.
 	/// </summary>
-	public class GetPatientProgramsForFacilityPortalUser : GetPatientProgramsForFacilityPortalUserBase
+	public partial class GetPatientProgramsForFacilityPortalUser : GetPatientProgramsForFacilityPortalUserBase
 	{
 
 		#region Constructors

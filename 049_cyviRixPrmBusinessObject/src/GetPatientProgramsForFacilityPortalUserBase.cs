@@ -9,7 +9,6 @@ using System.Xml.Serialization;
 using System.Diagnostics.CodeAnalysis;
 using Neo;
 using Neo.Core;
-using Neo.Core.Types;
 using Neo.Core.Util;
 using Neo.Framework;
 
@@ -32,7 +31,7 @@ public class GetPatientProgramsForFacilityPortalUserBase : Neo.Framework.EntityO
     public GetPatientProgramsForFacilityPortalUserBase(System.Data.DataRow aRow, ObjectContext aContext) : base(aRow, aContext)
     {
         // Just to get this local variable stub, not even used, out of the way. 
-        if (created) {}
+        if (IsCreated) {}
     }
 
     /// <summary>

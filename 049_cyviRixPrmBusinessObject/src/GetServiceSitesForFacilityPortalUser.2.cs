@@ -235,9 +235,8 @@ namespace cyviRix.Prm.BusinessObject
     ///  This area may be used to supplement to the auto-generated code that represents the
     ///  business logic.
 	/// </summary>	
-	public class GetServiceSitesForFacilityPortalUser : GetServiceSitesForFacilityPortalUserBase
+	public partial class GetServiceSitesForFacilityPortalUser : GetServiceSitesForFacilityPortalUserBase
 	{
-		public GetServiceSitesForFacilityPortalUser(System.Data.DataRow aRow, Neo.Core.ObjectContext aContext) : base( aRow,  aContext){}
 
 	}
 

@@ -9,7 +9,7 @@ namespace cyviRix.Prm.BusinessObject
 	/// <summary>
 	/// Business object class for the GetServiceSitesForFacilityPortalUser.
 	/// </summary>
-	public class GetServiceSitesForFacilityPortalUser : GetServiceSitesForFacilityPortalUserBase
+	public partial class GetServiceSitesForFacilityPortalUser : GetServiceSitesForFacilityPortalUserBase
 	{
 
 		#region Constructors

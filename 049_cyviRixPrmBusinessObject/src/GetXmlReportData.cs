@@ -10,7 +10,6 @@ using System.Xml.Xsl;
 using cyviRix.Framework.Context;
 using cyviRix.Framework.Interfaces;
 using cyviRix.Framework.Service;
-using cyviRix.Framework.SP;
 using cyviRix.Framework.Util;
 using Neo.Core;
 using Neo.Framework;

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Collections;
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Core.Attributes;
-using Neo.Core.Data;
 using Neo.Framework;
 using System.Data;
 using System.Collections.Specialized;

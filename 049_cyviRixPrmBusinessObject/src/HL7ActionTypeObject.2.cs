@@ -449,7 +449,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// <param name="q"> qualifier of the query </param>
 		public IEntityObjectList<HL7ActionTypeObject> Find(Qualifier q)
 		{
-			return this.FindObjects(q);
+			return this.Find(q);
 		}
 
 		/// <summary>
@@ -463,7 +463,7 @@ namespace cyviRix.Prm.BusinessObject
 			// The format string is turned into a Qualifier with the given parameters; values
 			// should be passed as parameters rather than joined into the format text.
 			Qualifier q = Qualifier.Format(qualifierFormat, parameters);
-			return this.FindObjects(q);
+			return this.Find(q);
 		}
 
 		/// <summary>

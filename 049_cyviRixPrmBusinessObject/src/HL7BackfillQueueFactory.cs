@@ -1,7 +1,6 @@
 using System;
 
 using Neo.Core;
-using Neo.Core.Persistence;
 using Neo.Core.Util;
 using Neo.Framework;
 

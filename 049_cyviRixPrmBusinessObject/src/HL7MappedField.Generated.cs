@@ -4,7 +4,6 @@ namespace cyviRix.Prm.BusinessObject {
      using System.Runtime.CompilerServices;
     using Neo.Core;
     using Neo.Core.Util;
-    using Neo.Core.Data;
     using Neo.Framework;
 using System.Collections;
       using System.Windows.Forms;

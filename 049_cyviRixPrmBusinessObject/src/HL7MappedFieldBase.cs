@@ -3,13 +3,9 @@ namespace cyviRix.Prm.BusinessObject
 	using System;
 	using System.Data;
 	using System.Linq.Expressions;
-	using cyviRix.Prm.Data;
-	using cyviRix.Prm.DataAccess;
-	using cyviRix.Prm.FrameworkLayer;
 	using Neo.Framework;
 	using Neo.Core;
 	using Neo;
-	using Neo.Core.Extensions;
 	
 	/// <summary>
 	/// Base entity for one HL7 mapped field row; every property reads and writes the underlying

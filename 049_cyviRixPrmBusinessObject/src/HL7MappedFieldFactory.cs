@@ -2,8 +2,6 @@ namespace cyviRix.Prm.BusinessObject
 {
 	using System;
 	using System.Linq.Expressions;
-	using cyviRix.Prm.Data;
-	using cyviRix.Prm.FrameworkLayer;
 	using Neo.Framework;
 	using Neo.Core;
 	

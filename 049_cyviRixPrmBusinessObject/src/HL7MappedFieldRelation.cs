@@ -3,9 +3,6 @@ namespace cyviRix.Prm.BusinessObject
 	using System.Data;
 	using System.Collections.Generic;
 	using System.Linq.Expressions;
-	using cyviRix.Prm.Data;
-	using cyviRix.Prm.DataAccess;
-	using cyviRix.Prm.FrameworkLayer;
 	using Neo.Framework;
 	using Neo.Core;
 	

@@ -7,11 +7,7 @@ namespace cyviRix.Prm.BusinessObject {
     using System.Windows.Forms;
     using Neo.Core;
     using Neo.Core.Util;
-    using Neo.Core.Data;
     using Neo.Framework;
-    using Neo.Local;
-    using Neo.ApplicationFramework.Interfaces;
-    using FWInterfaces = Neo.ApplicationFramework.Interfaces;
 
 
     ///<summary>

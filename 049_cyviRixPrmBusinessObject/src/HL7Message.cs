@@ -59,7 +59,7 @@ namespace cyviRix.Prm.BusinessObject
                     default:
                         // The key is added only once per context, since Add would throw on a
                         // duplicate. Nothing is added when the context has no ExtendedProperties.
-                        if (context.ExtendedProperties != null && !context.ExtendedProperties.ContainsKey("ForceUpdate"))
+                        if (context.ExtendedProperties != null && !context.ExtendedProperties.Contains("ForceUpdate"))
                             context.ExtendedProperties.Add("ForceUpdate", true);
                         break;
                 }

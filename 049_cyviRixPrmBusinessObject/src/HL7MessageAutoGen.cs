@@ -7,7 +7,6 @@ namespace cyviRix.Prm.BusinessObject
 	using System.Data.SqlTypes;
 	using System.Diagnostics.CodeAnalysis;
 
-	using cyviRix.Prm.Common;
 	using Neo.Core;
 	using Neo.Core.Util;
 	using Neo.Framework;

@@ -2,7 +2,6 @@ namespace cyviRix.Prm.BusinessObject {
     using System;
     using System.Data;
     using Neo.Core;
-    using Neo.Core.Specification;
     using Neo.Framework;
     using System.Diagnostics.CodeAnalysis;
     

@@ -9,7 +9,6 @@ using Neo;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Security;
 
 namespace cyviRix.Prm.BusinessObject {
     /// <summary>

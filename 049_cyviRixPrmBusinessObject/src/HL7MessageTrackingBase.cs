@@ -4,7 +4,6 @@ using System.Diagnostics.CodeAnalysis;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Framework.ClassGen;
 using cyviRix.Framework.Types;
 
 namespace cyviRix.Prm.BusinessObject

@@ -1,6 +1,4 @@
 namespace cyviRix.Prm.BusinessObject {
-    using cyviRix.Infrastructure;
-    using cyviRix.Prm.Foundation;
     using System;
     using System.Data;
     using System.Data.SqlTypes;

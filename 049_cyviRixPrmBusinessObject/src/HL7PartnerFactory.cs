@@ -3,7 +3,6 @@ using Neo.Core;
 using Neo.Framework;
 using cyviRix.Prm.BusinessObject;
 using Neo.Core.Util;
-using Neo.Framework.Util;
 using System.Diagnostics.CodeAnalysis;
 
 namespace cyviRix.Prm.BusinessObject

@@ -4,13 +4,9 @@ namespace cyviRix.Prm.BusinessObject {
     using System.Collections;
     using System.Collections.Generic;
     using System.Xml.Schema;
-    using Neo.ApplicationFramework.Interfaces;
-    using Neo.ExceptionPolicy;
     using Neo.Core;
     using Neo.Core.Util;
     using Neo.Framework;
-    using Neo.Reporting;
-    using cyviRix.Prm.Common;
     using cyviRix.Prm;
     using System.Diagnostics.CodeAnalysis;
     /// <summary>

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Collections.Specialized;
 using Neo.Framework;
-using Neo.Framework.Util;
 using Neo.Core;
 using Neo.Core.Util;
 using System.Data;

@@ -3,7 +3,6 @@ namespace cyviRix.Prm.BusinessObject
   using System.Diagnostics.CodeAnalysis;
   using Neo;
   using Neo.Core;
-  using Neo.Core.Attributes;
   using Neo.Core.Util;
   using Neo.Framework;
   using System;

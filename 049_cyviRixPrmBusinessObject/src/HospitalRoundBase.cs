@@ -307,7 +307,7 @@ namespace cyviRix.Prm.BusinessObject
                     {
                         // Null clears the column to DBNull directly under the write lock,
                         // bypassing the typed setter.
-                        this.Context.EntityObjectLock.PerformUsingWriteLock(this.EntityMap.TableName, () => { this.Row["Location"] = global::System.DBNull.Value; return null; }); 
+                        this.Context.EntityObjectLock.PerformUsingWriteLock<object>(this.EntityMap.TableName, () => { this.Row["Location"] = global::System.DBNull.Value; return null; }); 
                         return; 
                     }
                     this.Location = (string)global::System.Convert.ChangeType(value, typeof(string)); 
@@ -315,7 +315,7 @@ namespace cyviRix.Prm.BusinessObject
                 case "AdmitDate": 
                     if(value == null)
                     {
-                        this.Context.EntityObjectLock.PerformUsingWriteLock(this.EntityMap.TableName, () => { this.Row["AdmitDate"] = global::System.DBNull.Value; return null; }); 
+                        this.Context.EntityObjectLock.PerformUsingWriteLock<object>(this.EntityMap.TableName, () => { this.Row["AdmitDate"] = global::System.DBNull.Value; return null; }); 
                         return; 
                     }
                     // NeoDate is built from the raw object; the AdmitDate setter then stores its
@@ -325,7 +325,7 @@ namespace cyviRix.Prm.BusinessObject
                 case "DischargeDate": 
                     if(value == null)
                     {
-                        this.Context.EntityObjectLock.PerformUsingWriteLock(this.EntityMap.TableName, () => { this.Row["DischargeDate"] = global::System.DBNull.Value; return null; }); 
+                        this.Context.EntityObjectLock.PerformUsingWriteLock<object>(this.EntityMap.TableName, () => { this.Row["DischargeDate"] = global::System.DBNull.Value; return null; }); 
                         return; 
                     }
                     this.DischargeDate = new global::Neo.Core.NeoDate(value); 
@@ -334,7 +334,7 @@ namespace cyviRix.Prm.BusinessObject
                 case "Notes": 
                     if(value == null)
                     {
-                        this.Context.EntityObjectLock.PerformUsingWriteLock(this.EntityMap.TableName, () => { this.Row["Notes"] = global::System.DBNull.Value; return null; }); 
+                        this.Context.EntityObjectLock.PerformUsingWriteLock<object>(this.EntityMap.TableName, () => { this.Row["Notes"] = global::System.DBNull.Value; return null; }); 
                         return; 
                     }
                     this.Notes = (string)global::System.Convert.ChangeType(value, typeof(string)); 
@@ -342,7 +342,7 @@ namespace cyviRix.Prm.BusinessObject
                 case "Inactive": 
                     if(value == null)
                     {
-                        this.Context.EntityObjectLock.PerformUsingWriteLock(this.EntityMap.TableName, () => { this.Row["Inactive"] = global::System.DBNull.Value; return null; }); 
+                        this.Context.EntityObjectLock.PerformUsingWriteLock<object>(this.EntityMap.TableName, () => { this.Row["Inactive"] = global::System.DBNull.Value; return null; }); 
                         return; 
                     }
                     // ChangeType to bool accepts convertible values such as the strings "True" or
@@ -352,7 +352,7 @@ namespace cyviRix.Prm.BusinessObject
                 case "LastModifiedDate": 
                     if(value == null)
                     {
-                        this.Context.EntityObjectLock.PerformUsingWriteLock(this.EntityMap.TableName, () => { this.Row["LastModifiedDate"] = global::System.DBNull.Value; return null; }); 
+                        this.Context.EntityObjectLock.PerformUsingWriteLock<object>(this.EntityMap.TableName, () => { this.Row["LastModifiedDate"] = global::System.DBNull.Value; return null; }); 
                         return; 
                     }
                     // Converted to UTC here and again by the LastModifiedDate setter;

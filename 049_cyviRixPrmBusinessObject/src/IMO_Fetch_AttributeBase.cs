@@ -2,7 +2,6 @@ namespace cyviRix.Prm.BusinessObject
 {
     using Neo.Framework;
     using Neo.Core;
-    using Neo.Common;
     using System;
     using System.Data;
     using System.Diagnostics.CodeAnalysis;

@@ -4,7 +4,6 @@ namespace cyviRix.Prm.BusinessObject
     using Neo.Framework;
     using Neo.Core.Util;
     using Neo.Core;
-    using Neo.Core.Persist;
     
 
     /// <summary>

@@ -3,8 +3,6 @@ namespace cyviRix.Prm.BusinessObject
     using Neo.Framework;
     using System.Collections;
     using Neo.Core;
-    using Neo.Common;
-    using Neo.Core.Persist;
     using Neo.Core.Util;
     using System.Data;
     using System;

@@ -4,7 +4,6 @@ namespace cyviRix.Prm.BusinessObject
     using System.Diagnostics.CodeAnalysis;
     using Neo.Framework;
     using Neo.Core;
-    using Neo.Common;
     using Neo.Core.Util;
     using System.Data;
     

@@ -1,14 +1,11 @@
 using System;
 
 using Neo.Core;
-using Neo.Core.Types;
-using Neo.Framework.Internal;
 
 using cyviRix.Prm.BusinessObject.NonEntityObjects.CodeUtilities;
 
 using cyviRix.Framework.Interfaces;
 
-using Neo.Extensions;
 
 using System.Xml;
 
@@ -144,7 +141,7 @@ namespace cyviRix.Prm.BusinessObject
             if (setDate == null)
             {
                 // Default used when the parameter or its date is missing: 2015-10-01.
-                setDate = new NeoDate(2015,10,1);
+                setDate = new NeoDate(new DateTime(2015, 10, 1));
             }
             return setDate;
         }

@@ -1,5 +1,5 @@
 using System.Diagnostics.CodeAnalysis;
-using Neo.Core; using System; using System.Text; using System.Collections.Generic; using System.Text.RegularExpressions; using System.Data; using System.Data.SqlClient;using Neo.Framework; using System.Collections; using System.Collections.Specialized; using Neo.Framework.Util; namespace cyviRix.Prm.BusinessObject { 
+using Neo.Core; using System; using System.Text; using System.Collections.Generic; using System.Text.RegularExpressions; using System.Data; using System.Data.SqlClient;using Neo.Framework; using System.Collections; using System.Collections.Specialized; namespace cyviRix.Prm.BusinessObject { 
  /// <summary>
  /// Typed relation wrapper for IMO_ICD_VIEW rows; every method copies into a fresh list, so changes
  /// to the returned list never alter the relation itself.

@@ -1,5 +1,5 @@
 using System.Diagnostics.CodeAnalysis;
-using Neo.Core; using System; using System.Text; using System.Collections.Generic; using System.Text.RegularExpressions; using System.Data; using System.Data.SqlClient;using Neo.Framework; using System.Collections; using System.Collections.Specialized; using Neo.Framework.Util; namespace cyviRix.Prm.BusinessObject { [ExcludeFromCodeCoverage]
+using Neo.Core; using System; using System.Text; using System.Collections.Generic; using System.Text.RegularExpressions; using System.Data; using System.Data.SqlClient;using Neo.Framework; using System.Collections; using System.Collections.Specialized; namespace cyviRix.Prm.BusinessObject { [ExcludeFromCodeCoverage]
     public class IMO_ICD_VIEW_CODE10_MODIFIERBase : EntityObject<IMO_ICD_VIEW_CODE10_MODIFIER>
     {
         /// <summary>

@@ -10,8 +10,6 @@ using System.Runtime.Serialization.Formatters.Binary;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Framework.Interfaces;
-using Neo.Framework.Validation;
 #pragma warning disable 0219, 1591
 
 

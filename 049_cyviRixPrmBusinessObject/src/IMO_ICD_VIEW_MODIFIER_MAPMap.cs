@@ -7,7 +7,6 @@ namespace cyviRix.Prm.BusinessObject
     using System.Collections.Generic;
     using Neo.Framework;
     using Neo.Core;
-	using Neo.Core.Collections;
     using Neo.Core.Util;
     
     /// <summary>

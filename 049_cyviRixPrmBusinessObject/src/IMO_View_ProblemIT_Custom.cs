@@ -4,7 +4,6 @@ namespace cyviRix.Prm.BusinessObject
     using System.Data;
     using System.Diagnostics.CodeAnalysis;
     using Neo.Core;
-    using Utility.iMatrix;
     
     public class IMO_View_ProblemIT_Custom : IMO_View_ProblemIT_CustomBase, IEditableDiagnosis, IDiagnosis
     {

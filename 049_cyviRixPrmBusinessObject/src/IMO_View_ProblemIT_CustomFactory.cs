@@ -3,7 +3,6 @@ namespace cyviRix.Prm.BusinessObject
     using System;
     using System.Diagnostics.CodeAnalysis;
     using Neo.Core;
-    using Neo.Basic;
     using Neo.Framework;
     
     /// <summary>

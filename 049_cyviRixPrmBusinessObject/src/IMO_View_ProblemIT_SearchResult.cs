@@ -4,7 +4,6 @@ namespace cyviRix.Prm.BusinessObject
     using cyviRix.Prm.BusinessObject.Interfaces;
     using System.Data;
     using Neo.Core;
-    using Utility.iMatrix;
     
     public class IMO_View_ProblemIT_SearchResult : IMO_View_ProblemIT_SearchResultBase, IEditableDiagnosis, IDiagnosis, IListGeneric
     {

@@ -7,7 +7,6 @@
 	using Neo.Core;
 	using Neo.Core.Util;
 	using Neo.Framework;
-	using Neo.Framework.Util;
 
 	namespace cyviRix.Prm.BusinessObject
 	{

@@ -3,7 +3,6 @@
 	using System.Data;
 	using Neo.Core;
 	using Neo.Framework;
-	using Neo.Framework.Util;
 	
 	namespace cyviRix.Prm.BusinessObject
 	{

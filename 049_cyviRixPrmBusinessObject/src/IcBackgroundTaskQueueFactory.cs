@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics;
 using Neo.Core;
-using Neo.Core.Query;
 using Neo.Framework;
 
 namespace cyviRix.Prm.BusinessObject

@@ -9,7 +9,6 @@ namespace cyviRix.Prm.BusinessObject
 	using Neo.Core;
 	using Neo.Core.Util;
 	using Neo.Framework;
-	using cyviRix.Prm.Framework;
 	using cyviRix.Prm.BusinessObject;
 	
 

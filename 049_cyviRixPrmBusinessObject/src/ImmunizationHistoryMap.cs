@@ -6,7 +6,6 @@ using System.Collections;
 using System.Data;
 using Neo.Core;
 using Neo.Framework;
-using Neo.SqlAccess;
 using Neo.Core.Util;
 using System.Diagnostics.CodeAnalysis;
 #endregion

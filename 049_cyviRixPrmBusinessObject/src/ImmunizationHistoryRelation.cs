@@ -7,7 +7,6 @@ using Neo.Core;
 using System.Data;
 using System.Data.SqlClient;
 using System.Xml.Serialization;
-using Neo.Core.Runtime.Serialization;
 
 namespace cyviRix.Prm.BusinessObject
 {

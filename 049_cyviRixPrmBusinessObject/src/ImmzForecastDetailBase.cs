@@ -117,12 +117,12 @@ namespace cyviRix.Prm.BusinessObject
 		{ 
 			get
 			{
-                // Unlike CVXCode, the whole lookup, including the fetch with PreferredRules, runs
+                // Unlike CVXCode, the whole lookup, including the fetch with ObjectContext.LoadRules.Preferred, runs
                 // inside the read lock.
                 return Context.EntityObjectLock.PerformUsingReadLock<ListCVXCode>(emap.TableName, () =>
                 {
                     object FKvalue = Row["CVXCodeUid"];
-                    return FKvalue == DBNull.Value ? null : Context.GetObjectFromTable<ListCVXCode>(FKvalue, PreferredRules);
+                    return FKvalue == DBNull.Value ? null : Context.GetObjectFromTable<ListCVXCode>(FKvalue, ObjectContext.LoadRules.Preferred);
                 });
 			}
 			set
@@ -153,7 +153,7 @@ namespace cyviRix.Prm.BusinessObject
                 return Context.EntityObjectLock.PerformUsingReadLock<Patient>(emap.TableName, () =>
                 {
                     object FKvalue = Row["PatientUid"];
-                    return FKvalue == DBNull.Value ? null : Context.GetObjectFromTable<Patient>(FKvalue, PreferredRules);
+                    return FKvalue == DBNull.Value ? null : Context.GetObjectFromTable<Patient>(FKvalue, ObjectContext.LoadRules.Preferred);
                 });
 			}
 			set

@@ -2,15 +2,11 @@ using System;
 using System.Linq;
 
 
-using Neo.Core.Types;
 
 using cyviRix.Framework;
-using cyviRix.Framework.DataAccessor;
-using cyviRix.Framework.Net;
 using cyviRix.Framework.Interfaces;
 using cyviRix.Framework.Reporting;
 
-using cyviRix.Prm.BusinessObject.ApplicationServices;
 using cyviRix.Prm.BusinessObject.Interfaces;
 using cyviRix.Prm.BusinessObject.NonEntityObjects;
 

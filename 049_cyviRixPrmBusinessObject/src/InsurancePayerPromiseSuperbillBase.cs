@@ -4,7 +4,7 @@ using System.Diagnostics.CodeAnalysis;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Framework.Application;
+using System.Data;
 
 
 namespace cyviRix.Prm.BusinessObject

@@ -5,7 +5,6 @@ namespace cyviRix.Prm.BusinessObject
     using System.Data;
     using System.Collections;
     using System.Diagnostics.CodeAnalysis;
-    using DB = Neo.Framework.DBManager;
     using BO = Neo.Framework; 
 
 	#region Object Relations

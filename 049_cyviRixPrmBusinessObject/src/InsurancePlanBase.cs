@@ -65,7 +65,7 @@ namespace cyviRix.Prm.BusinessObject
                 // still DBNull, so values already put in the row are kept and rows loaded from the
                 // database are never touched. The write lock keeps the checks and assignments
                 // together for this table.
-                this.Context.EntityObjectLock.PerformUsingWriteLock(InsurancePlan.emap.TableName, () => 
+                this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => 
                 {
                     if (this.Row["InsurancePlanUid"] == System.DBNull.Value)
                     {
@@ -938,7 +938,7 @@ namespace cyviRix.Prm.BusinessObject
             // when the column is DBNull, otherwise the stored flag.
             get
             {
-                return this.Context.EntityObjectLock.PerformUsingReadLock(InsurancePlan.emap.TableName, () => 
+                return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => 
                 {
                     object v;
                     v = this.Row["ReferralRequired"];
@@ -951,7 +951,7 @@ namespace cyviRix.Prm.BusinessObject
             }
             set
             {
-                this.Context.EntityObjectLock.PerformUsingWriteLock(InsurancePlan.emap.TableName, () => 
+                this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => 
                 {
                     // null writes DBNull directly. A value goes through the ReferralRequired
                     // setter, so the normal SetRowValue path still applies.
@@ -1094,7 +1094,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 // Only the row read is done under the read lock. The related object is resolved
                 // after the lock is released. A DBNull key gives null.
-                object uid = this.Context.EntityObjectLock.PerformUsingReadLock(InsurancePlan.emap.TableName, () => 
+                object uid = this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => 
                 {
                     return this.Row["AmountAllowedFeeScheduleUid"];
                 });
@@ -1125,7 +1125,7 @@ namespace cyviRix.Prm.BusinessObject
                 // The Preferred variants resolve the object inside the read lock, through the
                 // context's preferred object cache first. The plain property uses
                 // GetRelatedObject.
-                return this.Context.EntityObjectLock.PerformUsingReadLock(InsurancePlan.emap.TableName, () => 
+                return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => 
                 {
                     object uid = this.Row["AmountAllowedFeeScheduleUid"];
                     if ((uid != System.DBNull.Value))
@@ -1148,7 +1148,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                object uid = this.Context.EntityObjectLock.PerformUsingReadLock(InsurancePlan.emap.TableName, () => 
+                object uid = this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => 
                 {
                     return this.Row["ElectronicClaimFormatUid"];
                 });
@@ -1171,7 +1171,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return this.Context.EntityObjectLock.PerformUsingReadLock(InsurancePlan.emap.TableName, () => 
+                return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => 
                 {
                     object uid = this.Row["ElectronicClaimFormatUid"];
                     if ((uid != System.DBNull.Value))
@@ -1194,7 +1194,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                object uid = this.Context.EntityObjectLock.PerformUsingReadLock(InsurancePlan.emap.TableName, () => 
+                object uid = this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => 
                 {
                     return this.Row["FeeScheduleUid"];
                 });
@@ -1217,7 +1217,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return this.Context.EntityObjectLock.PerformUsingReadLock(InsurancePlan.emap.TableName, () => 
+                return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => 
                 {
                     object uid = this.Row["FeeScheduleUid"];
                     if ((uid != System.DBNull.Value))
@@ -1240,7 +1240,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                object uid = this.Context.EntityObjectLock.PerformUsingReadLock(InsurancePlan.emap.TableName, () => 
+                object uid = this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => 
                 {
                     return this.Row["InsuranceCarrierUid"];
                 });
@@ -1265,7 +1265,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return this.Context.EntityObjectLock.PerformUsingReadLock(InsurancePlan.emap.TableName, () => 
+                return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => 
                 {
                     object uid = this.Row["InsuranceCarrierUid"];
                     if ((uid != System.DBNull.Value))
@@ -1288,7 +1288,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                object uid = this.Context.EntityObjectLock.PerformUsingReadLock(InsurancePlan.emap.TableName, () => 
+                object uid = this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => 
                 {
                     return this.Row["AccountTypeUid"];
                 });
@@ -1311,7 +1311,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return this.Context.EntityObjectLock.PerformUsingReadLock(InsurancePlan.emap.TableName, () => 
+                return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => 
                 {
                     object uid = this.Row["AccountTypeUid"];
                     if ((uid != System.DBNull.Value))
@@ -1334,7 +1334,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                object uid = this.Context.EntityObjectLock.PerformUsingReadLock(InsurancePlan.emap.TableName, () => 
+                object uid = this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => 
                 {
                     return this.Row["CodeValidationCarrierMapUid"];
                 });
@@ -1357,7 +1357,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return this.Context.EntityObjectLock.PerformUsingReadLock(InsurancePlan.emap.TableName, () => 
+                return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => 
                 {
                     object uid = this.Row["CodeValidationCarrierMapUid"];
                     if ((uid != System.DBNull.Value))
@@ -1380,7 +1380,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                object uid = this.Context.EntityObjectLock.PerformUsingReadLock(InsurancePlan.emap.TableName, () => 
+                object uid = this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => 
                 {
                     return this.Row["AutoWriteoffCreditTypeUid"];
                 });
@@ -1403,7 +1403,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return this.Context.EntityObjectLock.PerformUsingReadLock(InsurancePlan.emap.TableName, () => 
+                return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => 
                 {
                     object uid = this.Row["AutoWriteoffCreditTypeUid"];
                     if ((uid != System.DBNull.Value))
@@ -1426,7 +1426,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                object uid = this.Context.EntityObjectLock.PerformUsingReadLock(InsurancePlan.emap.TableName, () => 
+                object uid = this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => 
                 {
                     return this.Row["PaperClaimDefaultOptionUid"];
                 });
@@ -1449,7 +1449,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return this.Context.EntityObjectLock.PerformUsingReadLock(InsurancePlan.emap.TableName, () => 
+                return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => 
                 {
                     object uid = this.Row["PaperClaimDefaultOptionUid"];
                     if ((uid != System.DBNull.Value))
@@ -1472,7 +1472,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                object uid = this.Context.EntityObjectLock.PerformUsingReadLock(InsurancePlan.emap.TableName, () => 
+                object uid = this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => 
                 {
                     return this.Row["PayerTypologySourceUid"];
                 });
@@ -1495,7 +1495,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return this.Context.EntityObjectLock.PerformUsingReadLock(InsurancePlan.emap.TableName, () => 
+                return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => 
                 {
                     object uid = this.Row["PayerTypologySourceUid"];
                     if ((uid != System.DBNull.Value))
@@ -1518,7 +1518,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                object uid = this.Context.EntityObjectLock.PerformUsingReadLock(InsurancePlan.emap.TableName, () => 
+                object uid = this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => 
                 {
                     return this.Row["ReimbursementRuleUid"];
                 });
@@ -1541,7 +1541,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return this.Context.EntityObjectLock.PerformUsingReadLock(InsurancePlan.emap.TableName, () => 
+                return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => 
                 {
                     object uid = this.Row["ReimbursementRuleUid"];
                     if ((uid != System.DBNull.Value))
@@ -1564,7 +1564,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                object uid = this.Context.EntityObjectLock.PerformUsingReadLock(InsurancePlan.emap.TableName, () => 
+                object uid = this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => 
                 {
                     return this.Row["PaperClaimFormatUid"];
                 });
@@ -1587,7 +1587,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return this.Context.EntityObjectLock.PerformUsingReadLock(InsurancePlan.emap.TableName, () => 
+                return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => 
                 {
                     object uid = this.Row["PaperClaimFormatUid"];
                     if ((uid != System.DBNull.Value))
@@ -1612,7 +1612,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 // This relation goes the other way. The plan's own InsurancePlanUid is used to
                 // find the GarvivexInsurancePlan that points to it, through GetInverseRelatedObject.
-                object uid = this.Context.EntityObjectLock.PerformUsingReadLock(InsurancePlan.emap.TableName, () => 
+                object uid = this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => 
                 {
                     return this.Row["InsurancePlanUid"];
                 });
@@ -1637,7 +1637,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return this.Context.EntityObjectLock.PerformUsingReadLock(InsurancePlan.emap.TableName, () => 
+                return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => 
                 {
                     object uid = this.Row["InsurancePlanUid"];
                     if ((uid != System.DBNull.Value))
@@ -1808,7 +1808,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             // Lookups are by exact, case-sensitive property name. An unknown name returns false
             // rather than throwing.
-            return this.Context.EntityObjectLock.PerformUsingReadLock(InsurancePlan.emap.TableName, () => 
+            return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => 
             {
                 if ((propName == "InsurancePlanUid"))
                 {
@@ -2463,7 +2463,7 @@ namespace cyviRix.Prm.BusinessObject
                 // converted.
                 if ((value == null))
                 {
-                    this.Context.EntityObjectLock.PerformUsingWriteLock(InsurancePlan.emap.TableName, () => 
+                    this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => 
                     {
                         return this.Row["ExternalID"] = System.DBNull.Value;
                     });
@@ -2476,7 +2476,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 if ((value == null))
                 {
-                    this.Context.EntityObjectLock.PerformUsingWriteLock(InsurancePlan.emap.TableName, () => 
+                    this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => 
                     {
                         return this.Row["Name"] = System.DBNull.Value;
                     });
@@ -2489,7 +2489,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 if ((value == null))
                 {
-                    this.Context.EntityObjectLock.PerformUsingWriteLock(InsurancePlan.emap.TableName, () => 
+                    this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => 
                     {
                         return this.Row["Inactive"] = System.DBNull.Value;
                     });
@@ -2502,7 +2502,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 if ((value == null))
                 {
-                    this.Context.EntityObjectLock.PerformUsingWriteLock(InsurancePlan.emap.TableName, () => 
+                    this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => 
                     {
                         return this.Row["IsCapitated"] = System.DBNull.Value;
                     });
@@ -2515,7 +2515,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 if ((value == null))
                 {
-                    this.Context.EntityObjectLock.PerformUsingWriteLock(InsurancePlan.emap.TableName, () => 
+                    this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => 
                     {
                         return this.Row["UseCarrierAddress"] = System.DBNull.Value;
                     });
@@ -2555,7 +2555,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 if ((value == null))
                 {
-                    this.Context.EntityObjectLock.PerformUsingWriteLock(InsurancePlan.emap.TableName, () => 
+                    this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => 
                     {
                         return this.Row["UseProviderFeeSchedule"] = System.DBNull.Value;
                     });
@@ -2568,7 +2568,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 if ((value == null))
                 {
-                    this.Context.EntityObjectLock.PerformUsingWriteLock(InsurancePlan.emap.TableName, () => 
+                    this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => 
                     {
                         return this.Row["UseCarrierFeeSchedule"] = System.DBNull.Value;
                     });
@@ -2586,7 +2586,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 if ((value == null))
                 {
-                    this.Context.EntityObjectLock.PerformUsingWriteLock(InsurancePlan.emap.TableName, () => 
+                    this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => 
                     {
                         return this.Row["UseInsuranceCarrierAccountType"] = System.DBNull.Value;
                     });
@@ -2604,7 +2604,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 if ((value == null))
                 {
-                    this.Context.EntityObjectLock.PerformUsingWriteLock(InsurancePlan.emap.TableName, () => 
+                    this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => 
                     {
                         return this.Row["UseCarrierAmountAllowedFeeSchedule"] = System.DBNull.Value;
                     });
@@ -2622,7 +2622,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 if ((value == null))
                 {
-                    this.Context.EntityObjectLock.PerformUsingWriteLock(InsurancePlan.emap.TableName, () => 
+                    this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => 
                     {
                         return this.Row["UseCarrierNoNetwork"] = System.DBNull.Value;
                     });
@@ -2635,7 +2635,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 if ((value == null))
                 {
-                    this.Context.EntityObjectLock.PerformUsingWriteLock(InsurancePlan.emap.TableName, () => 
+                    this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => 
                     {
                         return this.Row["NoNetwork"] = System.DBNull.Value;
                     });
@@ -2648,7 +2648,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 if ((value == null))
                 {
-                    this.Context.EntityObjectLock.PerformUsingWriteLock(InsurancePlan.emap.TableName, () => 
+                    this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => 
                     {
                         return this.Row["UseCarrierPaperClaimFormat"] = System.DBNull.Value;
                     });
@@ -2666,7 +2666,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 if ((value == null))
                 {
-                    this.Context.EntityObjectLock.PerformUsingWriteLock(InsurancePlan.emap.TableName, () => 
+                    this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => 
                     {
                         return this.Row["UseCarrierElectronicClaimFormat"] = System.DBNull.Value;
                     });
@@ -2684,7 +2684,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 if ((value == null))
                 {
-                    this.Context.EntityObjectLock.PerformUsingWriteLock(InsurancePlan.emap.TableName, () => 
+                    this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => 
                     {
                         return this.Row["UseCarrierPaperClaimDefaultOption"] = System.DBNull.Value;
                     });
@@ -2702,7 +2702,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 if ((value == null))
                 {
-                    this.Context.EntityObjectLock.PerformUsingWriteLock(InsurancePlan.emap.TableName, () => 
+                    this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => 
                     {
                         return this.Row["UseCarrierMemberIDFormat"] = System.DBNull.Value;
                     });
@@ -2715,7 +2715,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 if ((value == null))
                 {
-                    this.Context.EntityObjectLock.PerformUsingWriteLock(InsurancePlan.emap.TableName, () => 
+                    this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => 
                     {
                         return this.Row["MemberIDFormat"] = System.DBNull.Value;
                     });
@@ -2728,7 +2728,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 if ((value == null))
                 {
-                    this.Context.EntityObjectLock.PerformUsingWriteLock(InsurancePlan.emap.TableName, () => 
+                    this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => 
                     {
                         return this.Row["UseCarrierGroupIDFormat"] = System.DBNull.Value;
                     });
@@ -2741,7 +2741,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 if ((value == null))
                 {
-                    this.Context.EntityObjectLock.PerformUsingWriteLock(InsurancePlan.emap.TableName, () => 
+                    this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => 
                     {
                         return this.Row["GroupIDFormat"] = System.DBNull.Value;
                     });
@@ -2754,7 +2754,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 if ((value == null))
                 {
-                    this.Context.EntityObjectLock.PerformUsingWriteLock(InsurancePlan.emap.TableName, () => 
+                    this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => 
                     {
                         return this.Row["LastModifiedDate"] = System.DBNull.Value;
                     });
@@ -2779,7 +2779,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 if ((value == null))
                 {
-                    this.Context.EntityObjectLock.PerformUsingWriteLock(InsurancePlan.emap.TableName, () => 
+                    this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => 
                     {
                         return this.Row["UseCarrierAutoWriteoffCreditType"] = System.DBNull.Value;
                     });
@@ -2802,7 +2802,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 if ((value == null))
                 {
-                    this.Context.EntityObjectLock.PerformUsingWriteLock(InsurancePlan.emap.TableName, () => 
+                    this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => 
                     {
                         return this.Row["UseCarrierCodeValidation"] = System.DBNull.Value;
                     });
@@ -2815,7 +2815,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 if ((value == null))
                 {
-                    this.Context.EntityObjectLock.PerformUsingWriteLock(InsurancePlan.emap.TableName, () => 
+                    this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => 
                     {
                         return this.Row["ReferralRequired"] = System.DBNull.Value;
                     });
@@ -2828,7 +2828,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 if ((value == null))
                 {
-                    this.Context.EntityObjectLock.PerformUsingWriteLock(InsurancePlan.emap.TableName, () => 
+                    this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => 
                     {
                         return this.Row["UserCarrierReferralRequired"] = System.DBNull.Value;
                     });
@@ -2841,7 +2841,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 if ((value == null))
                 {
-                    this.Context.EntityObjectLock.PerformUsingWriteLock(InsurancePlan.emap.TableName, () => 
+                    this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => 
                     {
                         return this.Row["Notes"] = System.DBNull.Value;
                     });
@@ -2854,7 +2854,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 if ((value == null))
                 {
-                    this.Context.EntityObjectLock.PerformUsingWriteLock(InsurancePlan.emap.TableName, () => 
+                    this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => 
                     {
                         return this.Row["OrderDefaults"] = System.DBNull.Value;
                     });
@@ -2872,7 +2872,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 if ((value == null))
                 {
-                    this.Context.EntityObjectLock.PerformUsingWriteLock(InsurancePlan.emap.TableName, () => 
+                    this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => 
                     {
                         return this.Row["UseCarrierEligibleCCM_CPO"] = System.DBNull.Value;
                     });
@@ -2885,7 +2885,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 if ((value == null))
                 {
-                    this.Context.EntityObjectLock.PerformUsingWriteLock(InsurancePlan.emap.TableName, () => 
+                    this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => 
                     {
                         return this.Row["EligibleCCM_CPO"] = System.DBNull.Value;
                     });
@@ -2898,7 +2898,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 if ((value == null))
                 {
-                    this.Context.EntityObjectLock.PerformUsingWriteLock(InsurancePlan.emap.TableName, () => 
+                    this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => 
                     {
                         return this.Row["UseCarrierEligibleAPCM"] = System.DBNull.Value;
                     });
@@ -2911,7 +2911,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 if ((value == null))
                 {
-                    this.Context.EntityObjectLock.PerformUsingWriteLock(InsurancePlan.emap.TableName, () => 
+                    this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => 
                     {
                         return this.Row["EligibleAPCM"] = System.DBNull.Value;
                     });

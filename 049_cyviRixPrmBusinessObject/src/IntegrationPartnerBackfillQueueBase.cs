@@ -24,27 +24,27 @@ namespace cyviRix.Prm.BusinessObject
                 // same context never see a half-initialised row.
                 EntityObjectLockExtension.PerformUsingWriteLock( Context.EntityObjectLock, emap.TableName, () => 
                                                                                                             { 
-                                                                                                                if( Row[ emap.IntegrationPartnerBackfillQueueUid ] == DBNull.Value )
-                                                                                                                    Row[ emap.IntegrationPartnerBackfillQueueUid ] = Guid.NewGuid();
-                                                                                                                if( Row[ emap.TransmissionOutboundUid ] == DBNull.Value )
-                                                                                                                    Row[ emap.TransmissionOutboundUid ] = Guid.NewGuid();
+                                                                                                                if( Row[ "IntegrationPartnerBackfillQueueUid" ] == DBNull.Value )
+                                                                                                                    Row[ "IntegrationPartnerBackfillQueueUid" ] = Guid.NewGuid();
+                                                                                                                if( Row[ "TransmissionOutboundUid" ] == DBNull.Value )
+                                                                                                                    Row[ "TransmissionOutboundUid" ] = Guid.NewGuid();
                                                                                                                 // A new item starts as Unprocessed, and its
                                                                                                                 // NextSendAttempt equals its enqueue time, so it is
                                                                                                                 // due at once.
-                                                                                                                if( Row[ emap.Status ] == DBNull.Value )
-                                                                                                                    Row[ emap.Status ] = Statuss.Unprocessed;
+                                                                                                                if( Row[ "Status" ] == DBNull.Value )
+                                                                                                                    Row[ "Status" ] = Statuss.Unprocessed;
                                                                                                                 // Timestamps are stored as UTC in the row; the
                                                                                                                 // DateTime properties convert to local time only
                                                                                                                 // when read.
-                                                                                                                if( Row[ emap.EnqueuedTimestamp ] == DBNull.Value )
-                                                                                                                    Row[ emap.EnqueuedTimestamp ] = DateTime.UtcNow;
-                                                                                                                if( Row[ emap.NextSendAttempt ] == DBNull.Value )
-                                                                                                                    Row[ emap.NextSendAttempt ] = DateTime.UtcNow;
+                                                                                                                if( Row[ "EnqueuedTimestamp" ] == DBNull.Value )
+                                                                                                                    Row[ "EnqueuedTimestamp" ] = DateTime.UtcNow;
+                                                                                                                if( Row[ "NextSendAttempt" ] == DBNull.Value )
+                                                                                                                    Row[ "NextSendAttempt" ] = DateTime.UtcNow;
                                                                                                                 // The attempt counter starts at zero, so the first
                                                                                                                 // send attempt takes it to 1 when the counter is
                                                                                                                 // incremented.
-                                                                                                                if( Row[ emap.NumberOfTransmissionAttempts ] == DBNull.Value )
-                                                                                                                    Row[ emap.NumberOfTransmissionAttempts ] = 0;
+                                                                                                                if( Row[ "NumberOfTransmissionAttempts" ] == DBNull.Value )
+                                                                                                                    Row[ "NumberOfTransmissionAttempts" ] = 0;
                                                                                                             } );
             }
         }
@@ -56,20 +56,20 @@ namespace cyviRix.Prm.BusinessObject
         /// </summary>
         public virtual System.Guid IntegrationPartnerBackfillQueueUid
         {
-            get { return GetRowValue<System.Guid>( emap.IntegrationPartnerBackfillQueueUid, false );  }
-            set { SetRowValue<System.Guid>( emap.IntegrationPartnerBackfillQueueUid, value, true ); }
+            get { return GetRowValue<System.Guid>( "IntegrationPartnerBackfillQueueUid", false );  }
+            set { SetRowValue<System.Guid>( "IntegrationPartnerBackfillQueueUid", value, true ); }
         }
                                                                                                             
         public virtual System.Guid TransmissionOutboundUid
         {
-            get { return GetRowValue<System.Guid>( emap.TransmissionOutboundUid, false );  }
-            set { SetRowValue<System.Guid>( emap.TransmissionOutboundUid, value, false ); }
+            get { return GetRowValue<System.Guid>( "TransmissionOutboundUid", false );  }
+            set { SetRowValue<System.Guid>( "TransmissionOutboundUid", value, false ); }
         }
                                                                                                             
         public virtual string TransmissionType
         {
-            get { return GetRowValue<string>( emap.TransmissionType, true );  }
-            set { SetRowValue<string>( emap.TransmissionType, value, true ); }
+            get { return GetRowValue<string>( "TransmissionType", true );  }
+            set { SetRowValue<string>( "TransmissionType", value, true ); }
         }
                                                                                                             
         /// <summary>
@@ -77,8 +77,8 @@ namespace cyviRix.Prm.BusinessObject
         /// </summary>
         public virtual Statuss Status
         {
-            get { return GetRowValue<Statuss>( emap.Status, true );  }
-            set { SetRowValue<Statuss>( emap.Status, value, true ); }
+            get { return GetRowValue<Statuss>( "Status", true );  }
+            set { SetRowValue<Statuss>( "Status", value, true ); }
         }
         
         /// <summary>
@@ -98,20 +98,20 @@ namespace cyviRix.Prm.BusinessObject
                                                     
         public virtual string Description
         {
-            get { return GetRowValue<string>( emap.Description, false );  }
-            set { SetRowValue<string>( emap.Description, value, false ); }
+            get { return GetRowValue<string>( "Description", false );  }
+            set { SetRowValue<string>( "Description", value, false ); }
         }
                                                                                                             
         public virtual string RawMessage
         {
-            get { return GetRowValue<string>( emap.RawMessage, false );  }
-            set { SetRowValue<string>( emap.RawMessage, value, false ); }
+            get { return GetRowValue<string>( "RawMessage", false );  }
+            set { SetRowValue<string>( "RawMessage", value, false ); }
         }
                                                                                                             
         public virtual string TransmissionControlXML
         {
-            get { return GetRowValue<string>( emap.TransmissionControlXML, false );  }
-            set { SetRowValue<string>( emap.TransmissionControlXML, value, false ); }
+            get { return GetRowValue<string>( "TransmissionControlXML", false );  }
+            set { SetRowValue<string>( "TransmissionControlXML", value, false ); }
         }
                                                                                                             
         /// <summary>
@@ -120,8 +120,8 @@ namespace cyviRix.Prm.BusinessObject
         /// </summary>
         public virtual System.Guid ForeignObjectUid
         {
-            get { return GetRowValue<System.Guid>( emap.ForeignObjectUid, false );  }
-            set { SetRowValue<System.Guid>( emap.ForeignObjectUid, value, false ); }
+            get { return GetRowValue<System.Guid>( "ForeignObjectUid", false );  }
+            set { SetRowValue<System.Guid>( "ForeignObjectUid", value, false ); }
         }
                                                                                                             
         /// <summary>
@@ -132,7 +132,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get 
             { 
-                DateTime val = GetRowValue<System.DateTime>( emap.EnqueuedTimestamp, true );
+                DateTime val = GetRowValue<System.DateTime>( "EnqueuedTimestamp", true );
                 if ( val != DateTime.MinValue ) val = val.ToLocalTime();
                 return val;
             }
@@ -144,7 +144,7 @@ namespace cyviRix.Prm.BusinessObject
                 // MinValue is stored as is, because converting it to UTC could shift it below the
                 // smallest DateTime in time zones ahead of UTC. Any other value is converted to
                 // UTC. A value whose Kind is already Utc is left unchanged by ToUniversalTime.
-                SetRowValue<System.DateTime>( emap.EnqueuedTimestamp, utcDate == DateTime.MinValue ? utcDate : utcDate.ToUniversalTime(), true ); 
+                SetRowValue<System.DateTime>( "EnqueuedTimestamp", utcDate == DateTime.MinValue ? utcDate : utcDate.ToUniversalTime(), true ); 
             }
         }
         
@@ -152,14 +152,14 @@ namespace cyviRix.Prm.BusinessObject
         {
             get 
             { 
-                DateTime val = GetRowValue<System.DateTime>( emap.NextSendAttempt, true );
+                DateTime val = GetRowValue<System.DateTime>( "NextSendAttempt", true );
                 if ( val != DateTime.MinValue ) val = val.ToLocalTime();
                 return val;
             }
             set 
             { 
                 DateTime utcDate = (DateTime)Convert.ChangeType( value, typeof( DateTime ) );
-                SetRowValue<System.DateTime>( emap.NextSendAttempt, utcDate == DateTime.MinValue ? utcDate : utcDate.ToUniversalTime(), true ); 
+                SetRowValue<System.DateTime>( "NextSendAttempt", utcDate == DateTime.MinValue ? utcDate : utcDate.ToUniversalTime(), true ); 
             }
         }
         
@@ -167,14 +167,14 @@ namespace cyviRix.Prm.BusinessObject
         {
             get 
             { 
-                DateTime val = GetRowValue<System.DateTime>( emap.LastTransmissionAttempt, false );
+                DateTime val = GetRowValue<System.DateTime>( "LastTransmissionAttempt", false );
                 if ( val != DateTime.MinValue ) val = val.ToLocalTime();
                 return val;
             }
             set 
             { 
                 DateTime utcDate = (DateTime)Convert.ChangeType( value, typeof( DateTime ) );
-                SetRowValue<System.DateTime>( emap.LastTransmissionAttempt, utcDate == DateTime.MinValue ? utcDate : utcDate.ToUniversalTime(), false ); 
+                SetRowValue<System.DateTime>( "LastTransmissionAttempt", utcDate == DateTime.MinValue ? utcDate : utcDate.ToUniversalTime(), false ); 
             }
         }
         
@@ -189,7 +189,7 @@ namespace cyviRix.Prm.BusinessObject
             { 
                 return EntityObjectLockExtension.PerformUsingReadLock( Context.EntityObjectLock, emap.TableName, () => 
                     { 
-                        object obj = Row[ emap.LastTransmissionAttempt ];
+                        object obj = Row[ "LastTransmissionAttempt" ];
                         // The row is read inside the read lock and then the plain getter is
                         // called, so that the local-time conversion stays in one place.
                         return obj == DBNull.Value ? (System.DateTime?)null : LastTransmissionAttempt;
@@ -202,7 +202,7 @@ namespace cyviRix.Prm.BusinessObject
                         // Setting null clears the column to DBNull. Any other value goes through
                         // the plain setter, so it is still stored as UTC.
                         if( value == null ) 
-                            Row[ emap.LastTransmissionAttempt ] = DBNull.Value; 
+                            Row[ "LastTransmissionAttempt" ] = DBNull.Value; 
                          else
                             LastTransmissionAttempt = value.Value;
                     } ); 
@@ -214,22 +214,22 @@ namespace cyviRix.Prm.BusinessObject
         /// </summary>
         public virtual int NumberOfTransmissionAttempts
         {
-            get { return GetRowValue<int>( emap.NumberOfTransmissionAttempts, true );  }
-            set { SetRowValue<int>( emap.NumberOfTransmissionAttempts, value, true ); }
+            get { return GetRowValue<int>( "NumberOfTransmissionAttempts", true );  }
+            set { SetRowValue<int>( "NumberOfTransmissionAttempts", value, true ); }
         }
                                                                                                             
         public virtual System.DateTime SuccessfulTransmissionTimestamp
         {
             get 
             { 
-                DateTime val = GetRowValue<System.DateTime>( emap.SuccessfulTransmissionTimestamp, false );
+                DateTime val = GetRowValue<System.DateTime>( "SuccessfulTransmissionTimestamp", false );
                 if ( val != DateTime.MinValue ) val = val.ToLocalTime();
                 return val;
             }
             set 
             { 
                 DateTime utcDate = (DateTime)Convert.ChangeType( value, typeof( DateTime ) );
-                SetRowValue<System.DateTime>( emap.SuccessfulTransmissionTimestamp, utcDate == DateTime.MinValue ? utcDate : utcDate.ToUniversalTime(), false ); 
+                SetRowValue<System.DateTime>( "SuccessfulTransmissionTimestamp", utcDate == DateTime.MinValue ? utcDate : utcDate.ToUniversalTime(), false ); 
             }
         }
         
@@ -243,7 +243,7 @@ namespace cyviRix.Prm.BusinessObject
             { 
                 return EntityObjectLockExtension.PerformUsingReadLock( Context.EntityObjectLock, emap.TableName, () => 
                     { 
-                        object obj = Row[ emap.SuccessfulTransmissionTimestamp ];
+                        object obj = Row[ "SuccessfulTransmissionTimestamp" ];
                         return obj == DBNull.Value ? (System.DateTime?)null : SuccessfulTransmissionTimestamp;
                     } );
             }
@@ -252,7 +252,7 @@ namespace cyviRix.Prm.BusinessObject
                 EntityObjectLockExtension.PerformUsingWriteLock( Context.EntityObjectLock, emap.TableName, () => 
                     {
                         if( value == null ) 
-                            Row[ emap.SuccessfulTransmissionTimestamp ] = DBNull.Value; 
+                            Row[ "SuccessfulTransmissionTimestamp" ] = DBNull.Value; 
                          else
                             SuccessfulTransmissionTimestamp = value.Value;
                     } ); 
@@ -261,46 +261,46 @@ namespace cyviRix.Prm.BusinessObject
                                                                                                             
         public virtual string LastError
         {
-            get { return GetRowValue<string>( emap.LastError, false );  }
-            set { SetRowValue<string>( emap.LastError, value, false ); }
+            get { return GetRowValue<string>( "LastError", false );  }
+            set { SetRowValue<string>( "LastError", value, false ); }
         }
                                                                                                             
         public virtual string IntermediateGenerationData
         {
-            get { return GetRowValue<string>( emap.IntermediateGenerationData, false );  }
-            set { SetRowValue<string>( emap.IntermediateGenerationData, value, false ); }
+            get { return GetRowValue<string>( "IntermediateGenerationData", false );  }
+            set { SetRowValue<string>( "IntermediateGenerationData", value, false ); }
         }
                                                                                                             
         public virtual string StatusHistory
         {
-            get { return GetRowValue<string>( emap.StatusHistory, false );  }
-            set { SetRowValue<string>( emap.StatusHistory, value, false ); }
+            get { return GetRowValue<string>( "StatusHistory", false );  }
+            set { SetRowValue<string>( "StatusHistory", value, false ); }
         }
                                                                                                             
         public virtual string ExternalStatus
         {
-            get { return GetRowValue<string>( emap.ExternalStatus, false );  }
-            set { SetRowValue<string>( emap.ExternalStatus, value, false ); }
+            get { return GetRowValue<string>( "ExternalStatus", false );  }
+            set { SetRowValue<string>( "ExternalStatus", value, false ); }
         }
                                                                                                             
         public virtual string ExternalStatusDescription
         {
-            get { return GetRowValue<string>( emap.ExternalStatusDescription, false );  }
-            set { SetRowValue<string>( emap.ExternalStatusDescription, value, false ); }
+            get { return GetRowValue<string>( "ExternalStatusDescription", false );  }
+            set { SetRowValue<string>( "ExternalStatusDescription", value, false ); }
         }
                                                                                                             
         public virtual System.DateTime LastModifiedDate
         {
             get 
             { 
-                DateTime val = GetRowValue<System.DateTime>( emap.LastModifiedDate, false );
+                DateTime val = GetRowValue<System.DateTime>( "LastModifiedDate", false );
                 if ( val != DateTime.MinValue ) val = val.ToLocalTime();
                 return val;
             }
             set 
             { 
                 DateTime utcDate = (DateTime)Convert.ChangeType( value, typeof( DateTime ) );
-                SetRowValue<System.DateTime>( emap.LastModifiedDate, utcDate == DateTime.MinValue ? utcDate : utcDate.ToUniversalTime(), false ); 
+                SetRowValue<System.DateTime>( "LastModifiedDate", utcDate == DateTime.MinValue ? utcDate : utcDate.ToUniversalTime(), false ); 
             }
         }
         
@@ -314,7 +314,7 @@ namespace cyviRix.Prm.BusinessObject
             { 
                 return EntityObjectLockExtension.PerformUsingReadLock( Context.EntityObjectLock, emap.TableName, () => 
                     { 
-                        object obj = Row[ emap.LastModifiedDate ];
+                        object obj = Row[ "LastModifiedDate" ];
                         return obj == DBNull.Value ? (System.DateTime?)null : LastModifiedDate;
                     } );
             }
@@ -323,7 +323,7 @@ namespace cyviRix.Prm.BusinessObject
                 EntityObjectLockExtension.PerformUsingWriteLock( Context.EntityObjectLock, emap.TableName, () => 
                     {
                         if( value == null ) 
-                            Row[ emap.LastModifiedDate ] = DBNull.Value; 
+                            Row[ "LastModifiedDate" ] = DBNull.Value; 
                          else
                             LastModifiedDate = value.Value;
                     } ); 
@@ -332,26 +332,26 @@ namespace cyviRix.Prm.BusinessObject
                                                                                                             
         public virtual System.Guid LastModifiedByUid
         {
-            get { return GetRowValue<System.Guid>( emap.LastModifiedByUid, false );  }
-            set { SetRowValue<System.Guid>( emap.LastModifiedByUid, value, false ); }
+            get { return GetRowValue<System.Guid>( "LastModifiedByUid", false );  }
+            set { SetRowValue<System.Guid>( "LastModifiedByUid", value, false ); }
         }
                                                                                                             
         public virtual System.Guid ProviderUid
         {
-            get { return GetRowValue<System.Guid>( emap.ProviderUid, false );  }
-            set { SetRowValue<System.Guid>( emap.ProviderUid, value, false ); }
+            get { return GetRowValue<System.Guid>( "ProviderUid", false );  }
+            set { SetRowValue<System.Guid>( "ProviderUid", value, false ); }
         }
                                                                                                             
         public virtual System.Guid PatientUid
         {
-            get { return GetRowValue<System.Guid>( emap.PatientUid, false );  }
-            set { SetRowValue<System.Guid>( emap.PatientUid, value, false ); }
+            get { return GetRowValue<System.Guid>( "PatientUid", false );  }
+            set { SetRowValue<System.Guid>( "PatientUid", value, false ); }
         }
                                                                                                             
         public virtual System.Guid ServiceSiteUid
         {
-            get { return GetRowValue<System.Guid>( emap.ServiceSiteUid, false );  }
-            set { SetRowValue<System.Guid>( emap.ServiceSiteUid, value, false ); }
+            get { return GetRowValue<System.Guid>( "ServiceSiteUid", false );  }
+            set { SetRowValue<System.Guid>( "ServiceSiteUid", value, false ); }
         }
         
         /// <summary>
@@ -361,29 +361,29 @@ namespace cyviRix.Prm.BusinessObject
         public override bool IsDBNullValue( string propName )
         {
             return EntityObjectLockExtension.PerformUsingReadLock( Context.EntityObjectLock, emap.TableName, () =>
-                    propName == emap.IntegrationPartnerBackfillQueueUid ? ( Row[ emap.IntegrationPartnerBackfillQueueUid ] == DBNull.Value )
-                     : propName == emap.TransmissionOutboundUid ? ( Row[ emap.TransmissionOutboundUid ] == DBNull.Value )
-                     : propName == emap.TransmissionType ? ( Row[ emap.TransmissionType ] == DBNull.Value )
-                     : propName == emap.Status ? ( Row[ emap.Status ] == DBNull.Value )
-                     : propName == emap.Description ? ( Row[ emap.Description ] == DBNull.Value )
-                     : propName == emap.RawMessage ? ( Row[ emap.RawMessage ] == DBNull.Value )
-                     : propName == emap.TransmissionControlXML ? ( Row[ emap.TransmissionControlXML ] == DBNull.Value )
-                     : propName == emap.ForeignObjectUid ? ( Row[ emap.ForeignObjectUid ] == DBNull.Value )
-                     : propName == emap.EnqueuedTimestamp ? ( Row[ emap.EnqueuedTimestamp ] == DBNull.Value )
-                     : propName == emap.NextSendAttempt ? ( Row[ emap.NextSendAttempt ] == DBNull.Value )
-                     : propName == emap.LastTransmissionAttempt ? ( Row[ emap.LastTransmissionAttempt ] == DBNull.Value )
-                     : propName == emap.NumberOfTransmissionAttempts ? ( Row[ emap.NumberOfTransmissionAttempts ] == DBNull.Value )
-                     : propName == emap.SuccessfulTransmissionTimestamp ? ( Row[ emap.SuccessfulTransmissionTimestamp ] == DBNull.Value )
-                     : propName == emap.LastError ? ( Row[ emap.LastError ] == DBNull.Value )
-                     : propName == emap.IntermediateGenerationData ? ( Row[ emap.IntermediateGenerationData ] == DBNull.Value )
-                     : propName == emap.StatusHistory ? ( Row[ emap.StatusHistory ] == DBNull.Value )
-                     : propName == emap.ExternalStatus ? ( Row[ emap.ExternalStatus ] == DBNull.Value )
-                     : propName == emap.ExternalStatusDescription ? ( Row[ emap.ExternalStatusDescription ] == DBNull.Value )
-                     : propName == emap.LastModifiedDate ? ( Row[ emap.LastModifiedDate ] == DBNull.Value )
-                     : propName == emap.LastModifiedByUid ? ( Row[ emap.LastModifiedByUid ] == DBNull.Value )
-                     : propName == emap.ProviderUid ? ( Row[ emap.ProviderUid ] == DBNull.Value )
-                     : propName == emap.PatientUid ? ( Row[ emap.PatientUid ] == DBNull.Value )
-                     : propName == emap.ServiceSiteUid ? ( Row[ emap.ServiceSiteUid ] == DBNull.Value )
+                    propName == "IntegrationPartnerBackfillQueueUid" ? ( Row[ "IntegrationPartnerBackfillQueueUid" ] == DBNull.Value )
+                     : propName == "TransmissionOutboundUid" ? ( Row[ "TransmissionOutboundUid" ] == DBNull.Value )
+                     : propName == "TransmissionType" ? ( Row[ "TransmissionType" ] == DBNull.Value )
+                     : propName == "Status" ? ( Row[ "Status" ] == DBNull.Value )
+                     : propName == "Description" ? ( Row[ "Description" ] == DBNull.Value )
+                     : propName == "RawMessage" ? ( Row[ "RawMessage" ] == DBNull.Value )
+                     : propName == "TransmissionControlXML" ? ( Row[ "TransmissionControlXML" ] == DBNull.Value )
+                     : propName == "ForeignObjectUid" ? ( Row[ "ForeignObjectUid" ] == DBNull.Value )
+                     : propName == "EnqueuedTimestamp" ? ( Row[ "EnqueuedTimestamp" ] == DBNull.Value )
+                     : propName == "NextSendAttempt" ? ( Row[ "NextSendAttempt" ] == DBNull.Value )
+                     : propName == "LastTransmissionAttempt" ? ( Row[ "LastTransmissionAttempt" ] == DBNull.Value )
+                     : propName == "NumberOfTransmissionAttempts" ? ( Row[ "NumberOfTransmissionAttempts" ] == DBNull.Value )
+                     : propName == "SuccessfulTransmissionTimestamp" ? ( Row[ "SuccessfulTransmissionTimestamp" ] == DBNull.Value )
+                     : propName == "LastError" ? ( Row[ "LastError" ] == DBNull.Value )
+                     : propName == "IntermediateGenerationData" ? ( Row[ "IntermediateGenerationData" ] == DBNull.Value )
+                     : propName == "StatusHistory" ? ( Row[ "StatusHistory" ] == DBNull.Value )
+                     : propName == "ExternalStatus" ? ( Row[ "ExternalStatus" ] == DBNull.Value )
+                     : propName == "ExternalStatusDescription" ? ( Row[ "ExternalStatusDescription" ] == DBNull.Value )
+                     : propName == "LastModifiedDate" ? ( Row[ "LastModifiedDate" ] == DBNull.Value )
+                     : propName == "LastModifiedByUid" ? ( Row[ "LastModifiedByUid" ] == DBNull.Value )
+                     : propName == "ProviderUid" ? ( Row[ "ProviderUid" ] == DBNull.Value )
+                     : propName == "PatientUid" ? ( Row[ "PatientUid" ] == DBNull.Value )
+                     : propName == "ServiceSiteUid" ? ( Row[ "ServiceSiteUid" ] == DBNull.Value )
                 :
                     false
                     );
@@ -398,12 +398,12 @@ namespace cyviRix.Prm.BusinessObject
         { 
             get
             {
-                return Row[ emap.IntegrationPartnerBackfillQueueUid ] != DBNull.Value 
-                     && Row[ emap.TransmissionType ] != DBNull.Value 
-                     && Row[ emap.Status ] != DBNull.Value 
-                     && Row[ emap.EnqueuedTimestamp ] != DBNull.Value 
-                     && Row[ emap.NextSendAttempt ] != DBNull.Value 
-                     && Row[ emap.NumberOfTransmissionAttempts ] != DBNull.Value;
+                return Row[ "IntegrationPartnerBackfillQueueUid" ] != DBNull.Value 
+                     && Row[ "TransmissionType" ] != DBNull.Value 
+                     && Row[ "Status" ] != DBNull.Value 
+                     && Row[ "EnqueuedTimestamp" ] != DBNull.Value 
+                     && Row[ "NextSendAttempt" ] != DBNull.Value 
+                     && Row[ "NumberOfTransmissionAttempts" ] != DBNull.Value;
             }
         }
         
@@ -416,29 +416,29 @@ namespace cyviRix.Prm.BusinessObject
         {
             switch( propName )
             {
-                case emap.IntegrationPartnerBackfillQueueUid: return IntegrationPartnerBackfillQueueUid;
-                case emap.TransmissionOutboundUid: return TransmissionOutboundUid;
-                case emap.TransmissionType: return Row[ emap.TransmissionType ] == DBNull.Value ? null : TransmissionType;
-                case emap.Status: return Row[ emap.Status ] == DBNull.Value ? null : (object)Status;
-                case emap.Description: return Row[ emap.Description ] == DBNull.Value ? null : Description;
-                case emap.RawMessage: return Row[ emap.RawMessage ] == DBNull.Value ? null : RawMessage;
-                case emap.TransmissionControlXML: return Row[ emap.TransmissionControlXML ] == DBNull.Value ? null : TransmissionControlXML;
-                case emap.ForeignObjectUid: return ForeignObjectUid;
-                case emap.EnqueuedTimestamp: return Row[ emap.EnqueuedTimestamp ] == DBNull.Value ? null : (System.DateTime?)EnqueuedTimestamp;
-                case emap.NextSendAttempt: return Row[ emap.NextSendAttempt ] == DBNull.Value ? null : (System.DateTime?)NextSendAttempt;
-                case emap.LastTransmissionAttempt: return Row[ emap.LastTransmissionAttempt ] == DBNull.Value ? null : (System.DateTime?)LastTransmissionAttempt;
-                case emap.NumberOfTransmissionAttempts: return Row[ emap.NumberOfTransmissionAttempts ] == DBNull.Value ? null : (int?)NumberOfTransmissionAttempts;
-                case emap.SuccessfulTransmissionTimestamp: return Row[ emap.SuccessfulTransmissionTimestamp ] == DBNull.Value ? null : (System.DateTime?)SuccessfulTransmissionTimestamp;
-                case emap.LastError: return Row[ emap.LastError ] == DBNull.Value ? null : LastError;
-                case emap.IntermediateGenerationData: return Row[ emap.IntermediateGenerationData ] == DBNull.Value ? null : IntermediateGenerationData;
-                case emap.StatusHistory: return Row[ emap.StatusHistory ] == DBNull.Value ? null : StatusHistory;
-                case emap.ExternalStatus: return Row[ emap.ExternalStatus ] == DBNull.Value ? null : ExternalStatus;
-                case emap.ExternalStatusDescription: return Row[ emap.ExternalStatusDescription ] == DBNull.Value ? null : ExternalStatusDescription;
-                case emap.LastModifiedDate: return Row[ emap.LastModifiedDate ] == DBNull.Value ? null : (System.DateTime?)LastModifiedDate;
-                case emap.LastModifiedByUid: return LastModifiedByUid;
-                case emap.ProviderUid: return ProviderUid;
-                case emap.PatientUid: return PatientUid;
-                case emap.ServiceSiteUid: return ServiceSiteUid;
+                case "IntegrationPartnerBackfillQueueUid": return IntegrationPartnerBackfillQueueUid;
+                case "TransmissionOutboundUid": return TransmissionOutboundUid;
+                case "TransmissionType": return Row[ "TransmissionType" ] == DBNull.Value ? null : TransmissionType;
+                case "Status": return Row[ "Status" ] == DBNull.Value ? null : (object)Status;
+                case "Description": return Row[ "Description" ] == DBNull.Value ? null : Description;
+                case "RawMessage": return Row[ "RawMessage" ] == DBNull.Value ? null : RawMessage;
+                case "TransmissionControlXML": return Row[ "TransmissionControlXML" ] == DBNull.Value ? null : TransmissionControlXML;
+                case "ForeignObjectUid": return ForeignObjectUid;
+                case "EnqueuedTimestamp": return Row[ "EnqueuedTimestamp" ] == DBNull.Value ? null : (System.DateTime?)EnqueuedTimestamp;
+                case "NextSendAttempt": return Row[ "NextSendAttempt" ] == DBNull.Value ? null : (System.DateTime?)NextSendAttempt;
+                case "LastTransmissionAttempt": return Row[ "LastTransmissionAttempt" ] == DBNull.Value ? null : (System.DateTime?)LastTransmissionAttempt;
+                case "NumberOfTransmissionAttempts": return Row[ "NumberOfTransmissionAttempts" ] == DBNull.Value ? null : (int?)NumberOfTransmissionAttempts;
+                case "SuccessfulTransmissionTimestamp": return Row[ "SuccessfulTransmissionTimestamp" ] == DBNull.Value ? null : (System.DateTime?)SuccessfulTransmissionTimestamp;
+                case "LastError": return Row[ "LastError" ] == DBNull.Value ? null : LastError;
+                case "IntermediateGenerationData": return Row[ "IntermediateGenerationData" ] == DBNull.Value ? null : IntermediateGenerationData;
+                case "StatusHistory": return Row[ "StatusHistory" ] == DBNull.Value ? null : StatusHistory;
+                case "ExternalStatus": return Row[ "ExternalStatus" ] == DBNull.Value ? null : ExternalStatus;
+                case "ExternalStatusDescription": return Row[ "ExternalStatusDescription" ] == DBNull.Value ? null : ExternalStatusDescription;
+                case "LastModifiedDate": return Row[ "LastModifiedDate" ] == DBNull.Value ? null : (System.DateTime?)LastModifiedDate;
+                case "LastModifiedByUid": return LastModifiedByUid;
+                case "ProviderUid": return ProviderUid;
+                case "PatientUid": return PatientUid;
+                case "ServiceSiteUid": return ServiceSiteUid;
                 default: return base.GetProperty( propName );
             }
         }
@@ -452,36 +452,36 @@ namespace cyviRix.Prm.BusinessObject
         {
             switch( propName )
             {
-                case emap.IntegrationPartnerBackfillQueueUid: IntegrationPartnerBackfillQueueUid = (System.Guid)Convert.ChangeType( value == null ? Guid.Empty : value, typeof(System.Guid) ); break;
-                case emap.TransmissionOutboundUid: TransmissionOutboundUid = (System.Guid)Convert.ChangeType( value == null ? Guid.Empty : value, typeof(System.Guid) ); break;
-                case emap.TransmissionType: if( value == null ) EntityObjectLockExtension.PerformUsingWriteLock( Context.EntityObjectLock, emap.TableName, () => Row[ emap.TransmissionType ] = DBNull.Value ); else TransmissionType = (string)Convert.ChangeType( value, typeof(string) ); break;
+                case "IntegrationPartnerBackfillQueueUid": IntegrationPartnerBackfillQueueUid = (System.Guid)Convert.ChangeType( value == null ? Guid.Empty : value, typeof(System.Guid) ); break;
+                case "TransmissionOutboundUid": TransmissionOutboundUid = (System.Guid)Convert.ChangeType( value == null ? Guid.Empty : value, typeof(System.Guid) ); break;
+                case "TransmissionType": if( value == null ) EntityObjectLockExtension.PerformUsingWriteLock( Context.EntityObjectLock, emap.TableName, () => Row[ "TransmissionType" ] = DBNull.Value ); else TransmissionType = (string)Convert.ChangeType( value, typeof(string) ); break;
                 // The value is converted to short first and then cast to the enum, so numeric
                 // input of any integral type, such as an int of 25, becomes
                 // Statuss.ReadyToTransmit. A number with no matching member is still accepted by
                 // the cast.
-                case emap.Status: if( value == null ) EntityObjectLockExtension.PerformUsingWriteLock( Context.EntityObjectLock, emap.TableName, () => Row[ emap.Status ] = DBNull.Value ); else Status = (Statuss)Convert.ChangeType( value, typeof(short) ); break;
-                case emap.Description: if( value == null ) EntityObjectLockExtension.PerformUsingWriteLock( Context.EntityObjectLock, emap.TableName, () => Row[ emap.Description ] = DBNull.Value ); else Description = (string)Convert.ChangeType( value, typeof(string) ); break;
-                case emap.RawMessage: if( value == null ) EntityObjectLockExtension.PerformUsingWriteLock( Context.EntityObjectLock, emap.TableName, () => Row[ emap.RawMessage ] = DBNull.Value ); else RawMessage = (string)Convert.ChangeType( value, typeof(string) ); break;
-                case emap.TransmissionControlXML: if( value == null ) EntityObjectLockExtension.PerformUsingWriteLock( Context.EntityObjectLock, emap.TableName, () => Row[ emap.TransmissionControlXML ] = DBNull.Value ); else TransmissionControlXML = (string)Convert.ChangeType( value, typeof(string) ); break;
-                case emap.ForeignObjectUid: ForeignObjectUid = (System.Guid)Convert.ChangeType( value == null ? Guid.Empty : value, typeof(System.Guid) ); break;
+                case "Status": if( value == null ) EntityObjectLockExtension.PerformUsingWriteLock( Context.EntityObjectLock, emap.TableName, () => Row[ "Status" ] = DBNull.Value ); else Status = (Statuss)Convert.ChangeType( value, typeof(short) ); break;
+                case "Description": if( value == null ) EntityObjectLockExtension.PerformUsingWriteLock( Context.EntityObjectLock, emap.TableName, () => Row[ "Description" ] = DBNull.Value ); else Description = (string)Convert.ChangeType( value, typeof(string) ); break;
+                case "RawMessage": if( value == null ) EntityObjectLockExtension.PerformUsingWriteLock( Context.EntityObjectLock, emap.TableName, () => Row[ "RawMessage" ] = DBNull.Value ); else RawMessage = (string)Convert.ChangeType( value, typeof(string) ); break;
+                case "TransmissionControlXML": if( value == null ) EntityObjectLockExtension.PerformUsingWriteLock( Context.EntityObjectLock, emap.TableName, () => Row[ "TransmissionControlXML" ] = DBNull.Value ); else TransmissionControlXML = (string)Convert.ChangeType( value, typeof(string) ); break;
+                case "ForeignObjectUid": ForeignObjectUid = (System.Guid)Convert.ChangeType( value == null ? Guid.Empty : value, typeof(System.Guid) ); break;
                 // Because ToUniversalTime is called here and again in the setter, a value with
                 // Kind Local or Unspecified is converted to UTC once. The second call leaves the
                 // resulting Utc value unchanged.
-                case emap.EnqueuedTimestamp: if( value == null ) EntityObjectLockExtension.PerformUsingWriteLock( Context.EntityObjectLock, emap.TableName, () => Row[ emap.EnqueuedTimestamp ] = DBNull.Value ); else EnqueuedTimestamp = ((System.DateTime)Convert.ChangeType( value, typeof(System.DateTime) )).ToUniversalTime(); break;
-                case emap.NextSendAttempt: if( value == null ) EntityObjectLockExtension.PerformUsingWriteLock( Context.EntityObjectLock, emap.TableName, () => Row[ emap.NextSendAttempt ] = DBNull.Value ); else NextSendAttempt = ((System.DateTime)Convert.ChangeType( value, typeof(System.DateTime) )).ToUniversalTime(); break;
-                case emap.LastTransmissionAttempt: if( value == null ) EntityObjectLockExtension.PerformUsingWriteLock( Context.EntityObjectLock, emap.TableName, () => Row[ emap.LastTransmissionAttempt ] = DBNull.Value ); else LastTransmissionAttempt = ((System.DateTime)Convert.ChangeType( value, typeof(System.DateTime) )).ToUniversalTime(); break;
-                case emap.NumberOfTransmissionAttempts: if( value == null ) EntityObjectLockExtension.PerformUsingWriteLock( Context.EntityObjectLock, emap.TableName, () => Row[ emap.NumberOfTransmissionAttempts ] = DBNull.Value ); else NumberOfTransmissionAttempts = (int)Convert.ChangeType( value, typeof(int) ); break;
-                case emap.SuccessfulTransmissionTimestamp: if( value == null ) EntityObjectLockExtension.PerformUsingWriteLock( Context.EntityObjectLock, emap.TableName, () => Row[ emap.SuccessfulTransmissionTimestamp ] = DBNull.Value ); else SuccessfulTransmissionTimestamp = ((System.DateTime)Convert.ChangeType( value, typeof(System.DateTime) )).ToUniversalTime(); break;
-                case emap.LastError: if( value == null ) EntityObjectLockExtension.PerformUsingWriteLock( Context.EntityObjectLock, emap.TableName, () => Row[ emap.LastError ] = DBNull.Value ); else LastError = (string)Convert.ChangeType( value, typeof(string) ); break;
-                case emap.IntermediateGenerationData: if( value == null ) EntityObjectLockExtension.PerformUsingWriteLock( Context.EntityObjectLock, emap.TableName, () => Row[ emap.IntermediateGenerationData ] = DBNull.Value ); else IntermediateGenerationData = (string)Convert.ChangeType( value, typeof(string) ); break;
-                case emap.StatusHistory: if( value == null ) EntityObjectLockExtension.PerformUsingWriteLock( Context.EntityObjectLock, emap.TableName, () => Row[ emap.StatusHistory ] = DBNull.Value ); else StatusHistory = (string)Convert.ChangeType( value, typeof(string) ); break;
-                case emap.ExternalStatus: if( value == null ) EntityObjectLockExtension.PerformUsingWriteLock( Context.EntityObjectLock, emap.TableName, () => Row[ emap.ExternalStatus ] = DBNull.Value ); else ExternalStatus = (string)Convert.ChangeType( value, typeof(string) ); break;
-                case emap.ExternalStatusDescription: if( value == null ) EntityObjectLockExtension.PerformUsingWriteLock( Context.EntityObjectLock, emap.TableName, () => Row[ emap.ExternalStatusDescription ] = DBNull.Value ); else ExternalStatusDescription = (string)Convert.ChangeType( value, typeof(string) ); break;
-                case emap.LastModifiedDate: if( value == null ) EntityObjectLockExtension.PerformUsingWriteLock( Context.EntityObjectLock, emap.TableName, () => Row[ emap.LastModifiedDate ] = DBNull.Value ); else LastModifiedDate = ((System.DateTime)Convert.ChangeType( value, typeof(System.DateTime) )).ToUniversalTime(); break;
-                case emap.LastModifiedByUid: LastModifiedByUid = (System.Guid)Convert.ChangeType( value == null ? Guid.Empty : value, typeof(System.Guid) ); break;
-                case emap.ProviderUid: ProviderUid = (System.Guid)Convert.ChangeType( value == null ? Guid.Empty : value, typeof(System.Guid) ); break;
-                case emap.PatientUid: PatientUid = (System.Guid)Convert.ChangeType( value == null ? Guid.Empty : value, typeof(System.Guid) ); break;
-                case emap.ServiceSiteUid: ServiceSiteUid = (System.Guid)Convert.ChangeType( value == null ? Guid.Empty : value, typeof(System.Guid) ); break;
+                case "EnqueuedTimestamp": if( value == null ) EntityObjectLockExtension.PerformUsingWriteLock( Context.EntityObjectLock, emap.TableName, () => Row[ "EnqueuedTimestamp" ] = DBNull.Value ); else EnqueuedTimestamp = ((System.DateTime)Convert.ChangeType( value, typeof(System.DateTime) )).ToUniversalTime(); break;
+                case "NextSendAttempt": if( value == null ) EntityObjectLockExtension.PerformUsingWriteLock( Context.EntityObjectLock, emap.TableName, () => Row[ "NextSendAttempt" ] = DBNull.Value ); else NextSendAttempt = ((System.DateTime)Convert.ChangeType( value, typeof(System.DateTime) )).ToUniversalTime(); break;
+                case "LastTransmissionAttempt": if( value == null ) EntityObjectLockExtension.PerformUsingWriteLock( Context.EntityObjectLock, emap.TableName, () => Row[ "LastTransmissionAttempt" ] = DBNull.Value ); else LastTransmissionAttempt = ((System.DateTime)Convert.ChangeType( value, typeof(System.DateTime) )).ToUniversalTime(); break;
+                case "NumberOfTransmissionAttempts": if( value == null ) EntityObjectLockExtension.PerformUsingWriteLock( Context.EntityObjectLock, emap.TableName, () => Row[ "NumberOfTransmissionAttempts" ] = DBNull.Value ); else NumberOfTransmissionAttempts = (int)Convert.ChangeType( value, typeof(int) ); break;
+                case "SuccessfulTransmissionTimestamp": if( value == null ) EntityObjectLockExtension.PerformUsingWriteLock( Context.EntityObjectLock, emap.TableName, () => Row[ "SuccessfulTransmissionTimestamp" ] = DBNull.Value ); else SuccessfulTransmissionTimestamp = ((System.DateTime)Convert.ChangeType( value, typeof(System.DateTime) )).ToUniversalTime(); break;
+                case "LastError": if( value == null ) EntityObjectLockExtension.PerformUsingWriteLock( Context.EntityObjectLock, emap.TableName, () => Row[ "LastError" ] = DBNull.Value ); else LastError = (string)Convert.ChangeType( value, typeof(string) ); break;
+                case "IntermediateGenerationData": if( value == null ) EntityObjectLockExtension.PerformUsingWriteLock( Context.EntityObjectLock, emap.TableName, () => Row[ "IntermediateGenerationData" ] = DBNull.Value ); else IntermediateGenerationData = (string)Convert.ChangeType( value, typeof(string) ); break;
+                case "StatusHistory": if( value == null ) EntityObjectLockExtension.PerformUsingWriteLock( Context.EntityObjectLock, emap.TableName, () => Row[ "StatusHistory" ] = DBNull.Value ); else StatusHistory = (string)Convert.ChangeType( value, typeof(string) ); break;
+                case "ExternalStatus": if( value == null ) EntityObjectLockExtension.PerformUsingWriteLock( Context.EntityObjectLock, emap.TableName, () => Row[ "ExternalStatus" ] = DBNull.Value ); else ExternalStatus = (string)Convert.ChangeType( value, typeof(string) ); break;
+                case "ExternalStatusDescription": if( value == null ) EntityObjectLockExtension.PerformUsingWriteLock( Context.EntityObjectLock, emap.TableName, () => Row[ "ExternalStatusDescription" ] = DBNull.Value ); else ExternalStatusDescription = (string)Convert.ChangeType( value, typeof(string) ); break;
+                case "LastModifiedDate": if( value == null ) EntityObjectLockExtension.PerformUsingWriteLock( Context.EntityObjectLock, emap.TableName, () => Row[ "LastModifiedDate" ] = DBNull.Value ); else LastModifiedDate = ((System.DateTime)Convert.ChangeType( value, typeof(System.DateTime) )).ToUniversalTime(); break;
+                case "LastModifiedByUid": LastModifiedByUid = (System.Guid)Convert.ChangeType( value == null ? Guid.Empty : value, typeof(System.Guid) ); break;
+                case "ProviderUid": ProviderUid = (System.Guid)Convert.ChangeType( value == null ? Guid.Empty : value, typeof(System.Guid) ); break;
+                case "PatientUid": PatientUid = (System.Guid)Convert.ChangeType( value == null ? Guid.Empty : value, typeof(System.Guid) ); break;
+                case "ServiceSiteUid": ServiceSiteUid = (System.Guid)Convert.ChangeType( value == null ? Guid.Empty : value, typeof(System.Guid) ); break;
                 default:                 base.SetProperty( propName, value ); break;
             }
         }

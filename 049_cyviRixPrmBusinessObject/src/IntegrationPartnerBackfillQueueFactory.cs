@@ -1,4 +1,3 @@
-using cyviRix.Prm.BusinessObject.Object;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;

@@ -1,7 +1,6 @@
 using System;
 using System.Data.SqlClient;
 using Neo.Core;
-using Neo.Core.TypeResolution;
 using Neo.Framework;
 using System.Diagnostics.CodeAnalysis;
 

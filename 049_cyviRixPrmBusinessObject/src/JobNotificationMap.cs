@@ -11,10 +11,8 @@ namespace cyviRix.Prm.BusinessObject
     using Neo.Core.Util;
 
     using cyviRix.Prm.BusinessObject;
-    using cyviRix.Prm.DataAccess;
 
     using Framework;
-    using Report;
 
 
     #region JobNotificationMap

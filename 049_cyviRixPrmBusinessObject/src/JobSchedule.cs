@@ -1,23 +1,13 @@
 using System;
 using System.Data;
 using Neo.Core;
-using Neo.Schema;
-using Neo.Validation;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using cyviRix.Prm.Common.TraceService;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.BusinessObject.Interfaces;
-using cyviRix.Prm.Database;
-using cyviRix.Prm.MessageFactory;
-using cyviRix.Prm.Security;
-using cyviRix.Prm.Common;
 using cyviRix.Framework;
-using cyviRix.Framework.BusinessRule;
 using cyviRix.Framework.Service;
-using cyviRix.Framework.Security;
 using cyviRix.Framework.Util;
-using cyviRix.Framework.Utilities;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -2,12 +2,8 @@ using System.ComponentModel.Design;
 using System.Windows.Forms;
 using System.Xml;
 using Neo.Core;
-using Neo.Schema;
-using Neo.Validation;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.BusinessObject.Interfaces;
-using cyviRix.Prm.Database;
-using cyviRix.Prm.MessageFactory;
 using cyviRix.Framework.Interfaces;
 
 namespace cyviRix.Prm.BusinessObject

@@ -7,7 +7,6 @@ using System.Reflection;
 using System.Windows.Forms;
 using cyviRix.Prm.BusinessObject.Interfaces;
 using Neo.Core.Util;
-using Neo.Core.Collections;
 using cyviRix.Framework.Interfaces;
 using cyviRix.Framework.Util;
 using Neo.Framework;
@@ -289,7 +288,7 @@ namespace cyviRix.Prm.BusinessObject
         }
 
         public static int GetDisplayOrder(IEntityObject kdbItem, Type xmlType,
-            string columnBase, string prefix)
+            string columnBase = "DisplayOrder", string prefix = null)
         {
             return GetProperty<int>(kdbItem, xmlType, columnBase, prefix, "DisplayOrder");
         }
@@ -367,7 +366,7 @@ namespace cyviRix.Prm.BusinessObject
                 return;
 
             ListClinicCenterFactory listClinicCenterFactory = new ListClinicCenterFactory(kdbItem.Context);
-            ListClinicCenterCollection listClinicCenters = listClinicCenterFactory.FindAllObjects();
+            var listClinicCenters = listClinicCenterFactory.FindAllObjects();
 
             foreach (ListClinicCenter clinicCenter in listClinicCenters)
             {
@@ -459,7 +458,7 @@ namespace cyviRix.Prm.BusinessObject
             foreach (XmlAttribute xmlAtt in srcKdbOverride.Element.Attributes)
             {
                 // The destination keeps its own Uid, which identifies its owner.
-                if (xmlAtt.Name == StaticPropertyNames.Uid)
+                if (xmlAtt.Name == "Uid")
                     continue;
 
                 string value = srcKdbOverride.Element.GetAttribute(xmlAtt.Name);

@@ -1,13 +1,8 @@
 using System.Data;
 using Neo.Core;
-using Neo.Schema;
-using cyviRix.Prm.Common;
-using cyviRix.Prm.Common.TraceService;
 using cyviRix.Prm.BusinessObject.Interfaces;
 using cyviRix.Framework;
 using cyviRix.Framework.Exceptions;
-using cyviRix.Framework.Security;
-using cyviRix.Framework.BusinessRule;
 
 namespace cyviRix.Prm.BusinessObject
 {

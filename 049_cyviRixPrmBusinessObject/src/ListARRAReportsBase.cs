@@ -29,10 +29,10 @@ namespace cyviRix.Prm.BusinessObject
                     {    
                         // A new report starts active (false) with UserDefined 1; the key is not
                         // set here and comes from the map's primary key initializer.
-                        if( base.Row[emap.Inactive] == DBNull.Value ) 
-                            base.Row[emap.Inactive] = false;
-                        if( base.Row[emap.UserDefined] == DBNull.Value ) 
-                            base.Row[emap.UserDefined] = (Int16)1;
+                        if( base.Row["Inactive"] == DBNull.Value ) 
+                            base.Row["Inactive"] = false;
+                        if( base.Row["UserDefined"] == DBNull.Value ) 
+                            base.Row["UserDefined"] = (Int16)1;
                     }
                     );
                 }
@@ -43,11 +43,11 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return GetRowValue<System.Guid>(ListARRAReports.emap.ARRAReportsUid, false);
+				return GetRowValue<System.Guid>("ARRAReportsUid", false);
 			}
 			set
 			{
-				SetRowValue<System.Guid>(ListARRAReports.emap.ARRAReportsUid, value, true);
+				SetRowValue<System.Guid>("ARRAReportsUid", value, true);
 			}
 		}
 
@@ -55,11 +55,11 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return GetRowValue<string>(ListARRAReports.emap.ExternalID, false);
+				return GetRowValue<string>("ExternalID", false);
 			}
 			set
 			{
-				SetRowValue<string>(ListARRAReports.emap.ExternalID, value, false);
+				SetRowValue<string>("ExternalID", value, false);
 			}
 		}
 
@@ -67,11 +67,11 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return GetRowValue<string>(ListARRAReports.emap.Name, true);
+				return GetRowValue<string>("Name", true);
 			}
 			set
 			{
-				SetRowValue<string>(ListARRAReports.emap.Name, value, true);
+				SetRowValue<string>("Name", value, true);
 			}
 		}
 
@@ -79,11 +79,11 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return GetRowValue<string>(ListARRAReports.emap.Notes, false);
+				return GetRowValue<string>("Notes", false);
 			}
 			set
 			{
-				SetRowValue<string>(ListARRAReports.emap.Notes, value, false);
+				SetRowValue<string>("Notes", value, false);
 			}
 		}
 
@@ -91,11 +91,11 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return GetRowValue<bool>(ListARRAReports.emap.Inactive, true);
+				return GetRowValue<bool>("Inactive", true);
 			}
 			set
 			{
-				SetRowValue<bool>(ListARRAReports.emap.Inactive, value, true);
+				SetRowValue<bool>("Inactive", value, true);
 			}
 		}
 
@@ -103,11 +103,11 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return GetRowValue<System.Int16>(ListARRAReports.emap.UserDefined, true);
+				return GetRowValue<System.Int16>("UserDefined", true);
 			}
 			set
 			{
-				SetRowValue<System.Int16>(ListARRAReports.emap.UserDefined, value, true);
+				SetRowValue<System.Int16>("UserDefined", value, true);
 			}
 		}
 
@@ -115,11 +115,11 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return GetRowValue<System.Guid>(ListARRAReports.emap.LastModifiedByUid, false);
+				return GetRowValue<System.Guid>("LastModifiedByUid", false);
 			}
 			set
 			{
-				SetRowValue<System.Guid>(ListARRAReports.emap.LastModifiedByUid, value, false);
+				SetRowValue<System.Guid>("LastModifiedByUid", value, false);
 			}
 		}
 
@@ -132,13 +132,13 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				System.DateTime dt = GetRowValue<System.DateTime>(ListARRAReports.emap.LastModifiedDate, true);
+				System.DateTime dt = GetRowValue<System.DateTime>("LastModifiedDate", true);
 				return ( dt == System.DateTime.MinValue ) ? dt : dt.ToLocalTime();
 			}
 			set
 			{
 				System.DateTime val = (System.DateTime) Convert.ChangeType( value, typeof(System.DateTime) );
-				SetRowValue<System.DateTime>(ListARRAReports.emap.LastModifiedDate, ( val == System.DateTime.MinValue ) ? val :  val.ToUniversalTime(), true);
+				SetRowValue<System.DateTime>("LastModifiedDate", ( val == System.DateTime.MinValue ) ? val :  val.ToUniversalTime(), true);
 			}
 		}
 
@@ -149,14 +149,14 @@ namespace cyviRix.Prm.BusinessObject
 		public override bool IsDBNullValue(string propName)
 		{
 			return this.Context.EntityObjectLock.PerformUsingReadLock( emap.TableName,
-                        () => propName == emap.ARRAReportsUid ? Row[ListARRAReports.emap.ARRAReportsUid] == DBNull.Value :
-                              propName == emap.ExternalID ? Row[ListARRAReports.emap.ExternalID] == DBNull.Value :
-                              propName == emap.Name ? Row[ListARRAReports.emap.Name] == DBNull.Value :
-                              propName == emap.Notes ? Row[ListARRAReports.emap.Notes] == DBNull.Value :
-                              propName == emap.Inactive ? Row[ListARRAReports.emap.Inactive] == DBNull.Value :
-                              propName == emap.UserDefined ? Row[ListARRAReports.emap.UserDefined] == DBNull.Value :
-                              propName == emap.LastModifiedByUid ? Row[ListARRAReports.emap.LastModifiedByUid] == DBNull.Value :
-                              propName == emap.LastModifiedDate ? Row[ListARRAReports.emap.LastModifiedDate] == DBNull.Value :
+                        () => propName == "ARRAReportsUid" ? Row["ARRAReportsUid"] == DBNull.Value :
+                              propName == "ExternalID" ? Row["ExternalID"] == DBNull.Value :
+                              propName == "Name" ? Row["Name"] == DBNull.Value :
+                              propName == "Notes" ? Row["Notes"] == DBNull.Value :
+                              propName == "Inactive" ? Row["Inactive"] == DBNull.Value :
+                              propName == "UserDefined" ? Row["UserDefined"] == DBNull.Value :
+                              propName == "LastModifiedByUid" ? Row["LastModifiedByUid"] == DBNull.Value :
+                              propName == "LastModifiedDate" ? Row["LastModifiedDate"] == DBNull.Value :
                       false);
 		}
 
@@ -170,10 +170,10 @@ namespace cyviRix.Prm.BusinessObject
 			get
 			{
 				return
-					Row[ ListARRAReports.emap.ARRAReportsUid ] != DBNull.Value
-					&& Row[ ListARRAReports.emap.Name ] != DBNull.Value
-					&& Row[ ListARRAReports.emap.Inactive ] != DBNull.Value
-					&& Row[ ListARRAReports.emap.UserDefined ] != DBNull.Value
+					Row[ "ARRAReportsUid" ] != DBNull.Value
+					&& Row[ "Name" ] != DBNull.Value
+					&& Row[ "Inactive" ] != DBNull.Value
+					&& Row[ "UserDefined" ] != DBNull.Value
 				;
 			}
 		}
@@ -187,22 +187,22 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			switch( propName ) 
 			{
-				case ListARRAReports.emap.ARRAReportsUid:
+				case "ARRAReportsUid":
 					return this.ARRAReportsUid;
-				case ListARRAReports.emap.ExternalID:
-					return( Row[ ListARRAReports.emap.ExternalID] == DBNull.Value ) ? null : this.ExternalID;
-				case ListARRAReports.emap.Name:
-					return( Row[ ListARRAReports.emap.Name] == DBNull.Value ) ? null : this.Name;
-				case ListARRAReports.emap.Notes:
-					return( Row[ ListARRAReports.emap.Notes] == DBNull.Value ) ? null : this.Notes;
-				case ListARRAReports.emap.Inactive:
-					return( Row[ ListARRAReports.emap.Inactive] == DBNull.Value ) ? null : (System.Boolean?)this.Inactive;
-				case ListARRAReports.emap.UserDefined:
-					return( Row[ ListARRAReports.emap.UserDefined] == DBNull.Value ) ? null : (System.Int16?)this.UserDefined;
-				case ListARRAReports.emap.LastModifiedByUid:
+				case "ExternalID":
+					return( Row[ "ExternalID"] == DBNull.Value ) ? null : this.ExternalID;
+				case "Name":
+					return( Row[ "Name"] == DBNull.Value ) ? null : this.Name;
+				case "Notes":
+					return( Row[ "Notes"] == DBNull.Value ) ? null : this.Notes;
+				case "Inactive":
+					return( Row[ "Inactive"] == DBNull.Value ) ? null : (System.Boolean?)this.Inactive;
+				case "UserDefined":
+					return( Row[ "UserDefined"] == DBNull.Value ) ? null : (System.Int16?)this.UserDefined;
+				case "LastModifiedByUid":
 					return this.LastModifiedByUid;
-				case ListARRAReports.emap.LastModifiedDate:
-					return( Row[ ListARRAReports.emap.LastModifiedDate] == DBNull.Value ) ? null : (System.DateTime?)this.LastModifiedDate;
+				case "LastModifiedDate":
+					return( Row[ "LastModifiedDate"] == DBNull.Value ) ? null : (System.DateTime?)this.LastModifiedDate;
 			}
 
 			return base.GetProperty( propName );
@@ -216,31 +216,31 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			switch( propName ) 
 			{
-				case ListARRAReports.emap.ARRAReportsUid:
+				case "ARRAReportsUid":
 					ARRAReportsUid = (System.Guid) Convert.ChangeType( ( value == null ) ? Guid.Empty : value, typeof(System.Guid) );
 					break;
-				case ListARRAReports.emap.ExternalID:
-					if( value == null ) this.Context.EntityObjectLock.PerformUsingWriteLock( emap.TableName, () => Row[ListARRAReports.emap.ExternalID] = DBNull.Value ); else ExternalID = (System.String) Convert.ChangeType( value, typeof(System.String) );
+				case "ExternalID":
+					if( value == null ) this.Context.EntityObjectLock.PerformUsingWriteLock( emap.TableName, () => Row["ExternalID"] = DBNull.Value ); else ExternalID = (System.String) Convert.ChangeType( value, typeof(System.String) );
 					break;
-				case ListARRAReports.emap.Name:
-					if( value == null ) this.Context.EntityObjectLock.PerformUsingWriteLock( emap.TableName, () => Row[ListARRAReports.emap.Name] = DBNull.Value ); else Name = (System.String) Convert.ChangeType( value, typeof(System.String) );
+				case "Name":
+					if( value == null ) this.Context.EntityObjectLock.PerformUsingWriteLock( emap.TableName, () => Row["Name"] = DBNull.Value ); else Name = (System.String) Convert.ChangeType( value, typeof(System.String) );
 					break;
-				case ListARRAReports.emap.Notes:
-					if( value == null ) this.Context.EntityObjectLock.PerformUsingWriteLock( emap.TableName, () => Row[ListARRAReports.emap.Notes] = DBNull.Value ); else Notes = (System.String) Convert.ChangeType( value, typeof(System.String) );
+				case "Notes":
+					if( value == null ) this.Context.EntityObjectLock.PerformUsingWriteLock( emap.TableName, () => Row["Notes"] = DBNull.Value ); else Notes = (System.String) Convert.ChangeType( value, typeof(System.String) );
 					break;
-				case ListARRAReports.emap.Inactive:
-					if( value == null ) this.Context.EntityObjectLock.PerformUsingWriteLock( emap.TableName, () => Row[ListARRAReports.emap.Inactive] = DBNull.Value ); else Inactive = (System.Boolean) Convert.ChangeType( value, typeof(System.Boolean) );
+				case "Inactive":
+					if( value == null ) this.Context.EntityObjectLock.PerformUsingWriteLock( emap.TableName, () => Row["Inactive"] = DBNull.Value ); else Inactive = (System.Boolean) Convert.ChangeType( value, typeof(System.Boolean) );
 					break;
-				case ListARRAReports.emap.UserDefined:
-					if( value == null ) this.Context.EntityObjectLock.PerformUsingWriteLock( emap.TableName, () => Row[ListARRAReports.emap.UserDefined] = DBNull.Value ); else UserDefined = (System.Int16) Convert.ChangeType( value, typeof(System.Int16) );
+				case "UserDefined":
+					if( value == null ) this.Context.EntityObjectLock.PerformUsingWriteLock( emap.TableName, () => Row["UserDefined"] = DBNull.Value ); else UserDefined = (System.Int16) Convert.ChangeType( value, typeof(System.Int16) );
 					break;
-				case ListARRAReports.emap.LastModifiedByUid:
+				case "LastModifiedByUid":
 					LastModifiedByUid = (System.Guid) Convert.ChangeType( ( value == null ) ? Guid.Empty : value, typeof(System.Guid) );
 					break;
-				case ListARRAReports.emap.LastModifiedDate:
+				case "LastModifiedDate":
 					// The value is converted to UTC here and the LastModifiedDate setter converts
 					// it again; a non-MinValue date passes through ToUniversalTime twice.
-					if( value == null ) this.Context.EntityObjectLock.PerformUsingWriteLock( emap.TableName, () => Row[ListARRAReports.emap.LastModifiedDate] = DBNull.Value ); else LastModifiedDate = ((System.DateTime) Convert.ChangeType( value, typeof(System.DateTime) ) ).ToUniversalTime();
+					if( value == null ) this.Context.EntityObjectLock.PerformUsingWriteLock( emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value ); else LastModifiedDate = ((System.DateTime) Convert.ChangeType( value, typeof(System.DateTime) ) ).ToUniversalTime();
 					break;
 				default:
 					base.SetProperty( propName, value );

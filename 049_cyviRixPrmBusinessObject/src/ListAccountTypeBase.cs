@@ -9,7 +9,6 @@ namespace cyviRix.Prm.BusinessObject
 
     using Neo.Core;
     using Neo.Framework;
-    using Neo.Validation;
 
     [ExcludeFromCodeCoverage()]
     public class ListAccountTypeBase : EntityObject<ListAccountType>

@@ -6,9 +6,7 @@ namespace cyviRix.Prm.BusinessObject
 	using System.Collections.Specialized;
 	using System.Data;
 	using Neo.Core;
-	using Neo.Core.Attributes;	
 	using Neo.Core.Util;
-	using Neo.Core.Updates;	
 	using Neo.Framework;
 	
 	[ExcludeFromCodeCoverage]		

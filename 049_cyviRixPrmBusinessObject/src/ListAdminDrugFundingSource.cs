@@ -1,7 +1,5 @@
 using System.Data;
 using Neo.Core;
-using Neo.Schema;
-using Neo.Validation;
 
 namespace cyviRix.Prm.BusinessObject
 {

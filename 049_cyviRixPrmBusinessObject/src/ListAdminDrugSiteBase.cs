@@ -4,7 +4,6 @@ using System.Data;
 using System.Diagnostics.CodeAnalysis;
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Core.Collections;
 using Neo.Framework;
 
 // File generated from DatabaseMappingFile: Neo, Version=2.0.0.0, Culture=neutral, PublicKeyToken=null

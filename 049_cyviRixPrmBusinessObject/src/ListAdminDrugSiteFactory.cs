@@ -4,7 +4,6 @@ using System.Linq;
 using Neo.Framework;
 using System.Diagnostics.CodeAnalysis;
 using Neo.Core;
-using Neo.Core.Collections;
 
 // File generated from DatabaseMappingFile: Neo, Version=2.0.0.0, Culture=neutral, PublicKeyToken=null
 namespace cyviRix.Prm.BusinessObject

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Data;
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Core.Collections;
 using Neo.Framework;
 using System.Diagnostics.CodeAnalysis;
 using System.Collections.Specialized;

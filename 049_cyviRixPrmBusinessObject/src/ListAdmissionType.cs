@@ -1,10 +1,7 @@
 using System.Data;
 using System.ComponentModel.Design;
 using Neo.Core;
-using Neo.Schema;
-using Neo.Validation;
 using cyviRix.Framework;
-using cyviRix.Framework.BusinessRule;
 using cyviRix.Prm.BusinessObject;
 
 namespace cyviRix.Prm.BusinessObject

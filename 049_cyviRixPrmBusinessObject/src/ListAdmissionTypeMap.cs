@@ -1,7 +1,6 @@
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Framework.ExtendedProperties;
 using System;
 using System.Collections.Specialized;
 using System.Data;

@@ -2,7 +2,6 @@ using System;
 using Neo.Core;
 using Neo.Framework;
 using Neo.Core.Util;
-using Neo.Core.Data.AdoNet;
 using System.Diagnostics.CodeAnalysis;
 using log4net;
 

@@ -1,7 +1,5 @@
 using System;
 using Neo.Core;
-using Neo.Core.Sql;
-using Neo.Core.Types;
 using Neo.Core.Util;
 using Neo.Framework;
 

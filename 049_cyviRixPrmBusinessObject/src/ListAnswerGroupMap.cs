@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Data;
 using Neo.Core;
-using Neo.Core.Qc;
 using Neo.Core.Util;
 using Neo.Framework;
 using System.Linq;

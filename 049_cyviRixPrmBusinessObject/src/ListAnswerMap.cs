@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Collections.Specialized;
 using Neo.Core;
 using Neo.Framework;
-using Neo.Core.Data;
 using Neo.Core.Util;
 using System.Diagnostics.CodeAnalysis;
 using log4net;

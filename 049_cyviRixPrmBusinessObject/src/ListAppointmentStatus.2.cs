@@ -788,7 +788,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		public IEntityObjectList<ListAppointmentStatus> ReplaceEntityList(string sSPName, params object[] args)
 		{
-			return Context.ReplaceEntityList<ListAppointmentStatus>(sSPName, args);
+			return (IEntityObjectList<ListAppointmentStatus>)Context.ReplaceEntityList(sSPName, args);
 		}
 		
 		/// <summary>

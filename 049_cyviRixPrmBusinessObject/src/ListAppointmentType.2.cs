@@ -3,11 +3,9 @@ using System.Data;
 using System.Collections;
 using System.CodeDom.Compiler;
 using Neo.Core;
-using Neo.Common;
 using Neo.Framework;
 using System.Diagnostics.CodeAnalysis;
 using cyviRix.Framework;
-using cyviRix.Enterprise;
 
 namespace cyviRix.Prm.BusinessObject
 {

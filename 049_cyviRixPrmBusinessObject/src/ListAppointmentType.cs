@@ -2,15 +2,9 @@ using System;
 using System.Collections;
 using System.Data;
 using Neo.Core;
-using Neo.Schema;
-using cyviRix.Prm.Common;
-using cyviRix.Prm.Common.TraceService;
 using cyviRix.Prm.BusinessObject.Interfaces;
-using cyviRix.Prm.Database;
 using cyviRix.Framework;
 using cyviRix.Framework.Exceptions;
-using cyviRix.Framework.Security;
-using cyviRix.Framework.BusinessRule;
 using cyviRix.Framework.Interfaces;
 
 namespace cyviRix.Prm.BusinessObject

@@ -30,14 +30,14 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate()
                     {    
-                        if( base.Row[emap.AssignmentOfBenefitsUid] == DBNull.Value ) 
-                            base.Row[emap.AssignmentOfBenefitsUid] = System.Guid.NewGuid();
-                        if( base.Row[emap.Inactive] == DBNull.Value ) 
-                            base.Row[emap.Inactive] = false;
-                        if( base.Row[emap.LastModifiedDate] == DBNull.Value ) 
-                            base.Row[emap.LastModifiedDate] = DateTime.UtcNow;
-                        if( base.Row[emap.UserDefined] == DBNull.Value ) 
-                            base.Row[emap.UserDefined] = (Int16)1;
+                        if( base.Row["AssignmentOfBenefitsUid"] == DBNull.Value ) 
+                            base.Row["AssignmentOfBenefitsUid"] = System.Guid.NewGuid();
+                        if( base.Row["Inactive"] == DBNull.Value ) 
+                            base.Row["Inactive"] = false;
+                        if( base.Row["LastModifiedDate"] == DBNull.Value ) 
+                            base.Row["LastModifiedDate"] = DateTime.UtcNow;
+                        if( base.Row["UserDefined"] == DBNull.Value ) 
+                            base.Row["UserDefined"] = (Int16)1;
                     }
                     );
                 }
@@ -54,11 +54,11 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return GetRowValue<System.Guid>(ListAssignmentOfBenefits.emap.AssignmentOfBenefitsUid, false);
+				return GetRowValue<System.Guid>("AssignmentOfBenefitsUid", false);
 			}
 			set
 			{
-				SetRowValue<System.Guid>(ListAssignmentOfBenefits.emap.AssignmentOfBenefitsUid, value, true);
+				SetRowValue<System.Guid>("AssignmentOfBenefitsUid", value, true);
 			}
 		}
 
@@ -66,11 +66,11 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return GetRowValue<string>(ListAssignmentOfBenefits.emap.ExternalID, false);
+				return GetRowValue<string>("ExternalID", false);
 			}
 			set
 			{
-				SetRowValue<string>(ListAssignmentOfBenefits.emap.ExternalID, value, false);
+				SetRowValue<string>("ExternalID", value, false);
 			}
 		}
 
@@ -78,11 +78,11 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return GetRowValue<bool>(ListAssignmentOfBenefits.emap.Inactive, true);
+				return GetRowValue<bool>("Inactive", true);
 			}
 			set
 			{
-				SetRowValue<bool>(ListAssignmentOfBenefits.emap.Inactive, value, true);
+				SetRowValue<bool>("Inactive", value, true);
 			}
 		}
 
@@ -90,11 +90,11 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return GetRowValue<string>(ListAssignmentOfBenefits.emap.Name, true);
+				return GetRowValue<string>("Name", true);
 			}
 			set
 			{
-				SetRowValue<string>(ListAssignmentOfBenefits.emap.Name, value, true);
+				SetRowValue<string>("Name", value, true);
 			}
 		}
 
@@ -102,11 +102,11 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return GetRowValue<string>(ListAssignmentOfBenefits.emap.ANSICode, false);
+				return GetRowValue<string>("ANSICode", false);
 			}
 			set
 			{
-				SetRowValue<string>(ListAssignmentOfBenefits.emap.ANSICode, value, false);
+				SetRowValue<string>("ANSICode", value, false);
 			}
 		}
 
@@ -114,11 +114,11 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return GetRowValue<string>(ListAssignmentOfBenefits.emap.Notes, false);
+				return GetRowValue<string>("Notes", false);
 			}
 			set
 			{
-				SetRowValue<string>(ListAssignmentOfBenefits.emap.Notes, value, false);
+				SetRowValue<string>("Notes", value, false);
 			}
 		}
 
@@ -126,11 +126,11 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return GetRowValue<System.Guid>(ListAssignmentOfBenefits.emap.LastModifiedByUid, false);
+				return GetRowValue<System.Guid>("LastModifiedByUid", false);
 			}
 			set
 			{
-				SetRowValue<System.Guid>(ListAssignmentOfBenefits.emap.LastModifiedByUid, value, false);
+				SetRowValue<System.Guid>("LastModifiedByUid", value, false);
 			}
 		}
 
@@ -142,13 +142,13 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				System.DateTime dt = GetRowValue<System.DateTime>(ListAssignmentOfBenefits.emap.LastModifiedDate, true);
+				System.DateTime dt = GetRowValue<System.DateTime>("LastModifiedDate", true);
 				return ( dt == System.DateTime.MinValue ) ? dt : dt.ToLocalTime();
 			}
 			set
 			{
 				System.DateTime val = (System.DateTime) Convert.ChangeType( value, typeof(System.DateTime) );
-				SetRowValue<System.DateTime>(ListAssignmentOfBenefits.emap.LastModifiedDate, ( val == System.DateTime.MinValue ) ? val :  val.ToUniversalTime(), true);
+				SetRowValue<System.DateTime>("LastModifiedDate", ( val == System.DateTime.MinValue ) ? val :  val.ToUniversalTime(), true);
 			}
 		}
 
@@ -156,11 +156,11 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return GetRowValue<System.Int16>(ListAssignmentOfBenefits.emap.UserDefined, true);
+				return GetRowValue<System.Int16>("UserDefined", true);
 			}
 			set
 			{
-				SetRowValue<System.Int16>(ListAssignmentOfBenefits.emap.UserDefined, value, true);
+				SetRowValue<System.Int16>("UserDefined", value, true);
 			}
 		}
 
@@ -179,15 +179,15 @@ namespace cyviRix.Prm.BusinessObject
 		public override bool IsDBNullValue(string propName)
 		{
 			return this.Context.EntityObjectLock.PerformUsingReadLock( emap.TableName,
-                        () => propName == emap.AssignmentOfBenefitsUid ? Row[ListAssignmentOfBenefits.emap.AssignmentOfBenefitsUid] == DBNull.Value :
-                              propName == emap.ExternalID ? Row[ListAssignmentOfBenefits.emap.ExternalID] == DBNull.Value :
-                              propName == emap.Inactive ? Row[ListAssignmentOfBenefits.emap.Inactive] == DBNull.Value :
-                              propName == emap.Name ? Row[ListAssignmentOfBenefits.emap.Name] == DBNull.Value :
-                              propName == emap.ANSICode ? Row[ListAssignmentOfBenefits.emap.ANSICode] == DBNull.Value :
-                              propName == emap.Notes ? Row[ListAssignmentOfBenefits.emap.Notes] == DBNull.Value :
-                              propName == emap.LastModifiedByUid ? Row[ListAssignmentOfBenefits.emap.LastModifiedByUid] == DBNull.Value :
-                              propName == emap.LastModifiedDate ? Row[ListAssignmentOfBenefits.emap.LastModifiedDate] == DBNull.Value :
-                              propName == emap.UserDefined ? Row[ListAssignmentOfBenefits.emap.UserDefined] == DBNull.Value :
+                        () => propName == "AssignmentOfBenefitsUid" ? Row["AssignmentOfBenefitsUid"] == DBNull.Value :
+                              propName == "ExternalID" ? Row["ExternalID"] == DBNull.Value :
+                              propName == "Inactive" ? Row["Inactive"] == DBNull.Value :
+                              propName == "Name" ? Row["Name"] == DBNull.Value :
+                              propName == "ANSICode" ? Row["ANSICode"] == DBNull.Value :
+                              propName == "Notes" ? Row["Notes"] == DBNull.Value :
+                              propName == "LastModifiedByUid" ? Row["LastModifiedByUid"] == DBNull.Value :
+                              propName == "LastModifiedDate" ? Row["LastModifiedDate"] == DBNull.Value :
+                              propName == "UserDefined" ? Row["UserDefined"] == DBNull.Value :
                       false);
 		}
 
@@ -201,10 +201,10 @@ namespace cyviRix.Prm.BusinessObject
 			get
 			{
 				return
-					Row[ ListAssignmentOfBenefits.emap.AssignmentOfBenefitsUid ] != DBNull.Value
-					&& Row[ ListAssignmentOfBenefits.emap.Inactive ] != DBNull.Value
-					&& Row[ ListAssignmentOfBenefits.emap.Name ] != DBNull.Value
-					&& Row[ ListAssignmentOfBenefits.emap.UserDefined ] != DBNull.Value
+					Row[ "AssignmentOfBenefitsUid" ] != DBNull.Value
+					&& Row[ "Inactive" ] != DBNull.Value
+					&& Row[ "Name" ] != DBNull.Value
+					&& Row[ "UserDefined" ] != DBNull.Value
 				;
 			}
 		}
@@ -217,24 +217,24 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			switch( propName ) 
 			{
-				case ListAssignmentOfBenefits.emap.AssignmentOfBenefitsUid:
+				case "AssignmentOfBenefitsUid":
 					return this.AssignmentOfBenefitsUid;
-				case ListAssignmentOfBenefits.emap.ExternalID:
-					return( Row[ ListAssignmentOfBenefits.emap.ExternalID] == DBNull.Value ) ? null : this.ExternalID;
-				case ListAssignmentOfBenefits.emap.Inactive:
-					return( Row[ ListAssignmentOfBenefits.emap.Inactive] == DBNull.Value ) ? null : (System.Boolean?)this.Inactive;
-				case ListAssignmentOfBenefits.emap.Name:
-					return( Row[ ListAssignmentOfBenefits.emap.Name] == DBNull.Value ) ? null : this.Name;
-				case ListAssignmentOfBenefits.emap.ANSICode:
-					return( Row[ ListAssignmentOfBenefits.emap.ANSICode] == DBNull.Value ) ? null : this.ANSICode;
-				case ListAssignmentOfBenefits.emap.Notes:
-					return( Row[ ListAssignmentOfBenefits.emap.Notes] == DBNull.Value ) ? null : this.Notes;
-				case ListAssignmentOfBenefits.emap.LastModifiedByUid:
+				case "ExternalID":
+					return( Row[ "ExternalID"] == DBNull.Value ) ? null : this.ExternalID;
+				case "Inactive":
+					return( Row[ "Inactive"] == DBNull.Value ) ? null : (System.Boolean?)this.Inactive;
+				case "Name":
+					return( Row[ "Name"] == DBNull.Value ) ? null : this.Name;
+				case "ANSICode":
+					return( Row[ "ANSICode"] == DBNull.Value ) ? null : this.ANSICode;
+				case "Notes":
+					return( Row[ "Notes"] == DBNull.Value ) ? null : this.Notes;
+				case "LastModifiedByUid":
 					return this.LastModifiedByUid;
-				case ListAssignmentOfBenefits.emap.LastModifiedDate:
-					return( Row[ ListAssignmentOfBenefits.emap.LastModifiedDate] == DBNull.Value ) ? null : (System.DateTime?)this.LastModifiedDate;
-				case ListAssignmentOfBenefits.emap.UserDefined:
-					return( Row[ ListAssignmentOfBenefits.emap.UserDefined] == DBNull.Value ) ? null : (System.Int16?)this.UserDefined;
+				case "LastModifiedDate":
+					return( Row[ "LastModifiedDate"] == DBNull.Value ) ? null : (System.DateTime?)this.LastModifiedDate;
+				case "UserDefined":
+					return( Row[ "UserDefined"] == DBNull.Value ) ? null : (System.Int16?)this.UserDefined;
 			}
 
 			return base.GetProperty( propName );
@@ -248,34 +248,34 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			switch( propName ) 
 			{
-				case ListAssignmentOfBenefits.emap.AssignmentOfBenefitsUid:
+				case "AssignmentOfBenefitsUid":
 					AssignmentOfBenefitsUid = (System.Guid) Convert.ChangeType( ( value == null ) ? Guid.Empty : value, typeof(System.Guid) );
 					break;
-				case ListAssignmentOfBenefits.emap.ExternalID:
-					if( value == null ) this.Context.EntityObjectLock.PerformUsingWriteLock( emap.TableName, () => Row[ListAssignmentOfBenefits.emap.ExternalID] = DBNull.Value ); else ExternalID = (System.String) Convert.ChangeType( value, typeof(System.String) );
+				case "ExternalID":
+					if( value == null ) this.Context.EntityObjectLock.PerformUsingWriteLock( emap.TableName, () => Row["ExternalID"] = DBNull.Value ); else ExternalID = (System.String) Convert.ChangeType( value, typeof(System.String) );
 					break;
-				case ListAssignmentOfBenefits.emap.Inactive:
-					if( value == null ) this.Context.EntityObjectLock.PerformUsingWriteLock( emap.TableName, () => Row[ListAssignmentOfBenefits.emap.Inactive] = DBNull.Value ); else Inactive = (System.Boolean) Convert.ChangeType( value, typeof(System.Boolean) );
+				case "Inactive":
+					if( value == null ) this.Context.EntityObjectLock.PerformUsingWriteLock( emap.TableName, () => Row["Inactive"] = DBNull.Value ); else Inactive = (System.Boolean) Convert.ChangeType( value, typeof(System.Boolean) );
 					break;
-				case ListAssignmentOfBenefits.emap.Name:
-					if( value == null ) this.Context.EntityObjectLock.PerformUsingWriteLock( emap.TableName, () => Row[ListAssignmentOfBenefits.emap.Name] = DBNull.Value ); else Name = (System.String) Convert.ChangeType( value, typeof(System.String) );
+				case "Name":
+					if( value == null ) this.Context.EntityObjectLock.PerformUsingWriteLock( emap.TableName, () => Row["Name"] = DBNull.Value ); else Name = (System.String) Convert.ChangeType( value, typeof(System.String) );
 					break;
-				case ListAssignmentOfBenefits.emap.ANSICode:
-					if( value == null ) this.Context.EntityObjectLock.PerformUsingWriteLock( emap.TableName, () => Row[ListAssignmentOfBenefits.emap.ANSICode] = DBNull.Value ); else ANSICode = (System.String) Convert.ChangeType( value, typeof(System.String) );
+				case "ANSICode":
+					if( value == null ) this.Context.EntityObjectLock.PerformUsingWriteLock( emap.TableName, () => Row["ANSICode"] = DBNull.Value ); else ANSICode = (System.String) Convert.ChangeType( value, typeof(System.String) );
 					break;
-				case ListAssignmentOfBenefits.emap.Notes:
-					if( value == null ) this.Context.EntityObjectLock.PerformUsingWriteLock( emap.TableName, () => Row[ListAssignmentOfBenefits.emap.Notes] = DBNull.Value ); else Notes = (System.String) Convert.ChangeType( value, typeof(System.String) );
+				case "Notes":
+					if( value == null ) this.Context.EntityObjectLock.PerformUsingWriteLock( emap.TableName, () => Row["Notes"] = DBNull.Value ); else Notes = (System.String) Convert.ChangeType( value, typeof(System.String) );
 					break;
-				case ListAssignmentOfBenefits.emap.LastModifiedByUid:
+				case "LastModifiedByUid":
 					LastModifiedByUid = (System.Guid) Convert.ChangeType( ( value == null ) ? Guid.Empty : value, typeof(System.Guid) );
 					break;
-				case ListAssignmentOfBenefits.emap.LastModifiedDate:
+				case "LastModifiedDate":
 					// The value is made UTC here and again by the property setter, so it goes
 					// through ToUniversalTime twice.
-					if( value == null ) this.Context.EntityObjectLock.PerformUsingWriteLock( emap.TableName, () => Row[ListAssignmentOfBenefits.emap.LastModifiedDate] = DBNull.Value ); else LastModifiedDate = ((System.DateTime) Convert.ChangeType( value, typeof(System.DateTime) ) ).ToUniversalTime();
+					if( value == null ) this.Context.EntityObjectLock.PerformUsingWriteLock( emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value ); else LastModifiedDate = ((System.DateTime) Convert.ChangeType( value, typeof(System.DateTime) ) ).ToUniversalTime();
 					break;
-				case ListAssignmentOfBenefits.emap.UserDefined:
-					if( value == null ) this.Context.EntityObjectLock.PerformUsingWriteLock( emap.TableName, () => Row[ListAssignmentOfBenefits.emap.UserDefined] = DBNull.Value ); else UserDefined = (System.Int16) Convert.ChangeType( value, typeof(System.Int16) );
+				case "UserDefined":
+					if( value == null ) this.Context.EntityObjectLock.PerformUsingWriteLock( emap.TableName, () => Row["UserDefined"] = DBNull.Value ); else UserDefined = (System.Int16) Convert.ChangeType( value, typeof(System.Int16) );
 					break;
 				default:
 					base.SetProperty( propName, value );

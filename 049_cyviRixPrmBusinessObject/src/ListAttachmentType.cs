@@ -1,8 +1,6 @@
 using System.Data;
 using cyviRix.Prm.BusinessObject.Interfaces;
-using cyviRix.Prm.Database;
 using Neo.Core;
-using Neo.Schema;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -3,8 +3,6 @@ namespace cyviRix.Prm.BusinessObject
 	using System;
 	using System.Data;
 
-	using Neo.ApplicationFramework;
-	using Neo.ApplicationFramework.Interfaces;
 	using Neo.Core;
 	using Neo.Framework;
 

@@ -8,13 +8,8 @@ using System.Collections.Specialized;
 using System.Diagnostics.CodeAnalysis;
 
 using Neo.Framework;
-using Neo.Framework.Util;
 using Neo.Core;
-using Neo.Core.Collections;
 using Neo.Core.Util;
-using Neo.Framework.Factory;
-using Neo.Framework.Query;
-using Neo.Framework.Serialization;
 
 
     /// <summary>

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Collections;
 using Neo.Core;
-using Neo.Core.Types;
 using Neo.Core.Util;
 using Neo.Framework;
 

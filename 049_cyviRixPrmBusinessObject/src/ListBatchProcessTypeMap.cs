@@ -7,7 +7,6 @@ using System.Data;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Framework.Sql;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -1,11 +1,7 @@
 using System.Data;
 using Neo.Core;
-using Neo.Schema;
-using cyviRix.Prm.Common;
 using cyviRix.Prm.BusinessObject.Interfaces;
-using cyviRix.Prm.Database;
 using cyviRix.Framework;
-using cyviRix.Framework.BusinessRule;
 
 namespace cyviRix.Prm.BusinessObject
 {

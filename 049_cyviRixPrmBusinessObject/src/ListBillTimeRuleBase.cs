@@ -539,7 +539,7 @@ namespace cyviRix.Prm.BusinessObject
 
 		public Neo.Core.IEntityObjectList<ListBillTimeRule> ReplaceEntityList(string sSPName, params object[] args)
 		{
-			return Context.ReplaceEntityList(sSPName, args);
+			return (Neo.Core.IEntityObjectList<ListBillTimeRule>)Context.ReplaceEntityList(sSPName, args);
 		}
 
 		/// <summary>

@@ -9,7 +9,6 @@ namespace cyviRix.Prm.BusinessObject
 	using System.Data;
 	using Neo.Core;
 	using Neo.Core.Util;
-	using Neo.Core.Qualifier;
 	using Neo.Framework;
 	using cyviRix.Prm.BusinessObject;
 

@@ -1,7 +1,6 @@
 using System;
 
 using Neo.Core;
-using Neo.Framework.Attributes;
 using Neo.Framework;
 
 namespace cyviRix.Prm.BusinessObject

@@ -5,7 +5,6 @@ using System.Data;
 using Neo.Core.Util;
 using System.Collections;
 using System.Collections.Specialized;
-using Neo.Framework.Attributes;
 using System.Collections.Generic;
 
 namespace cyviRix.Prm.BusinessObject

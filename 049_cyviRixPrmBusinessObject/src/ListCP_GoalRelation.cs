@@ -4,7 +4,6 @@ using System.Collections;
 
 using Neo.Core;
 using Neo.Framework;
-using Neo.Framework.Attributes;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -10,7 +10,6 @@ namespace cyviRix.Prm.BusinessObject
 	
 	using Neo;
 	using Neo.Core;
-	using Neo.Core.Data;
 	using Neo.Core.Util;
 	using Neo.Framework;
 

@@ -7,9 +7,7 @@ using System.Xml.Serialization;
 
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Core.Search;
 using Neo.Framework;
-using Neo.Data.Common;
 
 using cyviRix.Prm.BusinessObject;
 
@@ -31,7 +29,7 @@ namespace cyviRix.Prm.BusinessObject {
 			{
                 // Defaults are written under the context's write lock for this table so that
                 // concurrent readers of the shared row never see them half applied.
-                EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, delegate()
+                EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, delegate()
                 {
                     // Defaults are filled only where the column is still DBNull, so values set on
                     // the row before construction are kept. A new row gets a fresh key, is active,
@@ -234,7 +232,7 @@ namespace cyviRix.Prm.BusinessObject {
         public override bool IsDBNullValue(string propName) {
             // The check runs under the table's read lock so it cannot interleave with a write made
             // under the write lock.
-            return EntityObjectLock.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, delegate() {
+            return EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, delegate() {
                 switch (propName) {
 					case "CQMUid": return Row["CQMUid"] == DBNull.Value;
 					case "ExternalID": return Row["ExternalID"] == DBNull.Value;
@@ -323,51 +321,51 @@ namespace cyviRix.Prm.BusinessObject {
 						// Null clears the column to DBNull directly under the write lock, skipping
 						// the typed setter, because a string property cannot express a database
 						// null.
-						if(value == null) { EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, delegate(){ return (Row["ExternalID"] = DBNull.Value); }); return; }
+						if(value == null) { EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, delegate(){ return (Row["ExternalID"] = DBNull.Value); }); return; }
 						ExternalID = (string) Convert.ChangeType(value, typeof(string));
 						return;
 					case "Name":
-						if(value == null) { EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, delegate(){ return (Row["Name"] = DBNull.Value); }); return; }
+						if(value == null) { EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, delegate(){ return (Row["Name"] = DBNull.Value); }); return; }
 						Name = (string) Convert.ChangeType(value, typeof(string));
 						return;
 					case "Notes":
-						if(value == null) { EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, delegate(){ return (Row["Notes"] = DBNull.Value); }); return; }
+						if(value == null) { EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, delegate(){ return (Row["Notes"] = DBNull.Value); }); return; }
 						Notes = (string) Convert.ChangeType(value, typeof(string));
 						return;
 					case "DomainDescription":
-						if(value == null) { EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, delegate(){ return (Row["DomainDescription"] = DBNull.Value); }); return; }
+						if(value == null) { EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, delegate(){ return (Row["DomainDescription"] = DBNull.Value); }); return; }
 						DomainDescription = (string) Convert.ChangeType(value, typeof(string));
 						return;
 					case "CMS":
-						if(value == null) { EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, delegate(){ return (Row["CMS"] = DBNull.Value); }); return; }
+						if(value == null) { EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, delegate(){ return (Row["CMS"] = DBNull.Value); }); return; }
 						CMS = (string) Convert.ChangeType(value, typeof(string));
 						return;
 					case "PQRS":
-						if(value == null) { EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, delegate(){ return (Row["PQRS"] = DBNull.Value); }); return; }
+						if(value == null) { EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, delegate(){ return (Row["PQRS"] = DBNull.Value); }); return; }
 						PQRS = (string) Convert.ChangeType(value, typeof(string));
 						return;
 					case "NQF":
-						if(value == null) { EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, delegate(){ return (Row["NQF"] = DBNull.Value); }); return; }
+						if(value == null) { EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, delegate(){ return (Row["NQF"] = DBNull.Value); }); return; }
 						NQF = (string) Convert.ChangeType(value, typeof(string));
 						return;
 					case "GPRO":
-						if(value == null) { EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, delegate(){ return (Row["GPRO"] = DBNull.Value); }); return; }
+						if(value == null) { EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, delegate(){ return (Row["GPRO"] = DBNull.Value); }); return; }
 						GPRO = (string) Convert.ChangeType(value, typeof(string));
 						return;
 					case "Inactive":
 						// Null writes DBNull even though the column is required; IsComplete then
 						// reports false until a value is set again.
-						if(value == null) { EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, delegate(){ return (Row["Inactive"] = DBNull.Value); }); return; }
+						if(value == null) { EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, delegate(){ return (Row["Inactive"] = DBNull.Value); }); return; }
 						Inactive = (bool) Convert.ChangeType(value, typeof(bool));
 						return;
 					case "UserDefined":
-						if(value == null) { EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, delegate(){ return (Row["UserDefined"] = DBNull.Value); }); return; }
+						if(value == null) { EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, delegate(){ return (Row["UserDefined"] = DBNull.Value); }); return; }
 						// Convert.ChangeType throws an OverflowException for a number outside the
 						// short range, for example 40000.
 						UserDefined = (short) Convert.ChangeType(value, typeof(short));
 						return;
 					case "LastModifiedDate":
-						if(value == null) { EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, delegate(){ return (Row["LastModifiedDate"] = DBNull.Value); }); return; }
+						if(value == null) { EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, delegate(){ return (Row["LastModifiedDate"] = DBNull.Value); }); return; }
 						// The value is converted to UTC here and then passed to the
 						// LastModifiedDate setter, which calls ToUniversalTime again; on an
 						// already-UTC value that second call leaves it unchanged.

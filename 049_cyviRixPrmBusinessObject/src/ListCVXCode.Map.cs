@@ -5,7 +5,6 @@ using Neo.Core.Util;
 using Neo.Framework;
 using System.Collections.Specialized;
 using System.Collections.Generic;
-using Neo.Core.Spatial;
 
 namespace cyviRix.Prm.BusinessObject
 {

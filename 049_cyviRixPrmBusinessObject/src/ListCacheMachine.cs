@@ -1,15 +1,9 @@
 using System.Data;
-using Neo.Schema;
-using Neo.Validation;
 using Neo.Core;
-using cyviRix.Prm.Common;
-using cyviRix.Prm.Common.TraceService;
 using cyviRix.Prm.BusinessObject.Interfaces;
 using cyviRix.Framework;
 using cyviRix.Framework.Exceptions;
-using cyviRix.Framework.BusinessRule;
 using cyviRix.Framework.Service;
-using cyviRix.Framework.Security;
 using cyviRix.Framework.Util;
 using cyviRix.Framework.Context;
 

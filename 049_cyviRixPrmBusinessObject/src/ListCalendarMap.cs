@@ -5,17 +5,8 @@ using System.Collections.Specialized;
 using System.Data;
 using System.Diagnostics.CodeAnalysis;
 using Neo.Core;
-using Neo.Core.Collections;
-using Neo.Core.Json;
-using Neo.Core.Reflection;
-using Neo.Core.Resources;
-using Neo.Core.Rules;
-using Neo.Core.StateManagement;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Framework.Interfaces;
-using Neo.Framework.Rules;
-using Neo.Framework.Validation;
 using Newtonsoft.Json;
 
 namespace cyviRix.Prm.BusinessObject

@@ -4,9 +4,7 @@ using System.Diagnostics.CodeAnalysis;
 using Neo.Core;
 using Neo.Framework;
 using System.Collections.Generic;
-using Neo.Reports;
 using System.Collections;
-using Neo.Framework.Collections;
 
 namespace cyviRix.Prm.BusinessObject
 {
@@ -27,7 +25,7 @@ namespace cyviRix.Prm.BusinessObject
                 // still DBNull, so values already supplied by the caller or loaded from the
                 // database are never overwritten. The write is done under the context's table
                 // write lock because it changes the shared DataRow.
-                EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, EntityMap.TableName, () 
+                EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, EntityMap.TableName, () 
                 =>
                 {
                     //Guid
@@ -182,7 +180,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 // The read lock is held while both the DBNull check and the value read take place,
                 // so a writer cannot change the column between the two steps.
-                return EntityObjectLock.PerformUsingReadLock<Nullable<Int16>>(Context.EntityObjectLock, EntityMap.TableName, () =>
+                return EntityObjectLockExtension.PerformUsingReadLock<Nullable<Int16>>(Context.EntityObjectLock, EntityMap.TableName, () =>
                 {
                     Object v = Row["StartTime"];
 
@@ -199,7 +197,7 @@ namespace cyviRix.Prm.BusinessObject
             }
             set
             {
-                EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, EntityMap.TableName, () =>
+                EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, EntityMap.TableName, () =>
                 {
                     // Assigning null clears the column to DBNull. Any other value goes through
                     // StartTime, so it is stored by the same path as a direct assignment.
@@ -240,7 +238,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 // The read lock covers both the DBNull check and the read of the value, so they
                 // see the same state of the row.
-                return EntityObjectLock.PerformUsingReadLock<Nullable<Int16>>(Context.EntityObjectLock, EntityMap.TableName, () =>
+                return EntityObjectLockExtension.PerformUsingReadLock<Nullable<Int16>>(Context.EntityObjectLock, EntityMap.TableName, () =>
                 {
                     Object v = Row["EndTime"];
 
@@ -257,7 +255,7 @@ namespace cyviRix.Prm.BusinessObject
             }
             set
             {
-                EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, EntityMap.TableName, () =>
+                EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, EntityMap.TableName, () =>
                 {
                     // Assigning null clears EndTime to DBNull. Any other value is routed through
                     // the EndTime setter.
@@ -352,7 +350,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 // Only the raw key read is done under the lock; GetRelatedObject is called after
                 // the lock has been released. A DBNull key gives null rather than a lookup.
-                Object v = EntityObjectLock.PerformUsingReadLock<Object>(Context.EntityObjectLock, EntityMap.TableName, () =>
+                Object v = EntityObjectLockExtension.PerformUsingReadLock<Object>(Context.EntityObjectLock, EntityMap.TableName, () =>
                     {
                         return Row["CalendarTemplateHeadUid"];
                     });
@@ -384,7 +382,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return EntityObjectLock.PerformUsingReadLock<ListCalendarTemplateHead>(Context.EntityObjectLock, EntityMap.TableName, () =>
+                return EntityObjectLockExtension.PerformUsingReadLock<ListCalendarTemplateHead>(Context.EntityObjectLock, EntityMap.TableName, () =>
                 {
                     Object v = Row["CalendarTemplateHeadUid"];
                 
@@ -414,7 +412,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                Object v = EntityObjectLock.PerformUsingReadLock<Object>(Context.EntityObjectLock, EntityMap.TableName, () =>
+                Object v = EntityObjectLockExtension.PerformUsingReadLock<Object>(Context.EntityObjectLock, EntityMap.TableName, () =>
                 {
                     return Row["ProviderUid"];
                 });
@@ -445,7 +443,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return EntityObjectLock.PerformUsingReadLock<Provider>(Context.EntityObjectLock, EntityMap.TableName, () =>
+                return EntityObjectLockExtension.PerformUsingReadLock<Provider>(Context.EntityObjectLock, EntityMap.TableName, () =>
                 {
                     Object v = Row["ProviderUid"];
                 
@@ -488,7 +486,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             // The check is made against the raw DataRow, because the typed getters cannot report
             // DBNull.
-            return EntityObjectLock.PerformUsingReadLock(Context.EntityObjectLock, EntityMap.TableName, () =>
+            return EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, EntityMap.TableName, () =>
             {
                 switch (propName)
                 {
@@ -642,7 +640,7 @@ namespace cyviRix.Prm.BusinessObject
                     {
                         // For nullable columns, null writes DBNull directly under the write lock
                         // and bypasses the typed setter.
-                        EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, EntityMap.TableName, () =>
+                        EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, EntityMap.TableName, () =>
                         {
                             return Row["TemplateDay"] = DBNull.Value;
                         });
@@ -663,7 +661,7 @@ namespace cyviRix.Prm.BusinessObject
                 case "IsOpen":
                     if (value == null)
                     {
-                        EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, EntityMap.TableName, () =>
+                        EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, EntityMap.TableName, () =>
                         {
                             return Row["IsOpen"] = DBNull.Value;
                         });
@@ -677,7 +675,7 @@ namespace cyviRix.Prm.BusinessObject
                 case "StartTime":
                     if (value == null)
                     {
-                        EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, EntityMap.TableName, () =>
+                        EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, EntityMap.TableName, () =>
                         {
                             return Row["StartTime"] = DBNull.Value;
                         });
@@ -691,7 +689,7 @@ namespace cyviRix.Prm.BusinessObject
                 case "EndTime":
                     if (value == null)
                     {
-                        EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, EntityMap.TableName, () =>
+                        EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, EntityMap.TableName, () =>
                         {
                             return Row["EndTime"] = DBNull.Value;
                         });
@@ -705,7 +703,7 @@ namespace cyviRix.Prm.BusinessObject
                 case "Inactive":
                     if (value == null)
                     {
-                        EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, EntityMap.TableName, () =>
+                        EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, EntityMap.TableName, () =>
                         {
                             return Row["Inactive"] = DBNull.Value;
                         });
@@ -723,7 +721,7 @@ namespace cyviRix.Prm.BusinessObject
                 case "LastModifiedDate":
                     if (value == null)
                     {
-                        EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, EntityMap.TableName, () =>
+                        EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, EntityMap.TableName, () =>
                         {
                             return Row["LastModifiedDate"] = DBNull.Value;
                         });

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Data;
 using Neo.Core;
 using Neo.Framework;
-using Neo.Framework.Attributes;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -3,7 +3,6 @@
  using System.Collections.Specialized;
  using System.Linq;
  using System.Xml.Serialization;
- using Neo.ApplicationFramework.Common.EntityBase;
  using Neo.Core;
  using Neo.Core.Util;
  using Neo.Framework;

@@ -1,5 +1,4 @@
 using System;
-using Neo.ApplicationFramework.Common.EntityBase;
 using Neo.Core;
 
 namespace cyviRix.Prm.BusinessObject

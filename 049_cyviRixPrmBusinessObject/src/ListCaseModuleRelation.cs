@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Collections;
-using Neo.ApplicationFramework.Common.EntityBase;
 using Neo.Core.Util;
 using Neo.Core;
 using Neo.Framework;

@@ -4,6 +4,7 @@ namespace cyviRix.Prm.BusinessObject
   using Neo.Framework;
 
   using System.Diagnostics.CodeAnalysis;
+  using System.Data;
   [ExcludeFromCodeCoverage]
   public class ListCasePhaseRelation : ObjectRelationBase<ListCasePhase>
   {

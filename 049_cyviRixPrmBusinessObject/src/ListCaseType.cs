@@ -1,14 +1,13 @@
 using System.Data;
 using Neo.Core;
 using Neo.Framework;
-using Neo.Framework.Attributes;
 
 namespace cyviRix.Prm.BusinessObject
 {
 	/// <summary>
 	/// Row-backed list entry with a public constructor.
 	/// </summary>
-	public class ListCaseType : ListCaseTypeBase
+	public partial class ListCaseType : ListCaseTypeBase
 	{
 
 		public ListCaseType(DataRow aRow, Neo.Core.ObjectContext aContext)

@@ -5,7 +5,6 @@ using System.Collections;
 using System.Collections.Generic;
 using Neo.Framework;
 using Neo.Core;
-using Neo.Core.Data;
 using Neo.Core.Util;
 
 

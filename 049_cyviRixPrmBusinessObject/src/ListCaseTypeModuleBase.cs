@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using Neo.Core;
-using Neo.Core.Query;
 using Neo.Core.Util;
 using Neo.Framework;
 

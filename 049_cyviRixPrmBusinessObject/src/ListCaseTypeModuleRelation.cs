@@ -2,7 +2,6 @@ using System.Data;
 using System.Collections;
 using System.Collections.Generic;
 using Neo.Core;
-using Neo.Core.Query;
 using Neo.Core.Util;
 using Neo.Framework;
 

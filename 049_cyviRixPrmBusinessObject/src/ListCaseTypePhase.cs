@@ -1,7 +1,6 @@
 using System.Data;
 using Neo.Core;
 using Neo.Framework;
-using Neo.Framework.Attributes;
 
 namespace cyviRix.Prm.BusinessObject
 {

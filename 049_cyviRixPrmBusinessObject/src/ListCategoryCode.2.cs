@@ -8,7 +8,6 @@ using System.Data;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Security;
 
 using cyviRix.Prm.BusinessObject;
 

@@ -6,6 +6,7 @@ namespace cyviRix.Prm.BusinessObject
 	using Neo.Core;
 	using Neo.Core.Util;
 	using Neo.Framework;
+	using System.Data;
 
 	/// <summary>
 	/// Transparently contains a list of ListChargeTicketDiagnosis objects.

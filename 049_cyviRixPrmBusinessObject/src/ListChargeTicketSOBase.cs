@@ -25,7 +25,7 @@ namespace cyviRix.Prm.BusinessObject {
             // Defaults go only into new rows, and only into columns still DBNull, so values set
             // before construction are kept. Write lock is on this table name.
             if(this.IsCreated) {
-                EntityObjectLock.PerformUsingWriteLock(this.Context.EntityObjectLock, emap.TableName, () => {
+                EntityObjectLockExtension.PerformUsingWriteLock(this.Context.EntityObjectLock, emap.TableName, () => {
                     if(Row["ChargeTicketSOUid"] == DBNull.Value) Row["ChargeTicketSOUid"] = Guid.NewGuid();
                     if(Row["Inactive"] == DBNull.Value) Row["Inactive"] = false;
                     if(Row["IncludeProviderMFU"] == DBNull.Value) Row["IncludeProviderMFU"] = true;
@@ -125,7 +125,7 @@ namespace cyviRix.Prm.BusinessObject {
 
         public override bool IsDBNullValue(string propName) {
             // Read lock on the table name; names not listed report false, not an error.
-            return EntityObjectLock.PerformUsingReadLock(this.Context.EntityObjectLock, emap.TableName, () => {
+            return EntityObjectLockExtension.PerformUsingReadLock(this.Context.EntityObjectLock, emap.TableName, () => {
                 switch(propName) {
                     case "ChargeTicketSOUid": return Row["ChargeTicketSOUid"] == DBNull.Value;
                     case "ExternalID": return Row["ExternalID"] == DBNull.Value;
@@ -181,42 +181,42 @@ namespace cyviRix.Prm.BusinessObject {
                     if(value == null) {
                         // Null goes straight into the row as DBNull under the write lock, skipping
                         // the typed setter.
-                        EntityObjectLock.PerformUsingWriteLock(this.Context.EntityObjectLock, emap.TableName, () => { return Row["ExternalID"] = DBNull.Value; } );
+                        EntityObjectLockExtension.PerformUsingWriteLock(this.Context.EntityObjectLock, emap.TableName, () => { return Row["ExternalID"] = DBNull.Value; } );
                         break;
                     }
                     ExternalID = (string)Convert.ChangeType(value, typeof(string)); 
                 break;
                 case "Inactive": 
                     if(value == null) {
-                        EntityObjectLock.PerformUsingWriteLock(this.Context.EntityObjectLock, emap.TableName, () => { return Row["Inactive"] = DBNull.Value; } );
+                        EntityObjectLockExtension.PerformUsingWriteLock(this.Context.EntityObjectLock, emap.TableName, () => { return Row["Inactive"] = DBNull.Value; } );
                         break;
                     }
                     Inactive = (bool)Convert.ChangeType(value, typeof(bool)); 
                 break;
                 case "Name": 
                     if(value == null) {
-                        EntityObjectLock.PerformUsingWriteLock(this.Context.EntityObjectLock, emap.TableName, () => { return Row["Name"] = DBNull.Value; } );
+                        EntityObjectLockExtension.PerformUsingWriteLock(this.Context.EntityObjectLock, emap.TableName, () => { return Row["Name"] = DBNull.Value; } );
                         break;
                     }
                     Name = (string)Convert.ChangeType(value, typeof(string)); 
                 break;
                 case "Notes": 
                     if(value == null) {
-                        EntityObjectLock.PerformUsingWriteLock(this.Context.EntityObjectLock, emap.TableName, () => { return Row["Notes"] = DBNull.Value; } );
+                        EntityObjectLockExtension.PerformUsingWriteLock(this.Context.EntityObjectLock, emap.TableName, () => { return Row["Notes"] = DBNull.Value; } );
                         break;
                     }
                     Notes = (string)Convert.ChangeType(value, typeof(string)); 
                 break;
                 case "IncludeProviderMFU": 
                     if(value == null) {
-                        EntityObjectLock.PerformUsingWriteLock(this.Context.EntityObjectLock, emap.TableName, () => { return Row["IncludeProviderMFU"] = DBNull.Value; } );
+                        EntityObjectLockExtension.PerformUsingWriteLock(this.Context.EntityObjectLock, emap.TableName, () => { return Row["IncludeProviderMFU"] = DBNull.Value; } );
                         break;
                     }
                     IncludeProviderMFU = (bool)Convert.ChangeType(value, typeof(bool)); 
                 break;
                 case "UserDefined": 
                     if(value == null) {
-                        EntityObjectLock.PerformUsingWriteLock(this.Context.EntityObjectLock, emap.TableName, () => { return Row["UserDefined"] = DBNull.Value; } );
+                        EntityObjectLockExtension.PerformUsingWriteLock(this.Context.EntityObjectLock, emap.TableName, () => { return Row["UserDefined"] = DBNull.Value; } );
                         break;
                     }
                     // Convert.ChangeType throws OverflowException for values outside the short
@@ -225,7 +225,7 @@ namespace cyviRix.Prm.BusinessObject {
                 break;
                 case "LicenseCode": 
                     if(value == null) {
-                        EntityObjectLock.PerformUsingWriteLock(this.Context.EntityObjectLock, emap.TableName, () => { return Row["LicenseCode"] = DBNull.Value; } );
+                        EntityObjectLockExtension.PerformUsingWriteLock(this.Context.EntityObjectLock, emap.TableName, () => { return Row["LicenseCode"] = DBNull.Value; } );
                         break;
                     }
                     LicenseCode = (string)Convert.ChangeType(value, typeof(string)); 
@@ -233,7 +233,7 @@ namespace cyviRix.Prm.BusinessObject {
                 case "LastModifiedByUid": LastModifiedByUid = (Guid)Convert.ChangeType( value == null ? Guid.Empty : value, typeof(Guid)); break;
                 case "LastModifiedDate": 
                     if(value == null) {
-                        EntityObjectLock.PerformUsingWriteLock(this.Context.EntityObjectLock, emap.TableName, () => { return Row["LastModifiedDate"] = DBNull.Value; } );
+                        EntityObjectLockExtension.PerformUsingWriteLock(this.Context.EntityObjectLock, emap.TableName, () => { return Row["LastModifiedDate"] = DBNull.Value; } );
                         break;
                     }
                     // Converted to UTC here as well as in the property setter; on a value already

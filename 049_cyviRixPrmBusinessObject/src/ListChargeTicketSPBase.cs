@@ -3,7 +3,6 @@ using Neo.Framework;
 using Neo.Core;
 using Neo.Core.Util;
 using System.Diagnostics.CodeAnalysis;
-using Neo.Core.CalculatedFields;
 
 using cyviRix.Prm.BusinessObject;
 

@@ -1,7 +1,6 @@
 using System;
 using Neo.Core;
 using Neo.Framework;
-using Neo.Framework.Interface.Services;
 using System.Collections;
 using System.Collections.Generic;
 using System.Collections.Specialized;

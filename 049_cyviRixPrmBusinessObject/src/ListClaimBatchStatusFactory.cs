@@ -1,8 +1,6 @@
 using System;
 using Neo.Core;
 using Neo.Framework;
-using Neo.Framework.Interface.Services;
-using Neo.Framework.Interface.Query;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -4,7 +4,6 @@ using System.Collections;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Framework.Interface.Services;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -5,7 +5,6 @@ namespace cyviRix.Prm.BusinessObject
 	using System.Diagnostics.CodeAnalysis;
 	using Neo.Core;
 	using Neo.Framework;
-	using Neo.Framework.DataImplementation;
 
 	/// <summary>
 	/// The abstract base class of ListClaimFormat class. To customize, edit the partial class.

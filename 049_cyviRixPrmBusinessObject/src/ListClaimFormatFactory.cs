@@ -5,7 +5,6 @@ namespace cyviRix.Prm.BusinessObject
 	using System.Diagnostics.CodeAnalysis;
 	using Neo.Core;
 	using Neo.Framework;
-	using Neo.Framework.DataImplementation;
 	
 	/// <summary>
 	/// This class provides a way to create or load <see cref="ListClaimFormat"/> objects by either their PK, or by providing a list

@@ -1,6 +1,5 @@
 using Neo.Core;
 
-using cyviRix.UT.BusinessObjects.ObjectFactories;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -6,7 +6,6 @@ namespace cyviRix.Prm.BusinessObject
 	using System.Diagnostics.CodeAnalysis;
 	using Neo.Core;
 	using Neo.Framework;
-	using Neo.Framework.DataImplementation;
 
 	/// <summary>
 	/// This class provides access to objects of  type <see cref="ListClaimFormat"/>, either by directly accessing its properties, or using brackets [...].

@@ -4,7 +4,6 @@ using System.Data;
 using System.Diagnostics.CodeAnalysis;
 
 using Neo.Core;
-using Neo.Core.ObjectMapping;
 using Neo.Framework;
 
 namespace cyviRix.Prm.BusinessObject

@@ -6,7 +6,6 @@ using System.Data;
 using System.Diagnostics.CodeAnalysis;
 
 using Neo.Core;
-using Neo.Core.ObjectMapping;
 using Neo.Core.Util;
 using Neo.Framework;
 

@@ -5,8 +5,6 @@ using System.Diagnostics.CodeAnalysis;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Framework.Util;
-using Neo.Framework.Exceptions;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -3,7 +3,6 @@ using System.Diagnostics.CodeAnalysis;
 using Neo.Core;
 using Neo.Framework;
 using Neo.Core.Util;
-using Neo.Core.Io;
 namespace cyviRix.Prm.BusinessObject
 {
 	/// <summary>

@@ -3,8 +3,7 @@ using System.Diagnostics.CodeAnalysis;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Framework.Util;
-using Neo.Framework.Exceptions;
+using System.Data;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -24,7 +24,7 @@ namespace cyviRix.Prm.BusinessObject
 			// including nulls.
 			if(IsCreated){
 	//Set default values
-	Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate {
+	Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, delegate {
 				// A key that the caller already gave is kept; a new Guid is made only when the key
 				// is empty.
 				if(Row["ClaimHeaderNoteCodeUid"] == DBNull.Value) Row["ClaimHeaderNoteCodeUid"] = Guid.NewGuid();

@@ -6,10 +6,6 @@ using System.Xml.Serialization;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Framework.Util;
-using Neo.Framework.Factory;
-using Neo.Framework.Attribute;
-using Neo.Framework.Exceptions;
 
 namespace cyviRix.Prm.BusinessObject
 {

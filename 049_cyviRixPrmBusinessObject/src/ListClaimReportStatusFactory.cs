@@ -3,8 +3,6 @@ using System.Diagnostics.CodeAnalysis;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Framework.Exceptions;
-using Neo.Framework.Factory;
 
 namespace cyviRix.Prm.BusinessObject
 {

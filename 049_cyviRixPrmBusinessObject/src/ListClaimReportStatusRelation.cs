@@ -6,9 +6,6 @@ using System.Collections;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Framework.Exceptions;
-using Neo.Framework.Attribute;
-using Neo.Framework.Factory;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -9,7 +9,6 @@ using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
 using System.Collections.Specialized;
-using Neo.Security;
 
 using cyviRix.Prm.BusinessObject;
 

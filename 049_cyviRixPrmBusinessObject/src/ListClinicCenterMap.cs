@@ -8,7 +8,6 @@ using System.Diagnostics.CodeAnalysis;
 using Neo.Core;
 using Neo.Framework;
 using Neo.Core.Util;
-using Neo.Core.Persistence;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -9,12 +9,9 @@ namespace cyviRix.Prm.BusinessObject
 	using System.Data.SqlTypes;
 	
 	using Neo;
-	using Neo.Configuration;
 	using Neo.Core;
-	using Neo.Core.Sql;
 	using Neo.Core.Util;
 	using Neo.Framework;
-	using Neo.Framework.Sql;
 
 	[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
 	public class ListClinicalNoteTypeMap : Neo.Framework.EntityMap

@@ -3,7 +3,6 @@ using System;
 
 using Neo;
 using Neo.Core;
-using Neo.Collections;
 using Neo.Framework;
 
 namespace cyviRix.Prm.BusinessObject

@@ -8,10 +8,8 @@ using System.Collections.Generic;
 
 using Neo;
 using Neo.Core;
-using Neo.Collections;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Framework.Util;
 
 namespace cyviRix.Prm.BusinessObject
 {

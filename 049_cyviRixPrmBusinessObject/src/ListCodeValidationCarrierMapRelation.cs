@@ -4,7 +4,6 @@ using System.Collections;
 
 using Neo;
 using Neo.Core;
-using Neo.Collections;
 using Neo.Framework;
 
 namespace cyviRix.Prm.BusinessObject

@@ -4,7 +4,6 @@ namespace cyviRix.Prm.BusinessObject
     using System.Diagnostics.CodeAnalysis;
     using System.Data;
     using System.Data.Common;
-    using Neo.Framework.Util;
     using Neo.Core;
     using Neo.Core.Util;
     using Neo.Framework;

@@ -6,7 +6,6 @@ namespace cyviRix.Prm.BusinessObject
     using System.Collections;
     using Neo.Core;
     using Neo.Core.Util;
-    using Neo.Framework.Util;
     using Neo.Framework;
 
     /// <summary>

@@ -6,7 +6,6 @@ namespace cyviRix.Prm.BusinessObject
     using System.Collections;
     using System.Collections.Generic;
     using Neo.Framework;
-    using Neo.Framework.Util;
     using Neo.Core;
     using Neo.Core.Util;
 

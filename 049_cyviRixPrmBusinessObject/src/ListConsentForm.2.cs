@@ -5,8 +5,6 @@ using System.Collections.Specialized;
 using System.Collections.Generic;
 using System.Runtime;
 using Neo.Framework;
-using Neo.Framework.Dao;
-using Neo.Framework.Util;
 using Neo.Core;
 using Neo.Core.Util;
 namespace cyviRix.Prm.BusinessObject {

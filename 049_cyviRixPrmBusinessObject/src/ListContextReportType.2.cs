@@ -4,8 +4,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Runtime;
 using Neo.Framework;
-using Neo.Framework.Dao;
-using Neo.Framework.Util;
 using Neo.Core;
 using Neo.Core.Util;
 namespace cyviRix.Prm.BusinessObject {

@@ -5,7 +5,6 @@ namespace cyviRix.Prm.BusinessObject
     using System.Collections;
     using Neo.Framework;
     using Neo.Core;
-	using Neo.Core.Attributes;
 
 	[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
 	public class ListCoverageTypeBase : EntityObject<ListCoverageType>

@@ -5,9 +5,6 @@ using System.Collections.Specialized;
 using System.Collections.Generic;
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Core.Persistence;
-using Neo.Core.Search;
-using Neo.Core.Serialization;
 using Neo.Framework;
 namespace cyviRix.Prm.BusinessObject {
     /// <summary>

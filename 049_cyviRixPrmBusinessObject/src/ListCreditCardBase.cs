@@ -7,7 +7,6 @@ namespace cyviRix.Prm.BusinessObject
 
 	using Neo.Core;
 	using Neo.Framework;
-	using Neo.Framework.Util;
 
 	/// <summary>
 	/// Stub class for table <see cref="ListCreditCard"/><br> </br>

@@ -6,7 +6,6 @@ namespace cyviRix.Prm.BusinessObject
 	
 	using Neo.Core;
 	using Neo.Framework;
-	using Neo.Framework.Util;
 	
 	/// <summary>
 	/// Generated class to create entity objects.

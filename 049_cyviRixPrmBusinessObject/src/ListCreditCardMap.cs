@@ -10,7 +10,7 @@ namespace cyviRix.Prm.BusinessObject
 
 	using Neo.Core;
 	using Neo.Framework;
-	using Neo.Framework.Util;
+	using Neo.Core.Util;
 
 	/// <summary>
 	/// Table map to initialize meta data

@@ -9,7 +9,6 @@ namespace cyviRix.Prm.BusinessObject
 	
 	using Neo.Core;
 	using Neo.Framework;
-	using Neo.Framework.Util;
 	
 	/// <summary>
 	/// Generated class to implement relationship behavior for table <see cref="ListCreditCard">ListCreditCard</see>.

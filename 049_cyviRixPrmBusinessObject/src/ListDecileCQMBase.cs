@@ -3,7 +3,6 @@ using System.Data;
 using System.Xml.Serialization;
 
 using Framework = Neo.Framework;
-using Neo.Framework.Util;
 using Neo.Framework;
 using Neo.Core;
 namespace cyviRix.Prm.BusinessObject

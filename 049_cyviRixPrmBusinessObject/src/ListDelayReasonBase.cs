@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Api.SqlClient.Util;
 using Neo.Framework;
 using System.Diagnostics.CodeAnalysis;
 

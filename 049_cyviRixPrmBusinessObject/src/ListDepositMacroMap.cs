@@ -9,7 +9,6 @@ namespace cyviRix.Prm.BusinessObject
 	using System.Collections.Specialized;
 	using Neo.Core.Util;
 	using Neo.Core;
-	using Neo.Core.Sql;
 	using Neo.Framework;
 	using Newtonsoft.Json;
 	using System.Diagnostics.CodeAnalysis;

@@ -139,7 +139,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		private static readonly string[] pkcolumns = 
 		{
-		    global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_DiagnosisUid
+		    "DiagnosisUid"
 		};
 
 		/// <summary>
@@ -148,31 +148,31 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		private static readonly string[] columns = 
 		{
-			global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_DiagnosisUid, 
-			global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_ExternalID, 
-			global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_Inactive, 
-			global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_DiagnosisCode9, 
-			global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_DiagnosisCode10, 
-			global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_Specificity, 
-			global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_HccCommunityFactors, 
-			global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_Complete, 
-			global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_MasterDiagnosisUid, 
-			global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_ShortDescription, 
-			global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_LongDescription, 
-			global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_Notes, 
-			global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_SnomedConceptID, 
-			global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_SnomedDescriptionUid, 
-			global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_EffectiveDate, 
-			global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_ExpirationDate, 
-			global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_DSMAxis, 
-			global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_IncludeInPatientDiagnosis, 
-			global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_ShortDescriptionChangedFromMaster, 
-			global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_UserDefined, 
-			global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_LastModifiedByUid, 
-			global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_LastModifiedDate, 
-			global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_LexicalCode, 
-			global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_LexicalDescription, 
-			global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_ParentLexicalCode
+			"DiagnosisUid", 
+			"ExternalID", 
+			"Inactive", 
+			"DiagnosisCode9", 
+			"DiagnosisCode10", 
+			"Specificity", 
+			"HccCommunityFactors", 
+			"Complete", 
+			"MasterDiagnosisUid", 
+			"ShortDescription", 
+			"LongDescription", 
+			"Notes", 
+			"SnomedConceptID", 
+			"SnomedDescriptionUid", 
+			"EffectiveDate", 
+			"ExpirationDate", 
+			"DSMAxis", 
+			"IncludeInPatientDiagnosis", 
+			"ShortDescriptionChangedFromMaster", 
+			"UserDefined", 
+			"LastModifiedByUid", 
+			"LastModifiedDate", 
+			"LexicalCode", 
+			"LexicalDescription", 
+			"ParentLexicalCode"
 		
 		};
 		
@@ -182,36 +182,36 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		private static readonly string[] attributes = 
 		{
-		    global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_DiagnosisUid, 
-			global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_ExternalID, 
-			global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_Inactive, 
-			global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_DiagnosisCode9, 
-			global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_DiagnosisCode10, 
-			global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_Specificity, 
-			global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_HccCommunityFactors, 
-			global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_Complete, 
-			global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_MasterDiagnosisUid, 
-			global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_ShortDescription, 
-			global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_LongDescription, 
-			global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_Notes, 
-			global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_SnomedConceptID, 
-			global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_SnomedDescriptionUid, 
-			global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_EffectiveDate, 
-			global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_ExpirationDate, 
-			global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_DSMAxis, 
-			global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_IncludeInPatientDiagnosis, 
-			global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_ShortDescriptionChangedFromMaster, 
-			global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_UserDefined, 
-			global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_LastModifiedByUid, 
-			global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_LastModifiedDate, 
-			global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_LexicalCode, 
-			global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_LexicalDescription, 
-			global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_ParentLexicalCode
+		    "DiagnosisUid", 
+			"ExternalID", 
+			"Inactive", 
+			"DiagnosisCode9", 
+			"DiagnosisCode10", 
+			"Specificity", 
+			"HccCommunityFactors", 
+			"Complete", 
+			"MasterDiagnosisUid", 
+			"ShortDescription", 
+			"LongDescription", 
+			"Notes", 
+			"SnomedConceptID", 
+			"SnomedDescriptionUid", 
+			"EffectiveDate", 
+			"ExpirationDate", 
+			"DSMAxis", 
+			"IncludeInPatientDiagnosis", 
+			"ShortDescriptionChangedFromMaster", 
+			"UserDefined", 
+			"LastModifiedByUid", 
+			"LastModifiedDate", 
+			"LexicalCode", 
+			"LexicalDescription", 
+			"ParentLexicalCode"
 		};
 		
 		private static readonly string[] relations = 
 		{
-		   global::cyviRix.Prm.BusinessObject.ListDiagnosis.Relation_SnomedDescription
+		   "SnomedDescription"
 		};
 		
 		/// <summary>
@@ -418,7 +418,7 @@ namespace cyviRix.Prm.BusinessObject
 			// This must match GetPropertyRelationInfo for SnomedDescriptionUid: parent
 			// MasterSnomedDescription.DescriptionUid, child ListDiagnosis.SnomedDescriptionUid. If
 			// only one is changed, navigation and property-level relation lookups disagree.
-			dict.Add(global::cyviRix.Prm.BusinessObject.ListDiagnosis.Relation_SnomedDescription, new RelationInfo(Factory, typeof(global::cyviRix.Prm.BusinessObject.MasterSnomedDescription), typeof(global::cyviRix.Prm.BusinessObject.ListDiagnosis), global::cyviRix.Prm.BusinessObject.MasterSnomedDescription.Property_DescriptionUid, global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_SnomedDescriptionUid));
+			dict.Add("SnomedDescription", new RelationInfo(Factory, typeof(global::cyviRix.Prm.BusinessObject.MasterSnomedDescription), typeof(global::cyviRix.Prm.BusinessObject.ListDiagnosis), "DescriptionUid", "SnomedDescriptionUid"));
             return dict;
 		}
 		
@@ -435,80 +435,80 @@ namespace cyviRix.Prm.BusinessObject
 
 			// The GUID key is unique in the DataTable. New keys come from NewGuidPkInitializer, so
 			// callers never supply a key on insert unless they use CreateObject(Guid).
-			column = table.Columns.Add(global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_DiagnosisUid, typeof(System.Guid));
+			column = table.Columns.Add("DiagnosisUid", typeof(System.Guid));
 			column.Unique = true;
 			
-			column = table.Columns.Add(global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_ExternalID, typeof(System.String));
+			column = table.Columns.Add("ExternalID", typeof(System.String));
 			column.AllowDBNull = true;
 
 			// Columns without AllowDBNull keep the DataColumn default. Their required status is
 			// declared in IsRequired.
-			column = table.Columns.Add(global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_Inactive, typeof(System.Boolean));
+			column = table.Columns.Add("Inactive", typeof(System.Boolean));
 			
-			column = table.Columns.Add(global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_DiagnosisCode9, typeof(System.String));
+			column = table.Columns.Add("DiagnosisCode9", typeof(System.String));
 			column.AllowDBNull = true;
 
-			column = table.Columns.Add(global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_DiagnosisCode10, typeof(System.String));
+			column = table.Columns.Add("DiagnosisCode10", typeof(System.String));
 			column.AllowDBNull = true;
 
-			column = table.Columns.Add(global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_Specificity, typeof(System.String));
+			column = table.Columns.Add("Specificity", typeof(System.String));
 			
-			column = table.Columns.Add(global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_HccCommunityFactors, typeof(System.Decimal));
+			column = table.Columns.Add("HccCommunityFactors", typeof(System.Decimal));
 			column.AllowDBNull = true;
 
-			column = table.Columns.Add(global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_Complete, typeof(System.Boolean));
+			column = table.Columns.Add("Complete", typeof(System.Boolean));
 			
-			column = table.Columns.Add(global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_MasterDiagnosisUid, typeof(System.Guid));
+			column = table.Columns.Add("MasterDiagnosisUid", typeof(System.Guid));
 			column.AllowDBNull = true;
 
-			column = table.Columns.Add(global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_ShortDescription, typeof(System.String));
+			column = table.Columns.Add("ShortDescription", typeof(System.String));
 			
-			column = table.Columns.Add(global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_LongDescription, typeof(System.String));
+			column = table.Columns.Add("LongDescription", typeof(System.String));
 			
-			column = table.Columns.Add(global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_Notes, typeof(System.String));
+			column = table.Columns.Add("Notes", typeof(System.String));
 			column.AllowDBNull = true;
 
-			column = table.Columns.Add(global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_SnomedConceptID, typeof(System.String));
+			column = table.Columns.Add("SnomedConceptID", typeof(System.String));
 			column.AllowDBNull = true;
 
-			column = table.Columns.Add(global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_SnomedDescriptionUid, typeof(System.Guid));
+			column = table.Columns.Add("SnomedDescriptionUid", typeof(System.Guid));
 			column.AllowDBNull = true;
 
-			column = table.Columns.Add(global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_EffectiveDate, typeof(System.DateTime));
+			column = table.Columns.Add("EffectiveDate", typeof(System.DateTime));
 			column.AllowDBNull = true;
 
-			column = table.Columns.Add(global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_ExpirationDate, typeof(System.DateTime));
+			column = table.Columns.Add("ExpirationDate", typeof(System.DateTime));
 			column.AllowDBNull = true;
 
-			column = table.Columns.Add(global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_DSMAxis, typeof(System.String));
+			column = table.Columns.Add("DSMAxis", typeof(System.String));
 			column.AllowDBNull = true;
 
-			column = table.Columns.Add(global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_IncludeInPatientDiagnosis, typeof(System.Boolean));
+			column = table.Columns.Add("IncludeInPatientDiagnosis", typeof(System.Boolean));
 			
-			column = table.Columns.Add(global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_ShortDescriptionChangedFromMaster, typeof(System.Boolean));
+			column = table.Columns.Add("ShortDescriptionChangedFromMaster", typeof(System.Boolean));
 			
 			// Int16 here must agree with GetPropertyType. The database column is narrower, see
 			// GetPropertyTypeName.
-			column = table.Columns.Add(global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_UserDefined, typeof(System.Int16));
+			column = table.Columns.Add("UserDefined", typeof(System.Int16));
 			
-			column = table.Columns.Add(global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_LastModifiedByUid, typeof(System.Guid));
+			column = table.Columns.Add("LastModifiedByUid", typeof(System.Guid));
 			column.AllowDBNull = true;
 
-			column = table.Columns.Add(global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_LastModifiedDate, typeof(System.DateTime));
+			column = table.Columns.Add("LastModifiedDate", typeof(System.DateTime));
 			
-			column = table.Columns.Add(global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_LexicalCode, typeof(System.Int64));
+			column = table.Columns.Add("LexicalCode", typeof(System.Int64));
 			column.AllowDBNull = true;
 
-			column = table.Columns.Add(global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_LexicalDescription, typeof(System.String));
+			column = table.Columns.Add("LexicalDescription", typeof(System.String));
 			column.AllowDBNull = true;
 
-			column = table.Columns.Add(global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_ParentLexicalCode, typeof(System.Int64));
+			column = table.Columns.Add("ParentLexicalCode", typeof(System.Int64));
 			column.AllowDBNull = true;
 			
 			// The primary key is set after every column is added, because it refers to the
 			// DiagnosisUid column by name.
 			table.PrimaryKey = new System.Data.DataColumn[]{
-			    table.Columns[global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_DiagnosisUid]
+			    table.Columns["DiagnosisUid"]
 			};
 		}
 
@@ -521,8 +521,8 @@ namespace cyviRix.Prm.BusinessObject
 			    table.DataSet.Tables.Contains("MasterSnomedDescription"))
 			{
 				System.Data.DataRelation dr = table.DataSet.Relations.Add("MasterSnomedDescription*ListDiagnosis.SnomedDescriptionUid", 
-					table.DataSet.Tables["MasterSnomedDescription"].Columns[global::cyviRix.Prm.BusinessObject.MasterSnomedDescription.Property_DescriptionUid], 
-				    table.DataSet.Tables[this.TableName].Columns[global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_SnomedDescriptionUid]);
+					table.DataSet.Tables["MasterSnomedDescription"].Columns["DescriptionUid"], 
+				    table.DataSet.Tables[this.TableName].Columns["SnomedDescriptionUid"]);
 
 				// With Rule.None, changing or deleting a MasterSnomedDescription row leaves
 				// ListDiagnosis rows untouched. Child rows are neither cascaded nor nulled, so the
@@ -556,25 +556,25 @@ namespace cyviRix.Prm.BusinessObject
 		{
 		    switch (propName)
 		    {
-				case global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_DiagnosisUid:
+				case "DiagnosisUid":
 		            return true;
-				case global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_Inactive:
+				case "Inactive":
 		            return true;
-				case global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_Specificity:
+				case "Specificity":
 		            return true;
-				case global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_Complete:
+				case "Complete":
 		            return true;
-				case global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_ShortDescription:
+				case "ShortDescription":
 		            return true;
-				case global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_LongDescription:
+				case "LongDescription":
 		            return true;
-				case global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_IncludeInPatientDiagnosis:
+				case "IncludeInPatientDiagnosis":
 		            return true;
-				case global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_ShortDescriptionChangedFromMaster:
+				case "ShortDescriptionChangedFromMaster":
 		            return true;
-				case global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_UserDefined:
+				case "UserDefined":
 		            return true;
-				case global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_LastModifiedDate:
+				case "LastModifiedDate":
 		            return true;
 		    }
 		    
@@ -604,27 +604,27 @@ namespace cyviRix.Prm.BusinessObject
 		{
 		    switch (propName)
 		    {
-				case global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_ExternalID:
+				case "ExternalID":
 		            return 25;
-				case global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_DiagnosisCode9:
+				case "DiagnosisCode9":
 		            return 25;
-				case global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_DiagnosisCode10:
+				case "DiagnosisCode10":
 		            return 25;
-				case global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_Specificity:
+				case "Specificity":
 		            // Specificity is a required single CHAR. An empty string is not the same as
 		            // absent, because the column does not allow null.
 		            return 1;
-				case global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_ShortDescription:
+				case "ShortDescription":
 		            return 75;
-				case global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_LongDescription:
+				case "LongDescription":
 		            // LongDescription is the only string sized 1024. The short form is limited to
 		            // 75, so copying a long description into it truncates or fails.
 		            return 1024;
-				case global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_SnomedConceptID:
+				case "SnomedConceptID":
 		            return 50;
-				case global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_DSMAxis:
+				case "DSMAxis":
 		            return 250;
-				case global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_LexicalDescription:
+				case "LexicalDescription":
 		            return 350;
 			}
 		    
@@ -639,7 +639,7 @@ namespace cyviRix.Prm.BusinessObject
 		    {
 				// With precision 4 and scale 3, HccCommunityFactors holds one digit before the
 				// point, e.g. 1.234. A value of 10.0 or more would not fit.
-				case global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_HccCommunityFactors:
+				case "HccCommunityFactors":
 		            return 3;
 			}
 		    
@@ -651,9 +651,9 @@ namespace cyviRix.Prm.BusinessObject
 		{
 		    switch (propName)
 		    {
-				case global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_HccCommunityFactors:
+				case "HccCommunityFactors":
 		            return 4;
-				case global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_UserDefined:
+				case "UserDefined":
 		            return 3;
 			}
 		    
@@ -665,7 +665,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 		    switch (propName)
 		    {
-				case global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_LastModifiedDate:
+				case "LastModifiedDate":
 		            // DateModified marks LastModifiedDate as a stamp maintained on save by Neo. It
 		            // is required, so it must have a value when a row is written.
 		            return DateTimeBehavior.None;
@@ -679,55 +679,55 @@ namespace cyviRix.Prm.BusinessObject
 		{
 		    switch (propName)
 		    {
-				case global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_DiagnosisUid:
+				case "DiagnosisUid":
 		           return "UNIQUEIDENTIFIER";
-				case global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_ExternalID:
+				case "ExternalID":
 		           return "VARCHAR";
-				case global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_Inactive:
+				case "Inactive":
 		           return "BIT";
-				case global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_DiagnosisCode9:
+				case "DiagnosisCode9":
 		           return "VARCHAR";
-				case global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_DiagnosisCode10:
+				case "DiagnosisCode10":
 		           return "VARCHAR";
-				case global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_Specificity:
+				case "Specificity":
 		           return "CHAR";
-				case global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_HccCommunityFactors:
+				case "HccCommunityFactors":
 		           return "DECIMAL";
-				case global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_Complete:
+				case "Complete":
 		           return "BIT";
-				case global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_MasterDiagnosisUid:
+				case "MasterDiagnosisUid":
 		           return "UNIQUEIDENTIFIER";
-				case global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_ShortDescription:
+				case "ShortDescription":
 		           return "VARCHAR";
-				case global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_LongDescription:
+				case "LongDescription":
 		           return "VARCHAR";
-				case global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_Notes:
+				case "Notes":
 		           return "TEXT";
-				case global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_SnomedConceptID:
+				case "SnomedConceptID":
 		           return "VARCHAR";
-				case global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_SnomedDescriptionUid:
+				case "SnomedDescriptionUid":
 		           return "UNIQUEIDENTIFIER";
-				case global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_EffectiveDate:
+				case "EffectiveDate":
 		           return "DATE";
-				case global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_ExpirationDate:
+				case "ExpirationDate":
 		           return "DATE";
-				case global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_DSMAxis:
+				case "DSMAxis":
 		           return "VARCHAR";
-				case global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_IncludeInPatientDiagnosis:
+				case "IncludeInPatientDiagnosis":
 		           return "BIT";
-				case global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_ShortDescriptionChangedFromMaster:
+				case "ShortDescriptionChangedFromMaster":
 		           return "BIT";
-				case global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_UserDefined:
+				case "UserDefined":
 		           return "TINYINT";
-				case global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_LastModifiedByUid:
+				case "LastModifiedByUid":
 		           return "UNIQUEIDENTIFIER";
-				case global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_LastModifiedDate:
+				case "LastModifiedDate":
 		           return "DATETIME";
-				case global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_LexicalCode:
+				case "LexicalCode":
 		           return "BIGINT";
-				case global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_LexicalDescription:
+				case "LexicalDescription":
 		           return "VARCHAR";
-				case global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_ParentLexicalCode:
+				case "ParentLexicalCode":
 		           return "BIGINT";
 			}
 		    
@@ -740,59 +740,59 @@ namespace cyviRix.Prm.BusinessObject
 		{
 		    switch (propName)
 			{
-				case global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_DiagnosisUid:
+				case "DiagnosisUid":
 		            return typeof(System.Guid);
-				case global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_ExternalID:
+				case "ExternalID":
 		            return typeof(System.String);
-				case global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_Inactive:
+				case "Inactive":
 		            return typeof(System.Boolean);
-				case global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_DiagnosisCode9:
+				case "DiagnosisCode9":
 		            return typeof(System.String);
-				case global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_DiagnosisCode10:
+				case "DiagnosisCode10":
 		            return typeof(System.String);
-				case global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_Specificity:
+				case "Specificity":
 		            return typeof(System.String);
-				case global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_HccCommunityFactors:
+				case "HccCommunityFactors":
 		            return typeof(System.Decimal);
-				case global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_Complete:
+				case "Complete":
 		            return typeof(System.Boolean);
-				case global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_MasterDiagnosisUid:
+				case "MasterDiagnosisUid":
 		            return typeof(System.Guid);
-				case global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_ShortDescription:
+				case "ShortDescription":
 		            return typeof(System.String);
-				case global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_LongDescription:
+				case "LongDescription":
 		            return typeof(System.String);
-				case global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_Notes:
+				case "Notes":
 		            return typeof(System.String);
-				case global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_SnomedConceptID:
+				case "SnomedConceptID":
 		            return typeof(System.String);
-				case global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_SnomedDescriptionUid:
+				case "SnomedDescriptionUid":
 		            return typeof(System.Guid);
-				case global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_EffectiveDate:
+				case "EffectiveDate":
 		            // Both dates are exposed as NeoDate while the DataTable column is DateTime and
 		            // the database type is DATE. Conversion between them is left to Neo.
 		            return typeof(Neo.Core.NeoDate);
-				case global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_ExpirationDate:
+				case "ExpirationDate":
 		            return typeof(Neo.Core.NeoDate);
-				case global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_DSMAxis:
+				case "DSMAxis":
 		            return typeof(System.String);
-				case global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_IncludeInPatientDiagnosis:
+				case "IncludeInPatientDiagnosis":
 		            return typeof(System.Boolean);
-				case global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_ShortDescriptionChangedFromMaster:
+				case "ShortDescriptionChangedFromMaster":
 		            return typeof(System.Boolean);
-				case global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_UserDefined:
+				case "UserDefined":
 		            // UserDefined is Int16 in .NET but TINYINT in the database, with precision 3.
 		            // Values outside 0–255 fit the property but not the column.
 		            return typeof(System.Int16);
-				case global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_LastModifiedByUid:
+				case "LastModifiedByUid":
 		            return typeof(System.Guid);
-				case global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_LastModifiedDate:
+				case "LastModifiedDate":
 		            return typeof(System.DateTime);
-				case global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_LexicalCode:
+				case "LexicalCode":
 		            return typeof(System.Int64);
-				case global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_LexicalDescription:
+				case "LexicalDescription":
 		            return typeof(System.String);
-				case global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_ParentLexicalCode:
+				case "ParentLexicalCode":
 		            return typeof(System.Int64);
 			}
 		    
@@ -805,8 +805,8 @@ namespace cyviRix.Prm.BusinessObject
 		{
 		    switch (propName)
 		    {
-				case global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_SnomedDescriptionUid:
-		            return new RelationInfo(Factory, typeof(global::cyviRix.Prm.BusinessObject.MasterSnomedDescription), typeof(global::cyviRix.Prm.BusinessObject.ListDiagnosis), global::cyviRix.Prm.BusinessObject.MasterSnomedDescription.Property_DescriptionUid, global::cyviRix.Prm.BusinessObject.ListDiagnosis.Property_SnomedDescriptionUid);
+				case "SnomedDescriptionUid":
+		            return new RelationInfo(Factory, typeof(global::cyviRix.Prm.BusinessObject.MasterSnomedDescription), typeof(global::cyviRix.Prm.BusinessObject.ListDiagnosis), "DescriptionUid", "SnomedDescriptionUid");
 			}
 		    
 		    return null;

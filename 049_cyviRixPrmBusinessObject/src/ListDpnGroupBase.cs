@@ -3,10 +3,6 @@ namespace cyviRix.Prm.BusinessObject
     #region Using
 
     using cyviRix.Prm.BusinessObject;
-    using cyviRix.Prm.BusinessObject.Util;
-    using Neo.ApplicationFramework.Common;
-    using Neo.ApplicationFramework.Interfaces;
-    using Neo.ApplicationFramework.Interfaces.ReportViewer;
     using Neo.Core;
     using Neo.Core.Util;
     using Neo.Framework;

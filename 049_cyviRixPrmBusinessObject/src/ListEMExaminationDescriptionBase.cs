@@ -7,8 +7,6 @@ using System.Xml.Serialization;
 using Neo.Framework;
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Core.Descriptor;
-using Neo.Framework.Descriptor;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics.CodeAnalysis;
 using Neo.Core;
 using Neo.Framework;
-using Neo.Framework.Descriptor;
 
 namespace cyviRix.Prm.BusinessObject
 {

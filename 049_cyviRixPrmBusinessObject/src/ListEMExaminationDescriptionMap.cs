@@ -7,7 +7,6 @@ using System.Collections.Specialized;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Framework.Descriptor;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -5,8 +5,6 @@ using System.Diagnostics.CodeAnalysis;
 using Neo.Core.Util;
 using Neo.Core;
 using Neo.Framework;
-using Neo.Core.Descriptor;
-using Neo.Framework.Descriptor;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -2,7 +2,6 @@ namespace cyviRix.Prm.BusinessObject {
     using System;
     using Neo.Core;
     using Neo.Core.Util;
-    using Neo.Base;
     using Neo.Framework;
     using System.Data;
     using System.Data.SqlClient;

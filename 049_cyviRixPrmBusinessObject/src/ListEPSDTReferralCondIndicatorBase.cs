@@ -3,9 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using Neo.Core;
 using Neo.Framework;
-using Neo.Framework.Util;
-using Neo.Collections;
-using Neo.ApplicationError.BusinessError;
 using Neo.Core.Util;
 using System.Diagnostics.CodeAnalysis;
 

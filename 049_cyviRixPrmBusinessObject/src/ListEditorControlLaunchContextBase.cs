@@ -7,7 +7,6 @@ using System.Data.SqlTypes;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using cyviRix.Prm.Framework;
 using System.Diagnostics.CodeAnalysis;
 
 namespace cyviRix.Prm.BusinessObject {

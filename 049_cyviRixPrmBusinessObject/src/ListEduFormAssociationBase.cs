@@ -3,16 +3,10 @@ using System.CodeDom.Compiler;
 using System.Reflection;
 using System.Data;
 using Neo.Core;
-using Neo.Core.IO;
-using Neo.Core.Message;
-using Neo.Core.Messaging;
 using Neo.Core.Util;
 using Neo.Framework;
 using System.Data.SqlTypes;
-using System.Data.SqlServerCe;
-using Neo.Data.Common;
 using System.Xml.Serialization;
-using Neo.Data.ProviderBase;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -5,15 +5,8 @@ using System.Data;
 using System.Collections.Generic;
 using System.Collections.Specialized;
 using Neo.Core;
-using Neo.Core.IO;
-using Neo.Core.Message;
-using Neo.Core.Messaging;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Core.Text;
-using System.Data.SqlServerCe;
-using Neo.Core.Services;
-using Neo.Data.ProviderBase;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -5,8 +5,6 @@ using System.Collections;
 using System.Collections.Generic;
 using Neo.Core;
 using Neo.Framework;
-using Neo.Framework.Util;
-using Neo.Framework.Profiling;
 
 namespace cyviRix.Prm.BusinessObject
 {

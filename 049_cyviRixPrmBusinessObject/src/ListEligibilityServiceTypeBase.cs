@@ -29,7 +29,7 @@ namespace cyviRix.Prm.BusinessObject
 			// table write lock.
 			if (IsCreated)
 			{
-				EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () =>
+				EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () =>
 				{
 	            
 					if (Row["EligibilityServiceTypeUid"] == DBNull.Value) Row["EligibilityServiceTypeUid"] = System.Guid.NewGuid();
@@ -259,7 +259,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		public override bool IsDBNullValue(string propName)
 		{
-		      return EntityObjectLock.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () =>
+		      return EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () =>
             {
 			    switch(propName)
 			    {
@@ -418,7 +418,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "ExternalID" : 
 					if (value == null)
 					{
-                        EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => Row["ExternalID"] = DBNull.Value);
+                        EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => Row["ExternalID"] = DBNull.Value);
 					}
 					else
 						ExternalID = (System.String) Convert.ChangeType(value, typeof(System.String));
@@ -427,7 +427,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "Inactive" : 
 					if (value == null)
 					{
-                        EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => Row["Inactive"] = DBNull.Value);
+                        EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => Row["Inactive"] = DBNull.Value);
 					}
 					else
 						Inactive = (System.Boolean) Convert.ChangeType(value, typeof(System.Boolean));
@@ -436,7 +436,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "Name" : 
 					if (value == null)
 					{
-                        EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => Row["Name"] = DBNull.Value);
+                        EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => Row["Name"] = DBNull.Value);
 					}
 					else
 						Name = (System.String) Convert.ChangeType(value, typeof(System.String));
@@ -445,7 +445,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "ANSICode" : 
 					if (value == null)
 					{
-                        EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => Row["ANSICode"] = DBNull.Value);
+                        EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => Row["ANSICode"] = DBNull.Value);
 					}
 					else
 						ANSICode = (System.String) Convert.ChangeType(value, typeof(System.String));
@@ -454,7 +454,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "Copay" : 
 					if (value == null)
 					{
-                        EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => Row["Copay"] = DBNull.Value);
+                        EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => Row["Copay"] = DBNull.Value);
 					}
 					else
 						Copay = (System.Boolean) Convert.ChangeType(value, typeof(System.Boolean));
@@ -463,7 +463,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "SpecialtyCopay" : 
 					if (value == null)
 					{
-                        EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => Row["SpecialtyCopay"] = DBNull.Value);
+                        EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => Row["SpecialtyCopay"] = DBNull.Value);
 					}
 					else
 						SpecialtyCopay = (System.Boolean) Convert.ChangeType(value, typeof(System.Boolean));
@@ -472,7 +472,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "OtherCopay" : 
 					if (value == null)
 					{
-                        EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => Row["OtherCopay"] = DBNull.Value);
+                        EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => Row["OtherCopay"] = DBNull.Value);
 					}
 					else
 						OtherCopay = (System.Boolean) Convert.ChangeType(value, typeof(System.Boolean));
@@ -481,7 +481,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "Coinsurance" : 
 					if (value == null)
 					{
-                        EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => Row["Coinsurance"] = DBNull.Value);
+                        EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => Row["Coinsurance"] = DBNull.Value);
 					}
 					else
 						Coinsurance = (System.Boolean) Convert.ChangeType(value, typeof(System.Boolean));
@@ -490,7 +490,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "Deductible" : 
 					if (value == null)
 					{
-                        EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => Row["Deductible"] = DBNull.Value);
+                        EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => Row["Deductible"] = DBNull.Value);
 					}
 					else
 						Deductible = (System.Boolean) Convert.ChangeType(value, typeof(System.Boolean));
@@ -499,7 +499,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "EligibilityStatus" : 
 					if (value == null)
 					{
-                        EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => Row["EligibilityStatus"] = DBNull.Value);
+                        EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => Row["EligibilityStatus"] = DBNull.Value);
 					}
 					else
 						EligibilityStatus = (System.Boolean) Convert.ChangeType(value, typeof(System.Boolean));
@@ -508,7 +508,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "DisplayOrder" : 
 					if (value == null)
 					{
-                        EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => Row["DisplayOrder"] = DBNull.Value);
+                        EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => Row["DisplayOrder"] = DBNull.Value);
 					}
 					else
 						DisplayOrder = (System.Int32) Convert.ChangeType(value, typeof(System.Int32));
@@ -517,7 +517,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "Notes" : 
 					if (value == null)
 					{
-                        EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => Row["Notes"] = DBNull.Value);
+                        EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => Row["Notes"] = DBNull.Value);
 					}
 					else
 						Notes = (System.String) Convert.ChangeType(value, typeof(System.String));
@@ -530,7 +530,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "LastModifiedDate" : 
 					if (value == null)
 					{
-                        EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value);
+                        EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value);
 					}
 					else
 						LastModifiedDate = ((System.DateTime) Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
@@ -539,7 +539,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "UserDefined" : 
 					if (value == null)
 					{
-                        EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => Row["UserDefined"] = DBNull.Value);
+                        EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => Row["UserDefined"] = DBNull.Value);
 					}
 					else
 						UserDefined = (System.Int16) Convert.ChangeType(value, typeof(System.Int16));

@@ -4,7 +4,6 @@ namespace cyviRix.Prm.BusinessObject
   using System.Data;
   using System.Diagnostics.CodeAnalysis;
   using Neo.Core;
-  using Neo.Core.Query;
   using Neo.Core.Util;
   using Neo.Framework;
 
@@ -414,7 +413,7 @@ namespace cyviRix.Prm.BusinessObject
 
     public IEntityObjectList<ListEthnicity> ReplaceEntityList(string sSPName, params object[] args)
     {
-      return (IEntityObjectList<ListEthnicity>)Context.ReplaceEntityList<ListEthnicity>(sSPName, args);
+      return (IEntityObjectList<ListEthnicity>)Context.ReplaceEntityList(sSPName, args);
     }
 
     /// <summary>

@@ -238,7 +238,7 @@ namespace cyviRix.Prm.BusinessObject {
 							this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName,
 								delegate()
 								{
-									return (object)this.Row["ExternalID"] = DBNull.Value;
+									return (object)(this.Row["ExternalID"] = DBNull.Value);
 								}
 							);
 							return;
@@ -253,7 +253,7 @@ namespace cyviRix.Prm.BusinessObject {
 							this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName,
 								delegate()
 								{
-									return (object)this.Row["Name"] = DBNull.Value;
+									return (object)(this.Row["Name"] = DBNull.Value);
 								}
 							);
 							return;
@@ -268,7 +268,7 @@ namespace cyviRix.Prm.BusinessObject {
 							this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName,
 								delegate()
 								{
-									return (object)this.Row["Notes"] = DBNull.Value;
+									return (object)(this.Row["Notes"] = DBNull.Value);
 								}
 							);
 							return;
@@ -283,7 +283,7 @@ namespace cyviRix.Prm.BusinessObject {
 							this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName,
 								delegate()
 								{
-									return (object)this.Row["Inactive"] = DBNull.Value;
+									return (object)(this.Row["Inactive"] = DBNull.Value);
 								}
 							);
 							return;
@@ -298,7 +298,7 @@ namespace cyviRix.Prm.BusinessObject {
 							this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName,
 								delegate()
 								{
-									return (object)this.Row["UserDefined"] = DBNull.Value;
+									return (object)(this.Row["UserDefined"] = DBNull.Value);
 								}
 							);
 							return;
@@ -319,7 +319,7 @@ namespace cyviRix.Prm.BusinessObject {
 							this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName,
 								delegate()
 								{
-									return (object)this.Row["LastModifiedDate"] = DBNull.Value;
+									return (object)(this.Row["LastModifiedDate"] = DBNull.Value);
 								}
 							);
 							return;

@@ -1,7 +1,6 @@
 #pragma warning disable 162,219,414 // CS0162: code unreachable; CS0219: assigned but value not used
 using System.Collections.Generic;
 using System.Data;
-using Neo.Common;
 using Neo.Core;
 using Neo.Framework;
 

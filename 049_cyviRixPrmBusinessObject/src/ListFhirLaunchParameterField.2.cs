@@ -5,7 +5,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Data;
 using System.Collections;
 using System.Collections.Generic;
-using FrameworkInterfaces;
 using Neo.Framework;
 using Neo.Core;
 using Neo.Core.Util;

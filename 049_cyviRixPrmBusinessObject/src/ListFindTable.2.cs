@@ -6,8 +6,6 @@ namespace cyviRix.Prm.BusinessObject
     using System.Collections;
     using Neo.Core;
     using Neo.Framework;
-    using Neo.ApplicationFramework.Aspect;
-    using Neo.ApplicationFramework.Interfaces;
     using Serialization = System.Runtime.Serialization;
 
     /// <summary>
@@ -31,25 +29,25 @@ namespace cyviRix.Prm.BusinessObject
         /// </summary>
         public IEntityObjectList<cyviRix.Prm.BusinessObject.ListFindTable> GetReadOnlyList() {
             IEntityObjectList<cyviRix.Prm.BusinessObject.ListFindTable> list2 = ObjectContext.EntityMapFactory.CreateEntityList<cyviRix.Prm.BusinessObject.ListFindTable>();
-            base.CopyToListAndMakeReadOnly(((IList)(list2)));
+            base.CopyToListAndMakeReadOnly(list2);
             return list2;
         }
         
         public IEntityObjectList<cyviRix.Prm.BusinessObject.ListFindTable> GetSortedList(string propName, Neo.Core.SortDirection dir) {
             IEntityObjectList<cyviRix.Prm.BusinessObject.ListFindTable> list2 = ObjectContext.EntityMapFactory.CreateEntityList<cyviRix.Prm.BusinessObject.ListFindTable>();
-            base.CopyToListAndSort(((IList)(list2)), propName, dir);
+            base.CopyToListAndSort(list2, propName, dir);
             return list2;
         }
         
         public IEntityObjectList<cyviRix.Prm.BusinessObject.ListFindTable> GetSortedList(string[] propertyNames, Neo.Core.SortDirection dir) {
             IEntityObjectList<cyviRix.Prm.BusinessObject.ListFindTable> list2 = ObjectContext.EntityMapFactory.CreateEntityList<cyviRix.Prm.BusinessObject.ListFindTable>();
-            base.CopyToListAndSort(((IList)(list2)), propertyNames, dir);
+            base.CopyToListAndSort(list2, propertyNames, dir);
             return list2;
         }
         
         public IEntityObjectList<cyviRix.Prm.BusinessObject.ListFindTable> GetSortedList(IComparer comparer) {
             IEntityObjectList<cyviRix.Prm.BusinessObject.ListFindTable> list2 = ObjectContext.EntityMapFactory.CreateEntityList<cyviRix.Prm.BusinessObject.ListFindTable>();
-            base.CopyToListAndSort(((IList)(list2)), comparer);
+            base.CopyToListAndSort(list2, comparer);
             return list2;
         }
         

@@ -7,7 +7,6 @@ using System.Linq;
 using System.Diagnostics.CodeAnalysis;
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Data.Common;
 using Neo.Framework;
 
 namespace cyviRix.Prm.BusinessObject

@@ -6,7 +6,6 @@ using Neo.Core.Util;
 using cyviRix.Prm.BusinessObject;
 
 using System.Xml;
-using TXTextControl;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -146,7 +146,7 @@ namespace cyviRix.Prm.BusinessObject
 			}
 			set
 			{
-				SetRowValue("FormattingTemplateUid", value, isMandatory: true);
+				SetRowValue("FormattingTemplateUid", value, isRequired: true);
 			}
 		}
 
@@ -170,7 +170,7 @@ namespace cyviRix.Prm.BusinessObject
 			}
 			set
 			{
-				SetRowValue("Inactive", value, isMandatory: true);
+				SetRowValue("Inactive", value, isRequired: true);
 			}
 		}
 
@@ -182,7 +182,7 @@ namespace cyviRix.Prm.BusinessObject
 			}
 			set
 			{
-				SetRowValue("Name", value, isMandatory: true);
+				SetRowValue("Name", value, isRequired: true);
 			}
 		}
 
@@ -266,7 +266,7 @@ namespace cyviRix.Prm.BusinessObject
 			}
 			set
 			{
-				SetRowValue("RequireAudit", value, isMandatory: true);
+				SetRowValue("RequireAudit", value, isRequired: true);
 			}
 		}
 
@@ -278,7 +278,7 @@ namespace cyviRix.Prm.BusinessObject
 			}
 			set
 			{
-				SetRowValue("QualifiesAsClinicalSummary", value, isMandatory: true);
+				SetRowValue("QualifiesAsClinicalSummary", value, isRequired: true);
 			}
 		}
 
@@ -290,7 +290,7 @@ namespace cyviRix.Prm.BusinessObject
 			}
 			set
 			{
-				SetRowValue("UserDefined", value, isMandatory: true);
+				SetRowValue("UserDefined", value, isRequired: true);
 			}
 		}
 
@@ -302,7 +302,7 @@ namespace cyviRix.Prm.BusinessObject
 			}
 			set
 			{
-				SetRowValue("IsTextCompatible", value, isMandatory: true);
+				SetRowValue("IsTextCompatible", value, isRequired: true);
 			}
 		}
 
@@ -336,7 +336,7 @@ namespace cyviRix.Prm.BusinessObject
 			 	// Storage is in UTC, so a local value is converted on the way in. The value 16:00
 			 	// at UTC+2 is stored as 14:00. MinValue is stored as is, matching the getter, so
 			 	// an unset date survives a read and write round trip.
-			 	SetRowValue("LastModifiedDate", converted == DateTime.MinValue ? converted : converted.ToUniversalTime(), isMandatory: true);
+			 	SetRowValue("LastModifiedDate", converted == DateTime.MinValue ? converted : converted.ToUniversalTime(), isRequired: true);
 			}
 		}
 
@@ -360,7 +360,7 @@ namespace cyviRix.Prm.BusinessObject
 			}
 			set
 			{
-				SetRowValue("IsPersonNotification", value, isMandatory: true);
+				SetRowValue("IsPersonNotification", value, isRequired: true);
 			}
 		}
 
@@ -372,7 +372,7 @@ namespace cyviRix.Prm.BusinessObject
 			}
 			set
 			{
-				SetRowValue("IsPersonNotificationConfigured", value, isMandatory: true);
+				SetRowValue("IsPersonNotificationConfigured", value, isRequired: true);
 			}
 		}
 
@@ -384,7 +384,7 @@ namespace cyviRix.Prm.BusinessObject
 			}
 			set
 			{
-				SetRowValue("IsReadOnly", value, isMandatory: true);
+				SetRowValue("IsReadOnly", value, isRequired: true);
 			}
 		}
 

@@ -5,8 +5,6 @@ using System.Data;
 using System.Data.SqlClient;
 using Neo;
 using Neo.Core;
-using Neo.Core.Collections;
-using Neo.Core.Types;
 using Neo.Core.Util;
 using Neo.Framework;
 using System.Collections.Generic;

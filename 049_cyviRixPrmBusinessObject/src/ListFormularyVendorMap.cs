@@ -7,10 +7,8 @@ using System.Diagnostics.CodeAnalysis;
 using System.Linq;
 using Neo;
 using Neo.Core;
-using Neo.Core.Data;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Framework.Membership;
 
 namespace cyviRix.Prm.BusinessObject
 {

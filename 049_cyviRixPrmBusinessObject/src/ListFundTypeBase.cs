@@ -7,7 +7,6 @@ using Neo;
 using Neo.Framework;
 using Neo.Core;
 using Neo.Core.Util;
-using cyviRix.Common.BusinessObjects;
 namespace cyviRix.Prm.BusinessObject
 {		
 	/// <summary>

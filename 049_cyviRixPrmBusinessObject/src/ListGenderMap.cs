@@ -8,7 +8,6 @@ namespace cyviRix.Prm.BusinessObject
 	using Neo.Core;
 	using Neo.Core.Util;
 	using Neo.Framework;
-	using Neo.Framework.Interfaces;
 
 	
 	/// <summary>

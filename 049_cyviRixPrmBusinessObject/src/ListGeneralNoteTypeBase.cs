@@ -3,7 +3,6 @@ using Neo.Core;
 using System;
 using System.Data;
 
-using  Neo.Core.Query.OQL;
 
 using System.Diagnostics.CodeAnalysis;
 

@@ -2,7 +2,6 @@ using Neo.Framework;
 using Neo.Core;
 using System;
 
-using  Neo.Core.Query.OQL;
 
 using System.Diagnostics.CodeAnalysis;
 

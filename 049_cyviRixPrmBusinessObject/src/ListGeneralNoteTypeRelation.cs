@@ -4,7 +4,6 @@ using System.Data;
 using System.Collections.Generic;
 using System.Collections;
 
-using  Neo.Core.Query.OQL;
 
 using System.Diagnostics.CodeAnalysis;
 

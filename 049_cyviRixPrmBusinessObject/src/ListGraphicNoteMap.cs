@@ -6,9 +6,7 @@
     using System.Resources;
 
     using Neo.Core;
-    using Neo.Core.Interfaces;
     using Neo.Framework;
-    using Neo.Framework.Interfaces;
     using Neo.Core.Util;
 
     namespace cyviRix.Prm.BusinessObject

@@ -66,7 +66,7 @@ namespace cyviRix.Prm.BusinessObject
         /// </summary>
         public Neo.Core.IEntityObjectList<ListGroupUIConfiguration> ReplaceEntityList(string sSPName, params object[] args)
         {
-            return this.Context.ReplaceEntityList(sSPName, args);
+            return (Neo.Core.IEntityObjectList<ListGroupUIConfiguration>)this.Context.ReplaceEntityList(sSPName, args);
         }
         
         /// <summary>

@@ -3,7 +3,6 @@ using System.Diagnostics.CodeAnalysis;
 using Neo.Core;
 using Neo.Framework;
 using Neo.Core.Util;
-using Neo.Expressions;
 namespace cyviRix.Prm.BusinessObject 
 {
 	/// <summary>

@@ -2,7 +2,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Data;
 using System.Collections;
 using System.Collections.Generic;
-using Neo.Expressions;
 using Neo.Core;
 using Neo.Framework;
 using Neo.Core.Util;

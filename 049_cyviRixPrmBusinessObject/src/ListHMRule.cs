@@ -6,7 +6,6 @@ using System.Linq;
 using System.Text;
 using Neo.Framework;
 using Neo.Core;
-using cyviRix.Prm.BusinessObject.Enumerations;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -3,7 +3,6 @@ using Neo.Core;
 using Neo.Framework;
 using System.Reflection;
 using System.Data;
-using Neo.DBSchemaInfo;
 using System.Diagnostics.CodeAnalysis;
 
 namespace cyviRix.Prm.BusinessObject

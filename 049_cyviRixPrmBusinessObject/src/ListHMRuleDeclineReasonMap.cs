@@ -8,7 +8,6 @@ namespace cyviRix.Prm.BusinessObject
 	using System.Collections.Generic;
 	using Neo.Framework;
 	using Neo.Core;
-	using Neo.Framework.interfaces;
 	using Neo.Core.Util;
 
 	/// <summary>

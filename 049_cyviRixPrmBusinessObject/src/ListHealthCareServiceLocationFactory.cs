@@ -11,7 +11,7 @@ namespace cyviRix.Prm.BusinessObject
 	/// to this class instead of the parent base class.
 	/// </summary>
 	[ExcludeFromCodeCoverage]
-	public class ListHealthCareServiceLocationFactory : Framework.ObjectFactoryTable<ListHealthCareServiceLocation>
+	public class ListHealthCareServiceLocationFactory : Neo.Framework.ObjectFactoryTable<ListHealthCareServiceLocation>
 	{
 		public ListHealthCareServiceLocationFactory(Neo.Core.ObjectContext context) : base(context)
 		{

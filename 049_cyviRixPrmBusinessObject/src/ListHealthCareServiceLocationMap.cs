@@ -6,12 +6,8 @@ using System.Collections.Specialized;
 using System.Data;
 
 using Neo.Core;
-using Neo.Core.Invoking;
 using Neo.Core.Util;
-using Neo.Core.Lock;
 using Neo.Framework;
-using Neo.Framework.Auditing;
-using Neo.Framework.Invoking;
 
 using System.Diagnostics.CodeAnalysis;
 

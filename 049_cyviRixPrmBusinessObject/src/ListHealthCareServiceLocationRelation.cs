@@ -13,7 +13,7 @@ namespace cyviRix.Prm.BusinessObject
 	/// lists.
 	/// </summary>
 	[ExcludeFromCodeCoverage]
-	public class ListHealthCareServiceLocationRelation : Framework.ObjectRelationBase<ListHealthCareServiceLocation>
+	public class ListHealthCareServiceLocationRelation : Neo.Framework.ObjectRelationBase<ListHealthCareServiceLocation>
 	{
 		public ListHealthCareServiceLocationRelation(IEntityObject eo, string aRelation) : base(eo, aRelation)
 		{

@@ -4,7 +4,6 @@ using System.Data;
 using System.Reflection;
 using System.Collections;
 using System.Collections.Generic;
-using Neo.Expressions;
 using Neo.Core;
 using Neo.Framework;
 using Neo.Core.Util;

@@ -3,7 +3,6 @@ using System.Data;
 #endif
 using Neo.Core;
 using Neo.Framework;
-using cyviRix.Prm.Utilities;
 using cyviRix.Prm.BusinessObject.Interfaces;
 
 namespace cyviRix.Prm.BusinessObject

@@ -7,7 +7,6 @@ using System.Collections.Specialized;
 using System.Data;
 using System.Diagnostics.CodeAnalysis;
 using Neo.Core;
-using Neo.Core.NeoException;
 using Neo.Core.Util;
 using Neo.Framework;
 

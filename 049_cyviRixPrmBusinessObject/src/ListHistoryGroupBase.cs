@@ -5,7 +5,6 @@ using System.Xml.Serialization;
 using Neo.Core;
 using Neo.Framework;
 using Neo.Core.Util;
-using Neo.Framework.PostgreSQL;
 using System.ComponentModel;
 
 namespace cyviRix.Prm.BusinessObject {

@@ -7,7 +7,7 @@ using Core = Neo.Core;
 namespace cyviRix.Prm.BusinessObject
 {
 	[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-	public class ListHpiBase : Framework.EntityObject<ListHpi>
+	public class ListHpiBase : Neo.Framework.EntityObject<ListHpi>
 	{
 	
 		private readonly Prm.BusinessObject.CppHpiRelation _CppHpiHpi;
@@ -304,7 +304,7 @@ namespace cyviRix.Prm.BusinessObject
 	/// A typed view of one relation of ListHpi, which gives copies that are read-only or sorted.
 	/// </summary>
 	[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-	public class ListHpiRelation : Framework.ObjectRelationBase<ListHpi>
+	public class ListHpiRelation : Neo.Framework.ObjectRelationBase<ListHpi>
 	{
 	
 		// Constructor
@@ -364,7 +364,7 @@ namespace cyviRix.Prm.BusinessObject
 	/// Typed factory for ListHpi, which only casts the results of the base lookups.
 	/// </summary>
 	[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-    public class ListHpiFactory : Framework.ObjectFactoryTable<ListHpi>
+    public class ListHpiFactory : Neo.Framework.ObjectFactoryTable<ListHpi>
     {
         /// <summary>
         /// Factory method for creating new objects.
@@ -462,7 +462,7 @@ namespace cyviRix.Prm.BusinessObject
 	/// Schema and metadata description of the ListHpi table that the framework uses.
 	/// </summary>
 	[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-	public class ListHpiMap : Framework.EntityMap
+	public class ListHpiMap : Neo.Framework.EntityMap
 	{
 		
 		/// <summary>
@@ -470,7 +470,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		public override Core.IEntityObjectList CreateEntityList(System.Collections.Generic.IEnumerable<Core.IEntityObject> list)
 		{
-			var list2 = new Framework.EntityObjectList<ListHpi>();
+			var list2 = new Neo.Framework.EntityObjectList<ListHpi>();
 			// A null source gives an empty typed list, not null.
 			if( list != null ) list2.AddRange( list );
 			return list2;
@@ -489,7 +489,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		public override Type ObjectTypeList
 		{
-			get { return typeof(Framework.EntityObjectList<ListHpi>); }
+			get { return typeof(Neo.Framework.EntityObjectList<ListHpi>); }
 		}
 		
 		public override string TableName { get {return tablename;} }
@@ -625,7 +625,7 @@ namespace cyviRix.Prm.BusinessObject
 		public override Core.IPkInitializer GetPkInitializer()
 		{
 			// The primary key of a new object comes from a new Guid.
-			return new Framework.NewGuidPkInitializer();
+			return new Neo.Framework.NewGuidPkInitializer();
 		}
 		
 		/// <summary>

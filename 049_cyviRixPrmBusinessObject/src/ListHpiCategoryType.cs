@@ -4,7 +4,6 @@ using System.Data;
 using Neo.Framework;
 using Neo.Core;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.Utilities;
 using cyviRix.Prm.BusinessObject.Interfaces;
 
 namespace cyviRix.Prm.BusinessObject

@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Data;
 using Neo.Core;
 using Neo.Framework;
-using Neo.Framework.Collections;
 
 using System.Diagnostics.CodeAnalysis;
 

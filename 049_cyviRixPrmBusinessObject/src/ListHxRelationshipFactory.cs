@@ -4,7 +4,6 @@ using System;
 using System.Data;
 using Neo.Core;
 using Neo.Framework;
-using Neo.Framework.Collections;
 
 using System.Diagnostics.CodeAnalysis;
 

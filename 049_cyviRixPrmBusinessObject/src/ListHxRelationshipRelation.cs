@@ -6,7 +6,6 @@ using System.Collections;
 using System.Data;
 using Neo.Framework;
 using Neo.Core;
-using Neo.Framework.Collections;
 
 using System.Diagnostics.CodeAnalysis;
 

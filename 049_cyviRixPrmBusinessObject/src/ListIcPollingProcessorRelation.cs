@@ -6,7 +6,6 @@ using System.Diagnostics.CodeAnalysis;
 using Neo.Framework;
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Core.Collections;
 
 namespace cyviRix.Prm.BusinessObject
 {

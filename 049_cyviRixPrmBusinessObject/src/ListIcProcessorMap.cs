@@ -8,7 +8,6 @@ namespace cyviRix.Prm.BusinessObject
 	using Neo.Core;
 	using System.Collections.Generic;
 	using System.Diagnostics.CodeAnalysis;
-	using Neo.Core.Data;
 	using Neo.Core.Util;
 	using Neo.Framework;
 

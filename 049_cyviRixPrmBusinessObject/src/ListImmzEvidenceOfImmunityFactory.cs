@@ -6,8 +6,6 @@ namespace cyviRix.Prm.BusinessObject
 
     using Neo.Core;
     using Neo.Core.Util;
-    using Neo.Data.CommandBuilder;
-    using Neo.Data.SQLCommandBuilder;
     using Neo.Framework;
     using Neo;
     #endregion

@@ -3,7 +3,6 @@ namespace cyviRix.Prm.BusinessObject
     using Neo.Framework;
     using Neo.Core;
     using Neo.Core.Util;
-    using Neo.Core.Parser;
     using System;
     using System.Data;
     using System.Collections;

@@ -1,7 +1,6 @@
 namespace cyviRix.Prm.BusinessObject {
     using System;
 
-    using FrameworkProperty = Neo.Core.Property;
     using Neo.Core;
     using Neo.Framework;
 #pragma warning disable

@@ -2,8 +2,6 @@ namespace cyviRix.Prm.BusinessObject {
   using Neo;
   using Neo.Core;
   using Neo.Core.Util;
-  using Neo.Core.Data;
-  using Neo.Core.Entity;
   using Neo.Framework;
   using System;
   using System.Data;
@@ -13,7 +11,6 @@ namespace cyviRix.Prm.BusinessObject {
   using System.Collections;
   using System.Collections.Specialized;
   using System.Collections.Generic;
-  using cyviRix.Prm.BusinessFramework;
   using cyviRix.Prm.BusinessObject;
 
   /// <summary>

@@ -2,26 +2,13 @@ namespace cyviRix.Prm.BusinessObject {
   using Neo;
   using Neo.Core;
   using Neo.Core.Util;
-  using Neo.Core.Data;
-  using Neo.Core.Entity;
   using Neo.Framework;
   using System;
   using System.Data;
   using System.Data.Common;
   using System.CodeDom.Compiler;
   using System.Diagnostics.CodeAnalysis;
-  using cyviRix.Prm.BusinessFramework;
   using cyviRix.Prm.BusinessObject;
-  using cyviRix.Cfm.BusinessObject;
-  using cyviRix.Dictionary.BusinessObject;
-  using cyviRix.Directory.BusinessObject;
-  using cyviRix.Dno.BusinessObject;
-  using cyviRix.Epg.BusinessFramework;
-  using cyviRix.Epg.BusinessObject;
-  using cyviRix.Eps.BusinessObject;
-  using cyviRix.Mar.BusinessObject;
-  using cyviRix.CtxMgmt.BusinessObject;
-  using cyviRix.Core.BusinessObject;
 
   /// <summary>
   /// Row-backed entity for ListImmzReminderRecall, with typed properties, null handling and

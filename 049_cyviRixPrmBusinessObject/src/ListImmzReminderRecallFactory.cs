@@ -2,13 +2,10 @@ namespace cyviRix.Prm.BusinessObject {
   using Neo;
   using Neo.Core;
   using Neo.Core.Util;
-  using Neo.Core.Data;
-  using Neo.Core.Entity;
   using Neo.Framework;
   using System;
   using System.CodeDom.Compiler;
   using System.Diagnostics.CodeAnalysis;
-  using cyviRix.Prm.BusinessFramework;
   using cyviRix.Prm.BusinessObject;
 
   /// <summary>

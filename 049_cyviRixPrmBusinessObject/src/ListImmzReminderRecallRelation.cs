@@ -2,15 +2,12 @@ namespace cyviRix.Prm.BusinessObject {
   using Neo;
   using Neo.Core;
   using Neo.Core.Util;
-  using Neo.Core.Data;
-  using Neo.Core.Entity;
   using Neo.Framework;
   using System.Data;
   using System.CodeDom.Compiler;
   using System.Collections;
   using System.Collections.Generic;
   using System.Diagnostics.CodeAnalysis;
-  using cyviRix.Prm.BusinessFramework;
   using cyviRix.Prm.BusinessObject;
 
   /// <summary>

@@ -1,7 +1,6 @@
 namespace cyviRix.Prm.BusinessObject {
 using System;
 using Neo.Core;
-using Neo.Framework.VB;
 
 /// <summary>
 /// Typed wrapper over one relation of an entity, such as the partner on the far side of one of the

@@ -6,7 +6,6 @@ using System.Diagnostics.CodeAnalysis;
 using Neo;
 using Neo.Core;
 using Neo.Framework;
-using Neo.Framework.Collections;
 
 namespace cyviRix.Prm.BusinessObject
 {

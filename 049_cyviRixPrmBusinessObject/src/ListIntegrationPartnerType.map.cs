@@ -9,10 +9,7 @@ namespace cyviRix.Prm.BusinessObject
 	using System.Collections.Specialized;
 	using Neo.Core;
 	using Neo.Core.Util;
-	using Neo.Core.Extensions;	
-	using Neo.Core.Identities;
 	using Neo.Framework;	
-	using Neo.Services.Mappings.cyviRixDatabaseMap;
 
 	[ExcludeFromCodeCoverage]
 	public class ListIntegrationPartnerTypeMap : EntityMap

@@ -16,11 +16,8 @@ using System.Collections.Specialized;
 using System.Xml.Serialization;
 using System.Xml.Schema;
 using Neo.Core;
-using Neo.Core.DataTypes;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Framework.DataTypes;
-using Neo.Framework.Util;
 using cyviRix.Prm.BusinessObject;
 using System.Diagnostics.CodeAnalysis;
 

@@ -4,7 +4,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Diagnostics.CodeAnalysis;
-using cyviRix.Prm.FrameworkInterfaces;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;

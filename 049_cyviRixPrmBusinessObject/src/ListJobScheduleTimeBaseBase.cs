@@ -1,9 +1,7 @@
 using System;
 using System.Data;
 using System.Diagnostics.CodeAnalysis;
-using cyviRix.Prm.FrameworkInterfaces;
 using System.Reflection;
-using Neo.Data;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;

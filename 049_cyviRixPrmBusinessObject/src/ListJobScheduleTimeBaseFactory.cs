@@ -1,6 +1,5 @@
 using System;
 using System.Diagnostics.CodeAnalysis;
-using cyviRix.Prm.FrameworkInterfaces;
 using Neo.Core;
 using Neo.Framework;
 

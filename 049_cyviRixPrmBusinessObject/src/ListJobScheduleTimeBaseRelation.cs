@@ -1,6 +1,5 @@
 using System.Data;
 using System.Diagnostics.CodeAnalysis;
-using cyviRix.Prm.FrameworkInterfaces;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;

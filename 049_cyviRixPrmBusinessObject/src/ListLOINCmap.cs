@@ -6,7 +6,6 @@ using System.Data;
 using Neo.Framework;
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Framework.Interfaces;
 using System.Diagnostics.CodeAnalysis;
 
 namespace cyviRix.Prm.BusinessObject
@@ -72,7 +71,7 @@ namespace cyviRix.Prm.BusinessObject
 			get { return largeProperties; }
 		}
 		/// <summary>
-		/// A Dictionary containing the maps for object property names to local Types. The Type must be a sub class of Framework.EntityObject
+		/// A Dictionary containing the maps for object property names to local Types. The Type must be a sub class of Neo.Framework.EntityObject
 		/// </summary>
 		public override IDictionary<object, Type> ClassMaps
 		{

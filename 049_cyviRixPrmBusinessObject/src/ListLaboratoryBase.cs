@@ -4,7 +4,6 @@ using System.Data;
 using System.Windows.Forms;
 using Neo.Framework;
 using Neo.Core;
-using Neo.Utility;
 using System.Diagnostics.CodeAnalysis;
 using Converter = System.Convert;
 

@@ -9,9 +9,6 @@ using System.Collections.Generic;
 
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Framework.SqlServer;
-using Neo.Framework.MySql;
-using Neo.Framework.SqlServerCe;
 using Neo.Framework;
 
 namespace cyviRix.Prm.BusinessObject

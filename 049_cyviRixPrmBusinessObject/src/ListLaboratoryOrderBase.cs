@@ -2,10 +2,8 @@ using System;
 using System.Data;
 using System.Diagnostics.Contracts;
 using System.Xml.Serialization;
-using Neo.Attributes;
 using Neo.Core;
 using Neo.Framework;
-using Neo.Framework.Templates;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -10,7 +10,6 @@ namespace cyviRix.Prm.BusinessObject
     using Neo.Core;
     using Neo.Core.Util;
     using Neo.Framework;
-    using Neo.Framework.DatabaseSupport;
 
     /// <summary>
     /// Describes the ListLaboratoryOrder table to the mapping layer: its columns, key, types,

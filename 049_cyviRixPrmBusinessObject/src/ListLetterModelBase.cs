@@ -4,11 +4,7 @@ using Neo.Core.Util;
 using Neo.Core;
 using Neo.Framework;
 using cyviRix.Framework;
-using cyviRix.Imi.BusinessObject;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Vts.BusinessObject;
-using cyviRix.Vrm.BusinessObject;
-using cyviRix.Reporting.SSRS.BusinessObject;
 namespace cyviRix.Prm.BusinessObject
 {
 	[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]

@@ -7,7 +7,6 @@ namespace cyviRix.Prm.BusinessObject
     using Neo;
     using Neo.Core;
     using Neo.Framework;
-    using Neo.Framework.Serialization;
     
     /// <summary>
     /// Entity wrapper over one DataRow of the macro table. Every row read or write goes through the

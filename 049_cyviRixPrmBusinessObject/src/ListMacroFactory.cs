@@ -5,7 +5,6 @@ namespace cyviRix.Prm.BusinessObject
     using Neo;
     using Neo.Core;
     using Neo.Framework;
-    using Neo.Framework.Serialization;
     
     /// <summary>
     /// Typed entry point for creating, finding and reloading ListMacro rows, keyed by a single Guid

@@ -8,11 +8,7 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Core.Data;
-using Neo.Core.Meta;
 using Neo.Framework;
-using Neo.Framework.Persistence;
-using Neo.Framework.Expressions;
 namespace cyviRix.Prm.BusinessObject
 {
 	/// <summary>

@@ -6,7 +6,6 @@ namespace cyviRix.Prm.BusinessObject
     using Neo;
     using Neo.Core;
     using Neo.Framework;
-    using Neo.Framework.Serialization;
     
     /// <summary>
     /// Typed collection for a relation whose target entity is ListMacro.

@@ -3,7 +3,6 @@ using System.Data;
 #endif
 using Neo.Framework;
 using Neo.Core;
-using cyviRix.Prm.Utilities;
 
 namespace cyviRix.Prm.BusinessObject
 {

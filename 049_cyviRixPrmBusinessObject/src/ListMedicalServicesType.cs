@@ -3,7 +3,6 @@ using System.Data;
 #endif
 using Neo.Framework;
 using Neo.Core;
-using cyviRix.Prm.Utilities;
 using cyviRix.Prm.BusinessObject.Interfaces;
 
 namespace cyviRix.Prm.BusinessObject

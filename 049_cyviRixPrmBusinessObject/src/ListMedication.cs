@@ -11,7 +11,7 @@ namespace cyviRix.Prm.BusinessObject
     /// <summary>
     /// Class object for Medication List Table (Codes).  This table is also known as the Lexi DB.
     /// </summary>
-    public class ListMedication : ListMedicationBase
+    public partial class ListMedication : ListMedicationBase
     {
         protected internal ListMedication(DataRow aRow, ObjectContext aContext) : base(aRow, aContext)
         {

@@ -6,7 +6,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Collections.Generic;
 using Neo.Framework;
 using Neo.Core;
-using Neo.Core.Attributes;
 using Neo.Core.Util;
 namespace cyviRix.Prm.BusinessObject
 {

@@ -6,7 +6,6 @@ namespace cyviRix.Prm.BusinessObject
   using Neo.Core.Util;
   using Neo.Core;
   using Neo.Framework;
-  using Neo.Framework.Exceptions;
     
   [ExcludeFromCodeCoverage]
   public class ListMedicationBase : Neo.Framework.EntityObject<ListMedication>

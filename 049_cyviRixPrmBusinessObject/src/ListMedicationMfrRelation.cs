@@ -2,6 +2,7 @@ using System.Collections;
 using System.Diagnostics.CodeAnalysis;
 using Neo.Core;
 using Neo.Framework;
+using System.Data;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -2,8 +2,6 @@ using System;
 using System.Data;
 using Neo.Framework;
 using Neo.Core;
-using Neo.Core.Extensions;
-using Neo.Core.Attributes;
 using Neo.Core.Util;
 using System.Diagnostics.CodeAnalysis;
 using System.ComponentModel;

@@ -1,7 +1,6 @@
 using System;
 using Neo.Framework;
 using Neo.Core;
-using Neo.Core.Attributes;
 using System.Diagnostics.CodeAnalysis;
 namespace cyviRix.Prm.BusinessObject
 {

@@ -3,7 +3,6 @@ using System.Data;
 using System.Diagnostics.CodeAnalysis;
 using Neo.Framework;
 using Neo.Core;
-using Neo.Core.Attributes;
 using Neo.Core.Util;
 namespace cyviRix.Prm.BusinessObject
 {

@@ -9,8 +9,6 @@ namespace cyviRix.Prm.BusinessObject {
     using Neo.Core;
     using Neo.Core.Util;
     using Neo.Framework;
-    using Neo.Framework.Database;
-    using DBUtils = Neo.Framework.Database.DatabaseUtils;
 
     /// <summary>
     /// Typed factory for ListMedicationStateScheduled that narrows the base results to typed lists.

@@ -14,14 +14,11 @@ namespace cyviRix.Prm.BusinessObject
 	/// <para><summary>Contains status values that describe the Medication for example Active, Suspended, Obsolete etc.</summary></para>
 	public partial class ListMedicationStatus : ListMedicationStatusBase
     {
-   		public ListMedicationStatus(DataRow aRow, ObjectContext aContext):base(aRow, aContext)
-		{
-		}
 
 		/// <summary>
 		/// String.Format turns a null Name into an empty string, so StringValue is never null.
 		/// </summary>
-		public override string StringValue {
+		public string StringValue {
 			get { return String.Format("{0}",Name);}
 		}
 	}

@@ -1,9 +1,7 @@
 using System;
 using System.Data;
 using Neo.Core;
-using Neo.Core.Attributes;
 using Neo.Framework;
-using Neo.Framework.Commands;
 using System.Diagnostics.CodeAnalysis;
 
 namespace cyviRix.Prm.BusinessObject

@@ -4,7 +4,6 @@ using System.Diagnostics.CodeAnalysis;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Recorder.Logging;
 
 namespace cyviRix.Prm.BusinessObject {
     [ExcludeFromCodeCoverage]

@@ -6,7 +6,6 @@ using System.Data;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Recorder.Logging;
 using System.Diagnostics.CodeAnalysis;
 
 namespace cyviRix.Prm.BusinessObject

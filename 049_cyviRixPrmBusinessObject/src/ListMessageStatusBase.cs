@@ -3,11 +3,7 @@ using System.Data;
 
 using Neo.Core;
 using Neo.Framework;
-using Neo.Util;
-using Neo.Util.Generic;
-using Neo.Util.Generic.Collections;
 using Neo.Core.Util;
-using Neo.Framework.Util;
 
 // Type mappings between CSBO and .NET types
 //	CSBO<->dotNET<->SQL

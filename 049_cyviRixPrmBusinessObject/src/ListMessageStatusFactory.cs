@@ -2,7 +2,6 @@ using System;
 
 using Neo.Framework;
 using Neo.Core;
-using Neo.Util.Generic.Collections;
 
 namespace cyviRix.Prm.BusinessObject
 {

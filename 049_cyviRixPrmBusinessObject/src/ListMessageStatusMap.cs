@@ -6,9 +6,6 @@ using System.Collections.Specialized;
 
 using Neo.Core;
 using Neo.Framework;
-using Neo.Util;
-using Neo.Util.Generic;
-using Neo.Util.Generic.Collections;
 using Neo.Core.Util;
 
 namespace cyviRix.Prm.BusinessObject

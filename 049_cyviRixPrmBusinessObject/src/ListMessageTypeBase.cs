@@ -1,4 +1,3 @@
-using cyviRix.Core.Framework;
 using Neo.Core.Util;
 using Neo.Framework;
 using System;

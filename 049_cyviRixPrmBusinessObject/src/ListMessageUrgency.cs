@@ -61,7 +61,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			// Inactive urgencies are excluded; an empty active set gives -1, which
 			// SetToLowestUrgency maps to 1.
-			if (aContext.IsLoaded(typeof(ListMessageUrgency)))
+			if (aContext.IsMarkedAsLoaded(typeof(ListMessageUrgency)))
 			{
 				ListMessageUrgencyFactory factory = new ListMessageUrgencyFactory(aContext);
 				IEntityObjectList<ListMessageUrgency> list = factory.Find("Inactive = {0}", false);
@@ -135,7 +135,7 @@ namespace cyviRix.Prm.BusinessObject
 			get
 			{
 				// Color holds a packed ARGB int; alpha is dropped in the output.
-				Color col = Color.FromArgb(Color);
+				Color col = System.Drawing.Color.FromArgb(Color);
 
 				string HexRed = col.R.ToString("X");
 				string HexGreen = col.G.ToString("X");
@@ -176,7 +176,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
 					// Clears the previous default before setting this one, keeping at most one
 					// default; the cached uid may point to a stale row.
-					ListMessageUrgency defaultUrgency = (ListMessageUrgency) Context.GetObjectFromTable(DefaultMessageUrgencyUid(Context), ObjectContext.LoadRules.Preferred);
+					ListMessageUrgency defaultUrgency = Context.GetObjectFromTable<ListMessageUrgency>(DefaultMessageUrgencyUid(Context), ObjectContext.LoadRules.Preferred);
 					if (defaultUrgency != null && defaultUrgency.MessageUrgencyUid != MessageUrgencyUid)//Insures there is only one default
 					{
 						defaultUrgency.IsDefault = false;

@@ -1,9 +1,7 @@
 using System;
 using System.Diagnostics.CodeAnalysis;
 using Neo.Core;
-using Neo.Core.Query;
 using Neo.Framework;
-using Neo.Framework.Value;
 using log4net;
 
 namespace cyviRix.Prm.BusinessObject

@@ -2,10 +2,8 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using Neo.Core;
-using Neo.Core.Query;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Framework.Value;
 using System.Data;
 
 namespace cyviRix.Prm.BusinessObject

@@ -7,7 +7,6 @@ using System.Collections.Specialized;
 using System.Data;
 using Neo.Framework;
 using Neo.Core;
-using Neo.ApplicationFramework.Interfaces;
 
 #endregion
 

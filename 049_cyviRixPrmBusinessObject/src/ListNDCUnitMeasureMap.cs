@@ -8,7 +8,6 @@ using Neo.Core;
 using Neo.Framework;
 using Neo.Core.Util;
 using System.Data;
-using LC = Neo.Framework.LocalizationProxy;
 
 namespace cyviRix.Prm.BusinessObject {
 

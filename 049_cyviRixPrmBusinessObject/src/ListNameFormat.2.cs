@@ -1,7 +1,6 @@
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Framework.Reporting;
 
 namespace cyviRix.Prm.BusinessObject
 {

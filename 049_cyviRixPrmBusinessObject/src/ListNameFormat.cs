@@ -3,7 +3,7 @@ using Neo.Core;
 
 namespace cyviRix.Prm.BusinessObject
 {
-	public class ListNameFormat : ListNameFormatBase
+	public partial class ListNameFormat : ListNameFormatBase
 	{
 		protected internal ListNameFormat(DataRow aRow, ObjectContext aContext) : base(aRow, aContext) { }
 	}

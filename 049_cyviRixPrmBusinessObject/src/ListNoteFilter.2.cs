@@ -1,9 +1,6 @@
 using Neo;
-using Neo.ApplicationFramework.Interfaces;
 using Neo.Core;
-using Neo.Core.Properties;
 using Neo.Framework;
-using Neo.Framework.Properties;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -44,10 +44,10 @@ namespace cyviRix.Prm.BusinessObject
 		public virtual ObservationTypeIDs? ObservationTypeIDNull { 
 			// The raw row is read so that a DBNull column gives null instead of a default enum
 			// value. The typed getter is called only once the column is known to hold a value.
-			get { return PerformUsingReadLock(() => { object value = Row["ObservationTypeID"]; return (value==DBNull.Value)? ((ObservationTypeIDs?)null) : ObservationTypeID; }); } 
+			get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { object value = Row["ObservationTypeID"]; return (value==DBNull.Value)? ((ObservationTypeIDs?)null) : ObservationTypeID; }); } 
 			// Null clears the column to DBNull directly. Any other value goes through the typed
 			// setter, so it still takes the same lock and change path as ObservationTypeID.
-			set { PerformUsingWriteLock(() => { if (value == null) Row["ObservationTypeID"] = DBNull.Value; else ObservationTypeID = value.Value; }); } 
+			set { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { if (value == null) Row["ObservationTypeID"] = DBNull.Value; else ObservationTypeID = value.Value; }); } 
 		}
 		public virtual string Name { 
 			get { return GetRowValue<string>("Name", true); } 
@@ -106,7 +106,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		public virtual ListAttachmentType AttachmentType { 
 			get {
-				object fKey = PerformUsingReadLock(() => Row["AttachmentTypeUid"]);
+				object fKey = Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => Row["AttachmentTypeUid"]);
 				return (fKey == DBNull.Value) ? null : (ListAttachmentType)GetRelatedObject("ListAttachmentType", fKey); }
 			set { SetRelatedObject(value, "AttachmentTypeUid", "AttachmentTypeUid"); }
 		}
@@ -117,7 +117,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		public virtual ListAttachmentType AttachmentTypePreferred {
 			get {
-				return PerformUsingReadLock(() => {
+				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
 				var fKeyValue = Row["AttachmentTypeUid"];
 				return (fKeyValue != DBNull.Value) ? Context.GetObjectFromTable<ListAttachmentType>(fKeyValue, ObjectContext.LoadRules.Preferred) : null; });
 			}
@@ -126,7 +126,7 @@ namespace cyviRix.Prm.BusinessObject
 
 		public virtual ListLaboratoryOrder LaboratoryOrder { 
 			get {
-				object fKey = PerformUsingReadLock(() => Row["LaboratoryOrderUid"]);
+				object fKey = Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => Row["LaboratoryOrderUid"]);
 				return (fKey == DBNull.Value) ? null : (ListLaboratoryOrder)GetRelatedObject("ListLaboratoryOrder", fKey); }
 			set { SetRelatedObject(value, "LaboratoryOrderUid", "LaboratoryOrderUid"); }
 		}
@@ -137,7 +137,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		public virtual ListLaboratoryOrder LaboratoryOrderPreferred {
 			get {
-				return PerformUsingReadLock(() => {
+				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
 				var fKeyValue = Row["LaboratoryOrderUid"];
 				return (fKeyValue != DBNull.Value) ? Context.GetObjectFromTable<ListLaboratoryOrder>(fKeyValue, ObjectContext.LoadRules.Preferred) : null; });
 			}
@@ -146,7 +146,7 @@ namespace cyviRix.Prm.BusinessObject
 
 		public virtual ListLOINC LOINC { 
 			get {
-				object fKey = PerformUsingReadLock(() => Row["LOINCUid"]);
+				object fKey = Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => Row["LOINCUid"]);
 				return (fKey == DBNull.Value) ? null : (ListLOINC)GetRelatedObject("ListLOINC", fKey); }
 			set { SetRelatedObject(value, "LOINCUid", "LOINCUid"); }
 		}
@@ -156,7 +156,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		public virtual ListLOINC LOINCPreferred {
 			get {
-				return PerformUsingReadLock(() => {
+				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
 				var fKeyValue = Row["LOINCUid"];
 				return (fKeyValue != DBNull.Value) ? Context.GetObjectFromTable<ListLOINC>(fKeyValue, ObjectContext.LoadRules.Preferred) : null; });
 			}
@@ -245,7 +245,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		public override bool IsDBNullValue(string propName)
 		{
-			return PerformUsingReadLock(() => {
+			return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
 			switch (propName)
 			{
 				case "ObservationUid": return Row["ObservationUid"] == DBNull.Value;
@@ -324,25 +324,25 @@ namespace cyviRix.Prm.BusinessObject
 					// Guid columns have no DBNull branch. Null becomes Guid.Empty and is stored as
 					// that value, so SetProperty can never clear these columns back to DBNull.
 					case "ObservationUid": ObservationUid = (System.Guid)Convert.ChangeType(value ?? Guid.Empty, typeof(System.Guid)); break;
-					case "ExternalID": if (value == null) PerformUsingWriteLock(() => Row["ExternalID"] = DBNull.Value); else ExternalID = (string)Convert.ChangeType(value, typeof(string)); break;
-					case "Inactive": if (value == null) PerformUsingWriteLock(() => Row["Inactive"] = DBNull.Value); else Inactive = (bool)Convert.ChangeType(value, typeof(bool)); break;
+					case "ExternalID": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["ExternalID"] = DBNull.Value); else ExternalID = (string)Convert.ChangeType(value, typeof(string)); break;
+					case "Inactive": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Inactive"] = DBNull.Value); else Inactive = (bool)Convert.ChangeType(value, typeof(bool)); break;
 					// The value is converted through Int16, which is the enum's underlying type,
 					// because Convert.ChangeType cannot target an enum type directly. A number
 					// outside the declared members is accepted as it is, with no range check.
-					case "ObservationTypeID": if (value == null) PerformUsingWriteLock(() => Row["ObservationTypeID"] = DBNull.Value); else ObservationTypeID = (ObservationTypeIDs)Convert.ChangeType(value, typeof(Int16)); break;
-					case "Name": if (value == null) PerformUsingWriteLock(() => Row["Name"] = DBNull.Value); else Name = (string)Convert.ChangeType(value, typeof(string)); break;
-					case "Notes": if (value == null) PerformUsingWriteLock(() => Row["Notes"] = DBNull.Value); else Notes = (string)Convert.ChangeType(value, typeof(string)); break;
-					case "LaboratoryUnitCode": if (value == null) PerformUsingWriteLock(() => Row["LaboratoryUnitCode"] = DBNull.Value); else LaboratoryUnitCode = (string)Convert.ChangeType(value, typeof(string)); break;
+					case "ObservationTypeID": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["ObservationTypeID"] = DBNull.Value); else ObservationTypeID = (ObservationTypeIDs)Convert.ChangeType(value, typeof(Int16)); break;
+					case "Name": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Name"] = DBNull.Value); else Name = (string)Convert.ChangeType(value, typeof(string)); break;
+					case "Notes": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Notes"] = DBNull.Value); else Notes = (string)Convert.ChangeType(value, typeof(string)); break;
+					case "LaboratoryUnitCode": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LaboratoryUnitCode"] = DBNull.Value); else LaboratoryUnitCode = (string)Convert.ChangeType(value, typeof(string)); break;
 					case "LOINCUid": LOINCUid = (System.Guid)Convert.ChangeType(value ?? Guid.Empty, typeof(System.Guid)); break;
 					case "LaboratoryOrderUid": LaboratoryOrderUid = (System.Guid)Convert.ChangeType(value ?? Guid.Empty, typeof(System.Guid)); break;
 					case "AttachmentTypeUid": AttachmentTypeUid = (System.Guid)Convert.ChangeType(value ?? Guid.Empty, typeof(System.Guid)); break;
-					case "UserDefined": if (value == null) PerformUsingWriteLock(() => Row["UserDefined"] = DBNull.Value); else UserDefined = (Int16)Convert.ChangeType(value, typeof(Int16)); break;
-					case "LicenseCode": if (value == null) PerformUsingWriteLock(() => Row["LicenseCode"] = DBNull.Value); else LicenseCode = (string)Convert.ChangeType(value, typeof(string)); break;
+					case "UserDefined": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["UserDefined"] = DBNull.Value); else UserDefined = (Int16)Convert.ChangeType(value, typeof(Int16)); break;
+					case "LicenseCode": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LicenseCode"] = DBNull.Value); else LicenseCode = (string)Convert.ChangeType(value, typeof(string)); break;
 					case "LastModifiedByUid": LastModifiedByUid = (System.Guid)Convert.ChangeType(value ?? Guid.Empty, typeof(System.Guid)); break;
 					// The value is converted to UTC here and the property setter converts it
 					// again. An input of Unspecified or Local kind gets the offset applied once
 					// here, and a value that is already UTC is left unchanged by ToUniversalTime.
-					case "LastModifiedDate": if (value == null) PerformUsingWriteLock(() => Row["LastModifiedDate"] = DBNull.Value); else LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); break;
+					case "LastModifiedDate": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); else LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); break;
                     default:
                         base.SetProperty (propName,value);
                         break;

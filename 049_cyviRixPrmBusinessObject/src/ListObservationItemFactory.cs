@@ -2,8 +2,6 @@ using System;
 using System.Diagnostics.CodeAnalysis;
 using Neo.Core;
 using Neo.Framework;
-using Neo.Core.ClientServer;
-using Neo.Framework.Util;
 namespace cyviRix.Prm.BusinessObject
 {
 	/// <summary>

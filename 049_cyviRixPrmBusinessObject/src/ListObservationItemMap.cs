@@ -9,8 +9,6 @@ using System.Collections.Generic;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Core.ClientServer;
-using Neo.Framework.Util;
 namespace cyviRix.Prm.BusinessObject
 {
     /// <summary>

@@ -3,8 +3,6 @@ using System.Collections;
 using System.Data;
 using Neo.Core;
 using Neo.Framework;
-using Neo.Core.ClientServer;
-using Neo.Framework.Util;
 namespace cyviRix.Prm.BusinessObject
 {
 	/// <summary>

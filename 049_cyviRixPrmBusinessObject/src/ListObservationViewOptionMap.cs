@@ -7,7 +7,6 @@ using System.Diagnostics.CodeAnalysis;
 
 using Neo.Framework;
 using Neo.Core;
-using Neo.Core.Query;
 using Neo.Core.Util;
 
 namespace cyviRix.Prm.BusinessObject

@@ -4,7 +4,6 @@ using System.Diagnostics.CodeAnalysis;
 using Neo.Core;
 using Neo.Framework;
 
-using emap = Neo.Applications.EntityMap;
 
 namespace cyviRix.Prm.BusinessObject {
   /// <summary>

@@ -5,8 +5,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Collections.Specialized;
 using Neo.Core;
-using Neo.Core.Caching;
-using Neo.Core.Configuration;
 using Neo.Core.Util;
 
 namespace cyviRix.Prm.BusinessObject {

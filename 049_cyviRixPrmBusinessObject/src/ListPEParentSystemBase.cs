@@ -1,11 +1,8 @@
 using System;
 using System.Data;
 using Neo.Core;
-using Neo.Core.Caching;
-using Neo.Core.Configuration;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Framework.Base;
 namespace cyviRix.Prm.BusinessObject {
 	[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
 	public partial class ListPEParentSystemBase : Neo.Framework.EntityObject<ListPEParentSystem> {

@@ -2,7 +2,6 @@ using System;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Core.Caching;
 namespace cyviRix.Prm.BusinessObject {
 	[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
 	public partial class ListPEParentSystemFactory : ObjectFactoryTable<ListPEParentSystem> {

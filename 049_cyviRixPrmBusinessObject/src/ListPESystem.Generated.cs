@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Framework.Exceptions;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -54,7 +54,7 @@ namespace cyviRix.Prm.BusinessObject
                 }
                 // The new template's uid must already be set here, because the children are keyed
                 // to it.
-                RelPETemplateParentSystem.Copy(newTemplate.PETemplateUid, clinicCenterUid, Guid.Empty, false, true, copyOverride);
+                RelPETemplateParentSystem.Copy<IKdbRel>(newTemplate.PETemplateUid, clinicCenterUid, Guid.Empty, false, true, copyOverride);
                 if (StatusChanged != null)
                 {
                     RelPETemplateParentSystem.StatusChanged -= parentSystem_StatusChanged;

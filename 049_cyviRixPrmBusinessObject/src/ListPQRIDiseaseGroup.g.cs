@@ -8,9 +8,7 @@ using System.Linq;
 
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Core.XmlBinding;
 using Neo.Framework;
-using Neo.Framework.Util;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -6,7 +6,6 @@ using System.Data;
 using Neo.Framework;
 using Neo.Core;
 using Neo.Core.Util;
-using cyviRix.Core;
 using cyviRix.Prm.BusinessObject;
 
 namespace cyviRix.Prm.BusinessObject

@@ -3,7 +3,6 @@ using Neo.Core;
 using System;
 using System.Data;
 using System.Diagnostics.CodeAnalysis;
-using Neo.ApplicationFramework.Common;
 
 namespace cyviRix.Prm.BusinessObject
 {

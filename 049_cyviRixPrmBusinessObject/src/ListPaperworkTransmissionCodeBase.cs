@@ -1,5 +1,4 @@
 using Neo.Core;
-using Neo.Core.Attribute;
 using System;
 using System.Data;
 using Neo.Framework;

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Data;
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Core.Attribute;
 using Neo.Framework;
 
 namespace cyviRix.Prm.BusinessObject

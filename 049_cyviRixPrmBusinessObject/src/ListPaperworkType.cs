@@ -3,7 +3,7 @@ using Neo.Core;
 
 namespace cyviRix.Prm.BusinessObject
 {
-	public class ListPaperworkType : ListPaperworkTypeBase
+	public partial class ListPaperworkType : ListPaperworkTypeBase
 	{
 		protected internal ListPaperworkType(DataRow aRow, ObjectContext aContext) : base(aRow, aContext) { }
 	}

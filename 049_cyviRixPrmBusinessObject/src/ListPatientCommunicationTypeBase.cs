@@ -20,7 +20,7 @@ namespace cyviRix.Prm.BusinessObject
                 return;
             // A write lock keyed by table name serialises these row writes with other objects
             // sharing the same DataTable.
-            this.Context.EntityObjectLock.PerformUsingWriteLock(ListPatientCommunicationTypeBase.emap.TableName, (Action) (() =>
+            this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, (Action) (() =>
             {
                 // Each default is applied only where the column is still DBNull, so values set
                 // before construction are kept.
@@ -149,7 +149,7 @@ namespace cyviRix.Prm.BusinessObject
         /// </summary>
         public override bool IsDBNullValue(string propName)
         {
-            return this.Context.EntityObjectLock.PerformUsingReadLock<bool>(ListPatientCommunicationTypeBase.emap.TableName, (Func<bool>) (() =>
+            return this.Context.EntityObjectLock.PerformUsingReadLock<bool>(emap.TableName, (Func<bool>) (() =>
             {
                 if (propName == "PatientCommunicationTypeUid")
                     return this.Row["PatientCommunicationTypeUid"] == DBNull.Value;
@@ -243,7 +243,7 @@ namespace cyviRix.Prm.BusinessObject
                     // typed setter.
                     if (value == null)
                     {
-                        this.Context.EntityObjectLock.PerformUsingWriteLock<object>(ListPatientCommunicationTypeBase.emap.TableName, (Func<object>) (() =>
+                        this.Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, (Func<object>) (() =>
                         {
                             object obj = (object) DBNull.Value;
                             this.Row["ExternalID"] = obj;
@@ -259,7 +259,7 @@ namespace cyviRix.Prm.BusinessObject
                 case "Inactive":
                     if (value == null)
                     {
-                        this.Context.EntityObjectLock.PerformUsingWriteLock<object>(ListPatientCommunicationTypeBase.emap.TableName, (Func<object>) (() =>
+                        this.Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, (Func<object>) (() =>
                         {
                             object obj = (object) DBNull.Value;
                             this.Row["Inactive"] = obj;
@@ -275,7 +275,7 @@ namespace cyviRix.Prm.BusinessObject
                 case "Name":
                     if (value == null)
                     {
-                        this.Context.EntityObjectLock.PerformUsingWriteLock<object>(ListPatientCommunicationTypeBase.emap.TableName, (Func<object>) (() =>
+                        this.Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, (Func<object>) (() =>
                         {
                             object obj = (object) DBNull.Value;
                             this.Row["Name"] = obj;
@@ -291,7 +291,7 @@ namespace cyviRix.Prm.BusinessObject
                 case "Notes":
                     if (value == null)
                     {
-                        this.Context.EntityObjectLock.PerformUsingWriteLock<object>(ListPatientCommunicationTypeBase.emap.TableName, (Func<object>) (() =>
+                        this.Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, (Func<object>) (() =>
                         {
                             object obj = (object) DBNull.Value;
                             this.Row["Notes"] = obj;
@@ -307,7 +307,7 @@ namespace cyviRix.Prm.BusinessObject
                 case "LastModifiedDate":
                     if (value == null)
                     {
-                        this.Context.EntityObjectLock.PerformUsingWriteLock<object>(ListPatientCommunicationTypeBase.emap.TableName, (Func<object>) (() =>
+                        this.Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, (Func<object>) (() =>
                         {
                             object obj = (object) DBNull.Value;
                             this.Row["LastModifiedDate"] = obj;
@@ -328,7 +328,7 @@ namespace cyviRix.Prm.BusinessObject
                 case "UserDefined":
                     if (value == null)
                     {
-                        this.Context.EntityObjectLock.PerformUsingWriteLock<object>(ListPatientCommunicationTypeBase.emap.TableName, (Func<object>) (() =>
+                        this.Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, (Func<object>) (() =>
                         {
                             object obj = (object) DBNull.Value;
                             this.Row["UserDefined"] = obj;

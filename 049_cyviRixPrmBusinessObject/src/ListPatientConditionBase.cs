@@ -7,12 +7,7 @@ using Neo;
 using Neo.Core.Util;
 using Neo.Framework;
 using log4net;
-using Neo.Framework.Query;
-using Neo.Security;
-using Neo.Framework.Security;
 using System.Resources;
-using Neo.Framework.Exceptions;
-using Neo.Core.Logging;
 namespace cyviRix.Prm.BusinessObject
 {
 /// <summary>

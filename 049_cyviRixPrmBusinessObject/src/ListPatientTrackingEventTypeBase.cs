@@ -10,7 +10,7 @@ namespace cyviRix.Prm.BusinessObject
 	/// Represents a record in the ListPatientTrackingEventType table.
 	/// </summary>
 	[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-	public class ListPatientTrackingEventTypeBase : Framework.EntityObject<ListPatientTrackingEventType>
+	public class ListPatientTrackingEventTypeBase : Neo.Framework.EntityObject<ListPatientTrackingEventType>
 	{
 		private readonly PatientTrackingEventRelation _PatientTrackingEventPatientTrackingEventType;
 

@@ -8,7 +8,7 @@ namespace cyviRix.Prm.BusinessObject
 	/// Provides a way to construct object instances associated with the ListPatientTrackingEventType table.
 	/// </summary>
 	[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-	public class ListPatientTrackingEventTypeFactory : Framework.ObjectFactoryTable<ListPatientTrackingEventType>
+	public class ListPatientTrackingEventTypeFactory : Neo.Framework.ObjectFactoryTable<ListPatientTrackingEventType>
 	{
 		/// <summary>
 		/// Constructs a new ListPatientTrackingEventTypeFactory object.

@@ -13,7 +13,7 @@ namespace cyviRix.Prm.BusinessObject
 	/// Metadata about the ListPatientTrackingEventType table.
 	/// </summary>
 	[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-	public class ListPatientTrackingEventTypeMap : Framework.EntityMap
+	public class ListPatientTrackingEventTypeMap : Neo.Framework.EntityMap
 	{
 		private static readonly string[] pkcolumns = new string[] {"PatientTrackingEventTypeUid"};
 		/// <summary>
@@ -34,7 +34,7 @@ namespace cyviRix.Prm.BusinessObject
 
 		public override IEntityObjectList CreateEntityList(IEnumerable<IEntityObject> list)
 		{
-			Framework.EntityObjectList<ListPatientTrackingEventType> entityList = new Framework.EntityObjectList<ListPatientTrackingEventType>();
+			Neo.Framework.EntityObjectList<ListPatientTrackingEventType> entityList = new Neo.Framework.EntityObjectList<ListPatientTrackingEventType>();
 			// A null source list gives an empty list instead of an exception.
 			if (list != null)
 				entityList.AddRange(list);
@@ -42,7 +42,7 @@ namespace cyviRix.Prm.BusinessObject
 		}
 
 		public override System.Type ObjectType { get { return typeof(ListPatientTrackingEventType); } }
-		public override System.Type ObjectTypeList { get { return typeof(Framework.EntityObjectList<ListPatientTrackingEventType>); } }
+		public override System.Type ObjectTypeList { get { return typeof(Neo.Framework.EntityObjectList<ListPatientTrackingEventType>); } }
 		public override string TableName { get { return @"ListPatientTrackingEventType"; } }
 		public override string[] PrimaryKeyColumns { get { return pkcolumns; } }
 		public override string[] Columns { get { return columns; } }
@@ -74,7 +74,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// <summary>
 		/// New objects receive a fresh Guid as their key.
 		/// </summary>
-		public override IPkInitializer GetPkInitializer() { return new Framework.NewGuidPkInitializer(); }
+		public override IPkInitializer GetPkInitializer() { return new Neo.Framework.NewGuidPkInitializer(); }
 		
 		protected override void WriteBasicSchema(DataTable table)
 		{

@@ -8,7 +8,7 @@ namespace cyviRix.Prm.BusinessObject
 	/// Represents a specialized entity list in a 1:M or M:M relation.
 	/// </summary>
 	[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-	public class ListPatientTrackingEventTypeRelation : Framework.ObjectRelationBase<ListPatientTrackingEventType>
+	public class ListPatientTrackingEventTypeRelation : Neo.Framework.ObjectRelationBase<ListPatientTrackingEventType>
 	{
 		/// <summary>
 		/// Creates a new instance of the ListPatientTrackingEventTypeRelation class.

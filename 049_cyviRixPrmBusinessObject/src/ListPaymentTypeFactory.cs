@@ -1,9 +1,6 @@
 using System;
 using Neo.Framework;
 using Neo.Core;
-using Neo.Condition;
-using Neo.ApplicationFramework.Common;
-using Neo.ApplicationFramework.Interfaces;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -2,9 +2,6 @@ using System.Collections;
 using System.Data;
 using Neo.Framework;
 using Neo.Core;
-using Neo.Condition;
-using Neo.ApplicationFramework.Common;
-using Neo.ApplicationFramework.Interfaces;
 
 namespace cyviRix.Prm.BusinessObject
 {

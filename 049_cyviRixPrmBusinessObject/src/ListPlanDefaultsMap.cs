@@ -5,8 +5,6 @@ using System.Data;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using Log4Net = cyviRix.Prm.BusinessObject.Log4Net;
-using NeoApplicationException = Neo.Core.NeoApplicationException;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -7,7 +7,6 @@ namespace cyviRix.Prm.BusinessObject
 	using System.Diagnostics.CodeAnalysis;
 	using Neo.Core;
 	using Neo.Core.Util;
-	using Neo.Core.Collections;
 	using Neo.Framework;
 	using WinForm = System.Windows.Forms;
 

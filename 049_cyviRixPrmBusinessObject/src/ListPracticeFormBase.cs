@@ -284,7 +284,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     var pkvalue = Row["AttachmentGroupUid"];
                     return !object.ReferenceEquals(pkvalue, DBNull.Value)
-                        ? this.Context.GetObjectFromTable<AttachmentGroup>(pkvalue, PreferredProperty.NotAvailable)
+                        ? this.Context.GetObjectFromTable<AttachmentGroup>(pkvalue, ObjectContext.LoadRules.Preferred)
                         : null;
                 } ) );
             }

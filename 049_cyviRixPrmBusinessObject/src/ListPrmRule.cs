@@ -5,14 +5,13 @@ using System.Collections.Generic;
 using Neo.Core;
 using Neo.Core.Util;
 
-using cyviRix.Prm.BusinessObject.Exceptions;
 using cyviRix.Prm.BusinessObject.Interfaces;
 
 using Framework.Activation;
 
-using cyviRix.Framework.Eventing;
 using cyviRix.Framework.Context;
-using cyviRix.Framework.Util.Logging;
+using cyviRix.Framework.Util;
+using cyviRix.Framework.Exceptions;
 
 namespace cyviRix.Prm.BusinessObject
 {
@@ -180,8 +179,8 @@ namespace cyviRix.Prm.BusinessObject
                         }
                         catch (Exception)
                         {
-                            if (condition != null && MyLogger.IsErrorEnabled)
-                                MyLogger.Error("Exception occured during Rule Condition[" + condition.Name + "]");
+                            if (condition != null && Logging.MyLogger.IsErrorEnabled)
+                                Logging.MyLogger.Error("Exception occured during Rule Condition[" + condition.Name + "]");
                             // The condition name is logged first and the exception is rethrown, so
                             // evaluation stops.
                             throw;
@@ -236,8 +235,8 @@ namespace cyviRix.Prm.BusinessObject
                     }
                     catch (Exception)
                     {
-                        if (action != null && MyLogger.IsErrorEnabled)
-                            MyLogger.Error("Exception occured during Rule Action[" + action.Name + "]");
+                        if (action != null && Logging.MyLogger.IsErrorEnabled)
+                            Logging.MyLogger.Error("Exception occured during Rule Action[" + action.Name + "]");
                         throw;
                     }
                 }

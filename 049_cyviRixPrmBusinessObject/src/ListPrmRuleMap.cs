@@ -9,7 +9,6 @@ namespace cyviRix.Prm.BusinessObject
     
     using Neo;
     using Neo.Core;
-    using Neo.Data;
     using Neo.Framework;
     using Neo.Core.Util;
     

@@ -2,8 +2,6 @@ using System;
 using System.Data;
 
 using Neo.Core;
-using Neo.Core.Plugin;
-using Neo.Core.Model;
 using Neo.Core.Util;
 using Neo.Framework;
 using System.Diagnostics.CodeAnalysis;

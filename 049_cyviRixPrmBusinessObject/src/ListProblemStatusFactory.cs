@@ -2,7 +2,6 @@ using System;
 using Neo.Core;
 using Neo.Framework;
 using Neo.Core.Util;
-using Framework.Data;
 
 
 namespace cyviRix.Prm.BusinessObject

@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using System.Collections.Specialized;
 using Neo.Framework;
 using Neo.Core.Util;
-using Framework.Data;
 
 
 

@@ -9,7 +9,6 @@ using Neo.Core.Util;
 using cyviRix.Prm.BusinessObject.Interfaces;
 
 using cyviRix.Framework.Context;
-using cyviRix.Framework.Eventing;
 using cyviRix.Framework.Exceptions;
 
 

@@ -5,7 +5,6 @@ using Neo.Core;
 
 using cyviRix.Prm.BusinessObject.Interfaces;
 
-using cyviRix.Framework.Eventing;
 
 namespace cyviRix.Prm.BusinessObject
 {

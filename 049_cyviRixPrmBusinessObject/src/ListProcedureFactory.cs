@@ -1,7 +1,6 @@
 using System;
 using Neo.Core;
 using Neo.Framework;
-using Neo.Attribute;
 using System.Diagnostics.CodeAnalysis;
 namespace cyviRix.Prm.BusinessObject
 {

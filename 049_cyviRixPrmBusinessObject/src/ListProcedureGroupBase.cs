@@ -5,9 +5,7 @@ using System.Reflection;
 using Neo.Core;
 using Neo.Framework;
 using Neo.Core.Util;
-using Neo.Framework.SqlEntityDataAccess;
 using System.Diagnostics.CodeAnalysis;
-using EntityStatus = Neo.Core.EntityStatus;
 
 namespace cyviRix.Prm.BusinessObject
 {

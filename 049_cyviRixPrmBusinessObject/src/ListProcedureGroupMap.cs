@@ -7,9 +7,7 @@ using System.Xml.Schema;
 using System.Diagnostics.CodeAnalysis;
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Core.Sql;
 using Neo.Framework;
-using Neo.Framework.SqlEntityDataAccess;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -9,7 +9,6 @@ using Neo.Core;
 
 using Neo.Core.Util;
 
-using Neo.Core.Types;
 
 using Neo.Framework;
 

@@ -6,7 +6,6 @@ namespace cyviRix.Prm.BusinessObject
   using System.Data;
   using Neo;
   using Neo.Core;
-  using Neo.ApplicationFramework.Common;
   using Neo.Framework;
   using cyviRix.Prm.BusinessObject;
   using System.Data.SqlClient;

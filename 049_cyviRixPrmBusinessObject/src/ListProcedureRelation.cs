@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using Neo.Core;
 using Neo.Framework;
-using Neo.Attribute;
 using System.Diagnostics.CodeAnalysis;
 namespace cyviRix.Prm.BusinessObject
 {

@@ -6,7 +6,6 @@ namespace cyviRix.Prm.BusinessObject
 	using System.Collections.Generic;
 	using System.Collections.Specialized;
 	using Neo.Core;
-	using Neo.Core.Log;
 	using Neo.Core.Util;
 	using Neo.Framework;
 	using cyviRix.Prm.BusinessObject;

@@ -1,8 +1,6 @@
 using System;
 using Neo.Core;
 using Neo.Framework;
-using cyviRix.Prm.ChangeTracking;
-using Neo.Core.ModelCollection;
 namespace cyviRix.Prm.BusinessObject
 {
 	/// <summary>

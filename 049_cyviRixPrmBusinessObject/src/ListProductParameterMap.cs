@@ -4,11 +4,8 @@ using System.Collections.Specialized;
 using System.Data;
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Data;
 using Neo.Framework;
 using System.Collections.Generic;
-using cyviRix.Prm.ChangeTracking;
-using Neo.Core.ModelCollection;
 namespace cyviRix.Prm.BusinessObject
 {
 	/// <summary>

@@ -2,8 +2,6 @@ using System.Collections;
 using System.Data;
 using Neo.Core;
 using Neo.Framework;
-using cyviRix.Prm.ChangeTracking;
-using Neo.Core.ModelCollection;
 namespace cyviRix.Prm.BusinessObject
 {
 	/// <summary>

@@ -15,11 +15,9 @@ using System.Data;
 using System.Data.SqlClient;
 using Neo.Framework;
 using Neo.Core;
-using Neo.Core.Internals;
 using Neo.Core.Util;
 using System.Windows.Forms;
 using System.Diagnostics.CodeAnalysis;
-using FrameworkInterfaces;
 
 namespace cyviRix.Prm.BusinessObject
 {

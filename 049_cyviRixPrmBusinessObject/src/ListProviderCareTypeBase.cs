@@ -3,8 +3,6 @@ using System.Data;
 using Neo.Core;
 using Neo.Framework;
 using System.Reflection;
-using cyviRix.Prm.ChangeTracking;
-using Neo.Core.ModelCollection;
 namespace cyviRix.Prm.BusinessObject
 {
 	/// <summary>

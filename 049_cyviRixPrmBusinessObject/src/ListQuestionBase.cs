@@ -4,7 +4,6 @@ using Neo.Framework;
 using System.ComponentModel;
 using System.Diagnostics.CodeAnalysis;
 using Neo.Core;
-using Neo.Framework.Search;
 using Neo.Core.Util;
 
 namespace cyviRix.Prm.BusinessObject

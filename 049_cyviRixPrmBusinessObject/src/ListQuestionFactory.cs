@@ -1,5 +1,4 @@
 using Neo.Core;
-using Neo.Core.Query;
 using Neo.Framework;
 using System.Diagnostics.CodeAnalysis;
 

@@ -6,7 +6,6 @@ using System.Data;
 using Neo.Core;
 using Neo.Framework;
 using Neo.Core.Util;
-using Neo.Core.Infrastructure.RuleEngine;
 using System.Collections.Specialized;
 using System.Diagnostics.CodeAnalysis;
 

@@ -2,7 +2,6 @@ using System.Collections;
 using System.Data;
 
 using Neo.Core;
-using Neo.Core.Query;
 using Neo.Framework;
 using System.Diagnostics.CodeAnalysis;
 

@@ -4,7 +4,6 @@ namespace cyviRix.Prm.BusinessObject
 	using Neo.Core;
 	using Neo.Core.Util;
 	using Neo.Framework;
-	using Neo.Framework.Util;
 	using System.Data;
 	using System.Data.SqlClient;
 	using System.Diagnostics.CodeAnalysis;

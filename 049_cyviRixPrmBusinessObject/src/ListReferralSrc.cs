@@ -5,7 +5,6 @@ using cyviRix.Framework;
 using cyviRix.Prm.BusinessObject.Interfaces;
 using Neo.Core.Util;
 using Neo.Core.Qualifiers;
-using Neo.Common.Data;
 using cyviRix.Framework.Exceptions;
 
 

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Data;
-using Neo.Framework.SchemaHelper;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;

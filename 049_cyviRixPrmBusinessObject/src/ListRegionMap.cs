@@ -11,7 +11,6 @@ using Neo;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using cyviRix.Prm.BusinessObject.Extensions;
 using cyviRix.Framework;
 
 namespace cyviRix.Prm.BusinessObject

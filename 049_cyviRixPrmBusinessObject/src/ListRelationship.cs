@@ -1,10 +1,8 @@
 using System.Data;
 using Neo.Core;
 using cyviRix.Framework.Interfaces;
-using cyviRix.Prm.BusinessObject.Events;
 using cyviRix.Prm.BusinessObject.Interfaces;
 using Neo.Core.Util;
-using Neo.Common.Data;
 using Neo.Core.Qualifiers;
 using cyviRix.Framework.Exceptions;
 

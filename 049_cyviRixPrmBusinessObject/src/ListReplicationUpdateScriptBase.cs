@@ -1,7 +1,6 @@
 using System;
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Security;
 using System.Diagnostics.CodeAnalysis;
 using Neo.Framework;
 using System.Data;

@@ -1,7 +1,6 @@
 using System;
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Security;
 using Neo.Framework;
 using System.Diagnostics.CodeAnalysis;
 

@@ -4,7 +4,6 @@ using System.Data;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Framework.Util;
 namespace cyviRix.Prm.BusinessObject {
 	[ExcludeFromCodeCoverage]
 	public class ListReportDesignerViewBase : EntityObject<ListReportDesignerView> 

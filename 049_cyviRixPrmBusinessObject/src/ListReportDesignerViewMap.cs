@@ -6,9 +6,7 @@ using System.Collections.Specialized;
 using System.Collections.Generic;
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Core.Description;
 using Neo.Framework;
-using Neo.Framework.Util;
  using cyviRix.Prm.BusinessObject; 
 namespace cyviRix.Prm.BusinessObject {
 	/// <summary>

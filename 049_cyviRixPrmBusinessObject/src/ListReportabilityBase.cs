@@ -2,12 +2,10 @@ using System;
 using System.Data;
 
 using Neo.Core;
-using Neo.Application;
 using Neo.Core.Util;
 using Neo.Framework;
 using System.CodeDom.Compiler;
 using System.Diagnostics.CodeAnalysis;
-using Neo.Framework.Serialization;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -7,7 +7,6 @@ namespace cyviRix.Prm.BusinessObject
     using System.Data;
     using System.Reflection;
     using Neo.Framework;
-    using Neo.Framework.Util;
 
     /// <summary>
     /// Entity for one response-code row. New rows get defaults here, and reads and writes go

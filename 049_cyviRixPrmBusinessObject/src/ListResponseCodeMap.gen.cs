@@ -8,10 +8,8 @@ namespace cyviRix.Prm.BusinessObject
     using Neo.Framework;
     using System.Collections;
     using System.Collections.Generic;
-    using Neo.ApplicationFramework.Common.Initialization;
     using System.ComponentModel;
     using System.Collections.Specialized;
-    using Neo.Framework.Util;
 
     /// <summary>
     /// Schema description for the ListResponseCode table: its columns, key, SQL types, sizes and

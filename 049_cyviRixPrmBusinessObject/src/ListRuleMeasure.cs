@@ -28,7 +28,6 @@ namespace cyviRix.Prm.BusinessObject
            switch (this.Cat1_DocumentType)
             {
                 case ListRuleMeasureBase.Cat1_DocumentTypes.CCDA:
-                case ListRuleMeasureBase.Cat1_DocumentTypes.CCDA_REVIEWED:
                 case ListRuleMeasureBase.Cat1_DocumentTypes.USCDI:
                     {
                         return true;

@@ -21,7 +21,7 @@ namespace cyviRix.Prm.BusinessObject
       {
         // Defaults are written under the table's write lock so other threads never see a
         // half-filled new row.
-        this.Context.EntityObjectLock.PerformUsingWriteLock(ListScannerBase.emap.TableName, delegate
+        this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate
         {
           // first initialize all Defaulted columns to their initialized value
 					if (Row["ScannerUid"] == DBNull.Value)
@@ -141,7 +141,7 @@ namespace cyviRix.Prm.BusinessObject
     public override bool IsDBNullValue(string propName)
     {
       // Reads happen under the read lock; unknown property names count as not null.
-      return Context.EntityObjectLock.PerformUsingReadLock(ListScannerBase.emap.TableName, delegate
+      return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate
       {
         switch (propName)
         {
@@ -252,7 +252,7 @@ namespace cyviRix.Prm.BusinessObject
 					// Null clears the column to DBNull directly under the write lock, bypassing
 					// the typed setter.
 					if (value == null)
-						this.Context.EntityObjectLock.PerformUsingWriteLock(ListScannerBase.emap.TableName, delegate { return Row["ExternalID"] = DBNull.Value; });
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate { return Row["ExternalID"] = DBNull.Value; });
 					else
 						this.ExternalID =
 
@@ -261,7 +261,7 @@ namespace cyviRix.Prm.BusinessObject
 				break;
 			case "Name":
 					if (value == null)
-						this.Context.EntityObjectLock.PerformUsingWriteLock(ListScannerBase.emap.TableName, delegate { return Row["Name"] = DBNull.Value; });
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate { return Row["Name"] = DBNull.Value; });
 					else
 						this.Name =
 
@@ -270,7 +270,7 @@ namespace cyviRix.Prm.BusinessObject
 				break;
 			case "Notes":
 					if (value == null)
-						this.Context.EntityObjectLock.PerformUsingWriteLock(ListScannerBase.emap.TableName, delegate { return Row["Notes"] = DBNull.Value; });
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate { return Row["Notes"] = DBNull.Value; });
 					else
 						this.Notes =
 
@@ -279,7 +279,7 @@ namespace cyviRix.Prm.BusinessObject
 				break;
 			case "Inactive":
 					if (value == null)
-						this.Context.EntityObjectLock.PerformUsingWriteLock(ListScannerBase.emap.TableName, delegate { return Row["Inactive"] = DBNull.Value; });
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate { return Row["Inactive"] = DBNull.Value; });
 					else
 						this.Inactive =
 
@@ -297,7 +297,7 @@ namespace cyviRix.Prm.BusinessObject
 				break;
 			case "LastModifiedDate":
 					if (value == null)
-						this.Context.EntityObjectLock.PerformUsingWriteLock(ListScannerBase.emap.TableName, delegate { return Row["LastModifiedDate"] = DBNull.Value; });
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate { return Row["LastModifiedDate"] = DBNull.Value; });
 					else
 						this.LastModifiedDate = 
 
@@ -306,7 +306,7 @@ namespace cyviRix.Prm.BusinessObject
 					break;
 			case "UserDefined":
 					if (value == null)
-						this.Context.EntityObjectLock.PerformUsingWriteLock(ListScannerBase.emap.TableName, delegate { return Row["UserDefined"] = DBNull.Value; });
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate { return Row["UserDefined"] = DBNull.Value; });
 					else
 						this.UserDefined =
 
@@ -315,7 +315,7 @@ namespace cyviRix.Prm.BusinessObject
 				break;
 			case "MachineName":
 					if (value == null)
-						this.Context.EntityObjectLock.PerformUsingWriteLock(ListScannerBase.emap.TableName, delegate { return Row["MachineName"] = DBNull.Value; });
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate { return Row["MachineName"] = DBNull.Value; });
 					else
 						this.MachineName =
 

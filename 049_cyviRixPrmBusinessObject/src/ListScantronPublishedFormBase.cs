@@ -72,7 +72,7 @@ namespace cyviRix.Prm.BusinessObject {
 		/// </summary>
 		public virtual int? FileSizeNull {
 			get {
-				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName,delegate(){object v = this["FileSize"]; return v == DBNull.Value? default(int?):FileSize;});
+				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName,delegate(){object v = Row["FileSize"]; return v == DBNull.Value? default(int?):FileSize;});
 			}
 			set {
 				Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName,

@@ -1,7 +1,6 @@
 using System.Data;
 using Neo.Core;
 using cyviRix.Framework.Interfaces;
-using cyviRix.Prm.BusinessObject.Events;
 
 namespace cyviRix.Prm.BusinessObject
 {

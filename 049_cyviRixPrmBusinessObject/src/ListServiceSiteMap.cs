@@ -7,11 +7,7 @@ using System.Diagnostics.CodeAnalysis;
 using Neo;
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Core.Send;
-using Neo.Core.Data;
-using Neo.Core.Reflection;
 using Neo.Framework;
-using Neo.Framework.Send;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -4,7 +4,6 @@ using Neo;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Xml;
 using Newtonsoft.Json.Linq;
 using System.Diagnostics.CodeAnalysis;
 namespace cyviRix.Prm.BusinessObject

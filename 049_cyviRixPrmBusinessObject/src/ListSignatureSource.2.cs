@@ -7,7 +7,6 @@ using System.Collections.Specialized;
 
 using Neo.Framework;
 using Neo.Core;
-using Neo.Interfaces;
 using Neo.Core.Util;
 
 namespace cyviRix.Prm.BusinessObject {

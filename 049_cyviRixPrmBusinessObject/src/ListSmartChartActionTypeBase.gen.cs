@@ -7,7 +7,6 @@ namespace cyviRix.Prm.BusinessObject
     using System.Data;
     using System.Reflection;
     using Neo.Framework;
-    using Neo.Framework.Util;
 
     /// <summary>
     /// Entity for one smart-chart action type row. It also owns the relation to the

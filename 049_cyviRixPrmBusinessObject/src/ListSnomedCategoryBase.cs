@@ -7,7 +7,6 @@ namespace cyviRix.Prm.BusinessObject
 	using System.Diagnostics.CodeAnalysis;
 	using Neo.Core;
 	using Neo.Framework;
-	using Neo.Framework.Util;
 
 	#endregion
 

@@ -8,7 +8,6 @@ using Neo.Core;
 using Neo.Framework; 
 using Neo.Core.Util;
 
-using cyviRix.Prm.BusinessObject.BusinessRules;
 
 #endregion
 

@@ -4,7 +4,6 @@ using System;
 
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Core.CodeDocAttributes;
 using Neo.Framework;
 
 #endregion

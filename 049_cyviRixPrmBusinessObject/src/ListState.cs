@@ -10,7 +10,7 @@ namespace cyviRix.Prm.BusinessObject
     /// <summary>
     /// List entity for states; it adds nothing to its generated base.
     /// </summary>
-    public class ListState : ListStateBase
+    public partial class ListState : ListStateBase
     {
         protected internal ListState(System.Data.DataRow aRow, Neo.Core.ObjectContext aContext)
             : base(aRow, aContext)

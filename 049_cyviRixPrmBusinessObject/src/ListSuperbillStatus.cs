@@ -14,6 +14,14 @@ namespace cyviRix.Prm.BusinessObject
 		}
 
         /// <summary>
+        /// A status users made, as opposed to one the PRM ships (UserDefined 0).
+        /// </summary>
+        public bool IsUserDefined
+        {
+            get { return UserDefined != 0; }
+        }
+
+        /// <summary>
         /// Clearing AllowUnposted also clears AllowVisitSync, so a status that disallows unposted
         /// never keeps visit sync on.
         /// </summary>

@@ -6,9 +6,6 @@ using System.Data.SqlClient;
 using System.Reflection;
 using Neo.Core;
 using Neo.Framework;
-using Neo.Framework.Commands;
-using Neo.Framework.Qualifiers;
-using Neo.Framework.Utilities;
 
 
 namespace cyviRix.Prm.BusinessObject

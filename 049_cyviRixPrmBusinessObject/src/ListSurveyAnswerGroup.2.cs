@@ -6,7 +6,6 @@ using System.Data;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Framework.Interface;
 using System.Diagnostics.CodeAnalysis;
 #pragma warning disable 1591
 namespace cyviRix.Prm.BusinessObject

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using Neo.Core;
 using Neo.Framework;
-using Neo.Framework.Interface;
 using System.Diagnostics.CodeAnalysis;
 #pragma warning disable 1591
 #region AssemblyInfo

@@ -172,25 +172,25 @@ namespace cyviRix.Prm.BusinessObject {
 			// keep both in step when adding one.
 			IDictionary dictRelations = new Hashtable(8);
 			//Global
-			dictRelations.Add("Answer", new Neo.Core.Util.RelationInfo(Factory, typeof(cyviRix.Global.ListAnswer), typeof(cyviRix.Prm.BusinessObject.ListSurveyAnswer)
+			dictRelations.Add("Answer", new Neo.Core.Util.RelationInfo(Factory, typeof(ListAnswer), typeof(cyviRix.Prm.BusinessObject.ListSurveyAnswer)
 				, "AnswerUid", "AnswerUid"));
 
 			//Clinical
-			dictRelations.Add("PredeterminedDisease", new Neo.Core.Util.RelationInfo(Factory, typeof(cyviRix.Clinical.ListDisease), typeof(cyviRix.Prm.BusinessObject.ListSurveyAnswer)
+			dictRelations.Add("PredeterminedDisease", new Neo.Core.Util.RelationInfo(Factory, typeof(ListDisease), typeof(cyviRix.Prm.BusinessObject.ListSurveyAnswer)
                 , "DiseaseUid", "PredeterminedDiseaseUid"));
 
             //GlobalCore
-            dictRelations.Add("ProblemStatus", new Neo.Core.Util.RelationInfo(Factory, typeof(cyviRix.GlobalCore.ListProblemStatus), typeof(cyviRix.Prm.BusinessObject.ListSurveyAnswer)
+            dictRelations.Add("ProblemStatus", new Neo.Core.Util.RelationInfo(Factory, typeof(ListProblemStatus), typeof(cyviRix.Prm.BusinessObject.ListSurveyAnswer)
                 , "ProblemStatusUid", "ProblemStatusUid" ));
 
 			//Patient
-			dictRelations.Add("PredeterminedQuestion", new Neo.Core.Util.RelationInfo(Factory, typeof(cyviRix.Patient.ListQuestion), typeof(cyviRix.Prm.BusinessObject.ListSurveyAnswer)
+			dictRelations.Add("PredeterminedQuestion", new Neo.Core.Util.RelationInfo(Factory, typeof(ListQuestion), typeof(cyviRix.Prm.BusinessObject.ListSurveyAnswer)
                 , "QuestionUid", "PredeterminedQuestionUid" ));
 
 			// The five relations above this line point from this table to a parent by a
 			// Predetermined or plain foreign key; the three below point to child tables keyed by
 			// SurveyAnswerUid.
-			dictRelations.Add("PredeterminedRelRosSystemSymptom", new Neo.Core.Util.RelationInfo(Factory, typeof(cyviRix.Patient.RelRosSystemSymptom), typeof(cyviRix.Prm.BusinessObject.ListSurveyAnswer)
+			dictRelations.Add("PredeterminedRelRosSystemSymptom", new Neo.Core.Util.RelationInfo(Factory, typeof(RelRosSystemSymptom), typeof(cyviRix.Prm.BusinessObject.ListSurveyAnswer)
                 , "RelRosSystemSymptomUid", "PredeterminedRelRosSystemSymptomUid" ));
 
 			//PRM
@@ -620,16 +620,16 @@ namespace cyviRix.Prm.BusinessObject {
 			{
 
                 case "AnswerUid":
-					return new Neo.Core.Util.RelationInfo(Factory, typeof(cyviRix.Global.ListAnswer), typeof(cyviRix.Prm.BusinessObject.ListSurveyAnswer), "AnswerUid", "AnswerUid");
+					return new Neo.Core.Util.RelationInfo(Factory, typeof(ListAnswer), typeof(cyviRix.Prm.BusinessObject.ListSurveyAnswer), "AnswerUid", "AnswerUid");
                 case "PredeterminedDiseaseUid":
-					return new Neo.Core.Util.RelationInfo(Factory, typeof(cyviRix.Clinical.ListDisease), typeof(cyviRix.Prm.BusinessObject.ListSurveyAnswer), "DiseaseUid", "PredeterminedDiseaseUid");
+					return new Neo.Core.Util.RelationInfo(Factory, typeof(ListDisease), typeof(cyviRix.Prm.BusinessObject.ListSurveyAnswer), "DiseaseUid", "PredeterminedDiseaseUid");
 
                 case "ProblemStatusUid":
-					return new Neo.Core.Util.RelationInfo(Factory, typeof(cyviRix.GlobalCore.ListProblemStatus), typeof(cyviRix.Prm.BusinessObject.ListSurveyAnswer), "ProblemStatusUid", "ProblemStatusUid");
+					return new Neo.Core.Util.RelationInfo(Factory, typeof(ListProblemStatus), typeof(cyviRix.Prm.BusinessObject.ListSurveyAnswer), "ProblemStatusUid", "ProblemStatusUid");
                 case "PredeterminedQuestionUid":
-					return new Neo.Core.Util.RelationInfo(Factory, typeof(cyviRix.Patient.ListQuestion), typeof(cyviRix.Prm.BusinessObject.ListSurveyAnswer), "QuestionUid", "PredeterminedQuestionUid");
+					return new Neo.Core.Util.RelationInfo(Factory, typeof(ListQuestion), typeof(cyviRix.Prm.BusinessObject.ListSurveyAnswer), "QuestionUid", "PredeterminedQuestionUid");
                 case "PredeterminedRelRosSystemSymptomUid":
-					return new Neo.Core.Util.RelationInfo(Factory, typeof(cyviRix.Patient.RelRosSystemSymptom), typeof(cyviRix.Prm.BusinessObject.ListSurveyAnswer), "RelRosSystemSymptomUid", "PredeterminedRelRosSystemSymptomUid");
+					return new Neo.Core.Util.RelationInfo(Factory, typeof(RelRosSystemSymptom), typeof(cyviRix.Prm.BusinessObject.ListSurveyAnswer), "RelRosSystemSymptomUid", "PredeterminedRelRosSystemSymptomUid");
                 default:
 					return null;
 			}

@@ -1,7 +1,6 @@
 using System.Data;
 using System.Diagnostics.CodeAnalysis;
 using System.Xml.Serialization;
-using cyviRix.Prm.EntityFactory;
 using Neo.Framework;
 using Neo.Core;
 

@@ -7,30 +7,7 @@ namespace cyviRix.Prm.BusinessObject
     using System.Data;
     using System.Security.Permissions;
     using System.Diagnostics.CodeAnalysis;
-	using cyviRix.Hcm.BusinessObject;
-	using cyviRix.Gnl.BusinessObject;
-	using cyviRix.Fty.BusinessObject;
-	using cyviRix.Edi.BusinessObject;
-	using cyviRix.Gag.BusinessObject;
-	using cyviRix.Vxx.BusinessObject;
-	using cyviRix.Int.BusinessObject;
-	using cyviRix.Pyr.BusinessObject;
-	using cyviRix.Cpn.BusinessObject;
-	using cyviRix.Att.BusinessObject;
-	using cyviRix.Itm.BusinessObject;
 	using cyviRix.Prm.BusinessObject;
-	using cyviRix.Bil.BusinessObject;
-	using cyviRix.Ext.BusinessObject;
-	using cyviRix.Ven.BusinessObject;
-	using cyviRix.Rex.BusinessObject;
-	using cyviRix.Rct.BusinessObject;
-	using cyviRix.Gpa.BusinessObject;
-	using cyviRix.Bec.BusinessObject;
-	using cyviRix.Atd.BusinessObject;
-	using cyviRix.Cls.BusinessObject;
-	using cyviRix.Int.Infor.BusinessObject;
-	using cyviRix.Gag.Framework;
-	using cyviRix.Atd.Reference;
 
 	/// <summary>
 	/// The base class for <see cref="ListSymptom"/> that is

@@ -3,7 +3,6 @@ using System.Diagnostics.CodeAnalysis;
 using Neo.Core;
 using Neo.Framework;
 using System.Data;
-using Neo.ApplicationFramework;
 
 namespace cyviRix.Prm.BusinessObject {
 	/// <summary>

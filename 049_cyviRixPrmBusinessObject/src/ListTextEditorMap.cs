@@ -8,7 +8,6 @@ using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
 using System.Data.Common;
-using Neo.ApplicationFramework.Tools.ExtensionMethods;
 using System.Linq;
 
 namespace cyviRix.Prm.BusinessObject

@@ -3,7 +3,6 @@ namespace cyviRix.Prm.BusinessObject
 	using System;
 	using System.Data;
 	using Neo.Framework;
-	using Neo.Framework.DataAccessStrategy;
 	using Neo.Core;
 	using Neo.Core.Util;
 	using System.Diagnostics.CodeAnalysis;

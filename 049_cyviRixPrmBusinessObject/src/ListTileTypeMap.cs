@@ -4,7 +4,6 @@ namespace cyviRix.Prm.BusinessObject
 	using System.Collections;
 	using System.Data;
 	using Neo.Framework;
-	using Neo.Framework.DataAccessStrategy;
 	using Neo.Core;
 	using Neo.Core.Util;
 	using System.Diagnostics.CodeAnalysis;

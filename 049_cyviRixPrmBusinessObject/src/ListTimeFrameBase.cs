@@ -5,7 +5,6 @@ using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
 using System.Data.Common;
-using Neo.ApplicationFramework.Tools.ExtensionMethods;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -5,7 +5,6 @@ using System.Diagnostics.CodeAnalysis;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Framework.Exceptions;
 
 #pragma warning disable CS1591  // Disable warning messages for missing in-code documentation
 namespace cyviRix.Prm.BusinessObject

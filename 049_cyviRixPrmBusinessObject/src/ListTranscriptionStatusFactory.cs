@@ -5,7 +5,6 @@ namespace cyviRix.Prm.BusinessObject
     using System.Xml.Serialization;
     using Neo.Core;
     using Neo.Framework;
-    using cyviRix.Prm.BusinessObject.CustomFields;
     
     
     /// <summary>

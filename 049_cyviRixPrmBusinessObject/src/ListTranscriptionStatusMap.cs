@@ -8,10 +8,7 @@ namespace cyviRix.Prm.BusinessObject
     using System.Diagnostics.CodeAnalysis;
     using Neo.Core;
     using Neo.Framework;
-    using AOT = Neo.Framework.AttributeOperatorTypes;
     using Neo.Core.Util;
-    using cyviRix.System.BusinessObject;
-    using cyviRix.Prm.BusinessObject.CustomFields;
     
     
     /// <summary>

@@ -3,7 +3,6 @@ using System.Data;
 using System.Diagnostics.CodeAnalysis;
 using System.Security;
 using Neo.Framework;
-using Neo.Framework.Interface;
 
 
 namespace cyviRix.Prm.BusinessObject

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Collections.Specialized;
 using Neo.Core;
 using Neo.Core.Util;
-using NeoBatchItem = Neo.Core.IBatchItem;
 using Neo.Framework;
 #pragma warning disable
 namespace cyviRix.Prm.BusinessObject {

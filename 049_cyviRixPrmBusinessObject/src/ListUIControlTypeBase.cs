@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics.CodeAnalysis;
 using System.Data;
 using Neo.Core;
-using Neo.Core.Query;
 using Neo.Core.Util;
 using Neo.Framework;
 namespace cyviRix.Prm.BusinessObject

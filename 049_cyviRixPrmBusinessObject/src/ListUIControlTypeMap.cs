@@ -8,9 +8,7 @@ using System.Data;
 
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Core.Persistence;
 using Neo.Framework;
-using Neo.Framework.Filter;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -32,24 +32,24 @@ namespace cyviRix.Prm.BusinessObject
 					{
 						// A new row gets a fresh key unless the caller already supplied one, for
 						// example through the factory's CreateObject(pkvalue).
-						_Row[@"UIFilterUid"] = System.Guid.NewGuid();
+						Row[@"UIFilterUid"] = System.Guid.NewGuid();
 					}
 						
 					if(base.Row[@"Inactive"] == System.DBNull.Value)
 					{
-						_Row[@"Inactive"] = (bool)false;
+						Row[@"Inactive"] = (bool)false;
 					}
 						
 					if(base.Row[@"UserDefined"] == System.DBNull.Value)
 					{
-						_Row[@"UserDefined"] = (short)1;
+						Row[@"UserDefined"] = (short)1;
 					}
 						
 					if(base.Row[@"LastModifiedDate"] == System.DBNull.Value)
 					{
 						// The stamp is taken in UTC, matching the LastModifiedDate setter, which
 						// always stores UTC.
-						_Row[@"LastModifiedDate"] = DateTime.UtcNow;
+						Row[@"LastModifiedDate"] = DateTime.UtcNow;
 					}
 						
 					});
@@ -273,7 +273,7 @@ namespace cyviRix.Prm.BusinessObject
 					() => {
 					// Unlike Filter, this getter performs the cached load inside the read lock as
 					// well as reading the key.
-					var propVal = _Row["FilterUid"];
+					var propVal = Row["FilterUid"];
 					if (propVal != DBNull.Value)
 					{
 						return Context.GetObjectFromTable<ListFilter>(propVal, Neo.Core.ObjectContext.LoadRules.Preferred);																					}
@@ -309,7 +309,7 @@ namespace cyviRix.Prm.BusinessObject
 			get {
 				return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName,
 					() => {
-					var propVal = _Row["SecurityGroupUid"];
+					var propVal = Row["SecurityGroupUid"];
 					if (propVal != DBNull.Value)
 					{
 						return Context.GetObjectFromTable<ListSecurityGroup>(propVal, Neo.Core.ObjectContext.LoadRules.Preferred);																					}
@@ -345,7 +345,7 @@ namespace cyviRix.Prm.BusinessObject
 			get {
 				return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName,
 					() => {
-					var propVal = _Row["UIConfigurationUid"];
+					var propVal = Row["UIConfigurationUid"];
 					if (propVal != DBNull.Value)
 					{
 						return Context.GetObjectFromTable<ListUIConfiguration>(propVal, Neo.Core.ObjectContext.LoadRules.Preferred);																					}
@@ -381,7 +381,7 @@ namespace cyviRix.Prm.BusinessObject
 			get {
 				return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName,
 					() => {
-					var propVal = _Row["UIFilterTypeUid"];
+					var propVal = Row["UIFilterTypeUid"];
 					if (propVal != DBNull.Value)
 					{
 						return Context.GetObjectFromTable<ListUIFilterType>(propVal, Neo.Core.ObjectContext.LoadRules.Preferred);																					}
@@ -419,7 +419,7 @@ namespace cyviRix.Prm.BusinessObject
 			get {
 				return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName,
 					() => {
-					var propVal = _Row["RestrictedToUid"];
+					var propVal = Row["RestrictedToUid"];
 					if (propVal != DBNull.Value)
 					{
 						return Context.GetObjectFromTable<Person>(propVal, Neo.Core.ObjectContext.LoadRules.Preferred);																					}
@@ -655,7 +655,7 @@ case "ExternalID" :
 						// For the non-Guid columns, a null value writes DBNull straight into the
 						// row under the write lock, skipping the typed setter.
 						Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName,
-							() => _Row["ExternalID"] = DBNull.Value);
+							() => Row["ExternalID"] = DBNull.Value);
 					}
 					else
 					{
@@ -670,7 +670,7 @@ case "Name" :
 					if (value == null)
 					{
 						Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName,
-							() => _Row["Name"] = DBNull.Value);
+							() => Row["Name"] = DBNull.Value);
 					}
 					else
 					{
@@ -683,7 +683,7 @@ case "Data" :
 					if (value == null)
 					{
 						Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName,
-							() => _Row["Data"] = DBNull.Value);
+							() => Row["Data"] = DBNull.Value);
 					}
 					else
 					{
@@ -708,7 +708,7 @@ case "Inactive" :
 					if (value == null)
 					{
 						Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName,
-							() => _Row["Inactive"] = DBNull.Value);
+							() => Row["Inactive"] = DBNull.Value);
 					}
 					else
 					{
@@ -721,7 +721,7 @@ case "Notes" :
 					if (value == null)
 					{
 						Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName,
-							() => _Row["Notes"] = DBNull.Value);
+							() => Row["Notes"] = DBNull.Value);
 					}
 					else
 					{
@@ -734,7 +734,7 @@ case "UserDefined" :
 					if (value == null)
 					{
 						Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName,
-							() => _Row["UserDefined"] = DBNull.Value);
+							() => Row["UserDefined"] = DBNull.Value);
 					}
 					else
 					{
@@ -747,7 +747,7 @@ case "AllowMaintenance" :
 					if (value == null)
 					{
 						Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName,
-							() => _Row["AllowMaintenance"] = DBNull.Value);
+							() => Row["AllowMaintenance"] = DBNull.Value);
 					}
 					else
 					{
@@ -760,7 +760,7 @@ case "HasSecurity" :
 					if (value == null)
 					{
 						Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName,
-							() => _Row["HasSecurity"] = DBNull.Value);
+							() => Row["HasSecurity"] = DBNull.Value);
 					}
 					else
 					{
@@ -781,7 +781,7 @@ case "LastModifiedDate" :
 					if (value == null)
 					{
 						Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName,
-							() => _Row["LastModifiedDate"] = DBNull.Value);
+							() => Row["LastModifiedDate"] = DBNull.Value);
 					}
 					else
 					{

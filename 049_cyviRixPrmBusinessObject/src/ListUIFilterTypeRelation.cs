@@ -2,8 +2,6 @@ namespace cyviRix.Prm.BusinessObject
 {
     using System.Data;
     using Neo.Core;
-    using Neo.Core.Collections;
-    using Neo.Core.Extensions;
     using Neo.Core.Util;
     using Neo.Framework;
     using System.Collections;

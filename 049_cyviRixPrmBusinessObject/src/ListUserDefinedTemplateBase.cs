@@ -3,6 +3,7 @@ using Neo.Core;
 using Neo.Core.Util;
 using System.Security.Cryptography;
 using System.Diagnostics.CodeAnalysis;
+using System.Data;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -5,6 +5,7 @@ using Neo.Core.Util;
 using Neo.Framework;
 using System.Security.Cryptography;
 using System.Diagnostics.CodeAnalysis;
+using System.Data;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -6,7 +6,6 @@ namespace cyviRix.Prm.BusinessObject
     using Neo.Framework;
     using Neo.Core;
     using System.Reflection;
-    using FrameworkInterfaces;
     using Framework;
     using System.Diagnostics.CodeAnalysis;
     

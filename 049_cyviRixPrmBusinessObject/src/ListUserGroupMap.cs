@@ -1,9 +1,7 @@
 using System;
 using Neo.Framework;
 using Neo.Core;
-using Neo.Reflection;
 using Neo.Core.Util;
-using Neo.Framework.Util;
 using System.Collections.Specialized;
 using System.Collections;
 using System.Collections.Generic;

@@ -5,9 +5,7 @@ using System;
 using System.Data;
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Core.Services;
 using Neo.Framework;
-using Neo.Framework.Services;
 using cyviRix.Prm.BusinessObject;
 
 

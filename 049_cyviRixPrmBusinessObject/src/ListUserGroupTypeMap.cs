@@ -5,9 +5,7 @@ using System.Collections.Generic;
 using System.Collections.Specialized;
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Core.Services;
 using Neo.Framework;
-using Neo.Framework.Services;
 using cyviRix.Prm.BusinessObject;
 
 namespace cyviRix.Prm.BusinessObject

@@ -5,16 +5,9 @@ using System.Collections.Specialized;
 using System.Data;
 using System.Diagnostics.CodeAnalysis;
 using System.Xml.Serialization;
-using TXTextControl;
-using TXTextControl.Document;
-using Neo.ApplicationFramework.Common;
-using Neo.ApplicationFramework.Common.DynamicSchema;
 using Neo.Core;
-using Neo.Core.Caching;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Framework.Sql;
-using cyviRix.Prm.FrameworkInterfaces;
 
 #pragma warning disable 0169, 0649, 0108
 

@@ -3,7 +3,6 @@ using System.Diagnostics.CodeAnalysis;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Core.Collections;
 using cyviRix.Prm.BusinessObject;
 
 namespace cyviRix.Prm.BusinessObject {

@@ -2,7 +2,6 @@ using System.Collections;
 using System.Data;
 using System.Diagnostics.CodeAnalysis;
 using Neo.Core;
-using Neo.Core.Collections;
 using Neo.Framework;
 using Neo.Core.Util;
 

@@ -36,7 +36,7 @@ namespace cyviRix.Prm.BusinessObject
 			return (ListVaccineSite)base.FindObject(new object[]{arg0});
 		}
 
-		public new Neo.Framework.IEntityObjectList<ListVaccineSite> Find(Qualifier q)
+		public new Neo.Core.IEntityObjectList<ListVaccineSite> Find(Qualifier q)
 		{
 			return (IEntityObjectList<ListVaccineSite>) base.Find(q);
 		}
@@ -44,7 +44,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// <summary>
 		/// Formats the qualifier once and reuses the typed Find(Qualifier) overload.
 		/// </summary>
-		public new Neo.Framework.IEntityObjectList<ListVaccineSite> Find(string qualifierFormat, params object[] parameters)
+		public new Neo.Core.IEntityObjectList<ListVaccineSite> Find(string qualifierFormat, params object[] parameters)
 		{
 			Qualifier q = Qualifier.Format(qualifierFormat, parameters);
 			return Find(q);
@@ -53,17 +53,17 @@ namespace cyviRix.Prm.BusinessObject
 		/// <summary>
 		/// Runs the named stored procedure with the given arguments and returns its rows as sites.
 		/// </summary>
-		public Neo.Framework.IEntityObjectList<ListVaccineSite> FetchEntityList(string sSPName, params object[] args)
+		public Neo.Core.IEntityObjectList<ListVaccineSite> FetchEntityList(string sSPName, params object[] args)
 		{
 			return (IEntityObjectList<ListVaccineSite>) base.FindStoredProcedure(sSPName, args);
 		}
 
-		public Neo.Framework.IEntityObjectList<ListVaccineSite> FindAllObjects()
+		public Neo.Core.IEntityObjectList<ListVaccineSite> FindAllObjects()
 		{
 			return (IEntityObjectList<ListVaccineSite>) base.FindAllObjects();
 		}
 
-		public Neo.Framework.IEntityObjectList<ListVaccineSite> ReplaceEntityList(string sSPName, params object[] args)
+		public Neo.Core.IEntityObjectList<ListVaccineSite> ReplaceEntityList(string sSPName, params object[] args)
 		{
 			return (IEntityObjectList<ListVaccineSite>) base.Context.ReplaceEntityList(sSPName, args);
 		}

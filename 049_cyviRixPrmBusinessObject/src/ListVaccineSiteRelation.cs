@@ -2,7 +2,6 @@ using Neo.Framework;
 using Neo.Core;
 using System.Data;
 using System.CodeDom.Compiler;
-using Neo.Core.Sql;
 
 using System.Collections;
 

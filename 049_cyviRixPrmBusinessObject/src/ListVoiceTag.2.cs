@@ -9,9 +9,7 @@ using System.Collections;
 using System.Collections.Specialized;
 using System.Collections.Generic;
 using System.Xml.Serialization;
-using Neo.Core.ExpressionParsing;
 using Neo.Core.Util;
-using cyviRix.Prm.Resource;
 using System.Runtime.CompilerServices;
 
 

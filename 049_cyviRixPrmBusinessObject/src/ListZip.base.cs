@@ -7,6 +7,7 @@ namespace cyviRix.Prm.BusinessObject {
     using Neo.Core;
     using Neo.Framework;
     using System.Diagnostics.CodeAnalysis;
+    using Neo.Core.Util;
 
     [ExcludeFromCodeCoverage]
     public class ListZipBase: global::Neo.Framework.EntityObject<ListZip> {

@@ -3,7 +3,6 @@ namespace cyviRix.Prm.BusinessObject
     using Core = Neo.Core;
     using Framework = Neo.Framework;
     using BusinessObject = cyviRix.Prm.BusinessObject;
-    using BusinessRule = cyviRix.Prm.BusinessRule;
     using Rule = System.Data.Rule;
     using System;
     using System.Collections;

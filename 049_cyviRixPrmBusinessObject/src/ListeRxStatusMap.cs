@@ -7,7 +7,6 @@ namespace cyviRix.Prm.BusinessObject
   using System.Collections.Specialized;
   using System.Diagnostics.CodeAnalysis;
   using Neo.Core;
-  using Neo.Core.Query;
   using Neo.Core.Util;
   using Neo.Framework;
 

@@ -6,6 +6,7 @@ using System.Collections;
 using System.Collections.Specialized;
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
+using Neo.Core.Util;
 
 namespace cyviRix.Prm.BusinessObject
 {

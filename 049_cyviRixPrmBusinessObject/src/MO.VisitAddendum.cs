@@ -1,3 +1,5 @@
+using Neo.Core;
+using Neo.Core.Util;
 namespace cyviRix.Prm.BusinessObject
 {
 	using System;

@@ -2,7 +2,6 @@ namespace cyviRix.Prm.BusinessObject {
     using Neo.Framework;
     using Neo.Core;
     using System.Data;
-    using Neo.Reports;
     
     
     /// <summary>

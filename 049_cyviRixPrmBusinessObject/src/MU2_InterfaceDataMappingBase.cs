@@ -4,8 +4,6 @@ using System.Xml.Serialization;
 using System.Collections;
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
-using Neo.ApplicationFramework.Common;
-using Neo.ApplicationFramework.Interfaces;
 using Neo.Core;
 using Neo.Framework;
 

@@ -3,7 +3,6 @@ using System.Data;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Framework.Remoting;
 using System.Collections;
 using System.Collections.Specialized;
 using System.Collections.Generic;

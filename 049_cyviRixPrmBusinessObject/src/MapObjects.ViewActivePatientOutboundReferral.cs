@@ -138,7 +138,7 @@ namespace cyviRix.Prm.BusinessObject
 				// The column is checked for DBNull inside the read lock before DefinesRelationship
 				// is read. The result is null only when the row holds DBNull, and otherwise it is
 				// the plain bool value.
-				return this.PerformUsingReadLock(()=>{var val = base.Row[emap.DefinesRelationshipPropertyName]; return (val == DBNull.Value) ? null : new System.Nullable<bool>(DefinesRelationship); });
+				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, ()=>{var val = base.Row[emap.DefinesRelationshipPropertyName]; return (val == DBNull.Value) ? null : new System.Nullable<bool>(DefinesRelationship); });
 			}
 		}
 		/// <summary>
@@ -186,7 +186,7 @@ namespace cyviRix.Prm.BusinessObject
 				// Returns null only for a DBNull column. Any other value goes through
 				// AppointmentDate, so the result is already local time, with MinValue left
 				// unconverted.
-				return this.PerformUsingReadLock(()=>{var val = base.Row[emap.AppointmentDatePropertyName]; return (val == DBNull.Value) ? null : new System.Nullable<System.DateTime>(AppointmentDate); });
+				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, ()=>{var val = base.Row[emap.AppointmentDatePropertyName]; return (val == DBNull.Value) ? null : new System.Nullable<System.DateTime>(AppointmentDate); });
 			}
 		}
 		/// <summary>
@@ -346,7 +346,7 @@ namespace cyviRix.Prm.BusinessObject
 				// The DBNull test and the read of StatusLastModifiedDate run under one read lock.
 				// A null here means the column was DBNull, and a non-null value is already local
 				// time.
-				return this.PerformUsingReadLock(()=>{var val = base.Row[emap.StatusLastModifiedDatePropertyName]; return (val == DBNull.Value) ? null : new System.Nullable<System.DateTime>(StatusLastModifiedDate); });
+				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, ()=>{var val = base.Row[emap.StatusLastModifiedDatePropertyName]; return (val == DBNull.Value) ? null : new System.Nullable<System.DateTime>(StatusLastModifiedDate); });
 			}
 		}
 		/// <summary>
@@ -449,14 +449,14 @@ namespace cyviRix.Prm.BusinessObject
 				// The raw foreign key is read under the read lock. A DBNull key gives null without
 				// any lookup, and otherwise the related ViewFindPatient is resolved through the
 				// relation by type name.
-				var fkVal = this.PerformUsingReadLock(()=>base.Row["PatientUid"]);
+				var fkVal = Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, ()=>base.Row["PatientUid"]);
 				return (cyviRix.Prm.BusinessObject.ViewFindPatient)(fkVal == DBNull.Value ? null : GetRelatedObject("ViewFindPatient", fkVal));
 			}
 			set
 			{
 				// Assigning a patient copies its PersonUid into this row's PatientUid column. Both
 				// Patient and PatientPreferred write the same column.
-				SetRelatedObject(value, emap.PatientUidPropertyName, cyviRix.Prm.BusinessObject.ViewFindPatient.emap.PersonUidPropertyName);
+				SetRelatedObject(value, "PatientUid", cyviRix.Prm.BusinessObject.ViewFindPatient.emap.PersonUidPropertyName);
 			}
 		}
 		/// <summary>
@@ -469,11 +469,11 @@ namespace cyviRix.Prm.BusinessObject
 				// Unlike Patient, this resolves the key through the context table using the
 				// Preferred load rule. The DBNull test and the lookup both happen inside one read
 				// lock.
-				return this.PerformUsingReadLock(()=>{var fkVal = base.Row[emap.PatientUidPropertyName]; return (fkVal == DBNull.Value) ? null : Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ViewFindPatient>(fkVal, Neo.Core.ObjectContext.LoadRules.Preferred); });
+				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, ()=>{var fkVal = base.Row[emap.PatientUidPropertyName]; return (fkVal == DBNull.Value) ? null : Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ViewFindPatient>(fkVal, Neo.Core.ObjectContext.LoadRules.Preferred); });
 			}
 			set
 			{
-				SetRelatedObject(value, emap.PatientUidPropertyName, cyviRix.Prm.BusinessObject.ViewFindPatient.emap.PersonUidPropertyName);
+				SetRelatedObject(value, "PatientUid", cyviRix.Prm.BusinessObject.ViewFindPatient.emap.PersonUidPropertyName);
 			}
 		}
 		/// <summary>
@@ -485,14 +485,14 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// A DBNull status key yields null, and any other key is resolved as a
 				// ListReferralTrackingStatus.
-				var fkVal = this.PerformUsingReadLock(()=>base.Row["ReferralTrackingStatusUid"]);
+				var fkVal = Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, ()=>base.Row["ReferralTrackingStatusUid"]);
 				return (cyviRix.Prm.BusinessObject.ListReferralTrackingStatus)(fkVal == DBNull.Value ? null : GetRelatedObject("ListReferralTrackingStatus", fkVal));
 			}
 			set
 			{
 				// The status key is copied from the ReferralTrackingStatusUid of the assigned
 				// status object.
-				SetRelatedObject(value, emap.ReferralTrackingStatusUidPropertyName, cyviRix.Prm.BusinessObject.ListReferralTrackingStatus.emap.ReferralTrackingStatusUidPropertyName);
+				SetRelatedObject(value, "ReferralTrackingStatusUid", cyviRix.Prm.BusinessObject.ListReferralTrackingStatus.emap.ReferralTrackingStatusUidPropertyName);
 			}
 		}
 		/// <summary>
@@ -502,11 +502,11 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return this.PerformUsingReadLock(()=>{var fkVal = base.Row[emap.ReferralTrackingStatusUidPropertyName]; return (fkVal == DBNull.Value) ? null : Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListReferralTrackingStatus>(fkVal, Neo.Core.ObjectContext.LoadRules.Preferred); });
+				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, ()=>{var fkVal = base.Row[emap.ReferralTrackingStatusUidPropertyName]; return (fkVal == DBNull.Value) ? null : Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListReferralTrackingStatus>(fkVal, Neo.Core.ObjectContext.LoadRules.Preferred); });
 			}
 			set
 			{
-				SetRelatedObject(value, emap.ReferralTrackingStatusUidPropertyName, cyviRix.Prm.BusinessObject.ListReferralTrackingStatus.emap.ReferralTrackingStatusUidPropertyName);
+				SetRelatedObject(value, "ReferralTrackingStatusUid", cyviRix.Prm.BusinessObject.ListReferralTrackingStatus.emap.ReferralTrackingStatusUidPropertyName);
 			}
 		}
 		/// <summary>
@@ -518,14 +518,14 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// A DBNull provider key gives null, and any other key is resolved as a
 				// ViewProvider.
-				var fkVal = this.PerformUsingReadLock(()=>base.Row["ProviderUid"]);
+				var fkVal = Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, ()=>base.Row["ProviderUid"]);
 				return (cyviRix.Prm.BusinessObject.ViewProvider)(fkVal == DBNull.Value ? null : GetRelatedObject("ViewProvider", fkVal));
 			}
 			set
 			{
 				// ProviderUid is filled from the assigned provider's PersonUid, not from a
 				// provider-specific key.
-				SetRelatedObject(value, emap.ProviderUidPropertyName, cyviRix.Prm.BusinessObject.ViewProvider.emap.PersonUidPropertyName);
+				SetRelatedObject(value, "ProviderUid", cyviRix.Prm.BusinessObject.ViewProvider.emap.PersonUidPropertyName);
 			}
 		}
 		/// <summary>
@@ -537,11 +537,11 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// The Preferred load rule is used for the lookup, inside one read lock together
 				// with the DBNull check.
-				return this.PerformUsingReadLock(()=>{var fkVal = base.Row[emap.ProviderUidPropertyName]; return (fkVal == DBNull.Value) ? null : Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ViewProvider>(fkVal, Neo.Core.ObjectContext.LoadRules.Preferred); });
+				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, ()=>{var fkVal = base.Row[emap.ProviderUidPropertyName]; return (fkVal == DBNull.Value) ? null : Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ViewProvider>(fkVal, Neo.Core.ObjectContext.LoadRules.Preferred); });
 			}
 			set
 			{
-				SetRelatedObject(value, emap.ProviderUidPropertyName, cyviRix.Prm.BusinessObject.ViewProvider.emap.PersonUidPropertyName);
+				SetRelatedObject(value, "ProviderUid", cyviRix.Prm.BusinessObject.ViewProvider.emap.PersonUidPropertyName);
 			}
 		}
 		/// <summary>
@@ -553,12 +553,12 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// A DBNull service site key gives null, and any other key is resolved as a
 				// ListServiceSite.
-				var fkVal = this.PerformUsingReadLock(()=>base.Row["ServiceSiteUid"]);
+				var fkVal = Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, ()=>base.Row["ServiceSiteUid"]);
 				return (cyviRix.Prm.BusinessObject.ListServiceSite)(fkVal == DBNull.Value ? null : GetRelatedObject("ListServiceSite", fkVal));
 			}
 			set
 			{
-				SetRelatedObject(value, emap.ServiceSiteUidPropertyName, cyviRix.Prm.BusinessObject.ListServiceSite.emap.ServiceSiteUidPropertyName);
+				SetRelatedObject(value, "ServiceSiteUid", cyviRix.Prm.BusinessObject.ListServiceSite.emap.ServiceSiteUidPropertyName);
 			}
 		}
 		/// <summary>
@@ -570,11 +570,11 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// Same pattern as the other Preferred getters. A DBNull key gives null, and
 				// otherwise the lookup uses the Preferred load rule.
-				return this.PerformUsingReadLock(()=>{var fkVal = base.Row[emap.ServiceSiteUidPropertyName]; return (fkVal == DBNull.Value) ? null : Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListServiceSite>(fkVal, Neo.Core.ObjectContext.LoadRules.Preferred); });
+				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, ()=>{var fkVal = base.Row[emap.ServiceSiteUidPropertyName]; return (fkVal == DBNull.Value) ? null : Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListServiceSite>(fkVal, Neo.Core.ObjectContext.LoadRules.Preferred); });
 			}
 			set
 			{
-				SetRelatedObject(value, emap.ServiceSiteUidPropertyName, cyviRix.Prm.BusinessObject.ListServiceSite.emap.ServiceSiteUidPropertyName);
+				SetRelatedObject(value, "ServiceSiteUid", cyviRix.Prm.BusinessObject.ListServiceSite.emap.ServiceSiteUidPropertyName);
 			}
 		}
 		/// <summary>
@@ -586,13 +586,13 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// A DBNull specialty key gives null, and any other key is resolved as a
 				// ListSpecialty.
-				var fkVal = this.PerformUsingReadLock(()=>base.Row["ReferToSpecialtyUid"]);
+				var fkVal = Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, ()=>base.Row["ReferToSpecialtyUid"]);
 				return (cyviRix.Prm.BusinessObject.ListSpecialty)(fkVal == DBNull.Value ? null : GetRelatedObject("ListSpecialty", fkVal));
 			}
 			set
 			{
 				// The ReferToSpecialtyUid column takes the SpecialtyUid of the assigned specialty.
-				SetRelatedObject(value, emap.ReferToSpecialtyUidPropertyName, cyviRix.Prm.BusinessObject.ListSpecialty.emap.SpecialtyUidPropertyName);
+				SetRelatedObject(value, "ReferToSpecialtyUid", cyviRix.Prm.BusinessObject.ListSpecialty.emap.SpecialtyUidPropertyName);
 			}
 		}
 		/// <summary>
@@ -604,11 +604,11 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// A DBNull key returns null, and otherwise the specialty is loaded with the
 				// Preferred load rule under the read lock.
-				return this.PerformUsingReadLock(()=>{var fkVal = base.Row[emap.ReferToSpecialtyUidPropertyName]; return (fkVal == DBNull.Value) ? null : Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListSpecialty>(fkVal, Neo.Core.ObjectContext.LoadRules.Preferred); });
+				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, ()=>{var fkVal = base.Row[emap.ReferToSpecialtyUidPropertyName]; return (fkVal == DBNull.Value) ? null : Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListSpecialty>(fkVal, Neo.Core.ObjectContext.LoadRules.Preferred); });
 			}
 			set
 			{
-				SetRelatedObject(value, emap.ReferToSpecialtyUidPropertyName, cyviRix.Prm.BusinessObject.ListSpecialty.emap.SpecialtyUidPropertyName);
+				SetRelatedObject(value, "ReferToSpecialtyUid", cyviRix.Prm.BusinessObject.ListSpecialty.emap.SpecialtyUidPropertyName);
 			}
 		}
 		/// <summary>
@@ -621,7 +621,7 @@ namespace cyviRix.Prm.BusinessObject
 			// matches none of them makes the whole expression false, so an unknown name reads as
 			// "not null" rather than raising an error. The final clause uses && so that OwnerUid
 			// is only tested when the name matches.
-			return this.PerformUsingReadLock(()=>{return propName==emap.ViewUidPropertyName ? base.Row[emap.ViewUidPropertyName]==DBNull.Value : propName==emap.PatientProviderRelationshipUidPropertyName ? base.Row[emap.PatientProviderRelationshipUidPropertyName]==DBNull.Value : propName==emap.PatientUidPropertyName ? base.Row[emap.PatientUidPropertyName]==DBNull.Value : propName==emap.ReferralTrackingStatusUidPropertyName ? base.Row[emap.ReferralTrackingStatusUidPropertyName]==DBNull.Value : propName==emap.VisitUidPropertyName ? base.Row[emap.VisitUidPropertyName]==DBNull.Value : propName==emap.ProviderUidPropertyName ? base.Row[emap.ProviderUidPropertyName]==DBNull.Value : propName==emap.ProviderCareTypeUidPropertyName ? base.Row[emap.ProviderCareTypeUidPropertyName]==DBNull.Value : propName==emap.ServiceSiteUidPropertyName ? base.Row[emap.ServiceSiteUidPropertyName]==DBNull.Value : propName==emap.ReferredByProviderUidPropertyName ? base.Row[emap.ReferredByProviderUidPropertyName]==DBNull.Value : propName==emap.DefinesRelationshipPropertyName ? base.Row[emap.DefinesRelationshipPropertyName]==DBNull.Value : propName==emap.DefinesRelationshipTextPropertyName ? base.Row[emap.DefinesRelationshipTextPropertyName]==DBNull.Value : propName==emap.VisitDatePropertyName ? base.Row[emap.VisitDatePropertyName]==DBNull.Value : propName==emap.AppointmentDatePropertyName ? base.Row[emap.AppointmentDatePropertyName]==DBNull.Value : propName==emap.AppointmentNotesPropertyName ? base.Row[emap.AppointmentNotesPropertyName]==DBNull.Value : propName==emap.NotesPropertyName ? base.Row[emap.NotesPropertyName]==DBNull.Value : propName==emap.InactivePropertyName ? base.Row[emap.InactivePropertyName]==DBNull.Value : propName==emap.LastModifiedByUidPropertyName ? base.Row[emap.LastModifiedByUidPropertyName]==DBNull.Value : propName==emap.LastModifiedDatePropertyName ? base.Row[emap.LastModifiedDatePropertyName]==DBNull.Value : propName==emap.PatientNamePropertyName ? base.Row[emap.PatientNamePropertyName]==DBNull.Value : propName==emap.ReferToProviderNamePropertyName ? base.Row[emap.ReferToProviderNamePropertyName]==DBNull.Value : propName==emap.ProviderRolePropertyName ? base.Row[emap.ProviderRolePropertyName]==DBNull.Value : propName==emap.RoleActiveFromPropertyName ? base.Row[emap.RoleActiveFromPropertyName]==DBNull.Value : propName==emap.RoleActiveUntilPropertyName ? base.Row[emap.RoleActiveUntilPropertyName]==DBNull.Value : propName==emap.ServiceSiteNamePropertyName ? base.Row[emap.ServiceSiteNamePropertyName]==DBNull.Value : propName==emap.ReferByProviderNamePropertyName ? base.Row[emap.ReferByProviderNamePropertyName]==DBNull.Value : propName==emap.StatusNamePropertyName ? base.Row[emap.StatusNamePropertyName]==DBNull.Value : propName==emap.StatusLastModifiedDatePropertyName ? base.Row[emap.StatusLastModifiedDatePropertyName]==DBNull.Value : propName==emap.ReferToSpecialtyUidPropertyName ? base.Row[emap.ReferToSpecialtyUidPropertyName]==DBNull.Value : propName==emap.ReferToSpecialtyNamePropertyName ? base.Row[emap.ReferToSpecialtyNamePropertyName]==DBNull.Value : propName==emap.MedicalServicesProviderUidPropertyName ? base.Row[emap.MedicalServicesProviderUidPropertyName]==DBNull.Value : propName==emap.ReferredToMedicalServicesProviderNamePropertyName ? base.Row[emap.ReferredToMedicalServicesProviderNamePropertyName]==DBNull.Value : propName==emap.DisplayNamePropertyName ? base.Row[emap.DisplayNamePropertyName]==DBNull.Value : propName==emap.CreatedDatePropertyName ? base.Row[emap.CreatedDatePropertyName]==DBNull.Value : propName==emap.RequestingNamePropertyName ? base.Row[emap.RequestingNamePropertyName]==DBNull.Value : propName==emap.OwnerNamePropertyName ? base.Row[emap.OwnerNamePropertyName]==DBNull.Value : propName==emap.OwnerUidPropertyName && base.Row[emap.OwnerUidPropertyName]==DBNull.Value;});
+			return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, ()=>{return propName==emap.ViewUidPropertyName ? base.Row[emap.ViewUidPropertyName]==DBNull.Value : propName==emap.PatientProviderRelationshipUidPropertyName ? base.Row[emap.PatientProviderRelationshipUidPropertyName]==DBNull.Value : propName==emap.PatientUidPropertyName ? base.Row[emap.PatientUidPropertyName]==DBNull.Value : propName==emap.ReferralTrackingStatusUidPropertyName ? base.Row[emap.ReferralTrackingStatusUidPropertyName]==DBNull.Value : propName==emap.VisitUidPropertyName ? base.Row[emap.VisitUidPropertyName]==DBNull.Value : propName==emap.ProviderUidPropertyName ? base.Row[emap.ProviderUidPropertyName]==DBNull.Value : propName==emap.ProviderCareTypeUidPropertyName ? base.Row[emap.ProviderCareTypeUidPropertyName]==DBNull.Value : propName==emap.ServiceSiteUidPropertyName ? base.Row[emap.ServiceSiteUidPropertyName]==DBNull.Value : propName==emap.ReferredByProviderUidPropertyName ? base.Row[emap.ReferredByProviderUidPropertyName]==DBNull.Value : propName==emap.DefinesRelationshipPropertyName ? base.Row[emap.DefinesRelationshipPropertyName]==DBNull.Value : propName==emap.DefinesRelationshipTextPropertyName ? base.Row[emap.DefinesRelationshipTextPropertyName]==DBNull.Value : propName==emap.VisitDatePropertyName ? base.Row[emap.VisitDatePropertyName]==DBNull.Value : propName==emap.AppointmentDatePropertyName ? base.Row[emap.AppointmentDatePropertyName]==DBNull.Value : propName==emap.AppointmentNotesPropertyName ? base.Row[emap.AppointmentNotesPropertyName]==DBNull.Value : propName==emap.NotesPropertyName ? base.Row[emap.NotesPropertyName]==DBNull.Value : propName==emap.InactivePropertyName ? base.Row[emap.InactivePropertyName]==DBNull.Value : propName==emap.LastModifiedByUidPropertyName ? base.Row[emap.LastModifiedByUidPropertyName]==DBNull.Value : propName==emap.LastModifiedDatePropertyName ? base.Row[emap.LastModifiedDatePropertyName]==DBNull.Value : propName==emap.PatientNamePropertyName ? base.Row[emap.PatientNamePropertyName]==DBNull.Value : propName==emap.ReferToProviderNamePropertyName ? base.Row[emap.ReferToProviderNamePropertyName]==DBNull.Value : propName==emap.ProviderRolePropertyName ? base.Row[emap.ProviderRolePropertyName]==DBNull.Value : propName==emap.RoleActiveFromPropertyName ? base.Row[emap.RoleActiveFromPropertyName]==DBNull.Value : propName==emap.RoleActiveUntilPropertyName ? base.Row[emap.RoleActiveUntilPropertyName]==DBNull.Value : propName==emap.ServiceSiteNamePropertyName ? base.Row[emap.ServiceSiteNamePropertyName]==DBNull.Value : propName==emap.ReferByProviderNamePropertyName ? base.Row[emap.ReferByProviderNamePropertyName]==DBNull.Value : propName==emap.StatusNamePropertyName ? base.Row[emap.StatusNamePropertyName]==DBNull.Value : propName==emap.StatusLastModifiedDatePropertyName ? base.Row[emap.StatusLastModifiedDatePropertyName]==DBNull.Value : propName==emap.ReferToSpecialtyUidPropertyName ? base.Row[emap.ReferToSpecialtyUidPropertyName]==DBNull.Value : propName==emap.ReferToSpecialtyNamePropertyName ? base.Row[emap.ReferToSpecialtyNamePropertyName]==DBNull.Value : propName==emap.MedicalServicesProviderUidPropertyName ? base.Row[emap.MedicalServicesProviderUidPropertyName]==DBNull.Value : propName==emap.ReferredToMedicalServicesProviderNamePropertyName ? base.Row[emap.ReferredToMedicalServicesProviderNamePropertyName]==DBNull.Value : propName==emap.DisplayNamePropertyName ? base.Row[emap.DisplayNamePropertyName]==DBNull.Value : propName==emap.CreatedDatePropertyName ? base.Row[emap.CreatedDatePropertyName]==DBNull.Value : propName==emap.RequestingNamePropertyName ? base.Row[emap.RequestingNamePropertyName]==DBNull.Value : propName==emap.OwnerNamePropertyName ? base.Row[emap.OwnerNamePropertyName]==DBNull.Value : propName==emap.OwnerUidPropertyName && base.Row[emap.OwnerUidPropertyName]==DBNull.Value;});
 		}
 		/// <summary>
 		/// IsComplete - Returns true if every column in the object's underlying row has a value.
@@ -632,7 +632,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// Only these four columns decide the result. Every other column may be DBNull
 				// while this still returns true.
-				return base.Row[emap.PatientProviderRelationshipUidPropertyName]!=DBNull.Value && base.Row[emap.PatientUidPropertyName]!=DBNull.Value && base.Row[emap.DefinesRelationshipTextPropertyName]!=DBNull.Value && base.Row[emap.InactivePropertyName]!=DBNull.Value;
+				return base.Row["PatientProviderRelationshipUid"]!=DBNull.Value && base.Row["PatientUid"]!=DBNull.Value && base.Row["DefinesRelationshipText"]!=DBNull.Value && base.Row["Inactive"]!=DBNull.Value;
 			}
 		}
 		/// <summary>
@@ -643,90 +643,90 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			switch(propName)
 			{
-			case emap.ViewUidPropertyName:
+			case "ViewUid":
 				return ViewUid;
-			case emap.PatientProviderRelationshipUidPropertyName:
+			case "PatientProviderRelationshipUid":
 				return PatientProviderRelationshipUid;
-			case emap.PatientUidPropertyName:
+			case "PatientUid":
 				return PatientUid;
-			case emap.ReferralTrackingStatusUidPropertyName:
+			case "ReferralTrackingStatusUid":
 				return ReferralTrackingStatusUid;
-			case emap.VisitUidPropertyName:
+			case "VisitUid":
 				return VisitUid;
-			case emap.ProviderUidPropertyName:
+			case "ProviderUid":
 				return ProviderUid;
-			case emap.ProviderCareTypeUidPropertyName:
+			case "ProviderCareTypeUid":
 				return ProviderCareTypeUid;
-			case emap.ServiceSiteUidPropertyName:
+			case "ServiceSiteUid":
 				return ServiceSiteUid;
-			case emap.ReferredByProviderUidPropertyName:
+			case "ReferredByProviderUid":
 				return ReferredByProviderUid;
-			case emap.DefinesRelationshipPropertyName:
+			case "DefinesRelationship":
 				// Nullable columns return a typed null when the row holds DBNull, so callers get
 				// null rather than DBNull.Value or a default value. The Guid properties above are
 				// returned without this check.
-				return base.Row[emap.DefinesRelationshipPropertyName]==DBNull.Value ? (bool?)null : DefinesRelationship;
-			case emap.DefinesRelationshipTextPropertyName:
-				return base.Row[emap.DefinesRelationshipTextPropertyName]==DBNull.Value ? (string)null : DefinesRelationshipText;
-			case emap.VisitDatePropertyName:
-				return base.Row[emap.VisitDatePropertyName]==DBNull.Value ? (Neo.Core.NeoDate?)null : VisitDate;
-			case emap.AppointmentDatePropertyName:
-				return base.Row[emap.AppointmentDatePropertyName]==DBNull.Value ? (System.DateTime?)null : AppointmentDate;
-			case emap.AppointmentNotesPropertyName:
-				return base.Row[emap.AppointmentNotesPropertyName]==DBNull.Value ? (string)null : AppointmentNotes;
-			case emap.NotesPropertyName:
-				return base.Row[emap.NotesPropertyName]==DBNull.Value ? (string)null : Notes;
-			case emap.InactivePropertyName:
-				return base.Row[emap.InactivePropertyName]==DBNull.Value ? (bool?)null : Inactive;
-			case emap.LastModifiedByUidPropertyName:
+				return base.Row["DefinesRelationship"]==DBNull.Value ? (bool?)null : DefinesRelationship;
+			case "DefinesRelationshipText":
+				return base.Row["DefinesRelationshipText"]==DBNull.Value ? (string)null : DefinesRelationshipText;
+			case "VisitDate":
+				return base.Row["VisitDate"]==DBNull.Value ? (Neo.Core.NeoDate?)null : VisitDate;
+			case "AppointmentDate":
+				return base.Row["AppointmentDate"]==DBNull.Value ? (System.DateTime?)null : AppointmentDate;
+			case "AppointmentNotes":
+				return base.Row["AppointmentNotes"]==DBNull.Value ? (string)null : AppointmentNotes;
+			case "Notes":
+				return base.Row["Notes"]==DBNull.Value ? (string)null : Notes;
+			case "Inactive":
+				return base.Row["Inactive"]==DBNull.Value ? (bool?)null : Inactive;
+			case "LastModifiedByUid":
 				return LastModifiedByUid;
-			case emap.LastModifiedDatePropertyName:
-				return base.Row[emap.LastModifiedDatePropertyName]==DBNull.Value ? (System.DateTime?)null : LastModifiedDate;
-			case emap.PatientNamePropertyName:
-				return base.Row[emap.PatientNamePropertyName]==DBNull.Value ? (string)null : PatientName;
-			case emap.ReferToProviderNamePropertyName:
-				return base.Row[emap.ReferToProviderNamePropertyName]==DBNull.Value ? (string)null : ReferToProviderName;
-			case emap.ProviderRolePropertyName:
-				return base.Row[emap.ProviderRolePropertyName]==DBNull.Value ? (string)null : ProviderRole;
-			case emap.RoleActiveFromPropertyName:
-				return base.Row[emap.RoleActiveFromPropertyName]==DBNull.Value ? (Neo.Core.NeoDate?)null : RoleActiveFrom;
-			case emap.RoleActiveUntilPropertyName:
-				return base.Row[emap.RoleActiveUntilPropertyName]==DBNull.Value ? (Neo.Core.NeoDate?)null : RoleActiveUntil;
-			case emap.ServiceSiteNamePropertyName:
-				return base.Row[emap.ServiceSiteNamePropertyName]==DBNull.Value ? (string)null : ServiceSiteName;
-			case emap.ReferByProviderNamePropertyName:
-				return base.Row[emap.ReferByProviderNamePropertyName]==DBNull.Value ? (string)null : ReferByProviderName;
-			case emap.StatusNamePropertyName:
-				return base.Row[emap.StatusNamePropertyName]==DBNull.Value ? (string)null : StatusName;
-			case emap.StatusLastModifiedDatePropertyName:
-				return base.Row[emap.StatusLastModifiedDatePropertyName]==DBNull.Value ? (System.DateTime?)null : StatusLastModifiedDate;
-			case emap.ReferToSpecialtyUidPropertyName:
+			case "LastModifiedDate":
+				return base.Row["LastModifiedDate"]==DBNull.Value ? (System.DateTime?)null : LastModifiedDate;
+			case "PatientName":
+				return base.Row["PatientName"]==DBNull.Value ? (string)null : PatientName;
+			case "ReferToProviderName":
+				return base.Row["ReferToProviderName"]==DBNull.Value ? (string)null : ReferToProviderName;
+			case "ProviderRole":
+				return base.Row["ProviderRole"]==DBNull.Value ? (string)null : ProviderRole;
+			case "RoleActiveFrom":
+				return base.Row["RoleActiveFrom"]==DBNull.Value ? (Neo.Core.NeoDate?)null : RoleActiveFrom;
+			case "RoleActiveUntil":
+				return base.Row["RoleActiveUntil"]==DBNull.Value ? (Neo.Core.NeoDate?)null : RoleActiveUntil;
+			case "ServiceSiteName":
+				return base.Row["ServiceSiteName"]==DBNull.Value ? (string)null : ServiceSiteName;
+			case "ReferByProviderName":
+				return base.Row["ReferByProviderName"]==DBNull.Value ? (string)null : ReferByProviderName;
+			case "StatusName":
+				return base.Row["StatusName"]==DBNull.Value ? (string)null : StatusName;
+			case "StatusLastModifiedDate":
+				return base.Row["StatusLastModifiedDate"]==DBNull.Value ? (System.DateTime?)null : StatusLastModifiedDate;
+			case "ReferToSpecialtyUid":
 				return ReferToSpecialtyUid;
-			case emap.ReferToSpecialtyNamePropertyName:
-				return base.Row[emap.ReferToSpecialtyNamePropertyName]==DBNull.Value ? (string)null : ReferToSpecialtyName;
-			case emap.MedicalServicesProviderUidPropertyName:
+			case "ReferToSpecialtyName":
+				return base.Row["ReferToSpecialtyName"]==DBNull.Value ? (string)null : ReferToSpecialtyName;
+			case "MedicalServicesProviderUid":
 				return MedicalServicesProviderUid;
-			case emap.ReferredToMedicalServicesProviderNamePropertyName:
-				return base.Row[emap.ReferredToMedicalServicesProviderNamePropertyName]==DBNull.Value ? (string)null : ReferredToMedicalServicesProviderName;
-			case emap.DisplayNamePropertyName:
-				return base.Row[emap.DisplayNamePropertyName]==DBNull.Value ? (string)null : DisplayName;
-			case emap.CreatedDatePropertyName:
-				return base.Row[emap.CreatedDatePropertyName]==DBNull.Value ? (Neo.Core.NeoDate?)null : CreatedDate;
-			case emap.RequestingNamePropertyName:
-				return base.Row[emap.RequestingNamePropertyName]==DBNull.Value ? (string)null : RequestingName;
-			case emap.OwnerNamePropertyName:
-				return base.Row[emap.OwnerNamePropertyName]==DBNull.Value ? (string)null : OwnerName;
-			case emap.OwnerUidPropertyName:
+			case "ReferredToMedicalServicesProviderName":
+				return base.Row["ReferredToMedicalServicesProviderName"]==DBNull.Value ? (string)null : ReferredToMedicalServicesProviderName;
+			case "DisplayName":
+				return base.Row["DisplayName"]==DBNull.Value ? (string)null : DisplayName;
+			case "CreatedDate":
+				return base.Row["CreatedDate"]==DBNull.Value ? (Neo.Core.NeoDate?)null : CreatedDate;
+			case "RequestingName":
+				return base.Row["RequestingName"]==DBNull.Value ? (string)null : RequestingName;
+			case "OwnerName":
+				return base.Row["OwnerName"]==DBNull.Value ? (string)null : OwnerName;
+			case "OwnerUid":
 				return OwnerUid;
-			case emap.PatientPropertyName:
+			case "Patient":
 				return Patient;
-			case emap.ReferralTrackingStatusPropertyName:
+			case "ReferralTrackingStatus":
 				return ReferralTrackingStatus;
-			case emap.ProviderPropertyName:
+			case "Provider":
 				return Provider;
-			case emap.ServiceSitePropertyName:
+			case "ServiceSite":
 				return ServiceSite;
-			case emap.ReferToSpecialtyPropertyName:
+			case "ReferToSpecialty":
 				return ReferToSpecialty;
 			default:
 				// Names not handled here, such as properties defined by the base entity, are

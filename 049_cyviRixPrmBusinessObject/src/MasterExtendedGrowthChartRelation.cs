@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using Neo.Core;
 using Neo.Framework;
-using Neo.Framework.ObjectQuery;
 namespace cyviRix.Prm.BusinessObject
 {
 /// <summary>

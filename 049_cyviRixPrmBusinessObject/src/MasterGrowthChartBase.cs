@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using Neo.Core;
 using Neo.Framework;
-using Neo.ApplicationFramework.Interfaces;
 
 namespace cyviRix.Prm.BusinessObject
 {

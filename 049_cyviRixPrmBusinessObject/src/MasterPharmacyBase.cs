@@ -121,10 +121,10 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			// The Guid key is read without the not-null flag, because the constructor sets it for
 			// created rows and it is required by IsComplete.
-			get { return GetRowValue<System.Guid>(emap.MasterPharmacyUid, false); }
+			get { return GetRowValue<System.Guid>("MasterPharmacyUid", false); }
 			set
 			{
-				SetRowValue<System.Guid>(emap.MasterPharmacyUid, value, true);
+				SetRowValue<System.Guid>("MasterPharmacyUid", value, true);
 			}
 		} // public virtual System.Guid MasterPharmacyUid
 
@@ -133,10 +133,10 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		public virtual System.String ExternalID
 		{
-			get { return GetRowValue<System.String>(emap.ExternalID, false); }
+			get { return GetRowValue<System.String>("ExternalID", false); }
 			set
 			{
-				SetRowValue<System.String>(emap.ExternalID, value, false);
+				SetRowValue<System.String>("ExternalID", value, false);
 			}
 		} // public virtual string ExternalID
 
@@ -148,10 +148,10 @@ namespace cyviRix.Prm.BusinessObject
 			// Name, PharmacyID, PartnerAccount, UserDefined and the three flags pass true as the
 			// last argument. These are exactly the columns IsComplete requires, apart from the two
 			// Guids.
-			get { return GetRowValue<System.String>(emap.Name, true); }
+			get { return GetRowValue<System.String>("Name", true); }
 			set
 			{
-				SetRowValue<System.String>(emap.Name, value, true);
+				SetRowValue<System.String>("Name", value, true);
 			}
 		} // public virtual string Name
 
@@ -166,7 +166,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				if (address == null)
 				{
-					address = new Address(this, emap.Address);
+					address = new Address(this, "Address");
 				}
 				return address;
 			}
@@ -195,7 +195,7 @@ namespace cyviRix.Prm.BusinessObject
 					{						
 						objValue = SerializationLib.ToXml(Address);
 					}
-				SetRowValue<Address>(emap.Address, objValue, false);
+				SetRowValue<Address>("Address", objValue, false);
 			}
 		} // public virtual Address Address
 
@@ -209,7 +209,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				if (phone1 == null)
 				{
-					phone1 = new Phone(this, emap.Phone1);
+					phone1 = new Phone(this, "Phone1");
 				}
 				return phone1;
 			}
@@ -235,7 +235,7 @@ namespace cyviRix.Prm.BusinessObject
 					{						
 						objValue = SerializationLib.ToXml(Phone1);
 					}
-				SetRowValue<Phone>(emap.Phone1, objValue, false);
+				SetRowValue<Phone>("Phone1", objValue, false);
 			}
 		} // public virtual Phone Phone1
 
@@ -249,7 +249,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				if (phone2 == null)
 				{
-					phone2 = new Phone(this, emap.Phone2);
+					phone2 = new Phone(this, "Phone2");
 				}
 				return phone2;
 			}
@@ -273,7 +273,7 @@ namespace cyviRix.Prm.BusinessObject
 					{						
 						objValue = SerializationLib.ToXml(Phone2);
 					}
-				SetRowValue<Phone>(emap.Phone2, objValue, false);
+				SetRowValue<Phone>("Phone2", objValue, false);
 			}
 		} // public virtual Phone Phone2
 
@@ -287,7 +287,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				if (phone3 == null)
 				{
-					phone3 = new Phone(this, emap.Phone3);
+					phone3 = new Phone(this, "Phone3");
 				}
 				return phone3;
 			}
@@ -311,7 +311,7 @@ namespace cyviRix.Prm.BusinessObject
 					{						
 						objValue = SerializationLib.ToXml(Phone3);
 					}
-				SetRowValue<Phone>(emap.Phone3, objValue, false);
+				SetRowValue<Phone>("Phone3", objValue, false);
 			}
 		} // public virtual Phone Phone3
 
@@ -322,10 +322,10 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			// If this Guid is changed directly, the PharmacyClearinghouse property follows it,
 			// because that property looks up the parent by this column.
-			get { return GetRowValue<System.Guid>(emap.PharmacyClearinghouseUid, false); }
+			get { return GetRowValue<System.Guid>("PharmacyClearinghouseUid", false); }
 			set
 			{
-				SetRowValue<System.Guid>(emap.PharmacyClearinghouseUid, value, true);
+				SetRowValue<System.Guid>("PharmacyClearinghouseUid", value, true);
 			}
 		} // public virtual System.Guid PharmacyClearinghouseUid
 
@@ -334,10 +334,10 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		public virtual System.String PharmacyID
 		{
-			get { return GetRowValue<System.String>(emap.PharmacyID, true); }
+			get { return GetRowValue<System.String>("PharmacyID", true); }
 			set
 			{
-				SetRowValue<System.String>(emap.PharmacyID, value, true);
+				SetRowValue<System.String>("PharmacyID", value, true);
 			}
 		} // public virtual string PharmacyID
 
@@ -346,10 +346,10 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		public virtual System.String Email
 		{
-			get { return GetRowValue<System.String>(emap.Email, false); }
+			get { return GetRowValue<System.String>("Email", false); }
 			set
 			{
-				SetRowValue<System.String>(emap.Email, value, false);
+				SetRowValue<System.String>("Email", value, false);
 			}
 		} // public virtual string Email
 
@@ -358,10 +358,10 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		public virtual System.String CrossStreet
 		{
-			get { return GetRowValue<System.String>(emap.CrossStreet, false); }
+			get { return GetRowValue<System.String>("CrossStreet", false); }
 			set
 			{
-				SetRowValue<System.String>(emap.CrossStreet, value, false);
+				SetRowValue<System.String>("CrossStreet", value, false);
 			}
 		} // public virtual string CrossStreet
 
@@ -372,10 +372,10 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			// On a DBNull column, the typed getter cannot report a missing value. Use
 			// ServiceLevelCodeNull to tell null apart from a stored number.
-			get { return GetRowValue<System.Int32>(emap.ServiceLevelCode, false); }
+			get { return GetRowValue<System.Int32>("ServiceLevelCode", false); }
 			set
 			{
-				SetRowValue<System.Int32>(emap.ServiceLevelCode, value, false);
+				SetRowValue<System.Int32>("ServiceLevelCode", value, false);
 			}
 		} // public virtual int ServiceLevelCode
 
@@ -417,10 +417,10 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		public virtual System.String PartnerAccount
 		{
-			get { return GetRowValue<System.String>(emap.PartnerAccount, true); }
+			get { return GetRowValue<System.String>("PartnerAccount", true); }
 			set
 			{
-				SetRowValue<System.String>(emap.PartnerAccount, value, true);
+				SetRowValue<System.String>("PartnerAccount", value, true);
 			}
 		} // public virtual string PartnerAccount
 
@@ -429,10 +429,10 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		public virtual System.Int16 UserDefined
 		{
-			get { return GetRowValue<System.Int16>(emap.UserDefined, true); }
+			get { return GetRowValue<System.Int16>("UserDefined", true); }
 			set
 			{
-				SetRowValue<System.Int16>(emap.UserDefined, value, true);
+				SetRowValue<System.Int16>("UserDefined", value, true);
 			}
 		} // public virtual short UserDefined
 		
@@ -441,10 +441,10 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		public virtual System.String NPI
 		{
-			get { return GetRowValue<System.String>(emap.NPI, false); }
+			get { return GetRowValue<System.String>("NPI", false); }
 			set
 			{
-				SetRowValue<System.String>(emap.NPI, value, false);
+				SetRowValue<System.String>("NPI", value, false);
 			}
 		} // public virtual string NPI
 
@@ -453,10 +453,10 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		public virtual System.String Notes
 		{
-			get { return GetRowValue<System.String>(emap.Notes, false); }
+			get { return GetRowValue<System.String>("Notes", false); }
 			set
 			{
-				SetRowValue<System.String>(emap.Notes, value, false);
+				SetRowValue<System.String>("Notes", value, false);
 			}
 		} // public virtual string Notes
 
@@ -465,10 +465,10 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		public virtual System.Boolean Inactive
 		{
-			get { return GetRowValue<System.Boolean>(emap.Inactive, true); }
+			get { return GetRowValue<System.Boolean>("Inactive", true); }
 			set
 			{
-				SetRowValue<System.Boolean>(emap.Inactive, value, true);
+				SetRowValue<System.Boolean>("Inactive", value, true);
 			}
 		} // public virtual bool Inactive
 
@@ -477,10 +477,10 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		public virtual System.Boolean MailOrderEnabled
 		{
-			get { return GetRowValue<System.Boolean>(emap.MailOrderEnabled, true); }
+			get { return GetRowValue<System.Boolean>("MailOrderEnabled", true); }
 			set
 			{
-				SetRowValue<System.Boolean>(emap.MailOrderEnabled, value, true);
+				SetRowValue<System.Boolean>("MailOrderEnabled", value, true);
 			}
 		} // public virtual bool MailOrderEnabled
 
@@ -489,10 +489,10 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		public virtual System.Boolean IsFaxOnly
 		{
-			get { return GetRowValue<System.Boolean>(emap.IsFaxOnly, true); }
+			get { return GetRowValue<System.Boolean>("IsFaxOnly", true); }
 			set
 			{
-				SetRowValue<System.Boolean>(emap.IsFaxOnly, value, true);
+				SetRowValue<System.Boolean>("IsFaxOnly", value, true);
 			}
 		} // public virtual bool IsFaxOnly
 
@@ -503,10 +503,10 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			// SpecialtyID has the same null issue as ServiceLevelCode. Use SpecialtyIDNull to see
 			// whether it is unset.
-			get { return GetRowValue<System.Int32>(emap.SpecialtyID, false); }
+			get { return GetRowValue<System.Int32>("SpecialtyID", false); }
 			set
 			{
-				SetRowValue<System.Int32>(emap.SpecialtyID, value, false);
+				SetRowValue<System.Int32>("SpecialtyID", value, false);
 			}
 		} // public virtual int SpecialtyID
 
@@ -547,10 +547,10 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		public virtual System.String FileID
 		{
-			get { return GetRowValue<System.String>(emap.FileID, false); }
+			get { return GetRowValue<System.String>("FileID", false); }
 			set
 			{
-				SetRowValue<System.String>(emap.FileID, value, false);
+				SetRowValue<System.String>("FileID", value, false);
 			}
 		} // public virtual string FileID
 
@@ -559,10 +559,10 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		public virtual System.String StateLicenseNumber
 		{
-			get { return GetRowValue<System.String>(emap.StateLicenseNumber, false); }
+			get { return GetRowValue<System.String>("StateLicenseNumber", false); }
 			set
 			{
-				SetRowValue<System.String>(emap.StateLicenseNumber, value, false);
+				SetRowValue<System.String>("StateLicenseNumber", value, false);
 			}
 		} // public virtual string StateLicenseNumber
 
@@ -571,10 +571,10 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		public virtual System.String MedicareNumber
 		{
-			get { return GetRowValue<System.String>(emap.MedicareNumber, false); }
+			get { return GetRowValue<System.String>("MedicareNumber", false); }
 			set
 			{
-				SetRowValue<System.String>(emap.MedicareNumber, value, false);
+				SetRowValue<System.String>("MedicareNumber", value, false);
 			}
 		} // public virtual string MedicareNumber
 
@@ -583,10 +583,10 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		public virtual System.String MedicaidNumber
 		{
-			get { return GetRowValue<System.String>(emap.MedicaidNumber, false); }
+			get { return GetRowValue<System.String>("MedicaidNumber", false); }
 			set
 			{
-				SetRowValue<System.String>(emap.MedicaidNumber, value, false);
+				SetRowValue<System.String>("MedicaidNumber", value, false);
 			}
 		} // public virtual string MedicaidNumber
 
@@ -595,10 +595,10 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		public virtual System.String PPONumber
 		{
-			get { return GetRowValue<System.String>(emap.PPONumber, false); }
+			get { return GetRowValue<System.String>("PPONumber", false); }
 			set
 			{
-				SetRowValue<System.String>(emap.PPONumber, value, false);
+				SetRowValue<System.String>("PPONumber", value, false);
 			}
 		} // public virtual string PPONumber
 
@@ -607,10 +607,10 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		public virtual System.String PayerID
 		{
-			get { return GetRowValue<System.String>(emap.PayerID, false); }
+			get { return GetRowValue<System.String>("PayerID", false); }
 			set
 			{
-				SetRowValue<System.String>(emap.PayerID, value, false);
+				SetRowValue<System.String>("PayerID", value, false);
 			}
 		} // public virtual string PayerID
 
@@ -619,10 +619,10 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		public virtual System.String BINLocationNumber
 		{
-			get { return GetRowValue<System.String>(emap.BINLocationNumber, false); }
+			get { return GetRowValue<System.String>("BINLocationNumber", false); }
 			set
 			{
-				SetRowValue<System.String>(emap.BINLocationNumber, value, false);
+				SetRowValue<System.String>("BINLocationNumber", value, false);
 			}
 		} // public virtual string BINLocationNumber
 
@@ -631,10 +631,10 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		public virtual System.String DEANumber
 		{
-			get { return GetRowValue<System.String>(emap.DEANumber, false); }
+			get { return GetRowValue<System.String>("DEANumber", false); }
 			set
 			{
-				SetRowValue<System.String>(emap.DEANumber, value, false);
+				SetRowValue<System.String>("DEANumber", value, false);
 			}
 		} // public virtual string DEANumber
 
@@ -643,10 +643,10 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		public virtual System.String HIN
 		{
-			get { return GetRowValue<System.String>(emap.HIN, false); }
+			get { return GetRowValue<System.String>("HIN", false); }
 			set
 			{
-				SetRowValue<System.String>(emap.HIN, value, false);
+				SetRowValue<System.String>("HIN", value, false);
 			}
 		} // public virtual string HIN
 
@@ -655,10 +655,10 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		public virtual System.String SecondaryCoverage
 		{
-			get { return GetRowValue<System.String>(emap.SecondaryCoverage, false); }
+			get { return GetRowValue<System.String>("SecondaryCoverage", false); }
 			set
 			{
-				SetRowValue<System.String>(emap.SecondaryCoverage, value, false);
+				SetRowValue<System.String>("SecondaryCoverage", value, false);
 			}
 		} // public virtual string SecondaryCoverage
 
@@ -667,10 +667,10 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		public virtual System.String NAICCode
 		{
-			get { return GetRowValue<System.String>(emap.NAICCode, false); }
+			get { return GetRowValue<System.String>("NAICCode", false); }
 			set
 			{
-				SetRowValue<System.String>(emap.NAICCode, value, false);
+				SetRowValue<System.String>("NAICCode", value, false);
 			}
 		} // public virtual string NAICCode
 
@@ -679,10 +679,10 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		public virtual System.String PromotionNumber
 		{
-			get { return GetRowValue<System.String>(emap.PromotionNumber, false); }
+			get { return GetRowValue<System.String>("PromotionNumber", false); }
 			set
 			{
-				SetRowValue<System.String>(emap.PromotionNumber, value, false);
+				SetRowValue<System.String>("PromotionNumber", value, false);
 			}
 		} // public virtual string PromotionNumber
 
@@ -691,10 +691,10 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		public virtual System.String SocialSecurity
 		{
-			get { return GetRowValue<System.String>(emap.SocialSecurity, false); }
+			get { return GetRowValue<System.String>("SocialSecurity", false); }
 			set
 			{
-				SetRowValue<System.String>(emap.SocialSecurity, value, false);
+				SetRowValue<System.String>("SocialSecurity", value, false);
 			}
 		} // public virtual string SocialSecurity
 
@@ -703,10 +703,10 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		public virtual System.String PriorAuthorization
 		{
-			get { return GetRowValue<System.String>(emap.PriorAuthorization, false); }
+			get { return GetRowValue<System.String>("PriorAuthorization", false); }
 			set
 			{
-				SetRowValue<System.String>(emap.PriorAuthorization, value, false);
+				SetRowValue<System.String>("PriorAuthorization", value, false);
 			}
 		} // public virtual string PriorAuthorization
 
@@ -715,10 +715,10 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		public virtual System.String MutuallyDefined
 		{
-			get { return GetRowValue<System.String>(emap.MutuallyDefined, false); }
+			get { return GetRowValue<System.String>("MutuallyDefined", false); }
 			set
 			{
-				SetRowValue<System.String>(emap.MutuallyDefined, value, false);
+				SetRowValue<System.String>("MutuallyDefined", value, false);
 			}
 		} // public virtual string MutuallyDefined
 
@@ -733,7 +733,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				if (serviceLevelCodeXML == null)
 				{
-					serviceLevelCodeXML = new DirectoryServiceLevel(this, emap.ServiceLevelCodeXML);
+					serviceLevelCodeXML = new DirectoryServiceLevel(this, "ServiceLevelCodeXML");
 				}
 				return serviceLevelCodeXML;
 			}
@@ -759,7 +759,7 @@ namespace cyviRix.Prm.BusinessObject
 					{						
 						objValue = SerializationLib.ToXml(ServiceLevelCodeXML);
 					}
-				SetRowValue<DirectoryServiceLevel>(emap.ServiceLevelCodeXML, objValue, false);
+				SetRowValue<DirectoryServiceLevel>("ServiceLevelCodeXML", objValue, false);
 			}
 		} // public virtual DirectoryServiceLevel ServiceLevelCodeXML
 
@@ -774,7 +774,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				if (specialtyTypeXML == null)
 				{
-					specialtyTypeXML = new DirectorySpecialtyType(this, emap.SpecialtyTypeXML);
+					specialtyTypeXML = new DirectorySpecialtyType(this, "SpecialtyTypeXML");
 				}
 				return specialtyTypeXML;
 			}
@@ -798,7 +798,7 @@ namespace cyviRix.Prm.BusinessObject
 					{						
 						objValue = SerializationLib.ToXml(SpecialtyTypeXML);
 					}
-				SetRowValue<DirectorySpecialtyType>(emap.SpecialtyTypeXML, objValue, false);
+				SetRowValue<DirectorySpecialtyType>("SpecialtyTypeXML", objValue, false);
 			}
 		} // public virtual DirectorySpecialtyType SpecialtyTypeXML
 
@@ -807,10 +807,10 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		public virtual System.String OrganizationID
 		{
-			get { return GetRowValue<System.String>(emap.OrganizationID, false); }
+			get { return GetRowValue<System.String>("OrganizationID", false); }
 			set
 			{
-				SetRowValue<System.String>(emap.OrganizationID, value, false);
+				SetRowValue<System.String>("OrganizationID", value, false);
 			}
 		} // public virtual string OrganizationID
 
@@ -819,10 +819,10 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		public virtual System.String ParentOrganizationID
 		{
-			get { return GetRowValue<System.String>(emap.ParentOrganizationID, false); }
+			get { return GetRowValue<System.String>("ParentOrganizationID", false); }
 			set
 			{
-				SetRowValue<System.String>(emap.ParentOrganizationID, value, false);
+				SetRowValue<System.String>("ParentOrganizationID", value, false);
 			}
 		} // public virtual string ParentOrganizationID
 
@@ -831,10 +831,10 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		public virtual System.String DirectAddress
 		{
-			get { return GetRowValue<System.String>(emap.DirectAddress, false); }
+			get { return GetRowValue<System.String>("DirectAddress", false); }
 			set
 			{
-				SetRowValue<System.String>(emap.DirectAddress, value, false);
+				SetRowValue<System.String>("DirectAddress", value, false);
 			}
 		} // public virtual string DirectAddress
 
@@ -843,10 +843,10 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		public virtual System.String DownloadXML
 		{
-			get { return GetRowValue<System.String>(emap.DownloadXML, false); }
+			get { return GetRowValue<System.String>("DownloadXML", false); }
 			set
 			{
-				SetRowValue<System.String>(emap.DownloadXML, value, false);
+				SetRowValue<System.String>("DownloadXML", value, false);
 			}
 		} // public virtual string DownloadXML
 
@@ -857,10 +857,10 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			// The row holds UTC and callers get local time. DateTime.MinValue passes through
 			// unconverted, so an unset date stays MinValue instead of moving by the zone offset.
-			get { DateTime t = GetRowValue<System.DateTime>(emap.LastModifiedDate, true); return t == DateTime.MinValue ? t : t.ToLocalTime(); }
+			get { DateTime t = GetRowValue<System.DateTime>("LastModifiedDate", true); return t == DateTime.MinValue ? t : t.ToLocalTime(); }
 			// Local values are converted to UTC before storing, with the same MinValue exemption.
 			// For example, 10:00 local at UTC+2 is stored as 08:00.
-			set { DateTime t = (DateTime)Convert.ChangeType(value, typeof(DateTime)); SetRowValue<System.DateTime>(emap.LastModifiedDate, t == DateTime.MinValue ? t : t.ToUniversalTime(), true); }
+			set { DateTime t = (DateTime)Convert.ChangeType(value, typeof(DateTime)); SetRowValue<System.DateTime>("LastModifiedDate", t == DateTime.MinValue ? t : t.ToUniversalTime(), true); }
 		} // public virtual DateTime LastModifiedDate
 		
 		/// <summary>
@@ -868,10 +868,10 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		public virtual System.Guid LastModifiedByUid
 		{
-			get { return GetRowValue<System.Guid>(emap.LastModifiedByUid, false); }
+			get { return GetRowValue<System.Guid>("LastModifiedByUid", false); }
 			set
 			{
-				SetRowValue<System.Guid>(emap.LastModifiedByUid, value, false);
+				SetRowValue<System.Guid>("LastModifiedByUid", value, false);
 			}
 		} // public virtual System.Guid LastModifiedByUid
 
@@ -895,7 +895,7 @@ namespace cyviRix.Prm.BusinessObject
 		// to SetRelatedObject unchanged.
 		set
 		{
-			SetRelatedObject(value, emap.PharmacyClearinghouseUid, emap.PharmacyClearinghouseUid);
+			SetRelatedObject(value, "PharmacyClearinghouseUid", "PharmacyClearinghouseUid");
 		}
 	} // public virtual ListPharmacyClearinghouse PharmacyClearinghouse
 		/// <summary>
@@ -920,7 +920,7 @@ namespace cyviRix.Prm.BusinessObject
 			}
 			set
 			{
-			SetRelatedObject(value, emap.PharmacyClearinghouseUid, emap.PharmacyClearinghouseUid);
+			SetRelatedObject(value, "PharmacyClearinghouseUid", "PharmacyClearinghouseUid");
 			}
 		} // public virtual ListPharmacyClearinghouse PharmacyClearinghousePreferred
 		#region Child Relations

@@ -4,13 +4,7 @@ using System.Data;
 using Neo;
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Core.Diagnostics;
-using Neo.Core.Errors;
 using Neo.Framework;
-using Neo.ApplicationFramework;
-using Neo.ApplicationFramework.Common;
-using Neo.ApplicationFramework.Interfaces;
-using Neo.ApplicationFramework.Generation;
 
 
 

@@ -4,10 +4,8 @@ using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Diagnostics.CodeAnalysis;
 using Neo.Core;
-using Neo.Core.Cache;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Framework.Util;
 
 namespace cyviRix.Prm.BusinessObject
 {

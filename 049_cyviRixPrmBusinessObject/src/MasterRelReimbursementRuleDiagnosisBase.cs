@@ -2,9 +2,7 @@ using System;
 using System.Data;
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Core.Cache;
 using Neo.Framework;
-using Neo.Framework.Util;
 using System.Diagnostics.CodeAnalysis;
 
 namespace cyviRix.Prm.BusinessObject

@@ -2,12 +2,7 @@
 using System;
 using System.Data;
 using Neo.Core;
-using Neo.Diagnostics;
-using Neo.IO;
-using Neo.InterfaceManager;
 using Neo.Framework;
-using FrameworkInterfaces;
-using M = Neo.Core.M;
 
 namespace cyviRix.Prm.BusinessObject
 	{

@@ -5,11 +5,8 @@ using System.Collections;
 using System.Data;
 using System.Linq;
 using Neo.Core;
-using Neo.Core.Enterprise;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Framework.SNNController;
-using Neo.Framework.DataTypes;
 
 namespace cyviRix.Prm.BusinessObject
 {

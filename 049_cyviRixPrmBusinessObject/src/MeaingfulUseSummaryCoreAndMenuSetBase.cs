@@ -7,10 +7,7 @@ namespace cyviRix.Prm.BusinessObject
 	using System.Data;
 	using System.Diagnostics.CodeAnalysis;
 	using Neo.Framework;
-	using Neo.Framework.Utility;
 	using Neo.Core;
-	using Neo.Framework.Data;
-	using cyviRix.Prm.Interface;
 	
 	/// <summary>
 	/// Base class for MeaingfulUseSummaryCoreAndMenuSet.

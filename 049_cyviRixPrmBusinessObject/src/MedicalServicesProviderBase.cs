@@ -20,7 +20,7 @@ namespace cyviRix.Prm.BusinessObject
 			: base(aRow, aContext)
 		{
 			// when a new object is created create default values for some of the columns (like PK)
-			if (IsCreated) this.WithWriteLock(() =>
+			if (IsCreated) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () =>
 			{
 				// Only newly created rows get defaults; rows loaded from the database keep their
 				// stored nulls.
@@ -233,7 +233,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// The key is read under the lock, but the related object is fetched after the lock
 				// is released.
-				object val = this.WithReadLock(() => Row["CorporationUid"]); return val == DBNull.Value ? null : (Corporation)GetRelatedObject("Corporation", val);
+				object val = Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => Row["CorporationUid"]); return val == DBNull.Value ? null : (Corporation)GetRelatedObject("Corporation", val);
 			}
 			set
 			{
@@ -247,7 +247,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// PreferCache returns a cached Corporation when present instead of reloading it,
 				// so it may be stale.
-				return this.WithReadLock(() => { object val = Row["CorporationUid"]; return val != DBNull.Value ? Context.GetObjectFromTable<Corporation>(val, ObjectContext.LoadRules.Preferred) : null; });
+				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { object val = Row["CorporationUid"]; return val != DBNull.Value ? Context.GetObjectFromTable<Corporation>(val, ObjectContext.LoadRules.Preferred) : null; });
 			}
 			set
 			{
@@ -264,7 +264,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// The lookup uses the name "ListMedicalServicesType", while the constructor
 				// registered the relation as "MedicalServicesType".
-				object val = this.WithReadLock(() => Row["MedicalServicesTypeUid"]); return val == DBNull.Value ? null : (ListMedicalServicesType)GetRelatedObject("ListMedicalServicesType", val);
+				object val = Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => Row["MedicalServicesTypeUid"]); return val == DBNull.Value ? null : (ListMedicalServicesType)GetRelatedObject("ListMedicalServicesType", val);
 			}
 			set
 			{
@@ -276,7 +276,7 @@ namespace cyviRix.Prm.BusinessObject
 			get
 			{
 				// PreferCache may return an already loaded type rather than the latest copy.
-				return this.WithReadLock(() => { object val = Row["MedicalServicesTypeUid"]; return val != DBNull.Value ? Context.GetObjectFromTable<ListMedicalServicesType>(val, ObjectContext.LoadRules.Preferred) : null; });
+				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { object val = Row["MedicalServicesTypeUid"]; return val != DBNull.Value ? Context.GetObjectFromTable<ListMedicalServicesType>(val, ObjectContext.LoadRules.Preferred) : null; });
 			}
 			set
 			{
@@ -339,7 +339,7 @@ namespace cyviRix.Prm.BusinessObject
         public override bool IsDBNullValue(string propName)
 		{
 			// Returns false for any name not in this list, including relation names.
-			return this.WithReadLock(() =>
+			return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
 			 	 propName == "CorporationUid" ? Row["CorporationUid"] == DBNull.Value :
 				 propName == "ExternalID" ? Row["ExternalID"] == DBNull.Value :
 				 propName == "Inactive" ? Row["Inactive"] == DBNull.Value :
@@ -424,25 +424,25 @@ namespace cyviRix.Prm.BusinessObject
 			    break;
 			case "ExternalID":
 				// Writing DBNull directly skips the setter, so nullable columns can be cleared.
-				if (value == null) { this.WithWriteLock(() => Row["ExternalID"] = DBNull.Value); return; }
+				if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["ExternalID"] = DBNull.Value); return; }
 			    ExternalID = (String)Convert.ChangeType(value, typeof(String));
 			    break;
 			case "Inactive":
-				if (value == null) { this.WithWriteLock(() => Row["Inactive"] = DBNull.Value); return; }
+				if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Inactive"] = DBNull.Value); return; }
 			    Inactive = (Boolean)Convert.ChangeType(value, typeof(Boolean));
 			    break;
 			case "MedicalServicesTypeUid":
 			    MedicalServicesTypeUid = (Guid)Convert.ChangeType(value ?? Guid.Empty, typeof(Guid));
 			    break;
 			case "Notes":
-				if (value == null) { this.WithWriteLock(() => Row["Notes"] = DBNull.Value); return; }
+				if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Notes"] = DBNull.Value); return; }
 			    Notes = (String)Convert.ChangeType(value, typeof(String));
 			    break;
 			case "LastModifiedByUid":
 			    LastModifiedByUid = (Guid)Convert.ChangeType(value ?? Guid.Empty, typeof(Guid));
 			    break;
 			case "LastModifiedDate":
-				if (value == null) { this.WithWriteLock(() => Row["LastModifiedDate"] = DBNull.Value); return; }
+				if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); return; }
 			    // The value is converted to UTC here and again inside the setter; ToUniversalTime
 			    // on an already UTC value leaves it unchanged.
 			    LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using cyviRix.Framework.Common;
 using Neo.Core;
 using Neo.Core.Qualifiers;
 using cyviRix.Framework;
@@ -9,7 +8,6 @@ using Neo.Framework;
 using Neo.Core.Util;
 using Neo.Database;
 using System.Text;
-using Neo.Framework.Validation;
 using System.Linq;
 using System.Xml.Serialization;
 using System.Xml.Linq;
@@ -513,14 +511,14 @@ namespace cyviRix.Prm.BusinessObject
 			// Uses display order, not dates. The first detail supplies the start and the last
 			// supplies the stop. A null in either leaves the caller's ref value unchanged, as does
 			// an empty list.
-			IEntityObjectList<SIGDetail> details = AllSIGDetailGetSortedList(SIGDetailBase.FN.DisplayOrder, SortDirection.Ascending);
+			IEntityObjectList<SIGDetail> details = AllSIGDetailGetSortedList("DisplayOrder", SortDirection.Ascending);
 			if (details.Count > 0)
 			{
-				if (!details[0].IsDBNullValue(SIGDetailBase.FN.ItemStartDate))
+				if (!details[0].IsDBNullValue("ItemStartDate"))
 				{
 					startDate = details[0].ItemStartDate;
 				}
-				if (!details[details.Count - 1].IsDBNullValue(SIGDetailBase.FN.ItemStopDate))
+				if (!details[details.Count - 1].IsDBNullValue("ItemStopDate"))
 				{
 					stopDate = details[details.Count - 1].ItemStopDate;
 				}
@@ -543,19 +541,19 @@ namespace cyviRix.Prm.BusinessObject
 			ListMedicationRouteFactory factory = new ListMedicationRouteFactory(Context);
 
 			ListMedicationRoute route;
-			route = factory.FindFirst(ListMedicationRouteBase.FN.PatientInstructions + " = {0}", Route);
+			route = factory.FindFirst("PatientInstructions" + " = {0}", Route);
 			if (route != null)
 			{
 				return route;
 			}
 
-			route = factory.FindFirst(ListMedicationRouteBase.FN.PrescriptionText + " = {0}", Route);
+			route = factory.FindFirst("PrescriptionText" + " = {0}", Route);
 			if (route != null)
 			{
 				return route;
 			}
 
-			route = factory.FindFirst(ListMedicationRouteBase.FN.Name + " = {0}", Route);
+			route = factory.FindFirst("Name" + " = {0}", Route);
 			return route;
 		}
 
@@ -601,7 +599,7 @@ namespace cyviRix.Prm.BusinessObject
 			string route = medicationRoute.Name;
 			// Patient instructions are preferred when non-blank, which GetRoute's first lookup
 			// depends on.
-			if (!medicationRoute.IsDBNullValue(ListMedicationRouteBase.FN.PatientInstructions) && medicationRoute.PatientInstructions.Trim().Length > 0)
+			if (!medicationRoute.IsDBNullValue("PatientInstructions") && medicationRoute.PatientInstructions.Trim().Length > 0)
 			{
 				route = medicationRoute.PatientInstructions;
 			}
@@ -843,8 +841,8 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				IEntityObjectList<ListSIGQuantityUnitOfMeasure> l =
 					new ListSIGQuantityUnitOfMeasureFactory(sigQuantityUnitOfMeasureContext)
-					  .Find(ListSIGQuantityUnitOfMeasureBase.FN.UserDefined + " != 1 AND " +
-					  ListSIGQuantityUnitOfMeasureBase.FN.Inactive + " = 0");
+					  .Find("UserDefined" + " != 1 AND " +
+					  "Inactive" + " = 0");
 				foreach (ListSIGQuantityUnitOfMeasure u in l) {
 					if (!String.IsNullOrEmpty(u.NCItCode) && !String.IsNullOrEmpty(u.Name)) {
 						// Names are lower-cased as keys so lookups are case-insensitive. Codes are
@@ -1549,18 +1547,18 @@ namespace cyviRix.Prm.BusinessObject
                                                              escapeUidPrefix.Length - sguid.Length) +
                                    sguid);
                     DynamicQualifier qualifier = new DynamicQualifier();
-                    qualifier.AppendCondition(RelMedicationStateScheduledDrugName.FN.DrugNameUid, DynamicQualifier.ComparisonType.Equal, drugUid);
+                    qualifier.AppendCondition("DrugNameUid", DynamicQualifier.ComparisonType.Equal, drugUid);
                     qualifier.AppendCondition(
                       RelMedicationStateScheduledDrugName.FN.Compound(
-                        RelMedicationStateScheduledDrugName.FN.MedicationStateScheduled, ListMedicationStateSchedule.FN.Schedule),
+                        "MedicationStateScheduled", ListMedicationStateSchedule.FN.Schedule),
                       DynamicQualifier.ComparisonType.GreaterThanOrEqual, 1);
                     qualifier.AppendCondition(
                       RelMedicationStateScheduledDrugName.FN.Compound(
-                        RelMedicationStateScheduledDrugName.FN.MedicationStateScheduled, ListMedicationStateSchedule.FN.Schedule),
+                        "MedicationStateScheduled", ListMedicationStateSchedule.FN.Schedule),
                       DynamicQualifier.ComparisonType.LessThanOrEqual, 5);
                     qualifier.AppendMultipleOrCondition(
                       RelMedicationStateScheduledDrugName.FN.Compound(
-                        RelMedicationStateScheduledDrugName.FN.MedicationStateScheduled, "State"),
+                        "MedicationStateScheduled", "State"),
                       DynamicQualifier.ComparisonType.Equal, states.ToArray());
                     FetchSpecification<RelMedicationStateScheduledDrugName> spec =
                       new FetchSpecification<RelMedicationStateScheduledDrugName>(Context);
@@ -1834,7 +1832,7 @@ namespace cyviRix.Prm.BusinessObject
             double floatSum = 0;
             bool isFirst = true;
             StringBuilder sb = new StringBuilder();
-            foreach (SIGDetail o in AllSIGDetailGetSortedList(SIGDetailBase.FN.DisplayOrder, SortDirection.Ascending)) {
+            foreach (SIGDetail o in AllSIGDetailGetSortedList("DisplayOrder", SortDirection.Ascending)) {
               string s = Trim(o.QuantityTrim);
               int intVal;
               if (!int.TryParse(s, out intVal)) {
@@ -1879,7 +1877,7 @@ namespace cyviRix.Prm.BusinessObject
             // Any detail with a null start makes the whole result null rather than skipping it.
             NeoDate minVal = (FirstSIGDetail.ItemStartDate);
             foreach (SIGDetail o in AllSIGDetail) {
-              if (o.IsDBNullValue(SIGDetail.FN.ItemStartDate)) {
+              if (o.IsDBNullValue("ItemStartDate")) {
                 return NeoDate.Null;
               }
               if (minVal > o.ItemStartDate) {
@@ -1901,7 +1899,7 @@ namespace cyviRix.Prm.BusinessObject
             // overall stop.
             NeoDate maxVal = (FirstSIGDetail.ItemStopDate);
             foreach (SIGDetail o in AllSIGDetail) {
-              if (o.IsDBNullValue(SIGDetail.FN.ItemStopDate)) {
+              if (o.IsDBNullValue("ItemStopDate")) {
                 return NeoDate.Null;
               }
               if (maxVal < o.ItemStopDate) {
@@ -1923,7 +1921,7 @@ namespace cyviRix.Prm.BusinessObject
             bool isFirst = true;
             bool allSingle = true;
             StringBuilder sb = new StringBuilder();
-            foreach (SIGDetail o in AllSIGDetailGetSortedList(SIGDetailBase.FN.DisplayOrder, SortDirection.Ascending)) {
+            foreach (SIGDetail o in AllSIGDetailGetSortedList("DisplayOrder", SortDirection.Ascending)) {
               string s = Trim(o.CommentEPrescribe);
               // Identical texts collapse to one value; otherwise they are joined in display order
               // with "; ".
@@ -1954,7 +1952,7 @@ namespace cyviRix.Prm.BusinessObject
             bool isFirst = true;
             bool allSingle = true;
             StringBuilder sb = new StringBuilder();
-            foreach (SIGDetail o in AllSIGDetailGetSortedList(SIGDetailBase.FN.DisplayOrder, SortDirection.Ascending)) {
+            foreach (SIGDetail o in AllSIGDetailGetSortedList("DisplayOrder", SortDirection.Ascending)) {
               string s = Trim(o.DirectionEPrescribe);
               if (s != single) {
                 allSingle = false;
@@ -1997,7 +1995,7 @@ namespace cyviRix.Prm.BusinessObject
             bool isFirst = true;
             bool allSingle = true;
             StringBuilder sb = new StringBuilder();
-            foreach (SIGDetail o in AllSIGDetailGetSortedList(SIGDetailBase.FN.DisplayOrder, SortDirection.Ascending)) {
+            foreach (SIGDetail o in AllSIGDetailGetSortedList("DisplayOrder", SortDirection.Ascending)) {
               string s = Trim(o.DosageUnit);
               if (s != single) {
                 allSingle = false;
@@ -2026,7 +2024,7 @@ namespace cyviRix.Prm.BusinessObject
             bool isFirst = true;
             bool allSingle = true;
             StringBuilder sb = new StringBuilder();
-            foreach (SIGDetail o in AllSIGDetailGetSortedList(SIGDetailBase.FN.DisplayOrder, SortDirection.Ascending)) {
+            foreach (SIGDetail o in AllSIGDetailGetSortedList("DisplayOrder", SortDirection.Ascending)) {
               string s = Trim(o.Frequency);
               if (s != single) {
                 allSingle = false;
@@ -2119,7 +2117,7 @@ namespace cyviRix.Prm.BusinessObject
             double floatSum = 0;
             bool isFirst = true;
             StringBuilder sb = new StringBuilder();
-            foreach (SIGDetail o in AllSIGDetailGetSortedList(SIGDetailBase.FN.DisplayOrder, SortDirection.Ascending)) {
+            foreach (SIGDetail o in AllSIGDetailGetSortedList("DisplayOrder", SortDirection.Ascending)) {
               string s = Trim(o.DosageQuantityTrim);
               int intVal;
               if (!int.TryParse(s, out intVal)) {
@@ -2170,7 +2168,7 @@ namespace cyviRix.Prm.BusinessObject
           bool isFirst = true;
           bool allSingle = true;
           StringBuilder sb = new StringBuilder();
-          foreach (SIGDetail o in AllSIGDetailGetSortedList(SIGDetailBase.FN.DisplayOrder, SortDirection.Ascending)) {
+          foreach (SIGDetail o in AllSIGDetailGetSortedList("DisplayOrder", SortDirection.Ascending)) {
             string s = Trim(o.DosageUnit);
             lm = f.FindFirst("Name = {0}", s);
             if (lm != null) {
@@ -2227,7 +2225,7 @@ namespace cyviRix.Prm.BusinessObject
           bool isFirst = true;
           bool allSingle = true;
           StringBuilder sb = new StringBuilder();
-          foreach (SIGDetail o in AllSIGDetailGetSortedList(SIGDetailBase.FN.DisplayOrder, SortDirection.Ascending)) {
+          foreach (SIGDetail o in AllSIGDetailGetSortedList("DisplayOrder", SortDirection.Ascending)) {
             string s = Trim(o.Frequency);
             lm = f.FindFirst("Name = {0}", s);
             if (lm != null) {
@@ -2261,7 +2259,7 @@ namespace cyviRix.Prm.BusinessObject
             bool isFirst = true;
             bool allSingle = true;
             StringBuilder sb = new StringBuilder();
-            foreach (SIGDetail o in AllSIGDetailGetSortedList(SIGDetailBase.FN.DisplayOrder, SortDirection.Ascending)) {
+            foreach (SIGDetail o in AllSIGDetailGetSortedList("DisplayOrder", SortDirection.Ascending)) {
               string s = Trim(o.Comment);
               if (s != single) {
                 allSingle = false;
@@ -2290,7 +2288,7 @@ namespace cyviRix.Prm.BusinessObject
             bool isFirst = true;
             bool allSingle = true;
             StringBuilder sb = new StringBuilder();
-            foreach (SIGDetail o in AllSIGDetailGetSortedList(SIGDetailBase.FN.DisplayOrder, SortDirection.Ascending)) {
+            foreach (SIGDetail o in AllSIGDetailGetSortedList("DisplayOrder", SortDirection.Ascending)) {
               string s = Trim(o.InternalNote);
               if (s != single) {
                 allSingle = false;
@@ -2319,7 +2317,7 @@ namespace cyviRix.Prm.BusinessObject
             bool isFirst = true;
             bool allSingle = true;
             StringBuilder sb = new StringBuilder();
-            foreach (SIGDetail o in AllSIGDetailGetSortedList(SIGDetailBase.FN.DisplayOrder, SortDirection.Ascending)) {
+            foreach (SIGDetail o in AllSIGDetailGetSortedList("DisplayOrder", SortDirection.Ascending)) {
               string s = Trim(o.SIGText);
               if (s != single) {
                 allSingle = false;
@@ -2348,7 +2346,7 @@ namespace cyviRix.Prm.BusinessObject
             bool isFirst = true;
             bool allSingle = true;
             StringBuilder sb = new StringBuilder();
-            foreach (SIGDetail o in AllSIGDetailGetSortedList(SIGDetailBase.FN.DisplayOrder, SortDirection.Ascending)) {
+            foreach (SIGDetail o in AllSIGDetailGetSortedList("DisplayOrder", SortDirection.Ascending)) {
               string s = Trim(o.Action);
               if (s != single) {
                 allSingle = false;

@@ -10,7 +10,6 @@ using System.Reflection;
 
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Core.Collections;
 using Neo.Core.Qualifiers;
 using Neo.Framework;
 

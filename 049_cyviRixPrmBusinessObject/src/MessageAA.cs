@@ -8,12 +8,8 @@ using Neo.Core.Util;
 using Neo.Database;
 using Neo.Framework;
 using cyviRix.Framework;
-using cyviRix.Framework.Scheduling;
 using cyviRix.Framework.Xml;
 using cyviRix.Framework.Context;
-using cyviRix.Security.Specification;
-using cyviRix.Security.Authorization;
-using cyviRix.Prm.BusinessObject.QualifierSet;
 
 namespace cyviRix.Prm.BusinessObject
 {
@@ -128,7 +124,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
 					if (this.RelAttachmentGroup.ObservationOrder != null)
 					{
-						if (!this.RelAttachmentGroup.ObservationOrder.IsDBNullValue(ObservationOrder.DataConstants.ApproveDate))
+						if (!this.RelAttachmentGroup.ObservationOrder.IsDBNullValue("ApproveDate"))
 						{
 							return true;
 						}
@@ -177,9 +173,9 @@ namespace cyviRix.Prm.BusinessObject
 			
 			foreach (string columnName in map.Columns)
 			{
-				if (!columnName.Equals(Message.DataConstants.LastModifiedByUid) &&
-				    !columnName.Equals(Message.DataConstants.LastModifiedDate) &&
-				    !columnName.Equals(Message.DataConstants.UserDefined) &&
+				if (!columnName.Equals("LastModifiedByUid") &&
+				    !columnName.Equals("LastModifiedDate") &&
+				    !columnName.Equals("UserDefined") &&
 				    !columnName.Equals("Notes"))
 				{
 					// Primary key columns are skipped unless useExistingPrimaryKey is set; the new
@@ -228,7 +224,7 @@ namespace cyviRix.Prm.BusinessObject
 					EntityMap emap = (EntityMap)ObjectContext.EntityMapFactory.GetMap(this.Message.GetType(), true);
 					// The header column has its own size limit; e.g. with a limit of 100, a
 					// 150-character note keeps its first 100 characters in the header.
-					int maxLength = emap.GetPropertyMaxSize(Message.DataConstants.Header);
+					int maxLength = emap.GetPropertyMaxSize("Header");
 
 					if (value != null && value.Length > maxLength)
 						this.Message.Header = value.Substring(0, maxLength);
@@ -275,7 +271,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
 					// Only an order without an approve date is stamped, so an earlier approver and
 					// date are never overwritten.
-					if (this.RelAttachmentGroup.ObservationOrder.IsDBNullValue(ObservationOrder.DataConstants.ApproveDate))
+					if (this.RelAttachmentGroup.ObservationOrder.IsDBNullValue("ApproveDate"))
 					{
 						this.RelAttachmentGroup.ObservationOrder.ResultStatusID = (int)ObservationResultStatus.Verified;
 						this.RelAttachmentGroup.ObservationOrder.ApproveProviderUid = approvedByUid;
@@ -288,19 +284,19 @@ namespace cyviRix.Prm.BusinessObject
 																								   typeof (ObservationOrder)}))
 						{
 							Neo.Core.Qualifiers.DynamicQualifier dq = new Neo.Core.Qualifiers.DynamicQualifier();
-							dq.AppendCondition(RelAttachmentGroup.DataConstants.PersonUid, this.RelAttachmentGroup.PersonUid);
-							dq.AppendCondition(RelAttachmentGroup.DataConstants.AttachmentGroupUid, this.RelAttachmentGroup.AttachmentGroupUid);
-							dq.AppendCondition(RelAttachmentGroup.DataConstants.VisitUid, this.RelAttachmentGroup.VisitUid);
+							dq.AppendCondition("PersonUid", this.RelAttachmentGroup.PersonUid);
+							dq.AppendCondition("AttachmentGroupUid", this.RelAttachmentGroup.AttachmentGroupUid);
+							dq.AppendCondition("VisitUid", this.RelAttachmentGroup.VisitUid);
 							// Excludes this group itself, which was stamped just above.
-							dq.AppendCondition(RelAttachmentGroup.DataConstants.RelAttachmentGroupUid, Neo.Core.Qualifiers.DynamicQualifier.ComparisonType.NotEqual, this.RelAttachmentGroup.RelAttachmentGroupUid);
-							dq.AppendCondition(RelAttachmentGroup.DataConstants.ObservationOrderUid, Neo.Core.Qualifiers.DynamicQualifier.ComparisonType.NotEqual, Guid.Empty);
+							dq.AppendCondition("RelAttachmentGroupUid", Neo.Core.Qualifiers.DynamicQualifier.ComparisonType.NotEqual, this.RelAttachmentGroup.RelAttachmentGroupUid);
+							dq.AppendCondition("ObservationOrderUid", Neo.Core.Qualifiers.DynamicQualifier.ComparisonType.NotEqual, Guid.Empty);
 							FetchSpecification<RelAttachmentGroup> fs = new FetchSpecification<RelAttachmentGroup>(this.RelAttachmentGroup.Context);
 							fs.Qualifier = dq.Qualifer;
-							fs.Spans = new string[] {RelAttachmentGroup.RelationshipConstants.ObservationOrder};
+							fs.Spans = new string[] {"ObservationOrder"};
 							IEntityObjectList<RelAttachmentGroup> relAttachmentGroupList = fs.GetObjects(false);
 							foreach (RelAttachmentGroup relAttachmentGroup in relAttachmentGroupList)
 							{
-								if (relAttachmentGroup.ObservationOrder != null && relAttachmentGroup.ObservationOrder.IsDBNullValue(ObservationOrder.DataConstants.ApproveDate))
+								if (relAttachmentGroup.ObservationOrder != null && relAttachmentGroup.ObservationOrder.IsDBNullValue("ApproveDate"))
 								{
 									relAttachmentGroup.ObservationOrder.ResultStatusID = (int)ObservationResultStatus.Verified;
 									relAttachmentGroup.ObservationOrder.ApproveProviderUid = approvedByUid;
@@ -370,15 +366,15 @@ namespace cyviRix.Prm.BusinessObject
 				
 				switch (node.Name)
 				{
-					case Message.DataConstants.Header:
+					case "Header":
 						aaMessage.Notes = keyvalue;
 						break;
-					case MessageAA.DataConstants.RelAttachmentGroupUid:
+					case "RelAttachmentGroupUid":
 						// A value that is not a valid Guid throws FormatException here and stops
 						// the whole import.
 						aaMessage.RelAttachmentGroupUid = new Guid(keyvalue);
 						break;
-					case MessageAA.DataConstants.VoiceAttachmentUid:
+					case "VoiceAttachmentUid":
 						aaMessage.VoiceAttachmentUid = new Guid(keyvalue);
 						break;
 					case "Phone":
@@ -391,10 +387,10 @@ namespace cyviRix.Prm.BusinessObject
 								
 								switch (aNode.Name)
 								{
-									case MessagePhone.DataConstants.PhoneNumber:
+									case "PhoneNumber":
 										aaMessage.Phone.PhoneNumber = keyVal;
 										break;
-									case MessagePhone.DataConstants.PhoneTypeUid:
+									case "PhoneTypeUid":
 										aaMessage.Phone.SetPhoneType(message.Context, new Guid(keyVal));
 										break;
 								}

@@ -10,7 +10,6 @@ namespace cyviRix.Prm.BusinessObject {
       using System.Data;
       using Neo.Core;
     using Neo.Core.Util;
-    using Neo.Core.Attributes;
       using Neo.Framework;
       using System.Xml.Schema;
 

@@ -6,7 +6,6 @@ using Neo.Core;
 using Neo.Framework;
 using cyviRix.Framework;
 using cyviRix.Framework.Xml;
-using cyviRix.Framework.Scheduling;
 
 namespace cyviRix.Prm.BusinessObject
 {
@@ -39,7 +38,7 @@ namespace cyviRix.Prm.BusinessObject
 				}
 
 				EntityMap emap = (EntityMap)ObjectContext.EntityMapFactory.GetMap(this.Message.GetType(), true);
-				int maxLength = emap.GetPropertyMaxSize(Message.DataConstants.Header);
+				int maxLength = emap.GetPropertyMaxSize("Header");
 
 				if (value.Length > maxLength)
 					this.Message.Header = value.Substring(0, maxLength);
@@ -64,10 +63,10 @@ namespace cyviRix.Prm.BusinessObject
 				
 					switch (node.Name)
 					{
-						case Message.DataConstants.Header:
+						case "Header":
 							anMessage.Note = keyvalue;
 							break;
-						case cyviRix.Prm.BusinessObject.MessageAN.DataConstants.VisitUid:
+						case "VisitUid":
 							anMessage.VisitUid = new Guid(keyvalue);
 							break;
 						default: break;

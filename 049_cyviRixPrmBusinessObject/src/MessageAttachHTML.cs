@@ -5,7 +5,6 @@ using Neo.Core;
 using Neo.Framework;
 using cyviRix.Framework;
 using cyviRix.Framework.Xml;
-using cyviRix.Framework.Scheduling;
 
 namespace cyviRix.Prm.BusinessObject
 {
@@ -35,7 +34,7 @@ namespace cyviRix.Prm.BusinessObject
 				base.Notes = value;
 
 				EntityMap emap = (EntityMap)ObjectContext.EntityMapFactory.GetMap(this.Message.GetType(), true);
-				int maxLength = emap.GetPropertyMaxSize(Message.DataConstants.Header);
+				int maxLength = emap.GetPropertyMaxSize("Header");
 
 				if (value.Length > maxLength)
 					this.Message.Header = value.Substring(0, maxLength);

@@ -6,7 +6,6 @@ using System.Text;
 using Neo.Core;
 using Neo.Framework;
 using cyviRix.Framework;
-using cyviRix.Framework.Scheduling;
 using cyviRix.Framework.Xml;
 
 namespace cyviRix.Prm.BusinessObject
@@ -243,7 +242,7 @@ namespace cyviRix.Prm.BusinessObject
 				}
 
 				EntityMap emap = (EntityMap)ObjectContext.EntityMapFactory.GetMap(this.Message.GetType(), true);
-				int maxLength = emap.GetPropertyMaxSize(Message.DataConstants.Header);
+				int maxLength = emap.GetPropertyMaxSize("Header");
 
 				if (value.Length > maxLength)
 					this.Message.Header = value.Substring(0, maxLength);
@@ -269,24 +268,24 @@ namespace cyviRix.Prm.BusinessObject
 				
 					switch (node.Name)
 					{
-						case Message.DataConstants.Header:
+						case "Header":
 							anMessage.Note = keyvalue;
 							break;
-						case DataConstants.RenderingProviderUid:
+						case "RenderingProviderUid":
 							anMessage.RenderingProviderUid = new Guid(keyvalue);
 							break;
-						case DataConstants.ReferringProviderUid:
+						case "ReferringProviderUid":
 							anMessage.ReferringProviderUid = new Guid(keyvalue);
 							break;
-						case DataConstants.ServiceSiteUid:
+						case "ServiceSiteUid":
 						    anMessage.ServiceSiteUid = new Guid(keyvalue);
 							break;
-						case DataConstants.DateToBeCompleted:
+						case "DateToBeCompleted":
 							// The date is parsed with the current culture; an unparseable value
 							// throws.
 							anMessage.ServiceDate = Convert.ToDateTime(keyvalue);
 							break;
-						case DataConstants.CaseAuthorizationUid:
+						case "CaseAuthorizationUid":
 							anMessage.CaseAuthorizationUid = new Guid(keyvalue);
 							break;
 						default: break;

@@ -7,7 +7,6 @@ namespace cyviRix.Prm.BusinessObject
 	using Neo.Core.Util;
 	using System.Data;
 	using System.Collections;
-	using cyviRix.Prm.BusinessObject.Constants;
 
 	/// <summary>
 	/// Table map for MessageBackfillQueue rows, with one primary key column and one relation to

@@ -20,7 +20,7 @@ namespace cyviRix.Prm.BusinessObject {
 			if (IsCreated) {
 				// The defaults are written under the write lock so no concurrent reader sees a
 				// half-initialized row.
-				PerformUsingWriteLock( delegate {
+				Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate {
 					if ( this.Row["MessageBackfillQueueUid"] == System.DBNull.Value )
 						this.Row["MessageBackfillQueueUid"] = System.Guid.NewGuid();
 					if ( this.Row["LastModifiedDate"] == System.DBNull.Value )
@@ -142,13 +142,13 @@ namespace cyviRix.Prm.BusinessObject {
 			get
 			{
 			 	object oStatus;
-				return PerformUsingReadLock( delegate {
+				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate {
 				oStatus = this.Row["Status"];
 				// The check and the read happen inside one read lock, so the value cannot change
 				// between them.
 				if ( oStatus == System.DBNull.Value ) return ((System.Nullable<System.Int32>)null); else return (System.Nullable<System.Int32>)(Status); });
 			}
-			set { PerformUsingWriteLock( delegate {
+			set { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate {
 				if( value == null ) this.Row["Status"] = System.DBNull.Value;
 				else Status = value.Value; });}
 		}
@@ -172,7 +172,7 @@ namespace cyviRix.Prm.BusinessObject {
 		{
 			// Returns null when there is no foreign key, without asking the context for the
 			// related object.
-			get { object oId = PerformUsingReadLock( delegate { return this.Row["HL7PartnerMessageUid"]; } ); if ( oId != System.DBNull.Value ) return (HL7PartnerMessage)GetRelatedObject( "HL7PartnerMessage", oId ); return null; }
+			get { object oId = Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate { return this.Row["HL7PartnerMessageUid"]; } ); if ( oId != System.DBNull.Value ) return (HL7PartnerMessage)GetRelatedObject( "HL7PartnerMessage", oId ); return null; }
 			set { this.SetRelatedObject( value, "HL7PartnerMessageUid", "HL7PartnerMessageUid" ); }
 		}
 
@@ -181,7 +181,7 @@ namespace cyviRix.Prm.BusinessObject {
 		{
 			// Unlike HL7PartnerMessage, this always reloads from the table and expects exactly one
 			// match for the key.
-			get { return PerformUsingReadLock( delegate {
+			get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate {
 				object key = this.Row["HL7PartnerMessageUid"];
 				if ( key != System.DBNull.Value ) return (((global::cyviRix.Prm.BusinessObject.HL7PartnerMessage)(this.Context.GetObjectFromTable<global::cyviRix.Prm.BusinessObject.HL7PartnerMessage>( key, ObjectContext.LoadRules.Preferred ))));
 				return null; });
@@ -194,7 +194,7 @@ namespace cyviRix.Prm.BusinessObject {
 		/// <returns>True if the field is NULL, false otherwise.</returns>
 		public override bool IsDBNullValue( string propName )
 		{
-			return PerformUsingReadLock( delegate {
+			return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate {
 				switch (propName) {
 					case "MessageBackfillQueueUid": return this.Row["MessageBackfillQueueUid"] == System.DBNull.Value;
 					case "HL7PartnerMessageUid": return this.Row["HL7PartnerMessageUid"] == System.DBNull.Value;
@@ -265,21 +265,21 @@ namespace cyviRix.Prm.BusinessObject {
 				case "HL7PartnerMessageUid": HL7PartnerMessageUid = (System.Guid)Convert.ChangeType(value==null?System.Guid.Empty:value,typeof(System.Guid)); break;
 				case "HL7ActionTypeObjectUid": HL7ActionTypeObjectUid = (System.Guid)Convert.ChangeType(value==null?System.Guid.Empty:value,typeof(System.Guid)); break;
 				case "TransmissionOutboundUid": TransmissionOutboundUid = (System.Guid)Convert.ChangeType(value==null?System.Guid.Empty:value,typeof(System.Guid)); break;
-				case "TransmissionType": if ( value == null ) PerformUsingWriteLock(() => this.Row[ "TransmissionType" ] = System.DBNull.Value);
+				case "TransmissionType": if ( value == null ) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => this.Row[ "TransmissionType" ] = System.DBNull.Value);
 					else TransmissionType = (string)Convert.ChangeType(value,typeof(string)); break;
-				case "ActionType": if ( value == null ) PerformUsingWriteLock(() => this.Row[ "ActionType" ] = System.DBNull.Value);
+				case "ActionType": if ( value == null ) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => this.Row[ "ActionType" ] = System.DBNull.Value);
 					else ActionType = (string)Convert.ChangeType(value,typeof(string)); break;
-				case "ObjectType": if ( value == null ) PerformUsingWriteLock(() => this.Row[ "ObjectType" ] = System.DBNull.Value);
+				case "ObjectType": if ( value == null ) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => this.Row[ "ObjectType" ] = System.DBNull.Value);
 					else ObjectType = (string)Convert.ChangeType(value,typeof(string)); break;
 				case "ObjectUid": ObjectUid = (System.Guid)Convert.ChangeType(value==null?System.Guid.Empty:value,typeof(System.Guid)); break;
-				case "MessageContextXML": if ( value == null ) PerformUsingWriteLock(() => this.Row[ "MessageContextXML" ] = System.DBNull.Value);
+				case "MessageContextXML": if ( value == null ) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => this.Row[ "MessageContextXML" ] = System.DBNull.Value);
 					else MessageContextXML = (string)Convert.ChangeType(value,typeof(string)); break;
-				case "LastModifiedDate": if ( value == null ) PerformUsingWriteLock(() => this.Row[ "LastModifiedDate" ] = System.DBNull.Value);
+				case "LastModifiedDate": if ( value == null ) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => this.Row[ "LastModifiedDate" ] = System.DBNull.Value);
 					else LastModifiedDate = ((System.DateTime)Convert.ChangeType(value,typeof(System.DateTime))).ToUniversalTime(); break;
 				case "LastModifiedByUid": LastModifiedByUid = (System.Guid)Convert.ChangeType(value==null?System.Guid.Empty:value,typeof(System.Guid)); break;
-				case "ProcessingError": if ( value == null ) PerformUsingWriteLock(() => this.Row[ "ProcessingError" ] = System.DBNull.Value);
+				case "ProcessingError": if ( value == null ) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => this.Row[ "ProcessingError" ] = System.DBNull.Value);
 					else ProcessingError = (System.Boolean)Convert.ChangeType(value,typeof(System.Boolean)); break;
-				case "Status": if ( value == null ) PerformUsingWriteLock(() => this.Row[ "Status" ] = System.DBNull.Value);
+				case "Status": if ( value == null ) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => this.Row[ "Status" ] = System.DBNull.Value);
 					else Status = (System.Int32)Convert.ChangeType(value,typeof(System.Int32)); break;
 				case "ProviderUid": ProviderUid = (System.Guid)Convert.ChangeType(value==null?System.Guid.Empty:value,typeof(System.Guid)); break;
 				case "PatientUid": PatientUid = (System.Guid)Convert.ChangeType(value==null?System.Guid.Empty:value,typeof(System.Guid)); break;

@@ -4,8 +4,6 @@ using System.Xml.Serialization;
 using System.Reflection;
 using Neo.Core;
 using Neo.Framework;
-using Neo.Framework.Filtering;
-using Neo.Framework.Caching;
 using System.Diagnostics.CodeAnalysis;
 
 namespace cyviRix.Prm.BusinessObject

@@ -7,7 +7,6 @@ namespace cyviRix.Prm.BusinessObject
 	using Neo.Core.Util;
 	using System.Data;
 	using System.Collections;
-	using cyviRix.Prm.BusinessObject.Constants;
 
 	/// <summary>
 	/// Row-backed entity for a claim-error note that links a Message to a Superbill and,

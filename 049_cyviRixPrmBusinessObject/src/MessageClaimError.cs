@@ -3,13 +3,8 @@ using System.Data;
 
 using Neo.Core;
 using Neo.Framework;
-using cyviRix.Prm.BusinessObject.QualifierSet;
 using cyviRix.Framework;
-using cyviRix.Framework.Security.SearchQualifiers;
-using cyviRix.Framework.Scheduling;
 using cyviRix.Framework.Xml;
-using cyviRix.Security.Authorization;
-using cyviRix.Security.Specification;
 using cyviRix.Framework.Context;
 
 namespace cyviRix.Prm.BusinessObject
@@ -64,7 +59,7 @@ namespace cyviRix.Prm.BusinessObject
 				}
 
 				EntityMap emap = (EntityMap)ObjectContext.EntityMapFactory.GetMap(this.Message.GetType(), true);
-				int maxLength = emap.GetPropertyMaxSize(Message.DataConstants.Header);
+				int maxLength = emap.GetPropertyMaxSize("Header");
 
 				if (value.Length > maxLength)
 					this.Message.Header = value.Substring(0, maxLength);

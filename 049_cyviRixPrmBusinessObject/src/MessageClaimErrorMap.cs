@@ -1,5 +1,4 @@
 using System;
-using Neo.Runtime;
 using System.Data;
 using System.Collections;
 using Neo.Core;

@@ -4,7 +4,6 @@ using System.Data;
 using Neo.Core;
 using Neo.Framework;
 using cyviRix.Framework;
-using cyviRix.Framework.Scheduling;
 
 namespace cyviRix.Prm.BusinessObject
 {

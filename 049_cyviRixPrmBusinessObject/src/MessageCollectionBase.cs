@@ -1,11 +1,9 @@
 using System;
-using Neo.Runtime;
 using System.Data;
 using System.Collections;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Framework.Exceptions;
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 

@@ -1,10 +1,7 @@
 using Neo.Core;
 using Neo.Framework;
 using cyviRix.Framework;
-using cyviRix.Framework.Scheduling;
 using cyviRix.Framework.Context;
-using cyviRix.Security.Specification;
-using cyviRix.Security.Authorization;
 
 namespace cyviRix.Prm.BusinessObject
 {

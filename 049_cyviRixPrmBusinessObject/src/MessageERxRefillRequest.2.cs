@@ -8,7 +8,6 @@ using Neo.Core;
 using Neo.Core.Util;
 using System.ComponentModel;
 using cyviRix.Prm;
-using cyviRix.Prm.BusinessObject.ListManagement;
 
 namespace cyviRix.Prm.BusinessObject {
     #region MessageERxRefillRequestBase
@@ -25,7 +24,7 @@ namespace cyviRix.Prm.BusinessObject {
             if (IsCreated) {
                 // Defaults are applied only to newly created rows, and only to columns that are
                 // still DBNull. Values already supplied to the row are kept as they are.
-                EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => {
+                EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => {
                     // MessageUid is the primary key and does not allow null. A new Guid is
                     // generated on the client so that the key exists before insert, even though
                     // the column map also lists newid().
@@ -141,7 +140,7 @@ namespace cyviRix.Prm.BusinessObject {
             	});
 			}
 			set {
-				EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => {
+				EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => {
 					if (value.HasValue)
 						AcceptRefillRequest = value.Value;
 					else
@@ -224,7 +223,7 @@ namespace cyviRix.Prm.BusinessObject {
             	});
 			}
 			set {
-				EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => {
+				EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => {
 					if (value.HasValue)
 						DAW = value.Value;
 					else
@@ -477,7 +476,7 @@ namespace cyviRix.Prm.BusinessObject {
             	// Only the key is read under the lock. The related object is loaded after the lock
             	// is released, so a cache miss that goes to the database does not hold the table
             	// lock.
-            	object temp = EntityObjectLock.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => Row["eRxInboundUid"]);
+            	object temp = EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => Row["eRxInboundUid"]);
 				if (temp != DBNull.Value)
 	                return (eRxInbound)GetRelatedObject("eRxInbound", temp);
 				else
@@ -495,7 +494,7 @@ namespace cyviRix.Prm.BusinessObject {
             get {
             	// Unlike the plain eRxInbound getter, this one performs the cache-or-database
             	// lookup inside the read lock.
-            	return EntityObjectLock.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => {
+            	return EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => {
 					object temp = Row["eRxInboundUid"];
 					if (temp != DBNull.Value)
 	                	return Context.GetObjectFromTable<eRxInbound>(temp, ObjectContext.LoadRules.Preferred);
@@ -513,7 +512,7 @@ namespace cyviRix.Prm.BusinessObject {
         /// </summary>   
         public virtual eRxOutbound eRxOutbound {
             get {
-            	object temp = EntityObjectLock.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => Row["eRxOutboundUid"]);
+            	object temp = EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => Row["eRxOutboundUid"]);
 				if (temp != DBNull.Value)
 	                return (eRxOutbound)GetRelatedObject("eRxOutbound", temp);
 				else
@@ -529,7 +528,7 @@ namespace cyviRix.Prm.BusinessObject {
         /// </summary>   
         public virtual eRxOutbound eRxOutboundPreferred {
             get {
-            	return EntityObjectLock.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => {
+            	return EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => {
 					object temp = Row["eRxOutboundUid"];
 					if (temp != DBNull.Value)
 	                	return Context.GetObjectFromTable<eRxOutbound>(temp, ObjectContext.LoadRules.Preferred);
@@ -547,7 +546,7 @@ namespace cyviRix.Prm.BusinessObject {
         /// </summary>   
         public virtual ListeRxMessageDenyReason eRxMessageDenyReason {
             get {
-            	object temp = EntityObjectLock.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => Row["eRxMessageDenyReasonUid"]);
+            	object temp = EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => Row["eRxMessageDenyReasonUid"]);
 				if (temp != DBNull.Value)
 	                return (ListeRxMessageDenyReason)GetRelatedObject("ListeRxMessageDenyReason", temp);
 				else
@@ -563,7 +562,7 @@ namespace cyviRix.Prm.BusinessObject {
         /// </summary>   
         public virtual ListeRxMessageDenyReason eRxMessageDenyReasonPreferred {
             get {
-            	return EntityObjectLock.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => {
+            	return EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => {
 					object temp = Row["eRxMessageDenyReasonUid"];
 					if (temp != DBNull.Value)
 	                	return Context.GetObjectFromTable<ListeRxMessageDenyReason>(temp, ObjectContext.LoadRules.Preferred);
@@ -581,7 +580,7 @@ namespace cyviRix.Prm.BusinessObject {
         /// </summary>   
         public virtual MasterPharmacy MasterPharmacy {
             get {
-            	object temp = EntityObjectLock.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => Row["MasterPharmacyUid"]);
+            	object temp = EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => Row["MasterPharmacyUid"]);
 				if (temp != DBNull.Value)
 	                return (MasterPharmacy)GetRelatedObject("MasterPharmacy", temp);
 				else
@@ -597,7 +596,7 @@ namespace cyviRix.Prm.BusinessObject {
         /// </summary>   
         public virtual MasterPharmacy MasterPharmacyPreferred {
             get {
-            	return EntityObjectLock.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => {
+            	return EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => {
 					object temp = Row["MasterPharmacyUid"];
 					if (temp != DBNull.Value)
 	                	return Context.GetObjectFromTable<MasterPharmacy>(temp, ObjectContext.LoadRules.Preferred);
@@ -615,7 +614,7 @@ namespace cyviRix.Prm.BusinessObject {
         /// </summary>   
         public virtual Message Message {
             get {
-            	object temp = EntityObjectLock.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => Row["MessageUid"]);
+            	object temp = EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => Row["MessageUid"]);
 				if (temp != DBNull.Value)
 	                return (Message)GetRelatedObject("Message", temp);
 				else
@@ -631,7 +630,7 @@ namespace cyviRix.Prm.BusinessObject {
         /// </summary>   
         public virtual Message MessagePreferred {
             get {
-            	return EntityObjectLock.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => {
+            	return EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => {
 					object temp = Row["MessageUid"];
 					if (temp != DBNull.Value)
 	                	return Context.GetObjectFromTable<Message>(temp, ObjectContext.LoadRules.Preferred);
@@ -649,7 +648,7 @@ namespace cyviRix.Prm.BusinessObject {
         /// </summary>   
         public virtual Person SubmitBy {
             get {
-            	object temp = EntityObjectLock.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => Row["SubmitByUid"]);
+            	object temp = EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => Row["SubmitByUid"]);
 				// The lookup key "Person" is the related type name. This is not "SubmitBy", the
 				// relation name registered in the constructor.
 				if (temp != DBNull.Value)
@@ -668,7 +667,7 @@ namespace cyviRix.Prm.BusinessObject {
         /// </summary>   
         public virtual Person SubmitByPreferred {
             get {
-            	return EntityObjectLock.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => {
+            	return EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => {
 					object temp = Row["SubmitByUid"];
 					if (temp != DBNull.Value)
 	                	return Context.GetObjectFromTable<Person>(temp, ObjectContext.LoadRules.Preferred);
@@ -686,7 +685,7 @@ namespace cyviRix.Prm.BusinessObject {
         /// </summary>   
         public virtual Provider Provider {
             get {
-            	object temp = EntityObjectLock.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => Row["ProviderUid"]);
+            	object temp = EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => Row["ProviderUid"]);
 				if (temp != DBNull.Value)
 	                return (Provider)GetRelatedObject("Provider", temp);
 				else
@@ -704,7 +703,7 @@ namespace cyviRix.Prm.BusinessObject {
         /// </summary>   
         public virtual Provider ProviderPreferred {
             get {
-            	return EntityObjectLock.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => {
+            	return EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => {
 					object temp = Row["ProviderUid"];
 					if (temp != DBNull.Value)
 	                	return Context.GetObjectFromTable<Provider>(temp, ObjectContext.LoadRules.Preferred);
@@ -722,7 +721,7 @@ namespace cyviRix.Prm.BusinessObject {
         /// </summary>   
         public virtual RelVisitMedication RelVisitMedication {
             get {
-            	object temp = EntityObjectLock.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => Row["RelVisitMedicationUid"]);
+            	object temp = EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => Row["RelVisitMedicationUid"]);
 				if (temp != DBNull.Value)
 	                return (RelVisitMedication)GetRelatedObject("RelVisitMedication", temp);
 				else
@@ -738,7 +737,7 @@ namespace cyviRix.Prm.BusinessObject {
         /// </summary>   
         public virtual RelVisitMedication RelVisitMedicationPreferred {
             get {
-            	return EntityObjectLock.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => {
+            	return EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => {
 					object temp = Row["RelVisitMedicationUid"];
 					if (temp != DBNull.Value)
 	                	return Context.GetObjectFromTable<RelVisitMedication>(temp, ObjectContext.LoadRules.Preferred);
@@ -756,7 +755,7 @@ namespace cyviRix.Prm.BusinessObject {
         /// </summary>   
         public virtual Provider RespondingProvider {
             get {
-            	object temp = EntityObjectLock.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => Row["RespondingProviderUid"]);
+            	object temp = EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => Row["RespondingProviderUid"]);
 				// RespondingProvider, Provider and SupervisingProvider all resolve through the
 				// lookup name "Provider" and differ only in which key column they read.
 				if (temp != DBNull.Value)
@@ -774,7 +773,7 @@ namespace cyviRix.Prm.BusinessObject {
         /// </summary>   
         public virtual Provider RespondingProviderPreferred {
             get {
-            	return EntityObjectLock.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => {
+            	return EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => {
 					object temp = Row["RespondingProviderUid"];
 					if (temp != DBNull.Value)
 	                	return Context.GetObjectFromTable<Provider>(temp, ObjectContext.LoadRules.Preferred);
@@ -792,7 +791,7 @@ namespace cyviRix.Prm.BusinessObject {
         /// </summary>   
         public virtual ListServiceSite ServiceSite {
             get {
-            	object temp = EntityObjectLock.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => Row["ServiceSiteUid"]);
+            	object temp = EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => Row["ServiceSiteUid"]);
 				if (temp != DBNull.Value)
 	                return (ListServiceSite)GetRelatedObject("ListServiceSite", temp);
 				else
@@ -808,7 +807,7 @@ namespace cyviRix.Prm.BusinessObject {
         /// </summary>   
         public virtual ListServiceSite ServiceSitePreferred {
             get {
-            	return EntityObjectLock.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => {
+            	return EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => {
 					object temp = Row["ServiceSiteUid"];
 					if (temp != DBNull.Value)
 	                	return Context.GetObjectFromTable<ListServiceSite>(temp, ObjectContext.LoadRules.Preferred);
@@ -826,7 +825,7 @@ namespace cyviRix.Prm.BusinessObject {
         /// </summary>   
         public virtual Provider SupervisingProvider {
             get {
-            	object temp = EntityObjectLock.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => Row["SupervisingProviderUid"]);
+            	object temp = EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => Row["SupervisingProviderUid"]);
 				if (temp != DBNull.Value)
 	                return (Provider)GetRelatedObject("Provider", temp);
 				else
@@ -842,7 +841,7 @@ namespace cyviRix.Prm.BusinessObject {
         /// </summary>   
         public virtual Provider SupervisingProviderPreferred {
             get {
-            	return EntityObjectLock.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => {
+            	return EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => {
 					object temp = Row["SupervisingProviderUid"];
 					if (temp != DBNull.Value)
 	                	return Context.GetObjectFromTable<Provider>(temp, ObjectContext.LoadRules.Preferred);
@@ -860,7 +859,7 @@ namespace cyviRix.Prm.BusinessObject {
         /// </summary>   
         public virtual Visit Visit {
             get {
-            	object temp = EntityObjectLock.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => Row["VisitUid"]);
+            	object temp = EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => Row["VisitUid"]);
 				if (temp != DBNull.Value)
 	                return (Visit)GetRelatedObject("Visit", temp);
 				else
@@ -876,7 +875,7 @@ namespace cyviRix.Prm.BusinessObject {
         /// </summary>   
         public virtual Visit VisitPreferred {
             get {
-            	return EntityObjectLock.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => {
+            	return EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => {
 					object temp = Row["VisitUid"];
 					if (temp != DBNull.Value)
 	                	return Context.GetObjectFromTable<Visit>(temp, ObjectContext.LoadRules.Preferred);
@@ -896,7 +895,7 @@ namespace cyviRix.Prm.BusinessObject {
             // These checks are chained and compared against exact, case-sensitive property names.
             // OutboundRequestXML always reports false, and any unknown name also returns false
             // rather than throwing.
-            return EntityObjectLock.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => 
+            return EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => 
                 propName == "MessageUid" ? (Row["MessageUid"] == DBNull.Value ? true : false) : 
                 propName == "Body" ? (Row["Body"] == DBNull.Value ? true : false) : 
                 propName == "eRxInboundUid" ? (Row["eRxInboundUid"] == DBNull.Value ? true : false) : 
@@ -1075,7 +1074,7 @@ namespace cyviRix.Prm.BusinessObject {
                     break;
                 case "Body":
                     if (value == null)
-						EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => Row["Body"] = DBNull.Value);
+						EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => Row["Body"] = DBNull.Value);
                     else
                         this.Body = (System.String)Convert.ChangeType(value, typeof(System.String));
                     break;
@@ -1087,7 +1086,7 @@ namespace cyviRix.Prm.BusinessObject {
                     break;
                 case "AcceptRefillRequest":
 					if (value == null)
-						EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => Row["AcceptRefillRequest"] = DBNull.Value);
+						EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => Row["AcceptRefillRequest"] = DBNull.Value);
 					else
 	                    this.AcceptRefillRequest = (System.Int16)Convert.ChangeType(value, typeof(System.Int16));
                     break;
@@ -1096,7 +1095,7 @@ namespace cyviRix.Prm.BusinessObject {
                     break;
                 case "ResponseComment":
                     if (value == null)
-						EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => Row["ResponseComment"] = DBNull.Value);
+						EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => Row["ResponseComment"] = DBNull.Value);
                     else
                         this.ResponseComment = (System.String)Convert.ChangeType(value, typeof(System.String));
                     break;
@@ -1108,19 +1107,19 @@ namespace cyviRix.Prm.BusinessObject {
                     break;
                 case "DAW":
 					if (value == null)
-						EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => Row["DAW"] = DBNull.Value);
+						EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => Row["DAW"] = DBNull.Value);
 					else
 	                    this.DAW = (System.Boolean)Convert.ChangeType(value, typeof(System.Boolean));
                     break;
                 case "RefillQuantity":
 					if (value == null)
-						EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => Row["RefillQuantity"] = DBNull.Value);
+						EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => Row["RefillQuantity"] = DBNull.Value);
 					else
 	                    this.RefillQuantity = (System.Int16)Convert.ChangeType(value, typeof(System.Int16));
                     break;
                 case "MessageID":
                     if (value == null)
-						EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => Row["MessageID"] = DBNull.Value);
+						EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => Row["MessageID"] = DBNull.Value);
                     else
                         this.MessageID = (System.String)Convert.ChangeType(value, typeof(System.String));
                     break;
@@ -1135,13 +1134,13 @@ namespace cyviRix.Prm.BusinessObject {
                     break;
                 case "MessageReceived":
                     if (value == null)
-						EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => Row["MessageReceived"] = DBNull.Value);
+						EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => Row["MessageReceived"] = DBNull.Value);
                     else
                         this.MessageReceived = (System.String)Convert.ChangeType(value, typeof(System.String));
                     break;
                 case "MessageXML":
                     if (value == null)
-						EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => Row["MessageXML"] = DBNull.Value);
+						EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => Row["MessageXML"] = DBNull.Value);
                     else
                         this.MessageXML = (System.String)Convert.ChangeType(value, typeof(System.String));
                     break;
@@ -1156,19 +1155,19 @@ namespace cyviRix.Prm.BusinessObject {
                     break;
                 case "RelatesToMessageID":
                     if (value == null)
-						EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => Row["RelatesToMessageID"] = DBNull.Value);
+						EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => Row["RelatesToMessageID"] = DBNull.Value);
                     else
                         this.RelatesToMessageID = (System.String)Convert.ChangeType(value, typeof(System.String));
                     break;
                 case "RxReferenceNumber":
                     if (value == null)
-						EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => Row["RxReferenceNumber"] = DBNull.Value);
+						EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => Row["RxReferenceNumber"] = DBNull.Value);
                     else
                         this.RxReferenceNumber = (System.String)Convert.ChangeType(value, typeof(System.String));
                     break;
                 case "PrescriberOrderNumber":
                     if (value == null)
-						EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => Row["PrescriberOrderNumber"] = DBNull.Value);
+						EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => Row["PrescriberOrderNumber"] = DBNull.Value);
                     else
                         this.PrescriberOrderNumber = (System.String)Convert.ChangeType(value, typeof(System.String));
                     break;
@@ -1179,7 +1178,7 @@ namespace cyviRix.Prm.BusinessObject {
                     break;
                 case "LastModifiedDate":
                     if (value == null)
-						EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value);
+						EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value);
                     else
                         this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
                     break;
@@ -1315,16 +1314,5 @@ namespace cyviRix.Prm.BusinessObject {
        the class extends from MessageERxRefillRequestBase. */
     #region MessageERxRefillRequest
 
-    [ExcludeFromCodeCoverage]
-    public partial class MessageERxRefillRequest : MessageERxRefillRequestBase, Neo.Core.IEntityObject {
-
-        /// <summary>
-    /// Default constructor for MessageERxRefillRequest
-    /// </summary>
-    /// <param name="aRow">DataRow holding the values of this MessageERxRefillRequest.</param>
-    /// <param name="aContext">ObjectContext being used for this MessageERxRefillRequest.</param>
-        public MessageERxRefillRequest(System.Data.DataRow aRow, Neo.Core.ObjectContext aContext) : base(aRow, aContext) {
-        }
-    }
     #endregion
 }

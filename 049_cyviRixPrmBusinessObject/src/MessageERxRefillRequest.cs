@@ -6,14 +6,9 @@ using System.Net;
 using System.Text;
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Core.Serialization;
-using Neo.Core.List;
-using Neo.Core.ORM;
 using Neo.Framework;
 using cyviRix.Framework.NeoWrapper;
-using cyviRix.Prm.BusinessObject.Collections;
 using cyviRix.Prm.BusinessObject.Interfaces;
-using BusinessObjectBase = cyviRix.Prm.BusinessObject.BusinessObjectBase;
 
 /// <summary>
 /// MessageERxRefillRequest Entity Object Class

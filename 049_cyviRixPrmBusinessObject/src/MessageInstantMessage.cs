@@ -4,13 +4,8 @@ using System;
 using System.Data;
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Core.Serialization;
-using Neo.Core.List;
-using Neo.Core.ORM;
 using Neo.Framework;
-using cyviRix.Prm.BusinessObject.Collections;
 using cyviRix.Prm.BusinessObject.Interfaces;
-using BusinessObjectBase = cyviRix.Prm.BusinessObject.BusinessObjectBase;
 
 /// <summary>
 /// MessageInstantMessage Entity Object Class

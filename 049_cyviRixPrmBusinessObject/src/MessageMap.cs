@@ -6,9 +6,6 @@ using System.Data;
 using System.Diagnostics.CodeAnalysis;
 
 using Neo.Core;
-using Neo.Core.Collections;
-using Neo.Core.Query;
-using Neo.Core.Types;
 using Neo.Core.Util;
 using Neo.Framework;
 using cyviRix.Prm.BusinessObject;

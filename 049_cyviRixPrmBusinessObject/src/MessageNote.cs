@@ -3,11 +3,7 @@ namespace cyviRix.Prm.BusinessObject
 using System;
 using System.Data;
 using Neo.Core;
-using Neo.Core.List;
-using Neo.Core.ORM;
-using Neo.Core.Serialization;
 using Neo.Framework;
-using cyviRix.Prm.BusinessObject.Collections;
 
 /// <summary>
 /// MessageNote Entity Object Class

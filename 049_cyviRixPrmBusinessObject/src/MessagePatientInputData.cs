@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Xml.Serialization;
 
 using Neo.Core;
-using Neo.Core.Collection;
 using Neo.Core.Util;
 using PropertyChangedEventArgs = System.ComponentModel.PropertyChangedEventArgs;
 

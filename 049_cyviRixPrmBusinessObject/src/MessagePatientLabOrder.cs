@@ -6,14 +6,9 @@ using System.Text;
 using System.Xml;
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Core.Serialization;
-using Neo.Core.List;
-using Neo.Core.ORM;
 using Neo.Framework;
 using cyviRix.Framework.Xml;
-using cyviRix.Prm.BusinessObject.Collections;
 using cyviRix.Prm.BusinessObject.Interfaces;
-using BusinessObjectBase = cyviRix.Prm.BusinessObject.BusinessObjectBase;
 
 /// <summary>
 /// MessagePatientLabOrder Entity Object Class

@@ -3,11 +3,7 @@ using System.Data;
 using System.Windows.Forms;
 using Neo.Core;
 using System.Xml;
-using Neo.ApplicationFramework;
-using cyviRix.Prm.BusinessObject.Interface;
 using cyviRix.Framework.Xml;
-using cyviRix.Prm.BusinessObject.Util;
-using Neo.Core.Mapping;
 using Neo.Core.Util;
 using Neo.Framework;
 

@@ -2,12 +2,10 @@ using System;
 using System.ComponentModel;
 using System.Linq;
 using Neo.Core;
-using Neo.Core.Collection;
 using Neo.Core.Util;
 using PropertyChangedEventArgs = System.ComponentModel.PropertyChangedEventArgs;
 using System.Xml.Serialization;
 using System.Text;
-using cyviRix.Prm.Util.Extension;
 
 namespace cyviRix.Prm.BusinessObject
 {

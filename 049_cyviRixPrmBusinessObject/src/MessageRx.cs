@@ -5,11 +5,9 @@ using System.Windows.Forms;
 
 using Neo.Core;
 using cyviRix.Framework.Util;
-using Neo.Core.Mapping;
 using Neo.Core.Util;
 using Neo.Framework;
 using cyviRix.Framework.Xml;
-using cyviRix.Prm.BusinessObject.Util;
 
 namespace cyviRix.Prm.BusinessObject
 {

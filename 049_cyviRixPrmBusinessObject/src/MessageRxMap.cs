@@ -9,7 +9,6 @@ namespace cyviRix.Prm.BusinessObject
 	using Neo.Core;
 	using Neo.Core.Util;
 	using Neo.Framework;
-	using Neo.Reflection;
 
 	/// <summary>
 	/// Schema and metadata map for the MessageRx table. The column names here must match the row

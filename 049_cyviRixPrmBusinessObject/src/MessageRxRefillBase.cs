@@ -4,7 +4,6 @@ using System.Data;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Framework.Collections;
 using System.Xml.Serialization;
 using System.Diagnostics.CodeAnalysis;
 using cyviRix.Prm.BusinessObject;

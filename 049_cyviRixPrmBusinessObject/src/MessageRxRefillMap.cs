@@ -9,8 +9,6 @@ using System.Collections.Specialized;
 using Neo.Framework;
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Services.Audit;
-using Neo.ApplicationServices.Query;
 
 
 namespace cyviRix.Prm.BusinessObject

@@ -8,7 +8,6 @@ using System.Reflection;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Framework.Services;
 
 namespace cyviRix.Prm.BusinessObject
 {

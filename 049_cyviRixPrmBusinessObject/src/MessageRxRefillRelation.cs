@@ -2,7 +2,6 @@ using System.Collections;
 using System.Data;
 using Neo.Core;
 using Neo.Framework;
-using Neo.Framework.Collections;
 using System.Diagnostics.CodeAnalysis;
 namespace cyviRix.Prm.BusinessObject
 {

@@ -7,7 +7,6 @@ using System.Diagnostics.CodeAnalysis;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Framework.SqlClient;
 
 namespace cyviRix.Prm.BusinessObject
 {
@@ -86,7 +85,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				IEntityObjectLock readLock = Context.EntityObjectLock;
+				EntityObjectLock readLock = Context.EntityObjectLock;
 				string t = emap.TableName;
 				return readLock.PerformUsingReadLock(t, () =>
 				{
@@ -110,7 +109,7 @@ namespace cyviRix.Prm.BusinessObject
 		#region "Methods"
 		public override bool IsDBNullValue(string propName)
 		{
-			IEntityObjectLock readLock = Context.EntityObjectLock;
+			EntityObjectLock readLock = Context.EntityObjectLock;
 			string t = emap.TableName;
 			return readLock.PerformUsingReadLock(t, () =>
 			{

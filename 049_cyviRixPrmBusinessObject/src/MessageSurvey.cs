@@ -4,8 +4,6 @@ using System.Text;
 using System.Windows.Forms;
 using Neo.Core;
 using System.Xml;
-using Neo.ApplicationFramework;
-using cyviRix.Prm.BusinessObject.Interface;
 using Neo.Core.Util;
 
 namespace cyviRix.Prm.BusinessObject

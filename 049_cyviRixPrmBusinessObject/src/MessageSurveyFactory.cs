@@ -2,7 +2,6 @@ using System;
 using Neo.Framework;
 using Neo.Core;
 using System.Diagnostics.CodeAnalysis;
-using Neo.Exceptions;
 
 using System.Xml.Schema;
 using System.Xml.Serialization;

@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics.CodeAnalysis;
 using Neo.Framework;
 using Neo.Core;
-using Neo.Exceptions;
 using System.Data;
 using System.Collections;
 using System.Collections.Generic;

@@ -6,11 +6,9 @@ using System.Xml;
 
 using Neo.Core;
 using cyviRix.Framework.Util;
-using Neo.Core.Mapping;
 using Neo.Core.Util;
 using Neo.Framework;
 using cyviRix.Framework.Xml;
-using cyviRix.Prm.BusinessObject.Util;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -1,8 +1,6 @@
 using System.Data;
 using System.Windows.Forms;
 using Neo.Core;
-using Neo.ApplicationFramework;
-using cyviRix.Prm.BusinessObject.Interface;
 
 namespace cyviRix.Prm.BusinessObject
 {

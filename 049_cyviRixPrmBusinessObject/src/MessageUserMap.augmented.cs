@@ -4,7 +4,6 @@ namespace cyviRix.Prm.BusinessObject
 	using System.Data;
 	using Neo.Core;
 	using Neo.Core.Util;
-	using Neo.Core.Types;
 	using Neo.Framework;
 	using System.Collections;
 	using System.Collections.Generic;

@@ -12,13 +12,6 @@ namespace cyviRix.Prm.BusinessObject
     using Neo.Core.Util;
     using Neo.Framework;
 
-    [ExcludeFromCodeCoverage]
-    public partial class MessageVaccineAdministration : MessageVaccineAdministrationBase
-    {
-        public MessageVaccineAdministration(DataRow aRow, ObjectContext aContext): base(aRow, aContext)
-        {
-        }
-    }
     /// <summary>
     /// Typed wrapper over the generic table factory so callers pass a single Guid key instead of an
     /// object array.

@@ -4,7 +4,6 @@ namespace cyviRix.Prm.BusinessObject {
     using Neo.Core;
     using System.Data;
     using System.Collections;
-    using Neo.Reports;
     
     
     /// <summary>

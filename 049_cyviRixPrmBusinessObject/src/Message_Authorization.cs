@@ -4,8 +4,6 @@ using Neo.Core;
 using Neo.Core.Util;
 using TXTextControl;
 using Framework;
-using cyviRix.Prm.Lib;
-using Neo.Core.Collections;
 using Neo.Core.Qualifiers;
 using cyviRix.Framework.Xml;
 

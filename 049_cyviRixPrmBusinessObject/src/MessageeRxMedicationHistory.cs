@@ -7,13 +7,8 @@ namespace cyviRix.Prm.BusinessObject
     using System.Xml;
     using Neo.Core;
     using Neo.Core.Util;
-    using Neo.Core.Serialization;
-    using Neo.Core.List;
-    using Neo.Core.ORM;
     using Neo.Framework;
-    using cyviRix.Prm.BusinessObject.Collections;
     using cyviRix.Prm.BusinessObject.Interfaces;
-    using BusinessObjectBase = cyviRix.Prm.BusinessObject.BusinessObjectBase;
 
     /// <summary>
     /// MessageeRxMedicationHistory Entity Object Class

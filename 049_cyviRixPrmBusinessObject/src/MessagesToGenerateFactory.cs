@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using cyviRix.Prm.Framework;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -3,9 +3,6 @@ namespace cyviRix.Prm.BusinessObject
 using System;
 using System.Data;
 using Neo.Core;
-using Neo.Core.Serialization;
-using Neo.Core.List;
-using Neo.Core.ORM;
 using Neo.Framework;
 
 /// <summary>

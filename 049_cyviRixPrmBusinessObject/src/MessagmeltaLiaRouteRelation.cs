@@ -1,3 +1,4 @@
+using System.Data;
 using Neo.Core;
 using Neo.Framework;
 using System.Diagnostics.CodeAnalysis;

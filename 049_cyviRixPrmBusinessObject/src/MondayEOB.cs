@@ -4,7 +4,6 @@ namespace cyviRix.Prm.BusinessObject {
     using Neo.Framework;
     using Neo.Core;
     using System.Data;
-    using Neo.Core.Trace;
     using Neo.Core.Util;
     using cyviRix.Framework;
     using System.Diagnostics.CodeAnalysis;

@@ -4,7 +4,6 @@ namespace cyviRix.Prm.BusinessObject {
     using Neo.Core;
     using System.Data;
     using System.Text;
-    using Neo.Reports;
     using System.Collections.Generic;
     using System.Linq;
     #endregion        

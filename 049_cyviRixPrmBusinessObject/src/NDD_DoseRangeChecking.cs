@@ -4,7 +4,6 @@ namespace cyviRix.Prm.BusinessObject {
     using Neo.Framework;
     using Neo.Core;
     using System.Data;
-    using Neo.Reports;
     using System.Collections.Generic;
     #endregion        
     

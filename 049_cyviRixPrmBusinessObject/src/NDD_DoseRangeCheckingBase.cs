@@ -3,8 +3,6 @@ using System.Data;
 
 using Neo.Framework;
 using Neo.Core;
-using cyviRix.Prm.Model;
-using cyviRix.Prm.Common;
 
 
 namespace cyviRix.Prm.BusinessObject

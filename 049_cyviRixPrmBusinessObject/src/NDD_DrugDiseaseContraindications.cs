@@ -7,7 +7,6 @@ namespace cyviRix.Prm.BusinessObject {
     using System.Data;
     using System.Collections;
     using System.Text;
-    using Neo.Reports;
     using System.Collections.Generic;
     using System.Linq;
     using cyviRix.Prm.BusinessObject.NonEntityObjects.DrugScreening;
@@ -122,4 +121,12 @@ namespace cyviRix.Prm.BusinessObject {
         }
     }
     
+}
+
+namespace cyviRix.Prm.BusinessObject
+{
+	/// <summary>Most lenient severity level kept by PerformScreening; compared as its numeric value.</summary>
+	public enum NDD_DDCMSeverityLevelFilter
+	{
+	}
 }

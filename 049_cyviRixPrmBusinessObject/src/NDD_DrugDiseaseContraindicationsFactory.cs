@@ -1,6 +1,5 @@
 using Neo.Core;
 using Neo.Framework;
-using Neo.Framework.Util;
 using System.Diagnostics.CodeAnalysis;
 
 namespace cyviRix.Prm.BusinessObject

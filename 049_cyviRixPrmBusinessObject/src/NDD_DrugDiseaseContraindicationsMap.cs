@@ -5,7 +5,6 @@ using System.Data;
 using System.Collections;
 using System.Collections.Specialized;
 using Neo.Framework;
-using Neo.Framework.Util;
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 

@@ -8,13 +8,6 @@ using System.Diagnostics.CodeAnalysis;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Framework.Util;
-using Neo.Framework.Search;
-using FT=Neo.Framework.Search.FullTextSearchUtil;
-using Neo.Framework.Editor;
-using Neo.ApplicationFramework;
-using Neo.Framework.FieldSecurity;
-using FSF = Neo.ApplicationFramework.Interfaces.FieldSecurityFramework;
 
 namespace cyviRix.Prm.BusinessObject
 {

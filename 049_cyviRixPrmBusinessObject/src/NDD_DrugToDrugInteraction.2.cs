@@ -3,10 +3,6 @@ using System.Data;
 
 using Neo.Core;
 using Neo.Framework;
-using Neo.Framework.Editor;
-using Neo.ApplicationFramework;
-using Neo.Framework.FieldSecurity;
-using FSF = Neo.ApplicationFramework.Interfaces.FieldSecurityFramework;
 
 using System.Diagnostics.CodeAnalysis;
 

@@ -7,11 +7,6 @@ using System.Data;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Framework.Editor;
-using Neo.Framework.Search;
-using Neo.ApplicationFramework;
-using Neo.Framework.FieldSecurity;
-using FSF=Neo.ApplicationFramework.Interfaces.FieldSecurityFramework;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -1,3 +1,4 @@
+using Neo.Core.Util;
 using System;
 using Neo.Framework;
 using Neo.Core;

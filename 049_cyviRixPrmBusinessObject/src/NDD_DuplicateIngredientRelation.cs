@@ -1,8 +1,6 @@
 using Neo.Framework;
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.ApplicationFramework;
-using Neo.ApplicationFramework.Interfaces;
 using System.Data;
 using System.Collections;
 using System.Xml.Serialization;

@@ -84,3 +84,11 @@ namespace cyviRix.Prm.BusinessObject
         }
     }
 }
+
+namespace cyviRix.Prm.BusinessObject
+{
+	/// <summary>Most lenient severity level kept by PerformScreening; compared as its numeric value.</summary>
+	public enum NDD_LACTSeverityLevelFilter
+	{
+	}
+}

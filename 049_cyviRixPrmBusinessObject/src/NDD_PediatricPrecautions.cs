@@ -112,3 +112,11 @@ namespace cyviRix.Prm.BusinessObject
         }
     }
 }
+
+namespace cyviRix.Prm.BusinessObject
+{
+	/// <summary>Most lenient severity level kept by PerformScreening; compared as its numeric value.</summary>
+	public enum NDD_PEDISeverityLevelFilter
+	{
+	}
+}

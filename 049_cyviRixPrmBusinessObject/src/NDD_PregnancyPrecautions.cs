@@ -1,10 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using Neo.Core;
-using Neo.Contract;
-using Neo.Contract.DataAccess;
-using Neo.Contract.Exceptions;
-using Neo.Security;
 using System.Data;
 using cyviRix.Prm.BusinessObject.NonEntityObjects.DrugScreening;
 

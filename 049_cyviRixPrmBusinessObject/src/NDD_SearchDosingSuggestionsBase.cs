@@ -5,7 +5,6 @@ using System.Data;
 using Neo.Framework;
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Common;
 using System.Diagnostics.CodeAnalysis;
 
 namespace cyviRix.Prm.BusinessObject

@@ -1,8 +1,4 @@
 using Neo.Core;
-using Neo.Contract;
-using Neo.Contract.DataAccess;
-using Neo.Contract.Exceptions;
-using Neo.Security;
 using System.Data;
 
 namespace cyviRix.Prm.BusinessObject

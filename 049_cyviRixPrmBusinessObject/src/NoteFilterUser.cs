@@ -1,10 +1,6 @@
 using System.Data;
 
 using Neo.Core;
-using Neo.Contract;
-using Neo.Contract.DataAccess;
-using Neo.Contract.Exceptions;
-using Neo.Security;
 
 namespace cyviRix.Prm.BusinessObject
 {

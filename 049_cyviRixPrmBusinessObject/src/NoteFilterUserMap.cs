@@ -8,7 +8,6 @@ using System.Linq;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Framework.Attributes;
 
 namespace cyviRix.Prm.BusinessObject {
 	/// <summary>

@@ -7,10 +7,8 @@ using System.Data;
 using System.Data.SqlClient;
 
 using Neo.Core;
-using Neo.Core.Data;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Framework.Util;
 
 namespace cyviRix.Prm.BusinessObject
 {

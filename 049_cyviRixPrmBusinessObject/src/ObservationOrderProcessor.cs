@@ -5,7 +5,6 @@ using System.Data;
 
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Core.Reflection;
 using Neo.Database;
 
 using cyviRix.Framework.Interfaces;

@@ -1,7 +1,6 @@
 using System.Data;
 using Neo.Framework;
 using Neo.Core;
-using Neo.Base;
 using Neo.Core.Util;
 
 namespace cyviRix.Prm.BusinessObject

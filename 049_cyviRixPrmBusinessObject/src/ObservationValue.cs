@@ -5,7 +5,6 @@ using System.Globalization;
 using System.Linq;
 using Neo.Framework;
 using Neo.Core;
-using Neo.Base;
 using Neo.Core.Util;
 using cyviRix.Framework.NeoWrapper;
 using Neo.Database;

@@ -10,7 +10,6 @@ using Neo;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.DataObjects;
 
 namespace cyviRix.Prm.BusinessObject
 {

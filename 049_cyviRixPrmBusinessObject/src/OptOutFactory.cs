@@ -5,7 +5,6 @@ using System.Security.Cryptography;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.DataObjects;
 namespace cyviRix.Prm.BusinessObject
 {
 	[ExcludeFromCodeCoverage]

@@ -9,7 +9,6 @@ using System.Collections.Specialized;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.DataObjects;
 namespace cyviRix.Prm.BusinessObject
 {
 	[ExcludeFromCodeCoverage]

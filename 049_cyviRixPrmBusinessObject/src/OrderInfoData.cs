@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using ScheduleRecurrenceUtility;
+using static cyviRix.Prm.BusinessObject.ScheduleRecurrenceUtility;
 using Neo.Core;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Framework.Types;

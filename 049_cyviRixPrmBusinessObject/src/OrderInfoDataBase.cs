@@ -2,24 +2,10 @@ namespace cyviRix.Prm.BusinessObject
 {
     using System;
 
-    using Neo.ApplicationFramework.Interfaces;
-    using Neo.ApplicationFramework.Common;
-    using Neo.Application.CodedEntry;
-    using Neo.Application.CodedEntry.Interface;
-    using Neo.Application.CodedData;
-    using Neo.Application.CodedData.Interface;
-    using Neo.Application.MasterFile;
-    using Neo.Application.MasterFile.Interface;
     using Neo.Core;
-    using Neo.Core.Interface;
-    using Neo.Core.Types;
     using Neo.Core.Util;
-    using Neo.Framework.Interface;
-    using cyviRix.Framework.DataAccess;
-    using cyviRix.Framework.Interface;
     using cyviRix.Framework.Types;
     using cyviRix.Framework.Util;
-    using cyviRix.Framework.BusinessObject;
 	using System.Diagnostics.CodeAnalysis;
 
 

@@ -8,7 +8,6 @@ namespace cyviRix.Prm.BusinessObject
     using Neo.Framework;
     using System.Data;
     using System.Linq;
-    using System.Linq.Dynamic;
     using System.Linq.Expressions;
     using System.Diagnostics.CodeAnalysis;
     #endregion

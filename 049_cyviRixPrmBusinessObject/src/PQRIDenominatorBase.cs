@@ -4,9 +4,6 @@ using System.Reflection;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Framework.Query;
-using Neo.Framework.Xml;
-using Neo.LazyLoad;
 using System.Diagnostics.CodeAnalysis;
 
 namespace cyviRix.Prm.BusinessObject

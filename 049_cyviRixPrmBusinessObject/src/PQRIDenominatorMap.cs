@@ -5,10 +5,7 @@ using System.Collections.Generic;
 using System.Data;
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Core.Factory;
-using Neo.Core.Cache;
 using Neo.Framework;
-using Neo.Framework.Util;
 using System.Diagnostics.CodeAnalysis;
 
 namespace cyviRix.Prm.BusinessObject

@@ -8,7 +8,6 @@ namespace cyviRix.Prm.BusinessObject
 	using Neo.Core;
 	using Neo.Core.Util;
 	using Neo.Framework;
-    using Neo.Framework.Extensions;
 
 	/// <summary>
 	/// This class corresponds to a <see cref="System.Data.DataRow"></see> at the

@@ -2,16 +2,9 @@ namespace cyviRix.Prm.BusinessObject
 {
     using System;
     using System.Data;
-    using Neo.ApplicationFramework.Common.Activity;
-    using Neo.ApplicationFramework.Common.BusinessBase;
-    using Neo.ApplicationFramework.Common.BusinessObject;
-    using Neo.ApplicationFramework.Common.Collection;
-    using Neo.ApplicationFramework.Common.Commands;
-    using Neo.ApplicationFramework.Interfaces;
     using Neo.Core;
     using Neo.Core.Util;
     using Neo.Framework;
-    using Neo.Framework.Extensions;
 
 	/// <summary>
 	/// Generated base class for entity: PatientCP_CareTeam

@@ -74,7 +74,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return GetRowValue<System.Guid>("PatientCP_GoalReviewHistoryUid", suppressNull: false);
+				return GetRowValue<System.Guid>("PatientCP_GoalReviewHistoryUid", false);
 			}
 			set
 			{
@@ -86,7 +86,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return GetRowValue<System.Guid>("PatientCP_GoalHistoryUid", suppressNull: false);
+				return GetRowValue<System.Guid>("PatientCP_GoalHistoryUid", false);
 			}
 			set
 			{
@@ -110,11 +110,11 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return GetRowValue<System.Guid>("GroupingUid", suppressNull: false);
+				return GetRowValue<System.Guid>("GroupingUid", false);
 			}
 			set
 			{
-				SetRowValue<System.Guid>("GroupingUid", value, suppressNull: false);
+				SetRowValue<System.Guid>("GroupingUid", value, false);
 			}
 		}
 
@@ -146,11 +146,11 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return GetRowValue<System.Guid>("VisitUid", suppressNull: false);
+				return GetRowValue<System.Guid>("VisitUid", false);
 			}
 			set
 			{
-				SetRowValue<System.Guid>("VisitUid", value, suppressNull: false);
+				SetRowValue<System.Guid>("VisitUid", value, false);
 			}
 		}
 
@@ -182,12 +182,12 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return GetRowValue<NeoDate>("ActiveDate", suppressNull: false);
+				return GetRowValue<NeoDate>("ActiveDate", false);
 			}
 			set
 			{
 				// Only the DateTime part of the NeoDate is written to the row.
-				SetRowValue<NeoDate>("ActiveDate", value.DateTime, suppressNull: false);
+				SetRowValue<NeoDate>("ActiveDate", value.DateTime, false);
 			}
 		}
 
@@ -195,11 +195,11 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return GetRowValue<NeoDate>("InactiveDate", suppressNull: false);
+				return GetRowValue<NeoDate>("InactiveDate", false);
 			}
 			set
 			{
-				SetRowValue<NeoDate>("InactiveDate", value.DateTime, suppressNull: false);
+				SetRowValue<NeoDate>("InactiveDate", value.DateTime, false);
 			}
 		}
 
@@ -226,7 +226,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				DateTime result = GetRowValue<System.DateTime>("Sequence", suppressNull: false);
+				DateTime result = GetRowValue<System.DateTime>("Sequence", false);
 				// This uses the same MinValue pass-through and UTC-to-local conversion as
 				// CreatedDateTime.
 				return result == DateTime.MinValue ? result : result.ToLocalTime();
@@ -234,7 +234,7 @@ namespace cyviRix.Prm.BusinessObject
 			set
 			{
 				DateTime dtTmp = (DateTime)Convert.ChangeType(value, typeof(DateTime));
-				SetRowValue<System.DateTime>("Sequence", dtTmp == DateTime.MinValue ? dtTmp : dtTmp.ToUniversalTime(), suppressNull: false);
+				SetRowValue<System.DateTime>("Sequence", dtTmp == DateTime.MinValue ? dtTmp : dtTmp.ToUniversalTime(), false);
 			}
 		}
 
@@ -275,11 +275,11 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return GetRowValue<System.Guid>("LastModifiedByUid", suppressNull: false);
+				return GetRowValue<System.Guid>("LastModifiedByUid", false);
 			}
 			set
 			{
-				SetRowValue<System.Guid>("LastModifiedByUid", value, suppressNull: false);
+				SetRowValue<System.Guid>("LastModifiedByUid", value, false);
 			}
 		}
 

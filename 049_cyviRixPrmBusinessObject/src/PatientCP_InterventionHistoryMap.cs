@@ -5,7 +5,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.ComponentModel;
 using Neo.Core;
-using Neo.Core.Types;
 using Neo.Core.Util;
 using Neo.Framework;
 using System.Collections.Specialized;

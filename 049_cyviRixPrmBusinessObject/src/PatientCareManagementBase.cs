@@ -4,9 +4,6 @@ using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using Neo.Core;
 using Neo.Framework;
-using Neo.ApplicationObject;
-using Neo.WebControls;
-using Prm.IFrameworkObject;
 
 namespace cyviRix.Prm.BusinessObject
 {

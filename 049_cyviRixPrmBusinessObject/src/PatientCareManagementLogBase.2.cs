@@ -8,7 +8,6 @@ namespace cyviRix.Prm.BusinessObject {
     using System.Resources;
     using Neo.Core;
     using Neo.Framework;
-    using Neo.Reporting;
     using Neo.Core.Util;
     using cyviRix.Prm.BusinessObject;
     using System.Diagnostics.CodeAnalysis;

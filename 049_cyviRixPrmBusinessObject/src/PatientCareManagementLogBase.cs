@@ -3,7 +3,6 @@ using System.Data;
 using Neo.Framework;
 using Neo.Core;
 using System.Linq.Expressions;
-using FrameworkInterfaces;
 using System.Reflection;
 using System.Diagnostics.CodeAnalysis;
 
@@ -144,7 +143,7 @@ namespace cyviRix.Prm.BusinessObject
                 // The DBNull check and the read happen under one read lock, so the nullable value
                 // comes from a single consistent view of the row. A null column yields null rather
                 // than a default 0.
-                return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
+                return Context.EntityObjectLock.PerformUsingReadLock<int?>(emap.TableName, () =>
                 {
                     object aValue = Row["LogMinutes"];
 
@@ -204,7 +203,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 // A null column reads as null here, while IsApproved itself has no way to say
                 // "unset".
-                return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
+                return Context.EntityObjectLock.PerformUsingReadLock<bool?>(emap.TableName, () =>
                 {
                     object aValue = Row["IsApproved"];
 
@@ -359,7 +358,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 // The DBNull check and the conversion to local time run under the same read lock,
                 // so a null column yields null and never a MinValue date.
-                return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
+                return Context.EntityObjectLock.PerformUsingReadLock<DateTime?>(emap.TableName, () =>
                 {
                     object aValue = Row["DateStarted"];
 
@@ -400,7 +399,7 @@ namespace cyviRix.Prm.BusinessObject
             get
             {
                 // A null IsDelete column reads as null here, separate from an explicit false.
-                return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
+                return Context.EntityObjectLock.PerformUsingReadLock<bool?>(emap.TableName, () =>
                 {
                     object aValue = Row["IsDelete"];
 
@@ -468,7 +467,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 // A null IsAPCM column reads as null here. IsAPCM is not among the flags the
                 // constructor defaults, so new rows can hold null in it.
-                return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
+                return Context.EntityObjectLock.PerformUsingReadLock<bool?>(emap.TableName, () =>
                 {
                     object aValue = Row["IsAPCM"];
 

@@ -2,14 +2,9 @@ using System;
 using System.Data;
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Core.Types;
-using Neo.Core.Security;
 using System.Collections.Generic;
 using System.Text;
 using Neo.Framework;
-using Neo.Framework.Util;
-using cyviRix.Prm.SystemUtilities;
-using cyviRix.Prm.Utility;
 using System.Xml;
 
 namespace cyviRix.Prm.BusinessObject

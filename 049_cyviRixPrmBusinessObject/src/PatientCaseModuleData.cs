@@ -2,7 +2,6 @@ using System.Data;
 using System.Xml.Linq;
 using System.Xml.XPath;
 using cyviRix.Framework.Xml;
-using cyviRix.Prm.SystemUtilities;
 using Neo.Core;
 
 namespace cyviRix.Prm.BusinessObject

@@ -9,7 +9,6 @@ using System.Xml.Xsl;
 using System.Xml.Xsl.Runtime;
 using System.Diagnostics.CodeAnalysis ;
 using Neo.Core.Util;
-using Neo.Framework.Util;
 
 namespace cyviRix.Prm.BusinessObject
 {

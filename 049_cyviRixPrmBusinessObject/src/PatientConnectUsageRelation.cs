@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.OleDb;
 using Neo.Framework;
-using Neo.Framework.AccessManagement ;
 
 using Neo.Core;
 using Neo.Core.Util;

@@ -7,10 +7,8 @@ namespace cyviRix.Prm.BusinessObject
 	using System.Xml;
 	using log4net;
 	using Neo;
-	using Neo.Clinical;
 	using Neo.Core;
 	using Neo.Framework;
-	using Neo.Iris;
 // <summary>
 /// PatientDXHistoryBase Class
 /// </summary>

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Core.Types;
 using Neo.Framework;
 using System.Diagnostics.CodeAnalysis;
 

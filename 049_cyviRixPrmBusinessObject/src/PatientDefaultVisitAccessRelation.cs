@@ -1,6 +1,5 @@
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Core.Search;
 using Neo.Framework;
 using System.Data;
 using System.Diagnostics.CodeAnalysis;

@@ -1,12 +1,7 @@
 using System.Data;
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Core.Types;
-using Neo.Core.Security;
 using Neo.Framework;
-using Neo.Framework.Util;
-using cyviRix.Prm.SystemUtilities;
-using cyviRix.Prm.Utility;
 
 namespace cyviRix.Prm.BusinessObject
 {

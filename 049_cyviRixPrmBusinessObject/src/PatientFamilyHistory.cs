@@ -2,12 +2,7 @@ using System;
 using System.Data;
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Core.Types;
-using Neo.Core.Security;
 using Neo.Framework;
-using Neo.Framework.Util;
-using cyviRix.Prm.SystemUtilities;
-using cyviRix.Prm.Utility;
 using cyviRix.Prm.BusinessObject.Interfaces;
 using cyviRix.Prm.BusinessObject.NonEntityObjects;
 

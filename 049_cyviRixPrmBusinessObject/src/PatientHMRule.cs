@@ -7,7 +7,6 @@ using Neo.Core.Qualifiers;
 using Neo.Framework;
 using cyviRix.Framework.Exceptions;
 using cyviRix.Framework.Util;
-using cyviRix.Prm.BusinessObject.Interfaces.Support;
 
 namespace cyviRix.Prm.BusinessObject
 {

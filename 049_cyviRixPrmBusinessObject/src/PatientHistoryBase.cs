@@ -208,7 +208,7 @@ private readonly PatientHistoryDetailRelation _PatientHistoryDetailPatientHistor
 		{
 			get
 			{
-				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
+				return Context.EntityObjectLock.PerformUsingReadLock<System.DateTime?>(emap.TableName, () => {
 				object val = Row["OriginCreateTime"];
 				if (val == DBNull.Value) return null;
 				return OriginCreateTime;
@@ -289,7 +289,7 @@ private readonly PatientHistoryDetailRelation _PatientHistoryDetailPatientHistor
 		{
 			get
 			{
-				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
+				return Context.EntityObjectLock.PerformUsingReadLock<System.Boolean?>(emap.TableName, () => {
 				object val = Row["IsLiving"];
 				if (val == DBNull.Value) return null;
 				return IsLiving;

@@ -5,7 +5,6 @@ using System.Collections;
 using System.Collections.Specialized;
 using Neo.Framework;
 using Neo.Core;
-using Neo.Core.Attributes;
 using Neo.Core.Util;
 
 

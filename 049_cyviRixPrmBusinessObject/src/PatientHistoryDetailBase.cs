@@ -5,7 +5,6 @@ using System.Reflection;
 using Neo.Framework;
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Core.Attributes;
 
 namespace cyviRix.Prm.BusinessObject
 {
@@ -35,24 +34,24 @@ namespace cyviRix.Prm.BusinessObject
 				
 				
 				
-				if (this.Row[PatientHistoryDetail.EntityMap.PatientHistoryDetailUidField] == System.DBNull.Value)
+				if (this.Row["PatientHistoryDetailUid"] == System.DBNull.Value)
 				{
-					this.Row[PatientHistoryDetail.EntityMap.PatientHistoryDetailUidField] = Guid.NewGuid();
+					this.Row["PatientHistoryDetailUid"] = Guid.NewGuid();
 				}
 				
 				
 				
 				
-					if (this.Row[PatientHistoryDetail.EntityMap.DeniesField] == System.DBNull.Value)
+					if (this.Row["Denies"] == System.DBNull.Value)
 					{
-						this.Row[PatientHistoryDetail.EntityMap.DeniesField] = false;
+						this.Row["Denies"] = false;
 					}
 				
 				
-					if (this.Row[PatientHistoryDetail.EntityMap.LastModifiedDateField] == System.DBNull.Value)
+					if (this.Row["LastModifiedDate"] == System.DBNull.Value)
 					{
 						// Stored in UTC; the LastModifiedDate getter converts it to local time.
-						this.Row[PatientHistoryDetail.EntityMap.LastModifiedDateField] = DateTime.UtcNow;
+						this.Row["LastModifiedDate"] = DateTime.UtcNow;
 					}
 				
 					});
@@ -71,45 +70,45 @@ namespace cyviRix.Prm.BusinessObject
 		
 		public virtual Guid PatientHistoryDetailUid
 		{
-			get { return GetRowValue<Guid>(PatientHistoryDetail.EntityMap.PatientHistoryDetailUidField, false); }
-			set { SetRowValue<Guid>(PatientHistoryDetail.EntityMap.PatientHistoryDetailUidField, value, true); }
+			get { return GetRowValue<Guid>("PatientHistoryDetailUid", false); }
+			set { SetRowValue<Guid>("PatientHistoryDetailUid", value, true); }
 		}
 		
 		public virtual Guid PatientHistoryUid
 		{
-			get { return GetRowValue<Guid>(PatientHistoryDetail.EntityMap.PatientHistoryUidField, false); }
-			set { SetRowValue<Guid>(PatientHistoryDetail.EntityMap.PatientHistoryUidField, value, false); }
+			get { return GetRowValue<Guid>("PatientHistoryUid", false); }
+			set { SetRowValue<Guid>("PatientHistoryUid", value, false); }
 		}
 		
 		public virtual Guid QuestionUid
 		{
-			get { return GetRowValue<Guid>(PatientHistoryDetail.EntityMap.QuestionUidField, false); }
-			set { SetRowValue<Guid>(PatientHistoryDetail.EntityMap.QuestionUidField, value, false); }
+			get { return GetRowValue<Guid>("QuestionUid", false); }
+			set { SetRowValue<Guid>("QuestionUid", value, false); }
 		}
 		
 		public virtual Guid AnswerUid
 		{
-			get { return GetRowValue<Guid>(PatientHistoryDetail.EntityMap.AnswerUidField, false); }
-			set { SetRowValue<Guid>(PatientHistoryDetail.EntityMap.AnswerUidField, value, false); }
+			get { return GetRowValue<Guid>("AnswerUid", false); }
+			set { SetRowValue<Guid>("AnswerUid", value, false); }
 		}
 		
 		public virtual String QuestionName
 		{
-			get { return GetRowValue<String>(PatientHistoryDetail.EntityMap.QuestionNameField, false); }
-			set { SetRowValue<String>(PatientHistoryDetail.EntityMap.QuestionNameField, value, false); }
+			get { return GetRowValue<String>("QuestionName", false); }
+			set { SetRowValue<String>("QuestionName", value, false); }
 		}
 		
 		public virtual String AnswerName
 		{
-			get { return GetRowValue<String>(PatientHistoryDetail.EntityMap.AnswerNameField, false); }
-			set { SetRowValue<String>(PatientHistoryDetail.EntityMap.AnswerNameField, value, false); }
+			get { return GetRowValue<String>("AnswerName", false); }
+			set { SetRowValue<String>("AnswerName", value, false); }
 		}
 		
 		public virtual TimeFrame AnswerTimeFrame
 		{
 			// The wrapper is created lazily and then reused, so edits made through it stay on this
 			// same instance until the setter or ReloadProperties discards it.
-			get { if (answerTimeFrame == null) { answerTimeFrame = new TimeFrame(this, PatientHistoryDetail.EntityMap.AnswerTimeFrameField); } return answerTimeFrame; }
+			get { if (answerTimeFrame == null) { answerTimeFrame = new TimeFrame(this, "AnswerTimeFrame"); } return answerTimeFrame; }
 			set
 			{
 				// Unhooks the old wrapper's change handler before dropping it, so a stale instance
@@ -123,22 +122,22 @@ namespace cyviRix.Prm.BusinessObject
 				{ serialized = value?.Serialize(); }
 				else
 				{ serialized = SerializationLib.ToXml(AnswerTimeFrame); }
-				this.SetRowValue<TimeFrame>(PatientHistoryDetail.EntityMap.AnswerTimeFrameField, serialized, false);
+				this.SetRowValue<TimeFrame>("AnswerTimeFrame", serialized, false);
 			}
 		}
 		
 		public virtual NeoDate AnswerDate
 		{
-			get { return GetRowValue<NeoDate>(PatientHistoryDetail.EntityMap.AnswerDateField, false); }
+			get { return GetRowValue<NeoDate>("AnswerDate", false); }
 			// The NeoDate is written as its underlying DateTime because the row column holds
 			// DateTime.
-			set { SetRowValue<NeoDate>(PatientHistoryDetail.EntityMap.AnswerDateField, ((NeoDate)value).DateTime, false); }
+			set { SetRowValue<NeoDate>("AnswerDate", ((NeoDate)value).DateTime, false); }
 		}
 		
 		public virtual int QuestionDisplayOrder
 		{
-			get { return GetRowValue<int>(PatientHistoryDetail.EntityMap.QuestionDisplayOrderField, false); }
-			set { SetRowValue<int>(PatientHistoryDetail.EntityMap.QuestionDisplayOrderField, value, false); }
+			get { return GetRowValue<int>("QuestionDisplayOrder", false); }
+			set { SetRowValue<int>("QuestionDisplayOrder", value, false); }
 		}
 		
 		public virtual int? QuestionDisplayOrderNull
@@ -147,7 +146,7 @@ namespace cyviRix.Prm.BusinessObject
 			// default.
 			get { return EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () =>
 			{
-			object v = Row[PatientHistoryDetail.EntityMap.QuestionDisplayOrderField];
+			object v = Row["QuestionDisplayOrder"];
 			if (v == System.DBNull.Value) return (Nullable<int>)null;
 			return QuestionDisplayOrder;
 				});
@@ -156,7 +155,7 @@ namespace cyviRix.Prm.BusinessObject
             { 
                 EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => 
                 {
-                    if (!value.HasValue) Row[PatientHistoryDetail.EntityMap.QuestionDisplayOrderField] = System.DBNull.Value;
+                    if (!value.HasValue) Row["QuestionDisplayOrder"] = System.DBNull.Value;
                     else QuestionDisplayOrder = value.Value;
                 });
 			}
@@ -165,7 +164,7 @@ namespace cyviRix.Prm.BusinessObject
 		public virtual DateTime RecordDateTime
 		{
 			get { 
-                var result = GetRowValue<DateTime>(PatientHistoryDetail.EntityMap.RecordDateTimeField, false);
+                var result = GetRowValue<DateTime>("RecordDateTime", false);
                 // DateTime.MinValue passes through unconverted, so an unset value is never shifted
                 // by the local offset into an out-of-range time.
                 return (result== DateTime.MinValue) ? result : result.ToLocalTime(); 
@@ -173,7 +172,7 @@ namespace cyviRix.Prm.BusinessObject
 			set { 
                 var convertedValue = (DateTime)Convert.ChangeType(value, typeof(DateTime));
                 // Values are stored in UTC; for example 14:00 local at UTC+2 is stored as 12:00.
-                SetRowValue<DateTime>(PatientHistoryDetail.EntityMap.RecordDateTimeField, (convertedValue == DateTime.MinValue) ? convertedValue : convertedValue.ToUniversalTime(), false);
+                SetRowValue<DateTime>("RecordDateTime", (convertedValue == DateTime.MinValue) ? convertedValue : convertedValue.ToUniversalTime(), false);
             }
 		}
 		
@@ -181,7 +180,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get { return EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () =>
 			{
-			object v = Row[PatientHistoryDetail.EntityMap.RecordDateTimeField];
+			object v = Row["RecordDateTime"];
 			if (v == System.DBNull.Value) return (Nullable<DateTime>)null;
 			return RecordDateTime;
 				});
@@ -190,7 +189,7 @@ namespace cyviRix.Prm.BusinessObject
             { 
                 EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => 
                 {
-                    if (!value.HasValue) Row[PatientHistoryDetail.EntityMap.RecordDateTimeField] = System.DBNull.Value;
+                    if (!value.HasValue) Row["RecordDateTime"] = System.DBNull.Value;
                     else RecordDateTime = value.Value;
                 });
 			}
@@ -200,31 +199,31 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			// Denies is marked required, and the constructor guarantees a false default on new
 			// rows.
-			get { return GetRowValue<Boolean>(PatientHistoryDetail.EntityMap.DeniesField, true); }
-			set { SetRowValue<Boolean>(PatientHistoryDetail.EntityMap.DeniesField, value, true); }
+			get { return GetRowValue<Boolean>("Denies", true); }
+			set { SetRowValue<Boolean>("Denies", value, true); }
 		}
 		
 		public virtual Guid ProcedureUid
 		{
-			get { return GetRowValue<Guid>(PatientHistoryDetail.EntityMap.ProcedureUidField, false); }
-			set { SetRowValue<Guid>(PatientHistoryDetail.EntityMap.ProcedureUidField, value, false); }
+			get { return GetRowValue<Guid>("ProcedureUid", false); }
+			set { SetRowValue<Guid>("ProcedureUid", value, false); }
 		}
 		
 		public virtual Guid LastModifiedByUid
 		{
-			get { return GetRowValue<Guid>(PatientHistoryDetail.EntityMap.LastModifiedByUidField, false); }
-			set { SetRowValue<Guid>(PatientHistoryDetail.EntityMap.LastModifiedByUidField, value, false); }
+			get { return GetRowValue<Guid>("LastModifiedByUid", false); }
+			set { SetRowValue<Guid>("LastModifiedByUid", value, false); }
 		}
 		
 		public virtual DateTime LastModifiedDate
 		{
 			get { 
-                var result = GetRowValue<DateTime>(PatientHistoryDetail.EntityMap.LastModifiedDateField, true);
+                var result = GetRowValue<DateTime>("LastModifiedDate", true);
                 return (result== DateTime.MinValue) ? result : result.ToLocalTime(); 
             }
 			set { 
                 var convertedValue = (DateTime)Convert.ChangeType(value, typeof(DateTime));
-                SetRowValue<DateTime>(PatientHistoryDetail.EntityMap.LastModifiedDateField, (convertedValue == DateTime.MinValue) ? convertedValue : convertedValue.ToUniversalTime(), true);
+                SetRowValue<DateTime>("LastModifiedDate", (convertedValue == DateTime.MinValue) ? convertedValue : convertedValue.ToUniversalTime(), true);
             }
 		}
 		
@@ -232,8 +231,8 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			// DBNull gives null without a lookup; otherwise the related ListAnswer is resolved by
 			// key through the base relation lookup.
-			get { object _v = EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { return Row[PatientHistoryDetail.EntityMap.AnswerUidField]; }); return (_v == System.DBNull.Value) ? null : (ListAnswer)base.GetRelatedObject("ListAnswer",_v); }
-			set { SetRelatedObject(value, PatientHistoryDetail.EntityMap.AnswerUidField, ListAnswer.EntityMap.AnswerUidField); }
+			get { object _v = EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { return Row["AnswerUid"]; }); return (_v == System.DBNull.Value) ? null : (ListAnswer)base.GetRelatedObject("ListAnswer",_v); }
+			set { SetRelatedObject(value, "AnswerUid", "AnswerUid"); }
 		}
 		
 		/// <summary>
@@ -244,58 +243,58 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get { return EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => 
             {
-            var _v = Row[PatientHistoryDetail.EntityMap.AnswerUidField];
+            var _v = Row["AnswerUid"];
 			return _v != System.DBNull.Value ? Context.GetObjectFromTable<ListAnswer>(_v, ObjectContext.LoadRules.Preferred) : null; });
             }
-			set { SetRelatedObject(value, PatientHistoryDetail.EntityMap.AnswerUidField, ListAnswer.EntityMap.AnswerUidField); }
+			set { SetRelatedObject(value, "AnswerUid", "AnswerUid"); }
 		}
 		
 		public virtual ListProcedure Procedure
 		{
-			get { object _v = EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { return Row[PatientHistoryDetail.EntityMap.ProcedureUidField]; }); return (_v == System.DBNull.Value) ? null : (ListProcedure)base.GetRelatedObject("ListProcedure",_v); }
-			set { SetRelatedObject(value, PatientHistoryDetail.EntityMap.ProcedureUidField, ListProcedure.EntityMap.ProcedureUidField); }
+			get { object _v = EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { return Row["ProcedureUid"]; }); return (_v == System.DBNull.Value) ? null : (ListProcedure)base.GetRelatedObject("ListProcedure",_v); }
+			set { SetRelatedObject(value, "ProcedureUid", "ProcedureUid"); }
 		}
 		
 		public virtual ListProcedure ProcedurePreferred
 		{
 			get { return EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => 
             {
-            var _v = Row[PatientHistoryDetail.EntityMap.ProcedureUidField];
+            var _v = Row["ProcedureUid"];
 			return _v != System.DBNull.Value ? Context.GetObjectFromTable<ListProcedure>(_v, ObjectContext.LoadRules.Preferred) : null; });
             }
-			set { SetRelatedObject(value, PatientHistoryDetail.EntityMap.ProcedureUidField, ListProcedure.EntityMap.ProcedureUidField); }
+			set { SetRelatedObject(value, "ProcedureUid", "ProcedureUid"); }
 		}
 		
 		public virtual ListQuestion Question
 		{
-			get { object _v = EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { return Row[PatientHistoryDetail.EntityMap.QuestionUidField]; }); return (_v == System.DBNull.Value) ? null : (ListQuestion)base.GetRelatedObject("ListQuestion",_v); }
-			set { SetRelatedObject(value, PatientHistoryDetail.EntityMap.QuestionUidField, ListQuestion.EntityMap.QuestionUidField); }
+			get { object _v = EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { return Row["QuestionUid"]; }); return (_v == System.DBNull.Value) ? null : (ListQuestion)base.GetRelatedObject("ListQuestion",_v); }
+			set { SetRelatedObject(value, "QuestionUid", "QuestionUid"); }
 		}
 		
 		public virtual ListQuestion QuestionPreferred
 		{
 			get { return EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => 
             {
-            var _v = Row[PatientHistoryDetail.EntityMap.QuestionUidField];
+            var _v = Row["QuestionUid"];
 			return _v != System.DBNull.Value ? Context.GetObjectFromTable<ListQuestion>(_v, ObjectContext.LoadRules.Preferred) : null; });
             }
-			set { SetRelatedObject(value, PatientHistoryDetail.EntityMap.QuestionUidField, ListQuestion.EntityMap.QuestionUidField); }
+			set { SetRelatedObject(value, "QuestionUid", "QuestionUid"); }
 		}
 		
 		public virtual PatientHistory PatientHistory
 		{
-			get { object _v = EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { return Row[PatientHistoryDetail.EntityMap.PatientHistoryUidField]; }); return (_v == System.DBNull.Value) ? null : (PatientHistory)base.GetRelatedObject("PatientHistory",_v); }
-			set { SetRelatedObject(value, PatientHistoryDetail.EntityMap.PatientHistoryUidField, PatientHistory.EntityMap.PatientHistoryUidField); }
+			get { object _v = EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { return Row["PatientHistoryUid"]; }); return (_v == System.DBNull.Value) ? null : (PatientHistory)base.GetRelatedObject("PatientHistory",_v); }
+			set { SetRelatedObject(value, "PatientHistoryUid", "PatientHistoryUid"); }
 		}
 		
 		public virtual PatientHistory PatientHistoryPreferred
 		{
 			get { return EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => 
             {
-            var _v = Row[PatientHistoryDetail.EntityMap.PatientHistoryUidField];
+            var _v = Row["PatientHistoryUid"];
 			return _v != System.DBNull.Value ? Context.GetObjectFromTable<PatientHistory>(_v, ObjectContext.LoadRules.Preferred) : null; });
             }
-			set { SetRelatedObject(value, PatientHistoryDetail.EntityMap.PatientHistoryUidField, PatientHistory.EntityMap.PatientHistoryUidField); }
+			set { SetRelatedObject(value, "PatientHistoryUid", "PatientHistoryUid"); }
 		}
 	
 		public RelPatientCP_HealthConcern_PatientHistoryRelation RelPatientCP_HealthConcern_PatientHistoryPatientHistoryDetail
@@ -309,36 +308,36 @@ namespace cyviRix.Prm.BusinessObject
                 {
 			switch(propName)
 			{
-				case PatientHistoryDetail.EntityMap.PatientHistoryDetailUidProperty: 
-				return (Row[PatientHistoryDetail.EntityMap.PatientHistoryDetailUidField] == System.DBNull.Value);
-				case PatientHistoryDetail.EntityMap.PatientHistoryUidProperty: 
-				return (Row[PatientHistoryDetail.EntityMap.PatientHistoryUidField] == System.DBNull.Value);
-				case PatientHistoryDetail.EntityMap.QuestionUidProperty: 
-				return (Row[PatientHistoryDetail.EntityMap.QuestionUidField] == System.DBNull.Value);
-				case PatientHistoryDetail.EntityMap.AnswerUidProperty: 
-				return (Row[PatientHistoryDetail.EntityMap.AnswerUidField] == System.DBNull.Value);
-				case PatientHistoryDetail.EntityMap.QuestionNameProperty: 
-				return (Row[PatientHistoryDetail.EntityMap.QuestionNameField] == System.DBNull.Value);
-				case PatientHistoryDetail.EntityMap.AnswerNameProperty: 
-				return (Row[PatientHistoryDetail.EntityMap.AnswerNameField] == System.DBNull.Value);
-				case PatientHistoryDetail.EntityMap.AnswerTimeFrameProperty: 
+				case "PatientHistoryDetailUid": 
+				return (Row["PatientHistoryDetailUid"] == System.DBNull.Value);
+				case "PatientHistoryUid": 
+				return (Row["PatientHistoryUid"] == System.DBNull.Value);
+				case "QuestionUid": 
+				return (Row["QuestionUid"] == System.DBNull.Value);
+				case "AnswerUid": 
+				return (Row["AnswerUid"] == System.DBNull.Value);
+				case "QuestionName": 
+				return (Row["QuestionName"] == System.DBNull.Value);
+				case "AnswerName": 
+				return (Row["AnswerName"] == System.DBNull.Value);
+				case "AnswerTimeFrame": 
 				// AnswerTimeFrame is never reported as DBNull because its getter always returns a
 				// wrapper object.
 				return false;
-				case PatientHistoryDetail.EntityMap.AnswerDateProperty: 
-				return (Row[PatientHistoryDetail.EntityMap.AnswerDateField] == System.DBNull.Value);
-				case PatientHistoryDetail.EntityMap.QuestionDisplayOrderProperty: 
-				return (Row[PatientHistoryDetail.EntityMap.QuestionDisplayOrderField] == System.DBNull.Value);
-				case PatientHistoryDetail.EntityMap.RecordDateTimeProperty: 
-				return (Row[PatientHistoryDetail.EntityMap.RecordDateTimeField] == System.DBNull.Value);
-				case PatientHistoryDetail.EntityMap.DeniesProperty: 
-				return (Row[PatientHistoryDetail.EntityMap.DeniesField] == System.DBNull.Value);
-				case PatientHistoryDetail.EntityMap.ProcedureUidProperty: 
-				return (Row[PatientHistoryDetail.EntityMap.ProcedureUidField] == System.DBNull.Value);
-				case PatientHistoryDetail.EntityMap.LastModifiedByUidProperty: 
-				return (Row[PatientHistoryDetail.EntityMap.LastModifiedByUidField] == System.DBNull.Value);
-				case PatientHistoryDetail.EntityMap.LastModifiedDateProperty: 
-				return (Row[PatientHistoryDetail.EntityMap.LastModifiedDateField] == System.DBNull.Value);
+				case "AnswerDate": 
+				return (Row["AnswerDate"] == System.DBNull.Value);
+				case "QuestionDisplayOrder": 
+				return (Row["QuestionDisplayOrder"] == System.DBNull.Value);
+				case "RecordDateTime": 
+				return (Row["RecordDateTime"] == System.DBNull.Value);
+				case "Denies": 
+				return (Row["Denies"] == System.DBNull.Value);
+				case "ProcedureUid": 
+				return (Row["ProcedureUid"] == System.DBNull.Value);
+				case "LastModifiedByUid": 
+				return (Row["LastModifiedByUid"] == System.DBNull.Value);
+				case "LastModifiedDate": 
+				return (Row["LastModifiedDate"] == System.DBNull.Value);
 			}
 			return false;
              });
@@ -349,8 +348,8 @@ namespace cyviRix.Prm.BusinessObject
 			get {
 				// A row counts as complete only once its key and Denies are set, the two fields
 				// the constructor defaults.
-				return (Row[PatientHistoryDetail.EntityMap.PatientHistoryDetailUidField] != System.DBNull.Value)
-				 && (Row[PatientHistoryDetail.EntityMap.DeniesField] != System.DBNull.Value);
+				return (Row["PatientHistoryDetailUid"] != System.DBNull.Value)
+				 && (Row["Denies"] != System.DBNull.Value);
 			}
 		}
 
@@ -358,50 +357,50 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			switch(propName)
 			{
-				case PatientHistoryDetail.EntityMap.PatientHistoryDetailUidProperty:
+				case "PatientHistoryDetailUid":
 					return PatientHistoryDetailUid;
-				case PatientHistoryDetail.EntityMap.PatientHistoryUidProperty:
+				case "PatientHistoryUid":
 					return PatientHistoryUid;
-				case PatientHistoryDetail.EntityMap.QuestionUidProperty:
+				case "QuestionUid":
 					return QuestionUid;
-				case PatientHistoryDetail.EntityMap.AnswerUidProperty:
+				case "AnswerUid":
 					return AnswerUid;
-				case PatientHistoryDetail.EntityMap.QuestionNameProperty:
+				case "QuestionName":
 					// Nullable value fields return null for DBNull, while Guid fields fall through
 					// to their getters.
-					if (Row[PatientHistoryDetail.EntityMap.QuestionNameField] == System.DBNull.Value) return null;
+					if (Row["QuestionName"] == System.DBNull.Value) return null;
 					return QuestionName;
-				case PatientHistoryDetail.EntityMap.AnswerNameProperty:
-					if (Row[PatientHistoryDetail.EntityMap.AnswerNameField] == System.DBNull.Value) return null;
+				case "AnswerName":
+					if (Row["AnswerName"] == System.DBNull.Value) return null;
 					return AnswerName;
-				case PatientHistoryDetail.EntityMap.AnswerTimeFrameProperty:
+				case "AnswerTimeFrame":
 					return AnswerTimeFrame;
-				case PatientHistoryDetail.EntityMap.AnswerDateProperty:
-					if (Row[PatientHistoryDetail.EntityMap.AnswerDateField] == System.DBNull.Value) return null;
+				case "AnswerDate":
+					if (Row["AnswerDate"] == System.DBNull.Value) return null;
 					return AnswerDate;
-				case PatientHistoryDetail.EntityMap.QuestionDisplayOrderProperty:
-					if (Row[PatientHistoryDetail.EntityMap.QuestionDisplayOrderField] == System.DBNull.Value) return null;
+				case "QuestionDisplayOrder":
+					if (Row["QuestionDisplayOrder"] == System.DBNull.Value) return null;
 					return QuestionDisplayOrder;
-				case PatientHistoryDetail.EntityMap.RecordDateTimeProperty:
-					if (Row[PatientHistoryDetail.EntityMap.RecordDateTimeField] == System.DBNull.Value) return null;
+				case "RecordDateTime":
+					if (Row["RecordDateTime"] == System.DBNull.Value) return null;
 					return RecordDateTime;
-				case PatientHistoryDetail.EntityMap.DeniesProperty:
-					if (Row[PatientHistoryDetail.EntityMap.DeniesField] == System.DBNull.Value) return null;
+				case "Denies":
+					if (Row["Denies"] == System.DBNull.Value) return null;
 					return Denies;
-				case PatientHistoryDetail.EntityMap.ProcedureUidProperty:
+				case "ProcedureUid":
 					return ProcedureUid;
-				case PatientHistoryDetail.EntityMap.LastModifiedByUidProperty:
+				case "LastModifiedByUid":
 					return LastModifiedByUid;
-				case PatientHistoryDetail.EntityMap.LastModifiedDateProperty:
-					if (Row[PatientHistoryDetail.EntityMap.LastModifiedDateField] == System.DBNull.Value) return null;
+				case "LastModifiedDate":
+					if (Row["LastModifiedDate"] == System.DBNull.Value) return null;
 					return LastModifiedDate;
-				case PatientHistoryDetail.EntityMap.AnswerProperty:
+				case "Answer":
 					return Answer;
-				case PatientHistoryDetail.EntityMap.ProcedureProperty:
+				case "Procedure":
 					return Procedure;
-				case PatientHistoryDetail.EntityMap.QuestionProperty:
+				case "Question":
 					return Question;
-				case PatientHistoryDetail.EntityMap.PatientHistoryProperty:
+				case "PatientHistory":
 					return PatientHistory;
 				default: return base.GetProperty(propName);
 			}
@@ -410,55 +409,55 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			switch(propName)
 			{
-				case PatientHistoryDetail.EntityMap.PatientHistoryDetailUidProperty:
+				case "PatientHistoryDetailUid":
 						// A null Guid is stored as Guid.Empty, not DBNull, so Guid fields cannot
 						// be cleared to null this way.
 						PatientHistoryDetailUid = (Guid)Convert.ChangeType(value == null ? Guid.Empty : value, typeof(Guid));
 						break;
-				case PatientHistoryDetail.EntityMap.PatientHistoryUidProperty:
+				case "PatientHistoryUid":
 						PatientHistoryUid = (Guid)Convert.ChangeType(value == null ? Guid.Empty : value, typeof(Guid));
 						break;
-				case PatientHistoryDetail.EntityMap.QuestionUidProperty:
+				case "QuestionUid":
 						QuestionUid = (Guid)Convert.ChangeType(value == null ? Guid.Empty : value, typeof(Guid));
 						break;
-				case PatientHistoryDetail.EntityMap.AnswerUidProperty:
+				case "AnswerUid":
 						AnswerUid = (Guid)Convert.ChangeType(value == null ? Guid.Empty : value, typeof(Guid));
 						break;
-				case PatientHistoryDetail.EntityMap.QuestionNameProperty:
-						if (value == null) EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName,() => Row[PatientHistoryDetail.EntityMap.QuestionNameField] = System.DBNull.Value);
+				case "QuestionName":
+						if (value == null) EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName,() => Row["QuestionName"] = System.DBNull.Value);
 						else QuestionName = (string)Convert.ChangeType(value, typeof(string));
 						break;
-				case PatientHistoryDetail.EntityMap.AnswerNameProperty:
-						if (value == null) EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName,() => Row[PatientHistoryDetail.EntityMap.AnswerNameField] = System.DBNull.Value);
+				case "AnswerName":
+						if (value == null) EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName,() => Row["AnswerName"] = System.DBNull.Value);
 						else AnswerName = (string)Convert.ChangeType(value, typeof(string));
 						break;
-				case PatientHistoryDetail.EntityMap.AnswerTimeFrameProperty:
+				case "AnswerTimeFrame":
 						AnswerTimeFrame = (TimeFrame)value;
 						break;
-				case PatientHistoryDetail.EntityMap.AnswerDateProperty:
-						if (value == null) EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName,() => Row[PatientHistoryDetail.EntityMap.AnswerDateField] = System.DBNull.Value);
+				case "AnswerDate":
+						if (value == null) EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName,() => Row["AnswerDate"] = System.DBNull.Value);
 						else AnswerDate = new NeoDate(value);
 						break;
-				case PatientHistoryDetail.EntityMap.QuestionDisplayOrderProperty:
-						if (value == null) EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName,() => Row[PatientHistoryDetail.EntityMap.QuestionDisplayOrderField] = System.DBNull.Value);
+				case "QuestionDisplayOrder":
+						if (value == null) EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName,() => Row["QuestionDisplayOrder"] = System.DBNull.Value);
 						else QuestionDisplayOrder = (int)Convert.ChangeType(value, typeof(int));
 						break;
-				case PatientHistoryDetail.EntityMap.RecordDateTimeProperty:
-						if (value == null) EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName,() => Row[PatientHistoryDetail.EntityMap.RecordDateTimeField] = System.DBNull.Value);
+				case "RecordDateTime":
+						if (value == null) EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName,() => Row["RecordDateTime"] = System.DBNull.Value);
 						else RecordDateTime = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
 						break;
-				case PatientHistoryDetail.EntityMap.DeniesProperty:
-						if (value == null) EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName,() => Row[PatientHistoryDetail.EntityMap.DeniesField] = System.DBNull.Value);
+				case "Denies":
+						if (value == null) EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName,() => Row["Denies"] = System.DBNull.Value);
 						else Denies = (bool)Convert.ChangeType(value, typeof(bool));
 						break;
-				case PatientHistoryDetail.EntityMap.ProcedureUidProperty:
+				case "ProcedureUid":
 						ProcedureUid = (Guid)Convert.ChangeType(value == null ? Guid.Empty : value, typeof(Guid));
 						break;
-				case PatientHistoryDetail.EntityMap.LastModifiedByUidProperty:
+				case "LastModifiedByUid":
 						LastModifiedByUid = (Guid)Convert.ChangeType(value == null ? Guid.Empty : value, typeof(Guid));
 						break;
-				case PatientHistoryDetail.EntityMap.LastModifiedDateProperty:
-						if (value == null) EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName,() => Row[PatientHistoryDetail.EntityMap.LastModifiedDateField] = System.DBNull.Value);
+				case "LastModifiedDate":
+						if (value == null) EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName,() => Row["LastModifiedDate"] = System.DBNull.Value);
 						else LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
 						break;
 				default: base.SetProperty(propName, value);
@@ -482,7 +481,7 @@ public virtual void ReloadProperties()
 		{
 			// Pending edits made through the cached TimeFrame are written back into the row before
 			// base validation runs.
-			if (answerTimeFrame != null) row[PatientHistoryDetail.EntityMap.AnswerTimeFrameField] = answerTimeFrame.Serialize();
+			if (answerTimeFrame != null) row["AnswerTimeFrame"] = answerTimeFrame.Serialize();
 			base.Validate();
 		}
 	}

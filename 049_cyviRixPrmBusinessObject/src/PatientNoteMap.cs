@@ -1,14 +1,12 @@
 using System;
 using System.Data;
 using Neo.Core;
-using Neo.Core.Db;
 using Neo.Core.Util;
 using System.Collections.Specialized;
 using System.Collections.Generic;
 using Neo.Framework;
 using System.Xml.Serialization;
 using System.Collections;
-using Neo.Core.Conversion;
 using System.Diagnostics.CodeAnalysis;
 
 namespace cyviRix.Prm.BusinessObject

@@ -137,7 +137,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 // The DBNull check and the typed read run under one read lock. A concurrent writer
                 // cannot clear the column between the check and the read.
-                return Context.EntityObjectLock.PerformUsingReadLock(
+                return Context.EntityObjectLock.PerformUsingReadLock<System.Nullable<System.Int16>>(
                 EntityMap.TableName, () => {
                     object v = Row["DatInitExamCurWk"];
                     if (v == null || v == DBNull.Value)
@@ -182,7 +182,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return Context.EntityObjectLock.PerformUsingReadLock(
+                return Context.EntityObjectLock.PerformUsingReadLock<System.Nullable<System.Int16>>(
                 EntityMap.TableName, () => {
                     object v = Row["DatInitExamCurDay"];
                     if (v == null || v == DBNull.Value)
@@ -236,7 +236,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return Context.EntityObjectLock.PerformUsingReadLock(
+                return Context.EntityObjectLock.PerformUsingReadLock<System.Nullable<System.DateTime>>(
                 EntityMap.TableName, () => {
                     object v = Row["DatInitUltraSound"];
                     if (v == null || v == DBNull.Value)
@@ -283,7 +283,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return Context.EntityObjectLock.PerformUsingReadLock(
+                return Context.EntityObjectLock.PerformUsingReadLock<System.Nullable<System.Int16>>(
                 EntityMap.TableName, () => {
                     object v = Row["DatInitUltraSoundCurWk"];
                     if (v == null || v == DBNull.Value)
@@ -324,7 +324,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return Context.EntityObjectLock.PerformUsingReadLock(
+                return Context.EntityObjectLock.PerformUsingReadLock<System.Nullable<System.Int16>>(
                 EntityMap.TableName, () => {
                     object v = Row["DatInitUltraSoundCurDay"];
                     if (v == null || v == DBNull.Value)
@@ -369,7 +369,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return Context.EntityObjectLock.PerformUsingReadLock(
+                return Context.EntityObjectLock.PerformUsingReadLock<System.Nullable<System.Int16>>(
                 EntityMap.TableName, () => {
                     object v = Row["InitEDDCalcTypeID"];
                     if (v == null || v == DBNull.Value)
@@ -470,7 +470,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return Context.EntityObjectLock.PerformUsingReadLock(
+                return Context.EntityObjectLock.PerformUsingReadLock<System.Nullable<System.Int16>>(
                 EntityMap.TableName, () => {
                     object v = Row["DatLastUltraSound1CurWk"];
                     if (v == null || v == DBNull.Value)
@@ -511,7 +511,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return Context.EntityObjectLock.PerformUsingReadLock(
+                return Context.EntityObjectLock.PerformUsingReadLock<System.Nullable<System.Int16>>(
                 EntityMap.TableName, () => {
                     object v = Row["DatLastUltraSound1CurDay"];
                     if (v == null || v == DBNull.Value)
@@ -563,7 +563,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return Context.EntityObjectLock.PerformUsingReadLock(
+                return Context.EntityObjectLock.PerformUsingReadLock<System.Nullable<System.Int16>>(
                 EntityMap.TableName, () => {
                     object v = Row["DatLastUltraSound2CurWk"];
                     if (v == null || v == DBNull.Value)
@@ -604,7 +604,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return Context.EntityObjectLock.PerformUsingReadLock(
+                return Context.EntityObjectLock.PerformUsingReadLock<System.Nullable<System.Int16>>(
                 EntityMap.TableName, () => {
                     object v = Row["DatLastUltraSound2CurDay"];
                     if (v == null || v == DBNull.Value)
@@ -656,7 +656,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return Context.EntityObjectLock.PerformUsingReadLock(
+                return Context.EntityObjectLock.PerformUsingReadLock<System.Nullable<System.Int16>>(
                 EntityMap.TableName, () => {
                     object v = Row["DatLastUltraSound3CurWk"];
                     if (v == null || v == DBNull.Value)
@@ -697,7 +697,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return Context.EntityObjectLock.PerformUsingReadLock(
+                return Context.EntityObjectLock.PerformUsingReadLock<System.Nullable<System.Int16>>(
                 EntityMap.TableName, () => {
                     object v = Row["DatLastUltraSound3CurDay"];
                     if (v == null || v == DBNull.Value)
@@ -741,7 +741,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return Context.EntityObjectLock.PerformUsingReadLock(
+                return Context.EntityObjectLock.PerformUsingReadLock<System.Nullable<System.Int16>>(
                 EntityMap.TableName, () => {
                     object v = Row["FinalEDDCalcTypeID"];
                     if (v == null || v == DBNull.Value)
@@ -796,7 +796,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return Context.EntityObjectLock.PerformUsingReadLock(
+                return Context.EntityObjectLock.PerformUsingReadLock<System.Nullable<System.Int16>>(
                 EntityMap.TableName, () => {
                     object v = Row["BloodTypeID"];
                     if (v == null || v == DBNull.Value)
@@ -839,7 +839,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return Context.EntityObjectLock.PerformUsingReadLock(
+                return Context.EntityObjectLock.PerformUsingReadLock<System.Nullable<System.Int16>>(
                 EntityMap.TableName, () => {
                     object v = Row["BloodAcceptable"];
                     if (v == null || v == DBNull.Value)
@@ -918,7 +918,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return Context.EntityObjectLock.PerformUsingReadLock(
+                return Context.EntityObjectLock.PerformUsingReadLock<System.Nullable<System.Int16>>(
                 EntityMap.TableName, () => {
                     object v = Row["FatherBloodTypeID"];
                     if (v == null || v == DBNull.Value)
@@ -1021,7 +1021,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return Context.EntityObjectLock.PerformUsingReadLock(
+                return Context.EntityObjectLock.PerformUsingReadLock<System.Nullable<System.Int16>>(
                 EntityMap.TableName, () => {
                     object v = Row["AnesthConsultPlanned"];
                     if (v == null || v == DBNull.Value)
@@ -1065,7 +1065,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return Context.EntityObjectLock.PerformUsingReadLock(
+                return Context.EntityObjectLock.PerformUsingReadLock<System.Nullable<System.Int16>>(
                 EntityMap.TableName, () => {
                     object v = Row["CSectionScheduled"];
                     if (v == null || v == DBNull.Value)

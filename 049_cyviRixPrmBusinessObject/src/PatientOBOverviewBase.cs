@@ -3,7 +3,6 @@ using System.Diagnostics.CodeAnalysis;
 
 using Neo.Core;
 using Neo.Framework;
-using Neo.ApplicationFramework.Common;
 
 namespace cyviRix.Prm.BusinessObject
 {
@@ -88,7 +87,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
+                return Context.EntityObjectLock.PerformUsingReadLock<System.Int16?>(emap.TableName, () =>
                 {
                     // The raw row is checked before calling NumPara, so a DBNull column comes back
                     // as null instead of going through GetRowValue.
@@ -131,7 +130,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
+                return Context.EntityObjectLock.PerformUsingReadLock<System.Int16?>(emap.TableName, () =>
                 {
                     // Same null pattern as NumParaNull: DBNull maps to null and any other value is
                     // read through NumPreg.
@@ -173,7 +172,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
+                return Context.EntityObjectLock.PerformUsingReadLock<System.Int16?>(emap.TableName, () =>
                 {
                     // DBNull maps to null, so callers can tell an unrecorded count from a recorded
                     // zero.
@@ -216,7 +215,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
+                return Context.EntityObjectLock.PerformUsingReadLock<System.Int16?>(emap.TableName, () =>
                 {
                     // DBNull maps to null; any other value is read through NumPremature.
                     object value = this.Row["NumPremature"];
@@ -257,7 +256,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
+                return Context.EntityObjectLock.PerformUsingReadLock<System.Int16?>(emap.TableName, () =>
                 {
                     // DBNull maps to null; any other value is read through NumIA.
                     object value = this.Row["NumIA"];
@@ -298,7 +297,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
+                return Context.EntityObjectLock.PerformUsingReadLock<System.Int16?>(emap.TableName, () =>
                 {
                     // DBNull maps to null; any other value is read through NumSA.
                     object value = this.Row["NumSA"];
@@ -339,7 +338,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
+                return Context.EntityObjectLock.PerformUsingReadLock<System.Int16?>(emap.TableName, () =>
                 {
                     // DBNull maps to null; any other value is read through NumEctopics.
                     object value = this.Row["NumEctopics"];
@@ -380,7 +379,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
+                return Context.EntityObjectLock.PerformUsingReadLock<System.Int16?>(emap.TableName, () =>
                 {
                     // DBNull maps to null; any other value is read through NumMultipleBirth.
                     object value = this.Row["NumMultipleBirth"];
@@ -421,7 +420,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
+                return Context.EntityObjectLock.PerformUsingReadLock<System.Int16?>(emap.TableName, () =>
                 {
                     // DBNull maps to null; any other value is read through NumLiving.
                     object value = this.Row["NumLiving"];

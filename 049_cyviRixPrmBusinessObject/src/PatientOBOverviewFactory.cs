@@ -3,7 +3,6 @@ using System.Diagnostics.CodeAnalysis;
 
 using Neo.Core;
 using Neo.Framework;
-using Neo.ApplicationFramework.Common;
 
 namespace cyviRix.Prm.BusinessObject
 {

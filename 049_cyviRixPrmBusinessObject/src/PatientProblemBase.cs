@@ -7,7 +7,6 @@ namespace cyviRix.Prm.BusinessObject
 	using Neo;
 	using Neo.Core;
 	using Neo.Framework;
-	using Neo.Common;
 	using FormLibrary;
 
 	public class PatientProblemBase : EntityObject<PatientProblem>, IXmlEntityObject

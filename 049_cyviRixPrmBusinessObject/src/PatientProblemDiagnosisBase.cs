@@ -4,14 +4,10 @@ using System.Data.SqlTypes;
 
 using Neo.Framework;
 using Neo.Core;
-using Neo.ApplicationFramework.Common;
-using Neo.ApplicationFramework.Common.Security;
-using Neo.ApplicationFramework.Interfaces;
 
 using SummaryOfCare.Domain.TypedList;
 
 
-using Neo.Core.Utilities;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -5,7 +5,6 @@ using Neo.Core;
 using cyviRix.Prm.BusinessObject.Interfaces;
 using Neo.Core.Util;
 using System.Collections.Generic;
-using cyviRix.Prm.BusinessObject.Support;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -4,11 +4,9 @@ using System.Data;
 using System.Diagnostics.CodeAnalysis;
 
 using Neo;
-using Neo.Collections;
 using Neo.Core;
 using Neo.Framework;
 using Neo.Core.Util;
-using Neo.Collections.Generic;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -6,7 +6,6 @@ using Neo.Core;
 using Neo.Framework;
 using Neo.Core.Util;
 using Neo;
-using Neo.Soap;
 
 namespace cyviRix.Prm.BusinessObject
 {

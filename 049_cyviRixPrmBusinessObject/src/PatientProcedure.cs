@@ -4,7 +4,6 @@ using System;
 using System.Data;
 
 using Neo.Core;
-using Neo.Core.Data;
 using Neo.Framework;
 
 #endregion

@@ -6,7 +6,6 @@ using System.Xml.Schema;
 using System.Xml.Serialization;
 
 using Neo;
-using Neo.ApplicationFramework.Interfaces;
 using Neo.Core;
 using Neo.Framework;
 
@@ -29,43 +28,43 @@ namespace cyviRix.Prm.BusinessObject
                 // any value the creator already put in the row is kept.
                 this.Context.EntityObjectLock.PerformUsingWriteLock( emap.TableName, () =>
                 {
-                    if( this.Row[ PatientProcedures._PatientProcedureUid ] == DBNull.Value )
+                    if( this.Row[ "PatientProcedureUid" ] == DBNull.Value )
                     {
                         // A new row gets a fresh Guid as its key, unless the creator already
                         // supplied one. IsComplete requires this column to be non-null.
-                        this.Row[ PatientProcedures._PatientProcedureUid ] = Guid.NewGuid();
+                        this.Row[ "PatientProcedureUid" ] = Guid.NewGuid();
                     }
-                    if( this.Row[ PatientProcedures._IsDelete ] == DBNull.Value )
+                    if( this.Row[ "IsDelete" ] == DBNull.Value )
                     {
                         // IsDelete, DisplayOrder and IsPatientInput get defaults because
                         // IsComplete requires them to be non-null. Their getters also fall back to
                         // HandleNullValueForProperty when the column is null.
-                        this.Row[ PatientProcedures._IsDelete ] = false;
+                        this.Row[ "IsDelete" ] = false;
                     }
-                    if( this.Row[ PatientProcedures._DisplayOrder ] == DBNull.Value )
+                    if( this.Row[ "DisplayOrder" ] == DBNull.Value )
                     {
-                        this.Row[ PatientProcedures._DisplayOrder ] = (int)0;
+                        this.Row[ "DisplayOrder" ] = (int)0;
                     }
-                    if( this.Row[ PatientProcedures._RecordDateTime ] == DBNull.Value )
+                    if( this.Row[ "RecordDateTime" ] == DBNull.Value )
                     {
                         // RecordDateTime, SortDate and LastModifiedDate are stored in UTC. Their
                         // getters convert to local time on read, so the stored value must be
                         // UtcNow and not Now.
-                        this.Row[ PatientProcedures._RecordDateTime ] = DateTime.UtcNow;
+                        this.Row[ "RecordDateTime" ] = DateTime.UtcNow;
                     }
-                    if( this.Row[ PatientProcedures._SortDate ] == DBNull.Value )
+                    if( this.Row[ "SortDate" ] == DBNull.Value )
                     {
                         // SortDate starts at the creation instant. A new record therefore sorts by
                         // when it was entered until a caller sets another date.
-                        this.Row[ PatientProcedures._SortDate ] = DateTime.UtcNow;
+                        this.Row[ "SortDate" ] = DateTime.UtcNow;
                     }
-                    if( this.Row[ PatientProcedures._IsPatientInput ] == DBNull.Value )
+                    if( this.Row[ "IsPatientInput" ] == DBNull.Value )
                     {
-                        this.Row[ PatientProcedures._IsPatientInput ] = false;
+                        this.Row[ "IsPatientInput" ] = false;
                     }
-                    if( this.Row[ PatientProcedures._LastModifiedDate ] == DBNull.Value )
+                    if( this.Row[ "LastModifiedDate" ] == DBNull.Value )
                     {
-                        this.Row[ PatientProcedures._LastModifiedDate ] = DateTime.UtcNow;
+                        this.Row[ "LastModifiedDate" ] = DateTime.UtcNow;
                     }
                 } );
             }
@@ -119,7 +118,7 @@ namespace cyviRix.Prm.BusinessObject
                     {
                         return System.Guid.Empty;
                     }
-                    object v = this.Row[ PatientProcedures._PatientProcedureUid ];
+                    object v = this.Row[ "PatientProcedureUid" ];
                     return  (System.Guid) ( v != DBNull.Value ? v : System.Guid.Empty ) ;
                 } );
             }
@@ -130,7 +129,7 @@ namespace cyviRix.Prm.BusinessObject
                     // Guid.Empty is stored as DBNull, so Empty and null are one state. Setting
                     // Empty clears the link, IsDBNullValue then reports true, and reading gives
                     // Empty again.
-                    return this.Row[ PatientProcedures._PatientProcedureUid ] = ( !System.Guid.Empty.Equals( value ) ? (object)value : DBNull.Value );
+                    return this.Row[ "PatientProcedureUid" ] = ( !System.Guid.Empty.Equals( value ) ? (object)value : DBNull.Value );
                 } );
             }
         }
@@ -145,7 +144,7 @@ namespace cyviRix.Prm.BusinessObject
                     {
                         return System.Guid.Empty;
                     }
-                    object v = this.Row[ PatientProcedures._PatientUid ];
+                    object v = this.Row[ "PatientUid" ];
                     return  (System.Guid) ( v != DBNull.Value ? v : System.Guid.Empty ) ;
                 } );
             }
@@ -155,7 +154,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     // PatientUid follows the same Empty-to-DBNull rule. Setting Guid.Empty leaves
                     // the row failing IsComplete, which requires a patient.
-                    return this.Row[ PatientProcedures._PatientUid ] = ( !System.Guid.Empty.Equals( value ) ? (object)value : DBNull.Value );
+                    return this.Row[ "PatientUid" ] = ( !System.Guid.Empty.Equals( value ) ? (object)value : DBNull.Value );
                 } );
             }
         }
@@ -170,7 +169,7 @@ namespace cyviRix.Prm.BusinessObject
                     {
                         return null;
                     }
-                    object v = this.Row[ PatientProcedures._Code ];
+                    object v = this.Row[ "Code" ];
                     return  (System.String) ( v != DBNull.Value ? v : null ) ;
                 } );
             }
@@ -180,7 +179,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     // A null string is stored as DBNull and reads back as null. An empty string is
                     // stored as it is and kept distinct from null.
-                    return this.Row[ PatientProcedures._Code ] = (object)value ?? DBNull.Value;
+                    return this.Row[ "Code" ] = (object)value ?? DBNull.Value;
                 } );
             }
         }
@@ -195,7 +194,7 @@ namespace cyviRix.Prm.BusinessObject
                     {
                         return null;
                     }
-                    object v = this.Row[ PatientProcedures._TermName ];
+                    object v = this.Row[ "TermName" ];
                     return  (System.String) ( v != DBNull.Value ? v : null ) ;
                 } );
             }
@@ -203,7 +202,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 this.Context.EntityObjectLock.PerformUsingWriteLock( emap.TableName, () =>
                 {
-                    return this.Row[ PatientProcedures._TermName ] = (object)value ?? DBNull.Value;
+                    return this.Row[ "TermName" ] = (object)value ?? DBNull.Value;
                 } );
             }
         }
@@ -218,7 +217,7 @@ namespace cyviRix.Prm.BusinessObject
                     {
                         return null;
                     }
-                    object v = this.Row[ PatientProcedures._ShortDescription ];
+                    object v = this.Row[ "ShortDescription" ];
                     return  (System.String) ( v != DBNull.Value ? v : null ) ;
                 } );
             }
@@ -226,7 +225,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 this.Context.EntityObjectLock.PerformUsingWriteLock( emap.TableName, () =>
                 {
-                    return this.Row[ PatientProcedures._ShortDescription ] = (object)value ?? DBNull.Value;
+                    return this.Row[ "ShortDescription" ] = (object)value ?? DBNull.Value;
                 } );
             }
         }
@@ -241,7 +240,7 @@ namespace cyviRix.Prm.BusinessObject
                     {
                         return System.Guid.Empty;
                     }
-                    object v = this.Row[ PatientProcedures._ProcedureHistoryTermUid ];
+                    object v = this.Row[ "ProcedureHistoryTermUid" ];
                     return  (System.Guid) ( v != DBNull.Value ? v : System.Guid.Empty ) ;
                 } );
             }
@@ -249,7 +248,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 this.Context.EntityObjectLock.PerformUsingWriteLock( emap.TableName, () =>
                 {
-                    return this.Row[ PatientProcedures._ProcedureHistoryTermUid ] = ( !System.Guid.Empty.Equals( value ) ? (object)value : DBNull.Value );
+                    return this.Row[ "ProcedureHistoryTermUid" ] = ( !System.Guid.Empty.Equals( value ) ? (object)value : DBNull.Value );
                 } );
             }
         }
@@ -264,7 +263,7 @@ namespace cyviRix.Prm.BusinessObject
                     {
                         return System.Guid.Empty;
                     }
-                    object v = this.Row[ PatientProcedures._VisitUid ];
+                    object v = this.Row[ "VisitUid" ];
                     return  (System.Guid) ( v != DBNull.Value ? v : System.Guid.Empty ) ;
                 } );
             }
@@ -272,7 +271,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 this.Context.EntityObjectLock.PerformUsingWriteLock( emap.TableName, () =>
                 {
-                    return this.Row[ PatientProcedures._VisitUid ] = ( !System.Guid.Empty.Equals( value ) ? (object)value : DBNull.Value );
+                    return this.Row[ "VisitUid" ] = ( !System.Guid.Empty.Equals( value ) ? (object)value : DBNull.Value );
                 } );
             }
         }
@@ -287,7 +286,7 @@ namespace cyviRix.Prm.BusinessObject
                     {
                         return System.Guid.Empty;
                     }
-                    object v = this.Row[ PatientProcedures._PerformVisitProcedureUid ];
+                    object v = this.Row[ "PerformVisitProcedureUid" ];
                     return  (System.Guid) ( v != DBNull.Value ? v : System.Guid.Empty ) ;
                 } );
             }
@@ -295,7 +294,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 this.Context.EntityObjectLock.PerformUsingWriteLock( emap.TableName, () =>
                 {
-                    return this.Row[ PatientProcedures._PerformVisitProcedureUid ] = ( !System.Guid.Empty.Equals( value ) ? (object)value : DBNull.Value );
+                    return this.Row[ "PerformVisitProcedureUid" ] = ( !System.Guid.Empty.Equals( value ) ? (object)value : DBNull.Value );
                 } );
             }
         }
@@ -310,7 +309,7 @@ namespace cyviRix.Prm.BusinessObject
                     {
                         return System.Guid.Empty;
                     }
-                    object v = this.Row[ PatientProcedures._OrderedVisitProcedureUid ];
+                    object v = this.Row[ "OrderedVisitProcedureUid" ];
                     return  (System.Guid) ( v != DBNull.Value ? v : System.Guid.Empty ) ;
                 } );
             }
@@ -318,7 +317,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 this.Context.EntityObjectLock.PerformUsingWriteLock( emap.TableName, () =>
                 {
-                    return this.Row[ PatientProcedures._OrderedVisitProcedureUid ] = ( !System.Guid.Empty.Equals( value ) ? (object)value : DBNull.Value );
+                    return this.Row[ "OrderedVisitProcedureUid" ] = ( !System.Guid.Empty.Equals( value ) ? (object)value : DBNull.Value );
                 } );
             }
         }
@@ -333,7 +332,7 @@ namespace cyviRix.Prm.BusinessObject
                     {
                         return System.Guid.Empty;
                     }
-                    object v = this.Row[ PatientProcedures._ProcedureUid ];
+                    object v = this.Row[ "ProcedureUid" ];
                     return  (System.Guid) ( v != DBNull.Value ? v : System.Guid.Empty ) ;
                 } );
             }
@@ -341,7 +340,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 this.Context.EntityObjectLock.PerformUsingWriteLock( emap.TableName, () =>
                 {
-                    return this.Row[ PatientProcedures._ProcedureUid ] = ( !System.Guid.Empty.Equals( value ) ? (object)value : DBNull.Value );
+                    return this.Row[ "ProcedureUid" ] = ( !System.Guid.Empty.Equals( value ) ? (object)value : DBNull.Value );
                 } );
             }
         }
@@ -356,7 +355,7 @@ namespace cyviRix.Prm.BusinessObject
                     {
                         return System.Guid.Empty;
                     }
-                    object v = this.Row[ PatientProcedures._HistoryGroupUid ];
+                    object v = this.Row[ "HistoryGroupUid" ];
                     return  (System.Guid) ( v != DBNull.Value ? v : System.Guid.Empty ) ;
                 } );
             }
@@ -364,7 +363,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 this.Context.EntityObjectLock.PerformUsingWriteLock( emap.TableName, () =>
                 {
-                    return this.Row[ PatientProcedures._HistoryGroupUid ] = ( !System.Guid.Empty.Equals( value ) ? (object)value : DBNull.Value );
+                    return this.Row[ "HistoryGroupUid" ] = ( !System.Guid.Empty.Equals( value ) ? (object)value : DBNull.Value );
                 } );
             }
         }
@@ -379,7 +378,7 @@ namespace cyviRix.Prm.BusinessObject
                     {
                         return System.Guid.Empty;
                     }
-                    object v = this.Row[ PatientProcedures._ProcedureHistoryStatusUid ];
+                    object v = this.Row[ "ProcedureHistoryStatusUid" ];
                     return  (System.Guid) ( v != DBNull.Value ? v : System.Guid.Empty ) ;
                 } );
             }
@@ -387,7 +386,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 this.Context.EntityObjectLock.PerformUsingWriteLock( emap.TableName, () =>
                 {
-                    return this.Row[ PatientProcedures._ProcedureHistoryStatusUid ] = ( !System.Guid.Empty.Equals( value ) ? (object)value : DBNull.Value );
+                    return this.Row[ "ProcedureHistoryStatusUid" ] = ( !System.Guid.Empty.Equals( value ) ? (object)value : DBNull.Value );
                 } );
             }
         }
@@ -402,7 +401,7 @@ namespace cyviRix.Prm.BusinessObject
                     {
                         return System.Guid.Empty;
                     }
-                    object v = this.Row[ PatientProcedures._NegationReasonUid ];
+                    object v = this.Row[ "NegationReasonUid" ];
                     return  (System.Guid) ( v != DBNull.Value ? v : System.Guid.Empty ) ;
                 } );
             }
@@ -410,7 +409,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 this.Context.EntityObjectLock.PerformUsingWriteLock( emap.TableName, () =>
                 {
-                    return this.Row[ PatientProcedures._NegationReasonUid ] = ( !System.Guid.Empty.Equals( value ) ? (object)value : DBNull.Value );
+                    return this.Row[ "NegationReasonUid" ] = ( !System.Guid.Empty.Equals( value ) ? (object)value : DBNull.Value );
                 } );
             }
         }
@@ -440,7 +439,7 @@ namespace cyviRix.Prm.BusinessObject
                         // both as unset.
                         return NeoDate.Null;
                     }
-                    object v = this.Row[ PatientProcedures._PerformDate ];
+                    object v = this.Row[ "PerformDate" ];
                     if( v == DBNull.Value ) {
                         return default( NeoDate );
                     }
@@ -453,7 +452,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     // A NeoDate without a value is stored as DBNull. Otherwise only its DateTime
                     // is stored, with no UTC conversion, unlike RecordDateTime and SortDate.
-                    return this.Row[ PatientProcedures._PerformDate ] = ( !value.HasValue ? DBNull.Value : (object)value.DateTime );                } );
+                    return this.Row[ "PerformDate" ] = ( !value.HasValue ? DBNull.Value : (object)value.DateTime );                } );
             }
         }
 
@@ -477,7 +476,7 @@ namespace cyviRix.Prm.BusinessObject
                     {
                         return NeoDate.Null;
                     }
-                    object v = this.Row[ PatientProcedures._ResultDate ];
+                    object v = this.Row[ "ResultDate" ];
                     if( v == DBNull.Value ) {
                         return default( NeoDate );
                     }
@@ -488,7 +487,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 this.Context.EntityObjectLock.PerformUsingWriteLock( emap.TableName, () =>
                 {
-                    return this.Row[ PatientProcedures._ResultDate ] = ( !value.HasValue ? DBNull.Value : (object)value.DateTime );                } );
+                    return this.Row[ "ResultDate" ] = ( !value.HasValue ? DBNull.Value : (object)value.DateTime );                } );
             }
         }
 
@@ -502,7 +501,7 @@ namespace cyviRix.Prm.BusinessObject
                     {
                         return NeoDate.Null;
                     }
-                    object v = this.Row[ PatientProcedures._OrderDate ];
+                    object v = this.Row[ "OrderDate" ];
                     if( v == DBNull.Value ) {
                         return default( NeoDate );
                     }
@@ -513,7 +512,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 this.Context.EntityObjectLock.PerformUsingWriteLock( emap.TableName, () =>
                 {
-                    return this.Row[ PatientProcedures._OrderDate ] = ( !value.HasValue ? DBNull.Value : (object)value.DateTime );                } );
+                    return this.Row[ "OrderDate" ] = ( !value.HasValue ? DBNull.Value : (object)value.DateTime );                } );
             }
         }
 
@@ -527,7 +526,7 @@ namespace cyviRix.Prm.BusinessObject
                     {
                         return false;
                     }
-                    object v = this.Row[ PatientProcedures._IsDelete ];
+                    object v = this.Row[ "IsDelete" ];
                     // A null IsDelete column is passed to HandleNullValueForProperty, and its
                     // result is cast to bool. New rows never reach this because the constructor
                     // sets false.
@@ -540,7 +539,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     // The value is always written, with no null mapping. To clear the column, use
                     // SetProperty with null.
-                    return this.Row[ PatientProcedures._IsDelete ] = (object)value;
+                    return this.Row[ "IsDelete" ] = (object)value;
                 } );
             }
         }
@@ -555,7 +554,7 @@ namespace cyviRix.Prm.BusinessObject
                     {
                         return null;
                     }
-                    object v = this.Row[ PatientProcedures._Notes ];
+                    object v = this.Row[ "Notes" ];
                     return  (System.String) ( v != DBNull.Value ? v : null ) ;
                 } );
             }
@@ -563,7 +562,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 this.Context.EntityObjectLock.PerformUsingWriteLock( emap.TableName, () =>
                 {
-                    return this.Row[ PatientProcedures._Notes ] = (object)value ?? DBNull.Value;
+                    return this.Row[ "Notes" ] = (object)value ?? DBNull.Value;
                 } );
             }
         }
@@ -578,7 +577,7 @@ namespace cyviRix.Prm.BusinessObject
                     {
                         return 0;
                     }
-                    object v = this.Row[ PatientProcedures._DisplayOrder ];
+                    object v = this.Row[ "DisplayOrder" ];
                     // A null DisplayOrder is passed to HandleNullValueForProperty, and its result
                     // is cast to int. The constructor defaults new rows to 0.
                     return  (System.Int32) ( v != DBNull.Value ? v : HandleNullValueForProperty( "DisplayOrder" ) ) ;
@@ -588,7 +587,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 this.Context.EntityObjectLock.PerformUsingWriteLock( emap.TableName, () =>
                 {
-                    return this.Row[ PatientProcedures._DisplayOrder ] = (object)value;
+                    return this.Row[ "DisplayOrder" ] = (object)value;
                 } );
             }
         }
@@ -603,7 +602,7 @@ namespace cyviRix.Prm.BusinessObject
                     {
                         return DateTime.MinValue;
                     }
-                    object v = this.Row[ PatientProcedures._RecordDateTime ];
+                    object v = this.Row[ "RecordDateTime" ];
                     if( v == DBNull.Value ) {
                         return DateTime.MinValue;
                     }
@@ -620,7 +619,7 @@ namespace cyviRix.Prm.BusinessObject
                     // Convert.ChangeType turns the boxed value back into a DateTime before
                     // ToUniversalTime. A value whose Kind is Local or Unspecified is shifted from
                     // local to UTC. A value with Kind Utc is stored unchanged.
-                    return this.Row[ PatientProcedures._RecordDateTime ] = (object) ( ( (DateTime) Convert.ChangeType( value, typeof( DateTime ) ) ).ToUniversalTime() );
+                    return this.Row[ "RecordDateTime" ] = (object) ( ( (DateTime) Convert.ChangeType( value, typeof( DateTime ) ) ).ToUniversalTime() );
                 } );
             }
         }
@@ -636,7 +635,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 var value = this.Context.EntityObjectLock.PerformUsingReadLock( emap.TableName, () =>
                         {
-                            object o = this.Row[ PatientProcedures._RecordDateTime ];
+                            object o = this.Row[ "RecordDateTime" ];
                             if( o == DBNull.Value ) {
                                 return default ( System.Nullable< System.DateTime > );
                             }
@@ -657,7 +656,7 @@ namespace cyviRix.Prm.BusinessObject
                     {
                         // Null clears the column directly, because RecordDateTime has no way to
                         // store DBNull.
-                        this.Row[ PatientProcedures._RecordDateTime ] = DBNull.Value;
+                        this.Row[ "RecordDateTime" ] = DBNull.Value;
                         return ;
                     }
                     // A value is routed through RecordDateTime so the UTC conversion is applied in
@@ -677,7 +676,7 @@ namespace cyviRix.Prm.BusinessObject
                     {
                         return NeoDate.Null;
                     }
-                    object v = this.Row[ PatientProcedures._ActiveDate ];
+                    object v = this.Row[ "ActiveDate" ];
                     if( v == DBNull.Value ) {
                         return default( NeoDate );
                     }
@@ -688,7 +687,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 this.Context.EntityObjectLock.PerformUsingWriteLock( emap.TableName, () =>
                 {
-                    return this.Row[ PatientProcedures._ActiveDate ] = ( !value.HasValue ? DBNull.Value : (object)value.DateTime );                } );
+                    return this.Row[ "ActiveDate" ] = ( !value.HasValue ? DBNull.Value : (object)value.DateTime );                } );
             }
         }
 
@@ -702,7 +701,7 @@ namespace cyviRix.Prm.BusinessObject
                     {
                         return NeoDate.Null;
                     }
-                    object v = this.Row[ PatientProcedures._InactiveDate ];
+                    object v = this.Row[ "InactiveDate" ];
                     if( v == DBNull.Value ) {
                         return default( NeoDate );
                     }
@@ -713,7 +712,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 this.Context.EntityObjectLock.PerformUsingWriteLock( emap.TableName, () =>
                 {
-                    return this.Row[ PatientProcedures._InactiveDate ] = ( !value.HasValue ? DBNull.Value : (object)value.DateTime );                } );
+                    return this.Row[ "InactiveDate" ] = ( !value.HasValue ? DBNull.Value : (object)value.DateTime );                } );
             }
         }
 
@@ -727,7 +726,7 @@ namespace cyviRix.Prm.BusinessObject
                     {
                         return DateTime.MinValue;
                     }
-                    object v = this.Row[ PatientProcedures._SortDate ];
+                    object v = this.Row[ "SortDate" ];
                     if( v == DBNull.Value ) {
                         return DateTime.MinValue;
                     }
@@ -740,7 +739,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 this.Context.EntityObjectLock.PerformUsingWriteLock( emap.TableName, () =>
                 {
-                    return this.Row[ PatientProcedures._SortDate ] = (object) ( ( (DateTime) Convert.ChangeType( value, typeof( DateTime ) ) ).ToUniversalTime() );
+                    return this.Row[ "SortDate" ] = (object) ( ( (DateTime) Convert.ChangeType( value, typeof( DateTime ) ) ).ToUniversalTime() );
                 } );
             }
         }
@@ -755,7 +754,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 var value = this.Context.EntityObjectLock.PerformUsingReadLock( emap.TableName, () =>
                         {
-                            object o = this.Row[ PatientProcedures._SortDate ];
+                            object o = this.Row[ "SortDate" ];
                             if( o == DBNull.Value ) {
                                 return default ( System.Nullable< System.DateTime > );
                             }
@@ -771,7 +770,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     if( !value.HasValue )
                     {
-                        this.Row[ PatientProcedures._SortDate ] = DBNull.Value;
+                        this.Row[ "SortDate" ] = DBNull.Value;
                         return ;
                     }
                     // A value goes through SortDate so that it is stored in UTC.
@@ -790,7 +789,7 @@ namespace cyviRix.Prm.BusinessObject
                     {
                         return false;
                     }
-                    object v = this.Row[ PatientProcedures._IsPatientInput ];
+                    object v = this.Row[ "IsPatientInput" ];
                     return  (System.Boolean) ( v != DBNull.Value ? v : HandleNullValueForProperty( "IsPatientInput" ) ) ;
                 } );
             }
@@ -798,7 +797,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 this.Context.EntityObjectLock.PerformUsingWriteLock( emap.TableName, () =>
                 {
-                    return this.Row[ PatientProcedures._IsPatientInput ] = (object)value;
+                    return this.Row[ "IsPatientInput" ] = (object)value;
                 } );
             }
         }
@@ -813,7 +812,7 @@ namespace cyviRix.Prm.BusinessObject
                     {
                         return System.Guid.Empty;
                     }
-                    object v = this.Row[ PatientProcedures._LastModifiedByUid ];
+                    object v = this.Row[ "LastModifiedByUid" ];
                     return  (System.Guid) ( v != DBNull.Value ? v : System.Guid.Empty ) ;
                 } );
             }
@@ -821,7 +820,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 this.Context.EntityObjectLock.PerformUsingWriteLock( emap.TableName, () =>
                 {
-                    return this.Row[ PatientProcedures._LastModifiedByUid ] = ( !System.Guid.Empty.Equals( value ) ? (object)value : DBNull.Value );
+                    return this.Row[ "LastModifiedByUid" ] = ( !System.Guid.Empty.Equals( value ) ? (object)value : DBNull.Value );
                 } );
             }
         }
@@ -836,7 +835,7 @@ namespace cyviRix.Prm.BusinessObject
                     {
                         return DateTime.MinValue;
                     }
-                    object v = this.Row[ PatientProcedures._LastModifiedDate ];
+                    object v = this.Row[ "LastModifiedDate" ];
                     if( v == DBNull.Value ) {
                         return DateTime.MinValue;
                     }
@@ -848,7 +847,7 @@ namespace cyviRix.Prm.BusinessObject
                 this.Context.EntityObjectLock.PerformUsingWriteLock( emap.TableName, () =>
                 {
                     // LastModifiedDate is also stored as UTC and read back as local time.
-                    return this.Row[ PatientProcedures._LastModifiedDate ] = (object) ( ( (DateTime) Convert.ChangeType( value, typeof( DateTime ) ) ).ToUniversalTime() );
+                    return this.Row[ "LastModifiedDate" ] = (object) ( ( (DateTime) Convert.ChangeType( value, typeof( DateTime ) ) ).ToUniversalTime() );
                 } );
             }
         }
@@ -861,7 +860,7 @@ namespace cyviRix.Prm.BusinessObject
                 // lock is released, so the lookup does not run while this table is locked.
                 object o = this.Context.EntityObjectLock.PerformUsingReadLock( emap.TableName, () =>
                 {
-                    return this.Row[ PatientProcedures._HistoryGroupUid ];
+                    return this.Row[ "HistoryGroupUid" ];
                 } );
                 if( o != DBNull.Value ) {
                     // GetRelatedObject resolves the key within the context by the given type name.
@@ -875,7 +874,7 @@ namespace cyviRix.Prm.BusinessObject
                 // SetRelatedObject is given both the foreign-key column on this row and the name
                 // of the key on the related entity. The key comes from the related object, so
                 // HistoryGroupUid and this property always agree.
-                this.SetRelatedObject( value, PatientProcedures._HistoryGroupUid ,  "HistoryGroupUid" );
+                this.SetRelatedObject( value, "HistoryGroupUid" ,  "HistoryGroupUid" );
             }
         }
         
@@ -890,7 +889,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 return this.Context.EntityObjectLock.PerformUsingReadLock( emap.TableName, () => 
                 {
-                    object foreignUid = this.Row[ PatientProcedures._HistoryGroupUid ];
+                    object foreignUid = this.Row[ "HistoryGroupUid" ];
                     if( foreignUid != DBNull.Value ) 
                     {
                         // The two load rules are combined with a bitwise OR, so both apply to this
@@ -903,7 +902,7 @@ namespace cyviRix.Prm.BusinessObject
             // The setter is the same as HistoryGroup's, so both properties write one column.
             set
             {
-                this.SetRelatedObject( value, PatientProcedures._HistoryGroupUid ,  "HistoryGroupUid" );
+                this.SetRelatedObject( value, "HistoryGroupUid" ,  "HistoryGroupUid" );
             }
         }
 
@@ -913,7 +912,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 object o = this.Context.EntityObjectLock.PerformUsingReadLock( emap.TableName, () =>
                 {
-                    return this.Row[ PatientProcedures._NegationReasonUid ];
+                    return this.Row[ "NegationReasonUid" ];
                 } );
                 if( o != DBNull.Value ) {
                     return (ListNegationReason) GetRelatedObject( "ListNegationReason" , o );
@@ -922,7 +921,7 @@ namespace cyviRix.Prm.BusinessObject
             }
             set
             {
-                this.SetRelatedObject( value, PatientProcedures._NegationReasonUid ,  "NegationReasonUid" );
+                this.SetRelatedObject( value, "NegationReasonUid" ,  "NegationReasonUid" );
             }
         }
         
@@ -932,7 +931,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 return this.Context.EntityObjectLock.PerformUsingReadLock( emap.TableName, () => 
                 {
-                    object foreignUid = this.Row[ PatientProcedures._NegationReasonUid ];
+                    object foreignUid = this.Row[ "NegationReasonUid" ];
                     if( foreignUid != DBNull.Value ) 
                     {
                         return this.Context.GetObjectFromTable<ListNegationReason>( foreignUid , ObjectContext.LoadRules.Preferred );
@@ -942,7 +941,7 @@ namespace cyviRix.Prm.BusinessObject
             }
             set
             {
-                this.SetRelatedObject( value, PatientProcedures._NegationReasonUid ,  "NegationReasonUid" );
+                this.SetRelatedObject( value, "NegationReasonUid" ,  "NegationReasonUid" );
             }
         }
 
@@ -952,7 +951,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 object o = this.Context.EntityObjectLock.PerformUsingReadLock( emap.TableName, () =>
                 {
-                    return this.Row[ PatientProcedures._ProcedureUid ];
+                    return this.Row[ "ProcedureUid" ];
                 } );
                 if( o != DBNull.Value ) {
                     return (ListProcedure) GetRelatedObject( "ListProcedure" , o );
@@ -961,7 +960,7 @@ namespace cyviRix.Prm.BusinessObject
             }
             set
             {
-                this.SetRelatedObject( value, PatientProcedures._ProcedureUid ,  "ProcedureUid" );
+                this.SetRelatedObject( value, "ProcedureUid" ,  "ProcedureUid" );
             }
         }
         
@@ -971,7 +970,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 return this.Context.EntityObjectLock.PerformUsingReadLock( emap.TableName, () => 
                 {
-                    object foreignUid = this.Row[ PatientProcedures._ProcedureUid ];
+                    object foreignUid = this.Row[ "ProcedureUid" ];
                     if( foreignUid != DBNull.Value ) 
                     {
                         return this.Context.GetObjectFromTable<ListProcedure>( foreignUid , ObjectContext.LoadRules.Preferred );
@@ -981,7 +980,7 @@ namespace cyviRix.Prm.BusinessObject
             }
             set
             {
-                this.SetRelatedObject( value, PatientProcedures._ProcedureUid ,  "ProcedureUid" );
+                this.SetRelatedObject( value, "ProcedureUid" ,  "ProcedureUid" );
             }
         }
 
@@ -991,7 +990,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 object o = this.Context.EntityObjectLock.PerformUsingReadLock( emap.TableName, () =>
                 {
-                    return this.Row[ PatientProcedures._ProcedureHistoryStatusUid ];
+                    return this.Row[ "ProcedureHistoryStatusUid" ];
                 } );
                 if( o != DBNull.Value ) {
                     return (ListProcedureHistoryStatus) GetRelatedObject( "ListProcedureHistoryStatus" , o );
@@ -1000,7 +999,7 @@ namespace cyviRix.Prm.BusinessObject
             }
             set
             {
-                this.SetRelatedObject( value, PatientProcedures._ProcedureHistoryStatusUid ,  "ProcedureHistoryStatusUid" );
+                this.SetRelatedObject( value, "ProcedureHistoryStatusUid" ,  "ProcedureHistoryStatusUid" );
             }
         }
         
@@ -1010,7 +1009,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 return this.Context.EntityObjectLock.PerformUsingReadLock( emap.TableName, () => 
                 {
-                    object foreignUid = this.Row[ PatientProcedures._ProcedureHistoryStatusUid ];
+                    object foreignUid = this.Row[ "ProcedureHistoryStatusUid" ];
                     if( foreignUid != DBNull.Value ) 
                     {
                         return this.Context.GetObjectFromTable<ListProcedureHistoryStatus>( foreignUid , ObjectContext.LoadRules.Preferred );
@@ -1020,7 +1019,7 @@ namespace cyviRix.Prm.BusinessObject
             }
             set
             {
-                this.SetRelatedObject( value, PatientProcedures._ProcedureHistoryStatusUid ,  "ProcedureHistoryStatusUid" );
+                this.SetRelatedObject( value, "ProcedureHistoryStatusUid" ,  "ProcedureHistoryStatusUid" );
             }
         }
 
@@ -1030,7 +1029,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 object o = this.Context.EntityObjectLock.PerformUsingReadLock( emap.TableName, () =>
                 {
-                    return this.Row[ PatientProcedures._OrderedVisitProcedureUid ];
+                    return this.Row[ "OrderedVisitProcedureUid" ];
                 } );
                 if( o != DBNull.Value ) {
                     return (VisitProcedure) GetRelatedObject( "VisitProcedure" , o );
@@ -1041,7 +1040,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 // The key name on the related side is given as the VisitProcedures column constant
                 // and not as a property-name string, because the target is a VisitProcedure.
-                this.SetRelatedObject( value, PatientProcedures._OrderedVisitProcedureUid ,  VisitProcedures._VisitProcedureUid );
+                this.SetRelatedObject( value, "OrderedVisitProcedureUid" ,  "VisitProcedureUid" );
             }
         }
         
@@ -1051,7 +1050,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 return this.Context.EntityObjectLock.PerformUsingReadLock( emap.TableName, () => 
                 {
-                    object foreignUid = this.Row[ PatientProcedures._OrderedVisitProcedureUid ];
+                    object foreignUid = this.Row[ "OrderedVisitProcedureUid" ];
                     if( foreignUid != DBNull.Value ) 
                     {
                         return this.Context.GetObjectFromTable<VisitProcedure>( foreignUid , ObjectContext.LoadRules.Preferred );
@@ -1061,7 +1060,7 @@ namespace cyviRix.Prm.BusinessObject
             }
             set
             {
-                this.SetRelatedObject( value, PatientProcedures._OrderedVisitProcedureUid ,  VisitProcedures._VisitProcedureUid );
+                this.SetRelatedObject( value, "OrderedVisitProcedureUid" ,  "VisitProcedureUid" );
             }
         }
 
@@ -1071,7 +1070,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 object o = this.Context.EntityObjectLock.PerformUsingReadLock( emap.TableName, () =>
                 {
-                    return this.Row[ PatientProcedures._PatientUid ];
+                    return this.Row[ "PatientUid" ];
                 } );
                 if( o != DBNull.Value ) {
                     return (Patient) GetRelatedObject( "Patient" , o );
@@ -1080,9 +1079,9 @@ namespace cyviRix.Prm.BusinessObject
             }
             set
             {
-                // For a Patient the key on the related side is Patients._PersonUid, so PatientUid
+                // For a Patient the key on the related side is "PersonUid", so PatientUid
                 // holds that person's uid.
-                this.SetRelatedObject( value, PatientProcedures._PatientUid ,  Patients._PersonUid );
+                this.SetRelatedObject( value, "PatientUid" ,  "PersonUid" );
             }
         }
         
@@ -1092,7 +1091,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 return this.Context.EntityObjectLock.PerformUsingReadLock( emap.TableName, () => 
                 {
-                    object foreignUid = this.Row[ PatientProcedures._PatientUid ];
+                    object foreignUid = this.Row[ "PatientUid" ];
                     if( foreignUid != DBNull.Value ) 
                     {
                         return this.Context.GetObjectFromTable<Patient>( foreignUid , ObjectContext.LoadRules.Preferred );
@@ -1102,7 +1101,7 @@ namespace cyviRix.Prm.BusinessObject
             }
             set
             {
-                this.SetRelatedObject( value, PatientProcedures._PatientUid ,  Patients._PersonUid );
+                this.SetRelatedObject( value, "PatientUid" ,  "PersonUid" );
             }
         }
 
@@ -1112,7 +1111,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 object o = this.Context.EntityObjectLock.PerformUsingReadLock( emap.TableName, () =>
                 {
-                    return this.Row[ PatientProcedures._PerformVisitProcedureUid ];
+                    return this.Row[ "PerformVisitProcedureUid" ];
                 } );
                 if( o != DBNull.Value ) {
                     return (VisitProcedure) GetRelatedObject( "VisitProcedure" , o );
@@ -1124,7 +1123,7 @@ namespace cyviRix.Prm.BusinessObject
                 // OrderedVisitProcedure and PerformVisitProcedure both refer to VisitProcedure
                 // rows but through separate columns. One record can point to two different visit
                 // procedures.
-                this.SetRelatedObject( value, PatientProcedures._PerformVisitProcedureUid ,  VisitProcedures._VisitProcedureUid );
+                this.SetRelatedObject( value, "PerformVisitProcedureUid" ,  "VisitProcedureUid" );
             }
         }
         
@@ -1134,7 +1133,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 return this.Context.EntityObjectLock.PerformUsingReadLock( emap.TableName, () => 
                 {
-                    object foreignUid = this.Row[ PatientProcedures._PerformVisitProcedureUid ];
+                    object foreignUid = this.Row[ "PerformVisitProcedureUid" ];
                     if( foreignUid != DBNull.Value ) 
                     {
                         return this.Context.GetObjectFromTable<VisitProcedure>( foreignUid , ObjectContext.LoadRules.Preferred );
@@ -1144,7 +1143,7 @@ namespace cyviRix.Prm.BusinessObject
             }
             set
             {
-                this.SetRelatedObject( value, PatientProcedures._PerformVisitProcedureUid ,  VisitProcedures._VisitProcedureUid );
+                this.SetRelatedObject( value, "PerformVisitProcedureUid" ,  "VisitProcedureUid" );
             }
         }
 
@@ -1154,7 +1153,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 object o = this.Context.EntityObjectLock.PerformUsingReadLock( emap.TableName, () =>
                 {
-                    return this.Row[ PatientProcedures._ProcedureHistoryTermUid ];
+                    return this.Row[ "ProcedureHistoryTermUid" ];
                 } );
                 if( o != DBNull.Value ) {
                     return (ListProcedureHistoryTerm) GetRelatedObject( "ListProcedureHistoryTerm" , o );
@@ -1163,7 +1162,7 @@ namespace cyviRix.Prm.BusinessObject
             }
             set
             {
-                this.SetRelatedObject( value, PatientProcedures._ProcedureHistoryTermUid ,  "ProcedureHistoryTermUid" );
+                this.SetRelatedObject( value, "ProcedureHistoryTermUid" ,  "ProcedureHistoryTermUid" );
             }
         }
         
@@ -1173,7 +1172,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 return this.Context.EntityObjectLock.PerformUsingReadLock( emap.TableName, () => 
                 {
-                    object foreignUid = this.Row[ PatientProcedures._ProcedureHistoryTermUid ];
+                    object foreignUid = this.Row[ "ProcedureHistoryTermUid" ];
                     if( foreignUid != DBNull.Value ) 
                     {
                         return this.Context.GetObjectFromTable<ListProcedureHistoryTerm>( foreignUid , ObjectContext.LoadRules.Preferred );
@@ -1183,7 +1182,7 @@ namespace cyviRix.Prm.BusinessObject
             }
             set
             {
-                this.SetRelatedObject( value, PatientProcedures._ProcedureHistoryTermUid ,  "ProcedureHistoryTermUid" );
+                this.SetRelatedObject( value, "ProcedureHistoryTermUid" ,  "ProcedureHistoryTermUid" );
             }
         }
 
@@ -1193,7 +1192,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 object o = this.Context.EntityObjectLock.PerformUsingReadLock( emap.TableName, () =>
                 {
-                    return this.Row[ PatientProcedures._VisitUid ];
+                    return this.Row[ "VisitUid" ];
                 } );
                 if( o != DBNull.Value ) {
                     return (Visit) GetRelatedObject( "Visit" , o );
@@ -1202,8 +1201,8 @@ namespace cyviRix.Prm.BusinessObject
             }
             set
             {
-                // Visit links through Visits._VisitUid into the VisitUid column.
-                this.SetRelatedObject( value, PatientProcedures._VisitUid ,  Visits._VisitUid );
+                // Visit links through "VisitUid" into the VisitUid column.
+                this.SetRelatedObject( value, "VisitUid" ,  "VisitUid" );
             }
         }
         
@@ -1213,7 +1212,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 return this.Context.EntityObjectLock.PerformUsingReadLock( emap.TableName, () => 
                 {
-                    object foreignUid = this.Row[ PatientProcedures._VisitUid ];
+                    object foreignUid = this.Row[ "VisitUid" ];
                     if( foreignUid != DBNull.Value ) 
                     {
                         return this.Context.GetObjectFromTable<Visit>( foreignUid , ObjectContext.LoadRules.Preferred );
@@ -1223,7 +1222,7 @@ namespace cyviRix.Prm.BusinessObject
             }
             set
             {
-                this.SetRelatedObject( value, PatientProcedures._VisitUid ,  Visits._VisitUid );
+                this.SetRelatedObject( value, "VisitUid" ,  "VisitUid" );
             }
         }
 
@@ -1264,89 +1263,89 @@ namespace cyviRix.Prm.BusinessObject
                 switch( propName )
                 {
             		
-						case PatientProcedures.PropPatientProcedureUid:
-							return this.Row[ PatientProcedures._PatientProcedureUid ] == DBNull.Value;
+						case "PatientProcedureUid":
+							return this.Row[ "PatientProcedureUid" ] == DBNull.Value;
 						
-						case PatientProcedures.PropPatientUid:
-							return this.Row[ PatientProcedures._PatientUid ] == DBNull.Value;
+						case "PatientUid":
+							return this.Row[ "PatientUid" ] == DBNull.Value;
 						
-						case PatientProcedures.PropCode:
-							return this.Row[ PatientProcedures._Code ] == DBNull.Value;
+						case "Code":
+							return this.Row[ "Code" ] == DBNull.Value;
 						
-						case PatientProcedures.PropTermName:
-							return this.Row[ PatientProcedures._TermName ] == DBNull.Value;
+						case "TermName":
+							return this.Row[ "TermName" ] == DBNull.Value;
 						
-						case PatientProcedures.PropShortDescription:
-							return this.Row[ PatientProcedures._ShortDescription ] == DBNull.Value;
+						case "ShortDescription":
+							return this.Row[ "ShortDescription" ] == DBNull.Value;
 						
-						case PatientProcedures.PropProcedureHistoryTermUid:
-							return this.Row[ PatientProcedures._ProcedureHistoryTermUid ] == DBNull.Value;
+						case "ProcedureHistoryTermUid":
+							return this.Row[ "ProcedureHistoryTermUid" ] == DBNull.Value;
 						
-						case PatientProcedures.PropVisitUid:
-							return this.Row[ PatientProcedures._VisitUid ] == DBNull.Value;
+						case "VisitUid":
+							return this.Row[ "VisitUid" ] == DBNull.Value;
 						
-						case PatientProcedures.PropPerformVisitProcedureUid:
-							return this.Row[ PatientProcedures._PerformVisitProcedureUid ] == DBNull.Value;
+						case "PerformVisitProcedureUid":
+							return this.Row[ "PerformVisitProcedureUid" ] == DBNull.Value;
 						
-						case PatientProcedures.PropOrderedVisitProcedureUid:
-							return this.Row[ PatientProcedures._OrderedVisitProcedureUid ] == DBNull.Value;
+						case "OrderedVisitProcedureUid":
+							return this.Row[ "OrderedVisitProcedureUid" ] == DBNull.Value;
 						
-						case PatientProcedures.PropProcedureUid:
-							return this.Row[ PatientProcedures._ProcedureUid ] == DBNull.Value;
+						case "ProcedureUid":
+							return this.Row[ "ProcedureUid" ] == DBNull.Value;
 						
-						case PatientProcedures.PropHistoryGroupUid:
-							return this.Row[ PatientProcedures._HistoryGroupUid ] == DBNull.Value;
+						case "HistoryGroupUid":
+							return this.Row[ "HistoryGroupUid" ] == DBNull.Value;
 						
-						case PatientProcedures.PropProcedureHistoryStatusUid:
-							return this.Row[ PatientProcedures._ProcedureHistoryStatusUid ] == DBNull.Value;
+						case "ProcedureHistoryStatusUid":
+							return this.Row[ "ProcedureHistoryStatusUid" ] == DBNull.Value;
 						
-						case PatientProcedures.PropNegationReasonUid:
-							return this.Row[ PatientProcedures._NegationReasonUid ] == DBNull.Value;
+						case "NegationReasonUid":
+							return this.Row[ "NegationReasonUid" ] == DBNull.Value;
 						
-						case PatientProcedures.PropPerformTimeFrame:
-							return this.Row[ PatientProcedures.PropPerformTimeFrame ] == DBNull.Value;
+						case "PerformTimeFrame":
+							return this.Row[ "PerformTimeFrame" ] == DBNull.Value;
 						
-						case PatientProcedures.PropPerformDate:
-							return this.Row[ PatientProcedures._PerformDate ] == DBNull.Value;
+						case "PerformDate":
+							return this.Row[ "PerformDate" ] == DBNull.Value;
 						
-						case PatientProcedures.PropResultTimeFrame:
-							return this.Row[ PatientProcedures.PropResultTimeFrame ] == DBNull.Value;
+						case "ResultTimeFrame":
+							return this.Row[ "ResultTimeFrame" ] == DBNull.Value;
 						
-						case PatientProcedures.PropResultDate:
-							return this.Row[ PatientProcedures._ResultDate ] == DBNull.Value;
+						case "ResultDate":
+							return this.Row[ "ResultDate" ] == DBNull.Value;
 						
-						case PatientProcedures.PropOrderDate:
-							return this.Row[ PatientProcedures._OrderDate ] == DBNull.Value;
+						case "OrderDate":
+							return this.Row[ "OrderDate" ] == DBNull.Value;
 						
-						case PatientProcedures.PropIsDelete:
-							return this.Row[ PatientProcedures._IsDelete ] == DBNull.Value;
+						case "IsDelete":
+							return this.Row[ "IsDelete" ] == DBNull.Value;
 						
-						case PatientProcedures.PropNotes:
-							return this.Row[ PatientProcedures._Notes ] == DBNull.Value;
+						case "Notes":
+							return this.Row[ "Notes" ] == DBNull.Value;
 						
-						case PatientProcedures.PropDisplayOrder:
-							return this.Row[ PatientProcedures._DisplayOrder ] == DBNull.Value;
+						case "DisplayOrder":
+							return this.Row[ "DisplayOrder" ] == DBNull.Value;
 						
-						case PatientProcedures.PropRecordDateTime:
-							return this.Row[ PatientProcedures._RecordDateTime ] == DBNull.Value;
+						case "RecordDateTime":
+							return this.Row[ "RecordDateTime" ] == DBNull.Value;
 						
-						case PatientProcedures.PropActiveDate:
-							return this.Row[ PatientProcedures._ActiveDate ] == DBNull.Value;
+						case "ActiveDate":
+							return this.Row[ "ActiveDate" ] == DBNull.Value;
 						
-						case PatientProcedures.PropInactiveDate:
-							return this.Row[ PatientProcedures._InactiveDate ] == DBNull.Value;
+						case "InactiveDate":
+							return this.Row[ "InactiveDate" ] == DBNull.Value;
 						
-						case PatientProcedures.PropSortDate:
-							return this.Row[ PatientProcedures._SortDate ] == DBNull.Value;
+						case "SortDate":
+							return this.Row[ "SortDate" ] == DBNull.Value;
 						
-						case PatientProcedures.PropIsPatientInput:
-							return this.Row[ PatientProcedures._IsPatientInput ] == DBNull.Value;
+						case "IsPatientInput":
+							return this.Row[ "IsPatientInput" ] == DBNull.Value;
 						
-						case PatientProcedures.PropLastModifiedByUid:
-							return this.Row[ PatientProcedures._LastModifiedByUid ] == DBNull.Value;
+						case "LastModifiedByUid":
+							return this.Row[ "LastModifiedByUid" ] == DBNull.Value;
 						
-						case PatientProcedures.PropLastModifiedDate:
-							return this.Row[ PatientProcedures._LastModifiedDate ] == DBNull.Value;
+						case "LastModifiedDate":
+							return this.Row[ "LastModifiedDate" ] == DBNull.Value;
 						
                     // Relation names and any other unmapped names fall through here and count as
                     // non-null.
@@ -1364,11 +1363,11 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return            this.Row[ PatientProcedures._PatientProcedureUid ] != DBNull.Value &&
-            this.Row[ PatientProcedures._PatientUid ] != DBNull.Value &&
-            this.Row[ PatientProcedures._IsDelete ] != DBNull.Value &&
-            this.Row[ PatientProcedures._DisplayOrder ] != DBNull.Value &&
-            this.Row[ PatientProcedures._IsPatientInput ] != DBNull.Value;
+                return            this.Row[ "PatientProcedureUid" ] != DBNull.Value &&
+            this.Row[ "PatientUid" ] != DBNull.Value &&
+            this.Row[ "IsDelete" ] != DBNull.Value &&
+            this.Row[ "DisplayOrder" ] != DBNull.Value &&
+            this.Row[ "IsPatientInput" ] != DBNull.Value;
             }
         }
 
@@ -1386,139 +1385,139 @@ namespace cyviRix.Prm.BusinessObject
             {
             
                  
-						case PatientProcedures.PropPatientProcedureUid:
+						case "PatientProcedureUid":
 							return PatientProcedureUid;
 						
-						case PatientProcedures.PropPatientUid:
+						case "PatientUid":
 							return PatientUid;
 						
-						case PatientProcedures.PropCode:
+						case "Code":
 						    // The row is checked directly because the typed getter would give the
 						    // same null. The explicit check keeps every nullable case following
 						    // one pattern.
-						    if( this.Row[ PatientProcedures._Code ] == DBNull.Value ) {
+						    if( this.Row[ "Code" ] == DBNull.Value ) {
                                 return null;
                             }
 							return Code;
 						
-						case PatientProcedures.PropTermName:
-						    if( this.Row[ PatientProcedures._TermName ] == DBNull.Value ) {
+						case "TermName":
+						    if( this.Row[ "TermName" ] == DBNull.Value ) {
                                 return null;
                             }
 							return TermName;
 						
-						case PatientProcedures.PropShortDescription:
-						    if( this.Row[ PatientProcedures._ShortDescription ] == DBNull.Value ) {
+						case "ShortDescription":
+						    if( this.Row[ "ShortDescription" ] == DBNull.Value ) {
                                 return null;
                             }
 							return ShortDescription;
 						
-						case PatientProcedures.PropProcedureHistoryTermUid:
+						case "ProcedureHistoryTermUid":
 							return ProcedureHistoryTermUid;
 						
-						case PatientProcedures.PropVisitUid:
+						case "VisitUid":
 							return VisitUid;
 						
-						case PatientProcedures.PropPerformVisitProcedureUid:
+						case "PerformVisitProcedureUid":
 							return PerformVisitProcedureUid;
 						
-						case PatientProcedures.PropOrderedVisitProcedureUid:
+						case "OrderedVisitProcedureUid":
 							return OrderedVisitProcedureUid;
 						
-						case PatientProcedures.PropProcedureUid:
+						case "ProcedureUid":
 							return ProcedureUid;
 						
-						case PatientProcedures.PropHistoryGroupUid:
+						case "HistoryGroupUid":
 							return HistoryGroupUid;
 						
-						case PatientProcedures.PropProcedureHistoryStatusUid:
+						case "ProcedureHistoryStatusUid":
 							return ProcedureHistoryStatusUid;
 						
-						case PatientProcedures.PropNegationReasonUid:
+						case "NegationReasonUid":
 							return NegationReasonUid;
 						
-						case PatientProcedures.PropPerformTimeFrame:
+						case "PerformTimeFrame":
 							// The time frames are returned as the live field objects, not copies,
 							// so changes to the result change this entity.
 							return performTimeFrame;
 						
-						case PatientProcedures.PropPerformDate:
-						    if( this.Row[ PatientProcedures._PerformDate ] == DBNull.Value ) {
+						case "PerformDate":
+						    if( this.Row[ "PerformDate" ] == DBNull.Value ) {
                                 return null;
                             }
 							return PerformDate;
 						
-						case PatientProcedures.PropResultTimeFrame:
+						case "ResultTimeFrame":
 							return resultTimeFrame;
 						
-						case PatientProcedures.PropResultDate:
-						    if( this.Row[ PatientProcedures._ResultDate ] == DBNull.Value ) {
+						case "ResultDate":
+						    if( this.Row[ "ResultDate" ] == DBNull.Value ) {
                                 return null;
                             }
 							return ResultDate;
 						
-						case PatientProcedures.PropOrderDate:
-						    if( this.Row[ PatientProcedures._OrderDate ] == DBNull.Value ) {
+						case "OrderDate":
+						    if( this.Row[ "OrderDate" ] == DBNull.Value ) {
                                 return null;
                             }
 							return OrderDate;
 						
-						case PatientProcedures.PropIsDelete:
-						    if( this.Row[ PatientProcedures._IsDelete ] == DBNull.Value ) {
+						case "IsDelete":
+						    if( this.Row[ "IsDelete" ] == DBNull.Value ) {
                                 return null;
                             }
 							return IsDelete;
 						
-						case PatientProcedures.PropNotes:
-						    if( this.Row[ PatientProcedures._Notes ] == DBNull.Value ) {
+						case "Notes":
+						    if( this.Row[ "Notes" ] == DBNull.Value ) {
                                 return null;
                             }
 							return Notes;
 						
-						case PatientProcedures.PropDisplayOrder:
-						    if( this.Row[ PatientProcedures._DisplayOrder ] == DBNull.Value ) {
+						case "DisplayOrder":
+						    if( this.Row[ "DisplayOrder" ] == DBNull.Value ) {
                                 return null;
                             }
 							// DisplayOrder returns a boxed int when set and null when the column
 							// is empty. It does not go to HandleNullValueForProperty.
 							return DisplayOrder;
 						
-						case PatientProcedures.PropRecordDateTime:
-						    if( this.Row[ PatientProcedures._RecordDateTime ] == DBNull.Value ) {
+						case "RecordDateTime":
+						    if( this.Row[ "RecordDateTime" ] == DBNull.Value ) {
                                 return null;
                             }
 							// RecordDateTime is returned in local time, as its getter gives it.
 							return RecordDateTime;
 						
-						case PatientProcedures.PropActiveDate:
-						    if( this.Row[ PatientProcedures._ActiveDate ] == DBNull.Value ) {
+						case "ActiveDate":
+						    if( this.Row[ "ActiveDate" ] == DBNull.Value ) {
                                 return null;
                             }
 							return ActiveDate;
 						
-						case PatientProcedures.PropInactiveDate:
-						    if( this.Row[ PatientProcedures._InactiveDate ] == DBNull.Value ) {
+						case "InactiveDate":
+						    if( this.Row[ "InactiveDate" ] == DBNull.Value ) {
                                 return null;
                             }
 							return InactiveDate;
 						
-						case PatientProcedures.PropSortDate:
-						    if( this.Row[ PatientProcedures._SortDate ] == DBNull.Value ) {
+						case "SortDate":
+						    if( this.Row[ "SortDate" ] == DBNull.Value ) {
                                 return null;
                             }
 							return SortDate;
 						
-						case PatientProcedures.PropIsPatientInput:
-						    if( this.Row[ PatientProcedures._IsPatientInput ] == DBNull.Value ) {
+						case "IsPatientInput":
+						    if( this.Row[ "IsPatientInput" ] == DBNull.Value ) {
                                 return null;
                             }
 							return IsPatientInput;
 						
-						case PatientProcedures.PropLastModifiedByUid:
+						case "LastModifiedByUid":
 							return LastModifiedByUid;
 						
-						case PatientProcedures.PropLastModifiedDate:
-						    if( this.Row[ PatientProcedures._LastModifiedDate ] == DBNull.Value ) {
+						case "LastModifiedDate":
+						    if( this.Row[ "LastModifiedDate" ] == DBNull.Value ) {
                                 return null;
                             }
 							return LastModifiedDate;
@@ -1527,31 +1526,31 @@ namespace cyviRix.Prm.BusinessObject
             						
 						// Relation names return the resolved related entity, or null when its key
 						// column is empty.
-						case PatientProcedures.PropHistoryGroup:
+						case "HistoryGroup":
 							return HistoryGroup;
 						
-						case PatientProcedures.PropNegationReason:
+						case "NegationReason":
 							return NegationReason;
 						
-						case PatientProcedures.PropProcedure:
+						case "Procedure":
 							return Procedure;
 						
-						case PatientProcedures.PropProcedureHistoryStatus:
+						case "ProcedureHistoryStatus":
 							return ProcedureHistoryStatus;
 						
-						case PatientProcedures.PropOrderedVisitProcedure:
+						case "OrderedVisitProcedure":
 							return OrderedVisitProcedure;
 						
-						case PatientProcedures.PropPatient:
+						case "Patient":
 							return Patient;
 						
-						case PatientProcedures.PropPerformVisitProcedure:
+						case "PerformVisitProcedure":
 							return PerformVisitProcedure;
 						
-						case PatientProcedures.PropProcedureHistoryTerm:
+						case "ProcedureHistoryTerm":
 							return ProcedureHistoryTerm;
 						
-						case PatientProcedures.PropVisit:
+						case "Visit":
 							return Visit;
 						
 
@@ -1571,88 +1570,88 @@ namespace cyviRix.Prm.BusinessObject
             switch( propName )
             {
         		    
-						case PatientProcedures.PropPatientProcedureUid:
+						case "PatientProcedureUid":
 							// Convert.ChangeType converts the value to Guid. A value that cannot
 							// be converted throws an exception, and the column is not changed.
 							PatientProcedureUid = (System.Guid) Convert.ChangeType( value == null ? System.Guid.Empty : value, typeof(System.Guid));
 							return;
 						
-						case PatientProcedures.PropPatientUid:
+						case "PatientUid":
 							PatientUid = (System.Guid) Convert.ChangeType( value == null ? System.Guid.Empty : value, typeof(System.Guid));
 							return;
 						
-						case PatientProcedures.PropCode:
+						case "Code":
 							if( value == null ) {
 								// Null bypasses the Code setter and writes DBNull under the write
 								// lock, so that Convert.ChangeType never sees null.
 								this.Context.EntityObjectLock.PerformUsingWriteLock( emap.TableName, () => 
 								{
-									return this.Row[ PatientProcedures._Code ] = DBNull.Value;
+									return this.Row[ "Code" ] = DBNull.Value;
 								} );
 								return;
 							}
 							Code = (string) Convert.ChangeType(value,typeof(string));
 							return;
 						
-						case PatientProcedures.PropTermName:
+						case "TermName":
 							if( value == null ) {
 								this.Context.EntityObjectLock.PerformUsingWriteLock( emap.TableName, () => 
 								{
-									return this.Row[ PatientProcedures._TermName ] = DBNull.Value;
+									return this.Row[ "TermName" ] = DBNull.Value;
 								} );
 								return;
 							}
 							TermName = (string) Convert.ChangeType(value,typeof(string));
 							return;
 						
-						case PatientProcedures.PropShortDescription:
+						case "ShortDescription":
 							if( value == null ) {
 								this.Context.EntityObjectLock.PerformUsingWriteLock( emap.TableName, () => 
 								{
-									return this.Row[ PatientProcedures._ShortDescription ] = DBNull.Value;
+									return this.Row[ "ShortDescription" ] = DBNull.Value;
 								} );
 								return;
 							}
 							ShortDescription = (string) Convert.ChangeType(value,typeof(string));
 							return;
 						
-						case PatientProcedures.PropProcedureHistoryTermUid:
+						case "ProcedureHistoryTermUid":
 							ProcedureHistoryTermUid = (System.Guid) Convert.ChangeType( value == null ? System.Guid.Empty : value, typeof(System.Guid));
 							return;
 						
-						case PatientProcedures.PropVisitUid:
+						case "VisitUid":
 							VisitUid = (System.Guid) Convert.ChangeType( value == null ? System.Guid.Empty : value, typeof(System.Guid));
 							return;
 						
-						case PatientProcedures.PropPerformVisitProcedureUid:
+						case "PerformVisitProcedureUid":
 							PerformVisitProcedureUid = (System.Guid) Convert.ChangeType( value == null ? System.Guid.Empty : value, typeof(System.Guid));
 							return;
 						
-						case PatientProcedures.PropOrderedVisitProcedureUid:
+						case "OrderedVisitProcedureUid":
 							OrderedVisitProcedureUid = (System.Guid) Convert.ChangeType( value == null ? System.Guid.Empty : value, typeof(System.Guid));
 							return;
 						
-						case PatientProcedures.PropProcedureUid:
+						case "ProcedureUid":
 							ProcedureUid = (System.Guid) Convert.ChangeType( value == null ? System.Guid.Empty : value, typeof(System.Guid));
 							return;
 						
-						case PatientProcedures.PropHistoryGroupUid:
+						case "HistoryGroupUid":
 							HistoryGroupUid = (System.Guid) Convert.ChangeType( value == null ? System.Guid.Empty : value, typeof(System.Guid));
 							return;
 						
-						case PatientProcedures.PropProcedureHistoryStatusUid:
+						case "ProcedureHistoryStatusUid":
 							ProcedureHistoryStatusUid = (System.Guid) Convert.ChangeType( value == null ? System.Guid.Empty : value, typeof(System.Guid));
 							return;
 						
-						case PatientProcedures.PropNegationReasonUid:
+						case "NegationReasonUid":
 							NegationReasonUid = (System.Guid) Convert.ChangeType( value == null ? System.Guid.Empty : value, typeof(System.Guid));
 							return;
 						
-						case PatientProcedures.PropPerformDate:
+						case "PerformDate":
 							if( value == null ) {
 								this.Context.EntityObjectLock.PerformUsingWriteLock( emap.TableName, () => 
 								{
-									return this.Row[ PatientProcedures._PerformDate ] = DBNull.Value;
+									return this.Row[ "PerformDate" ] = DBNull.Value;
 								} );
 								return;
 							}
@@ -1661,59 +1660,59 @@ namespace cyviRix.Prm.BusinessObject
 							PerformDate = new NeoDate( value );
 							return;
 						
-						case PatientProcedures.PropResultDate:
+						case "ResultDate":
 							if( value == null ) {
 								this.Context.EntityObjectLock.PerformUsingWriteLock( emap.TableName, () => 
 								{
-									return this.Row[ PatientProcedures._ResultDate ] = DBNull.Value;
+									return this.Row[ "ResultDate" ] = DBNull.Value;
 								} );
 								return;
 							}
 							ResultDate = new NeoDate( value );
 							return;
 						
-						case PatientProcedures.PropOrderDate:
+						case "OrderDate":
 							if( value == null ) {
 								this.Context.EntityObjectLock.PerformUsingWriteLock( emap.TableName, () => 
 								{
-									return this.Row[ PatientProcedures._OrderDate ] = DBNull.Value;
+									return this.Row[ "OrderDate" ] = DBNull.Value;
 								} );
 								return;
 							}
 							OrderDate = new NeoDate( value );
 							return;
 						
-						case PatientProcedures.PropIsDelete:
+						case "IsDelete":
 							// A null clears IsDelete to DBNull, which the typed setter cannot do.
 							// The row then fails IsComplete until a value is written.
 							if( value == null ) {
 								this.Context.EntityObjectLock.PerformUsingWriteLock( emap.TableName, () => 
 								{
-									return this.Row[ PatientProcedures._IsDelete ] = DBNull.Value;
+									return this.Row[ "IsDelete" ] = DBNull.Value;
 								} );
 								return;
 							}
 							IsDelete = (System.Boolean) Convert.ChangeType(value,typeof(System.Boolean));
 							return;
 						
-						case PatientProcedures.PropNotes:
+						case "Notes":
 							if( value == null ) {
 								this.Context.EntityObjectLock.PerformUsingWriteLock( emap.TableName, () => 
 								{
-									return this.Row[ PatientProcedures._Notes ] = DBNull.Value;
+									return this.Row[ "Notes" ] = DBNull.Value;
 								} );
 								return;
 							}
 							Notes = (string) Convert.ChangeType(value,typeof(string));
 							return;
 						
-						case PatientProcedures.PropDisplayOrder:
+						case "DisplayOrder":
 							if( value == null ) {
 								this.Context.EntityObjectLock.PerformUsingWriteLock( emap.TableName, () => 
 								{
 									// A null clears DisplayOrder as well, which makes IsComplete
 									// false.
-									return this.Row[ PatientProcedures._DisplayOrder ] = DBNull.Value;
+									return this.Row[ "DisplayOrder" ] = DBNull.Value;
 								} );
 								return;
 							}
@@ -1722,11 +1721,11 @@ namespace cyviRix.Prm.BusinessObject
 							DisplayOrder = (System.Int32) Convert.ChangeType(value,typeof(System.Int32));
 							return;
 						
-						case PatientProcedures.PropRecordDateTime:
+						case "RecordDateTime":
 							if( value == null ) {
 								this.Context.EntityObjectLock.PerformUsingWriteLock( emap.TableName, () => 
 								{
-									return this.Row[ PatientProcedures._RecordDateTime ] = DBNull.Value;
+									return this.Row[ "RecordDateTime" ] = DBNull.Value;
 								} );							
 								return;
 							}
@@ -1735,33 +1734,33 @@ namespace cyviRix.Prm.BusinessObject
 							RecordDateTime = ( (DateTime) Convert.ChangeType( value, typeof( DateTime ) ) ).ToUniversalTime();
 							return;
 						
-						case PatientProcedures.PropActiveDate:
+						case "ActiveDate":
 							if( value == null ) {
 								this.Context.EntityObjectLock.PerformUsingWriteLock( emap.TableName, () => 
 								{
-									return this.Row[ PatientProcedures._ActiveDate ] = DBNull.Value;
+									return this.Row[ "ActiveDate" ] = DBNull.Value;
 								} );
 								return;
 							}
 							ActiveDate = new NeoDate( value );
 							return;
 						
-						case PatientProcedures.PropInactiveDate:
+						case "InactiveDate":
 							if( value == null ) {
 								this.Context.EntityObjectLock.PerformUsingWriteLock( emap.TableName, () => 
 								{
-									return this.Row[ PatientProcedures._InactiveDate ] = DBNull.Value;
+									return this.Row[ "InactiveDate" ] = DBNull.Value;
 								} );
 								return;
 							}
 							InactiveDate = new NeoDate( value );
 							return;
 						
-						case PatientProcedures.PropSortDate:
+						case "SortDate":
 							if( value == null ) {
 								this.Context.EntityObjectLock.PerformUsingWriteLock( emap.TableName, () => 
 								{
-									return this.Row[ PatientProcedures._SortDate ] = DBNull.Value;
+									return this.Row[ "SortDate" ] = DBNull.Value;
 								} );							
 								return;
 							}
@@ -1770,28 +1769,28 @@ namespace cyviRix.Prm.BusinessObject
 							SortDate = ( (DateTime) Convert.ChangeType( value, typeof( DateTime ) ) ).ToUniversalTime();
 							return;
 						
-						case PatientProcedures.PropIsPatientInput:
+						case "IsPatientInput":
 							if( value == null ) {
 								this.Context.EntityObjectLock.PerformUsingWriteLock( emap.TableName, () => 
 								{
 									// A null IsPatientInput is written as DBNull, and IsComplete
 									// then reports false.
-									return this.Row[ PatientProcedures._IsPatientInput ] = DBNull.Value;
+									return this.Row[ "IsPatientInput" ] = DBNull.Value;
 								} );
 								return;
 							}
 							IsPatientInput = (System.Boolean) Convert.ChangeType(value,typeof(System.Boolean));
 							return;
 						
-						case PatientProcedures.PropLastModifiedByUid:
+						case "LastModifiedByUid":
 							LastModifiedByUid = (System.Guid) Convert.ChangeType( value == null ? System.Guid.Empty : value, typeof(System.Guid));
 							return;
 						
-						case PatientProcedures.PropLastModifiedDate:
+						case "LastModifiedDate":
 							if( value == null ) {
 								this.Context.EntityObjectLock.PerformUsingWriteLock( emap.TableName, () => 
 								{
-									return this.Row[ PatientProcedures._LastModifiedDate ] = DBNull.Value;
+									return this.Row[ "LastModifiedDate" ] = DBNull.Value;
 								} );							
 								return;
 							}

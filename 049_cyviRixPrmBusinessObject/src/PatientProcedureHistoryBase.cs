@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using Neo.Core;
-using Neo.Core.Query;
 using Neo.Core.Util;
 using Neo.Framework;
 

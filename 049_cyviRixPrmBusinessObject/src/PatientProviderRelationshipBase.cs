@@ -73,7 +73,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// <summary>
 		/// PatientProviderRelationshipUid
 		/// </summary>
-		[DoNotCover]
+		[ExcludeFromCodeCoverage]
 		public virtual Guid PatientProviderRelationshipUid
 		{
 			get	{
@@ -87,7 +87,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// <summary>
 		/// PatientUid
 		/// </summary>
-		[DoNotCover]
+		[ExcludeFromCodeCoverage]
 		public virtual Guid PatientUid
 		{
 			get	{
@@ -101,7 +101,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// <summary>
 		/// ProviderUid
 		/// </summary>
-		[DoNotCover]
+		[ExcludeFromCodeCoverage]
 		public virtual Guid ProviderUid
 		{
 			get	{
@@ -118,7 +118,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// <summary>
 		/// MedicalServicesProviderUid
 		/// </summary>
-		[DoNotCover]
+		[ExcludeFromCodeCoverage]
 		public virtual Guid MedicalServicesProviderUid
 		{
 			get	{
@@ -132,7 +132,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// <summary>
 		/// ProviderCareTypeUid
 		/// </summary>
-		[DoNotCover]
+		[ExcludeFromCodeCoverage]
 		public virtual Guid ProviderCareTypeUid
 		{
 			get	{
@@ -146,7 +146,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// <summary>
 		/// ServiceSiteUid
 		/// </summary>
-		[DoNotCover]
+		[ExcludeFromCodeCoverage]
 		public virtual Guid ServiceSiteUid
 		{
 			get	{
@@ -160,7 +160,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// <summary>
 		/// Notes
 		/// </summary>
-		[DoNotCover]
+		[ExcludeFromCodeCoverage]
 		public virtual string Notes
 		{
 			get	{
@@ -174,7 +174,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// <summary>
 		/// CareTypeActiveFrom
 		/// </summary>
-		[DoNotCover]
+		[ExcludeFromCodeCoverage]
 		public virtual Neo.Core.NeoDate CareTypeActiveFrom
 		{
 			get	{
@@ -189,7 +189,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// <summary>
 		/// CareTypeActiveUntil
 		/// </summary>
-		[DoNotCover]
+		[ExcludeFromCodeCoverage]
 		public virtual Neo.Core.NeoDate CareTypeActiveUntil
 		{
 			get	{
@@ -203,7 +203,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// <summary>
 		/// Inactive
 		/// </summary>
-		[DoNotCover]
+		[ExcludeFromCodeCoverage]
 		public virtual bool Inactive
 		{
 			get	{
@@ -218,7 +218,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// <summary>
 		/// LastModifiedByUid
 		/// </summary>
-		[DoNotCover]
+		[ExcludeFromCodeCoverage]
 		public virtual System.Guid LastModifiedByUid
 		{
 			get	{
@@ -232,7 +232,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// <summary>
 		/// LastModifiedDate
 		/// </summary>
-		[DoNotCover]
+		[ExcludeFromCodeCoverage]
 		public virtual System.DateTime LastModifiedDate
 		{
 			get	{
@@ -254,7 +254,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// <summary>
 		/// Find related parent ListProviderCareType
 		/// </summary>
-		[DoNotCover]
+		[ExcludeFromCodeCoverage]
 		public virtual ListProviderCareType ProviderCareType
 		{
 			get
@@ -282,7 +282,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// <summary>
 		/// Find related parent ListProviderCareType ProviderCareTypePreferred
 		/// </summary>
-		[DoNotCover]
+		[ExcludeFromCodeCoverage]
 		public virtual ListProviderCareType ProviderCareTypePreferred
 		{
 			get
@@ -306,7 +306,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// <summary>
 		/// Find related parent ListServiceSite
 		/// </summary>
-		[DoNotCover]
+		[ExcludeFromCodeCoverage]
 		public virtual ListServiceSite ServiceSite
 		{
 			get
@@ -329,7 +329,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// <summary>
 		/// Find related parent ListServiceSite ServiceSitePreferred
 		/// </summary>
-		[DoNotCover]
+		[ExcludeFromCodeCoverage]
 		public virtual ListServiceSite ServiceSitePreferred
 		{
 			get
@@ -352,7 +352,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// <summary>
 		/// Find related parent MedicalServicesProvider
 		/// </summary>
-		[DoNotCover]
+		[ExcludeFromCodeCoverage]
 		public virtual MedicalServicesProvider MedicalServicesProvider
 		{
 			get
@@ -377,7 +377,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// <summary>
 		/// Find related parent MedicalServicesProvider MedicalServicesProviderPreferred
 		/// </summary>
-		[DoNotCover]
+		[ExcludeFromCodeCoverage]
 		public virtual MedicalServicesProvider MedicalServicesProviderPreferred
 		{
 			get
@@ -399,7 +399,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// <summary>
 		/// Find related parent Patient
 		/// </summary>
-		[DoNotCover]
+		[ExcludeFromCodeCoverage]
 		public virtual Patient Patient
 		{
 			get
@@ -424,7 +424,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// <summary>
 		/// Find related parent Patient PatientPreferred
 		/// </summary>
-		[DoNotCover]
+		[ExcludeFromCodeCoverage]
 		public virtual Patient PatientPreferred
 		{
 			get
@@ -446,7 +446,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// <summary>
 		/// Find related parent Provider
 		/// </summary>
-		[DoNotCover]
+		[ExcludeFromCodeCoverage]
 		public virtual Provider Provider
 		{
 			get
@@ -469,7 +469,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// <summary>
 		/// Find related parent Provider ProviderPreferred
 		/// </summary>
-		[DoNotCover]
+		[ExcludeFromCodeCoverage]
 		public virtual Provider ProviderPreferred
 		{
 			get
@@ -494,7 +494,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// <summary>
 		/// PatientReferralPatientProviderRelationship prepopulated  child relation
 		/// </summary>
-		[DoNotCover]
+		[ExcludeFromCodeCoverage]
 		public PatientReferralRelation PatientReferralPatientProviderRelationship
 		{
 			get
@@ -507,7 +507,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// <summary>
 		/// RelAttachmentGroupPatientProviderRelationship prepopulated  child relation
 		/// </summary>
-		[DoNotCover]
+		[ExcludeFromCodeCoverage]
 		public RelAttachmentGroupRelation RelAttachmentGroupPatientProviderRelationship
 		{
 			get
@@ -520,7 +520,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// <summary>
 		/// RelPatientProviderCDAFormattingPatientProviderRelationship prepopulated  child relation
 		/// </summary>
-		[DoNotCover]
+		[ExcludeFromCodeCoverage]
 		public RelPatientProviderCDAFormattingRelation RelPatientProviderCDAFormattingPatientProviderRelationship
 		{
 			get
@@ -534,7 +534,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		/// <param name="propName">PropertyName</param>
 		/// <returns>True, if proprertyvalue is null.</returns>
-		[DoNotCover]
+		[ExcludeFromCodeCoverage]
 		public override bool IsDBNullValue(string propName)
 		{
 			return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
@@ -560,7 +560,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// <summary>
 		/// Determines whether all mandatory properties are provided non empty values as per business logic.
 		/// </summary>
-		[DoNotCover]
+		[ExcludeFromCodeCoverage]
 		public override bool IsComplete
 		{
 			get {
@@ -578,7 +578,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		/// <param name="propName">Property name</param>
 		/// <returns>Property value</returns>
-		[DoNotCover]
+		[ExcludeFromCodeCoverage]
 		public override object GetProperty(string propName)
 		{
 			switch (propName)
@@ -641,7 +641,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		/// <param name="propName">Property name</param>
 		/// <param name="value">Value to set</param>
-		[DoNotCover]
+		[ExcludeFromCodeCoverage]
 		public override void SetProperty(string propName, object value)
 		{
 			switch (propName)
@@ -741,12 +741,12 @@ namespace cyviRix.Prm.BusinessObject
 	[ExcludeFromCodeCoverage]
 	public class PatientProviderRelationshipRelation : Neo.Framework.ObjectRelationBase<PatientProviderRelationship>
 	{
-		[DoNotCover]
+		[ExcludeFromCodeCoverage]
 		public PatientProviderRelationshipRelation(IEntityObject eo, string aRelation) : base(eo, aRelation)
 		{
 		}
 
-		[DoNotCover]
+		[ExcludeFromCodeCoverage]
 		public PatientProviderRelationshipRelation(IEntityObject eo, string aRelation, System.Data.Rule updateRule, System.Data.Rule deleteRule) : base(eo, aRelation, updateRule, deleteRule)
 		{
 		}
@@ -754,7 +754,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// <summary>
 		/// Method that returns a readonly list
 		/// </summary>
-		[DoNotCover]
+		[ExcludeFromCodeCoverage]
 		public IEntityObjectList<PatientProviderRelationship> GetReadOnlyList()
 		{
 			// Each helper fills a new list from the context's factory, so changes to the returned
@@ -773,7 +773,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		/// <param name="propName">Sorting property name</param>
 		/// <param name="dir">Sorting direction</param>
-		[DoNotCover]
+		[ExcludeFromCodeCoverage]
 		public IEntityObjectList<PatientProviderRelationship> GetSortedList(string propName, Neo.Core.SortDirection dir)
 		{
 			IEntityObjectList<PatientProviderRelationship> list = ObjectContext.EntityMapFactory.CreateEntityList<PatientProviderRelationship>();
@@ -788,7 +788,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		/// <param name="propertyNames">List of sorting property name</param>
 		/// <param name="dir">Sorting direction</param>
-		[DoNotCover]
+		[ExcludeFromCodeCoverage]
 		public IEntityObjectList<PatientProviderRelationship> GetSortedList(string[] propertyNames, Neo.Core.SortDirection dir)
 		{
 			IEntityObjectList<PatientProviderRelationship> list = ObjectContext.EntityMapFactory.CreateEntityList<PatientProviderRelationship>();
@@ -802,7 +802,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// Method that returns a sorted list generated by calling the comparer
 		/// </summary>
 		/// <param name="comparer">IComparer instance</param>
-		[DoNotCover]
+		[ExcludeFromCodeCoverage]
 		public IEntityObjectList<PatientProviderRelationship> GetSortedList(System.Collections.IComparer comparer)
 		{
 			IEntityObjectList<PatientProviderRelationship> list = ObjectContext.EntityMapFactory.CreateEntityList<PatientProviderRelationship>();
@@ -817,7 +817,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		/// <param name="qualifierFormat">Qualifier format</param>
 		/// <param name="parameters">parameters</param>
-		[DoNotCover]
+		[ExcludeFromCodeCoverage]
 		public new IEntityObjectList<PatientProviderRelationship> Find(string qualifierFormat, params object[] parameters)
 		{
 			// The base returns an untyped list; the cast depends on the base building a list of
@@ -844,7 +844,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// Creates new object of type PatientProviderRelationship and populates pkvalue
 		/// </summary>
 		/// <param name="pkvalue">unique column value</param>
-		[DoNotCover]
+		[ExcludeFromCodeCoverage]
 		public PatientProviderRelationship CreateObject(System.Guid pkvalue)
 		{
 			return base.CreateObject(pkvalue );
@@ -855,7 +855,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// Method that creates a new instance of entityobject in the context and sets up values for its propeties from the database. 
 		/// </summary>
 		/// <param name="arg0"></param>
-		[DoNotCover]
+		[ExcludeFromCodeCoverage]
 		public PatientProviderRelationship ReplaceObject(System.Guid arg0)
 		{
 			// ReplaceObject reloads from the database through ReloadObject, so values held in the
@@ -868,7 +868,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// Searches for rows in the table object as per the specified primary key and returns the object
 		/// </summary>
 		/// <param name="arg0"></param>
-		[DoNotCover]
+		[ExcludeFromCodeCoverage]
 		public PatientProviderRelationship FindObject(System.Guid arg0)
 		{
 			return base.FindObject( arg0);
@@ -879,7 +879,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		/// <param name="q">Qualifier</param>
 		/// <returns>List of PatientProviderRelationship</returns>
-		[DoNotCover]
+		[ExcludeFromCodeCoverage]
 		public IEntityObjectList<PatientProviderRelationship> Find(Neo.Core.Qualifier q)
 		{
 			return base.Find(q);
@@ -890,7 +890,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		/// <param name="qualifierFormat">Qualifier format</param>
 		/// <param name="parameters">parameters</param>
-		[DoNotCover]
+		[ExcludeFromCodeCoverage]
 		public IEntityObjectList<PatientProviderRelationship> Find(string qualifierFormat, params object[] parameters)
 		{
 			// The qualifier is built from the format and parameters before the query runs, so a
@@ -905,7 +905,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// <param name="sSPName">Stored procedure name</param>
 		/// <param name="args">Argument for execution of stored procedure</param>
 		/// <returns>A list of PatientProviderRelationship</returns>
-		[DoNotCover]
+		[ExcludeFromCodeCoverage]
 		public IEntityObjectList<PatientProviderRelationship> FetchEntityList(string sSPName, params object[] args)
 		{
 			// The result is cast to the typed list, so the procedure must return rows that map to
@@ -917,7 +917,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// <summary>
 		/// Find All Objects
 		/// </summary>
-		[DoNotCover]
+		[ExcludeFromCodeCoverage]
 		public IEntityObjectList<PatientProviderRelationship> FindAllObjects()
 		{
 			return (IEntityObjectList<PatientProviderRelationship>)base.FindAllObjects();
@@ -929,7 +929,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// <param name="sSPName">Stored procedure name</param>
 		/// <param name="args">Argument for execution of stored procedure</param>
 		/// <returns>List of PatientProviderRelationship</returns>
-		[DoNotCover]
+		[ExcludeFromCodeCoverage]
 		public IEntityObjectList<PatientProviderRelationship> ReplaceEntityList(string sSPName, params object[] args)
 		{
 			// The replacement goes through the context, not this factory, and its result is cast
@@ -944,7 +944,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// <param name="qualifierFormat">Qualifier format</param>
 		/// <param name="parameters">Parameters</param>
 		/// <returns>A list of PatientProviderRelationship</returns>
-		[DoNotCover]
+		[ExcludeFromCodeCoverage]
 		public IEntityObjectList<PatientProviderRelationship> FindWithLimit(int limit, string qualifierFormat, params object[] parameters)
 		{
 			Neo.Core.Qualifier qualifier = Neo.Core.Qualifier.Format(qualifierFormat, parameters);

@@ -153,7 +153,7 @@ namespace cyviRix.Prm.BusinessObject {
 				// The DBNull check is made under the read lock so that a null column becomes null
 				// rather than DateTime.MinValue. The AppointmentDate getter is then called while
 				// that lock is still held.
-				return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
+				return this.Context.EntityObjectLock.PerformUsingReadLock<System.Nullable<System.DateTime>>(emap.TableName, () => {
 					var valueObject = base.Row["AppointmentDate"];
 					if(valueObject == System.DBNull.Value)
 						return null;

@@ -3,8 +3,6 @@ using System;
 using Neo;
 using Neo.Core;
 using Neo.Framework;
-using Neo.ApplicationFramework;
-using Neo.ApplicationFramework.Interfaces;
 using System.Diagnostics.CodeAnalysis;
 namespace cyviRix.Prm.BusinessObject
 {

@@ -7,7 +7,6 @@ namespace cyviRix.Prm.BusinessObject {
     using Neo.Framework;
     using Neo.Core;
     using Neo.Core.Util;
-    using Neo.Core.SqlBuilder;
 
     [ExcludeFromCodeCoverage]
     public class PatientReferralHistoryFactory : ObjectFactoryTable<PatientReferralHistory> {

@@ -10,7 +10,6 @@ namespace cyviRix.Prm.BusinessObject {
     using Neo.Framework;
     using Neo.Core;
     using Neo.Core.Util;
-    using Neo.Core.SqlBuilder;
 
     /// <summary>
     /// Schema and metadata for the PatientReferralHistory table: its columns, key, relations and

@@ -6,8 +6,6 @@ using System.Collections.Generic;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.ApplicationFramework;
-using Neo.ApplicationFramework.Interfaces;
 using System.Diagnostics.CodeAnalysis;
 
 namespace cyviRix.Prm.BusinessObject

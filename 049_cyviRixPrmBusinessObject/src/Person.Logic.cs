@@ -1,10 +1,8 @@
 using System;
 using System.Runtime;
 using System.Data;
-using Framework = cyviRix.Framework.Domain;
 using Neo.Framework;
 using System.Windows.Forms;
-using Neo.Reporting;
 using cyviRix.Framework;
 
 namespace cyviRix.Prm.BusinessObject {

@@ -259,7 +259,7 @@ namespace cyviRix.Prm.BusinessObject
 				emailAddress = this.Email1.Trim();
 				if (!String.IsNullOrEmpty(emailAddress))
 				{
-					if (new EmailAddressValidator().IsValid(emailAddress))
+					if (new System.ComponentModel.DataAnnotations.EmailAddressAttribute().IsValid(emailAddress))
 						return emailAddress;
 				}
 			}
@@ -270,7 +270,7 @@ namespace cyviRix.Prm.BusinessObject
 				emailAddress = this.Email2.Trim();
 				if (!String.IsNullOrEmpty(emailAddress))
 				{
-					if (new EmailAddressValidator().IsValid(emailAddress))
+					if (new System.ComponentModel.DataAnnotations.EmailAddressAttribute().IsValid(emailAddress))
 						return emailAddress;
 				}
 			}

@@ -3,11 +3,8 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using Neo.Core;
-using Neo.Core.PredicateModel;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Framework.Database;
-using cyviRix.Framework.Mapping;
 using System.Diagnostics.CodeAnalysis;
 using System.Collections.Specialized;
 

@@ -1,8 +1,6 @@
 namespace cyviRix.Prm.BusinessObject
 {
     using Neo.Core;
-    using Neo.Core.Extensions;
-    using Neo.Core.Extensions.Enums;
     using Neo.Core.Util;
     using System;
     using System.Collections;

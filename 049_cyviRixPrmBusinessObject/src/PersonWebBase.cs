@@ -5,11 +5,6 @@ using System.ComponentModel;
 using System.Diagnostics.CodeAnalysis;
 using System.Data;
 using Neo.Core;
-using Neo.Core.Connection;
-using Neo.Core.Database;
-using Neo.Core.Data;
-using Neo.Core.ListUtil;
-using Neo.Core.Parsers;
 using Neo.Framework;
 
 #endregion
@@ -26,7 +21,7 @@ namespace cyviRix.Prm.BusinessObject
 	                // lock. Loaded rows keep their stored values, even DBNull. These are the same
 	                // non-key columns that IsComplete requires, so a fresh object passes that
 	                // check once PersonUid is set.
-	                EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, this.emap.TableName, () => {
+	                EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, this.emap.TableName, () => {
 					if (this.Row["RequireNew"] == DBNull.Value)
 						this.Row["RequireNew"] = false;
 					if (this.Row["LimitedTimePassword"] == DBNull.Value)
@@ -168,7 +163,7 @@ namespace cyviRix.Prm.BusinessObject
 			get {
 	                // The DBNull test and the read happen inside one read lock, so a concurrent
 	                // writer cannot clear the column between the check and the conversion.
-	                return EntityObjectLock.PerformUsingReadLock(Context.EntityObjectLock,this.emap.TableName, () => {
+	                return EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock,this.emap.TableName, () => {
 					object val = Row["IncorrectLoginDateTime"];
 					// DBNull maps to null. Otherwise the value goes through
 					// IncorrectLoginDateTime, so the caller gets local time, the same as the
@@ -178,7 +173,7 @@ namespace cyviRix.Prm.BusinessObject
 			}
 			
 			set {
-	                EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock,this.emap.TableName, () => {
+	                EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock,this.emap.TableName, () => {
 					// Null clears the column to DBNull. A value goes through the typed setter so
 					// it gets the same UTC conversion.
 					if (value == null)
@@ -267,14 +262,14 @@ namespace cyviRix.Prm.BusinessObject
 	                // This is the nullable view of ProductConsentVersion. DBNull reads as null
 	                // instead of a default number, so "never consented" stays distinct from
 	                // version 0.
-	                return EntityObjectLock.PerformUsingReadLock(Context.EntityObjectLock,this.emap.TableName, () => {
+	                return EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock,this.emap.TableName, () => {
 					object val = Row["ProductConsentVersion"];
 					return (System.Int32?)(val == DBNull.Value ? null : new System.Int32?(this.ProductConsentVersion));	
 				});
 			}
 			
 			set {
-	                EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock,this.emap.TableName, () => {
+	                EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock,this.emap.TableName, () => {
 					// Assigning null stores DBNull; any number is written through the typed
 					// setter.
 					if (value == null)
@@ -300,14 +295,14 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			[System.Diagnostics.DebuggerStepThrough]
 			get {
-	                return EntityObjectLock.PerformUsingReadLock(Context.EntityObjectLock,this.emap.TableName, () => {
+	                return EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock,this.emap.TableName, () => {
 					object val = Row["PracticeConsentVersion"];
 					return (System.Int32?)(val == DBNull.Value ? null : new System.Int32?(this.PracticeConsentVersion));	
 				});
 			}
 			
 			set {
-	                EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock,this.emap.TableName, () => {
+	                EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock,this.emap.TableName, () => {
 					if (value == null)
 						Row["PracticeConsentVersion"] = DBNull.Value;
 					else PracticeConsentVersion = value.Value;
@@ -331,14 +326,14 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			[System.Diagnostics.DebuggerStepThrough]
 			get {
-	                return EntityObjectLock.PerformUsingReadLock(Context.EntityObjectLock,this.emap.TableName, () => {
+	                return EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock,this.emap.TableName, () => {
 					object val = Row["ChartConsentVersion"];
 					return (System.Int32?)(val == DBNull.Value ? null : new System.Int32?(this.ChartConsentVersion));	
 				});
 			}
 			
 			set {
-	                EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock,this.emap.TableName, () => {
+	                EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock,this.emap.TableName, () => {
 					if (value == null)
 						Row["ChartConsentVersion"] = DBNull.Value;
 					else ChartConsentVersion = value.Value;
@@ -396,14 +391,14 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			[System.Diagnostics.DebuggerStepThrough]
 			get {
-	                return EntityObjectLock.PerformUsingReadLock(Context.EntityObjectLock,this.emap.TableName, () => {
+	                return EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock,this.emap.TableName, () => {
 					object val = Row["IncorrectPasswordResetDateTime"];
 					return (DateTime?)(val == DBNull.Value ? null : new DateTime?(this.IncorrectPasswordResetDateTime));	
 				});
 			}
 			
 			set {
-	                EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock,this.emap.TableName, () => {
+	                EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock,this.emap.TableName, () => {
 					if (value == null)
 						Row["IncorrectPasswordResetDateTime"] = DBNull.Value;
 					else IncorrectPasswordResetDateTime = value.Value;
@@ -441,14 +436,14 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			[System.Diagnostics.DebuggerStepThrough]
 			get {
-	                return EntityObjectLock.PerformUsingReadLock(Context.EntityObjectLock,this.emap.TableName, () => {
+	                return EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock,this.emap.TableName, () => {
 					object val = Row["CreatedDateTime"];
 					return (DateTime?)(val == DBNull.Value ? null : new DateTime?(this.CreatedDateTime));	
 				});
 			}
 			
 			set {
-	                EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock,this.emap.TableName, () => {
+	                EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock,this.emap.TableName, () => {
 					if (value == null)
 						Row["CreatedDateTime"] = DBNull.Value;
 					else CreatedDateTime = value.Value;
@@ -500,14 +495,14 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			[System.Diagnostics.DebuggerStepThrough]
 			get {
-	                return EntityObjectLock.PerformUsingReadLock(Context.EntityObjectLock,this.emap.TableName, () => {
+	                return EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock,this.emap.TableName, () => {
 					object val = Row["LastLoginDate"];
 					return (DateTime?)(val == DBNull.Value ? null : new DateTime?(this.LastLoginDate));	
 				});
 			}
 			
 			set {
-	                EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock,this.emap.TableName, () => {
+	                EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock,this.emap.TableName, () => {
 					if (value == null)
 						Row["LastLoginDate"] = DBNull.Value;
 					else LastLoginDate = value.Value;
@@ -521,7 +516,7 @@ namespace cyviRix.Prm.BusinessObject
 			get {
 				// Only the key is read under the lock. The related object is looked up after the
 				// lock is released.
-				object val = EntityObjectLock.PerformUsingReadLock(Context.EntityObjectLock,this.emap.TableName, () => {
+				object val = EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock,this.emap.TableName, () => {
 					return Row["PersonUid"];
 				});
 				// An empty PersonUid gives null instead of a lookup.
@@ -539,7 +534,7 @@ namespace cyviRix.Prm.BusinessObject
 	                // Unlike Person, this reads the object straight from the context table and
 	                // loads or creates it when it is not cached. The lookup runs inside the read
 	                // lock.
-	                return EntityObjectLock.PerformUsingReadLock(Context.EntityObjectLock,this.emap.TableName, () => {
+	                return EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock,this.emap.TableName, () => {
 					var val = Row["PersonUid"];
 					return val == DBNull.Value ? null : Context.GetObjectFromTable<Person>(val, ObjectContext.LoadRules.Preferred);
 				});
@@ -571,7 +566,7 @@ namespace cyviRix.Prm.BusinessObject
 			// This reports DBNull for each stored column under one read lock.
 			// PatientSecurityAnswerList and Person are not listed, and names that are not listed
 			// give false, never an exception.
-			return EntityObjectLock.PerformUsingReadLock(Context.EntityObjectLock,this.emap.TableName, () => {
+			return EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock,this.emap.TableName, () => {
 				switch (propName)	{
 					case "PersonUid":
 						return Row["PersonUid"] == DBNull.Value;
@@ -728,98 +723,98 @@ namespace cyviRix.Prm.BusinessObject
 	                // Null writes DBNull directly under the write lock and skips the typed setter.
 	                // Non-null values go through Convert.ChangeType, which throws when the value
 	                // cannot be converted to the column type.
-	                EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock,this.emap.TableName, () => {					return Row["UserName"] = DBNull.Value;});
+	                EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock,this.emap.TableName, () => {					return Row["UserName"] = DBNull.Value;});
 					}
 					else UserName = (System.String)Convert.ChangeType(value, typeof(System.String));
 					return;
 				case "Password":
 					if (value == null)
 					{
-	                EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock,this.emap.TableName, () => {					return Row["Password"] = DBNull.Value;});
+	                EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock,this.emap.TableName, () => {					return Row["Password"] = DBNull.Value;});
 					}
 					else Password = (System.String)Convert.ChangeType(value, typeof(System.String));
 					return;
 				case "RequireNew":
 					if (value == null)
 					{
-	                EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock,this.emap.TableName, () => {					return Row["RequireNew"] = DBNull.Value;});
+	                EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock,this.emap.TableName, () => {					return Row["RequireNew"] = DBNull.Value;});
 					}
 					else RequireNew = (bool)Convert.ChangeType(value, typeof(bool));
 					return;
 				case "LimitedTimePassword":
 					if (value == null)
 					{
-	                EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock,this.emap.TableName, () => {					return Row["LimitedTimePassword"] = DBNull.Value;});
+	                EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock,this.emap.TableName, () => {					return Row["LimitedTimePassword"] = DBNull.Value;});
 					}
 					else LimitedTimePassword = (bool)Convert.ChangeType(value, typeof(bool));
 					return;
 				case "ExpirationDate":
 					if (value == null)
 					{
-	                EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock,this.emap.TableName, () => {					return Row["ExpirationDate"] = DBNull.Value;});
+	                EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock,this.emap.TableName, () => {					return Row["ExpirationDate"] = DBNull.Value;});
 					}
 					else ExpirationDate = new NeoDate(value);
 					return;
 				case "IncorrectLoginDateTime":
 					if (value == null)
 					{
-	                EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock,this.emap.TableName, () => {					return Row["IncorrectLoginDateTime"] = DBNull.Value;});
+	                EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock,this.emap.TableName, () => {					return Row["IncorrectLoginDateTime"] = DBNull.Value;});
 					}
 					else IncorrectLoginDateTime = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
 					return;
 				case "IncorrectLoginCount":
 					if (value == null)
 					{
-	                EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock,this.emap.TableName, () => {					return Row["IncorrectLoginCount"] = DBNull.Value;});
+	                EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock,this.emap.TableName, () => {					return Row["IncorrectLoginCount"] = DBNull.Value;});
 					}
 					else IncorrectLoginCount = (System.Int16)Convert.ChangeType(value, typeof(System.Int16));
 					return;
 				case "PatientWebAccess":
 					if (value == null)
 					{
-	                EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock,this.emap.TableName, () => {					return Row["PatientWebAccess"] = DBNull.Value;});
+	                EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock,this.emap.TableName, () => {					return Row["PatientWebAccess"] = DBNull.Value;});
 					}
 					else PatientWebAccess = (bool)Convert.ChangeType(value, typeof(bool));
 					return;
 				case "UserPRMWebAccess":
 					if (value == null)
 					{
-	                EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock,this.emap.TableName, () => {					return Row["UserPRMWebAccess"] = DBNull.Value;});
+	                EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock,this.emap.TableName, () => {					return Row["UserPRMWebAccess"] = DBNull.Value;});
 					}
 					else UserPRMWebAccess = (bool)Convert.ChangeType(value, typeof(bool));
 					return;
 				case "ProviderWebAccess":
 					if (value == null)
 					{
-	                EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock,this.emap.TableName, () => {					return Row["ProviderWebAccess"] = DBNull.Value;});
+	                EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock,this.emap.TableName, () => {					return Row["ProviderWebAccess"] = DBNull.Value;});
 					}
 					else ProviderWebAccess = (bool)Convert.ChangeType(value, typeof(bool));
 					return;
 				case "FacilityPortalWebAccess":
 					if (value == null)
 					{
-	                EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock,this.emap.TableName, () => {					return Row["FacilityPortalWebAccess"] = DBNull.Value;});
+	                EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock,this.emap.TableName, () => {					return Row["FacilityPortalWebAccess"] = DBNull.Value;});
 					}
 					else FacilityPortalWebAccess = (bool)Convert.ChangeType(value, typeof(bool));
 					return;
 				case "ProductConsentVersion":
 					if (value == null)
 					{
-	                EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock,this.emap.TableName, () => {					return Row["ProductConsentVersion"] = DBNull.Value;});
+	                EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock,this.emap.TableName, () => {					return Row["ProductConsentVersion"] = DBNull.Value;});
 					}
 					else ProductConsentVersion = (System.Int32)Convert.ChangeType(value, typeof(System.Int32));
 					return;
 				case "PracticeConsentVersion":
 					if (value == null)
 					{
-	                EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock,this.emap.TableName, () => {					return Row["PracticeConsentVersion"] = DBNull.Value;});
+	                EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock,this.emap.TableName, () => {					return Row["PracticeConsentVersion"] = DBNull.Value;});
 					}
 					else PracticeConsentVersion = (System.Int32)Convert.ChangeType(value, typeof(System.Int32));
 					return;
 				case "ChartConsentVersion":
 					if (value == null)
 					{
-	                EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock,this.emap.TableName, () => {					return Row["ChartConsentVersion"] = DBNull.Value;});
+	                EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock,this.emap.TableName, () => {					return Row["ChartConsentVersion"] = DBNull.Value;});
 					}
 					else ChartConsentVersion = (System.Int32)Convert.ChangeType(value, typeof(System.Int32));
 					return;
@@ -831,21 +826,21 @@ namespace cyviRix.Prm.BusinessObject
 				case "IncorrectPasswordResetDateTime":
 					if (value == null)
 					{
-	                EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock,this.emap.TableName, () => {					return Row["IncorrectPasswordResetDateTime"] = DBNull.Value;});
+	                EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock,this.emap.TableName, () => {					return Row["IncorrectPasswordResetDateTime"] = DBNull.Value;});
 					}
 					else IncorrectPasswordResetDateTime = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
 					return;
 				case "IncorrectPasswordResetCount":
 					if (value == null)
 					{
-	                EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock,this.emap.TableName, () => {					return Row["IncorrectPasswordResetCount"] = DBNull.Value;});
+	                EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock,this.emap.TableName, () => {					return Row["IncorrectPasswordResetCount"] = DBNull.Value;});
 					}
 					else IncorrectPasswordResetCount = (System.Int16)Convert.ChangeType(value, typeof(System.Int16));
 					return;
 				case "CreatedDateTime":
 					if (value == null)
 					{
-	                EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock,this.emap.TableName, () => {					return Row["CreatedDateTime"] = DBNull.Value;});
+	                EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock,this.emap.TableName, () => {					return Row["CreatedDateTime"] = DBNull.Value;});
 					}
 					else CreatedDateTime = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
 					return;
@@ -856,14 +851,14 @@ namespace cyviRix.Prm.BusinessObject
 				case "LastModifiedDate":
 					if (value == null)
 					{
-	                EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock,this.emap.TableName, () => {					return Row["LastModifiedDate"] = DBNull.Value;});
+	                EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock,this.emap.TableName, () => {					return Row["LastModifiedDate"] = DBNull.Value;});
 					}
 					else LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
 					return;
 				case "LastLoginDate":
 					if (value == null)
 					{
-	                EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock,this.emap.TableName, () => {					return Row["LastLoginDate"] = DBNull.Value;});
+	                EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock,this.emap.TableName, () => {					return Row["LastLoginDate"] = DBNull.Value;});
 					}
 					else LastLoginDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
 					return;

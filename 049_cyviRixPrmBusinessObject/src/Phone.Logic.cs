@@ -3,8 +3,6 @@ namespace cyviRix.Prm.BusinessObject {
 	using System.Runtime;
 	using System.Windows.Forms;
 
-	using cyviRix.Framework.Domain;
-	using Framework = cyviRix.Framework.Data;
 	using Neo.Framework;
 
 	//overridable.. - in case we need to modify later without re-generating.

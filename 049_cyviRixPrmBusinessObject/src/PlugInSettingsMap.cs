@@ -7,9 +7,6 @@ using System.Collections.Generic;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Framework.Query;
-using Neo.Framework.Xml;
-using Neo.LazyLoad;
 using System.Diagnostics.CodeAnalysis;
 
 namespace cyviRix.Prm.BusinessObject

@@ -8,7 +8,6 @@ using System.Diagnostics.CodeAnalysis;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using FrameworkConfiguration = Neo.Framework.FrameworkConfiguration;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -31,24 +31,24 @@ namespace cyviRix.Prm.BusinessObject
         // table never see a half-initialised row.
         this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () =>
         {
-          if (m_Row["ProcedureNotePageUid"] == DBNull.Value)
+          if (Row["ProcedureNotePageUid"] == DBNull.Value)
           {
             // A new row gets a fresh Guid key here, so it has a unique primary key before it is
             // ever added to the table.
-            m_Row["ProcedureNotePageUid"] = Guid.NewGuid();
+            Row["ProcedureNotePageUid"] = Guid.NewGuid();
           }
-          if (m_Row["IsQAPage"] == DBNull.Value)
+          if (Row["IsQAPage"] == DBNull.Value)
           {
-            m_Row["IsQAPage"] = false;
+            Row["IsQAPage"] = false;
           }
-          if (m_Row["Inactive"] == DBNull.Value)
+          if (Row["Inactive"] == DBNull.Value)
           {
-            m_Row["Inactive"] = false;
+            Row["Inactive"] = false;
           }
-          if (m_Row["LastModifiedDate"] == DBNull.Value)
+          if (Row["LastModifiedDate"] == DBNull.Value)
           {
             // Stored in UTC. The LastModifiedDate getter converts it to local time on read.
-            m_Row["LastModifiedDate"] = DateTime.UtcNow;
+            Row["LastModifiedDate"] = DateTime.UtcNow;
           }
         });
       }
@@ -108,7 +108,7 @@ namespace cyviRix.Prm.BusinessObject
       // the typed PageNum getter see DBNull.
       return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
       {
-        object o = m_Row["PageNum"];
+        object o = Row["PageNum"];
         if (o == DBNull.Value)
         {
           
@@ -127,7 +127,7 @@ namespace cyviRix.Prm.BusinessObject
         {
           if (value == null)
           {
-            m_Row["PageNum"] = DBNull.Value;
+            Row["PageNum"] = DBNull.Value;
           }
           else
           {
@@ -292,7 +292,7 @@ namespace cyviRix.Prm.BusinessObject
         // the lock is released.
         var o = this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
         {
-          return m_Row["ClinicCenterUid"];
+          return Row["ClinicCenterUid"];
         });
         if (o != DBNull.Value)
         {
@@ -319,7 +319,7 @@ namespace cyviRix.Prm.BusinessObject
       {
         return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
         {
-          object o = m_Row["ClinicCenterUid"];
+          object o = Row["ClinicCenterUid"];
           if (o != DBNull.Value)
           {
             // Unlike ClinicCenter, this variant loads through the context with ConnectIfNotFound |
@@ -346,7 +346,7 @@ namespace cyviRix.Prm.BusinessObject
       {
         var o = this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
         {
-          return m_Row["ProcedureUid"];
+          return Row["ProcedureUid"];
         });
         if (o != DBNull.Value)
         {
@@ -371,7 +371,7 @@ namespace cyviRix.Prm.BusinessObject
       {
         return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
         {
-          object o = m_Row["ProcedureUid"];
+          object o = Row["ProcedureUid"];
           if (o != DBNull.Value)
           {
             // Unlike Procedure, this variant loads through the context with ConnectIfNotFound |
@@ -408,25 +408,25 @@ namespace cyviRix.Prm.BusinessObject
         switch(propName)
         {
       case "ProcedureNotePageUid":
-        return m_Row["ProcedureNotePageUid"] == DBNull.Value;
+        return Row["ProcedureNotePageUid"] == DBNull.Value;
       case "PageNum":
-        return m_Row["PageNum"] == DBNull.Value;
+        return Row["PageNum"] == DBNull.Value;
       case "Name":
-        return m_Row["Name"] == DBNull.Value;
+        return Row["Name"] == DBNull.Value;
       case "Comment":
-        return m_Row["Comment"] == DBNull.Value;
+        return Row["Comment"] == DBNull.Value;
       case "IsQAPage":
-        return m_Row["IsQAPage"] == DBNull.Value;
+        return Row["IsQAPage"] == DBNull.Value;
       case "ProcedureUid":
-        return m_Row["ProcedureUid"] == DBNull.Value;
+        return Row["ProcedureUid"] == DBNull.Value;
       case "ClinicCenterUid":
-        return m_Row["ClinicCenterUid"] == DBNull.Value;
+        return Row["ClinicCenterUid"] == DBNull.Value;
       case "Inactive":
-        return m_Row["Inactive"] == DBNull.Value;
+        return Row["Inactive"] == DBNull.Value;
       case "LastModifiedDate":
-        return m_Row["LastModifiedDate"] == DBNull.Value;
+        return Row["LastModifiedDate"] == DBNull.Value;
       case "LastModifiedByUid":
-        return m_Row["LastModifiedByUid"] == DBNull.Value;
+        return Row["LastModifiedByUid"] == DBNull.Value;
           default: break;
         }
         // Any name not listed, including relation names, reports false rather than throwing.
@@ -444,7 +444,7 @@ namespace cyviRix.Prm.BusinessObject
         // This checks only the non-null columns. LastModifiedDate is not checked here, even though
         // the map's IsRequired lists it as required.
         return(
-      m_Row["ProcedureNotePageUid"] != DBNull.Value && m_Row["IsQAPage"] != DBNull.Value && m_Row["Inactive"] != DBNull.Value);
+      Row["ProcedureNotePageUid"] != DBNull.Value && Row["IsQAPage"] != DBNull.Value && Row["Inactive"] != DBNull.Value);
         }
     }
     
@@ -461,24 +461,24 @@ namespace cyviRix.Prm.BusinessObject
     case "ProcedureNotePageUid":
       return ProcedureNotePageUid;
     case "PageNum":
-      if (m_Row["PageNum"] == DBNull.Value) {
+      if (Row["PageNum"] == DBNull.Value) {
         // Nullable columns return null for DBNull, so callers get null rather than a default
         // value.
         return null;
       }
       return PageNum;
     case "Name":
-      if (m_Row["Name"] == DBNull.Value) {
+      if (Row["Name"] == DBNull.Value) {
         return null;
       }
       return Name;
     case "Comment":
-      if (m_Row["Comment"] == DBNull.Value) {
+      if (Row["Comment"] == DBNull.Value) {
         return null;
       }
       return Comment;
     case "IsQAPage":
-      if (m_Row["IsQAPage"] == DBNull.Value) {
+      if (Row["IsQAPage"] == DBNull.Value) {
         return null;
       }
       return IsQAPage;
@@ -487,12 +487,12 @@ namespace cyviRix.Prm.BusinessObject
     case "ClinicCenterUid":
       return ClinicCenterUid;
     case "Inactive":
-      if (m_Row["Inactive"] == DBNull.Value) {
+      if (Row["Inactive"] == DBNull.Value) {
         return null;
       }
       return Inactive;
     case "LastModifiedDate":
-      if (m_Row["LastModifiedDate"] == DBNull.Value) {
+      if (Row["LastModifiedDate"] == DBNull.Value) {
         return null;
       }
       // This goes through the property getter, so the value returned is in local time.
@@ -526,25 +526,25 @@ namespace cyviRix.Prm.BusinessObject
       if (value  == null) {
         // Null is written straight to the row under the write lock, because the typed setter
         // cannot take null.
-        this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => m_Row["PageNum"] = DBNull.Value);
+        this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["PageNum"] = DBNull.Value);
       } else
         PageNum = (System.Int32) Convert.ChangeType(value, typeof (System.Int32));
       break;
     case "Name":
       if (value  == null) {
-        this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => m_Row["Name"] = DBNull.Value);
+        this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Name"] = DBNull.Value);
       } else
         Name = (System.String) Convert.ChangeType(value, typeof (System.String));
       break;
     case "Comment":
       if (value  == null) {
-        this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => m_Row["Comment"] = DBNull.Value);
+        this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Comment"] = DBNull.Value);
       } else
         Comment = (System.String) Convert.ChangeType(value, typeof (System.String));
       break;
     case "IsQAPage":
       if (value  == null) {
-        this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => m_Row["IsQAPage"] = DBNull.Value);
+        this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["IsQAPage"] = DBNull.Value);
       } else
         IsQAPage = (System.Boolean) Convert.ChangeType(value, typeof (System.Boolean));
       break;
@@ -556,13 +556,13 @@ namespace cyviRix.Prm.BusinessObject
       break;
     case "Inactive":
       if (value  == null) {
-        this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => m_Row["Inactive"] = DBNull.Value);
+        this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Inactive"] = DBNull.Value);
       } else
         Inactive = (System.Boolean) Convert.ChangeType(value, typeof (System.Boolean));
       break;
     case "LastModifiedDate":
       if (value  == null) {
-        this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => m_Row["LastModifiedDate"] = DBNull.Value);
+        this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value);
       } else
         LastModifiedDate = ((System.DateTime) Convert.ChangeType(value, typeof (System.DateTime))).ToUniversalTime();
       break;

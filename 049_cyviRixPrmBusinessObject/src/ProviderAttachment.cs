@@ -1,5 +1,4 @@
 using System.Data;
-using cyviRix.Prm.BusinessLogic;
 using Neo.Core;
 
 

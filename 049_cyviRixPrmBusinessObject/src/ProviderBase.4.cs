@@ -16,7 +16,7 @@ namespace cyviRix.Prm.BusinessObject
 				// Declared outside the delegate so the column value read under the lock is what
 				// the null test below sees.
 				object value = null; 
-				return this.Context.EntityObjectLock.PerformUsingReadLock(global::cyviRix.Prm.BusinessObject.Provider.emap.TableName, delegate()
+				return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate()
 				{
 					value = this.Row["HCCDenialResponseConfigurationId"];
 					// The check is against DBNull.Value, not null, because an empty column in the
@@ -37,7 +37,7 @@ namespace cyviRix.Prm.BusinessObject
 			
 			set
 			{
-				this.Context.EntityObjectLock.PerformUsingWriteLock(global::cyviRix.Prm.BusinessObject.Provider.emap.TableName, delegate()
+				this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate()
 				{
 					// A null value clears the column directly; the non-nullable property cannot
 					// carry "no value", so it is bypassed here.
@@ -84,7 +84,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// Only the raw column value is taken under the lock, so a concurrent writer can
 				// change the row between this read and the lookup that follows.
-				var uid = this.Context.EntityObjectLock.PerformUsingReadLock(global::cyviRix.Prm.BusinessObject.Provider.emap.TableName, () => {
+				var uid = this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
                         return this.Row["AuthorizationGroupUid"]; });
 				// An empty key yields null rather than a lookup; callers must handle a missing
 				// group.
@@ -117,7 +117,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return this.Context.EntityObjectLock.PerformUsingReadLock(global::cyviRix.Prm.BusinessObject.Provider.emap.TableName, () => {
+				return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
                     var value = this.Row["AuthorizationGroupUid"];
 					if (value != global::System.DBNull.Value)
 					{
@@ -141,7 +141,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				var uid = this.Context.EntityObjectLock.PerformUsingReadLock(global::cyviRix.Prm.BusinessObject.Provider.emap.TableName, () => {
+				var uid = this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
                         return this.Row["AuthorizationReviewerUid"]; });
 				if (uid != global::System.DBNull.Value)
 				{
@@ -164,7 +164,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return this.Context.EntityObjectLock.PerformUsingReadLock(global::cyviRix.Prm.BusinessObject.Provider.emap.TableName, () => {
+				return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
                     var value = this.Row["AuthorizationReviewerUid"];
 					if (value != global::System.DBNull.Value)
 					{
@@ -188,7 +188,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				var uid = this.Context.EntityObjectLock.PerformUsingReadLock(global::cyviRix.Prm.BusinessObject.Provider.emap.TableName, () => {
+				var uid = this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
                         return this.Row["CDSCatalogUid"]; });
 				if (uid != global::System.DBNull.Value)
 				{
@@ -210,7 +210,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return this.Context.EntityObjectLock.PerformUsingReadLock(global::cyviRix.Prm.BusinessObject.Provider.emap.TableName, () => {
+				return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
                     var value = this.Row["CDSCatalogUid"];
 					if (value != global::System.DBNull.Value)
 					{
@@ -234,7 +234,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				var uid = this.Context.EntityObjectLock.PerformUsingReadLock(global::cyviRix.Prm.BusinessObject.Provider.emap.TableName, () => {
+				var uid = this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
                         return this.Row["ClaimProviderCorporationUid"]; });
 				if (uid != global::System.DBNull.Value)
 				{
@@ -256,7 +256,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return this.Context.EntityObjectLock.PerformUsingReadLock(global::cyviRix.Prm.BusinessObject.Provider.emap.TableName, () => {
+				return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
                     var value = this.Row["ClaimProviderCorporationUid"];
 					if (value != global::System.DBNull.Value)
 					{
@@ -280,7 +280,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				var uid = this.Context.EntityObjectLock.PerformUsingReadLock(global::cyviRix.Prm.BusinessObject.Provider.emap.TableName, () => {
+				var uid = this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
                         return this.Row["DefaultReviewerUid"]; });
 				if (uid != global::System.DBNull.Value)
 				{
@@ -302,7 +302,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return this.Context.EntityObjectLock.PerformUsingReadLock(global::cyviRix.Prm.BusinessObject.Provider.emap.TableName, () => {
+				return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
                     var value = this.Row["DefaultReviewerUid"];
 					if (value != global::System.DBNull.Value)
 					{
@@ -326,7 +326,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				var uid = this.Context.EntityObjectLock.PerformUsingReadLock(global::cyviRix.Prm.BusinessObject.Provider.emap.TableName, () => {
+				var uid = this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
                         return this.Row["FeeScheduleUid"]; });
 				if (uid != global::System.DBNull.Value)
 				{
@@ -348,7 +348,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return this.Context.EntityObjectLock.PerformUsingReadLock(global::cyviRix.Prm.BusinessObject.Provider.emap.TableName, () => {
+				return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
                     var value = this.Row["FeeScheduleUid"];
 					if (value != global::System.DBNull.Value)
 					{
@@ -368,7 +368,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				var uid = this.Context.EntityObjectLock.PerformUsingReadLock(global::cyviRix.Prm.BusinessObject.Provider.emap.TableName, () => {
+				var uid = this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
                         return this.Row["FinancialCenterUid"]; });
 				if (uid != global::System.DBNull.Value)
 				{
@@ -390,7 +390,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return this.Context.EntityObjectLock.PerformUsingReadLock(global::cyviRix.Prm.BusinessObject.Provider.emap.TableName, () => {
+				return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
                     var value = this.Row["FinancialCenterUid"];
 					if (value != global::System.DBNull.Value)
 					{
@@ -414,7 +414,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				var uid = this.Context.EntityObjectLock.PerformUsingReadLock(global::cyviRix.Prm.BusinessObject.Provider.emap.TableName, () => {
+				var uid = this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
                         return this.Row["ClinicCenterUid"]; });
 				if (uid != global::System.DBNull.Value)
 				{
@@ -436,7 +436,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return this.Context.EntityObjectLock.PerformUsingReadLock(global::cyviRix.Prm.BusinessObject.Provider.emap.TableName, () => {
+				return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
                     var value = this.Row["ClinicCenterUid"];
 					if (value != global::System.DBNull.Value)
 					{
@@ -460,7 +460,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				var uid = this.Context.EntityObjectLock.PerformUsingReadLock(global::cyviRix.Prm.BusinessObject.Provider.emap.TableName, () => {
+				var uid = this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
                         return this.Row["DefaultCoverageTypeUid"]; });
 				if (uid != global::System.DBNull.Value)
 				{
@@ -482,7 +482,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return this.Context.EntityObjectLock.PerformUsingReadLock(global::cyviRix.Prm.BusinessObject.Provider.emap.TableName, () => {
+				return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
                     var value = this.Row["DefaultCoverageTypeUid"];
 					if (value != global::System.DBNull.Value)
 					{
@@ -502,7 +502,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				var uid = this.Context.EntityObjectLock.PerformUsingReadLock(global::cyviRix.Prm.BusinessObject.Provider.emap.TableName, () => {
+				var uid = this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
                         return this.Row["DiagnosisRangePlanUid"]; });
 				if (uid != global::System.DBNull.Value)
 				{
@@ -524,7 +524,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return this.Context.EntityObjectLock.PerformUsingReadLock(global::cyviRix.Prm.BusinessObject.Provider.emap.TableName, () => {
+				return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
                     var value = this.Row["DiagnosisRangePlanUid"];
 					if (value != global::System.DBNull.Value)
 					{
@@ -544,7 +544,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				var uid = this.Context.EntityObjectLock.PerformUsingReadLock(global::cyviRix.Prm.BusinessObject.Provider.emap.TableName, () => {
+				var uid = this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
                         return this.Row["EduFormAssociationUid"]; });
 				if (uid != global::System.DBNull.Value)
 				{
@@ -566,7 +566,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return this.Context.EntityObjectLock.PerformUsingReadLock(global::cyviRix.Prm.BusinessObject.Provider.emap.TableName, () => {
+				return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
                     var value = this.Row["EduFormAssociationUid"];
 					if (value != global::System.DBNull.Value)
 					{
@@ -586,7 +586,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				var uid = this.Context.EntityObjectLock.PerformUsingReadLock(global::cyviRix.Prm.BusinessObject.Provider.emap.TableName, () => {
+				var uid = this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
                         return this.Row["KdbConfigurationUid"]; });
 				if (uid != global::System.DBNull.Value)
 				{
@@ -608,7 +608,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return this.Context.EntityObjectLock.PerformUsingReadLock(global::cyviRix.Prm.BusinessObject.Provider.emap.TableName, () => {
+				return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
                     var value = this.Row["KdbConfigurationUid"];
 					if (value != global::System.DBNull.Value)
 					{
@@ -631,7 +631,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				var uid = this.Context.EntityObjectLock.PerformUsingReadLock(global::cyviRix.Prm.BusinessObject.Provider.emap.TableName, () => {
+				var uid = this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
                         return this.Row["DefaultProviderCareTypeUid"]; });
 				if (uid != global::System.DBNull.Value)
 				{
@@ -653,7 +653,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return this.Context.EntityObjectLock.PerformUsingReadLock(global::cyviRix.Prm.BusinessObject.Provider.emap.TableName, () => {
+				return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
                     var value = this.Row["DefaultProviderCareTypeUid"];
 					if (value != global::System.DBNull.Value)
 					{
@@ -677,7 +677,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				var uid = this.Context.EntityObjectLock.PerformUsingReadLock(global::cyviRix.Prm.BusinessObject.Provider.emap.TableName, () => {
+				var uid = this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
                         return this.Row["RxReportRdlUid"]; });
 				if (uid != global::System.DBNull.Value)
 				{
@@ -699,7 +699,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return this.Context.EntityObjectLock.PerformUsingReadLock(global::cyviRix.Prm.BusinessObject.Provider.emap.TableName, () => {
+				return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
                     var value = this.Row["RxReportRdlUid"];
 					if (value != global::System.DBNull.Value)
 					{
@@ -719,7 +719,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				var uid = this.Context.EntityObjectLock.PerformUsingReadLock(global::cyviRix.Prm.BusinessObject.Provider.emap.TableName, () => {
+				var uid = this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
                         return this.Row["ScheduleIIRxReportRdlUid"]; });
 				if (uid != global::System.DBNull.Value)
 				{
@@ -741,7 +741,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return this.Context.EntityObjectLock.PerformUsingReadLock(global::cyviRix.Prm.BusinessObject.Provider.emap.TableName, () => {
+				return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
                     var value = this.Row["ScheduleIIRxReportRdlUid"];
 					if (value != global::System.DBNull.Value)
 					{
@@ -761,7 +761,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				var uid = this.Context.EntityObjectLock.PerformUsingReadLock(global::cyviRix.Prm.BusinessObject.Provider.emap.TableName, () => {
+				var uid = this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
                         return this.Row["DefaultServiceSiteUid"]; });
 				if (uid != global::System.DBNull.Value)
 				{
@@ -783,7 +783,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return this.Context.EntityObjectLock.PerformUsingReadLock(global::cyviRix.Prm.BusinessObject.Provider.emap.TableName, () => {
+				return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
                     var value = this.Row["DefaultServiceSiteUid"];
 					if (value != global::System.DBNull.Value)
 					{
@@ -803,7 +803,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				var uid = this.Context.EntityObjectLock.PerformUsingReadLock(global::cyviRix.Prm.BusinessObject.Provider.emap.TableName, () => {
+				var uid = this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
                         return this.Row["SpecialtyUid"]; });
 				if (uid != global::System.DBNull.Value)
 				{
@@ -825,7 +825,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return this.Context.EntityObjectLock.PerformUsingReadLock(global::cyviRix.Prm.BusinessObject.Provider.emap.TableName, () => {
+				return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
                     var value = this.Row["SpecialtyUid"];
 					if (value != global::System.DBNull.Value)
 					{
@@ -845,7 +845,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				var uid = this.Context.EntityObjectLock.PerformUsingReadLock(global::cyviRix.Prm.BusinessObject.Provider.emap.TableName, () => {
+				var uid = this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
                         return this.Row["PayToProviderCorporationUid"]; });
 				if (uid != global::System.DBNull.Value)
 				{
@@ -867,7 +867,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return this.Context.EntityObjectLock.PerformUsingReadLock(global::cyviRix.Prm.BusinessObject.Provider.emap.TableName, () => {
+				return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
                     var value = this.Row["PayToProviderCorporationUid"];
 					if (value != global::System.DBNull.Value)
 					{
@@ -890,7 +890,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				var uid = this.Context.EntityObjectLock.PerformUsingReadLock(global::cyviRix.Prm.BusinessObject.Provider.emap.TableName, () => {
+				var uid = this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
                         return this.Row["PersonUid"]; });
 				if (uid != global::System.DBNull.Value)
 				{
@@ -912,7 +912,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return this.Context.EntityObjectLock.PerformUsingReadLock(global::cyviRix.Prm.BusinessObject.Provider.emap.TableName, () => {
+				return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
                     var value = this.Row["PersonUid"];
 					if (value != global::System.DBNull.Value)
 					{
@@ -936,7 +936,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				var uid = this.Context.EntityObjectLock.PerformUsingReadLock(global::cyviRix.Prm.BusinessObject.Provider.emap.TableName, () => {
+				var uid = this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
                         return this.Row["RouteNUSBVisitBillingMessageToUserGroupUid"]; });
 				if (uid != global::System.DBNull.Value)
 				{
@@ -958,7 +958,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return this.Context.EntityObjectLock.PerformUsingReadLock(global::cyviRix.Prm.BusinessObject.Provider.emap.TableName, () => {
+				return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
                     var value = this.Row["RouteNUSBVisitBillingMessageToUserGroupUid"];
 					if (value != global::System.DBNull.Value)
 					{
@@ -978,7 +978,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				var uid = this.Context.EntityObjectLock.PerformUsingReadLock(global::cyviRix.Prm.BusinessObject.Provider.emap.TableName, () => {
+				var uid = this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
                         return this.Row["RouteVisitBillingMessageToUserGroupUid"]; });
 				if (uid != global::System.DBNull.Value)
 				{
@@ -1000,7 +1000,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return this.Context.EntityObjectLock.PerformUsingReadLock(global::cyviRix.Prm.BusinessObject.Provider.emap.TableName, () => {
+				return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
                     var value = this.Row["RouteVisitBillingMessageToUserGroupUid"];
 					if (value != global::System.DBNull.Value)
 					{
@@ -1024,7 +1024,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				var uid = this.Context.EntityObjectLock.PerformUsingReadLock(global::cyviRix.Prm.BusinessObject.Provider.emap.TableName, () => {
+				var uid = this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
                         return this.Row["TranscriptionistUid"]; });
 				if (uid != global::System.DBNull.Value)
 				{
@@ -1046,7 +1046,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return this.Context.EntityObjectLock.PerformUsingReadLock(global::cyviRix.Prm.BusinessObject.Provider.emap.TableName, () => {
+				return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
                     var value = this.Row["TranscriptionistUid"];
 					if (value != global::System.DBNull.Value)
 					{
@@ -1070,7 +1070,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				var uid = this.Context.EntityObjectLock.PerformUsingReadLock(global::cyviRix.Prm.BusinessObject.Provider.emap.TableName, () => {
+				var uid = this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
                         return this.Row["RouteDocumentFaxErrorToUserUid"]; });
 				if (uid != global::System.DBNull.Value)
 				{
@@ -1092,7 +1092,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return this.Context.EntityObjectLock.PerformUsingReadLock(global::cyviRix.Prm.BusinessObject.Provider.emap.TableName, () => {
+				return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
                     var value = this.Row["RouteDocumentFaxErrorToUserUid"];
 					if (value != global::System.DBNull.Value)
 					{

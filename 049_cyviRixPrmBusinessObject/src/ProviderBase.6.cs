@@ -1,8 +1,5 @@
 using System;
 using Neo.Framework;
-using cyviRix.Prm.DataAccess;
-using Neo.Data;
-using Neo.UserMessage;
 using System.Security.Cryptography;
 using Neo.Core;
 

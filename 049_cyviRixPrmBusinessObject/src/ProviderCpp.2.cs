@@ -14,7 +14,6 @@ namespace cyviRix.Prm.BusinessObject
 
     using Neo.Core;
     using Neo.Core.Util;
-    using Neo.Core.Data;
     using Neo.Framework;
     
     using cyviRix.Prm.BusinessObject;

@@ -1,7 +1,5 @@
 using System.Data;
 using Neo.Core;
-using cyviRix.Prm.BusinessLogic;
-using cyviRix.Prm.ReferenceTable;
 
 namespace cyviRix.Prm.BusinessObject
 {

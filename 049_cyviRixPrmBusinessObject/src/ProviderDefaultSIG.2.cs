@@ -5,7 +5,6 @@ namespace cyviRix.Prm.BusinessObject
 	using System.Data;
 	using System.Diagnostics.CodeAnalysis;
 	using Neo.Core;
-	using Neo.Objects.Metadata;
 	using Neo.Framework;
 
 	/// <summary>

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using cyviRix.Prm.BusinessLogic;
 using Neo.Core;
 
 namespace cyviRix.Prm.BusinessObject

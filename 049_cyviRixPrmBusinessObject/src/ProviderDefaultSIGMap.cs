@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using Neo.Core;
-using Neo.Core.Data;
 using Neo.Core.Qualifiers;
 using Neo.Core.Util;
 using System.Data;

@@ -5,10 +5,8 @@ using System.Data.SqlClient;
 using Neo.Framework;
 using Neo.Core.Util;
 using Neo.Core;
-using Neo.Core.Data;
 using Neo.Core.Qualifiers;
 using System.Reflection;
-using FrameworkInterfaces;
 using log4net;
 
 namespace cyviRix.Prm.BusinessObject

@@ -10,11 +10,7 @@ using Neo.Core.Qualifiers;
 using Neo.Core.Util;
 using Neo.Framework;
 using Newtonsoft.Json;
-using PreScription.BusinessObject;
-using cyviRix.Framework.Data;
-using cyviRix.Framework.Security;
 using cyviRix.Framework.Xml;
-using cyviRix.Prm.Framework;
 
 namespace cyviRix.Prm.BusinessObject
 {
@@ -1142,10 +1138,10 @@ namespace cyviRix.Prm.BusinessObject
             Guid[] ServiceSiteUids = GetServiceSiteUids().ToArray();
             DynamicQualifier dynamicQualifier = new DynamicQualifier();
             dynamicQualifier.BeginGroupCondition(DynamicQualifier.ConjunctorType.Or);
-            dynamicQualifier.AppendCondition(ClaimFormatValue.ClaimFormatValueTypeUidPropertyName, claimFormatValueTypeUid);
-            dynamicQualifier.AppendCondition(ClaimFormatValue.ProviderUidPropertyName, ProviderUid);
-            dynamicQualifier.AppendMultipleOrCondition(ClaimFormatValue.ServiceSiteUidPropertyName, ServiceSiteUids);
-            dynamicQualifier.AppendCondition(ClaimFormatValue.FinancialCenterUidPropertyName, Guid.Empty);
+            dynamicQualifier.AppendCondition("ClaimFormatValueTypeUid", claimFormatValueTypeUid);
+            dynamicQualifier.AppendCondition("ProviderUid", ProviderUid);
+            dynamicQualifier.AppendMultipleOrCondition("ServiceSiteUid", ServiceSiteUids);
+            dynamicQualifier.AppendCondition("FinancialCenterUid", Guid.Empty);
             dynamicQualifier.EndGroupCondition();
             FetchSpecification<ClaimFormatValue> fetchSpecification = new FetchSpecification<ClaimFormatValue>(Context);
             fetchSpecification.Qualifier = dynamicQualifier.Qualifer;
@@ -1154,9 +1150,9 @@ namespace cyviRix.Prm.BusinessObject
             {
                 dynamicQualifier = new DynamicQualifier();
                 dynamicQualifier.BeginGroupCondition(DynamicQualifier.ConjunctorType.Or);
-                dynamicQualifier.AppendCondition(ClaimFormatValue.ClaimFormatValueTypeUidPropertyName, claimFormatValueTypeUid);
-                dynamicQualifier.AppendCondition(ClaimFormatValue.ProviderUidPropertyName, ProviderUid);
-                dynamicQualifier.AppendMultipleOrCondition(ClaimFormatValue.ServiceSiteUidPropertyName, ServiceSiteUids);
+                dynamicQualifier.AppendCondition("ClaimFormatValueTypeUid", claimFormatValueTypeUid);
+                dynamicQualifier.AppendCondition("ProviderUid", ProviderUid);
+                dynamicQualifier.AppendMultipleOrCondition("ServiceSiteUid", ServiceSiteUids);
                 dynamicQualifier.EndGroupCondition();
                 fetchSpecification = new FetchSpecification<ClaimFormatValue>(Context);
                 fetchSpecification.Qualifier = dynamicQualifier.Qualifer;
@@ -1166,10 +1162,10 @@ namespace cyviRix.Prm.BusinessObject
             {
                 dynamicQualifier = new DynamicQualifier();
                 dynamicQualifier.BeginGroupCondition(DynamicQualifier.ConjunctorType.Or);
-                dynamicQualifier.AppendCondition(ClaimFormatValue.ClaimFormatValueTypeUidPropertyName, claimFormatValueTypeUid);
-                dynamicQualifier.AppendCondition(ClaimFormatValue.ProviderUidPropertyName, ProviderUid);
-                dynamicQualifier.AppendCondition(ClaimFormatValue.ServiceSiteUidPropertyName, Guid.Empty);
-                dynamicQualifier.AppendCondition(ClaimFormatValue.FinancialCenterUidPropertyName, Guid.Empty);
+                dynamicQualifier.AppendCondition("ClaimFormatValueTypeUid", claimFormatValueTypeUid);
+                dynamicQualifier.AppendCondition("ProviderUid", ProviderUid);
+                dynamicQualifier.AppendCondition("ServiceSiteUid", Guid.Empty);
+                dynamicQualifier.AppendCondition("FinancialCenterUid", Guid.Empty);
                 dynamicQualifier.EndGroupCondition();
                 fetchSpecification = new FetchSpecification<ClaimFormatValue>(Context);
                 fetchSpecification.Qualifier = dynamicQualifier.Qualifer;
@@ -1179,9 +1175,9 @@ namespace cyviRix.Prm.BusinessObject
             {
                 dynamicQualifier = new DynamicQualifier();
                 dynamicQualifier.BeginGroupCondition(DynamicQualifier.ConjunctorType.Or);
-                dynamicQualifier.AppendCondition(ClaimFormatValue.ClaimFormatValueTypeUidPropertyName, claimFormatValueTypeUid);
-                dynamicQualifier.AppendCondition(ClaimFormatValue.ProviderUidPropertyName, ProviderUid);
-                dynamicQualifier.AppendCondition(ClaimFormatValue.ServiceSiteUidPropertyName, Guid.Empty);
+                dynamicQualifier.AppendCondition("ClaimFormatValueTypeUid", claimFormatValueTypeUid);
+                dynamicQualifier.AppendCondition("ProviderUid", ProviderUid);
+                dynamicQualifier.AppendCondition("ServiceSiteUid", Guid.Empty);
                 dynamicQualifier.EndGroupCondition();
                 fetchSpecification = new FetchSpecification<ClaimFormatValue>(Context);
                 fetchSpecification.Qualifier = dynamicQualifier.Qualifer;

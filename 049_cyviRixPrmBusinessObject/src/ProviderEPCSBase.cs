@@ -56,11 +56,11 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// Reads ProviderUid as a Guid, with false as the second argument where the string
 				// properties pass true.
-				return GetRowValue< Guid >(emap.ProviderUid, false);
+				return GetRowValue< Guid >("ProviderUid", false);
 			}
 			set
 			{
-                SetRowValue< Guid >( emap.ProviderUid, value, true);
+                SetRowValue< Guid >( "ProviderUid", value, true);
 			}
 		}
 
@@ -68,11 +68,11 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return GetRowValue< string >(emap.AuthenticationUserName, true);
+				return GetRowValue< string >("AuthenticationUserName", true);
 			}
 			set
 			{
-                SetRowValue< string >( emap.AuthenticationUserName, value, true);
+                SetRowValue< string >( "AuthenticationUserName", value, true);
 			}
 		}
 
@@ -80,11 +80,11 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return GetRowValue< string >(emap.LastName, true);
+				return GetRowValue< string >("LastName", true);
 			}
 			set
 			{
-                SetRowValue< string >( emap.LastName, value, true);
+                SetRowValue< string >( "LastName", value, true);
 			}
 		}
 
@@ -92,11 +92,11 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return GetRowValue< string >(emap.FirstName, true);
+				return GetRowValue< string >("FirstName", true);
 			}
 			set
 			{
-                SetRowValue< string >( emap.FirstName, value, true);
+                SetRowValue< string >( "FirstName", value, true);
 			}
 		}
 
@@ -104,11 +104,11 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return GetRowValue< string >(emap.DEA, true);
+				return GetRowValue< string >("DEA", true);
 			}
 			set
 			{
-                SetRowValue< string >( emap.DEA, value, true);
+                SetRowValue< string >( "DEA", value, true);
 			}
 		}
 
@@ -116,11 +116,11 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return GetRowValue< string >(emap.DigitalSignatureXML, true);
+				return GetRowValue< string >("DigitalSignatureXML", true);
 			}
 			set
 			{
-                SetRowValue< string >( emap.DigitalSignatureXML, value, true);
+                SetRowValue< string >( "DigitalSignatureXML", value, true);
 			}
 		}
 
@@ -128,11 +128,11 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return GetRowValue< bool >(emap.Inactive, true);
+				return GetRowValue< bool >("Inactive", true);
 			}
 			set
 			{
-                SetRowValue< bool >( emap.Inactive, value, true);
+                SetRowValue< bool >( "Inactive", value, true);
 			}
 		}
 
@@ -140,13 +140,13 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return GetRowValue< Guid >(emap.LastModifiedByUid, false);
+				return GetRowValue< Guid >("LastModifiedByUid", false);
 			}
 			set
 			{
                 // Passes false as the last argument to SetRowValue, unlike the other setters,
                 // which pass true.
-                SetRowValue< Guid >( emap.LastModifiedByUid, value, false);
+                SetRowValue< Guid >( "LastModifiedByUid", value, false);
 			}
 		}
 
@@ -156,7 +156,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
                 // The column holds UTC. MinValue is returned unchanged so an unset date is not
                 // shifted by the local offset into a different, nonsensical value.
-                DateTime dt = GetRowValue< DateTime >(emap.LastModifiedDate, true);
+                DateTime dt = GetRowValue< DateTime >("LastModifiedDate", true);
                 if(dt != DateTime.MinValue)
                 {
                 	return dt.ToLocalTime();
@@ -168,7 +168,7 @@ namespace cyviRix.Prm.BusinessObject
                 // Values other than MinValue are converted to UTC before storing. For example,
                 // 10:00 local at UTC+2 is stored as 08:00.
                 DateTime dt = (DateTime)Convert.ChangeType(value, typeof(DateTime));
-                SetRowValue< DateTime >( emap.LastModifiedDate, (dt == DateTime.MinValue ? dt : dt.ToUniversalTime()), true);
+                SetRowValue< DateTime >( "LastModifiedDate", (dt == DateTime.MinValue ? dt : dt.ToUniversalTime()), true);
 			}
 		}
 
@@ -178,7 +178,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// Reads the key under the read lock but resolves the related object outside it; a
 				// null key gives null rather than a lookup.
-				object id = Context.EntityObjectLock.PerformUsingReadLock<object>( emap.TableName, () => Row[emap.ProviderUid]);
+				object id = Context.EntityObjectLock.PerformUsingReadLock<object>( emap.TableName, () => Row["ProviderUid"]);
 				if(id != DBNull.Value)
 				{
 					return (Provider)GetRelatedObject("Provider", id);
@@ -201,7 +201,7 @@ namespace cyviRix.Prm.BusinessObject
 			get
 			{
 				return Context.EntityObjectLock.PerformUsingReadLock<Provider>( emap.TableName, () => {
-					object id = Row[emap.ProviderUid];
+					object id = Row["ProviderUid"];
 					if(id != DBNull.Value)
 					{
 						return (Provider)Context.GetObjectFromTable< Provider >(id, ObjectContext.LoadRules.Preferred);
@@ -223,24 +223,24 @@ namespace cyviRix.Prm.BusinessObject
 			return Context.EntityObjectLock.PerformUsingReadLock<bool>( emap.TableName, () => {
 				switch(propName)
 				{
-				case emap.ProviderUid:
-					return Row[emap.ProviderUid] == DBNull.Value;
-				case emap.AuthenticationUserName:
-					return Row[emap.AuthenticationUserName] == DBNull.Value;
-				case emap.LastName:
-					return Row[emap.LastName] == DBNull.Value;
-				case emap.FirstName:
-					return Row[emap.FirstName] == DBNull.Value;
-				case emap.DEA:
-					return Row[emap.DEA] == DBNull.Value;
-				case emap.DigitalSignatureXML:
-					return Row[emap.DigitalSignatureXML] == DBNull.Value;
-				case emap.Inactive:
-					return Row[emap.Inactive] == DBNull.Value;
-				case emap.LastModifiedByUid:
-					return Row[emap.LastModifiedByUid] == DBNull.Value;
-				case emap.LastModifiedDate:
-					return Row[emap.LastModifiedDate] == DBNull.Value;
+				case "ProviderUid":
+					return Row["ProviderUid"] == DBNull.Value;
+				case "AuthenticationUserName":
+					return Row["AuthenticationUserName"] == DBNull.Value;
+				case "LastName":
+					return Row["LastName"] == DBNull.Value;
+				case "FirstName":
+					return Row["FirstName"] == DBNull.Value;
+				case "DEA":
+					return Row["DEA"] == DBNull.Value;
+				case "DigitalSignatureXML":
+					return Row["DigitalSignatureXML"] == DBNull.Value;
+				case "Inactive":
+					return Row["Inactive"] == DBNull.Value;
+				case "LastModifiedByUid":
+					return Row["LastModifiedByUid"] == DBNull.Value;
+				case "LastModifiedDate":
+					return Row["LastModifiedDate"] == DBNull.Value;
 				}
 				return false;
 			});
@@ -252,7 +252,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// LastModifiedByUid and LastModifiedDate are left out, so a record can be complete
 				// without audit data. This read takes no lock.
-				return !( Row[emap.ProviderUid] == DBNull.Value || Row[emap.AuthenticationUserName] == DBNull.Value || Row[emap.LastName] == DBNull.Value || Row[emap.FirstName] == DBNull.Value || Row[emap.DEA] == DBNull.Value || Row[emap.DigitalSignatureXML] == DBNull.Value || Row[emap.Inactive] == DBNull.Value );
+				return !( Row["ProviderUid"] == DBNull.Value || Row["AuthenticationUserName"] == DBNull.Value || Row["LastName"] == DBNull.Value || Row["FirstName"] == DBNull.Value || Row["DEA"] == DBNull.Value || Row["DigitalSignatureXML"] == DBNull.Value || Row["Inactive"] == DBNull.Value );
 			}
 		}
 
@@ -264,53 +264,53 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			switch (propName)
 			{
-			case emap.ProviderUid:
+			case "ProviderUid":
 				return ProviderUid;
-			case emap.AuthenticationUserName:
-				if(Row[emap.AuthenticationUserName] == DBNull.Value)
+			case "AuthenticationUserName":
+				if(Row["AuthenticationUserName"] == DBNull.Value)
 				{
 					return null;
 				}
 				return AuthenticationUserName;
-			case emap.LastName:
-				if(Row[emap.LastName] == DBNull.Value)
+			case "LastName":
+				if(Row["LastName"] == DBNull.Value)
 				{
 					return null;
 				}
 				return LastName;
-			case emap.FirstName:
-				if(Row[emap.FirstName] == DBNull.Value)
+			case "FirstName":
+				if(Row["FirstName"] == DBNull.Value)
 				{
 					return null;
 				}
 				return FirstName;
-			case emap.DEA:
-				if(Row[emap.DEA] == DBNull.Value)
+			case "DEA":
+				if(Row["DEA"] == DBNull.Value)
 				{
 					return null;
 				}
 				return DEA;
-			case emap.DigitalSignatureXML:
-				if(Row[emap.DigitalSignatureXML] == DBNull.Value)
+			case "DigitalSignatureXML":
+				if(Row["DigitalSignatureXML"] == DBNull.Value)
 				{
 					return null;
 				}
 				return DigitalSignatureXML;
-			case emap.Inactive:
-				if(Row[emap.Inactive] == DBNull.Value)
+			case "Inactive":
+				if(Row["Inactive"] == DBNull.Value)
 				{
 					return null;
 				}
 				return Inactive;
-			case emap.LastModifiedByUid:
+			case "LastModifiedByUid":
 				return LastModifiedByUid;
-			case emap.LastModifiedDate:
-				if(Row[emap.LastModifiedDate] == DBNull.Value)
+			case "LastModifiedDate":
+				if(Row["LastModifiedDate"] == DBNull.Value)
 				{
 					return null;
 				}
 				return LastModifiedDate;
-			case emap.Provider:
+			case "Provider":
 				return Provider;
 			default:
 				return base.GetProperty( propName );
@@ -321,80 +321,80 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			switch (propName)
 			{
-			case emap.ProviderUid:
+			case "ProviderUid":
 				// A null becomes Guid.Empty, so a Guid key can never be set to a database null
 				// through this path.
 				ProviderUid = (Guid)Convert.ChangeType( value == null ? Guid.Empty : value, typeof(Guid));
 				break;
-			case emap.AuthenticationUserName:
+			case "AuthenticationUserName":
 				if(value == null)
 				{
 					// Null writes DBNull straight into the row, under the write lock, bypassing
 					// the property setter.
-					Context.EntityObjectLock.PerformUsingWriteLock<object>( emap.TableName, () => Row[emap.AuthenticationUserName] = DBNull.Value);
+					Context.EntityObjectLock.PerformUsingWriteLock<object>( emap.TableName, () => Row["AuthenticationUserName"] = DBNull.Value);
 				}
 				else
 				{
 					AuthenticationUserName = (string)Convert.ChangeType( value, typeof(string));
 				}
 				break;
-			case emap.LastName:
+			case "LastName":
 				if(value == null)
 				{
-					Context.EntityObjectLock.PerformUsingWriteLock<object>( emap.TableName, () => Row[emap.LastName] = DBNull.Value);
+					Context.EntityObjectLock.PerformUsingWriteLock<object>( emap.TableName, () => Row["LastName"] = DBNull.Value);
 				}
 				else
 				{
 					LastName = (string)Convert.ChangeType( value, typeof(string));
 				}
 				break;
-			case emap.FirstName:
+			case "FirstName":
 				if(value == null)
 				{
-					Context.EntityObjectLock.PerformUsingWriteLock<object>( emap.TableName, () => Row[emap.FirstName] = DBNull.Value);
+					Context.EntityObjectLock.PerformUsingWriteLock<object>( emap.TableName, () => Row["FirstName"] = DBNull.Value);
 				}
 				else
 				{
 					FirstName = (string)Convert.ChangeType( value, typeof(string));
 				}
 				break;
-			case emap.DEA:
+			case "DEA":
 				if(value == null)
 				{
-					Context.EntityObjectLock.PerformUsingWriteLock<object>( emap.TableName, () => Row[emap.DEA] = DBNull.Value);
+					Context.EntityObjectLock.PerformUsingWriteLock<object>( emap.TableName, () => Row["DEA"] = DBNull.Value);
 				}
 				else
 				{
 					DEA = (string)Convert.ChangeType( value, typeof(string));
 				}
 				break;
-			case emap.DigitalSignatureXML:
+			case "DigitalSignatureXML":
 				if(value == null)
 				{
-					Context.EntityObjectLock.PerformUsingWriteLock<object>( emap.TableName, () => Row[emap.DigitalSignatureXML] = DBNull.Value);
+					Context.EntityObjectLock.PerformUsingWriteLock<object>( emap.TableName, () => Row["DigitalSignatureXML"] = DBNull.Value);
 				}
 				else
 				{
 					DigitalSignatureXML = (string)Convert.ChangeType( value, typeof(string));
 				}
 				break;
-			case emap.Inactive:
+			case "Inactive":
 				if(value == null)
 				{
-					Context.EntityObjectLock.PerformUsingWriteLock<object>( emap.TableName, () => Row[emap.Inactive] = DBNull.Value);
+					Context.EntityObjectLock.PerformUsingWriteLock<object>( emap.TableName, () => Row["Inactive"] = DBNull.Value);
 				}
 				else
 				{
 					Inactive = (bool)Convert.ChangeType( value, typeof(bool));
 				}
 				break;
-			case emap.LastModifiedByUid:
+			case "LastModifiedByUid":
 				LastModifiedByUid = (Guid)Convert.ChangeType( value == null ? Guid.Empty : value, typeof(Guid));
 				break;
-			case emap.LastModifiedDate:
+			case "LastModifiedDate":
 				if(value == null)
 				{
-					Context.EntityObjectLock.PerformUsingWriteLock<object>( emap.TableName, () => Row[emap.LastModifiedDate] = DBNull.Value);
+					Context.EntityObjectLock.PerformUsingWriteLock<object>( emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value);
 				}
 				else
 				{

@@ -61,7 +61,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// The key is ProviderUid, the same value as the Provider's PersonUid, so there is at most
 		/// one record per provider.
 		/// </summary>
-		private static readonly string[] pkcolumns = new string[] {emap.ProviderUid};
+		private static readonly string[] pkcolumns = new string[] {"ProviderUid"};
 		public override string[] PrimaryKeyColumns
 		{
 			get
@@ -74,7 +74,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// The order here must match Attributes and WriteBasicSchema so that column and property
 		/// names stay in step.
 		/// </summary>
-		private static readonly string[] columns = new string[] {emap.ProviderUid, emap.AuthenticationUserName, emap.LastName, emap.FirstName, emap.DEA, emap.DigitalSignatureXML, emap.Inactive, emap.LastModifiedByUid, emap.LastModifiedDate};
+		private static readonly string[] columns = new string[] {"ProviderUid", "AuthenticationUserName", "LastName", "FirstName", "DEA", "DigitalSignatureXML", "Inactive", "LastModifiedByUid", "LastModifiedDate"};
 		public override string[] Columns
 		{
 			get
@@ -83,7 +83,7 @@ namespace cyviRix.Prm.BusinessObject
 			}
 		}
 
-		private static readonly string[] attributes = new string[] {emap.ProviderUid, emap.AuthenticationUserName, emap.LastName, emap.FirstName, emap.DEA, emap.DigitalSignatureXML, emap.Inactive, emap.LastModifiedByUid, emap.LastModifiedDate};
+		private static readonly string[] attributes = new string[] {"ProviderUid", "AuthenticationUserName", "LastName", "FirstName", "DEA", "DigitalSignatureXML", "Inactive", "LastModifiedByUid", "LastModifiedDate"};
 		public override string[] Attributes
 		{
 			get
@@ -220,24 +220,24 @@ namespace cyviRix.Prm.BusinessObject
 			DataColumn column;
 
 			// Columns
-			column = table.Columns.Add(emap.ProviderUid, typeof(Guid));
+			column = table.Columns.Add("ProviderUid", typeof(Guid));
 			// Unique mirrors the primary key, so a duplicate ProviderUid throws as soon as the row
 			// is added to the DataSet.
 			column.Unique = true;
-			column = table.Columns.Add(emap.AuthenticationUserName, typeof(string));
-			column = table.Columns.Add(emap.LastName, typeof(string));
-			column = table.Columns.Add(emap.FirstName, typeof(string));
-			column = table.Columns.Add(emap.DEA, typeof(string));
-			column = table.Columns.Add(emap.DigitalSignatureXML, typeof(string));
-			column = table.Columns.Add(emap.Inactive, typeof(bool));
-			column = table.Columns.Add(emap.LastModifiedByUid, typeof(Guid));
+			column = table.Columns.Add("AuthenticationUserName", typeof(string));
+			column = table.Columns.Add("LastName", typeof(string));
+			column = table.Columns.Add("FirstName", typeof(string));
+			column = table.Columns.Add("DEA", typeof(string));
+			column = table.Columns.Add("DigitalSignatureXML", typeof(string));
+			column = table.Columns.Add("Inactive", typeof(bool));
+			column = table.Columns.Add("LastModifiedByUid", typeof(Guid));
 			// Only LastModifiedByUid is explicitly marked nullable, which matches its absence from
 			// IsRequired.
 			column.AllowDBNull = true;
-			column = table.Columns.Add(emap.LastModifiedDate, typeof(DateTime));
+			column = table.Columns.Add("LastModifiedDate", typeof(DateTime));
 
 			// PrimaryKey
-			table.PrimaryKey = new DataColumn[] {table.Columns[emap.ProviderUid]};
+			table.PrimaryKey = new DataColumn[] {table.Columns["ProviderUid"]};
 		}
 
 		protected override void WriteRelations(DataTable table)
@@ -248,7 +248,7 @@ namespace cyviRix.Prm.BusinessObject
 			// into the same DataSet. Otherwise it is skipped without error.
 			if (table.DataSet.Relations["ProviderEPCS*Provider.PersonUid"] == null && table.DataSet.Tables.Contains("Provider"))
 			{
-				relation = table.DataSet.Relations.Add("ProviderEPCS*Provider.PersonUid", table.DataSet.Tables[TableName].Columns[emap.ProviderUid], table.DataSet.Tables["Provider"].Columns["PersonUid"]);
+				relation = table.DataSet.Relations.Add("ProviderEPCS*Provider.PersonUid", table.DataSet.Tables[TableName].Columns["ProviderUid"], table.DataSet.Tables["Provider"].Columns["PersonUid"]);
 				relation.ChildKeyConstraint.UpdateRule = Rule.None;
 				relation.ChildKeyConstraint.DeleteRule = Rule.None;
 			}
@@ -271,23 +271,23 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			switch (propName)
 			{
-			case emap.ProviderUid:
+			case "ProviderUid":
 				return true;
-			case emap.AuthenticationUserName:
+			case "AuthenticationUserName":
 				return true;
-			case emap.LastName:
+			case "LastName":
 				return true;
-			case emap.FirstName:
+			case "FirstName":
 				return true;
-			case emap.DEA:
+			case "DEA":
 				return true;
-			case emap.DigitalSignatureXML:
+			case "DigitalSignatureXML":
 				return true;
-			case emap.Inactive:
+			case "Inactive":
 				return true;
 			// LastModifiedDate is required here, but IsComplete does not check it; the
 			// constructor's default covers newly created rows.
-			case emap.LastModifiedDate:
+			case "LastModifiedDate":
 				return true;
 			default:
 				return false;
@@ -320,13 +320,13 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			switch (propName)
 			{
-			case emap.AuthenticationUserName:
+			case "AuthenticationUserName":
 				return 255;
-			case emap.LastName:
+			case "LastName":
 				return 255;
-			case emap.FirstName:
+			case "FirstName":
 				return 255;
-			case emap.DEA:
+			case "DEA":
 				return 255;
 			default:
 				return -1;
@@ -355,7 +355,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			switch (propName)
 			{
-			case emap.LastModifiedDate:
+			case "LastModifiedDate":
 				// Matches the UTC conversion done by the entity's LastModifiedDate accessors.
 				return DateTimeBehavior.Utc;
 			default:
@@ -367,23 +367,23 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			switch (propName)
 			{
-			case emap.ProviderUid:
+			case "ProviderUid":
 				return "UNIQUEIDENTIFIER";
-			case emap.AuthenticationUserName:
+			case "AuthenticationUserName":
 				return "VARCHAR";
-			case emap.LastName:
+			case "LastName":
 				return "VARCHAR";
-			case emap.FirstName:
+			case "FirstName":
 				return "VARCHAR";
-			case emap.DEA:
+			case "DEA":
 				return "VARCHAR";
-			case emap.DigitalSignatureXML:
+			case "DigitalSignatureXML":
 				return "XML";
-			case emap.Inactive:
+			case "Inactive":
 				return "BIT";
-			case emap.LastModifiedByUid:
+			case "LastModifiedByUid":
 				return "UNIQUEIDENTIFIER";
-			case emap.LastModifiedDate:
+			case "LastModifiedDate":
 				return "DATETIME";
 			default:
 				// Unlike GetPropertyType, an unknown name throws here instead of falling back to
@@ -396,23 +396,23 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			switch (propName)
 			{
-			case emap.ProviderUid:
+			case "ProviderUid":
 				return typeof(Guid);
-			case emap.AuthenticationUserName:
+			case "AuthenticationUserName":
 				return typeof(string);
-			case emap.LastName:
+			case "LastName":
 				return typeof(string);
-			case emap.FirstName:
+			case "FirstName":
 				return typeof(string);
-			case emap.DEA:
+			case "DEA":
 				return typeof(string);
-			case emap.DigitalSignatureXML:
+			case "DigitalSignatureXML":
 				return typeof(string);
-			case emap.Inactive:
+			case "Inactive":
 				return typeof(bool);
-			case emap.LastModifiedByUid:
+			case "LastModifiedByUid":
 				return typeof(Guid);
-			case emap.LastModifiedDate:
+			case "LastModifiedDate":
 				return typeof(DateTime);
 			default:
 				return base.GetPropertyType(propName);

@@ -8,8 +8,6 @@ using System.Diagnostics.CodeAnalysis;
 using Neo.Framework;
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Core.Interfaces;
-using Neo.Core.Expressions;
 
 namespace cyviRix.Prm.BusinessObject
 {

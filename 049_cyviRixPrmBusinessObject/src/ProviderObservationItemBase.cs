@@ -4,7 +4,6 @@ namespace cyviRix.Prm.BusinessObject
 	using System.Data;
 	using System.Reflection;
 	using Neo.Core;
-	using Neo.Core.Serialization;
 	using Neo.Core.Util;
 	using Neo.Framework;
 

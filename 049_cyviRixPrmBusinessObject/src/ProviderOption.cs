@@ -917,3 +917,13 @@ namespace cyviRix.Prm.BusinessObject
     #endregion
 
 }
+
+namespace cyviRix.Prm.BusinessObject
+{
+	public class ProviderOption : ProviderOptionBase
+	{
+		protected internal ProviderOption(System.Data.DataRow aRow, Neo.Core.ObjectContext aContext) : base(aRow, aContext)
+		{
+		}
+	}
+}

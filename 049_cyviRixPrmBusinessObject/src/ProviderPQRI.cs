@@ -323,3 +323,13 @@ namespace cyviRix.Prm.BusinessObject
     #endregion
 
 }
+
+namespace cyviRix.Prm.BusinessObject
+{
+	public class ProviderPQRI : ProviderPQRIBase
+	{
+		protected internal ProviderPQRI(System.Data.DataRow aRow, Neo.Core.ObjectContext aContext) : base(aRow, aContext)
+		{
+		}
+	}
+}

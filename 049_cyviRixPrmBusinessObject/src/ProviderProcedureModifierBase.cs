@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Framework.Linq;
 using Newtonsoft.Json;
 using System.Linq.Expressions;
 using System.Diagnostics.CodeAnalysis;

@@ -8,11 +8,8 @@ namespace cyviRix.Prm.BusinessObject
 	using System.Xml.Serialization;
 	using Neo;
 	using Neo.Core;
-	using Neo.Core.Collection;
 	using Neo.Core.Util;
-	using Neo.CoreInterfaces;
 	using Neo.Framework;
-	using Neo.FrameworkInterfaces;
 
 	[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
 	public class ProviderProcedureModifierMap : Neo.Framework.EntityMap

@@ -7,11 +7,8 @@ namespace cyviRix.Prm.BusinessObject
 	using System.Xml.Serialization;
 	using Neo;
 	using Neo.Core;
-	using Neo.Core.Collection;
 	using Neo.Core.Util;
-	using Neo.CoreInterfaces;
 	using Neo.Framework;
-	using Neo.FrameworkInterfaces;
 	
 	[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
 	public class ProviderSignatureBase : EntityObject<ProviderSignature>
@@ -509,5 +506,15 @@ namespace cyviRix.Prm.BusinessObject
 
             return (IEntityObjectList<ProviderSignature>)base.FindWithLimit(limit, q);
         }
+	}
+}
+
+namespace cyviRix.Prm.BusinessObject
+{
+	public class ProviderSignature : ProviderSignatureBase
+	{
+		protected internal ProviderSignature(System.Data.DataRow aRow, Neo.Core.ObjectContext aContext) : base(aRow, aContext)
+		{
+		}
 	}
 }

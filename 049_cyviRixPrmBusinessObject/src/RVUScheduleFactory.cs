@@ -6,7 +6,6 @@ using System.Xml.Serialization;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using cyviRix.Prm.Core;
 
 #endregion
 

@@ -10,7 +10,6 @@ using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
 
-using cyviRix.Prm.Core;
 
 #endregion
 

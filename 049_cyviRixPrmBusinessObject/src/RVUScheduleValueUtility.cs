@@ -1,5 +1,4 @@
 using System;
-using cyviRix.Prm.BusinessObject.Shared;
 using Neo.Core;
 using Neo.Framework;
 using cyviRix.Prm.BusinessObject.Interfaces;

@@ -340,3 +340,13 @@ namespace cyviRix.Prm.BusinessObject
         }
     }
 }
+
+namespace cyviRix.Prm.BusinessObject
+{
+	public class RawAttachment : RawAttachmentBase
+	{
+		protected internal RawAttachment(System.Data.DataRow aRow, Neo.Core.ObjectContext aContext) : base(aRow, aContext)
+		{
+		}
+	}
+}

@@ -10,7 +10,6 @@ using System.Reflection;
 
 using Neo.Core;
 using Neo.Framework;
-using Neo.Core.Data;
 
 #endregion
 

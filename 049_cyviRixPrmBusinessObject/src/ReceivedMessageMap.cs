@@ -7,7 +7,6 @@ using System.Collections;
 using Neo.Core;
 using Neo.Framework;
 using Neo.Core.Util;
-using Neo.Core.Data;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -10,7 +10,6 @@ using System.Diagnostics.CodeAnalysis;
 
 using Neo.Core;
 using Neo.Framework;
-using Neo.Core.Data;
 
 #endregion
 

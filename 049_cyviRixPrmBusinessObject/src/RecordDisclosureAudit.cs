@@ -641,3 +641,13 @@ namespace cyviRix.Prm.BusinessObject
 		}
 	}
 }
+
+namespace cyviRix.Prm.BusinessObject
+{
+	public class RecordDisclosureAudit : RecordDisclosureAuditBase
+	{
+		protected internal RecordDisclosureAudit(System.Data.DataRow aRow, Neo.Core.ObjectContext aContext) : base(aRow, aContext)
+		{
+		}
+	}
+}

@@ -4,7 +4,6 @@ using System.Diagnostics.CodeAnalysis;
 
 using Neo.Framework;
 using Neo.Core;
-using Neo.Utilities;
 
 using cyviRix.Prm;
 using cyviRix.Prm.BusinessObject;

@@ -2,14 +2,8 @@ using System;
 using System.Data;
 using System.Diagnostics.CodeAnalysis;
 using Neo.Core;
-using Neo.Core.Data;
 using Neo.Core.Util;
 using Neo.Framework;
-using ASTRA.Security.BusinessObject;
-using cyviRix.Logging;
-using cyviRix.Security;
-using cyviRix.Utils;
-using _iSecurityObjectProvider = cyviRix.Security.ObjectSecurityProvider;
 using cyviRix.Prm;
 
 namespace cyviRix.Prm.BusinessObject

@@ -1,13 +1,12 @@
+using System.Data;
 using System.Collections;
 using Neo.Core;
-using Neo.Core.Data;
 using Neo.Core.Util;
 using Neo.Framework;
 using ASTRA.Security.BusinessObject;
 using cyviRix.Logging;
 using cyviRix.Security;
 using cyviRix.Utils;
-using _iSecurityObjectProvider = cyviRix.Security.ObjectSecurityProvider;
 using cyviRix.Prm;
 using System.Diagnostics.CodeAnalysis;
 

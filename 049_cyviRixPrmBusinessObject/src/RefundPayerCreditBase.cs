@@ -19,38 +19,38 @@ namespace cyviRix.Prm.BusinessObject
       bool tmpIsCreated = IsCreated;
       // Registers the RefundCheck relation when the object is built, so GetRelatedObject can
       // resolve it later.
-      AddRelation(RefundPayerCredit.RefundCheckProperty, emap.GetRelationInfo(RefundPayerCredit.RefundCheckProperty));
+      AddRelation("RefundCheck", emap.GetRelationInfo("RefundCheck"));
     }
     public virtual Guid RefundPayerCreditUid
     {
-        get { return GetRowValue<Guid>(RefundPayerCredit.RefundPayerCreditUidProperty, false); }
-        set { SetRowValue<Guid>(RefundPayerCredit.RefundPayerCreditUidProperty, value, false); }
+        get { return GetRowValue<Guid>("RefundPayerCreditUid", false); }
+        set { SetRowValue<Guid>("RefundPayerCreditUid", value, false); }
     }
 
     public virtual String RefundPayerCreditReferenceNumber
     {
-        get { return GetRowValue<String>(RefundPayerCredit.RefundPayerCreditReferenceNumberProperty, false); }
-        set { SetRowValue<String>(RefundPayerCredit.RefundPayerCreditReferenceNumberProperty, value, false); }
+        get { return GetRowValue<String>("RefundPayerCreditReferenceNumber", false); }
+        set { SetRowValue<String>("RefundPayerCreditReferenceNumber", value, false); }
     }
 
     public virtual Decimal RefundPayerCreditReceipt
     {
-        get { return GetRowValue<Decimal>(RefundPayerCredit.RefundPayerCreditReceiptProperty, true); }
-        set { SetRowValue<Decimal>(RefundPayerCredit.RefundPayerCreditReceiptProperty, value, true); }
+        get { return GetRowValue<Decimal>("RefundPayerCreditReceipt", true); }
+        set { SetRowValue<Decimal>("RefundPayerCreditReceipt", value, true); }
     }
 
     public virtual String RefundPayerCreditProvider
     {
-        get { return GetRowValue<String>(RefundPayerCredit.RefundPayerCreditProviderProperty, true); }
-        set { SetRowValue<String>(RefundPayerCredit.RefundPayerCreditProviderProperty, value, true); }
+        get { return GetRowValue<String>("RefundPayerCreditProvider", true); }
+        set { SetRowValue<String>("RefundPayerCreditProvider", value, true); }
     }
 
     public virtual Guid RefundCheckUid
     {
-        get { return GetRowValue<Guid>(RefundPayerCredit.RefundCheckUidProperty, false); }
+        get { return GetRowValue<Guid>("RefundCheckUid", false); }
         // The getter passes false and the setter passes true, the only property here whose get and
         // set flags differ.
-        set { SetRowValue<Guid>(RefundPayerCredit.RefundCheckUidProperty, value, true); }
+        set { SetRowValue<Guid>("RefundCheckUid", value, true); }
     }
 
     /// <summary>
@@ -63,15 +63,15 @@ namespace cyviRix.Prm.BusinessObject
       {
           // Only the key read takes the lock; the related object is loaded after the lock is
           // released.
-          object fkValue = this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate() { return Row[RefundPayerCredit.RefundCheckUidProperty];});
+          object fkValue = this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate() { return Row["RefundCheckUid"];});
         if (fkValue != System.DBNull.Value)
-          return (RefundCheck) GetRelatedObject(RefundPayerCredit.RefundCheckProperty, fkValue);
+          return (RefundCheck) GetRelatedObject("RefundCheck", fkValue);
         else
           return null;
       }
       set 
       { 
-	SetRelatedObject(value, RefundPayerCredit.RefundCheckUidProperty, RefundCheck.RefundCheckUidProperty); 
+	SetRelatedObject(value, "RefundCheckUid", "RefundCheckUid"); 
       }
     }
 
@@ -84,13 +84,13 @@ namespace cyviRix.Prm.BusinessObject
       {
         return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, 
         delegate(){
-        object fkValue = Row[RefundPayerCredit.RefundCheckUidProperty];
+        object fkValue = Row["RefundCheckUid"];
         if (fkValue != System.DBNull.Value)
           return Context.GetObjectFromTable<RefundCheck>(fkValue, ObjectContext.LoadRules.Preferred);
         else
           return null;});
       }
-      set { SetRelatedObject(value, RefundPayerCredit.RefundCheckUidProperty, RefundCheck.RefundCheckUidProperty); }
+      set { SetRelatedObject(value, "RefundCheckUid", "RefundCheckUid"); }
     }
 
     public override bool IsDBNullValue(string propName)
@@ -99,16 +99,16 @@ namespace cyviRix.Prm.BusinessObject
         delegate(){
           switch (propName)
           {
-            case RefundPayerCredit.RefundPayerCreditUidProperty:
-              return Row[RefundPayerCredit.RefundPayerCreditUidProperty] == System.DBNull.Value;
-            case RefundPayerCredit.RefundPayerCreditReferenceNumberProperty:
-              return Row[RefundPayerCredit.RefundPayerCreditReferenceNumberProperty] == System.DBNull.Value;
-            case RefundPayerCredit.RefundPayerCreditReceiptProperty:
-              return Row[RefundPayerCredit.RefundPayerCreditReceiptProperty] == System.DBNull.Value;
-            case RefundPayerCredit.RefundPayerCreditProviderProperty:
-              return Row[RefundPayerCredit.RefundPayerCreditProviderProperty] == System.DBNull.Value;
-            case RefundPayerCredit.RefundCheckUidProperty:
-              return Row[RefundPayerCredit.RefundCheckUidProperty] == System.DBNull.Value;
+            case "RefundPayerCreditUid":
+              return Row["RefundPayerCreditUid"] == System.DBNull.Value;
+            case "RefundPayerCreditReferenceNumber":
+              return Row["RefundPayerCreditReferenceNumber"] == System.DBNull.Value;
+            case "RefundPayerCreditReceipt":
+              return Row["RefundPayerCreditReceipt"] == System.DBNull.Value;
+            case "RefundPayerCreditProvider":
+              return Row["RefundPayerCreditProvider"] == System.DBNull.Value;
+            case "RefundCheckUid":
+              return Row["RefundCheckUid"] == System.DBNull.Value;
             default:
               return false;
           }
@@ -125,9 +125,9 @@ namespace cyviRix.Prm.BusinessObject
         {
             return
             (
-                (this.Row[RefundPayerCredit.RefundPayerCreditReceiptProperty] != System.DBNull.Value) && 
-                (this.Row[RefundPayerCredit.RefundPayerCreditProviderProperty] != System.DBNull.Value) && 
-                (this.Row[RefundPayerCredit.RefundCheckUidProperty] != System.DBNull.Value) && 
+                (this.Row["RefundPayerCreditReceipt"] != System.DBNull.Value) && 
+                (this.Row["RefundPayerCreditProvider"] != System.DBNull.Value) && 
+                (this.Row["RefundCheckUid"] != System.DBNull.Value) && 
                 true
             );
         }
@@ -136,27 +136,27 @@ namespace cyviRix.Prm.BusinessObject
     {
         switch (propName)
         {
-          case RefundPayerCredit.RefundPayerCreditUidProperty:
+          case "RefundPayerCreditUid":
             return RefundPayerCreditUid;
-          case RefundPayerCredit.RefundPayerCreditReferenceNumberProperty:
-            if (Row[RefundPayerCredit.RefundPayerCreditReferenceNumberProperty] == System.DBNull.Value)
+          case "RefundPayerCreditReferenceNumber":
+            if (Row["RefundPayerCreditReferenceNumber"] == System.DBNull.Value)
               return null;
             else
               return RefundPayerCreditReferenceNumber;
-          case RefundPayerCredit.RefundPayerCreditReceiptProperty:
-            if (Row[RefundPayerCredit.RefundPayerCreditReceiptProperty] == System.DBNull.Value)
+          case "RefundPayerCreditReceipt":
+            if (Row["RefundPayerCreditReceipt"] == System.DBNull.Value)
               return null;
             else
               return RefundPayerCreditReceipt;
-          case RefundPayerCredit.RefundPayerCreditProviderProperty:
-            if (Row[RefundPayerCredit.RefundPayerCreditProviderProperty] == System.DBNull.Value)
+          case "RefundPayerCreditProvider":
+            if (Row["RefundPayerCreditProvider"] == System.DBNull.Value)
               return null;
             else
               return RefundPayerCreditProvider;
-          case RefundPayerCredit.RefundCheckUidProperty:
+          case "RefundCheckUid":
             // Returned directly, so a DBNull key is not turned into null here.
             return RefundCheckUid;
-          case RefundPayerCredit.RefundCheckProperty:
+          case "RefundCheck":
             // Gives the related RefundCheck object itself, or null when there is no key.
             return RefundCheck;
         }
@@ -166,15 +166,15 @@ namespace cyviRix.Prm.BusinessObject
     {
       switch (propName)
       {
-        case RefundPayerCredit.RefundPayerCreditUidProperty:
+        case "RefundPayerCreditUid":
           RefundPayerCreditUid = (Guid) Convert.ChangeType((value == null) ? Guid.Empty : value, typeof(System.Guid));
           break;
-        case RefundPayerCredit.RefundPayerCreditReferenceNumberProperty:
+        case "RefundPayerCreditReferenceNumber":
           if (value == null)
           {
             this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate()
             {
-              return Row[RefundPayerCredit.RefundPayerCreditReferenceNumberProperty] = DBNull.Value;
+              return Row["RefundPayerCreditReferenceNumber"] = DBNull.Value;
             });
           }
           else
@@ -182,12 +182,12 @@ namespace cyviRix.Prm.BusinessObject
             RefundPayerCreditReferenceNumber = (String) Convert.ChangeType(value, typeof(System.String));
           }
           break;
-        case RefundPayerCredit.RefundPayerCreditReceiptProperty:
+        case "RefundPayerCreditReceipt":
           if (value == null)
           {
             this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate()
             {
-              return Row[RefundPayerCredit.RefundPayerCreditReceiptProperty] = DBNull.Value;
+              return Row["RefundPayerCreditReceipt"] = DBNull.Value;
             });
           }
           else
@@ -195,12 +195,12 @@ namespace cyviRix.Prm.BusinessObject
             RefundPayerCreditReceipt = (Decimal) Convert.ChangeType(value, typeof(System.Decimal));
           }
           break;
-        case RefundPayerCredit.RefundPayerCreditProviderProperty:
+        case "RefundPayerCreditProvider":
           if (value == null)
           {
             this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate()
             {
-              return Row[RefundPayerCredit.RefundPayerCreditProviderProperty] = DBNull.Value;
+              return Row["RefundPayerCreditProvider"] = DBNull.Value;
             });
           }
           else
@@ -208,7 +208,7 @@ namespace cyviRix.Prm.BusinessObject
             RefundPayerCreditProvider = (String) Convert.ChangeType(value, typeof(System.String));
           }
           break;
-        case RefundPayerCredit.RefundCheckUidProperty:
+        case "RefundCheckUid":
           // A null foreign key is stored as Guid.Empty, not DBNull, so after this the RefundCheck
           // getter no longer returns null. It looks up Guid.Empty instead.
           RefundCheckUid = (Guid) Convert.ChangeType((value == null) ? Guid.Empty : value, typeof(System.Guid));

@@ -1,16 +1,9 @@
 using System;
 using System.Diagnostics.CodeAnalysis;
 using System.ComponentModel.Design;
-using Neo.Util;
 using Neo.Core;
-using Neo.Core.Out;
 using Neo.Framework;
-using Neo.Framework.Out;
 
-using cyviRix.Prm.Constants;
-using cyviRix.Prm.Events;
-using cyviRix.Prm.AppResources;
-using cyviRix.Prm.EvalAppResources;
 
 namespace cyviRix.Prm.BusinessObject 
 {

@@ -4,16 +4,9 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Diagnostics.CodeAnalysis;
-using cyviRix.Prm.Constants;
-using cyviRix.Prm.Events;
-using cyviRix.Prm.AppResources;
-using cyviRix.Prm.EvalAppResources;
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Util;
-using Neo.Core.Out;
 using Neo.Framework;
-using Neo.Framework.Out;
 
 namespace cyviRix.Prm.BusinessObject 
 {

@@ -9,8 +9,6 @@ using System.Collections.Generic;
 
 using Neo.Framework; // for EntityObject, EntityObjectList
 using Neo.Core; // for various interfaces, etc
-using Neo.Core.Data; // for IDataAccessObject
-using Neo.Core.Data.SqlClient; // for SqlDataAccessObject, SqlLargeData
 
 
 namespace cyviRix.Prm.BusinessObject
@@ -819,4 +817,14 @@ namespace cyviRix.Prm.BusinessObject
 		#endregion
 	}
 	#endregion
+}
+
+namespace cyviRix.Prm.BusinessObject
+{
+	public class RelAccountResponsiblePartyFinancialCenter : RelAccountResponsiblePartyFinancialCenterBase
+	{
+		protected internal RelAccountResponsiblePartyFinancialCenter(System.Data.DataRow aRow, Neo.Core.ObjectContext aContext) : base(aRow, aContext)
+		{
+		}
+	}
 }

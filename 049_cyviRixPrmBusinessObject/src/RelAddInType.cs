@@ -524,3 +524,13 @@ namespace cyviRix.Prm.BusinessObject
 	}
 	
 }
+
+namespace cyviRix.Prm.BusinessObject
+{
+	public class RelAddInType : RelAddInTypeBase
+	{
+		protected internal RelAddInType(System.Data.DataRow aRow, Neo.Core.ObjectContext aContext) : base(aRow, aContext)
+		{
+		}
+	}
+}

@@ -276,3 +276,13 @@ namespace cyviRix.Prm.BusinessObject
 
     #endregion
 }
+
+namespace cyviRix.Prm.BusinessObject
+{
+	public class RelAlternateAccountPeriod : RelAlternateAccountPeriodBase
+	{
+		protected internal RelAlternateAccountPeriod(System.Data.DataRow aRow, Neo.Core.ObjectContext aContext) : base(aRow, aContext)
+		{
+		}
+	}
+}

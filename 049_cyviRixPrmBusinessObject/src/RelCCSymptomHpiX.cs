@@ -9,10 +9,7 @@ using System.Reflection;
 using System.Diagnostics.CodeAnalysis;
 
 using Neo.Framework;
-using Neo.Framework.Validation;
 using Neo.Core;
-using Neo.Core.Filter;
-using Neo.Core.Labeling;
 using Neo.Core.Util;
 
 namespace cyviRix.Prm.BusinessObject

@@ -7,7 +7,6 @@ using Neo.Core;
 using Neo.Core.Util;
 using System.Linq;
 using System.Linq.Expressions;
-using NeoLinqExtension;
 
 namespace cyviRix.Prm.BusinessObject
 {
@@ -23,7 +22,7 @@ namespace cyviRix.Prm.BusinessObject
 	       {
 		       // The defaults are written under the table's write lock so concurrent readers of
 		       // the same table never see a half-initialised row.
-		       EntityObjectLock.PerformUsingWriteLock(emap.TableName, () =>
+		       Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () =>
 		       {
 					if ( Row["RelCDSCatalogClinicCenterUid"] == DBNull.Value ) {
 						Row["RelCDSCatalogClinicCenterUid"] = System.Guid.NewGuid();
@@ -146,7 +145,7 @@ namespace cyviRix.Prm.BusinessObject
 			get {
 				// Only the key read is under the read lock; the related object is loaded outside
 				// it.
-				Object foreignKey = EntityObjectLock.PerformUsingReadLock(emap.TableName, () => Row["CDSCatalogUid"]);
+				Object foreignKey = Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => Row["CDSCatalogUid"]);
 				// A DBNull key yields null rather than a lookup.
 				return (cyviRix.Prm.BusinessObject.CDSCatalog) (foreignKey == DBNull.Value ? null : GetRelatedObject("CDSCatalog", foreignKey));	
 			}			
@@ -161,7 +160,7 @@ namespace cyviRix.Prm.BusinessObject
 		public virtual cyviRix.Prm.BusinessObject.CDSCatalog CDSCatalogPreferred
 		{
 			get {
-				return EntityObjectLock.PerformUsingReadLock<CDSCatalog>(emap.TableName, () => 
+				return Context.EntityObjectLock.PerformUsingReadLock<CDSCatalog>(emap.TableName, () => 
 				{
 					Object foreignKey = Row["CDSCatalogUid"];
 					// Unlike CDSCatalog, this loads with the Preferred load rule and performs the
@@ -180,7 +179,7 @@ namespace cyviRix.Prm.BusinessObject
 		public virtual cyviRix.Prm.BusinessObject.ListClinicCenter ClinicCenter
 		{
 			get {
-				Object foreignKey = EntityObjectLock.PerformUsingReadLock(emap.TableName, () => Row["ClinicCenterUid"]);
+				Object foreignKey = Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => Row["ClinicCenterUid"]);
 				// The relation is looked up as "ListClinicCenter", not as "ClinicCenter", which is
 				// the name registered in the constructor.
 				return (cyviRix.Prm.BusinessObject.ListClinicCenter) (foreignKey == DBNull.Value ? null : GetRelatedObject("ListClinicCenter", foreignKey));	
@@ -196,7 +195,7 @@ namespace cyviRix.Prm.BusinessObject
 		public virtual cyviRix.Prm.BusinessObject.ListClinicCenter ClinicCenterPreferred
 		{
 			get {
-				return EntityObjectLock.PerformUsingReadLock<ListClinicCenter>(emap.TableName, () => 
+				return Context.EntityObjectLock.PerformUsingReadLock<ListClinicCenter>(emap.TableName, () => 
 				{
 					Object foreignKey = Row["ClinicCenterUid"];
 					return (cyviRix.Prm.BusinessObject.ListClinicCenter) (foreignKey == DBNull.Value ? null : this.Context.GetObjectFromTable<ListClinicCenter>(foreignKey, ObjectContext.LoadRules.Preferred));
@@ -212,7 +211,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// Is the column with propName a bit DBNull.
 		/// </summary>
 		public override bool IsDBNullValue(string propName) {
-			return EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
+			return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
 			{
 				// Unknown property names report false rather than throwing.
 				return propName == "RelCDSCatalogClinicCenterUid" ? Row["RelCDSCatalogClinicCenterUid"] == DBNull.Value : propName == "CDSCatalogUid" ? Row["CDSCatalogUid"] == DBNull.Value : propName == "ClinicCenterUid" ? Row["ClinicCenterUid"] == DBNull.Value : propName == "Inactive" ? Row["Inactive"] == DBNull.Value : propName == "LastModifiedByUid" ? Row["LastModifiedByUid"] == DBNull.Value : propName == "LastModifiedDate" ? Row["LastModifiedDate"] == DBNull.Value : false; 
@@ -253,7 +252,7 @@ namespace cyviRix.Prm.BusinessObject
 				// storing false.
 				if(value == null)
 				{
-					EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, delegate() { return Row["Inactive"] = DBNull.Value; });
+					Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, delegate() { return Row["Inactive"] = DBNull.Value; });
 					return;
 				}
 
@@ -265,7 +264,7 @@ namespace cyviRix.Prm.BusinessObject
 			{ 
 				if(value == null)
 				{
-					EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, delegate() { return Row["LastModifiedDate"] = DBNull.Value; });
+					Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, delegate() { return Row["LastModifiedDate"] = DBNull.Value; });
 					return;
 				}
 

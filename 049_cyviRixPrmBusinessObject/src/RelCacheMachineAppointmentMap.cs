@@ -8,8 +8,6 @@ using System.Data;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Framework.Extensions;
-using Neo.Framework.DataAccessLayer;
 
 namespace cyviRix.Prm.BusinessObject
 {

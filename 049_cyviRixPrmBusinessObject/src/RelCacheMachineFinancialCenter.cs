@@ -6,7 +6,6 @@ using System.Data;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Framework.Extensions;
 
 namespace cyviRix.Prm.BusinessObject
 {
@@ -383,4 +382,14 @@ namespace cyviRix.Prm.BusinessObject
           return (IEntityObjectList<RelCacheMachineFinancialCenter>)base.FindWithLimit(limit, q);
     }
   }
+}
+
+namespace cyviRix.Prm.BusinessObject
+{
+	public class RelCacheMachineFinancialCenter : RelCacheMachineFinancialCenterBase
+	{
+		protected internal RelCacheMachineFinancialCenter(System.Data.DataRow aRow, Neo.Core.ObjectContext aContext) : base(aRow, aContext)
+		{
+		}
+	}
 }

@@ -8,7 +8,6 @@ using System.Runtime.InteropServices;
 using log4net;
 
 using Neo.Core;
-using Neo.Core.ObjectMapping;
 using Neo.Core.Util;
 using Neo.Framework;
 

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 
 using Neo.Core;
-using Neo.Core.ObjectMapping;
 using Neo.Core.Util;
 using Neo.Framework;
 

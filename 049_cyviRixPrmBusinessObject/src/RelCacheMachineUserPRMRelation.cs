@@ -1,7 +1,6 @@
 using System.Data;
 using System.Collections;
 using Neo.Core;
-using Neo.Core.ObjectMapping;
 using Neo.Core.Util;
 using Neo.Framework;
 

@@ -2,7 +2,6 @@ namespace cyviRix.Prm.BusinessObject
 {
 	using System;
 	using System.Data;
-	using cyviRix.Prm.Common;
 	using Neo.Core;
 	using Neo.Framework;
 

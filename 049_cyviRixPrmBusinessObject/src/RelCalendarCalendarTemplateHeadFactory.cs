@@ -1,7 +1,6 @@
 namespace cyviRix.Prm.BusinessObject
 {
 	using System;
-	using cyviRix.Prm.Common;
 	using Neo.Core;
 	using Neo.Framework;
 

@@ -3,7 +3,6 @@ namespace cyviRix.Prm.BusinessObject
 	using System;
 	using System.Collections;
 	using System.Data;
-	using cyviRix.Prm.Common;
 	using Neo.Core;
 	using Neo.Framework;
 

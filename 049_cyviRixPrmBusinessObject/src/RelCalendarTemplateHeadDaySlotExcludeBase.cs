@@ -4,7 +4,6 @@ using System.Reflection;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using cyviRix.Prm.Helper;
 
 namespace cyviRix.Prm.BusinessObject
 {

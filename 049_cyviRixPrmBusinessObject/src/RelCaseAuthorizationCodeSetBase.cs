@@ -177,7 +177,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// This returns null only when the column holds DBNull. Otherwise it goes through
 				// Units, so both views stay consistent.
-				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
+				return Context.EntityObjectLock.PerformUsingReadLock<Nullable<int>>(emap.TableName, () => {
 					object v;
 					v = Row["Units"];
 					if (v == DBNull.Value) return null;
@@ -250,7 +250,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
+				return Context.EntityObjectLock.PerformUsingReadLock<Nullable<int>>(emap.TableName, () => {
 					object v;
 					v = Row["DoNotDecrement"];
 					if (v == DBNull.Value) return null;

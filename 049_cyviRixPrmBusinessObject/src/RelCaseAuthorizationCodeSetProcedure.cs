@@ -2,7 +2,6 @@ using Neo.Core;
 using System.Data;
 using iCPCommonLib.GenLib;
 
-using cyviRixGlobalLib = iCPCommonLib.GenLib.GlobalLib;
 
 using System.Windows.Forms;
 using Opm;

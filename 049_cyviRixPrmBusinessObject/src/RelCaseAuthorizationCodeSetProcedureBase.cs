@@ -41,7 +41,7 @@ namespace cyviRix.Prm.BusinessObject
 			}
 			set
 			{
-				SetRowValue<System.Guid>("RelCaseAuthorizationCodeSetProcedureUid", value, isReadOnlyPrimaryKey:true);
+				SetRowValue<System.Guid>("RelCaseAuthorizationCodeSetProcedureUid", value, true);
 			}
 		}
 		
@@ -54,7 +54,7 @@ namespace cyviRix.Prm.BusinessObject
 			}
 			set
 			{
-				SetRowValue<System.Guid>("CaseAuthorizationCodeSetUid", value, isReadOnlyPrimaryKey:true);
+				SetRowValue<System.Guid>("CaseAuthorizationCodeSetUid", value, true);
 			}
 		}
 		
@@ -67,7 +67,7 @@ namespace cyviRix.Prm.BusinessObject
 			}
 			set
 			{
-				SetRowValue<System.Guid>("ProcedureUid", value, isReadOnlyPrimaryKey:true);
+				SetRowValue<System.Guid>("ProcedureUid", value, true);
 			}
 		}
 		
@@ -89,7 +89,7 @@ namespace cyviRix.Prm.BusinessObject
 				DateTime time = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 				// Values are stored as UTC; MinValue passes through unchanged for the same reason
 				// as in the getter.
-				SetRowValue<System.DateTime>("LastModifiedDate", (time == DateTime.MinValue) ? time : time.ToUniversalTime(), isReadOnlyPrimaryKey:true);
+				SetRowValue<System.DateTime>("LastModifiedDate", (time == DateTime.MinValue) ? time : time.ToUniversalTime(), true);
 			}
 		}
 
@@ -101,7 +101,7 @@ namespace cyviRix.Prm.BusinessObject
 			}
 			set
 			{
-				SetRowValue<System.Guid>("LastModifiedByUid", value, isReadOnlyPrimaryKey:false);
+				SetRowValue<System.Guid>("LastModifiedByUid", value, false);
 			}
 		}
 

@@ -6,7 +6,6 @@ using System.Data;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Framework.Attributes;
 
 
 namespace cyviRix.Prm.BusinessObject

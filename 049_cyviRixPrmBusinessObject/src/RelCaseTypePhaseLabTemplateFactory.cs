@@ -1,7 +1,6 @@
 using System;
 using Neo.Core;
 using Neo.Framework;
-using Neo.Framework.Util;
 
 namespace cyviRix.Prm.BusinessObject
 {

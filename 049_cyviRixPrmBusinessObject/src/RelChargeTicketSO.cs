@@ -5,7 +5,6 @@ namespace cyviRix.Prm.BusinessObject
     using Neo.Core;
 
     using cyviRix.Prm.BusinessObject.Interfaces;
-    using cyviRix.Prm.BusinessObject.NonEntityObjects.CPOE.Search_Order;
     using cyviRix.Prm.BusinessObject.NonEntityObjects.Rx;
 
 

@@ -4,9 +4,7 @@ using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Data;
 using Neo.Core;
-using Neo.Core.Query;
 using Neo.Core.Util;
-using Neo.Core.Validation;
 using Neo.Framework;
 using System.Diagnostics.CodeAnalysis;
 

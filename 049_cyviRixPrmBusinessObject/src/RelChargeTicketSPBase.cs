@@ -3,9 +3,6 @@ using System.Data;
 
 using Neo.Core;
 using Neo.Framework;
-using Neo.BusinessObject;
-using Neo.Core.Validation;
-using Neo.Core.Query;
 using Neo.Core.Util;
 
 using System.Diagnostics.CodeAnalysis;

@@ -7,10 +7,6 @@ using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
 using System.Collections.Specialized;
-using Neo.Core.Collections;
-using Neo.Utility.Xml;
-using Neo.Framework.Exceptions;
-using Neo.Core.Logging;
 using System.Collections.Generic;
 
 namespace cyviRix.Prm.BusinessObject {

@@ -4,7 +4,6 @@ using System.Collections;
 using System.Collections.Specialized;
 using System.Collections.Generic;
 using Neo.Framework;
-using Neo.Framework.Util;
 using Neo.Core;
 using Neo.Core.Util;
 using System.Diagnostics.CodeAnalysis;

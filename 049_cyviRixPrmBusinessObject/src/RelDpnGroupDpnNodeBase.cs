@@ -74,7 +74,7 @@ namespace cyviRix.Prm.BusinessObject {
                 return GetRowValue<Guid>("RelDpnGroupDpnNodeUid", false);
             }
 			set {
-			    SetRowValue<Guid>("RelDpnGroupDpnNodeUid", value, notifyChanged: true);
+			    SetRowValue<Guid>("RelDpnGroupDpnNodeUid", value, true);
 			}
         }
 
@@ -88,7 +88,7 @@ namespace cyviRix.Prm.BusinessObject {
 			set {
 			    // Change notification is off for this column. The same applies to the AgeGroup,
 			    // Gender, Snomed and LastModifiedBy columns.
-			    SetRowValue<Guid>("ParentRelDpnGroupDpnNodeUid", value, notifyChanged: false);
+			    SetRowValue<Guid>("ParentRelDpnGroupDpnNodeUid", value, false);
 			}
         }
 
@@ -100,7 +100,7 @@ namespace cyviRix.Prm.BusinessObject {
                 return GetRowValue<Guid>("DpnGroupUid", false);
             }
 			set {
-			    SetRowValue<Guid>("DpnGroupUid", value, notifyChanged: true);
+			    SetRowValue<Guid>("DpnGroupUid", value, true);
 			}
         }
 
@@ -112,7 +112,7 @@ namespace cyviRix.Prm.BusinessObject {
                 return GetRowValue<Guid>("DpnNodeUid", false);
             }
 			set {
-			    SetRowValue<Guid>("DpnNodeUid", value, notifyChanged: true);
+			    SetRowValue<Guid>("DpnNodeUid", value, true);
 			}
         }
 
@@ -124,7 +124,7 @@ namespace cyviRix.Prm.BusinessObject {
                 return GetRowValue<int>("NodeLevel");
             }
 			set {
-			    SetRowValue<int>("NodeLevel", value, notifyChanged: true);
+			    SetRowValue<int>("NodeLevel", value, true);
 			}
         }
 
@@ -136,7 +136,7 @@ namespace cyviRix.Prm.BusinessObject {
                 return GetRowValue<bool>("IsNodeLeaf");
             }
 			set {
-			    SetRowValue<bool>("IsNodeLeaf", value, notifyChanged: true);
+			    SetRowValue<bool>("IsNodeLeaf", value, true);
 			}
         }
 
@@ -148,7 +148,7 @@ namespace cyviRix.Prm.BusinessObject {
                 return GetRowValue<int>("DisplayOrder");
             }
 			set {
-			    SetRowValue<int>("DisplayOrder", value, notifyChanged: true);
+			    SetRowValue<int>("DisplayOrder", value, true);
 			}
         }
 
@@ -160,7 +160,7 @@ namespace cyviRix.Prm.BusinessObject {
                 return GetRowValue<Guid>("AgeGroupUid", false);
             }
 			set {
-			    SetRowValue<Guid>("AgeGroupUid", value, notifyChanged: false);
+			    SetRowValue<Guid>("AgeGroupUid", value, false);
 			}
         }
 
@@ -172,7 +172,7 @@ namespace cyviRix.Prm.BusinessObject {
                 return GetRowValue<Guid>("GenderUid", false);
             }
 			set {
-			    SetRowValue<Guid>("GenderUid", value, notifyChanged: false);
+			    SetRowValue<Guid>("GenderUid", value, false);
 			}
         }
 
@@ -184,7 +184,7 @@ namespace cyviRix.Prm.BusinessObject {
                 return GetRowValue<bool>("PreSelected");
             }
 			set {
-			    SetRowValue<bool>("PreSelected", value, notifyChanged: true);
+			    SetRowValue<bool>("PreSelected", value, true);
 			}
         }
 
@@ -196,7 +196,7 @@ namespace cyviRix.Prm.BusinessObject {
                 return GetRowValue<bool>("DefaultFlag");
             }
 			set {
-			    SetRowValue<bool>("DefaultFlag", value, notifyChanged: true);
+			    SetRowValue<bool>("DefaultFlag", value, true);
 			}
         }
 
@@ -208,7 +208,7 @@ namespace cyviRix.Prm.BusinessObject {
                 return GetRowValue<Guid>("SnomedDescriptionUid", false);
             }
 			set {
-			    SetRowValue<Guid>("SnomedDescriptionUid", value, notifyChanged: false);
+			    SetRowValue<Guid>("SnomedDescriptionUid", value, false);
 			}
         }
 
@@ -220,7 +220,7 @@ namespace cyviRix.Prm.BusinessObject {
                 return GetRowValue<string>("SnomedConceptID", false);
             }
 			set {
-			    SetRowValue<string>("SnomedConceptID", value, notifyChanged: false);
+			    SetRowValue<string>("SnomedConceptID", value, false);
 			}
         }
 
@@ -232,7 +232,7 @@ namespace cyviRix.Prm.BusinessObject {
                 return GetRowValue<short>("UserDefined");
             }
 			set {
-			    SetRowValue<short>("UserDefined", value, notifyChanged: true);
+			    SetRowValue<short>("UserDefined", value, true);
 			}
         }
 		/// <summary>
@@ -309,7 +309,7 @@ namespace cyviRix.Prm.BusinessObject {
                 return GetRowValue<Guid>("LastModifiedByUid", false);
             }
 			set {
-			    SetRowValue<Guid>("LastModifiedByUid", value, notifyChanged: false);
+			    SetRowValue<Guid>("LastModifiedByUid", value, false);
 			}
         }
 
@@ -330,7 +330,7 @@ namespace cyviRix.Prm.BusinessObject {
 				DateTime dt = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 			    // The value is stored as UTC. DateTime.MinValue is stored as is, so it is never
 			    // shifted by a time zone offset.
-			    SetRowValue<DateTime>("LastModifiedDate", dt == DateTime.MinValue ? dt : dt.ToUniversalTime(), notifyChanged: true);
+			    SetRowValue<DateTime>("LastModifiedDate", dt == DateTime.MinValue ? dt : dt.ToUniversalTime(), true);
 			}
         }
 
@@ -342,7 +342,7 @@ namespace cyviRix.Prm.BusinessObject {
                 return GetRowValue<bool>("IsMultiSelect");
             }
 			set {
-			    SetRowValue<bool>("IsMultiSelect", value, notifyChanged: true);
+			    SetRowValue<bool>("IsMultiSelect", value, true);
 			}
         }
 
@@ -354,7 +354,7 @@ namespace cyviRix.Prm.BusinessObject {
                 return GetRowValue<bool>("RequiredFlag");
             }
 			set {
-			    SetRowValue<bool>("RequiredFlag", value, notifyChanged: true);
+			    SetRowValue<bool>("RequiredFlag", value, true);
 			}
         }
 

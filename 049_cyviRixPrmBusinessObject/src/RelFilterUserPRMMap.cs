@@ -7,7 +7,6 @@ using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Core.Services;
 using Neo.Framework;
 
 

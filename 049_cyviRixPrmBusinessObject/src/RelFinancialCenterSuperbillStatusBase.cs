@@ -3,7 +3,6 @@ using System.Data;
 using System.Diagnostics.CodeAnalysis;
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Core.Services;
 using Neo.Framework;
 
 namespace cyviRix.Prm.BusinessObject

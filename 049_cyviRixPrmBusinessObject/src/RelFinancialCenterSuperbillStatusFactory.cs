@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics.CodeAnalysis;
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Core.Services;
 using Neo.Framework;
 
 namespace cyviRix.Prm.BusinessObject

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Specialized;
 using System.Data;
 using Neo.Core;
-using Neo.Core.Extensions;
 using Neo.Core.Util;
 using Neo.Framework;
 

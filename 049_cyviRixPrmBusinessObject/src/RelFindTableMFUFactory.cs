@@ -1,6 +1,5 @@
 using System;
 using Neo.Core;
-using Neo.Core.Extensions;
 using Neo.Core.Util;
 using Neo.Framework;
 

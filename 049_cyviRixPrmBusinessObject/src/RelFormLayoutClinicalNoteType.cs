@@ -3,7 +3,6 @@ using Neo.Core;
 using System.Data;
 using System.Xml;
 using System.Windows.Forms;
-using Neo.Framework.Utility;
 using cyviRix.Framework;
 using cyviRix.Framework.Xml;
 

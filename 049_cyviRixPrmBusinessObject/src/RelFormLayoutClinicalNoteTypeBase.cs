@@ -59,8 +59,8 @@ namespace cyviRix.Prm.BusinessObject
 		#region RelFormLayoutClinicalNoteTypeUid
 		public virtual System.Guid RelFormLayoutClinicalNoteTypeUid
 		{
-			get { return GetRowValue<System.Guid>("RelFormLayoutClinicalNoteTypeUid", throwException:false);   }
-			set { SetRowValue<System.Guid>("RelFormLayoutClinicalNoteTypeUid", value, throwException:true);}
+			get { return GetRowValue<System.Guid>("RelFormLayoutClinicalNoteTypeUid", false);   }
+			set { SetRowValue<System.Guid>("RelFormLayoutClinicalNoteTypeUid", value, true);}
 		}
 		#endregion
 
@@ -68,8 +68,8 @@ namespace cyviRix.Prm.BusinessObject
 		#region FormLayoutUid
 		public virtual System.Guid FormLayoutUid
 		{
-			get { return GetRowValue<System.Guid>("FormLayoutUid", throwException:false);   }
-			set { SetRowValue<System.Guid>("FormLayoutUid", value, throwException:true);}
+			get { return GetRowValue<System.Guid>("FormLayoutUid", false);   }
+			set { SetRowValue<System.Guid>("FormLayoutUid", value, true);}
 		}
 		#endregion
 
@@ -77,8 +77,8 @@ namespace cyviRix.Prm.BusinessObject
 		#region ClinicalNoteTypeUid
 		public virtual System.Guid ClinicalNoteTypeUid
 		{
-			get { return GetRowValue<System.Guid>("ClinicalNoteTypeUid", throwException:false);   }
-			set { SetRowValue<System.Guid>("ClinicalNoteTypeUid", value, throwException:true);}
+			get { return GetRowValue<System.Guid>("ClinicalNoteTypeUid", false);   }
+			set { SetRowValue<System.Guid>("ClinicalNoteTypeUid", value, true);}
 		}
 		#endregion
 
@@ -88,8 +88,8 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			// Caption, DisplayOrder and IsSlider throw on a bad read and the Guid columns do not;
 			// these three are also required by IsComplete.
-			get { return GetRowValue<System.String>("Caption", throwException:true);   }
-			set { SetRowValue<System.String>("Caption", value, throwException:true);}
+			get { return GetRowValue<System.String>("Caption", true);   }
+			set { SetRowValue<System.String>("Caption", value, true);}
 		}
 		#endregion
 
@@ -97,8 +97,8 @@ namespace cyviRix.Prm.BusinessObject
 		#region DataTag
 		public virtual System.String DataTag
 		{
-			get { return GetRowValue<System.String>("DataTag", throwException:false);   }
-			set { SetRowValue<System.String>("DataTag", value, throwException:false);}
+			get { return GetRowValue<System.String>("DataTag", false);   }
+			set { SetRowValue<System.String>("DataTag", value, false);}
 		}
 		#endregion
 
@@ -106,8 +106,8 @@ namespace cyviRix.Prm.BusinessObject
 		#region DisplayOrder
 		public virtual System.Int16 DisplayOrder
 		{
-			get { return GetRowValue<System.Int16>("DisplayOrder", throwException:true);   }
-			set { SetRowValue<System.Int16>("DisplayOrder", value, throwException:true);}
+			get { return GetRowValue<System.Int16>("DisplayOrder", true);   }
+			set { SetRowValue<System.Int16>("DisplayOrder", value, true);}
 		}
 		#endregion
 
@@ -115,8 +115,8 @@ namespace cyviRix.Prm.BusinessObject
 		#region IsSlider
 		public virtual System.Boolean IsSlider
 		{
-			get { return GetRowValue<System.Boolean>("IsSlider", throwException:true);   }
-			set { SetRowValue<System.Boolean>("IsSlider", value, throwException:true);}
+			get { return GetRowValue<System.Boolean>("IsSlider", true);   }
+			set { SetRowValue<System.Boolean>("IsSlider", value, true);}
 		}
 		#endregion
 
@@ -124,8 +124,8 @@ namespace cyviRix.Prm.BusinessObject
 		#region UserDefined
 		public virtual System.Int16 UserDefined
 		{
-			get { return GetRowValue<System.Int16>("UserDefined", throwException:false);   }
-			set { SetRowValue<System.Int16>("UserDefined", value, throwException:false);}
+			get { return GetRowValue<System.Int16>("UserDefined", false);   }
+			set { SetRowValue<System.Int16>("UserDefined", value, false);}
 		}
 		#region UserDefinedNull
 		/// <summary>
@@ -164,8 +164,8 @@ namespace cyviRix.Prm.BusinessObject
 		#region LastModifiedByUid
 		public virtual System.Guid LastModifiedByUid
 		{
-			get { return GetRowValue<System.Guid>("LastModifiedByUid", throwException:false);   }
-			set { SetRowValue<System.Guid>("LastModifiedByUid", value, throwException:false);}
+			get { return GetRowValue<System.Guid>("LastModifiedByUid", false);   }
+			set { SetRowValue<System.Guid>("LastModifiedByUid", value, false);}
 		}
 		#endregion
 
@@ -177,7 +177,7 @@ namespace cyviRix.Prm.BusinessObject
 			{ 
 				// DateTime.MinValue is passed through unchanged on both get and set, so "no date"
 				// is never shifted by the time-zone offset.
-				DateTime dtval = GetRowValue<DateTime>("LastModifiedDate", throwException:true); 
+				DateTime dtval = GetRowValue<DateTime>("LastModifiedDate", true); 
 				if (dtval != DateTime.MinValue)
 				{
 					// Read as UTC and returned as local time; for example 14:00 UTC becomes 09:00
@@ -189,7 +189,7 @@ namespace cyviRix.Prm.BusinessObject
 			set 
 			{   
 				DateTime dtval = (DateTime)Convert.ChangeType(value, typeof(DateTime));
-				SetRowValue<System.DateTime>("LastModifiedDate",  ( dtval == DateTime.MinValue ? dtval: dtval.ToUniversalTime()), throwException:true); 
+				SetRowValue<System.DateTime>("LastModifiedDate",  ( dtval == DateTime.MinValue ? dtval: dtval.ToUniversalTime()), true); 
 			}
 		}
 		#endregion
@@ -198,8 +198,8 @@ namespace cyviRix.Prm.BusinessObject
 		#region Abbreviation
 		public virtual System.String Abbreviation
 		{
-			get { return GetRowValue<System.String>("Abbreviation", throwException:false);   }
-			set { SetRowValue<System.String>("Abbreviation", value, throwException:false);}
+			get { return GetRowValue<System.String>("Abbreviation", false);   }
+			set { SetRowValue<System.String>("Abbreviation", value, false);}
 		}
 		#endregion
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using Neo.ApplicationFramework;
 using System.Data;
 using Neo.Core;
 using Neo.Core.Util;

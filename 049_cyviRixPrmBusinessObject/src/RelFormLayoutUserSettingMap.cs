@@ -11,8 +11,6 @@ using System.Collections.Generic;
 using System.Collections.Specialized;
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Core.Xml;
-using Neo.Core.Factory;
 
 using Neo.Framework;
 using RelFormLayoutUserSettingObject = cyviRix.Prm.BusinessObject.RelFormLayoutUserSetting;

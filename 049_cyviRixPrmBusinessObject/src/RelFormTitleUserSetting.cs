@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Neo.Core;
 using System.Data;
 using System.Windows.Forms;
-using Neo.Framework.Utility;
 using cyviRix.Framework;
 using System.Xml.Linq;
 

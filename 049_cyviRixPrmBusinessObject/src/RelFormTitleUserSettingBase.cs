@@ -6,7 +6,6 @@
 using System;
 using System.Data;
 using Neo.Core;
-using Neo.Core.Factory;
 using Neo.Framework;
 using RelFormTitleUserSettingSchema=cyviRix.Prm.BusinessObject.RelFormTitleUserSettingMap;
 

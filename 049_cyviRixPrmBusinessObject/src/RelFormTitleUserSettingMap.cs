@@ -5,7 +5,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Data;
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Core.Data;
 using Neo.Framework;
 using System.Collections.Generic;
 namespace cyviRix.Prm.BusinessObject

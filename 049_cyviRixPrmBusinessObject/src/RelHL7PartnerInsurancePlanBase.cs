@@ -13,7 +13,6 @@
 using System;
 using System.Data;
 using Neo.Core;
-using Neo.Core.Nsi;
 using Neo.Core.Util;
 using Neo.Framework;
 using System.Diagnostics.CodeAnalysis;

@@ -15,7 +15,6 @@ using System.Collections;
 using System.Data;
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Core.Nsi;
 using Neo.Framework;
 using System.Diagnostics.CodeAnalysis;
 

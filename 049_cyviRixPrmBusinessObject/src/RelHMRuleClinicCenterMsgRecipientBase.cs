@@ -4,8 +4,6 @@ using System.Diagnostics.CodeAnalysis;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Framework.Export;
-using Neo.Framework.Log;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -11,8 +11,6 @@ namespace cyviRix.Prm.BusinessObject
 	using Neo.Core;
 	using Neo.Core.Util;
 	using Neo.Framework;
-	using Neo.Framework.Util;
-	using Neo.Framework.XmlDiff;
 
 
 	#endregion
@@ -31,7 +29,7 @@ namespace cyviRix.Prm.BusinessObject
 			// never see a half-filled row.
 			if(IsCreated)
 			{
-				EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName,
+				EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName,
                             () => 
             				{                            
             					if(Row["HMRuleClinicCenterProviderOptOutUid"] == DBNull.Value)
@@ -107,7 +105,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// The key is read under the read lock; a DBNull key yields null rather than a
 				// lookup.
-				object keyValue = EntityObjectLock.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { return Row["ProviderUid"];});
+				object keyValue = EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { return Row["ProviderUid"];});
 				
 				if(keyValue != DBNull.Value)
 				{
@@ -123,7 +121,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// The Preferred variants fetch straight from the context's table inside the lock
 				// instead of going through the registered relation.
-				return EntityObjectLock.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => 
+				return EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => 
 													{ object keyValue = Row["ProviderUid"]; 					
 													  return keyValue != DBNull.Value ? Context.GetObjectFromTable<Provider>(keyValue) : null; });
   			}
@@ -133,7 +131,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				object keyValue = EntityObjectLock.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { return Row["HMRuleClinicCenterUid"];});
+				object keyValue = EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => { return Row["HMRuleClinicCenterUid"];});
 				
 				if(keyValue != DBNull.Value)
 				{
@@ -149,7 +147,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return EntityObjectLock.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => 
+				return EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => 
 													{ object keyValue = Row["HMRuleClinicCenterUid"]; 					
 													  return keyValue != DBNull.Value ? Context.GetObjectFromTable<RelHMRuleClinicCenter>(keyValue) : null; });
   			}
@@ -162,7 +160,7 @@ namespace cyviRix.Prm.BusinessObject
 		public override bool IsDBNullValue(string propName)
 		{
 		    // Unknown property names report false rather than throwing.
-		    return EntityObjectLock.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => 
+		    return EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () => 
 			{
 				switch( propName )
 				{
@@ -231,7 +229,7 @@ namespace cyviRix.Prm.BusinessObject
 					{
 						// Null clears the date to DBNull directly under the write lock, bypassing
 						// the property setter.
-						EntityObjectLock.PerformUsingWriteLock( Context.EntityObjectLock, emap.TableName, () => {return Row["LastModifiedDate"] = DBNull.Value;});
+						EntityObjectLockExtension.PerformUsingWriteLock( Context.EntityObjectLock, emap.TableName, () => {return Row["LastModifiedDate"] = DBNull.Value;});
 					}
 					else
 					{

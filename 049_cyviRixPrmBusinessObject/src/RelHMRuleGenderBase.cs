@@ -7,9 +7,7 @@ using System.Data;
 using System.Diagnostics.CodeAnalysis;
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Core.XmlUtil;
 using Neo.Framework;
-using Neo.Framework.XmlUtil;
 
 
 namespace cyviRix.Prm.BusinessObject

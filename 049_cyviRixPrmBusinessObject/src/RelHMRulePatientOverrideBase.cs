@@ -6,8 +6,6 @@ namespace cyviRix.Prm.BusinessObject
 	using System.Runtime;
 	using Neo.Core;
 	using Neo.Framework;
-	using Neo.Framework.Permissions;
-	using WorkFlow = Neo.Framework.WorkFlow;
 
 	/// <summary>
     /// Class for managing business object RelHMRulePatientOverride

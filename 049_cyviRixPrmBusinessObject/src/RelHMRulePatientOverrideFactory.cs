@@ -5,8 +5,6 @@ namespace cyviRix.Prm.BusinessObject
 	using System.Runtime;
 	using Neo.Core;
 	using Neo.Framework;
-	using Neo.Framework.Permissions;
-	using WorkFlow = Neo.Framework.WorkFlow;
 
 	/// <summary>
     /// Factory class for managing insert/update/deletes of RelHMRulePatientOverride

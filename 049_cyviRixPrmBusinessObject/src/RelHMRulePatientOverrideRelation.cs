@@ -7,8 +7,6 @@ namespace cyviRix.Prm.BusinessObject
 	using System.Runtime;
 	using Neo.Core;
 	using Neo.Framework;
-	using Neo.Framework.Permissions;
-	using WorkFlow = Neo.Framework.WorkFlow;
 
 	/// <summary>
     /// This class manages a one to many relationship.

@@ -6,8 +6,6 @@ using System.Collections.Specialized;
 using System.Data.Common;
 using System.Diagnostics.CodeAnalysis;
 using Neo.Core;
-using Neo.Core.Persistence;
-using Neo.Core.Persistence.Common;
 using Neo.Core.Util;
 using Neo.Framework;
 

@@ -8,8 +8,6 @@ using System.Xml.Serialization;
 
 using Neo.Core;
 using Neo.Framework;
-using Neo.Framework.Component.BusinessRule;
-using Neo.Framework.Util;
 using Neo.Core.Util;
 
 namespace cyviRix.Prm.BusinessObject

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using Neo.Core;
 using Neo.Framework;
 using Neo.Core.Util;
-using Neo.Core.Util.Text;
 
 namespace cyviRix.Prm.BusinessObject 
 {        

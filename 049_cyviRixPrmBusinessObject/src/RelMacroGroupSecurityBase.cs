@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Core.Query;
 using Neo.Framework;
 
 namespace cyviRix.Prm.BusinessObject

@@ -2,8 +2,7 @@ using System;using System.Collections.Generic;using System.Data;using System.Xml
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Framework.Util;
-using Neo.Stub;using System.Drawing;using System.Text.RegularExpressions;
+using System.Drawing;using System.Text.RegularExpressions;
 using QRCoder;using System.IO;
 
 

@@ -4,11 +4,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Xml.Serialization;
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.ApplicationFramework;
-using Neo.ApplicationFramework.Interfaces;
-using Neo.ApplicationFramework.Common;
-using Neo.ApplicationFramework.Generic;
-using Neo.ApplicationFramework.Attributes;
 using Neo.Framework;
 using cyviRix.Prm.BusinessObject;
 

@@ -2,12 +2,6 @@ using System;
 using System.Diagnostics.CodeAnalysis;
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Core.Util.JoinObjects;
-using Neo.ApplicationFramework;
-using Neo.ApplicationFramework.Interfaces;
-using Neo.ApplicationFramework.Common;
-using Neo.ApplicationFramework.Generic;
-using Neo.ApplicationFramework.Attributes;
 using Neo.Framework;
 using cyviRix.Prm.BusinessObject;
  

@@ -6,9 +6,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Collections.Specialized;
 using Neo.Core.Util;
 using Neo.Core;
-using Neo.ApplicationFramework.Interfaces;
-using Neo.ApplicationFramework.Generic;
-using Neo.ApplicationFramework.Common;
 using Neo.Framework;
 using cyviRix.Prm.BusinessObject;
  

@@ -32,7 +32,7 @@ namespace cyviRix.Prm.BusinessObject
 			if (IsCreated)
 			{
 				//Init Code
-				emap.TableName.PerformUsingWriteLock(Context.EntityObjectLock,() => 
+				Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => 
 				{
                     // Each default is written only if the column is still DBNull, so a value set
                     // before this point is kept.
@@ -111,7 +111,7 @@ namespace cyviRix.Prm.BusinessObject
 			get {
 				// The DBNull check and the value read share one read lock, so the column cannot be
 				// cleared between them.
-				return emap.TableName.PerformUsingReadLock(Context.EntityObjectLock,() => {
+				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
 					object value = Row["SnomedCTConceptId"];
 					if (value == DBNull.Value) return null; 
 					return SnomedCTConceptId;
@@ -120,7 +120,7 @@ namespace cyviRix.Prm.BusinessObject
 			set {
 				// A value goes through the SnomedCTConceptId setter and keeps its handling; null
 				// writes DBNull straight to the row.
-				emap.TableName.PerformUsingWriteLock(Context.EntityObjectLock,() => {
+				Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => {
 					if (value.HasValue)
 						SnomedCTConceptId = value.Value;
 					else
@@ -190,7 +190,7 @@ namespace cyviRix.Prm.BusinessObject
 		public virtual ListDisease Disease
 		{
 			get {
-				object value = emap.TableName.PerformUsingReadLock(Context.EntityObjectLock,() => Row["DiseaseUid"]);
+				object value = Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => Row["DiseaseUid"]);
 				if (value != DBNull.Value) return (ListDisease)GetRelatedObject("ListDisease", value);
 				return null;
 			}
@@ -206,7 +206,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		public virtual ListDisease DiseasePreferred {
 			get {
-				return emap.TableName.PerformUsingReadLock(Context.EntityObjectLock,() => {
+				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
 					object result = Row["DiseaseUid"]; 
 					if (result != DBNull.Value) return Context.GetObjectFromTable<ListDisease>(result,ObjectContext.LoadRules.Preferred); 
 					return null;
@@ -224,7 +224,7 @@ namespace cyviRix.Prm.BusinessObject
 		public virtual cyviRix.Prm.BusinessObject.MedicationSIG MedicationSIG
 		{
 			get {
-				object value = emap.TableName.PerformUsingReadLock(Context.EntityObjectLock,() => Row["MedicationSIGUid"]);
+				object value = Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => Row["MedicationSIGUid"]);
 				if (value != DBNull.Value) return (MedicationSIG)GetRelatedObject("MedicationSIG", value);
 				return null;
 			}
@@ -238,7 +238,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		public virtual cyviRix.Prm.BusinessObject.MedicationSIG MedicationSIGPreferred {
 			get {
-				return emap.TableName.PerformUsingReadLock(Context.EntityObjectLock,() => {
+				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
 					object result = Row["MedicationSIGUid"]; 
 					if (result != DBNull.Value) return Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.MedicationSIG>(result,ObjectContext.LoadRules.Preferred); 
 					return null;
@@ -256,7 +256,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		public override Boolean IsDBNullValue(string propName) 
 		{
-			return emap.TableName.PerformUsingReadLock(Context.EntityObjectLock,() => {
+			return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
 				switch (propName)
 				{
 					case "RelMedicationProblemUid": return Row["RelMedicationProblemUid"] == DBNull.Value;
@@ -322,7 +322,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "DisplayOrder":
 				{
 					if (value == null)
-						emap.TableName.PerformUsingWriteLock(Context.EntityObjectLock,() => Row["DisplayOrder"] = DBNull.Value);
+						Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["DisplayOrder"] = DBNull.Value);
 					else
 						DisplayOrder = (System.Int32)Convert.ChangeType(value,typeof(System.Int32));
 					return;
@@ -330,7 +330,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "SnomedCTConceptId":
 				{
 					if (value == null)
-						emap.TableName.PerformUsingWriteLock(Context.EntityObjectLock,() => Row["SnomedCTConceptId"] = DBNull.Value);
+						Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["SnomedCTConceptId"] = DBNull.Value);
 					else
 						SnomedCTConceptId = (System.Int64)Convert.ChangeType(value,typeof(System.Int64));
 					return;
@@ -338,7 +338,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "Inactive":
 				{
 					if (value == null)
-						emap.TableName.PerformUsingWriteLock(Context.EntityObjectLock,() => Row["Inactive"] = DBNull.Value);
+						Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Inactive"] = DBNull.Value);
 					else
 						Inactive = (System.Boolean)Convert.ChangeType(value,typeof(System.Boolean));
 					return;
@@ -346,7 +346,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "IsDelete":
 				{
 					if (value == null)
-						emap.TableName.PerformUsingWriteLock(Context.EntityObjectLock,() => Row["IsDelete"] = DBNull.Value);
+						Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["IsDelete"] = DBNull.Value);
 					else
 						IsDelete = (System.Boolean)Convert.ChangeType(value,typeof(System.Boolean));
 					return;
@@ -355,7 +355,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "LastModifiedDate":
 				{
 					if (value == null)
-						emap.TableName.PerformUsingWriteLock(Context.EntityObjectLock,() => Row["LastModifiedDate"] = DBNull.Value);
+						Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value);
 					else
 						LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
 					return;

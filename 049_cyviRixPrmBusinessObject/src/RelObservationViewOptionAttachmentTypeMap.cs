@@ -7,7 +7,6 @@ using System.Collections.Specialized;
 
 using Neo.Core.Util;
 using Neo.Core;
-using Neo.Core.Data;
 
 using Neo.Framework;
 

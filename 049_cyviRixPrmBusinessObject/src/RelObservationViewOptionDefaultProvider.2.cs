@@ -8,7 +8,6 @@ using System.Diagnostics.CodeAnalysis;
 
 using Neo.Core.Util;
 using Neo.Core;
-using Neo.Core.Data;
 
 using Neo.Framework;
 namespace cyviRix.Prm.BusinessObject

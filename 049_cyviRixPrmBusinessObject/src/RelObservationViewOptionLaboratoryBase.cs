@@ -3,7 +3,6 @@ namespace cyviRix.Prm.BusinessObject {
 	using System.Diagnostics;
 	using System.Diagnostics.CodeAnalysis;
 	using Neo.Core;
-	using Neo.Core.Qualify;
 	using Neo.Core.Util;
 	using Neo.Framework;
 

@@ -5,7 +5,6 @@ namespace cyviRix.Prm.BusinessObject {
 	using System.Diagnostics.CodeAnalysis;
 	using System.Data;
 	using Neo.Core;
-	using Neo.Core.Qualify;
 	using Neo.Core.Util;
 	using Neo.Framework;
 

@@ -4,10 +4,7 @@ using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Data;
 using Neo.Core;
-using Neo.DevTools;
 using Neo.Framework;
-using Neo.Framework.Base;
-using Neo.Framework.Interfaces;
 namespace cyviRix.Prm.BusinessObject
 {
 	/// <summary>

@@ -1,9 +1,7 @@
 using System;
 using System.Data;
 using Neo.Core;
-using Neo.DevTools;
 using Neo.Framework;
-using Neo.Framework.Interfaces;
 namespace cyviRix.Prm.BusinessObject
 {
 	/// <summary>

@@ -1,6 +1,5 @@
 using System;
 using Neo.Core;
-using Neo.DevTools;
 using Neo.Framework;
 namespace cyviRix.Prm.BusinessObject
 {

@@ -6,7 +6,6 @@ using System.Diagnostics.CodeAnalysis;
 
 using Neo.Framework;
 using Neo.Core;
-using Neo.Core.Data;
 using Neo.Core.Util;
 using System.Data;
 

@@ -5,7 +5,6 @@ using System.Diagnostics.CodeAnalysis;
 
 using Neo.Framework;
 using Neo.Core;
-using Neo.Core.Data;
 using Neo.Core.Util;
 
 namespace cyviRix.Prm.BusinessObject

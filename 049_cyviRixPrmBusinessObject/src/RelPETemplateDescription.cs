@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using Neo.Core;
 using Neo.Framework;
-using Neo.Metadata;
 using cyviRix.Prm.BusinessObject.Interfaces;
 
 namespace cyviRix.Prm.BusinessObject
@@ -188,4 +187,13 @@ namespace cyviRix.Prm.BusinessObject
 
         #endregion
     }
+}
+
+namespace cyviRix.Prm.BusinessObject.Interfaces
+{
+	/// <summary>A knowledge-base item that may be shown in bold.</summary>
+	public interface IkdbBold
+	{
+		bool Bold { get; }
+	}
 }

@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Diagnostics.CodeAnalysis;
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Core.Security;
 using Neo.Framework;
 namespace cyviRix.Prm.BusinessObject
 {

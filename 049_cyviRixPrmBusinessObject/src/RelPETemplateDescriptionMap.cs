@@ -10,7 +10,6 @@ namespace cyviRix.Prm.BusinessObject
 	using Neo;
 	using Neo.Core;
 	using Neo.Framework;
-	using Neo.Framework.BusinessObject;
 	using Neo.Core.Util;
 
 	[ExcludeFromCodeCoverage]

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Data;
 using Neo.Core;
 using Neo.Framework;
-using Neo.Metadata;
 using cyviRix.Prm.BusinessObject.Interfaces;
 
 namespace cyviRix.Prm.BusinessObject

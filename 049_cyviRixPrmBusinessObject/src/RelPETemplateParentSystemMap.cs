@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Data.QueryBuilder;
 namespace cyviRix.Prm.BusinessObject
 {
     /// <summary>EntityMap for the RelPETemplateParentSystem entity object.

@@ -29,96 +29,96 @@ namespace cyviRix.Prm.BusinessObject {
                 this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => {
                      // A new row gets its own key when none was given, so IsComplete does not fail
                      // on the key column.
-                     if (this.Row[emap.DB.RelPETemplateParentSystem.RelPETemplateParentSystemUid.FieldName] == DBNull.Value)
-                         this.Row[emap.DB.RelPETemplateParentSystem.RelPETemplateParentSystemUid.FieldName] = Guid.NewGuid();
+                     if (this.Row["RelPETemplateParentSystemUid"] == DBNull.Value)
+                         this.Row["RelPETemplateParentSystemUid"] = Guid.NewGuid();
 
-                     if (this.Row[emap.DB.RelPETemplateParentSystem.ColorID.FieldName] == DBNull.Value)
-                         this.Row[emap.DB.RelPETemplateParentSystem.ColorID.FieldName] = (short)0;
+                     if (this.Row["ColorID"] == DBNull.Value)
+                         this.Row["ColorID"] = (short)0;
 
-                     if (this.Row[emap.DB.RelPETemplateParentSystem.AllowsBilaterality.FieldName] == DBNull.Value)
-                         this.Row[emap.DB.RelPETemplateParentSystem.AllowsBilaterality.FieldName] = (bool)false;
+                     if (this.Row["AllowsBilaterality"] == DBNull.Value)
+                         this.Row["AllowsBilaterality"] = (bool)false;
 
-                     if (this.Row[emap.DB.RelPETemplateParentSystem.DisplayOrder.FieldName] == DBNull.Value)
-                         this.Row[emap.DB.RelPETemplateParentSystem.DisplayOrder.FieldName] = (int)0;
+                     if (this.Row["DisplayOrder"] == DBNull.Value)
+                         this.Row["DisplayOrder"] = (int)0;
 
                      // New rows default UserDefined to 1, while the other defaults are zero or
                      // false.
-                     if (this.Row[emap.DB.RelPETemplateParentSystem.UserDefined.FieldName] == DBNull.Value)
-                         this.Row[emap.DB.RelPETemplateParentSystem.UserDefined.FieldName] = (short)1;
+                     if (this.Row["UserDefined"] == DBNull.Value)
+                         this.Row["UserDefined"] = (short)1;
 
                      // Stored as UTC; the LastModifiedDate getter converts it to local time on
                      // read.
-                     if (this.Row[emap.DB.RelPETemplateParentSystem.LastModifiedDate.FieldName] == DBNull.Value)
-                         this.Row[emap.DB.RelPETemplateParentSystem.LastModifiedDate.FieldName] = DateTime.UtcNow;
+                     if (this.Row["LastModifiedDate"] == DBNull.Value)
+                         this.Row["LastModifiedDate"] = DateTime.UtcNow;
                  });
               }
     
             // The child relation is set with no update rule and a cascading delete rule. Deleting
             // this record therefore also deletes the related RelPETemplateSystem rows.
-            _RelPETemplateSystemRelPETemplateParentSystem = new RelPETemplateSystemRelation(this, emap.RelPETemplateParentSystem.RelPETemplateSystemRelPETemplateParentSystem, Rule.None, Rule.Cascade);
-            AddRelation(emap.RelPETemplateParentSystem.RelPETemplateSystemRelPETemplateParentSystem, base.EntityMap.GetRelationInfo(emap.RelPETemplateParentSystem.RelPETemplateSystemRelPETemplateParentSystem), _RelPETemplateSystemRelPETemplateParentSystem);
+            _RelPETemplateSystemRelPETemplateParentSystem = new RelPETemplateSystemRelation(this, "RelPETemplateSystemRelPETemplateParentSystem", Rule.None, Rule.Cascade);
+            AddRelation("RelPETemplateSystemRelPETemplateParentSystem", base.EntityMap.GetRelationInfo("RelPETemplateSystemRelPETemplateParentSystem"), _RelPETemplateSystemRelPETemplateParentSystem);
 
             // These relations are registered without a collection object, so each one is reached
             // only through the matching single-object property below.
-            AddRelation(emap.RelPETemplateParentSystem.AgeGroup, base.EntityMap.GetRelationInfo(emap.RelPETemplateParentSystem.AgeGroup));
-            AddRelation(emap.RelPETemplateParentSystem.Gender, base.EntityMap.GetRelationInfo(emap.RelPETemplateParentSystem.Gender));
-            AddRelation(emap.RelPETemplateParentSystem.PEParentSystem, base.EntityMap.GetRelationInfo(emap.RelPETemplateParentSystem.PEParentSystem));
-            AddRelation(emap.RelPETemplateParentSystem.PETemplate, base.EntityMap.GetRelationInfo(emap.RelPETemplateParentSystem.PETemplate));
+            AddRelation("AgeGroup", base.EntityMap.GetRelationInfo("AgeGroup"));
+            AddRelation("Gender", base.EntityMap.GetRelationInfo("Gender"));
+            AddRelation("PEParentSystem", base.EntityMap.GetRelationInfo("PEParentSystem"));
+            AddRelation("PETemplate", base.EntityMap.GetRelationInfo("PETemplate"));
       
         }
         
 		public virtual Guid RelPETemplateParentSystemUid
 		{
-			get { return GetRowValue<Guid>(emap.PropNames.RelPETemplateParentSystem.RelPETemplateParentSystemUid, false); }
-			set { SetRowValue<Guid>(emap.PropNames.RelPETemplateParentSystem.RelPETemplateParentSystemUid,value, true); }
+			get { return GetRowValue<Guid>("RelPETemplateParentSystemUid", false); }
+			set { SetRowValue<Guid>("RelPETemplateParentSystemUid",value, true); }
 		}
 		
 		public virtual Guid PETemplateUid
 		{
-			get { return GetRowValue<Guid>(emap.PropNames.RelPETemplateParentSystem.PETemplateUid, false); }
-			set { SetRowValue<Guid>(emap.PropNames.RelPETemplateParentSystem.PETemplateUid,value, true); }
+			get { return GetRowValue<Guid>("PETemplateUid", false); }
+			set { SetRowValue<Guid>("PETemplateUid",value, true); }
 		}
 		
 		public virtual Guid PEParentSystemUid
 		{
-			get { return GetRowValue<Guid>(emap.PropNames.RelPETemplateParentSystem.PEParentSystemUid, false); }
-			set { SetRowValue<Guid>(emap.PropNames.RelPETemplateParentSystem.PEParentSystemUid,value, true); }
+			get { return GetRowValue<Guid>("PEParentSystemUid", false); }
+			set { SetRowValue<Guid>("PEParentSystemUid",value, true); }
 		}
 		
 		public virtual short ColorID
 		{
-			get { return GetRowValue<short>(emap.PropNames.RelPETemplateParentSystem.ColorID, true); }
-			set { SetRowValue<short>(emap.PropNames.RelPETemplateParentSystem.ColorID,value, true); }
+			get { return GetRowValue<short>("ColorID", true); }
+			set { SetRowValue<short>("ColorID",value, true); }
 		}
 		
 		public virtual Guid AgeGroupUid
 		{
-			get { return GetRowValue<Guid>(emap.PropNames.RelPETemplateParentSystem.AgeGroupUid, false); }
-			set { SetRowValue<Guid>(emap.PropNames.RelPETemplateParentSystem.AgeGroupUid,value, false); }
+			get { return GetRowValue<Guid>("AgeGroupUid", false); }
+			set { SetRowValue<Guid>("AgeGroupUid",value, false); }
 		}
 		
 		public virtual Guid GenderUid
 		{
-			get { return GetRowValue<Guid>(emap.PropNames.RelPETemplateParentSystem.GenderUid, false); }
-			set { SetRowValue<Guid>(emap.PropNames.RelPETemplateParentSystem.GenderUid,value, false); }
+			get { return GetRowValue<Guid>("GenderUid", false); }
+			set { SetRowValue<Guid>("GenderUid",value, false); }
 		}
 		
 		public virtual bool AllowsBilaterality
 		{
-			get { return GetRowValue<bool>(emap.PropNames.RelPETemplateParentSystem.AllowsBilaterality, true); }
-			set { SetRowValue<bool>(emap.PropNames.RelPETemplateParentSystem.AllowsBilaterality,value, true); }
+			get { return GetRowValue<bool>("AllowsBilaterality", true); }
+			set { SetRowValue<bool>("AllowsBilaterality",value, true); }
 		}
 		
 		public virtual int DisplayOrder
 		{
-			get { return GetRowValue<int>(emap.PropNames.RelPETemplateParentSystem.DisplayOrder, true); }
-			set { SetRowValue<int>(emap.PropNames.RelPETemplateParentSystem.DisplayOrder,value, true); }
+			get { return GetRowValue<int>("DisplayOrder", true); }
+			set { SetRowValue<int>("DisplayOrder",value, true); }
 		}
 		
 		public virtual short UserDefined
 		{
-			get { return GetRowValue<short>(emap.PropNames.RelPETemplateParentSystem.UserDefined, true); }
-			set { SetRowValue<short>(emap.PropNames.RelPETemplateParentSystem.UserDefined,value, true); }
+			get { return GetRowValue<short>("UserDefined", true); }
+			set { SetRowValue<short>("UserDefined",value, true); }
 		}
 		
         public virtual KdbOverride ClinicCenterOverride
@@ -126,7 +126,7 @@ namespace cyviRix.Prm.BusinessObject {
             get {
                 if (clinicCenterOverride == null)
                 {
-                    clinicCenterOverride = new KdbOverride(this, emap.PropNames.RelPETemplateParentSystem.ClinicCenterOverride);
+                    clinicCenterOverride = new KdbOverride(this, "ClinicCenterOverride");
                 }
                 return clinicCenterOverride;
             }
@@ -154,7 +154,7 @@ namespace cyviRix.Prm.BusinessObject {
                 // The serialized text, not the object, goes into the row. A null value stores
                 // null, and the getter later rebuilds an empty override from whatever the row
                 // holds.
-                SetRowValue<KdbOverride>(emap.PropNames.RelPETemplateParentSystem.ClinicCenterOverride, objValue, false);
+                SetRowValue<KdbOverride>("ClinicCenterOverride", objValue, false);
             }
 		}
 		
@@ -163,7 +163,7 @@ namespace cyviRix.Prm.BusinessObject {
             get {
                 if (providerOverride == null)
                 {
-                    providerOverride = new KdbOverride(this, emap.PropNames.RelPETemplateParentSystem.ProviderOverride);
+                    providerOverride = new KdbOverride(this, "ProviderOverride");
                 }
                 return providerOverride;
             }
@@ -186,14 +186,14 @@ namespace cyviRix.Prm.BusinessObject {
                 {
                     objValue = Neo.Core.Util.SerializationLib.ToXml(ProviderOverride);
                 }
-                SetRowValue<KdbOverride>(emap.PropNames.RelPETemplateParentSystem.ProviderOverride, objValue, false);
+                SetRowValue<KdbOverride>("ProviderOverride", objValue, false);
             }
 		}
 		
 		public virtual Guid LastModifiedByUid
 		{
-			get { return GetRowValue<Guid>(emap.PropNames.RelPETemplateParentSystem.LastModifiedByUid, false); }
-			set { SetRowValue<Guid>(emap.PropNames.RelPETemplateParentSystem.LastModifiedByUid,value, false); }
+			get { return GetRowValue<Guid>("LastModifiedByUid", false); }
+			set { SetRowValue<Guid>("LastModifiedByUid",value, false); }
 		}
 		
 		public virtual DateTime LastModifiedDate
@@ -203,7 +203,7 @@ namespace cyviRix.Prm.BusinessObject {
 				// The column holds UTC and reads convert it to local time. DateTime.MinValue is
 				// passed through unchanged so an unset date is not shifted by the local offset
 				// into a different, meaningless value.
-				DateTime value = GetRowValue<DateTime>(emap.PropNames.RelPETemplateParentSystem.LastModifiedDate, true);
+				DateTime value = GetRowValue<DateTime>("LastModifiedDate", true);
 				if(value == DateTime.MinValue)
 					return value;
 				return value.ToLocalTime();
@@ -214,7 +214,7 @@ namespace cyviRix.Prm.BusinessObject {
 				// Writes convert to UTC so the stored column matches what the constructor stamps
 				// with DateTime.UtcNow. MinValue is kept as is, mirroring the getter, so it
 				// round-trips as the "unset" marker.
-				SetRowValue<DateTime>(emap.PropNames.RelPETemplateParentSystem.LastModifiedDate, value1 == DateTime.MinValue ? value1 : value1.ToUniversalTime(), true);
+				SetRowValue<DateTime>("LastModifiedDate", value1 == DateTime.MinValue ? value1 : value1.ToUniversalTime(), true);
 			}
 		}
 		
@@ -224,7 +224,7 @@ namespace cyviRix.Prm.BusinessObject {
 			{
                 // Only the key read takes the read lock. The related object is resolved after the
                 // lock is released, and null is returned when the key column is DBNull.
-                object objValue = Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => Row[emap.DB.RelPETemplateParentSystem.AgeGroupUid.FieldName]);
+                object objValue = Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => Row["AgeGroupUid"]);
                 if (objValue != DBNull.Value)
                 {
                     return (ListAgeGroup)GetRelatedObject("ListAgeGroup", objValue);
@@ -232,7 +232,7 @@ namespace cyviRix.Prm.BusinessObject {
                 return null;
 
 			}
-			set { SetRelatedObject(value, emap.RelPETemplateParentSystem.AgeGroupUid.DbName, emap.RelPETemplateParentSystem.AgeGroupUid.DbName); }
+			set { SetRelatedObject(value, "AgeGroupUid", "AgeGroupUid"); }
 		}
 
         public virtual ListAgeGroup AgeGroupPreferred
@@ -243,7 +243,7 @@ namespace cyviRix.Prm.BusinessObject {
                 // LoadRules.Preferred. The two properties may therefore return different results
                 // for the same key. The setter is the same as AgeGroup's.
                 return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
-                    object objValue = Row[emap.DB.RelPETemplateParentSystem.AgeGroupUid.FieldName];
+                    object objValue = Row["AgeGroupUid"];
                     if (objValue != DBNull.Value)
                     {
                         return Context.GetObjectFromTable<ListAgeGroup>(objValue, ObjectContext.LoadRules.Preferred);
@@ -251,14 +251,14 @@ namespace cyviRix.Prm.BusinessObject {
                     return null;
                 });
              }
-            set { SetRelatedObject(value, emap.RelPETemplateParentSystem.AgeGroupUid.DbName, emap.RelPETemplateParentSystem.AgeGroupUid.DbName); }
+            set { SetRelatedObject(value, "AgeGroupUid", "AgeGroupUid"); }
         }
         
 		public virtual ListGender Gender
 		{
 			get
 			{
-                object objValue = Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => Row[emap.DB.RelPETemplateParentSystem.GenderUid.FieldName]);
+                object objValue = Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => Row["GenderUid"]);
                 if (objValue != DBNull.Value)
                 {
                     return (ListGender)GetRelatedObject("ListGender", objValue);
@@ -266,7 +266,7 @@ namespace cyviRix.Prm.BusinessObject {
                 return null;
 
 			}
-			set { SetRelatedObject(value, emap.RelPETemplateParentSystem.GenderUid.DbName, emap.RelPETemplateParentSystem.GenderUid.DbName); }
+			set { SetRelatedObject(value, "GenderUid", "GenderUid"); }
 		}
 
         public virtual ListGender GenderPreferred
@@ -276,7 +276,7 @@ namespace cyviRix.Prm.BusinessObject {
                 // Same pattern as AgeGroupPreferred: the lookup runs under the read lock with
                 // LoadRules.Preferred.
                 return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
-                    object objValue = Row[emap.DB.RelPETemplateParentSystem.GenderUid.FieldName];
+                    object objValue = Row["GenderUid"];
                     if (objValue != DBNull.Value)
                     {
                         return Context.GetObjectFromTable<ListGender>(objValue, ObjectContext.LoadRules.Preferred);
@@ -284,14 +284,14 @@ namespace cyviRix.Prm.BusinessObject {
                     return null;
                 });
              }
-            set { SetRelatedObject(value, emap.RelPETemplateParentSystem.GenderUid.DbName, emap.RelPETemplateParentSystem.GenderUid.DbName); }
+            set { SetRelatedObject(value, "GenderUid", "GenderUid"); }
         }
         
 		public virtual ListPEParentSystem PEParentSystem
 		{
 			get
 			{
-                object objValue = Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => Row[emap.DB.RelPETemplateParentSystem.PEParentSystemUid.FieldName]);
+                object objValue = Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => Row["PEParentSystemUid"]);
                 if (objValue != DBNull.Value)
                 {
                     return (ListPEParentSystem)GetRelatedObject("ListPEParentSystem", objValue);
@@ -299,7 +299,7 @@ namespace cyviRix.Prm.BusinessObject {
                 return null;
 
 			}
-			set { SetRelatedObject(value, emap.RelPETemplateParentSystem.PEParentSystemUid.DbName, emap.RelPETemplateParentSystem.PEParentSystemUid.DbName); }
+			set { SetRelatedObject(value, "PEParentSystemUid", "PEParentSystemUid"); }
 		}
 
         public virtual ListPEParentSystem PEParentSystemPreferred
@@ -308,7 +308,7 @@ namespace cyviRix.Prm.BusinessObject {
             {
                 // Same pattern as AgeGroupPreferred, for the parent system.
                 return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
-                    object objValue = Row[emap.DB.RelPETemplateParentSystem.PEParentSystemUid.FieldName];
+                    object objValue = Row["PEParentSystemUid"];
                     if (objValue != DBNull.Value)
                     {
                         return Context.GetObjectFromTable<ListPEParentSystem>(objValue, ObjectContext.LoadRules.Preferred);
@@ -316,14 +316,14 @@ namespace cyviRix.Prm.BusinessObject {
                     return null;
                 });
              }
-            set { SetRelatedObject(value, emap.RelPETemplateParentSystem.PEParentSystemUid.DbName, emap.RelPETemplateParentSystem.PEParentSystemUid.DbName); }
+            set { SetRelatedObject(value, "PEParentSystemUid", "PEParentSystemUid"); }
         }
         
 		public virtual ListPETemplate PETemplate
 		{
 			get
 			{
-                object objValue = Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => Row[emap.DB.RelPETemplateParentSystem.PETemplateUid.FieldName]);
+                object objValue = Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => Row["PETemplateUid"]);
                 if (objValue != DBNull.Value)
                 {
                     return (ListPETemplate)GetRelatedObject("ListPETemplate", objValue);
@@ -331,7 +331,7 @@ namespace cyviRix.Prm.BusinessObject {
                 return null;
 
 			}
-			set { SetRelatedObject(value, emap.RelPETemplateParentSystem.PETemplateUid.DbName, emap.RelPETemplateParentSystem.PETemplateUid.DbName); }
+			set { SetRelatedObject(value, "PETemplateUid", "PETemplateUid"); }
 		}
 
         public virtual ListPETemplate PETemplatePreferred
@@ -340,7 +340,7 @@ namespace cyviRix.Prm.BusinessObject {
             {
                 // Same pattern as AgeGroupPreferred, for the template.
                 return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
-                    object objValue = Row[emap.DB.RelPETemplateParentSystem.PETemplateUid.FieldName];
+                    object objValue = Row["PETemplateUid"];
                     if (objValue != DBNull.Value)
                     {
                         return Context.GetObjectFromTable<ListPETemplate>(objValue, ObjectContext.LoadRules.Preferred);
@@ -348,7 +348,7 @@ namespace cyviRix.Prm.BusinessObject {
                     return null;
                 });
              }
-            set { SetRelatedObject(value, emap.RelPETemplateParentSystem.PETemplateUid.DbName, emap.RelPETemplateParentSystem.PETemplateUid.DbName); }
+            set { SetRelatedObject(value, "PETemplateUid", "PETemplateUid"); }
         }
         
 		public RelPETemplateSystemRelation RelPETemplateSystemRelPETemplateParentSystem
@@ -363,21 +363,21 @@ namespace cyviRix.Prm.BusinessObject {
             return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
                 switch (propName)
                 {
-                    case emap.PropNames.RelPETemplateParentSystem.RelPETemplateParentSystemUid: return this.Row[emap.DB.RelPETemplateParentSystem.RelPETemplateParentSystemUid.FieldName] == DBNull.Value;
-                    case emap.PropNames.RelPETemplateParentSystem.PETemplateUid: return this.Row[emap.DB.RelPETemplateParentSystem.PETemplateUid.FieldName] == DBNull.Value;
-                    case emap.PropNames.RelPETemplateParentSystem.PEParentSystemUid: return this.Row[emap.DB.RelPETemplateParentSystem.PEParentSystemUid.FieldName] == DBNull.Value;
-                    case emap.PropNames.RelPETemplateParentSystem.ColorID: return this.Row[emap.DB.RelPETemplateParentSystem.ColorID.FieldName] == DBNull.Value;
-                    case emap.PropNames.RelPETemplateParentSystem.AgeGroupUid: return this.Row[emap.DB.RelPETemplateParentSystem.AgeGroupUid.FieldName] == DBNull.Value;
-                    case emap.PropNames.RelPETemplateParentSystem.GenderUid: return this.Row[emap.DB.RelPETemplateParentSystem.GenderUid.FieldName] == DBNull.Value;
-                    case emap.PropNames.RelPETemplateParentSystem.AllowsBilaterality: return this.Row[emap.DB.RelPETemplateParentSystem.AllowsBilaterality.FieldName] == DBNull.Value;
-                    case emap.PropNames.RelPETemplateParentSystem.DisplayOrder: return this.Row[emap.DB.RelPETemplateParentSystem.DisplayOrder.FieldName] == DBNull.Value;
-                    case emap.PropNames.RelPETemplateParentSystem.UserDefined: return this.Row[emap.DB.RelPETemplateParentSystem.UserDefined.FieldName] == DBNull.Value;
+                    case "RelPETemplateParentSystemUid": return this.Row["RelPETemplateParentSystemUid"] == DBNull.Value;
+                    case "PETemplateUid": return this.Row["PETemplateUid"] == DBNull.Value;
+                    case "PEParentSystemUid": return this.Row["PEParentSystemUid"] == DBNull.Value;
+                    case "ColorID": return this.Row["ColorID"] == DBNull.Value;
+                    case "AgeGroupUid": return this.Row["AgeGroupUid"] == DBNull.Value;
+                    case "GenderUid": return this.Row["GenderUid"] == DBNull.Value;
+                    case "AllowsBilaterality": return this.Row["AllowsBilaterality"] == DBNull.Value;
+                    case "DisplayOrder": return this.Row["DisplayOrder"] == DBNull.Value;
+                    case "UserDefined": return this.Row["UserDefined"] == DBNull.Value;
                     // The overrides never report as null because their getters always return an
                     // object, empty when the column has no value.
-                    case emap.PropNames.RelPETemplateParentSystem.ClinicCenterOverride: return false;
-                    case emap.PropNames.RelPETemplateParentSystem.ProviderOverride: return false;
-                    case emap.PropNames.RelPETemplateParentSystem.LastModifiedByUid: return this.Row[emap.DB.RelPETemplateParentSystem.LastModifiedByUid.FieldName] == DBNull.Value;
-                    case emap.PropNames.RelPETemplateParentSystem.LastModifiedDate: return this.Row[emap.DB.RelPETemplateParentSystem.LastModifiedDate.FieldName] == DBNull.Value;
+                    case "ClinicCenterOverride": return false;
+                    case "ProviderOverride": return false;
+                    case "LastModifiedByUid": return this.Row["LastModifiedByUid"] == DBNull.Value;
+                    case "LastModifiedDate": return this.Row["LastModifiedDate"] == DBNull.Value;
                     default: return false;
                 }
             });
@@ -394,13 +394,13 @@ namespace cyviRix.Prm.BusinessObject {
             {
                 return
                 (
-                    this.Row[emap.DB.RelPETemplateParentSystem.RelPETemplateParentSystemUid.FieldName] != DBNull.Value &&
-                    this.Row[emap.DB.RelPETemplateParentSystem.PETemplateUid.FieldName] != DBNull.Value &&
-                    this.Row[emap.DB.RelPETemplateParentSystem.PEParentSystemUid.FieldName] != DBNull.Value &&
-                    this.Row[emap.DB.RelPETemplateParentSystem.ColorID.FieldName] != DBNull.Value &&
-                    this.Row[emap.DB.RelPETemplateParentSystem.AllowsBilaterality.FieldName] != DBNull.Value &&
-                    this.Row[emap.DB.RelPETemplateParentSystem.DisplayOrder.FieldName] != DBNull.Value &&
-                    this.Row[emap.DB.RelPETemplateParentSystem.UserDefined.FieldName] != DBNull.Value );
+                    this.Row["RelPETemplateParentSystemUid"] != DBNull.Value &&
+                    this.Row["PETemplateUid"] != DBNull.Value &&
+                    this.Row["PEParentSystemUid"] != DBNull.Value &&
+                    this.Row["ColorID"] != DBNull.Value &&
+                    this.Row["AllowsBilaterality"] != DBNull.Value &&
+                    this.Row["DisplayOrder"] != DBNull.Value &&
+                    this.Row["UserDefined"] != DBNull.Value );
             }
         }
 		
@@ -408,27 +408,27 @@ namespace cyviRix.Prm.BusinessObject {
 		{
             switch (propName)
             {
-                case emap.PropNames.RelPETemplateParentSystem.RelPETemplateParentSystemUid: return RelPETemplateParentSystemUid;
-                case emap.PropNames.RelPETemplateParentSystem.PETemplateUid: return PETemplateUid;
-                case emap.PropNames.RelPETemplateParentSystem.PEParentSystemUid: return PEParentSystemUid;
+                case "RelPETemplateParentSystemUid": return RelPETemplateParentSystemUid;
+                case "PETemplateUid": return PETemplateUid;
+                case "PEParentSystemUid": return PEParentSystemUid;
                 // Nullable value columns return null when the row holds DBNull, not the type's
                 // default. A stored 0 is thereby kept distinct from no value.
-                case emap.PropNames.RelPETemplateParentSystem.ColorID: return this.Row[emap.DB.RelPETemplateParentSystem.ColorID.FieldName] == DBNull.Value ? null : (object)ColorID;
+                case "ColorID": return this.Row["ColorID"] == DBNull.Value ? null : (object)ColorID;
                 // Guid columns are returned directly with no DBNull check, so callers get whatever
                 // GetRowValue yields for an empty column.
-                case emap.PropNames.RelPETemplateParentSystem.AgeGroupUid: return AgeGroupUid;
-                case emap.PropNames.RelPETemplateParentSystem.GenderUid: return GenderUid;
-                case emap.PropNames.RelPETemplateParentSystem.AllowsBilaterality: return this.Row[emap.DB.RelPETemplateParentSystem.AllowsBilaterality.FieldName] == DBNull.Value ? null : (object)AllowsBilaterality;
-                case emap.PropNames.RelPETemplateParentSystem.DisplayOrder: return this.Row[emap.DB.RelPETemplateParentSystem.DisplayOrder.FieldName] == DBNull.Value ? null : (object)DisplayOrder;
-                case emap.PropNames.RelPETemplateParentSystem.UserDefined: return this.Row[emap.DB.RelPETemplateParentSystem.UserDefined.FieldName] == DBNull.Value ? null : (object)UserDefined;
-                case emap.PropNames.RelPETemplateParentSystem.ClinicCenterOverride: return ClinicCenterOverride;
-                case emap.PropNames.RelPETemplateParentSystem.ProviderOverride: return ProviderOverride;
-                case emap.PropNames.RelPETemplateParentSystem.LastModifiedByUid: return LastModifiedByUid;
-                case emap.PropNames.RelPETemplateParentSystem.LastModifiedDate: return this.Row[emap.DB.RelPETemplateParentSystem.LastModifiedDate.FieldName] == DBNull.Value ? null : (object)LastModifiedDate;
-                case emap.PropNames.RelPETemplateParentSystem.AgeGroup: return AgeGroup;
-                case emap.PropNames.RelPETemplateParentSystem.Gender: return Gender;
-                case emap.PropNames.RelPETemplateParentSystem.PEParentSystem: return PEParentSystem;
-                case emap.PropNames.RelPETemplateParentSystem.PETemplate: return PETemplate;
+                case "AgeGroupUid": return AgeGroupUid;
+                case "GenderUid": return GenderUid;
+                case "AllowsBilaterality": return this.Row["AllowsBilaterality"] == DBNull.Value ? null : (object)AllowsBilaterality;
+                case "DisplayOrder": return this.Row["DisplayOrder"] == DBNull.Value ? null : (object)DisplayOrder;
+                case "UserDefined": return this.Row["UserDefined"] == DBNull.Value ? null : (object)UserDefined;
+                case "ClinicCenterOverride": return ClinicCenterOverride;
+                case "ProviderOverride": return ProviderOverride;
+                case "LastModifiedByUid": return LastModifiedByUid;
+                case "LastModifiedDate": return this.Row["LastModifiedDate"] == DBNull.Value ? null : (object)LastModifiedDate;
+                case "AgeGroup": return AgeGroup;
+                case "Gender": return Gender;
+                case "PEParentSystem": return PEParentSystem;
+                case "PETemplate": return PETemplate;
             }
 			return base.GetProperty(propName);
 		}
@@ -437,68 +437,68 @@ namespace cyviRix.Prm.BusinessObject {
 		{
 			switch(propName)
 			{
-				case emap.PropNames.RelPETemplateParentSystem.RelPETemplateParentSystemUid:
+				case "RelPETemplateParentSystemUid":
 					// A null Guid is stored as Guid.Empty instead of DBNull. These columns
 					// therefore never become DBNull through SetProperty.
 					RelPETemplateParentSystemUid =(Guid)Convert.ChangeType(value == null ? (object)Guid.Empty : value, typeof(Guid));
 					break;
-				case emap.PropNames.RelPETemplateParentSystem.PETemplateUid:
+				case "PETemplateUid":
 					PETemplateUid =(Guid)Convert.ChangeType(value == null ? (object)Guid.Empty : value, typeof(Guid));
 					break;
-				case emap.PropNames.RelPETemplateParentSystem.PEParentSystemUid:
+				case "PEParentSystemUid":
 					PEParentSystemUid =(Guid)Convert.ChangeType(value == null ? (object)Guid.Empty : value, typeof(Guid));
 					break;
-				case emap.PropNames.RelPETemplateParentSystem.ColorID:
+				case "ColorID":
                     // Null clears the column to DBNull directly, bypassing the typed setter, which
                     // cannot take null. Other values are converted with Convert.ChangeType, which
                     // throws on input that cannot be converted.
                     if (value == null) {
-                        this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => this.Row[emap.JetNames.RelPETemplateParentSystem.ColorID] = DBNull.Value);
+                        this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => this.Row["ColorID"] = DBNull.Value);
                     } else {
                         ColorID =(short)Convert.ChangeType(value, typeof(short));
                     }							
 					break;
-				case emap.PropNames.RelPETemplateParentSystem.AgeGroupUid:
+				case "AgeGroupUid":
 					AgeGroupUid =(Guid)Convert.ChangeType(value == null ? (object)Guid.Empty : value, typeof(Guid));
 					break;
-				case emap.PropNames.RelPETemplateParentSystem.GenderUid:
+				case "GenderUid":
 					GenderUid =(Guid)Convert.ChangeType(value == null ? (object)Guid.Empty : value, typeof(Guid));
 					break;
-				case emap.PropNames.RelPETemplateParentSystem.AllowsBilaterality:
+				case "AllowsBilaterality":
 					if (value == null) {
-                        this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => this.Row[emap.JetNames.RelPETemplateParentSystem.AllowsBilaterality] = DBNull.Value);
+                        this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => this.Row["AllowsBilaterality"] = DBNull.Value);
                     } else {
                         AllowsBilaterality =(bool)Convert.ChangeType(value, typeof(bool));
                     }							
 					break;
-				case emap.PropNames.RelPETemplateParentSystem.DisplayOrder:
+				case "DisplayOrder":
 					if (value == null) {
-                        this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => this.Row[emap.JetNames.RelPETemplateParentSystem.DisplayOrder] = DBNull.Value);
+                        this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => this.Row["DisplayOrder"] = DBNull.Value);
                     } else {
                         DisplayOrder =(int)Convert.ChangeType(value, typeof(int));
                     }							
 					break;
-				case emap.PropNames.RelPETemplateParentSystem.UserDefined:
+				case "UserDefined":
 					if (value == null) {
-                        this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => this.Row[emap.JetNames.RelPETemplateParentSystem.UserDefined] = DBNull.Value);
+                        this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => this.Row["UserDefined"] = DBNull.Value);
                     } else {
                         UserDefined =(short)Convert.ChangeType(value, typeof(short));
                     }							
 					break;
-				case emap.PropNames.RelPETemplateParentSystem.ClinicCenterOverride:
+				case "ClinicCenterOverride":
 					// The cast throws InvalidCastException for anything that is not a KdbOverride.
 					// Null goes through the setter and clears the stored text.
 					ClinicCenterOverride =(KdbOverride)value;
                     break;
-				case emap.PropNames.RelPETemplateParentSystem.ProviderOverride:
+				case "ProviderOverride":
 					ProviderOverride =(KdbOverride)value;
                     break;
-				case emap.PropNames.RelPETemplateParentSystem.LastModifiedByUid:
+				case "LastModifiedByUid":
 					LastModifiedByUid =(Guid)Convert.ChangeType(value == null ? (object)Guid.Empty : value, typeof(Guid));
 					break;
-				case emap.PropNames.RelPETemplateParentSystem.LastModifiedDate:
+				case "LastModifiedDate":
                     if (value == null) {
-                        this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => this.Row[emap.JetNames.RelPETemplateParentSystem.LastModifiedDate] = DBNull.Value);
+                        this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => this.Row["LastModifiedDate"] = DBNull.Value);
                     } else {
                         LastModifiedDate =((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
                     }							

@@ -5,7 +5,6 @@ namespace cyviRix.Prm.BusinessObject
     using Neo.Framework;
     using Neo.Core;
     using System.ComponentModel;
-    using Neo.Utilities;
     using Neo.Core.Util;
 
 

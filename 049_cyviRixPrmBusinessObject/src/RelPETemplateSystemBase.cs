@@ -13,9 +13,6 @@ namespace cyviRix.Prm.BusinessObject
 	using System.Diagnostics.CodeAnalysis;
 	using Neo.Framework;
 	using Neo.Core;
-	using Neo.Framework.Utils.CustomTypes;
-	using Neo.Framework.Utils.String;
-	using Core;
 
 	/// <summary>
 	/// Base for one template body-system row. Scalar properties read and write the underlying

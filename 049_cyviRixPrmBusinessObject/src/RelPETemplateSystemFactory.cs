@@ -8,7 +8,6 @@
 namespace cyviRix.Prm.BusinessObject
 {
 	using System.Diagnostics.CodeAnalysis;
-	using Core;
 	using Neo.Framework;
 	using Neo.Core;
 	using System;

@@ -12,7 +12,6 @@ namespace cyviRix.Prm.BusinessObject
 	using System.Diagnostics.CodeAnalysis;
 	using Neo.Core;
 	using Neo.Framework;
-	using Core;
 
 
 	/// <summary>

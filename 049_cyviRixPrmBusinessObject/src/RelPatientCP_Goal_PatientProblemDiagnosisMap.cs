@@ -6,7 +6,6 @@ using System.Collections.Specialized;
 using System.Diagnostics.CodeAnalysis;
 using Neo.Core;
 using Neo.Core.Util;
-using ProcNet;
 
 #pragma warning disable 1591
 

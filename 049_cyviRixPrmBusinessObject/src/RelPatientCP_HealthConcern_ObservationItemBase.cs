@@ -5,7 +5,6 @@ using System.Security.Permissions;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using ProcNet;
 using Neo;
 
 #pragma warning disable 1591

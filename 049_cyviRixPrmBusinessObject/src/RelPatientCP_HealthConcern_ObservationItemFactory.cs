@@ -2,7 +2,6 @@ using System;
 using Neo.Core;
 using Neo.Core.Util;
 using System.Diagnostics.CodeAnalysis;
-using ProcNet;
 using Neo.Framework;
 
 #pragma warning disable 1591

@@ -1,4 +1,3 @@
-using Neo.ApplicationFramework.Interfaces;
 using Neo.Core;
 using Neo.Core.Util;
 using System;

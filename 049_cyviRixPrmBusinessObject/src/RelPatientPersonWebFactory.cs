@@ -1,3 +1,4 @@
+using Neo.Core;
 #pragma warning disable
 
 using System;

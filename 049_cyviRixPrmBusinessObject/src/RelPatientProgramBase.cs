@@ -434,7 +434,7 @@ if (aRow["LastModifiedDate"] == DBNull.Value)
         {
           // For the date columns, null clears the column to DBNull under the write lock, bypassing
           // the typed setter.
-          Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName,  () => Row["EffectiveDate"] = DBNull.Value);
+          Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["EffectiveDate"] = DBNull.Value);
         }
         else
         {
@@ -446,7 +446,7 @@ if (aRow["LastModifiedDate"] == DBNull.Value)
       {
         if (value == null)
         {
-          Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName,  () => Row["ExpirationDate"] = DBNull.Value);
+          Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["ExpirationDate"] = DBNull.Value);
         }
         else
         {
@@ -463,7 +463,7 @@ if (aRow["LastModifiedDate"] == DBNull.Value)
       {
         if (value == null)
         {
-          Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName,  () => Row["LastModifiedDate"] = DBNull.Value);
+          Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value);
         }
         else
         {

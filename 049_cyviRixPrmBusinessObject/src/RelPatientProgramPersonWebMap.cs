@@ -3,14 +3,9 @@ using System.Collections;
 using System.Collections.Specialized;
 using System.Collections.Generic;
 using System.Data;
-using Neo.ApplicationFramework;
-using Neo.ApplicationFramework.Common;
-using Neo.Common;
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Data;
 using Neo.Framework;
-using Neo.Security;
 using System.Diagnostics.CodeAnalysis;
 
 namespace cyviRix.Prm.BusinessObject

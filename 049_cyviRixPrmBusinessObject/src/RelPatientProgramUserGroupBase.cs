@@ -2,13 +2,7 @@ using System;
 using System.Data;
 using System.Runtime.InteropServices;
 
-using Neo.Security;
 using Neo.Framework;
-using Neo.ApplicationFramework;
-using Neo.ApplicationFramework.Interfaces;
-using Neo.SystemFramework;
-using Neo.ApplicationFramework.Tools.Database;
-using Neo.ApplicationFramework.Tools.DatabaseSetupMenu;
 
 using Neo.Core;
 

@@ -1,3 +1,4 @@
+using Neo.Core;
 namespace cyviRix.Prm.BusinessObject
 {
     using System;

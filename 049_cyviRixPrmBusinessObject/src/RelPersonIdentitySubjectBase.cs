@@ -3,10 +3,7 @@ namespace cyviRix.Prm.BusinessObject {
     using System.Data;
     using Neo.Framework;
     using Neo.Core;
-    using Neo.Core.QCriteria;
     using Neo.Core.Util;
-    using Neo.Core.SelectBuilder;
-    using Neo.Core.SelectBuilder.Condition;
     using System.Diagnostics.CodeAnalysis;
     
     

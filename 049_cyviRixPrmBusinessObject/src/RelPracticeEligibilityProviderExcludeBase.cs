@@ -7,7 +7,6 @@ using System.Collections.Generic;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Framework.Services;
 using System.Diagnostics.CodeAnalysis;
 
 

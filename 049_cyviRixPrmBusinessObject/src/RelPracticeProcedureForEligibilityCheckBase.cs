@@ -7,8 +7,6 @@ namespace cyviRix.Prm.BusinessObject {
     using Neo.Framework;
     
     using Neo.Core.Util;
-    using FrameworkResources = Neo.Framework.Resources.Framework;
-	using BusinessResources = cyviRix.Prm.BusinessObject.Resources;
 	using System.Diagnostics.CodeAnalysis;
 	/// <exclude/>
 	[SuppressMessage("Microsoft.Design", "CA1034:NestedTypesShouldNotBeVisible")]

@@ -6,8 +6,6 @@ namespace cyviRix.Prm.BusinessObject {
     using Neo.Core;
     using Neo.Framework;
     using Neo.Core.Util;
-    using FrameworkResources = Neo.Framework.Resources.Framework;
-	using BusinessResources = cyviRix.Prm.BusinessObject.Resources;	
     /// <exclude/>
 	[SuppressMessage("Microsoft.Design", "CA1034:NestedTypesShouldNotBeVisible")]
 	[SuppressMessage("Microsoft.Maintainability", "CA1506:AvoidExcessiveClassCoupling")]

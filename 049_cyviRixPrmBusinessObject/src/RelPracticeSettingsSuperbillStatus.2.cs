@@ -33,12 +33,12 @@ namespace cyviRix.Prm.BusinessObject
                 EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () =>
                 {
                     #region RelPracticeSettingsSuperbillStatusUid = Guid default
-            	    if (Row[RelPracticeSettingsSuperbillStatusMap.RELPRACTICESETTINGSSUPERBILLSTATUSUID] == DBNull.Value)
-            		    Row[RelPracticeSettingsSuperbillStatusMap.RELPRACTICESETTINGSSUPERBILLSTATUSUID] = System.Guid.NewGuid();
+            	    if (Row["RelPracticeSettingsSuperbillStatusUid"] == DBNull.Value)
+            		    Row["RelPracticeSettingsSuperbillStatusUid"] = System.Guid.NewGuid();
             	    #endregion
                     #region LastModifiedDate = DateTime.Now at create time
-                    if (Row[RelPracticeSettingsSuperbillStatusMap.LASTMODIFIEDDATE] == DBNull.Value)
-                        Row[RelPracticeSettingsSuperbillStatusMap.LASTMODIFIEDDATE] = DateTime.UtcNow;
+                    if (Row["LastModifiedDate"] == DBNull.Value)
+                        Row["LastModifiedDate"] = DateTime.UtcNow;
 					#endregion
                 });
             }
@@ -56,45 +56,45 @@ namespace cyviRix.Prm.BusinessObject
         #region Properties
         public virtual System.Guid RelPracticeSettingsSuperbillStatusUid
         {
-            get { return GetRowValue<System.Guid>(RelPracticeSettingsSuperbillStatusMap.RELPRACTICESETTINGSSUPERBILLSTATUSUID, false); }
+            get { return GetRowValue<System.Guid>("RelPracticeSettingsSuperbillStatusUid", false); }
             [System.Diagnostics.DebuggerStepThrough]
-            set { SetRowValue<System.Guid>(RelPracticeSettingsSuperbillStatusMap.RELPRACTICESETTINGSSUPERBILLSTATUSUID, value, true); }
+            set { SetRowValue<System.Guid>("RelPracticeSettingsSuperbillStatusUid", value, true); }
         }
 
         public virtual System.Guid PracticeSettingsUid
         {
-            get { return GetRowValue<System.Guid>(RelPracticeSettingsSuperbillStatusMap.PRACTICESETTINGSUID, false); }
+            get { return GetRowValue<System.Guid>("PracticeSettingsUid", false); }
             [System.Diagnostics.DebuggerStepThrough]
-            set { SetRowValue<System.Guid>(RelPracticeSettingsSuperbillStatusMap.PRACTICESETTINGSUID, value, true); }
+            set { SetRowValue<System.Guid>("PracticeSettingsUid", value, true); }
         }
 
         public virtual System.Guid SuperbillStatusUid
         {
-            get { return GetRowValue<System.Guid>(RelPracticeSettingsSuperbillStatusMap.SUPERBILLSTATUSUID, false); }
+            get { return GetRowValue<System.Guid>("SuperbillStatusUid", false); }
             [System.Diagnostics.DebuggerStepThrough]
-            set { SetRowValue<System.Guid>(RelPracticeSettingsSuperbillStatusMap.SUPERBILLSTATUSUID, value, true); }
+            set { SetRowValue<System.Guid>("SuperbillStatusUid", value, true); }
         }
 
         public virtual System.DateTime LastModifiedDate
         {
             get 
             { 
-                DateTime rtn = GetRowValue<System.DateTime>(RelPracticeSettingsSuperbillStatusMap.LASTMODIFIEDDATE, true);
+                DateTime rtn = GetRowValue<System.DateTime>("LastModifiedDate", true);
 				if (rtn == DateTime.MinValue) return rtn; else return rtn.ToLocalTime();
             }
             [System.Diagnostics.DebuggerStepThrough]
             set 
 			{ 
 				DateTime dt = (DateTime)Convert.ChangeType(value, typeof(System.DateTime));
-				SetRowValue<System.DateTime>(RelPracticeSettingsSuperbillStatusMap.LASTMODIFIEDDATE, (dt == DateTime.MinValue)?dt:dt.ToUniversalTime(), true);
+				SetRowValue<System.DateTime>("LastModifiedDate", (dt == DateTime.MinValue)?dt:dt.ToUniversalTime(), true);
 			}
         }
 
         public virtual System.Guid LastModifiedByUid
         {
-            get { return GetRowValue<System.Guid>(RelPracticeSettingsSuperbillStatusMap.LASTMODIFIEDBYUID, false); }
+            get { return GetRowValue<System.Guid>("LastModifiedByUid", false); }
             [System.Diagnostics.DebuggerStepThrough]
-            set { SetRowValue<System.Guid>(RelPracticeSettingsSuperbillStatusMap.LASTMODIFIEDBYUID, value, false); }
+            set { SetRowValue<System.Guid>("LastModifiedByUid", value, false); }
         }
         #endregion
         #region To-One Relations
@@ -105,7 +105,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
             get
             {
-                object fk = EntityObjectLockExtension.PerformUsingReadLock<object>(Context.EntityObjectLock, emap.TableName, () => { return Row[RelPracticeSettingsSuperbillStatusMap.PRACTICESETTINGSUID]; });
+                object fk = EntityObjectLockExtension.PerformUsingReadLock<object>(Context.EntityObjectLock, emap.TableName, () => { return Row["PracticeSettingsUid"]; });
                 return (fk != DBNull.Value)?(PracticeSettings)GetRelatedObject("PracticeSettings", fk):null;
             }
             set { SetRelatedObject(value, "PracticeSettingsUid", "PracticeSettingsUid"); }
@@ -120,7 +120,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 return EntityObjectLockExtension.PerformUsingReadLock<PracticeSettings>(Context.EntityObjectLock, emap.TableName, () =>
                 {
-                    object fk = Row[RelPracticeSettingsSuperbillStatusMap.PRACTICESETTINGSUID];
+                    object fk = Row["PracticeSettingsUid"];
                     return fk != DBNull.Value ? Context.GetObjectFromTable<PracticeSettings>(fk, Neo.Core.ObjectContext.LoadRules.Preferred) : null;
                 });
             }
@@ -134,7 +134,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
             get
             {
-                object fk = EntityObjectLockExtension.PerformUsingReadLock<object>(Context.EntityObjectLock, emap.TableName, () => { return Row[RelPracticeSettingsSuperbillStatusMap.SUPERBILLSTATUSUID]; });
+                object fk = EntityObjectLockExtension.PerformUsingReadLock<object>(Context.EntityObjectLock, emap.TableName, () => { return Row["SuperbillStatusUid"]; });
                 return (fk != DBNull.Value)?(ListSuperbillStatus)GetRelatedObject("ListSuperbillStatus", fk):null;
             }
             set { SetRelatedObject(value, "SuperbillStatusUid", "SuperbillStatusUid"); }
@@ -149,7 +149,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 return EntityObjectLockExtension.PerformUsingReadLock<ListSuperbillStatus>(Context.EntityObjectLock, emap.TableName, () =>
                 {
-                    object fk = Row[RelPracticeSettingsSuperbillStatusMap.SUPERBILLSTATUSUID];
+                    object fk = Row["SuperbillStatusUid"];
                     return fk != DBNull.Value ? Context.GetObjectFromTable<ListSuperbillStatus>(fk, Neo.Core.ObjectContext.LoadRules.Preferred) : null;
                 });
             }
@@ -162,11 +162,11 @@ namespace cyviRix.Prm.BusinessObject
         {
             return EntityObjectLockExtension.PerformUsingReadLock<bool>(Context.EntityObjectLock, emap.TableName, () =>
             {
-                return propName ==RelPracticeSettingsSuperbillStatusMap.RELPRACTICESETTINGSSUPERBILLSTATUSUID ? Row[RelPracticeSettingsSuperbillStatusMap.RELPRACTICESETTINGSSUPERBILLSTATUSUID] == DBNull.Value :
-                propName ==RelPracticeSettingsSuperbillStatusMap.PRACTICESETTINGSUID ? Row[RelPracticeSettingsSuperbillStatusMap.PRACTICESETTINGSUID] == DBNull.Value :
-                propName ==RelPracticeSettingsSuperbillStatusMap.SUPERBILLSTATUSUID ? Row[RelPracticeSettingsSuperbillStatusMap.SUPERBILLSTATUSUID] == DBNull.Value :
-                propName ==RelPracticeSettingsSuperbillStatusMap.LASTMODIFIEDDATE ? Row[RelPracticeSettingsSuperbillStatusMap.LASTMODIFIEDDATE] == DBNull.Value :
-                propName ==RelPracticeSettingsSuperbillStatusMap.LASTMODIFIEDBYUID ? Row[RelPracticeSettingsSuperbillStatusMap.LASTMODIFIEDBYUID] == DBNull.Value :
+                return propName =="RelPracticeSettingsSuperbillStatusUid" ? Row["RelPracticeSettingsSuperbillStatusUid"] == DBNull.Value :
+                propName =="PracticeSettingsUid" ? Row["PracticeSettingsUid"] == DBNull.Value :
+                propName =="SuperbillStatusUid" ? Row["SuperbillStatusUid"] == DBNull.Value :
+                propName =="LastModifiedDate" ? Row["LastModifiedDate"] == DBNull.Value :
+                propName =="LastModifiedByUid" ? Row["LastModifiedByUid"] == DBNull.Value :
                 false;
             });
         }
@@ -176,9 +176,9 @@ namespace cyviRix.Prm.BusinessObject
         {
             get 
             {
-				return Row[RelPracticeSettingsSuperbillStatusMap.RELPRACTICESETTINGSSUPERBILLSTATUSUID] != DBNull.Value &&
-				Row[RelPracticeSettingsSuperbillStatusMap.PRACTICESETTINGSUID] != DBNull.Value &&
-				Row[RelPracticeSettingsSuperbillStatusMap.SUPERBILLSTATUSUID] != DBNull.Value;
+				return Row["RelPracticeSettingsSuperbillStatusUid"] != DBNull.Value &&
+				Row["PracticeSettingsUid"] != DBNull.Value &&
+				Row["SuperbillStatusUid"] != DBNull.Value;
 			}
         }
 
@@ -187,13 +187,13 @@ namespace cyviRix.Prm.BusinessObject
         {
             switch (propName)
             {
-                case RelPracticeSettingsSuperbillStatusMap.RELPRACTICESETTINGSSUPERBILLSTATUSUID: return RelPracticeSettingsSuperbillStatusUid;
-                case RelPracticeSettingsSuperbillStatusMap.PRACTICESETTINGSUID: return PracticeSettingsUid;
-                case RelPracticeSettingsSuperbillStatusMap.SUPERBILLSTATUSUID: return SuperbillStatusUid;
-                case RelPracticeSettingsSuperbillStatusMap.LASTMODIFIEDDATE: return Row[RelPracticeSettingsSuperbillStatusMap.LASTMODIFIEDDATE] == DBNull.Value ? null : (object)LastModifiedDate; //NOT rounded
-                case RelPracticeSettingsSuperbillStatusMap.LASTMODIFIEDBYUID: return LastModifiedByUid;
-				case RelPracticeSettingsSuperbillStatusMap.PRACTICESETTINGS: return PracticeSettings;//include extra call to distinguish from uid
-                case RelPracticeSettingsSuperbillStatusMap.SUPERBILLSTATUS: return SuperbillStatus;//include extra call to distinguish from uid
+                case "RelPracticeSettingsSuperbillStatusUid": return RelPracticeSettingsSuperbillStatusUid;
+                case "PracticeSettingsUid": return PracticeSettingsUid;
+                case "SuperbillStatusUid": return SuperbillStatusUid;
+                case "LastModifiedDate": return Row["LastModifiedDate"] == DBNull.Value ? null : (object)LastModifiedDate; //NOT rounded
+                case "LastModifiedByUid": return LastModifiedByUid;
+				case "PracticeSettings": return PracticeSettings;//include extra call to distinguish from uid
+                case "SuperbillStatus": return SuperbillStatus;//include extra call to distinguish from uid
 			}
 			return base.GetProperty(propName);
 		}
@@ -204,11 +204,11 @@ namespace cyviRix.Prm.BusinessObject
         {
             switch (propName)
             {
-                case RelPracticeSettingsSuperbillStatusMap.RELPRACTICESETTINGSSUPERBILLSTATUSUID: RelPracticeSettingsSuperbillStatusUid = (System.Guid)Convert.ChangeType(value!=null?value:System.Guid.Empty, typeof(System.Guid)); break;
-                case RelPracticeSettingsSuperbillStatusMap.PRACTICESETTINGSUID: PracticeSettingsUid = (System.Guid)Convert.ChangeType(value != null ? value : System.Guid.Empty, typeof(System.Guid)); break;
-				case RelPracticeSettingsSuperbillStatusMap.SUPERBILLSTATUSUID: SuperbillStatusUid = (System.Guid)Convert.ChangeType(value != null ? value : System.Guid.Empty, typeof(System.Guid)); break;
-				case RelPracticeSettingsSuperbillStatusMap.LASTMODIFIEDDATE: if (value == null) EntityObjectLockExtension.PerformUsingWriteLock<object>(Context.EntityObjectLock, emap.TableName, () => { return Row[RelPracticeSettingsSuperbillStatusMap.LASTMODIFIEDDATE] = DBNull.Value; }); else LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); break;
-				case RelPracticeSettingsSuperbillStatusMap.LASTMODIFIEDBYUID: LastModifiedByUid = (System.Guid)Convert.ChangeType(value != null ? value : System.Guid.Empty , typeof(System.Guid)); break;
+                case "RelPracticeSettingsSuperbillStatusUid": RelPracticeSettingsSuperbillStatusUid = (System.Guid)Convert.ChangeType(value!=null?value:System.Guid.Empty, typeof(System.Guid)); break;
+                case "PracticeSettingsUid": PracticeSettingsUid = (System.Guid)Convert.ChangeType(value != null ? value : System.Guid.Empty, typeof(System.Guid)); break;
+				case "SuperbillStatusUid": SuperbillStatusUid = (System.Guid)Convert.ChangeType(value != null ? value : System.Guid.Empty, typeof(System.Guid)); break;
+				case "LastModifiedDate": if (value == null) EntityObjectLockExtension.PerformUsingWriteLock<object>(Context.EntityObjectLock, emap.TableName, () => { return Row["LastModifiedDate"] = DBNull.Value; }); else LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); break;
+				case "LastModifiedByUid": LastModifiedByUid = (System.Guid)Convert.ChangeType(value != null ? value : System.Guid.Empty , typeof(System.Guid)); break;
 				default: base.SetProperty(propName, value); break;
 			}
         }

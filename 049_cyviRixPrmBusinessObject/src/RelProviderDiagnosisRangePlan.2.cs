@@ -5,7 +5,6 @@ using Neo.Core;
 using Neo.Framework;
 using System.Diagnostics.CodeAnalysis;
 using cyviRix.Prm.BusinessObject;
-using Neo.Framework.Security;
 using Newtonsoft.Json.Linq;
 using System.Reflection;
 using System.Collections.Generic;

@@ -8,11 +8,9 @@ using System.Diagnostics.CodeAnalysis;
 	using System.Collections.Generic;
 	using System.Xml.Schema;
 	using System.Xml.Serialization;
-	using Neo.Business;
 	using Neo.Core.Util;
 	using Neo.Core;
 	using Neo.Framework;
-	using cyviRix.Prm.BusinessRule;
 
 	/// <summary>
 	/// Maps the RelProviderDiagnosisRangePlan table: columns, types, nullability and the five

@@ -6,11 +6,9 @@ using System.Diagnostics.CodeAnalysis;
 	using System.Security.Cryptography;
 	using System.Xml.Schema;
 	using System.Xml.Serialization;
-	using Neo.Business;
 	using Neo.Core;
 	using Neo.Core.Util;
 	using Neo.Framework;
-	using cyviRix.Prm.BusinessRule;
 
 	/// <summary>
 	/// Row-backed entity linking a provider to a chief-complaint/HPI graphic note; all row access

@@ -2,10 +2,8 @@ namespace cyviRix.Prm.BusinessObject
 {
 	using System;
 using System.Diagnostics.CodeAnalysis;
-	using Neo.Business;
 	using Neo.Core;
 	using Neo.Framework;
-	using cyviRix.Prm.BusinessRule;
 
 	/// <summary>
 	/// Typed factory for RelProviderGraphicNoteCCHpi; single-key methods wrap the Guid in the

@@ -2,11 +2,9 @@ namespace cyviRix.Prm.BusinessObject
 {
 using System.Diagnostics.CodeAnalysis;
     using System.Collections;
-    using Neo.Business;
 	using Neo.Core.Util;
 	using Neo.Core;
 	using Neo.Framework;
-	using cyviRix.Prm.BusinessRule;
  
 	/// <summary>
 	/// Typed view over the related RelProviderGraphicNoteCCHpi rows of one parent object and

@@ -1,3 +1,4 @@
+using System.Data;
 #pragma warning disable 1591
 
 namespace cyviRix.Prm.BusinessObject

@@ -8,10 +8,6 @@ using Neo.Framework;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Core.Qualifiers;
-using Neo.Core.Persistence;
-using Neo.Core.Doc;
-using Neo.Core.Serialize;
-using FrameworkConstants=Neo.Core.Constants;
  namespace cyviRix.Prm.BusinessObject
  {
 	/// <summary>

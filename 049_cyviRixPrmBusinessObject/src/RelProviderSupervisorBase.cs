@@ -2,10 +2,7 @@ using System;
 using System.Data;
 using System.Diagnostics.CodeAnalysis;
 using Neo.Framework;
-using Neo.Framework.DataAccess;
 using Neo.Core;
-using Neo.Collections;
-using Neo.Collections.Generic;
 using Neo.Core.Util;
 
 namespace cyviRix.Prm.BusinessObject
@@ -37,13 +34,13 @@ namespace cyviRix.Prm.BusinessObject
                 
                     // The key is generated only when the caller has not already supplied one, so a
                     // key passed to CreateObject is kept.
-                    if((Row[RelProviderSupervisorMap.RELPROVIDERSUPERVISORUID_PROP] == DBNull.Value)) Row[RelProviderSupervisorMap.RELPROVIDERSUPERVISORUID_PROP] = Guid.NewGuid();
+                    if((Row["RelProviderSupervisorUid"] == DBNull.Value)) Row["RelProviderSupervisorUid"] = Guid.NewGuid();
                     // LastModifiedDate is stored in UTC; the property getter converts it to local
                     // time when it is read.
-                    if ((Row[RelProviderSupervisorMap.LASTMODIFIEDDATE_PROP] == DBNull.Value)) Row[RelProviderSupervisorMap.LASTMODIFIEDDATE_PROP] = DateTime.UtcNow;
+                    if ((Row["LastModifiedDate"] == DBNull.Value)) Row["LastModifiedDate"] = DateTime.UtcNow;
                     // DisplayOrder is required by the map, so a new link starts at 0 unless the
                     // caller has set another value.
-                    if ((Row[RelProviderSupervisorMap.DISPLAYORDER_PROP] == DBNull.Value)) Row[RelProviderSupervisorMap.DISPLAYORDER_PROP] = 0;
+                    if ((Row["DisplayOrder"] == DBNull.Value)) Row["DisplayOrder"] = 0;
                     
                     return;
                 });
@@ -65,12 +62,12 @@ namespace cyviRix.Prm.BusinessObject
             get
             {
                 {
-                    return GetRowValue<System.Guid>(RelProviderSupervisorMap.RELPROVIDERSUPERVISORUID_PROP, false);
+                    return GetRowValue<System.Guid>("RelProviderSupervisorUid", false);
                 }
             }
             set
             {
-                SetRowValue<System.Guid>(RelProviderSupervisorMap.RELPROVIDERSUPERVISORUID_PROP, value, true);
+                SetRowValue<System.Guid>("RelProviderSupervisorUid", value, true);
             }
         }
         /// <summary>
@@ -82,12 +79,12 @@ namespace cyviRix.Prm.BusinessObject
             get
             {
                 {
-                    return GetRowValue<System.Guid>(RelProviderSupervisorMap.PROVIDERUID_PROP, false);
+                    return GetRowValue<System.Guid>("ProviderUid", false);
                 }
             }
             set
             {
-                SetRowValue<System.Guid>(RelProviderSupervisorMap.PROVIDERUID_PROP, value, false);
+                SetRowValue<System.Guid>("ProviderUid", value, false);
             }
         }
         /// <summary>
@@ -99,12 +96,12 @@ namespace cyviRix.Prm.BusinessObject
             get
             {
                 {
-                    return GetRowValue<System.Guid>(RelProviderSupervisorMap.SUPERVISORUID_PROP, false);
+                    return GetRowValue<System.Guid>("SupervisorUid", false);
                 }
             }
             set
             {
-                SetRowValue<System.Guid>(RelProviderSupervisorMap.SUPERVISORUID_PROP, value, false);
+                SetRowValue<System.Guid>("SupervisorUid", value, false);
             }
         }
         /// <summary>
@@ -116,12 +113,12 @@ namespace cyviRix.Prm.BusinessObject
             get
             {
                 {
-                    return GetRowValue<System.Guid>(RelProviderSupervisorMap.LASTMODIFIEDBYUID_PROP, false);
+                    return GetRowValue<System.Guid>("LastModifiedByUid", false);
                 }
             }
             set
             {
-                SetRowValue<System.Guid>(RelProviderSupervisorMap.LASTMODIFIEDBYUID_PROP, value, false);
+                SetRowValue<System.Guid>("LastModifiedByUid", value, false);
             }
         }
         /// <summary>
@@ -135,7 +132,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     // The value is read as UTC. DateTime.MinValue is passed through unchanged so
                     // that an unset date does not shift by the local offset.
-                    DateTime dt = GetRowValue<System.DateTime>(RelProviderSupervisorMap.LASTMODIFIEDDATE_PROP, true);
+                    DateTime dt = GetRowValue<System.DateTime>("LastModifiedDate", true);
                     // For example, 10:00 UTC read on a machine at UTC+2 comes back as 12:00 local
                     // time.
                     return dt == DateTime.MinValue ? dt : dt.ToLocalTime();
@@ -147,7 +144,7 @@ namespace cyviRix.Prm.BusinessObject
                     // The value is stored in UTC; a local 12:00 at UTC+2 is written as 10:00.
                     // MinValue is stored unchanged.
                     DateTime dt = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
-                    SetRowValue<System.DateTime>(RelProviderSupervisorMap.LASTMODIFIEDDATE_PROP, dt == DateTime.MinValue ? dt : dt.ToUniversalTime(), true);
+                    SetRowValue<System.DateTime>("LastModifiedDate", dt == DateTime.MinValue ? dt : dt.ToUniversalTime(), true);
                 }
             }
         }
@@ -160,12 +157,12 @@ namespace cyviRix.Prm.BusinessObject
             get
             {
                 {
-                    return GetRowValue<System.Int32>(RelProviderSupervisorMap.DISPLAYORDER_PROP, true);
+                    return GetRowValue<System.Int32>("DisplayOrder", true);
                 }
             }
             set
             {
-                SetRowValue<System.Int32>(RelProviderSupervisorMap.DISPLAYORDER_PROP, value, true);
+                SetRowValue<System.Int32>("DisplayOrder", value, true);
             }
         }    
         
@@ -186,7 +183,7 @@ namespace cyviRix.Prm.BusinessObject
                 object relKeyValue = Context.EntityObjectLock.PerformUsingReadLock<object>(
                     emap.TableName, () =>
                     {
-                        return Row[RelProviderSupervisorMap.PROVIDERUID_PROP];
+                        return Row["ProviderUid"];
                    });
                 // A null foreign key yields null instead of a lookup. The relation is resolved
                 // through the "Provider" name.
@@ -194,7 +191,7 @@ namespace cyviRix.Prm.BusinessObject
             }
             // The key column is set from the given provider's PersonUid, which is the column that
             // the relation joins on.
-            set { SetRelatedObject(value, RelProviderSupervisorMap.PROVIDERUID_PROP, ProviderMap.PERSONUID_PROP); }
+            set { SetRelatedObject(value, "ProviderUid", "PersonUid"); }
         }
         public virtual Provider ProviderPreferred
         {
@@ -205,13 +202,13 @@ namespace cyviRix.Prm.BusinessObject
                 return Context.EntityObjectLock.PerformUsingReadLock<Provider>(
                     emap.TableName, () =>
                     {
-                        object relkey = Row[RelProviderSupervisorMap.PROVIDERUID_PROP];
+                        object relkey = Row["ProviderUid"];
                         if (relkey != DBNull.Value)
                         return Context.GetObjectFromTable<Provider>(relkey, ObjectContext.LoadRules.Preferred);
                         return null;
                    });
             }
-            set { SetRelatedObject(value, RelProviderSupervisorMap.PROVIDERUID_PROP, ProviderMap.PERSONUID_PROP); }
+            set { SetRelatedObject(value, "ProviderUid", "PersonUid"); }
         }
         
         /// <summary>
@@ -229,14 +226,14 @@ namespace cyviRix.Prm.BusinessObject
                 object relKeyValue = Context.EntityObjectLock.PerformUsingReadLock<object>(
                     emap.TableName, () =>
                     {
-                        return Row[RelProviderSupervisorMap.SUPERVISORUID_PROP];
+                        return Row["SupervisorUid"];
                    });
                 // The lookup uses the "Provider" relation name, not "Supervisor", while passing
                 // the SupervisorUid value as the key.
                 return relKeyValue != DBNull.Value ? (Provider) GetRelatedObject("Provider", relKeyValue) : null;
             }
             // SupervisorUid is matched against the supervising provider's PersonUid.
-            set { SetRelatedObject(value, RelProviderSupervisorMap.SUPERVISORUID_PROP, ProviderMap.PERSONUID_PROP); }
+            set { SetRelatedObject(value, "SupervisorUid", "PersonUid"); }
         }
         public virtual Provider SupervisorPreferred
         {
@@ -245,13 +242,13 @@ namespace cyviRix.Prm.BusinessObject
                 return Context.EntityObjectLock.PerformUsingReadLock<Provider>(
                     emap.TableName, () =>
                     {
-                        object relkey = Row[RelProviderSupervisorMap.SUPERVISORUID_PROP];
+                        object relkey = Row["SupervisorUid"];
                         if (relkey != DBNull.Value)
                         return Context.GetObjectFromTable<Provider>(relkey, ObjectContext.LoadRules.Preferred);
                         return null;
                    });
             }
-            set { SetRelatedObject(value, RelProviderSupervisorMap.SUPERVISORUID_PROP, ProviderMap.PERSONUID_PROP); }
+            set { SetRelatedObject(value, "SupervisorUid", "PersonUid"); }
         }
 
         #endregion
@@ -270,12 +267,12 @@ namespace cyviRix.Prm.BusinessObject
                     // Property names that are not listed here report false, not DBNull.
                     return propName switch 
             {
-                RelProviderSupervisorMap.RELPROVIDERSUPERVISORUID_PROP  => Row[RelProviderSupervisorMap.RELPROVIDERSUPERVISORUID_PROP] == DBNull.Value,
-                RelProviderSupervisorMap.PROVIDERUID_PROP               => Row[RelProviderSupervisorMap.PROVIDERUID_PROP] == DBNull.Value,
-                RelProviderSupervisorMap.SUPERVISORUID_PROP             => Row[RelProviderSupervisorMap.SUPERVISORUID_PROP] == DBNull.Value,
-                RelProviderSupervisorMap.LASTMODIFIEDBYUID_PROP         => Row[RelProviderSupervisorMap.LASTMODIFIEDBYUID_PROP] == DBNull.Value,
-                RelProviderSupervisorMap.LASTMODIFIEDDATE_PROP          => Row[RelProviderSupervisorMap.LASTMODIFIEDDATE_PROP] == DBNull.Value,
-                RelProviderSupervisorMap.DISPLAYORDER_PROP              => Row[RelProviderSupervisorMap.DISPLAYORDER_PROP] == DBNull.Value,
+                "RelProviderSupervisorUid"  => Row["RelProviderSupervisorUid"] == DBNull.Value,
+                "ProviderUid"               => Row["ProviderUid"] == DBNull.Value,
+                "SupervisorUid"             => Row["SupervisorUid"] == DBNull.Value,
+                "LastModifiedByUid"         => Row["LastModifiedByUid"] == DBNull.Value,
+                "LastModifiedDate"          => Row["LastModifiedDate"] == DBNull.Value,
+                "DisplayOrder"              => Row["DisplayOrder"] == DBNull.Value,
                 _                                              => false,
             };
                 }
@@ -293,8 +290,8 @@ namespace cyviRix.Prm.BusinessObject
                 // This is not locked, unlike the other row reads in this class. Only the primary
                 // key and DisplayOrder count toward completeness; the provider and supervisor keys
                 // may be null.
-                return (Row[RelProviderSupervisorMap.RELPROVIDERSUPERVISORUID_PROP] != DBNull.Value && 
-Row[RelProviderSupervisorMap.DISPLAYORDER_PROP] != DBNull.Value);
+                return (Row["RelProviderSupervisorUid"] != DBNull.Value && 
+Row["DisplayOrder"] != DBNull.Value);
             }
         }
 
@@ -311,31 +308,31 @@ Row[RelProviderSupervisorMap.DISPLAYORDER_PROP] != DBNull.Value);
         {    
             switch (propName)
             {
-                case RelProviderSupervisorMap.RELPROVIDERSUPERVISORUID_PROP:
+                case "RelProviderSupervisorUid":
                     return this.RelProviderSupervisorUid;
-                case RelProviderSupervisorMap.PROVIDERUID_PROP:
+                case "ProviderUid":
                     return this.ProviderUid;
-                case RelProviderSupervisorMap.SUPERVISORUID_PROP:
+                case "SupervisorUid":
                     return this.SupervisorUid;
-                case RelProviderSupervisorMap.LASTMODIFIEDBYUID_PROP:
+                case "LastModifiedByUid":
                     return this.LastModifiedByUid;
-                case RelProviderSupervisorMap.LASTMODIFIEDDATE_PROP:
+                case "LastModifiedDate":
                     {
                         // Returns null for a DBNull date, so callers can tell an unset date apart
                         // from DateTime.MinValue.
-                        if (Row[RelProviderSupervisorMap.LASTMODIFIEDDATE_PROP] == DBNull.Value) return null;
+                        if (Row["LastModifiedDate"] == DBNull.Value) return null;
                         return this.LastModifiedDate;
                     }
-                case RelProviderSupervisorMap.DISPLAYORDER_PROP:
+                case "DisplayOrder":
                     {
                         // Returns null for a DBNull order; reading through the typed property
                         // would give a plain Int32 instead.
-                        if (Row[RelProviderSupervisorMap.DISPLAYORDER_PROP] == DBNull.Value) return null;
+                        if (Row["DisplayOrder"] == DBNull.Value) return null;
                         return this.DisplayOrder;
                     }
-                case RelProviderSupervisorMap.PROVIDER_PROP:
+                case "Provider":
                     return this.Provider;
-                case RelProviderSupervisorMap.SUPERVISOR_PROP:
+                case "Supervisor":
                     return this.Supervisor;
                 default:
                     return base.GetProperty( propName );
@@ -350,21 +347,21 @@ Row[RelProviderSupervisorMap.DISPLAYORDER_PROP] != DBNull.Value);
         {
             switch ( propName )
             {
-                case RelProviderSupervisorMap.RELPROVIDERSUPERVISORUID_PROP:
+                case "RelProviderSupervisorUid":
                     // A null value becomes Guid.Empty, not DBNull, so the column is never cleared
                     // this way.
                     this.RelProviderSupervisorUid = (System.Guid)Convert.ChangeType(value != null ? value : System.Guid.Empty, typeof(System.Guid));
                     break;
-                case RelProviderSupervisorMap.PROVIDERUID_PROP:
+                case "ProviderUid":
                     this.ProviderUid = (System.Guid)Convert.ChangeType(value != null ? value : System.Guid.Empty, typeof(System.Guid));
                     break;
-                case RelProviderSupervisorMap.SUPERVISORUID_PROP:
+                case "SupervisorUid":
                     this.SupervisorUid = (System.Guid)Convert.ChangeType(value != null ? value : System.Guid.Empty, typeof(System.Guid));
                     break;
-                case RelProviderSupervisorMap.LASTMODIFIEDBYUID_PROP:
+                case "LastModifiedByUid":
                     this.LastModifiedByUid = (System.Guid)Convert.ChangeType(value != null ? value : System.Guid.Empty, typeof(System.Guid));
                     break;
-                case RelProviderSupervisorMap.LASTMODIFIEDDATE_PROP:
+                case "LastModifiedDate":
                 {
                     if(value == null)
                     {
@@ -372,7 +369,7 @@ Row[RelProviderSupervisorMap.DISPLAYORDER_PROP] != DBNull.Value);
                         // setter.
                         Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () =>
                                                                        {
-                            return Row[RelProviderSupervisorMap.LASTMODIFIEDDATE_PROP] = DBNull.Value;
+                            return Row["LastModifiedDate"] = DBNull.Value;
                         });
                         break;
                     }
@@ -382,13 +379,13 @@ Row[RelProviderSupervisorMap.DISPLAYORDER_PROP] != DBNull.Value);
                     this.LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
                     break;
                 }
-                case RelProviderSupervisorMap.DISPLAYORDER_PROP:
+                case "DisplayOrder":
                 {
                     if(value == null)
                     {
                         Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () =>
                                                                        {
-                            return Row[RelProviderSupervisorMap.DISPLAYORDER_PROP] = DBNull.Value;
+                            return Row["DisplayOrder"] = DBNull.Value;
                         });
                         break;
                     }

@@ -3,8 +3,6 @@ using System.Data.SqlTypes;
 using System.Diagnostics.CodeAnalysis;
 using System.Collections.Generic;
 using Neo.Framework;
-using Neo.Collections;
-using Neo.Framework.DataAccess;
 using Neo.Core;
 using Neo.Core.Util;
 

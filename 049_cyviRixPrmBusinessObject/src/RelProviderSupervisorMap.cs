@@ -5,15 +5,9 @@ using System.Diagnostics.CodeAnalysis;
 using System.Collections;
 using System.Collections.Generic;
 using System.Collections.Specialized;
-using Neo.Framework.DataAccess;
 using Neo.Framework;
-using Neo.Framework.DataFilter;
-using Neo.Framework.Xml;
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Collections;
-using Neo.Collections.Generic;
-using Neo.ExceptionHandling;
 
 namespace cyviRix.Prm.BusinessObject
 {
@@ -28,35 +22,35 @@ namespace cyviRix.Prm.BusinessObject
         /// Single-column key; PrimaryKeyColumns, GetPkInitializer and WriteBasicSchema must all
         /// agree on it.
         /// </summary>
-        private static readonly string[] pkcolumns = new string[] {RelProviderSupervisorMap.RELPROVIDERSUPERVISORUID_PROP};
+        private static readonly string[] pkcolumns = new string[] {"RelProviderSupervisorUid"};
     
         /// <summary>
         /// The order must match WriteBasicSchema, which adds the DataTable columns in this same
         /// order.
         /// </summary>
         private static readonly string[] columns = new string[] {
-            RelProviderSupervisorMap.RELPROVIDERSUPERVISORUID_PROP,
-            RelProviderSupervisorMap.PROVIDERUID_PROP,
-            RelProviderSupervisorMap.SUPERVISORUID_PROP,
-            RelProviderSupervisorMap.LASTMODIFIEDBYUID_PROP,
-            RelProviderSupervisorMap.LASTMODIFIEDDATE_PROP,
-            RelProviderSupervisorMap.DISPLAYORDER_PROP
+            "RelProviderSupervisorUid",
+            "ProviderUid",
+            "SupervisorUid",
+            "LastModifiedByUid",
+            "LastModifiedDate",
+            "DisplayOrder"
         };
         private static readonly string[] attributes = new string[] {
-            RelProviderSupervisorMap.RELPROVIDERSUPERVISORUID_PROP,
-            RelProviderSupervisorMap.PROVIDERUID_PROP,
-            RelProviderSupervisorMap.SUPERVISORUID_PROP,
-            RelProviderSupervisorMap.LASTMODIFIEDBYUID_PROP,
-            RelProviderSupervisorMap.LASTMODIFIEDDATE_PROP,
-            RelProviderSupervisorMap.DISPLAYORDER_PROP
+            "RelProviderSupervisorUid",
+            "ProviderUid",
+            "SupervisorUid",
+            "LastModifiedByUid",
+            "LastModifiedDate",
+            "DisplayOrder"
         };
         /// <summary>
         /// Entries must match the keys added in GetRelationInfos and the names passed to
         /// AddRelation in the entity constructor.
         /// </summary>
         private static readonly string[] relations = new string[] {
-            RelProviderSupervisorMap.PROVIDER_PROP, 
-            RelProviderSupervisorMap.SUPERVISOR_PROP
+            "Provider", 
+            "Supervisor"
             };
         /// <summary>
         /// Empty, so GetUniqueIndexColumns is never asked for a real index and returns null.
@@ -275,14 +269,14 @@ namespace cyviRix.Prm.BusinessObject
         public override bool IsRequired(string propName)
         {
             // P1 is always required
-            if (propName == RelProviderSupervisorMap.RELPROVIDERSUPERVISORUID_PROP) return true;
+            if (propName == "RelProviderSupervisorUid") return true;
            
             // If its not null in the database, its also required.  
             switch(propName)
             {
-                case RelProviderSupervisorMap.LASTMODIFIEDDATE_PROP:
+                case "LastModifiedDate":
                     return true;
-                case RelProviderSupervisorMap.DISPLAYORDER_PROP:
+                case "DisplayOrder":
                     return true;
                 default:
                     return false;
@@ -323,7 +317,7 @@ namespace cyviRix.Prm.BusinessObject
             // 2147483647.
             switch (propName)
             {
-                case RelProviderSupervisorMap.DISPLAYORDER_PROP:
+                case "DisplayOrder":
                     return 10;
                 default:
                     return -1;
@@ -335,7 +329,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             switch (propName)
             {
-                case RelProviderSupervisorMap.LASTMODIFIEDDATE_PROP:
+                case "LastModifiedDate":
                     // This is UTC at the database level, which matches the conversions in the
                     // LastModifiedDate property of RelProviderSupervisorBase.
                     return DateTimeBehavior.Utc;
@@ -348,17 +342,17 @@ namespace cyviRix.Prm.BusinessObject
         {
             switch (propName)
             {
-                case RelProviderSupervisorMap.RELPROVIDERSUPERVISORUID_PROP:
+                case "RelProviderSupervisorUid":
                     return "UNIQUEIDENTIFIER";
-                case RelProviderSupervisorMap.PROVIDERUID_PROP:
+                case "ProviderUid":
                     return "UNIQUEIDENTIFIER";
-                case RelProviderSupervisorMap.SUPERVISORUID_PROP:
+                case "SupervisorUid":
                     return "UNIQUEIDENTIFIER";
-                case RelProviderSupervisorMap.LASTMODIFIEDBYUID_PROP:
+                case "LastModifiedByUid":
                     return "UNIQUEIDENTIFIER";
-                case RelProviderSupervisorMap.LASTMODIFIEDDATE_PROP:
+                case "LastModifiedDate":
                     return "DATETIME";
-                case RelProviderSupervisorMap.DISPLAYORDER_PROP:
+                case "DisplayOrder":
                     return "INTEGER";
                 default:
                     // Every column is handled explicitly; an unknown name throws here, whereas
@@ -373,17 +367,17 @@ namespace cyviRix.Prm.BusinessObject
         {
             switch (propName)
             {
-                case RelProviderSupervisorMap.RELPROVIDERSUPERVISORUID_PROP:
+                case "RelProviderSupervisorUid":
                     return typeof(System.Guid);
-                case RelProviderSupervisorMap.PROVIDERUID_PROP:
+                case "ProviderUid":
                     return typeof(System.Guid);
-                case RelProviderSupervisorMap.SUPERVISORUID_PROP:
+                case "SupervisorUid":
                     return typeof(System.Guid);
-                case RelProviderSupervisorMap.LASTMODIFIEDBYUID_PROP:
+                case "LastModifiedByUid":
                     return typeof(System.Guid);
-                case RelProviderSupervisorMap.LASTMODIFIEDDATE_PROP:
+                case "LastModifiedDate":
                     return typeof(System.DateTime);
-                case RelProviderSupervisorMap.DISPLAYORDER_PROP:
+                case "DisplayOrder":
                     return typeof(System.Int32);
                 default:
                     return base.GetPropertyType(propName);
@@ -396,11 +390,11 @@ namespace cyviRix.Prm.BusinessObject
 
                 switch (propName)
                 {                
-                    case RelProviderSupervisorMap.PROVIDERUID_PROP:
+                    case "ProviderUid":
                         // The same information as GetRelationInfos, keyed by the foreign key
                         // column rather than by the relation name.
                         return new RelationInfo(Factory, typeof(Provider), typeof(RelProviderSupervisor), "PersonUid", "ProviderUid");
-                    case RelProviderSupervisorMap.SUPERVISORUID_PROP:
+                    case "SupervisorUid":
                         return new RelationInfo(Factory, typeof(Provider), typeof(RelProviderSupervisor), "PersonUid", "SupervisorUid");
                     default:
                         return null;
@@ -422,7 +416,7 @@ namespace cyviRix.Prm.BusinessObject
             IDictionary relationDict = new Hashtable(2);
             
             {
-            IObjectRelationInfo newRel = new Neo.Core.Util.RelationInfo(Factory,
+            RelationInfo newRel = new Neo.Core.Util.RelationInfo(Factory,
                                                         typeof(Provider),
                                                         typeof(RelProviderSupervisor), 
                                                         "PersonUid",
@@ -431,7 +425,7 @@ namespace cyviRix.Prm.BusinessObject
             }
             
             {
-            IObjectRelationInfo newRel = new Neo.Core.Util.RelationInfo(Factory,
+            RelationInfo newRel = new Neo.Core.Util.RelationInfo(Factory,
                                                         typeof(Provider),
                                                         typeof(RelProviderSupervisor), 
                                                         "PersonUid",
@@ -458,40 +452,40 @@ namespace cyviRix.Prm.BusinessObject
 					//      
            //  RelProviderSupervisorUid (PK)
            //  
-           column = table.Columns.Add(RelProviderSupervisorMap.RELPROVIDERSUPERVISORUID_PROP, typeof(System.Guid));
+           column = table.Columns.Add("RelProviderSupervisorUid", typeof(System.Guid));
 		   // Unique is set alongside the primary key below, so duplicate keys are rejected in
 		   // memory before any save.
 		   column.Unique = true;
            //      
            //  ProviderUid (FK)
            //  
-           column = table.Columns.Add(RelProviderSupervisorMap.PROVIDERUID_PROP, typeof(System.Guid));
+           column = table.Columns.Add("ProviderUid", typeof(System.Guid));
 		   // Nulls are allowed so that a link can exist before its provider is assigned.
 		   column.AllowDBNull = true;
            //      
            //  SupervisorUid (FK)
            //  
-           column = table.Columns.Add(RelProviderSupervisorMap.SUPERVISORUID_PROP, typeof(System.Guid));
+           column = table.Columns.Add("SupervisorUid", typeof(System.Guid));
 		   column.AllowDBNull = true;
            //      
            //  LastModifiedByUid
            //  
-           column = table.Columns.Add(RelProviderSupervisorMap.LASTMODIFIEDBYUID_PROP, typeof(System.Guid));
+           column = table.Columns.Add("LastModifiedByUid", typeof(System.Guid));
 		   column.AllowDBNull = true;
            //      
            //  LastModifiedDate
            //  
-           column = table.Columns.Add(RelProviderSupervisorMap.LASTMODIFIEDDATE_PROP, typeof(System.DateTime));
+           column = table.Columns.Add("LastModifiedDate", typeof(System.DateTime));
            //      
            //  DisplayOrder
            //  
-           column = table.Columns.Add(RelProviderSupervisorMap.DISPLAYORDER_PROP, typeof(System.Int32));
+           column = table.Columns.Add("DisplayOrder", typeof(System.Int32));
 	
            //
            // Define Primary Key
            //
            table.PrimaryKey = new DataColumn[] {
-               table.Columns[RelProviderSupervisorMap.RELPROVIDERSUPERVISORUID_PROP] 
+               table.Columns["RelProviderSupervisorUid"] 
 			   
             };
         }
@@ -511,8 +505,8 @@ namespace cyviRix.Prm.BusinessObject
             if (table.DataSet.Relations["Provider*RelProviderSupervisor.ProviderUid"] == null && table.DataSet.Tables.Contains("Provider"))
             {                
                 dr = table.DataSet.Relations.Add("Provider*RelProviderSupervisor.ProviderUid",            
-                    table.DataSet.Tables["Provider"].Columns[ProviderMap.PERSONUID_PROP],
-                    table.DataSet.Tables["RelProviderSupervisor"].Columns[RelProviderSupervisorMap.PROVIDERUID_PROP]);
+                    table.DataSet.Tables["Provider"].Columns["PersonUid"],
+                    table.DataSet.Tables["RelProviderSupervisor"].Columns["ProviderUid"]);
                     // With Rule.None, changing or deleting a Provider row leaves its link rows
                     // unchanged in memory.
                     dr.ChildKeyConstraint.UpdateRule = Rule.None;
@@ -524,8 +518,8 @@ namespace cyviRix.Prm.BusinessObject
             if (table.DataSet.Relations["Provider*RelProviderSupervisor.SupervisorUid"] == null && table.DataSet.Tables.Contains("Provider"))
             {                
                 dr = table.DataSet.Relations.Add("Provider*RelProviderSupervisor.SupervisorUid",            
-                    table.DataSet.Tables["Provider"].Columns[ProviderMap.PERSONUID_PROP],
-                    table.DataSet.Tables["RelProviderSupervisor"].Columns[RelProviderSupervisorMap.SUPERVISORUID_PROP]);
+                    table.DataSet.Tables["Provider"].Columns["PersonUid"],
+                    table.DataSet.Tables["RelProviderSupervisor"].Columns["SupervisorUid"]);
                     dr.ChildKeyConstraint.UpdateRule = Rule.None;
                     dr.ChildKeyConstraint.DeleteRule = Rule.None;                
             }

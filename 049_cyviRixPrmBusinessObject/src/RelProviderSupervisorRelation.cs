@@ -4,9 +4,7 @@ using System.Data.SqlTypes;
 using System.Diagnostics.CodeAnalysis;
 using System.Collections;
 using Neo.Framework;
-using Neo.Framework.DataAccess;
 using Neo.Core;
-using Neo.Collections;
 using Neo.Core.Util;
 
 namespace cyviRix.Prm.BusinessObject

@@ -6,7 +6,6 @@ using System.Diagnostics.CodeAnalysis;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Framework.V1;
 using System.Reflection;
 
 namespace cyviRix.Prm.BusinessObject

@@ -4,8 +4,6 @@ namespace cyviRix.Prm.BusinessObject
     using System.Collections;
     using System.Collections.Generic;
     using System.Data;
-    using FrameworkDESNEO;
-    using FrameworkDESNEO.Web.UI;
     using Neo.Framework;
     using Neo.Core;
     using Neo.Core.Util;

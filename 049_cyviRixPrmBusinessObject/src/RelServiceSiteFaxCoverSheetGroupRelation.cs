@@ -2,8 +2,6 @@ namespace cyviRix.Prm.BusinessObject
 {
     using System.Collections;
     using System.Data;
-    using FrameworkDESNEO;
-    using FrameworkDESNEO.Web.UI;
     using Neo.Framework;
     using Neo.Core;
     using Neo.Core.Util;

@@ -6,8 +6,6 @@ using System.Collections;
 using System.Collections.Generic;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Framework.Configuration;
-using Neo.Framework.Security;
 
 namespace cyviRix.Prm.BusinessObject
 {
@@ -89,7 +87,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return this.Context.EntityObjectLock.PerformUsingReadLock(this.EntityMap.TableName, () =>
+                return this.Context.EntityObjectLock.PerformUsingReadLock<System.Decimal?>(this.EntityMap.TableName, () =>
                 {
                     object val = Row["SalesTaxRate"];
                     // A DBNull column maps to null here. The plain SalesTaxRate getter cannot say
@@ -128,7 +126,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return this.Context.EntityObjectLock.PerformUsingReadLock(this.EntityMap.TableName, () =>
+                return this.Context.EntityObjectLock.PerformUsingReadLock<System.Decimal?>(this.EntityMap.TableName, () =>
                 {
                     object val = Row["HealthcareTaxRate"];
                     // A DBNull column maps to null here, which the decimal-typed HealthcareTaxRate

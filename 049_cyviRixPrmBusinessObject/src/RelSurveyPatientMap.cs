@@ -6,12 +6,8 @@ using System.Data;
 using System.Diagnostics.CodeAnalysis;
 
 using Neo.Core;
-using Neo.Core.Json;
-using Neo.Core.Json.Linq;
 using Neo.Core.Util;
-using Neo.Core.Util.Collections;
 using Neo.Framework;
-using Neo.Framework.Json;
 
 
 namespace cyviRix.Prm.BusinessObject

@@ -4,9 +4,7 @@ using System.Diagnostics.CodeAnalysis;
 
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Core.Util.Collections;
 using Neo.Framework;
-using Neo.Framework.Json;
 
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -29,7 +27,7 @@ namespace cyviRix.Prm.BusinessObject
 			// and UserDefined 1.
 			if(IsCreated)
 			{
-				EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName,
+				EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName,
 				() =>
 				{
 					if(Row["RelSurveySectionSurveyQuestionUid"] == DBNull.Value)
@@ -114,7 +112,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// Only the key read is done under the lock; the related object is fetched after
 				// the lock is released.
-				object fkValue = EntityObjectLock.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName,
+				object fkValue = EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName,
 					() => 
 					{
 						return Row["SurveyQuestionUid"];
@@ -135,7 +133,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return EntityObjectLock.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName,
+				return EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName,
 					() => 
 					{
 						object fkValue = Row["SurveyQuestionUid"];
@@ -152,7 +150,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				object fkValue = EntityObjectLock.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName,
+				object fkValue = EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName,
 					() => 
 					{
 						return Row["SurveySectionUid"];
@@ -169,7 +167,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return EntityObjectLock.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName,
+				return EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName,
 					() => 
 					{
 						object fkValue = Row["SurveySectionUid"];
@@ -187,7 +185,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		public override bool IsDBNullValue(string propName)
 		{
-			return EntityObjectLock.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName,
+			return EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName,
 					() => 
 					{
 						switch (propName)
@@ -293,28 +291,28 @@ namespace cyviRix.Prm.BusinessObject
 					// A null value writes DBNull directly, because the typed setter cannot take
 					// null.
 					if (value == null)
-           				EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName,
+           				EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName,
 						() => { return Row["DisplayOrder"] = DBNull.Value; });
 					else
 						DisplayOrder = (int)Convert.ChangeType(value, typeof(Int32));
 					break;
 				case "QuestionOptional":
 					if (value == null)
-           				EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName,
+           				EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName,
 						() => { return Row["QuestionOptional"] = DBNull.Value; });
 					else
 						QuestionOptional = (bool)Convert.ChangeType(value, typeof(Boolean));
 					break;
 				case "RequireAnswer":
 					if (value == null)
-           				EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName,
+           				EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName,
 						() => { return Row["RequireAnswer"] = DBNull.Value; });
 					else
 						RequireAnswer = (bool)Convert.ChangeType(value, typeof(Boolean));
 					break;
 				case "UserDefined":
 					if (value == null)
-           				EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName,
+           				EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName,
 						() => { return Row["UserDefined"] = DBNull.Value; });
 					else
 						UserDefined = (short)Convert.ChangeType(value, typeof(Int16));
@@ -324,7 +322,7 @@ namespace cyviRix.Prm.BusinessObject
 					break;
 				case "LastModifiedDate":
 					if (value == null)
-           				EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName,
+           				EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName,
 						() => { return Row["LastModifiedDate"] = DBNull.Value; });
 					else
 						LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();

@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics.CodeAnalysis;
 using Neo.Core;
-using Neo.Core.Util.Collections;
 using Neo.Framework;
 using cyviRix.Prm.BusinessObject;
 

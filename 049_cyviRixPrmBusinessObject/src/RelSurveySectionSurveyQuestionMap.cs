@@ -7,10 +7,8 @@ using System.Xml.Serialization;
 using System.Diagnostics.CodeAnalysis;
 
 using Neo.Core;
-using Neo.Core.ObjectCache;
 using Neo.Framework;
 using Neo.Core.Util;
-using Neo.Core.Data;
 using System.Linq;
 
 namespace cyviRix.Prm.BusinessObject

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using Neo.Core;
-using Neo.Core.EntityUtil;
 using Neo.Framework;
 using cyviRix.Prm.BusinessObject;
 using System.Diagnostics.CodeAnalysis;

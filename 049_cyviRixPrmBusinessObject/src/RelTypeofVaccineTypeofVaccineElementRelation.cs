@@ -1,6 +1,5 @@
 using Neo.Core;
 using Neo.Core.Util;
-using s = Neo.Framework.BusinessObjectSingleton;
 using System.Collections;
 using Neo.Framework;
 using System.Data;

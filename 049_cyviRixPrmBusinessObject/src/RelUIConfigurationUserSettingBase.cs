@@ -3,7 +3,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Data;
 using System.Runtime.InteropServices;
 using Neo.Core;
-using Neo.Core.Data;
 using Neo.Core.Util;
 using Neo.Framework;
 using System.Data.SqlClient;

@@ -2,10 +2,8 @@ using System;
 using System.Diagnostics.CodeAnalysis;
 using Neo.Framework;
 using Neo.Core;
-using Neo.Core.Data;
 using Neo.Core.Util;
 using System.Data.SqlClient;
-using Neo.Core.CommandProvision;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -11,8 +11,6 @@ namespace cyviRix.Prm.BusinessObject
   using System.Xml.Serialization;
   using System.Collections.Specialized;
   using System.Diagnostics.CodeAnalysis;
-  using Neo.ApplicationFramework.Common;
-  using Neo.ApplicationFramework.Interfaces;
 
   /// <summary>
   /// Typed factory for RelUserPRMDesktopControl rows; each Guid overload wraps its single key in

@@ -11,8 +11,6 @@ namespace cyviRix.Prm.BusinessObject
   using System.Xml.Serialization;
   using System.Reflection;
   using System.Diagnostics.CodeAnalysis;
-  using Neo.ApplicationFramework.Common;
-  using Neo.ApplicationFramework.Interfaces;
 
   /// <summary>
   /// Entity wrapper for a row linking a vaccine administrator to a clinic center. All Row access

@@ -11,15 +11,7 @@ namespace cyviRix.Prm.BusinessObject
 	using Neo.Core;
 	using Neo.Core.Util;
 	using Neo.Framework;
-	using Neo.Framework.Data;
-	using cyviRix.Prm.FrameworkSupport;
-	using cyviRix.Prm.FrameworkInterfaces.BaseClasses;
-	using cyviRix.Prm.FrameworkInterfaces.AppParam;
-	using cyviRix.Prm.BusinessObject.Constants;
-	using cyviRix.Prm.BusinessObject.Conversion;
 	using cyviRix.Prm.BusinessObject;
-	using cyviRix.Prm.BusinessObject.AppParam;
-	using cyviRix.ePrescribe.BusinessObject;
 
 	[ExcludeFromCodeCoverage()]
 	public class RelVisitMedicationRelation : ObjectRelationBase<RelVisitMedication>

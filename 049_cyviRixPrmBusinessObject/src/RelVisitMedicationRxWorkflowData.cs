@@ -4,7 +4,6 @@ using System.Xml;
 using Neo.Core;
 using Neo.Core.Util;
 using System.Xml.Serialization;
-using Neo.ApplicationFramework.Interfaces;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -1,12 +1,9 @@
-using Neo.ApplicationFramework.Interfaces;
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Cryptography;
 using System;
 using System.ComponentModel;
 using System.Xml;
 using System.Xml.Serialization;
-using cyviRix.Prm.BusinessObject.NCPDP.CommonTypes;
 using cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script;
 using cyviRix.Prm.BusinessObject.NCPDP;
 

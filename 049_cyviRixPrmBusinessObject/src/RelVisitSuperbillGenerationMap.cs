@@ -4,9 +4,6 @@ using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Data;
 using Neo.Core;
-using Neo.Core.DB;
-using Neo.Core.DB.Util;
-using Neo.Core.DB.Criterion;
 using Neo.Core.Util;
 using Neo.Framework;
 

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Data;
 using Neo.Core;
 using Neo.Framework;
-using Neo.Framework.Util;
 using Neo.Core.Util;
 
 namespace cyviRix.Prm.BusinessObject {

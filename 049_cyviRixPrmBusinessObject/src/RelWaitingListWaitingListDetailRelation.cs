@@ -1,6 +1,5 @@
 using System.Data;
 using Neo.Framework;
-using Neo.Framework.Util;
 using Neo.Core;
 using Neo.Core.Util;
 

@@ -9,7 +9,6 @@ namespace cyviRix.Prm.BusinessObject
     using System.Diagnostics.CodeAnalysis;
     using System.Collections.Generic;
     using System.Collections;
-    using cyviRix.Prm.Portal;
     using Neo.Core;
     using Neo.Core.Util;
     using Neo.Framework;

@@ -7,7 +7,6 @@ using System.Data;
 
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Core.Query;
 using Neo.Framework;
 
 namespace cyviRix.Prm.BusinessObject

@@ -2,8 +2,6 @@ using System;
 using System.Diagnostics.CodeAnalysis;
 using Neo.Framework;
 using Neo.Core;
-using Neo.ApplicationFramework;
-using cyviRix.Prm.Interfaces;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -1,5 +1,4 @@
 using Neo.Core;
-using Neo.Core.DataObject;
 using Neo.Core.Util;
 using Neo.Framework;
 using System;

@@ -102,19 +102,19 @@ namespace cyviRix.Prm.BusinessObject
             element.SetAttribute("dosageAmount", this.DosageQuantity);
             element.SetAttribute("dosageUnit", this.DosageUnit);
             element.SetAttribute("route", MedicationSIG.Route);            
-            if (IsDBNullValue(SIGDetail.FieldNames.Quantity) == false)
+            if (IsDBNullValue("Quantity") == false)
             {
                 element.SetAttribute("quantity", Quantity);
             }
 
             var quantityType = "";
-            if (MedicationSIG.IsDBNullValue(MedicationSIG.FieldNames.SIGQuantityUnitOfMeasureUid) == false)
+            if (MedicationSIG.IsDBNullValue("SIGQuantityUnitOfMeasureUid") == false)
             {
                 quantityType = MedicationSIG.SIGQuantityUnitOfMeasure.Code;
             }
             element.SetAttribute("quantityType", quantityType);
             element.SetAttribute("frequency", this.Frequency);
-            if (IsDBNullValue(SIGDetail.FieldNames.ItemStartDate) == false)
+            if (IsDBNullValue("ItemStartDate") == false)
             {
                 // The "s" sortable pattern gives yyyy-MM-ddTHH:mm:ss, e.g. 2024-03-05T00:00:00,
                 // with no time zone.
@@ -129,7 +129,7 @@ namespace cyviRix.Prm.BusinessObject
 
             // The NDC is looked up only when a MEDID is present, and only the first row returned
             // is used; with no match the ndc attribute is omitted.
-            if (MedicationSIG.IsDBNullValue(MedicationSIG.FieldNames.FDB_MEDID) == false)
+            if (MedicationSIG.IsDBNullValue("FDB_MEDID") == false)
             {
                 var viewFindNDCFactory = new ViewFindNDCFactory( context );
                 IEntityObjectList<ViewFindNDC> entityObjectList = viewFindNDCFactory.FetchEntityList( "LoadViewFindNDC",
@@ -442,7 +442,7 @@ namespace cyviRix.Prm.BusinessObject
 
             var dosageUnit = medicationUnit.Name;
 
-            if (medicationUnit.IsDBNullValue(ListMedicationUnit.FieldNames.PrescriptionText) == false
+            if (medicationUnit.IsDBNullValue("PrescriptionText") == false
                 && medicationUnit.PrescriptionText.Trim().Length > 0)
                 dosageUnit = medicationUnit.PrescriptionText;
 
@@ -461,7 +461,7 @@ namespace cyviRix.Prm.BusinessObject
             }
 
             var frequency = medicationFrequency.Name;
-            if (medicationFrequency.IsDBNullValue(ListMedicationFrequency.FieldNames.PatientInstructions) == false
+            if (medicationFrequency.IsDBNullValue("PatientInstructions") == false
                 && medicationFrequency.PatientInstructions.Trim().Length > 0)
                 frequency = medicationFrequency.PatientInstructions;
 
@@ -522,22 +522,22 @@ namespace cyviRix.Prm.BusinessObject
 
                 var sb = new StringBuilder();
 
-                if ( this.IsDBNullValue( SIGDetail.FieldNames.Action ) == false )
+                if ( this.IsDBNullValue( "Action" ) == false )
                     sb.Append( this.Action + " " );
 
-                if ( this.IsDBNullValue( SIGDetail.FieldNames.DosageQuantity ) == false )
+                if ( this.IsDBNullValue( "DosageQuantity" ) == false )
                     sb.Append( this.DosageQuantity + " " );
 
-                if ( this.IsDBNullValue( SIGDetail.FieldNames.DosageUnit ) == false )
+                if ( this.IsDBNullValue( "DosageUnit" ) == false )
                     sb.Append( this.DosageUnit + " " );
 
-                if ( this.MedicationSIG.IsDBNullValue( MedicationSIG.FieldNames.Route ) == false )
+                if ( this.MedicationSIG.IsDBNullValue( "Route" ) == false )
                     sb.Append( this.MedicationSIG.Route + " " );
 
-                if ( this.IsDBNullValue( SIGDetail.FieldNames.Frequency ) == false )
+                if ( this.IsDBNullValue( "Frequency" ) == false )
                     sb.Append( this.Frequency + " " );
 
-                if ( this.IsDBNullValue( SIGDetail.FieldNames.SIGComment ) == false )
+                if ( this.IsDBNullValue( "SIGComment" ) == false )
                     sb.Append( this.SIGComment );
 
                 // The StringBuilder overload compacts in place, so sb must not be reused
@@ -631,29 +631,29 @@ namespace cyviRix.Prm.BusinessObject
                 sb.Append(this.DirectionEPrescribe);
 
                 // Only the Quantity value is shown; no unit of measure is appended.
-                if (this.IsDBNullValue(SIGDetail.FieldNames.Quantity) == false && this.Quantity.Length > 0)
+                if (this.IsDBNullValue("Quantity") == false && this.Quantity.Length > 0)
                 {
                     sb.Append(", Quantity: " + this.Quantity);
                 }
                 // Either date alone still prints the parentheses, e.g. "(3/5/2024 - )", using the
                 // current culture's short date.
-                if (this.IsDBNullValue(SIGDetail.FieldNames.ItemStartDate) == false
-                    || this.IsDBNullValue(SIGDetail.FieldNames.ItemStopDate) == false)
+                if (this.IsDBNullValue("ItemStartDate") == false
+                    || this.IsDBNullValue("ItemStopDate") == false)
                 {
                     sb.Append(" (");
-                    if (this.IsDBNullValue(SIGDetail.FieldNames.ItemStartDate) == false)
+                    if (this.IsDBNullValue("ItemStartDate") == false)
                     {
                         sb.Append(this.ItemStartDate.ToString("d"));
                     }
                     sb.Append(" - ");
-                    if (this.IsDBNullValue(SIGDetail.FieldNames.ItemStopDate) == false)
+                    if (this.IsDBNullValue("ItemStopDate") == false)
                     {
                         sb.Append(this.ItemStopDate.ToString("d"));
                     }
                     sb.Append(")");
                 }
 
-                if (this.MedicationSIG.IsDBNullValue(MedicationSIG.FieldNames.RefillQuantity) == false)
+                if (this.MedicationSIG.IsDBNullValue("RefillQuantity") == false)
                 {
                     sb.Append(", Refills: " + this.MedicationSIG.RefillQuantity.ToString());
                 }
@@ -663,7 +663,7 @@ namespace cyviRix.Prm.BusinessObject
                     sb.Append(", Dispense as Written");
                 }
 
-                if (this.IsDBNullValue(SIGDetail.FieldNames.Comment) == false && this.Comment.Length > 0)
+                if (this.IsDBNullValue("Comment") == false && this.Comment.Length > 0)
                 {
                     sb.Append(", " + this.Comment);
                 }

@@ -5,12 +5,7 @@ using System.Collections.Specialized;
 using System.Collections.Generic;
 using Neo.Core.Util;
 using Neo.Core;
-using Neo.Core.Data;
-using Neo.Core.Data.Command;
-using Neo.Core.Query;
 using Neo.Framework;
-using Neo.Framework.Data;
-using Neo.Framework.Data.SqlClient;
 using cyviRix.Prm.BusinessObject;
 
 namespace cyviRix.Prm.BusinessObject

@@ -3,9 +3,7 @@ namespace cyviRix.Prm.BusinessObject
 	using System;
 	using System.Data;
 	using Neo.Framework;
-	using Neo.EntityFilters;
 	using Neo.Core;
-	using Neo.i18n;
 	using System.Diagnostics.CodeAnalysis;
 
 	/// <summary>

@@ -1,7 +1,6 @@
 using Neo.Core;
 using System;
 using Neo.Framework;
-using Neo.Framework.Persistance;
 
 namespace cyviRix.Prm.BusinessObject
 {

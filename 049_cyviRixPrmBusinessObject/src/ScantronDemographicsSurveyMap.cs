@@ -6,7 +6,6 @@ using System.Collections.Specialized;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Framework.Persistance;
 
 
 namespace cyviRix.Prm.BusinessObject

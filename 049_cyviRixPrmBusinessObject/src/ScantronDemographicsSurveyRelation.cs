@@ -1,11 +1,8 @@
 using System.Collections;
 using System.Data;
 using Neo.Core;
-using Neo.Util.Generic.Collections;
-using NeoId = Neo.Framework.Id;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Framework.Persistance;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -1,4 +1,3 @@
-using cyviRix.Prm.BusinessObject.Shared;
 using System.Data;
 using Neo.Core;
 using Neo.Framework;

@@ -1,3 +1,4 @@
+using Neo.Framework;
 using System;
 using System.Data;
 using System.Collections;

@@ -8,7 +8,6 @@ using Neo.Core.Util;
 using Neo.Framework;
 using System.Linq;
 using System.Collections.Specialized;
-using Neo.Core.Exceptions;
 using System.Diagnostics.CodeAnalysis;
 
 

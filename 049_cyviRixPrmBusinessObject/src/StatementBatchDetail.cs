@@ -1,16 +1,12 @@
 using cyviRix.Framework.Exceptions;
 using cyviRix.Framework.Logging;
-using Neo.ApplicationFramework.Interfaces;
 using Neo.Framework;
-using Neo.Framework.Common;
-using Neo.Framework.DataProviders;
 using Neo.Core;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Xml;
-using Neo.Framework.Interfaces;
 
 namespace cyviRix.Prm.BusinessObject
 {

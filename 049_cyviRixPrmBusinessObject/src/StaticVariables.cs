@@ -1,4 +1,3 @@
-using Neo.Core.Data;
 using System.Security.Cryptography;
 
 namespace cyviRix.Prm.BusinessObject

@@ -1,6 +1,5 @@
 using Neo.Core;
 using Neo.Framework;
-using Neo.Framework.Extensibility;
 using System;
 using System.Data;
 using System.Diagnostics.CodeAnalysis;

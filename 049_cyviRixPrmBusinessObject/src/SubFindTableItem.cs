@@ -1,12 +1,5 @@
 using System.Data;
-using Neo.ApplicationFramework.BusinessObject;
-using Neo.ApplicationFramework.BusinessObject.Queries;
-using Neo.ApplicationFramework.Common;
-using Neo.ApplicationFramework.Generated.BusinessObject;
-using Neo.ApplicationFramework.Generated.MetaData;
 using Neo.Core;
-using Neo.Core.Collection;
-using Neo.Core.Generator;
 
 namespace cyviRix.Prm.BusinessObject {
 	/// <summary>

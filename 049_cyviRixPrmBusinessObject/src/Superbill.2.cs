@@ -19,8 +19,6 @@ namespace cyviRix.Prm.BusinessObject
 	using Neo;
 	using Neo.Core;
 	using Neo.Framework;
-	using Neo.ApplicationFramework;
-	using Neo.ApplicationFramework.Common;
 	
 	using cyviRix.Framework;
 	using cyviRix.Framework.Reporting;

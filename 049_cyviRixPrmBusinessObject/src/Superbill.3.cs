@@ -3,18 +3,11 @@ using System.Collections.Generic;
 using Neo.Core;
 using Neo.Framework;
 using System.IO;
-using Neo.Core.Objects;
 using Neo.Core.Qualifiers;
 using Neo.Database;
-using cyviRix.Prm.BusinessObject.Exceptions;
 using NeoDate = Neo.Core.NeoDate;
 using cyviRix.Framework;
-using cyviRix.Prm.BusinessObject.Billing.Reports.SuperbillReport;
 using cyviRix.Prm.BusinessObject.Interfaces;
-using cyviRix.Prm.BusinessObject.UBProcedureHandlers;
-using cyviRix.Prm.BusinessObject.Data;
-using cyviRix.Prm.BusinessObject.Billing.Codes;
-using cyviRix.Prm.BusinessObject.Common;
 using System.Xml.Linq;
 
 namespace cyviRix.Prm.BusinessObject

@@ -4,25 +4,15 @@ using System.Data;
 using System.Drawing.Design;
 using Neo.Core;
 using Neo.Database;
-using Neo.Database.ExpressionTree;
 using Neo.Framework;
-using Neo.Framework.Controls;
-using Neo.Framework.Data;
-using Neo.Framework.ExpressionTree;
-using Neo.Framework.KeyExpression;
-using Neo.UWS;
 using System.Linq;
 
 using System.Collections.Generic;
 
 using cyviRix.Framework.Reporting;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.BusinessObject.Local;
 using cyviRix.Prm.BusinessObject.NonEntityObjects.Financials;
-using cyviRix.Prm.BusinessObject.Export;
 using cyviRix.Prm.BusinessObject.Interfaces;
-using cyviRix.PRM.BusinessObject.Superbills;
-using cyviRix.Prm.BusinessObject.PriorAuthorization;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -4,7 +4,6 @@ using System.Diagnostics.CodeAnalysis;
 
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Data.Util;
 using Neo.Framework;
 
 namespace cyviRix.Prm.BusinessObject {

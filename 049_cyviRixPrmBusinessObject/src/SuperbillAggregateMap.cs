@@ -8,7 +8,6 @@ using System.Collections.Generic;
 using Neo.Core;
 using Neo.Core.Util;
 
-using Neo.Data.Util;
 using Neo.Framework;
 
 namespace cyviRix.Prm.BusinessObject {

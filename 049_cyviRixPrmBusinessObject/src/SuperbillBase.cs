@@ -2,14 +2,7 @@ using System;
 using System.Linq;
 using System.Data;
 using Neo.Core;
-using Neo.Core.Data;
-using Neo.Core.Extensions;
-using Neo.Core.Compatibility;
-using Neo.Core.Expressions;
 using Neo.Framework;
-using Neo.Framework.Extensions;
-using Neo.Framework.ExpressionFilter;
-using cyviRix.Prm.EntityMap;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using cyviRix.Prm.BusinessObject.NonEntityObjects.Financials.ChargeEstimates;
-using cyviRix.Prm.BusinessObject.Procedures;
 using Neo.Core;
 
 namespace cyviRix.Prm.BusinessObject

@@ -4,7 +4,6 @@ namespace cyviRix.Prm.BusinessObject
 	using System.Data;
 	using System.Data.SqlClient;
 	using Neo.Core;
-	using Neo.Core.Collections;
 	using Neo.Core.Util;
 	using Neo.Framework;
 	using System.Diagnostics.CodeAnalysis;

@@ -7,7 +7,6 @@ namespace cyviRix.Prm.BusinessObject
 	using System.Collections.Generic;
 	using System.Collections.Specialized;
 	using Neo.Core;
-	using Neo.Core.Collections;
 	using Neo.Core.Util;
 	using Neo.Framework;
 	using System.Diagnostics.CodeAnalysis;

@@ -1,8 +1,6 @@
 using System;
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Core.Util.Xml;
-using Neo.Core.Dao;
 using Neo.Framework;
 using System.Data;
 using System.Collections;

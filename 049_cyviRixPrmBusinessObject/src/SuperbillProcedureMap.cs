@@ -6,14 +6,8 @@ using System.Collections.Specialized;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Framework.InputValidators;
 using cyviRix.Framework;
-using cyviRix.Framework.BusinessObject;
-using cyviRix.Framework.Security;
-using cyviRix.Framework.Data;
 using cyviRix.Framework.Types;
-using cyviRix.Framework.Extensions;
-using cyviRix.Framework.Utilities.Encryption;
 using System.Diagnostics.CodeAnalysis;
 
 namespace cyviRix.Prm.BusinessObject

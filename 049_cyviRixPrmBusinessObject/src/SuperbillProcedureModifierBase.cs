@@ -58,11 +58,11 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return GetRowValue<Guid>("SuperbillProcedureModifierUid", throwsIfDBNull: false);
+				return GetRowValue<Guid>("SuperbillProcedureModifierUid", false);
 			}
 			set
 			{
-				SetRowValue("SuperbillProcedureModifierUid", value, checkNull: true);
+				SetRowValue("SuperbillProcedureModifierUid", value, true);
 			}
 		}
 
@@ -70,11 +70,11 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return GetRowValue<Guid>("SuperbillProcedureUid", throwsIfDBNull: false);
+				return GetRowValue<Guid>("SuperbillProcedureUid", false);
 			}
 			set
 			{
-				SetRowValue("SuperbillProcedureUid", value, checkNull: true);
+				SetRowValue("SuperbillProcedureUid", value, true);
 			}
 		}
 
@@ -82,11 +82,11 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return GetRowValue<Guid>("ProcedureModifierUid", throwsIfDBNull: false);
+				return GetRowValue<Guid>("ProcedureModifierUid", false);
 			}
 			set
 			{
-				SetRowValue("ProcedureModifierUid", value, checkNull: true);
+				SetRowValue("ProcedureModifierUid", value, true);
 			}
 		}
 
@@ -98,7 +98,7 @@ namespace cyviRix.Prm.BusinessObject
 			}
 			set
 			{
-				SetRowValue("DisplayOrder", value, checkNull: true);
+				SetRowValue("DisplayOrder", value, true);
 			}
 		}
 
@@ -106,11 +106,11 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return GetRowValue<Guid>("SourceFinancialNoteProcedureModifierUid", throwsIfDBNull: false);
+				return GetRowValue<Guid>("SourceFinancialNoteProcedureModifierUid", false);
 			}
 			set
 			{
-				SetRowValue("SourceFinancialNoteProcedureModifierUid", value, checkNull: false);
+				SetRowValue("SourceFinancialNoteProcedureModifierUid", value, false);
 			}
 		}
 
@@ -122,7 +122,7 @@ namespace cyviRix.Prm.BusinessObject
 			}
 			set
 			{
-				SetRowValue("Inactive", value, checkNull: true);
+				SetRowValue("Inactive", value, true);
 			}
 		}
 
@@ -145,7 +145,7 @@ namespace cyviRix.Prm.BusinessObject
 				// The row always holds UTC; the getter converts back to local time.
 				// DateTime.MinValue is kept as is both ways, so it stays a recognisable "unset"
 				// value instead of shifting by the local offset.
-				SetRowValue("LastModifiedDate", temp == DateTime.MinValue ? temp : temp.ToUniversalTime(), checkNull: true);
+				SetRowValue("LastModifiedDate", temp == DateTime.MinValue ? temp : temp.ToUniversalTime(), true);
 			}
 		}
 
@@ -153,11 +153,11 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return GetRowValue<Guid>("LastModifiedByUid", throwsIfDBNull: false);
+				return GetRowValue<Guid>("LastModifiedByUid", false);
 			}
 			set
 			{
-				SetRowValue("LastModifiedByUid", value, checkNull: false);
+				SetRowValue("LastModifiedByUid", value, false);
 			}
 		}
 

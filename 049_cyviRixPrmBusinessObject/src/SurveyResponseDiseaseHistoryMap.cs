@@ -9,8 +9,6 @@ using System.Data;
 
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Core.Data;
-using Neo.Core.Xml;
 using Neo.Framework;
 
 namespace cyviRix.Prm.BusinessObject

@@ -27,7 +27,7 @@ namespace cyviRix.Prm.BusinessObject
             // set. Columns already filled by the caller are left as they are.
             if (IsCreated)
             {
-                EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName,
+                EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName,
                     () =>
                     {
                         if (Row["IsMaternal"] == DBNull.Value) Row["IsMaternal"] = false;
@@ -143,7 +143,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return EntityObjectLock.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, (
+                return EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, (
                             () =>
                             {
                                 var v = Row["BirthTimeFrameFuzzyDate"];
@@ -154,7 +154,7 @@ namespace cyviRix.Prm.BusinessObject
             }
             set
             {
-                EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, 
+                EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, 
                         () =>
                         {
                             if (!value.HasValue) Row["BirthTimeFrameFuzzyDate"] = DBNull.Value;
@@ -208,7 +208,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return EntityObjectLock.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, (
+                return EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, (
                             () =>
                             {
                                 var v = Row["DeathTimeFrameFuzzyDate"];
@@ -219,7 +219,7 @@ namespace cyviRix.Prm.BusinessObject
             }
             set
             {
-                EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, 
+                EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, 
                         () =>
                         {
                             if (!value.HasValue) Row["DeathTimeFrameFuzzyDate"] = DBNull.Value;
@@ -298,7 +298,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                var fkvalue = EntityObjectLock.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, (()=> { return Row["SurveyResponseUid"]; }));
+                var fkvalue = EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, (()=> { return Row["SurveyResponseUid"]; }));
                 return fkvalue != DBNull.Value ? (SurveyResponse) GetRelatedObject("SurveyResponse", fkvalue) : null;
             }
             // Assigning sets the SurveyResponseUid column from the given object's
@@ -314,7 +314,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return EntityObjectLock.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName,
+                return EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName,
                         () =>
                         {
                             var fkvalue = Row["SurveyResponseUid"];
@@ -336,7 +336,7 @@ namespace cyviRix.Prm.BusinessObject
         /// </summary>
         public override bool IsDBNullValue(string propName)
         {
-            return EntityObjectLock.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName,
+            return EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName,
                     () =>
                         propName == "SurveyResponseFamilyHistoryUid" ? Row["SurveyResponseFamilyHistoryUid"] == DBNull.Value :
                         propName == "SurveyResponseUid" ? Row["SurveyResponseUid"] == DBNull.Value :
@@ -435,34 +435,34 @@ namespace cyviRix.Prm.BusinessObject
                 case "HxRelationshipUid":    HxRelationshipUid = (Guid) Convert.ChangeType(value ?? Guid.Empty, typeof(Guid)); break;
                 // A null string is written straight to the row under the write lock, because the
                 // typed setter is not used to store DBNull.
-                case "RelationshipName":     if(value == null) EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, (() => Row["RelationshipName"] = DBNull.Value)); else RelationshipName = (string) Convert.ChangeType(value, typeof(string)); break;
-                case "FirstName":            if(value == null) EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, (() => Row["FirstName"] = DBNull.Value)); else FirstName = (string) Convert.ChangeType(value, typeof(string)); break;
-                case "LastName":             if(value == null) EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, (() => Row["LastName"] = DBNull.Value)); else LastName = (string) Convert.ChangeType(value, typeof(string)); break;
+                case "RelationshipName":     if(value == null) EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, (() => Row["RelationshipName"] = DBNull.Value)); else RelationshipName = (string) Convert.ChangeType(value, typeof(string)); break;
+                case "FirstName":            if(value == null) EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, (() => Row["FirstName"] = DBNull.Value)); else FirstName = (string) Convert.ChangeType(value, typeof(string)); break;
+                case "LastName":             if(value == null) EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, (() => Row["LastName"] = DBNull.Value)); else LastName = (string) Convert.ChangeType(value, typeof(string)); break;
                 case "BirthTimeFrameUid":    BirthTimeFrameUid = (Guid) Convert.ChangeType(value ?? Guid.Empty, typeof(Guid)); break;
-                case "BirthTimeFrameAnswer": if(value == null) EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, (() => Row["BirthTimeFrameAnswer"] = DBNull.Value)); else BirthTimeFrameAnswer = (string) Convert.ChangeType(value, typeof(string)); break;
-                case "BirthTimeFrameValue":  if(value == null) EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, (() => Row["BirthTimeFrameValue"] = DBNull.Value)); else BirthTimeFrameValue = (string) Convert.ChangeType(value, typeof(string)); break;
+                case "BirthTimeFrameAnswer": if(value == null) EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, (() => Row["BirthTimeFrameAnswer"] = DBNull.Value)); else BirthTimeFrameAnswer = (string) Convert.ChangeType(value, typeof(string)); break;
+                case "BirthTimeFrameValue":  if(value == null) EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, (() => Row["BirthTimeFrameValue"] = DBNull.Value)); else BirthTimeFrameValue = (string) Convert.ChangeType(value, typeof(string)); break;
                 // The value is converted to UTC here and then passed through
                 // BirthTimeFrameFuzzyDate's setter, which also calls ToUniversalTime.
-                case "BirthTimeFrameFuzzyDate":if(value == null) EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, (() => Row["BirthTimeFrameFuzzyDate"] = DBNull.Value)); else BirthTimeFrameFuzzyDate = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();break;
+                case "BirthTimeFrameFuzzyDate":if(value == null) EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, (() => Row["BirthTimeFrameFuzzyDate"] = DBNull.Value)); else BirthTimeFrameFuzzyDate = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();break;
                 case "DeathTimeFrameUid":    DeathTimeFrameUid = (Guid) Convert.ChangeType(value ?? Guid.Empty, typeof(Guid)); break;
-                case "DeathTimeFrameAnswer": if(value == null) EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, (() => Row["DeathTimeFrameAnswer"] = DBNull.Value)); else DeathTimeFrameAnswer = (string) Convert.ChangeType(value, typeof(string)); break;
-                case "DeathTimeFrameValue":  if(value == null) EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, (() => Row["DeathTimeFrameValue"] = DBNull.Value)); else DeathTimeFrameValue = (string) Convert.ChangeType(value, typeof(string)); break;
+                case "DeathTimeFrameAnswer": if(value == null) EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, (() => Row["DeathTimeFrameAnswer"] = DBNull.Value)); else DeathTimeFrameAnswer = (string) Convert.ChangeType(value, typeof(string)); break;
+                case "DeathTimeFrameValue":  if(value == null) EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, (() => Row["DeathTimeFrameValue"] = DBNull.Value)); else DeathTimeFrameValue = (string) Convert.ChangeType(value, typeof(string)); break;
                 // The value is converted to UTC here and then passed through
                 // DeathTimeFrameFuzzyDate's setter, which also calls ToUniversalTime.
-                case "DeathTimeFrameFuzzyDate":if(value == null) EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, (() => Row["DeathTimeFrameFuzzyDate"] = DBNull.Value)); else DeathTimeFrameFuzzyDate = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();break;
+                case "DeathTimeFrameFuzzyDate":if(value == null) EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, (() => Row["DeathTimeFrameFuzzyDate"] = DBNull.Value)); else DeathTimeFrameFuzzyDate = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();break;
                 // Null clears the flag to DBNull, which makes IsComplete false until the flag is
                 // set again. The constructor's false default applies only when the entity is
                 // created.
-                case "IsMaternal":           if(value == null) EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, (() => Row["IsMaternal"] = DBNull.Value)); else IsMaternal = (bool) Convert.ChangeType(value, typeof(bool)); break;
-                case "IsPaternal":           if(value == null) EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, (() => Row["IsPaternal"] = DBNull.Value)); else IsPaternal = (bool) Convert.ChangeType(value, typeof(bool)); break;
-                case "NoKnownDisease":       if(value == null) EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, (() => Row["NoKnownDisease"] = DBNull.Value)); else NoKnownDisease = (bool) Convert.ChangeType(value, typeof(bool)); break;
-                case "Unknown":              if(value == null) EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, (() => Row["Unknown"] = DBNull.Value)); else Unknown = (bool) Convert.ChangeType(value, typeof(bool)); break;
-                case "Notes":                if(value == null) EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, (() => Row["Notes"] = DBNull.Value)); else Notes = (string) Convert.ChangeType(value, typeof(string)); break;
+                case "IsMaternal":           if(value == null) EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, (() => Row["IsMaternal"] = DBNull.Value)); else IsMaternal = (bool) Convert.ChangeType(value, typeof(bool)); break;
+                case "IsPaternal":           if(value == null) EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, (() => Row["IsPaternal"] = DBNull.Value)); else IsPaternal = (bool) Convert.ChangeType(value, typeof(bool)); break;
+                case "NoKnownDisease":       if(value == null) EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, (() => Row["NoKnownDisease"] = DBNull.Value)); else NoKnownDisease = (bool) Convert.ChangeType(value, typeof(bool)); break;
+                case "Unknown":              if(value == null) EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, (() => Row["Unknown"] = DBNull.Value)); else Unknown = (bool) Convert.ChangeType(value, typeof(bool)); break;
+                case "Notes":                if(value == null) EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, (() => Row["Notes"] = DBNull.Value)); else Notes = (string) Convert.ChangeType(value, typeof(string)); break;
                 case "PatientFamilyHistoryUid":PatientFamilyHistoryUid = (Guid) Convert.ChangeType(value ?? Guid.Empty, typeof(Guid)); break;
                 case "LastModifiedByUid":    LastModifiedByUid = (Guid) Convert.ChangeType(value ?? Guid.Empty, typeof(Guid)); break;
                 // The value is converted to UTC before the LastModifiedDate setter, which converts
                 // it again. Null clears the column, and GetProperty then returns null for it.
-                case "LastModifiedDate":     if(value == null) EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, (() => Row["LastModifiedDate"] = DBNull.Value)); else LastModifiedDate = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();break;
+                case "LastModifiedDate":     if(value == null) EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, (() => Row["LastModifiedDate"] = DBNull.Value)); else LastModifiedDate = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();break;
                 default: base.SetProperty(propName, value); break;
             }
         }

@@ -7,10 +7,7 @@ using System.Diagnostics.CodeAnalysis;
 using System.Linq;
 
 using Neo.Framework;
-using Neo.Framework.Interfaces;
-using Neo.Framework.Log;
 using Neo.Core;
-using Neo.Core.Types;
 using Neo.Core.Util;
 
 namespace cyviRix.Prm.BusinessObject

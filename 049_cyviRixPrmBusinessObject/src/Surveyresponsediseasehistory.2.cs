@@ -118,7 +118,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{ 
-				return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => 
+				return this.Context.EntityObjectLock.PerformUsingReadLock<System.DateTime?>(emap.TableName, () => 
 				{
 								object __value = Row["OnSetTimeFrameFuzzyDate"];
 								if ( __value == System.DBNull.Value)

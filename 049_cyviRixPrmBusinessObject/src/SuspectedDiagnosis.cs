@@ -4,7 +4,6 @@ using Neo.Core;
 using Neo.Framework;
 
 
-using cyviRix.Prm.BusinessObject.Enums;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -7,20 +7,12 @@ using System.Data;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Framework.Util;
-using Neo.Logger;
 
 using cyviRix.Prm.BusinessObject;
 using System.Diagnostics.CodeAnalysis;
 
 namespace cyviRix.Prm.BusinessObject
 {
-	[SuppressMessage("ReSharper", "PartialTypeWithSinglePart")]
-	[ExcludeFromCodeCoverage]
-	public partial class TORVOMEX_RPT2_ActiveReport : TORVOMEX_RPT2_ActiveReportBase
-	{
-		public TORVOMEX_RPT2_ActiveReport(DataRow aRow, ObjectContext aContext) : base(aRow, aContext) {}
-	}
 	
 	[SuppressMessage("ReSharper", "PartialTypeWithSinglePart")]
 	[ExcludeFromCodeCoverage]

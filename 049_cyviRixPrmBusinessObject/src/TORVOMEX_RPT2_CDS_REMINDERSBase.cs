@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using System.Data;
 using Neo.Core;
-using Neo.Core.Collections;
 using Neo.Core.Util;
 using Neo.Framework;
 

@@ -5,7 +5,6 @@ using System.Collections.Specialized;
 using System.Diagnostics.CodeAnalysis;
 using System.Data;
 using Neo.Core;
-using Neo.Core.Collections;
 using Neo.Core.Util;
 using Neo.Framework;
 
@@ -595,7 +594,7 @@ namespace cyviRix.Prm.BusinessObject
 	/// <summary>
 	/// Read-only entity for one row of the patient view. It has getters only and no setters.
 	/// </summary>
-	public class TORVOMEX_RPT2_CallPointeMUBase : EntityObject<TORVOMEX_RPT2_CallPointeMU>
+	public partial class TORVOMEX_RPT2_CallPointeMUBase : EntityObject<TORVOMEX_RPT2_CallPointeMU>
 	{
 		// READ Property(s)
 		public virtual System.Guid RowUid

@@ -4,9 +4,7 @@ using System.Diagnostics.CodeAnalysis;
 
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Core.Logging;
 using Neo.Framework;
-using Neo.Framework.DB;
 using BOFactory = Neo.Core.ObjectContext.EntityMapFactory;
 
 

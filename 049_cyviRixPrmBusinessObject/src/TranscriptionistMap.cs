@@ -6,7 +6,6 @@ using System.Data;
 using System.Diagnostics.CodeAnalysis;
 
 using Neo.Framework;
-using Neo.Framework.DB;
 using Neo.Core;
 using Neo.Core.Util;
 

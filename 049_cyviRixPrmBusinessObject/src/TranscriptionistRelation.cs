@@ -6,7 +6,6 @@ using System.Diagnostics.CodeAnalysis;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Framework.DB;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using Neo.Framework;
-using Neo.Utility;
 using Neo.Core;
 using cyviRix.Prm.BusinessObject;
 
@@ -26,7 +25,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// The write lock is keyed on the table name, so all rows of this table share it
 				// while defaults are written.
-				EntityObjectLock.PerformUsingWriteLock(this.Context.EntityObjectLock, emap.TableName, () =>
+				EntityObjectLockExtension.PerformUsingWriteLock(this.Context.EntityObjectLock, emap.TableName, () =>
 				{
 					if (Row["TranslationUid"] == DBNull.Value)  
 					{
@@ -122,7 +121,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		public override bool IsDBNullValue(string propName)
 		{
-			return EntityObjectLock.PerformUsingReadLock(this.Context.EntityObjectLock, emap.TableName, () =>
+			return EntityObjectLockExtension.PerformUsingReadLock(this.Context.EntityObjectLock, emap.TableName, () =>
 			{
 				switch(propName)
 				{
@@ -191,32 +190,32 @@ namespace cyviRix.Prm.BusinessObject
 				// Null becomes Guid.Empty here instead of DBNull.
 				case "TranslationUid": TranslationUid = (Guid) Convert.ChangeType(value ?? Guid.Empty, typeof(Guid)); break;
 				case "TableName": if(value == null)
-									 EntityObjectLock.PerformUsingWriteLock(this.Context.EntityObjectLock, emap.TableName, () => Row["TableName"] = DBNull.Value);
+									 EntityObjectLockExtension.PerformUsingWriteLock(this.Context.EntityObjectLock, emap.TableName, () => Row["TableName"] = DBNull.Value);
 								  else
 									TableName = (string) Convert.ChangeType(value, typeof(string)); break;
 				case "Name": if(value == null)
-									 EntityObjectLock.PerformUsingWriteLock(this.Context.EntityObjectLock, emap.TableName, () => Row["Name"] = DBNull.Value);
+									 EntityObjectLockExtension.PerformUsingWriteLock(this.Context.EntityObjectLock, emap.TableName, () => Row["Name"] = DBNull.Value);
 								  else
 									Name = (string) Convert.ChangeType(value, typeof(string)); break;
 				case "Spanish": if(value == null)
-									 EntityObjectLock.PerformUsingWriteLock(this.Context.EntityObjectLock, emap.TableName, () => Row["Spanish"] = DBNull.Value);
+									 EntityObjectLockExtension.PerformUsingWriteLock(this.Context.EntityObjectLock, emap.TableName, () => Row["Spanish"] = DBNull.Value);
 								  else
 									Spanish = (string) Convert.ChangeType(value, typeof(string)); break;
 				case "Verified": if(value == null)
-									 EntityObjectLock.PerformUsingWriteLock(this.Context.EntityObjectLock, emap.TableName, () => Row["Verified"] = DBNull.Value);
+									 EntityObjectLockExtension.PerformUsingWriteLock(this.Context.EntityObjectLock, emap.TableName, () => Row["Verified"] = DBNull.Value);
 								  else
 									Verified = (bool) Convert.ChangeType(value, typeof(bool)); break;
 				case "AutoTranslationError": if(value == null)
-									 EntityObjectLock.PerformUsingWriteLock(this.Context.EntityObjectLock, emap.TableName, () => Row["AutoTranslationError"] = DBNull.Value);
+									 EntityObjectLockExtension.PerformUsingWriteLock(this.Context.EntityObjectLock, emap.TableName, () => Row["AutoTranslationError"] = DBNull.Value);
 								  else
 									AutoTranslationError = (bool) Convert.ChangeType(value, typeof(bool)); break;
 				case "UserDefined": if(value == null)
-									 EntityObjectLock.PerformUsingWriteLock(this.Context.EntityObjectLock, emap.TableName, () => Row["UserDefined"] = DBNull.Value);
+									 EntityObjectLockExtension.PerformUsingWriteLock(this.Context.EntityObjectLock, emap.TableName, () => Row["UserDefined"] = DBNull.Value);
 								  else
 									UserDefined = (short) Convert.ChangeType(value, typeof(short)); break;
 				case "LastModifiedByUid": LastModifiedByUid = (Guid) Convert.ChangeType(value ?? Guid.Empty, typeof(Guid)); break;
 				case "LastModifiedDate": if(value == null)
-									 EntityObjectLock.PerformUsingWriteLock(this.Context.EntityObjectLock, emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value);
+									 EntityObjectLockExtension.PerformUsingWriteLock(this.Context.EntityObjectLock, emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value);
 								  else
 									LastModifiedDate = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); break;
 				default: base.SetProperty(propName, value); break;

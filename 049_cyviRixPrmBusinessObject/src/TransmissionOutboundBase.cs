@@ -6,7 +6,6 @@
     using System.Diagnostics.CodeAnalysis;
 
     using Neo.Framework;
-    using FrameworkInterfaces;
 
     /// <summary>
     /// TransmissionOutboundBase

@@ -6,7 +6,6 @@ namespace cyviRix.Prm.BusinessObject
  using Neo.Core;
  using Neo.Framework;
  using Neo.Core.Util;
- using Neo.Core.Logging;
 using System.Diagnostics.CodeAnalysis;
 
  [ExcludeFromCodeCoverage]

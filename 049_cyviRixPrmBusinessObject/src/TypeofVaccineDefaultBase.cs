@@ -4,7 +4,6 @@ namespace cyviRix.Prm.BusinessObject
     using System.Data;
     using System.Diagnostics.CodeAnalysis;
     using Neo.Core;
-    using Neo.Core.Logging;
     using Neo.Framework;
 
     /// <summary>Defines Prm entity TypeofVaccineDefault.</summary>

@@ -1,7 +1,5 @@
 using System;
 using Neo.Framework;
-using Neo.Framework.Provider;
-using Neo.Framework.Reflection;
 using Newtonsoft.Json.Linq;
 using cyviRix.Prm.BusinessObject;
 using System.Diagnostics.CodeAnalysis;

@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics.CodeAnalysis;
 using System.Runtime.CompilerServices;
 using Neo.Framework;
-using Neo.Framework.Rule.Server.Util;
 
 namespace cyviRix.Prm.BusinessObject 
 {

@@ -23,7 +23,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return Context.EntityObjectLock.PerformUsingReadLock(
+				return Context.EntityObjectLock.PerformUsingReadLock<decimal?>(
 					emap.TableName,
 					() =>
 					{
@@ -131,7 +131,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return Context.EntityObjectLock.PerformUsingReadLock(
+				return Context.EntityObjectLock.PerformUsingReadLock<decimal?>(
 					emap.TableName,
 					() =>
 					{
@@ -174,7 +174,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return Context.EntityObjectLock.PerformUsingReadLock(
+				return Context.EntityObjectLock.PerformUsingReadLock<decimal?>(
 					emap.TableName,
 					() =>
 					{
@@ -282,7 +282,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return Context.EntityObjectLock.PerformUsingReadLock(
+				return Context.EntityObjectLock.PerformUsingReadLock<decimal?>(
 					emap.TableName,
 					() =>
 					{
@@ -325,7 +325,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return Context.EntityObjectLock.PerformUsingReadLock(
+				return Context.EntityObjectLock.PerformUsingReadLock<decimal?>(
 					emap.TableName,
 					() =>
 					{
@@ -433,7 +433,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return Context.EntityObjectLock.PerformUsingReadLock(
+				return Context.EntityObjectLock.PerformUsingReadLock<decimal?>(
 					emap.TableName,
 					() =>
 					{
@@ -476,7 +476,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return Context.EntityObjectLock.PerformUsingReadLock(
+				return Context.EntityObjectLock.PerformUsingReadLock<decimal?>(
 					emap.TableName,
 					() =>
 					{

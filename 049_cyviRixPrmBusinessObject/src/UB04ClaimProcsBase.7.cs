@@ -45,7 +45,7 @@ namespace cyviRix.Prm.BusinessObject
 						// empty string. The write runs inside the context's write lock keyed by
 						// this entity's table name. Any new direct Row access should stay inside
 						// that same lock.
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.RevenueCode_FL42_1Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["RevenueCode_FL42_1"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -58,7 +58,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "Description_FL43_1":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.Description_FL43_1Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Description_FL43_1"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -68,7 +68,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "HCPCS_FL44_1":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.HCPCS_FL44_1Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["HCPCS_FL44_1"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -80,7 +80,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "DOSFrom_FL45_1":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.DOSFrom_FL45_1Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["DOSFrom_FL45_1"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -94,7 +94,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "Units_FL46_1":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.Units_FL46_1Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Units_FL46_1"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -110,7 +110,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "Charges_FL47_1":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.Charges_FL47_1Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Charges_FL47_1"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -126,7 +126,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "NonCoveredCharges_FL48_1":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.NonCoveredCharges_FL48_1Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["NonCoveredCharges_FL48_1"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -140,7 +140,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "RevenueCode_FL42_2":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.RevenueCode_FL42_2Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["RevenueCode_FL42_2"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -150,7 +150,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "Description_FL43_2":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.Description_FL43_2Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Description_FL43_2"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -160,7 +160,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "HCPCS_FL44_2":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.HCPCS_FL44_2Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["HCPCS_FL44_2"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -170,7 +170,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "DOSFrom_FL45_2":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.DOSFrom_FL45_2Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["DOSFrom_FL45_2"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -180,7 +180,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "Units_FL46_2":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.Units_FL46_2Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Units_FL46_2"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -190,7 +190,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "Charges_FL47_2":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.Charges_FL47_2Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Charges_FL47_2"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -200,7 +200,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "NonCoveredCharges_FL48_2":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.NonCoveredCharges_FL48_2Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["NonCoveredCharges_FL48_2"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -210,7 +210,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "RevenueCode_FL42_3":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.RevenueCode_FL42_3Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["RevenueCode_FL42_3"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -220,7 +220,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "Description_FL43_3":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.Description_FL43_3Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Description_FL43_3"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -230,7 +230,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "HCPCS_FL44_3":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.HCPCS_FL44_3Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["HCPCS_FL44_3"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -240,7 +240,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "DOSFrom_FL45_3":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.DOSFrom_FL45_3Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["DOSFrom_FL45_3"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -250,7 +250,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "Units_FL46_3":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.Units_FL46_3Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Units_FL46_3"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -260,7 +260,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "Charges_FL47_3":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.Charges_FL47_3Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Charges_FL47_3"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -270,7 +270,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "NonCoveredCharges_FL48_3":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.NonCoveredCharges_FL48_3Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["NonCoveredCharges_FL48_3"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -280,7 +280,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "RevenueCode_FL42_4":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.RevenueCode_FL42_4Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["RevenueCode_FL42_4"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -290,7 +290,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "Description_FL43_4":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.Description_FL43_4Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Description_FL43_4"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -300,7 +300,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "HCPCS_FL44_4":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.HCPCS_FL44_4Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["HCPCS_FL44_4"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -310,7 +310,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "DOSFrom_FL45_4":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.DOSFrom_FL45_4Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["DOSFrom_FL45_4"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -320,7 +320,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "Units_FL46_4":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.Units_FL46_4Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Units_FL46_4"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -330,7 +330,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "Charges_FL47_4":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.Charges_FL47_4Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Charges_FL47_4"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -340,7 +340,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "NonCoveredCharges_FL48_4":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.NonCoveredCharges_FL48_4Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["NonCoveredCharges_FL48_4"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -350,7 +350,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "RevenueCode_FL42_5":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.RevenueCode_FL42_5Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["RevenueCode_FL42_5"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -360,7 +360,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "Description_FL43_5":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.Description_FL43_5Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Description_FL43_5"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -370,7 +370,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "HCPCS_FL44_5":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.HCPCS_FL44_5Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["HCPCS_FL44_5"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -380,7 +380,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "DOSFrom_FL45_5":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.DOSFrom_FL45_5Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["DOSFrom_FL45_5"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -390,7 +390,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "Units_FL46_5":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.Units_FL46_5Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Units_FL46_5"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -400,7 +400,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "Charges_FL47_5":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.Charges_FL47_5Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Charges_FL47_5"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -410,7 +410,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "NonCoveredCharges_FL48_5":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.NonCoveredCharges_FL48_5Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["NonCoveredCharges_FL48_5"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -420,7 +420,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "RevenueCode_FL42_6":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.RevenueCode_FL42_6Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["RevenueCode_FL42_6"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -430,7 +430,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "Description_FL43_6":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.Description_FL43_6Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Description_FL43_6"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -440,7 +440,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "HCPCS_FL44_6":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.HCPCS_FL44_6Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["HCPCS_FL44_6"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -450,7 +450,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "DOSFrom_FL45_6":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.DOSFrom_FL45_6Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["DOSFrom_FL45_6"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -460,7 +460,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "Units_FL46_6":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.Units_FL46_6Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Units_FL46_6"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -470,7 +470,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "Charges_FL47_6":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.Charges_FL47_6Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Charges_FL47_6"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -480,7 +480,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "NonCoveredCharges_FL48_6":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.NonCoveredCharges_FL48_6Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["NonCoveredCharges_FL48_6"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -490,7 +490,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "RevenueCode_FL42_7":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.RevenueCode_FL42_7Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["RevenueCode_FL42_7"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -500,7 +500,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "Description_FL43_7":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.Description_FL43_7Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Description_FL43_7"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -510,7 +510,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "HCPCS_FL44_7":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.HCPCS_FL44_7Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["HCPCS_FL44_7"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -520,7 +520,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "DOSFrom_FL45_7":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.DOSFrom_FL45_7Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["DOSFrom_FL45_7"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -530,7 +530,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "Units_FL46_7":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.Units_FL46_7Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Units_FL46_7"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -540,7 +540,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "Charges_FL47_7":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.Charges_FL47_7Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Charges_FL47_7"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -550,7 +550,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "NonCoveredCharges_FL48_7":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.NonCoveredCharges_FL48_7Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["NonCoveredCharges_FL48_7"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -560,7 +560,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "RevenueCode_FL42_8":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.RevenueCode_FL42_8Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["RevenueCode_FL42_8"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -570,7 +570,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "Description_FL43_8":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.Description_FL43_8Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Description_FL43_8"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -580,7 +580,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "HCPCS_FL44_8":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.HCPCS_FL44_8Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["HCPCS_FL44_8"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -590,7 +590,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "DOSFrom_FL45_8":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.DOSFrom_FL45_8Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["DOSFrom_FL45_8"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -600,7 +600,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "Units_FL46_8":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.Units_FL46_8Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Units_FL46_8"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -610,7 +610,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "Charges_FL47_8":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.Charges_FL47_8Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Charges_FL47_8"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -620,7 +620,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "NonCoveredCharges_FL48_8":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.NonCoveredCharges_FL48_8Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["NonCoveredCharges_FL48_8"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -630,7 +630,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "RevenueCode_FL42_9":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.RevenueCode_FL42_9Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["RevenueCode_FL42_9"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -640,7 +640,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "Description_FL43_9":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.Description_FL43_9Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Description_FL43_9"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -650,7 +650,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "HCPCS_FL44_9":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.HCPCS_FL44_9Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["HCPCS_FL44_9"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -660,7 +660,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "DOSFrom_FL45_9":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.DOSFrom_FL45_9Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["DOSFrom_FL45_9"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -670,7 +670,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "Units_FL46_9":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.Units_FL46_9Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Units_FL46_9"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -680,7 +680,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "Charges_FL47_9":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.Charges_FL47_9Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Charges_FL47_9"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -690,7 +690,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "NonCoveredCharges_FL48_9":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.NonCoveredCharges_FL48_9Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["NonCoveredCharges_FL48_9"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -700,7 +700,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "RevenueCode_FL42_10":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.RevenueCode_FL42_10Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["RevenueCode_FL42_10"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -710,7 +710,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "Description_FL43_10":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.Description_FL43_10Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Description_FL43_10"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -720,7 +720,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "HCPCS_FL44_10":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.HCPCS_FL44_10Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["HCPCS_FL44_10"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -730,7 +730,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "DOSFrom_FL45_10":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.DOSFrom_FL45_10Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["DOSFrom_FL45_10"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -740,7 +740,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "Units_FL46_10":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.Units_FL46_10Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Units_FL46_10"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -750,7 +750,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "Charges_FL47_10":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.Charges_FL47_10Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Charges_FL47_10"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -760,7 +760,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "NonCoveredCharges_FL48_10":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.NonCoveredCharges_FL48_10Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["NonCoveredCharges_FL48_10"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -770,7 +770,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "RevenueCode_FL42_11":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.RevenueCode_FL42_11Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["RevenueCode_FL42_11"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -780,7 +780,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "Description_FL43_11":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.Description_FL43_11Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Description_FL43_11"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -790,7 +790,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "HCPCS_FL44_11":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.HCPCS_FL44_11Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["HCPCS_FL44_11"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -800,7 +800,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "DOSFrom_FL45_11":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.DOSFrom_FL45_11Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["DOSFrom_FL45_11"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -810,7 +810,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "Units_FL46_11":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.Units_FL46_11Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Units_FL46_11"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -820,7 +820,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "Charges_FL47_11":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.Charges_FL47_11Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Charges_FL47_11"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -830,7 +830,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "NonCoveredCharges_FL48_11":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.NonCoveredCharges_FL48_11Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["NonCoveredCharges_FL48_11"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -840,7 +840,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "RevenueCode_FL42_12":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.RevenueCode_FL42_12Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["RevenueCode_FL42_12"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -850,7 +850,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "Description_FL43_12":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.Description_FL43_12Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Description_FL43_12"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -860,7 +860,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "HCPCS_FL44_12":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.HCPCS_FL44_12Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["HCPCS_FL44_12"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -870,7 +870,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "DOSFrom_FL45_12":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.DOSFrom_FL45_12Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["DOSFrom_FL45_12"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -880,7 +880,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "Units_FL46_12":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.Units_FL46_12Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Units_FL46_12"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -890,7 +890,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "Charges_FL47_12":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.Charges_FL47_12Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Charges_FL47_12"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -900,7 +900,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "NonCoveredCharges_FL48_12":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.NonCoveredCharges_FL48_12Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["NonCoveredCharges_FL48_12"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -910,7 +910,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "RevenueCode_FL42_13":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.RevenueCode_FL42_13Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["RevenueCode_FL42_13"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -920,7 +920,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "Description_FL43_13":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.Description_FL43_13Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Description_FL43_13"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -930,7 +930,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "HCPCS_FL44_13":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.HCPCS_FL44_13Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["HCPCS_FL44_13"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -940,7 +940,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "DOSFrom_FL45_13":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.DOSFrom_FL45_13Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["DOSFrom_FL45_13"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -950,7 +950,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "Units_FL46_13":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.Units_FL46_13Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Units_FL46_13"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -960,7 +960,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "Charges_FL47_13":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.Charges_FL47_13Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Charges_FL47_13"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -970,7 +970,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "NonCoveredCharges_FL48_13":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.NonCoveredCharges_FL48_13Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["NonCoveredCharges_FL48_13"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -980,7 +980,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "RevenueCode_FL42_14":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.RevenueCode_FL42_14Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["RevenueCode_FL42_14"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -990,7 +990,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "Description_FL43_14":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.Description_FL43_14Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Description_FL43_14"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -1000,7 +1000,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "HCPCS_FL44_14":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.HCPCS_FL44_14Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["HCPCS_FL44_14"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -1010,7 +1010,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "DOSFrom_FL45_14":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.DOSFrom_FL45_14Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["DOSFrom_FL45_14"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -1020,7 +1020,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "Units_FL46_14":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.Units_FL46_14Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Units_FL46_14"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -1030,7 +1030,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "Charges_FL47_14":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.Charges_FL47_14Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Charges_FL47_14"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -1040,7 +1040,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "NonCoveredCharges_FL48_14":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.NonCoveredCharges_FL48_14Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["NonCoveredCharges_FL48_14"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -1050,7 +1050,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "RevenueCode_FL42_15":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.RevenueCode_FL42_15Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["RevenueCode_FL42_15"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -1060,7 +1060,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "Description_FL43_15":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.Description_FL43_15Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Description_FL43_15"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -1070,7 +1070,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "HCPCS_FL44_15":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.HCPCS_FL44_15Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["HCPCS_FL44_15"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -1080,7 +1080,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "DOSFrom_FL45_15":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.DOSFrom_FL45_15Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["DOSFrom_FL45_15"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -1090,7 +1090,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "Units_FL46_15":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.Units_FL46_15Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Units_FL46_15"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -1100,7 +1100,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "Charges_FL47_15":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.Charges_FL47_15Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Charges_FL47_15"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -1110,7 +1110,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "NonCoveredCharges_FL48_15":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.NonCoveredCharges_FL48_15Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["NonCoveredCharges_FL48_15"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -1120,7 +1120,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "RevenueCode_FL42_16":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.RevenueCode_FL42_16Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["RevenueCode_FL42_16"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -1130,7 +1130,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "Description_FL43_16":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.Description_FL43_16Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Description_FL43_16"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -1140,7 +1140,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "HCPCS_FL44_16":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.HCPCS_FL44_16Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["HCPCS_FL44_16"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -1150,7 +1150,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "DOSFrom_FL45_16":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.DOSFrom_FL45_16Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["DOSFrom_FL45_16"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -1160,7 +1160,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "Units_FL46_16":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.Units_FL46_16Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Units_FL46_16"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -1170,7 +1170,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "Charges_FL47_16":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.Charges_FL47_16Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Charges_FL47_16"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -1180,7 +1180,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "NonCoveredCharges_FL48_16":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.NonCoveredCharges_FL48_16Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["NonCoveredCharges_FL48_16"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -1190,7 +1190,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "RevenueCode_FL42_17":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.RevenueCode_FL42_17Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["RevenueCode_FL42_17"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -1200,7 +1200,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "Description_FL43_17":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.Description_FL43_17Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Description_FL43_17"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -1210,7 +1210,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "HCPCS_FL44_17":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.HCPCS_FL44_17Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["HCPCS_FL44_17"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -1220,7 +1220,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "DOSFrom_FL45_17":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.DOSFrom_FL45_17Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["DOSFrom_FL45_17"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -1230,7 +1230,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "Units_FL46_17":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.Units_FL46_17Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Units_FL46_17"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -1240,7 +1240,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "Charges_FL47_17":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.Charges_FL47_17Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Charges_FL47_17"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -1250,7 +1250,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "NonCoveredCharges_FL48_17":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.NonCoveredCharges_FL48_17Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["NonCoveredCharges_FL48_17"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -1260,7 +1260,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "RevenueCode_FL42_18":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.RevenueCode_FL42_18Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["RevenueCode_FL42_18"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -1270,7 +1270,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "Description_FL43_18":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.Description_FL43_18Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Description_FL43_18"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -1280,7 +1280,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "HCPCS_FL44_18":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.HCPCS_FL44_18Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["HCPCS_FL44_18"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -1290,7 +1290,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "DOSFrom_FL45_18":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.DOSFrom_FL45_18Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["DOSFrom_FL45_18"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -1300,7 +1300,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "Units_FL46_18":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.Units_FL46_18Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Units_FL46_18"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -1310,7 +1310,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "Charges_FL47_18":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.Charges_FL47_18Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Charges_FL47_18"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -1320,7 +1320,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "NonCoveredCharges_FL48_18":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.NonCoveredCharges_FL48_18Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["NonCoveredCharges_FL48_18"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -1330,7 +1330,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "RevenueCode_FL42_19":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.RevenueCode_FL42_19Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["RevenueCode_FL42_19"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -1340,7 +1340,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "Description_FL43_19":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.Description_FL43_19Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Description_FL43_19"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -1350,7 +1350,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "HCPCS_FL44_19":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.HCPCS_FL44_19Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["HCPCS_FL44_19"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -1360,7 +1360,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "DOSFrom_FL45_19":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.DOSFrom_FL45_19Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["DOSFrom_FL45_19"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -1370,7 +1370,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "Units_FL46_19":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.Units_FL46_19Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Units_FL46_19"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -1380,7 +1380,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "Charges_FL47_19":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.Charges_FL47_19Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Charges_FL47_19"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -1390,7 +1390,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "NonCoveredCharges_FL48_19":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.NonCoveredCharges_FL48_19Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["NonCoveredCharges_FL48_19"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -1400,7 +1400,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "RevenueCode_FL42_20":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.RevenueCode_FL42_20Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["RevenueCode_FL42_20"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -1410,7 +1410,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "Description_FL43_20":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.Description_FL43_20Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Description_FL43_20"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -1420,7 +1420,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "HCPCS_FL44_20":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.HCPCS_FL44_20Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["HCPCS_FL44_20"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -1430,7 +1430,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "DOSFrom_FL45_20":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.DOSFrom_FL45_20Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["DOSFrom_FL45_20"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -1440,7 +1440,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "Units_FL46_20":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.Units_FL46_20Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Units_FL46_20"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -1450,7 +1450,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "Charges_FL47_20":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.Charges_FL47_20Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Charges_FL47_20"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -1460,7 +1460,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "NonCoveredCharges_FL48_20":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.NonCoveredCharges_FL48_20Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["NonCoveredCharges_FL48_20"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -1470,7 +1470,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "RevenueCode_FL42_21":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.RevenueCode_FL42_21Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["RevenueCode_FL42_21"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -1480,7 +1480,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "Description_FL43_21":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.Description_FL43_21Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Description_FL43_21"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -1490,7 +1490,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "HCPCS_FL44_21":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.HCPCS_FL44_21Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["HCPCS_FL44_21"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -1500,7 +1500,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "DOSFrom_FL45_21":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.DOSFrom_FL45_21Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["DOSFrom_FL45_21"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -1510,7 +1510,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "Units_FL46_21":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.Units_FL46_21Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Units_FL46_21"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -1520,7 +1520,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "Charges_FL47_21":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.Charges_FL47_21Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Charges_FL47_21"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -1530,7 +1530,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "NonCoveredCharges_FL48_21":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.NonCoveredCharges_FL48_21Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["NonCoveredCharges_FL48_21"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -1542,7 +1542,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "RevenueCode_FL42_22":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.RevenueCode_FL42_22Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["RevenueCode_FL42_22"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -1552,7 +1552,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "Description_FL43_22":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.Description_FL43_22Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Description_FL43_22"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -1562,7 +1562,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "HCPCS_FL44_22":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.HCPCS_FL44_22Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["HCPCS_FL44_22"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -1572,7 +1572,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "DOSFrom_FL45_22":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.DOSFrom_FL45_22Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["DOSFrom_FL45_22"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -1582,7 +1582,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "Units_FL46_22":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.Units_FL46_22Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Units_FL46_22"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -1592,7 +1592,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "Charges_FL47_22":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.Charges_FL47_22Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Charges_FL47_22"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -1602,7 +1602,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "NonCoveredCharges_FL48_22":
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.NonCoveredCharges_FL48_22Property.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["NonCoveredCharges_FL48_22"] = System.DBNull.Value);
 					}
 					else
 					{
@@ -1618,7 +1618,7 @@ namespace cyviRix.Prm.BusinessObject
 					// Null clears the column to DBNull. No default time is filled in.
 					if ((value == null))
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[UB04ClaimProcs.LastModifiedDateProperty.ColumnName] = System.DBNull.Value);
+						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = System.DBNull.Value);
 					}
 					else
 					{

@@ -3,7 +3,6 @@ namespace cyviRix.Prm.BusinessObject{
 	using Neo.Framework;
 	using System.Data;
 	using Neo.Core;
-	using cyviRix.Prm.FrameworkInterfaces;
 
 	[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
 	public partial class UB04ClaimProcsBase : EntityObject<UB04ClaimProcs>

@@ -1,6 +1,5 @@
 using System;
 using Neo;
-using Neo.Attributes;
 using Neo.Core;
 using Neo.Framework;
 using System.Diagnostics.CodeAnalysis;

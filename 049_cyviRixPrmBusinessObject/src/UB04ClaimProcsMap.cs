@@ -5,9 +5,7 @@ using System.Collections.Specialized;
 using System.Collections;
 using Neo.Framework;
 using Neo.Core;
-using Neo.Core.Reporting;
 using Neo.Core.Util;
-using cyviRix.Common.BusinessObject;
 using System.Diagnostics.CodeAnalysis;
 
 namespace cyviRix.Prm.BusinessObject

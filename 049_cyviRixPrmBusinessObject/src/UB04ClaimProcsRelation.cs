@@ -1,8 +1,6 @@
 using Neo;
-using Neo.Attributes;
 using Neo.Framework;
 using Neo.Core;
-using FrameworkInterfaces;
 using System.Diagnostics.CodeAnalysis;
 using System.Data;
 

@@ -4,7 +4,6 @@ namespace cyviRix.Prm.BusinessObject
 
 	using Neo.Core;
 	using Neo.Core.Util;
-	using Neo.Core.TypeConversion;
 
 	using Neo.Framework;
 	

@@ -6,8 +6,6 @@ namespace cyviRix.Prm.BusinessObject
 
 	using Neo.Core;
 	using Neo.Core.Util;
-	using Neo.Core.ExceptionForwarder;
-	using Neo.Core.TypeConversion;
 
 	using Neo.Framework;
 	

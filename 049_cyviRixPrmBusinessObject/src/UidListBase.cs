@@ -5,7 +5,6 @@ using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
 using System.Xml;
-using cyviRix.Database;
 using cyviRix.Prm.BusinessObject;
 
 namespace cyviRix.Prm.BusinessObject

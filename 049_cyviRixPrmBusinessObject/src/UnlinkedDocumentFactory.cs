@@ -4,7 +4,6 @@ using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Database;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -4,8 +4,6 @@ using Neo.Core;
 // Module specific references:
 using  cyviRix.Prm.BusinessObject;
 using Neo.Framework;
-using Neo.Application;
-using Neo.Core.Security;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -4,7 +4,6 @@ using Neo.Core;
 using System;
 using System.Collections;
 using System.Xml;
-using cyviRix.Framework.BusinessObject;
 using cyviRix.Framework.Xml;
 using Neo.Framework;
 using cyviRix.Framework;

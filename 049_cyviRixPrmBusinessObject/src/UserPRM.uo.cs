@@ -5,9 +5,7 @@ using System.Data;
 
 using Neo.Core;
 using Neo.Framework;
-using Neo.Framework.BusinessObject;
 using Neo.Core.Util;
-using Neo.Management;
 
 using cyviRix.Prm.BusinessObject;
 

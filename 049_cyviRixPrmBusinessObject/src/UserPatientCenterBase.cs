@@ -6,7 +6,6 @@ using System.Data;
 using System.Diagnostics.CodeAnalysis;
 using System.Reflection;
 using Neo.Framework;
-using Neo.Framework.Qualifiers;
 using Neo.Core;
 using TXTextControl;
 using System.Data.OleDb;

@@ -93,7 +93,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// This returns null for a database null. A plain DateTime property cannot carry
 				// that, so it would come back as DateTime.MinValue instead.
-				return Context.EntityObjectLock.PerformUsingReadLock(
+				return Context.EntityObjectLock.PerformUsingReadLock<DateTime?>(
 					emap.TableName,
 					() => { // NOTE: Lamda body has brace at beginning only
 				var value = Row["SessionStartDate"]; if (value == DBNull.Value) return null;

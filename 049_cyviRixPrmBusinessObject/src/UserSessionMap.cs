@@ -9,7 +9,6 @@ namespace cyviRix.Prm.BusinessObject
 	using Neo.Framework;
 	using Neo.Core;
 	using Neo.Core.Util;
-    using Neo.Core.Collections;
 
 	/// <summary>
 	/// EntityMap class for UserSession.

@@ -2,10 +2,8 @@ using System;
 using System.Data;
 using System.Diagnostics.CodeAnalysis;
 using Neo.Core;
-using Neo.Core.ApplicationBlocks.Data;
 using Neo.Framework;
 using System.Runtime.Remoting.Metadata.W3cXsd2001;
-using Neo.Framework.Metadata;
 using System.Runtime.Versioning;
 
 

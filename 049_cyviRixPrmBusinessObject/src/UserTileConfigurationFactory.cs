@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics.CodeAnalysis;
 using Neo.Core;
-using Neo.Core.ApplicationBlocks.Data;
 using Neo.Core.Util;
 using Neo.Framework;
 using System.Runtime.Remoting.Metadata.W3cXsd2001;

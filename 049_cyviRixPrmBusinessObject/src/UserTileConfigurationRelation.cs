@@ -3,10 +3,8 @@ using System.Data;
 using System.Collections;
 using System.Diagnostics.CodeAnalysis;
 using Neo.Core;
-using Neo.Core.ApplicationBlocks.Data;
 using Neo.Framework;
 using System.Runtime.Remoting.Metadata.W3cXsd2001;
-using Neo.Framework.Metadata;
 
 #pragma warning disable 1591
 

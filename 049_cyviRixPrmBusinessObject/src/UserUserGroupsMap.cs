@@ -4,9 +4,7 @@ using System.Data;
 
 using Neo.Core;
 using Neo.Framework;
-using Neo.Framework.Xml;
 using Neo.Core.Util;
-using Neo.Core.DataObject;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -1,15 +1,12 @@
 using System;
 using System.Xml.Serialization;
 using Neo.Core;
-using Framework.XmlSerialization;
 using Neo.Core.Qualifiers;
 using Neo.Core.Util;
 using Neo.Framework;
 using Newtonsoft.Json;
 using cyviRix.Prm.BusinessObject.Interfaces;
-using Neo.Framework.Qualifier;
 using System.Data;
-using Framework.Diff;
 using Newtonsoft.Json.Linq;
 
 

@@ -4,8 +4,6 @@ namespace cyviRix.Prm.BusinessObject {
     using Neo.Core;
     
     using Neo.Framework;
-    using Neo.Framework.Util;
-    using Neo.Framework.Interface;
 
     /// <summary>
     /// Typed factory for VaccineUnitUse rows; each method narrows a base-class lookup to the entity

@@ -5,8 +5,6 @@ namespace cyviRix.Prm.BusinessObject {
     using Neo.Core;
     
     using Neo.Framework;
-    using Neo.Framework.Util;
-    using Neo.Framework.Interface;
 
     /// <summary>
     /// Read-only view entity for validating a user; each property only reads the row, and none has

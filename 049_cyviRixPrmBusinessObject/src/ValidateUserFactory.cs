@@ -4,8 +4,6 @@ namespace cyviRix.Prm.BusinessObject {
     using Neo.Core;
     
     using Neo.Framework;
-    using Neo.Framework.Util;
-    using Neo.Framework.Interface;
 
     /// <summary>
     /// Factory for the ValidateUser view; it has no CreateObject, since view rows are only read,

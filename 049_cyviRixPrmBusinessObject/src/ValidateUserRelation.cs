@@ -5,8 +5,6 @@ namespace cyviRix.Prm.BusinessObject {
     using System.Security.Principal;
     using Neo.Core;
     using Neo.Framework;
-    using Neo.Framework.Util;
-    using Neo.Framework.Interface;
 
     
 

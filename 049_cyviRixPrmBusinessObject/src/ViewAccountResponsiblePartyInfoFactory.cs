@@ -1,7 +1,6 @@
 using System;	
 using System.Data.SqlClient;
 using Neo.Core;
-using Neo.Core.Data;
 using Neo.Core.Util;
 using Neo.Framework;
 

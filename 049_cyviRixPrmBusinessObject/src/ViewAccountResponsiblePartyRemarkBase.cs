@@ -4,9 +4,7 @@ namespace cyviRix.Prm.BusinessObject
 	using System.Data;
 	using Neo.Core;
 	using Neo.Framework;
-	using Neo.Framework.Util;
 	using Neo.Core.Util;
-	using Neo.Framework.Qualifiers;
 	using System.Diagnostics.CodeAnalysis;
 	
 	/// <summary>

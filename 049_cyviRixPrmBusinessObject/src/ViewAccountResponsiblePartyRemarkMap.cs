@@ -7,9 +7,7 @@ namespace cyviRix.Prm.BusinessObject
 	using System.Collections.Specialized;
 	using Neo.Core;
 	using Neo.Framework;
-	using Neo.Framework.Util;
 	using Neo.Core.Util;
-	using Neo.Framework.Qualifiers;
 	using System.Diagnostics.CodeAnalysis;
 	
 	/// <summary>

@@ -4,8 +4,6 @@ namespace cyviRix.Prm.BusinessObject
 	using Neo.Core;
 	using Neo.Core.Util;
 	using Neo.Framework;
-	using Neo.Framework.Util;
-	using Neo.Framework.Qualifiers;
 	using System.Diagnostics.CodeAnalysis;
 	
 	/// <summary>

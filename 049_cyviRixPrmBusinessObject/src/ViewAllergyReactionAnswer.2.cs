@@ -6,7 +6,6 @@ using System.Data.SqlClient;
 using Neo.Core.Util;
 using Neo.Core;
 using Neo.Framework;
-using cyviRix.Prm.DataAccess;
 using System.Diagnostics.CodeAnalysis;
 
 #pragma warning disable

@@ -1,5 +1,4 @@
 using Neo.Core;
-using cyviRix.Prm.Managers;
 using System;
 using System.Data.Common;
 using cyviRix.Prm.BusinessObject.Interfaces;

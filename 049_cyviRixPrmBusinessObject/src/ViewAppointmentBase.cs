@@ -438,7 +438,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			// This is read with _isNotNull: true because Inactive is one of the columns IsComplete
 			// requires.
-			get { return GetRowValue<int>("Inactive", _isNotNull: true); }
+			get { return GetRowValue<int>("Inactive", true); }
 		}
 
 		/// <summary>
@@ -687,7 +687,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			// This is read with _isNotNull: true because ScheduleType is one of the columns
 			// IsComplete requires. The stored short is returned as a ScheduleTypes value.
-			get { return GetRowValue<ScheduleTypes>("ScheduleType", _isNotNull: true); }
+			get { return GetRowValue<ScheduleTypes>("ScheduleType", true); }
 		}
 
 		/// <summary>

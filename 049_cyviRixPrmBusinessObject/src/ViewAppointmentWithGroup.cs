@@ -1,7 +1,6 @@
 using Neo.Core;
 using System;
 using cyviRix.Prm.BusinessObject.Interfaces;
-using cyviRix.Prm.Managers;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -4,7 +4,6 @@ namespace cyviRix.Prm.BusinessObject
     using System.Xml.XPath;
     using Neo.Core;
     using Neo.Framework;
-    using Neo.Framework.Util;
     using Newtonsoft.Json;
     using cyviRix.Prm.BusinessObject;
     using System.Diagnostics.CodeAnalysis;

@@ -6,7 +6,6 @@ using Neo.Core;
 using Neo.Core.Util;
 
 using Neo.Framework;
-using Neo.Compatibility;
 using System.Diagnostics.CodeAnalysis;
 
 namespace cyviRix.Prm.BusinessObject

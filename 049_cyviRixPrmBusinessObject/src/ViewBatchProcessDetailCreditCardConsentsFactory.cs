@@ -1,8 +1,6 @@
 using System;
 using System.Diagnostics.CodeAnalysis;
 using Neo.Core;
-using Neo.Core.Exception;
-using Neo.Core.KeyProvider;
 using Neo.Core.Util;
 using Neo.Framework;
 

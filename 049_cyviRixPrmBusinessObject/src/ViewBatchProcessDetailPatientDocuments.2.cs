@@ -7,7 +7,6 @@ namespace cyviRix.Prm.BusinessObject {
     using Neo.Core;
     using Neo.Core.Util;
     using Neo.Framework;
-    using Neo.Framework.Providers;
     
     /// <summary>
     /// Read-only row over the ViewBatchProcessDetailPatientDocuments view: one generated document

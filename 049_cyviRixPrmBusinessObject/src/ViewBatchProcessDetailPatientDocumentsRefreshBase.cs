@@ -3,7 +3,6 @@ using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
 using System.Data;
-using Neo.Framework.Extensions;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -5,8 +5,6 @@ using System.Collections.Generic;
 using System.Collections.Specialized;
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Core.Persistence;
-using Neo.Core.Persistence.Common;
 using Neo.Framework;
 using System.Diagnostics.CodeAnalysis;
 

@@ -7,7 +7,6 @@ using Neo.Framework;
 using Neo.Core.Util;
 using System.Data;
 using System.Diagnostics.CodeAnalysis;
-using Neo.Core.Configuration;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -4,7 +4,6 @@ using Neo.Framework;
 using Neo.Core.Util;
 using Neo.Core.Qualifiers;
 using System.Diagnostics.CodeAnalysis;
-using Neo.Core.Configuration;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -9,7 +9,6 @@ using System.Diagnostics.CodeAnalysis;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using Resx = Neo.Framework.Message;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -54,7 +54,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			// The row is read under the context's read lock so a concurrent writer cannot change
 			// it between the null check and the read.
-			get { return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { var propertyValue = Row["StartDateTime"]; if (propertyValue == DBNull.Value) return null; return StartDateTime; }); }
+			get { return this.Context.EntityObjectLock.PerformUsingReadLock<DateTime?>(emap.TableName, () => { var propertyValue = Row["StartDateTime"]; if (propertyValue == DBNull.Value) return null; return StartDateTime; }); }
 		}
 
 		public virtual DateTime EndDateTime
@@ -68,7 +68,7 @@ namespace cyviRix.Prm.BusinessObject
 
 		public virtual DateTime? EndDateTimeNull
 		{
-			get { return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { var propertyValue = Row["EndDateTime"]; if (propertyValue == DBNull.Value) return null; return EndDateTime; }); }
+			get { return this.Context.EntityObjectLock.PerformUsingReadLock<DateTime?>(emap.TableName, () => { var propertyValue = Row["EndDateTime"]; if (propertyValue == DBNull.Value) return null; return EndDateTime; }); }
 		}
 
 		public virtual Guid AppointmentStatusUid
@@ -88,7 +88,7 @@ namespace cyviRix.Prm.BusinessObject
 
 		public virtual Boolean? BlockingNull
 		{
-			get { return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { var propertyValue = Row["Blocking"]; if (propertyValue == DBNull.Value) return null; return Blocking; }); }
+			get { return this.Context.EntityObjectLock.PerformUsingReadLock<Boolean?>(emap.TableName, () => { var propertyValue = Row["Blocking"]; if (propertyValue == DBNull.Value) return null; return Blocking; }); }
 		}
 
 		public virtual short ScheduleType

@@ -5,7 +5,6 @@ using System.Diagnostics.CodeAnalysis;
 
 using Neo.Core;
 using Neo.Framework;
-using Resx = Neo.Framework.Message;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -3,8 +3,6 @@ using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
 
-using Neo.Framework.DataConversion.Interfaces;
-using Neo.Framework.DataConversion.Factories.Interfaces;
 using System.Diagnostics.CodeAnalysis;
 
 

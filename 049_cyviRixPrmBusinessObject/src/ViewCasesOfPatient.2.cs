@@ -13,8 +13,6 @@ using System.Collections;
 using System.Collections.Generic;
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Core.Syntax;
-using Neo.Core.Interface;
 using Neo.Framework;
 
 namespace cyviRix.Prm.BusinessObject {

@@ -1,5 +1,4 @@
 using System.Data;
-using Neo.ApplicationFramework.Common.Collections;
 using Neo.Core;
 using Neo.Framework;
 using cyviRix.Framework.Util;

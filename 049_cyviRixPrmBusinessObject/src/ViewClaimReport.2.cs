@@ -4,9 +4,7 @@ using System.Data;
 using System.Diagnostics.CodeAnalysis;
 using System.Xml.Serialization;
 
-using Neo.Data;
 using Neo.Core;
-using Neo.Framework.ObjectProperty;
 using Neo.Framework;
 
 namespace cyviRix.Prm.BusinessObject

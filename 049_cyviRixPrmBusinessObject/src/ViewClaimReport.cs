@@ -2,7 +2,6 @@ using System.Data;
 using Neo.Core;
 using Neo.Framework;
 using cyviRix.Framework.Util;
-using cyviRix.Prm.BusinessObject.NonEntityObjects.Finders;
 
 namespace cyviRix.Prm.BusinessObject
 {

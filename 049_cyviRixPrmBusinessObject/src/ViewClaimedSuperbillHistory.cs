@@ -3,13 +3,7 @@ using System.Data;
 using Neo.Core;
 using Neo.Framework;
 using cyviRix.Framework.Util;
-using cyviRix.Prm.BusinessObject.NonEntityObjects.Finders;
 using cyviRix.Prm.BusinessObject.NonEntityObjects.CodeUtilities;
-using cyviRix.Prm.BusinessObject.NonEntityObjects.ClaimUtilities;
-using cyviRix.Prm.BusinessObject.NonEntityObjects.CalculationUtilities;
-using cyviRix.Prm.BusinessObject.NonEntityObjects.PackageUtilities;
-using Neo.ApplicationFramework.Common.Collections;
-using Neo.ApplicationFramework.Interfaces;
 using cyviRix.Prm.BusinessObject.Interfaces;
 
 namespace cyviRix.Prm.BusinessObject

@@ -9,18 +9,7 @@ namespace cyviRix.Prm.BusinessObject
 
 	
 	using Neo.Framework;
-	using Neo.Linq;
 	using Neo.Core;
-	using Neo.Framework.Logging.Logger;
-	using Neo.Messaging;
-	using Neo.Resources;
-	using Neo.Service;
-	using Neo.Utilities;
-	using cyviRix.Prm.Constants;
-	using cyviRix.Prm.Core.Converters;
-	using cyviRix.Prm.Core;
-	using cyviRix.Prm.Core.Data;
-	using cyviRix.Prm.Core.DataInterface;
 
 
 	//This file contains the entity class generated for each entity
@@ -155,7 +144,7 @@ namespace cyviRix.Prm.BusinessObject
 		    // TotalCharge itself cannot express a missing value. This wrapper returns null when
 		    // the column is DBNull and the TotalCharge value otherwise. The same pattern is used
 		    // for each nullable companion property below.
-		    get { return emap.PerformUsingReadLock( () => { var v = Row["TotalCharge"]; if( v == DBNull.Value ) return null; return (decimal?) TotalCharge;} ); }
+		    get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { var v = Row["TotalCharge"]; if( v == DBNull.Value ) return null; return (decimal?) TotalCharge;} ); }
 		}
 
 		public virtual Guid ClaimFormatTypeUid
@@ -227,7 +216,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 		    // A null result here means the AuthorizeAssignment column is DBNull. A zero from
 		    // AuthorizeAssignment alone cannot tell a stored 0 from a missing value.
-		    get { return emap.PerformUsingReadLock( () => { var v = Row["AuthorizeAssignment"]; if( v == DBNull.Value ) return null; return (int?) AuthorizeAssignment;} ); }
+		    get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { var v = Row["AuthorizeAssignment"]; if( v == DBNull.Value ) return null; return (int?) AuthorizeAssignment;} ); }
 		}
 
 		public virtual string PlanMemberID
@@ -253,7 +242,7 @@ namespace cyviRix.Prm.BusinessObject
 		public virtual int? ErrorsNull
 		{
 		    // This lets a caller tell a stored 0 errors from a row where Errors is DBNull.
-		    get { return emap.PerformUsingReadLock( () => { var v = Row["Errors"]; if( v == DBNull.Value ) return null; return (int?) Errors;} ); }
+		    get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { var v = Row["Errors"]; if( v == DBNull.Value ) return null; return (int?) Errors;} ); }
 		}
 
 		public virtual int Warnings
@@ -263,7 +252,7 @@ namespace cyviRix.Prm.BusinessObject
 
 		public virtual int? WarningsNull
 		{
-		    get { return emap.PerformUsingReadLock( () => { var v = Row["Warnings"]; if( v == DBNull.Value ) return null; return (int?) Warnings;} ); }
+		    get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { var v = Row["Warnings"]; if( v == DBNull.Value ) return null; return (int?) Warnings;} ); }
 		}
 
 		public virtual string ClaimFormatType
@@ -279,7 +268,7 @@ namespace cyviRix.Prm.BusinessObject
 		public virtual bool? ClaimFormatTypeIsPaperNull
 		{
 		    // This makes three states possible: true, false, and null when the column is DBNull.
-		    get { return emap.PerformUsingReadLock( () => { var v = Row["ClaimFormatTypeIsPaper"]; if( v == DBNull.Value ) return null; return (bool?) ClaimFormatTypeIsPaper;} ); }
+		    get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { var v = Row["ClaimFormatTypeIsPaper"]; if( v == DBNull.Value ) return null; return (bool?) ClaimFormatTypeIsPaper;} ); }
 		}
 
 		public virtual bool IsPosted
@@ -329,7 +318,7 @@ namespace cyviRix.Prm.BusinessObject
 
 		public virtual decimal? PatientResponsibilityNull
 		{
-		    get { return emap.PerformUsingReadLock( () => { var v = Row["PatientResponsibility"]; if( v == DBNull.Value ) return null; return (decimal?) PatientResponsibility;} ); }
+		    get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { var v = Row["PatientResponsibility"]; if( v == DBNull.Value ) return null; return (decimal?) PatientResponsibility;} ); }
 		}
 
 		public virtual decimal InsuranceResponsibility
@@ -339,7 +328,7 @@ namespace cyviRix.Prm.BusinessObject
 
 		public virtual decimal? InsuranceResponsibilityNull
 		{
-		    get { return emap.PerformUsingReadLock( () => { var v = Row["InsuranceResponsibility"]; if( v == DBNull.Value ) return null; return (decimal?) InsuranceResponsibility;} ); }
+		    get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { var v = Row["InsuranceResponsibility"]; if( v == DBNull.Value ) return null; return (decimal?) InsuranceResponsibility;} ); }
 		}
 
 		public virtual decimal TotalLiability
@@ -349,7 +338,7 @@ namespace cyviRix.Prm.BusinessObject
 
 		public virtual decimal? TotalLiabilityNull
 		{
-		    get { return emap.PerformUsingReadLock( () => { var v = Row["TotalLiability"]; if( v == DBNull.Value ) return null; return (decimal?) TotalLiability;} ); }
+		    get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { var v = Row["TotalLiability"]; if( v == DBNull.Value ) return null; return (decimal?) TotalLiability;} ); }
 		}
 
 		public virtual decimal AccountResponsiblePartyLiabilityBalance
@@ -359,7 +348,7 @@ namespace cyviRix.Prm.BusinessObject
 
 		public virtual decimal? AccountResponsiblePartyLiabilityBalanceNull
 		{
-		    get { return emap.PerformUsingReadLock( () => { var v = Row["AccountResponsiblePartyLiabilityBalance"]; if( v == DBNull.Value ) return null; return (decimal?) AccountResponsiblePartyLiabilityBalance;} ); }
+		    get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { var v = Row["AccountResponsiblePartyLiabilityBalance"]; if( v == DBNull.Value ) return null; return (decimal?) AccountResponsiblePartyLiabilityBalance;} ); }
 		}
 
 		public virtual decimal LastInsurancePayment
@@ -369,7 +358,7 @@ namespace cyviRix.Prm.BusinessObject
 
 		public virtual decimal? LastInsurancePaymentNull
 		{
-		    get { return emap.PerformUsingReadLock( () => { var v = Row["LastInsurancePayment"]; if( v == DBNull.Value ) return null; return (decimal?) LastInsurancePayment;} ); }
+		    get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { var v = Row["LastInsurancePayment"]; if( v == DBNull.Value ) return null; return (decimal?) LastInsurancePayment;} ); }
 		}
 
 		public virtual NeoDate LastInsurancePaymentDate
@@ -384,7 +373,7 @@ namespace cyviRix.Prm.BusinessObject
 
 		public virtual decimal? LastPatientPaymentNull
 		{
-		    get { return emap.PerformUsingReadLock( () => { var v = Row["LastPatientPayment"]; if( v == DBNull.Value ) return null; return (decimal?) LastPatientPayment;} ); }
+		    get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { var v = Row["LastPatientPayment"]; if( v == DBNull.Value ) return null; return (decimal?) LastPatientPayment;} ); }
 		}
 
 		public virtual NeoDate LastPatientPaymentDate
@@ -419,7 +408,7 @@ namespace cyviRix.Prm.BusinessObject
 
 		public virtual bool? InactiveNull
 		{
-		    get { return emap.PerformUsingReadLock( () => { var v = Row["Inactive"]; if( v == DBNull.Value ) return null; return (bool?) Inactive;} ); }
+		    get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { var v = Row["Inactive"]; if( v == DBNull.Value ) return null; return (bool?) Inactive;} ); }
 		}
 
 		public virtual bool ARLocked
@@ -429,7 +418,7 @@ namespace cyviRix.Prm.BusinessObject
 
 		public virtual bool? ARLockedNull
 		{
-		    get { return emap.PerformUsingReadLock( () => { var v = Row["ARLocked"]; if( v == DBNull.Value ) return null; return (bool?) ARLocked;} ); }
+		    get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { var v = Row["ARLocked"]; if( v == DBNull.Value ) return null; return (bool?) ARLocked;} ); }
 		}
 
 		public virtual Guid LastFollowupModifiedByUid
@@ -450,7 +439,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 		    // The DBNull check reads the raw column, but a non-null value goes through
 		    // LastFollowupModifiedDate, so this result is already converted to local time.
-		    get { return emap.PerformUsingReadLock( () => { var v = Row["LastFollowupModifiedDate"]; if( v == DBNull.Value ) return null; return (DateTime?) LastFollowupModifiedDate;} ); }
+		    get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { var v = Row["LastFollowupModifiedDate"]; if( v == DBNull.Value ) return null; return (DateTime?) LastFollowupModifiedDate;} ); }
 		}
 
 		public virtual long LastFollowupByUser
@@ -460,7 +449,7 @@ namespace cyviRix.Prm.BusinessObject
 
 		public virtual long? LastFollowupByUserNull
 		{
-		    get { return emap.PerformUsingReadLock( () => { var v = Row["LastFollowupByUser"]; if( v == DBNull.Value ) return null; return (long?) LastFollowupByUser;} ); }
+		    get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { var v = Row["LastFollowupByUser"]; if( v == DBNull.Value ) return null; return (long?) LastFollowupByUser;} ); }
 		}
 
 		public virtual long LastFollowupAll
@@ -470,7 +459,7 @@ namespace cyviRix.Prm.BusinessObject
 
 		public virtual long? LastFollowupAllNull
 		{
-		    get { return emap.PerformUsingReadLock( () => { var v = Row["LastFollowupAll"]; if( v == DBNull.Value ) return null; return (long?) LastFollowupAll;} ); }
+		    get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { var v = Row["LastFollowupAll"]; if( v == DBNull.Value ) return null; return (long?) LastFollowupAll;} ); }
 		}
 
 		public virtual DateTime MaxFollowupModifiedDate
@@ -484,7 +473,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 		    // A non-null value comes from MaxFollowupModifiedDate and is therefore already in
 		    // local time; DBNull gives null rather than MinValue.
-		    get { return emap.PerformUsingReadLock( () => { var v = Row["MaxFollowupModifiedDate"]; if( v == DBNull.Value ) return null; return (DateTime?) MaxFollowupModifiedDate;} ); }
+		    get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { var v = Row["MaxFollowupModifiedDate"]; if( v == DBNull.Value ) return null; return (DateTime?) MaxFollowupModifiedDate;} ); }
 		}
 
 		/// <summary>
@@ -498,7 +487,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			// The foreign key is read under the read lock. Only the related-object lookup runs
 			// after the lock is released. A DBNull key gives null without any lookup.
-			get	{ var val = emap.PerformUsingReadLock( () => Row["FinancialCenterUid"] ); return val != DBNull.Value ? (FinancialCenter) GetRelatedObject( "FinancialCenter", val ) : null; }
+			get	{ var val = Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => Row["FinancialCenterUid"] ); return val != DBNull.Value ? (FinancialCenter) GetRelatedObject( "FinancialCenter", val ) : null; }
 			// Both FinancialCenter and FinancialCenterPreferred write the same FinancialCenterUid
 			// column, so setting either one changes what the other returns.
 			set { SetRelatedObject( value, "FinancialCenterUid", "FinancialCenterUid" ); }
@@ -515,7 +504,7 @@ namespace cyviRix.Prm.BusinessObject
 			// Unlike FinancialCenter, the whole lookup runs inside the read lock. It goes through
 			// Context.GetObjectFromTable with the Preferred load rule rather than the relation
 			// registered in the constructor.
-			get { return emap.PerformUsingReadLock( () => { var val = Row["FinancialCenterUid"]; return val != DBNull.Value ? Context.GetObjectFromTable<FinancialCenter>( val, ObjectContext.LoadRules.Preferred ) : null;} ); }
+			get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { var val = Row["FinancialCenterUid"]; return val != DBNull.Value ? Context.GetObjectFromTable<FinancialCenter>( val, ObjectContext.LoadRules.Preferred ) : null;} ); }
 			set { SetRelatedObject( value, "FinancialCenterUid", "FinancialCenterUid" ); }
 		}
 
@@ -531,7 +520,7 @@ namespace cyviRix.Prm.BusinessObject
 			// The lookup key passed here is "ListAccountType", while the constructor registers the
 			// relation under "AccountType". Keep both names in step with the relation map when
 			// renaming.
-			get	{ var val = emap.PerformUsingReadLock( () => Row["AccountTypeUid"] ); return val != DBNull.Value ? (ListAccountType) GetRelatedObject( "ListAccountType", val ) : null; }
+			get	{ var val = Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => Row["AccountTypeUid"] ); return val != DBNull.Value ? (ListAccountType) GetRelatedObject( "ListAccountType", val ) : null; }
 			// AccountType and AccountTypePreferred share the AccountTypeUid column, so setting one
 			// also changes the other.
 			set { SetRelatedObject( value, "AccountTypeUid", "AccountTypeUid" ); }
@@ -547,7 +536,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			// Like FinancialCenterPreferred, this property uses the Preferred load rule and holds
 			// the read lock for the whole lookup.
-			get { return emap.PerformUsingReadLock( () => { var val = Row["AccountTypeUid"]; return val != DBNull.Value ? Context.GetObjectFromTable<ListAccountType>( val, ObjectContext.LoadRules.Preferred ) : null;} ); }
+			get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { var val = Row["AccountTypeUid"]; return val != DBNull.Value ? Context.GetObjectFromTable<ListAccountType>( val, ObjectContext.LoadRules.Preferred ) : null;} ); }
 			set { SetRelatedObject( value, "AccountTypeUid", "AccountTypeUid" ); }
 		}
 
@@ -560,7 +549,7 @@ namespace cyviRix.Prm.BusinessObject
 			// The name must match a column exactly, because the comparison is case-sensitive. An
 			// unknown name, or the name of a relation such as "FinancialCenter", returns false
 			// instead of throwing.
-			return emap.PerformUsingReadLock( () => {
+			return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
 				if( propName == "ExternalID" ) return Row["ExternalID"] == DBNull.Value;
 				if( propName == "SuperbillUid" ) return Row["SuperbillUid"] == DBNull.Value;
 				if( propName == "PatientUid" ) return Row["PatientUid"] == DBNull.Value;

@@ -2,7 +2,6 @@ using System;
 using System.Data.SqlClient;
 using Neo.Core;
 using Neo.Framework;
-using Neo.Property;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -3,7 +3,6 @@ using System.Data;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Custom.Data;
 
 namespace cyviRix.Prm.BusinessObject
 {

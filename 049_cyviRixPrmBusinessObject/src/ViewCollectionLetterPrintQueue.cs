@@ -3,12 +3,8 @@ using System.Data.SqlClient;
 
 using Neo.Core;
 using Neo.Framework;
-using Neo.ApplicationFramework.Common;
-using Neo.ApplicationFramework.Common.Collections;
-using Neo.ApplicationFramework.Interfaces;
 
 using cyviRix.Prm.BusinessObject.Interfaces;
-using cyviRix.Prm.BusinessObject.NonEntityObjects.CalculationUtilities;
 
 namespace cyviRix.Prm.BusinessObject
 {

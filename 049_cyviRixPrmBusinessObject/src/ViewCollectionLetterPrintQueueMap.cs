@@ -7,7 +7,6 @@ using System.Data.SqlTypes;
 using Neo.Framework;
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Custom.Data;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -1,7 +1,6 @@
 #pragma warning disable
 
 using Neo.Framework;
-using Neo.Data;
 using Neo.Core;
 using System;
 using System.Data;
@@ -10,10 +9,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using System.Reflection.Emit;
-using Neo.Framework.Util;
-using Neo.Framework.Moniker;
-using Neo.Data.Qualifiers;
-using Neo.Data.Mappers;
 using Neo.Core.Util;
 
 namespace cyviRix.Prm.BusinessObject

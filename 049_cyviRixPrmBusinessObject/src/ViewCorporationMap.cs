@@ -1,3 +1,4 @@
+using Neo.Core.Util;
 using Neo.Core;
 using System;
 using System.Collections;

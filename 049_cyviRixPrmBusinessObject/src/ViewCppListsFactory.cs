@@ -7,7 +7,6 @@ namespace cyviRix.Prm.BusinessObject
 	using Neo.Core;
 	using Neo.Core.Util;
 	using Neo.Framework;
-	using Neo.Framework.Util;
 
 	/// <summary>
 	/// Factory for the ViewCppLists view; every lookup goes through the ObjectContext passed to the

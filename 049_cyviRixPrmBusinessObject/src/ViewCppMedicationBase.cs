@@ -6,7 +6,6 @@ namespace cyviRix.Prm.BusinessObject {
   using Neo.Core;
   using Neo.Core.Util;
   using Neo.Framework;
-  using Neo.Framework.Util;
   
   /// <summary>
   /// Typed read-only access to one ViewCppMedication row; value reads go through the row under the

@@ -5,7 +5,6 @@ namespace cyviRix.Prm.BusinessObject {
   using Neo.Core;
   using Neo.Core.Util;
   using Neo.Framework;
-  using Neo.Framework.Util;
   
   /// <summary>
   /// Factory for the ViewCppMedication view; its key is the single CppMedicationUid column.

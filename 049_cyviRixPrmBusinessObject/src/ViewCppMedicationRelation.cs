@@ -5,7 +5,6 @@ namespace cyviRix.Prm.BusinessObject {
   using Neo.Core;
   using Neo.Core.Util;
   using Neo.Framework;
-  using Neo.Framework.Util;
 
   [ExcludeFromCodeCoverage()]
   public class ViewCppMedicationRelation : ObjectRelationBase<ViewCppMedication> {

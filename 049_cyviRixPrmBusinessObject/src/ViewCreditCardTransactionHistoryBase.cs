@@ -6,7 +6,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Security;
 using Neo.Core.Util;
-using Neo.Core.Profile;
 
 namespace cyviRix.Prm.BusinessObject
 {

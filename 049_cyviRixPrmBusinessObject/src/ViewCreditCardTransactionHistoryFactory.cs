@@ -1,4 +1,3 @@
-using Neo.Core.Factory;
 using Neo.Framework;
 using Neo.Core;
 using System.Diagnostics.CodeAnalysis;

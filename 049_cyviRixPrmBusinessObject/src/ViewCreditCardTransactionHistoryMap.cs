@@ -9,8 +9,6 @@ using System.Collections.Generic;
 using System.Collections.Specialized;
 using cyviRix.Prm.BusinessObject;
 using Neo.Core.Util;
-using Neo.Core.Profile;
-using Neo.Core.Profile.InfoProvider;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -1,9 +1,6 @@
 using System.Data;
 using Neo.Core;
 using Neo.Framework;
-using Neo.ApplicationFramework.Common;
-using Neo.ApplicationFramework.Common.Collections;
-using Neo.ApplicationFramework.Interfaces;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using Neo.Framework;
 using Neo.Core;
-using Neo.ApplicationFramework.Common.Collections;
 using cyviRix.Framework.Util;
 
 namespace cyviRix.Prm.BusinessObject

@@ -1,6 +1,5 @@
 using System;
 using Neo;
-using Neo.Common;
 using Neo.Core;
 using Neo.Framework;
 using cyviRix.Prm.BusinessObject;

@@ -7,7 +7,6 @@ namespace cyviRix.Prm.BusinessObject {
     using Neo.Core;
     using Neo.Core.Util;
     using Neo.Framework;
-    using Neo.Framework.Resources;
     using System.Diagnostics.CodeAnalysis;
 
 	/// <summary>

@@ -1,6 +1,5 @@
 using System.Data;
 using System.Data.SqlTypes;
-using cyviRix.Framework.Common;
 using cyviRix.Prm.BusinessObject.Interfaces;
 using cyviRix.Prm.BusinessObject.NonEntityObjects;
 using cyviRix.Prm.BusinessObject.NonEntityObjects.CodeUtilities;

@@ -11,8 +11,6 @@ namespace cyviRix.Prm.BusinessObject {
 	using Neo.Framework;
 	using Neo.Core;
 	using Neo.Core.Util;
-	using cyviRix.Common.BusinessObject;
-	using cyviRix.Prm.ServiceObject;
 	
 	
 	/// <summary>

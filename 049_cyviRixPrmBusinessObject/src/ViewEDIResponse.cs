@@ -3,7 +3,6 @@ using System.Data;
 using Neo.Core;
 using Neo.Framework;
 using cyviRix.Framework.Util;
-using cyviRix.Framework.Common.Helpers;
 
 namespace cyviRix.Prm.BusinessObject
 {

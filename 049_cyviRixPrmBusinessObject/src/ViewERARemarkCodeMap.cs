@@ -6,9 +6,7 @@ using System.Collections.Specialized;
 using System.Collections.Generic;
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Core.IO;
 using Neo.Framework;
-using FO=FrameworkObjects;
 namespace cyviRix.Prm.BusinessObject
 {
 	/// <summary>

@@ -5,7 +5,6 @@ using System.Data;
 using System.Diagnostics.CodeAnalysis;
 using Neo.Core;
 using Neo.Framework;
-using Neo.Framework.BusinessObject;
 using Neo.Core.Util;
 
 namespace cyviRix.Prm.BusinessObject

@@ -6,7 +6,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.ComponentModel;
 using Neo.Core;
 using Neo.Framework;
-using Neo.Framework.BusinessObject;
 using Neo.Core.Util;
 using log4net;
 
@@ -173,7 +172,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		public override bool IsDBNullValue(string propName)
 		{
-			TableLock lockObj = Context.EntityObjectLock;
+			EntityObjectLock lockObj = Context.EntityObjectLock;
 			return lockObj.PerformUsingReadLock<bool>(emap.TableName, delegate() 
 			{
 				switch (propName)

@@ -2,7 +2,6 @@ using System.Data;
 using Neo.Core;
 using Neo.Framework;
 using cyviRix.Framework.Util;
-using Neo.ApplicationFramework.Common.Collections;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -7,7 +7,6 @@ namespace cyviRix.Prm.BusinessObject
   using Neo.Core;
   using Neo;
   using Neo.Framework;
-  using Neo.Core.Subscription;
   using Neo.Core.Util;
 
   /// <summary>

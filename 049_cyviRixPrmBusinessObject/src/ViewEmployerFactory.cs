@@ -4,7 +4,6 @@ namespace cyviRix.Prm.BusinessObject
   using Neo.Core;
   using Neo.Core.Util;
   using Neo.Framework;
-  using Neo.Core.Subscription;
   using System.Data.Common;
   using System.Diagnostics.CodeAnalysis;
 

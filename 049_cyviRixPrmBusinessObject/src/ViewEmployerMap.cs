@@ -8,7 +8,6 @@ namespace cyviRix.Prm.BusinessObject
     using System.Data;
     using System.Data.Common;
     using Neo.Core;
-    using Neo.Core.Subscription;
     using Neo.Core.Util;
     using Neo.Framework;
     using System.Collections.Specialized;

@@ -6,7 +6,6 @@ namespace cyviRix.Prm.BusinessObject
   using Neo.Core;
 
   using Neo.Framework;
-  using Neo.Core.Subscription;
 
   /// <summary>
   /// Relation container for strongly typed access to one or more

@@ -4,8 +4,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Data;
 using Neo.Core;
 using Neo.Framework;
-using Neo.Services;
-using Neo.ApplicationServices;
 
 namespace cyviRix.Prm.BusinessObject {
 #region ViewFNCEduFormAssociation generated code 

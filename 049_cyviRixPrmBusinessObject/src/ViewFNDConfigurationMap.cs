@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Collections;
 using System.Collections.Specialized;
-using System.ArrayExtensions;
 using System.Diagnostics.CodeAnalysis;
 using System.Collections.Generic;
 using Neo.Core;

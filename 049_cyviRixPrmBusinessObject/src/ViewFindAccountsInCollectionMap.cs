@@ -1,3 +1,4 @@
+using Neo.Core.Util;
 namespace cyviRix.Prm.BusinessObject
 {
 	using System;

@@ -5,7 +5,6 @@ using Neo.Framework;
 using Neo.Core;
 using System.Linq.Expressions;
 using Neo.Core.Util;
-using Neo.Framework.Util;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -9,7 +9,6 @@ using Neo.Core;
 using System.Linq;
 using System.Linq.Expressions;
 using Neo.Core.Util;
-using Neo.Framework.Util;
 
 namespace cyviRix.Prm.BusinessObject
 {

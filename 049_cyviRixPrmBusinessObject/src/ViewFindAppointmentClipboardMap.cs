@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Diagnostics.CodeAnalysis;
 using Neo.Core;
-using Neo.Core.EntityConfiguration;
 using Neo.Core.Util;
 using Neo.Framework;
 using log4net;

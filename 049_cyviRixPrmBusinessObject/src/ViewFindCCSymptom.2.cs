@@ -8,13 +8,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Diagnostics.CodeAnalysis;
 using Neo.Core;
-using Neo.Core.Messaging;
 using Neo.Core.Util;
-using Neo.Core.Util.History;
-using Neo.Core.Util.Security;
-using Neo.Core.Util.Serialization;
-using Neo.Core.Util.XmlTools;
-using Neo.Extended;
 using Neo.Framework;
 
 #endregion

@@ -8,7 +8,6 @@ using System.Data;
 using Neo.Core;
 using Neo.Framework;
 using Neo.Core.Util;
-using FrameworkInterfaces;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -1,15 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
-using es = Neo.Framework.EntityMapFramework;
 
 using Neo.Framework;
 using Neo.Core;
 using System.Data;
 using Neo.Core.Util;
-using FwInterface = Neo.FrameworkInterfaces;
-using Neo.Security.SecuritySystemInterface;
-using Neo.Core.Module;
 
 namespace cyviRix.Prm.BusinessObject
 {

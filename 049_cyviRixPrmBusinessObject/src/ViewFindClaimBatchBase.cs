@@ -5,7 +5,6 @@ using System.Xml.Serialization;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Framework.Util;
 
 namespace cyviRix.Prm.BusinessObject {
     /// <summary>
@@ -111,7 +110,7 @@ namespace cyviRix.Prm.BusinessObject {
         /// Unknown names answer false rather than throwing.
         /// </summary>
         public override bool IsDBNullValue(string propName) {
-            return this.PerformUsingReadLock(() => {switch (propName) {
+            return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {switch (propName) {
                                                       case "ClaimBatchUid": { return Row["ClaimBatchUid"] == DBNull.Value; }
                                                       case "ClaimDate": { return Row["ClaimDate"] == DBNull.Value; }
                                                       case "ClaimCount": { return Row["ClaimCount"] == DBNull.Value; }

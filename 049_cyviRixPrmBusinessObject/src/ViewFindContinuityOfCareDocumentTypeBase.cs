@@ -44,12 +44,12 @@ namespace cyviRix.Prm.BusinessObject
         /// Returns null when the Inactive column is DBNull. The plain Inactive getter cannot tell a
         /// missing value from false.
         /// </summary>
-        public virtual bool? InactiveNull { get { return emap.TableName.PerformUsingReadLock(Context.EntityObjectLock, () => { object val = Row[@"Inactive"]; return val == DBNull.Value ? default(bool?) : (bool?)Inactive; }); } }
+        public virtual bool? InactiveNull { get { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { object val = Row[@"Inactive"]; return val == DBNull.Value ? default(bool?) : (bool?)Inactive; }); } }
 
         /// <summary>
         /// Names outside the seven columns report false rather than throwing.
         /// </summary>
-        public override bool IsDBNullValue(string propName) { return emap.TableName.PerformUsingReadLock(Context.EntityObjectLock, () => { return propName == "ViewUid" ? Row["ViewUid"] == DBNull.Value : propName == "Name" ? Row["Name"] == DBNull.Value : propName == "InternalName" ? Row["InternalName"] == DBNull.Value : propName == "LastModifiedByUid" ? Row["LastModifiedByUid"] == DBNull.Value : propName == "LastModifiedDate" ? Row["LastModifiedDate"] == DBNull.Value : propName == "UserDefined" ? Row["UserDefined"] == DBNull.Value : propName == "Inactive" ? Row["Inactive"] == DBNull.Value : false; }); }
+        public override bool IsDBNullValue(string propName) { return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { return propName == "ViewUid" ? Row["ViewUid"] == DBNull.Value : propName == "Name" ? Row["Name"] == DBNull.Value : propName == "InternalName" ? Row["InternalName"] == DBNull.Value : propName == "LastModifiedByUid" ? Row["LastModifiedByUid"] == DBNull.Value : propName == "LastModifiedDate" ? Row["LastModifiedDate"] == DBNull.Value : propName == "UserDefined" ? Row["UserDefined"] == DBNull.Value : propName == "Inactive" ? Row["Inactive"] == DBNull.Value : false; }); }
         /// <summary>
         /// Name, InternalName and UserDefined are required here along with the key.
         /// LastModifiedByUid, LastModifiedDate and Inactive are not checked.

@@ -6,7 +6,6 @@ using System.ComponentModel; //for IListSource
 using Neo;
 using Neo.Core;
 using Neo.Framework;
-using Neo.Data;
 using System.Reflection;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,7 +1,6 @@
 using System.Collections.Specialized;
 using System.Xml.Linq;
 using Neo.Core;
-using cyviRix.Prm.BusinessObject.Baseclass;
 
 namespace cyviRix.Prm.BusinessObject
 {

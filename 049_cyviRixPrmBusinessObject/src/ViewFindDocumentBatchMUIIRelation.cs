@@ -5,7 +5,6 @@ namespace cyviRix.Prm.BusinessObject
 	
 	using Neo.Core;
 	using Neo.Core.Util;
-	using Neo.Core.Engines;
 	using Neo.Framework;
 	
 	[ExcludeFromCodeCoverage]

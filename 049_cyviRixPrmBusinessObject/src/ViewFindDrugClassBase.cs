@@ -2,7 +2,6 @@
 using System;
 using System.Data;
 using Neo.Core;
-using Neo.Core.Api;
 using Neo.Core.Util;
 using Neo.Framework;
 namespace cyviRix.Prm.BusinessObject{

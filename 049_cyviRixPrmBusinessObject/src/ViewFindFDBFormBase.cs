@@ -5,7 +5,6 @@ using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.Framework.Data;
 
 namespace cyviRix.Prm.BusinessObject
 {
@@ -26,13 +25,13 @@ namespace cyviRix.Prm.BusinessObject
 		
 		public virtual System.Guid DoseFormUid
 		{
-			get { return GetRowValue<System.Guid>(PropertyNames.Global.DoseFormUid); }
+			get { return GetRowValue<System.Guid>("DoseFormUid"); }
 		}
 			
 
 		public virtual int dfid
 		{
-			get { return GetRowValue<System.Int32>(PropertyNames.ViewFindFDBForm.dfid); }
+			get { return GetRowValue<System.Int32>("dfid"); }
 			
 		}		
 
@@ -48,7 +47,7 @@ namespace cyviRix.Prm.BusinessObject
 				object val;
 				// The lambda returns dfid, which reads the row again inside the same lock.
 				return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName,delegate {
-					val = Row[PropertyNames.ViewFindFDBForm.dfid]; 
+					val = Row["dfid"]; 
 					if (val == DBNull.Value)
 						return (System.Nullable<System.Int32>)null;
 					else
@@ -59,19 +58,19 @@ namespace cyviRix.Prm.BusinessObject
 
 		public virtual System.String ExternalID
 		{
-			get { return GetRowValue<System.String>(PropertyNames.Global.ExternalID); }
+			get { return GetRowValue<System.String>("ExternalID"); }
 		}
 			
 
 		public virtual System.String Name
 		{
-			get { return GetRowValue<System.String>(PropertyNames.Global.Name); }
+			get { return GetRowValue<System.String>("Name"); }
 		}
 			
 
 		public virtual System.String Addreviation
 		{
-			get { return GetRowValue<System.String>(PropertyNames.ViewFindFDBForm.Addreviation); }
+			get { return GetRowValue<System.String>("Addreviation"); }
 		}
 			
 		
@@ -85,11 +84,11 @@ namespace cyviRix.Prm.BusinessObject
 			this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName,delegate { 
 				switch(propName)
 				{
-					case PropertyNames.Global.DoseFormUid : return Row[PropertyNames.Global.DoseFormUid] == DBNull.Value;
-					case PropertyNames.ViewFindFDBForm.dfid : return Row[PropertyNames.ViewFindFDBForm.dfid] == DBNull.Value;
-					case PropertyNames.Global.ExternalID : return Row[PropertyNames.Global.ExternalID] == DBNull.Value;
-					case PropertyNames.Global.Name : return Row[PropertyNames.Global.Name] == DBNull.Value;
-					case PropertyNames.ViewFindFDBForm.Addreviation : return Row[PropertyNames.ViewFindFDBForm.Addreviation] == DBNull.Value;
+					case "DoseFormUid" : return Row["DoseFormUid"] == DBNull.Value;
+					case "dfid" : return Row["dfid"] == DBNull.Value;
+					case "ExternalID" : return Row["ExternalID"] == DBNull.Value;
+					case "Name" : return Row["Name"] == DBNull.Value;
+					case "Addreviation" : return Row["Addreviation"] == DBNull.Value;
 				
 					default : return true;
 				}
@@ -119,24 +118,24 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			switch(propName)
 			{
-				case PropertyNames.Global.DoseFormUid : return DoseFormUid;
-				case PropertyNames.ViewFindFDBForm.dfid :						
-					if (Row[PropertyNames.ViewFindFDBForm.dfid] == DBNull.Value)
+				case "DoseFormUid" : return DoseFormUid;
+				case "dfid" :						
+					if (Row["dfid"] == DBNull.Value)
 						return null;
 					
 					return dfid;
-				case PropertyNames.Global.ExternalID :						
-					if (Row[PropertyNames.Global.ExternalID] == DBNull.Value)
+				case "ExternalID" :						
+					if (Row["ExternalID"] == DBNull.Value)
 						return null;
 					
 					return ExternalID;
-				case PropertyNames.Global.Name :						
-					if (Row[PropertyNames.Global.Name] == DBNull.Value)
+				case "Name" :						
+					if (Row["Name"] == DBNull.Value)
 						return null;
 					
 					return Name;
-				case PropertyNames.ViewFindFDBForm.Addreviation :						
-					if (Row[PropertyNames.ViewFindFDBForm.Addreviation] == DBNull.Value)
+				case "Addreviation" :						
+					if (Row["Addreviation"] == DBNull.Value)
 						return null;
 					
 					return Addreviation;

@@ -4,7 +4,6 @@ using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.Framework.Data;
 
 
 namespace cyviRix.Prm.BusinessObject

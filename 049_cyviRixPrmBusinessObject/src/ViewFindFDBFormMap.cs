@@ -7,7 +7,6 @@ using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.Framework.Data;
 
 namespace cyviRix.Prm.BusinessObject
 {
@@ -92,14 +91,14 @@ namespace cyviRix.Prm.BusinessObject
         /// </summary>
         protected override void WriteBasicSchema(DataTable table)
         {
-            DataColumn col = table.Columns.Add(EntityNames.Global.DoseFormUid, typeof(Guid)); col.Unique = true;col.AllowDBNull = true;
-            col = table.Columns.Add(EntityNames.ViewFindFDBForm.dfid, typeof(Int32)); col.AllowDBNull = true;
-            col = table.Columns.Add(EntityNames.Global.ExternalID, typeof(String)); col.AllowDBNull = true;
-            col = table.Columns.Add(EntityNames.Global.Name, typeof(String)); col.AllowDBNull = true;
-            col = table.Columns.Add(EntityNames.ViewFindFDBForm.Addreviation, typeof(String)); col.AllowDBNull = true;
+            DataColumn col = table.Columns.Add("DoseFormUid", typeof(Guid)); col.Unique = true;col.AllowDBNull = true;
+            col = table.Columns.Add("dfid", typeof(Int32)); col.AllowDBNull = true;
+            col = table.Columns.Add("ExternalID", typeof(String)); col.AllowDBNull = true;
+            col = table.Columns.Add("Name", typeof(String)); col.AllowDBNull = true;
+            col = table.Columns.Add("Addreviation", typeof(String)); col.AllowDBNull = true;
             // Setting the primary key makes DoseFormUid non-null, so AllowDBNull is set back to
             // true afterwards.
-            table.PrimaryKey = new DataColumn[] { table.Columns[EntityNames.Global.DoseFormUid] };
+            table.PrimaryKey = new DataColumn[] { table.Columns["DoseFormUid"] };
 
 
             // Must come after the PrimaryKey assignment, or that assignment would undo it.
@@ -157,9 +156,9 @@ namespace cyviRix.Prm.BusinessObject
 			switch(propName)
 			{
 
-                case PropertyNames.Global.ExternalID: return 50;
-                case PropertyNames.Global.Name: return 255;
-                case PropertyNames.ViewFindFDBForm.Addreviation: return 255;
+                case "ExternalID": return 50;
+                case "Name": return 255;
+                case "Addreviation": return 255;
 				
 				default: return -1;
 			}        
@@ -178,7 +177,7 @@ namespace cyviRix.Prm.BusinessObject
         {
         	switch(propName)
         	{
-        		case PropertyNames.ViewFindFDBForm.dfid : return 10;
+        		case "dfid" : return 10;
 				default : return -1;
 			}
         }
@@ -195,11 +194,11 @@ namespace cyviRix.Prm.BusinessObject
 		{			
 			switch(propName)
 			{
-                case PropertyNames.Global.DoseFormUid : return "UNIQUEIDENTIFIER";
-                case PropertyNames.ViewFindFDBForm.dfid : return "INTEGER";
-                case PropertyNames.Global.ExternalID : return "VARCHAR";
-                case PropertyNames.Global.Name : return "VARCHAR";
-                case PropertyNames.ViewFindFDBForm.Addreviation : return "VARCHAR";
+                case "DoseFormUid" : return "UNIQUEIDENTIFIER";
+                case "dfid" : return "INTEGER";
+                case "ExternalID" : return "VARCHAR";
+                case "Name" : return "VARCHAR";
+                case "Addreviation" : return "VARCHAR";
 
                 // Indexed into predefined sql server data types.  See System.Data.SqlDbType
                        
@@ -211,11 +210,11 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			switch(propName)
 			{
-                case PropertyNames.Global.DoseFormUid : return typeof(Guid);
-                case PropertyNames.ViewFindFDBForm.dfid : return typeof(Int32);
-                case PropertyNames.Global.ExternalID : return typeof(String);
-                case PropertyNames.Global.Name : return typeof(String);
-                case PropertyNames.ViewFindFDBForm.Addreviation : return typeof(String);
+                case "DoseFormUid" : return typeof(Guid);
+                case "dfid" : return typeof(Int32);
+                case "ExternalID" : return typeof(String);
+                case "Name" : return typeof(String);
+                case "Addreviation" : return typeof(String);
                 default: return base.GetPropertyType(propName);
 			}
 		}

@@ -5,7 +5,6 @@ using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.Framework.Data;
 
 namespace cyviRix.Prm.BusinessObject
 {
@@ -26,32 +25,32 @@ namespace cyviRix.Prm.BusinessObject
 		
 		public virtual System.Guid RouteUid
 		{
-			get { return GetRowValue<System.Guid>(PropertyNames.Global.RouteUid); }
+			get { return GetRowValue<System.Guid>("RouteUid"); }
 		}
 			
 
 		public virtual int rtid
 		{
 			// The extra true argument is passed only for rtid, a column IsComplete also requires.
-			get { return GetRowValue<System.Int32>(PropertyNames.ViewFindFDBRoute.rtid, true); }
+			get { return GetRowValue<System.Int32>("rtid", true); }
 			
 		}		
 
 		public virtual System.String ExternalID
 		{
-			get { return GetRowValue<System.String>(PropertyNames.Global.ExternalID); }
+			get { return GetRowValue<System.String>("ExternalID"); }
 		}
 			
 
 		public virtual System.String Name
 		{
-			get { return GetRowValue<System.String>(PropertyNames.Global.Name); }
+			get { return GetRowValue<System.String>("Name"); }
 		}
 			
 
 		public virtual System.String Addreviation
 		{
-			get { return GetRowValue<System.String>(PropertyNames.ViewFindFDBRoute.Addreviation); }
+			get { return GetRowValue<System.String>("Addreviation"); }
 		}
 			
 		
@@ -65,11 +64,11 @@ namespace cyviRix.Prm.BusinessObject
 			this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName,delegate { 
 				switch(propName)
 				{
-					case PropertyNames.Global.RouteUid : return Row[PropertyNames.Global.RouteUid] == DBNull.Value;
-					case PropertyNames.ViewFindFDBRoute.rtid : return Row[PropertyNames.ViewFindFDBRoute.rtid] == DBNull.Value;
-					case PropertyNames.Global.ExternalID : return Row[PropertyNames.Global.ExternalID] == DBNull.Value;
-					case PropertyNames.Global.Name : return Row[PropertyNames.Global.Name] == DBNull.Value;
-					case PropertyNames.ViewFindFDBRoute.Addreviation : return Row[PropertyNames.ViewFindFDBRoute.Addreviation] == DBNull.Value;
+					case "RouteUid" : return Row["RouteUid"] == DBNull.Value;
+					case "rtid" : return Row["rtid"] == DBNull.Value;
+					case "ExternalID" : return Row["ExternalID"] == DBNull.Value;
+					case "Name" : return Row["Name"] == DBNull.Value;
+					case "Addreviation" : return Row["Addreviation"] == DBNull.Value;
 				
 					default : return true;
 				}
@@ -88,8 +87,8 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return		Row[PropertyNames.Global.RouteUid] != DBNull.Value && 
-								Row[PropertyNames.ViewFindFDBRoute.rtid] != DBNull.Value &&
+				return		Row["RouteUid"] != DBNull.Value && 
+								Row["rtid"] != DBNull.Value &&
 				 				true;
 			}
 		}
@@ -101,24 +100,24 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			switch(propName)
 			{
-				case PropertyNames.Global.RouteUid : return RouteUid;
-				case PropertyNames.ViewFindFDBRoute.rtid :						
-					if (Row[PropertyNames.ViewFindFDBRoute.rtid] == DBNull.Value)
+				case "RouteUid" : return RouteUid;
+				case "rtid" :						
+					if (Row["rtid"] == DBNull.Value)
 						return null;
 					
 					return rtid;
-				case PropertyNames.Global.ExternalID :						
-					if (Row[PropertyNames.Global.ExternalID] == DBNull.Value)
+				case "ExternalID" :						
+					if (Row["ExternalID"] == DBNull.Value)
 						return null;
 					
 					return ExternalID;
-				case PropertyNames.Global.Name :						
-					if (Row[PropertyNames.Global.Name] == DBNull.Value)
+				case "Name" :						
+					if (Row["Name"] == DBNull.Value)
 						return null;
 					
 					return Name;
-				case PropertyNames.ViewFindFDBRoute.Addreviation :						
-					if (Row[PropertyNames.ViewFindFDBRoute.Addreviation] == DBNull.Value)
+				case "Addreviation" :						
+					if (Row["Addreviation"] == DBNull.Value)
 						return null;
 					
 					return Addreviation;

@@ -4,8 +4,6 @@ using System.Collections;
 using System.Data;
 using Neo.Core;
 using Neo.Framework;
-using Neo.Framework.Util;
-using Neo.Framework.Search;
 using System.Collections.Specialized;
 using System.Diagnostics.CodeAnalysis;
 namespace cyviRix.Prm.BusinessObject {

@@ -6,8 +6,6 @@ using System.Data;
 using System.Reflection;
 using Neo.Core;
 using Neo.Framework;
-using Neo.Framework.Util;
-using Neo.Framework.Search;
 using System.Diagnostics.CodeAnalysis;
 namespace cyviRix.Prm.BusinessObject {
     [ExcludeFromCodeCoverage]

@@ -7,7 +7,6 @@ using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.Framework.Data;
 
 namespace cyviRix.Prm.BusinessObject
 {
@@ -109,18 +108,18 @@ namespace cyviRix.Prm.BusinessObject
         protected override void WriteBasicSchema(DataTable table)
         {
             // Unique on Name backs the single-column primary key set at the end.
-            DataColumn col = table.Columns.Add(EntityNames.ViewFindFaxCoverSheet.Name, typeof(String)); col.Unique = true;
-            col = table.Columns.Add(EntityNames.ViewFindFaxCoverSheet.Group, typeof(String)); col.AllowDBNull = true;
-            col = table.Columns.Add(EntityNames.ViewFindFaxCoverSheet.ServiceSite, typeof(String)); col.AllowDBNull = true;
-            col = table.Columns.Add(EntityNames.ViewFindFaxCoverSheet.FaxCoverSheetUid, typeof(Guid)); 
-            col = table.Columns.Add(EntityNames.ViewFindFaxCoverSheet.FaxCoverSheetGroupUid, typeof(Guid)); col.AllowDBNull = true;
-            col = table.Columns.Add(EntityNames.ViewFindFaxCoverSheet.ServiceSiteUid, typeof(Guid)); col.AllowDBNull = true;
-            col = table.Columns.Add(EntityNames.ViewFindFaxCoverSheet.ExternalID, typeof(String)); col.AllowDBNull = true;
-            col = table.Columns.Add(EntityNames.ViewFindFaxCoverSheet.Notes, typeof(String)); col.AllowDBNull = true;
-            col = table.Columns.Add(EntityNames.ViewFindFaxCoverSheet.Inactive, typeof(Boolean)); 
-            col = table.Columns.Add(EntityNames.ViewFindFaxCoverSheet.DefaultCoverSheet, typeof(Boolean)); 
+            DataColumn col = table.Columns.Add("Name", typeof(String)); col.Unique = true;
+            col = table.Columns.Add("Group", typeof(String)); col.AllowDBNull = true;
+            col = table.Columns.Add("ServiceSite", typeof(String)); col.AllowDBNull = true;
+            col = table.Columns.Add("FaxCoverSheetUid", typeof(Guid)); 
+            col = table.Columns.Add("FaxCoverSheetGroupUid", typeof(Guid)); col.AllowDBNull = true;
+            col = table.Columns.Add("ServiceSiteUid", typeof(Guid)); col.AllowDBNull = true;
+            col = table.Columns.Add("ExternalID", typeof(String)); col.AllowDBNull = true;
+            col = table.Columns.Add("Notes", typeof(String)); col.AllowDBNull = true;
+            col = table.Columns.Add("Inactive", typeof(Boolean)); 
+            col = table.Columns.Add("DefaultCoverSheet", typeof(Boolean)); 
             // Setting the primary key forces Name to be non-null as well as unique.
-            table.PrimaryKey = new DataColumn[] { table.Columns[EntityNames.ViewFindFaxCoverSheet.Name] };
+            table.PrimaryKey = new DataColumn[] { table.Columns["Name"] };
 		}
 
 		
@@ -147,10 +146,10 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			switch(propName)
             { 
-                case PropertyNames.ViewFindFaxCoverSheet.Name : return true;
-                case PropertyNames.ViewFindFaxCoverSheet.FaxCoverSheetUid : return true;
-                case PropertyNames.ViewFindFaxCoverSheet.Inactive : return true;
-                case PropertyNames.ViewFindFaxCoverSheet.DefaultCoverSheet : return true;
+                case "Name" : return true;
+                case "FaxCoverSheetUid" : return true;
+                case "Inactive" : return true;
+                case "DefaultCoverSheet" : return true;
                 default: return false;
         	}
 		}
@@ -182,11 +181,11 @@ namespace cyviRix.Prm.BusinessObject
 			switch(propName)
 			{
 
-                case PropertyNames.ViewFindFaxCoverSheet.Name: return 50;
-                case PropertyNames.ViewFindFaxCoverSheet.Group: return 100;
-                case PropertyNames.ViewFindFaxCoverSheet.ServiceSite: return 50;
+                case "Name": return 50;
+                case "Group": return 100;
+                case "ServiceSite": return 50;
                 // ExternalID holds at most 25 characters here, against 50 in the dose form view.
-                case PropertyNames.ViewFindFaxCoverSheet.ExternalID: return 25;
+                case "ExternalID": return 25;
 				
 				default: return -1;
 			}        
@@ -218,16 +217,16 @@ namespace cyviRix.Prm.BusinessObject
 		{			
 			switch(propName)
 			{
-                case PropertyNames.ViewFindFaxCoverSheet.Name : return "VARCHAR";
-                case PropertyNames.ViewFindFaxCoverSheet.Group : return "VARCHAR";
-                case PropertyNames.ViewFindFaxCoverSheet.ServiceSite : return "VARCHAR";
-                case PropertyNames.ViewFindFaxCoverSheet.FaxCoverSheetUid : return "UNIQUEIDENTIFIER";
-                case PropertyNames.ViewFindFaxCoverSheet.FaxCoverSheetGroupUid : return "UNIQUEIDENTIFIER";
-                case PropertyNames.ViewFindFaxCoverSheet.ServiceSiteUid : return "UNIQUEIDENTIFIER";
-                case PropertyNames.ViewFindFaxCoverSheet.ExternalID : return "VARCHAR";
-                case PropertyNames.ViewFindFaxCoverSheet.Notes : return "TEXT";
-                case PropertyNames.ViewFindFaxCoverSheet.Inactive : return "BIT";
-                case PropertyNames.ViewFindFaxCoverSheet.DefaultCoverSheet : return "BIT";
+                case "Name" : return "VARCHAR";
+                case "Group" : return "VARCHAR";
+                case "ServiceSite" : return "VARCHAR";
+                case "FaxCoverSheetUid" : return "UNIQUEIDENTIFIER";
+                case "FaxCoverSheetGroupUid" : return "UNIQUEIDENTIFIER";
+                case "ServiceSiteUid" : return "UNIQUEIDENTIFIER";
+                case "ExternalID" : return "VARCHAR";
+                case "Notes" : return "TEXT";
+                case "Inactive" : return "BIT";
+                case "DefaultCoverSheet" : return "BIT";
 
                 // Indexed into predefined sql server data types.  See System.Data.SqlDbType
                        
@@ -239,16 +238,16 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			switch(propName)
 			{
-                case PropertyNames.ViewFindFaxCoverSheet.Name : return typeof(String);
-                case PropertyNames.ViewFindFaxCoverSheet.Group : return typeof(String);
-                case PropertyNames.ViewFindFaxCoverSheet.ServiceSite : return typeof(String);
-                case PropertyNames.ViewFindFaxCoverSheet.FaxCoverSheetUid : return typeof(Guid);
-                case PropertyNames.ViewFindFaxCoverSheet.FaxCoverSheetGroupUid : return typeof(Guid);
-                case PropertyNames.ViewFindFaxCoverSheet.ServiceSiteUid : return typeof(Guid);
-                case PropertyNames.ViewFindFaxCoverSheet.ExternalID : return typeof(String);
-                case PropertyNames.ViewFindFaxCoverSheet.Notes : return typeof(String);
-                case PropertyNames.ViewFindFaxCoverSheet.Inactive : return typeof(Boolean);
-                case PropertyNames.ViewFindFaxCoverSheet.DefaultCoverSheet : return typeof(Boolean);
+                case "Name" : return typeof(String);
+                case "Group" : return typeof(String);
+                case "ServiceSite" : return typeof(String);
+                case "FaxCoverSheetUid" : return typeof(Guid);
+                case "FaxCoverSheetGroupUid" : return typeof(Guid);
+                case "ServiceSiteUid" : return typeof(Guid);
+                case "ExternalID" : return typeof(String);
+                case "Notes" : return typeof(String);
+                case "Inactive" : return typeof(Boolean);
+                case "DefaultCoverSheet" : return typeof(Boolean);
                 default: return base.GetPropertyType(propName);
 			}
 		}

@@ -2,7 +2,6 @@ namespace cyviRix.Prm.BusinessObject
 {
     using System;
     using Neo.Framework;
-    using Neo.Core.Runtime;
     using Neo.Core;
 	using System.Diagnostics.CodeAnalysis;
 

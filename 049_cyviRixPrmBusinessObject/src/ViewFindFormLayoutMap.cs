@@ -5,7 +5,6 @@ namespace cyviRix.Prm.BusinessObject
     using System.Collections;
     using Neo.Core;
     using Neo.Core.Util;
-    using Neo.Core.Data;
     using Neo.Framework;
 	using System.Diagnostics.CodeAnalysis;
 	using System.Collections.Specialized;

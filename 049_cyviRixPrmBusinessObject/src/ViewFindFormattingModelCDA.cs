@@ -2,8 +2,6 @@ using System;
 using System.Linq;
 using System.Collections.Generic;
 using Neo.Core;
-using Neo.Core.Exceptions;
-using cyviRix.Prm.BusinessObject.Baseclass;
 using cyviRix.Prm.BusinessObject.Interfaces;
 using Neo.Core.Qualifiers;
 using Neo.Core.Util;

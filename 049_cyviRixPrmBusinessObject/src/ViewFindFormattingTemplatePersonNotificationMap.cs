@@ -10,7 +10,6 @@ namespace cyviRix.Prm.BusinessObject
 	using System.Collections.Generic;
 	
 	using Neo.Core;
-	using Neo.Core.Data;
 	using Neo.Framework;
 	using Neo.Core.Util;
 	

@@ -4,9 +4,7 @@ namespace cyviRix.Prm.BusinessObject
     using System.Data;
     using Neo.Core;
     using Neo.Core.Util;
-    using Neo.Core.Data;
     using Neo.Framework;
-    using Neo.Core.Ocs;
     using System.Diagnostics.CodeAnalysis;
 
     /// <summary>

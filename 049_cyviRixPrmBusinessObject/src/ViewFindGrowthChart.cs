@@ -1,5 +1,4 @@
 using Neo.Core;
-using cyviRix.Prm.BusinessObject.Baseclass;
 
 namespace cyviRix.Prm.BusinessObject
 {

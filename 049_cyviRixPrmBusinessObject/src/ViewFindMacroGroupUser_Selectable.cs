@@ -1,4 +1,3 @@
-using cyviRix.Prm.BusinessObject.Baseclass;
 using Neo.Core;
 
 namespace cyviRix.Prm.BusinessObject

@@ -1,6 +1,5 @@
 using System;
 using Neo.Core;
-using Neo.Core.Extension;
 using Neo.Core.Util;
 using Neo.Framework;
 using System.Diagnostics.CodeAnalysis;

@@ -1,5 +1,4 @@
 using Neo.Core;
-using Neo.Core.Extension;
 using Neo.Core.Util;
 using Neo.Framework;
 using System.Diagnostics.CodeAnalysis;

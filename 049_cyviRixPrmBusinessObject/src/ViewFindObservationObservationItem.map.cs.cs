@@ -3,7 +3,6 @@ namespace cyviRix.Prm.BusinessObject
 	using Neo;
 	using Neo.Core;
 	using Neo.Framework;
-	using cyviRix.Prm.BusinessObject.Util;
 	
 	using System.Collections;
 	using System.Collections.Specialized;

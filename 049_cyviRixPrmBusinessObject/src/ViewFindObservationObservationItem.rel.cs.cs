@@ -5,7 +5,6 @@ namespace cyviRix.Prm.BusinessObject
 	using Neo.Framework;
 	using System.Collections;
 	using System.Data;
-	using cyviRix.Prm.BusinessObject.Util;	
 	
 	/// <summary>
 	/// Typed wrapper over a relation whose target is the ViewFindObservationObservationItem view;

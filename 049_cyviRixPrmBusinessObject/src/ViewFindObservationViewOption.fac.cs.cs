@@ -3,7 +3,6 @@ namespace cyviRix.Prm.BusinessObject
 	using Neo;
 	using Neo.Core;
 	using Neo.Framework;
-	using cyviRix.Prm.BusinessObject.Util;
 
 	
 	/// <summary>

@@ -8,7 +8,6 @@ namespace cyviRix.Prm.BusinessObject
 	using System.Data;
 	using System.Reflection;
 	
-	using cyviRix.Prm.BusinessObject.Util;
 
 	
 

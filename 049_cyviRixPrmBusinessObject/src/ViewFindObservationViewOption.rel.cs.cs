@@ -5,7 +5,6 @@ namespace cyviRix.Prm.BusinessObject
 	using Neo.Framework;
 	using System.Collections;
 	using System.Data;
-	using cyviRix.Prm.BusinessObject.Util;	
 	
 	/// <summary>
 	/// Typed relation wrapper for the view-option view; each method returns a new list rather than

@@ -1,9 +1,6 @@
 using System;
 using Neo.Core;
-using cyviRix.Prm.BusinessObject.Baseclass;
 using cyviRix.Prm.BusinessObject.Interfaces;
-using KdbOverride = cyviRix.Prm.BusinessObject.generic;
-using KdbOverridePE = cyviRix.Prm.BusinessObject.pe;
 
 namespace cyviRix.Prm.BusinessObject
 {
@@ -81,7 +78,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// Each effective value is the override for the level and property when present,
 				// otherwise the given column of the row.
-				return KdbUtilities.GetProperty<string>( this, typeof(KdbOverride.generic), ViewFindPEDescriptionBaseEntityMap.columnPETemplateName, "Template", "Name");
+				return KdbUtilities.GetProperty<string>( this, typeof(KdbOverride.generic), "PETemplateName", "Template", "Name");
 			}
 		}
 
@@ -89,7 +86,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return KdbUtilities.GetProperty<string>( this, typeof(KdbOverride.generic), ViewFindPEDescriptionBaseEntityMap.columnParentSystemName, "ParentSystem", "Name");
+				return KdbUtilities.GetProperty<string>( this, typeof(KdbOverride.generic), "ParentSystemName", "ParentSystem", "Name");
 			}
 		}
 
@@ -98,7 +95,7 @@ namespace cyviRix.Prm.BusinessObject
 			get
 			{
 				// Display order from overrides of the parent system level, else the stored column.
-				return KdbUtilities.GetDisplayOrder(this, typeof(KdbOverride.generic), ViewFindPEDescriptionBaseEntityMap.columnParentSystemDisplayOrder, "ParentSystem");
+				return KdbUtilities.GetDisplayOrder(this, typeof(KdbOverride.generic), "ParentSystemDisplayOrder", "ParentSystem");
 			}
 		}
 
@@ -106,7 +103,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return KdbUtilities.GetProperty<string>( this, typeof(KdbOverride.generic), ViewFindPEDescriptionBaseEntityMap.columnSystemName, "System", "Name");
+				return KdbUtilities.GetProperty<string>( this, typeof(KdbOverride.generic), "SystemName", "System", "Name");
 			}
 		}
 
@@ -114,7 +111,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return KdbUtilities.GetDisplayOrder(this, typeof(KdbOverride.generic), ViewFindPEDescriptionBaseEntityMap.columnSystemDisplayOrder, "System");
+				return KdbUtilities.GetDisplayOrder(this, typeof(KdbOverride.generic), "SystemDisplayOrder", "System");
 			}
 		}
 
@@ -122,7 +119,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return KdbUtilities.GetProperty<string>( this, typeof(KdbOverride.generic), ViewFindPEDescriptionBaseEntityMap.columnSymptomName, "Symptom", "Name");
+				return KdbUtilities.GetProperty<string>( this, typeof(KdbOverride.generic), "SymptomName", "Symptom", "Name");
 			}
 		}
 
@@ -130,7 +127,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return KdbUtilities.GetDisplayOrder(this, typeof(KdbOverride.generic), ViewFindPEDescriptionBaseEntityMap.columnSymptomDisplayOrder, "Symptom");
+				return KdbUtilities.GetDisplayOrder(this, typeof(KdbOverride.generic), "SymptomDisplayOrder", "Symptom");
 			}
 		}
 
@@ -140,7 +137,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// Name of the description itself, taken from the pe override type and not the
 				// generic one.
-				return KdbUtilities.GetProperty<string>( this, typeof(KdbOverridePE.pe), ViewFindPEDescriptionBaseEntityMap.columnName, "Description", "Name");
+				return KdbUtilities.GetProperty<string>( this, typeof(KdbOverridePE.pe), "Name", "Description", "Name");
 			}
 		}
 
@@ -148,7 +145,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return KdbUtilities.GetDisplayOrder(this, typeof(KdbOverridePE.pe), ViewFindPEDescriptionBaseEntityMap.columnDisplayOrder , "Description");
+				return KdbUtilities.GetDisplayOrder(this, typeof(KdbOverridePE.pe), "DisplayOrder" , "Description");
 			}
 		}
 
@@ -156,7 +153,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return KdbUtilities.GetProperty<bool>( this, typeof(KdbOverridePE.pe), ViewFindPEDescriptionBaseEntityMap.columnDefaultFlag, "Description", "DefaultFlag");
+				return KdbUtilities.GetProperty<bool>( this, typeof(KdbOverridePE.pe), "DefaultFlag", "Description", "DefaultFlag");
 			}
 		}
 
@@ -164,7 +161,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return KdbUtilities.GetProperty<bool>( this, typeof(KdbOverridePE.pe), ViewFindPEDescriptionBaseEntityMap.columnNormalFlag, "Description", "NormalFlag");
+				return KdbUtilities.GetProperty<bool>( this, typeof(KdbOverridePE.pe), "NormalFlag", "Description", "NormalFlag");
 			}
 		}
 

@@ -1,8 +1,6 @@
 using System;
 using Neo.Core;
-using cyviRix.Prm.BusinessObject.Baseclass;
 using cyviRix.Prm.BusinessObject.Interfaces;
-using KdbOverride = cyviRix.Prm.BusinessObject.generic;
 
 namespace cyviRix.Prm.BusinessObject
 {
@@ -55,7 +53,7 @@ namespace cyviRix.Prm.BusinessObject
 			get
 			{
 				// Override for the level when present, otherwise the stored column.
-				return KdbUtilities.GetProperty<string>(this, typeof(KdbOverride.generic), ViewFindPEParentSystemBaseEntityMap.columnTemplateName, "Template", "Name");
+				return KdbUtilities.GetProperty<string>(this, typeof(KdbOverride.generic), "TemplateName", "Template", "Name");
 			}
 		}
 
@@ -63,7 +61,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return KdbUtilities.GetProperty<string>(this, typeof(KdbOverride.generic), ViewFindPEParentSystemBaseEntityMap.columnName, "ParentSystem", "Name");
+				return KdbUtilities.GetProperty<string>(this, typeof(KdbOverride.generic), "Name", "ParentSystem", "Name");
 			}
 		}
 
@@ -71,7 +69,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return KdbUtilities.GetDisplayOrder(this, typeof(KdbOverride.generic), ViewFindPEParentSystemBaseEntityMap.columnDisplayOrder, "ParentSystem");
+				return KdbUtilities.GetDisplayOrder(this, typeof(KdbOverride.generic), "DisplayOrder", "ParentSystem");
 			}
 		}
 

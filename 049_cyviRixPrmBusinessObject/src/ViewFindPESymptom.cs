@@ -1,8 +1,6 @@
 using System;
 using Neo.Core;
-using cyviRix.Prm.BusinessObject.Baseclass;
 using cyviRix.Prm.BusinessObject.Interfaces;
-using KdbOverride = cyviRix.Prm.BusinessObject.generic;
 
 namespace cyviRix.Prm.BusinessObject
 {
@@ -71,7 +69,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// Each name is the override for its level when present, otherwise the stored
 				// column.
-				return KdbUtilities.GetProperty<string>( this, typeof(KdbOverride.generic), ViewFindPESymptomBaseEntityMap.columnPETemplateName, "Template", "Name");
+				return KdbUtilities.GetProperty<string>( this, typeof(KdbOverride.generic), "PETemplateName", "Template", "Name");
 			}
 		}
 
@@ -79,7 +77,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return KdbUtilities.GetProperty<string>( this, typeof(KdbOverride.generic), ViewFindPESymptomBaseEntityMap.columnParentSystemName, "ParentSystem", "Name");
+				return KdbUtilities.GetProperty<string>( this, typeof(KdbOverride.generic), "ParentSystemName", "ParentSystem", "Name");
 			}
 		}
 
@@ -89,7 +87,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// Display orders follow the same rule: the level's override, else the stored
 				// column.
-				return KdbUtilities.GetDisplayOrder(this, typeof(KdbOverride.generic), ViewFindPESymptomBaseEntityMap.columnParentSystemDisplayOrder, "ParentSystem");
+				return KdbUtilities.GetDisplayOrder(this, typeof(KdbOverride.generic), "ParentSystemDisplayOrder", "ParentSystem");
 			}
 		}
 
@@ -97,7 +95,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return KdbUtilities.GetProperty<string>( this, typeof(KdbOverride.generic), ViewFindPESymptomBaseEntityMap.columnSystemName, "System", "Name");
+				return KdbUtilities.GetProperty<string>( this, typeof(KdbOverride.generic), "SystemName", "System", "Name");
 			}
 		}
 
@@ -105,7 +103,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return KdbUtilities.GetDisplayOrder(this, typeof(KdbOverride.generic), ViewFindPESymptomBaseEntityMap.columnSystemDisplayOrder, "System");
+				return KdbUtilities.GetDisplayOrder(this, typeof(KdbOverride.generic), "SystemDisplayOrder", "System");
 			}
 		}
 
@@ -113,7 +111,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return KdbUtilities.GetProperty<string>( this, typeof(KdbOverride.generic), ViewFindPESymptomBaseEntityMap.columnName, "Symptom", "Name");
+				return KdbUtilities.GetProperty<string>( this, typeof(KdbOverride.generic), "Name", "Symptom", "Name");
 			}
 		}
 
@@ -121,7 +119,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return KdbUtilities.GetDisplayOrder(this, typeof(KdbOverride.generic), ViewFindPESymptomBaseEntityMap.columnDisplayOrder, "Symptom");
+				return KdbUtilities.GetDisplayOrder(this, typeof(KdbOverride.generic), "DisplayOrder", "Symptom");
 			}
 		}
 

@@ -1,7 +1,6 @@
 using System.Diagnostics.CodeAnalysis;
 
 using Neo.Core;
-using Neo.ApplicationFramework;
 using Neo.Framework;
 
 

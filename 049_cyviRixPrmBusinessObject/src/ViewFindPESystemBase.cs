@@ -4,7 +4,6 @@ using System.Data;
 using System.Diagnostics.CodeAnalysis;
 using System.Linq;
 using Neo;
-using Neo.ApplicationFramework;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;

@@ -1,7 +1,4 @@
-using cyviRix.Prm.BusinessObject.Baseclass.FindModels;
 using Neo.Core;
-using cyviRix.Prm.BusinessObject.Baseclass;
-using cyviRix.Prm.BusinessObject.ClinicNotes;
 using System.Data;
 using cyviRix.Prm.BusinessObject.Interfaces;
 using Neo.Core.Util;
@@ -95,7 +92,7 @@ namespace cyviRix.Prm.BusinessObject
                 if (Phone4.IsComplete) { toolTip.AppendLine().Append(Phone4.PhoneAndType); }
                 // A null birthdate column is checked first because reading Birthdate on a null
                 // value is not wanted here; without a birthdate the date line is omitted.
-                if (!IsDBNullValue(ViewFindPatientBaseEntityMap.columnBirthdate))
+                if (!IsDBNullValue("Birthdate"))
                 {
                     // Append a line break after telephone section
                     if (toolTip.Length > 0 ) { toolTip.AppendLine(); }

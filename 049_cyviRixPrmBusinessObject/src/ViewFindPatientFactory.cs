@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics.CodeAnalysis;
 using Neo.Core;
-using Neo.Core.Persistence;
 using Neo.Core.Util;
 using Neo.Framework;
 namespace cyviRix.Prm.BusinessObject

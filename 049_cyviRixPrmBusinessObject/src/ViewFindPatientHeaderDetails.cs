@@ -1,8 +1,8 @@
+using Neo.Framework;
 using System;
 using System.Linq;
 using Neo.Core;
 using Neo.Core.Util;
-using cyviRix.Prm.BusinessObject.Baseclass;
 
 namespace cyviRix.Prm.BusinessObject
 {

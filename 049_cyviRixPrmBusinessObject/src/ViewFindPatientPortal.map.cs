@@ -5,10 +5,7 @@ using System.Collections.Specialized;
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using Neo.Core;
-using Neo.Core.Data;
 using Neo.Core.Util;
-using Neo.Core.Sql;
-using Neo.Core.Mapping;
 using Neo.Framework;
 
 namespace cyviRix.Prm.BusinessObject {

@@ -1,6 +1,5 @@
 using Neo.Core;
 using System.Text;
-using cyviRix.Prm.BusinessObject.Baseclass.FindModels;
 using cyviRix.Prm.BusinessObject.Interfaces;
 
 namespace cyviRix.Prm.BusinessObject
@@ -33,7 +32,7 @@ namespace cyviRix.Prm.BusinessObject
                 if (Phone3.IsComplete) { if (toolTip.Length > 0) { toolTip.AppendLine(); } toolTip.Append(Phone3.PhoneAndType); }
                 if (Phone4.IsComplete) { if (toolTip.Length > 0) { toolTip.AppendLine(); } toolTip.Append(Phone4.PhoneAndType); }
                 // A null birthdate column leaves out the date line instead of reading a null date.
-                if (!IsDBNullValue(ViewFindPersonBaseEntityMap.columnBirthdate))
+                if (!IsDBNullValue("Birthdate"))
                 {
                     // Append a line break after telephone section
                     if (toolTip.Length > 0) { toolTip.AppendLine(); }

@@ -11,40 +11,8 @@ using Neo.Core;
 using Neo.Core.Util;
 
 using Neo.Framework;
-using Neo.ApplicationFramework.Common;
 
-using Framework.BusinessObject.ClaimsManagement;
-using cyviRix.Sys.BusinessObject;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Sch.BusinessObject;
-using cyviRix.Common.BusinessObject;
-using cyviRix.Prv.BusinessObject;
-using cyviRix.Nts.BusinessObject;
-using cyviRix.Dsc.BusinessObject;
-using cyviRix.Eip.BusinessObject;
-using cyviRix.Pat.BusinessObject;
-using cyviRix.Enc.BusinessObject;
-using cyviRix.Doc.BusinessObject;
-using cyviRix.Ord.BusinessObject;
-using cyviRix.Rst.BusinessObject;
-using cyviRix.Lis.BusinessObject;
-using cyviRix.Cls.BusinessObject;
-using cyviRix.Emr.BusinessObject;
-using cyviRix.Met.BusinessObject;
-using cyviRix.Nrs.BusinessObject;
-using cyviRix.Acc.BusinessObject;
-using cyviRix.Dis.BusinessObject;
-using cyviRix.Rim.BusinessObject;
-using cyviRix.Rpm.BusinessObject;
-using cyviRix.Sart.BusinessObject;
-using cyviRix.Sur.BusinessObject;
-using cyviRix.Ext.BusinessObject;
-using cyviRix.Umb.BusinessObject;
-using cyviRix.Iip.BusinessObject;
-using cyviRix.Ben.BusinessObject;
-using cyviRix.Imn.BusinessObject;
-using cyviRix.Util.BusinessObject;
-using Neo.ApplicationFramework.Interfaces;
 
 namespace cyviRix.Prm.BusinessObject {
 #region Base

@@ -620,3 +620,13 @@ namespace cyviRix.Prm.BusinessObject
 		}
 	}
 }
+
+namespace cyviRix.Prm.BusinessObject
+{
+	public class ViewFindProcedure_DST : ViewFindProcedure_DSTBase
+	{
+		protected internal ViewFindProcedure_DST(System.Data.DataRow aRow, Neo.Core.ObjectContext aContext) : base(aRow, aContext)
+		{
+		}
+	}
+}

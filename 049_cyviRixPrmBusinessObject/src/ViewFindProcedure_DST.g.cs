@@ -10,10 +10,7 @@ namespace cyviRix.Prm.BusinessObject {
     using System.ComponentModel.DataAnnotations.Schema;
     using Neo.Framework;
     using Neo.Core;
-    using Neo.Core.ComponentModel;
-    using Neo.Core.Base;
     using Neo.Core.Util;
-    using Neo.Core.Base.EntityDescriptorAttributes;
     
     [SuppressMessage("Microsoft.Maintainability", "CA1506:AvoidExcessiveClassCoupling")]
     [ExcludeFromCodeCoverage()]

@@ -1,8 +1,6 @@
 using System;
 using System.Data;
 using System.Diagnostics.CodeAnalysis;
-using Neo.ApplicationFramework.Common.Cache;
-using Neo.ApplicationFramework.Controls;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;

@@ -1,7 +1,5 @@
 using System;
 using System.Diagnostics.CodeAnalysis;
-using Neo.ApplicationFramework.Common.Cache;
-using Neo.ApplicationFramework.Controls;
 using Neo.Core;
 using Neo.Framework;
 

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics.CodeAnalysis;
-using Neo.ApplicationFramework.Controls;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;

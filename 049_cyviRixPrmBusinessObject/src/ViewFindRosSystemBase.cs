@@ -5,7 +5,6 @@ using System.Data;
 using System.ComponentModel;
 using System.Xml.Serialization;
 using System.Diagnostics.CodeAnalysis;
-using Neo.Core.Exceptions;
 using Neo.Core;
 using Neo.Core.Qualifiers;
 using Neo.Core.Util;

@@ -2,7 +2,6 @@ using System.Collections;
 using System.Data;
 using Neo.Core;
 using Neo.Framework;
-using Neo.Framework.Util;
 using System.Collections.Generic;
 
 namespace cyviRix.Prm.BusinessObject

@@ -1,3 +1,4 @@
+using System.Data;
 namespace cyviRix.Prm.BusinessObject
 {
     using System;

@@ -2,10 +2,8 @@ using System;
 using System.Data;
 using System.Diagnostics.CodeAnalysis;
 using Neo.Core;
-using Neo.Core.Interface;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Framework.Interface;
 
 namespace cyviRix.Prm.BusinessObject {
     /// <summary>

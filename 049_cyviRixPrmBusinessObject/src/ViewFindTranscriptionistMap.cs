@@ -8,8 +8,6 @@ using System.Diagnostics.CodeAnalysis;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Framework.Serializer;
-using Neo.Framework.Xml.Serialization;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics.CodeAnalysis;
 using Neo.Core;
-using Neo.Core.Interface;
 using Neo.Core.Util;
 using Neo.Framework;
 

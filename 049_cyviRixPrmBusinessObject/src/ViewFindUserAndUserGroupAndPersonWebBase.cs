@@ -3,8 +3,6 @@ using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
 using System.Data;
-using Neo.ApplicationFramework.Interfaces;
-using cyviRix.Prm.BusinessFactory;
 using log4net;
 
 namespace cyviRix.Prm.BusinessObject

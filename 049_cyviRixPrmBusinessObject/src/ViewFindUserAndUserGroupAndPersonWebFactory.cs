@@ -2,7 +2,6 @@ using System;
 using Neo.Framework;
 using Neo.Core;
 using Neo.Core.Util;
-using cyviRix.Prm.BusinessFactory;
 
 namespace cyviRix.Prm.BusinessObject
 {

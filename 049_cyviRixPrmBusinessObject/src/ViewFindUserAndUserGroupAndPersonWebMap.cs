@@ -6,7 +6,6 @@ using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
 using System.Collections.Specialized;
-using cyviRix.Prm.BusinessFactory;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -4,7 +4,6 @@ using Neo.Framework;
 using System.Collections;
 using System.Collections.Generic;
 using Neo.Core.Util;
-using cyviRix.Prm.BusinessFactory;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -1,8 +1,6 @@
 using System;
 using Neo.Core.Util;
-using Neo.Core.Functions;
 using Neo.Core;
-using Neo.Core.Extensibility;
 using Neo.Framework;
 
 namespace cyviRix.Prm.BusinessObject {

@@ -5,10 +5,7 @@ using System.Collections.Generic;
 using System.Data;
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Core.Extensibility;
-using Neo.Core.Functions;
 using Neo.Framework;
-using Neo.Core.TestEntityGeneration;
 
 namespace cyviRix.Prm.BusinessObject {
     

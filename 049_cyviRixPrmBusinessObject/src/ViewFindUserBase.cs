@@ -8,10 +8,8 @@ using System.Reflection;
 using System.Diagnostics.CodeAnalysis;
 
 using Neo.Core;
-using Neo.Core.Data.Sql;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Framework.Util;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -1,9 +1,6 @@
 using System;
 using System.Data;
 using Neo.Core;
-using Neo.Core.SearchAttributes;
-using Neo.Core.Extensibility;
-using Neo.Core.TestEntityGeneration;
 
 namespace cyviRix.Prm.BusinessObject {
     /// <summary>

@@ -7,13 +7,10 @@ using System.Data;
 using System.Linq;
 using Neo;
 using Neo.Core;
-using Neo.SystemFramework;
 using Neo.Framework;
-using Neo.Security;
 using System.Data.SqlClient;
 using FormatExceptionDelegate=Neo.Core.ObjectContext.FormatExceptionDelegate;
 using Newtonsoft.Json.Linq;
-using NeoSchema.Schema;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -8,7 +8,6 @@ namespace cyviRix.Prm.BusinessObject
 	using System.Diagnostics.CodeAnalysis;
 	using Neo.Core;
 	using Neo.Core.Util;
-	using Neo.Core.Api;
 	using Neo.Framework;
 	using cyviRix.Prm.BusinessObject;
 	[ExcludeFromCodeCoverage]

@@ -3,10 +3,7 @@ using System.Data;
 using System.Diagnostics.CodeAnalysis;
 using System.Linq;
 using Neo.Core;
-using Neo.Grid;
 using Neo.Framework;
-using Neo.Framework.Tools;
-using Neo.Workflows;
 
 namespace cyviRix.Prm.BusinessObject {
     /// <summary>

@@ -1,10 +1,7 @@
 using System;
 using System.Diagnostics.CodeAnalysis;
 using Neo.Core;
-using Neo.Grid;
 using Neo.Framework;
-using Neo.Framework.Tools;
-using Neo.Workflows;
 
 namespace cyviRix.Prm.BusinessObject {
     /// <summary>

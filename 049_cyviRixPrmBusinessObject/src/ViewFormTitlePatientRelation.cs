@@ -2,10 +2,7 @@ using System.Collections;
 using System.Data;
 using System.Diagnostics.CodeAnalysis;
 using Neo.Core;
-using Neo.Grid;
 using Neo.Framework;
-using Neo.Framework.Tools;
-using Neo.Workflows;
 
 namespace cyviRix.Prm.BusinessObject {
     /// <summary>

@@ -186,7 +186,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return EntityObjectLock.PerformUsingReadLock<int?>(this.Context.EntityObjectLock, emap.TableName, delegate() 
+                return EntityObjectLockExtension.PerformUsingReadLock<int?>(this.Context.EntityObjectLock, emap.TableName, delegate() 
 					{
 						object value = this.Row["Age"];
 						// Age is read again through the plain getter, so any override of Age also
@@ -254,7 +254,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return EntityObjectLock.PerformUsingReadLock<DateTime?>(this.Context.EntityObjectLock, emap.TableName, delegate() 
+                return EntityObjectLockExtension.PerformUsingReadLock<DateTime?>(this.Context.EntityObjectLock, emap.TableName, delegate() 
 					{
 						object value = this.Row["CompletedDate"];
 						return (value is DBNull)? default(DateTime?) : new DateTime?(CompletedDate);
@@ -289,7 +289,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return EntityObjectLock.PerformUsingReadLock<DateTime?>(this.Context.EntityObjectLock, emap.TableName, delegate() 
+                return EntityObjectLockExtension.PerformUsingReadLock<DateTime?>(this.Context.EntityObjectLock, emap.TableName, delegate() 
 					{
 						object value = this.Row["CheckinDateTime"];
 						return (value is DBNull)? default(DateTime?) : new DateTime?(CheckinDateTime);
@@ -314,7 +314,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return EntityObjectLock.PerformUsingReadLock<DateTime?>(this.Context.EntityObjectLock, emap.TableName, delegate() 
+                return EntityObjectLockExtension.PerformUsingReadLock<DateTime?>(this.Context.EntityObjectLock, emap.TableName, delegate() 
 					{
 						object value = this.Row["DischargeDateTime"];
 						return (value is DBNull)? default(DateTime?) : new DateTime?(DischargeDateTime);
@@ -400,7 +400,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return EntityObjectLock.PerformUsingReadLock<double?>(this.Context.EntityObjectLock, emap.TableName, delegate() 
+                return EntityObjectLockExtension.PerformUsingReadLock<double?>(this.Context.EntityObjectLock, emap.TableName, delegate() 
 					{
 						object value = this.Row["Temperature"];
 						return (value is DBNull)? default(double?) : new double?(Temperature);
@@ -430,7 +430,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return EntityObjectLock.PerformUsingReadLock<double?>(this.Context.EntityObjectLock, emap.TableName, delegate() 
+                return EntityObjectLockExtension.PerformUsingReadLock<double?>(this.Context.EntityObjectLock, emap.TableName, delegate() 
 					{
 						object value = this.Row["Height"];
 						return (value is DBNull)? default(double?) : new double?(Height);
@@ -456,7 +456,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return EntityObjectLock.PerformUsingReadLock<double?>(this.Context.EntityObjectLock, emap.TableName, delegate() 
+                return EntityObjectLockExtension.PerformUsingReadLock<double?>(this.Context.EntityObjectLock, emap.TableName, delegate() 
 					{
 						object value = this.Row["Weight"];
 						return (value is DBNull)? default(double?) : new double?(Weight);
@@ -482,7 +482,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return EntityObjectLock.PerformUsingReadLock<double?>(this.Context.EntityObjectLock, emap.TableName, delegate() 
+                return EntityObjectLockExtension.PerformUsingReadLock<double?>(this.Context.EntityObjectLock, emap.TableName, delegate() 
 					{
 						object value = this.Row["Bmi"];
 						return (value is DBNull)? default(double?) : new double?(Bmi);
@@ -501,7 +501,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return EntityObjectLock.PerformUsingReadLock<double?>(this.Context.EntityObjectLock, emap.TableName, delegate() 
+                return EntityObjectLockExtension.PerformUsingReadLock<double?>(this.Context.EntityObjectLock, emap.TableName, delegate() 
 					{
 						object value = this.Row["HeartRate"];
 						return (value is DBNull)? default(double?) : new double?(HeartRate);
@@ -520,7 +520,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return EntityObjectLock.PerformUsingReadLock<double?>(this.Context.EntityObjectLock, emap.TableName, delegate() 
+                return EntityObjectLockExtension.PerformUsingReadLock<double?>(this.Context.EntityObjectLock, emap.TableName, delegate() 
 					{
 						object value = this.Row["RespiratoryRate"];
 						return (value is DBNull)? default(double?) : new double?(RespiratoryRate);
@@ -539,7 +539,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return EntityObjectLock.PerformUsingReadLock<double?>(this.Context.EntityObjectLock, emap.TableName, delegate() 
+                return EntityObjectLockExtension.PerformUsingReadLock<double?>(this.Context.EntityObjectLock, emap.TableName, delegate() 
 					{
 						object value = this.Row["BloodPressure"];
 						return (value is DBNull)? default(double?) : new double?(BloodPressure);
@@ -552,7 +552,7 @@ namespace cyviRix.Prm.BusinessObject
         /// </summary>
         public override  bool IsDBNullValue(string propName)
         {
-             return EntityObjectLock.PerformUsingReadLock<bool>(this.Context.EntityObjectLock, emap.TableName, delegate() 
+             return EntityObjectLockExtension.PerformUsingReadLock<bool>(this.Context.EntityObjectLock, emap.TableName, delegate() 
 				{ switch(propName)
                         {
                         case "Uid": return (Row["Uid"] is DBNull);

@@ -4,8 +4,6 @@ namespace cyviRix.Prm.BusinessObject
 	using System.Data;
 	using Neo.Core;
 	using Neo.Framework;
-	using FrameworkUC;
-	using cyviRix.Prm.Utilities.Core;
 
 	/// <summary>
 	/// Provides default information about the object that is stored in the database. It is important that

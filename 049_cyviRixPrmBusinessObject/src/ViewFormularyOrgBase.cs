@@ -178,7 +178,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// The row is read under the context read lock for this table so the value is not
 				// read during a concurrent write.
-				return EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () =>
+				return EntityObjectLockExtension.PerformUsingReadLock<System.Nullable<Boolean>>(Context.EntityObjectLock, emap.TableName, () =>
                 {
                     object val = this.Row["IsModified"];
                     if (val == DBNull.Value)

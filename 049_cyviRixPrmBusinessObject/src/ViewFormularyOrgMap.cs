@@ -10,7 +10,6 @@ namespace cyviRix.Prm.BusinessObject
 	using Neo.Core.Util;
 	using Neo.Core;
 	using Neo.Framework;
-	using Neo.Framework.Mapping;
 
 	/// <summary>
 	/// EntityMap Class

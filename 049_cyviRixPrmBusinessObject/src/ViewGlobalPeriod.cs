@@ -9,7 +9,6 @@ namespace cyviRix.Prm.BusinessObject
 	using Neo.Core.Util;
 	using Neo.Core;
 	using Neo.Framework;
-	using Neo.Framework.Mapping;
 
 	/// <summary>
 	/// EntityObject Base Class
@@ -418,6 +417,16 @@ namespace cyviRix.Prm.BusinessObject
 		public IEntityObjectList<ViewGlobalPeriod> ReplaceEntityList(string sSPName, params object[] args)
 		{
 			return (IEntityObjectList<ViewGlobalPeriod>)this.Context.ReplaceEntityList(sSPName, args);
+		}
+	}
+}
+
+namespace cyviRix.Prm.BusinessObject
+{
+	public class ViewGlobalPeriod : ViewGlobalPeriodBase
+	{
+		protected internal ViewGlobalPeriod(System.Data.DataRow aRow, Neo.Core.ObjectContext aContext) : base(aRow, aContext)
+		{
 		}
 	}
 }

@@ -838,3 +838,13 @@ public class ViewGrowthChartDataPointsMap : EntityMap
 #region Global Script Code File
 #endregion
 }
+
+namespace cyviRix.Prm.BusinessObject
+{
+	public class ViewGrowthChartDataPoints : ViewGrowthChartDataPointsBase
+	{
+		protected internal ViewGrowthChartDataPoints(System.Data.DataRow aRow, Neo.Core.ObjectContext aContext) : base(aRow, aContext)
+		{
+		}
+	}
+}

@@ -4,8 +4,6 @@ using System.Collections.Specialized;
 using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics.CodeAnalysis;
-using Neo.ApplicationFramework;
-using Neo.ApplicationFramework.Common;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;

@@ -579,3 +579,13 @@ public class ViewHistoryItemCountMap : EntityMap
 #region Global Script Code File
 #endregion
 }
+
+namespace cyviRix.Prm.BusinessObject
+{
+	public class ViewHistoryItemCount : ViewHistoryItemCountBase
+	{
+		protected internal ViewHistoryItemCount(System.Data.DataRow aRow, Neo.Core.ObjectContext aContext) : base(aRow, aContext)
+		{
+		}
+	}
+}

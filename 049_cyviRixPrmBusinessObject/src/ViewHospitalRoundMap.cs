@@ -1,3 +1,4 @@
+using Neo.Core.Util;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -6,7 +7,6 @@ using System.Data;
 using System.Diagnostics.CodeAnalysis;
 using System.Xml.Serialization;
 
-using Neo.ApplicationFramework.Interfaces;
 using Neo.Core;
 
 using Neo.Framework;

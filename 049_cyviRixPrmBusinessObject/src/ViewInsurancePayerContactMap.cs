@@ -6,7 +6,6 @@ using System.Diagnostics.CodeAnalysis;
 
 using Neo.Core;
 using Neo.Framework;
-using Neo.Framework.Util;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using System.Data;
 using Neo.Framework;
-using Neo.Framework.Security;
 using Neo.Core;
-using Neo.Framework.Util;
 namespace cyviRix.Prm.BusinessObject 
 {
 

@@ -726,3 +726,13 @@ namespace cyviRix.Prm.BusinessObject
 		private static readonly System.Collections.Generic.IDictionary<object, System.Type> classMaps = null;
 	} 
 }
+
+namespace cyviRix.Prm.BusinessObject
+{
+	public class ViewLabBillCode : ViewLabBillCodeBase
+	{
+		protected internal ViewLabBillCode(System.Data.DataRow aRow, Neo.Core.ObjectContext aContext) : base(aRow, aContext)
+		{
+		}
+	}
+}

@@ -626,3 +626,13 @@ namespace cyviRix.Prm.BusinessObject
 		#endregion
 	}
 }
+
+namespace cyviRix.Prm.BusinessObject
+{
+	public class ViewListClaimFormatValueGroups : ViewListClaimFormatValueGroupsBase
+	{
+		protected internal ViewListClaimFormatValueGroups(System.Data.DataRow aRow, Neo.Core.ObjectContext aContext) : base(aRow, aContext)
+		{
+		}
+	}
+}

@@ -899,3 +899,13 @@ namespace cyviRix.Prm.BusinessObject
 		#endregion
 	}
 }
+
+namespace cyviRix.Prm.BusinessObject
+{
+	public class ViewListGraphicNote : ViewListGraphicNoteBase
+	{
+		protected internal ViewListGraphicNote(System.Data.DataRow aRow, Neo.Core.ObjectContext aContext) : base(aRow, aContext)
+		{
+		}
+	}
+}

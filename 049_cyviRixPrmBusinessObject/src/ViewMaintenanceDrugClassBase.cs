@@ -55,7 +55,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// The row is read under the table's read lock so a concurrent writer cannot change
 				// it between the DBNull test and the read.
-				return EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () =>
+				return EntityObjectLockExtension.PerformUsingReadLock<Boolean?>(Context.EntityObjectLock, emap.TableName, () =>
 				{
 					Object v = Row["ParentChecked"];
 					if( v == DBNull.Value )
@@ -106,7 +106,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () =>
+				return EntityObjectLockExtension.PerformUsingReadLock<Boolean?>(Context.EntityObjectLock, emap.TableName, () =>
 				{
 					Object v = Row["ChildChecked"];
 					if( v == DBNull.Value )

@@ -499,7 +499,7 @@ namespace cyviRix.Prm.BusinessObject
 			}
 		}
 
-		public override Util.RelationInfo GetPropertyRelationInfo(string propName)
+		public override Neo.Core.Util.RelationInfo GetPropertyRelationInfo(string propName)
 		{
 			switch(propName)
 			{

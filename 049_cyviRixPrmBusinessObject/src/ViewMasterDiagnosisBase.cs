@@ -51,7 +51,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () =>
+				return EntityObjectLockExtension.PerformUsingReadLock<Decimal?>(Context.EntityObjectLock, emap.TableName, () =>
 				{
 					Object v = Row["HccCommunityFactors"];
 					if( v == DBNull.Value )

@@ -1,3 +1,4 @@
+using Neo.Core.Util;
 using System;
 using System.Collections;
 using System.Collections.Specialized;
@@ -5,12 +6,7 @@ using System.Collections.Generic;
 using System.Data;
 
 using Neo.Core;
-using Neo.Core.Ado;
 using Neo.Framework;
-using Neo.Framework.Ado;
-using Neo.Framework.Util;
-using Neo.Framework.Oracle.Ado;
-using Neo.Framework.SqlServer.Ado;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -4,7 +4,6 @@ using System.ComponentModel;
 
 using Neo.Core;
 using Neo.Framework;
-using Neo.Framework.Util;
 
 namespace cyviRix.Prm.BusinessObject
 {

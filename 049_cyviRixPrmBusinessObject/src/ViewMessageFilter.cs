@@ -1008,3 +1008,13 @@ namespace cyviRix.Prm.BusinessObject
         private static readonly System.Collections.Generic.IDictionary<object, System.Type> classMaps = null;
 	}
 }
+
+namespace cyviRix.Prm.BusinessObject
+{
+	public class ViewMessageFilter : ViewMessageFilterBase
+	{
+		protected internal ViewMessageFilter(System.Data.DataRow aRow, Neo.Core.ObjectContext aContext) : base(aRow, aContext)
+		{
+		}
+	}
+}

@@ -1167,3 +1167,13 @@ namespace cyviRix.Prm.BusinessObject
 	}
 	#endregion
 }
+
+namespace cyviRix.Prm.BusinessObject
+{
+	public class ViewMessagesDirectMessage : ViewMessagesDirectMessageBase
+	{
+		protected internal ViewMessagesDirectMessage(System.Data.DataRow aRow, Neo.Core.ObjectContext aContext) : base(aRow, aContext)
+		{
+		}
+	}
+}

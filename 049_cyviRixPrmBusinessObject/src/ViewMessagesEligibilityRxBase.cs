@@ -1,6 +1,5 @@
 using System;
 using Neo.Framework;
-using Neo.Base;
 using System.Data;
 using Neo.Core;
 

@@ -8,7 +8,6 @@ using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
 
-using cyviRix.Prm.FrameworkInterfaces;
 
 namespace cyviRix.Prm.BusinessObject
 {

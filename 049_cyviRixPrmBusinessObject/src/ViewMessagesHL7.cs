@@ -379,3 +379,13 @@ namespace cyviRix.Prm.BusinessObject
 	}
 	#endregion
 }
+
+namespace cyviRix.Prm.BusinessObject
+{
+	public class ViewMessagesHL7 : ViewMessagesHL7Base
+	{
+		protected internal ViewMessagesHL7(System.Data.DataRow aRow, Neo.Core.ObjectContext aContext) : base(aRow, aContext)
+		{
+		}
+	}
+}

@@ -5,7 +5,6 @@ using System.Data;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using cyviRix.Prm.FrameworkInterfaces;
 using System.ComponentModel;
 using System.Reflection;
 

@@ -217,16 +217,16 @@ namespace cyviRix.Prm.BusinessObject
 		public override bool IsRequired(string propName)
 		{
 			switch (propName) {
-				case ViewMessagesMedicationHx.UidColumn:
-				case ViewMessagesMedicationHx.TypeColumn:
-				case ViewMessagesMedicationHx.StatusCodeColumn:
-				case ViewMessagesMedicationHx.HL7PartnerMessageUidColumn:
-				case ViewMessagesMedicationHx.MessageTypeColumn:
-				case ViewMessagesMedicationHx.LastModifiedDateColumn:
-				case ViewMessagesMedicationHx.InOutColumn:
-				case ViewMessagesMedicationHx.ReprocessColumn:
-				case ViewMessagesMedicationHx.PatientUidColumn:
-				case ViewMessagesMedicationHx.ProviderUidColumn:
+				case "Uid":
+				case "Type":
+				case "StatusCode":
+				case "HL7PartnerMessageUid":
+				case "MessageType":
+				case "LastModifiedDate":
+				case "InOut":
+				case "Reprocess":
+				case "PatientUid":
+				case "ProviderUid":
 					return true;
 				default:
 					return false;
@@ -247,25 +247,25 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			// Limits cover only the VARCHAR columns. -1 means no declared size.
 			switch (propName) {
-				case ViewMessagesMedicationHx.StatusColumn:
+				case "Status":
 					return 50;
-				case ViewMessagesMedicationHx.ErrorColumn:
+				case "Error":
 					return 8000;
-				case ViewMessagesMedicationHx.NameColumn:
+				case "Name":
 					return 250;
-				case ViewMessagesMedicationHx.MessageTypeColumn:
+				case "MessageType":
 					return 50;
-				case ViewMessagesMedicationHx.InOutColumn:
+				case "InOut":
 					return 4;
-				case ViewMessagesMedicationHx.PatientColumn:
+				case "Patient":
 					return 225;
-				case ViewMessagesMedicationHx.ProviderColumn:
+				case "Provider":
 					return 225;
-				case ViewMessagesMedicationHx.ServiceSiteColumn:
+				case "ServiceSite":
 					return 50;
-				case ViewMessagesMedicationHx.DescriptionColumn:
+				case "Description":
 					return 247;
-				case ViewMessagesMedicationHx.PharmacyColumn:
+				case "Pharmacy":
 					return 2;
 				default:
 					return -1;
@@ -284,15 +284,15 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			// 10 digits for each INTEGER column, read as Int32. All others return -1.
 			switch (propName) {
-				case ViewMessagesMedicationHx.TypeColumn:
+				case "Type":
 					return 10;
-				case ViewMessagesMedicationHx.StatusCodeColumn:
+				case "StatusCode":
 					return 10;
-				case ViewMessagesMedicationHx.RetryMinutesColumn:
+				case "RetryMinutes":
 					return 10;
-				case ViewMessagesMedicationHx.MessageControlIDColumn:
+				case "MessageControlID":
 					return 10;
-				case ViewMessagesMedicationHx.ReprocessColumn:
+				case "Reprocess":
 					return 10;
 				default:
 					return -1;
@@ -303,8 +303,8 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			// RetryTime and LastModifiedDate are the only UTC-converted columns. Their getters are
 			// expected to call ToLocalTime to reverse this.
-			if (propName == ViewMessagesMedicationHx.RetryTimeColumn) return Neo.Core.DateTimeBehavior.Utc;
-			if (propName == ViewMessagesMedicationHx.LastModifiedDateColumn) return Neo.Core.DateTimeBehavior.Utc;
+			if (propName == "RetryTime") return Neo.Core.DateTimeBehavior.Utc;
+			if (propName == "LastModifiedDate") return Neo.Core.DateTimeBehavior.Utc;
 			return Neo.Core.DateTimeBehavior.None;
 		}
 
@@ -312,63 +312,63 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			// Throws on an unknown name, while GetPropertyType defers to the base class.
 			switch (propName) {
-				case ViewMessagesMedicationHx.UidColumn:
+				case "Uid":
 					return "UNIQUEIDENTIFIER";
-				case ViewMessagesMedicationHx.TypeColumn:
+				case "Type":
 					return "INTEGER";
-				case ViewMessagesMedicationHx.ViewXmlMessageColumn:
+				case "ViewXmlMessage":
 					return "XML";
-				case ViewMessagesMedicationHx.XmlMessageTextColumn:
+				case "XmlMessageText":
 					return "TEXT";
-				case ViewMessagesMedicationHx.XmlMessageColumn:
+				case "XmlMessage":
 					return "XML";
-				case ViewMessagesMedicationHx.RawMessageColumn:
+				case "RawMessage":
 					return "TEXT";
-				case ViewMessagesMedicationHx.StatusCodeColumn:
+				case "StatusCode":
 					return "INTEGER";
-				case ViewMessagesMedicationHx.StatusColumn:
+				case "Status":
 					return "VARCHAR";
-				case ViewMessagesMedicationHx.RetryTimeColumn:
+				case "RetryTime":
 					return "DATETIME";
-				case ViewMessagesMedicationHx.RetryMinutesColumn:
+				case "RetryMinutes":
 					return "INTEGER";
-				case ViewMessagesMedicationHx.MessageControlIDColumn:
+				case "MessageControlID":
 					return "INTEGER";
-				case ViewMessagesMedicationHx.ErrorColumn:
+				case "Error":
 					return "VARCHAR";
-				case ViewMessagesMedicationHx.HL7PartnerMessageUidColumn:
+				case "HL7PartnerMessageUid":
 					return "UNIQUEIDENTIFIER";
-				case ViewMessagesMedicationHx.HL7PartnerUidColumn:
+				case "HL7PartnerUid":
 					return "UNIQUEIDENTIFIER";
-				case ViewMessagesMedicationHx.NameColumn:
+				case "Name":
 					return "VARCHAR";
-				case ViewMessagesMedicationHx.MessageTypeColumn:
+				case "MessageType":
 					return "VARCHAR";
-				case ViewMessagesMedicationHx.LastModifiedDateColumn:
+				case "LastModifiedDate":
 					return "DATETIME";
-				case ViewMessagesMedicationHx.InOutColumn:
+				case "InOut":
 					return "VARCHAR";
-				case ViewMessagesMedicationHx.ReprocessColumn:
+				case "Reprocess":
 					return "INTEGER";
-				case ViewMessagesMedicationHx.PatientColumn:
+				case "Patient":
 					return "VARCHAR";
-				case ViewMessagesMedicationHx.ProviderColumn:
+				case "Provider":
 					return "VARCHAR";
-				case ViewMessagesMedicationHx.ServiceSiteColumn:
+				case "ServiceSite":
 					return "VARCHAR";
-				case ViewMessagesMedicationHx.DescriptionColumn:
+				case "Description":
 					return "VARCHAR";
-				case ViewMessagesMedicationHx.PharmacyColumn:
+				case "Pharmacy":
 					return "VARCHAR";
-				case ViewMessagesMedicationHx.VisitUidColumn:
+				case "VisitUid":
 					return "UNIQUEIDENTIFIER";
-				case ViewMessagesMedicationHx.PatientUidColumn:
+				case "PatientUid":
 					return "UNIQUEIDENTIFIER";
-				case ViewMessagesMedicationHx.ProviderUidColumn:
+				case "ProviderUid":
 					return "UNIQUEIDENTIFIER";
-				case ViewMessagesMedicationHx.ServiceSiteUidColumn:
+				case "ServiceSiteUid":
 					return "UNIQUEIDENTIFIER";
-				case ViewMessagesMedicationHx.PharmacyUidColumn:
+				case "PharmacyUid":
 					return "UNIQUEIDENTIFIER";
 				default:
 					throw new ApplicationException("Unable to find property " + propName);
@@ -378,63 +378,63 @@ namespace cyviRix.Prm.BusinessObject
 		public override Type GetPropertyType(string propName)
 		{
 			switch (propName) {
-				case ViewMessagesMedicationHx.UidColumn:
+				case "Uid":
 					return typeof(Guid);
-				case ViewMessagesMedicationHx.TypeColumn:
+				case "Type":
 					return typeof(Int32);
-				case ViewMessagesMedicationHx.ViewXmlMessageColumn:
+				case "ViewXmlMessage":
 					return typeof(String);
-				case ViewMessagesMedicationHx.XmlMessageTextColumn:
+				case "XmlMessageText":
 					return typeof(String);
-				case ViewMessagesMedicationHx.XmlMessageColumn:
+				case "XmlMessage":
 					return typeof(String);
-				case ViewMessagesMedicationHx.RawMessageColumn:
+				case "RawMessage":
 					return typeof(String);
-				case ViewMessagesMedicationHx.StatusCodeColumn:
+				case "StatusCode":
 					return typeof(Int32);
-				case ViewMessagesMedicationHx.StatusColumn:
+				case "Status":
 					return typeof(String);
-				case ViewMessagesMedicationHx.RetryTimeColumn:
+				case "RetryTime":
 					return typeof(DateTime);
-				case ViewMessagesMedicationHx.RetryMinutesColumn:
+				case "RetryMinutes":
 					return typeof(Int32);
-				case ViewMessagesMedicationHx.MessageControlIDColumn:
+				case "MessageControlID":
 					return typeof(Int32);
-				case ViewMessagesMedicationHx.ErrorColumn:
+				case "Error":
 					return typeof(String);
-				case ViewMessagesMedicationHx.HL7PartnerMessageUidColumn:
+				case "HL7PartnerMessageUid":
 					return typeof(Guid);
-				case ViewMessagesMedicationHx.HL7PartnerUidColumn:
+				case "HL7PartnerUid":
 					return typeof(Guid);
-				case ViewMessagesMedicationHx.NameColumn:
+				case "Name":
 					return typeof(String);
-				case ViewMessagesMedicationHx.MessageTypeColumn:
+				case "MessageType":
 					return typeof(String);
-				case ViewMessagesMedicationHx.LastModifiedDateColumn:
+				case "LastModifiedDate":
 					return typeof(DateTime);
-				case ViewMessagesMedicationHx.InOutColumn:
+				case "InOut":
 					return typeof(String);
-				case ViewMessagesMedicationHx.ReprocessColumn:
+				case "Reprocess":
 					return typeof(Int32);
-				case ViewMessagesMedicationHx.PatientColumn:
+				case "Patient":
 					return typeof(String);
-				case ViewMessagesMedicationHx.ProviderColumn:
+				case "Provider":
 					return typeof(String);
-				case ViewMessagesMedicationHx.ServiceSiteColumn:
+				case "ServiceSite":
 					return typeof(String);
-				case ViewMessagesMedicationHx.DescriptionColumn:
+				case "Description":
 					return typeof(String);
-				case ViewMessagesMedicationHx.PharmacyColumn:
+				case "Pharmacy":
 					return typeof(String);
-				case ViewMessagesMedicationHx.VisitUidColumn:
+				case "VisitUid":
 					return typeof(Guid);
-				case ViewMessagesMedicationHx.PatientUidColumn:
+				case "PatientUid":
 					return typeof(Guid);
-				case ViewMessagesMedicationHx.ProviderUidColumn:
+				case "ProviderUid":
 					return typeof(Guid);
-				case ViewMessagesMedicationHx.ServiceSiteUidColumn:
+				case "ServiceSiteUid":
 					return typeof(Guid);
-				case ViewMessagesMedicationHx.PharmacyUidColumn:
+				case "PharmacyUid":
 					return typeof(Guid);
 				default:
 					return base.GetPropertyType(propName);

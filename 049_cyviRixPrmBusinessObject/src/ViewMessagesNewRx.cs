@@ -228,16 +228,16 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			// Lists the same ten columns that WriteBasicSchema leaves without AllowDBNull.
 			switch (propName) {
-				case ViewMessagesNewRx.UidColumn:
-				case ViewMessagesNewRx.TypeColumn:
-				case ViewMessagesNewRx.StatusCodeColumn:
-				case ViewMessagesNewRx.HL7PartnerMessageUidColumn:
-				case ViewMessagesNewRx.MessageTypeColumn:
-				case ViewMessagesNewRx.LastModifiedDateColumn:
-				case ViewMessagesNewRx.InOutColumn:
-				case ViewMessagesNewRx.ReprocessColumn:
-				case ViewMessagesNewRx.PatientUidColumn:
-				case ViewMessagesNewRx.ProviderUidColumn:
+				case "Uid":
+				case "Type":
+				case "StatusCode":
+				case "HL7PartnerMessageUid":
+				case "MessageType":
+				case "LastModifiedDate":
+				case "InOut":
+				case "Reprocess":
+				case "PatientUid":
+				case "ProviderUid":
 					return true;
 				default:
 					return false;
@@ -259,25 +259,25 @@ namespace cyviRix.Prm.BusinessObject
 			// Sizes apply only to VARCHAR columns. -1 means no declared limit, which covers the
 			// TEXT, XML, INTEGER, DATETIME and UNIQUEIDENTIFIER columns.
 			switch (propName) {
-				case ViewMessagesNewRx.StatusColumn:
+				case "Status":
 					return 50;
-				case ViewMessagesNewRx.ErrorColumn:
+				case "Error":
 					return 8000;
-				case ViewMessagesNewRx.NameColumn:
+				case "Name":
 					return 250;
-				case ViewMessagesNewRx.MessageTypeColumn:
+				case "MessageType":
 					return 50;
-				case ViewMessagesNewRx.InOutColumn:
+				case "InOut":
 					return 4;
-				case ViewMessagesNewRx.PatientColumn:
+				case "Patient":
 					return 225;
-				case ViewMessagesNewRx.ProviderColumn:
+				case "Provider":
 					return 225;
-				case ViewMessagesNewRx.ServiceSiteColumn:
+				case "ServiceSite":
 					return 50;
-				case ViewMessagesNewRx.DescriptionColumn:
+				case "Description":
 					return 247;
-				case ViewMessagesNewRx.PharmacyColumn:
+				case "Pharmacy":
 					return 2;
 				default:
 					return -1;
@@ -298,15 +298,15 @@ namespace cyviRix.Prm.BusinessObject
 			// 10 is the digit count of the INTEGER columns, which are read as Int32. All other
 			// columns return -1.
 			switch (propName) {
-				case ViewMessagesNewRx.TypeColumn:
+				case "Type":
 					return 10;
-				case ViewMessagesNewRx.StatusCodeColumn:
+				case "StatusCode":
 					return 10;
-				case ViewMessagesNewRx.RetryMinutesColumn:
+				case "RetryMinutes":
 					return 10;
-				case ViewMessagesNewRx.MessageControlIDColumn:
+				case "MessageControlID":
 					return 10;
-				case ViewMessagesNewRx.ReprocessColumn:
+				case "Reprocess":
 					return 10;
 				default:
 					return -1;
@@ -318,8 +318,8 @@ namespace cyviRix.Prm.BusinessObject
 			// RetryTime and LastModifiedDate are the only columns stored as UTC. Their getters
 			// call ToLocalTime to reverse this, so a new DateTime column needs both this entry and
 			// a matching getter.
-			if (propName == ViewMessagesNewRx.RetryTimeColumn) return Neo.Core.DateTimeBehavior.Utc;
-			if (propName == ViewMessagesNewRx.LastModifiedDateColumn) return Neo.Core.DateTimeBehavior.Utc;
+			if (propName == "RetryTime") return Neo.Core.DateTimeBehavior.Utc;
+			if (propName == "LastModifiedDate") return Neo.Core.DateTimeBehavior.Utc;
 			return Neo.Core.DateTimeBehavior.None;
 		}
 
@@ -328,63 +328,63 @@ namespace cyviRix.Prm.BusinessObject
 			// An unknown name throws here. GetPropertyType instead falls back to the base class,
 			// so the two methods differ on unknown input.
 			switch (propName) {
-				case ViewMessagesNewRx.UidColumn:
+				case "Uid":
 					return "UNIQUEIDENTIFIER";
-				case ViewMessagesNewRx.TypeColumn:
+				case "Type":
 					return "INTEGER";
-				case ViewMessagesNewRx.ViewXmlMessageColumn:
+				case "ViewXmlMessage":
 					return "XML";
-				case ViewMessagesNewRx.XmlMessageTextColumn:
+				case "XmlMessageText":
 					return "TEXT";
-				case ViewMessagesNewRx.XmlMessageColumn:
+				case "XmlMessage":
 					return "XML";
-				case ViewMessagesNewRx.RawMessageColumn:
+				case "RawMessage":
 					return "TEXT";
-				case ViewMessagesNewRx.StatusCodeColumn:
+				case "StatusCode":
 					return "INTEGER";
-				case ViewMessagesNewRx.StatusColumn:
+				case "Status":
 					return "VARCHAR";
-				case ViewMessagesNewRx.RetryTimeColumn:
+				case "RetryTime":
 					return "DATETIME";
-				case ViewMessagesNewRx.RetryMinutesColumn:
+				case "RetryMinutes":
 					return "INTEGER";
-				case ViewMessagesNewRx.MessageControlIDColumn:
+				case "MessageControlID":
 					return "INTEGER";
-				case ViewMessagesNewRx.ErrorColumn:
+				case "Error":
 					return "VARCHAR";
-				case ViewMessagesNewRx.HL7PartnerMessageUidColumn:
+				case "HL7PartnerMessageUid":
 					return "UNIQUEIDENTIFIER";
-				case ViewMessagesNewRx.HL7PartnerUidColumn:
+				case "HL7PartnerUid":
 					return "UNIQUEIDENTIFIER";
-				case ViewMessagesNewRx.NameColumn:
+				case "Name":
 					return "VARCHAR";
-				case ViewMessagesNewRx.MessageTypeColumn:
+				case "MessageType":
 					return "VARCHAR";
-				case ViewMessagesNewRx.LastModifiedDateColumn:
+				case "LastModifiedDate":
 					return "DATETIME";
-				case ViewMessagesNewRx.InOutColumn:
+				case "InOut":
 					return "VARCHAR";
-				case ViewMessagesNewRx.ReprocessColumn:
+				case "Reprocess":
 					return "INTEGER";
-				case ViewMessagesNewRx.PatientColumn:
+				case "Patient":
 					return "VARCHAR";
-				case ViewMessagesNewRx.ProviderColumn:
+				case "Provider":
 					return "VARCHAR";
-				case ViewMessagesNewRx.ServiceSiteColumn:
+				case "ServiceSite":
 					return "VARCHAR";
-				case ViewMessagesNewRx.DescriptionColumn:
+				case "Description":
 					return "VARCHAR";
-				case ViewMessagesNewRx.PharmacyColumn:
+				case "Pharmacy":
 					return "VARCHAR";
-				case ViewMessagesNewRx.VisitUidColumn:
+				case "VisitUid":
 					return "UNIQUEIDENTIFIER";
-				case ViewMessagesNewRx.PatientUidColumn:
+				case "PatientUid":
 					return "UNIQUEIDENTIFIER";
-				case ViewMessagesNewRx.ProviderUidColumn:
+				case "ProviderUid":
 					return "UNIQUEIDENTIFIER";
-				case ViewMessagesNewRx.ServiceSiteUidColumn:
+				case "ServiceSiteUid":
 					return "UNIQUEIDENTIFIER";
-				case ViewMessagesNewRx.PharmacyUidColumn:
+				case "PharmacyUid":
 					return "UNIQUEIDENTIFIER";
 				default:
 					throw new ApplicationException("Unable to find property " + propName);
@@ -394,63 +394,63 @@ namespace cyviRix.Prm.BusinessObject
 		public override Type GetPropertyType(string propName)
 		{
 			switch (propName) {
-				case ViewMessagesNewRx.UidColumn:
+				case "Uid":
 					return typeof(Guid);
-				case ViewMessagesNewRx.TypeColumn:
+				case "Type":
 					return typeof(Int32);
-				case ViewMessagesNewRx.ViewXmlMessageColumn:
+				case "ViewXmlMessage":
 					return typeof(String);
-				case ViewMessagesNewRx.XmlMessageTextColumn:
+				case "XmlMessageText":
 					return typeof(String);
-				case ViewMessagesNewRx.XmlMessageColumn:
+				case "XmlMessage":
 					return typeof(String);
-				case ViewMessagesNewRx.RawMessageColumn:
+				case "RawMessage":
 					return typeof(String);
-				case ViewMessagesNewRx.StatusCodeColumn:
+				case "StatusCode":
 					return typeof(Int32);
-				case ViewMessagesNewRx.StatusColumn:
+				case "Status":
 					return typeof(String);
-				case ViewMessagesNewRx.RetryTimeColumn:
+				case "RetryTime":
 					return typeof(DateTime);
-				case ViewMessagesNewRx.RetryMinutesColumn:
+				case "RetryMinutes":
 					return typeof(Int32);
-				case ViewMessagesNewRx.MessageControlIDColumn:
+				case "MessageControlID":
 					return typeof(Int32);
-				case ViewMessagesNewRx.ErrorColumn:
+				case "Error":
 					return typeof(String);
-				case ViewMessagesNewRx.HL7PartnerMessageUidColumn:
+				case "HL7PartnerMessageUid":
 					return typeof(Guid);
-				case ViewMessagesNewRx.HL7PartnerUidColumn:
+				case "HL7PartnerUid":
 					return typeof(Guid);
-				case ViewMessagesNewRx.NameColumn:
+				case "Name":
 					return typeof(String);
-				case ViewMessagesNewRx.MessageTypeColumn:
+				case "MessageType":
 					return typeof(String);
-				case ViewMessagesNewRx.LastModifiedDateColumn:
+				case "LastModifiedDate":
 					return typeof(DateTime);
-				case ViewMessagesNewRx.InOutColumn:
+				case "InOut":
 					return typeof(String);
-				case ViewMessagesNewRx.ReprocessColumn:
+				case "Reprocess":
 					return typeof(Int32);
-				case ViewMessagesNewRx.PatientColumn:
+				case "Patient":
 					return typeof(String);
-				case ViewMessagesNewRx.ProviderColumn:
+				case "Provider":
 					return typeof(String);
-				case ViewMessagesNewRx.ServiceSiteColumn:
+				case "ServiceSite":
 					return typeof(String);
-				case ViewMessagesNewRx.DescriptionColumn:
+				case "Description":
 					return typeof(String);
-				case ViewMessagesNewRx.PharmacyColumn:
+				case "Pharmacy":
 					return typeof(String);
-				case ViewMessagesNewRx.VisitUidColumn:
+				case "VisitUid":
 					return typeof(Guid);
-				case ViewMessagesNewRx.PatientUidColumn:
+				case "PatientUid":
 					return typeof(Guid);
-				case ViewMessagesNewRx.ProviderUidColumn:
+				case "ProviderUid":
 					return typeof(Guid);
-				case ViewMessagesNewRx.ServiceSiteUidColumn:
+				case "ServiceSiteUid":
 					return typeof(Guid);
-				case ViewMessagesNewRx.PharmacyUidColumn:
+				case "PharmacyUid":
 					return typeof(Guid);
 				default:
 					return base.GetPropertyType(propName);
@@ -494,48 +494,48 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			// Only Type, StatusCode, MessageType, InOut and Reprocess pass true as the second
 			// argument. Every other reader passes false.
-			get { return GetRowValue<Guid>(ViewMessagesNewRx.UidColumn, false); }
+			get { return GetRowValue<Guid>("Uid", false); }
 		}
 		
 		public virtual Int32 Type
 		{
-			get { return GetRowValue<Int32>(ViewMessagesNewRx.TypeColumn, true); }
+			get { return GetRowValue<Int32>("Type", true); }
 		}
 		
 		public virtual string ViewXmlMessage
 		{
-			get { return GetRowValue<String>(ViewMessagesNewRx.ViewXmlMessageColumn, false); }
+			get { return GetRowValue<String>("ViewXmlMessage", false); }
 		}
 		
 		public virtual string XmlMessageText
 		{
-			get { return GetRowValue<String>(ViewMessagesNewRx.XmlMessageTextColumn, false); }
+			get { return GetRowValue<String>("XmlMessageText", false); }
 		}
 		
 		public virtual string XmlMessage
 		{
-			get { return GetRowValue<String>(ViewMessagesNewRx.XmlMessageColumn, false); }
+			get { return GetRowValue<String>("XmlMessage", false); }
 		}
 		
 		public virtual string RawMessage
 		{
-			get { return GetRowValue<String>(ViewMessagesNewRx.RawMessageColumn, false); }
+			get { return GetRowValue<String>("RawMessage", false); }
 		}
 		
 		public virtual Int32 StatusCode
 		{
-			get { return GetRowValue<Int32>(ViewMessagesNewRx.StatusCodeColumn, true); }
+			get { return GetRowValue<Int32>("StatusCode", true); }
 		}
 		
 		public virtual string Status
 		{
-			get { return GetRowValue<String>(ViewMessagesNewRx.StatusColumn, false); }
+			get { return GetRowValue<String>("Status", false); }
 		}
 		
 		public virtual DateTime RetryTime
 		{
 			get {
-				DateTime value = GetRowValue<DateTime>(ViewMessagesNewRx.RetryTimeColumn, false);
+				DateTime value = GetRowValue<DateTime>("RetryTime", false);
 				// DateTime.MinValue is passed through without conversion, so callers can still
 				// compare the result with DateTime.MinValue. Every other value is stored in UTC
 				// and converted to local time here.
@@ -550,7 +550,7 @@ namespace cyviRix.Prm.BusinessObject
 			// A non-null value goes through RetryTime, so it comes back in local time.
 			get {    return Context.EntityObjectLock.PerformUsingReadLock<Nullable<DateTime>>(emap.TableName, delegate
 					{
-						object value = Row[ViewMessagesNewRx.RetryTimeColumn];
+						object value = Row["RetryTime"];
 						if (value == DBNull.Value) return null;
 						return new Nullable<DateTime>(RetryTime);
 					}); }
@@ -558,14 +558,14 @@ namespace cyviRix.Prm.BusinessObject
 		
 		public virtual Int32 RetryMinutes
 		{
-			get { return GetRowValue<Int32>(ViewMessagesNewRx.RetryMinutesColumn, false); }
+			get { return GetRowValue<Int32>("RetryMinutes", false); }
 		}
 		
 		public virtual Nullable<Int32> RetryMinutesNull
 		{
 			get {    return Context.EntityObjectLock.PerformUsingReadLock<Nullable<Int32>>(emap.TableName, delegate
 					{
-						object value = Row[ViewMessagesNewRx.RetryMinutesColumn];
+						object value = Row["RetryMinutes"];
 						if (value == DBNull.Value) return null;
 						return new Nullable<Int32>(RetryMinutes);
 					}); }
@@ -573,14 +573,14 @@ namespace cyviRix.Prm.BusinessObject
 		
 		public virtual Int32 MessageControlID
 		{
-			get { return GetRowValue<Int32>(ViewMessagesNewRx.MessageControlIDColumn, false); }
+			get { return GetRowValue<Int32>("MessageControlID", false); }
 		}
 		
 		public virtual Nullable<Int32> MessageControlIDNull
 		{
 			get {    return Context.EntityObjectLock.PerformUsingReadLock<Nullable<Int32>>(emap.TableName, delegate
 					{
-						object value = Row[ViewMessagesNewRx.MessageControlIDColumn];
+						object value = Row["MessageControlID"];
 						if (value == DBNull.Value) return null;
 						return new Nullable<Int32>(MessageControlID);
 					}); }
@@ -588,33 +588,33 @@ namespace cyviRix.Prm.BusinessObject
 		
 		public virtual string Error
 		{
-			get { return GetRowValue<String>(ViewMessagesNewRx.ErrorColumn, false); }
+			get { return GetRowValue<String>("Error", false); }
 		}
 		
 		public virtual Guid HL7PartnerMessageUid
 		{
-			get { return GetRowValue<Guid>(ViewMessagesNewRx.HL7PartnerMessageUidColumn, false); }
+			get { return GetRowValue<Guid>("HL7PartnerMessageUid", false); }
 		}
 		
 		public virtual Guid HL7PartnerUid
 		{
-			get { return GetRowValue<Guid>(ViewMessagesNewRx.HL7PartnerUidColumn, false); }
+			get { return GetRowValue<Guid>("HL7PartnerUid", false); }
 		}
 		
 		public virtual string Name
 		{
-			get { return GetRowValue<String>(ViewMessagesNewRx.NameColumn, false); }
+			get { return GetRowValue<String>("Name", false); }
 		}
 		
 		public virtual string MessageType
 		{
-			get { return GetRowValue<String>(ViewMessagesNewRx.MessageTypeColumn, true); }
+			get { return GetRowValue<String>("MessageType", true); }
 		}
 		
 		public virtual DateTime LastModifiedDate
 		{
 			get {
-				DateTime value = GetRowValue<DateTime>(ViewMessagesNewRx.LastModifiedDateColumn, false);
+				DateTime value = GetRowValue<DateTime>("LastModifiedDate", false);
 				if (value != DateTime.MinValue) return value.ToLocalTime();
 				return value;
 			}
@@ -624,7 +624,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get {    return Context.EntityObjectLock.PerformUsingReadLock<Nullable<DateTime>>(emap.TableName, delegate
 					{
-						object value = Row[ViewMessagesNewRx.LastModifiedDateColumn];
+						object value = Row["LastModifiedDate"];
 						if (value == DBNull.Value) return null;
 						return new Nullable<DateTime>(LastModifiedDate);
 					}); }
@@ -632,62 +632,62 @@ namespace cyviRix.Prm.BusinessObject
 		
 		public virtual string InOut
 		{
-			get { return GetRowValue<String>(ViewMessagesNewRx.InOutColumn, true); }
+			get { return GetRowValue<String>("InOut", true); }
 		}
 		
 		public virtual Int32 Reprocess
 		{
-			get { return GetRowValue<Int32>(ViewMessagesNewRx.ReprocessColumn, true); }
+			get { return GetRowValue<Int32>("Reprocess", true); }
 		}
 		
 		public virtual string Patient
 		{
-			get { return GetRowValue<String>(ViewMessagesNewRx.PatientColumn, false); }
+			get { return GetRowValue<String>("Patient", false); }
 		}
 		
 		public virtual string Provider
 		{
-			get { return GetRowValue<String>(ViewMessagesNewRx.ProviderColumn, false); }
+			get { return GetRowValue<String>("Provider", false); }
 		}
 		
 		public virtual string ServiceSite
 		{
-			get { return GetRowValue<String>(ViewMessagesNewRx.ServiceSiteColumn, false); }
+			get { return GetRowValue<String>("ServiceSite", false); }
 		}
 		
 		public virtual string Description
 		{
-			get { return GetRowValue<String>(ViewMessagesNewRx.DescriptionColumn, false); }
+			get { return GetRowValue<String>("Description", false); }
 		}
 		
 		public virtual string Pharmacy
 		{
-			get { return GetRowValue<String>(ViewMessagesNewRx.PharmacyColumn, false); }
+			get { return GetRowValue<String>("Pharmacy", false); }
 		}
 		
 		public virtual Guid VisitUid
 		{
-			get { return GetRowValue<Guid>(ViewMessagesNewRx.VisitUidColumn, false); }
+			get { return GetRowValue<Guid>("VisitUid", false); }
 		}
 		
 		public virtual Guid PatientUid
 		{
-			get { return GetRowValue<Guid>(ViewMessagesNewRx.PatientUidColumn, false); }
+			get { return GetRowValue<Guid>("PatientUid", false); }
 		}
 		
 		public virtual Guid ProviderUid
 		{
-			get { return GetRowValue<Guid>(ViewMessagesNewRx.ProviderUidColumn, false); }
+			get { return GetRowValue<Guid>("ProviderUid", false); }
 		}
 		
 		public virtual Guid ServiceSiteUid
 		{
-			get { return GetRowValue<Guid>(ViewMessagesNewRx.ServiceSiteUidColumn, false); }
+			get { return GetRowValue<Guid>("ServiceSiteUid", false); }
 		}
 		
 		public virtual Guid PharmacyUid
 		{
-			get { return GetRowValue<Guid>(ViewMessagesNewRx.PharmacyUidColumn, false); }
+			get { return GetRowValue<Guid>("PharmacyUid", false); }
 		}
 
 		public override bool IsDBNullValue(string propName)
@@ -695,64 +695,64 @@ namespace cyviRix.Prm.BusinessObject
     // Reads under the table read lock. A name not in the list returns false rather than throwing.
     return Context.EntityObjectLock.PerformUsingReadLock<bool>(emap.TableName, delegate {
 			switch (propName) {
-				case ViewMessagesNewRx.UidColumn:
-		return Row[ViewMessagesNewRx.UidColumn] == DBNull.Value;
-				case ViewMessagesNewRx.TypeColumn:
-		return Row[ViewMessagesNewRx.TypeColumn] == DBNull.Value;
-				case ViewMessagesNewRx.ViewXmlMessageColumn:
-		return Row[ViewMessagesNewRx.ViewXmlMessageColumn] == DBNull.Value;
-				case ViewMessagesNewRx.XmlMessageTextColumn:
-		return Row[ViewMessagesNewRx.XmlMessageTextColumn] == DBNull.Value;
-				case ViewMessagesNewRx.XmlMessageColumn:
-		return Row[ViewMessagesNewRx.XmlMessageColumn] == DBNull.Value;
-				case ViewMessagesNewRx.RawMessageColumn:
-		return Row[ViewMessagesNewRx.RawMessageColumn] == DBNull.Value;
-				case ViewMessagesNewRx.StatusCodeColumn:
-		return Row[ViewMessagesNewRx.StatusCodeColumn] == DBNull.Value;
-				case ViewMessagesNewRx.StatusColumn:
-		return Row[ViewMessagesNewRx.StatusColumn] == DBNull.Value;
-				case ViewMessagesNewRx.RetryTimeColumn:
-		return Row[ViewMessagesNewRx.RetryTimeColumn] == DBNull.Value;
-				case ViewMessagesNewRx.RetryMinutesColumn:
-		return Row[ViewMessagesNewRx.RetryMinutesColumn] == DBNull.Value;
-				case ViewMessagesNewRx.MessageControlIDColumn:
-		return Row[ViewMessagesNewRx.MessageControlIDColumn] == DBNull.Value;
-				case ViewMessagesNewRx.ErrorColumn:
-		return Row[ViewMessagesNewRx.ErrorColumn] == DBNull.Value;
-				case ViewMessagesNewRx.HL7PartnerMessageUidColumn:
-		return Row[ViewMessagesNewRx.HL7PartnerMessageUidColumn] == DBNull.Value;
-				case ViewMessagesNewRx.HL7PartnerUidColumn:
-		return Row[ViewMessagesNewRx.HL7PartnerUidColumn] == DBNull.Value;
-				case ViewMessagesNewRx.NameColumn:
-		return Row[ViewMessagesNewRx.NameColumn] == DBNull.Value;
-				case ViewMessagesNewRx.MessageTypeColumn:
-		return Row[ViewMessagesNewRx.MessageTypeColumn] == DBNull.Value;
-				case ViewMessagesNewRx.LastModifiedDateColumn:
-		return Row[ViewMessagesNewRx.LastModifiedDateColumn] == DBNull.Value;
-				case ViewMessagesNewRx.InOutColumn:
-		return Row[ViewMessagesNewRx.InOutColumn] == DBNull.Value;
-				case ViewMessagesNewRx.ReprocessColumn:
-		return Row[ViewMessagesNewRx.ReprocessColumn] == DBNull.Value;
-				case ViewMessagesNewRx.PatientColumn:
-		return Row[ViewMessagesNewRx.PatientColumn] == DBNull.Value;
-				case ViewMessagesNewRx.ProviderColumn:
-		return Row[ViewMessagesNewRx.ProviderColumn] == DBNull.Value;
-				case ViewMessagesNewRx.ServiceSiteColumn:
-		return Row[ViewMessagesNewRx.ServiceSiteColumn] == DBNull.Value;
-				case ViewMessagesNewRx.DescriptionColumn:
-		return Row[ViewMessagesNewRx.DescriptionColumn] == DBNull.Value;
-				case ViewMessagesNewRx.PharmacyColumn:
-		return Row[ViewMessagesNewRx.PharmacyColumn] == DBNull.Value;
-				case ViewMessagesNewRx.VisitUidColumn:
-		return Row[ViewMessagesNewRx.VisitUidColumn] == DBNull.Value;
-				case ViewMessagesNewRx.PatientUidColumn:
-		return Row[ViewMessagesNewRx.PatientUidColumn] == DBNull.Value;
-				case ViewMessagesNewRx.ProviderUidColumn:
-		return Row[ViewMessagesNewRx.ProviderUidColumn] == DBNull.Value;
-				case ViewMessagesNewRx.ServiceSiteUidColumn:
-		return Row[ViewMessagesNewRx.ServiceSiteUidColumn] == DBNull.Value;
-				case ViewMessagesNewRx.PharmacyUidColumn:
-		return Row[ViewMessagesNewRx.PharmacyUidColumn] == DBNull.Value;
+				case "Uid":
+		return Row["Uid"] == DBNull.Value;
+				case "Type":
+		return Row["Type"] == DBNull.Value;
+				case "ViewXmlMessage":
+		return Row["ViewXmlMessage"] == DBNull.Value;
+				case "XmlMessageText":
+		return Row["XmlMessageText"] == DBNull.Value;
+				case "XmlMessage":
+		return Row["XmlMessage"] == DBNull.Value;
+				case "RawMessage":
+		return Row["RawMessage"] == DBNull.Value;
+				case "StatusCode":
+		return Row["StatusCode"] == DBNull.Value;
+				case "Status":
+		return Row["Status"] == DBNull.Value;
+				case "RetryTime":
+		return Row["RetryTime"] == DBNull.Value;
+				case "RetryMinutes":
+		return Row["RetryMinutes"] == DBNull.Value;
+				case "MessageControlID":
+		return Row["MessageControlID"] == DBNull.Value;
+				case "Error":
+		return Row["Error"] == DBNull.Value;
+				case "HL7PartnerMessageUid":
+		return Row["HL7PartnerMessageUid"] == DBNull.Value;
+				case "HL7PartnerUid":
+		return Row["HL7PartnerUid"] == DBNull.Value;
+				case "Name":
+		return Row["Name"] == DBNull.Value;
+				case "MessageType":
+		return Row["MessageType"] == DBNull.Value;
+				case "LastModifiedDate":
+		return Row["LastModifiedDate"] == DBNull.Value;
+				case "InOut":
+		return Row["InOut"] == DBNull.Value;
+				case "Reprocess":
+		return Row["Reprocess"] == DBNull.Value;
+				case "Patient":
+		return Row["Patient"] == DBNull.Value;
+				case "Provider":
+		return Row["Provider"] == DBNull.Value;
+				case "ServiceSite":
+		return Row["ServiceSite"] == DBNull.Value;
+				case "Description":
+		return Row["Description"] == DBNull.Value;
+				case "Pharmacy":
+		return Row["Pharmacy"] == DBNull.Value;
+				case "VisitUid":
+		return Row["VisitUid"] == DBNull.Value;
+				case "PatientUid":
+		return Row["PatientUid"] == DBNull.Value;
+				case "ProviderUid":
+		return Row["ProviderUid"] == DBNull.Value;
+				case "ServiceSiteUid":
+		return Row["ServiceSiteUid"] == DBNull.Value;
+				case "PharmacyUid":
+		return Row["PharmacyUid"] == DBNull.Value;
 				default:
 					return false;
 			}}); }
@@ -763,14 +763,14 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// True only when these eight columns hold values. The check reads the row
 				// directly, without the read lock used elsewhere.
-				return Row[ViewMessagesNewRx.UidColumn] != DBNull.Value
-				&& Row[ViewMessagesNewRx.TypeColumn] != DBNull.Value
-				&& Row[ViewMessagesNewRx.StatusCodeColumn] != DBNull.Value
-				&& Row[ViewMessagesNewRx.HL7PartnerMessageUidColumn] != DBNull.Value
-				&& Row[ViewMessagesNewRx.MessageTypeColumn] != DBNull.Value
-				&& Row[ViewMessagesNewRx.InOutColumn] != DBNull.Value
-				&& Row[ViewMessagesNewRx.ReprocessColumn] != DBNull.Value
-				&& Row[ViewMessagesNewRx.PatientUidColumn] != DBNull.Value;
+				return Row["Uid"] != DBNull.Value
+				&& Row["Type"] != DBNull.Value
+				&& Row["StatusCode"] != DBNull.Value
+				&& Row["HL7PartnerMessageUid"] != DBNull.Value
+				&& Row["MessageType"] != DBNull.Value
+				&& Row["InOut"] != DBNull.Value
+				&& Row["Reprocess"] != DBNull.Value
+				&& Row["PatientUid"] != DBNull.Value;
 			}
 		}
 
@@ -781,87 +781,87 @@ namespace cyviRix.Prm.BusinessObject
 		public override object GetProperty(string propName)
 		{
 			switch (propName) {
-				case ViewMessagesNewRx.UidColumn:
+				case "Uid":
 					return this.Uid;
-				case ViewMessagesNewRx.TypeColumn:
-					if (Row[ViewMessagesNewRx.TypeColumn] == DBNull.Value) return null;
+				case "Type":
+					if (Row["Type"] == DBNull.Value) return null;
 					return this.Type;
-				case ViewMessagesNewRx.ViewXmlMessageColumn:
-					if (Row[ViewMessagesNewRx.ViewXmlMessageColumn] == DBNull.Value) return null;
+				case "ViewXmlMessage":
+					if (Row["ViewXmlMessage"] == DBNull.Value) return null;
 					return this.ViewXmlMessage;
-				case ViewMessagesNewRx.XmlMessageTextColumn:
-					if (Row[ViewMessagesNewRx.XmlMessageTextColumn] == DBNull.Value) return null;
+				case "XmlMessageText":
+					if (Row["XmlMessageText"] == DBNull.Value) return null;
 					return this.XmlMessageText;
-				case ViewMessagesNewRx.XmlMessageColumn:
-					if (Row[ViewMessagesNewRx.XmlMessageColumn] == DBNull.Value) return null;
+				case "XmlMessage":
+					if (Row["XmlMessage"] == DBNull.Value) return null;
 					return this.XmlMessage;
-				case ViewMessagesNewRx.RawMessageColumn:
-					if (Row[ViewMessagesNewRx.RawMessageColumn] == DBNull.Value) return null;
+				case "RawMessage":
+					if (Row["RawMessage"] == DBNull.Value) return null;
 					return this.RawMessage;
-				case ViewMessagesNewRx.StatusCodeColumn:
-					if (Row[ViewMessagesNewRx.StatusCodeColumn] == DBNull.Value) return null;
+				case "StatusCode":
+					if (Row["StatusCode"] == DBNull.Value) return null;
 					return this.StatusCode;
-				case ViewMessagesNewRx.StatusColumn:
-					if (Row[ViewMessagesNewRx.StatusColumn] == DBNull.Value) return null;
+				case "Status":
+					if (Row["Status"] == DBNull.Value) return null;
 					return this.Status;
-				case ViewMessagesNewRx.RetryTimeColumn:
-					if (Row[ViewMessagesNewRx.RetryTimeColumn] == DBNull.Value) return null;
+				case "RetryTime":
+					if (Row["RetryTime"] == DBNull.Value) return null;
 					// Boxes the local-time value from RetryTime, not the stored UTC value.
 					return this.RetryTime;
-				case ViewMessagesNewRx.RetryMinutesColumn:
-					if (Row[ViewMessagesNewRx.RetryMinutesColumn] == DBNull.Value) return null;
+				case "RetryMinutes":
+					if (Row["RetryMinutes"] == DBNull.Value) return null;
 					return this.RetryMinutes;
-				case ViewMessagesNewRx.MessageControlIDColumn:
-					if (Row[ViewMessagesNewRx.MessageControlIDColumn] == DBNull.Value) return null;
+				case "MessageControlID":
+					if (Row["MessageControlID"] == DBNull.Value) return null;
 					return this.MessageControlID;
-				case ViewMessagesNewRx.ErrorColumn:
-					if (Row[ViewMessagesNewRx.ErrorColumn] == DBNull.Value) return null;
+				case "Error":
+					if (Row["Error"] == DBNull.Value) return null;
 					return this.Error;
-				case ViewMessagesNewRx.HL7PartnerMessageUidColumn:
+				case "HL7PartnerMessageUid":
 					// The Guid columns from here on are returned without a DBNull check.
 					return this.HL7PartnerMessageUid;
-				case ViewMessagesNewRx.HL7PartnerUidColumn:
+				case "HL7PartnerUid":
 					return this.HL7PartnerUid;
-				case ViewMessagesNewRx.NameColumn:
-					if (Row[ViewMessagesNewRx.NameColumn] == DBNull.Value) return null;
+				case "Name":
+					if (Row["Name"] == DBNull.Value) return null;
 					return this.Name;
-				case ViewMessagesNewRx.MessageTypeColumn:
-					if (Row[ViewMessagesNewRx.MessageTypeColumn] == DBNull.Value) return null;
+				case "MessageType":
+					if (Row["MessageType"] == DBNull.Value) return null;
 					return this.MessageType;
-				case ViewMessagesNewRx.LastModifiedDateColumn:
-					if (Row[ViewMessagesNewRx.LastModifiedDateColumn] == DBNull.Value) return null;
+				case "LastModifiedDate":
+					if (Row["LastModifiedDate"] == DBNull.Value) return null;
 					// Returns local time, the same way as RetryTime.
 					return this.LastModifiedDate;
-				case ViewMessagesNewRx.InOutColumn:
-					if (Row[ViewMessagesNewRx.InOutColumn] == DBNull.Value) return null;
+				case "InOut":
+					if (Row["InOut"] == DBNull.Value) return null;
 					return this.InOut;
-				case ViewMessagesNewRx.ReprocessColumn:
-					if (Row[ViewMessagesNewRx.ReprocessColumn] == DBNull.Value) return null;
+				case "Reprocess":
+					if (Row["Reprocess"] == DBNull.Value) return null;
 					return this.Reprocess;
-				case ViewMessagesNewRx.PatientColumn:
-					if (Row[ViewMessagesNewRx.PatientColumn] == DBNull.Value) return null;
+				case "Patient":
+					if (Row["Patient"] == DBNull.Value) return null;
 					return this.Patient;
-				case ViewMessagesNewRx.ProviderColumn:
-					if (Row[ViewMessagesNewRx.ProviderColumn] == DBNull.Value) return null;
+				case "Provider":
+					if (Row["Provider"] == DBNull.Value) return null;
 					return this.Provider;
-				case ViewMessagesNewRx.ServiceSiteColumn:
-					if (Row[ViewMessagesNewRx.ServiceSiteColumn] == DBNull.Value) return null;
+				case "ServiceSite":
+					if (Row["ServiceSite"] == DBNull.Value) return null;
 					return this.ServiceSite;
-				case ViewMessagesNewRx.DescriptionColumn:
-					if (Row[ViewMessagesNewRx.DescriptionColumn] == DBNull.Value) return null;
+				case "Description":
+					if (Row["Description"] == DBNull.Value) return null;
 					return this.Description;
-				case ViewMessagesNewRx.PharmacyColumn:
-					if (Row[ViewMessagesNewRx.PharmacyColumn] == DBNull.Value) return null;
+				case "Pharmacy":
+					if (Row["Pharmacy"] == DBNull.Value) return null;
 					return this.Pharmacy;
-				case ViewMessagesNewRx.VisitUidColumn:
+				case "VisitUid":
 					return this.VisitUid;
-				case ViewMessagesNewRx.PatientUidColumn:
+				case "PatientUid":
 					return this.PatientUid;
-				case ViewMessagesNewRx.ProviderUidColumn:
+				case "ProviderUid":
 					return this.ProviderUid;
-				case ViewMessagesNewRx.ServiceSiteUidColumn:
+				case "ServiceSiteUid":
 					return this.ServiceSiteUid;
-				case ViewMessagesNewRx.PharmacyUidColumn:
+				case "PharmacyUid":
 					return this.PharmacyUid;
 				default:
 					// Names that are not columns of this view are resolved by the base class.
@@ -979,4 +979,14 @@ namespace cyviRix.Prm.BusinessObject
 	}
 	
 	#endregion
+}
+
+namespace cyviRix.Prm.BusinessObject
+{
+	public class ViewMessagesNewRx : ViewMessagesNewRxBase
+	{
+		protected internal ViewMessagesNewRx(System.Data.DataRow aRow, Neo.Core.ObjectContext aContext) : base(aRow, aContext)
+		{
+		}
+	}
 }

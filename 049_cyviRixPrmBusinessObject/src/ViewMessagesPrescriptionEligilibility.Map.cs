@@ -8,8 +8,6 @@ namespace cyviRix.Prm.BusinessObject
     using System.Data.SqlClient;
     using System.Diagnostics.CodeAnalysis;
     using Neo.Core;
-    using Neo.Core.Persistence;
-    using Neo.Core.Persistence.SqlGen;
     using Neo.Core.Util;
     using Neo.Framework;
 

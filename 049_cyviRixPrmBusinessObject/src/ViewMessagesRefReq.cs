@@ -6,7 +6,6 @@ namespace cyviRix.Prm.BusinessObject
     using System.Xml.Serialization;
     using Neo.Core;
     using Neo.Framework;
-    using Neo.Core.Persistence.SqlGen;
     using Neo.Core.Util;
 
     /// <summary>
@@ -825,4 +824,14 @@ namespace cyviRix.Prm.BusinessObject
             return (Neo.Core.IEntityObjectList<cyviRix.Prm.BusinessObject.ViewMessagesRefReq>)(object)base.Context.ReplaceEntityList(sSPName, args);
         }
     }
+}
+
+namespace cyviRix.Prm.BusinessObject
+{
+	public class ViewMessagesRefReq : ViewMessagesRefReqBase
+	{
+		protected internal ViewMessagesRefReq(System.Data.DataRow aRow, Neo.Core.ObjectContext aContext) : base(aRow, aContext)
+		{
+		}
+	}
 }

@@ -479,3 +479,13 @@ namespace cyviRix.Prm.BusinessObject
 	}
 	#endregion
 }
+
+namespace cyviRix.Prm.BusinessObject
+{
+	public class ViewMessagesePA : ViewMessagesePABase
+	{
+		protected internal ViewMessagesePA(System.Data.DataRow aRow, Neo.Core.ObjectContext aContext) : base(aRow, aContext)
+		{
+		}
+	}
+}

@@ -4,9 +4,7 @@ using System.Data;
 using Neo.Core;
 using Neo.Framework;
 using cyviRix.Prm.BusinessObject;
-using Neo.Core.JsonSerializer;
 using Neo.Core.Util;
-using Type = Neo.Core.Type;
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 
@@ -722,4 +720,14 @@ namespace cyviRix.Prm.BusinessObject
 		public ViewObservationItemMap() : base() {}
 	}
 	#endregion
+}
+
+namespace cyviRix.Prm.BusinessObject
+{
+	public class ViewObservationItem : ViewObservationItemBase
+	{
+		protected internal ViewObservationItem(System.Data.DataRow aRow, Neo.Core.ObjectContext aContext) : base(aRow, aContext)
+		{
+		}
+	}
 }

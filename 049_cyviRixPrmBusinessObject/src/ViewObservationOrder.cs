@@ -4,9 +4,7 @@ using System.Data;
 using Neo.Core;
 using Neo.Framework;
 using cyviRix.Prm.BusinessObject;
-using Neo.Core.JsonSerializer;
 using Neo.Core.Util;
-using Type = Neo.Core.Type;
 using System.Diagnostics.CodeAnalysis;
 
 namespace cyviRix.Prm.BusinessObject
@@ -359,4 +357,14 @@ namespace cyviRix.Prm.BusinessObject
 
 	#endregion
 
+}
+
+namespace cyviRix.Prm.BusinessObject
+{
+	public class ViewObservationOrder : ViewObservationOrderBase
+	{
+		protected internal ViewObservationOrder(System.Data.DataRow aRow, Neo.Core.ObjectContext aContext) : base(aRow, aContext)
+		{
+		}
+	}
 }

@@ -6,7 +6,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Collections;
 using System.Collections.Specialized;
 using System.Collections.Generic;
-using cyviRix.Prm.BusinessObject.Core;
 
 namespace cyviRix.Prm.BusinessObject
 {

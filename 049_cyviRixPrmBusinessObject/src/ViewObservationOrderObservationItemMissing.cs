@@ -6,7 +6,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Collections;
 using System.Collections.Specialized;
 using System.Collections.Generic;
-using cyviRix.Prm.BusinessObject.Core;
 
 namespace cyviRix.Prm.BusinessObject
 {
@@ -604,4 +603,14 @@ namespace cyviRix.Prm.BusinessObject
     }
   }
 #endregion
+}
+
+namespace cyviRix.Prm.BusinessObject
+{
+	public class ViewObservationOrderObservationItemMissing : ViewObservationOrderObservationItemMissingBase
+	{
+		protected internal ViewObservationOrderObservationItemMissing(System.Data.DataRow aRow, Neo.Core.ObjectContext aContext) : base(aRow, aContext)
+		{
+		}
+	}
 }

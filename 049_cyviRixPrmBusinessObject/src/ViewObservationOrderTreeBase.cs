@@ -7,8 +7,6 @@ using Neo.Framework;
 using Neo.Core;
 using Neo.Core.Util;
 
-using Neo.EntityKey;
-using Neo.Util;
 #endregion
 
 namespace cyviRix.Prm.BusinessObject

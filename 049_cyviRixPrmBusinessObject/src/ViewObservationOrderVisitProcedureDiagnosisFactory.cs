@@ -2,7 +2,6 @@ using System;
 
 using Neo;
 using Neo.Core;
-using Neo.Core.Recordset;
 using Neo.Core.Util;
 using Neo.Framework;
 

@@ -6,7 +6,6 @@ namespace cyviRix.Prm.BusinessObject
 
 	using Neo.Framework;
 
-	using Neo.Services;
 
 	using System;
 

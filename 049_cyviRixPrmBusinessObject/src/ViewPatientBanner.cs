@@ -426,3 +426,13 @@ namespace cyviRix.Prm.BusinessObject  {
 
 	}
 }
+
+namespace cyviRix.Prm.BusinessObject
+{
+	public class ViewPatientBanner : ViewPatientBannerBase
+	{
+		protected internal ViewPatientBanner(System.Data.DataRow aRow, Neo.Core.ObjectContext aContext) : base(aRow, aContext)
+		{
+		}
+	}
+}

@@ -5,7 +5,6 @@ using System.Runtime.ExceptionServices;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Framework.Security;
 
 namespace cyviRix.Prm.BusinessObject
 {

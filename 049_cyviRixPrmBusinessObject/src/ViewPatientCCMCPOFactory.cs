@@ -3,8 +3,6 @@ using System.Runtime.ExceptionServices;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Framework.Security;
-using Neo.Framework.Util;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -49,7 +49,7 @@ namespace cyviRix.Prm.BusinessObject
 				// name, so the row cannot change between the two steps.
 				return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
 				{
-					object val = Row[ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.ApprovedMinutes];
+					object val = Row["ApprovedMinutes"];
 					if (object.ReferenceEquals(val, DBNull.Value))
 					{
 						return new Nullable <System.Int32>(); 
@@ -74,7 +74,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
 				{
-					object val = Row[ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.UnapprovedMinutes];
+					object val = Row["UnapprovedMinutes"];
 					if (object.ReferenceEquals(val, DBNull.Value))
 					{
 						return new Nullable <System.Int32>(); 
@@ -100,7 +100,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
 				{
-					object val = Row[ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.LogMonth];
+					object val = Row["LogMonth"];
 					if (object.ReferenceEquals(val, DBNull.Value))
 					{
 						return new Nullable <System.Int32>(); 
@@ -136,7 +136,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
 				{
-					object val = Row[ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.LogDateBOM];
+					object val = Row["LogDateBOM"];
 					if (object.ReferenceEquals(val, DBNull.Value))
 					{
 						return new Nullable <System.DateTime>(); 
@@ -169,7 +169,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
 				{
-					object val = Row[ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.LogDateEOM];
+					object val = Row["LogDateEOM"];
 					if (object.ReferenceEquals(val, DBNull.Value))
 					{
 						return new Nullable <System.DateTime>(); 
@@ -192,21 +192,21 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				switch (propName)
 				{
-					case ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.PatientCareManagementUid: { return (Row[ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.PatientCareManagementUid] == DBNull.Value); }
-					case ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.PatientUid: { return (Row[ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.PatientUid] == DBNull.Value); }
-					case ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.ProviderUid: { return (Row[ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.ProviderUid] == DBNull.Value); }
-					case ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.FinancialCenterUid: { return (Row[ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.FinancialCenterUid] == DBNull.Value); }
-					case ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.CareType: { return (Row[ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.CareType] == DBNull.Value); }
-					case ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.CareTypeUid: { return (Row[ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.CareTypeUid] == DBNull.Value); }
-					case ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.Deathdate: { return (Row[ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.Deathdate] == DBNull.Value); }
-					case ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.ApprovedMinutes: { return (Row[ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.ApprovedMinutes] == DBNull.Value); }
-					case ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.UnapprovedMinutes: { return (Row[ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.UnapprovedMinutes] == DBNull.Value); }
-					case ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.IsComplex: { return (Row[ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.IsComplex] == DBNull.Value); }
-					case ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.IsCOCM: { return (Row[ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.IsCOCM] == DBNull.Value); }
-					case ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.IsGeneral: { return (Row[ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.IsGeneral] == DBNull.Value); }
-					case ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.LogMonth: { return (Row[ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.LogMonth] == DBNull.Value); }
-					case ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.LogDateBOM: { return (Row[ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.LogDateBOM] == DBNull.Value); }
-					case ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.LogDateEOM: { return (Row[ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.LogDateEOM] == DBNull.Value); }
+					case "PatientCareManagementUid": { return (Row["PatientCareManagementUid"] == DBNull.Value); }
+					case "PatientUid": { return (Row["PatientUid"] == DBNull.Value); }
+					case "ProviderUid": { return (Row["ProviderUid"] == DBNull.Value); }
+					case "FinancialCenterUid": { return (Row["FinancialCenterUid"] == DBNull.Value); }
+					case "CareType": { return (Row["CareType"] == DBNull.Value); }
+					case "CareTypeUid": { return (Row["CareTypeUid"] == DBNull.Value); }
+					case "Deathdate": { return (Row["Deathdate"] == DBNull.Value); }
+					case "ApprovedMinutes": { return (Row["ApprovedMinutes"] == DBNull.Value); }
+					case "UnapprovedMinutes": { return (Row["UnapprovedMinutes"] == DBNull.Value); }
+					case "IsComplex": { return (Row["IsComplex"] == DBNull.Value); }
+					case "IsCOCM": { return (Row["IsCOCM"] == DBNull.Value); }
+					case "IsGeneral": { return (Row["IsGeneral"] == DBNull.Value); }
+					case "LogMonth": { return (Row["LogMonth"] == DBNull.Value); }
+					case "LogDateBOM": { return (Row["LogDateBOM"] == DBNull.Value); }
+					case "LogDateEOM": { return (Row["LogDateEOM"] == DBNull.Value); }
 					default: { return false; }
 				}
 			});
@@ -222,13 +222,13 @@ namespace cyviRix.Prm.BusinessObject
 			get
 			{
 				return (
-					(Row[ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.PatientCareManagementUid] != DBNull.Value) &&
-					(Row[ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.PatientUid] != DBNull.Value) &&
-					(Row[ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.FinancialCenterUid] != DBNull.Value) &&
-					(Row[ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.CareType] != DBNull.Value) &&
-					(Row[ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.IsComplex] != DBNull.Value) &&
-					(Row[ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.IsCOCM] != DBNull.Value) &&
-					(Row[ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.IsGeneral] != DBNull.Value));
+					(Row["PatientCareManagementUid"] != DBNull.Value) &&
+					(Row["PatientUid"] != DBNull.Value) &&
+					(Row["FinancialCenterUid"] != DBNull.Value) &&
+					(Row["CareType"] != DBNull.Value) &&
+					(Row["IsComplex"] != DBNull.Value) &&
+					(Row["IsCOCM"] != DBNull.Value) &&
+					(Row["IsGeneral"] != DBNull.Value));
 			}
 		}
 		
@@ -242,21 +242,21 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// The Guid columns here are returned without a DBNull check, unlike the nullable
 				// Int32, DateTime and Boolean columns below.
-				case ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.PatientCareManagementUid: { return this.PatientCareManagementUid; }
-				case ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.PatientUid: { return this.PatientUid; }
-				case ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.ProviderUid: { return this.ProviderUid; }
-				case ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.FinancialCenterUid: { return this.FinancialCenterUid; }
-				case ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.CareType: { return (Row[ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.CareType] != DBNull.Value) ? this.CareType : null; }
-				case ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.CareTypeUid: { return this.CareTypeUid; }
-				case ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.Deathdate: { return (Row[ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.Deathdate] != DBNull.Value) ? (object)this.Deathdate : null; }
-				case ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.ApprovedMinutes: { return (Row[ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.ApprovedMinutes] != DBNull.Value) ? (object)this.ApprovedMinutes : null; }
-				case ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.UnapprovedMinutes: { return (Row[ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.UnapprovedMinutes] != DBNull.Value) ? (object)this.UnapprovedMinutes : null; }
-				case ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.IsComplex: { return (Row[ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.IsComplex] != DBNull.Value) ? (object)this.IsComplex : null; }
-				case ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.IsCOCM: { return (Row[ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.IsCOCM] != DBNull.Value) ? (object)this.IsCOCM : null; }
-				case ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.IsGeneral: { return (Row[ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.IsGeneral] != DBNull.Value) ? (object)this.IsGeneral : null; }
-				case ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.LogMonth: { return (Row[ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.LogMonth] != DBNull.Value) ? (object)this.LogMonth : null; }
-				case ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.LogDateBOM: { return (Row[ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.LogDateBOM] != DBNull.Value) ? (object)this.LogDateBOM : null; }
-				case ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.LogDateEOM: { return (Row[ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.LogDateEOM] != DBNull.Value) ? (object)this.LogDateEOM : null; }
+				case "PatientCareManagementUid": { return this.PatientCareManagementUid; }
+				case "PatientUid": { return this.PatientUid; }
+				case "ProviderUid": { return this.ProviderUid; }
+				case "FinancialCenterUid": { return this.FinancialCenterUid; }
+				case "CareType": { return (Row["CareType"] != DBNull.Value) ? this.CareType : null; }
+				case "CareTypeUid": { return this.CareTypeUid; }
+				case "Deathdate": { return (Row["Deathdate"] != DBNull.Value) ? (object)this.Deathdate : null; }
+				case "ApprovedMinutes": { return (Row["ApprovedMinutes"] != DBNull.Value) ? (object)this.ApprovedMinutes : null; }
+				case "UnapprovedMinutes": { return (Row["UnapprovedMinutes"] != DBNull.Value) ? (object)this.UnapprovedMinutes : null; }
+				case "IsComplex": { return (Row["IsComplex"] != DBNull.Value) ? (object)this.IsComplex : null; }
+				case "IsCOCM": { return (Row["IsCOCM"] != DBNull.Value) ? (object)this.IsCOCM : null; }
+				case "IsGeneral": { return (Row["IsGeneral"] != DBNull.Value) ? (object)this.IsGeneral : null; }
+				case "LogMonth": { return (Row["LogMonth"] != DBNull.Value) ? (object)this.LogMonth : null; }
+				case "LogDateBOM": { return (Row["LogDateBOM"] != DBNull.Value) ? (object)this.LogDateBOM : null; }
+				case "LogDateEOM": { return (Row["LogDateEOM"] != DBNull.Value) ? (object)this.LogDateEOM : null; }
 				default: { return base.GetProperty(propName); }
 			}
 		}

@@ -195,13 +195,13 @@ namespace cyviRix.Prm.BusinessObject
 		{
             switch (propName)
             {
-				case ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.PatientCareManagementUid: { return true; }
-				case ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.PatientUid: { return true; }
-				case ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.FinancialCenterUid: { return true; }
-				case ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.CareType: { return true; }
-				case ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.IsComplex: { return true; }
-				case ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.IsCOCM: { return true; }
-				case ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.IsGeneral: { return true; }
+				case "PatientCareManagementUid": { return true; }
+				case "PatientUid": { return true; }
+				case "FinancialCenterUid": { return true; }
+				case "CareType": { return true; }
+				case "IsComplex": { return true; }
+				case "IsCOCM": { return true; }
+				case "IsGeneral": { return true; }
 					default: { return false; }
 			}
 		}
@@ -237,7 +237,7 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName)
 			{
 				// CareType holds at most 50 characters. Every other property returns -1.
-				case ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.CareType: { return (int)50; }
+				case "CareType": { return (int)50; }
  				default: { return -1; }
 			}
 		}
@@ -269,9 +269,9 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName)
 			{
 				// A precision of 10 matches the number of decimal digits an INTEGER can hold.
-				case ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.ApprovedMinutes: { return (int)10; }
-				case ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.UnapprovedMinutes: { return (int)10; }
-				case ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.LogMonth: { return (int)10; }
+				case "ApprovedMinutes": { return (int)10; }
+				case "UnapprovedMinutes": { return (int)10; }
+				case "LogMonth": { return (int)10; }
  				default: { return -1; }
 			}
 		}
@@ -281,8 +281,8 @@ namespace cyviRix.Prm.BusinessObject
 		    
 			switch (propName)
 			{
-				case ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.LogDateBOM: { return DateTimeBehavior.None; }
-				case ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.LogDateEOM: { return DateTimeBehavior.None; }
+				case "LogDateBOM": { return DateTimeBehavior.None; }
+				case "LogDateEOM": { return DateTimeBehavior.None; }
 				// All other properties use the enum's default. Deathdate is not listed, even
 				// though the SQL type for it is DATE.
 				default: { return default(DateTimeBehavior); }
@@ -294,21 +294,21 @@ namespace cyviRix.Prm.BusinessObject
 		    
 			switch (propName)
 			{
-				case ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.PatientCareManagementUid: { return "UNIQUEIDENTIFIER"; }
-				case ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.PatientUid: { return "UNIQUEIDENTIFIER"; }
-				case ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.ProviderUid: { return "UNIQUEIDENTIFIER"; }
-				case ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.FinancialCenterUid: { return "UNIQUEIDENTIFIER"; }
-				case ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.CareType: { return "VARCHAR"; }
-				case ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.CareTypeUid: { return "UNIQUEIDENTIFIER"; }
-				case ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.Deathdate: { return "DATE"; }
-				case ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.ApprovedMinutes: { return "INTEGER"; }
-				case ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.UnapprovedMinutes: { return "INTEGER"; }
-				case ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.IsComplex: { return "BIT"; }
-				case ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.IsCOCM: { return "BIT"; }
-				case ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.IsGeneral: { return "BIT"; }
-				case ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.LogMonth: { return "INTEGER"; }
-				case ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.LogDateBOM: { return "DATETIME"; }
-				case ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.LogDateEOM: { return "DATETIME"; }
+				case "PatientCareManagementUid": { return "UNIQUEIDENTIFIER"; }
+				case "PatientUid": { return "UNIQUEIDENTIFIER"; }
+				case "ProviderUid": { return "UNIQUEIDENTIFIER"; }
+				case "FinancialCenterUid": { return "UNIQUEIDENTIFIER"; }
+				case "CareType": { return "VARCHAR"; }
+				case "CareTypeUid": { return "UNIQUEIDENTIFIER"; }
+				case "Deathdate": { return "DATE"; }
+				case "ApprovedMinutes": { return "INTEGER"; }
+				case "UnapprovedMinutes": { return "INTEGER"; }
+				case "IsComplex": { return "BIT"; }
+				case "IsCOCM": { return "BIT"; }
+				case "IsGeneral": { return "BIT"; }
+				case "LogMonth": { return "INTEGER"; }
+				case "LogDateBOM": { return "DATETIME"; }
+				case "LogDateEOM": { return "DATETIME"; }
             	// An unknown name throws an error here, whereas GetPropertyType falls back to the
             	// base class.
             	default: { throw new System.ApplicationException("Unable to find property " + propName); }
@@ -319,23 +319,23 @@ namespace cyviRix.Prm.BusinessObject
 		{
             switch (propName)
             {
-				case ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.PatientCareManagementUid: { return typeof(System.Guid); }
-				case ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.PatientUid: { return typeof(System.Guid); }
-				case ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.ProviderUid: { return typeof(System.Guid); }
-				case ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.FinancialCenterUid: { return typeof(System.Guid); }
-				case ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.CareType: { return typeof(System.String); }
-				case ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.CareTypeUid: { return typeof(System.Guid); }
+				case "PatientCareManagementUid": { return typeof(System.Guid); }
+				case "PatientUid": { return typeof(System.Guid); }
+				case "ProviderUid": { return typeof(System.Guid); }
+				case "FinancialCenterUid": { return typeof(System.Guid); }
+				case "CareType": { return typeof(System.String); }
+				case "CareTypeUid": { return typeof(System.Guid); }
 				// Deathdate is reported as NeoDate to match the entity accessor, even though the
 				// schema column is DateTime.
-				case ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.Deathdate: { return typeof(Neo.Core.NeoDate); }
-				case ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.ApprovedMinutes: { return typeof(System.Int32); }
-				case ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.UnapprovedMinutes: { return typeof(System.Int32); }
-				case ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.IsComplex: { return typeof(System.Boolean); }
-				case ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.IsCOCM: { return typeof(System.Boolean); }
-				case ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.IsGeneral: { return typeof(System.Boolean); }
-				case ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.LogMonth: { return typeof(System.Int32); }
-				case ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.LogDateBOM: { return typeof(System.DateTime); }
-				case ViewPatientCareManagementReviewAcceptedWithNoSuperbillEntity.LogDateEOM: { return typeof(System.DateTime); }
+				case "Deathdate": { return typeof(Neo.Core.NeoDate); }
+				case "ApprovedMinutes": { return typeof(System.Int32); }
+				case "UnapprovedMinutes": { return typeof(System.Int32); }
+				case "IsComplex": { return typeof(System.Boolean); }
+				case "IsCOCM": { return typeof(System.Boolean); }
+				case "IsGeneral": { return typeof(System.Boolean); }
+				case "LogMonth": { return typeof(System.Int32); }
+				case "LogDateBOM": { return typeof(System.DateTime); }
+				case "LogDateEOM": { return typeof(System.DateTime); }
             	default: { return base.GetPropertyType(propName); }
 			}
 		}

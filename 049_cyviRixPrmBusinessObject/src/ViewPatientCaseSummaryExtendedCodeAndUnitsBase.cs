@@ -3,9 +3,7 @@ using System.Diagnostics.CodeAnalysis;
 using Neo.Core;
 using Neo.Core.Util;
 using System.Data;
-using Neo.Core.Meta;
 using Neo.Framework;
-using Neo.Framework.Interfaces;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -6,8 +6,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using Neo.Framework;
-using Neo.Framework.Interfaces;
-using Neo.Framework.ConflictResolver;
 using System.Collections.Specialized;
 
 namespace cyviRix.Prm.BusinessObject

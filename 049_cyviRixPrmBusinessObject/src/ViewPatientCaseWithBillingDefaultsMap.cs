@@ -9,7 +9,6 @@ using System.Collections.Specialized;
 using System.Collections.Generic;
 using System.Data;
 using Neo.Framework;
-using Neo.Framework.Util;
 using Neo.Core;
 using Neo.Core.Util;
 	#endregion

@@ -509,3 +509,13 @@ namespace cyviRix.Prm.BusinessObject
 		}
 	}
 }
+
+namespace cyviRix.Prm.BusinessObject
+{
+	public class ViewPatientCollectionHistory : ViewPatientCollectionHistoryBase
+	{
+		protected internal ViewPatientCollectionHistory(System.Data.DataRow aRow, Neo.Core.ObjectContext aContext) : base(aRow, aContext)
+		{
+		}
+	}
+}

@@ -11,8 +11,6 @@ using System.Xml.Schema;
 using System.Linq.Expressions;
 
 using Neo;
-using Neo.ApplicationFramework.Interfaces;
-using Neo.ApplicationFramework.Interfaces.Exceptions;
 using Neo.Core;
 using Neo.Framework;
 

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Diagnostics.CodeAnalysis;
 using Neo.Core;
-using Neo.Core.Format;
 using Neo.Framework;
 
 namespace cyviRix.Prm.BusinessObject

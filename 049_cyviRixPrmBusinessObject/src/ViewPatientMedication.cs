@@ -2,7 +2,6 @@ using System.Data;
 
 using Neo.Core;
 
-using cyviRix.Common;
 
 namespace cyviRix.Prm.BusinessObject {
 	/// <summary>

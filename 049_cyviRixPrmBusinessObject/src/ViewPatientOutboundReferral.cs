@@ -1022,3 +1022,13 @@ namespace cyviRix.Prm.BusinessObject
         }
     }
 }
+
+namespace cyviRix.Prm.BusinessObject
+{
+	public class ViewPatientOutboundReferral : ViewPatientOutboundReferralBase
+	{
+		protected internal ViewPatientOutboundReferral(System.Data.DataRow aRow, Neo.Core.ObjectContext aContext) : base(aRow, aContext)
+		{
+		}
+	}
+}

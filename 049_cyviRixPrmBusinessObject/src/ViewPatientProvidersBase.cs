@@ -42,10 +42,10 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				switch (propName)
 				{
-					case ViewPatientProvidersEntity.PatientUid: { return (Row[ViewPatientProvidersEntity.PatientUid] == DBNull.Value); }
-					case ViewPatientProvidersEntity.LastName: { return (Row[ViewPatientProvidersEntity.LastName] == DBNull.Value); }
-					case ViewPatientProvidersEntity.FristName: { return (Row[ViewPatientProvidersEntity.FristName] == DBNull.Value); }
-					case ViewPatientProvidersEntity.Role: { return (Row[ViewPatientProvidersEntity.Role] == DBNull.Value); }
+					case "PatientUid": { return (Row["PatientUid"] == DBNull.Value); }
+					case "LastName": { return (Row["LastName"] == DBNull.Value); }
+					case "FristName": { return (Row["FristName"] == DBNull.Value); }
+					case "Role": { return (Row["Role"] == DBNull.Value); }
 					default: { return false; }
 				}
 			});
@@ -60,8 +60,8 @@ namespace cyviRix.Prm.BusinessObject
 			get
 			{
 				return (
-					(Row[ViewPatientProvidersEntity.PatientUid] != DBNull.Value) &&
-					(Row[ViewPatientProvidersEntity.LastName] != DBNull.Value));
+					(Row["PatientUid"] != DBNull.Value) &&
+					(Row["LastName"] != DBNull.Value));
 			}
 		}
 		
@@ -70,10 +70,10 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName)
 			{
 				// PatientUid is returned without a DBNull check, unlike the string columns.
-				case ViewPatientProvidersEntity.PatientUid: { return this.PatientUid; }
-				case ViewPatientProvidersEntity.LastName: { return (Row[ViewPatientProvidersEntity.LastName] != DBNull.Value) ? (object)this.LastName : null; }
-				case ViewPatientProvidersEntity.FristName: { return (Row[ViewPatientProvidersEntity.FristName] != DBNull.Value) ? (object)this.FristName : null; }
-				case ViewPatientProvidersEntity.Role: { return (Row[ViewPatientProvidersEntity.Role] != DBNull.Value) ? (object)this.Role : null; }
+				case "PatientUid": { return this.PatientUid; }
+				case "LastName": { return (Row["LastName"] != DBNull.Value) ? (object)this.LastName : null; }
+				case "FristName": { return (Row["FristName"] != DBNull.Value) ? (object)this.FristName : null; }
+				case "Role": { return (Row["Role"] != DBNull.Value) ? (object)this.Role : null; }
 				default: { return base.GetProperty(propName); }
 			}
 		}

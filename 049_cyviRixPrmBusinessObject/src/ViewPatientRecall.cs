@@ -518,3 +518,13 @@ namespace cyviRix.Prm.BusinessObject {
 		}
 	}
 }
+
+namespace cyviRix.Prm.BusinessObject
+{
+	public class ViewPatientRecall : ViewPatientRecallBase
+	{
+		protected internal ViewPatientRecall(System.Data.DataRow aRow, Neo.Core.ObjectContext aContext) : base(aRow, aContext)
+		{
+		}
+	}
+}

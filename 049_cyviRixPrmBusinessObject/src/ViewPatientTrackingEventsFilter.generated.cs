@@ -4,7 +4,6 @@ using System.Diagnostics.CodeAnalysis;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Framework.Data;
 
 namespace cyviRix.Prm.BusinessObject
 {
@@ -31,67 +30,66 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		virtual public Guid PatientTrackingEventUid
 		{
-			get { return GetRowValue<Guid>("PatientTrackingEventUid", donotlock); }
-			set { SetRowValue<Guid>("PatientTrackingEventUid", value, donotlockall); }
+			get { return GetRowValue<Guid>("PatientTrackingEventUid", false); }
+			set { SetRowValue<Guid>("PatientTrackingEventUid", value, false); }
 		}
 		/// <summary>
 		/// EventDate - Read-Write, Required
 		/// </summary>
 		virtual public NeoDate EventDate
 		{
-			get { return GetRowValue<NeoDate>("EventDate", donotlock); }
+			get { return GetRowValue<NeoDate>("EventDate", false); }
 			// The row stores the DateTime inside the NeoDate, matching the DateTime column the map
 			// writes to the schema.
-			set { SetRowValue<NeoDate>("EventDate", value.DateTime, donotlockall); }
+			set { SetRowValue<NeoDate>("EventDate", value.DateTime, false); }
 		}
 		/// <summary>
 		/// Patient - Read-Write, Optional
 		/// </summary>
 		virtual public string Patient
 		{
-			get { return GetRowValue<string>("Patient", donotlock); }
-			// Unlike the other setters, this one passes donotlock rather than donotlockall.
-			set { SetRowValue<string>("Patient", value, donotlock); }
+			get { return GetRowValue<string>("Patient", false); }
+			set { SetRowValue<string>("Patient", value, false); }
 		}
 		/// <summary>
 		/// EventTypeName - Read-Write, Required
 		/// </summary>
 		virtual public string EventTypeName
 		{
-			get { return GetRowValue<string>("EventTypeName", donotlockall); }
-			set { SetRowValue<string>("EventTypeName", value, donotlockall); }
+			get { return GetRowValue<string>("EventTypeName", false); }
+			set { SetRowValue<string>("EventTypeName", value, false); }
 		}
 		/// <summary>
 		/// Notes - Read-Write, Optional
 		/// </summary>
 		virtual public string Notes
 		{
-			get { return GetRowValue<string>("Notes", donotlock); }
-			set { SetRowValue<string>("Notes", value, donotlock); }
+			get { return GetRowValue<string>("Notes", false); }
+			set { SetRowValue<string>("Notes", value, false); }
 		}
 		/// <summary>
 		/// Inactive - Read-Write, Required
 		/// </summary>
 		virtual public Boolean Inactive
 		{
-			get { return GetRowValue<bool>("Inactive", donotlockall); }
-			set { SetRowValue<bool>("Inactive", value, donotlockall); }
+			get { return GetRowValue<bool>("Inactive", false); }
+			set { SetRowValue<bool>("Inactive", value, false); }
 		}
 		/// <summary>
 		/// PatientUid - Read-Write, Required
 		/// </summary>
 		virtual public Guid PatientUid
 		{
-			get { return GetRowValue<Guid>("PatientUid", donotlock); }
-			set { SetRowValue<Guid>("PatientUid", value, donotlockall); }
+			get { return GetRowValue<Guid>("PatientUid", false); }
+			set { SetRowValue<Guid>("PatientUid", value, false); }
 		}
 		/// <summary>
 		/// PatientTrackingEventTypeUid - Read-Write, Required
 		/// </summary>
 		virtual public Guid PatientTrackingEventTypeUid
 		{
-			get { return GetRowValue<Guid>("PatientTrackingEventTypeUid", donotlock); }
-			set { SetRowValue<Guid>("PatientTrackingEventTypeUid", value, donotlockall); }
+			get { return GetRowValue<Guid>("PatientTrackingEventTypeUid", false); }
+			set { SetRowValue<Guid>("PatientTrackingEventTypeUid", value, false); }
 		}
 		#endregion
 		#region Base Functions

@@ -6,7 +6,6 @@ using System.Collections.Specialized;
 using System.Data;
 using Neo.Core;
 using Neo.Framework;
-using Neo.Framework.Data;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -3,8 +3,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Collections.Generic;
 using Neo.Core;
 using Neo.Framework;
-using Neo.Framework.Interfaces;
-using Neo.Framework.Data;
 
 
 namespace cyviRix.Prm.BusinessObject

@@ -4,7 +4,6 @@ using System.Diagnostics.CodeAnalysis;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Framework.Data;
 
 namespace cyviRix.Prm.BusinessObject
 {
@@ -34,21 +33,21 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		virtual public Guid SuperbillUid
 		{
-			get { return GetRowValue<Guid>("SuperbillUid", donotlock); }
+			get { return GetRowValue<Guid>("SuperbillUid", false); }
 		}
 		/// <summary>
 		/// ExternalID - Read-Only, Optional
 		/// </summary>
 		virtual public string ExternalID
 		{
-			get { return GetRowValue<string>("ExternalID", donotlock); }
+			get { return GetRowValue<string>("ExternalID", false); }
 		}
 		/// <summary>
 		/// PatientUid - Read-Only, Required
 		/// </summary>
 		virtual public Guid PatientUid
 		{
-			get { return GetRowValue<Guid>("PatientUid", donotlock); }
+			get { return GetRowValue<Guid>("PatientUid", false); }
 		}
 		/// <summary>
 		/// RenderingProviderUid - Read-Only, Optional
@@ -57,106 +56,105 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			// This is optional in the view, but a DBNull value here cannot become null through a
 			// plain Guid; GetProperty returns this getter's result directly.
-			get { return GetRowValue<Guid>("RenderingProviderUid", donotlock); }
+			get { return GetRowValue<Guid>("RenderingProviderUid", false); }
 		}
 		/// <summary>
 		/// ClaimingProviderUid - Read-Only, Optional
 		/// </summary>
 		virtual public Guid ClaimingProviderUid
 		{
-			get { return GetRowValue<Guid>("ClaimingProviderUid", donotlock); }
+			get { return GetRowValue<Guid>("ClaimingProviderUid", false); }
 		}
 		/// <summary>
 		/// SuperbillStatusUid - Read-Only, Required
 		/// </summary>
 		virtual public Guid SuperbillStatusUid
 		{
-			get { return GetRowValue<Guid>("SuperbillStatusUid", donotlock); }
+			get { return GetRowValue<Guid>("SuperbillStatusUid", false); }
 		}
 		/// <summary>
 		/// ServiceDateStart - Read-Only, Required
 		/// </summary>
 		virtual public NeoDate ServiceDateStart
 		{
-			get { return GetRowValue<NeoDate>("ServiceDateStart", donotlock); }
+			get { return GetRowValue<NeoDate>("ServiceDateStart", false); }
 		}
 		/// <summary>
 		/// ServiceDateEnd - Read-Only, Required
 		/// </summary>
 		virtual public NeoDate ServiceDateEnd
 		{
-			get { return GetRowValue<NeoDate>("ServiceDateEnd", donotlock); }
+			get { return GetRowValue<NeoDate>("ServiceDateEnd", false); }
 		}
 		/// <summary>
 		/// ServiceSiteUid - Read-Only, Optional
 		/// </summary>
 		virtual public Guid ServiceSiteUid
 		{
-			get { return GetRowValue<Guid>("ServiceSiteUid", donotlock); }
+			get { return GetRowValue<Guid>("ServiceSiteUid", false); }
 		}
 		/// <summary>
 		/// PatientName - Read-Only, Optional
 		/// </summary>
 		virtual public string PatientName
 		{
-			get { return GetRowValue<string>("PatientName", donotlock); }
+			get { return GetRowValue<string>("PatientName", false); }
 		}
 		/// <summary>
 		/// RenderingProviderName - Read-Only, Optional
 		/// </summary>
 		virtual public string RenderingProviderName
 		{
-			get { return GetRowValue<string>("RenderingProviderName", donotlock); }
+			get { return GetRowValue<string>("RenderingProviderName", false); }
 		}
 		/// <summary>
 		/// ClaimingProviderName - Read-Only, Optional
 		/// </summary>
 		virtual public string ClaimingProviderName
 		{
-			get { return GetRowValue<string>("ClaimingProviderName", donotlock); }
+			get { return GetRowValue<string>("ClaimingProviderName", false); }
 		}
 		/// <summary>
 		/// SuperbillStatusName - Read-Only, Required
 		/// </summary>
 		virtual public string SuperbillStatusName
 		{
-			// This getter uses donotlockall, while most others use donotlock.
-			get { return GetRowValue<string>("SuperbillStatusName", donotlockall); }
+			get { return GetRowValue<string>("SuperbillStatusName", false); }
 		}
 		/// <summary>
 		/// ServiceSiteName - Read-Only, Optional
 		/// </summary>
 		virtual public string ServiceSiteName
 		{
-			get { return GetRowValue<string>("ServiceSiteName", donotlock); }
+			get { return GetRowValue<string>("ServiceSiteName", false); }
 		}
 		/// <summary>
 		/// AccountUid - Read-Only, Required
 		/// </summary>
 		virtual public Guid AccountUid
 		{
-			get { return GetRowValue<Guid>("AccountUid", donotlock); }
+			get { return GetRowValue<Guid>("AccountUid", false); }
 		}
 		/// <summary>
 		/// AccountResponsiblePartyUid - Read-Only, Required
 		/// </summary>
 		virtual public Guid AccountResponsiblePartyUid
 		{
-			get { return GetRowValue<Guid>("AccountResponsiblePartyUid", donotlock); }
+			get { return GetRowValue<Guid>("AccountResponsiblePartyUid", false); }
 		}
 		/// <summary>
 		/// ClaimPaper - Read-Only, Required
 		/// </summary>
 		virtual public Boolean ClaimPaper
 		{
-			get { return GetRowValue<bool>("ClaimPaper", donotlockall); }
+			get { return GetRowValue<bool>("ClaimPaper", false); }
 		}
 		/// <summary>
 		/// LastModifiedByUid - Read-Only, Optional
 		/// </summary>
 		virtual public Guid LastModifiedByUid
 		{
-			get { return GetRowValue<Guid>("LastModifiedByUid", donotlock); }
+			get { return GetRowValue<Guid>("LastModifiedByUid", false); }
 		}
 		/// <summary>
 		/// TotalCharge - Read-Only, Optional
@@ -165,7 +163,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			// When the value may be DBNull, use TotalChargeNull instead to tell a missing value
 			// apart from a real amount.
-			get { return GetRowValue<Decimal>("TotalCharge", donotlock); }
+			get { return GetRowValue<Decimal>("TotalCharge", false); }
 		}
 		/// <summary>
 		/// Like TotalCharge, but allows for DbNull values
@@ -181,7 +179,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		virtual public Decimal Balance
 		{
-			get { return GetRowValue<Decimal>("Balance", donotlock); }
+			get { return GetRowValue<Decimal>("Balance", false); }
 		}
 		/// <summary>
 		/// Like Balance, but allows for DbNull values
@@ -197,7 +195,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		virtual public Guid FinancialCenterUid
 		{
-			get { return GetRowValue<Guid>("FinancialCenterUid", donotlock); }
+			get { return GetRowValue<Guid>("FinancialCenterUid", false); }
 		}
 		#endregion
 		#region Associations

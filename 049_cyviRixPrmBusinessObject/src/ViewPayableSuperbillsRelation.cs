@@ -1,7 +1,6 @@
 using System.Data;
 using System.Collections ;
 using System.Diagnostics.CodeAnalysis;
-using Neo.ApplicationFramework.Interfaces ; 
 using Neo.Framework ;
 using Neo.Core; 
 

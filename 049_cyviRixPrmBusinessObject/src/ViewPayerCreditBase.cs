@@ -1,5 +1,4 @@
 #pragma warning disable CS0105
-using cyviRix.Prm.DataAccess;
 using Neo.Core;
 using Neo.Framework;
 using System;

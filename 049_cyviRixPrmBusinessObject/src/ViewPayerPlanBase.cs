@@ -1,10 +1,8 @@
 using System;
 using System.Data;
 using Neo.Core;
-using TypeUid = Neo.Core.TypedUid;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Core.Tasks;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Diagnostics.CodeAnalysis;
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Core.Data;
 using Neo.Framework;
 
 // Name: ViewPerson
@@ -20,11 +19,11 @@ namespace cyviRix.Prm.BusinessObject
 	public class ViewPersonBase : EntityObject<ViewPerson>, Neo.Core.IHasCustomType
 	{
 		#region Private Variables
-		protected Neo.Framework.Address address1 = null;
-		protected Neo.Framework.Phone phone1 = null;
-		protected Neo.Framework.Phone phone2 = null;
-		protected Neo.Framework.Phone phone3 = null;
-		protected Neo.Framework.Phone phone4 = null;
+		protected Address address1 = null;
+		protected Phone phone1 = null;
+		protected Phone phone2 = null;
+		protected Phone phone3 = null;
+		protected Phone phone4 = null;
 		#endregion Private Variables
 		#region Constructor
 
@@ -123,11 +122,11 @@ namespace cyviRix.Prm.BusinessObject
 			get { return GetRowValue<string>("AkaName", false); }
 		}
 
-		public virtual Neo.Framework.Address Address1
+		public virtual Address Address1
 		{
 			// Built on first access from the Address1 column group and reused afterwards; call
 			// ReloadProperties to pick up row changes.
-			get { if (address1 == null) address1 = new Neo.Framework.Address(this, "Address1"); return address1; }
+			get { if (address1 == null) address1 = new Address(this, "Address1"); return address1; }
 		}
 
 		public virtual string Address1_Address1
@@ -155,11 +154,11 @@ namespace cyviRix.Prm.BusinessObject
 			get { return GetRowValue<string>("Address1_Zip", false); }
 		}
 
-		public virtual  Neo.Framework.Phone Phone1
+		public virtual  Phone Phone1
 		{
 			// The same lazy caching applies to Phone1 through Phone4, each tied to its own column
 			// prefix.
-			get { if (phone1 == null) phone1 = new Neo.Framework.Phone(this, "Phone1"); return phone1; }
+			get { if (phone1 == null) phone1 = new Phone(this, "Phone1"); return phone1; }
 		}
 
 		public virtual string PhoneNumber1
@@ -177,9 +176,9 @@ namespace cyviRix.Prm.BusinessObject
 			get { return GetRowValue<string>("PhoneNumberScrubbed", false); }
 		}
 
-		public virtual  Neo.Framework.Phone Phone2
+		public virtual  Phone Phone2
 		{
-			get { if (phone2 == null) phone2 = new Neo.Framework.Phone(this, "Phone2"); return phone2; }
+			get { if (phone2 == null) phone2 = new Phone(this, "Phone2"); return phone2; }
 		}
 
 		public virtual string PhoneNumber2
@@ -192,9 +191,9 @@ namespace cyviRix.Prm.BusinessObject
 			get { return GetRowValue<string>("PhoneType2", false); }
 		}
 
-		public virtual  Neo.Framework.Phone Phone3
+		public virtual  Phone Phone3
 		{
-			get { if (phone3 == null) phone3 = new Neo.Framework.Phone(this, "Phone3"); return phone3; }
+			get { if (phone3 == null) phone3 = new Phone(this, "Phone3"); return phone3; }
 		}
 
 		public virtual string PhoneNumber3
@@ -207,9 +206,9 @@ namespace cyviRix.Prm.BusinessObject
 			get { return GetRowValue<string>("PhoneType3", false); }
 		}
 
-		public virtual  Neo.Framework.Phone Phone4
+		public virtual  Phone Phone4
 		{
-			get { if (phone4 == null) phone4 = new Neo.Framework.Phone(this, "Phone4"); return phone4; }
+			get { if (phone4 == null) phone4 = new Phone(this, "Phone4"); return phone4; }
 		}
 
 		public virtual string PhoneNumber4

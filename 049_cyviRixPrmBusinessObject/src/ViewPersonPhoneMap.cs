@@ -4,13 +4,9 @@ using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Data;
 using System.Diagnostics.CodeAnalysis;
-using FrameworkObject = Neo.Framework.Object;
 using Neo.Core;
-using Neo.Core.Json;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Framework.Json;
-using Neo.Framework.Util;
 namespace cyviRix.Prm.BusinessObject
 {
     /// <summary>

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using Neo.Core;
 using Neo.Framework;
-using FrameworkObject = Neo.Framework.Object;
 using System.Diagnostics.CodeAnalysis;
 namespace cyviRix.Prm.BusinessObject
 {

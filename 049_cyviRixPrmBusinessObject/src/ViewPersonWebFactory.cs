@@ -2,8 +2,6 @@ using System;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Framework.Persistence;
-using FrameworkObject = Neo.Framework.Object;
 using System.Diagnostics.CodeAnalysis;
 namespace cyviRix.Prm.BusinessObject
 {

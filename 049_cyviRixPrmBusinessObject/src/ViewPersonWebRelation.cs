@@ -3,9 +3,6 @@ using System.Collections;
 using System.Data;
 using Neo.Core;
 using Neo.Framework;
-using Neo.Framework.Persistence;
-using FrameworkRelation = Neo.Framework.Relation;
-using FrameworkObject = Neo.Framework.Object;
 using System.Diagnostics.CodeAnalysis;
 namespace cyviRix.Prm.BusinessObject
 {

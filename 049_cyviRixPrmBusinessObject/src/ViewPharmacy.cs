@@ -1,7 +1,6 @@
 using Neo.Core;
 using System.Data;
 
-using cyviRix.Common;
 using System.Text;
 using cyviRix.Prm.BusinessObject.Interfaces;
 

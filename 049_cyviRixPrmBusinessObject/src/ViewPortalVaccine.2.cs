@@ -4,7 +4,6 @@ using System.Collections;
 using System.Data;
 using Neo.Core;
 using Neo.Framework;
-using Neo.Framework.Xml;
 using Neo.Core.Util;
 namespace cyviRix.Prm.BusinessObject
 {

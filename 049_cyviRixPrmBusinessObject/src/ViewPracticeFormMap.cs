@@ -7,13 +7,8 @@ namespace cyviRix.Prm.BusinessObject {
     using System.Collections.Generic;
 
     using Neo.Core;
-    using Neo.Core.Data;
-    using Neo.Core.Query;
     using Neo.Core.Util;
     using Neo.Framework;
-    using Neo.Framework.Util;
-    using Neo.Framework.Map;
-    using Neo.Framework.Data;
 
     /// <summary>
     /// Excluded from coverage, so tests do not count this class.

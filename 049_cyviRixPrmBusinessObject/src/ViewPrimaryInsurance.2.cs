@@ -8,7 +8,6 @@ using System.Drawing.Drawing2D;
 using Neo.Core;
 using System.Data;
 using Neo.Framework;
-using Neo.Framework.Extensions;
 using System.ComponentModel.Design;
 using System.Reflection;
 using System.Collections;

@@ -7,7 +7,6 @@ using System.Diagnostics.CodeAnalysis;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.ApplicationFramework.Interfaces;
 
 // This is designer generated and should never be edited manually as it will be regenerated
 

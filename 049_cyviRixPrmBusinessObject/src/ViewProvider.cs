@@ -3,7 +3,6 @@ using Neo.Core.Util;
 using System;
 using System.Data;
 
-using cyviRix.Common;
 
 namespace cyviRix.Prm.BusinessObject
 {

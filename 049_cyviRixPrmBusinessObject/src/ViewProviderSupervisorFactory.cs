@@ -2,9 +2,7 @@ using System;
 using Neo.Core;
 using System.Data.SqlClient;
 using Neo.Core.Util;
-using Neo.ApplicationFramework.Interfaces;
 using Neo.Framework;
-using Neo.Reporting;
 using System.Diagnostics.CodeAnalysis;
 
 namespace cyviRix.Prm.BusinessObject

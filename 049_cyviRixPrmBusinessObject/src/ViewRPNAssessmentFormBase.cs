@@ -4,7 +4,6 @@ using Neo.Core;
 using System.Data;
 using System.Data.Common;
 using System.Data.SqlClient;
-using XDiff;
 using System.Diagnostics.CodeAnalysis;
 
 namespace cyviRix.Prm.BusinessObject

@@ -3,7 +3,6 @@ using Neo.Framework;
 using Neo.Core;
 using System.Data.Common;
 using System.Data.SqlClient;
-using XDiff;
 using System.Diagnostics.CodeAnalysis;
 
 namespace cyviRix.Prm.BusinessObject

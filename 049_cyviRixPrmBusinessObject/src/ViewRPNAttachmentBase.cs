@@ -8,7 +8,6 @@ using System.Security;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using cyviRix.Prm.FrameworkInterfaces;
 using System.Data;
 
 

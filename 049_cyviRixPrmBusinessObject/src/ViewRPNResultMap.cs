@@ -1,6 +1,5 @@
 using System;
 using Neo.Framework;
-using Neo.Framework.Attributes;
 using Neo.Core;
 using System.Collections;
 using System.Collections.Generic;

@@ -1,5 +1,4 @@
 using Neo.Framework;
-using Neo.Framework.Attributes;
 using Neo.Core;
 using System.Data;
 using System.Collections;

@@ -4,7 +4,6 @@ using System.Data.SqlTypes;
 using System.Data;
 using System.Reflection;
 using Neo.Framework;
-using Neo.Framework.Util;
 using Neo.Core;
 using Neo.Core.Util;
 namespace cyviRix.Prm.BusinessObject

@@ -6,7 +6,6 @@ using System.Data;
 using System.Data.SqlTypes;
 using System.Diagnostics.CodeAnalysis;
 using Neo.Core;
-using Neo.Core.PayloadData;
 using Neo.Core.Util;
 using Neo.Framework;
 

@@ -5,7 +5,6 @@ using System.Diagnostics.CodeAnalysis;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Security;
 using System.Collections.Generic;
 
 namespace cyviRix.Prm.BusinessObject

@@ -3,7 +3,6 @@ using System.Data;
 
 using Neo.Framework;
 using Neo.Core;
-using Neo.Core.Logging;
 using System.Collections;
 using System.Diagnostics.CodeAnalysis;
 

@@ -5,7 +5,6 @@ using System.Data;
 using System.Collections;
 using System.Collections.Generic;
 using Neo.Core;
-using Neo.Persistence;
 using Neo.Core.Util;
 using System.Collections.Specialized;
 using System.Xml.Serialization;

@@ -4,7 +4,6 @@ using System;
 using System.Data;
 using System.Collections;
 using Neo.Core;
-using Neo.Persistence;
 using Neo.Core.Util;
 using System.Xml.Serialization;
 using System.Diagnostics.CodeAnalysis;

@@ -7,7 +7,6 @@ namespace cyviRix.Prm.BusinessObject {
     using System.Collections.Specialized;
     using Neo.Core;
     using Neo.Core.Util;
-    using Neo.Core.Util.Extensions;
     using Neo.Framework;
     using System.Diagnostics.CodeAnalysis;
     

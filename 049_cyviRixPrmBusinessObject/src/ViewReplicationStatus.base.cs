@@ -4,7 +4,7 @@ namespace cyviRix.Prm.BusinessObject
 	/// Entity ViewReplicationStatus represents the ViewReplicationStatus view
 	/// </summary>
 	[global::System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-	public class ViewReplicationStatusBase: Neo.Framework.EntityObject<ViewReplicationStatus>
+	public partial class ViewReplicationStatusBase: Neo.Framework.EntityObject<ViewReplicationStatus>
 	{
 
 		#region Constructors

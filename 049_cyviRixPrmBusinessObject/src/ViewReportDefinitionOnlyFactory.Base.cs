@@ -3,7 +3,6 @@ namespace cyviRix.Prm.BusinessObject {
 	using System.Data.SqlClient;
 	using System.Diagnostics.CodeAnalysis;
 	using Neo.Core;
-	using Neo.Core.Data;
 	using Neo.Core.Util;
 	using Neo.Framework;
 

@@ -5,7 +5,6 @@ namespace cyviRix.Prm.BusinessObject {
 	using System.Collections;
 	using System.Diagnostics.CodeAnalysis;
 	using Neo.Core;
-	using Neo.Core.Data;
 	using Neo.Core.Util;
 	using Neo.Framework;
 	

@@ -1,6 +1,5 @@
 using System.Data;
 
-using cyviRix.Common;
 
 using Neo.Core;
 

@@ -2,8 +2,6 @@ using System;
 using System.Data;
 using System.Text;
 using Neo.Core;
-using cyviRix.Security.BusinessObject;
-using cyviRix.Security;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -5,11 +5,9 @@ using System.Collections.Specialized;
 using System.Data;
 using System.Diagnostics.CodeAnalysis;
 using System.Security.Cryptography;
-using Neo.ApplicationFramework.Common;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Xml;
 using cyviRix.Framework.Types;
 
 namespace cyviRix.Prm.BusinessObject

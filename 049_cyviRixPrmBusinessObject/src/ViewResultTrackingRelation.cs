@@ -1,9 +1,6 @@
 using System.Data;
 using System.Diagnostics.CodeAnalysis;
-using Neo.ApplicationFramework.Common;
 using Neo.Core;
-using Neo.Data;
-using Neo.Xml;
 using System.Xml.Schema;
 using System.Collections;
 using System.Collections.Generic;

@@ -3,7 +3,6 @@ using System.Data;
 using System.Diagnostics.CodeAnalysis;
 using System.Reflection;
 using Neo.Core;
-using Neo.Core.PayloadData;
 using Neo.Core.Util;
 using Neo.Framework;
 

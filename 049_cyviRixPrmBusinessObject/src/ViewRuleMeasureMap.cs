@@ -5,7 +5,6 @@ using System.Collections.Specialized;
 using System.Data;
 using System.Diagnostics.CodeAnalysis;
 using Neo.Core;
-using Neo.Core.PayloadData;
 using Neo.Core.Util;
 using Neo.Framework;
 

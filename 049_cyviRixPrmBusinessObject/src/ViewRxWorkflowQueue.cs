@@ -1,6 +1,5 @@
 using System.Data;
 using Neo.Core;
-using cyviRix.Prm.DataAccess;
 
 namespace cyviRix.Prm.BusinessObject
 {			

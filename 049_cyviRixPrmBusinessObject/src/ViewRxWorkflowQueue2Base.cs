@@ -67,7 +67,7 @@ namespace cyviRix.Prm.BusinessObject
 			// test runs under the context's read lock for this table, so it sees a consistent row.
 			get
 			{
-				return EntityObjectLockExtension.PerformUsingReadLock(this.Context.EntityObjectLock, emap.TableName, () => 
+				return EntityObjectLockExtension.PerformUsingReadLock<Nullable<int>>(this.Context.EntityObjectLock, emap.TableName, () => 
 				{
 
 					var value = Row["ItemIndex"];
@@ -266,7 +266,7 @@ namespace cyviRix.Prm.BusinessObject
 			// is already converted to local time.
 			get
 			{
-				return EntityObjectLockExtension.PerformUsingReadLock(this.Context.EntityObjectLock, emap.TableName, () => 
+				return EntityObjectLockExtension.PerformUsingReadLock<Nullable<System.DateTime>>(this.Context.EntityObjectLock, emap.TableName, () => 
 				{
 
 					var value = Row["RxWorkflowQueuedDateTime"];
@@ -301,7 +301,7 @@ namespace cyviRix.Prm.BusinessObject
 			// Null only when the column is DBNull; otherwise the Int16 property value is returned.
 			get
 			{
-				return EntityObjectLockExtension.PerformUsingReadLock(this.Context.EntityObjectLock, emap.TableName, () => 
+				return EntityObjectLockExtension.PerformUsingReadLock<Nullable<System.Int16>>(this.Context.EntityObjectLock, emap.TableName, () => 
 				{
 
 					var value = Row["RelVisitMedicationStatus"];
@@ -337,7 +337,7 @@ namespace cyviRix.Prm.BusinessObject
 			// distinguishable.
 			get
 			{
-				return EntityObjectLockExtension.PerformUsingReadLock(this.Context.EntityObjectLock, emap.TableName, () => 
+				return EntityObjectLockExtension.PerformUsingReadLock<Nullable<System.Boolean>>(this.Context.EntityObjectLock, emap.TableName, () => 
 				{
 
 					var value = Row["IsReadyToPrescribe"];
@@ -372,7 +372,7 @@ namespace cyviRix.Prm.BusinessObject
 			// Null only when the column is DBNull; otherwise the FdbMedid value is returned.
 			get
 			{
-				return EntityObjectLockExtension.PerformUsingReadLock(this.Context.EntityObjectLock, emap.TableName, () => 
+				return EntityObjectLockExtension.PerformUsingReadLock<Nullable<System.Int32>>(this.Context.EntityObjectLock, emap.TableName, () => 
 				{
 
 					var value = Row["FdbMedid"];
@@ -423,7 +423,7 @@ namespace cyviRix.Prm.BusinessObject
 			// Null only when the column is DBNull; otherwise the DEASchedule value is returned.
 			get
 			{
-				return EntityObjectLockExtension.PerformUsingReadLock(this.Context.EntityObjectLock, emap.TableName, () => 
+				return EntityObjectLockExtension.PerformUsingReadLock<Nullable<System.Int16>>(this.Context.EntityObjectLock, emap.TableName, () => 
 				{
 
 					var value = Row["DEASchedule"];

@@ -9,7 +9,6 @@ using System.Data.SqlTypes;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Framework.AttributeManager;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -2,8 +2,6 @@ using System;
 using System.Data;
 using Neo;
 using Neo.Core;
-using cyviRix.Security.BusinessObject;
-using cyviRix.Security;
 
 namespace cyviRix.Prm.BusinessObject
 {

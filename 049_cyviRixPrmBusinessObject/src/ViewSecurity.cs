@@ -1,6 +1,5 @@
 using System.Data;
 using Neo.Core;
-using cyviRix.Security.BusinessObject;
 
 namespace cyviRix.Prm.BusinessObject
 {		

@@ -4,7 +4,6 @@ using System.Data;
 using System.Linq;
 using Neo.Core;
 using Neo.Core.Qualifiers;
-using cyviRix.Prm.DataAccess;
 
 namespace cyviRix.Prm.BusinessObject
 {		

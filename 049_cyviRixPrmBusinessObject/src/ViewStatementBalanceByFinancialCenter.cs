@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using Neo.Core;
-using cyviRix.Prm.DataAccess;
 
 namespace cyviRix.Prm.BusinessObject
 {

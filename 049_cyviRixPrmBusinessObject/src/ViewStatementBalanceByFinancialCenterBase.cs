@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using Neo.Framework;
 using Neo.Core;
-using Neo.Framework.Util;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -4,7 +4,6 @@ using System.Reflection;
 using System.Runtime.CompilerServices;
 using Neo.Core;
 using Neo.Framework;
-using Neo.ApplicationFramework.Interfaces;
 namespace cyviRix.Prm.BusinessObject
 {
     /// <summary>

@@ -6,13 +6,9 @@ using System.Data;
 using System.Xml.Serialization;
 using System.ComponentModel;
 using System.Diagnostics.CodeAnalysis;
-using Neo.ApplicationFramework.Common.Logger;
-using Neo.ApplicationFramework.Interfaces;
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Core.Types;
 using Neo.Framework;
-using Neo.Framework.Interfaces;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Xml;
 using Neo.Core;
-using cyviRix.Prm.DataAccess;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Xml;
 using Neo.Core;
-using cyviRix.Prm.DataAccess;
 
 namespace cyviRix.Prm.BusinessObject
 {	

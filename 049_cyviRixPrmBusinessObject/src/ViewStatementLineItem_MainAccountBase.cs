@@ -21,165 +21,165 @@ namespace cyviRix.Prm.BusinessObject
             if (this.IsCreated) { }
         }
 
-        #region emap.P_FinancialCenterUid
+        #region "FinancialCenterUid"
         public virtual Guid FinancialCenterUid
         {
-            get { return GetRowValue<Guid>(emap.P_FinancialCenterUid, false); }
-            set { SetRowValue<Guid>(emap.P_FinancialCenterUid, value, false); }
+            get { return GetRowValue<Guid>("FinancialCenterUid", false); }
+            set { SetRowValue<Guid>("FinancialCenterUid", value, false); }
         }
 		#endregion
 
-		#region emap.P_ItemUid
+		#region "ItemUid"
 		public virtual Guid ItemUid
         {
-            get { return GetRowValue<Guid>(emap.P_ItemUid, false); }
-            set { SetRowValue<Guid>(emap.P_ItemUid, value, false); }
+            get { return GetRowValue<Guid>("ItemUid", false); }
+            set { SetRowValue<Guid>("ItemUid", value, false); }
         }
 		#endregion
 
-		#region emap.P_RPUid
+		#region "RPUid"
 		public virtual Guid RPUid
         {
-            get { return GetRowValue<Guid>(emap.P_RPUid, false); }
-            set { SetRowValue<Guid>(emap.P_RPUid, value, true); }
+            get { return GetRowValue<Guid>("RPUid", false); }
+            set { SetRowValue<Guid>("RPUid", value, true); }
         }
 		#endregion
 
-		#region emap.P_Type
+		#region "Type"
 		public virtual string Type
         {
-            get { return GetRowValue<string>(emap.P_Type, true); }
-            set { SetRowValue<string>(emap.P_Type, value, true); }
+            get { return GetRowValue<string>("Type", true); }
+            set { SetRowValue<string>("Type", value, true); }
         }
 		#endregion
 
-		#region emap.P_DisplayOrder
+		#region "DisplayOrder"
 		public virtual int DisplayOrder
         {
-            get { return GetRowValue<int>(emap.P_DisplayOrder, true); }
-            set { SetRowValue<int>(emap.P_DisplayOrder, value, true); }
+            get { return GetRowValue<int>("DisplayOrder", true); }
+            set { SetRowValue<int>("DisplayOrder", value, true); }
         }
 		#endregion
 
-		#region emap.P_PatientName
+		#region "PatientName"
 		public virtual string PatientName
         {
-            get { return GetRowValue<string>(emap.P_PatientName, false); }
-            set { SetRowValue<string>(emap.P_PatientName, value, false); }
+            get { return GetRowValue<string>("PatientName", false); }
+            set { SetRowValue<string>("PatientName", value, false); }
         }
 		#endregion
 
-		#region emap.P_RenderingProviderName
+		#region "RenderingProviderName"
 		public virtual string RenderingProviderName
         {
-            get { return GetRowValue<string>(emap.P_RenderingProviderName, false); }
-            set { SetRowValue<string>(emap.P_RenderingProviderName, value, false); }
+            get { return GetRowValue<string>("RenderingProviderName", false); }
+            set { SetRowValue<string>("RenderingProviderName", value, false); }
         }
 		#endregion
 
-		#region emap.P_AccountID
+		#region "AccountID"
 		public virtual string AccountID
         {
-            get { return GetRowValue<string>(emap.P_AccountID, false); }
-            set { SetRowValue<string>(emap.P_AccountID, value, false); }
+            get { return GetRowValue<string>("AccountID", false); }
+            set { SetRowValue<string>("AccountID", value, false); }
         }
 		#endregion
 
-		#region emap.P_SuperbillID
+		#region "SuperbillID"
 		public virtual string SuperbillID
         {
-            get { return GetRowValue<string>(emap.P_SuperbillID, false); }
-            set { SetRowValue<string>(emap.P_SuperbillID, value, false); }
+            get { return GetRowValue<string>("SuperbillID", false); }
+            set { SetRowValue<string>("SuperbillID", value, false); }
         }
 		#endregion
 
-		#region emap.P_SuperbillUid
+		#region "SuperbillUid"
 		public virtual Guid SuperbillUid
         {
-            get { return GetRowValue<Guid>(emap.P_SuperbillUid, false); }
-            set { SetRowValue<Guid>(emap.P_SuperbillUid, value, true); }
+            get { return GetRowValue<Guid>("SuperbillUid", false); }
+            set { SetRowValue<Guid>("SuperbillUid", value, true); }
         }
 		#endregion
 
-		#region emap.P_ReferralSourceName
+		#region "ReferralSourceName"
 		public virtual string ReferralSourceName
         {
-            get { return GetRowValue<string>(emap.P_ReferralSourceName, false); }
-            set { SetRowValue<string>(emap.P_ReferralSourceName, value, false); }
+            get { return GetRowValue<string>("ReferralSourceName", false); }
+            set { SetRowValue<string>("ReferralSourceName", value, false); }
         }
 		#endregion
 
-		#region emap.P_SuperbillDate
+		#region "SuperbillDate"
 		public virtual NeoDate SuperbillDate
         {
-            get { return GetRowValue<NeoDate>(emap.P_SuperbillDate, false); }
+            get { return GetRowValue<NeoDate>("SuperbillDate", false); }
             // The NeoDate is stored through its DateTime value, so only what DateTime holds
             // reaches the row.
-            set { SetRowValue<NeoDate>(emap.P_SuperbillDate, value.DateTime, true); } 
+            set { SetRowValue<NeoDate>("SuperbillDate", value.DateTime, true); } 
         }
 		#endregion
 
-		#region emap.P_ItemDate
+		#region "ItemDate"
 		public virtual NeoDate ItemDate
         {
-            get { return GetRowValue<NeoDate>(emap.P_ItemDate, false); }
-            set { SetRowValue<NeoDate>(emap.P_ItemDate, value.DateTime, false); } 
+            get { return GetRowValue<NeoDate>("ItemDate", false); }
+            set { SetRowValue<NeoDate>("ItemDate", value.DateTime, false); } 
         }
 		#endregion
 
-		#region emap.P_CreditGroupUid
+		#region "CreditGroupUid"
 		public virtual Guid CreditGroupUid
         {
-            get { return GetRowValue<Guid>(emap.P_CreditGroupUid, false); }
-            set { SetRowValue<Guid>(emap.P_CreditGroupUid, value, false); }
+            get { return GetRowValue<Guid>("CreditGroupUid", false); }
+            set { SetRowValue<Guid>("CreditGroupUid", value, false); }
         }
 		#endregion
 
-		#region emap.P_IsPayment
+		#region "IsPayment"
 		public virtual int IsPayment
         {
-            get { return GetRowValue<int>(emap.P_IsPayment, true); }
-            set { SetRowValue<int>(emap.P_IsPayment, value, true); }
+            get { return GetRowValue<int>("IsPayment", true); }
+            set { SetRowValue<int>("IsPayment", value, true); }
         }
 		#endregion
 
-		#region emap.P_CreditUid
+		#region "CreditUid"
 		public virtual Guid CreditUid
         {
-            get { return GetRowValue<Guid>(emap.P_CreditUid, false); }
-            set { SetRowValue<Guid>(emap.P_CreditUid, value, false); }
+            get { return GetRowValue<Guid>("CreditUid", false); }
+            set { SetRowValue<Guid>("CreditUid", value, false); }
         }
 		#endregion
 
-		#region emap.P_CreditSubOrder
+		#region "CreditSubOrder"
 		public virtual int CreditSubOrder
         {
-            get { return GetRowValue<int>(emap.P_CreditSubOrder, true); }
-            set { SetRowValue<int>(emap.P_CreditSubOrder, value, true); }
+            get { return GetRowValue<int>("CreditSubOrder", true); }
+            set { SetRowValue<int>("CreditSubOrder", value, true); }
         }
 		#endregion
 
-		#region emap.P_WhoPaid
+		#region "WhoPaid"
 		public virtual string WhoPaid
         {
-            get { return GetRowValue<string>(emap.P_WhoPaid, false); }
-            set { SetRowValue<string>(emap.P_WhoPaid, value, false); }
+            get { return GetRowValue<string>("WhoPaid", false); }
+            set { SetRowValue<string>("WhoPaid", value, false); }
         }
 		#endregion
 
-		#region emap.P_Description
+		#region "Description"
 		public virtual string Description
         {
-            get { return GetRowValue<string>(emap.P_Description, false); }
-            set { SetRowValue<string>(emap.P_Description, value, false); }
+            get { return GetRowValue<string>("Description", false); }
+            set { SetRowValue<string>("Description", value, false); }
         }
 		#endregion
 
-		#region emap.P_Charge
+		#region "Charge"
 		public virtual decimal Charge
         {
-            get { return GetRowValue<decimal>(emap.P_Charge, false); }
-            set { SetRowValue<decimal>(emap.P_Charge, value, false); }
+            get { return GetRowValue<decimal>("Charge", false); }
+            set { SetRowValue<decimal>("Charge", value, false); }
         }
 
         /// <summary>
@@ -195,7 +195,7 @@ namespace cyviRix.Prm.BusinessObject
                 return Context.EntityObjectLock.PerformUsingReadLock<decimal?>(emap.TableName,
                         () => 
                         {
-                            object v= Row[emap.P_Charge];
+                            object v= Row["Charge"];
                             if (v == DBNull.Value) return null;
                             return Charge;
                         });
@@ -207,18 +207,18 @@ namespace cyviRix.Prm.BusinessObject
                 Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName,
                     () => 
                     {
-                        if (value == null) { Row[emap.P_Charge] = System.DBNull.Value; }
+                        if (value == null) { Row["Charge"] = System.DBNull.Value; }
                         else Charge = value.Value;
                     });
             }
         }
 		#endregion
 
-		#region emap.P_Insurance
+		#region "Insurance"
 		public virtual decimal Insurance
         {
-            get { return GetRowValue<decimal>(emap.P_Insurance, false); }
-            set { SetRowValue<decimal>(emap.P_Insurance, value, false); }
+            get { return GetRowValue<decimal>("Insurance", false); }
+            set { SetRowValue<decimal>("Insurance", value, false); }
         }
 
         /// <summary>
@@ -231,7 +231,7 @@ namespace cyviRix.Prm.BusinessObject
                 return Context.EntityObjectLock.PerformUsingReadLock<decimal?>(emap.TableName,
                         () => 
                         {
-                            object v= Row[emap.P_Insurance];
+                            object v= Row["Insurance"];
                             if (v == DBNull.Value) return null;
                             return Insurance;
                         });
@@ -241,18 +241,18 @@ namespace cyviRix.Prm.BusinessObject
                 Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName,
                     () => 
                     {
-                        if (value == null) { Row[emap.P_Insurance] = System.DBNull.Value; }
+                        if (value == null) { Row["Insurance"] = System.DBNull.Value; }
                         else Insurance = value.Value;
                     });
             }
         }
 		#endregion
 
-		#region emap.P_Patient
+		#region "Patient"
 		public virtual decimal Patient
         {
-            get { return GetRowValue<decimal>(emap.P_Patient, false); }
-            set { SetRowValue<decimal>(emap.P_Patient, value, false); }
+            get { return GetRowValue<decimal>("Patient", false); }
+            set { SetRowValue<decimal>("Patient", value, false); }
         }
 
         /// <summary>
@@ -265,7 +265,7 @@ namespace cyviRix.Prm.BusinessObject
                 return Context.EntityObjectLock.PerformUsingReadLock<decimal?>(emap.TableName,
                         () => 
                         {
-                            object v= Row[emap.P_Patient];
+                            object v= Row["Patient"];
                             if (v == DBNull.Value) return null;
                             return Patient;
                         });
@@ -275,34 +275,34 @@ namespace cyviRix.Prm.BusinessObject
                 Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName,
                     () => 
                     {
-                        if (value == null) { Row[emap.P_Patient] = System.DBNull.Value; }
+                        if (value == null) { Row["Patient"] = System.DBNull.Value; }
                         else Patient = value.Value;
                     });
             }
         }
 		#endregion
 
-		#region emap.P_Amount
+		#region "Amount"
 		public virtual int Amount
         {
-            get { return GetRowValue<int>(emap.P_Amount, true); }
-            set { SetRowValue<int>(emap.P_Amount, value, true); }
+            get { return GetRowValue<int>("Amount", true); }
+            set { SetRowValue<int>("Amount", value, true); }
         }
 		#endregion
 
-		#region emap.P_Age
+		#region "Age"
 		public virtual int Age
         {
-            get { return GetRowValue<int>(emap.P_Age, true); }
-            set { SetRowValue<int>(emap.P_Age, value, true); }
+            get { return GetRowValue<int>("Age", true); }
+            set { SetRowValue<int>("Age", value, true); }
         }
 		#endregion
 
-		#region emap.P_SuperbillProcedureUid
+		#region "SuperbillProcedureUid"
 		public virtual int SuperbillProcedureUid
         {
-            get { return GetRowValue<int>(emap.P_SuperbillProcedureUid, false); }
-            set { SetRowValue<int>(emap.P_SuperbillProcedureUid, value, false); }
+            get { return GetRowValue<int>("SuperbillProcedureUid", false); }
+            set { SetRowValue<int>("SuperbillProcedureUid", value, false); }
         }
 
         /// <summary>
@@ -315,7 +315,7 @@ namespace cyviRix.Prm.BusinessObject
                 return Context.EntityObjectLock.PerformUsingReadLock<int?>(emap.TableName,
                         () => 
                         {
-                            object v= Row[emap.P_SuperbillProcedureUid];
+                            object v= Row["SuperbillProcedureUid"];
                             if (v == DBNull.Value) return null;
                             return SuperbillProcedureUid;
                         });
@@ -325,66 +325,66 @@ namespace cyviRix.Prm.BusinessObject
                 Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName,
                     () => 
                     {
-                        if (value == null) { Row[emap.P_SuperbillProcedureUid] = System.DBNull.Value; }
+                        if (value == null) { Row["SuperbillProcedureUid"] = System.DBNull.Value; }
                         else SuperbillProcedureUid = value.Value;
                     });
             }
         }
 		#endregion
 
-		#region emap.P_TotalCharge
+		#region "TotalCharge"
 		public virtual int TotalCharge
         {
-            get { return GetRowValue<int>(emap.P_TotalCharge, true); }
-            set { SetRowValue<int>(emap.P_TotalCharge, value, true); }
+            get { return GetRowValue<int>("TotalCharge", true); }
+            set { SetRowValue<int>("TotalCharge", value, true); }
         }
 		#endregion
 
-		#region emap.P_LastFiledDate
+		#region "LastFiledDate"
 		public virtual NeoDate LastFiledDate
         {
-            get { return GetRowValue<NeoDate>(emap.P_LastFiledDate, false); }
-            set { SetRowValue<NeoDate>(emap.P_LastFiledDate, value.DateTime, false); } 
+            get { return GetRowValue<NeoDate>("LastFiledDate", false); }
+            set { SetRowValue<NeoDate>("LastFiledDate", value.DateTime, false); } 
         }
 		#endregion
 
-		#region emap.P_ReferenceNumber
+		#region "ReferenceNumber"
 		public virtual string ReferenceNumber
         {
-            get { return GetRowValue<string>(emap.P_ReferenceNumber, true); }
-            set { SetRowValue<string>(emap.P_ReferenceNumber, value, true); }
+            get { return GetRowValue<string>("ReferenceNumber", true); }
+            set { SetRowValue<string>("ReferenceNumber", value, true); }
         }
 		#endregion
 
-		#region emap.P_ReferringProviderName
+		#region "ReferringProviderName"
 		public virtual string ReferringProviderName
         {
-            get { return GetRowValue<string>(emap.P_ReferringProviderName, true); }
-            set { SetRowValue<string>(emap.P_ReferringProviderName, value, true); }
+            get { return GetRowValue<string>("ReferringProviderName", true); }
+            set { SetRowValue<string>("ReferringProviderName", value, true); }
         }
 		#endregion
 
-		#region emap.P_InsuranacePlan
+		#region "InsuranacePlan"
 		public virtual string InsuranacePlan
         {
-            get { return GetRowValue<string>(emap.P_InsuranacePlan, true); }
-            set { SetRowValue<string>(emap.P_InsuranacePlan, value, true); }
+            get { return GetRowValue<string>("InsuranacePlan", true); }
+            set { SetRowValue<string>("InsuranacePlan", value, true); }
         }
 		#endregion
 
-		#region emap.P_IsSuperBilCompleteBatch
+		#region "IsSuperBilCompleteBatch"
 		public virtual int IsSuperBilCompleteBatch
         {
-            get { return GetRowValue<int>(emap.P_IsSuperBilCompleteBatch, true); }
-            set { SetRowValue<int>(emap.P_IsSuperBilCompleteBatch, value, true); }
+            get { return GetRowValue<int>("IsSuperBilCompleteBatch", true); }
+            set { SetRowValue<int>("IsSuperBilCompleteBatch", value, true); }
         }
 		#endregion
 
-		#region emap.P_CompleteBatch
+		#region "CompleteBatch"
 		public virtual int CompleteBatch
         {
-            get { return GetRowValue<int>(emap.P_CompleteBatch, false); }
-            set { SetRowValue<int>(emap.P_CompleteBatch, value, false); }
+            get { return GetRowValue<int>("CompleteBatch", false); }
+            set { SetRowValue<int>("CompleteBatch", value, false); }
         }
 
         /// <summary>
@@ -397,7 +397,7 @@ namespace cyviRix.Prm.BusinessObject
                 return Context.EntityObjectLock.PerformUsingReadLock<int?>(emap.TableName,
                         () => 
                         {
-                            object v= Row[emap.P_CompleteBatch];
+                            object v= Row["CompleteBatch"];
                             if (v == DBNull.Value) return null;
                             return CompleteBatch;
                         });
@@ -407,18 +407,18 @@ namespace cyviRix.Prm.BusinessObject
                 Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName,
                     () => 
                     {
-                        if (value == null) { Row[emap.P_CompleteBatch] = System.DBNull.Value; }
+                        if (value == null) { Row["CompleteBatch"] = System.DBNull.Value; }
                         else CompleteBatch = value.Value;
                     });
             }
         }
 		#endregion
 
-		#region emap.P_DisplayOrder2
+		#region "DisplayOrder2"
 		public virtual int DisplayOrder2
         {
-            get { return GetRowValue<int>(emap.P_DisplayOrder2, true); }
-            set { SetRowValue<int>(emap.P_DisplayOrder2, value, true); }
+            get { return GetRowValue<int>("DisplayOrder2", true); }
+            set { SetRowValue<int>("DisplayOrder2", value, true); }
         }
 		#endregion
 
@@ -436,39 +436,39 @@ namespace cyviRix.Prm.BusinessObject
 			return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, 
 				() => 
 				{ 
-					return ((propName == Fields.FinancialCenterUid && Row[emap.P_FinancialCenterUid] == DBNull.Value) ||
-(propName == Fields.ItemUid && Row[emap.P_ItemUid] == DBNull.Value) ||
-(propName == Fields.RPUid && Row[emap.P_RPUid] == DBNull.Value) ||
-(propName == Fields.Type && Row[emap.P_Type] == DBNull.Value) ||
-(propName == Fields.DisplayOrder && Row[emap.P_DisplayOrder] == DBNull.Value) ||
-(propName == Fields.PatientName && Row[emap.P_PatientName] == DBNull.Value) ||
-(propName == Fields.RenderingProviderName && Row[emap.P_RenderingProviderName] == DBNull.Value) ||
-(propName == Fields.AccountID && Row[emap.P_AccountID] == DBNull.Value) ||
-(propName == Fields.SuperbillID && Row[emap.P_SuperbillID] == DBNull.Value) ||
-(propName == Fields.SuperbillUid && Row[emap.P_SuperbillUid] == DBNull.Value) ||
-(propName == Fields.ReferralSourceName && Row[emap.P_ReferralSourceName] == DBNull.Value) ||
-(propName == Fields.SuperbillDate && Row[emap.P_SuperbillDate] == DBNull.Value) ||
-(propName == Fields.ItemDate && Row[emap.P_ItemDate] == DBNull.Value) ||
-(propName == Fields.CreditGroupUid && Row[emap.P_CreditGroupUid] == DBNull.Value) ||
-(propName == Fields.IsPayment && Row[emap.P_IsPayment] == DBNull.Value) ||
-(propName == Fields.CreditUid && Row[emap.P_CreditUid] == DBNull.Value) ||
-(propName == Fields.CreditSubOrder && Row[emap.P_CreditSubOrder] == DBNull.Value) ||
-(propName == Fields.WhoPaid && Row[emap.P_WhoPaid] == DBNull.Value) ||
-(propName == Fields.Description && Row[emap.P_Description] == DBNull.Value) ||
-(propName == Fields.Charge && Row[emap.P_Charge] == DBNull.Value) ||
-(propName == Fields.Insurance && Row[emap.P_Insurance] == DBNull.Value) ||
-(propName == Fields.Patient && Row[emap.P_Patient] == DBNull.Value) ||
-(propName == Fields.Amount && Row[emap.P_Amount] == DBNull.Value) ||
-(propName == Fields.Age && Row[emap.P_Age] == DBNull.Value) ||
-(propName == Fields.SuperbillProcedureUid && Row[emap.P_SuperbillProcedureUid] == DBNull.Value) ||
-(propName == Fields.TotalCharge && Row[emap.P_TotalCharge] == DBNull.Value) ||
-(propName == Fields.LastFiledDate && Row[emap.P_LastFiledDate] == DBNull.Value) ||
-(propName == Fields.ReferenceNumber && Row[emap.P_ReferenceNumber] == DBNull.Value) ||
-(propName == Fields.ReferringProviderName && Row[emap.P_ReferringProviderName] == DBNull.Value) ||
-(propName == Fields.InsuranacePlan && Row[emap.P_InsuranacePlan] == DBNull.Value) ||
-(propName == Fields.IsSuperBilCompleteBatch && Row[emap.P_IsSuperBilCompleteBatch] == DBNull.Value) ||
-(propName == Fields.CompleteBatch && Row[emap.P_CompleteBatch] == DBNull.Value) ||
-(propName == Fields.DisplayOrder2 && Row[emap.P_DisplayOrder2] == DBNull.Value));
+					return ((propName == "FinancialCenterUid" && Row["FinancialCenterUid"] == DBNull.Value) ||
+(propName == "ItemUid" && Row["ItemUid"] == DBNull.Value) ||
+(propName == "RPUid" && Row["RPUid"] == DBNull.Value) ||
+(propName == "Type" && Row["Type"] == DBNull.Value) ||
+(propName == "DisplayOrder" && Row["DisplayOrder"] == DBNull.Value) ||
+(propName == "PatientName" && Row["PatientName"] == DBNull.Value) ||
+(propName == "RenderingProviderName" && Row["RenderingProviderName"] == DBNull.Value) ||
+(propName == "AccountID" && Row["AccountID"] == DBNull.Value) ||
+(propName == "SuperbillID" && Row["SuperbillID"] == DBNull.Value) ||
+(propName == "SuperbillUid" && Row["SuperbillUid"] == DBNull.Value) ||
+(propName == "ReferralSourceName" && Row["ReferralSourceName"] == DBNull.Value) ||
+(propName == "SuperbillDate" && Row["SuperbillDate"] == DBNull.Value) ||
+(propName == "ItemDate" && Row["ItemDate"] == DBNull.Value) ||
+(propName == "CreditGroupUid" && Row["CreditGroupUid"] == DBNull.Value) ||
+(propName == "IsPayment" && Row["IsPayment"] == DBNull.Value) ||
+(propName == "CreditUid" && Row["CreditUid"] == DBNull.Value) ||
+(propName == "CreditSubOrder" && Row["CreditSubOrder"] == DBNull.Value) ||
+(propName == "WhoPaid" && Row["WhoPaid"] == DBNull.Value) ||
+(propName == "Description" && Row["Description"] == DBNull.Value) ||
+(propName == "Charge" && Row["Charge"] == DBNull.Value) ||
+(propName == "Insurance" && Row["Insurance"] == DBNull.Value) ||
+(propName == "Patient" && Row["Patient"] == DBNull.Value) ||
+(propName == "Amount" && Row["Amount"] == DBNull.Value) ||
+(propName == "Age" && Row["Age"] == DBNull.Value) ||
+(propName == "SuperbillProcedureUid" && Row["SuperbillProcedureUid"] == DBNull.Value) ||
+(propName == "TotalCharge" && Row["TotalCharge"] == DBNull.Value) ||
+(propName == "LastFiledDate" && Row["LastFiledDate"] == DBNull.Value) ||
+(propName == "ReferenceNumber" && Row["ReferenceNumber"] == DBNull.Value) ||
+(propName == "ReferringProviderName" && Row["ReferringProviderName"] == DBNull.Value) ||
+(propName == "InsuranacePlan" && Row["InsuranacePlan"] == DBNull.Value) ||
+(propName == "IsSuperBilCompleteBatch" && Row["IsSuperBilCompleteBatch"] == DBNull.Value) ||
+(propName == "CompleteBatch" && Row["CompleteBatch"] == DBNull.Value) ||
+(propName == "DisplayOrder2" && Row["DisplayOrder2"] == DBNull.Value));
 				} );
 		}
 
@@ -483,21 +483,21 @@ namespace cyviRix.Prm.BusinessObject
 					// requires fifteen columns to be non-null; FinancialCenterUid, ItemUid, the
 					// names, Charge, Insurance, Patient, the dates other than SuperbillDate, and
 					// CompleteBatch may stay DBNull.
-					return ( Row[emap.P_RPUid] != DBNull.Value &&
-Row[emap.P_Type] != DBNull.Value &&
-Row[emap.P_DisplayOrder] != DBNull.Value &&
-Row[emap.P_SuperbillUid] != DBNull.Value &&
-Row[emap.P_SuperbillDate] != DBNull.Value &&
-Row[emap.P_IsPayment] != DBNull.Value &&
-Row[emap.P_CreditSubOrder] != DBNull.Value &&
-Row[emap.P_Amount] != DBNull.Value &&
-Row[emap.P_Age] != DBNull.Value &&
-Row[emap.P_TotalCharge] != DBNull.Value &&
-Row[emap.P_ReferenceNumber] != DBNull.Value &&
-Row[emap.P_ReferringProviderName] != DBNull.Value &&
-Row[emap.P_InsuranacePlan] != DBNull.Value &&
-Row[emap.P_IsSuperBilCompleteBatch] != DBNull.Value &&
-Row[emap.P_DisplayOrder2] != DBNull.Value);
+					return ( Row["RPUid"] != DBNull.Value &&
+Row["Type"] != DBNull.Value &&
+Row["DisplayOrder"] != DBNull.Value &&
+Row["SuperbillUid"] != DBNull.Value &&
+Row["SuperbillDate"] != DBNull.Value &&
+Row["IsPayment"] != DBNull.Value &&
+Row["CreditSubOrder"] != DBNull.Value &&
+Row["Amount"] != DBNull.Value &&
+Row["Age"] != DBNull.Value &&
+Row["TotalCharge"] != DBNull.Value &&
+Row["ReferenceNumber"] != DBNull.Value &&
+Row["ReferringProviderName"] != DBNull.Value &&
+Row["InsuranacePlan"] != DBNull.Value &&
+Row["IsSuperBilCompleteBatch"] != DBNull.Value &&
+Row["DisplayOrder2"] != DBNull.Value);
 			}
 		}
 
@@ -512,98 +512,98 @@ Row[emap.P_DisplayOrder2] != DBNull.Value);
 			// getter is reached.
 			switch(propName)
 			{
-                case Fields.FinancialCenterUid:
+                case "FinancialCenterUid":
                     return this.FinancialCenterUid;
-				case Fields.ItemUid:
+				case "ItemUid":
                     return this.ItemUid;
-				case Fields.RPUid:
+				case "RPUid":
                     return this.RPUid;
-				case Fields.Type:
-				    if (Row[emap.P_Type] == DBNull.Value) return null;
+				case "Type":
+				    if (Row["Type"] == DBNull.Value) return null;
                     return this.Type;
-				case Fields.DisplayOrder:
-				    if (Row[emap.P_DisplayOrder] == DBNull.Value) return null;
+				case "DisplayOrder":
+				    if (Row["DisplayOrder"] == DBNull.Value) return null;
                     return this.DisplayOrder;
-				case Fields.PatientName:
-				    if (Row[emap.P_PatientName] == DBNull.Value) return null;
+				case "PatientName":
+				    if (Row["PatientName"] == DBNull.Value) return null;
                     return this.PatientName;
-				case Fields.RenderingProviderName:
-				    if (Row[emap.P_RenderingProviderName] == DBNull.Value) return null;
+				case "RenderingProviderName":
+				    if (Row["RenderingProviderName"] == DBNull.Value) return null;
                     return this.RenderingProviderName;
-				case Fields.AccountID:
-				    if (Row[emap.P_AccountID] == DBNull.Value) return null;
+				case "AccountID":
+				    if (Row["AccountID"] == DBNull.Value) return null;
                     return this.AccountID;
-				case Fields.SuperbillID:
-				    if (Row[emap.P_SuperbillID] == DBNull.Value) return null;
+				case "SuperbillID":
+				    if (Row["SuperbillID"] == DBNull.Value) return null;
                     return this.SuperbillID;
-				case Fields.SuperbillUid:
+				case "SuperbillUid":
                     return this.SuperbillUid;
-				case Fields.ReferralSourceName:
-				    if (Row[emap.P_ReferralSourceName] == DBNull.Value) return null;
+				case "ReferralSourceName":
+				    if (Row["ReferralSourceName"] == DBNull.Value) return null;
                     return this.ReferralSourceName;
-				case Fields.SuperbillDate:
-				    if (Row[emap.P_SuperbillDate] == DBNull.Value) return null;
+				case "SuperbillDate":
+				    if (Row["SuperbillDate"] == DBNull.Value) return null;
                     return this.SuperbillDate;
-				case Fields.ItemDate:
-				    if (Row[emap.P_ItemDate] == DBNull.Value) return null;
+				case "ItemDate":
+				    if (Row["ItemDate"] == DBNull.Value) return null;
                     return this.ItemDate;
-				case Fields.CreditGroupUid:
+				case "CreditGroupUid":
                     return this.CreditGroupUid;
-				case Fields.IsPayment:
-				    if (Row[emap.P_IsPayment] == DBNull.Value) return null;
+				case "IsPayment":
+				    if (Row["IsPayment"] == DBNull.Value) return null;
                     return this.IsPayment;
-				case Fields.CreditUid:
+				case "CreditUid":
                     return this.CreditUid;
-				case Fields.CreditSubOrder:
-				    if (Row[emap.P_CreditSubOrder] == DBNull.Value) return null;
+				case "CreditSubOrder":
+				    if (Row["CreditSubOrder"] == DBNull.Value) return null;
                     return this.CreditSubOrder;
-				case Fields.WhoPaid:
-				    if (Row[emap.P_WhoPaid] == DBNull.Value) return null;
+				case "WhoPaid":
+				    if (Row["WhoPaid"] == DBNull.Value) return null;
                     return this.WhoPaid;
-				case Fields.Description:
-				    if (Row[emap.P_Description] == DBNull.Value) return null;
+				case "Description":
+				    if (Row["Description"] == DBNull.Value) return null;
                     return this.Description;
-				case Fields.Charge:
-				    if (Row[emap.P_Charge] == DBNull.Value) return null;
+				case "Charge":
+				    if (Row["Charge"] == DBNull.Value) return null;
                     return this.Charge;
-				case Fields.Insurance:
-				    if (Row[emap.P_Insurance] == DBNull.Value) return null;
+				case "Insurance":
+				    if (Row["Insurance"] == DBNull.Value) return null;
                     return this.Insurance;
-				case Fields.Patient:
-				    if (Row[emap.P_Patient] == DBNull.Value) return null;
+				case "Patient":
+				    if (Row["Patient"] == DBNull.Value) return null;
                     return this.Patient;
-				case Fields.Amount:
-				    if (Row[emap.P_Amount] == DBNull.Value) return null;
+				case "Amount":
+				    if (Row["Amount"] == DBNull.Value) return null;
                     return this.Amount;
-				case Fields.Age:
-				    if (Row[emap.P_Age] == DBNull.Value) return null;
+				case "Age":
+				    if (Row["Age"] == DBNull.Value) return null;
                     return this.Age;
-				case Fields.SuperbillProcedureUid:
-				    if (Row[emap.P_SuperbillProcedureUid] == DBNull.Value) return null;
+				case "SuperbillProcedureUid":
+				    if (Row["SuperbillProcedureUid"] == DBNull.Value) return null;
                     return this.SuperbillProcedureUid;
-				case Fields.TotalCharge:
-				    if (Row[emap.P_TotalCharge] == DBNull.Value) return null;
+				case "TotalCharge":
+				    if (Row["TotalCharge"] == DBNull.Value) return null;
                     return this.TotalCharge;
-				case Fields.LastFiledDate:
-				    if (Row[emap.P_LastFiledDate] == DBNull.Value) return null;
+				case "LastFiledDate":
+				    if (Row["LastFiledDate"] == DBNull.Value) return null;
                     return this.LastFiledDate;
-				case Fields.ReferenceNumber:
-				    if (Row[emap.P_ReferenceNumber] == DBNull.Value) return null;
+				case "ReferenceNumber":
+				    if (Row["ReferenceNumber"] == DBNull.Value) return null;
                     return this.ReferenceNumber;
-				case Fields.ReferringProviderName:
-				    if (Row[emap.P_ReferringProviderName] == DBNull.Value) return null;
+				case "ReferringProviderName":
+				    if (Row["ReferringProviderName"] == DBNull.Value) return null;
                     return this.ReferringProviderName;
-				case Fields.InsuranacePlan:
-				    if (Row[emap.P_InsuranacePlan] == DBNull.Value) return null;
+				case "InsuranacePlan":
+				    if (Row["InsuranacePlan"] == DBNull.Value) return null;
                     return this.InsuranacePlan;
-				case Fields.IsSuperBilCompleteBatch:
-				    if (Row[emap.P_IsSuperBilCompleteBatch] == DBNull.Value) return null;
+				case "IsSuperBilCompleteBatch":
+				    if (Row["IsSuperBilCompleteBatch"] == DBNull.Value) return null;
                     return this.IsSuperBilCompleteBatch;
-				case Fields.CompleteBatch:
-				    if (Row[emap.P_CompleteBatch] == DBNull.Value) return null;
+				case "CompleteBatch":
+				    if (Row["CompleteBatch"] == DBNull.Value) return null;
                     return this.CompleteBatch;
-				case Fields.DisplayOrder2:
-				    if (Row[emap.P_DisplayOrder2] == DBNull.Value) return null;
+				case "DisplayOrder2":
+				    if (Row["DisplayOrder2"] == DBNull.Value) return null;
                     return this.DisplayOrder2;
 				default:
 					// Any name not matched here, including one differing only in letter case,
@@ -620,27 +620,27 @@ Row[emap.P_DisplayOrder2] != DBNull.Value);
 			// a non-nullable type and cannot carry null.
 			switch(propName)
 			{
-				case Fields.FinancialCenterUid:
+				case "FinancialCenterUid":
                     // A null Guid is written as Guid.Empty, not DBNull, so after
                     // SetProperty(FinancialCenterUid, null) the column holds an empty Guid and
                     // IsDBNullValue reports false for it.
                     this.FinancialCenterUid = (Guid)Convert.ChangeType(value == null ? Guid.Empty : value, typeof(Guid));
 					break;
-				case Fields.ItemUid:
+				case "ItemUid":
                     this.ItemUid = (Guid)Convert.ChangeType(value == null ? Guid.Empty : value, typeof(Guid));
 					break;
-				case Fields.RPUid:
+				case "RPUid":
                     // The RPUid setter passes true as the last argument while its getter passes
                     // false; this differs from the plain Guid fields above it.
                     this.RPUid = (Guid)Convert.ChangeType(value == null ? Guid.Empty : value, typeof(Guid));
 					break;
-				case Fields.Type:
+				case "Type":
                     if (value == null)
 					{
 						Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, 
 							() => 
 							{
-								Row[emap.P_Type] = DBNull.Value;
+								Row["Type"] = DBNull.Value;
 								return null; 
 							});
                     }
@@ -652,13 +652,13 @@ Row[emap.P_DisplayOrder2] != DBNull.Value);
                         this.Type = (string)Convert.ChangeType(value, typeof(string));
                     }
 					break;
-				case Fields.DisplayOrder:
+				case "DisplayOrder":
                     if (value == null)
 					{
 						Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, 
 							() => 
 							{
-								Row[emap.P_DisplayOrder] = DBNull.Value;
+								Row["DisplayOrder"] = DBNull.Value;
 								return null; 
 							});
                     }
@@ -669,13 +669,13 @@ Row[emap.P_DisplayOrder2] != DBNull.Value);
                         this.DisplayOrder = (int)Convert.ChangeType(value, typeof(int));
                     }
 					break;
-				case Fields.PatientName:
+				case "PatientName":
                     if (value == null)
 					{
 						Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, 
 							() => 
 							{
-								Row[emap.P_PatientName] = DBNull.Value;
+								Row["PatientName"] = DBNull.Value;
 								return null; 
 							});
                     }
@@ -684,13 +684,13 @@ Row[emap.P_DisplayOrder2] != DBNull.Value);
                         this.PatientName = (string)Convert.ChangeType(value, typeof(string));
                     }
 					break;
-				case Fields.RenderingProviderName:
+				case "RenderingProviderName":
                     if (value == null)
 					{
 						Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, 
 							() => 
 							{
-								Row[emap.P_RenderingProviderName] = DBNull.Value;
+								Row["RenderingProviderName"] = DBNull.Value;
 								return null; 
 							});
                     }
@@ -699,13 +699,13 @@ Row[emap.P_DisplayOrder2] != DBNull.Value);
                         this.RenderingProviderName = (string)Convert.ChangeType(value, typeof(string));
                     }
 					break;
-				case Fields.AccountID:
+				case "AccountID":
                     if (value == null)
 					{
 						Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, 
 							() => 
 							{
-								Row[emap.P_AccountID] = DBNull.Value;
+								Row["AccountID"] = DBNull.Value;
 								return null; 
 							});
                     }
@@ -714,13 +714,13 @@ Row[emap.P_DisplayOrder2] != DBNull.Value);
                         this.AccountID = (string)Convert.ChangeType(value, typeof(string));
                     }
 					break;
-				case Fields.SuperbillID:
+				case "SuperbillID":
                     if (value == null)
 					{
 						Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, 
 							() => 
 							{
-								Row[emap.P_SuperbillID] = DBNull.Value;
+								Row["SuperbillID"] = DBNull.Value;
 								return null; 
 							});
                     }
@@ -729,16 +729,16 @@ Row[emap.P_DisplayOrder2] != DBNull.Value);
                         this.SuperbillID = (string)Convert.ChangeType(value, typeof(string));
                     }
 					break;
-				case Fields.SuperbillUid:
+				case "SuperbillUid":
                     this.SuperbillUid = (Guid)Convert.ChangeType(value == null ? Guid.Empty : value, typeof(Guid));
 					break;
-				case Fields.ReferralSourceName:
+				case "ReferralSourceName":
                     if (value == null)
 					{
 						Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, 
 							() => 
 							{
-								Row[emap.P_ReferralSourceName] = DBNull.Value;
+								Row["ReferralSourceName"] = DBNull.Value;
 								return null; 
 							});
                     }
@@ -747,13 +747,13 @@ Row[emap.P_DisplayOrder2] != DBNull.Value);
                         this.ReferralSourceName = (string)Convert.ChangeType(value, typeof(string));
                     }
 					break;
-				case Fields.SuperbillDate:
+				case "SuperbillDate":
                     if (value == null)
 					{
 						Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, 
 							() => 
 							{
-								Row[emap.P_SuperbillDate] = DBNull.Value;
+								Row["SuperbillDate"] = DBNull.Value;
 								return null; 
 							});
                     }
@@ -764,13 +764,13 @@ Row[emap.P_DisplayOrder2] != DBNull.Value);
                         this.SuperbillDate = new NeoDate(value);
                     }
 					break;
-				case Fields.ItemDate:
+				case "ItemDate":
                     if (value == null)
 					{
 						Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, 
 							() => 
 							{
-								Row[emap.P_ItemDate] = DBNull.Value;
+								Row["ItemDate"] = DBNull.Value;
 								return null; 
 							});
                     }
@@ -779,16 +779,16 @@ Row[emap.P_DisplayOrder2] != DBNull.Value);
                         this.ItemDate = new NeoDate(value);
                     }
 					break;
-				case Fields.CreditGroupUid:
+				case "CreditGroupUid":
                     this.CreditGroupUid = (Guid)Convert.ChangeType(value == null ? Guid.Empty : value, typeof(Guid));
 					break;
-				case Fields.IsPayment:
+				case "IsPayment":
                     if (value == null)
 					{
 						Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, 
 							() => 
 							{
-								Row[emap.P_IsPayment] = DBNull.Value;
+								Row["IsPayment"] = DBNull.Value;
 								return null; 
 							});
                     }
@@ -797,16 +797,16 @@ Row[emap.P_DisplayOrder2] != DBNull.Value);
                         this.IsPayment = (int)Convert.ChangeType(value, typeof(int));
                     }
 					break;
-				case Fields.CreditUid:
+				case "CreditUid":
                     this.CreditUid = (Guid)Convert.ChangeType(value == null ? Guid.Empty : value, typeof(Guid));
 					break;
-				case Fields.CreditSubOrder:
+				case "CreditSubOrder":
                     if (value == null)
 					{
 						Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, 
 							() => 
 							{
-								Row[emap.P_CreditSubOrder] = DBNull.Value;
+								Row["CreditSubOrder"] = DBNull.Value;
 								return null; 
 							});
                     }
@@ -815,13 +815,13 @@ Row[emap.P_DisplayOrder2] != DBNull.Value);
                         this.CreditSubOrder = (int)Convert.ChangeType(value, typeof(int));
                     }
 					break;
-				case Fields.WhoPaid:
+				case "WhoPaid":
                     if (value == null)
 					{
 						Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, 
 							() => 
 							{
-								Row[emap.P_WhoPaid] = DBNull.Value;
+								Row["WhoPaid"] = DBNull.Value;
 								return null; 
 							});
                     }
@@ -830,13 +830,13 @@ Row[emap.P_DisplayOrder2] != DBNull.Value);
                         this.WhoPaid = (string)Convert.ChangeType(value, typeof(string));
                     }
 					break;
-				case Fields.Description:
+				case "Description":
                     if (value == null)
 					{
 						Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, 
 							() => 
 							{
-								Row[emap.P_Description] = DBNull.Value;
+								Row["Description"] = DBNull.Value;
 								return null; 
 							});
                     }
@@ -845,13 +845,13 @@ Row[emap.P_DisplayOrder2] != DBNull.Value);
                         this.Description = (string)Convert.ChangeType(value, typeof(string));
                     }
 					break;
-				case Fields.Charge:
+				case "Charge":
                     if (value == null)
 					{
 						Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, 
 							() => 
 							{
-								Row[emap.P_Charge] = DBNull.Value;
+								Row["Charge"] = DBNull.Value;
 								return null; 
 							});
                     }
@@ -862,13 +862,13 @@ Row[emap.P_DisplayOrder2] != DBNull.Value);
                         this.Charge = (decimal)Convert.ChangeType(value, typeof(decimal));
                     }
 					break;
-				case Fields.Insurance:
+				case "Insurance":
                     if (value == null)
 					{
 						Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, 
 							() => 
 							{
-								Row[emap.P_Insurance] = DBNull.Value;
+								Row["Insurance"] = DBNull.Value;
 								return null; 
 							});
                     }
@@ -877,13 +877,13 @@ Row[emap.P_DisplayOrder2] != DBNull.Value);
                         this.Insurance = (decimal)Convert.ChangeType(value, typeof(decimal));
                     }
 					break;
-				case Fields.Patient:
+				case "Patient":
                     if (value == null)
 					{
 						Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, 
 							() => 
 							{
-								Row[emap.P_Patient] = DBNull.Value;
+								Row["Patient"] = DBNull.Value;
 								return null; 
 							});
                     }
@@ -892,13 +892,13 @@ Row[emap.P_DisplayOrder2] != DBNull.Value);
                         this.Patient = (decimal)Convert.ChangeType(value, typeof(decimal));
                     }
 					break;
-				case Fields.Amount:
+				case "Amount":
                     if (value == null)
 					{
 						Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, 
 							() => 
 							{
-								Row[emap.P_Amount] = DBNull.Value;
+								Row["Amount"] = DBNull.Value;
 								return null; 
 							});
                     }
@@ -907,13 +907,13 @@ Row[emap.P_DisplayOrder2] != DBNull.Value);
                         this.Amount = (int)Convert.ChangeType(value, typeof(int));
                     }
 					break;
-				case Fields.Age:
+				case "Age":
                     if (value == null)
 					{
 						Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, 
 							() => 
 							{
-								Row[emap.P_Age] = DBNull.Value;
+								Row["Age"] = DBNull.Value;
 								return null; 
 							});
                     }
@@ -922,13 +922,13 @@ Row[emap.P_DisplayOrder2] != DBNull.Value);
                         this.Age = (int)Convert.ChangeType(value, typeof(int));
                     }
 					break;
-				case Fields.SuperbillProcedureUid:
+				case "SuperbillProcedureUid":
                     if (value == null)
 					{
 						Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, 
 							() => 
 							{
-								Row[emap.P_SuperbillProcedureUid] = DBNull.Value;
+								Row["SuperbillProcedureUid"] = DBNull.Value;
 								return null; 
 							});
                     }
@@ -937,13 +937,13 @@ Row[emap.P_DisplayOrder2] != DBNull.Value);
                         this.SuperbillProcedureUid = (int)Convert.ChangeType(value, typeof(int));
                     }
 					break;
-				case Fields.TotalCharge:
+				case "TotalCharge":
                     if (value == null)
 					{
 						Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, 
 							() => 
 							{
-								Row[emap.P_TotalCharge] = DBNull.Value;
+								Row["TotalCharge"] = DBNull.Value;
 								return null; 
 							});
                     }
@@ -952,13 +952,13 @@ Row[emap.P_DisplayOrder2] != DBNull.Value);
                         this.TotalCharge = (int)Convert.ChangeType(value, typeof(int));
                     }
 					break;
-				case Fields.LastFiledDate:
+				case "LastFiledDate":
                     if (value == null)
 					{
 						Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, 
 							() => 
 							{
-								Row[emap.P_LastFiledDate] = DBNull.Value;
+								Row["LastFiledDate"] = DBNull.Value;
 								return null; 
 							});
                     }
@@ -967,13 +967,13 @@ Row[emap.P_DisplayOrder2] != DBNull.Value);
                         this.LastFiledDate = new NeoDate(value);
                     }
 					break;
-				case Fields.ReferenceNumber:
+				case "ReferenceNumber":
                     if (value == null)
 					{
 						Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, 
 							() => 
 							{
-								Row[emap.P_ReferenceNumber] = DBNull.Value;
+								Row["ReferenceNumber"] = DBNull.Value;
 								return null; 
 							});
                     }
@@ -982,13 +982,13 @@ Row[emap.P_DisplayOrder2] != DBNull.Value);
                         this.ReferenceNumber = (string)Convert.ChangeType(value, typeof(string));
                     }
 					break;
-				case Fields.ReferringProviderName:
+				case "ReferringProviderName":
                     if (value == null)
 					{
 						Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, 
 							() => 
 							{
-								Row[emap.P_ReferringProviderName] = DBNull.Value;
+								Row["ReferringProviderName"] = DBNull.Value;
 								return null; 
 							});
                     }
@@ -997,13 +997,13 @@ Row[emap.P_DisplayOrder2] != DBNull.Value);
                         this.ReferringProviderName = (string)Convert.ChangeType(value, typeof(string));
                     }
 					break;
-				case Fields.InsuranacePlan:
+				case "InsuranacePlan":
                     if (value == null)
 					{
 						Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, 
 							() => 
 							{
-								Row[emap.P_InsuranacePlan] = DBNull.Value;
+								Row["InsuranacePlan"] = DBNull.Value;
 								return null; 
 							});
                     }
@@ -1012,13 +1012,13 @@ Row[emap.P_DisplayOrder2] != DBNull.Value);
                         this.InsuranacePlan = (string)Convert.ChangeType(value, typeof(string));
                     }
 					break;
-				case Fields.IsSuperBilCompleteBatch:
+				case "IsSuperBilCompleteBatch":
                     if (value == null)
 					{
 						Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, 
 							() => 
 							{
-								Row[emap.P_IsSuperBilCompleteBatch] = DBNull.Value;
+								Row["IsSuperBilCompleteBatch"] = DBNull.Value;
 								return null; 
 							});
                     }
@@ -1027,13 +1027,13 @@ Row[emap.P_DisplayOrder2] != DBNull.Value);
                         this.IsSuperBilCompleteBatch = (int)Convert.ChangeType(value, typeof(int));
                     }
 					break;
-				case Fields.CompleteBatch:
+				case "CompleteBatch":
                     if (value == null)
 					{
 						Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, 
 							() => 
 							{
-								Row[emap.P_CompleteBatch] = DBNull.Value;
+								Row["CompleteBatch"] = DBNull.Value;
 								return null; 
 							});
                     }
@@ -1042,13 +1042,13 @@ Row[emap.P_DisplayOrder2] != DBNull.Value);
                         this.CompleteBatch = (int)Convert.ChangeType(value, typeof(int));
                     }
 					break;
-				case Fields.DisplayOrder2:
+				case "DisplayOrder2":
                     if (value == null)
 					{
 						Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, 
 							() => 
 							{
-								Row[emap.P_DisplayOrder2] = DBNull.Value;
+								Row["DisplayOrder2"] = DBNull.Value;
 								return null; 
 							});
                     }

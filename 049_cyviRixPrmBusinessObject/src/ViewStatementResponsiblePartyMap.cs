@@ -7,7 +7,6 @@ using Neo.Framework;
 using System.Diagnostics.CodeAnalysis;
 
 using Neo.Core.Util;
-using Neo.Framework.Util;
 
 namespace cyviRix.Prm.BusinessObject
 {

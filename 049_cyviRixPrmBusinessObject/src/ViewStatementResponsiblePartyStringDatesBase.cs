@@ -290,7 +290,7 @@ namespace cyviRix.Prm.BusinessObject
 				// view's table, so a DBNull becomes null rather than going through the typed
 				// getter. Use this one when a missing minimum payment must be told apart from an
 				// actual zero.
-				return EntityObjectLock.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, new Func<Decimal?>(() => {
+				return EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, new Func<Decimal?>(() => {
 					object _valueObject;
 					_valueObject = base.Row["MinimumPaymentDue"];
 					// Return before calling MinimumPaymentDue, because the typed getter is only
@@ -319,7 +319,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// Same pattern as MinimumPaymentDueNull: null for DBNull, otherwise the typed
 				// AmountDue value.
-				return EntityObjectLock.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, new Func<Decimal?>(() => {
+				return EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, new Func<Decimal?>(() => {
 					object _valueObject;
 					_valueObject = base.Row["AmountDue"];
 					if (_valueObject == DBNull.Value) {
@@ -345,7 +345,7 @@ namespace cyviRix.Prm.BusinessObject
 			get 
 			{
 				// Same pattern: null for DBNull, otherwise the typed TotalBalance value.
-				return EntityObjectLock.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, new Func<Decimal?>(() => {
+				return EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, new Func<Decimal?>(() => {
 					object _valueObject;
 					_valueObject = base.Row["TotalBalance"];
 					if (_valueObject == DBNull.Value) {
@@ -371,7 +371,7 @@ namespace cyviRix.Prm.BusinessObject
 			get 
 			{
 				// Same pattern: null for DBNull, otherwise the typed InsuranceBalance value.
-				return EntityObjectLock.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, new Func<Decimal?>(() => {
+				return EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, new Func<Decimal?>(() => {
 					object _valueObject;
 					_valueObject = base.Row["InsuranceBalance"];
 					if (_valueObject == DBNull.Value) {
@@ -413,7 +413,7 @@ namespace cyviRix.Prm.BusinessObject
 		public override bool IsDBNullValue(string propName) {
 			// The whole switch runs under the context's read lock for this view's table. Each case
 			// must name an existing column of the view, or the row indexer fails for that name.
-			return EntityObjectLock.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, new Func<bool>(() => {
+			return EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, new Func<bool>(() => {
 				switch (propName)
 				{
 					case "RPUid":

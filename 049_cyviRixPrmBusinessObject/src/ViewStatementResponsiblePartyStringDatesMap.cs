@@ -5,10 +5,8 @@ using System.Collections.Specialized;
 using System.Data;
 using System.Diagnostics.CodeAnalysis;
 using Neo.Core;
-using Neo.Core.Data;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Framework.Data;
 
 namespace cyviRix.Prm.BusinessObject {
    /// <summary>

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Diagnostics.CodeAnalysis;
 using Neo.Core;
-using Neo.Core.Data;
 using Neo.Core.Util;
 using Neo.Framework;
 
@@ -314,7 +313,7 @@ namespace cyviRix.Prm.BusinessObject {
       /// </summary>
       public virtual Nullable<Decimal> MinimumPaymentDueNull {
          get {
-            return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
+            return Context.EntityObjectLock.PerformUsingReadLock<Nullable<Decimal>>(emap.TableName, () => {
                object val = Row["MinimumPaymentDue"];
                if (val == DBNull.Value) {
                   return null;
@@ -349,7 +348,7 @@ namespace cyviRix.Prm.BusinessObject {
       /// </summary>
       public virtual Nullable<Decimal> AmountDueNull {
          get {
-            return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
+            return Context.EntityObjectLock.PerformUsingReadLock<Nullable<Decimal>>(emap.TableName, () => {
                object val = Row["AmountDue"];
                if (val == DBNull.Value) {
                   return null;
@@ -373,7 +372,7 @@ namespace cyviRix.Prm.BusinessObject {
       /// </summary>
       public virtual Nullable<Decimal> TotalBalanceNull {
          get {
-            return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
+            return Context.EntityObjectLock.PerformUsingReadLock<Nullable<Decimal>>(emap.TableName, () => {
                object val = Row["TotalBalance"];
                if (val == DBNull.Value) {
                   return null;
@@ -397,7 +396,7 @@ namespace cyviRix.Prm.BusinessObject {
       /// </summary>
       public virtual Nullable<Decimal> InsuranceBalanceNull {
          get {
-            return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
+            return Context.EntityObjectLock.PerformUsingReadLock<Nullable<Decimal>>(emap.TableName, () => {
                object val = Row["InsuranceBalance"];
                if (val == DBNull.Value) {
                   return null;

@@ -89,7 +89,7 @@ namespace cyviRix.Prm.BusinessObject
 				object dbValue;
 				// The DBNull test and the read happen inside one read lock on this table, so
 				// another thread cannot change the row between the check and the read.
-				return Neo.Framework.EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, 
+				return Neo.Framework.EntityObjectLockExtension.PerformUsingReadLock<System.Nullable<decimal>>(Context.EntityObjectLock, emap.TableName, 
 								() =>
 				{
 				dbValue = Row["Balance"];

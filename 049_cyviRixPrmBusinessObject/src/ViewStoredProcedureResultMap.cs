@@ -8,12 +8,7 @@ using System.Diagnostics.CodeAnalysis;
 using Neo.Core;
 using Neo.Framework;
 using Neo.Core.Util;
-using Neo.Framework.Util;
-using Neo.Core.Qualification;
-using Neo.Framework.DataAccess;
-using Neo.Framework.DataAccess.DataAccessExceptions;
 
-using cyviRix.Prm.DataAccess;
 
 namespace cyviRix.Prm.BusinessObject
 {

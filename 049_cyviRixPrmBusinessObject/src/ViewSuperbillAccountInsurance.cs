@@ -2,9 +2,7 @@ using System.Data;
 using Neo.Core;
 //</using>
 //<customusings>
-using cyviRix.Framework.Core;
 using cyviRix.Prm.BusinessObject.NonEntityObjects;
-using cyviRix.Prm.BusinessObject.NonEntityObjects.Sorting;
 using Neo.Framework;
 //</customusings>
 

@@ -4,12 +4,7 @@ using System.Diagnostics.CodeAnalysis;
 using Neo.Core;
 using Neo.Framework;
 using Neo.Core.Util;
-using Neo.Framework.Util;
-using Neo.Core.Qualification;
-using Neo.Framework.DataAccess;
-using Neo.Framework.DataAccess.DataAccessExceptions;
 
-using cyviRix.Prm.DataAccess;
 
 
 namespace cyviRix.Prm.BusinessObject
@@ -110,7 +105,7 @@ namespace cyviRix.Prm.BusinessObject
 			get {
 				// Reads the raw cell under the table read lock so the null check and the typed
 				// read see the same row state.
-				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => 
+				return Context.EntityObjectLock.PerformUsingReadLock<Decimal?>(emap.TableName, () => 
 				{			
 					object o = Row["LiabilityBalance"];
 					if (o == DBNull.Value)
@@ -138,7 +133,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		public virtual Decimal? TotalChargeNull  { 
 			get {
-				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => 
+				return Context.EntityObjectLock.PerformUsingReadLock<Decimal?>(emap.TableName, () => 
 				{			
 					object o = Row["TotalCharge"];
 					if (o == DBNull.Value)
@@ -241,7 +236,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		public virtual Boolean? VisitIsCompletedNull  { 
 			get {
-				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => 
+				return Context.EntityObjectLock.PerformUsingReadLock<Boolean?>(emap.TableName, () => 
 				{			
 					object o = Row["VisitIsCompleted"];
 					if (o == DBNull.Value)
@@ -303,7 +298,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		public virtual Int32? InsuranceOrderNull  { 
 			get {
-				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => 
+				return Context.EntityObjectLock.PerformUsingReadLock<Int32?>(emap.TableName, () => 
 				{			
 					object o = Row["InsuranceOrder"];
 					if (o == DBNull.Value)
@@ -386,7 +381,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		public virtual Int32? SuperbillProcedureCountNull  { 
 			get {
-				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => 
+				return Context.EntityObjectLock.PerformUsingReadLock<Int32?>(emap.TableName, () => 
 				{			
 					object o = Row["SuperbillProcedureCount"];
 					if (o == DBNull.Value)

@@ -2,8 +2,6 @@ using System;
 using System.Data;
 using Neo.Core;
 using Neo.Framework;
-using Neo.ApplicationFramework.Interfaces;
-using Neo.ApplicationFramework.Common;
 
 namespace cyviRix.Prm.BusinessObject
 {

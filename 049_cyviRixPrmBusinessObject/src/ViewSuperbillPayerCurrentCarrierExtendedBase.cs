@@ -104,7 +104,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 // The DBNull test and the read of the typed value happen inside one read-lock
                 // call, so both see the same row state.
-                return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate ()
+                return this.Context.EntityObjectLock.PerformUsingReadLock<decimal?>(emap.TableName, delegate ()
                 {
                     object tVal;
                     if ((tVal = Row["TotalCharge"]) == DBNull.Value) return null;
@@ -130,7 +130,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate ()
+                return this.Context.EntityObjectLock.PerformUsingReadLock<int?>(emap.TableName, delegate ()
                 {
                     object tVal;
                     if ((tVal = Row["InsuranceOrder"]) == DBNull.Value) return null;
@@ -159,7 +159,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate ()
+                return this.Context.EntityObjectLock.PerformUsingReadLock<bool?>(emap.TableName, delegate ()
                 {
                     object tVal;
                     if ((tVal = Row["AuthorizeAssignment"]) == DBNull.Value) return null;
@@ -198,7 +198,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate ()
+                return this.Context.EntityObjectLock.PerformUsingReadLock<bool?>(emap.TableName, delegate ()
                 {
                     object tVal;
                     if ((tVal = Row["Capitated"]) == DBNull.Value) return null;
@@ -218,7 +218,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate ()
+                return this.Context.EntityObjectLock.PerformUsingReadLock<int?>(emap.TableName, delegate ()
                 {
                     object tVal;
                     if ((tVal = Row["Errors"]) == DBNull.Value) return null;
@@ -238,7 +238,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate ()
+                return this.Context.EntityObjectLock.PerformUsingReadLock<int?>(emap.TableName, delegate ()
                 {
                     object tVal;
                     if ((tVal = Row["Warnings"]) == DBNull.Value) return null;
@@ -270,7 +270,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate ()
+                return this.Context.EntityObjectLock.PerformUsingReadLock<bool?>(emap.TableName, delegate ()
                 {
                     object tVal;
                     if ((tVal = Row["ClaimFormatTypeIsPaper"]) == DBNull.Value) return null;
@@ -290,7 +290,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate ()
+                return this.Context.EntityObjectLock.PerformUsingReadLock<decimal?>(emap.TableName, delegate ()
                 {
                     object tVal;
                     if ((tVal = Row["PatientResponsibility"]) == DBNull.Value) return null;
@@ -310,7 +310,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate ()
+                return this.Context.EntityObjectLock.PerformUsingReadLock<decimal?>(emap.TableName, delegate ()
                 {
                     object tVal;
                     if ((tVal = Row["InsuranceResponsibility"]) == DBNull.Value) return null;
@@ -330,7 +330,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate ()
+                return this.Context.EntityObjectLock.PerformUsingReadLock<decimal?>(emap.TableName, delegate ()
                 {
                     object tVal;
                     if ((tVal = Row["TotalLiability"]) == DBNull.Value) return null;
@@ -350,7 +350,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate ()
+                return this.Context.EntityObjectLock.PerformUsingReadLock<decimal?>(emap.TableName, delegate ()
                 {
                     object tVal;
                     if ((tVal = Row["LastInsurancePayment"]) == DBNull.Value) return null;
@@ -372,7 +372,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate ()
+                return this.Context.EntityObjectLock.PerformUsingReadLock<decimal?>(emap.TableName, delegate ()
                 {
                     object tVal;
                     if ((tVal = Row["LastPatientPayment"]) == DBNull.Value) return null;
@@ -425,7 +425,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate ()
+                return this.Context.EntityObjectLock.PerformUsingReadLock<bool?>(emap.TableName, delegate ()
                 {
                     object tVal;
                     if ((tVal = Row["Inactive"]) == DBNull.Value) return null;
@@ -447,7 +447,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate ()
+                return this.Context.EntityObjectLock.PerformUsingReadLock<bool?>(emap.TableName, delegate ()
                 {
                     object tVal;
                     if ((tVal = Row["ARLocked"]) == DBNull.Value) return null;
@@ -477,7 +477,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate ()
+                return this.Context.EntityObjectLock.PerformUsingReadLock<System.DateTime?>(emap.TableName, delegate ()
                 {
                     object tVal;
                     if ((tVal = Row["LastFollowupModifiedDate"]) == DBNull.Value) return null;
@@ -496,7 +496,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate ()
+                return this.Context.EntityObjectLock.PerformUsingReadLock<long?>(emap.TableName, delegate ()
                 {
                     object tVal;
                     if ((tVal = Row["LastFollowupByUser"]) == DBNull.Value) return null;
@@ -515,7 +515,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate ()
+                return this.Context.EntityObjectLock.PerformUsingReadLock<long?>(emap.TableName, delegate ()
                 {
                     object tVal;
                     if ((tVal = Row["LastFollowupAll"]) == DBNull.Value) return null;
@@ -539,7 +539,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate ()
+                return this.Context.EntityObjectLock.PerformUsingReadLock<System.DateTime?>(emap.TableName, delegate ()
                 {
                     object tVal;
                     if ((tVal = Row["MaxFollowupModifiedDate"]) == DBNull.Value) return null;

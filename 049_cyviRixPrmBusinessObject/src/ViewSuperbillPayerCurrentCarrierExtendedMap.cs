@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using Neo;
 using Neo.Core;
 using Neo.Framework;
-using Neo.Framework.Data;
 using Neo.Core.Util;
 
 namespace cyviRix.Prm.BusinessObject

@@ -7,8 +7,6 @@ namespace cyviRix.Prm.BusinessObject
   using System.Collections.Generic;
   using Neo.Framework;
   using Neo.Core;
-  using Neo.Core.Collections;
-  using Neo.Core.Types;
   using Neo.Core.Util;
   using System.Diagnostics.CodeAnalysis;
 

@@ -4,7 +4,6 @@ using Neo;
 using Neo.Core;
 using Neo.Framework;
 using Neo.Core.Util;
-using Neo.Framework.Data;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -6,9 +6,7 @@ namespace cyviRix.Prm.BusinessObject
     using System.Data;
     using Neo.Core;
     using Neo.Core.Util;
-    using Neo.Core.Data;
     using Neo.Framework;
-    using Neo.Framework.Auth;
     using System.Diagnostics.CodeAnalysis;
 
     /// <summary>

@@ -9,7 +9,6 @@ namespace cyviRix.Prm.BusinessObject
     using System.Security.Permissions;
     using System.Xml.Serialization;
     using Neo.Core;
-    using Neo.Core.Meta;
     using Neo.Core.Util;
     using Neo.Framework;
     

@@ -5,8 +5,6 @@ using System.Diagnostics.CodeAnalysis;
 using Neo.Framework;
 using Neo.Core;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.BusinessObjectCustom;
-using cyviRix.Prm.BusinessObjectMBean;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -1,10 +1,7 @@
 using System;
 using Neo.Core;
-using Neo.Exceptions;
-using Neo.Exceptions.Guard;
 using Neo.Framework;
 
-using Neo.Common.Constants;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -1,8 +1,5 @@
 using Neo.Core;
-using Neo.Exceptions;
-using Neo.Exceptions.Guard;
 
-using Neo.Common.Constants;
 
 namespace cyviRix.Prm.BusinessObject
 {

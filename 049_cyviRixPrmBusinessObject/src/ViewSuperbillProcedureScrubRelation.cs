@@ -4,11 +4,7 @@ using System.Data;
 using System.Diagnostics.CodeAnalysis;
 using Neo;
 using Neo.Core;
-using Neo.Data;
 using Neo.Framework;
-using Neo.Util;
-using QualifierFormat = Neo.Util.QualifierFormat;
-using StoredProcedure = Neo.Data.StoredProcedure;
 
 namespace cyviRix.Prm.BusinessObject
 {

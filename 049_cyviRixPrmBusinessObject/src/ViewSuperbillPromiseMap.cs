@@ -5,7 +5,6 @@ using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
 using System.Windows.Forms;
-using Neo.Core.SqlClient;
 using System.Diagnostics.CodeAnalysis;
 using System.Collections.Specialized;
 using System.Collections.Generic;

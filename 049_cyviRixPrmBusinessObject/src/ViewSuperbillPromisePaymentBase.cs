@@ -5,7 +5,6 @@ using Neo.Core;
 using System.Collections.Generic;
 using Neo.Framework;
 using System.Diagnostics.CodeAnalysis;
-using Neo.Core.Aggregation;
 
 
 namespace cyviRix.Prm.BusinessObject

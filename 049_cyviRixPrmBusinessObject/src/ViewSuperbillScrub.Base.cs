@@ -4,7 +4,6 @@ using System.Runtime.CompilerServices;
 using System.Security.Cryptography;
 using Neo;
 using Neo.Core;
-using Neo.Data;
 using Neo.Framework;
 using cyviRix.Framework;
 

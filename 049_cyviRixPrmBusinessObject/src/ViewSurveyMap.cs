@@ -4,10 +4,8 @@ using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Data;
 using Neo.Core;
-using Neo.Core.Security;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Core.Workspace;
 using System.Diagnostics.CodeAnalysis;
 
 namespace cyviRix.Prm.BusinessObject

@@ -3,8 +3,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Data;
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Core.Exceptions;
-using Neo.Core.Extensibility;
 using System.Collections;
 using System.Collections.Generic;
 using System.Collections.Specialized;

@@ -1,5 +1,4 @@
 namespace cyviRix.Prm.BusinessObject {
-	using cyviRix.Prm.DataObject;
 	using Neo.Core;
 	using Neo.Core.Util;
 	using Neo.Framework;

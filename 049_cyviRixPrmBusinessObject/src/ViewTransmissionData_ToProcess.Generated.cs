@@ -1,6 +1,5 @@
 namespace cyviRix.Prm.BusinessObject {
 	using cyviRix.Prm.BusinessObject;
-	using cyviRix.Prm.DataObject;
 	using Neo.Core;
 	using Neo.Core.Util;
 	using Neo.Framework;

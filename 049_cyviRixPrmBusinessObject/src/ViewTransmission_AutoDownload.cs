@@ -2,8 +2,6 @@ using System;
 using System.Collections;
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Core.Objects;
-using Neo.Core.Data;
 namespace cyviRix.Prm.BusinessObject
 {
     #region Entity Class

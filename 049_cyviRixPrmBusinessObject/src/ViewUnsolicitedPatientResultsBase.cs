@@ -1,3 +1,4 @@
+using System.Collections.Specialized;
 #region AppCodeTop
 
 namespace cyviRix.Prm.BusinessObject
@@ -9,7 +10,6 @@ namespace cyviRix.Prm.BusinessObject
 	using Neo.Core.Util;
 	using System.Collections.Specialized;
 	using System.Collections;
-	using Neo.Core.RepComp;
 	using System.Data;
 
 #endregion AppCodeTop
@@ -250,7 +250,6 @@ namespace cyviRix.Prm.BusinessObject
 	using Neo.Core;
 	using Neo.Framework;
 	using Neo.Core.Util;
-	using Neo.Core.Persistence;
 	using System.Collections.Generic;
     using System.Data;
     using System.Reflection;

@@ -8,7 +8,6 @@ namespace cyviRix.Prm.BusinessObject
 	using Neo.Framework;
 	using Neo.Core.Util;
 	using System.Collections;
-	using Neo.Core.RepComp;
 	using System.Data;
 
 #endregion AppCodeTop
@@ -345,7 +344,6 @@ namespace cyviRix.Prm.BusinessObject
 	using Neo.Core;
 	using Neo.Framework;
 	using Neo.Core.Util;
-	using Neo.Core.Persistence;
 	using System.Collections.Generic;
     using System.Data;
     using System.Reflection;

@@ -1,7 +1,6 @@
 using System;
 
 using Neo.Core;
-using Neo.Core.Search;
 using Neo.Framework;
 using Neo.Core.Util;
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 
 using Neo.Core;
-using Neo.Core.Search;
 using Neo.Framework;
 
 namespace cyviRix.Prm.BusinessObject

@@ -1,6 +1,5 @@
 using System;
 using Neo.Core;
-using Neo.Core.Sql;
 using Neo.Framework;
 
 namespace cyviRix.Prm.BusinessObject

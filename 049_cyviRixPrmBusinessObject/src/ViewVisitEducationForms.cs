@@ -7,13 +7,8 @@ using System.Collections;
 
 
 using Neo.Core;
-using Neo.Core.PrimaryKeyInitializers;
 using Neo.Core.Util;
-using Neo.Core.Util.Conversion;
-using Neo.Core.Util.Configuration;
 using Neo.Framework;
-using Neo.Framework.Persist;
-using Neo.Framework.ExprOp;
 
 namespace cyviRix.Prm.BusinessObject
 {	
@@ -21,7 +16,7 @@ namespace cyviRix.Prm.BusinessObject
 	/// There are no comments for ViewVisitEducationForms in the schema.
 	///</summary>
 	[ExcludeFromCodeCoverage]
-	public interface ViewVisitEducationForms: IEntityObject
+	public partial interface ViewVisitEducationForms: IEntityObject
 	{
 		///<summary>
 		/// There are no comments for VisitEduFormUid in the schema.

@@ -8,10 +8,7 @@ using System.Diagnostics.CodeAnalysis;
 using cyviRix.Prm.BusinessObject;
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Core.PrimaryKeyInitializers;
-using Neo.Core.Util.Configuration;
 using Neo.Framework;
-using Neo.Framework.Persist;
 
 namespace cyviRix.Prm.BusinessObject
 {

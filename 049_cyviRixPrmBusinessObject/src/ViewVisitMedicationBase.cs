@@ -30,7 +30,7 @@ namespace cyviRix.Prm.BusinessObject
       {
         // Reads the raw cell under the table's read lock so that DBNull can be told apart from
         // false; the plain Successful property cannot express a missing value.
-        get {return this.Context.EntityObjectLock.PerformUsingReadLock(this.emap.TableName, () => {object v = this.Row["Successful"]; if (v == DBNull.Value) { return null; } else { return this.Successful; }});}
+        get {return this.Context.EntityObjectLock.PerformUsingReadLock<bool?>(this.emap.TableName, () => {object v = this.Row["Successful"]; if (v == DBNull.Value) { return null; } else { return this.Successful; }});}
       }
       /// <summary>
       /// A stored value of DateTime.MinValue is returned unchanged rather than shifted to local
@@ -43,7 +43,7 @@ namespace cyviRix.Prm.BusinessObject
       {
         // Returns null for DBNull, otherwise the local-time value from eRxSentDateTime, so callers
         // can tell "never sent" apart from a real timestamp.
-        get {return this.Context.EntityObjectLock.PerformUsingReadLock(this.emap.TableName, () => {object v = this.Row["eRxSentDateTime"]; if (v == DBNull.Value) { return null; } else { return this.eRxSentDateTime; }});}
+        get {return this.Context.EntityObjectLock.PerformUsingReadLock<DateTime?>(this.emap.TableName, () => {object v = this.Row["eRxSentDateTime"]; if (v == DBNull.Value) { return null; } else { return this.eRxSentDateTime; }});}
       }
       /// <summary>
       /// Same rule as eRxSentDateTime: MinValue passes through unconverted, any other value is
@@ -52,7 +52,7 @@ namespace cyviRix.Prm.BusinessObject
       public virtual DateTime faxDateTime {get{DateTime v=GetRowValue<DateTime>("faxDateTime");return v==DateTime.MinValue?v:v.ToLocalTime();}}
       public virtual DateTime? faxDateTimeNull
       {
-        get {return this.Context.EntityObjectLock.PerformUsingReadLock(this.emap.TableName, () => {object v = this.Row["faxDateTime"]; if (v == DBNull.Value) { return null; } else { return this.faxDateTime; }});}
+        get {return this.Context.EntityObjectLock.PerformUsingReadLock<DateTime?>(this.emap.TableName, () => {object v = this.Row["faxDateTime"]; if (v == DBNull.Value) { return null; } else { return this.faxDateTime; }});}
       }
       /// <summary>
       /// Same rule as eRxSentDateTime: MinValue passes through unconverted, any other value is
@@ -61,7 +61,7 @@ namespace cyviRix.Prm.BusinessObject
       public virtual DateTime printDateTime {get{DateTime v=GetRowValue<DateTime>("printDateTime");return v==DateTime.MinValue?v:v.ToLocalTime();}}
       public virtual DateTime? printDateTimeNull
       {
-        get {return this.Context.EntityObjectLock.PerformUsingReadLock(this.emap.TableName, () => {object v = this.Row["printDateTime"]; if (v == DBNull.Value) { return null; } else { return this.printDateTime; }});}
+        get {return this.Context.EntityObjectLock.PerformUsingReadLock<DateTime?>(this.emap.TableName, () => {object v = this.Row["printDateTime"]; if (v == DBNull.Value) { return null; } else { return this.printDateTime; }});}
       }
       /// <summary>
       /// The extra argument is passed only for this column, which is the one string column the

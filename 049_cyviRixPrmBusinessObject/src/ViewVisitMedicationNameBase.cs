@@ -24,7 +24,7 @@ namespace cyviRix.Prm.BusinessObject
       public virtual bool? IsDeleteNull
       {
         // Reads the raw cell under the read lock so DBNull maps to null instead of false.
-        get {return this.Context.EntityObjectLock.PerformUsingReadLock(this.emap.TableName, () => {object v = this.Row["IsDelete"]; if (v == DBNull.Value) { return null; } else { return this.IsDelete; }});}
+        get {return this.Context.EntityObjectLock.PerformUsingReadLock<bool?>(this.emap.TableName, () => {object v = this.Row["IsDelete"]; if (v == DBNull.Value) { return null; } else { return this.IsDelete; }});}
       }
       public virtual string FullTextSIG { get{return this.GetRowValue<string>("FullTextSIG");} }
       public virtual string Medication { get{return this.GetRowValue<string>("Medication");} }

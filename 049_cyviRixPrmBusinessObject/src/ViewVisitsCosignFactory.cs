@@ -1,7 +1,6 @@
 using System;
 using Neo;
 using Neo.Core;
-using Neo.Core.Persistence;
 using Neo.Framework;
 using Neo.Core.Util;
 using System.Diagnostics.CodeAnalysis;

@@ -7,9 +7,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Xml.Serialization;
 using Neo.Core;
 using Neo.Framework;
-using Neo.Framework.Extensions;
-using Neo.Framework.Types;
-using Neo.Framework.Rules;
 using Neo.Core.Util;
 
 namespace cyviRix.Prm.BusinessObject

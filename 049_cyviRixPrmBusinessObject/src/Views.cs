@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 
-using Neo.ApplicationFramework.Interfaces;
 
 using Neo.Core;
 namespace cyviRix.Prm.BusinessObject

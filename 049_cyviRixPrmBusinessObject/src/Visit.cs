@@ -12,14 +12,10 @@ using cyviRix.Framework.Events;
 using cyviRix.Framework.Exceptions;
 using cyviRix.Framework.Reporting;
 using cyviRix.Framework.Validation;
-using cyviRix.Prm.BusinessObject.Business;
 using cyviRix.Prm.BusinessObject.Interfaces;
 using cyviRix.Prm.BusinessObject.NonEntityObjects;
 using cyviRix.Prm.BusinessObject.NonEntityObjects.Financials;
-using cyviRix.Prm.BusinessObject.NonEntityObjects.Generation;
 using cyviRix.Prm.BusinessObject.NonEntityObjects.Recalls;
-using cyviRix.Prm.BusinessObject.MedicationReconciliation;
-using cyviRix.Prm.BusinessObject.Orders;
 
 namespace cyviRix.Prm.BusinessObject
 {

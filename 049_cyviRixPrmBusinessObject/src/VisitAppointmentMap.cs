@@ -7,7 +7,6 @@ using System.Diagnostics.CodeAnalysis;
 using Neo.Core;
 using Neo.Framework;
 using Neo.Core.Util;
-using Neo.Core.Query;
 
 namespace cyviRix.Prm.BusinessObject
 {

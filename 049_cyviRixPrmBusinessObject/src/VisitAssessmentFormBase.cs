@@ -1,8 +1,6 @@
 using System;
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Core.Query;
-using Neo.Core.Transactions;
 using Neo.Framework;
 using System.Data;
 using System.Windows.Forms;

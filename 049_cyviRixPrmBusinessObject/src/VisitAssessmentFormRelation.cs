@@ -1,7 +1,5 @@
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Core.Query;
-using Neo.Core.Transactions;
 using Neo.Framework;
 using System.Data;
 using System.Collections;

@@ -5,12 +5,8 @@ namespace cyviRix.Prm.BusinessObject
 	using System.Data;
 	using System.Collections.Generic;
 
-	using Neo.ComInterop;
 	using Neo.Core;
-	using Neo.Core.Collections;
-	using Neo.Core.IO;
 	using Neo.Core.Util;
-	using Neo.Data;
 	using Neo.Framework;
 	
 	/// <summary>

@@ -8,7 +8,6 @@ using System.Collections.Generic;
 using System.Data.SqlTypes;
 using Neo.Core;
 using Neo.Framework;
-using Neo.Framework.AttributeManager;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -3,7 +3,6 @@ using System.Diagnostics.CodeAnalysis;
 using Neo.Framework;
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.FrameworkInterfaces;
 
 
 namespace cyviRix.Prm.BusinessObject

@@ -35,7 +35,7 @@ namespace cyviRix.Prm.BusinessObject
 				#region Set Default Values in the constructor
 				// The row is written under the table's write lock, like every other row mutation
 				// in this class.
-				EntityObjectLock.PerformUsingWriteLock(this.Context.EntityObjectLock, emap.TableName, () => 
+				EntityObjectLockExtension.PerformUsingWriteLock(this.Context.EntityObjectLock, emap.TableName, () => 
 				{
 			  // Each default is filled only when the column is still DBNull, so values the caller
 			  // supplied before construction are kept.
@@ -276,7 +276,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return EntityObjectLock.PerformUsingReadLock(this.Context.EntityObjectLock, emap.TableName,
+				return EntityObjectLockExtension.PerformUsingReadLock(this.Context.EntityObjectLock, emap.TableName,
 					() => {
 						object dr = this.Row["PrintedDate"];
 						if (dr == DBNull.Value) 
@@ -290,7 +290,7 @@ namespace cyviRix.Prm.BusinessObject
 			}
 			set
 			{
-				EntityObjectLock.PerformUsingWriteLock(this.Context.EntityObjectLock, emap.TableName,
+				EntityObjectLockExtension.PerformUsingWriteLock(this.Context.EntityObjectLock, emap.TableName,
 					() => {
 						// A null value clears the column to DBNull rather than storing MinValue.
 						if (!value.HasValue) //value is a null, but its type is Nullable<X>
@@ -357,7 +357,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return EntityObjectLock.PerformUsingReadLock(this.Context.EntityObjectLock, emap.TableName,
+				return EntityObjectLockExtension.PerformUsingReadLock(this.Context.EntityObjectLock, emap.TableName,
 					() => {
 						object dr = this.Row["DALNELIO_TransactionId"];
 						if (dr == DBNull.Value) 
@@ -370,7 +370,7 @@ namespace cyviRix.Prm.BusinessObject
 			}
 			set
 			{
-				EntityObjectLock.PerformUsingWriteLock(this.Context.EntityObjectLock, emap.TableName,
+				EntityObjectLockExtension.PerformUsingWriteLock(this.Context.EntityObjectLock, emap.TableName,
 					() => {
 						// A null value clears the column to DBNull instead of storing zero.
 						if (!value.HasValue) //value is a null, but its type is Nullable<X>
@@ -406,7 +406,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return EntityObjectLock.PerformUsingReadLock(this.Context.EntityObjectLock, emap.TableName,
+				return EntityObjectLockExtension.PerformUsingReadLock(this.Context.EntityObjectLock, emap.TableName,
 					() => {
 						object dr = this.Row["DALNELIO_ProgramId"];
 						if (dr == DBNull.Value) 
@@ -419,7 +419,7 @@ namespace cyviRix.Prm.BusinessObject
 			}
 			set
 			{
-				EntityObjectLock.PerformUsingWriteLock(this.Context.EntityObjectLock, emap.TableName,
+				EntityObjectLockExtension.PerformUsingWriteLock(this.Context.EntityObjectLock, emap.TableName,
 					() => {
 						// A null value clears the column to DBNull instead of storing zero.
 						if (!value.HasValue) //value is a null, but its type is Nullable<X>
@@ -556,7 +556,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// Only the key read happens under the read lock. The related record is loaded
 				// after the lock is released.
-				object value = EntityObjectLock.PerformUsingReadLock(this.Context.EntityObjectLock, emap.TableName,
+				object value = EntityObjectLockExtension.PerformUsingReadLock(this.Context.EntityObjectLock, emap.TableName,
 				() => {return row["EduFormUid"];});
 				
 				// A DBNull key yields null without any lookup.
@@ -578,7 +578,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-			  return EntityObjectLock.PerformUsingReadLock(this.Context.EntityObjectLock, emap.TableName,
+			  return EntityObjectLockExtension.PerformUsingReadLock(this.Context.EntityObjectLock, emap.TableName,
 				() => {
 					object value = row["EduFormUid"];
 					
@@ -598,7 +598,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				object value = EntityObjectLock.PerformUsingReadLock(this.Context.EntityObjectLock, emap.TableName,
+				object value = EntityObjectLockExtension.PerformUsingReadLock(this.Context.EntityObjectLock, emap.TableName,
 				() => {return row["ReportUid"];});
 				
 				return value == DBNull.Value ? null : (ListReport)this.GetRelatedObject("ListReport", value);
@@ -613,7 +613,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-			  return EntityObjectLock.PerformUsingReadLock(this.Context.EntityObjectLock, emap.TableName,
+			  return EntityObjectLockExtension.PerformUsingReadLock(this.Context.EntityObjectLock, emap.TableName,
 				() => {
 					object value = row["ReportUid"];
 					
@@ -633,7 +633,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				object value = EntityObjectLock.PerformUsingReadLock(this.Context.EntityObjectLock, emap.TableName,
+				object value = EntityObjectLockExtension.PerformUsingReadLock(this.Context.EntityObjectLock, emap.TableName,
 				() => {return row["MedicationSIGUid"];});
 				
 				return value == DBNull.Value ? null : (MedicationSIG)this.GetRelatedObject("MedicationSIG", value);
@@ -648,7 +648,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-			  return EntityObjectLock.PerformUsingReadLock(this.Context.EntityObjectLock, emap.TableName,
+			  return EntityObjectLockExtension.PerformUsingReadLock(this.Context.EntityObjectLock, emap.TableName,
 				() => {
 					object value = row["MedicationSIGUid"];
 					
@@ -668,7 +668,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				object value = EntityObjectLock.PerformUsingReadLock(this.Context.EntityObjectLock, emap.TableName,
+				object value = EntityObjectLockExtension.PerformUsingReadLock(this.Context.EntityObjectLock, emap.TableName,
 				() => {return row["ReleaseProviderUid"];});
 				
 				return value == DBNull.Value ? null : (Provider)this.GetRelatedObject("Provider", value);
@@ -685,7 +685,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-			  return EntityObjectLock.PerformUsingReadLock(this.Context.EntityObjectLock, emap.TableName,
+			  return EntityObjectLockExtension.PerformUsingReadLock(this.Context.EntityObjectLock, emap.TableName,
 				() => {
 					object value = row["ReleaseProviderUid"];
 					
@@ -705,7 +705,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				object value = EntityObjectLock.PerformUsingReadLock(this.Context.EntityObjectLock, emap.TableName,
+				object value = EntityObjectLockExtension.PerformUsingReadLock(this.Context.EntityObjectLock, emap.TableName,
 				() => {return row["PrintedUserUid"];});
 				
 				return value == DBNull.Value ? null : (UserPRM)this.GetRelatedObject("UserPRM", value);
@@ -721,7 +721,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-			  return EntityObjectLock.PerformUsingReadLock(this.Context.EntityObjectLock, emap.TableName,
+			  return EntityObjectLockExtension.PerformUsingReadLock(this.Context.EntityObjectLock, emap.TableName,
 				() => {
 					object value = row["PrintedUserUid"];
 					
@@ -741,7 +741,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				object value = EntityObjectLock.PerformUsingReadLock(this.Context.EntityObjectLock, emap.TableName,
+				object value = EntityObjectLockExtension.PerformUsingReadLock(this.Context.EntityObjectLock, emap.TableName,
 				() => {return row["VisitUid"];});
 				
 				return value == DBNull.Value ? null : (Visit)this.GetRelatedObject("Visit", value);
@@ -756,7 +756,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-			  return EntityObjectLock.PerformUsingReadLock(this.Context.EntityObjectLock, emap.TableName,
+			  return EntityObjectLockExtension.PerformUsingReadLock(this.Context.EntityObjectLock, emap.TableName,
 				() => {
 					object value = row["VisitUid"];
 					
@@ -775,7 +775,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		public override bool IsDBNullValue(string propName)
 		{
-			return EntityObjectLock.PerformUsingReadLock(this.Context.EntityObjectLock, emap.TableName,
+			return EntityObjectLockExtension.PerformUsingReadLock(this.Context.EntityObjectLock, emap.TableName,
 				() => {		switch (propName)
 			{
 					case "VisitEduFormUid" :
@@ -954,7 +954,7 @@ namespace cyviRix.Prm.BusinessObject
 					// values are converted and passed through the typed property.
 					if(value == null)
 					{
-						EntityObjectLock.PerformUsingWriteLock(this.Context.EntityObjectLock, emap.TableName, 
+						EntityObjectLockExtension.PerformUsingWriteLock(this.Context.EntityObjectLock, emap.TableName, 
 							() => {return this.Row["Name"] = DBNull.Value;});
 					}
 					else
@@ -965,7 +965,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "Notes" :
 					if(value == null)
 					{
-						EntityObjectLock.PerformUsingWriteLock(this.Context.EntityObjectLock, emap.TableName, 
+						EntityObjectLockExtension.PerformUsingWriteLock(this.Context.EntityObjectLock, emap.TableName, 
 							() => {return this.Row["Notes"] = DBNull.Value;});
 					}
 					else
@@ -976,7 +976,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "IsDelete" :
 					if(value == null)
 					{
-						EntityObjectLock.PerformUsingWriteLock(this.Context.EntityObjectLock, emap.TableName, 
+						EntityObjectLockExtension.PerformUsingWriteLock(this.Context.EntityObjectLock, emap.TableName, 
 							() => {return this.Row["IsDelete"] = DBNull.Value;});
 					}
 					else
@@ -987,7 +987,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "IsAddendum" :
 					if(value == null)
 					{
-						EntityObjectLock.PerformUsingWriteLock(this.Context.EntityObjectLock, emap.TableName, 
+						EntityObjectLockExtension.PerformUsingWriteLock(this.Context.EntityObjectLock, emap.TableName, 
 							() => {return this.Row["IsAddendum"] = DBNull.Value;});
 					}
 					else
@@ -998,7 +998,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "IsAssociationAdded" :
 					if(value == null)
 					{
-						EntityObjectLock.PerformUsingWriteLock(this.Context.EntityObjectLock, emap.TableName, 
+						EntityObjectLockExtension.PerformUsingWriteLock(this.Context.EntityObjectLock, emap.TableName, 
 							() => {return this.Row["IsAssociationAdded"] = DBNull.Value;});
 					}
 					else
@@ -1009,7 +1009,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "PrintedDate" :
 					if(value == null)
 					{
-						EntityObjectLock.PerformUsingWriteLock(this.Context.EntityObjectLock, emap.TableName, 
+						EntityObjectLockExtension.PerformUsingWriteLock(this.Context.EntityObjectLock, emap.TableName, 
 							() => {return this.Row["PrintedDate"] = DBNull.Value;});
 					}
 					else
@@ -1026,7 +1026,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "AddendumNotes" :
 					if(value == null)
 					{
-						EntityObjectLock.PerformUsingWriteLock(this.Context.EntityObjectLock, emap.TableName, 
+						EntityObjectLockExtension.PerformUsingWriteLock(this.Context.EntityObjectLock, emap.TableName, 
 							() => {return this.Row["AddendumNotes"] = DBNull.Value;});
 					}
 					else
@@ -1037,7 +1037,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "DALNELIO_TransactionId" :
 					if(value == null)
 					{
-						EntityObjectLock.PerformUsingWriteLock(this.Context.EntityObjectLock, emap.TableName, 
+						EntityObjectLockExtension.PerformUsingWriteLock(this.Context.EntityObjectLock, emap.TableName, 
 							() => {return this.Row["DALNELIO_TransactionId"] = DBNull.Value;});
 					}
 					else
@@ -1048,7 +1048,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "DALNELIO_ProgramId" :
 					if(value == null)
 					{
-						EntityObjectLock.PerformUsingWriteLock(this.Context.EntityObjectLock, emap.TableName, 
+						EntityObjectLockExtension.PerformUsingWriteLock(this.Context.EntityObjectLock, emap.TableName, 
 							() => {return this.Row["DALNELIO_ProgramId"] = DBNull.Value;});
 					}
 					else
@@ -1059,7 +1059,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "Data" :
 					if(value == null)
 					{
-						EntityObjectLock.PerformUsingWriteLock(this.Context.EntityObjectLock, emap.TableName, 
+						EntityObjectLockExtension.PerformUsingWriteLock(this.Context.EntityObjectLock, emap.TableName, 
 							() => {return this.Row["Data"] = DBNull.Value;});
 					}
 					else
@@ -1072,7 +1072,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "DataContentType" :
 					if(value == null)
 					{
-						EntityObjectLock.PerformUsingWriteLock(this.Context.EntityObjectLock, emap.TableName, 
+						EntityObjectLockExtension.PerformUsingWriteLock(this.Context.EntityObjectLock, emap.TableName, 
 							() => {return this.Row["DataContentType"] = DBNull.Value;});
 					}
 					else
@@ -1091,7 +1091,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "LastModifiedDate" :
 					if(value == null)
 					{
-						EntityObjectLock.PerformUsingWriteLock(this.Context.EntityObjectLock, emap.TableName, 
+						EntityObjectLockExtension.PerformUsingWriteLock(this.Context.EntityObjectLock, emap.TableName, 
 							() => {return this.Row["LastModifiedDate"] = DBNull.Value;});
 					}
 					else

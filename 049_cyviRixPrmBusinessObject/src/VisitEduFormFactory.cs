@@ -3,17 +3,8 @@ using System.Diagnostics.CodeAnalysis;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Framework.Util;
-using Neo.Framework.Util.AccessControl;
 using FrameworkEntityObjectList = Neo.Framework.EntityObjectList;
 using FrameworkEntityObjectCollection = Neo.Framework.EntityObjectCollection;
-using EntityObjectListAttribute = Neo.Framework.EntityObjectListAttribute;
-using KeyProperty = Neo.Framework.KeyProperty;
-using OracleDbManager = Neo.Framework.OracleDbManager;
-using MSSqlDbManager = Neo.Framework.MSSqlDbManager;
-using OleDbDbManager = Neo.Framework.OleDbDbManager;
-using NpgDbManager = Neo.Framework.NpgDbManager;
-using MyDbManager = Neo.Framework.MyDbManager;
 namespace cyviRix.Prm.BusinessObject
 {
 	[ExcludeFromCodeCoverage]

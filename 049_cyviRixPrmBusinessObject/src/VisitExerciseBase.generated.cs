@@ -17,7 +17,7 @@ namespace cyviRix.Prm.BusinessObject
 			// still DBNull, so values already supplied are kept.
 			if (IsCreated)
 			{
-				EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () =>
+				EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () =>
 				{
 					if (Row["VisitExerciseUid"] == DBNull.Value)
 					{
@@ -168,7 +168,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				var obj = EntityObjectLock.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () =>
+				var obj = EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () =>
 				{
 					return Row["ExerciseUid"];
 				});
@@ -196,7 +196,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return EntityObjectLock.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () =>
+				return EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () =>
 				{
 					var val = Row["ExerciseUid"];
 					if (val != DBNull.Value)
@@ -215,7 +215,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				var obj = EntityObjectLock.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () =>
+				var obj = EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () =>
 				{
 					return Row["VisitUid"];
 				});
@@ -237,7 +237,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return EntityObjectLock.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () =>
+				return EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () =>
 				{
 					var val = Row["VisitUid"];
 					if (val != DBNull.Value)
@@ -257,7 +257,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		public override bool IsDBNullValue(string propName)
 		{
-			return EntityObjectLock.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () =>
+			return EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName, () =>
 			{
 				switch (propName)
 				{
@@ -347,7 +347,7 @@ namespace cyviRix.Prm.BusinessObject
 				// could not hold a null.
 				if (value == null)
 				{
-					EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () =>
+					EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () =>
 					{
 						return Row["Name"] = DBNull.Value;
 					});	
@@ -360,7 +360,7 @@ namespace cyviRix.Prm.BusinessObject
 			case "Notes":
 				if (value == null)
 				{
-					EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () =>
+					EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () =>
 					{
 						return Row["Notes"] = DBNull.Value;
 					});	
@@ -373,7 +373,7 @@ namespace cyviRix.Prm.BusinessObject
 			case "DisplayOrder":
 				if (value == null)
 				{
-					EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () =>
+					EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () =>
 					{
 						return Row["DisplayOrder"] = DBNull.Value;
 					});	
@@ -386,7 +386,7 @@ namespace cyviRix.Prm.BusinessObject
 			case "IsDelete":
 				if (value == null)
 				{
-					EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () =>
+					EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () =>
 					{
 						return Row["IsDelete"] = DBNull.Value;
 					});	
@@ -399,7 +399,7 @@ namespace cyviRix.Prm.BusinessObject
 			case "IsAddendum":
 				if (value == null)
 				{
-					EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () =>
+					EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () =>
 					{
 						return Row["IsAddendum"] = DBNull.Value;
 					});	
@@ -415,7 +415,7 @@ namespace cyviRix.Prm.BusinessObject
 			case "LastModifiedDate":
 				if (value == null)
 				{
-					EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () =>
+					EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () =>
 					{
 						return Row["LastModifiedDate"] = DBNull.Value;
 					});	

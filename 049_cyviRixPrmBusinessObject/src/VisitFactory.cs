@@ -4,7 +4,6 @@ namespace cyviRix.Prm.BusinessObject
 	
 	using Neo.Core;
 	using Neo.Framework;
-	using Neo.ApplicationService;
 	
 	/// <summary>
 	/// Factory to create Visit object

@@ -5,12 +5,10 @@ namespace cyviRix.Prm.BusinessObject
   using System.Diagnostics.CodeAnalysis;
   using Neo.Framework;
   using Neo;
-  using Neo.Framework.Loaders;
 #if (!WP8)
   using System.Timers;
 #endif
   using Neo.Core;
-  using cyviRix.Prm.Map;
 
   /// <summary>
   /// Base object for VisitHpiBase (implements EntityObject)

@@ -8,7 +8,6 @@ using System.Diagnostics.CodeAnalysis;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Framework.SqlClient;
 
 namespace cyviRix.Prm.BusinessObject
 {
@@ -79,7 +78,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				IEntityObjectLock readLock = Context.EntityObjectLock;
+				EntityObjectLock readLock = Context.EntityObjectLock;
 				string t = emap.TableName;
 				// The row read happens under the table's read lock, so the null check and the
 				// value come from the same locked read.
@@ -120,7 +119,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				IEntityObjectLock readLock = Context.EntityObjectLock;
+				EntityObjectLock readLock = Context.EntityObjectLock;
 				string t = emap.TableName;
 				return readLock.PerformUsingReadLock(t, () =>
 				{
@@ -195,7 +194,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		public override bool IsDBNullValue(string propName)
 		{
-			IEntityObjectLock readLock = Context.EntityObjectLock;
+			EntityObjectLock readLock = Context.EntityObjectLock;
 			string t = emap.TableName;
 			return readLock.PerformUsingReadLock(t, () =>
 			{

@@ -1,7 +1,6 @@
 using System.Data;
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Extensions;
 using cyviRix.Prm.BusinessObject.Interfaces;
 
 namespace cyviRix.Prm.BusinessObject

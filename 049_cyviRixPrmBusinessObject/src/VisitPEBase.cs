@@ -1,5 +1,4 @@
 using Neo.Core;
-using Neo.ApplicationFramework.Common;
 using System;
 using System.Data;
 using System.Data.SqlClient;

@@ -4,8 +4,6 @@ using System.Diagnostics.CodeAnalysis;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Framework.Util;
-using Neo.Framework.Summary;
 
 namespace cyviRix.Prm.BusinessObject
 {

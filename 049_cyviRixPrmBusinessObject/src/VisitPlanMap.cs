@@ -7,8 +7,6 @@ using System.Collections.Specialized;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Framework.Util;
-using Neo.Framework.Summary;
 
 
 namespace cyviRix.Prm.BusinessObject

@@ -3,12 +3,7 @@ using System.Data;
 using System.Reflection;
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Core.Types;
-using Neo.Data;
-using Neo.Extensions;
 using Neo.Framework;
-using Neo.Framework.Messaging;
-using Neo.Types;
 using cyviRix.Prm.BusinessObject;
 using System.Diagnostics.CodeAnalysis;
 

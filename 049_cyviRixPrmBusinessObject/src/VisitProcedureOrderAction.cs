@@ -3,9 +3,7 @@ using System.Data;
 using Neo;
 using Neo.Core;
 using Neo.Framework;
-using cyviRix.BusinessRules.Framework;
 using cyviRix.Framework;
-using cyviRix.PrmObjectMap;
 
 using cyviRix.Prm.BusinessObject.Interfaces;
 

@@ -44,10 +44,10 @@ namespace cyviRix.Prm.BusinessObject {
             get {
                 // The getter does not allow DBNull, but the setter does, so a value read back
                 // after a null write may fail or come back differently.
-                return GetRowValue<System.Guid>("VisitProcedureOrderActionUid", allowDBNull: false);
+                return GetRowValue<System.Guid>("VisitProcedureOrderActionUid", false);
             }
             set {
-                SetRowValue<System.Guid>("VisitProcedureOrderActionUid", value, allowDBNull: true);
+                SetRowValue<System.Guid>("VisitProcedureOrderActionUid", value, true);
             }
         }
 
@@ -61,10 +61,10 @@ namespace cyviRix.Prm.BusinessObject {
         /// </summary>
         public virtual System.Guid VisitProcedureUid {
             get {
-                return GetRowValue<System.Guid>("VisitProcedureUid", allowDBNull: false);
+                return GetRowValue<System.Guid>("VisitProcedureUid", false);
             }
             set {
-                SetRowValue<System.Guid>("VisitProcedureUid", value, allowDBNull: true);
+                SetRowValue<System.Guid>("VisitProcedureUid", value, true);
             }
         }
 
@@ -78,10 +78,10 @@ namespace cyviRix.Prm.BusinessObject {
         /// </summary>
         public virtual System.Guid RelDpnGroupOrderActionUid {
             get {
-                return GetRowValue<System.Guid>("RelDpnGroupOrderActionUid", allowDBNull: false);
+                return GetRowValue<System.Guid>("RelDpnGroupOrderActionUid", false);
             }
             set {
-                SetRowValue<System.Guid>("RelDpnGroupOrderActionUid", value, allowDBNull: true);
+                SetRowValue<System.Guid>("RelDpnGroupOrderActionUid", value, true);
             }
         }
 
@@ -95,12 +95,12 @@ namespace cyviRix.Prm.BusinessObject {
         /// </summary>
         public virtual System.Guid MessageUid {
             get {
-                return GetRowValue<System.Guid>("MessageUid", allowDBNull: false);
+                return GetRowValue<System.Guid>("MessageUid", false);
             }
             set {
                 // Unlike the key columns above, this setter rejects DBNull; a null passed through
                 // SetProperty becomes Guid.Empty instead.
-                SetRowValue<System.Guid>("MessageUid", value, allowDBNull: false);
+                SetRowValue<System.Guid>("MessageUid", value, false);
             }
         }
 
@@ -114,10 +114,10 @@ namespace cyviRix.Prm.BusinessObject {
         /// </summary>
         public virtual System.Guid FaxQueueUid {
             get {
-                return GetRowValue<System.Guid>("FaxQueueUid", allowDBNull: false);
+                return GetRowValue<System.Guid>("FaxQueueUid", false);
             }
             set {
-                SetRowValue<System.Guid>("FaxQueueUid", value, allowDBNull: false);
+                SetRowValue<System.Guid>("FaxQueueUid", value, false);
             }
         }
 
@@ -131,10 +131,10 @@ namespace cyviRix.Prm.BusinessObject {
         /// </summary>
         public virtual System.String OrderActionXml {
             get {
-                return this.GetRowValue<System.String>("OrderActionXml", allowDBNull: true);
+                return this.GetRowValue<System.String>("OrderActionXml", true);
             }
             set {
-                this.SetRowValue<System.String>("OrderActionXml", value, allowDBNull: true);
+                this.SetRowValue<System.String>("OrderActionXml", value, true);
             }
         }
 
@@ -148,10 +148,10 @@ namespace cyviRix.Prm.BusinessObject {
         /// </summary>
         public virtual System.Guid LastModifiedByUid {
             get {
-                return GetRowValue<System.Guid>("LastModifiedByUid", allowDBNull: false);
+                return GetRowValue<System.Guid>("LastModifiedByUid", false);
             }
             set {
-                SetRowValue<System.Guid>("LastModifiedByUid", value, allowDBNull: false);
+                SetRowValue<System.Guid>("LastModifiedByUid", value, false);
             }
         }
 
@@ -167,7 +167,7 @@ namespace cyviRix.Prm.BusinessObject {
             get {
                 // DBNull is allowed here, so an empty column is expected to come back as
                 // DateTime.MinValue.
-                DateTime rawDateTime = this.GetRowValue<System.DateTime>("LastModifiedDate", allowDBNull: true);
+                DateTime rawDateTime = this.GetRowValue<System.DateTime>("LastModifiedDate", true);
                 // MinValue is passed through unconverted, because shifting it to local time could
                 // fall outside the DateTime range. A stored 10:00 UTC reads back as 11:00 at
                 // UTC+1.
@@ -177,7 +177,7 @@ namespace cyviRix.Prm.BusinessObject {
                 // The value is converted to UTC before storing, and MinValue is stored as it is,
                 // mirroring the getter.
                 DateTime rawDateTime = (DateTime)Convert.ChangeType(value, typeof(DateTime));
-                this.SetRowValue<System.DateTime>("LastModifiedDate", rawDateTime == DateTime.MinValue ? rawDateTime : rawDateTime.ToUniversalTime(), allowDBNull: true);
+                this.SetRowValue<System.DateTime>("LastModifiedDate", rawDateTime == DateTime.MinValue ? rawDateTime : rawDateTime.ToUniversalTime(), true);
             }
         }
 
@@ -191,10 +191,10 @@ namespace cyviRix.Prm.BusinessObject {
         /// </summary>
         public virtual System.Guid RelAttachmentGroupUid {
             get {
-                return GetRowValue<System.Guid>("RelAttachmentGroupUid", allowDBNull: false);
+                return GetRowValue<System.Guid>("RelAttachmentGroupUid", false);
             }
             set {
-                SetRowValue<System.Guid>("RelAttachmentGroupUid", value, allowDBNull: false);
+                SetRowValue<System.Guid>("RelAttachmentGroupUid", value, false);
             }
         }
 
@@ -210,10 +210,10 @@ namespace cyviRix.Prm.BusinessObject {
             get {
                 // The getter does not allow DBNull; use PrintFlagNull when the column may have
                 // been reset to null.
-                return GetRowValue<System.Boolean>("PrintFlag", allowDBNull: false);
+                return GetRowValue<System.Boolean>("PrintFlag", false);
             }
             set {
-                SetRowValue<System.Boolean>("PrintFlag", value, allowDBNull: false);
+                SetRowValue<System.Boolean>("PrintFlag", value, false);
             }
         }
 
@@ -256,10 +256,10 @@ namespace cyviRix.Prm.BusinessObject {
             get {
                 // The getter does not allow DBNull; use FailureOrderActionTypeNull when the column
                 // may be empty.
-                return GetRowValue<System.Int16>("FailureOrderActionType", allowDBNull: false);
+                return GetRowValue<System.Int16>("FailureOrderActionType", false);
             }
             set {
-                SetRowValue<System.Int16>("FailureOrderActionType", value, allowDBNull: false);
+                SetRowValue<System.Int16>("FailureOrderActionType", value, false);
             }
         }
 
@@ -299,10 +299,10 @@ namespace cyviRix.Prm.BusinessObject {
         /// </summary>
         public virtual System.Guid FailureOrderActionUid {
             get {
-                return GetRowValue<System.Guid>("FailureOrderActionUid", allowDBNull: false);
+                return GetRowValue<System.Guid>("FailureOrderActionUid", false);
             }
             set {
-                SetRowValue<System.Guid>("FailureOrderActionUid", value, allowDBNull: false);
+                SetRowValue<System.Guid>("FailureOrderActionUid", value, false);
             }
         }
 

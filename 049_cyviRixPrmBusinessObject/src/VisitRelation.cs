@@ -3,8 +3,6 @@ namespace cyviRix.Prm.BusinessObject
 	using System.Data;
 	using Neo.Core;
 	using Neo.Framework;
-	using Neo.ApplicationService;
-	using Neo.Rules;
 	
 	
 	/// <summary>

@@ -5,9 +5,7 @@ using Neo;
 using Neo.Core;
 using Neo.Framework;
 using cyviRix.Framework;
-using cyviRix.PrmObjectMap;
 using cyviRix.Prm.BusinessObject.Interfaces;
-using JsonUtils = Neo.Document.JsonUtils;
 using Newtonsoft.Json.Linq;
 using cyviRix.FrameworkClientServices.ServiceProxy;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using Neo.Core;
-using Neo.Data;
 using Neo.Framework;
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
@@ -126,7 +125,7 @@ public virtual short? FollowupFlagNull
 {
     get 
     {
-        return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, ()=>
+        return Context.EntityObjectLock.PerformUsingReadLock<short?>(emap.TableName, ()=>
         {
             object value = Row["FollowupFlag"];
             if (value == DBNull.Value) 

@@ -8,25 +8,14 @@ using System.Reflection;
 using System.Data;
 
 using Neo.Core;
-using Neo.ApplicationFramework;
-using Neo.ApplicationFramework.Common;
-using Neo.ApplicationFramework.Interfaces;
-using Neo.ApplicationFramework.Controls;
 
-using cyviRix.Services.CyviRixIntegrationService.Messages.Admin.ProviderDefaultSuperbillStatusService;
 
 using cyviRix.Framework;
 using cyviRix.Framework.Interfaces;
 using cyviRix.Framework.Reporting;
 
-using cyviRix.Prm.UI;
-using cyviRix.Prm.ClientObject;
-using cyviRix.Prm.ProxyObject;
 using cyviRix.Prm.BusinessObject.Interfaces;
-using cyviRix.Prm.BusinessObject.NonEntityObjects.VisitProcedureSuperbillSynchronization;
 using cyviRix.Prm.BusinessObject.NonEntityObjects.Financials;
-using cyviRix.Prm.ReportingService.Reports;
-using cyviRix.Prm.IImageInterfaces;
 
 namespace cyviRix.Prm.BusinessObject
 {

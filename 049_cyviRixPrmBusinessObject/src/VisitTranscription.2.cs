@@ -22,7 +22,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			// Defaults are written only for newly created rows and only where the column is still
 			// DBNull, so loaded rows and values already set are left as they are.
-			if( IsCreated ) EntityObjectLock.PerformUsingWriteLock( Context.EntityObjectLock, emap.TableName, ( Action ) delegate {
+			if( IsCreated ) EntityObjectLockExtension.PerformUsingWriteLock( Context.EntityObjectLock, emap.TableName, ( Action ) delegate {
 				// Set primary key value
 				if ( Row[ "VisitTranscriptionUid" ] == DBNull.Value ) Row[ "VisitTranscriptionUid" ] = Guid.NewGuid( );
 				// DisplayOrder and Urgent get defaults because IsComplete needs them to be
@@ -74,13 +74,13 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		public virtual short? RecordTypeIDNull
 		{
-			get { return EntityObjectLock.PerformUsingReadLock( Context.EntityObjectLock, emap.TableName, ( Func<short?> )delegate {
+			get { return EntityObjectLockExtension.PerformUsingReadLock( Context.EntityObjectLock, emap.TableName, ( Func<short?> )delegate {
 				object v;
 				v = Row[ "RecordTypeID" ];
 				// The null test and the read run under one read lock, so the column cannot change
 				// between the check and the read.
 				return v == DBNull.Value ? ( short? )null : RecordTypeID; } ); }
-			set { EntityObjectLock.PerformUsingWriteLock( Context.EntityObjectLock, emap.TableName, ( Action )delegate {
+			set { EntityObjectLockExtension.PerformUsingWriteLock( Context.EntityObjectLock, emap.TableName, ( Action )delegate {
 				// Null clears the column to DBNull; any other value goes through the RecordTypeID
 				// setter.
 				if ( value == null ) {
@@ -154,7 +154,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			// The row is read under the lock, but the related object is loaded after the lock is
 			// released; DBNull yields null.
-			get { object o = EntityObjectLock.PerformUsingReadLock( Context.EntityObjectLock, emap.TableName, ( Func< object > )delegate { return Row[ "AttachmentUid" ]; } ); return o == DBNull.Value ? null : ( Attachment )GetRelatedObject( "Attachment", o ); }
+			get { object o = EntityObjectLockExtension.PerformUsingReadLock( Context.EntityObjectLock, emap.TableName, ( Func< object > )delegate { return Row[ "AttachmentUid" ]; } ); return o == DBNull.Value ? null : ( Attachment )GetRelatedObject( "Attachment", o ); }
 			set { SetRelatedObject( value, "AttachmentUid", "AttachmentUid" ); }
 		}
 
@@ -166,7 +166,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			// The Preferred variant resolves through the context table with LoadRules.Preferred,
 			// wholly inside the read lock.
-			get { return EntityObjectLock.PerformUsingReadLock( Context.EntityObjectLock, emap.TableName, ( Func< Attachment > )delegate { object o = Row[ "AttachmentUid" ]; return o == DBNull.Value ? null : Context.GetObjectFromTable< Attachment >( o, ObjectContext.LoadRules.Preferred ); } ); }
+			get { return EntityObjectLockExtension.PerformUsingReadLock( Context.EntityObjectLock, emap.TableName, ( Func< Attachment > )delegate { object o = Row[ "AttachmentUid" ]; return o == DBNull.Value ? null : Context.GetObjectFromTable< Attachment >( o, ObjectContext.LoadRules.Preferred ); } ); }
 			set { SetRelatedObject( value, "AttachmentUid", "AttachmentUid" ); }
 		}
 
@@ -176,7 +176,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		public virtual Person Transcriptionist
 		{
-			get { object o = EntityObjectLock.PerformUsingReadLock( Context.EntityObjectLock, emap.TableName, ( Func< object > )delegate { return Row[ "TranscriptionistUid" ]; } ); return o == DBNull.Value ? null : ( Person )GetRelatedObject( "Person", o ); }
+			get { object o = EntityObjectLockExtension.PerformUsingReadLock( Context.EntityObjectLock, emap.TableName, ( Func< object > )delegate { return Row[ "TranscriptionistUid" ]; } ); return o == DBNull.Value ? null : ( Person )GetRelatedObject( "Person", o ); }
 			set { SetRelatedObject( value, "TranscriptionistUid", "PersonUid" ); }
 		}
 
@@ -186,7 +186,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		public virtual Person TranscriptionistPreferred
 		{
-			get { return EntityObjectLock.PerformUsingReadLock( Context.EntityObjectLock, emap.TableName, ( Func< Person > )delegate { object o = Row[ "TranscriptionistUid" ]; return o == DBNull.Value ? null : Context.GetObjectFromTable< Person >( o, ObjectContext.LoadRules.Preferred ); } ); }
+			get { return EntityObjectLockExtension.PerformUsingReadLock( Context.EntityObjectLock, emap.TableName, ( Func< Person > )delegate { object o = Row[ "TranscriptionistUid" ]; return o == DBNull.Value ? null : Context.GetObjectFromTable< Person >( o, ObjectContext.LoadRules.Preferred ); } ); }
 			set { SetRelatedObject( value, "TranscriptionistUid", "PersonUid" ); }
 		}
 
@@ -196,7 +196,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		public virtual Visit Visit
 		{
-			get { object o = EntityObjectLock.PerformUsingReadLock( Context.EntityObjectLock, emap.TableName, ( Func< object > )delegate { return Row[ "VisitUid" ]; } ); return o == DBNull.Value ? null : ( Visit )GetRelatedObject( "Visit", o ); }
+			get { object o = EntityObjectLockExtension.PerformUsingReadLock( Context.EntityObjectLock, emap.TableName, ( Func< object > )delegate { return Row[ "VisitUid" ]; } ); return o == DBNull.Value ? null : ( Visit )GetRelatedObject( "Visit", o ); }
 			set { SetRelatedObject( value, "VisitUid", "VisitUid" ); }
 		}
 
@@ -206,7 +206,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		public virtual Visit VisitPreferred
 		{
-			get { return EntityObjectLock.PerformUsingReadLock( Context.EntityObjectLock, emap.TableName, ( Func< Visit > )delegate { object o = Row[ "VisitUid" ]; return o == DBNull.Value ? null : Context.GetObjectFromTable< Visit >( o, ObjectContext.LoadRules.Preferred ); } ); }
+			get { return EntityObjectLockExtension.PerformUsingReadLock( Context.EntityObjectLock, emap.TableName, ( Func< Visit > )delegate { object o = Row[ "VisitUid" ]; return o == DBNull.Value ? null : Context.GetObjectFromTable< Visit >( o, ObjectContext.LoadRules.Preferred ); } ); }
 			set { SetRelatedObject( value, "VisitUid", "VisitUid" ); }
 		}
 		#endregion
@@ -217,7 +217,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		public override bool IsDBNullValue( string propName )
 		{
-			return EntityObjectLock.PerformUsingReadLock( Context.EntityObjectLock, emap.TableName, ( Func< bool > )delegate {
+			return EntityObjectLockExtension.PerformUsingReadLock( Context.EntityObjectLock, emap.TableName, ( Func< bool > )delegate {
 				switch ( propName )
 				{
 					case "VisitTranscriptionUid":
@@ -311,11 +311,11 @@ namespace cyviRix.Prm.BusinessObject
 					return;
 				case "RecordTypeID":
 					// Null clears the column directly under the write lock instead of storing 0.
-					if ( value == null ) { EntityObjectLock.PerformUsingWriteLock( Context.EntityObjectLock, emap.TableName, ( Func< object > )delegate { return Row[ "RecordTypeID" ] = DBNull.Value; } ); return; }
+					if ( value == null ) { EntityObjectLockExtension.PerformUsingWriteLock( Context.EntityObjectLock, emap.TableName, ( Func< object > )delegate { return Row[ "RecordTypeID" ] = DBNull.Value; } ); return; }
 					RecordTypeID = ( short )Convert.ChangeType( value, typeof( short ) );
 					return;
 				case "DisplayOrder":
-					if ( value == null ) { EntityObjectLock.PerformUsingWriteLock( Context.EntityObjectLock, emap.TableName, ( Func< object > )delegate { return Row[ "DisplayOrder" ] = DBNull.Value; } ); return; }
+					if ( value == null ) { EntityObjectLockExtension.PerformUsingWriteLock( Context.EntityObjectLock, emap.TableName, ( Func< object > )delegate { return Row[ "DisplayOrder" ] = DBNull.Value; } ); return; }
 					DisplayOrder = ( short )Convert.ChangeType( value, typeof( short ) );
 					return;
 				case "AttachmentUid":
@@ -325,14 +325,14 @@ namespace cyviRix.Prm.BusinessObject
 					TranscriptionistUid = ( Guid )Convert.ChangeType( value == null ? Guid.Empty : value, typeof( Guid ) );
 					return;
 				case "Urgent":
-					if ( value == null ) { EntityObjectLock.PerformUsingWriteLock( Context.EntityObjectLock, emap.TableName, ( Func< object > )delegate { return Row[ "Urgent" ] = DBNull.Value; } ); return; }
+					if ( value == null ) { EntityObjectLockExtension.PerformUsingWriteLock( Context.EntityObjectLock, emap.TableName, ( Func< object > )delegate { return Row[ "Urgent" ] = DBNull.Value; } ); return; }
 					Urgent = ( bool )Convert.ChangeType( value, typeof( bool ) );
 					return;
 				case "LastModifiedByUid":
 					LastModifiedByUid = ( Guid )Convert.ChangeType( value == null ? Guid.Empty : value, typeof( Guid ) );
 					return;
 				case "LastModifiedDate":
-					if ( value == null ) { EntityObjectLock.PerformUsingWriteLock( Context.EntityObjectLock, emap.TableName, ( Func< object > )delegate { return Row[ "LastModifiedDate" ] = DBNull.Value; } ); return; }
+					if ( value == null ) { EntityObjectLockExtension.PerformUsingWriteLock( Context.EntityObjectLock, emap.TableName, ( Func< object > )delegate { return Row[ "LastModifiedDate" ] = DBNull.Value; } ); return; }
 					// The value is made UTC here and the LastModifiedDate setter converts again;
 					// ToUniversalTime on a UTC kind leaves it unchanged.
 					LastModifiedDate = ((DateTime)Convert.ChangeType( value, typeof( DateTime ) )).ToUniversalTime( );

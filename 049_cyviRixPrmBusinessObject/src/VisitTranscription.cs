@@ -4,15 +4,10 @@ using System.Windows.Forms;
 using Neo;
 using Neo.Core;
 using Neo.Framework;
-using cyviRix.BusinessRules.Framework;
-using cyviRix.ClinicalModule.Util;
 using cyviRix.Framework;
 using cyviRix.Framework.Context;
-using cyviRix.PrmObjectMap;
-using cyviRix.Util;
 
 using cyviRix.Prm.BusinessObject.Interfaces;
-using JsonUtils = Neo.Document.JsonUtils;
 using Newtonsoft.Json.Linq;
 
 namespace cyviRix.Prm.BusinessObject

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Data.Common;
 using Neo.Core;
-using Neo.Core.Persistence;
 using Neo.Framework;
 using Neo.Core.Util;
 

@@ -2,10 +2,7 @@ using System.Data;
 using Neo;
 using Neo.Core;
 using Neo.Framework;
-using cyviRix.BusinessRules.Framework;
 using cyviRix.Framework;
-using cyviRix.PrmObjectMap;
-using cyviRix.Util;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -3,9 +3,7 @@ namespace cyviRix.Prm.BusinessObject
     using System;
     using Neo;
     using Neo.Core;
-    using Neo.Application;
     using Neo.Framework;
-    using Neo.Application.Locking;
     using System.Reflection;
     using System.Data;
 

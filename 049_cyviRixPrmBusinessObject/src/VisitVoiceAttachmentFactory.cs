@@ -3,8 +3,6 @@ namespace cyviRix.Prm.BusinessObject
     using System;
     using Neo;
     using Neo.Core;
-    using Neo.Reporting;
-    using Neo.Application;
     using Neo.Framework;
     using FrameworkEvents = global::Neo.Framework;
 

@@ -7,7 +7,6 @@ using Neo.Framework;
 using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Linq;
-using Neo.Common;
 using System.Diagnostics.CodeAnalysis;
 namespace cyviRix.Prm.BusinessObject {
 	/// <summary>

@@ -7,7 +7,6 @@ using Neo.Framework;
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using System.Xml.Schema;
-using Neo.Common;
 
 namespace cyviRix.Prm.BusinessObject {
 	#region VisitWatchItem object

@@ -6,11 +6,8 @@ using System.Data.SqlTypes;
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using Neo.Core;
-using Neo.Core.Query;
 using Neo.Core.Util;
-using Neo.Core.Search;
 using Neo.Framework;
-using Neo.Framework.DataProvider;
 
 namespace cyviRix.Prm.BusinessObject
 {

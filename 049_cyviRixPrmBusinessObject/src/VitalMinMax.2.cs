@@ -5,10 +5,8 @@ namespace cyviRix.Prm.BusinessObject {
     using System.Data;
     using System.Diagnostics.CodeAnalysis;
     using Neo.Core;
-    using Neo.Core.Attributes;
     using Neo.Core.Util;
     using Neo.Framework;
-    using Neo.Framework.Query;
 
 /// <summary>
 /// <para>
@@ -521,10 +519,8 @@ namespace cyviRix.Prm.BusinessObject {
     using System.Data;
     using System.Diagnostics.CodeAnalysis;
     using Neo.Core;
-    using Neo.Core.Attributes;
     using Neo.Core.Util;
     using Neo.Framework;
-    using Neo.Framework.Query;
 
 /// <summary>
 /// <para>

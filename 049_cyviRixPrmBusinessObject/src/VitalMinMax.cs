@@ -3,10 +3,7 @@ using System.Data;
 using Neo;
 using Neo.Core;
 using Neo.Framework;
-using cyviRix.BusinessRules.Framework;
 using cyviRix.Framework;
-using cyviRix.Prm.BusinessObject.Collections;
-using cyviRix.PrmObjectMap;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -3,12 +3,9 @@ using System.Data;
 using System.Data.SqlTypes;
 using System.Diagnostics.CodeAnalysis;
 
-using Neo.ApplicationFramework;
 using Neo.Core;
-using Neo.Core.Query;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Framework.DataProvider;
 
 namespace cyviRix.Prm.BusinessObject
 {
@@ -97,7 +94,7 @@ namespace cyviRix.Prm.BusinessObject
     public virtual int? AgeFromInMonthsNull
     {
       get	{ 
-                  return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
+                  return Context.EntityObjectLock.PerformUsingReadLock<int?>(emap.TableName, () =>
                   {
                     object val;
                     val = Row["AgeFromInMonths"];
@@ -134,7 +131,7 @@ namespace cyviRix.Prm.BusinessObject
     public virtual int? AgeToInMonthsNull
     {
       get	{ 
-                  return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
+                  return Context.EntityObjectLock.PerformUsingReadLock<int?>(emap.TableName, () =>
                   {
                     object val;
                     val = Row["AgeToInMonths"];
@@ -172,7 +169,7 @@ namespace cyviRix.Prm.BusinessObject
     public virtual decimal? Min1Null
     {
       get	{ 
-                  return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
+                  return Context.EntityObjectLock.PerformUsingReadLock<decimal?>(emap.TableName, () =>
                   {
                     object val;
                     val = Row["Min1"];
@@ -200,7 +197,7 @@ namespace cyviRix.Prm.BusinessObject
     public virtual decimal? Max1Null
     {
       get	{ 
-                  return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
+                  return Context.EntityObjectLock.PerformUsingReadLock<decimal?>(emap.TableName, () =>
                   {
                     object val;
                     val = Row["Max1"];
@@ -228,7 +225,7 @@ namespace cyviRix.Prm.BusinessObject
     public virtual decimal? Min2Null
     {
       get	{ 
-                  return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
+                  return Context.EntityObjectLock.PerformUsingReadLock<decimal?>(emap.TableName, () =>
                   {
                     object val;
                     val = Row["Min2"];
@@ -256,7 +253,7 @@ namespace cyviRix.Prm.BusinessObject
     public virtual decimal? Max2Null
     {
       get	{ 
-                  return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
+                  return Context.EntityObjectLock.PerformUsingReadLock<decimal?>(emap.TableName, () =>
                   {
                     object val;
                     val = Row["Max2"];
@@ -288,7 +285,7 @@ namespace cyviRix.Prm.BusinessObject
     public virtual short? UserDefinedNull
     {
       get	{ 
-                  return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () =>
+                  return Context.EntityObjectLock.PerformUsingReadLock<short?>(emap.TableName, () =>
                   {
                     object val;
                     val = Row["UserDefined"];

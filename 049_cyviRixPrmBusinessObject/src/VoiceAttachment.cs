@@ -4,8 +4,6 @@ using Neo.Core;
 using Neo.Framework;
 using cyviRix.Framework;
 using cyviRix.Framework.Context;
-using cyviRix.PrmObjectMap;
-using cyviRix.Util;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -3,13 +3,9 @@ using System.Data;
 using Neo;
 using Neo.Core;
 using Neo.Framework;
-using cyviRix.BusinessRules.Framework;
-using cyviRix.ClinicalModule.Util;
 using cyviRix.Framework;
-using cyviRix.PrmObjectMap;
 
 using cyviRix.Prm.BusinessObject.Interfaces;
-using JsonUtils = Neo.Document.JsonUtils;
 using Newtonsoft.Json.Linq;
 
 namespace cyviRix.Prm.BusinessObject

@@ -4,7 +4,6 @@ using Neo;
 using Neo.Core;
 using Neo.Framework;
 using cyviRix.Framework;
-using cyviRix.PrmObjectMap;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -5,7 +5,6 @@ using Neo.Framework;
 using Neo.Core.Util;
 using cyviRix.Prm.BusinessObject;
 using System.Diagnostics.CodeAnalysis;
-using Neo.Core.Exceptions;
 
 
 namespace cyviRix.Prm.BusinessObject

@@ -8,9 +8,7 @@ using System.Data;
 using System.Collections.Generic;
 using Neo.Core;
 using Neo.Framework;
-using Neo.Core.Data;
 using Neo.Core.Util;
-using cyviRix.Prm.Shared;
 using cyviRix.Prm.BusinessObject;
 
 namespace cyviRix.Prm.BusinessObject
@@ -76,7 +74,7 @@ namespace cyviRix.Prm.BusinessObject
     /// </summary>
     public IEntityObjectList<ExternalMaterialSource> ReplaceEntityList(string sSPName, params object[] args)
     {
-      return Context.ReplaceEntityList(sSPName, args);
+      return (IEntityObjectList<ExternalMaterialSource>)Context.ReplaceEntityList(sSPName, args);
     }
 
     /// <summary>

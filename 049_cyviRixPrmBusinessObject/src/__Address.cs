@@ -2,22 +2,13 @@ using System;
 using System.Text;
 
 using log4net.Core;
-using Neo.ApplicationFramework.Interfaces;
-using Neo.Automation.Framework;
 using Neo.Core;
-using Neo.Core.DynamicForms;
-using Neo.Core.Security;
-using Neo.ExtensionMethods;
 using Neo.Framework;
-using Neo.WebApplicationHelper;
 
 using Newtonsoft.Json;
 
 using cyviRix.Prm.BusinessObject.Interfaces;
 using cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script;
-using cyviRix.Prm.BusinessObject.RemoteMethodInvocation.JsonClasses.Prescribe;
-using cyviRix.Prm.BusinessObject.Utilities;
-using cyviRix.Prm.BusinessObject.Utilities.EOUtilities;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -539,8 +539,8 @@ namespace cyviRix.Prm.BusinessObject
 		/// <value>This property is a System.Guid type</value>
 		public virtual System.Guid RelScheduledEduFormUid
 		{
-			get { return GetRowValue<System.Guid>("RelScheduledEduFormUid", throwExceptionOnNull: false); }
-			set { SetRowValue("RelScheduledEduFormUid", value, enforceExceptionOnNull: true); }
+			get { return GetRowValue<System.Guid>("RelScheduledEduFormUid", isRequired: false); }
+			set { SetRowValue("RelScheduledEduFormUid", value, isRequired: true); }
 		}
 		
 		/// <summary>
@@ -549,8 +549,8 @@ namespace cyviRix.Prm.BusinessObject
 		/// <value>This property is a System.Guid type</value>
 		public virtual System.Guid VisitUid
 		{
-			get { return GetRowValue<System.Guid>("VisitUid", throwExceptionOnNull: false); }
-			set { SetRowValue("VisitUid", value, enforceExceptionOnNull: false);}
+			get { return GetRowValue<System.Guid>("VisitUid", isRequired: false); }
+			set { SetRowValue("VisitUid", value, isRequired: false);}
 		}
 
 		/// <summary>
@@ -559,8 +559,8 @@ namespace cyviRix.Prm.BusinessObject
 		/// <value>This property is a System.Guid type</value>
 		public virtual System.Guid ScheduledEduFormUid
 		{
-			get { return GetRowValue<System.Guid>("ScheduledEduFormUid", throwExceptionOnNull: false); }
-			set { SetRowValue("ScheduledEduFormUid", value, enforceExceptionOnNull: false);}
+			get { return GetRowValue<System.Guid>("ScheduledEduFormUid", isRequired: false); }
+			set { SetRowValue("ScheduledEduFormUid", value, isRequired: false);}
 		}
 
 		/// <summary>
@@ -569,8 +569,8 @@ namespace cyviRix.Prm.BusinessObject
 		/// <value>This property is a System.Int16 type</value>
 		public virtual System.Int16 UserDefined
 		{
-			get { return GetRowValue<System.Int16>("UserDefined", throwExceptionOnNull: true); }
-			set { SetRowValue("UserDefined", value, enforceExceptionOnNull: true); }
+			get { return GetRowValue<System.Int16>("UserDefined", isRequired: true); }
+			set { SetRowValue("UserDefined", value, isRequired: true); }
 		}
 
 		/// <summary>
@@ -579,8 +579,8 @@ namespace cyviRix.Prm.BusinessObject
 		/// <value>This property is a System.Guid type</value>
 		public virtual System.Guid LastModifiedByUid
 		{
-			get { return GetRowValue<System.Guid>("LastModifiedByUid", throwExceptionOnNull: false); }
-			set { SetRowValue("LastModifiedByUid", value, enforceExceptionOnNull: false);}
+			get { return GetRowValue<System.Guid>("LastModifiedByUid", isRequired: false); }
+			set { SetRowValue("LastModifiedByUid", value, isRequired: false);}
 		}
 
 		/// <summary>
@@ -593,12 +593,12 @@ namespace cyviRix.Prm.BusinessObject
 			// The getter turns the stored universal time back into local time, mirroring the
 			// setter. DateTime.MinValue is returned as is, so it still compares equal to MinValue
 			// after a round trip.
-			get { var localValue = GetRowValue<System.DateTime>("LastModifiedDate", throwExceptionOnNull: true); return localValue == System.DateTime.MinValue ? localValue : localValue.ToLocalTime(); }
+			get { var localValue = GetRowValue<System.DateTime>("LastModifiedDate", isRequired: true); return localValue == System.DateTime.MinValue ? localValue : localValue.ToLocalTime(); }
 			// The value is stored in universal time: a local 10:00 in a UTC+2 zone is written as
 			// 08:00. DateTime.MinValue is written unchanged, so the "no value" marker is never
 			// shifted into a different instant. A value whose Kind is Unspecified is treated as
 			// local by ToUniversalTime.
-			set { System.DateTime utcValue = (System.DateTime)System.Convert.ChangeType((System.DateTime)value, typeof(System.DateTime)); SetRowValue("LastModifiedDate", utcValue == System.DateTime.MinValue ? utcValue : utcValue.ToUniversalTime(), enforceExceptionOnNull: true); }
+			set { System.DateTime utcValue = (System.DateTime)System.Convert.ChangeType((System.DateTime)value, typeof(System.DateTime)); SetRowValue("LastModifiedDate", utcValue == System.DateTime.MinValue ? utcValue : utcValue.ToUniversalTime(), isRequired: true); }
 		}
 
 

@@ -5,8 +5,6 @@ using System.Collections.Specialized;
 using System.ComponentModel;
 using System.Data;
 using System.Reflection;
-using cyviRix.Core;
-using Neo.Api.Core;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
@@ -595,7 +593,7 @@ public class ViewDPNGroupDiagnosisBase :
     get
     {
       if (this.clinicCenterOverride == null)
-        this.clinicCenterOverride = new KdbOverride((ICustomTypeParent) this, nameof (ClinicCenterOverride));
+        this.clinicCenterOverride = new KdbOverride((IEntityObject) this, nameof (ClinicCenterOverride));
       return this.clinicCenterOverride;
     }
   }
@@ -606,7 +604,7 @@ public class ViewDPNGroupDiagnosisBase :
     get
     {
       if (this.providerOverride == null)
-        this.providerOverride = new KdbOverride((ICustomTypeParent) this, nameof (ProviderOverride));
+        this.providerOverride = new KdbOverride((IEntityObject) this, nameof (ProviderOverride));
       return this.providerOverride;
     }
   }

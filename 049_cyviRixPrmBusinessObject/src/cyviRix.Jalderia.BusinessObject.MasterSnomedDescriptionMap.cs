@@ -7,8 +7,6 @@ using System.Diagnostics.CodeAnalysis;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Framework.Drivers.SqlClient;
-using Neo.Framework.Drivers.XmlClient;
 
 namespace cyviRix.Prm.BusinessObject {
 	/// <summary>

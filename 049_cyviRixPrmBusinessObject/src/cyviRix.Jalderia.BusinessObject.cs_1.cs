@@ -6,12 +6,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Diagnostics.CodeAnalysis;
 using Neo.Core;
-using Neo.Data;
-using Neo.Core.Data;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Framework.Util;
-using Framework.BusinessObject;
 
 namespace cyviRix.Prm.BusinessObject
 {

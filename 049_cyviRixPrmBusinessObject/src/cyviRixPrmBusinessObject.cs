@@ -9,7 +9,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Collections.Specialized;
 using System.Collections;
 using System.Collections.Generic;
-using Neo.Core.Driver;
 namespace cyviRix.Prm.BusinessObject {
 	[ExcludeFromCodeCoverage()]
 	public class ListLockConceptBase: EntityObject<ListLockConcept> {
@@ -74,7 +73,7 @@ namespace cyviRix.Prm.BusinessObject {
 			get {
 				// The null check and the typed read run under one read lock on the table, so the
 				// row cannot change between them.
-				return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate () {
+				return this.Context.EntityObjectLock.PerformUsingReadLock<short?>(emap.TableName, delegate () {
 					object v = Row["UserDefined"];
 					if (v == DBNull.Value) return null;
 					else return UserDefined;
@@ -681,7 +680,7 @@ namespace cyviRix.Prm.BusinessObject {
 			get {
 				// The DBNull test and the typed read share one read lock, so a concurrent write
 				// cannot fall between them.
-				return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate () {
+				return this.Context.EntityObjectLock.PerformUsingReadLock<short?>(emap.TableName, delegate () {
 					object v = Row["UserDefined"];
 					if (v == DBNull.Value) return null;
 					else return UserDefined;

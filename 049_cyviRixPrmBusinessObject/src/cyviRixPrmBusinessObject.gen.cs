@@ -8,32 +8,8 @@ using Neo.Framework;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo;
-using Neo.Core.General;
-using Neo.Core.AccessControlList;
-using Neo.Core.UserDefinedFields;
-using Neo.Core.SpellCheckDictionary;
-using Neo.Core.AutomaticRule;
-using Neo.Core.Note;
-using Neo.Core.Workflow;
-using Neo.Core.Task;
-using Neo.Core.Authentication;
-using Neo.Core.Localization;
-using Neo.Core.UserPreferences;
-using Neo.Core.ClientDeployment;
-using Neo.Core.AlertDefinition;
-using Neo.Core.Alert;
-using Neo.Core.DirectMessaging;
-using Neo.Core.Reporting;
-using Neo.Core.MedicalAccount;
 using cyviRix.Prm.BusinessObject;
 using cyviRix;
-using cyviRix.Shared;
-using cyviRix.Prm.BusinessObject.Enum;
-using Neo.Core.PatientAccount;
-using Neo.Core.InsuranceProvider;
-using Neo.Core.EmployerProvider;
-using Neo.Core.User;
-using Neo.Core.Security.Authentication;
 
 #pragma warning disable 0219           // disable unused variables
 #pragma warning disable 1591           // disable missing doc comments

@@ -4,8 +4,6 @@ using System.Diagnostics.CodeAnalysis;
 using Neo.Framework;
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Core.Persistence;
-using Neo.Core.Persistence.StructuredQuery;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -2,8 +2,6 @@ using System;
 using System.Diagnostics.CodeAnalysis;
 using Neo.Framework;
 using Neo.Core;
-using Neo.Core.Persistence;
-using Neo.Core.Persistence.StructuredQuery;
 using Neo.Core.Util;
 
 namespace cyviRix.Prm.BusinessObject

@@ -6,9 +6,6 @@ using System.Diagnostics.CodeAnalysis;
 using Neo.Framework;
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Core.Persistence;
-using Neo.Core.Persistence.StructuredQuery;
-using Neo.Core.UndoRedo;
 using cyviRix.Prm.BusinessObject;
 
 namespace cyviRix.Prm.BusinessObject

@@ -3,8 +3,6 @@ namespace cyviRix.Prm.BusinessObject
 	using System;
     using Neo.Core;
 	using Neo.Core.Util;
-	using Neo.Core.Persistence;
-	using Neo.Core.Cache;	// Give the developer access to cache methods.
 
 	/// <summary>Factory for eDemographicsOutbound</summary>
     [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]

@@ -6,7 +6,6 @@ namespace cyviRix.Prm.BusinessObject
 	using System.Collections.Specialized;
 	using System.Collections.Generic;
 	using Neo.Core;
-	using Neo.Core.Cache;
 	using Neo.Core.Util;
 	using Neo.Framework;
 

@@ -1,9 +1,7 @@
 using System;
 using System.Data;
-using Neo.ApplicationFrameworkContext;
 using Neo.Core;
 using Neo.Framework;
-using Neo.Cache;
 using System.Diagnostics.CodeAnalysis;
 
 namespace cyviRix.Prm.BusinessObject {

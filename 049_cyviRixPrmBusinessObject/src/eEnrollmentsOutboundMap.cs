@@ -5,6 +5,8 @@ using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using Neo.Core;
 using Neo.Framework;
+using System.Data;
+using Neo.Core.Util;
 namespace cyviRix.Prm.BusinessObject {
   [ExcludeFromCodeCoverage]
   public class eEnrollmentsOutboundMap : EntityMap {

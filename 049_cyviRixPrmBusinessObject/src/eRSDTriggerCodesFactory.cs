@@ -60,7 +60,7 @@ namespace cyviRix.Prm.BusinessObject
         		
 		public IEntityObjectList<eRSDTriggerCodes> FindAllObjects()
         {
-            return (IEntityObjectList<eRSDTriggerCodes>) FindAllObjects(null, null);
+            return (IEntityObjectList<eRSDTriggerCodes>) FindAllObjects();
         }
 				
 		public IEntityObjectList<eRSDTriggerCodes> ReplaceEntityList(string sSPName, params object[] args)

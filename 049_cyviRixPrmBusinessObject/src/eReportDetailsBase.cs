@@ -25,7 +25,7 @@ namespace cyviRix.Prm.BusinessObject
 	[SuppressMessage("Microsoft.NamingConventions", "CA1709:IdentifiersShouldBeCasedCorrectly", MessageId = "eReportDetails", Justification = "Consistent with other names on this class.")]
 	[SuppressMessage("Microsoft.NamingConventions", "CA1709:IdentifiersShouldBeCasedCorrectly", MessageId = "eReportFile", Justification = "Consistent with other names in this class.")]
 	[ExcludeFromCodeCoverage]
-	public class eReportDetailsFactory : Framework.ObjectFactoryTable<eReportDetails>
+	public class eReportDetailsFactory : Neo.Framework.ObjectFactoryTable<eReportDetails>
 	{
 		///<summary>
 		/// create a new factory
@@ -193,7 +193,7 @@ namespace cyviRix.Prm.BusinessObject
 	/// </remarks>
     [SuppressMessage("Microsoft.NamingConventions", "CA1709:IdentifiersShouldBeCasedCorrectly", MessageId = "e", Justification = "This is the name of the table in the database.")]
 	[ExcludeFromCodeCoverage]
-	public class eReportDetailsBase : Framework.EntityObject<eReportDetails>
+	public class eReportDetailsBase : Neo.Framework.EntityObject<eReportDetails>
 	{
 		#pragma warning disable 649
 		readonly eReportRowsRelation _eReportRowseReportDetail; // PRIVATE prm.eReportRows.FK_eReportRows_eReportDetail
@@ -986,7 +986,7 @@ namespace cyviRix.Prm.BusinessObject
     /// Collection of object relationships
     /// </summary>
 	[ExcludeFromCodeCoverage]
-	public class eReportDetailsRelation : Framework.ObjectRelationBase<eReportDetails>
+	public class eReportDetailsRelation : Neo.Framework.ObjectRelationBase<eReportDetails>
 	{
 		#region constructor
 		///<summary>

@@ -13,7 +13,6 @@ using Neo.Core;
 using Neo.Core.Util;
 
 using Neo.Framework;
-using Neo.Framework.Types;
 namespace cyviRix.Prm.BusinessObject {
 	/// <summary>
 	/// EntityMap for table 'eReportDetails'

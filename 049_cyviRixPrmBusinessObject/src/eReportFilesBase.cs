@@ -10,7 +10,6 @@ using Neo.Core;
 using Neo.Core.Util;
 
 using cyviRix.Prm.BusinessObject;
-using Neo.Framework.Types;
 
 namespace cyviRix.Prm.BusinessObject
 {
@@ -24,7 +23,7 @@ namespace cyviRix.Prm.BusinessObject
 			if(IsCreated) {
 				// Defaults are filled only for newly created rows and under the table's write
 				// lock; existing values are kept.
-				this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, 
+				this.Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, 
 				  delegate() {
 				if (Row["eReportFileUid"] == DBNull.Value) {
 					Row["eReportFileUid"] = Guid.NewGuid();
@@ -101,7 +100,7 @@ namespace cyviRix.Prm.BusinessObject
 				 );
 			}
 			set {
-				this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, 
+				this.Context.EntityObjectLock.PerformUsingWriteLock<System.DateTime?>(emap.TableName, 
 				  delegate() {
 				if (value == null) {
 					Row["createDate"] = DBNull.Value;

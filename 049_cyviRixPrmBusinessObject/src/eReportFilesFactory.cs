@@ -7,7 +7,6 @@ using Neo.Framework;
 using Neo.Core;
 using Neo.Core.Util;
 
-using Neo.Framework.Types;
 namespace cyviRix.Prm.BusinessObject
 {
 	/// <summary>

@@ -10,7 +10,6 @@ using Neo.Core;
 using Neo.Core.Util;
 
 using cyviRix.Prm.BusinessObject;
-using Neo.Framework.Types;
 
 namespace cyviRix.Prm.BusinessObject {
 	/// <summary>

@@ -25,7 +25,7 @@ namespace cyviRix.Prm.BusinessObject
         public IEntityObjectList<eReportRows> GetReadOnlyList()
         {
             IEntityObjectList<eReportRows> destination = ObjectContext.EntityMapFactory.CreateEntityList<eReportRows>();
-            this.CopyToListAndMakeReadOnly((IList<eReportRows>)destination);
+            this.CopyToListAndMakeReadOnly(destination);
             return destination;
         }
 
@@ -35,7 +35,7 @@ namespace cyviRix.Prm.BusinessObject
         public IEntityObjectList<eReportRows> GetSortedList(string propName, SortDirection dir)
         {
             IEntityObjectList<eReportRows> destination = ObjectContext.EntityMapFactory.CreateEntityList<eReportRows>();
-            this.CopyToListAndSort((IList<eReportRows>)destination, propName, dir);
+            this.CopyToListAndSort(destination, propName, dir);
             return destination;
         }
 
@@ -45,14 +45,14 @@ namespace cyviRix.Prm.BusinessObject
         public IEntityObjectList<eReportRows> GetSortedList(string[] propertyNames, SortDirection dir)
         {
             IEntityObjectList<eReportRows> destination = ObjectContext.EntityMapFactory.CreateEntityList<eReportRows>();
-            this.CopyToListAndSort((IList<eReportRows>)destination, propertyNames, dir);
+            this.CopyToListAndSort(destination, propertyNames, dir);
             return destination;
         }
 
         public IEntityObjectList<eReportRows> GetSortedList(IComparer comparer)
         {
             IEntityObjectList<eReportRows> destination = ObjectContext.EntityMapFactory.CreateEntityList<eReportRows>();
-            this.CopyToListAndSort((IList<eReportRows>)destination, comparer);
+            this.CopyToListAndSort(destination, comparer);
             return destination;
         }
 

@@ -1,5 +1,4 @@
 using System.Data;
-using cyviRix.Prm.SYSTEM.Objects;
 using Neo.Core;
 
 namespace cyviRix.Prm.BusinessObject

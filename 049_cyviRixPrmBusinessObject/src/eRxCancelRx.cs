@@ -3,12 +3,9 @@ using System.Collections;
 
 using Neo.Core;
 
-using cyviRix.Framework.Interfaces.UI;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Framework.Context;
 using cyviRix.Framework.NeoWrapper;
-using cyviRix.Prm.BusinessObjectCore.NeoCustomerServices;
-using cyviRix.Prm.BusinessObjectCore.NeoCustomerServices.Notifications;
 
 
 namespace cyviRix.Prm.BusinessObject

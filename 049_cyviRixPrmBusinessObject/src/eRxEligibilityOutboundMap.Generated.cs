@@ -9,6 +9,7 @@ using Framework=Neo.Framework;
 using FrameworkTypes = cyviRix.Framework.Types;
 using System.Collections.Specialized;
 using cyviRix.Prm.BusinessObject;
+using Neo.Framework;
 namespace cyviRix.Prm.BusinessObject {
 /// <summary>
 /// Schema map for table eRxEligibilityOutbound. The arrays, the switch statements and

@@ -29,7 +29,7 @@ namespace cyviRix.Prm.BusinessObject
 				// Defaults are filled in only for a newly created row, and only where the field is
 				// still DBNull. This keeps values supplied before construction. The write is done
 				// under the table-wide write lock.
-				EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName,
+				EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName,
 					delegate
 					{
 						// This is a newly created row.
@@ -189,7 +189,7 @@ namespace cyviRix.Prm.BusinessObject
 
 				// The DBNull test and the read run under one read lock, so null means the column
 				// really holds DBNull.
-				return EntityObjectLock.PerformUsingReadLock<DateTime?>(Context.EntityObjectLock, emap.TableName,
+				return EntityObjectLockExtension.PerformUsingReadLock<DateTime?>(Context.EntityObjectLock, emap.TableName,
 					delegate
 					{
 						valObj = Row["LastDownloadedDate"];
@@ -202,7 +202,7 @@ namespace cyviRix.Prm.BusinessObject
 			}
 			set
 			{
-				EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName,
+				EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName,
 					delegate
 					{
 						// Null clears the column to DBNull. Other values go through
@@ -228,7 +228,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// Only the key read is locked; the related Patient is fetched after the lock is
 				// released.
-				object val = EntityObjectLock.PerformUsingReadLock<object>(Context.EntityObjectLock, emap.TableName,
+				object val = EntityObjectLockExtension.PerformUsingReadLock<object>(Context.EntityObjectLock, emap.TableName,
 					delegate
 						{
 							return Row["PatientUid"];
@@ -253,7 +253,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return EntityObjectLock.PerformUsingReadLock<Patient>(Context.EntityObjectLock, emap.TableName,
+				return EntityObjectLockExtension.PerformUsingReadLock<Patient>(Context.EntityObjectLock, emap.TableName,
 					delegate
 						{
 							object val = Row["PatientUid"];
@@ -287,7 +287,7 @@ namespace cyviRix.Prm.BusinessObject
 		public override bool IsDBNullValue(string propName)
 		{
 			// Unknown property names return false rather than throwing.
-			return EntityObjectLock.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName,
+			return EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, emap.TableName,
 				delegate
 				{
 					switch (propName)
@@ -387,21 +387,21 @@ namespace cyviRix.Prm.BusinessObject
 					// Null clears the column to DBNull under the write lock. Other values are
 					// converted to short, so an out-of-range number throws OverflowException.
 					if (value == null)
-						EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName,
+						EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName,
 							() => Row["ProcessStatus"] = DBNull.Value);
 					else
 						ProcessStatus = (short)Convert.ChangeType(value, typeof(short));
 					break;
 				case "MedicationXML" :
 					if (value == null)
-						EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName,
+						EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName,
 							() => Row["MedicationXML"] = DBNull.Value);
 					else
 						MedicationXML = (string)Convert.ChangeType(value, typeof(string));
 					break;
 				case "LastModifiedDate" :
 					if (value == null)
-						EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName,
+						EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName,
 							() => Row["LastModifiedDate"] = DBNull.Value);
 					else
 						LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
@@ -411,7 +411,7 @@ namespace cyviRix.Prm.BusinessObject
 					break;
 				case "LastDownloadedDate" :
 					if (value == null)
-						EntityObjectLock.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName,
+						EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName,
 							() => Row["LastDownloadedDate"] = DBNull.Value);
 					else
 						LastDownloadedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();

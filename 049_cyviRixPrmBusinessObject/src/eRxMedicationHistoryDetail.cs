@@ -1,7 +1,6 @@
 using Neo.Framework;
 using Neo.Core;
 using cyviRix.Framework.Util;
-using cyviRix.BusinessLib;
 using cyviRix.Framework.Xml;
 
 namespace cyviRix.Prm.BusinessObject

@@ -3,7 +3,6 @@ using System.Data;
 using System.Collections;
 using Neo.Core;
 using Neo.Framework;
-using cyviRix.BusinessLib;
 using cyviRix.Framework.Util;
 using cyviRix.Framework.Xml;
 using cyviRix.Framework;

@@ -4,7 +4,6 @@ using System.Data;
 using System.Diagnostics.CodeAnalysis;
 using Neo.Framework;
 using Neo.Core;
-using Neo.Framework.Expressions;
 
 
 namespace cyviRix.Prm.BusinessObject 

@@ -3,7 +3,6 @@ using System.Data;
 using System.Collections;
 using Neo.Core;
 using Neo.Framework;
-using cyviRix.BusinessLib;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -5,7 +5,6 @@ namespace cyviRix.Prm.BusinessObject {
     using System.Reflection;
 
     using Neo.Framework;
-    using Neo.Framework.Exceptions;
     using Neo.Core;
 
     /// <summary>

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Data;
 using Neo.Framework;
 using Neo.Core;
-using Neo.Core.Security;
 using Neo.Core.Util;
 using System.Diagnostics.CodeAnalysis;
 
@@ -13,12 +12,6 @@ namespace cyviRix.Prm.BusinessObject
 	[ExcludeFromCodeCoverage] 
 	public partial class fdb_classification_ahfs : fdb_classification_ahfsBase
 	{
-		/// <summary>
-		/// Wraps one DataRow of the read-only classification data.
-		/// </summary>
-		public fdb_classification_ahfs(DataRow aRow,ObjectContext aContext) : base(aRow,aContext)
-		{
-		}
 		
 		/// <summary>
 		/// Hides the inherited Factory so callers get the factory registered for this exact type.

@@ -6,7 +6,7 @@ namespace cyviRix.Prm.BusinessObject
     /// <summary>
     /// Drug classification row with no added behaviour.
     /// </summary>
-    public class fdb_classification_ahfs : fdb_classification_ahfsBase
+    public partial class fdb_classification_ahfs : fdb_classification_ahfsBase
     {
         protected internal fdb_classification_ahfs(System.Data.DataRow aRow, ObjectContext aContext) : base(aRow, aContext) {}
     }

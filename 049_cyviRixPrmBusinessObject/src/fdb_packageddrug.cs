@@ -1,7 +1,6 @@
 using System.Data;
 
 using Neo;
-using Neo.ApplicationFramework.Common;
 using Neo.Core;
 using Neo.Framework;
 

@@ -4,8 +4,6 @@ using System.Linq.Expressions;
 using System.Diagnostics.CodeAnalysis;
 
 using Neo.Framework;
-using Neo.Framework.classes;
-using Neo.Framework.ObjectService;
 using Neo.Core;
 
 namespace cyviRix.Prm.BusinessObject
@@ -104,7 +102,7 @@ namespace cyviRix.Prm.BusinessObject
                 // The DBNull test and the read of the plain property both run inside the same
                 // read-locked delegate. A value cannot be swapped between the null check and the
                 // read. The same shape repeats for every nullable accessor below.
-                return PerformUsingReadLock(delegate {object value = this.Row["mnid"];
+                return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate {object value = this.Row["mnid"];
  // Only DBNull maps to null here. A stored 0 comes back as 0, not null, so callers that need to
  // tell "no value" apart from zero must use this accessor rather than mnid.
  if (value == DBNull.Value) return (int?)null; int aResult = mnid; return aResult; });
@@ -123,7 +121,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return PerformUsingReadLock(delegate {object value = this.Row["rtid"];
+                return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate {object value = this.Row["rtid"];
  if (value == DBNull.Value) return (int?)null; int aResult = rtid; return aResult; });
             }
         }
@@ -140,7 +138,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return PerformUsingReadLock(delegate {object value = this.Row["dfid"];
+                return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate {object value = this.Row["dfid"];
  if (value == DBNull.Value) return (int?)null; int aResult = dfid; return aResult; });
             }
         }
@@ -181,7 +179,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return PerformUsingReadLock(delegate {object value = this.Row["medid"];
+                return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate {object value = this.Row["medid"];
  if (value == DBNull.Value) return (int?)null; int aResult = medid; return aResult; });
             }
         }
@@ -198,7 +196,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return PerformUsingReadLock(delegate {object value = this.Row["rdfmid"];
+                return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate {object value = this.Row["rdfmid"];
  if (value == DBNull.Value) return (int?)null; int aResult = rdfmid; return aResult; });
             }
         }
@@ -215,7 +213,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return PerformUsingReadLock(delegate {object value = this.Row["rmid"];
+                return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate {object value = this.Row["rmid"];
  if (value == DBNull.Value) return (int?)null; int aResult = rmid; return aResult; });
             }
         }
@@ -232,7 +230,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return PerformUsingReadLock(delegate {object value = this.Row["gcnseqno"];
+                return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate {object value = this.Row["gcnseqno"];
  if (value == DBNull.Value) return (int?)null; int aResult = gcnseqno; return aResult; });
             }
         }
@@ -249,7 +247,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return PerformUsingReadLock(delegate {object value = this.Row["rtgenid"];
+                return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate {object value = this.Row["rtgenid"];
  if (value == DBNull.Value) return (int?)null; int aResult = rtgenid; return aResult; });
             }
         }
@@ -266,7 +264,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return PerformUsingReadLock(delegate {object value = this.Row["hicl"];
+                return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate {object value = this.Row["hicl"];
  if (value == DBNull.Value) return (int?)null; int aResult = hicl; return aResult; });
             }
         }
@@ -411,7 +409,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return PerformUsingReadLock(delegate {object value = this.Row["hospitalind"];
+                return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate {object value = this.Row["hospitalind"];
  if (value == DBNull.Value) return (short?)null; short aResult = hospitalind; return aResult; });
             }
         }
@@ -428,7 +426,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return PerformUsingReadLock(delegate {object value = this.Row["innovatorind"];
+                return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate {object value = this.Row["innovatorind"];
  if (value == DBNull.Value) return (short?)null; short aResult = innovatorind; return aResult; });
             }
         }
@@ -445,7 +443,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return PerformUsingReadLock(delegate {object value = this.Row["homehealthind"];
+                return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate {object value = this.Row["homehealthind"];
  if (value == DBNull.Value) return (short?)null; short aResult = homehealthind; return aResult; });
             }
         }
@@ -462,7 +460,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return PerformUsingReadLock(delegate {object value = this.Row["institutionalprodind"];
+                return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate {object value = this.Row["institutionalprodind"];
  if (value == DBNull.Value) return (short?)null; short aResult = institutionalprodind; return aResult; });
             }
         }
@@ -479,7 +477,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return PerformUsingReadLock(delegate {object value = this.Row["maintenancedrugind"];
+                return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate {object value = this.Row["maintenancedrugind"];
  if (value == DBNull.Value) return (short?)null; short aResult = maintenancedrugind; return aResult; });
             }
         }
@@ -496,7 +494,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return PerformUsingReadLock(delegate {object value = this.Row["miniind"];
+                return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate {object value = this.Row["miniind"];
  if (value == DBNull.Value) return (short?)null; short aResult = miniind; return aResult; });
             }
         }
@@ -513,7 +511,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return PerformUsingReadLock(delegate {object value = this.Row["patientpkginsertind"];
+                return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate {object value = this.Row["patientpkginsertind"];
  if (value == DBNull.Value) return (short?)null; short aResult = patientpkginsertind; return aResult; });
             }
         }
@@ -590,7 +588,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return PerformUsingReadLock(delegate {object value = this.Row["privlabeledprodind"];
+                return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate {object value = this.Row["privlabeledprodind"];
  if (value == DBNull.Value) return (short?)null; short aResult = privlabeledprodind; return aResult; });
             }
         }
@@ -607,7 +605,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return PerformUsingReadLock(delegate {object value = this.Row["repackagerind"];
+                return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate {object value = this.Row["repackagerind"];
  if (value == DBNull.Value) return (short?)null; short aResult = repackagerind; return aResult; });
             }
         }
@@ -632,7 +630,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return PerformUsingReadLock(delegate {object value = this.Row["innerpackind"];
+                return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate {object value = this.Row["innerpackind"];
  if (value == DBNull.Value) return (short?)null; short aResult = innerpackind; return aResult; });
             }
         }
@@ -649,7 +647,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return PerformUsingReadLock(delegate {object value = this.Row["outerpackind"];
+                return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate {object value = this.Row["outerpackind"];
  if (value == DBNull.Value) return (short?)null; short aResult = outerpackind; return aResult; });
             }
         }
@@ -682,7 +680,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return PerformUsingReadLock(delegate {object value = this.Row["packagesize"];
+                return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate {object value = this.Row["packagesize"];
  if (value == DBNull.Value) return (decimal?)null; decimal aResult = packagesize; return aResult; });
             }
         }
@@ -715,7 +713,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return PerformUsingReadLock(delegate {object value = this.Row["unitdosepackagingind"];
+                return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate {object value = this.Row["unitdosepackagingind"];
  if (value == DBNull.Value) return (short?)null; short aResult = unitdosepackagingind; return aResult; });
             }
         }
@@ -732,7 +730,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return PerformUsingReadLock(delegate {object value = this.Row["unitofusepackagingind"];
+                return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate {object value = this.Row["unitofusepackagingind"];
  if (value == DBNull.Value) return (short?)null; short aResult = unitofusepackagingind; return aResult; });
             }
         }
@@ -760,7 +758,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return PerformUsingReadLock(delegate {object value = this.Row["packagequantity"];
+                return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate {object value = this.Row["packagequantity"];
  if (value == DBNull.Value) return (int?)null; int aResult = packagequantity; return aResult; });
             }
         }
@@ -777,7 +775,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return PerformUsingReadLock(delegate {object value = this.Row["packagesizeequiv"];
+                return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate {object value = this.Row["packagesizeequiv"];
  if (value == DBNull.Value) return (decimal?)null; decimal aResult = packagesizeequiv; return aResult; });
             }
         }
@@ -794,7 +792,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return PerformUsingReadLock(delegate {object value = this.Row["needlegauge"];
+                return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate {object value = this.Row["needlegauge"];
  if (value == DBNull.Value) return (decimal?)null; decimal aResult = needlegauge; return aResult; });
             }
         }
@@ -811,7 +809,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return PerformUsingReadLock(delegate {object value = this.Row["needlelength"];
+                return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate {object value = this.Row["needlelength"];
  if (value == DBNull.Value) return (decimal?)null; decimal aResult = needlelength; return aResult; });
             }
         }
@@ -828,7 +826,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return PerformUsingReadLock(delegate {object value = this.Row["syringecapacity"];
+                return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate {object value = this.Row["syringecapacity"];
  if (value == DBNull.Value) return (decimal?)null; decimal aResult = syringecapacity; return aResult; });
             }
         }
@@ -845,7 +843,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return PerformUsingReadLock(delegate {object value = this.Row["shelfpack"];
+                return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate {object value = this.Row["shelfpack"];
  if (value == DBNull.Value) return (int?)null; int aResult = shelfpack; return aResult; });
             }
         }
@@ -862,7 +860,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return PerformUsingReadLock(delegate {object value = this.Row["shipperpack"];
+                return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate {object value = this.Row["shipperpack"];
  if (value == DBNull.Value) return (int?)null; int aResult = shipperpack; return aResult; });
             }
         }
@@ -879,7 +877,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return PerformUsingReadLock(delegate {object value = this.Row["standardpackind"];
+                return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate {object value = this.Row["standardpackind"];
  if (value == DBNull.Value) return (short?)null; short aResult = standardpackind; return aResult; });
             }
         }
@@ -964,7 +962,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return PerformUsingReadLock(delegate {object value = this.Row["hcfaunitsperpackage"];
+                return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate {object value = this.Row["hcfaunitsperpackage"];
  if (value == DBNull.Value) return (decimal?)null; decimal aResult = hcfaunitsperpackage; return aResult; });
             }
         }
@@ -1005,7 +1003,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return PerformUsingReadLock(delegate {object value = this.Row["singleingredientind"];
+                return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate {object value = this.Row["singleingredientind"];
  if (value == DBNull.Value) return (short?)null; short aResult = singleingredientind; return aResult; });
             }
         }
@@ -1022,7 +1020,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return PerformUsingReadLock(delegate {object value = this.Row["medicaldeviceind"];
+                return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate {object value = this.Row["medicaldeviceind"];
  if (value == DBNull.Value) return (short?)null; short aResult = medicaldeviceind; return aResult; });
             }
         }
@@ -1070,7 +1068,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return PerformUsingReadLock(delegate {object value = this.Row["genericmnid"];
+                return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate {object value = this.Row["genericmnid"];
  if (value == DBNull.Value) return (int?)null; int aResult = genericmnid; return aResult; });
             }
         }
@@ -1111,7 +1109,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return PerformUsingReadLock(delegate {object value = this.Row["numstrength"];
+                return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate {object value = this.Row["numstrength"];
  if (value == DBNull.Value) return (decimal?)null; decimal aResult = numstrength; return aResult; });
             }
         }
@@ -1136,7 +1134,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                return PerformUsingReadLock(delegate {object value = this.Row["numvolume"];
+                return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate {object value = this.Row["numvolume"];
  if (value == DBNull.Value) return (decimal?)null; decimal aResult = numvolume; return aResult; });
             }
         }
@@ -1203,7 +1201,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             // The whole switch runs inside one read-locked delegate, so each name lookup sees the
             // row under the lock.
-            return PerformUsingReadLock(delegate {
+            return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate {
     // Names are matched exactly and case-sensitively against the case labels. "PMID" or "Pmid"
     // falls to the default branch, not to "pmid".
     switch (propName)

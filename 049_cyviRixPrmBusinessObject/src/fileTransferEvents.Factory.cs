@@ -2,7 +2,6 @@ using System;
 using Neo.Framework;
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Framework.Util.Fetchstrategies;
 using System.Diagnostics.CodeAnalysis;
 
 namespace cyviRix.Prm.BusinessObject

@@ -4,8 +4,6 @@ using System.Diagnostics.CodeAnalysis;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Framework.Util.Fetchstrategies;
-using Neo.Framework.Base;
 
 using cyviRix.Prm.BusinessObject;
 

@@ -2,7 +2,6 @@ using System.Data;
 using Neo.Framework;
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Framework.Util.Fetchstrategies;
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 

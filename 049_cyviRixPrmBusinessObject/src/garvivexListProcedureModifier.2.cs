@@ -301,7 +301,7 @@ namespace cyviRix.Prm.BusinessObject
         protected override IDictionary GetRelationInfos()
         {
             IDictionary relationInfos = new Hashtable(2);
-            relationInfos.Add("ProcedureModifierType", new RelationInfo(this.Factory, typeof(GarvivexListProcedureModifierType), typeof(GarvivexListProcedureModifier), "ProcedureModifierTypeUid", GarvivexListProcedureModifierType.ProcedureModifierTypeUidColumn));
+            relationInfos.Add("ProcedureModifierType", new RelationInfo(this.Factory, typeof(GarvivexListProcedureModifierType), typeof(GarvivexListProcedureModifier), "ProcedureModifierTypeUid", "ProcedureModifierTypeUid"));
             relationInfos.Add("ProcedureModifier", new RelationInfo(this.Factory, typeof(GarvivexListProcedureModifier), typeof(ListProcedureModifier), "ProcedureModifierUid", "ProcedureModifierUid", Rule.None, Rule.Cascade));
             return relationInfos;
         }
@@ -355,7 +355,7 @@ namespace cyviRix.Prm.BusinessObject
             // name; if the table check were left out, it would fail on the missing table.
             if (table.DataSet.Relations["GarvivexListProcedureModifierType*GarvivexListProcedureModifier.ProcedureModifierTypeUid"] == null && table.DataSet.Tables.Contains("GarvivexListProcedureModifierType"))
             {
-                relation = table.DataSet.Relations.Add("GarvivexListProcedureModifierType*GarvivexListProcedureModifier.ProcedureModifierTypeUid", table.DataSet.Tables["GarvivexListProcedureModifierType"].Columns[GarvivexListProcedureModifierType.ProcedureModifierTypeUidColumn], table.DataSet.Tables["GarvivexListProcedureModifier"].Columns["ProcedureModifierTypeUid"]);
+                relation = table.DataSet.Relations.Add("GarvivexListProcedureModifierType*GarvivexListProcedureModifier.ProcedureModifierTypeUid", table.DataSet.Tables["GarvivexListProcedureModifierType"].Columns["ProcedureModifierTypeUid"], table.DataSet.Tables["GarvivexListProcedureModifier"].Columns["ProcedureModifierTypeUid"]);
                 // Neither updates nor deletes of a type row change the modifier rows that point at
                 // it.
                 relation.ChildKeyConstraint.UpdateRule = Rule.None;
@@ -482,7 +482,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             if (propName == "ProcedureModifierTypeUid")
             {
-                return new RelationInfo(this.Factory, typeof(GarvivexListProcedureModifierType), typeof(GarvivexListProcedureModifier), "ProcedureModifierTypeUid", GarvivexListProcedureModifierType.ProcedureModifierTypeUidColumn);
+                return new RelationInfo(this.Factory, typeof(GarvivexListProcedureModifierType), typeof(GarvivexListProcedureModifier), "ProcedureModifierTypeUid", "ProcedureModifierTypeUid");
             }
             return null;
         }

@@ -27,28 +27,28 @@ namespace cyviRix.Prm.BusinessObject
                 this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName,
                     () =>
                     {
-                        if (Row[GarvivexListProcedureModifierType.ProcedureModifierTypeUidColumn] == DBNull.Value)
+                        if (Row["ProcedureModifierTypeUid"] == DBNull.Value)
                         {
-                            Row[GarvivexListProcedureModifierType.ProcedureModifierTypeUidColumn] = Guid.NewGuid();
+                            Row["ProcedureModifierTypeUid"] = Guid.NewGuid();
                         }
 
-                        if (Row[GarvivexListProcedureModifierType.InactiveColumn] == DBNull.Value)
+                        if (Row["Inactive"] == DBNull.Value)
                         {
-                            Row[GarvivexListProcedureModifierType.InactiveColumn] = false;
+                            Row["Inactive"] = false;
                         }
 
-                        if (Row[GarvivexListProcedureModifierType.UserDefinedColumn] == DBNull.Value)
+                        if (Row["UserDefined"] == DBNull.Value)
                         {
                             // A new row counts as user-defined, with UserDefined = 1, unless a
                             // value was set beforehand.
-                            Row[GarvivexListProcedureModifierType.UserDefinedColumn] = 1;
+                            Row["UserDefined"] = 1;
                         }
 
-                        if (Row[GarvivexListProcedureModifierType.LastModifiedDateColumn] == DBNull.Value)
+                        if (Row["LastModifiedDate"] == DBNull.Value)
                         {
                             // Stored in UTC. The LastModifiedDate getter converts it to local time
                             // when it is read.
-                            Row[GarvivexListProcedureModifierType.LastModifiedDateColumn] = DateTime.UtcNow;
+                            Row["LastModifiedDate"] = DateTime.UtcNow;
                         }
                     });
             }
@@ -65,46 +65,46 @@ namespace cyviRix.Prm.BusinessObject
 
         public virtual Guid ProcedureModifierTypeUid
         {
-            get { return GetRowValue<Guid>(GarvivexListProcedureModifierType.ProcedureModifierTypeUidColumn, needsValue: false); }
+            get { return GetRowValue<Guid>("ProcedureModifierTypeUid", isRequired: false); }
             // The third argument marks the column as required; the same pattern applies to the
             // setters below.
-            set { SetRowValue(GarvivexListProcedureModifierType.ProcedureModifierTypeUidColumn, value, true); }
+            set { SetRowValue("ProcedureModifierTypeUid", value, true); }
         }
 
         public virtual String ExternalID
         {
-            get { return GetRowValue<String>(GarvivexListProcedureModifierType.ExternalIDColumn, needsValue: false); }
-            set { SetRowValue(GarvivexListProcedureModifierType.ExternalIDColumn, value, false); }
+            get { return GetRowValue<String>("ExternalID", isRequired: false); }
+            set { SetRowValue("ExternalID", value, false); }
         }
 
         public virtual Boolean Inactive
         {
-            get { return GetRowValue<Boolean>(GarvivexListProcedureModifierType.InactiveColumn, needsValue: true); }
-            set { SetRowValue(GarvivexListProcedureModifierType.InactiveColumn, value, true); }
+            get { return GetRowValue<Boolean>("Inactive", isRequired: true); }
+            set { SetRowValue("Inactive", value, true); }
         }
 
         public virtual String Name
         {
-            get { return GetRowValue<String>(GarvivexListProcedureModifierType.NameColumn, needsValue: true); }
-            set { SetRowValue(GarvivexListProcedureModifierType.NameColumn, value, true); }
+            get { return GetRowValue<String>("Name", isRequired: true); }
+            set { SetRowValue("Name", value, true); }
         }
 
         public virtual String Notes
         {
-            get { return GetRowValue<String>(GarvivexListProcedureModifierType.NotesColumn, needsValue: false); }
-            set { SetRowValue(GarvivexListProcedureModifierType.NotesColumn, value, false); }
+            get { return GetRowValue<String>("Notes", isRequired: false); }
+            set { SetRowValue("Notes", value, false); }
         }
 
         public virtual Int16 UserDefined
         {
-            get { return GetRowValue<Int16>(GarvivexListProcedureModifierType.UserDefinedColumn, needsValue: true); }
-            set { SetRowValue(GarvivexListProcedureModifierType.UserDefinedColumn, value, true); }
+            get { return GetRowValue<Int16>("UserDefined", isRequired: true); }
+            set { SetRowValue("UserDefined", value, true); }
         }
 
         public virtual Guid LastModifiedByUid
         {
-            get { return GetRowValue<Guid>(GarvivexListProcedureModifierType.LastModifiedByUidColumn, needsValue: false); }
-            set { SetRowValue(GarvivexListProcedureModifierType.LastModifiedByUidColumn, value, false); }
+            get { return GetRowValue<Guid>("LastModifiedByUid", isRequired: false); }
+            set { SetRowValue("LastModifiedByUid", value, false); }
         }
 
         public virtual DateTime LastModifiedDate
@@ -112,10 +112,10 @@ namespace cyviRix.Prm.BusinessObject
             // The row holds UTC and the getter returns local time. DateTime.MinValue is passed
             // through unconverted, so an unset date keeps its minimum value instead of shifting by
             // the offset. For example, at UTC+2 a stored 10:00 is read back as 12:00.
-            get { DateTime time = GetRowValue<DateTime>(GarvivexListProcedureModifierType.LastModifiedDateColumn, needsValue: true); return (time == DateTime.MinValue) ? time : time.ToLocalTime(); }
+            get { DateTime time = GetRowValue<DateTime>("LastModifiedDate", isRequired: true); return (time == DateTime.MinValue) ? time : time.ToLocalTime(); }
             // The reverse of the getter: local time is stored as UTC, and MinValue is stored as it
             // is.
-            set { DateTime time = (DateTime)Convert.ChangeType(value, typeof(DateTime)); SetRowValue(GarvivexListProcedureModifierType.LastModifiedDateColumn, (time == DateTime.MinValue) ? time : time.ToUniversalTime(), true); }
+            set { DateTime time = (DateTime)Convert.ChangeType(value, typeof(DateTime)); SetRowValue("LastModifiedDate", (time == DateTime.MinValue) ? time : time.ToUniversalTime(), true); }
         }
 
         #region relationship accessors
@@ -138,14 +138,14 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     switch (propName)
                     {
-                        case GarvivexListProcedureModifierType.ProcedureModifierTypeUidColumn: return Row[GarvivexListProcedureModifierType.ProcedureModifierTypeUidColumn] == DBNull.Value;
-                        case GarvivexListProcedureModifierType.ExternalIDColumn: return Row[GarvivexListProcedureModifierType.ExternalIDColumn] == DBNull.Value;
-                        case GarvivexListProcedureModifierType.InactiveColumn: return Row[GarvivexListProcedureModifierType.InactiveColumn] == DBNull.Value;
-                        case GarvivexListProcedureModifierType.NameColumn: return Row[GarvivexListProcedureModifierType.NameColumn] == DBNull.Value;
-                        case GarvivexListProcedureModifierType.NotesColumn: return Row[GarvivexListProcedureModifierType.NotesColumn] == DBNull.Value;
-                        case GarvivexListProcedureModifierType.UserDefinedColumn: return Row[GarvivexListProcedureModifierType.UserDefinedColumn] == DBNull.Value;
-                        case GarvivexListProcedureModifierType.LastModifiedByUidColumn: return Row[GarvivexListProcedureModifierType.LastModifiedByUidColumn] == DBNull.Value;
-                        case GarvivexListProcedureModifierType.LastModifiedDateColumn: return Row[GarvivexListProcedureModifierType.LastModifiedDateColumn] == DBNull.Value;
+                        case "ProcedureModifierTypeUid": return Row["ProcedureModifierTypeUid"] == DBNull.Value;
+                        case "ExternalID": return Row["ExternalID"] == DBNull.Value;
+                        case "Inactive": return Row["Inactive"] == DBNull.Value;
+                        case "Name": return Row["Name"] == DBNull.Value;
+                        case "Notes": return Row["Notes"] == DBNull.Value;
+                        case "UserDefined": return Row["UserDefined"] == DBNull.Value;
+                        case "LastModifiedByUid": return Row["LastModifiedByUid"] == DBNull.Value;
+                        case "LastModifiedDate": return Row["LastModifiedDate"] == DBNull.Value;
                         default: return false;
                     }
                 });
@@ -157,10 +157,10 @@ namespace cyviRix.Prm.BusinessObject
             {
                 // Only the key, Inactive, Name and UserDefined are checked. ExternalID, Notes,
                 // LastModifiedByUid and LastModifiedDate may be DBNull on a complete row.
-                return Row[GarvivexListProcedureModifierType.ProcedureModifierTypeUidColumn] != DBNull.Value
-                    && Row[GarvivexListProcedureModifierType.InactiveColumn] != DBNull.Value
-                    && Row[GarvivexListProcedureModifierType.NameColumn] != DBNull.Value
-                    && Row[GarvivexListProcedureModifierType.UserDefinedColumn] != DBNull.Value
+                return Row["ProcedureModifierTypeUid"] != DBNull.Value
+                    && Row["Inactive"] != DBNull.Value
+                    && Row["Name"] != DBNull.Value
+                    && Row["UserDefined"] != DBNull.Value
                     && true;
             }
         }
@@ -171,14 +171,14 @@ namespace cyviRix.Prm.BusinessObject
             {
                 // The two Guid columns are returned through their properties without a DBNull
                 // check. Every other column returns null when it is DBNull.
-                case GarvivexListProcedureModifierType.ProcedureModifierTypeUidColumn: return ProcedureModifierTypeUid;
-                case GarvivexListProcedureModifierType.ExternalIDColumn: return (Row[GarvivexListProcedureModifierType.ExternalIDColumn] == DBNull.Value) ? (object)null : ExternalID;
-                case GarvivexListProcedureModifierType.InactiveColumn: return (Row[GarvivexListProcedureModifierType.InactiveColumn] == DBNull.Value) ? (object)null : Inactive;
-                case GarvivexListProcedureModifierType.NameColumn: return (Row[GarvivexListProcedureModifierType.NameColumn] == DBNull.Value) ? (object)null : Name;
-                case GarvivexListProcedureModifierType.NotesColumn: return (Row[GarvivexListProcedureModifierType.NotesColumn] == DBNull.Value) ? (object)null : Notes;
-                case GarvivexListProcedureModifierType.UserDefinedColumn: return (Row[GarvivexListProcedureModifierType.UserDefinedColumn] == DBNull.Value) ? (object)null : UserDefined;
-                case GarvivexListProcedureModifierType.LastModifiedByUidColumn: return LastModifiedByUid;
-                case GarvivexListProcedureModifierType.LastModifiedDateColumn: return (Row[GarvivexListProcedureModifierType.LastModifiedDateColumn] == DBNull.Value) ? (object)null : LastModifiedDate;
+                case "ProcedureModifierTypeUid": return ProcedureModifierTypeUid;
+                case "ExternalID": return (Row["ExternalID"] == DBNull.Value) ? (object)null : ExternalID;
+                case "Inactive": return (Row["Inactive"] == DBNull.Value) ? (object)null : Inactive;
+                case "Name": return (Row["Name"] == DBNull.Value) ? (object)null : Name;
+                case "Notes": return (Row["Notes"] == DBNull.Value) ? (object)null : Notes;
+                case "UserDefined": return (Row["UserDefined"] == DBNull.Value) ? (object)null : UserDefined;
+                case "LastModifiedByUid": return LastModifiedByUid;
+                case "LastModifiedDate": return (Row["LastModifiedDate"] == DBNull.Value) ? (object)null : LastModifiedDate;
                 default: return base.GetProperty(propName);
             }
         }
@@ -188,21 +188,21 @@ namespace cyviRix.Prm.BusinessObject
             switch (propName)
             {
                 // A null Guid is stored as Guid.Empty through the setter, not as DBNull.
-                case GarvivexListProcedureModifierType.ProcedureModifierTypeUidColumn: ProcedureModifierTypeUid = (Guid)Convert.ChangeType((value == null) ? Guid.Empty : value, typeof(Guid)); break;
+                case "ProcedureModifierTypeUid": ProcedureModifierTypeUid = (Guid)Convert.ChangeType((value == null) ? Guid.Empty : value, typeof(Guid)); break;
                 // For the nullable columns, null writes DBNull directly under the write lock and
                 // skips the typed setter. Any other value is converted with Convert.ChangeType,
                 // which throws if the conversion fails.
-                case GarvivexListProcedureModifierType.ExternalIDColumn: if (value == null) { this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row[GarvivexListProcedureModifierType.ExternalIDColumn] = DBNull.Value; }); } else { ExternalID = (String)Convert.ChangeType(value, typeof(string)); } break;
-                case GarvivexListProcedureModifierType.InactiveColumn: if (value == null) { this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row[GarvivexListProcedureModifierType.InactiveColumn] = DBNull.Value; }); } else { Inactive = (Boolean)Convert.ChangeType(value, typeof(bool)); } break;
-                case GarvivexListProcedureModifierType.NameColumn: if (value == null) { this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row[GarvivexListProcedureModifierType.NameColumn] = DBNull.Value; }); } else { Name = (String)Convert.ChangeType(value, typeof(string)); } break;
-                case GarvivexListProcedureModifierType.NotesColumn: if (value == null) { this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row[GarvivexListProcedureModifierType.NotesColumn] = DBNull.Value; }); } else { Notes = (String)Convert.ChangeType(value, typeof(string)); } break;
+                case "ExternalID": if (value == null) { this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["ExternalID"] = DBNull.Value; }); } else { ExternalID = (String)Convert.ChangeType(value, typeof(string)); } break;
+                case "Inactive": if (value == null) { this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["Inactive"] = DBNull.Value; }); } else { Inactive = (Boolean)Convert.ChangeType(value, typeof(bool)); } break;
+                case "Name": if (value == null) { this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["Name"] = DBNull.Value; }); } else { Name = (String)Convert.ChangeType(value, typeof(string)); } break;
+                case "Notes": if (value == null) { this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["Notes"] = DBNull.Value; }); } else { Notes = (String)Convert.ChangeType(value, typeof(string)); } break;
                 // Convert.ChangeType to Int16 throws OverflowException for values outside
                 // -32768..32767.
-                case GarvivexListProcedureModifierType.UserDefinedColumn: if (value == null) { this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row[GarvivexListProcedureModifierType.UserDefinedColumn] = DBNull.Value; }); } else { UserDefined = (Int16)Convert.ChangeType(value, typeof(Int16)); } break;
-                case GarvivexListProcedureModifierType.LastModifiedByUidColumn: LastModifiedByUid = (Guid)Convert.ChangeType((value == null) ? Guid.Empty : value, typeof(Guid)); break;
+                case "UserDefined": if (value == null) { this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["UserDefined"] = DBNull.Value; }); } else { UserDefined = (Int16)Convert.ChangeType(value, typeof(Int16)); } break;
+                case "LastModifiedByUid": LastModifiedByUid = (Guid)Convert.ChangeType((value == null) ? Guid.Empty : value, typeof(Guid)); break;
                 // The value is converted to UTC here and then passed through the LastModifiedDate
                 // setter.
-                case GarvivexListProcedureModifierType.LastModifiedDateColumn: if (value == null) { this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row[GarvivexListProcedureModifierType.LastModifiedDateColumn] = DBNull.Value; }); } else { LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); } break;
+                case "LastModifiedDate": if (value == null) { this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["LastModifiedDate"] = DBNull.Value; }); } else { LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); } break;
                 // Names not handled here are passed to the base class.
                 default: base.SetProperty(propName, value); break;
             }

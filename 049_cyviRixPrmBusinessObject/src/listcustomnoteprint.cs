@@ -8,7 +8,6 @@ using System.Xml.Linq;
 using Neo.Core;
 using cyviRix.Prm.BusinessObject.Interfaces;
 using cyviRix.Framework.Util;
-using cyviRix.Prm.BusinessObject.NonEntityObjects.CustomNotes;
 
 namespace cyviRix.Prm.BusinessObject
 {

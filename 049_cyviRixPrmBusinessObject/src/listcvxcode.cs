@@ -1,9 +1,6 @@
 using System.Data;
 using Neo.Core;
 using cyviRix.Prm.BusinessObject.Interfaces;
-using cyviRix.BRIREDOR.Diagnostics;
-using cyviRix.Framework.Encryption;
-using cyviRix.Prm.BusinessObject.Integration;
 
 namespace cyviRix.Prm.BusinessObject
 {

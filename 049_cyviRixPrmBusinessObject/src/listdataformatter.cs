@@ -1,7 +1,6 @@
 using System.Data;
 using Neo.Core;
 using cyviRix.Prm.BusinessObject.Interfaces;
-using cyviRix.BRIREDOR.Diagnostics;
 
 namespace cyviRix.Prm.BusinessObject
 {

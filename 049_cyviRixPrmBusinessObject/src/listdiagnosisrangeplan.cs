@@ -1,6 +1,5 @@
 using System.Data;
 using cyviRix.Prm.BusinessObject.Interfaces;
-using cyviRix.BRIREDOR.Diagnostics;
 using Neo.Core;
 
 

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Data;
 using cyviRix.Prm.BusinessObject.Interfaces;
 using Neo.Core;
-using cyviRix.BRIREDOR.Diagnostics;
 using cyviRix.Prm.BusinessObject.NonEntityObjects.CodeUtilities;
 
 namespace cyviRix.Prm.BusinessObject

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Data;
 using Neo.Core;
-using cyviRix.BRIREDOR.Diagnostics;
 
 namespace cyviRix.Prm.BusinessObject
 {

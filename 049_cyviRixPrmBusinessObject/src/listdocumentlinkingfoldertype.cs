@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Data;
 using cyviRix.Prm.BusinessObject.Interfaces;
 using Neo.Core;
-using cyviRix.BRIREDOR.Diagnostics;
 
 namespace cyviRix.Prm.BusinessObject
 {

@@ -4,7 +4,6 @@ using System.Data;
 using Neo.Core;
 using cyviRix.Prm.BusinessObject.Interfaces;
 using cyviRix.Prm.BusinessObject.NonEntityObjects;
-using cyviRix.Prm.BusinessObject.NonEntityObjects.KDB;
 using System.Diagnostics;
 
 namespace cyviRix.Prm.BusinessObject

@@ -1,7 +1,5 @@
 using System.Data;
-using cyviRix.BRIREDOR.Diagnostics;
 using cyviRix.Prm.BusinessObject.Interfaces;
-using cyviRix.Prm.BusinessObject.NonEntityObjects.DiagnosisTiles;
 using Neo.Core;
 
 namespace cyviRix.Prm.BusinessObject

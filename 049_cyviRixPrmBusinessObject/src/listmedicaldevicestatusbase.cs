@@ -5,10 +5,7 @@ using System.Diagnostics.CodeAnalysis;
 using System.Data;
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Core.Meta;
 using Neo.Framework;
-using Neo.Framework.Expressions;
-using Neo.Framework.Persistence;
 namespace cyviRix.Prm.BusinessObject
 {
 	/// <summary>

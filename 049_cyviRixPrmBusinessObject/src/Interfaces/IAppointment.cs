@@ -1,5 +1,4 @@
 using System;
-using Neo.ApplicationFramework.Interfaces;
 using Neo.Core;
 
 namespace cyviRix.Prm.BusinessObject.Interfaces

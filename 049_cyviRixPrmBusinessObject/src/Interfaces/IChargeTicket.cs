@@ -1,8 +1,6 @@
 using System.Collections.Generic;
-using Neo.EntityModel;
 using Neo.Core;
 using System;
-using Neo.Query;
 using cyviRix.Framework;
 
 namespace cyviRix.Prm.BusinessObject.Interfaces

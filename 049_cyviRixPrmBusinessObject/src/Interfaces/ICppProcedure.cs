@@ -1,5 +1,4 @@
 using System;
-using Neo.EntityModel;
 using Neo.Core;
 
 namespace cyviRix.Prm.BusinessObject.Interfaces

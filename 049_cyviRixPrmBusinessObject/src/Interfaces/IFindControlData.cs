@@ -1,7 +1,6 @@
 namespace cyviRix.Prm.BusinessObject.Interfaces
 {
     using System;
-    using Framework.FindControl;
     using Neo.Core;
 
     ///<summary>Represents a <see cref="IFindControlData"/> object used to load data for cyviRix configurable search.</summary>

@@ -1,7 +1,6 @@
 namespace cyviRix.Prm.BusinessObject.Interfaces
 {
     using System;
-    using Framework.FindControl;
 
     /// <summary>
     /// Base interface representing a lookup list item by providing an external

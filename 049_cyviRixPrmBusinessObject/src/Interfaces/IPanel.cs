@@ -2,7 +2,6 @@ namespace cyviRix.Prm.BusinessObject.Interfaces
 {
     using System;
     using System.Collections.Generic;
-    using Framework.FindControl;
     using Neo.Core;
 
     /// <summary>

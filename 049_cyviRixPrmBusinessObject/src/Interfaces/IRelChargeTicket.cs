@@ -1,7 +1,6 @@
 namespace cyviRix.Prm.BusinessObject.Interfaces
 {
     using System;
-    using Framework.FindControl;
     using Neo.Core;
 
     /// <summary>

@@ -1,5 +1,4 @@
 using System;
-using Neo.Storage.Persister.BL.BusinessObjects;
 
 namespace cyviRix.Prm.BusinessObject.Interfaces
 {

@@ -26,6 +26,25 @@ namespace cyviRix
 			[ExcludeFromCodeCoverage]
             public class ListUIControlBase : EntityObject<ListUIControl>
             {
+                #region Column names
+
+                public const string UIControlUidField = "UIControlUid";
+                public const string ExternalIDField = "ExternalID";
+                public const string InactiveField = "Inactive";
+                public const string NameField = "Name";
+                public const string UIControlTypeUidField = "UIControlTypeUid";
+                public const string DisplayNameField = "DisplayName";
+                public const string AQNField = "AQN";
+                public const string ConfigurationAQNField = "ConfigurationAQN";
+                public const string ContentSourceFieldsAQNField = "ContentSourceFieldsAQN";
+                public const string UserDefinedField = "UserDefined";
+                public const string NotesField = "Notes";
+                public const string LicenseCodeField = "LicenseCode";
+                public const string LastModifiedByUidField = "LastModifiedByUid";
+                public const string LastModifiedDateField = "LastModifiedDate";
+
+                #endregion
+
                 #region Constructor
 
                 /// <summary>

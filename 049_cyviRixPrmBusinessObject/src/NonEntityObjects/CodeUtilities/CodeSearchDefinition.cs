@@ -4,7 +4,6 @@ using System.Linq;
 using System.Xml;
 using cyviRix.Framework.Xml;
 using Neo.Core;
-using Neo.EntityModel;
 using Neo.Framework;
 
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.CodeUtilities

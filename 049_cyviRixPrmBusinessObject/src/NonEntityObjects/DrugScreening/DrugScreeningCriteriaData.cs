@@ -1,6 +1,6 @@
+using cyviRix.Prm.BusinessObject.NonEntityObjects.DOControl.Xml;
 using System;
 using System.Xml.Serialization;
-using cyviRix.Prm.BusinessObject.NonEntityObjects.DOControl.Xml;
 using System.Collections.Generic;
 using System.Xml;
 

@@ -4,7 +4,6 @@ using cyviRix.Prm.BusinessObject.Interfaces;
 using Neo.Core;
 using Neo.Core.Util;
 using System.Diagnostics.CodeAnalysis;
-using CommonIMO.Constant;
 
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.Financials
 {
@@ -204,6 +203,11 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.Financials
         NeoDate IFinancialNote.HospitalizationStartDate
         {
             get { return new NeoDate(DateTime.Today.AddDays(-8)); }
+        }
+
+        NeoDate IFinancialNote.HospitalizationEndDate
+        {
+            get { return new NeoDate(DateTime.Today); }
         }
 
         NeoDate IFinancialNote.OnsetDate

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Neo.ApplicationFramework.Common;
 using cyviRix.Prm.BusinessObject.Interfaces;
 using Neo.Core;
 

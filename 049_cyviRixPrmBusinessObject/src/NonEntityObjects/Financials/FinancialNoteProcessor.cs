@@ -4,14 +4,10 @@ using System.Linq;
 
 using Neo.Core;
 using Neo.Framework;
-using Neo.Framework.Interfaces;
 
 using cyviRix.Framework.Reporting;
-using cyviRix.Framework.Authorization;
-using cyviRix.Prm.BusinessObject.Framework.Interfaces;
 using cyviRix.Prm.BusinessObject.Interfaces;
 using cyviRix.Framework;
-using cyviRix.Prm.BusinessObject.Framework;
 
 
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.Financials

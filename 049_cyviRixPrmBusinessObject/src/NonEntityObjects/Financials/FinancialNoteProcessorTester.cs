@@ -1,8 +1,6 @@
 using Neo.Core;
 using Neo.Core.Util;
-using cyviRix.Common.Interfaces;
 using cyviRix.Prm.BusinessObject.Interfaces;
-using cyviRix.Interfaces.UtilityServices;
 using cyviRix.Framework.Reporting;
 
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.Financials

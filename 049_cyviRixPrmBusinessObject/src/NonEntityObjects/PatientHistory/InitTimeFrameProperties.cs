@@ -1,5 +1,4 @@
 using System;
-using cyviRix.Prm.BusinessObject.DataProcess;
 
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.PatientHistory
 {

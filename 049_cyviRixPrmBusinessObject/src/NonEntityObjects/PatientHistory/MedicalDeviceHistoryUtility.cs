@@ -2,7 +2,6 @@ using System;
 using Neo.Core;
 using Neo.Core.Qualifiers;
 using cyviRix.Prm.BusinessObject.NonEntityObjects.History;
-using cyviRix.Prm.BusinessObject.Entities.Patient;
 
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.PatientHistory
 {

@@ -8,10 +8,6 @@ using Neo.Core;
 using Neo.Core.Util;
 using Neo.Core.Qualifiers;
 using Neo.Framework;
-using Neo.Core.Messaging;
-using Neo.Core.Messaging.Events;
-using cyviRix.Core.UserInterface;
-using cyviRix.Core.UserInterface.UserControls;
 
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.PatientHistory
 {

@@ -7,7 +7,6 @@ using Neo.Core.Util;
 using Neo.Framework;
 using Neo.Core.Qualifiers;
 using cyviRix.Prm.BusinessObject.Interfaces;
-using cyviRix.Prm.BusinessObject.HelperClasses;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Framework.NeoWrapper;
 

@@ -1,7 +1,7 @@
-using System;
-using System.Linq;
 using cyviRix.Prm.BusinessObject.NonEntityObjects.DOControl;
 using cyviRix.Prm.BusinessObject.NonEntityObjects.DOControl.Xml;
+using System;
+using System.Linq;
 
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.Rx
 {

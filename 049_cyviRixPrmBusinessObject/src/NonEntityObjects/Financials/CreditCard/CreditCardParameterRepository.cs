@@ -430,7 +430,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.Financials.CreditCard
 
         public static IEntityObjectList<Record> FindAllObjects<Record, Factory>(ObjectContext oc)
             where Record : IEntityObject
-            where Factory : ObjectFactoryGeneric<Record>
+            where Factory : ObjectFactoryTable<Record>
         {
             // Factory must have a public constructor taking an ObjectContext, otherwise Activator
             // throws.

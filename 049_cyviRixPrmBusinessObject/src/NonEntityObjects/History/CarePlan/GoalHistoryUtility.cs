@@ -4,15 +4,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using Neo.Core;
-using Neo.Core.Bll;
-using Neo.Core.Configuration;
-using Neo.Core.FrameWork;
-using Neo.Core.FrameWork.CollectionData;
-using Neo.Core.Logging;
 using Neo.Core.Qualifiers;
-using Neo.SystemExtensions.ObjectsExtensions;
-using Neo.SystemExtensions.QualifierExtensions;
-using Neo.SystemExtensions.Security;
 using cyviRix.Prm.BusinessObject.NonEntityObjects.History.CarePlan.Reviews;
 using cyviRix.Prm.BusinessObject.NonEntityObjects.PatientHistory;
 

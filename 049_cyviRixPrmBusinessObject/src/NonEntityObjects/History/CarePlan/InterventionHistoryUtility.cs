@@ -1,7 +1,6 @@
 using cyviRix.Prm.BusinessObject.Interfaces;
 using cyviRix.Prm.BusinessObject.NonEntityObjects.PatientHistory;
 using Neo.Core;
-using Neo.Extensions;
 using Neo.Core.Qualifiers;
 using System;
 using System.Collections.Generic;

@@ -1,5 +1,4 @@
 using cyviRix.Prm.BusinessObject.Interfaces;
-using Neo.Extensions;
 using Neo.Core;
 using Neo.Core.Qualifiers;
 using Newtonsoft.Json.Linq;

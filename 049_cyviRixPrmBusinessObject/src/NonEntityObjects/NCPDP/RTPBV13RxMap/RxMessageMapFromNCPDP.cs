@@ -4,10 +4,11 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using Neo.Core;
-using NCPDP = cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.RTPBV13;
 
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.RTPBV13RxMap
 {
+    using NCPDP = cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.RTPBV13;
+
     /// <summary>
     /// Maps one inbound exchange message into the internal model. T must be the body type the
     /// caller expects (error, request or response). If the decoded body is a different type, Body

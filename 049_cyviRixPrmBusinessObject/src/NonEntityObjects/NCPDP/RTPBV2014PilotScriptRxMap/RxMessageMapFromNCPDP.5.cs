@@ -1,6 +1,6 @@
 using cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script;
-using cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script.RxMedication;
-using cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script.RxMedication.RxSig;
+using static cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script.RxMedication;
+using static cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script.RxMedication.RxSig;
 using System;
 using System.Linq;
 

@@ -12,17 +12,6 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.RTPBV2014PilotScript
     {
         #region Defenitions
 
-        enum RxExtractType
-        {
-            Bool
-        }
-
-        enum RxAddressExtractType
-        {
-            Target,
-            Qualifier
-        }
-
         enum RxMaximumDoseRestrictionExtractType
         {
             Form,

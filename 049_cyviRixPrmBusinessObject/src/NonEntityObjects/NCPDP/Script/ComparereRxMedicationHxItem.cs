@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Object = Framework.Data.Object;
 
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using cyviRix.Prm.BusinessObject.RXMessage;
 
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script
 {

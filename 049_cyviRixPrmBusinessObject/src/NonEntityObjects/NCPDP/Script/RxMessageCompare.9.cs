@@ -1,6 +1,4 @@
-using cyviRix.Prm.BusinessObject.BusinessEntityObjects.NCPDP.Script;
 using cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script;
-using Neo.ApplicationFramework.Implementations;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -539,8 +537,8 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script {
             // The first call passes false outright. Each later argument reads sb.Length at call
             // time, after the previous Append has run, so reordering these calls changes which of
             // them receive true.
-            sb.Append(CodeQualifierTextToString("Name", ss.Vehicle, Normalizing: false));
-            sb.Append(CodeQualifierTextToString("Preposition", ss.VehiclePreposition, Normalizing: (sb.Length > 0)));
+            sb.Append(CodeQualifierTextToString("Name", ss.Vehicle, isNewLine: false));
+            sb.Append(CodeQualifierTextToString("Preposition", ss.VehiclePreposition, isNewLine: (sb.Length > 0)));
 
             // VehicleQuantity must not be null, since foreach throws on a null collection; empty
             // entries are skipped. The unit of measure repeats after every quantity, e.g.
@@ -598,8 +596,8 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script {
                 sb.Append(ss.MaximumDoseRestrictionNumericValue);
             }
 
-            sb.Append(CodeQualifierTextToString("Form", ss.MaximumDoseRestrictionForm, Normalizing: (sb.Length > 0)));
-            sb.Append(CodeQualifierTextToString("Units", ss.RxMaximumDoseRestrictionUnits, Normalizing: (sb.Length > 0)));
+            sb.Append(CodeQualifierTextToString("Form", ss.MaximumDoseRestrictionForm, isNewLine: (sb.Length > 0)));
+            sb.Append(CodeQualifierTextToString("Units", ss.RxMaximumDoseRestrictionUnits, isNewLine: (sb.Length > 0)));
 
             if (!String.IsNullOrEmpty(ss?.MaximumDoseRestrictionClarifyingFreeText)) {
                 if (sb.Length > 0) { sb.Append("\n"); }
@@ -705,10 +703,10 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script {
 
             // Each Normalizing argument is evaluated after the preceding Append, so the order of
             // these calls decides which ones get true.
-            sb.Append(CodeQualifierTextToString("Duration", ss.DurationCode, Normalizing: (sb.Length > 0)));
-            sb.Append(CodeQualifierTextToString("Units", ss.UnitsCode, Normalizing: (sb.Length > 0)));
-            sb.Append(CodeQualifierTextToString("Modifier", ss.ModifierCode, Normalizing: (sb.Length > 0)));
-            sb.Append(CodeQualifierTextToString("Trigger", ss.TriggerCode, Normalizing: (sb.Length > 0)));
+            sb.Append(CodeQualifierTextToString("Duration", ss.DurationCode, isNewLine: (sb.Length > 0)));
+            sb.Append(CodeQualifierTextToString("Units", ss.UnitsCode, isNewLine: (sb.Length > 0)));
+            sb.Append(CodeQualifierTextToString("Modifier", ss.ModifierCode, isNewLine: (sb.Length > 0)));
+            sb.Append(CodeQualifierTextToString("Trigger", ss.TriggerCode, isNewLine: (sb.Length > 0)));
 
             // The variable modifier is shown through RangeModifier, not as raw text.
             if (!String.IsNullOrEmpty(ss?.VariableModifier)) {
@@ -725,8 +723,8 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script {
                 sb.Append(RxMessageCodes.RangeModifier(ss.ModifierCode.Modifier));
             }
 
-            sb.Append(CodeQualifierTextToString("Stop Indicator", ss.StopIndicator, Normalizing: (sb.Length > 0)));
-            sb.Append(CodeQualifierTextToString("Time Period Basis", ss.TimePeriodBasis, Normalizing: (sb.Length > 0)));
+            sb.Append(CodeQualifierTextToString("Stop Indicator", ss.StopIndicator, isNewLine: (sb.Length > 0)));
+            sb.Append(CodeQualifierTextToString("Time Period Basis", ss.TimePeriodBasis, isNewLine: (sb.Length > 0)));
 
             if (!String.IsNullOrEmpty(ss?.ClarifyingFreeText)) {
                 if (sb.Length > 0) { sb.Append("\n"); }
@@ -747,19 +745,19 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script {
 
             StringBuilder sb = new StringBuilder();
 
-            sb.Append(CodeQualifierTextToString("Indication Precursor", ss.IndicationPrecursor, Normalizing: (sb.Length > 0)));
-            sb.Append(CodeQualifierTextToString("Indication", ss.Indication, Normalizing: (sb.Length > 0)));
+            sb.Append(CodeQualifierTextToString("Indication Precursor", ss.IndicationPrecursor, isNewLine: (sb.Length > 0)));
+            sb.Append(CodeQualifierTextToString("Indication", ss.Indication, isNewLine: (sb.Length > 0)));
 
             // IndicationValue must not be null, since foreach throws on a null collection; null
             // entries inside it are skipped.
             foreach (var ssde in ss.IndicationValue) {
                 if (ssde != null) {
-                    sb.Append(CodeQualifierTextToString("Indication Value", ssde, Normalizing: (sb.Length > 0)));
+                    sb.Append(CodeQualifierTextToString("Indication Value", ssde, isNewLine: (sb.Length > 0)));
                 }
             }
 
-            sb.Append(CodeQualifierTextToString("Indication Value Unit", ss.IndicationValueUnit, Normalizing: (sb.Length > 0)));
-            sb.Append(CodeQualifierTextToString("Indication Value Unit Of Measure", ss.IndicationValueUnitOfMeasure, Normalizing: (sb.Length > 0)));
+            sb.Append(CodeQualifierTextToString("Indication Value Unit", ss.IndicationValueUnit, isNewLine: (sb.Length > 0)));
+            sb.Append(CodeQualifierTextToString("Indication Value Unit Of Measure", ss.IndicationValueUnitOfMeasure, isNewLine: (sb.Length > 0)));
 
             if (!String.IsNullOrEmpty(ss?.IndicationVariableModifier)) {
                 if (sb.Length > 0) { sb.Append("\n"); }
@@ -779,9 +777,9 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script {
 
             StringBuilder sb = new StringBuilder();
 
-            sb.Append(CodeQualifierTextToString("Level", ss.LevelCode, Normalizing: (sb.Length > 0)));
-            sb.Append(CodeQualifierTextToString("Type", ss.TypeCode, Normalizing: (sb.Length > 0)));
-            sb.Append(CodeQualifierTextToString("Route Of Administration", ss.RouteOfAdministrationCode, Normalizing: (sb.Length > 0)));
+            sb.Append(CodeQualifierTextToString("Level", ss.LevelCode, isNewLine: (sb.Length > 0)));
+            sb.Append(CodeQualifierTextToString("Type", ss.TypeCode, isNewLine: (sb.Length > 0)));
+            sb.Append(CodeQualifierTextToString("Route Of Administration", ss.RouteOfAdministrationCode, isNewLine: (sb.Length > 0)));
 
             return sb.ToString();
         }

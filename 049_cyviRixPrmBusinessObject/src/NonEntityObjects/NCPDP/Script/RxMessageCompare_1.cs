@@ -1,4 +1,3 @@
-using NeoMedia.Utilities.NEO;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

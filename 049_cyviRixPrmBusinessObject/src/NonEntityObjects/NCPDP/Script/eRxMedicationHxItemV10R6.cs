@@ -1,12 +1,10 @@
 using System;
 using Neo.Core;
-using RxMedication;
 using System.Xml;
 using cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MURxMap;
 using cyviRix.Framework.Xml;
 using cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MUSCRIPT;
 using System.Text.RegularExpressions;
-using Object = Framework.Data.Object;
 
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script
 {

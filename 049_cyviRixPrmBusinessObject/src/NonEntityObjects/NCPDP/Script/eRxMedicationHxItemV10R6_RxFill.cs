@@ -1,11 +1,9 @@
 using System;
 using Neo.Core;
-using RxMedication;
 using System.Xml;
 using cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MURxMap;
 using cyviRix.Framework.Xml;
 using cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MUSCRIPT;
-using Object = Framework.Data.Object;
 
 
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script

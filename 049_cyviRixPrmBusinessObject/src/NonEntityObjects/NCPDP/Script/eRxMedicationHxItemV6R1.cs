@@ -1,12 +1,10 @@
 using System;
 using System.Text;
 using Neo.Core;
-using RxMedication;
 using System.Xml;
 using cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071RxMap;
 using cyviRix.Framework.Xml;
 using cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT;
-using Object = Framework.Data.Object;
 
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script
 {

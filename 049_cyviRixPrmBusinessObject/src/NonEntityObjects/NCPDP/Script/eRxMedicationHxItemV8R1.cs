@@ -1,9 +1,8 @@
 using Neo.Core;
-using RxMedication;
 using System;
+using static cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script.RxMedication;
 using System.Collections.Generic;
 using System.Xml;
-using Framework.Data;
 
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script
 {

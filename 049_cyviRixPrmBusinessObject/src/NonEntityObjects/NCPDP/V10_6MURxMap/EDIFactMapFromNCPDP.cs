@@ -5,6 +5,7 @@ using System.Text;
 using System.Text.RegularExpressions;
 using cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script;
 using cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MUSCRIPT;
+using RxChangeRequest = cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script.RxChangeRequest;
 
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MURxMap
 {

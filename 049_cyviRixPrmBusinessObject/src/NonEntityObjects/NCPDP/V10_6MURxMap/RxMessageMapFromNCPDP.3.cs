@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MUSCRIPT;
 using System.Linq;
 using System.Xml.Serialization;
-using cyviRix.Prm.BusinessObject.Entities;
 
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MURxMap
 {

@@ -5,7 +5,6 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MURxMap
     using System;
     using cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script;
     using RxMedication = Script.RxMedication;
-    using RxMedicationDateTiming = Script.RxMedicationDateTiming;
 
     public partial class RxMessageMapFromNCPDP<T> where T : RxMessageBody
     {

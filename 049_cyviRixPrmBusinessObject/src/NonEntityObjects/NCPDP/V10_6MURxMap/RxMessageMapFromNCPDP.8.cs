@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Neo.ApplicationFramework.Common;
-using cyviRix.Common.MedicationOrders;
-using cyviRix.Prm.BusinessObject.EntityObject;
 using cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script;
 
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MURxMap

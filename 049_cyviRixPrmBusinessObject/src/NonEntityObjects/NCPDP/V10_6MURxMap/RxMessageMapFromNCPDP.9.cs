@@ -399,12 +399,6 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MURxMap
         /// <summary>
         /// This selects which version entry the code system scan below returns.
         /// </summary>
-        private enum RxExtractCodeSystem
-        {
-            FMTVersion,
-            SNOMEDVersion
-        }
-
         /// <summary>
         /// This returns the value of the first entry whose element name matches the requested
         /// version. Any later duplicates are ignored. It returns null when the code system, its

@@ -2,24 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Neo.Core;
-using Neo.ApplicationFramework;
-using Neo.ApplicationFramework.Common;
 using Neo.Framework;
-using Neo.WorkflowServices.Common;
-using Neo.WorkflowServices.Data.ADO;
-using Neo.WorkflowServices.Data.ADO.Utility;
-using Neo.WorkflowServices.EntitySetup;
-using Neo.WorkflowServices.EntitySetup.ConceptLink;
-using Neo.WorkflowServices.EntitySetup.Transitions;
-using Neo.WorkflowServices.ObjectInstance;
-using Neo.WorkflowServices.Services.Notification;
-using Neo.WorkflowServices.Services.Notification.ActionParserService;
-using Neo.WorkflowServices.Services.Notification.NotificationContext;
-using Neo.WorkflowServices.Services.Notification.NotificationContext.Notification;
-using Neo.WorkflowServices.Services.Notification.NotificationService;
-using Neo.WorkflowServices.Services.Notification.TokenParserService;
-using Neo.WorkflowServices.WorkflowModelManager;
-using Neo.WorkflowServices.WorkflowModelManager.Activities;
 using cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script;
 
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MURxMap

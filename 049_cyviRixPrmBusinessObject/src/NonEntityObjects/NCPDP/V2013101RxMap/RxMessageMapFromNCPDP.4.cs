@@ -1,4 +1,3 @@
-using cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2013101RESPONSE;
 using cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2013101SCRIPT;
 using System;
 using System.Collections.Generic;

@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.NewRx;
-using cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.RxChange;
 using cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script;
 using cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2013101SCRIPT;
 

@@ -1,13 +1,11 @@
 using Neo;
 using Neo.Core;
-using Neo.Dictionaries.Data;
-using org.dtsx.lib;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script;
 using cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2013101SCRIPT;
-using cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script.RxMedication.RxSig;
+using static cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script.RxMedication.RxSig;
 using RxMedicationSig = cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script.RxMedication;
 
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2013101RxMap

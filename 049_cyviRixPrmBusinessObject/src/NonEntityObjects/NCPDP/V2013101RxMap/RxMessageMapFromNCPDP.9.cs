@@ -1,19 +1,10 @@
 using System.Linq;
 using cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script;
 using cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2013101SCRIPT;
-using Prescriber = cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script.Prescriber;
 using RxAddress = cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script.RxAddress;
-using RxAddressExtensions = cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script.RxAddressExtensions;
-using RxName = cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script.RxName;
-using RxNameExtensions = cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script.RxNameExtensions;
 using RxPatient = cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script.RxPatient;
-using RxPatientExtensions = cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script.RxPatientExtensions;
 using RxPharmacy = cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script.RxPharmacy;
-using RxPharmacyExtensions = cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script.RxPharmacyExtensions;
-using RxPrescriberOrderNumber = cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script.RxPrescriberOrderNumber;
 using RxQuestionSet = cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script.RxQuestionSet;
-using RxQuestionSetExtensions = cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script.RxQuestionSetExtensions;
-using Supervisor = cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script.Supervisor;
 
 
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2013101RxMap {
@@ -609,12 +600,6 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2013101RxMap {
         {
             Target = 0,
             Qualifier = 1,
-        }
-
-        private enum RxMaximumDoseRestrictionExtractType
-        {
-            Form = 0,
-            Units = 1,
         }
 
         #endregion Extracting

@@ -6,6 +6,11 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2013101RxMap
 {
     public partial class RxMessageMapFromNCPDP<T> where T : RxMessageBody
     {
+        private static string RxMap(string ss)
+        {
+            return ss;
+        }
+
         /// <summary>
         /// Flattens a patient identifier block into one entry per populated identifier. Returns
         /// null, not an empty array, when the block itself is null, so callers can tell "no block"

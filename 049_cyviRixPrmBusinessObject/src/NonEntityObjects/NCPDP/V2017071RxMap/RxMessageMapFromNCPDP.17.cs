@@ -1,10 +1,11 @@
 using System.Linq;
 using cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT;
-using Rx = cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script;
 using RxQuestionSet = cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script.RxQuestionSet;
 
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071RxMap
 {
+    using Rx = cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script;
+
     public partial class RxMessageMapFromNCPDP<T> where T : Rx.RxMessageBody
     {
         #region RxQuestionType Map

@@ -1,5 +1,5 @@
 using cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script;
-using cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script.PAResponse.RxResponse;
+using static cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script.PAResponse.RxResponse;
 using cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT;
 using System;
 using System.Linq;

@@ -2,34 +2,8 @@ using cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using CompoundProduct = cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script.RxMedication.CompoundProduct;
-using Diagnosis = cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script.RxMedication.Diagnosis;
-using DoNotFill = cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script.RxMedication.DoNotFill;
-using DosageForm = cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script.RxMedication.DosageForm;
-using DrugCoded = cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script.RxMedication.DrugCoded;
-using DrugCoverageStatusCode = cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script.RxMedication.DrugCoverageStatusCode;
-using DrugDescription = cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script.RxMedication.DrugDescription;
-using DrugDispensedCodeQualifier = cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script.RxMedication.DrugDispensedCodeQualifier;
-using DrugStrength = cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script.RxMedication.DrugStrength;
-using DrugUseEvaluation = cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script.RxMedication.DrugUseEvaluation;
-using FacilitySpecificHoursOfAdministrationTiming = cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script.RxMedication.FacilitySpecificHoursOfAdministrationTiming;
-using HistorySource = cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script.RxMedication.HistorySource;
-using IVAdministration = cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script.RxMedication.IVAdministration;
-using Match = cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script.RxMedication.RxCodedObject;
-using MatchQualifier = cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script.RxMedication.RxCodedObjectQualifier;
-using MatchReference = cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script.RxMedication.RxCodedObjectReference;
-using MatchReferenceQualifier = cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script.RxMedication.RxCodedObjectReferenceQualifier;
-using NumericalQuantity = cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script.RxMedication.NumericalQuantity;
-using Pharmacy = cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script.RxMedication.Pharmacy;
-using Prescriber = cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script.RxMedication.Prescriber;
-using PriorAuthorization = cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script.RxMedication.PriorAuthorization;
-using PriorAuthorizationStatus = cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script.RxMedication.PriorAuthorizationStatus;
-using Quantity = cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script.RxMedication.Quantity;
 using RxDateTime = cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script.RxMedication.RxDateTime;
 using RxDateType = cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script.RxMedication.RxDateType;
-using RxFillIndicator = cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script.RxMedication.RxFillIndicator;
-using RxFillIndicatorValue = cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script.RxMedication.RxFillIndicatorValue;
-using WarningLabel = cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script.RxMedication.WarningLabel;
 
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071RxMap
 {

@@ -1,5 +1,5 @@
 using cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script;
-using cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script.RxMedication;
+using static cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script.RxMedication;
 using cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT;
 using System.Linq;
 

@@ -10,6 +10,11 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071RxMap
     public partial class RxMessageMapFromNCPDP<T> where T : RxMessageBody
     {
         #region RxMap
+        private static string RxMap(string ss)
+        {
+            return ss;
+        }
+
 
         #region RxMedication
 

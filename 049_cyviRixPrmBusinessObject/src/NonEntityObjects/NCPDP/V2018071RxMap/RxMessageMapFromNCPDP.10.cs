@@ -1,5 +1,5 @@
 using cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script;
-using cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script.RxMedication;
+using static cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script.RxMedication;
 using cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT;
 using System.Collections.Generic;
 using System.Linq;

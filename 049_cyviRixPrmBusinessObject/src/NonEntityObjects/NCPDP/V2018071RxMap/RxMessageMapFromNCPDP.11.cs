@@ -1,4 +1,3 @@
-using cyviRix.Prm.BusinessObject.BusinessObject.Util;
 using cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script;
 using System;
 using System.Linq;

@@ -1,10 +1,11 @@
 using System;
 using System.Linq;
 using cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script;
-using NCPDP = cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT;
 
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071RxMap
 {
+    using NCPDP = cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT;
+
     public partial class RxMessageMapFromNCPDP<T> where T : RxMessageBody
     {
         #region Map RxDiagnosis

@@ -3,7 +3,6 @@ using cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Extension = cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script.Extension;
 using ProductCode = cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT.ProductCode;
 
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011RxMap

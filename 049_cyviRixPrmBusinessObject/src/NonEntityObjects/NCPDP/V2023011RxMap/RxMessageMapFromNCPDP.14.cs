@@ -1,13 +1,7 @@
-using cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.MapFrom;
 using cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script;
-using cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011Payor;
 using cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011RxMap;
 using cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT;
-using cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011Surescript;
-using cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011Telecom;
-using cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011XMLDataTypes;
 using System.Linq;
-using ThrowException;
 
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011RxMap
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script;
 using cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT;
-using static cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script.RxNextOfKin.RxContactRelationship;
 
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011RxMap
 {

@@ -5,11 +5,9 @@ using System.Linq;
 using System.Xml.Serialization;
 
 using cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script;
-using cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script.DR;
-using cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script.RxFill;
-using cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script.RxChangeRequest;
+using static cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script.RxFill;
+using static cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script.RxChangeRequest;
 
-using cyviRix.Prm.Framework;
 
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011RxMap
 {

@@ -2,7 +2,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using cyviRix.Prm.BusinessObject.Utilities;
 using ObjMap = cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011RxMap;
 using NCPDPScript = cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT;
 using RxMsg = cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script;

@@ -1,18 +1,12 @@
 using cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script;
-using cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script.RxChronicInformation.RxRecordDataType;
-using cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script.RxMedication;
+using static cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script.RxMedication;
 using cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT;
 using System;
 using System.Linq;
 using RxAddress = cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script.RxAddress;
 using RxAllergy = cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script.RxAllergy;
 using RxBenefitsCoordination = cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script.RxBenefitsCoordination;
-using RxChronicInformation = cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script.RxChronicInformation;
-using RxDosageForm = cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script.RxDosageForm;
 using RxPriorDispensing = cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script.RxPriorDispensing;
-using RxPrintFormat = cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script.RxPrintFormat;
-using RxSourcePrintFormat = cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script.RxSourcePrintFormat;
-using RxSpecialtyTreatment = cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script.RxSpecialtyTreatment;
 using RxTransferResponse = cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script.RxTransferResponse;
 using RxValidatedReason = cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script.RxValidatedReason;
 

@@ -5,11 +5,8 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011RxMap
     using System.Data;
     using System.Linq;
     using Newtonsoft.Json;
-    using cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Annotations;
     using cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script;
-    using NCPDP = NCPDP.V2023011;
     using SCRIPT = NCPDP.V2023011SCRIPT;
-    using NCPDPR2023011 = cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011;
 
     public partial class RxMessageMapFromNCPDP<T>
         where T : RxMessageBody

@@ -1,4 +1,3 @@
-using Neo.ApplicationFramework.Common;
 using System;
 using System.Linq;
 using System.Text;

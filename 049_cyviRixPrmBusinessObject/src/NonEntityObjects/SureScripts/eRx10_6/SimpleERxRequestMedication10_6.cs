@@ -2,19 +2,9 @@ using System;
 using Neo.Core;
 using System.Xml;
 using Neo.Core.Qualifiers;
-using cyviRix.Common.WebServices.Services.AtlasPortalService;
-using cyviRix.Framework.WebServices;
-using cyviRix.Integration.ThirdParty.SureScripts_BIB._10_6.eXpress.SurescriptsCommNPI;
-using cyviRix.Integration.ThirdParty.SureScripts_BIB._10_6.eXpress.SurescriptsSchema;
-using cyviRix.Framework.Server;
-using cyviRix.Framework.Utility;
 using cyviRix.Prm.BusinessObject.Interfaces;
 using cyviRix.Prm.BusinessObject.NonEntityObjects.Surescripts;
 using cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script;
-using cyviRix.Prm.BusinessObject.NonEntityObjects.Patients;
-using cyviRix.Framework.Base.SystemSettings;
-using cyviRix.Prm.BusinessObject.NonEntityObjects.Administration;
-using cyviRix.Prm.BusinessObject.Enumerations.Transaction;
 using cyviRix.Framework.Exceptions;
 
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.SureScripts.eRx10_6

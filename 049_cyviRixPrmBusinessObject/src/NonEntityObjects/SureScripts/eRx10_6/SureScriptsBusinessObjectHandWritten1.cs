@@ -1,23 +1,9 @@
 using System;
 using System.Web;
-using cyviRix.Common.WebServices.Services.AtlasPortalService;
-using cyviRix.Integration.ThirdParty.SureScripts_BIB._10_6.eXpress.SurescriptsCommDirectory2007;
 using Neo;
 using Neo.Core.Qualifiers;
 
-using cyviRix.Prm.BusinessObject.NonEntityObjects.Patients;
-using cyviRix.Prm.BusinessObject.NonEntityObjects.Encounters;
-using cyviRix.Prm.BusinessObject.NonEntityObjects.Observations;
-using cyviRix.Prm.BusinessObject.NonEntityObjects.Providers;
 using cyviRix.Prm.BusinessObject.NonEntityObjects.Organization;
-using cyviRix.Prm.BusinessObject.NonEntityObjects.Scheduling;
-using cyviRix.Prm.BusinessObject.NonEntityObjects.Patients.AllergiesMedications;
-using cyviRix.Prm.BusinessObject.NonEntityObjects.Administration;
-using NCPDPHelper = cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script.RxMessageCodes;
-using cyviRix.Prm.BusinessObject.NonEntityObjects.Dispensing;
-using cyviRix.Prm.BusinessObject.NonEntityObjects.MasterFiles.DrugDatabase;
-using cyviRix.Prm.BusinessObject.NonEntityObjects.Orders;
-using cyviRix.Prm.BusinessObject.NonEntityObjects.MasterFiles;
 using cyviRix.Prm.BusinessObject.NonEntityObjects.Surescripts;
 using cyviRix.Prm.BusinessObject.NonEntityObjects.SureScripts.eRx10_6;
 

@@ -1,0 +1,34 @@
+namespace cyviRix.Prm.BusinessObject.NCPDP
+{
+    [System.Serializable]
+    public partial class BenefitsCoordination
+    {
+        public object Address { get; set; }
+        public object AvailabilityDate { get; set; }
+        public object CardHolderName { get; set; }
+        public object CardholderID { get; set; }
+        public object CommunicationNumbers { get; set; }
+        public Consent Consent { get; set; }
+        public object ConsentSpecified { get; set; }
+        public DrugCoverageStatusCode DrugCoverageStatusCode { get; set; }
+        public Extension Extension { get; set; }
+        public object GroupID { get; set; }
+        public object GroupName { get; set; }
+        public object InterchangeControlNumber { get; set; }
+        public object PBMMemberID { get; set; }
+        public object PatientRelationship { get; set; }
+        public object PatientRelationshipSpecified { get; set; }
+        public object PayerIdentification { get; set; }
+        public object PayerName { get; set; }
+        public PayerResponsibilityCode PayerResponsibilityCode { get; set; }
+        public object PayerResponsibilityCodeSpecified { get; set; }
+        public PayerType PayerType { get; set; }
+        public object PayerTypeSpecified { get; set; }
+        public object PersonCode { get; set; }
+        public object PriorPeriodCorrection { get; set; }
+        public object ResponsibilityDate { get; set; }
+        public object ResponsibleParty { get; set; }
+        public ServiceTypeCoded ServiceTypeCoded { get; set; }
+        public object ServiceTypeCodedSpecified { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace cyviRix.Prm.BusinessObject.NCPDP
+{
+    [System.Serializable]
+    public enum BooleanCode
+    {
+        N,
+        Y,
+    }
+}

@@ -1,0 +1,19 @@
+namespace cyviRix.Prm.BusinessObject.NCPDP
+{
+    using System.Xml.Serialization;
+
+    [System.Serializable]
+    public enum DrugAdminReasonCode
+    {
+        [XmlEnum("01")]
+        Item01,
+        [XmlEnum("02")]
+        Item02,
+        [XmlEnum("03")]
+        Item03,
+        [XmlEnum("04")]
+        Item04,
+        [XmlEnum("05")]
+        Item05,
+    }
+}

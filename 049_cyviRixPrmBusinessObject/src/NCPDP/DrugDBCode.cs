@@ -1,0 +1,10 @@
+namespace cyviRix.Prm.BusinessObject.NCPDP
+{
+    [System.Serializable]
+    public partial class DrugDBCode
+    {
+        public string Code { get; set; }
+        public Extension Extension { get; set; }
+        public CoAgentQualifier Qualifier { get; set; }
+    }
+}

@@ -1,0 +1,13 @@
+namespace cyviRix.Prm.BusinessObject.NCPDP
+{
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true)]
+    public partial class IVAdministrationTypeIVInfusion
+    {
+        public string IVInfusionDescription { get; set; }
+        public SNOMEDCode IVInfusionType { get; set; }
+    
+        [System.Xml.Serialization.XmlElementAttribute("Extension")]
+        public Extension[] Extension { get; set; }
+    }
+}

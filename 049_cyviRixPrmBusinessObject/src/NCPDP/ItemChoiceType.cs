@@ -1,0 +1,10 @@
+namespace cyviRix.Prm.BusinessObject.NCPDP
+{
+    using System;
+    [System.Serializable]
+    public enum ItemChoiceType
+    {
+        Date,
+        DateTime,
+    }
+}

@@ -1,0 +1,7 @@
+namespace cyviRix.Prm.BusinessObject.NCPDP
+{
+    [System.Serializable]
+    public enum LTCLevelOfChangeCode
+    {
+    }
+}

@@ -1,0 +1,13 @@
+namespace cyviRix.Prm.BusinessObject.NCPDP
+{
+    [System.SerializableAttribute()]
+    public partial class LotNumber
+    {
+        [System.Xml.Serialization.XmlElementAttribute("LotNumber")]
+        public string LotNumber1 { get; set; }
+        public DateType LotExpiration { get; set; }
+    
+        [System.Xml.Serialization.XmlElementAttribute("Extension")]
+        public Extension[] Extension { get; set; }
+    }
+}

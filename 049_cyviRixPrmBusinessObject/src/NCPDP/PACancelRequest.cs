@@ -1,0 +1,8 @@
+namespace cyviRix.Prm.BusinessObject.NCPDP
+{
+    [System.SerializableAttribute()]
+    public partial class PACancelRequest : global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT.PARequestAbstract
+    {
+        public global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT.PACancelRequestStructure Request { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace cyviRix.Prm.BusinessObject.NCPDP
+{
+    [System.SerializableAttribute()]
+    public class RxFill : global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT.SCRIPTRequest
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.DrFirst.LinkAPI
+{
+    using System;
+    [System.Serializable]
+    public enum DrugControlledSubstanceCodeType
+    {
+        NotScheduled,
+    }
+}

@@ -1,0 +1,11 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.DrFirst.LinkAPI
+{
+    using System;
+    [System.Serializable]
+    public enum ItemsChoiceType3
+    {
+        Closed,
+        ClosedAt,
+        OpensAt,
+    }
+}

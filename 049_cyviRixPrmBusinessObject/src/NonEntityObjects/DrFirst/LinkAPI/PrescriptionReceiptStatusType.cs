@@ -1,0 +1,15 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.DrFirst.LinkAPI
+{
+    using System;
+    using System.Xml.Serialization;
+
+    [XmlType(AnonymousType = true, Namespace = SC.NamespaceCore), Serializable()]
+    public class PrescriptionReceiptStatusType
+    {
+        [XmlElement(IsNullable = false)]
+        public string ReceiptStatus { get; set; }
+    
+        [XmlElement(IsNullable = false)]
+        public string ExternalId { get; set; }
+    }
+}

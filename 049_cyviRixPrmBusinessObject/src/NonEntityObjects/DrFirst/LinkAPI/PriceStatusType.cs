@@ -1,0 +1,8 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.DrFirst.LinkAPI
+{
+    using System;
+    [System.Serializable]
+    public partial class PriceStatusType
+    {
+    }
+}

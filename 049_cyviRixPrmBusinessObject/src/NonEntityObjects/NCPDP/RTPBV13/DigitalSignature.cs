@@ -1,0 +1,10 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.RTPBV13
+{
+    [System.Serializable]
+    public partial class DigitalSignature
+    {
+        public object Items { get; set; }
+        public object ItemsElementName { get; set; }
+        public string Version { get; set; }
+    }
+}

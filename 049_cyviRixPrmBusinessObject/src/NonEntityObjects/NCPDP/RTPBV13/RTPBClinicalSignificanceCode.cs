@@ -1,0 +1,17 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.RTPBV13
+{
+    using System.Xml.Serialization;
+
+    [System.Serializable]
+    public enum RTPBClinicalSignificanceCode
+    {
+        [XmlEnum("1")]
+        Item1,
+        [XmlEnum("2")]
+        Item2,
+        [XmlEnum("3")]
+        Item3,
+        [XmlEnum("9")]
+        Item9,
+    }
+}

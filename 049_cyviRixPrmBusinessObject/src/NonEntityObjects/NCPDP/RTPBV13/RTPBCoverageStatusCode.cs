@@ -1,0 +1,12 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.RTPBV13
+{
+    [System.Serializable]
+    public enum RTPBCoverageStatusCode
+    {
+        CC,
+        CR,
+        NC,
+        PF,
+        PT,
+    }
+}

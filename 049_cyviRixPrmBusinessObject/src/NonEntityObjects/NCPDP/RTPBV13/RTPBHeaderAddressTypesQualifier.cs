@@ -1,0 +1,7 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.RTPBV13
+{
+    [System.Serializable]
+    public partial class RTPBHeaderAddressTypesQualifier
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.RTPBV13
+{
+    [System.Serializable]
+    public enum RTPBMaximumAgeQualifier
+    {
+        D,
+        Y,
+    }
+}

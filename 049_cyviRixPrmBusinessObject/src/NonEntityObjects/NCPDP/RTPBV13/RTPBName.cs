@@ -1,0 +1,11 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.RTPBV13
+{
+    [System.Serializable]
+    public partial class RTPBName
+    {
+        public Extension Extension { get; set; }
+        public object FirstName { get; set; }
+        public string LastName { get; set; }
+        public object MiddleName { get; set; }
+    }
+}

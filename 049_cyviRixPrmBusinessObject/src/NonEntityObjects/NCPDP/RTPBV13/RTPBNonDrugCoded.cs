@@ -1,0 +1,11 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.RTPBV13
+{
+    [System.Serializable]
+    public partial class RTPBNonDrugCoded
+    {
+        public object DrugDBCode { get; set; }
+        public Extension Extension { get; set; }
+        public string NDC { get; set; }
+        public RTPBProductCode[] ProductCode { get; set; }
+    }
+}

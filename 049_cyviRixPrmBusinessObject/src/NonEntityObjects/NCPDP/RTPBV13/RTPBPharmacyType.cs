@@ -1,0 +1,11 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.RTPBV13
+{
+    [System.Serializable]
+    public enum RTPBPharmacyType
+    {
+        L,
+        M,
+        R,
+        S,
+    }
+}

@@ -1,0 +1,8 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.RTPBV2014PilotScript
+{
+    [System.Serializable]
+    public partial class AllergyRestrictedChoice
+    {
+        public object Items { get; set; }
+    }
+}

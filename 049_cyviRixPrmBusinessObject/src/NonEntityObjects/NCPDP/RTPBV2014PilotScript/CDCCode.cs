@@ -1,0 +1,8 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.RTPBV2014PilotScript
+{
+    [System.SerializableAttribute()]
+    public partial class CDCCode
+    {
+        public string Code { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.RTPBV2014PilotScript
+{
+    [System.Serializable]
+    public partial class CoAgentQualifier
+    {
+    }
+}

@@ -1,0 +1,17 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.RTPBV2014PilotScript
+{
+    using System.Xml.Serialization;
+
+    [System.Serializable]
+    public enum DUEClinicalSignificanceCode
+    {
+        [XmlEnum("1")]
+        Item1,
+        [XmlEnum("2")]
+        Item2,
+        [XmlEnum("3")]
+        Item3,
+        [XmlEnum("9")]
+        Item9,
+    }
+}

@@ -1,0 +1,13 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.RTPBV2014PilotScript
+{
+    [System.Serializable]
+    public enum DrugStatusCode
+    {
+        Covered,
+        CoveredWithRestrictions,
+        ErrorProcessingPharmacyType,
+        NotCovered,
+        PharmacyNotFound,
+        PharmacyTypeNotSupported,
+    }
+}

@@ -1,0 +1,8 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.RTPBV2014PilotScript
+{
+    [System.Serializable]
+    public enum FlavoringRequested
+    {
+        Y,
+    }
+}

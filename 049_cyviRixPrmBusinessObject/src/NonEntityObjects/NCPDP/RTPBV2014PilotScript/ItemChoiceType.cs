@@ -1,0 +1,10 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.RTPBV2014PilotScript
+{
+    using System;
+    [System.Serializable]
+    public enum ItemChoiceType
+    {
+        Date,
+        DateTime,
+    }
+}

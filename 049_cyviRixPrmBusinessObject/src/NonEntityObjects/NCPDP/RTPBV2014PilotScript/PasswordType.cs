@@ -1,0 +1,29 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.RTPBV2014PilotScript
+{
+    [System.SerializableAttribute()]
+    public class PasswordType
+    {
+        private string typeField;
+        public PasswordType()
+        {
+            this.typeField = "PasswordDigest";
+        }
+    
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Type
+        {
+            get
+            {
+                return this.typeField;
+            }
+    
+            set
+            {
+                this.typeField = value;
+            }
+        }
+    
+        [System.Xml.Serialization.XmlTextAttribute()]
+        public string Value { get; set; }
+    }
+}

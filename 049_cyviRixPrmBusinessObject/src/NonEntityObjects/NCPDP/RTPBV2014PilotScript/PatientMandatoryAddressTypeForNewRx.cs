@@ -1,0 +1,8 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.RTPBV2014PilotScript
+{
+    [System.Serializable]
+    public partial class PatientMandatoryAddressTypeForNewRx
+    {
+        public object Item { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.RTPBV2014PilotScript
+{
+    [System.Serializable]
+    public enum TransactionDomainVersionQualifierCode
+    {
+        SCRIPT,
+        Specialized,
+    }
+}

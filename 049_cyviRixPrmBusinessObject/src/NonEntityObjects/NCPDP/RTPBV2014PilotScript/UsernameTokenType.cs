@@ -1,0 +1,15 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.RTPBV2014PilotScript
+{
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.ncpdp.org/schema/transport")]
+    public class UsernameTokenType
+    {
+        public string Username { get; set; }
+        public PasswordType Password { get; set; }
+        public string Nonce { get; set; }
+        public System.DateTime Created { get; set; }
+    
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool CreatedSpecified { get; set; }
+    }
+}

@@ -1,0 +1,18 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.RTPBV2014PilotScript
+{
+    [System.Serializable()]
+    public partial class VetPrescriberMirrorHistoryPrescriber
+    {
+        public VeterinarianID Identification { get; set; }
+        public VeterinarianSpecialtyCode Specialty { get; set; }
+        public PracticeLocationType PracticeLocation { get; set; }
+        public global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT.NameComposite Names { get; set; }
+        public AddressType Address { get; set; }
+        public global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT.NameComposite PrescriberAgent { get; set; }
+        public CommunicationNumbersType CommunicationNumbers { get; set; }
+        public string PrescriberPlaceOfService { get; set; }
+    
+        [System.Xml.Serialization.XmlElementAttribute("Extension")]
+        public Extension[] Extension { get; set; }
+    }
+}

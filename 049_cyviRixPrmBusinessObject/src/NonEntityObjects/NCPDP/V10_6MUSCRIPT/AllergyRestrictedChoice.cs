@@ -1,0 +1,8 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MUSCRIPT
+{
+    [System.Serializable]
+    public partial class AllergyRestrictedChoice
+    {
+        public DateType[] Items { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MUSCRIPT
+{
+    [System.Serializable]
+    public enum DrugCoverageStatusCode
+    {
+    }
+}

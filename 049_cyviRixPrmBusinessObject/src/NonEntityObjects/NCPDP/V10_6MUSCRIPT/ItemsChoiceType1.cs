@@ -1,0 +1,32 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MUSCRIPT
+{
+    [System.Serializable]
+    public enum ItemsChoiceType1
+    {
+        BINLocationNumber,
+        Commercial,
+        DEANumber,
+        DentistLicenseNumber,
+        FacilityID,
+        FileID,
+        HIN,
+        IndividualPolicyNumber,
+        MedicaidNumber,
+        MedicalRecordIdentificationNumberEHR,
+        MedicareNumber,
+        MutuallyDefined,
+        NAICCode,
+        NCPDPID,
+        NPI,
+        PPONumber,
+        PatientAccountNumber,
+        PayerID,
+        PriorAuthorization,
+        ProcessorIdentificationNumber,
+        PromotionNumber,
+        SecondaryCoverage,
+        SocialSecurity,
+        StateLicenseNumber,
+        UPIN,
+    }
+}

@@ -1,0 +1,9 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MUSCRIPT
+{
+    [System.Serializable]
+    public enum ItemsChoiceType2
+    {
+        FMTVersion,
+        SNOMEDVersion,
+    }
+}

@@ -1,0 +1,13 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MUSCRIPT
+{
+    [System.Serializable]
+    public partial class MandatorySupervisorType
+    {
+        public AddressType Address { get; set; }
+        public string ClinicName { get; set; }
+        public CommunicationType[] CommunicationNumbers { get; set; }
+        public MandatoryProviderIDType Identification { get; set; }
+        public MandatoryNameType Name { get; set; }
+        public string Specialty { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MUSCRIPT
+{
+    [System.Serializable]
+    public partial class PrescriberGeneralChoice
+    {
+        public NoteType Item { get; set; }
+    }
+}

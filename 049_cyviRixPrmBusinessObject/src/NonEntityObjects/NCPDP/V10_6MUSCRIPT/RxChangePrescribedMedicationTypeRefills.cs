@@ -1,0 +1,9 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MUSCRIPT
+{
+    [System.Serializable]
+    public partial class RxChangePrescribedMedicationTypeRefills
+    {
+        public object Qualifier { get; set; }
+        public object Value { get; set; }
+    }
+}

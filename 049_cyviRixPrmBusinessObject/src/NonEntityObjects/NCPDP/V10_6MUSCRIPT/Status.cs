@@ -1,0 +1,17 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MUSCRIPT
+{
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.ncpdp.org/schema/transport")]
+    public class Status
+    {
+        public StatusCode Code { get; set; }
+    
+        [System.Xml.Serialization.XmlElementAttribute("DescriptionCode")]
+        public DescriptionCode[] DescriptionCode { get; set; }
+        public string Description { get; set; }
+        public PrescriptionDeliveryMethod PrescriptionDeliveryMethod { get; set; }
+    
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool PrescriptionDeliveryMethodSpecified { get; set; }
+    }
+}

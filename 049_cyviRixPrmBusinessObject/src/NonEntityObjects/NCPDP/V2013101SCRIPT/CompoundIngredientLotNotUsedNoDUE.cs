@@ -1,0 +1,10 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2013101SCRIPT
+{
+    [System.SerializableAttribute()]
+    public partial class CompoundIngredientLotNotUsedNoDUE
+    {
+        public global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT.IngredientLotNotUsedForPAandREM CompoundIngredient { get; set; }
+        public CompoundQuantity Quantity { get; set; }
+        public DrugUseEvaluation DrugUseEvaluation { get; set; }
+    }
+}

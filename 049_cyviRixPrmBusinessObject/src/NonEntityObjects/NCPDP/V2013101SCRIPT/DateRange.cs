@@ -1,0 +1,9 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2013101SCRIPT
+{
+    [System.SerializableAttribute()]
+    public class DateRange
+    {
+        public DateType StartDate { get; set; }
+        public DateType EndDate { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2013101SCRIPT
+{
+    [System.SerializableAttribute()]
+    public partial class DeniedNewRxToFollowType
+    {
+        [System.Xml.Serialization.XmlElementAttribute("DenialReasonCode")]
+        public ReasonCode[] DenialReasonCode { get; set; }
+        public string ReferenceNumber { get; set; }
+        public string DenialReason { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2013101SCRIPT
+{
+    [System.Serializable]
+    public partial class DiagnosisQualifiedEldeNorhDescription
+    {
+        public string Code { get; set; }
+        public object DateOfLastOfficeVisit { get; set; }
+        public string Description { get; set; }
+        public string Qualifier { get; set; }
+    }
+}

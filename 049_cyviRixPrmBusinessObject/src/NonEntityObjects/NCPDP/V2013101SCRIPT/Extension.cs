@@ -1,0 +1,9 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2013101SCRIPT
+{
+    [System.Serializable]
+    public partial class Extension
+    {
+        public object[] Items { get; set; }
+        public ItemsChoiceType2[] ItemsElementName { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2013101SCRIPT
+{
+    [System.Serializable]
+    public partial class FacilitySpecificHoursOfAdministrationTiming
+    {
+        public Extension Extension { get; set; }
+        public object HoursOfAdministration { get; set; }
+        public object HoursOfAdministrationValue { get; set; }
+    }
+}

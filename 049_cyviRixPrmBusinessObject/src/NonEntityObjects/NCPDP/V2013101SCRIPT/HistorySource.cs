@@ -1,0 +1,10 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2013101SCRIPT
+{
+    [System.Serializable]
+    public partial class HistorySource
+    {
+        public string FillNumber { get; set; }
+        public object Source { get; set; }
+        public object SourceReference { get; set; }
+    }
+}

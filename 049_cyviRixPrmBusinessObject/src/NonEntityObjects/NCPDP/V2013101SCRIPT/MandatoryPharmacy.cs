@@ -1,0 +1,13 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2013101SCRIPT
+{
+    [System.Serializable]
+    public partial class MandatoryPharmacy
+    {
+        public AddressType Address { get; set; }
+        public string BusinessName { get; set; }
+        public CommunicationNumbersType CommunicationNumbers { get; set; }
+        public PharmacyID Identification { get; set; }
+        public NameType Pharmacist { get; set; }
+        public string Specialty { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2013101SCRIPT
+{
+    [System.SerializableAttribute()]
+    public partial class PAAppealRequest : PARequestAbstract
+    {
+        public AttachmentWithControlNumber Attachment { get; set; }
+        public PAAppealRequestType Request { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2013101SCRIPT
+{
+    [System.SerializableAttribute()]
+    public partial class PACancelResponseChoiceType
+    {
+        [System.Xml.Serialization.XmlElementAttribute("Approved", typeof(PAApprovedForCancel))]
+        [System.Xml.Serialization.XmlElementAttribute("Denied", typeof(PADeniedForCancelType))]
+        public System.DateTime Item { get; set; }
+    }
+}

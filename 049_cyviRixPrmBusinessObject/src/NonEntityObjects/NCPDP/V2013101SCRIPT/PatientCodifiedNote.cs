@@ -1,0 +1,12 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2013101SCRIPT
+{
+    [System.SerializableAttribute()]
+    public partial class PatientCodifiedNote
+    {
+        public PatientCodifiedNoteQualifier Qualifier { get; set; }
+        public string Value { get; set; }
+    
+        [System.Xml.Serialization.XmlElementAttribute("Extension")]
+        public Extension[] Extension { get; set; }
+    }
+}

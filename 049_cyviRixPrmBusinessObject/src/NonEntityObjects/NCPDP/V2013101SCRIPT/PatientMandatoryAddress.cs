@@ -1,0 +1,7 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2013101SCRIPT
+{
+    [System.SerializableAttribute()]
+    public partial class PatientMandatoryAddress : Patient
+    {
+    }
+}

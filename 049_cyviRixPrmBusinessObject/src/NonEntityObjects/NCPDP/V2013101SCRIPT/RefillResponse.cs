@@ -1,0 +1,17 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2013101SCRIPT
+{
+    [System.Serializable]
+    public partial class RefillResponse
+    {
+        public Facility Facility { get; set; }
+        public Medication[] MedicationDispensed { get; set; }
+        public Medication[] MedicationPrescribed { get; set; }
+        public Observation Observation { get; set; }
+        public Patient Patient { get; set; }
+        public Pharmacy Pharmacy { get; set; }
+        public Prescriber Prescriber { get; set; }
+        public object Request { get; set; }
+        public ResponseType Response { get; set; }
+        public Supervisor Supervisor { get; set; }
+    }
+}

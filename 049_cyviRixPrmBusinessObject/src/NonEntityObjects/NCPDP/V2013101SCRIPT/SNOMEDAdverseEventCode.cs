@@ -1,0 +1,11 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2013101SCRIPT
+{
+    [System.Serializable]
+    public partial class SNOMEDAdverseEventCode
+    {
+        public string Code { get; set; }
+        public object CodeSpecified { get; set; }
+        public Extension Extension { get; set; }
+        public string Text { get; set; }
+    }
+}

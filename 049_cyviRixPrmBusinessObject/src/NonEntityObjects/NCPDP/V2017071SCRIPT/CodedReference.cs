@@ -1,0 +1,11 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
+{
+    [System.Serializable]
+    public partial class CodedReference
+    {
+        public string Code { get; set; }
+        public object CodeSystemVersion { get; set; }
+        public string Description { get; set; }
+        public SigUnitOfMeasure Qualifier { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
+{
+    [System.Serializable]
+    public partial class CodedReferenceAnswerChoiceSelectType
+    {
+        public object Item { get; set; }
+        public ItemChoiceType10 ItemElementName { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
+{
+    [System.Serializable]
+    public partial class DisableProviderLocation
+    {
+        public DirectoryProviderLocationType ProviderLocation { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
+{
+    [System.Serializable]
+    public partial class FacilitySpecificHoursOfAdministrationTiming
+    {
+        public object HoursOfAdministration { get; set; }
+        public object HoursOfAdministrationValue { get; set; }
+    }
+}

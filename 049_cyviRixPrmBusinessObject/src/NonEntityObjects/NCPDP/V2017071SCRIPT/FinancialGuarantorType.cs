@@ -1,0 +1,15 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
+{
+    [System.SerializableAttribute()]
+    public partial class FinancialGuarantorType
+    {
+        public NameComposite Names { get; set; }
+        public string BusinessName { get; set; }
+        public AddressType Address { get; set; }
+        public CommunicationNumbersType CommunicationNumbers { get; set; }
+        public FinancialGuarantorRelationship FinancialGuarantorRelationship { get; set; }
+    
+        [System.Xml.Serialization.XmlElementAttribute("Extension")]
+        public Extension[] Extension { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
+{
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlIncludeAttribute(typeof(AnswerForTextType))]
+    public class FreeTextTypeBasic
+    {
+        public bool IsFreeText { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
+{
+    [System.Serializable]
+    public enum ItemChoiceType3
+    {
+        Attachment,
+        None,
+        NumericAnswer,
+        SeeTransactionLevelAttachmentControlNumber,
+    }
+}

@@ -1,0 +1,12 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
+{
+    [System.Serializable]
+    public enum ItemChoiceType5
+    {
+        Approved,
+        Closed,
+        Denied,
+        Open,
+        PartiallyDenied,
+    }
+}

@@ -1,0 +1,12 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
+{
+    [System.Serializable]
+    public enum ItemChoiceType8
+    {
+        DEANumber,
+        NCPDPID,
+        NPI,
+        OrganizationID,
+        PayerID,
+    }
+}

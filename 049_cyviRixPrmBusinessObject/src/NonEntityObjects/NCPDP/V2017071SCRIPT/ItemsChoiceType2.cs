@@ -1,0 +1,10 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
+{
+    [System.Serializable]
+    public enum ItemsChoiceType2
+    {
+        MedicationDispensed,
+        MedicationDispensedAdministered,
+        MedicationPrescribed,
+    }
+}

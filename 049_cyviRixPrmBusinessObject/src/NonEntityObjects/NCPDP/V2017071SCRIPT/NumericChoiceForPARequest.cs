@@ -1,0 +1,21 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
+{
+    [global::System.SerializableAttribute()]
+    public partial class NumericChoiceForPARequest : NumericTypeBasic
+    {
+        private CompletedAnswerChoiceForNumericType answerField;
+        public CompletedAnswerChoiceForNumericType Answer
+        {
+            get
+            {
+                return this.answerField;
+            }
+    
+            set
+            {
+                this.answerField = value;
+                this.RaisePropertyChanged("Answer");
+            }
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
+{
+    [System.SerializableAttribute()]
+    public partial class PADeniedTypeForAppeal
+    {
+        public string PACaseID { get; set; }
+        public PAAppeal Appeal { get; set; }
+        public string PANote { get; set; }
+        public string AppealCaseID { get; set; }
+    }
+}

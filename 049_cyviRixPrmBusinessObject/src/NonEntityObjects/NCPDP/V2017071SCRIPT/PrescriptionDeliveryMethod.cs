@@ -1,0 +1,7 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
+{
+    [System.Serializable]
+    public enum PrescriptionDeliveryMethod
+    {
+    }
+}

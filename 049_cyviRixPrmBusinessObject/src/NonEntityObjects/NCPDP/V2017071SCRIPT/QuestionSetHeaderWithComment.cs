@@ -1,0 +1,8 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
+{
+    [System.SerializableAttribute()]
+    public class QuestionSetHeaderWithComment : QuestionSetHeader
+    {
+        public string QuestionSetComment { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
+{
+    [System.Serializable]
+    public partial class SNOMEDCode
+    {
+        public string Code { get; set; }
+        public string Text { get; set; }
+    }
+}

@@ -1,0 +1,13 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
+{
+    [System.SerializableAttribute()]
+    public class SenderSoftwareType
+    {
+        public string SenderSoftwareDeveloper { get; set; }
+        public string SenderSoftwareProduct { get; set; }
+        public string SenderSoftwareVersionRelease { get; set; }
+    
+        [System.Xml.Serialization.XmlElementAttribute("Extension")]
+        public Extension[] Extension { get; set; }
+    }
+}

@@ -1,0 +1,13 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
+{
+    using System.Xml.Serialization;
+
+    [System.Serializable]
+    public enum SubstitutionCode
+    {
+        [XmlEnum("0")]
+        Item0,
+        [XmlEnum("1")]
+        Item1,
+    }
+}

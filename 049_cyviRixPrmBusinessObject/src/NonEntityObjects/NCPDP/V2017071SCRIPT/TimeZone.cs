@@ -1,0 +1,9 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
+{
+    [System.Serializable]
+    public partial class TimeZone
+    {
+        public object TimeZoneDifferenceQuantity { get; set; }
+        public TimeZoneIdentifier TimeZoneIdentifier { get; set; }
+    }
+}

@@ -1,0 +1,18 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
+{
+    [System.Serializable()]
+    public partial class VetPrescriberMirrorHistoryPrescriber
+    {
+        public VeterinarianID Identification { get; set; }
+        public VeterinarianSpecialtyCode Specialty { get; set; }
+        public PracticeLocationType PracticeLocation { get; set; }
+        public NameComposite Names { get; set; }
+        public AddressType Address { get; set; }
+        public NameComposite PrescriberAgent { get; set; }
+        public CommunicationNumbersType CommunicationNumbers { get; set; }
+        public string PrescriberPlaceOfService { get; set; }
+    
+        [System.Xml.Serialization.XmlElementAttribute("Extension")]
+        public Extension[] Extension { get; set; }
+    }
+}

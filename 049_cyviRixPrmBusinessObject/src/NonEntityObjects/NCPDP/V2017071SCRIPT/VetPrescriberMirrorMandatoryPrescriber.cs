@@ -1,0 +1,16 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
+{
+    [System.SerializableAttribute()]
+    public partial class VetPrescriberMirrorMandatoryPrescriber
+    {
+        public VeterinarianID Identification { get; set; }
+        public VeterinarianSpecialtyCode Specialty { get; set; }
+        public PracticeLocationType PracticeLocation { get; set; }
+        public NameType Name { get; set; }
+        public NameType FormerName { get; set; }
+        public AddressType Address { get; set; }
+        public NameComposite PrescriberAgent { get; set; }
+        public CommunicationNumbersType CommunicationNumbers { get; set; }
+        public string PrescriberPlaceOfService { get; set; }
+    }
+}

@@ -1,0 +1,15 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
+{
+    [System.Serializable]
+    public partial class AllergyOptional
+    {
+        public object AdverseEvent { get; set; }
+        public object DrugProductCoded { get; set; }
+        public DateType EffectiveDate { get; set; }
+        public DateType ExpirationDate { get; set; }
+        public object ReactionCoded { get; set; }
+        public object SeverityCoded { get; set; }
+        public SourceOfInformation SourceOfInformation { get; set; }
+        public object SourceOfInformationSpecified { get; set; }
+    }
+}

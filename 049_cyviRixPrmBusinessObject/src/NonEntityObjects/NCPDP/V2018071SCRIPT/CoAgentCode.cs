@@ -1,0 +1,9 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
+{
+    [System.SerializableAttribute()]
+    public class CoAgentCode
+    {
+        [System.Xml.Serialization.XmlElementAttribute("CoAgentCode")]
+        public CoAgentQualifiedEldeNorhDescription CoAgentCode1 { get; set; }
+    }
+}

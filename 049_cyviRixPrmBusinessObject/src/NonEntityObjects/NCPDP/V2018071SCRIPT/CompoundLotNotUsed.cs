@@ -1,0 +1,9 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
+{
+    [System.Serializable]
+    public partial class CompoundLotNotUsed
+    {
+        public object CompoundIngredientsLotNotUsed { get; set; }
+        public NCICode FinalCompoundPharmaceuticalDosageForm { get; set; }
+    }
+}

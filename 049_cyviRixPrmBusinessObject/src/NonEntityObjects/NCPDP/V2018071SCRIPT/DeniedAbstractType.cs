@@ -1,0 +1,11 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
+{
+    [System.Serializable]
+    public partial class DeniedAbstractType
+    {
+        public string DenialReason { get; set; }
+        public Pharmacy Pharmacy { get; set; }
+        public ReasonCode ReasonCode { get; set; }
+        public string ReferenceNumber { get; set; }
+    }
+}

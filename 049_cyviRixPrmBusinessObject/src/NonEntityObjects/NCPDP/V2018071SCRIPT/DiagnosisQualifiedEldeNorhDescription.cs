@@ -1,0 +1,11 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
+{
+    [System.Serializable]
+    public partial class DiagnosisQualifiedEldeNorhDescription
+    {
+        public string Code { get; set; }
+        public DateType DateOfLastOfficeVisit { get; set; }
+        public string Description { get; set; }
+        public string Qualifier { get; set; }
+    }
+}

@@ -1,0 +1,20 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
+{
+    [System.SerializableAttribute()]
+    public class DoseAdministration
+    {
+        public SigCode DoseDeliveryMethod { get; set; }
+        public SigCode DoseDeliveryMethodModifier { get; set; }
+    
+        [System.Xml.Serialization.XmlElementAttribute("Dosage", typeof(Dosage))]
+        [System.Xml.Serialization.XmlElementAttribute("DoseAmount", typeof(SigCode))]
+        [System.Xml.Serialization.XmlElementAttribute("DoseCalculation", typeof(DoseCalculation))]
+        [System.Xml.Serialization.XmlElementAttribute("DoseClarifyingFreeText", typeof(string))]
+        public object[] Items { get; set; }
+        public Vehicle Vehicle { get; set; }
+        public SigCode RouteOfAdministration { get; set; }
+        public string RouteOfAdministrationClarifyingFreeText { get; set; }
+        public SigCode SiteOfAdministration { get; set; }
+        public string SiteOfAdministrationClarifyingFreeText { get; set; }
+    }
+}

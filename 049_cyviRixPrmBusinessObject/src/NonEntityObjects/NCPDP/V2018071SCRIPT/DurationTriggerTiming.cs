@@ -1,0 +1,9 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
+{
+    [System.Serializable]
+    public partial class DurationTriggerTiming
+    {
+        public object DurationClarifyingFreeText { get; set; }
+        public object Trigger { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
+{
+    [System.Serializable]
+    public partial class Extension
+    {
+        public object[] Items { get; set; }
+        public ItemsChoiceType1[] ItemsElementName { get; set; }
+    }
+}

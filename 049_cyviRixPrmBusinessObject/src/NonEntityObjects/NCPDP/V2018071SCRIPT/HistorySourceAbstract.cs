@@ -1,0 +1,11 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
+{
+    [System.Serializable]
+    public partial class HistorySourceAbstract
+    {
+        public string FillNumber { get; set; }
+        public PaymentType PaymentType { get; set; }
+        public object PaymentTypeSpecified { get; set; }
+        public string SourceReference { get; set; }
+    }
+}

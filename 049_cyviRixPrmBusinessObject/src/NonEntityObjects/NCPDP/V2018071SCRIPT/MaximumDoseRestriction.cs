@@ -1,0 +1,15 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
+{
+    [System.SerializableAttribute()]
+    public class MaximumDoseRestriction
+    {
+        public string MaximumDoseRestrictionNumericValue { get; set; }
+    
+        [System.Xml.Serialization.XmlElementAttribute("MaximumDoseRestrictionForm", typeof(DoseUnitOfMeasureCode))]
+        [System.Xml.Serialization.XmlElementAttribute("MaximumDoseRestrictionUnits", typeof(SigCode))]
+        public object Item { get; set; }
+        public string MaximumDoseRestrictionDurationValue { get; set; }
+        public SigCode MaximumDoseRestrictionDurationUnit { get; set; }
+        public string MaximumDoseRestrictionClarifyingFreeText { get; set; }
+    }
+}

@@ -1,0 +1,13 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
+{
+    [System.Serializable]
+    public partial class PASelectTypeForRequest
+    {
+        public string Answer { get; set; }
+        public object Choice { get; set; }
+        public Extension Extension { get; set; }
+        public NumericType NextQuestionCondition { get; set; }
+        public object NoneChoiceID { get; set; }
+        public object SelectMultiple { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
+{
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlIncludeAttribute(typeof(PatientMandatoryAddressType))]
+    public partial class PatientType : PatientFullTypeAbstract
+    {
+    }
+}

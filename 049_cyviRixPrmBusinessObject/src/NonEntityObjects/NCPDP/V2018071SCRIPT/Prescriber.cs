@@ -1,0 +1,16 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
+{
+    [System.Serializable]
+    public partial class Prescriber
+    {
+        public AddressType Address { get; set; }
+        public CommunicationNumbersType CommunicationNumbers { get; set; }
+        public NameType FormerName { get; set; }
+        public VeterinarianID Identification { get; set; }
+        public NameType Name { get; set; }
+        public PracticeLocationType PracticeLocation { get; set; }
+        public NameType PrescriberAgent { get; set; }
+        public string PrescriberPlaceOfService { get; set; }
+        public VeterinarianSpecialtyCode Specialty { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
+{
+    [System.Serializable]
+    public partial class QualifiedAddress
+    {
+        public string Qualifier { get; set; }
+        public object QualifierSpecified { get; set; }
+        public string Value { get; set; }
+    }
+}

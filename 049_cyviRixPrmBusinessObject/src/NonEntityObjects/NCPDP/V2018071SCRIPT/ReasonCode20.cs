@@ -1,0 +1,9 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
+{
+    [System.Serializable]
+    public enum ReasonCode20
+    {
+        ProcessedAlternativesAvailable,
+        ProcessedApproved,
+    }
+}

@@ -1,0 +1,20 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
+{
+    [System.Serializable]
+    public enum RxFillIndicator
+    {
+        All,
+        AllFillStatuses,
+        AllFillStatusesExceptTransferred,
+        CancelAllFillStatuses,
+        Dispensed,
+        DispensedAndPartiallyDispensed,
+        EventNotification,
+        None,
+        NotDispensed,
+        NotDispensedAndTransferred,
+        PartiallyDispensed,
+        PartiallyDispensedAndNotDispensed,
+        Profiled,
+    }
+}

@@ -1,0 +1,8 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
+{
+    [System.Serializable]
+    public partial class SupervisorTypeAbstract
+    {
+        public object Item { get; set; }
+    }
+}

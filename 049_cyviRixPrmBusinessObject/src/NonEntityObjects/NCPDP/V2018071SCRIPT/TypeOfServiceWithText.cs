@@ -1,0 +1,10 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
+{
+    [System.Serializable]
+    public partial class TypeOfServiceWithText
+    {
+        public string Code { get; set; }
+        public string Qualifier { get; set; }
+        public string Text { get; set; }
+    }
+}

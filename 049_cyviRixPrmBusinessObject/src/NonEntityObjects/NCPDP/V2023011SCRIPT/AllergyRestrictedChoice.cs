@@ -1,0 +1,8 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
+{
+    [System.Serializable]
+    public partial class AllergyRestrictedChoice
+    {
+        public object[] Items { get; set; }
+    }
+}

@@ -1,0 +1,12 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
+{
+    [System.Serializable]
+    public partial class CodedReference
+    {
+        public string Code { get; set; }
+        public object CodeSystemVersion { get; set; }
+        public string Description { get; set; }
+        public Extension Extension { get; set; }
+        public PatientCodifiedNoteQualifier Qualifier { get; set; }
+    }
+}

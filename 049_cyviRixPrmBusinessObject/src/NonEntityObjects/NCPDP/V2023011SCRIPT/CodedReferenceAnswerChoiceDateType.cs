@@ -1,0 +1,9 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
+{
+    [System.Serializable]
+    public partial class CodedReferenceAnswerChoiceDateType
+    {
+        public object Item { get; set; }
+        public ItemChoiceType5 ItemElementName { get; set; }
+    }
+}

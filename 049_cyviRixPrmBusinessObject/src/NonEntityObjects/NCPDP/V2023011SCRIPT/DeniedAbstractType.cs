@@ -1,0 +1,12 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
+{
+    [System.Serializable]
+    public partial class DeniedAbstractType
+    {
+        public string DenialReason { get; set; }
+        public Extension Extension { get; set; }
+        public Pharmacy Pharmacy { get; set; }
+        public ReasonCode ReasonCode { get; set; }
+        public string ReferenceNumber { get; set; }
+    }
+}

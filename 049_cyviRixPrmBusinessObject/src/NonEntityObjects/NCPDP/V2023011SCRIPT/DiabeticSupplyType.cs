@@ -1,0 +1,13 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
+{
+    using System;
+    [Serializable]
+    public class DiabeticSupplyType
+    {
+        public string TestingFrequency { get; set; }
+        public string TestingFrequencyNotes { get; set; }
+        public bool SupplyIndicator { get; set; }
+        public bool InsulinDependent { get; set; }
+        public bool HasAutomatedInsulinDevice { get; set; }
+    }
+}

@@ -1,0 +1,12 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
+{
+    [System.Serializable]
+    public partial class DoseValueOrRange
+    {
+        public object DoseUnitOfMeasure { get; set; }
+        public Extension Extension { get; set; }
+        public object RangeModifier { get; set; }
+        public object Value1 { get; set; }
+        public object Value2 { get; set; }
+    }
+}

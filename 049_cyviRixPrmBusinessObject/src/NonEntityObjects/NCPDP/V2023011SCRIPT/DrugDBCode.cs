@@ -1,0 +1,10 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
+{
+    [System.Serializable]
+    public partial class DrugDBCode
+    {
+        public string Code { get; set; }
+        public Extension Extension { get; set; }
+        public PatientCodifiedNoteQualifier Qualifier { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
+{
+    [System.Serializable]
+    public partial class Duration
+    {
+        public object DurationNumericValue { get; set; }
+        public object DurationText { get; set; }
+        public Extension Extension { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
+{
+    [System.Serializable]
+    public enum ItemChoiceType3
+    {
+        Attachment,
+        NumericAnswer,
+        SeeTransactionLevelAttachmentControlNumber,
+        TextAnswer,
+    }
+}

@@ -1,0 +1,10 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
+{
+    [System.Serializable]
+    public enum ItemChoiceType4
+    {
+        Attachment,
+        SeeTransactionLevelAttachmentControlNumber,
+        TextAnswer,
+    }
+}

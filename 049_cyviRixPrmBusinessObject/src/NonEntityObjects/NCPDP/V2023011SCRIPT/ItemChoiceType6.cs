@@ -1,0 +1,9 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
+{
+    [System.Serializable]
+    public enum ItemChoiceType6
+    {
+        NCPDPID,
+        PayerID,
+    }
+}

@@ -1,0 +1,11 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
+{
+    [System.Serializable]
+    public enum ItemChoiceType7
+    {
+        DEANumber,
+        NCPDPID,
+        OrganizationID,
+        PayerID,
+    }
+}

@@ -1,0 +1,10 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
+{
+    [System.Serializable]
+    public enum ItemsChoiceType3
+    {
+        MedicationDispensed,
+        MedicationDispensedAdministered,
+        MedicationPrescribed,
+    }
+}

@@ -1,0 +1,17 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
+{
+    using System.Xml.Serialization;
+
+    [System.Serializable]
+    public enum PatientRelationshipCode
+    {
+        [XmlEnum("1")]
+        Item1,
+        [XmlEnum("2")]
+        Item2,
+        [XmlEnum("3")]
+        Item3,
+        [XmlEnum("4")]
+        Item4,
+    }
+}

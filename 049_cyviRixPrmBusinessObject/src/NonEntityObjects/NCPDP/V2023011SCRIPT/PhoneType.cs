@@ -1,0 +1,14 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
+{
+    [System.SerializableAttribute()]
+    public class PhoneType
+    {
+        public string Number { get; set; }
+        public string Extension { get; set; }
+        public bool SupportsSMS { get; set; }
+    
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool SupportsSMSSpecified { get; set; }
+        public string TelephoneCountryCode { get; set; }
+    }
+}

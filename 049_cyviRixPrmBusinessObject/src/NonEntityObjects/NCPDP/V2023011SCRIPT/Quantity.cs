@@ -1,0 +1,10 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
+{
+    [System.Serializable]
+    public partial class Quantity
+    {
+        public QuantityCodeListQualifier CodeListQualifier { get; set; }
+        public NCICode QuantityUnitOfMeasure { get; set; }
+        public string Value { get; set; }
+    }
+}

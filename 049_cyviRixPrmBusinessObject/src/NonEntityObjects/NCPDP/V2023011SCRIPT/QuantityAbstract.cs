@@ -1,0 +1,12 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
+{
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlIncludeAttribute(typeof(QuantityWithoutSecondQuantity))]
+    [System.Xml.Serialization.XmlIncludeAttribute(typeof(Quantity))]
+    public class QuantityAbstract
+    {
+        public string Value { get; set; }
+        public QuantityCodeListQualifier CodeListQualifier { get; set; }
+        public NCICode QuantityUnitOfMeasure { get; set; }
+    }
+}

@@ -1,0 +1,14 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
+{
+    [System.Serializable]
+    public enum RxFillIndicator
+    {
+        All,
+        Dispensed,
+        EventNotification,
+        None,
+        NotDispensed,
+        PartiallyDispensed,
+        Profiled,
+    }
+}

@@ -1,0 +1,10 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
+{
+    [System.Serializable]
+    public partial class SNOMEDCode
+    {
+        public string Code { get; set; }
+        public Extension Extension { get; set; }
+        public string Text { get; set; }
+    }
+}

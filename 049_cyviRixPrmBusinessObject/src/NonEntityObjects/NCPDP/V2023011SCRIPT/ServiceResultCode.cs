@@ -1,0 +1,61 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
+{
+    using System.Xml.Serialization;
+
+    [System.Serializable]
+    public enum ServiceResultCode
+    {
+        [XmlEnum("00")]
+        Item00,
+        [XmlEnum("1A")]
+        Item1A,
+        [XmlEnum("1B")]
+        Item1B,
+        [XmlEnum("1C")]
+        Item1C,
+        [XmlEnum("1D")]
+        Item1D,
+        [XmlEnum("1E")]
+        Item1E,
+        [XmlEnum("1F")]
+        Item1F,
+        [XmlEnum("1G")]
+        Item1G,
+        [XmlEnum("1H")]
+        Item1H,
+        [XmlEnum("1J")]
+        Item1J,
+        [XmlEnum("1K")]
+        Item1K,
+        [XmlEnum("2A")]
+        Item2A,
+        [XmlEnum("2B")]
+        Item2B,
+        [XmlEnum("3A")]
+        Item3A,
+        [XmlEnum("3B")]
+        Item3B,
+        [XmlEnum("3C")]
+        Item3C,
+        [XmlEnum("3D")]
+        Item3D,
+        [XmlEnum("3E")]
+        Item3E,
+        [XmlEnum("3F")]
+        Item3F,
+        [XmlEnum("3G")]
+        Item3G,
+        [XmlEnum("3H")]
+        Item3H,
+        [XmlEnum("3J")]
+        Item3J,
+        [XmlEnum("3K")]
+        Item3K,
+        [XmlEnum("3M")]
+        Item3M,
+        [XmlEnum("3N")]
+        Item3N,
+        [XmlEnum("4A")]
+        Item4A,
+    }
+}

@@ -1,0 +1,18 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
+{
+    [System.Serializable]
+    public partial class SupervisorID
+    {
+        public string CertificateToPrescribe { get; set; }
+        public string DEANumber { get; set; }
+        public string Data2000WaiverID { get; set; }
+        public Extension Extension { get; set; }
+        public string HIN { get; set; }
+        public string MedicaidNumber { get; set; }
+        public string MutuallyDefined { get; set; }
+        public string NPI { get; set; }
+        public string SocialSecurity { get; set; }
+        public string StateLicenseNumber { get; set; }
+        public string UPIN { get; set; }
+    }
+}

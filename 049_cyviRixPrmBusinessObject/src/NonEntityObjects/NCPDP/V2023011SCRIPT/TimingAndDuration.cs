@@ -1,0 +1,16 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
+{
+    [System.SerializableAttribute()]
+    public class TimingAndDuration
+    {
+        [System.Xml.Serialization.XmlElementAttribute("AdministrationTiming", typeof(AdministrationTiming))]
+        [System.Xml.Serialization.XmlElementAttribute("Duration", typeof(Duration))]
+        [System.Xml.Serialization.XmlElementAttribute("DurationTrigger", typeof(DurationTriggerTiming))]
+        [System.Xml.Serialization.XmlElementAttribute("Frequency", typeof(FrequencyTiming))]
+        [System.Xml.Serialization.XmlElementAttribute("Interval", typeof(IntervalTiming))]
+        [System.Xml.Serialization.XmlElementAttribute("RateOfAdministration", typeof(RateOfAdministration))]
+        [System.Xml.Serialization.XmlElementAttribute("StopIndicator", typeof(SigCode))]
+        [System.Xml.Serialization.XmlElementAttribute("TimingClarifyingFreeText", typeof(string))]
+        public object[] Items { get; set; }
+    }
+}

@@ -1,0 +1,12 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
+{
+    [System.Serializable]
+    public partial class VeterinarianID
+    {
+        public string DEANumber { get; set; }
+        public Extension Extension { get; set; }
+        public string MutuallyDefined { get; set; }
+        public string StateControlSubstanceNumber { get; set; }
+        public string StateLicenseNumber { get; set; }
+    }
+}

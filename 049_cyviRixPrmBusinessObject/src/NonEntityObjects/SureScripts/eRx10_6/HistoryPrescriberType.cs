@@ -1,0 +1,14 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.SureScripts.eRx10_6
+{
+    [System.Serializable]
+    public partial class HistoryPrescriberType
+    {
+        public AddressType Address { get; set; }
+        public string ClinicName { get; set; }
+        public CommunicationType[] CommunicationNumbers { get; set; }
+        public MandatoryProviderIDType Identification { get; set; }
+        public MandatoryNameType Name { get; set; }
+        public object PrescriberAgent { get; set; }
+        public string Specialty { get; set; }
+    }
+}

@@ -1,0 +1,40 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.SureScripts.eRx10_6
+{
+    [System.Serializable]
+    public enum ItemChoiceType1
+    {
+        Attachment,
+        BINLocationNumber,
+        Choice,
+        Commercial,
+        DEANumber,
+        DentistLicenseNumber,
+        Dispensed,
+        FacilityID,
+        FileID,
+        HIN,
+        IndividualPolicyNumber,
+        MedicaidNumber,
+        MedicalRecordIdentificationNumberEHR,
+        MedicareNumber,
+        MutuallyDefined,
+        NAICCode,
+        NCPDPID,
+        NPI,
+        None,
+        NotFilled,
+        PPONumber,
+        PartialFill,
+        PatientAccountNumber,
+        PayerID,
+        PriorAuthorization,
+        ProcessorIdentificationNumber,
+        PromotionNumber,
+        SecondaryCoverage,
+        SeeTransactionLevelAttachmentControlNumber,
+        SocialSecurity,
+        StateLicenseNumber,
+        TextAnswer,
+        UPIN,
+    }
+}

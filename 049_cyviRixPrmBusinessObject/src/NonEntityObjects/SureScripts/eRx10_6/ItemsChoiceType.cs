@@ -1,0 +1,41 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.SureScripts.eRx10_6
+{
+    using System;
+    [System.Serializable]
+    public enum ItemsChoiceType
+    {
+        BINLocationNumber,
+        Base64Binary,
+        Boolean,
+        Commercial,
+        DEANumber,
+        DateTime,
+        Decimal,
+        DentistLicenseNumber,
+        FacilityID,
+        FileID,
+        HIN,
+        IndividualPolicyNumber,
+        Integer,
+        MedicaidNumber,
+        MedicalRecordIdentificationNumberEHR,
+        MedicareNumber,
+        MutuallyDefined,
+        NAICCode,
+        NCPDPID,
+        NPI,
+        PPONumber,
+        PatientAccountNumber,
+        PayerID,
+        PriorAuthorization,
+        ProcessorIdentificationNumber,
+        PromotionNumber,
+        Range,
+        SecondaryCoverage,
+        SocialSecurity,
+        StateLicenseNumber,
+        String,
+        Time,
+        UPIN,
+    }
+}

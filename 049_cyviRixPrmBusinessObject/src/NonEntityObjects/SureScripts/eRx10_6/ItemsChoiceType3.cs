@@ -1,0 +1,35 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.SureScripts.eRx10_6
+{
+    [System.Serializable]
+    public enum ItemsChoiceType3
+    {
+        BINLocationNumber,
+        Commercial,
+        DEANumber,
+        DentistLicenseNumber,
+        FacilityID,
+        FileID,
+        HIN,
+        IndividualPolicyNumber,
+        MedicaidNumber,
+        MedicalRecordIdentificationNumberEHR,
+        MedicareNumber,
+        MedicationDispensed,
+        MedicationDispensedAdministered,
+        MedicationPrescribed,
+        MutuallyDefined,
+        NAICCode,
+        NCPDPID,
+        NPI,
+        PPONumber,
+        PatientAccountNumber,
+        PayerID,
+        PriorAuthorization,
+        ProcessorIdentificationNumber,
+        PromotionNumber,
+        SecondaryCoverage,
+        SocialSecurity,
+        StateLicenseNumber,
+        UPIN,
+    }
+}

@@ -1,0 +1,9 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.SureScripts.eRx10_6
+{
+    [System.Serializable]
+    public partial class MedicationHistoryRefillsType
+    {
+        public string Qualifier { get; set; }
+        public string Value { get; set; }
+    }
+}

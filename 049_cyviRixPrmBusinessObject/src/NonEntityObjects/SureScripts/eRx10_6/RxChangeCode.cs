@@ -1,0 +1,7 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.SureScripts.eRx10_6
+{
+    [System.Serializable]
+    public partial class RxChangeCode
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.SureScripts.eRx10_6
+{
+    [System.Serializable]
+    public partial class SIGTypeCodeSystem
+    {
+        public string[] Items { get; set; }
+        public ItemsChoiceType5[] ItemsElementName { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.SureScripts.eRx10_6
+{
+    [System.Serializable]
+    public partial class SIGTypeFreeText
+    {
+        public string SigFreeText { get; set; }
+    }
+}

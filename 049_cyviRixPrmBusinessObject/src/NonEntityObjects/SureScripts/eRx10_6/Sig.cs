@@ -1,0 +1,31 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.SureScripts.eRx10_6
+{
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.ncpdp.org/schema/structures")]
+    public partial class Sig
+    {
+        [System.Xml.Serialization.XmlElementAttribute(Order = 0)]
+        public string SigText { get; set; }
+    
+        [System.Xml.Serialization.XmlElementAttribute(Order = 1)]
+        public SigCodeSystem CodeSystem { get; set; }
+    
+        [System.Xml.Serialization.XmlElementAttribute(Order = 2)]
+        public Instruction Instruction { get; set; }
+    
+        [System.Xml.Serialization.XmlElementAttribute("MultipleInstructionModifier", Order = 3)]
+        public string[] MultipleInstructionModifier { get; set; }
+    
+        [System.Xml.Serialization.XmlElementAttribute("Instruction", Order = 4)]
+        public Instruction[] Instruction1 { get; set; }
+    
+        [System.Xml.Serialization.XmlElementAttribute("IndicationForUse", Order = 5)]
+        public global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2013101SCRIPT.Indication[] IndicationForUse { get; set; }
+    
+        [System.Xml.Serialization.XmlElementAttribute("MaximumDoseRestriction", Order = 6)]
+        public global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2013101SCRIPT.MaximumDoseRestriction[] MaximumDoseRestriction { get; set; }
+    
+        [System.Xml.Serialization.XmlElementAttribute(Order = 7)]
+        public string ClarifyingFreeText { get; set; }
+    }
+}

@@ -1,0 +1,16 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.SureScripts.eRx10_6
+{
+    [System.Serializable]
+    public partial class SupervisorOptional
+    {
+        public AddressType Address { get; set; }
+        public CommunicationType[] CommunicationNumbers { get; set; }
+        public Extension Extension { get; set; }
+        public object FormerName { get; set; }
+        public MandatoryProviderIDType Identification { get; set; }
+        public MandatoryNameType Name { get; set; }
+        public object Names { get; set; }
+        public object PracticeLocation { get; set; }
+        public string Specialty { get; set; }
+    }
+}

@@ -1,0 +1,54 @@
+using System;
+using System.Linq;
+using System.Reflection;
+
+namespace Framework.Activation
+{
+    /// <summary>
+    /// Finds types by an assembly-qualified name, where the assembly part may be partial (no
+    /// version or key) or missing, and makes instances of them.
+    /// </summary>
+    public static class TypeResolver
+    {
+        public static Type GetTypeWithPartialName(string typeName, bool throwOnError = false)
+        {
+            Type type = string.IsNullOrWhiteSpace(typeName) ? null : Type.GetType(typeName, false) ?? Find(typeName);
+            if (type == null && throwOnError)
+                throw new TypeLoadException("Type not found: " + typeName);
+            return type;
+        }
+
+        public static object CreateInstance(string typeName, params object[] args)
+        {
+            return Activator.CreateInstance(GetTypeWithPartialName(typeName, true), args ?? new object[] { null });
+        }
+
+        public static T CreateInstance<T>(string typeName, params object[] args)
+        {
+            return (T)CreateInstance(typeName, args);
+        }
+
+        private static Type Find(string typeName)
+        {
+            string[] parts = typeName.Split(new[] { ',' }, 2);
+            string name = parts[0].Trim();
+            if (parts.Length > 1)
+            {
+                string assemblyName = parts[1].Split(',')[0].Trim();
+                try
+                {
+                    Type type = Assembly.Load(assemblyName).GetType(name, false);
+                    if (type != null)
+                        return type;
+                }
+                catch (System.IO.IOException)
+                {
+                }
+                catch (BadImageFormatException)
+                {
+                }
+            }
+            return AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetType(name, false)).FirstOrDefault(t => t != null);
+        }
+    }
+}

@@ -1,0 +1,12 @@
+using cyviRix.Framework.Interfaces;
+
+namespace cyviRix.Framework.Context
+{
+    /// <summary>
+    /// The app server's own context; set when the app server starts, null in the client.
+    /// </summary>
+    public class ServerRuntimeContext : IServerRuntimeContext
+    {
+        public static ServerRuntimeContext CurrentRuntimeContext { get; set; }
+    }
+}

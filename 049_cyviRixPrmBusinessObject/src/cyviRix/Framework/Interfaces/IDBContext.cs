@@ -1,0 +1,21 @@
+using Neo.Core;
+
+namespace cyviRix.Framework.Interfaces
+{
+    /// <summary>
+    /// A PRM database: its server and name, and object contexts on it.
+    /// </summary>
+    public interface IDBContext : IContext
+    {
+        string Server { get; }
+
+        string Database { get; }
+
+        string ConnectString { get; }
+
+        /// <summary>
+        /// A new object context on this database; the caller names the component that uses it.
+        /// </summary>
+        ObjectContext GetObjectContext(string applicationComponent, bool serverSide = false, ICompositionRoot contextContainer = null);
+    }
+}

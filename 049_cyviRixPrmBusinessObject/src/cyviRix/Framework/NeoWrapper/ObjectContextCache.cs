@@ -1,0 +1,14 @@
+using Neo.Core;
+
+namespace cyviRix.Framework.NeoWrapper
+{
+    /// <summary>
+    /// An object context kept for reading lists that change seldom (lookup tables).
+    /// </summary>
+    public class ObjectContextCache : ObjectContext
+    {
+        public ObjectContextCache(string connectionString) : base(connectionString)
+        {
+        }
+    }
+}

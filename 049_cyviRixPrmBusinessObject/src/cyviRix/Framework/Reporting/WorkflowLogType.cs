@@ -1,0 +1,8 @@
+namespace cyviRix.Framework.Reporting
+{
+    public enum WorkflowLogType
+    {
+        RootLog,
+        ChildLog
+    }
+}

@@ -1,0 +1,41 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using Framework.Activation;
+
+namespace cyviRix.Framework.Util
+{
+    /// <summary>
+    /// Reads static properties and calls static methods of a type known by name or Type only at run
+    /// time (a "virtual" static member: the same member declared by several classes).
+    /// </summary>
+    public static class VirtualStaticMethodCall
+    {
+        private const BindingFlags StaticMembers = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static | BindingFlags.FlattenHierarchy;
+
+        public static object GetPropertyValue(Type type, string propertyName)
+        {
+            PropertyInfo property = type.GetProperty(propertyName, StaticMembers);
+            if (property == null)
+                throw new MissingMemberException(type.FullName, propertyName);
+            return property.GetValue(null, null);
+        }
+
+        public static object Invoke(string typeName, string methodName, params object[] args)
+        {
+            Type type = TypeResolver.GetTypeWithPartialName(typeName, true);
+            args = args ?? new object[0];
+            MethodInfo method = type.GetMethods(StaticMembers).FirstOrDefault(m => m.Name == methodName && m.GetParameters().Length == args.Length);
+            if (method == null)
+                throw new MissingMethodException(type.FullName, methodName);
+            try
+            {
+                return method.Invoke(null, args);
+            }
+            catch (TargetInvocationException e)
+            {
+                throw e.InnerException ?? e;
+            }
+        }
+    }
+}

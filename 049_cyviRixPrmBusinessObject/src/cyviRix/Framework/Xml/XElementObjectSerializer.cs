@@ -1,0 +1,27 @@
+using System.IO;
+using System.Xml.Linq;
+using System.Xml.Serialization;
+
+namespace cyviRix.Framework.Xml
+{
+    /// <summary>
+    /// Objects from XML (strings or LINQ to XML elements) with the XmlSerializer.
+    /// </summary>
+    public static class XElementObjectSerializer
+    {
+        public static T FromXmlString<T>(string xml)
+        {
+            using (StringReader reader = new StringReader(xml))
+                return (T)new XmlSerializer(typeof(T)).Deserialize(reader);
+        }
+
+        /// <summary>
+        /// The element as T, read with the given root (the element's own name and namespace).
+        /// </summary>
+        public static T FromXElement<T>(XElement element, XmlRootAttribute root)
+        {
+            using (var reader = element.CreateReader())
+                return (T)new XmlSerializer(typeof(T), root).Deserialize(reader);
+        }
+    }
+}

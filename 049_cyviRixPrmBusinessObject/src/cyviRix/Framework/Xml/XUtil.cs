@@ -1,0 +1,56 @@
+using System;
+using System.ComponentModel;
+using System.Globalization;
+using System.Xml;
+using System.Xml.Linq;
+using System.Xml.XPath;
+
+namespace cyviRix.Framework.Xml
+{
+    /// <summary>
+    /// Reads values out of LINQ to XML documents: element text and attributes found by XPath,
+    /// converted to the type asked for. A missing node or an empty value gives the default.
+    /// </summary>
+    public static class XUtil
+    {
+        public static T GetAttributeValue<T>(this XElement element, string name, T defaultValue = default(T))
+        {
+            var attribute = element?.Attribute(name);
+            return attribute == null ? defaultValue : ConvertValue(attribute.Value, defaultValue);
+        }
+
+        public static string GetElementAttributeValue(this XNode node, string xpath, string attributeName)
+        {
+            return node?.XPathSelectElement(xpath)?.Attribute(attributeName)?.Value;
+        }
+
+        public static T GetElementValue<T>(this XNode node, string xpath, T defaultValue)
+        {
+            var element = node?.XPathSelectElement(xpath);
+            return element == null ? defaultValue : ConvertValue(element.Value, defaultValue);
+        }
+
+        public static T GetElementValue<T>(this XNode node, string xpath, IXmlNamespaceResolver namespaces, T defaultValue)
+        {
+            var element = node?.XPathSelectElement(xpath, namespaces);
+            return element == null ? defaultValue : ConvertValue(element.Value, defaultValue);
+        }
+
+        /// <summary>A namespace manager that maps the prefix to the namespace of the document's root element.</summary>
+        public static XmlNamespaceManager GetDefaultNamespaceManager(XDocument document, string prefix)
+        {
+            var manager = new XmlNamespaceManager(new NameTable());
+            manager.AddNamespace(prefix, document?.Root?.Name.NamespaceName ?? string.Empty);
+            return manager;
+        }
+
+        private static T ConvertValue<T>(string value, T defaultValue)
+        {
+            if (string.IsNullOrWhiteSpace(value)) return defaultValue;
+            var type = Nullable.GetUnderlyingType(typeof(T)) ?? typeof(T);
+            if (type == typeof(string)) return (T)(object)value;
+            if (type == typeof(bool) && (value == "1" || value == "0")) return (T)(object)(value == "1");
+            return (T)TypeDescriptor.GetConverter(type).ConvertFromString(null, CultureInfo.InvariantCulture, value.Trim());
+        }
+    }
+}
