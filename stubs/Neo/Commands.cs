@@ -31,6 +31,7 @@ namespace Neo.Core
     public interface IObjectStore
     {
         DataSet DataSet { get; }
+        ObjectTable ObjectTable { get; }
     }
 }
 

@@ -20,6 +20,7 @@ namespace Neo.Core
         Type ConcreteObjectType { get; }
         string TableName { get; }
         string[] PrimaryKeyColumns { get; }
+        string PrimaryKeyColumn { get; }
         string[] Columns { get; }
         string[] Attributes { get; }
         string[] Relations { get; }
@@ -33,6 +34,7 @@ namespace Neo.Core
         bool CustomUpdateCommand { get; }
         bool CustomDeleteCommand { get; }
         string DatabaseSuffix { get; }
+        string SaveTrigger { get; }
         StringDictionary ExtendedProperties { get; }
         IEntityMapFactory Factory { get; }
         string[] GetUniqueIndexColumns(string uniqueIndex);
@@ -69,6 +71,35 @@ namespace Neo.Core
         IEntityObjectList<T> CreateEntityList<T>();
         IEntityObjectList CreateEntityList(Type objectType);
         ICollection<EntityMap> GetAllMaps();
+        ObjectFactoryRegistry Factories { get; }
+    }
+
+    /// <summary>One object factory per entity type (the generated XFactory where there is one), on a context of its own.</summary>
+    public class ObjectFactoryRegistry
+    {
+        private readonly Dictionary<Type, ObjectFactory> factories = new Dictionary<Type, ObjectFactory>();
+        private ObjectContext context;
+
+        public ObjectFactory this[Type objectType]
+        {
+            get
+            {
+                lock (factories)
+                {
+                    if (context == null || context.IsDisposed)
+                    {
+                        context = new ObjectContext();
+                        factories.Clear();
+                    }
+                    if (factories.TryGetValue(objectType, out var factory)) return factory;
+                    var generated = objectType.Assembly.GetType(objectType.FullName + "Factory", false);
+                    var ctor = generated != null && typeof(ObjectFactory).IsAssignableFrom(generated) ? generated.GetConstructor(new[] { typeof(ObjectContext) }) : null;
+                    factory = ctor != null ? (ObjectFactory)ctor.Invoke(new object[] { context }) : new ObjectFactory(context, objectType);
+                    factories[objectType] = factory;
+                    return factory;
+                }
+            }
+        }
     }
 }
 
@@ -142,6 +173,8 @@ namespace Neo.Core.Util
         private readonly Dictionary<string, EntityMap> byName = new Dictionary<string, EntityMap>(StringComparer.OrdinalIgnoreCase);
 
         public static DefaultEntityMapFactory SharedInstance => shared;
+
+        public ObjectFactoryRegistry Factories { get; } = new ObjectFactoryRegistry();
 
         /// <summary>Looks for new map classes in the loaded assemblies.</summary>
         public static void Register()
@@ -286,6 +319,8 @@ namespace Neo.Framework
         public virtual Type ConcreteObjectType => ObjectType;
         public virtual string TableName => ObjectType?.Name;
         public virtual string[] PrimaryKeyColumns => new string[0];
+        /// <summary>The key column of a single-column key (the first of a compound key).</summary>
+        public string PrimaryKeyColumn => PrimaryKeyColumns.FirstOrDefault();
         public virtual string[] Columns => new string[0];
         public virtual string[] Attributes => Columns;
         public virtual string[] Relations => new string[0];
@@ -300,12 +335,17 @@ namespace Neo.Framework
         public virtual bool CustomDeleteCommand => false;
         public virtual string DatabaseSuffix => "";
         public virtual StringDictionary ExtendedProperties { get; } = new StringDictionary();
+        /// <summary>The database trigger SQL Server runs after a save of the table (kept as metadata: the stand-in store runs no triggers).</summary>
+        public virtual string SaveTrigger => ExtendedProperties?["SaveTrigger"];
 
         public virtual string[] GetUniqueIndexColumns(string uniqueIndex) => null;
 
+        /// <summary>An empty list of the map's type.</summary>
+        public virtual IList CreateEntityList() => (IList)Activator.CreateInstance(typeof(EntityObjectList<>).MakeGenericType(ObjectType));
+
         public virtual IEntityObjectList CreateEntityList(IEnumerable<IEntityObject> list)
         {
-            var result = (IEntityObjectList)Activator.CreateInstance(typeof(EntityObjectList<>).MakeGenericType(ObjectType));
+            var result = CreateEntityList() as IEntityObjectList ?? (IEntityObjectList)Activator.CreateInstance(typeof(EntityObjectList<>).MakeGenericType(ObjectType));
             if (list != null) result.AddRange(list);
             return result;
         }
@@ -349,7 +389,18 @@ namespace Neo.Framework
         public virtual RelationInfo GetPropertyRelationInfo(string propName) => null;
         public virtual string GetXmlPropertyRootName(string propName) => null;
 
+        /// <summary>Whether the property is a node of a hierarchy when written as XML (null: not said).</summary>
+        public virtual bool? IsHierarchyNodeProperty(string propName) => null;
+        /// <summary>Whether the column holds the kind of the object (null: not said).</summary>
+        public virtual bool? IsClassAttribute(string propName) => null;
+        /// <summary>Whether the column holds the kind of the parent node (null: not said).</summary>
+        public virtual bool? IsParentClassAttribute(string propName) => null;
+        /// <summary>Whether empty columns are written as empty attributes when the objects are written as XML.</summary>
+        public virtual bool WriteNullValueColumnsAsAttributes => false;
+
         public bool Contains(string propName) => HasColumn(propName);
+
+        public bool HasRelation(string relationName) => GetRelationInfoOrNull(relationName) != null;
 
         public RelationInfo GetRelationInfo(string relationName)
         {

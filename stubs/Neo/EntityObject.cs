@@ -45,6 +45,8 @@ namespace Neo.Core
         void Remove(bool removeForeignKeyReferences = true);
         void Reload();
         IEntityObjectRelation GetManyRelation(string relationName);
+        void SetPropertyIfDifferent(string propName, object value);
+        void SetPropertyPathIfDifferent(string path, object value);
         event EventHandler<EntityObjectEventArgs> RowUpdateComplete;
     }
 
@@ -144,6 +146,18 @@ namespace Neo.Framework
         public T GetPrimaryKeyValue<T>() => ObjectHelper.ConvertType<T>(PrimaryKeyValues.FirstOrDefault());
 
         public event EventHandler<EntityObjectEventArgs> RowUpdateComplete;
+
+        /// <summary>Raised by OnPropertyChanged when a property takes another value.</summary>
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        /// <summary>True while the context loads rows of this object's table from its store.</summary>
+        public bool IsLoading => context != null && context.IsLoadingTable(emap.TableName);
+
+        protected virtual void OnPropertyChanged(string propName, object oldValue, object newValue)
+        {
+            if (SameValue(oldValue, newValue)) return;
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propName));
+        }
 
         internal event EventHandler<EntityObjectEventArgs> Deleted;
 
@@ -270,6 +284,28 @@ namespace Neo.Framework
         {
             try { return GetType().GetProperty(name, BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase); }
             catch (AmbiguousMatchException) { return GetType().GetProperties().FirstOrDefault(p => p.Name == name && p.DeclaringType == GetType()); }
+        }
+
+        /// <summary>The type of a property (from the map; else the class's property).</summary>
+        public virtual Type GetPropertyType(string propName) => emap.GetPropertyType(propName) ?? FindClrProperty(propName)?.PropertyType;
+
+        /// <summary>Sets the property only when it holds another value, so an unchanged object stays unchanged.</summary>
+        public void SetPropertyIfDifferent(string propName, object value)
+        {
+            if (!SameValue(GetProperty(propName), value)) SetProperty(propName, value);
+        }
+
+        public void SetPropertyPathIfDifferent(string path, object value)
+        {
+            if (!SameValue(GetPropertyPath(path, false), value)) SetPropertyPath(path, value);
+        }
+
+        private static bool SameValue(object current, object value)
+        {
+            if (ValueComparer.IsNull(current) || ValueComparer.IsNull(value)) return ValueComparer.IsNull(current) && ValueComparer.IsNull(value);
+            if (current is string a && value is string b) return string.Equals(a, b, StringComparison.Ordinal);
+            try { return ValueComparer.CompareValues(current, value) == 0; }
+            catch (Exception) { return Equals(current, value); }
         }
 
         public override bool IsDBNullValue(string propName)
@@ -403,9 +439,12 @@ namespace Neo.Framework
         public virtual IEntityObject Clone(ObjectContext target) => Clone(target, null);
 
         /// <summary>A new object of the same type in the target context with this object's values (new primary key); values may override columns.</summary>
-        public virtual IEntityObject Clone(ObjectContext target, Dictionary<string, object> values)
+        public virtual IEntityObject Clone(ObjectContext target, Dictionary<string, object> values) => Clone(target, values, null);
+
+        /// <summary>As Clone(target, values), with the primary key of the copy given (null: a new key).</summary>
+        public virtual IEntityObject Clone(ObjectContext target, Dictionary<string, object> values, object primaryKey)
         {
-            var copy = (target ?? context).CreateObject(GetType());
+            var copy = (target ?? context).CreateObject(GetType(), primaryKey);
             foreach (DataColumn c in row.Table.Columns)
             {
                 if (emap.PrimaryKeyColumns.Contains(c.ColumnName, StringComparer.OrdinalIgnoreCase)) continue;
@@ -422,5 +461,28 @@ namespace Neo.Framework
     public abstract class EntityObject<T> : EntityObject
     {
         protected EntityObject(DataRow row, ObjectContext context) : base(row, context) { }
+
+        /// <summary>What the debugger shows of an entity object: its table and the values of its columns.</summary>
+        public class EntityObjectDebugView
+        {
+            protected EntityObject<T> eo;
+
+            public EntityObjectDebugView(EntityObject<T> eo)
+            {
+                this.eo = eo;
+            }
+
+            public string TableName => eo.EntityMap?.TableName;
+
+            [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.RootHidden)]
+            public KeyValuePair<string, object>[] Columns
+            {
+                get
+                {
+                    var version = eo.Row.RowState == DataRowState.Deleted ? DataRowVersion.Original : DataRowVersion.Default;
+                    return eo.Row.Table.Columns.Cast<DataColumn>().Select(c => new KeyValuePair<string, object>(c.ColumnName, eo.Row[c, version])).ToArray();
+                }
+            }
+        }
     }
 }

@@ -29,8 +29,14 @@ namespace Neo.Core
     }
 
     /// <summary>Marks an entity that holds custom-typed (XML) columns.</summary>
-    public interface IHasCustomType
+    public interface IHasCustomType : IEntityObject
     {
+    }
+
+    /// <summary>An entity that caches objects read from its XML columns; ReloadXmlProperties drops them so they are read again.</summary>
+    public interface IXmlEntityObject
+    {
+        void ReloadXmlProperties();
     }
 
     /// <summary>Marks a serializable payload object kept in an entity's XML column.</summary>

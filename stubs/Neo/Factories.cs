@@ -54,9 +54,11 @@ namespace Neo.Framework
 
         public IEntityObjectList FindWithLimit(int limit, Qualifier qualifier) => Context.GetObjects(new FetchSpecification(EntityMap, qualifier) { FetchLimit = limit });
 
-        public IEntityObject FindFirst(string qualifierFormat, params object[] parameters)
+        public IEntityObject FindFirst(string qualifierFormat, params object[] parameters) => FindFirst(Qualifier.Format(qualifierFormat, parameters));
+
+        public IEntityObject FindFirst(Qualifier qualifier)
         {
-            var list = FindWithLimit(1, Qualifier.Format(qualifierFormat, parameters));
+            var list = FindWithLimit(1, qualifier);
             return list.Count == 0 ? null : (IEntityObject)list[0];
         }
 
@@ -90,9 +92,10 @@ namespace Neo.Framework
         }
     }
 
-    public class ObjectFactoryTable<T> : ObjectFactory
+    /// <summary>The typed finders of an entity type (a view; ObjectFactoryTable is the factory of a table).</summary>
+    public class ObjectFactoryView<T> : ObjectFactory
     {
-        public ObjectFactoryTable(ObjectContext context) : base(context, typeof(T)) { }
+        public ObjectFactoryView(ObjectContext context) : base(context, typeof(T)) { }
 
         private static IEntityObjectList<T> Typed(IEntityObjectList list)
         {
@@ -112,8 +115,8 @@ namespace Neo.Framework
         public new T ReloadObject(object[] primaryKey) => (T)base.ReloadObject(primaryKey);
 
         /// <summary>A user-defined function's row: the arguments of the function have no stand-in, so the key alone finds it.</summary>
-        public T ReloadObject(object[] primaryKey, object[] functionArguments) => ReloadObject(primaryKey);
-        public T ReloadObject(object[] primaryKey, object functionArgument) => ReloadObject(primaryKey);
+        public T ReloadObject(object[] functionArguments, object[] primaryKey) => ReloadObject(primaryKey);
+        public T ReloadObject(object[] functionArguments, object primaryKey) => ReloadObject(primaryKey);
 
         public new virtual IEntityObjectList<T> Find(Qualifier qualifier) => Typed(base.Find(qualifier));
         public new virtual IEntityObjectList<T> Find(FetchSpecification fetchSpec) => Typed(base.Find(fetchSpec));
@@ -122,6 +125,7 @@ namespace Neo.Framework
         public new virtual IEntityObjectList<T> FindWithLimit(int limit, Qualifier qualifier) => Typed(base.FindWithLimit(limit, qualifier));
         public new T FindFirst(string qualifierFormat, params object[] parameters) => (T)base.FindFirst(qualifierFormat, parameters);
         public new T FindFirst(FetchSpecification fetchSpec) => (T)base.FindFirst(fetchSpec);
+        public new T FindFirst(Qualifier qualifier) => (T)base.FindFirst(qualifier);
         public new T FindUnique(string qualifierFormat, params object[] parameters) => (T)base.FindUnique(qualifierFormat, parameters);
         public new IEntityObjectList<T> FindStoredProcedure(string storedProcedure, params object[] nameValuePairs) => throw new SqlServerRequiredException(storedProcedure);
 
@@ -129,19 +133,27 @@ namespace Neo.Framework
         public Qualifier GetSortedQualifier(Qualifier qualifier) => qualifier;
     }
 
+    public class ObjectFactoryView<T, TList> : ObjectFactoryView<T>
+    {
+        public ObjectFactoryView(ObjectContext context) : base(context) { }
+    }
+
+    public class ObjectFactoryTable<T> : ObjectFactoryView<T>
+    {
+        public ObjectFactoryTable(ObjectContext context) : base(context) { }
+    }
+
     public class ObjectFactoryTable<T, TList> : ObjectFactoryTable<T>
     {
         public ObjectFactoryTable(ObjectContext context) : base(context) { }
     }
 
-    public class ObjectFactoryView<T> : ObjectFactoryTable<T>
-    {
-        public ObjectFactoryView(ObjectContext context) : base(context) { }
-    }
-
-    public class ObjectFactoryUDFView<T> : ObjectFactoryTable<T>
+    public class ObjectFactoryUDFView<T> : ObjectFactoryView<T>
     {
         public ObjectFactoryUDFView(ObjectContext context) : base(context) { }
+
+        /// <summary>The first row of the view matching the qualifier; the function's arguments have no stand-in (a UDF view is a plain table here).</summary>
+        public T FindFirst(object[] functionArguments, string qualifierFormat, params object[] parameters) => FindFirst(qualifierFormat, parameters);
     }
 
     public class ObjectFactoryUDFTable<T> : ObjectFactoryTable<T>

@@ -52,6 +52,9 @@ namespace Neo.Core
 
         public FetchSpecification(IEntityMap entityMap, Qualifier qualifier, int fetchLimit) : this(entityMap, qualifier) { FetchLimit = fetchLimit; }
 
+        /// <summary>A fetch of a user-defined function's view with the function's arguments.</summary>
+        public FetchSpecification(IEntityMap entityMap, object[] eMapArgs) : this(entityMap) { this.eMapArgs = eMapArgs; }
+
         public IEntityMap EntityMap { get; set; }
         public Qualifier Qualifier { get; set; }
         public PropertyComparer[] SortOrderings { get; set; }

@@ -490,6 +490,13 @@ namespace Neo.Framework
 
         IEntityObject IEntityObjectRelation.FindObject(params object[] primaryKeyValues) => (IEntityObject)FindObject(primaryKeyValues);
 
+        /// <summary>Adds the object to the relation (sets its foreign key); returns its index in the relation.</summary>
+        public new int Add(T item)
+        {
+            base.Add(item);
+            return Items.IndexOf(item);
+        }
+
         /// <summary>The next read loads the children from the data store again.</summary>
         public void InvalidateCache()
         {

@@ -25,6 +25,8 @@ namespace Neo.Core
             hasValue = value.HasValue;
         }
 
+        public NeoDate(int year, int month, int day) : this(new DateTime(year, month, day)) { }
+
         /// <summary>Null, DBNull and "" give the empty date; a string is parsed; a DateTime or NeoDate is taken as is.</summary>
         public NeoDate(object value)
         {
@@ -75,6 +77,13 @@ namespace Neo.Core
 
         public static bool IsNullOrEmpty(NeoDate value) => !value.hasValue || value.date == DateTime.MinValue;
 
+        /// <summary>True when the date lies from start to end, both included; an empty start or end leaves that side open. An empty date lies nowhere.</summary>
+        public bool Between(NeoDate start, NeoDate end)
+        {
+            if (!hasValue) return false;
+            return (!start.hasValue || Compare(start, this) <= 0) && (!end.hasValue || Compare(this, end) <= 0);
+        }
+
         /// <summary>The empty date sorts before every other date.</summary>
         public static int Compare(NeoDate a, NeoDate b)
         {
@@ -118,6 +127,11 @@ namespace Neo.Core
         public static bool operator <=(DateTime a, NeoDate b) => Compare(new NeoDate(a), b) <= 0;
         public static bool operator >=(DateTime a, NeoDate b) => Compare(new NeoDate(a), b) >= 0;
         public static TimeSpan operator -(NeoDate a, DateTime b) => a.DateTime - b;
+        // A NeoDate? without a value (null) is the empty date, so "date == null" tests for the empty date.
+        public static bool operator ==(NeoDate a, NeoDate? b) => Compare(a, b ?? Null) == 0;
+        public static bool operator !=(NeoDate a, NeoDate? b) => Compare(a, b ?? Null) != 0;
+        public static bool operator ==(NeoDate? a, NeoDate b) => Compare(a ?? Null, b) == 0;
+        public static bool operator !=(NeoDate? a, NeoDate b) => Compare(a ?? Null, b) != 0;
         public static TimeSpan operator -(DateTime a, NeoDate b) => a - b.DateTime;
     }
 }

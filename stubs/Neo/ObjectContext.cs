@@ -44,6 +44,26 @@ namespace Neo.Core
         public IList<IEntityObject> EntityObjects { get; }
     }
 
+    /// <summary>The services registered for a context.</summary>
+    public interface IContextContainer
+    {
+        T GetInstance<T>();
+    }
+
+    /// <summary>The objects a context holds, by table.</summary>
+    public class ObjectTable
+    {
+        private readonly ObjectContext context;
+
+        internal ObjectTable(ObjectContext context)
+        {
+            this.context = context;
+        }
+
+        /// <summary>The objects of the table held in the context (deleted ones left out); nothing is fetched.</summary>
+        public IEntityObjectList<IEntityObject> GetObjects(string tableName) => new EntityObjectList<IEntityObject>(context.HeldObjects(ObjectContext.EntityMapFactory.GetMap(tableName)));
+    }
+
     /// <summary>Reports a table of the data store whose columns do not match the entity map.</summary>
     public delegate void ColumnMismatchEventHandler(ISqlDataStore sqlDataStore, string command, string mismatch, System.Diagnostics.StackTrace stackTrace);
 
@@ -97,6 +117,8 @@ namespace Neo.Core
         {
             ParentContext = parent;
             foreach (DictionaryEntry e in parent.ExtendedProperties) ExtendedProperties[e.Key] = e.Value;
+            LocalContextType = parent.LocalContextType;
+            ContextContainer = parent.ContextContainer;
             if (copy)
             {
                 lock (parent.sync)
@@ -111,6 +133,57 @@ namespace Neo.Core
         }
 
         public static IEntityMapFactory EntityMapFactory => DefaultEntityMapFactory.SharedInstance;
+
+        /// <summary>Where a context works: in the client, in the app server, or in a component without a user.</summary>
+        public enum ContextType
+        {
+            Client,
+            Server,
+            NullComponent
+        }
+
+        /// <summary>The context of an entity object.</summary>
+        public static ObjectContext GetContext(IGeneralObject entityObject) => entityObject?.Context;
+
+        /// <summary>Where this context works (child and sibling contexts take it over).</summary>
+        public ContextType LocalContextType { get; set; }
+
+        /// <summary>The services registered for this context; null when there are none.</summary>
+        public IContextContainer ContextContainer { get; set; }
+
+        /// <summary>A context (a cache) that fetches of this context read through instead of the data store; saves still go to the data store.</summary>
+        public ObjectContext ObjectContextStore { get; set; }
+
+        private int serverCount;
+        private int cacheCount;
+
+        /// <summary>Fetches sent to the data store.</summary>
+        public int ServerCount => serverCount;
+
+        /// <summary>Fetches answered by another context (ObjectContextStore or the parent context).</summary>
+        public int CacheCount => cacheCount;
+
+        private DataTable FetchFromStore(IFetchSpecification spec)
+        {
+            var cache = ObjectContextStore;
+            if (cache != null && cache != this)
+            {
+                System.Threading.Interlocked.Increment(ref cacheCount);
+                return ((IDataStore)cache).FetchRows(spec);
+            }
+            if (store is ObjectContext) System.Threading.Interlocked.Increment(ref cacheCount);
+            else System.Threading.Interlocked.Increment(ref serverCount);
+            return store.FetchRows(spec);
+        }
+
+        private readonly HashSet<string> loadingTables = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+
+        internal bool IsLoadingTable(string tableName)
+        {
+            lock (loadingTables) return loadingTables.Contains(tableName);
+        }
+
+        public ObjectTable ObjectTable => new ObjectTable(this);
 
         public DataSet DataSet { get; }
         public EntityObjectLock EntityObjectLock { get; }
@@ -148,6 +221,8 @@ namespace Neo.Core
         {
             var sibling = ParentContext != null ? new ObjectContext(ParentContext, false) : new ObjectContext(store);
             foreach (DictionaryEntry e in ExtendedProperties) sibling.ExtendedProperties[e.Key] = e.Value;
+            sibling.LocalContextType = LocalContextType;
+            sibling.ContextContainer = ContextContainer;
             return sibling;
         }
 
@@ -228,6 +303,8 @@ namespace Neo.Core
 
         public void MarkAsLoaded(Type type) => MarkAsLoaded(MapOf(type).TableName);
 
+        public void MarkAsLoaded(IEntityMap map) => MarkAsLoaded(map.TableName);
+
         public void MarkAsLoaded(string tableName)
         {
             lock (sync) loadedTables.Add(tableName);
@@ -291,6 +368,14 @@ namespace Neo.Core
 
         /// <summary>The entity object of a row of this context (created on first use).</summary>
         public IEntityObject GetObjectForRow(DataRow row, object unused = null) => GetObjectForRow(row, MapOfTable(row.Table.TableName));
+
+        internal List<IEntityObject> HeldObjects(EntityMap map)
+        {
+            var table = Table(map);
+            List<DataRow> rows;
+            lock (sync) rows = table.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted && r.RowState != DataRowState.Detached).ToList();
+            return rows.Select(r => GetObjectForRow(r, map)).ToList();
+        }
 
         internal IEntityObject GetObjectForRow(DataRow row, EntityMap map)
         {
@@ -455,7 +540,7 @@ namespace Neo.Core
             if ((row == null || force) && !localOnly && !IsLoaded(map.TableName))
             {
                 var spec = new FetchSpecification(map, KeyQualifier(map, key));
-                MergeRows(map, store.FetchRows(spec), force);
+                MergeRows(map, FetchFromStore(spec), force);
                 row = FindLocalRow(table, map, key);
             }
             if (row == null || row.RowState == DataRowState.Deleted || row.RowState == DataRowState.Detached) return null;
@@ -508,7 +593,7 @@ namespace Neo.Core
                 if (loadedKeys.Contains(marker)) return;
             }
             var spec = new FetchSpecification(map, new PropertyQualifier(column, QualifierOperator.Equal, value));
-            MergeRows(map, store.FetchRows(spec), false);
+            MergeRows(map, FetchFromStore(spec), false);
             lock (sync) loadedKeys.Add(marker);
         }
 
@@ -549,6 +634,7 @@ namespace Neo.Core
                 var columns = table.Columns.Cast<DataColumn>().Select(c => fetched.Columns.Contains(c.ColumnName) ? fetched.Columns[c.ColumnName] : null).ToArray();
                 bool hasKey = table.PrimaryKey.Length > 0;
                 table.BeginLoadData();
+                lock (loadingTables) loadingTables.Add(map.TableName);
                 try
                 {
                     foreach (DataRow source in fetched.Rows)
@@ -571,6 +657,7 @@ namespace Neo.Core
                 finally
                 {
                     table.EndLoadData();
+                    lock (loadingTables) loadingTables.Remove(map.TableName);
                 }
             }
             TouchTable(map.TableName);
@@ -655,7 +742,7 @@ namespace Neo.Core
             CheckNotDisposed();
             var map = MapOfSpec(fetchSpec);
             bool local = rules == GetObjectsRules.LoadedOnly || IsLoaded(map.TableName);
-            if (!local) MergeRows(map, store.FetchRows(fetchSpec), false);
+            if (!local) MergeRows(map, FetchFromStore(fetchSpec), false);
             return ToList(map, SelectLocalRows(map, fetchSpec, !local));
         }
 
@@ -706,6 +793,37 @@ namespace Neo.Core
 
         public IEntityObjectList<T> GetLocalObjects<T>(IFetchSpecification fetchSpec) => ToTypedList<T>(GetLocalObjects(WithMap<T>(fetchSpec)));
 
+        public IEntityObjectList<T> GetLocalObjects<T>(FetchSpecification<T> fetchSpec) => GetLocalObjects<T>((IFetchSpecification)fetchSpec);
+
+        /// <summary>
+        /// True when the specification asks for one object by its whole primary key and the context answers it without the store:
+        /// entityObject is the object held here, or null when the table is marked as loaded and holds none.
+        /// </summary>
+        public bool GetLocalObjectsPrimaryKey(IFetchSpecification fetchSpec, out IEntityObject entityObject)
+        {
+            entityObject = null;
+            if (!(fetchSpec?.EntityMap is EntityMap map) || (fetchSpec.Joins != null && fetchSpec.Joins.Length > 0)) return false;
+            var equal = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
+            var pk = map.PrimaryKeyColumns;
+            if (fetchSpec.Qualifier == null || !CollectKey(fetchSpec.Qualifier, equal) || pk.Length == 0 || equal.Count != pk.Length || !pk.All(equal.ContainsKey)) return false;
+            entityObject = GetObjectFromTable(map, pk.Select(c => equal[c]).ToArray(), LoadRules.LocalOnly);
+            return entityObject != null || IsLoaded(map.TableName);
+        }
+
+        private static bool CollectKey(Qualifier qualifier, Dictionary<string, object> equal)
+        {
+            switch (qualifier)
+            {
+                case PropertyQualifier p when p.SimpleEquality(out var column, out var value):
+                    equal[column] = value;
+                    return true;
+                case ConjunctionQualifier c when c.IsAnd:
+                    return c.Parts.All(part => CollectKey(part, equal));
+                default:
+                    return false;
+            }
+        }
+
         public Task<T> GetObjectAsync<T>(FetchSpecification fetchSpec) => Task.Run(() => GetObject<T>(fetchSpec));
         public Task<T> GetObjectAsync<T>(string storedProcedure, params object[] nameValuePairs) => Task.Run(() => FetchObjectGraph<T>(storedProcedure, nameValuePairs));
         public Task<IEntityObjectList<T>> GetObjectsAsync<T>(FetchSpecification fetchSpec) => Task.Run(() => GetObjects<T>(fetchSpec));
@@ -721,6 +839,7 @@ namespace Neo.Core
         public IEntityObjectList FetchEntityListWithTimeout(string storedProcedure, int timeout, params object[] nameValuePairs) => throw new SqlServerRequiredException(storedProcedure);
         public T FetchObjectGraph<T>(string storedProcedure, params object[] nameValuePairs) => throw new SqlServerRequiredException(storedProcedure);
         public IEntityObjectList ReplaceEntityList(string storedProcedure, params object[] nameValuePairs) => throw new SqlServerRequiredException(storedProcedure);
+        public IEntityObjectList<T> ReplaceEntityList<T>(string storedProcedure, params object[] nameValuePairs) => throw new SqlServerRequiredException(storedProcedure);
         public int ExecuteNonQuery(IDataStoreCommand command) => throw new SqlServerRequiredException(command?.CommandText);
         public int ExecuteNonQuery(string commandText) => throw new SqlServerRequiredException(commandText);
         public int ExecuteNonQuery(IDataStoreCommand[] commands) => throw new SqlServerRequiredException(commands?.FirstOrDefault()?.CommandText);

@@ -89,6 +89,9 @@ namespace Neo.Core
             this.parts = parts.ToList();
         }
 
+        internal bool IsAnd => isAnd;
+        internal IEnumerable<Qualifier> Parts => parts;
+
         internal override bool Evaluate(QualifierEvaluation ev, EntityMap map, DataRow row)
         {
             return isAnd ? parts.All(p => p.Evaluate(ev, map, row)) : parts.Any(p => p.Evaluate(ev, map, row));

@@ -236,10 +236,15 @@ namespace Neo.Core
             {
                 if (!(item is IEntityObject eo)) continue;
                 var e = doc.CreateElement(elementName);
+                bool writeNulls = eo.EntityMap != null && eo.EntityMap.WriteNullValueColumnsAsAttributes;
                 foreach (DataColumn c in eo.Row.Table.Columns)
                 {
                     var v = eo.Row[c];
-                    if (v is DBNull) continue;
+                    if (v is DBNull)
+                    {
+                        if (writeNulls) e.SetAttribute(XmlConvert.EncodeLocalName(c.ColumnName), string.Empty);
+                        continue;
+                    }
                     e.SetAttribute(XmlConvert.EncodeLocalName(c.ColumnName), Convert.ToString(v is DateTime d ? d.ToString("s", CultureInfo.InvariantCulture) : v, CultureInfo.InvariantCulture));
                 }
                 root.AppendChild(e);
