@@ -1,6 +1,6 @@
-namespace GarteLor.Frameworks.DomainModels
+namespace AppService.Frameworks.DomainModels
 {
-    using GarteLor.Frameworks.DomainModels.DomainModels;
+    using AppService.Frameworks.DomainModels.DomainModels;
 
     /// <summary>
     /// Covariant in T, so a service of a derived entity type can stand in for a service of its base

@@ -1,6 +1,6 @@
-namespace GarteLor.Frameworks.DomainModels
+namespace AppService.Frameworks.DomainModels
 {
-    using GarteLor.Frameworks.DomainModels.DomainModels;
+    using AppService.Frameworks.DomainModels.DomainModels;
     using Validation;
 
     public interface IDomainRepository<T> where T : DomainEntity

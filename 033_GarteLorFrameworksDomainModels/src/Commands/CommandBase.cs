@@ -1,4 +1,4 @@
-namespace GarteLor.Frameworks.DomainModels.Commands
+namespace AppService.Frameworks.DomainModels.Commands
 {
     public abstract class CommandBase
     {

@@ -1,4 +1,4 @@
-namespace GarteLor.Frameworks.DomainModels.DomainModels
+namespace AppService.Frameworks.DomainModels.DomainModels
 {
     public enum EntityState
     {

@@ -1,6 +1,6 @@
-namespace GarteLor.Frameworks.DomainModels.Events
+namespace AppService.Frameworks.DomainModels.Events
 {
-    using GarteLor.Frameworks.DomainModels;
+    using AppService.Frameworks.DomainModels;
 
     public interface IEntityEventHandler<T> where T : EntityEventBase
     {

@@ -1,4 +1,4 @@
-namespace GarteLor.Frameworks.DomainModels.DomainModels.Rules
+namespace AppService.Frameworks.DomainModels.DomainModels.Rules
 {
     public interface IDomainRuleResult
     {

@@ -1,4 +1,4 @@
-namespace GarteLor.Frameworks.DomainModels.DomainModels.Rules
+namespace AppService.Frameworks.DomainModels.DomainModels.Rules
 {
     public class RuleViolation : RuleValidationResult, IDomainRuleResult
     {

@@ -1,0 +1,6 @@
+namespace AppService.Core.Exceptions
+{
+    public partial class SessionData
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace AppService.Core.Http
+{
+    public partial class StaticHttpClient
+    {
+        public TimeSpan ConnectionLeaseTimeout { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace AppService.Core.Locking
+{
+    public interface IAppServiceLockManagerHelper
+    {
+        void VerifyAuthenticated();
+        string HostName { get; }
+        string UserName { get; }
+    }
+}

@@ -1,0 +1,67 @@
+using System;
+using System.Collections.Generic;
+using AppService.Core.Models.AddIn.ListenerItem;
+using AppService.Core.Models.Lists;
+
+namespace AppService.Core.Models.AddIn
+{
+    public partial class FHIRClientConfiguration
+    {
+    }
+
+    public partial class NoteProcessorConfiguration
+    {
+    }
+
+    public partial class NoteProcessorEntry
+    {
+    }
+
+    public static class NoteProcessorStatus
+    {
+        public const string ACTIVE = "ACTIVE";
+        public const string Add = "Add";
+        public const string Create = "Create";
+        public const string Current = "Current";
+        public const string Delete = "Delete";
+        public const string DeleteIcd10 = "DeleteIcd10";
+        public const string DeleteIfExist = "DeleteIfExist";
+        public const string Error = "Error";
+        public const string Errors = "Errors";
+        public const string Generated = "Generated";
+        public const string INACTIVE = "INACTIVE";
+        public const string Info = "Info";
+        public const string Information = "Information";
+        public const string Insert = "Insert";
+        public const string New = "New";
+        public const string Ok = "Ok";
+        public const string Remove = "Remove";
+        public const string RemovedFromCorrection = "RemovedFromCorrection";
+        public const string ToBeAdded = "ToBeAdded";
+        public const string ToBeDeleted = "ToBeDeleted";
+        public const string UNCHANGED = "UNCHANGED";
+        public const string Warning = "Warning";
+    }
+
+    public partial class NoteProcessorValue
+    {
+        public DateTime Date { get; set; }
+        public Guid Key { get; set; }
+        public string Name { get; set; }
+        public DateTime PerformDateTime { get; set; }
+        public DateTime ResultedDateTime { get; set; }
+        public string Status { get; set; }
+        public NoteProcessorType Type { get; set; }
+        public string Value1 { get; set; }
+        public string Value2 { get; set; }
+        public object Value3 { get; set; }
+    }
+
+    public partial class ResultsProcessorConfiguration
+    {
+        public bool EnableCpt { get; set; }
+        public List<InsurancePlanDto> InsurancePlans { get; set; }
+        public bool IsExclude { get; set; }
+        public List<ResultsListener> ListenerItems { get; set; }
+    }
+}

@@ -1,0 +1,30 @@
+namespace AppService.Core.Models.AppointmentQueue
+{
+    public enum PatientMenuItemDisplayOrder
+    {
+        AddInDisplayOrder,
+        AppointmentChargeTicketDisplayOrder,
+        CompletePatientCheckoutDisplayOrder,
+        DeleteWaitingListDisplayOrder,
+        DischargeExternalPatientDisplayOrder,
+        InviteToCallDisplayOrder,
+        JoinTelehealthCallDisplayOrder,
+        NewAppointmentFromWaitingListDisplayOrder,
+        NewExternalPatientDisplayOrder,
+        NewSuperbillDisplayOrder,
+        NewVisitNoteDisplayOrder,
+        OnePageSummaryDisplayOrder,
+        OpenDemographicsDisplayOrder,
+        OpenPremiumPatientPortalDisplayOrder,
+        PatientDashboardDisplayOrder,
+        PatientHistoryDisplayOrder,
+        PatientMessageDisplayOrder,
+        PatientReportsTicketDisplayOrder,
+        PatientResultsDisplayOrder,
+        ProcessMessageDisplayOrder,
+        ReviewPastNotesDisplayOrder,
+        SendMessageToPatient,
+        UpdateAppointmentDisplayOrder,
+        VisitNoteDisplayOrder
+    }
+}

@@ -1,0 +1,12 @@
+namespace AppService.Core.Models.Attachments
+{
+    public enum DisclosureMethods
+    {
+        ElectronicPortal
+    }
+
+    public enum IsPortals
+    {
+        Facility
+    }
+}

@@ -1,0 +1,6 @@
+namespace AppService.Core.Models.CCDS.Validation
+{
+    public partial class CCDAValidationResponse
+    {
+    }
+}

@@ -1,0 +1,8 @@
+namespace AppService.Core.Models.DashBoard
+{
+    public enum SortDirectionEnum
+    {
+        Asc,
+        Desc
+    }
+}

@@ -1,0 +1,6 @@
+namespace AppService.Core.Models.EPA
+{
+    public partial class InitEpaAcceleratorDto
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace AppService.Core.Models.EPrescribing.ExternalPrescriptions.ExternalPrescriptionInputs
+{
+    public partial class UdsHealthCenterReportingData
+    {
+    }
+}

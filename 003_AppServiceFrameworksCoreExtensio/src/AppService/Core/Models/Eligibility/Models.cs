@@ -1,0 +1,10 @@
+namespace AppService.Core.Models.Eligibility
+{
+    public partial class GetEligibilityDTO
+    {
+    }
+
+    public partial class GetEligibilityResponseDTO
+    {
+    }
+}

@@ -1,0 +1,17 @@
+namespace AppService.Core.Models
+{
+    public enum DralanoLoginResult
+    {
+        UnknownError
+    }
+
+    public enum LockConstants
+    {
+        LoginLock
+    }
+
+    public enum PrmErrorCodes
+    {
+        MissingCredentials
+    }
+}

@@ -1,0 +1,6 @@
+namespace AppService.Core.Models.ExportDefinition
+{
+    public partial class DpnOrderAction
+    {
+    }
+}

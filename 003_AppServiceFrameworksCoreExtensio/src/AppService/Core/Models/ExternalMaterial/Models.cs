@@ -1,0 +1,6 @@
+namespace AppService.Core.Models.ExternalMaterial
+{
+    public partial class ExternalMaterialSettingsDto
+    {
+    }
+}

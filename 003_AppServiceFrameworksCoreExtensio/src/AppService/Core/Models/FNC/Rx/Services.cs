@@ -1,0 +1,10 @@
+using AppService.Core.Models.Medication.Status;
+using AppService.Frameworks.Validation;
+
+namespace AppService.Core.Models.FNC.Rx
+{
+    public interface IHistoryRxService
+    {
+        CommandResult<RxHistoryMedicationDto> MapGroupedPatientMedication(PmlPatientMedication groupedPatientMedicationList);
+    }
+}

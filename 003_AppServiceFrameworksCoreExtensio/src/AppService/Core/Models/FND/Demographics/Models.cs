@@ -1,0 +1,6 @@
+namespace AppService.Core.Models.FND.Demographics
+{
+    public partial class FndDemographicsDto
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace AppService.Core.Models.FND.FndVisitDiagnosis
+{
+    public partial class FndVisitDiagnosisDto
+    {
+    }
+}

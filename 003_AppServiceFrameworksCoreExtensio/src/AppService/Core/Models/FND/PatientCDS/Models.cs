@@ -1,0 +1,6 @@
+namespace AppService.Core.Models.FND.PatientCDS
+{
+    public partial class PatientCDSDto
+    {
+    }
+}

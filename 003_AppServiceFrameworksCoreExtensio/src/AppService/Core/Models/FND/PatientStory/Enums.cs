@@ -1,0 +1,8 @@
+namespace AppService.Core.Models.FND.PatientStory
+{
+    public enum CaseTypePhase
+    {
+        CaseType,
+        TimeType
+    }
+}

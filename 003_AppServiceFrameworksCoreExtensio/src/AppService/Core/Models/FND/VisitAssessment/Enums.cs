@@ -1,0 +1,7 @@
+namespace AppService.Core.Models.FND.VisitAssessment
+{
+    public enum VisitRepository
+    {
+        GetVisitDocumentByFormattingTemplate
+    }
+}

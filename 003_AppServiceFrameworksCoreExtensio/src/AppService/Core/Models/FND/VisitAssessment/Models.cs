@@ -1,0 +1,48 @@
+using System;
+using System.Collections.Generic;
+
+namespace AppService.Core.Models.FND.VisitAssessment
+{
+    public partial class AssessmentDeleteResultDto
+    {
+        public IEnumerable<string> Warnings { get; set; }
+    }
+
+    public partial class AssessmentMoveForwardDto
+    {
+        public Guid FromVisitAssessmentFormId { get; set; }
+        public Guid ToVisitId { get; set; }
+    }
+
+    public partial class AssessmentMoveForwardResultDto
+    {
+        public bool AssessmentAdded { get; set; }
+        public bool HasVaccineChanges { get; set; }
+        public IEnumerable<string> SPsAddedMessages { get; set; }
+        public IEnumerable<string> Warnings { get; set; }
+    }
+
+    public partial class HistoricalVisitAssessmentDtos
+    {
+    }
+
+    public partial class ViewAssessmentDto
+    {
+    }
+
+    public partial class VisitAssessmentDto
+    {
+        public string Data { get; set; }
+        public DateTime Date { get; set; }
+        public int DisplayOrder { get; set; }
+        public string Name { get; set; }
+        public string Text { get; set; }
+        public Guid VisitAssessmentId { get; set; }
+        public DateTime? VisitDate { get; set; }
+        public Guid VisitId { get; set; }
+    }
+
+    public partial class VisitAssessmentDtos
+    {
+    }
+}

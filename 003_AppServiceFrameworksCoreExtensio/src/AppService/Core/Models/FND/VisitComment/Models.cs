@@ -1,0 +1,6 @@
+namespace AppService.Core.Models.FND.VisitComment
+{
+    public partial class FndVisitCommentDto
+    {
+    }
+}

@@ -1,0 +1,10 @@
+namespace AppService.Core.Models.Filter
+{
+    public partial class Filter
+    {
+    }
+
+    public partial class UIFilterDto
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace AppService.Core.Models.Fnd.Attachments
+{
+    public partial class AdvancedDirectiveAttachmentGroupDto
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace AppService.Core.Models.HCCDisease
+{
+    public interface IHCCDiseaseService
+    {
+    }
+}

@@ -1,0 +1,25 @@
+using System;
+
+namespace AppService.Core.Models.HomeDashboard
+{
+    public partial class CollectiveRxLoginDto
+    {
+        public string content { get; set; }
+        public int durationTimeout { get; set; }
+    }
+
+    public partial class HomeDashboardUserConfigurationDto
+    {
+        public Guid? UserId { get; set; }
+    }
+
+    public partial class OptimizeRxLoginDto
+    {
+        public string Content { get; set; }
+        public int DurationTimeout { get; set; }
+    }
+
+    public partial class WcfDependencyInjection : Attribute
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace AppService.Core.Models.HomeDashboard.ReplicationClient
+{
+    public partial class ReplicationClientDto
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace AppService.Core.Models.IMO.Common.Commands
+{
+    public enum ImoTermBase
+    {
+        MappedFields
+    }
+}

@@ -1,0 +1,6 @@
+namespace AppService.Core.Models.IMO.Common.InputDtos
+{
+    public partial class ImoDetailDto
+    {
+    }
+}

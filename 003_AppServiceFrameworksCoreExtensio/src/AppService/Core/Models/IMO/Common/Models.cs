@@ -1,0 +1,6 @@
+namespace AppService.Core.Models.IMO.Common
+{
+    public partial class ImoGender
+    {
+    }
+}

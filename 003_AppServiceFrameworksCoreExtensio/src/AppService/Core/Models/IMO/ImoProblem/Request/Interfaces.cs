@@ -1,0 +1,10 @@
+namespace AppService.Core.Models.IMO.ImoProblem.Request
+{
+    public interface IPLRequestBody
+    {
+    }
+
+    public interface IPLRequestURL
+    {
+    }
+}

@@ -1,0 +1,8 @@
+namespace AppService.Core.Models.IMO.ImoProblem.Results
+{
+    public enum ClientServiceUrlManager
+    {
+        ImoEndPoint,
+        ImoProblemsEndpoint
+    }
+}

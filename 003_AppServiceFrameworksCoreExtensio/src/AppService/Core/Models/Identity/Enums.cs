@@ -1,0 +1,7 @@
+namespace AppService.Core.Models.Identity
+{
+    public enum KnownUser
+    {
+        ReadOnlyAnonymousUser
+    }
+}

@@ -1,0 +1,10 @@
+namespace AppService.Core.Models.Licenses
+{
+    public partial class CustomerLicenseAsset
+    {
+    }
+
+    public partial class CustomerLicenseAssetsDto
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace AppService.Core.Models.Lists
+{
+    public enum ListItemWithDisplayOrderBase
+    {
+        Inactive
+    }
+}

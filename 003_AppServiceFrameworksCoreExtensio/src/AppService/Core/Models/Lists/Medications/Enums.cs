@@ -1,0 +1,8 @@
+namespace AppService.Core.Models.Lists.Medications
+{
+    public enum FacilityBase
+    {
+        DisplayOrder,
+        Inactive
+    }
+}

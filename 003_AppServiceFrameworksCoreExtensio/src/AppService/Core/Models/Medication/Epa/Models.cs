@@ -1,0 +1,18 @@
+namespace AppService.Core.Models.Medication.Epa
+{
+    public partial class EPAInitiationMessage
+    {
+    }
+
+    public partial class EpaInitiation
+    {
+    }
+
+    public partial class EpaResultDto
+    {
+    }
+
+    public partial class PrmEpaInitiation
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace AppService.Core.Models.Medication.Epa
+{
+    public interface IEpaRequestService
+    {
+    }
+}

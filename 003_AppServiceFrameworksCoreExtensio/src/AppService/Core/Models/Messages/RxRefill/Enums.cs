@@ -1,0 +1,10 @@
+namespace AppService.Core.Models.Messages.RxRefill
+{
+    public enum RefillV2RequestSource
+    {
+        Unknown,
+        Patient,
+        Pharmacy,
+        eRxRefillRequest
+    }
+}

@@ -1,0 +1,42 @@
+using System;
+using System.Collections.Generic;
+using AppService.Core.Models.Users;
+using AppService.Core.Models.Versions;
+
+namespace AppService.Core.Models
+{
+    public partial class IdentityTokenLoginDto
+    {
+        public IEnumerable<string> ClientFeatures { get; set; }
+        public string ClientId { get; set; }
+        public string DeviceId { get; set; }
+        public string Token { get; set; }
+    }
+
+    public partial class LoginDto
+    {
+        public IEnumerable<string> ClientFeatures { get; set; }
+        public string ClientId { get; set; }
+        public string DeviceId { get; set; }
+        public string Password { get; set; }
+        public Guid? UserId { get; set; }
+        public string UserName { get; set; }
+    }
+
+    public partial class UserLoginInfoDto
+    {
+        public UserLoginInfoDto()
+        {
+        }
+
+        public UserLoginInfoDto(UserLoginResultDto loginResult)
+        {
+        }
+
+        public int ErrorCode { get; set; }
+        public string MinClientVersion { get; set; }
+        public ProductVersionsDto ProductVersions { get; set; }
+        public IEnumerable<string> SupportedApiVersions { get; set; }
+        public IEnumerable<string> SupportedFeatures { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace AppService.Core.Models.Models
+{
+    public enum MenuItemType
+    {
+        Angular,
+        MenuItem,
+        Report
+    }
+}

@@ -1,0 +1,7 @@
+namespace AppService.Core.Models.Notifications
+{
+    public interface IMessageBase
+    {
+        string Header { get; set; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace AppService.Core.Models.PatientResponsibilityEstimate
+{
+    public partial class PatientEligibilityDto
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace AppService.Core.Models.Patients.Allergies
+{
+    public partial class NddDrugScreenByMedIdsRequestDto
+    {
+    }
+}

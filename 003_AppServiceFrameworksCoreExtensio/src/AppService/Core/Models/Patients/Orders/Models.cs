@@ -1,0 +1,6 @@
+namespace AppService.Core.Models.Patients.Orders
+{
+    public partial class RelDpnGroupDpnNodeDto
+    {
+    }
+}

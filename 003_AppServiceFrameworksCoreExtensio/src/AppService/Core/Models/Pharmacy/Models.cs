@@ -1,0 +1,6 @@
+namespace AppService.Core.Models.Pharmacy
+{
+    public partial class PharmacyImportDto
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace AppService.Core.Models.Plan.Print
+{
+    public partial class PrmCC
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace AppService.Core.Models.Practice
+{
+    public partial class PracticeSettingsDto
+    {
+        public string PracticeName { get; set; }
+    }
+}

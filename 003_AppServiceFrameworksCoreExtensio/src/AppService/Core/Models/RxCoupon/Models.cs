@@ -1,0 +1,11 @@
+namespace AppService.Core.Models.RxCoupon
+{
+    public partial class RxCouponDownloadResponseDto
+    {
+        public bool IsAvailable { get; set; }
+    }
+
+    public partial class RxCouponPrintParametersLoader
+    {
+    }
+}

@@ -1,0 +1,14 @@
+namespace AppService.Core.Models.RxWorkflow
+{
+    public enum RxWorkflowPrescriptionQueueType
+    {
+        RelVisitMedication,
+        RxChangeRequest,
+        RxRefillRequest
+    }
+
+    public enum SendRxFrom
+    {
+        PrescribeMessageQueue
+    }
+}

@@ -1,0 +1,139 @@
+using System;
+using System.Collections.Generic;
+using AppService.Core.Models.CCDS;
+using AppService.Core.Models.Common;
+using AppService.Core.Models.EPCS;
+using AppService.Core.Models.FNC;
+using AppService.Core.Models.FNC.Rx;
+using AppService.Core.Models.Lists.Medications;
+using AppService.Core.Models.Medication.Status;
+using AppService.Core.Models.Messages.RxChange;
+using AppService.Core.Models.Surescripts.PMBC;
+
+namespace AppService.Core.Models.RxWorkflow
+{
+    public partial class PrescribeMessageDto
+    {
+        public int MedIndex { get; set; }
+        public Guid MessageId { get; set; }
+        public PrescribeMessageTypeEnum MessageType { get; set; }
+    }
+
+    public partial class PrescriptionQueueItemStateDto
+    {
+        public RxChangeMessageDTO ChangeRefillMessageItem { get; set; }
+        public int ForeignKeyIndex { get; set; }
+        public bool IsSelectedToBePrescribed { get; set; }
+        public int ItemIndex { get; set; }
+        public Guid Uid { get; set; }
+    }
+
+    public partial class PrescriptionQueueUpdateResponseDto
+    {
+        public bool HasErrorMessages { get; set; }
+        public bool HasValidationMessages { get; set; }
+        public bool IsSuccess { get; set; }
+        public List<ResponseDto> Responses { get; set; }
+    }
+
+    public partial class QueueUpdateResponseItemDto
+    {
+        public int ForeignKeyIndex { get; set; }
+        public int ItemIndex { get; set; }
+        public Guid Uid { get; set; }
+    }
+
+    public partial class RxUnmatchedMessageAssignmentDto
+    {
+    }
+
+    public partial class RxWorkflowQueueDto
+    {
+    }
+
+    public partial class RxWorkflowQueueSearchDto
+    {
+        public List<Guid> ProviderIds { get; set; }
+    }
+
+    public partial class RxWorkflowSigTextResult
+    {
+        public string SigText { get; set; }
+    }
+
+    public partial class SendPrescriptionsRequestDto
+    {
+        public EpcsSignatureDto EpcsSignature { get; set; }
+        public string PrescriptionList { get; set; }
+        public SendRxFrom SendRxFrom { get; set; }
+    }
+
+    public partial class SendPrescriptionsResultDto
+    {
+        public bool EduFormsAdded { get; set; }
+        public bool EpcsGoldRequired { get; set; }
+        public bool HasQueuedPrescriptions { get; set; }
+        public bool IsSuccess { get; set; }
+        public bool MedicationConsentsAdded { get; set; }
+        public IList<PrescriptionQueueDto> PrescriptionList { get; set; }
+        public string TransmissionError { get; set; }
+    }
+
+    public partial class SignEpcsGoldResultDto
+    {
+        public string Base64SignForm { get; set; }
+        public string RelVisitMedIds { get; set; }
+    }
+
+    public partial class UpdateEpcsGoldStatusRequestDto
+    {
+        public EpcsSignatureDto EpcsSignature { get; set; }
+        public List<Guid> RelVisitMedIds { get; set; }
+    }
+
+    public partial class UpdateRxPharmacyRequestDto
+    {
+        public Guid PatientId { get; set; }
+        public Guid? PharmacyId { get; set; }
+        public List<Guid> RelVisitMedicationIds { get; set; }
+    }
+
+    public partial class ValidateRxNotificationPhoneNumberDto
+    {
+        public string RxNotificationPhoneNumbers { get; set; }
+    }
+
+    public partial class ValidateRxNotificationPhoneNumberResultDto
+    {
+        public string RxNotificationPhoneNumbers { get; set; }
+    }
+
+    public partial class VisitRxDto
+    {
+        public bool CanChangePharmacy { get; set; }
+        public bool CanDelete { get; set; }
+        public bool CanEdit { get; set; }
+        public RxWorkflowStatusDto DefaultRxWorkflowStatus { get; set; }
+        public string Description { get; set; }
+        public bool HasPharmacy { get; set; }
+        public InfoButtonDto InfoButtonData { get; set; }
+        public bool IsDeleted { get; set; }
+        public bool IsHazardousDrug { get; set; }
+        public bool IsHighRisk { get; set; }
+        public List<MedicationDayDto> MedicationDays { get; set; }
+        public PharmacyItemDto Pharmacy { get; set; }
+        public string Prescriber { get; set; }
+        public ProblemsDto Problems { get; set; }
+        public int RefillQty { get; set; }
+        public Guid RelVisitMedicationId { get; set; }
+        public RxWorkflowStatusDto RxWorkflowStatus { get; set; }
+        public MedicationSig Sig { get; set; }
+        public string Status { get; set; }
+        public string StopDate { get; set; }
+    }
+
+    public partial class VisitRxResultDto
+    {
+        public Guid RelVisitMedicationId { get; set; }
+    }
+}

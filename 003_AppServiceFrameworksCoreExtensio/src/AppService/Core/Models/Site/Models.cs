@@ -1,0 +1,6 @@
+namespace AppService.Core.Models.Site
+{
+    public partial class SiteSettingsDto
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace AppService.Core.Models.Surescripts.PMBC
+{
+    public enum MedicationAlternativeTypeEnum
+    {
+        Alternative,
+        Prescribed,
+        Selected
+    }
+}

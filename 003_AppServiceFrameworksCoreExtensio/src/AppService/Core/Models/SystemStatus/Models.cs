@@ -1,0 +1,10 @@
+namespace AppService.Core.Models.SystemStatus
+{
+    public partial class SystemStatusOutageDetails
+    {
+    }
+
+    public partial class SystemStatusOutagesDto
+    {
+    }
+}

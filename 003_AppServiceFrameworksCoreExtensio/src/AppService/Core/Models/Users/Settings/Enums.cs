@@ -1,0 +1,7 @@
+namespace AppService.Core.Models.Users.Settings
+{
+    public enum GeneralUidObject
+    {
+        Uid
+    }
+}

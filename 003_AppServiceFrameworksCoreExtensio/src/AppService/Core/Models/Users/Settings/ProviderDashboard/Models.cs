@@ -1,0 +1,101 @@
+using System;
+using System.Collections.Generic;
+using AppService.Core.Models.Configuration;
+using AppService.Core.Models.Lists;
+
+namespace AppService.Core.Models.Users.Settings.ProviderDashboard
+{
+    public partial class CalendarProviderDashboardTileSettingDto
+    {
+        public List<global::AppService.Core.Models.Appointments.SubTypes.CalendarDto> Calendars { get; set; }
+        public int ColumnNumber { get; set; }
+        public int DisplayOrder { get; set; }
+        public int ZIndex { get; set; }
+    }
+
+    public partial class ExternalPatientsProviderDashboardTileSettingDto
+    {
+        public int ColumnNumber { get; set; }
+        public int DisplayOrder { get; set; }
+        public ExternalPatientFilterDto ExternalPatientsFilter { get; set; }
+        public int ZIndex { get; set; }
+    }
+
+    public partial class GeneralNoteTypesDto
+    {
+        public Guid DefaultVitalsSettingId { get; set; }
+        public Guid PharmacyGeneralNoteTypeId { get; set; }
+        public Guid PhoneMessageGeneralNoteTypeId { get; set; }
+        public Guid PortalMessageGeneralNoteTypeId { get; set; }
+        public Guid RxRefillMessageGeneralNoteTypeId { get; set; }
+        public Guid TaskMessageGeneralNoteTypeId { get; set; }
+    }
+
+    public partial class KdbConfigurationSettingDto
+    {
+    }
+
+    public partial class MessagesProviderDashboardTileSettingDto
+    {
+        public int ColumnNumber { get; set; }
+        public int DisplayOrder { get; set; }
+        public MessageFilterDto MessageFilter { get; set; }
+        public int ZIndex { get; set; }
+    }
+
+    public partial class NotesProviderDashboardTileSettingDto
+    {
+    }
+
+    public partial class PrintSetDto
+    {
+        public Guid PrintSetUid { get; set; }
+    }
+
+    public partial class ProviderDashboardSettingsDto
+    {
+        public List<ProviderDashboardTileSettingDto> Tiles { get; set; }
+    }
+
+    public partial class ProviderDashboardTileSettingDto
+    {
+        public int ColumnNumber { get; set; }
+        public int DisplayOrder { get; set; }
+        public int ZIndex { get; set; }
+    }
+
+    public partial class ProviderDashboardTileTypes
+    {
+    }
+
+    public partial class ProviderDeviceSettingsDto
+    {
+        public bool AllowEPCSGoldLAC { get; set; }
+        public bool AllowEPCSGoldPOB { get; set; }
+        public bool AllowImperialUnitsInPrescription { get; set; }
+        public string AngularHomepageSettings { get; set; }
+        public List<global::AppService.Core.Models.FNC.ClinicalNoteTypeDto> ClinicalNoteTypes { get; set; }
+        public string CustomNotePrints { get; set; }
+        public ProviderDashboardSettingsDto DashboardSettings { get; set; }
+        public Guid DefaultSuperbillStatusId { get; set; }
+        public string DesktopAddIns { get; set; }
+        public string FhirClientAddIns { get; set; }
+        public ProviderFncSettingsDto FncSettings { get; set; }
+        public string FndConfigurations { get; set; }
+        public GeneralNoteTypesDto GeneralNoteTypes { get; set; }
+        public bool IsCacheClient { get; set; }
+        public bool IsCacheUser { get; set; }
+        public bool IsERxEnabled { get; set; }
+        public bool IsProvider { get; set; }
+        public string Licenses { get; set; }
+        public string NPI { get; set; }
+        public string Security { get; set; }
+        public Guid UserSettingId { get; set; }
+    }
+
+    public partial class ProviderFncSettingsDto
+    {
+        public string DisplaySBStartStopTimes { get; set; }
+        public string WarnWhenEditingCompleteNote { get; set; }
+    }
+}

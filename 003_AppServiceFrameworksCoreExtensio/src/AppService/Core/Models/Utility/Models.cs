@@ -1,0 +1,6 @@
+namespace AppService.Core.Models.Utility
+{
+    public partial class CreateWebClientErrorReportDto
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace AppService.Core.Models.Validators
+{
+    public partial class WebApiCurrentUserContext
+    {
+    }
+}

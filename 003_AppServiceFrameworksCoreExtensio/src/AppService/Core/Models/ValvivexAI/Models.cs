@@ -1,0 +1,32 @@
+using System;
+using Newtonsoft.Json.Linq;
+
+namespace AppService.Core.Models.ValvivexAI
+{
+    public partial class SaveChatDto
+    {
+        public JArray Chat { get; set; }
+    }
+
+    public partial class SmartChartActionUpdateDto
+    {
+        public Guid SmartChartActionUid { get; set; }
+    }
+
+    public partial class SmartChartActionUpdateStatusDto
+    {
+        public object SmartChartActionUid { get; set; }
+    }
+
+    public partial class SoapNoteRequestDto
+    {
+        public int DetailLevel { get; set; }
+        public object[] VisitId { get; set; }
+    }
+
+    public partial class SpeechConfigDto
+    {
+        public string Region { get; set; }
+        public string Token { get; set; }
+    }
+}

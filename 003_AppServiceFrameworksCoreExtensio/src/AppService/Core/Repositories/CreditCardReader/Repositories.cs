@@ -1,0 +1,10 @@
+using System;
+using AppService.Core.Models.CreditCardReader;
+
+namespace AppService.Core.Repositories.CreditCardReader
+{
+    public interface ICreditCardReaderRepository
+    {
+        CreditCardReaderAccountResponsiblePartyDto GetAccountResponsiblePartyDto(Guid AccountResponsiblePartyUid);
+    }
+}

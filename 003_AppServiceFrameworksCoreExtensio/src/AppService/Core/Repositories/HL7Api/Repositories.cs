@@ -1,0 +1,13 @@
+using AppService.Frameworks.Validation;
+
+namespace AppService.Core.Repositories.HL7Api
+{
+    public interface IHL7ApiService
+    {
+        CommandResult<bool> ReceivedHL7Messages(string hl7messages, string hl7PartnerUid = "");
+    }
+
+    public interface IInterfaceImport
+    {
+    }
+}

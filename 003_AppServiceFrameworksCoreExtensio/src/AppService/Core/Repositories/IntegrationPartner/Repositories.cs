@@ -1,0 +1,45 @@
+using System;
+using System.Collections.Generic;
+using System.Xml;
+using AppService.Core.Models.CCDS.Validation;
+using AppService.Core.Models.Fhir.Resources;
+using AppService.Core.Models.Fhir.Structures;
+using AppService.Core.Models.IntegrationPartners;
+
+namespace AppService.Core.Repositories.IntegrationPartner
+{
+    public interface ICCDARepository
+    {
+    }
+
+    public interface ICCDAValidationRepository
+    {
+        CCDAValidationResponse Validate(Guid attachmentUid);
+    }
+
+    public interface IHIEPartnerRepository
+    {
+        HIEPartnerDto GetHIEPartner(Guid integrationPartnerUid);
+        List<HIEPartnerDto> GetHIEPartners(List<Guid> integrationPartnerUids);
+        bool SavePatient(List<HIEPatientDto> patientData);
+    }
+
+    public interface ISureScriptsRLERepository
+    {
+        HIEPatientDto GetHIEPatient(Guid patientUid);
+        string GetPatientId(Guid patientUid);
+        List<DocumentReferenceDto> GetPatientDocumentList(Guid patientUid);
+        List<DocumentReferenceDto> GetPatientDocumentList(Guid patientUid, string patientIdentifier);
+        List<DocumentReferenceDto> GetPatientExistingDocumentList(Guid patientUid);
+        ViewDocumentDto PreviewDocument(HIEPatientDto dto);
+        List<DocumentReferenceDto> LoadPartnerDocuments(string patientIdentifier);
+        byte[] DownloadDocument(PatientResource patientResource);
+        bool SetPatientDocumentStatus(HIEPatientDto options);
+        HIEPatientDto ProcessPatientDocuments(HIEPatientDto patientDto);
+        HIEPatientDto ProcessDocuments(HIEPatientDto patientDto);
+        bool CheckPatientDocuments(Guid patientUid);
+        Bundle GetDocumentList(Guid patientId, bool longCCDA, DateTime? start, DateTime? end);
+        Binary GetDocument(string attachmentId, string requesterName, string requesterOrg, bool base64 = true);
+        string display(XmlDocument documentToDisplay, XMLChartDocumentType docType);
+    }
+}

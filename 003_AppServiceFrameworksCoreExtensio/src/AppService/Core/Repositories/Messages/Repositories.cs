@@ -1,0 +1,130 @@
+using System;
+using System.Collections.Generic;
+using AppService.Core.Models.Attachments;
+using AppService.Core.Models.Messages;
+using AppService.Core.Models.Messages.Commands;
+using AppService.Core.Models.Messages.PharmacyRefill;
+using AppService.Core.Models.Messages.RxChange;
+using AppService.Core.Models.Messages.RxRefill;
+using AppService.Core.Models.Notifications;
+using AppService.Core.Models.Patients;
+using AppService.Core.Models.Patients.Allergies;
+using AppService.Frameworks.Validation;
+
+namespace AppService.Core.Repositories.Messages
+{
+    public interface IAppointmentRequestMessageRepository
+    {
+        CommandResult<PatientAppointmentDto> GetPendingAppointmentRequestFromPatient(Guid patientId);
+        CommandResult<PatientAppointmentRequestDto> CreateUpdateAppointmentRequest(Guid patientId, PatientAppointmentRequestDto patientAppointmentRequest);
+        CommandResult<TimeZone> GetServerTimeZone();
+    }
+
+    public interface IAttachmentApprovalMessageRepository
+    {
+        AttachmentApprovalMessageDto GetAttachmentApprovalMessage(Guid messageUid, bool allowNullAttachments = false);
+        CommandResult<AttachmentApprovalMessageDto> UpdateAttachmentApprovalMessage(UpdateAAMessageCommandDto commandDto);
+        CommandResult<AttachmentApprovalMessageDto> UpdateMessageAA(UpdateAAMessageCommandDto commandDto);
+        bool CanLogBeDeleted();
+    }
+
+    public interface IMessageCountsRepository
+    {
+        CommandResult<MessageCountsDto> GetMessageCounts(Guid userId, List<Guid> filterIds);
+    }
+
+    public interface IMessageRepository
+    {
+        MessageDetailDto GetMessage(Guid id);
+        NotificationDto GetMessagesNotification(Guid userId, Guid messageFilterId);
+    }
+
+    public interface IPatientPortalMessageRepository
+    {
+        PatientPortalNotificationDto GetMessageseNotification(Guid patientId);
+        IEnumerable<PatientPortalMessageDto> GetMessages(Guid patientId, PatientPortalMessageCriteriaDto messageCriteria);
+        IEnumerable<PatientPortalMessageDto> GetMessageThreadMessages(Guid userId, Guid messageId);
+    }
+
+    public interface IPharmacyRefillMessageRepository
+    {
+        PharmacyRefillMessageDto GetPharmacyRefillMessage(Guid id);
+        CommandResult<PharmacyRefillMessageDto> UpdatePharmacyRefillMessage(PharmacyRefillMessageDto dto);
+    }
+
+    public interface IPhoneMessageRepository
+    {
+        PhoneMessageDetailDto GetPhoneMessage(Guid messageId);
+        CommandResult<MessageDetailDto> UpdatePhoneMessage(UpdatePhoneMessageCommandDto command);
+        CommandResult<PhoneMessageDetailDto> CreatePhoneMessage(CreatePhoneMessageCommandDto command);
+    }
+
+    public interface IPortalMessageRepository
+    {
+        PortalMessageDetailDto GetPortalMessage(Guid messageId);
+        CommandResult<PortalMessageDetailDto> CreatePortalMessage(CreatePortalMessageCommandDto command);
+        CommandResult<PortalMessageDetailDto> CreatePortalMessage(CreatePatientPortalMessageCommandDto command);
+        CommandResult<bool> CreatePortalApprovalMessage(CreatePatientPortalMessageCommandDto command);
+        CommandResult<PortalMessageDetailDto> CreateUpdatePortalMessage(CreatePatientPortalMessageCommandDto command);
+        CommandResult<MessageDetailDto> UpdatePortalMessage(UpdatePortalMessageCommandDto command);
+        CommandResult<ReplyPortalMessageResultDto> ReplyToPortalMessage(ReplyPortalMessageCommandDto command);
+        CommandResult<ReplyPortalMessageResultDto> ReplyToPortalMessage(ReplyPatientPortalMessageCommandDto command);
+        CommandResult<string> GetPatientPortalMessageRoutingType();
+    }
+
+    public interface IRxChangeMessageRepository
+    {
+        CommandResult CalculateSigText(Guid messageId, RxChangeMessageCalcFullTextSigRequestDto dto);
+        CommandResult CanAcceptRxChangeVisitPrescription(Guid messageId, RxChangeCanAcceptVisitPrescriptionRequestDto dto);
+        CommandResult CanAcceptRxRefillVisitPrescription(Guid messageId, RxChangeCanAcceptVisitPrescriptionRequestDto dto);
+        CommandResult GetDenyReasonCodes(RxChangeDenyReasonCodeFilterDto dto);
+        CommandResult GetFormularyDisplayText(Guid messageId, RxChangeMessageGetFormularyDisplayRequestDto dto);
+        CommandResult GetNddDrugScreening(Guid messageId, RxChangeMessageNddDrugScreeningRequestDto dto);
+        CommandResult GetNddDrugScreeningByMedIds(Guid messageId, NddDrugScreenByMedIdsRequestDto dto);
+        CommandResult GetPatientMedication(Guid id);
+        CommandResult GetProviderList(Guid messageId);
+        CommandResult GetRequestedChangeRx(Guid messageId, RxChangeStateDto dto);
+        CommandResult GetRequestedRxRefillRequest(Guid messageId, RxChangeStateDto dto);
+        CommandResult GetRxChangeEPAMessage(Guid id);
+        CommandResult GetRxChangeEPAMessageCompare(Guid messageId, Guid relPatientMedicationId, int messageSelectedIndex);
+        CommandResult GetRxChangeEPAMessageOnPatientChange(Guid messageId, RxChangeOnPatientChangeDto dto);
+        CommandResult GetRxChangeMessage(Guid id);
+        CommandResult GetRxChangeMessageByItemIndexes(Guid id, List<int> itemIndexes);
+        CommandResult GetRxChangeMessageCompare(Guid messageId, Guid relPatientMedicationId, int messageSelectedIndex);
+        CommandResult GetRxChangeMessageOnPatientChange(Guid messageId, RxChangeOnPatientChangeDto dto);
+        CommandResult GetRxRefillRequestMessage(Guid id);
+        CommandResult GetRxRefillRequestMessageByItemIndexes(Guid id, List<int> itemIndexes);
+        CommandResult GetRxRefillRequestMessageCompare(Guid messageId, Guid relPatientMedicationId, int messageSelectedIndex);
+        CommandResult GetRxRefillRequestMessageOnPatientChange(Guid messageId, RxChangeOnPatientChangeDto dto);
+        CommandResult GetRxUnmatchedPatientMessageInfo(Guid id);
+        CommandResult GetRxUnmatchedRequestMessageByItemIndex(Guid messageId, int itemIndex);
+        CommandResult ValidatePatientChange(Guid messageId, Guid patientId);
+        CommandResult ValidateRxChangeEPAMessage(RxChangeMessageDTO rxMessageData);
+        CommandResult ValidateRxChangeMessage(RxChangeMessageDTO rxMessageData);
+        CommandResult ValidateRxRefillRequestMessage(RxChangeMessageDTO rxMessageData);
+    }
+
+    public interface IRxRefillMessageRepository
+    {
+        RxRefillMessageDto GetRxRefillMessage(Guid messageId);
+        RxRefillMessageDtoV2 GetRxRefillMessageV2(Guid messageId);
+        CommandResult<RxRefillMessageDto> UpdateRxRefillMessage(RxRefillMessageDto message);
+        CommandResult<RxRefillMessageDtoV2> UpdateRxRefillMessageV2(RxRefillMessageDtoV2 message);
+        CommandResult<RxRefillMessageDto> CreateRxRefillMessage(RxRefillMessageDto message);
+    }
+
+    public interface IServiceOrderApprovalMessageRepository
+    {
+        ServiceOrderApprovalMessageDto Get(Guid messageId);
+        CommandResult<ServiceOrderApprovalMessageDto> Update(UpdateServiceOrderApprovalMessgeCommandDto commandDto);
+    }
+
+    public interface ITaskMessageRepository
+    {
+        TaskMessageDetailDto GetTaskMessage(Guid messageId);
+        ParentTaskMessageDto GetAllTaskMessages(Guid parentMessageId);
+        CommandResult<MessageDetailDto> UpdateTaskMessage(UpdateTaskMessageCommandDto command);
+        CommandResult<MessageDetailDto> CreateTaskMessage(CreateTaskMessageCommandDto command);
+        CommandResult<MessageDetailDto> CreateChildTaskMessage(Guid parentMessageID, CreateTaskMessageCommandDto command);
+    }
+}

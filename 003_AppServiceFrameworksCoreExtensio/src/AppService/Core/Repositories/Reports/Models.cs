@@ -1,0 +1,6 @@
+namespace AppService.Core.Repositories.Reports
+{
+    public partial class ErrorType
+    {
+    }
+}

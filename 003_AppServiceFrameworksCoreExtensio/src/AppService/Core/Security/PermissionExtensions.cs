@@ -1,0 +1,15 @@
+using AppService.Frameworks.Core.Extensions;
+
+namespace AppService.Core.Security
+{
+    public static class PermissionExtensions
+    {
+        /// <summary>
+        /// The message for a user who lacks the permission.
+        /// </summary>
+        public static string NotAuthorized(this Permission permission)
+        {
+            return string.Format("You are not authorized: {0} permission is required.", permission.GetDescription());
+        }
+    }
+}

@@ -1,0 +1,6 @@
+namespace AppService.Core.Services.DocumentGeneration
+{
+    public partial class ReportPrintSettings
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace AppService.Core.Services.FND.Demographics
+{
+    public interface IFndDemographicsService
+    {
+    }
+}

@@ -1,0 +1,12 @@
+using System;
+using System.Collections.Generic;
+
+namespace AppService.Core.Services.History
+{
+    public interface IRxDiscontinueCancelService
+    {
+        void CanDiscontinueRxMedicationValidateInputParams(DateTime medicationStartDate, DateTime discontinueEndDate, Guid discontinueReasonId, List<string> discontinulanleRiationErrors);
+        string FormatPatientMedicationDescription(string rpm);
+        DateTime GetMedicationStartDate(string rpm);
+    }
+}

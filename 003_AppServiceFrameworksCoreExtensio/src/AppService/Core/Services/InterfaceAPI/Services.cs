@@ -1,0 +1,6 @@
+namespace AppService.Core.Services.InterfaceAPI
+{
+    public interface IInterfacePatientService
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace AppService.Core.Services.Movement.Models
+{
+    public interface IActiveProblemService
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace AppService.Core.Services
+{
+    public interface IERA277ResponseService
+    {
+    }
+}

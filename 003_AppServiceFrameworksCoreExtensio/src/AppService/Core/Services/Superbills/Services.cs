@@ -1,0 +1,6 @@
+namespace AppService.Core.Services.Superbills
+{
+    public interface IFinancialNoteProcessorAdapter
+    {
+    }
+}

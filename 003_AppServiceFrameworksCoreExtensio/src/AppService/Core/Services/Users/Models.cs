@@ -1,0 +1,6 @@
+namespace AppService.Core.Services.Users
+{
+    public partial class DomainModels
+    {
+    }
+}

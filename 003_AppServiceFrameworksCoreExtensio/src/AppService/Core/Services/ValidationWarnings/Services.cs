@@ -1,0 +1,6 @@
+namespace AppService.Core.Services.ValidationWarnings
+{
+    public interface IValidationWarningService
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace AppService.Frameworks.Logging
+{
+    public partial class ReportViewerOptions
+    {
+    }
+}
