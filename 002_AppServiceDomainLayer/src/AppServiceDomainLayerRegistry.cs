@@ -1,4 +1,3 @@
-using AppService.Core.Configuration;
 using FluentValidation;
 using StructureMap;
 
@@ -7,7 +6,6 @@ using AppService.Frameworks.DomainModels;
 using AppService.Frameworks.DomainModels.Events;
 using AppService.Frameworks.Validation.ModelMetadata;
 using AppService.DomainLayer.Common.Documents;
-using AppService.DomainLayer.Messages.Common.Metadata;
 
 namespace AppService.DomainLayer
 {

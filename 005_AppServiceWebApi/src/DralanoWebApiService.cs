@@ -20,13 +20,11 @@ using cyviRix.Prm.BusinessObject;
 using Microsoft.AspNet.WebApi.Extensions.Compression.Server;
 using Microsoft.Owin.Hosting;
 using Microsoft.Win32;
-using Microsoft.Practices.ServiceLocation;
 using Neo.Core;
 using StructureMap;
 using System.Xml.Linq;
 using System.Text;
 using System.Net.Http;
-using System.Web.Http.Cors;
 using Newtonsoft.Json.Serialization;
 using Owin;
 using FluentValidation;
@@ -48,16 +46,16 @@ namespace AppService.WebApi
         private readonly object _stopLockObject = new object();
         private bool _requiresStop;
         private IDisposable httpServer;
-        private readonly Neo.Core.ICompositionRoot _prmAppServerCompositionRoot;
+        private readonly cyviRix.Framework.Interfaces.ICompositionRoot _prmAppServerCompositionRoot;
         private readonly ICompositionRootFactory _compositionRootFactory;
 
-        public DralanoWebApiService(Neo.Core.ICompositionRoot prmAppServerCompositionRoot, ICompositionRootFactory compositionRootFactory)
+        public DralanoWebApiService(cyviRix.Framework.Interfaces.ICompositionRoot prmAppServerCompositionRoot, ICompositionRootFactory compositionRootFactory)
         {
             _compositionRootFactory = compositionRootFactory;
             this._prmAppServerCompositionRoot = prmAppServerCompositionRoot;
         }
 
-        public Neo.Core.ICompositionRoot CompositionRoot { get; private set; }
+        public cyviRix.Framework.Interfaces.ICompositionRoot CompositionRoot { get; private set; }
         public IContainer Container { get; private set; }
         public XElement SetupInfo { get; protected set; }
         public HttpConfiguration HttpConfig { get; private set; }

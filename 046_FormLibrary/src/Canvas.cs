@@ -255,14 +255,14 @@ namespace FormLibrary
 						// transparent area so check corners/sides using mouse action enumerations
 						// left side
 						if (IsInLeftBound(x))
-							action |= MouseAction.Left;
+							action |= MouseAction.LeftSide;
 						else if (IsInRightBound(x))
-							action |= MouseAction.Right;
+							action |= MouseAction.RightSide;
 						// top
 						if (IsInTopBound(y))
-							action |= MouseAction.Top;
+							action |= MouseAction.TopSide;
 						else if (IsInBottomBound(y))
-							action |= MouseAction.Bottom;
+							action |= MouseAction.BottomSide;
 					}
 					// bind operation value
 					_MouseAction = action;
@@ -353,19 +353,19 @@ namespace FormLibrary
 						// A left or top drag moves the edge with the mouse, so the size shrinks by
 						// dx and X shifts by dx. Right and bottom negate the delta so the size
 						// grows by dx.
-						if ((_MouseAction & MouseAction.Left) == MouseAction.Left)
+						if ((_MouseAction & MouseAction.LeftSide) == MouseAction.LeftSide)
 							sizeOffset.Width = dx;
-						else if ((_MouseAction & MouseAction.Right) == MouseAction.Right)
+						else if ((_MouseAction & MouseAction.RightSide) == MouseAction.RightSide)
 							sizeOffset.Width = -dx;
 
-						if ((_MouseAction & MouseAction.Top) == MouseAction.Top)
+						if ((_MouseAction & MouseAction.TopSide) == MouseAction.TopSide)
 							sizeOffset.Height = dy;
-						else if ((_MouseAction & MouseAction.Bottom) == MouseAction.Bottom)
+						else if ((_MouseAction & MouseAction.BottomSide) == MouseAction.BottomSide)
 							sizeOffset.Height = -dy;
 
 						// resize selected items
-						ResizeSelectedItems(sizeOffset, (_MouseAction & MouseAction.Left) == MouseAction.Left,
-							(_MouseAction & MouseAction.Top) == MouseAction.Top);
+						ResizeSelectedItems(sizeOffset, (_MouseAction & MouseAction.LeftSide) == MouseAction.LeftSide,
+							(_MouseAction & MouseAction.TopSide) == MouseAction.TopSide);
 					}
 				}
 

@@ -5,6 +5,7 @@ using System.Diagnostics.CodeAnalysis;
 using Neo.Framework;
 using Neo.Core;
 using Neo.Core.Util;
+using Neo.Core.Annotations;
 
 namespace cyviRix.Prm.BusinessObject
 {

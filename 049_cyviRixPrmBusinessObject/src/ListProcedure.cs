@@ -17,7 +17,7 @@ namespace cyviRix.Prm.BusinessObject
 	/// <summary>
 	/// Billing procedure entity that exposes display text, taxability and linked vaccine types.
 	/// </summary>
-	public class ListProcedure : ListProcedureBase, IProcedure
+	public class ListProcedure : ListProcedureBase, IProcedure, IListGeneric
 	{
 		#region protected
 		/// <summary>

@@ -7,10 +7,12 @@ using System.Windows.Forms;
 namespace cyviRix.Prm.BusinessObject
 {
     /// <summary>
-    /// List entity for UI control types; it adds nothing to its generated base.
+    /// List entity for UI control types; it adds the name of its key column to its generated base.
     /// </summary>
     public class ListUIControlType : ListUIControlTypeBase
 	{
+        public const string UIControlTypeUidField = "UIControlTypeUid";
+
         protected internal ListUIControlType(System.Data.DataRow aRow, Neo.Core.ObjectContext aContext) : base(aRow, aContext)
 		{
 		}

@@ -138,7 +138,7 @@ namespace cyviRix.Prm.BusinessObject
 				// The column is checked for DBNull inside the read lock before DefinesRelationship
 				// is read. The result is null only when the row holds DBNull, and otherwise it is
 				// the plain bool value.
-				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, ()=>{var val = base.Row[emap.DefinesRelationshipPropertyName]; return (val == DBNull.Value) ? null : new System.Nullable<bool>(DefinesRelationship); });
+				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, ()=>{var val = base.Row["DefinesRelationship"]; return (val == DBNull.Value) ? null : new System.Nullable<bool>(DefinesRelationship); });
 			}
 		}
 		/// <summary>
@@ -186,7 +186,7 @@ namespace cyviRix.Prm.BusinessObject
 				// Returns null only for a DBNull column. Any other value goes through
 				// AppointmentDate, so the result is already local time, with MinValue left
 				// unconverted.
-				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, ()=>{var val = base.Row[emap.AppointmentDatePropertyName]; return (val == DBNull.Value) ? null : new System.Nullable<System.DateTime>(AppointmentDate); });
+				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, ()=>{var val = base.Row["AppointmentDate"]; return (val == DBNull.Value) ? null : new System.Nullable<System.DateTime>(AppointmentDate); });
 			}
 		}
 		/// <summary>
@@ -346,7 +346,7 @@ namespace cyviRix.Prm.BusinessObject
 				// The DBNull test and the read of StatusLastModifiedDate run under one read lock.
 				// A null here means the column was DBNull, and a non-null value is already local
 				// time.
-				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, ()=>{var val = base.Row[emap.StatusLastModifiedDatePropertyName]; return (val == DBNull.Value) ? null : new System.Nullable<System.DateTime>(StatusLastModifiedDate); });
+				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, ()=>{var val = base.Row["StatusLastModifiedDate"]; return (val == DBNull.Value) ? null : new System.Nullable<System.DateTime>(StatusLastModifiedDate); });
 			}
 		}
 		/// <summary>
@@ -456,7 +456,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// Assigning a patient copies its PersonUid into this row's PatientUid column. Both
 				// Patient and PatientPreferred write the same column.
-				SetRelatedObject(value, "PatientUid", cyviRix.Prm.BusinessObject.ViewFindPatient.emap.PersonUidPropertyName);
+				SetRelatedObject(value, "PatientUid", "PersonUid");
 			}
 		}
 		/// <summary>
@@ -469,11 +469,11 @@ namespace cyviRix.Prm.BusinessObject
 				// Unlike Patient, this resolves the key through the context table using the
 				// Preferred load rule. The DBNull test and the lookup both happen inside one read
 				// lock.
-				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, ()=>{var fkVal = base.Row[emap.PatientUidPropertyName]; return (fkVal == DBNull.Value) ? null : Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ViewFindPatient>(fkVal, Neo.Core.ObjectContext.LoadRules.Preferred); });
+				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, ()=>{var fkVal = base.Row["PatientUid"]; return (fkVal == DBNull.Value) ? null : Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ViewFindPatient>(fkVal, Neo.Core.ObjectContext.LoadRules.Preferred); });
 			}
 			set
 			{
-				SetRelatedObject(value, "PatientUid", cyviRix.Prm.BusinessObject.ViewFindPatient.emap.PersonUidPropertyName);
+				SetRelatedObject(value, "PatientUid", "PersonUid");
 			}
 		}
 		/// <summary>
@@ -492,7 +492,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// The status key is copied from the ReferralTrackingStatusUid of the assigned
 				// status object.
-				SetRelatedObject(value, "ReferralTrackingStatusUid", cyviRix.Prm.BusinessObject.ListReferralTrackingStatus.emap.ReferralTrackingStatusUidPropertyName);
+				SetRelatedObject(value, "ReferralTrackingStatusUid", "ReferralTrackingStatusUid");
 			}
 		}
 		/// <summary>
@@ -502,11 +502,11 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, ()=>{var fkVal = base.Row[emap.ReferralTrackingStatusUidPropertyName]; return (fkVal == DBNull.Value) ? null : Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListReferralTrackingStatus>(fkVal, Neo.Core.ObjectContext.LoadRules.Preferred); });
+				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, ()=>{var fkVal = base.Row["ReferralTrackingStatusUid"]; return (fkVal == DBNull.Value) ? null : Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListReferralTrackingStatus>(fkVal, Neo.Core.ObjectContext.LoadRules.Preferred); });
 			}
 			set
 			{
-				SetRelatedObject(value, "ReferralTrackingStatusUid", cyviRix.Prm.BusinessObject.ListReferralTrackingStatus.emap.ReferralTrackingStatusUidPropertyName);
+				SetRelatedObject(value, "ReferralTrackingStatusUid", "ReferralTrackingStatusUid");
 			}
 		}
 		/// <summary>
@@ -525,7 +525,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// ProviderUid is filled from the assigned provider's PersonUid, not from a
 				// provider-specific key.
-				SetRelatedObject(value, "ProviderUid", cyviRix.Prm.BusinessObject.ViewProvider.emap.PersonUidPropertyName);
+				SetRelatedObject(value, "ProviderUid", "PersonUid");
 			}
 		}
 		/// <summary>
@@ -537,11 +537,11 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// The Preferred load rule is used for the lookup, inside one read lock together
 				// with the DBNull check.
-				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, ()=>{var fkVal = base.Row[emap.ProviderUidPropertyName]; return (fkVal == DBNull.Value) ? null : Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ViewProvider>(fkVal, Neo.Core.ObjectContext.LoadRules.Preferred); });
+				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, ()=>{var fkVal = base.Row["ProviderUid"]; return (fkVal == DBNull.Value) ? null : Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ViewProvider>(fkVal, Neo.Core.ObjectContext.LoadRules.Preferred); });
 			}
 			set
 			{
-				SetRelatedObject(value, "ProviderUid", cyviRix.Prm.BusinessObject.ViewProvider.emap.PersonUidPropertyName);
+				SetRelatedObject(value, "ProviderUid", "PersonUid");
 			}
 		}
 		/// <summary>
@@ -558,7 +558,7 @@ namespace cyviRix.Prm.BusinessObject
 			}
 			set
 			{
-				SetRelatedObject(value, "ServiceSiteUid", cyviRix.Prm.BusinessObject.ListServiceSite.emap.ServiceSiteUidPropertyName);
+				SetRelatedObject(value, "ServiceSiteUid", "ServiceSiteUid");
 			}
 		}
 		/// <summary>
@@ -570,11 +570,11 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// Same pattern as the other Preferred getters. A DBNull key gives null, and
 				// otherwise the lookup uses the Preferred load rule.
-				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, ()=>{var fkVal = base.Row[emap.ServiceSiteUidPropertyName]; return (fkVal == DBNull.Value) ? null : Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListServiceSite>(fkVal, Neo.Core.ObjectContext.LoadRules.Preferred); });
+				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, ()=>{var fkVal = base.Row["ServiceSiteUid"]; return (fkVal == DBNull.Value) ? null : Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListServiceSite>(fkVal, Neo.Core.ObjectContext.LoadRules.Preferred); });
 			}
 			set
 			{
-				SetRelatedObject(value, "ServiceSiteUid", cyviRix.Prm.BusinessObject.ListServiceSite.emap.ServiceSiteUidPropertyName);
+				SetRelatedObject(value, "ServiceSiteUid", "ServiceSiteUid");
 			}
 		}
 		/// <summary>
@@ -592,7 +592,7 @@ namespace cyviRix.Prm.BusinessObject
 			set
 			{
 				// The ReferToSpecialtyUid column takes the SpecialtyUid of the assigned specialty.
-				SetRelatedObject(value, "ReferToSpecialtyUid", cyviRix.Prm.BusinessObject.ListSpecialty.emap.SpecialtyUidPropertyName);
+				SetRelatedObject(value, "ReferToSpecialtyUid", "SpecialtyUid");
 			}
 		}
 		/// <summary>
@@ -604,11 +604,11 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// A DBNull key returns null, and otherwise the specialty is loaded with the
 				// Preferred load rule under the read lock.
-				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, ()=>{var fkVal = base.Row[emap.ReferToSpecialtyUidPropertyName]; return (fkVal == DBNull.Value) ? null : Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListSpecialty>(fkVal, Neo.Core.ObjectContext.LoadRules.Preferred); });
+				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, ()=>{var fkVal = base.Row["ReferToSpecialtyUid"]; return (fkVal == DBNull.Value) ? null : Context.GetObjectFromTable<cyviRix.Prm.BusinessObject.ListSpecialty>(fkVal, Neo.Core.ObjectContext.LoadRules.Preferred); });
 			}
 			set
 			{
-				SetRelatedObject(value, "ReferToSpecialtyUid", cyviRix.Prm.BusinessObject.ListSpecialty.emap.SpecialtyUidPropertyName);
+				SetRelatedObject(value, "ReferToSpecialtyUid", "SpecialtyUid");
 			}
 		}
 		/// <summary>
@@ -621,7 +621,7 @@ namespace cyviRix.Prm.BusinessObject
 			// matches none of them makes the whole expression false, so an unknown name reads as
 			// "not null" rather than raising an error. The final clause uses && so that OwnerUid
 			// is only tested when the name matches.
-			return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, ()=>{return propName==emap.ViewUidPropertyName ? base.Row[emap.ViewUidPropertyName]==DBNull.Value : propName==emap.PatientProviderRelationshipUidPropertyName ? base.Row[emap.PatientProviderRelationshipUidPropertyName]==DBNull.Value : propName==emap.PatientUidPropertyName ? base.Row[emap.PatientUidPropertyName]==DBNull.Value : propName==emap.ReferralTrackingStatusUidPropertyName ? base.Row[emap.ReferralTrackingStatusUidPropertyName]==DBNull.Value : propName==emap.VisitUidPropertyName ? base.Row[emap.VisitUidPropertyName]==DBNull.Value : propName==emap.ProviderUidPropertyName ? base.Row[emap.ProviderUidPropertyName]==DBNull.Value : propName==emap.ProviderCareTypeUidPropertyName ? base.Row[emap.ProviderCareTypeUidPropertyName]==DBNull.Value : propName==emap.ServiceSiteUidPropertyName ? base.Row[emap.ServiceSiteUidPropertyName]==DBNull.Value : propName==emap.ReferredByProviderUidPropertyName ? base.Row[emap.ReferredByProviderUidPropertyName]==DBNull.Value : propName==emap.DefinesRelationshipPropertyName ? base.Row[emap.DefinesRelationshipPropertyName]==DBNull.Value : propName==emap.DefinesRelationshipTextPropertyName ? base.Row[emap.DefinesRelationshipTextPropertyName]==DBNull.Value : propName==emap.VisitDatePropertyName ? base.Row[emap.VisitDatePropertyName]==DBNull.Value : propName==emap.AppointmentDatePropertyName ? base.Row[emap.AppointmentDatePropertyName]==DBNull.Value : propName==emap.AppointmentNotesPropertyName ? base.Row[emap.AppointmentNotesPropertyName]==DBNull.Value : propName==emap.NotesPropertyName ? base.Row[emap.NotesPropertyName]==DBNull.Value : propName==emap.InactivePropertyName ? base.Row[emap.InactivePropertyName]==DBNull.Value : propName==emap.LastModifiedByUidPropertyName ? base.Row[emap.LastModifiedByUidPropertyName]==DBNull.Value : propName==emap.LastModifiedDatePropertyName ? base.Row[emap.LastModifiedDatePropertyName]==DBNull.Value : propName==emap.PatientNamePropertyName ? base.Row[emap.PatientNamePropertyName]==DBNull.Value : propName==emap.ReferToProviderNamePropertyName ? base.Row[emap.ReferToProviderNamePropertyName]==DBNull.Value : propName==emap.ProviderRolePropertyName ? base.Row[emap.ProviderRolePropertyName]==DBNull.Value : propName==emap.RoleActiveFromPropertyName ? base.Row[emap.RoleActiveFromPropertyName]==DBNull.Value : propName==emap.RoleActiveUntilPropertyName ? base.Row[emap.RoleActiveUntilPropertyName]==DBNull.Value : propName==emap.ServiceSiteNamePropertyName ? base.Row[emap.ServiceSiteNamePropertyName]==DBNull.Value : propName==emap.ReferByProviderNamePropertyName ? base.Row[emap.ReferByProviderNamePropertyName]==DBNull.Value : propName==emap.StatusNamePropertyName ? base.Row[emap.StatusNamePropertyName]==DBNull.Value : propName==emap.StatusLastModifiedDatePropertyName ? base.Row[emap.StatusLastModifiedDatePropertyName]==DBNull.Value : propName==emap.ReferToSpecialtyUidPropertyName ? base.Row[emap.ReferToSpecialtyUidPropertyName]==DBNull.Value : propName==emap.ReferToSpecialtyNamePropertyName ? base.Row[emap.ReferToSpecialtyNamePropertyName]==DBNull.Value : propName==emap.MedicalServicesProviderUidPropertyName ? base.Row[emap.MedicalServicesProviderUidPropertyName]==DBNull.Value : propName==emap.ReferredToMedicalServicesProviderNamePropertyName ? base.Row[emap.ReferredToMedicalServicesProviderNamePropertyName]==DBNull.Value : propName==emap.DisplayNamePropertyName ? base.Row[emap.DisplayNamePropertyName]==DBNull.Value : propName==emap.CreatedDatePropertyName ? base.Row[emap.CreatedDatePropertyName]==DBNull.Value : propName==emap.RequestingNamePropertyName ? base.Row[emap.RequestingNamePropertyName]==DBNull.Value : propName==emap.OwnerNamePropertyName ? base.Row[emap.OwnerNamePropertyName]==DBNull.Value : propName==emap.OwnerUidPropertyName && base.Row[emap.OwnerUidPropertyName]==DBNull.Value;});
+			return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, ()=>{return propName=="ViewUid" ? base.Row["ViewUid"]==DBNull.Value : propName=="PatientProviderRelationshipUid" ? base.Row["PatientProviderRelationshipUid"]==DBNull.Value : propName=="PatientUid" ? base.Row["PatientUid"]==DBNull.Value : propName=="ReferralTrackingStatusUid" ? base.Row["ReferralTrackingStatusUid"]==DBNull.Value : propName=="VisitUid" ? base.Row["VisitUid"]==DBNull.Value : propName=="ProviderUid" ? base.Row["ProviderUid"]==DBNull.Value : propName=="ProviderCareTypeUid" ? base.Row["ProviderCareTypeUid"]==DBNull.Value : propName=="ServiceSiteUid" ? base.Row["ServiceSiteUid"]==DBNull.Value : propName=="ReferredByProviderUid" ? base.Row["ReferredByProviderUid"]==DBNull.Value : propName=="DefinesRelationship" ? base.Row["DefinesRelationship"]==DBNull.Value : propName=="DefinesRelationshipText" ? base.Row["DefinesRelationshipText"]==DBNull.Value : propName=="VisitDate" ? base.Row["VisitDate"]==DBNull.Value : propName=="AppointmentDate" ? base.Row["AppointmentDate"]==DBNull.Value : propName=="AppointmentNotes" ? base.Row["AppointmentNotes"]==DBNull.Value : propName=="Notes" ? base.Row["Notes"]==DBNull.Value : propName=="Inactive" ? base.Row["Inactive"]==DBNull.Value : propName=="LastModifiedByUid" ? base.Row["LastModifiedByUid"]==DBNull.Value : propName=="LastModifiedDate" ? base.Row["LastModifiedDate"]==DBNull.Value : propName=="PatientName" ? base.Row["PatientName"]==DBNull.Value : propName=="ReferToProviderName" ? base.Row["ReferToProviderName"]==DBNull.Value : propName=="ProviderRole" ? base.Row["ProviderRole"]==DBNull.Value : propName=="RoleActiveFrom" ? base.Row["RoleActiveFrom"]==DBNull.Value : propName=="RoleActiveUntil" ? base.Row["RoleActiveUntil"]==DBNull.Value : propName=="ServiceSiteName" ? base.Row["ServiceSiteName"]==DBNull.Value : propName=="ReferByProviderName" ? base.Row["ReferByProviderName"]==DBNull.Value : propName=="StatusName" ? base.Row["StatusName"]==DBNull.Value : propName=="StatusLastModifiedDate" ? base.Row["StatusLastModifiedDate"]==DBNull.Value : propName=="ReferToSpecialtyUid" ? base.Row["ReferToSpecialtyUid"]==DBNull.Value : propName=="ReferToSpecialtyName" ? base.Row["ReferToSpecialtyName"]==DBNull.Value : propName=="MedicalServicesProviderUid" ? base.Row["MedicalServicesProviderUid"]==DBNull.Value : propName=="ReferredToMedicalServicesProviderName" ? base.Row["ReferredToMedicalServicesProviderName"]==DBNull.Value : propName=="DisplayName" ? base.Row["DisplayName"]==DBNull.Value : propName=="CreatedDate" ? base.Row["CreatedDate"]==DBNull.Value : propName=="RequestingName" ? base.Row["RequestingName"]==DBNull.Value : propName=="OwnerName" ? base.Row["OwnerName"]==DBNull.Value : propName=="OwnerUid" && base.Row["OwnerUid"]==DBNull.Value;});
 		}
 		/// <summary>
 		/// IsComplete - Returns true if every column in the object's underlying row has a value.

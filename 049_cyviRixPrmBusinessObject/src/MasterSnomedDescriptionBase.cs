@@ -281,7 +281,7 @@ namespace cyviRix.Prm.BusinessObject
                   return dt == DateTime.MinValue ? dt : dt.ToLocalTime(); }
             // The inverse of the getter: stored as UTC unless it is DateTime.MinValue, which is
             // kept as is so a round trip through get and set leaves the sentinel unchanged.
-            set	{ var dt = value.ConvertTo<System.DateTime>();
+            set	{ var dt = Neo.Core.Util.ObjectHelper.ConvertType<System.DateTime>(value);
                   SetRowValue("LastModifiedDate", dt == DateTime.MinValue ? dt : dt.ToUniversalTime(), true); }
             }
 
@@ -645,13 +645,13 @@ namespace cyviRix.Prm.BusinessObject
 				case "DescriptionUid":
 					// Null becomes Guid.Empty, so this column is never set to DBNull through
 					// SetProperty.
-					DescriptionUid = value == null ? Guid.Empty : value.ConvertTo<System.Guid>();
+					DescriptionUid = value == null ? Guid.Empty : Neo.Core.Util.ObjectHelper.ConvertType<System.Guid>(value);
 					break;
 				case "id":
 					// This null branch and the ones like it write DBNull under the table write
 					// lock. A typed setter cannot store DBNull for a value type.
 					if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["id"] = DBNull.Value);
-					else id = value.ConvertTo<System.Int64>();
+					else id = Neo.Core.Util.ObjectHelper.ConvertType<System.Int64>(value);
 					break;
 				case "effectiveTime":
 					if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["effectiveTime"] = DBNull.Value);
@@ -659,51 +659,51 @@ namespace cyviRix.Prm.BusinessObject
 					break;
 				case "moduleId":
 					if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["moduleId"] = DBNull.Value);
-					else moduleId = value.ConvertTo<System.Int64>();
+					else moduleId = Neo.Core.Util.ObjectHelper.ConvertType<System.Int64>(value);
 					break;
 				case "conceptId":
 					if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["conceptId"] = DBNull.Value);
-					else conceptId = value.ConvertTo<System.Int64>();
+					else conceptId = Neo.Core.Util.ObjectHelper.ConvertType<System.Int64>(value);
 					break;
 				case "languageCode":
 					if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["languageCode"] = DBNull.Value);
-					else languageCode = value.ConvertTo<System.String>();
+					else languageCode = Neo.Core.Util.ObjectHelper.ConvertType<System.String>(value);
 					break;
 				case "typeId":
 					if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["typeId"] = DBNull.Value);
-					else typeId = value.ConvertTo<System.Int64>();
+					else typeId = Neo.Core.Util.ObjectHelper.ConvertType<System.Int64>(value);
 					break;
 				case "term":
 					if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["term"] = DBNull.Value);
-					else term = value.ConvertTo<System.String>();
+					else term = Neo.Core.Util.ObjectHelper.ConvertType<System.String>(value);
 					break;
 				case "category":
 					if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["category"] = DBNull.Value);
-					else category = value.ConvertTo<System.String>();
+					else category = Neo.Core.Util.ObjectHelper.ConvertType<System.String>(value);
 					break;
 				case "caseSignificanceId":
 					if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["caseSignificanceId"] = DBNull.Value);
-					else caseSignificanceId = value.ConvertTo<System.Int64>();
+					else caseSignificanceId = Neo.Core.Util.ObjectHelper.ConvertType<System.Int64>(value);
 					break;
 				case "UserDefined":
 					if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["UserDefined"] = DBNull.Value);
-					else UserDefined = value.ConvertTo<System.Int16>();
+					else UserDefined = Neo.Core.Util.ObjectHelper.ConvertType<System.Int16>(value);
 					break;
 				case "Inactive":
 					if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Inactive"] = DBNull.Value);
-					else Inactive = value.ConvertTo<System.Boolean>();
+					else Inactive = Neo.Core.Util.ObjectHelper.ConvertType<System.Boolean>(value);
 					break;
 				case "LastModifiedByUid":
 					// Null becomes Guid.Empty rather than DBNull, matching how DescriptionUid is
 					// handled.
-					LastModifiedByUid = value == null ? Guid.Empty : value.ConvertTo<System.Guid>();
+					LastModifiedByUid = value == null ? Guid.Empty : Neo.Core.Util.ObjectHelper.ConvertType<System.Guid>(value);
 					break;
 				case "LastModifiedDate":
 					// A null value writes DBNull directly under the table write lock and bypasses
 					// the typed setter, so the column becomes truly empty rather than holding
 					// DateTime.MinValue.
 					if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value);
-					else LastModifiedDate = value.ConvertTo<System.DateTime>().ToUniversalTime();
+					else LastModifiedDate = Neo.Core.Util.ObjectHelper.ConvertType<System.DateTime>(value).ToUniversalTime();
 					break;
 					default:
 						base.SetProperty(propName, value);

@@ -1549,16 +1549,13 @@ namespace cyviRix.Prm.BusinessObject
                     DynamicQualifier qualifier = new DynamicQualifier();
                     qualifier.AppendCondition("DrugNameUid", DynamicQualifier.ComparisonType.Equal, drugUid);
                     qualifier.AppendCondition(
-                      RelMedicationStateScheduledDrugName.FN.Compound(
-                        "MedicationStateScheduled", ListMedicationStateSchedule.FN.Schedule),
+                      "MedicationStateScheduled.Schedule",
                       DynamicQualifier.ComparisonType.GreaterThanOrEqual, 1);
                     qualifier.AppendCondition(
-                      RelMedicationStateScheduledDrugName.FN.Compound(
-                        "MedicationStateScheduled", ListMedicationStateSchedule.FN.Schedule),
+                      "MedicationStateScheduled.Schedule",
                       DynamicQualifier.ComparisonType.LessThanOrEqual, 5);
                     qualifier.AppendMultipleOrCondition(
-                      RelMedicationStateScheduledDrugName.FN.Compound(
-                        "MedicationStateScheduled", "State"),
+                      "MedicationStateScheduled.State",
                       DynamicQualifier.ComparisonType.Equal, states.ToArray());
                     FetchSpecification<RelMedicationStateScheduledDrugName> spec =
                       new FetchSpecification<RelMedicationStateScheduledDrugName>(Context);

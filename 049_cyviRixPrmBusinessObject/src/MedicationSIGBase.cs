@@ -84,9 +84,9 @@ namespace cyviRix.Prm.BusinessObject
 		public virtual string Strength { get { return GetRowValue<string>("Strength", false); } set { SetRowValue<string>("Strength", value, false); } }
 		public virtual string StrengthUnits { get { return GetRowValue<string>("StrengthUnits", false); } set { SetRowValue<string>("StrengthUnits", value, false); } }
 		public virtual string Route { get { return GetRowValue<string>("Route", false); } set { SetRowValue<string>("Route", value, false); } }
-		public virtual System.DateTime OverallStartDate { get { return GetRowValue<System.DateTime>("OverallStartDate", false); } set { SetRowValue<System.DateTime>("OverallStartDate", value, false); } }
-		public virtual System.DateTime OverallStopDate { get { return GetRowValue<System.DateTime>("OverallStopDate", false); } set { SetRowValue<System.DateTime>("OverallStopDate", value, false); } }
-		public virtual System.DateTime DiscontinueRecordDate { get { return GetRowValue<System.DateTime>("DiscontinueRecordDate", false); } set { SetRowValue<System.DateTime>("DiscontinueRecordDate", value, false); } }
+		public virtual NeoDate OverallStartDate { get { return GetRowValue<NeoDate>("OverallStartDate", false); } set { SetRowValue<NeoDate>("OverallStartDate", value, false); } }
+		public virtual NeoDate OverallStopDate { get { return GetRowValue<NeoDate>("OverallStopDate", false); } set { SetRowValue<NeoDate>("OverallStopDate", value, false); } }
+		public virtual NeoDate DiscontinueRecordDate { get { return GetRowValue<NeoDate>("DiscontinueRecordDate", false); } set { SetRowValue<NeoDate>("DiscontinueRecordDate", value, false); } }
 		public virtual bool DispenseAsWritten { get { return GetRowValue<bool>("DispenseAsWritten", true); } set { SetRowValue<bool>("DispenseAsWritten", value, true); } }
 		public virtual bool IsSampleGiven { get { return GetRowValue<bool>("IsSampleGiven", true); } set { SetRowValue<bool>("IsSampleGiven", value, true); } }
 		public virtual bool IsMaintenanceDrug { get { return GetRowValue<bool>("IsMaintenanceDrug", true); } set { SetRowValue<bool>("IsMaintenanceDrug", value, true); } }
@@ -107,9 +107,9 @@ namespace cyviRix.Prm.BusinessObject
 		public virtual string Initials { get { return GetRowValue<string>("Initials", false); } set { SetRowValue<string>("Initials", value, false); } }
 		public virtual System.Guid MedicationSiteUid { get { return GetRowValue<System.Guid>("MedicationSiteUid", false); } set { SetRowValue<System.Guid>("MedicationSiteUid", value, false); } }
 		public virtual System.Guid MedicationFundingSourceUid { get { return GetRowValue<System.Guid>("MedicationFundingSourceUid", false); } set { SetRowValue<System.Guid>("MedicationFundingSourceUid", value, false); } }
-		public virtual System.DateTime ExpirationDate { get { return GetRowValue<System.DateTime>("ExpirationDate", false); } set { SetRowValue<System.DateTime>("ExpirationDate", value, false); } }
-		public virtual System.DateTime VISDateGiven { get { return GetRowValue<System.DateTime>("VISDateGiven", false); } set { SetRowValue<System.DateTime>("VISDateGiven", value, false); } }
-		public virtual System.DateTime VISDate { get { return GetRowValue<System.DateTime>("VISDate", false); } set { SetRowValue<System.DateTime>("VISDate", value, false); } }
+		public virtual NeoDate ExpirationDate { get { return GetRowValue<NeoDate>("ExpirationDate", false); } set { SetRowValue<NeoDate>("ExpirationDate", value, false); } }
+		public virtual NeoDate VISDateGiven { get { return GetRowValue<NeoDate>("VISDateGiven", false); } set { SetRowValue<NeoDate>("VISDateGiven", value, false); } }
+		public virtual NeoDate VISDate { get { return GetRowValue<NeoDate>("VISDate", false); } set { SetRowValue<NeoDate>("VISDate", value, false); } }
 		public virtual System.Guid PatienteRxEligibilityUid { get { return GetRowValue<System.Guid>("PatienteRxEligibilityUid", false); } set { SetRowValue<System.Guid>("PatienteRxEligibilityUid", value, false); } }
 		public virtual string NDC { get { return GetRowValue<string>("NDC", false); } set { SetRowValue<string>("NDC", value, false); } }
 		public virtual string RXNORMCode { get { return GetRowValue<string>("RXNORMCode", false); } set { SetRowValue<string>("RXNORMCode", value, false); } }

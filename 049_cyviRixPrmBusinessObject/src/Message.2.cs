@@ -73,7 +73,7 @@ namespace cyviRix.Prm.BusinessObject
 				// InvalidCastException.
 				if ((System.Guid)kvp.Key == key)
 				{
-					return objectContext.CreateObject(kvp.Value) as Message;
+					return Context.CreateObject(kvp.Value) as Message;
 				}
 			}
 			return base.CreateObject(new object[]{ key }) as Message;

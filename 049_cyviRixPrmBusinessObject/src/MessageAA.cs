@@ -273,7 +273,7 @@ namespace cyviRix.Prm.BusinessObject
 					// date are never overwritten.
 					if (this.RelAttachmentGroup.ObservationOrder.IsDBNullValue("ApproveDate"))
 					{
-						this.RelAttachmentGroup.ObservationOrder.ResultStatusID = (int)ObservationResultStatus.Verified;
+						this.RelAttachmentGroup.ObservationOrder.ResultStatusID = (int)ObservationOrder.ResultStatusEnum.APPROVED;
 						this.RelAttachmentGroup.ObservationOrder.ApproveProviderUid = approvedByUid;
 						this.RelAttachmentGroup.ObservationOrder.ApproveDate = DateTime.Today;
 				
@@ -298,7 +298,7 @@ namespace cyviRix.Prm.BusinessObject
 							{
 								if (relAttachmentGroup.ObservationOrder != null && relAttachmentGroup.ObservationOrder.IsDBNullValue("ApproveDate"))
 								{
-									relAttachmentGroup.ObservationOrder.ResultStatusID = (int)ObservationResultStatus.Verified;
+									relAttachmentGroup.ObservationOrder.ResultStatusID = (int)ObservationOrder.ResultStatusEnum.APPROVED;
 									relAttachmentGroup.ObservationOrder.ApproveProviderUid = approvedByUid;
 									relAttachmentGroup.ObservationOrder.ApproveDate = DateTime.Today;
 								}

@@ -43,11 +43,12 @@ namespace cyviRix.Prm.BusinessObject
 					content.Append("<tr valign='top' class='std'><td>&nbsp;&nbsp;&nbsp;<b>Authorization Name:</b> " +HtmlText(this.CaseAuthorization.Name));
 					content.Append("</td></tr>");
 				}
-				// Each code level looks up the plan whose display order matches the plan type, so
+				// Each code level looks up the plan whose display order is its level (1 primary, 2
+				// secondary, 3 tertiary), so
 				// the payer is shown only when such a plan exists.
 				if(primCode != null && primCode != "")
 				{
-					AccountInsurance plan = GetInsurancePlan(this.CaseAuthorization.AccountPeriod, (int)PlanType.Primary);
+					AccountInsurance plan = GetInsurancePlan(this.CaseAuthorization.AccountPeriod, 1);
 					content.Append("<tr valign='top' class='std'><td>&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;<b>Primary Authorization Code:</b> " +HtmlText(primCode));
 					if (plan != null)
 					{
@@ -58,7 +59,7 @@ namespace cyviRix.Prm.BusinessObject
 				}
 				if(secCode != null && secCode != "")
 				{
-					AccountInsurance plan = GetInsurancePlan(this.CaseAuthorization.AccountPeriod, (int)PlanType.Secondary);
+					AccountInsurance plan = GetInsurancePlan(this.CaseAuthorization.AccountPeriod, 2);
 					content.Append("<tr valign='top' class='std'><td>&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;<b>Secondary Authorization Code:</b> " +HtmlText(secCode));
 					if (plan != null)
 					{
@@ -69,7 +70,7 @@ namespace cyviRix.Prm.BusinessObject
 				}
 				if(tertCode != null && tertCode != "")
 				{
-					AccountInsurance plan = GetInsurancePlan(this.CaseAuthorization.AccountPeriod, (int)PlanType.Tertiary);
+					AccountInsurance plan = GetInsurancePlan(this.CaseAuthorization.AccountPeriod, 3);
 					content.Append("<tr valign='top' class='std'><td>&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;<b>Tertiary Authorization Code:</b> " +HtmlText(tertCode));
 					if (plan != null)
 					{

@@ -3,6 +3,7 @@ namespace cyviRix.Prm.BusinessObject
     using cyviRix.Prm.BusinessObject.NCPDP;
     using cyviRix.Prm.BusinessObject.Interfaces;
     using cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script;
+    using RxChangeRequest = cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script.RxChangeRequest;
     using cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP;
     using Neo.Core;
     using System;
@@ -398,9 +399,7 @@ namespace cyviRix.Prm.BusinessObject
                                 }
                                 else if (!string.IsNullOrEmpty(rx.VisitPrescription))
                                 {
-                                    SIGDetail sg = SIGDetail.SigFromVisitPrescriptionXML(rx.VisitPrescription);
-                                    // HtmlText renders the SIGDetail through Convert.ToString,
-                                    // which uses the object's ToString.
+                                    string sg = SIGDetail.SigFromVisitPrescriptionXML(rx.VisitPrescription);
                                     sb.Append(HtmlText(sg) + "<br/>");
                                 }
                                 sb.Append("</td></tr>");
@@ -718,15 +717,15 @@ namespace cyviRix.Prm.BusinessObject
                         // non-null one is mapped.
                         if(RequestInfo.RequestMessage_V2017071SCRIPT != null)
                         {
-                            _rxMessageFromChangeRxRequest = V2017071RxMap.RxMessageMapFromNCPDP<RxChangeRequest>.MapToRxMessage(RequestInfo.RequestMessage_V2017071SCRIPT);
+                            _rxMessageFromChangeRxRequest = NonEntityObjects.NCPDP.V2017071RxMap.RxMessageMapFromNCPDP<RxChangeRequest>.MapToRxMessage(RequestInfo.RequestMessage_V2017071SCRIPT);
                         }
                         else if (RequestInfo.RequestMessage_V10_6MUSCRIPT != null)
                         {
-                            _rxMessageFromChangeRxRequest = V10_6MURxMap.RxMessageMapFromNCPDP<RxChangeRequest>.MapToRxMessage(RequestInfo.RequestMessage_V10_6MUSCRIPT);
+                            _rxMessageFromChangeRxRequest = NonEntityObjects.NCPDP.V10_6MURxMap.RxMessageMapFromNCPDP<RxChangeRequest>.MapToRxMessage(RequestInfo.RequestMessage_V10_6MUSCRIPT);
                         }
                         else if (RequestInfo.ChangeRequestMessage_V10_6MUSCRIPT != null)
                         {
-                            _rxMessageFromChangeRxRequest = V10_6MURxMap.RxMessageMapFromNCPDP<RxChangeRequest>.MapToRxMessage(RequestInfo.ChangeRequestMessage_V10_6MUSCRIPT);
+                            _rxMessageFromChangeRxRequest = NonEntityObjects.NCPDP.V10_6MURxMap.RxMessageMapFromNCPDP<RxChangeRequest>.MapToRxMessage(RequestInfo.ChangeRequestMessage_V10_6MUSCRIPT);
                         }
                     }
                     return _rxMessageFromChangeRxRequest;
@@ -746,7 +745,7 @@ namespace cyviRix.Prm.BusinessObject
                 // Maps the patient medication on each call; nothing is cached here.
                 if (rpm == null) return null;
 
-                return V10_6MURxMap.RxMessageMapFromRelPatientMedication.MapToChangeRxMessage(rpm);
+                return NonEntityObjects.NCPDP.V10_6MURxMap.RxMessageMapFromRelPatientMedication.MapToChangeRxMessage(rpm);
             }
 
             /// <summary>

@@ -131,7 +131,7 @@ namespace cyviRix.Prm.BusinessObject {
             get {
             	// The read lock is taken on the table name, so the null check on the row and the
             	// typed read together see a consistent row.
-            	return EntityObjectLock.PerformUsingReadLock<System.Nullable<System.Int16>>(Context.EntityObjectLock, emap.TableName, () => {
+            	return EntityObjectLockExtension.PerformUsingReadLock<System.Nullable<System.Int16>>(Context.EntityObjectLock, emap.TableName, () => {
 					object temp = Row["AcceptRefillRequest"];
 					// DBNull is reported as null. The typed AcceptRefillRequest property is used
 					// only when the column actually holds a value.
@@ -216,7 +216,7 @@ namespace cyviRix.Prm.BusinessObject {
             get {
             	// This is the nullable view of DAW. DBNull becomes null instead of the bool
             	// default that the plain DAW property would give.
-            	return EntityObjectLock.PerformUsingReadLock<System.Nullable<System.Boolean>>(Context.EntityObjectLock, emap.TableName, () => {
+            	return EntityObjectLockExtension.PerformUsingReadLock<System.Nullable<System.Boolean>>(Context.EntityObjectLock, emap.TableName, () => {
 					object temp = Row["DAW"];
 					if (temp == DBNull.Value) return null;
 					return DAW;
@@ -424,7 +424,7 @@ namespace cyviRix.Prm.BusinessObject {
                     // the OutboundRequestXML getter rather than the incoming value. The cached
                     // field was cleared on the line before, so the getter builds a fresh wrapper
                     // over the current row instead of using what the caller passed in.
-                    val = SerializationLib.ToXml<eRxRequestXML>(OutboundRequestXML);
+                    val = SerializationLib.ToXml(OutboundRequestXML);
                 }
                 SetRowValue<eRxRequestXML>("OutboundRequestXML", val);
             }

@@ -1,5 +1,6 @@
 using cyviRix.Prm.BusinessObject.NCPDP;
 using cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script;
+using RxRenewalRequest = cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script.RxRenewalRequest;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -541,7 +541,7 @@ namespace cyviRix.Prm.BusinessObject
     /// <returns>Typed list or throws exception id no object found.</returns>
     public IEntityObjectList<MessageTC> ReplaceEntityList(string sSPName, params object[] args)
     {
-      return base.Context.ReplaceEntityList(sSPName, args);
+      return (IEntityObjectList<MessageTC>)base.Context.ReplaceEntityList(sSPName, args);
     }
 
     /// <summary>

@@ -110,7 +110,7 @@ namespace cyviRix.Prm.BusinessObject
     /// <returns>Typed list or throws exception id no object found.</returns>
     public IEntityObjectList<MessageTask> ReplaceEntityList(string sSPName, params object[] args)
     {
-      return base.Context.ReplaceEntityList(sSPName, args);
+      return (IEntityObjectList<MessageTask>)base.Context.ReplaceEntityList(sSPName, args);
     }
 
     /// <summary>

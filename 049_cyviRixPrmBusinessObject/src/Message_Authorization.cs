@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using Neo.Core;
 using Neo.Core.Util;
-using TXTextControl;
 using Framework;
 using Neo.Core.Qualifiers;
 using cyviRix.Framework.Xml;

@@ -1,3 +1,4 @@
+using Neo.Core;
 namespace cyviRix.Prm.BusinessObject
 {
 	[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
@@ -39,7 +40,7 @@ namespace cyviRix.Prm.BusinessObject
 		}
 		public Neo.Core.IEntityObjectList<NDD_DoseRangeChecking> ReplaceEntityList(string sSPName, params object[] args)
 		{
-			return base.Context.ReplaceEntityList(sSPName, args);
+			return (IEntityObjectList<NDD_DoseRangeChecking>)base.Context.ReplaceEntityList(sSPName, args);
 		}
 	}
 }

@@ -182,7 +182,7 @@ namespace cyviRix.Prm.BusinessObject
 				}
 				else
 				{
-					DateTimeValue = value.ConvertType<DateTime>();
+					DateTimeValue = Neo.Core.Util.ObjectHelper.ConvertType<DateTime>(value);
 				}
 			}
 			else if (ObservationItem.DataTypeID == ListObservationItem.DataTypeIDs.FloatValue)
@@ -193,7 +193,7 @@ namespace cyviRix.Prm.BusinessObject
 				}
 				else
 				{
-					FloatValue = value.ConvertType<float>();
+					FloatValue = Neo.Core.Util.ObjectHelper.ConvertType<float>(value);
 				}
 			}
 			else if (ObservationItem.DataTypeID == ListObservationItem.DataTypeIDs.IntegerValue)
@@ -204,7 +204,7 @@ namespace cyviRix.Prm.BusinessObject
 				}
 				else
 				{
-					IntegerValue = value.ConvertType<int>();
+					IntegerValue = Neo.Core.Util.ObjectHelper.ConvertType<int>(value);
 				}
 			}
 			else if (ObservationItem.DataTypeID == ListObservationItem.DataTypeIDs.MetricValue)
@@ -215,7 +215,7 @@ namespace cyviRix.Prm.BusinessObject
 				}
 				else
 				{
-					MetricValue1 = value.ConvertType<decimal>();
+					MetricValue1 = Neo.Core.Util.ObjectHelper.ConvertType<decimal>(value);
 				}
 			}
 			else if (ObservationItem.DataTypeID == ListObservationItem.DataTypeIDs.StringValue)
@@ -239,31 +239,31 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			if (ObservationItem.DataTypeIDNull == null)
 			{
-				return ObservationValue.ConvertType<T>();	
+				return Neo.Core.Util.ObjectHelper.ConvertType<T>(ObservationValue);	
 			}
 			if (ObservationItem.DataTypeID == ListObservationItem.DataTypeIDs.DateTimeValue)
 			{
-				return DateTimeValueNull.ConvertType<T>();
+				return Neo.Core.Util.ObjectHelper.ConvertType<T>(DateTimeValueNull);
 			}
 
 			if (ObservationItem.DataTypeID == ListObservationItem.DataTypeIDs.FloatValue)
 			{
-				return FloatValueNull.ConvertType<T>();
+				return Neo.Core.Util.ObjectHelper.ConvertType<T>(FloatValueNull);
 			}
 		
 			if (ObservationItem.DataTypeID == ListObservationItem.DataTypeIDs.IntegerValue)
 			{
-				return IntegerValueNull.ConvertType<T>();
+				return Neo.Core.Util.ObjectHelper.ConvertType<T>(IntegerValueNull);
 			}
 		
 			if (ObservationItem.DataTypeID == ListObservationItem.DataTypeIDs.MetricValue)
 			{
-				return MetricValue1Null.ConvertType<T>();
+				return Neo.Core.Util.ObjectHelper.ConvertType<T>(MetricValue1Null);
 			}
 		
 			if (ObservationItem.DataTypeID == ListObservationItem.DataTypeIDs.StringValue)
 			{
-				return StringValue.ConvertType<T>();
+				return Neo.Core.Util.ObjectHelper.ConvertType<T>(StringValue);
 			}
 			return default(T);
 		}

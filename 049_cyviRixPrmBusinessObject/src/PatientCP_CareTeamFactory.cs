@@ -69,7 +69,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		public IEntityObjectList<PatientCP_CareTeam> ReplaceEntityList(string sSPName, params object[] args)
 		{
-			return base.Context.ReplaceEntityList(sSPName, args);
+			return (IEntityObjectList<PatientCP_CareTeam>)base.Context.ReplaceEntityList(sSPName, args);
 		}
 		
 		/// <summary>

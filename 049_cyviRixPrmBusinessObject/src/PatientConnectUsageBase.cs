@@ -6,7 +6,6 @@ using System.Xml.Schema;
 using System.Xml.Serialization;
 using System.Xml.XPath;
 using System.Xml.Xsl;
-using System.Xml.Xsl.Runtime;
 using System.Diagnostics.CodeAnalysis ;
 using Neo.Core.Util;
 

@@ -10,7 +10,7 @@ namespace cyviRix.Prm.BusinessObject
     /// are fixed values or ignore writes.
     /// </summary>
     public class PatientDXHistory :
-        PatientDXHistoryBase, IPatientHistory, IProblemDiagnosisHistory
+        PatientDXHistoryBase, IPatientHistory, IProblemDiagnosisHistory, IDiagnosis
     {
         /// <summary>
         /// In-memory flag only; it is not stored in the row.

@@ -17,7 +17,9 @@ namespace cyviRix.Prm.BusinessObject
             SP = 2,
             S0 = 3,
             Plan = 4,
-            Declined = 5
+            Declined = 5,
+            Perform = 6,
+            Discontinue = 7
         }
 
         public PatientHMRuleDetail(DataRow aRow, ObjectContext aContext) : base(aRow, aContext)

@@ -508,7 +508,7 @@ namespace cyviRix.Prm.BusinessObject
             if (patientTakesNoMedication && ph == null)
             {
                 FetchSpecification groupFetch = new FetchSpecification(typeof(ListHistoryGroup));
-                groupFetch.Qualifier = Qualifier.Format(ListHistoryGroup.FN.ListHistoryGroup_Uid + " = {0}", SystemGuid.HistoryGroupMedicationHistory);
+                groupFetch.Qualifier = Qualifier.Format("HistoryGroupUid" + " = {0}", SystemGuid.HistoryGroupMedicationHistory);
                 // The group and question records must exist, because their display order and name
                 // are copied onto the new rows without a null check.
                 ListHistoryGroup hg = (ListHistoryGroup)objectContext.GetObject(groupFetch);
@@ -523,7 +523,7 @@ namespace cyviRix.Prm.BusinessObject
                 ph.HistoryGroupName = hg.Name;
                 ph.HistoryGroupUid = SystemGuid.HistoryGroupMedicationHistory;                
                 FetchSpecification queFetch = new FetchSpecification(typeof(ListQuestion));
-                queFetch.Qualifier = Qualifier.Format(ListQuestion.FN.ListQuestion_Uid + " = {0}", SystemGuid.HistoryGroup_MedicationHistory_PatientTakesNoMeds);
+                queFetch.Qualifier = Qualifier.Format("QuestionUid" + " = {0}", SystemGuid.HistoryGroup_MedicationHistory_PatientTakesNoMeds);
                 ListQuestion hq = (ListQuestion)objectContext.GetObject(queFetch);
                 
                 PatientHistoryDetailFactory phdf = new PatientHistoryDetailFactory(objectContext);

@@ -10,7 +10,7 @@ namespace cyviRix.Prm.BusinessObject
     /// are empty.
     /// </summary>
     public class PatientProblem :
-        PatientProblemBase, IProblemDiagnosisHistory
+        PatientProblemBase, IProblemDiagnosisHistory, IDiagnosis
     {
         protected bool _isProcessed = false;
 

@@ -7,7 +7,6 @@ namespace cyviRix.Prm.BusinessObject
 	using Neo;
 	using Neo.Core;
 	using Neo.Framework;
-	using FormLibrary;
 
 	public class PatientProblemBase : EntityObject<PatientProblem>, IXmlEntityObject
 	{
@@ -669,4 +668,12 @@ namespace cyviRix.Prm.BusinessObject
 		
 	}
 	
+}
+
+namespace cyviRix.Prm.BusinessObject
+{
+	/// <summary>Marks the history entities (problems, diagnoses, procedures) that are carried as XML.</summary>
+	public interface IXmlEntityObject
+	{
+	}
 }

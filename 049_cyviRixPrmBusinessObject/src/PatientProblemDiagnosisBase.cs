@@ -5,7 +5,6 @@ using System.Data.SqlTypes;
 using Neo.Framework;
 using Neo.Core;
 
-using SummaryOfCare.Domain.TypedList;
 
 
 

@@ -108,7 +108,7 @@ namespace cyviRix.Prm.BusinessObject
                     {
                         result = false;
                     }
-                    else if (ResolvedDate != default(DateTime?))
+                    else if (ResolvedDate.AsNullable() != default(DateTime?))
                     {
                         result = false;
                     }

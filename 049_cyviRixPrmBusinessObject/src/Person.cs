@@ -163,7 +163,8 @@ namespace cyviRix.Prm.BusinessObject
 			// If no 1-for-1 relation object exists still...
 			// If there is no "consent status" record at all for a specific partner,
 			// then that partner has implied consent.
-			if (integrationPartner.ConsentStatus == SureScriptsConsentStatus.Consented)
+			// ConsentStatus 1: consented by default.
+			if (integrationPartner.ConsentStatus == 1)
 				return true;
 
 			return false;

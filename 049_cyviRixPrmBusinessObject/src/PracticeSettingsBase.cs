@@ -83,6 +83,7 @@ namespace cyviRix.Prm.BusinessObject
 		public virtual int TaxableOption { get { return GetRowValue<int>("TaxableOption", false); } set { SetRowValue<int>("TaxableOption", value, false); } }
 		public virtual System.Guid LastModifiedByUid { get { return GetRowValue<System.Guid>("LastModifiedByUid", false); } set { SetRowValue<System.Guid>("LastModifiedByUid", value, false); } }
 		public virtual System.DateTime LastModifiedDate { get { return GetRowValue<System.DateTime>("LastModifiedDate", false); } set { SetRowValue<System.DateTime>("LastModifiedDate", value, false); } }
+		public virtual bool StatementsByFinancialCenter { get { return GetRowValue<bool>("StatementsByFinancialCenter", false); } set { SetRowValue<bool>("StatementsByFinancialCenter", value, false); } }
 		public override void Validate()
 		{
 			if (_MainAddress != null) SetRowValue<string>("MainAddress", _MainAddress.Serialize(), false);

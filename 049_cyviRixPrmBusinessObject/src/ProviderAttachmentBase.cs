@@ -222,11 +222,11 @@ namespace cyviRix.Prm.BusinessObject
 				case "AttachmentUid": AttachmentUid = (global::System.Guid)Convert.ChangeType(value ?? global::System.Guid.Empty, typeof(global::System.Guid)); break;
 				// Null writes DBNull straight into the row under the write lock, bypassing the
 				// typed setter.
-				case "Hide": if (value == null) {Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate() { Row["Hide"] = System.DBNull.Value; return null; });} else Hide = (bool)Convert.ChangeType(value, typeof(bool)); break;
+				case "Hide": if (value == null) {Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, delegate() { Row["Hide"] = System.DBNull.Value; return null; });} else Hide = (bool)Convert.ChangeType(value, typeof(bool)); break;
 				case "LastModifiedByUid": LastModifiedByUid = (global::System.Guid)Convert.ChangeType(value ?? global::System.Guid.Empty, typeof(global::System.Guid)); break;
 				// After this first conversion the value has Kind Utc, so the property setter's own
 				// ToUniversalTime leaves it unchanged.
-				case "LastModifiedDate": if (value == null) {Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate() { Row["LastModifiedDate"] = System.DBNull.Value; return null; });} else LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); break;
+				case "LastModifiedDate": if (value == null) {Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, delegate() { Row["LastModifiedDate"] = System.DBNull.Value; return null; });} else LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); break;
 				default: 
 					base.SetProperty(propName, value);
 					break;

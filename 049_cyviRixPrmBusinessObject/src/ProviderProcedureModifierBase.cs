@@ -1,4 +1,3 @@
-using TXTextControl;
 using System;
 using System.Data;
 using System.Windows.Forms;

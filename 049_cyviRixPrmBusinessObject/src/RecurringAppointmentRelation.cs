@@ -3,10 +3,6 @@ using System.Collections;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using ASTRA.Security.BusinessObject;
-using cyviRix.Logging;
-using cyviRix.Security;
-using cyviRix.Utils;
 using cyviRix.Prm;
 using System.Diagnostics.CodeAnalysis;
 

@@ -220,3 +220,13 @@ namespace cyviRix.Prm.BusinessObject
     }
   }
 }
+
+namespace cyviRix.Prm.BusinessObject
+{
+	public class RefundPayerCredit : RefundPayerCreditBase
+	{
+		protected internal RefundPayerCredit(System.Data.DataRow aRow, Neo.Core.ObjectContext aContext) : base(aRow, aContext)
+		{
+		}
+	}
+}

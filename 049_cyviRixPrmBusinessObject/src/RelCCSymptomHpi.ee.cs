@@ -8,7 +8,7 @@ namespace cyviRix.Prm.BusinessObject
 	/// <summary>
 	/// Represents the business object RelCCSymptomHpi.
 	/// </summary>
-	public class RelCCSymptomHpi : RelCCSymptomHpiBase, IKdbBranchItem, IKdbImage
+	public class RelCCSymptomHpi : RelCCSymptomHpiBase, IKdbBranchItem, IKdbRel, IKdbOverride<KdbOverride>, IKdbImage
 	{
 		#region Constructors
 		/// <summary>

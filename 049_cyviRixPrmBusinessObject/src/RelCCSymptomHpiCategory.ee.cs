@@ -10,7 +10,7 @@ namespace cyviRix.Prm.BusinessObject
 	/// <summary>
 	/// Represents the business object RelCCSymptomHpiCategory.
 	/// </summary>
-	public class RelCCSymptomHpiCategory : RelCCSymptomHpiCategoryBase, IKdbBranchItem, IKdbParent, IKdbImage
+	public class RelCCSymptomHpiCategory : RelCCSymptomHpiCategoryBase, IKdbBranchItem, IKdbRel, IKdbOverride<KdbOverride>, IKdbParent, IKdbImage
 	{
 		#region Constructors
 		/// <summary>

@@ -146,7 +146,7 @@ namespace cyviRix.Prm.BusinessObject
 				return clinicCenterOverride;
 			}
 			set {
-				(clinicCenterOverride as INotifyPropertyChanged).RemovePropertyChangedHandler(CustomTypePropertyChanged);
+				if (clinicCenterOverride is INotifyPropertyChanged) ((INotifyPropertyChanged)clinicCenterOverride).PropertyChanged -= CustomTypePropertyChanged;
 				clinicCenterOverride = null;
 				SetRowValue<KdbOverride>("ClinicCenterOverride", typeof(XmlProperty).IsAssignableFrom(typeof(KdbOverride)) ? value?.Serialize() : SerializationLib.ToXml(this.ClinicCenterOverride), false);
 			}
@@ -163,7 +163,7 @@ namespace cyviRix.Prm.BusinessObject
 				return providerOverride;
 			}
 			set {
-				(providerOverride as INotifyPropertyChanged).RemovePropertyChangedHandler(CustomTypePropertyChanged);
+				if (providerOverride is INotifyPropertyChanged) ((INotifyPropertyChanged)providerOverride).PropertyChanged -= CustomTypePropertyChanged;
 				providerOverride = null;
 				SetRowValue<KdbOverride>("ProviderOverride", typeof(XmlProperty).IsAssignableFrom(typeof(KdbOverride)) ? value?.Serialize() : SerializationLib.ToXml(this.ProviderOverride), false);
 			}
@@ -508,12 +508,12 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			if (clinicCenterOverride != null)
 			{
-				(clinicCenterOverride as INotifyPropertyChanged).RemovePropertyChangedHandler(CustomTypePropertyChanged);
+				if (clinicCenterOverride is INotifyPropertyChanged) ((INotifyPropertyChanged)clinicCenterOverride).PropertyChanged -= CustomTypePropertyChanged;
 				clinicCenterOverride = null;
 			}
 			if (providerOverride != null)
 			{
-				(providerOverride as INotifyPropertyChanged).RemovePropertyChangedHandler(CustomTypePropertyChanged);
+				if (providerOverride is INotifyPropertyChanged) ((INotifyPropertyChanged)providerOverride).PropertyChanged -= CustomTypePropertyChanged;
 				providerOverride = null;
 			}
 		}

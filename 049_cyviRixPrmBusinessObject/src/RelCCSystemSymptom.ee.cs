@@ -10,7 +10,7 @@ namespace cyviRix.Prm.BusinessObject
 	/// <summary>
 	/// Represents the business object RelCCSystemSymptom.
 	/// </summary>
-	public class RelCCSystemSymptom : RelCCSystemSymptomBase, IKdbBranchItem, IKdbRootItem, IKdbParent, IKdbImage, IKdbLicense
+	public class RelCCSystemSymptom : RelCCSystemSymptomBase, IKdbBranchItem, IKdbRel, IKdbOverride<KdbOverrideCC>, IKdbRootItem, IKdbParent, IKdbImage, IKdbLicense
 	{
 		#region Member Variables
 		protected bool includeSystemInName = false;
@@ -233,9 +233,12 @@ namespace cyviRix.Prm.BusinessObject
 		public bool IsLicensed { get => KdbUtilities.IsLicensed(this); }
 		#endregion
 		#region IKdbRel Properties
+		/// <summary>
+		/// The link of a system (a root item) to a symptom is the top of the copy tree, so Parent is null.
+		/// </summary>
 		public IKdbRel Parent
 		{
-			get { return CCSystem; }
+			get { return null; }
 		}
 		#endregion
 

@@ -116,7 +116,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		public IEntityObjectList<RelCCSystemSymptom> Find (Neo.Core.Qualifier q)
 		{
-			return base.Find(q, false);
+			return base.Find(q);
 		}
 
 		/// <summary>
@@ -128,7 +128,7 @@ namespace cyviRix.Prm.BusinessObject
 			if (parameters == null)
 				parameters = new object[] {null};
 			Qualifier q = Qualifier.Format(qualifierFormat, parameters);
-			return base.Find(q, false);
+			return base.Find(q);
 		}
 
 		/// <summary>

@@ -14,7 +14,7 @@ namespace cyviRix.Prm.BusinessObject
     [ExcludeFromCodeCoverage]
 	public class RelCDSCatalogClinicCenterMap : Neo.Framework.EntityMap
 	{
-		public override EntityObjectList CreateEntityList(IEnumerable<IEntityObject> list)
+		public override IEntityObjectList CreateEntityList(IEnumerable<IEntityObject> list)
         {
             EntityObjectList<cyviRix.Prm.BusinessObject.RelCDSCatalogClinicCenter> EOList = new EntityObjectList<cyviRix.Prm.BusinessObject.RelCDSCatalogClinicCenter>();
             // A null source yields an empty list rather than an error.

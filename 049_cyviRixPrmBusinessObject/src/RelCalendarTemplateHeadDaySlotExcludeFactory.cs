@@ -86,7 +86,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// <returns>An IList&lt;RelCalendarTemplateHeadDaySlotExclude&gt; containing the entity objects.</returns>
 		public IEntityObjectList<RelCalendarTemplateHeadDaySlotExclude> FetchEntityList(string sSPName, params object[] args)
 		{
-			Neo.Core.IEntityObjectView list = base.FindStoredProcedure(sSPName, args);
+			Neo.Core.IEntityObjectList list = base.FindStoredProcedure(sSPName, args);
 			// This cast fails at runtime if the procedure or view returns rows the context does
 			// not list as this entity.
 			return (IEntityObjectList<RelCalendarTemplateHeadDaySlotExclude>)list;

@@ -8,5 +8,13 @@ namespace cyviRix.Prm.BusinessObject
 		protected internal RelCaseAuthorizationDx(DataRow aRow, ObjectContext aContext) : base(aRow, aContext)
 		{
 		}
+
+		/// <summary>
+		/// The authorized diagnosis is this row itself (its codes and description).
+		/// </summary>
+		public RelCaseAuthorizationDx Diagnosis
+		{
+			get { return this; }
+		}
 	}
 }

@@ -1,10 +1,8 @@
 using Neo.Core;
 using System.Data;
-using iCPCommonLib.GenLib;
 
 
 using System.Windows.Forms;
-using Opm;
 
 
 namespace cyviRix.Prm.BusinessObject

@@ -13,7 +13,7 @@ namespace cyviRix.Prm.BusinessObject
     /// RelChargeTicketDiagnosis is an entity defined by the abstract RelChargeTicketDiagnosisBase, which is generated from a template
     /// and should not be modified.  Any changes to the definition of the entity objects should be made to Schema.xml rather than
     /// the derived entity object classes.  Objects which are tagged as entity enhancements can be modified and will not be regenerated.</summary>
-    public class RelChargeTicketDiagnosis : RelChargeTicketDiagnosisBase, IRelChargeTicket, IRelItem, IDiagnosis
+    public class RelChargeTicketDiagnosis : RelChargeTicketDiagnosisBase, IRelChargeTicket, IRelItem, IDiagnosis, IListGeneric
     {
         #region Constructor
 
@@ -99,7 +99,7 @@ namespace cyviRix.Prm.BusinessObject
 
         public IListGeneric Item
         {
-            get { return Diagnosis; }
+            get { return this; }
         }
 
         public Guid PanelUid

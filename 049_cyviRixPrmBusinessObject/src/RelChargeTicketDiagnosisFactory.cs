@@ -61,7 +61,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		public IEntityObjectList<RelChargeTicketDiagnosis> ReplaceEntityList(string sSPName, params object[] args) 
 		{
-			return this.Context.ReplaceEntityList(sSPName, args);
+			return (IEntityObjectList<RelChargeTicketDiagnosis>)this.Context.ReplaceEntityList(sSPName, args);
 		}
 
 		/// <summary>

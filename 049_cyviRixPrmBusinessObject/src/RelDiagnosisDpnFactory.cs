@@ -100,7 +100,7 @@ namespace cyviRix.Prm.BusinessObject
 			IEntityObjectList<RelDiagnosisDpn> list = ObjectContext.EntityMapFactory.CreateEntityList<RelDiagnosisDpn>();
 			// A null sort argument asks for the base default order, and the whole table is loaded
 			// in one pass.
-			FillListFromQualifier(list, base.GetSortedQualifier(null));
+			list.AddRange(base.Find(base.GetSortedQualifier(null)));
 			return list;
 		}	
 	

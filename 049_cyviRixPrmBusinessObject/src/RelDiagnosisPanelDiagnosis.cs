@@ -12,7 +12,7 @@ namespace cyviRix.Prm.BusinessObject
     /// RelDiagnosisPanelDiagnosis is an entity defined by the abstract RelDiagnosisPanelDiagnosisBase, which is generated from a template
     /// and should not be modified.  Any changes to the definition of the entity objects should be made to Schema.xml rather than
     /// the derived entity object classes.  Objects which are tagged as entity enhancements can be modified and will not be regenerated.</summary>
-    public class RelDiagnosisPanelDiagnosis : RelDiagnosisPanelDiagnosisBase, IRelPanelItem, IDiagnosis
+    public class RelDiagnosisPanelDiagnosis : RelDiagnosisPanelDiagnosisBase, IRelPanelItem, IDiagnosis, IListGeneric
     {
         protected internal RelDiagnosisPanelDiagnosis(DataRow aRow, ObjectContext aContext)
             : base(aRow, aContext)
@@ -76,7 +76,7 @@ namespace cyviRix.Prm.BusinessObject
 
         public IListGeneric Item
         {
-            get { return this.Diagnosis; }
+            get { return this; }
         }
 
         public Guid PanelUid

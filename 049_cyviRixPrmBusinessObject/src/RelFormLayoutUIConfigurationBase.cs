@@ -118,7 +118,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				object id = EntityMap.PerformUsingReadLock((EntityMap emap) =>
+				object id = Context.EntityObjectLock.PerformUsingReadLock<object>(emap.TableName, () =>
 				{
 					return this.Row["FormLayoutUid"];
 				});
@@ -139,7 +139,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return EntityMap.PerformUsingReadLock((EntityMap emap) =>
+				return Context.EntityObjectLock.PerformUsingReadLock<ListFormLayout>(emap.TableName, () =>
 				{
 					object id = this.Row["FormLayoutUid"];
 					if (id != DBNull.Value)
@@ -159,7 +159,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				object id = EntityMap.PerformUsingReadLock((EntityMap emap) =>
+				object id = Context.EntityObjectLock.PerformUsingReadLock<object>(emap.TableName, () =>
 				{
 					return this.Row["UIConfigurationUid"];
 				});
@@ -179,7 +179,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get
 			{
-				return EntityMap.PerformUsingReadLock((EntityMap emap) =>
+				return Context.EntityObjectLock.PerformUsingReadLock<ListUIConfiguration>(emap.TableName, () =>
 				{
 					object id = this.Row["UIConfigurationUid"];
 					if (id != DBNull.Value)
@@ -197,7 +197,7 @@ namespace cyviRix.Prm.BusinessObject
 
 		public override bool IsDBNullValue(string propName)
 		{
-			return EntityMap.PerformUsingReadLock((EntityMap emap) =>
+			return Context.EntityObjectLock.PerformUsingReadLock<bool>(emap.TableName, () =>
 			{
 				switch (propName)
 				{
@@ -269,7 +269,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "UserDefined":
 					// Null writes DBNull straight to the row under the write lock, skipping the
 					// typed setter.
-					if (value == null) { this.EntityMap.PerformUsingWriteLock(() => { object newVal = this.Row["UserDefined"] = DBNull.Value; return newVal; }); }
+					if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () => { object newVal = this.Row["UserDefined"] = DBNull.Value; return newVal; }); }
 					else { this.UserDefined = (System.Int16)Convert.ChangeType(value, typeof(System.Int16)); }
 					break;
 				case "LastModifiedByUid":
@@ -278,7 +278,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "LastModifiedDate":
 					// The value is converted to UTC here and again in the LastModifiedDate setter;
 					// that second conversion leaves a UTC value unchanged.
-					if (value == null) { this.EntityMap.PerformUsingWriteLock(() => { object newVal = this.Row["LastModifiedDate"] = DBNull.Value; return newVal; }); }
+					if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () => { object newVal = this.Row["LastModifiedDate"] = DBNull.Value; return newVal; }); }
 					else { this.LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); }
 					break;
 				default:

@@ -7,7 +7,6 @@ using System.Runtime.Remoting;
 using System.Security.Cryptography;
 using System.Reflection;
 using System.Xml.XPath;
-using System.Xml.XmlDiffPatch;
 using System.Diagnostics.CodeAnalysis;
 
 namespace cyviRix.Prm.BusinessObject {

@@ -25,7 +25,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 // The row is written under the table's write lock, which is the same lock the
                 // property getters take for reading.
-                this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () =>
+                this.Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () =>
                 {
                     if (this.Row["Inactive"] == System.DBNull.Value)
                     {

@@ -111,7 +111,7 @@ namespace cyviRix.Prm.BusinessObject
 			get {
 				// The DBNull check and the value read share one read lock, so the column cannot be
 				// cleared between them.
-				return Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
+				return Context.EntityObjectLock.PerformUsingReadLock<System.Int64?>(emap.TableName, () => {
 					object value = Row["SnomedCTConceptId"];
 					if (value == DBNull.Value) return null; 
 					return SnomedCTConceptId;

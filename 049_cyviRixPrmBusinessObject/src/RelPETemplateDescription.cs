@@ -10,7 +10,7 @@ namespace cyviRix.Prm.BusinessObject
     /// Links one PE description under a template symptom, with per-clinic and per-provider
     /// overrides of kind KdbOverridePE.
     /// </summary>
-    public class RelPETemplateDescription : RelPETemplateDescriptionBase, IKdbBranchItem, IkdbBold, IKdbOverride<KdbOverridePE>
+    public class RelPETemplateDescription : RelPETemplateDescriptionBase, IKdbBranchItem, IKdbRel, IkdbBold, IKdbOverride<KdbOverridePE>
     {
         public RelPETemplateDescription(DataRow aRow, ObjectContext aContext) : base(aRow, aContext) { }
         /// <summary>
@@ -173,7 +173,7 @@ namespace cyviRix.Prm.BusinessObject
 
         public bool Hide
         {
-            get { return KdbUtilities.GetProperty<bool>(this, "Hide"); }
+            get { return KdbUtilities.GetProperty<bool>(this, "Hide", false); }
             set { KdbUtilities.SetProperty<bool>(this, "Hide", value); }
         }
 

@@ -10,7 +10,7 @@ namespace cyviRix.Prm.BusinessObject
     /// <summary>
     /// Links a PE parent system to a template and is the top of the copy tree, so Parent is null.
     /// </summary>
-    public class RelPETemplateParentSystem : RelPETemplateParentSystemBase, IKdbBranchItem, IKdbParent, IKdbOverride<KdbOverride>
+    public class RelPETemplateParentSystem : RelPETemplateParentSystemBase, IKdbBranchItem, IKdbRel, IKdbParent, IKdbOverride<KdbOverride>
     {
         protected internal RelPETemplateParentSystem(DataRow aRow, ObjectContext aContext) : base(aRow, aContext) { }
         /// <summary>
@@ -161,7 +161,7 @@ namespace cyviRix.Prm.BusinessObject
 
         public bool Hide
         {
-            get { return KdbUtilities.GetProperty<bool>(this, "Hide"); }
+            get { return KdbUtilities.GetProperty<bool>(this, "Hide", false); }
             set { KdbUtilities.SetProperty<bool>(this, "Hide", value); }
         }
 

@@ -10,7 +10,7 @@ namespace cyviRix.Prm.BusinessObject
     /// <summary>
     /// Links a PE symptom to a system row and holds description rows beneath it.
     /// </summary>
-    public class RelPETemplateSymptom : RelPETemplateSymptomBase, IKdbBranchItem, IKdbParent, IKdbOverride<KdbOverride>
+    public class RelPETemplateSymptom : RelPETemplateSymptomBase, IKdbBranchItem, IKdbRel, IKdbParent, IKdbOverride<KdbOverride>
     {
         public RelPETemplateSymptom(DataRow aRow, ObjectContext aContext) : base(aRow, aContext) { }
         /// <summary>
@@ -158,7 +158,7 @@ namespace cyviRix.Prm.BusinessObject
 
         public bool Hide
         {
-            get { return KdbUtilities.GetProperty<bool>(this, "Hide"); }
+            get { return KdbUtilities.GetProperty<bool>(this, "Hide", false); }
             set { KdbUtilities.SetProperty<bool>(this, "Hide", value); }
         }
 

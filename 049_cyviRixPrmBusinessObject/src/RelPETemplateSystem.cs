@@ -10,7 +10,7 @@ namespace cyviRix.Prm.BusinessObject
     /// <summary>
     /// Links a PE system under a parent system row and holds symptom rows beneath it.
     /// </summary>
-    public class RelPETemplateSystem : RelPETemplateSystemBase, IKdbBranchItem, IKdbParent, IKdbOverride<KdbOverride>
+    public class RelPETemplateSystem : RelPETemplateSystemBase, IKdbBranchItem, IKdbRel, IKdbParent, IKdbOverride<KdbOverride>
     {
         public RelPETemplateSystem(DataRow aRow, ObjectContext aContext) : base(aRow, aContext) { }
         /// <summary>
@@ -160,7 +160,7 @@ namespace cyviRix.Prm.BusinessObject
 
         public bool Hide
         {
-            get { return KdbUtilities.GetProperty<bool>(this, "Hide"); }
+            get { return KdbUtilities.GetProperty<bool>(this, "Hide", false); }
             set { KdbUtilities.SetProperty<bool>(this, "Hide", value); }
         }
 

@@ -590,7 +590,7 @@ namespace cyviRix.Prm.BusinessObject
 					// For value columns, null writes DBNull directly, bypassing the typed setter.
 					if (value == null)
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () =>
+						this.Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () =>
 						{
 							this.Row["ColorID"] = DBNull.Value;
 							return null;
@@ -610,7 +610,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "AllowsBilaterality":
 					if (value == null)
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () =>
+						this.Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () =>
 						{
 							this.Row["AllowsBilaterality"] = DBNull.Value;
 							return null;
@@ -624,7 +624,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "DisplayOrder":
 					if (value == null)
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () =>
+						this.Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () =>
 						{
 							this.Row["DisplayOrder"] = DBNull.Value;
 							return null;
@@ -638,7 +638,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "UserDefined":
 					if (value == null)
 					{
-						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () =>
+						this.Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () =>
 						{
 							this.Row["UserDefined"] = DBNull.Value;
 							return null;
@@ -661,7 +661,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "LastModifiedDate":
 					if (value == null)
 					{
-                        this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () =>
+                        this.Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () =>
                         {
                             this.Row["LastModifiedDate"] = DBNull.Value;
                             return null;

@@ -4,10 +4,8 @@ using System.Collections;
 using System.Collections.Specialized;
 using System.Data;
 using Neo.Framework;
-using Neo.Framework.Util;
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Core.Data;
 
 namespace cyviRix.Prm.BusinessObject
 {

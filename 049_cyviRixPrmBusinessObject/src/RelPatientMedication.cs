@@ -40,7 +40,7 @@ namespace cyviRix.Prm.BusinessObject
                     // Sets the inactive date to today so the patient no longer reads as taking no
                     // medication while an active drug exists.
                     notakingmedhx.InactiveDate = NeoDate.Today;
-                    OnRowUpdateComplete(null);
+                    UpdateCompleted(null);
                 }
             }
 		}

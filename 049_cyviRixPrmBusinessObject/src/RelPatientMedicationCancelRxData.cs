@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Xml.Serialization;
 using cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script;
+using CancelRx = cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script.CancelRx;
 using cyviRix.Prm.BusinessObject.NCPDP;
 
 

@@ -90,16 +90,16 @@ namespace cyviRix.Prm.BusinessObject
             // This relation is registered through its typed wrapper so that the same instance is
             // used for name-based lookups and for the public property. The relations that follow
             // are registered only from the entity map's metadata.
-            this.AddRelation<RelPlanGroupPlanNode>("RelPlanGroupPlanNodeParentRelPlanGroupPlanNode", ((Neo.Framework.ObjectRelationInfo)(base.EntityMap.GetRelationInfo("RelPlanGroupPlanNodeParentRelPlanGroupPlanNode"))), ((Neo.Framework.ObjectRelationBase<RelPlanGroupPlanNode>)(this._RelPlanGroupPlanNodeParentRelPlanGroupPlanNode)));
+            this.AddRelation<RelPlanGroupPlanNode>("RelPlanGroupPlanNodeParentRelPlanGroupPlanNode", ((Neo.Core.Util.RelationInfo)(base.EntityMap.GetRelationInfo("RelPlanGroupPlanNodeParentRelPlanGroupPlanNode"))), ((Neo.Framework.ObjectRelationBase<RelPlanGroupPlanNode>)(this._RelPlanGroupPlanNodeParentRelPlanGroupPlanNode)));
             // Each name passed to AddRelation must match a relation defined in the entity map.
             // GetRelationInfo is called with that name, and a name missing from the map gives the
             // framework nothing to register.
-            this.AddRelation("AgeGroup", ((Neo.Framework.ObjectRelationInfo)(base.EntityMap.GetRelationInfo("AgeGroup"))));
-            this.AddRelation("Gender", ((Neo.Framework.ObjectRelationInfo)(base.EntityMap.GetRelationInfo("Gender"))));
-            this.AddRelation("SnomedDescription", ((Neo.Framework.ObjectRelationInfo)(base.EntityMap.GetRelationInfo("SnomedDescription"))));
-            this.AddRelation("ParentRelPlanGroupPlanNode", ((Neo.Framework.ObjectRelationInfo)(base.EntityMap.GetRelationInfo("ParentRelPlanGroupPlanNode"))));
-            this.AddRelation("PlanGroup", ((Neo.Framework.ObjectRelationInfo)(base.EntityMap.GetRelationInfo("PlanGroup"))));
-            this.AddRelation("PlanNode", ((Neo.Framework.ObjectRelationInfo)(base.EntityMap.GetRelationInfo("PlanNode"))));
+            this.AddRelation("AgeGroup", ((Neo.Core.Util.RelationInfo)(base.EntityMap.GetRelationInfo("AgeGroup"))));
+            this.AddRelation("Gender", ((Neo.Core.Util.RelationInfo)(base.EntityMap.GetRelationInfo("Gender"))));
+            this.AddRelation("SnomedDescription", ((Neo.Core.Util.RelationInfo)(base.EntityMap.GetRelationInfo("SnomedDescription"))));
+            this.AddRelation("ParentRelPlanGroupPlanNode", ((Neo.Core.Util.RelationInfo)(base.EntityMap.GetRelationInfo("ParentRelPlanGroupPlanNode"))));
+            this.AddRelation("PlanGroup", ((Neo.Core.Util.RelationInfo)(base.EntityMap.GetRelationInfo("PlanGroup"))));
+            this.AddRelation("PlanNode", ((Neo.Core.Util.RelationInfo)(base.EntityMap.GetRelationInfo("PlanNode"))));
         }
         
         /// <summary>

@@ -281,7 +281,7 @@ namespace cyviRix.Prm.BusinessObject
         public IEntityObjectList<RelProviderMapping> ReplaceEntityList(string sSPName, params object[] args)
 		{
 			// Goes straight to the context rather than through the table factory.
-			return base.Context.ReplaceEntityList(sSPName,args);
+			return (IEntityObjectList<RelProviderMapping>)base.Context.ReplaceEntityList(sSPName,args);
 		}
         
         /// <summary>

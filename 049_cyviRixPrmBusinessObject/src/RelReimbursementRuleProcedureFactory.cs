@@ -26,7 +26,7 @@ namespace cyviRix.Prm.BusinessObject
 		public IEntityObjectList<RelReimbursementRuleProcedure> Find(string qualifierFormat, params object[] parameters) { var q = Qualifier.Format(qualifierFormat, parameters); return this.Find(q); }
 		public IEntityObjectList<RelReimbursementRuleProcedure> FetchEntityList(string sSPName, params Object[] args) { return (IEntityObjectList<RelReimbursementRuleProcedure>)base.FindStoredProcedure(sSPName, args); }
 		public IEntityObjectList<RelReimbursementRuleProcedure> FindAllObjects() { return (IEntityObjectList<RelReimbursementRuleProcedure>)base.FindAllObjects(); }
-		public IEntityObjectList<RelReimbursementRuleProcedure> ReplaceEntityList(string sSPName, params Object[] args) { return (IEntityObjectList<RelReimbursementRuleProcedure>)base.Context.ReplaceEntityList<RelReimbursementRuleProcedure>(sSPName, args); }
+		public IEntityObjectList<RelReimbursementRuleProcedure> ReplaceEntityList(string sSPName, params Object[] args) { return (IEntityObjectList<RelReimbursementRuleProcedure>)base.Context.ReplaceEntityList(sSPName, args); }
 		/// <summary>
 		/// At most the given number of rows come back for the formatted qualifier.
 		/// </summary>

@@ -526,7 +526,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			// Goes straight to the context, not the factory base; results replace objects already
 			// loaded.
-			return base.Context.ReplaceEntityList(sSPName, args);
+			return (IEntityObjectList<RelSurveySurveySection>)base.Context.ReplaceEntityList(sSPName, args);
 		}
 		#endregion
 

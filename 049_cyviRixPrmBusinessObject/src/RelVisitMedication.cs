@@ -7,7 +7,6 @@ using Neo.Core;
 using Neo.Framework;
 using cyviRix.Framework;
 using cyviRix.Framework.Context;
-using cyviRix.Framework.eRx;
 using cyviRix.Framework.Service;
 using cyviRix.Prm.BusinessObject.Interfaces;
 using cyviRix.Prm.BusinessObject.NonEntityObjects;
@@ -15,7 +14,6 @@ using cyviRix.Prm.BusinessObject.NonEntityObjects.PatientHistory;
 using cyviRix.Prm.BusinessObject.NonEntityObjects.ProblemDiagnosis;
 using cyviRix.Framework.Xml;
 using System.Xml.Linq;
-using cyviRix.Framework.eRx.BusinessObject.NCPDP;
 using System.Xml;
 
 namespace cyviRix.Prm.BusinessObject
@@ -146,7 +144,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 NeoDate inactiveDate = this.Visit.VisitDate.HasValue ? this.Visit.VisitDate : NeoDate.Today;
                 patHx.InactiveDate = inactiveDate;
-                base.OnRowUpdateComplete(null);
+                base.UpdateCompleted(null);
             }
         }
 
@@ -442,6 +440,16 @@ namespace cyviRix.Prm.BusinessObject
                 }
                 base.ReadyToPrescribe = value;
             }
+        }
+
+        /// <summary>
+        /// Whether the medication is prescribed electronically: queued, sent or acknowledged, and with
+        /// includeError also when the transmission failed.
+        /// </summary>
+        public bool ePrescribeStatus(bool includeError)
+        {
+            return Prescribed && (Status == Statuss.Prescribed_Queued || Status == Statuss.Prescribed_Sent || Status == Statuss.Prescribed_Success
+                || (includeError && Status == Statuss.Prescribed_Error));
         }
 
         public Boolean IsePrescribingTypeFax

@@ -1983,6 +1983,14 @@ if (cstm != null) {
             EPCSGold_Queued = 31,
             EPCSGold_Transmitted = 32,
             EPCSGold_TransmissionError = 33,
+            Incomplete = 34,
+            error_drug_not_found = 35,
+            error_patient_not_found = 36,
+            Success = 37,
+            QueuedForSend = 38,
+            Sent = 39,
+            eRxRefillAccept_Success = 40,
+            eRxCancel_Success = 41,
         }
         ///<summary>
         /// There are no comments for ePAStatuss in the schema.

@@ -5,7 +5,6 @@ namespace cyviRix.Prm.BusinessObject
 
 	using Neo.Core;
 	using Neo.Framework;
-	using Neo.Framework.Types;
 
 	using cyviRix.Framework;
 	using cyviRix.Framework.Types;

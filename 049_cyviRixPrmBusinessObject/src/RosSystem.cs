@@ -46,14 +46,14 @@ namespace cyviRix.Prm.BusinessObject
       {
          get
          {
-            return ListSystem.Name;
+            return base.RosSystem.Name;
          }
       }
       public bool Inactive
       {
          get
          {
-            return ListSystem.Inactive;
+            return base.RosSystem.Inactive;
          }
       }
       #endregion
@@ -140,7 +140,7 @@ namespace cyviRix.Prm.BusinessObject
       {
          get
          {
-            return KdbUtilities.GetProperty<bool>(this, "Hide");
+            return KdbUtilities.GetProperty<bool>(this, "Hide", false);
          }
          set
          {
@@ -181,11 +181,11 @@ namespace cyviRix.Prm.BusinessObject
             fetchSpec.Spans = new string[] { "ListSystem", "RelRosSystemSymptom", "RelRosSystemSymptomRosSystem.RosSymptom" };
          }
 
-         // PredefinedSortAlpha uses the stored DisplayOrder column and ignores overrides; only
+         // HeadToToe uses the stored DisplayOrder column and ignores overrides; only
          // UserDefined uses the effective order.
          if (rosOrder == ProviderBase.ROSOrders.Alphabetical)
             fetchSpec.SortOrderings = new PropertyComparer[] { new PropertyComparer("BusinessObject.EffectiveName", SortDirection.Ascending) };
-         else if (rosOrder == ProviderBase.ROSOrders.PredefinedSortAlpha)
+         else if (rosOrder == ProviderBase.ROSOrders.HeadToToe)
             fetchSpec.SortOrderings = new PropertyComparer[] { new PropertyComparer("DisplayOrder", SortDirection.Ascending), new PropertyComparer("BusinessObject.EffectiveName", SortDirection.Ascending) };
          else
             fetchSpec.SortOrderings = new PropertyComparer[] { new PropertyComparer("BusinessObject.EffectiveDisplayOrder", SortDirection.Ascending), new PropertyComparer("BusinessObject.EffectiveName", SortDirection.Ascending) };
@@ -221,7 +221,7 @@ namespace cyviRix.Prm.BusinessObject
          // Keep these orderings matching LoadRos so both paths list systems in the same order.
          if (rosOrder == ProviderBase.ROSOrders.Alphabetical)
             fetchSpec.SortOrderings = new PropertyComparer[] { new PropertyComparer("BusinessObject.EffectiveName", SortDirection.Ascending) };
-         else if (rosOrder == ProviderBase.ROSOrders.PredefinedSortAlpha)
+         else if (rosOrder == ProviderBase.ROSOrders.HeadToToe)
             fetchSpec.SortOrderings = new PropertyComparer[] { new PropertyComparer("DisplayOrder", SortDirection.Ascending), new PropertyComparer("BusinessObject.EffectiveName", SortDirection.Ascending) };
          else
             fetchSpec.SortOrderings = new PropertyComparer[] { new PropertyComparer("BusinessObject.EffectiveDisplayOrder", SortDirection.Ascending), new PropertyComparer("BusinessObject.EffectiveName", SortDirection.Ascending) };

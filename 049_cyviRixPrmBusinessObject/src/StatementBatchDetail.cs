@@ -1,5 +1,4 @@
 using cyviRix.Framework.Exceptions;
-using cyviRix.Framework.Logging;
 using Neo.Framework;
 using Neo.Core;
 using System;
@@ -95,7 +94,7 @@ namespace cyviRix.Prm.BusinessObject
                 //on demand By Main Account Only
                 if (FinancialCenterUid != Guid.Empty)
                 {
-                    XmlNode xn = SetDueUponReceipt(GenerateStatementXMLByFinancialCenterMainAccount(onDemand != OnDemands.BillingSoftwarePrintBatch));
+                    XmlNode xn = SetDueUponReceipt(GenerateStatementXMLByFinancialCenterMainAccount(onDemand != OnDemands.None));
                     // The financial center path can return null when no statement row exists. In
                     // that case nothing is appended.
                     if (xn != null)
@@ -119,7 +118,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 if (FinancialCenterUid != Guid.Empty)
                 {
-                    XmlNode xn = SetDueUponReceipt(GenerateStatementXMLByFinancialCenter(onDemand != OnDemands.BillingSoftwarePrintBatch));
+                    XmlNode xn = SetDueUponReceipt(GenerateStatementXMLByFinancialCenter(onDemand != OnDemands.None));
                     if (xn != null)
                     {
                         XmlNode n = xmlDoc.ImportNode(xn, true);

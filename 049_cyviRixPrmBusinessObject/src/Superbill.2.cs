@@ -23,7 +23,6 @@ namespace cyviRix.Prm.BusinessObject
 	using cyviRix.Framework;
 	using cyviRix.Framework.Reporting;
 	
-	using FrameworkInterfaces;
 	
 	using cyviRix.Prm.BusinessObject.Interfaces;
 	using cyviRix.Prm.BusinessObject.NonEntityObjects.Financials;

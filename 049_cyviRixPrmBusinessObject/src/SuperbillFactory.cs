@@ -26,7 +26,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			// The cast to the untyped base picks the array-key overload instead of calling this
 			// method again.
-			return (Superbill)((ObjectFactoryTable)this).FindObject(new object[] { arg0});
+			return (Superbill)((ObjectFactory)this).FindObject(new object[] { arg0});
 		}
 
 		public IEntityObjectList<Superbill> Find(Neo.Core.Qualifier q)

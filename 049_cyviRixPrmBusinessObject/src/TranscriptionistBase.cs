@@ -5,7 +5,6 @@ using System.Diagnostics.CodeAnalysis;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using BOFactory = Neo.Core.ObjectContext.EntityMapFactory;
 
 
 namespace cyviRix.Prm.BusinessObject

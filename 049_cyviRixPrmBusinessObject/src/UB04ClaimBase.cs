@@ -8,7 +8,6 @@ namespace cyviRix.Prm.BusinessObject
     /// <summary>
     /// 	Object representation for entity: UB04Claim.
     /// </summary>
-	[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage()]
 	public partial class UB04ClaimBase : EntityObject<UB04Claim> 
 			                            
     {

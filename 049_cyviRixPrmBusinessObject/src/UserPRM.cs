@@ -88,12 +88,12 @@ namespace cyviRix.Prm.BusinessObject
 			get
 			{
 				// Reads the Required attribute of the ARBatch element, defaulting to false.
-				var arBatchRequiredElement = SettingsXml.GetElement("//Settings/ARBatch", true);
+				var arBatchRequiredElement = XmlUtil.GetElement(SettingsXml, "//Settings/ARBatch", true);
 				return arBatchRequiredElement.GetAttributeValue("Required", false);
 			}
 			set
 			{
-				var arBatchRequiredElement = SettingsXml.GetElement("//Settings/ARBatch", true);
+				var arBatchRequiredElement = XmlUtil.GetElement(SettingsXml, "//Settings/ARBatch", true);
 				// Only the in-memory XML changes here. SaveSettingsXml is not called, so Settings
 				// is updated only when something later saves.
 				arBatchRequiredElement.SetAttribute("Required", value.ToString());
@@ -404,12 +404,12 @@ namespace cyviRix.Prm.BusinessObject
 					// Only active, existing financial centers are considered.
 					if (fc != null && !fc.Inactive)
 					{
-						// A View permission adds the center once. A null or None permission
+						// An Allow permission adds the center once. A null or None permission
 						// removes an earlier add, so the result depends on row order. Any other
 						// permission leaves the list unchanged.
-						if (accessControl.Permission == SecurityPermissions.View && !_accessibleFinancialCenters.Contains(accessControl.ParentObjectUid))
+						if (accessControl.Permission == (int)SecurityMask.SecurityMaskValues.Allow && !_accessibleFinancialCenters.Contains(accessControl.ParentObjectUid))
 							_accessibleFinancialCenters.Add(accessControl.ParentObjectUid);
-						else if (!accessControl.PermissionNull.HasValue || accessControl.Permission == SecurityPermissions.None)
+						else if (!accessControl.PermissionNull.HasValue || accessControl.Permission == SecurityMask.MASK_NONE)
 						{
 							if (_accessibleFinancialCenters.Contains(accessControl.ParentObjectUid))
 								_accessibleFinancialCenters.Remove(accessControl.ParentObjectUid);

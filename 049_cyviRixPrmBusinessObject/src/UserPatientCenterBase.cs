@@ -7,7 +7,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Reflection;
 using Neo.Framework;
 using Neo.Core;
-using TXTextControl;
 using System.Data.OleDb;
 
 #endregion

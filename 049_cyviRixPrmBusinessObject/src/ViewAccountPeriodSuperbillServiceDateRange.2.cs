@@ -119,7 +119,7 @@ namespace cyviRix.Prm.BusinessObject
         public IEntityObjectList<ViewAccountPeriodSuperbillServiceDateRange> FindAllObjects()
         {
             // Passing false goes to the base overload; its meaning is not shown here.
-            return (IEntityObjectList<ViewAccountPeriodSuperbillServiceDateRange>)FindAllObjects(false);
+            return (IEntityObjectList<ViewAccountPeriodSuperbillServiceDateRange>)base.FindAllObjects();
         }
         public IEntityObjectList<ViewAccountPeriodSuperbillServiceDateRange> ReplaceEntityList(string sSPName, params object[] args)
         {

@@ -106,7 +106,7 @@ namespace cyviRix.Prm.BusinessObject
 
         public IEntityObjectList<ViewAccountPersonInsurancePlan> FindAllObjects()
         {
-            return (IEntityObjectList<ViewAccountPersonInsurancePlan>)FindAllObjects(false);
+            return (IEntityObjectList<ViewAccountPersonInsurancePlan>)base.FindAllObjects();
         }
 
         public IEntityObjectList<ViewAccountPersonInsurancePlan> ReplaceEntityList(string sSPName, params object[] args)

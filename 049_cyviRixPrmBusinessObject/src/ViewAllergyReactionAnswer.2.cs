@@ -472,9 +472,9 @@ public override string GetXmlPropertyRootName(string propName)
     {
     case "ClinicCenterOverride":
       // Both override columns share one XML root name, so their documents keep the same shape.
-      return cyviRix.Prm.DataAccess.KdbOverrideBase.RootName;
+      return KdbOverrideBase.RootName;
     case "ProviderOverride":
-      return cyviRix.Prm.DataAccess.KdbOverrideBase.RootName;
+      return KdbOverrideBase.RootName;
       default:
         // Only the two XML columns have a root name; any other name throws.
         throw new ApplicationException("Unable to find property " + propName);

@@ -894,9 +894,9 @@ public override string GetXmlPropertyRootName(string propName)
     {
     case "ClinicCenterOverride":
       // Both override columns use the same XML root.
-      return cyviRix.Prm.DataAccess.KdbOverrideBase.RootName;
+      return KdbOverrideBase.RootName;
     case "ProviderOverride":
-      return cyviRix.Prm.DataAccess.KdbOverrideBase.RootName;
+      return KdbOverrideBase.RootName;
       default:
         // Any name other than the two XML columns throws.
         throw new ApplicationException("Unable to find property " + propName);

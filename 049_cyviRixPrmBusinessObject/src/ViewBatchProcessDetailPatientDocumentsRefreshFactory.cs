@@ -34,7 +34,7 @@ namespace cyviRix.Prm.BusinessObject
         /// </summary>
         public ViewBatchProcessDetailPatientDocumentsRefresh FindObject(Guid arg0)
         {
-            return base.FindObject<ViewBatchProcessDetailPatientDocumentsRefresh>(arg0);
+            return base.FindObject(new object[] { arg0 });
         }
 
 		/// <summary>

@@ -26,7 +26,7 @@ namespace cyviRix.Prm.BusinessObject {
     
     public ViewCareTeamGroup FindObject( System.Guid arg0 ) {
       // The key array has one element, for the single primary-key column UserGroupUid.
-      return (ViewCareTeamGroup) InternalFindObject( new object[] { arg0 } );
+      return (ViewCareTeamGroup) base.FindObject( new object[] { arg0 } );
     }
     
     public IEntityObjectList<ViewCareTeamGroup> Find( Qualifier q ) {
@@ -48,7 +48,7 @@ namespace cyviRix.Prm.BusinessObject {
       return (IEntityObjectList<ViewCareTeamGroup>) FindStoredProcedure( sSPName, args );
     }
     public IEntityObjectList<ViewCareTeamGroup> FindAllObjects() {
-      return (IEntityObjectList<ViewCareTeamGroup>) InternalFindAllObjects();
+      return (IEntityObjectList<ViewCareTeamGroup>) base.FindAllObjects();
     }
     public IEntityObjectList<ViewCareTeamGroup> ReplaceEntityList( string sSPName, params object[] args ) {
       return (IEntityObjectList<ViewCareTeamGroup>) Context.ReplaceEntityList( sSPName, args );

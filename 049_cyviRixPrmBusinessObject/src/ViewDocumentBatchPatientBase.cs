@@ -713,7 +713,7 @@ namespace cyviRix.Prm.BusinessObject
         /// </summary>
         public new IEntityObjectList<ViewDocumentBatchPatient> ReplaceEntityList(string sSPName, params object[] args)
         {
-            return base.Context.ReplaceEntityList(sSPName, args);
+            return (IEntityObjectList<ViewDocumentBatchPatient>)base.Context.ReplaceEntityList(sSPName, args);
         }
     }
 }

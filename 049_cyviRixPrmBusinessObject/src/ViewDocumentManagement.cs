@@ -32,3 +32,11 @@ namespace cyviRix.Prm.BusinessObject
 
     }
 }
+
+namespace cyviRix.Prm.BusinessObject.Interfaces
+{
+	/// <summary>A document row of the document management views.</summary>
+	public interface IViewDocumentManagement
+	{
+	}
+}

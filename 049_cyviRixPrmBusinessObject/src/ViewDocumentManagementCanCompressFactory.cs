@@ -24,7 +24,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// <param name="arg1">second key value</param>
 		/// <returns>The reloaded ViewDocumentManagementCanCompress</returns>
 		public ViewDocumentManagementCanCompress ReplaceObject(Guid arg0, Guid arg1)
-		{ return base.ReloadObject(arg0, arg1); }
+		{ return base.ReloadObject(new object[] { arg0, arg1 }); }
 
 
 		/// <summary>
@@ -34,7 +34,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// <param name="arg1">second key value</param>
 		/// <returns>The found ViewDocumentManagementCanCompress</returns>
 		public ViewDocumentManagementCanCompress FindObject(Guid arg0, Guid arg1)
-		{ return base.FindObject(arg0, arg1); }
+		{ return base.FindObject(new object[] { arg0, arg1 }); }
 
 
 		/// <summary>

@@ -27,7 +27,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             // Both key parts are needed; the row is reloaded from the store and a new object
             // replaces any cached one with the same key.
-            return ReloadObject(arg0, arg1);
+            return ReloadObject(new object[] { arg0, arg1 });
         }
 
         /// <summary>
@@ -37,7 +37,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             // The return type is narrowed to this entity. The result is null when no row has this
             // pair of keys.
-            return base.FindObject(arg0, arg1);
+            return base.FindObject(new object[] { arg0, arg1 });
         }
 
         /// <summary>

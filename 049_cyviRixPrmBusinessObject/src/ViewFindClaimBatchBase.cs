@@ -45,7 +45,7 @@ namespace cyviRix.Prm.BusinessObject {
         public virtual int? ClaimCountNull { get { 
 			// The DBNull test and the read happen under one read lock, so both see the same row
 			// state.
-			return this.PerformUsingReadLock<int?>(() => { var dbNullTest = Row["ClaimCount"];
+			return Context.EntityObjectLock.PerformUsingReadLock<int?>(emap.TableName, () => { var dbNullTest = Row["ClaimCount"];
                                                                                       return dbNullTest == DBNull.Value ? (int?)null : ClaimCount;
                                                          }); } }
 
@@ -55,7 +55,7 @@ namespace cyviRix.Prm.BusinessObject {
         /// </summary>
         public virtual decimal ClaimBatchAmount { get { return GetRowValue<decimal>("ClaimBatchAmount",false); } }
         public virtual decimal? ClaimBatchAmountNull { get { 
-			return this.PerformUsingReadLock<decimal?>(() => { var dbNullTest = Row["ClaimBatchAmount"];
+			return Context.EntityObjectLock.PerformUsingReadLock<decimal?>(emap.TableName, () => { var dbNullTest = Row["ClaimBatchAmount"];
                                                                                       return dbNullTest == DBNull.Value ? (decimal?)null : ClaimBatchAmount;
                                                          }); } }
 
@@ -77,7 +77,7 @@ namespace cyviRix.Prm.BusinessObject {
         public virtual string ClaimFormatTypeName { get { return GetRowValue<string>("ClaimFormatTypeName",false); } }
         public virtual bool HasClaimFileData { get { return GetRowValue<bool>("HasClaimFileData",false); } }
         public virtual bool? HasClaimFileDataNull { get { 
-			return this.PerformUsingReadLock<bool?>(() => { var dbNullTest = Row["HasClaimFileData"];
+			return Context.EntityObjectLock.PerformUsingReadLock<bool?>(emap.TableName, () => { var dbNullTest = Row["HasClaimFileData"];
                                                                                       return dbNullTest == DBNull.Value ? (bool?)null : HasClaimFileData;
                                                          }); } }
 
@@ -101,7 +101,7 @@ namespace cyviRix.Prm.BusinessObject {
 		return ret; 
 	} }
         public virtual System.DateTime? TransmissionDateNull { get { 
-			return this.PerformUsingReadLock<System.DateTime?>(() => { var dbNullTest = Row["TransmissionDate"];
+			return Context.EntityObjectLock.PerformUsingReadLock<System.DateTime?>(emap.TableName, () => { var dbNullTest = Row["TransmissionDate"];
                                                                                       return dbNullTest == DBNull.Value ? (System.DateTime?)null : TransmissionDate;
                                                          }); } }
 

@@ -21,12 +21,12 @@ namespace cyviRix.Prm.BusinessObject
         /// </summary>
         public ViewFindNDC ReplaceObject(string arg0, string arg1)
         {
-            return base.ReloadObject(arg0, arg1);
+            return base.ReloadObject(new object[] { arg0, arg1 });
         }
 
         public ViewFindNDC FindObject(string arg0, string arg1)
         {
-            return base.FindObject(arg0, arg1);
+            return base.FindObject(new object[] { arg0, arg1 });
         }
 
         new public IEntityObjectList<ViewFindNDC> Find(Neo.Core.Qualifier q)

@@ -109,3 +109,33 @@ namespace cyviRix.Prm.BusinessObject
 
   }
 }
+
+namespace cyviRix.Prm.BusinessObject.Interfaces
+{
+	/// <summary>A procedure row as the find lists show it (procedures and their RVU view).</summary>
+	public interface IViewFindProcedure : Neo.Core.IEntityObject
+	{
+		System.Guid ProcedureUid { get; }
+		string ExternalID { get; }
+		bool Inactive { get; }
+		string Code { get; }
+		System.Guid ProcedureCodeTypeUid { get; }
+		string ProcedureCodeTypeName { get; }
+		string ShortDescription { get; }
+		string LongDescription { get; }
+		string IDDescription { get; }
+		string Notes { get; }
+		bool IsEM { get; }
+		System.Guid ProcedureGroupUid { get; }
+		int Unit { get; }
+		int? UnitNull { get; }
+		System.Guid ProcedureModifier1Uid { get; }
+		System.Guid ProcedureModifier2Uid { get; }
+		System.Guid ProcedureModifier3Uid { get; }
+		System.Guid ProcedureModifier4Uid { get; }
+		bool GenerateObservationOrder { get; }
+		int FDB_MEDID { get; }
+		int? FDB_MEDIDNull { get; }
+		string RevenueCode { get; }
+	}
+}

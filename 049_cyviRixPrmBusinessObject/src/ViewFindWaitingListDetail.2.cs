@@ -9,7 +9,6 @@ using Neo;
 using Neo.Core;
 using Neo.Framework;
 using System.Data.SqlClient;
-using FormatExceptionDelegate=Neo.Core.ObjectContext.FormatExceptionDelegate;
 using Newtonsoft.Json.Linq;
 
 namespace cyviRix.Prm.BusinessObject

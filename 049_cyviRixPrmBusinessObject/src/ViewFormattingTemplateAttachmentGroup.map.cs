@@ -5,7 +5,6 @@ using System.Data;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Database;
-using Neo.Database.Extensions;
 using Neo.Framework;
 
 namespace cyviRix.Prm.BusinessObject

@@ -228,7 +228,7 @@ namespace cyviRix.Prm.BusinessObject
                 // Validate writes them back to the row.
                 if (phone1 == null)
                 {
-                    phone1 = new Phone((Neo.Core.IHasCustomType)this, "Phone1");
+                    phone1 = new Phone(this, "Phone1");
                 }
                 return phone1;
             }
@@ -243,7 +243,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 if (phone2 == null)
                 {
-                    phone2 = new Phone((Neo.Core.IHasCustomType)this, "Phone2");
+                    phone2 = new Phone(this, "Phone2");
                 }
                 return phone2;
             }

@@ -252,7 +252,7 @@ return !(Row["RelProviderIntegrationPartnerUid"] == DBNull.Value || Row["Integra
 		/// </summary>
 		public ViewIntegrationPartnerProvider ReplaceObject(System.Guid arg0, System.Guid arg1, System.String arg2)
 		{
-			return base.ReloadObject(arg0, arg1, arg2);
+			return base.ReloadObject(new object[] { arg0, arg1, arg2 });
 		}
 
 		/// <summary>

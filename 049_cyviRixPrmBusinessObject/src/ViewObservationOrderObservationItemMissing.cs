@@ -428,7 +428,7 @@ namespace cyviRix.Prm.BusinessObject
         {
           object objGuid = Row["RelObservationObservationItemUid"];
           if (objGuid != System.DBNull.Value)
-            return Context.GetObjectFromTable<RelObservationObservationItem>(objGuid, LoadRules.Preferred | LoadRules.Preferred);
+            return Context.GetObjectFromTable<RelObservationObservationItem>(objGuid, ObjectContext.LoadRules.Preferred | ObjectContext.LoadRules.Preferred);
           return null;
         });
       }
@@ -469,7 +469,7 @@ namespace cyviRix.Prm.BusinessObject
         {
           object objGuid = Row["ObservationOrderUid"];
           if (objGuid != System.DBNull.Value)
-            return Context.GetObjectFromTable<ObservationOrder>(objGuid, LoadRules.Preferred | LoadRules.Preferred);
+            return Context.GetObjectFromTable<ObservationOrder>(objGuid, ObjectContext.LoadRules.Preferred | ObjectContext.LoadRules.Preferred);
           return null;
         });
       }
@@ -510,7 +510,7 @@ namespace cyviRix.Prm.BusinessObject
         {
           object objGuid = Row["ObservationItemUid"];
           if (objGuid != System.DBNull.Value)
-            return Context.GetObjectFromTable<ListObservationItem>(objGuid, LoadRules.Preferred | LoadRules.Preferred);
+            return Context.GetObjectFromTable<ListObservationItem>(objGuid, ObjectContext.LoadRules.Preferred | ObjectContext.LoadRules.Preferred);
           return null;
         });
       }

@@ -17,7 +17,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			// If this object was created new make sure the Id is initialized
 			if( this.IsCreated )
-				this.Initialize();
+				if (Row["PK"] == DBNull.Value) Row["PK"] = Guid.NewGuid();
 		}
 
 		/// <summary>

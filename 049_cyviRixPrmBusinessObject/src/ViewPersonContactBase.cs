@@ -19,7 +19,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		public override bool IsDBNullValue(string propName)
 		{
-			return this.Context.EntityObjectLock.PerformUsingReadLock<bool>(ViewPersonContact.emap.TableName, () =>
+			return this.Context.EntityObjectLock.PerformUsingReadLock<bool>(emap.TableName, () =>
 			{
 				switch (propName)
 				{

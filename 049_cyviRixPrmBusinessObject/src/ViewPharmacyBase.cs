@@ -67,7 +67,7 @@ namespace cyviRix.Prm.BusinessObject
 			get
 			{
 				if (address == null)
-				   address = new Address((Neo.Core.IHasCustomType)this, "Address");
+				   address = new Address(this, "Address");
 
 				return address;
 			}
@@ -114,7 +114,7 @@ namespace cyviRix.Prm.BusinessObject
 			get
 			{
 				if (phone1 == null)
-				   phone1 = new Phone((Neo.Core.IHasCustomType)this, "Phone1");
+				   phone1 = new Phone(this, "Phone1");
 
 				return phone1;
 			}
@@ -149,7 +149,7 @@ namespace cyviRix.Prm.BusinessObject
 			get
 			{
 				if (phone2 == null)
-				   phone2 = new Phone((Neo.Core.IHasCustomType)this, "Phone2");
+				   phone2 = new Phone(this, "Phone2");
 
 				return phone2;
 			}
@@ -171,7 +171,7 @@ namespace cyviRix.Prm.BusinessObject
 			get
 			{
 				if (phone3 == null)
-				   phone3 = new Phone((Neo.Core.IHasCustomType)this, "Phone3");
+				   phone3 = new Phone(this, "Phone3");
 
 				return phone3;
 			}

@@ -23,14 +23,14 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			// The key is composite, so callers pass both parts in pkcolumns order: HMRuleUid
 			// first, then ProviderUid.
-			return base.ReloadObject(arg0, arg1);
+			return base.ReloadObject(new object[] { arg0, arg1 });
 		}
 
 		public new ViewProviderHMRules FindObject( System.Guid arg0, System.Guid arg1 )
 		{
 			// The arguments are boxed and must stay in key order; swapping them looks up a
 			// different row or none.
-			return base.FindObject((object)arg0, (object)arg1);
+			return base.FindObject(new object[] { (object)arg0, (object)arg1 });
 		}
 
 		public new IEntityObjectList<ViewProviderHMRules> Find( Qualifier q )

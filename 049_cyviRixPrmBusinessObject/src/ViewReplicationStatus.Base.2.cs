@@ -547,7 +547,6 @@ table.PrimaryKey = new DataColumn[] { table.Columns["CacheMachineUid"] };
 	/// <summary>
 	/// Read-only entity over one ViewReplicationStatus row. Every property has a getter only.
 	/// </summary>
-	[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
     	public partial class ViewReplicationStatusBase : Neo.Framework.EntityObject<ViewReplicationStatus>
 	{
 		// properties
@@ -557,7 +556,7 @@ table.PrimaryKey = new DataColumn[] { table.Columns["CacheMachineUid"] };
 		/// side effect as the other constructor.
 		/// </summary>
 		public ViewReplicationStatusBase(DataRow aRow, ObjectContext aContext, ObjectContext.LoadRules rules)
-		:base(aRow,  aContext,  rules) { bool dummy = IsCreated; /* Force New objects to have instance data - define this as bool to make compiler happy */  }
+		:base(aRow, aContext) { bool dummy = IsCreated; /* Force New objects to have instance data - define this as bool to make compiler happy */  }
 	}
 	#endregion // ViewReplicationStatusBase
 

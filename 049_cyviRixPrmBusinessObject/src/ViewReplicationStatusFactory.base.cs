@@ -2,8 +2,6 @@ namespace cyviRix.Prm.BusinessObject
 {
 	using System;
 	using Neo.Core;
-	using Neo.Core.Persistent;
-	using Neo.Core.Persistent.Criteria;
 	using cyviRix.Prm.BusinessObject;
 
 	/// <summary>

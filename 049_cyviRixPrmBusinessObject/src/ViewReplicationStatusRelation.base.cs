@@ -2,7 +2,6 @@ namespace cyviRix.Prm.BusinessObject
 {
 	using cyviRix.Prm.BusinessObject;
 	using Neo.Core;
-	using Neo.Core.Persistent;
 
 	/// <summary>
 	/// ViewReplicationStatusRelation kapselt die Navigation der object Beziehung ViewReplicationStatus.

@@ -64,18 +64,18 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				StringBuilder sbResultName = new StringBuilder();
 
-				// Only Ordered shows the order date and only Performed or Corrected show the
+				// Only Ordered shows the order date and only Performed or Resulted show the
 				// result date; any other status starts with no date.
 				switch (this.ResultStatusID)
 				{					
-					case (short)ResultStatusEnum.Ordered:
+					case (short)ObservationOrder.ResultStatusEnum.ORDERED:
 						if (this.OrderDate.HasValue == true)
 						{
 							sbResultName.AppendFormat("{0} ", this.OrderDate.ToShortDateString());
 						}
 						break;
-					case (short)ResultStatusEnum.Performed:
-					case (short)ResultStatusEnum.Corrected:
+					case (short)ObservationOrder.ResultStatusEnum.PERFORMED:
+					case (short)ObservationOrder.ResultStatusEnum.RESULTED:
 						if (this.ResultDate.HasValue == true)
 						{
 							sbResultName.AppendFormat("{0} ", this.ResultDate.ToShortDateString());

@@ -12,9 +12,9 @@ namespace cyviRix.Prm.BusinessObject
 		/// <summary>
 		/// Wraps the raw stored mask in a SecurityMask, building a new one on each read.
 		/// </summary>
-		public cyviRix.Security.SecurityMask PermissionMask
+		public SecurityMask PermissionMask
 		{
-			get { return new cyviRix.Security.SecurityMask(base.PermissionMask); }
+			get { return new SecurityMask(base.PermissionMask); }
 		}
 
 		/// <summary>

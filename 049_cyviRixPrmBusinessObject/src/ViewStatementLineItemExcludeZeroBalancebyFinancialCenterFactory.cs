@@ -24,7 +24,7 @@ namespace cyviRix.Prm.BusinessObject
         /// </summary>
         public ViewStatementLineItemExcludeZeroBalancebyFinancialCenter ReplaceObject(System.Guid arg0, System.Guid arg1, int arg2, System.Guid arg3, int arg4)
         {
-            return this.ReloadObject(arg0, arg1, arg2, arg3, arg4);
+            return this.ReloadObject(new object[] { arg0, arg1, arg2, arg3, arg4 });
         }
 
         public ViewStatementLineItemExcludeZeroBalancebyFinancialCenter FindObject(System.Guid arg0, System.Guid arg1, int arg2, System.Guid arg3, int arg4)

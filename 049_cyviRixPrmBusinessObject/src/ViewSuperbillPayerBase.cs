@@ -15,6 +15,10 @@ namespace cyviRix.Prm.BusinessObject
 		public virtual System.Guid SuperbillUid { get { return GetRowValue<System.Guid>("SuperbillUid", true); } set { SetRowValue<System.Guid>("SuperbillUid", value, true); } }
 		public virtual int InsuranceOrder { get { return GetRowValue<int>("InsuranceOrder", true); } set { SetRowValue<int>("InsuranceOrder", value, true); } }
 		public virtual System.Guid FinancialCenterUid { get { return GetRowValue<System.Guid>("FinancialCenterUid", false); } set { SetRowValue<System.Guid>("FinancialCenterUid", value, false); } }
+		public virtual int Errors { get { return GetRowValue<int>("Errors", false); } set { SetRowValue<int>("Errors", value, false); } }
+		public virtual int Warnings { get { return GetRowValue<int>("Warnings", false); } set { SetRowValue<int>("Warnings", value, false); } }
+		public virtual System.Guid ClaimClearingHouseUid { get { return GetRowValue<System.Guid>("ClaimClearingHouseUid", false); } set { SetRowValue<System.Guid>("ClaimClearingHouseUid", value, false); } }
+		public virtual string ExternalID { get { return GetRowValue<string>("ExternalID", false); } set { SetRowValue<string>("ExternalID", value, false); } }
 		public virtual FinancialCenter FinancialCenter
 		{
 			get { return (FinancialCenter)GetRelatedObject("FinancialCenter", GetRowValue<object>("FinancialCenterUid")); }

@@ -11,7 +11,7 @@ namespace cyviRix.Prm.BusinessObject
 	public class ViewSuperbillPayerMap : EntityMap
 	{
 		private static readonly string[] pkcolumns = { "SuperbillUid", "InsuranceOrder" };
-		private static readonly string[] columns = { "SuperbillUid", "InsuranceOrder", "FinancialCenterUid" };
+		private static readonly string[] columns = { "SuperbillUid", "InsuranceOrder", "FinancialCenterUid", "Errors", "Warnings", "ClaimClearingHouseUid", "ExternalID" };
 		public override Type ObjectType { get { return typeof(ViewSuperbillPayer); } }
 		public override string TableName { get { return "ViewSuperbillPayer"; } }
 		public override string[] PrimaryKeyColumns { get { return pkcolumns; } }
@@ -29,6 +29,10 @@ namespace cyviRix.Prm.BusinessObject
 			table.Columns.Add("SuperbillUid", typeof(System.Guid)).AllowDBNull = false;
 			table.Columns.Add("InsuranceOrder", typeof(int)).AllowDBNull = false;
 			table.Columns.Add("FinancialCenterUid", typeof(System.Guid)).AllowDBNull = true;
+			table.Columns.Add("Errors", typeof(int)).AllowDBNull = true;
+			table.Columns.Add("Warnings", typeof(int)).AllowDBNull = true;
+			table.Columns.Add("ClaimClearingHouseUid", typeof(System.Guid)).AllowDBNull = true;
+			table.Columns.Add("ExternalID", typeof(string)).AllowDBNull = true;
 			table.PrimaryKey = Array.ConvertAll(pkcolumns, c => table.Columns[c]);
 		}
 	}

@@ -49,6 +49,7 @@ namespace cyviRix.Prm.BusinessObject
 		public virtual System.Guid VisitUid { get { return GetRowValue<System.Guid>("VisitUid", false); } set { SetRowValue<System.Guid>("VisitUid", value, false); } }
 		public virtual System.DateTime VisitDate { get { return GetRowValue<System.DateTime>("VisitDate", false); } set { SetRowValue<System.DateTime>("VisitDate", value, false); } }
 		public virtual bool VisitIsCompleted { get { return GetRowValue<bool>("VisitIsCompleted", false); } set { SetRowValue<bool>("VisitIsCompleted", value, false); } }
+		public virtual bool? VisitIsCompletedNull { get { return IsDBNullValue("VisitIsCompleted") ? null : (bool?)VisitIsCompleted; } set { SetRowValue<bool>("VisitIsCompleted", value, false); } }
 		public virtual bool ClaimPaper { get { return GetRowValue<bool>("ClaimPaper", true); } set { SetRowValue<bool>("ClaimPaper", value, true); } }
 		public virtual System.Guid LastModifiedByUid { get { return GetRowValue<System.Guid>("LastModifiedByUid", false); } set { SetRowValue<System.Guid>("LastModifiedByUid", value, false); } }
 		public virtual bool IsPosted { get { return GetRowValue<bool>("IsPosted", true); } set { SetRowValue<bool>("IsPosted", value, true); } }

@@ -5,7 +5,6 @@ using Neo.Core;
 using System.Diagnostics.CodeAnalysis;
 
 using DateTime = System.DateTime;
-using emap = Neo.Core.ObjectContext.EntityMapFactory.ViewTransmissionOutboundEntityMap;
 namespace cyviRix.Prm.BusinessObject
 {
     /// <summary>

@@ -20,12 +20,12 @@ namespace cyviRix.Prm.BusinessObject
 		/// </summary>
 		public ViewUserGroupUser ReplaceObject(System.Guid arg0, System.Guid arg1)
 		{
-			return base.ReloadObject(arg0, arg1);
+			return base.ReloadObject(new object[] { arg0, arg1 });
 		}
 
 		public ViewUserGroupUser FindObject(System.Guid arg0, System.Guid arg1)
 		{ 
-			return base.FindObject(arg0, arg1);
+			return base.FindObject(new object[] { arg0, arg1 });
 		}
 
 		#region Find

@@ -1625,3 +1625,36 @@ namespace cyviRix.Prm.BusinessObject
   #endregion
 
 }
+
+namespace cyviRix.Prm.BusinessObject.Interfaces
+{
+	/// <summary>A superbill row of one of the superbill views.</summary>
+	public interface IViewSuperbill
+	{
+		System.Guid SuperbillUid { get; }
+		string ExternalID { get; }
+	}
+
+	/// <summary>A superbill row of the scrub views, with its liability and authorization amounts.</summary>
+	public interface IViewSuperbillScrub
+	{
+		decimal? ArpTotalAuthorizationAmountNull { get; }
+		decimal? AssignedLiabilityBalanceNull { get; }
+		decimal? LiabilityBalanceNull { get; }
+	}
+
+	/// <summary>A superbill procedure row of the scrub views.</summary>
+	public interface IViewSuperbillProcedure
+	{
+	}
+
+	/// <summary>A visit row that shows whether the visit is locked.</summary>
+	public interface IViewVisitLocked
+	{
+	}
+
+	/// <summary>A visit row of the visits that have no superbill.</summary>
+	public interface IViewVisitsWithoutSuperbill
+	{
+	}
+}

@@ -11,7 +11,6 @@ using cyviRix.Framework.NeoWrapper;
 using cyviRix.Framework.Events;
 using cyviRix.Framework.Exceptions;
 using cyviRix.Framework.Reporting;
-using cyviRix.Framework.Validation;
 using cyviRix.Prm.BusinessObject.Interfaces;
 using cyviRix.Prm.BusinessObject.NonEntityObjects;
 using cyviRix.Prm.BusinessObject.NonEntityObjects.Financials;
@@ -693,9 +692,9 @@ public class Visit : VisitBase, IFinancialNote
 			if (ARBatchUid == Guid.Empty) {
 				superbill.SetDefaultBatchToFirstOpenProcedureBatch();
 			}
-			// forceSync is true only on this path. The partial path below never passes
+			// Codes are synchronized only on this path. The partial path below never passes
 			// defaultProcedureAndDxAsChanged.
-			superbill.SynchronizeWithVisit(forceSync: true, defaultProcedureAndDxAsChanged: defaultProcedureAndDxAsChanged, workflowLog: wfl);
+			superbill.SynchronizeWithVisit(SynchronizeCodes: true, defaultProcedureAndDxAsChanged: defaultProcedureAndDxAsChanged, workflowLog: wfl);
 		}
 		// partial sync
 		if (this.SuperbillListToPartialSync != null) {
@@ -707,7 +706,7 @@ public class Visit : VisitBase, IFinancialNote
 				if (ARBatchUid == Guid.Empty) {
 					superbill.SetDefaultBatchToFirstOpenProcedureBatch();
 				}
-				superbill.SynchronizeWithVisit(forceSync: false, workflowLog: wfl);
+				superbill.SynchronizeWithVisit(SynchronizeCodes: false, workflowLog: wfl);
 			}
 		}
 	}
@@ -1478,7 +1477,7 @@ public class Visit : VisitBase, IFinancialNote
 			var syncOn = this.SuperbillVisit.Find("SuperbillStatus.AllowVisitSync = {0}", true);
 			// This is computed once, outside the loop. A complete visit with strikeouts admits
 			// every sync-enabled superbill, even when its batch is not updateable.
-			bool completeWithStrikeouts = this.IsVisitCompleteAndHasStrikeouts(null);
+			bool completeWithStrikeouts = NonEntityObjects.Financials.FinancialsProcessorUtilities.IsVisitCompleteAndHasStrikeouts(this, null);
 			foreach (var superbill in syncOn) {
 				if (superbill.IsBatchUpdateable(true) || completeWithStrikeouts)
 				{

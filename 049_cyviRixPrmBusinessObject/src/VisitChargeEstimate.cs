@@ -7,7 +7,7 @@ using System.Xml.Linq;
 
 namespace cyviRix.Prm.BusinessObject
 {
-    public class VisitChargeEstimate : NonEntityObjects.Financials.ChargeEstimates.IChargeEstimate
+    public class VisitChargeEstimate : IChargeEstimate
     {
         private Guid _visitUid;
         private NeoDate _visitDate;

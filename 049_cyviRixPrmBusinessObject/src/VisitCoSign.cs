@@ -29,7 +29,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				return "Waiting for Completion";
 			}
-			else if (this.IsApproved == VisitCoSignBase.IsApproveds.WaitingForApproval)
+			else if (this.IsApproved == VisitCoSignBase.IsApproveds.WaitingForApprove)
 			{
 				return "Waiting for Approve";
 			}

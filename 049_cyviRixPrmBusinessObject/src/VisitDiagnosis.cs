@@ -12,9 +12,6 @@ using cyviRix.Framework.NeoWrapper;
 using cyviRix.Prm.BusinessObject.NonEntityObjects.PatientHistory;
 using cyviRix.Prm.BusinessObject.NonEntityObjects.ServiceLocator;
 using cyviRix.Prm.BusinessObject.NonEntityObjects;
-using cyviRix.Framework.PrmCoding;
-using cyviRix.Framework.PrmCoding.Interfaces;
-using cyviRix.Framework.Interfaces.DRG;
 
 namespace cyviRix.Prm.BusinessObject
 {

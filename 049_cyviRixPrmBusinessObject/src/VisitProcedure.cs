@@ -187,7 +187,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     // An observation order is built here only when the procedure has no laboratory
                     // mappings; procedures with mappings get their orders through CreateOrder.
-                    if (((EntityObjectCollection<cyviRix.Prm.BusinessObject.RelProcedureLaboratoryOrder>)(newVisitProcedure.Procedure.RelProcedureLaboratoryOrderProcedure)).Count == 0)
+                    if (((ObjectRelationBase<cyviRix.Prm.BusinessObject.RelProcedureLaboratoryOrder>)(newVisitProcedure.Procedure.RelProcedureLaboratoryOrderProcedure)).Count == 0)
                     {
                         ObservationOrder newObservationOrder = new ObservationOrderFactory(newVisitProcedure.Context).CreateObject(Guid.NewGuid());
                         newObservationOrder.PatientUid = newVisitProcedure.Visit.PatientUid;
@@ -279,7 +279,7 @@ namespace cyviRix.Prm.BusinessObject
 
             if (!isExistingObservation)
             {
-                List<DateTime> recurranceDates = cyviRix.Framework.Utility.ScheduleRecurrenceUtility.CreateRecurrenceSchedule(
+                List<DateTime> recurranceDates = ScheduleRecurrenceUtility.CreateRecurrenceSchedule(
                     OrderInfo.OrderDate, OrderInfo.RecurrenceType_Enum, OrderInfo.RecurrenceEndType_Enum, //startDate, recurrenceType, recurrenceEndType,
                     OrderInfo.RecurrenceEndAfter_Short, OrderInfo.RecurrenceEndBy,  // recurrenceEndAfter, recurrenceEndBy,
                     OrderInfo.RecurrencePatternDailyType_Enum, OrderInfo.RecurrencePatternDailyEvery_Short, // dailyRecurDaysType, dailyRecurDaysEvery, 
@@ -985,11 +985,11 @@ namespace cyviRix.Prm.BusinessObject
             if (this.OrderInfo.Technician != oo.Technician) { this.OrderInfo.Technician = oo.Technician; }
             if (this.OrderInfo.LaboratoryUid != oo.LaboratoryUid) { this.OrderInfo.LaboratoryUid = oo.LaboratoryUid; }
             if (this.OrderInfo.BillTypeUid != oo.BillTypeUid) { this.OrderInfo.BillTypeUid = oo.BillTypeUid; }
-            if (oo.OrderDate != default(DateTime?))
+            if (oo.OrderDate.AsNullable() != default(DateTime?))
             {
                 if (oo.OrderDate.HasValue && this.OrderInfo.OrderDate != oo.OrderDate) { this.OrderInfo.OrderDate = oo.OrderDate; }
             }
-            if (oo.DueDate != default(DateTime?))
+            if (oo.DueDate.AsNullable() != default(DateTime?))
             {
                 if (oo.DueDate.HasValue && this.OrderInfo.DueDate != oo.DueDate) { this.OrderInfo.DueDate = oo.DueDate; }
             }
@@ -1042,12 +1042,12 @@ namespace cyviRix.Prm.BusinessObject
             if (oo.Technician != this.OrderInfo.Technician) { oo.Technician = this.OrderInfo.Technician; }
             if (oo.LaboratoryUid != this.OrderInfo.LaboratoryUid) { oo.LaboratoryUid = this.OrderInfo.LaboratoryUid; }
             if (oo.BillTypeUid != this.OrderInfo.BillTypeUid) { oo.BillTypeUid = this.OrderInfo.BillTypeUid; }
-            if (OrderInfo.OrderDate != default(DateTime?))
+            if (OrderInfo.OrderDate.AsNullable() != default(DateTime?))
             {
                 if (OrderInfo.OrderDate.HasValue && oo.OrderDate != OrderInfo.OrderDate) { oo.OrderDate = OrderInfo.OrderDate; oo.OrderDateTime = (PrmDateTime)this.OrderDate; }
             }
             if (oo.OrderProviderUid != this.OrderInfo.OrderProviderUid) { oo.OrderProviderUid = this.OrderInfo.OrderProviderUid; }
-            if (OrderInfo.DueDate != default(DateTime?))
+            if (OrderInfo.DueDate.AsNullable() != default(DateTime?))
             {
                 if (OrderInfo.DueDate.HasValue && oo.DueDate != OrderInfo.DueDate) { oo.DueDate = OrderInfo.DueDate; }
             }

@@ -7,7 +7,6 @@ using Neo.Framework;
 using cyviRix.Framework;
 using cyviRix.Prm.BusinessObject.Interfaces;
 using Newtonsoft.Json.Linq;
-using cyviRix.FrameworkClientServices.ServiceProxy;
 
 namespace cyviRix.Prm.BusinessObject
 {
@@ -46,10 +45,10 @@ namespace cyviRix.Prm.BusinessObject
 
             switch (rosOrder)
             {
-                // Module order sorts first by RosSystemSystemDisplayOrder rather than
+                // Head-to-toe order sorts first by RosSystemSystemDisplayOrder rather than
                 // RosSystemDisplayOrder. It still breaks ties by system name, item display order
                 // and symptom name.
-                case ProviderBase.ROSOrders.ModuleDefined:
+                case ProviderBase.ROSOrders.HeadToToe:
                     comparer = new PropertyComparer[]
                     {
                         new PropertyComparer("RosSystemSystemDisplayOrder", SortDirection.Ascending),
@@ -99,12 +98,12 @@ namespace cyviRix.Prm.BusinessObject
 
                 int result;
 
-                // The first stage depends on the order. ModuleDefined compares
+                // The first stage depends on the order. HeadToToe compares
                 // RosSystemSystemDisplayOrder and UserDefined compares RosSystemDisplayOrder.
                 // Alphabetical and other values skip straight to the name comparison.
                 switch (rosOrder)
                 {
-                    case ProviderBase.ROSOrders.ModuleDefined:
+                    case ProviderBase.ROSOrders.HeadToToe:
                         {
                             int iResult1 = ros1.RosSystemSystemDisplayOrder;
                             int iResult2 = ros2.RosSystemSystemDisplayOrder;

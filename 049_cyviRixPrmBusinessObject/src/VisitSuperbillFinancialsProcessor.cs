@@ -979,3 +979,12 @@ namespace cyviRix.Prm.BusinessObject
         #endregion
     }
 }
+
+namespace cyviRix.Prm.BusinessObject.Interfaces
+{
+	/// <summary>Builds and updates the superbills and their financials for a set of visits.</summary>
+	public interface IFinancialsProcessor
+	{
+		bool Execute(Neo.Core.ObjectContext objectContext, System.Collections.Generic.List<System.Guid> visitUidList, bool disableBlockingSuperbillCreationThroughVisitDate = false, string overrideWorkflowLogSectionName = "");
+	}
+}

@@ -26,7 +26,7 @@ namespace cyviRix.Prm.Client.Data
 		public bool Init()
 		{
 			bool successful = false;
-			PrmApplication applicationContext = PrmApplication.ApplicationContext;
+			IApplicationContext applicationContext = PrmApplication.ApplicationContext;
 
 			using (Neo.Core.ObjectContext context = applicationContext.CreateDefaultObjectContext())
 			{

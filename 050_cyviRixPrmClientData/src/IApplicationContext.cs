@@ -11,9 +11,9 @@ using System.Windows.Forms;
 using System.Xml;
 using cyviRix.Framework.NeoWrapper;
 using cyviRix.FrameworkBO.Interfaces;
-using cyviRix.Prm.BusinessObject.Sync;
 using AppService.Core.DataObjectModel;
 using cyviRix.Prm.BusinessObject;
+using cyviRix.JobEngine.Crosscutting;
 
 namespace cyviRix.Prm.Client.Data
 {

@@ -8,8 +8,6 @@ using Crownwood.DotNetMagic.Common;
 using cyviRix.Framework;
 using cyviRix.Framework.Util;
 using cyviRix.Prm.BusinessObject.Interfaces;
-using cyviRix.FrameworkInterfaces;
-using cyviRix.Framework.Security;
 
 namespace cyviRix.Prm.Client.Data
 {

@@ -1,10 +1,7 @@
 using AppService.Core.Models.Users.Settings;
-using cyviRix.Framework.Repositories;
 using cyviRix.FrameworkBO;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Framework.Security;
 using cyviRix.FrameworkBO.Interfaces;
-using Neo.SqlGenerator;
 using Neo.Core;
 
 namespace cyviRix.Prm.Client.Data

@@ -18,7 +18,6 @@ using System.Windows.Forms;
 using System.Xml;
 using System.Deployment.Application;
 
-using Framework.Util;
 using Framework.WCFExtensions;
 using cyviRix.FrameworkBO;
 using cyviRix.FrameworkBO.Interfaces;
@@ -37,19 +36,18 @@ using cyviRix.Prm.BusinessObject.Interfaces;
 using cyviRix.Prm.Client.Data.Properties;
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.UtilityLibrary;
-using cyviRix.Prm.Client.UtilityLibrary.Utility;
 using log4net;
 using Neo.Core;
 using Neo.Framework;
 using WUApiLib;
 using TXTextControl.Proofing;
-using cyviRix.Prm.Client.Data.BusinessObject;
 using cyviRix.Framework.Context.ServerConfig;
 using System.Linq;
 using cyviRix.Prm.Client.Interfaces.Mobile.BridgeEventListeners.PatientFormsService;
 using cyviRix.Prm.Client.Interfaces.Mobile.BridgeEventListeners;
 using cyviRix.Framework.Xml;
 using Framework.ServerRoutedHTTP;
+using cyviRix.JobEngine.Crosscutting;
 
 namespace cyviRix.Prm.Client.Data
 {

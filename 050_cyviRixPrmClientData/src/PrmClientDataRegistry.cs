@@ -6,6 +6,7 @@ using cyviRix.FrameworkBO.Interfaces.PDFAttachment;
 using cyviRix.FrameworkBO.PDFAttachment;
 using cyviRix.Prm.Client.Interfaces;
 using StructureMap;
+using AppService.Core.Security;
 
 
 namespace cyviRix.Prm.Client.Data;

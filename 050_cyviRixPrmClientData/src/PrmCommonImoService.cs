@@ -12,7 +12,6 @@ using cyviRix.Framework.Security;
 using cyviRix.Framework.Util;
 using cyviRix.FrameworkBO.Interfaces;
 using cyviRix.FrameworkBO.Interfaces.IMO;
-using cyviRix.Prm.Client.Utilities;
 
 using log4net;
 

@@ -5,6 +5,7 @@ using cyviRix.Framework.Interfaces;
 using cyviRix.Framework.NeoWrapper;
 using cyviRix.Framework.DisposableWrappers;
 using cyviRix.Prm.Client.Interfaces;
+using AppService.Core.Services.Users;
 
 namespace cyviRix.Prm.Client.Data
 {

@@ -1,11 +1,10 @@
 using AppService.Core.Models.Users.Settings;
-using cyviRix.Framework.Repositories;
 using cyviRix.FrameworkBO;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.BusinessObject.Interfaces;
-using cyviRix.Framework.Security;
 using cyviRix.FrameworkBO.Interfaces;
 using Neo.Core;
+using AppService.Core.Services.Users;
 
 namespace cyviRix.Prm.Client.Data
 {

@@ -1,5 +1,4 @@
 using Neo.Core;
-using Neo.SqlGenerator;
 using cyviRix.Framework.Context;
 using cyviRix.Framework.NeoWrapper;
 using cyviRix.Framework.Interfaces;

@@ -172,6 +172,12 @@ namespace cyviRix.Prm.Client.Data
       this.List.Remove(item);
     }
 
+    [System.Runtime.CompilerServices.IndexerName("ItemAt")]
+    public SelectedItem this[int index]
+    {
+      get { return Item(index); }
+    }
+
     /// <summary>
     /// Out-of-range indexes return null instead of throwing.
     /// </summary>

@@ -1,7 +1,6 @@
 using cyviRix.Prm.Client.Interfaces.Dto;
 using cyviRix.Prm.Client.Interfaces.Mobile.BridgeEventListeners.PatientFormsService;
 using JsBridge;
-using JsBridge.Services;
 using Leadtools.WinForms;
 using System;
 using System.Drawing;

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using cyviRix.Framework.Windows;
 
 namespace cyviRix.Prm.Client.Interfaces {
 

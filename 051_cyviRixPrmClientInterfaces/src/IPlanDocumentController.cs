@@ -1,5 +1,4 @@
 using cyviRix.Framework.Launcher;
-using Neo.Apps;
 using SystemBase;
 using System;
 using cyviRix.Prm.Client.Interfaces.Mobile;

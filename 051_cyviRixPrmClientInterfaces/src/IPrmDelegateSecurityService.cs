@@ -1,6 +1,7 @@
 using cyviRix.FrameworkBO.Interfaces;
 using cyviRix.Prm.BusinessObject;
 using System;
+using AppService.Core.Services.Users;
 
 namespace cyviRix.Prm.Client.Interfaces
 {

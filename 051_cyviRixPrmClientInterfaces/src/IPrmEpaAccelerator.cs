@@ -4,7 +4,6 @@ using Neo.Core;
 using cyviRix.FrameworkBO.Interfaces;
 using cyviRix.FrameworkBO.Interfaces.EPA;
 using cyviRix.FrameworkBO.Util.Surescripts.Epa;
-using cyviRix.Framework.Interfaces.Service;
 using cyviRix.Prm.BusinessObject;
 
 namespace cyviRix.Prm.Client.Interfaces

@@ -1,4 +1,5 @@
 using Neo.Core;
+using cyviRix.Framework.Interfaces;
 
 namespace cyviRix.Prm.Client.Interfaces
 {

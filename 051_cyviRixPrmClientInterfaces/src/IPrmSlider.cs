@@ -14,7 +14,9 @@ namespace cyviRix.Prm.Client.Interfaces
         Docked,
         Pinned,
         Floating,
-        NotAssigned
+        NotAssigned,
+        /// <summary>Docked but auto-hidden: only its tab shows until it is opened</summary>
+        Collapsed
     }
 
     /// <summary>

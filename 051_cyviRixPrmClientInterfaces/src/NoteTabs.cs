@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Drawing;
-using cyviRix.Prm.Client.ClientBusinessLogic;
 using cyviRix.Prm.Client.Interfaces.Dto;
 using SystemBase;
 

@@ -10,6 +10,7 @@ namespace cyviRix.Prm.Client.Interfaces
         Schedule = 1,
         Billing = 2,
         Clinical = 4,
-        Demographic = 8
+        Demographic = 8,
+        All = Schedule | Billing | Clinical | Demographic
     }
 }

@@ -14,13 +14,11 @@ namespace cyviRix.Prm.Client.UI.BaseControls
     using System.Drawing;
 
     using Neo.Core;
-    using DesignerControl;
+    using static cyviRix.Prm.Client.UI.BaseControls.DesignerControl;
 
     using cyviRix.Prm.Client.Data;
     using cyviRix.Prm.Client.Interfaces;
     using cyviRix.Prm.Client.UtilityLibrary;
-    using cyviRix.Xml.Serialization;
-    using cyviRix.Xml.Serialization.Attributes;
     using cyviRix.FrameworkBO.Dtos.Common;
     using cyviRix.Prm.BusinessObject;
     using cyviRix.FrameworkBO.Services.OrderingService;
@@ -667,7 +665,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
         [Category(" Dralano")]
         public event ScrollEventHandler Scroll;
 
-        protected override void WndProc(ref Message msg)
+        protected override void WndProc(ref System.Windows.Forms.Message msg)
         {
             try
             {

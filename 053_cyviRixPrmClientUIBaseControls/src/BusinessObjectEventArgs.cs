@@ -13,6 +13,6 @@ namespace cyviRix.Prm.Client.UI.BaseControls {
         /// <summary>
         /// The cast throws if the stored entity is not a TBusinessObject.
         /// </summary>
-        public TBusinessObject BusinessObject{ get{ return (TBusinessObject)eo; } }
+        public TBusinessObject BusinessObject{ get{ return (TBusinessObject)EntityObject; } }
     }
 }

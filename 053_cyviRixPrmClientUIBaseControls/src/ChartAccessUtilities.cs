@@ -12,9 +12,7 @@ using Neo.Core;
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
 using cyviRix.Prm.Client.Data;
-using cyviRix.Prm.Client.Filters;
 using cyviRix.Framework.Audit;
-using cyviRix.Prm.BusinessObject.Messaging;
 
 namespace cyviRix.Prm.Client.UI.BaseControls
 {

@@ -6,14 +6,11 @@ using System.Windows.Forms;
 using System.Deployment.Application;
 
 using cyviRix.Prm.Client.Data;
-using cyviRix.Prm.Client.Filters;
 
 using cyviRix.Prm.BusinessObject;
 
-using cyviRix.Framework.Config;
 using cyviRix.Framework.Service;
 using cyviRix.Framework.Util;
-using cyviRix.Framework.Client;
 using cyviRix.Framework.Context;
 
 namespace cyviRix.Prm.Client.UI.BaseControls

@@ -9,7 +9,6 @@ namespace cyviRix.Prm.Client.UI.BaseControls
     using System.Windows.Forms;
 
     using cyviRix.Prm.Client.Data;
-    using cyviRix.Prm.BusinessObject.Messaging;
 
     using cyviRix.Prm.BusinessObject;
 

@@ -1,6 +1,5 @@
 using System;
 using cyviRix.Prm.Client.Interfaces;
-using Neo.Core.Xml;
 using Neo.Core;
 using Neo.Core.Qualifiers;
 using cyviRix.Prm.Client.UI;

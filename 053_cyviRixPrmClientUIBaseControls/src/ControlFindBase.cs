@@ -10,7 +10,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using FarPoint.Win.Spread;
-using Framework.Util;
 using Neo.Core;
 using Neo.Core.Qualifiers;
 using Neo.Core.Util;
@@ -1072,7 +1071,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
 			this.BuildFindQualifier(this.Controls, qualifier);
 			// Always Fetch Prepopulated or User Defined or Modified Records
 			AppendFindQualifier( qualifier, udfParameters );
-			findDBAccess.Find( qualifier, udfParameters.ToArray() );
+			findDBAccess.Find( qualifier, udfParameters.ToArray(), false );
 
 			FilterEntityObjectResultList();
 			this.Spread.EntityList = this.FindDBAccess.EntityObjectResultList;

@@ -8,20 +8,12 @@ using cyviRix.Prm.Client.Interfaces;
 using FarPoint.Win.Spread;
 using System.Collections;
 using cyviRix.Prm.Client.Data;
-using cyviRix.Prm.Client.Data.ObjectContexts;
 using System.Xml.Linq;
 using FarPoint.Win.Spread.CellType;
 using Framework;
-using Neo.DataControls;
-using Neo.Core.Attributes;
-using Neo.Core.Fetch;
 using cyviRix.Framework.Xml;
-using cyviRix.Framework.Data;
-using cyviRix.Prm.Client.Interfaces.Base;
-using cyviRix.Framework.Base.Controls;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.BusinessObject.Interfaces;
-using cyviRix.Prm.Client.UI.BaseControls.Specialized;
 
 namespace cyviRix.Prm.Client.UI.BaseControls
 {

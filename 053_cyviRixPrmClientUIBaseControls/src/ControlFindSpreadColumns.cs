@@ -7,7 +7,6 @@ using System.Collections;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Neo.Core.Mapping;
 using System.Xml.Linq;
 using cyviRix.Framework.Xml;
 

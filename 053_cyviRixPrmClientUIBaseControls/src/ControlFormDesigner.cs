@@ -1200,7 +1200,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
 			this.findControl.BorderStyle = System.Windows.Forms.BorderStyle.None;
 			this.findControl.Dock = System.Windows.Forms.DockStyle.Top;
 			this.findControl.FindTableName = "FindDesignerControl";
-			this.findControl.LabelPosition = cyviRix.Prm.Client.Interfaces.FindControlLabelPosition.LabelInside;
+			this.findControl.LabelPosition = FindControlLabelPosition.LabelInside;
 			this.findControl.LabelText = "Current Control";
 			this.findControl.Location = new System.Drawing.Point(0, 0);
 			this.findControl.Name = "findControl";

@@ -40,7 +40,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
         /// </summary>
         /// <param name="editable">Specifies if this control is editable.</param>
         public ControlRemarkEntry(bool editable)
-            : this(editable, false, RemarkTypes.None)
+            : this(editable, false, RemarkTypes.Unknown)
         {
             
         }
@@ -540,7 +540,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
             {
                 // The remark type is a flag set, so one value can check several boxes, e.g.
                 // Scheduling | Billing checks both.
-                ckSchedulingType.Checked = ( this.remarkType & RemarkTypes.Scheduling ) == RemarkTypes.Scheduling;
+                ckSchedulingType.Checked = ( this.remarkType & RemarkTypes.Schedule ) == RemarkTypes.Schedule;
                 ckBillingType.Checked = ( this.remarkType & RemarkTypes.Billing ) == RemarkTypes.Billing;
                 ckClinicalType.Checked = ( this.remarkType & RemarkTypes.Clinical ) == RemarkTypes.Clinical;
                 ckDemographicType.Checked = ( this.remarkType & RemarkTypes.Demographic ) == RemarkTypes.Demographic;
@@ -554,7 +554,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
                     {
                         switch (item)
                         {
-                            case RemarkTypes.Scheduling:
+                            case RemarkTypes.Schedule:
                                 ckSchedulingType.Checked = true;
                                 break;
                             case RemarkTypes.Billing:

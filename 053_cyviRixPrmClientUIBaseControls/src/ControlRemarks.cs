@@ -9,13 +9,9 @@ using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.UtilityLibrary;
 using StructureMap;
 using cyviRix.Prm.Client.Data;
-using Neo.Core.Mapping;
 using Neo.Core;
-using Neo.Core.SpreadSheetAddIn;
 using Neo.Core.Qualifiers;
 using cyviRix.Prm.BusinessObject.Interfaces;
-using Neo.Core.Desktop;
-using Neo.Core.Implementation.DataAccess;
 using System.Threading.Tasks;
 
 namespace cyviRix.Prm.Client.UI.BaseControls
@@ -223,7 +219,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
             {
                 qualifier.AppendCondition("DemographicType", true);
             }
-            if ((remarkType & RemarkTypes.Scheduling) == RemarkTypes.Scheduling)
+            if ((remarkType & RemarkTypes.Schedule) == RemarkTypes.Schedule)
             {
                 qualifier.AppendCondition("SchedulingType", true);
             }

@@ -1,21 +1,11 @@
-using Prm.Client.UtilityLibrary.Enum;
-using Prm.Client.UtilityLibrary.Exceptions;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.Interfaces;
-using cyviRix.Prm.Client.Reference.Interfaces;
-using cyviRix.Prm.Client.UI.BaseControls.DataObjects.Interfaces;
-using cyviRix.Prm.Client.UI.BaseControls.DataObjects.UIStandard;
 using cyviRix.Prm.Client.UI.BaseControls.Standard;
-using cyviRix.Prm.Client.UI.BaseControls.Events;
 using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Collections.Generic;
-using DotNetMagic.Common.Utility;
-using DotNetMagic.Controls;
-using Prm.Client.UtilityLibrary.Constant;
-using cyviRix.FrameworkBO.Delegates;
 
 namespace cyviRix.Prm.Client.UI.BaseControls
 {

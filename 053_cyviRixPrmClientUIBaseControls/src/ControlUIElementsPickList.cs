@@ -9,24 +9,10 @@ using System.Windows.Forms;
 using System.Windows.Forms.VisualStyles;
 using System.Xml.Linq;
 using Framework;
-using FrameworkInterfaces;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.Data;
-using cyviRix.Prm.Client.Data.DataObject;
-using cyviRix.Prm.Client.Data.DataObject.Helpers;
-using cyviRix.Prm.Client.Data.DataObjectCollection;
-using cyviRix.Prm.Client.Data.DataObjectCollection.Helpers;
-using cyviRix.Prm.Client.Data.Navigation;
-using cyviRix.Prm.Client.UI.BaseControls.Detail;
 using cyviRix.Prm.Client.UI.BaseControls.Standard;
-using cyviRix.Prm.Client.UI.BaseControls.Standard.BrowserSelect;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Find;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.Find.IMO;
-using cyviRix.Prm.Client.UI.WorkflowControls;
-using cyviRix.Prm.Client.UI.WorkflowControls.Managers;
-using cyviRix.Prm.Client.UI.WorkflowControls.MedicalRecord.DocumentViewer;
-using cyviRix.Prm.Client.UI.WorkflowControls.MedicalRecord.OrderEntry;
-using cyviRix.Prm.UtilityLibrary;
 
 namespace cyviRix.Prm.Client.UI.BaseControls
 {

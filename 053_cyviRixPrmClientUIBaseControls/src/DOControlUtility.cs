@@ -6,16 +6,12 @@ using log4net;
 
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Core.Types;
 using cyviRix.Prm.Client.Interfaces;
-using cyviRix.Framework.Data;
 using cyviRix.Framework.Exceptions;
 using cyviRix.Framework.Util;
-using cyviRix.Framework.Validation;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.BusinessObject.Interfaces;
 using cyviRix.Prm.Client.Data;
-using cyviRix.Prm.Client.Control;
 using cyviRix.Prm.Client.UtilityLibrary;
 
 namespace cyviRix.Prm.Client.UI.BaseControls

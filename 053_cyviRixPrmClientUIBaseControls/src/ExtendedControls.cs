@@ -4,19 +4,13 @@ using System.Diagnostics;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Framework.Interfaces;
 using Framework.WCFExtensions;
 using Neo.Core.Util;
-using cyviRix.Prm.Utilities;
 using cyviRix.Prm.Client.UtilityLibrary;
-using cyviRix.Prm.Client.UI.Common;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.Interfaces;
-using Feature = cyviRix.Prm.Client.Data.Feature;
 using cyviRix.Prm.WebBrowser;
 using mshtml;
-using cyviRix.Prm.Common.BaseInterfaces;
-using Prm.Data;
 
 
 namespace cyviRix.Prm.Client.UI.BaseControls

@@ -17,7 +17,7 @@ using cyviRix.FrameworkBO.ActionsEngine.Interfaces;
 using cyviRix.FrameworkBO.Interfaces.ActionsEngine;
 using cyviRix.Prm.Client.UI.BaseControls.ActionStateData;
 using cyviRix.Prm.Client.UI.BaseControls.FormLayoutControls.ActionStateData;
-using DesignerControl;
+using static cyviRix.Prm.Client.UI.BaseControls.DesignerControl;
 
 namespace cyviRix.Prm.Client.UI.BaseControls
 {

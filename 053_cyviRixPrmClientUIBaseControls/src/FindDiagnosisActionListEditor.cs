@@ -1,6 +1,4 @@
-using cyviRix.Prm.Client.Data.DataObject;
 using cyviRix.Prm.Client.UI.BaseControls.Standard;
-using cyviRix.Prm.Client.UI.BaseControls.Standard.BrowserSelect;
 using Prm.Client.UtilityLibrary;
 using System.ComponentModel;
 using System.Windows.Forms;

@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using cyviRix.Prm.Client.UtilityLibrary;
-using cyviRix.Prm.Client.UI.FindUserControls;
 using cyviRix.Prm.Client.UI.BaseControls.Util;
 using cyviRix.Prm.Client.UI.BaseControls.FormLayoutControls.ActionStateData;
 using cyviRix.Prm.Client.Data;
@@ -15,12 +14,10 @@ using cyviRix.FrameworkBO.Interfaces.ActionsEngine;
 using cyviRix.FrameworkBO.ActionsEngine.Dtos;
 using cyviRix.FrameworkBO.ActionsEngine.Enums;
 using System.Xml;
-using Neo.Compat;
 using System.Drawing.Design;
-using DataObjectControlContext;
 using System.Xml.Linq;
 using Neo.Core;
-using DesignerControl;
+using static cyviRix.Prm.Client.UI.BaseControls.DesignerControl;
 
 namespace cyviRix.Prm.Client.UI.BaseControls
 {
@@ -1319,9 +1316,9 @@ namespace cyviRix.Prm.Client.UI.BaseControls
         {
             base.OnResize(e);
             // The control is never shorter than the standard minimum height.
-            if (Height < cyviRix.Prm.Client.UI.BaseControls.Util.UIStandard.FindControlMinimumHeight)
+            if (Height < UIStandard.FindControlMinimumHeight)
             {
-                Height = cyviRix.Prm.Client.UI.BaseControls.Util.UIStandard.FindControlMinimumHeight;
+                Height = UIStandard.FindControlMinimumHeight;
             }
             SetTextBoxWidth();
         }
@@ -1343,9 +1340,9 @@ namespace cyviRix.Prm.Client.UI.BaseControls
             }
 
             base.OnLoad(e);
-            if (Height < cyviRix.Prm.Client.UI.BaseControls.Util.UIStandard.FindControlMinimumHeight)
+            if (Height < UIStandard.FindControlMinimumHeight)
             {
-                Height = cyviRix.Prm.Client.UI.BaseControls.Util.UIStandard.FindControlMinimumHeight;
+                Height = UIStandard.FindControlMinimumHeight;
             }
             // This resets the margin to 3 on load, whatever was set before.
             Margin = new Padding(3);
@@ -3305,7 +3302,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
             public override object EditValue(ITypeDescriptorContext context, IServiceProvider provider, object value)
             {
                 {
-                    DesignerControl.DesignerControl designerControl = context.Instance as DesignerControl.DesignerControl;
+                    DesignerControl designerControl = context.Instance as DesignerControl;
                     object owner = null;
                     if (designerControl != null)
                     {

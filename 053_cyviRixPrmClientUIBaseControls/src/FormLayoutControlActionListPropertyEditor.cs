@@ -9,13 +9,8 @@ using System.Windows.Forms.Design;
 using System.Xml.Linq;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.Data;
-using cyviRix.Prm.Client.Data.DataObject;
-using cyviRix.Prm.Client.Data.DataObjectCollection;
-using cyviRix.Prm.Client.Data.Navigation;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.UI.BaseControls.Standard;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.Find.IMO;
-using cyviRix.Prm.UtilityLibrary;
 using Prm.Client.UtilityLibrary;
 
 namespace cyviRix.Prm.Client.UI.BaseControls

@@ -12,7 +12,6 @@ using System.Windows.Forms;
 using System.IO;
 using System.Xml.Linq;
 using Neo.Core;
-using Neo.MetaData;
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
 using cyviRix.Prm.Client.Data;

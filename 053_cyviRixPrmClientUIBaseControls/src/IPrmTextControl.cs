@@ -3,10 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using global::FrameworkBO.FormattingTemplates;
-using cyviRix.Prm.Client.UI.BaseControls.FormattingTemplates;
 using cyviRix.Prm.Client.UI.BaseControls.Standard;
-using cyviRix.Prm.Client.UI.BaseControls.ClinicalDocuments;
-using cyviRix.Prm.Client.UI.BaseControls.Processing;
 using TXTextControl;
 using cyviRix.Prm.Client.Interfaces;
 

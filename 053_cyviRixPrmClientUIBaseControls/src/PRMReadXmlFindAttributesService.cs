@@ -1,5 +1,4 @@
 using cyviRix.Prm.BusinessObject;
-using Neo.ApplicationFramework.Interfaces;
 using System.Threading.Tasks;
 
 namespace cyviRix.Prm.Client.UI.BaseControls

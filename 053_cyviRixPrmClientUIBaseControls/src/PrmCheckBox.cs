@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using System;
 using System.Collections.Generic;
 using Neo.Core;
-using DesignerControl;
+using static cyviRix.Prm.Client.UI.BaseControls.DesignerControl;
 
 using cyviRix.Framework.Events;
 using cyviRix.Framework.Xml;
@@ -474,7 +474,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
         {
             // Required is enforced only when the control is checked, enabled and visible within
             // the container; a hidden or disabled required box always passes.
-            bool visible = ControlVisibilityUtil.IsVisibleWithinContainer(this, container, listPartOfRequiredCheck: false);
+            bool visible = ControlVisibilityUtil.IsVisibleWithinContainer(this, container, false);
 
             if ((this.CheckState != CheckState.Checked) && (Required) && this.Enabled && visible)
             {

@@ -5,22 +5,11 @@ using System.Deployment.Application;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Windows.Forms.VisualStyles;
-using cyviRix.Prm.Client.UI.BaseControls.Detail;
 using cyviRix.Prm.Client.UI.BaseControls.Standard;
-using cyviRix.Prm.Client.UI.BaseControls.Standard.BrowserSelect;
-using cyviRix.Prm.Client.UI.WorkflowControls;
-using cyviRix.Prm.Client.UI.WorkflowControls.Managers;
-using cyviRix.Prm.Client.Data.DataObject.Helpers;
 using Framework;
-using FrameworkInterfaces;
-using cyviRix.Prm.Client.Data.DataObject;
-using cyviRix.Prm.Client.Data.DataObjectCollection;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.Client.Data.Navigation;
-using cyviRix.Prm.Client.Data.DataObjectCollection.Helpers;
 using Prm.Client.UtilityLibrary;
-using cyviRix.Prm.UtilityLibrary;
 
 namespace cyviRix.Prm.Client.UI.BaseControls
 {
@@ -262,7 +251,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
             this.prmSplitContainer1.SplitterWidth = 8;
             this.prmSplitContainer1.TabIndex = 4;
             this.prmSplitContainer1.UseAnimations = false;
-            this.prmSplitContainer1.VisualStyle = cyviRix.Prm.Client.UI.BaseControls.Standard.PrmSplitter.VisualStyles.Mozilla;
+            this.prmSplitContainer1.VisualStyle = cyviRix.Prm.Client.UI.BaseControls.PrmSplitter.VisualStyles.Mozilla;
             // 
             // prmGroupBoxEvents
             // 

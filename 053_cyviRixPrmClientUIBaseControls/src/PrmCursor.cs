@@ -103,7 +103,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
                 PrmForm parentControl = control as PrmForm;
                 if (parentControl == null)
                 {
-                    parentControl = Uty.GetParentControl<PrmForm>(control);
+                    parentControl = Uty.GetParentControlInstance<PrmForm>(control);
                 }
                 // Frame 1 is the method that called Dispose, so the report names the code that
                 // held the cursor.

@@ -15,7 +15,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
     /// </summary>
     public class PrmDOUserControl : PrmUserControlBase, IDOControl, IParentDOControl, IControlLoadSave
     {
-        private System.ComponentModel.Container components;
+        protected System.ComponentModel.Container components;
 
         public PrmDOUserControl()
         {

@@ -5,10 +5,7 @@ using Neo.Core;
 
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.Interfaces;
-using cyviRix.Prm.Client.UI.Dialogs;
 using cyviRix.Prm.Client.UtilityLibrary;
-using cyviRix.Prm.Client.Data.DataTypes;
-using Log4NetLib.Facades;
 
 
 namespace cyviRix.Prm.Client.UI.BaseControls
@@ -33,9 +30,9 @@ namespace cyviRix.Prm.Client.UI.BaseControls
 		public virtual void InitEntityObject(IGeneralObject eo)
 		{
 			this.eo = eo;
-			// Child controls get ChildModifiedEventHandler here, which is how their edits reach
+			// Child controls get ChildControlModifiedChanged here, which is how their edits reach
 			// this panel's Modified state.
-			DOControlUtility.InitControlEntityObject(eo, this.Controls, new System.EventHandler(this.ChildModifiedEventHandler));
+			DOControlUtility.InitControlEntityObject(eo, this.Controls, new System.EventHandler(this.ChildControlModifiedChanged));
 		} // End InitentityObject()
 
 		public virtual void LoadData()

@@ -30,6 +30,7 @@ using cyviRix.Prm.Client.UI.BaseControls.Voice;
 using cyviRix.Framework.Xml;
 using cyviRix.Prm.Client.UI.BaseControls.TabOrder;
 using Prm.Client.UtilityLibrary;
+using cyviRix.JobEngine.Crosscutting;
 
 namespace cyviRix.Prm.Client.UI.BaseControls
 {
@@ -50,7 +51,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
 
 		private static cyviRix.Framework.Util.ResourceTracker<PrmForm> resourceTracker = new cyviRix.Framework.Util.ResourceTracker<PrmForm>("PrmForm", true);
 
-		private System.ComponentModel.IContainer components;
+		protected System.ComponentModel.IContainer components;
 
 		protected PrmStatusStrip statusStrip;
 
@@ -448,7 +449,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
 
 		}
 
-		protected override void WndProc(ref Message m)
+		protected override void WndProc(ref System.Windows.Forms.Message m)
 		{
 			try
 			{

@@ -10,7 +10,7 @@ using Neo.Core;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.UtilityLibrary;
-using DesignerControl;
+using static cyviRix.Prm.Client.UI.BaseControls.DesignerControl;
 using cyviRix.Prm.Client.UI.BaseControls.ActionStateData;
 using cyviRix.Prm.Client.UI.BaseControls.FormLayoutControls.ActionStateData;
 using cyviRix.FrameworkBO.ActionsEngine;

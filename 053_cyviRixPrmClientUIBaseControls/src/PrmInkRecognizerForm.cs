@@ -233,7 +233,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
         {
             c.Focus();
             // Tablet-input users get the Windows touch keyboard instead and always receive false.
-            if (PrmApplication.ApplicationContext.CurrentUser.InkInputOption == CurrentUser.InkInputOptions.TabletInput)
+            if (PrmApplication.ApplicationContext.CurrentUser.InkInputOption == CurrentUser.InkInputOptions.Microsoft)
             {
                 Type Tiptip = Type.GetTypeFromProgID("TabletTip.UIHost");
                 // If the TabletTip ProgID is not registered, nothing is shown.

@@ -1,7 +1,5 @@
 using AppService.Core.Models.Macros;
-using FrameworkInterfaces;
 using cyviRix.Prm.Client.Interfaces;
-using cyviRix.Prm.Client.UI.BaseControls.Dralano.Macros;
 using cyviRix.Prm.Client.UI.BaseControls.Standard;
 using StructureMap;
 using TXTextControl;

@@ -5,8 +5,7 @@ using System.Threading.Tasks;
 using AppService.Core.Models.Macros;
 using cyviRix.FrameworkBO.Util;
 using cyviRix.FrameworkBO.WebServices.RestClients.Dralano.Macros;
-using cyviRix.Prm.Client.Data.PrmApplication;
-using cyviRix.Prm.Client.UI.BaseControls.Dralano.Macros;
+using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UI.BaseControls.Standard;
 using MacroPatientDto = AppService.Core.Models.Macros.MacroPatientDto;
 

@@ -270,15 +270,15 @@ namespace cyviRix.Prm.Client.UI.BaseControls
             }
             catch (Exception ex)
             {
-                cyviRix.Prm.Client.UI.ExceptionUI.DisplayException(ex);
+                ExceptionUI.DisplayException(ex);
             }
         }
 
         private void SelectButton(PrmMenuRibbonButton bnt)
         {
-            bnt.BackColor = cyviRix.Prm.Client.UI.UIStandard.RibbonSelectectBackColor;
-            bnt.ForeColor = cyviRix.Prm.Client.UI.UIStandard.RibbonSelectectForeColor;
-            bnt.MouseOverBackColor = cyviRix.Prm.Client.UI.UIStandard.RibbonSelectectBackColor;
+            bnt.BackColor = UIStandard.RibbonSelectectBackColor;
+            bnt.ForeColor = UIStandard.RibbonSelectectForeColor;
+            bnt.MouseOverBackColor = UIStandard.RibbonSelectectBackColor;
             PrmRibbonToolTab prmRibbonToolTab = bnt.Tag as PrmRibbonToolTab;
             if (prmRibbonToolTab != null)
             {

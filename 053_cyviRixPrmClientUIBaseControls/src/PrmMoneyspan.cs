@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Neo.Core;
 
 using cyviRix.Prm.Client.Data;
-using cyviRix.Prm.Client.UI.BaseControls.GridPanel;
 
 namespace cyviRix.Prm.Client.UI.BaseControls
 {

@@ -182,8 +182,8 @@ namespace cyviRix.Prm.Client.UI.BaseControls
             mslws = null;
             // Posting a Tab key press and release to this control after the list closes moves
             // focus on as if the user had tabbed out of the control.
-            Uty.PostMessage(Handle, Win32.WM_KEYDOWN, 9, 0);
-            Uty.PostMessage(Handle, Win32.WM_KEYUP, 9, 0);
+            Uty.PostMessage(Handle, Uty.WM_KEYDOWN, 9, 0);
+            Uty.PostMessage(Handle, Uty.WM_KEYUP, 9, 0);
         }
         /// <summary>
         /// Copies item by item into the same collection object rather than replacing it, so its
@@ -280,13 +280,13 @@ namespace cyviRix.Prm.Client.UI.BaseControls
                 // if the ink option is enabled and InkRecognizer is intalled...                
                 if (PrmApplication.ApplicationContext != null &&
                     PrmApplication.ApplicationContext.CurrentUser != null &&
-                    PrmApplication.ApplicationContext.CurrentUser.InkInputOption != CurrentUser.InkInputOptions.Disabled)
+                    PrmApplication.ApplicationContext.CurrentUser.InkInputOption != CurrentUser.InkInputOptions.None)
                 {
                     SetPenInput(true);
 
                     // try to create the textInputPanel if created is enabled and the control is available
                     if (PrmApplication.ApplicationContext != null &&
-                        PrmApplication.ApplicationContext.CurrentUser.InkInputOption == CurrentUser.InkInputOptions.TextInputPanel &&
+                        PrmApplication.ApplicationContext.CurrentUser.InkInputOption == CurrentUser.InkInputOptions.Microsoft &&
                         Utility.HasTextInputPanel())
                     {
                         try
@@ -595,7 +595,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
                 {
                     if (visible &&
                         (!Utility.HasInkRecognizer() ||
-                        PrmApplication.ApplicationContext.CurrentUser.InkInputOption == CurrentUser.InkInputOptions.Disabled))
+                        PrmApplication.ApplicationContext.CurrentUser.InkInputOption == CurrentUser.InkInputOptions.None))
                     {
                         visible = false;
                     }
@@ -1127,7 +1127,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
 				if (PrmApplication.ApplicationContext != null &&
 					PrmApplication.ApplicationContext.CurrentUser != null &&
 					PrmApplication.ApplicationContext.CurrentUser.InkInputOption 
-					!= CurrentUser.InkInputOptions.Disabled &&
+					!= CurrentUser.InkInputOptions.None &&
 					this.buttonInk != null)
 				{
 					buttonInk.Visible = !value;
@@ -1461,7 +1461,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
 		{
             using (new PrmCursor(this))
             {
-                if (PrmApplication.ApplicationContext.CurrentUser.InkInputOption == CurrentUser.InkInputOptions.TextInputPanel &&
+                if (PrmApplication.ApplicationContext.CurrentUser.InkInputOption == CurrentUser.InkInputOptions.Microsoft &&
                     Utility.HasTextInputPanel())
                 {
                     // The panel is set to open expanded on focus. Focusing the text box then shows
@@ -1562,8 +1562,8 @@ namespace cyviRix.Prm.Client.UI.BaseControls
 		{
 			if (spreadHandle != System.IntPtr.Zero)
 			{
-				Uty.PostMessage(spreadHandle, Win32.WM_KEYDOWN, (int)keys, 0);
-				Uty.PostMessage(spreadHandle, Win32.WM_KEYUP, (int)keys, 0);
+				Uty.PostMessage(spreadHandle, Uty.WM_KEYDOWN, (int)keys, 0);
+				Uty.PostMessage(spreadHandle, Uty.WM_KEYUP, (int)keys, 0);
 			}
 		}
 		/// <summary>

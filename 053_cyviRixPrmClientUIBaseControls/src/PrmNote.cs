@@ -8,14 +8,9 @@ using log4net;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.UtilityLibrary;
 using System.Collections.Generic;
-using cyviRix.Prm.Interfaces.Admin;
 using Framework;
 using cyviRix.Prm.Client.Interfaces;
-using cyviRix.Prm.Client.Data.ServiceProxy;
-using cyviRix.Prm.Interfaces.Clinical;
-using cyviRix.Prm.Interfaces.Common;
 
-using cyviRix.Prm.Client.Interfaces.IServices;
 using cyviRix.Prm.Client.UI.BaseControls.ActionStateData;
 using cyviRix.Prm.Client.UI.BaseControls.FormLayoutControls.ActionStateData;
 using cyviRix.FrameworkBO.ActionsEngine.Enums;
@@ -24,7 +19,7 @@ using cyviRix.FrameworkBO.ActionsEngine.Interfaces;
 using cyviRix.FrameworkBO.Interfaces.ActionsEngine;
 using System.Drawing.Printing;
 using System.Drawing.Design;
-using DesignerControl;
+using static cyviRix.Prm.Client.UI.BaseControls.DesignerControl;
 using System.Linq.Expressions;
 using System.Linq;
 

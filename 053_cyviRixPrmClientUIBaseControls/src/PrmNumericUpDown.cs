@@ -52,7 +52,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
 		{
             // Static event handlers registered for this control are removed before disposal so the
             // control is not kept alive by them.
-            Uty.UnsubscribeStaticWindowsEvent(this);
+            Uty.UnsubscribeStaticWindowsEvents(this);
             base.Dispose(disposing);
 		}
 

@@ -5,10 +5,7 @@ using Neo.Core;
 
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.Interfaces;
-using cyviRix.Prm.Client.UI.Dialogs;
 using cyviRix.Prm.Client.UtilityLibrary;
-using cyviRix.Prm.Client.Data.DataTypes;
-using Log4NetLib.Facades;
 
 namespace cyviRix.Prm.Client.UI.BaseControls
 {
@@ -35,9 +32,9 @@ namespace cyviRix.Prm.Client.UI.BaseControls
 		public virtual void InitObjectContext(ObjectContext objectContext) 
 		{
 			this.objectContext = objectContext;
-			// Children report edits through ChildModifiedEventHandler, which feeds this panel's
+			// Children report edits through ChildControlModifiedChanged, which feeds this panel's
 			// Modified state.
-			DOControlUtility.InitControlObjectContext(objectContext, this.Controls, new System.EventHandler(this.ChildModifiedEventHandler));
+			DOControlUtility.InitControlObjectContext(objectContext, this.Controls, new System.EventHandler(this.ChildControlModifiedChanged));
 		} // End InitObjectContext()
 
 		public virtual void LoadData() 

@@ -8,7 +8,6 @@ using System.Drawing.Design;
 using System.Linq;
 
 using Neo.Core;
-using Neo.ApplicationFramework.Interfaces;
 
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UtilityLibrary;

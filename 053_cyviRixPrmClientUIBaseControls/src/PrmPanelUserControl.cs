@@ -8,7 +8,6 @@ using System.ComponentModel;
 
 using Framework.Activation;
 
-using cyviRix.Prm.Client.UI.BaseControls.Designers;
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.Data;
 

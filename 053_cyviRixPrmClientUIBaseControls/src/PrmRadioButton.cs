@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using cyviRix.Prm.Client.UI.BaseControls.Designers;
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.Data;
 

@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using FarPoint.Win;
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.Model;
 using FarPoint.Win.Spread.CellType;

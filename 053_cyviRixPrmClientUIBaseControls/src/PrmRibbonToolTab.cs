@@ -521,7 +521,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
             // bntRight
             // 
             bntRight.Cursor = System.Windows.Forms.Cursors.Hand;
-            bntRight.ButtonStyle = cyviRix.Prm.Client.UI.BaseControls.PrmRibbonButton.ButtonStyleType.ImageOnly;
+            bntRight.ButtonStyle = PrmMenuRibbonButton.ButtonStyleType.ImageOnly;
             bntRight.Dock = System.Windows.Forms.DockStyle.Right;
             bntRight.Image = Properties.Resources.ribbonExtension;
             bntRight.Location = new System.Drawing.Point(611, 0);

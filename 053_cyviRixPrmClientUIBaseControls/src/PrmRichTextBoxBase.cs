@@ -62,7 +62,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
 		protected override void Dispose( bool disposing )
 		{
 			// Runs for both finalizer and explicit disposal, before the disposing branch.
-			Uty.UnsubscribeStaticWindowsEvent(this);
+			Uty.UnsubscribeStaticWindowsEvents(this);
 
 			if( disposing )
 			{

@@ -17,6 +17,7 @@ using cyviRix.Prm.Client.UI.BaseControls.TabOrder;
 using cyviRix.Prm.BusinessObject.Interfaces;
 using Framework.Activation;
 using Neo.Core;
+using AppService.Core;
 
 namespace cyviRix.Prm.Client.UI.BaseControls
 {
@@ -341,7 +342,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
             get
             {
                 if( !this.IsAttached )
-                    return PrmSliderStateValues.None;
+                    return PrmSliderStateValues.NotAttached;
 
                 if( !this.content.Visible )
                     return PrmSliderStateValues.Hidden;

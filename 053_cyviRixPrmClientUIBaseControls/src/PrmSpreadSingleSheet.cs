@@ -217,7 +217,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
         /// and adds an entry if the column has none. Every column from 0 up to LastColumn is
         /// rewritten, not just the one that was resized. Columns without a name are skipped.
         /// </summary>
-        private void spread_ColumnWidthChanged(object sender, ColumnWidthChangedEventArgs e)
+        private void spread_ColumnWidthChanged(object sender, FarPoint.Win.Spread.ColumnWidthChangedEventArgs e)
         {
             if (string.IsNullOrEmpty(this.columnDefinitionName))
             {
@@ -720,7 +720,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
         }
 
         [Browsable(false)]
-        public ColumnHeader ColumnHeader
+        public FarPoint.Win.Spread.ColumnHeader ColumnHeader
         {
             get { return this.sheet.ColumnHeader; }
         }

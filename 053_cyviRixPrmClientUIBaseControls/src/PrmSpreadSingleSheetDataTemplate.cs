@@ -1245,7 +1245,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
             object retVal = null;
             if (this.getDataObjectValueMethod != null)
             {
-                retVal = this.getDataObjectValueMethod(dataObject, path, datatype, out useded);
+                retVal = this.getDataObjectValueMethod(dataObject, path, datatype, ref useded);
             }
 
             if (!useded)

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Neo;
-using Neo.Collections;
 
 namespace cyviRix.Prm.Client.UI.BaseControls
 {

@@ -614,7 +614,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
 						MessageBox.Show("Unable to copy RTF data\r\n" + ex.Message, "Error in Copy Paste", MessageBoxButtons.OK);
 
 						string clipboardText = Clipboard.GetText(TextDataFormat.Rtf);
-						ErrorReportBase errorReport = ExceptionUI.ReportException(ex, null, clipboardText, ErrorReportBase.Origins.Client);
+						ExceptionUI.ReportException(ex, null, clipboardText, ErrorReportBase.Origins.Client);
 					}
 					else
 					{
@@ -635,7 +635,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
 						MessageBox.Show("Unable to copy HTML data\r\n" + ex.Message, "Error in Copy Paste", MessageBoxButtons.OK);
 
 						string clipboardText = Clipboard.GetText(TextDataFormat.Html);
-						ErrorReportBase errorReport = ExceptionUI.ReportException(ex, null, clipboardText, ErrorReportBase.Origins.Client);
+						ExceptionUI.ReportException(ex, null, clipboardText, ErrorReportBase.Origins.Client);
 					}
 					else
 					{
@@ -656,7 +656,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
 						MessageBox.Show("Unable to copy Plain Text data\r\n" + ex.Message, "Error in Copy Paste", MessageBoxButtons.OK);
 
 						string clipboardText = Clipboard.GetText(TextDataFormat.Text);
-						ErrorReportBase errorReport = ExceptionUI.ReportException(ex, null, clipboardText, ErrorReportBase.Origins.Client);
+						ExceptionUI.ReportException(ex, null, clipboardText, ErrorReportBase.Origins.Client);
 					}
 					else
 					{
@@ -810,7 +810,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
 			}
 			Invalidate(true);
 		}
-		protected override void WndProc(ref Message message)
+		protected override void WndProc(ref System.Windows.Forms.Message message)
 		{
 			// 0x0302 is the Windows WM_PASTE message. Intercepting it sends keyboard and system
 			// pastes through Paste below, so clipboard cleanup and the text-only limits apply to

@@ -7,7 +7,7 @@ using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.UtilityLibrary;
 using System.Linq;
-using DesignerControl;
+using static cyviRix.Prm.Client.UI.BaseControls.DesignerControl;
 using cyviRix.FrameworkBO.ActionsEngine;
 using cyviRix.FrameworkBO.Interfaces.ActionsEngine;
 using cyviRix.FrameworkBO.ActionsEngine.Dtos;
@@ -68,7 +68,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
 
 					try
 					{
-						if (PrmApplication.ApplicationContext.CurrentUser.InkInputOption == CurrentUser.InkInputOptions.Windows && Utility.HasTextInputPanel())
+						if (PrmApplication.ApplicationContext.CurrentUser.InkInputOption == CurrentUser.InkInputOptions.Microsoft && Utility.HasTextInputPanel())
 						{
 							textInputPanel = new Microsoft.Ink.TextInput.TextInputPanel(textBox);
 							// The in-place panel stays hidden on focus until the ink button asks
@@ -873,7 +873,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
 		{
 			using (new PrmCursor(this))
 			{
-				if (PrmApplication.ApplicationContext.CurrentUser.InkInputOption == CurrentUser.InkInputOptions.Windows &&
+				if (PrmApplication.ApplicationContext.CurrentUser.InkInputOption == CurrentUser.InkInputOptions.Microsoft &&
 					Utility.HasTextInputPanel())
 				{
 					textInputPanel.InPlaceVisibleOnFocus = true;

@@ -9,7 +9,6 @@ using log4net;
 using log4net.Config;
 
 using Neo.Core;
-using Neo.ApplicationFramework;
 
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.Data;
@@ -244,7 +243,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
            
             // Only a control visible within the container, and enabled, is held to the required
             // rule; hidden or disabled fields pass.
-            ok = ControlVisibilityUtil.IsVisibleWithinContainer(this, container);
+            ok = ControlVisibilityUtil.IsVisibleWithinContainer(this, container, false);
 
             if ((this.Text == "") && required && Enabled && ok)
             {

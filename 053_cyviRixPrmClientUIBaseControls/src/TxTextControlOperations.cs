@@ -1,5 +1,4 @@
 using FrameworkBO.FormattingTemplates;
-using cyviRix.Prm.Client.UI.BaseControls.Dralano.Macros;
 using TXTextControl;
 
 namespace cyviRix.Prm.Client.UI.BaseControls {

@@ -6,17 +6,6 @@ using cyviRix.Prm.BusinessObject;
 namespace cyviRix.Prm.Client.UI.BaseControls
 {
     /// <summary>
-    /// Numeric values matter: the stored setting is cast straight to this enum, and only 1 to 3 are
-    /// accepted as loaded values.
-    /// </summary>
-    public enum RibbonMenuOptionType
-    {
-        NotLoaded=0,
-        RibbonMenu=1,
-        MenuStrip=2,
-        Both=3,
-    }
-    /// <summary>
     /// Static look-and-feel values shared by the base controls. Properties return fresh Color
     /// values; the font properties hand out one cached instance each.
     /// </summary>

@@ -1,9 +1,9 @@
 using cyviRix.Framework.Context;
-using cyviRix.FrameworkBO.ClientEndpoints;
+using cyviRix.Framework.ClientEndpoints;
 using cyviRix.FrameworkBO.Repositories.Models;
 using cyviRix.FrameworkBO.Services.Email;
 using cyviRix.FrameworkBO.Services.Email.Models;
-using cyviRix.FrameworkBO.Services.Notifications.NotificationEvents.Models;
+using cyviRix.FrameworkBO.Services.Notifications.Models;
 using System;
 using System.Collections.Generic;
 
@@ -86,7 +86,7 @@ namespace Prm.Client.UtilityLibrary.ClientEndpointHelpers
         ///     Gets the block status all.
         /// </summary>
         /// <returns>Dictionary&lt;System.String, cyviRix.FrameworkBO.Services.Email.EmailBlockStatus&gt;</returns>
-        public Dictionary<string, EmailBlockStatus> ReadBlockStatusAll(EmailClientEndpoint.BlockStatusSourceEnum source)
+        public Dictionary<string, EmailBlockStatus> ReadBlockStatusAll(BlockStatusSourceEnum source)
         {
             // The source value is passed straight through; which statuses come back depends on the
             // server's handling of each enum member.

@@ -1,7 +1,6 @@
 using cyviRix.Framework.Context;
-using cyviRix.FrameworkBO.ClientEndpoints;
-using cyviRix.FrameworkBO.Services.Notifications.DependencyStatus.Models;
-using cyviRix.FrameworkBO.Services.Notifications.NotificationPermissions;
+using cyviRix.Framework.ClientEndpoints;
+using cyviRix.FrameworkBO.Services.Notifications.Models;
 
 namespace Prm.Client.UtilityLibrary.ClientEndpointHelpers
 {

@@ -1,5 +1,6 @@
 using cyviRix.Framework.Context;
-using cyviRix.FrameworkBO.ClientEndpoints;
+using cyviRix.Framework.ClientEndpoints;
+using cyviRix.FrameworkBO.Services.SMSMessaging.Interfaces;
 using cyviRix.FrameworkBO.Util.SMSServices;
 
 namespace Prm.Client.UtilityLibrary.ClientEndpointHelpers

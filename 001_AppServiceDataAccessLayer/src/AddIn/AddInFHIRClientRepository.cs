@@ -3,6 +3,7 @@ using AppService.Core.Repositories;
 using cyviRix.FrameworkBO.Interfaces;
 using System;
 using System.Collections.Generic;
+using FrameworkBO.Server.Interfaces.AddIns;
 
 namespace AppService.DataAccessLayer.AddIn
 {

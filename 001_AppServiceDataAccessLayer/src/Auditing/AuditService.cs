@@ -11,6 +11,7 @@ using FrameworkBO.MobileNeo;
 using cyviRix.Framework.Context;
 using cyviRix.Framework.Interfaces;
 using Neo.Core;
+using AppService.WebApi.Core.Interfaces;
 
 namespace AppService.DataAccessLayer.Auditing
 {

@@ -6,6 +6,7 @@ using cyviRix.Framework.Context;
 using cyviRix.Framework.Interfaces;
 using System;
 using System.Collections.Generic;
+using cyviRix.FrameworkBO.Interfaces;
 
 namespace AppService.DataAccessLayer.Configuration
 {

@@ -1,3 +1,5 @@
+using FrameworkBO.Server.Interfaces.UserSettings;
+
 namespace AppService.DataAccessLayer.FNC
 {
     using log4net;

@@ -60,6 +60,7 @@ using AppService.Core.Models.FNC;
 using cyviRix.FrameworkBO.Util.IMODiagnosisSearch;
 using AppService.Core.Models.VisitReview;
 using AppService.Core.Models.VisitProcedures;
+using AppService.Core.Repositories.FND.Macros;
 
 
 namespace AppService.DataAccessLayer.FND

@@ -14,6 +14,7 @@ using AppService.Core.Models.GalraNor;
 using AppService.Core.Util;
 using Neo.Extensions;
 using cyviRix.Prm.BusinessObject.NonEntityObjects.PatientHistory;
+using AppService.Core.Services.Users;
 
 namespace AppService.DataAccessLayer.JalvoTec
 {

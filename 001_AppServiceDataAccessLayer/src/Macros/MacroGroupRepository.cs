@@ -5,6 +5,7 @@ using AppService.Frameworks.Validation;
 using cyviRix.FrameworkBO.Interfaces;
 using Neo.Core;
 using Neo.Extensions;
+using AppService.DataAccessLayer.FND.Macros;
 
 namespace AppService.DataAccessLayer.Macros
 {

@@ -11,6 +11,7 @@ using cyviRix.FrameworkBO.Interfaces;
 using cyviRix.FrameworkBO.Util;
 using Neo.Core;
 using Neo.Extensions;
+using cyviRix.Prm.BusinessObject;
 
 namespace AppService.DataAccessLayer.PatientConnect
 {

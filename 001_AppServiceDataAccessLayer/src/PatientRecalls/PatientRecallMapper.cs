@@ -5,6 +5,7 @@ using AppService.Frameworks.Core.Extensions;
 using AppService.Frameworks.Core.Mappers;
 using cyviRix.FrameworkBO.CommonMappers;
 using cyviRix.Prm.BusinessObject;
+using AppService.DataAccessLayer.Common.Mappers;
 
 namespace AppService.DataAccessLayer.PatientRecalls
 {

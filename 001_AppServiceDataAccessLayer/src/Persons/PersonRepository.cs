@@ -1,3 +1,10 @@
+using AppService.Core.Models.Patients.Commands;
+using AppService.Core.Models.Persons.Commands;
+using AppService.Core.Repositories;
+using AppService.Frameworks.Validation;
+using cyviRix.FrameworkBO.Interfaces;
+using cyviRix.Prm.BusinessObject;
+
 namespace AppService.DataAccessLayer.Persons;
 
 public class PersonRepository(

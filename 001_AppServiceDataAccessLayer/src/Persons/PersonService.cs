@@ -5,6 +5,12 @@ using AppService.Core.Models.Patients.Commands;
 using AppService.Core.Models.Persons;
 using AppService.Core.Models.Persons.Commands;
 using FrameworkBO.Util;
+using AppService.Core.Models.Versions;
+using AppService.Core.Services.Users;
+using AppService.DataAccessLayer.Patients;
+using AppService.Frameworks.Validation;
+using Neo.Core;
+using cyviRix.FrameworkBO.Interfaces;
 
 namespace AppService.DataAccessLayer.Persons;
 

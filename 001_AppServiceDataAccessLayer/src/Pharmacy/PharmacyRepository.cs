@@ -1,4 +1,7 @@
 using AppService.Core.Models.Pharmacy;
+using AppService.Core.Repositories;
+using AppService.Frameworks.Validation;
+using cyviRix.FrameworkBO.Interfaces;
 
 namespace AppService.DataAccessLayer.Pharmacy;
 

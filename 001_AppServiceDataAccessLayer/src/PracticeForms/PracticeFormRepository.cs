@@ -1,3 +1,11 @@
+using AppService.Core.Models.Messages.Commands;
+using AppService.Core.Models.Notifications;
+using AppService.Core.Repositories;
+using AppService.Frameworks.Validation;
+using Neo.Core;
+using Neo.Core.Qualifiers;
+using cyviRix.Prm.BusinessObject;
+
 namespace AppService.DataAccessLayer.PracticeForms;
 
 public class PracticeFormRepository(cyviRix.FrameworkBO.Interfaces.IAppServerDbContext dbContextProvider) : IPracticeFormRepository

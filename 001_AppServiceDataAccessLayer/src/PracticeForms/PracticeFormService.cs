@@ -1,3 +1,8 @@
+using AppService.Core.Models.Messages.Commands;
+using AppService.DomainLayer.Messages.AttachmentApprovalMessages.Entities;
+using AppService.DomainLayer.Messages.AttachmentApprovalMessages.Interfaces;
+using AppService.Frameworks.Validation;
+
 namespace AppService.DataAccessLayer.PracticeForms;
 
 public class PracticeFormService(

@@ -6,6 +6,7 @@ using AppService.DomainLayer.Messages.Enumeration;
 using AppService.DomainLayer.Messages.RxRefillMessages.Interfaces;
 using cyviRix.FrameworkBO.Interfaces;
 using cyviRix.Prm.BusinessObject;
+using FrameworkBO.Server.Interfaces.Security;
 
 namespace AppService.DataAccessLayer.Security
 {

@@ -10,6 +10,7 @@ using Newtonsoft.Json;
 using cyviRix.FrameworkBO.Interfaces;
 using cyviRix.Prm.BusinessObject;
 using Neo.Core;
+using FrameworkBO.Server.Interfaces.Security;
 
 namespace AppService.DataAccessLayer.Security
 {

@@ -16,6 +16,7 @@ using FrameworkBO.MobileLogging;
 using Newtonsoft.Json;
 using cyviRix.FrameworkBO.Interfaces;
 using cyviRix.Prm.BusinessObject;
+using FrameworkBO.Server.Interfaces.Security;
 
 namespace AppService.DataAccessLayer.Security
 {

@@ -9,6 +9,7 @@ using cyviRix.Framework.Interfaces;
 using cyviRix.Prm.BusinessObject;
 using FrameworkBO.MobileLogging;
 using Neo.Core;
+using FrameworkBO.Server.Interfaces.Practice;
 
 namespace AppService.DataAccessLayer.Settings
 {

@@ -10,6 +10,7 @@ using Microsoft.Extensions.Caching.Memory;
 using Neo;
 using System;
 using System.Diagnostics;
+using Neo.Core;
 
 namespace AppService.DataAccessLayer.Users
 {

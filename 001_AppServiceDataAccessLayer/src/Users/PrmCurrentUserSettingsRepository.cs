@@ -19,6 +19,7 @@ using FrameworkBO.MobileLogging;
 using Neo.Core;
 using Neo.Extensions;
 using Neo.Framework;
+using FrameworkBO.Server.Interfaces.UserSettings;
 
 namespace AppService.DataAccessLayer.Users
 {

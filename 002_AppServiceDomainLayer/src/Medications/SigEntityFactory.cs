@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using AppService.Core.BusinessObjects.Extensions;
 using AppService.Core.Models.Medication;
 using AppService.Core.Repositories.Medication;
 using AppService.Core.Services.Users;

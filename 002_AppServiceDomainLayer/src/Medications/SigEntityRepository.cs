@@ -8,11 +8,8 @@ using cyviRix.FrameworkBO.Interfaces;
 using cyviRix.Prm.BusinessObject;
 using AutoMapper;
 using AppService.Frameworks.Core.Extensions;
-using AppService.Frameworks.Validation.Interfaces;
 using Neo.Core;
-using AppService.DomainLayer.Medications.Validators;
 using AppService.Frameworks.DomainModels.DomainModels;
-using Neo.Framework.Types;
 
 namespace AppService.DomainLayer.Medications
 {
@@ -237,7 +234,7 @@ namespace AppService.DomainLayer.Medications
                     RelMedicationDiagnosis dataObject;
                     // New links are created with the entity's id and attached to this sig. Every
                     // other state must match a link already on the record.
-                    if (diagnosis.State == EntityState.Added)
+                    if (diagnosis.State == EntityState.New)
                     {
                         dataObject = new RelMedicationDiagnosisFactory(medicationSig.Context).CreateObject(diagnosis.Id);
                         dataObject.MedicationSIGUid = medicationSig.MedicationSIGUid;
@@ -269,7 +266,7 @@ namespace AppService.DomainLayer.Medications
                 foreach (var problem in sigEntity.Problems)
                 {
                     RelMedicationProblem dataObject;
-                    if (problem.State == EntityState.Added)
+                    if (problem.State == EntityState.New)
                     {
                         dataObject = new RelMedicationProblemFactory(medicationSig.Context).CreateObject(problem.Id);
                         dataObject.MedicationSIGUid = medicationSig.MedicationSIGUid;
@@ -299,7 +296,7 @@ namespace AppService.DomainLayer.Medications
                 foreach (var instruction in sigEntity.Instructions)
                 {
                     SIGDetail dataObject;
-                    if (instruction.State == EntityState.Added)
+                    if (instruction.State == EntityState.New)
                     {
                         dataObject = new SIGDetailFactory(medicationSig.Context).CreateObject(instruction.Id);
                         dataObject.MedicationSIGUid = medicationSig.MedicationSIGUid;

@@ -2,7 +2,6 @@ using System;
 using AppService.Core.Services.Users;
 using AppService.DomainLayer.Lists.Interfaces;
 using AppService.DomainLayer.Medications.Entities;
-using AppService.DomainLayer.Medications.Entities.Extensions;
 using AppService.DomainLayer.Medications.Interfaces;
 using AppService.DomainLayer.Visits.Commands;
 using AppService.Frameworks.Validation;

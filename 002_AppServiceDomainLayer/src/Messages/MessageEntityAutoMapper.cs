@@ -1,6 +1,5 @@
 using AppService.DomainLayer.Messages.Common.Values;
 using AppService.DomainLayer.Messages.TaskMessages.Entities;
-using AppService.Frameworks.Validation.DTO;
 using AppService.Frameworks.Validation.ModelMetadata;
 using AppService.Frameworks.Validation.Repositories;
 using AppService.Frameworks.Validation.ValidationRules;

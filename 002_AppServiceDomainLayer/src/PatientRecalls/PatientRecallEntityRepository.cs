@@ -8,7 +8,6 @@ using AppService.Frameworks.Validation;
 using AppService.WebApi.Core.Interfaces;
 using cyviRix.Prm.BusinessObject;
 using Neo.Core;
-using Neo.Extensions;
 using System;
 using System.Runtime.CompilerServices;
 

@@ -1,4 +1,3 @@
-using AppService.Core.Models.Recalls;
 using AppService.DomainLayer.PatientRecalls.Commands;
 using AppService.DomainLayer.PatientRecalls.Entities;
 using AppService.DomainLayer.PatientRecalls.Interfaces;
@@ -6,7 +5,6 @@ using AppService.DomainLayer.PatientRecalls.Values;
 using AppService.Frameworks.DomainModels;
 using AppService.Frameworks.DomainModels.Commands;
 using AppService.Frameworks.DomainModels.Events;
-using AppService.Frameworks.DomainModels.Services;
 using AppService.Frameworks.Validation;
 using AppService.WebApi.Core.Interfaces;
 using FluentValidation;

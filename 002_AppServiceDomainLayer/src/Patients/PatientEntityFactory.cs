@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using AppService.DomainLayer.Common.Extensions;
 using AppService.DomainLayer.Common.Interfaces;
 using AppService.DomainLayer.Common.Values;
 using AppService.DomainLayer.Patients.Entities;

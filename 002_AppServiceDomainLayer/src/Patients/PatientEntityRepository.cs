@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
-using AppService.DomainLayer.Common.Extensions;
 using AppService.Frameworks.Core.Extensions;
-using Neo.Extensions;
 
 namespace AppService.DomainLayer.Patients
 {
@@ -245,11 +243,11 @@ namespace AppService.DomainLayer.Patients
         /// </summary>
         public override Frameworks.Validation.CommandResult SaveEntity(Entities.PatientEntity entity)
         {
-            var auditDescription = entity.State == Frameworks.DomainModels.DomainModels.EntityState.Original ? "Patient Demographics" : "New Patient Demographics";
+            var auditDescription = entity.State == Frameworks.DomainModels.DomainModels.EntityState.Existing ? "Patient Demographics" : "New Patient Demographics";
 
             using (Neo.Core.ObjectContext objectContext = _dbContextProvider.GetTransactionalObjectContext("PatientRepository").AuditDescription(auditDescription))
             {
-                var patient = entity.State == Frameworks.DomainModels.DomainModels.EntityState.Original ?
+                var patient = entity.State == Frameworks.DomainModels.DomainModels.EntityState.Existing ?
                               objectContext.GetObjectFromTable<cyviRix.Prm.BusinessObject.Patient>(entity.Id, Neo.Core.ObjectContext.LoadRules.Preferred) :
                               objectContext.CreateObject<cyviRix.Prm.BusinessObject.Patient>(entity.Id);
 
@@ -269,7 +267,7 @@ namespace AppService.DomainLayer.Patients
                 // Health-maintenance rules are re-run only for existing patients. The command is
                 // queued on the context so it goes out with SaveChanges below, after the
                 // demographic changes. A null rule id is passed as DBNull.
-                if (entity.State == Frameworks.DomainModels.DomainModels.EntityState.Original)
+                if (entity.State == Frameworks.DomainModels.DomainModels.EntityState.Existing)
                 {
                     var command = new Neo.Database.DbObjectContextCommand("exec ApplyHMRulesToPatients @PatientUid, @HMRuleUid");
                     command.AddParameter("@PatientUid", patient.PersonUid);

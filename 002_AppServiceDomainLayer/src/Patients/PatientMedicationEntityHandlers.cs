@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using AppService.DomainLayer.Common.Extensions;
 using AppService.DomainLayer.Messages.RxRefillMessages.Events;
 using AppService.DomainLayer.Patients;
 using AppService.DomainLayer.Patients.Entities;
@@ -13,7 +12,6 @@ using cyviRix.Prm.BusinessObject;
 using FluentValidation;
 using FluentValidation.Results;
 using AppService.DomainLayer.Messages.RxRefillMessages.Values;
-using AppService.Frameworks.Validation.Extensions;
 using AppService.DomainLayer.Medications.Entities;
 
 namespace AppService.DomainLayer.Patients

@@ -1,7 +1,6 @@
 using System;
 using AppService.Frameworks.Core.Extensions;
 using AppService.DomainLayer.Medications.Interfaces;
-using AppService.DomainLayer.Utilities;
 using AppService.Frameworks.DomainModels;
 using AppService.Frameworks.DomainModels.DomainModels;
 using AppService.DomainLayer.Patients.Entities;

@@ -3,13 +3,11 @@ using AppService.DomainLayer.Patients.Entities;
 using AppService.DomainLayer.Patients.Interfaces;
 using AppService.Frameworks.DomainModels;
 using AppService.WebApi.Core.Interfaces;
-using Neo.Extensions;
 using cyviRix.Prm.BusinessObject;
 using Neo.Core;
 using Neo.Database;
 using AppService.Core.Services.Users;
 using AppService.Frameworks.Validation;
-using AppService.DomainLayer.Patients.Enums;
 
 namespace AppService.DomainLayer.Patients
 {
@@ -67,10 +65,10 @@ namespace AppService.DomainLayer.Patients
         /// </summary>
         public override CommandResult SaveEntity(RelPatientProgramEntity entity)
         {
-            var auditLabel = entity.State == Frameworks.DomainModels.DomainModels.EntityState.Persistent ? "Rel Patient Program" : "New Rel Patient Program";
+            var auditLabel = entity.State == Frameworks.DomainModels.DomainModels.EntityState.Existing ? "Rel Patient Program" : "New Rel Patient Program";
             using (var objectContext = _dbContextProvider.GetTransactionalObjectContext("PatientProgramRepository").AuditDescription(auditLabel))
             {
-                var dbRelPatientProgram = entity.State == Frameworks.DomainModels.DomainModels.EntityState.Persistent ? objectContext.GetObjectFromTable<RelPatientProgram>(entity.Id) : objectContext.CreateObject<RelPatientProgram>(entity.Id);                
+                var dbRelPatientProgram = entity.State == Frameworks.DomainModels.DomainModels.EntityState.Existing ? objectContext.GetObjectFromTable<RelPatientProgram>(entity.Id) : objectContext.CreateObject<RelPatientProgram>(entity.Id);                
                 // The audit fields are set on every save, new or existing, from the current user
                 // and the UTC clock.
                 dbRelPatientProgram.LastModifiedByUid = _currentUserContext.CurrentUser.UserId;
@@ -82,7 +80,7 @@ namespace AppService.DomainLayer.Patients
                 // The rule procedure is queued only for links that already exist. It is added to
                 // the context's store commands, so it runs in the same transaction as SaveChanges
                 // and sees the updated dates.
-                if (entity.State == Frameworks.DomainModels.DomainModels.EntityState.Persistent)
+                if (entity.State == Frameworks.DomainModels.DomainModels.EntityState.Existing)
                 {
                     var command = new DbObjectContextCommand("exec ApplyHMRulesToPatients @RelPatientProgramUid, @HMRuleUid");
                     command.AddParameter("@RelPatientProgramUid", dbRelPatientProgram.RelPatientProgramUid);

@@ -1,6 +1,5 @@
 using AppService.DomainLayer.Patients.Entities;
 using AppService.DomainLayer.Patients.Interfaces;
-using AppService.DomainLayer.Patients.Validators;
 using AppService.Frameworks.Core.Extensions;
 using AppService.Frameworks.DomainModels.Events;
 using AppService.Frameworks.Validation;

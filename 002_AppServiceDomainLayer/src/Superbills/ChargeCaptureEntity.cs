@@ -95,7 +95,7 @@ namespace AppService.DomainLayer.Superbills
                 // Once persisted, swapping to a different patient is rejected and the old patient
                 // kept; setting the same Id, or the first assignment, clears the violation. A null
                 // value here on a persisted record with a patient throws.
-                if (State == EntityState.Persisted && _patient != null && _patient.Id != value.Id)
+                if (State == EntityState.Existing && _patient != null && _patient.Id != value.Id)
                 {
                     AddRuleViolation("Patient", "Cannot change Patient on Superbill after it has been created.");
                     return;

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using AppService.Core.Services.Superbills;
 using AppService.Core.Services.Users;
-using AppService.DomainLayer.Common.Extensions;
-using AppService.DomainLayer.Superbills.Entities;
 using AppService.DomainLayer.Superbills.Interfaces;
 using AppService.DomainLayer.Superbills.Values;
 using AppService.Frameworks.Core.Extensions;
@@ -16,7 +14,6 @@ using cyviRix.FrameworkBO.Interfaces;
 using Neo.Core;
 using Neo.Core.Qualifiers;
 using Neo.Database;
-using Neo.Extensions;
 using Neo.Framework;
 using FluentValidation;
 using cyviRix.Framework.Interfaces;
@@ -181,7 +178,7 @@ namespace AppService.DomainLayer.Superbills
       {
          // Active means the row already exists and is loaded for update; any other state creates a
          // new row with the entity's own Id.
-         string action = entity.State == DomainModels.EntityState.Active
+         string action = entity.State == DomainModels.EntityState.Existing
                             ? "Updating Charge Capture"
                             : "Creating Charge Capture";
 
@@ -207,7 +204,7 @@ namespace AppService.DomainLayer.Superbills
             _dbContextProvider.GetDefaultObjectContext("ChargeCaptureEntityFactory", null).AuditDescription(action))
          {
             // Get ChargeCapture either update or create based on entity state.
-            var chargeCapture = entity.State == DomainModels.EntityState.Active
+            var chargeCapture = entity.State == DomainModels.EntityState.Existing
                                    ? objectContext.GetObjectFromTable<ChargeCapture>(entity.Id) // Update
                                    : objectContext.CreateObject<ChargeCapture>(entity.Id); // Create
             // Only the update path can yield null here, when no row has that Id.

@@ -31,8 +31,8 @@ namespace AppService.DomainLayer.Superbills
         {
             // Every item in either collection is checked on its own, even when the other
             // collection is the one that meets the at-least-one rule.
-            RuleFor(e => e.Diagnoses).SetCollectionValidator(new DiagnosisValidator());
-            RuleFor(e => e.Procedures).SetCollectionValidator(new ProcedureValidator());
+            RuleForEach(e => e.Diagnoses).SetValidator(new DiagnosisValidator());
+            RuleForEach(e => e.Procedures).SetValidator(new ProcedureValidator());
 
             // The When clause covers both NotEmpty and NotNull before it, so an empty Diagnoses
             // fails only when Procedures is also null or empty.

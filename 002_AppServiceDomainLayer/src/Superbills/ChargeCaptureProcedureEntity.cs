@@ -1,7 +1,5 @@
 using System;
-using AppService.Frameworks.DomainModels.Attributes;
 using AppService.Frameworks.DomainModels.DomainModels;
-using AppService.Frameworks.DomainModels.DomainModels.Techniques.Dirty;
 
 namespace AppService.DomainLayer.Superbills
 {

@@ -10,9 +10,7 @@ namespace AppService.DomainLayer.Visits
     using Framework;
     using Frameworks.Core.Extensions;
     using cyviRix.Prm.BusinessObject;
-    using cyviRix.Prm.BusinessObject.Helper;
     using Neo.Core;
-    using Neo.Core.BusinessObjects;
     using WebApi.Core.Interfaces;
     using AppService.DomainLayer.Visits.Entities;
 

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using AppService.Core.Security;
-using AppService.DomainLayer.Appointments.Entities;
-using AppService.DomainLayer.Appointments.Interfaces;
 using AppService.Frameworks.Core.Extensions;
 using AppService.Frameworks.DomainModels;
 using AppService.DomainLayer.Common.Values;
@@ -18,7 +16,6 @@ using AppService.Core.Services.Users;
 using cyviRix.FrameworkBO.Services.NCPDP;
 using cyviRix.Prm.BusinessObject;
 using Neo.Core;
-using Neo.Extensions;
 
 namespace AppService.DomainLayer.Visits
 {

@@ -1,10 +1,8 @@
 using FluentValidation;
 using Neo.Core;
-using Neo.Extensions;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using AppService.Core.Models.ClinicalNoteTypes;
 using AppService.Core.Models.Visits;
 using AppService.Core.Services.Users;
 using AppService.DomainLayer.Visits.Commands;
@@ -14,7 +12,6 @@ using AppService.DomainLayer.Visits.Values;
 using AppService.Frameworks.Core.Extensions;
 using AppService.Frameworks.DomainModels.DomainModels;
 using AppService.Frameworks.DomainModels.Events;
-using AppService.Frameworks.DomainModels.ValueObjects;
 using AppService.Frameworks.Validation;
 using AppService.WebApi.Core.Interfaces;
 using cyviRix.EPCS;

@@ -1,12 +1,7 @@
-using AppService.Core.Extensions;
 using AppService.Core.Models.Common;
 using AppService.Core.Models.Lists.Medications;
 using AppService.Core.Models.Visits;
 using AppService.DomainLayer.Common.Values;
-using AppService.DomainLayer.Countries.Values;
-using AppService.DomainLayer.Providers.Entities;
-using AppService.DomainLayer.Providers.Values;
-using AppService.DomainLayer.Sites.Values;
 using AppService.DomainLayer.Visits.Entities;
 using AppService.DomainLayer.Visits.Values;
 using AppService.Frameworks.Core.Extensions;

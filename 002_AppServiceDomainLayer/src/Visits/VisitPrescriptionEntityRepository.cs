@@ -12,7 +12,6 @@ using AppService.DomainLayer.Visits.Properties;
 using AppService.Frameworks.DomainModels.DomainModels;
 using Neo.Framework;
 using cyviRix.FrameworkBO.WebServices.RestClients.SureScripts;
-using AppService.DomainLayer.Providers.Entities;
 using AppService.DomainLayer.Visits.Interfaces;
 using AppService.DomainLayer.Medications.Interfaces;
 

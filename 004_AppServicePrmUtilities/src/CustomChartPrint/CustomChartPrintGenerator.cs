@@ -1,6 +1,5 @@
 using System;
 using System.Text;
-using AppService.Core.Dtos;
 using cyviRix.Framework.Interfaces;
 using cyviRix.Framework.Util;
 using cyviRix.FrameworkBO.Interfaces.ClientEndpoints;
@@ -66,7 +65,7 @@ namespace AppService.PrmUtilities.CustomChartPrint
                 Exception ex = new Exception(error.ToString());
                 // The failure is both logged and filed as an error report before throwing, so the
                 // caller gets only a generic message.
-                ErrorReport.ReportException(dbContext, ex, null, errorReportNoteToSave, userName, "WebAPI Exception");
+                cyviRix.FrameworkBO.Util.ErrorReport.ReportException(dbContext, ex, null, errorReportNoteToSave, userName, "WebAPI Exception");
 
                 throw new CustomChartPrintGenerationException("Could not generate custom patient chart PDF from custom note.");
             }

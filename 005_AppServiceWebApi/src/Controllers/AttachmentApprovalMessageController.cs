@@ -5,7 +5,6 @@ using AppService.Core.Repositories.Messages;
 using AppService.Core.Services.Messages;
 using AppService.Core.Services.Users;
 using AppService.WebApi.Controllers.Messages;
-using AppService.WebApi.Core.ActionResults;
 using AppService.Core.Locking;
 
 namespace AppService.WebApi.Controllers

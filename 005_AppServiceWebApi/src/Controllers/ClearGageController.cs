@@ -2,8 +2,6 @@ using System.Net;
 using System.Web.Http;
 using System.Web.Http.Description;
 using AppService.Frameworks.Validation;
-using AppService.WebApi.Models.AccountGroup;
-using AppService.WebApi.Services.Interfaces;
 using FrameworkBO.Server.Interfaces.Partner.Statements;
 using cyviRix.FrameworkBO.Services.Partner.Models.Statements;
 using cyviRix.FrameworkBO.Services.Partner.Models.Statements.ClearGage;

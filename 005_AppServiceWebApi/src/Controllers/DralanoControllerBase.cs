@@ -17,7 +17,7 @@ namespace AppService.WebApi.Controllers
     /// </summary>
     [ApiExplorerSettings(IgnoreApi = true)]
     [AccessibleRouteFilter]
-    [TokenType(AllowedTokens = Core.Models.Security.TokenType.UserTokenType)]
+    [TokenType(AllowedTokens = AppService.Core.Models.Security.TokenType.UserTokenType)]
     public abstract class DralanoControllerBase : ApiController
     {
         /// <summary>

@@ -13,7 +13,6 @@ using AppService.Core.Services.ThirdPartyIntegrations;
 using AppService.Core.Services.Users;
 using AppService.WebApi.CustomAttributes;
 using AppService.WebApi.Http;
-using Framework.Core;
 
 namespace AppService.WebApi.Controllers
 {
@@ -186,7 +185,7 @@ namespace AppService.WebApi.Controllers
 
         [Route("api/v1/drugs/drugdetailhistory/historydetail/{RxMedicationHistoryDetailUid:guid}")]
         [HttpGet]
-        public List<Core.Models.Messages.RxChange.RxChangeCompareMessageDto> GetDrugDetailHistory(Guid RxMedicationHistoryDetailUid)
+        public List<AppService.Core.Models.Messages.RxChange.RxChangeCompareMessageDto> GetDrugDetailHistory(Guid RxMedicationHistoryDetailUid)
         {
             return _drugRepository.GetDrugHistoryDetail(RxMedicationHistoryDetailUid);
         }

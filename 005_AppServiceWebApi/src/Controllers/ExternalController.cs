@@ -8,7 +8,6 @@ using AppService.Core.Repositories;
 using AppService.Core.Security;
 using AppService.WebApi.CustomAttributes;
 using AppService.WebApi.Http;
-using Framework.Core;
 
 namespace AppService.WebApi.Controllers
 {

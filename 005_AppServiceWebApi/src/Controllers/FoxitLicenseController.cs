@@ -8,8 +8,6 @@ using cyviRix.Prm.BusinessObject;
 using System;
 using System.Threading.Tasks;
 using System.Web.Http;
-using cyviRix.FrameworkInterfaces;
-using AppService.WebApi.Core.Security.KeyStore;
 
 namespace AppService.WebApi.Controllers
 {

@@ -35,7 +35,7 @@ namespace AppService.WebApi.Controllers
         /// </summary>
         [HttpGet]
         [Route("api/v1/visitdiagnosisList/{VisitUid}")]
-        [CustomAttributes.PrmAuthorize(Permissions = new[] { Core.Security.Permission.PrmAdministration })]
+        [CustomAttributes.PrmAuthorize(Permissions = new[] { AppService.Core.Security.Permission.PrmAdministration })]
         public IHttpActionResult GetVisitDiagnosesList(Guid VisitUid, [FromUri] GalraNorVisitDiagnosisListQuery query)
         {
             // A route value that parses as Guid.Empty is rejected with 400 before the repository
@@ -58,7 +58,7 @@ namespace AppService.WebApi.Controllers
         /// </summary>
         [HttpGet]
         [Route("api/v1/patientcurrentplan/{VisitDiagnosisUid}")]
-        [CustomAttributes.PrmAuthorize(Permissions = new[] { Core.Security.Permission.PrmAdministration })]
+        [CustomAttributes.PrmAuthorize(Permissions = new[] { AppService.Core.Security.Permission.PrmAdministration })]
         public IHttpActionResult GetPatientCurrentPlan(Guid VisitDiagnosisUid)
         {
             // Same empty-id guard and error shape as the diagnosis list endpoint.
@@ -78,7 +78,7 @@ namespace AppService.WebApi.Controllers
         /// </summary>
         [HttpPost]
         [Route("api/v1/patientcurrentplan/")]
-        [CustomAttributes.PrmAuthorize(Permissions = new[] { Core.Security.Permission.PrmAdministration })]
+        [CustomAttributes.PrmAuthorize(Permissions = new[] { AppService.Core.Security.Permission.PrmAdministration })]
         public IHttpActionResult PostPatientCurrentPlan([FromBody] VisitDiagnosisPlanUpdateDto visitDiagnosisPlanUpdate)
         {
             // A null body can still leave ModelState valid, so this check alone does not guarantee
@@ -98,7 +98,7 @@ namespace AppService.WebApi.Controllers
         /// </summary>
         [HttpGet]
         [Route("api/v1/patientpreviousplan/{VisitDiagnosisUid}")]
-        [CustomAttributes.PrmAuthorize(Permissions = new[] { Core.Security.Permission.PrmAdministration })]
+        [CustomAttributes.PrmAuthorize(Permissions = new[] { AppService.Core.Security.Permission.PrmAdministration })]
         public IHttpActionResult GetPatientPreviousPlan(Guid VisitDiagnosisUid, [FromUri] Object uri )
         {
             // Same empty-id guard as the current plan endpoint.
@@ -118,7 +118,7 @@ namespace AppService.WebApi.Controllers
         /// </summary>
         [HttpPost]
         [Route("api/v1/visitdiagnosiscodes/")]
-        [CustomAttributes.PrmAuthorize(Permissions = new[] { Core.Security.Permission.PrmAdministration })]
+        [CustomAttributes.PrmAuthorize(Permissions = new[] { AppService.Core.Security.Permission.PrmAdministration })]
         public IHttpActionResult PostVisitDiagnosis([FromBody] PostVisitDiagnosisDTO request)
         {
             // Invalid models return 400 with the errors listed from ModelState.

@@ -1,15 +1,10 @@
 using AppService.Core.Repositories.GeneralNotes;
-using AppService.Core.Repositories.Profles;
-using AppService.WebApi.Models.Users;
 using System;
 using System.Collections.Generic;
 using System.Net.Http;
 using System.Web;
 using System.Web.Http;
 using AppService.WebApi.CustomAttributes;
-using AppService.WebApi.Core.Authentication;
-using AppService.Core.Repositories.Lists;
-using AppService.WebApi.Core.Mvc;
 using AppService.Core.Repositories.Users;
 using AppService.Core.Models.Lists;
 using AppService.Core.Models.Settings;

@@ -1,7 +1,6 @@
 using System;
 using System.Web.Http;
 using System.Web.Http.Description;
-using AppService.Core.CustomAttributes;
 using AppService.Core.Models.Appointments;
 using AppService.Core.Models.Patients;
 using AppService.Frameworks.Validation.ModelMetadata;

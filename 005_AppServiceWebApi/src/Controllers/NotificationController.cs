@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Web.Http;
-using AppService.Core.CustomAttributes;
 using AppService.Core.Models.Notifications;
 using AppService.DataAccessLayer.Notifications;
 using AppService.WebApi.CustomAttributes;

@@ -1,10 +1,7 @@
 using System.Web.Http;
 using System.Web.Http.Description;
-using AppService.Core.Models.Integration;
-using AppService.WebApi.Models.AccountGroup;
 using AppService.Frameworks.Validation;
 using System.Net.Http;
-using AppService.WebApi.Services.Interfaces;
 using System.Net;
 using FrameworkBO.Server.Interfaces.Partner.Statements;
 using cyviRix.FrameworkBO.Services.Partner.Models.Statements;

@@ -6,7 +6,6 @@ using AppService.Core.Security;
 using AppService.Core.Services.Messages;
 using AppService.Core.Services.Users;
 using AppService.WebApi.Controllers.Messages;
-using ActionResults = AppService.WebApi.Core.ActionResults;
 using CustomAttributes = AppService.WebApi.CustomAttributes;
 using AppService.Core.Locking;
 

@@ -17,7 +17,6 @@ using AppService.Core.Repositories.Users.Settings;
 using AppService.Core.Security;
 using AppService.Core.Services.Users;
 using AppService.WebApi.CustomAttributes;
-using AppService.WebApi.Filters;
 using AppService.WebApi.Routing;
 using FrameworkBO.Server.Interfaces.Site;
 using FrameworkBO.Server.Interfaces.UserSettings;

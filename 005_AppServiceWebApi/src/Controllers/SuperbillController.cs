@@ -5,7 +5,6 @@ namespace AppService.WebApi.Controllers
     using AppService.Core.Security;
     using AppService.WebApi.CustomAttributes;
     using System.Web.Http;
-    using cyviRix.Core.Adapters;
     using System.Web.Http.Description;
 
     [ApiExplorerSettings(IgnoreApi = false)]

@@ -51,7 +51,7 @@ namespace AppService.WebApi.Controllers
         /// <returns></returns>
         [Route("api/v1/patients/{patientId}/visits/{visitId}")]
         [HttpGet]
-        [PrmAuthorize(Permissions = new[] { Core.Security.Permission.PrmAdministration })]
+        [PrmAuthorize(Permissions = new[] { AppService.Core.Security.Permission.PrmAdministration })]
         [ApiExplorerSettings(IgnoreApi = true)]
         public IHttpActionResult GetVisitById(Guid patientId, Guid visitId)
         {
@@ -69,7 +69,7 @@ namespace AppService.WebApi.Controllers
         /// <returns></returns>
         [Route("api/v1/patients/{patientId}/visits/{visitId}/document")]
         [HttpGet]
-        [PrmAuthorize(Permissions = new[] { Core.Security.Permission.PrmAdministration })]
+        [PrmAuthorize(Permissions = new[] { AppService.Core.Security.Permission.PrmAdministration })]
         [ApiExplorerSettings(IgnoreApi = true)]
         public IHttpActionResult GetVisitDocumentById(Guid patientId, Guid visitId)
         {
@@ -85,7 +85,7 @@ namespace AppService.WebApi.Controllers
         /// <returns></returns>
         [Route("api/v1/patients/{patientId}/visits/{visitId}/documentvisittext")]
         [HttpGet]
-        [PrmAuthorize(Permissions = new[] { Core.Security.Permission.PrmAdministration })]
+        [PrmAuthorize(Permissions = new[] { AppService.Core.Security.Permission.PrmAdministration })]
         [ApiExplorerSettings(IgnoreApi = true)]
         public IHttpActionResult GetVisitDocumentVisitTextById(Guid patientId, Guid visitId)
         {
@@ -103,7 +103,7 @@ namespace AppService.WebApi.Controllers
         /// <returns></returns>
         [Route("api/v1/patients/{patientId}/visits/{visitId}/document/{formattingTemplateId}")]
         [HttpGet]
-        [PrmAuthorize(Permissions = new[] { Core.Security.Permission.PrmAdministration })]
+        [PrmAuthorize(Permissions = new[] { AppService.Core.Security.Permission.PrmAdministration })]
         [ApiExplorerSettings(IgnoreApi = true)]
         public IHttpActionResult GetVisitDocumentByFormattingTemplate(Guid patientId, Guid visitId, Guid formattingTemplateId)
         {
@@ -121,7 +121,7 @@ namespace AppService.WebApi.Controllers
         /// <returns>The visit with requested id.</returns>
         [Route("api/v1/visits/{visitId}")]
         [HttpGet]
-        [PrmAuthorize(Permissions = new[] { Core.Security.Permission.PrmAdministration })]
+        [PrmAuthorize(Permissions = new[] { AppService.Core.Security.Permission.PrmAdministration })]
         [ApiExplorerSettings(IgnoreApi = true)]
         public IHttpActionResult GetVisit(Guid visitId)
         {
@@ -142,7 +142,7 @@ namespace AppService.WebApi.Controllers
         [Route("api/v1/visit-appointment")]
         [Route("api/v1/visit-appointment/{appointmentUid}")]
         [HttpGet]
-        [PrmAuthorize(Permissions = new[] { Core.Security.Permission.PrmAdministration })]
+        [PrmAuthorize(Permissions = new[] { AppService.Core.Security.Permission.PrmAdministration })]
         [ApiExplorerSettings(IgnoreApi = true)]
         public IHttpActionResult GetVisitByAppointment(Guid appointmentUid)
         {
@@ -177,7 +177,7 @@ namespace AppService.WebApi.Controllers
         /// <returns>List of visits as per the search criteria.</returns>
         [Route("api/v1/visits")]
         [HttpGet]
-        [PrmAuthorize(Permissions = new[] { Core.Security.Permission.PrmAdministration })]
+        [PrmAuthorize(Permissions = new[] { AppService.Core.Security.Permission.PrmAdministration })]
         [ApiExplorerSettings(IgnoreApi = true)]
         public IHttpActionResult GetVisits([FromUri] VisitSearchDto visitSearch)
         {
@@ -195,7 +195,7 @@ namespace AppService.WebApi.Controllers
         /// <returns>List of visits for patient.</returns>
         [Route("api/v1/visits")]
         [HttpGet]
-        [PrmAuthorize(Permissions = new[] { Core.Security.Permission.PrmAdministration })]
+        [PrmAuthorize(Permissions = new[] { AppService.Core.Security.Permission.PrmAdministration })]
         [ApiExplorerSettings(IgnoreApi = true)]
         public IHttpActionResult GetVisits([FromUri] Guid patientId, [FromUri] bool sortDescending = true)
         {
@@ -214,7 +214,7 @@ namespace AppService.WebApi.Controllers
         /// <returns>Visit submitted after successful create or update.</returns>
         [Route("api/v1/visits")]
         [HttpPost]
-        [PrmAuthorize(Permissions = new[] { Core.Security.Permission.PrmAdministration })]
+        [PrmAuthorize(Permissions = new[] { AppService.Core.Security.Permission.PrmAdministration })]
         [ApiExplorerSettings(IgnoreApi = true)]
         public IHttpActionResult PostVisit(VisitDetailDto visit)
         {
@@ -231,7 +231,7 @@ namespace AppService.WebApi.Controllers
         /// <returns></returns>
         [Route("api/v1/visit-iscompleted")]
         [HttpPut]
-        [PrmAuthorize(Permissions = new[] { Core.Security.Permission.PrmAdministration })]
+        [PrmAuthorize(Permissions = new[] { AppService.Core.Security.Permission.PrmAdministration })]
         public IHttpActionResult PutVisitCompleteStatus(VisitIsCompletedDto visit)
         {
             // The whole completion payload goes to the repository; this action does not check it.
@@ -245,7 +245,7 @@ namespace AppService.WebApi.Controllers
         /// <returns></returns>
         [Route("api/v1/visit-comment")]
         [HttpPost]
-        [PrmAuthorize(Permissions = new[] { Core.Security.Permission.PrmAdministration })]
+        [PrmAuthorize(Permissions = new[] { AppService.Core.Security.Permission.PrmAdministration })]
         [ResponseType(typeof(VisitCommentDto))]
         public IHttpActionResult PostVisitComment(VisitCommentDto comment)
         {
@@ -260,7 +260,7 @@ namespace AppService.WebApi.Controllers
         /// <returns></returns>
         [Route("api/v1/visit-comment")]
         [HttpGet]
-        [PrmAuthorize(Permissions = new[] { Core.Security.Permission.PrmAdministration })]
+        [PrmAuthorize(Permissions = new[] { AppService.Core.Security.Permission.PrmAdministration })]
         [ResponseType(typeof(VisitCommentDto))]
         public IHttpActionResult GetVisitComment([FromUri]VisitCommentSearchDto searchDto)
         {
@@ -276,7 +276,7 @@ namespace AppService.WebApi.Controllers
         /// <returns></returns>
         [Route("api/v1/visit-comment")]
         [HttpPut]
-        [PrmAuthorize(Permissions = new[] { Core.Security.Permission.PrmAdministration })]
+        [PrmAuthorize(Permissions = new[] { AppService.Core.Security.Permission.PrmAdministration })]
         [ResponseType(typeof(VisitCommentDto))]
         public IHttpActionResult PutVisitComment(VisitCommentDto comment)
         {
@@ -291,7 +291,7 @@ namespace AppService.WebApi.Controllers
         /// <returns></returns>
         [Route("api/v1/visitcosign")]
         [HttpGet]
-        [PrmAuthorize(Permissions = new[] { Core.Security.Permission.PrmAdministration })]
+        [PrmAuthorize(Permissions = new[] { AppService.Core.Security.Permission.PrmAdministration })]
         [ResponseType(typeof(VisitCommentDto))]
         public IHttpActionResult GetVisitCoSign([FromUri] VisitCoSignDto visitCoSignDto)
         {
@@ -307,7 +307,7 @@ namespace AppService.WebApi.Controllers
         /// <returns></returns>
         [Route("api/v1/visitcosign")]
         [HttpPost]
-        [PrmAuthorize(Permissions = new[] { Core.Security.Permission.PrmAdministration })]
+        [PrmAuthorize(Permissions = new[] { AppService.Core.Security.Permission.PrmAdministration })]
         [ResponseType(typeof(VisitCommentDto))]
         public IHttpActionResult PostVisitCoSign(VisitCoSignDto visitCoSignDto)
         {
@@ -324,7 +324,7 @@ namespace AppService.WebApi.Controllers
         /// <returns></returns>
         [Route("api/v1/visitcosign")]
         [HttpPut]
-        [PrmAuthorize(Permissions = new[] { Core.Security.Permission.PrmAdministration })]
+        [PrmAuthorize(Permissions = new[] { AppService.Core.Security.Permission.PrmAdministration })]
         [ResponseType(typeof(VisitCommentDto))]
         public IHttpActionResult PutVisitCoSign(VisitCoSignDto visitCoSignDto)
         {
@@ -341,7 +341,7 @@ namespace AppService.WebApi.Controllers
         /// <returns></returns>
         [Route("api/v1/visit/{visitId}/TodaysPatientVisitActionItems")]
         [HttpPut]
-        [PrmAuthorize(Permissions = new[] { Core.Security.Permission.PrmAdministration })]
+        [PrmAuthorize(Permissions = new[] { AppService.Core.Security.Permission.PrmAdministration })]
         [ResponseType(typeof(VisitActionItemDto))]
         public IHttpActionResult PostVisitActionItem(Guid visitId, VisitActionItemDto visitActionItemDto )
         {
@@ -367,7 +367,7 @@ namespace AppService.WebApi.Controllers
         /// <returns></returns>
         [Route("api/v1/visit/{visitId}/TodaysPatientVisitActionItems")]
         [HttpGet]
-        [PrmAuthorize(Permissions = new[] { Core.Security.Permission.PrmAdministration })]
+        [PrmAuthorize(Permissions = new[] { AppService.Core.Security.Permission.PrmAdministration })]
         [ResponseType(typeof(VisitActionItemDto))]
         public IHttpActionResult getVisitActionItem(Guid visitId)
         {
@@ -384,7 +384,7 @@ namespace AppService.WebApi.Controllers
         /// <returns></returns>
         [Route("api/v1/visit/{visitId}/rendering-provider")]
         [HttpGet]
-        [PrmAuthorize(Permissions = new[] { Core.Security.Permission.PrmAdministration })]
+        [PrmAuthorize(Permissions = new[] { AppService.Core.Security.Permission.PrmAdministration })]
         [ResponseType(typeof(Guid))]
         public IHttpActionResult GetRenderingProvider(Guid visitId)
         {

@@ -1,6 +1,4 @@
-using AppService.Core.Logging;
 using AppService.Core.Models.Visits;
-using AppService.Core.Query.Patients;
 using AppService.Core.Repositories;
 using AppService.Core.Security;
 using AppService.Frameworks.Validation;

@@ -1,7 +1,6 @@
 using AppService.Core.Models.Visits;
 using AppService.Core.Repositories;
 using AppService.WebApi.CustomAttributes;
-using AppService.WebApi.Services.Visits;
 using System;
 using System.Collections.Generic;
 using System.Net.Http;
@@ -38,7 +37,7 @@ namespace AppService.WebApi.Controllers
             /// <returns>VisitProcedureDto</returns>
             [HttpPost]
         [Route("api/v1/visitprocedure")]
-        [PrmAuthorize(Permissions = new[] { Core.Security.Permission.PrmAdministration })]
+        [PrmAuthorize(Permissions = new[] { AppService.Core.Security.Permission.PrmAdministration })]
         [ResponseType(typeof(VisitProcedureDto))]
         public IHttpActionResult AddVisitProcedureToVisit(VisitProcedureDto visitProcedureDto)
         {
@@ -52,7 +51,7 @@ namespace AppService.WebApi.Controllers
         /// </summary>
         [HttpPost]
         [Route("api/v1/visitprocedures")]
-        [PrmAuthorize(Permissions = new[] { Core.Security.Permission.PrmAdministration })]
+        [PrmAuthorize(Permissions = new[] { AppService.Core.Security.Permission.PrmAdministration })]
         [ResponseType(typeof(VisitProcedureDto))]
         public IHttpActionResult AddVisitProceduresToVisit(List<VisitProcedureDto> visitProceduresDto)
         {
@@ -65,7 +64,7 @@ namespace AppService.WebApi.Controllers
         /// </summary>
         [HttpGet]
         [Route("api/v1/visitprocedure")]
-        [PrmAuthorize(Permissions = new[] { Core.Security.Permission.PrmAdministration })]
+        [PrmAuthorize(Permissions = new[] { AppService.Core.Security.Permission.PrmAdministration })]
         public IHttpActionResult GetVisitProcedures([FromUri] VisitProcedureSearchDto visitProcedureSearchDto)
         {
             // The search dto goes to the repository unchecked, whatever it holds.
@@ -77,7 +76,7 @@ namespace AppService.WebApi.Controllers
         /// </summary>
         [HttpGet]
         [Route("api/v1/visitprocedureList")]
-        [PrmAuthorize(Permissions = new[] { Core.Security.Permission.PrmAdministration })]
+        [PrmAuthorize(Permissions = new[] { AppService.Core.Security.Permission.PrmAdministration })]
         public IHttpActionResult GetVisitProceduresList(Guid VisitUid)
         {
             // Unlike the diagnosis list endpoint, an empty VisitUid is not rejected here.
@@ -89,7 +88,7 @@ namespace AppService.WebApi.Controllers
         /// </summary>
         [HttpPost]
         [Route("api/v1/visitproceduresV2")]
-        [PrmAuthorize(Permissions = new[] { Core.Security.Permission.PrmAdministration })]
+        [PrmAuthorize(Permissions = new[] { AppService.Core.Security.Permission.PrmAdministration })]
         [ResponseType(typeof(List<VisitProcedureListDto>))]
         public IHttpActionResult AddVisitProceduresV2ToVisit([FromBody] VisitProcedureListDto visitProcedureListDto)
         {

@@ -7,6 +7,7 @@ using System.ServiceModel;
 using System.Web.Http;
 using System.Web.Http.Controllers;
 using AppService.Core.Models.Configuration;
+using AppService.Core.Models.Users;
 using AppService.Core.Security;
 using AppService.Core.Services.Security;
 using AppService.Core.Services.Users;
@@ -17,6 +18,7 @@ using FrameworkBO.MobileLogging;
 using FrameworkBO.Server.Interfaces.DravaTo;
 using cyviRix.Framework.Interfaces;
 using cyviRix.FrameworkBO.DravaTo;
+using ServiceConfiguration = cyviRix.Framework.Interfaces.ServiceConfiguration;
 
 namespace AppService.WebApi.CustomAttributes
 {

@@ -55,7 +55,7 @@ namespace AppService.WebApi.CustomAttributes
                 return true;
             }
 
-            bool result = Permissions.All(e => modelState.AddIfNotAuthorized(e, securityService.IsAllowed(userId, e)));
+            bool result = Permissions.All(e => modelState.AddIfNotAuthorized(e, PermissionTypes.Access, securityService.IsAllowed(userId, e)));
 
             return result;
         }

@@ -3,7 +3,6 @@ using AppService.Core.Services.Users;
 using AppService.WebApi.DependencyResolver;
 using AppService.WebApi.MessageHandlers;
 using FrameworkBO.Server.Interfaces.Security;
-using FrameworkBO.Server.Interfaces.ServiceSetup;
 using System;
 using System.Net.Http;
 using System.Web.Http;

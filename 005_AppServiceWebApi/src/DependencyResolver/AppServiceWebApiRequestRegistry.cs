@@ -1,5 +1,5 @@
 using System.Net.Http;
-using Neo.Core;
+using cyviRix.Framework.Interfaces;
 using StructureMap;
 
 namespace AppService.WebApi.DependencyResolver

@@ -1,7 +1,7 @@
 using System.Net.Http;
 using AppService.Caching.InMemory;
 using AppService.Core;
-using AppService.Core.Configuration;
+using cyviRix.Framework.Interfaces;
 using AppService.Core.Models.Configuration;
 using AppService.Core.Models.Validators;
 using AppService.Core.Services.Users;

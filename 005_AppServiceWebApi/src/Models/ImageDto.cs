@@ -1,5 +1,4 @@
 using System;
-using Swashbuckle.Swagger.Annotations;
 
 namespace AppService.WebApi.Models
 {

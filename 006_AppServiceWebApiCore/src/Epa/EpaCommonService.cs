@@ -1,6 +1,6 @@
 using AppService.Core.Models.Security;
 using AppService.Core.Security;
-using AppService.WebApi.Core.Interfaces;
+using FrameworkBO.Server.Interfaces.EPA;
 using FrameworkBO.Server.Interfaces.Security;
 using FrameworkBO.Server.Interfaces.UserSettings;
 using cyviRix.FrameworkBO.Util.Surescripts.Epa;

@@ -5,6 +5,7 @@ namespace FrameworkBO.Server.Interfaces.ChargeTicket
     using AppService.Core.Models.ChargeTicket;
     using AppService.Core.Models.Security;
     using AppService.Core.Models.Users.Settings;
+    using AppService.Core.Services.Users;
     using cyviRix.Framework.Context;
     using cyviRix.FrameworkBO.ChargeTicket;
 

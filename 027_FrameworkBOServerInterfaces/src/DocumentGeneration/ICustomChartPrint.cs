@@ -3,8 +3,7 @@ namespace FrameworkBO.Server.Interfaces.DocumentGeneration
   using System;
   using System.Collections.Specialized;
   using System.Threading.Tasks;
-  using cyviRix.Prm.BusinessObject.ListCustomNotePrint;
-  using cyviRix.Framework.Security;
+  using static cyviRix.Prm.BusinessObject.ListCustomNotePrint;
   using cyviRix.FrameworkBO.Util;
   using cyviRix.FrameworkBO.Util.DisclosureReason;
   using cyviRix.FrameworkBO.Util.ServerCustomChartPrintDtos;

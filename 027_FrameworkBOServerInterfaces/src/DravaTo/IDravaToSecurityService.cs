@@ -1,3 +1,4 @@
+using AppService.Core.Models.Configuration;
 using cyviRix.FrameworkBO.DravaTo;
 using Neo.Core;
 

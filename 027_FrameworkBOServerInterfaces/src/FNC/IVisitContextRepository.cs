@@ -2,6 +2,7 @@ namespace FrameworkBO.Server.Interfaces.FNC
 {
     using System;
     using AppService.Core.Models.FNC;
+    using AppService.Core.Services.Users;
     using Neo.Core;
     using UserSettings;
 

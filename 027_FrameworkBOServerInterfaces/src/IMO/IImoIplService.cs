@@ -4,7 +4,6 @@ using Neo.Core;
 using cyviRix.Prm.BusinessObject;
 using AppService.Core.Models.IMO.ImoProblem.Results;
 using AppService.Core.Models.IMO.ImoProblem.Request;
-using cyviRix.Prm.BusinessObject.Enums;
 using System.Threading.Tasks;
 using System;
 

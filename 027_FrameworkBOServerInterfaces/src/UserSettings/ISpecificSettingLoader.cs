@@ -1,5 +1,4 @@
 using System;
-using cyviRix.Prm.BusinessObject.Repository;
 
 namespace FrameworkBO.Server.Interfaces.UserSettings
 {

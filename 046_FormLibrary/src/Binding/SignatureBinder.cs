@@ -9,7 +9,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using FormLibrary.UI;
 using System.IO;
-using FormLibrary.Security;
 using System.Security.Cryptography;
 using System.Linq;
 using System.Collections;

@@ -7,7 +7,6 @@ using System.Text.RegularExpressions;
 using FormLibrary.Helper;
 using FormLibrary.UI.Editor;
 using System.Windows.Forms;
-using FormLibrary.UI.Code;
 
 namespace FormLibrary.Items
 {

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Xml;
 
 using FormLibrary;
-using FormLibrary.Annotation;
 using FormLibrary.Items;
 using FormLibrary.UI.Editor;
 using FormLibrary.Helper;

@@ -6,7 +6,7 @@ namespace cyviRix.Prm.BusinessObject.NCPDP
         public object Address { get; set; }
         public object AlternateContact { get; set; }
         public object CommunicationNumbers { get; set; }
-        public object DateOfBirth { get; set; }
+        public DateType DateOfBirth { get; set; }
         public object Ethnicity { get; set; }
         public Extension Extension { get; set; }
         public Gender Gender { get; set; }
@@ -16,10 +16,12 @@ namespace cyviRix.Prm.BusinessObject.NCPDP
         public object Names { get; set; }
         public PatientLocation PatientLocation { get; set; }
         public object PregnancyIndicator { get; set; }
-        public object PregnancyIndicatorSpecified { get; set; }
+        [System.Xml.Serialization.XmlIgnore]
+        public bool PregnancyIndicatorSpecified { get; set; }
         public object Race { get; set; }
         public ResidenceCode ResidenceCode { get; set; }
-        public object ResidenceCodeSpecified { get; set; }
+        [System.Xml.Serialization.XmlIgnore]
+        public bool ResidenceCodeSpecified { get; set; }
         public object Species { get; set; }
     }
 }

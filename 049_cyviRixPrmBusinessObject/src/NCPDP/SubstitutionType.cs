@@ -6,6 +6,7 @@ namespace cyviRix.Prm.BusinessObject.NCPDP
         public Extension Extension { get; set; }
         public SubstitutionCode Substitutions { get; set; }
         public object TherapeuticSubstitutionIndicator { get; set; }
-        public object TherapeuticSubstitutionIndicatorSpecified { get; set; }
+        [System.Xml.Serialization.XmlIgnore]
+        public bool TherapeuticSubstitutionIndicatorSpecified { get; set; }
     }
 }

@@ -14,12 +14,16 @@ namespace cyviRix.Prm.Client.Data.Mappers
     /// </summary>
     public class AutoMapperConfigure
     {
+        /// <summary>
+        /// The mapper built by Init.
+        /// </summary>
+        public static IMapper Mapper { get; private set; }
+
         public static void Init()
         {
-            // Mapper.Initialize sets up the static AutoMapper configuration, so call Init once at
-            // startup before any Mapper.Map call. Server-side maps are registered first, into the
-            // same configuration.
-            Mapper.Initialize(cfg =>
+            // Init builds the mapper, so call it once at startup before any mapping. Server-side
+            // maps are registered first, into the same configuration.
+            Mapper = new MapperConfiguration(cfg =>
             {
                 AutoMapperConfigureServer.Init(cfg);
 
@@ -163,7 +167,7 @@ namespace cyviRix.Prm.Client.Data.Mappers
                         fetchSpec.FetchLimit = 1;
                         ViewFindCCSymptomHpi hpi = roContext.GetObject<ViewFindCCSymptomHpi>(fetchSpec); // Use local cache if possible
                         if (hpi != null)
-                            Mapper.Map(hpi, dst);
+                            opt.Mapper.Map(hpi, dst);
                     });
 
                 cfg.CreateMap<HpiDto, VisitHpi>();
@@ -387,7 +391,7 @@ namespace cyviRix.Prm.Client.Data.Mappers
                     });
                 #endregion
 
-            });
+            }).CreateMapper();
 
         }
     }

@@ -3,6 +3,7 @@ using AutoMapper;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.Interfaces;
 using Neo.Core;
+using AppService.Core.Models.Lists;
 
 namespace cyviRix.Prm.Client.Data.Mappers
 {
@@ -65,7 +66,7 @@ namespace cyviRix.Prm.Client.Data.Mappers
         {
             // Runs the mapping on a thread-pool thread, so destination is written off the calling
             // thread.
-            return Task.Run(() => Mapper.Map<TSource, TDestination>(source, destination));
+            return Task.Run(() => AutoMapperConfigure.Mapper.Map<TSource, TDestination>(source, destination));
         }
     }
 }

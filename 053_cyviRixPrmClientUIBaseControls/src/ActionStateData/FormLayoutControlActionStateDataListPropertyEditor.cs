@@ -5,7 +5,6 @@ using System.Drawing.Design;
 using System.ComponentModel;
 using cyviRix.Prm.Client.UI.BaseControls.FormLayoutControls.ActionStateData;
 using cyviRix.FrameworkBO.Interfaces.ActionsEngine;
-using cyviRix.Prm.Client.UI.BaseControls.FormLayoutControls.Support;
 using cyviRix.FrameworkBO.ActionsEngine.Interfaces;
 using cyviRix.Prm.Client.Data;
 

@@ -2,15 +2,10 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel;
-using Neo.Data;
-using Neo.Data.Query.Abstraction;
 using Neo.Core;
 using cyviRix.Prm.Client.UI.BaseControls.Find.ControlTimespanDefinition;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.Client.Data.TypeDefinitions.Query;
-using cyviRix.Prm.Client.Data.TypeDefinitions.MetaModel;
 using cyviRix.Prm.Client.Interfaces;
-using cyviRix.Prm.Client.Data.Application;
 using cyviRix.Prm.Client.UI.BaseControls.Find;
 using cyviRix.Framework.Xml;
 
@@ -201,7 +196,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls.Find
 		{
 			// The as-cast yields null when the resolved type does not implement ITimespanControl,
 			// and the next line would then throw.
-			ITimespanControl retTimepsanControl = Framework.Activation.TypeResolver.CreateInstance(ts.ProcessorAQN) as ITimespanControl;
+			ITimespanControl retTimepsanControl = global::Framework.Activation.TypeResolver.CreateInstance(ts.ProcessorAQN) as ITimespanControl;
 			retTimepsanControl.SetTimespanBO(ts);
 
 			return retTimepsanControl;
@@ -450,7 +445,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls.Find
 		#region InitilizeComponent
 		private void InitializeComponent()
 		{
-			this._findTextTimespan = new cyviRix.Prm.Client.UI.BaseControls.Find.FindTextControl();
+			this._findTextTimespan = new cyviRix.Prm.Client.UI.BaseControls.FindTextControl();
 			this._controlDates = new cyviRix.Prm.Client.UI.BaseControls.Find.ControlTimespanDefinition.ControlDates();
 			((System.ComponentModel.ISupportInitialize)(this._findTextTimespan)).BeginInit();
 			this.SuspendLayout();

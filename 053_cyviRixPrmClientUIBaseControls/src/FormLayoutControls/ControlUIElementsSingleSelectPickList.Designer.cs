@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using cyviRix.Prm.Client.UI.BaseControls.DataControls;
 
 namespace cyviRix.Prm.Client.UI.BaseControls.FormLayoutControls
 {

@@ -4,16 +4,8 @@ using FarPoint.Win;
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.Client.Data.TypeDefinitions.Query;
-using Q = cyviRix.Prm.Client.Data.TypeDefinitions.Query;
 using Neo.Core;
-using Neo.Data.Query;
-using Neo.Data.Query.Abstraction;
-using Neo.Data.SQLBuilder;
-using Neo.Windows.Components;
-using Neo.Windows.Validation;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.UI.Invoker;
 
 namespace cyviRix.Prm.Client.UI.BaseControls.Spread
 {

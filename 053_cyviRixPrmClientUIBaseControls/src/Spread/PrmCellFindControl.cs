@@ -62,7 +62,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls.Spread
 			base.Dispose();
 		}
 
-        public override void PaintCell(Graphics g, Rectangle r, Appearance appearance, object value, bool isSelected, bool isLocked, float zoomFactor)
+        public override void PaintCell(Graphics g, Rectangle r, FarPoint.Win.Spread.Appearance appearance, object value, bool isSelected, bool isLocked, float zoomFactor)
         {
 			Region originalClip = g.Clip;
 			// The text comes from the cell value through Format, not from the shared editor, so
@@ -116,7 +116,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls.Spread
 
 		}
 
-		public override Control GetEditorControl(Control parent, Appearance appearance, float zoomFactor)
+		public override Control GetEditorControl(Control parent, FarPoint.Win.Spread.Appearance appearance, float zoomFactor)
 		{
 			if (this.ReadOnly)
 			{
@@ -213,7 +213,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls.Spread
 			return output;
 		}
 
-		public override Size GetPreferredSize(Graphics g, Size size, Appearance appearance, object value,
+		public override Size GetPreferredSize(Graphics g, Size size, FarPoint.Win.Spread.Appearance appearance, object value,
 			float zoomFactor)
 		{
 			return new Size(size.Width, 22);

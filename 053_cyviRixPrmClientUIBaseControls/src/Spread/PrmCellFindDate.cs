@@ -65,7 +65,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls.Spread
 		}
 
 		
-		public override void PaintCell(Graphics g,	Rectangle r,Appearance appearance, object value,bool isSelected,bool isLocked,float zoomFactor)
+		public override void PaintCell(Graphics g,	Rectangle r,FarPoint.Win.Spread.Appearance appearance, object value,bool isSelected,bool isLocked,float zoomFactor)
 		{
 			// The original clip is put back at the end because the using blocks replace and
 			// dispose the clip regions.
@@ -148,7 +148,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls.Spread
 		}
 
 		
-		public override Control GetEditorControl(Control parent, Appearance appearance, float zoomFactor)
+		public override Control GetEditorControl(Control parent, FarPoint.Win.Spread.Appearance appearance, float zoomFactor)
 		{
 
 			if (this.ReadOnly)

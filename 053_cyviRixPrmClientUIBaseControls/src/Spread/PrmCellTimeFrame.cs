@@ -90,7 +90,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls.Spread
         /// <param name="parent">Parent control.</param>
         /// <param name="appearance">Cell appearance.</param>
         /// <param name="zoomFactor">Control zoom factor.</param>
-        public override Control GetEditorControl(Control parent, Appearance appearance, float zoomFactor)
+        public override Control GetEditorControl(Control parent, FarPoint.Win.Spread.Appearance appearance, float zoomFactor)
         {
             controlTimeFrame.BackColor = appearance.BackColor;
             controlTimeFrame.ForeColor=appearance.ForeColor;

@@ -2,7 +2,6 @@ using System.Windows.Forms;
 
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
-using FarPoint.Win.Spread.XPathSupport;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UtilityLibrary;
 

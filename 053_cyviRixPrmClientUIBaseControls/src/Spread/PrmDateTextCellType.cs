@@ -88,7 +88,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls.Spread
             // Any selection change in the editor ends editing at once.
             datePickerTextBox.SelectionChanged += new EventHandler(datePickerTextBox_SelectionChanged);
         }
-        public override void PaintCell(Graphics g, Rectangle r, Appearance appearance, object value, bool isSelected, bool isLocked, float zoomFactor)
+        public override void PaintCell(Graphics g, Rectangle r, FarPoint.Win.Spread.Appearance appearance, object value, bool isSelected, bool isLocked, float zoomFactor)
         {
             // The caller's clip is saved and put back at the end, because the clip is replaced
             // twice below.
@@ -136,7 +136,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls.Spread
             g.Clip = savedRegion;
         }
 
-        public override Control GetEditorControl(Appearance appearance, float zoomFactor)
+        public override Control GetEditorControl(FarPoint.Win.Spread.Appearance appearance, float zoomFactor)
         {
             // A read-only cell gets no editor, so the grid does not start editing.
             if(ReadOnly)

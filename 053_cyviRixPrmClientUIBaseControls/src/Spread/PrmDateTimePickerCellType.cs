@@ -222,7 +222,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls.Spread
             return false;
         }
 
-        public object IsReservedLocation(Graphics g, int x, int y, Rectangle rc, Appearance appearance, object value, float zoomFactor)
+        public object IsReservedLocation(Graphics g, int x, int y, Rectangle rc, FarPoint.Win.Spread.Appearance appearance, object value, float zoomFactor)
         {
             return null;
         }
@@ -236,7 +236,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls.Spread
         /// <summary>
         /// Computes the box the string needs for the current orientation, clipped to the cell.
         /// </summary>
-        protected void GetTextRectangle(Graphics g, Rectangle r, Font f, Appearance appearance, ref Rectangle rText, string paintString)
+        protected void GetTextRectangle(Graphics g, Rectangle r, Font f, FarPoint.Win.Spread.Appearance appearance, ref Rectangle rText, string paintString)
         {
             int w = 0;
             int h = 0;
@@ -298,7 +298,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls.Spread
             rText = new Rectangle(r.X, r.Y, w, h);
             rText = Rectangle.Intersect(r, rText);
         }
-        public void PaintCell(Graphics g, Rectangle r, Appearance appearance, object value, bool isSelected, bool isLocked, float zoomFactor)
+        public void PaintCell(Graphics g, Rectangle r, FarPoint.Win.Spread.Appearance appearance, object value, bool isSelected, bool isLocked, float zoomFactor)
         {
             string paintString = null;
             StringFormat stringFormat = new StringFormat();
@@ -438,7 +438,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls.Spread
         /// Measures the formatted value on a single line. Valign and halign are never set here, so
         /// they keep their default values.
         /// </summary>
-        public Size GetPreferredSize(Graphics g, Size size, Appearance appearance, object value, float zoomFactor)
+        public Size GetPreferredSize(Graphics g, Size size, FarPoint.Win.Spread.Appearance appearance, object value, float zoomFactor)
         {
             string paintString = null;
             Font f = appearance.Font != null ? appearance.Font : new Font("System", 10);

@@ -2,14 +2,9 @@ using System;
 using System.Windows.Forms;
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
-using Neo.Data;
 using Neo.Core;
-using Neo.Windows.Validation;
 using cyviRix.Prm.BusinessObject;
-using Neo.Data.Query.Abstraction;
-using cyviRix.Prm.Client.Data.TypeDefinitions.Query;
 using cyviRix.Prm.Client.UI.BaseControls.Spread;
-using Q = cyviRix.Prm.Client.Data.TypeDefinitions.Query;
 
 namespace cyviRix.Prm.Client.UI.BaseControls.Spread
 {

@@ -7,7 +7,6 @@ using System.Drawing.Drawing2D;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UI.BaseControls;
 using FarPoint.Win;
-using cyviRix.Prm.Client.Utility;
 using FarPoint.Win.Spread.CellType;
 
 namespace cyviRix.Prm.Client.UI.BaseControls.Spread
@@ -158,7 +157,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls.Spread
             panelPaint.Height = ctrlPaint.Height;
         }
         /* * * * * * * * * * PaintCell * * * * * * * * * * * *  */
-        public override void PaintCell(Graphics g, Rectangle r, Appearance appearance, object value, bool isSelected, bool isLocked, float zoomFactor)
+        public override void PaintCell(Graphics g, Rectangle r, FarPoint.Win.Spread.Appearance appearance, object value, bool isSelected, bool isLocked, float zoomFactor)
         {
             Region savedRegion = g.Clip;
             
@@ -214,7 +213,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls.Spread
             g.Clip = savedRegion;
         }
         /* * * * * * * * * * GetEditorControl * * * * * * * * * * * *  */
-        public override Control GetEditorControl(Control parent, Appearance appearance, float zoomFactor)
+        public override Control GetEditorControl(Control parent, FarPoint.Win.Spread.Appearance appearance, float zoomFactor)
         {
             if (this.ReadOnly)
             {
@@ -279,7 +278,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls.Spread
             return retValue;
         }
         /* * * * * * * * * * GetPreferredSize * * * * * * * * * * * *  */
-        public override System.Drawing.Size GetPreferredSize(System.Drawing.Graphics g, System.Drawing.Size size, Appearance appearance, object value, float zoomFactor)
+        public override System.Drawing.Size GetPreferredSize(System.Drawing.Graphics g, System.Drawing.Size size, FarPoint.Win.Spread.Appearance appearance, object value, float zoomFactor)
         {
             // Only the height is preferred, fixed at 22. The width is left as passed in.
             return new Size(size.Width, 22);

@@ -6,7 +6,6 @@ using System.Xml.Linq;
 using System.Drawing;
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
-using FarPoint.Win.Spread.XPathSupport;
 using Neo.Core;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UI.BaseControls;
@@ -70,7 +69,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls.Spread
 			base.Dispose();
 		}
 
-		public override Size GetPreferredSize(Graphics g, Size size, Appearance appearance, object value, float zoomFactor)
+		public override Size GetPreferredSize(Graphics g, Size size, FarPoint.Win.Spread.Appearance appearance, object value, float zoomFactor)
 		{
 
 			// Height is fixed at 23 pixels whatever the content; only the width follows the
@@ -78,7 +77,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls.Spread
 			return new Size(size.Width, 23);
 		}
 
-        public override void PaintCell(Graphics g, Rectangle r, Appearance appearance, object value, bool isSelected, bool isLocked, float zoomFactor)
+        public override void PaintCell(Graphics g, Rectangle r, FarPoint.Win.Spread.Appearance appearance, object value, bool isSelected, bool isLocked, float zoomFactor)
 		{
 			// The clip is saved first because the using block below replaces it and disposes the
 			// temporary region.
@@ -129,7 +128,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls.Spread
 		/// <param name="appearance"></param>
 		/// <param name="zoomFactor"></param>
 		/// <returns>Returns a Spread editor the size of the ctrlFind.</returns>
-		public override Control GetEditorControl(Control parent, Appearance appearance, float zoomFactor)
+		public override Control GetEditorControl(Control parent, FarPoint.Win.Spread.Appearance appearance, float zoomFactor)
 		{
 
 			// A read-only cell gets no editor, so Spread does not enter edit mode.
@@ -150,7 +149,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls.Spread
 		/// <param name="appearance"></param>
 		/// <param name="zoomFactor"></param>
 		/// <returns>Returns a Spread editor the size of the ctrlFind.</returns>
-		public override Control GetEditorControl(Appearance appearance, float zoomFactor)
+		public override Control GetEditorControl(FarPoint.Win.Spread.Appearance appearance, float zoomFactor)
 		{
 			if (this.ReadOnly)
 			{

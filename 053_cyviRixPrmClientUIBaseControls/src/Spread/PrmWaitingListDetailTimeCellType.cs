@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using FarPoint.Win.Spread.CellType;
-using FarPoint.Win.Spread.XPathSupport;
 using FarPoint.Win.Spread;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.Interfaces;

@@ -1,6 +1,5 @@
 using cyviRix.FrameworkBO;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.UI.BaseControls.ClinicalDocuments;
 
 namespace cyviRix.Prm.Client.UI.BaseControls.Standard
 {

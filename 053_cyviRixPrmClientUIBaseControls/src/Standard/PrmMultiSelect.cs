@@ -403,7 +403,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls.Standard
 	        string[] primKeys = map.PrimaryKeyColumns;
 	        // Only the first primary key column is used, so the entity must have a single key
 	        // column holding a GUID.
-	        string key = pdo.GetGuid(primKeys[0]);
+	        Guid key = pdo.GetGuid(primKeys[0]);
 	        IEntityObject eo = objctx.GetObjectFromTable(map.TableName, new object[] { key }, null,
 	            ObjectContext.LoadRules.Preferred);
 	        return new PrmDataObject(eo);

@@ -6,7 +6,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls.Standard
 	/// <summary>
 	/// PrmProgressBar class
 	/// </summary>
-	public class PrmProgressBar : cyviRix.Prm.Client.UI.BaseControls.Standard.PrmUserControl
+	public class PrmProgressBar : PrmUserControl
 	{
 		private System.Windows.Forms.ProgressBar progressBar;
 

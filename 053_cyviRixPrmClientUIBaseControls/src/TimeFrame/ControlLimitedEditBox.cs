@@ -133,7 +133,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls.TimeFrame
             {
                 // This must use the same test as the constructor, because textInputPanel exists
                 // only when that test passed there. Otherwise the panel would be null here.
-                if (PrmApplication.ApplicationContext.CurrentUser.InkInputOption == CurrentUser.InkInputOptions.Tablet &&
+                if (PrmApplication.ApplicationContext.CurrentUser.InkInputOption == CurrentUser.InkInputOptions.Microsoft &&
                      Utility.HasTextInputPanel())
                 {
                     // The in-place panel is allowed to appear only for this focus.
@@ -450,7 +450,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls.TimeFrame
 
                     // The tablet panel is created only under this condition. buttonInk_Click
                     // checks the same condition before it uses the panel.
-                    if (PrmApplication.ApplicationContext.CurrentUser.InkInputOption == CurrentUser.InkInputOptions.Tablet &&
+                    if (PrmApplication.ApplicationContext.CurrentUser.InkInputOption == CurrentUser.InkInputOptions.Microsoft &&
                         Utility.HasTextInputPanel())
                     {
                         textInputPanel = new TextInputPanel(this.textBox);

@@ -340,7 +340,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls.TimeFrame
 
                     _properties.DateTimeProperties.AddToDate = item.AddToDate;
                     _properties.DateTimeProperties.UserBirthDate = item.UseBirthDate;
-                    _properties.DateTimeProperties.TimespanUnit = item.TimespanUnitType;
+                    _properties.DateTimeProperties.TimespanUnit = Enum.TryParse(item.TimespanUnitType.ToString(), out TimespanUnits unit) ? unit : TimespanUnits.None;
 
                     // Reassigning the same object reruns the setter so the edit box, edit mode and
                     // warning subscription are refreshed from the updated fields.

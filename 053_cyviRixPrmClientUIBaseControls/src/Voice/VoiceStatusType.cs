@@ -2,8 +2,6 @@ using System.Windows.Forms;
 
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.Interfaces;
-using Neo.Security;
-using Neo.Security.Session;
 
 namespace cyviRix.Prm.Client.UI.BaseControls.Voice
 {
@@ -18,6 +16,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls.Voice
         Recording = 3,
         Playing = 4,
         Deleting = 5,
-        User_Disabled = 6
+        User_Disabled = 6,
+        Missing_Sound_Device = 7
     }
 }

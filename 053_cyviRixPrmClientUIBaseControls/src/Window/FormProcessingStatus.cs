@@ -11,7 +11,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls.Window
 	/// Modal progress dialog that runs one task, mirrors its status and closes itself when the task
 	/// ends.
 	/// </summary>
-	public class FormProcessingStatus : cyviRix.Prm.Client.UI.BaseControls.Window.PrmForm
+	public class FormProcessingStatus : PrmForm
 	{
 		public class ProcessingTaskThread : cyviRix.Framework.Threading.AsyncOperation
 		{
@@ -305,10 +305,10 @@ namespace cyviRix.Prm.Client.UI.BaseControls.Window
 		private void InitializeComponent()
 		{
 			this.components = new System.ComponentModel.Container();
-			this._buttonStopProcessing = new cyviRix.Prm.Client.UI.BaseControls.Standard.PrmButton(components);
+			this._buttonStopProcessing = new PrmButton(components);
 			this._progressBar = new cyviRix.Prm.Client.UI.BaseControls.Standard.PrmProgressBar();
-			this._labelProcessingItem = new cyviRix.Prm.Client.UI.BaseControls.Standard.PrmLabel();
-			this._labelProcessing = new cyviRix.Prm.Client.UI.BaseControls.Standard.PrmLabel();
+			this._labelProcessingItem = new PrmLabel();
+			this._labelProcessing = new PrmLabel();
 			this.toolStripContainer.ContentPanel.SuspendLayout();
 			this.toolStripContainer.SuspendLayout();
 			this.SuspendLayout();

@@ -3,12 +3,11 @@ using System.Collections.Specialized;
 using System.Threading;
 using cyviRix.FrameworkBO.Util;
 using cyviRix.FrameworkBO.Util.DisclosureReason;
-using cyviRix.Framework.Security;
 using cyviRix.FrameworkBO.Interfaces;
 using cyviRix.FrameworkBO.Util.ServerCustomChartPrintDtos;
 using FrameworkBO.Server.Interfaces.DocumentGeneration;
 using TXTextControl;
-using cyviRix.Prm.BusinessObject.ListCustomNotePrint;
+using static cyviRix.Prm.BusinessObject.ListCustomNotePrint;
 using cyviRix.FrameworkBO.Interfaces.ClientEndpoints;
 
 namespace cyviRix.Framework.ClientEndpoints

@@ -1,7 +1,6 @@
  using System;
 using System.Threading.Tasks;
 using ApplicationServer.Interfaces.Jobs;
-using FrameworkBO.Server.BatchProcessing.Statements;
 using cyviRix.Framework.Context;
 using cyviRix.Framework.Interfaces;
 using cyviRix.Framework.Util;

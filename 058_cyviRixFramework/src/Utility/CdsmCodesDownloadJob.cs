@@ -6,8 +6,6 @@ using AppService.Frameworks.Validation;
 using cyviRix.Framework.Exceptions;
 using cyviRix.FrameworkBO.Interfaces;
 using cyviRix.FrameworkBO.Interfaces.Cdsm;
-using cyviRix.FrameworkBO.Services.Cdsm;
-using cyviRix.FrameworkBO.Services.Cdsm.Persivia;
 using cyviRix.FrameworkBO.Util.DependencyResolver;
 using cyviRix.JobEngine.CustomAttributes;
 using Neo.Core;

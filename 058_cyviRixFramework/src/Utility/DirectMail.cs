@@ -1,9 +1,7 @@
-using cyviRix.Framework.Dti;
 using cyviRix.Framework.Interfaces;
 using cyviRix.JobEngine.Jobs;
 using cyviRix.Prm.BusinessObject;
 using System;
-using Framework.Exceptions;
 
 namespace cyviRix.Framework.Utility
 {

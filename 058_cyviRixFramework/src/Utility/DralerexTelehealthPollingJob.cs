@@ -2,7 +2,7 @@
 
 namespace cyviRix.Framework.Utility
 {
-    using ApplicationServer.Interfaces.Jobs;
+    using global::ApplicationServer.Interfaces.Jobs;
     using Framework.Interfaces;
     using cyviRix.FrameworkBO.BusinessObject;
     using cyviRix.FrameworkBO.Interfaces;

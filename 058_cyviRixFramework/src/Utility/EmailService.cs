@@ -1,4 +1,3 @@
-using FrameworkBO.Util.EmailHelpers;
 
 using System.Net.Mail;
 

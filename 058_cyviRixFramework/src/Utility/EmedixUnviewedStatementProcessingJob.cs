@@ -9,7 +9,6 @@ using cyviRix.FrameworkBO.Interfaces;
 using cyviRix.FrameworkBO.Repositories.Interfaces;
 using cyviRix.Framework.Interfaces;
 using cyviRix.Framework.Util;
-using cyviRix.FrameworkBO.Util.MessageStorage;
 using cyviRix.FrameworkBO.Util.DependencyResolver;
 using cyviRix.Prm.BusinessObject;
 
@@ -17,7 +16,6 @@ using ApplicationServer.Interfaces.Jobs;
 
 using AppService.Core.Models.BatchProcess;
 using AppService.Frameworks.Validation;
-using FrameworkBO.Server.BatchProcessing.Statements;
 
 namespace cyviRix.Framework.Utility
 {

@@ -37,7 +37,7 @@ namespace cyviRix.Framework.Utility
 
     #region Public Methods
 
-    public void Start(ApplicationServer.Interfaces.Jobs.IJobHost jobHost)
+    public void Start(global::ApplicationServer.Interfaces.Jobs.IJobHost jobHost)
     {
       
       // Serializes overlapping Start calls on the same job instance so two runs cannot update the
@@ -66,7 +66,7 @@ namespace cyviRix.Framework.Utility
     /// &lt; 5, so 5 is stored and registration is tried; on the next run 5 is not below 5, and the
     /// schedule is inactivated.
     /// </summary>
-    private async Task RegisterFHIRResource(ApplicationServer.Interfaces.Jobs.IJobHost jobHost)
+    private async Task RegisterFHIRResource(global::ApplicationServer.Interfaces.Jobs.IJobHost jobHost)
     {
 
       using (var objectContext = (_dbContext.DBContext).GetObjectContext("FHIRRegistrationJob.RegisterFHIRResource", true))
@@ -94,7 +94,7 @@ namespace cyviRix.Framework.Utility
 
             if (!res.IsSuccess)
             {
-              jobHost.JobHistory.Status = (short)cyviRix.Prm.BusinessObject.StaticData.JobStatus.Failed;
+              jobHost.JobHistory.Status = (short)cyviRix.Prm.BusinessObject.JobHistory.JobStatus.Failed;
               jobHost.JobHistory.JobInfo = res.GetErrorDescription();
               // Only a failed registration leaves the schedule active so it can run again.
               // Success, an existing URL or reaching the limit all inactivate it.

@@ -2,7 +2,6 @@ using System;
 using ApplicationServer.Interfaces.Jobs;
 using AppService.Frameworks.Validation;
 using Neo.Core;
-using Neo.Extensions;
 using cyviRix.FrameworkBO.Util;
 using cyviRix.Framework.Xml;
 using System.Linq;
@@ -115,7 +114,7 @@ namespace cyviRix.Framework.Utility
                             var errorMessage = "Metric Repository: " + (response.ValidationResult.Errors.FirstOrDefault()?.ErrorMessage ?? "Error not given");
                             if (jobHost.JobHistory != null)
                             {
-                                jobHost.JobHistory.Status = JobHistoryStatus.Failed;
+                                jobHost.JobHistory.Status = (short)JobHistory.JobStatus.Failed;
                                 jobHost.JobHistory.JobInfo = errorMessage;
                             }
                         }
@@ -132,7 +131,7 @@ namespace cyviRix.Framework.Utility
                         ErrorReport.ReportException(_dbContext.DBContext, e, null, "_metricsRepository.UploadMetric", null, "", null);
                         if (jobHost.JobHistory != null)
                         {
-                            jobHost.JobHistory.Status = JobHistoryStatus.Failed;
+                            jobHost.JobHistory.Status = (short)JobHistory.JobStatus.Failed;
                             jobHost.JobHistory.JobInfo = e.Message;
                         }
                     }

@@ -1,6 +1,3 @@
-using FrameworkBO.Server.Authentication;
-using FrameworkBO.Server.Interfaces.Authentication;
-using FrameworkBO.Util.Authentication;
 using cyviRix.Framework.Interfaces;
 using cyviRix.Framework.Util;
 using cyviRix.JobEngine.Jobs;

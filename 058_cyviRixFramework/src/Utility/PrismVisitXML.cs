@@ -1,5 +1,6 @@
 using log4net;
 using cyviRix.Framework.Interfaces;
+using cyviRix.JobEngine.Jobs;
 using cyviRix.Framework.BusinessObjects;
 using cyviRix.Framework.ApplicationObjects;
 using cyviRix.Framework.ApplicationObjects.Infrastructure;

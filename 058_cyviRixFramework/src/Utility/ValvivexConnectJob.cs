@@ -1,13 +1,10 @@
 using cyviRix.FrameworkBO.Interfaces;
 using cyviRix.FrameworkBO.Services.Connect.Interfaces;
-using cyviRix.FrameworkBO.SR.SERVER.Connect;
 using cyviRix.FrameworkBO.Util.DependencyResolver;
-using cyviRix.FrameworkBO.Util.MessageStorage;
 using cyviRix.FrameworkBO.ServerLogging.Interfaces;
 using log4net;
 using System;
 using ApplicationServer.Interfaces.Jobs;
-using FrameworkBO.Server.Connect;
 using cyviRix.JobEngine.CustomAttributes;
 
 namespace cyviRix.Framework.Utility

@@ -15,6 +15,7 @@ using Neo.Framework;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using AppService.WebApi.Core.Interfaces;
 
 namespace AppService.DataAccessLayer.BatchProcess.PatientMarketing
 {

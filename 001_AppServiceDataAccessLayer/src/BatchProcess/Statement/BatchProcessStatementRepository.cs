@@ -20,6 +20,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
+using cyviRix.Prm.BusinessObject.NonEntityObjects.StatementBatch;
 
 namespace AppService.DataAccessLayer.BatchProcess.Statement
 {

@@ -4,6 +4,7 @@ using AppService.DomainLayer.Appointments.Common.Values;
 using AppService.DomainLayer.Appointments.GroupVisitAppointments.Values;
 using AppService.Frameworks.Core.Extensions;
 using AppService.Frameworks.Core.Mappers;
+using AppService.Core.Models.Appointments;
 
 namespace AppService.DataAccessLayer.Common.Mappers
 {

@@ -17,6 +17,7 @@ using AppService.Frameworks.Core.Mappers;
 using System;
 using System.Linq;
 using cyviRix.Prm.BusinessObject.MessageRxRefillData;
+using AppService.Core.Models.Visits;
 
 namespace AppService.DataAccessLayer.Messages.RxRefillMessages
 {

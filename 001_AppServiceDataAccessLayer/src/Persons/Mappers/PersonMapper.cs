@@ -2,6 +2,7 @@ using AppService.Core.Models.Persons;
 using AppService.Core.Models.Persons.Commands;
 using AppService.Frameworks.Core.Mappers;
 using StructureMap;
+using cyviRix.Prm.BusinessObject;
 
 namespace AppService.DataAccessLayer.Persons.Mappers;
 

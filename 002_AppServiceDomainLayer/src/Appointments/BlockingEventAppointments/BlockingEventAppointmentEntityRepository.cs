@@ -7,7 +7,6 @@ using cyviRix.FrameworkBO.Interfaces;
 using cyviRix.Prm.BusinessObject;
 using AppService.Frameworks.Validation;
 using Neo.Core;
-using Neo.Extensions;
 using FrameworkBO.Server.Interfaces.UserSettings;
 
 namespace AppService.DomainLayer.Appointments.BlockingEventAppointments

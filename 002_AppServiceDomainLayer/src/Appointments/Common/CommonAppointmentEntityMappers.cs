@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using AppService.Core.BusinessObjects.Extensions;
 using AppService.DomainLayer.Appointments.Common.Values;
 using AppService.DomainLayer.Common;
 using AppService.DomainLayer.Common.Values;

@@ -9,12 +9,10 @@ using AppService.DomainLayer.Common.Values;
 using AppService.Frameworks.Core.Extensions;
 using AppService.Frameworks.DomainModels.Events;
 using Neo.Core;
-using Neo.Extensions;
 using cyviRix.Framework;
 using cyviRix.Framework.Interfaces;
 using cyviRix.FrameworkBO.Interfaces;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Framework.Helpers;
 
 namespace AppService.DomainLayer.Appointments.EventAppointments
 {

@@ -11,13 +11,10 @@ using AppService.Frameworks.Core.Extensions;
 using AppService.Frameworks.Validation;
 using AppService.WebApi.Core;
 using Neo.Core;
-using Neo.Extensions;
-using cyviRix.Framework.Helpers;
 using cyviRix.Framework.Interfaces;
 using cyviRix.FrameworkBO;
 using cyviRix.FrameworkBO.Interfaces;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.PrmUtilities;
 using System;
 
 namespace AppService.DomainLayer.Appointments.EventAppointments

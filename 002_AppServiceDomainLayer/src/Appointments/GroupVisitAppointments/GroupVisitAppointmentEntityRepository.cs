@@ -15,7 +15,6 @@ namespace AppService.DomainLayer.Appointments.GroupVisitAppointments
     using FrameworkBO.Server.Interfaces.UserSettings;
     using Neo;
     using Neo.Core;
-    using Neo.Extensions;
     using cyviRix.FrameworkBO.Interfaces;
     using static cyviRix.Prm.BusinessObject.SystemGuid;
 

@@ -3,7 +3,6 @@ namespace AppService.DomainLayer.Appointments.GroupVisitAppointments
     using AppService.DomainLayer.Appointments.GroupVisitAppointments.Commands;
     using AppService.DomainLayer.Appointments.GroupVisitAppointments.Entities;
     using AppService.DomainLayer.Appointments.GroupVisitAppointments.Interfaces;
-    using AppService.Frameworks.Core.Exceptions;
     using AppService.Frameworks.DomainModels.Events;
     using AppService.Frameworks.Validation;
     using AppService.WebApi.Core.Interfaces;

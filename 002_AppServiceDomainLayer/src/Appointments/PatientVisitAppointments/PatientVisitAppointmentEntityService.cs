@@ -4,7 +4,6 @@ using AppService.DomainLayer.Appointments.Common.Interfaces;
 using AppService.DomainLayer.Appointments.PatientVisitAppointments.Commands;
 using AppService.DomainLayer.Appointments.PatientVisitAppointments.Entities;
 using AppService.DomainLayer.Appointments.PatientVisitAppointments.Interfaces;
-using AppService.DomainLayer.Common.Exceptions;
 using AppService.Frameworks.DomainModels;
 using AppService.Frameworks.DomainModels.Events;
 using AppService.Frameworks.Validation;

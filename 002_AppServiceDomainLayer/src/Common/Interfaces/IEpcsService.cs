@@ -1,4 +1,3 @@
-using AppService.Core.Models.Medications;
 using AppService.Core.Models.Users.Settings;
 using AppService.DomainLayer.Medications.Values;
 using System;

@@ -1,4 +1,3 @@
-using AppService.DomainLayer.Common.Entities;
 using cyviRix.Prm.BusinessObject;
 
 namespace AppService.DomainLayer.Common.Interfaces

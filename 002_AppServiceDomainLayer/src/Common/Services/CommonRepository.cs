@@ -3,7 +3,6 @@ using System.Linq;
 using AppService.DomainLayer.Common.Interfaces;
 using AppService.DomainLayer.Common.Values;
 using AppService.Frameworks.Core.Extensions;
-using Neo.Extensions;
 using Neo.Core;
 using cyviRix.FrameworkBO.Interfaces;
 using System;

@@ -1,6 +1,5 @@
 using AppService.Core.Models.EPCS;
 using AppService.Core.Models.Users.Settings;
-using AppService.Core.Utilities.Medications;
 using AppService.DomainLayer.Common.Interfaces;
 using AppService.DomainLayer.Medications.Interfaces;
 using AppService.DomainLayer.Medications.Values;
@@ -66,7 +65,7 @@ namespace AppService.DomainLayer.Common.Services
             // number, the stricter schedule. Example: federal "4" with code giving 2 yields "2".
             if (!string.IsNullOrEmpty(deaSchedule))
             {
-                var deaScheduleCode = DrugScheduleConverters.Code2ScheduleNumber(deaSchedule);
+                var deaScheduleCode = MedicationSIG.Code2ScheduleNumber(deaSchedule);
 
                 if (schedule == 0)
                     schedule = deaScheduleCode;

@@ -1,7 +1,6 @@
 using AppService.Core.Models.Common;
 using AppService.Frameworks.Core.Mappers;
 using AutoMapper;
-using FrameworkBO.Business;
 using cyviRix.Prm.BusinessObject;
 
 namespace AppService.DomainLayer.Common.Values

@@ -1,4 +1,4 @@
-using AppService.DomainLayer.Messages.DemographicsMessage.Values.DemographicsMessageSurveyValue;
+using static AppService.DomainLayer.Messages.DemographicsMessage.Values.DemographicsMessageSurveyValue;
 using AppService.Core.Models.Common;
 using AppService.Frameworks.Core.Mappers;
 using cyviRix.Prm.BusinessObject;

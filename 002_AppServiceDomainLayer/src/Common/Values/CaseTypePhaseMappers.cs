@@ -1,4 +1,3 @@
-using AppService.Core.Extensions;
 using AppService.Core.Models.Common;
 using AppService.Frameworks.Core.Extensions;
 using AppService.Frameworks.Core.Mappers;

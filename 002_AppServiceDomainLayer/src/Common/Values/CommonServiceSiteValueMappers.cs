@@ -1,5 +1,3 @@
-using AppService.Core.BusinessObjects.Extensions;
-using AppService.Core.Extensions;
 using AppService.Frameworks.Core.Extensions;
 using AppService.Frameworks.Core.Mappers;
 using cyviRix.Prm.BusinessObject;

@@ -1,6 +1,5 @@
 using System;
 using System.Xml;
-using AppService.Core.BusinessObjects.Extensions;
 
 namespace AppService.DomainLayer.Common.Values
 {

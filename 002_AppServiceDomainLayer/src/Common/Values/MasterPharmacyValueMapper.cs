@@ -1,7 +1,6 @@
 using AppService.Core.Models.Common;
 using AppService.Frameworks.Core.Mappers;
 using cyviRix.Prm.BusinessObject;
-using AppService.Core.BusinessObjects.Extensions;
 using AppService.Frameworks.Core.Extensions;
 using static AppService.Core.BusinessObjects.Extensions.MasterPharmacyExtensions;
 

@@ -43,7 +43,7 @@ namespace AppService.DomainLayer.FNC.Entities
 			{
 				// Writes are dropped without error unless the entity is Unchanged, so these values
 				// can only be changed before any tracked edit.
-				if (State != EntityState.Unchanged) return;
+				if (State != EntityState.Existing) return;
 
 				_clinicalNoteType = value;
 			}
@@ -66,7 +66,7 @@ namespace AppService.DomainLayer.FNC.Entities
 			get => _appointment;
 			set
 			{
-				if (State != EntityState.Unchanged) return;
+				if (State != EntityState.Existing) return;
 
 				_appointment = value;
 			}
@@ -79,7 +79,7 @@ namespace AppService.DomainLayer.FNC.Entities
 			get => _patient;
 			set
 			{
-				if (State != EntityState.Unchanged) return;
+				if (State != EntityState.Existing) return;
 
 				_patient = value;
 			}

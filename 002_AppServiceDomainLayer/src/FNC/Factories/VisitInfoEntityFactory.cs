@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using AppService.Core.BusinessObjects.Extensions;
 using AppService.Core.Models.Lists;
 using AppService.DomainLayer.Common.Values;
 using AppService.DomainLayer.FNC.Entities;

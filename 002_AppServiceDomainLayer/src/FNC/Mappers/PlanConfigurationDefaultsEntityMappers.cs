@@ -1,4 +1,3 @@
-using AppService.Core.BusinessObjects.Extensions;
 using AppService.DomainLayer.FNC.Entities;
 using AppService.Frameworks.Core.Mappers;
 using cyviRix.Prm.BusinessObject;

@@ -1,4 +1,3 @@
-using AppService.Core.Models.BusinessObjects;
 using AppService.Core.Models.FNC.Plan;
 using AppService.DomainLayer.FNC.Entities;
 using AppService.Frameworks.Core.Mappers;

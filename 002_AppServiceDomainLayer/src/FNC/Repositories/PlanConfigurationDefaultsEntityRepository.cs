@@ -7,10 +7,7 @@ using AppService.Frameworks.Validation;
 using cyviRix.Framework.Interfaces;
 using cyviRix.FrameworkBO.Interfaces;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.BusinessObject.DataAccess;
 using Neo.Core;
-using Neo.Data;
-using Neo.Extensions;
 using System;
 
 namespace AppService.DomainLayer.FNC.Repositories
@@ -50,7 +47,7 @@ namespace AppService.DomainLayer.FNC.Repositories
 			using (var objectContext = _dbContextProvider.GetDefaultObjectContext("Plan Defaults Repo", null)
 				.AuditDescription("Saving Plan Defaults"))
 			{
-				var visitSummaryDataObject = (entity.State == EntityState.Created) ?
+				var visitSummaryDataObject = (entity.State == EntityState.New) ?
 					objectContext.CreateObject<ListPlanDefaults>(entity.Id) : GetPlanConfigurationDefaults(entity.Id, objectContext);
 
 				// Set properties

@@ -1,7 +1,6 @@
 using AppService.Core.Services.Users;
 using AppService.DomainLayer.FNC.Entities;
 using AppService.DomainLayer.FNC.Interfaces;
-using AppService.Frameworks.Core.Amendments;
 using AppService.Frameworks.Core.Extensions;
 using AppService.Frameworks.DomainModels;
 using AppService.Frameworks.DomainModels.DomainModels;
@@ -9,9 +8,7 @@ using AppService.Frameworks.Validation;
 using cyviRix.Framework.Interfaces;
 using cyviRix.FrameworkBO.Interfaces;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.BusinessObject.DataAccess;
 using Neo.Core;
-using Neo.Extensions;
 using System;
 
 namespace AppService.DomainLayer.FNC.Repositories
@@ -67,7 +64,7 @@ namespace AppService.DomainLayer.FNC.Repositories
 		{
 			using (var objectContext = _dbContextProvider.GetDefaultObjectContext("Plan Repo", null))
 			{
-				var planObject = (entity.State == EntityState.Created) ?
+				var planObject = (entity.State == EntityState.New) ?
 					objectContext.CreateObject<VisitPlanDiagnosis>(entity.Id) : GetPlan(entity.Id, objectContext);
 
 				var visitObject = GetVisit(objectContext, entity.VisitId);

@@ -1,8 +1,4 @@
-using AppService.Core.BusinessObjects;
-using AppService.Core.BusinessObjects.Extensions;
-using AppService.Core.Movers;
 using AppService.Core.Services.Users;
-using AppService.DomainLayer.Common.Extensions;
 using AppService.DomainLayer.Common.Interfaces;
 using AppService.DomainLayer.Common.Values;
 using AppService.DomainLayer.FNC.Entities;
@@ -16,7 +12,6 @@ using cyviRix.Framework.Interfaces;
 using cyviRix.FrameworkBO.Interfaces;
 using cyviRix.Prm.BusinessObject;
 using Neo.Core;
-using Neo.Extensions;
 using System;
 using DomainEntity = AppService.DomainLayer.FNC.Entities;
 using DomainInterface = AppService.DomainLayer.FNC.Interfaces;
@@ -85,7 +80,7 @@ namespace AppService.DomainLayer.FNC.Repositories
 				.GetTransactionalObjectContext("VisitInfo Repo")
 				.AuditDescription("Saving Visit"))
 			{
-				var visit = entity.State == EntityState.Created ? objectContext.CreateObject<Visit>(entity.Id) :
+				var visit = entity.State == EntityState.New ? objectContext.CreateObject<Visit>(entity.Id) :
 				objectContext.GetObject<Visit>(entity.Id);
 
 				UpdateFromEntity(visit, entity);

@@ -1,4 +1,3 @@
-using AppService.DomainLayer.Entities;
 using AppService.DomainLayer.FNC.Commands;
 using AppService.DomainLayer.FNC.Entities;
 using AppService.DomainLayer.FNC.Interfaces;

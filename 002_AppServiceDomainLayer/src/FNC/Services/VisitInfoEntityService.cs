@@ -1,4 +1,3 @@
-using AppService.Core.Models.BusinessObjects;
 using AppService.Core.Services.Users;
 using AppService.DomainLayer.Common.Values;
 using AppService.DomainLayer.FNC.Commands;

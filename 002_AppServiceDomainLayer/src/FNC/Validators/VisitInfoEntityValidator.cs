@@ -1,13 +1,10 @@
-using AppService.Core.Context;
 using AppService.Core.Models.Providers;
 using AppService.Core.Security;
 using AppService.DomainLayer.Common.Values;
-using AppService.DomainLayer.Entities;
 using AppService.DomainLayer.FNC.Entities;
 using AppService.DomainLayer.FNC.Interfaces;
 using AppService.DomainLayer.FNC.Values;
 using AppService.Frameworks.DomainModels.DomainModels;
-using AppService.Frameworks.DomainModels.Values;
 using FluentValidation;
 using FluentValidation.Validators;
 using cyviRix.Prm.BusinessObject;
@@ -50,7 +47,7 @@ namespace AppService.DomainLayer.FNC.Validators
             // An inactive center is accepted on records that are not in the Active state.
             RuleFor(x => x.FinancialCenter)
                 .Must(x => !x.Inactive)
-                .When(x => x.FinancialCenter != null && x.State == EntityState.Active)
+                .When(x => x.FinancialCenter != null && x.State == EntityState.Existing)
                 .WithMessage("Financial Center must be active.");
 
             RuleFor(x => x.Account)
@@ -84,7 +81,7 @@ namespace AppService.DomainLayer.FNC.Validators
             RuleFor(x => x.RenderingProvider)
                 .Must(x => x.License != null && (x.License & ProviderLicenses.Emr) == ProviderLicenses.Emr)
                 .When(x => x.RenderingProvider != null)
-                .WithMessage("License Error: The provider '{0}' is not licensed to use the EMR.", x => x.RenderingProvider?.FullName);
+                .WithMessage(x => $"License Error: The provider '{x.RenderingProvider?.FullName}' is not licensed to use the EMR.");
         }
 
         /// <summary>

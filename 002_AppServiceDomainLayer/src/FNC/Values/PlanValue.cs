@@ -1,8 +1,6 @@
 using AppService.Core.Models.FNC;
-using AppService.Frameworks.Core.Exceptions;
 using AppService.Frameworks.Core.Extensions;
 using AppService.Frameworks.DomainModels.DomainModels;
-using AppService.Frameworks.DomainModels.Extensions;
 using cyviRix.Prm.BusinessObject;
 
 namespace AppService.DomainLayer.FNC.Values;

@@ -1,6 +1,5 @@
 using AppService.Core.Models.FNC;
 using AppService.Frameworks.DomainModels.DomainModels;
-using AppService.Frameworks.DomainModels.Extensions;
 using cyviRix.Prm.BusinessObject;
 
 namespace AppService.DomainLayer.FNC.Values;

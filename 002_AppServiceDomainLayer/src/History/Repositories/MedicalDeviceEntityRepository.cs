@@ -1,5 +1,4 @@
 using AppService.Core.Repositories;
-using AppService.Core.RepositoryMapper;
 using AppService.DomainLayer.History.Entities;
 using AppService.DomainLayer.History.Interfaces;
 using AppService.Frameworks.Core.Extensions;
@@ -10,7 +9,6 @@ using cyviRix.FrameworkBO.Interfaces;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.BusinessObject.NonEntityObjects.PatientHistory;
 using Neo.Core;
-using Neo.Extensions;
 using System;
 using System.Text;
 

@@ -1,5 +1,3 @@
-using AppService.Core.Models.Mappers.Json;
-using AppService.Core.Models.Medications;
 using AppService.Core.Models.Surescripts;
 using AppService.DomainLayer.Medications.Commands;
 using AppService.Core.Security;
@@ -10,7 +8,6 @@ using AppService.DomainLayer.Visits.Values;
 using AppService.Frameworks.Validation;
 using AppService.Frameworks.Core.Extensions;
 using cyviRix.Prm.BusinessObject;
-using AppService.Core.Security.Attributes;
 
 namespace AppService.DomainLayer.Medications.Interfaces
 {

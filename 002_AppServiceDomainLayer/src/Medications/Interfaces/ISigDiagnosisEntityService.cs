@@ -1,7 +1,5 @@
-using AppService.Core.Models.Clinical;
 using AppService.DomainLayer.FNC.Entities;
 using AppService.DomainLayer.FNC.Interfaces;
-using AppService.DomainLayer.Lists.Entities;
 using AppService.DomainLayer.Lists.Interfaces;
 using AppService.DomainLayer.Medications.Entities;
 using AppService.DomainLayer.Visits.Commands;

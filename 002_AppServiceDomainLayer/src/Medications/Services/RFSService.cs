@@ -12,7 +12,6 @@ using Neo.Framework;
 using System;
 using AppService.Core.Models.Surescripts.PMBC;
 using AppService.Core.Models.Surescripts.RFS;
-using AppService.Core.Models.Surescripts.RTPS;
 using AppService.Core.Models.RXDisposition;
 
 namespace AppService.DomainLayer.Medications.Services

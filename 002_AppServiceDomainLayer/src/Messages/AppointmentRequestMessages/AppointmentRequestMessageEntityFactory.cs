@@ -1,6 +1,5 @@
 using System.Linq;
 using AppService.Core.Exceptions;
-using AppService.Core.Extensions;
 using AppService.DomainLayer.Messages.AppointmentRequestMessages.Entities;
 using AppService.DomainLayer.Messages.AppointmentRequestMessages.Interfaces;
 using AppService.DomainLayer.Messages.AppointmentRequestMessages.Values;

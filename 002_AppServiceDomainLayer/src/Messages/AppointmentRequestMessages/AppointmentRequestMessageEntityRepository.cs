@@ -3,7 +3,6 @@ using System.Linq;
 using FluentValidation;
 using Neo.Core;
 using AppService.Core.Services.Users;
-using AppService.Core.Mappers.Messages;
 using AppService.Core.Exceptions;
 using AppService.WebApi.Core.Interfaces;
 using AppService.DomainLayer.Patients.Entities;
@@ -12,7 +11,6 @@ using AppService.DomainLayer.Messages.AppointmentRequestMessages.Entities;
 using AppService.DomainLayer.Messages.AppointmentRequestMessages.Interfaces;
 using AppService.Frameworks.Validation;
 using AppService.Frameworks.Core.Extensions;
-using Neo.Extensions;
 using cyviRix.Prm.BusinessObject;
 
 namespace AppService.DomainLayer.Messages.AppointmentRequestMessages

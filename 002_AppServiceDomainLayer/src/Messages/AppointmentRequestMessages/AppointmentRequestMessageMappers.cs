@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using AppService.Core.Models.DataDictionaries;
 using AppService.DomainLayer.Messages.AppointmentRequestMessages.Entities;
 using AppService.DomainLayer.Messages.AppointmentRequestMessages.Values;
 using AppService.DomainLayer.Messages.Common.Entities;
@@ -9,7 +8,6 @@ using Neo.Core;
 using AppService.Core.Models.Messages;
 using AppService.Core.Models.Patients;
 using AppService.Frameworks.Core.Extensions;
-using AppService.DomainLayer.Messages.Models;
 using AppService.Frameworks.DomainModels.DomainModels;
 
 namespace AppService.DomainLayer.Messages.AppointmentRequestMessages
@@ -67,7 +65,7 @@ namespace AppService.DomainLayer.Messages.AppointmentRequestMessages
 			return guid == Guid.Empty ? "" : guid.ToString();
 		}
 
-		private static void MapEntityNotesToMessage(Message message, MessageEntityBase entity,
+		internal static void MapEntityNotesToMessage(Message message, MessageEntityBase entity,
 													ObjectContext objectContext)
 		{
 			foreach (var item in entity.NewNotes)
@@ -84,7 +82,7 @@ namespace AppService.DomainLayer.Messages.AppointmentRequestMessages
 		/// Brings the message's user rows in line with the entity: rows not assigned on the entity
 		/// are deleted, missing ones are added.
 		/// </summary>
-		private static void MapEntityUsersToMessage(Message message, MessageEntityBase entity,
+		internal static void MapEntityUsersToMessage(Message message, MessageEntityBase entity,
 													ObjectContext objectContext)
 		{
 			var entityUserValues = entity.AssignedUsers.Select(x => x.UserId).ToList();

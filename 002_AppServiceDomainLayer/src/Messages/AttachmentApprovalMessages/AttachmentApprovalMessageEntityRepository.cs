@@ -3,11 +3,9 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
-using AppService.Core.Exceptions.Exceptions;
 using AppService.Core.Models.Attachments;
 using AppService.Core.Models.Users;
 using AppService.Core.Services.Auditing;
-using AppService.Core.Services.Search;
 using AppService.Core.Services.Users;
 using AppService.DomainLayer.Messages.AttachmentApprovalMessages.Commands;
 using AppService.DomainLayer.Messages.AttachmentApprovalMessages.Entities;
@@ -28,7 +26,6 @@ using cyviRix.Prm.BusinessObject;
 using Neo;
 using Neo.Core;
 using Neo.Core.Qualifiers;
-using Neo.Extensions;
 
 namespace AppService.DomainLayer.Messages.AttachmentApprovalMessages
 {

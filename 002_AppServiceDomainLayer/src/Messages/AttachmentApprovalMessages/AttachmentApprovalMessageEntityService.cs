@@ -7,7 +7,6 @@ using AppService.DomainLayer.Messages.AttachmentApprovalMessages.Interfaces;
 using AppService.DomainLayer.Messages.Common;
 using AppService.DomainLayer.Messages.Common.Commands;
 using AppService.DomainLayer.Messages.Common.Entities;
-using AppService.DomainLayer.Messages.Common.Extensions;
 using AppService.DomainLayer.Messages.Common.Values;
 using AppService.DomainLayer.Messages.PortalMessages.Interfaces;
 using AppService.Frameworks.Core.Extensions;

@@ -10,7 +10,6 @@ using AppService.Frameworks.Core.Mappers;
 using Message = cyviRix.Prm.BusinessObject.Message;
 using AssignedUserValue = AppService.DomainLayer.Messages.Common.Values.AssignedUserValue;
 using cyviRix.Framework.RTF;
-using AppService.Core.BusinessObjects.Extensions;
 using AppService.Core.Utilities;
 
 namespace AppService.DomainLayer.Messages.Common

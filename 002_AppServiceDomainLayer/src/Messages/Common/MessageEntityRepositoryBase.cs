@@ -356,7 +356,7 @@ namespace AppService.DomainLayer.Messages.Common
 
         #region GetValues
 
-        public PatientValue GetPatient(Guid? id)
+        public Common.Values.PatientValue GetPatient(Guid? id)
         {
             if (id == null)
             {
@@ -365,7 +365,7 @@ namespace AppService.DomainLayer.Messages.Common
 
             using (var objectContext = _dbContextProvider.GetDefaultObjectContext("MessageRepo"))
             {
-                return LoadPatient((Guid)id, objectContext).Map<PatientValue>();
+                return LoadPatient((Guid)id, objectContext).Map<Common.Values.PatientValue>();
             }
         }
 
@@ -416,11 +416,11 @@ namespace AppService.DomainLayer.Messages.Common
             }
         }
 
-        public ServiceSiteValue GetServiceSite(Guid id)
+        public Common.Values.ServiceSiteValue GetServiceSite(Guid id)
         {
             using (var objectContext = _dbContextProvider.GetDefaultObjectContext("MessageRepo"))
             {
-                return new ListServiceSiteFactory(objectContext).FindObject(id).Map<ServiceSiteValue>();
+                return new ListServiceSiteFactory(objectContext).FindObject(id).Map<Common.Values.ServiceSiteValue>();
             }
         }
 
@@ -438,7 +438,7 @@ namespace AppService.DomainLayer.Messages.Common
             }
         }
 
-        public ProviderValue GetProvider(Guid id)
+        public Common.Values.ProviderValue GetProvider(Guid id)
         {
             using (var objectContext = _dbContextProvider.GetDefaultObjectContext("MessageRepo"))
             {
@@ -448,7 +448,7 @@ namespace AppService.DomainLayer.Messages.Common
                     Spans = new[] { "Person" }
                 };
 
-                return objectContext.GetObject<Provider>(fs).Map<ProviderValue>();
+                return objectContext.GetObject<Provider>(fs).Map<Common.Values.ProviderValue>();
             }
         }
 

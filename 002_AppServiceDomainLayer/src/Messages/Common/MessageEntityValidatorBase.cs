@@ -7,9 +7,6 @@ using AppService.DomainLayer.Messages.Common.Entities;
 using AppService.Frameworks.Validation;
 using cyviRix.Framework.Interfaces;
 using AppService.Core.Locking;
-using AppService.Frameworks.Validation.Exceptions;
-using AppService.Frameworks.Validation.Resources;
-using AppService.Frameworks.Validation.Models;
 
 namespace AppService.DomainLayer.Messages.Common
 {
@@ -27,9 +24,9 @@ namespace AppService.DomainLayer.Messages.Common
         {
             _lockService = lockService;
 
-            RuleFor(e => e.Notes).SetCollectionValidator(new MessageNoteValidator());
+            RuleForEach(e => e.Notes).SetValidator(new MessageNoteValidator());
 
-            RuleFor(e => e.NewNotes).SetCollectionValidator(new MessageNoteValidator());
+            RuleForEach(e => e.NewNotes).SetValidator(new MessageNoteValidator());
 
             // Runs only when both subtype and type are set, so a message missing either one passes
             // this rule.

@@ -4,10 +4,7 @@ using AppService.DomainLayer.Messages.DemographicsMessage.Entities;
 using AppService.DomainLayer.Messages.DemographicsMessage.Interfaces;
 using AppService.DomainLayer.Messages.DemographicsMessage.Values;
 using AppService.Frameworks.Core.Extensions;
-using cyviRix.Framework.App.Interfaces;
-using cyviRix.MaBO.Server.MessageManagement;
 using cyviRix.Prm.BusinessObject;
-using Neo.ApplicationFramework.Interfaces;
 using System;
 using System.Linq;
 

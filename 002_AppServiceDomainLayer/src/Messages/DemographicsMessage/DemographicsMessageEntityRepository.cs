@@ -1,4 +1,3 @@
-using AppService.Core.ExtensionMethods;
 using AppService.DomainLayer.Messages.Common;
 using AppService.DomainLayer.Messages.DemographicsMessage.Entities;
 using AppService.DomainLayer.Messages.DemographicsMessage.Interfaces;
@@ -6,12 +5,8 @@ using AppService.DomainLayer.Messages.DemographicsMessage.Values;
 using AppService.Frameworks.DomainModels;
 using AppService.Frameworks.Validation;
 using AppService.WebApi.Core.Interfaces;
-using cyviRix.Framework.App.Interfaces;
 using cyviRix.Prm.BusinessObject;
-using Neo.ApplicationFramework.Interfaces;
-using Neo.ApplicationFramework.Interfaces.Business;
 using Neo.Core;
-using Neo.Extensions;
 using Neo.Framework;
 using System;
 using System.Linq;

@@ -12,13 +12,9 @@ using AppService.Frameworks.DomainModels.Events;
 using AppService.Frameworks.Validation;
 using AppService.WebApi.Core.Interfaces;
 using FluentValidation;
-using cyviRix.Framework.App.Interfaces;
 using cyviRix.FrameworkBO.Interfaces;
 using cyviRix.Prm.BusinessObject;
-using Neo.ApplicationFramework.Interfaces;
-using Neo.ApplicationFramework.Interfaces.Business;
 using Neo.Core;
-using Neo.Extensions;
 using Neo.Framework;
 using System.Linq;
 

@@ -1,4 +1,4 @@
-using AppService.Core.Utilities.Medications;
+using cyviRix.Prm.BusinessObject;
 using AppService.DomainLayer.Visits.Values;
 
 namespace AppService.DomainLayer.Messages.ERxRefillMessages;
@@ -27,7 +27,7 @@ public class ERxRefillRequestMessageEntity
             /// Computed on every read from the DEASchedule code, so it follows later changes to
             /// that code.
             /// </summary>
-            public int DEAScheduleNumber => DrugScheduleConverters.Code2ScheduleNumber(DEASchedule);
+            public int DEAScheduleNumber => MedicationSIG.Code2ScheduleNumber(DEASchedule);
         }
     }
 }

@@ -7,9 +7,7 @@ using AppService.DomainLayer.Messages.Messages.Interfaces;
 using AppService.Frameworks.DomainModels;
 using AppService.Frameworks.Validation;
 using AppService.WebApi.Core.Interfaces;
-using AppService.WebApi.Core.Utilities;
 using FluentValidation;
-using Neo.Extensions;
 using System;
 
 namespace AppService.DomainLayer.Messages.Messages

@@ -14,7 +14,6 @@ using AppService.DomainLayer.Messages.PharmacyRefillMessages.Interfaces;
 using AppService.DomainLayer.Medications.Interfaces;
 using AppService.DomainLayer.Visits.Values;
 using AppService.Frameworks.Core.Extensions;
-using AppService.Frameworks.Core.HelperExtensions;
 using AppService.Frameworks.DomainModels;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.FrameworkBO.Services.NCPDP;
@@ -70,7 +69,7 @@ namespace AppService.DomainLayer.Messages.PharmacyRefillMessages
                 DueDate = message.DateToBeCompleted,
                 AssignedTo = message.AssignedToString,
                 Header = message.Header,
-                Patient = loadedMessage.LoadedPatient.Map<PatientValue>(),
+                Patient = loadedMessage.LoadedPatient.Map<Common.Values.PatientValue>(),
                 LastReadById = message.LastReadByUid
             };
 
@@ -82,11 +81,11 @@ namespace AppService.DomainLayer.Messages.PharmacyRefillMessages
             }
 
             entity.Body = rxRefillMessage.Body;
-            entity.Provider = rxRefillMessage.Provider.Map<ProviderValue>();
+            entity.Provider = rxRefillMessage.Provider.Map<Common.Values.ProviderValue>();
             entity.Pharmacy = rxRefillMessage.MasterPharmacy.Map<MasterPharmacyValue>();
             entity.RefillQuantity = rxRefillMessage.RefillQuantity;
             entity.DispenseAsWritten = rxRefillMessage.DAWNull;
-            entity.ServiceSite = rxRefillMessage.ServiceSite.Map<ServiceSiteValue>();
+            entity.ServiceSite = rxRefillMessage.ServiceSite.Map<Common.Values.ServiceSiteValue>();
             entity.VisitMedication = rxRefillMessage.RelVisitMedication.Map<VisitMedicationValue>();
             entity.ResponseComment = rxRefillMessage.ResponseComment;
             // A null stored value stays null, meaning no decision has been made. This lets the

@@ -1,5 +1,4 @@
 using System;
-using AppService.Core.Extensions;
 using AppService.Core.Repositories;
 using AppService.Core.Services.Users;
 using AppService.DomainLayer.Messages.PharmacyRefillMessages.Entities;
@@ -10,7 +9,6 @@ using FluentValidation;
 using AppService.DomainLayer.Messages.Common;
 using AppService.DomainLayer.Messages.PharmacyRefillMessages.Interfaces;
 using Neo.Core;
-using Neo.Extensions;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.FrameworkBO.Services.NCPDP;
 

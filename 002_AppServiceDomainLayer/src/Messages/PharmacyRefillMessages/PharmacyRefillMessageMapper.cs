@@ -1,5 +1,4 @@
 using AppService.Core.Models.Medication;
-using AppService.Core.Models.Relationships;
 using AppService.DomainLayer.Messages.PharmacyRefillMessages.Values;
 using AppService.DomainLayer.Medications.Values;
 using AppService.Frameworks.Core.Extensions;

@@ -4,7 +4,6 @@ using AppService.DomainLayer.Messages.Common.Values;
 using AppService.DomainLayer.Messages.PhoneMessages.Entities;
 using AppService.DomainLayer.Messages.PhoneMessages.Interfaces;
 using AppService.Frameworks.Core.Extensions;
-using AppService.PrmUtilities.DbMapper.Memento;
 using cyviRix.Prm.BusinessObject;
 
 namespace AppService.DomainLayer.Messages.PhoneMessages

@@ -7,10 +7,8 @@ using AppService.DomainLayer.Messages.PhoneMessages.Interfaces;
 using AppService.Frameworks.DomainModels;
 using AppService.Frameworks.Validation;
 using AppService.WebApi.Core.Interfaces;
-using AppService.WebApi.Core.Utilities;
 using FluentValidation;
 using cyviRix.Prm.BusinessObject;
-using Neo.Extensions;
 using System;
 using System.Linq;
 

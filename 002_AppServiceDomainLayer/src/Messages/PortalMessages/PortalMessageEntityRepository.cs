@@ -16,7 +16,6 @@ using FluentValidation;
 using cyviRix.Prm.BusinessObject;
 using Neo;
 using Neo.Core;
-using Neo.Extensions;
 
 namespace AppService.DomainLayer.Messages.PortalMessages
 {
@@ -82,7 +81,7 @@ namespace AppService.DomainLayer.Messages.PortalMessages
         {
             using (var oc = _dbContextProvider.GetDefaultObjectContext("Portal Message Entity Repo").AuditDescription("Creating portal message"))
             {
-                var message = entity.State == EntityState.NotPersisted ? oc.CreateObject<Message>(entity.Id) : GetMessage(entity.Id, oc);
+                var message = entity.State == EntityState.New ? oc.CreateObject<Message>(entity.Id) : GetMessage(entity.Id, oc);
                 var parentMessage = (entity.ParentMessage != null) ? GetMessage(entity.ParentMessage.Id, oc) : null;
                 // A reply whose parent cannot be found fails before any mapping and before
                 // SaveChanges, so nothing is written.

@@ -7,15 +7,12 @@ using AppService.Core.Models.PatientPortal;
 using AppService.Core.Repositories.PatientPortal;
 using AppService.Core.Services.Users;
 using AppService.DomainLayer.Messages.AttachmentApprovalMessages.Commands;
-using AppService.DomainLayer.Messages.AttachmentApprovalMessages.Dtos;
 using AppService.DomainLayer.Messages.AttachmentApprovalMessages.Entities;
 using AppService.DomainLayer.Messages.AttachmentApprovalMessages.Interfaces;
 using AppService.DomainLayer.Messages.Common.Commands;
 using AppService.DomainLayer.Messages.Common.Entities;
 using AppService.DomainLayer.Messages.Common.Interfaces;
-using AppService.DomainLayer.Messages.Common.Mapping;
 using AppService.DomainLayer.Messages.Common.Values;
-using AppService.DomainLayer.Messages.PatientMessages.Entities;
 using AppService.DomainLayer.Messages.PortalMessages.Commands;
 using AppService.DomainLayer.Messages.PortalMessages.Entities;
 using AppService.DomainLayer.Messages.PortalMessages.Interfaces;
@@ -32,7 +29,6 @@ using cyviRix.FrameworkBO.Interfaces.Notifications;
 using cyviRix.FrameworkBO.Services.Notifications.Models;
 using cyviRix.Prm.BusinessObject;
 using Neo.Core;
-using Neo.Extensions;
 
 namespace AppService.DomainLayer.Messages.PortalMessages
 {

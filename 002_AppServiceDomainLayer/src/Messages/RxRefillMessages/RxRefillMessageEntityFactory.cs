@@ -1,7 +1,6 @@
 using cyviRix.Prm.BusinessObject;
 using System.Collections.Generic;
 using System.Linq;
-using AppService.Core.BOExtenders;
 using AppService.DomainLayer.Common.Values;
 using AppService.DomainLayer.Messages.Common.Values;
 using AppService.DomainLayer.Messages.RxRefillMessages.Entities;
@@ -72,11 +71,11 @@ namespace AppService.DomainLayer.Messages.RxRefillMessages
             if (refillMessage != null)
             {
                 entity.Body = refillMessage.Body;
-                entity.Provider = refillMessage.Provider.Map<ProviderValue>();
+                entity.Provider = refillMessage.Provider.Map<Common.Values.ProviderValue>();
                 entity.Pharmacy = refillMessage.Pharmacy.Map<PharmacyValue>();
                 entity.RefillQuantity = refillMessage.RefillQuantity;
                 entity.DispenseAsWritten = refillMessage.DAWNull;
-                entity.ServiceSite = refillMessage.ServiceSite.Map<ServiceSiteValue>();
+                entity.ServiceSite = refillMessage.ServiceSite.Map<Common.Values.ServiceSiteValue>();
                 entity.Visit = refillMessage.Visit.Map<VisitValue>();
             }
 
@@ -102,13 +101,13 @@ namespace AppService.DomainLayer.Messages.RxRefillMessages
             if (medication != null)
             {
                 var context = messageRxRefillRequest.Context;
-                entity.Provider = context.GetObjectFromTable<Provider>(medication.ProviderUid)?.Map<ProviderValue>();
+                entity.Provider = context.GetObjectFromTable<Provider>(medication.ProviderUid)?.Map<Common.Values.ProviderValue>();
                 entity.Pharmacy = context
                     .GetObjectFromTable<ListPharmacy>(medication.PharmacyUid)
                     ?.Map<PharmacyValue>();
                 entity.ServiceSite = context
                     .GetObjectFromTable<ListServiceSite>(medication.ServiceSiteUid)
-                    ?.Map<ServiceSiteValue>();
+                    ?.Map<Common.Values.ServiceSiteValue>();
                 entity.Visit = context.GetObjectFromTable<Visit>(medication.VisitUid)?.Map<VisitValue>();
 
                 // Overrides the default from FromMessageBase (the message creator) with the user
@@ -165,7 +164,7 @@ namespace AppService.DomainLayer.Messages.RxRefillMessages
                 DueDate = messageBo.DateToBeCompleted,
                 AssignedTo = messageBo.AssignedToString,
                 Header = messageBo.Header,
-                Patient = loadedMessage.LoadedPatient.Map<PatientValue>(),
+                Patient = loadedMessage.LoadedPatient.Map<Common.Values.PatientValue>(),
                 LastReadById = messageBo.LastReadByUid.AsNullable(),
                 CompletionResponseReceiver = messageBo.CreatedBy.Map<PersonValue>()
             };

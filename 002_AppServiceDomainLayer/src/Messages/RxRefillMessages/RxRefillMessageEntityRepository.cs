@@ -24,7 +24,6 @@ using AppService.Frameworks.Core.Extensions;
 using AppService.DomainLayer.Visits.Values;
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Extensions;
 using static AppService.DomainLayer.Messages.Common.Entities.MessageEntityBase;
 
 namespace AppService.DomainLayer.Messages.RxRefillMessages
@@ -82,7 +81,7 @@ namespace AppService.DomainLayer.Messages.RxRefillMessages
             {
                 if (entity.MessageType?.Id == SystemGuid.RxRefillRequestMessageType)
                 {
-                    if (entity.State == DomainModels.EntityState.Added)
+                    if (entity.State == DomainModels.EntityState.New)
                     {
                         return CommandResult.Failure("Creation not supported for RxRefillRequestMessage");
                     }
@@ -96,7 +95,7 @@ namespace AppService.DomainLayer.Messages.RxRefillMessages
                 }
                 else
                 {
-                    var message = entity.State == DomainModels.EntityState.Added ?
+                    var message = entity.State == DomainModels.EntityState.New ?
                         objectContext.CreateObject<Message>(entity.Id) :
                         GetMessage(entity.Id, objectContext);
 
@@ -528,7 +527,7 @@ namespace AppService.DomainLayer.Messages.RxRefillMessages
         private static IEnumerable<MessageRxRefillMedicationUpdated> GetLegacyMedications(Guid messageId, ObjectContext objectContext)
         {
             var messageRxRefillMedicationSpecification = new FetchSpecification(
-                ObjectContext.EntityMapFactory.GetMap<MessageRxRefillMedication>())
+                ObjectContext.EntityMapFactory.GetMap(typeof(MessageRxRefillMedication)))
             {
                 Qualifier = Qualifier.Format("MessageRxRefillUid = {0}", messageId),
                 Spans = new[]
@@ -592,7 +591,7 @@ namespace AppService.DomainLayer.Messages.RxRefillMessages
         public PatientMedicationValue GetPatientMedication(Guid id)
         {
             var relPatientMedicationSpecification = new FetchSpecification(
-                ObjectContext.EntityMapFactory.GetMap<RelPatientMedication>())
+                ObjectContext.EntityMapFactory.GetMap(typeof(RelPatientMedication)))
             {
                 Qualifier = Qualifier.Format("RelPatientMedicationUid = {0}", id),
                 Spans = new[]
@@ -614,7 +613,7 @@ namespace AppService.DomainLayer.Messages.RxRefillMessages
         public VisitMedicationValue GetVisitMedication(Guid id)
         {
             var relvisitMedicationSpecification = new FetchSpecification(
-                ObjectContext.EntityMapFactory.GetMap<RelVisitMedication>())
+                ObjectContext.EntityMapFactory.GetMap(typeof(RelVisitMedication)))
             {
                 Qualifier = Qualifier.Format("RelVisitMedicationUid = {0}", id),
                 Spans = new[]

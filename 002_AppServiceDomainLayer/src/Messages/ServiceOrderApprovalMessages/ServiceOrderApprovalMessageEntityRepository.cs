@@ -20,13 +20,9 @@ namespace AppService.DomainLayer.Messages.ServiceOrderApprovalMessages
     using FluentValidation;
 
     using cyviRix.Prm.BusinessObject;
-    using cyviRix.Prm.BusinessObject.SpNames;
 
     using Neo.Core;
-    using Neo.Extensions;
     using Neo.Framework;
-    using Neo.Linq;
-    using Neo.Bindings;
 
     #endregion
 
@@ -64,7 +60,7 @@ namespace AppService.DomainLayer.Messages.ServiceOrderApprovalMessages
         {
             using (var objectContext = _dbContextProvider.GetDefaultObjectContext("SOAMessageRepo").AuditDescription("Saving Service Order Approval Message from DralanoNOW"))
             {
-                if (entity.State == EntityState.Added)
+                if (entity.State == EntityState.New)
                 {
                     throw new NotImplementedException();
                 }

@@ -18,7 +18,6 @@ namespace AppService.DomainLayer.Messages.ServiceOrderApprovalMessages
 
     using cyviRix.Prm.BusinessObject;
 
-    using Neo.Extensions;
 
     using ServiceOrderApprovalMessages.Values;
     #endregion

@@ -5,7 +5,6 @@ using AppService.DomainLayer.Messages.TaskMessages.Entities;
 using AppService.DomainLayer.Messages.TaskMessages.Interfaces;
 using AppService.Frameworks.Core.Extensions;
 using AppService.Frameworks.DomainModels;
-using AppService.Frameworks.DomainModels.Interfaces;
 using System.Linq;
 
 namespace AppService.DomainLayer.Messages.TaskMessages

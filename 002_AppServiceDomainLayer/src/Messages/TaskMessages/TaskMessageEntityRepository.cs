@@ -9,7 +9,6 @@ using AppService.Frameworks.Validation;
 using AppService.WebApi.Core.Interfaces;
 using FluentValidation;
 using Neo.Core;
-using Neo.Extensions;
 using System;
 using System.Threading.Tasks;
 using AppService.Core.Services.Users;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-using AppService.DomainLayer.Common.Entities;
 using AppService.DomainLayer.Common.Values;
 using AppService.DomainLayer.Patients.Values;
 using AppService.Frameworks.DomainModels.DomainModels;

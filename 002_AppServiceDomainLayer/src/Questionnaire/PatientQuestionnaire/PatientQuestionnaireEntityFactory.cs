@@ -15,7 +15,7 @@ namespace AppService.DomainLayer.Questionnaire.PatientQuestionnaire
 
         public PatientQuestionnaireEntity FromRelSurveyPatient(RelSurveyPatient relSurveyPatient)
         {
-            var entity = new PatientQuestionnaireEntity(EntityState.Loaded, relSurveyPatient.RelSurveyPatientUid)
+            var entity = new PatientQuestionnaireEntity(EntityState.Existing, relSurveyPatient.RelSurveyPatientUid)
             {
                 PatientId = relSurveyPatient.PatientUid,
                 SurveyId = relSurveyPatient.SurveyUid,

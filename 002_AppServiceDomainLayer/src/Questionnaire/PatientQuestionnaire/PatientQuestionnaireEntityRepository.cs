@@ -11,7 +11,6 @@ using cyviRix.FrameworkBO.Interfaces;
 using cyviRix.Prm.BusinessObject;
 using Neo.Core;
 using Neo.Core.Qualifiers;
-using Neo.Extensions;
 
 namespace AppService.DomainLayer.Questionnaire.PatientQuestionnaire
 {

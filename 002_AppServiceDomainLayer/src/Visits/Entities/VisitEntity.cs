@@ -6,7 +6,6 @@ namespace AppService.DomainLayer.Visits.Entities
     using Frameworks.DomainModels.DomainModels;
     using System.Linq;
     using Events;
-    using Frameworks.Security;
     using Values;
     using Common.Values;
     using Constants;

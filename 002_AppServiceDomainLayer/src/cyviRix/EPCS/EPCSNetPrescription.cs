@@ -15,7 +15,6 @@ using Neo.Core;
 using cyviRix.FrameworkBO.Util;
 
 using AppService.DomainLayer.Visits.Entities;
-using AppService.DomainLayer.Common.Entities;
 using AppService.Core.Models.EPCS;
 using AppService.DomainLayer.Messages.PharmacyRefillMessages.Entities;
 using AppService.PrmUtilities;

@@ -39,10 +39,6 @@ namespace AppService.Core
     {
     }
 
-    public partial class FrameworkBORegistry
-    {
-    }
-
     public partial class InitialRPNCategory
     {
     }

@@ -6,6 +6,7 @@ using System;
 using System.Collections.Generic;
 using System.Web.Http;
 using System.Web.Http.Description;
+using AppService.Core.Models.Lists;
 
 namespace AppService.WebApi.Controllers.Appointments
 {

@@ -1,9 +1,7 @@
 using System;
 using System.Web.Http;
-using AppService.Core.Config;
 using AppService.Core.Models.BatchProcess;
 using AppService.Core.Repositories.BatchProcess;
-using AppService.Core.Security.Validation;
 using AppService.Core.Services.BatchProcess;
 using AppService.WebApi.CustomAttributes;
 

@@ -5,10 +5,10 @@ using System.Web.Http.Description;
 using AppService.Core.Models.Attachments;
 using AppService.Core.Models.BatchProcess;
 using AppService.Core.Repositories.BatchProcess;
-using AppService.WebApi.Attachments;
 using AppService.WebApi.CustomAttributes;
 using AppService.WebApi.Models.Attachments;
 using AppService.WebApi.Utilities;
+using AttachmentDto = AppService.WebApi.Models.Attachments.AttachmentDto;
 
 namespace AppService.WebApi.Controllers.BatchProcess
 {

@@ -6,7 +6,6 @@ using AppService.Core.Models.DravaTo;
 using AppService.Frameworks.Validation;
 using AppService.WebApi.Core;
 using FrameworkBO.Server.DravaTo.Interfaces;
-using FrameworkBO.Server.DravaTo.PatientInteraction;
 using FrameworkBO.Server.Interfaces.DravaTo;
 using cyviRix.FrameworkBO.ServerLogging.Interfaces;
 using Newtonsoft.Json;

@@ -20,7 +20,7 @@ namespace AppService.WebApi.Controllers.E3HR
         }
         
         [Route("api/v1/e3hr/ProviderReferral/")]
-        [PrmAuthorize(Permissions = new[] { Core.Security.Permission.WRITE_E3HR_DATA })]
+        [PrmAuthorize(Permissions = new[] { AppService.Core.Security.Permission.WRITE_E3HR_DATA })]
         [HttpPost]
         public IHttpActionResult CreateProviderReferral([FromBody] E3HRProviderReferralDTO e3hrPRDTO)
         {
@@ -39,7 +39,7 @@ namespace AppService.WebApi.Controllers.E3HR
         }
 
         [Route("api/v1/e3hr/PhysicalExam/")]
-        [PrmAuthorize(Permissions = new[] { Core.Security.Permission.WRITE_E3HR_DATA })]
+        [PrmAuthorize(Permissions = new[] { AppService.Core.Security.Permission.WRITE_E3HR_DATA })]
         [HttpPost]
         public IHttpActionResult CreatePhysicalExam([FromBody] E3HRPhysicalExamDTO e3hrPRDTO)
         {
@@ -54,7 +54,7 @@ namespace AppService.WebApi.Controllers.E3HR
         }
 
         [Route("api/v1/e3hr/Vitals/")]
-        [PrmAuthorize(Permissions = new[] { Core.Security.Permission.WRITE_E3HR_DATA })]
+        [PrmAuthorize(Permissions = new[] { AppService.Core.Security.Permission.WRITE_E3HR_DATA })]
         [HttpPost]
         public IHttpActionResult CreateVitals([FromBody] E3HRVitalsDTO e3HRVitalsDTO)
         {
@@ -69,7 +69,7 @@ namespace AppService.WebApi.Controllers.E3HR
         }
 
         [Route("api/v1/e3hr/MedicationHistory/")]
-        [PrmAuthorize(Permissions = new[] { Core.Security.Permission.WRITE_E3HR_DATA })]
+        [PrmAuthorize(Permissions = new[] { AppService.Core.Security.Permission.WRITE_E3HR_DATA })]
         [HttpPost]
         public IHttpActionResult CreatlanleRiationHistory([FromBody] E3HRMedicationHistoryDTO e3HRMedicationHistoryDTO)
         {
@@ -84,7 +84,7 @@ namespace AppService.WebApi.Controllers.E3HR
         }
 
         [Route("api/v1/e3hr/HistoryComment/")]
-        [PrmAuthorize(Permissions = new[] { Core.Security.Permission.WRITE_E3HR_DATA })]
+        [PrmAuthorize(Permissions = new[] { AppService.Core.Security.Permission.WRITE_E3HR_DATA })]
         [HttpPost]
         public IHttpActionResult CreateHistoryComment([FromBody] E3HRHistoryCommentDTO e3HRHistoryCommentDTO)
         {

@@ -4,7 +4,6 @@ using AppService.Core.Repositories;
 using AppService.Core.Repositories.Eligibility;
 using AppService.Frameworks.Validation;
 using AppService.WebApi.CustomAttributes;
-using cyviRix.Prm.BusinessObject.BusinessObject;
 using System.Net;
 using System.Net.Http;
 using System.Web.Http;

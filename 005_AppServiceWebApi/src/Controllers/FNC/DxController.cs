@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Web.Http;
-using AppService.Core.Filters.FNC;
 using AppService.Core.Models.FNC.Dx;
 using AppService.Core.Repositories.FNC;
 using AppService.Frameworks.Validation;

@@ -35,7 +35,7 @@ namespace AppService.WebApi.Controllers.FNC
         /// <returns></returns>
         [Route("fnc/clinicalnotetypes/{providerId:Guid}")]
         [HttpGet]
-        [PrmAuthorize(Permissions = new[] { Core.Security.Permission.LogInEmr })]
+        [PrmAuthorize(Permissions = new[] { AppService.Core.Security.Permission.LogInEmr })]
         public IEnumerable<ClinicalNoteTypeDto> GetClinicalNoteTypes(Guid providerId)
         {
             return _fncRepository.GetClinicalNoteTypes(providerId);
@@ -49,7 +49,7 @@ namespace AppService.WebApi.Controllers.FNC
         /// <returns></returns>
         [Route("patients/{patientId:Guid}/fnc/{visitId:Guid}/context")]
         [HttpGet]
-        [PrmAuthorize(Permissions = new[] { Core.Security.Permission.LogInEmr })]
+        [PrmAuthorize(Permissions = new[] { AppService.Core.Security.Permission.LogInEmr })]
         public FncContextDto GetFncContext(Guid patientId, Guid visitId)
         {
             return _fncRepository.GetFncContext(patientId, visitId);
@@ -62,7 +62,7 @@ namespace AppService.WebApi.Controllers.FNC
         /// <returns></returns>
         [Route("fnc/{visitId:Guid}/visit-info")]
         [HttpGet]
-        [PrmAuthorize(Permissions = new[] { Core.Security.Permission.LogInEmr })]
+        [PrmAuthorize(Permissions = new[] { AppService.Core.Security.Permission.LogInEmr })]
         public IHttpActionResult GetFncVisitInfo(Guid visitId)
         {
             var fncVisit = _visitInfoService.GetVisit(visitId);
@@ -78,7 +78,7 @@ namespace AppService.WebApi.Controllers.FNC
         [Route("fnc/visit-info")]
         [HttpPut]
         [HttpPost]
-        [PrmAuthorize(Permissions =new[] { Core.Security.Permission.LogInEmr, Core.Security.Permission.AddVisitManual })]
+        [PrmAuthorize(Permissions =new[] { AppService.Core.Security.Permission.LogInEmr, AppService.Core.Security.Permission.AddVisitManual })]
         public IHttpActionResult SaveFncVisitInfo(VisitInfoDto visitInfo)
         {
             return HandleWithValidationActionResult(() => _visitInfoService.SaveVisit(visitInfo));
@@ -91,7 +91,7 @@ namespace AppService.WebApi.Controllers.FNC
         /// <returns></returns>
         [Route("fnc")]
         [HttpPost]
-        [PrmAuthorize(Permissions = new[] { Core.Security.Permission.LogInEmr, Core.Security.Permission.AddVisitManual })]
+        [PrmAuthorize(Permissions = new[] { AppService.Core.Security.Permission.LogInEmr, AppService.Core.Security.Permission.AddVisitManual })]
         public IHttpActionResult PostAppointmentVisit(FncSimpleDto fncDto)
         {
             return HandleWithValidationActionResult(() => _fncRepository.CreateFromAppointment(fncDto));

@@ -32,7 +32,7 @@ namespace AppService.WebApi.Controllers.FNC
         /// <returns>if Comment is Null Default Fnc visit comment is return </returns>
         [Route("api/v1/visitcomment/{visitId}")]
         [HttpGet]
-        [PrmAuthorize(Permissions = new[] { Core.Security.Permission.LogInEmr })]
+        [PrmAuthorize(Permissions = new[] { AppService.Core.Security.Permission.LogInEmr })]
         [ApiExplorerSettings(IgnoreApi = true)]
         public IHttpActionResult GetVisitNoteComment(Guid visitId, [FromUri] string visitComment)
         {
@@ -45,7 +45,7 @@ namespace AppService.WebApi.Controllers.FNC
         /// <returns>update the visit comment based on fnc name</returns>
         [Route("api/v1/visitcomment/update")]
         [HttpPost]
-        [PrmAuthorize(Permissions = new[] { Core.Security.Permission.LogInEmr })]
+        [PrmAuthorize(Permissions = new[] { AppService.Core.Security.Permission.LogInEmr })]
         [ApiExplorerSettings(IgnoreApi = true)]
         public IHttpActionResult UpdateVisitComment(VisitCommentTypeDto visitCommentTypeDto)
         {

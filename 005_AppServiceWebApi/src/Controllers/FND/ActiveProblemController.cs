@@ -129,7 +129,7 @@ namespace AppService.WebApi.Controllers.FND
 
         [Route("adddiagnosishistory")]
         [HttpPost]
-        public IHttpActionResult AddDiagnosisToHistory(Guid patientId, Guid visitId, [FromBody] System.Collections.Generic.IList<Core.Models.IMO.ImoProblem.Results.ImoTermDto> imoTermDtos)
+        public IHttpActionResult AddDiagnosisToHistory(Guid patientId, Guid visitId, [FromBody] System.Collections.Generic.IList<AppService.Core.Models.IMO.ImoProblem.Results.ImoTermDto> imoTermDtos)
         {
             // The diagnosis terms are passed through unchanged to be added to the problem history.
             return HandleWithValidationActionResult(() => _activeProblemRepository.AddDiagnosisToHistory(patientId, visitId, imoTermDtos));

@@ -5,8 +5,6 @@ using AppService.Core.Models.FND.DST;
 using AppService.Core.Models.FND.FndVisitProcedure;
 using AppService.Core.Repositories.FND;
 using AppService.WebApi.CustomAttributes;
-using AppService.WebApi.Filters.ModelValidation;
-using Framework.Server.Utils;
 using cyviRix.Prm.BusinessObject;
 
 namespace AppService.WebApi.Controllers.FND
@@ -113,7 +111,7 @@ namespace AppService.WebApi.Controllers.FND
 
         [Route("problem-dx/{problemDxHistoryId:Guid}/careplan/goal-text/update")]
         [HttpPost]
-        public IHttpActionResult UpdateFndDxGoalText(Guid patientId, Guid visitId, Guid dstConfigId, Guid problemDxHistoryId, [FromBody] Core.Models.FND.FndPatientCarePlan.FndGoalTextDto goalTextDto)
+        public IHttpActionResult UpdateFndDxGoalText(Guid patientId, Guid visitId, Guid dstConfigId, Guid problemDxHistoryId, [FromBody] AppService.Core.Models.FND.FndPatientCarePlan.FndGoalTextDto goalTextDto)
         {
             // Unlike the other updates here, this one passes patientId and visitId along with
             // problemDxHistoryId. The argument order is patient, config, problem, visit.
@@ -123,7 +121,7 @@ namespace AppService.WebApi.Controllers.FND
 
         [Route("problem-dx/{problemDxHistoryId:Guid}/careplan/intervention-text/update")]
         [HttpPost]
-        public IHttpActionResult UpdateFndDxIntervention(Guid patientId, Guid visitId, Guid dstConfigId, Guid problemDxHistoryId, [FromBody] Core.Models.FND.FndPatientCarePlan.FndInterventionTextDto interventionTextDto)
+        public IHttpActionResult UpdateFndDxIntervention(Guid patientId, Guid visitId, Guid dstConfigId, Guid problemDxHistoryId, [FromBody] AppService.Core.Models.FND.FndPatientCarePlan.FndInterventionTextDto interventionTextDto)
         {
             // This uses the same argument order as the goal text update.
             return HandleWithValidationActionResult(
@@ -132,7 +130,7 @@ namespace AppService.WebApi.Controllers.FND
 
         [Route("problem-dx/{problemDxHistoryId:Guid}/careplan/goal-review-text/update")]
         [HttpPost]
-        public IHttpActionResult UpdateFndDxGoalReview(Guid patientId, Guid visitId, Guid dstConfigId, Guid problemDxHistoryId, [FromBody] Core.Models.FND.FndPatientCarePlan.FndGoalReviewTextDto goalReviewTextDto)
+        public IHttpActionResult UpdateFndDxGoalReview(Guid patientId, Guid visitId, Guid dstConfigId, Guid problemDxHistoryId, [FromBody] AppService.Core.Models.FND.FndPatientCarePlan.FndGoalReviewTextDto goalReviewTextDto)
         {
             // This uses the same argument order as the goal text update.
             return HandleWithValidationActionResult(

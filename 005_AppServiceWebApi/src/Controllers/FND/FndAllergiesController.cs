@@ -4,7 +4,6 @@ using AppService.Core.Models.FND.Allergies;
 using AppService.Core.Models.Patients;
 using AppService.Core.Repositories.FND;
 using AppService.WebApi.CustomAttributes;
-using AppService.WebApi.Filters.ModelValidation;
 
 
 namespace AppService.WebApi.Controllers.FND

@@ -3,7 +3,6 @@ using System.Web.Http;
 using AppService.Core.Models.FND.AppointmentHistory;
 using AppService.Core.Repositories.FND; 
 using AppService.WebApi.CustomAttributes;
-using AppService.WebApi.Filters.ModelValidation;
 
  
 namespace AppService.WebApi.Controllers.FND

@@ -3,7 +3,6 @@ using System.Web.Http;
 using AppService.Core.Models.Patients;
 using AppService.Core.Repositories.FND;
 using AppService.WebApi.CustomAttributes;
-using AppService.WebApi.Filters.ModelValidation;
 using AppService.Core.Models.FND.FndPatientCarePlan;
 
 namespace AppService.WebApi.Controllers.FND

@@ -2,7 +2,6 @@ using System;
 using System.Web.Http;
 using AppService.Core.Repositories.FND;
 using AppService.WebApi.CustomAttributes;
-using AppService.WebApi.Filters.ModelValidation;
 
 namespace AppService.WebApi.Controllers.FND
 {

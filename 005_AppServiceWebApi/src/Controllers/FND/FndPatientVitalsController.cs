@@ -6,7 +6,6 @@ using AppService.Core.Models.FND.VisitComment;
 using AppService.Core.Models.Patients.Results;
 using AppService.Core.Repositories.FND;
 using AppService.WebApi.CustomAttributes;
-using AppService.WebApi.Extensions;
 
 namespace AppService.WebApi.Controllers.FND
 {

@@ -1,5 +1,4 @@
 using AppService.Core.Models.Filter;
-using cyviRix.FrameworkBO.Interfaces.Filter;
 using System;
 using AppService.WebApi.CustomAttributes;
 using AppService.Core.Security;

@@ -41,7 +41,7 @@ namespace AppService.WebApi.Controllers.FindControl
         /// <returns>The find control behavior configuration</returns>
         [Route("configuration")]
         [HttpPut]
-        public IHttpActionResult PutConfiguration([FromBody] Core.Models.FindControl.FindControlBehaviorConfigDto configuration, Guid pk)
+        public IHttpActionResult PutConfiguration([FromBody] AppService.Core.Models.FindControl.FindControlBehaviorConfigDto configuration, Guid pk)
         {
             return HandleWithValidationActionResult(() => _findControlBehaviorRepository.UpdateConfiguration(configuration, pk));
         }

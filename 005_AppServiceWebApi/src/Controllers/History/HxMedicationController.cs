@@ -7,7 +7,7 @@ using AppService.Core.Models.Medication;
 using AppService.Core.Models.Medication.Status;
 using AppService.Core.Services.History;
 using AppService.Frameworks.Validation;
-using cyviRix.Prm.BusinessObject.ViewUserFilter;
+using static cyviRix.Prm.BusinessObject.ViewUserFilter;
 
 namespace AppService.WebApi.Controllers.History
 {

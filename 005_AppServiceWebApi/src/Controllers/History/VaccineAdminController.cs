@@ -1,5 +1,4 @@
 using System.Web.Http;
-using AppService.Core.Logging;
 using AppService.Core.Models.History;
 using AppService.Core.Repositories.History;
 

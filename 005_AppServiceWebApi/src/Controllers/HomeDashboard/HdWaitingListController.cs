@@ -38,7 +38,7 @@ namespace AppService.WebApi.Controllers.HomeDashboard
         {
             // A body without SortOrderings gets a default instance so the repository always
             // receives one.
-            request.SortOrderings ??= new Core.Models.HomeDashboard.Sorting.HdSortOrderings();
+            request.SortOrderings ??= new AppService.Core.Models.HomeDashboard.Sorting.HdSortOrderings();
 
             return await HandleWithValidationActionResult(() => _hdWaitingListRepository.GetWaitingListAsync(request));
         }

@@ -13,7 +13,7 @@ namespace AppService.WebApi.Controllers.IMO
     /// Every action in this controller requires the MedRec permission.
     /// </summary>
     [RoutePrefix("api/v1/imo-ipl")]
-    [PrmAuthorize(Permissions = new[] { Core.Security.Permission.MedRec })]
+    [PrmAuthorize(Permissions = new[] { AppService.Core.Security.Permission.MedRec })]
     public class ImoIplController : PrmControllerBase
     {
         private readonly IImoIplRepository _imoIplRepository;

@@ -4,7 +4,6 @@ using AppService.Core.Models.IMO.Common.Commands;
 using AppService.Core.Models.IMO.Common.InputDtos;
 using AppService.Core.Models.IMO.ImoProblem.InputDtos;
 using AppService.Core.Models.IMO.ImoProblem.Results;
-using AppService.Core.Models.IMO.ImoProblem.Results.Common;
 using AppService.Core.Services.IMO;
 using AppService.WebApi.CustomAttributes;
 using AppService.Core.Security;

@@ -1,12 +1,10 @@
 using System;
 using System.Threading.Tasks;
 using System.Web.Http;
-using AppService.Core.Models.IMO.Common.Query;
 using AppService.Core.Repositories.FND;
 using AppService.Core.Repositories.Identity;
 using AppService.Core.Security;
 using AppService.Core.Services.IMO;
-using AppService.Frameworks.Core.Context;
 using AppService.Frameworks.Core.Extensions;
 using AppService.Frameworks.Validation;
 using AppService.WebApi.CustomAttributes;
@@ -113,9 +111,9 @@ namespace AppService.WebApi.Controllers.Identity
         /// them.
         /// </summary>
         private readonly cyviRix.FrameworkBO.Interfaces.IAppServerDbContext _dbContextProvider;
-        private readonly Core.Services.Users.ICurrentUserContext _currentUserContext;
+        private readonly AppService.Core.Services.Users.ICurrentUserContext _currentUserContext;
 
-        public MFAController(IMFARepository iMFARepository, cyviRix.FrameworkBO.Interfaces.IAppServerDbContext dbContextProvider, Core.Services.Users.ICurrentUserContext currentUserContext)
+        public MFAController(IMFARepository iMFARepository, cyviRix.FrameworkBO.Interfaces.IAppServerDbContext dbContextProvider, AppService.Core.Services.Users.ICurrentUserContext currentUserContext)
         {
             _iMFARepository = iMFARepository;
             _dbContextProvider = dbContextProvider;
@@ -131,7 +129,7 @@ namespace AppService.WebApi.Controllers.Identity
 
         [Route("checkusermfa")]
         [HttpPost]
-        public Task<IHttpActionResult> MFACheckUser([FromBody]Core.Models.Identity.MFARequestDto mFARequestDto)
+        public Task<IHttpActionResult> MFACheckUser([FromBody]AppService.Core.Models.Identity.MFARequestDto mFARequestDto)
         {
             return HandleWithValidationActionResult(() => _iMFARepository.MFACheckUser(mFARequestDto));
         }

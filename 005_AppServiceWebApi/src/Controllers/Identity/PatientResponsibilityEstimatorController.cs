@@ -1,7 +1,6 @@
 using System.Threading.Tasks;
 using System.Web.Http;
 using AppService.Core.Models.PatientResponsibilityEstimate.Service;
-using AppService.Core.Models.PatientResponsibilityEstimator.Controller;
 using AppService.Core.Models.PatientResponsibilityEstimator.Partner;
 using FrameworkBO.Server.Interfaces.PatientResponsibilityEstimator;
 

@@ -5,7 +5,6 @@ using AppService.Core.Models.IntegrationPartners;
 using AppService.Core.Models.Security;
 using AppService.Core.Services.Security;
 using FrameworkBO.Server.Interfaces.Versions;
-using cyviRix.Framework.Util.RsaSignatureDescriptions;
 
 namespace AppService.WebApi.Controllers.IntegrationPartnerControllers;
 

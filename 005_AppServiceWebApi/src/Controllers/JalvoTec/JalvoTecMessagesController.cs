@@ -25,7 +25,7 @@ namespace AppService.WebApi.Controllers.JalvoTec
         [HttpPost]
         [Route("api/v1/jalvotec/messages")]
         [PrmAuthorize(Permissions = new[] { Permission.FacilityAdmin })]
-        public IHttpActionResult CreateMessage([FromBody] Core.Models.FacilityPortal.JalvoTecMessageDto jalvoTecMessageDto)
+        public IHttpActionResult CreateMessage([FromBody] AppService.Core.Models.FacilityPortal.JalvoTecMessageDto jalvoTecMessageDto)
         {
             // Model errors come back in the validation response under "Errors"; a non-empty
             // dictionary there returns 400 with that response, and nothing is stored.

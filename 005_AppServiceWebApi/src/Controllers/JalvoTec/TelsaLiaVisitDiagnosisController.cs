@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using System.Linq;
 using AppService.Core.Models.JalvoTec;
 using AppService.Core.Repositories.JalvoTec;
-using AppService.DomainLayer.Services.JalvoTec;
 using AppService.Frameworks.Validation;
 using AppService.WebApi.Controllers.GalraNor.Utils;
 using AppService.WebApi.CustomAttributes;

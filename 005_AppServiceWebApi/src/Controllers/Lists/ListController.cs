@@ -107,10 +107,10 @@ namespace AppService.WebApi.Controllers.Lists
 
         [Route("api/lists/provider"), Route("api/v1/lists/provider")]
         [HttpGet]
-        public IEnumerable<Core.Models.Common.ProviderDto> GetProviders()
+        public IEnumerable<AppService.Core.Models.Common.ProviderDto> GetProviders()
         {
             var providers = _listRepository.GetProviders();
-            return providers ?? Enumerable.Empty<Core.Models.Common.ProviderDto>();
+            return providers ?? Enumerable.Empty<AppService.Core.Models.Common.ProviderDto>();
         }
 
         [Route("api/lists/messagefilters"), Route("api/v1/lists/messagefilters")]
@@ -447,19 +447,19 @@ namespace AppService.WebApi.Controllers.Lists
         [Route("api/v1/lists/subfindtableitems/patient-history-vaccine-adult/{subFindTableId:guid}")]
         [HttpGet]
         [TokenType(AllowedTokens = TokenType.Userinformation)]
-        public IEnumerable<Core.Models.Lists.PatientImmunizationCardDto> GetSubFindTableItemsPatientHxVaccineAdult(Guid subFindTableId)
+        public IEnumerable<AppService.Core.Models.Lists.PatientImmunizationCardDto> GetSubFindTableItemsPatientHxVaccineAdult(Guid subFindTableId)
         {
             var userHxProblem = _listRepository.GetSubFindTableItemsVaccineHistory(subFindTableId);
-            return userHxProblem ?? Enumerable.Empty<Core.Models.Lists.PatientImmunizationCardDto>();
+            return userHxProblem ?? Enumerable.Empty<AppService.Core.Models.Lists.PatientImmunizationCardDto>();
         }
 
         [Route("api/v1/lists/subfindtableitems/patient-history-vaccine-pediatric/{subFindTableId:guid}")]
         [HttpGet]
         [TokenType(AllowedTokens = TokenType.Userinformation)]
-        public IEnumerable<Core.Models.Lists.PatientImmunizationCardDto> GetSubFindTableItemsPatientHxVaccinePediatric(Guid subFindTableId)
+        public IEnumerable<AppService.Core.Models.Lists.PatientImmunizationCardDto> GetSubFindTableItemsPatientHxVaccinePediatric(Guid subFindTableId)
         {
             var userHxProblem = _listRepository.GetSubFindTableItemsVaccineHistory(subFindTableId);
-            return userHxProblem ?? Enumerable.Empty<Core.Models.Lists.PatientImmunizationCardDto>();
+            return userHxProblem ?? Enumerable.Empty<AppService.Core.Models.Lists.PatientImmunizationCardDto>();
         }
 
         [Route("api/v1/lists/history-relationship")]

@@ -2,7 +2,6 @@ using System;
 using System.Web.Http;
 using AppService.Core.Locking;
 using AppService.Core.Services.Users;
-using AppService.WebApi.Core.ActionResults;
 using AppService.WebApi.CustomAttributes;
 using cyviRix.Framework.Interfaces;
 

@@ -10,7 +10,7 @@ using AppService.WebApi.CustomAttributes;
 using AppService.WebApi.Http;
 using System.Collections.Generic;
 using AppService.Core.Models;
-using cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script.RxMessageCodes;
+using static cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script.RxMessageCodes;
 using AppService.Core.Models.Patients.Allergies;
 using AppService.Core.Services.Messages;
 using AppService.Core.Models.Messages.RxRefill;
@@ -47,7 +47,7 @@ namespace AppService.WebApi.Controllers.Messages
         /// <param name="id">message id</param>
         [Route("api/v1/messages/{id:Guid}/rx-unmatched-patient-info")]
         [HttpGet]
-        [PrmAuthorize(Permissions = new[] { Core.Security.Permission.RxChangeStandardProcess })]
+        [PrmAuthorize(Permissions = new[] { AppService.Core.Security.Permission.RxChangeStandardProcess })]
         public IHttpActionResult GetRxUnmatchedPatientMessageInfo(Guid id)
         {
             // Every action except the cached deny-code list wraps its call in
@@ -65,7 +65,7 @@ namespace AppService.WebApi.Controllers.Messages
         /// <param name="id">message id</param>
         [Route("api/v1/messages/rx-change/{id:Guid}")]
         [HttpGet]
-        [PrmAuthorize(Permissions = new[] { Core.Security.Permission.RxChangeStandardProcess })]
+        [PrmAuthorize(Permissions = new[] { AppService.Core.Security.Permission.RxChangeStandardProcess })]
         public IHttpActionResult GetRxChangeMessage(Guid id)
         {
             return HandleWithValidationActionResult(() =>
@@ -81,7 +81,7 @@ namespace AppService.WebApi.Controllers.Messages
         /// <param name="itemIndexes">message item index</param>
         [Route("api/v1/messages/rx-change/{id:Guid}/item-index")]
         [HttpPost]
-        [PrmAuthorize(Permissions = new[] { Core.Security.Permission.RxChangeStandardProcess })]
+        [PrmAuthorize(Permissions = new[] { AppService.Core.Security.Permission.RxChangeStandardProcess })]
         public IHttpActionResult GetRxChangeMessageByItemIndexes(Guid id, List<int> itemIndexes)
         {
             // itemIndexes comes from the POST body and is passed through unchecked; a null, empty
@@ -98,7 +98,7 @@ namespace AppService.WebApi.Controllers.Messages
         /// <param name="id">message id</param>
         [Route("api/v1/messages/rx-change-refill/{id:Guid}")]
         [HttpGet]
-        [PrmAuthorize(Permissions = new[] { Core.Security.Permission.RxChangeStandardProcess })]
+        [PrmAuthorize(Permissions = new[] { AppService.Core.Security.Permission.RxChangeStandardProcess })]
         public IHttpActionResult GetRxRefillRequestMessage(Guid id)
         {
             return HandleWithValidationActionResult(() =>
@@ -114,7 +114,7 @@ namespace AppService.WebApi.Controllers.Messages
         /// <param name="itemIndexes">message item indexes</param>
         [Route("api/v1/messages/rx-change-refill/{id:Guid}/item-index")]
         [HttpPost]
-        [PrmAuthorize(Permissions = new[] { Core.Security.Permission.RxChangeStandardProcess })]
+        [PrmAuthorize(Permissions = new[] { AppService.Core.Security.Permission.RxChangeStandardProcess })]
         public IHttpActionResult GetRxRefillRequestMessageByItemIndexes(Guid id, List<int> itemIndexes)
         {
             return HandleWithValidationActionResult(() =>
@@ -132,7 +132,7 @@ namespace AppService.WebApi.Controllers.Messages
         /// <param name="itemIndex">message item index</param>
         [Route("api/v1/messages/rx-unmatched/{messageId:Guid}/item-index/{itemIndex:int}")]
         [HttpGet]
-        [PrmAuthorize(Permissions = new[] { Core.Security.Permission.RxChangeStandardProcess })]
+        [PrmAuthorize(Permissions = new[] { AppService.Core.Security.Permission.RxChangeStandardProcess })]
         public IHttpActionResult GetRxUnmatchedRequestMessageByItemIndex(Guid messageId, int itemIndex)
         {
             return HandleWithValidationActionResult(() =>
@@ -149,7 +149,7 @@ namespace AppService.WebApi.Controllers.Messages
         /// <param name="id">message id</param>
         [Route("api/v1/messages/rx-change-epa/{id:Guid}")]
         [HttpGet]
-        [PrmAuthorize(Permissions = new[] { Core.Security.Permission.RxChangeStandardProcess })]
+        [PrmAuthorize(Permissions = new[] { AppService.Core.Security.Permission.RxChangeStandardProcess })]
         public IHttpActionResult GetRxChangeEPAMessage(Guid id)
         {
             return HandleWithValidationActionResult(() =>
@@ -164,7 +164,7 @@ namespace AppService.WebApi.Controllers.Messages
         /// <param name="dto">message data</param>
         [Route("api/v1/messages/rx-change-refill")]
         [HttpPost]
-        [PrmAuthorize(Permissions = new[] { Core.Security.Permission.RxChangeStandardProcess })]
+        [PrmAuthorize(Permissions = new[] { AppService.Core.Security.Permission.RxChangeStandardProcess })]
         public IHttpActionResult RxChangeRefill([FromBody] RxChangeMessageRefillRequestDto dto)
         {
             return HandleWithValidationActionResult(() =>
@@ -183,7 +183,7 @@ namespace AppService.WebApi.Controllers.Messages
         /// </summary>
         [Route("api/v1/messages/{messageId:Guid}/rx-change/compare")]
         [HttpPost]
-        [PrmAuthorize(Permissions = new[] { Core.Security.Permission.RxChangeStandardProcess })]
+        [PrmAuthorize(Permissions = new[] { AppService.Core.Security.Permission.RxChangeStandardProcess })]
         public IHttpActionResult GetRxChangeMessageCompareInfo(Guid messageId, [FromBody] RxChangeCompareParametersDto parametersDto)
         {
             return HandleWithValidationActionResult(() =>
@@ -201,7 +201,7 @@ namespace AppService.WebApi.Controllers.Messages
         /// </summary>
         [Route("api/v1/messages/{messageId:Guid}/rx-change-refill/compare")]
         [HttpPost]
-        [PrmAuthorize(Permissions = new[] { Core.Security.Permission.RxChangeStandardProcess })]
+        [PrmAuthorize(Permissions = new[] { AppService.Core.Security.Permission.RxChangeStandardProcess })]
         public IHttpActionResult GetRxRefillRequestMessageCompareInfo(Guid messageId, [FromBody] RxChangeCompareParametersDto parametersDto)
         {
             return HandleWithValidationActionResult(() =>
@@ -218,7 +218,7 @@ namespace AppService.WebApi.Controllers.Messages
         /// </summary>
         [Route("api/v1/messages/{messageId:Guid}/rx-change-epa/compare")]
         [HttpPost]
-        [PrmAuthorize(Permissions = new[] { Core.Security.Permission.RxChangeStandardProcess })]
+        [PrmAuthorize(Permissions = new[] { AppService.Core.Security.Permission.RxChangeStandardProcess })]
         public IHttpActionResult GetRxChangeMessageEPACompareInfo(Guid messageId, [FromBody] RxChangeCompareParametersDto parametersDto)
         {
             return HandleWithValidationActionResult(() =>
@@ -235,7 +235,7 @@ namespace AppService.WebApi.Controllers.Messages
         /// <param name="rxMessageData">message data</param>
         [Route("api/v1/messages/rx-change/validateRxChange")]
         [HttpPost]
-        [PrmAuthorize(Permissions = new[] { Core.Security.Permission.RxChangeStandardProcess })]
+        [PrmAuthorize(Permissions = new[] { AppService.Core.Security.Permission.RxChangeStandardProcess })]
         public IHttpActionResult ValidateRxChangeMessage([FromBody] RxChangeMessageDTO rxMessageData)
         {
             return HandleWithValidationActionResult(() =>
@@ -252,7 +252,7 @@ namespace AppService.WebApi.Controllers.Messages
         /// <param name="rxMessageData">message data</param>
         [Route("api/v1/messages/rx-change-refill/validateRxRefill")]
         [HttpPost]
-        [PrmAuthorize(Permissions = new[] { Core.Security.Permission.RxChangeStandardProcess })]
+        [PrmAuthorize(Permissions = new[] { AppService.Core.Security.Permission.RxChangeStandardProcess })]
         public IHttpActionResult ValidateRxRefillRequestMessage([FromBody] RxChangeMessageDTO rxMessageData)
         {
             return HandleWithValidationActionResult(() =>
@@ -267,7 +267,7 @@ namespace AppService.WebApi.Controllers.Messages
         /// <param name="rxMessageData">message data</param>
         [Route("api/v1/messages/rx-change/validateEPA")]
         [HttpPost]
-        [PrmAuthorize(Permissions = new[] { Core.Security.Permission.RxChangeStandardProcess })]
+        [PrmAuthorize(Permissions = new[] { AppService.Core.Security.Permission.RxChangeStandardProcess })]
         public IHttpActionResult ValidateRxChangeEPAMessage([FromBody] RxChangeMessageDTO rxMessageData)
         {
             return HandleWithValidationActionResult(() =>
@@ -283,7 +283,7 @@ namespace AppService.WebApi.Controllers.Messages
         /// <param name="dto">RxChangeOnPatientChangeDto Dto</param>
         [Route("api/v1/messages/{messageId:Guid}/rx-change/patient-change")]
         [HttpGet]
-        [PrmAuthorize(Permissions = new[] { Core.Security.Permission.RxChangeStandardProcess })]
+        [PrmAuthorize(Permissions = new[] { AppService.Core.Security.Permission.RxChangeStandardProcess })]
         public IHttpActionResult GetRxChangeMessageOnPatientChange(Guid messageId, [FromUri] RxChangeOnPatientChangeDto dto)
         {
             return HandleWithValidationActionResult(() =>
@@ -301,7 +301,7 @@ namespace AppService.WebApi.Controllers.Messages
         /// <param name="dto">RxChangeOnPatientChangeDto request Dto</param>
         [Route("api/v1/messages/{messageId:Guid}/rx-change-refill/patient-change")]
         [HttpGet]
-        [PrmAuthorize(Permissions = new[] { Core.Security.Permission.RxChangeStandardProcess })]
+        [PrmAuthorize(Permissions = new[] { AppService.Core.Security.Permission.RxChangeStandardProcess })]
         public IHttpActionResult GetRxRefillRequestMessageOnPatientChange(Guid messageId, [FromUri] RxChangeOnPatientChangeDto dto)
         {
             return HandleWithValidationActionResult(() =>
@@ -317,7 +317,7 @@ namespace AppService.WebApi.Controllers.Messages
         /// <param name="dto">RxChangeOnPatientChangeDto request Dto</param>
         [Route("api/v1/messages/{messageId:Guid}/rx-change-epa/patient-change")]
         [HttpGet]
-        [PrmAuthorize(Permissions = new[] { Core.Security.Permission.RxChangeStandardProcess })]
+        [PrmAuthorize(Permissions = new[] { AppService.Core.Security.Permission.RxChangeStandardProcess })]
         public IHttpActionResult GetRxChangeEPAMessageOnPatientChange(Guid messageId, [FromUri] RxChangeOnPatientChangeDto dto)
         {
             return HandleWithValidationActionResult(() =>
@@ -332,7 +332,7 @@ namespace AppService.WebApi.Controllers.Messages
         /// <param name="id">message id</param>
         [Route("api/v1/messages/rx-change/relpatientmedication/{id:Guid}")]
         [HttpGet]
-        [PrmAuthorize(Permissions = new[] { Core.Security.Permission.RxChangeStandardProcess })]
+        [PrmAuthorize(Permissions = new[] { AppService.Core.Security.Permission.RxChangeStandardProcess })]
         public IHttpActionResult GetPatientMedication(Guid id)
         {
             return HandleWithValidationActionResult(() =>
@@ -348,7 +348,7 @@ namespace AppService.WebApi.Controllers.Messages
         /// <param name="dto">request Dto</param>
         [Route("api/v1/messages/{messageId:Guid}/rx-change/visit-prescription")]
         [HttpGet]
-        [PrmAuthorize(Permissions = new[] { Core.Security.Permission.RxChangeStandardProcess })]
+        [PrmAuthorize(Permissions = new[] { AppService.Core.Security.Permission.RxChangeStandardProcess })]
         public IHttpActionResult GetRequestedChangeRx(Guid messageId, [FromUri] RxChangeStateDto dto)
         {
             return HandleWithValidationActionResult(() =>
@@ -366,7 +366,7 @@ namespace AppService.WebApi.Controllers.Messages
         /// <param name="dto">request Dto</param>
         [Route("api/v1/messages/{messageId:Guid}/rx-change-refill/visit-prescription")]
         [HttpGet]
-        [PrmAuthorize(Permissions = new[] { Core.Security.Permission.RxChangeStandardProcess })]
+        [PrmAuthorize(Permissions = new[] { AppService.Core.Security.Permission.RxChangeStandardProcess })]
         public IHttpActionResult GetRequestedRxRefillRequest(Guid messageId, [FromUri] RxChangeStateDto dto)
         {
             return HandleWithValidationActionResult(() =>
@@ -382,7 +382,7 @@ namespace AppService.WebApi.Controllers.Messages
         /// <param name="dto">request Dto</param>
         [Route("api/v1/messages/{messageId:Guid}/rx-change/visit-prescription/can-accept")]
         [HttpPost]
-        [PrmAuthorize(Permissions = new[] { Core.Security.Permission.RxChangeStandardProcess })]
+        [PrmAuthorize(Permissions = new[] { AppService.Core.Security.Permission.RxChangeStandardProcess })]
         public IHttpActionResult CanAcceptRxChangeVisitPrescription(Guid messageId, [FromBody] RxChangeCanAcceptVisitPrescriptionRequestDto dto)
         {
             return HandleWithValidationActionResult(() =>
@@ -400,7 +400,7 @@ namespace AppService.WebApi.Controllers.Messages
         /// <param name="dto">request Dto</param>
         [Route("api/v1/messages/{messageId:Guid}/rx-change-refill/visit-prescription/can-accept")]
         [HttpPost]
-        [PrmAuthorize(Permissions = new[] { Core.Security.Permission.RxChangeStandardProcess })]
+        [PrmAuthorize(Permissions = new[] { AppService.Core.Security.Permission.RxChangeStandardProcess })]
         public IHttpActionResult CanAcceptRxRefillVisitPrescription(Guid messageId, [FromBody] RxChangeCanAcceptVisitPrescriptionRequestDto dto)
         {
             return HandleWithValidationActionResult(() =>
@@ -416,7 +416,7 @@ namespace AppService.WebApi.Controllers.Messages
         /// <param name="dto">Message data with rx dosage details (quantity, units, frequency, route, duration) for calculating SIG.</param>
         [Route("api/v1/messages/{messageId:Guid}/rx-change/visit-prescription/sig-text")]
         [HttpPost]
-        [PrmAuthorize(Permissions = new[] { Core.Security.Permission.RxChangeStandardProcess })]
+        [PrmAuthorize(Permissions = new[] { AppService.Core.Security.Permission.RxChangeStandardProcess })]
         public IHttpActionResult CalculateSigTextRxChange(Guid messageId, [FromBody] RxChangeMessageCalcFullTextSigRequestDto dto)
         {
             return HandleWithValidationActionResult(() =>
@@ -434,7 +434,7 @@ namespace AppService.WebApi.Controllers.Messages
         /// <param name="dto">RxChangeMessageGetFormularyDisplayRequestDto request Dto</param>
         [Route("api/v1/messages/{messageId:Guid}/rx-change/visit-prescription/formulary-display-text")]
         [HttpPost]
-        [PrmAuthorize(Permissions = new[] { Core.Security.Permission.RxChangeStandardProcess })]
+        [PrmAuthorize(Permissions = new[] { AppService.Core.Security.Permission.RxChangeStandardProcess })]
         public IHttpActionResult GetFormularyDisplayText(Guid messageId, [FromBody] RxChangeMessageGetFormularyDisplayRequestDto dto)
         {
             return HandleWithValidationActionResult(() =>
@@ -450,7 +450,7 @@ namespace AppService.WebApi.Controllers.Messages
         /// <param name="dto">RxChangeMessageNddDrugScreeningRequestDto request Dto</param>
         [Route("api/v1/messages/{messageId:Guid}/rx-change/nddscreening")]
         [HttpPost]
-        [PrmAuthorize(Permissions = new[] { Core.Security.Permission.RxChangeStandardProcess })]
+        [PrmAuthorize(Permissions = new[] { AppService.Core.Security.Permission.RxChangeStandardProcess })]
         public IHttpActionResult GetNddDrugScreening(Guid messageId, [FromBody] RxChangeMessageNddDrugScreeningRequestDto dto)
         {
             return HandleWithValidationActionResult(() =>
@@ -467,7 +467,7 @@ namespace AppService.WebApi.Controllers.Messages
         /// <param name="dto">NddDrugScreenByMedIdsRequestDto request Dto</param>
         [Route("api/v1/messages/{messageId:Guid}/rx-change/ndd-drug-screening-by-medids")]
         [HttpPost]
-        [PrmAuthorize(Permissions = new[] { Core.Security.Permission.RxChangeStandardProcess })]
+        [PrmAuthorize(Permissions = new[] { AppService.Core.Security.Permission.RxChangeStandardProcess })]
         public IHttpActionResult GetNddDrugScreeningByMedIds(Guid messageId, [FromBody] NddDrugScreenByMedIdsRequestDto dto)
         {
             return HandleWithValidationActionResult(() =>
@@ -482,7 +482,7 @@ namespace AppService.WebApi.Controllers.Messages
         /// <param name="messageId">message id</param>
         [Route("api/v1/messages/{messageId:Guid}/rx-change/provider-list")]
         [HttpGet]
-        [PrmAuthorize(Permissions = new[] { Core.Security.Permission.RxChangeStandardProcess })]
+        [PrmAuthorize(Permissions = new[] { AppService.Core.Security.Permission.RxChangeStandardProcess })]
         public IHttpActionResult GetProviderList(Guid messageId)
         {
             return HandleWithValidationActionResult(() =>
@@ -496,7 +496,7 @@ namespace AppService.WebApi.Controllers.Messages
         /// </summary>
         [Route("api/v1/messages/rx-change/deny-reason-code-list")]
         [HttpGet]
-        [PrmAuthorize(Permissions = new[] { Core.Security.Permission.RxChangeStandardProcess })]
+        [PrmAuthorize(Permissions = new[] { AppService.Core.Security.Permission.RxChangeStandardProcess })]
         public IHttpActionResult GetDenyReasonCodes([FromUri] RxChangeDenyReasonCodeFilterDto dto)
         {
             return HandleWithValidationActionResult(() =>
@@ -511,7 +511,7 @@ namespace AppService.WebApi.Controllers.Messages
         /// </summary>
         [Route("api/v1/messages/rx-change/deny-reason-code-list/cached-list")]
         [HttpGet]
-        [PrmAuthorize(Permissions = new[] { Core.Security.Permission.RxChangeStandardProcess })]
+        [PrmAuthorize(Permissions = new[] { AppService.Core.Security.Permission.RxChangeStandardProcess })]
         public IHttpActionResult GetDenyReasonCodesCachedList([FromUri] RxChangeDenyReasonCodeFilterDto dto)
         {
             // Unlike every other action here, this one calls the repository directly instead of
@@ -530,7 +530,7 @@ namespace AppService.WebApi.Controllers.Messages
         /// <param name="dto">RxManualRefillMessageDefaultsRequestDto request Dto</param>
         [Route("api/v1/messages/{messageId:Guid}/rx-change-refill/manual-message-defaults")]
         [HttpGet]
-        [PrmAuthorize(Permissions = new[] { Core.Security.Permission.RxChangeStandardProcess })]
+        [PrmAuthorize(Permissions = new[] { AppService.Core.Security.Permission.RxChangeStandardProcess })]
         public IHttpActionResult GetRxManualRefillMessageDefaults(Guid messageId, [FromUri] RxManualRefillMessageDefaultsRequestDto dto)
         {
             return HandleWithValidationActionResult(() =>
@@ -548,7 +548,7 @@ namespace AppService.WebApi.Controllers.Messages
         /// <param name="patientId">patientId</param>
         [Route("api/v1/messages/{messageId:Guid}/rx-change/validate-patient-change/{patientId:Guid}")]
         [HttpGet]
-        [PrmAuthorize(Permissions = new[] { Core.Security.Permission.RxChangeStandardProcess })]
+        [PrmAuthorize(Permissions = new[] { AppService.Core.Security.Permission.RxChangeStandardProcess })]
         public IHttpActionResult ValidatePatient(Guid messageId, Guid patientId)
         {
             return HandleWithValidationActionResult(() =>
@@ -564,8 +564,8 @@ namespace AppService.WebApi.Controllers.Messages
         /// </summary>
         [Route("api/v1/messages/rx/process-denies")]
         [HttpPost]
-        [PrmAuthorize(Permissions = new[] { Core.Security.Permission.RxChangeStandardProcess })]
-        public IHttpActionResult ProcessDenies(Core.Models.RxWorkflow.ProcessDeniesRequestDto requestDto)
+        [PrmAuthorize(Permissions = new[] { AppService.Core.Security.Permission.RxChangeStandardProcess })]
+        public IHttpActionResult ProcessDenies(AppService.Core.Models.RxWorkflow.ProcessDeniesRequestDto requestDto)
         {
             return HandleWithValidationActionResult(() =>
             {

@@ -6,7 +6,6 @@ using AppService.Core.Repositories.Messages;
 using AppService.Core.Security;
 using AppService.Core.Services.Messages;
 using AppService.Core.Services.Users;
-using ActionResults = AppService.WebApi.Core.ActionResults;
 using CustomAttributes = AppService.WebApi.CustomAttributes;
 
 namespace AppService.WebApi.Controllers.Messages

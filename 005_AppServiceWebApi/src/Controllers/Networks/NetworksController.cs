@@ -1,11 +1,7 @@
 using AppService.Core.Repositories;
 using AppService.WebApi.CustomAttributes;
-using AppService.WebApi.Extensions;
 using System;
 using System.Web.Http;
-using AppService.Core.Constants;
-using AppService.Core.Services.Logger;
-using AppService.Core.States;
 
 namespace AppService.WebApi.Controllers.Networks
 {

@@ -4,9 +4,6 @@ using System.Web.Http;
 using AppService.Core.Models.PatientConnect;
 using AppService.Core.Repositories;
 using AppService.Core.Repositories.PatientConnect;
-using AppService.Core.Services.Logger;
-using AppService.Core.Constants;
-using AppService.Core.States;
 using AppService.Frameworks.Validation;
 
 namespace AppService.WebApi.Controllers.PatientConnect

@@ -122,9 +122,9 @@ namespace AppService.WebApi.Controllers.PatientControllers
         [Route("api/patient/v1/consents/{id}/agreementprivacypolicypath")]
         [HttpGet]
         [AllowAnonymous]
-        public Core.Models.Consents.AgreementPrivacyPolicyDto GetAgreementAndPrivacyPolicyPath(Guid id)
+        public AppService.Core.Models.Consents.AgreementPrivacyPolicyDto GetAgreementAndPrivacyPolicyPath(Guid id)
         {
-            var result = new Core.Models.Consents.AgreementPrivacyPolicyDto 
+            var result = new AppService.Core.Models.Consents.AgreementPrivacyPolicyDto 
             {
                 Path = "agreementprivacypolicypdf",
             };

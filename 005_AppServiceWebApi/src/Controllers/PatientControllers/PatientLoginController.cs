@@ -6,10 +6,8 @@ using AppService.Core.Models;
 using AppService.Core.Models.PatientPortal;
 using AppService.Core.Models.Security;
 using AppService.Core.Services.Security;
-using AppService.Frameworks.Core.Security;
 using AppService.Frameworks.Validation;
 using AppService.WebApi.Models.Login;
-using AppService.WebApi.Models.Response;
 using FrameworkBO.Server.Interfaces.Versions;
 
 namespace AppService.WebApi.Controllers.PatientControllers

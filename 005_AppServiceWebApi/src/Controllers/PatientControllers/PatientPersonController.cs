@@ -7,14 +7,11 @@ using AppService.Core.Models.Billing;
 using AppService.Core.Models.Common;
 using AppService.Core.Models.History;
 using AppService.Core.Models.Images;
-using AppService.Core.Models.Locks;
 using AppService.Core.Models.Patients;
 using AppService.Core.Models.Patients.Results;
 using AppService.Core.Models.PatientPortal;
 using AppService.Core.Repositories;
 using AppService.Core.Repositories.PatientPortal;
-using AppService.Core.Services.ActiveDirectory;
-using AppService.Core.Services.BarcodeGenerator;
 using AppService.Core.Services.History;
 using AppService.Core.Services.Patients;
 using AppService.Core.Services.Security;
@@ -29,17 +26,7 @@ using AppService.WebApi.Services.Documents;
 using AppService.WebApi.Utilities;
 using cyviRix.Prm.BusinessObject;
 using Newtonsoft.Json.Linq;
-using AppService.Core.DtoMapping;
-using AppService.Frameworks.Core.Operations;
-using AppService.Core.Models.Patients.QueryParameters;
-using AppService.DomainLayer.Models.Patients;
-using AppService.DomainLayer.Models.Notifications;
-using AppService.Core.Operations.PatientPortal.Patients;
-using AppService.Core.Contracts;
 using AppService.DataAccessLayer.Patients;
-using AppService.DomainLayer.Factories.Notifications;
-using CyviRix.Authorization.BusinessObject;
-using cyviRix.Prm.BusinessObject.Patients;
 
 namespace AppService.WebApi.Controllers.PatientControllers
 {

@@ -1,34 +1,22 @@
 using System;
 using AppService.Core;
-using AppService.Core.Delegates;
 using AppService.Core.Models;
 using AppService.Core.Models.Billing;
 using AppService.Core.Models.Security;
 using AppService.Core.Repositories;
-using AppService.Core.Services.Registration;
 using AppService.Core.Services.Security;
 using AppService.Core.Services.Users;
-using AppService.Frameworks.Repositories.Sql;
 using AppService.Frameworks.Services;
 using AppService.Frameworks.Validation;
-using AppService.WebApi.Core.Models;
 using AppService.WebApi.CustomAttributes;
 using AppService.WebApi.Models;
-using AppService.WebApi.Models.Accounts;
 using AppService.WebApi.Models.Attachments;
 using AppService.WebApi.Models.Documents;
-using AppService.WebApi.Models.Registration;
-using AppService.WebApi.Models.Responses;
-using AppService.WebApi.Services.Accounts;
 using AppService.WebApi.Services.Documents;
-using AppService.WebApi.Services.Registrations;
 using cyviRix.Prm.BusinessObject;
 using System.Net;
 using System.Security.Claims;
 using System.Web.Http;
-using AppService.Core.Services.Security.SMS;
-using AppService.WebApi.Mappers;
-using cyviRix.Prm.BusinessObject.Entities;
 
 namespace AppService.WebApi.Controllers.PatientControllers
 {

@@ -10,7 +10,6 @@ using AppService.Core.Repositories.PatientPortal;
 using AppService.Core.Services.Patients;
 using AppService.Core.Services.Security;
 using AppService.Frameworks.Validation;
-using AppService.WebApi.Core.Authorization;
 using cyviRix.Prm.BusinessObject;
 
 #endregion

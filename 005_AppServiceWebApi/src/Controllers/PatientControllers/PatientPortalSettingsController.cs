@@ -1,7 +1,4 @@
-using AppService.Core.Constants;
 using AppService.Core.Repositories.PatientPortal;
-using AppService.Core.Services.Logger;
-using AppService.Core.States;
 using System;
 using System.Linq;
 using System.Web.Http;
@@ -20,7 +17,7 @@ namespace AppService.WebApi.Controllers.PatientControllers
         }
 
         [Route("api/patient/v1/settings/usersettings/{userId:guid}"), HttpGet]
-        [TokenType(AllowedTokens = Core.Models.Security.TokenType.Pin | Core.Models.Security.TokenType.All)]
+        [TokenType(AllowedTokens = AppService.Core.Models.Security.TokenType.Pin | AppService.Core.Models.Security.TokenType.All)]
         public IHttpActionResult GetPatientPortalUserSettings(Guid userId)
         {
             var userSettings = _patientPortalSettingRepository.GetPatientPortalUserSettings(userId);
@@ -28,7 +25,7 @@ namespace AppService.WebApi.Controllers.PatientControllers
         }
 
         [Route("api/patient/v1/settings/dashboardsettings/"), HttpGet]
-        [TokenType(AllowedTokens = Core.Models.Security.TokenType.Pin | Core.Models.Security.TokenType.All)]
+        [TokenType(AllowedTokens = AppService.Core.Models.Security.TokenType.Pin | AppService.Core.Models.Security.TokenType.All)]
         public IHttpActionResult GetPatientPortalDashboardSettings()
         {
             return Ok(_patientPortalSettingRepository.GetPatientPortalDashboardSettings());

@@ -6,9 +6,7 @@ using AppService.Core.Models.Patients;
 using AppService.Core.Repositories;
 using AppService.Core.Services.Security;
 using AppService.Core.Services.Patients;
-using AppService.Core.Services.Logger;
 using AppService.Core.Models;
-using AppService.Core.Constants;
 
 namespace AppService.WebApi.Controllers.PatientControllers
 {

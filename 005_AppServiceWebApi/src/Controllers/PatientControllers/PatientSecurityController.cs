@@ -1,10 +1,6 @@
 using AppService.Core.Models.Security;
 using AppService.Core.Services.Security;
-using AppService.Frameworks.Core.Security.Authentication;
-using AppService.Frameworks.Modules.Security.Authentication.Core;
-using AppService.Frameworks.Repositories.Sql;
 using AppService.Frameworks.Validation;
-using AppService.Frameworks.Core.Caching;
 using log4net;
 using System;
 using System.Net;
@@ -12,8 +8,6 @@ using System.Net.Http;
 using System.Security.Claims;
 using System.Web;
 using System.Web.Http;
-using AppService.WebApi.Models.Registration;
-using AppService.Core.Delegates;
 
 namespace AppService.WebApi.Controllers.PatientControllers
 {

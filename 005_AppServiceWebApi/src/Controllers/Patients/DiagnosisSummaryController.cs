@@ -7,12 +7,10 @@ using AppService.Core.Security;
 using AppService.Core.Services.Patients;
 using AppService.Core.Services.Patients.DiagnosisSummaries;
 using AppService.Core.Services.Security;
-using AppService.DataAccessLayer.Queries.Documents;
 using AppService.Frameworks.Validation;
 using AppService.WebApi.Controllers;
 using AppService.WebApi.CustomAttributes;
 using AppService.WebApi.Http;
-using Microsoft.Practices.ServiceLocation;
 
 namespace AppService.WebApi.Controllers.Patients
 {

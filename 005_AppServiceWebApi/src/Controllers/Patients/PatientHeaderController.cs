@@ -2,10 +2,8 @@ using AppService.Core.Models.Security;
 using AppService.Core.Repositories;
 using AppService.WebApi.Controllers;
 using AppService.WebApi.CustomAttributes;
-using Microsoft.Practices.ServiceLocation;
 using System;
 using System.Web.Http;
-using Route = System.Web.Http.RouteAttribute;
 
 namespace AppService.WebApi.Controllers.Patients
 {
@@ -22,7 +20,7 @@ namespace AppService.WebApi.Controllers.Patients
 
         [Route("header")]
         [HttpGet]
-        [PrmAuthorize(Permissions = new[] { Core.Security.Permission.Base })]
+        [PrmAuthorize(Permissions = new[] { AppService.Core.Security.Permission.Base })]
         public IHttpActionResult GetPatientHeader(Guid patientId)
         {
             return HandleWithValidationActionResult(() => { return _patientHeaderRepository.GetPatientHeader(patientId); });

@@ -20,7 +20,7 @@ namespace AppService.WebApi.Controllers.Pharmacies
 
         [HttpPut]
         [Route("import/{itemId}")]
-        public IHttpActionResult ImportPharmacy(string id, Guid itemId, [FromBody] Core.Models.Pharmacy.PharmacyImportDto importDto)
+        public IHttpActionResult ImportPharmacy(string id, Guid itemId, [FromBody] AppService.Core.Models.Pharmacy.PharmacyImportDto importDto)
         {
             return HandleWithValidationActionResult(() => { return _pharmacyImportRepository.ImportPharmacy(id, itemId, importDto); });
         }

@@ -1,5 +1,4 @@
 using AppService.Core.Repositories.Reports;
-using AppService.Frameworks.Logging;
 using BoldReports.Web;
 using BoldReports.Web.ReportViewer;
 using System;

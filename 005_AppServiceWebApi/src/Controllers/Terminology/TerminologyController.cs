@@ -4,7 +4,6 @@ using System.Web.Http;
 using AppService.Core.Models.IMO.ImoProblem.Results;
 using AppService.WebApi.Routing;
 using FrameworkBO.Server.Interfaces.Terminology;
-using cyviRix.FrameworkBO.WebServices.RestClients.PlatformServices.Terminology;
 
 namespace AppService.WebApi.Controllers.Terminology
 {

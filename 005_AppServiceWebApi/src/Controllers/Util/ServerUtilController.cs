@@ -3,7 +3,6 @@ using AppService.Core.Repositories.Utilities;
 using AppService.WebApi.Routing;
 using AppService.WebApi.CustomAttributes;
 using AppService.Core.Models.Utility;
-using AppService.Core.Models.Util;
 using AppService.Core.Models.Security;
 
 namespace AppService.WebApi.Controllers.Util

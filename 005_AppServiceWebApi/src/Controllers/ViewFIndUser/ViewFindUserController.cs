@@ -3,7 +3,7 @@ using System.Web.Http;
 namespace AppService.WebApi.Controllers.ViewFIndUser
 {
     using System;
-    using Core.Repositories.ViewFindUser;
+    using cyviRix.FrameworkBO.Interfaces.ViewFindUser;
     using Routing;
 
 

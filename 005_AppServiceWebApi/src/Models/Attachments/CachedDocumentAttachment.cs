@@ -1,7 +1,5 @@
 using AppService.Core.Models.Attachments;
-using AppService.Core.Models.Projections.Attachments;
 using AppService.DomainLayer.Common.Documents;
-using AppService.DomainLayer.Exceptions.Documents;
 using FrameworkBO.MobileLogging;
 using System;
 using System.Collections.Concurrent;

@@ -4,6 +4,7 @@ using AppService.Core.Models.Attachments;
 using AppService.Core.Repositories;
 using AppService.DomainLayer.Common.Documents;
 using AppService.WebApi.Models.Attachments;
+using AttachmentDto = AppService.WebApi.Models.Attachments.AttachmentDto;
 
 namespace AppService.WebApi.Services.Attachments
 {

@@ -1,5 +1,6 @@
 using AppService.Core.Models.Attachments;
 using AppService.WebApi.Models.Attachments;
+using AttachmentDto = AppService.WebApi.Models.Attachments.AttachmentDto;
 
 namespace AppService.WebApi.Services.Attachments
 {

@@ -9,8 +9,8 @@ using AppService.Core.Services.Users;
 using AppService.DomainLayer.Common.Documents;
 using AppService.Frameworks.Validation;
 using AppService.WebApi.Models.Attachments;
-using AppService.WebApi.Models.Billing;
 using AppService.WebApi.Models.Documents;
+using AttachmentDto = AppService.WebApi.Models.Attachments.AttachmentDto;
 
 namespace AppService.WebApi.Services.Documents
 {

@@ -8,9 +8,9 @@ using AppService.WebApi.Models.Documents;
 using AppService.WebApi.Utilities;
 using System;
 using AppService.WebApi.Models.Attachments;
-using Microsoft.Extensions.Caching.Memory;
+using System.Runtime.Caching;
 using System.Drawing.Imaging;
-using AppService.DomainLayer.Exceptions.Documents;
+using AttachmentDto = AppService.WebApi.Models.Attachments.AttachmentDto;
 
 
 namespace AppService.WebApi.Services.Documents

@@ -3,10 +3,9 @@ using AppService.Core.Models.Security;
 using AppService.Core.Models.Users;
 using AppService.Frameworks.Validation;
 using AppService.DomainLayer.Common.Documents;
-using AppService.DomainLayer.Exceptions.Documents;
 using AppService.WebApi.Models;
 using AppService.WebApi.Models.Attachments;
-using Microsoft.Extensions.Caching.Memory;
+using System.Runtime.Caching;
 using System;
 using System.Collections.Generic;
 using System.Drawing.Imaging;
@@ -14,12 +13,10 @@ using System.Linq;
 using log4net;
 using AppService.WebApi.Models.Documents;
 using AppService.Core.Models.Attachments;
-using AppService.Core.Models.Projections.Attachments;
-using AppService.Core.Repositories.Attachments;
 using AppService.Core.Services.Users;
-using CyviRix.Prm.Utilities;
 using AppService.Core.Repositories.RealWorldTesting;
 using cyviRix.Prm.BusinessObject;
+using AttachmentDto = AppService.WebApi.Models.Attachments.AttachmentDto;
 
 namespace AppService.WebApi.Services.Documents
 {
@@ -114,7 +111,7 @@ namespace AppService.WebApi.Services.Documents
                         // Remove runs before Add so the new converting entry replaces the plain
                         // one under the same key.
                         _dralanoCache.Remove(request.CacheKey);
-                        _dralanoCache.Add(request.CacheKey, cachedAttachment, new MemoryCacheEntryOptions
+                        _dralanoCache.Add(request.CacheKey, cachedAttachment, new CacheItemPolicy
                         {
                             AbsoluteExpiration = _defaultDocCache
                         });
@@ -154,7 +151,7 @@ namespace AppService.WebApi.Services.Documents
                     // Cached as a plain entry, which a later request for a converted page upgrades
                     // through the branch above.
                     cachedAttachment = new CachedAttachment(documentContentsDto);
-                    _dralanoCache.Add(request.CacheKey, cachedAttachment, new MemoryCacheEntryOptions
+                    _dralanoCache.Add(request.CacheKey, cachedAttachment, new CacheItemPolicy
                     {
                         AbsoluteExpiration = _defaultDocCache
                     });
@@ -163,7 +160,7 @@ namespace AppService.WebApi.Services.Documents
                 {
                     // Attempt to cache conversion or cache original document
                     cachedAttachment = ValidateAndConvert(documentContentsDto) ?? new CachedAttachment(documentContentsDto);
-                    _dralanoCache.Add(request.CacheKey, cachedAttachment, new MemoryCacheEntryOptions
+                    _dralanoCache.Add(request.CacheKey, cachedAttachment, new CacheItemPolicy
                     {
                         AbsoluteExpiration = _defaultDocCache
                     });

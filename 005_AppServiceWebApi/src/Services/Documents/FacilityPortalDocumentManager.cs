@@ -11,7 +11,8 @@ using AppService.WebApi.Interfaces;
 using AppService.WebApi.Models.Attachments;
 using AppService.WebApi.Models.Documents;
 using FrameworkBO.Server.Interfaces.FacilityPortal;
-using cyviRix.Prm.BusinessObject.RecordDisclosureAuditBase;
+using static cyviRix.Prm.BusinessObject.RecordDisclosureAuditBase;
+using AttachmentDto = AppService.WebApi.Models.Attachments.AttachmentDto;
 
 namespace AppService.WebApi.Services.Documents
 {

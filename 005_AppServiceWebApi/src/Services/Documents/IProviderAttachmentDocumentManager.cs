@@ -1,7 +1,6 @@
 using AppService.Frameworks.Validation;
 using AppService.WebApi.Models.Attachments;
 using AppService.WebApi.Models.Documents;
-using AppService.WebApi.Models.ProviderAttachments;
 using System.Security.Principal;
 
 namespace AppService.WebApi.Services.Documents

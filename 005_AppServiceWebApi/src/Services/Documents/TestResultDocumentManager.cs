@@ -9,6 +9,7 @@ using AppService.DomainLayer.Common.Documents;
 using AppService.Frameworks.Validation;
 using AppService.WebApi.Models.Attachments;
 using AppService.WebApi.Models.Documents;
+using AttachmentDto = AppService.WebApi.Models.Attachments.AttachmentDto;
 
 namespace AppService.WebApi.Services.Documents
 {

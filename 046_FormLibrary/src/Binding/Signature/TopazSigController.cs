@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Timers;
-using LogUtils;
 using System.Diagnostics;
 using System.Drawing.Imaging;
 using System.Threading;
@@ -19,7 +18,8 @@ namespace FormLibrary.Binding.Signature
     /// </summary>
     class TopazSigController: SignatureController
     {
-        const short ClearSigWindowInside = 0,
+        // byte, so they pass to both the short and the byte pad parameters.
+        const byte ClearSigWindowInside = 0,
                     ClearSigWindowOutside = 1;
 
         const short CoordsLogicalTablet = 0,
@@ -33,7 +33,7 @@ namespace FormLibrary.Binding.Signature
         const short DestinationForeground = 0,
                     DestinationBackground = 1;
 
-        const short CaptureModeNoLCD = 0,
+        const byte CaptureModeNoLCD = 0,
                     CaptureModeDefault = 1,
                     CaptureModeInk = 2,
                     CaptureModeInverted = 3;

@@ -8,6 +8,8 @@ namespace FormLibrary.Creator.Controller
         Added,
         Removed,
         MovedUp,
-        MovedDown
+        MovedDown,
+        /// <summary>The page itself changed (size or background).</summary>
+        Modified
     }
 }

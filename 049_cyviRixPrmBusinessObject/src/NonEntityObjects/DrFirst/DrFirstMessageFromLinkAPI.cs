@@ -30,7 +30,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.DrFirst
             {
 
                 SentDate = RxMap(ss.SentDate),
-                Body = (ss.ItemElementName == LinkAPI.ItemChoiceType3.Authenticate ? RxMap((LinkAPI.AuthenticationType)ss.Item) :
+                Body = (ss.ItemElementName == LinkAPI.ItemChoiceType3.Authenticate ? (DrFirstMessageBody)RxMap((LinkAPI.AuthenticationType)ss.Item) :
                           ss.ItemElementName == LinkAPI.ItemChoiceType3.CheckSMSCapabilities ? RxMap((LinkAPI.PhoneNumbersType)ss.Item) :
                           ss.ItemElementName == LinkAPI.ItemChoiceType3.SendSMSInvitation ? RxMap((LinkAPI.PatientInvitationsType)ss.Item) :
                           null) as T
@@ -53,7 +53,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.DrFirst
                 Status = RxMap(ss.Status),
                 Server = RxMap(ss.Server),
                 ResponseId = RxMap(ss.ResponseId),
-                Body = (ss.ItemElementName == LinkAPI.ItemChoiceType5.AuthenticationResponse ? RxMap((LinkAPI.AuthenticationResponseType)ss.Item) :
+                Body = (ss.ItemElementName == LinkAPI.ItemChoiceType5.AuthenticationResponse ? (DrFirstMessageBody)RxMap((LinkAPI.AuthenticationResponseType)ss.Item) :
                           ss.ItemElementName == LinkAPI.ItemChoiceType5.CheckSMSCapabilitiesResponse ? RxMap((LinkAPI.PhoneCapabilitiesType)ss.Item) :
                           ss.ItemElementName == LinkAPI.ItemChoiceType5.SendSMSInvitationResponse ? RxMap((LinkAPI.InvitationsLocatorType)ss.Item) :
                           null) as T

@@ -388,12 +388,16 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.ProblemDiagnosis
 	#region comparers
 	/// <summary>
 	/// Orders rows by record date, then by SortDate or LastModifiedDate when SortDate is null,
-	/// using fixed width text tags so string order matches time order. The flag is never set here,
-	/// so this comparer is always descending.
+	/// using fixed width text tags so string order matches time order.
 	/// </summary>
 	public class PatientProblemDiagnosisRecordDateComparer : IComparer
 	{
 		private bool descending = false;
+
+		public PatientProblemDiagnosisRecordDateComparer(bool descending)
+		{
+			this.descending = descending;
+		}
 
 		private string MakeTag(IProblemDiagnosisHistory pd)
 		{
@@ -849,6 +853,10 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.ProblemDiagnosis
 			_code10 = code10;
 			_codeDescription = codeDescription;
 		}
+		public global::System.Guid HistoryItemUid { get; set; }
+		public string Code9 { get; set; }
+		public string Code10 { get; set; }
+		public string CodeDescription { get; set; }
 	}
 	#endregion
 

@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using System.Text.RegularExpressions;
 using cyviRix.Framework.Interfaces;
 using cyviRix.Framework.Service;
 using Neo.Core;
@@ -8,7 +9,8 @@ namespace cyviRix.Framework
 {
     /// <summary>
     /// Sync task: the next number for a table's numbered column (ExternalID unless another is
-    /// named), one more than the highest number stored. Args: table name [, column name].
+    /// named), one more than the highest number stored (the digits a value ends with, so that
+    /// prefixed ids such as SB1001 count). Args: table name [, column name].
     /// </summary>
     public class GetExternalId : ISyncTask
     {
@@ -26,8 +28,8 @@ namespace cyviRix.Framework
                 int max = 0;
                 foreach (IEntityObject eo in context.GetObjects(new FetchSpecification(ObjectContext.EntityMapFactory.GetMap(table))))
                 {
-                    object value = eo.GetProperty(column);
-                    if (value != null && int.TryParse(Convert.ToString(value, CultureInfo.InvariantCulture), NumberStyles.Integer, CultureInfo.InvariantCulture, out int number) && number > max)
+                    Match digits = Regex.Match(Convert.ToString(eo.GetProperty(column), CultureInfo.InvariantCulture) ?? string.Empty, @"\d+$");
+                    if (digits.Success && int.TryParse(digits.Value, NumberStyles.Integer, CultureInfo.InvariantCulture, out int number) && number > max)
                         max = number;
                 }
                 return max + 1;

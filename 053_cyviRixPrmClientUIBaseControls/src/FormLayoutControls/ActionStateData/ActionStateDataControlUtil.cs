@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using System.ComponentModel;
-using cyviRix.Prm.Client.UI.BaseControls.FormLayoutControls.Support;
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.Data;

@@ -6,30 +6,15 @@ using System.Windows.Forms;
 
 using cyviRix.FrameworkBO;
 using cyviRix.FrameworkBO.Interfaces;
-using cyviRix.FrameworkBO.Security.ACL;
-using cyviRix.FrameworkBO.Security.Entity;
-using cyviRix.FrameworkBO.Security.Principal;
-using cyviRix.FrameworkBO.Security.Resource;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.Interfaces;
 
 using Neo.Core;
-using Neo.Data;
 using Neo.Framework;
-using Neo.Security;
-using Neo.Security.Session;
-using cyviRix.Prm.Client.UI.BaseControls.Security;
 using cyviRix.FrameworkBO.ActionsEngine;
 using cyviRix.Prm.Client.UI.BaseControls.Standard;
 using System.Runtime.Remoting;
 
-using cyviRix.FrameworkBO.ActionsEngine.Extensions;
-using cyviRix.FrameworkBO.ActionsEngine.IAEModels;
-using cyviRix.FrameworkBO.Services.ActionsEngine.Settings;
-using cyviRix.FrameworkBO.Attributes;
-using cyviRix.FrameworkBO.ExtensionMethods;
-using cyviRix.FrameworkBO.FCL.Core;
-using cyviRix.Prm.Client.UI.BaseControls.ControlWarning;
 #endregion
 
 namespace cyviRix.Prm.Client.UI.BaseControls.FormLayoutControls.ActionStateData
@@ -221,7 +206,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls.FormLayoutControls.ActionStateData
             this.prmSplitContainer1.SplitterWidth = 8;
             this.prmSplitContainer1.TabIndex = 4;
             this.prmSplitContainer1.UseAnimations = false;
-            this.prmSplitContainer1.VisualStyle = cyviRix.Prm.Client.UI.BaseControls.Standard.PrmSplitter.VisualStyles.Mozilla;
+            this.prmSplitContainer1.VisualStyle = cyviRix.Prm.Client.UI.BaseControls.PrmSplitter.VisualStyles.Mozilla;
             // 
             // prmGroupBoxEvents
             // 

@@ -14,8 +14,6 @@ namespace cyviRix.Framework.DirectMail.Nitor
     using Neo.Core;
     using Neo.Framework;
 
-    using FrameworkBO.Util.DirectMail;
-    using FrameworkBO.Util.DirectMail.Normailized;
 
     public class FacilityActiveStatusChangeChecker
     {

@@ -1,5 +1,4 @@
 using ApplicationServer.Interfaces;
-using CorepointInterface;
 using FrameworkBO.Util;
 using FrameworkBO.Util.DirectMail;
 using Neo.Core;

@@ -1,20 +1,13 @@
-using FrameworkBO.Utility;
-using cyviRix.Framework.BusinessObjects;
-using cyviRix.Framework.BusinessProxies;
-using cyviRix.Framework.DB;
 using cyviRix.Framework.Interfaces;
 using cyviRix.Framework.Utility;
 using cyviRix.JobEngine.Jobs;
-using cyviRix.Prm.BusinessFacade;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.BusinessObject.NonEntityObjects;
-using cyviRix.PRM.Framework;
 using log4net;
 using Neo.Core;
 using Neo.Database;
 using Neo.Framework;
 using System;
-using Neo.ApplicationFramework;
 
 namespace cyviRix.Framework.Utility.Collection
 {

@@ -3,7 +3,6 @@ using AppService.Core.Models.Appointments;
 using AppService.DomainLayer.Appointments.Common.Entities;
 using AppService.DomainLayer.Appointments.Common.Interfaces;
 using AppService.DomainLayer.Appointments.Common.Values;
-using AppService.DomainLayer.Common.Exceptions;
 using AppService.Frameworks.DomainModels.DomainModels;
 using AppService.Frameworks.Validation.Repositories;
 using AppService.Frameworks.Validation.ValidationRules;

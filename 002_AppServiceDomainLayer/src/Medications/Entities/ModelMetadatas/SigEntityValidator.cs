@@ -1,5 +1,4 @@
 using System.Linq;
-using AppService.DomainLayer.ModelValidatorRepositories;
 using FluentValidation;
 using AppService.Frameworks.Validation;
 using AppService.Frameworks.Validation.Repositories;

@@ -3,11 +3,9 @@ using AppService.Frameworks.Validation;
 using AppService.Frameworks.Validation.ModelMetadata;
 using AppService.Frameworks.Validation.Repositories;
 using AppService.Frameworks.Validation.ValidationRules;
-using AppService.DomainLayer.Security.Values;
 using AppService.DomainLayer.Visits.Values;
 using AppService.DomainLayer.Common.Values;
 using AppService.DomainLayer.Medications.Values;
-using AppService.DomainLayer.ModelValidatorRepositories;
 
 namespace AppService.DomainLayer.Medications.Entities.ModelMetadatas
 {

@@ -3,7 +3,6 @@ using AppService.Frameworks.Validation;
 using AppService.Frameworks.Validation.ModelMetadata;
 using AppService.Frameworks.Validation.Repositories;
 using AppService.Frameworks.Validation.ValidationRules;
-using AppService.DomainLayer.Security.Values;
 using AppService.DomainLayer.Visits.Values;
 using AppService.DomainLayer.Common.Values;
 using AppService.DomainLayer.Medications.Values;

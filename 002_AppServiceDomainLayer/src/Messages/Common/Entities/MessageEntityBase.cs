@@ -51,7 +51,7 @@ namespace AppService.DomainLayer.Messages.Common.Entities
 
             // This because its becomes difficult to create new entries in DomainEntityCollections without
             // making them Persistent. Should look into other ways in the future
-            State = EntityState.Persistent;
+            State = EntityState.Existing;
         }
 
         public enum MessageStatus

@@ -36,7 +36,7 @@ namespace AppService.DomainLayer.Messages.Common.Interfaces
         /// <summary>
         /// Finds a <see cref="AppService.DomainLayer.Messages.Common.Values.PatientValue"/> based on the specified patientId.
         /// </summary>
-        PatientValue GetPatient(Guid? patientId);
+        Common.Values.PatientValue GetPatient(Guid? patientId);
 
         /// <summary>
         /// Finds a <see cref="AppService.DomainLayer.Messages.Common.Values.UrgencyValue"/> based on the specified urgencyId.
@@ -66,12 +66,12 @@ namespace AppService.DomainLayer.Messages.Common.Interfaces
         /// <summary>
         /// Finds the service site value for the given id.
         /// </summary>
-        ServiceSiteValue GetServiceSite(Guid id);
+        Common.Values.ServiceSiteValue GetServiceSite(Guid id);
 
         /// <summary>
         /// Finds the provider value for the given id.
         /// </summary>
-        ProviderValue GetProvider(Guid id);
+        Common.Values.ProviderValue GetProvider(Guid id);
 
         /// <summary>
         /// Returns the patient's latest visit.

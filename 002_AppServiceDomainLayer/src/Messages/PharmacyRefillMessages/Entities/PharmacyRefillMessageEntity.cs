@@ -9,7 +9,6 @@ using AppService.DomainLayer.Common.Interfaces;
 using AppService.DomainLayer.Common.Values;
 using AppService.DomainLayer.Messages.PharmacyRefillMessages.Values;
 using AppService.Frameworks.Core.Extensions;
-using AppService.WebApi.Core.Helpers;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.BusinessObject.NonEntityObjects.Surescripts;
 using System.Linq;
@@ -41,9 +40,9 @@ namespace AppService.DomainLayer.Messages.PharmacyRefillMessages.Entities
         public string ResponseComment { get; set; }
         public bool? DispenseAsWritten { get; set; }
 
-        private ProviderValue _provider;
+        private Common.Values.ProviderValue _provider;
 
-        public ProviderValue Provider
+        public Common.Values.ProviderValue Provider
         {
             get => _provider;
             // Changing the provider clears the cached EPCS answer, so CanePrescribe asks the
@@ -58,9 +57,9 @@ namespace AppService.DomainLayer.Messages.PharmacyRefillMessages.Entities
             }
         }
 
-        private ServiceSiteValue _serviceSite;
+        private Common.Values.ServiceSiteValue _serviceSite;
 
-        public ServiceSiteValue ServiceSite
+        public Common.Values.ServiceSiteValue ServiceSite
         {
             get => _serviceSite;
             set

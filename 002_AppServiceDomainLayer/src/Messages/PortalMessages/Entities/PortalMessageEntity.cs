@@ -71,7 +71,7 @@ namespace AppService.DomainLayer.Messages.PortalMessages.Entities
             // assignment time.
             set
             {
-                var isNew = State == Frameworks.DomainModels.DomainModels.EntityState.Added;
+                var isNew = State == Frameworks.DomainModels.DomainModels.EntityState.New;
                 var hasParentMessage = ParentMessage != null;
                 if (isNew && hasParentMessage)
                 {

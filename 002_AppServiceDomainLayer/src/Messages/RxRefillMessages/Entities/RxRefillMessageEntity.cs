@@ -11,7 +11,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using AppService.Core.Models.Providers;
-using AppService.Frameworks.Core.Services.Configurations.Interfaces;
 using AppService.Frameworks.DomainModels.DomainModels;
 using cyviRix.Prm.BusinessObject;
 using JetBrains.Annotations;
@@ -38,11 +37,11 @@ namespace AppService.DomainLayer.Messages.RxRefillMessages.Entities
         }
 
         public string Body { get; set; }
-        public ProviderValue Provider { get; set; }
+        public Common.Values.ProviderValue Provider { get; set; }
         public PharmacyValue Pharmacy { get; set; }
         public short RefillQuantity { get; set; }
         public bool? DispenseAsWritten { get; set; }
-        public ServiceSiteValue ServiceSite { get; set; }
+        public Common.Values.ServiceSiteValue ServiceSite { get; set; }
         public VisitValue Visit { get; set; }
         public PersonValue CompletionResponseReceiver { get; set; }
         public DomainEntityCollection<IRxRefillMedicationItem> Medications => _medications;

@@ -42,6 +42,15 @@ namespace AppService.Caching.InMemory
             _cache.Set(id, item, cacheItemPolicy ?? GetForeverCachePolicy());
         }
 
+        public void Add(string id, object item, Microsoft.Extensions.Caching.Memory.MemoryCacheEntryOptions options)
+        {
+            var policy = new CacheItemPolicy { Priority = options.Priority == Microsoft.Extensions.Caching.Memory.CacheItemPriority.NeverRemove ? CacheItemPriority.NotRemovable : CacheItemPriority.Default };
+            if (options.SlidingExpiration.HasValue) policy.SlidingExpiration = options.SlidingExpiration.Value;
+            else if (options.AbsoluteExpirationRelativeToNow.HasValue) policy.AbsoluteExpiration = DateTimeOffset.Now.Add(options.AbsoluteExpirationRelativeToNow.Value);
+            else policy.AbsoluteExpiration = options.AbsoluteExpiration ?? ObjectCache.InfiniteAbsoluteExpiration;
+            Add(id, item, policy);
+        }
+
         public T Get<T>(string id)
         {
             return _cache.Get(id) is T item ? item : default(T);

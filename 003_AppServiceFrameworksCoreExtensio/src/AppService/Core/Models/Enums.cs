@@ -5,13 +5,14 @@ namespace AppService.Core.Models
         UnknownError
     }
 
-    public enum LockConstants
+    public static class LockConstants
     {
-        LoginLock
+        // Serializes logins.
+        public static readonly object LoginLock = new object();
     }
 
-    public enum PrmErrorCodes
+    public static class PrmErrorCodes
     {
-        MissingCredentials
+        public const int MissingCredentials = 2;
     }
 }

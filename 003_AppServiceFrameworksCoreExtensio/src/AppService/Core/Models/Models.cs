@@ -23,7 +23,7 @@ namespace AppService.Core.Models
         public string UserName { get; set; }
     }
 
-    public partial class UserLoginInfoDto
+    public partial class UserLoginInfoDto : UserLoginResultDto
     {
         public UserLoginInfoDto()
         {
@@ -31,12 +31,15 @@ namespace AppService.Core.Models
 
         public UserLoginInfoDto(UserLoginResultDto loginResult)
         {
+            foreach (var property in typeof(UserLoginResultDto).GetProperties())
+            {
+                if (property.CanRead && property.CanWrite)
+                {
+                    property.SetValue(this, property.GetValue(loginResult));
+                }
+            }
         }
 
         public int ErrorCode { get; set; }
-        public string MinClientVersion { get; set; }
-        public ProductVersionsDto ProductVersions { get; set; }
-        public IEnumerable<string> SupportedApiVersions { get; set; }
-        public IEnumerable<string> SupportedFeatures { get; set; }
     }
 }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Web.Http;
 using AppService.Core.Models.IntegrationPartners;
 using AppService.DataAccessLayer.IntegrationPartners.CommonWell;
-using FrameworkBO.WebServices.RestClients.CommonWell.JsonPatientResponseObjects;
 
 namespace AppService.WebApi.Controllers.IntegrationPartnerControllers.HIEPartners
 {

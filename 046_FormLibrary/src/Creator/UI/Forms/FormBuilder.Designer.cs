@@ -1,3 +1,5 @@
+using FormLibrary.UI.Controls.UserControls;
+
 namespace FormLibrary.Creator.UI.Forms
 {
     partial class FormBuilder

@@ -8,7 +8,6 @@ using FormLibrary.Binding;
 using FormLibrary.Creator.Controller;
 using FormLibrary.Extensions;
 using FormLibrary.Items;
-using FormLibrary.Printing;
 using FormLibrary.UI.Controls.UserControls;
 using FormLibrary.UI.Editor;
 
@@ -296,7 +295,7 @@ namespace FormLibrary.Creator.UI.Forms
 
 		}
 
-		private void Controller_PageUpdated(object sender, PageEventArgs args)
+		private void Controller_PageUpdated(object sender, FormLibrary.Creator.Controller.PageEventArgs args)
 		{
 		  switch (args.Action)
           {

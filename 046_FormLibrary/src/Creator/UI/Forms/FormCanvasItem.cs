@@ -1,9 +1,6 @@
 using System;
 using System.Windows.Forms;
-using FormLibrary.Observable.Collection;
 using FormLibrary.Items;
-using FormLibrary.Observable;
-using FormLibrary.Creator.Observable;
 
 namespace FormLibrary.Creator.UI.Forms
 {

@@ -9,10 +9,10 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.DrFirst.LinkAPI
         public string City { get; set; }
         public string State { get; set; }
         public string ZipCode { get; set; }
-        public Nullable<double> Latitude { get; set; }
+        public double Latitude { get; set; }
         [XmlIgnore]
         public bool LatitudeSpecified { get; set; }
-        public Nullable<double> Longitude { get; set; }
+        public double Longitude { get; set; }
         [XmlIgnore]
         public bool LongitudeSpecified { get; set; }
     }

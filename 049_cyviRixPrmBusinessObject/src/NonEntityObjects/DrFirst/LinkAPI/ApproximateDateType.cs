@@ -4,6 +4,6 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.DrFirst.LinkAPI
     public class ApproximateDateType
     {
         public System.DateTime Date { get; set; }
-        public string Precision { get; set; }
+        public ApproximateDateTypePrecision Precision { get; set; }
     }
 }

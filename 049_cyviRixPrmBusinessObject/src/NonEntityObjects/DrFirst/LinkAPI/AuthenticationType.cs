@@ -7,14 +7,14 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.DrFirst.LinkAPI
     [XmlType(Namespace = SC.NamespaceCore)]
     public partial class AuthenticationType
     {
-        [XmlElement("BirthDate", typeof(DateTime))]
+        [XmlElement("BirthDate", typeof(string))]
         [XmlElement("Email", typeof(string))]
         [XmlElement("InviteCode", typeof(string))]
         [XmlElement("Name", typeof(string))]
         [XmlElement("Password", typeof(string))]
         [XmlElement("Username", typeof(string))]
         [XmlChoiceIdentifier("ItemsElementName")]
-        public object[] Items { get; set; }
+        public string[] Items { get; set; }
 
         [XmlIgnore]
         public ItemsChoiceType[] ItemsElementName { get; set; }

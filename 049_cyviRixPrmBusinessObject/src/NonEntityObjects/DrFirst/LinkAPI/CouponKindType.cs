@@ -2,7 +2,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.DrFirst.LinkAPI
 {
     using System;
     [System.Serializable]
-    public partial class CouponKindType
+    public enum CouponKindType
     {
     }
 }

@@ -15,5 +15,6 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.DrFirst.LinkAPI
 
         [XmlIgnore]
         public ItemsChoiceType3[] ItemsElementName { get; set; }
+        public DayOfWeekType DayOfWeek { get; set; }
     }
 }

@@ -7,10 +7,10 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.DrFirst.LinkAPI
         public string PlanId { get; set; }
         public string PlanName { get; set; }
         public string Provider { get; set; }
-        public Nullable<System.DateTime> StartDate { get; set; }
+        public System.DateTime StartDate { get; set; }
         [XmlIgnore]
         public bool StartDateSpecified { get; set; }
-        public Nullable<System.DateTime> StopDate { get; set; }
+        public System.DateTime StopDate { get; set; }
         [XmlIgnore]
         public bool StopDateSpecified { get; set; }
         public string MemberId { get; set; }

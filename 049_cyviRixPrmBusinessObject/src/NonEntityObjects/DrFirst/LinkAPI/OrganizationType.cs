@@ -4,7 +4,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.DrFirst.LinkAPI
     public class OrganizationType
     {
         public string OrganizationId { get; set; }
-        public string Type { get; set; }
+        public OrganizationKindType Type { get; set; }
         public string Name { get; set; }
         public string NPI { get; set; }
         public AddressType Address { get; set; }

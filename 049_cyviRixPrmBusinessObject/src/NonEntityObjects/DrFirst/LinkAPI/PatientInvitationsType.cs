@@ -4,6 +4,6 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.DrFirst.LinkAPI
     [System.Serializable]
     public partial class PatientInvitationsType
     {
-        public object PrescriptionInfo { get; set; }
+        public PatientMedicationsType[] PrescriptionInfo { get; set; }
     }
 }

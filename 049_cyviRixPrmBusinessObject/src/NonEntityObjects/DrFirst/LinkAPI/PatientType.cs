@@ -10,14 +10,14 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.DrFirst.LinkAPI
         public string FirstName { get; set; }
         public string LastName { get; set; }
         public string MobilePhone { get; set; }
-        public Nullable<bool> SMSOptedOut { get; set; }
+        public bool SMSOptedOut { get; set; }
         [XmlIgnore]
         public bool SMSOptedOutSpecified { get; set; }
         public string DateOfBirth { get; set; }
-        public string Gender { get; set; }
+        public GenderType Gender { get; set; }
         public AddressType Address { get; set; }
         public CouponType[] Coupon { get; set; }
-        public Nullable<bool> RefillRemindersEnabled { get; set; }
+        public bool RefillRemindersEnabled { get; set; }
         [XmlIgnore]
         public bool RefillRemindersEnabledSpecified { get; set; }
     }

@@ -7,7 +7,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.DrFirst.LinkAPI
     public class PrescriptionReceiptStatusType
     {
         [XmlElement(IsNullable = false)]
-        public string ReceiptStatus { get; set; }
+        public ReceiptStatusType ReceiptStatus { get; set; }
     
         [XmlElement(IsNullable = false)]
         public string ExternalId { get; set; }

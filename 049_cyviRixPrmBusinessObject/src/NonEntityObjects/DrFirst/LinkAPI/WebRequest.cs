@@ -1,11 +1,21 @@
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.DrFirst.LinkAPI
 {
     using System;
-    [System.Serializable]
+    using System.Xml.Serialization;
+
+    [Serializable]
+    [XmlRoot(Namespace = SC.NamespaceCore)]
     public partial class WebRequest
     {
-        public PrescriptionRuleLogicalType Item { get; set; }
-        public ItemChoiceType4 ItemElementName { get; set; }
-        public object SentDate { get; set; }
+        [XmlElement("Authenticate", typeof(AuthenticationType))]
+        [XmlElement("CheckSMSCapabilities", typeof(PhoneNumbersType))]
+        [XmlElement("SendSMSInvitation", typeof(PatientInvitationsType))]
+        [XmlChoiceIdentifier("ItemElementName")]
+        public object Item { get; set; }
+
+        [XmlIgnore]
+        public ItemChoiceType3 ItemElementName { get; set; }
+
+        public DateTime SentDate { get; set; }
     }
 }

@@ -1,14 +1,24 @@
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.DrFirst.LinkAPI
 {
     using System;
-    [System.Serializable]
+    using System.Xml.Serialization;
+
+    [Serializable]
+    [XmlRoot(Namespace = SC.NamespaceCore)]
     public partial class WebResponse
     {
-        public PrescriptionRuleLogicalType Item { get; set; }
-        public ItemChoiceType4 ItemElementName { get; set; }
-        public object ResponseId { get; set; }
-        public object SentDate { get; set; }
-        public object Server { get; set; }
-        public PrescriptionStatusType Status { get; set; }
+        [XmlElement("AuthenticationResponse", typeof(AuthenticationResponseType))]
+        [XmlElement("CheckSMSCapabilitiesResponse", typeof(PhoneCapabilitiesType))]
+        [XmlElement("SendSMSInvitationResponse", typeof(InvitationsLocatorType))]
+        [XmlChoiceIdentifier("ItemElementName")]
+        public object Item { get; set; }
+
+        [XmlIgnore]
+        public ItemChoiceType5 ItemElementName { get; set; }
+
+        public string ResponseId { get; set; }
+        public DateTime SentDate { get; set; }
+        public string Server { get; set; }
+        public StatusType Status { get; set; }
     }
 }

@@ -3,8 +3,8 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.RTPBV13
     [System.SerializableAttribute()]
     public class HeaderType
     {
-        public QualifiedAddress To { get; set; }
-        public QualifiedAddress From { get; set; }
+        public RTPBToFromHeader To { get; set; }
+        public RTPBToFromHeader From { get; set; }
         public string MessageID { get; set; }
         public string RelatesToMessageID { get; set; }
         public System.DateTime SentTime { get; set; }
@@ -21,5 +21,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.RTPBV13
         public DigitalSignature DigitalSignature { get; set; }
         public global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT.OrderGroup PrescriberOrderGroup { get; set; }
         public global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT.OrderGroup RxReferenceOrderGroup { get; set; }
+        public Extension[] Extension { get; set; }
+        public string SoftwareSenderCertificationID { get; set; }
     }
 }

@@ -24,5 +24,14 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.RTPBV13
     
         [System.Xml.Serialization.XmlAttributeAttribute()]
         public string ECLVersion { get; set; }
+        public string RTPBDatatypesVersion { get; set; }
+        public string RTPBTransportVersion { get; set; }
+        public string RTPBTransactionDomain { get; set; }
+        public string RTPBTransactionVersion { get; set; }
+        public string RTPBStructuresVersion { get; set; }
+        public string RTPBECLVersion { get; set; }
+        public string RTPBVersion { get; set; }
+        public HeaderType RTPBHeader { get; set; }
+        public object RTPBBody { get; set; }
     }
 }

@@ -3,10 +3,10 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.RTPBV13
     [System.Serializable]
     public partial class RTPBAddressType
     {
-        public object AddressLine1 { get; set; }
-        public object AddressLine2 { get; set; }
-        public object City { get; set; }
-        public Extension Extension { get; set; }
+        public string AddressLine1 { get; set; }
+        public string AddressLine2 { get; set; }
+        public string City { get; set; }
+        public Extension[] Extension { get; set; }
         public string PostalCode { get; set; }
         public string StateProvince { get; set; }
     }

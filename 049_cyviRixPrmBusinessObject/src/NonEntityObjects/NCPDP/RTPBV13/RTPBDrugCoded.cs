@@ -3,8 +3,8 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.RTPBV13
     [System.Serializable]
     public partial class RTPBDrugCoded
     {
-        public object DrugDBCode { get; set; }
-        public Extension Extension { get; set; }
+        public RTPBDrugDBCode[] DrugDBCode { get; set; }
+        public Extension[] Extension { get; set; }
         public string NDC { get; set; }
         public RTPBProductCode[] ProductCode { get; set; }
     }

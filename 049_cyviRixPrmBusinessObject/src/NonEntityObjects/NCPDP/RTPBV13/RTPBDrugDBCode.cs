@@ -4,7 +4,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.RTPBV13
     public partial class RTPBDrugDBCode
     {
         public string Code { get; set; }
-        public Extension Extension { get; set; }
+        public Extension[] Extension { get; set; }
         public RTPBPrimaryDiagnosisCodeQualifierCode Qualifier { get; set; }
     }
 }

@@ -3,19 +3,23 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.RTPBV13
     [System.Serializable]
     public partial class RTPBDrugUseEvaluation
     {
-        public object ClinicalSignificanceCode { get; set; }
-        public object ClinicalSignificanceCodeSpecified { get; set; }
+        public RTPBClinicalSignificanceCode ClinicalSignificanceCode { get; set; }
+        [System.Xml.Serialization.XmlIgnore]
+        public bool ClinicalSignificanceCodeSpecified { get; set; }
         public object CoAgent { get; set; }
-        public object DatabaseIndicator { get; set; }
-        public object DatabaseIndicatorSpecified { get; set; }
+        public RTPBDatabaseIndicator DatabaseIndicator { get; set; }
+        [System.Xml.Serialization.XmlIgnore]
+        public bool DatabaseIndicatorSpecified { get; set; }
         public object DispensingPharmacy { get; set; }
-        public Extension Extension { get; set; }
-        public object LastFillDate { get; set; }
-        public object LastFillDateSpecified { get; set; }
+        public Extension[] Extension { get; set; }
+        public System.DateTime LastFillDate { get; set; }
+        [System.Xml.Serialization.XmlIgnore]
+        public bool LastFillDateSpecified { get; set; }
         public string Note { get; set; }
         public RTPBPrescriber Prescriber { get; set; }
         public RTPBQuantity Quantity { get; set; }
-        public object ServiceReasonCode { get; set; }
-        public object ServiceReasonCodeSpecified { get; set; }
+        public RTPBServiceReasonCode ServiceReasonCode { get; set; }
+        [System.Xml.Serialization.XmlIgnore]
+        public bool ServiceReasonCodeSpecified { get; set; }
     }
 }

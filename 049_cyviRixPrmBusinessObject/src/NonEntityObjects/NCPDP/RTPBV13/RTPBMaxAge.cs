@@ -3,8 +3,8 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.RTPBV13
     [System.Serializable]
     public partial class RTPBMaxAge
     {
-        public Extension Extension { get; set; }
-        public object MaximumAge { get; set; }
-        public object MaximumAgeQualifier { get; set; }
+        public Extension[] Extension { get; set; }
+        public string MaximumAge { get; set; }
+        public RTPBMaximumAgeQualifier MaximumAgeQualifier { get; set; }
     }
 }

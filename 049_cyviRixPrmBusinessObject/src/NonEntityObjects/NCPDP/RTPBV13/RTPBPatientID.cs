@@ -6,7 +6,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.RTPBV13
         public string AlienNumber { get; set; }
         public string DriversLicenseNumber { get; set; }
         public string EmployerAssignedID { get; set; }
-        public Extension Extension { get; set; }
+        public Extension[] Extension { get; set; }
         public string GovernmentStudentVisaNumber { get; set; }
         public string IndianTribalID { get; set; }
         public string LTCFacilityID { get; set; }
@@ -20,6 +20,6 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.RTPBV13
         public string SocialSecurity { get; set; }
         public string StateIssuedID { get; set; }
         public string USMilitaryID { get; set; }
-        public object UniversalPatientsIDs { get; set; }
+        public UniversalPatientsIDsType UniversalPatientsIDs { get; set; }
     }
 }

@@ -3,8 +3,8 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.RTPBV13
     [System.Serializable]
     public partial class RTPBPharmacyResponse
     {
-        public Extension Extension { get; set; }
+        public Extension[] Extension { get; set; }
         public RTPBPharmacy Pharmacy { get; set; }
-        public object PricingAndCoverage { get; set; }
+        public RTPBPricingAndCoverages[] PricingAndCoverage { get; set; }
     }
 }

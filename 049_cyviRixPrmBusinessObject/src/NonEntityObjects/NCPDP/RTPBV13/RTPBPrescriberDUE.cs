@@ -3,8 +3,8 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.RTPBV13
     [System.Serializable]
     public partial class RTPBPrescriberDUE
     {
-        public Extension Extension { get; set; }
+        public Extension[] Extension { get; set; }
         public RTPBName Name { get; set; }
-        public object PrimaryTelephoneNumber { get; set; }
+        public string PrimaryTelephoneNumber { get; set; }
     }
 }

@@ -3,21 +3,21 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.RTPBV13
     [System.Serializable]
     public partial class RTPBPricingAndCoverages
     {
-        public object AccumulatedDeductibleAmount { get; set; }
-        public object CoverageRestriction { get; set; }
-        public object CoverageStatusCode { get; set; }
-        public object CoverageStatusMessage { get; set; }
+        public string AccumulatedDeductibleAmount { get; set; }
+        public RTPBCoverageRestrictions[] CoverageRestriction { get; set; }
+        public RTPBCoverageStatusCode CoverageStatusCode { get; set; }
+        public string CoverageStatusMessage { get; set; }
         public string DaysSupply { get; set; }
-        public object DrugUseEvaluation { get; set; }
-        public object EstimatedCombinedPlanAndPatientSavings { get; set; }
-        public object EstimatedNetPlanCost { get; set; }
-        public object EstimatedPatientFinancialResponsibility { get; set; }
-        public Extension Extension { get; set; }
+        public RTPBDrugUseEvaluation[] DrugUseEvaluation { get; set; }
+        public string EstimatedCombinedPlanAndPatientSavings { get; set; }
+        public string EstimatedNetPlanCost { get; set; }
+        public string EstimatedPatientFinancialResponsibility { get; set; }
+        public Extension[] Extension { get; set; }
         public object FormularyStatus { get; set; }
-        public object PatientPayComponent { get; set; }
-        public object PreferenceLevel { get; set; }
-        public object PricingAndCoverageIndicator { get; set; }
+        public RTPBPatientPayComponent[] PatientPayComponent { get; set; }
+        public string PreferenceLevel { get; set; }
+        public RTPBPricingAndCoverageIndicator PricingAndCoverageIndicator { get; set; }
         public RTPBQuantity Quantity { get; set; }
-        public object RemainingDeductibleAmount { get; set; }
+        public string RemainingDeductibleAmount { get; set; }
     }
 }

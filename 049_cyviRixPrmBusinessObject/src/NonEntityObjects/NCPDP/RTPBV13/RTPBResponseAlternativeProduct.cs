@@ -3,11 +3,12 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.RTPBV13
     [System.Serializable]
     public partial class RTPBResponseAlternativeProduct
     {
-        public object DrugDescription { get; set; }
-        public Extension Extension { get; set; }
-        public object PricingAndCoverages { get; set; }
+        public string DrugDescription { get; set; }
+        public Extension[] Extension { get; set; }
+        public RTPBPharmacyResponse[] PricingAndCoverages { get; set; }
         public RTPBRequestProduct Product { get; set; }
-        public object ePAEnabled { get; set; }
-        public object ePAEnabledSpecified { get; set; }
+        public bool ePAEnabled { get; set; }
+        [System.Xml.Serialization.XmlIgnore]
+        public bool ePAEnabledSpecified { get; set; }
     }
 }

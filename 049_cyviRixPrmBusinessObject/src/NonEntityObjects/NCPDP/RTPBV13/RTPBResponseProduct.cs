@@ -3,12 +3,13 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.RTPBV13
     [System.Serializable]
     public partial class RTPBResponseProduct
     {
-        public object DrugDescription { get; set; }
-        public Extension Extension { get; set; }
-        public object PricingAndCoverages { get; set; }
+        public string DrugDescription { get; set; }
+        public Extension[] Extension { get; set; }
+        public RTPBPharmacyResponse[] PricingAndCoverages { get; set; }
         public RTPBRequestProduct Product { get; set; }
         public RTPBQuantity Quantity { get; set; }
-        public object ePAEnabled { get; set; }
-        public object ePAEnabledSpecified { get; set; }
+        public bool ePAEnabled { get; set; }
+        [System.Xml.Serialization.XmlIgnore]
+        public bool ePAEnabledSpecified { get; set; }
     }
 }

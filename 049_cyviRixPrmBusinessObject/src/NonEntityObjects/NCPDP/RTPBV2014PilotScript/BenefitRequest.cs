@@ -3,10 +3,10 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.RTPBV2014PilotScript
     [System.Serializable]
     public partial class BenefitRequest
     {
-        public object BenefitsCoordination { get; set; }
+        public BenefitsCoordinationBenefitCheck BenefitsCoordination { get; set; }
         public BenefitRequestMedicationRequestedInformation[] MedicationRequestedInformation { get; set; }
-        public object Patient { get; set; }
-        public object Pharmacy { get; set; }
-        public object Prescriber { get; set; }
+        public NonHumanPatient Patient { get; set; }
+        public Pharmacy Pharmacy { get; set; }
+        public Prescriber Prescriber { get; set; }
     }
 }

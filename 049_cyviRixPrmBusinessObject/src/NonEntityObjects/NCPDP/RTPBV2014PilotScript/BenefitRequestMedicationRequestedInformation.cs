@@ -5,5 +5,6 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.RTPBV2014PilotScript
     {
         public object AlternativlanleRiationInformation { get; set; }
         public object MedicationRequested { get; set; }
+        public int Length { get; set; }
     }
 }

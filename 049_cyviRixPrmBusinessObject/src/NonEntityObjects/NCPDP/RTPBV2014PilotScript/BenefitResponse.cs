@@ -3,11 +3,11 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.RTPBV2014PilotScript
     [System.Serializable]
     public partial class BenefitResponse
     {
-        public object BenefitsCoordination { get; set; }
-        public object MedicationRequestedInformation { get; set; }
-        public object Patient { get; set; }
-        public object Pharmacy { get; set; }
-        public object Prescriber { get; set; }
-        public object Response { get; set; }
+        public BenefitsCoordinationBenefitCheck BenefitsCoordination { get; set; }
+        public BenefitRequestMedicationRequestedInformation MedicationRequestedInformation { get; set; }
+        public NonHumanPatient Patient { get; set; }
+        public Pharmacy Pharmacy { get; set; }
+        public Prescriber Prescriber { get; set; }
+        public BenefitResponseType Response { get; set; }
     }
 }

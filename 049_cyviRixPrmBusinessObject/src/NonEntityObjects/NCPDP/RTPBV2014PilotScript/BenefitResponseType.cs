@@ -3,8 +3,8 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.RTPBV2014PilotScript
     [System.Serializable]
     public partial class BenefitResponseType
     {
-        public object FreeText { get; set; }
-        public object ReasonCode { get; set; }
-        public object ResponseType { get; set; }
+        public string FreeText { get; set; }
+        public ReasonCode20[] ReasonCode { get; set; }
+        public BenefitResponseTypeResponseType ResponseType { get; set; }
     }
 }

@@ -3,7 +3,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.RTPBV2014PilotScript
     [System.Serializable]
     public partial class BenefitResponslanleRiationRequestedInformation
     {
-        public object MedicationRequested { get; set; }
-        public object PatientSpecificPricingCoverages { get; set; }
+        public string MedicationRequested { get; set; }
+        public string PatientSpecificPricingCoverages { get; set; }
     }
 }

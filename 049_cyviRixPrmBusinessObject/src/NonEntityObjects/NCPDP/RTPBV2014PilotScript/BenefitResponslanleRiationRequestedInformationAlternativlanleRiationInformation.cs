@@ -3,7 +3,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.RTPBV2014PilotScript
     [System.Serializable]
     public partial class BenefitResponslanleRiationRequestedInformationAlternativlanleRiationInformation
     {
-        public object AlternativlanleRiation { get; set; }
-        public object PatientSpecificPricingCoverages { get; set; }
+        public string AlternativlanleRiation { get; set; }
+        public string PatientSpecificPricingCoverages { get; set; }
     }
 }

@@ -3,7 +3,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.RTPBV2014PilotScript
     [System.Serializable]
     public partial class BenefitResponslanleRiationRequestedInformationPatientSpecificPricingCoverages
     {
-        public object Pharmacy { get; set; }
+        public Pharmacy Pharmacy { get; set; }
         public object PricingCoverage { get; set; }
     }
 }

@@ -3,24 +3,27 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.RTPBV2014PilotScript
     [System.Serializable]
     public partial class BenefitsCoordinationBenefitCheck
     {
-        public object Address { get; set; }
-        public object CardHolderName { get; set; }
-        public object CardholderID { get; set; }
-        public object CommunicationNumbers { get; set; }
-        public object Consent { get; set; }
-        public object ConsentSpecified { get; set; }
-        public object GroupID { get; set; }
-        public object GroupName { get; set; }
-        public object PBMMemberID { get; set; }
-        public object PatientRelationship { get; set; }
-        public object PatientRelationshipSpecified { get; set; }
+        public AddressType Address { get; set; }
+        public NameType CardHolderName { get; set; }
+        public string CardholderID { get; set; }
+        public CommunicationNumbersType CommunicationNumbers { get; set; }
+        public ConsentCode Consent { get; set; }
+        [System.Xml.Serialization.XmlIgnore]
+        public bool ConsentSpecified { get; set; }
+        public string GroupID { get; set; }
+        public string GroupName { get; set; }
+        public string PBMMemberID { get; set; }
+        public PatientRelationshipCode PatientRelationship { get; set; }
+        [System.Xml.Serialization.XmlIgnore]
+        public bool PatientRelationshipSpecified { get; set; }
         public object PayerIdentification { get; set; }
-        public object PayerName { get; set; }
+        public string PayerName { get; set; }
         public PayerResponsibilityCode PayerResponsibilityCode { get; set; }
-        public object PayerResponsibilityCodeSpecified { get; set; }
-        public object PersonCode { get; set; }
-        public object ResponsibleParty { get; set; }
-        public object ServiceTypeCoded { get; set; }
-        public object ServiceTypeCodedSpecified { get; set; }
+        public bool PayerResponsibilityCodeSpecified { get; set; }
+        public string PersonCode { get; set; }
+        public NameType ResponsibleParty { get; set; }
+        public ServiceTypeCode ServiceTypeCoded { get; set; }
+        [System.Xml.Serialization.XmlIgnore]
+        public bool ServiceTypeCodedSpecified { get; set; }
     }
 }

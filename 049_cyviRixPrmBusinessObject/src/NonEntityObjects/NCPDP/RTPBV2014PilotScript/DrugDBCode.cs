@@ -3,7 +3,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.RTPBV2014PilotScript
     [System.Serializable]
     public partial class DrugDBCode
     {
-        public object Code { get; set; }
-        public object Qualifier { get; set; }
+        public string Code { get; set; }
+        public string Qualifier { get; set; }
     }
 }

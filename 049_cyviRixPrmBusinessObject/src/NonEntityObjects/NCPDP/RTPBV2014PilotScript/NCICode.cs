@@ -3,6 +3,6 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.RTPBV2014PilotScript
     [System.Serializable]
     public partial class NCICode
     {
-        public object Code { get; set; }
+        public string Code { get; set; }
     }
 }

@@ -3,11 +3,11 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.RTPBV2014PilotScript
     [System.Serializable]
     public partial class OptionalPharmacy1
     {
-        public object Address { get; set; }
-        public object BusinessName { get; set; }
-        public object CommunicationNumbers { get; set; }
+        public AddressType Address { get; set; }
+        public string BusinessName { get; set; }
+        public CommunicationNumbersType CommunicationNumbers { get; set; }
         public object Identification { get; set; }
         public NameType Pharmacist { get; set; }
-        public object Specialty { get; set; }
+        public string Specialty { get; set; }
     }
 }

@@ -32,5 +32,6 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.RTPBV2014PilotScript
         public bool SmokerSpecified { get; set; }
         public CDCCode Race { get; set; }
         public CDCCode Ethnicity { get; set; }
+        public bool GenderSpecified { get; set; }
     }
 }

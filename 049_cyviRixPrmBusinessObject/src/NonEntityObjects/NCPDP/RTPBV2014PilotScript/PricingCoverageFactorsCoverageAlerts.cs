@@ -3,8 +3,9 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.RTPBV2014PilotScript
     [System.Serializable]
     public partial class PricingCoverageFactorsCoverageAlerts
     {
-        public object ReferenceCode { get; set; }
-        public object ReferenceCodeSpecified { get; set; }
-        public object ReferenceText { get; set; }
+        public CoverageReferenceCode ReferenceCode { get; set; }
+        [System.Xml.Serialization.XmlIgnore]
+        public bool ReferenceCodeSpecified { get; set; }
+        public string ReferenceText { get; set; }
     }
 }

@@ -3,8 +3,9 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.RTPBV2014PilotScript
     [System.Serializable]
     public partial class QualifiedAddress
     {
-        public object Qualifier { get; set; }
-        public object QualifierSpecified { get; set; }
+        public AddressTypeQualifier Qualifier { get; set; }
+        [System.Xml.Serialization.XmlIgnore]
+        public bool QualifierSpecified { get; set; }
         public string Value { get; set; }
     }
 }

@@ -3,7 +3,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.RTPBV2014PilotScript
     [System.Serializable]
     public partial class RateOfAdministration
     {
-        public object RateOfAdministration1 { get; set; }
+        public string RateOfAdministration1 { get; set; }
         public object RateUnitOfMeasure { get; set; }
         public object TimePeriodBasis { get; set; }
     }

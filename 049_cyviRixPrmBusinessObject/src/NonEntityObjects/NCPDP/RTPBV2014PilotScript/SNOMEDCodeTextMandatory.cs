@@ -3,7 +3,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.RTPBV2014PilotScript
     [System.Serializable]
     public partial class SNOMEDCodeTextMandatory
     {
-        public object Code { get; set; }
-        public object Text { get; set; }
+        public string Code { get; set; }
+        public string Text { get; set; }
     }
 }

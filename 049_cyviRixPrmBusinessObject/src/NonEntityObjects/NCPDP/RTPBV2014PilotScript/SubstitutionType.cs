@@ -6,6 +6,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.RTPBV2014PilotScript
         public Extension Extension { get; set; }
         public object Substitutions { get; set; }
         public object TherapeuticSubstitutionIndicator { get; set; }
-        public object TherapeuticSubstitutionIndicatorSpecified { get; set; }
+        [System.Xml.Serialization.XmlIgnore]
+        public bool TherapeuticSubstitutionIndicatorSpecified { get; set; }
     }
 }

@@ -8,11 +8,12 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.RTPBV2014PilotScript
         public PracticeLocationType PracticeLocation { get; set; }
         public global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT.NameComposite Names { get; set; }
         public AddressType Address { get; set; }
-        public global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT.NameComposite PrescriberAgent { get; set; }
+        public NameType PrescriberAgent { get; set; }
         public CommunicationNumbersType CommunicationNumbers { get; set; }
         public string PrescriberPlaceOfService { get; set; }
     
         [System.Xml.Serialization.XmlElementAttribute("Extension")]
         public Extension[] Extension { get; set; }
+        public NameType Name { get; set; }
     }
 }

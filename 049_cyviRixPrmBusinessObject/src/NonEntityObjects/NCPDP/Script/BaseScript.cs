@@ -219,6 +219,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script
             public string Recipient { get; set; }
             public string Qualifier { get; set; }
         }
+        public object Test { get; set; }
     }
 
     /// <summary>

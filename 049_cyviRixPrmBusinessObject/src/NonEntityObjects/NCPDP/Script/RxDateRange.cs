@@ -18,5 +18,6 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script
         /// </summary>
         /// <remarks></remarks>
         public string[][] Extension { get; set; }
+        public object DateFormat { get; set; }
     }
 }

@@ -150,11 +150,11 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script
                 // The first phone is always typed Primary whatever its code. Only later phones are
                 // classified by code, and unknown codes fall back to PrimaryHome.
                 RxCommunicationNumber.RxCommunicationNumberType subtype =
-                    isFirstPhonePharm ? RxCommunicationNumber.RxCommunicationNumberType.Primary : // B83
-                        subnumberType == "FX" ? RxCommunicationNumber.RxCommunicationNumberType.Facsimile : // FX
-                        subnumberType == "WK" ? RxCommunicationNumber.RxCommunicationNumberType.WorkPhone : // WP
-                        subnumberType == "BP" ? RxCommunicationNumber.RxCommunicationNumberType.Emergency : // BP = Rx Pager
-                        RxCommunicationNumber.RxCommunicationNumberType.PrimaryHome; // PH 
+                    isFirstPhonePharm ? RxCommunicationNumber.RxCommunicationNumberType.PrimaryTelephone : // B83
+                        subnumberType == "FX" ? RxCommunicationNumber.RxCommunicationNumberType.Fax : // FX
+                        subnumberType == "WK" ? RxCommunicationNumber.RxCommunicationNumberType.WorkTelephone : // WP
+                        subnumberType == "BP" ? RxCommunicationNumber.RxCommunicationNumberType.Beeper : // BP = Rx Pager
+                        RxCommunicationNumber.RxCommunicationNumberType.HomeTelephone; // PH 
                 pharmCN.Add(new RxCommunicationNumber
                 {
                     Type = subtype,
@@ -179,11 +179,11 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script
             {
                 string subnumberType = norm(subnode.Attributes?["number"]?.Value); //PH, WK, FX, BP    (BP = Rx pager)
                 RxCommunicationNumber.RxCommunicationNumberType subtype =
-                    isFirstPhoneProv ? RxCommunicationNumber.RxCommunicationNumberType.Primary : // B83
-                        subnumberType == "FX" ? RxCommunicationNumber.RxCommunicationNumberType.Facsimile : // FX
-                        subnumberType == "WK" ? RxCommunicationNumber.RxCommunicationNumberType.WorkPhone : // WP
-                        subnumberType == "BP" ? RxCommunicationNumber.RxCommunicationNumberType.Emergency : // BP = Rx Pager
-                        RxCommunicationNumber.RxCommunicationNumberType.PrimaryHome; // PH 
+                    isFirstPhoneProv ? RxCommunicationNumber.RxCommunicationNumberType.PrimaryTelephone : // B83
+                        subnumberType == "FX" ? RxCommunicationNumber.RxCommunicationNumberType.Fax : // FX
+                        subnumberType == "WK" ? RxCommunicationNumber.RxCommunicationNumberType.WorkTelephone : // WP
+                        subnumberType == "BP" ? RxCommunicationNumber.RxCommunicationNumberType.Beeper : // BP = Rx Pager
+                        RxCommunicationNumber.RxCommunicationNumberType.HomeTelephone; // PH 
                 provCN.Add(new RxCommunicationNumber
                 {
                     Type = subtype,
@@ -212,7 +212,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script
                     provIds.Add(new RxIdentification
                     {
                         Type = 
-                            idType == "DH" ? RxIdentification.RxIdentificationType.DEA :
+                            idType == "DH" ? RxIdentification.RxIdentificationType.DEANumber :
                             idType == "HPI" ? RxIdentification.RxIdentificationType.NPI :
                             idType == "SPI" ? RxIdentification.RxIdentificationType.SPI :
                             RxIdentification.RxIdentificationType.StateLicenseNumber,

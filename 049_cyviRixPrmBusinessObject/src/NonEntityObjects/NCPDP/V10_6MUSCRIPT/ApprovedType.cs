@@ -17,5 +17,6 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MUSCRIPT
     
         [System.Xml.Serialization.XmlElementAttribute("NoKnown")]
         public NoKnown[] NoKnown { get; set; }
+        public string[] ApprovalReasonCode { get; set; }
     }
 }

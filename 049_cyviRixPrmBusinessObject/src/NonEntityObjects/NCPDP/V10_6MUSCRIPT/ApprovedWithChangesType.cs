@@ -10,5 +10,6 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MUSCRIPT
     
         [System.Xml.Serialization.XmlElementAttribute("Extension")]
         public Extension[] Extension { get; set; }
+        public string[] DenialReasonCode { get; set; }
     }
 }

@@ -39,5 +39,6 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MUSCRIPT
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool ProhibitRenewalRequestSpecified { get; set; }
         public string ChangeReasonText { get; set; }
+        public object Request { get; set; }
     }
 }

@@ -1,5 +1,6 @@
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MUSCRIPT
 {
+    using RxMessageCodes = cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script.RxMessageCodes;
     using System;
 
     [System.SerializableAttribute()]

@@ -3,8 +3,8 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MUSCRIPT
     [System.Serializable]
     public partial class DeniedType
     {
-        public object DenialReason { get; set; }
-        public object DenialReasonCode { get; set; }
-        public object ReferenceNumber { get; set; }
+        public string DenialReason { get; set; }
+        public string[] DenialReasonCode { get; set; }
+        public string ReferenceNumber { get; set; }
     }
 }

@@ -3,9 +3,9 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MUSCRIPT
     [System.Serializable]
     public partial class DigitalSignatureType
     {
-        public object DigestValue { get; set; }
-        public object SignatureValue { get; set; }
-        public object X509Data { get; set; }
+        public string DigestValue { get; set; }
+        public string SignatureValue { get; set; }
+        public string X509Data { get; set; }
         public string version { get; set; }
     }
 }

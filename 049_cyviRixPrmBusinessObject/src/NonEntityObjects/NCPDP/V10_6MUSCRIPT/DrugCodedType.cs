@@ -1,5 +1,6 @@
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MUSCRIPT
 {
+    using RxMessageCodes = cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script.RxMessageCodes;
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.ncpdp.org/schema/SCRIPT")]
     [System.Xml.Serialization.XmlRootAttribute("DrugCoded", Namespace = "http://www.ncpdp.org/schema/SCRIPT", IsNullable = false)]

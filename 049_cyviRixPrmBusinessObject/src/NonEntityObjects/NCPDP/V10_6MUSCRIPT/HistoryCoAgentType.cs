@@ -3,7 +3,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MUSCRIPT
     [System.Serializable]
     public partial class HistoryCoAgentType
     {
-        public object CoAgentID { get; set; }
-        public object CoAgentQualifier { get; set; }
+        public string CoAgentID { get; set; }
+        public string CoAgentQualifier { get; set; }
     }
 }

@@ -3,10 +3,10 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MUSCRIPT
     [System.Serializable]
     public partial class MandatoryAddressType
     {
-        public object AddressLine1 { get; set; }
-        public object AddressLine2 { get; set; }
-        public object City { get; set; }
-        public object State { get; set; }
-        public object ZipCode { get; set; }
+        public string AddressLine1 { get; set; }
+        public string AddressLine2 { get; set; }
+        public string City { get; set; }
+        public string State { get; set; }
+        public string ZipCode { get; set; }
     }
 }

@@ -3,10 +3,10 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MUSCRIPT
     [System.Serializable]
     public partial class MandatoryNameType
     {
-        public object FirstName { get; set; }
-        public object LastName { get; set; }
-        public object MiddleName { get; set; }
-        public object Prefix { get; set; }
-        public object Suffix { get; set; }
+        public string FirstName { get; set; }
+        public string LastName { get; set; }
+        public string MiddleName { get; set; }
+        public string Prefix { get; set; }
+        public string Suffix { get; set; }
     }
 }

@@ -10,5 +10,9 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MUSCRIPT
         public string UnitOfMeasure { get; set; }
         public string UCUMVersion { get; set; }
         public DateType ObservationDate { get; set; }
+        public string MeasurementDataQualifier { get; set; }
+        public string MeasurementSourceCode { get; set; }
+        public string MeasurementUnitCode { get; set; }
+        public string Dimension { get; set; }
     }
 }

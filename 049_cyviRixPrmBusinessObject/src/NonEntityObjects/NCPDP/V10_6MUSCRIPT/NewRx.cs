@@ -35,7 +35,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MUSCRIPT
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool DispensingRequestCodeSpecified { get; set; }
         public global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT.DrugAdministrationRequest DrugAdministrationRequest { get; set; }
-        public Observation Observation { get; set; }
+        public ObservationType Observation { get; set; }
         public PrescribedMedication MedicationDispensed { get; set; }
         public NewRxPrescribedMedication MedicationPrescribed { get; set; }
         public PrescribedMedication MedicationRequested { get; set; }
@@ -47,5 +47,6 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MUSCRIPT
         public bool ProhibitRenewalRequestSpecified { get; set; }
         public string ChangeReasonText { get; set; }
         public FollowUpPrescriberType FollowUpPrescriber { get; set; }
+        public object Request { get; set; }
     }
 }

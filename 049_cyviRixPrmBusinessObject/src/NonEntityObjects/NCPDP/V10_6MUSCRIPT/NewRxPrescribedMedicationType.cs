@@ -6,9 +6,9 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MUSCRIPT
         public DateType DateValidated { get; set; }
         public string DaysSupply { get; set; }
         public DateType DeliveredOnDate { get; set; }
-        public Diagnosis Diagnosis { get; set; }
+        public Diagnosis[] Diagnosis { get; set; }
         public string Directions { get; set; }
-        public object DoNotFill { get; set; }
+        public DoNotFill DoNotFill { get; set; }
         public DrugCodedType DrugCoded { get; set; }
         public string[] DrugCoverageStatusCode { get; set; }
         public string DrugDescription { get; set; }
@@ -17,7 +17,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MUSCRIPT
         public DateType ExpirationDate { get; set; }
         public DateType LastFillDate { get; set; }
         public object NeededNoLaterThan { get; set; }
-        public object NeededNoLaterThanReason { get; set; }
+        public string NeededNoLaterThanReason { get; set; }
         public bool NeededNoLaterThanSpecified { get; set; }
         public string Note { get; set; }
         public DateType PeriodEnd { get; set; }

@@ -3,7 +3,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MUSCRIPT
     [System.Serializable]
     public partial class ObservationType
     {
-        public object Measurement { get; set; }
-        public object ObservationNotes { get; set; }
+        public MeasurementType[] Measurement { get; set; }
+        public string ObservationNotes { get; set; }
     }
 }

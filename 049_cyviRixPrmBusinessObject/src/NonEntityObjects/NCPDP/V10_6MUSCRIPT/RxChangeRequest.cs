@@ -3,5 +3,6 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MUSCRIPT
     [System.SerializableAttribute()]
     public class RxChangeRequest : global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT.SCRIPTRequest
     {
+        public object Request { get; set; }
     }
 }

@@ -27,12 +27,13 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MUSCRIPT
         public PatientTypeWithSubstanceUse Patient { get; set; }
         public MandatoryPharmacy Pharmacy { get; set; }
         public global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT.PrescriberChoice Prescriber { get; set; }
-        public Observation Observation { get; set; }
+        public ObservationType Observation { get; set; }
         public SupervisorType Supervisor { get; set; }
         public global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT.Medication MedicationDispensedAdministered { get; set; }
         public RxChangePrescribedMedication MedicationPrescribed { get; set; }
         public global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT.Medication MedicationDispensed { get; set; }
         public RefillResponseReplacedMedication MedicationResponse { get; set; }
         public FollowUpPrescriberType FollowUpPrescriber { get; set; }
+        public object Request { get; set; }
     }
 }

@@ -11,6 +11,16 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2013101RxMap
             return ss;
         }
 
+        private static RxIdentification RxMap(RxIdentification.RxIdentificationType type, string ss)
+        {
+            if (ss == null) return null;
+            return new RxIdentification()
+            {
+                Identifier = ss,
+                Type = type
+            };
+        }
+
         /// <summary>
         /// Flattens a patient identifier block into one entry per populated identifier. Returns
         /// null, not an empty array, when the block itself is null, so callers can tell "no block"

@@ -3,11 +3,11 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2013101SCRIPT
     [System.Serializable]
     public partial class AddressType
     {
-        public object AddressLine1 { get; set; }
-        public object AddressLine2 { get; set; }
+        public string AddressLine1 { get; set; }
+        public string AddressLine2 { get; set; }
         public string City { get; set; }
-        public object CountryCode { get; set; }
-        public object PostalCode { get; set; }
-        public object StateProvince { get; set; }
+        public string CountryCode { get; set; }
+        public string PostalCode { get; set; }
+        public string StateProvince { get; set; }
     }
 }

@@ -4,7 +4,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2013101SCRIPT
     public partial class BenefitsCoordination
     {
         public AddressType Address { get; set; }
-        public object AvailabilityDate { get; set; }
+        public DateType AvailabilityDate { get; set; }
         public NameType CardHolderName { get; set; }
         public string CardholderID { get; set; }
         public CommunicationNumbersType CommunicationNumbers { get; set; }
@@ -23,10 +23,11 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2013101SCRIPT
         public PayerResponsibilityCode PayerResponsibilityCode { get; set; }
         public bool PayerResponsibilityCodeSpecified { get; set; }
         public PayerType PayerType { get; set; }
-        public object PayerTypeSpecified { get; set; }
+        [System.Xml.Serialization.XmlIgnore]
+        public bool PayerTypeSpecified { get; set; }
         public string PersonCode { get; set; }
         public object PriorPeriodCorrection { get; set; }
-        public object ResponsibilityDate { get; set; }
+        public DateType ResponsibilityDate { get; set; }
         public NameType ResponsibleParty { get; set; }
         public ServiceTypeCoded ServiceTypeCoded { get; set; }
         public bool ServiceTypeCodedSpecified { get; set; }

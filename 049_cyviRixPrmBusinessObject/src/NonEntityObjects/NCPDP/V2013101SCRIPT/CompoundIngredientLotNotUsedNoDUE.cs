@@ -5,6 +5,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2013101SCRIPT
     {
         public global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT.IngredientLotNotUsedForPAandREM CompoundIngredient { get; set; }
         public CompoundQuantity Quantity { get; set; }
-        public DrugUseEvaluation DrugUseEvaluation { get; set; }
+        public DrugUseEvaluation[] DrugUseEvaluation { get; set; }
+        public object CompoundIngredient1 { get; set; }
     }
 }

@@ -4,7 +4,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2013101SCRIPT
     public partial class DiagnosisQualifiedEldeNorhDescription
     {
         public string Code { get; set; }
-        public object DateOfLastOfficeVisit { get; set; }
+        public DateType DateOfLastOfficeVisit { get; set; }
         public string Description { get; set; }
         public string Qualifier { get; set; }
     }

@@ -3,7 +3,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2013101SCRIPT
     [System.Serializable]
     public partial class Duration
     {
-        public object DurationNumericValue { get; set; }
+        public string DurationNumericValue { get; set; }
         public object DurationText { get; set; }
     }
 }

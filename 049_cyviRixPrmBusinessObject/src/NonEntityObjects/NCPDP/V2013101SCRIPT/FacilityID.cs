@@ -15,5 +15,16 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2013101SCRIPT
     
         [System.Xml.Serialization.XmlElementAttribute("Extension")]
         public Extension[] Extension { get; set; }
+        public string CertificateToPrescribe { get; set; }
+        public string Data2000WaiverID { get; set; }
+        public string MedicalRecordIdentificationNumberEHR { get; set; }
+        public string MedicareNumber { get; set; }
+        public string NAICCode { get; set; }
+        public string PatientAccountNumber { get; set; }
+        public string PayerID { get; set; }
+        public string PriorAuthorization { get; set; }
+        public string ProcessorIdentificationNumber { get; set; }
+        public string SocialSecurity { get; set; }
+        public string BINLocationNumber { get; set; }
     }
 }

@@ -4,7 +4,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2013101SCRIPT
     public partial class HistorySource
     {
         public string FillNumber { get; set; }
-        public object Source { get; set; }
-        public object SourceReference { get; set; }
+        public SourceQualifier Source { get; set; }
+        public string SourceReference { get; set; }
     }
 }

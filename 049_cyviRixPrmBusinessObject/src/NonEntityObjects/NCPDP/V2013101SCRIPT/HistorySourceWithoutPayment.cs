@@ -6,7 +6,8 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2013101SCRIPT
         public Extension Extension { get; set; }
         public string FillNumber { get; set; }
         public PaymentType PaymentType { get; set; }
-        public object PaymentTypeSpecified { get; set; }
+        [System.Xml.Serialization.XmlIgnore]
+        public bool PaymentTypeSpecified { get; set; }
         public object Source { get; set; }
         public object SourceReference { get; set; }
     }

@@ -4,23 +4,23 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2013101SCRIPT
     public partial class NewRxRequestMedication
     {
         public string DrugDescription { get; set; }
-        public DrugCoded DrugCoded { get; set; }
-        public Quantity Quantity { get; set; }
-        public string DaysSupply { get; set; }
+        public DrugCoded[] DrugCoded { get; set; }
+        public Quantity[] Quantity { get; set; }
+        public string[] DaysSupply { get; set; }
         public DateType WrittenDate { get; set; }
         public DateType LastFillDate { get; set; }
         public SubstitutionCode Substitutions { get; set; }
     
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool SubstitutionsSpecified { get; set; }
-        public string NumberOfRefills { get; set; }
+        public string[] NumberOfRefills { get; set; }
     
         [System.Xml.Serialization.XmlElementAttribute("Diagnosis")]
         public DiagnosisRestricted[] Diagnosis { get; set; }
         public string PriorAuthorization { get; set; }
-        public string Note { get; set; }
-        public DrugUseEvaluation DrugUseEvaluation { get; set; }
-        public DrugCoverageStatusCode DrugCoverageStatusCode { get; set; }
+        public string[] Note { get; set; }
+        public DrugUseEvaluation[] DrugUseEvaluation { get; set; }
+        public DrugCoverageStatusCode[] DrugCoverageStatusCode { get; set; }
     
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool DrugCoverageStatusCodeSpecified { get; set; }
@@ -28,22 +28,22 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2013101SCRIPT
     
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool PriorAuthorizationStatusSpecified { get; set; }
-        public Sig Sig { get; set; }
-        public string PharmacyRequestedRefills { get; set; }
+        public Sig[] Sig { get; set; }
+        public string[] PharmacyRequestedRefills { get; set; }
         public DoNotFill DoNotFill { get; set; }
     
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool DoNotFillSpecified { get; set; }
-        public TimeZone TimeZone { get; set; }
-        public string RefillsRemaining { get; set; }
-        public string HistoryPrescriberOrderNumber { get; set; }
+        public TimeZone[] TimeZone { get; set; }
+        public string[] RefillsRemaining { get; set; }
+        public string[] HistoryPrescriberOrderNumber { get; set; }
         public OrderCaptureMethod OrderCaptureMethod { get; set; }
     
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool OrderCaptureMethodSpecified { get; set; }
-        public OptionalPharmacy Pharmacy { get; set; }
+        public OptionalPharmacy[] Pharmacy { get; set; }
         public HistoryPrescriberChoice Prescriber { get; set; }
-        public HistorySourceWithoutPayment HistorySource { get; set; }
+        public HistorySource[] HistorySource { get; set; }
         public ReasonForSubstitutionCodeUsed ReasonForSubstitutionCodeUsed { get; set; }
     
         [System.Xml.Serialization.XmlIgnoreAttribute()]
@@ -52,8 +52,8 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2013101SCRIPT
     
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool SplitScriptSpecified { get; set; }
-        public string ManufacturerName { get; set; }
-        public LotNumber LotNumber { get; set; }
+        public string[] ManufacturerName { get; set; }
+        public LotNumber[] LotNumber { get; set; }
         public RxFillIndicator RxFillIndicator { get; set; }
     
         [System.Xml.Serialization.XmlIgnoreAttribute()]
@@ -76,5 +76,10 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2013101SCRIPT
         [System.Xml.Serialization.XmlElementAttribute("OtherMedicationDate")]
         public OtherMedicationDate[] OtherMedicationDate { get; set; }
         public NeedNoLaterThan NeedNoLaterThan { get; set; }
+        public DateType DateValidated { get; set; }
+        public DateType DeliveredOnDate { get; set; }
+        public DateType EffectiveDate { get; set; }
+        public DateType ExpirationDate { get; set; }
+        public DateType SoldDate { get; set; }
     }
 }

@@ -3,7 +3,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2013101SCRIPT
     [System.SerializableAttribute()]
     public class PAAppeal
     {
-        public bool IsEAppealSupported { get; set; }
+        public BooleanCode IsEAppealSupported { get; set; }
         public DateType ExpirationDate { get; set; }
         public string PANote { get; set; }
     }

@@ -15,7 +15,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2013101SCRIPT {
         
         private PAAuthorizationDetails[] authorizationDetailField;
         
-        private DateGroupWithEffectiveExpiredDate authorizationPeriodField;
+        private DateRange authorizationPeriodField;
         
         private PAAppeal appealField;
         
@@ -49,7 +49,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2013101SCRIPT {
             }
         }
         
-        public DateGroupWithEffectiveExpiredDate AuthorizationPeriod {
+        public DateRange AuthorizationPeriod {
             get {
                 return this.authorizationPeriodField;
             }

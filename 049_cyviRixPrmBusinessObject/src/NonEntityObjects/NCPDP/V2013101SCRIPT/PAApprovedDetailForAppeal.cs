@@ -5,7 +5,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2013101SCRIPT
     {
         public string PACaseID { get; set; }
         public string AuthorizationNumber { get; set; }
-        public DateGroupWithEffectiveExpiredDate AuthorizationPeriod { get; set; }
+        public DateRange AuthorizationPeriod { get; set; }
         public PAAppeal Appeal { get; set; }
         public string PANote { get; set; }
         public string AppealCaseID { get; set; }

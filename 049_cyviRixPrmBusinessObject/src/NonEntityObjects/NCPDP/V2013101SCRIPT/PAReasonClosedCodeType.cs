@@ -16,7 +16,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2013101SCRIPT {
         
         private PAAuthorizationDetails[] authorizationDetailField;
         
-        private DateGroupWithEffectiveExpiredDate authorizationPeriodField;
+        private DateRange authorizationPeriodField;
         
         private string pANoteField;
         
@@ -58,7 +58,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2013101SCRIPT {
             }
         }
         
-        public DateGroupWithEffectiveExpiredDate AuthorizationPeriod {
+        public DateRange AuthorizationPeriod {
             get {
                 return this.authorizationPeriodField;
             }

@@ -16,7 +16,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2013101SCRIPT
         private PAClosedReasonCode[] closedReasonCodeField;
         private string authorizationNumberField;
         private PAAuthorizationDetails[] authorizationDetailField;
-        private DateGroupWithEffectiveExpiredDate authorizationPeriodField;
+        private DateRange authorizationPeriodField;
         private string appealCaseIDField;
         private string pANoteField;
 
@@ -70,7 +70,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2013101SCRIPT
             }
         }
 
-        public DateGroupWithEffectiveExpiredDate AuthorizationPeriod
+        public DateRange AuthorizationPeriod
         {
             get
             {

@@ -5,17 +5,17 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2013101SCRIPT
     {
         public string DrugDescription { get; set; }
         public global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT.ProductMandatory Product { get; set; }
-        public Quantity Quantity { get; set; }
-        public string DaysSupply { get; set; }
+        public Quantity[] Quantity { get; set; }
+        public string[] DaysSupply { get; set; }
         public DateType WrittenDate { get; set; }
         public DateType LastFillDate { get; set; }
         public SubstitutionType Substitutions { get; set; }
-        public string NumberOfRefills { get; set; }
+        public string[] NumberOfRefills { get; set; }
     
         [System.Xml.Serialization.XmlElementAttribute("Diagnosis")]
         public Diagnosis[] Diagnosis { get; set; }
         public string PriorAuthorizationNumber { get; set; }
-        public string Note { get; set; }
+        public string[] Note { get; set; }
     
         [System.Xml.Serialization.XmlElementAttribute("DrugUseEvaluation")]
         public DrugUseEvaluation[] DrugUseEvaluation { get; set; }
@@ -23,21 +23,21 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2013101SCRIPT
     
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool PriorAuthorizationStatusSpecified { get; set; }
-        public Sig Sig { get; set; }
-        public string PharmacyRequestedRefills { get; set; }
+        public Sig[] Sig { get; set; }
+        public string[] PharmacyRequestedRefills { get; set; }
         public DoNotFill DoNotFill { get; set; }
     
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool DoNotFillSpecified { get; set; }
-        public string RefillsRemaining { get; set; }
-        public string HistoryPrescriberOrderNumber { get; set; }
+        public string[] RefillsRemaining { get; set; }
+        public string[] HistoryPrescriberOrderNumber { get; set; }
         public OrderCaptureMethod OrderCaptureMethod { get; set; }
     
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool OrderCaptureMethodSpecified { get; set; }
-        public Pharmacy Pharmacy { get; set; }
+        public OptionalPharmacy[] Pharmacy { get; set; }
         public PrescriberGeneralChoice Prescriber { get; set; }
-        public HistorySourceWithoutPayment HistorySource { get; set; }
+        public HistorySource[] HistorySource { get; set; }
         public ReasonForSubstitutionCodeUsed ReasonForSubstitutionCodeUsed { get; set; }
     
         [System.Xml.Serialization.XmlIgnoreAttribute()]
@@ -46,8 +46,8 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2013101SCRIPT
     
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool SplitScriptSpecified { get; set; }
-        public string ManufacturerName { get; set; }
-        public LotNumber LotNumber { get; set; }
+        public string[] ManufacturerName { get; set; }
+        public LotNumber[] LotNumber { get; set; }
         public RxFillIndicator RxFillIndicator { get; set; }
     
         [System.Xml.Serialization.XmlIgnoreAttribute()]
@@ -106,5 +106,16 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2013101SCRIPT
     
         [System.Xml.Serialization.XmlElementAttribute("Extension")]
         public Extension[] Extension { get; set; }
+        public DateType DateValidated { get; set; }
+        public DateType DeliveredOnDate { get; set; }
+        public DateType EffectiveDate { get; set; }
+        public DateType ExpirationDate { get; set; }
+        public DateType SoldDate { get; set; }
+        public DrugCoded[] DrugCoded { get; set; }
+        public DrugCoverageStatusCode[] DrugCoverageStatusCode { get; set; }
+        public string PriorAuthorization { get; set; }
+        [System.Xml.Serialization.XmlIgnore]
+        public bool SubstitutionsSpecified { get; set; }
+        public TimeZone[] TimeZone { get; set; }
     }
 }

@@ -7,7 +7,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2013101SCRIPT
         public string CertificateToPrescribe { get; set; }
         public string DEANumber { get; set; }
         public string Data2000WaiverID { get; set; }
-        public FacilityID FacilityID { get; set; }
+        public string FacilityID { get; set; }
         public string HIN { get; set; }
         public string MedicaidNumber { get; set; }
         public string MedicalRecordIdentificationNumberEHR { get; set; }
@@ -17,7 +17,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2013101SCRIPT
         public string NCPDPID { get; set; }
         public string NPI { get; set; }
         public string PatientAccountNumber { get; set; }
-        public PayerID PayerID { get; set; }
+        public string PayerID { get; set; }
         public string PriorAuthorization { get; set; }
         public string ProcessorIdentificationNumber { get; set; }
         public string SocialSecurity { get; set; }

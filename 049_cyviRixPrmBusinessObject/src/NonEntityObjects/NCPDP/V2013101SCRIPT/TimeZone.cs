@@ -3,7 +3,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2013101SCRIPT
     [System.Serializable]
     public partial class TimeZone
     {
-        public object TimeZoneDifferenceQuantity { get; set; }
-        public object TimeZoneIdentifier { get; set; }
+        public string TimeZoneDifferenceQuantity { get; set; }
+        public string TimeZoneIdentifier { get; set; }
     }
 }

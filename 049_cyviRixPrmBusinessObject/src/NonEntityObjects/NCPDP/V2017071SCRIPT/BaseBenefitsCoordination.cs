@@ -24,7 +24,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
         public string GroupName { get; set; }
         public AddressType Address { get; set; }
         public CommunicationNumbersType CommunicationNumbers { get; set; }
-        public ConsentCode Consent { get; set; }
+        public Consent Consent { get; set; }
     
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool ConsentSpecified { get; set; }
@@ -34,5 +34,10 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
     
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool ServiceTypeCodedSpecified { get; set; }
+        public DateType AvailabilityDate { get; set; }
+        public bool PayerTypeSpecified { get; set; }
+        public global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT.PayerType PayerType { get; set; }
+        public PriorPeriodCorrectionType PriorPeriodCorrection { get; set; }
+        public DateType ResponsibilityDate { get; set; }
     }
 }

@@ -4,7 +4,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
     public partial class CodedReference
     {
         public string Code { get; set; }
-        public object CodeSystemVersion { get; set; }
+        public string CodeSystemVersion { get; set; }
         public string Description { get; set; }
         public SigUnitOfMeasure Qualifier { get; set; }
     }

@@ -3,6 +3,6 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
     [System.Serializable]
     public partial class DirectoryDownloadResponse
     {
-        public object URL { get; set; }
+        public string URL { get; set; }
     }
 }

@@ -3,7 +3,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
     [System.Serializable]
     public partial class DisableOrganizationOrganizationIdentification
     {
-        public object Item { get; set; }
+        public string Item { get; set; }
         public ItemChoiceType10 ItemElementName { get; set; }
     }
 }

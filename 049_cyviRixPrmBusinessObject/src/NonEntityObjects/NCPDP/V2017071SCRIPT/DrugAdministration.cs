@@ -20,8 +20,8 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
         public BaseBenefitsCoordination BenefitsCoordination { get; set; }
         public Facility Facility { get; set; }
         public FillStatus FillStatus { get; set; }
-        public PatientType Patient { get; set; }
-        public MandatoryPharmacy Pharmacy { get; set; }
+        public PatientFullTypeAbstract[] Patient { get; set; }
+        public OptionalPharmacy[] Pharmacy { get; set; }
         public PrescriberChoice Prescriber { get; set; }
         public DrugAdministrationRequest DrugAdministrationRequest { get; set; }
         public Observation Observation { get; set; }
@@ -35,5 +35,6 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool ProhibitRenewalRequestSpecified { get; set; }
         public string ChangeReasonText { get; set; }
+        public object AllergyOrAdverseEvent { get; set; }
     }
 }

@@ -3,7 +3,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
     [System.Serializable]
     public partial class DurationTriggerTiming
     {
-        public object DurationClarifyingFreeText { get; set; }
+        public string DurationClarifyingFreeText { get; set; }
         public object Trigger { get; set; }
     }
 }

@@ -3,11 +3,11 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
     [System.Serializable]
     public partial class FollowUpPrescriber
     {
-        public MandatoryAddressType Address { get; set; }
+        public AddressType Address { get; set; }
         public DirectoryCommunicationNumbersType CommunicationNumbers { get; set; }
         public NameType FormerName { get; set; }
         public DirectoryProviderLocationIDType Identification { get; set; }
-        public string Name { get; set; }
+        public NameType Name { get; set; }
         public DirectoryPracticeLocationType PracticeLocation { get; set; }
         public string Specialty { get; set; }
     }

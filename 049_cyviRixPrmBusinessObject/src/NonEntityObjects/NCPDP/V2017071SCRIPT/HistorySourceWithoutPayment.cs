@@ -5,8 +5,8 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
     {
         public string FillNumber { get; set; }
         public PaymentType PaymentType { get; set; }
-        public object PaymentTypeSpecified { get; set; }
-        public SourceQualifierForTransfer Source { get; set; }
+        public bool PaymentTypeSpecified { get; set; }
+        public SourceQualifier Source { get; set; }
         public string SourceReference { get; set; }
     }
 }

@@ -7,5 +7,9 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
     
         [System.Xml.Serialization.XmlElementAttribute("Extension")]
         public Extension[] Extension { get; set; }
+        public string MeasurementIntervalNumericValue { get; set; }
+        public string MeasurementIntervalNumericValue1 { get; set; }
+        public object MeasurementIntervalUnits { get; set; }
+        public string MeasurementVariableIntervalModifier { get; set; }
     }
 }

@@ -9,7 +9,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
     {
         public PharmacyID Identification { get; set; }
         public string Specialty { get; set; }
-        public NameType Pharmacist { get; set; }
+        public Pharmacist Pharmacist { get; set; }
         public string BusinessName { get; set; }
         public AddressType Address { get; set; }
         public CommunicationNumbersType CommunicationNumbers { get; set; }

@@ -3,7 +3,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
     [System.Serializable]
     public partial class OtherMedicationDate
     {
-        public object OtherMedicationDate1 { get; set; }
+        public DateType OtherMedicationDate1 { get; set; }
         public OtherMedicationDateQualifier OtherMedicationDateQualifier { get; set; }
     }
 }

@@ -39,5 +39,8 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
     
         [System.Xml.Serialization.XmlElementAttribute("Extension")]
         public Extension[] Extension { get; set; }
+        public global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT.Gender Gender { get; set; }
+        public NameType Name { get; set; }
+        public NameType FormerName { get; set; }
     }
 }

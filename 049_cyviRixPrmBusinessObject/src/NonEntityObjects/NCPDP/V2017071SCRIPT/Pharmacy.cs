@@ -3,7 +3,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
     [System.Serializable]
     public partial class Pharmacy
     {
-        public MandatoryAddressType Address { get; set; }
+        public AddressType Address { get; set; }
         public string BusinessName { get; set; }
         public DirectoryCommunicationNumbersType CommunicationNumbers { get; set; }
         public DirectoryProviderLocationIDType Identification { get; set; }

@@ -10,5 +10,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
     
         [System.Xml.Serialization.XmlElementAttribute("Extension")]
         public Extension[] Extension { get; set; }
+        public string Code { get; set; }
+        public string Qualifier { get; set; }
     }
 }

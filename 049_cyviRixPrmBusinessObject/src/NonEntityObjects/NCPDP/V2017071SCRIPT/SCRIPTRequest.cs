@@ -43,7 +43,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT {
         
         private Facility[] facilityField;
         
-        private FillStatus[] fillStatusField;
+        private cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MUSCRIPT.FillStatusType fillStatusField;
         
         private PatientFullTypeAbstract[] patientField;
         
@@ -53,13 +53,13 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT {
         
         private DrugAdministrationRequest[] drugAdministrationRequestField;
         
-        private Observation[] observationField;
+        private cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MUSCRIPT.ObservationType observationField;
         
         private MedicationAbstract[] medicationDispensedField;
         
         private MedicationAbstract[] medicationPrescribedField;
         
-        private MedicationAbstract[] medicationRequestedField;
+        private cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MUSCRIPT.RxChangeDispensedMedicationType[] medicationRequestedField;
         
         private SupervisorTypeAbstract[] supervisorField;
         
@@ -207,7 +207,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT {
         }
         
         [System.Xml.Serialization.XmlElementAttribute("FillStatus")]
-        public FillStatus[] FillStatus {
+        public cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MUSCRIPT.FillStatusType FillStatus {
             get {
                 return this.fillStatusField;
             }
@@ -257,7 +257,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT {
         }
         
         [System.Xml.Serialization.XmlElementAttribute("Observation")]
-        public Observation[] Observation {
+        public cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MUSCRIPT.ObservationType Observation {
             get {
                 return this.observationField;
             }
@@ -287,7 +287,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT {
         }
         
         [System.Xml.Serialization.XmlElementAttribute("MedicationRequested")]
-        public MedicationAbstract[] MedicationRequested {
+        public cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MUSCRIPT.RxChangeDispensedMedicationType[] MedicationRequested {
             get {
                 return this.medicationRequestedField;
             }

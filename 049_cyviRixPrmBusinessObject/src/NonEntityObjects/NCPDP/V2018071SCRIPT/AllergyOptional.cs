@@ -10,6 +10,6 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
         public object ReactionCoded { get; set; }
         public object SeverityCoded { get; set; }
         public SourceOfInformation SourceOfInformation { get; set; }
-        public object SourceOfInformationSpecified { get; set; }
+        public bool SourceOfInformationSpecified { get; set; }
     }
 }

@@ -4,29 +4,30 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
     public partial class BenefitsCoordination
     {
         public AddressType Address { get; set; }
-        public object AvailabilityDate { get; set; }
-        public object CardHolderName { get; set; }
-        public object CardholderID { get; set; }
+        public DateType AvailabilityDate { get; set; }
+        public NameType CardHolderName { get; set; }
+        public string CardholderID { get; set; }
         public CommunicationNumbersType CommunicationNumbers { get; set; }
         public Consent Consent { get; set; }
         public bool ConsentSpecified { get; set; }
-        public object GroupID { get; set; }
-        public object GroupName { get; set; }
-        public object InterchangeControlNumber { get; set; }
-        public object PBMMemberID { get; set; }
-        public object PatientRelationship { get; set; }
-        public object PatientRelationshipSpecified { get; set; }
+        public string GroupID { get; set; }
+        public string GroupName { get; set; }
+        public string InterchangeControlNumber { get; set; }
+        public string PBMMemberID { get; set; }
+        public PatientRelationshipCode PatientRelationship { get; set; }
+        [System.Xml.Serialization.XmlIgnore]
+        public bool PatientRelationshipSpecified { get; set; }
         public object PayerIdentification { get; set; }
-        public object PayerName { get; set; }
+        public string PayerName { get; set; }
         public PayerResponsibilityCode PayerResponsibilityCode { get; set; }
-        public object PayerResponsibilityCodeSpecified { get; set; }
+        public bool PayerResponsibilityCodeSpecified { get; set; }
         public PayerType PayerType { get; set; }
-        public object PayerTypeSpecified { get; set; }
-        public object PersonCode { get; set; }
-        public object PriorPeriodCorrection { get; set; }
-        public object ResponsibilityDate { get; set; }
-        public object ResponsibleParty { get; set; }
+        public bool PayerTypeSpecified { get; set; }
+        public string PersonCode { get; set; }
+        public PriorPeriodCorrectionType PriorPeriodCorrection { get; set; }
+        public StartEndDateType[] ResponsibilityDate { get; set; }
+        public NameType ResponsibleParty { get; set; }
         public ServiceTypeCoded ServiceTypeCoded { get; set; }
-        public object ServiceTypeCodedSpecified { get; set; }
+        public bool ServiceTypeCodedSpecified { get; set; }
     }
 }

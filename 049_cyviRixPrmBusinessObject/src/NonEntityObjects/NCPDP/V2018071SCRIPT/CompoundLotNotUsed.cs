@@ -3,7 +3,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
     [System.Serializable]
     public partial class CompoundLotNotUsed
     {
-        public object CompoundIngredientsLotNotUsed { get; set; }
+        public CompoundIngredient[] CompoundIngredientsLotNotUsed { get; set; }
         public NCICode FinalCompoundPharmaceuticalDosageForm { get; set; }
     }
 }

@@ -16,5 +16,6 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
         public string RouteOfAdministrationClarifyingFreeText { get; set; }
         public SigCode SiteOfAdministration { get; set; }
         public string SiteOfAdministrationClarifyingFreeText { get; set; }
+        public object Item { get; set; }
     }
 }

@@ -16,7 +16,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
         public SigCode DosingBasisUnitOfMeasure { get; set; }
     
         [System.Xml.Serialization.XmlElementAttribute(Order = 4)]
-        public string BodyMetricQualifier { get; set; }
+        public BodyMetricQualifier BodyMetricQualifier { get; set; }
     
         [System.Xml.Serialization.XmlElementAttribute(Order = 5)]
         public string BodyMetricValue { get; set; }
@@ -32,5 +32,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
     
         [System.Xml.Serialization.XmlElementAttribute(Order = 9)]
         public DoseUnitOfMeasureCode DoseUnitOfMeasure { get; set; }
+        [System.Xml.Serialization.XmlIgnore]
+        public bool BodyMetricQualifierSpecified { get; set; }
     }
 }

@@ -15,5 +15,24 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
     
         [System.Xml.Serialization.XmlElementAttribute("Extension")]
         public Extension[] Extension { get; set; }
+        public string CertificateToPrescribe { get; set; }
+        public string Data2000WaiverID { get; set; }
+        public string IINNumber { get; set; }
+        public string IndianTribalID { get; set; }
+        public string MedicalRecordIdentificationNumberEHR { get; set; }
+        public string MedicareNumber { get; set; }
+        public string NAICCode { get; set; }
+        public string PassportID { get; set; }
+        public string PatientAccountNumber { get; set; }
+        public string PayerID { get; set; }
+        public string PriorAuthorization { get; set; }
+        public string ProcessorIdentificationNumber { get; set; }
+        public string REMSHealthcareProviderEnrollmentID { get; set; }
+        public string REMSPatientID { get; set; }
+        public string SocialSecurity { get; set; }
+        public string StandardUniqueHealthPlanIdentifier { get; set; }
+        public string StateControlSubstanceNumber { get; set; }
+        public string StateIssuedID { get; set; }
+        public string USMilitaryID { get; set; }
     }
 }

@@ -4,6 +4,6 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
     public partial class FacilitySpecificHoursOfAdministrationTiming
     {
         public object HoursOfAdministration { get; set; }
-        public object HoursOfAdministrationValue { get; set; }
+        public string HoursOfAdministrationValue { get; set; }
     }
 }

@@ -11,5 +11,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
     
         [System.Xml.Serialization.XmlElementAttribute("Extension")]
         public Extension[] Extension { get; set; }
+        public NameType FormerName { get; set; }
+        public NameType Name { get; set; }
     }
 }

@@ -18,5 +18,8 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
         public AddressType Address { get; set; }
         public NameType PrescriberAgent { get; set; }
         public CommunicationNumbersType CommunicationNumbers { get; set; }
+        public NameType FormerName { get; set; }
+        public PracticeLocationType PracticeLocation { get; set; }
+        public string PrescriberPlaceOfService { get; set; }
     }
 }

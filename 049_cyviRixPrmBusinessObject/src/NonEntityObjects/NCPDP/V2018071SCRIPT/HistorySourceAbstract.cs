@@ -5,7 +5,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
     {
         public string FillNumber { get; set; }
         public PaymentType PaymentType { get; set; }
-        public object PaymentTypeSpecified { get; set; }
+        public bool PaymentTypeSpecified { get; set; }
         public string SourceReference { get; set; }
     }
 }

@@ -6,7 +6,8 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
         public Extension Extension { get; set; }
         public string FillNumber { get; set; }
         public PaymentType PaymentType { get; set; }
-        public object PaymentTypeSpecified { get; set; }
+        [System.Xml.Serialization.XmlIgnore]
+        public bool PaymentTypeSpecified { get; set; }
         public SourceQualifierForTransfer Source { get; set; }
         public string SourceReference { get; set; }
     }

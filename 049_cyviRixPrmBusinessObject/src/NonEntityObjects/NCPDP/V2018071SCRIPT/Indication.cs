@@ -13,7 +13,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
         public SigCode IndicationValue { get; set; }
     
         [System.Xml.Serialization.XmlElementAttribute(Order = 3)]
-        public string IndicationVariableModifier { get; set; }
+        public IndicationVariableModifier IndicationVariableModifier { get; set; }
     
         [System.Xml.Serialization.XmlElementAttribute("IndicationValue", Order = 4)]
         public SigCode IndicationValue1 { get; set; }
@@ -23,5 +23,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
     
         [System.Xml.Serialization.XmlElementAttribute(Order = 6)]
         public SigCode IndicationValueUnitOfMeasure { get; set; }
+        [System.Xml.Serialization.XmlIgnore]
+        public bool IndicationVariableModifierSpecified { get; set; }
     }
 }

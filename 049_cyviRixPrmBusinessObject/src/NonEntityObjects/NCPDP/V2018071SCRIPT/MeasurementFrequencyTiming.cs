@@ -7,5 +7,9 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
     
         [System.Xml.Serialization.XmlElementAttribute("Extension")]
         public Extension[] Extension { get; set; }
+        public string MeasurementFrequencyNumericValue { get; set; }
+        public string MeasurementFrequencyNumericValue1 { get; set; }
+        public object MeasurementrequencyUnits { get; set; }
+        public object MeasurementVariableFrequencyModifier { get; set; }
     }
 }

@@ -10,5 +10,9 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
     
         [System.Xml.Serialization.XmlElementAttribute("Extension")]
         public Extension[] Extension { get; set; }
+        public string MeasurementTimingNumericValue { get; set; }
+        public string AdministrationTimingNumericValue { get; set; }
+        public object MeasurementTimingUnits { get; set; }
+        public global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT.VariableMeasurementTimingModifier VariableMeasurementTimingModifier { get; set; }
     }
 }

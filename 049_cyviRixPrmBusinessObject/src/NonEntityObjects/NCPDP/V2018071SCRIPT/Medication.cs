@@ -28,7 +28,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT {
 
         private string[] numberOfRefillsField;
 
-        private DiagnosisRestricted[] diagnosisField;
+        private Diagnosis[] diagnosisField;
 
         private string priorAuthorizationNumberField;
 
@@ -56,7 +56,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT {
 
         private HistoryPrescriberChoice[] prescriberField;
 
-        private HistorySourceWithoutPayment[] historySourceField;
+        private HistorySourceAbstract[] historySourceField;
 
         private ReasonForSubstitutionCodeUsed reasonForSubstitutionCodeUsedField;
 
@@ -207,7 +207,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT {
         }
 
         [System.Xml.Serialization.XmlElementAttribute("Diagnosis")]
-        public DiagnosisRestricted[] Diagnosis {
+        public Diagnosis[] Diagnosis {
             get {
                 return this.diagnosisField;
             }
@@ -346,7 +346,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT {
         }
 
         [System.Xml.Serialization.XmlElementAttribute("HistorySource")]
-        public HistorySourceWithoutPayment[] HistorySource {
+        public HistorySourceAbstract[] HistorySource {
             get {
                 return this.historySourceField;
             }

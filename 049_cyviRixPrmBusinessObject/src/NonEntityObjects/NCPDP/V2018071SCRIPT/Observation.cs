@@ -3,7 +3,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
     [System.Serializable]
     public partial class Observation
     {
-        public object Measurement { get; set; }
-        public object ObservationNotes { get; set; }
+        public MeasurementType[] Measurement { get; set; }
+        public string ObservationNotes { get; set; }
     }
 }

@@ -19,23 +19,23 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
 
         private string pAReferenceIDField;
 
-        private PAPriorityIndicator pAPriorityIndicatorField;
+        private cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT.PAPriorityIndicator pAPriorityIndicatorField;
 
         private bool pAPriorityIndicatorFieldSpecified;
 
-        private BenefitsCoordinationRestricted[] benefitsCoordinationField;
+        private cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT.BenefitsCoordination[] benefitsCoordinationField;
 
-        private PatientMandatoryAddressType patientField;
+        private cyviRix.Prm.BusinessObject.Patient patientField;
 
-        private MandatoryPharmacy pharmacyField;
+        private cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT.Pharmacy pharmacyField;
 
-        private MandatoryPrescriberChoice prescriberField;
+        private cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT.Prescriber prescriberField;
 
         private PAandREMsPrescribedMedication medicationPrescribedField;
 
-        private Facility facilityField;
+        private cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT.Facility facilityField;
 
-        private SupervisorOptionalType supervisorField;
+        private cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT.Supervisor supervisorField;
 
         private Provider providerField;
 
@@ -63,7 +63,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
             }
         }
 
-        public PAPriorityIndicator PAPriorityIndicator
+        public cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT.PAPriorityIndicator PAPriorityIndicator
         {
             get
             {
@@ -89,7 +89,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
         }
 
         [System.Xml.Serialization.XmlElementAttribute("BenefitsCoordination")]
-        public BenefitsCoordinationRestricted[] BenefitsCoordination
+        public cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT.BenefitsCoordination[] BenefitsCoordination
         {
             get
             {
@@ -101,7 +101,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
             }
         }
 
-        public PatientMandatoryAddressType Patient
+        public cyviRix.Prm.BusinessObject.Patient Patient
         {
             get
             {
@@ -113,7 +113,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
             }
         }
 
-        public MandatoryPharmacy Pharmacy
+        public cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT.Pharmacy Pharmacy
         {
             get
             {
@@ -125,7 +125,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
             }
         }
 
-        public MandatoryPrescriberChoice Prescriber
+        public cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT.Prescriber Prescriber
         {
             get
             {
@@ -149,7 +149,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
             }
         }
 
-        public Facility Facility
+        public cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT.Facility Facility
         {
             get
             {
@@ -161,7 +161,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
             }
         }
 
-        public SupervisorOptionalType Supervisor
+        public cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT.Supervisor Supervisor
         {
             get
             {

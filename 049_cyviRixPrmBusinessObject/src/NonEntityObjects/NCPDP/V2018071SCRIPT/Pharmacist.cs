@@ -10,5 +10,6 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
         public string BusinessName { get; set; }
         public AddressType Address { get; set; }
         public CommunicationNumbersType CommunicationNumbers { get; set; }
+        public NameType FormerName { get; set; }
     }
 }

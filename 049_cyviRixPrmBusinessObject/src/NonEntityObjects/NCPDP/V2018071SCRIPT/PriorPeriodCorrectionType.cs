@@ -7,7 +7,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
         public string CorrectionType { get; set; }
     
         [System.Xml.Serialization.XmlElementAttribute("BenefitsCoordination")]
-        public cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT.BenefitsCoordinationForCensus[] BenefitsCoordination { get; set; }
+        public BenefitsCoordination[] BenefitsCoordination { get; set; }
     
         [System.Xml.Serialization.XmlElementAttribute("Extension")]
         public cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT.Extension[] Extension { get; set; }

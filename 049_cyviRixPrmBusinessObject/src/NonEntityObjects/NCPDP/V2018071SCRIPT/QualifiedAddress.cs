@@ -4,7 +4,8 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
     public partial class QualifiedAddress
     {
         public string Qualifier { get; set; }
-        public object QualifierSpecified { get; set; }
+        [System.Xml.Serialization.XmlIgnore]
+        public bool QualifierSpecified { get; set; }
         public string Value { get; set; }
     }
 }

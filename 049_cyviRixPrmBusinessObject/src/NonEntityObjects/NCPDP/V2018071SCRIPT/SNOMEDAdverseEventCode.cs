@@ -4,7 +4,8 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
     public partial class SNOMEDAdverseEventCode
     {
         public string Code { get; set; }
-        public object CodeSpecified { get; set; }
+        [System.Xml.Serialization.XmlIgnore]
+        public bool CodeSpecified { get; set; }
         public string Text { get; set; }
     }
 }

@@ -16,7 +16,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
         public string MultipleInstructionModifier1 { get; set; }
     
         [System.Xml.Serialization.XmlElementAttribute("Instruction", Order = 4)]
-        public Instruction Instruction1 { get; set; }
+        public Instruction[] Instruction1 { get; set; }
     
         [System.Xml.Serialization.XmlElementAttribute("MultipleInstructionModifier", Order = 5)]
         public string MultipleInstructionModifier2 { get; set; }
@@ -50,5 +50,6 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
     
         [System.Xml.Serialization.XmlElementAttribute(Order = 15)]
         public string ClarifyingFreeText { get; set; }
+        public MultipleInstructionModifier[] MultipleInstructionModifier { get; set; }
     }
 }

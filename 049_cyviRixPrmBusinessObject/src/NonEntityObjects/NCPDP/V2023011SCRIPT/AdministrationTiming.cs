@@ -24,5 +24,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
     
         [System.Xml.Serialization.XmlElementAttribute(Order = 6)]
         public string AdministrationTimingClarifyingFreeText { get; set; }
+        public object AdministrationTimingValue { get; set; }
+        public Extension[] Extension { get; set; }
     }
 }

@@ -7,10 +7,10 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
         public object DrugProductCoded { get; set; }
         public DateType EffectiveDate { get; set; }
         public DateType ExpirationDate { get; set; }
-        public Extension Extension { get; set; }
+        public Extension[] Extension { get; set; }
         public object ReactionCoded { get; set; }
         public object SeverityCoded { get; set; }
         public SourceOfInformation SourceOfInformation { get; set; }
-        public object SourceOfInformationSpecified { get; set; }
+        public bool SourceOfInformationSpecified { get; set; }
     }
 }

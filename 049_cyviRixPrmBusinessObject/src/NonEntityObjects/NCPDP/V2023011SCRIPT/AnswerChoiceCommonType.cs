@@ -4,11 +4,11 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
     public partial class AnswerChoiceCommonType
     {
         public AdditionalFreeTextIndicator AdditionalFreeTextIndicator { get; set; }
-        public object ChoiceID { get; set; }
-        public object ChoiceText { get; set; }
-        public CodedReference CodedReference { get; set; }
-        public Extension Extension { get; set; }
-        public object NextQuestionID { get; set; }
-        public object SequenceNumber { get; set; }
+        public string ChoiceID { get; set; }
+        public string ChoiceText { get; set; }
+        public CodedReference[] CodedReference { get; set; }
+        public Extension[] Extension { get; set; }
+        public string NextQuestionID { get; set; }
+        public string SequenceNumber { get; set; }
     }
 }

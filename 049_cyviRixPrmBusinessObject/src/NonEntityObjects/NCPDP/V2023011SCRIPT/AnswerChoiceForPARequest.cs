@@ -3,8 +3,8 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
     [System.Serializable]
     public partial class AnswerChoiceForPARequest
     {
-        public object AdditionalFreeText { get; set; }
-        public object ChoiceID { get; set; }
-        public Extension Extension { get; set; }
+        public string AdditionalFreeText { get; set; }
+        public string ChoiceID { get; set; }
+        public Extension[] Extension { get; set; }
     }
 }

@@ -24,15 +24,23 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
         public string GroupName { get; set; }
         public AddressType Address { get; set; }
         public CommunicationNumbersType CommunicationNumbers { get; set; }
-        public ConsentCode Consent { get; set; }
+        public Consent Consent { get; set; }
     
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool ConsentSpecified { get; set; }
         public string PBMMemberID { get; set; }
         public NameType ResponsibleParty { get; set; }
-        public ServiceTypeCode ServiceTypeCoded { get; set; }
+        public ServiceTypeCoded ServiceTypeCoded { get; set; }
     
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool ServiceTypeCodedSpecified { get; set; }
+        public DateType AvailabilityDate { get; set; }
+        public DrugCoverageStatusCode[] DrugCoverageStatusCode { get; set; }
+        public Extension[] Extension { get; set; }
+        public string InterchangeControlNumber { get; set; }
+        public bool PayerTypeSpecified { get; set; }
+        public global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT.PayerType PayerType { get; set; }
+        public PriorPeriodCorrectionType PriorPeriodCorrection { get; set; }
+        public StartEndDateType[] ResponsibilityDate { get; set; }
     }
 }

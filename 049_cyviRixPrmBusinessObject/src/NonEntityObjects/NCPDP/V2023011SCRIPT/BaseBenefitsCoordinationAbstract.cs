@@ -47,7 +47,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
 
         private AddressType addressField;
 
-        private CommunicationNumbersType communicationNumbersField;
+        private cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT.CommunicationNumbersType communicationNumbersField;
 
         private cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT.Consent consentField;
 
@@ -57,7 +57,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
 
         private NameType responsiblePartyField;
 
-        private cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT.ServiceTypeCoded serviceTypeCodedField;
+        private ServiceTypeCoded serviceTypeCodedField;
 
         private bool serviceTypeCodedFieldSpecified;
 
@@ -236,7 +236,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
         }
 
         /// <remarks/>
-        public CommunicationNumbersType CommunicationNumbers
+        public cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT.CommunicationNumbersType CommunicationNumbers
         {
             get
             {
@@ -302,7 +302,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
         }
 
         /// <remarks/>
-        public cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT.ServiceTypeCoded ServiceTypeCoded
+        public ServiceTypeCoded ServiceTypeCoded
         {
             get
             {

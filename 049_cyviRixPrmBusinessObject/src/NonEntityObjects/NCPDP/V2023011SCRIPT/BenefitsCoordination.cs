@@ -10,8 +10,8 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
         public CommunicationNumbersType CommunicationNumbers { get; set; }
         public Consent Consent { get; set; }
         public bool ConsentSpecified { get; set; }
-        public DrugCoverageStatusCode DrugCoverageStatusCode { get; set; }
-        public Extension Extension { get; set; }
+        public DrugCoverageStatusCode[] DrugCoverageStatusCode { get; set; }
+        public Extension[] Extension { get; set; }
         public string GroupID { get; set; }
         public string GroupName { get; set; }
         public string InterchangeControlNumber { get; set; }

@@ -18,5 +18,13 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public class BenefitsCoordinationRestricted : BaseBenefitsCoordination
     {
+        public DateType AvailabilityDate { get; set; }
+        public DrugCoverageStatusCode[] DrugCoverageStatusCode { get; set; }
+        public Extension[] Extension { get; set; }
+        public string InterchangeControlNumber { get; set; }
+        public bool PayerTypeSpecified { get; set; }
+        public global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT.PayerType PayerType { get; set; }
+        public PriorPeriodCorrectionType PriorPeriodCorrection { get; set; }
+        public StartEndDateType[] ResponsibilityDate { get; set; }
     }
 }

@@ -47,7 +47,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
 
         private PatientType patientField;
 
-        private MandatoryPharmacy pharmacyField;
+        private Pharmacy pharmacyField;
 
         private PrescriberChoice prescriberField;
 
@@ -260,7 +260,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
         }
 
         /// <remarks/>
-        public MandatoryPharmacy Pharmacy
+        public Pharmacy Pharmacy
         {
             get
             {

@@ -4,9 +4,9 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
     public partial class CodedReference
     {
         public string Code { get; set; }
-        public object CodeSystemVersion { get; set; }
+        public string CodeSystemVersion { get; set; }
         public string Description { get; set; }
-        public Extension Extension { get; set; }
+        public Extension[] Extension { get; set; }
         public PatientCodifiedNoteQualifier Qualifier { get; set; }
     }
 }

@@ -5,5 +5,6 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
     {
         public DateType EffectiveDate { get; set; }
         public DateType ExpirationDate { get; set; }
+        public Extension[] Extension { get; set; }
     }
 }

@@ -4,6 +4,6 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
     public partial class DateTypeForRequest
     {
         public object Answer { get; set; }
-        public Extension Extension { get; set; }
+        public Extension[] Extension { get; set; }
     }
 }

@@ -5,7 +5,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
     {
         public DateType ComparisonDate { get; set; }
         public ComparisonOperator ComparisonOperator { get; set; }
-        public Extension Extension { get; set; }
-        public object NextQuestionID { get; set; }
+        public Extension[] Extension { get; set; }
+        public string NextQuestionID { get; set; }
     }
 }

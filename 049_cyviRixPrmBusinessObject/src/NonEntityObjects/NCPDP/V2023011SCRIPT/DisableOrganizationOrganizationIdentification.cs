@@ -3,7 +3,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
     [System.Serializable]
     public partial class DisableOrganizationOrganizationIdentification
     {
-        public object Item { get; set; }
+        public string Item { get; set; }
         public ItemChoiceType5 ItemElementName { get; set; }
     }
 }

@@ -17,5 +17,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
     
         [System.Xml.Serialization.XmlElementAttribute("DoseUnitOfMeasure", Order = 4)]
         public DoseUnitOfMeasureCode DoseUnitOfMeasure1 { get; set; }
+        public object DoseValue { get; set; }
+        public Extension[] Extension { get; set; }
     }
 }

@@ -16,5 +16,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
         public string RouteOfAdministrationClarifyingFreeText { get; set; }
         public SigCode SiteOfAdministration { get; set; }
         public string SiteOfAdministrationClarifyingFreeText { get; set; }
+        public object Item { get; set; }
+        public Extension[] Extension { get; set; }
     }
 }

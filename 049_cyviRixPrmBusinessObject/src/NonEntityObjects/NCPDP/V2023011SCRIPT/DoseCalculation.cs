@@ -32,5 +32,8 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
     
         [System.Xml.Serialization.XmlElementAttribute(Order = 9)]
         public DoseUnitOfMeasureCode DoseUnitOfMeasure { get; set; }
+        public object CalculatedDoseValue { get; set; }
+        public object DoseBasisValue { get; set; }
+        public Extension[] Extension { get; set; }
     }
 }

@@ -6,5 +6,6 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
         public string Text { get; set; }
         public SigUnitOfMeasure Qualifier { get; set; }
         public string Code { get; set; }
+        public Extension[] Extension { get; set; }
     }
 }

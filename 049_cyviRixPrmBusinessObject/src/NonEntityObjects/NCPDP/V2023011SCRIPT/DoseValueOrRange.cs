@@ -5,8 +5,8 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
     {
         public object DoseUnitOfMeasure { get; set; }
         public Extension Extension { get; set; }
-        public object RangeModifier { get; set; }
-        public object Value1 { get; set; }
-        public object Value2 { get; set; }
+        public string RangeModifier { get; set; }
+        public string Value1 { get; set; }
+        public string Value2 { get; set; }
     }
 }

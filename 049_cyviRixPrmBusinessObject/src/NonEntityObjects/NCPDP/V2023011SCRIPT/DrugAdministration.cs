@@ -29,7 +29,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
         
         private PatientType patientField;
         
-        private MandatoryPharmacy pharmacyField;
+        private Pharmacy pharmacyField;
         
         private PrescriberChoice prescriberField;
         
@@ -147,7 +147,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
             }
         }
         
-        public MandatoryPharmacy Pharmacy {
+        public Pharmacy Pharmacy {
             get {
                 return this.pharmacyField;
             }

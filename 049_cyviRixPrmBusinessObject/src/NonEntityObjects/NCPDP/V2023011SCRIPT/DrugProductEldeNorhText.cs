@@ -10,5 +10,6 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool QualifierSpecified { get; set; }
         public string Text { get; set; }
+        public Extension[] Extension { get; set; }
     }
 }

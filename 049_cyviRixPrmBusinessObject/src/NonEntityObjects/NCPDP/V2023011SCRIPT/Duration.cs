@@ -3,8 +3,8 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
     [System.Serializable]
     public partial class Duration
     {
-        public object DurationNumericValue { get; set; }
+        public string DurationNumericValue { get; set; }
         public object DurationText { get; set; }
-        public Extension Extension { get; set; }
+        public Extension[] Extension { get; set; }
     }
 }

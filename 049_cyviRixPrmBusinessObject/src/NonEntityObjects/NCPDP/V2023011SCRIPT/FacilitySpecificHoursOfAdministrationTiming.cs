@@ -4,7 +4,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
     public partial class FacilitySpecificHoursOfAdministrationTiming
     {
         public Extension Extension { get; set; }
-        public object HoursOfAdministration { get; set; }
+        public string HoursOfAdministration { get; set; }
         public object HoursOfAdministrationValue { get; set; }
     }
 }

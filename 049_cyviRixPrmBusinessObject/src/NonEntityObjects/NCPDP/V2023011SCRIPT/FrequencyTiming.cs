@@ -15,5 +15,6 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
     
         [System.Xml.Serialization.XmlElementAttribute(Order = 3)]
         public SigCode FrequencyUnits { get; set; }
+        public Extension[] Extension { get; set; }
     }
 }

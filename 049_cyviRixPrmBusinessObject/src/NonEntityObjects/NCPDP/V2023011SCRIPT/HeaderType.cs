@@ -21,5 +21,12 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
         public DigitalSignature DigitalSignature { get; set; }
         public OrderGroup PrescriberOrderGroup { get; set; }
         public OrderGroup RxReferenceOrderGroup { get; set; }
+        public Extension[] Extension { get; set; }
+        [System.Xml.Serialization.XmlIgnore]
+        public bool MessageIndicatorFlagSpecified { get; set; }
+        public OtherReferenceNumberType OtherReferenceNumber { get; set; }
+        [System.Xml.Serialization.XmlIgnore]
+        public bool ReturnReceiptSpecified { get; set; }
+        public object ReturnReceipt { get; set; }
     }
 }

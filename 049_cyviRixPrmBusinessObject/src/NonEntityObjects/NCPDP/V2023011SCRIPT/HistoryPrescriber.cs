@@ -18,5 +18,9 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
         public AddressType Address { get; set; }
         public NameType PrescriberAgent { get; set; }
         public CommunicationNumbersType CommunicationNumbers { get; set; }
+        public Extension[] Extension { get; set; }
+        public object Names { get; set; }
+        public PracticeLocationType PracticeLocation { get; set; }
+        public string PrescriberPlaceOfService { get; set; }
     }
 }

@@ -6,7 +6,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
         public string CertificateToPrescribe { get; set; }
         public string DEANumber { get; set; }
         public string Data2000WaiverID { get; set; }
-        public Extension Extension { get; set; }
+        public Extension[] Extension { get; set; }
         public string HIN { get; set; }
         public string IINNumber { get; set; }
         public string MedicaidNumber { get; set; }

@@ -23,5 +23,9 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
     
         [System.Xml.Serialization.XmlElementAttribute(Order = 6)]
         public SigCode IndicationValueUnitOfMeasure { get; set; }
+        public Extension[] Extension { get; set; }
+        [System.Xml.Serialization.XmlIgnore]
+        public bool IndicationRelationSpecified { get; set; }
+        public IndicationRelationValue IndicationRelation { get; set; }
     }
 }

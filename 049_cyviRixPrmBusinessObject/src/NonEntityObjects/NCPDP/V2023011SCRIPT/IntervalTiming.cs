@@ -15,5 +15,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
     
         [System.Xml.Serialization.XmlElementAttribute(Order = 3)]
         public SigCode IntervalUnits { get; set; }
+        public object IntervalValue { get; set; }
+        public Extension[] Extension { get; set; }
     }
 }

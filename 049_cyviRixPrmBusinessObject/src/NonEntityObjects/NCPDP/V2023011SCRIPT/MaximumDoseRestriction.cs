@@ -11,5 +11,6 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
         public string MaximumDoseRestrictionDurationValue { get; set; }
         public SigCode MaximumDoseRestrictionDurationUnit { get; set; }
         public string MaximumDoseRestrictionClarifyingFreeText { get; set; }
+        public Extension[] Extension { get; set; }
     }
 }

@@ -10,5 +10,6 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
         public string UnitOfMeasure { get; set; }
         public string UCUMVersion { get; set; }
         public DateType ObservationDate { get; set; }
+        public Extension[] Extension { get; set; }
     }
 }

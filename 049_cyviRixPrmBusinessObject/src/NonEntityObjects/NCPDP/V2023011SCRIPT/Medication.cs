@@ -82,7 +82,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
 
         private HistoryPrescriberChoice[] prescriberField;
 
-        private HistorySourceWithoutPayment[] historySourceField;
+        private HistorySourceAbstract[] historySourceField;
 
         private ReasonForSubstitutionCodeUsed reasonForSubstitutionCodeUsedField;
 
@@ -423,7 +423,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
 
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute("HistorySource")]
-        public HistorySourceWithoutPayment[] HistorySource
+        public HistorySourceAbstract[] HistorySource
         {
             get
             {

@@ -10,5 +10,6 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
         public string MiddleName { get; set; }
         public string Suffix { get; set; }
         public string Prefix { get; set; }
+        public Extension[] Extension { get; set; }
     }
 }

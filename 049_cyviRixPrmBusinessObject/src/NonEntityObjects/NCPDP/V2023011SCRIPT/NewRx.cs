@@ -31,9 +31,9 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT {
         
         private StatusType statusTypeField;
         
-        private PatientMandatoryAddressType patientField;
+        private Patient patientField;
         
-        private MandatoryPharmacy pharmacyField;
+        private Pharmacy pharmacyField;
         
         private MandatoryPrescriberChoice prescriberField;
         
@@ -177,7 +177,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT {
             }
         }
         
-        public PatientMandatoryAddressType Patient {
+        public Patient Patient {
             get {
                 return this.patientField;
             }
@@ -186,7 +186,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT {
             }
         }
         
-        public MandatoryPharmacy Pharmacy {
+        public Pharmacy Pharmacy {
             get {
                 return this.pharmacyField;
             }

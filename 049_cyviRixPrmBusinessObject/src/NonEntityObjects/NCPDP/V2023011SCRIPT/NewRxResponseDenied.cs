@@ -20,7 +20,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT {
         
         private PatientType patientField;
         
-        private MandatoryAddressPharmacy pharmacyField;
+        private Pharmacy pharmacyField;
         
         private MandatoryPrescriberChoice prescriberField;
         
@@ -94,7 +94,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT {
         }
         
         /// <remarks/>
-        public MandatoryAddressPharmacy Pharmacy {
+        public Pharmacy Pharmacy {
             get {
                 return this.pharmacyField;
             }

@@ -8,7 +8,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
         public CommunicationNumbersType CommunicationNumbers { get; set; }
         public DateType DateOfBirth { get; set; }
         public CDCCode Ethnicity { get; set; }
-        public Extension Extension { get; set; }
+        public Extension[] Extension { get; set; }
         public GenderAndSexType GenderAndSex { get; set; }
         public VeterinarianID Identification { get; set; }
         public string LanguageNameCode { get; set; }

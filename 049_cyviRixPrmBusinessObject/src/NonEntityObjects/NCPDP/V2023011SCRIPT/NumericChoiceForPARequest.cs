@@ -17,5 +17,6 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
                 this.RaisePropertyChanged("Answer");
             }
         }
+        public Extension[] Extension { get; set; }
     }
 }

@@ -44,5 +44,6 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
                 propertyChanged(this, new global::System.ComponentModel.PropertyChangedEventArgs(propertyName));
             }
         }
+        public Extension[] Extension { get; set; }
     }
 }

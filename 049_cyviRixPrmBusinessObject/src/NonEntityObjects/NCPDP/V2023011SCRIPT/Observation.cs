@@ -3,8 +3,8 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
     [System.Serializable]
     public partial class Observation
     {
-        public Extension Extension { get; set; }
+        public Extension[] Extension { get; set; }
         public TitrationDoseMeasurementType[] Measurement { get; set; }
-        public object ObservationNotes { get; set; }
+        public string ObservationNotes { get; set; }
     }
 }

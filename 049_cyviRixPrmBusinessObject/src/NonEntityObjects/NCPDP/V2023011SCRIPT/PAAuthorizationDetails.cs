@@ -12,5 +12,6 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
         public string NumberOfCycles { get; set; }
         public string NumberOfRefills { get; set; }
         public string PANote { get; set; }
+        public Extension[] Extension { get; set; }
     }
 }

@@ -26,9 +26,9 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT {
         
         private BenefitsCoordinationRestricted[] benefitsCoordinationField;
         
-        private PatientMandatoryAddressType patientField;
+        private Patient patientField;
         
-        private MandatoryPharmacy pharmacyField;
+        private Pharmacy pharmacyField;
         
         private MandatoryPrescriberChoice prescriberField;
         
@@ -99,7 +99,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT {
         
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Order=4)]
-        public PatientMandatoryAddressType Patient {
+        public Patient Patient {
             get {
                 return this.patientField;
             }
@@ -110,7 +110,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT {
         
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Order=5)]
-        public MandatoryPharmacy Pharmacy {
+        public Pharmacy Pharmacy {
             get {
                 return this.pharmacyField;
             }

@@ -45,5 +45,8 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
                 propertyChanged(this, new global::System.ComponentModel.PropertyChangedEventArgs(propertyName));
             }
         }
+        public Extension[] Extension { get; set; }
+        public object NextQuestionCondition { get; set; }
+        public string NoneChoiceID { get; set; }
     }
 }

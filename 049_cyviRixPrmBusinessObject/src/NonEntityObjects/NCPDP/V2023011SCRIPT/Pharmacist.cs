@@ -10,5 +10,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
         public string BusinessName { get; set; }
         public AddressType Address { get; set; }
         public CommunicationNumbersType CommunicationNumbers { get; set; }
+        public Extension Extension { get; set; }
+        public object Names { get; set; }
     }
 }

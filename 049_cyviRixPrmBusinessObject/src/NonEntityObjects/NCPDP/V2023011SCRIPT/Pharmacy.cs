@@ -6,7 +6,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
         public AddressType Address { get; set; }
         public string BusinessName { get; set; }
         public CommunicationNumbersType CommunicationNumbers { get; set; }
-        public Extension Extension { get; set; }
+        public Extension[] Extension { get; set; }
         public VeterinarianID Identification { get; set; }
         public Pharmacist Pharmacist { get; set; }
         public VeterinarianSpecialtyCode Specialty { get; set; }

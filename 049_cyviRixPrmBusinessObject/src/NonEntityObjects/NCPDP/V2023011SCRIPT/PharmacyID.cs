@@ -4,7 +4,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
     public partial class PharmacyID
     {
         public string DEANumber { get; set; }
-        public Extension Extension { get; set; }
+        public Extension[] Extension { get; set; }
         public string HIN { get; set; }
         public string MedicaidNumber { get; set; }
         public string MutuallyDefined { get; set; }

@@ -4,7 +4,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
     public partial class PracticeLocationType
     {
         public string BusinessName { get; set; }
-        public Extension Extension { get; set; }
+        public Extension[] Extension { get; set; }
         public VeterinarianID Identification { get; set; }
     }
 }

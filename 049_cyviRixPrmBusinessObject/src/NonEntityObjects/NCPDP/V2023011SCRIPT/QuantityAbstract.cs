@@ -8,5 +8,6 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
         public string Value { get; set; }
         public QuantityCodeListQualifier CodeListQualifier { get; set; }
         public NCICode QuantityUnitOfMeasure { get; set; }
+        public Extension[] Extension { get; set; }
     }
 }

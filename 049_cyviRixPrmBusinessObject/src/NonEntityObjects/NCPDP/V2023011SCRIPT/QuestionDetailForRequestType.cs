@@ -3,13 +3,13 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
     [System.Serializable]
     public partial class QuestionDetailForRequestType
     {
-        public CodedReference CodedReference { get; set; }
-        public object DefaultNextQuestionID { get; set; }
-        public Extension Extension { get; set; }
-        public object QuestionID { get; set; }
-        public object QuestionLevel { get; set; }
-        public object QuestionText { get; set; }
+        public CodedReference[] CodedReference { get; set; }
+        public string DefaultNextQuestionID { get; set; }
+        public Extension[] Extension { get; set; }
+        public string QuestionID { get; set; }
+        public string QuestionLevel { get; set; }
+        public string QuestionText { get; set; }
         public QuestionType QuestionType { get; set; }
-        public object SequenceNumber { get; set; }
+        public string SequenceNumber { get; set; }
     }
 }

@@ -3,7 +3,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
     [System.Serializable]
     public partial class QuestionSetGroupForRequest
     {
-        public Extension Extension { get; set; }
+        public Extension[] Extension { get; set; }
         public HeaderType Header { get; set; }
         public object Question { get; set; }
     }

@@ -8,5 +8,6 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
         [System.Xml.Serialization.XmlElementAttribute("Question")]
         public QuestionDetailForResponseType[] Question { get; set; }
         public DateType DeadlineForReply { get; set; }
+        public Extension[] Extension { get; set; }
     }
 }

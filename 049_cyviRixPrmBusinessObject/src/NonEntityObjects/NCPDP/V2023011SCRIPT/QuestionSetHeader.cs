@@ -10,5 +10,6 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
         public CommunicationNumbersTypeRestricted QuestionSetContactCommunicationNumber { get; set; }
         public bool AttachmentRequired { get; set; }
         public string AttachmentNotes { get; set; }
+        public Extension[] Extension { get; set; }
     }
 }

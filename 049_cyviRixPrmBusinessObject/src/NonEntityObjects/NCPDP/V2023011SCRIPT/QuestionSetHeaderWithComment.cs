@@ -4,5 +4,6 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
     public class QuestionSetHeaderWithComment : QuestionSetHeader
     {
         public string QuestionSetComment { get; set; }
+        public Extension[] Extension { get; set; }
     }
 }

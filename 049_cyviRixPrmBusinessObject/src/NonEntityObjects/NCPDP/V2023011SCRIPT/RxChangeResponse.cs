@@ -32,7 +32,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT {
         
         private PatientType patientField;
         
-        private MandatoryPharmacy pharmacyField;
+        private Pharmacy pharmacyField;
         
         private PrescriberChoice prescriberField;
         
@@ -180,7 +180,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT {
         }
         
         /// <remarks/>
-        public MandatoryPharmacy Pharmacy {
+        public Pharmacy Pharmacy {
             get {
                 return this.pharmacyField;
             }

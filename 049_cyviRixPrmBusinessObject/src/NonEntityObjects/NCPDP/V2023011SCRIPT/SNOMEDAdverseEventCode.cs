@@ -5,7 +5,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
     {
         public string Code { get; set; }
         public bool CodeSpecified { get; set; }
-        public Extension Extension { get; set; }
+        public Extension[] Extension { get; set; }
         public string Text { get; set; }
     }
 }

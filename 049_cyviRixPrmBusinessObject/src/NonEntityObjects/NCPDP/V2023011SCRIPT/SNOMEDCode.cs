@@ -4,7 +4,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
     public partial class SNOMEDCode
     {
         public string Code { get; set; }
-        public Extension Extension { get; set; }
+        public Extension[] Extension { get; set; }
         public string Text { get; set; }
     }
 }

@@ -50,5 +50,6 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
     
         [System.Xml.Serialization.XmlElementAttribute(Order = 15)]
         public string ClarifyingFreeText { get; set; }
+        public Extension[] Extension { get; set; }
     }
 }

@@ -3,9 +3,9 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
     [System.Serializable]
     public partial class SigValueOrRange
     {
-        public object RangeModifier { get; set; }
-        public object Value1 { get; set; }
-        public object Value2 { get; set; }
+        public string RangeModifier { get; set; }
+        public string Value1 { get; set; }
+        public string Value2 { get; set; }
         public object ValueUnitOfMeasure { get; set; }
     }
 }

@@ -12,5 +12,6 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
     
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool PrescriptionDeliveryMethodSpecified { get; set; }
+        public Extension[] Extension { get; set; }
     }
 }

@@ -3,9 +3,9 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
     [System.Serializable]
     public partial class Strength
     {
-        public Extension Extension { get; set; }
-        public object StrengthForm { get; set; }
-        public object StrengthUnitOfMeasure { get; set; }
-        public object StrengthValue { get; set; }
+        public Extension[] Extension { get; set; }
+        public string StrengthForm { get; set; }
+        public string StrengthUnitOfMeasure { get; set; }
+        public string StrengthValue { get; set; }
     }
 }

@@ -3,9 +3,10 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
     [System.Serializable]
     public partial class SubstitutionType
     {
-        public Extension Extension { get; set; }
+        public Extension[] Extension { get; set; }
         public SubstitutionType Substitutions { get; set; }
         public object TherapeuticSubstitutionIndicator { get; set; }
-        public object TherapeuticSubstitutionIndicatorSpecified { get; set; }
+        [System.Xml.Serialization.XmlIgnore]
+        public bool TherapeuticSubstitutionIndicatorSpecified { get; set; }
     }
 }

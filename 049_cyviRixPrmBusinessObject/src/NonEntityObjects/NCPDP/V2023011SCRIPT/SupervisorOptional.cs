@@ -5,7 +5,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
     {
         public AddressType Address { get; set; }
         public CommunicationNumbersType CommunicationNumbers { get; set; }
-        public Extension Extension { get; set; }
+        public Extension[] Extension { get; set; }
         public VeterinarianID Identification { get; set; }
         public NameComposite Names { get; set; }
         public PracticeLocationType PracticeLocation { get; set; }

@@ -23,5 +23,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
     
         [System.Xml.Serialization.XmlElementAttribute(Order = 6)]
         public string VehicleClarifyingFreeText { get; set; }
+        public Extension[] Extension { get; set; }
+        public object VehicleValue { get; set; }
     }
 }

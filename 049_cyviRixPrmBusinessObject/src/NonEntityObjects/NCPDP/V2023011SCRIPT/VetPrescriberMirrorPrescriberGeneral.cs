@@ -12,5 +12,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
         public NameComposite PrescriberAgent { get; set; }
         public CommunicationNumbersType CommunicationNumbers { get; set; }
         public string PrescriberPlaceOfService { get; set; }
+        public Extension[] Extension { get; set; }
+        public object Names { get; set; }
     }
 }

@@ -11,5 +11,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
         public AddressType Address { get; set; }
         public CommunicationNumbersType CommunicationNumbers { get; set; }
         public string PrescriberPlaceOfService { get; set; }
+        public Extension[] Extension { get; set; }
+        public object Names { get; set; }
     }
 }

@@ -4,12 +4,13 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.SureScripts.eRx10_6
     public partial class BenefitsCoordination
     {
         public AddressType Address { get; set; }
-        public object AvailabilityDate { get; set; }
+        public DateType AvailabilityDate { get; set; }
         public OptionalNameType CardHolderName { get; set; }
         public string CardholderID { get; set; }
         public CommunicationType[] CommunicationNumbers { get; set; }
         public Consent Consent { get; set; }
-        public object ConsentSpecified { get; set; }
+        [System.Xml.Serialization.XmlIgnore]
+        public bool ConsentSpecified { get; set; }
         public object DrugCoverageStatusCode { get; set; }
         public Extension Extension { get; set; }
         public string GroupID { get; set; }
@@ -17,18 +18,22 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.SureScripts.eRx10_6
         public object InterchangeControlNumber { get; set; }
         public string PBMMemberID { get; set; }
         public string PatientRelationship { get; set; }
-        public object PatientRelationshipSpecified { get; set; }
+        [System.Xml.Serialization.XmlIgnore]
+        public bool PatientRelationshipSpecified { get; set; }
         public PayerIDType[] PayerIdentification { get; set; }
         public string PayerName { get; set; }
         public PayerResponsibilityCode PayerResponsibilityCode { get; set; }
-        public object PayerResponsibilityCodeSpecified { get; set; }
+        [System.Xml.Serialization.XmlIgnore]
+        public bool PayerResponsibilityCodeSpecified { get; set; }
         public PayerType PayerType { get; set; }
-        public object PayerTypeSpecified { get; set; }
+        [System.Xml.Serialization.XmlIgnore]
+        public bool PayerTypeSpecified { get; set; }
         public object PersonCode { get; set; }
         public object PriorPeriodCorrection { get; set; }
-        public object ResponsibilityDate { get; set; }
+        public DateType ResponsibilityDate { get; set; }
         public OptionalNameType ResponsibleParty { get; set; }
         public ServiceTypeCoded ServiceTypeCoded { get; set; }
-        public object ServiceTypeCodedSpecified { get; set; }
+        [System.Xml.Serialization.XmlIgnore]
+        public bool ServiceTypeCodedSpecified { get; set; }
     }
 }

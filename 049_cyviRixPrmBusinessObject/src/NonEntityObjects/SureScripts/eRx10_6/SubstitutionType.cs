@@ -6,6 +6,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.SureScripts.eRx10_6
         public Extension Extension { get; set; }
         public string Substitutions { get; set; }
         public object TherapeuticSubstitutionIndicator { get; set; }
-        public object TherapeuticSubstitutionIndicatorSpecified { get; set; }
+        [System.Xml.Serialization.XmlIgnore]
+        public bool TherapeuticSubstitutionIndicatorSpecified { get; set; }
     }
 }

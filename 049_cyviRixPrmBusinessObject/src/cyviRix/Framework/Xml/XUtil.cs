@@ -19,6 +19,11 @@ namespace cyviRix.Framework.Xml
             return attribute == null ? defaultValue : ConvertValue(attribute.Value, defaultValue);
         }
 
+        public static bool HasAttribute(this XElement element, string name)
+        {
+            return element?.Attribute(name) != null;
+        }
+
         public static string GetElementAttributeValue(this XNode node, string xpath, string attributeName)
         {
             return node?.XPathSelectElement(xpath)?.Attribute(attributeName)?.Value;

@@ -1,6 +1,6 @@
 using System.Linq;
 using Surescripts.Net2Net;
-using cyviRix.Framework.DirectMail.Surescripts.Messaging.ResponseStatus;
+using static cyviRix.Framework.DirectMail.Surescripts.Messaging.ResponseStatus;
 
 namespace cyviRix.Framework.DirectMail.Surescripts.Builder
 {

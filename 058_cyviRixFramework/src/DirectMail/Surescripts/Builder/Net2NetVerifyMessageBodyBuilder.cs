@@ -1,5 +1,5 @@
 using Surescripts.Net2Net;
-using cyviRix.Framework.DirectMail.Surescripts.Messaging.ResponseStatus;
+using static cyviRix.Framework.DirectMail.Surescripts.Messaging.ResponseStatus;
 
 namespace cyviRix.Framework.DirectMail.Surescripts.Builder
 {

@@ -300,6 +300,33 @@ namespace cyviRix.Framework.Xml
             return (T)Convert.ChangeType(value, typeof(T));
         }
 
+        /// <summary>
+        /// Parses xml without throwing. Empty text, or text that is not well-formed (reported to the
+        /// user in front of owner when one is given), gives a document holding only an empty root
+        /// element named root (nothing when root is null).
+        /// </summary>
+        public static XmlDocument SafeLoadXml(string xml, System.Windows.Forms.IWin32Window owner = null, string root = null)
+        {
+            XmlDocument document = new XmlDocument();
+            if (!string.IsNullOrEmpty(xml))
+            {
+                try
+                {
+                    document.LoadXml(xml);
+                    return document;
+                }
+                catch (XmlException e)
+                {
+                    document = new XmlDocument();
+                    if (owner != null)
+                        System.Windows.Forms.MessageBox.Show(owner, "The stored data could not be read: " + e.Message);
+                }
+            }
+            if (root != null)
+                document.AppendChild(document.CreateElement(root));
+            return document;
+        }
+
         public static bool IsXml(string value)
         {
             if (string.IsNullOrEmpty(value))

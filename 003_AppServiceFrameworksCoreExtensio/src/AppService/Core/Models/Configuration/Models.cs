@@ -3,12 +3,6 @@ using AppService.Core.Models.Users;
 
 namespace AppService.Core.Models.Configuration
 {
-    public partial class AuthenticationResult
-    {
-        public string Principal { get; set; }
-        public CurrentUser User { get; set; }
-    }
-
     public partial class CalendarDto
     {
     }

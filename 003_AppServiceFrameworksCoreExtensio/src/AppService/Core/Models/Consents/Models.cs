@@ -1,5 +1,10 @@
 namespace AppService.Core.Models.Consents
 {
+    public partial class AgreementPrivacyPolicyDto
+    {
+        public string Path { get; set; }
+    }
+
     public partial class ChartConsentDto
     {
         public bool AlwaysDisplayConsent { get; set; }

@@ -32,10 +32,29 @@ namespace AppService.Core.Models.External
     public partial class DocumentUploadJsonDto
     {
         public string Document { get; set; }
+        public DocumentUploadJsonDataDto DocumentData { get; set; }
     }
 
-    public partial class InterfaceImport
+    public partial class DocumentUploadJsonDataDto
     {
+        public DocumentUploadJsonRootDto Root { get; set; }
+    }
+
+    public partial class DocumentUploadJsonRootDto
+    {
+        public string AttachmentTypeUid { get; set; }
+        public string CurrentUserUid { get; set; }
+        public string Filename { get; set; }
+        public string Filetype { get; set; }
+        public string MessageUrgencyFlag { get; set; }
+        public string MessageUrgencyUid { get; set; }
+        public string Notes { get; set; }
+        public List<Guid> ObservationOrderUids { get; set; }
+        public List<Guid> PatientUids { get; set; }
+        public List<Guid> ReferralUids { get; set; }
+        public List<string> ReviewerUid { get; set; }
+        public string UserGroupUid { get; set; }
+        public List<Guid> VisitUids { get; set; }
     }
 
     public partial class LogInfoDto

@@ -151,17 +151,6 @@ namespace AppService.Core.Models.PatientPortal
         public string PatientPhotoFileName { get; set; }
     }
 
-    public partial class InsuranceImageValue
-    {
-        public string PatientPhotoAttachmentContentType { get; set; }
-        public string PatientPhotoBase64 { get; set; }
-        public string PatientPhotoContentSize { get; set; }
-        public string PatientPhotoContentType { get; set; }
-        public DateTime PatientPhotoFileDate { get; set; }
-        public string PatientPhotoFileExtension { get; set; }
-        public string PatientPhotoFileName { get; set; }
-    }
-
     public partial class LoginAssistanceResultDto
     {
         public string Address1 { get; set; }

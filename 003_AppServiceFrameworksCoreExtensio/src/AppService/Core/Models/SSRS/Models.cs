@@ -1,13 +1,5 @@
 namespace AppService.Core.Models.SSRS
 {
-    public partial class DataSourceCredentials
-    {
-        public string ConnectionString { get; set; }
-        public bool IntegratedSecurity { get; set; }
-        public string Name { get; set; }
-        public string SecurityType { get; set; }
-    }
-
     public partial class LabReportRequestDto
     {
     }
@@ -22,6 +14,7 @@ namespace AppService.Core.Models.SSRS
 
     public partial class ReportDefinitionDto
     {
+        public string Definition { get; set; }
     }
 
     public partial class ReportExcelDto
@@ -34,14 +27,7 @@ namespace AppService.Core.Models.SSRS
 
     public partial class ReportServiceConfigurationDto
     {
-    }
-
-    public partial class ReportViewerOptions
-    {
-    }
-
-    public static class SecurityType
-    {
-        public const string ConnectionString = "ConnectionString";
+        public string Catalog { get; set; }
+        public string DataSource { get; set; }
     }
 }

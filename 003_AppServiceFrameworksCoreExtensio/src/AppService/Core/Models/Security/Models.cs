@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using AppService.Core.Models.Identity;
 using AppService.Core.Models.PatientPortal;
 using AppService.Core.Models.Users;
@@ -42,23 +43,20 @@ namespace AppService.Core.Models.Security
         {
         }
 
-        public ComplexPermissionResultDto(EpaFullPermissionName epaFullPermissionName, bool arg2, string[] arg3)
+        public ComplexPermissionResultDto(string permissionName, bool isAllowed, string[] messages)
         {
+            PermissionName = permissionName;
+            IsAllowed = isAllowed;
+            Messages = messages?.ToList();
         }
+
+        public string PermissionName { get; set; }
 
         public bool IsAllowed { get; set; }
         public List<string> Messages { get; set; }
     }
 
     public partial class DelegateSecurityServiceBase
-    {
-    }
-
-    public partial class EpaCommonServiceBase
-    {
-    }
-
-    public partial class EpaFullPermissionName
     {
     }
 

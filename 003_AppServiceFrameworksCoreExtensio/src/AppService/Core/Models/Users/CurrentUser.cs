@@ -1,3 +1,6 @@
+using System.Collections.Generic;
+using System.Linq;
+
 namespace AppService.Core.Models.Users
 {
     public partial class CurrentUser

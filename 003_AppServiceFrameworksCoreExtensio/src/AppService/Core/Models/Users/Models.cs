@@ -25,12 +25,12 @@ namespace AppService.Core.Models.Users
         public string DeviceId { get; set; }
         public string DeviceInformation { get; set; }
         public string Email { get; set; }
-        public List<string> Features { get; set; }
+        public IEnumerable<string> Features { get; set; }
         public bool IsFacilityPortalUser { get; set; }
         public bool IsPRMUser { get; set; }
         public bool IsReplicationDatabase { get; set; }
         public TokenType TokenType { get; set; }
-        public Guid? UserId { get; set; }
+        public Guid UserId { get; set; }
         public DralanoUserType UserType { get; set; }
         public string Username { get; set; }
     }

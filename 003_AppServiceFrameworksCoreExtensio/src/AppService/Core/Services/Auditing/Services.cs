@@ -1,5 +1,6 @@
 using System;
 using AppService.Frameworks.Validation;
+using Neo.Core;
 
 namespace AppService.Core.Services.Auditing
 {
@@ -20,6 +21,7 @@ namespace AppService.Core.Services.Auditing
         void WriteAudit(string message, Guid patientId);
         void WriteAudit(string message, string type, Guid patientId);
         void WriteAudit(string message, string type, Guid patientId, string changes);
+        void WriteAudit<T>(string message, string type, Guid patientId, string changes, T entity) where T : IEntityObject;
         void WriteAudit(string message, string type, Guid patientId, string changes, string tableName, Guid uid);
     }
 }

@@ -116,11 +116,6 @@ namespace AppService.Core.Services.Users
         CommandResult<EpaResultDto> SendSpoAndEpaRequest(Guid relVisitMedicationId);
     }
 
-    public interface IErrorLoggingService
-    {
-        string GenerateFriendlyErrorMessage(string objectNotAvailableName);
-    }
-
     public interface IFacilityPortalMessageService
     {
         CommandResult<Guid> CompleteMessage(string context, Guid userId, FacilityPortalReplyMessageDto completedFacilityPortalMessageDto);

@@ -4,9 +4,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 
 using Neo.Core;
-using Neo.Data;
 using Neo.Framework;
-using Neo.Security;
 
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UI.BaseControls;

@@ -3,13 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Drawing.Printing;
-using cyviRix.Framework.UserControls;
-using cyviRix.Framework.Security;
 using cyviRix.Framework.Util;
-using cyviRix.Prm.Client.UI.LayoutHandlers.PRMLayXML;
-using FrameworkInterfaces.Helpers;
-using cyviRix.Prm.Client.UI.BaseControls.Shortcuts;
-using cyviRix.Prm.Client.UI.Classes;
 
 namespace cyviRix.Prm.Client.UI
 {

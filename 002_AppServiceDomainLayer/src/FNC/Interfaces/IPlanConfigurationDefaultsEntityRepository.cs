@@ -1,0 +1,9 @@
+using AppService.DomainLayer.FNC.Entities;
+using AppService.Frameworks.DomainModels;
+
+namespace AppService.DomainLayer.FNC.Interfaces
+{
+    public interface IPlanConfigurationDefaultsEntityRepository : IDomainRepository<PlanConfigurationDefaultsEntity>
+    {
+    }
+}

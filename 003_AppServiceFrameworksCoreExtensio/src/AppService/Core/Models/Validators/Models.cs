@@ -1,6 +1,0 @@
-namespace AppService.Core.Models.Validators
-{
-    public partial class WebApiCurrentUserContext
-    {
-    }
-}

@@ -1,6 +1,0 @@
-namespace AppService.Core.Repositories.Reports
-{
-    public partial class ErrorType
-    {
-    }
-}

@@ -1,6 +1,0 @@
-namespace AppService.Frameworks.Logging
-{
-    public partial class ReportViewerOptions
-    {
-    }
-}

@@ -1,0 +1,9 @@
+using System;
+
+namespace FrameworkBO.Common.BusinessObjects
+{
+    public class SaveDocumentCreatePayloadParameters
+    {
+        public Guid VendorDocumentId { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace FrameworkBO.Common.BusinessObjects
+{
+    public enum SendResponseResultType
+    {
+        Succeeded
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+using FrameworkBO.EventDrivenData.ClientProfile;
+
+namespace FrameworkBO.EventDrivenData.Interfaces
+{
+    public interface IEDDClientProfileService
+    {
+        void AddClientProfile(Guid uid, string tableName, string filter, string appserverName);
+        EDDClientProfile GetClientProfile(Guid uid);
+    }
+}

@@ -1,0 +1,6 @@
+namespace FrameworkBO.EventDrivenData.Interfaces
+{
+    public interface ISyncTaskInstanceCreatorFactory
+    {
+    }
+}

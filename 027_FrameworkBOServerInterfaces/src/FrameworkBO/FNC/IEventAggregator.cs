@@ -1,0 +1,6 @@
+namespace FrameworkBO.FNC
+{
+    public interface IEventAggregator
+    {
+    }
+}

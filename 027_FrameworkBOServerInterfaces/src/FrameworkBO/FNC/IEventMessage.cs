@@ -1,0 +1,8 @@
+namespace FrameworkBO.FNC
+{
+    public interface IEventMessage
+    {
+        string FileName { get; set; }
+        string ErrorText { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace FrameworkBO.InstantMessaging
+{
+    public enum UserChangeType
+    {
+        Added,
+        Deleted,
+        Updated
+    }
+}

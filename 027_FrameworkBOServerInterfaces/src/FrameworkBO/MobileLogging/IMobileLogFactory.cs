@@ -1,0 +1,7 @@
+namespace FrameworkBO.MobileLogging
+{
+    public interface IMobileLogFactory
+    {
+        IMobileLog GetCurrent();
+    }
+}

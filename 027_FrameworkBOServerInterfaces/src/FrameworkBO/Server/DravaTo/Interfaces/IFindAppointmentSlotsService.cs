@@ -1,0 +1,6 @@
+namespace FrameworkBO.Server.DravaTo.Interfaces
+{
+    public interface IFindAppointmentSlotsService
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace FrameworkBO.Server.DravaTo.Interfaces
+{
+    public class IcLastAuthenticationStatus
+    {
+        public bool WasSuccessful { get; set; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace FrameworkBO.Server.EventDrivenData.TableModels
+{
+    public class ListProductParameterTableModel
+    {
+    }
+}

@@ -1,0 +1,8 @@
+namespace FrameworkBO.Server.Financials.Clearinghouse.eMedix
+{
+    public enum FileTypeEnum
+    {
+        Claim,
+        Claims837P
+    }
+}

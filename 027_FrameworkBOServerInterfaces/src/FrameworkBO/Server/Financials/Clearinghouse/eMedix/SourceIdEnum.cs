@@ -1,0 +1,8 @@
+namespace FrameworkBO.Server.Financials.Clearinghouse.eMedix
+{
+    public enum SourceIdEnum
+    {
+        Prm,
+        Superbill
+    }
+}

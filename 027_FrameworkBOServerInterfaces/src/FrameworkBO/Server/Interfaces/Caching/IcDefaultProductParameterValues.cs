@@ -1,0 +1,7 @@
+namespace FrameworkBO.Server.Interfaces.Caching
+{
+    public enum IcDefaultProductParameterValues
+    {
+        Values
+    }
+}

@@ -1,0 +1,6 @@
+namespace FrameworkBO.Server.Interfaces.FindControl
+{
+    public interface IAngularFindControlService
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace FrameworkBO.Server.Interfaces.Security
+{
+    public interface IFormGenerateFromTemplateService
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace FrameworkBO.Server.PlatformRx
+{
+    public enum JobState
+    {
+        Error
+    }
+}

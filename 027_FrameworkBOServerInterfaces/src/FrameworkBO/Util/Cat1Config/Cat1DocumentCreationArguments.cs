@@ -1,0 +1,20 @@
+using System;
+
+namespace FrameworkBO.Util.Cat1Config
+{
+    public class Cat1DocumentCreationArguments
+    {
+        public Cat1DocumentCreationArguments()
+        {
+        }
+
+        public Cat1DocumentCreationArguments(Guid ruleMeasureUid, string purpose, bool arg3, bool arg4)
+        {
+        }
+
+        public Guid CarePlanUid { get; set; }
+        public Guid CdaSectionUid { get; set; }
+        public Guid PatientUid { get; set; }
+        public Guid VisitUid { get; set; }
+    }
+}

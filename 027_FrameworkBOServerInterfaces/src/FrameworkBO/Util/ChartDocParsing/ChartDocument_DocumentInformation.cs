@@ -1,0 +1,11 @@
+using System;
+
+namespace FrameworkBO.Util.ChartDocParsing
+{
+    public class ChartDocument_DocumentInformation
+    {
+        public DateTime? CreationDateTime { get; set; }
+        public string DocumentID { get; set; }
+        public string DocumentTitle { get; set; }
+    }
+}

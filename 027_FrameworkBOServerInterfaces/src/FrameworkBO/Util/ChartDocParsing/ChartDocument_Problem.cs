@@ -1,0 +1,16 @@
+using System;
+using AppService.Core.Models.FNC.Dx;
+
+namespace FrameworkBO.Util.ChartDocParsing
+{
+    public class ChartDocument_Problem
+    {
+        public string Description { get; set; }
+        public DateTime? EndDate { get; set; }
+        public string EndDateString { get; set; }
+        public ProblemDto Problem { get; set; }
+        public DateTime? StartDate { get; set; }
+        public string StartDateString { get; set; }
+        public string Status { get; set; }
+    }
+}

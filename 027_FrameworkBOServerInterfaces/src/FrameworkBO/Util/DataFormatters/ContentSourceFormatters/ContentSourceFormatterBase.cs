@@ -1,0 +1,8 @@
+namespace FrameworkBO.Util.DataFormatters.ContentSourceFormatters
+{
+    public enum ContentSourceFormatterBase
+    {
+        AdditionalAttributes,
+        DynamicId
+    }
+}

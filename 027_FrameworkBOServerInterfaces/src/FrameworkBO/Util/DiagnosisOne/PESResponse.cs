@@ -1,0 +1,8 @@
+namespace FrameworkBO.Util.DiagnosisOne
+{
+    public class PESResponse
+    {
+        public bool HasError { get; set; }
+        public string PESRespData { get; set; }
+    }
+}

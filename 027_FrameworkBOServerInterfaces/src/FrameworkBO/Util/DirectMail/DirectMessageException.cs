@@ -1,0 +1,11 @@
+using System;
+
+namespace FrameworkBO.Util.DirectMail
+{
+    public class DirectMessageException : Exception
+    {
+        public DirectMessageException(string arg1)
+        {
+        }
+    }
+}

@@ -1,0 +1,6 @@
+namespace FrameworkBO.Util.DirectMail
+{
+    public class DirectMessageSendDirectMessageData
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace FrameworkBO.Util.DirectMail.DirectoryServices
+{
+    public class DirectoryServiceSearchCriteria
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace FrameworkBO.Util
+{
+    public class ExportCareTeam
+    {
+        public string KdbDefinition { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace cyviRix.Framework.Interfaces
+{
+    public interface IServiceConfigurationRepository
+    {
+        ServiceConfiguration Configuration { get; }
+    }
+}

@@ -1,0 +1,10 @@
+namespace cyviRix.FrameworkBO.ActionsEngine.Enums
+{
+    public enum ActionStateType
+    {
+        Disabled,
+        Enable,
+        Required,
+        Visible
+    }
+}

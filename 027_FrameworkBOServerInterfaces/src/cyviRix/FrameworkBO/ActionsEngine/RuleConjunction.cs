@@ -1,0 +1,7 @@
+namespace cyviRix.FrameworkBO.ActionsEngine
+{
+    public enum RuleConjunction
+    {
+        And
+    }
+}

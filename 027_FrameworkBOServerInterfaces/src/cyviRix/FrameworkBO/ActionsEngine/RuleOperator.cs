@@ -1,0 +1,8 @@
+namespace cyviRix.FrameworkBO.ActionsEngine
+{
+    public enum RuleOperator
+    {
+        Equals,
+        NotEquals
+    }
+}

@@ -1,0 +1,6 @@
+namespace cyviRix.FrameworkBO.BatchProcessHandlers.BatchProcessService
+{
+    public class BatchProcessPreviewSummaryResult
+    {
+    }
+}

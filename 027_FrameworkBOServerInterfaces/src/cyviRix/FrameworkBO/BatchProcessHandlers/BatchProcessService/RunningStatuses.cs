@@ -1,0 +1,7 @@
+namespace cyviRix.FrameworkBO.BatchProcessHandlers.BatchProcessService
+{
+    public enum RunningStatuses
+    {
+        None
+    }
+}

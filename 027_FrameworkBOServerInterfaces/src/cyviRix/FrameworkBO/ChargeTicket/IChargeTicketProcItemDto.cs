@@ -1,0 +1,6 @@
+namespace cyviRix.FrameworkBO.ChargeTicket
+{
+    public interface IChargeTicketProcItemDto
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace cyviRix.FrameworkBO.DesktopFilters
+{
+    public interface IMessageFilterFactory
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace cyviRix.FrameworkBO.DravaTo.Models
+{
+    public class IcSendMessageToPatientRequest
+    {
+        public Guid MessageId { get; set; }
+    }
+}

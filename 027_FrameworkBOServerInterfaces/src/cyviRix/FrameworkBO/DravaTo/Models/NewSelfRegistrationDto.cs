@@ -1,0 +1,7 @@
+namespace cyviRix.FrameworkBO.DravaTo.Models
+{
+    public class NewSelfRegistrationDto
+    {
+        public string MatchedPatientGuids { get; set; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace cyviRix.FrameworkBO.DravaTo.Models
+{
+    public class SocialHistoryUpdateDto
+    {
+    }
+}

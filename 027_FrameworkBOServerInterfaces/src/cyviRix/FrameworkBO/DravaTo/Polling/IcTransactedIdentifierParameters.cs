@@ -1,0 +1,6 @@
+namespace cyviRix.FrameworkBO.DravaTo.Polling
+{
+    public class IcTransactedIdentifierParameters
+    {
+    }
+}

@@ -1,0 +1,8 @@
+namespace cyviRix.FrameworkBO.DravaTo.Polling
+{
+    public enum PremiumPortalPatientInputMessageVariants
+    {
+        DriversLicense,
+        InsuranceCard
+    }
+}

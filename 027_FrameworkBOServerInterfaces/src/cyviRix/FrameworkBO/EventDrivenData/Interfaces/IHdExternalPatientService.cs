@@ -1,0 +1,6 @@
+namespace cyviRix.FrameworkBO.EventDrivenData.Interfaces
+{
+    public interface IHdExternalPatientService
+    {
+    }
+}

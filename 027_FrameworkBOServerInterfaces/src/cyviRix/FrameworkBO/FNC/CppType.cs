@@ -1,0 +1,7 @@
+namespace cyviRix.FrameworkBO.FNC
+{
+    public enum CppType
+    {
+        UserDefined
+    }
+}

@@ -1,0 +1,7 @@
+namespace cyviRix.FrameworkBO.FNC
+{
+    public class PatientMedicationHxSortGroup
+    {
+        public string path { get; set; }
+    }
+}

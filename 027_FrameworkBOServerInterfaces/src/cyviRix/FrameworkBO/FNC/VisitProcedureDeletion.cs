@@ -1,0 +1,6 @@
+namespace cyviRix.FrameworkBO.FNC
+{
+    public class VisitProcedureDeletion
+    {
+    }
+}

@@ -1,0 +1,13 @@
+using System;
+
+namespace cyviRix.FrameworkBO
+{
+    public class ImportExportException : Exception
+    {
+        public ImportExportException(string message) : base(message)
+        {
+        }
+
+        public string Message { get; set; }
+    }
+}

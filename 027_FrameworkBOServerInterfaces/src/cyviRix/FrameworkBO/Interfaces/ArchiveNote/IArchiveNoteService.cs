@@ -1,0 +1,6 @@
+namespace cyviRix.FrameworkBO.Interfaces.ArchiveNote
+{
+    public interface IArchiveNoteService
+    {
+    }
+}

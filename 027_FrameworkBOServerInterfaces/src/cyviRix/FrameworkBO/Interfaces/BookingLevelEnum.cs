@@ -1,0 +1,8 @@
+namespace cyviRix.FrameworkBO.Interfaces
+{
+    public enum BookingLevelEnum
+    {
+        Provider,
+        Resource
+    }
+}

@@ -1,0 +1,9 @@
+using cyviRix.FrameworkBO.DravaTo.Models;
+
+namespace cyviRix.FrameworkBO.Interfaces.ClientEndpoints
+{
+    public interface IIcDeleteMessageClientEndpoint
+    {
+        IcDeleteMessageResponse DeleteMessage(IcDeleteMessageRequest request);
+    }
+}

@@ -1,0 +1,7 @@
+namespace cyviRix.FrameworkBO.Interfaces.ClientEndpoints
+{
+    public interface IPatientResponsibilityEstimatorEndpoint
+    {
+        bool IsLicensed();
+    }
+}

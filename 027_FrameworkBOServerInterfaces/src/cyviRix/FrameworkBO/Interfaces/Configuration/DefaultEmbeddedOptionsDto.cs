@@ -1,0 +1,6 @@
+namespace cyviRix.FrameworkBO.Interfaces.Configuration
+{
+    public class DefaultEmbeddedOptionsDto
+    {
+    }
+}

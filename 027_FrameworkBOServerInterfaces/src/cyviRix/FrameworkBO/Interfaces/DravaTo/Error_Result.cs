@@ -1,0 +1,6 @@
+namespace cyviRix.FrameworkBO.Interfaces.DravaTo
+{
+    public class Error_Result
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace cyviRix.FrameworkBO.Interfaces.Dravato
+{
+    public interface ISelfRegisteredAccountPatientMatchService
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace cyviRix.FrameworkBO.Interfaces.EPA
+{
+    public interface IEpaAcceleratorBase
+    {
+    }
+}

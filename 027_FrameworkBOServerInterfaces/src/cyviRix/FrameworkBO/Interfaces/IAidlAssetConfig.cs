@@ -1,0 +1,9 @@
+using Neo.Core;
+
+namespace cyviRix.FrameworkBO.Interfaces
+{
+    public interface IAidlAssetConfig
+    {
+        bool HasLicensed(ObjectContext objectContext);
+    }
+}

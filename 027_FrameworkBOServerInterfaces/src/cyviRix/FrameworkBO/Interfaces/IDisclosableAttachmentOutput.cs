@@ -1,0 +1,9 @@
+namespace cyviRix.FrameworkBO.Interfaces
+{
+    public interface IDisclosableAttachmentOutput
+    {
+        byte[] AttachmentBytes { get; }
+        string FileExtension { get; }
+        string FileNameWithExtension { get; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace cyviRix.FrameworkBO.Interfaces
+{
+    public interface IExternalHandler
+    {
+        void LoadConfiguration(string name);
+        void SaveConfiguration(string name);
+        string DSNull(object DS_string);
+    }
+}

@@ -1,0 +1,6 @@
+namespace cyviRix.FrameworkBO.Interfaces
+{
+    public interface IHttpStartupService : IStartupService
+    {
+    }
+}

@@ -1,0 +1,10 @@
+using cyviRix.Framework.NeoWrapper;
+using cyviRix.Prm.BusinessObject;
+
+namespace cyviRix.FrameworkBO.Interfaces
+{
+    public interface IPeService
+    {
+        PrmPE ConvertToPrmPE(VisitPE eo, ObjectContextCache readOnlyContext);
+    }
+}

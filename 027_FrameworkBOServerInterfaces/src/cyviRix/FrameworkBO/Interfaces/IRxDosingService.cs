@@ -1,0 +1,15 @@
+using System;
+using AppService.Core.Models.Dosing;
+using Neo.Core;
+using cyviRix.Prm.BusinessObject;
+
+namespace cyviRix.FrameworkBO.Interfaces
+{
+    public interface IRxDosingService
+    {
+        string CreateMaxMinInformation(NDD_DoseRangeChecking source, bool arg2);
+        PatientDosingDetailsDto GetComprehensiveDosingDetails(ObjectContext objectContext, Guid? arg2, Guid? arg3);
+        PatientDosingDetailsDto GetPatientDosingDetails(ObjectContext objectContext, Guid patientId);
+        PatientDosingDetailsDto GetPatientDosingDetailsForVisit(ObjectContext objectContext, Guid visitId);
+    }
+}

@@ -1,0 +1,23 @@
+using System;
+using System.Windows.Forms;
+using System.Xml;
+using cyviRix.Prm.BusinessObject;
+
+namespace cyviRix.FrameworkBO.Interfaces
+{
+    public interface ISecurityAccessControl
+    {
+        SecurityMask GetARBatchSecurityMask(Guid ownerUid, Guid currentUserGuid);
+        SecurityMask GetFindTablePermission(string findTableName);
+        SecurityMask GetPermission(Guid chartAccessControlsSecurityUid);
+        SecurityMask GetPermission(Guid selectedGuid, string security_GeneralNoteTypeNotes);
+        SecurityMask GetSecurityAccessControlKdb(string findTableUid, Guid empty);
+        SecurityMask GetSecurityGroupMask(Guid securityGroupUid);
+        XmlNodeList GetSecurityObjects(Guid batchProcessTypeSecurityUid);
+        bool IsSecurityAllowed(string permissionDescription);
+        bool IsSecurityAllowed(string permissionDescription, Guid parentUserId);
+        bool ValidateAllowAccess(Form prmForm, string securityId);
+        bool ValidateAllowAccess(Form parentForm, string securityValue, bool suppressMessage);
+        bool ValidateFindTablePermssion(Form arg1, string arg2, bool arg3, bool arg4, bool arg5);
+    }
+}

@@ -1,0 +1,29 @@
+using System;
+using System.Collections.Generic;
+using AppService.Core.Models.CCDS;
+using AppService.Core.Models.Medication;
+using Neo.Core;
+using cyviRix.Prm.BusinessObject;
+
+namespace cyviRix.FrameworkBO.Interfaces
+{
+    public interface ISigwriterService
+    {
+        DateTime? CalculateSigEndDate(DateTime value1, short arg2, short value3);
+        bool CanSendSurescriptsFlags(string sigType);
+        bool CheckHighRiskDrugSettings(ObjectContext objectContext, int medId);
+        bool? CheckIsSpecialty(ObjectContext objectContext, string ndc, string rxNormCode, Guid providerId, Guid? serviceSite, out bool isSpecialtyEnabled);
+        bool CheckIsSpecialtyEnabled(ObjectContext objectContext);
+        bool CheckMaintenanceDrugSettings(ObjectContext objectContext, int medId, Guid providerId);
+        void ClonlanleRiationSigObject(MedicationSIG oSource, MedicationSIG oTarget, bool cloneDx, bool cloneProblems);
+        List<Provider> GetAuthorizedPrescriberList(ObjectContext objectContext, SigWriterType rxWorkflow);
+        ProblemsDto GetProblemsFromMedication(string medicationSIG, SigWriterType undefined);
+        SigwriterResultsDto GetSigwriterResultsFromMedication(ConsentParameters consentParameters, SigWriterType sigType, RelVisitMedication relVisitMedication);
+        int GetTotalQuantity(string sigwriterResult);
+        void InitializeNewMedication(ObjectContext objectContext, Guid userId, SigWriterType sigType, Guid patientId, Guid visitId, SigwriterResultsDto resultDto);
+        void PopulatlanleRiationFromSigwriterResults(SigWriterType medicationQueueEdit, SigwriterResultsDto sigwriterResults, MedicationSIG medicationSig, Guid userId);
+        void SetEndDate(MedicationSIG medicationSIG, DateTime today);
+        void SetOverallStartStopDates(MedicationSIG medicationSIG);
+        void UpdateRefillQuantity(SigwriterResultsDto sigwriterResult, short newRefillQty);
+    }
+}

@@ -1,0 +1,22 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using AppService.Core.Models.Lists;
+using AppService.Core.Models.Users.Settings;
+using AppService.Core.Models.VisitProcedures;
+using AppService.Frameworks.Validation;
+using Neo.Core;
+using cyviRix.Framework.Context;
+using cyviRix.Prm.BusinessObject;
+
+namespace cyviRix.FrameworkBO.Interfaces
+{
+    public interface IVisitProcedureService
+    {
+        ProcedureDto ConvertToDto(ListProcedure procedure);
+        Task<CommandResult<CreatedVisitProcedure>> CreateVisitProcedure(ObjectContext context, CurrentUserDto _user, CurrentUserSettingsDto _currentUserSettings, Visit _visit, VisitProcedureCreateRequestDto request);
+        bool IsMedicationAllergyScreeningRequired(ObjectContext objectContext, Guid procedureUid, bool arg3);
+        bool IsProcedureRelatedToVaccine(ObjectContext objectContext, Guid procedureUid);
+        string MergeHistoryRequiredOnAddPatientProcedure(ObjectContext objectContext, Visit visit, Guid procedureUid, bool isServicePerformed, List<Guid> restrictedVisitUids);
+    }
+}

@@ -1,0 +1,6 @@
+namespace cyviRix.FrameworkBO.Interfaces.InviteToCall
+{
+    public interface IPrmSecurityAccessControl
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace cyviRix.FrameworkBO.Interfaces.Notifications
+{
+    public interface IPatientPortalNotificationService
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace cyviRix.FrameworkBO.Interfaces
+{
+    public class ReportFileDetail
+    {
+        public byte[] Data { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace cyviRix.FrameworkBO.Interfaces.Util.AttachmentOutput
+{
+    public interface IAttachmentOutputFormatter
+    {
+        void AddDisclosureHeaderAndFooter();
+        void RemoveEmptyPages();
+        byte[] SaveForPrint();
+    }
+}

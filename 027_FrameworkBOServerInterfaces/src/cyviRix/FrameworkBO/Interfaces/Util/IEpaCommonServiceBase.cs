@@ -1,0 +1,6 @@
+namespace cyviRix.FrameworkBO.Interfaces.Util
+{
+    public interface IEpaCommonServiceBase
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace cyviRix.FrameworkBO.Logging
+{
+    public class AccessDenied : Exception
+    {
+        public AccessDenied(string arg1)
+        {
+        }
+    }
+}

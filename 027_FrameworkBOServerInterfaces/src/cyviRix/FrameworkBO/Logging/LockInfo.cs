@@ -1,0 +1,6 @@
+namespace cyviRix.FrameworkBO.Logging
+{
+    public class LockInfo
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace cyviRix.FrameworkBO
+{
+    public class NotAuthenticatedException : Exception
+    {
+        public NotAuthenticatedException(string message) : base(message)
+        {
+        }
+    }
+}

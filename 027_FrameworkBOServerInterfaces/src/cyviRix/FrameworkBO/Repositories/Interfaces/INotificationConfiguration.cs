@@ -1,0 +1,7 @@
+namespace cyviRix.FrameworkBO.Repositories.Interfaces
+{
+    public interface INotificationConfiguration
+    {
+        bool IsEmailSendingEnabled();
+    }
+}

@@ -1,0 +1,7 @@
+namespace cyviRix.FrameworkBO.Repositories.Models
+{
+    public class MFAResponseDto
+    {
+        public bool EnableMFA { get; set; }
+    }
+}

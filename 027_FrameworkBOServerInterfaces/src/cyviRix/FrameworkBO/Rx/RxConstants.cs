@@ -1,0 +1,8 @@
+namespace cyviRix.FrameworkBO.Rx
+{
+    public enum RxConstants
+    {
+        RefillFromHxOnlyClinicalNoteType,
+        RefillFromHxOnlyVisitType
+    }
+}

@@ -1,0 +1,6 @@
+namespace cyviRix.FrameworkBO.Server.Financials.Clone
+{
+    public interface IARBatch
+    {
+    }
+}

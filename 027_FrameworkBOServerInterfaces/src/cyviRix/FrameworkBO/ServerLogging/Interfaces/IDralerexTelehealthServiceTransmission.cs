@@ -1,0 +1,6 @@
+namespace cyviRix.FrameworkBO.ServerLogging.Interfaces
+{
+    public interface IDralerexTelehealthServiceTransmission
+    {
+    }
+}

@@ -1,0 +1,12 @@
+using log4net;
+
+namespace cyviRix.FrameworkBO.ServerLogging.Interfaces
+{
+    /// <summary>
+    /// The log of one area of the server (log4net logger "Telehealth").
+    /// </summary>
+    public interface ITelehealthLogger
+    {
+        ILog Instance();
+    }
+}

@@ -1,0 +1,10 @@
+using Neo.Core;
+using cyviRix.Prm.BusinessObject;
+
+namespace cyviRix.FrameworkBO.Services.Attachments.Interfaces
+{
+    public interface IAttachmentCreationService
+    {
+        Attachment CreateAttachment(ObjectContext objectContext, string attachmentGroup);
+    }
+}

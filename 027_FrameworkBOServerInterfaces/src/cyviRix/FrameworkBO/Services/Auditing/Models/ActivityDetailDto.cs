@@ -1,0 +1,13 @@
+using System;
+
+namespace cyviRix.FrameworkBO.Services.Auditing.Models
+{
+    public class ActivityDetailDto
+    {
+        public DateTime ActivityTimestamp { get; set; }
+        public string ActivityType { get; set; }
+        public long AnchorPosition { get; set; }
+        public string EncounterReferenceId { get; set; }
+        public string ParticipantReferenceId { get; set; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace cyviRix.FrameworkBO.Services.Cdsm.Persivia
+{
+    public class PersiviaCdsmConfiguration
+    {
+    }
+}

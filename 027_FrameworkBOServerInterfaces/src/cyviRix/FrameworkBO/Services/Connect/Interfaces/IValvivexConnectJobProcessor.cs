@@ -1,0 +1,6 @@
+namespace cyviRix.FrameworkBO.Services.Connect.Interfaces
+{
+    public interface IValvivexConnectJobProcessor
+    {
+    }
+}

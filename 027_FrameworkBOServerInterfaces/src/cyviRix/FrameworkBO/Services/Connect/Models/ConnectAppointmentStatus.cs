@@ -1,0 +1,7 @@
+namespace cyviRix.FrameworkBO.Services.Connect.Models
+{
+    public class ConnectAppointmentStatus
+    {
+        public string RawResponse { get; set; }
+    }
+}

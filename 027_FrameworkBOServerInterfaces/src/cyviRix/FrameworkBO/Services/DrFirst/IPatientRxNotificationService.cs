@@ -1,0 +1,20 @@
+using System;
+using System.Collections.Generic;
+using cyviRix.Framework.Context;
+using cyviRix.Framework.Interfaces;
+using cyviRix.FrameworkBO.Util;
+using cyviRix.Prm.BusinessObject;
+
+namespace cyviRix.FrameworkBO.Services.DrFirst
+{
+    public interface IPatientRxNotificationService
+    {
+        string CheckSMSCapabilities(PRMServerContext prmServerContext, string rxNotificationPhoneNumbers);
+        CorepointDirectClientUtil CorepointClientUtil { get; set; }
+        string GetDefaultSMSPhoneNumber(PRMServerContext prmServerContext, List<RelVisitMedication> rvmList);
+        bool PatientRxNotificationIsActive(List<RelVisitMedication> rvmList);
+        void ProcessChangeRxResponse(IDBContext dbContext, Guid transmissionDataUid);
+        void ProcessNewRxResponse(IDBContext dbContext, Guid transmissionDataUid);
+        void ProcessRxRenewalResponse(IDBContext dbContext, Guid transmissionDataUid);
+    }
+}

@@ -1,0 +1,7 @@
+namespace cyviRix.FrameworkBO.Services.Email.Interfaces
+{
+    public interface IEmailProviderService
+    {
+        bool GetIsSetup();
+    }
+}

@@ -1,0 +1,14 @@
+using System;
+using cyviRix.Framework.Reporting;
+using cyviRix.FrameworkBO.Services.Email.Models;
+
+namespace cyviRix.FrameworkBO.Services.Email.Interfaces
+{
+    public interface IEmailService
+    {
+        bool Activate(Guid integrationPartnerUid, bool testMode);
+        EmailProviderConfiguration GetEmailProviderConfiguration(WorkflowLog log);
+        bool GetIsProviderConnectionAvailable();
+        bool ResetIsBlocked();
+    }
+}

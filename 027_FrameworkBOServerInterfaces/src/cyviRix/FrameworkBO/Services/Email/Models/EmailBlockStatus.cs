@@ -1,0 +1,7 @@
+namespace cyviRix.FrameworkBO.Services.Email.Models
+{
+    public class EmailBlockStatus
+    {
+        public string MasterState { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace cyviRix.FrameworkBO.Services.Email.Models
+{
+    public enum EmailBlockStatusMasterState
+    {
+        FullyAvailable,
+        InvalidTotal,
+        PartialBlock
+    }
+}

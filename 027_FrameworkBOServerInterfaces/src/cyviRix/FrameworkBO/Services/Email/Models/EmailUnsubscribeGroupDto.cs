@@ -1,0 +1,6 @@
+namespace cyviRix.FrameworkBO.Services.Email.Models
+{
+    public class EmailUnsubscribeGroupDto
+    {
+    }
+}

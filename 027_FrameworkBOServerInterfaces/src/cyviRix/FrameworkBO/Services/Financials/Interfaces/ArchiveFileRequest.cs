@@ -1,0 +1,7 @@
+namespace cyviRix.FrameworkBO.Services.Financials.Interfaces
+{
+    public class ArchiveFileRequest
+    {
+        public string FileId { get; set; }
+    }
+}

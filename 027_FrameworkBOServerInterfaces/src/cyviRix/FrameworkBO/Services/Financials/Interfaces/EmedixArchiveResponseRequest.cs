@@ -1,0 +1,7 @@
+namespace cyviRix.FrameworkBO.Services.Financials.Interfaces
+{
+    public class EmedixArchiveResponseRequest
+    {
+        public int ResponseId { get; set; }
+    }
+}

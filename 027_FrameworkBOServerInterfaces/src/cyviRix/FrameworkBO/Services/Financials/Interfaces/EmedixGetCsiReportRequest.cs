@@ -1,0 +1,6 @@
+namespace cyviRix.FrameworkBO.Services.Financials.Interfaces
+{
+    public class EmedixGetCsiReportRequest
+    {
+    }
+}

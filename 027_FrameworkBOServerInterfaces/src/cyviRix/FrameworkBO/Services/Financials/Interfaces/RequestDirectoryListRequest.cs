@@ -1,0 +1,9 @@
+using cyviRix.FrameworkBO.TransactionPortal;
+
+namespace cyviRix.FrameworkBO.Services.Financials.Interfaces
+{
+    public class RequestDirectoryListRequest
+    {
+        public TransactionPortalReturnTypeEnum TransactionPortalReturnType { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace cyviRix.FrameworkBO.Services.IntegrationPartner
+{
+    public enum RegistrationType
+    {
+        None,
+        Courier,
+        InternetFax
+    }
+}

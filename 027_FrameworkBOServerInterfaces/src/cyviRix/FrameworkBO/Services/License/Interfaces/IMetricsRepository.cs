@@ -1,0 +1,6 @@
+namespace cyviRix.FrameworkBO.Services.License.Interfaces
+{
+    public interface IMetricsRepository
+    {
+    }
+}

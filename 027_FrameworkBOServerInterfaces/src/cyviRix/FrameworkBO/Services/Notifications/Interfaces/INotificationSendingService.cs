@@ -1,0 +1,7 @@
+namespace cyviRix.FrameworkBO.Services.Notifications.Interfaces
+{
+    public interface INotificationSendingService
+    {
+        NotificationStatus SendNotification(NotificationRequest request);
+    }
+}

@@ -1,0 +1,7 @@
+namespace cyviRix.FrameworkBO.Services.Notifications.Interfaces
+{
+    public interface ISendPatientNotificationProvider
+    {
+        NotificationStatus Send(SendPatientNotificationRequest request);
+    }
+}

@@ -1,0 +1,7 @@
+namespace cyviRix.FrameworkBO.Services.Notifications.Interfaces
+{
+    public interface ISendResponsiblePartyNotificationProvider
+    {
+        NotificationStatus Send(SendResponsiblePartyNotificationRequest request);
+    }
+}

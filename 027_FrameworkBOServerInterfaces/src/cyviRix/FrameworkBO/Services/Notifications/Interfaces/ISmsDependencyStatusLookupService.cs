@@ -1,0 +1,9 @@
+using cyviRix.FrameworkBO.Services.Notifications.Models;
+
+namespace cyviRix.FrameworkBO.Services.Notifications.Interfaces
+{
+    public interface ISmsDependencyStatusLookupService
+    {
+        SmsDependencyStatusesDto SmsDependencyStatuses();
+    }
+}

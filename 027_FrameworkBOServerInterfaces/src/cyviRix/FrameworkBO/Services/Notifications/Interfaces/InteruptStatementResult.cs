@@ -1,0 +1,7 @@
+namespace cyviRix.FrameworkBO.Services.Notifications.Interfaces
+{
+    public class InteruptStatementResult
+    {
+        public bool Interupt { get; set; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace cyviRix.FrameworkBO.Services.Notifications.Interfaces
+{
+    public class SendResponsiblePartyNotificationRequest
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace cyviRix.FrameworkBO.Services.Notifications.Models
+{
+    public class NotificationSmsMessageIntegrationCredentials
+    {
+    }
+}

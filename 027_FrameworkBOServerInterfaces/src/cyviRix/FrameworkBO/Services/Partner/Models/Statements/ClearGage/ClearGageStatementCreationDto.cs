@@ -1,0 +1,6 @@
+namespace cyviRix.FrameworkBO.Services.Partner.Models.Statements.ClearGage
+{
+    public class ClearGageStatementCreationDto
+    {
+    }
+}

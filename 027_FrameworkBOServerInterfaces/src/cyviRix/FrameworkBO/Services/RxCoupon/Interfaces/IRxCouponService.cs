@@ -1,0 +1,6 @@
+namespace cyviRix.FrameworkBO.Services.RxCoupon.Interfaces
+{
+    public interface IRxCouponService
+    {
+    }
+}

@@ -1,0 +1,10 @@
+using System;
+
+namespace cyviRix.FrameworkBO.Services.SMSMessaging.Interfaces
+{
+    public interface ISMSConfigurationService
+    {
+        bool CreateMailboxes(Guid integrationPartnerUid);
+        bool IsSMSServiceLicensed();
+    }
+}

@@ -1,0 +1,6 @@
+namespace cyviRix.FrameworkBO.StatusMonitoring
+{
+    public class SaveCognitiveStatus
+    {
+    }
+}

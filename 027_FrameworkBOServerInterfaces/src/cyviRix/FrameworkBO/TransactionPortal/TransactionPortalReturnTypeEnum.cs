@@ -1,0 +1,7 @@
+namespace cyviRix.FrameworkBO.TransactionPortal
+{
+    public enum TransactionPortalReturnTypeEnum
+    {
+        Xml
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace cyviRix.FrameworkBO.Util
+{
+    public class ColumnMismatchException : Exception
+    {
+        public ColumnMismatchException(string message)
+        {
+        }
+    }
+}

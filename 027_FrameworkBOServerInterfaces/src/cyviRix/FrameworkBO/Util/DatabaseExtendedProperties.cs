@@ -1,0 +1,6 @@
+namespace cyviRix.FrameworkBO.Util
+{
+    public class DatabaseExtendedProperties
+    {
+    }
+}

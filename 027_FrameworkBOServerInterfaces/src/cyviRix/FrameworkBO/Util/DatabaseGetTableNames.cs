@@ -1,0 +1,7 @@
+namespace cyviRix.FrameworkBO.Util
+{
+    public class DatabaseGetTableNames
+    {
+        public object VIEW { get; set; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace cyviRix.FrameworkBO.Util.Patient.Models.Interfaces
+{
+    public interface ISendMessagesToSelectedPatientsCommandDto
+    {
+    }
+}

@@ -1,0 +1,23 @@
+namespace cyviRix.FrameworkBO.Util
+{
+    public enum ProcessingErrorType
+    {
+        None,
+        Unknown,
+        Application,
+        DigitalSignature,
+        EXCEPTION,
+        ErrorNone,
+        ErrorProcessing,
+        Internal,
+        Ok,
+        PhysicianNotFoundInPhysicianDirectory,
+        ProgramError,
+        SaveMasterPharmacyFailed,
+        SystemError,
+        Transient,
+        error,
+        none,
+        system
+    }
+}

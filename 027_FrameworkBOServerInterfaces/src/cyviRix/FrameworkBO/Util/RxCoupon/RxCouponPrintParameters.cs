@@ -1,0 +1,6 @@
+namespace cyviRix.FrameworkBO.Util.RxCoupon
+{
+    public class RxCouponPrintParameters
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace cyviRix.FrameworkBO.WebServices.RestClients.ApprissHealth
+{
+    public class ApprissCredentials
+    {
+        public string Url { get; set; }
+    }
+}

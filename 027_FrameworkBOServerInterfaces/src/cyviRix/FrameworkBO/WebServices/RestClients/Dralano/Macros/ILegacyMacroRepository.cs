@@ -1,0 +1,6 @@
+namespace cyviRix.FrameworkBO.WebServices.RestClients.Dralano.Macros
+{
+    public interface ILegacyMacroRepository
+    {
+    }
+}

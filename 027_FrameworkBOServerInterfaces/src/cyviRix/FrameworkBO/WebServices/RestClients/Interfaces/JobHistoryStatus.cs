@@ -1,0 +1,7 @@
+namespace cyviRix.FrameworkBO.WebServices.RestClients.Interfaces
+{
+    public enum JobHistoryStatus
+    {
+        Failed
+    }
+}

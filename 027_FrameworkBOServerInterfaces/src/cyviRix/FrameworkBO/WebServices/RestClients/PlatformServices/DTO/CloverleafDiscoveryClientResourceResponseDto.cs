@@ -1,0 +1,6 @@
+namespace cyviRix.FrameworkBO.WebServices.RestClients.PlatformServices.DTO
+{
+    public class CloverleafDiscoveryClientResourceResponseDto
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace cyviRix.FrameworkBO.WebServices.RestClients.RALMEFENImmsLink
+{
+    public class VaccineSpreadErrorEventArgs
+    {
+        public string Error { get; set; }
+    }
+}

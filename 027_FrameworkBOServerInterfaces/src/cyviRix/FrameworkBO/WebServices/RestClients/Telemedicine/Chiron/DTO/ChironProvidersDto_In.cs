@@ -1,0 +1,6 @@
+namespace cyviRix.FrameworkBO.WebServices.RestClients.Telemedicine.Chiron.DTO
+{
+    public class ChironProvidersDto_In
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace cyviRix.FrameworkBO.WebServices.RestClients.Telemedicine.Chiron
+{
+    public enum PracticeSettingsField
+    {
+        PracticeSettingsUid
+    }
+}

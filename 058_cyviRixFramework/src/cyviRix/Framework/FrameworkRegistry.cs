@@ -1,0 +1,15 @@
+using StructureMap;
+
+namespace cyviRix.Framework
+{
+    /// <summary>
+    /// The registrations of this assembly that the app server's containers include.
+    /// </summary>
+    public class FrameworkRegistry : Registry
+    {
+        public FrameworkRegistry()
+        {
+            IncludeRegistry<ClientEndpointRegistry>();
+        }
+    }
+}

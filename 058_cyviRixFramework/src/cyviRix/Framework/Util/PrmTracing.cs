@@ -1,0 +1,38 @@
+using System.Globalization;
+using log4net;
+
+namespace cyviRix.Framework.Util
+{
+    /// <summary>
+    /// A named trace of one area (e.g. "DirectMessage"), written to the log under that name.
+    /// </summary>
+    public class PrmTracing
+    {
+        private readonly ILog log;
+
+        public PrmTracing(string name)
+        {
+            log = LogManager.GetLogger(name);
+        }
+
+        public void TraceError(string format, params object[] args)
+        {
+            log.Error(Format(format, args));
+        }
+
+        public void TraceInformation(string format, params object[] args)
+        {
+            log.Info(Format(format, args));
+        }
+
+        public void TraceVerbose(string format, params object[] args)
+        {
+            log.Debug(Format(format, args));
+        }
+
+        private static string Format(string format, object[] args)
+        {
+            return args == null || args.Length == 0 ? format : string.Format(CultureInfo.InvariantCulture, format, args);
+        }
+    }
+}

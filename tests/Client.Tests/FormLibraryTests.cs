@@ -1,0 +1,97 @@
+using System.Drawing;
+using System.IO;
+using System.Text;
+using FormLibrary;
+using FormLibrary.Binding;
+using FormLibrary.Items;
+using Xunit;
+
+namespace Client.Tests
+{
+    // 046: a consent form is stored sealed with a keyed hash; printing it loads the form and the
+    // captured signatures (each checked against its hash) and writes the filled form as a PDF.
+    public class FormLibraryTests
+    {
+        private static readonly byte[] Key = Encoding.ASCII.GetBytes("form-key");
+
+        private const string Signatures =
+            "<?xml version=\"1.0\" encoding=\"us-ascii\"?><Signatures><Signature Name=\"Patient\" DateSigned=\"03/04/2024\">" +
+            "<Strokes PenWidth=\"2\" OriginX=\"0\" OriginY=\"0\" Width=\"300\" Height=\"40\"><Stroke>" +
+            "<Point X=\"0\" Y=\"0\" /><Point X=\"100\" Y=\"40\" /><Point X=\"200\" Y=\"0\" /><Point X=\"300\" Y=\"40\" />" +
+            "</Stroke></Strokes></Signature></Signatures>";
+
+        private static byte[] SealedForm(out byte[] hash)
+        {
+            Document doc = new Document();
+            Page page = new Page(new Rectangle(0, 0, 400, 300));
+            doc.AddPage(page);
+            page.AddItem(new TextItem("Consent", new Font(FontFamily.GenericSansSerif, 10)) { Bounds = new RectangleF(10, 10, 200, 20) });
+            page.AddItem(new SignatureItem { SignatureKey = "Patient", Font = new Font(FontFamily.GenericSansSerif, 10), Bounds = new RectangleF(10, 100, 300, 60) });
+            using (MemoryStream ms = new MemoryStream())
+            {
+                Document.SaveDocument(ms, doc, Key, out hash);
+                return ms.ToArray();
+            }
+        }
+
+        [Fact]
+        public void SealedFormWithSignatureIsPrintedAsPdf()
+        {
+            byte[] hash;
+            byte[] form = SealedForm(out hash);
+
+            bool valid;
+            Document doc = Document.LoadDocument(new MemoryStream(form), Key, hash, out valid);
+            Assert.True(valid);
+            Assert.Equal(2, doc.Pages[0].Items.Count);
+            Assert.Equal("Patient", ((SignatureItem)doc.Pages[0].Items[1]).SignatureKey);
+
+            byte[] sigData = Encoding.ASCII.GetBytes(Signatures);
+            byte[] sigHash;
+            SignatureBinder stored = new SignatureBinder();
+            stored.LoadSignatures(new MemoryStream(sigData));
+            using (MemoryStream ms = new MemoryStream())
+            {
+                stored.StoreSignatures(ms, Key, out sigHash);
+                sigData = ms.ToArray();
+            }
+            SignatureBinder binder = new SignatureBinder();
+            Assert.True(binder.LoadSignatures(new MemoryStream(sigData), Key, sigHash));
+            Assert.Equal(1, binder.SignatureCount);
+            doc.AddBinder(binder);
+
+            // The signature strokes are drawn into the item's area on the final page.
+            using (Bitmap bmp = doc.Pages[0].RenderToImage(1f, PageState.Final))
+            {
+                bool inked = false;
+                for (int x = 15; x < 300 && !inked; x++)
+                    for (int y = 100; y < 158 && !inked; y++)
+                        inked = bmp.GetPixel(x, y).R < 128;
+                Assert.True(inked);
+            }
+
+            using (MemoryStream pdf = new MemoryStream())
+            {
+                doc.WritePDF(pdf);
+                Assert.StartsWith("%PDF-", Encoding.ASCII.GetString(pdf.ToArray(), 0, 5));
+                pdf.Position = 0;
+                Document imported = new Document();
+                byte[] importHash;
+                imported.ImportFormPDF(pdf, null, out importHash);
+                Assert.Single(imported.Pages);
+                Assert.Equal(new Rectangle(0, 0, 400, 300), imported.Pages[0].Bounds);
+            }
+        }
+
+        [Fact]
+        public void ChangedFormFailsItsHash()
+        {
+            byte[] hash;
+            byte[] form = SealedForm(out hash);
+            string text = Encoding.UTF8.GetString(form).Replace("Patient", "Patienx");
+            bool valid;
+            Document.LoadDocument(new MemoryStream(Encoding.UTF8.GetBytes(text)), Key, hash, out valid);
+            Assert.False(valid);
+        }
+    }
+}
