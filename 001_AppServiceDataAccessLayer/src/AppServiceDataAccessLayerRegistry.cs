@@ -1,4 +1,3 @@
-using AppService.Core.Configuration;
 using AppService.Core.Models.Users.Settings.ProviderDashboard;
 using AppService.Core.Repositories.Users.Settings;
 using AppService.Core.Services.Patients.DiagnosisSummaries;

@@ -1,5 +1,4 @@
 using System;
-using AppService.Core.Configuration;
 using AppService.Core.Models.Common;
 using AppService.Core.Models.InviteToCall;
 using AppService.Core.Repositories.InviteToCall;
@@ -8,7 +7,6 @@ using cyviRix.FrameworkBO.Interfaces;
 using cyviRix.FrameworkBO.Interfaces.InviteToCall;
 using Neo.Core;
 using Neo.Extensions;
-using Neo.Module.Neo.W_Tel_Med.Services;
 using AppService.Core.Models.InviteToCall.Participants;
 using PreferenceCode = Neo.Module.Neo.Prm_Prf_Pref.Constants.PreferenceCode;
 

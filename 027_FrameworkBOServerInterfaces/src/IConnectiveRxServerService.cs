@@ -5,7 +5,6 @@ namespace FrameworkBO.Server.Interfaces
     using AppService.Core.Models.HomeDashboard;
     using AppService.Frameworks.Validation;
 
-    using cyviRix.Framework.CustomAttributes;
 
     /// <summary>
     /// Marked for WCF dependency injection.

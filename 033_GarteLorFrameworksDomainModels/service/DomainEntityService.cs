@@ -22,7 +22,7 @@ namespace AppService.Frameworks.DomainModels
     public abstract class DomainEntityService<T> : IDomainEntityService<T> where T : DomainEntity
     {
         private readonly IDomainRepository<T> _domainRepository;
-        private readonly IValidator<T> _validator;
+        protected readonly IValidator<T> _validator;
         private readonly ITransactionRunner _transactionRunner;
         private readonly IEntityEventDispatcher _entityEventDispatcher;
 
@@ -74,6 +74,8 @@ namespace AppService.Frameworks.DomainModels
                 }
             }
 
+            CustomValidation(entity);
+
             if (_validator != null)
             {
                 var validation = _validator.Validate(entity);
@@ -96,6 +98,14 @@ namespace AppService.Frameworks.DomainModels
             }
 
             return saved;
+        }
+
+        /// <summary>
+        /// Checks of the entity that need more than the validator, run before it; they record
+        /// rule violations on the entity, which the validator then reports.
+        /// </summary>
+        protected virtual void CustomValidation(T entity)
+        {
         }
 
         private IEnumerable<CommandResult> DispatchPostSaveEvents(T entity)

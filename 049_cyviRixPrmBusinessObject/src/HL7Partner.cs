@@ -195,6 +195,19 @@ namespace cyviRix.Prm.BusinessObject
             return partner != null;
         }
 
+        /// <summary>
+        /// True when the practice names an electronic statements partner and that partner's
+        /// message and HL7Partner are both active.
+        /// </summary>
+        public static bool IsEStatementsSendingEnabled(ObjectContext ob)
+        {
+            Guid messageUid = NonEntityObjects.StatementBatch.StatementBatchProcessRepository.GetElectronicStatementPartner(ob);
+            if (messageUid == Guid.Empty)
+                return false;
+            HL7PartnerMessage message = new HL7PartnerMessageFactory(ob).FindFirst("Inactive = 0 AND HL7PartnerMessageUid = {0}", messageUid);
+            return message != null && message.HL7Partner != null && !message.HL7Partner.Inactive;
+        }
+
         #region Property Interface Implementations
 
         /// <summary>

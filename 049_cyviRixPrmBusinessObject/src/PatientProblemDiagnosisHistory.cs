@@ -22,6 +22,12 @@ namespace cyviRix.Prm.BusinessObject
         {
         }
 
+        public bool IsProcessed
+        {
+            get { return _isProcessed; }
+            set { _isProcessed = value; }
+        }
+
         public Guid PK
         {
             get

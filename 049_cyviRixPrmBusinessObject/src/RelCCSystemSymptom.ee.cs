@@ -94,7 +94,7 @@ namespace cyviRix.Prm.BusinessObject
 			fs.Spans = new string[] { "ListHpiCategory", "RelCCSymptomHpi", $"{nameof(RelCCSymptomHpi)}.ListHpi" };
 			fs.SortOrderings = new PropertyComparer[] {
 				new PropertyComparer("BusinessObject.EffectiveDisplayOrder"),
-				new PropertyComparer($"{nameof(HpiCategory)}.Name")
+				new PropertyComparer($"{nameof(RelCCSymptomHpiCategory.HpiCategory)}.Name")
 			};
 			return fs.GetObjects();
 		}

@@ -175,7 +175,7 @@ namespace cyviRix.Prm.BusinessObject
         /// A new superbill id: the financial center's prefix and a number, superbillXid when given, else
         /// the next superbill number; numbers in use under the prefix are skipped.
         /// </summary>
-        private static string GetUniqueExternalID(FinancialCenter financialCenter, int superbillXid)
+        internal static string GetUniqueExternalID(FinancialCenter financialCenter, int superbillXid)
         {
             string prefix = financialCenter == null ? string.Empty : financialCenter.SuperbillIDPrefix;
             int number = superbillXid > 0 ? superbillXid : (int)SyncTaskManagerClient.StartSyncTask(PRMServerContext.CurrentMaster, typeof(GetExternalId), "Superbill");

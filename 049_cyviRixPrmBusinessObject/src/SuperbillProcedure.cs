@@ -25,6 +25,14 @@ namespace cyviRix.Prm.BusinessObject
 {
     public class SuperbillProcedure : SuperbillProcedureBase, IFeeScheduleRuleAttributeProvider,cyviRix.Prm.BusinessObject.Interfaces.IImport
     {
+        /// <summary>
+        /// Column names, for qualifiers and sorting.
+        /// </summary>
+        public static class Columns
+        {
+            public const string DisplayOrder = "DisplayOrder";
+        }
+
         protected const short maxDiagosis = 24;
 
         private bool? hasLastFilingDate;

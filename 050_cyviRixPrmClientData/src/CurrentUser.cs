@@ -1,9 +1,6 @@
 using Crownwood.DotNetMagic.Common;
 using cyviRix.Framework;
-using cyviRix.Framework.AqnRuleManager;
-using cyviRix.Framework.Security;
 using cyviRix.Framework.Util;
-using cyviRix.Framework.Util.BiometricService;
 using cyviRix.Framework.Xml;
 using cyviRix.FrameworkBO;
 using cyviRix.FrameworkBO.Interfaces;

@@ -11,7 +11,6 @@ using System.Windows.Forms;
 using System.Xml;
 using cyviRix.Framework.NeoWrapper;
 using cyviRix.FrameworkBO.Interfaces;
-using AppService.Core.DataObjectModel;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.JobEngine.Crosscutting;
 

@@ -125,7 +125,7 @@ namespace cyviRix.Prm.Client.Data
                 {
                     return false;
                 }
-                if (!Certificate.ValidateSSL(PrmApplication.MyAppLogger, ssl, ((IPRMServerPairContext)PrmApplication.RuntimeContext).Server.Server, port, ((IPRMServerPairContext)PrmApplication.RuntimeContext).Server.PrmDatabase))
+                if (!Certificate.ValidateSSL(PrmApplication.MyAppLogger, ssl, ((IPRMServerPairContext)PrmApplication.RuntimeContext).Server.Name, port, ((IPRMServerPairContext)PrmApplication.RuntimeContext).Server.PrmDatabase))
                 {
                     string msg = $"Unable to connect to Dralano Mobile, Mobile functions will be disabled.{Environment.NewLine}Error: {Certificate.ValidationError}{Environment.NewLine}";
                     // When the CA is missing it is added once and validation is retried. Only a
@@ -139,7 +139,7 @@ namespace cyviRix.Prm.Client.Data
                             Logging.LogMessage(PrmApplication.MyAppLogger, msg, null);
                             return false;
                         }
-                        if (Certificate.ValidateSSL(PrmApplication.MyAppLogger, ssl, ((IPRMServerPairContext)PrmApplication.RuntimeContext).Server.Server, port, ((IPRMServerPairContext)PrmApplication.RuntimeContext).Server.PrmDatabase))
+                        if (Certificate.ValidateSSL(PrmApplication.MyAppLogger, ssl, ((IPRMServerPairContext)PrmApplication.RuntimeContext).Server.Name, port, ((IPRMServerPairContext)PrmApplication.RuntimeContext).Server.PrmDatabase))
                         {
                             return true;
                         }

@@ -30,7 +30,6 @@ using cyviRix.Framework.NeoWrapper;
 using cyviRix.Framework.Security;
 using cyviRix.Framework.Service;
 using cyviRix.Framework.Util;
-using cyviRix.Framework.UtilityLibrary;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.BusinessObject.Interfaces;
 using cyviRix.Prm.Client.Data.Properties;
@@ -41,12 +40,10 @@ using Neo.Core;
 using Neo.Framework;
 using WUApiLib;
 using TXTextControl.Proofing;
-using cyviRix.Framework.Context.ServerConfig;
 using System.Linq;
 using cyviRix.Prm.Client.Interfaces.Mobile.BridgeEventListeners.PatientFormsService;
 using cyviRix.Prm.Client.Interfaces.Mobile.BridgeEventListeners;
 using cyviRix.Framework.Xml;
-using Framework.ServerRoutedHTTP;
 using cyviRix.JobEngine.Crosscutting;
 
 namespace cyviRix.Prm.Client.Data

@@ -6,9 +6,7 @@ using AppService.Core.Extensions;
 using AppService.Core.Models.IMO.ImoProblem.Results;
 using AppService.Frameworks.Validation;
 
-using Application.Sdk.Http;
 
-using cyviRix.Framework.Security;
 using cyviRix.Framework.Util;
 using cyviRix.FrameworkBO.Interfaces;
 using cyviRix.FrameworkBO.Interfaces.IMO;

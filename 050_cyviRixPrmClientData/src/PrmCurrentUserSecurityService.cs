@@ -1,6 +1,7 @@
 using System;
 
 using AppService.Core.Security;
+using AppService.Frameworks.Core.Extensions;
 
 using cyviRix.FrameworkBO.Interfaces;
 using cyviRix.Prm.BusinessObject;

@@ -96,9 +96,9 @@ namespace cyviRix.Prm.Client.Data
 				{
 					return (Neo.Core.IEntityObject)go;
 				}
-				if (go is IXmlProperty)
+				if (go is XmlProperty)
 				{
-					return ((IXmlProperty) go).EO;
+					return ((XmlProperty) go).Owner;
 				}
 				return null;
 			}

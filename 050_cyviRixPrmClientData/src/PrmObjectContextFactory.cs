@@ -1,5 +1,4 @@
 using Neo.Core;
-using AppService.Core.Context;
 using cyviRix.Framework.Context;
 using cyviRix.Framework.Interfaces;
 using cyviRix.Framework.NeoWrapper;

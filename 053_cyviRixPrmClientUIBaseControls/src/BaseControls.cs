@@ -19,11 +19,8 @@ namespace cyviRix.Prm.Client.UI.BaseControls
     using cyviRix.Prm.Client.Data;
     using cyviRix.Prm.Client.Interfaces;
     using cyviRix.Prm.Client.UtilityLibrary;
-    using cyviRix.FrameworkBO.Dtos.Common;
     using cyviRix.Prm.BusinessObject;
-    using cyviRix.FrameworkBO.Services.OrderingService;
     using cyviRix.FrameworkBO.Interfaces.ActionsEngine;
-    using cyviRix.FrameworkBO.Services.FeeScheduleRuleService;
     using cyviRix.FrameworkBO.ActionsEngine.Dtos;
     using cyviRix.FrameworkBO.ActionsEngine.Enums;
     using cyviRix.FrameworkBO.ActionsEngine.Interfaces;

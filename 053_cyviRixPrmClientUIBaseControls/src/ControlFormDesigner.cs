@@ -11,7 +11,6 @@ using System.Reflection;
 using System.IO;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Xml;
-using cyviRix.Framework.DataAccess;
 using cyviRix.Framework.Util;
 using cyviRix.Framework.Xml;
 using cyviRix.Framework.Events;

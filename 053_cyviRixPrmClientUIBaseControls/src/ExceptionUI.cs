@@ -19,6 +19,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
     using cyviRix.Framework.ValueItems;
     using cyviRix.Prm.Client.Data;
     using cyviRix.FrameworkBO.Util;
+    using ErrorReport = cyviRix.FrameworkBO.Util.ErrorReport;
     using cyviRix.Prm.Client.Interfaces;
     using cyviRix.FrameworkBO;
     using cyviRix.Prm.BusinessObject;

@@ -100,6 +100,29 @@ namespace cyviRix.Prm.Client.UI.BaseControls
             get;
             set;
         }
+        string Text
+        {
+            get;
+            set;
+        }
+        Font Font
+        {
+            get;
+            set;
+        }
+        new Selection Selection
+        {
+            get;
+            set;
+        }
+        LineCollection Lines
+        {
+            get;
+        }
+        TextCharCollection TextChars
+        {
+            get;
+        }
         bool TextFrameMarkerLines
         {
             get;

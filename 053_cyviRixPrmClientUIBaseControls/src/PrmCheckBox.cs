@@ -16,7 +16,6 @@ using cyviRix.FrameworkBO.Interfaces.ActionsEngine;
 using cyviRix.Prm.Client.UtilityLibrary;
 using cyviRix.FrameworkBO.ActionsEngine.Dtos;
 using cyviRix.FrameworkBO.ActionsEngine.Interfaces;
-using cyviRix.FrameworkBO.Interfaces.ObjectModel;
 using cyviRix.Prm.Client.UI.BaseControls.FormLayoutControls.ActionStateData;
 using cyviRix.FrameworkBO.ActionsEngine.Enums;
 

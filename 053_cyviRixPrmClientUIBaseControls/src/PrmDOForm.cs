@@ -46,6 +46,12 @@ namespace cyviRix.Prm.Client.UI.BaseControls
             isNew = guid == Guid.Empty;
         }
 
+        /// <summary>A form working in the given object context (its controls load their own objects).</summary>
+        public PrmDOForm(ObjectContext objectContext) : this()
+        {
+            this.objectContext = objectContext;
+        }
+
         public PrmDOForm(PrmDataObject dataObject) : this()
         {
             SetDataObject(dataObject);

@@ -24,7 +24,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
 	using Neo.Core;
 
 	using FrameworkBO;
-	using FrameworkBO.FormattingTemplates;
+	using global::FrameworkBO.FormattingTemplates;
 
 
 	public class PrmRtfSpellCheckNote : PrmDOFormEditControl, cyviRix.Prm.Client.Interfaces.IControlConfiguration

@@ -18,15 +18,13 @@ using cyviRix.Prm.Client.UtilityLibrary;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Framework.Util;
 
-using AppService.Handlers;
-using AppService.Constants;
 using AppService.Core;
 
 using System.Reflection;
 
 namespace cyviRix.Prm.Client.UI.BaseControls
 {
-	public class PrmTXTextControl : TXTextControl.TextControl, IPrmTextControl, IWindowsFormsControl, IRequired, FrameworkBO.FormattingTemplates.ITextControl
+	public class PrmTXTextControl : TXTextControl.TextControl, IPrmTextControl, IWindowsFormsControl, IRequired, global::FrameworkBO.FormattingTemplates.ITextControl
 	{
 		private static ResourceTracker<PrmTXTextControl> resourceTracker = new ResourceTracker<PrmTXTextControl>("PrmTXTextControl", true);
 
@@ -340,7 +338,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
 		/// <summary>
 		/// Returns a new default control. No content or settings are copied from this one.
 		/// </summary>
-		public FrameworkBO.FormattingTemplates.ITextControl Clone()
+		public global::FrameworkBO.FormattingTemplates.ITextControl Clone()
 		{
 			PrmTXTextControl control = new PrmTXTextControl();
 
@@ -362,95 +360,95 @@ namespace cyviRix.Prm.Client.UI.BaseControls
 			base.Load(binaryData, binaryStreamType);
 		}
 
-		TXTextControl.InputPosition FrameworkBO.FormattingTemplates.ITextControl.InputPosition
+		TXTextControl.InputPosition global::FrameworkBO.FormattingTemplates.ITextControl.InputPosition
 		{
 			get { return this.InputPosition; }
 			set { this.InputPosition = value; }
 		}
-		TXTextControl.MeasuringUnit FrameworkBO.FormattingTemplates.ITextControl.PageUnit
+		TXTextControl.MeasuringUnit global::FrameworkBO.FormattingTemplates.ITextControl.PageUnit
 		{
 			get { return this.PageUnit; }
 			set { this.PageUnit = value; }
 		}
-		TXTextControl.PageSize FrameworkBO.FormattingTemplates.ITextControl.PageSize
+		TXTextControl.PageSize global::FrameworkBO.FormattingTemplates.ITextControl.PageSize
 		{
 			get { return this.PageSize; }
 			set { this.PageSize = value; }
 		}
-		TXTextControl.PageMargins FrameworkBO.FormattingTemplates.ITextControl.PageMargins
+		TXTextControl.PageMargins global::FrameworkBO.FormattingTemplates.ITextControl.PageMargins
 		{
 			get { return this.PageMargins; }
 			set { this.PageMargins = value; }
 		}
-		object FrameworkBO.FormattingTemplates.ITextControl.Tag
+		object global::FrameworkBO.FormattingTemplates.ITextControl.Tag
 		{
 			get { return this.Tag; }
 			set { this.Tag = value; }
 		}
-		Size FrameworkBO.FormattingTemplates.ITextControl.Size
+		Size global::FrameworkBO.FormattingTemplates.ITextControl.Size
 		{
 			get { return this.Size; }
 			set { this.Size = value; }
 		}
-		TXTextControl.ViewMode FrameworkBO.FormattingTemplates.ITextControl.ViewMode
+		TXTextControl.ViewMode global::FrameworkBO.FormattingTemplates.ITextControl.ViewMode
 		{
 			get { return this.ViewMode; }
 			set { this.ViewMode = value; }
 		}
-		bool FrameworkBO.FormattingTemplates.ITextControl.Visible
+		bool global::FrameworkBO.FormattingTemplates.ITextControl.Visible
 		{
 			get { return this.Visible; }
 			set { this.Visible = value; }
 		}
-		TXTextControl.HeaderFooterCollection FrameworkBO.FormattingTemplates.ITextControl.HeadersAndFooters
+		TXTextControl.HeaderFooterCollection global::FrameworkBO.FormattingTemplates.ITextControl.HeadersAndFooters
 		{
 			get { return this.HeadersAndFooters; }
 		}
-		int FrameworkBO.FormattingTemplates.ITextControl.Pages
+		int global::FrameworkBO.FormattingTemplates.ITextControl.Pages
 		{
 			get { return this.Pages; }
 		}
-		TXTextControl.SectionCollection FrameworkBO.FormattingTemplates.ITextControl.Sections
+		TXTextControl.SectionCollection global::FrameworkBO.FormattingTemplates.ITextControl.Sections
 		{
 			get { return this.Sections; }
 		}
-		void FrameworkBO.FormattingTemplates.ITextControl.Clear()
+		void global::FrameworkBO.FormattingTemplates.ITextControl.Clear()
 		{
 			this.Clear();
 		}
-		TXTextControl.PageCollection FrameworkBO.FormattingTemplates.ITextControl.GetPages()
+		TXTextControl.PageCollection global::FrameworkBO.FormattingTemplates.ITextControl.GetPages()
 		{
 			return this.GetPages();
 		}
-		void FrameworkBO.FormattingTemplates.ITextControl.Select(int start, int length)
+		void global::FrameworkBO.FormattingTemplates.ITextControl.Select(int start, int length)
 		{
 			this.Select(start, length);
 		}
-		void FrameworkBO.FormattingTemplates.ITextControl.Append(string stringData, TXTextControl.StringStreamType stringStreamType, TXTextControl.AppendSettings appendSettings)
+		void global::FrameworkBO.FormattingTemplates.ITextControl.Append(string stringData, TXTextControl.StringStreamType stringStreamType, TXTextControl.AppendSettings appendSettings)
 		{
 			this.Append(stringData, stringStreamType, appendSettings);
 		}
-		void FrameworkBO.FormattingTemplates.ITextControl.Append(byte[] byteData, TXTextControl.BinaryStreamType binaryStreamType, TXTextControl.AppendSettings appendSettings)
+		void global::FrameworkBO.FormattingTemplates.ITextControl.Append(byte[] byteData, TXTextControl.BinaryStreamType binaryStreamType, TXTextControl.AppendSettings appendSettings)
 		{
 			this.Append(byteData, binaryStreamType, appendSettings);
 		}
-		void FrameworkBO.FormattingTemplates.ITextControl.Save(out string stringData, TXTextControl.StringStreamType stringStreamType)
+		void global::FrameworkBO.FormattingTemplates.ITextControl.Save(out string stringData, TXTextControl.StringStreamType stringStreamType)
 		{
 			this.Save(out stringData, stringStreamType);
 		}
-		void FrameworkBO.FormattingTemplates.ITextControl.Save(out byte[] binaryData, TXTextControl.BinaryStreamType binaryStreamType)
+		void global::FrameworkBO.FormattingTemplates.ITextControl.Save(out byte[] binaryData, TXTextControl.BinaryStreamType binaryStreamType)
 		{
 			this.Save(out binaryData, binaryStreamType);
 		}
-		void FrameworkBO.FormattingTemplates.ITextControl.Paste(TXTextControl.ClipboardFormat format)
+		void global::FrameworkBO.FormattingTemplates.ITextControl.Paste(TXTextControl.ClipboardFormat format)
 		{
 			this.Paste(format);
 		}
-		void FrameworkBO.FormattingTemplates.ITextControl.Load(string stringData, TXTextControl.StringStreamType stringStreamType)
+		void global::FrameworkBO.FormattingTemplates.ITextControl.Load(string stringData, TXTextControl.StringStreamType stringStreamType)
 		{
 			this.Load(stringData, stringStreamType);
 		}
-		void FrameworkBO.FormattingTemplates.ITextControl.Save(out byte[] binaryData, TXTextControl.BinaryStreamType binaryStreamType, TXTextControl.SaveSettings saveSettings)
+		void global::FrameworkBO.FormattingTemplates.ITextControl.Save(out byte[] binaryData, TXTextControl.BinaryStreamType binaryStreamType, TXTextControl.SaveSettings saveSettings)
 		{
 			this.Save(out binaryData, binaryStreamType, saveSettings);
 		}

@@ -397,6 +397,9 @@ namespace FarPoint.Win.Spread.CellType
     {
         private ComboBox combo;
 
+        /// <summary>The visual style the cell is drawn with (set by subclasses).</summary>
+        protected FarPoint.Win.VisualStyleTheme theme;
+
         public string[] Items { get; set; } = new string[0];
         public string[] ItemData { get; set; }
         public bool Editable { get; set; }

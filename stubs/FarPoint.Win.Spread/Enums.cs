@@ -9,6 +9,7 @@ namespace FarPoint.Win
     public enum VisualStyles { Off }
     public enum RadioOrientation { Horizontal, Vertical }
     public enum ButtonTextAlign { TextBottomPictureTop }
+    public enum TextOrientation { Horizontal, Vertical, UpwardRotated, DownwardRotated, DownwardFlow }
 }
 
 namespace FarPoint.Win.Spread

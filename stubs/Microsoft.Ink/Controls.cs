@@ -80,6 +80,13 @@ namespace Microsoft.Ink
             pt = p[0];
         }
 
+        /// <summary>The point in the pixels of the window whose handle is given.</summary>
+        public void InkSpaceToPixel(IntPtr hwnd, ref Point pt)
+        {
+            using (Graphics g = Graphics.FromHwnd(hwnd))
+                InkSpaceToPixel(g, ref pt);
+        }
+
         public void InkSpaceToPixel(Graphics g, ref Point[] pts)
         {
             for (int i = 0; i < pts.Length; i++)

@@ -16,6 +16,12 @@ namespace Neo.Core
         {
             return InnerException == null ? Message : Message + Environment.NewLine + InnerException;
         }
+
+        /// <summary>The log text followed by the given stack trace.</summary>
+        public string ToLogString(string stackTrace)
+        {
+            return ToLogString() + Environment.NewLine + stackTrace;
+        }
     }
 
     /// <summary>A save the data store refused (a broken rule, a required column left empty, a missing store).</summary>
@@ -39,6 +45,11 @@ namespace Neo.Core
     public class EntityPropertyNotFoundException : NeoException
     {
         public EntityPropertyNotFoundException(string message) : base(message) { }
+    }
+
+    public class ObjectNotFoundException : NeoException
+    {
+        public ObjectNotFoundException(string message) : base(message) { }
     }
 
     public class PropertyNotFoundException : NeoException

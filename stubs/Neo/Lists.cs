@@ -43,6 +43,7 @@ namespace Neo.Core
         T FindUnique(string qualifierFormat, params object[] parameters);
         new T FindObject(params object[] primaryKeyValues);
         void SortByCreatedDate(SortDirection direction);
+        IEntityObjectList<T> GetSortedList(string propName, SortDirection direction);
     }
 
     /// <summary>The to-many side of a relation, seen from the owner object.</summary>
@@ -290,6 +291,14 @@ namespace Neo.Framework
         public void Sort(string[] propNames, SortDirection direction) => Sort(new PropertyComparer(propNames, direction));
         public void SortByCreatedDate(SortDirection direction) => Sort("CreatedDate", direction);
 
+        /// <summary>A sorted copy; this list keeps its order.</summary>
+        public virtual IEntityObjectList<T> GetSortedList(string propName, SortDirection direction)
+        {
+            var list = new EntityObjectList<T>(Items.ToList());
+            list.Sort(propName, direction);
+            return list;
+        }
+
         /// <summary>Sorts by the first ordering, then the next for equal values, ...</summary>
         public void Sort(params PropertyComparer[] sortOrderings)
         {
@@ -520,7 +529,7 @@ namespace Neo.Framework
             return list;
         }
 
-        public IEntityObjectList<T> GetSortedList(string propName, SortDirection direction)
+        public override IEntityObjectList<T> GetSortedList(string propName, SortDirection direction)
         {
             var list = ObjectContext.EntityMapFactory.CreateEntityList<T>();
             CopyToListAndSort(list, propName, direction);

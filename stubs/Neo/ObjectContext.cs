@@ -773,6 +773,7 @@ namespace Neo.Core
 
         public T GetObject<T>(IFetchSpecification fetchSpec) => (T)GetObject(WithMap<T>(fetchSpec));
         public T GetObject<T>(IFetchSpecification fetchSpec, GetObjectsRules rules) => (T)GetObject(WithMap<T>(fetchSpec), rules);
+        public T GetObject<T>(FetchSpecification<T> fetchSpec) => (T)GetObject(WithMap<T>(fetchSpec));
         public T GetObject<T>(Guid primaryKey) => GetObjectFromTable<T>(primaryKey, LoadRules.Preferred);
 
         /// <summary>The object with the key; the spans (relations to prefetch) load on first use here.</summary>
@@ -842,6 +843,7 @@ namespace Neo.Core
         public IEntityObjectList<T> ReplaceEntityList<T>(string storedProcedure, params object[] nameValuePairs) => throw new SqlServerRequiredException(storedProcedure);
         public int ExecuteNonQuery(IDataStoreCommand command) => throw new SqlServerRequiredException(command?.CommandText);
         public int ExecuteNonQuery(string commandText) => throw new SqlServerRequiredException(commandText);
+        public int ExecuteNonQuery(string commandText, object parameters) => throw new SqlServerRequiredException(commandText);
         public int ExecuteNonQuery(IDataStoreCommand[] commands) => throw new SqlServerRequiredException(commands?.FirstOrDefault()?.CommandText);
         public object ExecuteScalar(IDataStoreCommand command) => throw new SqlServerRequiredException(command?.CommandText);
         public object ExecuteScalar(string commandText, List<IDataParameter> parameters) => throw new SqlServerRequiredException(commandText);

@@ -131,6 +131,11 @@ namespace TXTextControl
         }
 
         public new LineCollection Lines { get { return new LineCollection(this); } }
+        public new ScrollBars ScrollBars
+        {
+            get { return (ScrollBars)base.ScrollBars; }
+            set { base.ScrollBars = (RichTextBoxScrollBars)value; }
+        }
         public TextCharCollection TextChars { get { return new TextCharCollection(this); } }
         public TextFieldCollection TextFields { get { return textFields; } }
         public TextFrameCollection TextFrames { get { return textFrames; } }

@@ -29,6 +29,16 @@ namespace AppServiceCore.Tests
         }
 
         [Fact]
+        public void AFailureWithoutValidationResultsKeepsItsMessageAndErrorCode()
+        {
+            var failed = CommandResult.Failure<string>(null, "PDR Connection is Inactive", 1);
+            Assert.True(failed.IsFailure);
+            Assert.Null(failed.Result);
+            Assert.Equal(1, failed.ErrorCode);
+            Assert.Equal("PDR Connection is Inactive", failed.GetValidationResultErrorMessages());
+        }
+
+        [Fact]
         public void ConvertIfFailureHandsOutOnlyFailures()
         {
             Assert.False(CommandResult.Success("x").ConvertIfFailure(out CommandResult<int> none));

@@ -12,14 +12,11 @@ using Neo.Core.Qualifiers;
 using cyviRix.Prm.BusinessObject;
 using AppService.Core.Repositories;
 using AppService.Core.Models.Appointments;
-using AppService.WebApi.Core.Models.Users;
-using AppService.Core.Assets.Resources;
 using AppService.Core.Models.Users;
 using AppService.Frameworks.Core.Extensions;
 using AppService.Frameworks.Validation;
 using System.Collections.ObjectModel;
 using cyviRix.Framework.Interfaces;
-using AppService.DataAccessLayer.Extension;
 using System.Text;
 using cyviRix.Framework.Util;
 

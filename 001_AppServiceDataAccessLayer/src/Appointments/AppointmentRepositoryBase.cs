@@ -1,7 +1,4 @@
-using AppService.Core.DataAccess;
 using AppService.Core.Models.Appointments;
-using AppService.Core.Models.Caregivers;
-using AppService.Core.Models.Caregivers.APIResponses;
 using AppService.Frameworks.Core.Mappers;
 using AppService.Frameworks.DomainModels;
 using AppService.WebApi.Core.Interfaces;

@@ -10,7 +10,6 @@ using AppService.Core.Repositories;
 using AppService.DomainLayer.Appointments.PatientVisitAppointments.Commands;
 using AppService.DomainLayer.Appointments.PatientVisitAppointments.Interfaces;
 using AppService.Frameworks.Core.Extensions;
-using AppService.Frameworks.Core.Interfaces;
 using AppService.Frameworks.Validation;
 using FrameworkBO.MobileLogging;
 using cyviRix.Framework.Interfaces;
@@ -23,7 +22,6 @@ using cyviRix.Prm.DomainObject.Patient;
 using cyviRix.Prm.DomainObject.SystemConfig;
 using Neo.Core;
 using Neo.Extensions;
-using Neo.QueryElements;
 
 namespace AppService.DataAccessLayer.Appointments
 {

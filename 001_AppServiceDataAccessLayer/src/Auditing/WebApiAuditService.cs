@@ -1,4 +1,3 @@
-using AppService.Core.Models.UserAccessControl;
 using AppService.Core.Services.Auditing;
 using AppService.Core.Services.Users;
 using AppService.Frameworks.Validation;

@@ -13,8 +13,6 @@ using System.Linq;
 using System.Xml.Linq;
 using System.Xml.XPath;
 using cyviRix.Interface.Contract;
-using Neo.Core.Exceptions;
-using Neo.Core.Security;
 using cyviRix.Cache.BusinessObject;
 using AppService.Core.Services.Users;
 

@@ -2,7 +2,6 @@ using System;
 using AppService.Core.Models.Appointments.SubTypes;
 using AppService.Core.Models.Calendars;
 using AppService.Frameworks.Core.Mappers;
-using AppService.WebApi.Core.Paging;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.BusinessObject.Interfaces;
 using DomainCalendarValue = AppService.DomainLayer.Appointments.Common.Values.CalendarValue;

@@ -9,7 +9,6 @@ using AppService.DataAccessLayer.LabResults;
 using AppService.DataAccessLayer.Patients.Mappers;
 using AppService.Frameworks.Core.Extensions;
 using AppService.Frameworks.Core.Mappers;
-using AppService.Frameworks.DomainModels.Lists;
 using cyviRix.Framework.Interfaces;
 using cyviRix.FrameworkBO.Interfaces;
 using FrameworkBO.Util.Cat1Config;

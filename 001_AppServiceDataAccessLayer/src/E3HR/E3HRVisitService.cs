@@ -1,4 +1,3 @@
-using AppService.Core.Constant;
 using AppService.Core.Models.E3HR;
 using AppService.Core.Services.E3HR;
 using System.Linq;
@@ -17,7 +16,6 @@ using cyviRix.FrameworkBO.Util;
 using static cyviRix.Prm.BusinessObject.VisitInstruction;
 using System.Runtime.CompilerServices;
 using static cyviRix.Prm.BusinessObject.VisitPE;
-using AppService.Frameworks.Core.Utilities;
 using Neo;
 using cyviRix.Framework;
 using FrameworkBO.Server;

@@ -1,4 +1,3 @@
-using AppService.Core.Constant;
 using AppService.Core.Services;
 using AppService.Frameworks.Validation;
 using FrameworkBO;

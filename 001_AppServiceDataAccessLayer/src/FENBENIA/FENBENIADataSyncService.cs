@@ -16,7 +16,6 @@ using AppService.Core.Services.General;
 using AppService.Core.Models.Hl7Utility;
 using AppClearingHouse.Core.Model;
 using PRMProcessEngine.BusinessObject;
-using AppService.Frameworks.Core.Messaging.Hl7;
 using Hl7Utility = AppService.Core.Models.Hl7Utility;
 using cyviRix.Prm.ESignature.BusinessObject;
 

@@ -2,7 +2,6 @@ using System;
 using AppClearingHouse.Core.Model;
 using AppService.Core.Models.FENBENIA;
 using AppService.Core.Services.FENBENIA;
-using AppService.Frameworks.Core.Messaging.Hl7;
 using AppService.Frameworks.Validation;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.ESignature.BusinessObject;

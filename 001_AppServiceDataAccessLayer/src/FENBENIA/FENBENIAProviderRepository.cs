@@ -1,17 +1,8 @@
 using AppService.Core.Models.FENBENIA;
-using AppService.Core.Repositories.Eform;
-using AppService.Core.Services.Eform;
-using AppService.Core.Models.Eform;
-using AppService.Core.Extensions;
 using Neo.Core;
 using Neo.Framework;
-using AppService.Core.Services.Searches;
-using AppService.Core.Models.Search;
 using cyviRix.Prm.BusinessObject;
-using AppService.Core.Services.Movements;
 using cyviRix.FrameworkInterfaces.Exceptions;
-using AppService.Core.Services.PrivacyControlService;
-using AppService.Core.Services.Audit;
 using cyviRix.FrameworkBO.Interfaces;
 using AppService.Core.Services.FENBENIA;
 using AppService.Core.Services.Users;

@@ -1,4 +1,3 @@
-using AppService.Core.DataAccess.FENBENIA;
 using AppService.Core.Models.FENBENIA;
 using AppService.Core.Services.FENBENIA;
 using AppService.Frameworks.Core.Extensions;
@@ -6,7 +5,6 @@ using AppService.Frameworks.Validation;
 using cyviRix.Prm.BusinessObject;
 using Neo.Core;
 using Neo.Framework;
-using Neo.Integration;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

@@ -6,8 +6,6 @@ using AppService.Frameworks.Validation;
 using cyviRix.FrameworkBO.Interfaces;
 using System;
 using System.Collections.Generic;
-using Neo.Integration;
-using AppService.Core.IntegrationHandler;
 
 namespace AppService.DataAccessLayer.FENBENIA
 {

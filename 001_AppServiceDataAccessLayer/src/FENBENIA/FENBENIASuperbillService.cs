@@ -3,7 +3,6 @@ using AppService.Core.Models.IMO.Common.Commands;
 using AppService.Core.Models.IMO.ImoProblem.Results;
 using AppService.Core.Services.FENBENIA;
 using AppService.Core.Services.IMO;
-using AppService.DomainLayer.FENBENIA;
 using AppService.Frameworks.Validation;
 using cyviRix.Framework.NeoWrapper;
 using cyviRix.Framework.Reporting;

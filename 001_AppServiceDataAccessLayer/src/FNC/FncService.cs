@@ -3,8 +3,6 @@ using FrameworkBO.Server.Interfaces.UserSettings;
 namespace AppService.DataAccessLayer.FNC
 {
     using log4net;
-    using AppService.Core.IWebServices;
-    using AppService.Core.Maps.FNC;
     using AppService.Core.Models.FNC.Rx;
     using AppService.Core.Repositories.Medication;
     using AppService.Core.Security;
@@ -44,21 +42,18 @@ namespace AppService.DataAccessLayer.FNC
     using System.Linq;
     using System.Text.RegularExpressions;
     using System.Xml;
-    using AppService.Core.CustomModels.Eligibility;
     using AppService.Core.Models.FNC;
     using AppService.Core.Models.Medication;
     using AppService.Core.Models.RxWorkflow;
     using AppService.Core.Models.Common;
     using AppService.DomainLayer.Common.Interfaces;
     using AppService.Frameworks.Validation;
-    using AppService.Frameworks.Core.Entity;
     using AppService.Core.Models.EPCS;
     using cyviRix.Prm.BusinessObject.RxWorkflow;
     using System.Linq.Expressions;
     using cyviRix.Prm.BusinessObject.InterApp;
     using Framework.Data.Enums;
     using FrameworkBO.DataLayer;
-    using Neo.Core.Logging;
 
     public class FncService : IFncService
     {

@@ -9,7 +9,6 @@ using AppService.Core.Models.IMO.ImoProblem.Results;
 using AppService.Core.Repositories.FNC;
 using AppService.Core.Services.Users;
 using AppService.Frameworks.Validation;
-using AppService.PrmUtilities.Services;
 using cyviRix.Framework.Context;
 using cyviRix.Framework.Interfaces;
 using cyviRix.FrameworkBO;
@@ -21,7 +20,7 @@ using Newtonsoft.Json;
 using Neo.Core;
 using FrameworkBO.Server.Interfaces.FND;
 using FrameworkBO.Server.Interfaces.UserSettings;
-using cyviRix.Prm.BusinessObject.OtherSettings;
+using static cyviRix.Prm.BusinessObject.OtherSettings;
 
 namespace AppService.DataAccessLayer.FNC
 {

@@ -1,4 +1,4 @@
-using AppService.Core.Models.FND.FndVisitInfoDto;
+using static AppService.Core.Models.FND.FndVisitInfoDto;
 using AppService.DomainLayer.FNC.Values;
 using AppService.Frameworks.Core.Mappers;
 

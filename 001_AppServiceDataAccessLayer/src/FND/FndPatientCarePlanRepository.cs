@@ -2,8 +2,6 @@ using AppService.Core.Models.FND.FndPatientCarePlan;
 using AppService.Core.Repositories.FND;
 using AppService.Core.Services.Auditing;
 using AppService.Core.Services.Users;
-using AppService.Frameworks.Core.Repositories;
-using AppService.Frameworks.DomainModels.Security;
 using AppService.Frameworks.Validation;
 using FrameworkBO.Server.CarePlan.Interfaces;
 using cyviRix.Framework.Interfaces;

@@ -15,7 +15,6 @@ using cyviRix.FrameworkBO.Interfaces.Assets;
 using cyviRix.FrameworkBO.Interfaces.FND;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.BusinessObject.Interfaces;
-using AppService.Core.Utilities.Prm;
 
 namespace AppService.DataAccessLayer.FND
 { 

@@ -1,8 +1,8 @@
+using AppService.DataAccessLayer.Common.Mappers;
 using System;
 using AppService.Core.Models.Common;
 using AppService.Core.Models.FND;
 using AppService.DomainLayer.Common.Values;
-using AppService.DomainLayer.FND.Services;
 using AppService.DomainLayer.FNC.Entities;
 using AppService.Frameworks.Core.Extensions;
 using AppService.Frameworks.Core.Mappers;

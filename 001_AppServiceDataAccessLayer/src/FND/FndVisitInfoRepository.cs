@@ -1,7 +1,6 @@
 using AppService.Core.Models.Common;
 using AppService.Core.Models.FND;
 using AppService.Core.Models.Lists;
-using AppService.Core.BusinessObjects.Extensions;
 using AppService.Core.Repositories.FND;
 using AppService.Core.Services.Users;
 using AppService.DomainLayer.FNC.Entities;

@@ -1,5 +1,3 @@
-using AppService.Core.Models.FND.VisitDx;
-using AppService.Core.Models.FND.VisitHPI;
 using AppService.Core.Models.Users.Settings;
 using AppService.WebApi.Core.Interfaces;
 using AppService.Core.Services.FND;
@@ -28,7 +26,6 @@ using cyviRix.Framework.Interfaces;
 using cyviRix.Prm.BusinessObject;
 using AppService.Core.Models.FNC.Dx;
 using AppService.Core.Models.FND.VisitCheckout;
-using AppService.Core.Models.FNC.Dx.RelatedComplicatedDiagnosis;
 
 namespace AppService.DataAccessLayer.FND
 {

@@ -1,7 +1,6 @@
 using AppService.Core.Repositories.FindControl;
 using AppService.Core.Security;
 using AppService.Core.Services.Users;
-using AppService.Frameworks.Core.Security;
 using AppService.Frameworks.Validation;
 using FrameworkBO.Server.Interfaces.FindControl;
 using FrameworkBO.Server.Interfaces.Security;

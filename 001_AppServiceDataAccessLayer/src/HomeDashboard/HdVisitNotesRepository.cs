@@ -1,6 +1,5 @@
 using AppService.Core.Models;
 using AppService.Core.Models.EventDrivenData;
-using AppService.Core.Models.HomeDashboard.Request;
 using AppService.Core.Models.Visits;
 using AppService.Core.Repositories.HomeDashboard;
 using AppService.Core.Services.Users;

@@ -2,7 +2,6 @@ using AppService.Caching.InMemory;
 using AppService.Core.Http;
 using AppService.Core.Models.IMO.Common;
 using AppService.Core.Models.IMO.Common.Commands;
-using AppService.Core.Models.IMO.Common.Results;
 using AppService.Core.Models.Users;
 using AppService.Core.Services.IMO;
 using AppService.Core.Services.Users;

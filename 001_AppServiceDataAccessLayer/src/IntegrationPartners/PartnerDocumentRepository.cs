@@ -1,3 +1,4 @@
+using FrameworkBO.Util;
 using AppService.Core.Models.IntegrationPartners;
 using AppService.Core.Models.IntegrationPartners.CommonWell;
 using AppService.Core.Repositories;
@@ -8,7 +9,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Web;
-using AppService.DataAccessLayer.Utilities;
 using AppService.Core.Services.IntegrationPartner;
 using Neo.Database;
 using System.Data;
@@ -56,7 +56,7 @@ namespace AppService.DataAccessLayer.IntegrationPartners
                     // When no stored CCDA exists one is generated; the out flag from CreateCCDA
                     // reuses verifyTokenFailed, so from here on it means generation failed, not
                     // token failure.
-                    result.document = foundAttachment ? visitCCDA : Base64Util.Base64Encode(_partnerDocumentService.CreateCCDA(patientId, new Guid(guids[0]), out verifyTokenFailed));
+                    result.document = foundAttachment ? visitCCDA : Base64Tools.Base64Encode(_partnerDocumentService.CreateCCDA(patientId, new Guid(guids[0]), out verifyTokenFailed));
                     result.generatedDocument = true;
                     result.title = "CCDA for Visit - " + visit.VisitDate.ToShortDateString();
                     // Only a generation failure marks an error; a stored CCDA is returned even if

@@ -6,7 +6,6 @@ using cyviRix.FrameworkBO.Interfaces;
 using cyviRix.Prm.BusinessObject;
 using System;
 using Neo.Core;
-using Neo.Web.Service;
 
 namespace AppService.DataAccessLayer.JalvoTec
 {

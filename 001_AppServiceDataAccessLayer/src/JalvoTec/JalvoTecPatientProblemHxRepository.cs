@@ -3,7 +3,6 @@ using AppService.Core.Models.JalvoTec;
 using AppService.Core.Repositories.JalvoTec;
 using AppService.DataAccessLayer.GalraNor.Util;
 using AppService.DataAccessLayer.JalvoTec.Logger;
-using AppService.DataAccessLayer.Mapping;
 using AppService.Frameworks.Validation;
 using cyviRix.FrameworkBO.Interfaces;
 using cyviRix.Prm.BusinessObject;

@@ -2,7 +2,6 @@ using AppService.Core.Models.JalvoTec;
 using AppService.Core.Repositories.FacilityPortal;
 using AppService.Core.Repositories.JalvoTec;
 using AppService.DataAccessLayer.JalvoTec.Logger;
-using AppService.DataAccessLayer.Mapping;
 using AppService.Frameworks.Validation;
 using cyviRix.FrameworkBO.Interfaces;
 using cyviRix.Prm.BusinessObject;
@@ -10,7 +9,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Neo.Core;
-using Neo.Web.Service;
 
 namespace AppService.DataAccessLayer.JalvoTec
 {

@@ -5,7 +5,6 @@ namespace AppService.DataAccessLayer.LabResults
 	using System.Data.SqlClient;
 	using System.Linq;
 	using AppService.Core.Repositories;
-	using AppService.Core.Repositories.LabResults;
 	using AppService.Core.Models.Widgets.V1;
 	using Neo.Core;
 	using Dapper;

@@ -1,5 +1,4 @@
 using AppService.Core;
-using AppService.Core.Extensions;
 using AppService.Core.Locking;
 using AppService.Core.Models.Security;
 using AppService.Core.Services.Users;

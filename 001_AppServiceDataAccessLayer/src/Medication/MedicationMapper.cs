@@ -1,3 +1,4 @@
+using AppService.DataAccessLayer.Common.Mappers;
 using cyviRix.FrameworkBO.CommonMappers;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.FrameworkBO.Extensions;

@@ -1,5 +1,4 @@
 using AppService.Core;
-using AppService.Core.Models.File;
 using AppService.Core.Models.Lists;
 using AppService.Core.Models.Medication;
 using AppService.Core.Models.Patients;

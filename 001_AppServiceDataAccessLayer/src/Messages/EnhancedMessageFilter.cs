@@ -1,5 +1,4 @@
 using System;
-using AppService.Core.EntityModels;
 using AppService.Core.Security;
 using FrameworkBO.Util;
 using cyviRix.FrameworkBO.Util;

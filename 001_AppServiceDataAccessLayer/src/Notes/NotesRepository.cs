@@ -2,8 +2,6 @@ using AppService.Core.Models.Notes;
 using AppService.Core.Models.Notifications;
 using AppService.Core.Repositories;
 using AppService.Core.Services.Users;
-using AppService.Core.Util;
-using AppService.Frameworks.Util;
 using FrameworkBO.Server.Interfaces;
 using cyviRix.FrameworkBO.Interfaces;
 using cyviRix.FrameworkBO.Interfaces.HomeDashboard;

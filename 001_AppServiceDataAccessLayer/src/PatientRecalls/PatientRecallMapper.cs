@@ -41,7 +41,7 @@ namespace AppService.DataAccessLayer.PatientRecalls
 				DateSatisfied = source.DateSatisfied.AsNullable(),
 				Notes = source.Notes,
 				RecallType = source.RecallType.Map<RecallTypeDto>(),
-				Provider = _providerMapper.Map(ProviderMapper.CheckForEmptyPerson(source.Provider)),
+				Provider = _providerMapper.Map(source.Provider.CheckForEmptyPerson()),
 				Patient = source.Patient.Map<PatientRecallPatientDto>(),
 				Diagnosis = source.VisitPlanDiagnosisRecall.Map<PatientRecallDto.DiagnosisDto>(),
 				HmRule = source.PatientHMRule?.HMRule.Map<PatientRecallDto.HmRuleDto>()

@@ -1,5 +1,6 @@
 namespace AppService.DataAccessLayer.Patients
 {
+    using FrameworkBO.Util;
     using System;
     using System.Collections.Generic;
     using System.Linq;
@@ -14,7 +15,6 @@ namespace AppService.DataAccessLayer.Patients
     using AppService.Core.Repositories;
     using Neo.Extensions;
     using Neo.Framework;
-    using AppService.DataAccessLayer.Utilities;
 
     /// <summary>
     /// CcdaRepository.
@@ -126,7 +126,7 @@ namespace AppService.DataAccessLayer.Patients
                 {
                     // On a generation failure CreateCCDA returns the error text, so that text is
                     // encoded and carried in CCDA, with generationError set to true.
-                    retDTO.CCDA = Base64Util.Base64Encode(CreateCCDA(objectContext, patientId, visitId, out bool error));
+                    retDTO.CCDA = Base64Tools.Base64Encode(CreateCCDA(objectContext, patientId, visitId, out bool error));
                     retDTO.generationError = error;
                     // The stored bytes are the ASCII of the Base64 text, which the else branch
                     // turns back into the same Base64 string.

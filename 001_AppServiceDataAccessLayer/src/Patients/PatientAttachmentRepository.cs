@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Text.RegularExpressions;
-using AppService.Core.Models.Commands;
 using AppService.Core.Models.FND.ActivitySinceLastVisit;
 using AppService.Core.Models.Fnd.Attachments;
 using AppService.Core.Models.Patients;
@@ -23,7 +22,6 @@ using Neo.Core;
 using Neo.Core.Qualifiers;
 using Neo.Extensions;
 using Neo.Framework;
-using AppService.DomainLayer.Fnd.Attachments;
 using Newtonsoft.Json;
 using AppService.DataAccessLayer.Patients;
 

@@ -1,9 +1,6 @@
 using AppService.Core.Models.Common;
 using AppService.Core.Models.Lists;
 using AppService.Core.Models.Patients;
-using AppService.DataAccessLayer.Internal.Lists.Validation;
-using AppService.DomainLayer.Internal.Lists.Queries;
-using AppService.Frameworks.Core.Queries;
 using AppService.Frameworks.Validation.Repositories;
 using AppService.Frameworks.Validation.Validators;
 using AppService.Frameworks.Validation.ValidationRules;

@@ -3,12 +3,10 @@ using System.Linq;
 using AppService.Core.Models.Attachments;
 using AppService.Core.Models.Patients.Results;
 using AppService.Core.Repositories;
-using AppService.DataAccessLayer.Extensions;
 using AppService.DataAccessLayer.Patients.Mappers;
 using cyviRix.Framework.Interfaces;
 using cyviRix.FrameworkBO.Interfaces;
 using cyviRix.Prm.BusinessObject;
-using Neo.Utilities;
 
 namespace AppService.DataAccessLayer.Patients
 {

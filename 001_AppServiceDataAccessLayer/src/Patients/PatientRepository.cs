@@ -42,9 +42,7 @@ namespace AppService.DataAccessLayer.Patients
     using AppService.Core.Models.Patients.Results;
     using AppService.Core.Models.Widgets.V1;
     using AppService.Core.Repositories;
-    using AppService.Core.Services.Common;
     using AppService.Core.Services.DocumentGeneration;
-    using AppService.Core.Services.Persons;
     using AppService.Core.Services.Users;
     using AppService.DataAccessLayer.Patients.Mappers;
     using AppService.DomainLayer.Patients.Interfaces;

@@ -16,7 +16,6 @@ using AppService.Frameworks.Core.Extensions;
 using AppService.Frameworks.Validation;
 using cyviRix.FrameworkBO;
 using Visit = cyviRix.Prm.BusinessObject.Visit;
-using AppService.Frameworks.Core.Resources;
 
 namespace AppService.DataAccessLayer.Patients
 {

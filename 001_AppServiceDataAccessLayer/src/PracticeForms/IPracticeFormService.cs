@@ -1,5 +1,4 @@
 using AppService.Core.Models.Messages.Commands;
-using AppService.Core.Models.Messages.Responses;
 using AppService.DomainLayer.Messages.AttachmentApprovalMessages.Entities;
 using AppService.Frameworks.Validation;
 

@@ -333,7 +333,7 @@ namespace AppService.DataAccessLayer.Questionnaires
                specifications.NoLock = true;
                specifications.SortOrderings = new PropertyComparer[] { new PropertyComparer("DiseaseName", SortDirection.Ascending) };
                IList<SurveyResponseDiseaseHistory> surveyResponseHistory = ctx.GetObjects(specifications).Cast<SurveyResponseDiseaseHistory>().ToList();
-               problemHistoryModel = _listRepository.GetSubFindTableItems(questionnaireSection.SectionProblemHxSubFindTableUid).MapType<QuestionnaireProblemHistoryAnswerDto>(questionnaireSection.AsMapping()).ToList();
+               problemHistoryModel = _listRepository.GetSubFindTableItems(questionnaireSection.SectionProblemHxSubFindTableUid).MapType<QuestionnaireProblemHistoryAnswerDto>(questionnaireSection.Param()).ToList();
 
                foreach (var surveyHistoryItem in surveyResponseHistory)
                {
@@ -355,7 +355,7 @@ namespace AppService.DataAccessLayer.Questionnaires
                   }
                   else
                   {
-                     var problemHistoryModelItem = surveyHistoryItem.Map<QuestionnaireProblemHistoryAnswerDto>(questionnaireSection.AsMapping());
+                     var problemHistoryModelItem = surveyHistoryItem.Map<QuestionnaireProblemHistoryAnswerDto>(questionnaireSection.Param());
                      problemHistoryModel.Add(problemHistoryModelItem);
                   }
                }
@@ -393,7 +393,7 @@ namespace AppService.DataAccessLayer.Questionnaires
 
          foreach (var patientProblemDiagnosisItem in patientProblemHistoryItems)
          {
-            var patientProblemHistoryModel = patientProblemDiagnosisItem.Map<QuestionnaireProblemHistoryAnswerDto>(questionnaireSection.AsMapping());
+            var patientProblemHistoryModel = patientProblemDiagnosisItem.Map<QuestionnaireProblemHistoryAnswerDto>(questionnaireSection.Param());
 
             var problemHistoryItem = problemHistoryModel.Where(x => x.DiseaseId == patientProblemDiagnosisItem.DiseaseUid).ToList();
             if (problemHistoryItem.Any())
@@ -458,7 +458,7 @@ namespace AppService.DataAccessLayer.Questionnaires
                   var surveyResponses = surveyHistoryItem.SurveyResponseDiseaseHistorySurveyResponseFamilyHistory.GetSortedList("DiseaseName", SortDirection.Ascending);
                   // A fresh copy of the sub-find disease list is made for each relative, so a
                   // selection on one relative does not show on another.
-                  var questionAnswersModelList = problemHistoryAnswerModelItems.MapType<QuestionnaireProblemHistoryAnswerDto>(questionnaireSection.AsMapping()).ToList();
+                  var questionAnswersModelList = problemHistoryAnswerModelItems.MapType<QuestionnaireProblemHistoryAnswerDto>(questionnaireSection.Param()).ToList();
                   foreach (SurveyResponseDiseaseHistory surveyResponseItem in surveyResponses)
                   {
                      var problemHistoryItem = questionAnswersModelList.Where(x => x.DiseaseId == surveyResponseItem.DiseaseUid).ToList();
@@ -474,7 +474,7 @@ namespace AppService.DataAccessLayer.Questionnaires
                      }
                      else
                      {
-                        var problemHistoryModel = surveyResponseItem.Map<QuestionnaireProblemHistoryAnswerDto>(questionnaireSection.AsMapping());
+                        var problemHistoryModel = surveyResponseItem.Map<QuestionnaireProblemHistoryAnswerDto>(questionnaireSection.Param());
 
                         questionAnswersModelList.Add(problemHistoryModel);
                      }
@@ -489,7 +489,7 @@ namespace AppService.DataAccessLayer.Questionnaires
                   if (!familyHistoryAnswerModel.Any())
                   {
                      var patientFamilyHistoryModel = patientFamilyHistoryItem.Map<QuestionnaireFamilyHistoryAnswerDto>();
-                     var questionAnswersModelList = problemHistoryAnswerModelItems.MapType<QuestionnaireProblemHistoryAnswerDto>(questionnaireSection.AsMapping()).ToList();
+                     var questionAnswersModelList = problemHistoryAnswerModelItems.MapType<QuestionnaireProblemHistoryAnswerDto>(questionnaireSection.Param()).ToList();
                      foreach (PatientFamilyHistoryDisease familyHistoryDiseaseItem in patientFamilyHistoryItem.PatientFamilyHistoryDiseasePatientFamilyHistory)
                      {
                         // Deleted or inactivated chart diseases of a relative are ignored.
@@ -497,7 +497,7 @@ namespace AppService.DataAccessLayer.Questionnaires
                         {
                            if (!familyHistoryDiseaseItem.InactiveDate.HasValue)
                            {
-                              var problemHistoryModel = familyHistoryDiseaseItem.Map<QuestionnaireProblemHistoryAnswerDto>(questionnaireSection.AsMapping());
+                              var problemHistoryModel = familyHistoryDiseaseItem.Map<QuestionnaireProblemHistoryAnswerDto>(questionnaireSection.Param());
                               var problemHistoryItem = questionAnswersModelList.Where(x => x.DiseaseId == familyHistoryDiseaseItem.DiseaseUid).ToList();
                               if (problemHistoryItem.Any())
                               {
@@ -536,7 +536,7 @@ namespace AppService.DataAccessLayer.Questionnaires
                               // twice.
                               if (!familyHistoryAnswerModel[0].ProblemHistoryAnswers.Where(x => x.DiseaseId == familyHistoryDiseaseItem.DiseaseUid).Any())
                               {
-                                 var problemHistoryModel = familyHistoryDiseaseItem.Map<QuestionnaireProblemHistoryAnswerDto>(questionnaireSection.AsMapping());
+                                 var problemHistoryModel = familyHistoryDiseaseItem.Map<QuestionnaireProblemHistoryAnswerDto>(questionnaireSection.Param());
                                  questionAnswersModelList.Add(problemHistoryModel);
                               }
                            }
@@ -578,7 +578,7 @@ namespace AppService.DataAccessLayer.Questionnaires
                };
 
                var patientImmunizationAdultItems = _listRepository.GetSubFindTableItemsVaccineHistory(questionnaireSection.SectionAdultVaccineAdminSubFindTableUid);
-               immunizationsHxAnswersModel.ImmunizationAdultAnswers = patientImmunizationAdultItems.MapType<QuestionnaireImmunizationCardDto>(questionnaireSection.AsMapping(), patientImmunizationMetaData).ToList();
+               immunizationsHxAnswersModel.ImmunizationAdultAnswers = patientImmunizationAdultItems.MapType<QuestionnaireImmunizationCardDto>(questionnaireSection.Param(), patientImmunizationMetaData).ToList();
 
                // The same metadata object is reused for the pediatric card. The adult mapping has
                // already run through ToList, so changing the flags here does not affect adult
@@ -586,7 +586,7 @@ namespace AppService.DataAccessLayer.Questionnaires
                patientImmunizationMetaData.IsAdultCard = false;
                patientImmunizationMetaData.IsPediatricCard = true;
                var patientImmunizationPediatricItems = _listRepository.GetSubFindTableItemsVaccineHistory(questionnaireSection.SectionPediatricVaccineAdminSubFindTableUid);
-               immunizationsHxAnswersModel.ImmunizationPediatricAnswers = patientImmunizationPediatricItems.MapType<QuestionnaireImmunizationCardDto>(questionnaireSection.AsMapping(), patientImmunizationMetaData).ToList();
+               immunizationsHxAnswersModel.ImmunizationPediatricAnswers = patientImmunizationPediatricItems.MapType<QuestionnaireImmunizationCardDto>(questionnaireSection.Param(), patientImmunizationMetaData).ToList();
 
                //Determine if patient has taken pre-existing vaccinations.
                var qualifier = new FluentDynamicQualifier()
@@ -1046,10 +1046,10 @@ namespace AppService.DataAccessLayer.Questionnaires
 
          foreach (var item in questionnaireFamilyHistoryAnswers)
          {
-            PatientQuestionnaireFamilyHistoryAnswerCommand patientQuestionnaireCommand = item.Map<PatientQuestionnaireFamilyHistoryAnswerCommand>(command.AsMapping());
+            PatientQuestionnaireFamilyHistoryAnswerCommand patientQuestionnaireCommand = item.Map<PatientQuestionnaireFamilyHistoryAnswerCommand>(command.Param());
             // Only selected diseases are sent. A relative is still added when none of its diseases
             // is selected.
-            patientQuestionnaireCommand.DiseaseAnswers = item.ProblemHistoryAnswers.Where(problemItem => problemItem.Selected).ToList().MapType<PatientQuestionnaireDiseaseAnswerCommand>(command.AsMapping()).ToList();
+            patientQuestionnaireCommand.DiseaseAnswers = item.ProblemHistoryAnswers.Where(problemItem => problemItem.Selected).ToList().MapType<PatientQuestionnaireDiseaseAnswerCommand>(command.Param()).ToList();
             patientHistoryCommand.FamilyHistoryAnswers.Add(patientQuestionnaireCommand);
          }
 
@@ -1063,7 +1063,7 @@ namespace AppService.DataAccessLayer.Questionnaires
       {
          var patientHistoryCommand = BuildPatientHistoryAnswerCommand(patientQuestionnaire.RelSurveyPatientId, patientQuestionnaire.Questionnaire.SurveyId,
             patientQuestionnaire.PatientId, surveySectionId);
-         patientHistoryCommand.DiseaseAnswers = questionnaireProblemAnswers.Where(problemItem => problemItem.Selected).ToList().MapType<PatientQuestionnaireDiseaseAnswerCommand>(command.AsMapping()).ToList();
+         patientHistoryCommand.DiseaseAnswers = questionnaireProblemAnswers.Where(problemItem => problemItem.Selected).ToList().MapType<PatientQuestionnaireDiseaseAnswerCommand>(command.Param()).ToList();
          if (patientHistoryCommand.DiseaseAnswers != null && patientHistoryCommand.DiseaseAnswers.Any())
          {
             command.QuestionnaireAnswers.Add(patientHistoryCommand);
@@ -1077,7 +1077,7 @@ namespace AppService.DataAccessLayer.Questionnaires
          foreach (var immunizationCard in immunizationAnswers)
          {
             foreach (var item in immunizationCard.ImmunizationAnswers.Where(immunizationItem => immunizationItem.Selected).ToList()
-               .MapType<PatientQuestionnaireImmunizationAnswerCommand>(immunizationCard.AsMapping(), patientHistoryCommand.AsMapping()))
+               .MapType<PatientQuestionnaireImmunizationAnswerCommand>(immunizationCard.Param(), patientHistoryCommand.Param()))
             {
                patientHistoryCommand.ImmunizationAnswers.Add(item);
             }
@@ -1145,7 +1145,7 @@ namespace AppService.DataAccessLayer.Questionnaires
             var questionnaireQuestionResponse = questionnaireDetails.Where(x => x.SurveySectionId == surveySectionId
                                && x.SurveyQuestionId == surveyQuestionId
                                && x.SurveyAnswerId == selectedAnswer.SurveyAnswerId).Select(x => x).First();
-            var patientQuestionnaireCommand = questionnaireQuestionResponse.Map<PatientQuestionnaireAnswerCommand>(selectedAnswer.AsMapping(), question.AsMapping());
+            var patientQuestionnaireCommand = questionnaireQuestionResponse.Map<PatientQuestionnaireAnswerCommand>(selectedAnswer.Param(), question.Param());
             // For commands that require an answer Text value 
             patientQuestionnaireCommand.AnswerText = selectedAnswer.SurveyAnswerLabel;
 
@@ -1169,7 +1169,7 @@ namespace AppService.DataAccessLayer.Questionnaires
          {
             var questionnaireQuestionResponse = questionnaireDetails.Where(x => x.SurveySectionId == surveySectionId && x.SurveyQuestionId == surveyQuestionId
                                    && x.SurveyAnswerId == selectedAnswer.SurveyAnswerId).Select(x => x).First();
-            var patientQuestionnaire = questionnaireQuestionResponse.Map<PatientQuestionnaireAnswerCommand>(selectedAnswer.AsMapping(), question.AsMapping());
+            var patientQuestionnaire = questionnaireQuestionResponse.Map<PatientQuestionnaireAnswerCommand>(selectedAnswer.Param(), question.Param());
             patientQuestionnaire.AnswerText = selectedAnswer.SurveyAnswerLabel;
             // Before we save out the ros deny flag we must determine if this flag is disabled for this answer.
             if (!string.IsNullOrEmpty(patientQuestionnaire.TargetType) && patientQuestionnaire.TargetType.ToUpper() == "ROS")
@@ -1188,7 +1188,7 @@ namespace AppService.DataAccessLayer.Questionnaires
             // the typed text replaces the answer text.
             var questionnaireQuestionResponse = questionnaireDetails.Where(x => x.SurveySectionId == surveySectionId
                                                                                 && x.SurveyQuestionId == surveyQuestionId).Select(x => x).First();
-            var patientQuestionnaireCommand = questionnaireQuestionResponse.Map<PatientQuestionnaireAnswerCommand>(selectedAnswer.AsMapping(), question.AsMapping());
+            var patientQuestionnaireCommand = questionnaireQuestionResponse.Map<PatientQuestionnaireAnswerCommand>(selectedAnswer.Param(), question.Param());
             patientQuestionnaireCommand.AnswerText = question.SelectedAnswerText;
             command.QuestionnaireAnswers.Add(patientQuestionnaireCommand);
          }
@@ -1203,7 +1203,7 @@ namespace AppService.DataAccessLayer.Questionnaires
             var questionnaireQuestionResponse = questionnaireDetails.Where(x => x.SurveySectionId == surveySectionId
                                && x.SurveyQuestionId == surveyQuestionId
                                && x.SurveyAnswerId == selectedAnswer.SurveyAnswerId).Select(x => x).First();
-            var patientQuestionnaireCommand = questionnaireQuestionResponse.Map<PatientQuestionnaireAnswerCommand>(selectedAnswer.AsMapping(), question.AsMapping());
+            var patientQuestionnaireCommand = questionnaireQuestionResponse.Map<PatientQuestionnaireAnswerCommand>(selectedAnswer.Param(), question.Param());
             patientQuestionnaireCommand.AnswerText = answerText;
             command.QuestionnaireAnswers.Add(patientQuestionnaireCommand);
          }
@@ -1218,7 +1218,7 @@ namespace AppService.DataAccessLayer.Questionnaires
          var questionnaireQuestionResponse = questionnaireDetails.Where(x => x.SurveySectionId == surveySectionId
                                              && x.SurveyQuestionId == surveyQuestionId
                                              && x.SurveyAnswerId == questionnaireAnswer.SurveyAnswerId).Select(x => x).First();
-         var patientQuestionnaireCommand = questionnaireQuestionResponse.Map<PatientQuestionnaireAnswerCommand>(questionnaireAnswer.AsMapping(), question.AsMapping());
+         var patientQuestionnaireCommand = questionnaireQuestionResponse.Map<PatientQuestionnaireAnswerCommand>(questionnaireAnswer.Param(), question.Param());
          patientQuestionnaireCommand.AnswerText = question.SelectedAnswerText;
          patientQuestionnaireCommand.SurveyAnswerId = question.SelectedAnswerId.HasValue ? question.SelectedAnswerId.Value : Guid.Empty;
          // A null id does not compare equal to Guid.Empty here, so only an explicit empty id
@@ -1242,7 +1242,7 @@ namespace AppService.DataAccessLayer.Questionnaires
                var selectedAnswer = question.Answers.Where(answer => answer.SurveyAnswerId == question.SelectedAnswerId).Select(x => x).First();
                var questionnaireQuestionResponse = questionnaireDetails.Where(x => x.SurveySectionId == surveySectionId
                                          && x.SurveyQuestionId == surveyQuestionId).Select(x => x).First();
-               var patientQuestionnaire = questionnaireQuestionResponse.Map<PatientQuestionnaireAnswerCommand>(selectedAnswer.AsMapping(), question.AsMapping());
+               var patientQuestionnaire = questionnaireQuestionResponse.Map<PatientQuestionnaireAnswerCommand>(selectedAnswer.Param(), question.Param());
                DateTime fuzzyDate;
                if (DateTime.TryParse(question.SelectedAnswerText, out fuzzyDate))
                {

@@ -1,4 +1,3 @@
-using AppService.Core.Messages.RxRefill.Commands;
 using AppService.Core.Models.Patients;
 using AppService.DomainLayer.Messages.RxRefillMessages.Commands;
 using AppService.DomainLayer.Patients.Entities;

@@ -1,8 +1,6 @@
 using AppService.Core.Security;
 using AppService.Core.Services.Security;
 using AppService.Core.Services.Users;
-using AppService.DomainLayer.Messages.Dtos;
-using AppService.DomainLayer.Messages.Enumeration;
 using AppService.DomainLayer.Messages.RxRefillMessages.Interfaces;
 using cyviRix.FrameworkBO.Interfaces;
 using cyviRix.Prm.BusinessObject;

@@ -40,7 +40,6 @@ using Microsoft.IdentityModel.Tokens;
 using AppService.Core.Security;
 using FrameworkBO.Server.Misc;
 using System.Security.Claims;
-using AppService.Core.Handlers;
 using static cyviRix.FrameworkBO.Interfaces.IUserHandlers;
 using cyviRix.Prm.BusinessObject.ENUMs;
 using Newtonsoft.Json;

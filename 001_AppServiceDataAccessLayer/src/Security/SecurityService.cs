@@ -9,8 +9,6 @@ using AppService.Core.Models.Security;
 using AppService.Core.Repositories;
 using AppService.Core.Security;
 using AppService.Core.Services.Users;
-using AppService.Frameworks.Core.Exceptions;
-using AppService.Frameworks.Core.Native;
 using FrameworkBO;
 using FrameworkBO.MobileLogging;
 using Newtonsoft.Json;

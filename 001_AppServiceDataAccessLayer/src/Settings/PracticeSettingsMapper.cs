@@ -1,5 +1,4 @@
 using AppService.Core.Models.Settings;
-using AppService.Frameworks.Core.Guards;
 using AppService.Frameworks.Core.Mappers;
 using cyviRix.Prm.BusinessObject;
 

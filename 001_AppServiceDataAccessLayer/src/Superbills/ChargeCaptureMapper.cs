@@ -5,7 +5,6 @@ using AppService.Core.Models.Common;
 using AppService.Core.Models.Patients;
 using AppService.Core.Models.Superbills;
 using AppService.DataAccessLayer;
-using AppService.DomainLayer.Admin.Values;
 using AppService.DomainLayer.Superbills;
 using AppService.DomainLayer.Superbills.Values;
 using AppService.Frameworks.Core.Extensions;

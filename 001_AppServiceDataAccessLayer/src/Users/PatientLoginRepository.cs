@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using AppService.Core.Models.Account;
 using AppService.Core.Models.PatientPortal;
 using AppService.Core.Models.Patients;
 using AppService.Core.Models.Security;

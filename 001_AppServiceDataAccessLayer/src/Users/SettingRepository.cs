@@ -4,7 +4,6 @@ using System.Threading;
 using System.Xml;
 using cyviRix.FrameworkBO.Interfaces;
 using AppService.Core.Repositories.Users.Settings;
-using AppService.Core.Utilities.Json;
 using cyviRix.Prm.BusinessObject;
 using Newtonsoft.Json;
 using AppService.Core.Models.Users.Settings;

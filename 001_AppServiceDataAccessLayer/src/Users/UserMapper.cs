@@ -1,7 +1,6 @@
 using cyviRix.Prm.BusinessObject;
 using AppService.Core.Models.Users;
 using AppService.Frameworks.Core.Mappers;
-using AppService.Core.Models.DataTransferObject.Scheduler;
 using Neo.Core;
 using AppService.Core.Models.Security;
 using System.Data.SqlClient;

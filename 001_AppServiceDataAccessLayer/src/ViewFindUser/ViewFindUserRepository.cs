@@ -1,12 +1,9 @@
 using System.Collections.Generic;
-using AppService.Core.Models.Events;
 using AppService.Core.Models.Users;
 using AppService.Core.Repositories;
-using AppService.Core.Repositories.ViewFindUser;
 using AppService.Core.Services.Events;
 using AppService.Frameworks.Core.Mappers;
 using AppService.Frameworks.Validation;
-using AppService.WebApi.Core.Exceptions;
 using FluentValidation;
 using cyviRix.FrameworkBO.Interfaces.ViewFindUser;
 using cyviRix.Prm.BusinessObject;

@@ -1,4 +1,3 @@
-using AppService.Core.DTO.GalraNor;
 using AppService.Core.Models.GalraNor;
 using AppService.Core.Models.FND;
 using AppService.Core.Models.FND.ActiveProblem;
@@ -18,10 +17,6 @@ using cyviRix.Prm.BusinessObject.NonEntityObjects.PatientHistory;
 using Neo.Core;
 using Neo.Core.Qualifiers;
 using Neo.Framework;
-using Neo.Framework.CodeGen;
-using Neo.Framework.Collections;
-using Neo.Framework.Grids;
-using Neo.Framework.Session;
 using System;
 using System.Collections.Generic;
 using System.Data;

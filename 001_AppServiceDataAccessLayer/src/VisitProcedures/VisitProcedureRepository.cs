@@ -12,7 +12,6 @@ using Neo.Extensions;
 using AppService.Frameworks.Validation;
 using AppService.Core.Models.Visits;
 using AppService.Frameworks.Core.Extensions;
-using AppService.Frameworks.Extensions;
 using FrameworkBO.MobileLogging;
 
 namespace AppService.DataAccessLayer.VisitProcedures

@@ -2,7 +2,6 @@ using System;
 using System.Linq.Expressions;
 using AppService.Core.Models.Visits;
 using AppService.DomainLayer.Visits.Entities;
-using AppService.Frameworks.DomainModels.ModelConverter.Services;
 using AppService.Frameworks.Validation.ModelMetadata;
 using AppService.Frameworks.Validation.Repositories;
 

@@ -11,7 +11,6 @@ using AppService.Core.Models.Patients;
 using AppService.Core.Models.Users;
 using AppService.Core.Models.Visits;
 using AppService.DataAccessLayer.Patients.Mappers;
-using AppService.DataAccessLayer.Visits.Commands.Handlers;
 using AppService.DataAccessLayer.Visits.Mappers;
 using AppService.DomainLayer.Visits.Commands;
 using AppService.DomainLayer.Visits.Entities;
@@ -21,7 +20,6 @@ using AppService.Core.Repositories;
 using AppService.Core.Repositories.PatientPortal;
 using AppService.Core.Services.Users;
 using AppService.Frameworks.Validation;
-using AppService.PrmUtilities.Extensions;
 using AppService.WebApi.Core;
 using FrameworkBO.FormattingTemplates;
 using FrameworkBO.FormattingTemplates.TemplateInterpreter;
@@ -53,8 +51,6 @@ using Neo.Core.Qualifiers;
 using Neo.Core.Util;
 using Neo.Database;
 using Neo.Extensions;
-using Neo.Tools.BusinessObjectTool;
-using Neo.Utils.ObjectUtils;
 
 namespace AppService.DataAccessLayer.Visits
 {

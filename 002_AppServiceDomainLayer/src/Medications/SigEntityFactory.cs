@@ -14,6 +14,7 @@ using AppService.Frameworks.DomainModels.DomainModels;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script;
 using Neo.Core;
+using AppService.Core.BusinessObjects.Extensions;
 
 namespace AppService.DomainLayer.Medications
 {

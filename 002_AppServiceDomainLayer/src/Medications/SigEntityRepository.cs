@@ -227,7 +227,7 @@ namespace AppService.DomainLayer.Medications
         /// </summary>
         private void UpdateDiagnoses(MedicationSIG medicationSig, SigEntity sigEntity)
         {
-            if (sigEntity.Diagnoses.AreLoaded)
+            if (sigEntity.Diagnoses.IsLoaded)
             {
                 foreach (var diagnosis in sigEntity.Diagnoses)
                 {
@@ -261,7 +261,7 @@ namespace AppService.DomainLayer.Medications
         /// </summary>
         private void UpdateProblems(MedicationSIG medicationSig, SigEntity sigEntity)
         {
-            if (sigEntity.Problems.AreLoaded)
+            if (sigEntity.Problems.IsLoaded)
             {
                 foreach (var problem in sigEntity.Problems)
                 {
@@ -291,7 +291,7 @@ namespace AppService.DomainLayer.Medications
         /// </summary>
         private void UpdateInstructions(MedicationSIG medicationSig, SigEntity sigEntity)
         {
-            if (sigEntity.Instructions.AreLoaded)
+            if (sigEntity.Instructions.IsLoaded)
             {
                 foreach (var instruction in sigEntity.Instructions)
                 {

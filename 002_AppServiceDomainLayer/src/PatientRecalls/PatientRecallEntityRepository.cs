@@ -10,6 +10,8 @@ using cyviRix.Prm.BusinessObject;
 using Neo.Core;
 using System;
 using System.Runtime.CompilerServices;
+using Neo.Extensions;
+using cyviRix.Framework.Interfaces;
 
 namespace AppService.DomainLayer.PatientRecalls
 {

@@ -8,6 +8,7 @@ using AppService.DomainLayer.Patients.Values;
 using AppService.Frameworks.Core.Extensions;
 using AppService.Frameworks.DomainModels.DomainModels;
 using cyviRix.Prm.BusinessObject;
+using AppService.DomainLayer.Common.Extensions;
 
 namespace AppService.DomainLayer.Patients
 {

@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using AppService.Frameworks.Core.Extensions;
+using Neo.Extensions;
+using AppService.DomainLayer.Common.Extensions;
 
 namespace AppService.DomainLayer.Patients
 {
@@ -392,7 +394,7 @@ namespace AppService.DomainLayer.Patients
 
             // Medications are written only when the collection was loaded, so saving an entity
             // whose medications were never touched does not rewrite them.
-            if (entity.Medications.AreLoaded)
+            if (entity.Medications.IsLoaded)
             {
                 foreach (var medication in entity.Medications)
                 {
@@ -450,7 +452,7 @@ namespace AppService.DomainLayer.Patients
                     // the adult card, and 18 or under picks the pediatric card.
                     var VaccineCard =
                         vaccineCardNullable ??
-                        (Core.Utilities.DateUtilities.GetAge(entity.BirthDate, default(DateTime)) > 18 ? cyviRix.Prm.BusinessObject.SystemGuid.ListVaccineAdmin_AdultVaccineCard : cyviRix.Prm.BusinessObject.SystemGuid.ListVaccineAdmin_PediatricVaccineCard);
+                        (Core.Utilities.DateUtilities.GetAge(entity.BirthDate.GetValueOrDefault(), default(DateTime)) > 18 ? cyviRix.Prm.BusinessObject.SystemGuid.ListVaccineAdmin_AdultVaccineCard : cyviRix.Prm.BusinessObject.SystemGuid.ListVaccineAdmin_PediatricVaccineCard);
 
                     entity.Immunizations = new Lazy<IEnumerable<Values.VaccineValue>>(() => GetImmunzations(id, VaccineCard));
                     entity.PatientPortalMedications = new Lazy<IEnumerable<Values.MedicationValue>>(() => GetPortalMedications(id));

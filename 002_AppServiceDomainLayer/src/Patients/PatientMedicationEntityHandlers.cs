@@ -13,6 +13,7 @@ using FluentValidation;
 using FluentValidation.Results;
 using AppService.DomainLayer.Messages.RxRefillMessages.Values;
 using AppService.DomainLayer.Medications.Entities;
+using AppService.DomainLayer.Common.Extensions;
 
 namespace AppService.DomainLayer.Patients
 {

@@ -8,6 +8,7 @@ using Neo.Core;
 using Neo.Database;
 using AppService.Core.Services.Users;
 using AppService.Frameworks.Validation;
+using Neo.Extensions;
 
 namespace AppService.DomainLayer.Patients
 {

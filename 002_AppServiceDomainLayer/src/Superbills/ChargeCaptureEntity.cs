@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using AppService.DomainLayer.Superbills.Values;
 using AppService.Frameworks.DomainModels.DomainModels;
+using AppService.Frameworks.DomainModels.DomainModels.Rules;
 
 namespace AppService.DomainLayer.Superbills
 {
@@ -85,6 +86,13 @@ namespace AppService.DomainLayer.Superbills
         public bool SessionSupport { get; set; }
 
         public bool IsHistory { get; set; }
+
+        /// <summary>
+        /// The rules the entity broke when it was loaded; null until it is checked.
+        /// </summary>
+        public IEnumerable<IDomainRuleResult> InitialRuleViolations { get; set; }
+
+        public bool? HasInitialRuleViolations => InitialRuleViolations?.Any(x => !x.IsValid);
 
         private PatientValue _patient;
         public PatientValue Patient

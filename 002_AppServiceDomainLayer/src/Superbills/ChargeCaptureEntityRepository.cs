@@ -19,6 +19,8 @@ using FluentValidation;
 using cyviRix.Framework.Interfaces;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.BusinessObject.Interfaces;
+using Neo.Extensions;
+using AppService.DomainLayer.Common.Extensions;
 using DateTimeExtensions = AppService.Frameworks.Core.Extensions.DateTimeExtensions;
 
 namespace AppService.DomainLayer.Superbills
@@ -178,7 +180,7 @@ namespace AppService.DomainLayer.Superbills
       {
          // Active means the row already exists and is loaded for update; any other state creates a
          // new row with the entity's own Id.
-         string action = entity.State == DomainModels.EntityState.Existing
+         string action = entity.State == Frameworks.DomainModels.DomainModels.EntityState.Existing
                             ? "Updating Charge Capture"
                             : "Creating Charge Capture";
 
@@ -204,7 +206,7 @@ namespace AppService.DomainLayer.Superbills
             _dbContextProvider.GetDefaultObjectContext("ChargeCaptureEntityFactory", null).AuditDescription(action))
          {
             // Get ChargeCapture either update or create based on entity state.
-            var chargeCapture = entity.State == DomainModels.EntityState.Existing
+            var chargeCapture = entity.State == Frameworks.DomainModels.DomainModels.EntityState.Existing
                                    ? objectContext.GetObjectFromTable<ChargeCapture>(entity.Id) // Update
                                    : objectContext.CreateObject<ChargeCapture>(entity.Id); // Create
             // Only the update path can yield null here, when no row has that Id.

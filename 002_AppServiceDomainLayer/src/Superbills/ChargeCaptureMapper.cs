@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using AppService.DomainLayer.Superbills.Commands.ChargeCaptureCommand;
+using static AppService.DomainLayer.Superbills.Commands.ChargeCaptureCommand;
 using AppService.DomainLayer.Superbills.Values;
 using AppService.Frameworks.Core.Extensions;
 using AppService.Frameworks.Core.Mappers;
@@ -46,6 +46,8 @@ namespace AppService.DomainLayer.Superbills
                 ? null
                 : new ChargeCaptureEntity(source.ChargeCaptureUid, 
                     new ServiceSiteValue(source.ServiceSiteUid), 
+                    source.HospitalizationStartDateNull,
+                    source.HospitalizationEndDateNull,
                     source.Notes, 
                     source.ProviderUid,
                     source.IsOpen,

@@ -27,10 +27,10 @@ namespace AppService.DomainLayer.Superbills
             CloneRule(e => e.PatientId, e => e.Patient.Id);
             // Explicit type arguments are needed because the command's list type differs from the
             // entity's collection type.
-            CloneRule<IEnumerable<Common.Values.ChargeCaptureDiagnosis>, DomainEntityCollection<Values.DiagnosisValue>>(
+            CloneRule<IEnumerable<ChargeCaptureCommand.ChargeCaptureDiagnosis>, DomainEntityCollection<Values.DiagnosisValue>>(
                 e => e.Diagnoses, 
                 e => e.Diagnoses);
-            CloneRule<IEnumerable<Common.Values.ChargeCaptureProcedure>, DomainEntityCollection<Values.ProcedureValue>>(
+            CloneRule<IEnumerable<ChargeCaptureCommand.ChargeCaptureProcedure>, DomainEntityCollection<Values.ProcedureValue>>(
                 e => e.Procedures, 
                 e => e.Procedures);
             CloneRule(e => e.Notes, e => e.Notes);

@@ -5,7 +5,7 @@ using AppService.Frameworks.Validation.ModelMetadata;
 using AppService.Frameworks.Validation.Repositories;
 using System;
 using AppService.DomainLayer.Superbills.Values;
-using AppService.DomainLayer.Superbills.Commands.ChargeCaptureCommand;
+using static AppService.DomainLayer.Superbills.Commands.ChargeCaptureCommand;
 
 
 namespace AppService.DomainLayer.Superbills

@@ -16,6 +16,7 @@ using AppService.Core.Services.Users;
 using cyviRix.FrameworkBO.Services.NCPDP;
 using cyviRix.Prm.BusinessObject;
 using Neo.Core;
+using Neo.Extensions;
 
 namespace AppService.DomainLayer.Visits
 {
@@ -182,7 +183,7 @@ namespace AppService.DomainLayer.Visits
             visit.LastSavedByUid = _currentUserContext.CurrentUser.UserId;
             
             //Prescriptions
-            if (entity.Prescriptions.AreLoaded)
+            if (entity.Prescriptions.IsLoaded)
             {
                 foreach (var prescription in entity.Prescriptions)
                 {
@@ -211,7 +212,7 @@ namespace AppService.DomainLayer.Visits
             }
 
             //Diagnoses
-            _ = entity.Diagnoses.AreLoaded;
+            _ = entity.Diagnoses.IsLoaded;
 
             //When marked for Rx & authorized, try to send to Surescripts 
             if (entity.Prescriptions.Any(x => x.WasMarkedForPrescription))

@@ -17,6 +17,7 @@ using AppService.WebApi.Core.Interfaces;
 using cyviRix.EPCS;
 using FrameworkBO.MobileLogging;
 using AppService.Frameworks.DomainModels;
+using Neo.Extensions;
 
 namespace AppService.DomainLayer.Visits
 {

@@ -99,7 +99,7 @@ namespace AppService.PrmUtilities.DataAccess
                 {
                     foreach (TNeoType item in dataList)
                     {
-                        result.Add(item.Map<TEntity, TNeoType>());
+                        result.Add(item.Map<TEntity>());
                     }
                 }
 

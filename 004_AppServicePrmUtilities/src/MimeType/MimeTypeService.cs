@@ -2,7 +2,7 @@ namespace AppService.PrmUtilities.MimeType
 {
     using System;
     using System.Linq;
-    using cyviRix.Framework.Util;
+    using FrameworkBO.Util.DirectMail;
     using System.Collections.Generic;
 
     public class MimeTypeService : IMimeTypeService

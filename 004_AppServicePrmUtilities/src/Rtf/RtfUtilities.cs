@@ -15,8 +15,9 @@ namespace AppService.PrmUtilities.Rtf
             byte[] inkdata = null;
             Guid doctype = Guid.Empty;
             string mimetype = null;
+            var bitmapSize = Size.Empty;
 
-            if (!RTF.GetInkFromRtf(rtf, ref inkdata, ref doctype, ref mimetype) || inkdata == null)
+            if (!RTF.GetInkFromRtf(rtf, ref inkdata, ref doctype, ref bitmapSize, ref mimetype) || inkdata == null)
             {
                 return null; // No Ink or graphic notes found
             }

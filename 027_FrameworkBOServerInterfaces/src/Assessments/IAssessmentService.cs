@@ -1,15 +1,12 @@
 namespace FrameworkBO.Server.Interfaces.Assessments
 {
     using System;
-    using AppService.Core.Models.Document;
     using AppService.Core.Models.FND.VisitAssessment;
     using AppService.Core.Models.Users.Settings;
     using AppService.Core.Services.Users;
     using AppService.Frameworks.Validation;
     using cyviRix.Framework.Context;
     using cyviRix.Framework.Interfaces;
-    using cyviRix.FrameworkBO.Documents;
-    using cyviRix.FrameworkBO.FormattingTemplates;
     using Neo.Core;
 
     /// <summary>

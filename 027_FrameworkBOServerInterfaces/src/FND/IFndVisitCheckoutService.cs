@@ -8,8 +8,6 @@ using System;
 using System.Collections.Generic;
 using AppService.Core.Models.Security;
 using cyviRix.FrameworkBO.Interfaces;
-using AppService.Core.Models.FND.FndVisitReason;
-using AppService.Core.Common.Models.FND.FndVisitReason;
 
 namespace FrameworkBO.Server.Interfaces.FND
 {

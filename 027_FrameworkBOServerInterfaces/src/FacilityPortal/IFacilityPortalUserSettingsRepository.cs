@@ -1,7 +1,5 @@
-using AppService.Core.Models.CardiovascularRiskAssessment;
 using AppService.Core.Models.UserSettings;
 using AppService.Frameworks.Validation;
-using cyviRix.FrameworkBO.FormattingTemplates;
 using System;
 using System.Collections.Generic;
 

@@ -1,5 +1,4 @@
 using AppService.Core.Models.PatientResponsibilityEstimate.Service;
-using AppService.Core.Models.PatientResponsibilityEstimator.Controller;
 using AppService.Core.Models.PatientResponsibilityEstimator.Partner;
 using AppService.Frameworks.Validation;
 using System;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using AppService.Core.Models.IMO.ImoProblem.Results;
 using AppService.Frameworks.Validation;
-using cyviRix.FrameworkBO.WebServices.RestClients.PlatformServices.Terminology;
 
 namespace FrameworkBO.Server.Interfaces.Terminology
 {

@@ -3,7 +3,7 @@ namespace cyviRix.Prm.BusinessObject.NCPDP
     [System.Serializable]
     public partial class RequestInfo
     {
-        public object RequestMessage_V2017071SCRIPT { get; set; }
+        public global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT.MessageType RequestMessage_V2017071SCRIPT { get; set; }
         public global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MUSCRIPT.MessageType RequestMessage_V10_6MUSCRIPT { get; set; }
         public global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MUSCRIPT.MessageType ChangeRequestMessage_V10_6MUSCRIPT { get; set; }
     }

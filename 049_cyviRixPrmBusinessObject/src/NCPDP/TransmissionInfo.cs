@@ -3,12 +3,13 @@ namespace cyviRix.Prm.BusinessObject.NCPDP
     [System.Serializable]
     public partial class TransmissionInfo
     {
-        public object Processed { get; set; }
-        public object Successful { get; set; }
-        public DateType OrderDateTime { get; set; }
-        public object OrderID { get; set; }
-        public object OrderUid { get; set; }
-        public object ProcessStatus { get; set; }
-        public object SendResponse { get; set; }
+        public bool? Processed { get; set; }
+        public bool? Successful { get; set; }
+        public System.DateTime OrderDateTime { get; set; }
+        public System.DateTime ReceivedDateTime { get; set; }
+        public string OrderID { get; set; }
+        public System.Guid OrderUid { get; set; }
+        public string ProcessStatus { get; set; }
+        public string SendResponse { get; set; }
     }
 }

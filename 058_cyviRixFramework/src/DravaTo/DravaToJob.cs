@@ -92,7 +92,7 @@ namespace cyviRix.Framework.DravaTo {
     /// <summary>
     /// Job host
     /// </summary>
-    protected ApplicationServer.Interfaces.Jobs.IJobHost _jobHost;
+    protected global::ApplicationServer.Interfaces.Jobs.IJobHost _jobHost;
 
     /// <summary>
     /// Reporting for the DravaTo job
@@ -146,7 +146,7 @@ namespace cyviRix.Framework.DravaTo {
     /// Starts the individual job.
     /// </summary>
     /// <param name="jobHost">Interface appServerJobData for passing parameters.</param>
-    public void Start(ApplicationServer.Interfaces.Jobs.IJobHost jobHost)
+    public void Start(global::ApplicationServer.Interfaces.Jobs.IJobHost jobHost)
     {
       _jobHost = jobHost;
 

@@ -2,7 +2,6 @@ using AppService.Core;
 using AppService.Frameworks.Validation;
 using ApplicationServer.Interfaces.Jobs;
 using cyviRix.Framework.Interfaces;
-using cyviRix.Framework.Utility.Telehealth;
 using cyviRix.FrameworkBO.Interfaces;
 using cyviRix.FrameworkBO.ServerLogging.Interfaces;
 using cyviRix.FrameworkBO.Services.Auditing.Interfaces;

@@ -3,18 +3,14 @@ using System.Security.Cryptography;
 using System.Threading.Tasks;
 
 using cyviRix.FrameworkBO.Interfaces;
-using cyviRix.Abstract.Server;
 using cyviRix.FrameworkBO.Util;
 using cyviRix.Framework.Reporting;
-using cyviRix.Framework.BusinessServices;
 using cyviRix.Prm.BusinessObject;
-using Prm.Abstract.Data;
 using Newtonsoft.Json;
 using cyviRix.JobEngine.CustomAttributes;
 using cyviRix.FrameworkBO.Repositories.ProductParameters;
 using AppService.Frameworks.Validation;
 using FrameworkBO.Server.Interfaces.Identity;
-using Framework.Abstract;
 
 namespace cyviRix.Framework.Utility
 {
@@ -50,7 +46,7 @@ namespace cyviRix.Framework.Utility
           Task task = Task.Run(async () => await RegisterFHIRResource(jobHost));
           task.Wait();
         } catch (AggregateException ae) {
-          ErrorReport.ReportException(_dbContext.DBContext, ae.InnerException, null, "FHIRRegistrationJob.RegisterFHIRResource: Failed to register with Identity");
+          cyviRix.FrameworkBO.Util.ErrorReport.ReportException(_dbContext.DBContext, ae.InnerException, null, "FHIRRegistrationJob.RegisterFHIRResource: Failed to register with Identity");
           // The inner exception is rethrown with its original stack after it is reported, so the
           // job host sees the real error instead of the wrapper.
           System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ae.InnerException).Throw();

@@ -25,11 +25,8 @@ namespace cyviRix.Framework.Utility
     using global::FrameworkBO.WebServices;
     using RestSharp;
 
-    using Neo.Common;
     using Neo.Database;
     using Neo.Core;
-    using Neo.Core.DataMapping;
-    using InstallationManager;
     #endregion
 
     /// <summary>Job to Execute the Maintenance</summary>
@@ -218,7 +215,7 @@ namespace cyviRix.Framework.Utility
                     {
                         #region " CreateEmailMessage "
 
-                        ErrorReport errReport = new ErrorReport(ex, null, "Maintenance Job");
+                        cyviRix.FrameworkBO.Util.ErrorReport errReport = new cyviRix.FrameworkBO.Util.ErrorReport(ex, null, "Maintenance Job");
                         errReport.LoadException("");
                         // {0} is the newline, used twice to separate the message from the report.
                         string message = string.Format("The Maintenance job running procedure '{1}' failed. Message: {2}{0}{0}{3}",

@@ -128,7 +128,7 @@ namespace cyviRix.Framework.Utility
                     {
                         // An exception for one metric is reported and the loop goes on with the
                         // next, so one bad upload does not stop the rest.
-                        ErrorReport.ReportException(_dbContext.DBContext, e, null, "_metricsRepository.UploadMetric", null, "", null);
+                        cyviRix.FrameworkBO.Util.ErrorReport.ReportException(_dbContext.DBContext, e, null, "_metricsRepository.UploadMetric", null, "", null);
                         if (jobHost.JobHistory != null)
                         {
                             jobHost.JobHistory.Status = (short)JobHistory.JobStatus.Failed;

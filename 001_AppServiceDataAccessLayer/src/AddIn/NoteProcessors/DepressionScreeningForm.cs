@@ -1,14 +1,9 @@
-using AppService.Core.Constants.Enums;
-using AppService.Core.Constants.cyviRixConstants;
 using AppService.Core.Models.AddIn;
 using AppService.Core.Models.AddIn.ListenerItem;
 using AppService.Core.Models.Lists;
 using AppService.Core.Models.NoteObject;
-using AppService.Core.Procedures;
 using AppService.Core.Repositories;
 using AppService.Core.Services;
-using AppService.Core.Services.DBPopService;
-using AppService.DataAccessLayer.Repositories.AddIns;
 using AppService.WebApi.Core.Interfaces;
 using cyviRix.Prm.BusinessObject;
 using Neo.Core;

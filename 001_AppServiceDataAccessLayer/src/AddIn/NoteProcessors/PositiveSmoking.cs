@@ -1,7 +1,6 @@
 using AppService.Core.Models.AddIn;
 using AppService.Core.Models.AddIn.ListenerItem;
 using AppService.Core.Repositories;
-using AppService.DataAccessLayer.Services;
 using AppService.WebApi.Core.Interfaces;
 using cyviRix.Prm.BusinessObject;
 using System;

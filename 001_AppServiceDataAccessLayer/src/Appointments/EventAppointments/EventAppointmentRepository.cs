@@ -1,6 +1,5 @@
 using AppService.Core.Models.Appointments;
 using AppService.Core.Repositories;
-using AppService.DataAccessLayer.Repositories;
 using AppService.DomainLayer.Appointments.EventAppointments.Entities;
 using AppService.DomainLayer.Appointments.EventAppointments.Interfaces;
 using AppService.DomainLayer.Appointments.EventAppointments.Commands;

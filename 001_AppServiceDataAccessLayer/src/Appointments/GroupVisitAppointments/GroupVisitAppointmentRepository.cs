@@ -9,7 +9,6 @@ using AppService.DomainLayer.Appointments.GroupVisitAppointments.Interfaces;
 using AppService.DomainLayer.Appointments.GroupVisitAppointments.Values;
 using AppService.Frameworks.Core.Extensions;
 using AppService.Frameworks.Validation;
-using AppService.Frameworks.Validation.Extensions;
 using DomainEntity = AppService.DomainLayer.Appointments.GroupVisitAppointments.Entities.GroupVisitAppointmentEntity;
 
 namespace AppService.DataAccessLayer.Appointments.GroupVisitAppointments

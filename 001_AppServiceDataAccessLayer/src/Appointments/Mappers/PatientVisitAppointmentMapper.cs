@@ -3,7 +3,7 @@ using AppService.Core.Models.Appointments.SubTypes;
 using AppService.DomainLayer.Appointments.PatientVisitAppointments.Entities;
 using AppService.Frameworks.Core.Extensions;
 using AppService.Frameworks.Core.Mappers;
-using AppService.Core.Models.Common;
+using AccountDto = AppService.Core.Models.Common.AccountDto;
 
 namespace AppService.DataAccessLayer.Appointments.Mappers
 {

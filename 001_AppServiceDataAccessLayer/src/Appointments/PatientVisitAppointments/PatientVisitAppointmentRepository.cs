@@ -3,7 +3,6 @@
 using System;
 using AppService.Core.Models.Appointments;
 using AppService.Core.Repositories;
-using AppService.DataAccessLayer.Appointments.Common;
 using AppService.DomainLayer.Appointments.Common.Interfaces;
 using AppService.DomainLayer.Appointments.PatientVisitAppointments.Commands;
 using AppService.DomainLayer.Appointments.PatientVisitAppointments.Entities;

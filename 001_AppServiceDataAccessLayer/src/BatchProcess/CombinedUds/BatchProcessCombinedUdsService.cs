@@ -1,4 +1,3 @@
-using AppService.Core.Jobs.DTO;
 using AppService.Core.Models.BatchProcess;
 using AppService.Core.Models.EPrescribing.ExternalPrescriptions.ExternalPrescriptionInputs;
 using AppService.Core.Services.BatchProcess;

@@ -1,7 +1,6 @@
 using AppService.Core.Models.BatchProcess;
 using AppService.Core.Repositories;
 using AppService.Frameworks.Core.Extensions;
-using AppService.Frameworks.Core.Models.Tracking;
 using cyviRix.FrameworkBO.Services.Notifications.Models;
 using FrameworkBO.MobileNeo;
 using cyviRix.Framework.Context;

@@ -1,4 +1,4 @@
-using AppService.Core.Models.Appointments.GroupVisitAppointmentDto;
+using static AppService.Core.Models.Appointments.GroupVisitAppointmentDto;
 using AppService.Core.Models.Appointments.SubTypes;
 using AppService.DomainLayer.Appointments.Common.Values;
 using AppService.DomainLayer.Appointments.GroupVisitAppointments.Values;

@@ -1,6 +1,5 @@
 using AppService.Core.Models.FND.History;
 using AppService.Core.Repositories.FND.History;
-using AppService.Frameworks.Core.ConverstionExtender;
 using AppService.Frameworks.Validation;
 using cyviRix.FrameworkBO;
 using cyviRix.FrameworkBO.Interfaces;

@@ -1,12 +1,10 @@
 using Neo.Core;
-using Neo.FrameworkServer.Context;
 using ObdaVex.JobTask.Client;
 using ObdaVex.Macros.Client;
 using ObdaVex.Macros;
 using AppService.Core.Repositories.FND.Macros;
 using AppService.Core.Repositories.Users.Settings;
 using AppService.Core.Services.Users;
-using AppService.Frameworks.DomainModels.Repositories;
 using cyviRix.CommonLibrary;
 using cyviRix.Framework;
 using cyviRix.Framework.Context;

@@ -1,7 +1,6 @@
 using AppService.Core.Models.FND.Macros;
 using AppService.Core.Repositories.FND.Macros;
 using AppService.Core.Services.Users;
-using AppService.DataAccessLayer.Common.Extensions;
 using AppService.Frameworks.Core.Extensions;
 using AppService.Frameworks.Validation;
 using cyviRix.Framework.Context;

@@ -4,7 +4,6 @@ using System.Linq;
 using AppService.Core.Models.Fhir.Elements;
 using AppService.Core.Models.Fhir.Request;
 using AppService.Core.Models.Fhir.Resources;
-using AppService.DataAccessLayer.Fhir.Helper;
 using AppService.Frameworks.Core.Extensions;
 using SqlHelper = cyviRix.Prm.BusinessObject.Helpers.SqlHelper;
 using Resource = AppService.Core.Models.Fhir.Request.Resource;

@@ -4,7 +4,6 @@ using System.Linq;
 using AppService.Core.Models.Fhir.Elements;
 using AppService.Core.Models.Fhir.Resources;
 using AppService.Frameworks.Core.Mappers;
-using AppService.Frameworks.Validation.Extensibility.Annotations;
 using cyviRix.Prm.BusinessObject;
 using Neo.Core;
 using Appointment = cyviRix.Prm.BusinessObject.Appointment;

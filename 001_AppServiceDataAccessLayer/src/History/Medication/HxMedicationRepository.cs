@@ -1,4 +1,3 @@
-using AppService.Core.Extensions;
 using AppService.Core.Models.Common;
 using AppService.Core.Models.FNC;
 using AppService.Core.Models.FNC.Rx;
@@ -10,7 +9,6 @@ using AppService.Core.Repositories;
 using AppService.Core.Repositories.Medication;
 using AppService.Core.Services.History;
 using AppService.Core.Services.Users;
-using AppService.Core.Payloads;
 using AppService.Frameworks.Core.Extensions;
 using AppService.Frameworks.Core.Mappers;
 using AppService.Frameworks.Validation;
@@ -33,7 +31,6 @@ using cyviRix.Framework.Exceptions;
 using System.Text;
 using static System.Environment;
 using AppService.Core.Models.Common.Send;
-using AppService.Frameworks.Core.Providers;
 using cyviRix.Framework.Xml;
 using cyviRix.FrameworkBO.Util.MetaDataProvider;
 

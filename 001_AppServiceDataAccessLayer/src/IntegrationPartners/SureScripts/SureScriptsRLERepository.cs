@@ -1,3 +1,4 @@
+using FrameworkBO.Util;
 using AppService.Core.Models.Fhir.Request;
 using AppService.Core.Models.Fhir.Resources;
 using AppService.Core.Models.Fhir.Structures;
@@ -8,7 +9,6 @@ using AppService.Core.Models.Surescripts.SPE;
 using AppService.Core.Repositories;
 using AppService.Core.Repositories.IntegrationPartner;
 using AppService.DataAccessLayer.IntegrationPartners.CommonWell;
-using AppService.DataAccessLayer.Utilities;
 using cyviRix.Framework.Interfaces;
 using cyviRix.FrameworkBO.Interfaces;
 using cyviRix.Prm.BusinessObject;
@@ -31,6 +31,7 @@ using System.Xml.Serialization;
 using FrameworkBO.Util.Cat1Config;
 using FrameworkBO.Util.ChartDocParsing;
 using Patient = cyviRix.Prm.BusinessObject.Patient;
+using Person = cyviRix.Prm.BusinessObject.Person;
 using DocumentReference = AppService.Core.Models.IntegrationPartners.SureScripts.JsonObjects.DocumentReference;
 
 namespace AppService.DataAccessLayer.IntegrationPartners.SureScripts
@@ -821,7 +822,7 @@ namespace AppService.DataAccessLayer.IntegrationPartners.SureScripts
                     documentResponse.patientId = Guid.Parse(isLongCCDA[0]);
                     // The CCDA is built twice when base64 is false or true, depending on the
                     // branch taken, and the out flag comes from the call that is kept.
-                    documentResponse.document = base64 ? Base64Util.Base64Encode(_partnerDocumentService.CreateCCDA(documentResponse.patientId, Guid.Empty, out provider)) : _partnerDocumentService.CreateCCDA(documentResponse.patientId, Guid.Empty, out provider);
+                    documentResponse.document = base64 ? Base64Tools.Base64Encode(_partnerDocumentService.CreateCCDA(documentResponse.patientId, Guid.Empty, out provider)) : _partnerDocumentService.CreateCCDA(documentResponse.patientId, Guid.Empty, out provider);
                     documentResponse.mimeType = _partnerDocumentService.setType("XML", out _).mimeType;
                     attachmentUid = Guid.Empty;
                 }
@@ -842,11 +843,11 @@ namespace AppService.DataAccessLayer.IntegrationPartners.SureScripts
                         // A visit CCDA saved earlier is reused. Otherwise one is generated. The
                         // stored copy is already base64, so it is decoded only when raw text is
                         // asked for.
-                        documentResponse.document = foundAttachment ? file : Base64Util.Base64Encode(_partnerDocumentService.CreateCCDA(patientId, new Guid(isLongCCDA[0]), out provider));
+                        documentResponse.document = foundAttachment ? file : Base64Tools.Base64Encode(_partnerDocumentService.CreateCCDA(patientId, new Guid(isLongCCDA[0]), out provider));
                     }
                     else
                     {
-                        documentResponse.document = foundAttachment ? Base64Util.Base64Decode(file) : _partnerDocumentService.CreateCCDA(patientId, new Guid(isLongCCDA[0]), out provider);
+                        documentResponse.document = foundAttachment ? Base64Tools.Base64Decode(file) : _partnerDocumentService.CreateCCDA(patientId, new Guid(isLongCCDA[0]), out provider);
                     }
                     documentResponse.generatedDocument = true;
                     documentResponse.title = $"CCDA for Visit - {visit.VisitDate.ToShortDateString()}";
@@ -866,9 +867,9 @@ namespace AppService.DataAccessLayer.IntegrationPartners.SureScripts
                         // save and decoded again so the caller still gets raw text.
                         if (!base64)
                         {
-                            documentResponse.document = Base64Util.Base64Encode(documentResponse.document);
+                            documentResponse.document = Base64Tools.Base64Encode(documentResponse.document);
                             SaveVisitCCDA(visit, documentResponse, out attachmentUid);
-                            documentResponse.document = Base64Util.Base64Decode(documentResponse.document);
+                            documentResponse.document = Base64Tools.Base64Decode(documentResponse.document);
                         }
                         else
                         {

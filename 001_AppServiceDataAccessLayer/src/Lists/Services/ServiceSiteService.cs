@@ -1,6 +1,5 @@
 using System;
 using AppService.Core.Services.Lists;
-using AppService.Framework.Common.Data;
 using cyviRix.FrameworkBO.Interfaces;
 using cyviRix.Prm.BusinessObject;
 

@@ -1,12 +1,9 @@
 using AppService.Core.Exceptions;
-using AppService.Core.Models.Auth;
 using AppService.Core.Models.Common;
-using AppService.Core.Models.Medication.DrugScreening;
 using AppService.Core.Repositories.Medication;
 using AppService.Core.Services.Users;
 using AppService.Frameworks.Core.Extensions;
 using AppService.Frameworks.Validation;
-using AppService.PrmUtilities.Caching;
 using FluentValidation;
 using FrameworkBO.FNC;
 using FrameworkBO.Server.Interfaces.FNC;

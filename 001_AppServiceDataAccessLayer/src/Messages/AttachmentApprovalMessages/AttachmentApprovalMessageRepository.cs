@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using AppService.Core.Enums;
 using AppService.Core.Exceptions;
 using AppService.Core.Models.Attachments;
 using AppService.Core.Models.Messages;

@@ -10,7 +10,6 @@ using AppService.DomainLayer.Messages.PortalMessages.Commands;
 using AppService.DomainLayer.Messages.PortalMessages.Values;
 using AppService.DomainLayer.Messages.TaskMessages.Commands;
 using AppService.Frameworks.Core.Mappers;
-using AppService.Frameworks.Core.Models;
 using AppService.Frameworks.Core.Extensions;
 using cyviRix.Prm.BusinessObject;
 

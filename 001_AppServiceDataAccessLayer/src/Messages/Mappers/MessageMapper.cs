@@ -5,7 +5,6 @@ using AppService.DomainLayer.Messages.Common;
 using cyviRix.Prm.BusinessObject;
 using System;
 using System.Linq;
-using AppService.Core.BusinessObjects.Extensions;
 using AppService.Core.Models.Common;
 using AppService.Core.Models.Lists;
 using AppService.DataAccessLayer.Patients.Mappers;

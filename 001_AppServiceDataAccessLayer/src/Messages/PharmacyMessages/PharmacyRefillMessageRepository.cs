@@ -6,8 +6,7 @@ using AppService.Core.Models.Messages;
 using AppService.Core.Models.Messages.PharmacyRefill;
 using AppService.Core.Models.Messages.PharmacyRefill.PharmacyRefillMessageRequests;
 using AppService.Core.Models.Patients;
-using AppService.Core.Models.Visits.VisitDetailDto;
-using AppService.Core.Models.Visits.VisitSearch;
+using static AppService.Core.Models.Visits.VisitDetailDto;
 using AppService.Core.Repositories;
 using AppService.Core.Repositories.Messages;
 using AppService.Core.Services.Messages;
@@ -20,13 +19,10 @@ using AppService.DomainLayer.Medications.Constants;
 using AppService.DomainLayer.Medications.Entities;
 using AppService.DomainLayer.Medications.Interfaces;
 using AppService.DomainLayer.Visits.Commands;
-using AppService.DomainLayer.Visits.Constants;
 using AppService.DomainLayer.Visits.Entities;
 using AppService.DomainLayer.Visits.Interfaces;
 using AppService.Frameworks.Core.Extensions;
-using AppService.Frameworks.Core.Identity;
 using AppService.Frameworks.Validation;
-using AppService.Frameworks.Validation.Exceptions;
 using StructureMap;
 
 namespace AppService.DataAccessLayer.Messages.PharmacyMessages

@@ -1,6 +1,5 @@
 using AppService.Core.Models.Messages.RxChange;
 using AppService.Core.Models.Messages.RxRefill;
-using AppService.Core.Models.Messages.ViewModels;
 using AppService.Core.Models.Patients;
 using AppService.Core.Services.Messages;
 using AppService.Core.Services.Users;

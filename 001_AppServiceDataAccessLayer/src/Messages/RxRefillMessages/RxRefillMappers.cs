@@ -3,8 +3,7 @@ using AppService.Core.Models.Lists;
 using AppService.Core.Models.Medication;
 using AppService.Core.Models.Messages;
 using AppService.Core.Models.Messages.RxRefill;
-using AppService.Core.Models.Visits.VisitDetailDto;
-using AppService.DataAccessLayer.Messages.Extensions;
+using static AppService.Core.Models.Visits.VisitDetailDto;
 using AppService.DataAccessLayer.Messages.Mappers;
 using AppService.DomainLayer.Messages.Common.Entities;
 using AppService.DomainLayer.Messages.Common.Values;
@@ -16,7 +15,6 @@ using AppService.Frameworks.Core.Extensions;
 using AppService.Frameworks.Core.Mappers;
 using System;
 using System.Linq;
-using cyviRix.Prm.BusinessObject.MessageRxRefillData;
 using AppService.Core.Models.Visits;
 
 namespace AppService.DataAccessLayer.Messages.RxRefillMessages

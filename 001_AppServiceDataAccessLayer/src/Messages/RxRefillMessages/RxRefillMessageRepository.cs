@@ -4,8 +4,6 @@ using AppService.Core.Models.Messages.RxRefill;
 using AppService.Core.Repositories.Messages;
 using AppService.Core.Services.Messages;
 using AppService.Core.Services.Users;
-using AppService.DataAccessLayer.Common.Repositories.Messages;
-using AppService.DataAccessLayer.Common.Services.Mappers;
 using AppService.DataAccessLayer.Messages.Mappers;
 using AppService.DataAccessLayer.Visits.Mappers;
 using AppService.Frameworks.Core.Extensions;

@@ -1,11 +1,9 @@
 using System.Linq;
 
 using AppService.Core.Models.Messages;
-using AppService.Core.Models.TaskMessage;
 using AppService.DataAccessLayer.Messages.Mappers;
 using AppService.DomainLayer.Messages.Common.Entities;
 using AppService.DomainLayer.Messages.TaskMessages.Entities;
-using AppService.DomainLayer.Messages.TaskMessages.Values;
 
 namespace AppService.DataAccessLayer.Messages.TaskMessages
 {

@@ -1,7 +1,6 @@
 using AppService.Core.Models.Patients;
 using AppService.Core.Repositories;
 using AppService.Core.Services.Users;
-using AppService.DataAccessLayer.Patients.Dpos;
 using AppService.Frameworks.Validation;
 using FluentValidation;
 using FrameworkBO.MobileLogging;

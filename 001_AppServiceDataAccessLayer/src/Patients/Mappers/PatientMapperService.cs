@@ -1,3 +1,4 @@
+using AppService.DataAccessLayer.Common.Mappers;
 using System;
 using System.Linq;
 using AppService.Core.Models.Common;

@@ -7,7 +7,6 @@ using AppService.Core.Models.Lists;
 using AppService.Core.Models.PatientPortal;
 using AppService.Core.Models.Patients;
 using AppService.DataAccessLayer.Common.Mappers;
-using AppService.DomainLayer.Common.Entities;
 using AppService.DomainLayer.Common.Values;
 using AppService.DomainLayer.Messages.DemographicsMessage.Values;
 using AppService.DomainLayer.Patients.Entities;

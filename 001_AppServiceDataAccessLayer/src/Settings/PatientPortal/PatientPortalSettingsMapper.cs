@@ -4,7 +4,6 @@ using AppService.Frameworks.Core.Extensions;
 using AppService.Frameworks.Core.Mappers;
 using AppService.Frameworks.Validation;
 using cyviRix.Prm.BusinessObject;
-using AppService.Frameworks.Core.SearchableDtos.Settings.Product;
 using System.Xml.Linq;
 using System.Xml.XPath;
 

@@ -8,6 +8,7 @@ using cyviRix.Prm.BusinessObject;
 using AppService.Frameworks.Validation;
 using Neo.Core;
 using FrameworkBO.Server.Interfaces.UserSettings;
+using Neo.Extensions;
 
 namespace AppService.DomainLayer.Appointments.BlockingEventAppointments
 {

@@ -67,14 +67,14 @@ namespace AppService.DomainLayer.Appointments.Common
         {
             using var objectContext = _dbContextProvider.GetDefaultObjectContext("AppointmentRepo");
 
-            return new ListAppointmentStatusFactory(objectContext).FindObject(apptStatusId).Map();
+            return CommonMapper.Map(new ListAppointmentStatusFactory(objectContext).FindObject(apptStatusId));
         }
 
         public AppointmentTypeValue GetAppointmentTypeValue(Guid apptTypeId)
         {
             using var objectContext = _dbContextProvider.GetDefaultObjectContext("AppointmentRepo");
 
-            return new ListAppointmentTypeFactory(objectContext).FindObject(apptTypeId).Map();
+            return CommonMapper.Map(new ListAppointmentTypeFactory(objectContext).FindObject(apptTypeId));
         }
 
         public CalendarValue GetCalendarValue(Guid calendarId)
@@ -202,7 +202,7 @@ namespace AppService.DomainLayer.Appointments.Common
         /// </summary>
         protected void UpdateAppointmentFromEntity(Appointment appt, AppointmentEntityBase entity)
         {
-            appt.ScheduleType = entity.ScheduleType;
+            appt.ScheduleType = entity.ScheduleType.Map<AppointmentBase.ScheduleTypes>();
             appt.AppointmentStatusUid = entity.AppointmentStatus?.Id ?? Guid.Empty;
             appt.CalendarUid = entity.Calendar.Id;
 

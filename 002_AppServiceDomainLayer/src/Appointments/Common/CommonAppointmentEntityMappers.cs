@@ -6,6 +6,7 @@ using AppService.DomainLayer.Common.Values;
 using AppService.Frameworks.Core.Extensions;
 using AppService.Frameworks.Core.Mappers;
 using cyviRix.Prm.BusinessObject;
+using AppService.Core.BusinessObjects.Extensions;
 
 namespace AppService.DomainLayer.Appointments.Common
 {

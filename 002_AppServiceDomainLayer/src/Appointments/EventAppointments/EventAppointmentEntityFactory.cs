@@ -13,6 +13,7 @@ using cyviRix.Framework;
 using cyviRix.Framework.Interfaces;
 using cyviRix.FrameworkBO.Interfaces;
 using cyviRix.Prm.BusinessObject;
+using Neo.Extensions;
 
 namespace AppService.DomainLayer.Appointments.EventAppointments
 {
@@ -44,7 +45,7 @@ namespace AppService.DomainLayer.Appointments.EventAppointments
             // existing row, so saving updates it in place.
             return new EventAppointmentEntity(appt.AppointmentUid, _facade)
             {
-                AppointmentStatus = appt.AppointmentStatus.Map(),
+                AppointmentStatus = CommonMapper.Map(appt.AppointmentStatus),
                 Calendar = appt.Calendar.Map<CalendarValue>(),
                 PhoneNumber = appt.Phone.Map<PhoneNumberValue>(),
                 StartDateTime = appt.StartDateTime,

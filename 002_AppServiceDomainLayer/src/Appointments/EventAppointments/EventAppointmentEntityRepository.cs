@@ -16,6 +16,7 @@ using cyviRix.FrameworkBO;
 using cyviRix.FrameworkBO.Interfaces;
 using cyviRix.Prm.BusinessObject;
 using System;
+using Neo.Extensions;
 
 namespace AppService.DomainLayer.Appointments.EventAppointments
 {

@@ -1,4 +1,5 @@
 using cyviRix.Prm.BusinessObject;
+using Neo.Extensions;
 namespace AppService.DomainLayer.Appointments.GroupVisitAppointments
 {
     using System;

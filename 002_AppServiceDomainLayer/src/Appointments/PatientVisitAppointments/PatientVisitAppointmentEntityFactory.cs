@@ -72,15 +72,15 @@ namespace AppService.DomainLayer.Appointments.PatientVisitAppointments
             return new PatientVisitAppointmentEntity(appt.AppointmentUid, _facade)
             {
                 Account = appt.Account.Map<AccountValue>(),
-                AppointmentType = appt.AppointmentType.Map(),
-                AppointmentStatus = appt.AppointmentStatus.Map(),
+                AppointmentType = CommonMapper.Map(appt.AppointmentType),
+                AppointmentStatus = CommonMapper.Map(appt.AppointmentStatus),
                 Calendar = appt.Calendar.Map<CalendarValue>(),
                 PhoneNumber = appt.Phone.Map<PhoneNumberValue>(),
                 ServiceSite = appt.ServiceSite.Map<ServiceSiteValue>(),
                 FinancialCenter = appt.FinancialCenter.Map<FinancialCenterValue>(),
-                Provider = appt.Provider.Map(providerExclusions),
-                Patient = appt.Patient.Map(insurance),
-                PatientCase = appt.PatientCase.Map(),
+                Provider = CommonAppointmentEntityMappers.Map(appt.Provider, providerExclusions),
+                Patient = CommonAppointmentEntityMappers.Map(appt.Patient, insurance),
+                PatientCase = CommonAppointmentEntityMappers.Map(appt.PatientCase),
                 AuthorizationCode = appt.AuthorizationCode,
                 StartDateTime = appt.StartDateTime,
                 EndDateTime = appt.EndDateTime,
@@ -122,16 +122,16 @@ namespace AppService.DomainLayer.Appointments.PatientVisitAppointments
             // given -1.
             return new PatientVisitAppointmentEntity(viewAppointmentWithGroup.AppointmentUid, _facade)
             {
-                Account = new AccountValue(viewAppointmentWithGroup.AccountUid, null, null, viewAppointmentWithGroup.PatientUid),
+                Account = new AccountValue(viewAppointmentWithGroup.AccountUid, null, null, viewAppointmentWithGroup.PatientUid, null),
                 AppointmentType = appointmentTypeValue,
                 AppointmentStatus = new AppointmentStatusValue(viewAppointmentWithGroup.AppointmentStatusUid, viewAppointmentWithGroup.AppointmentStatusName, viewAppointmentWithGroup.AppointmentStatusExternalId, apptTypeColorValue, viewAppointmentWithGroup.AppointmentStatus?.IsCanceledStatus ?? false),
-                Calendar = new CalendarValue(viewAppointmentWithGroup.CalendarUid, viewAppointmentWithGroup.Calendar, isFacility: false, viewAppointmentWithGroup.TimeZone),
+                Calendar = new CalendarValue(viewAppointmentWithGroup.CalendarUid, viewAppointmentWithGroup.Calendar, inactive: false, viewAppointmentWithGroup.TimeZone),
                 PhoneNumber = new PhoneNumberValue(viewAppointmentWithGroup.PhoneNumber, Guid.Empty, string.Empty),
                 ServiceSite = new ServiceSiteValue(viewAppointmentWithGroup.VisitLocationUid, viewAppointmentWithGroup.VisitLocationName, viewAppointmentWithGroup.VisitLocationAddress1, string.Empty, viewAppointmentWithGroup.VisitLocationCity, viewAppointmentWithGroup.VisitLocationState, viewAppointmentWithGroup.VisitLocationZip, Guid.Empty, viewAppointmentWithGroup.VisitLocationPhoneNumber, viewAppointmentWithGroup.VisitLocationPhoneType),
                 FinancialCenter = new FinancialCenterValue(viewAppointmentWithGroup.FinancialCenterUid),
                 
                 Provider = providerValue,
-                Patient = new PatientValue(viewAppointmentWithGroup.PatientUid, viewAppointmentWithGroup.FullName, string.Empty, -1, viewAppointmentWithGroup.AccountUid),
+                Patient = new PatientValue(viewAppointmentWithGroup.PatientUid, viewAppointmentWithGroup.FullName, string.Empty, -1, viewAppointmentWithGroup.AccountUid, null, null),
                 PatientCase = new PatientCaseValue(viewAppointmentWithGroup.PatientCaseUid, null, viewAppointmentWithGroup.PatientUid),
                 AuthorizationCode = viewAppointmentWithGroup.AuthorizationCode,
                 StartDateTime = viewAppointmentWithGroup.StartDateTime,

@@ -20,6 +20,7 @@ using AppService.Core.Services.Users;
 using FrameworkBO.MobileLogging;
 using cyviRix.FrameworkBO.Interfaces;
 using cyviRix.Prm.BusinessObject;
+using Neo.Extensions;
 
 namespace AppService.DomainLayer.Appointments.PatientVisitAppointments
 {

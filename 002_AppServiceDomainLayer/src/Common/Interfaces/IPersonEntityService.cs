@@ -1,4 +1,5 @@
 using cyviRix.Prm.BusinessObject;
+using AppService.DomainLayer.Common.Entities;
 
 namespace AppService.DomainLayer.Common.Interfaces
 {

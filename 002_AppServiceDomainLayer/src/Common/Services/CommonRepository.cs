@@ -7,6 +7,7 @@ using Neo.Core;
 using cyviRix.FrameworkBO.Interfaces;
 using System;
 using cyviRix.Prm.BusinessObject;
+using Neo.Extensions;
 
 namespace AppService.DomainLayer.Common.Services
 {
@@ -98,7 +99,7 @@ namespace AppService.DomainLayer.Common.Services
             {
                 // ToList forces mapping before the context is disposed; returning the lazy
                 // sequence would read from a closed context.
-                return oc.GetObjects<T>(pkIds, spans).MapType<TResult>().ToList();
+                return oc.GetAllById<T>(pkIds, spans).MapType<TResult>().ToList();
             }
         }
     }

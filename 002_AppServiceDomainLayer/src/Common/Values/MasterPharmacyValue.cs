@@ -1,5 +1,6 @@
 using System;
 using System.Xml;
+using AppService.Core.BusinessObjects.Extensions;
 
 namespace AppService.DomainLayer.Common.Values
 {

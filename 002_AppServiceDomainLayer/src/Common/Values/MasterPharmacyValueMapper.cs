@@ -2,7 +2,7 @@ using AppService.Core.Models.Common;
 using AppService.Frameworks.Core.Mappers;
 using cyviRix.Prm.BusinessObject;
 using AppService.Frameworks.Core.Extensions;
-using static AppService.Core.BusinessObjects.Extensions.MasterPharmacyExtensions;
+using AppService.Core.BusinessObjects.Extensions;
 
 namespace AppService.DomainLayer.Common.Values
 {
@@ -42,7 +42,7 @@ namespace AppService.DomainLayer.Common.Values
                 source.PharmacyClearinghouseUid,
                 source.ServiceLevelCodeNull,
                 source.IsFaxOnly,
-                source.GetIsEpcsEnabled(),
+                source.IsEPCSPharmacy,
                 source.PharmacyClearinghouse.InactivateFaxOnly,
                 source.PharmacyClearinghouse.Inactive,
                 source.MailOrderEnabled,

@@ -8,6 +8,7 @@ using AppService.DomainLayer.FNC.Values;
 using AppService.Frameworks.Core.Extensions;
 using AppService.Frameworks.Core.Mappers;
 using cyviRix.Prm.BusinessObject;
+using AppService.Core.BusinessObjects.Extensions;
 
 namespace AppService.DomainLayer.FNC.Factories
 {

@@ -1,6 +1,7 @@
 using AppService.DomainLayer.FNC.Entities;
 using AppService.Frameworks.Core.Mappers;
 using cyviRix.Prm.BusinessObject;
+using AppService.Core.BusinessObjects.Extensions;
 
 namespace AppService.DomainLayer.FNC.Mappers
 {

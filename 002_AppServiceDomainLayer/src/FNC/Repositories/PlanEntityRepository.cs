@@ -10,6 +10,7 @@ using cyviRix.FrameworkBO.Interfaces;
 using cyviRix.Prm.BusinessObject;
 using Neo.Core;
 using System;
+using Neo.Extensions;
 
 namespace AppService.DomainLayer.FNC.Repositories
 {

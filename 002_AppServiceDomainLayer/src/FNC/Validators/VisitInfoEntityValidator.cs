@@ -88,9 +88,9 @@ namespace AppService.DomainLayer.FNC.Validators
         /// Permission failures are added after the field rules, so a caller lacking either
         /// permission always gets those errors, even if every field is valid.
         /// </summary>
-        public override FluentValidation.Results.ValidationResult Validate(VisitInfoEntity instance)
+        public override FluentValidation.Results.ValidationResult Validate(FluentValidation.ValidationContext<VisitInfoEntity> context)
         {
-            var result = base.Validate(instance);
+            var result = base.Validate(context);
 
             if (!_facade.IsAllowed(Permission.ViewVisitInfoHistory))
             {

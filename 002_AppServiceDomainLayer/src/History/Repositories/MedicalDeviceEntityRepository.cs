@@ -11,6 +11,7 @@ using cyviRix.Prm.BusinessObject.NonEntityObjects.PatientHistory;
 using Neo.Core;
 using System;
 using System.Text;
+using Neo.Extensions;
 
 namespace AppService.DomainLayer.History.Repositories
 {

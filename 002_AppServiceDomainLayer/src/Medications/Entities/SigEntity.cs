@@ -343,12 +343,12 @@ namespace AppService.DomainLayer.Medications.Entities
                 {
                     // When a total can be computed, it replaces per-line quantities and is printed
                     // once at the end.
-                    includeQtyInOneLine = !instructions.GetTotalQuantity(out totalQuantity);
+                    includeQtyInOneLine = !SigEntityHelper.GetTotalQuantity(instructions, out totalQuantity);
                 }
 
                 instructions.ForEach(x =>
                 {
-                    var text = SigEntityHelper.GetOneLineInstruction(this, x, visitMedicationNotes, includeQtyInOneLine, defaultSig, reducedDetail);
+                    var text = SigEntityHelper.GetOneLineInstruction(this, x, visitMedicationNotes, includeQtyInOneLine, defaultSig, reducedDetail, false);
 
                     // The start date is taken from the first dated line in display order, and the
                     // stop date from the last dated line.

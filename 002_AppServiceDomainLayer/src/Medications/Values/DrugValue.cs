@@ -35,6 +35,23 @@ namespace AppService.DomainLayer.Medications.Values
         }
 
         /// <summary>
+        /// The overload for a stored sig, which also carries the drug class name and the quantity unit
+        /// of measure with its NCPDP terminology.
+        /// </summary>
+        public DrugValue(Guid id, string name, string description, string strength, string strengthUnits,
+            int? gcnSeqNo, int? hicl, int rmid, string federalDeaClassCode, int? mnId, int medId, int? classId,
+            string route, bool isMaintenanceDrug, string rxNormCode, string rxNormQualifier, string ndc, bool requiresConsent,
+            string medicationClassName, Guid quantityUoM, string quantityUoMTerminology, Guid quantityUoMPair, bool isHighRiskDrug)
+            : this(id, name, description, strength, strengthUnits, gcnSeqNo, hicl, rmid, federalDeaClassCode, mnId, medId, classId,
+                route, isMaintenanceDrug, rxNormCode, rxNormQualifier, ndc, requiresConsent, isHighRiskDrug)
+        {
+            MedicationClassName = medicationClassName;
+            QuantityUoM = quantityUoM;
+            QuantityUoMTerminology = quantityUoMTerminology;
+            QuantityUoMPair = quantityUoMPair;
+        }
+
+        /// <summary>
         /// The extended overload chains to the base one, so the core fields are set the same way in
         /// both; the copay, formulary and unit fields stay null or false when the short overload is
         /// used.
@@ -101,6 +118,10 @@ namespace AppService.DomainLayer.Medications.Values
         public string DefaultUnitName { get; private set; }
         public Guid? DefaultUnitOfMeasureId { get; private set; }
         public bool RequiresConsent { get; private set; }
+        public string MedicationClassName { get; private set; }
+        public Guid QuantityUoM { get; private set; }
+        public string QuantityUoMTerminology { get; private set; }
+        public Guid QuantityUoMPair { get; private set; }
         /// <summary>
         /// A drug counts as user-defined when it has no GCN sequence number or one at or below
         /// zero; e.g. null or 0 gives true and 12345 gives false.

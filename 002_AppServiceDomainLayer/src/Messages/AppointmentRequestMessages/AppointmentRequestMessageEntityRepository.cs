@@ -12,6 +12,7 @@ using AppService.DomainLayer.Messages.AppointmentRequestMessages.Interfaces;
 using AppService.Frameworks.Validation;
 using AppService.Frameworks.Core.Extensions;
 using cyviRix.Prm.BusinessObject;
+using Neo.Extensions;
 
 namespace AppService.DomainLayer.Messages.AppointmentRequestMessages
 {

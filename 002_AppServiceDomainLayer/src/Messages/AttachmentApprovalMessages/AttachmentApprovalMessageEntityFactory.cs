@@ -39,14 +39,14 @@ namespace AppService.DomainLayer.Messages.AttachmentApprovalMessages
             // The completion date is passed through as nullable, so a message not yet completed
             // keeps no completion date.
             return new AttachmentApprovalMessageEntity(
-                        messageUid: messageAA.MessageUid,
-                        notes: notes,
-                        subMessages: subMessages,
-                        assignedUser: assignedUsers,
-                        completedBy: message.CompletedBy.Map<PersonValue>(),
-                        isCompletedDate: message.DateCompletedNull,
-                        aaIsApproved: messageAA.Approved,
-                        aaIsRejected: messageAA.Rejected)
+                        messageAA.MessageUid,
+                        notes,
+                        subMessages,
+                        assignedUsers,
+                        message.CompletedBy.Map<PersonValue>(),
+                        message.DateCompletedNull,
+                        messageAA.Approved,
+                        messageAA.Rejected)
             {
                 CreatedBy = message.CreatedBy.Map<PersonValue>(),
                 CreatedDate = message.CreatedDateTime,

@@ -26,6 +26,7 @@ using cyviRix.Prm.BusinessObject;
 using Neo;
 using Neo.Core;
 using Neo.Core.Qualifiers;
+using Neo.Extensions;
 
 namespace AppService.DomainLayer.Messages.AttachmentApprovalMessages
 {
@@ -63,11 +64,11 @@ namespace AppService.DomainLayer.Messages.AttachmentApprovalMessages
             {
                 // New entities get a MessageAA and a Message that share the entity's Id, so both
                 // rows hold the same key.
-                var messageAA = entity.State == EntityState.New
+                var messageAA = entity.State == Frameworks.DomainModels.DomainModels.EntityState.New
                     ? objectContext.CreateObject<MessageAA>(entity.Id)
                     : GetAttachmentApprovalMessage(entity.Id, objectContext);
 
-                if (entity.State == EntityState.New)
+                if (entity.State == Frameworks.DomainModels.DomainModels.EntityState.New)
                 {
                     messageAA.Message = objectContext.CreateObject<Message>(entity.Id);
                     // A new message that is not yet tied to an attachment group takes the group

@@ -11,6 +11,7 @@ using Message = cyviRix.Prm.BusinessObject.Message;
 using AssignedUserValue = AppService.DomainLayer.Messages.Common.Values.AssignedUserValue;
 using cyviRix.Framework.RTF;
 using AppService.Core.Utilities;
+using AppService.Core.BusinessObjects.Extensions;
 
 namespace AppService.DomainLayer.Messages.Common
 {
@@ -169,8 +170,8 @@ namespace AppService.DomainLayer.Messages.Common
                 viewAppointment.StartDateTime, 
                 viewAppointment.EndDateTime, 
                 false,
-                viewAppointment.AppointmentType.Map(), 
-                viewAppointment.AppointmentStatus.Map(),
+                CommonMapper.Map(viewAppointment.AppointmentType), 
+                CommonMapper.Map(viewAppointment.AppointmentStatus),
                 viewAppointment.Reason, 
                 viewAppointment.CalendarUid,
                 viewAppointment.Calendar,

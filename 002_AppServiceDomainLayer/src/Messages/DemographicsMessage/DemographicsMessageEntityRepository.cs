@@ -10,6 +10,7 @@ using Neo.Core;
 using Neo.Framework;
 using System;
 using System.Linq;
+using Neo.Extensions;
 namespace AppService.DomainLayer.Messages.DemographicsMessage
 {
     /// <summary>

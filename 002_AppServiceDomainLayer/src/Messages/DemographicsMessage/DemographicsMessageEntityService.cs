@@ -17,6 +17,7 @@ using cyviRix.Prm.BusinessObject;
 using Neo.Core;
 using Neo.Framework;
 using System.Linq;
+using Neo.Extensions;
 
 namespace AppService.DomainLayer.Messages.DemographicsMessage
 {

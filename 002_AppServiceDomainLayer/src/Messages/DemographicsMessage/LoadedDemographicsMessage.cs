@@ -14,6 +14,6 @@ namespace AppService.DomainLayer.Messages.DemographicsMessage
 
         public IEnumerable<MessageInkNote> MessageNotes { get; set; }
 
-        public Messages.Common.LoadedMessagePatient LoadedPatient { get; set; }
+        public Common.LoadedMessagePatient LoadedPatient { get; set; }
     }
 }

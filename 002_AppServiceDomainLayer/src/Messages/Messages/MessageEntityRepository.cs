@@ -9,6 +9,7 @@ using AppService.Frameworks.Validation;
 using AppService.WebApi.Core.Interfaces;
 using FluentValidation;
 using System;
+using Neo.Extensions;
 
 namespace AppService.DomainLayer.Messages.Messages
 {
@@ -35,6 +36,18 @@ namespace AppService.DomainLayer.Messages.Messages
 
                 return _messageEntityFactory.FromMessage(loadedMessage);
             }
+        }
+
+        public override CommandResult SaveEntity(MessageEntity entity)
+        {
+            using var objectContext = _dbContextProvider.GetDefaultObjectContext("MessageRepo");
+
+            var message = entity.State == Frameworks.DomainModels.DomainModels.EntityState.New ? objectContext.CreateObject<cyviRix.Prm.BusinessObject.Message>(entity.Id) : GetMessage(entity.Id, objectContext);
+
+            UpdateMessageFromEntity(message, entity, objectContext);
+            objectContext.SaveChanges();
+
+            return CommandResult.Success();
         }
     }
 }

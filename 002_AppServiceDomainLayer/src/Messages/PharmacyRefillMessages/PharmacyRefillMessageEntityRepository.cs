@@ -11,6 +11,7 @@ using AppService.DomainLayer.Messages.PharmacyRefillMessages.Interfaces;
 using Neo.Core;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.FrameworkBO.Services.NCPDP;
+using Neo.Extensions;
 
 namespace AppService.DomainLayer.Messages.PharmacyRefillMessages
 {

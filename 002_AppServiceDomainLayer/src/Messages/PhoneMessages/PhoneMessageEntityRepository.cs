@@ -1,16 +1,19 @@
 using AppService.Core.Services.Users;
 using AppService.DomainLayer.Messages.Common;
+using AppService.DomainLayer.Messages.Common.Entities;
 using AppService.DomainLayer.Messages.Common.Interfaces;
 using AppService.DomainLayer.Messages.Common.Values;
 using AppService.DomainLayer.Messages.PhoneMessages.Entities;
 using AppService.DomainLayer.Messages.PhoneMessages.Interfaces;
 using AppService.Frameworks.DomainModels;
+using AppService.Frameworks.DomainModels.DomainModels;
 using AppService.Frameworks.Validation;
 using AppService.WebApi.Core.Interfaces;
 using FluentValidation;
 using cyviRix.Prm.BusinessObject;
 using System;
 using System.Linq;
+using Neo.Extensions;
 
 namespace AppService.DomainLayer.Messages.PhoneMessages
 {
@@ -78,7 +81,7 @@ namespace AppService.DomainLayer.Messages.PhoneMessages
             if (entity.PhoneTypeId != Guid.Empty)
             {
                 // A new Phone object is built on each save instead of editing the current one.
-                message.Phone = new Phone(message);
+                message.Phone = new Phone(message, nameof(message.Phone));
                 message.Phone.PhoneTypeUid = entity.PhoneTypeId;
                 message.Phone.PhoneType = entity.PhoneTypeName;
                 message.Phone.PhoneNumber = entity.PhoneNumber;

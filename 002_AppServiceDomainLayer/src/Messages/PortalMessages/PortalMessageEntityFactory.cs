@@ -50,13 +50,13 @@ namespace AppService.DomainLayer.Messages.PortalMessages
             var messageHistory = loadedMessage.MessageHistory.MapType<Values.MessageHistoryValue>().ToList();
 
             PortalMessageEntity entity = new PortalMessageEntity(
-                id: message.MessageUid,
+                message.MessageUid,
                 messageNotes,
                 subMessages,
                 assignedUsers,
                 messageHistory,
-                completedBy: message.CompletedBy.Map<Common.Values.PersonValue>(),
-                dateCompleted: message.DateCompletedNull);
+                message.CompletedBy.Map<Common.Values.PersonValue>(),
+                message.DateCompletedNull);
 
             entity.CreatedBy = message.CreatedBy.Map<Common.Values.PersonValue>();
             entity.CreatedDate = message.CreatedDateTime;

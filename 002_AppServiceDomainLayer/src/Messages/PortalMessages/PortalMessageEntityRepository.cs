@@ -16,6 +16,7 @@ using FluentValidation;
 using cyviRix.Prm.BusinessObject;
 using Neo;
 using Neo.Core;
+using Neo.Extensions;
 
 namespace AppService.DomainLayer.Messages.PortalMessages
 {

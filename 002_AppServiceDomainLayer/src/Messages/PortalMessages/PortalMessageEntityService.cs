@@ -29,6 +29,7 @@ using cyviRix.FrameworkBO.Interfaces.Notifications;
 using cyviRix.FrameworkBO.Services.Notifications.Models;
 using cyviRix.Prm.BusinessObject;
 using Neo.Core;
+using Neo.Extensions;
 
 namespace AppService.DomainLayer.Messages.PortalMessages
 {
@@ -285,18 +286,18 @@ namespace AppService.DomainLayer.Messages.PortalMessages
             // group.
             if (messageRecipients.RouteType == PatientPortalMessageRoutingTypeEnum.Provider && messageRecipients.ProviderOrServiceSiteId != Guid.Empty)
             {
-                entity.FromPerson = new PortalMessageUserValue(isUser: true, messageRecipients.ProviderOrServiceSiteId, messageRecipients.ProviderOrServiceSiteName);
+                entity.FromPerson = new PortalMessageUserValue(isPerson: true, messageRecipients.ProviderOrServiceSiteId, messageRecipients.ProviderOrServiceSiteName);
             }
             else if (messageRecipients.RouteType == PatientPortalMessageRoutingTypeEnum.ServiceSite && messageRecipients.ProviderOrServiceSiteId != Guid.Empty)
             {
-                entity.FromPerson = new PortalMessageUserValue(isUser: false, messageRecipients.ProviderOrServiceSiteId, messageRecipients.ProviderOrServiceSiteName);
+                entity.FromPerson = new PortalMessageUserValue(isPerson: false, messageRecipients.ProviderOrServiceSiteId, messageRecipients.ProviderOrServiceSiteName);
             }
             else
             {
-                entity.FromPerson = new PortalMessageUserValue(isUser: false, SystemGuid.Everyone, "Everyone");
+                entity.FromPerson = new PortalMessageUserValue(isPerson: false, SystemGuid.Everyone, "Everyone");
             }
 
-            entity.ToPerson = entity.Patient != null? new PortalMessageUserValue(isUser: false, entity.Patient.Id, entity.Patient.Name) : null;
+            entity.ToPerson = entity.Patient != null? new PortalMessageUserValue(isPerson: false, entity.Patient.Id, entity.Patient.Name) : null;
             entity.CreatedBy = currentUser;
             entity.LastModifiedDate = DateTime.UtcNow;
             entity.LastModifiedById = currentUser.Id;
@@ -339,8 +340,8 @@ namespace AppService.DomainLayer.Messages.PortalMessages
 
             // The patient is the sender and the routed provider or service site is the recipient.
             // FromPerson is null when the patient cannot be found.
-            entity.FromPerson = entity.Patient != null ? new PortalMessageUserValue(isUser: true, entity.Patient.Id, entity.Patient.Name) : null;
-            entity.ToPerson = new PortalMessageUserValue(isUser: false, messageRecipients.ProviderOrServiceSiteId, messageRecipients.ProviderOrServiceSiteName);
+            entity.FromPerson = entity.Patient != null ? new PortalMessageUserValue(isPerson: true, entity.Patient.Id, entity.Patient.Name) : null;
+            entity.ToPerson = new PortalMessageUserValue(isPerson: false, messageRecipients.ProviderOrServiceSiteId, messageRecipients.ProviderOrServiceSiteName);
             // CreatedBy is loaded as a full person record here, while the staff path uses the
             // mapped current user.
             entity.CreatedBy = _repository.GetPerson(currentUser.Id);

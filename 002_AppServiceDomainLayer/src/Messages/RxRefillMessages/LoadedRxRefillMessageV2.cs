@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using AppService.DomainLayer.Messages.Common;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.BusinessObject.MessageRxRefillData;
+using static cyviRix.Prm.BusinessObject.MessageRxRefillData;
 
 namespace AppService.DomainLayer.Messages.RxRefillMessages;
 

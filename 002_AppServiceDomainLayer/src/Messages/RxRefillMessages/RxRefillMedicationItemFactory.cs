@@ -8,7 +8,7 @@ using AppService.DomainLayer.Visits.Values;
 using AppService.Frameworks.Core.Extensions;
 using cyviRix.FrameworkBO.Services.NCPDP;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.BusinessObject.MessageRxRefillData;
+using static cyviRix.Prm.BusinessObject.MessageRxRefillData;
 using Neo.Core;
 using static Neo.Core.ObjectContext;
 

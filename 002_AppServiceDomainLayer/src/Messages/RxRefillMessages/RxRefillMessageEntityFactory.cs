@@ -146,14 +146,14 @@ namespace AppService.DomainLayer.Messages.RxRefillMessages
                 .ToList();
 
             return new RxRefillMessageEntity(
-                guid: messageBo.MessageUid,
-                messageNotes: messageNotesDto,
-                associatedMessages: associatedMessageDtos,
-                assignedTos: assignedUsers,
-                rxRefillFacade: _rxRefillFacade,
-                medications: medications,
-                completedBy: messageBo.CompletedBy.Map<PersonValue>(),
-                completedDate: messageBo.DateCompletedNull
+                messageBo.MessageUid,
+                messageNotesDto,
+                associatedMessageDtos,
+                assignedUsers,
+                _rxRefillFacade,
+                medications,
+                messageBo.CompletedBy.Map<PersonValue>(),
+                messageBo.DateCompletedNull
             )
             {
                 CreatedBy = messageBo.CreatedBy.Map<PersonValue>(),

@@ -24,6 +24,7 @@ using AppService.Frameworks.Core.Extensions;
 using AppService.DomainLayer.Visits.Values;
 using Neo.Core;
 using Neo.Core.Util;
+using Neo.Extensions;
 using static AppService.DomainLayer.Messages.Common.Entities.MessageEntityBase;
 
 namespace AppService.DomainLayer.Messages.RxRefillMessages
@@ -81,7 +82,7 @@ namespace AppService.DomainLayer.Messages.RxRefillMessages
             {
                 if (entity.MessageType?.Id == SystemGuid.RxRefillRequestMessageType)
                 {
-                    if (entity.State == DomainModels.EntityState.New)
+                    if (entity.State == Frameworks.DomainModels.DomainModels.EntityState.New)
                     {
                         return CommandResult.Failure("Creation not supported for RxRefillRequestMessage");
                     }
@@ -95,7 +96,7 @@ namespace AppService.DomainLayer.Messages.RxRefillMessages
                 }
                 else
                 {
-                    var message = entity.State == DomainModels.EntityState.New ?
+                    var message = entity.State == Frameworks.DomainModels.DomainModels.EntityState.New ?
                         objectContext.CreateObject<Message>(entity.Id) :
                         GetMessage(entity.Id, objectContext);
 

@@ -13,6 +13,7 @@ namespace AppService.DomainLayer.Messages.ServiceOrderApprovalMessages
     using global::AppService.DomainLayer.Messages.ServiceOrderApprovalMessages.Entities;
     using global::AppService.DomainLayer.Messages.ServiceOrderApprovalMessages.Interfaces;
     using global::AppService.DomainLayer.Messages.ServiceOrderApprovalMessages.Values;
+    using global::AppService.Frameworks.Core.Extensions;
     using global::AppService.Frameworks.DomainModels.DomainModels;
     using global::AppService.Frameworks.Validation;
     using global::AppService.WebApi.Core.Interfaces;
@@ -23,6 +24,7 @@ namespace AppService.DomainLayer.Messages.ServiceOrderApprovalMessages
 
     using Neo.Core;
     using Neo.Framework;
+    using Neo.Extensions;
 
     #endregion
 

@@ -20,6 +20,7 @@ namespace AppService.DomainLayer.Messages.ServiceOrderApprovalMessages
 
 
     using ServiceOrderApprovalMessages.Values;
+    using Neo.Extensions;
     #endregion
 
     public class ServiceOrderApprovalMessageEntityService :
@@ -72,7 +73,7 @@ namespace AppService.DomainLayer.Messages.ServiceOrderApprovalMessages
             if (!string.IsNullOrWhiteSpace(command.NewNote))
             {
                 entity.AddNote(
-                    new MessageNoteValue(
+                    new Common.Values.MessageNoteValue(
                         System.DateTime.Now,
                         command.Approver,
                         command.Approver,

@@ -12,6 +12,7 @@ using Neo.Core;
 using System;
 using System.Threading.Tasks;
 using AppService.Core.Services.Users;
+using Neo.Extensions;
 
 namespace AppService.DomainLayer.Messages.TaskMessages
 {
@@ -52,7 +53,7 @@ namespace AppService.DomainLayer.Messages.TaskMessages
 
             // New entities get a Message created under their own id; others are loaded by id, so
             // saving a non-new entity needs an existing message.
-            var message = entity.State == DomainModels.EntityState.New ? context.CreateObject<Message>(entity.Id) : GetMessage(entity.Id, context);
+            var message = entity.State == Frameworks.DomainModels.DomainModels.EntityState.New ? context.CreateObject<Message>(entity.Id) : GetMessage(entity.Id, context);
 
             UpdateMessageFromEntity(message, entity, context);
 

@@ -5,6 +5,7 @@ using System.Linq;
 using AppService.DomainLayer.Common.Values;
 using AppService.DomainLayer.Patients.Values;
 using AppService.Frameworks.DomainModels.DomainModels;
+using AppService.DomainLayer.Common.Entities;
 
 namespace AppService.DomainLayer.Patients.Entities
 {

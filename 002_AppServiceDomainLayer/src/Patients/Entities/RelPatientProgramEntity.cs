@@ -19,7 +19,7 @@ namespace AppService.DomainLayer.Patients.Entities
 
         public Guid PatientId { get; set; }
 
-        public DateTime EffectiveDate { get; set; }
+        public DateTime? EffectiveDate { get; set; }
 
         public DateTime? ExpirationDate { get; set; }
     }

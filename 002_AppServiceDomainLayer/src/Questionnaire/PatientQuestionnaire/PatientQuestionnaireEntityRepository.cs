@@ -11,6 +11,7 @@ using cyviRix.FrameworkBO.Interfaces;
 using cyviRix.Prm.BusinessObject;
 using Neo.Core;
 using Neo.Core.Qualifiers;
+using Neo.Extensions;
 
 namespace AppService.DomainLayer.Questionnaire.PatientQuestionnaire
 {

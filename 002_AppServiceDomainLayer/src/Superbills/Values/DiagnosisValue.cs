@@ -8,6 +8,25 @@ namespace AppService.DomainLayer.Superbills.Values
     /// </summary>
     public class DiagnosisValue
     {
+        public DiagnosisValue()
+        {
+        }
+
+        public DiagnosisValue(string description, string code9, string code10, int displayOrder)
+        {
+            Description = description;
+            Code9 = code9;
+            Code10 = code10;
+            DisplayOrder = displayOrder;
+        }
+
+        public DiagnosisValue(Guid chargeCaptureDiagnosisUid, string description, string code9, string code10, int displayOrder, DateTime? dateApplied = null)
+            : this(description, code9, code10, displayOrder)
+        {
+            ChargeCaptureDiagnosisUid = chargeCaptureDiagnosisUid;
+            DateApplied = dateApplied;
+        }
+
         protected bool Equals(DiagnosisValue other)
         {
             return string.Equals(Description, other.Description) && string.Equals(Code9, other.Code9) && string.Equals(Code10, other.Code10);

@@ -7,6 +7,21 @@ namespace AppService.DomainLayer.Superbills.Values
     /// </summary>
     public class PatientValue
     {
+        public PatientValue()
+        {
+        }
+
+        public PatientValue(Guid id, string name, string gender, string age, string externalId, DateTime birthDate, DateTime? deathDate)
+        {
+            Id = id;
+            Name = name;
+            Gender = gender;
+            Age = age;
+            ExternalId = externalId;
+            BirthDate = birthDate;
+            DeathDate = deathDate;
+        }
+
         public Guid Id { get; set; }
         public string Name { get; set; }
         public string Gender { get; set; }

@@ -9,6 +9,29 @@ namespace AppService.DomainLayer.Superbills.Values
     /// </summary>
     public class ProcedureValue
     {
+        public ProcedureValue()
+        {
+        }
+
+        public ProcedureValue(Guid procedureId, string procedureName, int displayOrder)
+        {
+            ProcedureId = procedureId;
+            ProcedureName = procedureName;
+            DisplayOrder = displayOrder;
+        }
+
+        public ProcedureValue(Guid chargeCaptureProcedureUid, Guid procedureId, string procedureName, int displayOrder)
+            : this(procedureId, procedureName, displayOrder)
+        {
+            ChargeCaptureProcedureUid = chargeCaptureProcedureUid;
+        }
+
+        public ProcedureValue(Guid chargeCaptureProcedureUid, Guid procedureId, int displayOrder, DateTime? dateApplied, string procedureName = null)
+            : this(chargeCaptureProcedureUid, procedureId, procedureName, displayOrder)
+        {
+            DateApplied = dateApplied;
+        }
+
         public Guid ChargeCaptureProcedureUid { get; set; }
         /// <summary>
         /// The financial note matches this against the catalogue's ProcedureUid.

@@ -7,6 +7,21 @@ namespace AppService.DomainLayer.Superbills.Values
     /// </summary>
     public class ServiceSiteValue
     {
+        public ServiceSiteValue()
+        {
+        }
+
+        public ServiceSiteValue(Guid id)
+        {
+            Id = id;
+        }
+
+        public ServiceSiteValue(string name, Guid id)
+            : this(id)
+        {
+            Name = name;
+        }
+
         public string Name { get; set; }
         public Guid Id { get; set; }
     }

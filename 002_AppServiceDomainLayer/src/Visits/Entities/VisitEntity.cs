@@ -8,7 +8,6 @@ namespace AppService.DomainLayer.Visits.Entities
     using Events;
     using Values;
     using Common.Values;
-    using Constants;
 
     /// <summary>
     /// A visit keeps patient, account, appointment and case in backing fields. Their setters then

@@ -96,7 +96,7 @@ namespace AppService.DomainLayer.Visits.Entities
                 {
                     IsRequired = false,
                     AllowsEmpty = true,
-                    ElementMetadata = _modelMetadataRepository.Value.GetModelMetadata<VisitDiagnosisEntity>()
+                    ElementMetadata = GetModelMetadata<VisitDiagnosisEntity>()
                 });
         }
 

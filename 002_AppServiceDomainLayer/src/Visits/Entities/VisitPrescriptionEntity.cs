@@ -217,7 +217,7 @@ namespace AppService.DomainLayer.Visits.Entities
             {
                 // Only the first instruction is checked for length and quantity limits. Additional
                 // instructions are caught by the compound-drug check on the clearinghouse path.
-                var instructions = sig.Instructions.EmptyIfNull().FirstOrDefault();
+                var instructions = sig.Instructions.GetEmptyIfNull().FirstOrDefault();
 
                 if (sig.IsSampleGiven)
                 {

@@ -18,6 +18,7 @@ using AppService.DomainLayer.Visits.Entities;
 using AppService.Core.Models.EPCS;
 using AppService.DomainLayer.Messages.PharmacyRefillMessages.Entities;
 using AppService.PrmUtilities;
+using AppService.DomainLayer.Common.Entities;
 
 namespace cyviRix.EPCS
 {

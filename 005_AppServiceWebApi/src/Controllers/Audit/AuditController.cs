@@ -27,7 +27,7 @@ namespace AppService.WebApi.Controllers.Audit
         public CommandResult ImmunizationAudit(ReportRequestDto reportRequestDto)
         {
             var dateTimeInPhoenix = string.Empty;
-            _auditPatientRepository.AuditPatientAccess(reportRequestDto.PatientId, Guid.Empty, DisclosureMethods.PrmPortalModRepository, DisclosureTypes.DisclosureOfImmunization, IsPortals.Portal, dateTimeInPhoenix);
+            _auditPatientRepository.AuditPatientAccess(reportRequestDto.PatientId, Guid.Empty, DisclosureMethods.Portal, DisclosureTypes.Immunizations, IsPortals.Yes, dateTimeInPhoenix);
 
             return CommandResult.Success();
         }
@@ -37,7 +37,7 @@ namespace AppService.WebApi.Controllers.Audit
         public CommandResult ClinicalSummaryAudit(ReportRequestDto reportRequestDto)
         {
             var dateTimeInPhoenix = string.Empty;
-            _auditPatientRepository.AuditPatientAccess(reportRequestDto.PatientId, Guid.Empty, DisclosureMethods.PrmPortalModRepository, DisclosureTypes.DisclosureOfClinicalSummary, IsPortals.Portal, dateTimeInPhoenix);
+            _auditPatientRepository.AuditPatientAccess(reportRequestDto.PatientId, Guid.Empty, DisclosureMethods.Portal, DisclosureTypes.ClinicalSummary, IsPortals.Yes, dateTimeInPhoenix);
 
 
             return CommandResult.Success();
@@ -48,7 +48,7 @@ namespace AppService.WebApi.Controllers.Audit
         public CommandResult DemographicsAudit(ReportRequestDto reportRequestDto)
         {
             var dateTimeInPhoenix = string.Empty;
-            _auditPatientRepository.AuditPatientAccess(reportRequestDto.PatientId, Guid.Empty, DisclosureMethods.PrmPortalModRepository, DisclosureTypes.DisclosureOfDemographics, IsPortals.Portal, dateTimeInPhoenix);
+            _auditPatientRepository.AuditPatientAccess(reportRequestDto.PatientId, Guid.Empty, DisclosureMethods.Portal, DisclosureTypes.Demographics, IsPortals.Yes, dateTimeInPhoenix);
 
 
             return CommandResult.Success();
@@ -59,7 +59,7 @@ namespace AppService.WebApi.Controllers.Audit
         public CommandResult LabResultAudit(ReportRequestDto reportRequestDto)
         {
             var dateTimeInPhoenix = string.Empty;
-            _auditPatientRepository.AuditPatientAccess(reportRequestDto.PatientId, Guid.Empty, DisclosureMethods.PrmPortalModRepository, DisclosureTypes.DisclosureOfLabResults, IsPortals.Portal, dateTimeInPhoenix);
+            _auditPatientRepository.AuditPatientAccess(reportRequestDto.PatientId, Guid.Empty, DisclosureMethods.Portal, DisclosureTypes.LabResult, IsPortals.Yes, dateTimeInPhoenix);
 
 
             return CommandResult.Success();
@@ -70,7 +70,7 @@ namespace AppService.WebApi.Controllers.Audit
         public CommandResult MedicalHistoryAudit(ReportRequestDto reportRequestDto)
         {
             var dateTimeInPhoenix = string.Empty;
-            _auditPatientRepository.AuditPatientAccess(reportRequestDto.PatientId, Guid.Empty, DisclosureMethods.PrmPortalModRepository, DisclosureTypes.DisclosureOfMedicalHistoryROS, IsPortals.Portal, dateTimeInPhoenix);
+            _auditPatientRepository.AuditPatientAccess(reportRequestDto.PatientId, Guid.Empty, DisclosureMethods.Portal, DisclosureTypes.MedicalHistory, IsPortals.Yes, dateTimeInPhoenix);
 
 
             return CommandResult.Success();
@@ -81,7 +81,7 @@ namespace AppService.WebApi.Controllers.Audit
         public CommandResult MedicationsAudit(ReportRequestDto reportRequestDto)
         {
             var dateTimeInPhoenix = string.Empty;
-            _auditPatientRepository.AuditPatientAccess(reportRequestDto.PatientId, Guid.Empty, DisclosureMethods.PrmPortalModRepository, DisclosureTypes.DisclosureOfMedication, IsPortals.Portal, dateTimeInPhoenix);
+            _auditPatientRepository.AuditPatientAccess(reportRequestDto.PatientId, Guid.Empty, DisclosureMethods.Portal, DisclosureTypes.Medication, IsPortals.Yes, dateTimeInPhoenix);
 
 
             return CommandResult.Success();
@@ -92,7 +92,7 @@ namespace AppService.WebApi.Controllers.Audit
         public CommandResult MedicationAllergiesAudit(ReportRequestDto reportRequestDto)
         {
             var dateTimeInPhoenix = string.Empty;
-            _auditPatientRepository.AuditPatientAccess(reportRequestDto.PatientId, Guid.Empty, DisclosureMethods.PrmPortalModRepository, DisclosureTypes.DisclosureOfMedicationAllergies, IsPortals.Portal, dateTimeInPhoenix);
+            _auditPatientRepository.AuditPatientAccess(reportRequestDto.PatientId, Guid.Empty, DisclosureMethods.Portal, DisclosureTypes.MedicationAllergies, IsPortals.Yes, dateTimeInPhoenix);
 
 
             return CommandResult.Success();
@@ -103,7 +103,7 @@ namespace AppService.WebApi.Controllers.Audit
         public CommandResult ProceduresAudit(ReportRequestDto reportRequestDto)
         {
             var dateTimeInPhoenix = string.Empty;
-            _auditPatientRepository.AuditPatientAccess(reportRequestDto.PatientId, Guid.Empty, DisclosureMethods.PrmPortalModRepository, DisclosureTypes.DisclosureOfProcedures, IsPortals.Portal, dateTimeInPhoenix);
+            _auditPatientRepository.AuditPatientAccess(reportRequestDto.PatientId, Guid.Empty, DisclosureMethods.Portal, DisclosureTypes.Procedures, IsPortals.Yes, dateTimeInPhoenix);
 
 
             return CommandResult.Success();
@@ -114,7 +114,7 @@ namespace AppService.WebApi.Controllers.Audit
         public CommandResult EducationalMaterialAudit(ReportRequestDto reportRequestDto)
         {
             var dateTimeInPhoenix = string.Empty;
-            _auditPatientRepository.AuditPatientAccess(reportRequestDto.PatientId, Guid.Empty, DisclosureMethods.PrmPortalModRepository, DisclosureTypes.DisclosureOfEducationalMaterials, IsPortals.Portal, dateTimeInPhoenix);
+            _auditPatientRepository.AuditPatientAccess(reportRequestDto.PatientId, Guid.Empty, DisclosureMethods.Portal, DisclosureTypes.EducationMaterial, IsPortals.Yes, dateTimeInPhoenix);
 
 
             return CommandResult.Success();
@@ -125,7 +125,7 @@ namespace AppService.WebApi.Controllers.Audit
         public CommandResult CompleteChartAudit(ReportRequestDto reportRequestDto)
         {
             var dateTimeInPhoenix = string.Empty;
-            _auditPatientRepository.AuditPatientAccess(reportRequestDto.PatientId, Guid.Empty, DisclosureMethods.PrmPortalModRepository, DisclosureTypes.DisclosureOfCompleteChart, IsPortals.Portal, dateTimeInPhoenix);
+            _auditPatientRepository.AuditPatientAccess(reportRequestDto.PatientId, Guid.Empty, DisclosureMethods.Portal, DisclosureTypes.CompleteChart, IsPortals.Yes, dateTimeInPhoenix);
 
 
             return CommandResult.Success();

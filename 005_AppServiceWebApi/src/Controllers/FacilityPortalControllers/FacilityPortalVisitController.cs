@@ -62,10 +62,10 @@ namespace AppService.WebApi.Controllers.FacilityPortalControllers
         {
             return HandleWithValidationActionResult(() =>
             {
-                // Each request is recorded as a facility-portal disclosure with IsPortals.None
+                // Each request is recorded as a facility-portal disclosure with IsPortals.No
                 // passed for the portal flag.
                 return _visitRepository.GetFacilityPortalVisitPdfs(patientId, visitIds, 
-                    RecordDisclosureAuditBase.DisclosureMethods.FacilityPortal, RecordDisclosureAuditBase.IsPortals.None);
+                    RecordDisclosureAuditBase.DisclosureMethods.FacilityPortal, RecordDisclosureAuditBase.IsPortals.No);
             });
         }
 

@@ -116,15 +116,15 @@ namespace AppService.WebApi.Models.Attachments
             }
             else if (_attachmentContents.Extension.EndsWith("doc"))
             {
-                documentConverterSourceType = DocumentConverterSourceTypes.MsWordDoc;
+                documentConverterSourceType = DocumentConverterSourceTypes.Doc;
             }
             else if (_attachmentContents.Extension.EndsWith("docx"))
             {
-                documentConverterSourceType = DocumentConverterSourceTypes.MsWordDocx;
+                documentConverterSourceType = DocumentConverterSourceTypes.Docx;
             }
             else if (_attachmentContents.Extension.EndsWith("tiff") || _attachmentContents.Extension.EndsWith("tif"))
             {
-                documentConverterSourceType = DocumentConverterSourceTypes.Tiff;
+                documentConverterSourceType = DocumentConverterSourceTypes.Tif;
             }
             // An extension that matches none of the formats throws here, and no null is returned.
             if (documentConverterSourceType == 0)

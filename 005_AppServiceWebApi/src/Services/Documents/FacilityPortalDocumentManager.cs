@@ -46,7 +46,7 @@ namespace AppService.WebApi.Services.Documents
             var documentUid = context.DocumentRequestSettings.DocumentUid;
             var templateId = context.DocumentRequestSettings.TemplateId;
 
-            _auditPatientRepository.AuditFormattingTemplateGeneration(patientId, documentUid, templateId, DisclosureMethods.ElectronicPortal, IsPortals.Facility);
+            _auditPatientRepository.AuditFormattingTemplateGeneration(patientId, documentUid, templateId, DisclosureMethods.FacilityPortal, IsPortals.No);
         }
 
         protected override CommandResult<AttachmentContentsDto> GetOriginalDocument(PatientDocumentContext context)

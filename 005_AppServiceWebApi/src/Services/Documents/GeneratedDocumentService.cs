@@ -1,10 +1,15 @@
 using System;
+using System.IO;
+using System.Net;
 using System.Net.Http;
+using AppService.Frameworks.Validation;
 using AppService.Core.Services.Security;
 using AppService.Core.Services.Users;
 using AppService.WebApi.Core.Interfaces;
 using AppService.WebApi.Interfaces;
+using AppService.WebApi.Models.Attachments;
 using AppService.WebApi.Models.Documents;
+using AppService.WebApi.Utilities;
 
 namespace AppService.WebApi.Services.Documents
 {
@@ -34,6 +39,55 @@ namespace AppService.WebApi.Services.Documents
         const string ProviderBaseUrl = "/api/v1/";
         const string PatientPortalBaseUrl = "/api/patient/v1/";
         const string FacilityPortalBaseUrl = "/api/facility/v1/";
+
+        public HttpResponseMessage GetVisitSummary(HttpRequestMessage httpRequest, string clientId, string fileName, string token)
+        {
+            var request = _generatedDocumentJsonWebTokenHandler.ValidateAndExtractToken<GeneratedVisitSummaryRequestDto>(token);
+            if (!request.IsSuccess || !CanRedeem(request.Result.ClientId, request.Result.VisitId, clientId, fileName))
+            {
+                return httpRequest.CreateResponse(HttpStatusCode.Unauthorized);
+            }
+
+            var settings = new DocumentRequestSettings { DocumentUid = request.Result.VisitId, RetainOriginalFormat = true };
+            return GetResponse(httpRequest, _visitDocumentManager.GetVisitSummary(settings, request.Result.PatientId));
+        }
+
+        public HttpResponseMessage GetAttachment(HttpRequestMessage httpRequest, string clientId, string fileName, string token)
+        {
+            var request = _generatedDocumentJsonWebTokenHandler.ValidateAndExtractToken<GeneratedPatientAttachmentRequestDto>(token);
+            if (!request.IsSuccess || !CanRedeem(request.Result.ClientId, request.Result.AttachmentId, clientId, fileName))
+            {
+                return httpRequest.CreateResponse(HttpStatusCode.Unauthorized);
+            }
+
+            var settings = new DocumentRequestSettings
+            {
+                DocumentUid = request.Result.AttachmentId,
+                RetainOriginalFormat = true,
+                CacheKey = request.Result.AttachmentId.ToString()
+            };
+            return GetResponse(httpRequest, _providerAttachmentDocumentManager.GetAttachment(settings));
+        }
+
+        /// <summary>
+        /// The token must be for this client and name the requested file; the client's database is then
+        /// opened without a user.
+        /// </summary>
+        private bool CanRedeem(string tokenClientId, Guid documentId, string clientId, string fileName)
+        {
+            return !string.IsNullOrWhiteSpace(clientId)
+                && string.Equals(tokenClientId, clientId, StringComparison.OrdinalIgnoreCase)
+                && Guid.TryParse(Path.GetFileNameWithoutExtension(fileName ?? string.Empty), out var fileId)
+                && fileId == documentId
+                && _loginService.UnauthenticatedLogin(clientId);
+        }
+
+        private static HttpResponseMessage GetResponse(HttpRequestMessage httpRequest, CommandResult<AttachmentDto> result)
+        {
+            return result != null && result.IsSuccess
+                ? AttachmentUtility.GetHttpResponseFromAttachment(httpRequest, result.Result)
+                : httpRequest.CreateResponse(HttpStatusCode.NotFound);
+        }
 
         public string GetVisitSummaryUrl(HttpRequestMessage httpRequest, Guid patientId, Guid visitId)
         {

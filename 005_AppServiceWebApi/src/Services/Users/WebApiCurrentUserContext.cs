@@ -1,4 +1,3 @@
-using System;
 using AppService.Core.Models.Configuration;
 using AppService.Core.Models.Users;
 using AppService.Core.Services.Users;
@@ -52,6 +51,6 @@ namespace AppService.WebApi.Services.Users
         }
 
         CurrentUserDto ILoggedInUserService.CurrentUser =>
-            CurrentUser == null ? null : new CurrentUserDto { UserUid = CurrentUser.UserId ?? Guid.Empty, Login = CurrentUser.Username };
+            CurrentUser == null ? null : new CurrentUserDto { UserUid = CurrentUser.UserId, Login = CurrentUser.Username };
     }
 }

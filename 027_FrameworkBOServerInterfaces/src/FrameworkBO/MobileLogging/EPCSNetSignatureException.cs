@@ -4,10 +4,8 @@ namespace FrameworkBO.MobileLogging
 {
     public class EPCSNetSignatureException : Exception
     {
-        public EPCSNetSignatureException(string arg1)
+        public EPCSNetSignatureException(string message) : base(message)
         {
         }
-
-        public string Message { get; set; }
     }
 }

@@ -7,7 +7,5 @@ namespace cyviRix.FrameworkBO
         public ImportExportException(string message) : base(message)
         {
         }
-
-        public string Message { get; set; }
     }
 }

@@ -469,7 +469,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.Financials
         private void validateLedgerDetailForEitherDepositOrPayerCredit(
             AR_LedgerDetail ledgerDetail, Framework.Reporting.WorkflowLog workflowLog)
         {
-            if ((ledgerDetail.Ledger.EntryType == AR_LedgerBase.EntryTypes.Receipt)
+            if ((ledgerDetail.Ledger.EntryType == AR_LedgerBase.EntryTypes.Payment)
                 && ledgerDetail.IsCredit
                 && (ledgerDetail.DepositUid == Guid.Empty)
                 && (ledgerDetail.PayerCreditUid == Guid.Empty))
@@ -708,7 +708,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.Financials
 
             private int getOrderVal(AR_Ledger ledger)
             {
-                if (ledger.EntryType == AR_LedgerBase.EntryTypes.Receipt)
+                if (ledger.EntryType == AR_LedgerBase.EntryTypes.Payment)
                     return 0;
                 if (ledger.EntryType == AR_LedgerBase.EntryTypes.Charge)
                     return 1;

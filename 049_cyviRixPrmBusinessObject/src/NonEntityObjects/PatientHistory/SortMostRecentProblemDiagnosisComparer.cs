@@ -226,7 +226,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.PatientHistory
                     {
                         durationType = SystemGuid.ProblemDiagnosisDurationSortAcute;
                     }
-                    else if (pdX.ProblemStatus.DurationType == ListProblemStatusBase.DurationTypes.Unset)
+                    else if (pdX.ProblemStatus.DurationType == ListProblemStatusBase.DurationTypes.Unknown)
                     {
                         durationType = SystemGuid.ProblemDiagnosisDurationSortUnknown;
                     }
@@ -251,7 +251,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.PatientHistory
                     {
                         durationType = SystemGuid.ProblemDiagnosisDurationSortAcute;
                     }
-                    else if (pdY.ProblemStatus.DurationType == ListProblemStatusBase.DurationTypes.Unset)
+                    else if (pdY.ProblemStatus.DurationType == ListProblemStatusBase.DurationTypes.Unknown)
                     {
                         durationType = SystemGuid.ProblemDiagnosisDurationSortUnknown;
                     }

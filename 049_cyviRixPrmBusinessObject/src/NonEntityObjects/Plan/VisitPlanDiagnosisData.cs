@@ -74,7 +74,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.Plan
 		/// One shared helper for the type, with Node passed as an extra known type for the
 		/// serializer.
 		/// </summary>
-		private static readonly XmlHelper<VisitPlanDiagnosisData> _xmlHelper = new XmlHelper<VisitPlanDiagnosisData>(typeof(VisitPlanDiagnosisData.Node));
+		private static readonly XmlHelper<VisitPlanDiagnosisData> _xmlHelper = new XmlHelper<VisitPlanDiagnosisData>(new[] { typeof(VisitPlanDiagnosisData.Node) });
 
 		public class Node
 		{

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.IO;
-using cyviRix.Framework.ClientSideSecurity;
 using cyviRix.Framework.ClinicalDocument;
 using cyviRix.Framework.DirectMail.Helpers;
 using cyviRix.Framework.Util;

@@ -4,11 +4,11 @@ namespace cyviRix.Framework.DirectMail.Nitor {
     using System.IO;
     using System.Linq;
 
-    using FrameworkBO.Util.DirectMail;
-    using FrameworkBO.Util.DirectMail.Nitor;
+    using global::FrameworkBO.Util.DirectMail;
+    using global::FrameworkBO.Util.DirectMail.Nitor;
     using cyviRix.Framework.Interfaces;
     using cyviRix.Prm.BusinessObject.NonEntityObjects.DirectMessage;
-    using FrameworkBO.Util.DirectMail.Normailized;
+    using global::FrameworkBO.Util.DirectMail.Normailized;
     using Neo.Core;
     using cyviRix.Framework.Util;
 

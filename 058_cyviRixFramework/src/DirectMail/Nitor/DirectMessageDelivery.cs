@@ -12,7 +12,7 @@ namespace cyviRix.Framework.DirectMail.Nitor
     using Neo.Core;
 
     using FrameworkBO.Util;
-    using FrameworkBO.Util.DirectMail;
+    using global::FrameworkBO.Util.DirectMail;
 
     /// <summary>
     /// Holds per-call state in a field, so one instance must not deliver two messages at the same

@@ -22,11 +22,11 @@ namespace cyviRix.Framework.DirectMail.Nitor
         /// Description and alternative account are optional and default to null when the caller
         /// leaves them out.
         /// </summary>
-        FrameworkBO.Util.DirectMail.Normailized.NormalizedDirectMailResponse CreateDirectAccount(Framework.Interfaces.IDBContext dbContext, string emailAddress, string password, Guid transmissionConfigurationUid, string descriptionOfAccount = null, string alternativeAcct = null);
+        global::FrameworkBO.Util.DirectMail.Normailized.NormalizedDirectMailResponse CreateDirectAccount(Framework.Interfaces.IDBContext dbContext, string emailAddress, string password, Guid transmissionConfigurationUid, string descriptionOfAccount = null, string alternativeAcct = null);
 
-        FrameworkBO.Util.DirectMail.Normailized.NormalizedDirectMailResponse DeleteDirectAccount(Framework.Interfaces.IDBContext dbContext, string emailAddress, Guid transmissionConfigurationUid);
+        global::FrameworkBO.Util.DirectMail.Normailized.NormalizedDirectMailResponse DeleteDirectAccount(Framework.Interfaces.IDBContext dbContext, string emailAddress, Guid transmissionConfigurationUid);
 
-        FrameworkBO.Util.DirectMail.Normailized.NormalizedDirectMailResponse ChangeDirectAccountPassword(Framework.Interfaces.IDBContext dbContext, Guid transmissionConfigurationUid, string emailAddress, string currPassword, string newPassword);
+        global::FrameworkBO.Util.DirectMail.Normailized.NormalizedDirectMailResponse ChangeDirectAccountPassword(Framework.Interfaces.IDBContext dbContext, Guid transmissionConfigurationUid, string emailAddress, string currPassword, string newPassword);
 
         /// <summary>
         /// Fetches the message list of one mailbox, so that mailbox's own address and password are
@@ -55,46 +55,46 @@ namespace cyviRix.Framework.DirectMail.Nitor
 
         // Admin Account Management
 
-        FrameworkBO.Util.DirectMail.Normailized.NormalizedDirectMailResponse CreateFacilityAdminAccount(Framework.Interfaces.IDBContext dbContext, Guid transmissionConfigurationUid, FrameworkBO.Util.DirectMail.Normailized.AccountManagementParameter para);
+        global::FrameworkBO.Util.DirectMail.Normailized.NormalizedDirectMailResponse CreateFacilityAdminAccount(Framework.Interfaces.IDBContext dbContext, Guid transmissionConfigurationUid, global::FrameworkBO.Util.DirectMail.Normailized.AccountManagementParameter para);
 
-        FrameworkBO.Util.DirectMail.Normailized.NormalizedDirectMailResponse CreateDomainAdminAccount(Framework.Interfaces.IDBContext dbContext, Guid transmissionConfigurationUid, FrameworkBO.Util.DirectMail.Normailized.AccountManagementParameter para);
+        global::FrameworkBO.Util.DirectMail.Normailized.NormalizedDirectMailResponse CreateDomainAdminAccount(Framework.Interfaces.IDBContext dbContext, Guid transmissionConfigurationUid, global::FrameworkBO.Util.DirectMail.Normailized.AccountManagementParameter para);
 
         /// <summary>
         /// Facility admins are looked up by user name and subdomain, while domain admins below need
         /// only the user name.
         /// </summary>
-        FrameworkBO.Util.DirectMail.Normailized.NormalizedDirectMailResponse RetrieveFacilityAdminAccount(Framework.Interfaces.IDBContext dbContext, Guid transmissionConfigurationUid, string username, string subdomainName);
+        global::FrameworkBO.Util.DirectMail.Normailized.NormalizedDirectMailResponse RetrieveFacilityAdminAccount(Framework.Interfaces.IDBContext dbContext, Guid transmissionConfigurationUid, string username, string subdomainName);
 
-        FrameworkBO.Util.DirectMail.Normailized.NormalizedDirectMailResponse RetrieveDomainAdminAccount(Framework.Interfaces.IDBContext dbContext, Guid transmissionConfigurationUid, string username);
+        global::FrameworkBO.Util.DirectMail.Normailized.NormalizedDirectMailResponse RetrieveDomainAdminAccount(Framework.Interfaces.IDBContext dbContext, Guid transmissionConfigurationUid, string username);
 
         /// <summary>
         /// Deleting a facility admin takes only the user name, with no subdomain as retrieval
         /// needs.
         /// </summary>
-        FrameworkBO.Util.DirectMail.Normailized.NormalizedDirectMailResponse DeleteFacilityAdminAccount(Framework.Interfaces.IDBContext dbContext, Guid transmissionConfigurationUid, string username);
+        global::FrameworkBO.Util.DirectMail.Normailized.NormalizedDirectMailResponse DeleteFacilityAdminAccount(Framework.Interfaces.IDBContext dbContext, Guid transmissionConfigurationUid, string username);
 
-        FrameworkBO.Util.DirectMail.Normailized.NormalizedDirectMailResponse DeleteDomainAdminAccount(Framework.Interfaces.IDBContext dbContext, Guid transmissionConfigurationUid, string username);
+        global::FrameworkBO.Util.DirectMail.Normailized.NormalizedDirectMailResponse DeleteDomainAdminAccount(Framework.Interfaces.IDBContext dbContext, Guid transmissionConfigurationUid, string username);
 
-        FrameworkBO.Util.DirectMail.Normailized.ListAcctResponse ListAdminAccounts(Framework.Interfaces.IDBContext dbContext, Guid transmissionConfigurationUid);
+        global::FrameworkBO.Util.DirectMail.Normailized.ListAcctResponse ListAdminAccounts(Framework.Interfaces.IDBContext dbContext, Guid transmissionConfigurationUid);
 
-        FrameworkBO.Util.DirectMail.Normailized.NormalizedDirectMailResponse UpdateFacilityAdminAccount(Framework.Interfaces.IDBContext dbContext, Guid transmissionConfigurationUid, FrameworkBO.Util.DirectMail.Normailized.AccountManagementParameter para);
+        global::FrameworkBO.Util.DirectMail.Normailized.NormalizedDirectMailResponse UpdateFacilityAdminAccount(Framework.Interfaces.IDBContext dbContext, Guid transmissionConfigurationUid, global::FrameworkBO.Util.DirectMail.Normailized.AccountManagementParameter para);
 
-        FrameworkBO.Util.DirectMail.Normailized.NormalizedDirectMailResponse UpdateDomainAdminAccount(Framework.Interfaces.IDBContext dbContext, Guid transmissionConfigurationUid, FrameworkBO.Util.DirectMail.Normailized.AccountManagementParameter para);
+        global::FrameworkBO.Util.DirectMail.Normailized.NormalizedDirectMailResponse UpdateDomainAdminAccount(Framework.Interfaces.IDBContext dbContext, Guid transmissionConfigurationUid, global::FrameworkBO.Util.DirectMail.Normailized.AccountManagementParameter para);
 
-        FrameworkBO.Util.DirectMail.Normailized.NormalizedFacilityAccountInfo ListFacilityAccountInfo(Framework.Interfaces.IDBContext dbContext, Guid transmissionConfigurationUid, string facilityUsername, string subdomainName);
+        global::FrameworkBO.Util.DirectMail.Normailized.NormalizedFacilityAccountInfo ListFacilityAccountInfo(Framework.Interfaces.IDBContext dbContext, Guid transmissionConfigurationUid, string facilityUsername, string subdomainName);
 
-        FrameworkBO.Util.DirectMail.Normailized.NormalizedDomainAccountInfo ListDomainAccountInfo(Framework.Interfaces.IDBContext dbContext, Guid transmissionConfigurationUid);
+        global::FrameworkBO.Util.DirectMail.Normailized.NormalizedDomainAccountInfo ListDomainAccountInfo(Framework.Interfaces.IDBContext dbContext, Guid transmissionConfigurationUid);
 
         /// <summary>
         /// Null optional values are passed through as null, and the partner decides what null
         /// means.
         /// </summary>
-        FrameworkBO.Util.DirectMail.Normailized.NormalizedDirectMailResponse UpdateDirectAccount(Framework.Interfaces.IDBContext dbContext, Guid transmissionConfigurationUid, string emailAddress, string newPassword = null, string newDescription = null, string newAlternativeAcct = null);
+        global::FrameworkBO.Util.DirectMail.Normailized.NormalizedDirectMailResponse UpdateDirectAccount(Framework.Interfaces.IDBContext dbContext, Guid transmissionConfigurationUid, string emailAddress, string newPassword = null, string newDescription = null, string newAlternativeAcct = null);
 
         /// <summary>
         /// Same inputs as UpdateDirectAccount; the name sets it apart for accounts not held in the
         /// database.
         /// </summary>
-        FrameworkBO.Util.DirectMail.Normailized.NormalizedDirectMailResponse UpdateDirectAccountNotInDB(Framework.Interfaces.IDBContext dbContext, Guid transmissionConfigurationUid, string emailAddress, string newPassword = null, string newDescription = null, string newAlternativeAcct = null);
+        global::FrameworkBO.Util.DirectMail.Normailized.NormalizedDirectMailResponse UpdateDirectAccountNotInDB(Framework.Interfaces.IDBContext dbContext, Guid transmissionConfigurationUid, string emailAddress, string newPassword = null, string newDescription = null, string newAlternativeAcct = null);
     }
 }

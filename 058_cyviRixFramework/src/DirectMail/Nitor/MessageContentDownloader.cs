@@ -9,8 +9,8 @@ namespace cyviRix.Framework.DirectMail.Nitor
     using cyviRix.Framework.Interfaces;    
     using cyviRix.Framework.Util;    
 
-    using FrameworkBO.Util.DirectMail;
-    using FrameworkBO.Util.DirectMail.Nitor;
+    using global::FrameworkBO.Util.DirectMail;
+    using global::FrameworkBO.Util.DirectMail.Nitor;
 
     public class MessageContentDownloader
     {

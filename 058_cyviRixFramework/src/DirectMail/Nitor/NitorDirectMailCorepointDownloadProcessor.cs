@@ -5,7 +5,7 @@ namespace cyviRix.Framework.DirectMail.Nitor
 
     using Neo.Core;    
 
-    using ApplicationServer.Interfaces;
+    using global::ApplicationServer.Interfaces;
 
     using cyviRix.Framework.Context;
     using cyviRix.Framework.DirectMail.Delivery;
@@ -13,8 +13,8 @@ namespace cyviRix.Framework.DirectMail.Nitor
     using cyviRix.Framework.Util;    
     using cyviRix.Prm.BusinessObject;
 
-    using FrameworkBO.Util.DirectMail;
-    using FrameworkBO.Util.DirectMail.Nitor;
+    using global::FrameworkBO.Util.DirectMail;
+    using global::FrameworkBO.Util.DirectMail.Nitor;
 
     public class NitorDirectMailCorepointDownloadProcessor : ICorepointDownloadProcessor
     {

@@ -3,7 +3,6 @@ using FrameworkBO.Util.DirectMail;
 using FrameworkBO.Util.DirectMail.Nitor;
 using cyviRix.Framework.Util;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.ServerManagement;
 using Neo.Core;
 
 namespace cyviRix.Framework.DirectMail.Nitor

@@ -11,7 +11,6 @@ using cyviRix.Prm.BusinessObject.NonEntityObjects.DirectMessage;
 using FrameworkBO.Util;
 using FrameworkBO.Util.DirectMail;
 using cyviRix.FrameworkBO.Util;
-using cyviRix.FrameworkBO.Util.DirectMail;
 using cyviRix.Framework.DirectMail.Surescripts.Messaging;
 using cyviRix.Framework.DirectMail.Surescripts.Extractor;
 using cyviRix.Framework.DirectMail.Delivery;

@@ -9,10 +9,11 @@ namespace Surescripts.Net2Net
         public string DocumentName { get; set; }
 
         /// <summary>
-        /// The attached file, or a document.
+        /// The attached file, a document or a CDA clinical document.
         /// </summary>
         [XmlElement("File", typeof(FileType))]
         [XmlElement("Document", typeof(DocumentType))]
+        [XmlElement("ClinicalDocument", typeof(POCD_MT000040ClinicalDocument), Namespace = "urn:hl7-org:v3")]
         public object Item { get; set; }
     }
 }

@@ -4,7 +4,7 @@ namespace Surescripts.Net2Net
 {
     public class N2NHeaderTypeTO
     {
-        public string CC { get; set; }
+        public bool CC { get; set; }
         public string Qualifier { get; set; }
         public string Value { get; set; }
     }

@@ -3,13 +3,11 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-using AppService.Core.Repositories.Patients;
 
 using cyviRix.FrameworkBO.Interfaces;
 using cyviRix.Prm.BusinessObject;
 
 using AppService.Core.Models.Patients.DiagnosisSummaries;
-using AppService.Core.Repositories.Patients.DiagnosisSummaries;
 using AppService.Core.Services.Patients.DiagnosisSummaries;
 using AppService.Frameworks.Core.Extensions;
 

@@ -4,14 +4,11 @@ using System.Collections.Generic;
 using System.Linq;
 
 using AppService.Core.Repositories;
-using AppService.Core.Repositories.LabResults;
-using AppService.Core.Repositories.Patients;
 
 using cyviRix.FrameworkBO.Interfaces;
 using cyviRix.Prm.BusinessObject;
 
 using AppService.Core.Models.Patients.DiagnosisSummaries;
-using AppService.Core.Repositories.Patients.DiagnosisSummaries;
 using AppService.Core.Services.Patients.DiagnosisSummaries;
 using AppService.Frameworks.Core.Extensions;
 

@@ -50,8 +50,8 @@ namespace AppService.DomainLayer.Messages.DemographicsMessage.Values
             DriverLicenseNumber = command.DriversLicenseNumber;
             DriverLicenseState = command.DriversLicenseState;
             Insurance = mapper.Map(command.Insurance);
-            Ethnicity = (command.Ethnicity ?? Enumerable.Empty<Common.Values.EthnicityValue>()).Where(e => e != null).Select(e => e.Id).ToList();
-            Pharmacies = (command.Pharmacies ?? Enumerable.Empty<Common.Values.PharmacyValue>()).Where(p => p != null).Select(p => p.Id).ToList();
+            Ethnicity = (command.Ethnicity ?? Enumerable.Empty<DomainLayer.Common.Values.EthnicityValue>()).Where(e => e != null).Select(e => e.Id).ToList();
+            Pharmacies = (command.Pharmacies ?? Enumerable.Empty<DomainLayer.Common.Values.PharmacyValue>()).Where(p => p != null).Select(p => p.Id).ToList();
         }
 
         public string FirstName { get; set; }

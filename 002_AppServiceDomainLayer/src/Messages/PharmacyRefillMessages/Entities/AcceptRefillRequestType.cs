@@ -18,6 +18,11 @@ namespace AppService.DomainLayer.Messages.PharmacyRefillMessages.Entities
         /// <summary>
         /// Deny the request. No other persistence actions other than message status update.
         /// </summary>
-        Deny = 0
+        Deny = 0,
+
+        /// <summary>
+        /// No choice made yet.
+        /// </summary>
+        Awaiting = 3
     }
 }

@@ -1,4 +1,4 @@
-using cyviRix.Prm.BusinessObject.MessageRxRefillData;
+using static cyviRix.Prm.BusinessObject.MessageRxRefillData;
 using JetBrains.Annotations;
 using System;
 using System.Linq;

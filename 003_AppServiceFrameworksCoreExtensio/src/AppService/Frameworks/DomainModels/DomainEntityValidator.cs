@@ -10,9 +10,9 @@ namespace AppService.Frameworks.DomainModels
     /// Validates an entity by the rules of its model metadata and reports the rule violations the
     /// entity carries.
     /// </summary>
-    public abstract class DomainEntityValidator<T> : DralanoAbstractValidator<T> where T : DomainEntity
+    public class DomainEntityValidator<T> : DralanoAbstractValidator<T> where T : DomainEntity
     {
-        protected DomainEntityValidator(IModelMetadataRepository modelMetadataRepository, IValidatorFactory validatorFactory)
+        public DomainEntityValidator(IModelMetadataRepository modelMetadataRepository, IValidatorFactory validatorFactory)
             : base(modelMetadataRepository, validatorFactory)
         {
         }

@@ -96,6 +96,16 @@ namespace AppService.Frameworks.Validation
             return new CommandResult<T>(false, validationResults, result);
         }
 
+        public static CommandResult<T> Failure<T>(T result, ValidationResults validationResults, string message)
+        {
+            return new CommandResult<T>(false, WithMessage(validationResults, message), result);
+        }
+
+        public static CommandResult<T> Failure<T>(ValidationResults validationResults, string message, int? errorCode)
+        {
+            return new CommandResult<T>(false, WithMessage(validationResults, message), default(T)) { ErrorCode = errorCode };
+        }
+
         /// <summary>
         /// Carries the errors and error code of another result over to a failure of type T.
         /// </summary>

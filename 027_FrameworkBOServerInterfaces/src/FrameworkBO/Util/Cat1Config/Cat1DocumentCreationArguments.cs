@@ -10,7 +10,12 @@ namespace FrameworkBO.Util.Cat1Config
 
         public Cat1DocumentCreationArguments(Guid ruleMeasureUid, string purpose, bool arg3, bool arg4)
         {
+            RuleMeasureUid = ruleMeasureUid;
+            Purpose = purpose;
         }
+
+        public Guid RuleMeasureUid { get; set; }
+        public string Purpose { get; set; }
 
         public Guid CarePlanUid { get; set; }
         public Guid CdaSectionUid { get; set; }

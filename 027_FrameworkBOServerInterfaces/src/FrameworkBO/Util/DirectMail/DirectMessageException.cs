@@ -4,7 +4,7 @@ namespace FrameworkBO.Util.DirectMail
 {
     public class DirectMessageException : Exception
     {
-        public DirectMessageException(string arg1)
+        public DirectMessageException(string message) : base(message)
         {
         }
     }

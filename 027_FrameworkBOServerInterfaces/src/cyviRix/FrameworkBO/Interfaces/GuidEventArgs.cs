@@ -2,14 +2,14 @@ using System;
 
 namespace cyviRix.FrameworkBO.Interfaces
 {
-    public class GuidEventArgs
+    /// <summary>An event that names one record by its uid.</summary>
+    public class GuidEventArgs : EventArgs
     {
-        public GuidEventArgs()
-        {
-        }
-
         public GuidEventArgs(Guid uid)
         {
+            Uid = uid;
         }
+
+        public Guid Uid { get; }
     }
 }

@@ -4,7 +4,7 @@ namespace cyviRix.FrameworkBO.Logging
 {
     public class AccessDenied : Exception
     {
-        public AccessDenied(string arg1)
+        public AccessDenied(string message) : base(message)
         {
         }
     }

@@ -4,7 +4,7 @@ namespace cyviRix.FrameworkBO.Util
 {
     public class ColumnMismatchException : Exception
     {
-        public ColumnMismatchException(string message)
+        public ColumnMismatchException(string message) : base(message)
         {
         }
     }

@@ -216,7 +216,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.History.CarePlan
             List<Guid> relatedGoalGroupingUids, out bool changed)
         {
             var interventionHistoryList =
-                GetGroupHistoryList(existingRow.GroupingUid).ToList();
+                GetGroupHistoryList(existingRow.GroupingUid, null).ToList();
 
             var tempGoalAdded = false;
             existingRow = UpdateInterventionHealthGoalRelation_Create(existingRow, interventionHistoryList, relatedGoalGroupingUids,

@@ -69,7 +69,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script
                     Value = x.Select(t => RxMessageCodes.MessageFunctionCode(t?.MessageRequestCode)).ToArray()
                 });
             }
-            if (x.Exists(t => !string.IsNullOrEmpty(t?.ProhibitRenewalRequest)))
+            if (x.Exists(t => t?.ProhibitRenewalRequest != null))
             {
                 result.Add(new RxMessageCompareDto()
                 {
@@ -88,7 +88,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script
                     Value = x.Select(t => t?.RequestReferenceNumber).ToArray()
                 });
             }
-            if (x.Exists(t => !string.IsNullOrEmpty(t?.ReturnReceipt)))
+            if (x.Exists(t => t?.ReturnReceipt != null))
             {
                 result.Add(new RxMessageCompareDto()
                 {
@@ -173,7 +173,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script
                     Value = x.Select(t => t?.RequestReferenceNumber).ToArray()
                 });
             }
-            if (x.Exists(t => !string.IsNullOrEmpty(t?.ReturnReceipt)))
+            if (x.Exists(t => t?.ReturnReceipt != null))
             {
                 result.Add(new RxMessageCompareDto()
                 {

@@ -71,7 +71,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script
             // For boolean flags, an all-false set counts as absent. The row appears only if at
             // least one message has the flag set, and then every message shows its own True or
             // False.
-            if (x.Exists(t => t.ProhibitRenewalRequest))
+            if (x.Exists(t => t.ProhibitRenewalRequest == true))
             {
                 list.Add(new RxMessageCompareDto
                 {
@@ -89,7 +89,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script
                     Value = x.Select(t => t?.RequestReferenceNumber).ToArray()
                 });
             }
-            if (x.Exists(t => t.ReturnReceipt))
+            if (x.Exists(t => t.ReturnReceipt == true))
             {
                 list.Add(new RxMessageCompareDto
                 {
@@ -117,6 +117,12 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script
             list.AddRange(MapToRxMessageCompare(x.Select(t => t?.Observation).ToList(), "Observation"));
 
             return list;
+        }
+
+        private static string RxFillDateToString(Neo.Core.NeoDate? d)
+        {
+            if (d == null || !d.Value.HasValue) return null;
+            return d.Value.ToString("MM/dd/yyyy");
         }
 
         /// <summary>
@@ -256,7 +262,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script
                     Value = x.Select(t => RxMessageCodes.HospiceIndicator(t?.HospiceIndicator)).ToArray()
                 });
             }
-            if (x.Exists(t => t.PregnancyIndicator))
+            if (x.Exists(t => t.PregnancyIndicator == true))
             {
                 list.Add(new RxMessageCompareDto
                 {

@@ -124,7 +124,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script
                         if (!y.Contains(j.DateType))
                             y.Add(j.DateType);
             foreach (var i in y)
-                xZ.Add(new RxMessageCompareDto() { Section = section, Number = number, Caption = RxMessageCodes.DateType(i), Value = x.Select(t => t == null || t.Length == 0 ? null : t.Where(t2 => t2.DateType == i).Select(t2 => RxMessageCompare<T>.DateTimeToString(t2)).FirstOrDefault()).ToArray() });
+                xZ.Add(new RxMessageCompareDto() { Section = section, Number = number, Caption = RxMessageCodes.DateType(i), Value = x.Select(t => t == null || t.Length == 0 ? null : t.Where(t2 => t2.DateType == i).Select(t2 => RxMessageCompare<T>.DateTimeToString(new List<RxMedication.RxDateTime> { t2 })).FirstOrDefault()).ToArray() });
             return xZ;
         }
         private static List<RxMessageCompareDto> MapToRxMessageCompare(List<RxMedication.RxDiagnosis[]> x, string section, int? number = null) {

@@ -247,7 +247,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script
             foreach (var i in ss)
             {
                 if (sb.ToString().Length > 0) sb.Append("\n");
-                if (i.Type != RxEnums.RxPhoneType.None)
+                if (i.Type != RxCommunicationNumber.RxCommunicationNumberType.None)
                 {
                     sb.Append($"{RxMessageCodes.PhoneType(i.Type)}: ");
                 }

@@ -44,6 +44,6 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MUSCRIPT
         [System.Xml.Serialization.XmlElementAttribute("RxHistoryResponse", typeof(RxHistoryResponse))]
         [System.Xml.Serialization.XmlElementAttribute("Status", typeof(Status))]
         [System.Xml.Serialization.XmlElementAttribute("Verify", typeof(Verify))]
-        public NoteType Item { get; set; }
+        public object Item { get; set; }
     }
 }

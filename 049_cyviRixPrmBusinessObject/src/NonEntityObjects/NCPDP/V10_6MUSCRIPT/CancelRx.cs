@@ -1,44 +1,15 @@
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MUSCRIPT
 {
     [System.SerializableAttribute()]
-    public class CancelRx
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.ncpdp.org/schema/SCRIPT")]
+    public partial class CancelRx
     {
-        public LTCLevelOfChangeCode MessageRequestCode { get; set; }
-    
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool MessageRequestCodeSpecified { get; set; }
-        public bool ReturnReceipt { get; set; }
-    
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool ReturnReceiptSpecified { get; set; }
-        public string RequestReferenceNumber { get; set; }
-        public UrgencyIndicatorCode UrgencyIndicatorCode { get; set; }
-    
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool UrgencyIndicatorCodeSpecified { get; set; }
-        public string FollowUpRequest { get; set; }
-        public ChangeOfPrescriptionStatusCode ChangeOfPrescriptionStatusFlag { get; set; }
-    
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool ChangeOfPrescriptionStatusFlagSpecified { get; set; }
-        public BaseBenefitsCoordination BenefitsCoordination { get; set; }
-        public global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT.Facility Facility { get; set; }
-        public global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT.FillStatus FillStatus { get; set; }
-        public PatientTypeWithSubstanceUse Patient { get; set; }
-        public MandatoryPharmacy Pharmacy { get; set; }
-        public global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT.PrescriberChoice Prescriber { get; set; }
-        public global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT.DrugAdministrationRequest DrugAdministrationRequest { get; set; }
-        public Observation Observation { get; set; }
-        public PrescribedMedication MedicationDispensed { get; set; }
-        public PrescribedMedicationForCancelRx MedicationPrescribed { get; set; }
-        public PrescribedMedication MedicationRequested { get; set; }
-        public SupervisorType Supervisor { get; set; }
-        public global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT.DateRange RequestedDates { get; set; }
-        public bool ProhibitRenewalRequest { get; set; }
-    
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool ProhibitRenewalRequestSpecified { get; set; }
-        public string ChangeReasonText { get; set; }
-        public object Request { get; set; }
+        public RequestType Request { get; set; }
+        public PharmacyType Pharmacy { get; set; }
+        public CancelPrescriberType Prescriber { get; set; }
+        public CancelSupervisorType Supervisor { get; set; }
+        public FaciltyType Facility { get; set; }
+        public PatientType Patient { get; set; }
+        public PrescribedMedicationType MedicationPrescribed { get; set; }
     }
 }

@@ -1,8 +1,12 @@
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MUSCRIPT
 {
-    [System.Serializable]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.ncpdp.org/schema/SCRIPT")]
     public partial class ChangeResponseType
     {
-        public NoteType Item { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute("Approved", typeof(ApprovedType))]
+        [System.Xml.Serialization.XmlElementAttribute("ApprovedWithChanges", typeof(ApprovedWithChangesType))]
+        [System.Xml.Serialization.XmlElementAttribute("Denied", typeof(DeniedType))]
+        public object Item { get; set; }
     }
 }

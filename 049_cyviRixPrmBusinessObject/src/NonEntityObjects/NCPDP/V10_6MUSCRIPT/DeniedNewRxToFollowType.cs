@@ -4,7 +4,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MUSCRIPT
     public partial class DeniedNewRxToFollowType
     {
         [System.Xml.Serialization.XmlElementAttribute("DenialReasonCode")]
-        public ReasonCode[] DenialReasonCode { get; set; }
+        public string[] DenialReasonCode { get; set; }
         public string ReferenceNumber { get; set; }
         public string DenialReason { get; set; }
     }

@@ -1,12 +1,12 @@
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MUSCRIPT
 {
     [System.SerializableAttribute()]
-    public class Error
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.ncpdp.org/schema/SCRIPT")]
+    public partial class Error
     {
-        public TransactionErrorCode Code { get; set; }
-    
+        public string Code { get; set; }
         [System.Xml.Serialization.XmlElementAttribute("DescriptionCode")]
-        public DescriptionCode[] DescriptionCode { get; set; }
+        public string[] DescriptionCode { get; set; }
         public string Description { get; set; }
     }
 }

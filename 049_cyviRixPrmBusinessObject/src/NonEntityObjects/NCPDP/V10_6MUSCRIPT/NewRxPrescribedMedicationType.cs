@@ -8,7 +8,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MUSCRIPT
         public DateType DeliveredOnDate { get; set; }
         public Diagnosis[] Diagnosis { get; set; }
         public string Directions { get; set; }
-        public DoNotFill DoNotFill { get; set; }
+        public string DoNotFill { get; set; }
         public DrugCodedType DrugCoded { get; set; }
         public string[] DrugCoverageStatusCode { get; set; }
         public string DrugDescription { get; set; }
@@ -16,7 +16,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MUSCRIPT
         public DateType EffectiveDate { get; set; }
         public DateType ExpirationDate { get; set; }
         public DateType LastFillDate { get; set; }
-        public object NeededNoLaterThan { get; set; }
+        public System.DateTime NeededNoLaterThan { get; set; }
         public string NeededNoLaterThanReason { get; set; }
         public bool NeededNoLaterThanSpecified { get; set; }
         public string Note { get; set; }

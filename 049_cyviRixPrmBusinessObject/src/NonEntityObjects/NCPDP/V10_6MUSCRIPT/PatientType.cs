@@ -10,7 +10,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MUSCRIPT
         public string PatientRelationship { get; set; }
         public AddressType Address { get; set; }
         public CommunicationType[] CommunicationNumbers { get; set; }
-        public object Identification { get; set; }
+        public PatientIDType Identification { get; set; }
         public NameType Name { get; set; }
     }
 }

@@ -8,7 +8,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MUSCRIPT
         public CommunicationType[] CommunicationNumbers { get; set; }
         public MandatoryProviderIDType Identification { get; set; }
         public MandatoryNameType Name { get; set; }
-        public object PrescriberAgent { get; set; }
+        public NameType PrescriberAgent { get; set; }
         public string Specialty { get; set; }
     }
 }

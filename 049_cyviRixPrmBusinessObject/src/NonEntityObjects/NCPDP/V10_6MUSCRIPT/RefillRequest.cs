@@ -1,17 +1,19 @@
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MUSCRIPT
 {
-    [System.Serializable]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.ncpdp.org/schema/SCRIPT")]
     public partial class RefillRequest
     {
-        public BenefitsCoordination BenefitsCoordination { get; set; }
-        public Facility Facility { get; set; }
-        public object MedicationDispensed { get; set; }
-        public object MedicationPrescribed { get; set; }
-        public ObservationType Observation { get; set; }
+        public RequestType Request { get; set; }
+        public PharmacyType Pharmacy { get; set; }
+        public PrescriberTypeRefillRequest Prescriber { get; set; }
+        public SupervisorTypeRefillRequest Supervisor { get; set; }
+        public FaciltyType Facility { get; set; }
         public PatientType Patient { get; set; }
-        public Pharmacy Pharmacy { get; set; }
-        public Prescriber Prescriber { get; set; }
-        public object Request { get; set; }
-        public Supervisor Supervisor { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute("BenefitsCoordination")]
+        public BenefitsCoordinationType[] BenefitsCoordination { get; set; }
+        public RefillRequestDispensedMedicationType MedicationDispensed { get; set; }
+        public RefillRequestPrescribedMedicationType MedicationPrescribed { get; set; }
+        public ObservationType Observation { get; set; }
     }
 }

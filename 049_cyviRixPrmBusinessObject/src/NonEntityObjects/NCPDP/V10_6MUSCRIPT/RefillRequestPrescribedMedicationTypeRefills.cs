@@ -6,7 +6,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MUSCRIPT
     {
         public string Qualifier { get; set; }
         public string Value { get; set; }
-        public short ShortValue => ERxRequestMedication.RefillQuantityConverter(Value);
+        public short ShortValue => cyviRix.Prm.BusinessObject.NonEntityObjects.Surescripts.ERxRequestMedication.RefillQuantityConverter(Value);
         public string QualifierTerm => cyviRix.Prm.BusinessObject.NonEntityObjects.Surescripts.ERxRequestMedication.RefillQuantityQualifierConverter(Qualifier);
     }
 }

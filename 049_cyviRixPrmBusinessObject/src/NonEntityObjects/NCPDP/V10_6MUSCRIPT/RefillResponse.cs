@@ -1,17 +1,18 @@
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MUSCRIPT
 {
-    [System.Serializable]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.ncpdp.org/schema/SCRIPT")]
     public partial class RefillResponse
     {
-        public Facility Facility { get; set; }
-        public object MedicationDispensed { get; set; }
-        public object MedicationPrescribed { get; set; }
-        public ObservationType Observation { get; set; }
-        public PatientType Patient { get; set; }
-        public Pharmacy Pharmacy { get; set; }
-        public Prescriber Prescriber { get; set; }
-        public object Request { get; set; }
+        public RequestType Request { get; set; }
         public ResponseType Response { get; set; }
-        public Supervisor Supervisor { get; set; }
+        public PharmacyType Pharmacy { get; set; }
+        public PrescriberType Prescriber { get; set; }
+        public SupervisorType Supervisor { get; set; }
+        public FaciltyType Facility { get; set; }
+        public PatientType Patient { get; set; }
+        public RefillResponseDispensedMedicationType MedicationDispensed { get; set; }
+        public RefillResponsePrescribedMedicationType MedicationPrescribed { get; set; }
+        public ObservationType Observation { get; set; }
     }
 }

@@ -1,8 +1,20 @@
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MUSCRIPT
 {
     [System.SerializableAttribute()]
-    public class RxChangeRequest : global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT.SCRIPTRequest
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.ncpdp.org/schema/SCRIPT")]
+    public partial class RxChangeRequest
     {
-        public object Request { get; set; }
+        public RequestType Request { get; set; }
+        public RxChangeRequestPharmacyType Pharmacy { get; set; }
+        public PrescriberType Prescriber { get; set; }
+        public SupervisorType Supervisor { get; set; }
+        public FaciltyType Facility { get; set; }
+        public PatientType Patient { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute("BenefitsCoordination")]
+        public BenefitsCoordinationType[] BenefitsCoordination { get; set; }
+        public RxChangePrescribedMedicationType MedicationPrescribed { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute("MedicationRequested")]
+        public RxChangeDispensedMedicationType[] MedicationRequested { get; set; }
+        public ObservationType Observation { get; set; }
     }
 }

@@ -1,39 +1,17 @@
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MUSCRIPT
 {
     [System.SerializableAttribute()]
-    public class RxChangeResponse
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.ncpdp.org/schema/SCRIPT")]
+    public partial class RxChangeResponse
     {
-        public RxChangeCode MessageRequestCode { get; set; }
-    
-        [System.Xml.Serialization.XmlElementAttribute("MessageRequestSubCode")]
-        public MessageRequestSubCode[] MessageRequestSubCode { get; set; }
-        public bool ReturnReceipt { get; set; }
-    
-        [System.Xml.Serialization.XmlIgnore]
-        public bool ReturnReceiptSpecified { get; set; }
-        public string RequestReferenceNumber { get; set; }
-        public UrgencyIndicatorCode UrgencyIndicatorCode { get; set; }
-    
-        [System.Xml.Serialization.XmlIgnore]
-        public bool UrgencyIndicatorCodeSpecified { get; set; }
-        public ChangeOfPrescriptionStatusCode ChangeOfPrescriptionStatusFlag { get; set; }
-    
-        [System.Xml.Serialization.XmlIgnore]
-        public bool ChangeOfPrescriptionStatusFlagSpecified { get; set; }
-        public RxChangeResponseType Response { get; set; }
-        public AllergyRestrictedChoice AllergyOrAdverseEvent { get; set; }
-        public BaseBenefitsCoordination BenefitsCoordination { get; set; }
-        public global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT.Facility Facility { get; set; }
-        public PatientTypeWithSubstanceUse Patient { get; set; }
-        public MandatoryPharmacy Pharmacy { get; set; }
-        public global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT.PrescriberChoice Prescriber { get; set; }
-        public ObservationType Observation { get; set; }
+        public RequestType Request { get; set; }
+        public ChangeResponseType Response { get; set; }
+        public PharmacyType Pharmacy { get; set; }
+        public PrescriberType Prescriber { get; set; }
         public SupervisorType Supervisor { get; set; }
-        public global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT.Medication MedicationDispensedAdministered { get; set; }
-        public RxChangePrescribedMedication MedicationPrescribed { get; set; }
-        public global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT.Medication MedicationDispensed { get; set; }
-        public RefillResponseReplacedMedication MedicationResponse { get; set; }
-        public FollowUpPrescriberType FollowUpPrescriber { get; set; }
-        public object Request { get; set; }
+        public FaciltyType Facility { get; set; }
+        public PatientType Patient { get; set; }
+        public RxChangeResponslanleRiationType MedicationPrescribed { get; set; }
+        public ObservationType Observation { get; set; }
     }
 }

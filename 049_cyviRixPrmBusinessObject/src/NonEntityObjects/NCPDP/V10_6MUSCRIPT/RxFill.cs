@@ -1,7 +1,16 @@
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MUSCRIPT
 {
     [System.SerializableAttribute()]
-    public class RxFill : global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT.SCRIPTRequest
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.ncpdp.org/schema/SCRIPT")]
+    public partial class RxFill
     {
+        public FillStatusType FillStatus { get; set; }
+        public PharmacyType Pharmacy { get; set; }
+        public PrescriberRxFillType Prescriber { get; set; }
+        public SupervisorRxFillType Supervisor { get; set; }
+        public FaciltyType Facility { get; set; }
+        public PatientType Patient { get; set; }
+        public RxFillDispensedMedicationType MedicationDispensed { get; set; }
+        public RxFillMedicationType MedicationPrescribed { get; set; }
     }
 }

@@ -1,17 +1,12 @@
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MUSCRIPT
 {
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.ncpdp.org/schema/transport")]
-    public class Status
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.ncpdp.org/schema/SCRIPT")]
+    public partial class Status
     {
-        public StatusCode Code { get; set; }
-    
+        public string Code { get; set; }
         [System.Xml.Serialization.XmlElementAttribute("DescriptionCode")]
-        public DescriptionCode[] DescriptionCode { get; set; }
+        public string[] DescriptionCode { get; set; }
         public string Description { get; set; }
-        public PrescriptionDeliveryMethod PrescriptionDeliveryMethod { get; set; }
-    
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool PrescriptionDeliveryMethodSpecified { get; set; }
     }
 }

@@ -1,8 +1,9 @@
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MUSCRIPT
 {
-    [System.Serializable]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.ncpdp.org/schema/SCRIPT")]
     public partial class Verify
     {
-        public object VerifyStatus { get; set; }
+        public VerifyStatusType VerifyStatus { get; set; }
     }
 }

@@ -101,9 +101,9 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071RxMap
             if (ss == null) return null;
 
             var x = new _Script.RxMedication.RxSig.RxMaximumDoseRestriction();
-            // The choice item decides the type: a DoseUnitOfMeasureCode maps to Dose, a SigCode to
-            // Sig, and null or any other type to None.
-            x.Type = ss.Item == null ? _Script.RxMedication.RxSig.RxMaximumDoseRestriction.RxMaximumDoseRestrictionItemType.None : ss.Item is _V201710718SCRIPT.DoseUnitOfMeasureCode ? _Script.RxMedication.RxSig.RxMaximumDoseRestriction.RxMaximumDoseRestrictionItemType.Dose : ss.Item is _V201710718SCRIPT.SigCode ? _Script.RxMedication.RxSig.RxMaximumDoseRestriction.RxMaximumDoseRestrictionItemType.Sig : _Script.RxMedication.RxSig.RxMaximumDoseRestriction.RxMaximumDoseRestrictionItemType.None;
+            // The choice item decides the type: a DoseUnitOfMeasureCode maps to the units, a SigCode
+            // to the form, and null or any other type to None.
+            x.Type = ss.Item == null ? _Script.RxMedication.RxSig.RxMaximumDoseRestriction.RxMaximumDoseRestrictionItemType.None : ss.Item is _V201710718SCRIPT.DoseUnitOfMeasureCode ? _Script.RxMedication.RxSig.RxMaximumDoseRestriction.RxMaximumDoseRestrictionItemType.MaximumDoseRestrictionUnits : ss.Item is _V201710718SCRIPT.SigCode ? _Script.RxMedication.RxSig.RxMaximumDoseRestriction.RxMaximumDoseRestrictionItemType.MaximumDoseRestrictionForm : _Script.RxMedication.RxSig.RxMaximumDoseRestriction.RxMaximumDoseRestrictionItemType.None;
             x.MaximumDoseRestrictionClarifyingFreeText = RxMap(ss.MaximumDoseRestrictionClarifyingFreeText);
             x.MaximumDoseRestrictionDurationUnit = RxMap(ss.MaximumDoseRestrictionDurationUnit);
             x.MaximumDoseRestrictionDurationValue = RxMap(ss.MaximumDoseRestrictionDurationValue);
@@ -209,9 +209,9 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071RxMap
             {
                 var x = new _Script.RxMedication.RxSig.RxDoseAdministration();
                 x.Type = ss.Items[0] is _V201710718SCRIPT.Dosage ? _Script.RxMedication.RxSig.RxDoseAdministration.RxDoseAdministrationItemType.Dosage :
-                    ss.Items[0] is _V201710718SCRIPT.SigCode ? _Script.RxMedication.RxSig.RxDoseAdministration.RxDoseAdministrationItemType.SigCode :
+                    ss.Items[0] is _V201710718SCRIPT.SigCode ? _Script.RxMedication.RxSig.RxDoseAdministration.RxDoseAdministrationItemType.DoseAmount :
                     ss.Items[0] is _V201710718SCRIPT.DoseCalculation ? _Script.RxMedication.RxSig.RxDoseAdministration.RxDoseAdministrationItemType.DoseCalculation :
-                    ss.Items[0] is String ? _Script.RxMedication.RxSig.RxDoseAdministration.RxDoseAdministrationItemType.Free_Text :
+                    ss.Items[0] is String ? _Script.RxMedication.RxSig.RxDoseAdministration.RxDoseAdministrationItemType.DoseClarifyingFreeText :
                     _Script.RxMedication.RxSig.RxDoseAdministration.RxDoseAdministrationItemType.None;
                 x.Dosage = ss.Items[0] is _V201710718SCRIPT.Dosage ? RxMap((_V201710718SCRIPT.Dosage)ss.Items[0]) : null;
                 x.DoseAmount = ss.Items[0] is _V201710718SCRIPT.SigCode ? RxMap((_V201710718SCRIPT.SigCode)ss.Items[0]) : null;

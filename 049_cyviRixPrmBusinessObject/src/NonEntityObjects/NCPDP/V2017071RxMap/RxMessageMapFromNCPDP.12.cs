@@ -4,6 +4,7 @@ using System.Linq;
 using cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT;
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071RxMap
 {
+    using Patient = cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT.Patient;
     public partial class RxMessageMapFromNCPDP<T> where T : Script.RxMessageBody
     {
         /// <summary>

@@ -4,6 +4,7 @@ using System.Linq;
 
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071RxMap
 {
+    using DirectorySpecialtyType = cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT.DirectorySpecialtyType;
     public partial class RxMessageMapFromNCPDP<T> where T : RxMessageBody
     {
         /// <summary>

@@ -356,9 +356,9 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071RxMap
             }
             // The payer's own PayerID field is mapped with the PayerID type tag, the same as in
             // the other overloads; the overload chosen does not change how the tag is set.
-            if (ss.PayerID != null)
+            if (ss.PayerID1 != null)
             {
-                oo.Add(RxMap(Script.RxIdentification.RxIdentificationType.PayerID, ss.PayerID));
+                oo.Add(RxMap(Script.RxIdentification.RxIdentificationType.PayerID, ss.PayerID1));
             }
             if (ss.PriorAuthorization != null)
             {

@@ -54,7 +54,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071RxMap
             if (ss.CertificateToPrescribe != null) { r.Add(RxMap(Script.RxIdentification.RxIdentificationType.CertificateToPrescribe, ss.CertificateToPrescribe)); }
             if (ss.Data2000WaiverID != null) { r.Add(RxMap(Script.RxIdentification.RxIdentificationType.Data2000WaiverID, ss.Data2000WaiverID)); }
             if (ss.DEANumber != null) { r.Add(RxMap(Script.RxIdentification.RxIdentificationType.DEANumber, ss.DEANumber)); }
-            if (ss.FacilityID != null) { r.Add(RxMap(Script.RxIdentification.RxIdentificationType.FacilityID, ss.FacilityID)); }
+            if (ss.FacilityID1 != null) { r.Add(RxMap(Script.RxIdentification.RxIdentificationType.FacilityID, ss.FacilityID1)); }
             if (ss.HIN != null) { r.Add(RxMap(Script.RxIdentification.RxIdentificationType.HIN, ss.HIN)); }
             if (ss.IINNumber != null) { r.Add(RxMap(Script.RxIdentification.RxIdentificationType.IINNumber, ss.IINNumber)); }
             if (ss.MedicaidNumber != null) { r.Add(RxMap(Script.RxIdentification.RxIdentificationType.MedicaidNumber, ss.MedicaidNumber)); }

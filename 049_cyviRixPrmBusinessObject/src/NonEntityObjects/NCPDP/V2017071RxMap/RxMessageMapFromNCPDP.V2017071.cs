@@ -5,6 +5,7 @@ using System.Linq;
 
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071RxMap
 {
+    using Provider = cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT.Provider;
     // Translate v2017071 to current
 
     public partial class RxMessageMapFromNCPDP<T> where T: RxMessageBody

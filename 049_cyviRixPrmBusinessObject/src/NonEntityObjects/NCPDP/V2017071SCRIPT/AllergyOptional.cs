@@ -3,12 +3,12 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
     [System.Serializable]
     public partial class AllergyOptional
     {
-        public object AdverseEvent { get; set; }
-        public object DrugProductCoded { get; set; }
+        public SNOMEDAdverseEventCode AdverseEvent { get; set; }
+        public DrugProductEldeNorhText DrugProductCoded { get; set; }
         public DateType EffectiveDate { get; set; }
         public DateType ExpirationDate { get; set; }
-        public object ReactionCoded { get; set; }
-        public object SeverityCoded { get; set; }
+        public SNOMEDCode ReactionCoded { get; set; }
+        public SNOMEDCode SeverityCoded { get; set; }
         public SourceOfInformation SourceOfInformation { get; set; }
         public bool SourceOfInformationSpecified { get; set; }
     }

@@ -34,10 +34,10 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
     
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool ServiceTypeCodedSpecified { get; set; }
-        public DateType AvailabilityDate { get; set; }
+        public DateRange AvailabilityDate { get; set; }
         public bool PayerTypeSpecified { get; set; }
         public global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT.PayerType PayerType { get; set; }
         public PriorPeriodCorrectionType PriorPeriodCorrection { get; set; }
-        public DateType ResponsibilityDate { get; set; }
+        public DateRange[] ResponsibilityDate { get; set; }
     }
 }

@@ -4,7 +4,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
     public partial class BenefitsCoordination
     {
         public AddressType Address { get; set; }
-        public DateType AvailabilityDate { get; set; }
+        public DateRange AvailabilityDate { get; set; }
         public NameType CardHolderName { get; set; }
         public string CardholderID { get; set; }
         public DirectoryCommunicationNumbersType CommunicationNumbers { get; set; }
@@ -16,7 +16,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
         public PatientRelationshipCode PatientRelationship { get; set; }
         [System.Xml.Serialization.XmlIgnore]
         public bool PatientRelationshipSpecified { get; set; }
-        public object PayerIdentification { get; set; }
+        public PayerID PayerIdentification { get; set; }
         public string PayerName { get; set; }
         public PayerResponsibilityCode PayerResponsibilityCode { get; set; }
         public bool PayerResponsibilityCodeSpecified { get; set; }
@@ -24,7 +24,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
         public bool PayerTypeSpecified { get; set; }
         public string PersonCode { get; set; }
         public PriorPeriodCorrectionType PriorPeriodCorrection { get; set; }
-        public DateType ResponsibilityDate { get; set; }
+        public DateRange[] ResponsibilityDate { get; set; }
         public NameType ResponsibleParty { get; set; }
         public ServiceTypeCode ServiceTypeCoded { get; set; }
         [System.Xml.Serialization.XmlIgnore]

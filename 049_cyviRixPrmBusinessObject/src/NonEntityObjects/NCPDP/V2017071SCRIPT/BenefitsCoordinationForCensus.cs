@@ -1,7 +1,7 @@
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
 {
     [System.SerializableAttribute()]
-    public class BenefitsCoordinationForCensus : global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT.BaseBenefitsCoordinationAbstract
+    public class BenefitsCoordinationForCensus : BaseBenefitsCoordination
     {
     }
 }

@@ -16,7 +16,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
         [System.Xml.Serialization.XmlElementAttribute("ClinicalInfoRequest", typeof(global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT.ClinicalInfoRequest))]
         [System.Xml.Serialization.XmlElementAttribute("ClinicalInfoResponse", typeof(ClinicalInfoResponse))]
         [System.Xml.Serialization.XmlElementAttribute("DrugAdministration", typeof(DrugAdministration))]
-        [System.Xml.Serialization.XmlElementAttribute("Error", typeof(global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT.Error))]
+        [System.Xml.Serialization.XmlElementAttribute("Error", typeof(Error))]
         [System.Xml.Serialization.XmlElementAttribute("GetMessage", typeof(global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT.GetMessage))]
         [System.Xml.Serialization.XmlElementAttribute("MTMServiceDocumentation", typeof(global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT.MTMServiceDocumentation))]
         [System.Xml.Serialization.XmlElementAttribute("MTMServiceRequest", typeof(global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT.MTMServiceRequest))]

@@ -16,7 +16,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
     
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool ChangeOfPrescriptionStatusFlagSpecified { get; set; }
-        public global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT.CancellRxResponseType Response { get; set; }
+        public CancellRxResponseType Response { get; set; }
         public BaseBenefitsCoordination BenefitsCoordination { get; set; }
         public Facility Facility { get; set; }
         public PatientType Patient { get; set; }

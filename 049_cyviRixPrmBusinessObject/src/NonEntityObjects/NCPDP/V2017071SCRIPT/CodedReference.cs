@@ -6,6 +6,6 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
         public string Code { get; set; }
         public string CodeSystemVersion { get; set; }
         public string Description { get; set; }
-        public SigUnitOfMeasure Qualifier { get; set; }
+        public CodedReferenceQualifier Qualifier { get; set; }
     }
 }

@@ -7,7 +7,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
     public partial class CompoundIngredient
     {
         [System.Xml.Serialization.XmlElementAttribute("CompoundIngredient")]
-        public global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT.Ingredient CompoundIngredient1 { get; set; }
+        public Ingredient CompoundIngredient1 { get; set; }
         public CompoundQuantity Quantity { get; set; }
     
         [System.Xml.Serialization.XmlElementAttribute("DrugUseEvaluation")]

@@ -1,7 +1,7 @@
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
 {
     [System.Serializable]
-    public partial class DiagnosisRestricted
+    public partial class DiagnosisRestricted : Diagnosis
     {
     }
 }

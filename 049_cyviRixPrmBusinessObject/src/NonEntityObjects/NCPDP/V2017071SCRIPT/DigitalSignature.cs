@@ -1,10 +1,13 @@
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
 {
-    [System.Serializable]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.ncpdp.org/schema/transport")]
     public partial class DigitalSignature
     {
-        public object[] Items { get; set; }
-        public ItemsChoiceType2[] ItemsElementName { get; set; }
+        public string DigestValue { get; set; }
+        public string SignatureValue { get; set; }
+        public string X509Data { get; set; }
+        [System.Xml.Serialization.XmlAttributeAttribute("version")]
         public string Version { get; set; }
     }
 }

@@ -1,40 +1,11 @@
-namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
-{
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT {
+    using System.Xml.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
     [System.SerializableAttribute()]
-    public partial class DrugAdministration
-    {
-        public MessageFunctionCode MessageRequestCode { get; set; }
-    
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool MessageRequestCodeSpecified { get; set; }
-        public bool ReturnReceipt { get; set; }
-    
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool ReturnReceiptSpecified { get; set; }
-        public string RequestReferenceNumber { get; set; }
-        public string FollowUpRequest { get; set; }
-        public ChangeOfPrescriptionStatusCode ChangeOfPrescriptionStatusFlag { get; set; }
-    
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool ChangeOfPrescriptionStatusFlagSpecified { get; set; }
-        public BaseBenefitsCoordination BenefitsCoordination { get; set; }
-        public Facility Facility { get; set; }
-        public FillStatus FillStatus { get; set; }
-        public PatientFullTypeAbstract[] Patient { get; set; }
-        public OptionalPharmacy[] Pharmacy { get; set; }
-        public PrescriberChoice Prescriber { get; set; }
-        public DrugAdministrationRequest DrugAdministrationRequest { get; set; }
-        public Observation Observation { get; set; }
-        public PrescribedMedication MedicationDispensed { get; set; }
-        public DrugAdministrationMedication MedicationPrescribed { get; set; }
-        public PrescribedMedication MedicationRequested { get; set; }
-        public SupervisorType Supervisor { get; set; }
-        public DateRange RequestedDates { get; set; }
-        public bool ProhibitRenewalRequest { get; set; }
-    
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool ProhibitRenewalRequestSpecified { get; set; }
-        public string ChangeReasonText { get; set; }
-        public object AllergyOrAdverseEvent { get; set; }
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class DrugAdministration : SCRIPTRequest {
     }
 }

@@ -4,6 +4,6 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
     public partial class Duration
     {
         public string DurationNumericValue { get; set; }
-        public object DurationText { get; set; }
+        public SigCode DurationText { get; set; }
     }
 }

@@ -4,6 +4,6 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
     public partial class DurationTriggerTiming
     {
         public string DurationClarifyingFreeText { get; set; }
-        public object Trigger { get; set; }
+        public SigCode Trigger { get; set; }
     }
 }

@@ -3,6 +3,8 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
     [System.SerializableAttribute()]
     public partial class FacilityID
     {
+        [System.Xml.Serialization.XmlElementAttribute("FacilityID")]
+        public string FacilityID1 { get; set; }
         public string NCPDPID { get; set; }
         public string StateLicenseNumber { get; set; }
         public string MedicaidNumber { get; set; }

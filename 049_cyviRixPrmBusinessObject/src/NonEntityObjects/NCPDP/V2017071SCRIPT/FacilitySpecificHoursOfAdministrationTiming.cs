@@ -3,7 +3,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
     [System.Serializable]
     public partial class FacilitySpecificHoursOfAdministrationTiming
     {
-        public object HoursOfAdministration { get; set; }
+        public CodedReference HoursOfAdministration { get; set; }
         public string HoursOfAdministrationValue { get; set; }
     }
 }

@@ -7,8 +7,8 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
         public global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT.ProductMandatory Product { get; set; }
         public Quantity Quantity { get; set; }
         public string[] DaysSupply { get; set; }
-        public DateType WrittenDate { get; set; }
-        public DateType LastFillDate { get; set; }
+        public DateType[] WrittenDate { get; set; }
+        public DateType[] LastFillDate { get; set; }
         public SubstitutionType Substitutions { get; set; }
         public string[] NumberOfRefills { get; set; }
     
@@ -54,7 +54,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
     
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool RxFillIndicatorSpecified { get; set; }
-        public cyviRix.Prm.BusinessObject.Patient Patient { get; set; }
+        public Patient Patient { get; set; }
         public string NumberOfPackagesDispensed { get; set; }
     
         [System.Xml.Serialization.XmlElementAttribute("OtherMedicationDates")]
@@ -69,7 +69,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
         public Compound CompoundInformation { get; set; }
         public string CurrentTreatmentCycle { get; set; }
         public DateType DateRecertified { get; set; }
-        public OtherMedicationDate OtherMedicationDate { get; set; }
+        public OtherMedicationDate[] OtherMedicationDate { get; set; }
         public bool DeliveryLocationSpecified { get; set; }
         public global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT.DeliveryLocation DeliveryLocation { get; set; }
         public bool DeliveryRequestSpecified { get; set; }
@@ -98,7 +98,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
         public global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT.ProphylacticOrEpisodic ProphylacticOrEpisodic { get; set; }
         [System.Xml.Serialization.XmlIgnore]
         public bool ProviderExplicitAuthorizationToAdministerSpecified { get; set; }
-        public object ProviderExplicitAuthorizationToAdminister { get; set; }
+        public BooleanCode ProviderExplicitAuthorizationToAdminister { get; set; }
         public string REMSAuthorizationNumber { get; set; }
         public string REMSPatientRiskCategory { get; set; }
         public ServiceStructure Service { get; set; }

@@ -16,7 +16,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
         public string ClinicName { get; set; }
         public NameType Name { get; set; }
         public AddressType Address { get; set; }
-        public NameType PrescriberAgent { get; set; }
+        public NameComposite PrescriberAgent { get; set; }
         public CommunicationNumbersType CommunicationNumbers { get; set; }
         public NameType FormerName { get; set; }
         public PracticeLocationType PracticeLocation { get; set; }

@@ -1,7 +1,7 @@
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
 {
     [System.Serializable]
-    public partial class MandatoryAddressPharmacy
+    public partial class MandatoryAddressPharmacy : Pharmacy
     {
     }
 }

@@ -1,7 +1,7 @@
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
 {
     [System.Serializable]
-    public partial class MandatoryAddressType
+    public partial class MandatoryAddressType : AddressType
     {
         public object AddressLine1 { get; set; }
         public object AddressLine2 { get; set; }

@@ -1,7 +1,7 @@
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
 {
     [System.Serializable]
-    public partial class MandatoryPharmacy
+    public partial class MandatoryPharmacy : Pharmacy
     {
         public MandatoryAddressType Address { get; set; }
         public string BusinessName { get; set; }

@@ -8,7 +8,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
         [System.Xml.Serialization.XmlElementAttribute("Extension")]
         public Extension[] Extension { get; set; }
         public string MeasurementFrequencyNumericValue { get; set; }
-        public object MeasurementrequencyUnits { get; set; }
+        public SigCode MeasurementrequencyUnits { get; set; }
         public object MeasurementVariableFrequencyModifier { get; set; }
     }
 }

@@ -9,7 +9,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
         public Extension[] Extension { get; set; }
         public string MeasurementIntervalNumericValue { get; set; }
         public string MeasurementIntervalNumericValue1 { get; set; }
-        public object MeasurementIntervalUnits { get; set; }
+        public SigCode MeasurementIntervalUnits { get; set; }
         public string MeasurementVariableIntervalModifier { get; set; }
     }
 }

@@ -12,7 +12,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
         public Extension[] Extension { get; set; }
         public string MeasurementTimingNumericValue { get; set; }
         public string AdministrationTimingNumericValue { get; set; }
-        public object MeasurementTimingUnits { get; set; }
+        public SigCode MeasurementTimingUnits { get; set; }
         public string VariableMeasurementTimingModifier { get; set; }
     }
 }

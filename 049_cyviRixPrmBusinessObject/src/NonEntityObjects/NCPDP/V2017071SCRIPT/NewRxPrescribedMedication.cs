@@ -7,8 +7,8 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
         public global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT.ProductMandatory Product { get; set; }
         public Quantity Quantity { get; set; }
         public string[] DaysSupply { get; set; }
-        public DateType WrittenDate { get; set; }
-        public DateType LastFillDate { get; set; }
+        public DateType[] WrittenDate { get; set; }
+        public DateType[] LastFillDate { get; set; }
         public SubstitutionType Substitutions { get; set; }
         public string[] NumberOfRefills { get; set; }
     
@@ -124,14 +124,14 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
         public Extension[] Extension { get; set; }
         public Compound CompoundInformation { get; set; }
         public DateType DateRecertified { get; set; }
-        public OtherMedicationDate OtherMedicationDate { get; set; }
+        public OtherMedicationDate[] OtherMedicationDate { get; set; }
         public bool DispensedPackageMethodSpecified { get; set; }
         public global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT.DispensedPackageMethod DispensedPackageMethod { get; set; }
         public DrugCoded[] DrugCoded { get; set; }
         public DrugCoverageStatusCode[] DrugCoverageStatusCode { get; set; }
         public string NumberOfPackagesDispensed { get; set; }
         public PADaysSupplyDosePerDay[] PADaysSupplyDosePerDay { get; set; }
-        public cyviRix.Prm.BusinessObject.Patient Patient { get; set; }
+        public Patient Patient { get; set; }
         public string PriorAuthorization { get; set; }
         public string REMSPatientRiskCategory { get; set; }
         [System.Xml.Serialization.XmlIgnore]

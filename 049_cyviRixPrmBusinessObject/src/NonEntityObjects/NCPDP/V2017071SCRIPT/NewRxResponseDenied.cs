@@ -3,7 +3,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
     [System.SerializableAttribute()]
     public partial class NewRxResponseDenied
     {
-        public bool ReturnReceipt { get; set; }
+        public string ReturnReceipt { get; set; }
     
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool ReturnReceiptSpecified { get; set; }

@@ -12,12 +12,12 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
         public DirectoryProviderLocationIDType Identification { get; set; }
         public string LanguageNameCode { get; set; }
         public PatientLocation PatientLocation { get; set; }
-        public object PregnancyIndicator { get; set; }
+        public BooleanCode PregnancyIndicator { get; set; }
         [System.Xml.Serialization.XmlIgnore]
         public bool PregnancyIndicatorSpecified { get; set; }
         public string Race { get; set; }
         public ResidenceCode ResidenceCode { get; set; }
         public bool ResidenceCodeSpecified { get; set; }
-        public object Species { get; set; }
+        public SNOMEDCode Species { get; set; }
     }
 }

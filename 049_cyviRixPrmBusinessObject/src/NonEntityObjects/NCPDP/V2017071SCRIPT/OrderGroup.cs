@@ -6,6 +6,6 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
         public string OrderGroupNumber { get; set; }
         public string ItemCountInOrderGroup { get; set; }
         public string TotalCountForOrderGroup { get; set; }
-        public OrderGroupReason OrderGroupReason { get; set; }
+        public string OrderGroupReason { get; set; }
     }
 }

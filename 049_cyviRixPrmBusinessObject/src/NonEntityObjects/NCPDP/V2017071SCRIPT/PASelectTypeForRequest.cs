@@ -5,6 +5,6 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
     {
         public CompletedAnswerChoiceForSelectType[] Answer { get; set; }
         public AnswerChoiceCommonType[] Choice { get; set; }
-        public object SelectMultiple { get; set; }
+        public BooleanCode SelectMultiple { get; set; }
     }
 }

@@ -11,7 +11,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
         public string IINNumber { get; set; }
     
         [System.Xml.Serialization.XmlElementAttribute("Extension")]
-        public cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT.Extension[] Extension { get; set; }
+        public Extension[] Extension { get; set; }
         public string CertificateToPrescribe { get; set; }
         public string Data2000WaiverID { get; set; }
         public string DEANumber { get; set; }

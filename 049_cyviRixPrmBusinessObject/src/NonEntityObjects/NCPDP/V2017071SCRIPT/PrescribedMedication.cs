@@ -7,8 +7,8 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
         public global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT.ProductMandatory Product { get; set; }
         public Quantity Quantity { get; set; }
         public string[] DaysSupply { get; set; }
-        public DateType WrittenDate { get; set; }
-        public DateType LastFillDate { get; set; }
+        public DateType[] WrittenDate { get; set; }
+        public DateType[] LastFillDate { get; set; }
         public SubstitutionType Substitutions { get; set; }
         public string[] NumberOfRefills { get; set; }
     
@@ -108,7 +108,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
         public Extension[] Extension { get; set; }
         public Compound CompoundInformation { get; set; }
         public DateType DateRecertified { get; set; }
-        public OtherMedicationDate OtherMedicationDate { get; set; }
+        public OtherMedicationDate[] OtherMedicationDate { get; set; }
         public bool DeliveryLocationSpecified { get; set; }
         public global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT.DeliveryLocation DeliveryLocation { get; set; }
         public bool DeliveryRequestSpecified { get; set; }
@@ -119,7 +119,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
         public DrugCoverageStatusCode[] DrugCoverageStatusCode { get; set; }
         public string NumberOfPackagesDispensed { get; set; }
         public PADaysSupplyDosePerDay[] PADaysSupplyDosePerDay { get; set; }
-        public cyviRix.Prm.BusinessObject.Patient Patient { get; set; }
+        public Patient Patient { get; set; }
         public bool PrescriberCheckedREMSSpecified { get; set; }
         public global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT.PrescriberCheckedREMS PrescriberCheckedREMS { get; set; }
         public string PriorAuthorization { get; set; }

@@ -9,7 +9,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
         public DirectoryProviderLocationIDType Identification { get; set; }
         public NameType Name { get; set; }
         public DirectoryPracticeLocationType PracticeLocation { get; set; }
-        public NameType PrescriberAgent { get; set; }
+        public NameComposite PrescriberAgent { get; set; }
         public string PrescriberPlaceOfService { get; set; }
         public string Specialty { get; set; }
     }

@@ -3,13 +3,13 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
     [System.SerializableAttribute()]
     public class PriorPeriodCorrectionType
     {
-        public global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT.StartEndDateType CorrectionDate { get; set; }
+        public DateRange CorrectionDate { get; set; }
         public string CorrectionType { get; set; }
     
         [System.Xml.Serialization.XmlElementAttribute("BenefitsCoordination")]
         public BenefitsCoordination[] BenefitsCoordination { get; set; }
     
         [System.Xml.Serialization.XmlElementAttribute("Extension")]
-        public cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT.Extension[] Extension { get; set; }
+        public Extension[] Extension { get; set; }
     }
 }

@@ -1,11 +1,12 @@
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
 {
-    [System.Serializable]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.ncpdp.org/schema/datatypes")]
     public partial class QualifiedAddress
     {
-        public SigUnitOfMeasure Qualifier { get; set; }
-        [System.Xml.Serialization.XmlIgnore]
-        public bool QualifierSpecified { get; set; }
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Qualifier { get; set; }
+        [System.Xml.Serialization.XmlTextAttribute()]
         public string Value { get; set; }
     }
 }

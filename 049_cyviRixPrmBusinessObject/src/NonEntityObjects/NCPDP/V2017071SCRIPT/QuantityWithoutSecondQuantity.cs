@@ -1,7 +1,7 @@
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
 {
     [System.Serializable]
-    public partial class QuantityWithoutSecondQuantity
+    public partial class QuantityWithoutSecondQuantity : QuantityAbstract
     {
     }
 }

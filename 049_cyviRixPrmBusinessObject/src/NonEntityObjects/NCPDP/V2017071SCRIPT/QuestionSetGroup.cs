@@ -3,7 +3,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
     [System.Serializable]
     public partial class QuestionSetGroup
     {
-        public HeaderType Header { get; set; }
-        public object Question { get; set; }
+        public QuestionSetHeader Header { get; set; }
+        public QuestionDetailForResponseType[] Question { get; set; }
     }
 }

@@ -10,6 +10,6 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
         public CommunicationNumbersTypeRestricted QuestionSetContactCommunicationNumber { get; set; }
         public bool AttachmentRequired { get; set; }
         public string AttachmentNotes { get; set; }
-        public object AttachementRequired { get; set; }
+        public AttachmentRequired AttachementRequired { get; set; }
     }
 }

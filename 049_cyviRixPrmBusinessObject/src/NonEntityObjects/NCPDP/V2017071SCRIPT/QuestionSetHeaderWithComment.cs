@@ -4,6 +4,6 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
     public class QuestionSetHeaderWithComment : QuestionSetHeader
     {
         public string QuestionSetComment { get; set; }
-        public object AttachementRequired { get; set; }
+        public AttachmentRequired AttachementRequired { get; set; }
     }
 }

@@ -4,7 +4,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
     public partial class RateOfAdministration
     {
         public string RateOfAdministration1 { get; set; }
-        public object RateUnitOfMeasure { get; set; }
-        public object TimePeriodBasis { get; set; }
+        public SigCode RateUnitOfMeasure { get; set; }
+        public SigCode TimePeriodBasis { get; set; }
     }
 }

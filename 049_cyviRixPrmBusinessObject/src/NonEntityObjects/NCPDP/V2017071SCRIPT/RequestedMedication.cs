@@ -7,8 +7,8 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
         public global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT.ProductMandatory Product { get; set; }
         public Quantity Quantity { get; set; }
         public string[] DaysSupply { get; set; }
-        public DateType WrittenDate { get; set; }
-        public DateType LastFillDate { get; set; }
+        public DateType[] WrittenDate { get; set; }
+        public DateType[] LastFillDate { get; set; }
         public SubstitutionType Substitutions { get; set; }
         public string[] NumberOfRefills { get; set; }
     
@@ -78,7 +78,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
         public Extension[] Extension { get; set; }
         public Compound CompoundInformation { get; set; }
         public DateType DateRecertified { get; set; }
-        public OtherMedicationDate OtherMedicationDate { get; set; }
+        public OtherMedicationDate[] OtherMedicationDate { get; set; }
         public bool DeliveryLocationSpecified { get; set; }
         public global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT.DeliveryLocation DeliveryLocation { get; set; }
         public bool DeliveryRequestSpecified { get; set; }
@@ -96,7 +96,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
         public string NumberOfPackagesDispensed { get; set; }
         public string[] OfficeOfPharmacyAffairsID { get; set; }
         public PADaysSupplyDosePerDay[] PADaysSupplyDosePerDay { get; set; }
-        public cyviRix.Prm.BusinessObject.Patient Patient { get; set; }
+        public Patient Patient { get; set; }
         public PatientCodifiedNote[] PatientCodifiedNote { get; set; }
         public string PlaceOfServiceNonSelfAdministeredProduct { get; set; }
         public bool PrescriberCheckedREMSSpecified { get; set; }
@@ -104,7 +104,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
         public string PriorAuthorization { get; set; }
         [System.Xml.Serialization.XmlIgnore]
         public bool ProviderExplicitAuthorizationToAdministerSpecified { get; set; }
-        public object ProviderExplicitAuthorizationToAdminister { get; set; }
+        public BooleanCode ProviderExplicitAuthorizationToAdminister { get; set; }
         public string REMSAuthorizationNumber { get; set; }
         public string REMSPatientRiskCategory { get; set; }
         [System.Xml.Serialization.XmlIgnore]

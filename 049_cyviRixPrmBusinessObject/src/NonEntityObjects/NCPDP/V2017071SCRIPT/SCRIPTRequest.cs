@@ -43,7 +43,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT {
         
         private Facility[] facilityField;
         
-        private cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MUSCRIPT.FillStatusType fillStatusField;
+        private FillStatus[] fillStatusField;
         
         private PatientFullTypeAbstract[] patientField;
         
@@ -53,13 +53,13 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT {
         
         private DrugAdministrationRequest[] drugAdministrationRequestField;
         
-        private cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MUSCRIPT.ObservationType observationField;
+        private Observation[] observationField;
         
         private MedicationAbstract[] medicationDispensedField;
         
         private MedicationAbstract[] medicationPrescribedField;
         
-        private cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MUSCRIPT.RxChangeDispensedMedicationType[] medicationRequestedField;
+        private MedicationAbstract[] medicationRequestedField;
         
         private SupervisorTypeAbstract[] supervisorField;
         
@@ -207,7 +207,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT {
         }
         
         [System.Xml.Serialization.XmlElementAttribute("FillStatus")]
-        public cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MUSCRIPT.FillStatusType FillStatus {
+        public FillStatus[] FillStatus {
             get {
                 return this.fillStatusField;
             }
@@ -257,7 +257,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT {
         }
         
         [System.Xml.Serialization.XmlElementAttribute("Observation")]
-        public cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MUSCRIPT.ObservationType Observation {
+        public Observation[] Observation {
             get {
                 return this.observationField;
             }
@@ -287,7 +287,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT {
         }
         
         [System.Xml.Serialization.XmlElementAttribute("MedicationRequested")]
-        public cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MUSCRIPT.RxChangeDispensedMedicationType[] MedicationRequested {
+        public MedicationAbstract[] MedicationRequested {
             get {
                 return this.medicationRequestedField;
             }

@@ -4,7 +4,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
     public partial class SNOMEDLateralityCode
     {
         public string Text { get; set; }
-        public WoundLateralityCode Code { get; set; }
+        public string Code { get; set; }
     
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool CodeSpecified { get; set; }

@@ -1,13 +1,11 @@
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
 {
     [System.SerializableAttribute()]
-    public class SecurityType
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.ncpdp.org/schema/transport")]
+    public partial class SecurityType
     {
-        public global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT.UsernameTokenType UsernameToken { get; set; }
-        public global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT.SecurityIdentificationType Sender { get; set; }
-        public global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT.SecurityIdentificationType Receiver { get; set; }
-    
-        [System.Xml.Serialization.XmlElementAttribute("Extension")]
-        public Extension[] Extension { get; set; }
+        public UsernameTokenType UsernameToken { get; set; }
+        public SecurityIdentificationType Sender { get; set; }
+        public SecurityIdentificationType Receiver { get; set; }
     }
 }

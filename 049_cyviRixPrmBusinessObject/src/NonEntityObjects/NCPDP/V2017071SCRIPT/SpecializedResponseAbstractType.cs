@@ -1,7 +1,7 @@
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
 {
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT.ClinicalInformationResponseType))]
+    [System.Xml.Serialization.XmlIncludeAttribute(typeof(ClinicalInformationResponseType))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT.CFRxOrderCancelResponseType))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT.CFProductInquiryResponseType))]
     public class SpecializedResponseAbstractType

@@ -1,9 +1,9 @@
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
 {
-    [System.Serializable]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.ncpdp.org/schema/transport")]
     public partial class Verify
     {
-        public Extension Extension { get; set; }
-        public object VerifyStatus { get; set; }
+        public VerifyStatusType VerifyStatus { get; set; }
     }
 }

@@ -40,5 +40,11 @@ namespace cyviRix.Framework.Context
         public bool IsMaster { get; }
 
         public DBContext PrmDatabase { get; }
-    }
+    
+        /// <summary>The app server's address, where its services are hosted (http://name:port/).</summary>
+        public string GetURI
+        {
+            get { return string.Format("http://{0}:{1}/", Name, Port); }
+        }
+}
 }

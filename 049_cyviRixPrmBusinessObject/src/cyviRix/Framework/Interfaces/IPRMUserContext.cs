@@ -12,5 +12,8 @@ namespace cyviRix.Framework.Interfaces
         string Login { get; }
 
         Guid ClinicCenterUid { get; }
-    }
+    
+        /// <summary>The user when the user is a provider, else empty.</summary>
+        Guid ProviderGuid { get; }
+}
 }

@@ -18,7 +18,9 @@ namespace cyviRix.Framework.NeoWrapper
 
         public static ObjectContext CreateDefaultObjectContext(IContext context, string applicationComponent)
         {
-            return new ObjectContext(GetDatabase(context).ConnectString);
+            ObjectContext objectContext = new ObjectContext(GetDatabase(context).ConnectString);
+            ResourceTracker.AddResource(applicationComponent ?? "ObjectContext", System.Environment.StackTrace, objectContext);
+            return objectContext;
         }
 
         /// <summary>
@@ -54,5 +56,9 @@ namespace cyviRix.Framework.NeoWrapper
                     throw new ArgumentException("No PRM database for the context " + (context == null ? "null" : context.GetType().FullName), nameof(context));
             }
         }
-    }
+    
+        /// <summary>The object contexts made here and not yet disposed or collected.</summary>
+        public static cyviRix.Framework.Util.ResourceTracker<ObjectContext> ResourceTracker { get; } =
+            new cyviRix.Framework.Util.ResourceTracker<ObjectContext>("ObjectContext", true);
+}
 }

@@ -25,5 +25,17 @@ namespace cyviRix.Framework.Service
         {
             return (T)new SyncTaskManager().StartServerSyncTaskWithMethod(type, ObjectContextFactory.GetDatabase(server), methodName, args);
         }
-    }
+    
+        /// <summary>The method of the type named by its (assembly-qualified) name.</summary>
+        public static T StartSyncTaskWithMethod<T>(IContext server, string typeName, string methodName, params object[] args)
+        {
+            return StartSyncTaskWithMethod<T>(server, global::Framework.Activation.TypeResolver.GetTypeWithPartialName(typeName, true), methodName, args);
+        }
+
+        /// <summary>The method's answer, on a thread pool thread.</summary>
+        public static System.Threading.Tasks.Task<object> StartAsync(IContext server, Type type, string methodName, params object[] args)
+        {
+            return System.Threading.Tasks.Task.Run(() => new SyncTaskManager().StartServerSyncTaskWithMethod(type, ObjectContextFactory.GetDatabase(server), methodName, args));
+        }
+}
 }

@@ -23,7 +23,11 @@ namespace cyviRix.Framework.Util
 
         public static object Invoke(string typeName, string methodName, params object[] args)
         {
-            Type type = TypeResolver.GetTypeWithPartialName(typeName, true);
+            return Invoke(TypeResolver.GetTypeWithPartialName(typeName, true), methodName, args);
+        }
+
+        public static object Invoke(Type type, string methodName, params object[] args)
+        {
             args = args ?? new object[0];
             MethodInfo method = type.GetMethods(StaticMembers).FirstOrDefault(m => m.Name == methodName && m.GetParameters().Length == args.Length);
             if (method == null)

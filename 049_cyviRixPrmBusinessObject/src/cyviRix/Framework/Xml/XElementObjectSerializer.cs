@@ -15,6 +15,27 @@ namespace cyviRix.Framework.Xml
                 return (T)new XmlSerializer(typeof(T)).Deserialize(reader);
         }
 
+        public static XElement ToXElement<T>(T obj)
+        {
+            var doc = new XDocument();
+            using (var writer = doc.CreateWriter())
+                new XmlSerializer(obj.GetType()).Serialize(writer, obj);
+            return doc.Root;
+        }
+
+        /// <summary>
+        /// As ToXElement, without the xsi/xsd namespace declarations.
+        /// </summary>
+        public static XElement ToXElementWithoutNamespaces<T>(T obj)
+        {
+            var ns = new XmlSerializerNamespaces();
+            ns.Add(string.Empty, string.Empty);
+            var doc = new XDocument();
+            using (var writer = doc.CreateWriter())
+                new XmlSerializer(obj.GetType()).Serialize(writer, obj, ns);
+            return doc.Root;
+        }
+
         /// <summary>
         /// The element as T, read with the given root (the element's own name and namespace).
         /// </summary>

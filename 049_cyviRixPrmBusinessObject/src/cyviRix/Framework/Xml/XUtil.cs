@@ -57,5 +57,56 @@ namespace cyviRix.Framework.Xml
             if (type == typeof(bool) && (value == "1" || value == "0")) return (T)(object)(value == "1");
             return (T)TypeDescriptor.GetConverter(type).ConvertFromString(null, CultureInfo.InvariantCulture, value.Trim());
         }
-    }
+    
+        /// <summary>The attribute's text, null when the element or the attribute is missing.</summary>
+        public static string GetAttributeValue(this XElement element, string name)
+        {
+            return element?.Attribute(name)?.Value;
+        }
+
+        public static void RemoveAttribute(this XElement element, string name)
+        {
+            element?.Attribute(name)?.Remove();
+        }
+
+        /// <summary>
+        /// The child element, added empty when create is set and it is missing.
+        /// </summary>
+        public static XElement Element(this XElement parent, XName name, bool create)
+        {
+            XElement child = parent.Element(name);
+            if (child == null && create)
+            {
+                child = new XElement(name);
+                parent.Add(child);
+            }
+            return child;
+        }
+
+        /// <summary>
+        /// Moves the child element's text into an attribute of the same name (the child is removed)
+        /// and returns the value; an existing attribute is kept when there is no such child.
+        /// </summary>
+        public static string ConvertElementToAttribute(XElement parent, string name)
+        {
+            XElement child = parent?.Element(name);
+            if (child == null)
+                return parent?.Attribute(name)?.Value;
+            parent.SetAttributeValue(name, child.Value);
+            child.Remove();
+            return child.Value;
+        }
+
+        /// <summary>Copies the source's attributes to the target; with overwrite off the target's own values stay.</summary>
+        public static void CopyAttributesTo(XElement source, XElement target, bool overwrite)
+        {
+            if (source == null || target == null)
+                return;
+            foreach (XAttribute attribute in source.Attributes())
+            {
+                if (overwrite || target.Attribute(attribute.Name) == null)
+                    target.SetAttributeValue(attribute.Name, attribute.Value);
+            }
+        }
+}
 }

@@ -1,4 +1,3 @@
-using DirectMail.Surescripts.EnvelopeEngine;
 using FrameworkBO.Util.DirectMail;
 using cyviRix.Prm.BusinessObject;
 using log4net;

@@ -4,6 +4,7 @@ using cyviRix.Framework.Util;
 using cyviRix.Prm.BusinessObject;
 using System;
 using Surescripts.Net2Net;
+using cyviRix.Framework.DirectMail.Surescripts.Messaging.MessageWrapper;
 
 namespace cyviRix.Framework.DirectMail.Surescripts.Messaging
 {

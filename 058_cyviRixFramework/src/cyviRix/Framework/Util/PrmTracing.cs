@@ -20,6 +20,11 @@ namespace cyviRix.Framework.Util
             log.Error(Format(format, args));
         }
 
+        public void TraceError(System.Exception exception, string message)
+        {
+            log.Error(message, exception);
+        }
+
         public void TraceInformation(string format, params object[] args)
         {
             log.Info(Format(format, args));

@@ -50,7 +50,7 @@ namespace AppService.Core.Models.Attachments
         public string LastModifiedDate { get; set; }
         public string Name { get; set; }
         public string Notes { get; set; }
-        public string PatientHeaderIncluded { get; set; }
+        public bool PatientHeaderIncluded { get; set; }
     }
 
     public partial class AttachmentHandlerOptionsDto

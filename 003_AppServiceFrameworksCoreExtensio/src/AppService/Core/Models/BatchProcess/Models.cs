@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Xml;
+using System.Xml.Serialization;
 using AppService.Core.Models.Common;
 
 namespace AppService.Core.Models.BatchProcess
@@ -155,13 +157,21 @@ namespace AppService.Core.Models.BatchProcess
         public string Data { get; set; }
         public string Extension { get; set; }
         public string FileName { get; set; }
-        public string PatientHeaderIncluded { get; set; }
+        public bool PatientHeaderIncluded { get; set; }
     }
 
     public partial class PatientMarketingBatchDetailXml
     {
         public string PatientName { get; set; }
         public Guid PatientUid { get; set; }
+    }
+
+    public partial class PatientMarketingDoumentResponseDto
+    {
+        public string ContentAsPdf { get; set; }
+        public string Details { get; set; }
+        public bool IsSuccess { get; set; }
+        public string Summary { get; set; }
     }
 
     public partial class PatientMarketingDoumentRequestDto
@@ -240,8 +250,21 @@ namespace AppService.Core.Models.BatchProcess
         public bool ShowButtonSubmit { get; set; }
     }
 
+    /// <summary>
+    /// The behavioral health demographics of a batch detail, stored as XML; the elements and attributes are kept as read.
+    /// </summary>
+    public partial class DemographicData
+    {
+        [XmlAnyAttribute]
+        public XmlAttribute[] Attributes { get; set; }
+
+        [XmlAnyElement]
+        public XmlElement[] Elements { get; set; }
+    }
+
     public partial class ViewBatchProcessDetailBehavioralHealthDto
     {
+        public DemographicData DemographicData { get; set; }
         public string AhcccsID { get; set; }
         public Guid BatchProcessDetailUid { get; set; }
         public Guid BatchProcessUid { get; set; }

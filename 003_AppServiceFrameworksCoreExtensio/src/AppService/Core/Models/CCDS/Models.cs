@@ -8,21 +8,13 @@ namespace AppService.Core.Models.CCDS
         public PlanDto Plan { get; set; }
     }
 
-    public partial class CareTeamDto
+    public partial class CareTeamDto : global::AppService.Core.Models.Common.ProviderDto
     {
         public string ClinicCenter { get; set; }
         public Guid? DefaultServiceSiteId { get; set; }
-        public string Description { get; set; }
-        public string Email1 { get; set; }
-        public string Email2 { get; set; }
         public string ExternalId { get; set; }
         public Guid? FinancialCenterId { get; set; }
-        public string FirstName { get; set; }
-        public string FullName { get; set; }
-        public Guid Id { get; set; }
-        public string LastName { get; set; }
         public string Prefix { get; set; }
-        public string SpecialityName { get; set; }
         public string Suffix { get; set; }
     }
 

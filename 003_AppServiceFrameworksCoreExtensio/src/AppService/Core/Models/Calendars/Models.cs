@@ -33,7 +33,7 @@ namespace AppService.Core.Models.Calendars
 
     public partial class DefaultCalendarRequestDto
     {
-        public string SelectedCalendarIds { get; set; }
+        public Guid[] SelectedCalendarIds { get; set; }
     }
 
     public partial class Schedule

@@ -26,7 +26,7 @@ namespace AppService.Core.Models.ChargeTicket
     {
     }
 
-    public partial class ChargeTicketOrderServiceDetailDto
+    public partial class ChargeTicketOrderServiceDetailDto : global::AppService.Core.Services.Users.IChargeTicketServiceOrderDto
     {
     }
 

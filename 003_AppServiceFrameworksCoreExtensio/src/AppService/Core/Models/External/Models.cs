@@ -105,7 +105,7 @@ namespace AppService.Core.Models.External
 
     public partial class PatientDemographicsSearchExternalDto
     {
-        public string Birthdate { get; set; }
+        public DateTime? Birthdate { get; set; }
         public string MedicalRecordNumber { get; set; }
         public string PatientFirstName { get; set; }
         public string PatientId { get; set; }

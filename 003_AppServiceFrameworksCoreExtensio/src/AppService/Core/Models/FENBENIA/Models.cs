@@ -289,4 +289,11 @@ namespace AppService.Core.Models.FENBENIA
     public partial class PrmServerTextControl
     {
     }
+
+    public partial class FENBENIAEntityCount
+    {
+        public string ElementType { get; set; }
+        public int? ElementTimeFrame { get; set; }
+        public string ElementTimeFrameObject { get; set; }
+    }
 }

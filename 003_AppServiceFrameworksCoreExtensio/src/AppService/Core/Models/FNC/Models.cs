@@ -74,6 +74,19 @@ namespace AppService.Core.Models.FNC
 
     public partial class VisitInfoDto
     {
+        public partial class AppointmentDto
+        {
+            public Guid Id { get; set; }
+            public DateTime? StartDate { get; set; }
+        }
+
+        public partial class PatientDto
+        {
+            public Guid Id { get; set; }
+            public string FirstName { get; set; }
+            public string LastName { get; set; }
+        }
+
         public AccountDto Account { get; set; }
         public AppointmentDto Appointment { get; set; }
         public string AuthorizationCode { get; set; }

@@ -14,7 +14,7 @@ namespace AppService.Core.Models.History
         public string Notes { get; set; }
         public Guid PatientId { get; set; }
         public string UdiInfo { get; set; }
-        public Guid UniqueDeviceId { get; set; }
+        public string UniqueDeviceId { get; set; }
         public Guid? VisitId { get; set; }
     }
 

@@ -66,4 +66,17 @@ namespace AppService.Core.Models.Identity
     public partial class UsersRegistrationResponseDto
     {
     }
+
+    public partial class MFARequestDto
+    {
+        public string OriginUrl { get; set; }
+        public string TotpClientName { get; set; }
+        public string UserDisplayName { get; set; }
+        public object UserExternalId { get; set; }
+    }
+
+    public partial class MFAResponseDto
+    {
+        public bool EnableMFA { get; set; }
+    }
 }

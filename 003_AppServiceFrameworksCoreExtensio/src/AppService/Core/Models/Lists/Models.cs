@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using AppService.Core.Models.Common;
+using AppService.Core.Models.PatientPortal;
 using AppService.Core.Repositories;
 
 namespace AppService.Core.Models.Lists
@@ -258,6 +259,14 @@ namespace AppService.Core.Models.Lists
     {
         public Collection<IPaginable> Data { get; set; }
         public PageMeta Meta { get; set; }
+    }
+
+    public partial class PatientImmunizationCardDto
+    {
+        public bool Inactive { get; set; }
+        public string Name { get; set; }
+        public List<PatientImmunizationCardItemDto> PatientImmunizationCardItems { get; set; }
+        public Guid VaccineAdminId { get; set; }
     }
 
     public partial class PhoneTypeDto

@@ -830,9 +830,23 @@ namespace AppService.Core.Models.Medication
         public bool UseEnhancedDrugSearch { get; set; }
     }
 
+    public partial class RxRefillDetailDto
+    {
+        public string ManualMedicationRequested { get; set; }
+        public Guid PatientId { get; set; }
+        public Guid? PharmacyId { get; set; }
+        public Guid ProviderId { get; set; }
+        public Guid? RelPatientMedicationsId { get; set; }
+        public Guid? RelVisitMedicationsId { get; set; }
+        public Guid? SendCompletionToUserGuid { get; set; }
+        public Guid? ServiceSiteId { get; set; }
+        public Guid? SupervisingProviderId { get; set; }
+    }
+
     public partial class RxRefillRequestDto
     {
         public object RecipientId { get; set; }
+        public List<RxRefillDetailDto> RefillDetails { get; set; }
         public object VisitId { get; set; }
     }
 

@@ -169,14 +169,6 @@ namespace AppService.Core.Models.PatientPortal
         public Guid PatientId { get; set; }
     }
 
-    public partial class PatientImmunizationCardDto
-    {
-        public bool Inactive { get; set; }
-        public string Name { get; set; }
-        public List<PatientImmunizationCardItemDto> PatientImmunizationCardItems { get; set; }
-        public Guid VaccineAdminId { get; set; }
-    }
-
     public partial class PatientImmunizationCardItemDto
     {
         public int DisplayOrder { get; set; }
@@ -528,7 +520,7 @@ namespace AppService.Core.Models.PatientPortal
 
     public partial class ReportRequestDto
     {
-        public Guid? PatientId { get; set; }
+        public Guid PatientId { get; set; }
     }
 
     public partial class StatementLoginDto

@@ -136,4 +136,10 @@ namespace AppService.Core.Models.RxWorkflow
     {
         public Guid RelVisitMedicationId { get; set; }
     }
+
+    public partial class ProcessDeniesRequestDto
+    {
+        public IList<PrescribeMessageDto> DenyMessageList { get; set; }
+        public SendRxFrom SendRxFrom { get; set; }
+    }
 }

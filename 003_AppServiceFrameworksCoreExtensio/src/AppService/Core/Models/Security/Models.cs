@@ -155,33 +155,4 @@ namespace AppService.Core.Models.Security
     {
         public Guid UserGroupId { get; set; }
     }
-
-    public partial class UserRegistrationResultDto
-    {
-        public UserRegistrationResultDto()
-        {
-        }
-
-        public UserRegistrationResultDto(int arg1, string arg2)
-        {
-        }
-
-        public UserRegistrationResultDto(PortalUserDataComfirmationDto patientPersonConfirmationData)
-        {
-        }
-
-        public UserRegistrationResultDto(PersonIdentityResponseDto personIdentityRegistrationResponse)
-        {
-        }
-
-        public UserRegistrationResultDto(PortalUsernameRegistrationState state)
-        {
-        }
-
-        public bool HasMultipleUserAccounts { get; set; }
-        public bool IsKnownClientId { get; set; }
-        public bool IsLoginSuccess { get; set; }
-        public bool RegisterNewMFA { get; set; }
-        public List<UserDto> UserOptions { get; set; }
-    }
 }

@@ -50,7 +50,7 @@ namespace AppService.Core.Models.Superbills
         public string Notes { get; set; }
         public PatientDto Patient { get; set; }
         public List<ChargeCaptureProcedureDto> Procedures { get; set; }
-        public Guid ProviderId { get; set; }
+        public Guid? ProviderId { get; set; }
         public Guid? ServiceSiteId { get; set; }
         public bool SessionSupport { get; set; }
         public string SuperbillSubmitMethod { get; set; }

@@ -73,4 +73,8 @@ namespace AppService.Core.Models.ThirdPartyIntegrations
         public Guid PatientMedicalDeviceHistoryId { get; set; }
         public Guid? VisitId { get; set; }
     }
+
+    public partial class NlmMedicalDeviceUdiParseResponseDto
+    {
+    }
 }

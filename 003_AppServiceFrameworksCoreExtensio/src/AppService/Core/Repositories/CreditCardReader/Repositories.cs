@@ -3,7 +3,7 @@ using AppService.Core.Models.CreditCardReader;
 
 namespace AppService.Core.Repositories.CreditCardReader
 {
-    public interface ICreditCardReaderRepository
+    public partial interface ICreditCardReaderRepository
     {
         CreditCardReaderAccountResponsiblePartyDto GetAccountResponsiblePartyDto(Guid AccountResponsiblePartyUid);
     }

@@ -46,7 +46,7 @@ namespace AppService.Core.Repositories.FNC
         IEnumerable<PatientObservationValueDto> GetRecordedPatientObservationHistory(Guid patientUid, Guid observationItemUid, DateTime? fromDate = null);
     }
 
-    public interface IDxRepository
+    public partial interface IDxRepository
     {
         CommandResult<List<DiagnosisDto>> GetDiagnoses(Guid patientId, Guid visitId);
         CommandResult<IEnumerable<DiagnosisDto>> DeleteDiagnoses(Guid patientId, Guid visitId, params Guid[] diagnosisIds);
@@ -66,7 +66,7 @@ namespace AppService.Core.Repositories.FNC
         string GetAuthorizationCode(Guid patientCaseId, DateTime visitDate);
     }
 
-    public interface IHCCDiseaseRepository
+    public partial interface IHCCDiseaseRepository
     {
         HCCDiseaseReportDto HCCResultReport(Guid patientUid, Guid visitId, DateTime asOfDate, bool brokenGlass);
         bool AddSuspected(Guid patientId, IList<ImoTermDto> imoTermDtos);

@@ -78,7 +78,7 @@ namespace AppService.Core.Repositories.FND
         Task<CommandResult<AucCdsmReportResponseDto>> GetReportAsync(AucCdsmGetReportRequestDto request);
     }
 
-    public interface IDSTRepository
+    public partial interface IDSTRepository
     {
         CommandResult<IList<DstObservationDto>> GetObservation(Guid dstConfigId, Guid patientId, Guid visitId);
         CommandResult<List<OrderServiceDetailDto>> GetCurrentOutStandingOrders(Guid dstConfigId, Guid visitDiagnosisId);
@@ -167,6 +167,7 @@ namespace AppService.Core.Repositories.FND
         CommandResult<FndGoalTextDto> UpdateHealthConcernGoal(Guid patientUid, Guid visitUid, Guid concernUid, FndGoalTextDto goal);
         CommandResult<FndGoalReviewTextDto> UpdateHealthConcernGoalReview(Guid patientUid, Guid visitUid, Guid concernUid, FndGoalReviewTextDto goalReview);
         CommandResult<FndInterventionTextDto> UpdateHealthConcernIntervention(Guid patientUid, Guid visitUid, Guid concernUid, FndInterventionTextDto intervention);
+        global::AppService.Frameworks.Validation.CommandResult<bool> UpdateFndDxGoalTextInContext(global::Neo.Core.ObjectContext objectContext, global::System.Guid patientUid, global::System.Guid problemDxHistoryUid, global::System.Guid visitUid, global::AppService.Core.Models.FND.FndPatientCarePlan.FndGoalTextDto goalTextDto);
     }
 
     public interface IFndPatientVitalsRepository

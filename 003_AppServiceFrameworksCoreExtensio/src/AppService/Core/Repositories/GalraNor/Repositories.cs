@@ -9,6 +9,7 @@ namespace AppService.Core.Repositories.GalraNor
     {
         CommandResult<string> DataPushnStatus(FENBENIADataSyncDto fenbeNiaDataSyncDto);
         CommandResult<FENBENIAPendingMessageCountResult> GetPendingMessageCounts(FENBENIAPendingMessageCount fenbeNiaPendingMessageCount);
+        CommandResult<string> EntityCounts(FENBENIAEntityCount fenbeNiaEntityCount);
     }
 
     public interface IGalraNorCarePlanGoalsRepository

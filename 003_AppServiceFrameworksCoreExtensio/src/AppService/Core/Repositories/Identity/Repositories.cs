@@ -29,6 +29,7 @@ namespace AppService.Core.Repositories.Identity
         Task<CommandResult<string>> GetAccessToken();
         Task<CommandResult<string>> ResetMFA(string PersonUid);
         Task<CommandResult<string>> DeleteMFA(string PersonUid);
+        Task<CommandResult<MFAResponseDto>> MFACheckUser(MFARequestDto mFARequestDto);
     }
 
     public interface IPatientIdentityRepository

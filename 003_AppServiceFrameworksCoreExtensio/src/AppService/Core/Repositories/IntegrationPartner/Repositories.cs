@@ -17,11 +17,13 @@ namespace AppService.Core.Repositories.IntegrationPartner
         CCDAValidationResponse Validate(Guid attachmentUid);
     }
 
-    public interface IHIEPartnerRepository
+    public partial interface IHIEPartnerRepository
     {
         HIEPartnerDto GetHIEPartner(Guid integrationPartnerUid);
         List<HIEPartnerDto> GetHIEPartners(List<Guid> integrationPartnerUids);
         bool SavePatient(List<HIEPatientDto> patientData);
+        global::System.Collections.Generic.List<global::AppService.Core.Models.IntegrationPartners.DocumentReferenceDto> GetPartnerExistingDocuments(global::Neo.Core.ObjectContext context, global::System.Guid patientUid, global::System.Guid integrationPartnerUid);
+        void SavePartnerDocuments(global::Neo.Core.ObjectContext context, global::System.Guid hiePatientUid, global::System.Guid hieProviderUid, global::System.Collections.Generic.List<global::AppService.Core.Models.IntegrationPartners.DocumentReferenceDto> documents);
     }
 
     public interface ISureScriptsRLERepository
@@ -38,7 +40,7 @@ namespace AppService.Core.Repositories.IntegrationPartner
         HIEPatientDto ProcessPatientDocuments(HIEPatientDto patientDto);
         HIEPatientDto ProcessDocuments(HIEPatientDto patientDto);
         bool CheckPatientDocuments(Guid patientUid);
-        Bundle GetDocumentList(Guid patientId, bool longCCDA, DateTime? start, DateTime? end);
+        Bundle GetDocumentList(Guid patientId, bool longCCDA, DateTime? start = null, DateTime? end = null);
         Binary GetDocument(string attachmentId, string requesterName, string requesterOrg, bool base64 = true);
         string display(XmlDocument documentToDisplay, XMLChartDocumentType docType);
     }

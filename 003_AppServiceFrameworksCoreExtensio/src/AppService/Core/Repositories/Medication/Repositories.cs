@@ -57,7 +57,7 @@ namespace AppService.Core.Repositories.Medication
     {
     }
 
-    public interface IDrugScreeningRepository
+    public partial interface IDrugScreeningRepository
     {
         CommandResult<DrugScreeningResultDto> GetMedicalConditionScreeningResultFromVisitDiagnosis(Guid patientId, Guid visitId, Guid visitDiagnosisId);
         DrugScreeningResultDto GetScreeningResult(int medId, Guid patientId, IEnumerable<int> includedMedIds);
@@ -69,27 +69,6 @@ namespace AppService.Core.Repositories.Medication
         CommandResult<NddDrugScreeningResultDto> GetNddScreeningResultFromVisit(Guid patientId, Guid visitId);
         CommandResult<NddDrugScreeningResultDto> GetNddScreeningResultWithVisit(DrugDto prospectiveDrug, Guid patientId, Guid visitId, Guid medicationSIGUid);
         CommandResult<NddDrugScreeningResultDto> GetNddScreeningResultWithVisit(int medId, Guid patientId, Guid visitId, Guid medicationSigId, List<int> existingProspectiveDrugs = null);
-    }
-
-    public interface IHxMedicationRepository
-    {
-        CommandResult<RxHistoryMedicationDto> AddPatientMedication(Guid patientId, Guid visitId, SigwriterResultsDto prescription, bool skippedSigwriter);
-        CommandResult<RxHistoryMedicationDto> DeletlanleRiation(Guid relPatientMedicationId, Guid visitId);
-        CommandResult<SaveLastMedicationFilterDto> SavlanleRiationFilter(SaveLastMedicationFilterDto saveLastMedicationFilterDto);
-        CommandResult<PatientTakesNoMedicationsDto> GetPatientTakesNoMedications(Guid patientId, Guid visitId);
-        CommandResult<PatientTakesNoMedicationsDto> GetPatientTakesNoMedications(Guid patientId);
-        CommandResult<TransitionOfCareDto> GetTransitionOfCare(Guid patientId, Guid visitId);
-        CommandResult<TransitionOfCareDto> SetTransitionOfCare(Guid patientId, Guid visitId, TransitionOfCareDto dto);
-        CommandResult<RxHistoryDto> GetRxHistory(Guid patientId, Guid visitId, Guid filterId);
-        CommandResult<RxHistoryDto> GetRxHistory(Guid patientId, Guid filterId);
-        CommandResult<List<RxChangeCompareMessageDto>> GetRxCompareForDiscontinueCancel(Guid patientId, Guid relPatientMedicationId);
-        CommandResult<RxHistoryDiscontinueCancelResultDto> GetRxHistoryForDiscontinueCancel(Guid patientId, GetRxHistoryForDiscontinueCancelDto dto);
-        CommandResult<OnPatientRxAllergyListResultDto> IsRxOnPatientAllergyList(Guid patientId, OnPatientRxAllergyListDto dto);
-        CommandResult<DiscontinueCancelMedicationResultDto> DiscontinueCancelMedications(Guid patientId, DiscontinueCancelMedicationRequestDto requestsDto);
-        CommandResult<PatientTakesNoMedicationsDto> SetPatientTakesNoMedications(Guid patientId, Guid visitId, PatientTakesNoMedicationsDto dto);
-        CommandResult<PatientTakesNoMedicationsDto> SetPatientTakesNoMedications(Guid patientId, PatientTakesNoMedicationsDto dto);
-        PatientMedicationStatusDto GetMedStatus(Guid relPatientMedicationId);
-        PatientMedicationStatusResultDto GetMedStatuses(params Guid[] relPatientMedicationIds);
     }
 
     public interface IRxRepository

@@ -102,6 +102,7 @@ namespace AppService.Core.Repositories.Messages
         CommandResult ValidateRxChangeEPAMessage(RxChangeMessageDTO rxMessageData);
         CommandResult ValidateRxChangeMessage(RxChangeMessageDTO rxMessageData);
         CommandResult ValidateRxRefillRequestMessage(RxChangeMessageDTO rxMessageData);
+        CommandResult ProcessDenies(global::AppService.Core.Models.RxWorkflow.ProcessDeniesRequestDto processDeniesRequest);
     }
 
     public interface IRxRefillMessageRepository

@@ -6,7 +6,7 @@ using AppService.Frameworks.Validation;
 
 namespace AppService.Core.Repositories.PatientPortal
 {
-    public interface IAuditPatientRepository
+    public partial interface IAuditPatientRepository
     {
         IEnumerable<RecordDisclosureAuditDto> GetDisclosureAuditHistoryByPatientId(Guid id);
         void AuditLastLogin(Guid patientId, CurrentUser currentUser = null);

@@ -5,7 +5,7 @@ using AppService.Core.Models.IntegrationPartners;
 
 namespace AppService.Core.Services.IntegrationPartner
 {
-    public interface IIntegrationPartnerService
+    public partial interface IIntegrationPartnerService
     {
     }
 

@@ -20,6 +20,8 @@ namespace AppService.Core.Services.Messages
         CommandResult DeleteMessageNote(Guid messageNoteId);
         CommandResult GetAttachmentApprovalMessages(Guid userId, Guid filterId);
         CommandResult GetMessagePermissions(Guid userId, Guid messageId);
+        CommandResult GetMessages(Guid userId);
+        CommandResult GetMessages(Guid userId, Guid filterId);
         CommandResult GetMessages(EDDMessageRequestDto requestDto);
         CommandResult GetMessages(Guid userId, Guid filterId, HdSortOrderings hdSortOrderings);
         void MarkMessageAsRead(Guid id);

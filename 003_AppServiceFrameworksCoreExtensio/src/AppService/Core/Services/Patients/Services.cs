@@ -9,9 +9,8 @@ using AppService.Frameworks.Validation;
 
 namespace AppService.Core.Services.Patients
 {
-    public interface IPatientChartUtilities
+    public partial interface IPatientChartUtilities
     {
-        void SendContinuityOfCareDocumentDirectMail(string dBContext, string directMailAddressTo, Guid patientId, string password, string address, Guid providerId, string subjectStr, string bodyStr, Guid transmissionConfigurationId, string result, bool isHtml);
         void SendContinuityOfCareDocumentEmail(string email, string toName, string documentType, string subjectStr, string bodyStr, string result);
     }
 
@@ -24,7 +23,7 @@ namespace AppService.Core.Services.Patients
         TransferCcdConfigurationDto GetTransferCcdConfig(Guid patientId);
     }
 
-    public interface IPatientService
+    public partial interface IPatientService
     {
         IEnumerable<PatientClinicalSummaryDto> GetVisitSummaries(Guid patientId);
         IEnumerable<PatientProblemDiagnosisDto> GetProblems(Guid id, bool filterInactive = false);

@@ -13,7 +13,7 @@ namespace AppService.Core.Services.Security
         bool HasAsset();
     }
 
-    public interface IPatientPortalSecurityRepository
+    public partial interface IPatientPortalSecurityRepository
     {
         CommandResult ChangePatientPortalPassword(ForgotPatientPortalPasswordDto forgotPatientPortalPasswordDto);
         CommandResult ChangePatientPortalPassword(ChangePatientPortalPasswordDto changePatientPortalPasswordDto);

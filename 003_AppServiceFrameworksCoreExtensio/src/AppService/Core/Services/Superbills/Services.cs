@@ -1,6 +1,6 @@
 namespace AppService.Core.Services.Superbills
 {
-    public interface IFinancialNoteProcessorAdapter
+    public partial interface IFinancialNoteProcessorAdapter
     {
     }
 }

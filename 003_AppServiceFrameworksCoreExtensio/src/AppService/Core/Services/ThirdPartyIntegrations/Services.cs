@@ -6,6 +6,8 @@ namespace AppService.Core.Services.ThirdPartyIntegrations
 {
     public interface INlmMedicalDeviceService
     {
+        Task<CommandResult<NlmMedicalDeviceLookupResponseDto>> DeviceLookup(NlmMedicalDeviceLookupRequestDto searchCriteria, MedicalDeviceFormatEnum responseFormat);
+        Task<CommandResult<NlmMedicalDeviceUdiParseResponseDto>> ParseUdi(NlmMedicalDeviceUdiParseRequestDto request);
     }
 
     public interface IPdrService

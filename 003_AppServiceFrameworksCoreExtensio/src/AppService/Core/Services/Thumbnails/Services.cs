@@ -7,5 +7,6 @@ namespace AppService.Core.Services.Thumbnails
     {
         ImageDataDto GetPersonThumbnail(Guid id, int? height, int? width);
         ImageDataDto GetThumbnail(Guid photoAttachmentUid, bool isFemale);
+        ImageDataDto GetPatientThumbnail(Guid id, int? height, int? width);
     }
 }

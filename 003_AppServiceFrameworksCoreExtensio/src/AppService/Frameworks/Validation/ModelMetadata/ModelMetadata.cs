@@ -147,6 +147,15 @@ namespace AppService.Frameworks.Validation.ModelMetadata
             return new FieldRule(AddField(NewField(field, condition)));
         }
 
+        /// <summary>
+        /// A rule of a list field whose elements are TElement.
+        /// </summary>
+        protected FieldRule AddRule<TProperty, TElement>(Expression<Func<T, TProperty>> field, Func<T, bool> condition = null)
+            where TProperty : IEnumerable<TElement>
+        {
+            return AddRule<TProperty>(field, condition);
+        }
+
         protected FieldRule AddEnumRule<TEnum>(Expression<Func<T, TEnum>> field, Func<T, bool> condition = null)
         {
             return AddRule(field, condition);

@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
+using AppService.Frameworks.Validation.ModelMetadata;
 
 namespace AppService.Frameworks.Validation.ValidationRules
 {
@@ -39,6 +40,31 @@ namespace AppService.Frameworks.Validation.ValidationRules
                     return d == default(DateTime);
                 default:
                     return false;
+            }
+        }
+
+        /// <summary>
+        /// The messages of the rules of the given metadata over one object.
+        /// </summary>
+        protected static IEnumerable<string> CheckElement(string fieldName, IModelMetadata metadata, object element)
+        {
+            if (metadata == null || element == null)
+            {
+                yield break;
+            }
+
+            foreach (var field in metadata.Fields.Where(f => f.AppliesTo(element)))
+            {
+                var value = field.GetValue(element, out var reachable);
+                if (!reachable)
+                {
+                    continue;
+                }
+
+                foreach (var message in field.Settings.Check(fieldName + "." + field.Name, value, field.Settings.IsRequired))
+                {
+                    yield return message;
+                }
             }
         }
     }
@@ -96,6 +122,15 @@ namespace AppService.Frameworks.Validation.ValidationRules
 
     public class ObjectFieldRuleSettings<T> : ObjectFieldRuleSettings
     {
+        /// <summary>
+        /// The metadata the object of the field is checked against, when given.
+        /// </summary>
+        public IModelMetadata<T> ElementMetadata { get; set; }
+
+        public override IEnumerable<string> Check(string fieldName, object value, bool required)
+        {
+            return base.Check(fieldName, value, required).Concat(CheckElement(fieldName, ElementMetadata, value));
+        }
     }
 
     /// <summary>
@@ -148,6 +183,11 @@ namespace AppService.Frameworks.Validation.ValidationRules
     {
         public bool AllowsEmpty { get; set; }
 
+        /// <summary>
+        /// The metadata each element is checked against, when given.
+        /// </summary>
+        public IModelMetadata<T> ElementMetadata { get; set; }
+
         public override IEnumerable<string> Check(string fieldName, object value, bool required)
         {
             foreach (var message in base.Check(fieldName, value, required))
@@ -158,6 +198,18 @@ namespace AppService.Frameworks.Validation.ValidationRules
             if (required && !AllowsEmpty && value is IEnumerable items && !items.Cast<object>().Any())
             {
                 yield return string.Format("{0} must have at least one item.", fieldName);
+            }
+
+            if (ElementMetadata != null && value is IEnumerable elements)
+            {
+                var index = 0;
+                foreach (var element in elements)
+                {
+                    foreach (var message in CheckElement(string.Format("{0}[{1}]", fieldName, index++), ElementMetadata, element))
+                    {
+                        yield return message;
+                    }
+                }
             }
         }
     }

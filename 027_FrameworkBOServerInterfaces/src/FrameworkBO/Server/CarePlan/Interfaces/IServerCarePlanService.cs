@@ -6,7 +6,6 @@ namespace FrameworkBO.Server.CarePlan.Interfaces
     using AppService.Core.Services.Auditing;
     using AppService.Frameworks.Validation;
     using cyviRix.FrameworkBO.Interfaces;
-    using cyviRix.FrameworkBO.Interfaces.CarePlan;
     using Neo.Core;
 
     /// <summary>

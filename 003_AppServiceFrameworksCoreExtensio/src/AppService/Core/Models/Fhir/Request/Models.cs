@@ -15,6 +15,7 @@ namespace AppService.Core.Models.Fhir.Request
 
     public partial class BundleRequest
     {
+        public List<global::AppService.Core.Models.Fhir.Structures.Entry<global::AppService.Core.Models.Fhir.Resources.Resource>> entry { get; set; }
     }
 
     public partial class ConditionRequest

@@ -131,6 +131,7 @@ namespace AppService.Core.Models.Fhir.Resources
     public partial class Resource
     {
         public string id { get; set; }
+        public List<Parameter> parameter { get; set; }
         public string name { get; set; }
         public string resourceType { get; set; }
     }

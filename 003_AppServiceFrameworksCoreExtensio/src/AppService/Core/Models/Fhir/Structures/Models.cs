@@ -10,29 +10,27 @@ namespace AppService.Core.Models.Fhir.Structures
         public string contentType { get; set; }
     }
 
-    public partial class Bundle
+    public partial class Bundle : Bundle<Resource>
     {
-        public List<Entry<Resource>> entry { get; set; }
-        public int total { get; set; }
         public string type { get; set; }
     }
 
     public partial class Bundle<T>
     {
+        public List<Entry<T>> entry { get; set; }
         public int total { get; set; }
     }
 
-    public partial class Entry
+    public partial class Entry : Entry<Resource>
     {
-        public DomainResource resource { get; set; }
     }
 
     public partial class Entry<T>
     {
-        public DocumentReference resource { get; set; }
+        public T resource { get; set; }
     }
 
-    public partial class MessageHeader
+    public partial class MessageHeader : DomainResource
     {
     }
 

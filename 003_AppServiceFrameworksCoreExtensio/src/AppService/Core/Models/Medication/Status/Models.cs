@@ -9,14 +9,14 @@ namespace AppService.Core.Models.Medication.Status
 {
     public partial class AddPatientMedicationDto
     {
-        public PrescriptionDto Prescription { get; set; }
-        public string SkippedSigwriter { get; set; }
+        public global::AppService.Core.Models.Medication.SigwriterResultsDto Prescription { get; set; }
+        public bool SkippedSigwriter { get; set; }
         public Guid? VisitId { get; set; }
     }
 
     public partial class AuthorizedPrescriberSearchDto
     {
-        public string SigType { get; set; }
+        public global::AppService.Core.Models.Medication.SigWriterType? SigType { get; set; }
     }
 
     public partial class ChangePrescriptionFromHistoryOnlyDto
@@ -77,10 +77,6 @@ namespace AppService.Core.Models.Medication.Status
     }
 
     public partial class GroupedPatientMedicationList
-    {
-    }
-
-    public partial class MedicationHistoryFilterSubtype
     {
     }
 
@@ -145,8 +141,8 @@ namespace AppService.Core.Models.Medication.Status
 
     public partial class SendPrescriptionsLoadRequestDto
     {
-        public string PrescribeMessageList { get; set; }
-        public string RelVisitMedicationIds { get; set; }
+        public List<PrescribeMessageDto> PrescribeMessageList { get; set; }
+        public List<Guid> RelVisitMedicationIds { get; set; }
         public SendRxFrom SendRxFrom { get; set; }
         public Guid? VisitId { get; set; }
     }
@@ -219,7 +215,7 @@ namespace AppService.Core.Models.Medication.Status
 
     public partial class VisitMedIdsScreeningRequestDto
     {
-        public Guid MedId { get; set; }
+        public int MedId { get; set; }
         public List<int> ProspectiveMedIds { get; set; }
     }
 

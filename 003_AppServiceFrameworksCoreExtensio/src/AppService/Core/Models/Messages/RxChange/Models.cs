@@ -164,6 +164,7 @@ namespace AppService.Core.Models.Messages.RxChange
     public partial class RxChangeMessageRefillRequestDto
     {
         public bool IsCurrentProvider { get; set; }
+        public List<global::AppService.Core.Models.Medication.RxRefillDetailDto> RefillDetails { get; set; }
         public Guid? ProviderId { get; set; }
         public object RecipientId { get; set; }
         public object VisitId { get; set; }

@@ -1,4 +1,5 @@
 using System;
+using AppService.Core.Models.Surescripts.PMBC;
 
 namespace AppService.Core.Models.Surescripts.RFS
 {
@@ -6,7 +7,7 @@ namespace AppService.Core.Models.Surescripts.RFS
     {
     }
 
-    public partial class MedicationDto
+    public partial class MedicationDto : CyviRixtionAlternative
     {
         public string CoverageFactors { get; set; }
         public string Description { get; set; }
@@ -19,6 +20,7 @@ namespace AppService.Core.Models.Surescripts.RFS
         public string FullSig { get; set; }
         public bool IsActive { get; set; }
         public bool IsMaintenanceDrug { get; set; }
+        public MedicationAlternativeTypeEnum MedicationAlternativeType { get; set; }
         public int MedId { get; set; }
         public Guid? ProviderId { get; set; }
         public bool RefillRequestPending { get; set; }

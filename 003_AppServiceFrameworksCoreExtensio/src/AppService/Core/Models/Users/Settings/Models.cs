@@ -6,6 +6,11 @@ using AppService.Core.Models.Users.Settings.ProviderDashboard;
 
 namespace AppService.Core.Models.Users.Settings
 {
+    public partial class AddInDto
+    {
+        public Guid Id { get; set; }
+    }
+
     public partial class ConsentMedicationSettingDto
     {
         public string DrugName { get; set; }
@@ -28,7 +33,7 @@ namespace AppService.Core.Models.Users.Settings
         public Guid DefaultVitalsSettingId { get; set; }
         public string DesktopAddIns { get; set; }
         public string DisplaySBStartStopTimes { get; set; }
-        public string FHIRClientAddIns { get; set; }
+        public List<AddInDto> FHIRClientAddIns { get; set; }
         public string FndConfigurations { get; set; }
         public bool IsCacheUser { get; set; }
         public bool IsErxEnabled { get; set; }

@@ -9,11 +9,11 @@ namespace AppService.Core.Repositories.FND.Macros
     {
     }
 
-    public interface IFndMacroDiagnoses
+    public partial interface IFndMacroDiagnoses
     {
     }
 
-    public interface IFndMacroGoals
+    public partial interface IFndMacroGoals
     {
     }
 
@@ -22,7 +22,7 @@ namespace AppService.Core.Repositories.FND.Macros
         bool CreateResolvedLock(Guid visitId, string locktype);
     }
 
-    public interface IFndMacroProcedures
+    public partial interface IFndMacroProcedures
     {
     }
 

@@ -24,7 +24,7 @@ namespace AppService.Core.Repositories.Users.Settings
     {
     }
 
-    public interface ISettingRepository
+    public partial interface ISettingRepository
     {
         XmlElement GetElement(string path, bool isProperty);
         T GetUserProperty<T>(Guid userId, string propertyName, bool ignoreCache = false);

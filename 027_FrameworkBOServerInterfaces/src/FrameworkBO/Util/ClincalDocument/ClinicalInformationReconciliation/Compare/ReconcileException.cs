@@ -4,8 +4,9 @@ namespace FrameworkBO.Util.ClincalDocument.ClinicalInformationReconciliation.Com
 {
     public class ReconcileException : Exception
     {
-        public ReconcileException(Guid myUid, string arg2)
+        public ReconcileException(Guid myUid, string message) : base(message)
         {
+            Identifier = myUid;
         }
 
         public ReconcileException(string message) : base(message)
@@ -13,6 +14,5 @@ namespace FrameworkBO.Util.ClincalDocument.ClinicalInformationReconciliation.Com
         }
 
         public Guid Identifier { get; set; }
-        public string Message { get; set; }
     }
 }

@@ -4,7 +4,7 @@ namespace cyviRix.FrameworkBO.Services.Email.Models
 {
     public class EmailServiceNotSetupException : Exception
     {
-        public EmailServiceNotSetupException(string arg1)
+        public EmailServiceNotSetupException(string message) : base(message)
         {
         }
     }

@@ -4,6 +4,8 @@ namespace AppService.Core.Models.Fhir.Request.Parameters
 {
     public partial class Parameter
     {
+        public string name { get; set; }
+        public string valueString { get; set; }
         public global::AppService.Core.Models.Fhir.Resources.Patient resource { get; set; }
         public string value { get; set; }
     }

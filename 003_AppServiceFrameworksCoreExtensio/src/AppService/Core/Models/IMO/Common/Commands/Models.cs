@@ -10,7 +10,7 @@ namespace AppService.Core.Models.IMO.Common.Commands
         public string UserId { get; set; }
     }
 
-    public partial class ImoCountCommand
+    public partial class ImoCountCommand : ImoCommand
     {
         public int? Age { get; set; }
         public IEnumerable<string> DistinctBy { get; set; }
@@ -18,18 +18,18 @@ namespace AppService.Core.Models.IMO.Common.Commands
         public ImoGender Sex { get; set; }
     }
 
-    public partial class ImoDetailCommand
+    public partial class ImoDetailCommand : ImoCommand
     {
         public string[] Codes { get; set; }
         public string PayloadIndex { get; set; }
     }
 
-    public partial class ImoItemCommand
+    public partial class ImoItemCommand : ImoCommand
     {
         public string[] Codes { get; set; }
     }
 
-    public partial class ImoSearchCommand
+    public partial class ImoSearchCommand : ImoCommand
     {
         public int? Age { get; set; }
         public IEnumerable<string> DistinctBy { get; set; }

@@ -1,6 +1,6 @@
 namespace AppService.Core.Models.IMO.Common.InputDtos
 {
-    public partial class ImoDetailDto
+    public partial class ImoDetailDto : global::AppService.Core.Models.IMO.Common.Commands.ImoDetailCommand
     {
     }
 }

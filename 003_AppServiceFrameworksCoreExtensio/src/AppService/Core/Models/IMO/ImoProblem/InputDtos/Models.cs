@@ -1,8 +1,14 @@
 namespace AppService.Core.Models.IMO.ImoProblem.InputDtos
 {
-    public partial class ImoTermInputDto
+    public partial class ImoTermInputDto : global::AppService.Core.Models.IMO.Common.Commands.ImoSearchCommand
     {
-        public string FilterByExpression { get; set; }
-        public string SearchQuery { get; set; }
+        /// <summary>
+        /// The text searched for (the search term of the command).
+        /// </summary>
+        public string SearchQuery
+        {
+            get { return SearchTerm; }
+            set { SearchTerm = value; }
+        }
     }
 }

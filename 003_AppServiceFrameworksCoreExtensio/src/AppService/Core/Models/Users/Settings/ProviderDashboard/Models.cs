@@ -79,7 +79,7 @@ namespace AppService.Core.Models.Users.Settings.ProviderDashboard
         public ProviderDashboardSettingsDto DashboardSettings { get; set; }
         public Guid DefaultSuperbillStatusId { get; set; }
         public string DesktopAddIns { get; set; }
-        public string FhirClientAddIns { get; set; }
+        public List<global::AppService.Core.Models.Users.Settings.AddInDto> FhirClientAddIns { get; set; }
         public ProviderFncSettingsDto FncSettings { get; set; }
         public string FndConfigurations { get; set; }
         public GeneralNoteTypesDto GeneralNoteTypes { get; set; }

@@ -1,0 +1,26 @@
+using AppService.Core.Models.Common;
+using AppService.Core.Models.FNC.Rx;
+using AppService.Core.Models.Lists.Medications;
+using AppService.Core.Models.RxWorkflow;
+using System.Collections.Generic;
+using System;
+
+namespace AppService.Core.Models.Medication.Status
+{
+    public partial class GroupedPatientMedicationList
+    {
+        public partial class PmlPatientMedication
+        {
+        }
+    }
+
+    public partial class StartRefillsResponseDto
+    {
+        public partial class RefillDto
+        {
+            public bool CanSkipSigwriter { get; set; }
+            public PrescriptionDto Prescription { get; set; }
+            public Guid RelPatientMedicationId { get; set; }
+        }
+    }
+}

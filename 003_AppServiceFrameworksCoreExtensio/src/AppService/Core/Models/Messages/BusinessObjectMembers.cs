@@ -1,0 +1,12 @@
+// Members whose types come from 049 (cyviRix.Prm.BusinessObject, cyviRix.Framework.Context): compiled when
+// WithBusinessObjects is true (see the project file).
+
+namespace AppService.Core.Models.Messages
+{
+    public partial class MessageInkNote
+    {
+        public global::cyviRix.Prm.BusinessObject.MessageNote MessageNote { get; set; }
+        public global::cyviRix.Prm.BusinessObject.Person CreatedBy { get; set; }
+        public global::cyviRix.Prm.BusinessObject.Person LastModifiedBy { get; set; }
+    }
+}

@@ -1,0 +1,14 @@
+namespace AppService.Core.Services.DocumentGeneration
+{
+    public partial interface ICreditCardUtilities
+    {
+    }
+
+    public interface IDralerexTelehealthAppointmentPaymentService
+    {
+    }
+
+    public partial interface IPrmLocalReportPrinterService
+    {
+    }
+}

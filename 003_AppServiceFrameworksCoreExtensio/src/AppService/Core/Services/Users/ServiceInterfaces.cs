@@ -1,0 +1,340 @@
+using System;
+using System.Collections.Generic;
+using AppService.Core.Models.Attachments;
+using AppService.Core.Models.Configuration;
+using AppService.Core.Models.EPA;
+using AppService.Core.Models.FNC.Rx;
+using AppService.Core.Models.FND.ActivitySinceLastVisit;
+using AppService.Core.Models.FND.Allergies;
+using AppService.Core.Models.FND.Documents;
+using AppService.Core.Models.FND.FndVisitDiagnosis;
+using AppService.Core.Models.FND.History;
+using AppService.Core.Models.FacilityPortal;
+using AppService.Core.Models.Filter;
+using AppService.Core.Models.Fnd.Attachments;
+using AppService.Core.Models.HomeDashboard;
+using AppService.Core.Models.Macros;
+using AppService.Core.Models.Medication;
+using AppService.Core.Models.Medication.Epa;
+using AppService.Core.Models.Messages;
+using AppService.Core.Models.Patients;
+using AppService.Core.Models.PromoteInterop;
+using AppService.Core.Models.Providers;
+using AppService.Core.Models.Security;
+using AppService.Core.Models.Users;
+using AppService.Core.Models.Users.Settings;
+using AppService.Core.Models.Users.Settings.ProviderDashboard;
+using AppService.Frameworks.Validation;
+using Newtonsoft.Json.Linq;
+
+namespace AppService.Core.Services.Users
+{
+    public interface IAMBIConfigService
+    {
+    }
+
+    public interface IActivitySinceLastVisitService
+    {
+        CommandResult<ActivitySinceLastVisitSummaryDto> GetAdditionalInformation(global::Neo.Core.ObjectContext objectContext, Guid patientId);
+        IEnumerable<PatientDocumentDto> GetDocumentSince(global::Neo.Core.ObjectContext objectContext, Guid patientId, DateTime visitDate, Guid documentId);
+        IEnumerable<AslvEvent> GetEventsSince(global::Neo.Core.ObjectContext objectContext, Guid patientId, DateTime sinceDate);
+        IEnumerable<AslvLabDto> GetLabOrdersSince(global::Neo.Core.ObjectContext objectContext, Guid patientId, DateTime sinceDate);
+        IEnumerable<global::AppService.Core.Models.FND.ActivitySinceLastVisit.PrescriptionDto> GetMedicationsSince(global::Neo.Core.ObjectContext objectContext, Guid patientId, DateTime sinceDate);
+        IEnumerable<AslvMessageDto> GetMessagesSince(global::Neo.Core.ObjectContext objectContext, Guid patientId, DateTime sinceDate, string messageTypes);
+        IEnumerable<PatientDocumentDto> GetPatientDocumentsSinceLastVisit(global::Neo.Core.ObjectContext objectContext, Guid patientId, DateTime visitDate, ActivitySinceLastVisitConfigDto aslvConfigDto);
+        IEnumerable<AslvVisitDto> GetVisits(global::Neo.Core.ObjectContext objectContext, Guid patientId, ActivitySinceLastVisitConfigDto configDto);
+        CommandResult<ActivitySinceLastVisitSummaryDto> SetAdditionalInformation(global::Neo.Core.ObjectContext objectContext, Guid patientId, ActivitySinceLastVisitSummaryDto aslvSummaryDto);
+    }
+
+    public interface IAmendmentService
+    {
+        string AmendData(string dataXML, string dataXml, Guid userId, string username, string sessionIdentifier, bool isCompleted);
+    }
+
+    public interface IAppointmentQueueService
+    {
+    }
+
+    public interface IAuditService
+    {
+        void WriteAuditWithErrors<T>(CommandResult<T> commandResult, Guid patientId);
+        void WriteAuditWithErrors<T>(CommandResult<T> commandResult, string auditType, Guid patientId);
+        void WriteAudit(string message);
+        void WriteAudit(string message, string type);
+        void WriteAudit(string message, Guid patientId);
+        void WriteAudit(string message, string type, Guid patientId);
+        void WriteAudit(string message, string type, Guid patientId, string changes);
+        void Dispose();
+    }
+
+    public interface IChargeTicketServiceOrderDto
+    {
+    }
+
+    public interface ICurrentUserContext
+    {
+        string CacheKey { get; }
+        CurrentUser CurrentUser { get; set; }
+        CustomerDatabaseConfig CurrentUserDatabaseConfig { get; }
+        void SetServerDatabaseConfig(CustomerDatabaseConfig customerDatabaseConfig, bool arg2);
+    }
+
+    public interface ICurrentUserMappingService
+    {
+        bool GetIsCacheClient(global::Neo.Core.ObjectContext context);
+    }
+
+    public partial interface IDelegateSecurityService
+    {
+    }
+
+    public interface IDisposableLazy<T>
+    {
+    }
+
+    public interface IDrugScreeningAdditionalService
+    {
+    }
+
+    public interface IDxTileConfigurationService
+    {
+        CommandResult<IList<DxTileConfigurationDto>> GetAllConfigs(global::Neo.Core.ObjectContext objectContext);
+        CommandResult<IList<DxTileConfigurationDto>> GetConfigs(global::Neo.Core.ObjectContext objectContext, IEnumerable<Guid> configIds);
+        CommandResult<DxTileConfigurationDto> SaveConfig(global::Neo.Core.ObjectContext objectContext, DxTileConfigurationDto dto);
+    }
+
+    public interface IEDDService
+    {
+    }
+
+    public interface IFacilityPortalMessageService
+    {
+        CommandResult<Guid> CompleteMessage(global::Neo.Core.ObjectContext context, Guid userId, FacilityPortalReplyMessageDto completedFacilityPortalMessageDto);
+        CommandResult<Guid> CreateMessage(global::Neo.Core.ObjectContext context, Guid userId, CreateFacilityPortalMessageDto createFacilityPortalMessageDto);
+        CommandResult<Guid> GetDefaultMessageUrgency(global::Neo.Core.ObjectContext context);
+        CommandResult<IEnumerable<FpThreadMessageDto>> GetMessageThread(global::Neo.Core.ObjectContext context, string currentUser, Guid messageUid);
+        CommandResult<int> GetReadOrUnreadMessageCount(global::Neo.Core.ObjectContext context, string currentUser, bool read);
+        CommandResult<Guid> ReplyToMessage(global::Neo.Core.ObjectContext context, Guid userId, FacilityPortalReplyMessageDto facilityPortalReplyMessageDto);
+        CommandResult<Guid> SetMessageRead(global::Neo.Core.ObjectContext context, string currentUser, Guid messageId, int? msgThreadListLength);
+    }
+
+    public interface IFndARBatchService
+    {
+    }
+
+    public interface IFndAllergiesService
+    {
+        IEnumerable<AllergyHistoryGroupDto> GetAllergies(global::Neo.Core.ObjectContext oc, Guid patientId, Guid visitId);
+        PatientAllergyStatusEnum GetPatientAllergyStatus(global::Neo.Core.ObjectContext oc, Guid historyGroupId, Guid patientId, Guid visitId);
+        CommandResult<bool> UpdateAllergy(global::Neo.Core.ObjectContext oc, Guid visitId, PatientAllergyDto patientAllergyDto);
+    }
+
+    public interface IFndDocumentService
+    {
+    }
+
+    public interface IFndDpnService
+    {
+    }
+
+    public interface IFndEduFormService
+    {
+        CommandResult<FndPatientEduFormsDto> GetEduForms(global::Neo.Core.ObjectContext objectContext, Guid patientId, Guid visitId);
+    }
+
+    public interface IFndImmunizationHistoryService
+    {
+        CommandResult<VaccineCardDto> GetImmunizationHistory(global::Neo.Core.ObjectContext objectContext, Guid patientId, Guid visitId, int maxPediatricAge, Guid? pediatricVaccAdminId, Guid? adultVaccAdminId);
+        CommandResult<VaccineCardDto> GetIncompleteImmunizationHistory(global::Neo.Core.ObjectContext objectContext, Guid patientId, Guid visitId, int maxPediatricAge, Guid? pediatricVaccAdminId, Guid? adultVaccAdminId);
+        CommandResult<ProcedureTypeofVaccineDto> GetProcedureTypeofVaccines(global::Neo.Core.ObjectContext objectContext, Guid procedureId);
+        CommandResult<List<Guid>> GetVaccines(global::Neo.Core.ObjectContext objectContext, Guid typeofVaccineId);
+    }
+
+    public interface IFndMacroService
+    {
+    }
+
+    public interface IFndPatientHistoryService
+    {
+        CommandResult<bool> DeletePatientHistoryTabular(global::Neo.Core.ObjectContext objectContext, PatientHistoryTabularDeleteDto deleteDto);
+        CommandResult<PatientHistoryLinearDto> GetPatientHistoryLinear(global::Neo.Core.ObjectContext objectContext, Guid patientId, Guid visitId, Guid historyGroupId, List<Guid> copyRestrictedVisitIds, bool includeStrikeout);
+        CommandResult<IList<HistoryGroupDto>> GetPatientHistoryPaneTypes(global::Neo.Core.ObjectContext objectContext, Guid patientId, IEnumerable<Guid> selectedIds);
+        CommandResult<PatientHistoryTabularDto> GetPatientHistoryTabular(global::Neo.Core.ObjectContext objectContext, Guid patientId, Guid visitId, Guid historyGroupId, List<Guid> copyRestrictedVisitIds, bool includeStrikeout);
+        CommandResult<PatientHistoryResultDto> UpdatePatientHistory(global::Neo.Core.ObjectContext objectContext, Guid patientId, Guid? visitId, PatientHistoryDto updateDto, Guid userId);
+    }
+
+    public interface IFndProcedureHistoryService
+    {
+        CommandResult<bool> DeleteProcedureHistory(global::Neo.Core.ObjectContext objectContext, Guid patientId, Guid visitId, List<Guid> copyRestrictedVisitUids, string currentUser, PatientProcedureHistoryDeleteDto deleteDto);
+        CommandResult<IList<PatientProcedureHistoryDto>> GetContain(global::Neo.Core.ObjectContext objectContext, Guid patientId, Guid visitId, List<Guid> copyRestrictedVisitUids, Guid historyGroupId);
+        CommandResult<IList<PatientProcedureHistoryDto>> GetProcedureHistoryDetail(global::Neo.Core.ObjectContext objectContext, Guid patientId, Guid visitId, List<Guid> copyRestrictedVisitUids, Guid historyGroupId, Guid groupingId);
+        CommandResult<bool> UpdateProcedureHistory(global::Neo.Core.ObjectContext objectContext, Guid patientId, Guid visitId, List<Guid> copyRestrictedVisitUids, PatientProcedureHistoryDto updateDto);
+    }
+
+    public interface IFndService
+    {
+        bool CheckForVisitsAttachedToAppointments(global::Neo.Core.ObjectContext objectContext, Guid patientId, Guid appointmentId);
+    }
+
+    public interface IFndUserSettingService
+    {
+        CommandResult<object> GetPredefinedUserSetting(global::Neo.Core.ObjectContext objectContext, Guid userId, string name, string additionalProperties);
+        CommandResult<string> GetUserSetting(global::Neo.Core.ObjectContext objectContext, Guid userId, string path, string attribute);
+        CommandResult<bool> SetUserSetting(global::Neo.Core.ObjectContext objectContext, Guid userId, string path, string attribute, string value);
+    }
+
+    public interface IFndVisitCommentService
+    {
+    }
+
+    public interface IFndVisitDiagnosisService
+    {
+        CommandResult<IList<FndVisitDiagnosisDto>> GetVisitDiagnosisList(global::Neo.Core.ObjectContext context, Guid patientId, Guid visitId);
+        CommandResult<IList<FndVisitDiagnosisDto>> UpdateVisitDiagnosisDisplayOrder(global::Neo.Core.ObjectContext context, IList<FndVisitDiagnosisDto> fndVisitDiagnoses);
+    }
+
+    public interface IHdPromoteInteropService
+    {
+        CommandResult<IEnumerable<PromoteInteropDto>> GetPromoteInteropRecords(global::Neo.Core.ObjectContext objectContext, PromoteInteropSearchDto promoteInteropSearchDto);
+        CommandResult<string> GetPromoteInteropTitle(global::Neo.Core.ObjectContext objectContext);
+    }
+
+    public interface IHdVisitNotesService
+    {
+    }
+
+    public interface IHomeDashboardUserConfigurationService
+    {
+        CommandResult<HomeDashboardUserConfigurationDto> Create(global::Neo.Core.ObjectContext objectContext, HomeDashboardUserConfigurationDto hdConfig);
+        CommandResult<HomeDashboardUserConfigurationDto> Get(global::Neo.Core.ObjectContext objectContext, Guid id);
+        CommandResult<HomeDashboardUserConfigurationDto> Get(global::Neo.Core.ObjectContext objectContext, Guid userId, Guid instanceId, Guid typeId, bool isPrimaryControl);
+        CommandResult<HomeDashboardUserConfigurationDto> Save(global::Neo.Core.ObjectContext objectContext, HomeDashboardUserConfigurationDto hdConfig);
+    }
+
+    public interface IHomepageUIConfigurationService
+    {
+        CommandResult<HomepageUIConfigurationDto> Get(global::Neo.Core.ObjectContext objectContext, Guid groupUiConfigId);
+        CommandResult<bool> IsValidName(global::Neo.Core.ObjectContext objectContext, string configName);
+        CommandResult<HomepageUIConfigurationDto> Save(global::Neo.Core.ObjectContext objectContext, HomepageUIConfigurationDto hpUiConfig, Guid currentHcpUid);
+        CommandResult<Guid> UpdateUserConfig(global::Neo.Core.ObjectContext objectContext, Guid groupUiConfigId, Guid userId);
+    }
+
+    public interface IKdbConfigService
+    {
+        KdbConfigurationSettingDto GetKdbConfiguration(global::Neo.Core.ObjectContext context, Guid? userId, Guid? visitId);
+        KdbConfigurationSettingDto GetKdbConfiguration(global::Neo.Core.ObjectContext context, Guid? userId, Guid? renderingProviderId, Guid? billingProviderId);
+    }
+
+    public interface ILockManager
+    {
+    }
+
+    public interface ILockManagerHelper
+    {
+        void VerifyAuthenticated();
+        string HostName { get; }
+        string UserName { get; }
+    }
+
+    public interface IMacroGroupSecurityService
+    {
+    }
+
+    public interface IMacroService
+    {
+        CommandResult<List<MacroDefinitionDto>> GetList(global::Neo.Core.ObjectContext oc, Guid userId);
+        CommandResult<MacroDefinitionDto> GetMacro(global::Neo.Core.ObjectContext oc, Guid macroId);
+    }
+
+    public interface IMessageCountsService
+    {
+        CommandResult<MessageCountsDto> GetMessageCounts(global::Neo.Core.ObjectContext oc, Guid userId, List<Guid> filterIds, int arg4);
+    }
+
+    public interface IPDPMPService
+    {
+    }
+
+    public interface IPatientAttachmentService
+    {
+        CommandResult<AdvancedDirectiveAttachmentGroupDto> GetPatientAdvancedDirective(global::Neo.Core.ObjectContext context, Guid patientId);
+    }
+
+    public interface IPatientMacroService
+    {
+        CommandResult<MacroDeleteResultDto> DeleteMacro(global::Neo.Core.ObjectContext objectContext, Guid macroId);
+        CommandResult<MacroVisitDto> GetCurrentVisit(global::Neo.Core.ObjectContext objectContext, Guid? visitId);
+        CommandResult<List<MacroDefinitionDto>> GetList(global::Neo.Core.ObjectContext objectContext, Guid userId, MacroGetDto macroGetDto);
+        CommandResult<MacroDefinitionDto> GetMacro(global::Neo.Core.ObjectContext objectContext, Guid macroId);
+        CommandResult<MacroPatientDto> GetPatient(global::Neo.Core.ObjectContext objectContext, Guid patientId);
+        CommandResult<List<PersistentMacroTextDto>> GetPersistentMacroTexts(global::Neo.Core.ObjectContext objectContext, Guid userId, Guid patientId);
+        CommandResult<MacroVisitDto> GetPreviousVisit(global::Neo.Core.ObjectContext objectContext, Guid patientId, Guid? visitId);
+        CommandResult<MacroActionValueDto> GetValue(global::Neo.Core.ObjectContext objectContext, Guid userId, string macroName, Guid macroResultId, IEnumerable<Guid> macroSelectionIds, Guid? visitId, string editorName);
+        CommandResult<MacroActionValueDto> SetPersistentMacroText(global::Neo.Core.ObjectContext objectContext, Guid userId, Guid patientId, string editorName, string text);
+    }
+
+    public interface IPatientPortalSettingService
+    {
+        Guid GetVisitSummaryTemplateId(global::Neo.Core.ObjectContext context, Guid visitId);
+    }
+
+    public interface IProviderService
+    {
+        CommandResult<ProviderSignatureDto> GetCurrentProviderSigningSignature(global::Neo.Core.ObjectContext context, Guid userId);
+        CommandResult<bool> GetProviderCCMCPOLicensing(global::Neo.Core.ObjectContext context, Guid userId);
+    }
+
+    public interface IRxDrugService
+    {
+        DrugDto GetDrugFromSelectedDrug(global::Neo.Core.ObjectContext objectContext, ConsentParameters arg2, DrugDto selected);
+        bool GetDrugRequiresPatientConsent(DrugPatientConsentQueryDto x, HashSet<ConsentMedicationSettingDto> consentMeds);
+        string GetPackageSizes(global::Neo.Core.ObjectContext objectContext, int medId);
+        bool GetRequiresConsent(DrugDto drug, HashSet<ConsentMedicationSettingDto> arg2);
+    }
+
+    public interface ISmartChartAIResultsProcessingService
+    {
+    }
+
+    public interface ISmartChartService
+    {
+    }
+
+    public partial interface ITemplateGenerator
+    {
+    }
+
+    public interface IUIConfigurationHistoryService
+    {
+        CommandResult<UIConfigurationHistoryDto> DiscardUnpublishedUIConfigHistory(global::Neo.Core.ObjectContext objectContext, Guid configId, Guid userId);
+        CommandResult<UIConfigurationHistoryDto> GetCurrentUIConfigHistory(global::Neo.Core.ObjectContext objectContext, Guid configId, bool getCurrentMajorVersion, Guid userId);
+        CommandResult<UIConfigurationHistoryDto> SaveUIConfigHistory(global::Neo.Core.ObjectContext objectContext, UIConfigurationHistoryDto uiConfigHistoryDto, Guid userId);
+    }
+
+    public interface IUIConfigurationService
+    {
+        CommandResult<IList<UIConfigurationDto>> GetAllConfigs(global::Neo.Core.ObjectContext objectContext, Guid dataTypeId);
+        CommandResult<UIConfigurationDto> GetConfig(global::Neo.Core.ObjectContext objectContext, Guid configId, Guid userId);
+        CommandResult<UIConfigurationDto> Save(global::Neo.Core.ObjectContext objectContext, UIConfigurationDto uiConfig);
+        CommandResult<UIConfigurationDto> SaveAs(global::Neo.Core.ObjectContext objectContext, UIConfigurationDto uiConfig);
+    }
+
+    public interface IUIFilterService
+    {
+        CommandResult<UIFilterDto> CreateOrUpdate(global::Neo.Core.ObjectContext objectContext, UIFilterDto filterDto, Guid userId);
+        CommandResult<UIFilterDto> GetDefault(global::Neo.Core.ObjectContext objectContext, Guid filterTypeId, Guid userId, string subType);
+        CommandResult<UIFilterDto> GetFilterData(global::Neo.Core.ObjectContext objectContext, Guid id, Guid userId);
+    }
+
+    public interface IUserTileConfigurationService
+    {
+        CommandResult<UserTileConfigurationDto> GetUserTileConfiguration(global::Neo.Core.ObjectContext objectContext, Guid tileConfigurationUid, Guid userId);
+        CommandResult<IEnumerable<UserTileConfigurationDto>> GetUserTileConfigurationListForUiConfiguration(global::Neo.Core.ObjectContext objectContext, Guid groupUiConfigurationUid, Guid userId);
+        CommandResult<bool> ResetUserTileConfigurationOverrides(global::Neo.Core.ObjectContext objectContext, Guid userId);
+        CommandResult<JObject> Save(global::Neo.Core.ObjectContext objectContext, JObject uiConfig, Guid tileConfigurationUid, Guid userId);
+    }
+
+    public interface IVisitNoteService
+    {
+    }
+}

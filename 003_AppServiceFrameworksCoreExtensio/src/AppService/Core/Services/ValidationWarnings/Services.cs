@@ -1,6 +1,0 @@
-namespace AppService.Core.Services.ValidationWarnings
-{
-    public interface IValidationWarningService
-    {
-    }
-}

@@ -1,6 +1,0 @@
-namespace cyviRix.FrameworkBO.Interfaces
-{
-    public interface IPlanEntityRepository
-    {
-    }
-}

@@ -1,0 +1,13 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
+{
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.ncpdp.org/schema/transport")]
+    public partial class VerifyStatusType
+    {
+        public StatusCode Code { get; set; }
+        public string Description { get; set; }
+        public PrescriptionDeliveryMethod PrescriptionDeliveryMethod { get; set; }
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool PrescriptionDeliveryMethodSpecified { get; set; }
+    }
+}
