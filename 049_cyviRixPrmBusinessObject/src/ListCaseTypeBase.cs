@@ -19,6 +19,8 @@ namespace cyviRix.Prm.BusinessObject
 	public partial class ListCaseType
 	{
 		#region Property Name Constants
+		public static class PropertyNames
+		{
 		/// <summary>
 		/// Constant holding the name of the <see cref="CaseTypeUid"/> property of the <see cref="ListCaseType"/> class.
 		/// </summary>
@@ -75,6 +77,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// the relation <see cref="RelObservationGroupObservationRelation"/>
 		/// </summary>
 		public const string RelObservationGroupObservationCaseType="RelObservationGroupObservationCaseType";
+		}
 		#endregion
 	}
 
@@ -110,31 +113,31 @@ namespace cyviRix.Prm.BusinessObject
 							// Defaults apply only to newly created objects, under the table write
 							// lock, and only where the column is still DBNull, so values already
 							// supplied are kept.
-							if(Row[ListCaseType.CaseTypeUid] == DBNull.Value) 
-					Row[ListCaseType.CaseTypeUid] = System.Guid.NewGuid();
-							if(Row[ListCaseType.DisplayAlertsOnVisits] == DBNull.Value) 
-					Row[ListCaseType.DisplayAlertsOnVisits] = false;
-							if(Row[ListCaseType.Inactive] == DBNull.Value) 
-					Row[ListCaseType.Inactive] = false;
-							if(Row[ListCaseType.UserDefined] == DBNull.Value) 
-					Row[ListCaseType.UserDefined] = 1;
-							if(Row[ListCaseType.LastModifiedDate] == DBNull.Value) 
-					Row[ListCaseType.LastModifiedDate] = System.DateTime.UtcNow;
+							if(Row[ListCaseType.PropertyNames.CaseTypeUid] == DBNull.Value) 
+					Row[ListCaseType.PropertyNames.CaseTypeUid] = System.Guid.NewGuid();
+							if(Row[ListCaseType.PropertyNames.DisplayAlertsOnVisits] == DBNull.Value) 
+					Row[ListCaseType.PropertyNames.DisplayAlertsOnVisits] = false;
+							if(Row[ListCaseType.PropertyNames.Inactive] == DBNull.Value) 
+					Row[ListCaseType.PropertyNames.Inactive] = false;
+							if(Row[ListCaseType.PropertyNames.UserDefined] == DBNull.Value) 
+					Row[ListCaseType.PropertyNames.UserDefined] = 1;
+							if(Row[ListCaseType.PropertyNames.LastModifiedDate] == DBNull.Value) 
+					Row[ListCaseType.PropertyNames.LastModifiedDate] = System.DateTime.UtcNow;
 				
 			});
 
 			// Each relation is built before it is registered with AddRelation, because AddRelation
 			// needs the instance together with the map's relation info under the same name.
 			_ListCaseTypeModuleCaseType = new ListCaseTypeModuleRelation(this, "ListCaseTypeModuleCaseType", Rule.None, Rule.None);
-			AddRelation(ListCaseType.ListCaseTypeModuleCaseType, base.EntityMap.GetRelationInfo(ListCaseType.ListCaseTypeModuleCaseType), _ListCaseTypeModuleCaseType);
+			AddRelation(ListCaseType.PropertyNames.ListCaseTypeModuleCaseType, base.EntityMap.GetRelationInfo(ListCaseType.PropertyNames.ListCaseTypeModuleCaseType), _ListCaseTypeModuleCaseType);
 			// This is the only relation created with Rule.Cascade as its delete rule; the others
 			// use Rule.None for both update and delete.
 			_ListCaseTypePhaseCaseType = new ListCaseTypePhaseRelation(this, "ListCaseTypePhaseCaseType", Rule.None, Rule.Cascade);
-			AddRelation(ListCaseType.ListCaseTypePhaseCaseType, base.EntityMap.GetRelationInfo(ListCaseType.ListCaseTypePhaseCaseType), _ListCaseTypePhaseCaseType);
+			AddRelation(ListCaseType.PropertyNames.ListCaseTypePhaseCaseType, base.EntityMap.GetRelationInfo(ListCaseType.PropertyNames.ListCaseTypePhaseCaseType), _ListCaseTypePhaseCaseType);
 			_PatientCaseCaseType = new PatientCaseRelation(this, "PatientCaseCaseType", Rule.None, Rule.None);
-			AddRelation(ListCaseType.PatientCaseCaseType, base.EntityMap.GetRelationInfo(ListCaseType.PatientCaseCaseType), _PatientCaseCaseType);
+			AddRelation(ListCaseType.PropertyNames.PatientCaseCaseType, base.EntityMap.GetRelationInfo(ListCaseType.PropertyNames.PatientCaseCaseType), _PatientCaseCaseType);
 			_RelObservationGroupObservationCaseType = new RelObservationGroupObservationRelation(this, "RelObservationGroupObservationCaseType", Rule.None, Rule.None);
-			AddRelation(ListCaseType.RelObservationGroupObservationCaseType, base.EntityMap.GetRelationInfo(ListCaseType.RelObservationGroupObservationCaseType), _RelObservationGroupObservationCaseType);
+			AddRelation(ListCaseType.PropertyNames.RelObservationGroupObservationCaseType, base.EntityMap.GetRelationInfo(ListCaseType.PropertyNames.RelObservationGroupObservationCaseType), _RelObservationGroupObservationCaseType);
 		}//end constructor
 
 		#region Property definitions
@@ -147,8 +150,8 @@ namespace cyviRix.Prm.BusinessObject
 			// The second argument to GetRowValue differs by column, true for Name, Inactive and
 			// similar and false for ExternalID, Notes and the Guid columns; keep it consistent
 			// when adding properties.
-			get { return (System.Guid)GetRowValue<System.Guid>(ListCaseType.CaseTypeUid, false);}
-			set { SetRowValue<System.Guid>(ListCaseType.CaseTypeUid, value, true);}
+			get { return (System.Guid)GetRowValue<System.Guid>(ListCaseType.PropertyNames.CaseTypeUid, false);}
+			set { SetRowValue<System.Guid>(ListCaseType.PropertyNames.CaseTypeUid, value, true);}
 		}
 		
 		
@@ -159,8 +162,8 @@ namespace cyviRix.Prm.BusinessObject
 		/// <value>Its a String.</value>
 		public virtual string ExternalID 
 		{
-			get { return GetRowValue<string>(ListCaseType.ExternalID, false);}
-			set { SetRowValue<string>(ListCaseType.ExternalID, value, false);}
+			get { return GetRowValue<string>(ListCaseType.PropertyNames.ExternalID, false);}
+			set { SetRowValue<string>(ListCaseType.PropertyNames.ExternalID, value, false);}
 		}
 		
 		
@@ -171,8 +174,8 @@ namespace cyviRix.Prm.BusinessObject
 		/// <value>Its a Boolean.</value>
 		public virtual System.Boolean DisplayAlertsOnVisits 
 		{
-			get { return (System.Boolean)GetRowValue<System.Boolean>(ListCaseType.DisplayAlertsOnVisits, true);}
-			set { SetRowValue<System.Boolean>(ListCaseType.DisplayAlertsOnVisits, value, true);}
+			get { return (System.Boolean)GetRowValue<System.Boolean>(ListCaseType.PropertyNames.DisplayAlertsOnVisits, true);}
+			set { SetRowValue<System.Boolean>(ListCaseType.PropertyNames.DisplayAlertsOnVisits, value, true);}
 		}
 		
 		
@@ -183,8 +186,8 @@ namespace cyviRix.Prm.BusinessObject
 		/// <value>Its a Boolean.</value>
 		public virtual System.Boolean Inactive 
 		{
-			get { return (System.Boolean)GetRowValue<System.Boolean>(ListCaseType.Inactive, true);}
-			set { SetRowValue<System.Boolean>(ListCaseType.Inactive, value, true);}
+			get { return (System.Boolean)GetRowValue<System.Boolean>(ListCaseType.PropertyNames.Inactive, true);}
+			set { SetRowValue<System.Boolean>(ListCaseType.PropertyNames.Inactive, value, true);}
 		}
 		
 		
@@ -195,8 +198,8 @@ namespace cyviRix.Prm.BusinessObject
 		/// <value>Its a String.</value>
 		public virtual string Name 
 		{
-			get { return GetRowValue<string>(ListCaseType.Name, true);}
-			set { SetRowValue<string>(ListCaseType.Name, value, true);}
+			get { return GetRowValue<string>(ListCaseType.PropertyNames.Name, true);}
+			set { SetRowValue<string>(ListCaseType.PropertyNames.Name, value, true);}
 		}
 		
 		
@@ -207,8 +210,8 @@ namespace cyviRix.Prm.BusinessObject
 		/// <value>Its a String.</value>
 		public virtual string Notes 
 		{
-			get { return GetRowValue<string>(ListCaseType.Notes, false);}
-			set { SetRowValue<string>(ListCaseType.Notes, value, false);}
+			get { return GetRowValue<string>(ListCaseType.PropertyNames.Notes, false);}
+			set { SetRowValue<string>(ListCaseType.PropertyNames.Notes, value, false);}
 		}
 		
 		
@@ -219,8 +222,8 @@ namespace cyviRix.Prm.BusinessObject
 		/// <value>Its a Short.</value>
 		public virtual System.Int16 UserDefined 
 		{
-			get { return (System.Int16)GetRowValue<System.Int16>(ListCaseType.UserDefined, true);}
-			set { SetRowValue<System.Int16>(ListCaseType.UserDefined, value, true);}
+			get { return (System.Int16)GetRowValue<System.Int16>(ListCaseType.PropertyNames.UserDefined, true);}
+			set { SetRowValue<System.Int16>(ListCaseType.PropertyNames.UserDefined, value, true);}
 		}
 		
 		
@@ -233,8 +236,8 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			// The column allows DBNull, but this getter is cast to a non-nullable Guid;
 			// GetProperty returns this value directly without a DBNull check.
-			get { return (System.Guid)GetRowValue<System.Guid>(ListCaseType.LastModifiedByUid, false);}
-			set { SetRowValue<System.Guid>(ListCaseType.LastModifiedByUid, value, false);}
+			get { return (System.Guid)GetRowValue<System.Guid>(ListCaseType.PropertyNames.LastModifiedByUid, false);}
+			set { SetRowValue<System.Guid>(ListCaseType.PropertyNames.LastModifiedByUid, value, false);}
 		}
 		
 		
@@ -248,10 +251,10 @@ namespace cyviRix.Prm.BusinessObject
 			// MinValue is returned unchanged because converting it to local time could move it
 			// below the smallest DateTime. Other values are stored in UTC and returned in local
 			// time.
-			get { var dt = (System.DateTime)GetRowValue<System.DateTime>(ListCaseType.LastModifiedDate, true); return dt == System.DateTime.MinValue ? dt : dt.ToLocalTime(); }
+			get { var dt = (System.DateTime)GetRowValue<System.DateTime>(ListCaseType.PropertyNames.LastModifiedDate, true); return dt == System.DateTime.MinValue ? dt : dt.ToLocalTime(); }
 			// Stored in UTC with the same MinValue exception as the getter, so reading back a
 			// value that was set returns the same local time.
-			set { var dt = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime)); SetRowValue<System.DateTime>(ListCaseType.LastModifiedDate, dt == System.DateTime.MinValue ? dt : dt.ToUniversalTime(), true); }
+			set { var dt = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime)); SetRowValue<System.DateTime>(ListCaseType.PropertyNames.LastModifiedDate, dt == System.DateTime.MinValue ? dt : dt.ToUniversalTime(), true); }
 		}
 		
 		/// <summary>
@@ -317,41 +320,41 @@ namespace cyviRix.Prm.BusinessObject
 			return Context.EntityObjectLock.PerformUsingReadLock<bool>(emap.TableName,
 				()=>{				switch(propName)
 				{
-											case ListCaseType.CaseTypeUid:
+											case ListCaseType.PropertyNames.CaseTypeUid:
 				{
-					return Row[ListCaseType.CaseTypeUid] == DBNull.Value;
+					return Row[ListCaseType.PropertyNames.CaseTypeUid] == DBNull.Value;
 				} 
-											case ListCaseType.ExternalID:
+											case ListCaseType.PropertyNames.ExternalID:
 				{
-					return Row[ListCaseType.ExternalID] == DBNull.Value;
+					return Row[ListCaseType.PropertyNames.ExternalID] == DBNull.Value;
 				} 
-											case ListCaseType.DisplayAlertsOnVisits:
+											case ListCaseType.PropertyNames.DisplayAlertsOnVisits:
 				{
-					return Row[ListCaseType.DisplayAlertsOnVisits] == DBNull.Value;
+					return Row[ListCaseType.PropertyNames.DisplayAlertsOnVisits] == DBNull.Value;
 				} 
-											case ListCaseType.Inactive:
+											case ListCaseType.PropertyNames.Inactive:
 				{
-					return Row[ListCaseType.Inactive] == DBNull.Value;
+					return Row[ListCaseType.PropertyNames.Inactive] == DBNull.Value;
 				} 
-											case ListCaseType.Name:
+											case ListCaseType.PropertyNames.Name:
 				{
-					return Row[ListCaseType.Name] == DBNull.Value;
+					return Row[ListCaseType.PropertyNames.Name] == DBNull.Value;
 				} 
-											case ListCaseType.Notes:
+											case ListCaseType.PropertyNames.Notes:
 				{
-					return Row[ListCaseType.Notes] == DBNull.Value;
+					return Row[ListCaseType.PropertyNames.Notes] == DBNull.Value;
 				} 
-											case ListCaseType.UserDefined:
+											case ListCaseType.PropertyNames.UserDefined:
 				{
-					return Row[ListCaseType.UserDefined] == DBNull.Value;
+					return Row[ListCaseType.PropertyNames.UserDefined] == DBNull.Value;
 				} 
-											case ListCaseType.LastModifiedByUid:
+											case ListCaseType.PropertyNames.LastModifiedByUid:
 				{
-					return Row[ListCaseType.LastModifiedByUid] == DBNull.Value;
+					return Row[ListCaseType.PropertyNames.LastModifiedByUid] == DBNull.Value;
 				} 
-											case ListCaseType.LastModifiedDate:
+											case ListCaseType.PropertyNames.LastModifiedDate:
 				{
-					return Row[ListCaseType.LastModifiedDate] == DBNull.Value;
+					return Row[ListCaseType.PropertyNames.LastModifiedDate] == DBNull.Value;
 				} 
 						}
 
@@ -370,11 +373,11 @@ namespace cyviRix.Prm.BusinessObject
 			// constructor fills it in.
 			get
 			{
-												if(Row[ListCaseType.CaseTypeUid] == DBNull.Value) return false; 
-												if(Row[ListCaseType.DisplayAlertsOnVisits] == DBNull.Value) return false; 
-												if(Row[ListCaseType.Inactive] == DBNull.Value) return false; 
-												if(Row[ListCaseType.Name] == DBNull.Value) return false; 
-												if(Row[ListCaseType.UserDefined] == DBNull.Value) return false; 
+												if(Row[ListCaseType.PropertyNames.CaseTypeUid] == DBNull.Value) return false; 
+												if(Row[ListCaseType.PropertyNames.DisplayAlertsOnVisits] == DBNull.Value) return false; 
+												if(Row[ListCaseType.PropertyNames.Inactive] == DBNull.Value) return false; 
+												if(Row[ListCaseType.PropertyNames.Name] == DBNull.Value) return false; 
+												if(Row[ListCaseType.PropertyNames.UserDefined] == DBNull.Value) return false; 
 				return true;
 			}
 		}
@@ -390,43 +393,43 @@ namespace cyviRix.Prm.BusinessObject
 			{
 								// The Guid columns return their typed value with no DBNull check,
 								// unlike the nullable columns below, which return null for DBNull.
-								case ListCaseType.CaseTypeUid:
+								case ListCaseType.PropertyNames.CaseTypeUid:
 					return CaseTypeUid;
-								case ListCaseType.ExternalID:
+								case ListCaseType.PropertyNames.ExternalID:
 				{
-					if(Row[ListCaseType.ExternalID] == DBNull.Value)  return null;
+					if(Row[ListCaseType.PropertyNames.ExternalID] == DBNull.Value)  return null;
 					return ExternalID;
 				}
-								case ListCaseType.DisplayAlertsOnVisits:
+								case ListCaseType.PropertyNames.DisplayAlertsOnVisits:
 				{
-					if(Row[ListCaseType.DisplayAlertsOnVisits] == DBNull.Value)  return null;
+					if(Row[ListCaseType.PropertyNames.DisplayAlertsOnVisits] == DBNull.Value)  return null;
 					return DisplayAlertsOnVisits;
 				}
-								case ListCaseType.Inactive:
+								case ListCaseType.PropertyNames.Inactive:
 				{
-					if(Row[ListCaseType.Inactive] == DBNull.Value)  return null;
+					if(Row[ListCaseType.PropertyNames.Inactive] == DBNull.Value)  return null;
 					return Inactive;
 				}
-								case ListCaseType.Name:
+								case ListCaseType.PropertyNames.Name:
 				{
-					if(Row[ListCaseType.Name] == DBNull.Value)  return null;
+					if(Row[ListCaseType.PropertyNames.Name] == DBNull.Value)  return null;
 					return Name;
 				}
-								case ListCaseType.Notes:
+								case ListCaseType.PropertyNames.Notes:
 				{
-					if(Row[ListCaseType.Notes] == DBNull.Value)  return null;
+					if(Row[ListCaseType.PropertyNames.Notes] == DBNull.Value)  return null;
 					return Notes;
 				}
-								case ListCaseType.UserDefined:
+								case ListCaseType.PropertyNames.UserDefined:
 				{
-					if(Row[ListCaseType.UserDefined] == DBNull.Value)  return null;
+					if(Row[ListCaseType.PropertyNames.UserDefined] == DBNull.Value)  return null;
 					return UserDefined;
 				}
-								case ListCaseType.LastModifiedByUid:
+								case ListCaseType.PropertyNames.LastModifiedByUid:
 					return LastModifiedByUid;
-								case ListCaseType.LastModifiedDate:
+								case ListCaseType.PropertyNames.LastModifiedDate:
 				{
-					if(Row[ListCaseType.LastModifiedDate] == DBNull.Value)  return null;
+					if(Row[ListCaseType.PropertyNames.LastModifiedDate] == DBNull.Value)  return null;
 					return LastModifiedDate;
 				}
 								default:
@@ -443,87 +446,87 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			switch (propName) 
 			{
-								case ListCaseType.CaseTypeUid:
+								case ListCaseType.PropertyNames.CaseTypeUid:
 					// Null becomes Guid.Empty rather than DBNull, so the key column is never
 					// cleared through this path.
 					CaseTypeUid = (System.Guid)Convert.ChangeType(value==null ? Guid.Empty : value, typeof(System.Guid));
 					break;
-										case ListCaseType.ExternalID:
+										case ListCaseType.PropertyNames.ExternalID:
 				{
 					// Null writes DBNull directly under the write lock and skips the typed setter,
 					// which cannot take null.
 					if(value == null)
 					{
-						Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, ()=> Row[ListCaseType.ExternalID] = DBNull.Value);
+						Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, ()=> Row[ListCaseType.PropertyNames.ExternalID] = DBNull.Value);
 						break;
 					}
 					else
 						ExternalID = (System.String)Convert.ChangeType(value, typeof(System.String));					
 					break;
 				}
-										case ListCaseType.DisplayAlertsOnVisits:
+										case ListCaseType.PropertyNames.DisplayAlertsOnVisits:
 				{
 					if(value == null)
 					{
-						Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, ()=> Row[ListCaseType.DisplayAlertsOnVisits] = DBNull.Value);
+						Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, ()=> Row[ListCaseType.PropertyNames.DisplayAlertsOnVisits] = DBNull.Value);
 						break;
 					}
 					else
 						DisplayAlertsOnVisits = (System.Boolean)Convert.ChangeType(value, typeof(System.Boolean));					
 					break;
 				}
-										case ListCaseType.Inactive:
+										case ListCaseType.PropertyNames.Inactive:
 				{
 					if(value == null)
 					{
-						Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, ()=> Row[ListCaseType.Inactive] = DBNull.Value);
+						Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, ()=> Row[ListCaseType.PropertyNames.Inactive] = DBNull.Value);
 						break;
 					}
 					else
 						Inactive = (System.Boolean)Convert.ChangeType(value, typeof(System.Boolean));					
 					break;
 				}
-										case ListCaseType.Name:
+										case ListCaseType.PropertyNames.Name:
 				{
 					if(value == null)
 					{
-						Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, ()=> Row[ListCaseType.Name] = DBNull.Value);
+						Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, ()=> Row[ListCaseType.PropertyNames.Name] = DBNull.Value);
 						break;
 					}
 					else
 						Name = (System.String)Convert.ChangeType(value, typeof(System.String));					
 					break;
 				}
-										case ListCaseType.Notes:
+										case ListCaseType.PropertyNames.Notes:
 				{
 					if(value == null)
 					{
-						Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, ()=> Row[ListCaseType.Notes] = DBNull.Value);
+						Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, ()=> Row[ListCaseType.PropertyNames.Notes] = DBNull.Value);
 						break;
 					}
 					else
 						Notes = (System.String)Convert.ChangeType(value, typeof(System.String));					
 					break;
 				}
-										case ListCaseType.UserDefined:
+										case ListCaseType.PropertyNames.UserDefined:
 				{
 					if(value == null)
 					{
-						Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, ()=> Row[ListCaseType.UserDefined] = DBNull.Value);
+						Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, ()=> Row[ListCaseType.PropertyNames.UserDefined] = DBNull.Value);
 						break;
 					}
 					else
 						UserDefined = (System.Int16)Convert.ChangeType(value, typeof(System.Int16));					
 					break;
 				}
-								case ListCaseType.LastModifiedByUid:
+								case ListCaseType.PropertyNames.LastModifiedByUid:
 					LastModifiedByUid = (System.Guid)Convert.ChangeType(value==null ? Guid.Empty : value, typeof(System.Guid));
 					break;
-										case ListCaseType.LastModifiedDate:
+										case ListCaseType.PropertyNames.LastModifiedDate:
 				{
 					if(value == null)
 					{
-						Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, ()=> Row[ListCaseType.LastModifiedDate] = DBNull.Value);
+						Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, ()=> Row[ListCaseType.PropertyNames.LastModifiedDate] = DBNull.Value);
 						break;
 					}
 					else

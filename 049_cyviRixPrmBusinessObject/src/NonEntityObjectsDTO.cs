@@ -87,7 +87,13 @@ namespace cyviRix.Prm.BusinessObject
         AppointmentClipboard,
         FND,
         AngularHomepage,
-        AngularListEditor
+        AngularListEditor,
+        ColumnDefinition,
+        NoteType,
+        PractitionerNoteType,
+        GeneralNoteTypes,
+        FindControlUserBehavior,
+        AppointmentBook
     }
     #endregion
 

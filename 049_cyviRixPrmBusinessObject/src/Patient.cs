@@ -630,6 +630,12 @@ namespace cyviRix.Prm.BusinessObject
         /// </summary>
         protected ViewPrimaryInsurance vpi = null;
 
+        /// <summary>The patient's primary insurance over all the patient's accounts.</summary>
+        public ViewPrimaryInsurance GetPrimaryInsurance()
+        {
+            return GetPrimaryInsurance(Guid.Empty);
+        }
+
         public ViewPrimaryInsurance GetPrimaryInsurance(Guid accountUid)
         {
             return GetPrimaryInsurance(accountUid, DateTime.Today, false);

@@ -37,11 +37,11 @@ namespace cyviRix.Prm.BusinessObject
 			r.Add("ProviderPerson", new RelationInfo(Factory, typeof(Provider), typeof(Person), "PersonUid", "PersonUid"));
 			r.Add("TranscriptionistPerson", new RelationInfo(Factory, typeof(Transcriptionist), typeof(Person), "PersonUid", "PersonUid"));
 			r.Add("UserPRMPerson", new RelationInfo(Factory, typeof(UserPRM), typeof(Person), "PersonUid", "PersonUid"));
-			r.Add("AccountResponsiblePartyPerson", new RelationInfo(Factory, typeof(Person), typeof(AccountResponsibleParty), "PersonUid", "PersonUid"));
-			r.Add("AddressHistoryPerson", new RelationInfo(Factory, typeof(Person), typeof(AddressHistory), "PersonUid", "PersonUid"));
+			r.Add("AccountResponsiblePartyPerson", new RelationInfo(Factory, typeof(Person), typeof(AccountResponsibleParty), "PersonUid", "PersonUid", Rule.None, Rule.Cascade));
+			r.Add("AddressHistoryPerson", new RelationInfo(Factory, typeof(Person), typeof(AddressHistory), "PersonUid", "PersonUid", Rule.Cascade, Rule.Cascade));
 			r.Add("AppointmentTelehealthParticipantParticipant", new RelationInfo(Factory, typeof(Person), typeof(AppointmentTelehealthParticipant), "PersonUid", "ParticipantUid"));
-			r.Add("AuditArchivePatient", new RelationInfo(Factory, typeof(Person), typeof(AuditArchive), "PersonUid", "PatientUid"));
-			r.Add("AuditCurrentPatient", new RelationInfo(Factory, typeof(Person), typeof(AuditCurrent), "PersonUid", "PatientUid"));
+			r.Add("AuditArchivePatient", new RelationInfo(Factory, typeof(Person), typeof(AuditArchive), "PersonUid", "PatientUid", Rule.None, Rule.SetNull));
+			r.Add("AuditCurrentPatient", new RelationInfo(Factory, typeof(Person), typeof(AuditCurrent), "PersonUid", "PatientUid", Rule.None, Rule.SetNull));
 			r.Add("GarvivexAccountResponsiblePartyPerson", new RelationInfo(Factory, typeof(Person), typeof(GarvivexAccountResponsibleParty), "PersonUid", "PersonUid"));
 			r.Add("GarvivexPatientReferredByPerson", new RelationInfo(Factory, typeof(Person), typeof(GarvivexPatient), "PersonUid", "ReferredByPersonUid"));
 			r.Add("CommunicationPreferencePerson", new RelationInfo(Factory, typeof(Person), typeof(CommunicationPreference), "PersonUid", "PersonUid"));
@@ -65,11 +65,11 @@ namespace cyviRix.Prm.BusinessObject
 			r.Add("PatientNoteCreatedBy", new RelationInfo(Factory, typeof(Person), typeof(PatientNote), "PersonUid", "CreatedByUid"));
 			r.Add("PatientRecallSatisfiedUser", new RelationInfo(Factory, typeof(Person), typeof(PatientRecall), "PersonUid", "SatisfiedUserUid"));
 			r.Add("PersonContactContactPerson", new RelationInfo(Factory, typeof(Person), typeof(PersonContact), "PersonUid", "ContactPersonUid"));
-			r.Add("PersonContactPerson", new RelationInfo(Factory, typeof(Person), typeof(PersonContact), "PersonUid", "PersonUid"));
-			r.Add("PersonEmployerPerson", new RelationInfo(Factory, typeof(Person), typeof(PersonEmployer), "PersonUid", "PersonUid"));
+			r.Add("PersonContactPerson", new RelationInfo(Factory, typeof(Person), typeof(PersonContact), "PersonUid", "PersonUid", Rule.None, Rule.Cascade));
+			r.Add("PersonEmployerPerson", new RelationInfo(Factory, typeof(Person), typeof(PersonEmployer), "PersonUid", "PersonUid", Rule.None, Rule.Cascade));
 			r.Add("PersonInsurancePlanPerson", new RelationInfo(Factory, typeof(Person), typeof(PersonInsurancePlan), "PersonUid", "PersonUid"));
 			r.Add("ProductConcurrentLicenseUseUser", new RelationInfo(Factory, typeof(Person), typeof(ProductConcurrentLicenseUse), "PersonUid", "UserUid"));
-			r.Add("RelAppointmentTypeProviderChecklistPerson", new RelationInfo(Factory, typeof(Person), typeof(RelAppointmentTypeProviderChecklist), "PersonUid", "PersonUid"));
+			r.Add("RelAppointmentTypeProviderChecklistPerson", new RelationInfo(Factory, typeof(Person), typeof(RelAppointmentTypeProviderChecklist), "PersonUid", "PersonUid", Rule.None, Rule.Cascade));
 			r.Add("RelAttachmentGroupPerson", new RelationInfo(Factory, typeof(Person), typeof(RelAttachmentGroup), "PersonUid", "PersonUid"));
 			r.Add("RelPatientPersonWebPerson", new RelationInfo(Factory, typeof(Person), typeof(RelPatientPersonWeb), "PersonUid", "PersonUid"));
 			r.Add("RelPatientPersonWebPatient", new RelationInfo(Factory, typeof(Person), typeof(RelPatientPersonWeb), "PersonUid", "PatientUid"));
@@ -77,7 +77,7 @@ namespace cyviRix.Prm.BusinessObject
 			r.Add("RelPersonRacePerson", new RelationInfo(Factory, typeof(Person), typeof(RelPersonRace), "PersonUid", "PersonUid"));
 			r.Add("RemarkOwner", new RelationInfo(Factory, typeof(Person), typeof(Remark), "PersonUid", "OwnerUid"));
 			r.Add("RemarkOwner2", new RelationInfo(Factory, typeof(Person), typeof(Remark), "PersonUid", "Owner2Uid"));
-			r.Add("UnlinkedDocumentRejectedBy", new RelationInfo(Factory, typeof(Person), typeof(UnlinkedDocument), "PersonUid", "RejectedByUid"));
+			r.Add("UnlinkedDocumentRejectedBy", new RelationInfo(Factory, typeof(Person), typeof(UnlinkedDocument), "PersonUid", "RejectedByUid", Rule.None, Rule.SetNull));
 			r.Add("UserGroupMemberMemberUser", new RelationInfo(Factory, typeof(Person), typeof(UserGroupMember), "PersonUid", "MemberUserUid"));
 			r.Add("VisitCoSignCosign", new RelationInfo(Factory, typeof(Person), typeof(VisitCoSign), "PersonUid", "CosignUid"));
 			r.Add("VisitCoSignCompleted", new RelationInfo(Factory, typeof(Person), typeof(VisitCoSign), "PersonUid", "CompletedUid"));
@@ -86,6 +86,14 @@ namespace cyviRix.Prm.BusinessObject
 			r.Add("VisitVoiceAttachmentAssignTo", new RelationInfo(Factory, typeof(Person), typeof(VisitVoiceAttachment), "PersonUid", "AssignToUid"));
 			r.Add("ViewResponsiblePartyPerson", new RelationInfo(Factory, typeof(Person), typeof(ViewResponsibleParty), "PersonUid", "PersonUid"));
 			r.Add("ViewInsuredPartyPerson", new RelationInfo(Factory, typeof(Person), typeof(ViewInsuredParty), "PersonUid", "PersonUid"));
+			r.Add("AccountPerson", new RelationInfo(Factory, typeof(Person), typeof(Account), "PersonUid", "PersonUid", Rule.None, Rule.Cascade));
+			r.Add("PatientPartnerTransactionLastModifiedBy", new RelationInfo(Factory, typeof(Person), typeof(PatientPartnerTransaction), "PersonUid", "LastModifiedByUid"));
+			r.Add("PersonLivesWithPerson", new RelationInfo(Factory, typeof(Person), typeof(Person), "PersonUid", "LivesWithPersonUid"));
+			r.Add("PracticeSettingsHMRulesCompletedBy", new RelationInfo(Factory, typeof(Person), typeof(PracticeSettings), "PersonUid", "HMRulesCompletedByUid", Rule.None, Rule.SetNull));
+			r.Add("RelPersonIdentitySubjectPerson", new RelationInfo(Factory, typeof(Person), typeof(RelPersonIdentitySubject), "PersonUid", "PersonUid"));
+			r.Add("VoiceAttachmentRecordedBy", new RelationInfo(Factory, typeof(Person), typeof(VoiceAttachment), "PersonUid", "RecordedByUid"));
+			r.Add("eReportRowsinsured", new RelationInfo(Factory, typeof(Person), typeof(eReportRows), "PersonUid", "insuredUid"));
+			r.Add("eRxOutboundSubmitBy", new RelationInfo(Factory, typeof(Person), typeof(eRxOutbound), "PersonUid", "SubmitByUid"));
 			return r;
 		}
 		protected override void WriteBasicSchema(DataTable table)

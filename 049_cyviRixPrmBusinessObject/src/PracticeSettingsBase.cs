@@ -82,6 +82,8 @@ namespace cyviRix.Prm.BusinessObject
 		public virtual bool DisplaySBStartStopTimes { get { return GetRowValue<bool>("DisplaySBStartStopTimes", false); } set { SetRowValue<bool>("DisplaySBStartStopTimes", value, false); } }
 		public virtual int TaxableOption { get { return GetRowValue<int>("TaxableOption", false); } set { SetRowValue<int>("TaxableOption", value, false); } }
 		public virtual System.Guid LastModifiedByUid { get { return GetRowValue<System.Guid>("LastModifiedByUid", false); } set { SetRowValue<System.Guid>("LastModifiedByUid", value, false); } }
+		/// <summary>The user owning the AR batches the system creates (jobs, imports).</summary>
+		public virtual System.Guid DefaultSystemARBatchOwnerUid { get { return GetRowValue<System.Guid>("DefaultSystemARBatchOwnerUid", false); } set { SetRowValue<System.Guid>("DefaultSystemARBatchOwnerUid", value, false); } }
 		public virtual System.DateTime LastModifiedDate { get { return GetRowValue<System.DateTime>("LastModifiedDate", false); } set { SetRowValue<System.DateTime>("LastModifiedDate", value, false); } }
 		public virtual bool StatementsByFinancialCenter { get { return GetRowValue<bool>("StatementsByFinancialCenter", false); } set { SetRowValue<bool>("StatementsByFinancialCenter", value, false); } }
 		public override void Validate()

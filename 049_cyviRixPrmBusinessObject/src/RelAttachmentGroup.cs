@@ -8,5 +8,11 @@ namespace cyviRix.Prm.BusinessObject
 		protected internal RelAttachmentGroup(DataRow aRow, ObjectContext aContext) : base(aRow, aContext)
 		{
 		}
+
+		/// <summary>The attachments of the group; null when there is no group.</summary>
+		public AttachmentRelation Attachments
+		{
+			get { return AttachmentGroup?.AttachmentAttachmentGroup; }
+		}
 	}
 }

@@ -31,6 +31,7 @@ using System.Security.Claims;
 using System.Text;
 using RazorEngine;
 using System.Web;
+using FrameworkBO.Util.DirectMail;
 
 namespace PrmWebServiceInterface
 {

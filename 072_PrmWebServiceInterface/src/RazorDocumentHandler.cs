@@ -11,6 +11,7 @@ using System.Collections.Generic;
 using System.IO;
 using cyviRix.Framework.Util;
 using RazorEngine;
+using FrameworkBO.Util.DirectMail;
 
 namespace PrmWebServiceInterface
 {

@@ -34,6 +34,7 @@ using Neo.Core.Qualifiers;
 using Neo.Framework;
 using PrmServer;
 using PrmWebServiceInterface.DirectMessage;
+using ServiceConfiguration = cyviRix.Framework.Interfaces.ServiceConfiguration;
 
 namespace PrmWebServiceInterface
 {
@@ -579,7 +580,7 @@ namespace PrmWebServiceInterface
                                 VisitCoSign cosign = objectContext.GetObject<VisitCoSign>(fetchSpec);
                                 if (cosign == null)
                                     throw new ApplicationException("The Visit is not awaiting an approval");
-                                else if (cosign.IsApproved == VisitCoSign.IsApproveds.Yes)
+                                else if (cosign.IsApproved == VisitCoSign.IsApproveds.Approved)
                                     throw new ApplicationException("The Visit was already approved");
                                 else if (cosign.CosignUid != cosignerUid)
                                 {
@@ -588,7 +589,7 @@ namespace PrmWebServiceInterface
                                 }
                                 else
                                 {
-                                    cosign.IsApproved = VisitCoSign.IsApproveds.Yes;
+                                    cosign.IsApproved = VisitCoSign.IsApproveds.Approved;
                                     cosign.CompletedUid = cosignerUid;
                                     cosign.CosignSignatureUid = cosignerSignature.ProviderSignatureUid;
                                     cosign.IsCompleted = true;

@@ -83,6 +83,13 @@ namespace Neo.Core.Qualifiers
             Clear();
         }
 
+        /// <summary>The appended conditions are joined with the conjunctor.</summary>
+        public DynamicQualifier(ConjunctorType conjunctor)
+        {
+            Clear();
+            root.Conjunctor = conjunctor;
+        }
+
         public void Clear()
         {
             open.Clear();

@@ -46,6 +46,8 @@ namespace Neo.Core
         bool IsHidden(string propName);
         bool IsLargeProperty(string propName);
         int GetPropertyMaxSize(string propName);
+        System.Data.SqlDbType GetPropertySqlType(string propName);
+        EntityMap.CacheType IsCached { get; }
         int GetPropertyScale(string propName);
         int GetPropertyPrecision(string propName);
         DateTimeBehavior GetPropertyDateTimeBehavior(string propName);
@@ -193,6 +195,12 @@ namespace Neo.Core.Util
                 if (map.TableName != null && !byName.ContainsKey(map.TableName)) byName[map.TableName] = map;
                 if (type != null && !byName.ContainsKey(type.Name)) byName[type.Name] = map;
             }
+        }
+
+        /// <summary>Maps a type (e.g. a class derived from an entity class) to an existing entity map.</summary>
+        public void AddCustomType(Type type, EntityMap map)
+        {
+            lock (sync) byType[type] = map;
         }
 
         private void ScanLoadedAssemblies()
@@ -375,6 +383,37 @@ namespace Neo.Framework
         public virtual bool IsHidden(string propName) => false;
         public virtual bool IsLargeProperty(string propName) => LargeProperties.Contains(propName);
         public virtual int GetPropertyMaxSize(string propName) => -1;
+
+        public enum CacheType
+        {
+            NotCached,
+            Cached
+        }
+
+        /// <summary>Whether clients keep a cached copy of the table; the data-file store keeps none.</summary>
+        public virtual CacheType IsCached => CacheType.NotCached;
+
+        /// <summary>The SQL Server type of the column, from the type of its property.</summary>
+        public virtual SqlDbType GetPropertySqlType(string propName)
+        {
+            var type = GetPropertyType(propName) ?? typeof(string);
+            if (type == typeof(NeoDate)) type = typeof(DateTime);
+            type = Nullable.GetUnderlyingType(type) ?? type;
+            if (type.IsEnum) type = Enum.GetUnderlyingType(type);
+            if (type == typeof(Guid)) return SqlDbType.UniqueIdentifier;
+            if (type == typeof(DateTime)) return SqlDbType.DateTime;
+            if (type == typeof(bool)) return SqlDbType.Bit;
+            if (type == typeof(byte)) return SqlDbType.TinyInt;
+            if (type == typeof(short)) return SqlDbType.SmallInt;
+            if (type == typeof(int)) return SqlDbType.Int;
+            if (type == typeof(long)) return SqlDbType.BigInt;
+            if (type == typeof(decimal)) return SqlDbType.Decimal;
+            if (type == typeof(double)) return SqlDbType.Float;
+            if (type == typeof(float)) return SqlDbType.Real;
+            if (type == typeof(byte[])) return SqlDbType.VarBinary;
+            if (type == typeof(TimeSpan)) return SqlDbType.Time;
+            return SqlDbType.NVarChar;
+        }
         public virtual int GetPropertyScale(string propName) => -1;
         public virtual int GetPropertyPrecision(string propName) => -1;
         public virtual DateTimeBehavior GetPropertyDateTimeBehavior(string propName) => DateTimeBehavior.None;

@@ -186,7 +186,7 @@ namespace Neo.Framework
 
         public void SetRowValue(string columnName, object value) => SetRowValue(columnName, value, false);
 
-        /// <summary>Writes the column (converted to its type; null clears it). A row is only marked changed when the value differs.</summary>
+        /// <summary>Writes the column (converted to its type; null, and Guid.Empty, clear it). A row is only marked changed when the value differs.</summary>
         public void SetRowValue(string columnName, object value, bool isRequired)
         {
             if (row.RowState == DataRowState.Deleted || row.RowState == DataRowState.Detached)

@@ -47,7 +47,7 @@ namespace Neo.Core
     }
 
     /// <summary>The to-many side of a relation, seen from the owner object.</summary>
-    public interface IEntityObjectRelation
+    public interface IEntityObjectRelation : IEnumerable
     {
         IEntityObject Owner { get; }
         RelationInfo Relation { get; }
@@ -328,14 +328,14 @@ namespace Neo.Framework
         }
     }
 
-    /// <summary>A list of entity objects (the result of a fetch, or a list built by the caller).</summary>
-    public class EntityObjectList<T> : EntityObjectListCore<T>
+    /// <summary>The storage of a list of entity objects; EntityObjectList derives from it.</summary>
+    public class EntityObjectCollection<T> : EntityObjectListCore<T>
     {
         private readonly List<T> items = new List<T>();
 
-        public EntityObjectList() { }
+        public EntityObjectCollection() { }
 
-        public EntityObjectList(IEnumerable<T> items)
+        public EntityObjectCollection(IEnumerable<T> items)
         {
             if (items != null) foreach (var i in items) AddItemInternal(i);
         }
@@ -367,15 +367,6 @@ namespace Neo.Framework
             Watch(item, true);
         }
 
-        public static IEntityObjectList<T> CreateEmptyList() => new EntityObjectList<T>();
-    }
-
-    public class EntityObjectList : EntityObjectList<IEntityObject>
-    {
-    }
-
-    public class EntityObjectCollection<T> : EntityObjectList<T>
-    {
         /// <summary>Within a using block, the list (or relation) raises no events.</summary>
         public class Suppress : IDisposable
         {
@@ -399,6 +390,20 @@ namespace Neo.Framework
         {
             return list == null ? default(T) : list.FirstOrDefault(i => KeyEquals((IEntityObject)i, keyValues));
         }
+    }
+
+    /// <summary>A list of entity objects (the result of a fetch, or a list built by the caller).</summary>
+    public class EntityObjectList<T> : EntityObjectCollection<T>
+    {
+        public EntityObjectList() { }
+
+        public EntityObjectList(IEnumerable<T> items) : base(items) { }
+
+        public static IEntityObjectList<T> CreateEmptyList() => new EntityObjectList<T>();
+    }
+
+    public class EntityObjectList : EntityObjectList<IEntityObject>
+    {
     }
 
     public class EntityObjectCollection : EntityObjectCollection<IEntityObject>

@@ -428,7 +428,10 @@ namespace Neo.Core
                 if (info.IsToOneFrom(map, pair.Key)) continue;
                 var parentValue = eo.Row[info.ParentKey];
                 if (parentValue is DBNull) continue;
-                var childMap = info.ChildMap;
+                // As the store does at SaveChanges: a child with no map or no such column holds no row to follow.
+                EntityMap childMap;
+                try { childMap = info.ChildMap; } catch (ObjectContextException) { continue; }
+                if (!Table(childMap).Columns.Contains(info.ChildKey)) continue;
                 if (!eo.IsCreated) LoadRowsWhere(childMap, info.ChildKey, parentValue);
                 var children = LocalRowsWhere(childMap, info.ChildKey, parentValue).Where(r => r != key).Select(r => GetObjectForRow(r, childMap)).ToList();
                 foreach (var child in children)
@@ -882,9 +885,25 @@ namespace Neo.Core
 
         public void SaveChanges() => SaveChanges(true, 30, null, null);
 
-        public void SaveChanges(bool useTransaction, int timeout = 30, object reserved1 = null, object reserved2 = null)
+        /// <summary>
+        /// Writes the context's changes to the store. An audit string is kept as the audit
+        /// description; clearContext empties the context afterwards. clearReadyFromMemory and
+        /// cacheSessionData concern SQL Server sessions and the client cache, which the data-file
+        /// store has not.
+        /// </summary>
+        public void SaveChanges(bool forceSave = true, int commandTimeout = 30, string auditString = null, object reserved = null,
+            bool clearReadyFromMemory = false, bool clearContext = false, bool cacheSessionData = false)
         {
             CheckNotDisposed();
+            if (auditString != null)
+                ExtendedProperties["AuditDescription"] = auditString;
+            SaveChangesToStore();
+            if (clearContext)
+                Clear();
+        }
+
+        private void SaveChangesToStore()
+        {
             if (DataStoreCommands.Count > 0)
                 throw new SqlServerRequiredException(DataStoreCommands[0].CommandText);
             var changed = GetChangedRows().ToList();

@@ -204,7 +204,8 @@ namespace Neo.Core
     /// <summary>Compares column values with parameters the way SQL Server would (text ignoring case, Guids from text, ...).</summary>
     internal static class ValueComparer
     {
-        public static bool IsNull(object v) => v == null || v is DBNull || (v is NeoDate n && !n.HasValue);
+        /// <summary>Guid.Empty counts as NULL: the code reads an empty reference column as Guid.Empty and passes Guid.Empty to find rows with none.</summary>
+        public static bool IsNull(object v) => v == null || v is DBNull || (v is NeoDate n && !n.HasValue) || (v is Guid g && g == Guid.Empty);
 
         public static IEnumerable<object> Expand(object v)
         {

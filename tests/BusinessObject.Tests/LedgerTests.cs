@@ -7,7 +7,7 @@ using Xunit;
 
 namespace BusinessObject.Tests
 {
-    /// <summary>Rules the posting jobs rest on: payment entries and their reversal, closed periods, the charge processor add-in switch.</summary>
+    /// <summary>Rules the posting jobs rest on: payment entries and their reversal, closing periods, the charge processor add-in switch.</summary>
     public class LedgerTests
     {
         [Fact]
@@ -48,13 +48,22 @@ namespace BusinessObject.Tests
         }
 
         [Fact]
-        public void BatchDatedInAClosedPeriodIsRefusedWithTheFirstOpenDate()
+        public void PracticeClosesOnlyWhatItsCentersClosedAndBatchesMustFollowTheClose()
         {
             using (var file = new DataFile())
             {
                 using (var ctx = file.Open())
                 {
-                    new PracticeSettingsFactory(ctx).CreateObject(Guid.NewGuid()).SystemFinancialsCloseThruDate = new NeoDate(2024, 3, 31);
+                    var center = new FinancialCenterFactory(ctx).CreateObject();
+                    center.Name = "Main";
+                    center.ARClosedThroughDate = new NeoDate(2024, 3, 31);
+                    ctx.SaveChanges();
+                }
+                using (var ctx = file.Open())
+                {
+                    var settings = new PracticeSettingsFactory(ctx).CreateObject(Guid.NewGuid());
+                    Assert.Throws<ApplicationException>(() => settings.SystemFinancialsCloseThruDate = new NeoDate(2024, 4, 30));
+                    settings.SystemFinancialsCloseThruDate = new NeoDate(2024, 3, 31);
                     ctx.SaveChanges();
                 }
                 using (var ctx = file.Open())

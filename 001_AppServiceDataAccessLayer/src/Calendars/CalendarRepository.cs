@@ -1,4 +1,5 @@
 #nullable enable
+using CalendarDto = AppService.Core.Models.Appointments.SubTypes.CalendarDto;
 using System;
 using System.Collections.Generic;
 using System.Linq;

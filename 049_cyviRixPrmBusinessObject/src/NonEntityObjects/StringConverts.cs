@@ -19,7 +19,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects
 
         public static bool IsRtf(string value)
         {
-            return value != null && value.TrimStart().StartsWith(@"{\rtf");
+            return cyviRix.Framework.RTF.RTF.IsRtf(value);
         }
 
         public static string ConvertRtfToHtml(string rtf)
@@ -57,24 +57,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects
         {
             if (string.IsNullOrEmpty(html))
                 return html;
-            string text = ConvertHtmlToText(html);
-            StringBuilder rtf = new StringBuilder(@"{\rtf1\ansi\deff0{\fonttbl{\f0 Arial;}}\f0\fs20 ");
-            foreach (char c in text)
-            {
-                switch (c)
-                {
-                    case '\\': rtf.Append(@"\\"); break;
-                    case '{': rtf.Append(@"\{"); break;
-                    case '}': rtf.Append(@"\}"); break;
-                    case '\n': rtf.Append(@"\par "); break;
-                    case '\r': break;
-                    default:
-                        if (c > 127) rtf.Append(@"\u").Append((int)c).Append('?');
-                        else rtf.Append(c);
-                        break;
-                }
-            }
-            return rtf.Append('}').ToString();
+            return cyviRix.Framework.RTF.RTF.Text2Rtf(ConvertHtmlToText(html));
         }
 
         /// <summary>

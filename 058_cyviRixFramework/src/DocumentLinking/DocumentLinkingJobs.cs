@@ -4,7 +4,6 @@ using System.Xml;
 using ApplicationServer.Interfaces.Jobs;
 using FrameworkBO.Server.Interfaces.AiDocumentLinking;
 using FrameworkBO.Server.DravaTo.Infrastructure;
-using cyviRix.Framework.Data.Filters;
 using cyviRix.Framework.Interfaces;
 using cyviRix.FrameworkBO.ServerLogging.Interfaces;
 using cyviRix.FrameworkBO.Util.DependencyResolver;

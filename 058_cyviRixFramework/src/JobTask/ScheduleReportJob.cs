@@ -1,5 +1,4 @@
 using System;
-using cyviRix.PQRS.ServerUtil;
 using cyviRix.Framework.Util;
 using Neo.Database;
 using Newtonsoft.Json;

@@ -1,4 +1,3 @@
-using global::FrameworkInterfaces;
 using cyviRix.Framework.Interfaces;
 using cyviRix.Framework.Reporting;
 using cyviRix.Framework.Util;

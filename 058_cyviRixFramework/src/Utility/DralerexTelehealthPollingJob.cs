@@ -4,7 +4,6 @@ namespace cyviRix.Framework.Utility
 {
     using global::ApplicationServer.Interfaces.Jobs;
     using Framework.Interfaces;
-    using cyviRix.FrameworkBO.BusinessObject;
     using cyviRix.FrameworkBO.Interfaces;
     using cyviRix.FrameworkBO.Services.Auditing.Interfaces;
     using cyviRix.FrameworkBO.Services.Auditing.Models;

@@ -7,7 +7,6 @@ using cyviRix.FrameworkBO.Services.License.Interfaces;
 using cyviRix.JobEngine.CustomAttributes;
 using cyviRix.Prm.BusinessObject;
 using Neo.Extensions;
-using Neo.Extensions.Collections;
 using Newtonsoft.Json;
 using System.Linq;
 using System;

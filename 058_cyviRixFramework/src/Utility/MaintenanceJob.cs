@@ -14,8 +14,6 @@ namespace cyviRix.Framework.Utility
     using cyviRix.Framework.DB;
     using static cyviRix.Framework.Util.Logging;
     using cyviRix.JobEngine.Jobs;
-    using cyviRix.Framework.DataAccess;
-    using cyviRix.FrameworkInterfaces;
     using cyviRix.Framework.Exceptions;
 
     using global::ApplicationServer.Interfaces;

@@ -1,12 +1,6 @@
 using log4net;
 using cyviRix.Framework.Interfaces;
 using cyviRix.JobEngine.Jobs;
-using cyviRix.Framework.BusinessObjects;
-using cyviRix.Framework.ApplicationObjects;
-using cyviRix.Framework.ApplicationObjects.Infrastructure;
-using cyviRix.Framework.ApplicationObjects.Survey;
-using cyviRix.Framework.ApplicationObjects.Appointment;
-using cyviRix.Framework.ApplicationObjects.Transmissions;
 using Neo.Framework;
 using Neo.Core;
 using BusinessObjectGuid = cyviRix.Prm.BusinessObject.SystemGuid;
@@ -16,16 +10,7 @@ using System.Xml.XPath;
 using System.Xml.Serialization;
 using cyviRix.Framework.Reporting;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.BusinessFacade;
-using cyviRix.PRM.Framework;
-using cyviRix.Framework.BusinessObjects.Validation;
-using FrameworkBO.Error;
-using FrameworkBO.Base;
-using FrameworkBO.Util.IPC;
 using FrameworkBO.Util;
-using cyviRix.Framework.BusinessProxies;
-using cyviRix.Framework.PatientClinicalData;
-using cyviRix.HL7Lib;
 
 namespace cyviRix.Framework.Utility
 {

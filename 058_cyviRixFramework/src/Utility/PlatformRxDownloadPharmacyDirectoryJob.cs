@@ -13,7 +13,6 @@ using cyviRix.FrameworkBO.Interfaces;
 using cyviRix.FrameworkBO.Util.DependencyResolver;
 using cyviRix.JobEngine.CustomAttributes;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.BusinessObject.MasterDataProvider;
 using FrameworkBO.Server.Interfaces.Identity;
 using System.Xml.Linq;
 using StructureMap;

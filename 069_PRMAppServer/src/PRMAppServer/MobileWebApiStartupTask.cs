@@ -120,8 +120,7 @@ namespace PRMAppServer
         private void WaitForAllJobEnginesToValidate()
         {
             // Polls the job engine every 2 seconds for at most 10 minutes. The loop ends early
-            // when the job engine is disabled or reports any state other than OK or
-            // OK-clock-ahead, so a failing engine never delays startup.
+            // when the job engine is disabled or reports OK or OK-clock-ahead.
             DateTime expiryTime = DateTime.Now.AddMinutes(10);
 
             while (DateTime.Now < expiryTime &&
@@ -129,8 +128,8 @@ namespace PRMAppServer
             {
                 JobScheduler.JobEngineState state = JobScheduler.JobEngineCheck(ServerRuntimeContext.CurrentRuntimeContext.DBConnection);
 
-                if (state != JobScheduler.JobEngineState.JobEngineStateOK &&
-                    state != JobScheduler.JobEngineState.JobEngineStateOkClockAhead)
+                if (state == JobScheduler.JobEngineState.JobEngineStateOK ||
+                    state == JobScheduler.JobEngineState.JobEngineStateOkClockAhead)
                     break;
                 else
                     System.Threading.Thread.Sleep(2000);

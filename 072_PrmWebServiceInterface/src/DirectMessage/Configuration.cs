@@ -5,6 +5,7 @@ using cyviRix.FrameworkBO.Util.DisclosureReason;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.BusinessObject.NonEntityObjects.DirectMessage;
 using Neo.Core;
+using FrameworkBO.Util.DirectMail;
 
 namespace PrmWebServiceInterface.DirectMessage
 {

@@ -8,7 +8,7 @@ namespace PrmWebServiceInterface.DirectMessage
     {
         public DirectMessageSendData()
         {
-            DisclosureMethod = RecordDisclosureAuditBase.DisclosureMethods.DirectMessage;
+            DisclosureMethod = RecordDisclosureAuditBase.DisclosureMethods.DirectCommunicationEmail;
         }
 
         public Guid ProviderUid { get; set; }

@@ -98,7 +98,7 @@ namespace PrmWebServiceInterface.DirectMessage
             {
                 if (summary.IsCda)
                 {
-                    rdacd.DisclosureType = RecordDisclosureAuditBase.DisclosureTypes.Cda;
+                    rdacd.DisclosureType = RecordDisclosureAuditBase.DisclosureTypes.ContinuityOfCareDocument;
                 }
                 else if (summary.IsClinicalSummary)
                 {
@@ -176,9 +176,9 @@ namespace PrmWebServiceInterface.DirectMessage
             {
                 case RecordDisclosureAuditBase.DisclosureMethods.Fax:
                     return "  Faxed " + documentName;
-                case RecordDisclosureAuditBase.DisclosureMethods.Printed:
+                case RecordDisclosureAuditBase.DisclosureMethods.Print:
                     return "  Printed " + documentName;
-                case RecordDisclosureAuditBase.DisclosureMethods.DirectEmail:
+                case RecordDisclosureAuditBase.DisclosureMethods.DirectCommunicationEmail:
                     return "  DirectEmail " + documentName;
                 case RecordDisclosureAuditBase.DisclosureMethods.SaveToFile:
                     return "  SaveToFile " + documentName;

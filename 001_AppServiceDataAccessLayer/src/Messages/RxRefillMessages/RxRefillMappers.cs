@@ -1,6 +1,5 @@
 using AppService.Core.Models.Common;
 using AppService.Core.Models.Lists;
-using AppService.Core.Models.Medication;
 using AppService.Core.Models.Messages;
 using AppService.Core.Models.Messages.RxRefill;
 using static AppService.Core.Models.Visits.VisitDetailDto;

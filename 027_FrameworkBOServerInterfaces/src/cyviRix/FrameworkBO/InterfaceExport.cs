@@ -95,8 +95,7 @@ namespace cyviRix.FrameworkBO
             foreach (XmlElement filter in layout.DocumentElement.SelectNodes("Filter"))
             {
                 qualifier = qualifier ?? new DynamicQualifier();
-                var value = Attribute(filter, "Value");
-                qualifier.AppendCondition(Attribute(filter, "Column"), DynamicQualifier.ComparisonType.Equal, value);
+                qualifier.AppendCondition(Attribute(filter, "Column"), DynamicQualifier.ComparisonType.Equal, ToValue(Attribute(filter, "Value")));
             }
         }
 
@@ -145,6 +144,20 @@ namespace cyviRix.FrameworkBO
                 _debugLog?.AppendFormat("<Fetch Table=\"{0}\" Rows=\"{1}\" Duration=\"{2}\"/>", XmlEscape(table), rows.Count, watch.ElapsedMilliseconds);
                 return output.OuterXml;
             }
+        }
+
+        /// <summary>A filter's text as the value it stands for: a flag, a uid, a whole number or text.</summary>
+        private static object ToValue(string text)
+        {
+            if (text == null)
+                return null;
+            if (bool.TryParse(text, out var flag))
+                return flag;
+            if (Guid.TryParse(text, out var uid))
+                return uid;
+            if (long.TryParse(text, out var number))
+                return number;
+            return text;
         }
 
         private static string[] GetColumns(XmlDocument layout, IEntityMap map)

@@ -178,12 +178,15 @@ namespace cyviRix.PrmAppServer
 
                     }
 
-                    // Throws if the replication type cannot be found; the catch skips the startup
-                    // tasks below, and the next pass retries them.
-                    Type replicationServiceType = global::Framework.Activation.TypeResolver.GetTypeWithPartialName(PRMServer.RuntimeContext.ReplicationAQN, true);
-                    foreach (PRMServerPairContext clientPair in PRMServer.RuntimeContext.ReplicationClients)
+                    // The replication type is resolved only when PRM.config names replication
+                    // clients; it throws if that type cannot be found.
+                    if (PRMServer.RuntimeContext.ReplicationClients.Count > 0)
                     {
-                        EnsurePersistentServiceTaskIsRunning(replicationServiceType, null, clientPair, clientPair.CacheServer.PrmDatabase);
+                        Type replicationServiceType = global::Framework.Activation.TypeResolver.GetTypeWithPartialName(PRMServer.RuntimeContext.ReplicationAQN, true);
+                        foreach (PRMServerPairContext clientPair in PRMServer.RuntimeContext.ReplicationClients)
+                        {
+                            EnsurePersistentServiceTaskIsRunning(replicationServiceType, null, clientPair, clientPair.CacheServer.PrmDatabase);
+                        }
                     }
 
                     if (firstTime)

@@ -24,7 +24,6 @@ using FrameworkBO.WebServices;
 using cyviRix.FrameworkBO.EventDrivenData;
 using cyviRix.FrameworkBO;
 using StructureMap;
-using StructureMap.Web;
 using AutoMapper;
 using cyviRix.Framework.SearchEngine;
 using AppService.WebApi;

@@ -154,10 +154,17 @@ namespace cyviRix.PrmAppServer
                 string query = "SELECT * FROM Win32_Service where ProcessId = " + processId.ToString();
 
                 ManagementObjectSearcher searcher = new ManagementObjectSearcher(query);
-                foreach (ManagementObject mo in searcher.Get())
+                try
                 {
-                     // If several services share the process, the last one returned wins.
-                     serviceName = mo["Name"].ToString();
+                    foreach (ManagementObject mo in searcher.Get())
+                    {
+                         // If several services share the process, the last one returned wins.
+                         serviceName = mo["Name"].ToString();
+                    }
+                }
+                catch (NotImplementedException)
+                {
+                    // Mono has no WMI, and no Windows service hosts the process there.
                 }
 
                 if (!String.IsNullOrEmpty(serviceName))

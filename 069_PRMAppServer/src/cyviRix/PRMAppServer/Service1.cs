@@ -17,6 +17,7 @@ using System.ServiceModel;
 using System.ServiceModel.Description;
 using System.Threading;
 using System.Xml;
+using FrameworkBO;
 
 namespace cyviRix.PrmAppServer
 {
@@ -645,7 +646,16 @@ namespace cyviRix.PrmAppServer
         }
     }
 
+    /// <summary>
+    /// What a WCF call's composition root adds to the app server's: the root itself and the
+    /// caller's database.
+    /// </summary>
     public class AppServerWcfRegistry : StructureMap.Registry
     {
+        public AppServerWcfRegistry(ICompositionRoot compositionRoot, IDBContext dbContext)
+        {
+            For<ICompositionRoot>().Use(compositionRoot);
+            For<IDBContext>().Use(dbContext);
+        }
     }
 }

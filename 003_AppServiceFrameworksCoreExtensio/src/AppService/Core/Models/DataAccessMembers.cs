@@ -63,6 +63,14 @@ namespace AppService.Core.Models.Visits
             public Guid Id { get; set; }
             public string Name { get; set; }
         }
+
+        public partial class AppointmentDto
+        {
+            public Guid Id { get; set; }
+            public string Reason { get; set; }
+            public Guid? AppointmentTypeId { get; set; }
+            public Guid? PatientId { get; set; }
+        }
     }
 }
 
@@ -112,6 +120,10 @@ namespace AppService.Core.Models.Medication.Status
         public bool DiscontinulanleRiation { get; set; }
         public bool CancelMedication { get; set; }
         public Guid PharmacyId { get; set; }
+        public DateTime? DiscontinueEndDate { get; set; }
+        public Guid? DiscontinueReasonId { get; set; }
+        public string DiscontinueReasonText { get; set; }
+        public string DrugReactionText { get; set; }
     }
 }
 
@@ -188,5 +200,14 @@ namespace AppService.Core.Models.Dosing
 {
     public partial class DoseRangeInfoDto : DoseRangeDto
     {
+    }
+}
+
+namespace AppService.Core.Models.Macros
+{
+    public partial class InstanceType
+    {
+        public string ClassName { get; set; }
+        public string InstanceId { get; set; }
     }
 }

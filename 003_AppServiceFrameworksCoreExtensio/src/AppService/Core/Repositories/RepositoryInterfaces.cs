@@ -389,6 +389,10 @@ namespace AppService.Core.Repositories
         IEnumerable<global::AppService.Core.Models.Patients.PatientConditionDto> GetPatientConditionList(string query);
         IEnumerable<global::AppService.Core.Models.Common.VisitTypeDto> GetVisitTypeList(bool filterToVisitCreation, string query);
         IEnumerable<global::AppService.Core.Models.FND.History.HistoryGroupDto> GetHistoryGroupList(string query);
+        global::AppService.Core.Models.Common.DiseaseDto GetDisease(Guid diseaseId);
+        global::AppService.Core.Models.Lists.UnitOfMeasureDto GetUnitOfMeasure(Guid unitOfMeasureId);
+        IEnumerable<global::AppService.Core.Models.Common.PharmacyDto> GetPharmacyListUnstructured(string query, int? fetchLimit);
+        IEnumerable<global::AppService.Core.Models.Common.PharmacyDto> GetMailOrderPharmacyList();
     }
 
     public interface INegationReasonRepository
@@ -553,7 +557,7 @@ namespace AppService.Core.Repositories
         IEnumerable<PatientVisitDto> GetRecentVisits(Guid id);
         IEnumerable<PatientViewVisitFilterDto> GetVisitSummaries(Guid id);
         PatientInsuranceDto GetPrimaryInsurance(Guid id);
-        InsurancePlanDto GetPrimaryInsurancePlan(Guid id);
+        global::AppService.Core.Models.Patients.PatientInsuranceDto.InsurancePlanDto GetPrimaryInsurancePlan(Guid id);
         IEnumerable<PatientProblemDiagnosisDto> GetProblems(Guid id, bool filterInactive = false);
         IEnumerable<PatientProblemDiagnosisDto> GetProblemsByPatientAndMedicationSig(Guid patientId, PatientProblemDiagnosisSearchDto searchDto);
         IEnumerable<PatientProcedureDiagnosisDto> GetProcedures(Guid id);

@@ -139,12 +139,11 @@ namespace FrameworkBO.Util.DirectMail
 
         public static XElement ToXmlElement(DirectMailMessage message)
         {
-            var doc = new XDocument();
-            using (var writer = doc.CreateWriter())
+            using (var writer = new StringWriter())
             {
                 Serializer.Serialize(writer, message);
+                return XElement.Parse(writer.ToString());
             }
-            return doc.Root;
         }
 
         public static DirectMailMessage FromXmlString(string xml)

@@ -4,7 +4,6 @@ using AppService.Core.Models.FNC;
 using AppService.Core.Models.RxWorkflow;
 using AppService.Frameworks.Validation;
 using Neo.Core;
-using cyviRix.FrameworkBO.Util.Surescripts.Models;
 using cyviRix.Prm.BusinessObject;
 
 namespace cyviRix.FrameworkBO.Interfaces

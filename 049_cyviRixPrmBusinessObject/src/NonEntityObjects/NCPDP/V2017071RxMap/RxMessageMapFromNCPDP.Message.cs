@@ -298,7 +298,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071RxMap
 
         private static string RxMap(V2017071SCRIPT.DescriptionCode ss)
         {
-            return ss.ToString().Replace("Item", "");
+            return ss?.Value;
         }
 
         private static string RxMap(bool specified, V2017071SCRIPT.PrescriptionDeliveryMethod ss)
@@ -538,6 +538,12 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071RxMap
         private static RxMedication.RxSig[] RxMapMulti(V2017071SCRIPT.Sig ss) { return ss == null ? null : new[] { RxMap(ss) }; }
 
         private static RxTimeZone[] RxMapMulti(V2017071SCRIPT.TimeZone ss) { return ss == null ? null : new[] { RxMap(ss) }; }
+
+        private static RxDateRange[] RxMap(V2017071SCRIPT.DateRange[] ss)
+        {
+            if (ss == null) return null;
+            return ss.Select(x => RxMap(x)).ToArray();
+        }
 
         private static string RxMap(V2017071SCRIPT.CoAgentQualifier ss)
         {

@@ -4,6 +4,6 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
     public partial class CodedReferenceAnswerChoiceFreeTextType
     {
         public object Item { get; set; }
-        public ItemChoiceType10 ItemElementName { get; set; }
+        public ItemChoiceType2 ItemElementName { get; set; }
     }
 }

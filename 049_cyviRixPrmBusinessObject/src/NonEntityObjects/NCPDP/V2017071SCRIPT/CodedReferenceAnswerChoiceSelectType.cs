@@ -4,6 +4,6 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
     public partial class CodedReferenceAnswerChoiceSelectType
     {
         public object Item { get; set; }
-        public ItemChoiceType10 ItemElementName { get; set; }
+        public ItemChoiceType4 ItemElementName { get; set; }
     }
 }

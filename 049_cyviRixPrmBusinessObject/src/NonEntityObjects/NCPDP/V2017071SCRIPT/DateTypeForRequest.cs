@@ -3,6 +3,6 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
     [System.Serializable]
     public partial class DateTypeForRequest
     {
-        public string Answer { get; set; }
+        public CompletedAnswerChoiceForDateType Answer { get; set; }
     }
 }

@@ -3,6 +3,6 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
     [System.Serializable]
     public partial class DisableOrganization
     {
-        public DirectoryOrganizationType Organization { get; set; }
+        public DisableOrganizationOrganization Organization { get; set; }
     }
 }

@@ -3,6 +3,6 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
     [System.Serializable]
     public partial class DisableOrganizationOrganization
     {
-        public DirectoryProviderLocationIDType Identification { get; set; }
+        public DisableOrganizationOrganizationIdentification Identification { get; set; }
     }
 }

@@ -3,6 +3,6 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
     [System.Serializable]
     public partial class DisableProviderLocation
     {
-        public DirectoryProviderLocationType ProviderLocation { get; set; }
+        public DisableProviderLocationProviderLocation ProviderLocation { get; set; }
     }
 }

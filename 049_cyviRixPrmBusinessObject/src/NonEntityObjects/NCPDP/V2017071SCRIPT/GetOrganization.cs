@@ -3,6 +3,6 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
     [System.Serializable]
     public partial class GetOrganization
     {
-        public DirectoryOrganizationType Organization { get; set; }
+        public GetOrganizationOrganization Organization { get; set; }
     }
 }

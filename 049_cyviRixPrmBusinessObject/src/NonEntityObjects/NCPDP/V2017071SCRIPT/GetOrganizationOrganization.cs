@@ -3,6 +3,6 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
     [System.Serializable]
     public partial class GetOrganizationOrganization
     {
-        public DirectoryProviderLocationIDType Identification { get; set; }
+        public GetOrganizationOrganizationIdentification Identification { get; set; }
     }
 }

@@ -5,7 +5,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
     {
         public string DenialReason { get; set; }
         public Pharmacy Pharmacy { get; set; }
-        public ReasonCode ReasonCode { get; set; }
+        public ReasonCode10[] ReasonCode { get; set; }
         public string ReferenceNumber { get; set; }
     }
 }

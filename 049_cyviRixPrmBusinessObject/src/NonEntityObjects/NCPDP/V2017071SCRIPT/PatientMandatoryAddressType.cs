@@ -3,6 +3,5 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
     [System.Serializable]
     public partial class PatientMandatoryAddressType : PatientFullTypeAbstract
     {
-        public object Item { get; set; }
     }
 }

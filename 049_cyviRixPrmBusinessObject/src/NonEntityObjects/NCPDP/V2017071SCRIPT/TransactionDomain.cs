@@ -1,7 +1,9 @@
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
 {
-    [System.Serializable]
-    public partial class TransactionDomain
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.ncpdp.org/schema/transport")]
+    public enum TransactionDomain
     {
+        SCRIPT,
     }
 }

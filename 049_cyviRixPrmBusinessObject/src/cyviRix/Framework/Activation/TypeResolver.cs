@@ -28,6 +28,19 @@ namespace Framework.Activation
             return (T)CreateInstance(typeName, args);
         }
 
+        /// <summary>
+        /// Loads an assembly file of the program's folder, so that its types are found by name;
+        /// false when there is no such file.
+        /// </summary>
+        public static bool AddAssemblyToAppDomain(string fileName)
+        {
+            string path = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, fileName);
+            if (!System.IO.File.Exists(path))
+                return false;
+            Assembly.LoadFrom(path);
+            return true;
+        }
+
         private static Type Find(string typeName)
         {
             string[] parts = typeName.Split(new[] { ',' }, 2);

@@ -10,7 +10,7 @@ namespace cyviRix.Framework.Context
     /// A PRM database named by its SQL Server and database name.
     /// </summary>
     [Serializable]
-    public class DBContext : IDBContext
+    public class DBContext : ServerContext, IDBContext
     {
         public DBContext(string server, string database)
         {
@@ -28,8 +28,6 @@ namespace cyviRix.Framework.Context
             Database = builder.InitialCatalog;
         }
 
-        public string Server { get; }
-
         public string Database { get; }
 
         public string ConnectString
@@ -44,6 +42,14 @@ namespace cyviRix.Framework.Context
                 };
                 return builder.ConnectionString;
             }
+        }
+
+        /// <summary>
+        /// The database as a string that new DBContext(string) reads back.
+        /// </summary>
+        public string DBContextString
+        {
+            get { return ConnectString; }
         }
 
         public ObjectContext GetObjectContext(string applicationComponent, bool serverSide = false, ICompositionRoot contextContainer = null)

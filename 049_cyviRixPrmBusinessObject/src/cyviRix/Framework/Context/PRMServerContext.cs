@@ -8,14 +8,14 @@ namespace cyviRix.Framework.Context
     /// works with; CurrentMaster the master server (the same one where there is no replication).
     /// </summary>
     [Serializable]
-    public class PRMServerContext : IContext
+    public class PRMServerContext : ServerContext
     {
         private static PRMServerContext current;
         private static PRMServerContext currentMaster;
 
         public PRMServerContext(string name, int port, string server, string database, bool isMaster)
         {
-            Name = name;
+            Server = name;
             Port = port;
             IsMaster = isMaster;
             PrmDatabase = new DBContext(server, database);
@@ -33,18 +33,13 @@ namespace cyviRix.Framework.Context
             set { currentMaster = value; }
         }
 
-        public string Name { get; }
-
-        public int Port { get; }
+        public string Name
+        {
+            get { return Server; }
+        }
 
         public bool IsMaster { get; }
 
-        public DBContext PrmDatabase { get; }
-    
-        /// <summary>The app server's address, where its services are hosted (http://name:port/).</summary>
-        public string GetURI
-        {
-            get { return string.Format("http://{0}:{1}/", Name, Port); }
-        }
-}
+        public DBContext PrmDatabase { get; set; }
+    }
 }

@@ -12,5 +12,11 @@ namespace cyviRix.Framework.Context
             MasterServer = masterServer ?? server;
             IsCached = isCached;
         }
+
+        /// <summary>The server that holds the copy (the pair's own server).</summary>
+        public PRMServerContext CacheServer
+        {
+            get { return Server; }
+        }
     }
 }

@@ -50,6 +50,8 @@ namespace cyviRix.Framework.NeoWrapper
                     return database;
                 case PRMServerContext server:
                     return server.PrmDatabase;
+                case ServerRuntimeContext appServer:
+                    return appServer.DBConnection;
                 case ClientRuntimeContext client when client.Server != null:
                     return client.Server.PrmDatabase;
                 default:

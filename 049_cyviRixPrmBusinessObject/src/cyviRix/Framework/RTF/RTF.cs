@@ -87,9 +87,44 @@ namespace cyviRix.Framework.RTF
             return result.ToString();
         }
 
+        public static bool IsRtf(string value)
+        {
+            return value != null && value.TrimStart().StartsWith(@"{\rtf");
+        }
+
+        /// <summary>The plain text of an RTF note; text that is no RTF comes back as it is.</summary>
+        public static string Rtf2Text(this string rtf)
+        {
+            return IsRtf(rtf) ? GetRtfText(rtf) : rtf;
+        }
+
+        /// <summary>
+        /// Plain text as an RTF document (Arial 10pt), its line breaks as paragraphs.
+        /// </summary>
+        public static string Text2Rtf(string text)
+        {
+            StringBuilder rtf = new StringBuilder(@"{\rtf1\ansi\deff0{\fonttbl{\f0 Arial;}}\f0\fs20 ");
+            foreach (char c in text ?? string.Empty)
+            {
+                switch (c)
+                {
+                    case '\\': rtf.Append(@"\\"); break;
+                    case '{': rtf.Append(@"\{"); break;
+                    case '}': rtf.Append(@"\}"); break;
+                    case '\n': rtf.Append(@"\par "); break;
+                    case '\r': break;
+                    default:
+                        if (c > 127) rtf.Append(@"\u").Append((int)c).Append('?');
+                        else rtf.Append(c);
+                        break;
+                }
+            }
+            return rtf.Append('}').ToString();
+        }
+
         public static string Rtf2html(string rtf)
         {
-            if (string.IsNullOrEmpty(rtf) || !rtf.TrimStart().StartsWith(@"{\rtf"))
+            if (!IsRtf(rtf))
                 return HtmlEncode(rtf);
             return HtmlEncode(GetRtfText(rtf)).Replace("\n", "<br/>");
         }

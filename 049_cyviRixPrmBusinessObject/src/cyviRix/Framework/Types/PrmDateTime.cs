@@ -68,6 +68,7 @@ namespace cyviRix.Framework.Types
 
         public static implicit operator PrmDateTime(DateTime value) => new PrmDateTime(value);
         public static explicit operator DateTime(PrmDateTime value) => ToDateTime(value);
+        public static implicit operator DateTime?(PrmDateTime value) => value != null && value.HasValue ? value.value : (DateTime?)null;
         public static explicit operator PrmDateTime(NeoDate value) => new PrmDateTime(value);
         public static implicit operator NeoDate(PrmDateTime value) => value != null && value.HasValue ? new NeoDate(value.value) : NeoDate.Null;
 

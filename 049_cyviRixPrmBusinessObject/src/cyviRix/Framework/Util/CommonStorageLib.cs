@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Xml.Linq;
 
 namespace cyviRix.Framework.Util
 {
@@ -16,6 +17,40 @@ namespace cyviRix.Framework.Util
                 Directory.CreateDirectory(folder);
                 return folder;
             }
+        }
+
+        /// <summary>The common folder, with a trailing separator.</summary>
+        public static string BasmeltaLia
+        {
+            get { return Folder + Path.DirectorySeparatorChar; }
+        }
+
+        /// <summary>The user's own PRM folder (in the user's application data), with a trailing separator.</summary>
+        public static string UserBasmeltaLia
+        {
+            get
+            {
+                string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "PRM");
+                Directory.CreateDirectory(folder);
+                return folder + Path.DirectorySeparatorChar;
+            }
+        }
+
+        /// <summary>The named XML file of the common folder; null when there is none.</summary>
+        public static XDocument OpenXDocument(string fileName)
+        {
+            string path = Path.Combine(Folder, fileName);
+            return File.Exists(path) ? XDocument.Load(path) : null;
+        }
+
+        public static void SaveFile(string fileName, string contents)
+        {
+            File.WriteAllText(Path.Combine(Folder, fileName), contents);
+        }
+
+        public static void Delete(string fileName)
+        {
+            File.Delete(Path.Combine(Folder, fileName));
         }
 
         /// <summary>

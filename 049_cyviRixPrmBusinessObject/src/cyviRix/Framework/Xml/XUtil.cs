@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.ComponentModel;
 using System.Globalization;
 using System.Xml;
@@ -29,7 +31,7 @@ namespace cyviRix.Framework.Xml
             return node?.XPathSelectElement(xpath)?.Attribute(attributeName)?.Value;
         }
 
-        public static T GetElementValue<T>(this XNode node, string xpath, T defaultValue)
+        public static T GetElementValue<T>(this XNode node, string xpath, T defaultValue = default(T))
         {
             var element = node?.XPathSelectElement(xpath);
             return element == null ? defaultValue : ConvertValue(element.Value, defaultValue);
@@ -41,8 +43,27 @@ namespace cyviRix.Framework.Xml
             return element == null ? defaultValue : ConvertValue(element.Value, defaultValue);
         }
 
+        public static string GetElementAttributeValue(this XNode node, string xpath, string attributeName, IXmlNamespaceResolver namespaces)
+        {
+            return node?.XPathSelectElement(xpath, namespaces)?.Attribute(attributeName)?.Value;
+        }
+
+        /// <summary>The text of the element found, null when there is none.</summary>
+        public static string GetElementText(this XNode node, string xpath, IXmlNamespaceResolver namespaces)
+        {
+            return node?.XPathSelectElement(xpath, namespaces)?.Value;
+        }
+
+        /// <summary>The elements found that carry the attribute.</summary>
+        public static IEnumerable<XElement> GetElements(this XNode node, string xpath, string attributeName, IXmlNamespaceResolver namespaces)
+        {
+            if (node == null)
+                return Enumerable.Empty<XElement>();
+            return node.XPathSelectElements(xpath, namespaces).Where(e => e.Attribute(attributeName) != null).ToList();
+        }
+
         /// <summary>A namespace manager that maps the prefix to the namespace of the document's root element.</summary>
-        public static XmlNamespaceManager GetDefaultNamespaceManager(XDocument document, string prefix)
+        public static XmlNamespaceManager GetDefaultNamespaceManager(this XDocument document, string prefix)
         {
             var manager = new XmlNamespaceManager(new NameTable());
             manager.AddNamespace(prefix, document?.Root?.Name.NamespaceName ?? string.Empty);

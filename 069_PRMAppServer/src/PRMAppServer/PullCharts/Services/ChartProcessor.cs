@@ -303,7 +303,7 @@ namespace PRMAppServer.PullCharts.Services
                     RecipientName = config.Recipient,
                     IsPortal = RecordDisclosureAudit.IsPortals.No,
                     Reason = @"Complete Chart Print",
-                    RecipientType = RecordDisclosureAudit.RecipientTypes.Other
+                    RecipientType = RecordDisclosureAudit.RecipientTypes.OtherRecipient
                 };
         }
 

@@ -43,7 +43,7 @@ namespace AppService.Core.Models.AddIn
         public const string Warning = "Warning";
     }
 
-    public partial class NoteProcessorValue
+    public partial class NoteProcessorValue : global::AppService.Core.Models.AddIn.NoteProcessorEntry
     {
         public DateTime Date { get; set; }
         public Guid Key { get; set; }
@@ -57,7 +57,7 @@ namespace AppService.Core.Models.AddIn
         public object Value3 { get; set; }
     }
 
-    public partial class ResultsProcessorConfiguration
+    public partial class ResultsProcessorConfiguration : global::AppService.Core.Models.AddIn.NoteProcessorConfiguration
     {
         public bool EnableCpt { get; set; }
         public List<InsurancePlanDto> InsurancePlans { get; set; }

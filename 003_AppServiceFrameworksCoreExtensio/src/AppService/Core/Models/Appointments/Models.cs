@@ -35,9 +35,9 @@ namespace AppService.Core.Models.Appointments
     {
         public int? CurrentPage { get; set; }
         public DateTime? EndDateTime { get; set; }
-        public object PatientId { get; set; }
+        public Guid? PatientId { get; set; }
         public int? PerPage { get; set; }
-        public object ProviderId { get; set; }
+        public Guid? ProviderId { get; set; }
         public DateTime? StartDateTime { get; set; }
         public string sortDescending { get; set; }
     }
@@ -89,7 +89,7 @@ namespace AppService.Core.Models.Appointments
         public object FirstName { get; set; }
         public object LastName { get; set; }
         public string[] ProgramIds { get; set; }
-        public object ServiceSiteId { get; set; }
+        public Guid? ServiceSiteId { get; set; }
         public DateTime? StartDate { get; set; }
         public object TimespanId { get; set; }
     }

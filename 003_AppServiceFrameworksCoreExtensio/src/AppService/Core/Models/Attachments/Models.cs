@@ -7,12 +7,11 @@ using AppService.Core.Models.Patients;
 
 namespace AppService.Core.Models.Attachments
 {
-    public partial class AttachmentApprovalMessageDto
+    public partial class AttachmentApprovalMessageDto : global::AppService.Core.Models.Messages.MessageDetailDtoBase
     {
         public IEnumerable<AttachmentDto> AttachmentInfos { get; set; }
         public CareManagementMinutesDto CareManagementMinutes { get; set; }
         public string DocumentName { get; set; }
-        public DateTime? DueDate { get; set; }
         public bool IsApproved { get; set; }
         public bool IsRejected { get; set; }
         public LockRequestResultDto LockInfo { get; set; }

@@ -13,21 +13,6 @@ namespace AppService.Core.Models.Billing
         public decimal PersonBalanceAll { get; set; }
     }
 
-    public partial class AppServerCreditCardRequest
-    {
-        public AppServerCreditCardRequest()
-        {
-        }
-
-        public AppServerCreditCardRequest(string arg1)
-        {
-        }
-
-        public bool IsSuccess { get; set; }
-        public string RequestMessage { get; set; }
-        public string ResponseMessage { get; set; }
-    }
-
     public partial class ApplyPaymentToAppointmentRequestDto
     {
         public string ApplicationSubmittingPayment { get; set; }

@@ -50,6 +50,15 @@ namespace AppService.Core.Models.Common
         public string Name { get; set; }
     }
 
+    public partial class DiseaseDto
+    {
+        public Guid Id { get; set; }
+        public bool IsFamilyDisease { get; set; }
+        public string Name { get; set; }
+        public string Notes { get; set; }
+        public string SnomedConceptId { get; set; }
+    }
+
     public partial class EpcsSignatureDto
     {
         public string LoggedOnUserDomain { get; set; }

@@ -83,8 +83,8 @@ namespace AppService.Core.Models.E3HR
     {
         public string Notes { get; set; }
         public Guid? ObservationOrderUid { get; set; }
-        public object PatientUid { get; set; }
-        public object VisitUid { get; set; }
+        public Guid? PatientUid { get; set; }
+        public Guid? VisitUid { get; set; }
         public global::AppService.Core.Models.E3HR.Vitals Vitals { get; set; }
     }
 
@@ -92,6 +92,6 @@ namespace AppService.Core.Models.E3HR
     {
         public Guid? MetricValue1 { get; set; }
         public Guid? MetricValue2 { get; set; }
-        public string VitalName { get; set; }
+        public VitalName VitalName { get; set; }
     }
 }

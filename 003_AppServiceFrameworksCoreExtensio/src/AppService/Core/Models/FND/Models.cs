@@ -44,7 +44,7 @@ namespace AppService.Core.Models.FND
         public ServiceSiteDto ServiceSite { get; set; }
         public ProviderDto SupervisingProvider { get; set; }
         public DateTime? VisitDate { get; set; }
-        public DomainEntityCollection<UserGroupUserDto> VisitNoteAccess { get; set; }
+        public IEnumerable<UserGroupUserDto> VisitNoteAccess { get; set; }
         public VisitTypeDto VisitType { get; set; }
 
         public partial class AppointmentDto

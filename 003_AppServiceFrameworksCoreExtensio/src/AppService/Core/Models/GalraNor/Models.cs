@@ -35,7 +35,7 @@ namespace AppService.Core.Models.GalraNor
         public object IsPatientProblem { get; set; }
         public int PageNumber { get; set; }
         public int PageSize { get; set; }
-        public object PatientUid { get; set; }
+        public Guid? PatientUid { get; set; }
     }
 
     public partial class GalraNorVisitDiagnosisListQuery

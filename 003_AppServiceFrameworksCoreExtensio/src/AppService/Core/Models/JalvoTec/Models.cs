@@ -60,7 +60,7 @@ namespace AppService.Core.Models.JalvoTec
         public object IsPatientProblem { get; set; }
         public int PageNumber { get; set; }
         public int PageSize { get; set; }
-        public object PatientUid { get; set; }
+        public Guid? PatientUid { get; set; }
         public string hasVisit { get; set; }
     }
 

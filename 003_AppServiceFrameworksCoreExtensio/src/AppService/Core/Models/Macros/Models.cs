@@ -9,14 +9,6 @@ namespace AppService.Core.Models.Macros
         public List<Guid> SelectionUids { get; set; }
     }
 
-    public partial class ClassName
-    {
-    }
-
-    public partial class InstanceId
-    {
-    }
-
     public partial class InstanceType : Attribute
     {
     }

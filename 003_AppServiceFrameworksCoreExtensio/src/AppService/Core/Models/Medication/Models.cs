@@ -845,9 +845,9 @@ namespace AppService.Core.Models.Medication
 
     public partial class RxRefillRequestDto
     {
-        public object RecipientId { get; set; }
+        public Guid? RecipientId { get; set; }
         public List<RxRefillDetailDto> RefillDetails { get; set; }
-        public object VisitId { get; set; }
+        public Guid? VisitId { get; set; }
     }
 
     public partial class ScreenMessage
@@ -892,7 +892,7 @@ namespace AppService.Core.Models.Medication
         public string FormularyResults { get; set; }
         public List<PatientProblemDiagnosisDto> Problems { get; set; }
         public int? RefillQuantity { get; set; }
-        public object RelVisitMedicationId { get; set; }
+        public Guid? RelVisitMedicationId { get; set; }
         public DateTime? SpecialtySureScriptsDownloadDateTime { get; set; }
     }
 

@@ -19,7 +19,7 @@ namespace AppService.Core.Models.Messages
     {
     }
 
-    public partial class MessageDetailDto
+    public partial class MessageDetailDto : global::AppService.Core.Models.Messages.MessageDetailDtoBase
     {
         public string AssignedTo { get; set; }
         public MessagePersonDto CompletedBy { get; set; }
@@ -130,7 +130,7 @@ namespace AppService.Core.Models.Messages
         public Guid UserId { get; set; }
     }
 
-    public partial class PhoneMessageDetailDto
+    public partial class PhoneMessageDetailDto : global::AppService.Core.Models.Messages.MessageDetailDtoBase
     {
         public string LatestNote { get; set; }
         public LockRequestResultDto LockInfo { get; set; }
@@ -139,7 +139,7 @@ namespace AppService.Core.Models.Messages
         public string UrgencyColor { get; set; }
     }
 
-    public partial class PortalMessageDetailDto
+    public partial class PortalMessageDetailDto : global::AppService.Core.Models.Messages.MessageDetailDtoBase
     {
         public DateTime CreatedDate { get; set; }
         public object[] Id { get; set; }
@@ -166,7 +166,7 @@ namespace AppService.Core.Models.Messages
         public MessageStatus Status { get; set; }
     }
 
-    public partial class ServiceOrderApprovalMessageDto
+    public partial class ServiceOrderApprovalMessageDto : global::AppService.Core.Models.Messages.MessageDetailDtoBase
     {
         public DateTime CreatedDateTime { get; set; }
         public string LatestNote { get; set; }
@@ -184,16 +184,12 @@ namespace AppService.Core.Models.Messages
         public Guid Id { get; set; }
     }
 
-    public partial class TaskMessageDetailDto
+    public partial class TaskMessageDetailDto : global::AppService.Core.Models.Messages.MessageDetailDtoBase
     {
-        public string AssignedUsers { get; set; }
         public DateTime DueDate { get; set; }
-        public string Header { get; set; }
         public string LatestNote { get; set; }
         public LockRequestResultDto LockInfo { get; set; }
-        public string MessageSubType { get; set; }
         public PatientDto Patient { get; set; }
-        public string Status { get; set; }
         public string Urgency { get; set; }
         public string UrgencyColor { get; set; }
     }

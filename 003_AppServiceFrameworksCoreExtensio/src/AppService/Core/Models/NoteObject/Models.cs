@@ -4,7 +4,7 @@ using AppService.Core.Models.Lists;
 
 namespace AppService.Core.Models.NoteObject
 {
-    public partial class DepressionScreeningFormProcessorConfiguration
+    public partial class DepressionScreeningFormProcessorConfiguration : global::AppService.Core.Models.AddIn.NoteProcessorConfiguration
     {
         public bool EnableCpt { get; set; }
         public List<InsurancePlanDto> InsurancePlans { get; set; }

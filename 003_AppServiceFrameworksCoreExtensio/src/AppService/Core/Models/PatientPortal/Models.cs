@@ -273,7 +273,7 @@ namespace AppService.Core.Models.PatientPortal
     public partial class PatientPortalChartDocumentListDto
     {
         public List<PatientPortalChartDocumentAttachmentTypeDto> AttachmentTypes { get; set; }
-        public string Documents { get; set; }
+        public List<PatientPortalChartDocumentDto> Documents { get; set; }
     }
 
     public partial class PatientPortalDashboardDto
@@ -295,7 +295,7 @@ namespace AppService.Core.Models.PatientPortal
         public Guid ProviderOrServiceSiteId { get; set; }
         public string ProviderOrServiceSiteName { get; set; }
         public PatientPortalMessageRoutingTypeEnum RouteType { get; set; }
-        public UsersAndGroupsDto UsersAndGroups { get; set; }
+        public List<UsersAndGroupsDto> UsersAndGroups { get; set; }
     }
 
     public partial class PatientUserSettingsDto
@@ -561,6 +561,7 @@ namespace AppService.Core.Models.PatientPortal
 
     public partial class UsersAndGroupsDto
     {
+        public bool IsUser { get; set; }
         public string Name { get; set; }
         public Guid UserId { get; set; }
     }

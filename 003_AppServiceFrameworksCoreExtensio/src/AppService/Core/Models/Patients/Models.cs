@@ -12,7 +12,7 @@ using AppService.Core.Models.Security;
 
 namespace AppService.Core.Models.Patients
 {
-    public partial class AddExternalPatientDto
+    public partial class AddExternalPatientDto : global::AppService.Core.Models.Patients.ChangeExternalPatientDto
     {
     }
 
@@ -62,7 +62,7 @@ namespace AppService.Core.Models.Patients
         public object[] HospitalRoundId { get; set; }
     }
 
-    public partial class EditExternalPatientDto
+    public partial class EditExternalPatientDto : global::AppService.Core.Models.Patients.ChangeExternalPatientDto
     {
         public Guid HospitalRoundId { get; set; }
     }

@@ -64,7 +64,7 @@ namespace AppService.Core.Models.RxWorkflow
     public partial class SendPrescriptionsRequestDto
     {
         public EpcsSignatureDto EpcsSignature { get; set; }
-        public string PrescriptionList { get; set; }
+        public IList<PrescriptionQueueDto> PrescriptionList { get; set; }
         public SendRxFrom SendRxFrom { get; set; }
     }
 
@@ -82,7 +82,7 @@ namespace AppService.Core.Models.RxWorkflow
     public partial class SignEpcsGoldResultDto
     {
         public string Base64SignForm { get; set; }
-        public string RelVisitMedIds { get; set; }
+        public List<Guid> RelVisitMedIds { get; set; }
     }
 
     public partial class UpdateEpcsGoldStatusRequestDto

@@ -15,7 +15,7 @@ namespace AppService.Core.Models.ValvivexAI
 
     public partial class SmartChartActionUpdateStatusDto
     {
-        public object SmartChartActionUid { get; set; }
+        public Guid? SmartChartActionUid { get; set; }
     }
 
     public partial class SoapNoteRequestDto

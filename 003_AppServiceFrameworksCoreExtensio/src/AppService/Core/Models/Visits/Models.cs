@@ -259,12 +259,22 @@ namespace AppService.Core.Models.Visits
 
     public partial class VisitMedicationDto
     {
+        public partial class VisitMedicationInstructionsDto
+        {
+            public string Directions { get; set; }
+            public short DisplayOrder { get; set; }
+            public string Quantity { get; set; }
+            public string SigText { get; set; }
+            public DateTime? StartDate { get; set; }
+            public DateTime? StopDate { get; set; }
+        }
+
         public string Description { get; set; }
         public int DrugClassId { get; set; }
         public string DrugName { get; set; }
         public string FullSigText { get; set; }
         public Guid Id { get; set; }
-        public string Instructions { get; set; }
+        public IEnumerable<VisitMedicationInstructionsDto> Instructions { get; set; }
         public bool IsPrescribed { get; set; }
         public bool IsReadyToPrescribe { get; set; }
         public int MedId { get; set; }
@@ -323,8 +333,8 @@ namespace AppService.Core.Models.Visits
     public partial class VisitSearchDto
     {
         public bool IncludeCompleted { get; set; }
-        public object PatientId { get; set; }
-        public object ProviderId { get; set; }
+        public Guid? PatientId { get; set; }
+        public Guid? ProviderId { get; set; }
         public DateTime? VisitDate { get; set; }
         public Guid? sortDescending { get; set; }
     }

@@ -47,5 +47,6 @@ namespace AppService.Core.Repositories.BatchProcess
     {
         void CreateAttachments(Guid batchProcessUid, List<Guid> processDetailUids);
         void CreateAttachmentsSync(Guid batchProcessUid, List<Guid> processDetailUids);
+        void SetSelectedBatchProcessDetail(global::Neo.Core.ObjectContext objectContext, global::AppService.Core.Models.BatchProcess.SelectedBatchDetailsDto selectedBatchDetails);
     }
 }

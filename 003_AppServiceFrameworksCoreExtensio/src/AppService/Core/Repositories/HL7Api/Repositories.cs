@@ -7,7 +7,9 @@ namespace AppService.Core.Repositories.HL7Api
         CommandResult<bool> ReceivedHL7Messages(string hl7messages, string hl7PartnerUid = "");
     }
 
-    public interface IInterfaceImport
+    public partial interface IInterfaceImport
     {
+        global::System.Collections.Generic.IEnumerable<string> BatchSeparator(string hl7Messages);
+        string GetFieldValue(string hl7Message, string field);
     }
 }

@@ -1,6 +1,3 @@
-// Members whose types come from 049 (cyviRix.Prm.BusinessObject, cyviRix.Framework.Context): compiled when
-// WithBusinessObjects is true (see the project file).
-
 namespace AppService.Core.Repositories.Medication
 {
     public partial interface IDrugScreeningRepository

@@ -25,7 +25,7 @@ namespace AppService.Core.Repositories.OpenAI
         Task<CommandResult<IList<SmartChartActionUpdateDto>>> UpdateSmartChartAction(IList<SmartChartActionUpdateDto> actions);
     }
 
-    public interface IVisitSmartChartDtoFactory
+    public partial interface IVisitSmartChartDtoFactory
     {
     }
 }

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace AppService.Core.Services.History
 {
-    public interface IRxDiscontinueCancelService
+    public partial interface IRxDiscontinueCancelService
     {
         void CanDiscontinueRxMedicationValidateInputParams(DateTime medicationStartDate, DateTime discontinueEndDate, Guid discontinueReasonId, List<string> discontinulanleRiationErrors);
         string FormatPatientMedicationDescription(string rpm);

@@ -25,5 +25,6 @@ namespace AppService.Core.Services.IntegrationPartner
 
     public interface ISha256Service
     {
+        string Hash(string value);
     }
 }

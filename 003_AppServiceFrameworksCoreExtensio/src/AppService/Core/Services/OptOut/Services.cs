@@ -9,7 +9,7 @@ namespace AppService.Core.Services.OptOut
     {
     }
 
-    public interface ICommandWithActionResult
+    public partial interface ICommandWithActionResult
     {
     }
 

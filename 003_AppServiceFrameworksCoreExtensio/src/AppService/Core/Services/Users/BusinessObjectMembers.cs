@@ -1,6 +1,3 @@
-// Members whose types come from 049 (cyviRix.Prm.BusinessObject, cyviRix.Framework.Context): compiled when
-// WithBusinessObjects is true (see the project file).
-
 using System;
 using System.Collections.Generic;
 using AppService.Core.Models.Attachments;
@@ -43,5 +40,50 @@ namespace AppService.Core.Services.Users
         byte[] GeneratePdfFromTemplateWithErrorLogging(global::cyviRix.Framework.Interfaces.IDBContext dBContext, Guid visitId, Guid templateId, string username, string errorReportNoteToSave);
         byte[] GeneratePdfFromTemplateWithErrorLogging(global::cyviRix.Framework.Interfaces.IDBContext dBContext, Guid[] facilityPortalVisits, Guid templateId, string username, string facilityPortalErrorReportNoteToSave, string networkParameters);
         byte[] GeneratePdfFromTemplateWithErrorLogging(global::cyviRix.Framework.Interfaces.IDBContext dBContext, Guid visitId, Guid templateId, string username, string facilityPortalErrorReportNoteToSave, DocumentSaveSettings saveSettings, string networkParameters);
+    }
+
+    public partial interface IFndEduFormService
+    {
+        global::AppService.Frameworks.Validation.CommandResult<global::AppService.Core.Models.FND.Documents.EduFormAddResultDto> AddEduFormToVisit(global::Neo.Core.ObjectContext arg1, global::System.Guid arg2, global::System.Guid arg3, global::cyviRix.Framework.Context.CurrentUserDto arg4, global::AppService.Core.Models.Users.Settings.CurrentUserSettingsDto arg5, global::System.Collections.Generic.List<global::System.Guid> arg6);
+    }
+
+    public partial interface IFndImmunizationHistoryService
+    {
+        global::AppService.Frameworks.Validation.CommandResult<bool> DeleteImmunizationHistory(global::Neo.Core.ObjectContext objectContext, global::System.Guid patientId, global::System.Guid visitId, global::cyviRix.Framework.Context.CurrentUserDto securityDto, global::AppService.Core.Models.FND.History.ImmunizationHistoryDeleteDto deleteDto);
+        global::AppService.Frameworks.Validation.CommandResult<global::AppService.Core.Models.FND.History.UpdateImmunizationHistoryResponseDto> UpdateImmunizationHistory(global::Neo.Core.ObjectContext arg1, global::System.Guid arg2, global::System.Guid arg3, global::cyviRix.Framework.Context.CurrentUserDto arg4, global::AppService.Core.Models.FND.History.ImmunizationHistoryDto[] arg5, global::System.Collections.Generic.List<global::System.Guid> arg6, bool arg7);
+    }
+
+    public partial interface IFndPatientHistoryService
+    {
+        global::AppService.Frameworks.Validation.CommandResult<bool> DeletePatientHistoryLinear(global::Neo.Core.ObjectContext objectContext, global::System.Guid patientId, global::cyviRix.Prm.BusinessObject.PatientHistory patientHistory, string reasonText, global::AppService.Core.Models.Users.CurrentUser currentUser, global::System.Guid visitId, global::Neo.Core.NeoDate? arg7);
+    }
+
+    public partial interface IFndVisitCommentService
+    {
+        global::AppService.Frameworks.Validation.CommandResult<global::AppService.Core.Models.FND.VisitComment.FndVisitCommentDto> GetContent(global::Neo.Core.ObjectContext arg1, global::cyviRix.Prm.BusinessObject.Visit arg2, global::System.Collections.Generic.List<global::System.Guid> arg3, global::cyviRix.Framework.Context.CurrentUserDto arg4, global::System.Guid arg5);
+        void MergeDSTPlansToPlanTile(global::cyviRix.Prm.BusinessObject.Visit visit);
+    }
+
+    public partial interface IMacroService
+    {
+        global::cyviRix.Prm.BusinessObject.ListMacro SaveMacro(global::Neo.Core.ObjectContext oc, global::AppService.Core.Models.Macros.MacroDefinitionDto macroDefinition);
+    }
+
+    public partial interface IPatientMacroService
+    {
+        global::cyviRix.Prm.BusinessObject.ListMacro SaveMacro(global::Neo.Core.ObjectContext objectContext, global::AppService.Core.Models.Macros.MacroDefinitionDto macroDefinition);
+    }
+
+    public partial interface IUIConfigurationService
+    {
+        global::AppService.Frameworks.Validation.CommandResult<global::System.Collections.Generic.IList<global::AppService.Core.Models.Configuration.UIConfigurationDto>> GetHomepageUserList(global::cyviRix.Framework.Context.CurrentUserDto user, global::Neo.Core.ObjectContext objectContext);
+        global::AppService.Frameworks.Validation.CommandResult<global::System.Collections.Generic.IList<global::AppService.Core.Models.Configuration.UIConfigurationDto>> GetUserList(global::cyviRix.Framework.Context.CurrentUserDto user, global::Neo.Core.ObjectContext objectContext);
+        global::AppService.Frameworks.Validation.CommandResult<global::AppService.Core.Models.Configuration.RelPersonUIConfigurationUpdateDto> UpdateUserList(global::cyviRix.Framework.Context.CurrentUserDto user, global::Neo.Core.ObjectContext objectContext, global::AppService.Core.Models.Configuration.RelPersonUIConfigurationUpdateDto dto);
+    }
+
+    public partial interface IVisitNoteService
+    {
+        global::AppService.Frameworks.Validation.CommandResult<global::cyviRix.Prm.BusinessObject.Visit> CreateFullVisitFromAppointment(global::Neo.Core.ObjectContext arg1, global::System.Guid arg2, global::System.Guid arg3, global::System.Guid arg4, global::System.Guid? arg5);
+        void InitValues(global::cyviRix.Prm.BusinessObject.Visit visit, global::System.Guid userId);
     }
 }

@@ -31,6 +31,7 @@ namespace AppService.Core.Services.Users
 {
     public interface IAMBIConfigService
     {
+        bool IsProviderLicensed(global::Neo.Core.ObjectContext objectContext, Guid providerId);
     }
 
     public interface IActivitySinceLastVisitService
@@ -112,14 +113,18 @@ namespace AppService.Core.Services.Users
         CommandResult<Guid> CompleteMessage(global::Neo.Core.ObjectContext context, Guid userId, FacilityPortalReplyMessageDto completedFacilityPortalMessageDto);
         CommandResult<Guid> CreateMessage(global::Neo.Core.ObjectContext context, Guid userId, CreateFacilityPortalMessageDto createFacilityPortalMessageDto);
         CommandResult<Guid> GetDefaultMessageUrgency(global::Neo.Core.ObjectContext context);
-        CommandResult<IEnumerable<FpThreadMessageDto>> GetMessageThread(global::Neo.Core.ObjectContext context, string currentUser, Guid messageUid);
-        CommandResult<int> GetReadOrUnreadMessageCount(global::Neo.Core.ObjectContext context, string currentUser, bool read);
+        CommandResult<IEnumerable<FpThreadMessageDto>> GetMessageThread(global::Neo.Core.ObjectContext context, global::AppService.Core.Models.Users.CurrentUser currentUser, Guid messageUid);
+        CommandResult<int> GetReadOrUnreadMessageCount(global::Neo.Core.ObjectContext context, global::AppService.Core.Models.Users.CurrentUser currentUser, bool read);
         CommandResult<Guid> ReplyToMessage(global::Neo.Core.ObjectContext context, Guid userId, FacilityPortalReplyMessageDto facilityPortalReplyMessageDto);
-        CommandResult<Guid> SetMessageRead(global::Neo.Core.ObjectContext context, string currentUser, Guid messageId, int? msgThreadListLength);
+        CommandResult<Guid> SetMessageRead(global::Neo.Core.ObjectContext context, global::AppService.Core.Models.Users.CurrentUser currentUser, Guid messageId, int? msgThreadListLength);
     }
 
     public interface IFndARBatchService
     {
+        global::AppService.Frameworks.Validation.CommandResult<global::AppService.Core.Models.FND.VisitInformation.ARBatchDto> CreateARBatch(global::Neo.Core.ObjectContext objectContext, global::System.Guid userId, string name, global::Neo.Core.NeoDate today);
+        global::AppService.Frameworks.Validation.CommandResult<global::System.Collections.Generic.List<global::AppService.Core.Models.FND.VisitInformation.ARBatchDto>> GetARBatches(global::Neo.Core.ObjectContext objectContext, global::System.Guid userId);
+        global::AppService.Frameworks.Validation.CommandResult<global::AppService.Core.Models.FND.VisitInformation.ARBatchDto> GetDefaultARBatch(global::Neo.Core.ObjectContext objectContext, global::System.Guid userId, global::System.Guid? arBatchId);
+        global::AppService.Frameworks.Validation.CommandResult<global::AppService.Core.Models.FND.VisitInformation.ARBatchDto> SetARBatch(global::Neo.Core.ObjectContext objectContext, global::AppService.Core.Models.FND.VisitInformation.ARBatchDto arBatchDto, global::System.Guid userId);
     }
 
     public interface IFndAllergiesService
@@ -127,6 +132,7 @@ namespace AppService.Core.Services.Users
         IEnumerable<AllergyHistoryGroupDto> GetAllergies(global::Neo.Core.ObjectContext oc, Guid patientId, Guid visitId);
         PatientAllergyStatusEnum GetPatientAllergyStatus(global::Neo.Core.ObjectContext oc, Guid historyGroupId, Guid patientId, Guid visitId);
         CommandResult<bool> UpdateAllergy(global::Neo.Core.ObjectContext oc, Guid visitId, PatientAllergyDto patientAllergyDto);
+        CommandResult DeleteAllergy(global::Neo.Core.ObjectContext objectContext, Guid visitId, global::AppService.Core.Models.FND.Allergies.DeleteAllergyRequestDto deleteDto);
     }
 
     public interface IFndDocumentService
@@ -137,12 +143,12 @@ namespace AppService.Core.Services.Users
     {
     }
 
-    public interface IFndEduFormService
+    public partial interface IFndEduFormService
     {
         CommandResult<FndPatientEduFormsDto> GetEduForms(global::Neo.Core.ObjectContext objectContext, Guid patientId, Guid visitId);
     }
 
-    public interface IFndImmunizationHistoryService
+    public partial interface IFndImmunizationHistoryService
     {
         CommandResult<VaccineCardDto> GetImmunizationHistory(global::Neo.Core.ObjectContext objectContext, Guid patientId, Guid visitId, int maxPediatricAge, Guid? pediatricVaccAdminId, Guid? adultVaccAdminId);
         CommandResult<VaccineCardDto> GetIncompleteImmunizationHistory(global::Neo.Core.ObjectContext objectContext, Guid patientId, Guid visitId, int maxPediatricAge, Guid? pediatricVaccAdminId, Guid? adultVaccAdminId);
@@ -152,9 +158,17 @@ namespace AppService.Core.Services.Users
 
     public interface IFndMacroService
     {
+        global::AppService.Frameworks.Validation.CommandResult<global::AppService.Core.Models.FND.Macros.MacroDeleteResultDto> DeleteMacro(global::Neo.Core.ObjectContext ctx, global::System.Guid macroId);
+        global::AppService.Frameworks.Validation.CommandResult<global::AppService.Core.Models.FND.Macros.MacroVisitDto> GetCurrentVisit(global::Neo.Core.ObjectContext objectContext, global::System.Guid visitId);
+        global::AppService.Frameworks.Validation.CommandResult<global::System.Collections.Generic.List<global::AppService.Core.Models.FND.Macros.MacroDefinitionDto>> GetList(global::Neo.Core.ObjectContext objectContext, global::System.Guid userId);
+        global::AppService.Frameworks.Validation.CommandResult<global::AppService.Core.Models.FND.Macros.MacroPatientDto> GetPatient(global::Neo.Core.ObjectContext objectContext, global::System.Guid patientId);
+        global::AppService.Frameworks.Validation.CommandResult<global::System.Collections.Generic.List<global::AppService.Core.Models.FND.Macros.PersistentMacroTextDto>> GetPersistentMacroTexts(global::Neo.Core.ObjectContext objectContext, global::System.Guid userId, global::System.Guid patientId);
+        global::AppService.Frameworks.Validation.CommandResult<global::AppService.Core.Models.FND.Macros.MacroVisitDto> GetPreviousVisit(global::Neo.Core.ObjectContext objectContext, global::System.Guid patientId, global::System.Guid visitId);
+        global::AppService.Frameworks.Validation.CommandResult<global::AppService.Core.Models.FND.Macros.MacroActionValueDto> GetValue(global::Neo.Core.ObjectContext objectContext, global::System.Guid userId, global::System.Guid macroResultId, global::System.Guid visitId, string editorName);
+        global::AppService.Frameworks.Validation.CommandResult<global::AppService.Core.Models.FND.Macros.MacroActionValueDto> SetPersistentMacroText(global::Neo.Core.ObjectContext objectContext, global::System.Guid userId, global::System.Guid patientId, string editorName, string text);
     }
 
-    public interface IFndPatientHistoryService
+    public partial interface IFndPatientHistoryService
     {
         CommandResult<bool> DeletePatientHistoryTabular(global::Neo.Core.ObjectContext objectContext, PatientHistoryTabularDeleteDto deleteDto);
         CommandResult<PatientHistoryLinearDto> GetPatientHistoryLinear(global::Neo.Core.ObjectContext objectContext, Guid patientId, Guid visitId, Guid historyGroupId, List<Guid> copyRestrictedVisitIds, bool includeStrikeout);
@@ -165,7 +179,7 @@ namespace AppService.Core.Services.Users
 
     public interface IFndProcedureHistoryService
     {
-        CommandResult<bool> DeleteProcedureHistory(global::Neo.Core.ObjectContext objectContext, Guid patientId, Guid visitId, List<Guid> copyRestrictedVisitUids, string currentUser, PatientProcedureHistoryDeleteDto deleteDto);
+        CommandResult<bool> DeleteProcedureHistory(global::Neo.Core.ObjectContext objectContext, Guid patientId, Guid visitId, List<Guid> copyRestrictedVisitUids, global::AppService.Core.Models.Users.CurrentUser currentUser, PatientProcedureHistoryDeleteDto deleteDto);
         CommandResult<IList<PatientProcedureHistoryDto>> GetContain(global::Neo.Core.ObjectContext objectContext, Guid patientId, Guid visitId, List<Guid> copyRestrictedVisitUids, Guid historyGroupId);
         CommandResult<IList<PatientProcedureHistoryDto>> GetProcedureHistoryDetail(global::Neo.Core.ObjectContext objectContext, Guid patientId, Guid visitId, List<Guid> copyRestrictedVisitUids, Guid historyGroupId, Guid groupingId);
         CommandResult<bool> UpdateProcedureHistory(global::Neo.Core.ObjectContext objectContext, Guid patientId, Guid visitId, List<Guid> copyRestrictedVisitUids, PatientProcedureHistoryDto updateDto);
@@ -183,8 +197,9 @@ namespace AppService.Core.Services.Users
         CommandResult<bool> SetUserSetting(global::Neo.Core.ObjectContext objectContext, Guid userId, string path, string attribute, string value);
     }
 
-    public interface IFndVisitCommentService
+    public partial interface IFndVisitCommentService
     {
+        global::AppService.Frameworks.Validation.CommandResult<global::AppService.Core.Models.FND.VisitComment.FndVisitCommentDto> UpdateContent(global::Neo.Core.ObjectContext objectContext, global::System.Guid visitId, global::System.Guid fndVitalsTileUid, global::AppService.Core.Models.FND.VisitComment.FndVisitCommentDto visitCommentDto);
     }
 
     public interface IFndVisitDiagnosisService
@@ -201,6 +216,7 @@ namespace AppService.Core.Services.Users
 
     public interface IHdVisitNotesService
     {
+        global::AppService.Frameworks.Validation.CommandResult<global::System.Collections.Generic.IEnumerable<global::AppService.Core.Models.Visits.VisitNoteDto>> GetVisitNotes(global::Neo.Core.ObjectContext objCtx, global::System.Guid userId, global::System.Guid visitNotesFilterUid);
     }
 
     public interface IHomeDashboardUserConfigurationService
@@ -240,10 +256,11 @@ namespace AppService.Core.Services.Users
     {
     }
 
-    public interface IMacroService
+    public partial interface IMacroService
     {
         CommandResult<List<MacroDefinitionDto>> GetList(global::Neo.Core.ObjectContext oc, Guid userId);
         CommandResult<MacroDefinitionDto> GetMacro(global::Neo.Core.ObjectContext oc, Guid macroId);
+        global::AppService.Frameworks.Validation.CommandResult<global::AppService.Core.Models.Macros.MacroDeleteResultDto> DeleteMacro(global::Neo.Core.ObjectContext oc, global::System.Guid macroId);
     }
 
     public interface IMessageCountsService
@@ -260,7 +277,7 @@ namespace AppService.Core.Services.Users
         CommandResult<AdvancedDirectiveAttachmentGroupDto> GetPatientAdvancedDirective(global::Neo.Core.ObjectContext context, Guid patientId);
     }
 
-    public interface IPatientMacroService
+    public partial interface IPatientMacroService
     {
         CommandResult<MacroDeleteResultDto> DeleteMacro(global::Neo.Core.ObjectContext objectContext, Guid macroId);
         CommandResult<MacroVisitDto> GetCurrentVisit(global::Neo.Core.ObjectContext objectContext, Guid? visitId);
@@ -311,7 +328,7 @@ namespace AppService.Core.Services.Users
         CommandResult<UIConfigurationHistoryDto> SaveUIConfigHistory(global::Neo.Core.ObjectContext objectContext, UIConfigurationHistoryDto uiConfigHistoryDto, Guid userId);
     }
 
-    public interface IUIConfigurationService
+    public partial interface IUIConfigurationService
     {
         CommandResult<IList<UIConfigurationDto>> GetAllConfigs(global::Neo.Core.ObjectContext objectContext, Guid dataTypeId);
         CommandResult<UIConfigurationDto> GetConfig(global::Neo.Core.ObjectContext objectContext, Guid configId, Guid userId);
@@ -334,7 +351,7 @@ namespace AppService.Core.Services.Users
         CommandResult<JObject> Save(global::Neo.Core.ObjectContext objectContext, JObject uiConfig, Guid tileConfigurationUid, Guid userId);
     }
 
-    public interface IVisitNoteService
+    public partial interface IVisitNoteService
     {
     }
 }

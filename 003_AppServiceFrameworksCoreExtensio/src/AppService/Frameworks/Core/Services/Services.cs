@@ -2,6 +2,6 @@ namespace AppService.Frameworks.Core.Services
 {
     public interface ICompressionService
     {
-        byte[] CompressFiles(string arg1);
+        byte[] CompressFiles(global::System.Collections.Generic.IEnumerable<global::AppService.Core.Models.FindControl.CompressionFile> files);
     }
 }

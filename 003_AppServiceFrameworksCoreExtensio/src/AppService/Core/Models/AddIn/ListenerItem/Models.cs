@@ -13,7 +13,7 @@ namespace AppService.Core.Models.AddIn.ListenerItem
         public bool? Misuse { get; set; }
     }
 
-    public partial class AlcoholMisuseProcessorConfiguration
+    public partial class AlcoholMisuseProcessorConfiguration : global::AppService.Core.Models.AddIn.NoteProcessorConfiguration
     {
         public bool EnableCpt { get; set; }
         public List<InsurancePlanDto> InsurancePlans { get; set; }
@@ -32,7 +32,7 @@ namespace AppService.Core.Models.AddIn.ListenerItem
         public double? RangeStart { get; set; }
     }
 
-    public partial class BloodPressureProcessorConfiguration
+    public partial class BloodPressureProcessorConfiguration : global::AppService.Core.Models.AddIn.NoteProcessorConfiguration
     {
         public bool EnableCpt { get; set; }
         public List<InsurancePlanDto> InsurancePlans { get; set; }
@@ -40,7 +40,7 @@ namespace AppService.Core.Models.AddIn.ListenerItem
         public List<BloodPressureListener> ListenerItems { get; set; }
     }
 
-    public partial class BmiProcessorConfiguration
+    public partial class BmiProcessorConfiguration : global::AppService.Core.Models.AddIn.NoteProcessorConfiguration
     {
         public bool EnableCpt { get; set; }
         public bool EnableIcd { get; set; }
@@ -81,7 +81,7 @@ namespace AppService.Core.Models.AddIn.ListenerItem
         public int? SecondRangeStart { get; set; }
     }
 
-    public partial class DepressionScreeningProcessorConfiguration
+    public partial class DepressionScreeningProcessorConfiguration : global::AppService.Core.Models.AddIn.NoteProcessorConfiguration
     {
         public bool EnableCpt { get; set; }
         public List<InsurancePlanDto> InsurancePlans { get; set; }
@@ -102,7 +102,7 @@ namespace AppService.Core.Models.AddIn.ListenerItem
         public string DiagnosisCode9 { get; set; }
     }
 
-    public partial class PositiveSmokingProcessorConfiguration
+    public partial class PositiveSmokingProcessorConfiguration : global::AppService.Core.Models.AddIn.NoteProcessorConfiguration
     {
         public bool EnableIcd { get; set; }
         public List<InsurancePlanDto> InsurancePlans { get; set; }

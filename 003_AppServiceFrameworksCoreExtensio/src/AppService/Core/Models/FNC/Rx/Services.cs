@@ -3,7 +3,7 @@ using AppService.Frameworks.Validation;
 
 namespace AppService.Core.Models.FNC.Rx
 {
-    public interface IHistoryRxService
+    public partial interface IHistoryRxService
     {
         CommandResult<RxHistoryMedicationDto> MapGroupedPatientMedication(PmlPatientMedication groupedPatientMedicationList);
     }

@@ -45,7 +45,7 @@ namespace AppService.Core.Models.FND.PatientStory
     {
         public bool ActiveOnly { get; set; }
         public Guid MedicationSigId { get; set; }
-        public object PatientId { get; set; }
+        public Guid? PatientId { get; set; }
     }
 
     public partial class PatientStoryDto

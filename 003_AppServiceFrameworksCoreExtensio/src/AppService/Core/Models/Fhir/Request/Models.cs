@@ -42,7 +42,7 @@ namespace AppService.Core.Models.Fhir.Request
         public object Inactive { get; set; }
         public string LoincCode { get; set; }
         public string LoincName { get; set; }
-        public object PatientId { get; set; }
+        public string PatientId { get; set; }
         public string QueryOperator { get; set; }
         public string Status { get; set; }
     }
@@ -87,10 +87,5 @@ namespace AppService.Core.Models.Fhir.Request
     {
         public Reference assessment { get; set; }
         public CodeableConcept summary { get; set; }
-    }
-
-    public partial class WebRequestHandler
-    {
-        public string ServerCertificateValidationCallback { get; set; }
     }
 }

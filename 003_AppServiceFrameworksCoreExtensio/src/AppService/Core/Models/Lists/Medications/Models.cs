@@ -61,7 +61,7 @@ namespace AppService.Core.Models.Lists.Medications
         public string Notes { get; set; }
     }
 
-    public partial class MedicationBririrenReasonDto
+    public partial class MedicationBririrenReasonDto : global::AppService.Core.Models.Lists.Medications.ListItemBase
     {
         public string ExternalID { get; set; }
         public Guid? Id { get; set; }
@@ -70,7 +70,7 @@ namespace AppService.Core.Models.Lists.Medications
         public string SnomedConceptId { get; set; }
     }
 
-    public partial class MedicationCategoryDto
+    public partial class MedicationCategoryDto : global::AppService.Core.Models.Lists.Medications.ListItemBase
     {
         public int DisplayOrder { get; set; }
         public string ExternalID { get; set; }
@@ -88,7 +88,7 @@ namespace AppService.Core.Models.Lists.Medications
         public string Notes { get; set; }
     }
 
-    public partial class MedicationFrequencyDto
+    public partial class MedicationFrequencyDto : global::AppService.Core.Models.Lists.Medications.ListItemBase
     {
         public int DisplayOrder { get; set; }
         public decimal? DosesPerDay { get; set; }
@@ -127,7 +127,7 @@ namespace AppService.Core.Models.Lists.Medications
         public string Notes { get; set; }
     }
 
-    public partial class MedicationRouteDto
+    public partial class MedicationRouteDto : global::AppService.Core.Models.Lists.Medications.ListItemBase
     {
         public int DisplayOrder { get; set; }
         public string ExternalID { get; set; }
@@ -146,7 +146,7 @@ namespace AppService.Core.Models.Lists.Medications
         public string Notes { get; set; }
     }
 
-    public partial class MedicationUnitDto
+    public partial class MedicationUnitDto : global::AppService.Core.Models.Lists.Medications.ListItemBase
     {
         public int DisplayOrder { get; set; }
         public string ExternalID { get; set; }
@@ -156,15 +156,5 @@ namespace AppService.Core.Models.Lists.Medications
         public string PatientInstructions { get; set; }
         public string PrescriptionText { get; set; }
         public string ProfessionalInstructions { get; set; }
-    }
-
-    public partial class VisitMedicationInstructionsDto
-    {
-        public string Directions { get; set; }
-        public short DisplayOrder { get; set; }
-        public string Quantity { get; set; }
-        public string SigText { get; set; }
-        public DateTime? StartDate { get; set; }
-        public DateTime? StopDate { get; set; }
     }
 }

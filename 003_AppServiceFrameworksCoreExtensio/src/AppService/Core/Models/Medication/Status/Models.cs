@@ -32,7 +32,7 @@ namespace AppService.Core.Models.Medication.Status
     public partial class ChangePrescriptionFromHxDto
     {
         public PrescriptionDto Prescription { get; set; }
-        public object RelPatientMedicationId { get; set; }
+        public Guid? RelPatientMedicationId { get; set; }
     }
 
     public partial class DiscontinueCancelMedicationRequestDto
@@ -124,13 +124,13 @@ namespace AppService.Core.Models.Medication.Status
     public partial class RefillPrescriptionFromHxDto
     {
         public SigwriterResultsDto Prescription { get; set; }
-        public object RelPatientMedicationId { get; set; }
+        public Guid? RelPatientMedicationId { get; set; }
     }
 
     public partial class RefillPrescriptionFromPreviousVisitDto
     {
         public SigwriterResultsDto Prescription { get; set; }
-        public object SelectedRelVisitMedicationId { get; set; }
+        public Guid? SelectedRelVisitMedicationId { get; set; }
     }
 
     public partial class SaveLastMedicationFilterDto
@@ -158,7 +158,7 @@ namespace AppService.Core.Models.Medication.Status
 
     public partial class StartChangeRequestDto
     {
-        public object RelPatientMedicationId { get; set; }
+        public Guid? RelPatientMedicationId { get; set; }
         public string SigType { get; set; }
     }
 
@@ -183,7 +183,7 @@ namespace AppService.Core.Models.Medication.Status
 
     public partial class StartRefillRequestDto
     {
-        public object RelPatientMedicationId { get; set; }
+        public Guid? RelPatientMedicationId { get; set; }
         public string SigType { get; set; }
     }
 
@@ -209,7 +209,7 @@ namespace AppService.Core.Models.Medication.Status
 
     public partial class StartVisitRefillRequestDto
     {
-        public object RelVisitMedicationId { get; set; }
+        public Guid? RelVisitMedicationId { get; set; }
         public string SigType { get; set; }
     }
 

@@ -7,23 +7,18 @@ using AppService.Core.Models.Patients;
 
 namespace AppService.Core.Models.Messages.PharmacyRefill
 {
-    public partial class PharmacyRefillMessageDto
+    public partial class PharmacyRefillMessageDto : global::AppService.Core.Models.Messages.MessageDetailDtoBase
     {
         public short? AcceptRefillRequest { get; set; }
         public string Body { get; set; }
         public MessageUserDto CompletionResponseReceiver { get; set; }
         public ERxMessageDenyReasonDto DenyReason { get; set; }
         public bool? DispenseAsWritten { get; set; }
-        public DateTime? DueDate { get; set; }
         public EpcsSignatureDto EpcsSignature { get; set; }
         public short? ExtraRefills { get; set; }
-        public string Header { get; set; }
-        public Guid Id { get; set; }
         public string LatestNote { get; set; }
         public Guid? LockInstanceId { get; set; }
         public Guid? MedicationSigId { get; set; }
-        public string MessageSubType { get; set; }
-        public string MessageType { get; set; }
         public PatientDto Patient { get; set; }
         public MasterPharmacyDto Pharmacy { get; set; }
         public string PharmacyComments { get; set; }
@@ -32,7 +27,6 @@ namespace AppService.Core.Models.Messages.PharmacyRefill
         public PharmacyRefillRequestDto RefillRequest { get; set; }
         public PharmacyRefillVisitDto RefillVisit { get; set; }
         public ServiceSiteDto ServiceSite { get; set; }
-        public MessageStatus Status { get; set; }
         public UrgencyDto Urgency { get; set; }
         public Guid? VisitId { get; set; }
         public Guid? VisitMedicationId { get; set; }

@@ -166,8 +166,8 @@ namespace AppService.Core.Models.Messages.RxChange
         public bool IsCurrentProvider { get; set; }
         public List<global::AppService.Core.Models.Medication.RxRefillDetailDto> RefillDetails { get; set; }
         public Guid? ProviderId { get; set; }
-        public object RecipientId { get; set; }
-        public object VisitId { get; set; }
+        public Guid? RecipientId { get; set; }
+        public Guid? VisitId { get; set; }
     }
 
     public partial class RxChangeOnPatientChangeDto

@@ -62,24 +62,19 @@ namespace AppService.Core.Models.Messages.RxRefill
         public Guid SupervisingProviderId { get; set; }
     }
 
-    public partial class RxRefillMessageDto
+    public partial class RxRefillMessageDto : global::AppService.Core.Models.Messages.MessageDetailDtoBase
     {
-        public string AssignedUsers { get; set; }
         public string Body { get; set; }
         public MessageUserDto CompletionResponseReceiver { get; set; }
         public bool? DispenseAsWritten { get; set; }
         public DateTime DueDate { get; set; }
-        public string Header { get; set; }
-        public Guid Id { get; set; }
         public string LatestNote { get; set; }
         public List<RefillMedicationDto> Medications { get; set; }
-        public string MessageSubType { get; set; }
         public PatientDto Patient { get; set; }
         public PharmacyDto Pharmacy { get; set; }
         public ProviderDto Provider { get; set; }
         public short RefillQuantity { get; set; }
         public ServiceSiteDto ServiceSite { get; set; }
-        public string Status { get; set; }
         public UrgencyDto Urgency { get; set; }
         public VisitDetailDto.RefillVisitDto Visit { get; set; }
     }
@@ -106,24 +101,19 @@ namespace AppService.Core.Models.Messages.RxRefill
         public VisitDto Visit { get; set; }
     }
 
-    public partial class RxRefillMessageDtoV2
+    public partial class RxRefillMessageDtoV2 : global::AppService.Core.Models.Messages.MessageDetailDtoBase
     {
-        public string AssignedUsers { get; set; }
         public string Body { get; set; }
         public MessageUserDto CompletionResponseReceiver { get; set; }
         public bool? DispenseAsWritten { get; set; }
         public DateTime DueDate { get; set; }
-        public string Header { get; set; }
-        public Guid Id { get; set; }
         public string LatestNote { get; set; }
         public List<RefillMedicationDtoV2> Medications { get; set; }
-        public MessageSubTypeDto MessageSubType { get; set; }
         public PatientDto Patient { get; set; }
         public PharmacyDto Pharmacy { get; set; }
         public ProviderDto Provider { get; set; }
         public short RefillQuantity { get; set; }
         public ServiceSiteDto ServiceSite { get; set; }
-        public string Status { get; set; }
         public UrgencyDto Urgency { get; set; }
         public VisitDetailDto.RefillVisitDto Visit { get; set; }
     }

@@ -7,7 +7,7 @@ namespace AppService.Core.Models.Patients.DiagnosisSummaries
     public interface IDiagnosisSummaryRepository
     {
         DiagnosisSummaryProceduresDto GetDiagnosisSummaryProcedures(DiagnosisSummaryTileDto tile, Guid patientId);
-        IEnumerable<MedicationDto> LoadMedications(DiagnosisSummaryTileDto tile, Guid patientId);
+        IEnumerable<global::AppService.Core.Models.Patients.DiagnosisSummaries.DiagnosisSummaryDto.MedicationDto> LoadMedications(DiagnosisSummaryTileDto tile, Guid patientId);
     }
 
     public interface IDiagnosisSummaryTileRepository

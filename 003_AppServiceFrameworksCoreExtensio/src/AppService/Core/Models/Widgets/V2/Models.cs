@@ -3,18 +3,18 @@ using System.Collections.Generic;
 
 namespace AppService.Core.Models.Widgets.V2
 {
-    public partial class CreatePatientDashboardConfigurationV2Command
+    public partial class CreatePatientDashboardConfigurationV2Command : global::AppService.Core.Models.Widgets.V2.PatientDashboardConfigurationV2Command
     {
     }
 
     public partial class PatientDashboardConfigurationV2Command
     {
-        public string DesktopTiles { get; set; }
+        public IEnumerable<TileV2Dto> DesktopTiles { get; set; }
         public short? DisplayOrder { get; set; }
         public string ExternalId { get; set; }
         public string Name { get; set; }
-        public string PhoneTiles { get; set; }
-        public string TabletTiles { get; set; }
+        public IEnumerable<TileV2Dto> PhoneTiles { get; set; }
+        public IEnumerable<TileV2Dto> TabletTiles { get; set; }
     }
 
     public partial class PatientDashboardConfigurationV2Dto
@@ -63,7 +63,7 @@ namespace AppService.Core.Models.Widgets.V2
         public Guid TileDescriptorId { get; set; }
     }
 
-    public partial class UpdatePatientDashboardConfigurationV2Command
+    public partial class UpdatePatientDashboardConfigurationV2Command : global::AppService.Core.Models.Widgets.V2.PatientDashboardConfigurationV2Command
     {
         public Guid Id { get; set; }
     }

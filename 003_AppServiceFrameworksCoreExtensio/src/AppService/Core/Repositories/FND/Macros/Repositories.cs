@@ -28,12 +28,6 @@ namespace AppService.Core.Repositories.FND.Macros
 
     public interface IFndMacroRepository
     {
-        Task<CommandResult<global::AppService.Core.Models.FND.Macros.MacroExecutionResultDto>> ExecuteMacroBackendAsync(Guid patientId, Guid visitId, List<string> macroIds);
-        bool CreateResolvedLock(Guid visitId, string locktype);
-        CommandResult<List<global::AppService.Core.Models.FND.Macros.MacroDefinitionDto>> GetList();
-        CommandResult<global::AppService.Core.Models.FND.Macros.MacroActionValueDto> GetValue(Guid MacroResultId, Guid visitId, string editorName);
-        CommandResult<global::AppService.Core.Models.FND.Macros.MacroVisitDto> GetCurrentVisit(Guid visitId);
-        CommandResult<global::AppService.Core.Models.FND.Macros.MacroVisitDto> GetPreviousVisit(Guid patientId, Guid visitId);
         CommandResult<global::AppService.Core.Models.FND.Macros.MacroPatientDto> GetPatient(Guid patientId);
         CommandResult<List<global::AppService.Core.Models.FND.Macros.PersistentMacroTextDto>> GetPersistentMacroTexts(Guid patientId);
         CommandResult<global::AppService.Core.Models.FND.Macros.MacroActionValueDto> SetPersistentMacroText(Guid patientId, string editorName, string text);

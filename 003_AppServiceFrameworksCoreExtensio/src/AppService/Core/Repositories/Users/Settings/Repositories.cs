@@ -10,14 +10,14 @@ namespace AppService.Core.Repositories.Users.Settings
 {
     public interface IDesktopControlSettingRepository
     {
-        IEnumerable<ProviderDashboardTileSettingDto> LoadDesktopSettings(ProviderDashboardTileTypes type, Guid userId);
+        IEnumerable<ProviderDashboardTileSettingDto> LoadDesktopSettings(ProviderDashboardTileSettingDto.ProviderDashboardTileTypes type, Guid userId);
         IEnumerable<ProviderDashboardTileSettingDto> LoadDesktopSettings(Guid userId);
     }
 
     public interface IDesktopControlSettingRepository<T>
     {
         IEnumerable<T> LoadDesktopSettings(Guid userId);
-        ProviderDashboardTileTypes Type { get; }
+        ProviderDashboardTileSettingDto.ProviderDashboardTileTypes Type { get; }
     }
 
     public interface IJsonSettingsFactory

@@ -15,7 +15,7 @@ namespace AppService.Core.Models.IntegrationPartners.SureScripts.JsonObjects
         public string url { get; set; }
     }
 
-    public partial class DocumentReference
+    public partial class DocumentReference : global::AppService.Core.Models.Fhir.Resources.DomainResource
     {
         public List<Resource> contained { get; set; }
         public string indexed { get; set; }

@@ -5,20 +5,14 @@ using AppService.Core.Models.Lists;
 
 namespace AppService.Core.Models.Users.Settings.ProviderDashboard
 {
-    public partial class CalendarProviderDashboardTileSettingDto
+    public partial class CalendarProviderDashboardTileSettingDto : global::AppService.Core.Models.Users.Settings.ProviderDashboard.ProviderDashboardTileSettingDto
     {
         public List<global::AppService.Core.Models.Appointments.SubTypes.CalendarDto> Calendars { get; set; }
-        public int ColumnNumber { get; set; }
-        public int DisplayOrder { get; set; }
-        public int ZIndex { get; set; }
     }
 
-    public partial class ExternalPatientsProviderDashboardTileSettingDto
+    public partial class ExternalPatientsProviderDashboardTileSettingDto : global::AppService.Core.Models.Users.Settings.ProviderDashboard.ProviderDashboardTileSettingDto
     {
-        public int ColumnNumber { get; set; }
-        public int DisplayOrder { get; set; }
         public ExternalPatientFilterDto ExternalPatientsFilter { get; set; }
-        public int ZIndex { get; set; }
     }
 
     public partial class GeneralNoteTypesDto
@@ -35,12 +29,9 @@ namespace AppService.Core.Models.Users.Settings.ProviderDashboard
     {
     }
 
-    public partial class MessagesProviderDashboardTileSettingDto
+    public partial class MessagesProviderDashboardTileSettingDto : global::AppService.Core.Models.Users.Settings.ProviderDashboard.ProviderDashboardTileSettingDto
     {
-        public int ColumnNumber { get; set; }
-        public int DisplayOrder { get; set; }
         public MessageFilterDto MessageFilter { get; set; }
-        public int ZIndex { get; set; }
     }
 
     public partial class NotesProviderDashboardTileSettingDto
@@ -62,10 +53,6 @@ namespace AppService.Core.Models.Users.Settings.ProviderDashboard
         public int ColumnNumber { get; set; }
         public int DisplayOrder { get; set; }
         public int ZIndex { get; set; }
-    }
-
-    public partial class ProviderDashboardTileTypes
-    {
     }
 
     public partial class ProviderDeviceSettingsDto

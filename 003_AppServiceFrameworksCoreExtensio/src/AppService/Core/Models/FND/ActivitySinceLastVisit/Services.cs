@@ -1,6 +1,0 @@
-namespace AppService.Core.Models.FND.ActivitySinceLastVisit
-{
-    public interface IPersistentNoteService
-    {
-    }
-}

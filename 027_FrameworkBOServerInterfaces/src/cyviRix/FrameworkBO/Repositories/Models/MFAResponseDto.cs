@@ -1,7 +1,0 @@
-namespace cyviRix.FrameworkBO.Repositories.Models
-{
-    public class MFAResponseDto
-    {
-        public bool EnableMFA { get; set; }
-    }
-}
