@@ -103,6 +103,14 @@ namespace cyviRix.Prm.BusinessObject
 														 };
 
 		private static readonly StringDictionary extendedProperties = new StringDictionary();
+
+		public override Type ObjectType { get { return typeof(ViewMedicationSIGCodes); } }
+		public override string TableName { get { return "ViewMedicationSIGCodes"; } }
+		public override string[] PrimaryKeyColumns { get { return pkcolumns; } }
+		public override string[] Columns { get { return columns; } }
+		public override string[] Attributes { get { return attributes; } }
+		public override string[] Relations { get { return relations; } }
+		public override bool IsView { get { return true; } }
 		#endregion
 
 		/// <summary>

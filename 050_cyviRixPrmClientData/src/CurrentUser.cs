@@ -517,7 +517,7 @@ namespace cyviRix.Prm.Client.Data
             using (ObjectContext objectContext = PrmApplication.ApplicationContext.CreateDefaultObjectContext())
             {
                 ARBatch arbatch = new ARBatchFactory(objectContext).FindObject(ARBatchUid);
-                if ((arbatch == null) || (arbatch.ARBatchState != ARBatchStateEnum.Active))
+                if ((arbatch == null) || (arbatch.ARBatchState != ARBatchStateEnum.Open))
                 {
                     SetARBatch(arbatch);
                 }
@@ -535,7 +535,7 @@ namespace cyviRix.Prm.Client.Data
             using (ObjectContext objectContext = PrmApplication.ApplicationContext.CreateDefaultObjectContext())
             {
                 ARBatch arbatch = this.GetARBatch(objectContext);
-                bool StateIsActive = (arbatch != null) && (arbatch.ARBatchState == ARBatchStateEnum.Active);
+                bool StateIsActive = (arbatch != null) && (arbatch.ARBatchState == ARBatchStateEnum.Open);
                 bool GLDateMatchesToday = (arbatch != null) && (arbatch.GLDate == Neo.Core.NeoDate.Today);
                 if (StateIsActive)
                 {
@@ -1188,7 +1188,7 @@ namespace cyviRix.Prm.Client.Data
             // One fetch specification is reused for both menus. Its DisplayOrder sort carries over
             // and only the qualifier is replaced.
             var fs = new FetchSpecification<ListMessageType>(objectContext);
-            fs.AddSortOrdering(ListMessageType.Property.DisplayOrder);
+            fs.AddSortOrdering(new PropertyComparer(nameof(ListMessageType.DisplayOrder)));
             fs.Qualifier = Qualifier.Format(@"PatientNewMenu = {0}", new object[] { true });
             IEntityObjectList<ListMessageType> messageTypeList = fs.GetObjects();
             if (messageTypeList.Count > 0)
@@ -1276,8 +1276,8 @@ namespace cyviRix.Prm.Client.Data
             var fs = new FetchSpecification<cyviRix.Prm.BusinessObject.ListMisc>(objectContext);
             // Items are sorted by list type and then display order; only the
             // DemographicsTrackingItem list is read.
-            fs.AddSortOrdering(cyviRix.Prm.BusinessObject.ListMisc.Property.ListType);
-            fs.AddSortOrdering(cyviRix.Prm.BusinessObject.ListMisc.Property.DisplayOrder);
+            fs.AddSortOrdering(new PropertyComparer(nameof(cyviRix.Prm.BusinessObject.ListMisc.ListType)));
+            fs.AddSortOrdering(new PropertyComparer(nameof(cyviRix.Prm.BusinessObject.ListMisc.DisplayOrder)));
             fs.Qualifier = Qualifier.Format(@"ListType = {0}", new object[] { "DemographicsTrackingItem" });
             IEntityObjectList<ListMisc> ListMiscList = fs.GetObjects();
             if (ListMiscList.Count > 0)
@@ -1300,7 +1300,7 @@ namespace cyviRix.Prm.Client.Data
             XmlElement clearinghouse = document.CreateElement("Clearinghouse");
             root.AppendChild(clearinghouse);
             var fs = new FetchSpecification<cyviRix.Prm.BusinessObject.ListClaimClearingHouse>(objectContext);
-            fs.AddSortOrdering(cyviRix.Prm.BusinessObject.ListClaimClearingHouse.Property.Name);
+            fs.AddSortOrdering(new PropertyComparer(nameof(cyviRix.Prm.BusinessObject.ListClaimClearingHouse.Name)));
             fs.Qualifier = Qualifier.Format(@"ClearingHouseType=4 OR ClearingHouseType=5");
             IEntityObjectList<ListClaimClearingHouse> clearingHouseList = fs.GetObjects();
             if (clearingHouseList.Count > 0)
@@ -1340,7 +1340,7 @@ namespace cyviRix.Prm.Client.Data
         protected bool SetRxConsentMedication(XmlElement item, IListGeneric generic, XmlElement element)
         {
             FDB_DrugName dn = generic as FDB_DrugName;
-            if ((dn != null) && !dn.IsDBNullValue(FDB_DrugName.Property.hicl_unique))
+            if ((dn != null) && !dn.IsDBNullValue(nameof(FDB_DrugName.hicl_unique)))
             {
                 element.SetAttribute("hicl_unique", dn.hicl_unique.ToString());
             }
@@ -1358,8 +1358,8 @@ namespace cyviRix.Prm.Client.Data
                 fs.Qualifier = Qualifier.Format("Type={0}", dataTag);
                 fs.SortOrderings = new PropertyComparer[]
                 {
-                    new PropertyComparer(RelFormLayoutUserSetting.Property.DisplayOrder),
-                    new PropertyComparer(RelFormLayoutUserSetting.Property.Caption)
+                    new PropertyComparer(nameof(RelFormLayoutUserSetting.DisplayOrder)),
+                    new PropertyComparer(nameof(RelFormLayoutUserSetting.Caption))
                 };
                 IEntityObjectList<RelFormLayoutUserSetting> formLayoutList = fs.GetObjects();
                 if (formLayoutList.Count > 0)

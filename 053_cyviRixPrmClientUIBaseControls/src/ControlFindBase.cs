@@ -1156,7 +1156,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
 				// deleting before merging; a table set to merge-only with that preference off goes
 				// straight to the merge dialog, because 'removed' starts true.
 				if (
-					XmlFindAttributes.AllowDelete == cyviRix.Prm.BusinessObject.ListFindTableBase.AllowDeletes.AllowDelete 
+					XmlFindAttributes.AllowDelete == cyviRix.Prm.BusinessObject.ListFindTableBase.AllowDeletes.Delete 
 					|| PrmApplication.ApplicationContext.CurrentUser.TryDeleteBeforeMerge == true)
 				{
 					if (MessageBox.Show(	this,
@@ -1209,7 +1209,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
 							// person checks gave.
 							if (XmlFindAttributes.UIName == "Existing Attachment Images") personIsNotProviderAndUser = false;
 
-							if (XmlFindAttributes.AllowDelete == cyviRix.Prm.BusinessObject.ListFindTableBase.AllowDeletes.IfNotUsedAllowMerge
+							if (XmlFindAttributes.AllowDelete == cyviRix.Prm.BusinessObject.ListFindTableBase.AllowDeletes.Merge
 								&& personIsNotProviderAndUser)
 							{
 								if (MessageBox.Show( this,
@@ -1248,7 +1248,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
 				}
 				
 				if (
-					XmlFindAttributes.AllowDelete == cyviRix.Prm.BusinessObject.ListFindTableBase.AllowDeletes.IfNotUsedAllowMerge
+					XmlFindAttributes.AllowDelete == cyviRix.Prm.BusinessObject.ListFindTableBase.AllowDeletes.Merge
 					&& removed)
 				{
 					using(FormMerge dlg = new FormMerge())
@@ -1649,7 +1649,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
 				}
 			}
 			
-			Type modifyDialogType = TypeResolver.GetTypeUsingMapping(modifyDialogTypeName);
+			Type modifyDialogType = TypeResolver.GetTypeWithPartialName(modifyDialogTypeName, true);
 			return modifyDialogType;
 		}
 
@@ -1659,7 +1659,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
 			{
 				return null;
 			}
-			Type boType = TypeResolver.GetTypeUsingMapping(xmlFindAttributes.EditBusinessObjectName);
+			Type boType = TypeResolver.GetTypeWithPartialName(xmlFindAttributes.EditBusinessObjectName);
 			if (boType == null)
 			{
 				throw new ApplicationException("Developer: The type " + xmlFindAttributes.EditBusinessObjectName + " could not be created for find control " + xmlFindAttributes.FindTableName, null);

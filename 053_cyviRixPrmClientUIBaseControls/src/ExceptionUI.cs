@@ -16,7 +16,6 @@ namespace cyviRix.Prm.Client.UI.BaseControls
     using cyviRix.Framework.Util;
     using cyviRix.Framework.Exceptions;
     using cyviRix.Framework.Context;
-    using cyviRix.Framework.ValueItems;
     using cyviRix.Prm.Client.Data;
     using cyviRix.FrameworkBO.Util;
     using ErrorReport = cyviRix.FrameworkBO.Util.ErrorReport;

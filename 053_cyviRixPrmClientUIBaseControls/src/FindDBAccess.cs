@@ -202,7 +202,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
             if (        name  .IsStringEmpty()
                 &&  externalId.IsStringEmpty()
                 &&      tag   .IsStringEmpty()
-                &&  xmlFindAttributes.PrePopulate == ListFindTableBase.Prepopulates.NONE)
+                &&  xmlFindAttributes.PrePopulate == ListFindTableBase.Prepopulates.None)
                 return false;
 
             Find(externalId, name, Guid.Empty, tag);
@@ -513,7 +513,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
         /// </summary>
         public virtual void Prepopulate()
         {
-            if (xmlFindAttributes.PrePopulate == ListFindTableBase.Prepopulates.NONE)
+            if (xmlFindAttributes.PrePopulate == ListFindTableBase.Prepopulates.None)
                 return;
 
             FetchSpecification fs;
@@ -546,12 +546,12 @@ namespace cyviRix.Prm.Client.UI.BaseControls
             }
 
             // ALPHA fetches up to MaxRows; the other modes fetch up to PREPOPULATECOUNT (30) rows.
-            fs.FetchLimit = xmlFindAttributes.PrePopulate == ListFindTableBase.Prepopulates.ALPHA ? xmlFindAttributes.MaxRows : PREPOPULATECOUNT;
+            fs.FetchLimit = xmlFindAttributes.PrePopulate == ListFindTableBase.Prepopulates.MFU_Alpha ? xmlFindAttributes.MaxRows : PREPOPULATECOUNT;
             PropertyComparer sortOrder = null;
             var joins = new List<FetchSpecification.FetchSpecificationJoin>();
 
             // Most Frequently Used
-            if (xmlFindAttributes.PrePopulate == ListFindTableBase.Prepopulates.MFU || xmlFindAttributes.PrePopulate == ListFindTableBase.Prepopulates.ALL)
+            if (xmlFindAttributes.PrePopulate == ListFindTableBase.Prepopulates.MFU_Frequency || xmlFindAttributes.PrePopulate == ListFindTableBase.Prepopulates.All)
             {
                 // Only rows this user has used in this find table, and not excluded, are joined,
                 // ordered by use count with the highest first. The join is inner, so unused rows
@@ -585,7 +585,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
 
             // ALPHA has no usage join, so it uses the plain sort orders and only applies the hide
             // filter.
-            if(xmlFindAttributes.PrePopulate == ListFindTableBase.Prepopulates.ALPHA && xmlFindAttributes.AllowHide)
+            if(xmlFindAttributes.PrePopulate == ListFindTableBase.Prepopulates.MFU_Alpha && xmlFindAttributes.AllowHide)
             {
                 Qualifier qualifierJoin = Qualifier.Format("RelFindTableHide.FindTableUid={0} AND RelFindTableHide.UserUid={1} AND " + fs.EntityMap.TableName + "." + fs.EntityMap.PrimaryKeyColumns[0] + " = RelFindTableHide.Uid", xmlFindAttributes.FindTableUid, prepopulateUserUid);
                 joins.Add(new FetchSpecification.FetchSpecificationJoin("RelFindTableHide", qualifierJoin, true));
@@ -619,7 +619,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
 
             // ALL selects the top 30 by use count and then shows them in name order. The count
             // only decides which rows appear.
-            if (xmlFindAttributes.PrePopulate == ListFindTableBase.Prepopulates.ALL)
+            if (xmlFindAttributes.PrePopulate == ListFindTableBase.Prepopulates.All)
             {
                 IEntityObjectList sortableList = entityObjectResultList as IEntityObjectList;
                 if (sortableList != null && !String.IsNullOrEmpty(xmlFindAttributes.NameColumn))
@@ -688,7 +688,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
             // A qualifier on the primary key marks a direct lookup. Such a lookup skips the
             // per-user hide join, the search audit and the add-in, so a row the user hid can still
             // be loaded by its key.
-            var prim = Qualifier.ContainsPrimaryKey(fs.EntityMap, qualifier.Qualifer);
+            var prim = Qualifier.ContainsPrimaryKey(qualifier.Qualifer, fs.EntityMap);
             if (!overrideHide && prim == null && xmlFindAttributes.AllowHide)
             {
                 // This is an outer join to the user's hide rows. Requiring the joined key to be
@@ -1208,7 +1208,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
                     {
                         // A direct pick counts as a use, so the first selected item's key is sent
                         // to the usage tables in the background.
-                        if (xmlFindAttributes.PrePopulate == ListFindTableBase.Prepopulates.MFU || xmlFindAttributes.PrePopulate == ListFindTableBase.Prepopulates.ALL || xmlFindAttributes.PrePopulate == ListFindTableBase.Prepopulates.MRU)
+                        if (xmlFindAttributes.PrePopulate == ListFindTableBase.Prepopulates.MFU_Frequency || xmlFindAttributes.PrePopulate == ListFindTableBase.Prepopulates.All || xmlFindAttributes.PrePopulate == ListFindTableBase.Prepopulates.MRU)
                         {
                             new PrepopulateFind(xmlFindAttributes.FindTableUid, prepopulateUserUid, xmlFindAttributes.PrePopulate, new[] { selectedItemsCollection.Item(0).GuidKey }).UpdateASync();
                         }
@@ -1249,7 +1249,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
                 // if the external id, name, and tag are a complete match, then dont' show the find dialog
                 if (LoadData(externalId, name, tag, !alwaysShowDialog) == true && !alwaysShowDialog)
                 {
-                    if (xmlFindAttributes.PrePopulate == ListFindTableBase.Prepopulates.MFU || xmlFindAttributes.PrePopulate == ListFindTableBase.Prepopulates.ALL || xmlFindAttributes.PrePopulate == ListFindTableBase.Prepopulates.MRU)
+                    if (xmlFindAttributes.PrePopulate == ListFindTableBase.Prepopulates.MFU_Frequency || xmlFindAttributes.PrePopulate == ListFindTableBase.Prepopulates.All || xmlFindAttributes.PrePopulate == ListFindTableBase.Prepopulates.MRU)
                     {
                         new PrepopulateFind(xmlFindAttributes.FindTableUid, prepopulateUserUid, xmlFindAttributes.PrePopulate, new[] { selectedItemsCollection.Item(0).GuidKey }).UpdateASync();
                     }
@@ -2160,7 +2160,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
             var joins = new List<FetchSpecification.FetchSpecificationJoin>();
 
             // Most Frequently Used
-            if (xmlFindAttributes.PrePopulate == ListFindTableBase.Prepopulates.MFU || xmlFindAttributes.PrePopulate == ListFindTableBase.Prepopulates.ALL)
+            if (xmlFindAttributes.PrePopulate == ListFindTableBase.Prepopulates.MFU_Frequency || xmlFindAttributes.PrePopulate == ListFindTableBase.Prepopulates.All)
             {
                 // This mirrors Prepopulate but uses a fixed 30-row limit. Any mode other than MFU
                 // or ALL is treated as MRU, and the MRU join here does not test Exclude.
@@ -2203,7 +2203,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
             // control-context conditions.
             var list = objectContext.GetObjects(fs, false, GetObjectsRules.Default, -1);
 
-            if (xmlFindAttributes.PrePopulate == ListFindTableBase.Prepopulates.ALL && list != null && !String.IsNullOrEmpty(xmlFindAttributes.NameColumn))
+            if (xmlFindAttributes.PrePopulate == ListFindTableBase.Prepopulates.All && list != null && !String.IsNullOrEmpty(xmlFindAttributes.NameColumn))
             {
                 list.Sort(xmlFindAttributes.NameColumn, SortDirection.Ascending);
             }
@@ -2228,7 +2228,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
             var joins = new List<FetchSpecification.FetchSpecificationJoin>();
 
             // Most Frequently Used
-            if (xmlFindAttributes.PrePopulate == ListFindTableBase.Prepopulates.MFU || xmlFindAttributes.PrePopulate == ListFindTableBase.Prepopulates.ALL)
+            if (xmlFindAttributes.PrePopulate == ListFindTableBase.Prepopulates.MFU_Frequency || xmlFindAttributes.PrePopulate == ListFindTableBase.Prepopulates.All)
             {
                 Qualifier qualifierJoin = Qualifier.Format("RelFindTableMFU.FindTableUid={0} AND RelFindTableMFU.UserUid={1} AND RelFindTableMFU.Exclude=0 AND " + fs.EntityMap.TableName + "." + fs.EntityMap.PrimaryKeyColumns[0] + " = RelFindTableMFU.Uid", xmlFindAttributes.FindTableUid, prepopulateUserUid);
                 joins.Add(new FetchSpecification.FetchSpecificationJoin("RelFindTableMFU", qualifierJoin, false));
@@ -2267,7 +2267,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
 
             // in case a user set it to sort using theire MFU sorter
             var uil = PrmApplication.ApplicationContext.CurrentUser.GetSetting("MFUSort", xmlFindAttributes.FindTableName);
-            if ((xmlFindAttributes.PrePopulate == ListFindTableBase.Prepopulates.ALL || (xmlFindAttributes.PrePopulate == ListFindTableBase.Prepopulates.MFU && !String.IsNullOrEmpty(uil) && Convert.ToBoolean(uil))) 
+            if ((xmlFindAttributes.PrePopulate == ListFindTableBase.Prepopulates.All || (xmlFindAttributes.PrePopulate == ListFindTableBase.Prepopulates.MFU_Frequency && !String.IsNullOrEmpty(uil) && Convert.ToBoolean(uil))) 
                 && list != null && !String.IsNullOrEmpty(xmlFindAttributes.NameColumn))
             {
                 list.Sort(xmlFindAttributes.NameColumn, SortDirection.Ascending);

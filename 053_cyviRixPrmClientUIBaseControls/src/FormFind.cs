@@ -20,7 +20,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
     {
         protected ControlFind controlFind;
         protected object controlFindArgs;
-        protected ListFindTableBase.Prepopulates prepopulate = null;
+        protected ListFindTableBase.Prepopulates prepopulate = ListFindTableBase.Prepopulates.None;
         protected bool alwaysUseDialog = false;
         protected Size startingSize;
         protected Point startingLocation;

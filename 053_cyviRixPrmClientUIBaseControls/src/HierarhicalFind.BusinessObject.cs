@@ -126,7 +126,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
                 {
                     parentType = TypeResolver.GetTypeWithPartialName(parent, true);
                 }
-                catch (cyviRix.Framework.Exceptions.ActivationException)
+                catch (TypeLoadException)
                 {
                     ListInterfaceBusinessObject queryBO = boFactory.FindUnique("Name={0}", parent);
                     if (queryBO == null)

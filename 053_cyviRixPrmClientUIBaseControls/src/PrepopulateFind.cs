@@ -45,10 +45,9 @@ namespace cyviRix.Prm.Client.UI.BaseControls
                 objectContext.ExtendedProperties.Add("NoAudit", true);
                 objectContext.ExtendedProperties.Add("ForceUpdate", true);
 
-                // MFUAndMRU updates only the most-used counts. The MRU branch runs only for plain
-                // MRU.
-                if (prepopulateOptions == ListFindTableBase.Prepopulates.MFU ||
-                    prepopulateOptions == ListFindTableBase.Prepopulates.MFUAndMRU)
+                // Both MFU options update the most-used counts; the MRU branch runs only for MRU.
+                if (prepopulateOptions == ListFindTableBase.Prepopulates.MFU_Frequency ||
+                    prepopulateOptions == ListFindTableBase.Prepopulates.MFU_Alpha)
                 {
                     UpdateMFU(objectContext);
                 }

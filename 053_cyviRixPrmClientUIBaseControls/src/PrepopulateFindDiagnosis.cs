@@ -32,9 +32,9 @@ namespace cyviRix.Prm.Client.UI.BaseControls
 
 		public void Update()
 		{
-			// Any other option value touches nothing and saves nothing. Both is handled by the MFU
-			// branch alone.
-			if ((this._prepopulateOptions == ListFindTableBase.Prepopulates.MRU) || (this._prepopulateOptions == ListFindTableBase.Prepopulates.MFU) || (this._prepopulateOptions == ListFindTableBase.Prepopulates.Both))
+			// Any other option value touches nothing and saves nothing. Both MFU options are handled
+			// by the MFU branch.
+			if ((this._prepopulateOptions == ListFindTableBase.Prepopulates.MRU) || (this._prepopulateOptions == ListFindTableBase.Prepopulates.MFU_Frequency) || (this._prepopulateOptions == ListFindTableBase.Prepopulates.MFU_Alpha))
 			{
 				using (ObjectContext nestedObjectContext = PrmApplication.ApplicationContext.CreateDefaultObjectContext())
 				{
@@ -46,7 +46,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
 					{
 						this.UpdateMRU(nestedObjectContext);
 					}
-					else if ((this._prepopulateOptions == ListFindTableBase.Prepopulates.MFU) || (this._prepopulateOptions == ListFindTableBase.Prepopulates.Both))
+					else if ((this._prepopulateOptions == ListFindTableBase.Prepopulates.MFU_Frequency) || (this._prepopulateOptions == ListFindTableBase.Prepopulates.MFU_Alpha))
 					{
 						this.UpdateMFU(nestedObjectContext);
 					}

@@ -67,7 +67,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
         /// </summary>
         public static PrmDOForm CreateForm(string formName, PrmDataObject dataObject)
         {
-            Type formType = TypeResolver.GetTypeUsingMapping(formName);
+            Type formType = TypeResolver.GetTypeWithPartialName(formName, true);
             return (PrmDOForm)Activator.CreateInstance(formType, dataObject);
         }
 

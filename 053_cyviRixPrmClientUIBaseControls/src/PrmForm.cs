@@ -1196,7 +1196,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
 			args.Add(caption);
 			// The form receives its caption first and then the mapped control type, followed by
 			// the caller's arguments.
-			args.Add(TypeResolver.GetTypeUsingMapping(controlType));
+			args.Add(TypeResolver.GetTypeWithPartialName(controlType.FullName, true));
 			args.AddRange(parameters);
 			return ReturnStartThreadedForm(typeof(FormEdit),null,args.ToArray()) as FormEdit;
 		}

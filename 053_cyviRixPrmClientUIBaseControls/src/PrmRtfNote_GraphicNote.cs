@@ -70,7 +70,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
             menuView = new PrmToolStripDropDownButton("ddButtonMenuView");
             menuView.Text = "View";
             PrmToolStripMenuItem item = new PrmToolStripMenuItem("Actual Size", new EventHandler(menuView_Clicked));
-            item.Tag = AttachmentBase.ViewModes.ActualSize;
+            item.Tag = AttachmentBase.ViewModes.Actual;
             menuView.DropDownItems.Add(item);
             item = new PrmToolStripMenuItem("Fit Height", new EventHandler(menuView_Clicked));
             item.Tag = AttachmentBase.ViewModes.FitHeight;
@@ -79,7 +79,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
             item.Tag = AttachmentBase.ViewModes.FitWidth;
             menuView.DropDownItems.Add(item);
             item = new PrmToolStripMenuItem("Fit", new EventHandler(menuView_Clicked));
-            item.Tag = AttachmentBase.ViewModes.Stretch;
+            item.Tag = AttachmentBase.ViewModes.Fit;
             menuView.DropDownItems.Add(item);       
             inkToolstrip.Items.Add(menuView);
 

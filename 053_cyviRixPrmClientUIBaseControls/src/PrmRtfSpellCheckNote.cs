@@ -80,7 +80,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
 			menuView = new PrmToolStripDropDownButton("ddButtonMenuView");
 			menuView.Text = "View";
 			PrmToolStripMenuItem menuItemActualSize = new PrmToolStripMenuItem("Actual Size", new EventHandler(menuView_Clicked));
-			menuItemActualSize.Tag = AttachmentBase.ViewModes.ActualSize;
+			menuItemActualSize.Tag = AttachmentBase.ViewModes.Actual;
 			PrmToolStripMenuItem menuItemFitHeight = new PrmToolStripMenuItem("Fit Height", new EventHandler(menuView_Clicked));
 			menuItemFitHeight.Tag = AttachmentBase.ViewModes.FitHeight;
 			PrmToolStripMenuItem menuItemFitWidth = new PrmToolStripMenuItem("Fit Width", new EventHandler(menuView_Clicked));

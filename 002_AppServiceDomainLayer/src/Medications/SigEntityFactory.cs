@@ -131,12 +131,12 @@ namespace AppService.DomainLayer.Medications
             // The stored expiration and administered dates are turned into nullable values before
             // assignment.
             entity.ExpirationDate = medicationSig.ExpirationDate.AsNullable();
-            entity.AdministeredDate = medicationSig.AdministeredDateTime.DateTime.AsNullable();
+            entity.AdministeredDate = medicationSig.AdministeredDateTime.AsNullable();
 
             entity.CreatedById = medicationSig.CreatedBy;
             entity.CreatedDate = medicationSig.CreatedDateTime;
 
-            entity.IsUserDefined = medicationSig.IsUserDefined;
+            entity.IsUserDefined = medicationSig.UserDefined == 1;
             entity.LastModifiedBy = medicationSig.LastModifiedByUid;
             entity.LastModifiedDate = medicationSig.LastModifiedDate;
 

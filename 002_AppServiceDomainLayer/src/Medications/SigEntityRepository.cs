@@ -3,7 +3,6 @@ using System.Linq;
 using AppService.DomainLayer.Medications.Entities;
 using AppService.DomainLayer.Medications.Interfaces;
 using AppService.DomainLayer.Medications.Values;
-using cyviRix.Framework.Types;
 using cyviRix.FrameworkBO.Interfaces;
 using cyviRix.Prm.BusinessObject;
 using AutoMapper;
@@ -144,7 +143,7 @@ namespace AppService.DomainLayer.Medications
             medicationSig.LotNumber = sigEntity.LotNumber;
             medicationSig.Initials = sigEntity.Initials;
             medicationSig.ExpirationDate = sigEntity.ExpirationDate.AsNeoDate();
-            medicationSig.AdministeredDateTime = (PrmDateTime) sigEntity.AdministeredDate.AsNeoDate();
+            medicationSig.AdministeredDateTime = sigEntity.AdministeredDate.GetValueOrDefault();
             medicationSig.MedicationFundingSourceUid = sigEntity.FundingSourceId ?? Guid.Empty;
             medicationSig.MedicationMfrUid = sigEntity.MfrId ?? Guid.Empty;
             medicationSig.MedicationSiteUid = sigEntity.SiteId ?? Guid.Empty;

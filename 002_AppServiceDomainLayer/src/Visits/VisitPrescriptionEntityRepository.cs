@@ -90,12 +90,12 @@ namespace AppService.DomainLayer.Visits
 
             // Only an explicit true sends prior authorisation. Null and false both leave it not
             // set.
-            visitMedication.ePAStatus = entity.Sig.SendPriorAuth.HasValue && entity.Sig.SendPriorAuth.Value ? RelVisitMedication.ePAStatuss.ePAYes : RelVisitMedication.ePAStatuss.ePANotSet;
+            visitMedication.ePAStatus = entity.Sig.SendPriorAuth.HasValue && entity.Sig.SendPriorAuth.Value ? RelVisitMedication.ePAStatuss.Ready : RelVisitMedication.ePAStatuss.None;
 
             // Only an explicit true for specialty triggers the lookup below.
             if (entity.Sig.SendIsSpecialty.HasValue && entity.Sig.SendIsSpecialty.Value)
             {
-                visitMedication.SpoStatus = RelVisitMedication.SpoStatuss.Yes;
+                visitMedication.SpoStatus = RelVisitMedication.SpoStatuss.Ready;
 
                 using (var context = _dbContextProvider.GetDefaultObjectContext("VisitPrescriptionEntityRepository.UpdateFromEntity"))
                 {
@@ -115,7 +115,7 @@ namespace AppService.DomainLayer.Visits
             }
             else
             {
-                visitMedication.SpoStatus = RelVisitMedication.SpoStatuss.NotSet;
+                visitMedication.SpoStatus = RelVisitMedication.SpoStatuss.None;
                 // This is overwritten by UpdateFormularyFromEntity just below whenever both the
                 // formulary information and the formulary data are present.
                 visitMedication.FormularyXML.IsSpecialtySureScripts = false;

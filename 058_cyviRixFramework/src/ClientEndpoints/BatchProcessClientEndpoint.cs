@@ -48,7 +48,7 @@ namespace cyviRix.Framework.ClientEndpoints {
             batchProcessingService.Cancel(appServerDbContext.PrmServerContext, batchProcessUid);
         }
 
-        public BatchProcessService.RunningStatuses GetRunningStatus(Guid batchProcessUid)
+        public RunningStatuses GetRunningStatus(Guid batchProcessUid)
         {
             return batchProcessingService.GetRunningStatus(appServerDbContext.PrmServerContext, batchProcessUid);
         }
@@ -75,7 +75,7 @@ namespace cyviRix.Framework.ClientEndpoints {
         /// Builds a summary preview from a type and XML parameters, without needing an existing
         /// batch process uid.
         /// </summary>
-        public BatchProcessService.BatchProcessPreviewSummaryResult PreviewGenerateSummary(Guid batchProcessTypeUid, string parametersAsXml, Guid userUid)
+        public BatchProcessPreviewSummaryResult PreviewGenerateSummary(Guid batchProcessTypeUid, string parametersAsXml, Guid userUid)
         {
             return batchProcessingService.PreviewGenerateSummary(appServerDbContext.PrmServerContext, batchProcessTypeUid,
                 parametersAsXml, userUid);

@@ -4,6 +4,7 @@ using cyviRix.FrameworkBO.Interfaces.ClientEndpoints;
 using cyviRix.FrameworkBO.Services.Financials.Interfaces;
 using cyviRix.FrameworkBO.Services.Financials.Models;
 using System.Collections.Generic;
+using AppService.Core;
 
 namespace cyviRix.Framework.ClientEndpoints
 {

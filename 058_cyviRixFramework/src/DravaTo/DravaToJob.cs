@@ -2,16 +2,11 @@ using cyviRix.JobEngine.CustomAttributes;
 using System.Linq;
 using System;
 using System.Collections.Generic;
-using Framework.Util;
 
 using cyviRix.FrameworkBO.Util;
 using cyviRix.FrameworkBO.Interfaces;
 using cyviRix.Framework.Reporting;
-using cyviRix.Framework.BusinessObjects;
-using cyviRix.Abstract;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.FrameworkBO.StatusMonitoring;
-using cyviRix.Framework.BusinessServices;
 using cyviRix.Framework.Interfaces;
 
 using Neo.Core;
@@ -19,38 +14,21 @@ using cyviRix.FrameworkBO.Services.Auditing.Interfaces;
 using cyviRix.FrameworkBO.Services.Auditing;
 using cyviRix.FrameworkBO.Services.Auditing.Models;
 using ApplicationServer.Interfaces.Jobs;
-using cyviRix.Prm.BusinessObject.StaticData;
 using AppService.Frameworks.Validation;
-using cyviRix.Framework.BusinessServices.Providers;
-using cyviRix.Abstract.KnowledgeBase;
-using cyviRix.Abstract.ActivationGuideline;
-using Framework.Abstract.Global;
 using cyviRix.FrameworkBO.Interfaces.DravaTo;
-using AppService.Frameworks.Services.CQL;
+using FrameworkBO.Server.DravaTo.Interfaces;
+using FrameworkBO.Server.DravaTo.Infrastructure;
 using cyviRix.FrameworkBO.Repositories.ProductParameters;
 using cyviRix.FrameworkBO.Models.DravaTo;
 using cyviRix.FrameworkBO.Models.DravaTo.SaveAppointment;
-using cyviRix.FrameworkBO.Util.DravaTo;
 using static cyviRix.FrameworkBO.Repositories.ProductParameters.ProductParameterUtility;
-using Prm.Abstract.Data;
 using Newtonsoft.Json;
 using System.Net.Http;
-using Framework.Util.Logging;
-using Framework.Framework.Interaction.Rest;
-using cyviRix.FrameworkBO.Models.ExchangeServices;
-using cyviRix.Framework.BusinessServices.DataProvision;
-using Framework.Provider;
-using Framework.Identity;
-using Framework.Abstract;
-using static cyviRix.FrameworkBO.Repositories.Orm.ObjectContextExtensions;
 using static cyviRix.FrameworkBO.Util.ErrorReport;
 using static System.FormattableString;
 using System.Data.SqlTypes;
-using Framework.Services.ProductParams;
 using FrameworkBO.Server.Interfaces.Identity;
 using System.Net.Http.Headers;
-using Framework.Framework.Logging;
-using Framework.Identity.Models.ServerDTO;
 
 namespace cyviRix.Framework.DravaTo {  
   [JobFactory(typeof(FrameworkBO.Util.DependencyResolver.DependencyInjectionJobFactory))]

@@ -1,6 +1,7 @@
 using cyviRix.FrameworkBO.Interfaces;
 using cyviRix.FrameworkBO.Interfaces.DravaTo;
-using cyviRix.FrameworkBO.Util.DravaTo;
+using cyviRix.FrameworkBO.Models.DravaTo;
+using FrameworkBO.Server.DravaTo.Interfaces;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

@@ -1,8 +1,5 @@
 using System;
-using Framework.Exceptions;
 using cyviRix.FrameworkBO.Util.DependencyResolver;
-using cyviRix.Framework.Data;
-using cyviRix.Framework.Data.Filters;
 using cyviRix.JobEngine.CustomAttributes;
 using cyviRix.Prm.BusinessObject;
 using FrameworkBO.Server.Interfaces.DravaTo;

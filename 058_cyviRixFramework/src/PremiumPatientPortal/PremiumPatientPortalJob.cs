@@ -7,7 +7,6 @@ using System.Linq;
 using cyviRix.FrameworkBO.ServerLogging.Interfaces;
 using cyviRix.FrameworkBO.Util.DependencyResolver;
 using cyviRix.JobEngine.CustomAttributes;
-using FrameworkBO.Server.DravaTo.Models;
 using System.Diagnostics;
 
 

@@ -57,7 +57,7 @@ namespace cyviRix.Framework.Utility
 
                 lpp = factory.FindFirst("ParameterName = {0}", "AppointmentReminderList.DaysOfAppointments");
                 nnDays = defaultOffset;
-                if (lpp != null && !lpp.IsDBNullValue(ListProductParameter.EntityColumns.IntegerValue))
+                if (lpp != null && !lpp.IsDBNullValue(nameof(ListProductParameter.IntegerValue)))
                 {
                     nnDays = lpp.IntegerValue;
                 }

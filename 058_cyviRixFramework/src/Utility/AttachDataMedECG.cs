@@ -190,7 +190,7 @@ namespace cyviRix.Framework.Utility
             {
                 attachType = new ListAttachmentTypeFactory(_objContext).CreateObject();
                 attachType.Name = attachmentTypeName;
-                attachType.DisplayTypeID = ListAttachmentType.DisplayTypeIDs.Urine;
+                attachType.DisplayTypeID = ListAttachmentType.DisplayTypeIDs.Result;
             }
 
             // The order is moved to ValidatedAndReadyForPhysicianReview even when it already has

@@ -79,7 +79,7 @@ namespace cyviRix.Framework.Utility
 			_logger.Info(message1 + Environment.NewLine);
 			{
 				//Audit
-				var newAudit = new FrameworkBO.Services.Auditing.Models.AuditEntryDto();
+				var newAudit = new global::AppService.Frameworks.Validation.AuditEntryDto();
 				newAudit.AuditType = JobName;
 				newAudit.Message = message1;
 				_serverAuditService.WriteAudit(newAudit);
@@ -145,7 +145,7 @@ namespace cyviRix.Framework.Utility
 		/// </summary>
 		private void AuditLog(string message)
 		{
-			var newAudit = new FrameworkBO.Services.Auditing.Models.AuditEntryDto();
+			var newAudit = new global::AppService.Frameworks.Validation.AuditEntryDto();
 			newAudit.AuditType = JobName;
 			newAudit.Message = message;
 			_serverAuditService.WriteAudit(newAudit);

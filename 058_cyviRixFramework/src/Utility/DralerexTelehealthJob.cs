@@ -1378,7 +1378,7 @@ namespace cyviRix.Framework.Utility
                     var appt = oc.GetObjectFromTable<Appointment>(apptId);
                     // The text is the status prefix followed by the full exception, stored in the
                     // status field itself and not in TelehealthTransmissionStatusError.
-                    appt.TelehealthStatus = TelehealthTransmissionStatus.TransmissionError + ": " + ex.ToString();
+                    appt.TelehealthStatus = TelehealthTransmissionStatus.UnknownError + ": " + ex.ToString();
                     oc.SaveChanges();
                 }
             }
@@ -1397,7 +1397,7 @@ namespace cyviRix.Framework.Utility
             var appt = oc.GetObjectFromTable<Appointment>(apptId);
             if (result.IsSuccess)
             {
-                appt.TelehealthTransmissionStatus = TelehealthTransmissionStatus.Sent;
+                appt.TelehealthTransmissionStatus = TelehealthTransmissionStatus.SentToTelehealthServer;
                 // A success result has to carry JSON for AddEncounterWithParticipantResultDto.
                 // Otherwise deserialization throws, and the outer catch records a transmission
                 // error.
@@ -1416,12 +1416,12 @@ namespace cyviRix.Framework.Utility
                 }
                 else if (result.ValidationResult != null && result.ValidationResult.Errors.Count() != 0)
                 {
-                    appt.TelehealthTransmissionStatus = TelehealthTransmissionStatus.TransmissionError;
+                    appt.TelehealthTransmissionStatus = TelehealthTransmissionStatus.UnknownError;
                     appt.TelehealthTransmissionStatusError = result.ValidationResult.Errors[0].ErrorMessage;
                 }
                 else
                 {
-                    appt.TelehealthTransmissionStatus = TelehealthTransmissionStatus.TransmissionError;
+                    appt.TelehealthTransmissionStatus = TelehealthTransmissionStatus.UnknownError;
                     appt.TelehealthTransmissionStatusError = result.Result;
                 }
             }
@@ -1526,7 +1526,7 @@ namespace cyviRix.Framework.Utility
                 var initialNotificationCutoff = DateTime.Now.AddHours(-_hoursBackToLookForUnsentNotifications);
                 dynamicQualifier.AppendCondition(nameof(Appointment.CreatedDateTime), DynamicQualifier.ComparisonType.GreaterThanOrEqual, initialNotificationCutoff);
                 dynamicQualifier.AppendCondition("AppointmentStatus.IsCanceledStatus", false); // No emails for canceled appts
-                dynamicQualifier.AppendCondition("Room.RoomType", ListRoom.RoomTypes.Telehealth);
+                dynamicQualifier.AppendCondition("Room.RoomType", ListRoom.RoomTypes.VideoCall);
                 fetchSpec.Qualifier = dynamicQualifier.Qualifer;
 
                 var appts = oc.GetObjects<Appointment>(fetchSpec);
@@ -1598,7 +1598,7 @@ namespace cyviRix.Framework.Utility
 
                 dynamicQualifier.AppendCondition(nameof(AppointmentTelehealthParticipant.IsUninvited), false);
                 dynamicQualifier.AppendCondition("Appointment.AppointmentStatus.IsCanceledStatus", false); // No emails/sms for canceled appts
-                dynamicQualifier.AppendCondition("Appointment.Room.RoomType", ListRoom.RoomTypes.Telehealth);
+                dynamicQualifier.AppendCondition("Appointment.Room.RoomType", ListRoom.RoomTypes.VideoCall);
 
                 switch (notificationType)
                 {
@@ -1947,7 +1947,7 @@ namespace cyviRix.Framework.Utility
                 dynamicQualifier.AppendCondition(nameof(Appointment.StartDateTime), DynamicQualifier.ComparisonType.LessThanOrEqual, begindt);
                 dynamicQualifier.AppendCondition(nameof(Appointment.StartDateTime), DynamicQualifier.ComparisonType.GreaterThan, enddt);
                 dynamicQualifier.AppendCondition("AppointmentStatus.IsCanceledStatus", false); // No emails for canceled appts
-                dynamicQualifier.AppendCondition("Room.RoomType", ListRoom.RoomTypes.Telehealth);
+                dynamicQualifier.AppendCondition("Room.RoomType", ListRoom.RoomTypes.VideoCall);
 
                 fetchSpec.Qualifier = dynamicQualifier.Qualifer;
 
@@ -1959,10 +1959,10 @@ namespace cyviRix.Framework.Utility
                 // A join-room link is sent only after the encounter is registered (status Sent),
                 // because the URLs come from that registration.
                 appts.ToList().FindAll(x => !x.TelehealthJoinRoomEmailSent && x.TelehealthJoinRoomEmailSendAttempts < _maxEmailSendAttempts &&
-                    x.TelehealthTransmissionStatus == TelehealthTransmissionStatus.Sent && x.StartDateTime < ConvertLocalToApptCalendarTimezone(x, sendCutoffTime))
+                    x.TelehealthTransmissionStatus == TelehealthTransmissionStatus.SentToTelehealthServer && x.StartDateTime < ConvertLocalToApptCalendarTimezone(x, sendCutoffTime))
                     .ForEach(x => pendingNotifications.apptIdsForEmailNotification.Add(x.AppointmentUid));
                 appts.ToList().FindAll(x => !x.TelehealthJoinRoomSMSSent && x.TelehealthJoinRoomSMSSendAttempts < _maxSMSSendAttempts &&
-                    x.TelehealthTransmissionStatus == TelehealthTransmissionStatus.Sent && x.StartDateTime < ConvertLocalToApptCalendarTimezone(x, sendCutoffTime))
+                    x.TelehealthTransmissionStatus == TelehealthTransmissionStatus.SentToTelehealthServer && x.StartDateTime < ConvertLocalToApptCalendarTimezone(x, sendCutoffTime))
                     .ForEach(x => pendingNotifications.apptIdsForSMSNotification.Add(x.AppointmentUid));
             }
         }
@@ -1986,7 +1986,7 @@ namespace cyviRix.Framework.Utility
                 dynamicQualifier.AppendCondition(nameof(AppointmentTelehealthParticipant.SentToVideoServer), true);
 
                 dynamicQualifier.AppendCondition("Appointment.AppointmentStatus.IsCanceledStatus", false); // No emails for canceled appts
-                dynamicQualifier.AppendCondition("Appointment.Room.RoomType", ListRoom.RoomTypes.Telehealth);
+                dynamicQualifier.AppendCondition("Appointment.Room.RoomType", ListRoom.RoomTypes.VideoCall);
 
                 switch (notificationType)
                 {
@@ -2037,7 +2037,7 @@ namespace cyviRix.Framework.Utility
                 dynamicQualifier.AppendCondition(nameof(Appointment.StartDateTime), DynamicQualifier.ComparisonType.LessThanOrEqual, begindt);
                 dynamicQualifier.AppendCondition(nameof(Appointment.StartDateTime), DynamicQualifier.ComparisonType.GreaterThan, enddt);
                 dynamicQualifier.AppendCondition("AppointmentStatus.IsCanceledStatus", false);
-                dynamicQualifier.AppendCondition("Room.RoomType", ListRoom.RoomTypes.Telehealth);
+                dynamicQualifier.AppendCondition("Room.RoomType", ListRoom.RoomTypes.VideoCall);
                 fetchSpec.Qualifier = dynamicQualifier.Qualifer;
                 var sendCutoffTime = DateTime.Now.AddMinutes(SendBeforeAppointmentDuration);
                 var appts = oc.GetObjects<Appointment>(fetchSpec);
@@ -2045,7 +2045,7 @@ namespace cyviRix.Framework.Utility
                 // validation error stays in the list and is tried again on every run while it is
                 // inside the window.
                 var filteredAppts = appts.ToList().FindAll(x => 
-                    x.TelehealthTransmissionStatus != TelehealthTransmissionStatus.Sent && x.StartDateTime < ConvertLocalToApptCalendarTimezone(x, sendCutoffTime));
+                    x.TelehealthTransmissionStatus != TelehealthTransmissionStatus.SentToTelehealthServer && x.StartDateTime < ConvertLocalToApptCalendarTimezone(x, sendCutoffTime));
                 var apptIds = filteredAppts.Select(x => x.AppointmentUid).ToList();
 
                 return apptIds;
@@ -2084,7 +2084,7 @@ namespace cyviRix.Framework.Utility
                 dynamicQualifier.AppendCondition("Appointment.StartDateTime", DynamicQualifier.ComparisonType.LessThanOrEqual, begindt);
                 dynamicQualifier.AppendCondition("Appointment.StartDateTime", DynamicQualifier.ComparisonType.GreaterThan, enddt);
                 dynamicQualifier.AppendCondition("Appointment.AppointmentStatus.IsCanceledStatus", false);
-                dynamicQualifier.AppendCondition("Appointment.Room.RoomType", ListRoom.RoomTypes.Telehealth);
+                dynamicQualifier.AppendCondition("Appointment.Room.RoomType", ListRoom.RoomTypes.VideoCall);
                 dynamicQualifier.AppendCondition(nameof(AppointmentTelehealthParticipant.IsUninvited), false);
                 dynamicQualifier.AppendCondition(nameof(AppointmentTelehealthParticipant.SentToVideoServer), false);
 
@@ -2094,7 +2094,7 @@ namespace cyviRix.Framework.Utility
                 // A participant is added only after the appointment's own encounter has been sent,
                 // since the participant joins that existing encounter.
                 var filteredparticipants = participants.ToList().FindAll(x => 
-                    x.Appointment.TelehealthTransmissionStatus == TelehealthTransmissionStatus.Sent && x.Appointment.StartDateTime < ConvertLocalToApptCalendarTimezone(x.Appointment, sendCutoffTime));
+                    x.Appointment.TelehealthTransmissionStatus == TelehealthTransmissionStatus.SentToTelehealthServer && x.Appointment.StartDateTime < ConvertLocalToApptCalendarTimezone(x.Appointment, sendCutoffTime));
                 var participantIds = filteredparticipants.Select(x => x.AppointmentTelehealthParticipantUid).ToList();
                 return participantIds;
             }
@@ -2124,7 +2124,7 @@ namespace cyviRix.Framework.Utility
                 fetchSpec.Spans = new string[] { "Appointment", "Appointment.ListAppointmentStatus", "Appointment.ListRoom", "Appointment.ListCalendar" };
 
                 dynamicQualifier.AppendCondition("Appointment.AppointmentStatus.IsCanceledStatus", false);
-                dynamicQualifier.AppendCondition("Appointment.Room.RoomType", ListRoom.RoomTypes.Telehealth);
+                dynamicQualifier.AppendCondition("Appointment.Room.RoomType", ListRoom.RoomTypes.VideoCall);
                 dynamicQualifier.AppendCondition("IsUninvited", true);
                 dynamicQualifier.AppendCondition("UninvitedSentToVideoServer", false);
                 fetchSpec.Qualifier = dynamicQualifier.Qualifer;
@@ -2167,7 +2167,7 @@ namespace cyviRix.Framework.Utility
                 var checktwentyfourhoursago = DateTime.Now.AddDays(-1);
                 dynamicQualifier.AppendCondition("Appointment.LastModifiedDate", DynamicQualifier.ComparisonType.GreaterThan, checktwentyfourhoursago);
                 dynamicQualifier.AppendCondition("Appointment.AppointmentStatus.IsCanceledStatus", true);
-                dynamicQualifier.AppendCondition("Appointment.Room.RoomType", ListRoom.RoomTypes.Telehealth);
+                dynamicQualifier.AppendCondition("Appointment.Room.RoomType", ListRoom.RoomTypes.VideoCall);
                 dynamicQualifier.AppendCondition("UninvitedSentToVideoServer", false);
                 fetchSpec.Qualifier = dynamicQualifier.Qualifer;
 
@@ -2210,7 +2210,7 @@ namespace cyviRix.Framework.Utility
                 // The group covers an appointment moved to a non-telehealth room or left with no
                 // room. Either way the invite is withdrawn.
                 dynamicQualifier.BeginGroupCondition(DynamicQualifier.ConjunctorType.Or);
-                dynamicQualifier.AppendCondition("Appointment.Room.RoomType", DynamicQualifier.ComparisonType.NotEqual, ListRoom.RoomTypes.Telehealth);
+                dynamicQualifier.AppendCondition("Appointment.Room.RoomType", DynamicQualifier.ComparisonType.NotEqual, ListRoom.RoomTypes.VideoCall);
                 dynamicQualifier.AppendCondition("Appointment.RoomUid", null); //IsNull
                 dynamicQualifier.EndGroupCondition();
                 dynamicQualifier.AppendCondition("UninvitedSentToVideoServer", false);

@@ -7,6 +7,7 @@ namespace cyviRix.Framework.Utility
     using cyviRix.FrameworkBO.Interfaces;
     using cyviRix.FrameworkBO.Services.Auditing.Interfaces;
     using cyviRix.FrameworkBO.Services.Auditing.Models;
+    using global::AppService.Frameworks.Validation;
     using cyviRix.FrameworkBO.ServerLogging.Interfaces;
     using cyviRix.FrameworkBO.Util;
     using cyviRix.FrameworkBO.Util.DependencyResolver;
@@ -214,7 +215,7 @@ namespace cyviRix.Framework.Utility
                 appointment.AppointmentStatusUid = dischargedStatusUid;
 
                 // Save changes and write audit
-                ObjectContextUtil.SaveChangesWithAudit(os, "system", "Appointment updated to discharged by Telehealth activity");
+                os.SaveChangesWithAudit("system", "Appointment updated to discharged by Telehealth activity");
             }
         }
 
@@ -233,7 +234,7 @@ namespace cyviRix.Framework.Utility
                 appointment.AppointmentStatusUid = checkinStatusUid;
 
                 // Save changes and write audit
-                ObjectContextUtil.SaveChangesWithAudit(os, "system", "Appointment updated to checked-in by Telehealth activity");
+                os.SaveChangesWithAudit("system", "Appointment updated to checked-in by Telehealth activity");
             }
         }
 
@@ -440,7 +441,7 @@ namespace cyviRix.Framework.Utility
                 appointment.AppointmentStatusUid = canceledStatusUid;
 
                 // Save changes and write audit
-                ObjectContextUtil.SaveChangesWithAudit(os, "system", "Appointment updated by Telehealth activity");
+                os.SaveChangesWithAudit("system", "Appointment updated by Telehealth activity");
             }
         }
 

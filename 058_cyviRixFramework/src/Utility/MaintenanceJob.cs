@@ -214,7 +214,7 @@ namespace cyviRix.Framework.Utility
                         #region " CreateEmailMessage "
 
                         cyviRix.FrameworkBO.Util.ErrorReport errReport = new cyviRix.FrameworkBO.Util.ErrorReport(ex, null, "Maintenance Job");
-                        errReport.LoadException("");
+                        errReport.Load("");
                         // {0} is the newline, used twice to separate the message from the report.
                         string message = string.Format("The Maintenance job running procedure '{1}' failed. Message: {2}{0}{0}{3}",
                                 Environment.NewLine, procedure, ex.Message, errReport.Report);

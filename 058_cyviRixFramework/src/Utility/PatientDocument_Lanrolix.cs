@@ -78,11 +78,11 @@ namespace cyviRix.Framework.Utility
                                 logger.Info("Creating HL7Message Entry...");
                                
                                 hl7Message.XmlMessage = str.ToString();
-                                hl7Message.Status = HL7MessageStatus.ReadyForProcess;
+                                hl7Message.Status = HL7MessageStatus.Unprocessed;
                             }
                             else
                             {
-                                hl7Message.Status = HL7MessageStatus.FailedToCreate;
+                                hl7Message.Status = HL7MessageStatus.GenerationError;
                             }
                             // Saving per visit keeps messages already queued if a later visit
                             // throws.

@@ -58,7 +58,7 @@ namespace cyviRix.Framework.Utility
                     // is still marked ReadyForProcess.
                     hl7Message.XmlMessage = str.ToString();
                     hl7Message.RawMessage = str.ToString();
-                    hl7Message.Status = HL7MessageStatus.ReadyForProcess;
+                    hl7Message.Status = HL7MessageStatus.Unprocessed;
                     // Saved per visit so earlier messages persist if a later visit fails.
                     objectContext.SaveChanges();
                 }

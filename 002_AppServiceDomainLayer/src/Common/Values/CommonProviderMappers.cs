@@ -19,7 +19,7 @@ namespace AppService.DomainLayer.Common.Values
                 source.Person.FirstName,
                 source.Person.LastName,
                 source.ExternalID,
-                source.ProviderLicenseNull?.ToProviderLicense(),
+                (AppService.Core.Models.Providers.ProviderLicenses?)source.ProviderLicenseNull,
                 source.DefaultServiceSiteUid.AsNullable(),
                 source.FinancialCenterUid.AsNullable(),
                 source.DefaultServiceSite?.Map<CommonServiceSiteValue>());

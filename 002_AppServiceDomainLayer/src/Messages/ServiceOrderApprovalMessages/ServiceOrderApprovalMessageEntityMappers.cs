@@ -56,7 +56,7 @@ namespace AppService.DomainLayer.Messages.ServiceOrderApprovalMessages
                        observationValue.Name,
                        observationValue.DisplayOrder,
                        observationValue.ApproveProvider != null && observationValue.ApproveDateNull.HasValue,
-                       observationValue.TestAgainstRange() == ObservationValue.RangeEnum.Within,
+                       observationValue.TestAgainstRange() == ObservationValue.RangeEnum.InRange,
                        observationValue.LaboratoryLocation != null ? observationValue.LaboratoryLocation.Name : string.Empty,
                        observationValue.StringMax,
                        observationValue.StringMin,

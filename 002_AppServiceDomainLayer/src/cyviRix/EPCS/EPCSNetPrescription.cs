@@ -19,6 +19,7 @@ using AppService.Core.Models.EPCS;
 using AppService.DomainLayer.Messages.PharmacyRefillMessages.Entities;
 using AppService.PrmUtilities;
 using AppService.DomainLayer.Common.Entities;
+using FrameworkBO.MobileLogging;
 
 namespace cyviRix.EPCS
 {

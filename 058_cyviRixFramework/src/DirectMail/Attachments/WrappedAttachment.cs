@@ -88,8 +88,10 @@ namespace cyviRix.Framework.DirectMail.Attachments
 
 		private PatientInformation CreatePatientInformation(DecodedData decodedData)
 		{
-			var patientInformation = new PatientInformation(decodedData.FirstName, null, decodedData.LastName)
+			var patientInformation = new PatientInformation
 										 {
+											 FirstName = decodedData.FirstName,
+											 LastName = decodedData.LastName,
 											 DateOfBirth = decodedData.BirthDate
 										 };
 

@@ -52,7 +52,7 @@ namespace cyviRix.Framework.DirectMail.Helpers
             var middleName = doc.GetElementText("ns:ClinicalDocument/ns:recordTarget/ns:patientRole/ns:patient/ns:name/ns:middle", nm);
             var lastName = doc.GetElementText("ns:ClinicalDocument/ns:recordTarget/ns:patientRole/ns:patient/ns:name/ns:family", nm);
             var dateOfBirth = doc.GetElementAttributeValue("ns:ClinicalDocument/ns:recordTarget/ns:patientRole/ns:patient/ns:birthTime", "value", nm);
-            this.PatientInformation = new PatientInformation(firstName, middleName, lastName) { DateOfBirth = dateOfBirth };
+            this.PatientInformation = new PatientInformation { FirstName = firstName, MiddleName = middleName, LastName = lastName, DateOfBirth = dateOfBirth };
             AddIdentiersToPatientInformation(this.PatientInformation, patientIds);
             // Set last, so bytes exist only once all patient fields were read without an
             // exception.

@@ -136,7 +136,7 @@ namespace cyviRix.Framework.DirectMail.Nitor
             }
             else
             {
-                tracker.Add(uniqueIdentifier, DateTime.Now);
+                tracker.TryAdd(uniqueIdentifier, DateTime.Now);
             }
         }
 

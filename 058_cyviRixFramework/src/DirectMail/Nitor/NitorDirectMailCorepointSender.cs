@@ -94,7 +94,7 @@ namespace cyviRix.Framework.DirectMail.Nitor
 					// null, throws after tracing the full response.
 					if (directMailResponse.state == "PASS")
 					{
-						to.Status = TransmissionOutboundBase.StatusFinal;
+						to.Status = TransmissionOutbound.Statuss.Successful;
 						traceDirectMessage.TraceInformation(@"Direct Message Sent Successfully, MessageId {0} TransmissionOutboundUid {1} From {2} To {3} ", directMailResponse.messageID, to.TransmissionOutboundUid, dm.FromEmail, DirectMailMessage.GetRecipientForNitor(dm));
 					}
 					else

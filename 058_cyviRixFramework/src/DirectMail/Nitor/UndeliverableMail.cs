@@ -96,9 +96,9 @@ namespace cyviRix.Framework.DirectMail.Nitor
 
       // Already undeliverable transmissions keep their first LastError, so repeated bounces do not
       // overwrite it.
-      if (to.Status != TransmissionOutbound.Statuss.Undeliverable)
+      if (to.Status != TransmissionOutbound.Statuss.Failed)
       {
-        to.Status = TransmissionOutbound.Statuss.Undeliverable;
+        to.Status = TransmissionOutbound.Statuss.Failed;
         to.LastError = "Undelivered.\n" + undelivered.DeliveryStatus;
       }
     }

@@ -292,7 +292,7 @@ string.Empty,
             if (to.Status == TransmissionOutbound.Statuss.Failed)
             {
                 RecordDisclosureAuditUpdater rda_updater = new RecordDisclosureAuditUpdater();
-                rda_updater.UpdateStatusFromTransmissionOutboundRecord(to, RecordDisclosureAudit.Statuss.Fail);
+                rda_updater.UpdateStatusFromTransmissionOutboundRecord(to, RecordDisclosureAudit.Statuss.Error);
             }
         }
 
@@ -342,9 +342,9 @@ string.Empty,
             if (statusCode == "010")  //success
             {
                 RecordDisclosureAuditUpdater rda_updater = new RecordDisclosureAuditUpdater();
-                rda_updater.UpdateStatusFromTransmissionOutboundRecord(to, RecordDisclosureAudit.Statuss.Success);
+                rda_updater.UpdateStatusFromTransmissionOutboundRecord(to, RecordDisclosureAudit.Statuss.SuccessDelivered);
                 to.LastError = null;
-                to.Status = TransmissionOutbound.Statuss.Complete;
+                to.Status = TransmissionOutbound.Statuss.Successful;
                 traceDirectMessage.TraceInformation("UpdateTransmissionOutboundStatus TransmissionOutboundUid {0} to Success.", to.TransmissionOutboundUid);
                 return;
             }
@@ -352,7 +352,7 @@ string.Empty,
             if (statusCode == "000")  //Processing
             {
                 RecordDisclosureAuditUpdater rda_updater = new RecordDisclosureAuditUpdater();
-                rda_updater.UpdateStatusFromTransmissionOutboundRecord(to, RecordDisclosureAudit.Statuss.UnknownOrInProgress);
+                rda_updater.UpdateStatusFromTransmissionOutboundRecord(to, RecordDisclosureAudit.Statuss.SuccessPending);
                 // The TransmissionOutbound status is deliberately left unchanged, and only the
                 // audit moves to UnknownOrInProgress.
                 return;

@@ -187,7 +187,7 @@ namespace FrameworkBO.Util.DirectMail
         {
             public string Type { get; set; }
             public string Code { get; set; }
-            public string DescriptionCode { get; set; }
+            public List<string> DescriptionCode { get; set; }
             public string Description { get; set; }
         }
 

@@ -11,6 +11,7 @@ namespace cyviRix.FrameworkBO.Interfaces
         void Cancel(PRMServerContext prmServerContext, Guid batchProcessUid);
         void DeleteBatchProcess(PRMServerContext prmServerContext, Guid batchProcessUid, Guid userUid, string workstationName);
         void GenerateDetail(PRMServerContext prmServerContext, Guid batchProcessUid);
+        void GenerateSummary(PRMServerContext prmServerContext, Guid batchProcessUid, Guid userUid);
         BatchProcessServiceRunningStatus GetGenerateDetailPercent(PRMServerContext prmServerContext, Guid batchProcessUid);
         string GetRunningApplicationServer(PRMServerContext prmServerContext, Guid batchProcessUid);
         RunningStatuses GetRunningStatus(PRMServerContext prmServerContext, Guid batchProcessUid);

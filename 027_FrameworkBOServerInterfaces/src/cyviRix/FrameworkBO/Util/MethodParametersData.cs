@@ -3,6 +3,6 @@ namespace cyviRix.FrameworkBO.Util
     public class MethodParametersData
     {
         public int FetchSendLimit { get; set; }
-        public bool IsInitialized { get; set; }
+        public bool? IsInitialized { get; set; }
     }
 }

@@ -49,7 +49,7 @@ namespace cyviRix.Framework.DirectMail.Surescripts.Messaging
             // The record starts as an OutboundRequest with zero attempts, and NextSendAttempt is
             // one day after it is queued. For example, a reply enqueued at 10:00 gets its next
             // attempt at 10:00 the next day.
-            outboundMessage.Status = TransmissionOutbound.Statuss.OutboundRequest;
+            outboundMessage.Status = TransmissionOutbound.Statuss.Unprocessed;
             outboundMessage.EnqueuedTimestamp = DateTime.Now;
             outboundMessage.NextSendAttempt = DateTime.Now.AddDays(1);
             outboundMessage.NumberOfTransmissionAttempts = 0;

@@ -5,7 +5,7 @@ namespace FrameworkBO.Server.DravaTo.Infrastructure
 {
     public class DravaToJobNotification
     {
-        public string Groups { get; set; }
+        public List<string> Groups { get; set; }
         public bool IsEnabled { get; set; }
         public bool NotifyOnSuccess { get; set; }
         public List<UserDto> Users { get; set; }

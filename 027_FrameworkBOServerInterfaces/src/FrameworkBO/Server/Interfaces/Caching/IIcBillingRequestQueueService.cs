@@ -2,6 +2,6 @@ namespace FrameworkBO.Server.Interfaces.Caching
 {
     public interface IIcBillingRequestQueueService
     {
-        void Purge(string days);
+        void Purge(int days);
     }
 }

@@ -8,7 +8,7 @@ namespace cyviRix.FrameworkBO.Interfaces.ClientEndpoints
     public interface IIcClientMessageLoggerEndpoint
     {
         List<IcMessageLogDto> SelectIcMessageLog(IcMessageLogSelectionCriteria criteria);
-        List<ValueTuple<string, int>> GetDistinctListOfMessages();
+        List<(string MessageName, int Count)> GetDistinctListOfMessages();
         int GetTotalCountOfMessages();
     }
 }

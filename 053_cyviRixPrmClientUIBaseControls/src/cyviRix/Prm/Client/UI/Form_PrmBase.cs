@@ -16,7 +16,7 @@ namespace cyviRix.Prm.Client.UI
         {
             private float zoomFactor = 1f;
             private bool resizing;
-            private cyviRix.Prm.BusinessObject.AttachmentBase.ViewModes attachmentViewMode = cyviRix.Prm.BusinessObject.AttachmentBase.ViewModes.ActualSize;
+            private cyviRix.Prm.BusinessObject.AttachmentBase.ViewModes attachmentViewMode = cyviRix.Prm.BusinessObject.AttachmentBase.ViewModes.Actual;
             public ControlGraphicNoteInk()
             {
                 try
@@ -307,7 +307,7 @@ namespace cyviRix.Prm.Client.UI
                     ResizeInk();
                     switch (attachmentViewMode)
                     {
-                        case cyviRix.Prm.BusinessObject.AttachmentBase.ViewModes.ActualSize:
+                        case cyviRix.Prm.BusinessObject.AttachmentBase.ViewModes.Actual:
                             inkPicture.Size = new Size(inkPicture.Image.Width + 2, inkPicture.Image.Height + 2);
                             inkPicture.SizeMode = PictureBoxSizeMode.Normal;
                             this.hScrollBar.Visible = (inkPicture.Image.Width + 2) > this.ClientSize.Width;
@@ -568,7 +568,7 @@ namespace cyviRix.Prm.Client.UI
                 }
             }
 
-            [System.ComponentModel.Description("Gets or sets the view mode of the image as \"Actual Size\", \"Fit Width\", \"Fit Height\" or \"Fit Both\"."), DefaultValue(cyviRix.Prm.BusinessObject.AttachmentBase.ViewModes.ActualSize)]
+            [System.ComponentModel.Description("Gets or sets the view mode of the image as \"Actual Size\", \"Fit Width\", \"Fit Height\" or \"Fit Both\"."), DefaultValue(cyviRix.Prm.BusinessObject.AttachmentBase.ViewModes.Actual)]
             public cyviRix.Prm.BusinessObject.AttachmentBase.ViewModes ViewMode
             {
                 get { return attachmentViewMode; }

@@ -13,5 +13,6 @@ namespace cyviRix.FrameworkBO.Services.Connect.Interfaces
         Task<bool> SendAppointmentTypes();
         Task<bool> SendLocations();
         Task<bool> SendProviders();
+        Task<string> SendAppointment(AppointmentForConnect appointment);
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using cyviRix.Framework.Reporting;
 using cyviRix.FrameworkBO.Services.Email.Models;
+using cyviRix.FrameworkBO.Services.Notifications.Models;
 
 namespace cyviRix.FrameworkBO.Services.Email.Interfaces
 {
@@ -10,5 +11,6 @@ namespace cyviRix.FrameworkBO.Services.Email.Interfaces
         EmailProviderConfiguration GetEmailProviderConfiguration(WorkflowLog log);
         bool GetIsProviderConnectionAvailable();
         bool ResetIsBlocked();
+        EmailSendResponse Send(Email.Models.Email email, NotificationEventCallbackDefinition notificationEventCallbackDefinition);
     }
 }

@@ -10,6 +10,6 @@ namespace cyviRix.FrameworkBO.Services.Email.Models
         public Guid EmailTrackingUid { get; set; }
         public string Note { get; set; }
         public NotificationSendGroup NotificationSendGroup { get; set; }
-        public string Status { get; set; }
+        public EmailStatusEnum Status { get; set; }
     }
 }

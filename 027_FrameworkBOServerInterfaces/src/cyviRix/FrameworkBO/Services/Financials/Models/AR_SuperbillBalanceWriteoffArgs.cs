@@ -7,7 +7,7 @@ namespace cyviRix.FrameworkBO.Services.Financials.Models
     {
         public object[] BatchUid { get; set; }
         public object[] CurrentUserUid { get; set; }
-        public string EntityType { get; set; }
+        public AR_SuperbillBalanceWriteoffEntityTypeEnum EntityType { get; set; }
         public object[] EntityUidList { get; set; }
         public object[] InsuranceWriteoffCreditTypeUid { get; set; }
         public Guid NewSuperbillStatusUid { get; set; }

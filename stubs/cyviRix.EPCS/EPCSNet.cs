@@ -1,0 +1,69 @@
+// Stand-in for the EPCS signing library (cyviRix.EPCS): EPCSNet's hashing, signature check and provider device look-ups.
+using System;
+using System.Security.Cryptography;
+using System.Security.Cryptography.X509Certificates;
+using System.Text;
+using AppService.Core.Models.EPCS;
+using cyviRix.Framework.Context;
+using cyviRix.Prm.BusinessObject;
+
+namespace cyviRix.EPCS
+{
+    public static class EPCSNet
+    {
+        public enum AuditSubTypeEnum
+        {
+            PrepareForMarkReady,
+            Sign,
+            Finish
+        }
+
+        public static string HashValue(string value)
+        {
+            using (SHA256 sha = SHA256.Create())
+                return Convert.ToBase64String(sha.ComputeHash(Encoding.UTF8.GetBytes(value ?? string.Empty)));
+        }
+
+        /// <summary>Checks a base64 RSA signature of a base64 hash against the base64 certificate that signed it.</summary>
+        public static bool VerifySignature(string hash, string certificateData, string signatureValue, PRMServerContext serverContext, bool verifyCertificate)
+        {
+            try
+            {
+                var certificate = new X509Certificate2(Convert.FromBase64String(certificateData));
+                if (verifyCertificate && !certificate.Verify())
+                    return false;
+                using (RSA rsa = certificate.GetRSAPublicKey())
+                    return rsa != null && rsa.VerifyHash(Convert.FromBase64String(hash), Convert.FromBase64String(signatureValue), HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1);
+            }
+            catch (FormatException)
+            {
+                return false;
+            }
+            catch (CryptographicException)
+            {
+                return false;
+            }
+        }
+
+        public static ProviderEPCSInfo ProviderEPCSToInfo(ProviderEPCS providerEPCS)
+        {
+            if (providerEPCS == null)
+                return null;
+            return new ProviderEPCSInfo { ProviderUid = providerEPCS.ProviderUid, AuthenticationUserName = providerEPCS.AuthenticationUserName };
+        }
+
+        /// <summary>The user name a provider's device signs in with; the provider record holds the one of the first device (UserPIN1) only.</summary>
+        public static string DeviceAuthenticationUserName(ProviderEPCSInfo providerInfo, PinTypeEnum pinType)
+        {
+            if (providerInfo == null || pinType == PinTypeEnum.UserPIN2)
+                return null;
+            return providerInfo.AuthenticationUserName;
+        }
+    }
+
+    public class ProviderEPCSInfo
+    {
+        public Guid ProviderUid { get; set; }
+        public string AuthenticationUserName { get; set; }
+    }
+}
