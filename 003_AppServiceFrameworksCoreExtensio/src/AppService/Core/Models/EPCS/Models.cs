@@ -2,10 +2,6 @@ using System;
 
 namespace AppService.Core.Models.EPCS
 {
-    public partial class AuditLabel
-    {
-    }
-
     public partial class EPCSMedicationInfo
     {
         public string ControlledScheduleTag { get; set; }
@@ -45,19 +41,6 @@ namespace AppService.Core.Models.EPCS
         public bool eRxRefillAccept { get; set; }
         public int medid { get; set; }
         public string ndc { get; set; }
-    }
-
-    public partial class EPCSMedicationInfoMarkedReadyList
-    {
-    }
-
-    public partial class EPCSNetMedication
-    {
-        public bool HasAllAuthenticationInput { get; set; }
-    }
-
-    public partial class EPCSNetMedicationBase
-    {
     }
 
     public partial class EpcsNetDeviceSignResult

@@ -1,6 +1,0 @@
-namespace cyviRix.FrameworkBO.StatusMonitoring
-{
-    public class SaveCognitiveStatus
-    {
-    }
-}
