@@ -31,6 +31,7 @@ namespace FrameworkBO.Server.Interfaces.Identity
 		/// Takes an ObjectContext rather than the async context and returns no payload.
 		/// </summary>
 		Task<CommandResult> RegisterIdentityApiResource(ObjectContext objectContext);
+		Task<CommandResult> RegisterFhir(ObjectContext objectContext);
 		/// <summary>
 		/// Wraps the access token as an HTTP Authorization header so callers can attach it
 		/// directly.

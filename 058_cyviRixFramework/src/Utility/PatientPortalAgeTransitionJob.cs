@@ -20,7 +20,7 @@ namespace cyviRix.Framework.Utility
         {
             using (ObjectContext objectContext = idbContext.GetObjectContext("Portal Patient Dependent Transition Job", true))
             {
-                var repository = new FrameworkBO.Util.PatientPortal.RelPatientPersonWebRepository(objectContext);
+                var repository = new global::FrameworkBO.Util.PatientPortal.RelPatientPersonWebRepository(objectContext);
 
                 // Finds the newest successful run of this same schedule to use as the start of the
                 // age window.

@@ -2,7 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using ApplicationServer.Interfaces.Jobs;
-using Dralerex.Prescribe.Models.ServiceContracts.Directory;
+using Dralerex.ServiceContracts.ErxDirectoryApi;
+using SurescriptsPharmacy = Dralerex.ServiceContracts.ErxDirectoryApi.Models.Pharmacy;
+using Phone = Dralerex.ServiceContracts.ErxDirectoryApi.Models.Phone;
 using Neo.Core;
 using Neo.Database;
 using AppService.Frameworks.Validation;
@@ -774,24 +776,24 @@ namespace cyviRix.Framework.Utility
         /// Maps the service's phone qualifiers to local phone types. A null qualifier returns
         /// Guid.Empty, which the caller turns into a null type name.
         /// </summary>
-        public static Guid MapPhoneType(PhoneType? phoneType)
+        public static Guid MapPhoneType(PhoneQualifierType? phoneType)
         {
             if (phoneType == null)
                 return Guid.Empty;
 
             switch (phoneType)
             {
-                case PhoneType.Primary:
+                case PhoneQualifierType.Fax:
                     return SystemGuid.PhoneType_Fax;
-                case PhoneType.Emergency:
+                case PhoneQualifierType.Work:
                     return SystemGuid.PhoneType_Work;
-                case PhoneType.Mobile:
+                case PhoneQualifierType.Cellular:
                     return SystemGuid.PhoneType_Cell;
-                case PhoneType.Pager:
+                case PhoneQualifierType.Beeper:
                     return SystemGuid.PhoneType_Pager;
-                case PhoneType.Other:
+                case PhoneQualifierType.Home:
                     return SystemGuid.PhoneType_Home;
-                case PhoneType.Return:
+                case PhoneQualifierType.Night:
                     return SystemGuid.PhoneType_Night;
                 default:
                     return SystemGuid.PhoneType_Other;

@@ -2,6 +2,7 @@ using System;
 using ApplicationServer.Interfaces;
 using FrameworkBO.Util.DirectMail;
 using FrameworkBO.Util.DirectMail.Nitor;
+using cyviRix.Framework.DirectMail.Attachments;
 using cyviRix.Framework.Exceptions;
 using cyviRix.Framework.Interfaces;
 using cyviRix.Framework.Util;

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 namespace FrameworkBO.Util.CreditCard
 {
@@ -6,8 +7,9 @@ namespace FrameworkBO.Util.CreditCard
     {
         public string AccountResponsiblePartyExternalId { get; set; }
         public Guid AccountResponsiblePartyUid { get; set; }
-        public Guid AnnualConsentAggregatesByMerchantId { get; set; }
+        public Dictionary<int, AnnualConsentAggregateByMerchantId> AnnualConsentAggregatesByMerchantId { get; set; }
         public string TotalAmount { get; set; }
         public string TotalNumberOfConsents { get; set; }
+        public List<int> ConsentList { get; set; }
     }
 }

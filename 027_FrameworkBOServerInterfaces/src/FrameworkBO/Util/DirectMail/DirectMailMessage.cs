@@ -173,7 +173,7 @@ namespace FrameworkBO.Util.DirectMail
             public string RelatesToMessageId { get; set; }
             public DateTime? SentDateTime { get; set; }
             public DateTime? ReceivedDateTime { get; set; }
-            public ResponseStatusData ResponseStatus { get; set; }
+            public string ResponseStatus { get; set; }
         }
 
         public class SenderSoftwareData
@@ -240,6 +240,7 @@ namespace FrameworkBO.Util.DirectMail
             public string PatientName { get; set; }
             public PatientInformation PatientInformation { get; set; }
             public bool ProcessingFailed { get; set; }
+            public Guid MessageUid { get; set; }
         }
     }
 }

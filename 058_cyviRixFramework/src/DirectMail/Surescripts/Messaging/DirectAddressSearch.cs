@@ -96,7 +96,7 @@ namespace cyviRix.Framework.DirectMail.Surescripts.Messaging
             var prescriberElements = root.Descendants("Prescriber");
             var addressEntries = prescriberElements
                 .Select(xElement => Prescriber.CreateFromXml(xElement))
-                .Select(prescriber => new DirectAddressSearchResultEntry(prescriber))
+                .Select(prescriber => new DirectAddressSearchResultEntry { FirstName = prescriber.FirstName, LastName = prescriber.LastName })
                 .ToList();
 
             // Parse Organizations
@@ -104,7 +104,7 @@ namespace cyviRix.Framework.DirectMail.Surescripts.Messaging
             // Results list all prescribers first, then all organizations, each in document order.
             addressEntries.AddRange(organizationElements
                 .Select(xElement => Organization.CreateFromXml(xElement))
-                .Select(organization => new DirectAddressSearchResultEntry(organization)));
+                .Select(organization => new DirectAddressSearchResultEntry { Name = organization.Name }));
 
             return addressEntries;
         }

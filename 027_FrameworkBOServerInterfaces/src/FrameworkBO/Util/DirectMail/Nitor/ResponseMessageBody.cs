@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace FrameworkBO.Util.DirectMail.Nitor
 {
     public class ResponseMessageBody
@@ -6,5 +8,13 @@ namespace FrameworkBO.Util.DirectMail.Nitor
         public object[] from { get; set; }
         public object[] messageID { get; set; }
         public object[] to { get; set; }
+        public string state { get; set; }
+        public List<ResponseBodyInfo> body { get; set; }
+        public List<ResponseAttachmentInfo> attachment { get; set; }
+    }
+
+    public class ResponseBodyInfo
+    {
+        public string content { get; set; }
     }
 }

@@ -13,6 +13,7 @@ namespace FrameworkBO.Util.DirectMail.Normailized
         public string modifiedAt { get; set; }
         public string passwordSetAt { get; set; }
         public string subDomain { get; set; }
+        public string type { get; set; }
         public string username { get; set; }
     }
 }

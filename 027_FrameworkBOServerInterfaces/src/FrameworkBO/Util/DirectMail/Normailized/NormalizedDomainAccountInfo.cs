@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace FrameworkBO.Util.DirectMail.Normailized
 {
     public class NormalizedDomainAccountInfo
@@ -13,5 +15,6 @@ namespace FrameworkBO.Util.DirectMail.Normailized
         public int NumberOfFailedLoginAttampts { get; set; }
         public string ResponseMessage { get; set; }
         public bool Success { get; set; }
+        public List<NormalizedFacilityAccountInfo> Facilities { get; } = new List<NormalizedFacilityAccountInfo>();
     }
 }

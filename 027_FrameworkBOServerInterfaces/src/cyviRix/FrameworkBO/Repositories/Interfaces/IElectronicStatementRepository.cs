@@ -1,3 +1,4 @@
+using cyviRix.Prm.BusinessObject;
 using Neo.Core;
 
 namespace cyviRix.FrameworkBO.Repositories.Interfaces
@@ -5,5 +6,6 @@ namespace cyviRix.FrameworkBO.Repositories.Interfaces
     public interface IElectronicStatementRepository
     {
         bool IsEStatementsSendingEnabled(ObjectContext objectContext);
+        HL7Partner GetElectronicStatementsHl7PartnerIfActive(ObjectContext objectContext);
     }
 }

@@ -6,5 +6,6 @@ namespace cyviRix.FrameworkBO.ServerLogging.Interfaces
     {
         void ClearExistingByDates(ObjectContext oc, string resources);
         void Process(ObjectContext oc, string resources);
+        string GetCategories(ObjectContext oc);
     }
 }

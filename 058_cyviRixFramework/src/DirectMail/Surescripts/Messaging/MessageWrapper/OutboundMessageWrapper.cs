@@ -9,6 +9,8 @@ using cyviRix.Framework.Xml;
 using cyviRix.Prm.BusinessObject;
 using Neo.Core;
 using FrameworkBO.Util.DirectMail;
+using DirectMessageSendDirectMessageData = FrameworkBO.Util.Surescripts.DirectMessageSendDirectMessageData;
+using DirectMessageSendTransmissionConfiguration = FrameworkBO.Util.Surescripts.DirectMessageSendTransmissionConfiguration;
 
 namespace cyviRix.Framework.DirectMail.Surescripts.Messaging.MessageWrapper
 {

@@ -12,6 +12,7 @@ namespace cyviRix.FrameworkBO.Services.Financials.Models
         public object[] InsuranceWriteoffCreditTypeUid { get; set; }
         public Guid NewSuperbillStatusUid { get; set; }
         public List<Guid> PatientStatusUids { get; set; }
+        public cyviRix.FrameworkBO.Financials.Writeoff.RemarkArguments RemarkArguments { get; set; }
         public object[] PatientWriteoffCreditTypeUid { get; set; }
         public object[] ProcessWriteoffs { get; set; }
         public bool RunAsJob { get; set; }

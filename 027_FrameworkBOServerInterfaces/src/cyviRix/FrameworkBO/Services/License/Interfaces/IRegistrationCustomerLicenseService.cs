@@ -2,5 +2,12 @@ namespace cyviRix.FrameworkBO.Services.License.Interfaces
 {
     public interface IRegistrationCustomerLicenseService
     {
+        IRegistrationAccount ReadAccount();
+    }
+
+    public interface IRegistrationAccount
+    {
+        string GetAccountName();
+        string GetAccountId();
     }
 }

@@ -1,0 +1,13 @@
+namespace cyviRix.FrameworkBO.Util
+{
+    public class formatting
+    {
+        /// <summary>
+        /// A string of count zeros, used to left-pad identifiers.
+        /// </summary>
+        public string GetZeroPad(int count)
+        {
+            return new string('0', count);
+        }
+    }
+}
