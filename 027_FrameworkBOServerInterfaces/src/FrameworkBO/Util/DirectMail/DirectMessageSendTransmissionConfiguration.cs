@@ -1,6 +1,0 @@
-namespace FrameworkBO.Util.DirectMail
-{
-    public class DirectMessageSendTransmissionConfiguration
-    {
-    }
-}
