@@ -76,7 +76,7 @@ namespace cyviRix.Prm.BusinessObject
             element.SetAttribute(propName, eo.GetProperty<string>(propName));
 	    }
 
-        protected void AddGenericItem(ObjectContext objectContext, XmlElement parent, XmlElement uidList, string nodeName,Type entityObjectType, SetGenericItem setGenericItem,bool includeGuidEmpty = false)
+        protected void AddGenericItem(ObjectContext objectContext, XmlElement parent, XmlElement uidList, string nodeName,Type entityObjectType, SetGenericItem setGenericItem = null, bool includeGuidEmpty = false)
         {
             XmlElement genericParent = null;
             // Items are visited in DisplayOrder sort order, and the output preserves that order.
@@ -2063,13 +2063,13 @@ namespace cyviRix.Prm.BusinessObject
             PatientDemographic,
             Note,
             Vitals,
-            PatientToolbars,
+            PatientToolbar,
             Desktop,
             Appointment,
-            OrderAuthorization,
-            FNCSlider,
-            FNCSOSP,
-            FncCompleteNoteValidator
+            OrderObservation,
+            FNC_Slider,
+            FNC_SPSO,
+            FncCompleteNoteValidatorAddins
         }
 
         /// <summary>
@@ -2081,10 +2081,10 @@ namespace cyviRix.Prm.BusinessObject
             /// <summary>
             /// Each name matches an element under customnoteprints.
             /// </summary>
-            Note,
+            Progress,
             OPS,
             RPN,
-            Patient,
+            PatientDemographics,
         }
         #endregion
     }

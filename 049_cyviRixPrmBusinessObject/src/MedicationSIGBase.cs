@@ -115,7 +115,8 @@ namespace cyviRix.Prm.BusinessObject
 		public virtual string RXNORMCode { get { return GetRowValue<string>("RXNORMCode", false); } set { SetRowValue<string>("RXNORMCode", value, false); } }
 		public virtual string RXNORMQualifier { get { return GetRowValue<string>("RXNORMQualifier", false); } set { SetRowValue<string>("RXNORMQualifier", value, false); } }
 		public virtual System.DateTime AdministeredDateTime { get { return GetRowValue<System.DateTime>("AdministeredDateTime", false); } set { SetRowValue<System.DateTime>("AdministeredDateTime", value, false); } }
-		public virtual string MedicationConsentInfo { get { return GetRowValue<string>("MedicationConsentInfo", false); } set { SetRowValue<string>("MedicationConsentInfo", value, false); } }
+		protected MedicationConsentData medicationConsentInfo;
+		public virtual MedicationConsentData MedicationConsentInfo { get { return medicationConsentInfo ?? (medicationConsentInfo = new MedicationConsentData(this, "MedicationConsentInfo")); } set { medicationConsentInfo = null; SetRowValue<string>("MedicationConsentInfo", value?.Serialize(), false); } }
 		public virtual System.Guid CreatedBy { get { return GetRowValue<System.Guid>("CreatedBy", false); } set { SetRowValue<System.Guid>("CreatedBy", value, false); } }
 		public virtual System.DateTime CreatedDateTime { get { return GetRowValue<System.DateTime>("CreatedDateTime", false); } set { SetRowValue<System.DateTime>("CreatedDateTime", value, false); } }
 		public virtual System.DateTime? CreatedDateTimeNull { get { return IsDBNullValue("CreatedDateTime") ? null : (System.DateTime?)CreatedDateTime; } set { SetRowValue<System.DateTime>("CreatedDateTime", value, false); } }

@@ -339,7 +339,9 @@ namespace cyviRix.Prm.BusinessObject {
 			None,
 			Pharmacy,
 			Manual,
-			Patient
+			Patient,
+			InboundVoiceCall,
+			Tablet
 		}
 
 		/// <summary>

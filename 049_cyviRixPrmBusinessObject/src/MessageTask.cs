@@ -14,7 +14,7 @@ namespace cyviRix.Prm.BusinessObject
   /// <summary>
   /// Task message detail; it has no HTML content of its own.
   /// </summary>
-  public class MessageTask : MessageTaskBase, IMessageImpl
+  public partial class MessageTask : MessageTaskBase, IMessageImpl
   {
     #region static fields
 

@@ -14,7 +14,7 @@ namespace cyviRix.Prm.BusinessObject
     /// Patient history response, a set of detail rows for one history group, exposed through
     /// IPatientHistory.
     /// </summary>
-    public class PatientHistory : PatientHistoryBase, IPatientHistory
+    public partial class PatientHistory : PatientHistoryBase, IPatientHistory
     {
         public PatientHistory(DataRow aRow, ObjectContext aContext)
             : base(aRow, aContext)

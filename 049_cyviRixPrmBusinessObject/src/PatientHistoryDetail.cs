@@ -3,7 +3,7 @@ using System.Data;
 
 namespace cyviRix.Prm.BusinessObject
 {
-    public class PatientHistoryDetail : PatientHistoryDetailBase
+    public partial class PatientHistoryDetail : PatientHistoryDetailBase
     {
         #region Constructor
         public PatientHistoryDetail(System.Data.DataRow aRow, ObjectContext aContext) : base(aRow, aContext) { }

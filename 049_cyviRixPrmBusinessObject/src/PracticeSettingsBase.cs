@@ -86,6 +86,9 @@ namespace cyviRix.Prm.BusinessObject
 		public virtual System.Guid DefaultSystemARBatchOwnerUid { get { return GetRowValue<System.Guid>("DefaultSystemARBatchOwnerUid", false); } set { SetRowValue<System.Guid>("DefaultSystemARBatchOwnerUid", value, false); } }
 		public virtual System.DateTime LastModifiedDate { get { return GetRowValue<System.DateTime>("LastModifiedDate", false); } set { SetRowValue<System.DateTime>("LastModifiedDate", value, false); } }
 		public virtual bool StatementsByFinancialCenter { get { return GetRowValue<bool>("StatementsByFinancialCenter", false); } set { SetRowValue<bool>("StatementsByFinancialCenter", value, false); } }
+		public virtual bool WarnWhenEditingCompleteNote { get { return GetRowValue<bool>("WarnWhenEditingCompleteNote", false); } set { SetRowValue<bool>("WarnWhenEditingCompleteNote", value, false); } }
+		public virtual bool DisableIM { get { return GetRowValue<bool>("DisableIM", false); } set { SetRowValue<bool>("DisableIM", value, false); } }
+		public virtual int DisableExceptionIgnoreButtonCount { get { return GetRowValue<int>("DisableExceptionIgnoreButtonCount", false); } set { SetRowValue<int>("DisableExceptionIgnoreButtonCount", value, false); } }
 		public override void Validate()
 		{
 			if (_MainAddress != null) SetRowValue<string>("MainAddress", _MainAddress.Serialize(), false);

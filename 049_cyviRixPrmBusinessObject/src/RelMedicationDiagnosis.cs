@@ -12,7 +12,7 @@ namespace cyviRix.Prm.BusinessObject
     /// <summary>
     /// Links a medication SIG to a diagnosis and exposes it as IDiagnosis.
     /// </summary>
-    public class RelMedicationDiagnosis : RelMedicationDiagnosisBase
+    public partial class RelMedicationDiagnosis : RelMedicationDiagnosisBase
         , IDiagnosis
     {
         protected internal RelMedicationDiagnosis(System.Data.DataRow aRow, ObjectContext aContext)

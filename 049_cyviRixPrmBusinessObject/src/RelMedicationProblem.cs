@@ -13,7 +13,7 @@ namespace cyviRix.Prm.BusinessObject
     /// Links a medication SIG to a problem, with the same stale-cache handling as
     /// RelMedicationDiagnosis.
     /// </summary>
-    public class RelMedicationProblem : RelMedicationProblemBase
+    public partial class RelMedicationProblem : RelMedicationProblemBase
     {
         protected internal RelMedicationProblem(System.Data.DataRow aRow, ObjectContext aContext)
 			: base(aRow, aContext)

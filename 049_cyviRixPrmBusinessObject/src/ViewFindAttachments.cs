@@ -4,7 +4,7 @@ using Neo.Core.Qualifiers;
 
 namespace cyviRix.Prm.BusinessObject
 {
-	public class ViewFindAttachments : ViewFindAttachmentsBase
+	public partial class ViewFindAttachments : ViewFindAttachmentsBase
 	{
 		protected internal ViewFindAttachments(DataRow aRow, ObjectContext aContext) : base(aRow, aContext) { }
 	}

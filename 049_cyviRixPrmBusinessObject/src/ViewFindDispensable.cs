@@ -3,7 +3,7 @@ using Neo.Core;
 
 namespace cyviRix.Prm.BusinessObject
 {
-	public class ViewFindDispensable : ViewFindDispensableBase
+	public partial class ViewFindDispensable : ViewFindDispensableBase
 	{
 		protected internal ViewFindDispensable(DataRow aRow, ObjectContext aContext) : base(aRow, aContext)
 		{

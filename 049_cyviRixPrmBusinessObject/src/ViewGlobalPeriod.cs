@@ -428,5 +428,17 @@ namespace cyviRix.Prm.BusinessObject
 		protected internal ViewGlobalPeriod(System.Data.DataRow aRow, Neo.Core.ObjectContext aContext) : base(aRow, aContext)
 		{
 		}
+
+		/// <summary>
+		/// True when the patient is in a global period on the date: the global period filter's
+		/// procedure, for that patient and day only, returns a row.
+		/// </summary>
+		public static async System.Threading.Tasks.Task<bool> EvaluateGlobalPeriodAsync(Neo.Core.ObjectContext objContext, System.Guid patientUid, System.DateTime onDate)
+		{
+			var periods = await objContext.GetObjectsAsync<ViewGlobalPeriod>("LoadGlobalPeriodForPatient",
+				"@PatientUid", patientUid, "@OnDate", onDate.Date.AddDays(1).AddSeconds(-1).ToUniversalTime(),
+				"@ProviderUid", System.Guid.Empty, "@AccountUid", System.Guid.Empty, "@ProcedureUid", System.Guid.Empty);
+			return periods.Count > 0;
+		}
 	}
 }

@@ -9,7 +9,7 @@ namespace cyviRix.Prm.BusinessObject
 	/// Adds display-only ResultName and ResultGroup properties on top of the view row, and
 	/// normalizes the abnormal flag code.
 	/// </summary>
-	public class ViewResultTracking : ViewResultTrackingBase
+	public partial class ViewResultTracking : ViewResultTrackingBase
 	{
 		protected internal ViewResultTracking(DataRow aRow, Neo.Core.ObjectContext aContext)
 			: base(aRow, aContext) { }

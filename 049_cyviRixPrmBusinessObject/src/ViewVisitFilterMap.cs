@@ -11,7 +11,7 @@ namespace cyviRix.Prm.BusinessObject
 	public class ViewVisitFilterMap : EntityMap
 	{
 		private static readonly string[] pkcolumns = { "VisitUid" };
-		private static readonly string[] columns = { "VisitUid", "AppointmentStatusUid", "AppointmentTypeUid", "TranscriptionStatusColor" };
+		private static readonly string[] columns = { "VisitUid", "AppointmentStatusUid", "AppointmentTypeUid", "TranscriptionStatusColor", "Provider", "Reason", "CheckinDateTime", "VisitDate", "VisitTypeName", "PatientUid", "IsCompleted", "MedicalRecordNumber" };
 		public override Type ObjectType { get { return typeof(ViewVisitFilter); } }
 		public override string TableName { get { return "ViewVisitFilter"; } }
 		public override string[] PrimaryKeyColumns { get { return pkcolumns; } }
@@ -24,6 +24,7 @@ namespace cyviRix.Prm.BusinessObject
 			r.Add("AppointmentStatus", new RelationInfo(Factory, typeof(ListAppointmentStatus), typeof(ViewVisitFilter), "AppointmentStatusUid", "AppointmentStatusUid"));
 			r.Add("AppointmentType", new RelationInfo(Factory, typeof(ListAppointmentType), typeof(ViewVisitFilter), "AppointmentTypeUid", "AppointmentTypeUid"));
 			r.Add("Visit", new RelationInfo(Factory, typeof(Visit), typeof(ViewVisitFilter), "VisitUid", "VisitUid"));
+			r.Add("Patient", new RelationInfo(Factory, typeof(Patient), typeof(ViewVisitFilter), "PersonUid", "PatientUid"));
 			return r;
 		}
 		protected override void WriteBasicSchema(DataTable table)
@@ -32,6 +33,14 @@ namespace cyviRix.Prm.BusinessObject
 			table.Columns.Add("AppointmentStatusUid", typeof(System.Guid)).AllowDBNull = true;
 			table.Columns.Add("AppointmentTypeUid", typeof(System.Guid)).AllowDBNull = true;
 			table.Columns.Add("TranscriptionStatusColor", typeof(int)).AllowDBNull = true;
+			table.Columns.Add("Provider", typeof(string)).AllowDBNull = true;
+			table.Columns.Add("Reason", typeof(string)).AllowDBNull = true;
+			table.Columns.Add("CheckinDateTime", typeof(System.DateTime)).AllowDBNull = true;
+			table.Columns.Add("VisitDate", typeof(System.DateTime)).AllowDBNull = true;
+			table.Columns.Add("VisitTypeName", typeof(string)).AllowDBNull = true;
+			table.Columns.Add("PatientUid", typeof(System.Guid)).AllowDBNull = true;
+			table.Columns.Add("IsCompleted", typeof(bool)).AllowDBNull = true;
+			table.Columns.Add("MedicalRecordNumber", typeof(string)).AllowDBNull = true;
 			table.PrimaryKey = Array.ConvertAll(pkcolumns, c => table.Columns[c]);
 		}
 	}

@@ -21,7 +21,7 @@ namespace cyviRix.Prm.BusinessObject
 /// <summary>
 /// An Visit.
 /// </summary>
-public class Visit : VisitBase, IFinancialNote
+public partial class Visit : VisitBase, IFinancialNote
 {
 	private ArrayList vitals;
 	private BackgroundSave backgroundSave;

@@ -18,6 +18,7 @@ using System.Windows.Forms;
 using System.Xml;
 using System.Deployment.Application;
 
+using Framework.Util;
 using Framework.WCFExtensions;
 using cyviRix.FrameworkBO;
 using cyviRix.FrameworkBO.Interfaces;

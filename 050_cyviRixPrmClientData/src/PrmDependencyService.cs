@@ -1,23 +1,37 @@
+using System;
+using cyviRix.Framework.Interfaces;
 using cyviRix.Prm.Client.Interfaces;
 using StructureMap;
 
 namespace cyviRix.Prm.Client.Data
 {
     /// <summary>
-    /// The client's services, resolved from the StructureMap container built from its registries.
+    /// The client's services, resolved from the StructureMap container built from its registries;
+    /// it is also the client's composition root, which the object-context factories are given.
     /// </summary>
-    public class PrmDependencyService : IPrmDependencyService
+    public class PrmDependencyService : IPrmDependencyService, ICompositionRoot
     {
         private readonly IContainer container;
 
         public PrmDependencyService(IContainer container)
         {
             this.container = container;
+            container.Configure(x => x.For<ICompositionRoot>().Use(this));
         }
 
         public T GetInstance<T>() where T : class
         {
             return container.GetInstance<T>();
+        }
+
+        public object GetInstance(Type type)
+        {
+            return container.GetInstance(type);
+        }
+
+        public void Dispose()
+        {
+            container.Dispose();
         }
     }
 }

@@ -910,7 +910,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
 #pragma warning disable 0168
             catch (Exception e)
             {
-                findException = e.FullErrorMessage();
+                findException = cyviRix.Framework.Exceptions.ErrorMessage.FullErrorMessage(e);
             }
             finally
             {

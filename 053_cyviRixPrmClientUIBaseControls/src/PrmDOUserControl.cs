@@ -414,7 +414,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
         {
             // The control name is resolved to a type name through the current user's license. An
             // unlicensed or unknown name throws rather than returning null.
-            string typeName = FrameworkBO.WebServices.LicensedProducts.GetControlFromLicense(controlName, PrmApplication.ApplicationContext.CurrentUser.License, true);
+            string typeName = global::FrameworkBO.WebServices.LicensedProducts.GetControlFromLicense(controlName, PrmApplication.ApplicationContext.CurrentUser.License, true);
             if (string.IsNullOrEmpty(typeName))
                 throw new ApplicationException("The standard form " + controlName + " could not be found in the resource file");
 

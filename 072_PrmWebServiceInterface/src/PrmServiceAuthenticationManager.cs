@@ -1,11 +1,9 @@
 using System;
-using Neo.ApplicationFramework.Common;
 using cyviRix.Framework.Interfaces;
 using cyviRix.Framework.Context;
 using cyviRix.Framework.Security;
 using System.IdentityModel.Tokens;
 using System.ServiceModel;
-using cyviRix.Framework.RuntimeContext;
 using cyviRix.Framework.Util;
 using System.ServiceModel.Channels;
 using System.ServiceModel.Web;

@@ -527,7 +527,7 @@ namespace Neo.Core
 
         public IEntityObject GetObjectFromTable(Type type, object primaryKey, LoadRules rules = LoadRules.Preferred) => GetObjectFromTable(MapOf(type), KeyOf(primaryKey), rules);
 
-        public IEntityObject ReloadObjectFromTable(string tableName, object primaryKey) => GetObjectFromTable(tableName, primaryKey, null, LoadRules.ForceReload);
+        public IEntityObject ReloadObjectFromTable(string tableName, object primaryKey, object udfParameters = null) => GetObjectFromTable(tableName, primaryKey, udfParameters, LoadRules.ForceReload);
 
         public T ReloadObjectFromTable<T>(object primaryKey) => GetObjectFromTable<T>(primaryKey, LoadRules.ForceReload);
 

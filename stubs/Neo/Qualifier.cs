@@ -448,6 +448,8 @@ namespace Neo.Core
             {
                 case string s: return s.ToUpperInvariant();
                 case null: return DBNull.Value;
+                // a bit column matches the parameters 0 and 1 as SQL Server does
+                case bool b: return b ? 1m : 0m;
                 default:
                     return ValueComparer.IsNumber(v) ? (object)Convert.ToDecimal(v, CultureInfo.InvariantCulture) : v;
             }

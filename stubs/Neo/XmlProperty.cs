@@ -139,12 +139,17 @@ namespace Neo.Framework
         /// <summary>The elements at the path, each wrapped as T.</summary>
         public List<T> GetValues<T>(string xpath) => Select(xpath).Select(e => (T)Wrap(typeof(T), e)).ToList();
 
-        public List<T> GetSortedValues<T>(string xpath, string sortProperty, bool ascending)
+        public List<T> GetSortedValues<T>(string xpath, string sortProperty, bool ascending) => GetSortedValues(typeof(T), xpath, sortProperty, ascending).Cast<T>().ToList();
+
+        /// <summary>The elements at the path, each wrapped as the type.</summary>
+        public System.Collections.IList GetValues(Type type, string xpath) => Select(xpath).Select(e => Wrap(type, e)).ToList();
+
+        public System.Collections.IList GetSortedValues(Type type, string xpath, string sortProperty, bool ascending)
         {
             var items = Select(xpath).Select(e => new { e, v = XmlValues.Read(e, sortProperty, typeof(string)) as string }).ToList();
             var sorted = items.OrderBy(x => x.v, Comparer<string>.Create((a, b) => ValueComparer.CompareValues(Number(a), Number(b)))).ToList();
             if (!ascending) sorted.Reverse();
-            return sorted.Select(x => (T)Wrap(typeof(T), x.e)).ToList();
+            return sorted.Select(x => Wrap(type, x.e)).ToList();
         }
 
         private static object Number(string s) => decimal.TryParse(s, NumberStyles.Any, CultureInfo.InvariantCulture, out var d) ? (object)d : s;
@@ -164,11 +169,11 @@ namespace Neo.Framework
             return Wrap(type, found);
         }
 
-        public object AddValue(Type type, string name)
+        public IXmlRepeatableProperty AddValue(Type type, string name)
         {
             var e = Document.CreateElement(name);
             Root.AppendChild(e);
-            return Wrap(type, e);
+            return (IXmlRepeatableProperty)Wrap(type, e);
         }
 
         public void DeleteValue(IXmlRepeatableProperty item)

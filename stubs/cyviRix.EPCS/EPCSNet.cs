@@ -45,6 +45,13 @@ namespace cyviRix.EPCS
             }
         }
 
+        /// <summary>A provider signs with the legacy service while it has an active ProviderEPCS record.</summary>
+        public static bool IsProviderEPCSLegacy(Neo.Core.ObjectContext context, Guid providerUid)
+        {
+            ProviderEPCS providerEPCS = new ProviderEPCSFactory(context).FindObject(providerUid);
+            return providerEPCS != null && !providerEPCS.Inactive;
+        }
+
         public static ProviderEPCSInfo ProviderEPCSToInfo(ProviderEPCS providerEPCS)
         {
             if (providerEPCS == null)

@@ -55,7 +55,9 @@ namespace Framework.Tests
                 InsurancePayerPromise promise = new InsurancePayerPromiseFactory(oc).CreateObject(Guid.NewGuid());
                 promise.IsCompleted = false;
                 promise.Amount = 100m;
+                promise.PromiseMade = new NeoDate(DateTime.Today.AddDays(-9));
                 promise.PromisedBy = new NeoDate(DateTime.Today.AddDays(-2));
+                promise.InsurancePayerContactUid = Guid.NewGuid();
                 promise.PaidMessageRecipientUserUid = userUid;
                 promiseUid = promise.InsurancePromiseUid;
                 scheduleUid = Schedule(oc, typeof(InsurancePayerPromiseProcessingJob), "", runImmediately: true);

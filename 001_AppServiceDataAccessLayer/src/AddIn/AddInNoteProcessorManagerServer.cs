@@ -578,8 +578,8 @@ namespace AppService.DataAccessLayer.AddIn
         /// </summary>
         private void ProcessProcedure(NoteProcessorValue entry)
         {
-            AutoLinkDxCpts autoLinkDxCptFlag = AutoLinkDxCpts.NONE;
-            if (_visit != null && _visit.Provider != null && _visit.Provider.AutoLinkDxCpt != AutoLinkDxCpts.NONE)
+            AutoLinkDxCpts autoLinkDxCptFlag = AutoLinkDxCpts.NoAutoLink;
+            if (_visit != null && _visit.Provider != null && _visit.Provider.AutoLinkDxCpt != AutoLinkDxCpts.NoAutoLink)
             {
                 autoLinkDxCptFlag = _visit.Provider.AutoLinkDxCpt;
             }

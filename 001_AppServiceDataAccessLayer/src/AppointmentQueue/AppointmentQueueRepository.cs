@@ -9,7 +9,6 @@ using cyviRix.Framework.Interfaces;
 using cyviRix.FrameworkBO.EventDrivenData;
 using cyviRix.FrameworkBO.EventDrivenData.Interfaces;
 using cyviRix.FrameworkBO.Interfaces;
-using cyviRix.FrameworkBO.Interfaces.AppointmentQueue;
 using cyviRix.FrameworkBO.Interfaces.EventDrivenData;
 using FrameworkBO.MobileLogging;
 using FrameworkBO.Server.Interfaces.UserSettings;

@@ -4,8 +4,6 @@ using AppService.Core.Models.Appointments.SubTypes;
 using AppService.Core.Repositories;
 using AppService.Frameworks.Validation;
 using cyviRix.Framework.Interfaces;
-using cyviRix.Prm.Core.Interfaces;
-using cyviRix.Prm.DomainObject;
 using Neo.Extensions;
 
 using FrameworkBO.MobileLogging;

@@ -14,12 +14,6 @@ using AppService.Frameworks.Validation;
 using FrameworkBO.MobileLogging;
 using cyviRix.Framework.Interfaces;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.Core.Interfaces;
-using cyviRix.Prm.DomainObject;
-using cyviRix.Prm.DomainObject.Appointment;
-using cyviRix.Prm.DomainObject.Common;
-using cyviRix.Prm.DomainObject.Patient;
-using cyviRix.Prm.DomainObject.SystemConfig;
 using Neo.Core;
 using Neo.Extensions;
 

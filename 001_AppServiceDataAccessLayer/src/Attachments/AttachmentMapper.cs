@@ -4,7 +4,6 @@ using System;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
-using FrameworkBO.Util.AttachmentHelper;
 using Stream = System.IO.Stream;
 
 namespace AppService.DataAccessLayer.Attachments

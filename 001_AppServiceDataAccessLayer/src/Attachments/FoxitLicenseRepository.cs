@@ -1,5 +1,4 @@
 using System.Security.Cryptography;
-using FrameworkBO.BusinessLayer.Communication;
 
 namespace AppService.DataAccessLayer.Attachments
 {

@@ -12,8 +12,6 @@ using System.Xml;
 using System.Linq;
 using System.Xml.Linq;
 using System.Xml.XPath;
-using cyviRix.Interface.Contract;
-using cyviRix.Cache.BusinessObject;
 using AppService.Core.Services.Users;
 
 namespace AppService.DataAccessLayer.BatchProcess

@@ -7,7 +7,6 @@ using AppService.Core.Services.Users;
 using AppService.Frameworks.Core.Extensions;
 using AppService.Frameworks.Validation;
 using FrameworkBO;
-using FrameworkBO.BatchProcessHandlers.PatientDocuments;
 using cyviRix.FrameworkBO;
 using cyviRix.FrameworkBO.Interfaces;
 using cyviRix.Prm.BusinessObject;

@@ -51,7 +51,7 @@ namespace AppService.DataAccessLayer.Billing
                 Convert.ToInt32(CreditCardTransactionHistoryBase.SourceOfPayments.PatientPortal))
                 result.SourceOfPayment = "Patient Portal";
             else if (response.SourceOfPayment ==
-                     Convert.ToInt32(CreditCardTransactionHistoryBase.SourceOfPayments.Office))
+                     Convert.ToInt32(CreditCardTransactionHistoryBase.SourceOfPayments.PRM))
                 result.SourceOfPayment = "Office";
             else
                 result.SourceOfPayment = "Unknown";

@@ -7,7 +7,6 @@ using AppService.Frameworks.Validation;
 using Framework.CreditCard.RequestResponseSchema;
 using cyviRix.Framework.Reporting;
 using cyviRix.FrameworkBO.Interfaces;
-using cyviRix.FrameworkBO.Util.PrintSet;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.BusinessObject.NonEntityObjects.Financials.CreditCard;
 using Neo.Core;
@@ -16,7 +15,6 @@ using Neo.Extensions;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using cyviRix.FrameworkBO.ViewModels;
 using ObjectExtensions = AppService.Frameworks.Core.Extensions.ObjectExtensions;
 
 namespace AppService.DataAccessLayer.Billing

@@ -9,8 +9,6 @@ using System.Xml;
 using AppService.Core.Models.Calendars;
 using cyviRix.Framework.Interfaces;
 using cyviRix.FrameworkBO.Interfaces;
-using cyviRix.FrameworkBO.Schedule;
-using cyviRix.FrameworkBO.Extensions;
 
 #endregion
 

@@ -15,7 +15,6 @@ using cyviRix.Framework.Interfaces;
 using cyviRix.FrameworkBO.Interfaces;
 using cyviRix.FrameworkBO.Interfaces.Schedule;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.BusinessObject.Extensions;
 
 namespace AppService.DataAccessLayer.Calendars
 {

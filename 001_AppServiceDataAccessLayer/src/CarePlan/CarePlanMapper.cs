@@ -1,6 +1,5 @@
 using AppService.Core.Models.CarePlan;
 using AppService.Frameworks.Core.Mappers;
-using cyviRix.FrameworkBO.CarePlan;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.BusinessObject.NonEntityObjects.CarePlan;
 using cyviRix.Prm.BusinessObject.NonEntityObjects.History.CarePlan;

@@ -1,6 +1,5 @@
 using AppService.Core.Models.Consents;
 using AppService.Core.Repositories;
-using cyviRix.Framework.OCForm;
 using cyviRix.FrameworkBO.Interfaces;
 using cyviRix.Prm.BusinessObject;
 using Neo.Core;

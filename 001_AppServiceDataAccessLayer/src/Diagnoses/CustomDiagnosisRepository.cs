@@ -4,7 +4,6 @@ using AppService.Core.Repositories;
 using cyviRix.Framework.Interfaces;
 using cyviRix.FrameworkBO.Interfaces;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.Common.APIConstants;
 using Neo.Core;
 using System.Collections.Generic;
 

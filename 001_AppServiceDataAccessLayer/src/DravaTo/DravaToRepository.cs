@@ -3,18 +3,8 @@ using AppService.Core.Repositories.DravaTo;
 using AppService.Core.Models.DravaTo;
 using AppService.Frameworks.Core;
 using AppService.Frameworks.Validation;
-using FrameworkBO.BusinessLayer.Configuration;
-using FrameworkBO.BusinessLayer.Utilities;
 using FrameworkBO.Common.BusinessObjects;
-using FrameworkBO.Common.Exceptions;
-using FrameworkBO.Model.Contexts;
-using FrameworkBO.Model.Repository;
-using FrameworkBO.Server.Interfaces.Repository.Common;
 using FrameworkBO.Server.DravaTo.Interfaces;
-using FrameworkBO.Server.DravaTo.Models;
-using InterfaceEngine;
-using cyviRix.Prm.BusinessObject.UtilityGroup;
-using cyviRix.Prm.BusinessObject.Broker;
 using Newtonsoft.Json;
 
 namespace AppService.DataAccessLayer.DravaTo

@@ -3,7 +3,6 @@ using AppService.Frameworks.Validation;
 using FrameworkBO;
 using cyviRix.FrameworkBO.Interfaces;
 using cyviRix.Prm.BusinessObject;
-using JobTask.Core;
 using Neo.Core;
 
 namespace AppService.DataAccessLayer.ERAService

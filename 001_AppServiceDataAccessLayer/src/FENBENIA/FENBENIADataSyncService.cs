@@ -17,7 +17,6 @@ using AppService.Core.Models.Hl7Utility;
 using AppClearingHouse.Core.Model;
 using PRMProcessEngine.BusinessObject;
 using Hl7Utility = AppService.Core.Models.Hl7Utility;
-using cyviRix.Prm.ESignature.BusinessObject;
 
 namespace AppService.DataAccessLayer.FENBENIA
 {

@@ -4,7 +4,6 @@ using AppService.Core.Models.FENBENIA;
 using AppService.Core.Services.FENBENIA;
 using AppService.Frameworks.Validation;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.ESignature.BusinessObject;
 using Neo.Core;
 using Neo.Database;
 using Newtonsoft.Json;

@@ -311,7 +311,7 @@ namespace AppService.DataAccessLayer.FENBENIA
                     var visitCoSign = visit.VisitCoSignVisit.OrderByDescending(v => v.LastModifiedDate).FirstOrDefault();
                     if (visitCoSign != null)
                     {
-                        dto.SubType = visitCoSign.IsApproved == VisitCoSignBase.IsApproveds.Yes ? "Approved" : "Forwarded to " + visitCoSign.Cosign?.Name;
+                        dto.SubType = visitCoSign.IsApproved == VisitCoSignBase.IsApproveds.Approved ? "Approved" : "Forwarded to " + visitCoSign.Cosign?.Name;
                     }
 
                     // This local shadows the description field, so inside the loop the field is

@@ -2,7 +2,6 @@ using AppService.Core.Models.FENBENIA;
 using Neo.Core;
 using Neo.Framework;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.FrameworkInterfaces.Exceptions;
 using cyviRix.FrameworkBO.Interfaces;
 using AppService.Core.Services.FENBENIA;
 using AppService.Core.Services.Users;

@@ -112,7 +112,7 @@ namespace AppService.DataAccessLayer.FENBENIA
                 LogToTransmissionData(objectContext, SuperbillUid.ToString(), description, JsonConvert.SerializeObject(SuperbillUid), errorMessage);
                 return CommandResult.Failure<string>(errorMessage, 400);
             }
-            var log = WorkflowLog.Create("Delete Superbill", WorkflowLog.Options.Default);
+            var log = WorkflowLog.Create("Delete Superbill");
             var auditAttributes = new WorkflowAuditAttributes();
 
             var superBillId = superBill.SuperbillUid;
@@ -241,7 +241,7 @@ namespace AppService.DataAccessLayer.FENBENIA
         public CommandResult<string> RebillClaim(ObjectContext objectContext, FENBENIAClaimRebillDTO fenbeNiaClaimRebillDTO)
         {
             this.description = (string.Format("ClaimRebill", Array.Empty<object>()));
-            var log = WorkflowLog.Create("FENBENIA Claim Rebill", WorkflowLog.Options.Default);
+            var log = WorkflowLog.Create("FENBENIA Claim Rebill");
             try
             {
 
@@ -1045,7 +1045,7 @@ namespace AppService.DataAccessLayer.FENBENIA
         {
             this.description = (string.Format("TransferPatientResponsibility", Array.Empty<object>()));
             string comment = "";
-            var log = WorkflowLog.Create("FENBENIA TransferResponsibility", WorkflowLog.Options.Default);
+            var log = WorkflowLog.Create("FENBENIA TransferResponsibility");
 
             try
             {
@@ -1276,7 +1276,7 @@ namespace AppService.DataAccessLayer.FENBENIA
                 return CommandResult.Failure<string>(errorMessage, 400);
             }
 
-            var log = WorkflowLog.Create("Create FENBENIA Patient Financial Transaction", WorkflowLog.Options.Default);
+            var log = WorkflowLog.Create("Create FENBENIA Patient Financial Transaction");
             var workflowAuditAttributes = new WorkflowAuditAttributes();
             try
             {

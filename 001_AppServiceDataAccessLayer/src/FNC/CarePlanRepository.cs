@@ -10,7 +10,6 @@ using Neo.Core;
 using Neo.Core.Util;
 using cyviRix.Framework.Interfaces;
 using cyviRix.FrameworkBO.Interfaces;
-using cyviRix.FrameworkBO.Interfaces.CarePlan;
 using cyviRix.Prm.BusinessObject;
 using log4net;
 using System;

@@ -42,15 +42,14 @@ namespace AppService.DataAccessLayer.FNC
             };
 
         /// <summary>
-        /// Only Unspecified, PreOp and PostOp produce a type; every other enum value maps to null.
+        /// Only Differential, PreOp and PostOp produce a type; every other enum value maps to null.
         /// </summary>
         public DiagnosisDto.TypeDto Map(VisitDiagnosisBase.VisitDiagnosisTypes source)
         {
             switch (source)
             {
-                // Unspecified is reported with the Differential system id, while Name and Val
-                // still carry the enum's own name and numeric value.
-                case VisitDiagnosisBase.VisitDiagnosisTypes.Unspecified:
+                // Name and Val carry the enum's own name and numeric value.
+                case VisitDiagnosisBase.VisitDiagnosisTypes.Differential:
                     return new DiagnosisDto.TypeDto
                     {
                         Id = SystemGuid.VisitDiagnosisType_Differential,

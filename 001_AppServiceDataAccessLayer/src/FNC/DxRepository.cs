@@ -17,7 +17,6 @@ using cyviRix.Framework.Interfaces;
 using cyviRix.Framework.NeoWrapper;
 using cyviRix.FrameworkBO;
 using cyviRix.FrameworkBO.Interfaces;
-using cyviRix.FrameworkBO.Util.IMODiagnosisSearch;
 using cyviRix.Prm.BusinessObject;
 using Neo.Core;
 using Neo.Core.Qualifiers;

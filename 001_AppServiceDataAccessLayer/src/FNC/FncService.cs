@@ -10,27 +10,20 @@ namespace AppService.DataAccessLayer.FNC
     using AppService.DataAccessLayer.Eligibility;
     using AppService.WebApi.Core.Interfaces;
     using Framework;
-    using Framework.Data;
     using FrameworkBO;
     using FrameworkBO.MobileLogging;
     using FrameworkBO.Server.Interfaces.Security;
     using FrameworkBO.Util;
-    using FrameworkInterfaces;
     using cyviRix.Framework;
     using cyviRix.Framework.Interfaces;
-    using cyviRix.FrameworkBO.Concierge;
-    using cyviRix.FrameworkBO.DataLayer.Security;
-    using cyviRix.FrameworkBO.FormattingTemplates;
     using cyviRix.FrameworkBO.Interfaces;
     using cyviRix.FrameworkBO.Services.DrFirst;
     using cyviRix.FrameworkBO.Services.NCPDP;
-    using cyviRix.FrameworkBO.Settings;
     using cyviRix.FrameworkBO.Util;
     using cyviRix.FrameworkBO.Util.Surescripts;
-    using cyviRix.FrameworkBO.Util.Surescripts.Models;
     using cyviRix.Prm.BusinessObject;
+    using cyviRix.EPCS;
     using cyviRix.Prm.BusinessObject.Interfaces;
-    using cyviRix.Prm.BusinessObject.Messaging;
     using Neo.Core;
     using Neo.Core.Qualifiers;
     using Neo.Core.Util;
@@ -49,11 +42,7 @@ namespace AppService.DataAccessLayer.FNC
     using AppService.DomainLayer.Common.Interfaces;
     using AppService.Frameworks.Validation;
     using AppService.Core.Models.EPCS;
-    using cyviRix.Prm.BusinessObject.RxWorkflow;
     using System.Linq.Expressions;
-    using cyviRix.Prm.BusinessObject.InterApp;
-    using Framework.Data.Enums;
-    using FrameworkBO.DataLayer;
 
     public class FncService : IFncService
     {
@@ -901,9 +890,9 @@ namespace AppService.DataAccessLayer.FNC
                         tuple.Item1.RxWorkflowQueuedDateTime = DateTime.Now;
                         tuple.Item1.RxWorkflowXML = null;
 
-                        if (tuple.Item1.RxWorkflowStatusUid == SystemGuid.RxWorkflowStatus_ePA && tuple.Item1.ePAStatus != RelVisitMedication.ePAStatuss.Normal)
+                        if (tuple.Item1.RxWorkflowStatusUid == SystemGuid.RxWorkflowStatus_ePA && tuple.Item1.ePAStatus != RelVisitMedication.ePAStatuss.None)
                         {
-                            tuple.Item1.ePAStatus = RelVisitMedication.ePAStatuss.Pending;
+                            tuple.Item1.ePAStatus = RelVisitMedication.ePAStatuss.Ready;
                         }
                         break;
                 }
@@ -1245,7 +1234,7 @@ namespace AppService.DataAccessLayer.FNC
             // Send SPO, make sure we have eRx outbound in PRM
             if (relVisitMedication.RxWorkflowStatusUid != Guid.Empty)
             {
-                if (relVisitMedication.ePAStatus == RelVisitMedication.ePAStatuss.Pending)
+                if (relVisitMedication.ePAStatus == RelVisitMedication.ePAStatuss.Ready)
                 {
                     _epaService.SendSpoAndEpaRequest(relVisitMedication);
                 }
@@ -1304,7 +1293,7 @@ namespace AppService.DataAccessLayer.FNC
 
                     relPatientMedication.UpdateCompleted();
 
-                    if (relVisitMedication.ePAStatus == RelVisitMedication.ePAStatuss.Pending)
+                    if (relVisitMedication.ePAStatus == RelVisitMedication.ePAStatuss.Ready)
                     {
                         _epaService.SendSpoAndEpaRequest(relVisitMedication);
                     }

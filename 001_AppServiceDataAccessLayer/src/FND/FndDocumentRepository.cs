@@ -8,7 +8,6 @@ using cyviRix.Framework.Context;
 using cyviRix.Framework.Interfaces;
 using cyviRix.FrameworkBO;
 using cyviRix.FrameworkBO.Interfaces;
-using cyviRix.FrameworkBO.Interfaces.FND.Documents;
 using System;
 using FrameworkBO.Server.Interfaces.FNC;
 

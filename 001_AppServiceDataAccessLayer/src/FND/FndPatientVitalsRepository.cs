@@ -12,15 +12,12 @@ using AppService.Frameworks.Core.Mappers;
 using AppService.Frameworks.Validation;
 using Neo.Core;
 using cyviRix.Framework.Context;
-using cyviRix.Framework.Context.Extensions;
 using cyviRix.Framework.Interfaces;
-using cyviRix.Framework.Interfaces.Factory;
 using cyviRix.Framework.Utility;
 using cyviRix.FrameworkBO;
 using cyviRix.FrameworkBO.Interfaces;
 using cyviRix.FrameworkBO.Interfaces.FND;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.Shared.ValueObject;
 
 namespace AppService.DataAccessLayer.FND
 {

@@ -6,7 +6,6 @@ using AppService.DomainLayer.Common.Values;
 using AppService.DomainLayer.FNC.Entities;
 using AppService.Frameworks.Core.Extensions;
 using AppService.Frameworks.Core.Mappers;
-using cyviRix.FrameworkBO.CommonMappers;
 using cyviRix.Prm.BusinessObject;
 using System.Linq;
 

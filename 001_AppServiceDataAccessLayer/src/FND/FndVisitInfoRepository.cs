@@ -15,7 +15,6 @@ using cyviRix.Framework.Context;
 using cyviRix.Framework.Types;
 using cyviRix.FrameworkBO;
 using cyviRix.FrameworkBO.Interfaces;
-using cyviRix.FrameworkBO.Interfaces.Assets;
 using cyviRix.FrameworkBO.Interfaces.FND;
 using cyviRix.FrameworkBO.Services.ChartAccess.Interfaces;
 using cyviRix.Prm.BusinessObject;

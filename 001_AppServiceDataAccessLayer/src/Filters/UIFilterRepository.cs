@@ -4,7 +4,6 @@ using AppService.Core.Services.Users;
 using AppService.Frameworks.Validation;
 using cyviRix.Framework.Context;
 using cyviRix.FrameworkBO.Interfaces;
-using cyviRix.FrameworkBO.Interfaces.Filter;
 using FrameworkBO.Server.Interfaces.Security;
 
 namespace AppService.DataAccessLayer.Filters

@@ -10,8 +10,6 @@ using AppService.DataAccessLayer.GalraNor.Util;
 using AppService.Frameworks.Core.Extensions;
 using AppService.Frameworks.Validation;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.BusinessObject.GeneratedObjects;
-using cyviRix.Prm.BusinessObject.NonEntityObjects.DocumentationManager;
 using Neo.Core;
 using Neo.Core.Qualifiers;
 using IAppServerDbContext = cyviRix.FrameworkBO.Interfaces.IAppServerDbContext;

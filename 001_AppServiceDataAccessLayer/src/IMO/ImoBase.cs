@@ -12,7 +12,6 @@ using FrameworkBO.MobileLogging;
 using FrameworkBO.Server.Interfaces.Versions;
 using cyviRix.Framework.Interfaces;
 using cyviRix.FrameworkBO.Interfaces;
-using cyviRix.FrameworkBO.Interfaces.Caching;
 using cyviRix.Prm.BusinessObject;
 using Neo.Core;
 using Newtonsoft.Json;

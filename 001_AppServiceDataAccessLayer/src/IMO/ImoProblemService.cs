@@ -7,7 +7,6 @@ using AppService.Frameworks.Validation;
 using FrameworkBO.Server.Interfaces.UserSettings;
 using FrameworkBO.Server.Interfaces.Versions;
 using cyviRix.FrameworkBO.Interfaces;
-using cyviRix.FrameworkBO.Interfaces.Caching;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.BusinessObject.Interfaces;
 using System.Linq;

@@ -2,7 +2,6 @@ using AppService.Core.Models.IntegrationPartners;
 using AppService.Core.Services.IntegrationPartner;
 using AppService.WebApi.Core.Interfaces;
 using FrameworkBO.Util.Cat1Config;
-using FrameworkInterfaces;
 using cyviRix.FrameworkBO.Interfaces;
 using cyviRix.FrameworkBO.Util.DisclosureReason;
 using cyviRix.Prm.BusinessObject;

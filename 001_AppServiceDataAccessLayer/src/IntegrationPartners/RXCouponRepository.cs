@@ -11,7 +11,6 @@ using cyviRix.FrameworkBO.Services.RxCoupon;
 using cyviRix.FrameworkBO.Services.RxCoupon.Interfaces;
 using cyviRix.FrameworkBO.Util.RxCoupon;
 using cyviRix.FrameworkBO.WebServices.RestClients.Interfaces;
-using FrameworkBO.WebServices.RestClients.RXCouponSvc;
 using cyviRix.Prm.BusinessObject;
 using Neo.Database;
 using Neo.Extensions;

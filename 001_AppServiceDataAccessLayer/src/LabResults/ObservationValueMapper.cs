@@ -32,7 +32,7 @@ public class ObservationValueMapper : ITypeMapper<ObservationValue,Core.Models.L
         dto.NormalMin = source.StringMin;
         dto.NormalMax = source.StringMax;
         // True only when the range test returns Normal; any other range result maps to false.
-        dto.IsNormal = source.TestAgainstRange() == ObservationValue.RangeEnum.Normal;
+        dto.IsNormal = source.TestAgainstRange() == ObservationValue.RangeEnum.InRange;
         dto.ObservationValueUid = source.ObservationValueUid;
         dto.ObservationItemUid = source.ObservationItemUid;
         dto.ObservationDate = ServiceOrderMessageAutoMapper.GetObservationDate(source);

@@ -10,7 +10,6 @@ namespace AppService.DataAccessLayer.LabResults
 	using Dapper;
 	using AppService.Core.Models.LabResults;
 	using Neo.Core.Qualifiers;
-	using cyviRix.FrameworkBO.Data.Enum;
 	using cyviRix.FrameworkBO.Interfaces;
 	using cyviRix.Prm.BusinessObject;
 	using AppService.Frameworks.Core.Extensions;

@@ -249,10 +249,10 @@ namespace AppService.DataAccessLayer.Medication
 
             // A cancel status is built only for these four transmission states. For any other
             // status CancelRxStatus stays unset.
-            if (source.Status == RelPatientMedication.Statuss.Queued
-                || source.Status == RelPatientMedication.Statuss.Sent
-                || source.Status == RelPatientMedication.Statuss.Success
-                || source.Status == RelPatientMedication.Statuss.Error)
+            if (source.Status == RelPatientMedication.Statuss.Prescribed_Queued
+                || source.Status == RelPatientMedication.Statuss.Prescribed_Sent
+                || source.Status == RelPatientMedication.Statuss.Prescribed_Success
+                || source.Status == RelPatientMedication.Statuss.Prescribed_Error)
             {
                 // The order time is the default date. If a response exists, its received time
                 // replaces it below, even when that time is null.
@@ -261,16 +261,16 @@ namespace AppService.DataAccessLayer.Medication
                 var statusHeader = string.Empty;
                 switch (source.Status)
                 {
-                    case RelPatientMedication.Statuss.Queued:
+                    case RelPatientMedication.Statuss.Prescribed_Queued:
                         statusHeader = "Queued";
                         break;
-                    case RelPatientMedication.Statuss.Sent:
+                    case RelPatientMedication.Statuss.Prescribed_Sent:
                         statusHeader = "Sent";
                         break;
-                    case RelPatientMedication.Statuss.Success:
+                    case RelPatientMedication.Statuss.Prescribed_Success:
                         statusHeader = "Success";
                         break;
-                    case RelPatientMedication.Statuss.Error:
+                    case RelPatientMedication.Statuss.Prescribed_Error:
                         statusHeader = "Error";
                         break;
                 }

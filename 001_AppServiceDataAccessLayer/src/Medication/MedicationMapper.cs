@@ -1,7 +1,5 @@
 using AppService.DataAccessLayer.Common.Mappers;
-using cyviRix.FrameworkBO.CommonMappers;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.FrameworkBO.Extensions;
 using AppService.Core.Models.Common;
 using AppService.Core.Models.Medication;
 using AppService.Frameworks.Core.Mappers;

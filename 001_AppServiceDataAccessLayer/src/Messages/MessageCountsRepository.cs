@@ -5,7 +5,6 @@ using AppService.Core.Services.Users;
 using AppService.Frameworks.Validation;
 using cyviRix.FrameworkBO.Interfaces;
 using cyviRix.FrameworkBO.Interfaces.Messages;
-using cyviRix.Framework.MobileLogging.Util;
 using Neo.Core;
 using Neo.Extensions;
 using FrameworkBO.MobileLogging;

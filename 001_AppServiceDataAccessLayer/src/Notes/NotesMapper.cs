@@ -53,9 +53,9 @@ namespace AppService.DataAccessLayer.Notes
                         CosignerName = visitCoStatus.Cosign?.FullName?.Trim(),
                         ForwardedDate = visitCoStatus.ForwardDate,
                         LastModifiedDate = visitCoStatus.LastModifiedDate,
-                        Status = visitCoStatus.IsApproved == VisitCoSign.IsApproveds.ERIsApproved
+                        Status = visitCoStatus.IsApproved == VisitCoSign.IsApproveds.WaitingForApprove
                             ? NoteDto.CosignDto.CosignStatus.Pending
-                            : visitCoStatus.IsApproved == VisitCoSign.IsApproveds.ERisRefused
+                            : visitCoStatus.IsApproved == VisitCoSign.IsApproveds.WaitingForAttention
                                 ? NoteDto.CosignDto.CosignStatus.Refused
                                 : NoteDto.CosignDto.CosignStatus.Approved
                     });
@@ -95,9 +95,9 @@ namespace AppService.DataAccessLayer.Notes
                         CosignerName = visitCoSignVisits.Cosign?.FullName?.Trim(),
                         ForwardedDate = visitCoSignVisits.ForwardDate,
                         LastModifiedDate = visitCoSignVisits.LastModifiedDate,
-                        Status = visitCoSignVisits.IsApproved == VisitCoSign.IsApproveds.ERIsApproved
+                        Status = visitCoSignVisits.IsApproved == VisitCoSign.IsApproveds.WaitingForApprove
                             ? NoteDto.CosignDto.CosignStatus.Pending
-                            : visitCoSignVisits.IsApproved == VisitCoSign.IsApproveds.ERisRefused
+                            : visitCoSignVisits.IsApproved == VisitCoSign.IsApproveds.WaitingForAttention
                                 ? NoteDto.CosignDto.CosignStatus.Refused
                                 : NoteDto.CosignDto.CosignStatus.Approved
                     });

@@ -16,7 +16,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Xml;
 using AppService.Frameworks.Core.Extensions;
-using cyviRix.Framework.MobileLogging.Util;
 using cyviRix.Framework.Xml;
 using BOUtil = cyviRix.Prm.BusinessObject.Util.BOUtil;
 

@@ -18,7 +18,6 @@ using cyviRix.Framework.Interfaces;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.BusinessObject.Interfaces;
 using cyviRix.FrameworkBO.Interfaces;
-using cyviRix.FrameworkBO.Interfaces.SmartChart;
 
 using FrameworkBO.Server.Interfaces.OpenAI.FND;
 using FrameworkBO.Server.Interfaces.UserSettings;
@@ -91,7 +90,7 @@ namespace AppService.DataAccessLayer.OpenAI
                     VisitId = visitSmartChart.VisitUid,
                     ChatSessionsJson = !string.IsNullOrEmpty(visitSmartChart.Chat) ? JArray.Parse(visitSmartChart.Chat) : null,
                     VisitSmartChart = authorDto,
-                    SummaryGenerated = visitSmartChart.Status == VisitSmartChartBase.Statuss.Completed,
+                    SummaryGenerated = visitSmartChart.Status == VisitSmartChartBase.Statuss.Generated,
                     DetailLevel = AppService.Core.Models.Users.Settings.AMBIDetailLevelPreferences.Default // Always return Default as default level for preloading
                 };
             }
@@ -140,7 +139,7 @@ namespace AppService.DataAccessLayer.OpenAI
                 
                 // Regeneration is allowed only when no action from an earlier run is still Active;
                 // otherwise old inactive actions are deleted so the new set replaces them.
-                if (visitSmartChart.Status == VisitSmartChartBase.Statuss.Completed)
+                if (visitSmartChart.Status == VisitSmartChartBase.Statuss.Generated)
                 {
                     var existingActions = visitSmartChart.SmartChartActionVisitSmartChart.ToList();
                     if (existingActions.Any(x => x.Status == SmartChartActionBase.Statuss.Active))
@@ -179,7 +178,7 @@ namespace AppService.DataAccessLayer.OpenAI
             
                 // Completed is set only after actions are built, so a failure in
                 // CreateSmartChartActions leaves the status unchanged.
-                visitSmartChartResult.Result.Status = VisitSmartChartBase.Statuss.Completed;
+                visitSmartChartResult.Result.Status = VisitSmartChartBase.Statuss.Generated;
             
                 // One save commits the deletions, new actions and status together.
                 await objectContext.SaveChangesAsync(true);
@@ -190,7 +189,7 @@ namespace AppService.DataAccessLayer.OpenAI
                     new GenerateVisitSmartChartResponseDto()
                     {
                         VisitSmartChart = visitSmartChartDto,
-                        SummaryGenerated = visitSmartChartResult.Result.Status == VisitSmartChartBase.Statuss.Completed,
+                        SummaryGenerated = visitSmartChartResult.Result.Status == VisitSmartChartBase.Statuss.Generated,
                         DetailLevel = request.DetailLevel
                     }
                 );

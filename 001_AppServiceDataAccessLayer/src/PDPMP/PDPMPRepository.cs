@@ -7,11 +7,8 @@ using AppService.Core.Services.Users;
 using AppService.Frameworks.Core.Mappers;
 using cyviRix.FrameworkBO;
 using cyviRix.FrameworkBO.Interfaces;
-using cyviRix.FrameworkBO.Interfaces.Util.PDPMP;
 using FrameworkBO.Server.Interfaces.UserSettings;
-using cyviRix.Prm.BusinessObject.Enums;
 using cyviRix.Prm.BusinessObject.Interfaces;
-using cyviRix.Prm.BusinessObject.Util.Notifications;
 using Neo.Extensions;
 
 namespace AppService.DataAccessLayer.PDPMP

@@ -218,7 +218,7 @@ namespace AppService.DataAccessLayer.PatientConnect
         }
         public  void AddToErrorReport(ObjectContext oc, string message, Exception ex, System.Diagnostics.StackTrace stackTrace)
         {           
-            ErrorReport.ReportException(new DBContext(oc.DbDataStore.DatabaseServer, oc.DbDataStore.Database),ex, stackTrace, "Teleheath server communication exception", null, "");
+            cyviRix.FrameworkBO.Util.ErrorReport.ReportException(new DBContext(oc.DbDataStore.DatabaseServer, oc.DbDataStore.Database),ex, stackTrace, "Teleheath server communication exception", null, "");
 
         }
     }

@@ -6,7 +6,6 @@ using AppService.DataAccessLayer.GalraNor.GalraNorLogger;
 using AppService.Frameworks.Core.Extensions;
 using AppService.Frameworks.Validation;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.BusinessObject.GeneratedObjects;
 using Neo.Core;
 using Prm.Utilities;
 using IAppServerDbContext = cyviRix.FrameworkBO.Interfaces.IAppServerDbContext;

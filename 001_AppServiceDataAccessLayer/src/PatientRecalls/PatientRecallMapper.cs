@@ -3,7 +3,6 @@ using AppService.Core.Models.Common;
 using AppService.Core.Models.PatientRecalls;
 using AppService.Frameworks.Core.Extensions;
 using AppService.Frameworks.Core.Mappers;
-using cyviRix.FrameworkBO.CommonMappers;
 using cyviRix.Prm.BusinessObject;
 using AppService.DataAccessLayer.Common.Mappers;
 

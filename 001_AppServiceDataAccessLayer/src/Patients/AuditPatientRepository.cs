@@ -164,7 +164,7 @@ namespace AppService.DataAccessLayer.Patients
 
             // Types not listed here, such as None, give an empty prefix, so the reason is only the
             // optional purpose or an empty string.
-            if (enumDisclosureType == Rec.DisclosureTypes.CCD)
+            if (enumDisclosureType == Rec.DisclosureTypes.ClinicalSummary)
             {
                 sb.Append("Viewing a Clinical Summary ");
             }
@@ -176,7 +176,7 @@ namespace AppService.DataAccessLayer.Patients
             {
                 sb.Append("Viewing Patient Demographics ");
             }
-            else if (enumDisclosureType == Rec.DisclosureTypes.EducationalResource)
+            else if (enumDisclosureType == Rec.DisclosureTypes.EducationMaterial)
             {
                 sb.Append("Viewing Educational Material ");
             }
@@ -188,15 +188,15 @@ namespace AppService.DataAccessLayer.Patients
             {
                 sb.Append("Viewing a Lab Result ");
             }
-            else if (enumDisclosureType == Rec.DisclosureTypes.MedicationHistory)
+            else if (enumDisclosureType == Rec.DisclosureTypes.MedicalHistory)
             {
                 sb.Append("Viewing Medical History ");
             }
-            else if (enumDisclosureType == Rec.DisclosureTypes.Medications)
+            else if (enumDisclosureType == Rec.DisclosureTypes.Medication)
             {
                 sb.Append("Viewing Medications ");
             }
-            else if (enumDisclosureType == Rec.DisclosureTypes.MedicationsAllergies)
+            else if (enumDisclosureType == Rec.DisclosureTypes.MedicationAllergies)
             {
                 sb.Append("Viewing Medication Allergies ");
             }
@@ -204,7 +204,7 @@ namespace AppService.DataAccessLayer.Patients
             {
                 sb.Append("Viewing Procedures ");
             }
-			else if (enumDisclosureType == Rec.DisclosureTypes.ContinuityOfCare)
+			else if (enumDisclosureType == Rec.DisclosureTypes.ContinuityOfCareDocument)
             {
                 sb.Append("Continuity of Care Document ");
             }
@@ -248,7 +248,7 @@ namespace AppService.DataAccessLayer.Patients
                 // summary. A missing template audits as None instead of failing.
                 Rec.DisclosureTypes disclosureType =
                     formattingTemplate != null && formattingTemplate.QualifiesAsClinicalSummary
-                    ? Rec.DisclosureTypes.CCD
+                    ? Rec.DisclosureTypes.ClinicalSummary
                     : Rec.DisclosureTypes.None;
 
 				LogAndSave(objectContext, _currentUserContext.CurrentUser, auditPatient, visitId, disclosureMethod, disclosureType, isPortal);

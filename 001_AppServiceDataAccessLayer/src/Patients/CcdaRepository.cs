@@ -228,11 +228,11 @@ namespace AppService.DataAccessLayer.Patients
                 {
                     if (rel.AttachmentGroup != null && rel.AttachmentGroup.AttachmentAttachmentGroup != null && rel.AttachmentGroup.AttachmentAttachmentGroup.Count > 0)
                     {
-                        foreach (Attachment att in rel.AttachmentGroup.AttachmentAttachmentGroup)
+                        foreach (Attachment attachment in rel.AttachmentGroup.AttachmentAttachmentGroup)
                         {
-                            if (att.AttachmentTypeUid == SystemGuid.AttachmentType_CCDCDataExchangExport)
+                            if (attachment.AttachmentTypeUid == SystemGuid.AttachmentType_CCDCDataExchangExport)
                             {
-                                return att.AttachmentUid;
+                                return attachment.AttachmentUid;
                             }
                         }
                     }

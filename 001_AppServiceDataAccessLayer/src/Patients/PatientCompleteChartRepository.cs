@@ -9,7 +9,6 @@ using cyviRix.Prm.BusinessObject.NonEntityObjects.DirectMessage;
 using AppService.Frameworks.Validation;
 using AppService.Frameworks.Core.Extensions;
 using AppService.PrmUtilities.CustomChartPrint;
-using cyviRix.Prm.BusinessObject.Webservice;
 using Neo.Core;
 using AppService.Core.Models.PatientPortal;
 using Neo.Framework;

@@ -9,7 +9,6 @@ using AppService.Core.Services.Users;
 using AppService.Frameworks.Validation;
 using cyviRix.FrameworkBO.Interfaces;
 using cyviRix.FrameworkBO.Repositories.Interfaces;
-using cyviRix.FrameworkBO.Util.PatientPortal;
 using cyviRix.Prm.BusinessObject;
 using System;
 using System.Web;
@@ -61,7 +60,7 @@ namespace AppService.DataAccessLayer.Patients
 				// metric is counted when the download is logged.
 				if (result.IsSuccess)
 				{
-					_auditPatientRepository.AuditPatientAccess(patientId, Guid.Empty, RecordDisclosureAuditBase.DisclosureMethods.System, RecordDisclosureAuditBase.DisclosureTypes.HealthRecord, RecordDisclosureAuditBase.IsPortals.True, auditDescriptionView);
+					_auditPatientRepository.AuditPatientAccess(patientId, Guid.Empty, RecordDisclosureAuditBase.DisclosureMethods.Portal, RecordDisclosureAuditBase.DisclosureTypes.ContinuityOfCareDocument, RecordDisclosureAuditBase.IsPortals.Yes, auditDescriptionView);
 					return CommandResult.Success(new ReportResultDto { PatientId = patientId, StringResult = result.Result });
 				}
 				else
@@ -84,7 +83,7 @@ namespace AppService.DataAccessLayer.Patients
 		{
 			string auditDescriptionDownload = "downloaded html";
 
-			_auditPatientRepository.AuditPatientAccess(reportRequestDto.PatientId, Guid.Empty, RecordDisclosureAuditBase.DisclosureMethods.System, RecordDisclosureAuditBase.DisclosureTypes.HealthRecord, RecordDisclosureAuditBase.IsPortals.True, auditDescriptionDownload);
+			_auditPatientRepository.AuditPatientAccess(reportRequestDto.PatientId, Guid.Empty, RecordDisclosureAuditBase.DisclosureMethods.Portal, RecordDisclosureAuditBase.DisclosureTypes.ContinuityOfCareDocument, RecordDisclosureAuditBase.IsPortals.Yes, auditDescriptionDownload);
 
 			UpdateViewDownloadTransmitUsageMetric(UsageMetricConstants.RWT_Success_SubType);
 
@@ -103,7 +102,7 @@ namespace AppService.DataAccessLayer.Patients
 							
 				if (result.IsSuccess)
 				{
-					_auditPatientRepository.AuditPatientAccess(patientId, Guid.Empty, RecordDisclosureAuditBase.DisclosureMethods.System, RecordDisclosureAuditBase.DisclosureTypes.HealthRecord, RecordDisclosureAuditBase.IsPortals.True, auditDescriptionDownloadXml);
+					_auditPatientRepository.AuditPatientAccess(patientId, Guid.Empty, RecordDisclosureAuditBase.DisclosureMethods.Portal, RecordDisclosureAuditBase.DisclosureTypes.ContinuityOfCareDocument, RecordDisclosureAuditBase.IsPortals.Yes, auditDescriptionDownloadXml);
 
 					// The audit entry is written before the metric, so a download is audited even
 					// if metric writing throws.
@@ -181,7 +180,7 @@ namespace AppService.DataAccessLayer.Patients
 						string transferOfCare = $"transmitted {transferReportDto.DocumentType} to {email} from patient portal by patient";
 						// The audit entry is written only after the email call returns, so a send
 						// that throws leaves no audit record.
-						_auditPatientRepository.AuditPatientAccess(transferReportDto.PatientId, Guid.Empty, RecordDisclosureAuditBase.DisclosureMethods.System, RecordDisclosureAuditBase.DisclosureTypes.HealthRecord, RecordDisclosureAuditBase.IsPortals.True, transferOfCare, toName);
+						_auditPatientRepository.AuditPatientAccess(transferReportDto.PatientId, Guid.Empty, RecordDisclosureAuditBase.DisclosureMethods.Portal, RecordDisclosureAuditBase.DisclosureTypes.ContinuityOfCareDocument, RecordDisclosureAuditBase.IsPortals.Yes, transferOfCare, toName);
 
 					}
 					UpdateViewDownloadTransmitUsageMetric(UsageMetricConstants.RWT_Success_SubType);

@@ -16,7 +16,6 @@ using AppService.Frameworks.Core.Extensions;
 using AppService.Frameworks.Core.Mappers;
 using Dapper;
 using FrameworkBO.Util.PatientPortal;
-using cyviRix.FrameworkBO.Util.PrintSet;
 using cyviRix.FrameworkBO.Interfaces;
 using cyviRix.Prm.BusinessObject;
 using AppService.Core.Models.FND.PatientStory;
@@ -48,7 +47,6 @@ namespace AppService.DataAccessLayer.Patients
     using AppService.DomainLayer.Patients.Interfaces;
 
     using FrameworkBO.Server;
-    using FrameworkBO.Util.IntegrationPartners.Common;
 
     using Neo.Core;
     using Neo.Core.Qualifiers;

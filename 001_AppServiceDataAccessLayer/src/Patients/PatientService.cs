@@ -132,9 +132,9 @@ namespace AppService.DataAccessLayer.Patients
             // Audited before the material is built, so the access is recorded even if generation
             // throws.
             _auditPatientRepository.AuditPatientAccess(reportRequestDto.PatientId, Guid.Empty,
-                cyviRix.Prm.BusinessObject.RecordDisclosureAuditBase.DisclosureMethods.WPAccessledPrinted,
-                cyviRix.Prm.BusinessObject.RecordDisclosureAuditBase.DisclosureTypes.Portal,
-                cyviRix.Prm.BusinessObject.RecordDisclosureAuditBase.IsPortals.IsPortalVersion);
+                cyviRix.Prm.BusinessObject.RecordDisclosureAuditBase.DisclosureMethods.Portal,
+                cyviRix.Prm.BusinessObject.RecordDisclosureAuditBase.DisclosureTypes.EducationMaterial,
+                cyviRix.Prm.BusinessObject.RecordDisclosureAuditBase.IsPortals.Yes);
 
             // Distinct removes repeated forms, using the DTO's own equality.
             return _patientRepository.GenerateReferenceMaterialInfoDto(reportRequestDto.PatientId, eduForms.Distinct());

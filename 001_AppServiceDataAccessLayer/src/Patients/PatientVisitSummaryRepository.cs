@@ -6,7 +6,6 @@ using AppService.Core.Models.Patients;
 using AppService.Core.Repositories;
 using AppService.Core.Services.Users;
 using cyviRix.Framework.Interfaces;
-using cyviRix.FrameworkBO.FormattingTemplates;
 using cyviRix.FrameworkBO.Interfaces;
 using cyviRix.Prm.BusinessObject;
 using Neo.Core;

@@ -1,3 +1,4 @@
+using AppService.Frameworks.Core.Extensions;
 using AppService.Core.Models.Patients.Commands;
 using AppService.Core.Models.Persons.Commands;
 using AppService.Core.Repositories;

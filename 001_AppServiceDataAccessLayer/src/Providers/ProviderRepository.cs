@@ -8,7 +8,6 @@ using AppService.Frameworks.Core.Mappers;
 using AppService.Frameworks.Validation;
 using cyviRix.FrameworkBO;
 using cyviRix.FrameworkBO.Interfaces;
-using cyviRix.FrameworkBO.Interfaces.Providers;
 using cyviRix.Prm.BusinessObject;
 using Neo.Core;
 using Neo.Core.Qualifiers;

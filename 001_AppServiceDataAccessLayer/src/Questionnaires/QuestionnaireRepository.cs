@@ -16,7 +16,6 @@ using System.Data.SqlClient;
 using System;
 using Dapper;
 using AppService.Frameworks.Core.Extensions;
-using cyviRix.Prm.BusinessObject.Query.Patient;
 using Neo.Core;
 using Neo.Core.Qualifiers;
 
@@ -265,7 +264,7 @@ namespace AppService.DataAccessLayer.Questionnaires
             // null question or answer order sorts as 0, so those rows come before ordered ones.
             // The grouping in GetPatientQuestionnaire and CreateQuestionList keeps this order.
             return ctx.GetObjects(specifications).Cast<ViewQuestionnaireDetail>().ToList().OrderBy(x => x.SectionDisplayOrder).ThenBy(x => x.QuestionDisplayOrderNull == null ? 0 : x.QuestionDisplayOrder)
-               .ThenBy(x => x.SurveyAnswerGroupSurveyAnswerDisplayOrderNull == null ? 0 : x.SurveyAnswerGroupSurveyAnswerDisplayOrder).ToList().MapType<QuestionnaireDetailsDto>();
+               .ThenBy(x => x.SurveyAnswerGroupSurveyAnswerDisplayOrderNull == null ? 0 : x.SurveyAnswerGroupSurveyAnswerDisplayOrder).ToList().MapType<QuestionnaireDetailsDto>().ToList();
          }
       }
       public QuestionnairePatientSurveyDto GetPatientQuestionnaire(Guid patientId, Guid relSurveyPatientId)

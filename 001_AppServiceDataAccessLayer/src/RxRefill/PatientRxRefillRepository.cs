@@ -6,9 +6,7 @@ using AppService.DomainLayer.Patients.Interfaces;
 using AppService.Frameworks.Core.Extensions;
 using AppService.Frameworks.Validation;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.PrmUtilities.Encryption;
 using System;
-using cyviRix.FrameworkBO.Entities;
 using cyviRix.FrameworkBO.Interfaces;
 using Neo.Core;
 

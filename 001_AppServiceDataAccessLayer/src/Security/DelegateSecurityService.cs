@@ -22,7 +22,7 @@ namespace AppService.DataAccessLayer.Security
         }
 
         /// <summary>
-        /// Returns true only for a provider whose license includes the PharmacySOAuthorizer flag
+        /// Returns true only for a provider whose license includes the EMR flag
         /// and for whom the refill facade grants prescribing; a null provider or null license gives
         /// false.
         /// </summary>
@@ -30,7 +30,7 @@ namespace AppService.DataAccessLayer.Security
         {
             // The license is tested as a bit flag, so other license bits set alongside it do not
             // matter.
-            if (provider != null && provider.ProviderLicenseNull != null && ((provider.ProviderLicense & ProviderLicense.PharmacySOAuthorizer) == ProviderLicense.PharmacySOAuthorizer))
+            if (provider != null && provider.ProviderLicenseNull != null && ((provider.ProviderLicense & ProviderBase.ProviderLicenses.EMR) == ProviderBase.ProviderLicenses.EMR))
             {
                 return _rxRefillFacade.IsAllowedToCreatePrescriptionFor(provider.PersonUid);
             }
@@ -42,7 +42,7 @@ namespace AppService.DataAccessLayer.Security
         {
             // Same license gate as prescriptions, but the delegate check runs through the
             // EmrOrdersOnBehalfOf permission scoped to this provider as parent.
-            if (provider != null && provider.ProviderLicenseNull != null && ((provider.ProviderLicense & ProviderLicense.PharmacySOAuthorizer) == ProviderLicense.PharmacySOAuthorizer))
+            if (provider != null && provider.ProviderLicenseNull != null && ((provider.ProviderLicense & ProviderBase.ProviderLicenses.EMR) == ProviderBase.ProviderLicenses.EMR))
             {
                 return securityService.IsAllowedOnBehalfOf(this.currentUserContext.CurrentUser.UserId, Permission.EmrOrdersOnBehalfOf, provider.PersonUid);
             }

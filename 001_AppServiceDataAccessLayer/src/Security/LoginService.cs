@@ -16,7 +16,6 @@ using FrameworkBO.Server.Interfaces.Practice;
 using FrameworkBO.Server.Interfaces.Security;
 using FrameworkBO.Server.Interfaces.Users;
 using FrameworkBO.Server.Interfaces.Versions;
-using FrameworkBO.Server.Util;
 using cyviRix.Framework;
 using cyviRix.Framework.Interfaces;
 using cyviRix.FrameworkBO.Interfaces;
@@ -38,10 +37,7 @@ using AppService.Core.Models.Identity;
 using AppService.Core.Repositories.Identity;
 using Microsoft.IdentityModel.Tokens;
 using AppService.Core.Security;
-using FrameworkBO.Server.Misc;
 using System.Security.Claims;
-using static cyviRix.FrameworkBO.Interfaces.IUserHandlers;
-using cyviRix.Prm.BusinessObject.ENUMs;
 using Newtonsoft.Json;
 
 namespace AppService.DataAccessLayer.Security
@@ -807,7 +803,7 @@ namespace AppService.DataAccessLayer.Security
                 DatabaseServer = null,
                 DeviceId = deviceId,
                 DeviceInformation = deviceInformation,
-                UserId = partnerLogin.PartnerId ?? Guid.Empty,
+                UserId = partnerLogin?.PartnerId ?? Guid.Empty,
                 Username = username,
                 Features = clientFeatures,
                 UserType = partnerLogin.UserType,
@@ -1529,7 +1525,7 @@ namespace AppService.DataAccessLayer.Security
                             // If the person is not found as a patient, look it up without a subject type
                             if (personIdentity == null)
                             {
-                                personIdentity = await _fhirPersonRegistrationService.GetPersonIdentityFromSubjectId(objectContext, subjectGuid, RelPersonIdentitySubjectBase.Types.Unknown);
+                                personIdentity = await _fhirPersonRegistrationService.GetPersonIdentityFromSubjectId(objectContext, subjectGuid, RelPersonIdentitySubjectBase.Types.None);
                             }
 
                             if (personIdentity != null)
@@ -1814,7 +1810,7 @@ namespace AppService.DataAccessLayer.Security
                         // If not, then look it up without a subject type
                         if (personIdentityRegistrationResponse == null)
                         {
-                            personIdentityRegistrationResponse = await _fhirPersonRegistrationService.GetPersonIdentity(objectContext, userData.PersonUid, RelPersonIdentitySubjectBase.Types.Unknown);
+                            personIdentityRegistrationResponse = await _fhirPersonRegistrationService.GetPersonIdentity(objectContext, userData.PersonUid, RelPersonIdentitySubjectBase.Types.None);
                         }
 
                         // Only register this person if the current person is not already registered
@@ -1832,7 +1828,7 @@ namespace AppService.DataAccessLayer.Security
                             }
                             else
                             {
-                                personIdentityRegistrationResponse = await _fhirPersonRegistrationService.GetPersonIdentity(objectContext, userData.PersonUid, RelPersonIdentitySubjectBase.Types.Unknown);
+                                personIdentityRegistrationResponse = await _fhirPersonRegistrationService.GetPersonIdentity(objectContext, userData.PersonUid, RelPersonIdentitySubjectBase.Types.None);
                             }
 
 
@@ -1926,7 +1922,7 @@ namespace AppService.DataAccessLayer.Security
                             var subjectGuid = Guid.Parse(subjectClaim.Value);
 
                             // find the person using the subject id
-                            var personIdentity = await _fhirPersonRegistrationService.GetPersonIdentityFromSubjectId(objectContext, subjectGuid, RelPersonIdentitySubjectBase.Types.FacilityUser);
+                            var personIdentity = await _fhirPersonRegistrationService.GetPersonIdentityFromSubjectId(objectContext, subjectGuid, RelPersonIdentitySubjectBase.Types.User);
 
                             // If the person is not a facility user then maybe this is a patient
                             if (personIdentity == null)
@@ -2260,12 +2256,12 @@ namespace AppService.DataAccessLayer.Security
 
                         // check if this person already has an identity in our system.
                         // First check if the person is a facility user
-                        personIdentityRegistrationResponse = await _fhirPersonRegistrationService.GetPersonIdentity(objectContext, userData.PersonUid, RelPersonIdentitySubjectBase.Types.FacilityUser);
+                        personIdentityRegistrationResponse = await _fhirPersonRegistrationService.GetPersonIdentity(objectContext, userData.PersonUid, RelPersonIdentitySubjectBase.Types.User);
 
                         // If not, then look it up without a subject type
                         if (personIdentityRegistrationResponse == null)
                         {
-                            personIdentityRegistrationResponse = await _fhirPersonRegistrationService.GetPersonIdentity(objectContext, userData.PersonUid, RelPersonIdentitySubjectBase.Types.Unknown);
+                            personIdentityRegistrationResponse = await _fhirPersonRegistrationService.GetPersonIdentity(objectContext, userData.PersonUid, RelPersonIdentitySubjectBase.Types.None);
                         }
 
                         // Only register this person if the current person is not already registered
@@ -2277,13 +2273,13 @@ namespace AppService.DataAccessLayer.Security
                                 _log.Debug("Patient Portal MFA Registration Username: " + userData.Username + " Registration failed: " + patientRegistrationResponse.GetValidationResultErrorMessages());
                                 return new UserRegistrationResultDto(patientRegistrationResponse.ErrorCode.Value, patientRegistrationResponse.GetValidationResultErrorMessages());
                             }
-                            if (patientRegistrationResponse.Result.Type == RelPersonIdentitySubjectBase.Types.FacilityUser)
+                            if (patientRegistrationResponse.Result.Type == RelPersonIdentitySubjectBase.Types.User)
                             {
-                                personIdentityRegistrationResponse = await _fhirPersonRegistrationService.GetPersonIdentity(objectContext, userData.PersonUid, RelPersonIdentitySubjectBase.Types.FacilityUser);
+                                personIdentityRegistrationResponse = await _fhirPersonRegistrationService.GetPersonIdentity(objectContext, userData.PersonUid, RelPersonIdentitySubjectBase.Types.User);
                             }
                             else
                             {
-                                personIdentityRegistrationResponse = await _fhirPersonRegistrationService.GetPersonIdentity(objectContext, userData.PersonUid, RelPersonIdentitySubjectBase.Types.Unknown);
+                                personIdentityRegistrationResponse = await _fhirPersonRegistrationService.GetPersonIdentity(objectContext, userData.PersonUid, RelPersonIdentitySubjectBase.Types.None);
                             }
                             
                             if (personIdentityRegistrationResponse != null && !string.IsNullOrWhiteSpace(personIdentityRegistrationResponse.VerificationMessage))
@@ -2385,12 +2381,12 @@ namespace AppService.DataAccessLayer.Security
                             }
                             else if(type == DralanoUserType.Admin)
                             {
-                                personIdentityRegistrationResponse = await _fhirPersonRegistrationService.GetPersonIdentity(objectContext, personUid, RelPersonIdentitySubjectBase.Types.FacilityUser);
+                                personIdentityRegistrationResponse = await _fhirPersonRegistrationService.GetPersonIdentity(objectContext, personUid, RelPersonIdentitySubjectBase.Types.User);
                             }
 
                             if (personIdentityRegistrationResponse == null)
                             {
-                                personIdentityRegistrationResponse = await _fhirPersonRegistrationService.GetPersonIdentity(objectContext, personUid, RelPersonIdentitySubjectBase.Types.Unknown);
+                                personIdentityRegistrationResponse = await _fhirPersonRegistrationService.GetPersonIdentity(objectContext, personUid, RelPersonIdentitySubjectBase.Types.None);
                             }
                                 // do we need to attempt to register this person
                             if (personIdentityRegistrationResponse == null)

@@ -18,7 +18,7 @@ using FrameworkBO.Server.Interfaces.Security;
 
 namespace AppService.DataAccessLayer.Security
 {
-    public class SecurityService : Core.Services.Security.ISecurityService
+    public class SecurityService : ISecurityService
     {
         private readonly IMobileLog _current = MobileLogger.Current;
         private readonly IDralanoCache _dralanoCache;
@@ -59,10 +59,14 @@ namespace AppService.DataAccessLayer.Security
             return query.FirstOrDefault();
         }
 
-        public bool IsAllowed(Guid userId, Permission permission)
+        public bool IsAllowed(Guid userId, Permission permission, Guid? parentUserId = null, Guid? objectUid = null)
         {
-       
-            var mask = GetSecurityMask(userId, permission);
+            if (objectUid.HasValue)
+            {
+                return GetSecurityPermission(userId, objectUid.Value).IsAllowed;
+            }
+
+            var mask = GetSecurityMask(userId, permission, parentUserId);
             // No entry for the permission means denied.
             return mask != null && mask.Allow;
             
@@ -143,6 +147,23 @@ namespace AppService.DataAccessLayer.Security
         public SecurityPermissionsDto GetSecurityPermission(Guid userId, Permission permission)
         {
             return GetSecurityPermission(userId, permission.GetDescription());
+        }
+
+        /// <summary>The permission of the access control entry with the given id; unknown ids allow nothing.</summary>
+        public SecurityPermissionsDto GetSecurityPermission(Guid userId, Guid objectId)
+        {
+            var dto = GetAccessControlDtos(userId).FirstOrDefault(x => x.Id == objectId);
+            var mask = dto != null ? new SecurityMask(dto.SecurityMaskNumber) : null;
+
+            return new SecurityPermissionsDto
+            {
+                PermissionName = dto?.Permission.GetDescription(),
+                IsAllowed = mask != null && mask.Allow,
+                IsCreateAllowed = mask != null && mask.New,
+                IsDeleteAllowed = mask != null && mask.Delete,
+                IsModifyAllowed = mask != null && mask.Modify,
+                IsSelectAllowed = mask != null && mask.Select,
+            };
         }
 
         #region Helper Methods

@@ -1,6 +1,8 @@
 using System;
 using System.Linq;
 using AppService.Caching.InMemory;
+using AppService.Core.Models.Common;
+using AppService.Core.Models.Practice;
 using AppService.Core.Models.Settings;
 using AppService.Core.Services.Settings;
 using AppService.Frameworks.Core.Extensions;
@@ -49,6 +51,60 @@ namespace AppService.DataAccessLayer.Settings
             return prescriptionSettings;
         }
         
+        public PracticeSettingsDto GetPracticeSettings()
+        {
+            using var objectContext = _dbContextProvider.GetDefaultObjectContext("Practice Settings Service");
+            return GetPracticeSettings(objectContext);
+        }
+
+        public PracticeSettingsDto GetPracticeSettings(ObjectContext objectContext)
+        {
+            return MapPracticeSettings(LoadPracticeSettings(objectContext));
+        }
+
+        public async System.Threading.Tasks.Task<PracticeSettingsDto> GetPracticeSettingsAsync(IObjectContextAsync objectContext)
+        {
+            var rows = await objectContext.GetObjectsAsync<PracticeSettings>(new FetchSpecification(ObjectContext.EntityMapFactory.GetMap(typeof(PracticeSettings))));
+            return MapPracticeSettings(rows.FirstOrDefault());
+        }
+
+        public string GetCustomPortalFooter()
+        {
+            using var objectContext = _dbContextProvider.GetDefaultObjectContext("Practice Settings Service");
+            return GetCustomPortalFooter(objectContext);
+        }
+
+        /// <summary>The patient portal footer text of the practice's product parameter; null when not set.</summary>
+        public string GetCustomPortalFooter(ObjectContext objectContext)
+        {
+            return new ListProductParameterFactory(objectContext)
+                .FindObject(SystemGuid.ProductParameter_PatientPortalCustomPortalFooter)?.StringValue;
+        }
+
+        // No practice settings row gives null.
+        private static PracticeSettingsDto MapPracticeSettings(PracticeSettings practiceSettings)
+        {
+            if (practiceSettings == null)
+            {
+                return null;
+            }
+
+            return new PracticeSettingsDto
+            {
+                PracticeName = practiceSettings.Name,
+                MainAddress = new AddressDto
+                {
+                    Address1 = practiceSettings.MainAddress.Address1,
+                    Address2 = practiceSettings.MainAddress.Address2,
+                    City = practiceSettings.MainAddress.City,
+                    State = practiceSettings.MainAddress.State,
+                    Zip = practiceSettings.MainAddress.Zip
+                },
+                MainPhone = new PhoneNumberDto { PhoneNumber = practiceSettings.MainPhone.PhoneNumber },
+                PrescriptionSettings = practiceSettings.Map<PracticePrescriptionSettingsDto>()
+            };
+        }
+
         public int? GetUserLockoutTimeout()
         {
             using var objectContext = _dbContextProvider.GetDefaultObjectContext("Practice Settings Service");

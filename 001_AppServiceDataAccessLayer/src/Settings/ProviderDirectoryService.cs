@@ -3,7 +3,6 @@ using cyviRix.FrameworkBO.Interfaces;
 using AppService.Core.Models.Providers;
 using AppService.Core.Services.Settings;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.Interfaces;
 
 namespace AppService.DataAccessLayer.Settings
 {

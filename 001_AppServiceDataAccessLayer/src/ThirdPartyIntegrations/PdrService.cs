@@ -14,8 +14,6 @@ using cyviRix.FrameworkBO.Interfaces;
 using FrameworkBO.Server.Interfaces.UserSettings;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.BusinessObject.Interfaces;
-using cyviRix.PrmUtilities;
-using cyviRix.PrmUtilities.Http;
 using Neo.Extensions;
 using Mapping = cyviRix.Framework.Mapping;
 using Xml = cyviRix.Framework.Xml;

@@ -12,7 +12,6 @@ using cyviRix.Prm.BusinessObject;
 using Neo.Core;
 using AppService.Caching.InMemory;
 using cyviRix.FrameworkBO.Interfaces;
-using FrameworkBO.Server.Interfaces.ObjectContext;
 using FrameworkBO.Server.Interfaces.Security;
 using FrameworkBO.Util.PatientPortal;
 using Microsoft.Extensions.Caching.Memory;
@@ -51,7 +50,7 @@ namespace AppService.DataAccessLayer.Users
                 FetchSpecification fsPerson = new FetchSpecification(
                     ObjectContext.EntityMapFactory.GetMap(typeof(PersonWeb)))
                 {
-                    Spans = new[] {$"{nameof(PersonWeb.Person)}", $"{nameof(PersonWeb.Person)}.{nameof(Person.Patient)}"},
+                    Spans = new[] {$"{nameof(PersonWeb.Person)}", $"{nameof(PersonWeb.Person)}.{nameof(Person.PatientPerson)}"},
                     Qualifier = sql,
                     NoLock = true,
                     FetchLimit = 1
@@ -81,7 +80,7 @@ namespace AppService.DataAccessLayer.Users
                 FetchSpecification fsPerson = new FetchSpecification(
                     ObjectContext.EntityMapFactory.GetMap(typeof(PersonWeb)))
                 {
-                    Spans = new[] {$"{nameof(PersonWeb.Person)}", $"{nameof(PersonWeb.Person)}.{nameof(Person.Patient)}"},
+                    Spans = new[] {$"{nameof(PersonWeb.Person)}", $"{nameof(PersonWeb.Person)}.{nameof(Person.PatientPerson)}"},
                     Qualifier = sql,
                     NoLock = true,
                     FetchLimit = 1
@@ -178,7 +177,7 @@ namespace AppService.DataAccessLayer.Users
                 FetchSpecification fsPerson = new FetchSpecification(
                     ObjectContext.EntityMapFactory.GetMap(typeof(PersonWeb)))
                 {
-                    Spans = new[] {$"{nameof(PersonWeb.Person)}", $"{nameof(PersonWeb.Person)}.{nameof(Person.Patient)}"},
+                    Spans = new[] {$"{nameof(PersonWeb.Person)}", $"{nameof(PersonWeb.Person)}.{nameof(Person.PatientPerson)}"},
                     Qualifier = sql,
                     NoLock = true,
                     FetchLimit = 1

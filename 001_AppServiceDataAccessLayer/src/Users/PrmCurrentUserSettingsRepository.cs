@@ -167,7 +167,7 @@ namespace AppService.DataAccessLayer.Users
         /// never served after a save. When ignoreCache is true the cache is skipped and the rebuilt
         /// document overwrites the entry.
         /// </summary>
-        public bool Init(Guid userUid, out string msg, out bool loadedFromCache, bool ignoreCache)
+        public bool Init(Guid userUid, out string msg, out bool loadedFromCache, bool ignoreCache, bool loginInitialLoad = false)
         {
             loadedFromCache = false;
             Initialized = false;

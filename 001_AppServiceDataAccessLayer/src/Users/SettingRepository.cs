@@ -15,7 +15,6 @@ using AppService.Core.Models.Users.Settings.ProviderDashboard;
 using AppService.Frameworks.Validation;
 using AppService.DomainLayer.Common.Interfaces;
 using AppService.Caching.InMemory;
-using FrameworkBO.Server.Security;
 using Security = FrameworkBO.Server.Security;
 using cyviRix.Prm.BusinessObject.Interfaces;
 using AppService.Core.Models.Settings;
@@ -265,7 +264,7 @@ namespace AppService.DataAccessLayer.Users
                 // clears the Favorites setting.
                 var currentSettings = GetProviderSettingsInternalWithSetup(userId, true);
                 string json = angularHomepageFavoritesDto == null ? null : JsonConvert.SerializeObject(angularHomepageFavoritesDto, cyviRix.FrameworkBO.Util.DefaultJsonSerializerSettings.Create());
-                _userSettingsRepository.SetSetting(SettingType.DRALANO_ANGULAR_HOMEPAGE_SETTINGS, "Favorites", json, false);
+                _userSettingsRepository.SetSetting(SettingType.AngularHomepage, "Favorites", json, false);
                 _userSettingsRepository.Save();
             }
             finally

@@ -2,7 +2,6 @@ using AppService.Core.Models.ValidationWarnings;
 using AppService.Core.Services.ValidationWarnings;
 using AppService.Frameworks.Core.Extensions;
 using cyviRix.FrameworkBO.Interfaces;
-using cyviRix.FrameworkBO.Interfaces.Neo;
 using cyviRix.Prm.BusinessObject;
 using Neo;
 using System;

@@ -1,3 +1,5 @@
+using FrameworkBO.Util;
+using FrameworkBO.Server.Interfaces.Versions;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -5,7 +7,6 @@ using AppService.Caching.InMemory;
 using AppService.Core.Models.Versions;
 using AppService.Core.Repositories;
 using AppService.Core.Services.Users;
-using AppService.Core.Services.Versions;
 using FrameworkBO.MobileLogging;
 using cyviRix.Framework.Interfaces;
 using cyviRix.FrameworkBO.Util;

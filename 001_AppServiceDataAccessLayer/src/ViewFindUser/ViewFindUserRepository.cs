@@ -10,7 +10,6 @@ using cyviRix.Prm.BusinessObject;
 using System;
 using AppService.Frameworks.Core.Extensions;
 using cyviRix.FrameworkBO.Interfaces;
-using cyviRix.FrameworkBO.Interfaces.Neo;
 using Neo;
 
 namespace AppService.DataAccessLayer.ViewFindUser

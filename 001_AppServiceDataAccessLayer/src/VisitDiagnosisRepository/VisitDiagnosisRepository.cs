@@ -8,7 +8,6 @@ using AppService.DataAccessLayer;
 using AppService.Frameworks.Core.Extensions;
 using AppService.Frameworks.Validation;
 using Dapper;
-using FrameworkBO.Server.FND;
 using cyviRix.Framework.Context;
 using cyviRix.Framework.Interfaces;
 using cyviRix.FrameworkBO.Interfaces;

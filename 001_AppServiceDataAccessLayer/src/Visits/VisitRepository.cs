@@ -22,7 +22,6 @@ using AppService.Core.Services.Users;
 using AppService.Frameworks.Validation;
 using AppService.WebApi.Core;
 using FrameworkBO.FormattingTemplates;
-using FrameworkBO.FormattingTemplates.TemplateInterpreter;
 using FrameworkBO.MobileLogging;
 using FrameworkBO.Server;
 using FrameworkBO.Server.Interfaces.FacilityPortal;
@@ -31,20 +30,14 @@ using FrameworkBO.Util.AttachmentOutput;
 using cyviRix.Framework;
 using cyviRix.Framework.Context;
 using cyviRix.Framework.Interfaces;
-using cyviRix.Framework.Pdf;
 using cyviRix.Framework.Reporting;
 using cyviRix.Framework.Xml;
 using cyviRix.FrameworkBO;
-using cyviRix.FrameworkBO.FormattingTemplates;
 using cyviRix.FrameworkBO.Interfaces;
 using cyviRix.FrameworkBO.Interfaces.FND;
 using cyviRix.FrameworkBO.Interfaces.RealWorldTesting;
-using cyviRix.FrameworkBO.Util.AttachmentOutput;
-using cyviRix.FrameworkBO.Util.ChartAccess;
-using cyviRix.FrameworkBO.Util.SuperBill;
 using cyviRix.FrameworkBO.WebServices;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.BusinessObject.Enum;
 using cyviRix.Prm.BusinessObject.Interfaces;
 using Neo.Core;
 using Neo.Core.Qualifiers;
@@ -377,7 +370,7 @@ namespace AppService.DataAccessLayer.Visits
             {
                 foreach (VisitCoSign visitCoSign in visit.VisitCoSignVisit)
                 {
-                    if (visitCoSign.CosignUid.Equals(userId) && visitCoSign.IsApproved == VisitCoSignBase.IsApproveds.Pending)
+                    if (visitCoSign.CosignUid.Equals(userId) && visitCoSign.IsApproved == VisitCoSignBase.IsApproveds.WaitingForApprove)
                     {
                         visitCoSign.IsApproved = VisitCoSignBase.IsApproveds.Approved;
 
@@ -905,13 +898,13 @@ namespace AppService.DataAccessLayer.Visits
                 switch (dto.IsApproved)
                 {
                     case 0:
-                        obj.IsApproved = VisitCoSign.IsApproveds.Pending;
+                        obj.IsApproved = VisitCoSign.IsApproveds.WaitingForApprove;
                         break;
                     case 1:
                         obj.IsApproved = VisitCoSign.IsApproveds.Approved;
                         break;
                     case 2:
-                        obj.IsApproved = VisitCoSign.IsApproveds.Denied;
+                        obj.IsApproved = VisitCoSign.IsApproveds.WaitingForAttention;
                         break;
                 }
             }

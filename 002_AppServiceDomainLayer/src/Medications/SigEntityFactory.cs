@@ -293,7 +293,7 @@ namespace AppService.DomainLayer.Medications
                 medicationSig.RXNORMQualifier,
                 medicationSig.NDC,
                 isTwelvePlusPatientConsent,
-                medicationClassName: medicationSig.GetClassName(),
+                medicationClassName: medicationSig.DetailClass(),
                 quantityUoM: medicationSig.SIGQuantityUnitOfMeasureUid,
                 quantityUoMTerminology: RxMessageCodes.NCPDP_QuantityUnitOfMeasure_Terminology(medicationSig.DefaultSIGQuantityUnitOfMeasure),
                 quantityUoMPair: medicationSig.DefaultSIGQuantityUnitOfMeasure,

@@ -833,7 +833,7 @@ namespace AppService.DomainLayer.Patients
                         EndDate = item.OverallStopDate,
                         IsActive = item.OverallStopDate.HasValue ? item.OverallStopDate.DateTime.CompareTo(System.DateTime.Today) >= 0 : true,
                         IsDiscontinued = item.MedicationSIG.DiscontinueReasonUid == cyviRix.Prm.BusinessObject.SystemGuid.DiscontinueReason_DC,
-                        Instructions = item.MedicationSIG.GetMedicationInstruction(),
+                        Instructions = item.MedicationSIG.DetailSIGText,
                         ProviderId = item.MedicationSIG.ProviderUid.AsNullable(),
                         RefillRequestPending = false,
                         VisitId = item.RelVisitMedicationUid == System.Guid.Empty ? (Guid?)null : item.RelVisitMedication.Visit.VisitUid,

@@ -193,10 +193,10 @@ namespace cyviRix.Framework.Utility
                 attachType.DisplayTypeID = ListAttachmentType.DisplayTypeIDs.Result;
             }
 
-            // The order is moved to ValidatedAndReadyForPhysicianReview even when it already has
+            // The order is moved to Resulted (ready for the physician's review) even when it already has
             // an attachment group and no new attachment is made.
             oo.AttachmentTypeUid = attachType.AttachmentTypeUid;
-            oo.ResultStatusID = Convert.ToInt16(ObservationOrder.ResultStatusIDs.ValidatedAndReadyForPhysicianReview);
+            oo.ResultStatusID = ObservationOrder.RESULTSTATUSID_RESULTED;
 
             string agname = string.Format("DICOM ECG");
 

@@ -21,6 +21,7 @@ namespace cyviRix.Framework.Utility
     using cyviRix.Prm.BusinessObject;
     using cyviRix.Prm.BusinessObject.Interfaces;
     using global::FrameworkBO.WebServices;
+    using global::InstallationManager;
     using RestSharp;
 
     using Neo.Database;

@@ -95,7 +95,7 @@ namespace cyviRix.Framework.Utility
                         ncpdpIDList,
                         new PrmSurescriptsPharmaciesSearchRequest
                         {
-                            RequireSpecialties = SpecialtyType.Pharmacy
+                            RequireSpecialties = SpecialtyType.MailOrder
                         })?.Count ?? 0;
 
                     // Search by area code
@@ -124,7 +124,7 @@ namespace cyviRix.Framework.Utility
                             new PrmSurescriptsPharmaciesSearchRequest
                             {
                                 AreaCodes = areaCodes,
-                                ExcludeSpecialties = SpecialtyType.Pharmacy,
+                                ExcludeSpecialties = SpecialtyType.MailOrder,
                             })?.Count ?? 0;
 
                         }
@@ -151,7 +151,7 @@ namespace cyviRix.Framework.Utility
                             new PrmSurescriptsPharmaciesSearchRequest
                             {
                                 Zip = zipCodes,
-                                ExcludeSpecialties = SpecialtyType.Pharmacy,
+                                ExcludeSpecialties = SpecialtyType.MailOrder,
                             })?.Count ?? 0;
                         }
                     }
@@ -493,7 +493,7 @@ namespace cyviRix.Framework.Utility
 
             // Service level names and bits are recorded in XML for every level. Only the levels
             // counted as ePrescribe add their bit to the numeric code; for example,
-            // NewPrescriptionsReceiver (1) plus ControlledSubstance (2048) gives 2049.
+            // New (1) plus EPCS (2048) gives 2049.
             if (surescriptsPharmacy.ServiceLevel != null && surescriptsPharmacy.ServiceLevel != ServiceLevel.None)
             {
                 ServiceLevelCodeXml = XDocument.Parse("<ServiceLevel/>");
@@ -503,16 +503,16 @@ namespace cyviRix.Framework.Utility
                     var name = serviceLevel.ToString();
                     switch (serviceLevel)
                     {
-                        case ServiceLevel.ControlledSubstance:
+                        case ServiceLevel.EPCS:
                             name = "ControlledSubstance";
                             break;
-                        case ServiceLevel.PrescriptionFill:
+                        case ServiceLevel.Fill:
                             name = "RxFill";
                             break;
                         case ServiceLevel.SpecialtyPatientEnrollment:
                             name = "Specialty Patient Enrollment";
                             break;
-                        case ServiceLevel.PrescriptionRefillRequest:
+                        case ServiceLevel.Resupply:
                             name = "ReSupp";
                             break;
                     }
@@ -521,56 +521,56 @@ namespace cyviRix.Framework.Utility
                     var flag = 0;
                     switch (serviceLevel)
                     {
-                        case ServiceLevel.NewPrescriptionsReceiver:
+                        case ServiceLevel.New:
                             flag = 1;
                             break;
-                        case ServiceLevel.Pended:
+                        case ServiceLevel.Refill:
                             flag = 2;
                             break;
-                        case ServiceLevel.PrescriptionTransfer:
+                        case ServiceLevel.Change:
                             flag = 4;
                             break;
-                        case ServiceLevel.PrescriptionFill:
+                        case ServiceLevel.Fill:
                             flag = 8;
                             break;
-                        case ServiceLevel.TransactionLog:
+                        case ServiceLevel.Cancel:
                             flag = 16;
                             break;
-                        case ServiceLevel.MedicationHistory:
+                        case ServiceLevel.MedHistory:
                             flag = 32;
                             break;
-                        case ServiceLevel.AccreditedSenior:
+                        case ServiceLevel.Eligibility:
                             flag = 64;
                             break;
-                        case ServiceLevel.EPA:
+                        case ServiceLevel.ePA:
                             flag = 128;
                             break;
-                        case ServiceLevel.PrescriptionRefillRequest:
+                        case ServiceLevel.Resupply:
                             flag = 256;
                             break;
-                        case ServiceLevel.SpecifiedIdentifier:
+                        case ServiceLevel.Census:
                             flag = 512;
                             break;
-                        case ServiceLevel.PreferredPharmacy:
+                        case ServiceLevel.CCR:
                             flag = 1024;
                             break;
-                        case ServiceLevel.ControlledSubstance:
+                        case ServiceLevel.EPCS:
                             flag = 2048;
                             break;
-                        case ServiceLevel.ExplorationRestrictor:
+                        case ServiceLevel.IDProofSM:
                             flag = 8192;
                             break;
-                        case ServiceLevel.AccreditedOutpatientDialysis:
+                        case ServiceLevel.CIMessage:
                             flag = 16384;
                             break;
-                        case ServiceLevel.ExpandedLTCPharmacy:
+                        case ServiceLevel.CIEvent:
                             flag = 32768;
                             break;
                     }
 
                     // Is ePrescribe capable?
                     var isePrescribe = 0;
-                    if (serviceLevel == ServiceLevel.NewPrescriptionsReceiver || serviceLevel == ServiceLevel.Pended || serviceLevel == ServiceLevel.PrescriptionTransfer || serviceLevel == ServiceLevel.PrescriptionFill || serviceLevel == ServiceLevel.TransactionLog || serviceLevel == ServiceLevel.PrescriptionRefillRequest || serviceLevel == ServiceLevel.SpecifiedIdentifier || serviceLevel == ServiceLevel.ControlledSubstance)
+                    if (serviceLevel == ServiceLevel.New || serviceLevel == ServiceLevel.Refill || serviceLevel == ServiceLevel.Change || serviceLevel == ServiceLevel.Fill || serviceLevel == ServiceLevel.Cancel || serviceLevel == ServiceLevel.Resupply || serviceLevel == ServiceLevel.Census || serviceLevel == ServiceLevel.EPCS)
                     {
                         isePrescribe = 1;
                     }
@@ -610,50 +610,50 @@ namespace cyviRix.Framework.Utility
                     long flag = 0;
                     switch (specialty)
                     {
-                        case SpecialtyType.Pharmacy:
+                        case SpecialtyType.MailOrder:
                             flag = 1;
                             // Specialty
                             inStore = true;
                             break;
-                        case SpecialtyType.MailOrderPharmacy:
+                        case SpecialtyType.FaxPharmacySurescripts:
                             flag = 2;
                             // Specialty
                             dispensingPharmacy = true;
                             break;
-                        case SpecialtyType.ShortCyclePharmacy:
+                        case SpecialtyType.MedReconciliation:
                             flag = 4;
                             break;
-                        case SpecialtyType.HomeInfusionPharmacy:
+                        case SpecialtyType.Retail:
                             flag = 8;
                             break;
-                        case SpecialtyType.LongTermCarePharmacy:
+                        case SpecialtyType.Specialty:
                             flag = 16;
                             break;
-                        case SpecialtyType.SpecialtyPharmacy:
+                        case SpecialtyType.LongTermCare:
                             flag = 32;
                             break;
-                        case SpecialtyType.DMEProvider:
+                        case SpecialtyType.TwentyFourHourStore:
                             flag = 64;
                             break;
-                        case SpecialtyType.PhysiciansOffice:
+                        case SpecialtyType.Doctor:
                             flag = 128;
                             break;
-                        case SpecialtyType.Payer:
+                        case SpecialtyType.PA:
                             flag = 256;
                             break;
-                        case SpecialtyType.ClinicalSpecialist:
+                        case SpecialtyType.NP:
                             flag = 512;
                             break;
-                        case SpecialtyType.Wholesaler:
+                        case SpecialtyType.Resident:
                             flag = 1024;
                             break;
                         case SpecialtyType.InStoreClinic:
                             flag = 2048;
                             break;
-                        case SpecialtyType.PathologyLaboratory:
+                        case (SpecialtyType)4096:
                             flag = 4096;
                             break;
-                        case SpecialtyType.ExplorationRestrictor:
+                        case SpecialtyType.FaxPharmacyExternal:
                             flag = 8192;
                             break;
                     }
@@ -664,7 +664,7 @@ namespace cyviRix.Framework.Utility
                     ));
 
                     // Each specialty's bit is added once, so the result is a bitmask. For example,
-                    // Pharmacy (1) plus LongTermCarePharmacy (16) gives 17.
+                    // MailOrder (1) plus Specialty (16) gives 17.
                     DirectorySpecialtyCode += flag;
                 }
             }

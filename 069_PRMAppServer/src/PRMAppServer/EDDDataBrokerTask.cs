@@ -13,7 +13,7 @@ using FrameworkBO.EventDrivenData.ClientProfile;
 using Neo.Core;
 using TableDependency.SqlClient.Base.EventArgs;
 using System.Collections.Generic;
-using FrameworkBO.EventDrivenData.Utils;
+using AppService.Core.Models.EventDrivenData;
 using cyviRix.FrameworkBO.EventDrivenData.Utils;
 using System.Linq;
 

@@ -21,6 +21,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Xml.Linq;
 using TXTextControl;
+using static ZalmeVan.ExtensionMethods;
 
 namespace PRMAppServer
 {
@@ -274,7 +275,7 @@ namespace PRMAppServer
                                 continue;
                             }
                             // Connect to app server chart printer
-                            ServerCustomChartPrintDtos.ReturnData chart;
+                            cyviRix.FrameworkBO.Util.ServerCustomChartPrintDtos.ReturnData chart;
                             // A new composition root is built per patient and disposed right after
                             // printing. Only the returned data outlives it.
                             using (var appServerCompositionRoot = new AppServerCompositionRoot())
@@ -390,11 +391,10 @@ namespace PRMAppServer
                                         {
                                             // On a name collision, the attachment uid is inserted
                                             // before the extension, for example "scan.pdf" becomes
-                                            // "scan <uid>.pdf". The collision check uses FileName
-                                            // while the new name is built from Name.
+                                            // "scan <uid>.pdf".
                                             if (File.Exists(Path.Combine(filesSubfolder, file.FileName)))
                                             {
-                                                newFileNameWithUid = Path.GetFileNameWithoutExtension(file.Name) + " " + file.AttachmentUid + Path.GetExtension(file.Name);
+                                                newFileNameWithUid = Path.GetFileNameWithoutExtension(file.FileName) + " " + file.AttachmentUid + Path.GetExtension(file.FileName);
                                             }
                                             using (FileStream fileStream = new FileStream(Path.Combine(filesSubfolder, newFileNameWithUid), FileMode.Create, FileAccess.Write))
                                             {

@@ -398,7 +398,7 @@ namespace AppService.DataAccessLayer.AddIn.NoteProcessors
             // ranges.
             return Math.Round(
                     gFormula.Percent(this.bmi, this.patient.AgeInMonths,
-                    ListGrowthChart.VitalTypes.BMI), 3
+                    ListGrowthChart.VitalTypes.BodyMassIndex), 3
                 );
         }
 

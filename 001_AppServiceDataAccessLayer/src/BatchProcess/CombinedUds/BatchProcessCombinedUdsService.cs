@@ -3,7 +3,6 @@ using AppService.Core.Models.EPrescribing.ExternalPrescriptions.ExternalPrescrip
 using AppService.Core.Services.BatchProcess;
 using AppService.Frameworks.Validation;
 using cyviRix.Framework.Interfaces;
-using cyviRix.FrameworkBO.BatchProcessHandlers.CombinedUDS.Interfaces;
 using cyviRix.FrameworkBO.Interfaces;
 using Neo.Core;
 using Newtonsoft.Json;

@@ -6,8 +6,6 @@ using FrameworkBO.MobileNeo;
 using cyviRix.Framework.Context;
 using cyviRix.FrameworkBO.Repositories;
 using cyviRix.FrameworkBO.Repositories.Interfaces;
-using cyviRix.FrameworkBO.Repositories.PatientMarketing;
-using cyviRix.FrameworkBO.Util.BatchProcessing.PatientMarketing;
 using cyviRix.Prm.BusinessObject;
 using Neo.Core;
 using Neo.Framework;
@@ -51,7 +49,7 @@ namespace AppService.DataAccessLayer.BatchProcess.PatientMarketing
                 bool generationComplete = IsGenerationComplete(viewBatchProcess);
                 // A missing batch process gives Staging false, and with it an empty name and
                 // GenerationComplete false.
-                bool staging = viewBatchProcess?.RunMode == ViewBatchProcess.RunModes.KeepPending;
+                bool staging = viewBatchProcess?.RunMode == ViewBatchProcess.RunModes.Staging;
                 List<ViewBatchProcessDetailPatientMarketingDto> details = GetPatientMarketingDetails(objectContext, batchProcessUid);
 
                 return new ViewBatchProcessPatientMarketingDto
@@ -77,7 +75,7 @@ namespace AppService.DataAccessLayer.BatchProcess.PatientMarketing
                 var viewBatchProcess = FindViewBatchProcess(objectContext, batchProcessUid);
 
                 bool generationComplete = IsGenerationComplete(viewBatchProcess);
-                bool staging = viewBatchProcess?.RunMode == ViewBatchProcess.RunModes.KeepPending;
+                bool staging = viewBatchProcess?.RunMode == ViewBatchProcess.RunModes.Staging;
                 // This list is always empty, so a refresh response carries batch status but no
                 // detail rows.
                 List<ViewBatchProcessDetailPatientMarketingRefreshDto> details = GetPatientMarketingDetailsRefresh(objectContext, batchProcessUid);

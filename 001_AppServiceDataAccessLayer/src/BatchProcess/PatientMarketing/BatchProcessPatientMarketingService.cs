@@ -5,8 +5,6 @@ using AppService.Frameworks.Validation;
 using cyviRix.Framework.Interfaces;
 using cyviRix.FrameworkBO.Interfaces;
 using cyviRix.FrameworkBO.ServerLogging.BatchProcessLogging;
-using cyviRix.FrameworkBO.Services.BatchProcessing.Models;
-using cyviRix.FrameworkBO.Services.BatchProcessing.Models.Interfaces;
 using cyviRix.FrameworkBO.Services.Notifications.Interfaces;
 using cyviRix.FrameworkBO.Services.Notifications.Models;
 using cyviRix.FrameworkBO.Util.Patient.Models.Interfaces;

@@ -10,7 +10,6 @@ using Neo.Framework;
 using static cyviRix.Prm.BusinessObject.ViewBatchProcessBase;
 using AppService.Frameworks.Core.Extensions;
 using cyviRix.FrameworkBO.Repositories.Interfaces;
-using cyviRix.FrameworkBO.Util.BatchProcessing.PatientMarketing;
 
 namespace AppService.DataAccessLayer.BatchProcess.PatientMarketing
 {
@@ -44,7 +43,7 @@ namespace AppService.DataAccessLayer.BatchProcess.PatientMarketing
                 bool showButtonSendDocument = generationComplete;
                 // The null-conditional makes a missing batch read as not staging instead of
                 // throwing.
-                bool staging = viewBatchProcess?.RunMode == RunModes.SelectedPatient;
+                bool staging = viewBatchProcess?.RunMode == RunModes.Staging;
 
                 List<ViewBatchProcessDetailPatientMarketingDto> pDetails =
                     GetPatientMarketingDetails(objectContext, batchProcessUid);
@@ -76,7 +75,7 @@ namespace AppService.DataAccessLayer.BatchProcess.PatientMarketing
 
                 bool generationComplete = IsGenerationComplete(viewBatchProcess);
                 bool showButtonSendDocument = generationComplete;
-                bool staging = viewBatchProcess?.RunMode == RunModes.SelectedPatient;
+                bool staging = viewBatchProcess?.RunMode == RunModes.Staging;
 
                 List <ViewBatchProcessDetailPatientMarketingRefreshDto > pDetails =
                     GetPatientMarketingDetailsRefresh(objectContext, batchProcessUid);

@@ -12,7 +12,6 @@ using cyviRix.FrameworkBO.Interfaces.Attachment;
 using cyviRix.FrameworkBO.Repositories.Interfaces;
 using cyviRix.FrameworkBO.ServerLogging.BatchProcessLogging;
 using cyviRix.FrameworkBO.Services.Notifications.Interfaces;
-using cyviRix.FrameworkBO.Util.BatchProcessing.StatementBatch;
 using cyviRix.Prm.BusinessObject;
 using Neo.Core;
 using Neo.Framework;
@@ -99,7 +98,7 @@ namespace AppService.DataAccessLayer.BatchProcess.Statement
                         ShowAcceptBatch = enableAcceptBatch,
                         GenerationComplete = generationComplete,
                         Staging = isFinalize,
-                        StatementBatchCompleted = viewBatchProcess.Status == ViewBatchProcess.Statuss.Processed,
+                        StatementBatchCompleted = viewBatchProcess.Status == ViewBatchProcess.Statuss.Completed,
                         BatchProcessName = viewBatchProcess.Name,
                         Details = rt
                     };
@@ -156,7 +155,7 @@ namespace AppService.DataAccessLayer.BatchProcess.Statement
                         ShowAcceptBatch = enableAcceptBatch,
                         GenerationComplete = generationComplete,
                         Staging = isFinalize,
-                        StatementBatchCompleted = viewBatchProcess.Status == ViewBatchProcess.Statuss.Processed,
+                        StatementBatchCompleted = viewBatchProcess.Status == ViewBatchProcess.Statuss.Completed,
                         BatchProcessName = viewBatchProcess.Name,
                         Details = rt
                     };
@@ -512,7 +511,7 @@ namespace AppService.DataAccessLayer.BatchProcess.Statement
             var viewBatchProcess = FindViewBatchProcess(objectContext, batchProcessUid);
             // A processed batch can no longer be accepted. Otherwise Accept is shown only while no
             // detail has an attachment yet.
-            if (viewBatchProcess != null && viewBatchProcess.Status == ViewBatchProcess.Statuss.Processed)
+            if (viewBatchProcess != null && viewBatchProcess.Status == ViewBatchProcess.Statuss.Completed)
             {
                 enableAcceptBatch = false;
             }
@@ -539,7 +538,7 @@ namespace AppService.DataAccessLayer.BatchProcess.Statement
             IEntityObjectList<ViewBatchProcessDetailStatementsRefresh> batchProcessDetailStatementsList = BatchProcessRepository.FetchRefreshStatementDetails(objectContext, batchProcessUid, this.emailDependencyStatusLookupService);
 
             var viewBatchProcess = FindViewBatchProcess(objectContext, batchProcessUid);
-            if (viewBatchProcess != null && viewBatchProcess.Status == ViewBatchProcess.Statuss.Processed)
+            if (viewBatchProcess != null && viewBatchProcess.Status == ViewBatchProcess.Statuss.Completed)
             {
                 enableAcceptBatch = false;
             }

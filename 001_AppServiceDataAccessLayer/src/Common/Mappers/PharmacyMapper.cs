@@ -2,7 +2,6 @@ using AppService.Core.Models.Common;
 using AppService.Core.Models.Patients;
 using AppService.Frameworks.Core.Extensions;
 using AppService.Frameworks.Core.Mappers;
-using cyviRix.FrameworkBO.CommonMappers;
 using cyviRix.Prm.BusinessObject;
 using MasterPharmacy = cyviRix.Prm.BusinessObject.MasterPharmacy;
 

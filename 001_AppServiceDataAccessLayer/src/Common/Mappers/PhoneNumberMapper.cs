@@ -2,7 +2,6 @@ using AppService.Core.Models.Common;
 using AppService.Frameworks.Core.Extensions;
 using AppService.Frameworks.Core.Mappers;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.BusinessObject.Patients;
 
 namespace AppService.DataAccessLayer.Common.Mappers
 {

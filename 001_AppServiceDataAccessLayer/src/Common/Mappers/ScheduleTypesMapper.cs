@@ -9,7 +9,7 @@ using ViewAppointmentWithGroup = cyviRix.Prm.BusinessObject.ViewAppointmentWithG
 namespace AppService.DataAccessLayer.Common.Mappers
 {
     /// <summary>
-    /// Converts appointment status between the service enum and the three record enum types by
+    /// Converts the appointment schedule type between the service enum and the three record enum types by
     /// looking them up in one shared table.
     /// </summary>
     public class ScheduleTypesMapper : ITypeMapper<AppointmentBase.ScheduleTypes, ScheduleTypes>,
@@ -20,7 +20,7 @@ namespace AppService.DataAccessLayer.Common.Mappers
         public ScheduleTypes Map(AppointmentBase.ScheduleTypes scheduleType)
         {
             // First throws InvalidOperationException when the value has no row in the table, so
-            // every status that can occur must be listed.
+            // every schedule type that can occur must be listed.
             return ScheduleTypeMapping.Mappings.First(e => scheduleType == e.AppointmentBaseScheduleType).ScheduleType;
         }
 
@@ -43,8 +43,8 @@ namespace AppService.DataAccessLayer.Common.Mappers
         }
         
         /// <summary>
-        /// One row per status, tying together the equivalent value of each of the four enum types.
-        /// Adding a status to any enum needs a new row here, or the lookups above throw.
+        /// One row per schedule type, tying together the equivalent value of each of the four enum types.
+        /// Adding a schedule type to any enum needs a new row here, or the lookups above throw.
         /// </summary>
         private class ScheduleTypeMapping
         {
@@ -65,30 +65,30 @@ namespace AppService.DataAccessLayer.Common.Mappers
             public ViewAppointmentWithGroup.ScheduleTypes ViewAppointmentWithGroupBaseScheduleType { get; set; }
 
             /// <summary>
-            /// A status used by more than one row would resolve to the first matching row, so each
+            /// A schedule type used by more than one row would resolve to the first matching row, so each
             /// value should appear once per column.
             /// </summary>
             public static readonly IEnumerable<ScheduleTypeMapping> Mappings = new List<ScheduleTypeMapping>
             {
-                new ScheduleTypeMapping(ScheduleTypes.RequestConfirm,
-                    AppointmentBase.ScheduleTypes.RequestConfirm,
-                    ViewAppointment.ScheduleTypes.RequestConfirm,
-                    ViewAppointmentWithGroup.ScheduleTypes.RequestConfirm
+                new ScheduleTypeMapping(ScheduleTypes.PatientVisit,
+                    AppointmentBase.ScheduleTypes.PatientVisit,
+                    ViewAppointment.ScheduleTypes.PatientVisit,
+                    ViewAppointmentWithGroup.ScheduleTypes.PatientVisit
                 ),
-                new ScheduleTypeMapping(ScheduleTypes.Confirmed,
-                    AppointmentBase.ScheduleTypes.Confirmed,
-                    ViewAppointment.ScheduleTypes.Confirmed,
-                    ViewAppointmentWithGroup.ScheduleTypes.Confirmed
+                new ScheduleTypeMapping(ScheduleTypes.Event,
+                    AppointmentBase.ScheduleTypes.Event,
+                    ViewAppointment.ScheduleTypes.Event,
+                    ViewAppointmentWithGroup.ScheduleTypes.Event
                 ),
-                new ScheduleTypeMapping(ScheduleTypes.Arrived,
-                    AppointmentBase.ScheduleTypes.Arrived,
-                    ViewAppointment.ScheduleTypes.Arrived,
-                    ViewAppointmentWithGroup.ScheduleTypes.Arrived
+                new ScheduleTypeMapping(ScheduleTypes.BlockingEvent,
+                    AppointmentBase.ScheduleTypes.BlockingEvent,
+                    ViewAppointment.ScheduleTypes.BlockingEvent,
+                    ViewAppointmentWithGroup.ScheduleTypes.BlockingEvent
                 ),
-                new ScheduleTypeMapping(ScheduleTypes.Completed,
-                    AppointmentBase.ScheduleTypes.Completed,
-                    ViewAppointment.ScheduleTypes.Completed,
-                    ViewAppointmentWithGroup.ScheduleTypes.Completed
+                new ScheduleTypeMapping(ScheduleTypes.GroupVisit,
+                    AppointmentBase.ScheduleTypes.GroupVisit,
+                    ViewAppointment.ScheduleTypes.GroupVisit,
+                    ViewAppointmentWithGroup.ScheduleTypes.GroupVisit
                 )
             };
         }

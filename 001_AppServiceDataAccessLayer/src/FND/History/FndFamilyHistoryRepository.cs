@@ -8,11 +8,9 @@ using Neo.Core;
 using System;
 using cyviRix.FrameworkBO.Interfaces.FND.History;
 using System.Collections.Generic;
-using cyviRix.FrameworkBO.Types;
 using cyviRix.Prm.BusinessObject.NonEntityObjects;
 using cyviRix.FrameworkBO.Repositories.Interfaces;
 using System.Transactions;
-using cyviRix.Prm.BusinessObject.Util;
 using AppService.Frameworks.Core;
 using cyviRix.Framework.Interfaces;
 

@@ -11,7 +11,6 @@ using cyviRix.Framework.Context;
 using AppService.Core.Models.FNC;
 using AppService.Core.Models.Macros;
 using cyviRix.FrameworkBO.Interfaces;
-using cyviRix.FrameworkBO.Util.IMODiagnosisSearch;
 using Neo.Core;
 
 namespace AppService.DataAccessLayer.FND.Macros

@@ -1,11 +1,7 @@
 using Neo.Core;
-using ObdaVex.JobTask.Client;
-using ObdaVex.Macros.Client;
-using ObdaVex.Macros;
 using AppService.Core.Repositories.FND.Macros;
 using AppService.Core.Repositories.Users.Settings;
 using AppService.Core.Services.Users;
-using cyviRix.CommonLibrary;
 using cyviRix.Framework;
 using cyviRix.Framework.Context;
 using cyviRix.Prm.BusinessObject;

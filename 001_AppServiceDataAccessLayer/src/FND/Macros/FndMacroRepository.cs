@@ -5,8 +5,6 @@ using AppService.Frameworks.Core.Extensions;
 using AppService.Frameworks.Validation;
 using cyviRix.Framework.Context;
 using cyviRix.Framework.Interfaces;
-using cyviRix.Framework.ObjectControlServices;
-using cyviRix.FrameworkBO.FND.Macros;
 using cyviRix.FrameworkBO.Interfaces;
 using cyviRix.FrameworkBO.Interfaces.FND;
 using cyviRix.FrameworkBO.Interfaces.FND.Macros;

@@ -8,7 +8,6 @@ using AppService.Core.Services.Users;
 using AppService.Frameworks.Validation;
 using cyviRix.Framework.Context;
 using cyviRix.Framework.Interfaces;
-using cyviRix.FrameworkBO.FND.Macros;
 using cyviRix.FrameworkBO.Interfaces;
 using cyviRix.FrameworkBO.Interfaces.FND;
 using cyviRix.FrameworkBO.Interfaces.FND.Macros;

@@ -1,6 +1,5 @@
 using cyviRix.Framework.Util;
 using cyviRix.FrameworkBO.Interfaces;
-using cyviRix.FrameworkFusion.cyviRixIndexPage;
 using cyviRix.Prm.BusinessObject;
 using log4net;
 using log4net.Core;

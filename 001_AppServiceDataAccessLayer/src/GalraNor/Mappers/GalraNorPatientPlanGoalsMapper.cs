@@ -1,7 +1,6 @@
 using AppService.Core.Models.GalraNor;
 using AppService.Frameworks.Core.Mappers;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.BusinessObject.GeneratedObjects;
 
 namespace AppService.DataAccessLayer.GalraNor.Mappers
 {

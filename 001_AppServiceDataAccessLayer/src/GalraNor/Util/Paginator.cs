@@ -2,7 +2,6 @@ using AppService.DataAccessLayer.GalraNor.GalraNorLogger;
 using AppService.Frameworks.Core.Mappers;
 using FrameworkBO.Server.Interfaces;
 using cyviRix.Prm.BusinessObject.NonEntityObjects.PatientHistory;
-using cyviRix.Service.Framework;
 using Neo.Core;
 using System.Collections.Generic;
 using GalraNorPaginatedResult = AppService.Core.Models.GalraNor.PaginatedResult<AppService.Core.Models.PatientProblemStory.PatientProblemStoryDTO>;

@@ -15,7 +15,6 @@ using AppService.Frameworks.Validation;
 using cyviRix.FrameworkBO.Interfaces;
 using cyviRix.FrameworkBO.Services.NCPDP;
 using cyviRix.FrameworkBO.Util;
-using cyviRix.FrameworkBO.Util.History.Medication;
 using cyviRix.FrameworkBO.Util.RxFDB;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.BusinessObject.Interfaces;
@@ -32,7 +31,6 @@ using System.Text;
 using static System.Environment;
 using AppService.Core.Models.Common.Send;
 using cyviRix.Framework.Xml;
-using cyviRix.FrameworkBO.Util.MetaDataProvider;
 
 namespace AppService.DataAccessLayer.History.Medication
 {

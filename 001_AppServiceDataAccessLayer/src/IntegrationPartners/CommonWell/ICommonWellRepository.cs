@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using AppService.Core.Models.IntegrationPartners;
-using FrameworkBO.WebServices.RestClients.CommonWell.JsonPatientResponseObjects;
 
 namespace AppService.DataAccessLayer.IntegrationPartners.CommonWell
 {

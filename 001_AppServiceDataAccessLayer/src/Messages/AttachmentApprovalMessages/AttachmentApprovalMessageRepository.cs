@@ -17,12 +17,10 @@ using AppService.Frameworks.Validation;
 using cyviRix.Framework.Context;
 using cyviRix.FrameworkBO.Interfaces;
 using cyviRix.FrameworkBO.Interfaces.Messages;
-using cyviRix.FrameworkBO.Messages;
 using cyviRix.FrameworkBO.Repositories.Interfaces;
 using cyviRix.Prm.BusinessObject;
 using FrameworkBO.Server.Interfaces.Security;
 using Neo.Core;
-using FrameworkBO.Server.DravaTo.PayloadsPolling;
 
 namespace AppService.DataAccessLayer.Messages.AttachmentApprovalMessages
 {

@@ -1,3 +1,4 @@
+using AppService.Core.BusinessObjects.Extensions;
 using AppService.Core.Models.Messages;
 using AppService.Core.Models.Patients;
 using AppService.Core.Utilities;

@@ -281,7 +281,7 @@ namespace AppService.DataAccessLayer.Messages.RxChangeMessages
                     RefillQuantity = item.RefillQuantity != null ? item.RefillQuantity : null,
                     DAW = item.DAW,
                     // Allow pharmacist to accept manually initialized refills if the hardcoded logic in the workflow hub doesn't allow it:
-                    CanAccept = (item.RefillRequestSource == MessageRxRefillData.RequestSource.ManualRefill ||
+                    CanAccept = (item.RefillRequestSource == MessageRxRefillData.RequestSource.Manual ||
                         item.RefillRequestSource == MessageRxRefillData.RequestSource.InboundVoiceCall) || item.CanAccept,
                     Warnings = item.Warnings,
                     PharmacyRequestNote = item.PharmacyRequestNote,                    

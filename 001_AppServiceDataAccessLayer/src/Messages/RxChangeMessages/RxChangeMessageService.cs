@@ -287,7 +287,7 @@ namespace AppService.DataAccessLayer.Messages.RxChangeMessages
                 var rxRefillItems = msg.MessageDataXML.RxRefillItems;
                 rxRefillItems.Add(new MessageRxRefillData.RxRefillItem
                 {
-                    RefillRequestSource = MessageRxRefillData.RequestSource.MANUALENTRY,
+                    RefillRequestSource = MessageRxRefillData.RequestSource.Manual,
                     IsInitialized = false,
                     ManualMedicationRequested = item.ManualMedicationRequested,
                     ManualRequestComment = string.Empty,
@@ -643,7 +643,7 @@ namespace AppService.DataAccessLayer.Messages.RxChangeMessages
                 {
                     var rxRefillItem = new MessageRxRefillData.RxRefillItem
                     {
-                        RefillRequestSource = MessageRxRefillData.RequestSource.PATIENTPORTALREQUEST,
+                        RefillRequestSource = MessageRxRefillData.RequestSource.Patient,
                         IsInitialized = false,
                         ManualMedicationRequested = command_medication.MedicationRequested,
                         ManualRequestComment = string.Empty,

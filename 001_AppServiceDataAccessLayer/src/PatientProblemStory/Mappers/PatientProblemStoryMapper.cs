@@ -1,7 +1,6 @@
 using AppService.Frameworks.Core.Mappers;
 using cyviRix.Prm.BusinessObject;
 using AppService.Core.Models.PatientProblemStory;
-using cyviRix.Prm.BusinessObject.GeneratedObjects;
 
 namespace AppService.DataAccessLayer.PatientProblemStory.Mappers
 {

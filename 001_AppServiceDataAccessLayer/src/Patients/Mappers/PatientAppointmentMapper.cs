@@ -12,7 +12,7 @@ namespace AppService.DataAccessLayer.Patients.Mappers
     /// </summary>
     public static class PatientAppointmentMapper
     {
-        public static PatientAppointmentDto MapToAppointmentDetail(ViewAppointment viewAppointment)
+        public static PatientAppointmentDto MapToAppointmentDetail(this ViewAppointment viewAppointment)
         {
             if (viewAppointment == null)
             {

@@ -6,7 +6,6 @@ using AppService.Core.Models.Patients;
 using AppService.DomainLayer.Patients.Interfaces;
 using AppService.Frameworks.Core.Extensions;
 using AppService.Frameworks.Core.Mappers;
-using cyviRix.FrameworkBO.CommonMappers;
 using cyviRix.Prm.BusinessObject;
 using Neo.Core;
 using Neo.Framework;

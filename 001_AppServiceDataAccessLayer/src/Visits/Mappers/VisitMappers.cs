@@ -130,7 +130,7 @@ namespace AppService.DataAccessLayer.Visits.Mappers
                     },
                 ReferredByProvider = _visitsProviderValueMapper.Map(visit.ReferredByProvider),
                 ReferringDate = visit.ReferringDate,
-                Account = visit.Account.Map<AccountDto>(),
+                Account = visit.Account.Map<AppService.Core.Models.Common.AccountDto>(),
                 PatientCase = visit.PatientCase == null
                     ? null
                     : new VisitDetailDto.PatientCaseDto
@@ -207,7 +207,7 @@ namespace AppService.DataAccessLayer.Visits.Mappers
                     },
                 ReferredByProvider = _providerMapper.Map(visit.ReferredByProvider),
                 ReferringDate = visit.ReferringDate.AsNullable(),
-                Account = visit.Account.Map<AccountDto>(),
+                Account = visit.Account.Map<AppService.Core.Models.Common.AccountDto>(),
                 PatientCase = visit.PatientCase == null 
                     ? null 
                     : new VisitDetailDto.PatientCaseDto
@@ -603,10 +603,10 @@ namespace AppService.DataAccessLayer.Visits.Mappers
                 case VisitCoSignBase.IsApproveds.Approved:
                     dto.IsApproved = 1;
                     break;
-                case VisitCoSignBase.IsApproveds.Pending:
+                case VisitCoSignBase.IsApproveds.WaitingForApprove:
                     dto.IsApproved = 0;
                     break;
-                case VisitCoSignBase.IsApproveds.Rejected:
+                case VisitCoSignBase.IsApproveds.WaitingForAttention:
                     dto.IsApproved = 2;
                     break;
                 default:

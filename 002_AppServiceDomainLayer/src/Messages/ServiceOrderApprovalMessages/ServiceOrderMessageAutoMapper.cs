@@ -24,7 +24,7 @@ namespace AppService.DomainLayer.Messages.ServiceOrderApprovalMessages
                 .OnlyUseConstructor()
                 .ForCtorParam("abnormalFlagCode", o => o.MapFrom(s => GetAbnormalFlagString(s.AbnormalFlagCode)))
                 .ForCtorParam("isApproved",
-                    o => o.MapFrom(s => s.ApproveProvider != null && s.ApproveDateNull != null))
+                    o => o.MapFrom(s => s.ApproveProvider != null && s.ApproveDate != (NeoDate)default(DateTime?)))
                 .ForCtorParam("laboratory",
                     o => o.MapFrom(s => s.Laboratory == null ? string.Empty : s.Laboratory.Name))
                 .ForCtorParam("name", o => o.MapFrom(s => s.Observation == null ? string.Empty : s.Observation.Name))
@@ -50,7 +50,7 @@ namespace AppService.DomainLayer.Messages.ServiceOrderApprovalMessages
                 .ForCtorParam("displayOrder", o => o.MapFrom(s => s.DisplayOrder))
                 .ForCtorParam("isApproved",
                     o => o.MapFrom(s => s.ApproveProvider != null && s.ApproveDateNull != null))
-                .ForCtorParam("isNormal", o => o.MapFrom(s => s.TestAgainstRange() == RangeResult.Normal))
+                .ForCtorParam("isNormal", o => o.MapFrom(s => s.TestAgainstRange() == ObservationValue.RangeEnum.InRange))
                 .ForCtorParam("labLocation",
                     o => o.MapFrom(s => s.LaboratoryLocation != null ? s.LaboratoryLocation.Name : string.Empty))
                 .ForCtorParam("normalMax", o => o.MapFrom(s => s.StringMax))
@@ -59,7 +59,7 @@ namespace AppService.DomainLayer.Messages.ServiceOrderApprovalMessages
                 .ForCtorParam("status",
                     o => o.MapFrom(s => s.ResultStatusIDNull == null ? string.Empty : GetResultDescription(s.ResultStatusID)))
                 .ForCtorParam("unit", o => o.MapFrom((s, c) => s.ObservationItem?.Measurement))
-                .ForCtorParam("valueDesc", o => o.MapFrom(s => ObservationFormatter.FormatValue(s, false, default(ReviewUnitOptions))))
+                .ForCtorParam("valueDesc", o => o.MapFrom(s => ObservationFormatter.FormatValue(s, false)))
                 .ForCtorParam("abnormalFlagCode", o => o.MapFrom((s, c) => s.AbnormalFlagCode?.Trim()))
                 .ForCtorParam("observationItemUid", o => o.MapFrom(s => s.ObservationItemUid.AsNullable()))
                 .ForCtorParam("observationDate", o => o.MapFrom(s => GetObservationDate(s)));

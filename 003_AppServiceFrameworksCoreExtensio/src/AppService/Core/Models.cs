@@ -59,17 +59,6 @@ namespace AppService.Core
     {
     }
 
-    public partial class PerformanceTrace
-    {
-        public PerformanceTrace()
-        {
-        }
-
-        public PerformanceTrace(string arg1)
-        {
-        }
-    }
-
     public partial class ProcessClaimStatusRequest
     {
         public ClaimStatusCheckDetails ClaimStatusPayerCheckDetails { get; set; }

@@ -10,7 +10,7 @@ namespace FrameworkBO.WebServices
     /// The SSL certificate of the app server's HTTPS listeners, and the check of the certificates
     /// the servers it calls present.
     /// </summary>
-    public static class Certificate
+    public static partial class Certificate
     {
         /// <summary>
         /// Why the last FindSSLThumbprint found no certificate.

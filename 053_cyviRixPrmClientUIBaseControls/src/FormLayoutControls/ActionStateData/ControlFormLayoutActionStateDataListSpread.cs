@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
 using cyviRix.FrameworkBO.ActionsEngine;
+using cyviRix.FrameworkBO.ActionsEngine.ActionService;
 using cyviRix.FrameworkBO.ActionsEngine.Dtos;
 using cyviRix.FrameworkBO.ActionsEngine.Enums;
 using cyviRix.FrameworkBO.Interfaces.ActionsEngine;

@@ -4,7 +4,9 @@ using System.IO;
 using System.ServiceModel;
 using System.Xml;
 using cyviRix.Framework.Interfaces;
+using cyviRix.Framework.Security;
 using cyviRix.Framework.Service;
+using Framework.WCFExtensions;
 
 namespace Framework.Activation
 {
@@ -23,7 +25,8 @@ namespace Framework.Activation
         /// </summary>
         private static readonly Dictionary<Type, Type> services = new Dictionary<Type, Type>
         {
-            { typeof(IServiceTaskManager), typeof(ServiceTaskManager) }
+            { typeof(IServiceTaskManager), typeof(ServiceTaskManager) },
+            { typeof(ISecurityManager), typeof(SecurityManager) }
         };
 
         public static IEnumerable<ServiceHost> Hosts
@@ -45,7 +48,8 @@ namespace Framework.Activation
                 {
                     Uri address = new Uri(string.Format("http://localhost:{0}/{1}", port, service.Key.Name));
                     ServiceHost host = new ServiceHost(service.Value, address);
-                    host.AddServiceEndpoint(service.Key, new BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue }, "");
+                    host.AddServiceEndpoint(service.Key, new BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue }, "")
+                        .EndpointBehaviors.Add(new ExceptionMarshallingMessageInspector());
                     host.Open();
                     hosts.Add(host);
                     logger.Info("Hosting " + service.Key.Name + " on " + address);

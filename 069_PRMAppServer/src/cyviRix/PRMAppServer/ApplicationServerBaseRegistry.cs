@@ -4,7 +4,6 @@ using FrameworkBO.Server;
 using cyviRix.Framework;
 using cyviRix.Framework.Context;
 using cyviRix.Framework.eRxWS;
-using cyviRix.Framework.InterfaceEngine;
 using cyviRix.Framework.Interfaces;
 using cyviRix.FrameworkBO;
 using cyviRix.FrameworkBO.EventDrivenData;

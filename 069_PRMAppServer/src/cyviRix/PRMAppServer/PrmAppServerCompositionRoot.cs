@@ -2,31 +2,23 @@ using System;
 using System.Collections.Generic;
 using ApplicationServer.Interfaces;
 using AppService.DomainLayer;
-using AppService.DomainLayer.Services;
 using AutoMapper;
 using FrameworkBO;
-using FrameworkBO.Interfaces;
 using FrameworkBO.Server;
 using FrameworkBO.WebServices;
 using cyviRix.Framework.Audit;
 using cyviRix.Framework.Context;
-using cyviRix.Framework.eRxAdmin.Interfaces;
-using cyviRix.Framework.eRxAdmin.Services;
 using cyviRix.Framework.Interfaces;
 using cyviRix.Framework.NeoWrapper;
-using cyviRix.Framework.SearchEngine;
 using cyviRix.Framework.Service;
 using cyviRix.FrameworkBO;
-using cyviRix.FrameworkBO.Communication.Interfaces;
 using cyviRix.FrameworkBO.EventDrivenData;
 using cyviRix.FrameworkBO.Interfaces;
 using cyviRix.FrameworkBO.Interfaces.EventDrivenData;
-using cyviRix.FrameworkBO.Stream;
 using cyviRix.FrameworkBO.Util.ContextFactory;
 using cyviRix.FrameworkBO.Util.DependencyResolver;
 using cyviRix.FrameworkBO.Util.MobileUtils;
 using cyviRix.JobEngine.Jobs;
-using cyviRix.RelatedDataManager.Interfaces;
 using Neo.Core;
 using StructureMap;
 using StructureMap.Graph;
@@ -73,7 +65,7 @@ namespace cyviRix.PrmAppServer
         {
             MapperConfiguration config = new MapperConfiguration(cfg =>
             {
-                AutoMapperConfigureCommon.AddCommonMappers(cfg);
+                AutoMapperConfigureServer.Init(cfg);
 
                 // Common mappers are added first, then every AutoMapper profile found in the
                 // assemblies of these two registry types.

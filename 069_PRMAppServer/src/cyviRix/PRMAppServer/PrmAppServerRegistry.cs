@@ -1,22 +1,17 @@
 using ApplicationServer.Interfaces;
 using ApplicationServer.Interfaces.Jobs;
-using cyviRix.AppSec.Interfaces.Crosscutting;
 using cyviRix.Framework.Audit;
 using cyviRix.Framework.Context;
-using cyviRix.Framework.CrossCutting.Interfaces;
 using cyviRix.Framework.Interfaces;
 using cyviRix.Framework.NeoWrapper;
 using cyviRix.Framework.Service;
 using cyviRix.FrameworkBO.Interfaces;
 using cyviRix.FrameworkBO.Interfaces.EventDrivenData;
-using cyviRix.FrameworkBO.Stream;
 using cyviRix.FrameworkBO.Util.ContextFactory;
 using cyviRix.FrameworkBO.Util.DependencyResolver;
 using cyviRix.FrameworkBO.Util.MobileUtils;
 using cyviRix.JobEngine.Jobs;
-using cyviRix.RelatedDataManager.Interfaces;
 using Neo.Core;
-using Neo.Core.Persistence;
 using FrameworkBO.EventDrivenData.ClientProfile;
 using FrameworkBO.EventDrivenData.Interfaces;
 using FrameworkBO.Server.Users;
@@ -25,7 +20,6 @@ using cyviRix.FrameworkBO.EventDrivenData;
 using cyviRix.FrameworkBO;
 using StructureMap;
 using AutoMapper;
-using cyviRix.Framework.SearchEngine;
 using AppService.WebApi;
 
 namespace cyviRix.PrmAppServer

@@ -2,6 +2,7 @@ using System;
 using System.Configuration;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Management;
 using System.Reflection;
 using System.ServiceProcess;
@@ -304,7 +305,7 @@ namespace cyviRix.PrmAppServer
                 info.AppendLine();
 
                 var resources = ObjectContextFactory.ResourceTracker.Resources;
-                info.AppendFormat("There are {0} allocated ObjectContexts", resources.Count);
+                info.AppendFormat("There are {0} allocated ObjectContexts", resources.Count());
                 Logging.LogMessage(logger, info.ToString());
             }
             catch (Exception ex)

@@ -18,6 +18,7 @@ using System.ServiceModel.Description;
 using System.Threading;
 using System.Xml;
 using FrameworkBO;
+using PrmWebServiceInterface;
 
 namespace cyviRix.PrmAppServer
 {

@@ -5,7 +5,6 @@ using cyviRix.FrameworkBO;
 using cyviRix.FrameworkBO.Interfaces;
 using System;
 using cyviRix.FrameworkBO.Interfaces.FND;
-using cyviRix.FrameworkBO.FND.Macros;
 using cyviRix.FrameworkBO.Interfaces.Patients;
 using AppService.Frameworks.Validation;
 using System.Text;

@@ -4,7 +4,6 @@ using cyviRix.FrameworkBO;
 using cyviRix.FrameworkBO.Interfaces;
 using System;
 using cyviRix.FrameworkBO.Interfaces.FND;
-using cyviRix.FrameworkBO.FND.Macros;
 using AppService.Frameworks.Validation;
 using System.Text;
 using AppService.Core.Models.Macros;

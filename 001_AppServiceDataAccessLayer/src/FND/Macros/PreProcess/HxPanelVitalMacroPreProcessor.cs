@@ -5,7 +5,6 @@ using AppService.Core.Models.Macros;
 using AppService.Core.Models.Patients.Results;
 using AppService.Frameworks.Validation;
 using cyviRix.Framework.CustomAttributes;
-using cyviRix.FrameworkBO.FND.Macros;
 using cyviRix.FrameworkBO.Interfaces;
 using cyviRix.FrameworkBO.Interfaces.FND;
 using cyviRix.FrameworkBO.Interfaces.FND.Macros;

@@ -5,7 +5,6 @@ using AppService.Core.Services.Users;
 using AppService.Core.Models.Macros;
 using AppService.Frameworks.Validation;
 using cyviRix.Framework.CustomAttributes;
-using cyviRix.Framework.Encounter;
 using cyviRix.FrameworkBO.Interfaces;
 using cyviRix.FrameworkBO.Interfaces.FND;
 using cyviRix.FrameworkBO.Interfaces.FND.Macros;

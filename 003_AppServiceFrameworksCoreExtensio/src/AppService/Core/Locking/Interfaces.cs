@@ -1,9 +1,6 @@
 namespace AppService.Core.Locking
 {
-    public interface IAppServiceLockManagerHelper
+    public interface IAppServiceLockManagerHelper : AppService.Core.Services.Users.ILockManagerHelper
     {
-        void VerifyAuthenticated();
-        string HostName { get; }
-        string UserName { get; }
     }
 }

@@ -1,4 +1,7 @@
+using System;
 using System.Collections.Generic;
+using AppService.Frameworks.Validation;
+using cyviRix.Framework.Interfaces;
 
 namespace AppService.Core.Locking
 {
@@ -17,5 +20,6 @@ namespace AppService.Core.Locking
         bool CreateResolvedLock(LockInfoDto lockInfo, out string errorMsg);
         IsLockedLockInfoDto IsLocked(LockInfoDto lockInfo);
         bool DeleteLockGroup(LockInfoDto lockInfo, out string errorMsg);
+        CommandResult VerifyMessageIsLocked(Guid messageId, Guid? lockInstance, LockType lockType = null);
     }
 }

@@ -123,6 +123,7 @@ namespace AppService.Core.Models.Medication.Status
         public DateTime? DiscontinueEndDate { get; set; }
         public Guid? DiscontinueReasonId { get; set; }
         public string DiscontinueReasonText { get; set; }
+        public List<Guid> DrugReactions { get; set; }
         public string DrugReactionText { get; set; }
     }
 }

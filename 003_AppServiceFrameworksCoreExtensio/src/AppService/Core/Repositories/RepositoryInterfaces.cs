@@ -586,7 +586,7 @@ namespace AppService.Core.Repositories
         ReferenceMaterialInfoDto GenerateReferenceMaterialInfoDto(Guid id, IEnumerable<EduFormDto> assignedEduList);
         CommandResult<PatientPortalAttachmentDto> GetAttachment(Guid userId, Guid attachmentId, bool generatePdf = false);
         IEnumerable<PatientMedicationAllergyGroupDto> GetMedicationAllergies(Guid patientId);
-        IEnumerable<AccountDto> GetAccounts(Guid patientId);
+        IEnumerable<global::AppService.Core.Models.Common.AccountDto> GetAccounts(Guid patientId);
         IEnumerable<PatientCaseDto> GetPatientCases(Guid patientId, bool includeClosedCases = false);
         PatientData GetPatientInformation(Guid patientUid, Guid appointmentUid, Guid visitUid, Guid accountUid);
         PatientInfoVisitsDto GetPatientInformationVisits(Guid patientUid);

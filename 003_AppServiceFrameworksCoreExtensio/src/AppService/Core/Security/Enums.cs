@@ -68,8 +68,12 @@ namespace AppService.Core.Security
         Select
     }
 
+    /// <summary>
+    /// Flag tested against the business objects' Provider.ProviderLicense: prescribing on behalf of a provider needs the EMR licence bit.
+    /// </summary>
+    [System.Flags]
     public enum ProviderLicense
     {
-        PharmacySOAuthorizer
+        PharmacySOAuthorizer = 1
     }
 }

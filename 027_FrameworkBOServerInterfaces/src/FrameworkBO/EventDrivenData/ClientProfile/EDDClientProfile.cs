@@ -1,9 +1,15 @@
-using AppService.Core.Models.Filter;
+using System;
 
 namespace FrameworkBO.EventDrivenData.ClientProfile
 {
+    /// <summary>
+    /// A client's request to be told of changes to one table, as read from its EDDTableRequest row.
+    /// </summary>
     public class EDDClientProfile
     {
-        public Filter Filter { get; set; }
+        public Guid ProfileUid { get; set; }
+        public string TableName { get; set; }
+        public string Filter { get; set; }
+        public string AppserverName { get; set; }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using FrameworkBO.EventDrivenData.ClientProfile;
 
 namespace FrameworkBO.EventDrivenData.Interfaces
@@ -7,5 +8,6 @@ namespace FrameworkBO.EventDrivenData.Interfaces
     {
         void AddClientProfile(Guid uid, string tableName, string filter, string appserverName);
         EDDClientProfile GetClientProfile(Guid uid);
+        IList<EDDClientProfile> GetClientProfiles(string tableName);
     }
 }

@@ -10,7 +10,8 @@ namespace cyviRix.FrameworkBO.Interfaces
         SecurityMask GetARBatchSecurityMask(Guid ownerUid, Guid currentUserGuid);
         SecurityMask GetFindTablePermission(string findTableName);
         SecurityMask GetPermission(Guid chartAccessControlsSecurityUid);
-        SecurityMask GetPermission(Guid selectedGuid, string security_GeneralNoteTypeNotes);
+        SecurityMask GetPermission(string securityId);
+        SecurityMask GetPermission(Guid objectUid, Guid securityUid);
         SecurityMask GetSecurityAccessControlKdb(string findTableUid, Guid empty);
         SecurityMask GetSecurityGroupMask(Guid securityGroupUid);
         XmlNodeList GetSecurityObjects(Guid batchProcessTypeSecurityUid);

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using AppService.Core.Models.CCDS;
+using AppService.Core.Models.Lists.Medications;
 using AppService.Core.Models.Medication;
 using Neo.Core;
 using cyviRix.Prm.BusinessObject;
@@ -19,7 +20,11 @@ namespace cyviRix.FrameworkBO.Interfaces
         List<Provider> GetAuthorizedPrescriberList(ObjectContext objectContext, SigWriterType rxWorkflow);
         ProblemsDto GetProblemsFromMedication(string medicationSIG, SigWriterType undefined);
         SigwriterResultsDto GetSigwriterResultsFromMedication(ConsentParameters consentParameters, SigWriterType sigType, RelVisitMedication relVisitMedication);
-        int GetTotalQuantity(string sigwriterResult);
+        int GetTotalQuantity(SigwriterResultsDto sigwriterResult);
+        /// <summary>
+        /// The doses per day a frequency stands for, worked out from its name; null when the name tells none.
+        /// </summary>
+        decimal? GetFrequencyTimesPerDay(MedicationFrequencyDto frequency);
         void InitializeNewMedication(ObjectContext objectContext, Guid userId, SigWriterType sigType, Guid patientId, Guid visitId, SigwriterResultsDto resultDto);
         void PopulatlanleRiationFromSigwriterResults(SigWriterType medicationQueueEdit, SigwriterResultsDto sigwriterResults, MedicationSIG medicationSig, Guid userId);
         void SetEndDate(MedicationSIG medicationSIG, DateTime today);

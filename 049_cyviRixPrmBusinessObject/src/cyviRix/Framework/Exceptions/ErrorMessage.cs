@@ -19,5 +19,13 @@ namespace cyviRix.Framework.Exceptions
             }
             return text.ToString();
         }
+
+        /// <summary>
+        /// The full error message followed by the exception's stack trace, inner exceptions included.
+        /// </summary>
+        public static string FullExceptionAndStack(Exception exception)
+        {
+            return FullErrorMessage(exception) + Environment.NewLine + exception;
+        }
     }
 }

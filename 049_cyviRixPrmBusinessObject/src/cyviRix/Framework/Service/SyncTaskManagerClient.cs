@@ -32,6 +32,12 @@ namespace cyviRix.Framework.Service
             return StartSyncTaskWithMethod<T>(server, global::Framework.Activation.TypeResolver.GetTypeWithPartialName(typeName, true), methodName, args);
         }
 
+        /// <summary>The spread column definitions the server's type (SystemInfo) serves with its GetSpreadXml.</summary>
+        public static string LoadSpreadXml(IContext server, Type type)
+        {
+            return StartSyncTaskWithMethod<string>(server, type, "GetSpreadXml");
+        }
+
         /// <summary>The method's answer, on a thread pool thread.</summary>
         public static System.Threading.Tasks.Task<object> StartAsync(IContext server, Type type, string methodName, params object[] args)
         {

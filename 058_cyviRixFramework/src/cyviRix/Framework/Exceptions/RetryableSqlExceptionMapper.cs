@@ -18,13 +18,21 @@ namespace cyviRix.Framework.Exceptions
 
         public static bool IsRetryableException(Exception exception)
         {
+            string message = null;
+            return IsRetryableException(exception, ref message);
+        }
+
+        /// <summary>A retryable failure's message comes back in message.</summary>
+        public static bool IsRetryableException(Exception exception, ref string message)
+        {
             for (Exception ex = exception; ex != null; ex = ex.InnerException)
             {
-                if (ex is TimeoutException)
-                    return true;
                 SqlException sqlException = ex as SqlException;
-                if (sqlException != null && sqlException.Errors.Cast<SqlError>().Any(e => RetryableNumbers.Contains(e.Number)))
+                if (ex is TimeoutException || (sqlException != null && sqlException.Errors.Cast<SqlError>().Any(e => RetryableNumbers.Contains(e.Number))))
+                {
+                    message = ex.Message;
                     return true;
+                }
             }
             return false;
         }

@@ -2,6 +2,7 @@ using System;
 using System.ServiceModel;
 using cyviRix.Framework.Context;
 using cyviRix.Framework.Interfaces;
+using Framework.WCFExtensions;
 
 namespace cyviRix.Framework.Service
 {
@@ -62,7 +63,16 @@ namespace cyviRix.Framework.Service
             EndpointAddress address = new EndpointAddress(string.Format("http://{0}:{1}/{2}", server.Name, server.Port, nameof(IServiceTaskManager)));
             using (ChannelFactory<IServiceTaskManager> factory = new ChannelFactory<IServiceTaskManager>(new BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue }, address))
             {
-                return call(factory.CreateChannel());
+                factory.Endpoint.EndpointBehaviors.Add(new ExceptionMarshallingMessageInspector());
+                try
+                {
+                    return call(factory.CreateChannel());
+                }
+                catch (FaultException fault)
+                {
+                    ExceptionMarshallingMessageInspector.ThrowIfNotAuthenticated(fault);
+                    throw;
+                }
             }
         }
     }

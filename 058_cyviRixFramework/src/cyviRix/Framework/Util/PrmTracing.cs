@@ -15,6 +15,11 @@ namespace cyviRix.Framework.Util
             log = LogManager.GetLogger(name);
         }
 
+        public bool IsTraceInformationEnabled
+        {
+            get { return log.IsInfoEnabled; }
+        }
+
         public void TraceError(string format, params object[] args)
         {
             log.Error(Format(format, args));

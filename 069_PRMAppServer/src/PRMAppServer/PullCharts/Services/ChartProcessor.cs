@@ -231,7 +231,7 @@ namespace PRMAppServer.PullCharts.Services
                 throw new ApplicationException($"Patient {patientId} not found");
         }
 
-        public ServerCustomChartPrintDtos.ReturnData GenerateDocument(ObjectContext context, StartupConfig config, ViewFindPatient patient, UserPRM user)
+        public cyviRix.FrameworkBO.Util.ServerCustomChartPrintDtos.ReturnData GenerateDocument(ObjectContext context, StartupConfig config, ViewFindPatient patient, UserPRM user)
         {
             // This context is separate from the ObjectContext passed in and is used only by the
             // composition root.
@@ -263,7 +263,7 @@ namespace PRMAppServer.PullCharts.Services
 
             _logger.Info($"Generating document for patient {patient.ExternalID} ({patient.FirstName} {patient.LastName})");
 
-            ServerCustomChartPrintDtos.ReturnData result;
+            cyviRix.FrameworkBO.Util.ServerCustomChartPrintDtos.ReturnData result;
             using (var root = new AppServerCompositionRoot())
             {
                 root.Initialize(dbContext);

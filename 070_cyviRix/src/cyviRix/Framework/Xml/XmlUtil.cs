@@ -113,7 +113,7 @@ namespace cyviRix.Framework.Xml
         /// On an empty document with create set, the root element is named after the first path
         /// segment before creating the rest of the path.
         /// </summary>
-        public static XmlElement GetElement(XmlDocument document, string path, bool create)
+        public static XmlElement GetElement(XmlDocument document, string path, bool create = false)
         {
             XmlElement root;
             if (document.DocumentElement == null && create)

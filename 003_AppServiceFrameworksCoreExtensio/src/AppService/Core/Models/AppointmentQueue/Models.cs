@@ -45,7 +45,8 @@ namespace AppService.Core.Models.AppointmentQueue
 
     public partial class AppointmentQueueRequestDto
     {
-        public DateTime EndDate { get; set; }
+        public List<Guid> CalendarIds { get; set; }
+        public DateTime? EndDate { get; set; }
         public bool FetchAll { get; set; }
         public DateTime? StartDate { get; set; }
     }

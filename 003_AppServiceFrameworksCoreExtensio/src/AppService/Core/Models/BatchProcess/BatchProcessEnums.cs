@@ -1,8 +1,12 @@
 namespace AppService.Core.Models.BatchProcess
 {
-    public enum UnviewedStatementDefault
+    /// <summary>
+    /// Day counts the unviewed portal statement job takes when its product parameters hold none
+    /// (the window the statement repository documents: older than 3 days, newer than 30).
+    /// </summary>
+    public static class UnviewedStatementDefault
     {
-        UNVIEWED_ON_PORTAL_DAYS_DEFAULT,
-        UNVIEWED_ON_PORTAL_DAYS_MAX_DEFAULT
+        public const int UNVIEWED_ON_PORTAL_DAYS_DEFAULT = 3;
+        public const int UNVIEWED_ON_PORTAL_DAYS_MAX_DEFAULT = 30;
     }
 }

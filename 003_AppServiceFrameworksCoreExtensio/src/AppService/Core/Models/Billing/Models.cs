@@ -19,7 +19,7 @@ namespace AppService.Core.Models.Billing
         public string AppointmentGuid { get; set; }
         public Guid LoginUserPatientId { get; set; }
         public string PaymentResponseString { get; set; }
-        public Guid RemoteSessionId { get; set; }
+        public string RemoteSessionId { get; set; }
     }
 
     public partial class ApplyPaymentToDralanoDto
@@ -44,7 +44,7 @@ namespace AppService.Core.Models.Billing
         public string FinancialCenterGuid { get; set; }
         public Guid LoginUserPatientId { get; set; }
         public string PaymentResponseString { get; set; }
-        public Guid RemoteSessionId { get; set; }
+        public string RemoteSessionId { get; set; }
     }
 
     public partial class BillingAccountDto
@@ -63,7 +63,7 @@ namespace AppService.Core.Models.Billing
     public partial class BillingRequestDto
     {
         public Guid LoginUserPatientId { get; set; }
-        public Guid RemoteSessionId { get; set; }
+        public string RemoteSessionId { get; set; }
     }
 
     public partial class ConsentAnnualDto
@@ -83,7 +83,7 @@ namespace AppService.Core.Models.Billing
         public Guid? FinancialCenter { get; set; }
         public Guid LoginUserPatientId { get; set; }
         public string PaymentAmount { get; set; }
-        public Guid RemoteSessionId { get; set; }
+        public string RemoteSessionId { get; set; }
     }
 
     public partial class ConsentAnnualProcessPaymentResponseType
@@ -122,7 +122,7 @@ namespace AppService.Core.Models.Billing
         public Guid LoginUserPatientId { get; set; }
         public Guid MerchantId { get; set; }
         public string RedirectUrl { get; set; }
-        public Guid RemoteSessionId { get; set; }
+        public string RemoteSessionId { get; set; }
     }
 
     public partial class OneTimePaymentWidgetReturnValueResponseType
@@ -185,7 +185,7 @@ namespace AppService.Core.Models.Billing
     public partial class ReceiptRequestDto
     {
         public Guid LoginUserPatientId { get; set; }
-        public Guid RemoteSessionId { get; set; }
+        public string RemoteSessionId { get; set; }
         public Guid TxId { get; set; }
     }
 

@@ -10,8 +10,22 @@ namespace AppService.Core.Models.ChargeTicket
 
     public partial class ChargeTicketConfig
     {
-        public string PatientConfig { get; set; }
-        public string ProviderConfig { get; set; }
+        public ChargeTicketPatientConfig PatientConfig { get; set; } = new ChargeTicketPatientConfig();
+        public ChargeTicketProviderConfig ProviderConfig { get; set; } = new ChargeTicketProviderConfig();
+    }
+
+    /// <summary>Which procedures the charge ticket's patient part lists.</summary>
+    public partial class ChargeTicketPatientConfig
+    {
+        public bool IsIncludeEMProcedures { get; set; }
+        public bool IsIncludePatientCategory { get; set; }
+    }
+
+    /// <summary>Which procedures the charge ticket's provider part lists.</summary>
+    public partial class ChargeTicketProviderConfig
+    {
+        public bool IsIncludeProviderMfuCategory { get; set; }
+        public bool IsIncludeOnlyEMProcedures { get; set; }
     }
 
     public partial class ChargeTicketDeleteProcedureResult

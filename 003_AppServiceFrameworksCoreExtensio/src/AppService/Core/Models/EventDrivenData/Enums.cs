@@ -4,6 +4,10 @@ namespace AppService.Core.Models.EventDrivenData
     {
         AppointmentQueue,
         Patient,
-        VisitNote
+        VisitNote,
+        Appointment,
+        Message,
+        HospitalRound,
+        Visit
     }
 }

@@ -26,8 +26,8 @@ namespace AppService.Core.Models.FND
         public bool AutoLinkSupervisorToVisit { get; set; }
         public ProviderDto BillingProvider { get; set; }
         public Guid? ConfigId { get; set; }
-        public DateTime DefaultEndTime { get; set; }
-        public DateTime DefaultStartTime { get; set; }
+        public TimeDto DefaultEndTime { get; set; }
+        public TimeDto DefaultStartTime { get; set; }
         public FinancialCenterDto FinancialCenter { get; set; }
         public HistorianDto Historian { get; set; }
         public string HistorianName { get; set; }

@@ -16,17 +16,6 @@ namespace AppService.Core.Models.Identity
         public string Username { get; set; }
     }
 
-    public partial class KnownUserCall
-    {
-        public KnownUserCall()
-        {
-        }
-
-        public KnownUserCall(KnownUser readOnlyAnonymousUser)
-        {
-        }
-    }
-
     public partial class MetricRegistrationRequestDto
     {
     }

@@ -87,7 +87,11 @@ namespace AppService.Core.Models.Lists
 
     public partial class Enums_Lists
     {
-        public string DataChange { get; set; }
+        /// <summary>The audit action a save is recorded under.</summary>
+        public enum AuditAction
+        {
+            DataChange = 30
+        }
     }
 
     public partial class EthnicityDto
@@ -273,7 +277,7 @@ namespace AppService.Core.Models.Lists
     {
         public string Description { get; set; }
         public Guid ExternalId { get; set; }
-        public Guid? Id { get; set; }
+        public Guid Id { get; set; }
     }
 
     public partial class ProcedureDto

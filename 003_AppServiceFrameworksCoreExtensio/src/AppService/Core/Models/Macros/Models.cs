@@ -19,7 +19,14 @@ namespace AppService.Core.Models.Macros
 
     public partial class MacroActionValueDto
     {
-        public string Action { get; set; }
+        /// <summary>What the note does with Value: process it as macro text or insert it as it is.</summary>
+        public enum Actions
+        {
+            ProcessText,
+            NonProcessText
+        }
+
+        public Actions Action { get; set; }
         public string Value { get; set; }
     }
 

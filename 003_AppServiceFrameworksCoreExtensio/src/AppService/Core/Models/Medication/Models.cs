@@ -87,7 +87,7 @@ namespace AppService.Core.Models.Medication
 
     public partial class ConsentParameters
     {
-        public string ConsentMeds { get; set; }
+        public HashSet<global::AppService.Core.Models.Users.Settings.ConsentMedicationSettingDto> ConsentMeds { get; set; }
         public Guid RxConsentFormattingTemplateUid { get; set; }
     }
 
@@ -232,7 +232,7 @@ namespace AppService.Core.Models.Medication
         public string Name { get; set; }
         public string Ndc { get; set; }
         public bool RequiresConsent { get; set; }
-        public int? Rmid { get; set; }
+        public int Rmid { get; set; }
         public string RouteDescription { get; set; }
         public string RxNormCode { get; set; }
         public string RxNormQualifier { get; set; }
@@ -889,7 +889,7 @@ namespace AppService.Core.Models.Medication
     {
         public string AuthorCode { get; set; }
         public DrugDto Drug { get; set; }
-        public string FormularyResults { get; set; }
+        public global::AppService.Core.Models.Surescripts.FormularyDetailsDto FormularyResults { get; set; }
         public List<PatientProblemDiagnosisDto> Problems { get; set; }
         public int? RefillQuantity { get; set; }
         public Guid? RelVisitMedicationId { get; set; }

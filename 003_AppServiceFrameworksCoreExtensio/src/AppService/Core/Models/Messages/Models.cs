@@ -52,7 +52,7 @@ namespace AppService.Core.Models.Messages
     public partial class MessageDto
     {
         public DateTime CreatedDateTime { get; set; }
-        public DateTime DueDate { get; set; }
+        public DateTime? DueDate { get; set; }
         public string Header { get; set; }
         public Guid Id { get; set; }
         public Guid? LastReadByUid { get; set; }

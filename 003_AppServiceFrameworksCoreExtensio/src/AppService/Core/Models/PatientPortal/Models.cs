@@ -317,7 +317,7 @@ namespace AppService.Core.Models.PatientPortal
         public bool QuestionOptional { get; set; }
         public IEnumerable<Guid> QuestionsToTrigger { get; set; }
         public bool SelectedAnswer { get; set; }
-        public Guid? SurveyAnswerId { get; set; }
+        public Guid SurveyAnswerId { get; set; }
         public string SurveyAnswerLabel { get; set; }
         public Guid SurveyControlTypeId { get; set; }
         public string SurveyExplanation { get; set; }
@@ -392,7 +392,7 @@ namespace AppService.Core.Models.PatientPortal
         public string SurveyAnswerGroupName { get; set; }
         public int SurveyAnswerGroupSurveyAnswerDisplayOrder { get; set; }
         public string SurveyAnswerGroupTargetType { get; set; }
-        public Guid? SurveyAnswerId { get; set; }
+        public Guid SurveyAnswerId { get; set; }
         public string SurveyAnswerLabel { get; set; }
         public string SurveyAnswerName { get; set; }
         public string SurveyAnswerTargetType { get; set; }

@@ -8,6 +8,8 @@ namespace AppService.Core.Models.PatientRecalls
     {
         public partial class DiagnosisDto
         {
+            public Guid Id { get; set; }
+            public string Name { get; set; }
         }
 
         public partial class HmRuleDto

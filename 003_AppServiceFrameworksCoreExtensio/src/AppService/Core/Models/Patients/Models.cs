@@ -415,7 +415,7 @@ namespace AppService.Core.Models.Patients
         public string Email1 { get; set; }
         public DateTime? ExpirationDate { get; set; }
         public string FirstName { get; set; }
-        public Guid? Id { get; set; }
+        public Guid Id { get; set; }
         public bool IsActive { get; set; }
         public bool IsMobileUser { get; set; }
         public bool IsNewPasswordRequired { get; set; }
@@ -608,8 +608,8 @@ namespace AppService.Core.Models.Patients
 
     public partial class PatientViewVisitFilterDto
     {
-        public DateTime CheckInDate { get; set; }
-        public ProviderDto Provider { get; set; }
+        public DateTime? CheckInDate { get; set; }
+        public string Provider { get; set; }
         public string Reason { get; set; }
         public DateTime StartDateTime { get; set; }
         public DateTime VisitDate { get; set; }
@@ -731,7 +731,7 @@ namespace AppService.Core.Models.Patients
     public partial class VaccineDto
     {
         public Guid Id { get; set; }
-        public List<VaccineTypeDto> Immunizations { get; set; }
+        public IEnumerable<VaccineTypeDto> Immunizations { get; set; }
         public string Name { get; set; }
         public int RoutineDoses { get; set; }
     }

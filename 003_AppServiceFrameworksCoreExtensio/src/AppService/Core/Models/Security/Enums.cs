@@ -8,11 +8,6 @@ namespace AppService.Core.Models.Security
         Valid
     }
 
-    public enum ContextType
-    {
-        Domain
-    }
-
     public enum DralanoUserType
     {
         None,

@@ -79,7 +79,7 @@ namespace AppService.Core.Models.Security
 
     public partial class PatientSecurityQuestionsRequestDto
     {
-        public string Questions { get; set; }
+        public IEnumerable<SecurityQuestionDto> Questions { get; set; }
     }
 
     public partial class PersonWebInfoDto
@@ -94,19 +94,8 @@ namespace AppService.Core.Models.Security
     {
         public DateTime DateOfBirth { get; set; }
         public string EmailAddress { get; set; }
-        public Guid? PersonUid { get; set; }
+        public Guid PersonUid { get; set; }
         public string Username { get; set; }
-    }
-
-    public partial class PrincipalContext
-    {
-        public PrincipalContext()
-        {
-        }
-
-        public PrincipalContext(ContextType domain1, string domain2)
-        {
-        }
     }
 
     public partial class SecurityAccessControlDto

@@ -42,6 +42,6 @@ namespace AppService.Core.Models.Settings
     public partial class PracticePrescriptionSettingsDto
     {
         public bool FaxControlledSubstances { get; set; }
-        public string PrintSampleRx { get; set; }
+        public bool PrintSampleRx { get; set; }
     }
 }

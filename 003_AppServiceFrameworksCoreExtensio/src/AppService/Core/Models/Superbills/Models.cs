@@ -7,12 +7,13 @@ namespace AppService.Core.Models.Superbills
 {
     public partial class ChargeCaptureCommandDto
     {
-        public Guid ChargeCaptureId { get; set; }
+        public Guid? ChargeCaptureId { get; set; }
+        public List<ChargeCaptureDiagnosis> Diagnoses { get; set; }
         public bool IsOpen { get; set; }
         public bool IsSuperbill { get; set; }
         public string Notes { get; set; }
         public Guid PatientId { get; set; }
-        public List<ProcedureDto> Procedures { get; set; }
+        public List<ChargeCaptureProcedure> Procedures { get; set; }
         public Guid ProviderId { get; set; }
         public Guid? ServiceSiteId { get; set; }
         public string SuperbillSubmitMethod { get; set; }
@@ -84,7 +85,7 @@ namespace AppService.Core.Models.Superbills
         public bool IsOpen { get; set; }
         public DateTime? LastChargeDate { get; set; }
         public string Notes { get; set; }
-        public PatientDto Patient { get; set; }
+        public ChargeCaptureDto.PatientDto Patient { get; set; }
         public Guid ProviderId { get; set; }
         public Guid? ServiceSiteId { get; set; }
         public string ServiceSiteName { get; set; }

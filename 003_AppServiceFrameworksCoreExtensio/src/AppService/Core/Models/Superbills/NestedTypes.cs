@@ -12,7 +12,7 @@ namespace AppService.Core.Models.Superbills
             public Guid ChargeCaptureDiagnosisId { get; set; }
             public string Code10 { get; set; }
             public string Code9 { get; set; }
-            public string DateApplied { get; set; }
+            public DateTime? DateApplied { get; set; }
             public string Description { get; set; }
             public int DisplayOrder { get; set; }
         }
@@ -20,7 +20,7 @@ namespace AppService.Core.Models.Superbills
         public partial class ChargeCaptureProcedure
         {
             public Guid ChargeCaptureProcedureId { get; set; }
-            public string DateApplied { get; set; }
+            public DateTime? DateApplied { get; set; }
             public IEnumerable<Guid> DiagnosesList { get; set; }
             public int DisplayOrder { get; set; }
             public Guid ProcedureId { get; set; }

@@ -7,7 +7,7 @@ namespace AppService.Core.Models.Surescripts
     {
         public global::AppService.Core.Models.Surescripts.PMBC.ResponseDto ResponsePMBC { get; set; }
         public global::AppService.Core.Models.Surescripts.ResponseDto ResponseRFS { get; set; }
-        public global::AppService.Core.Models.Surescripts.ResponseDto ResponseRTPS { get; set; }
+        public global::AppService.Core.Models.Surescripts.RTPS.ResponseDto ResponseRTPS { get; set; }
         public bool? SendPriorAuth { get; set; }
     }
 
@@ -15,6 +15,7 @@ namespace AppService.Core.Models.Surescripts
     {
         public MedicationDto[] Medications { get; set; }
         public string Parameters { get; set; }
+        public string ResponseID { get; set; }
         public StatusEnum Status { get; set; }
     }
 }

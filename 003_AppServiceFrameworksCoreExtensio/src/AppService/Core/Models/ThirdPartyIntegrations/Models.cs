@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 namespace AppService.Core.Models.ThirdPartyIntegrations
 {
@@ -19,9 +20,9 @@ namespace AppService.Core.Models.ThirdPartyIntegrations
 
     public partial class MedicalDevicesDto
     {
-        public string ActiveDevices { get; set; }
-        public string DeletedDevices { get; set; }
-        public string InactiveDevices { get; set; }
+        public List<global::AppService.Core.Models.History.MedicalDeviceDto> ActiveDevices { get; set; }
+        public List<global::AppService.Core.Models.History.MedicalDeviceDto> DeletedDevices { get; set; }
+        public List<global::AppService.Core.Models.History.MedicalDeviceDto> InactiveDevices { get; set; }
     }
 
     public partial class NlmMedicalDeviceLookupRequestDto

@@ -39,7 +39,7 @@ namespace AppService.Core.Models.Users
     {
         public string Email1 { get; set; }
         public string FirstName { get; set; }
-        public Guid? Id { get; set; }
+        public Guid Id { get; set; }
         public bool Inactive { get; set; }
         public bool IsNewPasswordRequired { get; set; }
         public string LastName { get; set; }
@@ -75,7 +75,7 @@ namespace AppService.Core.Models.Users
         public string Email1 { get; set; }
         public string ExternalId { get; set; }
         public string FirstName { get; set; }
-        public Guid? Id { get; set; }
+        public Guid Id { get; set; }
         public bool IsActive { get; set; }
         public bool IsProvider { get; set; }
         public DateTime LastModifiedDate { get; set; }
@@ -99,7 +99,7 @@ namespace AppService.Core.Models.Users
         public string DeviceId { get; set; }
         public string FirstName { get; set; }
         public bool HasMultipleUserAccounts { get; set; }
-        public Guid? Id { get; set; }
+        public Guid Id { get; set; }
         public string IdentityHint { get; set; }
         public bool IsActiveDirectoryConnectionSuccess { get; set; }
         public bool IsActiveDirectoryUser { get; set; }
@@ -113,7 +113,7 @@ namespace AppService.Core.Models.Users
         public string JsonWebToken { get; set; }
         public string LastName { get; set; }
         public string MinClientVersion { get; set; }
-        public List<Permission> Permissions { get; set; }
+        public Dictionary<SecurityConstants, string> Permissions { get; set; } = new Dictionary<SecurityConstants, string>();
         public ProductVersionsDto ProductVersions { get; set; }
         public bool RegisterNewMFA { get; set; }
         public IEnumerable<string> SupportedApiVersions { get; set; }

@@ -2,10 +2,6 @@ using System.Collections.Generic;
 
 namespace AppService.Core.Models.Versions
 {
-    public partial class MobileAccess
-    {
-    }
-
     public partial class ProductVersionsDto
     {
         public string AppServiceVersion { get; set; }

@@ -62,7 +62,7 @@ namespace AppService.Core.Models.Visits
         public Guid? LastModifiedByUid { get; set; }
         public DateTime? LastModifiedDate { get; set; }
         public int? PerPage { get; set; }
-        public Guid VisitCoSignUid { get; set; }
+        public Guid? VisitCoSignUid { get; set; }
         public Guid? VisitUid { get; set; }
     }
 
@@ -127,7 +127,7 @@ namespace AppService.Core.Models.Visits
         {
         }
 
-        public AccountDto Account { get; set; }
+        public global::AppService.Core.Models.Common.AccountDto Account { get; set; }
         public AppointmentDto Appointment { get; set; }
         public global::AppService.Core.Models.Common.ProviderDto BillingProvider { get; set; }
         public CalendarDto Calendar { get; set; }
@@ -190,10 +190,6 @@ namespace AppService.Core.Models.Visits
         public partial class RefillVisitDto
         {
             public Guid Id { get; set; }
-        }
-
-        public partial class RequestSource
-        {
         }
     }
 
@@ -287,7 +283,7 @@ namespace AppService.Core.Models.Visits
     public partial class VisitProcedureDto
     {
         public string Code { get; set; }
-        public int DisplayOrder { get; set; }
+        public int? DisplayOrder { get; set; }
         public bool IsPerformed { get; set; }
         public string LabAccessionNumber { get; set; }
         public string LaboratoryName { get; set; }
@@ -298,7 +294,7 @@ namespace AppService.Core.Models.Visits
         public string ProviderLastName { get; set; }
         public string ProviderNPI { get; set; }
         public string ProviderUPIN { get; set; }
-        public int Unit { get; set; }
+        public int? Unit { get; set; }
         public Guid VisitId { get; set; }
         public Guid VisitProcedureId { get; set; }
     }
@@ -336,6 +332,6 @@ namespace AppService.Core.Models.Visits
         public Guid? PatientId { get; set; }
         public Guid? ProviderId { get; set; }
         public DateTime? VisitDate { get; set; }
-        public Guid? sortDescending { get; set; }
+        public bool? sortDescending { get; set; }
     }
 }

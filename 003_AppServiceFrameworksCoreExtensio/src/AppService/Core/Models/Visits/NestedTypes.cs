@@ -21,7 +21,7 @@ namespace AppService.Core.Models.Visits
 
         public partial class PatientCaseDto
         {
-            public AccountDto Account { get; set; }
+            public global::AppService.Core.Models.Common.AccountDto Account { get; set; }
             public string AuthorizationCode { get; set; }
             public DateTime? AuthorizationExpirationDate { get; set; }
             public CaseTypeDto CaseType { get; set; }

@@ -7,6 +7,6 @@ namespace AppService.Core.Services.History
 
     public partial interface IRxDiscontinueCancelService
     {
-        void CanDiscontinueRxMedication(global::cyviRix.Prm.BusinessObject.RelPatientMedication rpm, global::cyviRix.Prm.BusinessObject.Visit visit, global::System.Collections.Generic.List<string> arg3);
+        void CanDiscontinueRxMedication(global::cyviRix.Prm.BusinessObject.RelPatientMedication rpm, global::cyviRix.Prm.BusinessObject.Visit visit, out global::System.Collections.Generic.List<string> errors);
     }
 }

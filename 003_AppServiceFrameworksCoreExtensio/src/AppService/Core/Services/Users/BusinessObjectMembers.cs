@@ -29,6 +29,12 @@ using Newtonsoft.Json.Linq;
 
 namespace AppService.Core.Services.Users
 {
+    public partial interface ICurrentUserMappingService
+    {
+        /// <summary>The settings of the user (the client's current user, or the app server's settings of the signed-on user).</summary>
+        CurrentUserSettingsDto GetUserSettings(global::Neo.Core.ObjectContext context, global::cyviRix.Prm.BusinessObject.Interfaces.ICurrentUserBase currentUser);
+    }
+
     public partial interface IDelegateSecurityService
     {
         bool CanCreatePrescriptionAsEmrProvider(global::cyviRix.Prm.BusinessObject.Provider provider);

@@ -52,10 +52,6 @@ namespace AppService.Core.Services.Users
         string AmendData(string dataXML, string dataXml, Guid userId, string username, string sessionIdentifier, bool isCompleted);
     }
 
-    public interface IAppointmentQueueService
-    {
-    }
-
     public interface IAuditService
     {
         void WriteAuditWithErrors<T>(CommandResult<T> commandResult, Guid patientId);
@@ -80,7 +76,7 @@ namespace AppService.Core.Services.Users
         void SetServerDatabaseConfig(CustomerDatabaseConfig customerDatabaseConfig, bool arg2);
     }
 
-    public interface ICurrentUserMappingService
+    public partial interface ICurrentUserMappingService
     {
         bool GetIsCacheClient(global::Neo.Core.ObjectContext context);
     }
@@ -89,8 +85,10 @@ namespace AppService.Core.Services.Users
     {
     }
 
-    public interface IDisposableLazy<T>
+    public interface IDisposableLazy<T> : IDisposable
     {
+        T Value { get; }
+        bool IsValueCreated { get; }
     }
 
     public interface IDrugScreeningAdditionalService
@@ -104,11 +102,7 @@ namespace AppService.Core.Services.Users
         CommandResult<DxTileConfigurationDto> SaveConfig(global::Neo.Core.ObjectContext objectContext, DxTileConfigurationDto dto);
     }
 
-    public interface IEDDService
-    {
-    }
-
-    public interface IFacilityPortalMessageService
+    public partial interface IFacilityPortalMessageService
     {
         CommandResult<Guid> CompleteMessage(global::Neo.Core.ObjectContext context, Guid userId, FacilityPortalReplyMessageDto completedFacilityPortalMessageDto);
         CommandResult<Guid> CreateMessage(global::Neo.Core.ObjectContext context, Guid userId, CreateFacilityPortalMessageDto createFacilityPortalMessageDto);
@@ -241,10 +235,6 @@ namespace AppService.Core.Services.Users
         KdbConfigurationSettingDto GetKdbConfiguration(global::Neo.Core.ObjectContext context, Guid? userId, Guid? renderingProviderId, Guid? billingProviderId);
     }
 
-    public interface ILockManager
-    {
-    }
-
     public interface ILockManagerHelper
     {
         void VerifyAuthenticated();
@@ -301,7 +291,7 @@ namespace AppService.Core.Services.Users
         CommandResult<bool> GetProviderCCMCPOLicensing(global::Neo.Core.ObjectContext context, Guid userId);
     }
 
-    public interface IRxDrugService
+    public partial interface IRxDrugService
     {
         DrugDto GetDrugFromSelectedDrug(global::Neo.Core.ObjectContext objectContext, ConsentParameters arg2, DrugDto selected);
         bool GetDrugRequiresPatientConsent(DrugPatientConsentQueryDto x, HashSet<ConsentMedicationSettingDto> consentMeds);

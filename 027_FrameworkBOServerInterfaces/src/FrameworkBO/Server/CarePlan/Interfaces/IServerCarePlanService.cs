@@ -103,5 +103,32 @@ namespace FrameworkBO.Server.CarePlan.Interfaces
         /// Lookup list of care plan item statuses.
         /// </summary>
         IEnumerable<CareplanItemStatusDto> GetCarePlanStatusList(ObjectContext objectContext);
+
+        CarePlanListDto GetCarePlanList(ObjectContext objectContext, Guid patientUid, Guid? visitUid = null);
+
+        CarePlanDto GetCarePlan(ObjectContext objectContext, Guid patientUid, Guid patientCarePlanUid, Guid? visitUid = null);
+
+        /// <summary>
+        /// The care plan as changed in the given visit.
+        /// </summary>
+        CarePlanDto GetCarePlanVisitChanges(ObjectContext objectContext, Guid patientUid, Guid patientCarePlanUid, Guid visitUid);
+
+        IEnumerable<HealthConcernDto> GetHealthConcernHistory(ObjectContext objectContext, Guid patientCarePlanUid, Guid groupingUid, Guid? visitUid = null);
+
+        IEnumerable<InterventionDto> GetInterventionHistory(ObjectContext objectContext, Guid patientCarePlanUid, Guid groupingUid, Guid? visitUid = null);
+
+        /// <summary>
+        /// Same top and contains rules as SearchPatientHistory.
+        /// </summary>
+        IEnumerable<PatientProblemDiagnosisItemDto> SearchPatientProblemDiagnosis(ObjectContext objectContext, Guid patientUid, string search, int top, bool contains, Guid? visitUid = null);
+
+        IEnumerable<PatientProblemDiagnosisItemDto> GetPatientProblemDiagnosisList(ObjectContext objectContext, Guid patientUid, Guid? visitUid = null);
+
+        IEnumerable<SearchResultObservationDto> SearchListObservationItem(ObjectContext objectContext, string search, int top, bool contains);
+
+        /// <summary>
+        /// The recorded values of one observation item for the patient, from fromDate on when given.
+        /// </summary>
+        IEnumerable<PatientObservationValueDto> GetRecordedPatientObservationHistory(ObjectContext objectContext, Guid patientUid, Guid observationItemUid, DateTime? fromDate = null);
     }
 }

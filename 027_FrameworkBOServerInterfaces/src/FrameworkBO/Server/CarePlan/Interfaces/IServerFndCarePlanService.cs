@@ -4,6 +4,7 @@ namespace FrameworkBO.Server.CarePlan.Interfaces
   using System.Collections.Generic;
   using AppService.Core.Models.FND.FndPatientCarePlan;
   using AppService.Core.Services.Auditing;
+  using AppService.Frameworks.Validation;
   using cyviRix.FrameworkBO.Interfaces.FND;
   using Neo.Core;
 
@@ -68,5 +69,20 @@ namespace FrameworkBO.Server.CarePlan.Interfaces
       FndInterventionTextDto intervention,
       Guid userId,
       IList<Guid> restrictedVisitUid);
+
+    IEnumerable<FndObservationGoalDto> GetFndObservationGoals(ObjectContext oc, Guid patientUid, Guid visitUid, IList<Guid> restrictedVisitUids);
+
+    /// <summary>
+    /// The health concern of one problem diagnosis history row, with its goal text.
+    /// </summary>
+    FndHealthConcernDto GetFndDxHealthConcern(ObjectContext oc, Guid patientUid, Guid problemDxHistoryUid, Guid visitUid, Guid userId = default(Guid), IList<Guid> restrictedVisitUids = null);
+
+    CommandResult<bool> UpdateFndDxGoalText(ObjectContext oc, Guid patientUid, Guid problemDxHistoryUid, Guid visitUid, Guid userId, IList<Guid> restrictedVisitUids, FndGoalTextDto goalText);
+
+    CommandResult<bool> UpdateFndDxIntervention(ObjectContext oc, Guid patientUid, Guid problemDxHistoryUid, Guid visitUid, Guid userId, IList<Guid> restrictedVisitUids, FndInterventionTextDto intervention);
+
+    CommandResult<bool> UpdateFndDxGoalReview(ObjectContext oc, Guid patientUid, Guid problemDxHistoryUid, Guid visitUid, Guid userId, IList<Guid> restrictedVisitUids, FndGoalReviewTextDto goalReview);
+
+    FndCarePlanDto GetFndHealthConcernList(ObjectContext oc, Guid patientUid, Guid visitUid, Guid userId, IList<Guid> restrictedVisitUids);
   }
 }

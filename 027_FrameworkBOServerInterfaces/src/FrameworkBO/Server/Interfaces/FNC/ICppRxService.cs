@@ -6,6 +6,6 @@ namespace FrameworkBO.Server.Interfaces.FNC
 {
     public interface ICppRxService
     {
-        PrescriptionDto StartPrescriptionFromCpp(ConsentParameters consentParameters, string sigType, Guid currentUserId, CppMedication cppMedication, string visit);
+        SigwriterResultsDto StartPrescriptionFromCpp(ConsentParameters consentParameters, string sigType, Guid currentUserId, CppMedication cppMedication, Visit visit);
     }
 }

@@ -2,8 +2,8 @@ namespace cyviRix.FrameworkBO.ActionsEngine.Dtos
 {
     public class ActionStates
     {
-        public string Disabled { get; set; }
-        public string Required { get; set; }
-        public string Visible { get; set; }
+        public ActionData Disabled { get; set; }
+        public ActionData Required { get; set; }
+        public ActionData Visible { get; set; }
     }
 }

@@ -9,7 +9,7 @@ namespace cyviRix.FrameworkBO.Interfaces.ActionsEngine
     {
         event ValueChangeEventHandler ValueChangeEvent;
         List<ActionStateType> ActionStatesToRecalculate(ActionStates actionStates, List<string> controlNames);
-        bool EvaluateState(string required);
+        bool EvaluateState(ActionData actionData);
         void FireValueChangeEvent(string name);
         ActionStates ParseActionStates(string actionStateData);
         string SerializeActionStates(ActionStates _actionStates);

@@ -8,12 +8,18 @@ using cyviRix.Prm.BusinessObject;
 
 namespace cyviRix.FrameworkBO.Services.NCPDP
 {
+    public enum ePrescribeType
+    {
+        NewScript
+    }
+
     public interface IPrescribeService
     {
         bool AllowUnselectDefaultQUOM(ObjectContext context, Guid sigQuomUid);
         bool AutoSelectDefaultQUOM(ObjectContext context, Guid sigQuomUid, Guid defaultQuomUid);
         string CalculateSigText(SigwriterResultsDto sigwriterResults);
-        string CalculateSigText(SigwriterResultsDto sigwriterResults, string newScript);
+        string CalculateSigText(SigwriterResultsDto sigwriterResults, ePrescribeType prescribeType);
+        SigwriterResultsDto DeserializeVisitPrescriptionDto(string visitPrescription);
         bool EPrescribeStatus(RelVisitMedication x, bool arg2, bool arg3, bool arg4, bool arg5);
         string EPrescribeValidate(RelVisitMedication rvm, bool arg2, Guid currentUserGuid, bool arg4, bool arg5, bool arg6);
         MessageChangeRxData.ChangeRxItem GetChangeRxItem(TransmissionOutbound inbound);
@@ -24,7 +30,7 @@ namespace cyviRix.FrameworkBO.Services.NCPDP
         MessageRxRefillData.RxRefillItem GetRxRefillItem(TransmissionOutbound outbound);
         string HasFreeFormTextInSig(SIGDetail det);
         bool HasNotReadyToPrescribeItems(Visit visit);
-        void MarkReadyToPrescribe(Visit visit, bool arg2 = false);
+        List<RelVisitMedication> MarkReadyToPrescribe(Visit visit, bool arg2 = false);
         void MarkReadyToPrescribe(IEnumerable<RelVisitMedication> relVisitMedications);
         MessageChangeRxData GetMessageChangeRxData(Message message);
         MessageRxRefillData GetMessageRxRefillData(Message message);
@@ -38,6 +44,7 @@ namespace cyviRix.FrameworkBO.Services.NCPDP
         void SetDefaultMedicationDiagnosis(RelVisitMedication relVisitMedication, string defaultDx);
         Guid StringToGuid(string requestId);
         void SubmitERx(Visit visit, Guid userId, List<RelVisitMedication> rvmResubmitList);
+        void SubmitERx(Visit visit, Guid userId, List<RelVisitMedication> submitted, List<RelVisitMedication> rvmResubmitList, bool interactive);
         RelVisitMedication TransmissionErrorRelVisitMedication(TransmissionOutbound ob, MessageElectronicTransmissionErrorData _messageRx);
         void TransmissionErrorRetry(TransmissionOutbound ob, MessageElectronicTransmissionErrorData _messageRx);
         bool ValidateCancelRx(RelPatientMedication rpm, Guid pharmacyId, Guid providerId, Guid supervisingProviderId, Guid loggedInUserId, Guid serviceSiteId, out List<string> errors);

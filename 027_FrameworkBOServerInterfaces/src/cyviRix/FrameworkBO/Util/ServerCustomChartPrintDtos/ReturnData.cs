@@ -16,6 +16,7 @@ namespace cyviRix.FrameworkBO.Util.ServerCustomChartPrintDtos
         {
             public Guid AttachmentUid { get; set; }
             public string FileName { get; set; }
+            public DateTime? FileDateTime { get; set; }
         }
     }
 }

@@ -2,6 +2,13 @@ using System;
 
 namespace AppService.Core.Models.Appointments.SubTypes
 {
+    public partial class AccountDto
+    {
+        public string ExternalId { get; set; }
+        public Guid Id { get; set; }
+        public string Name { get; set; }
+    }
+
     public partial class AppointmentStatusDto
     {
         public string Color { get; set; }

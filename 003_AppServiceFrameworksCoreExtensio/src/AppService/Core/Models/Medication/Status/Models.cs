@@ -21,7 +21,7 @@ namespace AppService.Core.Models.Medication.Status
 
     public partial class ChangePrescriptionFromHistoryOnlyDto
     {
-        public PrescriptionDto Prescription { get; set; }
+        public SigwriterResultsDto Prescription { get; set; }
         public Guid RelPatientMedicationId { get; set; }
     }
 
@@ -31,7 +31,7 @@ namespace AppService.Core.Models.Medication.Status
 
     public partial class ChangePrescriptionFromHxDto
     {
-        public PrescriptionDto Prescription { get; set; }
+        public SigwriterResultsDto Prescription { get; set; }
         public Guid? RelPatientMedicationId { get; set; }
     }
 
@@ -103,10 +103,6 @@ namespace AppService.Core.Models.Medication.Status
         public Guid PharmacyId { get; set; }
     }
 
-    public partial class PmlPatientMedication
-    {
-    }
-
     public partial class PrescriberRightsDto
     {
         public List<ProviderDto> AuthorizedPrescribers { get; set; }
@@ -117,7 +113,7 @@ namespace AppService.Core.Models.Medication.Status
     public partial class RefillDto
     {
         public bool CanSkipSigwriter { get; set; }
-        public PrescriptionDto Prescription { get; set; }
+        public SigwriterResultsDto Prescription { get; set; }
         public Guid RelPatientMedicationId { get; set; }
     }
 
@@ -164,7 +160,7 @@ namespace AppService.Core.Models.Medication.Status
 
     public partial class StartChangeResponseDto
     {
-        public PrescriptionDto Prescription { get; set; }
+        public SigwriterResultsDto Prescription { get; set; }
         public MedicationVisitInfoDto VisitInfo { get; set; }
     }
 
@@ -177,7 +173,7 @@ namespace AppService.Core.Models.Medication.Status
     public partial class StartCppMedicationResponseDto
     {
         public bool CanSkipSigwriter { get; set; }
-        public PrescriptionDto Prescription { get; set; }
+        public SigwriterResultsDto Prescription { get; set; }
         public MedicationVisitInfoDto VisitInfo { get; set; }
     }
 
@@ -190,7 +186,7 @@ namespace AppService.Core.Models.Medication.Status
     public partial class StartRefillResponseDto
     {
         public bool CanSkipSigwriter { get; set; }
-        public PrescriptionDto Prescription { get; set; }
+        public SigwriterResultsDto Prescription { get; set; }
         public MedicationVisitInfoDto VisitInfo { get; set; }
     }
 

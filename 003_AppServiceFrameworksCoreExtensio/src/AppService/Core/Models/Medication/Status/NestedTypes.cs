@@ -19,7 +19,7 @@ namespace AppService.Core.Models.Medication.Status
         public partial class RefillDto
         {
             public bool CanSkipSigwriter { get; set; }
-            public PrescriptionDto Prescription { get; set; }
+            public SigwriterResultsDto Prescription { get; set; }
             public Guid RelPatientMedicationId { get; set; }
         }
     }

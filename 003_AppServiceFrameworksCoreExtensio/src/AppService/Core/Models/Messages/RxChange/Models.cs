@@ -6,38 +6,6 @@ using AppService.Core.Models.Patients;
 
 namespace AppService.Core.Models.Messages.RxChange
 {
-    public partial class ChangeRxItem
-    {
-        public int? AcceptChangeRequest { get; set; }
-        public int? AcceptChangeRequestIndex { get; set; }
-        public bool CanAccept { get; set; }
-        public bool DAW { get; set; }
-        public Guid MasterPharmacyUid { get; set; }
-        public Guid MedicationSIGUid { get; set; }
-        public string PMBCMessageID { get; set; }
-        public Guid PharmacyClearinghouseUid { get; set; }
-        public string PharmacyRequestNote { get; set; }
-        public string PharmacyRequestType { get; set; }
-        public Guid PharmacyUid { get; set; }
-        public string PriorAuthorizationNumber { get; set; }
-        public Guid? ProviderUid { get; set; }
-        public string RFSMessageID { get; set; }
-        public short? RefillQuantity { get; set; }
-        public Guid RelPatientMedicationUid { get; set; }
-        public Guid RequestSupervisingProviderUid { get; set; }
-        public string ResponseComment { get; set; }
-        public List<RxAuthorizationDto> RxAuthorizations { get; set; }
-        public Guid SendCompletionToUserGuid { get; set; }
-        public Guid ServiceSiteUid { get; set; }
-        public DateTime? SpecialtySureScriptsDownloadDateTime { get; set; }
-        public Guid SupervisingProviderUid { get; set; }
-        public string VisitPrescription { get; set; }
-        public List<string> Warnings { get; set; }
-        public Guid eRxMessageDenyReasonUid { get; set; }
-        public int? medid { get; set; }
-        public int? rmid { get; set; }
-    }
-
     public partial class ChangeRxItemDto
     {
         public int? AcceptChangeRequest { get; set; }

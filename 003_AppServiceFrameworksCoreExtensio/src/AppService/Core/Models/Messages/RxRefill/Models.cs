@@ -62,60 +62,30 @@ namespace AppService.Core.Models.Messages.RxRefill
         public Guid SupervisingProviderId { get; set; }
     }
 
-    public partial class RxRefillMessageDto : global::AppService.Core.Models.Messages.MessageDetailDtoBase
+    public partial class RxRefillMessageDto : RxRefillMessageDtoBase<RefillMedicationDto>
+    {
+    }
+
+    /// <summary>A refill message: the shared message fields, with the refill's medications of type T.</summary>
+    public partial class RxRefillMessageDtoBase<T> : global::AppService.Core.Models.Messages.MessageDetailDtoBase
     {
         public string Body { get; set; }
         public MessageUserDto CompletionResponseReceiver { get; set; }
         public bool? DispenseAsWritten { get; set; }
-        public DateTime DueDate { get; set; }
-        public string LatestNote { get; set; }
-        public List<RefillMedicationDto> Medications { get; set; }
-        public PatientDto Patient { get; set; }
-        public PharmacyDto Pharmacy { get; set; }
-        public ProviderDto Provider { get; set; }
-        public short RefillQuantity { get; set; }
-        public ServiceSiteDto ServiceSite { get; set; }
-        public UrgencyDto Urgency { get; set; }
-        public VisitDetailDto.RefillVisitDto Visit { get; set; }
-    }
-
-    public partial class RxRefillMessageDtoBase<T>
-    {
-        public string Body { get; set; }
-        public string CompletionResponseReceiver { get; set; }
-        public bool? DispenseAsWritten { get; set; }
-        public DateTime? DueDate { get; set; }
         public EpcsSignatureDto EpcsSignature { get; set; }
-        public string Header { get; set; }
         public string LatestNote { get; set; }
         public Guid? LockInstanceId { get; set; }
-        public string MessageSubType { get; set; }
-        public string MessageType { get; set; }
-        public PatientDto Patient { get; set; }
-        public PharmacyDto Pharmacy { get; set; }
-        public ProviderDto Provider { get; set; }
-        public short RefillQuantity { get; set; }
-        public ServiceSiteDto ServiceSite { get; set; }
-        public MessageStatus Status { get; set; }
-        public UrgencyDto Urgency { get; set; }
-        public VisitDto Visit { get; set; }
-    }
-
-    public partial class RxRefillMessageDtoV2 : global::AppService.Core.Models.Messages.MessageDetailDtoBase
-    {
-        public string Body { get; set; }
-        public MessageUserDto CompletionResponseReceiver { get; set; }
-        public bool? DispenseAsWritten { get; set; }
-        public DateTime DueDate { get; set; }
-        public string LatestNote { get; set; }
-        public List<RefillMedicationDtoV2> Medications { get; set; }
-        public PatientDto Patient { get; set; }
+        public List<T> Medications { get; set; }
         public PharmacyDto Pharmacy { get; set; }
         public ProviderDto Provider { get; set; }
         public short RefillQuantity { get; set; }
         public ServiceSiteDto ServiceSite { get; set; }
         public UrgencyDto Urgency { get; set; }
         public VisitDetailDto.RefillVisitDto Visit { get; set; }
+    }
+
+    public partial class RxRefillMessageDtoV2 : RxRefillMessageDtoBase<RefillMedicationDtoV2>
+    {
     }
 
     public partial class RxRefillMessageResultDto

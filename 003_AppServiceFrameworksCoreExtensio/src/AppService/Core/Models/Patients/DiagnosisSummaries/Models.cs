@@ -19,29 +19,30 @@ namespace AppService.Core.Models.Patients.DiagnosisSummaries
         public DateTime? DueDate { get; set; }
         public string GoalValue { get; set; }
         public DateTime? LastDate { get; set; }
-        public Guid? MeasurementId { get; set; }
-        public string MeasurementType { get; set; }
+        public Guid MeasurementId { get; set; }
+        public DiagnosisSummaryMeasurementType MeasurementType { get; set; }
         public string Name { get; set; }
         public string NegationReason { get; set; }
         public DateTime? OrderedDate { get; set; }
         public string Value { get; set; }
     }
 
-    public static class DiagnosisSummaryMeasurementType
+    /// <summary>The kind of a diagnosis summary measurement; each kind has one repository that loads it.</summary>
+    public enum DiagnosisSummaryMeasurementType
     {
-        public const string CdsRule = "CdsRule";
-        public const string HxProcedure = "HxProcedure";
-        public const string Observation = "Observation";
-        public const string Procedure = "Procedure";
-        public const string Question = "Question";
-        public const string StandardOutcomeMeasure = "StandardOutcomeMeasure";
-        public const string Vital = "Vital";
+        CdsRule,
+        HxProcedure,
+        Observation,
+        Procedure,
+        Question,
+        StandardOutcomeMeasure,
+        Vital
     }
 
     public partial class DiagnosisSummaryProceduresDto
     {
-        public List<OutstandingProcedureDto> OutstandingProcedure { get; set; }
-        public List<RecentProcedureDto> RecentProcedures { get; set; }
+        public List<DiagnosisSummaryDto.OutstandingProcedureDto> OutstandingProcedure { get; set; }
+        public List<DiagnosisSummaryDto.RecentProcedureDto> RecentProcedures { get; set; }
     }
 
     public partial class DiagnosisSummaryTileDto
@@ -57,22 +58,7 @@ namespace AppService.Core.Models.Patients.DiagnosisSummaries
     public partial class DiagnosisSummaryTileMeasurementDto
     {
         public int DisplayOrder { get; set; }
-        public Guid? MeasurementId { get; set; }
-        public string MeasurementType { get; set; }
-    }
-
-    public partial class OutstandingProcedureDto
-    {
-        public string Code { get; set; }
-        public DateTime OrderDate { get; set; }
-        public string Procedure { get; set; }
-    }
-
-    public partial class RecentProcedureDto
-    {
-        public string Code { get; set; }
-        public string NegationReason { get; set; }
-        public DateTime PerformDate { get; set; }
-        public string Procedure { get; set; }
+        public Guid MeasurementId { get; set; }
+        public DiagnosisSummaryMeasurementType MeasurementType { get; set; }
     }
 }

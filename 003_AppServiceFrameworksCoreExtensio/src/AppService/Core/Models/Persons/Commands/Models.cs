@@ -8,7 +8,7 @@ namespace AppService.Core.Models.Persons.Commands
         public Guid Id { get; set; }
         public bool IsFemale { get; set; }
         public bool IsMale { get; set; }
-        public Guid PhotoId { get; set; }
+        public Guid? PhotoId { get; set; }
     }
 
     public partial class PersonPhotoResultDto

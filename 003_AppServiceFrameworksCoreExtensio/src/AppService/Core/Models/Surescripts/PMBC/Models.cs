@@ -15,6 +15,7 @@ namespace AppService.Core.Models.Surescripts.PMBC
         public List<string> ErrorMessages { get; set; }
         public MedicationDto[] Medications { get; set; }
         public string Parameters { get; set; }
+        public string ResponseID { get; set; }
         public StatusEnum Status { get; set; }
         public List<string> ValidationMessages { get; set; }
     }

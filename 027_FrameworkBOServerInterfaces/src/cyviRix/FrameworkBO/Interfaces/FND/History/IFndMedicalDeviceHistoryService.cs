@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using AppService.Core.Models.History;
 using Neo.Core;
 
 namespace cyviRix.FrameworkBO.Interfaces.FND.History
@@ -6,5 +8,6 @@ namespace cyviRix.FrameworkBO.Interfaces.FND.History
     public interface IFndMedicalDeviceHistoryService
     {
         string GetMedicalDeviceHistoryByGroupingId(ObjectContext objectContext, Guid patientId, Guid groupingId);
+        IEnumerable<MedicalDeviceDto> GetMedicalDevices(ObjectContext objectContext, MedicalDeviceSearchDto searchDto);
     }
 }

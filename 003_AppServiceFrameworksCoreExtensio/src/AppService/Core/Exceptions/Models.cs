@@ -1,6 +1,0 @@
-namespace AppService.Core.Exceptions
-{
-    public partial class SessionData
-    {
-    }
-}

@@ -1,0 +1,8 @@
+using FrameworkBO.EventDrivenData.Interfaces;
+
+namespace cyviRix.FrameworkBO.EventDrivenData
+{
+    public class SyncTaskInstanceCreatorFactory : ISyncTaskInstanceCreatorFactory
+    {
+    }
+}

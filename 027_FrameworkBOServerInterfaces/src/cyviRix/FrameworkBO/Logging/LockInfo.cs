@@ -1,6 +1,0 @@
-namespace cyviRix.FrameworkBO.Logging
-{
-    public class LockInfo
-    {
-    }
-}
