@@ -17,7 +17,7 @@ namespace AppServiceCore.Tests
             public bool IsApproved { get; set; }
             public string Approver { get; set; }
 
-            public void Check() => AddOrRemoveRuleViolation(IsApproved && Approver == null, "Cannot approve without an approver");
+            public void Check() => AddOrRemoveRuleViolation(!IsApproved || Approver != null, "Cannot approve without an approver");
         }
 
         private class NoMetadata : IModelMetadataRepository

@@ -23,6 +23,7 @@ namespace Client.Tests
             using (var ctx = new ObjectContext("Initial Catalog=PRMClientTest"))
             {
                 ListProductParameter p = new ListProductParameterFactory(ctx).CreateObject(new Guid("D203E8AB-EE4F-4608-98AB-ED2455044821"));
+                p.ParameterName = "HiddenFeatures";
                 p.StringValue = "SeededFeature";
                 ctx.SaveChanges();
             }

@@ -47,22 +47,22 @@ namespace AppService.Frameworks.DomainModels.DomainModels
         }
 
         /// <summary>
-        /// Adds the violation when isViolated is true and lifts it otherwise; the message is its key.
+        /// Lifts the violation when the rule is met (isValid) and adds it otherwise; the message is its key.
         /// </summary>
-        protected void AddOrRemoveRuleViolation(bool isViolated, string message)
+        protected void AddOrRemoveRuleViolation(bool isValid, string message)
         {
-            AddOrRemoveRuleViolation(isViolated, message, message);
+            AddOrRemoveRuleViolation(isValid, message, message);
         }
 
-        protected void AddOrRemoveRuleViolation(bool isViolated, string key, string message)
+        protected void AddOrRemoveRuleViolation(bool isValid, string key, string message)
         {
-            if (isViolated)
+            if (isValid)
             {
-                AddRuleViolation(key, message);
+                RemoveRuleViolation(key);
             }
             else
             {
-                RemoveRuleViolation(key);
+                AddRuleViolation(key, message);
             }
         }
     }
