@@ -115,7 +115,7 @@ namespace cyviRix.Framework.eRx
 
             if (false == bSuccessful)
             {
-                if (ApplicationServer.Interfaces.ProcessingErrorType.validation == processInboudMessage.ErrorType)
+                if (cyviRix.FrameworkBO.Util.ProcessingErrorType.validation == processInboudMessage.ErrorType)
                 {
                     inboundMessage.eRxMessageType.CreatePhysicianMapProcessingErrorMessage(processInboudMessage.getErrorMessage(), null);
                     // Success here means the validation error has been recorded, not that the
@@ -348,7 +348,7 @@ namespace cyviRix.Framework.eRx
             throw new DeveloperException("Method had not been implemented yet!");
         }
 
-        protected ApplicationServer.Interfaces.IeRxProcessInbound CreateIeRxProcessInbound(eRxInbound inboundMessage)
+        protected global::ApplicationServer.Interfaces.IeRxProcessInbound CreateIeRxProcessInbound(eRxInbound inboundMessage)
         {
             var objectContext = inboundMessage.Context;
             XmlDocument oXmlNCPDPMessage = null;
@@ -394,7 +394,7 @@ namespace cyviRix.Framework.eRx
             // Returns null if the resolved type does not implement IeRxProcessInbound, which would
             // fail in ProcessInboundScriptMessage.
             var processInbound = global::Framework.Activation.TypeResolver.CreateInstance(sAQN, new object[] { objectContext, inboundMessage, oXmlNCPDPMessage })
-                as ApplicationServer.Interfaces.IeRxProcessInbound;
+                as global::ApplicationServer.Interfaces.IeRxProcessInbound;
             return processInbound;
         }
     }

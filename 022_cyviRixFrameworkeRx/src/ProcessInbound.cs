@@ -10,6 +10,7 @@ using cyviRix.Prm.BusinessObject;
 using cyviRix.Framework.NeoWrapper;
 using cyviRix.Framework.Util;
 using ApplicationServer.Interfaces;
+using cyviRix.FrameworkBO.Util;
 using System.Linq;
 using Neo.Database;
 using System.Data.SqlClient;

@@ -297,8 +297,8 @@ namespace cyviRix.Framework.eRx
 
             // The raw form is parsed first and the dashed form second. Guid.Empty means neither
             // form parsed, so no query is run and null is returned.
-            if (!(m_oFormat.TryParse(m_sSourceUID, ref ObjectUid)))
-                if (!m_oFormat.TryParse(m_oFormat.addDashesToUID(m_sSourceUID), ref ObjectUid))
+            if (!(m_oFormat.TryParse(m_sSourceUID, out ObjectUid)))
+                if (!m_oFormat.TryParse(m_oFormat.addDashesToUID(m_sSourceUID), out ObjectUid))
                     ObjectUid = Guid.Empty;
 
             if (!ObjectUid.Equals(Guid.Empty))
@@ -311,8 +311,8 @@ namespace cyviRix.Framework.eRx
         {
             Guid ObjectUid = Guid.Empty;
 
-            if (!(m_oFormat.TryParse(m_sSourceUID, ref ObjectUid)))
-                if (!m_oFormat.TryParse(m_oFormat.addDashesToUID(m_sSourceUID), ref ObjectUid))
+            if (!(m_oFormat.TryParse(m_sSourceUID, out ObjectUid)))
+                if (!m_oFormat.TryParse(m_oFormat.addDashesToUID(m_sSourceUID), out ObjectUid))
                     ObjectUid = Guid.Empty;
 
             if (!ObjectUid.Equals(Guid.Empty))
@@ -325,8 +325,8 @@ namespace cyviRix.Framework.eRx
         {
             Guid ObjectUid = Guid.Empty;
 
-            if (!(m_oFormat.TryParse(m_sSourceUID, ref ObjectUid)))
-                if (!m_oFormat.TryParse(m_oFormat.addDashesToUID(m_sSourceUID), ref ObjectUid))
+            if (!(m_oFormat.TryParse(m_sSourceUID, out ObjectUid)))
+                if (!m_oFormat.TryParse(m_oFormat.addDashesToUID(m_sSourceUID), out ObjectUid))
                     ObjectUid = Guid.Empty;
 
             if (!ObjectUid.Equals(Guid.Empty))

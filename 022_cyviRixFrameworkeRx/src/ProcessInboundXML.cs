@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Xml;
 using ApplicationServer.Interfaces;
+using cyviRix.FrameworkBO.Util;
 using cyviRix.Framework.Exceptions;
 using cyviRix.Framework.eRx.SureScripts;
 using cyviRix.Framework.Util;
@@ -302,7 +303,7 @@ namespace cyviRix.Framework.eRx {
                     if (_benefitCoverageReceived > 0) {
                         var benefitCoverageResult = string.Format("{0} coverages received.", _benefitCoverageReceived);
                         if (!string.IsNullOrEmpty(benefitCoverageResult)
-                            && !m_erxOutbound.IsDBNullValue(eRxEligibilityOutbound.SendResponseXEntityProperty)) {
+                            && !m_erxOutbound.IsDBNullValue("SendResponse")) {
                             benefitCoverageResult += ";";
                         }
                         m_erxOutbound.SendResponse = benefitCoverageResult + m_erxOutbound.SendResponse;
@@ -390,7 +391,7 @@ namespace cyviRix.Framework.eRx {
             } else {
                 _providerUid = m_erxOutbound.ProviderUid;
                 _patientUid = m_erxOutbound.PatientUid;
-                if (!m_erxOutbound.IsDBNullValue(eRxEligibilityOutbound.AccountUidXEntityProperty)) {
+                if (!m_erxOutbound.IsDBNullValue("AccountUid")) {
                     _accountUid = m_erxOutbound.AccountUid;
                 }
 
@@ -474,7 +475,7 @@ namespace cyviRix.Framework.eRx {
                 * eligibilityCheck == true, when there is no Med Hx download status
                 */
 
-                if (!m_erxOutbound.IsDBNullValue(eRxEligibilityOutbound.DownloadeMedHXXEntityProperty) &&
+                if (!m_erxOutbound.IsDBNullValue("DownloadeMedHX") &&
                     !m_erxOutbound.DownloadeMedHX) {
                     return;
                 }
@@ -685,11 +686,11 @@ namespace cyviRix.Framework.eRx {
                 var SubcriberID = coverage.SubcriberID;
 
                 benefit.PatientUid = _patientUid;
-                benefit.SetProperty(PatienteRxEligibility.NameXEntityProperty,
+                benefit.SetProperty("Name",
                     !string.IsNullOrEmpty(Payor) ? Payor : null);
-                benefit.SetProperty(PatienteRxEligibility.PayorIDXEntityProperty,
+                benefit.SetProperty("PayorID",
                     !string.IsNullOrEmpty(PayorID) ? PayorID : null);
-                benefit.SetProperty(PatienteRxEligibility.SubscriberIDXEntityProperty,
+                benefit.SetProperty("SubscriberID",
                     !string.IsNullOrEmpty(SubcriberID) ? SubcriberID : null);
             }
 
@@ -704,19 +705,19 @@ namespace cyviRix.Framework.eRx {
             benefit.CoverageXML = oCoverage.OuterXml;
 
             var value = coverage.HealthPlanName;
-            benefit.SetProperty(PatienteRxEligibility.HealthPlanNameXEntityProperty,
+            benefit.SetProperty("HealthPlanName",
                 !string.IsNullOrEmpty(value) ? value : null);
 
             value = coverage.HealthPlanID;
-            benefit.SetProperty(PatienteRxEligibility.HealthPlanIDXEntityProperty,
+            benefit.SetProperty("HealthPlanID",
                 !string.IsNullOrEmpty(value) ? value : null);
 
             value = coverage.GroupName;
-            benefit.SetProperty(PatienteRxEligibility.GroupNameXEntityProperty,
+            benefit.SetProperty("GroupName",
                 !string.IsNullOrEmpty(value) ? value : null);
 
             value = coverage.GroupID;
-            benefit.SetProperty(PatienteRxEligibility.GroupIDXEntityProperty,
+            benefit.SetProperty("GroupID",
                 !string.IsNullOrEmpty(value) ? value : null);
 
             value = coverage.ServiceDate;
@@ -725,24 +726,24 @@ namespace cyviRix.Framework.eRx {
             // coverage, though, so a terminated coverage keeps the service date there only when
             // the response has no expiration date.
             if (coverage.IsCoverageTerminated) {
-                benefit.SetProperty(PatienteRxEligibility.EffectiveDateXEntityProperty, null);
-                benefit.SetProperty(PatienteRxEligibility.ExpirationDateXEntityProperty,
+                benefit.SetProperty("EffectiveDate", null);
+                benefit.SetProperty("ExpirationDate",
                     !string.IsNullOrEmpty(value) ? value : null);
             } else {
-                benefit.SetProperty(PatienteRxEligibility.EffectiveDateXEntityProperty,
+                benefit.SetProperty("EffectiveDate",
                     !string.IsNullOrEmpty(value) ? value : null);
             }
 
             value = coverage.ExpirationDate;
-            benefit.SetProperty(PatienteRxEligibility.ExpirationDateXEntityProperty,
+            benefit.SetProperty("ExpirationDate",
                 !string.IsNullOrEmpty(value) ? value : null);
 
             value = coverage.EligibilityDate;
-            benefit.SetProperty(PatienteRxEligibility.EligibilityDateXEntityProperty,
+            benefit.SetProperty("EligibilityDate",
                 !string.IsNullOrEmpty(value) ? value : null);
 
             // Stored as a local short date string, while the process date passed in is UTC.
-            benefit.SetProperty(PatienteRxEligibility.LastDownloadedDateTimeXEntityProperty,
+            benefit.SetProperty("LastDownloadedDateTime",
                 dtProcessDate.ToLocalTime().ToShortDateString());
 
             benefit.PharmacyEligible = coverage.PharmacyEligibility;
@@ -750,21 +751,21 @@ namespace cyviRix.Framework.eRx {
 
             #region Formulary
 
-            benefit.SetProperty(PatienteRxEligibility.FormularyIDXEntityProperty,
+            benefit.SetProperty("FormularyID",
                 !string.IsNullOrEmpty(coverage.FormularyID) ? coverage.FormularyID : null);
 
-            benefit.SetProperty(PatienteRxEligibility.AlternativesIDXEntityProperty,
+            benefit.SetProperty("AlternativesID",
                 !string.IsNullOrEmpty(coverage.AlternativesID) ? coverage.AlternativesID : null);
 
-            benefit.SetProperty(PatienteRxEligibility.CopayIDXEntityProperty,
+            benefit.SetProperty("CopayID",
                 !string.IsNullOrEmpty(coverage.CopayID) ? coverage.CopayID : null);
 
-            benefit.SetProperty(PatienteRxEligibility.CoverageIDXEntityProperty,
+            benefit.SetProperty("CoverageID",
                 !string.IsNullOrEmpty(coverage.CoverageID) ? coverage.CoverageID : null);
 
             #endregion
 
-            benefit.SetProperty(PatienteRxEligibility.InterchangeControlNumberXEntityProperty,
+            benefit.SetProperty("InterchangeControlNumber",
                 !string.IsNullOrEmpty(interchangeControlNumber) ? interchangeControlNumber : null);
 
             /* Other matching coverages without an expiration date are expired as of today. */
@@ -775,7 +776,7 @@ namespace cyviRix.Framework.eRx {
                 // UtcNow plus " 12:00 PM").
                 for (var i = 1; i < dbBenefits.Count; i++) {
                     var otherBenefit = dbBenefits[i];
-                    if (otherBenefit.IsDBNullValue(PatienteRxEligibility.ExpirationDateXEntityProperty)) {
+                    if (otherBenefit.IsDBNullValue("ExpirationDate")) {
                         otherBenefit.ExpirationDate = (NeoDate)DateTime.Parse(DateTime.UtcNow.ToShortDateString() + startTime);
                     }
                 }
@@ -905,9 +906,9 @@ namespace cyviRix.Framework.eRx {
 
                         dynamicQualifer.BeginGroupCondition(DynamicQualifier.ConjunctorType.And);
                         dynamicQualifer.AppendCondition(
-                            PatienteRxEligibility.PatientUidXEntityProperty, m_erxOutbound.PatientUid);
+                            "PatientUid", m_erxOutbound.PatientUid);
                         dynamicQualifer.AppendCondition(
-                            PatienteRxEligibility.InactiveXEntityProperty, false);
+                            "Inactive", false);
                         dynamicQualifer.EndGroupCondition();
 
                         var fs =
@@ -935,14 +936,14 @@ namespace cyviRix.Framework.eRx {
 
             var patienteRxEligibilities1 =
                 patienteRxEligibilityFact.Find(
-                    PatienteRxEligibility.PatientUidXEntityProperty + " = {0} and " +
-                    PatienteRxEligibility.InactiveXEntityProperty + " = 0",
+                    "PatientUid" + " = {0} and " +
+                    "Inactive" + " = 0",
                     m_erxOutbound.PatientUid);
 
             var accountFact = new AccountFactory(objectContext);
             var accounts = accountFact.Find(
-                Account.PersonUidXEntityProperty + " = {0} and " +
-                Account.InactiveXEntityProperty + " = 0",
+                "PersonUid" + " = {0} and " +
+                "Inactive" + " = 0",
                 m_erxOutbound.PatientUid);
 
             // Links that point to an inactive or deleted row are cleared, so each account ends up
@@ -1106,9 +1107,9 @@ namespace cyviRix.Framework.eRx {
                 }
 
                 /* Update Provider Status */
-                m_erxOutbound.SetProperty(Account.eRxStatusUidXEntityProperty, null);
+                m_erxOutbound.SetProperty("eRxStatusUid", null);
                 m_erxOutbound.Successful = false;
-                m_erxOutbound.SetProperty(eRxEligibilityOutbound.SendResponseXEntityProperty,
+                m_erxOutbound.SetProperty("SendResponse",
                     !string.IsNullOrEmpty(STSMsgs) ? STSMsgs : null);
 
                 m_erxOutbound.Context.SaveChanges();
@@ -1148,9 +1149,9 @@ namespace cyviRix.Framework.eRx {
                 }
 
                 /* Update Provider Status */
-                m_erxOutbound.SetProperty(Account.eRxStatusUidXEntityProperty, null);
+                m_erxOutbound.SetProperty("eRxStatusUid", null);
                 m_erxOutbound.Successful = false;
-                m_erxOutbound.SetProperty(eRxEligibilityOutbound.SendResponseXEntityProperty,
+                m_erxOutbound.SetProperty("SendResponse",
                     m_oFormat.UnescapeXML(STSDescription));
 
                 m_erxOutbound.Context.SaveChanges();

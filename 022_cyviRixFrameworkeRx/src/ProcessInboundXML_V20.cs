@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Collections;
 using System.Xml;
 
-using Neo.ApplicationFramework.Common;
-using Neo.ApplicationFramework.Interfaces;
 using Neo.Core;
 
 using cyviRix.Prm.BusinessObject;

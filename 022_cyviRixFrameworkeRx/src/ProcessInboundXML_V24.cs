@@ -4,8 +4,6 @@ using System.Xml;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
 
-using Neo.ApplicationFramework.Common;
-using Neo.ApplicationFramework.Interfaces;
 
 using Neo.Core;
 using ApplicationServer.Interfaces;

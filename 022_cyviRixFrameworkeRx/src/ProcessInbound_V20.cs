@@ -1,7 +1,5 @@
 using System.Xml;
 
-using Neo.ApplicationFramework.Common;
-using Neo.ApplicationFramework.Interfaces;
 using Neo.Core;
 
 using cyviRix.Prm.BusinessObject;

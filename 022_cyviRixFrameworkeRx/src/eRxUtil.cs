@@ -3,6 +3,7 @@ using System.Xml.Linq;
 using cyviRix.Framework.Util;
 using log4net;
 using ApplicationServer.Interfaces;
+using cyviRix.FrameworkBO.Util;
 
 namespace cyviRix.Framework.eRx
 {

@@ -111,6 +111,20 @@ namespace AppService.DataAccessLayer.Auditing
             WriteAuditWithChangesAndTable(message, auditType, patientUid, changes, entity.EntityMap.TableName, entity.GetPrimaryKeyValue<Guid>());
         }
 
+        public void WriteAuditWithSave(ObjectContext objectContext, string changes, Guid userUid, Guid patientUid, string type, string description, string workstation)
+        {
+            // Written in the caller's context and saved at once, not on a background task.
+            var audit = new cyviRix.Prm.BusinessObject.AuditFactory(objectContext).CreateObject(Guid.NewGuid());
+            audit.Workstation = workstation;
+            audit.Description = description;
+            audit.Type = type;
+            audit.PatientUid = patientUid;
+            audit.Changes = changes;
+            audit.UserUid = userUid;
+            audit.RowPrimaryUid = Guid.Empty;
+            objectContext.SaveChanges();
+        }
+
         private void InternalWriteAudit(string message, string auditType, Guid patientUid, string changes)
         {
             // A null table and an empty row id mark an entry that is not tied to a specific

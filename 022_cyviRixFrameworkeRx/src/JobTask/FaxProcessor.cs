@@ -4,7 +4,6 @@ using System.Xml;
 using Neo.Core;
 using Neo.Core.Util;
 
-using cyviRix.Prm.Api;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Framework.Interfaces;
 

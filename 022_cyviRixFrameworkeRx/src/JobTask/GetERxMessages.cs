@@ -8,13 +8,11 @@ using Neo.Core;
 using Neo.Core.Qualifiers;
 using Neo.Core.Util;
 
-using cyviRix.Prm.Api;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Framework.Interfaces;
 using cyviRix.JobEngine.Jobs;
 using cyviRix.Framework.Util;
 using cyviRix.Framework.Xml;
-using Neo.ApplicationFramework.Common;
 
 namespace cyviRix.Framework.eRx.JobTask
 {

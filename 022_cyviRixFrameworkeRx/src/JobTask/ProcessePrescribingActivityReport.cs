@@ -7,7 +7,6 @@ using Neo.Core;
 using Neo.Core.Qualifiers;
 using Neo.Core.Util;
 
-using cyviRix.Prm.Api;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Framework.Interfaces;
 using cyviRix.JobEngine.Jobs;

@@ -15,9 +15,6 @@ using cyviRix.Framework.eRx;
 using Neo.Core;
 using Neo.Core.Qualifiers;
 using Neo.Core.Util;
-using Neo.ApplicationFramework.Common;
-using Neo.ApplicationFramework.Interfaces;
-using Neo.ApplicationFramework.Interfaces.Messages;
 using cyviRix.FrameworkBO.Util.RestApi.eRx;
 
 namespace cyviRix.Framework.eRx.JobTask

@@ -11,6 +11,7 @@ using System.Xml;
 using System.Xml.Linq;
 using System.Xml.XPath;
 using ApplicationServer.Interfaces;
+using cyviRix.FrameworkBO.Util;
 using Framework.Activation;
 using cyviRix.Framework.Interfaces;
 using cyviRix.Framework.NeoWrapper;

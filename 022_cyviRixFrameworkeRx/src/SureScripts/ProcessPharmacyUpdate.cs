@@ -3,6 +3,7 @@ using System.Xml;
 using Neo.Core;
 using Neo.Database;
 using ApplicationServer.Interfaces;
+using cyviRix.FrameworkBO.Util;
 using cyviRix.Framework.Xml;
 using cyviRix.Prm.BusinessObject;
 

@@ -10,7 +10,6 @@ using cyviRix.Framework.Xml;
 using cyviRix.FrameworkBO.Util;
 using cyviRix.Prm.BusinessObject;
 using Neo.Core;
-using Neo.Core.DataStoreGeneric;
 using Neo.Database;
 
 #endregion

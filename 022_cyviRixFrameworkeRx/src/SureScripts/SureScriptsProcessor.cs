@@ -21,8 +21,6 @@ using Neo;
 using Neo.Core;
 using Neo.Core.Qualifiers;
 using Neo.Database;
-using Neo.Framework.Common;
-using Neo.Framework.Common.DataBinding;
 
 using ApplicationServer.Interfaces;
 

@@ -11,6 +11,7 @@ using cyviRix.Framework.Xml;
 using cyviRix.Framework.Interfaces;
 using cyviRix.Framework.NeoWrapper;
 using ApplicationServer.Interfaces;
+using cyviRix.FrameworkBO.Util;
 using FrameworkBO.Util.Surescripts;
 
 namespace cyviRix.Framework.eRx.SureScripts

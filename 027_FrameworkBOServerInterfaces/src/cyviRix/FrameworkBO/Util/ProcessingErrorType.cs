@@ -3,6 +3,7 @@ namespace cyviRix.FrameworkBO.Util
     public enum ProcessingErrorType
     {
         None,
+        validation,
         Unknown,
         Application,
         DigitalSignature,

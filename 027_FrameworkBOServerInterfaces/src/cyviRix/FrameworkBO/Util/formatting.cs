@@ -1,6 +1,6 @@
 namespace cyviRix.FrameworkBO.Util
 {
-    public class formatting
+    public partial class formatting
     {
         /// <summary>
         /// A string of count zeros, used to left-pad identifiers.

@@ -612,7 +612,7 @@ namespace AppService.Core.Models.Medication
         public string Status { get; set; }
         public UserDefinedAllergyScreeningDto UserDefinedAllergyResult { get; set; }
         public UserDefinedMedicationScreeningDto UserDefinedMedicationResult { get; set; }
-        public FDBVersionDto Version { get; set; }
+        public DrugScreeningResultDto.FDBVersionDto Version { get; set; }
     }
 
     public partial class NddDrugScreeningResults

@@ -4,6 +4,8 @@ using AppService.Core.Models.Messages;
 using AppService.Core.Models.Patients;
 using System.Collections.Generic;
 using System;
+using cyviRix.FrameworkBO.Util.RxFDB;
+using cyviRix.Prm.BusinessObject.NonEntityObjects.DrugScreening;
 
 namespace AppService.Core.Models.Medication
 {
@@ -34,23 +36,27 @@ namespace AppService.Core.Models.Medication
     {
         public partial class ActXMessagesDto
         {
-            public string Alerts { get; set; }
+            public List<MedicationAlert> Alerts { get; set; }
 
             public partial class MedicationAlert
             {
+                public string ExtendedSummary { get; set; }
+                public string MedicationName { get; set; }
+                public string Seriousness { get; set; }
+                public string ShortSummary { get; set; }
             }
         }
 
-        public partial class AllergyDto
+        public partial class AllergyDto : ScreeningCategoryResultDto
         {
             public string UserDefinedDrugAllergies { get; set; }
         }
 
-        public partial class DuplicateIngredientDto
+        public partial class DuplicateIngredientDto : ScreeningCategoryResultDto
         {
         }
 
-        public partial class DuplicateTherapyDto
+        public partial class DuplicateTherapyDto : ScreeningCategoryResultDto
         {
         }
 
@@ -63,31 +69,37 @@ namespace AppService.Core.Models.Medication
             public string VersionInformation { get; set; }
         }
 
-        public partial class GeriatricScreeningDto
+        public partial class GeriatricScreeningDto : ScreeningCategoryResultDto
         {
         }
 
         public partial class InteractionDto
         {
-            public List<MessageDto> Messages { get; set; }
-            public string ScreenMessages { get; set; }
+            public List<string> Messages { get; set; }
+            public List<DdimScreenResultDto> ScreenMessages { get; set; }
 
             public partial class DdimScreenResultDto
             {
+                public string ClinicalEffectCode1 { get; set; }
+                public string ClinicalEffectCode2 { get; set; }
+                public string ScreenMessage { get; set; }
+                public string Severity { get; set; }
             }
         }
 
-        public partial class LactationScreeningDto
+        public partial class LactationScreeningDto : ScreeningCategoryResultDto
         {
         }
 
         public partial class MedicalConditionDto
         {
-            public List<MessageDto> Messages { get; set; }
-            public string ScreenMessages { get; set; }
+            public List<string> Messages { get; set; }
+            public List<ScreenMessageDto> ScreenMessages { get; set; }
 
             public partial class ScreenMessageDto
             {
+                public string ScreenMessage { get; set; }
+                public string Severity { get; set; }
             }
         }
 
@@ -97,22 +109,24 @@ namespace AppService.Core.Models.Medication
             public bool IsUserDefined { get; set; }
         }
 
-        public partial class PediatricScreeningDto
+        public partial class PediatricScreeningDto : ScreeningCategoryResultDto
         {
         }
 
-        public partial class PregnancyMessagesDto
+        public partial class PregnancyMessagesDto : ScreeningCategoryResultDto
         {
         }
 
         public partial class ScreeningCategoryResultDto
         {
+            public List<string> Messages { get; set; }
+            public List<string> ScreenMessages { get; set; }
         }
     }
 
     public partial class NddDrugScreeningResultDto
     {
-        public partial class ActXScreeningDto
+        public partial class ActXScreeningDto : WarningScreeningResultDto<ActXWarningDto>
         {
         }
 
@@ -124,7 +138,7 @@ namespace AppService.Core.Models.Medication
             public string ShortSummary { get; set; }
         }
 
-        public partial class AllergyScreeningDto
+        public partial class AllergyScreeningDto : WarningScreeningResultDto<AllergyWarningDto>
         {
         }
 
@@ -138,7 +152,7 @@ namespace AppService.Core.Models.Medication
             public string SpecificAllergenGroup { get; set; }
         }
 
-        public partial class DuplicateIngredientScreeningDto
+        public partial class DuplicateIngredientScreeningDto : WarningScreeningResultDto<DuplicateIngredientWarningDto>
         {
         }
 
@@ -150,7 +164,7 @@ namespace AppService.Core.Models.Medication
             public string SecondMedicationName { get; set; }
         }
 
-        public partial class DuplicateTherapyScreeningDto
+        public partial class DuplicateTherapyScreeningDto : WarningScreeningResultDto<DuplicateTherapyWarningDto>
         {
         }
 
@@ -169,11 +183,11 @@ namespace AppService.Core.Models.Medication
         {
             public string Description { get; set; }
             public int NormalizedSeverity { get; set; }
-            public SeverityDto Severity { get; set; }
+            public string Severity { get; set; }
             public string ShortDescription { get; set; }
         }
 
-        public partial class GeriatricFindingDto
+        public partial class GeriatricFindingDto : FindingDto
         {
             public string DrugListNames { get; set; }
             public string MedicationName { get; set; }
@@ -181,11 +195,11 @@ namespace AppService.Core.Models.Medication
             public FindingSeverityDto Severity { get; set; }
         }
 
-        public partial class GeriatricScreeningDto
+        public partial class GeriatricScreeningDto : ScreeningResultDto<GeriatricFindingDto>
         {
         }
 
-        public partial class InteractionFindingDto
+        public partial class InteractionFindingDto : FindingDto
         {
             public string Description { get; set; }
             public string Effects { get; set; }
@@ -194,11 +208,11 @@ namespace AppService.Core.Models.Medication
             public FindingSeverityDto Severity { get; set; }
         }
 
-        public partial class InteractionScreeningDto
+        public partial class InteractionScreeningDto : ScreeningResultDto<InteractionFindingDto>
         {
         }
 
-        public partial class LactationFindingDto
+        public partial class LactationFindingDto : FindingDto
         {
             public string Description { get; set; }
             public string EffectsOnInfant { get; set; }
@@ -208,11 +222,11 @@ namespace AppService.Core.Models.Medication
             public string SeverityDescription { get; set; }
         }
 
-        public partial class LactationScreeningDto
+        public partial class LactationScreeningDto : ScreeningResultDto<LactationFindingDto>
         {
         }
 
-        public partial class MedicalConditionFindingDto
+        public partial class MedicalConditionFindingDto : FindingDto
         {
             public string DiseaseDescription { get; set; }
             public string FdbDescription { get; set; }
@@ -220,29 +234,29 @@ namespace AppService.Core.Models.Medication
             public FindingSeverityDto Severity { get; set; }
         }
 
-        public partial class MedicalConditionScreeningDto
+        public partial class MedicalConditionScreeningDto : ScreeningResultDto<MedicalConditionFindingDto>
         {
         }
 
-        public partial class PediatricFindingDto
-        {
-            public string MedicationName { get; set; }
-            public string Narrative { get; set; }
-            public FindingSeverityDto Severity { get; set; }
-        }
-
-        public partial class PediatricScreeningDto
-        {
-        }
-
-        public partial class PregnancyFindingDto
+        public partial class PediatricFindingDto : FindingDto
         {
             public string MedicationName { get; set; }
             public string Narrative { get; set; }
             public FindingSeverityDto Severity { get; set; }
         }
 
-        public partial class PregnancyScreeningDto
+        public partial class PediatricScreeningDto : ScreeningResultDto<PediatricFindingDto>
+        {
+        }
+
+        public partial class PregnancyFindingDto : FindingDto
+        {
+            public string MedicationName { get; set; }
+            public string Narrative { get; set; }
+            public FindingSeverityDto Severity { get; set; }
+        }
+
+        public partial class PregnancyScreeningDto : ScreeningResultDto<PregnancyFindingDto>
         {
         }
 
@@ -265,7 +279,7 @@ namespace AppService.Core.Models.Medication
             public string ShortDescription { get; set; }
         }
 
-        public partial class UserDefinedAllergyScreeningDto
+        public partial class UserDefinedAllergyScreeningDto : WarningScreeningResultDto<UserDefinedAllergyWarningDto>
         {
         }
 
@@ -274,7 +288,7 @@ namespace AppService.Core.Models.Medication
             public string AllergyName { get; set; }
         }
 
-        public partial class UserDefinedMedicationScreeningDto
+        public partial class UserDefinedMedicationScreeningDto : WarningScreeningResultDto<UserDefinedMedicationWarningDto>
         {
         }
 
@@ -292,7 +306,22 @@ namespace AppService.Core.Models.Medication
 
     public partial class NddDrugScreeningResults
     {
-        public partial class ActXScreening
+        public ActXScreening ActXResult { get; set; }
+        public AllergyScreening AllergyResult { get; set; }
+        public DuplicateIngredientScreening DuplicateIngredientResult { get; set; }
+        public DuplicateTherapyScreening DuplicateTherapyResult { get; set; }
+        public GeriatricScreening GeriatricResult { get; set; }
+        public InteractionScreening InteractionResult { get; set; }
+        public LactationScreening LactationResult { get; set; }
+        public MedicalConditionScreening MedicalConditionResult { get; set; }
+        public PediatricScreening PediatricResult { get; set; }
+        public PregnancyScreening PregnancyResult { get; set; }
+        public ProspectiveDrug ProposedDrug { get; set; }
+        public UserDefinedAllergyScreening UserDefinedAllergyResult { get; set; }
+        public UserDefinedMedicationScreening UserDefinedMedicationResult { get; set; }
+        public DrugScreeningResults.FDBVersion Version { get; set; }
+
+        public partial class ActXScreening : BaseWarningScreening<ActXWarning>
         {
         }
 
@@ -304,7 +333,7 @@ namespace AppService.Core.Models.Medication
             public string ShortSummary { get; set; }
         }
 
-        public partial class AllergyScreening
+        public partial class AllergyScreening : BaseWarningScreening<AllergyWarning>
         {
         }
 
@@ -325,16 +354,17 @@ namespace AppService.Core.Models.Medication
 
         public partial class BaseScreening<T>
         {
-            public List<FindingDto> Findings { get; set; }
+            public List<T> Findings { get; set; }
+            public SeverityRanking OverallSeverity { get; set; }
         }
 
         public partial class BaseWarningScreening<T>
         {
             public int OverallSeverityLevel { get; set; }
-            public List<string> Warnings { get; set; }
+            public List<T> Warnings { get; set; }
         }
 
-        public partial class DuplicateIngredientScreening
+        public partial class DuplicateIngredientScreening : BaseWarningScreening<DuplicateIngredientWarning>
         {
         }
 
@@ -346,7 +376,7 @@ namespace AppService.Core.Models.Medication
             public string SecondMedicationName { get; set; }
         }
 
-        public partial class DuplicateTherapyScreening
+        public partial class DuplicateTherapyScreening : BaseWarningScreening<DuplicateTherapyWarning>
         {
         }
 
@@ -357,84 +387,81 @@ namespace AppService.Core.Models.Medication
             public string SecondMedicationName { get; set; }
         }
 
-        public partial class FindingSeverity
+        public partial class FindingSeverity : SeverityRanking
         {
             public string Description { get; set; }
-            public string NormalizedSeverity { get; set; }
-            public SeverityDto Severity { get; set; }
-            public string ShortDescription { get; set; }
         }
 
-        public partial class GeriatricFinding
+        public partial class GeriatricFinding : BaseFinding
         {
             public string DrugListNames { get; set; }
             public string MedicationName { get; set; }
             public string Narrative { get; set; }
-            public SeverityDto Severity { get; set; }
+            public FindingSeverity Severity { get; set; }
         }
 
-        public partial class GeriatricScreening
+        public partial class GeriatricScreening : BaseScreening<GeriatricFinding>
         {
         }
 
-        public partial class InteractionFinding
+        public partial class InteractionFinding : BaseFinding
         {
             public string Description { get; set; }
             public string Effects { get; set; }
             public string FirstMedicationName { get; set; }
             public string SecondMedicationName { get; set; }
-            public SeverityDto Severity { get; set; }
+            public FindingSeverity Severity { get; set; }
         }
 
-        public partial class InteractionScreening
+        public partial class InteractionScreening : BaseScreening<InteractionFinding>
         {
         }
 
-        public partial class LactationFinding
+        public partial class LactationFinding : BaseFinding
         {
             public string Description { get; set; }
             public string EffectsOnInfant { get; set; }
             public string ExcretionPotential { get; set; }
             public string MedicationName { get; set; }
-            public SeverityDto Severity { get; set; }
+            public FindingSeverity Severity { get; set; }
             public string SeverityDescription { get; set; }
         }
 
-        public partial class LactationScreening
+        public partial class LactationScreening : BaseScreening<LactationFinding>
         {
         }
 
-        public partial class MedicalConditionFinding
+        public partial class MedicalConditionFinding : BaseFinding
         {
             public string DiseaseDescription { get; set; }
             public string FdbDescription { get; set; }
             public string MedicationName { get; set; }
-            public SeverityDto Severity { get; set; }
+            public FindingSeverity Severity { get; set; }
         }
 
-        public partial class MedicalConditionScreening
+        public partial class MedicalConditionScreening : BaseScreening<MedicalConditionFinding>
         {
         }
 
-        public partial class PediatricFinding
-        {
-            public string MedicationName { get; set; }
-            public string Narrative { get; set; }
-            public SeverityDto Severity { get; set; }
-        }
-
-        public partial class PediatricScreening
-        {
-        }
-
-        public partial class PregnancyFinding
+        public partial class PediatricFinding : BaseFinding
         {
             public string MedicationName { get; set; }
             public string Narrative { get; set; }
-            public SeverityDto Severity { get; set; }
+            public FindingSeverity Severity { get; set; }
         }
 
-        public partial class PregnancyScreening
+        public partial class PediatricScreening : BaseScreening<PediatricFinding>
+        {
+        }
+
+        public partial class PregnancyFinding : BaseFinding
+        {
+            public string MedicationName { get; set; }
+            public string Narrative { get; set; }
+            public FindingSeverity Severity { get; set; }
+        }
+
+        public partial class PregnancyScreening : BaseScreening<PregnancyFinding>
         {
         }
 
@@ -444,7 +471,7 @@ namespace AppService.Core.Models.Medication
             public string Name { get; set; }
         }
 
-        public partial class UserDefinedAllergyScreening
+        public partial class UserDefinedAllergyScreening : BaseWarningScreening<UserDefinedAllergyWarning>
         {
         }
 
@@ -453,7 +480,7 @@ namespace AppService.Core.Models.Medication
             public string AllergyName { get; set; }
         }
 
-        public partial class UserDefinedMedicationScreening
+        public partial class UserDefinedMedicationScreening : BaseWarningScreening<UserDefinedMedicationWarning>
         {
         }
 

@@ -61,6 +61,7 @@ namespace AppService.Core.Services.Users
         void WriteAudit(string message, Guid patientId);
         void WriteAudit(string message, string type, Guid patientId);
         void WriteAudit(string message, string type, Guid patientId, string changes);
+        void WriteAuditWithSave(global::Neo.Core.ObjectContext objectContext, string changes, Guid userUid, Guid patientUid, string type, string description, string workstation);
         void Dispose();
     }
 
@@ -148,10 +149,12 @@ namespace AppService.Core.Services.Users
         CommandResult<VaccineCardDto> GetIncompleteImmunizationHistory(global::Neo.Core.ObjectContext objectContext, Guid patientId, Guid visitId, int maxPediatricAge, Guid? pediatricVaccAdminId, Guid? adultVaccAdminId);
         CommandResult<ProcedureTypeofVaccineDto> GetProcedureTypeofVaccines(global::Neo.Core.ObjectContext objectContext, Guid procedureId);
         CommandResult<List<Guid>> GetVaccines(global::Neo.Core.ObjectContext objectContext, Guid typeofVaccineId);
+        bool CanRemoveImmunization(global::Neo.Core.ObjectContext objectContext, Guid immunizationHistoryId, Guid? currentVisitId, out string message);
     }
 
     public interface IFndMacroService
     {
+        global::cyviRix.Prm.BusinessObject.ListMacro SaveMacro(global::Neo.Core.ObjectContext ctx, global::AppService.Core.Models.FND.Macros.MacroDefinitionDto macroDefinition);
         global::AppService.Frameworks.Validation.CommandResult<global::AppService.Core.Models.FND.Macros.MacroDeleteResultDto> DeleteMacro(global::Neo.Core.ObjectContext ctx, global::System.Guid macroId);
         global::AppService.Frameworks.Validation.CommandResult<global::AppService.Core.Models.FND.Macros.MacroVisitDto> GetCurrentVisit(global::Neo.Core.ObjectContext objectContext, global::System.Guid visitId);
         global::AppService.Frameworks.Validation.CommandResult<global::System.Collections.Generic.List<global::AppService.Core.Models.FND.Macros.MacroDefinitionDto>> GetList(global::Neo.Core.ObjectContext objectContext, global::System.Guid userId);
@@ -182,6 +185,8 @@ namespace AppService.Core.Services.Users
     public interface IFndService
     {
         bool CheckForVisitsAttachedToAppointments(global::Neo.Core.ObjectContext objectContext, Guid patientId, Guid appointmentId);
+        global::cyviRix.Prm.BusinessObject.Visit GetDefaultVisit(global::Neo.Core.ObjectContext objectContext, Guid patientId);
+        IEnumerable<global::cyviRix.Prm.BusinessObject.Visit> GetRecentIncompleteVisits(global::Neo.Core.ObjectContext objectContext, Guid patientId, List<Guid> copyRestrictedVisitUids, bool within24Hours, int limit, Guid? appointmentId, DateTime dateTime);
     }
 
     public interface IFndUserSettingService
@@ -200,6 +205,7 @@ namespace AppService.Core.Services.Users
     {
         CommandResult<IList<FndVisitDiagnosisDto>> GetVisitDiagnosisList(global::Neo.Core.ObjectContext context, Guid patientId, Guid visitId);
         CommandResult<IList<FndVisitDiagnosisDto>> UpdateVisitDiagnosisDisplayOrder(global::Neo.Core.ObjectContext context, IList<FndVisitDiagnosisDto> fndVisitDiagnoses);
+        global::System.Threading.Tasks.Task<CommandResult> DeleteVisitDiagnosis(global::Neo.Core.ObjectContext context, global::cyviRix.Framework.Context.CurrentUserDto currentUser, Guid visitDiagnosisId);
     }
 
     public interface IHdPromoteInteropService
@@ -343,5 +349,7 @@ namespace AppService.Core.Services.Users
 
     public partial interface IVisitNoteService
     {
+        CommandResult<global::cyviRix.Prm.BusinessObject.Visit> CreateMinimalVisitFromAppointment(global::Neo.Core.ObjectContext objectContext, Guid appointmentId);
+        CommandResult<global::cyviRix.Prm.BusinessObject.Visit> AssociateVisitToAppointment(global::Neo.Core.ObjectContext objectContext, Guid visitId, Guid appointmentId);
     }
 }

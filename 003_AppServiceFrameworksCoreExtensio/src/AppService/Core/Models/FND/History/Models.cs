@@ -26,6 +26,7 @@ namespace AppService.Core.Models.FND.History
     public partial class HistoryRemovalResultDto
     {
         public bool IsAllowed { get; set; }
+        public string Message { get; set; }
     }
 
     public partial class ImmunizationHistoryDeleteDto
