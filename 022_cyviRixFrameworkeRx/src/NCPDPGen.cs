@@ -22,6 +22,9 @@ namespace cyviRix.Framework.eRx {
 
 		protected string m_sMessageDate;
 		protected string m_sMessageTime;
+
+		public string MessageDate { get { return m_sMessageDate; } set { m_sMessageDate = value; } }
+		public string MessageTime { get { return m_sMessageTime; } set { m_sMessageTime = value; } }
 		protected int m_iSegmentsInMessage;
 
 		protected string m_sNCPDPVersionMajor;

@@ -1562,7 +1562,7 @@ namespace cyviRix.Framework.eRx
                             //----------------------------------------------------------------
                             // update previously downloaded
                             //----------------------------------------------------------------
-                            this.Context.ExecuteNonQuery("exec DeleteeRxMedicationHistoryPreviousDownload @PatientUid, @MessageID, @DownloadedDate", dataParametes, -1);
+                            this.Context.ExecuteNonQuery("exec DeleteeRxMedicationHistoryPreviousDownload @PatientUid, @MessageID, @DownloadedDate", dataParametes);
                         }
                         catch (Exception ex)
                         {

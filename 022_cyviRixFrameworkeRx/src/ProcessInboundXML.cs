@@ -519,7 +519,7 @@ namespace cyviRix.Framework.eRx {
                     m_erxOutbound.ProviderUid, m_erxOutbound.ServiceSiteUid,
                     medHxResponseDateFrom, medHxResponseDateTo,
                     authorizingPrescriberAgentUid, oCoverageXML,
-                    out errorType, out errorMessage);
+                    ref errorType, ref errorMessage);
 
                 Logging.LogMessage(_logger, $"End: result of e-Med Hx request error type={errorType}, error msg={errorMessage}", null);
                 if (ocWritetoDB.HasChanges) {

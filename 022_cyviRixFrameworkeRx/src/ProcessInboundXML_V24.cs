@@ -142,7 +142,7 @@ namespace cyviRix.Framework.eRx
 
                     _benefitsDownloadStatusUid = SystemGuid.eRxDownloadCompletedSuccessfulStatusUid;
                     m_sErrorMessage = string.Empty;
-                    m_ErrorType = ApplicationServer.Interfaces.ProcessingErrorType.None;
+                    m_ErrorType = cyviRix.FrameworkBO.Util.ProcessingErrorType.None;
                 }
 
                 if (objectContext.HasChanges)
@@ -172,7 +172,7 @@ namespace cyviRix.Framework.eRx
 
                     // The error type is checked only when an outbound message exists; without one
                     // the method returns true.
-                    if (m_ErrorType != ApplicationServer.Interfaces.ProcessingErrorType.None)
+                    if (m_ErrorType != cyviRix.FrameworkBO.Util.ProcessingErrorType.None)
                         return false;
                 }
 
@@ -181,7 +181,7 @@ namespace cyviRix.Framework.eRx
             catch (Exception oException)
             {
                 m_sErrorMessage = oException.ToString();
-                m_ErrorType = ApplicationServer.Interfaces.ProcessingErrorType.System;
+                m_ErrorType = cyviRix.FrameworkBO.Util.ProcessingErrorType.system;
                 // Only the outer context is rolled back; the inner contexts may already have saved
                 // their writes.
                 if (objectContext.HasChanges)

@@ -18,12 +18,12 @@ namespace cyviRix.Framework.eRx
         /// Leaves every delimiter as a space, so the generator is always built with its own default
         /// delimiters.
         /// </summary>
-        public NCPDPGen getNPCDPGenerator(string sReleaseType, StringFormatter oFormat, bool isSureScripts, string sPharmacyIndicator)
+        public NCPDPGen getNPCDPGenerator(string sReleaseType, cyviRix.FrameworkBO.Util.formatting oFormat, bool isSureScripts, string sPharmacyIndicator)
         {
             return this.getNPCDPGenerator(sReleaseType, oFormat, isSureScripts, sPharmacyIndicator, ' ', ' ', ' ', ' ', ' ', ' ');
         }
 
-        public NCPDPGen getNPCDPGenerator(string sReleaseType, StringFormatter oFormat, bool isSureScripts, string sPharmacyIndicator, char cComponentDataElementSeparator, char cDataElementSeparator, char cDecimalNotation, char cReleaseIndicator, char cRepetitionSeparator, char cSegmentTerminator)
+        public NCPDPGen getNPCDPGenerator(string sReleaseType, cyviRix.FrameworkBO.Util.formatting oFormat, bool isSureScripts, string sPharmacyIndicator, char cComponentDataElementSeparator, char cDataElementSeparator, char cDecimalNotation, char cReleaseIndicator, char cRepetitionSeparator, char cSegmentTerminator)
         {
             NCPDPGen generator = null;
             if (sReleaseType == "100")

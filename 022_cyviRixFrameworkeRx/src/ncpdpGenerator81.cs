@@ -1386,7 +1386,7 @@ namespace cyviRix.Framework.eRx
         /// The same as buildPTT but PTT-060 is always empty, so an RXHREQ carries no SSN or
         /// external ID and cannot fail on a bad SSN.
         /// </summary>
-        protected override string buildRXHPTT(XmlElement oXmlPatient)
+        protected string buildRXHPTT(XmlElement oXmlPatient)
         {
             m_iSegmentsInMessage++;
             // Segment PTT-020 Patient Relationship Code

@@ -12,7 +12,7 @@ namespace cyviRix.Prm.BusinessObject
     /// A problem or diagnosis history row that is exposed as a history item and as a diagnosis,
     /// including its HCC information.
     /// </summary>
-    public class  
+    public partial class  
    PatientProblemDiagnosisHistory : PatientProblemDiagnosisHistoryBase, IPatientHistoryItem, IDiagnosis, IDiagnosisHcc
     {
         protected bool _isProcessed = false;

@@ -89,6 +89,9 @@ namespace cyviRix.Prm.BusinessObject
 		public virtual bool WarnWhenEditingCompleteNote { get { return GetRowValue<bool>("WarnWhenEditingCompleteNote", false); } set { SetRowValue<bool>("WarnWhenEditingCompleteNote", value, false); } }
 		public virtual bool DisableIM { get { return GetRowValue<bool>("DisableIM", false); } set { SetRowValue<bool>("DisableIM", value, false); } }
 		public virtual int DisableExceptionIgnoreButtonCount { get { return GetRowValue<int>("DisableExceptionIgnoreButtonCount", false); } set { SetRowValue<int>("DisableExceptionIgnoreButtonCount", value, false); } }
+		public virtual bool FaxControlledSubstances { get { return GetRowValue<bool>("FaxControlledSubstances", false); } set { SetRowValue<bool>("FaxControlledSubstances", value, false); } }
+		public virtual bool PrintSampleRx { get { return GetRowValue<bool>("PrintSampleRx", false); } set { SetRowValue<bool>("PrintSampleRx", value, false); } }
+		public virtual bool RequireDiagnosisBeforeOrdersCanBeSent { get { return GetRowValue<bool>("RequireDiagnosisBeforeOrdersCanBeSent", false); } set { SetRowValue<bool>("RequireDiagnosisBeforeOrdersCanBeSent", value, false); } }
 		public override void Validate()
 		{
 			if (_MainAddress != null) SetRowValue<string>("MainAddress", _MainAddress.Serialize(), false);

@@ -58,4 +58,13 @@ namespace cyviRix.Prm.BusinessObject
 			public const string AttachmentUid = "AttachmentUid";
 		}
 	}
+
+	public partial class PatientProblemDiagnosisHistory
+	{
+		public static class PropertyNames
+		{
+			public const string Visit = "Visit";
+			public const string ProblemStatus = "ProblemStatus";
+		}
+	}
 }

@@ -516,5 +516,17 @@ namespace cyviRix.Prm.BusinessObject
 		protected internal ProviderSignature(System.Data.DataRow aRow, Neo.Core.ObjectContext aContext) : base(aRow, aContext)
 		{
 		}
+
+		/// <summary>
+		/// The provider's permanent signature last saved, or null when the provider has none.
+		/// </summary>
+		public static ProviderSignature GetCurrentProviderSignature(Neo.Core.ObjectContext objectContext, System.Guid providerUid)
+		{
+			ProviderSignature current = null;
+			foreach (ProviderSignature signature in new ProviderSignatureFactory(objectContext).Find("ProviderUid = {0} and IsPermanentSignature = 1", providerUid))
+				if (current == null || signature.LastModifiedDate > current.LastModifiedDate)
+					current = signature;
+			return current;
+		}
 	}
 }

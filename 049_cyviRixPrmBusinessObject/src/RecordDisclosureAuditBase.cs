@@ -216,7 +216,7 @@ namespace cyviRix.Prm.BusinessObject
         /// </summary>
         public enum DisclosureMethods : short
         {
-            None = 0, DirectCommunicationEmail = 1, Fax = 2, Print = 3, SaveToFile = 4, Portal = 5, FacilityPortal = 6, API = 7, PatientCopy = 8, Other = 9, 
+            None = 0, DirectCommunicationEmail = 1, Fax = 2, Print = 3, SaveToFile = 4, Portal = 5, FacilityPortal = 6, API = 7, PatientCopy = 8, Other = 9, HealthInformationExchange = 10, 
         }
         
         public virtual DisclosureMethods DisclosureMethod
@@ -235,7 +235,7 @@ namespace cyviRix.Prm.BusinessObject
         /// </summary>
         public enum DisclosureTypes : short
         {
-            None = 0, CompleteChart = 1, ClinicalSummary = 2, LabResult = 3, Medication = 4, MedicationAllergies = 5, Immunizations = 6, Procedures = 7, MedicalHistory = 8, EducationMaterial = 9, Demographics = 10, ContinuityOfCareDocument = 11, PatientPaperCopy = 12, Migration = 13, 
+            None = 0, CompleteChart = 1, ClinicalSummary = 2, LabResult = 3, Medication = 4, MedicationAllergies = 5, Immunizations = 6, Procedures = 7, MedicalHistory = 8, EducationMaterial = 9, Demographics = 10, ContinuityOfCareDocument = 11, PatientPaperCopy = 12, Migration = 13, RecordViewerResponses = 14, 
         }
         
         public virtual DisclosureTypes DisclosureType

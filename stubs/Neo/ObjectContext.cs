@@ -754,6 +754,8 @@ namespace Neo.Core
         public IEntityObjectList<T> GetObjects<T>(IFetchSpecification fetchSpec, bool fetchTotalRecordCount, GetObjectsRules rules = GetObjectsRules.Default, int timeout = -1)
             => ToTypedList<T>(GetObjects(WithMap<T>(fetchSpec), fetchTotalRecordCount, rules, timeout));
 
+        public IEntityObjectList<T> GetObjects<T>(Qualifier qualifier) => GetObjects<T>(new FetchSpecification(MapOf(typeof(T)), qualifier));
+
         /// <summary>A stored procedure: needs SQL Server.</summary>
         public IEntityObjectList GetObjects(string storedProcedure, params object[] nameValuePairs) => throw new SqlServerRequiredException(storedProcedure);
 

@@ -94,7 +94,7 @@ namespace AppService.DataAccessLayer.FNC
             };
         }
 
-        public PatientDto Map(Patient patient, ViewFindPatientHeaderDetails patientDetails)
+        public FncContextDto.PatientDto Map(Patient patient, ViewFindPatientHeaderDetails patientDetails)
         {
             // Gender counts as female only when its name starts with "f" in any case, e.g.
             // "Female" or "f"; a missing or blank name counts as not female, which picks the
@@ -103,7 +103,7 @@ namespace AppService.DataAccessLayer.FNC
                 .StartsWith("f", StringComparison.InvariantCultureIgnoreCase);
             ImageDataDto thumbnail = _thumbnailGenerator.GetThumbnail(patient.Person.PhotoAttachmentUid, isFemale);
 
-            return new PatientDto
+            return new FncContextDto.PatientDto
             {
                 Id = patient.PersonUid,
                 FirstName = patient.Person.FirstName,

@@ -47,7 +47,7 @@ namespace AppService.DataAccessLayer.FND
         {
             // Rejected before BuildCommand, which reads members of visit and would throw on null.
             if (visit is null)
-                return Frameworks.Validation.CommandResult.Failure<Core.Models.FND.FndVisitInfoDto>("VisitInfo is null", messageType: null);
+                return Frameworks.Validation.CommandResult.Failure<Core.Models.FND.FndVisitInfoDto>("VisitInfo is null");
 
             var command = BuildCommand(visit);
 

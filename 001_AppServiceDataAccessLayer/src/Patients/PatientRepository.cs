@@ -1461,7 +1461,7 @@ ORDER BY voo.[DueDate] ASC, lmu.[DisplayOrder] ASC
 
                 // The pharmacy with the lowest DisplayOrder is the preferred one. A null order
                 // ranks as 9999, after any set order. Only one pharmacy is flagged.
-                var preferredPharmacy = pharmacies.MinBy(x => x?.DisplayOrder ?? 9999);
+                var preferredPharmacy = pharmacies.OrderBy(x => x?.DisplayOrder ?? 9999).FirstOrDefault();
                 if (preferredPharmacy != null)
                 {
                     preferredPharmacy.IsPreferredPharmacy = true;

@@ -15,7 +15,6 @@ using cyviRix.Framework.eRx;
 using Neo.Core;
 using Neo.Core.Qualifiers;
 using Neo.Core.Util;
-using cyviRix.FrameworkBO.Util.RestApi.eRx;
 
 namespace cyviRix.Framework.eRx.JobTask
 {

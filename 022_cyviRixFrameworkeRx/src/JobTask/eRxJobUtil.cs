@@ -7,7 +7,6 @@ using cyviRix.Prm.BusinessObject;
 using Neo.Core;
 using Neo.Core.Qualifiers;
 using System.Xml;
-using cyviRix.FrameworkBO.Util.RestApi.eRx;
 using cyviRix.Framework.Xml;
 using System.Collections.Generic;
 using FrameworkBO.WebServices;

@@ -220,7 +220,7 @@ namespace cyviRix.Framework.eRx.SureScripts {
       if (originalArray != null) {
         XmlNode nodeCode = null;
         ncpdpParser p1 = new ncpdpParser(System.Text.Encoding.ASCII.GetString(originalArray));
-        FrameworkBO.Util.ProcessInbound pi = new FrameworkBO.Util.ProcessInbound(p1.getMessageAsXML());
+        ProcessInbound pi = new ProcessInbound(p1.getMessageAsXML());
 
         string requestType = pi.getRequestType().ToUpper();
         xmlReturn.DocumentElement.SetAttribute("RequestType", requestType);
@@ -683,7 +683,7 @@ namespace cyviRix.Framework.eRx.SureScripts {
           // transmission.
           Byte[] originalArray = Convert.FromBase64CharArray(nodeMessage.InnerText.ToCharArray(), 0, nodeMessage.InnerText.Length);
           ncpdpParser p1 = new ncpdpParser(System.Text.Encoding.ASCII.GetString(originalArray));
-          FrameworkBO.Util.ProcessInbound pi = new FrameworkBO.Util.ProcessInbound(p1.getMessageAsXML());
+          ProcessInbound pi = new ProcessInbound(p1.getMessageAsXML());
 
           string requestType = pi.getRequestType().ToUpper();
           switch (requestType) {

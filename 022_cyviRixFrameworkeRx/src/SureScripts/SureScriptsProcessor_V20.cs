@@ -58,8 +58,8 @@ namespace cyviRix.Framework.eRx.SureScripts
                         // A full list is requested while GetFullPharmacyList is set; otherwise
                         // only pharmacies updated since the last download. SaveResponse clears the
                         // flag after a final "A" response.
-                        SureScriptsMessageType msgType = _pharmacyClearinghouse.GetFullPharmacyList ? SureScriptsMessageType.DownloadAllPharmacies : 
-                        SureScriptsMessageType.DownloadAllLastUpdatedPharmacies;
+                        SureScriptsMessageType msgType = _pharmacyClearinghouse.GetFullPharmacyList ? SureScriptsMessageType.GetPharmacyFullList : 
+                        SureScriptsMessageType.GetPharmacyDailyUpdate;
 
                         // Generate Search Criteria
                         doc = new XmlDocument();
@@ -119,8 +119,8 @@ namespace cyviRix.Framework.eRx.SureScripts
                     msgXML = new XmlDocument();
                     msgXML.LoadXml(erxOutbound.MessageXML);
                     SureScriptsMessageType messageTypeCode = 
-                        _pharmacyClearinghouse.GetFullPharmacyList ? SureScriptsMessageType.DownloadAllPharmacies : 
-                        SureScriptsMessageType.DownloadAllLastUpdatedPharmacies;
+                        _pharmacyClearinghouse.GetFullPharmacyList ? SureScriptsMessageType.GetPharmacyFullList : 
+                        SureScriptsMessageType.GetPharmacyDailyUpdate;
 
                     responseTag = "//PharmacyResponse";
                     // Without a stored MessageID, the row Uid in "N" format is used (32 hex
@@ -279,7 +279,7 @@ namespace cyviRix.Framework.eRx.SureScripts
 
                             if (string.IsNullOrEmpty(sPreviousRequestID) == false)
                             {
-                                using (ObjectContext writeContext = erxOutbound.Context.CreateChildContext(GetType().ToString()))
+                                using (ObjectContext writeContext = erxOutbound.Context.CreateChildContext())
                                 {
                                     Guid newOutboundMsgID = Guid.NewGuid();
 

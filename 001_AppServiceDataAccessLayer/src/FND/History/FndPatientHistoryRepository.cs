@@ -98,8 +98,8 @@ namespace AppService.DataAccessLayer.FND.History
             var visit = objectContext.GetObject<Visit>(visitId);
             if (visit != null)
             {
-                employeeUid = visit.Provider.ClinicCenterUid;
-                clinicCenterUid = visit.ProviderUid;
+                employeeUid = visit.ProviderUid;
+                clinicCenterUid = visit.Provider.ClinicCenterUid;
             }
 
             var result = _fndPatientHistoryService.GetHistoryGroupConfiguration(objectContext, historyGroupId, securityDto, clinicCenterUid, employeeUid, filterToMfuIfNecessary);

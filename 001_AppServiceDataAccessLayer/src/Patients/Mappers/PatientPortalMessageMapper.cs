@@ -1,4 +1,5 @@
 using System;
+using Microsoft.Security.Application;
 using cyviRix.Prm.BusinessObject;
 using AppService.Core.Models.Patients;
 using AppService.DomainLayer.Messages.PortalMessages.Entities;

@@ -12,5 +12,6 @@ namespace ApplicationServer.Interfaces
         string getRequestType();
         string getErrorMessage();
         ProcessingErrorType ErrorType { get; }
+        Neo.Core.IEntityObject eRxOutbound { get; set; }
     }
 }

@@ -122,6 +122,21 @@ namespace cyviRix.Framework.RTF
             return rtf.Append('}').ToString();
         }
 
+        /// <summary>
+        /// The text appended at the end of an RTF document; a value that is no RTF is joined to the
+        /// text and made RTF.
+        /// </summary>
+        public static string AppendTextToRtf(string rtf, string text)
+        {
+            if (!IsRtf(rtf))
+                return Text2Rtf((rtf ?? string.Empty) + text);
+            string body = Text2Rtf(text);
+            int start = body.IndexOf(@"\fs20 ") + 6;
+            body = body.Substring(start, body.Length - start - 1);
+            int end = rtf.LastIndexOf('}');
+            return rtf.Substring(0, end) + body + rtf.Substring(end);
+        }
+
         public static string Rtf2html(string rtf)
         {
             if (!IsRtf(rtf))

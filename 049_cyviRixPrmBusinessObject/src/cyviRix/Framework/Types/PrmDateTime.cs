@@ -33,6 +33,8 @@ namespace cyviRix.Framework.Types
 
         public DateTime DateTime => value;
 
+        public DateTime Date => value.Date;
+
         public static PrmDateTime Parse(string s) => new PrmDateTime(DateTime.Parse(s, CultureInfo.CurrentCulture));
 
         public static int Compare(PrmDateTime a, PrmDateTime b) => ToDateTime(a).CompareTo(ToDateTime(b));

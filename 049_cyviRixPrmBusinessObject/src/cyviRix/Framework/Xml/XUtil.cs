@@ -85,6 +85,17 @@ namespace cyviRix.Framework.Xml
             return element?.Attribute(name)?.Value;
         }
 
+        /// <summary>
+        /// Writes the attribute; with removeIfDefault a null or default value removes it instead.
+        /// </summary>
+        public static void SetAttributeValue<T>(this XElement element, string name, T value, bool removeIfDefault = false)
+        {
+            if (removeIfDefault && (value == null || value.Equals(default(T))))
+                element.Attribute(name)?.Remove();
+            else
+                element.SetAttributeValue(name, value);
+        }
+
         public static void RemoveAttribute(this XElement element, string name)
         {
             element?.Attribute(name)?.Remove();

@@ -7,6 +7,7 @@ namespace AppService.Core.Models.AucCdsm
     public partial class AucCdsmGetReportRequestDetailDto
     {
         public AucCdsmGetReportRequestDto AucCdsmGetReportRequest { get; set; }
+        public global::cyviRix.Framework.Context.CurrentUserDto CurrentUser { get; set; }
         public CurrentUserSettingsDto CurrentUserSettings { get; set; }
         public List<Guid> RestrictedVisitUids { get; set; }
     }
@@ -29,5 +30,12 @@ namespace AppService.Core.Models.AucCdsm
 
     public partial class AucCdsmReportResponseDto
     {
+        public AucCdsmActionDetailsDto ActionDetails { get; set; } = new AucCdsmActionDetailsDto();
+    }
+
+    public partial class AucCdsmActionDetailsDto
+    {
+        public string Error { get; set; }
+        public bool HasDetails { get; set; }
     }
 }

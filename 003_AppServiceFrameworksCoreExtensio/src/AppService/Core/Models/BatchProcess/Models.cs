@@ -36,6 +36,7 @@ namespace AppService.Core.Models.BatchProcess
         public DateTime CreatedDateTime { get; set; }
         public string Name { get; set; }
         public string RunCurrentItem { get; set; }
+        public RunModes RunMode { get; set; }
         public short RunModeValue { get; set; }
         public DateTime? RunStartDateTime { get; set; }
         public string RunTotalItems { get; set; }

@@ -118,16 +118,16 @@ namespace AppService.Core.Models.Billing
 
     public partial class OneTimePaymentUrlRequestDto
     {
-        public string Amount { get; set; }
+        public decimal Amount { get; set; }
         public Guid LoginUserPatientId { get; set; }
-        public Guid MerchantId { get; set; }
+        public int MerchantId { get; set; }
         public string RedirectUrl { get; set; }
         public string RemoteSessionId { get; set; }
     }
 
     public partial class OneTimePaymentWidgetReturnValueResponseType
     {
-        public Guid AccountResponsiblePartyUid { get; set; }
+        public string AccountResponsiblePartyUid { get; set; }
         public string Amount { get; set; }
         public string CardTypeNameDralano { get; set; }
         public string CreditCardNumberLastDigits { get; set; }
@@ -136,15 +136,15 @@ namespace AppService.Core.Models.Billing
         public bool IsPartial { get; set; }
         public string LastName { get; set; }
         public string PartialAuthAmount { get; set; }
-        public Guid PaymentTypeUid { get; set; }
+        public string PaymentTypeUid { get; set; }
         public string ServiceDescription { get; set; }
-        public Guid TransactionID { get; set; }
+        public string TransactionID { get; set; }
     }
 
     public partial class PaymentHistoryDto
     {
         public Guid AccountResponsiblePartyId { get; set; }
-        public int Amount { get; set; }
+        public decimal Amount { get; set; }
         public DateTime Date { get; set; }
         public string FirstName { get; set; }
         public string LastName { get; set; }
@@ -164,17 +164,17 @@ namespace AppService.Core.Models.Billing
 
     public partial class PendingPaymentResponseType
     {
-        public Guid AccountResponsiblePartyUid { get; set; }
-        public string Amount { get; set; }
+        public string AccountResponsiblePartyUid { get; set; }
+        public decimal Amount { get; set; }
         public string FirstName { get; set; }
         public bool IsPartialApproval { get; set; }
         public string LastName { get; set; }
-        public Guid PersonUid { get; set; }
-        public string ResponseAuthorizedAmount { get; set; }
-        public Guid ResponsiblePartyUid { get; set; }
+        public string PersonUid { get; set; }
+        public decimal ResponseAuthorizedAmount { get; set; }
+        public string ResponsiblePartyUid { get; set; }
         public int SourceOfPayment { get; set; }
-        public DateTime TxDate { get; set; }
-        public Guid TxID { get; set; }
+        public string TxDate { get; set; }
+        public string TxID { get; set; }
     }
 
     public partial class ReceiptDto
@@ -186,7 +186,7 @@ namespace AppService.Core.Models.Billing
     {
         public Guid LoginUserPatientId { get; set; }
         public string RemoteSessionId { get; set; }
-        public Guid TxId { get; set; }
+        public string TxId { get; set; }
     }
 
     public partial class ReportDto

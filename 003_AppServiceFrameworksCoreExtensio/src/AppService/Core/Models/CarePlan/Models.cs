@@ -44,7 +44,7 @@ namespace AppService.Core.Models.CarePlan
 
     public partial class PatientHistoryItemDto
     {
-        public DateTime ActiveDate { get; set; }
+        public DateTime? ActiveDate { get; set; }
         public string AnswerValue { get; set; }
         public string HistoryGroupName { get; set; }
         public Guid PatientHistoryDetailId { get; set; }

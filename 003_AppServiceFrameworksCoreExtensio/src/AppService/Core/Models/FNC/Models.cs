@@ -29,6 +29,24 @@ namespace AppService.Core.Models.FNC
     {
         public ClinicalNoteTypeDto ClinicalNoteType { get; set; }
         public bool IsCompleted { get; set; }
+        public PatientDto Patient { get; set; }
+
+        public partial class PatientDto
+        {
+            public Guid Id { get; set; }
+            public string FirstName { get; set; }
+            public string LastName { get; set; }
+            public string ExternalId { get; set; }
+            public string MedicalRecordNumber { get; set; }
+            public string BirthDate { get; set; }
+            public string DeathDate { get; set; }
+            public string Gender { get; set; }
+            public string GenderAnsi { get; set; }
+            public string SocialSecurityNumber { get; set; }
+            public string InsuranceCarrier { get; set; }
+            public string InsurancePlan { get; set; }
+            public string PhotoBase64 { get; set; }
+        }
     }
 
     public partial class FncSimpleDto

@@ -80,6 +80,8 @@ namespace AppService.Core.Models.FacilityPortal
 
     public partial class FpUserPropertiesDto
     {
+        public List<FpPatientProgramDto> PatientProgramsForFacilityPortalUser { get; set; }
+        public List<FpServiceSiteDto> ServiceSitesForFacilityPortalUser { get; set; }
     }
 
     public partial class JalvoTecMessageDto

@@ -110,8 +110,8 @@ namespace AppService.Core.Models.Patients
     public partial class FileAttachmentConfigDto
     {
         public string AllowableFileExtensions { get; set; }
-        public string MaxFileSizeKb { get; set; }
-        public string NumberOfFilesThatCanBeAttached { get; set; }
+        public int MaxFileSizeKb { get; set; }
+        public int NumberOfFilesThatCanBeAttached { get; set; }
     }
 
     public partial class ImmunizationsConfigDto

@@ -132,6 +132,7 @@ namespace AppService.Core.Services.Users
 
     public interface IFndDocumentService
     {
+        FndPatientAttachmentGroupsDto GetPatientsVisitAttachments(global::Neo.Core.ObjectContext objectContext, Guid patientUid, Guid visitUid);
     }
 
     public interface IFndDpnService
@@ -141,6 +142,8 @@ namespace AppService.Core.Services.Users
     public partial interface IFndEduFormService
     {
         CommandResult<FndPatientEduFormsDto> GetEduForms(global::Neo.Core.ObjectContext objectContext, Guid patientId, Guid visitId);
+        void AddPatientMedicationSummaryReport(global::Neo.Core.ObjectContext objectContext, Guid visitId, global::cyviRix.Prm.BusinessObject.Provider provider);
+        EduFormDeleteResultDto DeleteVisitEduForms(global::Neo.Core.ObjectContext objectContext, Guid patientId, List<string> visitEduFormIds, global::cyviRix.Framework.Context.CurrentUserDto currentUser);
     }
 
     public partial interface IFndImmunizationHistoryService
@@ -167,6 +170,7 @@ namespace AppService.Core.Services.Users
 
     public partial interface IFndPatientHistoryService
     {
+        CommandResult<HistoryGroupConfigurationDto> GetHistoryGroupConfiguration(global::Neo.Core.ObjectContext objectContext, Guid historyGroupId, global::cyviRix.Framework.Context.CurrentUserDto securityDto, Guid clinicCenterUid, Guid employeeUid, bool filterToMfuIfNecessary);
         CommandResult<bool> DeletePatientHistoryTabular(global::Neo.Core.ObjectContext objectContext, PatientHistoryTabularDeleteDto deleteDto);
         CommandResult<PatientHistoryLinearDto> GetPatientHistoryLinear(global::Neo.Core.ObjectContext objectContext, Guid patientId, Guid visitId, Guid historyGroupId, List<Guid> copyRestrictedVisitIds, bool includeStrikeout);
         CommandResult<IList<HistoryGroupDto>> GetPatientHistoryPaneTypes(global::Neo.Core.ObjectContext objectContext, Guid patientId, IEnumerable<Guid> selectedIds);

@@ -10,5 +10,6 @@ namespace cyviRix.FrameworkBO.Interfaces.FND
     {
         CommandResult<DefaultSigDto> GetDefaultSIG(ObjectContext objectContext, Guid providerDefaultSIGUid);
         CommandResult<List<DefaultSigDto>> GetList(ObjectContext objectContext, Guid userId);
+        cyviRix.Prm.BusinessObject.ProviderDefaultSIG SaveDefaultSIG(ObjectContext objectContext, Guid userId, DefaultSigDto defaultSIGDto);
     }
 }

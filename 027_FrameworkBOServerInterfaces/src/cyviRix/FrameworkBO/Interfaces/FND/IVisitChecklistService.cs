@@ -8,5 +8,6 @@ namespace cyviRix.FrameworkBO.Interfaces.FND
     public interface IVisitChecklistService
     {
         CommandResult<VisitChecklistDataDto> GetVisitCheckListData(ObjectContext objectContext, Guid visitId);
+        CommandResult<VisitChecklistDataDto> UpdateVisitChecklistData(ObjectContext objectContext, VisitChecklistDataDto updateDto);
     }
 }

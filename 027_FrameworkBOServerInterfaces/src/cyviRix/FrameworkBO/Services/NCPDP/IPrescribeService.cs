@@ -25,6 +25,8 @@ namespace cyviRix.FrameworkBO.Services.NCPDP
         MessageChangeRxData.ChangeRxItem GetChangeRxItem(TransmissionOutbound inbound);
         IEnumerable<PatientProblemDiagnosisDto> GetDefaultPatientProblemDiagnosis(Visit visit, int medId);
         Guid GetDefaultRxWorkflowStatusUid(RelVisitMedication relVisitMedication);
+        ListRxWorkflowStatus GetDefaultRxWorkflowStatus(RelVisitMedication relVisitMedication);
+        Dictionary<Guid, string> GetDefaultMedicationDiagnosis(Visit visit, bool arg2);
         List<PrescribeServiceObservationValueDto> GetPrescribeServiceObservationValues(ObjectContext context, Guid patientUid, Guid visitUid);
         double GetRefillResponseHoursStale(ObjectContext context);
         MessageRxRefillData.RxRefillItem GetRxRefillItem(TransmissionOutbound outbound);

@@ -35,6 +35,7 @@ namespace AppService.Core.Models.IMO.ImoProblem.Results
     public partial class ImoSearchResultDto
     {
         public bool HideHCCScore { get; set; }
+        public System.Collections.Generic.IEnumerable<ImoTermDto> Results { get; set; }
     }
 
     public partial class ImoTermDetailResultDto
@@ -49,7 +50,11 @@ namespace AppService.Core.Models.IMO.ImoProblem.Results
 
         public ImoTermDto(string _lexCode1, string _lexCode2, ImoDiagnosisDto icd, string snomedConceptID)
         {
+            PrimaryDiagnosis = icd;
         }
+
+        public ImoDiagnosisDto PrimaryDiagnosis { get; set; }
+        public System.Collections.Generic.List<ImoDiagnosisDto> SecondaryDiagnoses { get; set; } = new System.Collections.Generic.List<ImoDiagnosisDto>();
     }
 
     public partial class ImoTermResultDto
