@@ -16,7 +16,7 @@ using cyviRix.Framework.Audit;
 
 namespace cyviRix.Prm.Client.UI.BaseControls
 {
-	public class ChartAccessUtilities : cyviRix.FrameworkBO.Util.ChartAccess.ChartAccessUtility, IPrmChartAccessUtilities, FrameworkBO.Interfaces.IChartAccessUtility, FrameworkBO.Interfaces.IChartAccessUtilities
+	public class ChartAccessUtilities : cyviRix.FrameworkBO.Util.ChartAccess.ChartAccessUtility, IPrmChartAccessUtilities, FrameworkBO.Interfaces.IChartAccessUtility, IChartAccessUtilities
 
 	{
 

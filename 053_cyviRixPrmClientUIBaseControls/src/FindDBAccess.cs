@@ -895,7 +895,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
 
             try
             {
-                var serializeEntityList = SyncTaskManagerClient.StartSyncTaskWithMethod<EntityObjectSerializer>(PrmApplication.RuntimeContext.Server, typeof(Find), resultListParms.background ? "AddListRemote" : "GetListRemote", methodParms.ToArray());
+                var serializeEntityList = SyncTaskManagerClient.StartSyncTaskWithMethod<EntityObjectSerializer>(PrmApplication.RuntimeContext.Server, typeof(cyviRix.FrameworkBO.Util.Find), resultListParms.background ? "AddListRemote" : "GetListRemote", methodParms.ToArray());
                 if (resultListParms.background)
                 {
                     // wait at most 30 secs for this to set on the client.  This ocurrs on
