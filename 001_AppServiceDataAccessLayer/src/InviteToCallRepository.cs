@@ -8,7 +8,6 @@ using cyviRix.FrameworkBO.Interfaces.InviteToCall;
 using Neo.Core;
 using Neo.Extensions;
 using AppService.Core.Models.InviteToCall.Participants;
-using PreferenceCode = Neo.Module.Neo.Prm_Prf_Pref.Constants.PreferenceCode;
 
 namespace AppService.DataAccessLayer
 {

@@ -11,7 +11,6 @@ using cyviRix.Framework.NeoWrapper;
 
 using System.Text.RegularExpressions;
 
-using cyviRix.Prm.BusinessObject.PatientManagement;
 
 namespace EDI837Xmitter
 {

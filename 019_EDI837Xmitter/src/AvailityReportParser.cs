@@ -7,7 +7,7 @@ using System.Text.RegularExpressions;
 using System.Data.SqlClient;
 using log4net;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Framework.Util.Logging;
+using static cyviRix.Framework.Util.Logging;
 using NeoWrapper = cyviRix.Framework.NeoWrapper;
 
 namespace EDI837Xmitter

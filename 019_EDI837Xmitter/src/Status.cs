@@ -1,6 +1,4 @@
 using System;
-using Framework.Data;
-using Framework.Data.OM;
 
 namespace EDI837Xmitter
 {

@@ -30,7 +30,7 @@ using EDI837Xmitter.CorepointCommunityExchange;
 
 namespace EDI837Xmitter
 {
-    public class XmissionCorepoint : cyviRix.Framework.Interfaces.IServiceTask, ApplicationServer.Interfaces.IGenericEDITransmission
+    public class XmissionCorepoint : cyviRix.Framework.Interfaces.IServiceTask, cyviRix.FrameworkBO.Interfaces.IGenericEDITransmission
     {
 
         private enum ReportType { StatusUpdate_ClaimBatchReceived, StatusUpdate_ClearinghouseUploaded, StatusUpdate_837Generated, StatusUpdate_DownloadRequestRecieved, StatusUpdate_DownloadComplete, StatusUpdate_PIErrorRpt, Unknown }

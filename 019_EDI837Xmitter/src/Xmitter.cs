@@ -21,7 +21,7 @@ using log4net;
 using cyviRix.Framework.Util;
 
 
-using ICSharpCode.SharpZipLib.Checksums;
+using ICSharpCode.SharpZipLib.Checksum;
 using ICSharpCode.SharpZipLib.Zip;
 using cyviRix.Framework.Interfaces;
 using cyviRix.Framework.Context;

@@ -1,7 +1,4 @@
 using cyviRix.Framework.InterfaceEngine.Transmission;
-using Rebex.Net;
-using Rebex.Security.Certificates;
-using SecureBlackbox.PGP;
 using System;
 using System.IO;
 

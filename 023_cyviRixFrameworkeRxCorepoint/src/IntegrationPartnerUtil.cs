@@ -10,9 +10,7 @@ using Neo.Core;
 using Neo.Framework;
 using Neo.Database;
 
-using cyviRix.Framework.ApplicationServer.Interfaces;
 using cyviRix.Framework.Interfaces;
-using cyviRix.Framework.BusinessObjectInterface;
 using cyviRix.Framework.Xml;
 using cyviRix.FrameworkBO;
 

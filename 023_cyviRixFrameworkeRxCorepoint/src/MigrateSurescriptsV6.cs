@@ -1,5 +1,4 @@
 using ApplicationServer.Interfaces;
-using FrameworkBO.Util.NCPDPD;
 using Neo.Core;
 using Neo.Framework;
 using System;
@@ -12,10 +11,7 @@ using System.Xml.Linq;
 using System.Xml.XPath;
 using cyviRix.Framework.Context;
 using cyviRix.Framework.Exceptions;
-using cyviRix.Framework.Log;
-using cyviRix.Framework.Patterns.ApplicationContext;
 using cyviRix.Framework.Util;
-using cyviRix.Framework.Util.Global;
 using cyviRix.Framework.Xml;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.FrameworkBO.Util;

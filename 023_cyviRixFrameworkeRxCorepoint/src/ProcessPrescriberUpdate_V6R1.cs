@@ -219,7 +219,7 @@ namespace cyviRix.Framework.eRxCorepoint
                 objectContext.SaveChanges(true, 3636, null, null);
 
             //Reconcile OrganizationDirectory
-            FrameworkBO.Util.Surescripts.ReconcileOrganizationDirectory reconcile = new FrameworkBO.Util.Surescripts.ReconcileOrganizationDirectory(SystemGuid.ListIntegrationPartnerSurescriptseRxServiceUid);
+            global::FrameworkBO.Util.Surescripts.ReconcileOrganizationDirectory reconcile = new global::FrameworkBO.Util.Surescripts.ReconcileOrganizationDirectory(SystemGuid.ListIntegrationPartnerSurescriptseRxServiceUid);
             // Reconciliation runs even when some entries failed. It runs after the save so that it
             // sees this download's rows.
             reconcile.Reconcile(PRMServerContext.CurrentMaster.PrmDatabase);
@@ -566,7 +566,7 @@ namespace cyviRix.Framework.eRxCorepoint
                 objectContext.SaveChanges(true, 3636, null, null);
 
             //Reconcile ProviderDirectory Organization
-            FrameworkBO.Util.Surescripts.ReconcileProviderDirectory reconcile = new FrameworkBO.Util.Surescripts.ReconcileProviderDirectory(SystemGuid.ListIntegrationPartnerSurescriptseRxServiceUid);
+            global::FrameworkBO.Util.Surescripts.ReconcileProviderDirectory reconcile = new global::FrameworkBO.Util.Surescripts.ReconcileProviderDirectory(SystemGuid.ListIntegrationPartnerSurescriptseRxServiceUid);
             // The provider directory is reconciled after the save so that it works against the
             // newly written rows.
             reconcile.Reconcile(PRMServerContext.CurrentMaster.PrmDatabase);

@@ -1,5 +1,4 @@
 using ApplicationServer.Interfaces;
-using FrameworkBO.Util.NCPDPD;
 using cyviRix.Framework.Context;
 using cyviRix.Framework.Interfaces;
 using cyviRix.Framework.Xml;

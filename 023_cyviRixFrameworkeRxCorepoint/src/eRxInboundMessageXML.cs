@@ -14,13 +14,9 @@ using System.Xml.XPath;
 
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.DataAccess;
 using Neo.Framework;
-using Neo.Security;
-using Neo.Samples.IViewPoint.BO;
 
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.BusinessObject.Util;
 using cyviRix.FrameworkBO.Util;
 
 using log4net;

@@ -6,9 +6,7 @@ using cyviRix.FrameworkBO.Util;
 using Neo.Database;
 using Neo.Core;
 using cyviRix.Framework.Util;
-using cyviRix.FrameworkBO.ReportEngineBO;
 using cyviRix.FrameworkBO.ExceptionLogging;
-using cyviRix.Prm.BusinessObject.KnowledgeObject;
 using cyviRix.Framework.eRx;
 
 namespace cyviRix.Framework.eRxCorepoint

@@ -12,14 +12,10 @@ using System.Xml.XPath;
 using cyviRix.Framework.Xml;
 using cyviRix.FrameworkBO.Util;
 using cyviRix.Framework.eRx;
-using cyviRix.Framework.Contexts;
 using System.Runtime.InteropServices;
 using log4net;
-using cyviRix.Prm.BusinessObject.Print_Rx;
-using cyviRix.FrameworkBO.ReportEngineBO;
 using Neo.Database;
 using Neo.Core.Qualifiers;
-using cyviRix.FrameworkBO.Util.Excel;
 
 namespace cyviRix.Framework.eRxCorepoint
 {

@@ -43,8 +43,8 @@ namespace Cms1500Claim
         public Cms1500ClaimNPI()
         {
             logMessage("inside constructor");
-            Cms1500Claim.Cms1500ClaimNPI.pCancel = false;
-            Cms1500Claim.Cms1500ClaimNPI.pStatusPercentageComplete = 0;
+            Cms1500ClaimNPI.pCancel = false;
+            Cms1500ClaimNPI.pStatusPercentageComplete = 0;
             pStatusMessage = null;
             records = 0;
 
@@ -60,11 +60,11 @@ namespace Cms1500Claim
             {
                 while (true)
                 {
-                    if (Cms1500Claim.Cms1500ClaimNPI.pCancel == true && Cms1500Claim.Cms1500ClaimNPI.pStatusPercentageComplete < 100)
+                    if (Cms1500ClaimNPI.pCancel == true && Cms1500ClaimNPI.pStatusPercentageComplete < 100)
                     {
                         funcExit();
                     }
-                    if (Cms1500Claim.Cms1500ClaimNPI.pStatusPercentageComplete >= 100)
+                    if (Cms1500ClaimNPI.pStatusPercentageComplete >= 100)
                     {
                         break;
                     }
@@ -73,7 +73,7 @@ namespace Cms1500Claim
             }
             catch (Exception e)
             {
-                Cms1500Claim.Cms1500ClaimNPI.logMessage(e.Message);
+                Cms1500ClaimNPI.logMessage(e.Message);
             }
         }
         #endregion
@@ -1763,7 +1763,7 @@ namespace Cms1500Claim
                 transMain.Rollback();
                 pStatusMessage = e.Message.ToString();
                 #region Function to logErrors
-                Cms1500Claim.Cms1500ClaimNPI.pCancel = true;
+                Cms1500ClaimNPI.pCancel = true;
                 Guid eReportDetailUid = Guid.NewGuid();
 
                 using (SqlConnection conn0 = new SqlConnection(Cms1500ClmConnectionString))

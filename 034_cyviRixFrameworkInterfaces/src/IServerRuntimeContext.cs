@@ -5,5 +5,7 @@ namespace cyviRix.Framework.Interfaces
     /// </summary>
     public interface IServerRuntimeContext
     {
+        /// <summary>The main PRM database the app server works with.</summary>
+        IDBConnectionInfo DBConnection { get; }
     }
 }

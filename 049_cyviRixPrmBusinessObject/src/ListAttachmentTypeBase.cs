@@ -25,7 +25,12 @@ namespace cyviRix.Prm.BusinessObject
 			/// unless told otherwise.
 			/// </summary>
 			Attachment = 0,
-			Result = 1
+			Result = 1,
+			// The code gives no stored values for these; they take the next free ones.
+			AttachmentIfGroups = 2,
+			AttachmentAlways = 3,
+			Image = 4,
+			eRESULTS = 5
 		}
 
 		private readonly AttachmentRelation _AttachmentAttachmentType;

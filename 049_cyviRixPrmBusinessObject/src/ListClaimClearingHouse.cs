@@ -9,5 +9,11 @@ namespace cyviRix.Prm.BusinessObject
   {
     protected internal ListClaimClearingHouse(System.Data.DataRow aRow, Neo.Core.ObjectContext aContext)
         : base(aRow, aContext) { }
+
+    /// <summary>ERAStatus 1 (Unprocessed): downloaded remittances go straight into processing; 0 holds them.</summary>
+    public enum eListClaimRESStatus
+    {
+      Enabled = 1
+    }
   }
 }

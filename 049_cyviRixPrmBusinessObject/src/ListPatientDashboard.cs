@@ -151,7 +151,12 @@ namespace cyviRix.Prm.BusinessObject
                 StartsWith,
                 EndsWith,
                 NotIn,
-                In
+                In,
+                InRange,
+                Greater,
+                Less,
+                GreaterOrEqual,
+                LessOrEqual
             }
         }
 

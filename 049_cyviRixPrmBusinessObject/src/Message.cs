@@ -351,6 +351,13 @@ namespace cyviRix.Prm.BusinessObject
         }
 
         //*********************************************************************
+        public MessageUser AddAssignedToUserOrGroup(Guid uid)
+        {
+            // A uid that names a user group is assigned as the group; any other uid as a user.
+            return AddAssignedToUserOrGroup(uid, new ListUserGroupFactory(this.context).FindObject(uid) == null);
+        }
+
+        //*********************************************************************
         public MessageUser AddAssignedToUserOrGroup(ViewFindUserAndUserGroup view)
         {
             // Any UserGroupType other than the exact string "User" is treated as a group.

@@ -432,7 +432,12 @@ namespace cyviRix.Prm.BusinessObject
             RESULTED = 7,
             REVIEWED = 8,
             APPROVED = 9,
-            TOBEDETERMINED = 10
+            TOBEDETERMINED = 10,
+            Final = 11,
+            Preliminary = 12,
+            Incomplete = 13,
+            PartialComplete = 14,
+            Signed = 15
         }
 
         public static Guid LIST_OBSERVATION_ORDER_RESULT_STATUS_CANCELLED = new Guid("6B6A1578-26D1-452D-A198-DCCFBCD9094F");

@@ -235,7 +235,7 @@ namespace cyviRix.Prm.BusinessObject
         /// </summary>
         public enum DisclosureTypes : short
         {
-            None = 0, CompleteChart = 1, ClinicalSummary = 2, LabResult = 3, Medication = 4, MedicationAllergies = 5, Immunizations = 6, Procedures = 7, MedicalHistory = 8, EducationMaterial = 9, Demographics = 10, ContinuityOfCareDocument = 11, PatientPaperCopy = 12, Migration = 13, RecordViewerResponses = 14, 
+            None = 0, CompleteChart = 1, ClinicalSummary = 2, LabResult = 3, Medication = 4, MedicationAllergies = 5, Immunizations = 6, Procedures = 7, MedicalHistory = 8, EducationMaterial = 9, Demographics = 10, ContinuityOfCareDocument = 11, PatientPaperCopy = 12, Migration = 13, RecordViewerResponses = 14, Print = 15, PrintedInformation = Print, 
         }
         
         public virtual DisclosureTypes DisclosureType

@@ -83,7 +83,9 @@ namespace cyviRix.Prm.BusinessObject {
 			None = 0,
 			Patient = 1,
 			Provider = 2,
-			User = 3
+			User = 3,
+			// The code gives no stored value for Self; it takes the next free one.
+			Self = 4
 		}
 
 		public virtual Types Type

@@ -366,6 +366,8 @@ namespace cyviRix.Prm.BusinessObject
 			PracticeInsight = 4,
 			ClearGage = 5,
 			Emedix = 6,
+			// The code gives no stored value for Completed; it takes the next free one.
+			Completed = 7,
 			Excluded = 99,
 		}
 

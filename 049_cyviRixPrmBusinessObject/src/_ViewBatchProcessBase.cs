@@ -51,6 +51,11 @@ namespace cyviRix.Prm.BusinessObject
           Detail  = 2,
 
             ///<summary>
+            ///Finalize: Finalizing (value not given by the code; the next free one)
+            ///</summary>
+          Finalize  = 3,
+
+            ///<summary>
             ///Staging: Staging
             ///</summary>
           Staging  = 6,

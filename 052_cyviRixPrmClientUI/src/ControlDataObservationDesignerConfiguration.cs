@@ -34,7 +34,7 @@ namespace cyviRix.Prm.Client.UI
 
             this.findObservationType.FindTextControl.FindTableName = "ObservationTemplate";
             this.findObservationType.FindTextControl.LabelText = "Observation";
-            this.findObservationType.FindTextControl.LabelPosition = FindControlLabelPosition.Left;
+            this.findObservationType.FindTextControl.LabelPosition = FindControlLabelPosition.LabelLeft;
             this.findObservationType.Width = 150;
             this.findObservationType.FindTextControl.ValidateSelectionChange += new EventHandler<PrmMultiSelectText.ValidatationEventArgs>(this.FindTextControl_ValidateSelectionChange);
             this.findObservationType.FindTextControl.SelectionChanged += new EventHandler(this.findObservation_SelectionChanged);

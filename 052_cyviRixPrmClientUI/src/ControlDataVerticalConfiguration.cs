@@ -219,7 +219,7 @@ namespace cyviRix.Prm.Client.UI
             | System.Windows.Forms.AnchorStyles.Right)));
             this.findUserDefinedControlGroup.BackColor = System.Drawing.SystemColors.Control;
             this.findUserDefinedControlGroup.FindTableName = "ListUserDefinedControlGroup";
-            this.findUserDefinedControlGroup.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.findUserDefinedControlGroup.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.findUserDefinedControlGroup.LabelText = "User Defined Control Group";
             this.findUserDefinedControlGroup.LeftSideOffset = 145;
             this.findUserDefinedControlGroup.Location = new System.Drawing.Point(3, 3);

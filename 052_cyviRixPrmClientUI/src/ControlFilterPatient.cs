@@ -828,7 +828,7 @@ namespace cyviRix.Prm.Client.UI
             findPatientCondition.BackColor = Color.White;
             findPatientCondition.BorderStyle = BorderStyle.None;
             findPatientCondition.FindTableName = "ListPatientCondition";
-            findPatientCondition.LabelPosition = FindControlLabelPosition.Left;
+            findPatientCondition.LabelPosition = FindControlLabelPosition.LabelLeft;
             findPatientCondition.LabelText = "Condition";
             findPatientCondition.LeftSideOffset = 79;
             findPatientCondition.Location = new Point(745, 270);
@@ -868,7 +868,7 @@ namespace cyviRix.Prm.Client.UI
             findGender.BackColor = Color.White;
             findGender.BorderStyle = BorderStyle.None;
             findGender.FindTableName = "ListGender";
-            findGender.LabelPosition = FindControlLabelPosition.Left;
+            findGender.LabelPosition = FindControlLabelPosition.LabelLeft;
             findGender.LabelText = "Gender";
             findGender.LeftSideOffset = 80;
             findGender.Location = new Point(42, 412);
@@ -883,7 +883,7 @@ namespace cyviRix.Prm.Client.UI
             findPatientStatus.BackColor = Color.White;
             findPatientStatus.BorderStyle = BorderStyle.None;
             findPatientStatus.FindTableName = "ListPatientStatus";
-            findPatientStatus.LabelPosition = FindControlLabelPosition.Left;
+            findPatientStatus.LabelPosition = FindControlLabelPosition.LabelLeft;
             findPatientStatus.LabelText = "Status";
             findPatientStatus.LeftSideOffset = 60;
             findPatientStatus.Location = new Point(745, 412);

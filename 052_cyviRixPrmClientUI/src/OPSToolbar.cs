@@ -1,4 +1,4 @@
-using System;using System.Collections;using System.Collections.Generic;using System.Text;using cyviRix.Prm.Client.UI.BaseControls;using cyviRix.Prm.Client.Data.PrmApplication;namespace cyviRix.Prm.Client.UI.PrmGeneralControls.ToolBar {
+using System;using System.Collections;using System.Collections.Generic;using System.Text;using cyviRix.Prm.Client.UI.BaseControls;using cyviRix.Prm.Client.Data;namespace cyviRix.Prm.Client.UI.PrmGeneralControls.ToolBar {
  /// <summary>
  /// Toolbar for a patient's one page summary. Like the superbill toolbar, it only builds and
  /// exposes items, and callers attach behavior through the properties.

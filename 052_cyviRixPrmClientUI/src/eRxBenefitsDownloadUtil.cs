@@ -2,17 +2,14 @@ using System;
 using System.Linq;
 using System.Xml;
 using Neo.Core;
-using Framework.BaseClasses;
 using cyviRix.Framework;
 using cyviRix.Framework.NeoWrapper;
 using cyviRix.Prm.Client.Data;
-using cyviRix.Prm.Client.UI.UIInterfaces;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.BusinessObject.Interfaces;
 using System.ServiceModel;
 using cyviRix.Prm.Client.UtilityLibrary;
-using Framework.EventHandlers;
 using System.Windows.Forms;
 
 namespace cyviRix.Prm.Client.UI

@@ -10,16 +10,11 @@ using cyviRix.Framework.Security;
 using cyviRix.Framework.Service;
 using cyviRix.Framework.Exceptions;
 using cyviRix.Framework.Util;
-using cyviRix.Framework.Proxies.QueryService;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.FrameworkBO;
 
-using Neo.Framework.Qualifiers;
 using Neo.Core.Qualifiers;
 using Neo.Core;
-using Page = cyviRix.Framework.Query.Query.Page;
-using Order = cyviRix.Framework.Query.Query.Order;
-using ListSortDirection = cyviRix.Framework.Query.Query.ListSortDirection;
 using System.Web.UI;
 using Neo.Framework;
 

@@ -17,16 +17,12 @@ using cyviRix.Framework.Security;
 using cyviRix.Framework.Service;
 using cyviRix.Framework.Exceptions;
 using cyviRix.Framework.Util;
-using cyviRix.Framework.Indexes;
 
 using cyviRix.Prm.BusinessObject;
 using cyviRix.FrameworkBO;
 
-using Neo.Framework.Qualifiers;
 using Neo.Core.Qualifiers;
 using Neo.Core;
-using Neo.Core.Framework;
-using ICompositionRoot = Neo.Core.ICompositionRoot;
 
 namespace PRMIntegrationService
 {

@@ -8,16 +8,12 @@ using cyviRix.Framework.Security;
 using cyviRix.Framework.Service;
 using cyviRix.Framework.Exceptions;
 using cyviRix.Framework.Util;
-using cyviRix.Framework.Indexes;
 
 using cyviRix.Prm.BusinessObject;
 using cyviRix.FrameworkBO;
-using cyviRix.FrameworkInterfaces;
 
-using Neo.Framework.Qualifiers;
 using Neo.Core.Qualifiers;
 using Neo.Core;
-using Page = cyviRix.Framework.Query.Query.Page;
 using log4net;
 
 namespace PRMIntegrationService

@@ -12,13 +12,10 @@ using cyviRix.Framework.Security;
 using cyviRix.Framework.Service;
 using cyviRix.Framework.Exceptions;
 using cyviRix.Framework.Util;
-using cyviRix.Framework.Indexes;
-using cyviRix.Framework.Proxies.QueryService;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.FrameworkBO;
 
 using Neo.Core.Qualifiers;
-using Page = cyviRix.Framework.Query.Query.Page;
 using Neo.Framework;
 using Neo.Core;
 

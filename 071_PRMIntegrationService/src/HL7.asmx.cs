@@ -8,7 +8,6 @@ using cyviRix.Framework.Interfaces;
 using cyviRix.Framework.Exceptions;
 using cyviRix.Framework.Service;
 using cyviRix.FrameworkBO;
-using Page = cyviRix.Framework.Query.Query.Page;
 
 namespace PRMIntegrationService
 {

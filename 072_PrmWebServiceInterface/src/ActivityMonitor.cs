@@ -23,6 +23,7 @@ using Microsoft.Owin.Security.Infrastructure;
 using System.Net;
 using System.Security.Principal;
 using cyviRix.Framework.Security;
+using cyviRix.Framework.Security.SessionState;
 using System.Security.Claims;
 using System.Text;
 using RazorEngine;
@@ -450,7 +451,7 @@ namespace PrmWebServiceInterface
                 }
                 if (newClaimsIdentity2 == null)
                 {
-                    SessionState.SessionData sessionData = null;
+                    SessionData sessionData = null;
                     if (!string.IsNullOrEmpty(context.Request.Headers["CustomSessionId"]))
                     {
                         sessionData = SecurityManager.GetSessionState(context.Request.Headers["CustomSessionId"]);

@@ -1,4 +1,5 @@
 using System;
+using AppService.Core.Models.FENBENIA;
 using FrameworkBO.FormattingTemplates;
 using cyviRix.Framework.Interfaces;
 

@@ -30,7 +30,6 @@ using cyviRix.Prm.BusinessObject;
 using Neo.Core;
 using Neo.Core.Qualifiers;
 using Neo.Framework;
-using PrmServer;
 using PrmWebServiceInterface.DirectMessage;
 using ServiceConfiguration = cyviRix.Framework.Interfaces.ServiceConfiguration;
 

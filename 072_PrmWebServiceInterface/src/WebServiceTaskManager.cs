@@ -69,7 +69,7 @@ namespace PrmWebServiceInterface
                     var user = context.GetObjectFromTable<UserPRM>(userUid, ObjectContext.LoadRules.Preferred);
                     UserCredentials userSecurityInfo = new UserCredentials(user.Login, null, null, user.SID);
                     userSecurityInfo.CredentialType = UserCredentials.CredentialTypes.UserSecurityObject;
-                    var service = ContextRegistry.Resolver.Resolve<ISecurityManager>();
+                    ISecurityManager service = new SecurityManager();
                     if (!service.Logon(ref userSecurityInfo))
                         throw new SecurityTokenException("The user " + userSecurityInfo.UserName + " could not be logged on");
                     identity = new PrmIdentitySecurity(user.Login, userUid, user.SID, true, server, database, sessionId);
@@ -103,7 +103,8 @@ namespace PrmWebServiceInterface
 
         public void ValidateAllowAccess(string objectName)
         {
-            identity.SecurityAccessControl.ValidateAllowAccess(objectName, this.DBContext);
+            if (!identity.SecurityAccessControl.GetPermission(objectName).Allow)
+                throw new UnauthorizedAccessException("You do not have permission to access " + objectName + ".");
         }
 
         public ApplicationServerSecurityMask GetFindTablePermission(string findTableName)

@@ -5,6 +5,21 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
+using Leadtools.Drawing;
+
+namespace Leadtools.Drawing
+{
+    [Flags]
+    public enum RasterPaintDisplayModeFlags { None = 0, FavorBlack = 1, Resample = 2, ScaleToGray = 4, Bicubic = 8 }
+
+    public struct RasterPaintProperties
+    {
+        public const int SourceCopy = 0x00CC0020;
+
+        public int RasterOperation { get; set; }
+        public RasterPaintDisplayModeFlags PaintDisplayMode { get; set; }
+    }
+}
 
 namespace Leadtools.WinForms
 {
@@ -21,17 +36,6 @@ namespace Leadtools.WinForms
     public enum RasterMagnifyGlassShape { Rectangle, RoundRectangle, Ellipse }
 
     public enum RasterMagnifyGlassCrosshair { None, Fine, Invert }
-
-    [Flags]
-    public enum RasterPaintDisplayModeFlags { None = 0, FavorBlack = 1, Resample = 2, ScaleToGray = 4, Bicubic = 8 }
-
-    public struct RasterPaintProperties
-    {
-        public const int SourceCopy = 0x00CC0020;
-
-        public int RasterOperation { get; set; }
-        public RasterPaintDisplayModeFlags PaintDisplayMode { get; set; }
-    }
 
     public class RasterMagnifyGlass
     {

@@ -188,6 +188,9 @@ namespace Neo.Core
         public DataSet DataSet { get; }
         public EntityObjectLock EntityObjectLock { get; }
         public IDictionary ExtendedProperties { get; }
+
+        /// <summary>Keeps the audit description for the saves that follow; this store keeps it in any case.</summary>
+        public bool preserveAuditExtendedProperty { get; set; }
         public IList<IDataStoreCommand> DataStoreCommands { get; }
         public ObjectContext ParentContext { get; }
         public bool IsDisposed { get; private set; }
@@ -782,7 +785,7 @@ namespace Neo.Core
         public T GetObject<T>(Guid primaryKey) => GetObjectFromTable<T>(primaryKey, LoadRules.Preferred);
 
         /// <summary>The object with the key; the spans (relations to prefetch) load on first use here.</summary>
-        public T GetObject<T>(Guid primaryKey, string[] spans) => GetObjectFromTable<T>(primaryKey, LoadRules.Preferred);
+        public T GetObject<T>(Guid primaryKey, params string[] spans) => GetObjectFromTable<T>(primaryKey, LoadRules.Preferred);
 
         /// <summary>A stored procedure: needs SQL Server.</summary>
         public IEntityObject GetObject(string storedProcedure, params object[] nameValuePairs) => throw new SqlServerRequiredException(storedProcedure);
@@ -937,7 +940,7 @@ namespace Neo.Core
             foreach (var pair in changed) TouchTable(pair.Key.TableName);
         }
 
-        public Task SaveChangesAsync(bool useTransaction = true, int timeout = 30) => Task.Run(() => SaveChanges(useTransaction, timeout));
+        public Task SaveChangesAsync(bool useTransaction = true, int timeout = 30, string auditString = null) => Task.Run(() => SaveChanges(useTransaction, timeout, auditString));
 
         public void SaveChangesWithAudit(string auditDescription, string auditDetail)
         {

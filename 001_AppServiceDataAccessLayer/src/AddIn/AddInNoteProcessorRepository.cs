@@ -33,7 +33,7 @@ namespace AppService.DataAccessLayer.AddIn
         public List<NoteProcessorValue> GetInputKeys(List<Guid> fromList)
         {
           
-            using (ObjectContext objectContext = _dbContextProvider.GetDefaultObjectContext(callContext: "AddInNoteProcessorRepository.GetInputKeys"))
+            using (ObjectContext objectContext = _dbContextProvider.GetDefaultObjectContext("AddInNoteProcessorRepository.GetInputKeys"))
             {
                 // Each add-in is instantiated by its assembly-qualified name before filtering; if
                 // that name does not resolve to an IAddInNoteProcessor, the later call fails.
@@ -52,7 +52,7 @@ namespace AppService.DataAccessLayer.AddIn
         /// </summary>
         public List<NoteProcessorValue> Process(List<NoteProcessorValue> dto)
         {
-            using (ObjectContext objectContext = _dbContextProvider.GetDefaultObjectContext(callContext: "AddInNoteProcessorRepository.Process"))
+            using (ObjectContext objectContext = _dbContextProvider.GetDefaultObjectContext("AddInNoteProcessorRepository.Process"))
             {
                 var taskArray = GetAddInNoteProcessors(objectContext)
                     .Select(addIn => new { addIn = addIn, noteProcessor = TypeResolver.CreateInstance(addIn.AcquirerAssemblyQualifiedName, addIn.AddInUid, _dbContextProvider) as IAddInNoteProcessor })

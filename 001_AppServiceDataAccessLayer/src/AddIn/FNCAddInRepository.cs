@@ -40,7 +40,7 @@ namespace AppService.DataAccessLayer.AddIn
         /// </summary>
         public string GetHtml(Guid addInUid, Guid patientUid, Guid visitUid)
         {
-            using (ObjectContext objectContext = _dbContextProvider.GetDefaultObjectContext(callContext: "FNCAddInRepository.GetHtml"))
+            using (ObjectContext objectContext = _dbContextProvider.GetDefaultObjectContext("FNCAddInRepository.GetHtml"))
             {
                 if (addInUid != Guid.Empty)
                 {

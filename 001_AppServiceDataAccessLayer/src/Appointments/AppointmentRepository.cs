@@ -206,7 +206,7 @@ namespace AppService.DataAccessLayer.Appointments
                                       orderby
                                         appointment.StartDateTime
                                       select appointment;
-                appointmentDtos = neoAppointments.Take(AppointmentFetchLimit).MapType<AppService.Core.Models.Appointments.AppointmentDto, ViewAppointment>().ToList();
+                appointmentDtos = neoAppointments.Take(AppointmentFetchLimit).MapType<AppService.Core.Models.Appointments.AppointmentDto>().ToList();
             }
             return appointmentDtos;
         }
@@ -362,7 +362,7 @@ namespace AppService.DataAccessLayer.Appointments
                         if (listTimespan != null && listTimespan.DataXml != null )
                         {
                             var timespanCalculator = new TimespanCalculator(listTimespan.DataXml);
-                            if (listTimespan.Name.Contains("Next", StringComparison.OrdinalIgnoreCase))
+                            if (listTimespan.Name.IndexOf("Next", StringComparison.OrdinalIgnoreCase) >= 0)
                             {
                                 timespanCalculator.DataXmlInclude = true;
                             }
@@ -391,7 +391,7 @@ namespace AppService.DataAccessLayer.Appointments
                         "@appointmentCount", appointmentCount
                     });
 
-                var appointments = objectContext.GetAllLocalObjects<Appointment>();
+                var appointments = objectContext.GetLocalObjects(new FetchSpecification<Appointment>());
 
                 if (appointments.Any())
                 {

@@ -7,6 +7,7 @@ using AppService.Frameworks.Validation;
 using Framework.CreditCard.RequestResponseSchema;
 using cyviRix.Framework.Reporting;
 using cyviRix.FrameworkBO.Interfaces;
+using cyviRix.FrameworkBO.Util.PrintSet;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.BusinessObject.NonEntityObjects.Financials.CreditCard;
 using Neo.Core;
@@ -389,7 +390,7 @@ namespace AppService.DataAccessLayer.Billing
                     var viewResponsibleParty = GetViewResponsibleParty(objectContext, requestDto.LoginUserPatientId);
                     var consentRequest = request.ClientRequest.InputArguments.ConsentAnnualProcessPayment;
                     consentRequest.AccountResponsiblePartyUid = viewResponsibleParty.AccountResponsiblePartyUid.ToString();
-                    consentRequest.ConsentId = requestDto.ConsentAnnualId;
+                    consentRequest.ConsentId = requestDto.ConsentAnnualId.ToString();
                     consentRequest.PaymentAmount = requestDto.PaymentAmount;
                     consentRequest.ApplicationSubmittingPayment = requestDto.ApplicationSubmittingPayment;
                     consentRequest.FinancialCenterUid = requestDto?.FinancialCenter.ToString();

@@ -56,6 +56,14 @@ namespace AppService.DataAccessLayer.Caching
             _innerCache.Add($"{ClientCacheKeyPrefix}{id}", item, cacheItemPolicy);
         }
 
+        public void Add(string id, object item, Microsoft.Extensions.Caching.Memory.MemoryCacheEntryOptions options)
+        {
+            if (string.IsNullOrWhiteSpace(id))
+                throw new ArgumentNullException(nameof(id));
+
+            _innerCache.Add($"{ClientCacheKeyPrefix}{id}", item, options);
+        }
+
         public T Get<T>(string id)
         {
             if (string.IsNullOrWhiteSpace(id))

@@ -82,7 +82,7 @@ namespace AppService.DataAccessLayer.Consents
             var practiceConsent = _consentRepository.GetPracticeConsent();
             // The version read just now is the one recorded, so acceptance is tied to the text
             // shown at that moment.
-            var patientLogin = _patientLoginRepository.UpdatePracticeConsentVersion(userId, practiceConsent.Version);
+            var patientLogin = _patientLoginRepository.UpdatePracticeConsentVersion(userId, practiceConsent.Version.GetValueOrDefault());
             _auditService.WriteAudit($"User agreed to Patient Portal practice consent.", userId);
             return CommandResult.Success(patientLogin);
         }
@@ -90,7 +90,7 @@ namespace AppService.DataAccessLayer.Consents
         public CommandResult<PatientLoginDto> AcceptChartConsent(Guid userId)
         {
             var chartConsent = _consentRepository.GetChartConsent();
-            var patientLogin = _patientLoginRepository.UpdateChartConsentVersion(userId, chartConsent.Version);
+            var patientLogin = _patientLoginRepository.UpdateChartConsentVersion(userId, chartConsent.Version.GetValueOrDefault());
 
             // The chart consent audit keeps the full consent text and version alongside the login
             // name, so the exact wording agreed to can be recovered later.

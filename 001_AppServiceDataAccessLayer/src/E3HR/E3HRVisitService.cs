@@ -13,7 +13,6 @@ using System.Collections.Generic;
 using System.Linq;
 using cyviRix.FrameworkBO;
 using cyviRix.FrameworkBO.Util;
-using static cyviRix.Prm.BusinessObject.VisitInstruction;
 using System.Runtime.CompilerServices;
 using static cyviRix.Prm.BusinessObject.VisitPE;
 using Neo;
@@ -1619,7 +1618,7 @@ namespace AppService.DataAccessLayer.E3HR
             _visitPE.PEDescriptionDisplayOrder = _PEDescriptionDisplayOrder;
             // Bilaterality always falls back to the enum default, whatever the bilateral flags
             // say.
-            _visitPE.BilateralityValue = default(BilateralityValues);
+            _visitPE.BilateralityValue = default(VisitPE.BilateralityValues);
             _visitPE.CountAsBullet = _CountAsBullet;
             _visitPE.LifeLong = _LifeLong;
             _visitPE.IsAddendum = _IsAddendum;

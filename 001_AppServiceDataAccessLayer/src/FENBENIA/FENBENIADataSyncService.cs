@@ -14,8 +14,6 @@ using Newtonsoft.Json;
 using System.Linq;
 using AppService.Core.Services.General;
 using AppService.Core.Models.Hl7Utility;
-using AppClearingHouse.Core.Model;
-using PRMProcessEngine.BusinessObject;
 using Hl7Utility = AppService.Core.Models.Hl7Utility;
 
 namespace AppService.DataAccessLayer.FENBENIA
@@ -203,7 +201,7 @@ namespace AppService.DataAccessLayer.FENBENIA
                 pendingMessageQualifier.AppendCondition(
                     "RawMessage", objectType);
                 pendingMessageQualifier.AppendCondition(
-                    "Status", TransmissionOutboundBase.Statuss.Pending);
+                    "Status", TransmissionOutboundBase.Statuss.Unprocessed);
                 pendingMessageQualifier.AppendCondition(
                     "TransmissionType", "FENBENIA");
 
@@ -217,7 +215,7 @@ namespace AppService.DataAccessLayer.FENBENIA
                 errorMessageQualifier.AppendCondition(
                     "RawMessage", objectType);
                 errorMessageQualifier.AppendCondition(
-                    "Status", TransmissionOutboundBase.Statuss.Error);
+                    "Status", TransmissionOutboundBase.Statuss.Failed);
                 errorMessageQualifier.AppendCondition(
                    "TransmissionType", "FENBENIA");
                 // CreatedFrom is a number of days back from local now; without it all errored

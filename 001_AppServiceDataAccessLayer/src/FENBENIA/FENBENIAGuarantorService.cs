@@ -1,5 +1,4 @@
 using System;
-using AppClearingHouse.Core.Model;
 using AppService.Core.Models.FENBENIA;
 using AppService.Core.Services.FENBENIA;
 using AppService.Frameworks.Validation;
@@ -7,7 +6,6 @@ using cyviRix.Prm.BusinessObject;
 using Neo.Core;
 using Neo.Database;
 using Newtonsoft.Json;
-using PRMProcessEngine.BusinessObject;
 using Hl7Utility = AppService.Core.Models.Hl7Utility;
 namespace AppService.DataAccessLayer.FENBENIA
 {

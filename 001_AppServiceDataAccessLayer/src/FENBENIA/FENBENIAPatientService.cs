@@ -1,3 +1,4 @@
+using FrameworkBO.FormattingTemplates;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1090,7 +1090,7 @@ namespace AppService.DataAccessLayer.FENBENIA
                 // qualifies.
                 var batch = getorCreateBatch(objectContext, NeoDate.Today, "Fenbenia Transactions");
 
-                var transaction = AR_Transaction.Create(objectContext, superbill, null);
+                var transaction = AR_Transaction.Create(objectContext, superbill, null, null);
 
                 InsurancePlan insurancePlan = null;
                 var accountInsurance = superbill.GetAccountInsurance(intTransferTo);
@@ -1315,7 +1315,7 @@ namespace AppService.DataAccessLayer.FENBENIA
 
                 log.Add("Create AR_Transaction", true);
                 stepPass = stepPass + "Create AR_Transaction ";
-                AR_Transaction artransaction = AR_Transaction.Create(objectContext, superbill.SuperbillUid, deposit.DepositUid);
+                AR_Transaction artransaction = AR_Transaction.Create(objectContext, superbill.SuperbillUid, deposit.DepositUid, null);
                 artransaction.Notes = String.Format(
                     "FENBENIA financial transaction created for SuperbillProcedureUid: {0}",
                     superBillProcedure.SuperbillProcedureUid);

@@ -656,7 +656,7 @@ namespace AppService.DataAccessLayer.FNC
 
                 foreach (var prescriptionQueueDto in prescriptionQueueDtoList)
                 {
-                    if (prescriptionQueueDto.DefaultDxIsSelected && prescriptionQueueDto.DefaultDx != null && prescriptionQueueDto.DefaultDx.Count > 0)
+                    if (prescriptionQueueDto.DefaultDxIsSelected && prescriptionQueueDto.DefaultDx != null && prescriptionQueueDto.DefaultDx.Length > 0)
                     {
                         var relVisitMedication = new RelVisitMedicationFactory(objectContext).FindObject(prescriptionQueueDto.RelVisitMedicationUid);
 
@@ -1358,7 +1358,7 @@ namespace AppService.DataAccessLayer.FNC
 
                 if (pinType == PinTypeEnum.Default)
                 {
-                    pinType = _epcsService.GetProviderEpcsSettings(_currentUserContext.CurrentUser.UserId).PinType;
+                    pinType = _epcsService.GetProviderEpcsSettings(_currentUserContext.CurrentUser.UserId, null).PinType;
                 }
 
                 var username = _currentUserContext.CurrentUser.Username;
@@ -1426,14 +1426,14 @@ namespace AppService.DataAccessLayer.FNC
                 {
                     if (signingProviderUid == Guid.Empty)
                     {
-                        signingProviderUid = prescription.ProviderUid;
+                        signingProviderUid = prescription.ProviderUid ?? Guid.Empty;
                     }
                     else
                     {
                         // if epcsPrescription has our provider, take it over previous prescribers
                         if (prescription.ProviderUid == _currentUserContext.CurrentUser.UserId)
                         {
-                            signingProviderUid = prescription.ProviderUid;
+                            signingProviderUid = prescription.ProviderUid ?? Guid.Empty;
                         }
                     }
                 }

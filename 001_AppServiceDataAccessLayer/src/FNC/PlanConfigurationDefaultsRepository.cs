@@ -112,7 +112,7 @@ namespace AppService.DataAccessLayer.FNC
 			var selectedConfig = string.Empty;
 
 			// Defaults are not applied, so only what the user selected is stored.
-			selectedConfig = this.GetSelectedConfiguration(defaults, applyDefaults: false).Serialize();
+			selectedConfig = this.GetSelectedConfiguration(defaults).Serialize();
 
 			// The visit's latest comments are saved with the default; when there is none, all
 			// three are null.

@@ -1,4 +1,4 @@
-using System;using System.Threading.Tasks;using AppService.Core.Models.AucCdsm;using AppService.Core.Repositories.FND;using AppService.Core.Repositories.Users.Settings;using AppService.Core.Services.Users;using AppService.Frameworks.Validation; using cyviRix.FrameworkBO;using cyviRix.FrameworkBO.Interfaces; using cyviRix.FrameworkBO.Services.AucCsdm.Actions;using cyviRix.FrameworkBO.Services.Cdsm;using Neo.Core;using Neo.Extensions;using Newtonsoft.Json;
+using System;using System.Threading.Tasks;using AppService.Core.Models.AucCdsm;using AppService.Core.Repositories.FND;using AppService.Core.Repositories.Users.Settings;using AppService.Core.Services.Users;using AppService.Frameworks.Validation; using cyviRix.FrameworkBO;using cyviRix.FrameworkBO.Interfaces;using cyviRix.FrameworkBO.Services.Cdsm;using Neo.Core;using Neo.Extensions;using Newtonsoft.Json;
 
 namespace AppService.DataAccessLayer.FND
 {

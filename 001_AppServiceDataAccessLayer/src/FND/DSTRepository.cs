@@ -1,3 +1,4 @@
+using cyviRix.FrameworkBO.Util.IMODiagnosisSearch;
 using AppService.Core.Models.FND.DST;
 using AppService.Core.Models.FND.FndPatientCarePlan;
 using AppService.Core.Models.FND.FndVisitProcedure;
@@ -260,7 +261,7 @@ namespace AppService.DataAccessLayer.FND
                         // Result.Result blocks on the async call, so this request thread waits for
                         // the terminology service.
                         var searchDx = IMODiagnosisSearchUtility.ProcessResultToDxDto(imoDiagnosis.Result.Result);
-                        if (searchDx != null && (searchDx.Code10 == diagnosis.Code10 || diagnosis.Code10.IsNullOrEmpty()))
+                        if (searchDx != null && (searchDx.Code10 == diagnosis.Code10 || string.IsNullOrEmpty(diagnosis.Code10)))
                         {
                             isDiscontinue = true;
                         }

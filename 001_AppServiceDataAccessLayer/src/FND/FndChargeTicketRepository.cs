@@ -127,7 +127,7 @@ namespace AppService.DataAccessLayer.FND
             // A null or empty list fails before any context is opened.
             if (procedures == null || !procedures.Any())
             {
-                return CommandResult<IEnumerable<ChargeTicketDetailDto>>.Failure(
+                return CommandResult.Failure<IEnumerable<ChargeTicketDetailDto>>(
                     "Get Charge Ticket Details Failed, One or more Procedure Ids is required!");
             }
 
@@ -214,7 +214,7 @@ namespace AppService.DataAccessLayer.FND
         private ChargeTicketConfig CreateChargeTicketConfig()
         {
             // The property defaults to false when it is not set for the user.
-            var includeEMInMFU = settingRepository.GetUserProperty(currentUserContext.CurrentUser.UserId, "IncludeEMInMFU",
+            var includeEMInMFU = settingRepository.GetUserProperty<bool>(currentUserContext.CurrentUser.UserId, "IncludeEMInMFU",
                 false);
 
             var chargeTicketConfig = new ChargeTicketConfig

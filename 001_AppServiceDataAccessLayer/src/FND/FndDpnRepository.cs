@@ -2,6 +2,7 @@ using AppService.Core.Repositories.FND;
 using AppService.Core.Services.Users;
 using AppService.Frameworks.Validation;
 using cyviRix.Framework.Context;
+using cyviRix.FrameworkBO;
 using cyviRix.FrameworkBO.Interfaces;
 using cyviRix.FrameworkBO.Interfaces.FND;
 using cyviRix.Prm.BusinessObject;

@@ -83,7 +83,7 @@ namespace AppService.DataAccessLayer.FND
                 Visit visit;
                 // The settings repository must be initialized for the current user before
                 // GetOtherSettings is read.
-                _prmCurrentUserSettingsRepository.Init(_currentUserContext.CurrentUser.UserId, out _, out _, includeAllUsers: true);
+                _prmCurrentUserSettingsRepository.Init(_currentUserContext.CurrentUser.UserId, out _, out _, false);
                 var autoLinkSupervisorToVisit = _prmCurrentUserSettingsRepository.GetOtherSettings<bool>("AutoLinkSupervisorToVisit");
 
                 // An empty appointment Guid is treated the same as no appointment, and a new blank
@@ -313,7 +313,7 @@ namespace AppService.DataAccessLayer.FND
 
                 var result = _visitInfoEntityService.Get(fndVisitInfoDto.Id.Value).Map<FndVisitInfoDto>();
                 // The returned AR batch is the user's default batch, not the one that was sent in.
-                result.ARBatch = _fndARBatchService.GetDefaultARBatch(objectContext, _currentUserContext.CurrentUser.UserId).Result;
+                result.ARBatch = _fndARBatchService.GetDefaultARBatch(objectContext, _currentUserContext.CurrentUser.UserId, null).Result;
 
                 if (result == null)
                     return result;

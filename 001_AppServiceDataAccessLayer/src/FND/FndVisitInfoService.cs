@@ -72,7 +72,7 @@ namespace AppService.DataAccessLayer.FND
             var command = new SaveVisitInfoCommand
             {
                 Id = visitInfo.Id,
-                VisitDate = visitInfo.VisitDate,
+                VisitDate = visitInfo.VisitDate.GetValueOrDefault(),
 
                 FinancialCenter = visitInfo.FinancialCenter != null ? _commonRepository.GetFinancialCenter(visitInfo.FinancialCenter.Id) : null,
                 ServiceSite = visitInfo.ServiceSite != null ? _commonRepository.GetServiceSite(visitInfo.ServiceSite.Id) : null,

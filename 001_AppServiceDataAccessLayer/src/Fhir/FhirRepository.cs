@@ -154,7 +154,7 @@ namespace AppService.DataAccessLayer.Fhir
         /// Fetches allergy history details for one patient via a join to PatientHistory. Only rows
         /// whose history has no InactiveDate and whose group name contains "Allergy" are included.
         /// </summary>
-        private static IEntityObjectList<PatientHistoryDetail> FindPatientHistory(IClientObjectStore context, AllergyIntoleranceRequest request)
+        private static IEntityObjectList<PatientHistoryDetail> FindPatientHistory(ObjectContext context, AllergyIntoleranceRequest request)
         {
             var dynamicQualifier =
                        new FluentDynamicQualifier()
@@ -248,7 +248,7 @@ namespace AppService.DataAccessLayer.Fhir
             }
         }
 
-        private static IEntityObjectList<RelPatientMedication> FindPatientMedication(IClientObjectStore context, MedicationStatementRequest request)
+        private static IEntityObjectList<RelPatientMedication> FindPatientMedication(ObjectContext context, MedicationStatementRequest request)
         {
             var dynamicQualifier =
                        new FluentDynamicQualifier()
@@ -336,7 +336,7 @@ namespace AppService.DataAccessLayer.Fhir
                 return new Mappers.FhirMapper.BundleTypeObject(conditions.Map<IEnumerable<Core.Models.Fhir.Resources.Condition>>(), Mappers.FhirMapper.BundleType.Searchset).Map<Bundle>();
             }
         }
-        public static IEntityObjectList<PatientProblemDiagnosisHistory> FindPatientProblemDiagnosisHistory(IClientObjectStore context, ConditionRequest request)
+        public static IEntityObjectList<PatientProblemDiagnosisHistory> FindPatientProblemDiagnosisHistory(ObjectContext context, ConditionRequest request)
         {
             var dynamicQualifier =
                        new FluentDynamicQualifier()
@@ -397,7 +397,7 @@ namespace AppService.DataAccessLayer.Fhir
             }
         }
 
-        private static IEntityObjectList<ObservationValue> FindObservationValues(IClientObjectStore context, ObservationRequest request)
+        private static IEntityObjectList<ObservationValue> FindObservationValues(ObjectContext context, ObservationRequest request)
         {
             var dynamicQualifier =
                        new FluentDynamicQualifier()

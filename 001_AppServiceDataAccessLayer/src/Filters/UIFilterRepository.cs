@@ -19,7 +19,7 @@ namespace AppService.DataAccessLayer.Filters
         private readonly IUIFilterService _uiFilterService;
         private readonly FrameworkBO.Server.Interfaces.Security.ISecurityService _securityService;
 
-        public UIFilterRepository(ICurrentUserContext currentUserContext, IAppServerDbContext dbContextProvider, cyviRix.FrameworkBO.Interfaces.Filter.IUIFilterService uiFilterService, FrameworkBO.Server.Interfaces.Security.ISecurityService securityService)
+        public UIFilterRepository(ICurrentUserContext currentUserContext, IAppServerDbContext dbContextProvider, AppService.Core.Services.Users.IUIFilterService uiFilterService, FrameworkBO.Server.Interfaces.Security.ISecurityService securityService)
         {
             _currentUserContext = currentUserContext;
             _dbContextProvider = dbContextProvider;

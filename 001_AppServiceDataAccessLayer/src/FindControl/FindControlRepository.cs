@@ -441,7 +441,7 @@ namespace AppService.DataAccessLayer.FindControl
             var settingsItem = new FindControlUserBehaviorDto();
             settingsItem = _settingRepository.GetUserJsonSetting<FindControlUserBehaviorDto>(_currentUserContext.CurrentUser.UserId, SettingType.FindControlUserBehavior, id, settingsItem);
             settingsItem.ColumnsConfig = userColumnsConfigDto;
-            _settingRepository.SetUserJsonSetting<FindControlUserBehaviorDto>(_currentUserContext.CurrentUser.UserId, SettingType.FindControlUserBehavior, id, settingsItem);
+            _settingRepository.SetUserJsonSetting<FindControlUserBehaviorDto>(_currentUserContext.CurrentUser.UserId, SettingType.FindControlUserBehavior, id, settingsItem, false);
 
             var behavior = GetInitializeUIBehavior(id, true);
 

@@ -63,7 +63,7 @@ namespace AppService.DataAccessLayer.GalraNor
                 _logger.Instance().Error(ex);
                 valResults.Errors.Add(new ValidationResult(ex.Message));
 
-                return CommandResult<GalraNorCarePlanGoalsDto>.Failure(valResults);
+                return CommandResult.Failure<GalraNorCarePlanGoalsDto>(valResults);
             }
         }
 
@@ -102,7 +102,7 @@ namespace AppService.DataAccessLayer.GalraNor
                 _logger.Instance().Error(ex);
                 valResults.Errors.Add(new ValidationResult(ex.Message));
 
-                return CommandResult<bool>.Failure(valResults);
+                return CommandResult.Failure<bool>(valResults);
             }
         }
     }

@@ -97,7 +97,7 @@ namespace AppService.DataAccessLayer.GalraNor
                 _logger.Instance().Error(ex);
                 valResults.Errors.Add(new ValidationResult(ex.Message));
 
-                return CommandResult<PaginatedResult<GalraNorPatientProblemHxDto>>.Failure(valResults);
+                return CommandResult.Failure<PaginatedResult<GalraNorPatientProblemHxDto>>(valResults);
             }
         }
 

@@ -77,8 +77,8 @@ namespace AppService.DataAccessLayer.GeneralNotes
 			if (!string.IsNullOrWhiteSpace(searchText))
 			{
 				qualifier.BeginOr();
-				qualifier.AppendConditionLike(nameof(ListGeneralNoteBase.Name), searchText, leadingPercent: false);
-				qualifier.AppendConditionLike(nameof(ListGeneralNoteBase.ExternalID), searchText, leadingPercent: false);
+				qualifier.AppendConditionLike(nameof(ListGeneralNoteBase.Name), searchText, false, true);
+				qualifier.AppendConditionLike(nameof(ListGeneralNoteBase.ExternalID), searchText, false, true);
 				qualifier.EndOr();
 			}
 
@@ -173,7 +173,7 @@ namespace AppService.DataAccessLayer.GeneralNotes
 			// The setting is saved before the type is looked up again. The returned
 			// GeneralNoteType may be null if the id has no matching row, even though the save
 			// succeeded.
-			_currentUserSettingsRepository.SetSetting(SettingType.GeneralNoteTypes, settingKey, settingValue.Value);
+			_currentUserSettingsRepository.SetSetting(SettingType.GeneralNoteTypes, settingKey, settingValue.Value, false);
 			_currentUserSettingsRepository.Save();
 
 			return CommandResult.Success<GeneralNoteTypeSettingDto>(new GeneralNoteTypeSettingDto

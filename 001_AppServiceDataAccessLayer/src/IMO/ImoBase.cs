@@ -650,7 +650,7 @@ namespace AppService.DataAccessLayer.IMO
             private async Task<CommandResult<TSearchResult>> ModifyResult(Task<CommandResult<TSearchResult>> result, ImoSearchCommand command)
             {
                 var res = await result;
-                if (res?.Result != null)
+                if (res != null && res.Result != null)
                 {
                     ModifyResult(res.Result, command);
                 }
@@ -672,7 +672,7 @@ namespace AppService.DataAccessLayer.IMO
             private async Task<CommandResult<TSingleItemResult>> ModifyResult(Task<CommandResult<TSingleItemResult>> result, ImoItemCommand command)
             {
                 var res = await result;
-                if (res?.Result != null)
+                if (res != null && res.Result != null)
                 {
                     ModifyResult(res.Result, command);
                 }
@@ -694,7 +694,7 @@ namespace AppService.DataAccessLayer.IMO
             private async Task<CommandResult<TMultiItemResult>> ModifyResult(Task<CommandResult<TMultiItemResult>> result, ImoItemCommand command)
             {
                 var res = await result;
-                if (res?.Result != null)
+                if (res != null && res.Result != null)
                 {
                     ModifyResult(res.Result, command);
                 }
@@ -716,7 +716,7 @@ namespace AppService.DataAccessLayer.IMO
             private async Task<CommandResult<TSingleDetailResult>> ModifyResult(Task<CommandResult<TSingleDetailResult>> result, ImoDetailCommand command)
             {
                 var res = await result;
-                if (res?.Result != null)
+                if (res != null && res.Result != null)
                 {
                     ModifyResult(res.Result, command);
                 }
@@ -738,7 +738,7 @@ namespace AppService.DataAccessLayer.IMO
             private async Task<CommandResult<TMultiDetailResult>> ModifyResult(Task<CommandResult<TMultiDetailResult>> result, ImoDetailCommand command)
             {
                 var res = await result;
-                if (res?.Result != null)
+                if (res != null && res.Result != null)
                 {
                     ModifyResult(res.Result, command);
                 }
@@ -760,7 +760,7 @@ namespace AppService.DataAccessLayer.IMO
             private async Task<CommandResult<TCountResult>> ModifyResult(Task<CommandResult<TCountResult>> result, ImoCountCommand command)
             {
                 var res = await result;
-                if (res?.Result != null)
+                if (res != null && res.Result != null)
                 {
                     ModifyResult(res.Result, command);
                 }

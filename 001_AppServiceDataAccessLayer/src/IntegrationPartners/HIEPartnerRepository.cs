@@ -49,7 +49,7 @@ namespace AppService.DataAccessLayer.IntegrationPartners
         {
             using (var context = _dbContextProvider.GetDefaultObjectContext(GetType().FullName))
             {
-                var results = context.GetObjects<ListIntegrationPartner>(integrationPartnerUids);
+                var results = context.GetAllById<ListIntegrationPartner>(integrationPartnerUids);
 
                 if (results == null || results.Count() == 0)
                 {

@@ -6,6 +6,7 @@ using cyviRix.Prm.BusinessObject;
 using Neo.Core;
 using Neo.Framework;
 using System;
+using System.Linq;
 using System.Net;
 using System.Net.Http;
 using Framework;
@@ -53,7 +54,7 @@ namespace AppService.DataAccessLayer.InterfaceAPI
                 {
                     // A non-empty value with no matching list entry rejects the whole request with
                     // 400. A null or empty value leaves the stored value unchanged.
-                    listEthnicity = (ListEthnicity)FindListItem(ethnicity, new ListEthnicityFactory(objectContext));
+                    listEthnicity = (ListEthnicity)FindListItem(ethnicity, new ListEthnicityFactory(objectContext), true);
                     if (listEthnicity == null)
                     {
                         return CommandResult.Failure<string>(string.Format("Cannot find ethnicity with ANSI code or Name = '{0}'", patientDemographicsDto.Ethnicity), HttpStatusCode.BadRequest.GetHashCode());
@@ -67,7 +68,7 @@ namespace AppService.DataAccessLayer.InterfaceAPI
                 string race = patientDemographicsDto.Race;
                 if (!string.IsNullOrEmpty(race))
                 {
-                    listRace = (ListRace)FindListItem(race, new ListRaceFactory(objectContext));
+                    listRace = (ListRace)FindListItem(race, new ListRaceFactory(objectContext), true);
                     if (listRace == null)
                     {
                         return CommandResult.Failure<string>(string.Format("Cannot find Race with ANSI Code or Name = '{0}'", patientDemographicsDto.Race), HttpStatusCode.BadRequest.GetHashCode());
@@ -79,7 +80,7 @@ namespace AppService.DataAccessLayer.InterfaceAPI
                 string gender = patientDemographicsDto.Gender;
                 if (!string.IsNullOrEmpty(gender))
                 {
-                    listGender = (ListGender)FindListItem(gender, new ListGenderFactory(objectContext));
+                    listGender = (ListGender)FindListItem(gender, new ListGenderFactory(objectContext), true);
                     if (listGender == null)
                     {
                         return CommandResult.Failure<string>(string.Format("Cannot find Gender with ANSI Code or Name = '{0}'", patientDemographicsDto.Gender), HttpStatusCode.BadRequest.GetHashCode());
@@ -90,7 +91,7 @@ namespace AppService.DataAccessLayer.InterfaceAPI
                 string maritalStatus = patientDemographicsDto.MaritalStatus;
                 if (!string.IsNullOrEmpty(maritalStatus))
                 {
-                    listMaritalStatus = (ListMaritalStatus)FindListItem(maritalStatus, new ListMaritalStatusFactory(objectContext));
+                    listMaritalStatus = (ListMaritalStatus)FindListItem(maritalStatus, new ListMaritalStatusFactory(objectContext), true);
                     if (listMaritalStatus == null)
                     {
                         return CommandResult.Failure<string>(string.Format("Cannot find Marital Status with ANSI Code or Name = '{0}'", patientDemographicsDto.MaritalStatus), HttpStatusCode.BadRequest.GetHashCode());
@@ -101,7 +102,7 @@ namespace AppService.DataAccessLayer.InterfaceAPI
                 string dominantHand = patientDemographicsDto.DominantHand;
                 if (!string.IsNullOrEmpty(dominantHand))
                 {
-                    listDominantHand = (ListDominantHand)FindListItem(dominantHand, new ListDominantHandFactory(objectContext));
+                    listDominantHand = (ListDominantHand)FindListItem(dominantHand, new ListDominantHandFactory(objectContext), true);
                     if (listDominantHand == null)
                     {
                         return CommandResult.Failure<string>(string.Format("Cannot find Dominant Hand with ANSI Code or Name = '{0}'", patientDemographicsDto.DominantHand), HttpStatusCode.BadRequest.GetHashCode());
@@ -112,7 +113,7 @@ namespace AppService.DataAccessLayer.InterfaceAPI
                 string language = patientDemographicsDto.Language;
                 if (!string.IsNullOrEmpty(language))
                 {
-                    listLanguage = (ListLanguage)FindListItem(patientDemographicsDto.Language,new ListLanguageFactory(objectContext));
+                    listLanguage = (ListLanguage)FindListItem(patientDemographicsDto.Language,new ListLanguageFactory(objectContext), true);
                     if (listLanguage == null)
                     {
                         return CommandResult.Failure<string>(string.Format("Cannot find Language with ANSI Code or Name = '{0}'", patientDemographicsDto.Language), HttpStatusCode.BadRequest.GetHashCode());
@@ -261,6 +262,35 @@ namespace AppService.DataAccessLayer.InterfaceAPI
                 // only the external id, not the exception text.
                 return CommandResult.Failure<string>(string.Format("Error updating the Patient with Dralano External ID ='{0}'", patientDemographicsDto.ExternalId), HttpStatusCode.InternalServerError.GetHashCode());
             }
+        }
+
+        /// <summary>
+        /// The given ethnicity becomes the patient's only one.
+        /// </summary>
+        private void SetRelPersonEthnicity(ObjectContext objectContext, Patient patient, ListEthnicity ethnicity)
+        {
+            var existing = new RelPersonEthnicityFactory(objectContext).Find("PersonUid = {0}", patient.PersonUid).Cast<RelPersonEthnicity>().ToList();
+            if (existing.Count == 1 && existing[0].EthnicityUid == ethnicity.EthnicityUid)
+                return;
+            existing.ForEach(x => x.Delete());
+            var rel = new RelPersonEthnicityFactory(objectContext).CreateObject();
+            rel.PersonUid = patient.PersonUid;
+            rel.EthnicityUid = ethnicity.EthnicityUid;
+            rel.DisplayOrder = 1;
+        }
+
+        /// <summary>
+        /// The given race becomes the patient's only one.
+        /// </summary>
+        private void SetRelPersonRace(ObjectContext objectContext, Patient patient, ListRace race)
+        {
+            var existing = new RelPersonRaceFactory(objectContext).Find("PersonUid = {0}", patient.PersonUid).Cast<RelPersonRace>().ToList();
+            if (existing.Count == 1 && existing[0].RaceUid == race.RaceUid)
+                return;
+            existing.ForEach(x => x.Delete());
+            var rel = new RelPersonRaceFactory(objectContext).CreateObject();
+            rel.PersonUid = patient.PersonUid;
+            rel.RaceUid = race.RaceUid;
         }
     }
 }

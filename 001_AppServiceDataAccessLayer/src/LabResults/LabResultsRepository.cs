@@ -101,7 +101,7 @@ namespace AppService.DataAccessLayer.LabResults
         
             observationOrder.ApproveDate = approveDate;
             observationOrder.ApproveProviderUid = approvalProviderUid;
-            observationOrder.ResultStatusID = (short)ObservationValue.ResultStatus.Final;
+            observationOrder.ResultStatusID = (short)ObservationOrder.ResultStatusEnum.Final;
 
             observationOrder.UpdateCompleted();
         }

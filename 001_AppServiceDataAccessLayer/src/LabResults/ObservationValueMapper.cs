@@ -18,7 +18,7 @@ public class ObservationValueMapper : ITypeMapper<ObservationValue,Core.Models.L
             ApprovedBy = ServiceOrderMessageAutoMapper.GetProviderName(source),
             Comment = source.Notes,
             Description = source.Name,
-            ValueDesc = ObservationFormatter.FormatValue(source),
+            ValueDesc = ObservationFormatter.FormatValue(source, false),
             AbnormalFlagCode = source.AbnormalFlagCode?.Trim(),
             DisplayOrder = source.DisplayOrder,
             LabLocation = source.LaboratoryLocation?.Name

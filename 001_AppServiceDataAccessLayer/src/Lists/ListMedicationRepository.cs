@@ -89,7 +89,7 @@ namespace AppService.DataAccessLayer.Lists
         {
             // Rows with the same Name are collapsed before doses-per-day are filled in. This lets
             // FindMedicationFrequency use SingleOrDefault without hitting duplicates.
-            var list = GetMedicationList<ListMedicationFrequency, MedicationFrequencyDto>().Distinct((s, t) => s.Name == t.Name).ToList();
+            var list = GetMedicationList<ListMedicationFrequency, MedicationFrequencyDto>().GroupBy(x => x.Name).Select(g => g.First()).ToList();
 
             // attempt to calculate the frequencies from their names
             foreach (var row in list.Where(x => !x.DosesPerDay.HasValue))

@@ -11,7 +11,6 @@ using AppService.Core.Models.RXDisposition;
 using AppService.Core.Models.Surescripts;
 using AppService.Core.Models.Surescripts.RFS;
 using AppService.Core.Repositories.Medication;
-using static AppService.Core.Repositories.Medication.DrugSearch;
 using AppService.Core.Services.Users;
 using AppService.DomainLayer.Medications.Commands;
 using AppService.DomainLayer.Medications.Interfaces;

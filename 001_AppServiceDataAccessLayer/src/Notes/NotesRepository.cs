@@ -17,7 +17,6 @@ using System.Linq;
 using System.Xml;
 using AppService.Frameworks.Core.Extensions;
 using cyviRix.Framework.Xml;
-using BOUtil = cyviRix.Prm.BusinessObject.Util.BOUtil;
 
 namespace AppService.DataAccessLayer.Notes
 {

@@ -159,7 +159,7 @@ namespace AppService.DataAccessLayer.PatientConnect
             refreshRegistrationGuard.Wait();
             try
             {
-                return _dralerexTelehealthService.RefreshClientRegistration(objectContext);
+                return _dralerexTelehealthService.RefreshClientRegistration(objectContext) == true;
             }
             finally
             {

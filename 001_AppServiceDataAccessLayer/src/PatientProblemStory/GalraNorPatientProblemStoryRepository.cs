@@ -7,7 +7,6 @@ using AppService.Frameworks.Core.Extensions;
 using AppService.Frameworks.Validation;
 using cyviRix.Prm.BusinessObject;
 using Neo.Core;
-using Prm.Utilities;
 using IAppServerDbContext = cyviRix.FrameworkBO.Interfaces.IAppServerDbContext;
 
 namespace AppService.DataAccessLayer.PatientProblemStory
@@ -52,7 +51,7 @@ namespace AppService.DataAccessLayer.PatientProblemStory
                 _logger.Instance().Error(ex);
                 valResults.Errors.Add(new ValidationResult(ex.Message));
 
-                return CommandResult<PatientProblemStoryDTO>.Failure(valResults);
+                return CommandResult.Failure<PatientProblemStoryDTO>(valResults);
             }
         }
 
@@ -94,7 +93,7 @@ namespace AppService.DataAccessLayer.PatientProblemStory
                 _logger.Instance().Error(ex);
                 valResults.Errors.Add(new ValidationResult(ex.Message));
 
-                return CommandResult<PatientProblemStoryDTO>.Failure(valResults);
+                return CommandResult.Failure<PatientProblemStoryDTO>(valResults);
             }
         }
 

@@ -2030,6 +2030,34 @@ ORDER BY voo.[DueDate] ASC, lmu.[DisplayOrder] ASC
             }
         }
 
+        /// <summary>
+        /// Creates the patient through the patient entity service from the intake data.
+        /// </summary>
+        public CommandResult<PatientDto> CreatePatient(PatientCreationDto patient)
+        {
+            var command = new AppService.DomainLayer.Patients.Commands.CreatePatientCommand
+            {
+                FirstName = patient.FirstName,
+                LastName = patient.LastName,
+                BirthDate = patient.BirthDate,
+                GenderId = patient.GenderId,
+                PhoneTypeId = patient.PhoneTypeId,
+                PhoneNumber = patient.PhoneNumber,
+                Race = patient.Race,
+                MedicalRecordNumber = patient.MedicalRecordNumber,
+                Address = patient.Address,
+                SocialSecurityNumber = patient.SocialSecurityNumber
+            };
+
+            var result = _patientEntityService.CreatePatientEntity(command);
+            if (result.ConvertIfFailure(out CommandResult<PatientDto> failure))
+            {
+                return failure;
+            }
+
+            return CommandResult.Success(_patientEntityMapper.Map(result.Result));
+        }
+
         public bool VerifyAttachmentOwnership(Guid patientId, Guid attachmentId)
         {
             var hasMatch = false;

@@ -16,7 +16,7 @@ namespace AppService.DataAccessLayer.Settings
         /// supported descriptor set.
         /// </summary>
         public static PatientDashboardConfigurationV2Dto Map(ListPatientDashboard config,
-            IReadOnlyCollection<Guid> supportedTileDescriptors)
+            IReadOnlyCollection<Guid> supportedTileDescriptors = null)
         {
             if (config == null)
             {

@@ -15,7 +15,6 @@ using FrameworkBO.Server.Interfaces.UserSettings;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.BusinessObject.Interfaces;
 using Neo.Extensions;
-using Mapping = cyviRix.Framework.Mapping;
 using Xml = cyviRix.Framework.Xml;
 
 namespace AppService.DataAccessLayer.ThirdPartyIntegrations

@@ -15,7 +15,6 @@ using AppService.Core.Models.Users.Settings.ProviderDashboard;
 using AppService.Frameworks.Validation;
 using AppService.DomainLayer.Common.Interfaces;
 using AppService.Caching.InMemory;
-using Security = FrameworkBO.Server.Security;
 using cyviRix.Prm.BusinessObject.Interfaces;
 using AppService.Core.Models.Settings;
 using AppService.Core.Services.Users;

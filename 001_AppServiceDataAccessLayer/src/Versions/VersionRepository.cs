@@ -1,5 +1,5 @@
 using cyviRix.FrameworkBO.Interfaces;
-using AppService.Core.Repositories;
+using FrameworkBO.Server.Interfaces.Versions;
 using System.Linq;
 using Dapper;
 using cyviRix.Framework.Interfaces;

@@ -35,6 +35,7 @@ using cyviRix.Framework.Xml;
 using cyviRix.FrameworkBO;
 using cyviRix.FrameworkBO.Interfaces;
 using cyviRix.FrameworkBO.Interfaces.FND;
+using cyviRix.FrameworkBO.Util.ChartAccess;
 using cyviRix.FrameworkBO.Interfaces.RealWorldTesting;
 using cyviRix.FrameworkBO.WebServices;
 using cyviRix.Prm.BusinessObject;

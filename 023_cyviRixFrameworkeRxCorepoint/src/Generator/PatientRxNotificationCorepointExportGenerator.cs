@@ -5,7 +5,6 @@ using cyviRix.FrameworkBO.Services.DrFirst;
 using cyviRix.FrameworkBO.Services.NCPDP;
 
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.BusinessObject.Context.PrmDB;
 
 using ApplicationServer.Interfaces;
 using cyviRix.Framework.Interfaces;

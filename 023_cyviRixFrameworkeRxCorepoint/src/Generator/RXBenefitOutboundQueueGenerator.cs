@@ -2,15 +2,12 @@ using Neo.Core;
 using cyviRix.Framework.Interfaces;
 using cyviRix.Framework.InterfaceEngine.DralanoVault;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Framework.InterfaceEngine.EPCS.Configuration;
-using cyviRix.Framework.InterfaceEngine.DralanoVault.Exceptions;
 using cyviRix.Framework.Exceptions;
 using System;
 using log4net;
 using System.Linq;
 using cyviRix.Framework.Util;
 using Neo.Core.Qualifiers;
-using Neo.Core.Fetch;
 
 namespace cyviRix.Framework.eRxCorepoint.Generator
 {

@@ -2,7 +2,6 @@ using Neo.Core;
 using cyviRix.FrameworkBO.Services.NCPDP;
 using cyviRix.Prm.BusinessObject;
 using System;
-using FrameworkBO.Util.NCPDPD;
 using System.Xml.XPath;
 using cyviRix.Framework.Interfaces;
 using System.Xml.Linq;

@@ -3,13 +3,10 @@ using log4net;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Framework.Interfaces;
 using Neo.Core;
-using cyviRix.Framework.InterfaceEngine.DralanoVault.Exceptions;
 using System;
 using cyviRix.Framework.Util;
 using System.Linq;
-using Neo.Core.Fetch;
 using Neo.Core.Qualifiers;
-using cyviRix.Framework.InterfaceEngine.EPCS.Configuration;
 
 namespace cyviRix.Framework.eRxCorepoint.Generator
 {

@@ -1,15 +1,12 @@
 using System;
-using cyviRix.Framework.InterfaceEngine.EPCS.Configuration;
 using log4net;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Framework.Interfaces;
 using Neo.Core;
 using cyviRix.Framework.Exceptions;
-using Neo.Core.Fetch;
 using Neo.Core.Qualifiers;
 using System.Linq;
 using cyviRix.Framework.Util;
-using cyviRix.Framework.InterfaceEngine.DralanoVault.Exceptions;
 
 namespace cyviRix.Framework.eRxCorepoint.Generator
 {

@@ -1,13 +1,10 @@
-using cyviRix.Framework.InterfaceEngine.EPCS.Configuration;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Framework.Interfaces;
 using Neo.Core;
 using cyviRix.Framework.InterfaceEngine.DralanoVault;
 using cyviRix.Framework.Exceptions;
-using cyviRix.Framework.InterfaceEngine.DralanoVault.Exceptions;
 using cyviRix.Framework.Util;
 using Neo.Core.Qualifiers;
-using Neo.Core.Fetch;
 using System.Linq;
 using log4net;
 

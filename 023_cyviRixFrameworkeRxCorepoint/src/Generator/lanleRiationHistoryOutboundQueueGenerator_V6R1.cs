@@ -1,8 +1,6 @@
-using cyviRix.Framework.BusinessObject;
 using cyviRix.Framework.Interfaces;
 using cyviRix.Framework.eRx;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.PrmDB.Accessor;
 using ApplicationServer.Interfaces;
 using JobEngine = cyviRix.FrameworkEngine.eRxCorepoint.JobEngine;
 

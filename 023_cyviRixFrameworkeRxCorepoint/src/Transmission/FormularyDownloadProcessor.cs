@@ -1,12 +1,10 @@
 using System;
 using Neo.Core;
 using Neo.Framework;
-using Neo.Core.Data;
 using log4net;
 using cyviRix.Framework.CustomAttributes;
 using cyviRix.Framework;
 using cyviRix.Framework.Util;
-using cyviRix.Framework.Util.Extension;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Framework.Interfaces;
 using cyviRix.Framework.eRxCorepoint;

@@ -1,12 +1,9 @@
 using System;
 using Neo.Core;
-using Framework.Util.Queues;
 using ApplicationServer.Interfaces;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Framework.Util;
-using cyviRix.Framework.Util.DrFirst;
 using cyviRix.Framework.Interfaces;
-using cyviRix.Framework.InterfaceEngine.Transmission;
 using log4net;
 using log4net.Core;
 using FrameworkBO;

@@ -6,7 +6,6 @@ using cyviRix.Framework.Util;
 using cyviRix.Framework.Interfaces;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.FrameworkBO;
-using cyviRix.FrameworkBO.TransmissionProcessor;
 using cyviRix.FrameworkBO.Services.NCPDP;
 using cyviRix.Framework.Service;
 using cyviRix.Framework.Audit;

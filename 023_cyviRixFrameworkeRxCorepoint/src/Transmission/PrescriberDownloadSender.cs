@@ -1,12 +1,9 @@
 using System;
 
-using cyviRix.Framework.BusinessObject;
 using cyviRix.Framework.Interfaces;
 using cyviRix.Framework.Service;
 using cyviRix.Framework.Util;
-using cyviRix.FrameworkEngine.Configuration;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.PrmDB.Accessor;
 using log4net;
 using Neo.Core;
 using JobEngine = cyviRix.FrameworkEngine.eRxCorepoint.JobEngine;

@@ -3,11 +3,9 @@ using cyviRix.FrameworkBO;
 using Neo.Core;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Framework.Interfaces;
-using cyviRix.FrameworkBO.TransmissionProcessor;
 using cyviRix.Framework.Util;
 using cyviRix.Framework.Audit;
 using cyviRix.Framework.Service;
-using cyviRix.Framework.PrmService;
 using cyviRix.FrameworkBO.Services.NCPDP;
 
 namespace cyviRix.Framework.eRxCorepoint.Transmission

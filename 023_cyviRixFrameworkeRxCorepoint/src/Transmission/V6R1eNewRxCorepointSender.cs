@@ -2,7 +2,6 @@ using System;
 using cyviRix.Framework.Interfaces;
 using cyviRix.Framework.Util;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Framework.Parser;
 using cyviRix.Framework.Xml;
 using cyviRix.FrameworkBO.Services.NCPDP;
 using cyviRix.Framework.Service;

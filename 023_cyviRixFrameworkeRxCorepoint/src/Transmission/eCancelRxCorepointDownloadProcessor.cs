@@ -2,7 +2,6 @@ using System;
 using System.Xml;
 using Neo.Core;
 using Neo.Framework;
-using Neo.Core.Data;
 using log4net;
 using cyviRix.Framework.CustomAttributes;
 using cyviRix.Framework;

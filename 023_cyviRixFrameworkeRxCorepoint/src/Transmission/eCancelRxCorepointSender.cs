@@ -6,8 +6,6 @@ using log4net;
 using cyviRix.Framework.Audit;
 using cyviRix.Framework.Service;
 using cyviRix.Framework.Util;
-using cyviRix.FrameworkBO.Services.BusinessObject;
-using cyviRix.FrameworkBO.Services.BusinessObject.Factories;
 
 namespace cyviRix.Framework.eRxCorepoint.Transmission
 {

@@ -3,7 +3,6 @@ using cyviRix.Framework.Interfaces;
 using Neo.Core;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Framework.Util;
-using cyviRix.FrameworkBO.Services.BusinessObject;
 using cyviRix.FrameworkBO.Services.NCPDP;
 using log4net;
 using cyviRix.Framework.Audit;

@@ -7,10 +7,6 @@ using Neo.Framework;
 
 using cyviRix.Framework.Util;
 using cyviRix.Framework.Interfaces;
-using cyviRix.Framework.Security.Cryptography.CryptoFactory;
-using cyviRix.Framework.Security.Cryptography;
-using cyviRix.Framework.BusinessServices;
-using cyviRix.Framework.eRx.Transmission.PrescriberIdv;
 
 using cyviRix.Prm.BusinessObject;
 

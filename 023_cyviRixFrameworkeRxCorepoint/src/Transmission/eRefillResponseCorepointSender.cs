@@ -4,7 +4,6 @@ using Neo.Core;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Framework.Util;
 using log4net;
-using cyviRix.FrameworkBO.Services.BusinessObject;
 using cyviRix.Framework.Audit;
 using cyviRix.Framework.Service;
 

@@ -1,7 +1,6 @@
 using System;
 using Neo.Core;
 using Framework.Activation;
-using Framework.Util.Queues;
 using System.Xml;
 using System.Linq;
 using Neo.Core.Qualifiers;
@@ -10,12 +9,9 @@ using log4net;
 using log4net.Core;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Framework.Util;
-using cyviRix.Framework.Util.DrFirst;
 using cyviRix.Framework.Xml;
 using cyviRix.Framework.Interfaces;
 using cyviRix.Framework.InterfaceEngine.DralanoVault;
-using cyviRix.Framework.InterfaceEngine.Transmission;
-using cyviRix.Framework.InterfaceEngine.NotificationService;
 using ApplicationServer.Interfaces;
 
 namespace cyviRix.Framework.eRxCorepoint.Transmission

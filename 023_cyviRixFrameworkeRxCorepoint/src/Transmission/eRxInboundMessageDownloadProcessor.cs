@@ -2,7 +2,6 @@ using System;
 using cyviRix.Framework.Interfaces;
 using cyviRix.Framework.Util;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Framework.Parser;
 using System.Xml;
 using cyviRix.Framework.Xml;
 using System.Xml.Linq;

@@ -4,27 +4,19 @@ using System;
 using Neo.Core;
 using Neo.Core.Qualifiers;
 using Neo.Database;
-using Neo.Database.Common;
-using cyviRix.Framework.Transaction;
 using cyviRix.Framework.Exceptions;
 using cyviRix.Framework.Interfaces;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.Businessobject.eRx;
 using cyviRix.Framework;
 using System.Xml;
 using cyviRix.Framework.Types;
-using cyviRix.Framework.BusinessObject;
 using cyviRix.Framework.Util;
 using ApplicationServer.Interfaces;
 using System.Data;
 using System.Collections.Generic;
 using cyviRix.Framework.Xml;
 using cyviRix.Framework.eRx;
-using cyviRix.Framework.eRx.Transmission;
 using System.Linq;
-using cyviRix.Framework.eRxCorepoint.EPCSEngine;
-using cyviRix.Prm.BusinessObject.eRx;
-using cyviRix.Framework.BusinessObject.eRx;
 using cyviRix.Framework.NeoWrapper;
 #endregion
 

@@ -8,10 +8,8 @@ using Neo.Core;
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.Data;
-using cyviRix.Prm.BusinessObject.Attachments;
 using Framework.Activation;
 
-using cyviRix.Prm.BusinessObject.UdfRequest;
 using cyviRix.Framework.NeoWrapper;
 
 namespace cyviRix.Prm.Client.UI.Attachments

@@ -6,7 +6,6 @@ using System.Xml;
 using Neo.Core;
 using FrameworkBO.Util.Cat1Config;
 using FrameworkBO.Util.ChartDocParsing;
-using cyviRix.Prm.BusinessObject.Attachments;
 
 namespace cyviRix.Prm.Client.UI.Attachments
 {

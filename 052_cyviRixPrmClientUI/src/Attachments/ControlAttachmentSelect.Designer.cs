@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.UI.Properties;
 
 namespace cyviRix.Prm.Client.UI.Attachments
 {

@@ -9,7 +9,6 @@ using FarPoint.Win.Spread;
 
 using Leadtools.WinForms;
 using Leadtools;
-using Leadtools.ImageProcessing.Color;
 using Leadtools.Codecs;
 using Leadtools.Drawing;
 

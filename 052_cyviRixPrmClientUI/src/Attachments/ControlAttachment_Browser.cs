@@ -10,18 +10,13 @@ using System.IO;
 using cyviRix.Prm.Client.Data;
 using Neo;
 using cyviRix.Prm.Client.UI.BaseControls;
-using Neo.Windows.Util;
 using cyviRix.Prm.Client.UI.Forms;
 using Leadtools.WinForms;
-using cyviRix.Prm.BusinessObject.Temp;
 
 using Prm.Client.UtilityLibrary;
-using cyviRix.Prm.Client.UI.BaseControls.Toolstrip;
-using Neo.Windows.Print;
 using cyviRix.Prm.Client.UI.Attachments;
 using System.ComponentModel;
 using cyviRix.Prm.WebBrowser;
-using cyviRix.Prm.BusinessObject.Attachments;
 
 namespace cyviRix.Prm.Client.UI.Attachments
 {

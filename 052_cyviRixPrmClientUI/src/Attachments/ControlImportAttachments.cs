@@ -297,7 +297,7 @@ namespace cyviRix.Prm.Client.UI.Attachments
 						| System.Windows.Forms.AnchorStyles.Right)));
 			this.findAttachmentType.BackColor = System.Drawing.SystemColors.Control;
 			this.findAttachmentType.FindTableName = "ListAttachmentType";
-			this.findAttachmentType.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+			this.findAttachmentType.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
 			this.findAttachmentType.LabelText = "Attachment Type";
 			this.findAttachmentType.LeftSideOffset = 96;
 			this.findAttachmentType.Location = new System.Drawing.Point(6, 29);

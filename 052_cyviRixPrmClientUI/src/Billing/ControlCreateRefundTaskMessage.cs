@@ -8,7 +8,6 @@ namespace cyviRix.Prm.Client.UI.Billing
     using cyviRix.Prm.BusinessObject;
     using cyviRix.Prm.Client.Data;
     using cyviRix.Prm.Client.UI.BaseControls;
-    using cyviRix.Prm.Client.UI.Patient;
 
     public class ControlCreateRefundTaskMessage : PrmDOUserControl
     {

@@ -1100,7 +1100,7 @@ namespace cyviRix.Prm.Client.UI.Billing
             this._timespanDepositDate.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
             this._timespanDepositDate.BackColor = System.Drawing.Color.White;
             this._timespanDepositDate.DateColumnName = "DepositDate";
-            this._timespanDepositDate.LabelPosition = FindControlLabelPosition.Left;
+            this._timespanDepositDate.LabelPosition = FindControlLabelPosition.LabelLeft;
             this._timespanDepositDate.LabelText = null;
             this._timespanDepositDate.Location = new System.Drawing.Point(657, 32);
             this._timespanDepositDate.Margin = new System.Windows.Forms.Padding(4);
@@ -1293,7 +1293,7 @@ namespace cyviRix.Prm.Client.UI.Billing
             // txtAmount
             // 
             this.txtAmount.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
-            this.txtAmount.InputDataFormatting = InputDataFormattingType.Currency;
+            this.txtAmount.InputDataFormatting = InputDataFormattingType.Money;
             this.txtAmount.Label = this.lblAmount;
             this.txtAmount.Location = new System.Drawing.Point(143, 59);
             this.txtAmount.Mask = null;
@@ -1364,7 +1364,7 @@ namespace cyviRix.Prm.Client.UI.Billing
             this._timespanPostingDate.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
             this._timespanPostingDate.BackColor = System.Drawing.Color.White;
             this._timespanPostingDate.DateColumnName = "GLDate";
-            this._timespanPostingDate.LabelPosition = FindControlLabelPosition.Left;
+            this._timespanPostingDate.LabelPosition = FindControlLabelPosition.LabelLeft;
             this._timespanPostingDate.LabelText = null;
             this._timespanPostingDate.Location = new System.Drawing.Point(657, 59);
             this._timespanPostingDate.Margin = new System.Windows.Forms.Padding(4);

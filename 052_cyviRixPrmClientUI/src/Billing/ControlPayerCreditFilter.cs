@@ -1441,7 +1441,7 @@ namespace cyviRix.Prm.Client.UI.Billing
 			// tsApprovalDate
 			// 
 			this.tsApprovalDate.DateColumnName = "RefundApprovedDate";
-			this.tsApprovalDate.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+			this.tsApprovalDate.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
 			this.tsApprovalDate.LabelText = null;
 			this.tsApprovalDate.Location = new System.Drawing.Point(163, 278);
 			this.tsApprovalDate.Margin = new System.Windows.Forms.Padding(4);

@@ -22,7 +22,7 @@ using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.BusinessObject.Interfaces;
 using cyviRix.Prm.BusinessObject.Business.Billing;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.Data.PrmApplication;
+using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UI.PrmGeneralControls;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Find;
 
@@ -409,7 +409,7 @@ namespace cyviRix.Prm.Client.UI.Billing
             this._timespanDates.Anchor = ((System.Windows.Forms.AnchorStyles) (((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this._timespanDates.DateColumnName = null;
-            this._timespanDates.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this._timespanDates.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this._timespanDates.LabelText = null;
             this._timespanDates.Location = new System.Drawing.Point(127, 53);
             this._timespanDates.Margin = new System.Windows.Forms.Padding(4);

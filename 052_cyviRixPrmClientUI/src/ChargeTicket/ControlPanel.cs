@@ -109,7 +109,7 @@ namespace cyviRix.Prm.Client.UI.ChargeTicket
       this.findItems.BackColor = System.Drawing.Color.White;
       this.findItems.BorderStyle = System.Windows.Forms.BorderStyle.None;
       this.findItems.DisplayOrderColumn = "DisplayOrder";
-      this.findItems.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.ToLeft;
+      this.findItems.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
       this.findItems.LabelText = "Items";
       this.findItems.LeftSideOffset = 70;
       this.findItems.Location = new System.Drawing.Point(6, 57);

@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 
 using Neo.Framework;
-using Neo.Framework.Constraints;
 using FarPoint.Win.Spread;
 
 using cyviRix.Prm.Client.Data;
@@ -461,7 +460,7 @@ namespace cyviRix.Prm.Client.UI.Collections
             this.prmTextBoxNumberOfDays.ColumnName = "NumberOfDaysForResponseAfterLastStatmentDate";
             this.prmTextBoxNumberOfDays.ControlContextKey = "NumberOfDaysForResponseAfterLastStatmentDate";
             this.prmTextBoxNumberOfDays.Enabled = false;
-            this.prmTextBoxNumberOfDays.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.Numeric;
+            this.prmTextBoxNumberOfDays.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.SimpleNumericFormat;
             this.prmTextBoxNumberOfDays.Location = new System.Drawing.Point(304, 39);
             this.prmTextBoxNumberOfDays.Mask = null;
             this.prmTextBoxNumberOfDays.Name = "prmTextBoxNumberOfDays";
@@ -484,7 +483,7 @@ namespace cyviRix.Prm.Client.UI.Collections
             this.prmTextBoxNumberOfStatements.ColumnName = "StatmentCountSinceLastPayment";
             this.prmTextBoxNumberOfStatements.ControlContextKey = "StatmentCountSinceLastPayment";
             this.prmTextBoxNumberOfStatements.Enabled = false;
-            this.prmTextBoxNumberOfStatements.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.Numeric;
+            this.prmTextBoxNumberOfStatements.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.SimpleNumericFormat;
             this.prmTextBoxNumberOfStatements.Location = new System.Drawing.Point(304, 13);
             this.prmTextBoxNumberOfStatements.Mask = null;
             this.prmTextBoxNumberOfStatements.Name = "prmTextBoxNumberOfStatements";
@@ -579,7 +578,7 @@ namespace cyviRix.Prm.Client.UI.Collections
             // 
             this.prmTextBoxGlobalSufficentPercentage.ColumnName = "GlobalSufficientPercentage";
             this.prmTextBoxGlobalSufficentPercentage.ControlContextKey = "GlobalSufficientPercentage";
-            this.prmTextBoxGlobalSufficentPercentage.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.Numeric;
+            this.prmTextBoxGlobalSufficentPercentage.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.SimpleNumericFormat;
             this.prmTextBoxGlobalSufficentPercentage.Location = new System.Drawing.Point(345, 180);
             this.prmTextBoxGlobalSufficentPercentage.Mask = null;
             this.prmTextBoxGlobalSufficentPercentage.Name = "prmTextBoxGlobalSufficentPercentage";

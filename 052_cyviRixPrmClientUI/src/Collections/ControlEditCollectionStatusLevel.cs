@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.Client.UI.Routines;
 
 namespace cyviRix.Prm.Client.UI.Collections {
     /// <summary>

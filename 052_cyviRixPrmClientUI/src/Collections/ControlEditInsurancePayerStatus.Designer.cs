@@ -79,7 +79,7 @@ namespace cyviRix.Prm.Client.UI.Collections {
             this.prmTextBox1.ColumnName = null;
             this.prmTextBox1.ControlContextKey = null;
             this.prmTextBox1.HideSelection = true;
-            this.prmTextBox1.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.String;
+            this.prmTextBox1.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.None;
             this.prmTextBox1.Location = new System.Drawing.Point(53, 8);
             this.prmTextBox1.Mask = null;
             this.prmTextBox1.MaxLength = 32767;
@@ -112,7 +112,7 @@ namespace cyviRix.Prm.Client.UI.Collections {
             this.prmTextBox2.ColumnName = null;
             this.prmTextBox2.ControlContextKey = null;
             this.prmTextBox2.HideSelection = true;
-            this.prmTextBox2.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.String;
+            this.prmTextBox2.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.None;
             this.prmTextBox2.Location = new System.Drawing.Point(53, 37);
             this.prmTextBox2.Mask = null;
             this.prmTextBox2.MaxLength = 32767;

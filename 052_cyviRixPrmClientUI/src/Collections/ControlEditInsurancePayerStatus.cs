@@ -1,10 +1,7 @@
 using System.Windows.Forms;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.UI.Shell;
-using cyviRix.Prm.Client.UI.Shell.Settings;
 using cyviRix.Prm.BusinessObject.Message;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.BusinessObject.QueryObject;
 using cyviRix.Prm.Client.Data;
 
 namespace cyviRix.Prm.Client.UI.Collections

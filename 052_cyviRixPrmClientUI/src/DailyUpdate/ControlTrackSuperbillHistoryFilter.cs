@@ -135,7 +135,7 @@ namespace cyviRix.Prm.Client.UI.DailyUpdate
             // _timespanDate
             // 
             this._timespanDate.DateColumnName = "EventDate";
-            this._timespanDate.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this._timespanDate.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this._timespanDate.LabelText = null;
             this._timespanDate.Location = new System.Drawing.Point(115, 5);
             this._timespanDate.Margin = new System.Windows.Forms.Padding(4);

@@ -1311,7 +1311,7 @@ namespace cyviRix.Prm.Client.UI.Demographics
 			this._findTextServiceSite.ColumnName = "ServiceSiteUid";
 			this._findTextServiceSite.ControlContextKey = "ServiceSiteUid";
 			this._findTextServiceSite.FindTableName = "ListServiceSite";
-			this._findTextServiceSite.LabelPosition = FindControlLabelPosition.Left;
+			this._findTextServiceSite.LabelPosition = FindControlLabelPosition.LabelLeft;
 			this._findTextServiceSite.LabelText = "Service Site";
 			this._findTextServiceSite.LeftSideOffset = 72;
 			this._findTextServiceSite.Location = new System.Drawing.Point(19, 128);
@@ -1660,7 +1660,7 @@ namespace cyviRix.Prm.Client.UI.Demographics
 			this.prmTextBoxMotherMaidenName.CharacterCasing = cyviRix.Prm.Client.UI.BaseControls.CharacterCasing.ProperCase;
 			this.prmTextBoxMotherMaidenName.ColumnName = "Person.MotherMaidenName";
 			this.prmTextBoxMotherMaidenName.ControlContextKey = "Person.MotherMaidenName";
-			this.prmTextBoxMotherMaidenName.InputDataFormatting = InputDataFormattingType.LastName;
+			this.prmTextBoxMotherMaidenName.InputDataFormatting = InputDataFormattingType.Lastname;
 			this.prmTextBoxMotherMaidenName.Label = this.prmLabelMotherMaidenName;
 			this.prmTextBoxMotherMaidenName.Location = new System.Drawing.Point(631, 103);
 			this.prmTextBoxMotherMaidenName.Margin = new System.Windows.Forms.Padding(2);

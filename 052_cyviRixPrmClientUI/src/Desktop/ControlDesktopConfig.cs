@@ -243,10 +243,10 @@ namespace cyviRix.Prm.Client.UI.Desktop
         {
             // A stored count other than 1 or 2, including 0 or negatives, falls to the else branch
             // below and shows three columns.
-            int iPaneCount = PrmApplication.ApplicationContext.CurrentUser.GetSetting<int>(SettingType.User, "PaneCount", 1);
+            int iPaneCount = PrmApplication.ApplicationContext.CurrentUser.GetSetting<int>(SettingType.Desktop, "PaneCount", 1);
             // Setting Checked raises checkPaneBottom_CheckedChanged, which shows the bottom grid
             // and marks the control as modified.
-            checkPaneBottom.Checked = PrmApplication.ApplicationContext.CurrentUser.GetSetting<bool>(SettingType.User, "PaneBottom", false);
+            checkPaneBottom.Checked = PrmApplication.ApplicationContext.CurrentUser.GetSetting<bool>(SettingType.Desktop, "PaneBottom", false);
 
             UserPRM userDO = (UserPRM)DataObject.GO;
 
@@ -300,18 +300,18 @@ namespace cyviRix.Prm.Client.UI.Desktop
             // PaneCount.
             if (radioOnePane.Checked == true)
             {
-                PrmApplication.ApplicationContext.CurrentUser.SetSetting(SettingType.User, "PaneCount", 1, true);
+                PrmApplication.ApplicationContext.CurrentUser.SetSetting(SettingType.Desktop, "PaneCount", 1, true);
             }
             else if (radioTwoPane.Checked == true)
             {
-            PrmApplication.ApplicationContext.CurrentUser.SetSetting(SettingType.User, "PaneCount", 2, true);
+            PrmApplication.ApplicationContext.CurrentUser.SetSetting(SettingType.Desktop, "PaneCount", 2, true);
             }
             else
             {
-            PrmApplication.ApplicationContext.CurrentUser.SetSetting(SettingType.User, "PaneCount", 3, true);
+            PrmApplication.ApplicationContext.CurrentUser.SetSetting(SettingType.Desktop, "PaneCount", 3, true);
             }
 
-            PrmApplication.ApplicationContext.CurrentUser.SetSetting(SettingType.User, "PaneBottom", checkPaneBottom.Checked, true);
+            PrmApplication.ApplicationContext.CurrentUser.SetSetting(SettingType.Desktop, "PaneBottom", checkPaneBottom.Checked, true);
 
             // All four grids are saved even when hidden, so items in a column beyond the chosen
             // pane count stay stored. The first grid that fails stops the save before the user

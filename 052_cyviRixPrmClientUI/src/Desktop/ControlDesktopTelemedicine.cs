@@ -12,7 +12,6 @@ using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.Data.PrmServiceSoap;
 using cyviRix.Prm.Client.UI.BaseControls;
-using Vx820Lib;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Ebilling;
 
 namespace cyviRix.Prm.Client.UI.Desktop {

@@ -4,7 +4,6 @@ using System.Xml;
 using FarPoint.Win.Spread;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.Client.UI.Desktop.Reports;
 using cyviRix.Prm.Client.UI.BaseControls;
 
 namespace cyviRix.Prm.Client.UI.Desktop

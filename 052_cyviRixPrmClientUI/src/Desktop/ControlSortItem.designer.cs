@@ -4,7 +4,6 @@ using FarPoint.Win.Spread;
 using Neo.Framework;
 using cyviRix.Prm.Client.UI.Desktop;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Framework.Licensing;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.Data;
 

@@ -5,7 +5,6 @@ using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.Data;
 using Neo.Core;
 using Neo.Framework;
-using cyviRix.Framework.Generic;
 using cyviRix.Prm.WebBrowser;
 using cyviRix.Framework.Locking;
 using System.Collections.Generic;

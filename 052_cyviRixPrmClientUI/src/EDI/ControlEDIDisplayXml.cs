@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Xml.Linq;
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.UI.Data;
 
 namespace cyviRix.Prm.Client.UI.EDI
 {

@@ -4,23 +4,14 @@ using System.Linq.Expressions;
 using System.Windows.Forms;
 using System.Xml.Linq;
 
-using Neo.ApplicationFramework.Interfaces;
-using Neo.ApplicationFramework;
-using Neo.ApplicationFramework.Controls;
-using Neo.ApplicationFramework.Common;
 using Neo.Core;
 using FrameworkBO = cyviRix.FrameworkBO;
-using Neo.Integration.InnerInterface.ApplicationDataModel;
 
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.FrameworkBO.Util;
-using cyviRix.Prm.Client.UI.PrmBaseForms;
 using cyviRix.Prm.Client.UI.PrmGeneralControls;
-using cyviRix.Prm.Client.UI.PrmValidationStatus;
-using cyviRix.Prm.Client.UI.DataServerErrorMessage;
 using System.ComponentModel.Design;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.ProcCd;
 using System.ComponentModel;
 using System.Windows.Forms.Design;
 using System.Drawing.Design;

@@ -2,7 +2,6 @@ using cyviRix.Framework.NeoWrapper;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.Interfaces;
-using cyviRix.Prm.Client.Interfaces.VisitNoteComponents;
 using cyviRix.Prm.Client.UI.PrmGeneralControls;
 using Neo.Core;
 using Neo.Framework;

@@ -33,6 +33,8 @@ namespace cyviRix.Prm.Client.UI.FNC
 {
     public partial class ControlNoteBase : PrmDOUserControl, IControlEditAsync, IControlViewAsync, IControlView, IFNCParent, IWin32Window, IControlConfiguration, IFormSwitchControl, IVisit, IControlHelp, IControlVoice, IFormTitle, IControlFollowUpContainer
     {
+        private SaveFNCUtil _saveFNCUtil;
+        private FNCTabPage pageCase;
         /// <summary>
         /// Built on first use and then reused for the life of the control, so the ParentForm,
         /// context and controlHMRule it captures are those present at first access.

@@ -1,5 +1,4 @@
 using CefSharp;
-using CefSharp.Internals;
 using CefSharp.WinForms;
 using ChromeBrowser;
 using Crownwood.DotNetMagic.Controls;

@@ -54,6 +54,12 @@ using cyviRix.FrameworkBO.DataAccess;
 
 namespace cyviRix.Prm.Client.UI.FNC {
     public partial class ControlNoteBase : PrmDOUserControl, IControlEditAsync, IControlViewAsync, IControlView, IFNCParent, IWin32Window, IControlConfiguration, IFormSwitchControl, IVisit, IControlHelp, IControlVoice, IFormTitle, cyviRix.FrameworkBO.Interfaces.FollowUp.IControlFollowUpContainer {
+        private PrmToolStripButton buttonMaxMin;
+        private PrmToolStripButton buttonClearAll;
+        private VoiceToolStrip toolStripVoice;
+        private ToolStripProgressBar toolStripVolumnMeter;
+        private ToolStripStatusLabel statusStripVoice;
+        private PrmToolStrip toolStripGeneral;
 
         /// <summary>
         /// Builds the patient, general and voice toolbars and their status items. It must run after
@@ -207,7 +213,7 @@ namespace cyviRix.Prm.Client.UI.FNC {
 
             // User add-in buttons are added after the standard buttons, so they always appear at
             // the end.
-            this.toolStripGeneral.CreateAddInButtons_(true, CurrentUserBase.AddIn.Button, this.noteAddInEventHandler);
+            this.toolStripGeneral.CreateAddInButtons_(true, CurrentUserBase.AddIn.Note, this.noteAddInEventHandler);
             this.ParentForm.ToolStripContainer.TopToolStripPanel.Controls.Add(this.toolStripGeneral);
             // The whole top toolbar panel follows the menu-strip setting, including the patient
             // and voice toolbars.
@@ -353,7 +359,7 @@ namespace cyviRix.Prm.Client.UI.FNC {
                 // Add-in panels come from the user's add-in XML. Each "item" becomes a
                 // ControlFNCAddInSlider, given the parent form and the viewer type name from its
                 // attributes.
-                var addIns = PrmApplication.ApplicationContext.CurrentUser.GetAddIn(CurrentUserBase.AddIn.Slider);
+                var addIns = PrmApplication.ApplicationContext.CurrentUser.GetAddIn(CurrentUserBase.AddIn.FNC_Slider);
                 if (addIns != null) {
                     foreach (XmlElement slider in addIns.SelectNodes("item")) {
                         using (var getAddInItemPt = new PerformanceTrace("Create Slider " + XmlUtil.GetAttributeValue<string>(slider, "Name"))) {

@@ -176,7 +176,7 @@ namespace cyviRix.Prm.Client.UI.FNC
             this.toolStripFNC.Size = new System.Drawing.Size(787, 24);
             this.toolStripFNC.TabIndex = 0;
             // The print toolbar is added to the panel before the FNC strip.
-            ToolStripUtil.CreatePrintToolbar(parentForm.ToolStripContainer.TopToolStripPanel, CurrentUserBase.CustomNotePrint.NoteBuilder, new EventHandler(buttonCustomPrint_Click));
+            ToolStripUtil.CreatePrintToolbar(parentForm.ToolStripContainer.TopToolStripPanel, CurrentUserBase.CustomNotePrint.Progress, new EventHandler(buttonCustomPrint_Click));
 
             parentForm.ToolStripContainer.TopToolStripPanel.Controls.Add(this.toolStripFNC);
         }

@@ -1,12 +1,9 @@
 using System;
 using System.Threading.Tasks;
 using Neo.Core;
-using Neo.Forms;
-using Neo.Localization;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Edit;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.BusinessObject.Enums;
 using cyviRix.Prm.BusinessObject.Interfaces;
 
 namespace cyviRix.Prm.Client.UI.FNC

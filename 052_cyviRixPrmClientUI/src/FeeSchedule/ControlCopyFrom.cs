@@ -6,9 +6,7 @@ using System.Windows.Forms;
 using FarPoint.Win.Spread;
 using Neo;
 using Neo.Core;
-using Neo.ApplicationFramework.Interfaces;
 using cyviRix.Prm.Client.Data;
-using cyviRix.Prm.Client.Data.DataHandler;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.BusinessObject;
 

@@ -3,7 +3,6 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Neo.Core.Module;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Edit;
@@ -173,7 +172,7 @@ namespace cyviRix.Prm.Client.UI.FeeSchedule
             this._textBoxInsurancePercent.ColumnName = null;
             this._textBoxInsurancePercent.ControlContextKey = null;
             this._textBoxInsurancePercent.HideSelection = true;
-            this._textBoxInsurancePercent.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.Numeric;
+            this._textBoxInsurancePercent.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.SimpleNumericFormat;
             this._textBoxInsurancePercent.Label = this._labelInsurancePercent;
             this._textBoxInsurancePercent.Location = new System.Drawing.Point(316, 140);
             this._textBoxInsurancePercent.Mask = null;

@@ -151,7 +151,7 @@ namespace cyviRix.Prm.Client.UI.FeeSchedule
             // 
             this._textBoxFee.ColumnName = "Fee";
             this._textBoxFee.ControlContextKey = "Fee";
-            this._textBoxFee.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.Currency;
+            this._textBoxFee.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.Money;
             this._textBoxFee.Label = this._labelFee;
             this._textBoxFee.Location = new System.Drawing.Point(88, 32);
             this._textBoxFee.Mask = null;
@@ -177,7 +177,7 @@ namespace cyviRix.Prm.Client.UI.FeeSchedule
             // 
             this._textBoxFixedCopay.ColumnName = "FixedCopayAmount";
             this._textBoxFixedCopay.ControlContextKey = "FixedCopayAmount";
-            this._textBoxFixedCopay.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.Currency;
+            this._textBoxFixedCopay.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.Money;
             this._textBoxFixedCopay.Location = new System.Drawing.Point(96, 104);
             this._textBoxFixedCopay.Mask = null;
             this._textBoxFixedCopay.Name = "_textBoxFixedCopay";
@@ -475,7 +475,7 @@ namespace cyviRix.Prm.Client.UI.FeeSchedule
             | System.Windows.Forms.AnchorStyles.Right)));
             this._textGlobalPeriodDays.ColumnName = "GlobalPeriodDays";
             this._textGlobalPeriodDays.ControlContextKey = "GlobalPeriodDays";
-            this._textGlobalPeriodDays.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.Integer;
+            this._textGlobalPeriodDays.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.Int;
             this._textGlobalPeriodDays.Label = this._labelGlobalPeriodDays;
             this._textGlobalPeriodDays.Location = new System.Drawing.Point(85, 112);
             this._textGlobalPeriodDays.Mask = null;

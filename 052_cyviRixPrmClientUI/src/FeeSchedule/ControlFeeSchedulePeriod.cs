@@ -3,14 +3,8 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Edit;
-using cyviRix.Prm.Common.Misc;
-using cyviRix.Prm.Common.Misc.Data;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.BusinessObject.Base;
-using cyviRix.Prm.BusinessObject.BaseInterface;
 using Prm.Client.UtilityLibrary;
-using cyviRix.Prm.Common.Base.Collections.GenericCollection;
-using cyviRix.Prm.Common.Misc.Reports;
 using cyviRix.Prm.Client.Data;
 
 namespace cyviRix.Prm.Client.UI.FeeSchedule

@@ -3,12 +3,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Edit;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.BusinessObject.Base;
-using cyviRix.Prm.BusinessObject.BaseInterface;
-using cyviRix.Prm.Common.Misc;
-using cyviRix.Prm.Common.Misc.Data;
-using cyviRix.Prm.Common.Base.Collections.GenericCollection;
-using cyviRix.Prm.Common.Misc.Reports;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UI.BaseControls;
 using Prm.Client.UtilityLibrary;
@@ -137,7 +131,7 @@ namespace cyviRix.Prm.Client.UI.FeeSchedule
             this._textBoxConversionFactor.ColumnName = "ConversionFactor";
             this._textBoxConversionFactor.ControlContextKey = "ConversionFactor";
             this._textBoxConversionFactor.HideSelection = true;
-            this._textBoxConversionFactor.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.CurrencyTwo;
+            this._textBoxConversionFactor.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.Money;
             this._textBoxConversionFactor.Label = this._labelConversionFactor;
             this._textBoxConversionFactor.Location = new System.Drawing.Point(108, 112);
             this._textBoxConversionFactor.MaxLength = 32767;
@@ -213,7 +207,7 @@ namespace cyviRix.Prm.Client.UI.FeeSchedule
             this._textboxWork.ColumnName = "WorkGPCI";
             this._textboxWork.ControlContextKey = "WorkGPCI";
             this._textboxWork.HideSelection = true;
-            this._textboxWork.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.CurrencyTwo;
+            this._textboxWork.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.Money;
             this._textboxWork.Label = this._labelWork;
             this._textboxWork.Location = new System.Drawing.Point(112, 24);
             this._textboxWork.MaxLength = 32767;
@@ -245,7 +239,7 @@ namespace cyviRix.Prm.Client.UI.FeeSchedule
             this._textBoxPE.ColumnName = "PEGPCI";
             this._textBoxPE.ControlContextKey = "PEGPCI";
             this._textBoxPE.HideSelection = true;
-            this._textBoxPE.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.CurrencyTwo;
+            this._textBoxPE.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.Money;
             this._textBoxPE.Label = this._labelPE;
             this._textBoxPE.Location = new System.Drawing.Point(112, 52);
             this._textBoxPE.MaxLength = 32767;
@@ -277,7 +271,7 @@ namespace cyviRix.Prm.Client.UI.FeeSchedule
             this._textBoxMP.ColumnName = "MPGPCI";
             this._textBoxMP.ControlContextKey = "MPGPCI";
             this._textBoxMP.HideSelection = true;
-            this._textBoxMP.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.CurrencyTwo;
+            this._textBoxMP.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.Money;
             this._textBoxMP.Label = this._labelMP;
             this._textBoxMP.Location = new System.Drawing.Point(112, 80);
             this._textBoxMP.MaxLength = 32767;

@@ -183,7 +183,7 @@ namespace cyviRix.Prm.Client.UI.FeeSchedule
 			// 
 			this._textboxProcConversionFactor.ColumnName = "ProcConversionFactor";
 			this._textboxProcConversionFactor.ControlContextKey = "ProcConversionFactor";
-			this._textboxProcConversionFactor.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.NumericDecimal;
+			this._textboxProcConversionFactor.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.Decimal;
 			this._textboxProcConversionFactor.Label = this._labelProcConversionFactor;
 			this._textboxProcConversionFactor.Location = new System.Drawing.Point(352, 52 + 26);
 			this._textboxProcConversionFactor.Name = "_textboxProcConversionFactor";

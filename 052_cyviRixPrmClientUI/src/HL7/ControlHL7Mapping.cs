@@ -9,7 +9,6 @@ using FarPoint.Win.Spread;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.UtilityLibrary;
-using cyviRix.Framework.Core;
 
 namespace cyviRix.Prm.Client.UI.HL7 {
     public class ControlHL7Mapping : PrmDOUserControl {

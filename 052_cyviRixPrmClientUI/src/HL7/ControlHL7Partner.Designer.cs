@@ -264,7 +264,7 @@ namespace cyviRix.Prm.Client.UI.HL7
             this.prmTextBoxSndPort.BackColor = System.Drawing.SystemColors.Window;
             this.prmTextBoxSndPort.ColumnName = "SendPort";
             this.prmTextBoxSndPort.ControlContextKey = "SendPort";
-            this.prmTextBoxSndPort.InputDataFormatting = InputDataFormattingType.Numeric;
+            this.prmTextBoxSndPort.InputDataFormatting = InputDataFormattingType.SimpleNumericFormat;
             this.prmTextBoxSndPort.Label = this.prmLabel1;
             this.prmTextBoxSndPort.Location = new System.Drawing.Point(118, 32);
             this.prmTextBoxSndPort.MaximumSize = new System.Drawing.Size(32000, 22);
@@ -278,7 +278,7 @@ namespace cyviRix.Prm.Client.UI.HL7
             this.prmTextBoxRecPort.BackColor = System.Drawing.SystemColors.Window;
             this.prmTextBoxRecPort.ColumnName = "ReceivePort";
             this.prmTextBoxRecPort.ControlContextKey = "ReceivePort";
-            this.prmTextBoxRecPort.InputDataFormatting = InputDataFormattingType.Numeric;
+            this.prmTextBoxRecPort.InputDataFormatting = InputDataFormattingType.SimpleNumericFormat;
             this.prmTextBoxRecPort.Label = this.prmLabel2;
             this.prmTextBoxRecPort.Location = new System.Drawing.Point(118, 58);
             this.prmTextBoxRecPort.MaximumSize = new System.Drawing.Size(32000, 22);
@@ -302,7 +302,7 @@ namespace cyviRix.Prm.Client.UI.HL7
             this.prmTextBoxQueueLength.BackColor = System.Drawing.SystemColors.Window;
             this.prmTextBoxQueueLength.ColumnName = "QueueLength";
             this.prmTextBoxQueueLength.ControlContextKey = "QueueLength";
-            this.prmTextBoxQueueLength.InputDataFormatting = InputDataFormattingType.Numeric;
+            this.prmTextBoxQueueLength.InputDataFormatting = InputDataFormattingType.SimpleNumericFormat;
             this.prmTextBoxQueueLength.Label = this.prmLabel3;
             this.prmTextBoxQueueLength.Location = new System.Drawing.Point(118, 111);
             this.prmTextBoxQueueLength.MaximumSize = new System.Drawing.Size(32000, 22);
@@ -485,7 +485,7 @@ namespace cyviRix.Prm.Client.UI.HL7
             this.prmTextBoxKeepAlive.BackColor = System.Drawing.SystemColors.Window;
             this.prmTextBoxKeepAlive.ColumnName = "KeepAliveInterval";
             this.prmTextBoxKeepAlive.ControlContextKey = "KeepAliveInterval";
-            this.prmTextBoxKeepAlive.InputDataFormatting = InputDataFormattingType.Numeric;
+            this.prmTextBoxKeepAlive.InputDataFormatting = InputDataFormattingType.SimpleNumericFormat;
             this.prmTextBoxKeepAlive.Label = this.prmLabel4;
             this.prmTextBoxKeepAlive.Location = new System.Drawing.Point(118, 84);
             this.prmTextBoxKeepAlive.MaximumSize = new System.Drawing.Size(32000, 22);
@@ -924,7 +924,7 @@ namespace cyviRix.Prm.Client.UI.HL7
             this.prmTextBoxFTPPort.BackColor = System.Drawing.SystemColors.Window;
             this.prmTextBoxFTPPort.ColumnName = "FTPPort";
             this.prmTextBoxFTPPort.ControlContextKey = "FTPPort";
-            this.prmTextBoxFTPPort.InputDataFormatting = InputDataFormattingType.Numeric;
+            this.prmTextBoxFTPPort.InputDataFormatting = InputDataFormattingType.SimpleNumericFormat;
             this.prmTextBoxFTPPort.Label = this.prmLabel13;
             this.prmTextBoxFTPPort.Location = new System.Drawing.Point(491, 7);
             this.prmTextBoxFTPPort.MaximumSize = new System.Drawing.Size(32000, 22);

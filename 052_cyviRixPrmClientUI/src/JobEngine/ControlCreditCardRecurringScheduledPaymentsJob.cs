@@ -5,9 +5,7 @@ using System.Windows.Forms;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.Data;
 using Prm.Client.UtilityLibrary;
-using cyviRix.Prm.Client.UI.UserControls;
 using cyviRix.Prm.Client.UI.BaseControls;
-using Framework.Common.Security;
 
 namespace cyviRix.Prm.Client.UI.JobEngine
 {

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.Data;
 using Prm.Client.UtilityLibrary;
-using cyviRix.Prm.Client.UI.UserControls;
 using cyviRix.Prm.Client.UI.BaseControls;
 
 namespace cyviRix.Prm.Client.UI.JobEngine
@@ -155,7 +154,7 @@ namespace cyviRix.Prm.Client.UI.JobEngine
             | System.Windows.Forms.AnchorStyles.Right)));
             this.findLinkFolderType.BackColor = System.Drawing.SystemColors.Control;
             this.findLinkFolderType.FindTableName = "DocumentLinkingFolderType";
-            this.findLinkFolderType.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.findLinkFolderType.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.findLinkFolderType.LabelText = "Destination Folder";
             this.findLinkFolderType.LeftSideOffset = 131;
             this.findLinkFolderType.Location = new System.Drawing.Point(10, 62);

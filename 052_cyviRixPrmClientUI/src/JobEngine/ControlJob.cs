@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.ComponentModel;
 using FarPoint.Win.Spread;
-using Framework.UI;
 using Neo.Framework;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Edit;

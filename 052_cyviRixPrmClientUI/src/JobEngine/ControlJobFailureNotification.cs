@@ -3,8 +3,6 @@ using FarPoint.Win.Spread;
 using System.Windows.Forms;
 using System.ComponentModel;
 using Neo.Framework;
-using Neo.ApplicationFramework.Interfaces;
-using Neo.ApplicationFramework.Controls.Toolbar;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UI.BaseControls;

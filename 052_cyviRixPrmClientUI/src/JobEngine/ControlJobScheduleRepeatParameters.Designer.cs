@@ -404,7 +404,7 @@ namespace cyviRix.Prm.Client.UI.JobEngine
       // 
       this.textBoxSeconds.ColumnName = null;
       this.textBoxSeconds.ControlContextKey = null;
-      this.textBoxSeconds.InputDataFormatting = InputDataFormattingType.Numeric;
+      this.textBoxSeconds.InputDataFormatting = InputDataFormattingType.SimpleNumericFormat;
       this.textBoxSeconds.Label = this.labelSeconds;
       this.textBoxSeconds.Location = new System.Drawing.Point(165, 24);
       this.textBoxSeconds.Mask = null;
@@ -462,7 +462,7 @@ namespace cyviRix.Prm.Client.UI.JobEngine
       // 
       this.textBoxMinutesPassHour.ColumnName = null;
       this.textBoxMinutesPassHour.ControlContextKey = null;
-      this.textBoxMinutesPassHour.InputDataFormatting = InputDataFormattingType.Numeric;
+      this.textBoxMinutesPassHour.InputDataFormatting = InputDataFormattingType.SimpleNumericFormat;
       this.textBoxMinutesPassHour.Label = this.labelPastEveryHour;
       this.textBoxMinutesPassHour.Location = new System.Drawing.Point(40, 24);
       this.textBoxMinutesPassHour.Mask = null;
@@ -492,7 +492,7 @@ namespace cyviRix.Prm.Client.UI.JobEngine
       // 
       this.textBoxMinutes.ColumnName = null;
       this.textBoxMinutes.ControlContextKey = null;
-      this.textBoxMinutes.InputDataFormatting = InputDataFormattingType.Numeric;
+      this.textBoxMinutes.InputDataFormatting = InputDataFormattingType.SimpleNumericFormat;
       this.textBoxMinutes.Label = this.labelMinutes;
       this.textBoxMinutes.Location = new System.Drawing.Point(178, 16);
       this.textBoxMinutes.Mask = null;
@@ -589,7 +589,7 @@ namespace cyviRix.Prm.Client.UI.JobEngine
       // 
       this.textBoxDayOfMonth.ColumnName = null;
       this.textBoxDayOfMonth.ControlContextKey = null;
-      this.textBoxDayOfMonth.InputDataFormatting = InputDataFormattingType.Numeric;
+      this.textBoxDayOfMonth.InputDataFormatting = InputDataFormattingType.SimpleNumericFormat;
       this.textBoxDayOfMonth.Label = this.labelDay;
       this.textBoxDayOfMonth.Location = new System.Drawing.Point(88, 24);
       this.textBoxDayOfMonth.Mask = null;

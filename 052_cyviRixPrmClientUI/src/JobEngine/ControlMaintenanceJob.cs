@@ -1,9 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Neo.ApplicationFramework.Common;
-using Neo.ApplicationFramework.Interfaces;
-using Soaf.Collections;
-using cyviRix.Prm.Client.FormLibrary;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.Data;

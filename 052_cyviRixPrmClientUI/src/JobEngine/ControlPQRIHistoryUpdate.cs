@@ -1,10 +1,7 @@
 using System.Windows.Forms;
-using Neo.ApplicationFramework.Common;
-using Neo.ApplicationFramework.Interfaces;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.Data;
-using cyviRix.Prm.Client.FormLibrary;
 
 namespace cyviRix.Prm.Client.UI.JobEngine
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using cyviRix.Prm.Client.BusinessObject;
 using cyviRix.Prm.Client.UI.BaseControls;
 
 namespace cyviRix.Prm.Client.UI.JobEngine

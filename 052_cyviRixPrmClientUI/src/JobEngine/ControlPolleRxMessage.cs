@@ -1,8 +1,4 @@
 using System.Windows.Forms;
-using Neo.ApplicationFramework.Common;
-using Neo.ApplicationFramework.Interfaces;
-using Soaf.Collections;
-using cyviRix.Prm.Client.FormLibrary;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.Data;

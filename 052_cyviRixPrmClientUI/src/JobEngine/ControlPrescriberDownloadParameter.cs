@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using cyviRix.Prm.Client.BusinessObject;
 using cyviRix.Prm.Client.UI.BaseControls;
 
 namespace cyviRix.Prm.Client.UI.JobEngine

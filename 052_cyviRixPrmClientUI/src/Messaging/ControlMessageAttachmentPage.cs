@@ -5,10 +5,8 @@ using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.UI.Validator;
 using Neo.Core;
 using Neo.Framework;
-using cyviRix.Prm.Client.Data.FilePath;
 using cyviRix.Prm.Client.UI.Attachments;
 using Message = cyviRix.Prm.BusinessObject.Message;
 

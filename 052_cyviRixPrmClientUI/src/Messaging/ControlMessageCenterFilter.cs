@@ -453,7 +453,7 @@ namespace cyviRix.Prm.Client.UI.Messaging
             this._timespanDate.DateColumnName = null;
             this._timespanDate.DateOnly = true;
             this._timespanDate.Label = this._labelTimeSpan;
-            this._timespanDate.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this._timespanDate.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this._timespanDate.LabelText = null;
             this._timespanDate.Location = new System.Drawing.Point(105, 4);
             this._timespanDate.Margin = new System.Windows.Forms.Padding(4);
@@ -604,7 +604,7 @@ namespace cyviRix.Prm.Client.UI.Messaging
             this.timeCompletedOn.ControlContextKey = "DateCompleted";
             this.timeCompletedOn.DateColumnName = null;
             this.timeCompletedOn.Label = this.labelCompletedOn;
-            this.timeCompletedOn.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.timeCompletedOn.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.timeCompletedOn.LabelText = null;
             this.timeCompletedOn.Location = new System.Drawing.Point(392, 4);
             this.timeCompletedOn.Margin = new System.Windows.Forms.Padding(4);

@@ -112,7 +112,7 @@ namespace cyviRix.Prm.Client.UI.Messaging
             | System.Windows.Forms.AnchorStyles.Right)));
             this.findAssignedTo.BackColor = System.Drawing.SystemColors.Control;
             this.findAssignedTo.FindTableName = "ViewFindUserAndUserGroup";
-            this.findAssignedTo.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.findAssignedTo.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.findAssignedTo.LabelText = "Assign To";
             this.findAssignedTo.LeftSideOffset = 62;
             this.findAssignedTo.Location = new System.Drawing.Point(3, 3);
@@ -143,7 +143,7 @@ namespace cyviRix.Prm.Client.UI.Messaging
             // 
             this.findUrgency.BackColor = System.Drawing.SystemColors.Control;
             this.findUrgency.FindTableName = "ListMessageUrgency";
-            this.findUrgency.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.findUrgency.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.findUrgency.LabelText = "Urgency";
             this.findUrgency.LeftSideOffset = 62;
             this.findUrgency.Location = new System.Drawing.Point(4, 30);
@@ -159,7 +159,7 @@ namespace cyviRix.Prm.Client.UI.Messaging
             | System.Windows.Forms.AnchorStyles.Right)));
             this.findMessageSubType.BackColor = System.Drawing.SystemColors.Control;
             this.findMessageSubType.FindTableName = "ListMessageSubType";
-            this.findMessageSubType.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.findMessageSubType.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.findMessageSubType.LabelText = "SubType";
             this.findMessageSubType.LeftSideOffset = 58;
             this.findMessageSubType.Location = new System.Drawing.Point(216, 29);

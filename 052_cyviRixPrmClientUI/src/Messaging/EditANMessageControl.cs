@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.UI;
 
-using Neo.ApplicationFramework.Interfaces;
-using Neo.ApplicationFramework.Controls;
 
 using cyviRix.Prm.BusinessObject;
 

@@ -1,12 +1,7 @@
 using System.Windows.Forms;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.Client.Framework.Core;
-using cyviRix.Prm.Client.Framework.Core.Exceptions;
-using cyviRix.Prm.Client.Framework.Core.Reporting;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.Interfaces.Filter;
-using cyviRix.Prm.Client.Interfaces.Enums;
 
 namespace cyviRix.Prm.Client.UI.Messaging {
 	//----------------------------------------------------------------------

@@ -25,6 +25,13 @@ namespace cyviRix.Prm.Client.UI.Messaging
 {
     public partial class EditVisitBillingMessageControl : PrmDOUserControl, IMessageUpdate
     {
+        private List<string> DxCodes;
+        private List<string> DxNames;
+        private List<SPDataStruct> SPCodes;
+        private List<ProcedureSetStruct> SPProceduresInSet;
+        private List<DxData> VisitDx;
+        private List<SPData> VisitSP;
+        private List<Superbill> VisitSuperbills;
         /// <summary>
         /// Applies the pending edits held in the message's XML-backed lists (spreadDxData[0],
         /// spreadSPData[0]) to the visit in this order: unlink cleared diagnoses from procedures,

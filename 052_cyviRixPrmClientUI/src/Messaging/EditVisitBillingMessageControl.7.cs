@@ -17,6 +17,18 @@ namespace cyviRix.Prm.Client.UI.Messaging
 {
     public partial class EditVisitBillingMessageControl : cyviRix.Prm.Client.UI.BaseControls.PrmDOUserControl, cyviRix.Prm.Client.Interfaces.IMessageUpdate
     {
+        private cyviRix.Prm.Client.UI.BaseControls.PrmTreeSpread prmTreeSpreadDx;
+        private FarPoint.Win.Spread.SheetView prmTreeSpreadDx_Sheet1;
+        private cyviRix.Prm.Client.UI.BaseControls.PrmGroupBox prmGroupBoxDx;
+        private cyviRix.Prm.Client.UI.BaseControls.PrmGroupBox prmGroupBoxSP;
+        private cyviRix.Prm.Client.UI.BaseControls.PrmTreeSpread prmTreeSpreadSP;
+        private FarPoint.Win.Spread.SheetView prmTreeSpreadSP_Sheet1;
+        private cyviRix.Prm.Client.UI.BaseControls.PrmButton prmButtonNewDx;
+        private cyviRix.Prm.Client.UI.BaseControls.PrmButton prmButtonNewProcedure;
+        private cyviRix.Prm.Client.UI.BaseControls.PrmToolStrip prmToolStrip1;
+        private cyviRix.Prm.Client.UI.BaseControls.PrmToolStripButton prmToolStripButtonApprove;
+        private cyviRix.Prm.Client.UI.BaseControls.PrmLabel prmLabelApprovedBy;
+        private cyviRix.Prm.Client.UI.BaseControls.PrmLabel prmLabelDFTQueueDate;
         #region Component Designer generated code
 
         /// <summary> 

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using cyviRix.Prm.Client.UI.Messaging;
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.UtilityLibrary;
-using cyviRix.Prm.Client.Data.FilePath;
 using Message = cyviRix.Prm.BusinessObject.Message;
 
 namespace cyviRix.Prm.Client.UI.Messaging

@@ -1,7 +1,7 @@
 using AppService.Core.Models.PatientPortal;
 using cyviRix.FrameworkBO.Interfaces;
 using cyviRix.FrameworkBO.Util.PatientPortal;
-using cyviRix.Prm.Client.Data.PrmApplication;
+using cyviRix.Prm.Client.Data;
 using Neo.Core;
 using System;
 

@@ -533,7 +533,7 @@ namespace cyviRix.Prm.Client.UI.Observation
 			this.findLocation.Actions = null;
 			this.findLocation.BackColor = System.Drawing.SystemColors.Control;
 			this.findLocation.FindTableName = "ListMisc";
-			this.findLocation.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Top;
+			this.findLocation.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelTop;
 			this.findLocation.LabelText = "Location";
 			this.findLocation.Location = new System.Drawing.Point(196, 2);
 			this.findLocation.Margin = new System.Windows.Forms.Padding(4);
@@ -550,7 +550,7 @@ namespace cyviRix.Prm.Client.UI.Observation
 			this.findPosition.Actions = null;
 			this.findPosition.BackColor = System.Drawing.SystemColors.Control;
 			this.findPosition.FindTableName = "ListMisc";
-			this.findPosition.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Top;
+			this.findPosition.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelTop;
 			this.findPosition.LabelText = "Position";
 			this.findPosition.Location = new System.Drawing.Point(333, 2);
 			this.findPosition.Margin = new System.Windows.Forms.Padding(4);
@@ -593,7 +593,7 @@ namespace cyviRix.Prm.Client.UI.Observation
 			this.findMethod.Actions = null;
 			this.findMethod.BackColor = System.Drawing.SystemColors.Control;
 			this.findMethod.FindTableName = "ListMiscBPMethods";
-			this.findMethod.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Top;
+			this.findMethod.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelTop;
 			this.findMethod.LabelText = "Method";
 			this.findMethod.Location = new System.Drawing.Point(471, 2);
 			this.findMethod.Margin = new System.Windows.Forms.Padding(4);

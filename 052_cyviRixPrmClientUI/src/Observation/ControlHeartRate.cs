@@ -429,7 +429,7 @@ namespace cyviRix.Prm.Client.UI.Observation
             // 
             this.findRegularity.BackColor = System.Drawing.SystemColors.Control;
             this.findRegularity.FindTableName = "ListMisc";
-            this.findRegularity.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Above;
+            this.findRegularity.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelTop;
             this.findRegularity.LabelText = "Regularity";
             this.findRegularity.Location = new System.Drawing.Point(313, 2);
             this.findRegularity.Name = "findRegularity";
@@ -444,7 +444,7 @@ namespace cyviRix.Prm.Client.UI.Observation
             // 
             this.findLocation.BackColor = System.Drawing.SystemColors.Control;
             this.findLocation.FindTableName = "ListMisc";
-            this.findLocation.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Above;
+            this.findLocation.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelTop;
             this.findLocation.LabelText = "Location";
             this.findLocation.Location = new System.Drawing.Point(210, 2);
             this.findLocation.Name = "findLocation";
@@ -470,7 +470,7 @@ namespace cyviRix.Prm.Client.UI.Observation
             // 
             this.findPosition.BackColor = System.Drawing.SystemColors.Control;
             this.findPosition.FindTableName = "ListMisc";
-            this.findPosition.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Above;
+            this.findPosition.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelTop;
             this.findPosition.LabelText = "Position";
             this.findPosition.Location = new System.Drawing.Point(107, 2);
             this.findPosition.Name = "findPosition";

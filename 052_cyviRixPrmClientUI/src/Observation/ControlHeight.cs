@@ -11,7 +11,6 @@ using FrameworkBO.Util.Observation;
 
 using cyviRix.Prm.Client.UI.BaseControls;
 
-using Prm.Client.UtilityLibrary.Util;
 using cyviRix.Prm.Client.Interfaces;
 
 namespace cyviRix.Prm.Client.UI.Observation

@@ -674,7 +674,7 @@ namespace cyviRix.Prm.Client.UI.Observation
             // 
             this.findDefaults.BackColor = System.Drawing.Color.White;
             this.findDefaults.FindTableName = "ObservationDefaultSettings";
-            this.findDefaults.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.findDefaults.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.findDefaults.LabelText = "Defaults";
             this.findDefaults.LeftSideOffset = 60;
             this.findDefaults.Location = new System.Drawing.Point(7, 5);

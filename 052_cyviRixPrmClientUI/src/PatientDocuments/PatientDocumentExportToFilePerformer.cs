@@ -8,7 +8,7 @@ using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Misc;
 using cyviRix.Framework.Util;
 using System.Xml.Linq;
-using cyviRix.Prm.Client.Data.PrmApplication;
+using cyviRix.Prm.Client.Data;
 
 namespace cyviRix.Prm.Client.UI.PatientDocuments
 {

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using cyviRix.Prm.Client.Data;
-using cyviRix.Prm.Client.Data.PrmApplication;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.SendDocuments.Infrastructure;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.SendDocuments.Service;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.SendDocuments.Infrastructure.Factory;

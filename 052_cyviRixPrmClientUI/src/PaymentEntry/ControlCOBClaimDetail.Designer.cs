@@ -194,7 +194,7 @@ namespace cyviRix.Prm.Client.UI.PaymentEntry
             this._DiscountAmount.AutoSize = false;
             this._DiscountAmount.ColumnName = "DiscountAmount";
             this._DiscountAmount.ControlContextKey = "DiscountAmount";
-            this._DiscountAmount.InputDataFormatting = InputDataFormattingType.Currency;
+            this._DiscountAmount.InputDataFormatting = InputDataFormattingType.Money;
             this._DiscountAmount.Location = new System.Drawing.Point(127, 15);
             this._DiscountAmount.Mask = null;
             this._DiscountAmount.Name = "_DiscountAmount";
@@ -209,7 +209,7 @@ namespace cyviRix.Prm.Client.UI.PaymentEntry
             this._PatientResponsibleAmount.AutoSize = false;
             this._PatientResponsibleAmount.ColumnName = "PatientResponsibleAmount";
             this._PatientResponsibleAmount.ControlContextKey = "PatientResponsibleAmount";
-            this._PatientResponsibleAmount.InputDataFormatting = InputDataFormattingType.Currency;
+            this._PatientResponsibleAmount.InputDataFormatting = InputDataFormattingType.Money;
             this._PatientResponsibleAmount.Location = new System.Drawing.Point(127, 62);
             this._PatientResponsibleAmount.Mask = null;
             this._PatientResponsibleAmount.Name = "_PatientResponsibleAmount";
@@ -234,7 +234,7 @@ namespace cyviRix.Prm.Client.UI.PaymentEntry
             this._PerDayLimitAmount.AutoSize = false;
             this._PerDayLimitAmount.ColumnName = "PerDayLimitAmount";
             this._PerDayLimitAmount.ControlContextKey = "PerDayLimitAmount";
-            this._PerDayLimitAmount.InputDataFormatting = InputDataFormattingType.Currency;
+            this._PerDayLimitAmount.InputDataFormatting = InputDataFormattingType.Money;
             this._PerDayLimitAmount.Location = new System.Drawing.Point(127, 39);
             this._PerDayLimitAmount.Mask = null;
             this._PerDayLimitAmount.Name = "_PerDayLimitAmount";
@@ -269,7 +269,7 @@ namespace cyviRix.Prm.Client.UI.PaymentEntry
             this._NonpayableProfessionalComponentAmount.ColumnName = "NonpayableProfessionalComponentAmount";
             this._NonpayableProfessionalComponentAmount.ControlContextKey = "NonpayableProfessionalComponentAmount";
             this._NonpayableProfessionalComponentAmount.Cursor = System.Windows.Forms.Cursors.Default;
-            this._NonpayableProfessionalComponentAmount.InputDataFormatting = InputDataFormattingType.Currency;
+            this._NonpayableProfessionalComponentAmount.InputDataFormatting = InputDataFormattingType.Money;
             this._NonpayableProfessionalComponentAmount.Location = new System.Drawing.Point(133, 108);
             this._NonpayableProfessionalComponentAmount.MaxLength = 10;
             this._NonpayableProfessionalComponentAmount.Name = "_NonpayableProfessionalComponentAmount";
@@ -293,7 +293,7 @@ namespace cyviRix.Prm.Client.UI.PaymentEntry
             this._ESRDAmount.ColumnName = "ESRDPaymentAmount";
             this._ESRDAmount.ControlContextKey = "ESRDPaymentAmount";
             this._ESRDAmount.Cursor = System.Windows.Forms.Cursors.Default;
-            this._ESRDAmount.InputDataFormatting = InputDataFormattingType.Currency;
+            this._ESRDAmount.InputDataFormatting = InputDataFormattingType.Money;
             this._ESRDAmount.Location = new System.Drawing.Point(133, 85);
             this._ESRDAmount.MaxLength = 10;
             this._ESRDAmount.Name = "_ESRDAmount";
@@ -305,7 +305,7 @@ namespace cyviRix.Prm.Client.UI.PaymentEntry
             // 
             this._HCPCSPayableAmount.ColumnName = "HCPCSPayableAmount";
             this._HCPCSPayableAmount.ControlContextKey = "HCPCSPayableAmount";
-            this._HCPCSPayableAmount.InputDataFormatting = InputDataFormattingType.Currency;
+            this._HCPCSPayableAmount.InputDataFormatting = InputDataFormattingType.Money;
             this._HCPCSPayableAmount.Location = new System.Drawing.Point(133, 39);
             this._HCPCSPayableAmount.MaxLength = 10;
             this._HCPCSPayableAmount.Name = "_HCPCSPayableAmount";

@@ -520,7 +520,7 @@ namespace cyviRix.Prm.Client.UI.PaymentEntry
             this._txtUnallocated.AutoSize = false;
             this._txtUnallocated.ColumnName = "UndistributedBalance";
             this._txtUnallocated.ControlContextKey = "UndistributedBalance";
-            this._txtUnallocated.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.CurrencyNoSign;
+            this._txtUnallocated.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.Money;
             this._txtUnallocated.Location = new System.Drawing.Point(338, 91);
             this._txtUnallocated.Margin = new System.Windows.Forms.Padding(4);
             this._txtUnallocated.Mask = null;
@@ -545,7 +545,7 @@ namespace cyviRix.Prm.Client.UI.PaymentEntry
             this._txtAmount.AutoSize = false;
             this._txtAmount.ColumnName = "AmountInverse";
             this._txtAmount.ControlContextKey = "AmountInverse";
-            this._txtAmount.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.CurrencyNoSign;
+            this._txtAmount.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.Money;
             this._txtAmount.Location = new System.Drawing.Point(338, 62);
             this._txtAmount.Margin = new System.Windows.Forms.Padding(4);
             this._txtAmount.Mask = null;

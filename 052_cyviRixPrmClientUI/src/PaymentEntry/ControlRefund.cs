@@ -1314,7 +1314,7 @@ namespace cyviRix.Prm.Client.UI.PaymentEntry
             // 
             // prmTextBoxStartingReferenceNumber
             // 
-            this.prmTextBoxStartingReferenceNumber.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.Number;
+            this.prmTextBoxStartingReferenceNumber.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.SimpleNumericFormat;
             this.prmTextBoxStartingReferenceNumber.Location = new System.Drawing.Point(159, 19);
             this.prmTextBoxStartingReferenceNumber.Name = "prmTextBoxStartingReferenceNumber";
             this.prmTextBoxStartingReferenceNumber.Size = new System.Drawing.Size(90, 27);

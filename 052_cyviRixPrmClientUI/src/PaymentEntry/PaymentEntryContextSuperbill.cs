@@ -4,10 +4,8 @@ using System.Windows.Forms;
 using Neo.Core;
 using cyviRix.Prm.Client.UI;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.UI.DropDownControls;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.BusinessObject.Lookups;
 
 namespace cyviRix.Prm.Client.UI.PaymentEntry
 {

@@ -12,7 +12,6 @@ using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.UI.BaseControls.Spread;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Framework.Xml;
-using cyviRix.Prm.BusinessObject.SearchCriteria;
 using cyviRix.Prm.Client.UI.BaseControls;
 
 namespace cyviRix.Prm.Client.UI.PaymentEntry

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using Neo.Core;
 using cyviRix.Prm.Client.UI.BaseControls;
-using PQRSUtil;
 using cyviRix.Prm.BusinessObject;
 using System.Collections.Generic;
 using cyviRix.Prm.Client.Data;

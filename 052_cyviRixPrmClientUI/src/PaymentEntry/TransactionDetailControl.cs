@@ -10,7 +10,6 @@ using Neo;
 using Neo.Core;
 using Neo.Framework;
 using Neo.Core.Qualifiers;
-using Neo.Framework.DataAccess;
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
 

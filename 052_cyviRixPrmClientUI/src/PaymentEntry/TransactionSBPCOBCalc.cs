@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using Neo.ApplicationFramework.Common;
 using cyviRix.Prm.BusinessObject;
 using Neo.Core;
 

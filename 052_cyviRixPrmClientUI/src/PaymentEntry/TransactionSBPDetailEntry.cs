@@ -5,17 +5,13 @@ using System.Windows;
 using System.Windows.Forms;
 
 using AppService.Core;
-using ApplicationServer.Interface;
 using Neo.Core;
 using Neo.Framework;
-using Neo.ApplicationFramework.Interfaces;
-using Neo.ApplicationFramework.Interfaces.PropertyToolRuntime;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.UI.BaseControls;
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
 using cyviRix.Prm.Client.Data;
-using cyviRix.Prm.Client.UI.ObjectControls;
 using FrameworkBO;
 
 #endregion Using directives

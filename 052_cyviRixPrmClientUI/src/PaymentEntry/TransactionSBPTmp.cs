@@ -4,10 +4,8 @@ using System;
 using Neo.Core;
 using Neo.Framework;
 
-using AppService.Core.BusinessObject;
 
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.BusinessObject.Interface;
 
 namespace cyviRix.Prm.Client.UI.PaymentEntry
 {

@@ -2,11 +2,9 @@ using System;
 using System.Linq;
 using Neo.Core;
 using Neo.Core.Qualifiers;
-using Neo.Data;
 using log4net;
 
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.UtilityLib;
 using cyviRix.Prm.Client.UI.BaseControls;
 
 namespace cyviRix.Prm.Client.UI.PaymentEntry

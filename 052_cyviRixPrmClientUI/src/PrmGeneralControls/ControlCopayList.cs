@@ -2,12 +2,9 @@ using System.Windows.Forms;
 using System.Drawing;
 using cyviRix.Prm.BusinessObject;
 using Neo.Core;
-using Neo.Collections.Specialized;
-using Neo.Query;
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.Comment;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.UIUtility;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls

@@ -10,7 +10,6 @@ using Neo;
 using Neo.Core;
 using Neo.Framework;
 using System.Drawing;
-using cyviRix.Prm.Client.UI.PrmSystemControls;
 using FarPoint.Win.Spread;
 using System.ComponentModel;
 using System.Collections.Generic;

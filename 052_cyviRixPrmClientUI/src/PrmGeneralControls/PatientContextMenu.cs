@@ -917,7 +917,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls
         /// </summary>
         protected void CreateAddInButtons (PrmContextMenu contextMenu)
         {
-            XmlElement xmlInfo = PrmApplication.ApplicationContext.CurrentUser.GetAddIn (CurrentUserBase.AddIn.Patient_Menu);
+            XmlElement xmlInfo = PrmApplication.ApplicationContext.CurrentUser.GetAddIn (CurrentUserBase.AddIn.PatientDemographic);
             if (xmlInfo != null)
             {
                 Boolean initialSeparator = false;

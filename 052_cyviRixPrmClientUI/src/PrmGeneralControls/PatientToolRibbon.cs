@@ -259,7 +259,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls
 		{
 			// Add-in items come from user configuration. When none exist, the button is disabled
 			// instead of being shown with an empty menu.
-			List<PrmToolStripMenuItem> AddInButtons = ToolStripUtil.CreateAddInMenuItems(true, CurrentUserBase.AddIn.PatientPatientDemographics, buttonAddIn_Click);
+			List<PrmToolStripMenuItem> AddInButtons = ToolStripUtil.CreateAddInMenuItems(true, CurrentUserBase.AddIn.PatientDemographic, buttonAddIn_Click);
 			if (AddInButtons.Count > 0)
 			{
 				ContextMenuStrip menu = new ContextMenuStrip();
@@ -294,7 +294,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls
 				// visit it falls back to the demographics list.
 				if (PatientToolBarMode == PatientToolBarModeType.FNC && visitUid != Guid.Empty)
 				{
-					customNotePrint = CurrentUserBase.CustomNotePrint.VisitNote;
+					customNotePrint = CurrentUserBase.CustomNotePrint.Progress;
 				}
 				XmlElement reports = PrmApplication.ApplicationContext.CurrentUser.GetCustomNotePrint(customNotePrint);
 				if (reports != null)

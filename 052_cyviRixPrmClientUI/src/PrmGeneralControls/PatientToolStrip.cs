@@ -1039,7 +1039,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls
 			if ((hideButtons & HideButtonsEnum.AddIns) == HideButtonsEnum.AddIns)
 				return;
 
-			XmlElement addInGroup = PrmApplication.ApplicationContext.CurrentUser.GetAddIn(CurrentUserBase.AddIn.AddIns);
+			XmlElement addInGroup = PrmApplication.ApplicationContext.CurrentUser.GetAddIn(CurrentUserBase.AddIn.PatientToolbar);
 			if (addInGroup != null)
 			{
 				foreach (XmlElement xAddIn in addInGroup.ChildNodes)

@@ -283,7 +283,7 @@ namespace cyviRix.Prm.Client.UI.Replication
             this.findCacheMachine.ColumnName = "CacheMachineUid";
             this.findCacheMachine.ControlContextKey = "CacheMachineUid";
             this.findCacheMachine.FindTableName = "ListCacheMachine";
-            this.findCacheMachine.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.findCacheMachine.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.findCacheMachine.LabelText = "Replication Client";
             this.findCacheMachine.LeftSideOffset = 90;
             this.findCacheMachine.Location = new System.Drawing.Point(3, 88);

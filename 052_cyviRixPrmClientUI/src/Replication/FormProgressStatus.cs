@@ -7,7 +7,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Neo.Core;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.Data.Entity;
 using cyviRix.Prm.Client.UI.BaseControls;
 using System.Xml;
 using System.Xml.Linq;

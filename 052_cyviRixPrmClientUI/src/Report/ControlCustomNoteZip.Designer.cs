@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using System.Windows.Forms;
-using cyviRix.Framework.Localization;
 using cyviRix.Prm.Client.UI.BaseControls;
 
 namespace cyviRix.Prm.Client.UI.Report

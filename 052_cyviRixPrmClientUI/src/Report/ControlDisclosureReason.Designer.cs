@@ -69,7 +69,7 @@ partial class ControlDisclosureReason
             this.requestedOfProviderFindControl.BackColor = System.Drawing.Color.White;
             this.requestedOfProviderFindControl.BorderStyle = System.Windows.Forms.BorderStyle.None;
             this.requestedOfProviderFindControl.FindTableName = "ViewProvider";
-            this.requestedOfProviderFindControl.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.requestedOfProviderFindControl.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.requestedOfProviderFindControl.LabelText = "Requested Of Provider";
             this.requestedOfProviderFindControl.LeftSideOffset = 150;
             this.requestedOfProviderFindControl.Location = new System.Drawing.Point(6, 137);
@@ -86,7 +86,7 @@ partial class ControlDisclosureReason
             this.releasingProviderFindControl.BackColor = System.Drawing.Color.White;
             this.releasingProviderFindControl.BorderStyle = System.Windows.Forms.BorderStyle.None;
             this.releasingProviderFindControl.FindTableName = "ViewProvider";
-            this.releasingProviderFindControl.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.releasingProviderFindControl.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.releasingProviderFindControl.LabelText = "Releasing Provider";
             this.releasingProviderFindControl.LeftSideOffset = 150;
             this.releasingProviderFindControl.Location = new System.Drawing.Point(6, 22);
@@ -103,7 +103,7 @@ partial class ControlDisclosureReason
             this.recipientProviderFindControl.BackColor = System.Drawing.Color.White;
             this.recipientProviderFindControl.BorderStyle = System.Windows.Forms.BorderStyle.None;
             this.recipientProviderFindControl.FindTableName = "ViewProvider";
-            this.recipientProviderFindControl.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.recipientProviderFindControl.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.recipientProviderFindControl.LabelText = "Recipient Provider";
             this.recipientProviderFindControl.LeftSideOffset = 150;
             this.recipientProviderFindControl.Location = new System.Drawing.Point(6, 80);
@@ -145,7 +145,7 @@ partial class ControlDisclosureReason
             this.reasonFindControl.BackColor = System.Drawing.Color.White;
             this.reasonFindControl.BorderStyle = System.Windows.Forms.BorderStyle.None;
             this.reasonFindControl.FindTableName = "ListDisclosureReason";
-            this.reasonFindControl.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.reasonFindControl.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.reasonFindControl.LabelText = "Reason";
             this.reasonFindControl.LeftSideOffset = 150;
             this.reasonFindControl.Location = new System.Drawing.Point(6, 51);

@@ -135,7 +135,7 @@ namespace cyviRix.Prm.Client.UI.Report
 				| System.Windows.Forms.AnchorStyles.Right)));
 			this.findMedicalServicesProvider.BackColor = System.Drawing.SystemColors.Control;
 			this.findMedicalServicesProvider.FindTableName = "ViewMedicalServicesProvider";
-			this.findMedicalServicesProvider.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+			this.findMedicalServicesProvider.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
 			this.findMedicalServicesProvider.LabelText = "Medical Services Provider";
 			this.findMedicalServicesProvider.LeftSideOffset = 179;
 			this.findMedicalServicesProvider.Location = new System.Drawing.Point(8, 127);
@@ -216,7 +216,7 @@ namespace cyviRix.Prm.Client.UI.Report
 				| System.Windows.Forms.AnchorStyles.Right)));
 			this.findTextControlCoverSheetServiceSite.BackColor = System.Drawing.SystemColors.Control;
 			this.findTextControlCoverSheetServiceSite.FindTableName = "ListServiceSite";
-			this.findTextControlCoverSheetServiceSite.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+			this.findTextControlCoverSheetServiceSite.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
 			this.findTextControlCoverSheetServiceSite.LabelText = "Service Site      ";
 			this.findTextControlCoverSheetServiceSite.LeftSideOffset = 120;
 			this.findTextControlCoverSheetServiceSite.Location = new System.Drawing.Point(12, 26);
@@ -234,7 +234,7 @@ namespace cyviRix.Prm.Client.UI.Report
 			this.findTextControlCoverSheet.BackColor = System.Drawing.SystemColors.Control;
 			this.findTextControlCoverSheet.Enabled = false;
 			this.findTextControlCoverSheet.FindTableName = "ViewFindFaxCoverSheet";
-			this.findTextControlCoverSheet.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+			this.findTextControlCoverSheet.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
 			this.findTextControlCoverSheet.LabelText = "Cover Sheet     ";
 			this.findTextControlCoverSheet.LeftSideOffset = 119;
 			this.findTextControlCoverSheet.Location = new System.Drawing.Point(12, 60);
@@ -350,7 +350,7 @@ namespace cyviRix.Prm.Client.UI.Report
 				| System.Windows.Forms.AnchorStyles.Right)));
 			this.recipientFindControl.BackColor = System.Drawing.SystemColors.Control;
 			this.recipientFindControl.FindTableName = "ViewProvider";
-			this.recipientFindControl.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+			this.recipientFindControl.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
 			this.recipientFindControl.LabelText = "Recipient Provider";
 			this.recipientFindControl.LeftSideOffset = 129;
 			this.recipientFindControl.Location = new System.Drawing.Point(8, 127);
@@ -368,7 +368,7 @@ namespace cyviRix.Prm.Client.UI.Report
 				| System.Windows.Forms.AnchorStyles.Right)));
 			this.reasonFindControl.BackColor = System.Drawing.SystemColors.Control;
 			this.reasonFindControl.FindTableName = "ListDisclosureReason";
-			this.reasonFindControl.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+			this.reasonFindControl.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
 			this.reasonFindControl.LabelText = "Reason";
 			this.reasonFindControl.LeftSideOffset = 129;
 			this.reasonFindControl.Location = new System.Drawing.Point(8, 23);
@@ -386,7 +386,7 @@ namespace cyviRix.Prm.Client.UI.Report
 				| System.Windows.Forms.AnchorStyles.Right)));
 			this.patientFindControl.BackColor = System.Drawing.SystemColors.Control;
 			this.patientFindControl.FindTableName = "ViewFindPatient";
-			this.patientFindControl.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+			this.patientFindControl.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
 			this.patientFindControl.LabelText = "Patient";
 			this.patientFindControl.LeftSideOffset = 129;
 			this.patientFindControl.Location = new System.Drawing.Point(7, 127);
@@ -404,7 +404,7 @@ namespace cyviRix.Prm.Client.UI.Report
 				| System.Windows.Forms.AnchorStyles.Right)));
 			this.serviceFindControl.BackColor = System.Drawing.SystemColors.Control;
 			this.serviceFindControl.FindTableName = "ListServiceSite";
-			this.serviceFindControl.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+			this.serviceFindControl.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
 			this.serviceFindControl.LabelText = "Service Site";
 			this.serviceFindControl.LeftSideOffset = 129;
 			this.serviceFindControl.Location = new System.Drawing.Point(7, 127);

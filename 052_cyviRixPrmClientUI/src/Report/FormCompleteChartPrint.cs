@@ -911,7 +911,7 @@ namespace cyviRix.Prm.Client.UI.Report
             this.findCompleteChartPrint.BackColor = System.Drawing.Color.White;
             this.findCompleteChartPrint.BorderStyle = System.Windows.Forms.BorderStyle.None;
             this.findCompleteChartPrint.FindTableName = "ListCustomNotePrint";
-            this.findCompleteChartPrint.LabelPosition = FindControlLabelPosition.Left;
+            this.findCompleteChartPrint.LabelPosition = FindControlLabelPosition.LabelLeft;
             this.findCompleteChartPrint.LabelText = "Complete Chart Print";
             this.findCompleteChartPrint.LeftSideOffset = 160;
             this.findCompleteChartPrint.Location = new System.Drawing.Point(9, 10);
@@ -927,7 +927,7 @@ namespace cyviRix.Prm.Client.UI.Report
             | System.Windows.Forms.AnchorStyles.Right)));
             this.findLimitTimeframe.BackColor = System.Drawing.Color.White;
             this.findLimitTimeframe.DateColumnName = null;
-            this.findLimitTimeframe.LabelPosition = FindControlLabelPosition.Left;
+            this.findLimitTimeframe.LabelPosition = FindControlLabelPosition.LabelLeft;
             this.findLimitTimeframe.LabelText = "Limit to Timeframe";
             this.findLimitTimeframe.LeftSideOffset = 129;
             this.findLimitTimeframe.Location = new System.Drawing.Point(9, 261);

@@ -189,7 +189,7 @@ namespace cyviRix.Prm.Client.UI.Report {
 
             toolStripContainer.TopToolStripPanel.Controls.Add(this.toolBarOPS);
 
-            ToolStripUtil.CreatePrintToolbar(this.toolStripContainer.TopToolStripPanel, CurrentUserBase.CustomNotePrint.OPS_Text, new EventHandler(CustomPrintButton_Click));
+            ToolStripUtil.CreatePrintToolbar(this.toolStripContainer.TopToolStripPanel, CurrentUserBase.CustomNotePrint.OPS, new EventHandler(CustomPrintButton_Click));
 
             CreateIncompleteNoteToolstrip();
 

@@ -1,4 +1,3 @@
-using cyviRix.Prm.BusinessObject.Client;
 namespace cyviRix.Prm.Client.UI.Report {
     /// <summary>
     /// Pairs a category kind with optional data that goes with it.

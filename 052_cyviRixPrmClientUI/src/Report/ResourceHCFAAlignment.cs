@@ -1,4 +1,3 @@
-using cyviRix.Prm.BusinessObject.Client;
 namespace cyviRix.Prm.Client.UI.Report {
     /// <summary>
     ///   A strongly-typed resource class, for looking up localized strings, etc.

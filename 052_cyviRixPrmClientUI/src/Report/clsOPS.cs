@@ -19,6 +19,8 @@ namespace cyviRix.Prm.Client.UI.Report
 {
     public partial class clsOPS : IDisposable
     {
+        private readonly HtmlWriter mobjHtmlWriter = new HtmlWriter();
+
         #region getVisitVital
         private string GetVisitVital(Visit objVisit)
         {

@@ -167,7 +167,7 @@ namespace cyviRix.Prm.Client.UI.Rx {
             this._timespanSentDate.ControlContextKey = "eRxSentDateTime";
             this._timespanSentDate.DateColumnName = "";
             this._timespanSentDate.Label = this._labelSentDate;
-            this._timespanSentDate.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this._timespanSentDate.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this._timespanSentDate.LabelText = null;
             this._timespanSentDate.Location = new System.Drawing.Point(92, 2);
             this._timespanSentDate.Margin = new System.Windows.Forms.Padding(4);

@@ -5,18 +5,14 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using Neo.ApplicationFramework.Interfaces;
 
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.UI.BaseControls.BindingContext;
 using cyviRix.Prm.Client.UI.BaseControls.Find;
 using cyviRix.Prm.Client.UtilityLibrary;
 using Neo.Core.Qualifiers;
-using cyviRix.Prm.Client.UI.Reports;
-using cyviRix.Prm.Client.UtilityLibrary.Properties;
 using Neo.Core;
 
 namespace cyviRix.Prm.Client.UI.Rx
@@ -302,7 +298,7 @@ namespace cyviRix.Prm.Client.UI.Rx
             this._timespanDates.BackColor = System.Drawing.Color.White;
             this._timespanDates.DateColumnName = "VisitDate";
             this._timespanDates.DateOnly = true;
-            this._timespanDates.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LeftOfControl;
+            this._timespanDates.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this._timespanDates.LabelText = null;
             this._timespanDates.Location = new System.Drawing.Point(140, 2);
             this._timespanDates.Margin = new Padding(4);

@@ -321,7 +321,7 @@ namespace cyviRix.Prm.Client.UI.Scheduler
             // Creates one slider per child of the user's Schedule add-in element. Each child is
             // cast to XmlElement below, so each must be one, and each supplies Name and
             // ViewerAssemblyQualifiedName.
-            XmlElement sliderElement = PrmApplication.ApplicationContext.CurrentUser.GetAddIn(CurrentUserBase.AddIn.Schedule) as XmlElement;
+            XmlElement sliderElement = PrmApplication.ApplicationContext.CurrentUser.GetAddIn(CurrentUserBase.AddIn.Appointment) as XmlElement;
 
             if (sliderElement != null && sliderElement.ChildNodes.Count > 0)
             {

@@ -7,13 +7,10 @@ using System.Xml;
 using System.Drawing;
 
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.UI.BaseControls.Work;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.BusinessObject;
 
-using Neo.ApplicationFramework;
-using Neo.ApplicationFramework.Interfaces;
 using Neo.Framework;
 
 namespace cyviRix.Prm.Client.UI.Scheduler

@@ -1,7 +1,5 @@
 using cyviRix.Prm.Client.Data;
-using cyviRix.Prm.Client.Data.BatchProcessing;
 using cyviRix.Prm.Client.Interfaces;
-using Neo.ApplicationFramework.Interfaces;
 using System;
 using System.Threading.Tasks;
 using System.Windows.Forms;

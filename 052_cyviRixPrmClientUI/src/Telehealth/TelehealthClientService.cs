@@ -3,7 +3,6 @@ using System.Linq;
 using AppService.Frameworks.Validation;
 using cyviRix.Prm.BusinessObject.Interfaces;
 using cyviRix.Prm.Client.Data;
-using cyviRix.Prm.Client.UI.Telehealth.Interfaces;
 using cyviRix.Prm.Client.UtilityLibrary;
 using Neo.Core;
 using Neo.Framework;

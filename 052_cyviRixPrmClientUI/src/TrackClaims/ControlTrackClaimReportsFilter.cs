@@ -6,13 +6,10 @@ using System.Windows.Forms;
 using Neo;
 using Neo.Core;
 using Neo.Core.Qualifiers;
-using Neo.Collections;
 using Neo.Framework;
-using Neo.Framework.Generic;
 
 
 using cyviRix.Prm.Client.Data;
-using cyviRix.Prm.Client.Data.DataSets;
 using cyviRix.Prm.Client.UI;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.UI.BaseControls.Find;
@@ -393,7 +390,7 @@ namespace cyviRix.Prm.Client.UI.TrackClaims
             this._timespanImportDate.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             this._timespanImportDate.BackColor = System.Drawing.Color.White;
             this._timespanImportDate.DateColumnName = null;
-            this._timespanImportDate.LabelPosition = FindControlLabelPosition.Left;
+            this._timespanImportDate.LabelPosition = FindControlLabelPosition.LabelLeft;
             this._timespanImportDate.LabelText = null;
             this._timespanImportDate.Location = new System.Drawing.Point( 163, 234 );
             this._timespanImportDate.Margin = new System.Windows.Forms.Padding( 4 );

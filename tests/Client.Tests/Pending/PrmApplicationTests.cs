@@ -4,7 +4,6 @@ using cyviRix.Framework.Util;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.Data;
 using Neo.Core;
-using StructureMap;
 using Xunit;
 
 namespace Client.Tests
@@ -38,8 +37,7 @@ namespace Client.Tests
         [Fact]
         public void ContextComesFromSettingsAndSeededDatabase()
         {
-            var container = new Container(new PrmClientDataRegistry());
-            IApplicationContext app = PrmApplication.InitializeApplicationContext(new PrmDependencyService(container));
+            IApplicationContext app = ClientContainer.InitializeApplicationContext();
 
             NameObjectCollection settings = new NameObjectCollection();
             settings.Add("application server", "localhost");

@@ -13,6 +13,7 @@ namespace Client.Tests
         [Fact]
         public void SheetFillsFromRowsAndReadsBack()
         {
+            ClientContainer.InitializeApplicationContext();
             using (var grid = new PrmSpreadSingleSheetXDocument())
             {
                 grid.ColumnDefinition = XElement.Parse(

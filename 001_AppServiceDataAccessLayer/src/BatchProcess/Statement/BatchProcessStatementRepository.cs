@@ -364,7 +364,7 @@ namespace AppService.DataAccessLayer.BatchProcess.Statement
                 {
                     // With no stored attachment, the document is produced from the statement data
                     // on request.
-                    return new StatementBatchProcessRepository(this.electronicStatementRepository)
+                    return new StatementBatchProcessRepository()
                         .GetStatementDocument(objectContext, batchProcessDetailUid);
                 }
 
@@ -569,7 +569,7 @@ namespace AppService.DataAccessLayer.BatchProcess.Statement
         {
             PracticeSettings practiceSettings = PracticeSettings.GetPracticeSettings(objectContext, true);
             // A null practice setting counts as false.
-            bool statementsByFinancialCenter = practiceSettings.StatementsByFinancialCenterNull != null && practiceSettings.StatementsByFinancialCenter == true;
+            bool statementsByFinancialCenter = practiceSettings.StatementsByFinancialCenter;
             return statementsByFinancialCenter;
         }
 

@@ -1,3 +1,4 @@
+using cyviRix.FrameworkBO.Util.IMODiagnosisSearch;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -5,8 +5,6 @@ using AppService.Core.Models.Fhir.Elements;
 using AppService.Core.Models.Fhir.Request;
 using AppService.Core.Models.Fhir.Resources;
 using AppService.Frameworks.Core.Extensions;
-using SqlHelper = cyviRix.Prm.BusinessObject.Helpers.SqlHelper;
-using Resource = AppService.Core.Models.Fhir.Request.Resource;
 using cyviRix.Prm.BusinessObject;
 using Neo.Core;
 

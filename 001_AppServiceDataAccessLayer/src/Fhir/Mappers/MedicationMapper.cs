@@ -8,6 +8,8 @@ using Neo.Core;
 
 namespace AppService.DataAccessLayer.Fhir.Mappers
 {
+    using Medication = AppService.Core.Models.Fhir.Resources.Medication;
+
     /// <summary>
     /// Maps medication SIG records to FHIR Medication resources, each with a single RxNorm coding.
     /// </summary>

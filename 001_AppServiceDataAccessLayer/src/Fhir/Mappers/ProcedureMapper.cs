@@ -5,7 +5,6 @@ using cyviRix.Prm.BusinessObject;
 using Neo.Core;
 using System.Collections.Generic;
 using System.Linq;
-using Procedure = cyviRix.Prm.BusinessObject.Procedure;
 
 namespace AppService.DataAccessLayer.Fhir.Mappers
 {

@@ -228,7 +228,7 @@ namespace AppService.DataAccessLayer.History.Medication
             var xpath = string.Format("Settings/MedicationHxFilter/Filter[@Type='{0}' and @SubType='{1}']",
                 filterType,
                 filterSubtype);
-            var xmlElement = _prmCurrentUserSettingsRepository.GetElement(xpath);
+            var xmlElement = _prmCurrentUserSettingsRepository.GetElement(xpath, false);
             if (xmlElement == null)
             {
                 return null;
@@ -248,7 +248,7 @@ namespace AppService.DataAccessLayer.History.Medication
                 var xpath = string.Format("Settings/MedicationHxFilter/Filter[@Type='{0}' and @SubType='{1}']",
                     filterType,
                     filterSubtype);
-                _prmCurrentUserSettingsRepository.GetElement(xpath).SetAttribute("FilterUid", saveLastMedicationFilterDto.FilterId.ToString());
+                _prmCurrentUserSettingsRepository.GetElement(xpath, false).SetAttribute("FilterUid", saveLastMedicationFilterDto.FilterId.ToString());
                 _prmCurrentUserSettingsRepository.Save();
             }
 

@@ -8,6 +8,7 @@ using AppService.Core.Models.IntegrationPartners.SureScripts.JsonObjects;
 using AppService.Core.Models.Surescripts.SPE;
 using AppService.Core.Repositories;
 using AppService.Core.Repositories.IntegrationPartner;
+using AppService.Frameworks.Core.Extensions;
 using AppService.DataAccessLayer.IntegrationPartners.CommonWell;
 using cyviRix.Framework.Interfaces;
 using cyviRix.FrameworkBO.Interfaces;
@@ -30,6 +31,7 @@ using FrameworkBO.Util.Cat1Config;
 using FrameworkBO.Util.ChartDocParsing;
 using Patient = cyviRix.Prm.BusinessObject.Patient;
 using Person = cyviRix.Prm.BusinessObject.Person;
+using Attachment = cyviRix.Prm.BusinessObject.Attachment;
 using DocumentReference = AppService.Core.Models.IntegrationPartners.SureScripts.JsonObjects.DocumentReference;
 
 namespace AppService.DataAccessLayer.IntegrationPartners.SureScripts

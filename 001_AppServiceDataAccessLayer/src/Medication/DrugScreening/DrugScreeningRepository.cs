@@ -23,7 +23,6 @@ using INddDrugScreeningService = cyviRix.FrameworkBO.Interfaces.INddDrugScreenin
 using IVisitContext = AppService.Core.Models.FNC.IVisitContext;
 using NddDrugScreeningResultDto = AppService.Core.Models.Medication.NddDrugScreeningResultDto;
 using Patient = cyviRix.Prm.BusinessObject.Patient;
-using UserDto = AppService.Core.Models.Auth.UserDto;
 using Visit = cyviRix.Prm.BusinessObject.Visit;
 using VisitBase = cyviRix.Prm.BusinessObject.VisitBase;
 

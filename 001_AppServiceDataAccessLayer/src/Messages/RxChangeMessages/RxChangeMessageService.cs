@@ -22,7 +22,6 @@ using FluentValidation.Results;
 using cyviRix.Framework.Interfaces;
 using cyviRix.FrameworkBO.Interfaces;
 using cyviRix.Prm.BusinessObject;
-using JobTask;
 using Neo.Core;
 using Neo.Core.Qualifiers;
 using System;

@@ -7,7 +7,6 @@ using AppService.DomainLayer.Messages.ServiceOrderApprovalMessages.Entities;
 using AppService.DomainLayer.Messages.ServiceOrderApprovalMessages.Values;
 using AppService.Frameworks.Core.Mappers;
 using AppService.Frameworks.Core.Extensions;
-using InterfaceEngine;
 
 namespace AppService.DataAccessLayer.Messages.ServiceOrderApprovalMessage
 {

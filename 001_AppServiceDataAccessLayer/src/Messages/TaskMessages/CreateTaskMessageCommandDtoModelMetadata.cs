@@ -6,7 +6,6 @@ using AppService.DomainLayer.Messages.Common.Entities;
 using AppService.DomainLayer.Messages.TaskMessages.Entities;
 using AppService.Frameworks.Validation.ModelMetadata;
 using AppService.Frameworks.Validation.Repositories;
-using InterfaceEngine;
 
 namespace AppService.DataAccessLayer.Messages.TaskMessages
 {

@@ -7,7 +7,6 @@ using AppService.DomainLayer.Messages.Common.Values;
 using AppService.DomainLayer.Messages.TaskMessages.Entities;
 using AppService.Frameworks.Validation.ModelMetadata;
 using AppService.Frameworks.Validation.Repositories;
-using InterfaceEngine;
 
 namespace AppService.DataAccessLayer.Messages.TaskMessages
 {

@@ -1,5 +1,3 @@
-using System.Drawing.Imaging;
-
 namespace AppService.DomainLayer.Common.Documents
 {
     /// <summary>
@@ -7,8 +5,10 @@ namespace AppService.DomainLayer.Common.Documents
     /// </summary>
     public class DocumentPageImage
     {
-        public byte[] Image { get; set; }
+        public byte[] ImageBytes { get; set; }
 
-        public ImageFormat Format { get; set; }
+        public int PageCount { get; set; }
+
+        public int PageNumber { get; set; }
     }
 }

@@ -13,7 +13,6 @@ namespace AppService.WebApi.Controllers.FND
     {
         private readonly IActivitySinceLastVisitRepository _activitySinceLastVisitRepository;
         private readonly IPatientAttachmentRepository _patientAttachmentRepository;
-        private readonly cyviRix.FrameworkBO.Interfaces.IPersistentNoteService _persistentNoteService;
 
         public ActivitySinceLastVisitController(IActivitySinceLastVisitRepository activitySinceLastVisitRepository, IPatientAttachmentRepository patientAttachmentRepository)
         {

@@ -6,7 +6,6 @@ using AppService.Core.Models.Security;
 using AppService.Core.Repositories;
 using AppService.Core.Services.Security;
 using AppService.Core.Services.Users;
-using AppService.Frameworks.Services;
 using AppService.Frameworks.Validation;
 using AppService.WebApi.CustomAttributes;
 using AppService.WebApi.Models;

@@ -8,49 +8,7 @@ namespace cyviRix.Framework.eRxWS.Parser.RxHub
 {
     public partial class ImportFormularyProcessor : IDisposable
     {
-        /// <summary>
-        /// The suffix on each procedure name matches the record type written by the Process method
-        /// that uses it.
-        /// </summary>
-        protected const string _UpdateeRxFormularyCoverage_RRT_SP = "UpdateeRxFormularyCoverage_RRT";
-        protected const string _UpdateeRxFormularyCoverage_RDT_SP = "UpdateeRxFormularyCoverage_RDT";
-        protected const string _UpdateeRxFormularyCoverage_GDA_SP = "UpdateeRxFormularyCoverage_GDA";
-        protected const string _UpdateeRxFormularyCoverage_GDT_SP = "UpdateeRxFormularyCoverage_GDT";
 
-        /// <summary>
-        /// Parameter names must match those of the stored procedures. Each command from
-        /// GetCommandForInsert is expected to already contain every name used, because indexing a
-        /// missing name in SqlParameterCollection throws.
-        /// </summary>
-        protected const string _PayorIDParameter = "@PayorID";
-        protected const string _EffectiveDateParameter = "@EffectiveDate";
-        protected const string _LastDownloadedDateParameter = "@LastDownloadedDate";
-        protected const string _ProductServiceIDSourceParameter = "@ProductServiceIDSource";
-        protected const string _ProductServiceIDQualifierParameter = "@ProductServiceIDQualifier";
-        protected const string _DrugReferenceNumberParameter = "@DrugReferenceNumber";
-        protected const string _DrugReferenceQualifierParameter = "@DrugReferenceQualifier";
-        protected const string _RxNormCodeParameter = "@RxNormCode";
-        protected const string _RxNormQualifierParameter = "@RxNormQualifier";
-        protected const string _FormularyCoverageOrgUidParameter = "@FormularyCoverageOrgUid";
-        protected const string _CoverageListIDParameter = "@CoverageListID";
-        protected const string _CoverageIDParameter = "@CoverageID";
-        protected const string _CoverageListTypeParameter = "@CoverageListType";
-        protected const string _ResourceLinkTypeParameter = "@ResourceLinkType";
-        protected const string _URLParameter = "@URL";
-        protected const string _MinimumAgeParameter = "@MinimumAge";
-        protected const string _MinimumAgeQualifierParameter = "@MinimumAgeQualifier";
-        protected const string _MaximumAgeParameter = "@MaximumAge";
-        protected const string _MaximumAgeQualifierParameter = "@MaximumAgeQualifier";
-        protected const string _GenderParameter = "@Gender";
-        protected const string _ExtractDateParameter = "@ExtractDate";
-        protected const string _ListActionParameter = "@ListAction";
-
-        /// <summary>
-        /// Running totals over every GDA, GDT and RRT record handled by this instance; they are
-        /// never reset here.
-        /// </summary>
-        protected long _ndcHasMedID = 0; //ndc has a mediID match in NDC table
-        protected long _ndcDoesNotHaveMedID = 0; //ndc does not have a medi id match in ndc table
 
         /// <summary>
         /// Writes one GDA record through its stored procedure. Age limits are passed on as the raw

@@ -19,34 +19,9 @@ namespace cyviRix.Framework.eRxWS.Parser.RxHub
     public partial class ImportFormularyProcessor : IDisposable
     {
         #region Constant
-        protected const string dateFormat = "yyyyMMdd";
-        protected const int _PageSize = 500;
-        protected const string _CompressFileOutputPath = "Result";
-        protected const string _BCPOutputPath = "BCPResult";
-        protected const string _eRxWSFBFB_ExportData_SP = "eRxWSFBFB_ExportData";
-        protected const string _Delete_eRxWSFBFBImportData_SP = "Delete_eRxWSFBFBImportData";
-        protected const string _FormularyVendorUidParameter = "@FormularyVendorUid";
-        protected const string _PayorIDParameter = "@PayorID";
-        protected const string _EffectiveDateParameter = "@EffectiveDate";
-        protected const string _FormularyAndBenefitRecordTypeParameter = "@FormularyAndBenefitRecordType";
-        protected const string _FormularyAndBenefitListIDParameter = "@FormularyAndBenefitListID";
-        protected const string _FormularyAndBenefitListTypeParameter = "@FormularyAndBenefitListType";
-        protected const string _FormularyAndBenefitIDParameter = "@FormularyAndBenefitID";
-        protected const string _ExtractDateParameter = "@ExtractDate";
-        protected const string _ExportPathParameter = "@ExportPath";
-        protected const string _deleteAllTablesParameter = "@deleteAllTables";
-        protected const string _FormatFileNameParameter = "@FormatFileName";
-        protected const string _DataFileNameParameter = "@DataFileName";
-        protected const string _orgUidParameter = "@orgUid";
-        protected const string _DataChangedParameter = "@DataChanged";
         #endregion
 
         #region Member
-        protected long _ImportedVersion;
-        protected XElement _ProcessorElement;
-        protected string _formularyExportPath;
-        protected string _formularyExportLogPath;
-        protected string _formularyImportPath;
         #endregion
 
         #region Import

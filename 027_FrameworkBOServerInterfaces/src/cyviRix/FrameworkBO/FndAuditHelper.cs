@@ -19,7 +19,7 @@ namespace cyviRix.FrameworkBO
             return string.Format("FND Update {0} Visit Note ({1})", visit.IsCompleted ? "completed" : "incomplete", visit.VisitDate.ToShortDateString());
         }
 
-        public static string CreateAuditString(this ObjectContext objectContext, Guid visitId)
+        public static string CreateAuditString(this ObjectContext objectContext, Guid? visitId)
         {
             return CreateAuditString(new VisitFactory(objectContext).FindFirst("VisitUid={0}", visitId));
         }

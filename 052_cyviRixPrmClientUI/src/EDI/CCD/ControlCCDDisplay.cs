@@ -5,11 +5,7 @@ using System.Xml.Linq;
 using System.Windows.Forms;
 
 using Neo.Framework;
-using Neo.Core.Interfaces;
 using Neo.Core;
-using Neo.ApplicationFramework.Interfaces;
-using Neo.ApplicationFramework.Common;
-using Neo.ApplicationFramework.BaseControls;
 
 using Prm.Client.UtilityLibrary;
 

@@ -1,12 +1,7 @@
 using System.Drawing;
 using System.Windows.Forms;
-using PQRSUtil;
 using Neo.Framework;
 
-using Neo.ApplicationFramework.Toolbar;
-using Neo.ApplicationFramework.Interfaces;
-using Neo.ApplicationFramework.Common;
-using Neo.ApplicationFramework.BaseControls;
 
 
 using cyviRix.Prm.Client.Data;

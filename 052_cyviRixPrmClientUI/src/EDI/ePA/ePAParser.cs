@@ -1,8 +1,5 @@
 using Neo.Framework;
 using Neo.Core;
-using Neo.ApplicationFramework.Interfaces;
-using Neo.ApplicationFramework.BaseControls;
-using Neo.ApplicationFramework.Common;
 
 using cyviRix.Prm.Client.Data;
 

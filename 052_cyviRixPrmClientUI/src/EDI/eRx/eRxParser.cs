@@ -5,9 +5,6 @@ using System.Text;
 using System.Xml.Linq;
 using Neo.Framework;
 using Neo.Core;
-using Neo.ApplicationFramework.Interfaces;
-using Neo.ApplicationFramework.BaseControls;
-using Neo.ApplicationFramework.Common;
 
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.BusinessObject;

@@ -1,6 +1,4 @@
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.UI.CustomControls;
-using cyviRix.Prm.Client.UI.FindViewControls;
 namespace cyviRix.Prm.Client.UI.Messaging.MessagePatientAmendment
 {
     partial class ControlCreateMessagePatientAmendment : ControlMessagePatientAmendmentHeader

@@ -1,10 +1,11 @@
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.UI.CustomControls;
-using cyviRix.Prm.Client.UI.FindViewControls;
 namespace cyviRix.Prm.Client.UI.Messaging.MessagePatientAmendment
 {
 	partial class ControlMessagePatientAmendmentHeader
 	{
+        private System.Drawing.SizeF AutoScaleDimensions;
+        private System.Windows.Forms.Padding Margin;
+        private System.Drawing.Size Size;
 		#region Component Designer generated code
 		
 		/// <summary>
@@ -145,7 +146,7 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessagePatientAmendment
             this._findTextAmendmentSource.ColumnName = "";
             this._findTextAmendmentSource.ControlContextKey = "";            
             this._findTextAmendmentSource.FindTableName = "ListAmendmentSource";
-            this._findTextAmendmentSource.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Before;
+            this._findTextAmendmentSource.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this._findTextAmendmentSource.LabelText = "Amendment Source";
             this._findTextAmendmentSource.LeftSideOffset = 104;
             this._findTextAmendmentSource.Location = new System.Drawing.Point(246, 23);

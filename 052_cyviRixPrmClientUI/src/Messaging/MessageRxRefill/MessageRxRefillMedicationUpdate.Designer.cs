@@ -4,10 +4,8 @@ using System.ComponentModel;
 
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.Data;
-using Neo.Core.Util.ColumnValidator;
 using Neo.Framework;
 using cyviRix.Prm.Client.UI.Report;
-using Neo.Core.Util.ObjectPool;
 using Neo.Core;
 using cyviRix.Prm.BusinessObject;
 

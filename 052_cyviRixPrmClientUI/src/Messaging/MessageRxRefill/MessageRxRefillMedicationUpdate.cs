@@ -3,11 +3,9 @@ using System.Windows.Forms;
 
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.Data;
-using Neo.Core.Util.ColumnValidator;
 using Neo.Framework;
 using cyviRix.Prm.Client.UI.Report;
 using System.Text;
-using Neo.Core.Util.ObjectPool;
 using Neo.Core;
 
 using cyviRix.Prm.BusinessObject;

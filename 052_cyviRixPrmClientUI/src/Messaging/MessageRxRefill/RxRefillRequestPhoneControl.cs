@@ -67,7 +67,7 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageRxRefill
             | System.Windows.Forms.AnchorStyles.Right)));
             this.textPhone.ColumnName = "";
             this.textPhone.ControlContextKey = "";
-            this.textPhone.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.PhoneUs;
+            this.textPhone.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.Phone;
             this.textPhone.Location = new System.Drawing.Point(1, 0);
             this.textPhone.Margin = new System.Windows.Forms.Padding(0);
             this.textPhone.Mask = null;

@@ -11,7 +11,6 @@ using System.Runtime.ExceptionServices;
 using Ionic.Zlib;
 using cyviRix.Prm.Client.Mobile.Bridge;
 using cyviRix.Prm.ApplicationServer.Interfaces.PrmServices;
-using FarPointHelper = FarPoint.Win.Spread.Extensions.FarPointHelper;
 using cyviRix.Framework.Util;
 using cyviRix.FrameworkBO.WebServices.RestClients.Dralano;
 using Neo.Core;

@@ -1,17 +1,13 @@
 using cyviRix.Prm.Client.Data;
-using cyviRix.Prm.Client.Data.PrmObjectProvider;
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.Interfaces.Mobile.BridgeEventListeners;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.EPCS;
 using cyviRix.Prm.Client.UI.Mobile.BridgeEventListeners;
 using cyviRix.Prm.Client.UI.Mobile.BridgeEventListeners.OpenBridgeEvents.UnsentPrescriptions;
 using cyviRix.Prm.Client.UI.PrmGeneralControls;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.ESignature;
 using Neo.Core;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using cyviRix.Prm.Client.Mobile.Bridge;
 using JR.Utils.GUI.Forms;
 using JsBridge.Models;
 using JsBridge;

@@ -1,5 +1,5 @@
 using System;
-using cyviRix.Prm.Client.Data.PrmApplication;
+using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.UI.FNC;
 using cyviRix.Prm.Client.UI.PatientDocuments;

@@ -1,4 +1,4 @@
-using cyviRix.Prm.Client.Data.PrmApplication;
+using cyviRix.Prm.Client.Data;
 using cyviRix.FrameworkBO.BatchProcessHandlers.BatchProcessService;
 using cyviRix.Prm.Client.Interfaces;
 

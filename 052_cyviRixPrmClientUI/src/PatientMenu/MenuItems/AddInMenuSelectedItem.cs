@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using AppService.Core.Models.AppointmentQueue;
 using AppService.Frameworks.Core;
 using AppService.Frameworks.Core.Extensions;
-using cyviRix.FrameworkBO.PatientMenu;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.Interfaces;

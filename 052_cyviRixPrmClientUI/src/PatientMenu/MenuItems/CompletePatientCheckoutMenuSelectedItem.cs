@@ -4,7 +4,6 @@ using System.Threading;
 using System.Windows.Forms;
 using AppService.Core.Models.AppointmentQueue;
 using AppService.Frameworks.Core.Extensions;
-using cyviRix.FrameworkBO.PatientMenu;
 using cyviRix.Prm.Client.UI.Desktop;
 using cyviRix.Prm.Client.UI.BaseControls;
 

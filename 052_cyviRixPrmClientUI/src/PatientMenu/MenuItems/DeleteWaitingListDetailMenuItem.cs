@@ -1,5 +1,4 @@
 using AppService.Core.Models.AppointmentQueue;
-using cyviRix.FrameworkBO.PatientMenu;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Scheduler;

@@ -2,7 +2,6 @@ using System;
 using AppService.Core.Models.AppointmentQueue;
 using AppService.Frameworks.Core;
 using AppService.Frameworks.Core.Extensions;
-using cyviRix.FrameworkBO.PatientMenu;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UI.BaseControls;

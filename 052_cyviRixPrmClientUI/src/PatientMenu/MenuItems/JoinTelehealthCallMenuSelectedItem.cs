@@ -1,7 +1,5 @@
 using System.Windows.Forms;
 using AppService.Core.Models.AppointmentQueue;
-using cyviRix.FrameworkBO.PatientMenu;
-using cyviRix.Prm.Client.BusinessLogic;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Edit;

@@ -1,6 +1,5 @@
 using AppService.Core.Models.AppointmentQueue;
 using AppService.Frameworks.Core.Extensions;
-using cyviRix.FrameworkBO.PatientMenu;
 using cyviRix.Prm.Client.UI.BaseControls;
 
 namespace cyviRix.Prm.Client.UI.PatientMenu.MenuItems

@@ -1,7 +1,6 @@
 using AppService.Core.Models.AppointmentQueue;
 using AppService.Frameworks.Core;
 using AppService.Frameworks.Core.Extensions;
-using cyviRix.FrameworkBO.PatientMenu;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.UI.BaseControls;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using AppService.Core.Models.AppointmentQueue;
-using cyviRix.FrameworkBO.PatientMenu;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.UI.FNC;
 using System.Threading;

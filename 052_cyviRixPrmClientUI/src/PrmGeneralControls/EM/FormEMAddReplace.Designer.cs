@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Framework.UI;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.EM
 {

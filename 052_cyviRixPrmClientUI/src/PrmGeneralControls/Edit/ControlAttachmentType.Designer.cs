@@ -274,7 +274,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit {
             this.findSnomedConceptId.ColumnName = "DescriptionUid";
             this.findSnomedConceptId.ControlContextKey = "DescriptionUid";
             this.findSnomedConceptId.FindTableName = "FindSnomedConceptId";
-            this.findSnomedConceptId.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Above;
+            this.findSnomedConceptId.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelTop;
             this.findSnomedConceptId.LabelText = "SNOMED concept ID";
             this.findSnomedConceptId.LeftSideOffset = 140;
             this.findSnomedConceptId.Location = new System.Drawing.Point(6, 111);
@@ -308,7 +308,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit {
             this.findTextControl1.ColumnName = "LOINCUid";
             this.findTextControl1.ControlContextKey = "LOINCUid";
             this.findTextControl1.FindTableName = "ListLOINC";
-            this.findTextControl1.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Above;
+            this.findTextControl1.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelTop;
             this.findTextControl1.LabelText = "Loinc Code";
             this.findTextControl1.LeftSideOffset = 140;
             this.findTextControl1.Location = new System.Drawing.Point(7, 140);

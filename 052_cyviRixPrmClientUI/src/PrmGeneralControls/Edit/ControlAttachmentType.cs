@@ -9,7 +9,6 @@ using Neo.Framework;
 
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.UI.General;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit {
     public partial class ControlAttachmentType : ControlGenericList {

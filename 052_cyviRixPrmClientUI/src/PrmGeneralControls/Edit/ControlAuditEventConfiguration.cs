@@ -1,11 +1,8 @@
 using cyviRix.Framework;
 using cyviRix.Framework.Audit;
 using cyviRix.Framework.Context;
-using cyviRix.Framework.Edit;
-using cyviRix.Framework.ExpressionParser;
 using cyviRix.Framework.Service;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.Client.Communication;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UI.BaseControls;
 using System;

@@ -1,11 +1,8 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Neo.ApplicationFramework.Common;
 using cyviRix.Prm.Client.Data;
-using cyviRix.Prm.Client.Data.PrmGeneral;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.Misc;
 using cyviRix.Prm.BusinessObject;
 using System.Linq;
 using Neo;

@@ -1,22 +1,12 @@
 using System;
 using Neo.Framework;
-using Neo.Framework.Framework;
-using Neo.Framework.Communication;
-using Neo.ApplicationServices;
 using System.Windows.Forms;
 using System.Drawing;
 using System.ComponentModel;
 using cyviRix.Prm.Client.Data;
-using cyviRix.Prm.Client.CoreInterfaces;
-using cyviRix.Prm.Client.BusinessInterfaces;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.UI.BaseViews;
-using cyviRix.Prm.Client.Common;
-using cyviRix.Prm.Client.BusinessLogic;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.Interfaces;
-using cyviRix.Prm.Client.UI.BaseControls.TemplateModel;
-using cyviRix.Prm.Common;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 {

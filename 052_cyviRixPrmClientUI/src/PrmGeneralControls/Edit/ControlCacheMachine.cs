@@ -333,7 +333,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit {
             // 
             this.hoursInWindowPrmTextBox.ColumnName = "ReplicationAppointmentHours";
             this.hoursInWindowPrmTextBox.ControlContextKey = "ReplicationAppointmentHours";
-            this.hoursInWindowPrmTextBox.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.Integer;
+            this.hoursInWindowPrmTextBox.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.Int;
             this.hoursInWindowPrmTextBox.Label = this.hoursInWindowPrmLabel;
             this.hoursInWindowPrmTextBox.Location = new System.Drawing.Point(265, 18);
             this.hoursInWindowPrmTextBox.Mask = null;
@@ -369,7 +369,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit {
             // 
             this.AttachmentThresholdPrmTextBox.ColumnName = "ReplicationAttachmentSizeKB";
             this.AttachmentThresholdPrmTextBox.ControlContextKey = "ReplicationAttachmentSizeKB";
-            this.AttachmentThresholdPrmTextBox.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.Integer;
+            this.AttachmentThresholdPrmTextBox.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.Int;
             this.AttachmentThresholdPrmTextBox.Label = this.attachmentThresholdLabel;
             this.AttachmentThresholdPrmTextBox.Location = new System.Drawing.Point(265, 43);
             this.AttachmentThresholdPrmTextBox.Mask = null;
@@ -418,7 +418,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit {
             // 
             this.textboxYearsofPastDateofService.ColumnName = "YearsofPastDateOfServiceInstall";
             this.textboxYearsofPastDateofService.ControlContextKey = "YearsofPastDateOfServiceInstall";
-            this.textboxYearsofPastDateofService.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.Integer;
+            this.textboxYearsofPastDateofService.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.Int;
             this.textboxYearsofPastDateofService.Label = this.lablelYearsofPastDateofService;
             this.textboxYearsofPastDateofService.Location = new System.Drawing.Point(265, 120);
             this.textboxYearsofPastDateofService.Mask = null;
@@ -453,7 +453,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit {
             // 
             this.patientPurgeScanPrmTextBox.ColumnName = "TriggerRemovePatientSeconds";
             this.patientPurgeScanPrmTextBox.ControlContextKey = "TriggerRemovePatientSeconds";
-            this.patientPurgeScanPrmTextBox.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.Integer;
+            this.patientPurgeScanPrmTextBox.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.Int;
             this.patientPurgeScanPrmTextBox.Label = this.patientPurgeScanPrmLabel;
             this.patientPurgeScanPrmTextBox.Location = new System.Drawing.Point(265, 95);
             this.patientPurgeScanPrmTextBox.Mask = null;
@@ -488,7 +488,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit {
             // 
             this.removePatientTimerPrmTextBox.ColumnName = "ReplicationRemovePatientHours";
             this.removePatientTimerPrmTextBox.ControlContextKey = "ReplicationRemovePatientHours";
-            this.removePatientTimerPrmTextBox.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.Integer;
+            this.removePatientTimerPrmTextBox.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.Int;
             this.removePatientTimerPrmTextBox.Label = this.prmLabelRemovePatients;
             this.removePatientTimerPrmTextBox.Location = new System.Drawing.Point(265, 69);
             this.removePatientTimerPrmTextBox.Mask = null;

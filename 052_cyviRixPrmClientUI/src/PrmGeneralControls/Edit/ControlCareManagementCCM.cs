@@ -437,7 +437,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             this.statusFindControl.ColumnName = "StatusUid";
             this.statusFindControl.ControlContextKey = "StatusUid";
             this.statusFindControl.FindTableName = "ListPatientCareManagementStatus";
-            this.statusFindControl.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.statusFindControl.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.statusFindControl.LabelText = "Status";
             this.statusFindControl.LeftSideOffset = 93;
             this.statusFindControl.Location = new System.Drawing.Point(2, 85);
@@ -467,7 +467,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             this.providerFindControl.ColumnName = "ProviderUid";
             this.providerFindControl.ControlContextKey = "ProviderUid";
             this.providerFindControl.FindTableName = "ViewProvider";
-            this.providerFindControl.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.providerFindControl.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.providerFindControl.LabelText = "Provider";
             this.providerFindControl.LeftSideOffset = 93;
             this.providerFindControl.Location = new System.Drawing.Point(2, 113);
@@ -512,7 +512,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             this.findDiagnosis.BackColor = System.Drawing.Color.White;
             this.findDiagnosis.BorderStyle = System.Windows.Forms.BorderStyle.None;
             this.findDiagnosis.FindTableName = "PatientDXHistory";
-            this.findDiagnosis.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.findDiagnosis.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.findDiagnosis.LabelText = "Diagnosis";
             this.findDiagnosis.LeftSideOffset = 93;
             this.findDiagnosis.Location = new System.Drawing.Point(2, 298);
@@ -531,7 +531,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             this._findOwner.ColumnName = "CareCoordinatorUid";
             this._findOwner.ControlContextKey = "CareCoordinatorUid";
             this._findOwner.FindTableName = "ViewFindUser";
-            this._findOwner.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this._findOwner.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this._findOwner.LabelText = "Care Coordinator";
             this._findOwner.LeftSideOffset = 93;
             this._findOwner.Location = new System.Drawing.Point(2, 141);

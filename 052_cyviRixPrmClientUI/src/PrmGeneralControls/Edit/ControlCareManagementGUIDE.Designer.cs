@@ -61,7 +61,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             this.findControlConsent.ColumnName = "ConsentUid";
             this.findControlConsent.ControlContextKey = "ConsentUid";
             this.findControlConsent.FindTableName = "ListMisc";
-            this.findControlConsent.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.findControlConsent.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.findControlConsent.LabelText = "Consent";
             this.findControlConsent.LeftSideOffset = 166;
             this.findControlConsent.Location = new System.Drawing.Point(21, 90);
@@ -83,7 +83,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             this.findControlPatientTier.ColumnName = "APCMLevelUid";
             this.findControlPatientTier.ControlContextKey = "APCMLevelUid";
             this.findControlPatientTier.FindTableName = "GUIDEPatientTier";
-            this.findControlPatientTier.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.findControlPatientTier.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.findControlPatientTier.LabelText = "Patient Tier";
             this.findControlPatientTier.LeftSideOffset = 166;
             this.findControlPatientTier.Location = new System.Drawing.Point(19, 275);
@@ -103,7 +103,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             this.findControlDiagnosis.ColumnName = "";
             this.findControlDiagnosis.ControlContextKey = "";
             this.findControlDiagnosis.FindTableName = "PatientDXHistory";
-            this.findControlDiagnosis.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.findControlDiagnosis.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.findControlDiagnosis.LabelText = "Diagnosis";
             this.findControlDiagnosis.LeftSideOffset = 166;
             this.findControlDiagnosis.Location = new System.Drawing.Point(19, 245);
@@ -156,7 +156,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             this.findControlProvider.ColumnName = "ProviderUid";
             this.findControlProvider.ControlContextKey = "ProviderUid";
             this.findControlProvider.FindTableName = "ViewProvider";
-            this.findControlProvider.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.findControlProvider.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.findControlProvider.LabelText = "Provider";
             this.findControlProvider.LeftSideOffset = 166;
             this.findControlProvider.Location = new System.Drawing.Point(21, 150);
@@ -177,7 +177,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             this.findControlStatus.ColumnName = "StatusUid";
             this.findControlStatus.ControlContextKey = "StatusUid";
             this.findControlStatus.FindTableName = "ListPatientCareManagementStatus";
-            this.findControlStatus.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.findControlStatus.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.findControlStatus.LabelText = "Status";
             this.findControlStatus.LeftSideOffset = 166;
             this.findControlStatus.Location = new System.Drawing.Point(21, 120);

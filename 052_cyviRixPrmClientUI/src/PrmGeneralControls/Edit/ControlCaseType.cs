@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Neo;
 using Neo.Core;
-using Neo.ApplicationFramework.Interfaces;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.UtilityLibrary;

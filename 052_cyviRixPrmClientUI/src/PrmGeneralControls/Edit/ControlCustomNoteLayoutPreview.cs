@@ -331,7 +331,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             // 
             this.patientFindControl.BackColor = SystemColors.Control;
             this.patientFindControl.FindTableName = "ViewFindPatient";
-            this.patientFindControl.LabelPosition = FindControlLabelPosition.Left;
+            this.patientFindControl.LabelPosition = FindControlLabelPosition.LabelLeft;
             this.patientFindControl.LabelText = "Select a Patient to Preview with";
             this.patientFindControl.LeftSideOffset = 220;
             this.patientFindControl.Location = new Point(17, 5);

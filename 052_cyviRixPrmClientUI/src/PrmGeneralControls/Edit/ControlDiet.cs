@@ -4,15 +4,9 @@ using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.UI.PrmGeneralControls;
-using Neo.ApplicationFramework.Interfaces;
-using Neo.ApplicationFramework.Controls;
 using System.Data.SqlClient;
-using cyviRix.Prm.Client.UI.GeneralControls;
 using Framework;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Edit;
-using AppService.Frameworks.Core.ApplicationSecurity;
-using cyviRix.Prm.Client.Framework;
-using cyviRix.Prm.Client.UI.BaseControls.Forms;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 {

@@ -129,7 +129,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 			this.findBatchProcessType.ColumnName = "BatchProcessTypeUid";
 			this.findBatchProcessType.ControlContextKey = "BatchProcessTypeUid";
 			this.findBatchProcessType.FindTableName = "ListBatchProcessType";
-			this.findBatchProcessType.LabelPosition = FindControlLabelPosition.Left;
+			this.findBatchProcessType.LabelPosition = FindControlLabelPosition.LabelLeft;
 			this.findBatchProcessType.LabelText = "Batch Process Type";
 			this.findBatchProcessType.LeftSideOffset = 111;
 			this.findBatchProcessType.Location = new System.Drawing.Point(6, 30);

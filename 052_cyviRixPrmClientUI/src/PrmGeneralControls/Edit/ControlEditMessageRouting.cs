@@ -12,8 +12,6 @@ using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.UI.BaseControls.Base;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.Base;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 {

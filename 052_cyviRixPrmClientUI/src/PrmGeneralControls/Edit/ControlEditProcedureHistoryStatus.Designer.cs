@@ -84,7 +84,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             this.findLOINC.ColumnName = "LOINCUid";
             this.findLOINC.ControlContextKey = "LOINCUid";
             this.findLOINC.FindTableName = "ListLOINC";
-            this.findLOINC.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Top;
+            this.findLOINC.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelTop;
             this.findLOINC.LabelText = "LOINC code";
             this.findLOINC.Location = new System.Drawing.Point(6, 153);
             this.findLOINC.Margin = new System.Windows.Forms.Padding(2);
@@ -101,7 +101,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             this.findSnomedConceptId.ColumnName = "DescriptionUid";
             this.findSnomedConceptId.ControlContextKey = "DescriptionUid";
             this.findSnomedConceptId.FindTableName = "FindSnomedConceptId";
-            this.findSnomedConceptId.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Top;
+            this.findSnomedConceptId.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelTop;
             this.findSnomedConceptId.LabelText = "SNOMED concept ID";
             this.findSnomedConceptId.Location = new System.Drawing.Point(6, 112);
             this.findSnomedConceptId.Margin = new System.Windows.Forms.Padding(2);

@@ -94,7 +94,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
                         | System.Windows.Forms.AnchorStyles.Right)));
             this.findHistoryGroup.BackColor = System.Drawing.SystemColors.Control;
             this.findHistoryGroup.FindTableName = "FindProcedureGroupOnly";
-            this.findHistoryGroup.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.findHistoryGroup.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.findHistoryGroup.LabelText = "History Group";
             this.findHistoryGroup.Location = new System.Drawing.Point(8, 158);
             this.findHistoryGroup.Margin = new System.Windows.Forms.Padding(2);
@@ -113,7 +113,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             ((cyviRix.Prm.Client.UI.BaseControls.PrmUserControlBase)(this.findSnomedConceptId)).ColumnName = "DescriptionUid";
             ((cyviRix.Prm.Client.UI.BaseControls.PrmUserControlBase)(this.findSnomedConceptId)).ControlContextKey = "DescriptionUid";
             this.findSnomedConceptId.FindTableName = "FindSnomedConceptId";
-            this.findSnomedConceptId.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.findSnomedConceptId.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.findSnomedConceptId.LabelText = "SNOMED concept ID";
             this.findSnomedConceptId.Location = new System.Drawing.Point(8, 202);
             this.findSnomedConceptId.Margin = new System.Windows.Forms.Padding(2);
@@ -132,7 +132,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             ((cyviRix.Prm.Client.UI.BaseControls.PrmUserControlBase)(this.findLOINC)).ColumnName = "LOINCUid";
             ((cyviRix.Prm.Client.UI.BaseControls.PrmUserControlBase)(this.findLOINC)).ControlContextKey = "LOINCUid";
             this.findLOINC.FindTableName = "ListLOINC";
-            this.findLOINC.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.findLOINC.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.findLOINC.LabelText = "LOINC code";
             this.findLOINC.Location = new System.Drawing.Point(8, 243);
             this.findLOINC.Margin = new System.Windows.Forms.Padding(2);
@@ -147,7 +147,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
                         | System.Windows.Forms.AnchorStyles.Right)));
             this.findProcedure.BackColor = System.Drawing.SystemColors.Control;
             this.findProcedure.FindTableName = "ListProcedure";
-            this.findProcedure.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.findProcedure.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.findProcedure.LabelText = "Find related procedures";
             this.findProcedure.Location = new System.Drawing.Point(8, 118);
             this.findProcedure.Margin = new System.Windows.Forms.Padding(2);

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.BusinessObject;
 using Neo.Framework;
-using Neo.Framework.BusinessObject;
 using Neo.Database;
 using Neo.Core;
 using Neo.Core.Util;

@@ -8,13 +8,10 @@ using System.Xml.XPath;
 using Neo;
 using Neo.Core;
 using Neo.Core.Qualifiers;
-using Neo.ApplicationFramework.Common.Validation;
 
 using cyviRix.Framework;
-using cyviRix.Framework.Crypto;
 using cyviRix.Framework.Xml;
 using cyviRix.Prm.Client.Data;
-using cyviRix.Prm.Client.Data.Clinical;
 using cyviRix.Prm.BusinessObject;
 
 using cyviRix.Prm.Client.UI.BaseControls;

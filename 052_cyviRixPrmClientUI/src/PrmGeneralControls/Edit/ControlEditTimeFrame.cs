@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.Data;
-using Framework.ClientUI;
 using System.ComponentModel;
 using cyviRix.Prm.Client.UI.BaseControls;
 using System.Drawing;

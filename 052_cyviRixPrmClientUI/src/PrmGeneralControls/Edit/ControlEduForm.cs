@@ -200,7 +200,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             this.findPQRIMeasure.ColumnName = "PQRIMeasureUid";
             this.findPQRIMeasure.ControlContextKey = "PQRIMeasureUid";
             this.findPQRIMeasure.FindTableName = "PQRI";
-            this.findPQRIMeasure.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.findPQRIMeasure.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.findPQRIMeasure.LabelText = "Related PQRS Measure";
             this.findPQRIMeasure.LeftSideOffset = 195;
             this.findPQRIMeasure.Location = new System.Drawing.Point(7, 122);
@@ -218,7 +218,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             this.findPatientCommunicationType.ColumnName = "PatientCommunications";
             this.findPatientCommunicationType.ControlContextKey = "PatientCommunications";
             this.findPatientCommunicationType.FindTableName = "ListPatientCommunicationType";
-            this.findPatientCommunicationType.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.findPatientCommunicationType.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.findPatientCommunicationType.LabelText = "Patient Communication Type";
             this.findPatientCommunicationType.LeftSideOffset = 195;
             this.findPatientCommunicationType.Location = new System.Drawing.Point(7, 150);
@@ -258,7 +258,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             this.languageTextControl.ColumnName = "LanguageUid";
             this.languageTextControl.ControlContextKey = "LanguageUid";
             this.languageTextControl.FindTableName = "ListLanguage";
-            this.languageTextControl.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.languageTextControl.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.languageTextControl.LabelText = "Language";
             this.languageTextControl.LeftSideOffset = 196;
             this.languageTextControl.Location = new System.Drawing.Point(7, 179);
@@ -296,7 +296,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             this.findTextProcedure.ColumnName = "ProcedureUid";
             this.findTextProcedure.ControlContextKey = "ProcedureUid";
             this.findTextProcedure.FindTableName = "ListProcedure";
-            this.findTextProcedure.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.findTextProcedure.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.findTextProcedure.LabelText = "Procedure";
             this.findTextProcedure.LeftSideOffset = 196;
             this.findTextProcedure.Location = new System.Drawing.Point(7, 207);

@@ -6,11 +6,6 @@ using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.Data.BaseObjects;
-using cyviRix.Prm.Client.Data.BusinessObjects;
-using cyviRix.Prm.Client.Data.LogicalObjects;
-using cyviRix.Prm.Client.Data.Proxy;
-using cyviRix.Prm.Client.UtilityLibrary.Crypto;
 using cyviRix.Prm.Client.UtilityLibrary;
 using cyviRix.Prm.Client.UI;
 

@@ -9,8 +9,6 @@ using FarPoint.Win.Spread.CellType;
 
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.UI.Framework;
-using cyviRix.Prm.Client.UI.FrameworkUtility;
 using Prm.Client.UtilityLibrary;
 
 #endregion

@@ -2,10 +2,7 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.Drawing;
 using cyviRix.Prm.Client.Data;
-using cyviRix.Prm.Client.Data.Utility;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.UI.Dialogs;
-using cyviRix.Prm.Client.UI.Utilities;
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.BusinessObject;
 

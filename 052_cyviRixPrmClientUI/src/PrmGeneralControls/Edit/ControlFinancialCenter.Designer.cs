@@ -758,7 +758,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             this.statementModelfindControl.ColumnName = "StatementModelUid";
             this.statementModelfindControl.ControlContextKey = "StatementModelUid";
             this.statementModelfindControl.FindTableName = "ListFormattingTemplate";
-            this.statementModelfindControl.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.statementModelfindControl.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.statementModelfindControl.LabelText = "Statement Model";
             this.statementModelfindControl.LeftSideOffset = 122;
             this.statementModelfindControl.Location = new System.Drawing.Point(275, 90);

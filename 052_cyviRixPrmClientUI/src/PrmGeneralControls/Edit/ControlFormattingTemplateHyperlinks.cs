@@ -6,7 +6,6 @@ using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.UtilityLibrary;
 using TXTextControl;
 using System.Xml;
-using cyviRix.Prm.Client.UI.PrmData.Shared;
 using FrameworkBO.FormattingTemplates;
 using System.Linq;
 

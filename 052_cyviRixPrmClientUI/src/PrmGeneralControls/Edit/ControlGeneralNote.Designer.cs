@@ -62,7 +62,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             this.findGeneralNoteType.ColumnName = "GeneralNoteTypeUid";
             this.findGeneralNoteType.ControlContextKey = "GeneralNoteTypeUid";
             this.findGeneralNoteType.FindTableName = "ListGeneralNoteType";
-            this.findGeneralNoteType.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.findGeneralNoteType.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.findGeneralNoteType.LabelText = "General Note Type";
             this.findGeneralNoteType.LeftSideOffset = 130;
             this.findGeneralNoteType.Location = new System.Drawing.Point(7, 58);

@@ -892,7 +892,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             // 
             this.observationItemFindControl.BackColor = System.Drawing.SystemColors.Control;
             this.observationItemFindControl.FindTableName = "ListObservationItem";
-            this.observationItemFindControl.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.observationItemFindControl.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.observationItemFindControl.LabelText = "Observation";
             this.observationItemFindControl.LeftSideOffset = 70;
             this.observationItemFindControl.Location = new System.Drawing.Point(5, 18);

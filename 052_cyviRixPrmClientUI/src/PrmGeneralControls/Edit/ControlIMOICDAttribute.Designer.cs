@@ -4,17 +4,12 @@ using System.Windows.Forms;
 using System.ComponentModel;
 
 using Framework;
-using Framework.BusinessObject;
-using Framework.Interfaces;
-using Framework.StoredProcedures;
-using FrameworkBO.BusinessObject;
 
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.UI.PrmGeneralControls;
 
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.Interfaces;
-using cyviRix.Prm.Client.UI.PrmGeneralLookups;
 #pragma warning disable 108,114
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit

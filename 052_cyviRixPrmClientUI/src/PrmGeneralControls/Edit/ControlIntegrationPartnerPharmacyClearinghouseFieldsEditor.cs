@@ -1,13 +1,10 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Neo.ApplicationFramework.Interfaces;
-using Neo.ApplicationFramework.Common;
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.BusinessObject;
 using Neo.Core;
 using cyviRix.Prm.Client.UI.BaseControls;
-using Neo.ApplicationFramework.Controls;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 {

@@ -4,6 +4,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 {
     partial class ControlKdbAnswer
     {
+        private System.Drawing.Size Size;
         /// <summary> 
         /// Required designer variable.
         /// </summary>
@@ -120,7 +121,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             this.findSnomedConceptId.ColumnName = "";
             this.findSnomedConceptId.ControlContextKey = "";
             this.findSnomedConceptId.FindTableName = "FindSnomedConceptId";
-            this.findSnomedConceptId.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.findSnomedConceptId.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.findSnomedConceptId.LabelText = "SNOMED concept ID";
             this.findSnomedConceptId.LeftSideOffset = 139;
             this.findSnomedConceptId.Location = new System.Drawing.Point(7, 139);
@@ -138,7 +139,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             this.findLOINC.ColumnName = "";
             this.findLOINC.ControlContextKey = "";
             this.findLOINC.FindTableName = "ListLOINC";
-            this.findLOINC.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.findLOINC.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.findLOINC.LabelText = "LOINC code";
             this.findLOINC.LeftSideOffset = 139;
             this.findLOINC.Location = new System.Drawing.Point(7, 168);

@@ -108,7 +108,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             this.textName.ColumnName = "Name";
             this.textName.ControlContextKey = "Name";
             this.textName.HideSelection = true;
-            this.textName.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.Normal;
+            this.textName.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.None;
             this.textName.Label = this.labelName;
             this.textName.Location = new System.Drawing.Point(72, 32);
             this.textName.MaxLength = 32767;
@@ -149,7 +149,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             this.textExternalID.ColumnName = "ExternalID";
             this.textExternalID.ControlContextKey = "ExternalID";
             this.textExternalID.HideSelection = true;
-            this.textExternalID.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.Normal;
+            this.textExternalID.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.None;
             this.textExternalID.Label = this.labelExternalID;
             this.textExternalID.Location = new System.Drawing.Point(72, 4);
             this.textExternalID.MaxLength = 32767;
@@ -205,7 +205,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             this.textNotes.ColumnName = "Notes";
             this.textNotes.ControlContextKey = "Notes";
             this.textNotes.HideSelection = true;
-            this.textNotes.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.Normal;
+            this.textNotes.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.None;
             this.textNotes.Label = this.labelNotes;
             this.textNotes.Location = new System.Drawing.Point(72, 96);
             this.textNotes.MaxLength = 32767;
@@ -355,7 +355,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             this.textClinicCenterName.ColumnName = "";
             this.textClinicCenterName.ControlContextKey = "";
             this.textClinicCenterName.HideSelection = true;
-            this.textClinicCenterName.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.Normal;
+            this.textClinicCenterName.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.None;
             this.textClinicCenterName.Label = this.labelClinicCenterName;
             this.textClinicCenterName.Location = new System.Drawing.Point(64, 56);
             this.textClinicCenterName.MaxLength = 32767;
@@ -426,7 +426,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             this.textProviderName.ColumnName = "";
             this.textProviderName.ControlContextKey = "";
             this.textProviderName.HideSelection = true;
-            this.textProviderName.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.Normal;
+            this.textProviderName.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.None;
             this.textProviderName.Label = this.labelProviderName;
             this.textProviderName.Location = new System.Drawing.Point(64, 56);
             this.textProviderName.MaxLength = 32767;

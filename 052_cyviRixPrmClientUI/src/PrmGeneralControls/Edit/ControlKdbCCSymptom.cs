@@ -320,7 +320,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             this.findAgeGroup.ColumnName = "AgeGroupUid";
             this.findAgeGroup.ControlContextKey = "AgeGroupUid";
             this.findAgeGroup.FindTableName = "ListAgeGroup";
-            this.findAgeGroup.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.findAgeGroup.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.findAgeGroup.LabelText = "Age Group";
             this.findAgeGroup.LeftSideOffset = 140;
             this.findAgeGroup.Location = new System.Drawing.Point(7, 238);
@@ -338,7 +338,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             this.findSnomedConceptId.ColumnName = "DescriptionUid";
             this.findSnomedConceptId.ControlContextKey = "DescriptionUid";
             this.findSnomedConceptId.FindTableName = "FindSnomedConceptId";
-            this.findSnomedConceptId.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.findSnomedConceptId.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.findSnomedConceptId.LabelText = "SNOMED concept ID";
             this.findSnomedConceptId.LeftSideOffset = 140;
             this.findSnomedConceptId.Location = new System.Drawing.Point(7, 267);
@@ -357,7 +357,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             this.findDiagnosis.DisableShowDialog = true;
             this.findDiagnosis.FilterToBillableCodes = false;
             this.findDiagnosis.HideResults = false;
-            this.findDiagnosis.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.findDiagnosis.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.findDiagnosis.LabelText = "Diagnosis";
             this.findDiagnosis.LeftSideOffset = 140;
             this.findDiagnosis.LexicalCodes = null;

@@ -2,6 +2,8 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 {
     partial class ControlKdbHpiCategory
     {
+        private System.Drawing.SizeF AutoScaleDimensions;
+        private System.Drawing.Size Size;
         private System.ComponentModel.IContainer components;
 
         private void InitializeComponent()
@@ -253,7 +255,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             this.findAgeGroup.ColumnName = "AgeGroupUid";
             this.findAgeGroup.ControlContextKey = "AgeGroupUid";
             this.findAgeGroup.FindTableName = "ListAgeGroup";
-            this.findAgeGroup.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.findAgeGroup.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.findAgeGroup.LabelText = "Age Group";
             this.findAgeGroup.LeftSideOffset = 85;
             this.findAgeGroup.Location = new System.Drawing.Point(7, 422);

@@ -186,7 +186,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             this.findAgeGroup.ColumnName = "AgeGroupUid";
             this.findAgeGroup.ControlContextKey = "AgeGroupUid";
             this.findAgeGroup.FindTableName = "ListAgeGroup";
-            this.findAgeGroup.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.findAgeGroup.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.findAgeGroup.LabelText = "Age Group";
             this.findAgeGroup.LeftSideOffset = 110;
             this.findAgeGroup.Location = new System.Drawing.Point(13, 192);
@@ -204,7 +204,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             this.findGender.ColumnName = "GenderUid";
             this.findGender.ControlContextKey = "GenderUid";
             this.findGender.FindTableName = "ListGender";
-            this.findGender.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.findGender.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.findGender.LabelText = "Gender";
             this.findGender.LeftSideOffset = 110;
             this.findGender.Location = new System.Drawing.Point(12, 220);
@@ -359,7 +359,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             this.findEMBullet.ControlContextKey = "RelEMKeyComponentBulletUid";
             this.findEMBullet.DisplayOrderColumn = null;
             this.findEMBullet.FindTableName = "EMBullet";
-            this.findEMBullet.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.findEMBullet.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.findEMBullet.LabelText = "EM Bullet";
             this.findEMBullet.LeftSideOffset = 110;
             this.findEMBullet.Location = new System.Drawing.Point(13, 273);
@@ -409,7 +409,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             this.findSnomedConceptId.ColumnName = "DescriptionUid";
             this.findSnomedConceptId.ControlContextKey = "DescriptionUid";
             this.findSnomedConceptId.FindTableName = "FindSnomedConceptId";
-            this.findSnomedConceptId.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.findSnomedConceptId.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.findSnomedConceptId.LabelText = "SNOMED concept ID";
             this.findSnomedConceptId.LeftSideOffset = 110;
             this.findSnomedConceptId.Location = new System.Drawing.Point(13, 326);

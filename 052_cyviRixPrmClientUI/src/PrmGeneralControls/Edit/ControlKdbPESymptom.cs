@@ -91,7 +91,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 			((PrmUserControlBase)this.findAgeGroup).ControlContextKey = "AgeGroupUid";
 			this.findAgeGroup.DisplayOrderColumn = null;
 			this.findAgeGroup.FindTableName = "ListAgeGroup";
-			this.findAgeGroup.LabelPosition = FindControlLabelPosition.Top;
+			this.findAgeGroup.LabelPosition = FindControlLabelPosition.LabelTop;
 			this.findAgeGroup.LabelText = "Age Group";
 			this.findAgeGroup.LeftSideOffset = 140;
 			((Control)this.findAgeGroup).Location = new System.Drawing.Point(10, 160);
@@ -106,7 +106,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 			((PrmUserControlBase)this.findGender).ControlContextKey = "GenderUid";
 			this.findGender.DisplayOrderColumn = null;
 			this.findGender.FindTableName = "ListGender";
-			this.findGender.LabelPosition = FindControlLabelPosition.Top;
+			this.findGender.LabelPosition = FindControlLabelPosition.LabelTop;
 			this.findGender.LabelText = "Gender";
 			this.findGender.LeftSideOffset = 140;
 			((Control)this.findGender).Location = new System.Drawing.Point(10, 188);
@@ -130,7 +130,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 			((PrmUserControlBase)this.findEMBullet).ControlContextKey = "RelEMKeyComponentBulletUid";
 			this.findEMBullet.DisplayOrderColumn = null;
 			this.findEMBullet.FindTableName = "EMBullet";
-			this.findEMBullet.LabelPosition = FindControlLabelPosition.Top;
+			this.findEMBullet.LabelPosition = FindControlLabelPosition.LabelTop;
 			this.findEMBullet.LabelText = "EM Bullet";
 			this.findEMBullet.LeftSideOffset = 140;
 			((Control)this.findEMBullet).Location = new System.Drawing.Point(10, 215);
@@ -145,7 +145,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 			((PrmUserControlBase)this.findSnomedConceptId).ColumnName = "DescriptionUid";
 			((PrmUserControlBase)this.findSnomedConceptId).ControlContextKey = "DescriptionUid";
 			this.findSnomedConceptId.FindTableName = "FindSnomedConceptId";
-			this.findSnomedConceptId.LabelPosition = FindControlLabelPosition.Top;
+			this.findSnomedConceptId.LabelPosition = FindControlLabelPosition.LabelTop;
 			this.findSnomedConceptId.LabelText = "SNOMED concept ID";
 			this.findSnomedConceptId.LeftSideOffset = 140;
 			((Control)this.findSnomedConceptId).Location = new System.Drawing.Point(10, 244);

@@ -263,7 +263,7 @@ public class ControlMedicationGenericList : ControlGenericList
         // textBoxDosesPerDay
         // 
         this.textBoxDosesPerDay.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
-        this.textBoxDosesPerDay.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.Integer;
+        this.textBoxDosesPerDay.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.Int;
         this.textBoxDosesPerDay.Location = new System.Drawing.Point(176, 240);
         this.textBoxDosesPerDay.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
         this.textBoxDosesPerDay.Mask = null;

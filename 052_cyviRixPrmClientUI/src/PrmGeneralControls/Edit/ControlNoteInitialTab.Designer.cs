@@ -42,7 +42,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             this.findInitialTab.Anchor = (System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
             this.findInitialTab.BackColor = System.Drawing.SystemColors.Control;
             this.findInitialTab.FindTableName = "ListCliniselbeFenontrol";
-            this.findInitialTab.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.findInitialTab.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.findInitialTab.LabelText = "Initial Tab";
             this.findInitialTab.LeftSideOffset = 81;
             this.findInitialTab.Location = new System.Drawing.Point(4, 4);

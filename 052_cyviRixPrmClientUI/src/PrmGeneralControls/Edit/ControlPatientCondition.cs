@@ -1,7 +1,5 @@
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.UI.PrmFormControls;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.QuickSearch;
 using System;
 using System.ComponentModel;
 using System.Drawing;

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.Data;
-using cyviRix.Prm.Client.UI.BaseWindows;
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 {
     /// <summary>

@@ -4,14 +4,12 @@ using System.Drawing;
 using System.Windows.Forms;
 using log4net;
 using Neo.Core;
-using Neo.IO;
 using cyviRix.Framework;
 using cyviRix.Framework.Util;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.Interfaces;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.Display;
 
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit

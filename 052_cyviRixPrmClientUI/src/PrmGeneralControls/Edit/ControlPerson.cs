@@ -33,6 +33,7 @@ using static cyviRix.FrameworkBO.Services.Notifications.Models.NotificationSendG
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit {
     public partial class ControlPerson : PrmDOUserControl {
+        private MessageAllowedStates messageAllowedStates;
 
         private void findTextGenderBirth_SelectionChanged(object sender, EventArgs e) {
             // Current gender is filled from birth gender only while it is still empty, so a value

@@ -2,10 +2,7 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using cyviRix.Prm.Client.Interfaces;
-using cyviRix.Prm.Client.UI.Common;
-using cyviRix.Prm.Client.UI.BaseItems;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.UI.Dialogs;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 {
@@ -102,7 +99,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             this._textBoxCopayAmount.BackColor = System.Drawing.SystemColors.Window;
             this._textBoxCopayAmount.CharacterCasing = cyviRix.Prm.Client.UI.BaseControls.CharacterCasing.Normal;
             this._textBoxCopayAmount.ColumnName = "CopayAmount";
-            this._textBoxCopayAmount.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.Number;
+            this._textBoxCopayAmount.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.SimpleNumericFormat;
             this._textBoxCopayAmount.Label = this._labelCopay;
             this._textBoxCopayAmount.Location = new System.Drawing.Point(92, 4);
             this._textBoxCopayAmount.Name = "_textBoxCopayAmount";

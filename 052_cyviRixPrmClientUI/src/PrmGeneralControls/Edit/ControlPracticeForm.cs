@@ -157,7 +157,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             this.findAttachmentType.ColumnName = "";
             this.findAttachmentType.ControlContextKey = "";
             this.findAttachmentType.FindTableName = "ListAttachmentType";
-            this.findAttachmentType.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.findAttachmentType.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.findAttachmentType.LabelText = "Attachment Type";
             this.findAttachmentType.LeftSideOffset = 96;
             this.findAttachmentType.Location = new System.Drawing.Point(4, 91);

@@ -1,17 +1,11 @@
 using System.Windows.Forms;
 using cyviRix.FrameworkBO.ActionsEngine.Dtos;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.BusinessObject.Portal;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Find;
 using cyviRix.Prm.Client.UI.PrmGeneralControls;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Edit;
 using cyviRix.Prm.Client.UI.Billing;
-using cyviRix.Prm.Client.UI.PrmControls;
-using cyviRix.Prm.Client.UI.PrmControls.Find_Controls;
 using cyviRix.Prm.Client.Interfaces;
-using cyviRix.Prm.Client.UI.Vx820;
-using cyviRix.Prm.Client.UI.Vx820CreditCardPayments;
-using cyviRix.Prm.Client.UI.Services;
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 {
     public partial class ControlPracticeSettings
@@ -660,7 +654,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             this.statementModelFindControl.ColumnName = "StatementModelUid";
             this.statementModelFindControl.ControlContextKey = "StatementModelUid";
             this.statementModelFindControl.FindTableName = "ListFormattingTemplate";
-            this.statementModelFindControl.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.statementModelFindControl.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.statementModelFindControl.LabelText = "Statement Model";
             this.statementModelFindControl.LeftSideOffset = 95;
             this.statementModelFindControl.Location = new System.Drawing.Point(324, 143);

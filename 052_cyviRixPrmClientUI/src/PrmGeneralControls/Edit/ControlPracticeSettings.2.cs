@@ -296,7 +296,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             this.prmStatementMinimumAmount.BackColor = SystemColors.Window;
             this.prmStatementMinimumAmount.ColumnName = "StatementMinimumAmount";
             this.prmStatementMinimumAmount.ControlContextKey = "StatementMinimumAmount";
-            this.prmStatementMinimumAmount.InputDataFormatting = InputDataFormattingType.CurrencyWithDecimalFormat;
+            this.prmStatementMinimumAmount.InputDataFormatting = InputDataFormattingType.Money;
             this.prmStatementMinimumAmount.Location = new System.Drawing.Point(192, 143);
             this.prmStatementMinimumAmount.Mask = null;
             this.prmStatementMinimumAmount.MaximumSize = new System.Drawing.Size(32000, 22);
@@ -422,7 +422,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             this.findTextControlChartDenied.ColumnName = "ChartDeniedMessageRoutingUid;UserUid;UserGroupUid";
             this.findTextControlChartDenied.ControlContextKey = "ChartDeniedMessageRoutingUid;UserUid;UserGroupUid";
             this.findTextControlChartDenied.FindTableName = "ViewFindUserAndUserGroup";
-            this.findTextControlChartDenied.LabelPosition = FindControlLabelPosition.Left;
+            this.findTextControlChartDenied.LabelPosition = FindControlLabelPosition.LabelLeft;
             this.findTextControlChartDenied.LabelText = "Chart Denied Access Message";
             this.findTextControlChartDenied.Location = new System.Drawing.Point(11, 256);
             this.findTextControlChartDenied.Name = "findTextControlChartDenied";
@@ -440,7 +440,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             this._findOptOutStatementEmail.ColumnName = "OptOutStatementEmailUserGroupUid";
             this._findOptOutStatementEmail.ControlContextKey = "OptOutStatementEmailUserGroupUid";
             this._findOptOutStatementEmail.FindTableName = "ListUserGroup";
-            this._findOptOutStatementEmail.LabelPosition = FindControlLabelPosition.Left;
+            this._findOptOutStatementEmail.LabelPosition = FindControlLabelPosition.LabelLeft;
             this._findOptOutStatementEmail.LabelText = "Opt Out Email";
             this._findOptOutStatementEmail.Location = new System.Drawing.Point(11, 407);
             this._findOptOutStatementEmail.Name = "_findOptOutStatementEmail";
@@ -458,7 +458,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             this._findPatientPortalErrorMessage.ColumnName = "RoutePatientPortalErrorMessageToUserGroupUid";
             this._findPatientPortalErrorMessage.ControlContextKey = "RoutePatientPortalErrorMessageToUserGroupUid";
             this._findPatientPortalErrorMessage.FindTableName = "ListUserGroup";
-            this._findPatientPortalErrorMessage.LabelPosition = FindControlLabelPosition.Left;
+            this._findPatientPortalErrorMessage.LabelPosition = FindControlLabelPosition.LabelLeft;
             this._findPatientPortalErrorMessage.LabelText = "Patient Portal Error Message";
             this._findPatientPortalErrorMessage.Location = new System.Drawing.Point(11, 355);
             this._findPatientPortalErrorMessage.Name = "_findPatientPortalErrorMessage";
@@ -476,7 +476,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             this.findMaxImportAttachmentError.ControlContextKey = "MaxImportDocumentErrorUid";
             this.findMaxImportAttachmentError.FindTableName = "ListUserGroup";
             this.findMaxImportAttachmentError.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            this.findMaxImportAttachmentError.LabelPosition = FindControlLabelPosition.Left;
+            this.findMaxImportAttachmentError.LabelPosition = FindControlLabelPosition.LabelLeft;
             this.findMaxImportAttachmentError.LabelText = "Maximum Imported Attachment Size Error";
             this.findMaxImportAttachmentError.Location = new System.Drawing.Point(11, 306);
             this.findMaxImportAttachmentError.Name = "findMaxImportAttachmentError";

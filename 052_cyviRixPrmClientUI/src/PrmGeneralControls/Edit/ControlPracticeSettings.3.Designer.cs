@@ -420,7 +420,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             this.textboxYearsofPastDateofService.ActionStates = null;
             this.textboxYearsofPastDateofService.ColumnName = "ReplicationYearsofPastDateOfServiceInstall";
             this.textboxYearsofPastDateofService.ControlContextKey = "ReplicationYearsofPastDateOfServiceInstall";
-            this.textboxYearsofPastDateofService.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.Numeric;
+            this.textboxYearsofPastDateofService.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.SimpleNumericFormat;
             this.textboxYearsofPastDateofService.Label = this.lablelYearsofPastDateofService;
             this.textboxYearsofPastDateofService.Location = new System.Drawing.Point(310, 108);
             this.textboxYearsofPastDateofService.Mask = null;

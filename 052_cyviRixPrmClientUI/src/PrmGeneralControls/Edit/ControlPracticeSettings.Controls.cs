@@ -7,10 +7,6 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
     using cyviRix.Prm.BusinessObject;
     using cyviRix.Prm.Client.Data;
     using cyviRix.Prm.Client.UI.BaseControls;
-    using cyviRix.Prm.Client.UI.PrmGeneralControls.Display;
-    using Neo.ApplicationFramework.Common;
-    using Neo.ApplicationFramework.Controls.Rules;
-    using Neo.ApplicationFramework.Interface;
 
     public partial class ControlPracticeSettings
     {

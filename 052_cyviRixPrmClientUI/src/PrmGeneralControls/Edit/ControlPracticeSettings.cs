@@ -6,14 +6,8 @@ using Crownwood.DotNetMagic.Controls;
 
 // Client Namespaces
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.CommonComponents;
-using cyviRix.Prm.Client.UI.Forms.Edit;
 using cyviRix.Prm.Client.Data;
-using cyviRix.Prm.Client.UI.Actions;
-using cyviRix.Prm.Client.UI.Controls;
-using cyviRix.Prm.BusinessObject.ResultSet;
 using TXTextControl;
-using PQRSUtil;
 
 #pragma warning disable 1573, 1591
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit

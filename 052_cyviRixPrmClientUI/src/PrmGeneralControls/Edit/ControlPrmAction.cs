@@ -4,12 +4,7 @@ using System.Windows.Forms;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.Interfaces;
-using cyviRix.Prm.Client.UtilityLibrary.ClassExtension;
 using cyviRix.Prm.Client.UtilityLibrary;
-using cyviRix.Prm.Client.UtilityLibrary.Enums;
-using cyviRix.Prm.Client.UtilityLibrary.ServiceInterface;
-using cyviRix.Prm.Client.UtilityLibrary.ExceptionHandling;
-using cyviRix.Prm.Client.UtilityLibrary.Security;
 using cyviRix.Prm.Client.Data;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit

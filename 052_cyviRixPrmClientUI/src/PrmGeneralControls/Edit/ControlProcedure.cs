@@ -713,7 +713,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             | System.Windows.Forms.AnchorStyles.Right)));
             this.textBoxCost.ColumnName = "Cost";
             this.textBoxCost.ControlContextKey = "Cost";
-            this.textBoxCost.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.FormatDecimal;
+            this.textBoxCost.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.Decimal;
             this.textBoxCost.Label = this.labelCost;
             this.textBoxCost.Location = new System.Drawing.Point(109, 97);
             this.textBoxCost.Margin = new System.Windows.Forms.Padding(2);
@@ -923,7 +923,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             this.findHistoryGroup.ControlContextKey = "HistoryGroupUid";
             this.findHistoryGroup.DisplayOrderColumn = null;
             this.findHistoryGroup.FindTableName = "FindProcedureGroupOnly";
-            this.findHistoryGroup.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.findHistoryGroup.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.findHistoryGroup.LabelText = "History Group";
             this.findHistoryGroup.LeftSideOffset = 100;
             this.findHistoryGroup.Location = new System.Drawing.Point(7, 125);
@@ -1420,7 +1420,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             // 
             this.textBoxPurchasedServiceCharge.ColumnName = "PurchasedServiceCharge";
             this.textBoxPurchasedServiceCharge.ControlContextKey = "PurchasedServiceCharge";
-            this.textBoxPurchasedServiceCharge.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.FormatDecimal;
+            this.textBoxPurchasedServiceCharge.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.Decimal;
             this.textBoxPurchasedServiceCharge.Label = this.lblPurchasedServiceCharge;
             this.textBoxPurchasedServiceCharge.Location = new System.Drawing.Point(109, 17);
             this.textBoxPurchasedServiceCharge.Margin = new System.Windows.Forms.Padding(2);
@@ -1456,7 +1456,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             this.findSnomedConceptId2.ColumnName = "DescriptionUid2";
             this.findSnomedConceptId2.ControlContextKey = "DescriptionUid2";
             this.findSnomedConceptId2.FindTableName = "FindSnomedConceptId";
-            this.findSnomedConceptId2.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.findSnomedConceptId2.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.findSnomedConceptId2.LabelText = "SNOMED concept ID 2";
             this.findSnomedConceptId2.LeftSideOffset = 159;
             this.findSnomedConceptId2.Location = new System.Drawing.Point(8, 45);
@@ -1476,7 +1476,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             this.findLOINC.ColumnName = "LOINCUid";
             this.findLOINC.ControlContextKey = "LOINCUid";
             this.findLOINC.FindTableName = "ListLOINC";
-            this.findLOINC.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.findLOINC.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.findLOINC.LabelText = "LOINC code";
             this.findLOINC.LeftSideOffset = 159;
             this.findLOINC.Location = new System.Drawing.Point(8, 72);
@@ -1494,7 +1494,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             this.findSnomedConceptId.ColumnName = "DescriptionUid";
             this.findSnomedConceptId.ControlContextKey = "DescriptionUid";
             this.findSnomedConceptId.FindTableName = "FindSnomedConceptId";
-            this.findSnomedConceptId.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.findSnomedConceptId.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.findSnomedConceptId.LabelText = "SNOMED concept ID 1";
             this.findSnomedConceptId.LeftSideOffset = 159;
             this.findSnomedConceptId.Location = new System.Drawing.Point(8, 18);

@@ -10,10 +10,7 @@ using cyviRix.FrameworkBO.ActionsEngine.Dtos;
 
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.UI.BaseForms;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Provider;
 
-using UtilityLibrary;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 {
@@ -344,7 +341,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             this.findTranscriptionist.ControlContextKey = "TranscriptionistUid";
             this.findTranscriptionist.DisplayOrderColumn = null;
             this.findTranscriptionist.FindTableName = "Transcriptionist";
-            this.findTranscriptionist.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.findTranscriptionist.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.findTranscriptionist.LabelText = "Transcriptionist";
             this.findTranscriptionist.LeftSideOffset = 78;
             this.findTranscriptionist.Location = new System.Drawing.Point(6, 8);

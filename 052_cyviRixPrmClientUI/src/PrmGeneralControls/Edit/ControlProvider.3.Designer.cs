@@ -1,4 +1,3 @@
-using cyviRix.Prm.Client.FrameworkControls;
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.UI.BaseControls;
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
@@ -45,7 +44,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             this.findKdbConfiguration.ControlContextKey = "KdbConfigurationUid";
             this.findKdbConfiguration.DisplayOrderColumn = null;
             this.findKdbConfiguration.FindTableName = "ListKdbConfiguration";
-            this.findKdbConfiguration.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LeftOfControl;
+            this.findKdbConfiguration.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.findKdbConfiguration.LabelText = "KDB Configuration";
             this.findKdbConfiguration.LeftSideOffset = 99;
             this.findKdbConfiguration.Location = new System.Drawing.Point(433, 201);
@@ -113,7 +112,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             this.findTextControlCDSCatalog.ControlContextKey = "CDSCatalogUid";
             this.findTextControlCDSCatalog.DisplayOrderColumn = null;
             this.findTextControlCDSCatalog.FindTableName = "CDSCatalog";
-            this.findTextControlCDSCatalog.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LeftOfControl;
+            this.findTextControlCDSCatalog.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.findTextControlCDSCatalog.LabelText = "CDS Catalog";
             this.findTextControlCDSCatalog.LeftSideOffset = 99;
             this.findTextControlCDSCatalog.Location = new System.Drawing.Point(433, 227);
@@ -719,7 +718,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             this.findClinicCenter.ControlContextKey = "ClinicCenterUid";
             this.findClinicCenter.DisplayOrderColumn = null;
             this.findClinicCenter.FindTableName = "ListClinicCenter";
-            this.findClinicCenter.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LeftOfControl;
+            this.findClinicCenter.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.findClinicCenter.LabelText = "Care Team";
             this.findClinicCenter.LeftSideOffset = 99;
             this.findClinicCenter.Location = new System.Drawing.Point(433, 174);
@@ -838,7 +837,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             this.findFeeSchedule.ControlContextKey = "FeeScheduleUid";
             this.findFeeSchedule.DisplayOrderColumn = null;
             this.findFeeSchedule.FindTableName = "FeeSchedule";
-            this.findFeeSchedule.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LeftOfControl;
+            this.findFeeSchedule.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.findFeeSchedule.LabelText = "Fee Schedule";
             this.findFeeSchedule.LeftSideOffset = 99;
 		}

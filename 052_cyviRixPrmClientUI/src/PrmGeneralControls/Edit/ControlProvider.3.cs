@@ -40,6 +40,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 {
     public partial class ControlProvider : PrmDOFormEditControl, cyviRix.Prm.Client.Interfaces.IControlConfiguration
     {
+        private ProviderToolStrip providerToolBar;
         /// <summary>
         ///     Clears out the default coverage type if they user controlled account coverage type
         /// </summary>

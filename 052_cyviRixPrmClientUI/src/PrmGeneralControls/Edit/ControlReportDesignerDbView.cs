@@ -12,7 +12,6 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
     using cyviRix.Prm.BusinessObject;
     using cyviRix.Prm.Client.UI.BaseControls;
     using cyviRix.Prm.Client.Data;
-    using cyviRix.FrameworkBO.BusinessRule;
     using Prm.Client.UtilityLibrary;
 
 

@@ -2,8 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Neo;
-using Neo.ApplicationFramework.Controls;
-using Neo.Common;
 using Neo.Core;
 using Neo.Database;
 using cyviRix.Prm.BusinessObject;

@@ -8,9 +8,7 @@ using Neo.Framework;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.UI.PrmGeneralForms.Edit;
-using cyviRix.Prm.UI;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.Interfaces;
 using cyviRix.Prm.Client.UtilityLibrary;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit

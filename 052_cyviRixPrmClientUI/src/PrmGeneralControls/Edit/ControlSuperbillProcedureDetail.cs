@@ -789,7 +789,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             | System.Windows.Forms.AnchorStyles.Right)));
             this.textBoxCost.ColumnName = "Cost";
             this.textBoxCost.ControlContextKey = "Cost";
-            this.textBoxCost.InputDataFormatting = InputDataFormattingType.Currency;
+            this.textBoxCost.InputDataFormatting = InputDataFormattingType.Money;
             this.textBoxCost.Label = this.labelCost;
             this.textBoxCost.Location = new System.Drawing.Point(102, 101);
             this.textBoxCost.MaximumSize = new System.Drawing.Size(32000, 22);
@@ -952,7 +952,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             // 
             this.textBoxSubtotalCharge.ColumnName = "SubtotalCharge";
             this.textBoxSubtotalCharge.ControlContextKey = "SubtotalCharge";
-            this.textBoxSubtotalCharge.InputDataFormatting = InputDataFormattingType.Currency;
+            this.textBoxSubtotalCharge.InputDataFormatting = InputDataFormattingType.Money;
             this.textBoxSubtotalCharge.Location = new System.Drawing.Point(296, 127);
             this.textBoxSubtotalCharge.MaximumSize = new System.Drawing.Size(32000, 22);
             this.textBoxSubtotalCharge.Name = "textBoxSubtotalCharge";
@@ -965,7 +965,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             // 
             this.textBoxSubtotalAllowed.ColumnName = "TotalAllowed";
             this.textBoxSubtotalAllowed.ControlContextKey = "TotalAllowed";
-            this.textBoxSubtotalAllowed.InputDataFormatting = InputDataFormattingType.Currency;
+            this.textBoxSubtotalAllowed.InputDataFormatting = InputDataFormattingType.Money;
             this.textBoxSubtotalAllowed.Location = new System.Drawing.Point(296, 153);
             this.textBoxSubtotalAllowed.MaximumSize = new System.Drawing.Size(32000, 22);
             this.textBoxSubtotalAllowed.Name = "textBoxSubtotalAllowed";
@@ -978,7 +978,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             // 
             this.textBoxTax.ColumnName = "TotalTax";
             this.textBoxTax.ControlContextKey = "TotalTax";
-            this.textBoxTax.InputDataFormatting = InputDataFormattingType.Currency;
+            this.textBoxTax.InputDataFormatting = InputDataFormattingType.Money;
             this.textBoxTax.Location = new System.Drawing.Point(406, 127);
             this.textBoxTax.MaximumSize = new System.Drawing.Size(32000, 22);
             this.textBoxTax.Name = "textBoxTax";
@@ -1050,7 +1050,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             this.textBoxTotalCoinsurance.ColumnName = "TotalCoinsurance";
             this.textBoxTotalCoinsurance.ControlContextKey = "TotalCoinsurance";
             this.textBoxTotalCoinsurance.Enabled = false;
-            this.textBoxTotalCoinsurance.InputDataFormatting = InputDataFormattingType.Currency;
+            this.textBoxTotalCoinsurance.InputDataFormatting = InputDataFormattingType.Money;
             this.textBoxTotalCoinsurance.Label = this.lblSumTotalCoinsurance;
             this.textBoxTotalCoinsurance.Location = new System.Drawing.Point(296, 179);
             this.textBoxTotalCoinsurance.Mask = null;
@@ -1088,7 +1088,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             this.textBoxCoinsuranceAmount.ColumnName = "CoinsuranceAmount";
             this.textBoxCoinsuranceAmount.ControlContextKey = "CoinsuranceAmount";
             this.textBoxCoinsuranceAmount.Enabled = false;
-            this.textBoxCoinsuranceAmount.InputDataFormatting = InputDataFormattingType.Currency;
+            this.textBoxCoinsuranceAmount.InputDataFormatting = InputDataFormattingType.Money;
             this.textBoxCoinsuranceAmount.Label = this.lblCoinsuranceAmount;
             this.textBoxCoinsuranceAmount.Location = new System.Drawing.Point(91, 179);
             this.textBoxCoinsuranceAmount.Mask = null;
@@ -1203,7 +1203,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             this.textBoxTotalAllowed.ColumnName = "TotalAllowed";
             this.textBoxTotalAllowed.ControlContextKey = "TotalAllowed";
             this.textBoxTotalAllowed.Enabled = false;
-            this.textBoxTotalAllowed.InputDataFormatting = InputDataFormattingType.Currency;
+            this.textBoxTotalAllowed.InputDataFormatting = InputDataFormattingType.Money;
             this.textBoxTotalAllowed.Label = this.lblSumTotalAllowed;
             this.textBoxTotalAllowed.Location = new System.Drawing.Point(583, 153);
             this.textBoxTotalAllowed.Mask = null;
@@ -1231,7 +1231,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             this.textBoxTotalCharge.ColumnName = "TotalCharge";
             this.textBoxTotalCharge.ControlContextKey = "TotalCharge";
             this.textBoxTotalCharge.Enabled = false;
-            this.textBoxTotalCharge.InputDataFormatting = InputDataFormattingType.Currency;
+            this.textBoxTotalCharge.InputDataFormatting = InputDataFormattingType.Money;
             this.textBoxTotalCharge.Label = this.lblTotalCharge;
             this.textBoxTotalCharge.Location = new System.Drawing.Point(582, 127);
             this.textBoxTotalCharge.Mask = null;
@@ -1268,7 +1268,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             // 
             this.textBoxProcedureCharge.ColumnName = "ProcedureCharge";
             this.textBoxProcedureCharge.ControlContextKey = "ProcedureCharge";
-            this.textBoxProcedureCharge.InputDataFormatting = InputDataFormattingType.Currency;
+            this.textBoxProcedureCharge.InputDataFormatting = InputDataFormattingType.Money;
             this.textBoxProcedureCharge.Label = this.lblProcedureCharge;
             this.textBoxProcedureCharge.Location = new System.Drawing.Point(91, 127);
             this.textBoxProcedureCharge.Mask = null;
@@ -1293,7 +1293,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             // 
             this.textBoxProcedureAllowed.ColumnName = "ProcedureAllowed";
             this.textBoxProcedureAllowed.ControlContextKey = "ProcedureAllowed";
-            this.textBoxProcedureAllowed.InputDataFormatting = InputDataFormattingType.Currency;
+            this.textBoxProcedureAllowed.InputDataFormatting = InputDataFormattingType.Money;
             this.textBoxProcedureAllowed.Label = this.lblProcedureAllowed;
             this.textBoxProcedureAllowed.Location = new System.Drawing.Point(91, 153);
             this.textBoxProcedureAllowed.Mask = null;
@@ -1318,7 +1318,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             // 
             this.textBoxFixedCopayAmount.ColumnName = "FixedCopayAmount";
             this.textBoxFixedCopayAmount.ControlContextKey = "FixedCopayAmount";
-            this.textBoxFixedCopayAmount.InputDataFormatting = InputDataFormattingType.Currency;
+            this.textBoxFixedCopayAmount.InputDataFormatting = InputDataFormattingType.Money;
             this.textBoxFixedCopayAmount.Label = this.lblFixedCopayAmount;
             this.textBoxFixedCopayAmount.Location = new System.Drawing.Point(91, 205);
             this.textBoxFixedCopayAmount.Mask = null;
@@ -1773,7 +1773,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             // 
             this.textBoxPurchasedServiceCharge.ColumnName = "PurchasedServiceCharge";
             this.textBoxPurchasedServiceCharge.ControlContextKey = "PurchasedServiceCharge";
-            this.textBoxPurchasedServiceCharge.InputDataFormatting = InputDataFormattingType.Currency;
+            this.textBoxPurchasedServiceCharge.InputDataFormatting = InputDataFormattingType.Money;
             this.textBoxPurchasedServiceCharge.Label = this.lblPurchasedServiceCharge;
             this.textBoxPurchasedServiceCharge.Location = new System.Drawing.Point(71, 18);
             this.textBoxPurchasedServiceCharge.Mask = null;

@@ -341,7 +341,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             // 
             this.textBoxValueCode1Amount.ColumnName = "SuperbillUBSuperbill.ValueCode1Amount";
             this.textBoxValueCode1Amount.ControlContextKey = "SuperbillUBSuperbill.ValueCode1Amount";
-            this.textBoxValueCode1Amount.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.Numeric;
+            this.textBoxValueCode1Amount.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.SimpleNumericFormat;
             this.textBoxValueCode1Amount.Label = null;
             this.textBoxValueCode1Amount.Location = new System.Drawing.Point(138, 20);
             this.textBoxValueCode1Amount.Mask = null;
@@ -371,7 +371,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             // 
             this.textBoxValueCode2Amount.ColumnName = "SuperbillUBSuperbill.ValueCode2Amount";
             this.textBoxValueCode2Amount.ControlContextKey = "SuperbillUBSuperbill.ValueCode2Amount";
-            this.textBoxValueCode2Amount.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.Numeric;
+            this.textBoxValueCode2Amount.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.SimpleNumericFormat;
             this.textBoxValueCode2Amount.Label = null;
             this.textBoxValueCode2Amount.Location = new System.Drawing.Point(138, 46);
             this.textBoxValueCode2Amount.Mask = null;
@@ -401,7 +401,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             // 
             this.textBoxValueCode3Amount.ColumnName = "SuperbillUBSuperbill.ValueCode3Amount";
             this.textBoxValueCode3Amount.ControlContextKey = "SuperbillUBSuperbill.ValueCode3Amount";
-            this.textBoxValueCode3Amount.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.Numeric;
+            this.textBoxValueCode3Amount.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.SimpleNumericFormat;
             this.textBoxValueCode3Amount.Label = null;
             this.textBoxValueCode3Amount.Location = new System.Drawing.Point(138, 72);
             this.textBoxValueCode3Amount.Mask = null;
@@ -431,7 +431,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             // 
             this.textBoxValueCode4Amount.ColumnName = "SuperbillUBSuperbill.ValueCode4Amount";
             this.textBoxValueCode4Amount.ControlContextKey = "SuperbillUBSuperbill.ValueCode4Amount";
-            this.textBoxValueCode4Amount.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.Numeric;
+            this.textBoxValueCode4Amount.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.SimpleNumericFormat;
             this.textBoxValueCode4Amount.Label = null;
             this.textBoxValueCode4Amount.Location = new System.Drawing.Point(138, 99);
             this.textBoxValueCode4Amount.Mask = null;

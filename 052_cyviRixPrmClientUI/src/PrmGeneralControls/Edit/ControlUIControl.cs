@@ -5,9 +5,6 @@ using Framework.Activation;
 using System.Windows.Forms;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.UI.Views;
-using Neo.ApplicationFramework.Common;
-using Neo.ApplicationFramework.Controls;
 using cyviRix.Prm.Client.Interfaces;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
@@ -259,7 +256,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             this.findUIControlType.ColumnName = "UIControlTypeUid";
             this.findUIControlType.ControlContextKey = "UIControlTypeUid";
             this.findUIControlType.FindTableName = "ListUIControlType";
-            this.findUIControlType.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.findUIControlType.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.findUIControlType.LabelText = "UI Control Type";
             this.findUIControlType.LeftSideOffset = 89;
             this.findUIControlType.Location = new System.Drawing.Point(7, 59);

@@ -1,10 +1,7 @@
 using System.Windows.Forms;
 using cyviRix.Prm.Client.Data;
-using cyviRix.Prm.Client.Data.Interfaces;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.UI.Core;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Misc;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.Lookup;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Find;
 using cyviRix.Prm.BusinessObject;
 using Prm.Client.UtilityLibrary;

@@ -21,7 +21,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             findFHIRClientAddIns.DisplayOrderColumn = null;
             findFHIRClientAddIns.FindTableName = "ListAddIn";
             findFHIRClientAddIns.Label = labelWidth;
-            findFHIRClientAddIns.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            findFHIRClientAddIns.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             findFHIRClientAddIns.LabelText = "FHIR Client Add Ins";
             findFHIRClientAddIns.LeftSideOffset = 192;
             ((System.Windows.Forms.Control)findFHIRClientAddIns).Location = new System.Drawing.Point(5, 248);
@@ -42,7 +42,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             findTextControlFncCompleteNoteValidator.DisplayOrderColumn = null;
             findTextControlFncCompleteNoteValidator.FindTableName = "ListAddIn";
             findTextControlFncCompleteNoteValidator.Label = labelWidth;
-            findTextControlFncCompleteNoteValidator.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            findTextControlFncCompleteNoteValidator.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             findTextControlFncCompleteNoteValidator.LabelText = "FNC Complete Note Validator";
             findTextControlFncCompleteNoteValidator.LeftSideOffset = 192;
             ((System.Windows.Forms.Control)findTextControlFncCompleteNoteValidator).Location = new System.Drawing.Point(4, 221);
@@ -63,7 +63,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             findAppointmentAddIns.DisplayOrderColumn = null;
             findAppointmentAddIns.FindTableName = "ListAddIn";
             findAppointmentAddIns.Label = labelWidth;
-            findAppointmentAddIns.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            findAppointmentAddIns.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             findAppointmentAddIns.LabelText = "Appointment Add Ins";
             findAppointmentAddIns.LeftSideOffset = 192;
             ((System.Windows.Forms.Control)findAppointmentAddIns).Location = new System.Drawing.Point(5, 194);
@@ -83,7 +83,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             findSuperbillChargeProcessorAddIn.ControlContextKey = "SuperbillChargeProcessorAddInUid";
             findSuperbillChargeProcessorAddIn.DisplayOrderColumn = null;
             findSuperbillChargeProcessorAddIn.FindTableName = "ListAddIn";
-            findSuperbillChargeProcessorAddIn.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            findSuperbillChargeProcessorAddIn.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             findSuperbillChargeProcessorAddIn.LabelText = "Superbill Charge Processor Add In";
             findSuperbillChargeProcessorAddIn.LeftSideOffset = 192;
             ((System.Windows.Forms.Control)findSuperbillChargeProcessorAddIn).Location = new System.Drawing.Point(5, 167);
@@ -102,7 +102,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             findDesktopAddIns.DisplayOrderColumn = null;
             findDesktopAddIns.FindTableName = "ListAddIn";
             findDesktopAddIns.Label = labelWidth;
-            findDesktopAddIns.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            findDesktopAddIns.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             findDesktopAddIns.LabelText = "Desktop Add Ins";
             findDesktopAddIns.LeftSideOffset = 192;
             ((System.Windows.Forms.Control)findDesktopAddIns).Location = new System.Drawing.Point(5, 140);
@@ -275,7 +275,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             findDrugName.ColumnName = "RxConsentMedication";
             findDrugName.ControlContextKey = "RxConsentMedication";
             findDrugName.FindTableName = "FindDrugName";
-            findDrugName.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            findDrugName.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             findDrugName.LabelText = "Medication Name(s)";
             findDrugName.LeftSideOffset = 120;
             ((System.Windows.Forms.Control)findDrugName).Location = new System.Drawing.Point(6, 69);
@@ -293,7 +293,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             findAttachmentType.ColumnName = "RxConsentAttachmentTypeUid";
             findAttachmentType.ControlContextKey = "RxConsentAttachmentTypeUid";
             findAttachmentType.FindTableName = "ListAttachmentType";
-            findAttachmentType.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            findAttachmentType.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             findAttachmentType.LabelText = "Attachment Type";
             findAttachmentType.LeftSideOffset = 120;
             ((System.Windows.Forms.Control)findAttachmentType).Location = new System.Drawing.Point(6, 41);
@@ -309,7 +309,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             findFormattingTemplate.ColumnName = "RxConsentFormattingTemplateUid";
             findFormattingTemplate.ControlContextKey = "RxConsentFormattingTemplateUid";
             findFormattingTemplate.FindTableName = "ListFormattingTemplate";
-            findFormattingTemplate.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            findFormattingTemplate.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             findFormattingTemplate.LabelText = "Formatting Model";
             findFormattingTemplate.LeftSideOffset = 120;
             ((System.Windows.Forms.Control)findFormattingTemplate).Location = new System.Drawing.Point(6, 13);

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using Crownwood.DotNetMagic.Controls;
-using Crownwood.DotNetMagic.TaskPane;
 using FarPoint.Win.Spread;
 
 using cyviRix.Prm.BusinessObject;
@@ -349,7 +348,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 			this.findFndConfiguration.BorderStyle = System.Windows.Forms.BorderStyle.None;
 			this.findFndConfiguration.DisplayOrderColumn = null;
 			this.findFndConfiguration.FindTableName = "ViewFNDConfiguration";
-			this.findFndConfiguration.LabelPosition = ((cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition)(cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.West));
+			this.findFndConfiguration.LabelPosition = ((cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition)(cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft));
 			this.findFndConfiguration.LabelText = "FND Config";
 			this.findFndConfiguration.LeftSideOffset = 64;
 			this.findFndConfiguration.Location = new System.Drawing.Point(5, 10);
@@ -370,7 +369,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 			this.findClinicCenter.ColumnName = "ClinicCenterUid";
 			this.findClinicCenter.ControlContextKey = "ClinicCenterUid";
 			this.findClinicCenter.FindTableName = "ListClinicCenter";
-			this.findClinicCenter.LabelPosition = ((cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition)(cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.West));
+			this.findClinicCenter.LabelPosition = ((cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition)(cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft));
 			this.findClinicCenter.LabelText = "Care Team";
 			this.findClinicCenter.LeftSideOffset = 64;
 			this.findClinicCenter.Location = new System.Drawing.Point(5, 38);
@@ -391,7 +390,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 			this.findAddIn_Vitals.ControlContextKey = "VitalsAddIns";
 			this.findAddIn_Vitals.DisplayOrderColumn = null;
 			this.findAddIn_Vitals.FindTableName = "ListAddIn";
-			this.findAddIn_Vitals.LabelPosition = ((cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition)(cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.West));
+			this.findAddIn_Vitals.LabelPosition = ((cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition)(cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft));
 			this.findAddIn_Vitals.LabelText = "Vitals Add Ins";
 			this.findAddIn_Vitals.LeftSideOffset = 192;
 			this.findAddIn_Vitals.Location = new System.Drawing.Point(5, 86);
@@ -415,7 +414,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 			this.findAddIn_Attachment.ControlContextKey = "AttachmentAddIns";
 			this.findAddIn_Attachment.DisplayOrderColumn = null;
 			this.findAddIn_Attachment.FindTableName = "ListAddIn";
-			this.findAddIn_Attachment.LabelPosition = ((cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition)(cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.West));
+			this.findAddIn_Attachment.LabelPosition = ((cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition)(cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft));
 			this.findAddIn_Attachment.LabelText = "Attachment Add Ins";
 			this.findAddIn_Attachment.LeftSideOffset = 192;
 			this.findAddIn_Attachment.Location = new System.Drawing.Point(5, 5);
@@ -439,7 +438,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 			this.findAddIn_FNC.ControlContextKey = "NoteAddIns";
 			this.findAddIn_FNC.DisplayOrderColumn = null;
 			this.findAddIn_FNC.FindTableName = "ListAddIn";
-			this.findAddIn_FNC.LabelPosition = ((cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition)(cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.West));
+			this.findAddIn_FNC.LabelPosition = ((cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition)(cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft));
 			this.findAddIn_FNC.LabelText = "Note Add Ins";
 			this.findAddIn_FNC.LeftSideOffset = 192;
 			this.findAddIn_FNC.Location = new System.Drawing.Point(5, 59);
@@ -463,7 +462,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 			this.findAddIn_Patient.ControlContextKey = "PatientDemographicAddIns";
 			this.findAddIn_Patient.DisplayOrderColumn = null;
 			this.findAddIn_Patient.FindTableName = "ListAddIn";
-			this.findAddIn_Patient.LabelPosition = ((cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition)(cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.West));
+			this.findAddIn_Patient.LabelPosition = ((cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition)(cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft));
 			this.findAddIn_Patient.LabelText = "Patient Demographic Add Ins";
 			this.findAddIn_Patient.LeftSideOffset = 192;
 			this.findAddIn_Patient.Location = new System.Drawing.Point(5, 32);
@@ -487,7 +486,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 			this.findAddIn_PatientToolbars.ControlContextKey = "PatientToolbarAddIns";
 			this.findAddIn_PatientToolbars.DisplayOrderColumn = null;
 			this.findAddIn_PatientToolbars.FindTableName = "ListAddIn";
-			this.findAddIn_PatientToolbars.LabelPosition = ((cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition)(cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.West));
+			this.findAddIn_PatientToolbars.LabelPosition = ((cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition)(cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft));
 			this.findAddIn_PatientToolbars.LabelText = "Patient Toolbar Add Ins";
 			this.findAddIn_PatientToolbars.LeftSideOffset = 192;
 			this.findAddIn_PatientToolbars.Location = new System.Drawing.Point(5, 113);
@@ -776,7 +775,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 			this.findCDSRule.ColumnName = "HMRuleUid";
 			this.findCDSRule.ControlContextKey = "HMRuleUid";
 			this.findCDSRule.FindTableName = "ListHMRule";
-			this.findCDSRule.LabelPosition = ((cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition)(cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.West));
+			this.findCDSRule.LabelPosition = ((cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition)(cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft));
 			this.findCDSRule.LabelText = "CDS Rule";
 			this.findCDSRule.LeftSideOffset = 62;
 			this.findCDSRule.Location = new System.Drawing.Point(10, 19);
@@ -828,7 +827,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 			this.findHomepageConfig.ControlContextKey = "HomepageConfigurationUid";
 			this.findHomepageConfig.DisplayOrderColumn = null;
 			this.findHomepageConfig.FindTableName = "HomepageConfigurationPrm";
-			this.findHomepageConfig.LabelPosition = ((cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition)(cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.West));
+			this.findHomepageConfig.LabelPosition = ((cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition)(cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft));
 			this.findHomepageConfig.LabelText = "Homepage Configuration";
 			this.findHomepageConfig.LeftSideOffset = 132;
 			this.findHomepageConfig.Location = new System.Drawing.Point(10, 14);

@@ -1,8 +1,5 @@
 using cyviRix.FrameworkBO.ActionsEngine.Dtos;
-using cyviRix.Prm.Client.Helpers.GeneralServiceProvider.UnityService.Interfaces;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.UI.DataForm;
-using Prm.Client.Tools.T1200HIEStreamlined;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -114,7 +114,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             this.findKdbConfiguration.ControlContextKey = "KdbConfigurationUid";
             this.findKdbConfiguration.DisplayOrderColumn = null;
             this.findKdbConfiguration.FindTableName = "ListKdbConfiguration";
-            this.findKdbConfiguration.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.findKdbConfiguration.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.findKdbConfiguration.LabelText = "KDB Configuration";
             this.findKdbConfiguration.LeftSideOffset = 100;
             this.findKdbConfiguration.Location = new global::System.Drawing.Point(169, 180);
@@ -342,7 +342,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             this.findRVUSchedulde.ControlContextKey = "ShowRVUSearchingCPTUid";
             this.findRVUSchedulde.DisplayOrderColumn = null;
             this.findRVUSchedulde.FindTableName = "RVUSchedule";
-            this.findRVUSchedulde.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.findRVUSchedulde.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.findRVUSchedulde.LabelText = "RVU Schedule for CPT Search";
             this.findRVUSchedulde.LeftSideOffset = 160;
             this.findRVUSchedulde.Location = new global::System.Drawing.Point(10, 349);
@@ -382,7 +382,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             this.findVisitSaveAddIn.ControlContextKey = "VisitSaveAddInUid";
             this.findVisitSaveAddIn.DisplayOrderColumn = null;
             this.findVisitSaveAddIn.FindTableName = "ListAddIn";
-            this.findVisitSaveAddIn.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.findVisitSaveAddIn.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.findVisitSaveAddIn.LabelText = "Visit Save Add In";
             this.findVisitSaveAddIn.LeftSideOffset = 160;
             this.findVisitSaveAddIn.Location = new global::System.Drawing.Point(8, 295);
@@ -401,7 +401,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             this.findServiceProcedureAddIn.ControlContextKey = "ServiceProcedureAddInUid";
             this.findServiceProcedureAddIn.DisplayOrderColumn = null;
             this.findServiceProcedureAddIn.FindTableName = "ListAddIn";
-            this.findServiceProcedureAddIn.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.findServiceProcedureAddIn.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.findServiceProcedureAddIn.LabelText = "Service Procedure Add In";
             this.findServiceProcedureAddIn.LeftSideOffset = 160;
             this.findServiceProcedureAddIn.Location = new global::System.Drawing.Point(8, 268);
@@ -449,7 +449,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             this.findFontSize.BorderStyle = global::System.Windows.Forms.BorderStyle.None;
             this.findFontSize.DisplayOrderColumn = null;
             this.findFontSize.FindTableName = "ListMisc";
-            this.findFontSize.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.findFontSize.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.findFontSize.LabelText = "FNC Font Size";
             this.findFontSize.LeftSideOffset = 76;
             this.findFontSize.Location = new global::System.Drawing.Point(5, 64);
@@ -499,7 +499,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             this.findTextControl1.ControlContextKey = "ReceiveCDASectionUid";
             this.findTextControl1.DisplayOrderColumn = null;
             this.findTextControl1.FindTableName = "ListCDASection";
-            this.findTextControl1.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.findTextControl1.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.findTextControl1.LabelText = "Default Receive CDA Sections";
             this.findTextControl1.LeftSideOffset = 160;
             this.findTextControl1.Location = new global::System.Drawing.Point(20, 304);

@@ -2,8 +2,6 @@ using System;
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Framework;
-using cyviRix.Framework.Extensions;
-using cyviRix.FrameworkBO.IntegrationPartner;
 using cyviRix.FrameworkBO.Interfaces.ClientEndpoints;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit

@@ -10,7 +10,6 @@ using Neo.Core;
 using Neo.Framework;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.UI.BaseControls.Attributes;
 using cyviRix.Prm.Client.UI.BaseControls.Spread;
 using cyviRix.Prm.BusinessObject;
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit

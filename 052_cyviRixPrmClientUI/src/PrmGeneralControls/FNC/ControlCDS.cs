@@ -1048,7 +1048,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
             this.findTextControl1.BackColor = System.Drawing.Color.White;
             this.findTextControl1.BorderStyle = System.Windows.Forms.BorderStyle.None;
             this.findTextControl1.FindTableName = "CDSCatalog";
-            this.findTextControl1.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.findTextControl1.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.findTextControl1.LabelText = "Catalog";
             this.findTextControl1.LeftSideOffset = 64;
             this.findTextControl1.Location = new System.Drawing.Point(41, 6);

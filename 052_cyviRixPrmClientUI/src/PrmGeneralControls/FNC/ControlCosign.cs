@@ -10,8 +10,6 @@ using Neo.Core;
 using cyviRix.Prm.Client.UtilityLibrary;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.Data;
-using cyviRix.Prm.Presenters;
-using cyviRix.Prm.Client.Interfaces.PrmGeneralViews.FNC;
 
 using cyviRix.Prm.BusinessObject;
 

@@ -57,7 +57,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
                         | System.Windows.Forms.AnchorStyles.Right)));
             this.findCpp.BackColor = System.Drawing.SystemColors.Control;
             this.findCpp.FindTableName = "ViewCppLists";
-            this.findCpp.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.findCpp.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.findCpp.LabelText = "Cpp";
             this.findCpp.LeftSideOffset = 31;
             this.findCpp.Location = new System.Drawing.Point(2, 2);

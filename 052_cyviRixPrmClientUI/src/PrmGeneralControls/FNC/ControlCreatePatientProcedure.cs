@@ -258,7 +258,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
             // 
             this.findResult.BackColor = System.Drawing.SystemColors.Control;
             this.findResult.FindTableName = "ProcedureHistoryStatus";
-            this.findResult.LabelPosition = FindControlLabelPosition.Left;
+            this.findResult.LabelPosition = FindControlLabelPosition.LabelLeft;
             this.findResult.LabelText = "Result";
             this.findResult.LeftSideOffset = 126;
             this.findResult.Location = new System.Drawing.Point(20, 115);
@@ -271,7 +271,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
             // 
             this.findNegation.BackColor = System.Drawing.SystemColors.Control;
             this.findNegation.FindTableName = "NegationReason";
-            this.findNegation.LabelPosition = FindControlLabelPosition.Left;
+            this.findNegation.LabelPosition = FindControlLabelPosition.LabelLeft;
             this.findNegation.LabelText = "Negation Reason";
             this.findNegation.LeftSideOffset = 126;
             this.findNegation.Location = new System.Drawing.Point(20, 144);
@@ -316,7 +316,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
             // 
             this.findProcedureTerm.BackColor = System.Drawing.SystemColors.Control;
             this.findProcedureTerm.FindTableName = "ProcedureHistoryTerm";
-            this.findProcedureTerm.LabelPosition = FindControlLabelPosition.Left;
+            this.findProcedureTerm.LabelPosition = FindControlLabelPosition.LabelLeft;
             this.findProcedureTerm.LabelText = "Find History Procedure Term";
             this.findProcedureTerm.LeftSideOffset = 198;
             this.findProcedureTerm.Location = new System.Drawing.Point(30, 35);

@@ -171,7 +171,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
             | System.Windows.Forms.AnchorStyles.Right)));
             this.findProcedure.BackColor = System.Drawing.SystemColors.Control;
             this.findProcedure.FindTableName = "ListProcedure";
-            this.findProcedure.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Top;
+            this.findProcedure.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelTop;
             this.findProcedure.LabelText = "Find Procedure";
             this.findProcedure.Location = new System.Drawing.Point(4, 0);
             this.findProcedure.MultiSelect = true;

@@ -23,7 +23,6 @@ using cyviRix.Prm.Client.Interfaces;
 
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.FNC;
-using cyviRix.Prm.Client.UI.ClinicalComponents;
 
 #endregion
 

@@ -765,7 +765,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
          this.findDrugAllergy.BackColor = System.Drawing.SystemColors.Control;
          this.findDrugAllergy.Dock = DockStyle.Fill;
          this.findDrugAllergy.FindTableName = "DrugAllergies";
-         this.findDrugAllergy.LabelPosition = FindControlLabelPosition.Left;
+         this.findDrugAllergy.LabelPosition = FindControlLabelPosition.LabelLeft;
          this.findDrugAllergy.LabelText = "Allergen";
          this.findDrugAllergy.Location = new System.Drawing.Point(471, 2);
          this.findDrugAllergy.Margin = new Padding(4);

@@ -581,7 +581,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
       this.findDrugName.BorderStyle = System.Windows.Forms.BorderStyle.None;
       this.findDrugName.DisplayOrderColumn = null;
       this.findDrugName.FindTableName = "FindDrugNameAHFSClass";
-      this.findDrugName.LabelPosition = FindControlLabelPosition.Top;
+      this.findDrugName.LabelPosition = FindControlLabelPosition.LabelTop;
       this.findDrugName.LabelText = " Select Drug Class By Drug Name ";
       this.findDrugName.Location = new System.Drawing.Point(6, 12);
       this.findDrugName.Name = "findDrugName";

@@ -176,7 +176,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
             | System.Windows.Forms.AnchorStyles.Right)));
             this.languageFindControl.BackColor = System.Drawing.SystemColors.Control;
             this.languageFindControl.FindTableName = "ListLanguage";
-            this.languageFindControl.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.languageFindControl.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.languageFindControl.LabelText = "Printed Language";
             this.languageFindControl.LeftSideOffset = 129;
             this.languageFindControl.Location = new System.Drawing.Point(279, 4);

@@ -671,7 +671,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
         protected void CreateVitalAddInToolStrip()
         {
             XmlElement addInProcedureElement =
-                (PrmApplication.ApplicationContext.CurrentUser).GetAddIn(CurrentUserBase.AddIn.ClinicalMouduleAddIn);
+                (PrmApplication.ApplicationContext.CurrentUser).GetAddIn(CurrentUserBase.AddIn.Vitals);
             if (addInProcedureElement == null)
             {
                 return;

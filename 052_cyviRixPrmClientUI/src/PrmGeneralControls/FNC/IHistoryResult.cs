@@ -1,39 +1,11 @@
 using System;
 using System.Windows.Forms;
 
-using cyviRix.Framework.Common.SpreadHelpers;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.BusinessObject.Interfaces;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.HistoryResult;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.HistoryResult.Supplement;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.HistoryResult.Supplement.BloodAnalysis;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.HistoryResult.Supplement.DoseCalculator;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.HistoryResult.Supplement.Dose;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.HistoryResult.Supplement.PlotControl;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.HistoryResult.Supplement.VitalSigns;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Misc;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.Order.Lab;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.PatientChart;
-using Neo.ApplicationFramework.Common;
-using Neo.ApplicationFramework.Controls;
-using Neo.ApplicationFramework.Interfaces;
-using cyviRix.Prm.PluginProvider.Misc;
-using cyviRix.Framework.Internal;
-using cyviRix.Framework.Common.Utility;
-using cyviRix.Prm.Client.Common.Constant;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.Interfaces;
-using cyviRix.Prm.Client.Interfaces.ActionParameters;
-using cyviRix.Prm.Client.Interfaces.Filters;
-using cyviRix.Prm.Client.Interfaces.HistoryData;
-using cyviRix.Prm.Common.Constant;
-using cyviRix.Prm.Common.Log;
-using cyviRix.Prm.Common.Option;
-using cyviRix.Prm.Common.Utility;
-using cyviRix.Prm.PluginProvider.Constant;
-using cyviRix.Prm.PluginProvider.UpdateDataServices.Request;
-using cyviRix.Prm.PluginProvider.UpdateDataServices.Request.UpdateSuperbill;
-using cyviRix.Prm.PluginProvider.ValueObject.Misc;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
 {

@@ -5,13 +5,7 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using Neo.Core;
-using Neo.ApplicationFramework.Interfaces;
-using Neo.ApplicationFramework.Common;
-using Neo.Common;
-using Neo.Controls;
-using Neo.ApplicationFramework;
 using cyviRix.Prm.Client.Data;
-using cyviRix.Prm.UtilityLibrary;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.BusinessObject;
 

@@ -16,10 +16,8 @@ using System.Text.RegularExpressions;
 using System.Xml.Linq;
 using cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script;
 using DateTime = System.DateTime;
-using cyviRix.Framework.Util.Date;
 using StructureMap;
 using cyviRix.FrameworkBO.Services.NCPDP;
-using cyviRix.FrameworkBO.Services.NCPDP.PrescribeService;
 using AppService.Core.Models.Medication;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC

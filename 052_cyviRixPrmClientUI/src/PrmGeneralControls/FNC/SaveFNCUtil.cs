@@ -27,7 +27,7 @@ using cyviRix.FrameworkBO.WebServices.RestClients.Dralano;
 using cyviRix.Prm.BusinessLogic.RuleGeneratedNotifications;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.BusinessObject.Interfaces;
-using cyviRix.Prm.Client.Data.PrmApplication;
+using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.Interfaces.Mobile;
 using cyviRix.Prm.Client.Interfaces.Print;

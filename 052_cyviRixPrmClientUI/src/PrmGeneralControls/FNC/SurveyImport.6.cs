@@ -12,7 +12,6 @@ using Neo.ApplicationFramework.Tools;
 using Neo.Controls;
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
-using FarPoint.Win.Spread.Design;
 using cyviRix.Prm.Client.Controls;
 using FrameworkBO = cyviRix.Prm.BusinessObject;
 using Framework.Data;

@@ -1321,7 +1321,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Filters
             this._timespanDate.DateColumnName = null;
             this._timespanDate.DateOnly = true;
             this._timespanDate.Label = this._labelTimeSpan;
-            this._timespanDate.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this._timespanDate.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this._timespanDate.LabelText = null;
             this._timespanDate.Location = new System.Drawing.Point(97, 123);
             this._timespanDate.Margin = new System.Windows.Forms.Padding(4);

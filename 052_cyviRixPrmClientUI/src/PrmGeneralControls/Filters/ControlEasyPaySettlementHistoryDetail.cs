@@ -10,7 +10,7 @@ using cyviRix.Prm.Client.UI.BaseControls.Spread;
 using cyviRix.Prm.Client.UI.PaymentEntry;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.CreditCard;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.Client.Data.PrmApplication;
+using cyviRix.Prm.Client.Data;
 
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Filters

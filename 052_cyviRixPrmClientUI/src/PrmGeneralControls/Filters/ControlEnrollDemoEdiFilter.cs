@@ -8,7 +8,6 @@ using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.UI.BaseControls.Find;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Edit;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.Filters.FindTextControlFilters;
 using Neo.Core.Qualifiers;
 using System.ComponentModel;
  
@@ -278,7 +277,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Filters
 			// 
 			_timespanSubmitDate.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
 			_timespanSubmitDate.DateColumnName = null;
-			_timespanSubmitDate.LabelPosition = FindControlLabelPosition.Left;
+			_timespanSubmitDate.LabelPosition = FindControlLabelPosition.LabelLeft;
 			_timespanSubmitDate.LabelText = null;
 			_timespanSubmitDate.Location = new Point(186, 87);
 			_timespanSubmitDate.Margin = new Padding(4);

@@ -40,7 +40,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Filters
             | System.Windows.Forms.AnchorStyles.Right)));
             this.findProvider.BackColor = System.Drawing.SystemColors.Control;
             this.findProvider.FindTableName = "ViewProvider";
-            this.findProvider.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.findProvider.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.findProvider.LabelText = "Provider";
             this.findProvider.LeftSideOffset = 72;
             this.findProvider.Location = new System.Drawing.Point(3, 3);
@@ -153,7 +153,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Filters
             | System.Windows.Forms.AnchorStyles.Right)));
             this.findServiceSite.BackColor = System.Drawing.SystemColors.Control;
             this.findServiceSite.FindTableName = "ListServiceSite";
-            this.findServiceSite.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.findServiceSite.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.findServiceSite.LabelText = "Service Site";
             this.findServiceSite.LeftSideOffset = 72;
             this.findServiceSite.Location = new System.Drawing.Point(3, 29);

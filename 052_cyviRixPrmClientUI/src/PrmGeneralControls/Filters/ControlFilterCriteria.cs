@@ -334,7 +334,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Filters
             this.findItem.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
             this.findItem.BackColor = System.Drawing.SystemColors.Control;
             this.findItem.FindTableName = "XML";
-            this.findItem.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.findItem.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.findItem.LabelText = "Item";
             this.findItem.LeftSideOffset = 32;
             this.findItem.Location = new System.Drawing.Point(2, 2);
@@ -351,7 +351,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Filters
             this.findRelationOperator.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
             this.findRelationOperator.BackColor = System.Drawing.SystemColors.Control;
             this.findRelationOperator.FindTableName = "ListRelationalOperator";
-            this.findRelationOperator.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.findRelationOperator.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.findRelationOperator.LabelText = "Relation Operator";
             this.findRelationOperator.LeftSideOffset = 97;
             this.findRelationOperator.Location = new System.Drawing.Point(2, 28);

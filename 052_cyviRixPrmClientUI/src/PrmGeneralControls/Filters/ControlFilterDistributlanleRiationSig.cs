@@ -363,7 +363,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Filters
             this.providerFindControl.BackColor = System.Drawing.Color.White;
             this.providerFindControl.BorderStyle = System.Windows.Forms.BorderStyle.None;
             this.providerFindControl.FindTableName = "ViewProvider";
-            this.providerFindControl.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.providerFindControl.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.providerFindControl.LabelText = "Provider";
             this.providerFindControl.LeftSideOffset = 82;
             this.providerFindControl.Location = new System.Drawing.Point(12, 59);
@@ -381,7 +381,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Filters
             this.defaultSIGFindControl.BackColor = System.Drawing.Color.White;
             this.defaultSIGFindControl.BorderStyle = System.Windows.Forms.BorderStyle.None;
             this.defaultSIGFindControl.FindTableName = "ViewProviderDefaultMedicationSIG";
-            this.defaultSIGFindControl.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.defaultSIGFindControl.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.defaultSIGFindControl.LabelText = "Default SIG";
             this.defaultSIGFindControl.LeftSideOffset = 82;
             this.defaultSIGFindControl.Location = new System.Drawing.Point(12, 21);

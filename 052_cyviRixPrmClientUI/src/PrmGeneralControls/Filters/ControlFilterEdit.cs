@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.BusinessObject.Filters;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.UI.BaseControls;

@@ -2,14 +2,11 @@
 
 using System;
 
-using Neo.ApplicationFramework.Interfaces;
-using Neo.Data;
 
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Edit;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.View;
 
 #endregion
 

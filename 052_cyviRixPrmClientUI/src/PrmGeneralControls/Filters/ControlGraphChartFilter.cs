@@ -7,17 +7,11 @@ using Neo.Core.Qualifiers;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.UI.BaseControls.Find;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.Client.Interfaces.Rpt;
 using cyviRix.Prm.Client.Interfaces.Util;
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
 using FarPoint.Win;
-using RdlViewer;
-using RdlEngine;
-using cyviRix.Prm.BusinessObject.Util;
-using cyviRix.Prm.Client.UI.BaseControls.Handlers;
 using cyviRix.Prm.Client.Interfaces;
-using cyviRix.Prm.BusinessObject.Rpt;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Filters
 {

@@ -43,7 +43,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Filters
             // 
             this.findSortedField.BackColor = System.Drawing.SystemColors.Control;
             this.findSortedField.FindTableName = "ListMisc";
-            this.findSortedField.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.findSortedField.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.findSortedField.LabelText = "Sort level 1";
             this.findSortedField.LeftSideOffset = 87;
             this.findSortedField.Location = new System.Drawing.Point(4, 5);

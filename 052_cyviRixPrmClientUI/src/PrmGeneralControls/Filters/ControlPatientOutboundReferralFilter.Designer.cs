@@ -264,7 +264,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Filters
 			this.statusFindControl.ColumnName = "ReferralTrackingStatusUid";
 			this.statusFindControl.ControlContextKey = "ReferralTrackingStatusUid";
 			this.statusFindControl.FindTableName = "ListReferralTrackingStatus";
-			this.statusFindControl.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+			this.statusFindControl.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
 			this.statusFindControl.LabelText = "Status";
 			this.statusFindControl.LeftSideOffset = 173;
 			this.statusFindControl.Location = new System.Drawing.Point(6, 145);
@@ -279,7 +279,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Filters
 			// 
 			this.appointmentTimespan.BackColor = System.Drawing.Color.White;
 			this.appointmentTimespan.DateColumnName = "AppointmentDate";
-			this.appointmentTimespan.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+			this.appointmentTimespan.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
 			this.appointmentTimespan.LabelText = "Appointment From";
 			this.appointmentTimespan.LeftSideOffset = 173;
 			this.appointmentTimespan.Location = new System.Drawing.Point(6, 181);
@@ -294,7 +294,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Filters
 			// 
 			this.visitTimespan.BackColor = System.Drawing.Color.White;
 			this.visitTimespan.DateColumnName = "VisitDate";
-			this.visitTimespan.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+			this.visitTimespan.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
 			this.visitTimespan.LabelText = "Visit From";
 			this.visitTimespan.LeftSideOffset = 140;
 			this.visitTimespan.Location = new System.Drawing.Point(440, 110);
@@ -309,7 +309,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Filters
 			// 
 			this.createdTimespan.BackColor = System.Drawing.Color.White;
 			this.createdTimespan.DateColumnName = "CreatedDate";
-			this.createdTimespan.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+			this.createdTimespan.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
 			this.createdTimespan.LabelText = "Created From";
 			this.createdTimespan.LeftSideOffset = 140;
 			this.createdTimespan.Location = new System.Drawing.Point(440, 145);

@@ -524,7 +524,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
 			this.findPatient.BackColor = System.Drawing.SystemColors.Control;
 			this.findPatient.ControlContextKey = "PatientUid";
 			this.findPatient.FindTableName = "ViewFindPatient";
-			this.findPatient.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+			this.findPatient.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
 			this.findPatient.LabelText = "Patient";
 			this.findPatient.LeftSideOffset = 48;
 			this.findPatient.Location = new System.Drawing.Point(13, 164);

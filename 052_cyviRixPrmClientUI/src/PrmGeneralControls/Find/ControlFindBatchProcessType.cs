@@ -5,16 +5,12 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using Neo.Core;
-using Neo.Core.SqlColumns;
 using Neo.Core.Qualifiers;
-using Neo.Core.Qualifiers.UserDefinedFields;
 
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.BusinessObject.Interfaces;
-using cyviRix.Prm.BusinessObject.BizLogic;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.UI.DataAccess;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
 {

@@ -7,7 +7,6 @@ using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.BusinessObject.BizLogic;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
 {

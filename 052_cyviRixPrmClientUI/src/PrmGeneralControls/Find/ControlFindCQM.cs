@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
 using cyviRix.Prm.Client.UI.BaseControls;
-using Neo.Core.Data;
-using Neo.ApplicationServer.Interfaces;
 using Neo.Core.Qualifiers;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find

@@ -2,16 +2,8 @@ using System.Windows.Forms;
 using System.ComponentModel;
 
 using Neo;
-using Neo.ApplicationFramework;
-using Neo.ApplicationFramework.Controls;
-using Neo.ApplicationFramework.Tools;
-using Neo.Core.Types;
-using Neo.Core.RowOperations;
 using Neo.Core.Qualifiers;
-using Neo.Core.Descriptions;
 
-using cyviRix.Prm.Client.Data.Tabledescriptions;
-using cyviRix.Prm.Client.Data.TableDomains;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.UI.BaseControls;
 

@@ -6,12 +6,7 @@ using System.Collections;
 using Neo.Core;
 using Neo.Core.Qualifiers;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.Client.Interfaces.BaseControls;
 using cyviRix.Prm.Client.Data;
-using cyviRix.Prm.Client.Config;
-using cyviRix.Prm.Client.Info;
-using cyviRix.Prm.Client.Pqri.Common;
-using cyviRix.Prm.Client.Pqri;
 using cyviRix.Prm.Client.UtilityLibrary;
 using cyviRix.Prm.Client.UI.BaseControls;
 

@@ -15,7 +15,6 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
     using cyviRix.Prm.Client.UI.PrmGeneralControls.Edit;
 
     using Neo.Core.Qualifiers;
-    using Leadtools.Dicom.Common.DataTypes;
     using System.Security.Policy;
 
     /// <summary>

@@ -6,10 +6,8 @@ using Neo.Core;
 using Neo.Core.Qualifiers;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.Config;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.Interfaces;
-using cyviRix.Prm.Client.Interfaces.BaseControls;
 using cyviRix.Prm.Client.UtilityLibrary;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find

@@ -6,19 +6,14 @@ using System.Windows.Forms;
 using Neo;
 using Neo.Core;
 using Neo.Core.Qualifiers;
-using Neo.Data;
 
 using FarPoint.Win.Spread;
 using FarPoint.Win;
 
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.BusinessObject.PrmGeneralControls;
-using cyviRix.Prm.BusinessObject.PrmForm;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Edit;
-using cyviRix.Prm.Client.UI.PrmForm;
-using cyviRix.Prm.Client.UI.PrmForm.PrmEncounterSummary;
 using cyviRix.Prm.Client.UtilityLibrary;
 
 using Utilities;

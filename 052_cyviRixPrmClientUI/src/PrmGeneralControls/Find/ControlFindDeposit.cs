@@ -144,7 +144,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
 			// 
 			this.txtAmount.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-			this.txtAmount.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.Currency;
+			this.txtAmount.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.Money;
 			this.txtAmount.Label = this.lblAmount;
 			this.txtAmount.Location = new System.Drawing.Point(137, 79);
 			this.txtAmount.Mask = null;

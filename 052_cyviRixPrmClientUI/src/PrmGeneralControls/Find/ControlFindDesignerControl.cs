@@ -6,7 +6,6 @@ using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.BusinessObject;
 using Neo;
-using Neo.ApplicationFramework.Interfaces;
 using Neo.Core;
 
 

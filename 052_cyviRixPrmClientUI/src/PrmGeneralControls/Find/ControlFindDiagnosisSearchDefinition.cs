@@ -7,7 +7,6 @@ using cyviRix.Prm.Client.UtilityLibrary;
 using cyviRix.Prm.BusinessObject;
 
 using Neo.Core;
-using Neo.Core.CodeDom;
 using Neo.Core.Qualifiers;
 
 

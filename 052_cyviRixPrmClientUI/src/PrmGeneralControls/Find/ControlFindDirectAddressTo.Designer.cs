@@ -52,7 +52,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
             this.findMedicalServicesProvider.ColumnName = "MedicalServicesProviderUid";
             this.findMedicalServicesProvider.ControlContextKey = "MedicalServicesProviderUid";
             this.findMedicalServicesProvider.FindTableName = "ViewMedicalServicesProvider";
-            this.findMedicalServicesProvider.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.findMedicalServicesProvider.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.findMedicalServicesProvider.LabelText = "Medical Services Provider";
             this.findMedicalServicesProvider.LeftSideOffset = 138;
             this.findMedicalServicesProvider.Location = new System.Drawing.Point(11, 36);
@@ -67,7 +67,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
             this.findProvider.ColumnName = "ProviderUid";
             this.findProvider.ControlContextKey = "ProviderUid";
             this.findProvider.FindTableName = "ViewProvider";
-            this.findProvider.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.findProvider.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.findProvider.LabelText = "Provider";
             this.findProvider.LeftSideOffset = 75;
             this.findProvider.Location = new System.Drawing.Point(11, 5);

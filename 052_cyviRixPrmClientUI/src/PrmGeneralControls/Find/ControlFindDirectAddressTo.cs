@@ -3,19 +3,14 @@ using System.Windows.Forms;
 using System.Data;
 using System.Collections;
 
-using Neo.ApplicationFramework.Interfaces;
 
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.UI.Interfaces;
-using cyviRix.Prm.Client.UI.Services;
 using cyviRix.Prm.Client.UtilityLibrary;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.Interfaces;
 
 using Neo.Core;
-using Neo.Windows.BusinessObject.Udf;
 using Neo.Core.Qualifiers;
-using cyviRix.Prm.Client.UI.Base;
 using cyviRix.Prm.Client.Data;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find

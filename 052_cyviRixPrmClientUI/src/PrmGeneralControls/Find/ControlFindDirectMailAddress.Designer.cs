@@ -67,7 +67,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
             findMedicalServicesProvider.ColumnName = "MedicalServicesProviderUid";
             findMedicalServicesProvider.ControlContextKey = "MedicalServicesProviderUid";
             findMedicalServicesProvider.FindTableName = "ViewMedicalServicesProvider";
-            findMedicalServicesProvider.LabelPosition = global::cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            findMedicalServicesProvider.LabelPosition = global::cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             findMedicalServicesProvider.LabelText = "Medical Services Provider";
             findMedicalServicesProvider.LeftSideOffset = 138;
             findMedicalServicesProvider.Location = new System.Drawing.Point(11, 36);
@@ -82,7 +82,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
             findProvider.ColumnName = "ProviderUid";
             findProvider.ControlContextKey = "ProviderUid";
             findProvider.FindTableName = "ViewProvider";
-            findProvider.LabelPosition = global::cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            findProvider.LabelPosition = global::cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             findProvider.LabelText = "Provider";
             findProvider.LeftSideOffset = 75;
             findProvider.Location = new System.Drawing.Point(11, 5);

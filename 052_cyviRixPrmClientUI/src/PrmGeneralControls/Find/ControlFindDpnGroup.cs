@@ -5,8 +5,6 @@ using System.Collections;
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.UtilityLibrary;
 using cyviRix.Prm.Client.Data;
-using Neo.Core.DataBinding;
-using Neo.Core.Data;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
 {

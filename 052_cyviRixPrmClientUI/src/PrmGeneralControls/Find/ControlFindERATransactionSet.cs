@@ -157,7 +157,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
 			this._timeSpanCheckIssueDate.DateColumnName = "CheckIssueDate";
 			this._timeSpanCheckIssueDate.DateOnly = true;
 			this._timeSpanCheckIssueDate.Label = this._labelCheckIssueDate;
-			this._timeSpanCheckIssueDate.LabelPosition = BaseControls.FindControlLabelPosition.Inline;
+			this._timeSpanCheckIssueDate.LabelPosition = BaseControls.FindControlLabelPosition.LabelInside;
 			this._timeSpanCheckIssueDate.LabelText = null;
 			this._timeSpanCheckIssueDate.Location = new System.Drawing.Point(142, 88);
 			this._timeSpanCheckIssueDate.Margin = new System.Windows.Forms.Padding(4);
@@ -226,7 +226,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
 							| System.Windows.Forms.AnchorStyles.Right)));
 			this._timespanCreatedDate.DateColumnName = null;
 			this._timespanCreatedDate.DateOnly = true;
-			this._timespanCreatedDate.LabelPosition = BaseControls.FindControlLabelPosition.Inline;
+			this._timespanCreatedDate.LabelPosition = BaseControls.FindControlLabelPosition.LabelInside;
 			this._timespanCreatedDate.LabelText = null;
 			this._timespanCreatedDate.Location = new System.Drawing.Point(142, 144);
 			this._timespanCreatedDate.Margin = new System.Windows.Forms.Padding(4);

@@ -80,7 +80,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
             this.findTextControlServiceSite.ColumnName = "RelServiceSiteFaxCoverSheetGroupFaxCoverSheetGroup.ServiceSiteUid";
             this.findTextControlServiceSite.ControlContextKey = "ServiceSiteUid";
             this.findTextControlServiceSite.FindTableName = "ListServiceSite";
-            this.findTextControlServiceSite.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.findTextControlServiceSite.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.findTextControlServiceSite.LabelText = "Service Site";
             this.findTextControlServiceSite.LeftSideOffset = 72;
             this.findTextControlServiceSite.Location = new System.Drawing.Point(4, 106);
@@ -96,7 +96,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
             this.findTextControl1.ColumnName = "RelServiceSiteFaxCoverSheetGroupFaxCoverSheetGroup.ServiceSiteUid";
             this.findTextControl1.ControlContextKey = "ServiceSiteUid";
             this.findTextControl1.FindTableName = "ListServiceSite";
-            this.findTextControl1.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.findTextControl1.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.findTextControl1.LabelText = "Service Site";
             this.findTextControl1.LeftSideOffset = 72;
             this.findTextControl1.Location = new System.Drawing.Point(4, 106);

@@ -10,7 +10,6 @@ using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UtilityLibrary;
-using cyviRix.Prm.Client.UtilityLibrary.Settings;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
 {

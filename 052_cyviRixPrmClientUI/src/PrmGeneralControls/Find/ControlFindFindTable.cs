@@ -3,14 +3,8 @@ using System.Windows.Forms;
 using System.ComponentModel;
 
 using Neo;
-using Neo.ApplicationFramework;
-using Neo.ApplicationFramework.Controls;
-using Neo.ApplicationFramework.Interfaces;
 using Neo.Core.Qualifiers;
 
-using cyviRix.Prm.Client.Data.TableDBAccess;
-using cyviRix.Prm.Client.Data.TableDomains;
-using cyviRix.Prm.Client.Data.Tabledescriptions;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.UI.BaseControls;
 

@@ -136,7 +136,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
 			this.findUIControl.ColumnName = "UIControlUid";
 			this.findUIControl.ControlContextKey = "UIControlUid";
 			this.findUIControl.FindTableName = "ListUIControl";
-			this.findUIControl.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+			this.findUIControl.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
 			this.findUIControl.LabelText = "UI Control";
 			this.findUIControl.LeftSideOffset = 89;
 			this.findUIControl.Location = new System.Drawing.Point(11, 57);
@@ -154,7 +154,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
 			this.findUIControlType.ColumnName = "UIControlTypeUid";
 			this.findUIControlType.ControlContextKey = "UIControlTypeUid";
 			this.findUIControlType.FindTableName = "ListUIControlType";
-			this.findUIControlType.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+			this.findUIControlType.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
 			this.findUIControlType.LabelText = "UI Control Type";
 			this.findUIControlType.LeftSideOffset = 89;
 			this.findUIControlType.Location = new System.Drawing.Point(11, 84);

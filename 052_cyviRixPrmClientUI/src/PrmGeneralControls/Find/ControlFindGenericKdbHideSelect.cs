@@ -9,13 +9,11 @@ using FarPoint.Win.Spread;
 
 using ApplicationServer;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.UI.PrmSys;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.Interfaces;
 
 using cyviRix.Prm.Client.UtilityLibrary;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.Client.UI.PrmGeneral;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
 {

@@ -6,7 +6,6 @@ using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.UtilityLibrary;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.Interfaces;
-using cyviRix.Prm.Client.Interfaces.BaseControls;
 using cyviRix.Prm.BusinessObject;
 using Neo.Core;
 using Neo.Core.Qualifiers;

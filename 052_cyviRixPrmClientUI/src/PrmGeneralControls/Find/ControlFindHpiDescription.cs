@@ -7,12 +7,10 @@ using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.UtilityLibrary;
-using cyviRix.Prm.Client.UI.Classes;
 
 using FarPoint.Win.Spread;
 using Neo.Core;
 using Neo.Core.Qualifiers;
-using Framework.Data;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
 {

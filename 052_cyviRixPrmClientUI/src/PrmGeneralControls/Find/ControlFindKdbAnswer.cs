@@ -6,7 +6,6 @@ using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.UtilityLibrary;
-using cyviRix.Prm.Client.UI.Classes;
 
 using Neo.Core.Qualifiers;
 

@@ -200,7 +200,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
             this.findTextControlTableTo.ColumnName = "FindTableToUid";
             this.findTextControlTableTo.ControlContextKey = "FindTableToUid";
             this.findTextControlTableTo.FindTableName = "ListFindTable";
-            this.findTextControlTableTo.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Above;
+            this.findTextControlTableTo.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelTop;
             this.findTextControlTableTo.LabelText = "Map To Table";
             this.findTextControlTableTo.Location = new System.Drawing.Point(254, 63);
             this.findTextControlTableTo.Name = "findTextControlTableTo";
@@ -215,7 +215,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
             this.findTextControlTableFrom.ColumnName = "FindTableFromUid";
             this.findTextControlTableFrom.ControlContextKey = "FindTableFromUid";
             this.findTextControlTableFrom.FindTableName = "ListFindTable";
-            this.findTextControlTableFrom.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Above;
+            this.findTextControlTableFrom.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelTop;
             this.findTextControlTableFrom.LabelText = "Map From Table";
             this.findTextControlTableFrom.Location = new System.Drawing.Point(6, 63);
             this.findTextControlTableFrom.Name = "findTextControlTableFrom";
@@ -231,7 +231,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
             this.findTextControlItemFrom.ControlContextKey = "MapItemMapSource.FindTableItemFromUid";
             this.findTextControlItemFrom.Enabled = false;
             this.findTextControlItemFrom.FindTableName = "";
-            this.findTextControlItemFrom.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Above;
+            this.findTextControlItemFrom.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelTop;
             this.findTextControlItemFrom.LabelText = "Item Contained In \'From\' Table";
             this.findTextControlItemFrom.Location = new System.Drawing.Point(8, 114);
             this.findTextControlItemFrom.Name = "findTextControlItemFrom";
@@ -246,7 +246,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
             this.findTextControlItemTo.ControlContextKey = "MapItemMapSource.FindTableToItemUid";
             this.findTextControlItemTo.Enabled = false;
             this.findTextControlItemTo.FindTableName = "";
-            this.findTextControlItemTo.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Above;
+            this.findTextControlItemTo.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelTop;
             this.findTextControlItemTo.LabelText = "Item Contained In \'To\' Table";
             this.findTextControlItemTo.Location = new System.Drawing.Point(254, 114);
             this.findTextControlItemTo.Name = "findTextControlItemTo";

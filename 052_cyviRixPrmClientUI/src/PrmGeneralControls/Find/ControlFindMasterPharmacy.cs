@@ -3,7 +3,6 @@ using System.Windows.Forms;
 
 using cyviRix.Prm.Client.UtilityLibrary;
 using Neo.Core;
-using Neo.Core.Interfaces;
 using Neo.Core.Qualifiers;
 
 using PrmBO = cyviRix.Prm.BusinessObject;

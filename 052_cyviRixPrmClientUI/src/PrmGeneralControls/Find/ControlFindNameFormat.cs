@@ -5,16 +5,12 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using Neo.Core;
-using Neo.Core.SqlColumns;
 using Neo.Core.Qualifiers;
-using Neo.Core.Qualifiers.UserDefinedFields;
 
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.BusinessObject.Interfaces;
-using cyviRix.Prm.BusinessObject.BizLogic;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.UI.DataAccess;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
 {
@@ -112,7 +108,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
             this.findTextNameFormatType.ColumnName = "NameFormatTypeUid";
             this.findTextNameFormatType.ControlContextKey = "NameFormatTypeUid";
             this.findTextNameFormatType.FindTableName = "ListNameFormatType";
-            this.findTextNameFormatType.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.findTextNameFormatType.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.findTextNameFormatType.LabelText = "Name Format Type";
             this.findTextNameFormatType.LeftSideOffset = 105;
             this.findTextNameFormatType.Location = new System.Drawing.Point(8, 61);

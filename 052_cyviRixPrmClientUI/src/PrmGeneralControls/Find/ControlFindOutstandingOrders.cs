@@ -592,7 +592,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
             this.findProvider.ColumnName = "";
             this.findProvider.ControlContextKey = "ProviderUid";
             this.findProvider.FindTableName = "ViewProvider";
-            this.findProvider.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.findProvider.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.findProvider.LabelText = "Provider";
             this.findProvider.LeftSideOffset = 85;
             this.findProvider.Location = new System.Drawing.Point(7, 27);
@@ -609,7 +609,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
             this.findUrgency.ColumnName = "";
             this.findUrgency.ControlContextKey = "MessageUrgencyUid";
             this.findUrgency.FindTableName = "ListMessageUrgency";
-            this.findUrgency.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.findUrgency.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.findUrgency.LabelText = "Urgency";
             this.findUrgency.LeftSideOffset = 85;
             this.findUrgency.Location = new System.Drawing.Point(282, 27);
@@ -626,7 +626,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
             this.findPatient.ColumnName = "PatientUid";
             this.findPatient.ControlContextKey = "PatientUid";
             this.findPatient.FindTableName = "ViewFindPatient";
-            this.findPatient.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.findPatient.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.findPatient.LabelText = "Patient";
             this.findPatient.LeftSideOffset = 85;
             this.findPatient.Location = new System.Drawing.Point(8, 4);
@@ -654,7 +654,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
             // 
             this.dateRange.BackColor = System.Drawing.Color.White;
             this.dateRange.DateColumnName = null;
-            this.dateRange.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.dateRange.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.dateRange.LabelText = "Date Range          ";
             this.dateRange.LeftSideOffset = 85;
             this.dateRange.Location = new System.Drawing.Point(282, 51);
@@ -792,7 +792,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
             this.findProcedure.ColumnName = "";
             this.findProcedure.ControlContextKey = "ProcedureUid";
             this.findProcedure.FindTableName = "ListProcedure";
-            this.findProcedure.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.findProcedure.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.findProcedure.LabelText = "Procedure";
             this.findProcedure.LeftSideOffset = 85;
             this.findProcedure.Location = new System.Drawing.Point(7, 51);
@@ -809,7 +809,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
             this.findStatus.ColumnName = "";
             this.findStatus.ControlContextKey = "StatusUid";
             this.findStatus.FindTableName = "ObservationOrderResultStatusTracking";
-            this.findStatus.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.findStatus.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.findStatus.LabelText = "Status";
             this.findStatus.LeftSideOffset = 85;
             this.findStatus.Location = new System.Drawing.Point(282, 4);

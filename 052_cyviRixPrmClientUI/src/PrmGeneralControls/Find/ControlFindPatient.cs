@@ -224,7 +224,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
             this.findProvider.ColumnName = "ProviderUid";
             this.findProvider.ControlContextKey = "ProviderUid";
             this.findProvider.FindTableName = "ViewProvider";
-            this.findProvider.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.findProvider.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.findProvider.LabelText = "Provider";
             this.findProvider.LeftSideOffset = 66;
             this.findProvider.Location = new System.Drawing.Point(3, 143);
@@ -239,7 +239,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
             // 
             this.findPatientCondition.BackColor = System.Drawing.SystemColors.Control;
             this.findPatientCondition.FindTableName = "ListPatientCondition";
-            this.findPatientCondition.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.findPatientCondition.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.findPatientCondition.LabelText = "Condition";
             this.findPatientCondition.LeftSideOffset = 66;
             this.findPatientCondition.Location = new System.Drawing.Point(3, 116);

@@ -2,10 +2,8 @@ using System;
 using System.ComponentModel;
 
 using Neo.Framework;
-using Neo.Framework.Commands;
 using Neo.Core;
 
-using cyviRix.Framework.UI;
 
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UI.BaseControls;
@@ -13,7 +11,6 @@ using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.BusinessObject;
 
 using cyviRix.Prm.Client.UtilityLibrary;
-using cyviRix.Prm.Client.Interfaces.ProgramFlowControl;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
 {

@@ -14,7 +14,6 @@ using cyviRix.Prm.Client.UtilityLibrary;
 using cyviRix.Prm.Client.Interfaces;
 using Neo.Framework;
 using Prm.Client.UtilityLibrary;
-using cyviRix.Prm.Client.UI.BaseControls.Views.Row;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
 {

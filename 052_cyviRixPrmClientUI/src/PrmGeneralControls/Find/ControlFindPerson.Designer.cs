@@ -7,7 +7,6 @@ using Neo.Framework;
 using Neo.Core;
 
 using cyviRix.Framework.Audit;
-using cyviRix.Framework.UI;
 
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UI.BaseControls;

@@ -148,7 +148,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
             this.textName.AllowModifiedEvent = true;
             this.textName.CharacterCasing = cyviRix.Prm.Client.UI.BaseControls.CharacterCasing.Normal;
             this.textName.ColumnName = "Name";
-            this.textName.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.Normal;
+            this.textName.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.None;
             this.textName.Label = this.labelName;
             this.textName.Location = new System.Drawing.Point( 52, 4 );
             this.textName.Name = "textFilename";

@@ -6,7 +6,6 @@ using FarPoint.Win.Spread.CellType;
 
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UI.BaseControls;
-using FarPoint.CalcEngine;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
 {

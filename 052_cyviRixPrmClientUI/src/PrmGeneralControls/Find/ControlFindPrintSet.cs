@@ -7,7 +7,6 @@ using FarPoint.Win.Spread.CellType;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UtilityLibrary;
 using cyviRix.Prm.Client.UI.BaseControls;
-using Neo.Core.Collections;
 using Neo.Core.Qualifiers;
 using Neo.Core;
 

@@ -1,8 +1,6 @@
 using System.Windows.Forms;
 using Neo.Core.Qualifiers;
 using cyviRix.Prm.Client.Data;
-using Neo.Core.DataBinding;
-using Neo.Core.Data;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
 {

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.UI.PrmGeneralUI;
 using cyviRix.Prm.Client.UtilityLibrary;
 using Neo.Core;
 using Neo.Core.Qualifiers;

@@ -133,7 +133,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
             this.findSnomedCategory.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
             this.findSnomedCategory.BackColor = System.Drawing.SystemColors.Control;
             this.findSnomedCategory.FindTableName = "FindSnomedCategory";
-            this.findSnomedCategory.LabelPosition = FindControlLabelPosition.Left;
+            this.findSnomedCategory.LabelPosition = FindControlLabelPosition.LabelLeft;
             this.findSnomedCategory.LabelText = "SNOMED category";
             this.findSnomedCategory.LeftSideOffset = 152;
             this.findSnomedCategory.Location = new System.Drawing.Point(14, 68);

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Neo.Core.Exceptions;
 using Neo.Core.Qualifiers;
 using Neo.Core;
 using cyviRix.Prm.BusinessObject;

@@ -7,10 +7,8 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using Neo.Framework;
-using Neo.ApplicationFramework;
 using Neo.Core;
 using Neo.Core.Qualifiers;
-using Neo.Windows;
 
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.UtilityLibrary;

@@ -225,7 +225,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
             this.findPatient.ColumnName = "PatientUid";
             this.findPatient.ControlContextKey = "PatientUid";
             this.findPatient.FindTableName = "ViewFindPatient";
-            this.findPatient.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.findPatient.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.findPatient.LabelText = "Patient";
             this.findPatient.LeftSideOffset = 85;
             this.findPatient.Location = new System.Drawing.Point(10, 5);

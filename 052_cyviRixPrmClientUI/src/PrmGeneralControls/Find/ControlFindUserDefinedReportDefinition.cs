@@ -1,5 +1,4 @@
 using Neo.Core;
-using Neo.Core.Exceptions;
 using Neo.Core.Qualifiers;
 using System.Collections;
 

@@ -4,19 +4,12 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 
 using cyviRix.Framework;
-using cyviRix.Framework.Adapters;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UtilityLibrary;
-using cyviRix.Prm.Queries;
-using cyviRix.Framework.Database;
 using Neo.Core;
 using Neo.Core.Qualifiers;
-using Neo.ApplicationFramework.Interfaces;
-using Neo.ApplicationFramework.Common.Localization.Data;
-using Neo.ApplicationFramework.Generic;
-using Neo.ApplicationFramework.Tools.Communication;
 using cyviRix.Framework.Exceptions;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find

@@ -5,7 +5,6 @@ using Neo.Core;
 using Neo.Core.Qualifiers;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.UI.PrmGeneralUI.PrmOptions;
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.UtilityLibrary;
 using System.Xml;

@@ -10,7 +10,6 @@ using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.BusinessObject;
 using System.Data;
-using Neo.ApplicationFramework.Interfaces;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc
 {

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using Neo;
 using Neo.Core;
 using Neo.Framework;
-using Neo.Adapter;
 using FarPoint.Win.Spread.CellType;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.UI.BaseControls;

@@ -1,8 +1,6 @@
 using System;
 using Neo.Framework;
 using Neo.Core;
-using Neo.Data.PersistenceBroker;
-using Neo.Data.PersistenceProvider;
 using cyviRix.Prm.BusinessObject;
 
 using cyviRix.Prm.Client.Data;

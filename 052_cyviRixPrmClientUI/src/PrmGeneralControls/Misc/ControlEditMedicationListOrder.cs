@@ -2,10 +2,8 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using Neo.Core;
-using cyviRix.Prm.Client.Core;
 using cyviRix.Prm.Client.UI;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.UI.BaseForms;
 using cyviRix.Prm.Client.Interfaces;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc

@@ -4,9 +4,6 @@ using System.Windows.Forms;
 
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.UI.BaseControls;
-using Framework.EntityBase.DesktopControlObject;
-using Framework.EntityBase.ControlEntityExchange;
-using Framework.EntityBase;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc
 {
@@ -340,7 +337,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc
             // 
             this.faxFindControl.BackColor = System.Drawing.SystemColors.Control;
             this.faxFindControl.FindTableName = "ViewFindProviderAndMedicalServicesProvider";
-            this.faxFindControl.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Top;
+            this.faxFindControl.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelTop;
             this.faxFindControl.LabelText = "Medical Providers";
             this.faxFindControl.LeftSideOffset = 99;
             this.faxFindControl.Location = new System.Drawing.Point(6, 30);

@@ -200,7 +200,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc
             this.controlTimespan1.DateColumnName = "GLDate";
             this.controlTimespan1.DateOnly = true;
             this.controlTimespan1.Label = this._labelPostingDate;
-            this.controlTimespan1.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.controlTimespan1.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.controlTimespan1.LabelText = null;
             this.controlTimespan1.Location = new System.Drawing.Point(99, 32);
             this.controlTimespan1.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);

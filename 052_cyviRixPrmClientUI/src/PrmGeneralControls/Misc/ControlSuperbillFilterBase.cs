@@ -5,7 +5,6 @@ using System.Windows.Forms;
 
 using Neo.Core;
 using Neo.Core.Qualifiers;
-using Neo.Apps.OCX;
 
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.Data;
@@ -96,7 +95,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc
             this._findStatus.ColumnName = "SuperbillStatusUid";
             this._findStatus.ControlContextKey = "SuperbillStatusUid";
             this._findStatus.FindTableName = "ListSuperbillStatus";
-            this._findStatus.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this._findStatus.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this._findStatus.LabelText = "Status";
             this._findStatus.LeftSideOffset = 45;
             this._findStatus.Location = new System.Drawing.Point(124, 4);
@@ -114,7 +113,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc
             this._findProvider.ColumnName = "RenderingProviderUid";
             this._findProvider.ControlContextKey = "ProviderUid";
             this._findProvider.FindTableName = "ViewProvider";
-            this._findProvider.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this._findProvider.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this._findProvider.LabelText = "Rendering Provider(s)";
             this._findProvider.LeftSideOffset = 117;
             this._findProvider.Location = new System.Drawing.Point(7, 60);
@@ -132,7 +131,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc
             this._findPatient.ColumnName = "PatientUid";
             this._findPatient.ControlContextKey = "PatientUid";
             this._findPatient.FindTableName = "ViewFindPatient";
-            this._findPatient.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this._findPatient.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this._findPatient.LabelText = "Patient(s)";
             this._findPatient.LeftSideOffset = 117;
             this._findPatient.Location = new System.Drawing.Point(7, 88);
@@ -150,7 +149,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc
             this._findLastModifiedByUser.ColumnName = "LastModifiedByUid";
             this._findLastModifiedByUser.ControlContextKey = "LastModifiedByUid";
             this._findLastModifiedByUser.FindTableName = "ViewFindUser";
-            this._findLastModifiedByUser.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this._findLastModifiedByUser.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this._findLastModifiedByUser.LabelText = "Last Updated By";
             this._findLastModifiedByUser.LeftSideOffset = 117;
             this._findLastModifiedByUser.Location = new System.Drawing.Point(7, 166);
@@ -201,7 +200,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc
             this._findFinancialCenter.ColumnName = "FinancialCenterUid";
             this._findFinancialCenter.ControlContextKey = "FinancialCenterUid";
             this._findFinancialCenter.FindTableName = "FinancialCenter";
-            this._findFinancialCenter.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this._findFinancialCenter.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this._findFinancialCenter.LabelText = "Financial Center(s)";
             this._findFinancialCenter.LeftSideOffset = 117;
             this._findFinancialCenter.Location = new System.Drawing.Point(8, 140);
@@ -220,7 +219,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc
             this.findResponsibleParty.ColumnName = "AccountResponsiblePartyUid";
             this.findResponsibleParty.ControlContextKey = "AccountResponsiblePartyUid";
             this.findResponsibleParty.FindTableName = "ViewResponsibleParty";
-            this.findResponsibleParty.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.findResponsibleParty.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.findResponsibleParty.LabelText = "Responsible Party(s)";
             this.findResponsibleParty.LeftSideOffset = 117;
             this.findResponsibleParty.Location = new System.Drawing.Point(7, 114);

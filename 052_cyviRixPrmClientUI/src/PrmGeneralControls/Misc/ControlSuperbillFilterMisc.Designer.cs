@@ -243,7 +243,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc
             this._timespanLastFiled.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this._timespanLastFiled.DateColumnName = null;
-            this._timespanLastFiled.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this._timespanLastFiled.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this._timespanLastFiled.LabelText = null;
             this._timespanLastFiled.Location = new System.Drawing.Point(158, 58);
             this._timespanLastFiled.Margin = new System.Windows.Forms.Padding(4);
@@ -258,7 +258,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc
             this._timespanServiceDate.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
             | System.Windows.Forms.AnchorStyles.Right)));
             this._timespanServiceDate.DateColumnName = null;
-            this._timespanServiceDate.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this._timespanServiceDate.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this._timespanServiceDate.LabelText = null;
             this._timespanServiceDate.Location = new System.Drawing.Point(158, 32);
             this._timespanServiceDate.Margin = new System.Windows.Forms.Padding(4);

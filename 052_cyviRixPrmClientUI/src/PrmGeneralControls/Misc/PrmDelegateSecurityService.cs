@@ -2,7 +2,6 @@ using System;
 
 using AppService.Core.Models.Security;
 using AppService.Core.Security;
-using cyviRix.FrameworkBO.Security;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.Interfaces;

@@ -1,19 +1,11 @@
 using System.Windows.Forms;
 using Neo.Core;
-using Neo.Localization;
-using DotNetMagic.Controls;
-using DotNetMagic.Common;
-using Neo.ApplicationFramework.Common.Communications;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.BusinessObject.Enums;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.UI.PrmGeneralControls;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Edit;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.ThirdPartyDrugStuff;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.ThirdPartyDrugStuff.MMPP;
-using cyviRix.Prm.BusinessObject.Param;
-using cyviRix.Prm.BusinessObject.Result;
 using CefSharp.WinForms;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.ThirdPartyDrugStuff

@@ -9,7 +9,7 @@ using cyviRix.Prm.BusinessObject;
 using Neo.Core;
 using cyviRix.FrameworkBO.Util.Surescripts.Epa;
 using System.Web;
-using cyviRix.Prm.Client.Data.PrmApplication;
+using cyviRix.Prm.Client.Data;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.ThirdPartyDrugStuff {
     public class ePAAccelerator {

@@ -7,11 +7,8 @@ using System.Net.Mail;
 using System.Security.Cryptography;
 
 using Neo.Core;
-using Neo.ApplicationFramework;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.Interfaces;
-using cyviRix.Prm.Client.UI.PrmGeneralForms.Browse;
-using Prm.Client.UtilityLibrary.Extractors;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.UI.BaseControls;
 

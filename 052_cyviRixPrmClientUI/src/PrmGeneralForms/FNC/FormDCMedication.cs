@@ -4,17 +4,11 @@ using System.ComponentModel;
 
 using log4net;
 
-using Neo.Framework.Util;
 
 using cyviRix.Framework.Util;
 
-using cyviRix.Prm.Common;
-using cyviRix.Prm.Common.Client;
-using cyviRix.Prm.Common.BO;
 using cyviRix.Prm.Client.Data;
-using cyviRix.Prm.Client.UI.Framework;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.Validation;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralForms.FNC
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using cyviRix.Prm.Client.UI.UserDefinedControls.BaseControls;
 using cyviRix.Prm.Client.UI.BaseControls;
 
 namespace cyviRix.Prm.Client.UI.UserDefinedControls.CustomControls

@@ -8,8 +8,6 @@ using System.Windows.Forms;
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.UI.UserDefinedControls.ControlDefinitions;
-using cyviRix.Prm.Client.UI.UserDefinedControls.Designing;
 using System.Collections.Generic;
 
 namespace cyviRix.Prm.Client.UI.UserDefinedControls.CustomControls

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using fyiReporting.RDL;
 using fyiReporting.RdlDesign;
 using System.Linq;
 using cyviRix.Prm.Client.UI.BaseControls;
@@ -14,6 +13,64 @@ namespace fyiReporting.RdlDesign
 {
     public partial class DialogReportWizard : PrmDOForm
     {
+        private cyviRix.Prm.Client.UI.BaseControls.PrmPanel panelButtons;
+        private cyviRix.Prm.Client.UI.BaseControls.PrmButton buttonImportReport;
+        private cyviRix.Prm.Client.UI.BaseControls.PrmButton buttonCancel;
+        private cyviRix.Prm.Client.UI.BaseControls.PrmButton buttonOK;
+        private cyviRix.Prm.Client.UI.BaseControls.PrmTabControl tabControl;
+        private cyviRix.Prm.Client.UI.BaseControls.PrmTabPage tabPageName;
+        private cyviRix.Prm.Client.UI.BaseControls.PrmLabel labelReportNotes;
+        private cyviRix.Prm.Client.UI.BaseControls.PrmTextBox textBoxReportNotes;
+        private cyviRix.Prm.Client.UI.BaseControls.PrmLabel labelReportFolder;
+        private cyviRix.Prm.Client.UI.BaseControls.FindTextControl findReportFolder;
+        private cyviRix.Prm.Client.UI.BaseControls.PrmComboBox comboBoxOrientation;
+        private cyviRix.Prm.Client.UI.BaseControls.PrmLabel labelOrientation;
+        private cyviRix.Prm.Client.UI.BaseControls.PrmTextBox textBoxReportAuthor;
+        private cyviRix.Prm.Client.UI.BaseControls.PrmLabel labelAuthor;
+        private cyviRix.Prm.Client.UI.BaseControls.PrmTextBox textBoxReportDescription;
+        private cyviRix.Prm.Client.UI.BaseControls.PrmLabel labelReportDescription;
+        private cyviRix.Prm.Client.UI.BaseControls.PrmTextBox textBoxReportName;
+        private cyviRix.Prm.Client.UI.BaseControls.PrmLabel labelReportName;
+        private cyviRix.Prm.Client.UI.BaseControls.PrmTabPage tabPageDatabaseObject;
+        private cyviRix.Prm.Client.UI.BaseControls.FindTextControl findReportDesignerView;
+        private cyviRix.Prm.Client.UI.BaseControls.PrmGroupBox groupBoxReportColumns;
+        private cyviRix.Prm.Client.UI.BaseControls.PrmButton buttonSelectedColumnDown;
+        private cyviRix.Prm.Client.UI.BaseControls.PrmButton buttonSelectedColumnUp;
+        private cyviRix.Prm.Client.UI.BaseControls.PrmLabel labelSelectedColumns;
+        private cyviRix.Prm.Client.UI.BaseControls.PrmLabel labelAvailableColumns;
+        private cyviRix.Prm.Client.UI.BaseControls.PrmButton buttonUnselectColumn;
+        private cyviRix.Prm.Client.UI.BaseControls.PrmButton buttonSelectColumn;
+        private cyviRix.Prm.Client.UI.BaseControls.PrmListBox listBoxSelectedColumns;
+        private cyviRix.Prm.Client.UI.BaseControls.PrmListBox listBoxAvailableColumns;
+        private cyviRix.Prm.Client.UI.BaseControls.PrmLabel labelDatabaseView;
+        private cyviRix.Prm.Client.UI.BaseControls.PrmTabPage tabPageParameterValues;
+        private cyviRix.Prm.Client.UI.BaseControls.PrmTabPage tabPageGroupBy;
+        private cyviRix.Prm.Client.UI.BaseControls.PrmGroupBox groupBoxSubtotals;
+        private cyviRix.Prm.Client.UI.BaseControls.PrmLabel prmLabel2;
+        private cyviRix.Prm.Client.UI.BaseControls.PrmLabel prmLabel1;
+        private cyviRix.Prm.Client.UI.BaseControls.PrmLabel labelSelectSubtotalColumns;
+        private System.Windows.Forms.CheckedListBox clbSubtotal;
+        private cyviRix.Prm.Client.UI.BaseControls.PrmGroupBox groupBoxGroupingColumns;
+        private cyviRix.Prm.Client.UI.BaseControls.PrmButton buttonGroupBySelectedColumnDown;
+        private System.Windows.Forms.DataGridView dgGroupBySorting;
+        private cyviRix.Prm.Client.UI.BaseControls.PrmButton buttonGroupBySelectedColumnUp;
+        private cyviRix.Prm.Client.UI.BaseControls.PrmLabel labelSelectedGroupByColumns;
+        private cyviRix.Prm.Client.UI.BaseControls.PrmLabel labelAvailableGroupByColumns;
+        private cyviRix.Prm.Client.UI.BaseControls.PrmButton buttonGroupByUnselectColumn;
+        private cyviRix.Prm.Client.UI.BaseControls.PrmButton buttonGroupBySelectColumn;
+        private cyviRix.Prm.Client.UI.BaseControls.PrmListBox listBoxAvailableGroupByColumns;
+        private cyviRix.Prm.Client.UI.BaseControls.PrmTabPage tabPageOrderBy;
+        private cyviRix.Prm.Client.UI.BaseControls.PrmGroupBox groupBoxSortingColumns;
+        private cyviRix.Prm.Client.UI.BaseControls.PrmLabel labelSelectedSortByColumns;
+        private System.Windows.Forms.DataGridView dgSorting;
+        private cyviRix.Prm.Client.UI.BaseControls.PrmButton buttonSortBySelectedColumnDown;
+        private cyviRix.Prm.Client.UI.BaseControls.PrmButton buttonSortBySelectedColumnUp;
+        private cyviRix.Prm.Client.UI.BaseControls.PrmLabel labelAvailableSortByColumns;
+        private cyviRix.Prm.Client.UI.BaseControls.PrmButton buttonSortByUnselectColumn;
+        private cyviRix.Prm.Client.UI.BaseControls.PrmButton buttonSortBySelectColumn;
+        private cyviRix.Prm.Client.UI.BaseControls.PrmListBox listBoxAvailableSortByColumns;
+        private cyviRix.Prm.Client.UI.BaseControls.PrmTabPage tabPageRDL;
+        private cyviRix.Prm.Client.UI.BaseControls.PrmTextBox textBoxRDL;
         #region Method Define
         /// <summary>
         /// Builds the wizard tabs and buttons; toolStripContainer is not created here, so it must

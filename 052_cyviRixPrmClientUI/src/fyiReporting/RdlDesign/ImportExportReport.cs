@@ -8,13 +8,9 @@ using Neo.Core;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Framework.Context;
-using cyviRix.Framework.ProcessingService.Common;
 using cyviRix.Framework.Service;
 using cyviRix.FrameworkBO;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.Interfaces.IBaseControls;
-using cyviRix.Prm.Client.Interfaces.IBaseForms;
-using cyviRix.Prm.Client.UI.BaseForms;
 
 namespace fyiReporting.RdlDesign
 {

@@ -4,6 +4,7 @@ using AppService.DomainLayer.Appointments.Common.Interfaces;
 using AppService.DomainLayer.Appointments.Common.Values;
 using AppService.DomainLayer.Common.Values;
 using AppService.Frameworks.DomainModels.DomainModels;
+using AppService.Frameworks.DomainModels.DomainModels.Rules;
 using AppService.Frameworks.Validation.ModelMetadata;
 using AppService.Frameworks.Validation.Repositories;
 using AppService.Frameworks.Validation.ValidationRules;
@@ -43,6 +44,13 @@ namespace AppService.DomainLayer.Appointments.Common.Entities
 		#endregion
 
 		#region Properties
+
+		/// <summary>
+		/// The rules the entity broke when it was loaded; null until it is checked.
+		/// </summary>
+		public IEnumerable<IDomainRuleResult> InitialRuleViolations { get; set; }
+
+		public bool? HasInitialRuleViolations => InitialRuleViolations?.Any(x => !x.IsValid);
 
 		// General
 

@@ -27,7 +27,7 @@ namespace AppService.DomainLayer.Appointments.Common.Interfaces
         /// <summary>
         /// The account id is optional.
         /// </summary>
-        PatientValue GetPatientValue(Guid patientId, Guid? accountId);
+        PatientValue GetPatientValue(Guid patientId, Guid? accountId = null);
 
         ProviderValue GetProviderValue(Guid providerId);
 

@@ -20,7 +20,7 @@ namespace AppService.Core.Locking
         public bool HasError { get; set; }
         public string HostName { get; set; }
         public Guid InstanceId { get; set; }
-        public string LockDateStart { get; set; }
+        public DateTime LockDateStart { get; set; }
         public bool LockExists { get; set; }
         public bool LockOwned { get; set; }
         public string LockType { get; set; }
@@ -35,7 +35,7 @@ namespace AppService.Core.Locking
         public bool IsGroup { get; set; }
         public DateTime? LastReadDate { get; set; }
         public string LockType { get; set; }
-        public Guid? LockedById { get; set; }
+        public Guid LockedById { get; set; }
         public Guid ObjectId { get; set; }
         public bool RefreshNeeded { get; set; }
     }
@@ -47,9 +47,9 @@ namespace AppService.Core.Locking
         public string HostName { get; set; }
         public Guid InstanceId { get; set; }
         public bool LockAcquired { get; set; }
-        public string LockDateStart { get; set; }
+        public DateTime LockDateStart { get; set; }
         public string LockType { get; set; }
-        public Guid? LockedById { get; set; }
+        public Guid LockedById { get; set; }
         public string LockedByName { get; set; }
         public Guid ObjectId { get; set; }
         public bool RefreshNeeded { get; set; }

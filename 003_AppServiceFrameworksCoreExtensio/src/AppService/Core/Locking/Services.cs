@@ -8,6 +8,7 @@ namespace AppService.Core.Locking
     public interface ILockSecurityService
     {
         bool IsUserAllowedAccess(LockInfoDto lockInfo, out string errorMsg);
+        bool IsUserAllowedAccess(LockInfoDto lockInfo, cyviRix.Prm.BusinessObject.ListLockParentType lockParentType, out string errorMsg);
         void Reset();
     }
 

@@ -18,7 +18,7 @@ namespace AppService.Core.Models.Appointments
             public Guid Id { get; set; }
             public string Name { get; set; }
             public string Gender { get; set; }
-            public string Age { get; set; }
+            public int Age { get; set; }
         }
     }
 }

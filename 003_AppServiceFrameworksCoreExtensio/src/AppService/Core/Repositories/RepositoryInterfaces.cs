@@ -208,7 +208,7 @@ namespace AppService.Core.Repositories
     public interface IDashboardTileRepository
     {
         IEnumerable<TileDescriptorV2Dto> GetAvailableTiles();
-        ValueTuple<IEnumerable<TileDescriptorV2Dto>, IEnumerable<TileDescriptorV2Dto>> GetTileDetails();
+        (IEnumerable<TileDescriptorV2Dto> supportedTiles, IEnumerable<TileDescriptorV2Dto> unsupportedTiles) GetTileDetails();
         IEnumerable<TileDescriptorV2Dto> GetSupportedTiles();
     }
 
@@ -352,8 +352,10 @@ namespace AppService.Core.Repositories
         IList<MaritalStatusDto> GetMaritalStatusList();
         IEnumerable<MessageFilterDto> GetMessageFilters();
         IEnumerable<MessageSubTypeDto> GetMessageSubTypes(Guid? msgTypeIds);
+        IEnumerable<MessageSubTypeDto> GetMessageSubTypes(Guid[] msgTypeIds);
         IEnumerable<MessageTypeDto> GetMessageTypes();
         IEnumerable<UrgencyDto> GetMessageUrgencies();
+        IEnumerable<UrgencyDto> GetMessageUrgencies(bool usePriority, int? limit);
         IEnumerable<NoteFilterDto> GetNoteFilters();
         IEnumerable<ObservationItemDto> GetObservationItems();
         IEnumerable<MessageSubTypeDto> GetPatientPortalMessageSubTypes();
@@ -708,12 +710,6 @@ namespace AppService.Core.Repositories
         FacilityUserDto GetFacilityPortalUserByUsername(string username);
         FacilityUserDto GetPersonWebUserByUsername(string username);
         FacilityUserDto GetFacilityPortalUser(Guid id);
-    }
-
-    public interface IVersionRepository
-    {
-        PrmVersions GetPrmDatabaseVersion();
-        PrmFeatures GetPrmFeatures();
     }
 
     public interface IVisitCommentRepository

@@ -25,6 +25,15 @@ namespace AppService.Frameworks.Validation
 
         public int? ErrorCode { get; set; }
 
+        /// <summary>
+        /// True for a failure, which is then handed out as a result of the other type.
+        /// </summary>
+        public bool ConvertIfFailure<TOut>(out CommandResult<TOut> failure)
+        {
+            failure = IsSuccess ? null : new CommandResult<TOut>(false, ValidationResult, default(TOut)) { ErrorCode = ErrorCode };
+            return !IsSuccess;
+        }
+
         public string GetValidationResultErrorMessages()
         {
             return ValidationResult == null ? string.Empty : ValidationResult.ToString();
@@ -182,15 +191,6 @@ namespace AppService.Frameworks.Validation
         public CommandResult<TOut> Map<TOut>()
         {
             return Convert<TOut>();
-        }
-
-        /// <summary>
-        /// True for a failure, which is then handed out as a result of the other type.
-        /// </summary>
-        public bool ConvertIfFailure<TOut>(out CommandResult<TOut> failure)
-        {
-            failure = IsSuccess ? null : new CommandResult<TOut>(false, ValidationResult, default(TOut)) { ErrorCode = ErrorCode };
-            return !IsSuccess;
         }
     }
 }

@@ -8,6 +8,8 @@ namespace cyviRix.FrameworkBO.Interfaces
     public interface IRxDosingService
     {
         string CreateMaxMinInformation(NDD_DoseRangeChecking source, bool arg2);
+        string CreateMaxMinInformation(global::AppService.Core.Models.Dosing.WeightBasedDoseRange source);
+        global::System.Collections.Generic.IEnumerable<global::AppService.Core.Models.Dosing.WeightBasedDoseRange> GetWeightBasedDoseRanges(ObjectContext objectContext, int gcnSeqNo, out string error);
         PatientDosingDetailsDto GetComprehensiveDosingDetails(ObjectContext objectContext, Guid? arg2, Guid? arg3);
         PatientDosingDetailsDto GetPatientDosingDetails(ObjectContext objectContext, Guid patientId);
         PatientDosingDetailsDto GetPatientDosingDetailsForVisit(ObjectContext objectContext, Guid visitId);

@@ -18,7 +18,7 @@ namespace cyviRix.FrameworkBO.Interfaces
         bool CheckMaintenanceDrugSettings(ObjectContext objectContext, int medId, Guid providerId);
         void ClonlanleRiationSigObject(MedicationSIG oSource, MedicationSIG oTarget, bool cloneDx, bool cloneProblems);
         List<Provider> GetAuthorizedPrescriberList(ObjectContext objectContext, SigWriterType rxWorkflow);
-        ProblemsDto GetProblemsFromMedication(string medicationSIG, SigWriterType undefined);
+        ProblemsDto GetProblemsFromMedication(cyviRix.Prm.BusinessObject.MedicationSIG medicationSIG, SigWriterType sigWriterType);
         SigwriterResultsDto GetSigwriterResultsFromMedication(ConsentParameters consentParameters, SigWriterType sigType, RelVisitMedication relVisitMedication);
         int GetTotalQuantity(SigwriterResultsDto sigwriterResult);
         /// <summary>

@@ -15,6 +15,8 @@ namespace cyviRix.FrameworkBO.Interfaces
     {
         ProcedureDto ConvertToDto(ListProcedure procedure);
         Task<CommandResult<CreatedVisitProcedure>> CreateVisitProcedure(ObjectContext context, CurrentUserDto _user, CurrentUserSettingsDto _currentUserSettings, Visit _visit, VisitProcedureCreateRequestDto request);
+        /// <summary>Item1 tells whether the procedure was deleted; Item2 holds the reason when it was not.</summary>
+        Tuple<bool, string> DeleteVisitProcedure(ObjectContext context, CurrentUserDto user, Visit visit, VisitProcedure visitProcedure, VisitProcedureDeleteRequestDto request);
         bool IsMedicationAllergyScreeningRequired(ObjectContext objectContext, Guid procedureUid, bool arg3);
         bool IsProcedureRelatedToVaccine(ObjectContext objectContext, Guid procedureUid);
         string MergeHistoryRequiredOnAddPatientProcedure(ObjectContext objectContext, Visit visit, Guid procedureUid, bool isServicePerformed, List<Guid> restrictedVisitUids);

@@ -96,6 +96,8 @@ namespace cyviRix.Framework.Context
         /// <summary>The main PRM database the app server works with.</summary>
         public DBContext DBConnection { get; }
 
+        IDBConnectionInfo IServerRuntimeContext.DBConnection => DBConnection;
+
         public bool EnableJobEngine { get; }
 
         public List<StartUpTask> StartUpTasks { get; } = new List<StartUpTask>();

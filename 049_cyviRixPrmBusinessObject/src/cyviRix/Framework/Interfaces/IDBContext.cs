@@ -5,12 +5,8 @@ namespace cyviRix.Framework.Interfaces
     /// <summary>
     /// A PRM database: its server and name, and object contexts on it.
     /// </summary>
-    public interface IDBContext : IContext
+    public interface IDBContext : IContext, IDBConnectionInfo
     {
-        string Server { get; }
-
-        string Database { get; }
-
         string ConnectString { get; }
 
         /// <summary>

@@ -1,6 +1,5 @@
 using Core = Neo.Core;
 using cyviRix.Prm.Client.Interfaces;
-using cyviRix.Framework.Data;
 using cyviRix.Framework.Types;
 using cyviRix.Framework.Xml;
 using cyviRix.Prm.BusinessObject;

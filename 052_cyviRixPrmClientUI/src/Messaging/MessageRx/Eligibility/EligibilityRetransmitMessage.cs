@@ -1,12 +1,7 @@
 using System;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.Data;
-using cyviRix.Prm.Client.Data.Dal;
-using cyviRix.Prm.Client.Framework.ExceptionManagement;
-using cyviRix.Prm.Client.Framework.StringLibrary;
 using Neo.Core;
-using cyviRix.Prm.Client.UI.Framework.Forms;
-using cyviRix.Prm.Client.UI.Framework;
 using cyviRix.Prm.BusinessObject;
 
 namespace cyviRix.Prm.Client.UI.Messaging.MessageRx.Eligibility

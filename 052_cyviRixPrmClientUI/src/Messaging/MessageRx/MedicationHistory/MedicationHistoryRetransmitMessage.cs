@@ -1,12 +1,9 @@
 using System;
-using Neo.ApplicationFramework.Interfaces;
-using Neo.ApplicationFramework.Common;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UI;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.BusinessObject;
 using Neo;
-using cyviRix.Prm.Client.UI.Catalog;
 
 namespace cyviRix.Prm.Client.UI.Messaging.MessageRx.MedicationHistory
 {

@@ -1,6 +1,5 @@
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.Interfaces.Mobile.BridgeEventListeners;
-using cyviRix.Prm.Client.Interfaces.Mobile.BridgeEventListeners.OpenBridgeEvents;
 using cyviRix.Prm.Client.UI.BaseControls;
 using JsBridge.Models;
 

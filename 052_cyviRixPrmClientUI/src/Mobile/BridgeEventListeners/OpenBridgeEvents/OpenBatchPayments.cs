@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.Interfaces.Mobile.BridgeEventListeners;
-using cyviRix.Prm.Client.Interfaces.Mobile.BridgeEventListeners.OpenBridgeEvents;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.UI.Mobile.BridgeEventListeners.OpenBridgeEvents.OpenBridgeEventDtos;
 using JsBridge.Models;

@@ -1,6 +1,6 @@
 using System.Windows.Forms;
 using cyviRix.Framework.Exceptions;
-using cyviRix.Prm.Client.Data.PrmApplication;
+using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.Interfaces.Mobile.BridgeEventListeners;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.UI.Mobile.BridgeEventListeners.OpenBridgeEvents.OpenBridgeEventDtos;

@@ -1,6 +1,5 @@
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.Interfaces.Mobile.BridgeEventListeners;
-using cyviRix.Prm.Client.Interfaces.Mobile.BridgeEventListeners.OpenBridgeEvents;
 using JsBridge.Models;
 using Newtonsoft.Json.Linq;
 using System;

@@ -1,8 +1,6 @@
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.Interfaces.Mobile.BridgeEventListeners;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.UI.Desktop.FNC.FNDConfigurationUserList;
-using cyviRix.Prm.Client.UI.Mobile.RoutingClasses.FND.FNDConfigurationUserList;
 using JsBridge.Models;
 
 namespace cyviRix.Prm.Client.UI.Mobile.BridgeEventListeners.OpenBridgeEvents

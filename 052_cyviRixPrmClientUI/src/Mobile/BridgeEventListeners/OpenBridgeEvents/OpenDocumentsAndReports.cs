@@ -1,7 +1,7 @@
 using System;
 using cyviRix.Framework.Exceptions;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.Client.Data.PrmApplication;
+using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.Interfaces.Mobile.BridgeEventListeners;
 using cyviRix.Prm.Client.UI.Attachments;
 using cyviRix.Prm.Client.UI.BaseControls;

@@ -1,6 +1,6 @@
 using System;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.Client.Data.PrmApplication;
+using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.Interfaces.Mobile.BridgeEventListeners;
 using cyviRix.Prm.Client.UI.BaseControls;

@@ -1,7 +1,7 @@
 using System.Diagnostics;
 using cyviRix.Framework.Exceptions;
 using cyviRix.Prm.BusinessObject.Interfaces;
-using cyviRix.Prm.Client.Data.PrmApplication;
+using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.Interfaces.Mobile.BridgeEventListeners;
 using cyviRix.Prm.Client.UI.BaseControls;

@@ -491,7 +491,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Clinical
             this.findProcedure.ColumnName = "ProcedureUid";
             this.findProcedure.ControlContextKey = "ProcedureUid";
             this.findProcedure.FindTableName = "ListProcedure";
-            this.findProcedure.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.findProcedure.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.findProcedure.LabelText = "Procedure";
             this.findProcedure.LeftSideOffset = 96;
             this.findProcedure.Location = new System.Drawing.Point(11, 70);
@@ -513,7 +513,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Clinical
             this.findDiagnosis.DisableShowDialog = true;
             this.findDiagnosis.FilterToBillableCodes = false;
             this.findDiagnosis.HideResults = false;
-            this.findDiagnosis.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.findDiagnosis.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.findDiagnosis.LabelText = "Diagnosis";
             this.findDiagnosis.LeftSideOffset = 96;
             this.findDiagnosis.LexicalCodes = null;
@@ -534,7 +534,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Clinical
             this.findCCSymptom.ColumnName = "RelCCSystemSymptomUid";
             this.findCCSymptom.ControlContextKey = "RelCCSystemSymptomUid";
             this.findCCSymptom.FindTableName = "RelCCSystemSymptom";
-            this.findCCSymptom.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.findCCSymptom.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.findCCSymptom.LabelText = "CC Symptom";
             this.findCCSymptom.LeftSideOffset = 96;
             this.findCCSymptom.Location = new System.Drawing.Point(11, 18);
@@ -753,7 +753,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Clinical
             this.findGender.ControlContextKey = "GenderUid";
             this.findGender.FindTableName = "ListGender";
             this.findGender.Label = this.lblRecFrom;
-            this.findGender.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.findGender.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.findGender.LabelText = "Gender ";
             this.findGender.LeftSideOffset = 53;
             this.findGender.Location = new System.Drawing.Point(5, 48);

@@ -1,16 +1,10 @@
 using System;
 using Neo.Core;
-using Neo.Core.DataAccessLayer;
 using System.Linq;
 using System.Collections.Generic;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.Client.Data.Framework;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.Interfaces;
-using cyviRix.Prm.Core;
-using cyviRix.Prm.Client.Interfaces.Core;
-using cyviRix.Prm.Client.Interfaces.Framework.Core;
-using cyviRix.Prm.Client.Interfaces.Revenue;
 
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.DepositTransactionUtilities

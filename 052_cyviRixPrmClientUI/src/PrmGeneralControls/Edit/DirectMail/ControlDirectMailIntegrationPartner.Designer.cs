@@ -1,4 +1,3 @@
-using cyviRix.Prm.Client.UI.PrmInterface;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.DirectMail
 {

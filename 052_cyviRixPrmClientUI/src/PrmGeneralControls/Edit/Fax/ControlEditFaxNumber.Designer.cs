@@ -64,7 +64,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Fax
                         | System.Windows.Forms.AnchorStyles.Right)));
             this.findProvider.BackColor = System.Drawing.SystemColors.Control;
             this.findProvider.FindTableName = "ViewProvider";
-            this.findProvider.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.findProvider.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.findProvider.LabelText = "Provider";
             this.findProvider.LeftSideOffset = 137;
             this.findProvider.Location = new System.Drawing.Point(15, 3);
@@ -80,7 +80,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Fax
                         | System.Windows.Forms.AnchorStyles.Right)));
             this.findMSP.BackColor = System.Drawing.SystemColors.Control;
             this.findMSP.FindTableName = "ViewMedicalServicesProvider";
-            this.findMSP.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.findMSP.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.findMSP.LabelText = "Medical Service Provider";
             this.findMSP.LeftSideOffset = 137;
             this.findMSP.Location = new System.Drawing.Point(15, 29);

@@ -6,8 +6,6 @@ using System.Data;
 using System.Drawing;
 
 using cyviRix.Prm.Client.Data;
-using cyviRix.Prm.Client.Data.ProxyAdapter;
-using cyviRix.Prm.Client.Data.DataAccess;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.UI.PrmGeneralControls;

@@ -179,7 +179,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Integration
             this._findPaymentErrorMessageRecipients.ColumnName = "";
             this._findPaymentErrorMessageRecipients.ControlContextKey = "";
             this._findPaymentErrorMessageRecipients.FindTableName = "ViewFindUserAndUserGroup";
-            this._findPaymentErrorMessageRecipients.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Top;
+            this._findPaymentErrorMessageRecipients.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelTop;
             this._findPaymentErrorMessageRecipients.LabelText = "Payment Error Message";
             this._findPaymentErrorMessageRecipients.Location = new System.Drawing.Point(20, 51);
             this._findPaymentErrorMessageRecipients.MultiSelect = true;

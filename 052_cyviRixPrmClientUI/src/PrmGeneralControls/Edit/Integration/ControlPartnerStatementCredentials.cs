@@ -552,7 +552,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Integration
             this.findControlFinancialCenter.ColumnName = "";
             this.findControlFinancialCenter.ControlContextKey = "";
             this.findControlFinancialCenter.FindTableName = "FinancialCenter";
-            this.findControlFinancialCenter.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.findControlFinancialCenter.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.findControlFinancialCenter.LabelText = "Financial Center";
             this.findControlFinancialCenter.LeftSideOffset = 91;
             this.findControlFinancialCenter.Location = new System.Drawing.Point(12, 14);

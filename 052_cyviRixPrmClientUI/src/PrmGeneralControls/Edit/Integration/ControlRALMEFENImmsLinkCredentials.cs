@@ -4,7 +4,6 @@ using System.Linq;
 using System.IO;
 using System.Windows.Forms;
 using System.Xml;
-using Neo.ApplicationFramework.Interfaces;
 using cyviRix.FrameworkBO.WebServices.RestClients.RALMEFENImmsLink.DTO;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.Data;
@@ -443,7 +442,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Integration
             this.findControlServiceSite.ColumnName = "";
             this.findControlServiceSite.ControlContextKey = "";
             this.findControlServiceSite.FindTableName = "ListServiceSite";
-            this.findControlServiceSite.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.findControlServiceSite.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.findControlServiceSite.LabelText = "Service Site";
             this.findControlServiceSite.LeftSideOffset = 72;
             this.findControlServiceSite.Location = new System.Drawing.Point(7, 13);

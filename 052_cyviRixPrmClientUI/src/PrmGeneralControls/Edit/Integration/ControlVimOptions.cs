@@ -2,7 +2,6 @@ using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.UI.BaseControls;
 using Neo.Core;
-using Neo.Data;
 using System;
 using System.Windows.Forms;
 using System.Xml.Linq;

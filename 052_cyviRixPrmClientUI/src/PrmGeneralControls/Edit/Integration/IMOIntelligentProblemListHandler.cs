@@ -2,9 +2,7 @@ using System;
 
 using System.Windows.Forms;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.BusinessObject.Events;
 using cyviRix.Prm.Client.Interfaces;
-using cyviRix.Prm.Client.UI.Edit.IMO;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Integration
 {

@@ -313,7 +313,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Mapping
             this.findTextControlMapSourceTo.ColumnName = "FindTableToUid";
             this.findTextControlMapSourceTo.ControlContextKey = "FindTableToUid";
             this.findTextControlMapSourceTo.FindTableName = "ListFindTable";
-            this.findTextControlMapSourceTo.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.findTextControlMapSourceTo.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.findTextControlMapSourceTo.LabelText = "Map To Source   ";
             this.findTextControlMapSourceTo.LeftSideOffset = 98;
             this.findTextControlMapSourceTo.Location = new System.Drawing.Point(11, 58);
@@ -329,7 +329,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Mapping
             this.findTextControlMapSourceFrom.ColumnName = "FindTableFromUid";
             this.findTextControlMapSourceFrom.ControlContextKey = "FindTableFromUid";
             this.findTextControlMapSourceFrom.FindTableName = "ListFindTable";
-            this.findTextControlMapSourceFrom.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.findTextControlMapSourceFrom.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.findTextControlMapSourceFrom.LabelText = "Map From Source";
             this.findTextControlMapSourceFrom.LeftSideOffset = 99;
             this.findTextControlMapSourceFrom.Location = new System.Drawing.Point(11, 25);

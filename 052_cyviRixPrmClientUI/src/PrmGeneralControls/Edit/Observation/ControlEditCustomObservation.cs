@@ -849,7 +849,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Observation
 			// 
 			this.findObservationItem.BackColor = System.Drawing.SystemColors.Control;
 			this.findObservationItem.FindTableName = "FindVitalsObservation";
-			this.findObservationItem.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+			this.findObservationItem.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
 			this.findObservationItem.LabelText = "Observation";
 			this.findObservationItem.LeftSideOffset = 93;
 			this.findObservationItem.Location = new System.Drawing.Point(12, 23);

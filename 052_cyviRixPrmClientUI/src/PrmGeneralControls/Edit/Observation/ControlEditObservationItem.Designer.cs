@@ -120,7 +120,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Observation
             this.findControlType.ColumnName = "ControlTypeUid";
             this.findControlType.ControlContextKey = "ControlTypeUid";
             this.findControlType.FindTableName = "ObservationControls";
-            this.findControlType.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.findControlType.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.findControlType.LabelText = "Control Type";
             this.findControlType.LeftSideOffset = 140;
             this.findControlType.Location = new System.Drawing.Point(9, 245);
@@ -285,7 +285,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Observation
             this.findLOINC.ColumnName = "LOINCUid";
             this.findLOINC.ControlContextKey = "LOINCUid";
             this.findLOINC.FindTableName = "ListLOINC";
-            this.findLOINC.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.findLOINC.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.findLOINC.LabelText = "LOINC code";
             this.findLOINC.LeftSideOffset = 140;
             this.findLOINC.Location = new System.Drawing.Point(9, 191);
@@ -303,7 +303,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Observation
             this.findSnomedConceptId.ColumnName = "DescriptionUid";
             this.findSnomedConceptId.ControlContextKey = "DescriptionUid";
             this.findSnomedConceptId.FindTableName = "FindSnomedConceptId";
-            this.findSnomedConceptId.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.findSnomedConceptId.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.findSnomedConceptId.LabelText = "SNOMED concept ID";
             this.findSnomedConceptId.LeftSideOffset = 140;
             this.findSnomedConceptId.Location = new System.Drawing.Point(9, 218);

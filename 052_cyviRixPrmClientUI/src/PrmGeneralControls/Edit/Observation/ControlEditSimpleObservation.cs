@@ -2,13 +2,9 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using Neo.ApplicationFramework.Interfaces;
-using Neo.ApplicationFramework.Common;
 using Neo.Core;
 
 using cyviRix.Prm.Client.Interfaces;
-using cyviRix.Prm.Client.UI.BaseForms;
-using cyviRix.Prm.Client.UI.Data;
 using cyviRix.Prm.BusinessObject;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Observation

@@ -176,7 +176,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.PQRI
             this.findGender.DisplayOrderColumn = null;
             this.findGender.FindTableName = "ListGender";
             this.findGender.IgnoreHandles = new System.IntPtr[0];
-            this.findGender.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.findGender.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.findGender.LabelText = "Gender";
             this.findGender.Location = new System.Drawing.Point(10, 22);
             this.findGender.Margin = new System.Windows.Forms.Padding(4);

@@ -5,20 +5,13 @@ using System.ComponentModel;
 using System.Text;
 using System.Windows.Forms;
 using cyviRix.Prm.Client.Data;
-using cyviRix.Prm.Client.Data.LocalizedResources;
-using cyviRix.Prm.Client.Data.Messaging;
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.Utility;
 using cyviRix.Framework.Util;
 using cyviRix.Framework.Xml;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.Client.Data.Productivity;
 using cyviRix.FrameworkBO.Util.ChartAccess;
-using cyviRix.Prm.Client.Utility.Productivity;
 using Neo.Core;
-using Neo.ApplicationFramework.Interfaces.Constants;
-using cyviRix.Prm.Client.Data.Flowsheet;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.ParameterEditors
 {
@@ -703,7 +696,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.ParameterEditors
             // 
             this.messageTypeFindControl.BackColor = System.Drawing.SystemColors.Control;
             this.messageTypeFindControl.FindTableName = "ListMessageType";
-            this.messageTypeFindControl.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.messageTypeFindControl.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.messageTypeFindControl.LabelText = "Message Type(s)";
             this.messageTypeFindControl.LeftSideOffset = 147;
             this.messageTypeFindControl.Location = new System.Drawing.Point(8, 23);
@@ -720,7 +713,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.ParameterEditors
             // 
             this.messageSubTypeFindControl.BackColor = System.Drawing.SystemColors.Control;
             this.messageSubTypeFindControl.FindTableName = "ListMessageSubType";
-            this.messageSubTypeFindControl.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.messageSubTypeFindControl.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.messageSubTypeFindControl.LabelText = "Message Subtype(s)";
             this.messageSubTypeFindControl.LeftSideOffset = 148;
             this.messageSubTypeFindControl.Location = new System.Drawing.Point(8, 55);

@@ -7,11 +7,6 @@ using Neo.Core;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.BusinessObject.SearchContracts;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.DataDictionary;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.Query;
-using cyviRix.Prm.Client.Presenters.Search;
-using cyviRix.Prm.BusinessObject.Criteria;
 using FrameworkBO.Util.DataFormatters;
 using cyviRix.FrameworkBO.Util.ChartAccess;
 

@@ -929,7 +929,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.ParameterEditors
             // dateRangeTimespan
             // 
             this.dateRangeTimespan.DateColumnName = null;
-            this.dateRangeTimespan.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.dateRangeTimespan.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.dateRangeTimespan.LabelText = null;
             this.dateRangeTimespan.Location = new System.Drawing.Point(199, 178);
             this.dateRangeTimespan.Margin = new System.Windows.Forms.Padding(5);

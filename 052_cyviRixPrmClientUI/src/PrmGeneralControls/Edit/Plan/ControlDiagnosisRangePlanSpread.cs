@@ -14,7 +14,6 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Plan
 	using cyviRix.Prm.Client.UI.BaseControls.Spread;
 
 	using Neo.Core;
-	using Neo.Data;
 
 	/// <summary>
 	/// Edits the plan rows of a ListDiagnosisRangePlan. When the form's context holds a Provider,

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using AppService.Core.Models.InviteToCall;
 using AppService.Frameworks.Validation;
-using cyviRix.Prm.BusinessObject.ApplicationServices;
 using cyviRix.Prm.Client.Data;
 using cyviRix.FrameworkBO.Interfaces;
 using cyviRix.FrameworkBO.Interfaces.InviteToCall;

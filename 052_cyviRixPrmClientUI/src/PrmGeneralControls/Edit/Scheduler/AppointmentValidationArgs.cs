@@ -1,7 +1,6 @@
 #region using
 using System;
 using System.Windows.Forms;
-using cyviRix.Prm.Client.UI.BaseFormDialogs.Edit;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.Data;
 using Leadtools.Dicom;

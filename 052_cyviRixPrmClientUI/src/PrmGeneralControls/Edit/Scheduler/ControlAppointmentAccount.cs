@@ -4,16 +4,12 @@ using System.Windows.Forms;
 using System.Drawing;
 
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.Browse.Query;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.UtilityLibrary;
 using cyviRix.Prm.Client.Data;
 
 using Neo;
-using Neo.Framework.Internal;
-using Neo.ApplicationFramework;
 using Neo.Core;
-using Neo.Report;
 #endregion
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Scheduler

@@ -13,13 +13,10 @@ using FarPoint.Win.Spread;
 
 using FarPoint.Win.Spread.CellType;
 using FarPoint.Win.Spread.Model;
-using FarPoint.Win.Spread.Drawing;
-using FarPoint.Win.Spread.UndoRedo;
 
 using Neo;
 using Neo.Core;
 using Neo.Framework;
-using Neo.Data;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Scheduler
 {

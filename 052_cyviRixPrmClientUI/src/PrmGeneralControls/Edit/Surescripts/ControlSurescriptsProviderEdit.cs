@@ -1,6 +1,5 @@
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
-using FarPoint.Win.Spread.CellType.DateTime;
 using cyviRix.Framework.NeoWrapper;
 
 using System;

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.BusinessObject.Common;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.BusinessObject.Interfaces;
 using cyviRix.Framework.Reporting;

@@ -1,9 +1,6 @@
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using cyviRix.Prm.Client.UI.Common;
-using cyviRix.Prm.Client.Data.BusinessObjects;
-using cyviRix.Prm.Client.Data.Framework;
 using cyviRix.Prm.Client.Interfaces;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.VaccineAdministration

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using cyviRix.Prm.Client.UI.BaseControls;
-using Prm.Client.UtilityLibrary.InputConfiguration;
 using Neo.Core;
 using cyviRix.Prm.BusinessObject;
 using System.Data.SqlClient;

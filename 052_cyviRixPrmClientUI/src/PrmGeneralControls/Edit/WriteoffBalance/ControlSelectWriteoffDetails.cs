@@ -394,7 +394,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.WriteoffBalance
             this._findSuperbillStatus.BackColor = System.Drawing.Color.White;
             this._findSuperbillStatus.BorderStyle = System.Windows.Forms.BorderStyle.None;
             this._findSuperbillStatus.FindTableName = "ListSuperbillStatus";
-            this._findSuperbillStatus.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this._findSuperbillStatus.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this._findSuperbillStatus.LabelText = "Superbill Status";
             this._findSuperbillStatus.LeftSideOffset = 88;
             this._findSuperbillStatus.Location = new System.Drawing.Point(49, 395);
@@ -468,7 +468,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.WriteoffBalance
             this._FindPatientStatus.ColumnName = "PatientStatusUid";
             this._FindPatientStatus.ControlContextKey = "PatientStatusUid";
             this._FindPatientStatus.FindTableName = "ListPatientStatus";
-            this._FindPatientStatus.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this._FindPatientStatus.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this._FindPatientStatus.LabelText = "Patient Status";
             this._FindPatientStatus.LeftSideOffset = 88;
             this._FindPatientStatus.Location = new System.Drawing.Point(50, 358);

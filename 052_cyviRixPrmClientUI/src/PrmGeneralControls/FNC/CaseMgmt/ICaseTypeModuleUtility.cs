@@ -5,11 +5,8 @@ using System.Xml;
 using System.Windows.Forms;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.BusinessObject;
-using Neo.ApplicationFramework.Interfaces;
 using cyviRix.Prm.Client.UtilityLibrary;
-using Neo.ApplicationFramework.Common;
 using FarPoint.Win.Spread;
-using cyviRix.Prm.Client.UI.PrmSMControls;
 
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.CaseMgmt

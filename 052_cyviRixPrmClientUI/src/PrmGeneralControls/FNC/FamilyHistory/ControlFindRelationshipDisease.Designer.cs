@@ -54,7 +54,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.FamilyHistory
                         | System.Windows.Forms.AnchorStyles.Right)));
             this.findRelationship.BackColor = System.Drawing.SystemColors.Control;
             this.findRelationship.FindTableName = "ViewFindHxRelationship";
-            this.findRelationship.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Above;
+            this.findRelationship.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelTop;
             this.findRelationship.LabelText = "Relationship";
             this.findRelationship.Location = new System.Drawing.Point(4, 0);
             this.findRelationship.Name = "findRelationship";
@@ -70,7 +70,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.FamilyHistory
                         | System.Windows.Forms.AnchorStyles.Right)));
             this.findDisease.BackColor = System.Drawing.SystemColors.Control;
             this.findDisease.FindTableName = "ListDisease";
-            this.findDisease.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Above;
+            this.findDisease.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelTop;
             this.findDisease.LabelText = "Disease";
             this.findDisease.Location = new System.Drawing.Point(4, 0);
             this.findDisease.Name = "findDisease";

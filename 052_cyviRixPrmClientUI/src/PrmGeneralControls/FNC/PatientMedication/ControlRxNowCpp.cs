@@ -1,12 +1,9 @@
 using System;
 using System.Windows.Forms;
-using cyviRix.Core.Util;
-using cyviRix.EventLogging.Interfaces;
 using cyviRix.Framework;
 using cyviRix.Framework.NeoWrapper;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.Data;
-using cyviRix.Prm.Client.Data.Cache;
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.UI.Mobile;

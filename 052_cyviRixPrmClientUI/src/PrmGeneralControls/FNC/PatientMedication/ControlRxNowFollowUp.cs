@@ -1,11 +1,8 @@
 using System;
 using System.Windows.Forms;
-using cyviRix.Core.Util;
-using cyviRix.EventLogging.Interfaces;
 using cyviRix.Framework;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.Data;
-using cyviRix.Prm.Client.Data.Cache;
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.UI.Mobile;

@@ -610,7 +610,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.ResultTracking
             this.timespanDueDate.ControlContextKey = "DueDate";
             this.timespanDueDate.DateColumnName = null;
             this.timespanDueDate.Label = this.prmLabelDueDate;
-            this.timespanDueDate.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.timespanDueDate.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.timespanDueDate.LabelText = null;
             this.timespanDueDate.Location = new System.Drawing.Point(533, 261);
             this.timespanDueDate.Margin = new System.Windows.Forms.Padding(5, 5, 5, 5);
@@ -638,7 +638,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.ResultTracking
             this.timespanOrderDate.ControlContextKey = "OrderDateTime";
             this.timespanOrderDate.DateColumnName = null;
             this.timespanOrderDate.Label = this.prmLabelOrderDate;
-            this.timespanOrderDate.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.timespanOrderDate.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.timespanOrderDate.LabelText = null;
             this.timespanOrderDate.Location = new System.Drawing.Point(533, 222);
             this.timespanOrderDate.Margin = new System.Windows.Forms.Padding(5, 5, 5, 5);
@@ -666,7 +666,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.ResultTracking
             this.timespanResultDate.ControlContextKey = "ResultDate";
             this.timespanResultDate.DateColumnName = null;
             this.timespanResultDate.Label = this.prmLabelResultDate;
-            this.timespanResultDate.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.timespanResultDate.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.timespanResultDate.LabelText = null;
             this.timespanResultDate.Location = new System.Drawing.Point(533, 300);
             this.timespanResultDate.Margin = new System.Windows.Forms.Padding(5, 5, 5, 5);

@@ -1,13 +1,9 @@
 using System.Windows.Forms;
 using cyviRix.Prm.Client.Data;
-using cyviRix.Prm.Client.UI.PrmSMControls;
 using FarPoint.Win.Spread;
-using InstantForm;
 using FarPoint.Win.Spread.CellType;
-using Neo.ApplicationFramework.Common;
 using cyviRix.Prm.Client.UtilityLibrary;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.Interfaces;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.Interfaces;
 

@@ -135,7 +135,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find.Clinical
             this.findLOINC.ColumnName = "LOINCUid";
             this.findLOINC.ControlContextKey = "LOINCUid";
             this.findLOINC.FindTableName = "ListLOINC";
-            this.findLOINC.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.findLOINC.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.findLOINC.LabelText = "LOINC code";
             this.findLOINC.LeftSideOffset = 70;
             this.findLOINC.Location = new System.Drawing.Point(8, 62);

@@ -94,7 +94,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find.Clinical
             // 
             this.findProviders.BackColor = System.Drawing.SystemColors.Control;
             this.findProviders.FindTableName = "ViewProvider";
-            this.findProviders.LabelPosition = FindControlLabelPosition.Left;
+            this.findProviders.LabelPosition = FindControlLabelPosition.LabelLeft;
             this.findProviders.LabelText = "Provider";
             this.findProviders.LeftSideOffset = 68;
             this.findProviders.Location = new System.Drawing.Point(29, 17);
@@ -109,7 +109,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find.Clinical
             // 
             this.findCareTeams.BackColor = System.Drawing.SystemColors.Control;
             this.findCareTeams.FindTableName = "ListClinicCenter";
-            this.findCareTeams.LabelPosition = FindControlLabelPosition.Left;
+            this.findCareTeams.LabelPosition = FindControlLabelPosition.LabelLeft;
             this.findCareTeams.LabelText = "User Group";
             this.findCareTeams.LeftSideOffset = 68;
             this.findCareTeams.Location = new System.Drawing.Point(29, 55);

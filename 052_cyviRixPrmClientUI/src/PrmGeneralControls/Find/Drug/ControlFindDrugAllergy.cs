@@ -1,12 +1,9 @@
 using System.Collections;
 using System.Windows.Forms;
 using Neo.Core;
-using Neo.Core.DataAccess;
 using Neo.Core.Qualifiers;
-using Neo.Core.TransactionFramework;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.BusinessObject.BusinessObjects;
 using cyviRix.Prm.Client.UtilityLibrary;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find.Drug

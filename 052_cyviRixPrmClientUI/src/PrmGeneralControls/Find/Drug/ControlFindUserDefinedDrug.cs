@@ -1,10 +1,7 @@
 using System.Windows.Forms;
 using Neo.Core;
-using Neo.Core.DataAccess;
 using Neo.Core.Qualifiers;
-using Neo.Core.TransactionFramework;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.BusinessObject.BusinessObjects;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find.Drug
 {

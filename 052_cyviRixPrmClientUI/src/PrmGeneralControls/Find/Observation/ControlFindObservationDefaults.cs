@@ -6,13 +6,11 @@ using Neo.Core;
 using Neo.Framework;
 using Neo.Core.Qualifiers;
 using cyviRix.FrameworkBO.FNC;
-using cyviRix.FrameworkBO.BLL;
 using cyviRix.Prm.Client.UtilityLibrary;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Find;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.FrameworkBO.BusinessObjectsLocal.BLL;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find.Observation
 {

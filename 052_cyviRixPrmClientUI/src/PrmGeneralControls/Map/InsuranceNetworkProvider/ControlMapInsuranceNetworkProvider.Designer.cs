@@ -1,7 +1,6 @@
 using cyviRix.Prm.Client.UI;
 using cyviRix.Prm.Client.UI.BaseControls;
 using PrmDataObjects = cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.Client.UI.EMRControls;
 using System;
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Map.InsuranceNetworkProvider
 {

@@ -237,7 +237,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.Audit
             this._timespanDates.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this._timespanDates.BackColor = System.Drawing.Color.White;
             this._timespanDates.DateColumnName = "LastModifiedDate";
-            this._timespanDates.LabelPosition = FindControlLabelPosition.None;
+            this._timespanDates.LabelPosition = FindControlLabelPosition.NoLabel;
             this._timespanDates.LabelText = null;
             this._timespanDates.Location = new System.Drawing.Point(460, 9);
             this._timespanDates.Margin = new System.Windows.Forms.Padding(4);

@@ -142,7 +142,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.BatchProcessing
             this.findInsurancePlan.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
             this.findInsurancePlan.BackColor = System.Drawing.SystemColors.Control;
             this.findInsurancePlan.FindTableName = "ViewPayerPlan";
-            this.findInsurancePlan.LabelPosition = FindControlLabelPosition.Left;
+            this.findInsurancePlan.LabelPosition = FindControlLabelPosition.LabelLeft;
             this.findInsurancePlan.LabelText = "Insurance Plan";
             this.findInsurancePlan.LeftSideOffset = 105;
             this.findInsurancePlan.Location = new System.Drawing.Point(8, 72);
@@ -158,7 +158,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.BatchProcessing
             this.findInsurancePayer.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
             this.findInsurancePayer.BackColor = System.Drawing.SystemColors.Control;
             this.findInsurancePayer.FindTableName = "ViewInsuranceCarrier";
-            this.findInsurancePayer.LabelPosition = FindControlLabelPosition.Left;
+            this.findInsurancePayer.LabelPosition = FindControlLabelPosition.LabelLeft;
             this.findInsurancePayer.LabelText = "Insurance Payer";
             this.findInsurancePayer.LeftSideOffset = 105;
             this.findInsurancePayer.Location = new System.Drawing.Point(8, 48);
@@ -187,7 +187,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.BatchProcessing
             this.findProvider.ColumnName = "";
             this.findProvider.ControlContextKey = "";
             this.findProvider.FindTableName = "ViewProvider";
-            this.findProvider.LabelPosition = FindControlLabelPosition.Left;
+            this.findProvider.LabelPosition = FindControlLabelPosition.LabelLeft;
             this.findProvider.LabelText = "";
             this.findProvider.LeftSideOffset = 8;
             this.findProvider.Location = new System.Drawing.Point(112, 91);
@@ -205,7 +205,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.BatchProcessing
             this.findServiceSite.ColumnName = "";
             this.findServiceSite.ControlContextKey = "";
             this.findServiceSite.FindTableName = "ListServiceSite";
-            this.findServiceSite.LabelPosition = FindControlLabelPosition.Left;
+            this.findServiceSite.LabelPosition = FindControlLabelPosition.LabelLeft;
             this.findServiceSite.LabelText = "Service Site";
             this.findServiceSite.LeftSideOffset = 105;
             this.findServiceSite.Location = new System.Drawing.Point(16, 114);
@@ -244,7 +244,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.BatchProcessing
             // 
             this.SearchTimeSpan.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
             this.SearchTimeSpan.DateColumnName = null;
-            this.SearchTimeSpan.LabelPosition = FindControlLabelPosition.None;
+            this.SearchTimeSpan.LabelPosition = FindControlLabelPosition.NoLabel;
             this.SearchTimeSpan.LabelText = "";
             this.SearchTimeSpan.Location = new System.Drawing.Point(115, 19);
             this.SearchTimeSpan.Margin = new Padding(4);
@@ -273,7 +273,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.BatchProcessing
             this.findTextControlEOCStatus.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
             this.findTextControlEOCStatus.BackColor = System.Drawing.SystemColors.Control;
             this.findTextControlEOCStatus.FindTableName = "Reason_for_submission";
-            this.findTextControlEOCStatus.LabelPosition = FindControlLabelPosition.Left;
+            this.findTextControlEOCStatus.LabelPosition = FindControlLabelPosition.LabelLeft;
             this.findTextControlEOCStatus.LabelText = "EOC Status           ";
             this.findTextControlEOCStatus.LeftSideOffset = 103;
             this.findTextControlEOCStatus.Location = new System.Drawing.Point(10, 23);

@@ -94,7 +94,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.DocumentLinking
             this.findLinkFolderType.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
             this.findLinkFolderType.BackColor = System.Drawing.SystemColors.Control;
             this.findLinkFolderType.FindTableName = "DocumentLinkingFolderType";
-            this.findLinkFolderType.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Left;
+            this.findLinkFolderType.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.findLinkFolderType.LabelText = "Destination Folder";
             this.findLinkFolderType.LeftSideOffset = 131;
             this.findLinkFolderType.Location = new System.Drawing.Point(10, 62);

@@ -2,19 +2,6 @@ using System;
 using System.Windows.Forms;
 using ZedGraph;
 
-using cyviRix.Framework.Common.EnumHelpers;
-using Neo.ApplicationFramework.Common;
-using Neo.ApplicationFramework.Controls;
-using Neo.ApplicationFramework.Interfaces;
-using cyviRix.Framework.Internal;
-using cyviRix.Prm.Common.Constant.InformationMessage;
-using cyviRix.Prm.Common.Log;
-using cyviRix.Prm.Common.Utility;
-using cyviRix.Prm.Common.Constant;
-using cyviRix.Prm.PluginProvider.Misc;
-using cyviRix.Prm.PluginProvider.ValueObject.Misc;
-using cyviRix.Prm.Common.Constant.ErrorMessage;
-using Neo.ApplicationFramework.Generic;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.Graphing
 {

@@ -11,13 +11,10 @@ using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.UI.BaseControls.Voice;
-using cyviRix.Prm.Client.UI.Misc;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Framework.Events;
-using cyviRix.Prm.Client.UI.BaseControls.HtmlControl;
 using cyviRix.FrameworkBO.Util;
 using cyviRix.FrameworkBO.Util.Voice;
-using cyviRix.Framework.Utilities;
 using cyviRix.Framework.NeoWrapper;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.Voice

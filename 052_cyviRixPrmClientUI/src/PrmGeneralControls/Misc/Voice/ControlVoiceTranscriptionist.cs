@@ -3,7 +3,6 @@ using System.ComponentModel;
 
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.UI.BaseControls.Voice;
-using cyviRix.Prm.Client.UI.Misc;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.Voice
 {

@@ -1,17 +1,11 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Neo.ApplicationFramework.Interfaces;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.Client.Data.SecurityService;
 using cyviRix.Prm.Client.UI.BaseControls;
 using FarPoint.Win.Spread;
 using Neo.Core;
-using Neo.Reporting;
-using RdlEngine;
-using RdlViewer;
 using Prm.Client.UtilityLibrary;
-using cyviRix.Prm.BusinessObject.ClientScript;
 using cyviRix.Prm.Client.Data;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralForms.Misc.Voice

@@ -481,10 +481,10 @@ namespace PRMAppServer.PullCharts.Services
 
             resultQualifier.AppendCondition(nameof(ObservationOrder.PatientUid), patientUid);
 
-            // Exclude incomplete results
+            // Count only orders with results (partial or final); statuses before PENDING_RESULTED are left out
             resultQualifier.AppendCondition(nameof(ObservationOrder.ResultStatusID),
                 DynamicQualifier.ComparisonType.GreaterThanOrEqual,
-                (Int16)ObservationOrder.LoincOrderStatus.ResultStatusIncomplete);
+                (Int16)ObservationOrder.ResultStatusEnum.PENDING_RESULTED);
 
             // Apply timespan filter
             if (parms.limitTimespan != null && ValidDate(parms.limitTimespan.StartDate) && ValidDate(parms.limitTimespan.EndDate))

@@ -52,8 +52,8 @@ namespace AppService.Core.Models.AddIn
         public DateTime ResultedDateTime { get; set; }
         public string Status { get; set; }
         public NoteProcessorType Type { get; set; }
-        public string Value1 { get; set; }
-        public string Value2 { get; set; }
+        public object Value1 { get; set; }
+        public object Value2 { get; set; }
         public object Value3 { get; set; }
     }
 

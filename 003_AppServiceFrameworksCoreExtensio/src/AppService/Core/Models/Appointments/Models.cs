@@ -6,7 +6,7 @@ using AppService.Core.Models.Patients;
 
 namespace AppService.Core.Models.Appointments
 {
-    public partial class AppointmentDto
+    public partial class AppointmentDto : global::AppService.Core.Repositories.IPaginable
     {
         public string Address { get; set; }
         public int Age { get; set; }
@@ -39,7 +39,7 @@ namespace AppService.Core.Models.Appointments
         public int? PerPage { get; set; }
         public Guid? ProviderId { get; set; }
         public DateTime? StartDateTime { get; set; }
-        public string sortDescending { get; set; }
+        public bool? sortDescending { get; set; }
     }
 
     public partial class AppointmentStatusUpdateDto
@@ -91,7 +91,7 @@ namespace AppService.Core.Models.Appointments
         public string[] ProgramIds { get; set; }
         public Guid? ServiceSiteId { get; set; }
         public DateTime? StartDate { get; set; }
-        public object TimespanId { get; set; }
+        public Guid? TimespanId { get; set; }
     }
 
     public partial class GroupVisitAppointmentDto

@@ -95,9 +95,9 @@ namespace AppService.Core.Models.BatchProcess
     public partial class BatchProcessSummaryStatementsDto
     {
         public decimal TotalBalance { get; set; }
-        public string TotalPortalOnly { get; set; }
-        public string TotalProcessed { get; set; }
-        public bool TotalSelected { get; set; }
+        public int TotalPortalOnly { get; set; }
+        public int TotalProcessed { get; set; }
+        public int TotalSelected { get; set; }
         public decimal TotalSelectedBalance { get; set; }
     }
 

@@ -90,7 +90,7 @@ namespace AppService.Core.Models.Billing
     {
         public bool IsPartialApproval { get; set; }
         public string ProcessedPaymentAmount { get; set; }
-        public Guid TransactionID { get; set; }
+        public string TransactionID { get; set; }
     }
 
     public partial class FinancialCenterBalanceDto

@@ -5,7 +5,7 @@ namespace AppService.Core.Models.CCDS
 {
     public partial class AssessmentandPlanofTreatmentDto
     {
-        public PlanDto Plan { get; set; }
+        public string Plan { get; set; }
     }
 
     public partial class CareTeamDto : global::AppService.Core.Models.Common.ProviderDto

@@ -85,13 +85,13 @@ namespace AppService.Core.Models.E3HR
         public Guid? ObservationOrderUid { get; set; }
         public Guid? PatientUid { get; set; }
         public Guid? VisitUid { get; set; }
-        public global::AppService.Core.Models.E3HR.Vitals Vitals { get; set; }
+        public global::System.Collections.Generic.List<global::AppService.Core.Models.E3HR.Vitals> Vitals { get; set; }
     }
 
     public partial class Vitals
     {
-        public Guid? MetricValue1 { get; set; }
-        public Guid? MetricValue2 { get; set; }
+        public double? MetricValue1 { get; set; }
+        public double? MetricValue2 { get; set; }
         public VitalName VitalName { get; set; }
     }
 }

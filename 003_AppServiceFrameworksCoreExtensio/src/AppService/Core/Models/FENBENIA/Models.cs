@@ -89,7 +89,7 @@ namespace AppService.Core.Models.FENBENIA
         public string Address1 { get; set; }
         public string Address2 { get; set; }
         public string City { get; set; }
-        public DateTime DOB { get; set; }
+        public DateTime? DOB { get; set; }
         public string Email { get; set; }
         public string FirstName { get; set; }
         public string Gender { get; set; }
@@ -134,14 +134,14 @@ namespace AppService.Core.Models.FENBENIA
         public string Address1 { get; set; }
         public string Address2 { get; set; }
         public string City { get; set; }
-        public DateTime DOB { get; set; }
+        public DateTime? DOB { get; set; }
         public string FirstName { get; set; }
         public string Gender { get; set; }
         public string LastName { get; set; }
         public string MRN { get; set; }
         public string MessageID { get; set; }
         public string MiddleName { get; set; }
-        public string Notes { get; set; }
+        public List<Note> Notes { get; set; }
         public string OfficialEmail { get; set; }
         public string PersonalEmail { get; set; }
         public string Phone { get; set; }
@@ -192,7 +192,7 @@ namespace AppService.Core.Models.FENBENIA
 
     public partial class FENBENIAPendingMessageCount
     {
-        public string CreatedFrom { get; set; }
+        public int? CreatedFrom { get; set; }
         public string ElementType { get; set; }
     }
 
@@ -201,6 +201,15 @@ namespace AppService.Core.Models.FENBENIA
         public string ElementType { get; set; }
         public int ErrorCount { get; set; }
         public int count { get; set; }
+        public List<Error> Error { get; set; }
+    }
+
+    /// <summary>An errored outbound message.</summary>
+    public partial class Error
+    {
+        public Guid ErrorID { get; set; }
+        public string ErrorText { get; set; }
+        public DateTime Timestamp { get; set; }
     }
 
     public partial class FENBENIAProcedureChargeDetailDTO
@@ -262,7 +271,7 @@ namespace AppService.Core.Models.FENBENIA
 
     public partial class Note
     {
-        public object[] RemotePatientNoteID { get; set; }
+        public string RemotePatientNoteID { get; set; }
         public string Text { get; set; }
     }
 
@@ -276,7 +285,7 @@ namespace AppService.Core.Models.FENBENIA
         public string SubscriberAddress1 { get; set; }
         public string SubscriberAddress2 { get; set; }
         public string SubscriberCity { get; set; }
-        public DateTime SubscriberDOB { get; set; }
+        public DateTime? SubscriberDOB { get; set; }
         public string SubscriberFirstName { get; set; }
         public string SubscriberGender { get; set; }
         public string SubscriberLastName { get; set; }

@@ -91,7 +91,7 @@ namespace AppService.Core.Models.History
         public string CVXCode { get; set; }
         public string CVXCodeDescr { get; set; }
         public string Name { get; set; }
-        public ProcedureDto ProcedureDto { get; set; }
+        public List<ImmzProcedureDto> ProcedureDto { get; set; } = new List<ImmzProcedureDto>();
         public TypeofVaccineDefaultData TypeofVaccineDefault { get; set; }
         public Guid TypeofVaccineId { get; set; }
     }

@@ -20,11 +20,6 @@ namespace AppService.Core.Models.IntegrationPartners
         public string userName { get; set; }
     }
 
-    public partial class Cat1DocumentConfiguration
-    {
-        public string Cat1Xsl { get; set; }
-    }
-
     public partial class DocumentInfo
     {
         public string Action { get; set; }
@@ -32,7 +27,7 @@ namespace AppService.Core.Models.IntegrationPartners
 
     public partial class DocumentReferenceDto
     {
-        public Guid AttachmentUid { get; set; }
+        public Guid? AttachmentUid { get; set; }
         public bool Completed { get; set; }
         public string Creator { get; set; }
         public string DateCreated { get; set; }
@@ -74,8 +69,9 @@ namespace AppService.Core.Models.IntegrationPartners
         public bool HasNewDocuments { get; set; }
         public Guid IntegrationPartnerUid { get; set; }
         public string PatientId { get; set; }
-        public Guid? PatientUid { get; set; }
-        public Guid? ProviderUid { get; set; }
+        public Guid PatientUid { get; set; }
+        public string ProviderName { get; set; }
+        public Guid ProviderUid { get; set; }
     }
 
     public partial class IntegrationPartnerDto
@@ -204,9 +200,5 @@ namespace AppService.Core.Models.IntegrationPartners
     {
         public string document { get; set; }
         public string mimeType { get; set; }
-    }
-
-    public partial class XMLChartDocumentType
-    {
     }
 }

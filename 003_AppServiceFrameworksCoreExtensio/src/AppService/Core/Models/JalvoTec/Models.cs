@@ -61,7 +61,7 @@ namespace AppService.Core.Models.JalvoTec
         public int PageNumber { get; set; }
         public int PageSize { get; set; }
         public Guid? PatientUid { get; set; }
-        public string hasVisit { get; set; }
+        public bool? hasVisit { get; set; }
     }
 
     public partial class TelsaLiaUpdateVisitDiagnosisDto

@@ -37,7 +37,7 @@ namespace AppService.Core.Models.Patients
         public string Location { get; set; }
         public string Notes { get; set; }
         public Guid PatientId { get; set; }
-        public string ProviderIds { get; set; }
+        public IEnumerable<Guid> ProviderIds { get; set; }
         public Guid ServiceSiteId { get; set; }
     }
 
@@ -69,13 +69,13 @@ namespace AppService.Core.Models.Patients
 
     public partial class ExternalPatientDto
     {
-        public DateTime AdmitDate { get; set; }
+        public DateTime? AdmitDate { get; set; }
         public bool ChargeCaptureExistsToday { get; set; }
         public ConditionDto Condition { get; set; }
         public string DiagnosisCodes { get; set; }
         public string DiagnosisIds { get; set; }
         public string DiagnosisNames { get; set; }
-        public DateTime DischargeDate { get; set; }
+        public DateTime? DischargeDate { get; set; }
         public string ExternalType { get; set; }
         public Guid ExternalTypeId { get; set; }
         public Guid HospitalRoundId { get; set; }
@@ -310,7 +310,7 @@ namespace AppService.Core.Models.Patients
         public AddressDto Address2 { get; set; }
         public string Age { get; set; }
         public Collection<ContactPersonDto> Contacts { get; set; }
-        public string DateOfBirth { get; set; }
+        public DateTime? DateOfBirth { get; set; }
         public DominantHandDto DominantHand { get; set; }
         public string DriversLicenseNumber { get; set; }
         public string DriversLicenseState { get; set; }
@@ -405,7 +405,7 @@ namespace AppService.Core.Models.Patients
         public string EligibilityStatus { get; set; }
         public decimal? InNetworkDeductible { get; set; }
         public decimal? InNetworkRemaining { get; set; }
-        public string Plan { get; set; }
+        public InsurancePlanDto Plan { get; set; }
         public InsuranceSubscriberDto Subscriber { get; set; }
     }
 

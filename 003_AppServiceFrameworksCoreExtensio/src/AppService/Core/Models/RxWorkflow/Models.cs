@@ -33,7 +33,7 @@ namespace AppService.Core.Models.RxWorkflow
         public bool HasErrorMessages { get; set; }
         public bool HasValidationMessages { get; set; }
         public bool IsSuccess { get; set; }
-        public List<ResponseDto> Responses { get; set; }
+        public List<QueueUpdateResponseItemDto> Responses { get; set; }
     }
 
     public partial class QueueUpdateResponseItemDto
@@ -118,17 +118,17 @@ namespace AppService.Core.Models.RxWorkflow
         public bool HasPharmacy { get; set; }
         public InfoButtonDto InfoButtonData { get; set; }
         public bool IsDeleted { get; set; }
-        public bool IsHazardousDrug { get; set; }
-        public bool IsHighRisk { get; set; }
+        public bool? IsHazardousDrug { get; set; }
+        public bool? IsHighRisk { get; set; }
         public List<MedicationDayDto> MedicationDays { get; set; }
         public PharmacyItemDto Pharmacy { get; set; }
         public string Prescriber { get; set; }
         public ProblemsDto Problems { get; set; }
-        public int RefillQty { get; set; }
+        public string RefillQty { get; set; }
         public Guid RelVisitMedicationId { get; set; }
         public RxWorkflowStatusDto RxWorkflowStatus { get; set; }
         public MedicationSig Sig { get; set; }
-        public string Status { get; set; }
+        public global::cyviRix.Prm.BusinessObject.RelVisitMedicationBase.Statuss Status { get; set; }
         public string StopDate { get; set; }
     }
 

@@ -17,7 +17,7 @@ namespace AppService.Core.Models.RxWorkflow
         public partial class MedicationSig
         {
             public string DrugName { get; set; }
-            public Guid MedId { get; set; }
+            public int MedId { get; set; }
             public string NDC { get; set; }
             public string RXNORMCode { get; set; }
         }

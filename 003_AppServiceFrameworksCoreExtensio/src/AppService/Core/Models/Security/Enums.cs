@@ -5,7 +5,7 @@ namespace AppService.Core.Models.Security
         Error,
         Invalid,
         Success,
-        Valid
+        Valid = Success
     }
 
     public enum DralanoUserType

@@ -28,7 +28,7 @@ namespace AppService.Core.Models.ThirdPartyIntegrations
     public partial class NlmMedicalDeviceLookupRequestDto
     {
         public string DeviceIdentifier { get; set; }
-        public Guid UniqueDeviceIdentifier { get; set; }
+        public string UniqueDeviceIdentifier { get; set; }
     }
 
     public partial class NlmMedicalDeviceLookupResponseDto

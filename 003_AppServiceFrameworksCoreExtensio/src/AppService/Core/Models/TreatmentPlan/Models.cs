@@ -4,7 +4,7 @@ namespace AppService.Core.Models.TreatmentPlan
 {
     public partial class SigwriterDirectionsSettingsDto
     {
-        public bool IsSpecialty { get; set; }
+        public bool? IsSpecialty { get; set; }
         public bool IsSpecialtyEnabled { get; set; }
         public DateTime? SpecialtySureScriptsDownloadDateTime { get; set; }
     }

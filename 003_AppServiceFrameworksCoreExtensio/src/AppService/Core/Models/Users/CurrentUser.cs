@@ -12,5 +12,11 @@ namespace AppService.Core.Models.Users
         {
             return Features != null && Features.Contains(feature);
         }
+
+        /// <summary>
+        /// The user as the framework's object contexts record it.
+        /// </summary>
+        public cyviRix.Framework.Context.CurrentUserDto LoggedInUser =>
+            new cyviRix.Framework.Context.CurrentUserDto { UserUid = UserId, Login = Username };
     }
 }

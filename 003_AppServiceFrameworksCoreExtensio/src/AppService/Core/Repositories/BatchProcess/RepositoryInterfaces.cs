@@ -48,5 +48,6 @@ namespace AppService.Core.Repositories.BatchProcess
         void CreateAttachments(Guid batchProcessUid, List<Guid> processDetailUids);
         void CreateAttachmentsSync(Guid batchProcessUid, List<Guid> processDetailUids);
         void SetSelectedBatchProcessDetail(global::Neo.Core.ObjectContext objectContext, global::AppService.Core.Models.BatchProcess.SelectedBatchDetailsDto selectedBatchDetails);
+        global::cyviRix.Framework.Interfaces.ActionResult SubmitToElectronicPayer(Guid batchProcessUid, IList<Guid> processDetailUids, Guid electronicPayerUid, bool includePortalOnly);
     }
 }

@@ -5,11 +5,15 @@ using AppService.Core.Models.CCDS.Validation;
 using AppService.Core.Models.Fhir.Resources;
 using AppService.Core.Models.Fhir.Structures;
 using AppService.Core.Models.IntegrationPartners;
+using FrameworkBO.Util.ChartDocParsing;
 
 namespace AppService.Core.Repositories.IntegrationPartner
 {
     public interface ICCDARepository
     {
+        void Setup(FrameworkBO.Util.CorepointCertificateUtil certificateUtil);
+
+        ErrorDto<AppService.Core.Models.CCDS.Validation.CCDAValidationResponse> Validate(string resource, byte[] content, string fileName);
     }
 
     public interface ICCDAValidationRepository

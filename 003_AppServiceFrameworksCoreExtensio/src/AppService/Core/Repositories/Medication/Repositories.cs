@@ -53,10 +53,6 @@ namespace AppService.Core.Repositories.Medication
         int? GetDrugScheduleForStates(int mnid, IEnumerable<string> states);
     }
 
-    public interface IDrugScreeningParametersFactory
-    {
-    }
-
     public partial interface IDrugScreeningRepository
     {
         CommandResult<DrugScreeningResultDto> GetMedicalConditionScreeningResultFromVisitDiagnosis(Guid patientId, Guid visitId, Guid visitDiagnosisId);

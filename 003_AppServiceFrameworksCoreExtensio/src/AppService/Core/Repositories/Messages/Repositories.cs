@@ -100,8 +100,8 @@ namespace AppService.Core.Repositories.Messages
         CommandResult GetRxUnmatchedRequestMessageByItemIndex(Guid messageId, int itemIndex);
         CommandResult ValidatePatientChange(Guid messageId, Guid patientId);
         CommandResult ValidateRxChangeEPAMessage(RxChangeMessageDTO rxMessageData);
-        CommandResult ValidateRxChangeMessage(RxChangeMessageDTO rxMessageData);
-        CommandResult ValidateRxRefillRequestMessage(RxChangeMessageDTO rxMessageData);
+        CommandResult<RxChangeMessageDTO> ValidateRxChangeMessage(RxChangeMessageDTO rxMessageData);
+        CommandResult<RxChangeMessageDTO> ValidateRxRefillRequestMessage(RxChangeMessageDTO rxMessageData);
         CommandResult ProcessDenies(global::AppService.Core.Models.RxWorkflow.ProcessDeniesRequestDto processDeniesRequest);
     }
 

@@ -41,5 +41,7 @@ namespace AppService.Core.Services.BatchProcess
     public interface ICombinedUdsService
     {
         string GetParameterResource(global::Neo.Core.ObjectContext objectContext, Guid batchProcessUid);
+        ViewBatchProcessCombinedUdsDto GetDetails(global::Neo.Core.ObjectContext objectContext, Guid batchProcessUid);
+        UdsHealthCenterReportingData GetReportingData(global::Neo.Core.ObjectContext objectContext, Guid batchProcessUid);
     }
 }

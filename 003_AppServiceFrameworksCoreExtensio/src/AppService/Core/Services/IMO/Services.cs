@@ -1,3 +1,4 @@
+using System;
 using System.Threading.Tasks;
 using AppService.Core.Models.IMO.Common;
 using AppService.Core.Models.IMO.Common.Commands;
@@ -50,5 +51,7 @@ namespace AppService.Core.Services.IMO
 
     public interface ILPPCache
     {
+        /// <summary>Whether the stored product parameters send IMO requests to the standalone service.</summary>
+        Task<bool> ImoStandaloneEnabled(Lazy<global::Neo.Core.ObjectContext> objectContext, bool fetchWrite);
     }
 }

@@ -94,6 +94,7 @@ namespace AppService.Core.Services.Users
 
     public interface IDrugScreeningAdditionalService
     {
+        CommandResult<global::AppService.Core.Models.Medication.DrugScreeningResultDto> GetMedicalConditionScreeningResultFromVisitDiagnosis(global::Neo.Core.ObjectContext objectContext, global::cyviRix.Framework.Context.CurrentUserDto currentUser, Guid patientId, Guid visitId, Guid visitDiagnosisId);
     }
 
     public interface IDxTileConfigurationService
@@ -135,10 +136,6 @@ namespace AppService.Core.Services.Users
         FndPatientAttachmentGroupsDto GetPatientsVisitAttachments(global::Neo.Core.ObjectContext objectContext, Guid patientUid, Guid visitUid);
     }
 
-    public interface IFndDpnService
-    {
-    }
-
     public partial interface IFndEduFormService
     {
         CommandResult<FndPatientEduFormsDto> GetEduForms(global::Neo.Core.ObjectContext objectContext, Guid patientId, Guid visitId);
@@ -159,12 +156,12 @@ namespace AppService.Core.Services.Users
     {
         global::cyviRix.Prm.BusinessObject.ListMacro SaveMacro(global::Neo.Core.ObjectContext ctx, global::AppService.Core.Models.FND.Macros.MacroDefinitionDto macroDefinition);
         global::AppService.Frameworks.Validation.CommandResult<global::AppService.Core.Models.FND.Macros.MacroDeleteResultDto> DeleteMacro(global::Neo.Core.ObjectContext ctx, global::System.Guid macroId);
-        global::AppService.Frameworks.Validation.CommandResult<global::AppService.Core.Models.FND.Macros.MacroVisitDto> GetCurrentVisit(global::Neo.Core.ObjectContext objectContext, global::System.Guid visitId);
-        global::AppService.Frameworks.Validation.CommandResult<global::System.Collections.Generic.List<global::AppService.Core.Models.FND.Macros.MacroDefinitionDto>> GetList(global::Neo.Core.ObjectContext objectContext, global::System.Guid userId);
+        global::AppService.Frameworks.Validation.CommandResult<global::AppService.Core.Models.FND.Macros.MacroVisitDto> GetCurrentVisit(global::Neo.Core.ObjectContext objectContext, global::System.Guid? visitId);
+        global::AppService.Frameworks.Validation.CommandResult<global::System.Collections.Generic.List<global::AppService.Core.Models.FND.Macros.MacroDefinitionDto>> GetList(global::Neo.Core.ObjectContext objectContext, global::System.Guid userId, global::AppService.Core.Models.FND.Macros.MacroGetDto macroGetDto);
         global::AppService.Frameworks.Validation.CommandResult<global::AppService.Core.Models.FND.Macros.MacroPatientDto> GetPatient(global::Neo.Core.ObjectContext objectContext, global::System.Guid patientId);
         global::AppService.Frameworks.Validation.CommandResult<global::System.Collections.Generic.List<global::AppService.Core.Models.FND.Macros.PersistentMacroTextDto>> GetPersistentMacroTexts(global::Neo.Core.ObjectContext objectContext, global::System.Guid userId, global::System.Guid patientId);
-        global::AppService.Frameworks.Validation.CommandResult<global::AppService.Core.Models.FND.Macros.MacroVisitDto> GetPreviousVisit(global::Neo.Core.ObjectContext objectContext, global::System.Guid patientId, global::System.Guid visitId);
-        global::AppService.Frameworks.Validation.CommandResult<global::AppService.Core.Models.FND.Macros.MacroActionValueDto> GetValue(global::Neo.Core.ObjectContext objectContext, global::System.Guid userId, global::System.Guid macroResultId, global::System.Guid visitId, string editorName);
+        global::AppService.Frameworks.Validation.CommandResult<global::AppService.Core.Models.FND.Macros.MacroVisitDto> GetPreviousVisit(global::Neo.Core.ObjectContext objectContext, global::System.Guid patientId, global::System.Guid? visitId);
+        global::AppService.Frameworks.Validation.CommandResult<global::AppService.Core.Models.FND.Macros.MacroActionValueDto> GetValue(global::Neo.Core.ObjectContext objectContext, global::System.Guid userId, string macroName, global::System.Guid macroResultId, global::System.Collections.Generic.IEnumerable<global::System.Guid> macroSelectionIds, global::System.Guid? visitId, string editorName);
         global::AppService.Frameworks.Validation.CommandResult<global::AppService.Core.Models.FND.Macros.MacroActionValueDto> SetPersistentMacroText(global::Neo.Core.ObjectContext objectContext, global::System.Guid userId, global::System.Guid patientId, string editorName, string text);
     }
 

@@ -10,5 +10,6 @@ namespace FrameworkBO.Server.Interfaces.FindControl
         string GetExportBusinessObjectName(string find);
         string GetLicenseCodeColumnName(string find);
         bool ShouldUseGenericExportFormat(string id);
+        Guid Import(ObjectContext context, Guid findTableUid, System.Xml.XmlDocument document);
     }
 }

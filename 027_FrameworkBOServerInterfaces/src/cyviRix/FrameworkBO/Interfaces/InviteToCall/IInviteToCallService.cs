@@ -12,5 +12,6 @@ namespace cyviRix.FrameworkBO.Interfaces.InviteToCall
         CommandResult<InviteToCallUninvitePersonFromAppointmentListResponseDto> UninvitePersonFromAppointmentList(ObjectContext objectContext, InviteToCallUninvitePersonFromAppointmentListRequestDto request);
         CommandResult<InviteToCallParticipantsResultDto> UpdateParticipants(ObjectContext objectContext, InviteToCallParticipantsRequestDto request);
         CommandResult<InviteToCallParticipantsResultDto> ValidateParticipants(ObjectContext objectContext, InviteToCallParticipantsByPatientIdRequestDto request);
+        CommandResult<InviteToCallParticipantsResultDto> ValidateParticipants(ObjectContext objectContext, InviteToCallParticipantsRequestDto request);
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using AppService.Core.Models.RxWorkflow;
 using AppService.Frameworks.Validation;
@@ -7,7 +8,7 @@ namespace cyviRix.FrameworkBO.Interfaces.RxWorkflow
 {
     public interface IRxWorkflowService
     {
-        CommandResult<RxWorkflowQueueDto> AssignWorkflowMessageToPatient(ObjectContext objectContext, string authorizedPrescriberIds, RxUnmatchedMessageAssignmentDto unmatchedMessageAssignment);
-        CommandResult<IList<RxWorkflowQueueDto>> GetRxWorkflowQueue(ObjectContext objectContext, string authorizedPrescriberIds, RxWorkflowQueueSearchDto searchDto);
+        CommandResult<RxWorkflowQueueDto> AssignWorkflowMessageToPatient(ObjectContext objectContext, List<Guid> authorizedPrescriberIds, RxUnmatchedMessageAssignmentDto unmatchedMessageAssignment);
+        CommandResult<IList<RxWorkflowQueueDto>> GetRxWorkflowQueue(ObjectContext objectContext, List<Guid> authorizedPrescriberIds, RxWorkflowQueueSearchDto searchDto);
     }
 }

@@ -12,15 +12,15 @@ namespace cyviRix.FrameworkBO.Services.NCPDP
 {
     public interface IPrescribeClientService
     {
-        CommandResult<ChangePrescriptionFromHistoryOnlyResponseDto> ChangePrescriptionFromHistoryOnly(ObjectContext objectContext, Guid patientId, Guid changeRxVisitId, Guid relPatientMedicationId, Guid userId, PrescriptionDto sigWriterResults, ConsentParameters arg7, PRMServerContext prmServerContext, string clientId, CorepointDirectClientUtil arg10);
-        Visit CreateChangeRxMedications(Message_Electronic_Rx_Change_Request message, MessageChangeRxData.ChangeRxItem changeRxItem, Visit visit, Guid personUid, Guid userId, PRMServerContext prmServerContext, Guid clientId, ConsentParameters consentParameters);
+        CommandResult<ChangePrescriptionFromHistoryOnlyResponseDto> ChangePrescriptionFromHistoryOnly(ObjectContext objectContext, Guid patientId, Guid changeRxVisitId, Guid relPatientMedicationId, Guid userId, SigwriterResultsDto sigWriterResults, ConsentParameters arg7, PRMServerContext prmServerContext, string clientId, CorepointDirectClientUtil arg10);
+        Visit CreateChangeRxMedications(Message_Electronic_Rx_Change_Request message, MessageChangeRxData.ChangeRxItem changeRxItem, Visit visit, Guid personUid, Guid userId, PRMServerContext prmServerContext, string clientId, ConsentParameters consentParameters);
         Visit CreateRxRefillMedications(Message_Rx_Refill_Request message, Guid patientGuid, Guid currentUserGuid, PRMServerContext prmServerContext, string clientId, ConsentParameters consentParameters);
         Visit CreateRxRefillMedications(Message_Rx_Refill_Request message, MessageRxRefillData.RxRefillItem rxRefillItem, Visit visit, Guid personUid, Guid userId, PRMServerContext prmServerContext, string clientId, ConsentParameters consentParameters);
         void GetPharmacyBasedIds(Guid pharmacyUid, ref Guid masterPharmacyUid, ref Guid pharmacyClearinghouseUid, ObjectContext objectContext);
-        List<RelVisitMedication> GetRxWorkflowVisitMedications(ObjectContext objectContext, List<Guid> rvmUidList, Guid clientId, Guid currentUserUid, string currentUsername, ConsentParameters consentParameters, PRMServerContext prmServerContext, out List<ValueTuple<Guid, Guid>> rvmList2);
+        List<RelVisitMedication> GetRxWorkflowVisitMedications(ObjectContext objectContext, List<Guid> rvmUidList, string clientId, Guid currentUserUid, string currentUsername, ConsentParameters consentParameters, PRMServerContext prmServerContext, out List<(Guid oldRelVisitMedicationUid, Guid newRelVisitMedicationUid)> rvmList2);
         void InitializeRxRefill(Message_Rx_Refill_Request messageRefillRequest, Guid personUid, bool withReceivedPrescription);
         void RemoveRxWorkflow(RelVisitMedication relVisitMedication, string currentUserName, Guid currentUserId);
-        void SendCancelRx(string rpm, Guid pharmacyId, Guid providerId, Guid supervisingProviderId, Guid userId, Guid serviceSiteId);
+        void SendCancelRx(RelPatientMedication rpm, Guid pharmacyId, Guid providerId, Guid supervisingProviderId, Guid userId, Guid serviceSiteId);
         void SendChangeRx(Message_Electronic_Rx_Change_Request message, MessageChangeRxData.ChangeRxItem changeRxItem, int medIndex, bool arg4, Guid personUid, Guid userId);
         void SendRxRefill(Message_Rx_Refill_Request message, Guid patientGuid, Guid currentUserGuid);
         SigwriterResultsDto SelectRequestedRxRefill(ObjectContext objectContext, MessageRxRefillData.RxRefillItem rxRefillItem, int requestIndex, Guid patientUid);

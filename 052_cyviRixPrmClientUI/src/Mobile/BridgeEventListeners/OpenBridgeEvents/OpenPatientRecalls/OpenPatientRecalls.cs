@@ -92,7 +92,7 @@ namespace cyviRix.Prm.Client.UI.Mobile.BridgeEventListeners.OpenBridgeEvents.Ope
         {
             if (hostForm is PrmForm mainForm)
             {
-                var patientId = MainMenu.OpenFindPatient(mainForm, showFilteredDocumentsByDefault: false, isForMedications: false);
+                var patientId = MainMenu.OpenFindPatient(mainForm, false, false);
                 if (patientId != Guid.Empty)
                 {
                     MainMenu.OnePageSummary(mainForm, patientId);

@@ -7,7 +7,6 @@ using cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Organization.Surescripts;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using cyviRix.Prm.Client.UI.BaseControls.Interfaces;
 using cyviRix.Prm.BusinessObject.NonEntityObjects.DirectMessage;
 using System.Xml;
 using System.Text.RegularExpressions;

@@ -1,9 +1,7 @@
 using FrameworkBO.Util.ClincalDocument.ClinicalInformationReconciliation.Compare;
 using cyviRix.FrameworkBO.WebServices.RestClients.RALMEFENImmsLink.DTO;
-using cyviRix.LanguageUtilities;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.UI.Attachments.ClinicalInformationReconciliation;
-using cyviRix.Prm.Client.UI.UtilLibrary;
 using Neo.Core;
 using System;
 

@@ -1,13 +1,8 @@
 using FrameworkBO.Util.ClincalDocument.ClinicalInformationReconciliation.Compare;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.DBAccess.User;
 using System;
-using cyviRix.CommonUtil.Util.ClincalDocument.ClinicalInformationReconciliation;
 using Neo.Core;
 using Leadtools;
-using cyviRix.Prm.Client.UI.UtilLibrary;
-using cyviRix.Prm.Client.UI.Interfaces._Prm;
-using cyviRix.Prm.DescriptorDB;
 using cyviRix.Prm.Client.UI.Attachments.ClinicalInformationReconciliation;
 using cyviRix.FrameworkBO.WebServices.RestClients.RALMEFENImmsLink.DTO;
 

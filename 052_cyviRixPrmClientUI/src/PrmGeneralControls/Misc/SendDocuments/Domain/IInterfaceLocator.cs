@@ -1,6 +1,4 @@
-using FrameworkInterfaces;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.Common.Constant;
 using Neo.Core;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.SendDocuments.Domain

@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using cyviRix.Prm.Common.Constant;
-using cyviRix.Prm.PluginProvider.Misc;
 using Neo.Core;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.SendDocuments.Domain

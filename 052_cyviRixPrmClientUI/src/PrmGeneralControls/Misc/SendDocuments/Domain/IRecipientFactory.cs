@@ -1,4 +1,3 @@
-using cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.SendDocuments.Domain.Recipient;
 using Neo.Core;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.SendDocuments.Domain

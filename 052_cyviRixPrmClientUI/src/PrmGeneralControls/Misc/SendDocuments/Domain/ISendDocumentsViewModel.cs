@@ -2,10 +2,6 @@ using System;
 using FrameworkBO.FNC;
 using cyviRix.FrameworkBO.Util.DisclosureReason;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.SendDocuments.Domain.Recipient;
-using cyviRix.Prm.Common.Constant;
-using cyviRix.Prm.PluginProvider.Misc;
-using cyviRix.Prm.PluginProvider.ValueObject.Misc.SummarizationEngine;
 using Neo.Core;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.SendDocuments.Domain

@@ -2,7 +2,6 @@ using System;
 using Neo.Core;
 using System.Windows.Forms;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.UI.Misc;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.UpdateSuperbills;
 using cyviRix.Framework.Exceptions;
 using log4net;

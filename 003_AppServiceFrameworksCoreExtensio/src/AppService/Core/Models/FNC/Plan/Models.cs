@@ -9,6 +9,7 @@ namespace AppService.Core.Models.FNC.Plan
 
     public partial class PlanConfigurationDto
     {
+        public List<PlanConfigurationDto> Defaults { get; set; } = new List<PlanConfigurationDto>();
         public int DisplayOrder { get; set; }
         public Guid Id { get; set; }
         public bool IsActive { get; set; }

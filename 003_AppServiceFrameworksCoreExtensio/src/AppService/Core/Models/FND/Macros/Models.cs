@@ -34,7 +34,9 @@ namespace AppService.Core.Models.FND.Macros
         public List<MacroAddDxDto> AddDxs { get; set; }
         public List<MacroAddProceduresDto> AddSOs { get; set; }
         public List<MacroAddProceduresDto> AddSPs { get; set; }
+        public global::cyviRix.Prm.BusinessObject.ListMacroBase.DataContexts DataContext { get; set; }
         public string DataPropertyPath { get; set; }
+        public global::cyviRix.Prm.BusinessObject.ListMacroBase.DataSources DataSource { get; set; }
         public string Description { get; set; }
         public string Goal { get; set; }
         public string Id { get; set; }
@@ -51,16 +53,10 @@ namespace AppService.Core.Models.FND.Macros
     {
     }
 
-    public partial class MacroExecutionResultDto
+    /// <summary>The macro execution result of the note screens, which also tells whether drug screening warned.</summary>
+    public partial class MacroExecutionResultDto : global::AppService.Core.Models.Macros.MacroExecutionResultDto
     {
         public bool DrugScreenWarning { get; set; }
-        public List<string> DxsAddedMessages { get; set; }
-        public List<string> Errors { get; set; }
-        public List<string> GoalsAddedMessages { get; set; }
-        public List<string> PreviouslyAddedMessages { get; set; }
-        public List<string> SOsAddedMessages { get; set; }
-        public List<string> SPsAddedMessages { get; set; }
-        public bool ShouldRunDrugScreening { get; set; }
     }
 
     public partial class MacroGenderDto

@@ -18,7 +18,7 @@ namespace AppService.Core.Models.FND.VisitAssessment
     {
         public bool AssessmentAdded { get; set; }
         public bool HasVaccineChanges { get; set; }
-        public IEnumerable<string> SPsAddedMessages { get; set; }
+        public List<string> SPsAddedMessages { get; set; }
         public IEnumerable<string> Warnings { get; set; }
     }
 

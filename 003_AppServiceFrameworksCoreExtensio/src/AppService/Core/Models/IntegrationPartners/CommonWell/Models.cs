@@ -6,13 +6,13 @@ namespace AppService.Core.Models.IntegrationPartners.CommonWell
     {
         public PartnerAttachmentDto document { get; set; }
         public bool error { get; set; }
-        public string errorMessage { get; set; }
+        public string errorMessage;
     }
 
     public partial class CommonWellDocumentListDto
     {
         public List<PartnerAttachmentDto> documentList { get; set; }
         public bool error { get; set; }
-        public string errorMessage { get; set; }
+        public string errorMessage;
     }
 }

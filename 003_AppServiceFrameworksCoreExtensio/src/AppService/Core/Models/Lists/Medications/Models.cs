@@ -50,6 +50,8 @@ namespace AppService.Core.Models.Lists.Medications
 
     public partial class ListItemBase
     {
+        public Guid? Id { get; set; }
+        public string Name { get; set; }
     }
 
     public partial class MedicationActionDto
@@ -64,8 +66,6 @@ namespace AppService.Core.Models.Lists.Medications
     public partial class MedicationBririrenReasonDto : global::AppService.Core.Models.Lists.Medications.ListItemBase
     {
         public string ExternalID { get; set; }
-        public Guid? Id { get; set; }
-        public string Name { get; set; }
         public string Notes { get; set; }
         public string SnomedConceptId { get; set; }
     }
@@ -74,8 +74,6 @@ namespace AppService.Core.Models.Lists.Medications
     {
         public int DisplayOrder { get; set; }
         public string ExternalID { get; set; }
-        public Guid? Id { get; set; }
-        public string Name { get; set; }
         public string Notes { get; set; }
     }
 
@@ -93,8 +91,6 @@ namespace AppService.Core.Models.Lists.Medications
         public int DisplayOrder { get; set; }
         public decimal? DosesPerDay { get; set; }
         public string ExternalID { get; set; }
-        public Guid? Id { get; set; }
-        public string Name { get; set; }
         public string Notes { get; set; }
         public int? NumericValue { get; set; }
         public string PatientInstructions { get; set; }
@@ -131,8 +127,6 @@ namespace AppService.Core.Models.Lists.Medications
     {
         public int DisplayOrder { get; set; }
         public string ExternalID { get; set; }
-        public Guid? Id { get; set; }
-        public string Name { get; set; }
         public string Notes { get; set; }
         public string PatientInstructions { get; set; }
     }
@@ -150,8 +144,6 @@ namespace AppService.Core.Models.Lists.Medications
     {
         public int DisplayOrder { get; set; }
         public string ExternalID { get; set; }
-        public Guid? Id { get; set; }
-        public string Name { get; set; }
         public string Notes { get; set; }
         public string PatientInstructions { get; set; }
         public string PrescriptionText { get; set; }

@@ -4,10 +4,6 @@ namespace AppService.Core.Models.Medication.Epa
     {
     }
 
-    public partial class EpaInitiation
-    {
-    }
-
     public partial class EpaResultDto
     {
     }

@@ -32,7 +32,7 @@ namespace AppService.Core.Models.Messages.Commands
         public bool IsCcm { get; set; }
         public bool IsCpo { get; set; }
         public bool IsGuideTier { get; set; }
-        public int LoggedMinutes { get; set; }
+        public int? LoggedMinutes { get; set; }
         public bool MinutesApproved { get; set; }
         public bool PatientHasActiveCCMCase { get; set; }
     }

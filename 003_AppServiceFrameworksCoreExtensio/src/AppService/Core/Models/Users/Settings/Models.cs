@@ -27,7 +27,7 @@ namespace AppService.Core.Models.Users.Settings
         public bool AllowEPCSGoldLAC { get; set; }
         public bool AllowEPCSGoldPOB { get; set; }
         public bool AllowImperialUnitsInPrescription { get; set; }
-        public string AngularHomepageSettings { get; set; }
+        public global::AppService.Core.Models.Settings.AngularHomepageSettingsDto AngularHomepageSettings { get; set; }
         public List<ClinicalNoteTypeDto> ClinicalNoteTypes { get; set; }
         public string CustomNotePrints { get; set; }
         public Guid DefaultVitalsSettingId { get; set; }

@@ -36,7 +36,7 @@ namespace AppService.Core.Models.Widgets.V1
     public partial class WidgetDescriptorV1Dto
     {
         public string Column { get; set; }
-        public string Filter { get; set; }
+        public DataFilterDto Filter { get; set; }
         public string Heading { get; set; }
         public string Name { get; set; }
         public string Pallette { get; set; }

@@ -55,7 +55,7 @@ namespace AppService.Core.Models.Widgets.V2
     public partial class TileV2Dto
     {
         public int ColumnSpan { get; set; }
-        public global::AppService.Core.Models.Filter.Filter Filter { get; set; }
+        public global::AppService.Core.Models.Widgets.V1.DataFilterDto Filter { get; set; }
         public string Heading { get; set; }
         public Guid Id { get; set; }
         public bool IsCollapsed { get; set; }

@@ -1,5 +1,4 @@
 using System;
-using FrameworkInterfaces;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.SendDocuments.Infrastructure;
 using Neo.Core;
 

@@ -1,4 +1,3 @@
-using FrameworkInterfaces;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.SendDocuments.Infrastructure;
 using Neo.Core;
 

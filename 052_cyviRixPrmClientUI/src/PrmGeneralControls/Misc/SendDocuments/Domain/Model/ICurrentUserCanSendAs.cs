@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.SendDocuments.Domain.Recipient.DirectMail;
 using Neo.Core;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.SendDocuments.Domain.Model

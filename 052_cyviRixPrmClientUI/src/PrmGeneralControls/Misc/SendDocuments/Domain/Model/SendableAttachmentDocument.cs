@@ -1,4 +1,3 @@
-using cyviRix.Framework.Setting;
 using cyviRix.FrameworkBO.Util.DisclosureReason;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.SendDocuments.Infrastructure;
 

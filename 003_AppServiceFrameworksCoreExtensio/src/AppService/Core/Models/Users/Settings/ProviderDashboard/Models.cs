@@ -60,7 +60,7 @@ namespace AppService.Core.Models.Users.Settings.ProviderDashboard
         public bool AllowEPCSGoldLAC { get; set; }
         public bool AllowEPCSGoldPOB { get; set; }
         public bool AllowImperialUnitsInPrescription { get; set; }
-        public string AngularHomepageSettings { get; set; }
+        public global::AppService.Core.Models.Settings.AngularHomepageSettingsDto AngularHomepageSettings { get; set; }
         public List<global::AppService.Core.Models.FNC.ClinicalNoteTypeDto> ClinicalNoteTypes { get; set; }
         public string CustomNotePrints { get; set; }
         public ProviderDashboardSettingsDto DashboardSettings { get; set; }

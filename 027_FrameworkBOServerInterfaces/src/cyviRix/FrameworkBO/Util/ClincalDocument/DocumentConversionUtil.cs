@@ -1,0 +1,35 @@
+using System;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+
+namespace cyviRix.FrameworkBO.Util.ClincalDocument
+{
+    /// <summary>
+    /// Turns base64 image documents into base64 JPEG for display.
+    /// </summary>
+    public static class DocumentConversionUtil
+    {
+        /// <summary>
+        /// Any image format System.Drawing reads (TIFF, PNG, BMP); a multi-page TIFF gives its first page.
+        /// </summary>
+        public static string TiffToJpeg(string base64Image)
+        {
+            using (var input = new MemoryStream(Convert.FromBase64String(base64Image)))
+            using (var image = Image.FromStream(input))
+            using (var output = new MemoryStream())
+            {
+                image.Save(output, ImageFormat.Jpeg);
+                return Convert.ToBase64String(output.ToArray());
+            }
+        }
+
+        /// <summary>
+        /// No DICOM decoder is available here: the conversion fails with a clear error.
+        /// </summary>
+        public static string DicomToJpeg(string base64Image)
+        {
+            throw new NotSupportedException("DICOM images can't be converted for display on this server.");
+        }
+    }
+}

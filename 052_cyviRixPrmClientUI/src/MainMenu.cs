@@ -1,0 +1,138 @@
+using System;
+using System.Windows.Forms;
+using cyviRix.Framework.Exceptions;
+using cyviRix.Prm.BusinessObject;
+using cyviRix.Prm.Client.Data;
+using cyviRix.Prm.Client.UI.BaseControls;
+using cyviRix.Prm.Client.UI.Demographics;
+using cyviRix.Prm.Client.UI.FNC;
+using cyviRix.Prm.Client.UI.Mobile.BridgeEventListeners.OpenBridgeEvents;
+using cyviRix.Prm.Client.Interfaces;
+using cyviRix.Prm.Client.UI.PrmGeneralControls.Edit;
+using cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.ResultTracking;
+using cyviRix.Prm.Client.UI.PrmGeneralForms.FNC;
+using cyviRix.Prm.Client.UI.Report;
+using JsBridge.Models;
+using Neo.Core;
+using Newtonsoft.Json.Linq;
+using Prm.Client.UI.InstantMessaging;
+
+namespace cyviRix.Prm.Client.UI
+{
+    /// <summary>
+    /// The main window's commands: the tool strip buttons (by name) and the screens other parts of
+    /// the client open by calling the static members.
+    /// </summary>
+    public class MainMenu
+    {
+        private readonly FormDesktop formDesktop;
+
+        public MainMenu(FormDesktop formDesktop)
+        {
+            this.formDesktop = formDesktop;
+        }
+
+        /// <summary>
+        /// Runs the command a tool strip button names. A command the side navigation also offers
+        /// runs through its bridge open handler, with no request data.
+        /// </summary>
+        public void ClickMenu(string name)
+        {
+            string openType;
+            switch (name)
+            {
+                case "scheduler": openType = "scheduler"; break;
+                case "messageCenter": openType = "messageCenter"; break;
+                case "findPatient": openType = "patientCenter"; break;
+                case "DocumentLinking": openType = "documentDocumentLinking"; break;
+                case "DocumentLinkingImport": openType = "importFilesForDocumentLinking"; break;
+                case "VoiceTranscription": openType = "trackingVisitsVoiceTranscriptions"; break;
+                case "InstantMessaging": openType = "messageInstantMessage"; break;
+                case "trackPatientResults": openType = "trackingClinicalOrdersResults"; break;
+                case "RPN": openType = "findPatientRPN"; break;
+                case "OPS": openType = "findPatientOPS"; break;
+                case "startPage": formDesktop.RedrawDisplay(); return;
+                default: throw new DeveloperException("The main menu command " + name + " is not handled");
+            }
+
+            using (var service = new BridgeOpenEventService())
+            {
+                service.OpenWindow(new BridgeEvent { Name = openType, Data = new JObject { ["Type"] = openType } }, null, null, formDesktop);
+            }
+        }
+
+        public static void ShowMessage(PrmForm parent, Guid messageUid)
+        {
+            PrmForm.StartThreadedForm("cyviRix.Prm.Client.UI.Messaging.FormMessage", new object[] { messageUid });
+        }
+
+        /// <summary>
+        /// The patient picked in the patient find, or Guid.Empty when none is picked.
+        /// </summary>
+        public static Guid OpenFindPatient(Form parent, bool inactive = false, bool allowSwitchPatient = false)
+        {
+            using (ObjectContext objectContext = PrmApplication.ApplicationContext.CreateDefaultObjectContext())
+            using (FormFind formFind = new FormFind(objectContext, "ViewFindPatient", true))
+            {
+                return formFind.ShowDialog(parent) == DialogResult.OK ? formFind.ControlFind.SelectedGuid : Guid.Empty;
+            }
+        }
+
+        public static void OpenPatientDemographics(Form parent, Guid patientUid)
+        {
+            ControlEditPatient.ShowDialog(parent, patientUid, false);
+        }
+
+        public static Guid OpenNewPatient(Form parent)
+        {
+            return ControlEditPatient.ShowDialog(parent);
+        }
+
+        public static void OpenFullNoteComposer(PrmForm parent, Guid patientUid, Guid appointmentUid, Guid visitUid)
+        {
+            ControlNoteBase.OpenNote(parent, SystemGuid.ClinicalNoteType_FNC, patientUid, appointmentUid, visitUid);
+        }
+
+        public static void OpenNoteApproval(PrmForm parent, Guid patientUid, Guid providerUid, Guid appointmentUid, Guid visitUid, Guid clinicCenterUid)
+        {
+            FormNoteApproval.OpenNoteApproval(parent, patientUid, providerUid, appointmentUid, visitUid, clinicCenterUid);
+        }
+
+        public static void OnePageSummary(Form parent, Guid patientUid)
+        {
+            PrmForm.StartThreadedForm(typeof(FormOPSNew), new object[] { patientUid });
+        }
+
+        public static void ReviewPastNotes(Form parent, Guid patientUid)
+        {
+            PrmForm.StartThreadedForm("cyviRix.Prm.Client.UI.Report.FormRPN", new object[] { patientUid, Guid.Empty });
+        }
+
+        public static void TrackPatientResults(PrmForm parent, Guid patientUid)
+        {
+            TrackPatientResultsEx(parent, patientUid);
+        }
+
+        public static void TrackPatientResultsEx(Form parent, Guid patientUid, IFNCParent fncParent = null)
+        {
+            PrmForm.StartThreadedForm(typeof(FormClose), new object[] { "Patient Result Tracking", typeof(ControlResultTrackingPatient), patientUid, Guid.Empty, fncParent });
+        }
+
+        public static void OpenInstantMessaging(PrmForm parent)
+        {
+            InstantMessagingForm.ShowChatForm(FormWindowState.Normal);
+        }
+
+        public static void OpenPharmacy(PrmForm parent, Guid pharmacyUid)
+        {
+            using (ObjectContext objectContext = PrmApplication.ApplicationContext.CreateDefaultObjectContext())
+            {
+                PrmDataObject dataObject = new PrmDataObject(new ListPharmacyFactory(objectContext).FindObject(pharmacyUid));
+                using (FormEdit formEdit = new FormEdit("Pharmacy", dataObject, new ControlPharmacy()))
+                {
+                    formEdit.ShowDialog(parent);
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,77 @@
+using System;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using cyviRix.Framework;
+using cyviRix.Prm.Client.Data;
+using cyviRix.Prm.Client.Interfaces.Mobile.BridgeEventListeners;
+using cyviRix.Prm.Client.UI.BaseControls;
+using cyviRix.Prm.Client.UI.Mobile.BridgeEventListeners;
+using cyviRix.Prm.Client.UI.Mobile.BridgeEventListeners.OpenBridgeEvents;
+using cyviRix.Prm.Client.UI.PrmGeneralForms.PrmSystem;
+using StructureMap;
+
+namespace cyviRix.Prm.Client.UI
+{
+    /// <summary>
+    /// The desktop client's start: the container from the client registries, the application
+    /// context, the logon dialog (which connects, logs on and checks the licence), then the desktop.
+    /// The first argument, if any, names the database connection to preselect.
+    /// </summary>
+    public static class Program
+    {
+        [STAThread]
+        public static int Main(string[] args)
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.ThreadException += ExceptionUI.OnThreadException;
+            AppDomain.CurrentDomain.UnhandledException += ExceptionUI.OnUnhandledException;
+            TaskScheduler.UnobservedTaskException += ExceptionUI.OnUnobservedTaskException;
+
+            Container container = new Container(c =>
+            {
+                c.AddRegistry<PrmClientDataRegistry>();
+                c.AddRegistry<PrmClientUIBaseControlsRegistry>();
+                c.AddRegistry<ClientEndpointRegistry>();
+                c.For<IBridgeOpenEventFactory>().Use<BridgeOpenEventFactory>();
+            });
+            IApplicationContext application = PrmApplication.InitializeApplicationContext(new PrmDependencyService(container));
+            try
+            {
+                using (LogonDialog logon = new LogonDialog())
+                {
+                    if (args.Length > 0)
+                    {
+                        logon.DBConnectName = args[0];
+                    }
+                    if (logon.ShowDialog() != DialogResult.OK)
+                    {
+                        return 1;
+                    }
+                }
+
+                if (!application.InitDatabase(null, out string msg))
+                {
+                    MessageBox.Show(msg, PrmApplication._ProductNameShort, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return 1;
+                }
+                application.LoadSystemSettings();
+
+                using (FormDesktop desktop = new FormDesktop())
+                using (PatientFormsService patientFormsService = new PatientFormsService())
+                {
+                    application.SetMainForm(desktop);
+                    application.SetPatientFormsService(patientFormsService);
+                    Application.Run(desktop);
+                }
+                application.SaveConfiguration();
+                application.Exit();
+                return 0;
+            }
+            finally
+            {
+                application.Shutdown();
+            }
+        }
+    }
+}

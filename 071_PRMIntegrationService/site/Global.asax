@@ -1,0 +1,1 @@
+<%@ Application Inherits="PRMIntegrationService.Global" Language="C#" %>

@@ -1,0 +1,125 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Reflection;
+using System.Threading;
+using cyviRix.Framework.Context;
+using cyviRix.Framework.Utility;
+using cyviRix.Prm.BusinessObject;
+using cyviRix.PrmAppServer;
+using Neo.Core;
+using Xunit;
+
+namespace AppServer.Tests
+{
+    /// <summary>
+    /// The app server started in this process as its console start does (PrmAppServerService.Main without
+    /// arguments, PRM.config beside the program), on a data file of its own; Enter stops it.
+    /// </summary>
+    public class AppServerStartTests : IDisposable
+    {
+        private readonly string dataDir;
+        private readonly TextReader console = Console.In;
+
+        public AppServerStartTests()
+        {
+            dataDir = Path.Combine(Path.GetTempPath(), "appserver-tests-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dataDir);
+            Environment.SetEnvironmentVariable("PRM_DATA_DIR", dataDir);
+        }
+
+        public void Dispose()
+        {
+            Console.SetIn(console);
+            try { Directory.Delete(dataDir, true); } catch (IOException) { }
+        }
+
+        [Fact]
+        public void The_server_serves_the_soap_service_runs_a_due_job_and_stops_on_enter()
+        {
+            // PRM.config: dbconnection Database "PRM" is PRM.xml in the data folder; mobileAPI port 2522.
+            var db = new DBContext("127.0.0.1", "PRM");
+            Guid scheduleUid;
+            using (ObjectContext oc = db.GetObjectContext("seed"))
+            {
+                ListJob job = new ListJobFactory(oc).CreateObject(Guid.NewGuid());
+                job.Name = nameof(TestJob);
+                job.AssemblyQualifiedName = typeof(TestJob).AssemblyQualifiedName;
+                JobSchedule schedule = new JobScheduleFactory(oc).CreateObject(Guid.NewGuid());
+                schedule.JobUid = job.JobUid;
+                schedule.Name = "Test job";
+                schedule.MethodParams = "Succeed";
+                schedule.RunImmediately = true;
+                schedule.JobScheduleTimeBaseUid = SystemGuid.JobTimeIntervalMinutes;
+                schedule.JobRepeatInterval = "600";
+                schedule.JobRepeatFrom = DateTime.Now.AddDays(1);
+                scheduleUid = schedule.JobScheduleUid;
+                oc.SaveChanges();
+            }
+
+            var enter = new EnterKey();
+            Console.SetIn(enter);
+            MethodInfo main = typeof(PrmAppServerService).GetMethod("Main", BindingFlags.Public | BindingFlags.Static);
+            var server = new Thread(() => main.Invoke(null, new object[] { new string[0] })) { IsBackground = true };
+            server.Start();
+            try
+            {
+                string wsdl = null;
+                Assert.True(WaitFor(() => (wsdl = TryGet("http://127.0.0.1:2522/WebService?wsdl")) != null), "the SOAP service did not answer");
+                Assert.Contains("GetPatient", wsdl);
+
+                Assert.True(WaitFor(() =>
+                {
+                    using (ObjectContext oc = db.GetObjectContext("check"))
+                        return new JobHistoryFactory(oc).Find("JobScheduleUid = {0}", scheduleUid)
+                            .Any(h => h.DateEndedNull.HasValue && h.Status == (short)JobHistory.JobStatus.Success);
+                }), "the due job did not run");
+            }
+            finally
+            {
+                enter.Press();
+                Assert.True(server.Join(TimeSpan.FromMinutes(3)), "Enter did not stop the server");
+            }
+            Assert.Null(TryGet("http://127.0.0.1:2522/WebService?wsdl"));
+        }
+
+        private static string TryGet(string url)
+        {
+            try
+            {
+                using (var client = new WebClient())
+                    return client.DownloadString(url);
+            }
+            catch (WebException)
+            {
+                return null;
+            }
+        }
+
+        private static bool WaitFor(Func<bool> condition)
+        {
+            for (int i = 0; i < 300; i++)
+            {
+                if (condition())
+                    return true;
+                Thread.Sleep(500);
+            }
+            return false;
+        }
+
+        /// <summary>The console's input: ReadLine waits until Enter is pressed.</summary>
+        private class EnterKey : TextReader
+        {
+            private readonly ManualResetEventSlim pressed = new ManualResetEventSlim();
+
+            public void Press() => pressed.Set();
+
+            public override string ReadLine()
+            {
+                pressed.Wait();
+                return string.Empty;
+            }
+        }
+    }
+}
