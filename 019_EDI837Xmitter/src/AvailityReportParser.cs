@@ -18,7 +18,7 @@ namespace EDI837Xmitter
 		private Regex exprACK = new Regex(@"^ISA\*");
 		private Regex exprDPR = new Regex(@"^DPR\|.*");
 		private Regex exprIBR = new Regex(@"^1|.*");
-		private ILog logger = MyLogger.logger;
+		private ILog logger = MyLogger;
 		private string Succeeded = "";
 		private string Rejected = "";
 		private string Filed = "";

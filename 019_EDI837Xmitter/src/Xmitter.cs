@@ -6,7 +6,6 @@ using System.Text;
 using System.Text.RegularExpressions;
 using System.Diagnostics;
 using System.Data.SqlClient;
-using System.IO.Compression;
 using System.Collections;
 using System.Configuration;
 using System.Collections.Generic;
@@ -14,7 +13,6 @@ using System.Collections.Generic;
 using System.Collections.Specialized;
 
 using Prm = cyviRix.Prm.BusinessObject;
-using cyviRix.Framework.InterfaceEngine.Transmission.SoapServiceProxies.Claim;
 using cyviRix.Framework.InterfaceEngine.Transmission;
 using cyviRix.Framework.InterfaceEngine;
 using log4net;

@@ -3,7 +3,6 @@ using System.Security.Cryptography;
 using cyviRix.Framework.Interfaces;
 using log4net;
 using System.Web;
-using cyviRix.Framework.BusinessObjects;
 namespace cyviRix.Framework.eRxWS
 {
     internal class eRxWS

@@ -1,11 +1,9 @@
 using System;
 using Framework.Activation;
-using ApplicationServer.Framework.DataServices;
 using cyviRix.Framework.eRxWS.Interface;
 using cyviRix.Framework.Interfaces;
 using cyviRix.Framework.InterfaceEngine.DralanoVault;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.dorraNiaBusinessObject;
 using cyviRix.Framework.Util;
 using cyviRix.FrameworkBO.Util;
 using log4net;

@@ -2,12 +2,8 @@ using System;
 using System.Security.Cryptography.X509Certificates;
 using System.Security.Cryptography;
 using cyviRix.Framework.Interfaces;
-using cyviRix.Prm.iMediVaultBusinessObject.Patient;
-using cyviRix.Prm.iMediVaultBusinessObject.Prescriber;
 using System.Net.NetworkInformation;
-using Neo.ApplicationFramework.BusinessObjects;
 using System.Runtime.InteropServices;
-using cyviRix.Framework.BusinessObjects;
 using log4net;
 
 namespace cyviRix.Framework.eRxWS

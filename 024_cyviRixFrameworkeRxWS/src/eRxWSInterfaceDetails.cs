@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Xml;
 using System.Reflection;
-using ApplicationServer.Interfaces.eRxWS;
 using cyviRix.Framework.eRxWS.Interface;
 
 namespace cyviRix.Framework.eRxWS

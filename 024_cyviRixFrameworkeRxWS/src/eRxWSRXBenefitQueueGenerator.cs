@@ -8,7 +8,6 @@ using cyviRix.Framework.Util;
 using cyviRix.FrameworkBO.Util;
 using System.Linq;
 using cyviRix.Framework.eRx;
-using cyviRix.Framework.InterfaceEngine.ClearingHouse;
 namespace cyviRix.Framework.eRxWS
 {
     /// <summary>

@@ -3,7 +3,6 @@ using StructureMap;
 using log4net;
 
 using cyviRix.Framework.Util;
-using cyviRix.Framework.RegistryProxy;
 
 namespace cyviRix.Framework.eRxWS
 {

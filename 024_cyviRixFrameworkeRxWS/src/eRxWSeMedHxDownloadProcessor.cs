@@ -6,12 +6,10 @@ using Neo.Core.Qualifiers;
 using System.Xml;
 using Framework.Activation;
 using ApplicationServer.Interfaces;
-using ApplicationServer.Framework.DataServices;
 using cyviRix.Framework.Interfaces;
 using cyviRix.Framework.Util;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Framework.eRx;
-using cyviRix.Framework.InterfaceEngine.ClearingHouse;
 using System.Linq;
 using cyviRix.Framework.eRxWS.Interface;
 #region Checkin MyEvaluation

@@ -145,7 +145,7 @@ namespace cyviRix.Prm.Client.UI
                 letter.LastPrintedDate = DateTime.Now;
             }
 
-            return FormSearch.ProcessButtonActions.RecordNeedsSaved;
+            return FormSearch.ProcessButtonActions.Refresh;
         }
 
         protected FormSearch.ProcessButtonActions RemoveLetter(IEntityObject eo, PrmSpreadSingleSheetNeo spread, int row, out string statusText)
@@ -158,7 +158,7 @@ namespace cyviRix.Prm.Client.UI
             {
                 controlWarning.WarningList.AddWarning("Print", entry.ViewUid, "Error retrieve queue entry for " + entry.LetterName);
                 // Nothing is deleted when the queue row cannot be found.
-                return FormSearch.ProcessButtonActions.NoActionMade;
+                return FormSearch.ProcessButtonActions.None;
             }
 
             //if for some reason we are removing an item from the list that was never printed at all.
@@ -174,17 +174,17 @@ namespace cyviRix.Prm.Client.UI
             letter.Delete();
             entry.Delete();
 
-            return FormSearch.ProcessButtonActions.RecordDeleted;
+            return FormSearch.ProcessButtonActions.Delete;
         }
 
         protected FormSearch.ProcessButtonActions PrintRemoveLetter(IEntityObject eo, PrmSpreadSingleSheetNeo spread, int row, out string statusText)
         {
             // PrintLetter always returns RecordNeedsSaved, so removal always follows printing, and
             // RemoveLetter overwrites statusText.
-            if(PrintLetter(eo, spread, row, out statusText) != FormSearch.ProcessButtonActions.NoActionMade)
+            if(PrintLetter(eo, spread, row, out statusText) != FormSearch.ProcessButtonActions.None)
                 return RemoveLetter(eo, spread, row, out statusText);
 
-            return FormSearch.ProcessButtonActions.NoActionMade;
+            return FormSearch.ProcessButtonActions.None;
         }
 
         private void removeAttachmentWhereRemovedFromQueueWithoutPrinting(ObjectContext objectContext, ViewCollectionLetterPrintQueue entry)

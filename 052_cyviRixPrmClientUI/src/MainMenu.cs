@@ -6,6 +6,7 @@ using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.UI.Demographics;
 using cyviRix.Prm.Client.UI.FNC;
+using cyviRix.Prm.Client.UI.PaymentEntry;
 using cyviRix.Prm.Client.UI.Mobile.BridgeEventListeners.OpenBridgeEvents;
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Edit;
@@ -116,6 +117,11 @@ namespace cyviRix.Prm.Client.UI
         public static void TrackPatientResultsEx(Form parent, Guid patientUid, IFNCParent fncParent = null)
         {
             PrmForm.StartThreadedForm(typeof(FormClose), new object[] { "Patient Result Tracking", typeof(ControlResultTrackingPatient), patientUid, Guid.Empty, fncParent });
+        }
+
+        public static void OpenTrackPayment(PrmForm parent, Guid depositUid)
+        {
+            PrmForm.StartThreadedFormAsync(typeof(ControlDeposit), depositUid);
         }
 
         public static void OpenInstantMessaging(PrmForm parent)

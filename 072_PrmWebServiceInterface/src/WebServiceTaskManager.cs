@@ -27,10 +27,13 @@ namespace PrmWebServiceInterface
         public WebServiceTaskManager(WebService webService, string method, bool addHeader = true)
         {
             this.webService = webService;
-     
-            if (OperationContext.Current.ServiceSecurityContext != null)
+
+            // Read through the message's security property: Mono's OperationContext.ServiceSecurityContext throws
+            // when the binding has no security, where .NET gives null.
+            ServiceSecurityContext securityContext = OperationContext.Current.IncomingMessageProperties?.Security?.ServiceSecurityContext;
+            if (securityContext != null)
             {
-                foreach (KeyValuePair<string, object> kvp in OperationContext.Current.ServiceSecurityContext.AuthorizationContext.Properties)
+                foreach (KeyValuePair<string, object> kvp in securityContext.AuthorizationContext.Properties)
                 {
                     var prmPrincipal = kvp.Value as PrmPrincipal;
                     if (prmPrincipal != null)

@@ -67,7 +67,7 @@ namespace Neo.Core
     /// <summary>Reports a table of the data store whose columns do not match the entity map.</summary>
     public delegate void ColumnMismatchEventHandler(ISqlDataStore sqlDataStore, string command, string mismatch, System.Diagnostics.StackTrace stackTrace);
 
-    public class ObjectContext : IDataStore, IObjectContextAsync, IObjectStore
+    public partial class ObjectContext : IDataStore, IObjectContextAsync, IObjectStore
     {
         /// <summary>Raised when a table read from the data store has columns of another type than its map.</summary>
         public static event ColumnMismatchEventHandler ColumnMismatch;

@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Threading;
 using cyviRix.Framework.Context;
 using cyviRix.Framework.Utility;
@@ -36,27 +37,12 @@ namespace AppServer.Tests
         }
 
         [Fact]
-        public void The_server_serves_the_soap_service_runs_a_due_job_and_stops_on_enter()
+        public void The_server_answers_a_soap_patient_read_runs_a_due_job_and_stops_on_enter()
         {
-            // PRM.config: dbconnection Database "PRM" is PRM.xml in the data folder; mobileAPI port 2522.
-            var db = new DBContext("127.0.0.1", "PRM");
-            Guid scheduleUid;
-            using (ObjectContext oc = db.GetObjectContext("seed"))
-            {
-                ListJob job = new ListJobFactory(oc).CreateObject(Guid.NewGuid());
-                job.Name = nameof(TestJob);
-                job.AssemblyQualifiedName = typeof(TestJob).AssemblyQualifiedName;
-                JobSchedule schedule = new JobScheduleFactory(oc).CreateObject(Guid.NewGuid());
-                schedule.JobUid = job.JobUid;
-                schedule.Name = "Test job";
-                schedule.MethodParams = "Succeed";
-                schedule.RunImmediately = true;
-                schedule.JobScheduleTimeBaseUid = SystemGuid.JobTimeIntervalMinutes;
-                schedule.JobRepeatInterval = "600";
-                schedule.JobRepeatFrom = DateTime.Now.AddDays(1);
-                scheduleUid = schedule.JobScheduleUid;
-                oc.SaveChanges();
-            }
+            // The SOAP service, called without WCF security, acts as the user PRM.config's rest element names.
+            Guid userUid = Guid.NewGuid();
+            string config = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PRM.config");
+            File.WriteAllText(config, Regex.Replace(File.ReadAllText(config), "contextType=\"none\"( userUid=\"[^\"]*\")?", "contextType=\"none\" userUid=\"" + userUid + "\""));
 
             var enter = new EnterKey();
             Console.SetIn(enter);
@@ -68,6 +54,44 @@ namespace AppServer.Tests
                 string wsdl = null;
                 Assert.True(WaitFor(() => (wsdl = TryGet("http://127.0.0.1:2522/WebService?wsdl")) != null), "the SOAP service did not answer");
                 Assert.Contains("GetPatient", wsdl);
+
+                // Seeded while the server runs (it reads the data file again when it changes). PRM.config:
+                // dbconnection Database "PRM" is PRM.xml in the data folder; mobileAPI port 2522.
+                var db = new DBContext("127.0.0.1", "PRM");
+                Guid scheduleUid;
+                using (ObjectContext oc = db.GetObjectContext("seed"))
+                {
+                    new PersonFactory(oc).CreateObject(userUid).LastName = "Interface";
+                    UserPRM user = new UserPRMFactory(oc).CreateObject(userUid);
+                    user.Login = "interface";
+                    user.SID = "S-1-5-21-1000";
+                    ListSecurity demographics = new ListSecurityFactory(oc).CreateObject(Guid.NewGuid());
+                    demographics.Id = demographics.Name = "demographics";
+                    demographics.SecurityGroupUid = Guid.NewGuid();
+                    SecurityUserGroup grant = new SecurityUserGroupFactory(oc).CreateObject(Guid.NewGuid());
+                    grant.UserPRMUid = grant.ObjectUid = userUid;
+                    grant.SecurityUid = demographics.SecurityUid;
+                    grant.ObjectName = "demographics";
+                    grant.Permission = new SecurityMask(SecurityMask.MASK_ALL);
+
+                    ListJob job = new ListJobFactory(oc).CreateObject(Guid.NewGuid());
+                    job.Name = nameof(TestJob);
+                    job.AssemblyQualifiedName = typeof(TestJob).AssemblyQualifiedName;
+                    JobSchedule schedule = new JobScheduleFactory(oc).CreateObject(Guid.NewGuid());
+                    schedule.JobUid = job.JobUid;
+                    schedule.Name = "Test job";
+                    schedule.MethodParams = "Succeed";
+                    schedule.RunImmediately = true;
+                    schedule.JobScheduleTimeBaseUid = SystemGuid.JobTimeIntervalMinutes;
+                    schedule.JobRepeatInterval = "600";
+                    schedule.JobRepeatFrom = DateTime.Now.AddDays(1);
+                    scheduleUid = schedule.JobScheduleUid;
+                    oc.SaveChanges();
+                }
+
+                string patient = CallGetPatient("P100");
+                Assert.Contains("&lt;PatientAndInsurance", patient);
+                Assert.DoesNotContain("exception", patient);
 
                 Assert.True(WaitFor(() =>
                 {
@@ -82,6 +106,19 @@ namespace AppServer.Tests
                 Assert.True(server.Join(TimeSpan.FromMinutes(3)), "Enter did not stop the server");
             }
             Assert.Null(TryGet("http://127.0.0.1:2522/WebService?wsdl"));
+        }
+
+        private static string CallGetPatient(string patientId)
+        {
+            using (var client = new WebClient())
+            {
+                client.Headers["Content-Type"] = "text/xml; charset=utf-8";
+                client.Headers["SOAPAction"] = "\"http://tempuri.org/IWebServiceAPI/GetPatient\"";
+                client.Headers["CustomSessionId"] = Guid.NewGuid().ToString();
+                return client.UploadString("http://127.0.0.1:2522/WebService",
+                    "<s:Envelope xmlns:s=\"http://schemas.xmlsoap.org/soap/envelope/\"><s:Body><GetPatient xmlns=\"http://tempuri.org/\">"
+                    + "<patientId>" + patientId + "</patientId></GetPatient></s:Body></s:Envelope>");
+            }
         }
 
         private static string TryGet(string url)

@@ -11,6 +11,7 @@ using Dapper;
 using cyviRix.Framework.Context;
 using cyviRix.Framework.Interfaces;
 using cyviRix.FrameworkBO.Interfaces;
+using FrameworkBO.Server.Interfaces.FND;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.BusinessObject.NonEntityObjects.PatientHistory;
 using Neo.Core;
@@ -28,10 +29,10 @@ namespace AppService.DataAccessLayer.VisitDiagnosisRepository
         private readonly IAppServerDbContext _dbContextProvider;
         private readonly IGalraNorLogger _logger;
         private readonly INoteBusinessObjectServer _nbos;
-        private readonly ActiveProblemService _activeProblemService;
+        private readonly IActiveProblemService _activeProblemService;
         private AppService.Frameworks.Validation.ValidationResults validationresults = new AppService.Frameworks.Validation.ValidationResults();
 
-        public VisitDiagnosisRepository(IAppServerDbContext dbContextProvider, IGalraNorLogger logger, INoteBusinessObjectServer nbos, ActiveProblemService activeProblemService)
+        public VisitDiagnosisRepository(IAppServerDbContext dbContextProvider, IGalraNorLogger logger, INoteBusinessObjectServer nbos, IActiveProblemService activeProblemService)
         {
             _dbContextProvider = dbContextProvider;
             _logger = logger;
@@ -179,7 +180,7 @@ namespace AppService.DataAccessLayer.VisitDiagnosisRepository
                         ConfigShowCleanupBanner = false
                     };
 
-                    ProblemDiagnosisUtility procedurUtility = new ProblemDiagnosisUtility(patient.PersonUid, visit.VisitUid, visit.VisitDate, oc);
+                    ProblemDiagnosisUtility procedurUtility = new ProblemDiagnosisUtility(patient.PersonUid, visit.VisitUid, visit.VisitDate, oc, (CurrentUserDto)null);
                     var fndDXs = _activeProblemService.GetPPDHList(procedurUtility, oc, patient.PersonUid, visit.VisitUid, null, iplOptions);
                     var filterMatch = fndDXs.Item1.Where(item => item.Code10 == codeMatch).ToList();
                     VisitDiagnosisPlanDto response = new VisitDiagnosisPlanDto();

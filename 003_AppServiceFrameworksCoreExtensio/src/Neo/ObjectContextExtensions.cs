@@ -30,6 +30,14 @@ namespace Neo.Extensions
         }
 
         /// <summary>
+        /// The object of type T with the primary key, from the context when it is loaded; null when there is none.
+        /// </summary>
+        public static T GetObject<T>(ObjectContext objectContext, Guid primaryKey)
+        {
+            return objectContext.GetObjectFromTable<T>(primaryKey);
+        }
+
+        /// <summary>
         /// Fetches the objects of type T whose primary keys are in ids, with the given relations prefetched.
         /// </summary>
         public static IEntityObjectList<T> GetAllById<T>(this ObjectContext objectContext, IEnumerable<Guid> ids, params string[] spans)

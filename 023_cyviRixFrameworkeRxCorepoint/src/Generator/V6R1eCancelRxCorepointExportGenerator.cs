@@ -11,7 +11,7 @@ namespace cyviRix.Framework.eRxCorepoint.Generator
     /// <summary>
     /// Builds the CancelRx message from the patient medication row that the transmission points to.
     /// </summary>
-    public class V6R1eCancelRxCorepointExportGenerator: ApplicationServer.Interfaces.ICorepointDataExporter
+    public class V6R1eCancelRxCorepointExportGenerator: global::ApplicationServer.Interfaces.ICorepointDataExporter
     {
         private readonly IPrescribeService  _prescribeService;
         

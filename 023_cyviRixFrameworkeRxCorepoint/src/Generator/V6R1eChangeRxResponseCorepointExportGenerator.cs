@@ -12,7 +12,7 @@ namespace cyviRix.Framework.eRxCorepoint.Generator
     /// Builds the ChangeRx response for one queued transmission, using the change item supplied by
     /// the prescribe service.
     /// </summary>
-    public class V6R1eChangeRxResponseCorepointExportGenerator: ApplicationServer.Interfaces.ICorepointDataExporter
+    public class V6R1eChangeRxResponseCorepointExportGenerator: global::ApplicationServer.Interfaces.ICorepointDataExporter
     {
         private readonly IPrescribeService _prescribeService;
 

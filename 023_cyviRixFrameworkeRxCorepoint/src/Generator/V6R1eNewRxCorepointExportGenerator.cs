@@ -12,7 +12,7 @@ namespace cyviRix.Framework.eRxCorepoint.Generator
     /// Builds the NewRx message for one queued prescription and records the generated XML on its
     /// transmission row.
     /// </summary>
-    public class V6R1eNewRxCorepointExportGenerator: ApplicationServer.Interfaces.ICorepointDataExporter
+    public class V6R1eNewRxCorepointExportGenerator: global::ApplicationServer.Interfaces.ICorepointDataExporter
     {
         private readonly IPrescribeService  _prescribeService;
         

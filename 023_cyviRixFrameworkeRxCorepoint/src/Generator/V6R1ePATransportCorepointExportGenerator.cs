@@ -13,7 +13,7 @@ namespace cyviRix.Framework.eRxCorepoint.Generator
     /// Builds the ePA initiation message for one queued transmission and stores the generated XML
     /// on the transmission row.
     /// </summary>
-    public class V6R1ePATransportCorepointExportGenerator: ApplicationServer.Interfaces.ICorepointDataExporter
+    public class V6R1ePATransportCorepointExportGenerator: global::ApplicationServer.Interfaces.ICorepointDataExporter
     {
         private readonly IPrescribeService _prescribeService;
       

@@ -12,7 +12,7 @@ namespace cyviRix.Framework.eRxCorepoint.Generator
     /// Builds a refill response message for one queued transmission; the refill item comes from the
     /// prescribe service, not from the message row.
     /// </summary>
-    public class V6R1eRxRefillResponseCorepointExportGenerator: ApplicationServer.Interfaces.ICorepointDataExporter
+    public class V6R1eRxRefillResponseCorepointExportGenerator: global::ApplicationServer.Interfaces.ICorepointDataExporter
     {
         private readonly IPrescribeService _prescribeService;
 

@@ -55,7 +55,7 @@ namespace cyviRix.Framework.eRxCorepoint.Transmission
 
 				if (td == null)
 				{
-					eRxCorepointUtil.Logger.LogError(string.Format("{0} could not retrieve TransmissionData entry for TransmissionDataUid = '{1}'.", this.GetType().ToString(), transmissionDataUid.ToString()));
+					cyviRix.Framework.Util.Logging.LogError(eRxCorepointUtil.Logger, string.Format("{0} could not retrieve TransmissionData entry for TransmissionDataUid = '{1}'.", this.GetType().ToString(), transmissionDataUid.ToString()));
 					return;
 				}
 
@@ -79,7 +79,7 @@ namespace cyviRix.Framework.eRxCorepoint.Transmission
 
                 if (msg == null)
                 {
-                    eRxCorepointUtil.Logger.LogError(string.Format("{0} could not retrieve Message entry for MessageUid = '{1}'.", this.GetType().ToString(), ob.ForeignObjectUid.ToString()));
+                    cyviRix.Framework.Util.Logging.LogError(eRxCorepointUtil.Logger, string.Format("{0} could not retrieve Message entry for MessageUid = '{1}'.", this.GetType().ToString(), ob.ForeignObjectUid.ToString()));
                     return;
                 }
 
@@ -89,7 +89,7 @@ namespace cyviRix.Framework.eRxCorepoint.Transmission
 
 				if (changeRxItem == null)
 				{
-                    eRxCorepointUtil.Logger.LogError(string.Format("{0} could not retrieve Message entry for MessageUid = '{1}'.", this.GetType().ToString(), ob.ForeignObjectUid.ToString()));
+                    cyviRix.Framework.Util.Logging.LogError(eRxCorepointUtil.Logger, string.Format("{0} could not retrieve Message entry for MessageUid = '{1}'.", this.GetType().ToString(), ob.ForeignObjectUid.ToString()));
 					return;
 				}
 

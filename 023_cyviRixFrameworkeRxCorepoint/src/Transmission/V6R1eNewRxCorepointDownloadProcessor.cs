@@ -58,7 +58,7 @@ namespace cyviRix.Framework.eRxCorepoint.Transmission
 
 				if (td == null)
 				{
-                    eRxCorepointUtil.Logger.LogError(string.Format("{0} could not retrieve TransmissionData entry for TransmissionDataUid = '{1}'.", this.GetType().ToString(), transmissionDataUid.ToString()));
+                    cyviRix.Framework.Util.Logging.LogError(eRxCorepointUtil.Logger, string.Format("{0} could not retrieve TransmissionData entry for TransmissionDataUid = '{1}'.", this.GetType().ToString(), transmissionDataUid.ToString()));
                     return;
 				}
 
@@ -84,7 +84,7 @@ namespace cyviRix.Framework.eRxCorepoint.Transmission
 
 				if (rvm == null)
 				{
-					eRxCorepointUtil.Logger.LogError(string.Format("{0} could not retrieve RelVisitMedication entry for RelVisitMedicationUid = '{1}'.", this.GetType().ToString(), ob.ForeignObjectUid.ToString()));
+					cyviRix.Framework.Util.Logging.LogError(eRxCorepointUtil.Logger, string.Format("{0} could not retrieve RelVisitMedication entry for RelVisitMedicationUid = '{1}'.", this.GetType().ToString(), ob.ForeignObjectUid.ToString()));
 					return;
 				}
 

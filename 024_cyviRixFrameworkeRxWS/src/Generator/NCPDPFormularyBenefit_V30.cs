@@ -1,4 +1,3 @@
-using cyviRix.Framework.BusinessObject;
 using cyviRix.Framework.Interfaces;
 using log4net;
 using System.Xml;

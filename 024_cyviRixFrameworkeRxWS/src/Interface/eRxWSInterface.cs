@@ -1,6 +1,5 @@
 using Framework.Activation;
 
-using ApplicationServer.Interfaces.eRxWS;
 using log4net;
 
 namespace cyviRix.Framework.eRxWS.Interface

@@ -11,7 +11,6 @@ using Neo.Core.Qualifiers;
 using cyviRix.Framework.InterfaceEngine.DralanoVault;
 using cyviRix.JobEngine.CustomAttributes;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Framework.InterfaceEngine.Interface;
 
 namespace cyviRix.Framework.eRxWS.JobTask
 {

@@ -7,7 +7,6 @@ using cyviRix.Framework.Interfaces;
 using cyviRix.FrameworkBO.Util;
 using cyviRix.JobEngine.Jobs;
 
-using Neo.Core.Interface;
 using cyviRix.Prm.BusinessObject;
 
 using log4net;

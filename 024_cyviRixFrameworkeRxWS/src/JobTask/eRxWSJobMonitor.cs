@@ -1,13 +1,11 @@
 using System;
 
 using Neo.Core;
-using Neo.Core.Linq;
 using Neo.Core.Qualifiers;
 
 using cyviRix.Prm.BusinessObject;
 using cyviRix.JobEngine.Jobs;
 using cyviRix.Framework.Interfaces;
-using cyviRix.Framework.BusinessObject;
 
 namespace cyviRix.Framework.eRxWS.JobTask
 {

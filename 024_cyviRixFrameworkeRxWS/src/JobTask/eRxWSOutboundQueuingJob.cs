@@ -5,7 +5,6 @@ using Neo.Core.Qualifiers;
 using cyviRix.Framework.Interfaces;
 using cyviRix.Framework.InterfaceEngine.DralanoVault;
 using cyviRix.JobEngine.Jobs;
-using Neo.Core.Interface;
 using cyviRix.Prm.BusinessObject;
 
 

@@ -1,7 +1,6 @@
 using System;
 
 using Neo.Core;
-using Neo.Core.Linq;
 
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Framework.Interfaces;

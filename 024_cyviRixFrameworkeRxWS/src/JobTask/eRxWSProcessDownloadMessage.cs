@@ -7,14 +7,11 @@ using cyviRix.Framework.Interfaces;
 using cyviRix.Framework.Util;
 using cyviRix.JobEngine.CustomAttributes;
 using cyviRix.JobEngine.Jobs;
-using Neo.Core.Interface;
-using Neo.Core.Sql;
 
 
 using ApplicationServer.Interfaces;
 using cyviRix.FrameworkBO.Interfaces;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Framework.Util.DAL;
 
 
 

@@ -8,7 +8,6 @@ using cyviRix.JobEngine.Jobs;
 using cyviRix.Framework.Interfaces;
 using cyviRix.Framework.eRxWS.Interface;
 using cyviRix.Framework.eRxWS.Parser.RxHub;
-using cyviRix.Framework.BusinessObject;
 
 namespace cyviRix.Framework.eRxWS.JobTask
 {

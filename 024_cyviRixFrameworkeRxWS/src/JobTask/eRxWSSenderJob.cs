@@ -3,7 +3,6 @@ using System.Security;
 using ApplicationServer.Interfaces;
 using cyviRix.Framework.InterfaceEngine.DralanoVault;
 using cyviRix.Framework.Interfaces;
-using cyviRix.Framework.Util.DAL;
 using cyviRix.FrameworkBO.Interfaces;
 using cyviRix.FrameworkBO.Util;
 using cyviRix.JobEngine.CustomAttributes;

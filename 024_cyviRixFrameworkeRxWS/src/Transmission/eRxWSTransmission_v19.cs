@@ -2,7 +2,6 @@ using log4net;
 using Framework.Net;
 using cyviRix.Framework.eRxWS.Interface;
 using cyviRix.Framework.Exceptions;
-using Neo.ApplicationFramework.Common;
 using System;
 using System.IO;
 using System.Linq;
@@ -10,10 +9,8 @@ using System.Net;
 using System.Text;
 using System.Web;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.BusinessProcess;
 using System.Xml.Linq;
 using cyviRix.Framework.Util;
-using Neo.ApplicationFramework.Interfaces;
 
 namespace cyviRix.Framework.eRxWS.Transmission
 {

@@ -58,5 +58,10 @@ namespace FrameworkBO.Server.Interfaces.FND
         /// </summary>
         CommandResult<ActiveProblemDto> GetProblemDiagnosisHistoryDetail(CurrentUserDto user, IPrmCurrentUserSettingsRepository userSettingsRepo, ObjectContext objectContext, List<Guid> restrictedVisitUids, Guid patientId, Guid visitId, Guid groupingId);
         CommandResult<Guid> GetUserSettingFNDProblemDiagnosisFilterId(ObjectContext objectContext, IPrmCurrentUserSettingsRepository userSettingsRepo);
+        /// <summary>
+        /// The patient's problem and diagnosis list as the visit shows it, filtered by the options.
+        /// </summary>
+        Tuple<List<ProblemDiagnosisListItem>> GetPPDHList(cyviRix.Prm.BusinessObject.NonEntityObjects.PatientHistory.ProblemDiagnosisUtility problemDiagnosisUtility, ObjectContext objectContext,
+            Guid patientId, Guid visitId, List<Guid> restrictedVisitUids, GetProblemImoIplOptionsDto optionsDto);
     }
 }

@@ -162,7 +162,7 @@ namespace cyviRix.Prm.Client.UI.Account
             // 
             this._textBoxOtherCopay.ColumnName = "PersonInsurancePlan.CopayOther";
             this._textBoxOtherCopay.ControlContextKey = "PersonInsurancePlan.CopayOther";
-            this._textBoxOtherCopay.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.AllFormatting;
+            this._textBoxOtherCopay.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.Money;
             this._textBoxOtherCopay.Label = this._labelOtherCopay;
             this._textBoxOtherCopay.Location = new System.Drawing.Point( 85, 70 );
             this._textBoxOtherCopay.Mask = null;
@@ -187,7 +187,7 @@ namespace cyviRix.Prm.Client.UI.Account
             // 
             this._textBoxSpecialistCopay.ColumnName = "PersonInsurancePlan.CopaySpecialist";
             this._textBoxSpecialistCopay.ControlContextKey = "PersonInsurancePlan.CopaySpecialist";
-            this._textBoxSpecialistCopay.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.AllFormatting;
+            this._textBoxSpecialistCopay.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.Money;
             this._textBoxSpecialistCopay.Label = this._labelSpecialistCopay;
             this._textBoxSpecialistCopay.Location = new System.Drawing.Point( 85, 44 );
             this._textBoxSpecialistCopay.Mask = null;
@@ -212,7 +212,7 @@ namespace cyviRix.Prm.Client.UI.Account
             // 
             this._textBoxPrimaryCopay.ColumnName = "PersonInsurancePlan.CopayPrimary";
             this._textBoxPrimaryCopay.ControlContextKey = "PersonInsurancePlan.CopayPrimary";
-            this._textBoxPrimaryCopay.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.AllFormatting;
+            this._textBoxPrimaryCopay.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.Money;
             this._textBoxPrimaryCopay.Label = this._labelPrimaryCopay;
             this._textBoxPrimaryCopay.Location = new System.Drawing.Point( 85, 20 );
             this._textBoxPrimaryCopay.Mask = null;

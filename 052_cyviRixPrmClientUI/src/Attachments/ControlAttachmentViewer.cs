@@ -31,6 +31,7 @@ using cyviRix.Prm.Client.UI.Report;
 using cyviRix.FrameworkBO;
 using cyviRix.FrameworkBO.Interfaces;
 using cyviRix.FrameworkBO.Util.DisclosureReason;
+using Message = cyviRix.Prm.BusinessObject.Message;
 
 namespace cyviRix.Prm.Client.UI.Attachments
 {

@@ -118,7 +118,7 @@ namespace cyviRix.Prm.Client.UI.Attachments
 
             // The browser control is created, given the parent form, bound to the patient and
             // loaded before it is docked and added to this control.
-            this.ctrlMobileBrowser = new ControlMobileBrowser(this.mobilePersiviaCarePlan, EmbeddedBrowserEngine.None);
+            this.ctrlMobileBrowser = new ControlMobileBrowser(this.mobilePersiviaCarePlan, EmbeddedBrowserEngine.Invalid);
             this.ctrlMobileBrowser.ParentForm = this.ParentForm;
             this.ctrlMobileBrowser.InitDOControl(new PrmDataObject(patient));
             this.ctrlMobileBrowser.LoadData();

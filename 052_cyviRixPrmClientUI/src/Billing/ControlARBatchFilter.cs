@@ -6,6 +6,7 @@ namespace cyviRix.Prm.Client.UI.Billing
     using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
+    using MainMenu = cyviRix.Prm.Client.UI.MainMenu;
     using Neo.Core;
     using Neo.Core.Qualifiers;
     using cyviRix.Framework.Reporting;
@@ -110,13 +111,13 @@ namespace cyviRix.Prm.Client.UI.Billing
         private FormSearch.ProcessButtonActions ProcessCompleteOrReassignBatch(IEntityObject eo, PrmSpreadSingleSheetNeo spread, int row, out string statusText)
         {
             statusText = "";
-            return FormSearch.ProcessButtonActions.ContinueProcessing;
+            return FormSearch.ProcessButtonActions.None;
         }
 
         private FormSearch.ProcessButtonActions ProcessCompleteBatchFailed(IEntityObject eo, PrmSpreadSingleSheetNeo spread, int row, out string statusText)
         {
             statusText = "Batch Completion Failed";
-            return FormSearch.ProcessButtonActions.EndProcessing;
+            return FormSearch.ProcessButtonActions.Cancel;
         }
 
         public override FormSearch.ProcessButtonClickDelegate HandleButtonClick_Begin(PrmToolStripButton button, IList selectedItems)

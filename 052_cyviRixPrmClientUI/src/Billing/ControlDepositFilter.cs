@@ -421,7 +421,7 @@ namespace cyviRix.Prm.Client.UI.Billing
         private FormSearch.ProcessButtonActions ProcessReassignBatch(IEntityObject eo, PrmSpreadSingleSheetNeo spread, int row, out string statusText)
         {
             statusText = String.Empty;
-            return FormSearch.ProcessButtonActions.RefreshSpread;
+            return FormSearch.ProcessButtonActions.RefreshAtEnd;
         }
         #endregion
 
@@ -789,7 +789,7 @@ namespace cyviRix.Prm.Client.UI.Billing
 
             AutoAllocateForPt(rowDep.DepositUid);
 
-            return FormSearch.ProcessButtonActions.RefreshRow;
+            return FormSearch.ProcessButtonActions.Refresh;
         }
 
         // list all selected deposits that have unallocated amounts and apply those to PT outstanding balances (different superbills)

@@ -949,7 +949,7 @@ namespace cyviRix.Prm.Client.UI.Billing
         private FormSearch.ProcessButtonActions ProcessReassignBatch(IEntityObject eo, PrmSpreadSingleSheetNeo spread, int row, out string statusText)
         {
             statusText = string.Empty;
-            return FormSearch.ProcessButtonActions.RowProcessed;
+            return FormSearch.ProcessButtonActions.Refresh;
         }
 
 		/// <summary>

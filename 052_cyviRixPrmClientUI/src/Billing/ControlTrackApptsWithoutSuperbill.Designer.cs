@@ -412,14 +412,14 @@ namespace cyviRix.Prm.Client.UI.Billing
                     {
                         string errorMsg = statusText.Replace("Generating Superbill for ", "") + " in Financial Center (" + eoApptSuperbill.FinancialCenter.Name + ") requires a valid Batch";
                         _generateSuperbillsMessages.Add(errorMsg);
-                        return FormSearch.ProcessButtonActions.Row;
+                        return FormSearch.ProcessButtonActions.Refresh;
                     }
 
                     Appointment appt = context.GetObjectFromTable<Appointment>(eoApptSuperbill.AppointmentUid, ObjectContext.LoadRules.Preferred);
 
                     if (appt.SuperbillAppointment.Count > 0)
                     {
-                        return FormSearch.ProcessButtonActions.Row;
+                        return FormSearch.ProcessButtonActions.Refresh;
                     }
 
                     Superbill superbill = Superbill.NewAppointmentSuperbill(eoApptSuperbill.AppointmentUid, context, PrmApplication.RuntimeContext.CurrentUserGuid);
@@ -447,7 +447,7 @@ namespace cyviRix.Prm.Client.UI.Billing
                     {
                         superbill.Context.SaveChanges();
 
-                        return FormSearch.ProcessButtonActions.Row;
+                        return FormSearch.ProcessButtonActions.Refresh;
                     }
                     else if (superbill != null && !superbill.IsComplete)
                     {
@@ -456,7 +456,7 @@ namespace cyviRix.Prm.Client.UI.Billing
                             if (form.ShowDialog(this) == DialogResult.OK)
                             {
                                 superbill.Context.SaveChanges();
-                                return FormSearch.ProcessButtonActions.Row;
+                                return FormSearch.ProcessButtonActions.Refresh;
                             }
                         }
                     }

@@ -689,7 +689,7 @@ namespace cyviRix.Prm.Client.UI.Billing
             cyviRix.Framework.Service.SyncTaskManagerClient.StartAsync(PrmApplication.RuntimeContext.Server,
                                         typeof(VisitSuperbillFinancialsProcessor), "ExecuteFromClient",
                                                 new object[] { vvws.VisitUid, string.Empty, @"FinancialsProcessor.CalledFromVisitsWithoutSuperbills"});
-            return FormSearch.ProcessButtonActions.Default;
+            return FormSearch.ProcessButtonActions.None;
         }
 
         /// <summary>

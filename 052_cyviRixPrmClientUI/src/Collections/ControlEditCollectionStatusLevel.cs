@@ -103,7 +103,7 @@ namespace cyviRix.Prm.Client.UI.Collections {
             // The fee text box formats as a percentage only when Percentage is checked. Otherwise
             // it formats as money.
             if (this.radiobuttonPercentageFee.Checked) {
-                textboxFeeAmount.InputDataFormatting = InputDataFormattingType.PercentageDecimal;
+                textboxFeeAmount.InputDataFormatting = InputDataFormattingType.Decimal;
             }
             else {
                 textboxFeeAmount.InputDataFormatting = InputDataFormattingType.Money;
@@ -152,13 +152,13 @@ namespace cyviRix.Prm.Client.UI.Collections {
                 textboxFeeAmount.InputDataFormatting = InputDataFormattingType.Money;
             }
             else {
-                textboxFeeAmount.InputDataFormatting = InputDataFormattingType.PercentageDecimal;
+                textboxFeeAmount.InputDataFormatting = InputDataFormattingType.Decimal;
             }
         }
 
         private void radiobuttonPercentageFee_CheckedChanged(object sender, EventArgs e) {
             if (this.radiobuttonPercentageFee.Checked) {
-                textboxFeeAmount.InputDataFormatting = InputDataFormattingType.PercentageDecimal;
+                textboxFeeAmount.InputDataFormatting = InputDataFormattingType.Decimal;
             }
             else {
                 textboxFeeAmount.InputDataFormatting = InputDataFormattingType.Money;

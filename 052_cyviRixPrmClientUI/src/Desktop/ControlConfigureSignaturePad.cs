@@ -20,7 +20,7 @@ namespace cyviRix.Prm.Client.UI.Desktop
             // The setting holds the radio button's display text, so changing a button's Text stops
             // previously saved values from matching it.
             string signaturePadModel = PrmApplication.ApplicationContext.CurrentUser.GetSetting<string>
-                (SettingType.Custom, "SignaturePadModel", defaultRadioButton.Text);
+                (SettingType.Desktop, "SignaturePadModel", defaultRadioButton.Text);
 
             // A missing or unrecognised value falls through to the default button.
             if (signaturePadModel == lbk57gcRadioButton.Text)
@@ -52,7 +52,7 @@ namespace cyviRix.Prm.Client.UI.Desktop
             WriteSignaturePadModelToSettingsXml(signaturePadModel);
 
             PrmApplication.ApplicationContext.CurrentUser.SetSetting
-                (SettingType.Custom, "SignaturePadModel", signaturePadModel, false);
+                (SettingType.Desktop, "SignaturePadModel", signaturePadModel, false);
 
             return base.SaveData(bBypassRequiredCheck);
         }

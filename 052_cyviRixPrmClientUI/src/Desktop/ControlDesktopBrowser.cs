@@ -250,7 +250,7 @@ namespace cyviRix.Prm.Client.UI.Desktop
                 // Only OK refreshes the display and returns true.
                 if (formEditor.ShowDialog(this) == DialogResult.OK)
                 {
-                    this.RefreshDisplay(IDesktopControl_RefreshReasons.SortChanged);
+                    this.RefreshDisplay(IDesktopControl_RefreshReasons.Manual);
                     return true;
                 }
             }

@@ -77,7 +77,7 @@ namespace cyviRix.Prm.Client.UI.Desktop
 
 			lock (this.logLock) this.logs.Add(e.Value);
 
-			this.RefreshDisplay(IDesktopControl_RefreshReasons.RefreshData);
+			this.RefreshDisplay(IDesktopControl_RefreshReasons.Manual);
 		}
 
         private void buttonSyncCache_Click(
@@ -110,7 +110,7 @@ namespace cyviRix.Prm.Client.UI.Desktop
                     this.logs = new List<string>();
                 }
 
-                RefreshDisplay(IDesktopControl_RefreshReasons.RefreshData);
+                RefreshDisplay(IDesktopControl_RefreshReasons.Manual);
             }
         }
 

@@ -100,7 +100,7 @@ namespace cyviRix.Prm.Client.UI.Desktop {
 
             // A refresh runs here only when the settings element already existed. The first load
             // only creates the element.
-            RefreshData(IDesktopControl_RefreshReasons.Refresh);
+            RefreshData(IDesktopControl_RefreshReasons.Timer);
           }
         }
       }
@@ -170,12 +170,12 @@ namespace cyviRix.Prm.Client.UI.Desktop {
       // Only Selected has a CheckedChanged handler. Both radio buttons sit in the same panel and
       // toggle together, so this handler sees every switch in either direction.
       this.findFolder.Enabled = radioButtonSelected.Checked;
-      RefreshDisplay(IDesktopControl_RefreshReasons.RefreshIgnoreTime);
+      RefreshDisplay(IDesktopControl_RefreshReasons.Manual);
     }
 
     /// <summary>findFolder_SelectionChanged</summary>
     private void findFolder_SelectionChanged(object sender, EventArgs e) {
-      RefreshDisplay(IDesktopControl_RefreshReasons.RefreshIgnoreTime);
+      RefreshDisplay(IDesktopControl_RefreshReasons.Manual);
     }
 
     private void labelDocumentImport_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
@@ -193,7 +193,7 @@ namespace cyviRix.Prm.Client.UI.Desktop {
     #region Subscribed Methods
     /// <summary>Method to call when a business object is updated.</summary>
     private void BusinessObjectUpdated(Type businessObject, Guid uid, params object[] parms) {
-      RefreshDisplay(IDesktopControl_RefreshReasons.RefreshIgnoreTime);
+      RefreshDisplay(IDesktopControl_RefreshReasons.Manual);
     }
     #endregion
 
@@ -394,7 +394,7 @@ namespace cyviRix.Prm.Client.UI.Desktop {
               this.findProvider.LoadData(uids);
             }
 
-            RefreshData(IDesktopControl_RefreshReasons.Refresh);
+            RefreshData(IDesktopControl_RefreshReasons.Timer);
           }
         }
       }
@@ -428,9 +428,9 @@ namespace cyviRix.Prm.Client.UI.Desktop {
 
         // A timed Refresh leaves the page alone once _webUrl is set. Any other reason, or a
         // Refresh with no URL, rebuilds the page.
-        if ((refreshReasons != IDesktopControl_RefreshReasons.Refresh) ||
+        if ((refreshReasons != IDesktopControl_RefreshReasons.Timer) ||
               (String.IsNullOrEmpty(_webUrl) &&
-                  (refreshReasons == IDesktopControl_RefreshReasons.Refresh))) {
+                  (refreshReasons == IDesktopControl_RefreshReasons.Timer))) {
           if (this.findProvider.SelectedItems.Count > 0) {
             // The connecting page is shown first. AllowUpateTime lets it paint before the blocking
             // provider lookup.
@@ -512,7 +512,7 @@ namespace cyviRix.Prm.Client.UI.Desktop {
     private void findProvider_SelectionChanged(object sender, EventArgs e) {
       // This refresh runs directly. A change made while a refresh is running is dropped by the
       // guard.
-      RefreshData(IDesktopControl_RefreshReasons.RefreshIgnoreTime);
+      RefreshData(IDesktopControl_RefreshReasons.Manual);
     }
     #endregion
 
@@ -556,7 +556,7 @@ namespace cyviRix.Prm.Client.UI.Desktop {
       this.findProvider.BorderStyle = System.Windows.Forms.BorderStyle.None;
       this.findProvider.Dock = System.Windows.Forms.DockStyle.Fill;
       this.findProvider.FindTableName = "ViewProvider";
-      this.findProvider.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Bottom;
+      this.findProvider.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelTop;
       this.findProvider.LabelText = "Providers to review";
       this.findProvider.LeftSideOffset = 136;
       this.findProvider.Location = new System.Drawing.Point(0, 0);

@@ -138,7 +138,7 @@ namespace cyviRix.Prm.Client.UI.Desktop
 			// Saved so the constructor can restore this filter when the panel is built again.
 			xmlElement.SetAttribute("filteruid", findExternalPatientFilter.SelectedGuid.ToString());
 
-			RefreshDisplay(IDesktopControl_RefreshReasons.User);
+			RefreshDisplay(IDesktopControl_RefreshReasons.Manual);
 			}
 
 		////////Open search browser (FormView) showing filter result
@@ -157,7 +157,7 @@ namespace cyviRix.Prm.Client.UI.Desktop
 		{
 			// Requeries the selected filter so changes to it show before the refresh.
 			findExternalPatientFilter.FindDBAccess.RequerySelectedItems();
-            RefreshDisplay(IDesktopControl_RefreshReasons.User);
+            RefreshDisplay(IDesktopControl_RefreshReasons.Manual);
         }
 
 		/// <summary>
@@ -167,7 +167,7 @@ namespace cyviRix.Prm.Client.UI.Desktop
 			{
 			//For some reason the ViewHospitalRound don't get new data.
 			ObjectContext.ReloadObjectFromTable("ViewHospitalRound", new object[] { uid });
-			RefreshDisplay(IDesktopControl_RefreshReasons.User);
+			RefreshDisplay(IDesktopControl_RefreshReasons.Manual);
 			}
 		#endregion
 		public override void ActivateDesktop()
@@ -193,7 +193,7 @@ namespace cyviRix.Prm.Client.UI.Desktop
 					formEdit.LoadDataObject(null, typeof(HospitalRound), formEdit.Guid);
 					DialogResult rs = formEdit.ShowDialog();
 					if (rs == DialogResult.OK)
-						RefreshDisplay(IDesktopControl_RefreshReasons.User);
+						RefreshDisplay(IDesktopControl_RefreshReasons.Manual);
 					}
 			}
 

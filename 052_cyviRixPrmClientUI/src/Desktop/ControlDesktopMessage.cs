@@ -19,6 +19,7 @@ using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.Interfaces;
 
 using Neo.Core;
+using Message = cyviRix.Prm.BusinessObject.Message;
 
 namespace cyviRix.Prm.Client.UI.Desktop
 {
@@ -305,7 +306,7 @@ namespace cyviRix.Prm.Client.UI.Desktop
 			}
 
 			messageElement.SetAttribute("filteruid", _findTextMessageFilter.SelectedGuid.ToString());
-            RefreshDisplay(cyviRix.Prm.Client.Interfaces.IDesktopControl_RefreshReasons.DataChange);
+            RefreshDisplay(cyviRix.Prm.Client.Interfaces.IDesktopControl_RefreshReasons.Manual);
 
 		}
 
@@ -319,7 +320,7 @@ namespace cyviRix.Prm.Client.UI.Desktop
             // Requeries the selected filters so a changed filter shows up in the finder before the
             // refresh.
             _findTextMessageFilter.FindDBAccess.RequerySelectedItems();
-            RefreshDisplay(cyviRix.Prm.Client.Interfaces.IDesktopControl_RefreshReasons.DataChange);
+            RefreshDisplay(cyviRix.Prm.Client.Interfaces.IDesktopControl_RefreshReasons.Manual);
 
         }
 
@@ -328,7 +329,7 @@ namespace cyviRix.Prm.Client.UI.Desktop
             // Make sure the message is in ViewMessageFilter
             ObjectContext.ReloadObjectFromTable("ViewMessageFilter", uid);
 
-            RefreshDisplay(cyviRix.Prm.Client.Interfaces.IDesktopControl_RefreshReasons.DataChange);
+            RefreshDisplay(cyviRix.Prm.Client.Interfaces.IDesktopControl_RefreshReasons.Manual);
         }
 
         public override void ActivateDesktop()

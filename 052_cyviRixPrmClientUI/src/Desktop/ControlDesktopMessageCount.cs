@@ -254,7 +254,7 @@ namespace cyviRix.Prm.Client.UI.Desktop
             xmlElement.SetAttribute("filteruid", guidvalue);
             xmlElement.SetAttribute("value", filtervalue);
 
-            base.RefreshDisplay(IDesktopControl_RefreshReasons.User);
+            base.RefreshDisplay(IDesktopControl_RefreshReasons.Manual);
         }
 
         #region SUBSCRIPTIONS
@@ -263,7 +263,7 @@ namespace cyviRix.Prm.Client.UI.Desktop
         {
             // Any change to a watched filter just refreshes; RefreshData asks the server for the
             // counts again each time.
-            base.RefreshDisplay(IDesktopControl_RefreshReasons.User);
+            base.RefreshDisplay(IDesktopControl_RefreshReasons.Manual);
         }
 
         public override void ActivateDesktop()

@@ -96,7 +96,7 @@ namespace cyviRix.Prm.Client.UI.Desktop
         /// </summary>
         private void InitializeComponent()
         {
-            this.controlWebBrowser = new ControlMobileBrowser(EmbeddedBrowserEngine.Cef);
+            this.controlWebBrowser = new ControlMobileBrowser(EmbeddedBrowserEngine.CefSharp);
             this.splitContainer = new cyviRix.Prm.Client.UI.BaseControls.Standard.PrmSplitContainer();
             this.splitContainer.Panel2.SuspendLayout();
             this.splitContainer.SuspendLayout();

@@ -80,7 +80,7 @@ namespace cyviRix.Prm.Client.UI.Desktop
                 }
             }
 
-            RefreshDisplay(IDesktopControl_RefreshReasons.Automatic);
+            RefreshDisplay(IDesktopControl_RefreshReasons.Timer);
         }
 
         #endregion

@@ -55,7 +55,7 @@ namespace cyviRix.Prm.Client.UI.Desktop {
       base.OnLoad(e);
 
       if (!DesignMode) {
-        RefreshData(IDesktopControl_RefreshReasons.Refresh);
+        RefreshData(IDesktopControl_RefreshReasons.Timer);
       }
     }
 
@@ -68,8 +68,8 @@ namespace cyviRix.Prm.Client.UI.Desktop {
       try {
         // The first Refresh always enters, because WebUrl starts empty. Every non-Refresh reason
         // enters again and shows the message box each time.
-        if ((refreshReasons != IDesktopControl_RefreshReasons.Refresh) ||
-                ((refreshReasons == IDesktopControl_RefreshReasons.Refresh) &&
+        if ((refreshReasons != IDesktopControl_RefreshReasons.Timer) ||
+                ((refreshReasons == IDesktopControl_RefreshReasons.Timer) &&
                 string.IsNullOrEmpty(WebUrl))) {
           // This call must come before the navigation, because it is what assigns WebUrl.
           InitPrmChromeBrowser();

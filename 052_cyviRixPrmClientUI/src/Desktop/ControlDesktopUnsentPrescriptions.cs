@@ -45,7 +45,7 @@ namespace cyviRix.Prm.Client.UI.Desktop
             base.OnLoad(e);
             if (!DesignMode)
             {
-                RefreshData(IDesktopControl_RefreshReasons.Loading);
+                RefreshData(IDesktopControl_RefreshReasons.Load);
             }
         }
 
@@ -57,7 +57,7 @@ namespace cyviRix.Prm.Client.UI.Desktop
             if (refreshing
                 || !Visible
                 || !IsHandleCreated
-                || refreshReasons == IDesktopControl_RefreshReasons.Loading)
+                || refreshReasons == IDesktopControl_RefreshReasons.Load)
             {
                 return;
             }

@@ -151,7 +151,7 @@ namespace cyviRix.Prm.Client.UI.Desktop
             filterNode.SetAttribute("filteruid", findVisitNoteFilter.SelectedGuid.ToString());
             // A forced refresh reloads the list at once instead of waiting for the refresh
             // interval.
-            RefreshDisplay(IDesktopControl_RefreshReasons.Forced);
+            RefreshDisplay(IDesktopControl_RefreshReasons.Manual);
         }
 
         private void labelVisitNoteFilter_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
@@ -163,13 +163,13 @@ namespace cyviRix.Prm.Client.UI.Desktop
 		{
             // Reload the in memory list of filters
             this.findVisitNoteFilter.FindDBAccess.RequerySelectedItems();
-            RefreshDisplay(IDesktopControl_RefreshReasons.Forced);
+            RefreshDisplay(IDesktopControl_RefreshReasons.Manual);
 		}
 
         private void VisitNoteUpdated(Type businessObject, Guid uid, params object[] parms)
 		{
             this.ObjectContext.ReloadObjectFromTable("ViewVisitFilter", uid);
-            RefreshDisplay(IDesktopControl_RefreshReasons.Forced);
+            RefreshDisplay(IDesktopControl_RefreshReasons.Manual);
 		}
 
 

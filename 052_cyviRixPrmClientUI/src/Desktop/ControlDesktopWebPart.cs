@@ -70,8 +70,8 @@ namespace cyviRix.Prm.Client.UI.Desktop
             {
                 // Timer and startup refreshes leave the page alone. The HTML only changes on save,
                 // which refreshes with Forced.
-                if (refreshReasons != IDesktopControl_RefreshReasons.RefreshTimeout &&
-                    refreshReasons != IDesktopControl_RefreshReasons.Startup)
+                if (refreshReasons != IDesktopControl_RefreshReasons.Timer &&
+                    refreshReasons != IDesktopControl_RefreshReasons.Load)
                 {
                     _webBrowser.LoadHtml(html, true);
                     _webBrowser.Refresh();
@@ -140,7 +140,7 @@ namespace cyviRix.Prm.Client.UI.Desktop
                     // refresh loads it. For example, "<b>" is stored as "<data>PGI+</data>".
                     this.Data = "<data>" + Convert.ToBase64String(Encoding.UTF8.GetBytes(textWebPart.Text)) + "</data>";
                     SetHtml(textWebPart.Text);
-                    RefreshData(IDesktopControl_RefreshReasons.Forced);
+                    RefreshData(IDesktopControl_RefreshReasons.Manual);
                 }
             }
         }

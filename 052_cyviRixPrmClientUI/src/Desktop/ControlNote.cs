@@ -234,7 +234,7 @@ namespace cyviRix.Prm.Client.UI.Desktop
             this.noteFilter = new ListNoteFilterFactory(this.ObjectContext).FindObject(this._findTextNoteFilter.SelectedGuid);
 
             //refresh
-            this.RefreshDisplay(cyviRix.Prm.Client.Interfaces.IDesktopControl_RefreshReasons.ManuallyRequested);
+            this.RefreshDisplay(cyviRix.Prm.Client.Interfaces.IDesktopControl_RefreshReasons.Manual);
         }
         #endregion
 

@@ -344,7 +344,7 @@ namespace cyviRix.Prm.Client.UI.Desktop
                     HideIcons(desktopControl.HideIcons);
 
                     // Refreshes the tile just switched in as a manual request.
-                    this.RefreshData(IDesktopControl_RefreshReasons.ManuallyRequested);
+                    this.RefreshData(IDesktopControl_RefreshReasons.Manual);
                 }
                 finally
                 {
@@ -369,7 +369,7 @@ namespace cyviRix.Prm.Client.UI.Desktop
             if (displayControl.Inactive)
                 displayControl.Inactive = false;
 
-            displayControl.RefreshDisplay(IDesktopControl_RefreshReasons.ManuallyRequested);
+            displayControl.RefreshDisplay(IDesktopControl_RefreshReasons.Manual);
         }
 
         private void _buttonPrint_Click(object sender, EventArgs e)

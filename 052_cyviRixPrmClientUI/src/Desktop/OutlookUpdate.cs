@@ -234,7 +234,7 @@ namespace cyviRix.Prm.Client.UI.Desktop
                     {
                         switch (apptObj.ScheduleType)
                         {
-                            case Appointment.ScheduleTypes.Appointment:
+                            case Appointment.ScheduleTypes.PatientVisit:
                                 // The subject starts as the patient's external id. The
                                 // user-defined options then append the name or prefix the type, in
                                 // whatever order udList returns them.
@@ -269,17 +269,17 @@ namespace cyviRix.Prm.Client.UI.Desktop
                                     }
                                 }
                                 break;
-                            case Appointment.ScheduleTypes.MiscellaneousTime:
+                            case Appointment.ScheduleTypes.Event:
                                 newAppt.Subject = String.Format("{0}", apptObj.AppointmentType.Name);
                                 newAppt.Location = apptObj.ServiceSite == null ? "" : apptObj.ServiceSite.Name;
                                 newAppt.Body = String.IsNullOrEmpty(apptObj.Reason) ? "" : apptObj.Reason;
                                 break;
-                            case Appointment.ScheduleTypes.Booked:
+                            case Appointment.ScheduleTypes.BlockingEvent:
                                 newAppt.Subject = String.Format("{0} (Blocking)", apptObj.AppointmentType.Name);
                                 newAppt.Location = apptObj.ServiceSite == null ? "" : apptObj.ServiceSite.Name;
                                 newAppt.Body = String.IsNullOrEmpty(apptObj.Reason) ? "" : apptObj.Reason;
                                 break;
-                            case Appointment.ScheduleTypes.Open:
+                            case Appointment.ScheduleTypes.GroupVisit:
                                 newAppt.Subject = String.IsNullOrEmpty(apptObj.Reason) ? "" : apptObj.Reason;
                                 newAppt.Location = apptObj.ServiceSite == null ? "" : apptObj.ServiceSite.Name;
                                 break;

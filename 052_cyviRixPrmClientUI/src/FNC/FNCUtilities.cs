@@ -1023,12 +1023,12 @@ namespace cyviRix.Prm.Client.UI.FNC
                         if (result == null || result == System.DBNull.Value || (int)result == 0)
                         {
                             visit.VisitComplexityVisit.VisitTypeID = 3;// New patient
-                            visit.VisitComplexityVisit.TypeOfService = VisitComplexity.TypeOfServices.FaceToFace;
+                            visit.VisitComplexityVisit.TypeOfService = VisitComplexity.TypeOfServices.OfficeNewPatient;
                         }
                         else
                         {
                             visit.VisitComplexityVisit.VisitTypeID = 2;// Established patient
-                            visit.VisitComplexityVisit.TypeOfService = VisitComplexity.TypeOfServices.EstablishedPatient;
+                            visit.VisitComplexityVisit.TypeOfService = VisitComplexity.TypeOfServices.OfficeEstablishedPatient;
                         }
                     }
         }

@@ -606,7 +606,7 @@ namespace cyviRix.Prm.Client.UI.FNC
             qualifier.AppendCondition("IsCompleted", false);
             // Unless the provider includes private visits, only lab, refill and untyped visits
             // qualify. The null entry is what lets visits with no type through.
-            if (!PrmApplication.ApplicationContext.CurrentUser.GetSetting<bool>(SettingType.Provider, "IncludePrivateVisits", false))
+            if (!PrmApplication.ApplicationContext.CurrentUser.GetSetting<bool>(SettingType.OPS, "IncludePrivateVisits", false))
             {
                 ArrayList myArray;
                 myArray = new ArrayList();
@@ -664,8 +664,8 @@ namespace cyviRix.Prm.Client.UI.FNC
 
             controlSelectGraphicNote = new ControlSelectGraphicNote();
             controlSelectGraphicNote.ReadOnly = true;
-            controlSelectGraphicNote.IncludePrivateVisit = PrmApplication.ApplicationContext.CurrentUser.GetSetting<bool>(SettingType.User, "IncludePrivateVisits", false);
-            controlSelectGraphicNote.IncludeStrikeOut = PrmApplication.ApplicationContext.CurrentUser.GetSetting<bool>(SettingType.User, "IncludeStrikeOutVisits", false);
+            controlSelectGraphicNote.IncludePrivateVisit = PrmApplication.ApplicationContext.CurrentUser.GetSetting<bool>(SettingType.OPS, "IncludePrivateVisits", false);
+            controlSelectGraphicNote.IncludeStrikeOut = PrmApplication.ApplicationContext.CurrentUser.GetSetting<bool>(SettingType.OPS, "IncludeStrikeOutVisits", false);
             controlSelectGraphicNote.AttachSliderToForm(this);
         }
         #endregion
@@ -818,29 +818,29 @@ namespace cyviRix.Prm.Client.UI.FNC
             this.toolBarOPS.FindVisitDate.ControlContext.Remove("VisitTypeUid");
             ArrayList myArray = new ArrayList();
             myArray.Add(Guid.Empty);
-            if (PrmApplication.ApplicationContext.CurrentUser.GetSetting<bool>(SettingType.Provider, "IncludeLabVisits", false))
+            if (PrmApplication.ApplicationContext.CurrentUser.GetSetting<bool>(SettingType.OPS, "IncludeLabVisits", false))
             {
                 myArray.Add(SystemGuid.VisitType_Lab);
             }
-            if (PrmApplication.ApplicationContext.CurrentUser.GetSetting<bool>(SettingType.Provider, "IncludePrivateVisits", false))
+            if (PrmApplication.ApplicationContext.CurrentUser.GetSetting<bool>(SettingType.OPS, "IncludePrivateVisits", false))
             {
                 myArray.Add(SystemGuid.VisitType_Private);
             }
-            if (PrmApplication.ApplicationContext.CurrentUser.GetSetting<bool>(SettingType.Provider, "IncludeRefillVisits", false))
+            if (PrmApplication.ApplicationContext.CurrentUser.GetSetting<bool>(SettingType.OPS, "IncludeRefillVisits", false))
             {
                 // Including refill visits also includes prescription change visits.
                 myArray.Add(SystemGuid.VisitType_Refill);
                 myArray.Add(SystemGuid.VisitType_RxChange);
             }
-            if (PrmApplication.ApplicationContext.CurrentUser.GetSetting<bool>(SettingType.Provider, "IncludeStrikeOutVisits", false))
+            if (PrmApplication.ApplicationContext.CurrentUser.GetSetting<bool>(SettingType.OPS, "IncludeStrikeOutVisits", false))
             {
                 myArray.Add(SystemGuid.VisitType_StrikeOut);
             }
             this.toolBarOPS.FindVisitDate.ControlContext.Add("VisitTypeUid", myArray);
             // The attachment list follows the same provider-level settings here. At slider
             // creation it read the user-level settings instead.
-            controlSelectGraphicNote.IncludePrivateVisit = PrmApplication.ApplicationContext.CurrentUser.GetSetting<bool>(SettingType.Provider, "IncludePrivateVisits", false);
-            controlSelectGraphicNote.IncludeStrikeOut = PrmApplication.ApplicationContext.CurrentUser.GetSetting<bool>(SettingType.Provider, "IncludeStrikeOutVisits", false);
+            controlSelectGraphicNote.IncludePrivateVisit = PrmApplication.ApplicationContext.CurrentUser.GetSetting<bool>(SettingType.OPS, "IncludePrivateVisits", false);
+            controlSelectGraphicNote.IncludeStrikeOut = PrmApplication.ApplicationContext.CurrentUser.GetSetting<bool>(SettingType.OPS, "IncludeStrikeOutVisits", false);
         }
 
         private void ResetCaption(Guid patientUid, string patientCaption)
@@ -850,7 +850,7 @@ namespace cyviRix.Prm.Client.UI.FNC
             int privateVisitCount = this._cau.NumberOfPrivateVisits(patientUid);
             if (privateVisitCount > 0)
             {
-                if (PrmApplication.ApplicationContext.CurrentUser.GetSetting<bool>(SettingType.Provider, "IncludePrivateVisits", false))
+                if (PrmApplication.ApplicationContext.CurrentUser.GetSetting<bool>(SettingType.OPS, "IncludePrivateVisits", false))
                 {
                     SetCaption("One Page Summary", "(Private Visits Included) " + patientCaption);
                 }

@@ -250,7 +250,7 @@ namespace cyviRix.Prm.Client.UI.FeeSchedule
             // 
             this._textBoxInsurancePercent.ColumnName = "InsurancePercent";
             this._textBoxInsurancePercent.ControlContextKey = "InsurancePercent";
-            this._textBoxInsurancePercent.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.PercentString;
+            this._textBoxInsurancePercent.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.Short;
             this._textBoxInsurancePercent.Location = new System.Drawing.Point(124, 20);
             this._textBoxInsurancePercent.Mask = null;
             this._textBoxInsurancePercent.Name = "_textBoxInsurancePercent";

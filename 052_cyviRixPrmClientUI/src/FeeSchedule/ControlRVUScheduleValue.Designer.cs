@@ -124,7 +124,7 @@ namespace cyviRix.Prm.Client.UI.FeeSchedule
 			// 
 			this._textBoxWorkRVU.ColumnName = "WorkRVU";
 			this._textBoxWorkRVU.ControlContextKey = "WorkRVU";
-			this._textBoxWorkRVU.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.NumericFraction;
+			this._textBoxWorkRVU.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.Decimal3;
 			this._textBoxWorkRVU.Label = this._labelWorkRVU;
 			this._textBoxWorkRVU.Location = new System.Drawing.Point(4, 52);
 			this._textBoxWorkRVU.Name = "_textBoxWorkRVU";
@@ -136,7 +136,7 @@ namespace cyviRix.Prm.Client.UI.FeeSchedule
 			// 
 			this._textBoxNonFacilityRVU.ColumnName = "RBNonFacilityPERVU";
 			this._textBoxNonFacilityRVU.ControlContextKey = "RBNonFacilityPERVU";
-			this._textBoxNonFacilityRVU.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.NumericFraction;
+			this._textBoxNonFacilityRVU.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.Decimal3;
 			this._textBoxNonFacilityRVU.Label = this._labelNonFacilityRVU;
 			this._textBoxNonFacilityRVU.Location = new System.Drawing.Point(120, 52);
 			this._textBoxNonFacilityRVU.Name = "_textBoxNonFacilityRVU";
@@ -148,7 +148,7 @@ namespace cyviRix.Prm.Client.UI.FeeSchedule
 			// 
 			this._textBoxFacilityRVU.ColumnName = "RBFacilityPERVU";
 			this._textBoxFacilityRVU.ControlContextKey = "RBFacilityPERVU";
-			this._textBoxFacilityRVU.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.NumericFraction;
+			this._textBoxFacilityRVU.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.Decimal3;
 			this._textBoxFacilityRVU.Label = this._labelFacilityRVU;
 			this._textBoxFacilityRVU.Location = new System.Drawing.Point(236, 52);
 			this._textBoxFacilityRVU.Name = "_textBoxFacilityRVU";
@@ -160,7 +160,7 @@ namespace cyviRix.Prm.Client.UI.FeeSchedule
 			// 
 			this._textBoxMPRVU.ColumnName = "MPRVU";
 			this._textBoxMPRVU.ControlContextKey = "MPRVU";
-			this._textBoxMPRVU.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.NumericFraction;
+			this._textBoxMPRVU.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.Decimal3;
 			this._textBoxMPRVU.Label = this._labelMPRVU;
 			this._textBoxMPRVU.Location = new System.Drawing.Point(352, 52);
 			this._textBoxMPRVU.Name = "_textBoxMPRVU";

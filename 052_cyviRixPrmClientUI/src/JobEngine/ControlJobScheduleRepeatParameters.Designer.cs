@@ -161,7 +161,7 @@ namespace cyviRix.Prm.Client.UI.JobEngine
       this.textBoxStartTime.BackColor = System.Drawing.SystemColors.InactiveCaption;
       this.textBoxStartTime.ColumnName = null;
       this.textBoxStartTime.ControlContextKey = null;
-      this.textBoxStartTime.InputDataFormatting = InputDataFormattingType.Time;
+      this.textBoxStartTime.InputDataFormatting = InputDataFormattingType.TimeClock;
       this.textBoxStartTime.Location = new System.Drawing.Point(321, 40);
       this.textBoxStartTime.Mask = null;
       this.textBoxStartTime.MaximumSize = new System.Drawing.Size(32000, 22);
@@ -206,7 +206,7 @@ namespace cyviRix.Prm.Client.UI.JobEngine
       // 
       this.textBoxWeeklyTime.ColumnName = null;
       this.textBoxWeeklyTime.ControlContextKey = null;
-      this.textBoxWeeklyTime.InputDataFormatting = InputDataFormattingType.Time;
+      this.textBoxWeeklyTime.InputDataFormatting = InputDataFormattingType.TimeClock;
       this.textBoxWeeklyTime.Label = this.labelWeeklyEvery;
       this.textBoxWeeklyTime.Location = new System.Drawing.Point(184, 6);
       this.textBoxWeeklyTime.Mask = null;
@@ -346,7 +346,7 @@ namespace cyviRix.Prm.Client.UI.JobEngine
       // 
       this.textBoxDailyTime.ColumnName = null;
       this.textBoxDailyTime.ControlContextKey = null;
-      this.textBoxDailyTime.InputDataFormatting = InputDataFormattingType.Time;
+      this.textBoxDailyTime.InputDataFormatting = InputDataFormattingType.TimeClock;
       this.textBoxDailyTime.Label = this.labelDailyAt;
       this.textBoxDailyTime.Location = new System.Drawing.Point(205, 24);
       this.textBoxDailyTime.Mask = null;
@@ -551,7 +551,7 @@ namespace cyviRix.Prm.Client.UI.JobEngine
       // 
       this.textBoxMonthTime.ColumnName = null;
       this.textBoxMonthTime.ControlContextKey = null;
-      this.textBoxMonthTime.InputDataFormatting = InputDataFormattingType.Time;
+      this.textBoxMonthTime.InputDataFormatting = InputDataFormattingType.TimeClock;
       this.textBoxMonthTime.Label = this.labelOfEveryMonthAt;
       this.textBoxMonthTime.Location = new System.Drawing.Point(284, 24);
       this.textBoxMonthTime.Mask = null;

@@ -11,6 +11,7 @@ using Neo.Framework;
 using cyviRix.Framework;
 using cyviRix.Framework.Xml;
 using cyviRix.Prm.BusinessObject;
+using Message = cyviRix.Prm.BusinessObject.Message;
 #endregion
 
 namespace cyviRix.Prm.Client.UI.Kdb

@@ -2,8 +2,6 @@ namespace cyviRix.Prm.Client.UI.Messaging
 {
     partial class ControlMessageAttachment
     {
-        private System.Drawing.SizeF AutoScaleDimensions;
-        private System.Drawing.Size Size;
         /// <summary> 
         /// 設計工具所需的變數。
         /// </summary>

@@ -10,6 +10,7 @@ using cyviRix.Framework.Types;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Edit;
 using Neo.Core;
+using Message = cyviRix.Prm.BusinessObject.Message;
 #endregion
 
 namespace cyviRix.Prm.Client.UI.Messaging

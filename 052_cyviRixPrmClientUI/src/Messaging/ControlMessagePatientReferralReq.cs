@@ -12,6 +12,7 @@ using cyviRix.Prm.Client.UI.TreeBranch;
 using cyviRix.Prm.Client.UI.BaseControls;
 using Neo.Core;
 using Neo.Framework;
+using Message = cyviRix.Prm.BusinessObject.Message;
 #endregion
 
 namespace cyviRix.Prm.Client.UI.Messaging

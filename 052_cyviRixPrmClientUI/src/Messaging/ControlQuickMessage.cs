@@ -8,6 +8,7 @@ namespace cyviRix.Prm.Client.UI.Messaging
     using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
+    using Message = cyviRix.Prm.BusinessObject.Message;
 
     /// <summary>
     /// Body of the quick-message form. It builds one Message, plus one MessageUser row for each

@@ -8,6 +8,7 @@ using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.BusinessObject;
 using Neo.Core;
 using cyviRix.Prm.Client.UI.PrmGeneralForms.Edit;
+using Message = cyviRix.Prm.BusinessObject.Message;
 
 namespace cyviRix.Prm.Client.UI.Messaging
 {

@@ -13,6 +13,7 @@ namespace cyviRix.Prm.Client.UI.Messaging
     using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
+    using Message = cyviRix.Prm.BusinessObject.Message;
 
     /// <summary>
     /// Shows the note of an account-change alert and opens the superbills it lists.

@@ -16,6 +16,7 @@ using cyviRix.Prm.Client.UI.MedicationProfile;
 
 using System.Web;
 using Framework.Activation;
+using Message = cyviRix.Prm.BusinessObject.Message;
 
 
 namespace cyviRix.Prm.Client.UI.Messaging

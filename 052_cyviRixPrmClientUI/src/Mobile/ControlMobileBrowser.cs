@@ -34,7 +34,7 @@ namespace cyviRix.Prm.Client.UI.Mobile
 {
     public class ControlMobileBrowser : PrmDOUserControl, IFormCloseControl, IControlMobileBrowser
     {
-        public const EmbeddedBrowserEngine DefaultBrowserEngine = EmbeddedBrowserEngine.Chrome;
+        public const EmbeddedBrowserEngine DefaultBrowserEngine = EmbeddedBrowserEngine.CefSharp;
         protected string _url;
         protected IMobileRouting _iMobileRouting;
         protected PrmChromeBrowser _chromeBrowser;
@@ -79,7 +79,7 @@ namespace cyviRix.Prm.Client.UI.Mobile
 
                 switch (_embeddedBrowserEngine)
                 {
-                    case EmbeddedBrowserEngine.Chrome:
+                    case EmbeddedBrowserEngine.CefSharp:
                         _chromeBrowser = new PrmChromeBrowser();
                         _chromeBrowser.MobileBrowser = this;
                         this.Controls.Add(_chromeBrowser);
@@ -244,7 +244,7 @@ namespace cyviRix.Prm.Client.UI.Mobile
                         case EmbeddedBrowserEngine.InternetExplorer:
                             this.webBrowser.NavigateToUrl(_url, null);
                             break;
-                        case EmbeddedBrowserEngine.Chrome:
+                        case EmbeddedBrowserEngine.CefSharp:
                             this._chromeBrowser.IsCefSupportMode = PrmApplication.ApplicationContext.GetIsCefSupportMode() ?? default(bool);
                             var isdebugingchrome = ((ICurrentUserBase)PrmApplication.ApplicationContext.CurrentUser).GetProperty<bool>("Allow Chrome Debuging");
                             _chromeBrowser.updateDebuging(isdebugingchrome,()=>
@@ -490,7 +490,7 @@ namespace cyviRix.Prm.Client.UI.Mobile
                 return base.ParentForm;
             }
             set {
-                if (this._embeddedBrowserEngine == EmbeddedBrowserEngine.Chrome)
+                if (this._embeddedBrowserEngine == EmbeddedBrowserEngine.CefSharp)
                     this._chromeBrowser.ParentForm = value;
                 base.ParentForm = value;
             }

@@ -68,7 +68,7 @@ namespace cyviRix.Prm.Client.UI.Observation
             // 
             this.findMethod.BackColor = System.Drawing.SystemColors.Control;
             this.findMethod.FindTableName = "ListMisc";
-            this.findMethod.LabelPosition = FindControlLabelPosition.EndOfText;
+            this.findMethod.LabelPosition = FindControlLabelPosition.LabelLeft;
             this.findMethod.LabelText = "Method";
             this.findMethod.Location = new System.Drawing.Point(235, 2);
             this.findMethod.Name = "findMethod";
@@ -83,7 +83,7 @@ namespace cyviRix.Prm.Client.UI.Observation
             // 
             this.findCondition.BackColor = System.Drawing.SystemColors.Control;
             this.findCondition.FindTableName = "ListMisc";
-            this.findCondition.LabelPosition = FindControlLabelPosition.EndOfText;
+            this.findCondition.LabelPosition = FindControlLabelPosition.LabelLeft;
             this.findCondition.LabelText = "Condition";
             this.findCondition.Location = new System.Drawing.Point(96, 2);
             this.findCondition.Name = "findCondition";

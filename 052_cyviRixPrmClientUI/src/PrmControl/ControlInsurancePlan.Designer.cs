@@ -318,7 +318,7 @@ namespace cyviRix.Prm.Client.UI.PrmControl
             this.textMemberIDFormat.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.textMemberIDFormat.ColumnName = "MemberIDFormat";
             this.textMemberIDFormat.ControlContextKey = "MemberIDFormat";
-            this.textMemberIDFormat.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.UpperAndLowerCaseLetterAndDigits;
+            this.textMemberIDFormat.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.None;
             this.textMemberIDFormat.Location = new System.Drawing.Point(224, 17);
             this.textMemberIDFormat.Mask = null;
             this.textMemberIDFormat.MaximumSize = new System.Drawing.Size(32000, 22);
@@ -409,7 +409,7 @@ namespace cyviRix.Prm.Client.UI.PrmControl
             this.textGroupIDFormat.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.textGroupIDFormat.ColumnName = "GroupIDFormat";
             this.textGroupIDFormat.ControlContextKey = "GroupIDFormat";
-            this.textGroupIDFormat.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.UpperAndLowerCaseLetterAndDigits;
+            this.textGroupIDFormat.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.None;
             this.textGroupIDFormat.Location = new System.Drawing.Point(225, 17);
             this.textGroupIDFormat.Mask = null;
             this.textGroupIDFormat.MaximumSize = new System.Drawing.Size(32000, 22);

@@ -203,7 +203,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls
                 deOut.SubmitDate = System.DateTime.Now;
                 deOut.TransmitDate = System.DateTime.Now;
                 deOut.TransmitStatus = "Demographics transaction has been submitted by PRM.";
-                deOut.TransmitStatusID = (int)eDemographicsOutbound.enumTransmitStatus.Ready;
+                deOut.TransmitStatusID = (int)eDemographicsOutbound.enumTransmitStatus.Submitted_By_PRM;
                 deOut.LastModifiedDate = System.DateTime.Now;
 
                 // Create a new transmission record for the monitoring service to pickup
@@ -322,7 +322,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls
                 eeOut.TransmissionConfigurationUid = tc.TransmissionConfigurationUid;
                 eeOut.SubmitDate = System.DateTime.Now;
                 eeOut.TransmitDate = System.DateTime.Now;
-                eeOut.TransmitStatusID = (int)eEnrollmentsOutbound.enumTransmitStatus.Ready;
+                eeOut.TransmitStatusID = (int)eEnrollmentsOutbound.enumTransmitStatus.Submitted_By_PRM;
                 eeOut.TransmitStatus = "Enrollment 834 has been submitted by PRM.";
 
                 // Create a new transmission record for the monitoring service to pickup
@@ -821,22 +821,22 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls
             HighLevelEnrollmentStatus status = HighLevelEnrollmentStatus.Unsubmitted;
 
             // Unsubmitted
-            if (iEnrollState < System.Convert.ToInt32(eEnrollmentsOutbound.enumTransmitStatus.Ready))
+            if (iEnrollState < System.Convert.ToInt32(eEnrollmentsOutbound.enumTransmitStatus.Submitted_By_PRM))
             {
                 status = HighLevelEnrollmentStatus.Unsubmitted;
             }
             // In progress
-            else if (iEnrollState == System.Convert.ToInt32(eEnrollmentsOutbound.enumTransmitStatus.Ready) || iEnrollState == System.Convert.ToInt32(eEnrollmentsOutbound.enumTransmitStatus.SendDirect) || iEnrollState == System.Convert.ToInt32(eEnrollmentsOutbound.enumTransmitStatus.Transport))
+            else if (iEnrollState == System.Convert.ToInt32(eEnrollmentsOutbound.enumTransmitStatus.Submitted_By_PRM) || iEnrollState == System.Convert.ToInt32(eEnrollmentsOutbound.enumTransmitStatus.Successfully_Transmitted_To_DralanoVault) || iEnrollState == System.Convert.ToInt32(eEnrollmentsOutbound.enumTransmitStatus.Successfully_Converted_To_X12_Format))
             {
                 status = HighLevelEnrollmentStatus.Inprogress;
             }
             // Submitted Successful
-            else if (iEnrollState == System.Convert.ToInt32(eEnrollmentsOutbound.enumTransmitStatus.Transmitted) || iEnrollState == System.Convert.ToInt32(eEnrollmentsOutbound.enumTransmitStatus.ResponseComplete) || iEnrollState == System.Convert.ToInt32(eEnrollmentsOutbound.enumTransmitStatus.Duplicate) || iEnrollState == System.Convert.ToInt32(eEnrollmentsOutbound.enumTransmitStatus._999Rejected))
+            else if (iEnrollState == System.Convert.ToInt32(eEnrollmentsOutbound.enumTransmitStatus.Successfully_Received_Ack_File_From_ClearingHouse_FTP_Site) || iEnrollState == System.Convert.ToInt32(eEnrollmentsOutbound.enumTransmitStatus.Final_Status_Accepted) || iEnrollState == System.Convert.ToInt32(eEnrollmentsOutbound.enumTransmitStatus.Intermediate_Status_001_Accepted) || iEnrollState == System.Convert.ToInt32(eEnrollmentsOutbound.enumTransmitStatus.Response997_Accepted))
             {
                 status = HighLevelEnrollmentStatus.SubmittedSuccessful;
             }
             //Submitted UnSuccessufl
-            else if (iEnrollState == System.Convert.ToInt32(eEnrollmentsOutbound.enumTransmitStatus.SendDirectError) || iEnrollState == System.Convert.ToInt32(eEnrollmentsOutbound.enumTransmitStatus.TransportError) || iEnrollState == System.Convert.ToInt32(eEnrollmentsOutbound.enumTransmitStatus.FileBuildFail) || iEnrollState == System.Convert.ToInt32(eEnrollmentsOutbound.enumTransmitStatus.ResponseWaitError) || iEnrollState == System.Convert.ToInt32(eEnrollmentsOutbound.enumTransmitStatus.ResponseDataError) || iEnrollState == System.Convert.ToInt32(eEnrollmentsOutbound.enumTransmitStatus.ResponseNoDataWait) || iEnrollState == System.Convert.ToInt32(eEnrollmentsOutbound.enumTransmitStatus.RequestPreTransport) || iEnrollState == System.Convert.ToInt32(eEnrollmentsOutbound.enumTransmitStatus.RequestPostTransportError) || iEnrollState == System.Convert.ToInt32(eEnrollmentsOutbound.enumTransmitStatus.RequestErrorNoDataWait) || iEnrollState == System.Convert.ToInt32(eEnrollmentsOutbound.enumTransmitStatus._999NoResponse))
+            else if (iEnrollState == System.Convert.ToInt32(eEnrollmentsOutbound.enumTransmitStatus.Error_Transmitting_To_DralanoVault) || iEnrollState == System.Convert.ToInt32(eEnrollmentsOutbound.enumTransmitStatus.Error_Converting_To_X12_Format) || iEnrollState == System.Convert.ToInt32(eEnrollmentsOutbound.enumTransmitStatus.Error_Receiving_Ack_File_From_ClearingHouse_FTP_Site) || iEnrollState == System.Convert.ToInt32(eEnrollmentsOutbound.enumTransmitStatus.Response997_Accepted_But_Errors_Were_Noted) || iEnrollState == System.Convert.ToInt32(eEnrollmentsOutbound.enumTransmitStatus.Response997_Rejected_Message_Authentication_Code_Failed) || iEnrollState == System.Convert.ToInt32(eEnrollmentsOutbound.enumTransmitStatus.Response997_Rejected) || iEnrollState == System.Convert.ToInt32(eEnrollmentsOutbound.enumTransmitStatus.Response997_Rejected_Assurance_Failed_Validity_Tests) || iEnrollState == System.Convert.ToInt32(eEnrollmentsOutbound.enumTransmitStatus.Response997_Reject_Content_After_Decryption_Could_Not_Be_Analyzed) || iEnrollState == System.Convert.ToInt32(eEnrollmentsOutbound.enumTransmitStatus.Intermediate_Status_001_Rejected) || iEnrollState == System.Convert.ToInt32(eEnrollmentsOutbound.enumTransmitStatus.Final_Status_Rejected))
             {
                 status = HighLevelEnrollmentStatus.SubmittedUnSuccessful;
             }
@@ -854,22 +854,22 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls
             HighLevelEnrollmentStatus status = HighLevelEnrollmentStatus.Unsubmitted;
 
             // Unsubmitted
-            if (iDemoState < System.Convert.ToInt32(eDemographicsOutbound.enumTransmitStatus.Ready))
+            if (iDemoState < System.Convert.ToInt32(eDemographicsOutbound.enumTransmitStatus.Submitted_By_PRM))
             {
                 status = HighLevelEnrollmentStatus.Unsubmitted;
             }
             // In progress
-            else if (iDemoState == System.Convert.ToInt32(eDemographicsOutbound.enumTransmitStatus.Ready) || iDemoState == System.Convert.ToInt32(eDemographicsOutbound.enumTransmitStatus.SendDirect) || iDemoState == System.Convert.ToInt32(eDemographicsOutbound.enumTransmitStatus.Transport))
+            else if (iDemoState == System.Convert.ToInt32(eDemographicsOutbound.enumTransmitStatus.Submitted_By_PRM) || iDemoState == System.Convert.ToInt32(eDemographicsOutbound.enumTransmitStatus.Successfully_Transmitted_To_DralanoVault) || iDemoState == System.Convert.ToInt32(eDemographicsOutbound.enumTransmitStatus.Successfully_Created_Request_Format))
             {
                 status = HighLevelEnrollmentStatus.Inprogress;
             }
             // Submitted Successful
-            else if (iDemoState == System.Convert.ToInt32(eDemographicsOutbound.enumTransmitStatus.Transmitted) || iDemoState == System.Convert.ToInt32(eDemographicsOutbound.enumTransmitStatus.ResponseComplete) || iDemoState == System.Convert.ToInt32(eDemographicsOutbound.enumTransmitStatus.Duplicate) || iDemoState == System.Convert.ToInt32(eDemographicsOutbound.enumTransmitStatus._999Rejected))
+            else if (iDemoState == System.Convert.ToInt32(eDemographicsOutbound.enumTransmitStatus.Successfully_Received_Ack_File_From_ClearingHouse_FTP_Site) || iDemoState == System.Convert.ToInt32(eDemographicsOutbound.enumTransmitStatus.Final_Status_Accepted) || iDemoState == System.Convert.ToInt32(eDemographicsOutbound.enumTransmitStatus.Intermediate_Status_002_Accepted) || iDemoState == System.Convert.ToInt32(eDemographicsOutbound.enumTransmitStatus.Intermediate_Status_001_Accepted))
             {
                 status = HighLevelEnrollmentStatus.SubmittedSuccessful;
             }
             //Submitted UnSuccessufl
-            else if (iDemoState == System.Convert.ToInt32(eDemographicsOutbound.enumTransmitStatus.SendDirectError) || iDemoState == System.Convert.ToInt32(eDemographicsOutbound.enumTransmitStatus.TransportError) || iDemoState == System.Convert.ToInt32(eDemographicsOutbound.enumTransmitStatus.FileBuildFail) || iDemoState == System.Convert.ToInt32(eDemographicsOutbound.enumTransmitStatus.ResponseError) || iDemoState == System.Convert.ToInt32(eDemographicsOutbound.enumTransmitStatus.RequestErrorNoDataWait) || iDemoState == System.Convert.ToInt32(eDemographicsOutbound.enumTransmitStatus._999NoResponse))
+            else if (iDemoState == System.Convert.ToInt32(eDemographicsOutbound.enumTransmitStatus.Error_Transmitting_To_DralanoVault) || iDemoState == System.Convert.ToInt32(eDemographicsOutbound.enumTransmitStatus.Error_Creating_Request_Format) || iDemoState == System.Convert.ToInt32(eDemographicsOutbound.enumTransmitStatus.Error_Receiving_Ack_File_From_ClearingHouse_FTP_Site) || iDemoState == System.Convert.ToInt32(eDemographicsOutbound.enumTransmitStatus.Intermediate_Status_001_Rejected) || iDemoState == System.Convert.ToInt32(eDemographicsOutbound.enumTransmitStatus.Intermediate_Status_002_Rejected) || iDemoState == System.Convert.ToInt32(eDemographicsOutbound.enumTransmitStatus.Final_Status_Rejected))
             {
                 status = HighLevelEnrollmentStatus.SubmittedUnSuccessful;
             }

@@ -204,10 +204,10 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls
                 // Any state below Unsubmitted counts as "not submitted". This covers the -100
                 // default used when no outbound row exists and the cancelled status, so the -100
                 // default must stay below Unsubmitted.
-                if (iState_Enrollment < (int)eEnrollmentsOutbound.enumTransmitStatus.Unsubmitted)
+                if (iState_Enrollment < (int)eEnrollmentsOutbound.enumTransmitStatus.Submitted_By_PRM)
                 {   // show icon as 'Enrollment not submitted'
                     _buttonEnrollment.Image = PrmApplication.ApplicationContext.MenuToolbarImageList.Images[cENROLL_UNSUBMITTED_IMAGE_INDEX]; // rocket
-                    if (iState_Enrollment == (int)eEnrollmentsOutbound.enumTransmitStatus.DataSentToCancelledStatus)
+                    if (iState_Enrollment == (int)eEnrollmentsOutbound.enumTransmitStatus.Cancelled)
                     {
                         _buttonEnrollment.ToolTipText = "Submit Enrollment (Request has been Cancelled)";
                         _buttonEnrollment.Text = "Submit Enrollment";
@@ -220,9 +220,9 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls
                     // button to submit
                     startRefreshTimerEnrolls = false;
                 }
-                else if (iState_Enrollment == (int)eEnrollmentsOutbound.enumTransmitStatus.Unsubmitted || 
-                         iState_Enrollment == (int)eEnrollmentsOutbound.enumTransmitStatus.SentToEDIFileGenerated || 
-                         iState_Enrollment == (int)eEnrollmentsOutbound.enumTransmitStatus.SentToFileArchived ) 
+                else if (iState_Enrollment == (int)eEnrollmentsOutbound.enumTransmitStatus.Submitted_By_PRM || 
+                         iState_Enrollment == (int)eEnrollmentsOutbound.enumTransmitStatus.Successfully_Transmitted_To_DralanoVault || 
+                         iState_Enrollment == (int)eEnrollmentsOutbound.enumTransmitStatus.Successfully_Converted_To_X12_Format ) 
                 {   // show icon as 'In Progress'
                     _buttonEnrollment.Image = PrmApplication.ApplicationContext.MenuToolbarImageList.Images[cENROLL_INPROGRESS_IMAGE_INDEX]; // spinning arrow
                     _buttonEnrollment.ToolTipText = "Enrollment In Progress";
@@ -230,26 +230,26 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls
                     if (_iTimerCount < 6) // quit after 1.5 minutes
                         startRefreshTimerEnrolls = true;
                 }
-                else if (iState_Enrollment == (int)eEnrollmentsOutbound.enumTransmitStatus.SentToConvertingProcessCompleted || 
-                         iState_Enrollment == (int)eEnrollmentsOutbound.enumTransmitStatus.SentToClearingHouseBatchViaFTP ||
-                         iState_Enrollment == (int)eEnrollmentsOutbound.enumTransmitStatus.DataReceived ||
-                         iState_Enrollment == (int)eEnrollmentsOutbound.enumTransmitStatus.DataSentToProcessCompletedSuccessful) 
+                else if (iState_Enrollment == (int)eEnrollmentsOutbound.enumTransmitStatus.Successfully_Received_Ack_File_From_ClearingHouse_FTP_Site || 
+                         iState_Enrollment == (int)eEnrollmentsOutbound.enumTransmitStatus.Response997_Accepted ||
+                         iState_Enrollment == (int)eEnrollmentsOutbound.enumTransmitStatus.Intermediate_Status_001_Accepted ||
+                         iState_Enrollment == (int)eEnrollmentsOutbound.enumTransmitStatus.Final_Status_Accepted) 
                 {   // show icon as 'SubmittedSuccessful'
                     _buttonEnrollment.Image = PrmApplication.ApplicationContext.MenuToolbarImageList.Images[cENROLL_SUBMITTED_SUCCESSFUL_IMAGE_INDEX]; // green checkmark
                     _buttonEnrollment.ToolTipText = "Enrollment Submitted/Successful";
                     _buttonEnrollment.Text = "Submitted/Successful";
                     startRefreshTimerEnrolls = false;
                 }
-                else if (iState_Enrollment == (int)eEnrollmentsOutbound.enumTransmitStatus.SentToEDIFileError || 
-                         iState_Enrollment == (int)eEnrollmentsOutbound.enumTransmitStatus.SentToProcessError || 
-                         iState_Enrollment == (int)eEnrollmentsOutbound.enumTransmitStatus.DataSentToParseDataSuccessful || 
-                         iState_Enrollment == (int)eEnrollmentsOutbound.enumTransmitStatus.DataSentToCreateXMLFilesSuccessful || 
-                         iState_Enrollment == (int)eEnrollmentsOutbound.enumTransmitStatus.DataSentToCreateXMLFilesFailed || 
-                         iState_Enrollment == (int)eEnrollmentsOutbound.enumTransmitStatus.DataSentToCreateXMLFilesCompletedButTransactionsFailed ||
-                         iState_Enrollment == (int)eEnrollmentsOutbound.enumTransmitStatus.DataSentToFileArchiveError ||
-                         iState_Enrollment == (int)eEnrollmentsOutbound.enumTransmitStatus.DataSentToInsertAcknowledgementResultsError || 
-                         iState_Enrollment == (int)eEnrollmentsOutbound.enumTransmitStatus.DataSentToRemoveAcknowledgementResultsError ||
-                         iState_Enrollment == (int)eEnrollmentsOutbound.enumTransmitStatus.DataSentToProcessCompletedError)
+                else if (iState_Enrollment == (int)eEnrollmentsOutbound.enumTransmitStatus.Error_Transmitting_To_DralanoVault || 
+                         iState_Enrollment == (int)eEnrollmentsOutbound.enumTransmitStatus.Error_Converting_To_X12_Format || 
+                         iState_Enrollment == (int)eEnrollmentsOutbound.enumTransmitStatus.Error_Receiving_Ack_File_From_ClearingHouse_FTP_Site || 
+                         iState_Enrollment == (int)eEnrollmentsOutbound.enumTransmitStatus.Response997_Accepted_But_Errors_Were_Noted || 
+                         iState_Enrollment == (int)eEnrollmentsOutbound.enumTransmitStatus.Response997_Rejected_Message_Authentication_Code_Failed || 
+                         iState_Enrollment == (int)eEnrollmentsOutbound.enumTransmitStatus.Response997_Rejected ||
+                         iState_Enrollment == (int)eEnrollmentsOutbound.enumTransmitStatus.Response997_Rejected_Assurance_Failed_Validity_Tests ||
+                         iState_Enrollment == (int)eEnrollmentsOutbound.enumTransmitStatus.Response997_Reject_Content_After_Decryption_Could_Not_Be_Analyzed || 
+                         iState_Enrollment == (int)eEnrollmentsOutbound.enumTransmitStatus.Intermediate_Status_001_Rejected ||
+                         iState_Enrollment == (int)eEnrollmentsOutbound.enumTransmitStatus.Final_Status_Rejected)
                 {   // show icon as 'SubmittedUnSuccessful'
                     _buttonEnrollment.Image = PrmApplication.ApplicationContext.MenuToolbarImageList.Images[cENROLL_SUBMITTED_UNSUCCESSFULL_IMAGE_INDEX]; // red X
                     _buttonEnrollment.ToolTipText = "Enrollment Submitted/Unsuccessful";
@@ -264,10 +264,10 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls
                 _buttonDemographics.Enabled = true;
                 // Same rule as for enrollment: the -100 default and the cancelled status both fall
                 // below Unsubmitted and show the submit icon.
-                if (iState_Demographics < (int)eDemographicsOutbound.enumTransmitStatus.Unsubmitted)
+                if (iState_Demographics < (int)eDemographicsOutbound.enumTransmitStatus.Submitted_By_PRM)
                 {   // show icon as 'Demographics not submitted'
                     _buttonDemographics.Image = PrmApplication.ApplicationContext.MenuToolbarImageList.Images[cDEMOGRAPHICS_AVAILABLE_IMAGE_INDEX]; // rocket
-                    if (iState_Demographics == (int)eDemographicsOutbound.enumTransmitStatus.DataSentToCancelledStatus)
+                    if (iState_Demographics == (int)eDemographicsOutbound.enumTransmitStatus.Cancelled)
                     {
                         _buttonDemographics.ToolTipText = "Submit Demographics  (Request has been Cancelled)";
                         _buttonDemographics.Text = "Submit Demographics"; 
@@ -280,9 +280,9 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls
                     // button to submit
                     startRefreshTimerDemos = false;
                 }
-                else if (iState_Demographics == (int)eDemographicsOutbound.enumTransmitStatus.Unsubmitted ||
-                         iState_Demographics == (int)eDemographicsOutbound.enumTransmitStatus.SentToEDIFileGenerated ||
-                         iState_Demographics == (int)eDemographicsOutbound.enumTransmitStatus.SentToFileArchived)
+                else if (iState_Demographics == (int)eDemographicsOutbound.enumTransmitStatus.Submitted_By_PRM ||
+                         iState_Demographics == (int)eDemographicsOutbound.enumTransmitStatus.Successfully_Transmitted_To_DralanoVault ||
+                         iState_Demographics == (int)eDemographicsOutbound.enumTransmitStatus.Successfully_Created_Request_Format)
                 {   // show icon as 'Demographics In Progress'
                     _buttonDemographics.Image = PrmApplication.ApplicationContext.MenuToolbarImageList.Images[cDEMOGRAPHICS_INPROGRESS_IMAGE_INDEX]; // spinning arrow
                     _buttonDemographics.ToolTipText = "Demographics In Progress";
@@ -292,22 +292,22 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls
                     if (_iTimerCount < 6)
                         startRefreshTimerDemos = true;
                 }
-                else if (iState_Demographics == (int)eDemographicsOutbound.enumTransmitStatus.SentToConvertingProcessCompleted || 
-                         iState_Demographics == (int)eDemographicsOutbound.enumTransmitStatus.SentToClearingHouseBatchViaFTP || 
-                         iState_Demographics == (int)eDemographicsOutbound.enumTransmitStatus.DataReceived ||
-                         iState_Demographics == (int)eDemographicsOutbound.enumTransmitStatus.DataSentToProcessCompletedSuccessful)
+                else if (iState_Demographics == (int)eDemographicsOutbound.enumTransmitStatus.Successfully_Received_Ack_File_From_ClearingHouse_FTP_Site || 
+                         iState_Demographics == (int)eDemographicsOutbound.enumTransmitStatus.Intermediate_Status_001_Accepted || 
+                         iState_Demographics == (int)eDemographicsOutbound.enumTransmitStatus.Intermediate_Status_002_Accepted ||
+                         iState_Demographics == (int)eDemographicsOutbound.enumTransmitStatus.Final_Status_Accepted)
                 {   // show icon as 'Demographics SubmittedSuccessful'
                     _buttonDemographics.Image = PrmApplication.ApplicationContext.MenuToolbarImageList.Images[cDEMOGRAPHICS_SUBMIT_IMAGE_INDEX]; // green checkmark
                     _buttonDemographics.ToolTipText = "Demographics Submitted/Successful";
                     _buttonDemographics.Text = "Submitted/Successful";
                     startRefreshTimerDemos = false;
                 }
-                else if (iState_Demographics == (int)eDemographicsOutbound.enumTransmitStatus.SentToEDIFileError ||
-                         iState_Demographics == (int)eDemographicsOutbound.enumTransmitStatus.SentToProcessError ||
-                         iState_Demographics == (int)eDemographicsOutbound.enumTransmitStatus.DataSentToParseDataSuccessful ||
-                         iState_Demographics == (int)eDemographicsOutbound.enumTransmitStatus.DataSentToCreateXMLFilesFailed || 
-                         iState_Demographics == (int)eDemographicsOutbound.enumTransmitStatus.DataSentToFileArchiveError ||
-                         iState_Demographics == (int)eDemographicsOutbound.enumTransmitStatus.DataSentToProcessCompletedError)
+                else if (iState_Demographics == (int)eDemographicsOutbound.enumTransmitStatus.Error_Transmitting_To_DralanoVault ||
+                         iState_Demographics == (int)eDemographicsOutbound.enumTransmitStatus.Error_Creating_Request_Format ||
+                         iState_Demographics == (int)eDemographicsOutbound.enumTransmitStatus.Error_Receiving_Ack_File_From_ClearingHouse_FTP_Site ||
+                         iState_Demographics == (int)eDemographicsOutbound.enumTransmitStatus.Intermediate_Status_001_Rejected || 
+                         iState_Demographics == (int)eDemographicsOutbound.enumTransmitStatus.Intermediate_Status_002_Rejected ||
+                         iState_Demographics == (int)eDemographicsOutbound.enumTransmitStatus.Final_Status_Rejected)
                 {   // show icon as 'Demographics SubmittedUnSuccessful'
                     _buttonDemographics.Image = PrmApplication.ApplicationContext.MenuToolbarImageList.Images[cDEMOGRAPHICS_FAIL_IMAGE_INDEX]; // Red X
                     _buttonDemographics.ToolTipText = "Demographics Submitted/Unsuccessful";
@@ -480,15 +480,15 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls
                     {
                         // ask if they want to cancel
                         msg = "The Demographics request is currently being processed.\r\n\r\n";
-                        if (state == (int)eDemographicsOutbound.enumTransmitStatus.Unsubmitted)
+                        if (state == (int)eDemographicsOutbound.enumTransmitStatus.Submitted_By_PRM)
                         {
                             msg += "The Demographics request has been submitted, but waiting to be sent to Dralano Services.  If this status does not update, please make sure the Dralano Vault Sender and Downloader jobs are enabled and the Dralano Job Scheduler is working correctly.\r\n\r\n";
                         }
-                        else if (state == (int)eDemographicsOutbound.enumTransmitStatus.SentToEDIFileGenerated)
+                        else if (state == (int)eDemographicsOutbound.enumTransmitStatus.Successfully_Transmitted_To_DralanoVault)
                         {
                             msg += "The Demographics request has been successfully submitted to Dralano Services and is currently being validated.\r\n\r\n";
                         }
-                        else if (state == (int)eDemographicsOutbound.enumTransmitStatus.SentToFileArchived)
+                        else if (state == (int)eDemographicsOutbound.enumTransmitStatus.Successfully_Created_Request_Format)
                         {
                             msg += "The Demographics request has been successfully submitted to Dralano Services and is currently being converted to the requested format, so it can be submitted to the ClearingHouse FTP site.\r\n\r\n";
                         }
@@ -591,15 +591,15 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls
                     {
                         // ask if they want to cancel
                         msg = "The Enrollment request is currently being processed.\r\n\r\n";
-                        if (state == (int)eEnrollmentsOutbound.enumTransmitStatus.Unsubmitted)
+                        if (state == (int)eEnrollmentsOutbound.enumTransmitStatus.Submitted_By_PRM)
                         {
                             msg += "The Enrollment has been submitted, but waiting to be sent to Dralano Services.  If this status does not update, please make sure the Dralano Vault Sender and Downloader jobs are enabled and the Dralano Job Scheduler is working correctly.\r\n\r\n";
                         }
-                        else if (state == (int)eEnrollmentsOutbound.enumTransmitStatus.SentToEDIFileGenerated)
+                        else if (state == (int)eEnrollmentsOutbound.enumTransmitStatus.Successfully_Transmitted_To_DralanoVault)
                         {
                             msg += "The Enrollment has been successfully submitted to Dralano Services and is currently being validated.\r\n\r\n";
                         }
-                        else if (state == (int)eEnrollmentsOutbound.enumTransmitStatus.SentToFileArchived)
+                        else if (state == (int)eEnrollmentsOutbound.enumTransmitStatus.Successfully_Converted_To_X12_Format)
                         {
                             msg += "The Enrollment has been successfully submitted to Dralano Services and is currently being converted to X12 format, so it can be submitted to the ClearingHouse FTP site.\r\n\r\n";
                         }

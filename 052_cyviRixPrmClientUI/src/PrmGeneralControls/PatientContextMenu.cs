@@ -111,7 +111,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls
             this.patientUid = patientUid;
             this.appointmentUid = appointmentUid;
             this.visitUid = visitUid;
-            scheduleType = AppointmentBase.ScheduleTypes.None;
+            scheduleType = AppointmentBase.ScheduleTypes.PatientVisit;
             //
             // Check need additional objects
             //
@@ -160,7 +160,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls
                         //
                         // Can create visit for group
                         //
-                        if (scheduleType == AppointmentBase.ScheduleTypes.MultipleResourceSched)
+                        if (scheduleType == AppointmentBase.ScheduleTypes.GroupVisit)
                         {
                             // Reads rows the fetch above already placed in the local context; no
                             // further database query is made. Only the first row decides the
@@ -193,7 +193,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls
                                 currentVisit.clinicalNoteType = clinicalNoteType.Name;
                             }
                             currentVisit.IsCompleted = obj.VisitIsCompleted;
-                            if (scheduleType == AppointmentBase.ScheduleTypes.MultipleResourceSched)
+                            if (scheduleType == AppointmentBase.ScheduleTypes.GroupVisit)
                             {
                                 // For group schedules the patient name and uid come from the first
                                 // local Visit, since the fetched row alone does not supply the
@@ -224,7 +224,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls
                                     currentVisit.clinicalNoteType = clinicalNoteType.Name;
                                 }
                                 currentVisit.IsCompleted = visit.IsCompleted;
-                                if (scheduleType == AppointmentBase.ScheduleTypes.MultipleResourceSched)
+                                if (scheduleType == AppointmentBase.ScheduleTypes.GroupVisit)
                                 {
                                     currentVisit.PatientName = visit.Patient.Person.FullName;
                                 }
@@ -388,7 +388,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls
                 //
                 // Do we have a patient UID but not a visit
                 //
-                if (scheduleType != AppointmentBase.ScheduleTypes.MultipleResourceSched)
+                if (scheduleType != AppointmentBase.ScheduleTypes.GroupVisit)
                 {
                     // The new-visit choices are offered only when an appointment and patient exist
                     // but no visit has been created yet.
@@ -445,7 +445,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls
                     // 3/4/2024 the text becomes "Jane Doe: View Completed SOAP 3/4/2024..."; with
                     // no note type the word "Note" is used.
                     viewvisit_button.Text = String.Format ("{0}View {1} {2} {3}...",
-                        scheduleType == AppointmentBase.ScheduleTypes.MultipleResourceSched ? menu.PatientName + ": " : "",
+                        scheduleType == AppointmentBase.ScheduleTypes.GroupVisit ? menu.PatientName + ": " : "",
                         menu.IsCompleted == true ? "Completed" : "Incomplete",
                         String.IsNullOrEmpty (menu.clinicalNoteType) ? "Note" : menu.clinicalNoteType,
                         menu.visitDate.ToString ("d"));
@@ -460,7 +460,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls
                     contextMenu.Items.Add (viewvisit_button);
 
                     // Note approval is per visit and is left out for group schedules.
-                    if (scheduleType != AppointmentBase.ScheduleTypes.MultipleResourceSched)
+                    if (scheduleType != AppointmentBase.ScheduleTypes.GroupVisit)
                     {
                         //
                         // Note approval for the visit

@@ -10,6 +10,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls
 	using System.Linq;
 	using System.Text;
 	using System.Windows.Forms;
+	using MainMenu = cyviRix.Prm.Client.UI.MainMenu;
 	using System.Xml;
 	using System.Xml.Serialization;
 	using AppService.Core.Models.IntegrationPartners;
@@ -613,7 +614,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls
 
 					cyviRix.Prm.Client.UI.BaseControls.PrmForm parentForm = this.parentForm;
 					object[] parms = { new PatientOptionsDto() { PatientUid = patientUid, IntegrationPartnerUids = partners.Select(p => p.IntegrationPartnerUid).ToList() } };
-					Mobile.MobileBrowser.ControlMobileBrowser.Start(parentForm, EmbeddedBrowserEngine.CeforChromeBrowser, "HIE Partner", parms, typeof(FormClose));
+					Mobile.MobileBrowser.ControlMobileBrowser.Start(parentForm, EmbeddedBrowserEngine.CefSharp, "HIE Partner", parms, typeof(FormClose));
 				}
 			}
 		}
@@ -2207,7 +2208,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls
 				}
 				var parm = new OptionsDto() { PatientUid = patientUid, AppointmentUid = appointmentUid, VisitUid = visitUid, AccountUid = Guid.Empty };
 				object[] parms = new object[] { parm };
-				Mobile.MobileBrowser.ControlMobileBrowser.Start(this, EmbeddedBrowserEngine.CeforChromeBrowser, "Patient Information", parms, typeof(FormClose));
+				Mobile.MobileBrowser.ControlMobileBrowser.Start(this, EmbeddedBrowserEngine.CefSharp, "Patient Information", parms, typeof(FormClose));
 			}
 		}
 

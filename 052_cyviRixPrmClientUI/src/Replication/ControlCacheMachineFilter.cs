@@ -188,7 +188,7 @@ namespace cyviRix.Prm.Client.UI.Replication
                 lcm.ReplicationMode = mode;
                 oc.SaveChanges();
 			}
-			return FormSearch.ProcessButtonActions.Query;
+			return FormSearch.ProcessButtonActions.PerformSearch;
 			
 		}
 
@@ -214,7 +214,7 @@ namespace cyviRix.Prm.Client.UI.Replication
                     oc.ExecuteNonQuery(dsc);
                 }
             }
-            return FormSearch.ProcessButtonActions.Query;
+            return FormSearch.ProcessButtonActions.PerformSearch;
         }
         
 		#endregion

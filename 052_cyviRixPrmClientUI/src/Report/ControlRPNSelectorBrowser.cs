@@ -732,7 +732,7 @@ namespace cyviRix.Prm.Client.UI.Report
         private void PrintAttachmentWithTextControl(ObjectContext context, Attachment attachment, IChartAccessUtilities chartAccessUtilities, Visit visit,
             DisclosureReasonData drd, PrintDocument printDocument)
         {
-            var templateUid = PrmApplication.ApplicationContext.CurrentUser.GetSetting<Guid>(SettingType.UserPreferences, "PrintAttachmentTemplateUid", SystemGuid.DefaultRPNPrintAttachmentTemplate);
+            var templateUid = PrmApplication.ApplicationContext.CurrentUser.GetSetting<Guid>(SettingType.Desktop, "PrintAttachmentTemplateUid", SystemGuid.DefaultRPNPrintAttachmentTemplate);
             if (templateUid == Guid.Empty)
                 templateUid = SystemGuid.DefaultRPNPrintAttachmentTemplate;
             ListFormattingTemplate template = new ListFormattingTemplateFactory(context).FindObject(templateUid);

@@ -160,7 +160,7 @@ namespace cyviRix.Prm.Client.UI.Report {
             this.toolBarOPS.FindTemplate.SelectionChanged += new EventHandler(FindTemplate_SelectionChanged);
             // Starts the template picker on the saved choice, falling back to the default if the
             // setting is empty.
-            this.toolBarOPS.FindTemplate.SelectedGuid = PrmApplication.ApplicationContext.CurrentUser.GetSetting<Guid>(SettingType.User, "TemplateUid", SystemGuid.DefaultOPSTemplate);
+            this.toolBarOPS.FindTemplate.SelectedGuid = PrmApplication.ApplicationContext.CurrentUser.GetSetting<Guid>(SettingType.OPS, "TemplateUid", SystemGuid.DefaultOPSTemplate);
             if (this.toolBarOPS.FindTemplate.SelectedGuid == Guid.Empty) {
                 this.toolBarOPS.FindTemplate.SelectedGuid = SystemGuid.DefaultOPSTemplate;
             }
@@ -463,7 +463,7 @@ namespace cyviRix.Prm.Client.UI.Report {
             this.cau.LoadRestrictedUidLists(PatientUid);
             this.outputTextControl.EditMode = TXTextControl.EditMode.ReadAndSelect;
             this.outputTextControl.ViewMode = TXTextControl.ViewMode.PageView;
-            Guid templateUid = PrmApplication.ApplicationContext.CurrentUser.GetSetting<Guid>(SettingType.User, "TemplateUid", SystemGuid.DefaultOPSTemplate);
+            Guid templateUid = PrmApplication.ApplicationContext.CurrentUser.GetSetting<Guid>(SettingType.OPS, "TemplateUid", SystemGuid.DefaultOPSTemplate);
             // An empty stored setting falls back to the default summary template.
             if (templateUid.Equals(Guid.Empty)) {
                 templateUid = SystemGuid.DefaultOPSTemplate;
@@ -474,7 +474,7 @@ namespace cyviRix.Prm.Client.UI.Report {
             // default, so later loads and the toolbar agree. The default itself is assumed to
             // exist.
             if (template == null) {
-                PrmApplication.ApplicationContext.CurrentUser.SetSetting(SettingType.User.ToString(), "TemplateUid", SystemGuid.DefaultOPSTemplate);
+                PrmApplication.ApplicationContext.CurrentUser.SetSetting(SettingType.OPS.ToString(), "TemplateUid", SystemGuid.DefaultOPSTemplate);
                 templateUid = SystemGuid.DefaultOPSTemplate;
                 template = factoryFormattingTemplate.FindObject(templateUid);
             }
@@ -680,7 +680,7 @@ namespace cyviRix.Prm.Client.UI.Report {
                 using (ObjectContext childContext = GetChildObjectContext()) {
                     // Saving the setting before LoadOPSView matters because LoadOPSView reads the
                     // template from the user setting, not from the picker.
-                    PrmApplication.ApplicationContext.CurrentUser.SetSetting(SettingType.User, "TemplateUid", toolBarOPS.FindTemplate.SelectedGuid);
+                    PrmApplication.ApplicationContext.CurrentUser.SetSetting(SettingType.OPS, "TemplateUid", toolBarOPS.FindTemplate.SelectedGuid);
                     childContext.SaveChanges();
                 }
                 // Clears the old output before the new template is interpreted into the same
@@ -795,7 +795,7 @@ namespace cyviRix.Prm.Client.UI.Report {
             using (ObjectContext childContext = this.GetChildObjectContext()) {
                 // Reads the stored template again rather than the loaded one, so printing follows
                 // the current setting.
-                Guid templateUid = PrmApplication.ApplicationContext.CurrentUser.GetSetting<Guid>(SettingType.User, "TemplateUid", SystemGuid.DefaultOPSTemplate);
+                Guid templateUid = PrmApplication.ApplicationContext.CurrentUser.GetSetting<Guid>(SettingType.OPS, "TemplateUid", SystemGuid.DefaultOPSTemplate);
                 if (templateUid == System.Guid.Empty) {
                     templateUid = SystemGuid.DefaultOPSTemplate;
                 }

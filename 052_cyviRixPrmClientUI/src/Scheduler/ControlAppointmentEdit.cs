@@ -399,7 +399,7 @@ namespace cyviRix.Prm.Client.UI.Scheduler
 
             if (this.appointment != null)
             {
-                if (this.appointment.PatientUid != Guid.Empty || this.appointment.ScheduleType != Appointment.ScheduleTypes.Appointment)
+                if (this.appointment.PatientUid != Guid.Empty || this.appointment.ScheduleType != Appointment.ScheduleTypes.PatientVisit)
                 {
                     if (this.appointment.RecurringInstanceUid == Guid.Empty)
                     {
@@ -487,7 +487,7 @@ namespace cyviRix.Prm.Client.UI.Scheduler
                 // Without a start date, the current time truncated to the minute is used.
                 appointment = Appointment.CreateAppointment(objectContext, appointmentUid == Guid.Empty ? Guid.NewGuid() : appointmentUid,
                         calendarUid, patientUid, startDate.HasValue ? startDate.Value : DateTime.Parse(DateTime.Now.ToString("g")),
-                        Guid.Empty, Appointment.ScheduleTypes.Appointment);
+                        Guid.Empty, Appointment.ScheduleTypes.PatientVisit);
 
                 // When the practice setting is on, the service site may switch to the patient's
                 // site, but only after a Yes in the confirm dialog.
@@ -582,12 +582,12 @@ namespace cyviRix.Prm.Client.UI.Scheduler
                     formName += " Event";
                     break;
 
-                case Appointment.ScheduleTypes.Block:
+                case Appointment.ScheduleTypes.BlockingEvent:
 
                     formName += " Blocked";
                     break;
 
-                case Appointment.ScheduleTypes.Group:
+                case Appointment.ScheduleTypes.GroupVisit:
                     formName += " Group";
                     break;
 
@@ -1216,7 +1216,7 @@ namespace cyviRix.Prm.Client.UI.Scheduler
                 controlAppointment.SetControlDisplay(controlScheduleType.ScheduleType);
             }
 
-            if (controlScheduleType.ScheduleType == Appointment.ScheduleTypes.Appointment)
+            if (controlScheduleType.ScheduleType == Appointment.ScheduleTypes.PatientVisit)
             {
                 if (controlAppointmentAccount != null)
                 {
@@ -1242,7 +1242,7 @@ namespace cyviRix.Prm.Client.UI.Scheduler
 
             switch (controlScheduleType.ScheduleType)
             {
-                case Appointment.ScheduleTypes.Appointment:
+                case Appointment.ScheduleTypes.PatientVisit:
 
                     // The patient tabs appear only once a patient is set. Without one, an
                     // Appointment keeps only its main pages.
@@ -1303,7 +1303,7 @@ namespace cyviRix.Prm.Client.UI.Scheduler
                     }
                     break;
                 case Appointment.ScheduleTypes.Event:
-                case Appointment.ScheduleTypes.Block:
+                case Appointment.ScheduleTypes.BlockingEvent:
                     if (this.tabControl.TabPages.Contains(this.pageAccount))
                     {
                         this.tabControl.TabPages.Remove(this.pageAccount);
@@ -1331,7 +1331,7 @@ namespace cyviRix.Prm.Client.UI.Scheduler
                     // Disable patient recall and referral source for events and blocks
                     isLinkedSchedule = true;
                     break;
-                case Appointment.ScheduleTypes.Group:
+                case Appointment.ScheduleTypes.GroupVisit:
                     if (this.tabControl.TabPages.Contains(this.pageAccount))
                     {
                         this.tabControl.TabPages.Remove(this.pageAccount);
@@ -1966,7 +1966,7 @@ namespace cyviRix.Prm.Client.UI.Scheduler
             {
                 // For the Appointment type, the recurrence page needs a patient. A series instance
                 // loses the page.
-                if (this.appointment != null && this.appointment.ScheduleType == Appointment.ScheduleTypes.Appointment && this.appointment.PatientUid == Guid.Empty)
+                if (this.appointment != null && this.appointment.ScheduleType == Appointment.ScheduleTypes.PatientVisit && this.appointment.PatientUid == Guid.Empty)
                 {
                     this.tabControl.SelectedTab = this.pageAppointment;
                     MessageBox.Show("The patient must be set for the appointment before proceeding to appointment recurrence.", "Patient Not Selected", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -2224,7 +2224,7 @@ namespace cyviRix.Prm.Client.UI.Scheduler
             this.controlScheduleType.Dock = System.Windows.Forms.DockStyle.Top;
             this.controlScheduleType.Location = new System.Drawing.Point(0, 0);
             this.controlScheduleType.Name = "controlScheduleType";
-            this.controlScheduleType.ScheduleType = cyviRix.Prm.BusinessObject.Appointment.ScheduleTypes.Appointment;
+            this.controlScheduleType.ScheduleType = cyviRix.Prm.BusinessObject.Appointment.ScheduleTypes.PatientVisit;
             this.controlScheduleType.Size = new System.Drawing.Size(782, 49);
             this.controlScheduleType.TabIndex = 2;
             this.controlScheduleType.RadioButtonChanged += new System.EventHandler(this.controlScheduleType_RadioButtonChanged);

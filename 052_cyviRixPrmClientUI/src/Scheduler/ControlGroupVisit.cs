@@ -650,7 +650,7 @@ namespace cyviRix.Prm.Client.UI.Scheduler
             this.findSupervisingProvider.ControlContextKey = "";
             this.findSupervisingProvider.DisplayOrderColumn = null;
             this.findSupervisingProvider.FindTableName = "ViewProvider";
-            this.findSupervisingProvider.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Center;
+            this.findSupervisingProvider.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.findSupervisingProvider.LabelText = "Supervising Provider";
             this.findSupervisingProvider.LeftSideOffset = 104;
             this.findSupervisingProvider.Location = new System.Drawing.Point(259, 48);
@@ -679,7 +679,7 @@ namespace cyviRix.Prm.Client.UI.Scheduler
             this._findFinancialCenter.ControlContextKey = "FinancialCenterUid";
             this._findFinancialCenter.DisplayOrderColumn = null;
             this._findFinancialCenter.FindTableName = "FinancialCenter";
-            this._findFinancialCenter.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Center;
+            this._findFinancialCenter.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this._findFinancialCenter.LabelText = "Financial Center";
             this._findFinancialCenter.LeftSideOffset = 104;
             this._findFinancialCenter.Location = new System.Drawing.Point(11, 106);
@@ -732,7 +732,7 @@ namespace cyviRix.Prm.Client.UI.Scheduler
             this.findTextServiceSite.ControlContextKey = "ServiceSiteUid";
             this.findTextServiceSite.DisplayOrderColumn = null;
             this.findTextServiceSite.FindTableName = "ListServiceSite";
-            this.findTextServiceSite.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Center;
+            this.findTextServiceSite.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.findTextServiceSite.LabelText = "Service Site";
             this.findTextServiceSite.LeftSideOffset = 96;
             this.findTextServiceSite.Location = new System.Drawing.Point(11, 48);
@@ -751,7 +751,7 @@ namespace cyviRix.Prm.Client.UI.Scheduler
             this.findTextRenderingProvider.ControlContextKey = "";
             this.findTextRenderingProvider.DisplayOrderColumn = null;
             this.findTextRenderingProvider.FindTableName = "ViewProvider";
-            this.findTextRenderingProvider.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Center;
+            this.findTextRenderingProvider.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.findTextRenderingProvider.LabelText = "Rendering Provider";
             this.findTextRenderingProvider.LeftSideOffset = 104;
             this.findTextRenderingProvider.Location = new System.Drawing.Point(259, 20);
@@ -769,7 +769,7 @@ namespace cyviRix.Prm.Client.UI.Scheduler
             this.findTextClaimingProvider.ControlContextKey = "ProviderUid";
             this.findTextClaimingProvider.DisplayOrderColumn = null;
             this.findTextClaimingProvider.FindTableName = "ViewProvider";
-            this.findTextClaimingProvider.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Center;
+            this.findTextClaimingProvider.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.findTextClaimingProvider.LabelText = "Billing Provider";
             this.findTextClaimingProvider.LeftSideOffset = 96;
             this.findTextClaimingProvider.Location = new System.Drawing.Point(11, 20);

@@ -27,7 +27,7 @@ namespace cyviRix.Prm.Client.UI.Statements
             // gone.
             BatchProcessUid = batchProcessUid;
 
-            using (ControlMobileBrowser pv = new ControlMobileBrowser(Interfaces.EmbeddedBrowserEngine.Chromium))
+            using (ControlMobileBrowser pv = new ControlMobileBrowser(Interfaces.EmbeddedBrowserEngine.CefSharp))
             using (var dlg = new FormClose("On Demand Statement Viewer", pv))
             {
                 // The close button is hidden and shrunk to one pixel so the browser content fills

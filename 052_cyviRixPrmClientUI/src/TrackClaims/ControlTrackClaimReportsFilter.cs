@@ -673,7 +673,7 @@ namespace cyviRix.Prm.Client.UI.TrackClaims
                 // Runs whether or not the status was accepted.
                 context.SaveChanges();
             }
-            return FormSearch.ProcessButtonActions.RefreshItemOnly;
+            return FormSearch.ProcessButtonActions.Refresh;
         }
 
         protected FormSearch.ProcessButtonActions MarkViewed(IEntityObject eo, PrmSpreadSingleSheetNeo spread, int row, out string statusText)
@@ -693,7 +693,7 @@ namespace cyviRix.Prm.Client.UI.TrackClaims
                 }
                 context.SaveChanges();
             }
-            return FormSearch.ProcessButtonActions.RefreshItemOnly;
+            return FormSearch.ProcessButtonActions.Refresh;
         }
 
         /*************************************************************************************

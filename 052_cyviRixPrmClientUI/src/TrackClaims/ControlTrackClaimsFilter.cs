@@ -30,8 +30,6 @@ namespace cyviRix.Prm.Client.UI.TrackClaims
 {
     public partial class ControlTrackClaimsFilter : ControlSuperbillFilter
     {
-        private System.Drawing.SizeF AutoScaleDimensions;
-        private System.Drawing.Size Size;
         //==========
         // FIELDS
         //==========

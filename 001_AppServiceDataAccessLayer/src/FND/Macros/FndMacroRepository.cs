@@ -110,7 +110,7 @@ namespace AppService.DataAccessLayer.FND.Macros
 
                     var currentUserDto = new CurrentUserDto { Login = this.currentUserContext.CurrentUser.Username, UserUid = this.currentUserContext.CurrentUser.UserId };
 
-                    var processParameters = new ProcessMacroActionParameters.Builder()
+                    var processParameters = new AppService.Core.Models.Macros.ProcessMacroActionParameters.Builder()
                         .MacroUid(macro.MacroUid)
                         .MacroName(macro.Name)
                         .DxUid(dxId)

@@ -461,7 +461,7 @@ namespace AppService.DataAccessLayer.IntegrationPartners.CommonWell
 
         private PersonResponse CreatePerson(CommonWellRepositoryParameterDto parameterDto, PatientResponse currentPatient)
         {
-            Person possibleNewPerson = parameterDto.CommonWellObjectFactory.MapPatientToPerson(currentPatient);
+            var possibleNewPerson = parameterDto.CommonWellObjectFactory.MapPatientToPerson(currentPatient);
             return GetResponseAndSendError(parameterDto.CommonWellApiRepository.addNewPerson(possibleNewPerson)); ;
         }
 
@@ -535,7 +535,7 @@ namespace AppService.DataAccessLayer.IntegrationPartners.CommonWell
                 return null;
             }
 
-            Identifier lala = null;
+            CommonWellIdentifier lala = null;
             if (currentPatient.identifier != null && currentPatient.identifier.Length > 0 && currentPatient.identifier[0].assigner != "urn:oid:" + parameterDto.OrgOid)
             {
                 if (pr.details?.identifier != null)
@@ -633,7 +633,7 @@ namespace AppService.DataAccessLayer.IntegrationPartners.CommonWell
             PatientResponse currentPatient, out bool keyChanged)
         {
             keyChanged = false;
-            Patient newPartialPatient = parameterDto.CommonWellObjectFactory.mapToCommonWellPatient(hiePatient.Person, currentPatient);
+            var newPartialPatient = parameterDto.CommonWellObjectFactory.mapToCommonWellPatient(hiePatient.Person, currentPatient);
 
             // The key has changed we need to create a new patient and merge the old one
             if (newPartialPatient.identifier[0].key != currentPatient.identifier[0].key ||
@@ -664,7 +664,7 @@ namespace AppService.DataAccessLayer.IntegrationPartners.CommonWell
 
         private PatientResponse AddPatient(CommonWellRepositoryParameterDto paramterDto, Person person, PatientResponse currentPatient)
         {
-            Patient newPatient = paramterDto.CommonWellObjectFactory.mapToCommonWellPatient(person, currentPatient);
+            var newPatient = paramterDto.CommonWellObjectFactory.mapToCommonWellPatient(person, currentPatient);
             return GetResponseAndSendError(paramterDto.CommonWellApiRepository.addPatient(newPatient));
         }
 

@@ -42,7 +42,7 @@ namespace AppService.DataAccessLayer.Patients.ExternalPatients
             {
                 using (var filter = new ExternalPatientFilter(_dbContextProvider.DBContext, oc, _currentUserContext.CurrentUser, _patientMapperService))
                 {
-                    return filter.GetExternalPatients(externalPatientListId, dateFilterForHasCharge: dateFilterForHasCharge).ToList();
+                    return filter.GetExternalPatients(externalPatientListId, null, dateFilterForHasCharge).ToList();
                 }
             }
         }

@@ -516,9 +516,9 @@ namespace AppService.WebApi.Controllers.PatientControllers
             var auditDescription = "Viewing an Attachment - " + (result != null && result.Result.FileName != null ? result.Result.FileName : "Unknown file");
 
             // Each successful view is recorded as a portal disclosure of printed information with
-            // an empty clinic id. The record is written before the response is returned, so a
+            // an empty visit id. The record is written before the response is returned, so a
             // failure to write it means the document is not sent.
-            _auditPatientRepository.AuditPatientAccess(patientId: patientId, clinicId: Guid.Empty, disclosureMethod: RecordDisclosureAuditBase.DisclosureMethods.Portal, disclosureTypes: RecordDisclosureAuditBase.DisclosureTypes.PrintedInformation, IsPortals: RecordDisclosureAuditBase.IsPortals.Yes, auditDescription: auditDescription);
+            _auditPatientRepository.AuditPatientAccess(patientId: patientId, visitId: Guid.Empty, disclosureMethod: RecordDisclosureAuditBase.DisclosureMethods.Portal, disclosureType: RecordDisclosureAuditBase.DisclosureTypes.PrintedInformation, isPortal: RecordDisclosureAuditBase.IsPortals.Yes, optionalDisclosurePurpose: auditDescription);
             return Ok(result.Result);
         }
 
@@ -562,7 +562,7 @@ namespace AppService.WebApi.Controllers.PatientControllers
             // description prefix.
             var auditDescription = "Downloading an Attachment - " + (result != null && result.Result.FileName != null ? result.Result.FileName : "Unknown file");
 
-            _auditPatientRepository.AuditPatientAccess(patientId: patientId, clinicId: Guid.Empty, disclosureMethod: RecordDisclosureAuditBase.DisclosureMethods.Portal, disclosureTypes: RecordDisclosureAuditBase.DisclosureTypes.PrintedInformation, IsPortals: RecordDisclosureAuditBase.IsPortals.Yes, auditDescription: auditDescription);
+            _auditPatientRepository.AuditPatientAccess(patientId: patientId, visitId: Guid.Empty, disclosureMethod: RecordDisclosureAuditBase.DisclosureMethods.Portal, disclosureType: RecordDisclosureAuditBase.DisclosureTypes.PrintedInformation, isPortal: RecordDisclosureAuditBase.IsPortals.Yes, optionalDisclosurePurpose: auditDescription);
             return Ok(result.Result);
         }
 

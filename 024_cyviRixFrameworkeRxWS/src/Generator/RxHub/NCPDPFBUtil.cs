@@ -1,6 +1,5 @@
 using System.IO;
 using Neo.Core;
-using Neo.Utility;
 using cyviRix.Framework.eRxWS;
 using cyviRix.Framework.Exceptions;
 using cyviRix.Framework.Interfaces;

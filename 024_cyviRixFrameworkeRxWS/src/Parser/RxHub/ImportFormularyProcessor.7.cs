@@ -4,17 +4,10 @@ using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
 using cyviRix.Framework.Interfaces; 
-using cyviRix.Framework.Common;
-using cyviRix.Framework.BusinessObjects; 
 using cyviRix.Framework.Exceptions; 
-using cyviRix.Prm.BusinessObject.Common.Transmit;
-using cyviRix.Prm.BusinessObject.Shared;
-using cyviRix.Prm.BusinessObject.Structures;
 using log4net;
 
 
-using cyviRix.Prm.BusinessObject.Common;
-using cyviRix.Prm.BusinessObject.Transmit;
 
 namespace cyviRix.Framework.eRxWS.Parser.RxHub
 {

@@ -1,4 +1,3 @@
-using cyviRix.Framework.eRxWS.BusinessObject.RxHub;
 using log4net;
 using System;
 using System.Data.SqlClient;

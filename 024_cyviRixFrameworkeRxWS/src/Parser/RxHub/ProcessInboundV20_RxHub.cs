@@ -13,7 +13,6 @@ using cyviRix.Prm.BusinessObject;
 using cyviRix.Framework.Xml;
 using cyviRix.Framework.Interfaces;
 
-using cyviRix.Framework.IO;
 using System.Xml.Linq;
 using System.Xml.XPath;
 using cyviRix.Framework.Exceptions;

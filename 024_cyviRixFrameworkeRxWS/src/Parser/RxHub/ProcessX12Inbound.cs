@@ -8,7 +8,6 @@ using System.Xml.Serialization;
 using cyviRix.Framework.Exceptions;
 using cyviRix.FrameworkBO.Util;
 using cyviRix.Framework.Util;
-using cyviRix.Framework.X12_270_271;
 
 namespace cyviRix.Framework.eRxWS.Parser.RxHub
 {

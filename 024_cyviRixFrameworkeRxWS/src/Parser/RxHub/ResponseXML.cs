@@ -3,7 +3,6 @@ using Neo;
 using Neo.Core;
 using log4net;
 using cyviRix.FrameworkBO.Util;
-using cyviRix.Framework.InterfaceEngine.InterfaceEngine;
 using cyviRix.Framework.eRxWS.Interface;
 using cyviRix.Framework.Interfaces;
 using cyviRix.Framework.Util;

@@ -1,7 +1,6 @@
 using System;
 
 
-using cyviRix.Framework.BusinessObject;
 using cyviRix.Framework.Interfaces;
 using cyviRix.Framework.Exceptions;
 using cyviRix.Framework.Util;
@@ -12,7 +11,6 @@ using cyviRix.Framework.eRxWS.Interface;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Core.Qualifiers;
-using Neo.Database.SqlClient;
 
 using ICSharpCode.SharpZipLib.Zip;
 using ICSharpCode.SharpZipLib.Checksums;

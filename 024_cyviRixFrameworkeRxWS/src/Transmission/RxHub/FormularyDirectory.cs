@@ -9,7 +9,6 @@ using Neo.Core;
 using Neo.Database;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Framework;
-using cyviRix.Framework.Config;
 using cyviRix.Framework.Util;
 using cyviRix.Framework.Interfaces;
 using cyviRix.Framework.eRxWS.Interface;

@@ -8,7 +8,6 @@ using cyviRix.Framework.Util;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Core.Qualifiers;
-using Neo.Database.SqlClient;
 
 using System.IO;
 

@@ -1,13 +1,10 @@
 using log4net;
-using Neo.ApplicationFramework.Interfaces;
 using Neo.Core;
 using System;
 using Framework.Net;
 using cyviRix.Framework.eRxWS.Interface;
 using cyviRix.Framework.Exceptions;
-using Neo.ApplicationFramework.Common;
 using System.IO;
-using cyviRix.Prm.BusinessProcess;
 using System.Web;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Framework.Util;

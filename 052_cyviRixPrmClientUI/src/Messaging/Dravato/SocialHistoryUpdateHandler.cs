@@ -6,6 +6,7 @@ using cyviRix.Prm.Client.Data;
 using cyviRix.FrameworkBO.DravaTo.Models;
 using cyviRix.FrameworkBO.Interfaces.Dravato;
 using cyviRix.FrameworkBO.DravaTo.Polling;
+using Message = cyviRix.Prm.BusinessObject.Message;
 
 namespace cyviRix.Prm.Client.UI.Messaging.Dravato
 {

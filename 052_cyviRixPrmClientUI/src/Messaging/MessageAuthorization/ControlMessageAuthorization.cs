@@ -20,6 +20,7 @@ using System.Data;
 using System.Diagnostics.CodeAnalysis;
 using System.Windows.Forms;
 using Visit = cyviRix.Prm.BusinessObject.Visit;
+using Message = cyviRix.Prm.BusinessObject.Message;
 
 #endregion
 

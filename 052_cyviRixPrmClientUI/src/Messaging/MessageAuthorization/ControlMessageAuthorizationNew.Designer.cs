@@ -2,10 +2,6 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageAuthorization
 {
     partial class ControlMessageAuthorizationNew
     {
-        private System.Drawing.SizeF AutoScaleDimensions;
-        private System.Windows.Forms.Padding Margin;
-        private System.Drawing.Size MinimumSize;
-        private System.Drawing.Size Size;
         /// <summary> 
         /// Required designer variable.
         /// </summary>

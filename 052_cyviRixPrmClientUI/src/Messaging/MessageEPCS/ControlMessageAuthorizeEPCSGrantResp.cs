@@ -3,6 +3,7 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageEPCS
     using System;
     using System.Linq;
     using System.Windows.Forms;
+    using Message = cyviRix.Prm.BusinessObject.Message;
     using cyviRix.EPCS;
     using cyviRix.Prm.BusinessObject;
     using cyviRix.Prm.BusinessObject.NonEntityObjects.Surescripts;

@@ -17,6 +17,7 @@ using cyviRix.Prm.Client.Data;
 
 using cyviRix.Prm.BusinessObject;
 using cyviRix.FrameworkBO.Services.NCPDP;
+using Message = cyviRix.Prm.BusinessObject.Message;
 
 namespace cyviRix.Prm.Client.UI.Messaging.MessageERxRefillRequest
 {

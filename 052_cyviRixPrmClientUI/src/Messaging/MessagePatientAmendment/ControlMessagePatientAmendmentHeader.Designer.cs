@@ -3,9 +3,6 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessagePatientAmendment
 {
 	partial class ControlMessagePatientAmendmentHeader
 	{
-        private System.Drawing.SizeF AutoScaleDimensions;
-        private System.Windows.Forms.Padding Margin;
-        private System.Drawing.Size Size;
 		#region Component Designer generated code
 		
 		/// <summary>

@@ -6,6 +6,7 @@ using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UI.BaseControls;
 using System.Xml;
+using Message = cyviRix.Prm.BusinessObject.Message;
 
 #endregion
 

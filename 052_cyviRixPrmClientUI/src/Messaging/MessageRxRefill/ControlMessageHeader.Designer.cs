@@ -14,10 +14,6 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageRxRefill
 {
 	partial class ControlMessageHeader
 	{
-        private System.Drawing.SizeF AutoScaleDimensions;
-        private System.Drawing.Size Size;
-        private System.Drawing.SizeF AutoScaleDimensions;
-        private System.Drawing.Size Size;
 		/// <summary> 
 		/// Clean up any resources being used.
 		/// </summary>

@@ -8,8 +8,6 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageRxRefill
 
     partial class ControlMessageRxWorkflowHeader
     {
-        private System.Drawing.SizeF AutoScaleDimensions;
-        private System.Drawing.Size Size;
         /// <summary>
         /// Required designer variable.
         /// </summary>

@@ -14,6 +14,7 @@ using cyviRix.Prm.Client.UI;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.UI.Common;
 using cyviRix.Prm.Client.UI.Dialog;
+using Message = cyviRix.Prm.BusinessObject.Message;
 
 namespace cyviRix.Prm.Client.UI.Messaging.MessageRxRefill
 {

@@ -26,6 +26,7 @@ using System.Drawing;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using Message = cyviRix.Prm.BusinessObject.Message;
 
 namespace cyviRix.Prm.Client.UI.Messaging.MessageRxRefill {
   /// <summary>
@@ -876,7 +877,7 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageRxRefill {
 
     #region Component Designer generated code
     private void InitializeComponent() {
-      this.controlWebBrowser = new ControlMobileBrowser(EmbeddedBrowserEngine.Chrome);
+      this.controlWebBrowser = new ControlMobileBrowser(EmbeddedBrowserEngine.CefSharp);
       this.SuspendLayout();
       // 
       // controlWebBrowser

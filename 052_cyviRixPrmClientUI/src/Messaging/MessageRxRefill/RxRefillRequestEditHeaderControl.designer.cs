@@ -9,8 +9,6 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageRxRefill
 
     partial class RxRefillRequestEditHeaderControl
     {
-        private System.Drawing.SizeF AutoScaleDimensions;
-        private System.Drawing.Size Size;
         /// <summary>
         /// Required designer variable.
         /// </summary>

@@ -32,7 +32,7 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageRxRefill
         /// </summary>
         private void InitializeComponent()
         {
-            this.controlWebBrowser = new cyviRix.Prm.Client.UI.Mobile.MobileBrowser.ControlMobileBrowser(EmbeddedBrowserEngine.None);
+            this.controlWebBrowser = new cyviRix.Prm.Client.UI.Mobile.MobileBrowser.ControlMobileBrowser(EmbeddedBrowserEngine.Invalid);
             this.SuspendLayout();
             // 
             // controlWebBrowser

@@ -4,6 +4,7 @@ using cyviRix.Prm.Client.UI.BaseControls;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
+using Message = cyviRix.Prm.BusinessObject.Message;
 
 namespace cyviRix.Prm.Client.UI.Messaging.MessageSystemNotification
 {

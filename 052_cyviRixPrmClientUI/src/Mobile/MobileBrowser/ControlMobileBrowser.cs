@@ -57,7 +57,7 @@ namespace cyviRix.Prm.Client.UI.Mobile.MobileBrowser
 
         #endregion
 
-        public ControlMobileBrowser() : this(EmbeddedBrowserEngine.Cef)
+        public ControlMobileBrowser() : this(EmbeddedBrowserEngine.CefSharp)
         {
         }
 
@@ -81,7 +81,7 @@ namespace cyviRix.Prm.Client.UI.Mobile.MobileBrowser
                 // HasFlag is true when every bit of the engine value is also set in Cef, which
                 // includes a zero value. Any engine matching this test goes down the Cef path, not
                 // only Cef itself.
-                if (EmbeddedBrowserEngine.Cef.HasFlag(_embeddedBrowserEngine))
+                if (EmbeddedBrowserEngine.CefSharp.HasFlag(_embeddedBrowserEngine))
                 {
                     _mobileBrowser = _mobileBrowserManager.GetBrowserInCurrentThread(_embeddedBrowserEngine);
 
@@ -100,7 +100,7 @@ namespace cyviRix.Prm.Client.UI.Mobile.MobileBrowser
                 }
                 else
                 {
-                    if (_embeddedBrowserEngine == EmbeddedBrowserEngine.Ie)
+                    if (_embeddedBrowserEngine == EmbeddedBrowserEngine.InternetExplorer)
                     {
                         var settings = cyviRix.FrameworkBO.Util.DefaultJsonSerializerSettings.Create(null);
 
@@ -141,7 +141,7 @@ namespace cyviRix.Prm.Client.UI.Mobile.MobileBrowser
         /// Initializes a new instance of the <see cref="ControlMobileBrowser"/> class.
         /// </summary>
         /// <param name="mobileRouting">The mobile routing.</param>
-        public ControlMobileBrowser(IMobileRouting mobileRouting) : this(mobileRouting, EmbeddedBrowserEngine.Cef)
+        public ControlMobileBrowser(IMobileRouting mobileRouting) : this(mobileRouting, EmbeddedBrowserEngine.CefSharp)
         {
         }
 
@@ -197,7 +197,7 @@ namespace cyviRix.Prm.Client.UI.Mobile.MobileBrowser
                 base.LoadData();
                 // The Home and Back tool strip is built only for the Ie engine, and only when
                 // RemoveToolStrips is false.
-                if (!this.RemoveToolStrips && _embeddedBrowserEngine == EmbeddedBrowserEngine.Ie)
+                if (!this.RemoveToolStrips && _embeddedBrowserEngine == EmbeddedBrowserEngine.InternetExplorer)
                 {
                     this.SetupToolStrips();
                 }
@@ -325,7 +325,7 @@ namespace cyviRix.Prm.Client.UI.Mobile.MobileBrowser
                                               {
                                                   trace.TraceInformation("InitUI opening URL {0}", _url);
                                               }
-                                              if (EmbeddedBrowserEngine.Cef.HasFlag(_embeddedBrowserEngine))
+                                              if (EmbeddedBrowserEngine.CefSharp.HasFlag(_embeddedBrowserEngine))
                                               {
 
                                                   // A missing support-mode setting counts as false.
@@ -353,7 +353,7 @@ namespace cyviRix.Prm.Client.UI.Mobile.MobileBrowser
                                               }
                                               else
                                               {
-                                                  if (_embeddedBrowserEngine == EmbeddedBrowserEngine.Ie)
+                                                  if (_embeddedBrowserEngine == EmbeddedBrowserEngine.InternetExplorer)
                                                   {
                                                       webBrowser.NavigateToUrl(_url,null);
                                                   }
@@ -551,7 +551,7 @@ namespace cyviRix.Prm.Client.UI.Mobile.MobileBrowser
             // panel.
             ParentForm.ToolStripContainer.TopToolStripPanel.Controls.Add(this._toolStripNavigate);
 
-            if (_embeddedBrowserEngine == EmbeddedBrowserEngine.Ie)
+            if (_embeddedBrowserEngine == EmbeddedBrowserEngine.InternetExplorer)
             {
                 this.webBrowser.IsWebBrowserContextMenuEnabled = false;
             }
@@ -801,7 +801,7 @@ namespace cyviRix.Prm.Client.UI.Mobile.MobileBrowser
             {
                 // The Cef browser control is given the form first. On the Ie path
                 // _controlPrmBrowser is never assigned, so it is not touched.
-                if (EmbeddedBrowserEngine.Cef.HasFlag(_embeddedBrowserEngine))
+                if (EmbeddedBrowserEngine.CefSharp.HasFlag(_embeddedBrowserEngine))
                 {
                     _controlPrmBrowser.ParentForm = value;
                 }

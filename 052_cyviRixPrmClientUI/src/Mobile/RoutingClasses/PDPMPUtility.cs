@@ -297,7 +297,7 @@ namespace cyviRix.Prm.Client.UI.Mobile.RoutingClasses
             }
             // The partner name is passed to the browser to choose the routing view, and obj
             // carries its options.
-            PrmForm prmForm = (PrmForm)ControlMobileBrowser.Start((IWin32Window)hostForm, EmbeddedBrowserEngine.google, partner, obj, typeof(FormClose));
+            PrmForm prmForm = (PrmForm)ControlMobileBrowser.Start((IWin32Window)hostForm, EmbeddedBrowserEngine.CefSharp, partner, obj, typeof(FormClose));
         }
     }
 }

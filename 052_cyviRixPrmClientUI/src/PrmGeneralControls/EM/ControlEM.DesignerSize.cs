@@ -218,7 +218,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.EM
 							}
 							else if (anicode == "33")
 							{
-								this.visitComplexty.TypeOfService = VisitComplexityBase.TypeOfServices.RestHome_EstablishedPatient;
+								this.visitComplexty.TypeOfService = VisitComplexityBase.TypeOfServices.RestHomeEstablishedPatient;
 							}
 						}
 					}
@@ -226,7 +226,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.EM
 
 				// Adult critical care stores minutes and no level, so only the time is restored.
 				// All other types restore the basis, the counseling text and the level.
-				if (this.TypeOfService == VisitComplexityBase.TypeOfServices.CriticalCare_Adult)
+				if (this.TypeOfService == VisitComplexityBase.TypeOfServices.HospitalCriticalCareAdult)
 				{
 					if (this.visitComplexty.FaceToFaceTimeNull.HasValue)
 					{
@@ -262,7 +262,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.EM
 
 				// The detail is restored only for Rest Home; for other places the detail radios
 				// keep their current state.
-				if (this.PlaceOfService == ListEMServiceSite.PlaceOfServiceTypes.Rest_Home)
+				if (this.PlaceOfService == ListEMServiceSite.PlaceOfServiceTypes.RestHome)
 				{
 					switch (this.visitComplexty.PlaceOfServiceDetail)
 					{
@@ -297,7 +297,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.EM
 				this.visitComplexty.TypeOfService = TypeOfService;
 
 				// save visit complexity object
-				if (this.TypeOfService == VisitComplexityBase.TypeOfServices.CriticalCare_Adult)	
+				if (this.TypeOfService == VisitComplexityBase.TypeOfServices.HospitalCriticalCareAdult)	
 				{
 					this.visitComplexty.CalculatedLevelOfService = 0;
 					this.visitComplexty.LevelOfCare = 0;
@@ -337,7 +337,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.EM
 					// Reset first so that the detail survives only for Rest Home; any other place
 					// saves None.
 					this.visitComplexty.PlaceOfServiceDetail = VisitComplexityBase.PlaceOfServiceDetails.None;
-					if (this.PlaceOfService == ListEMServiceSite.PlaceOfServiceTypes.Rest_Home)
+					if (this.PlaceOfService == ListEMServiceSite.PlaceOfServiceTypes.RestHome)
 					{
 						if (this.radioButtonDetailDOM.Checked)
 						{
@@ -432,7 +432,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.EM
 
 			if (this.radioButtonNursingFacility.Checked)
 			{
-				this.PlaceOfService = ListEMServiceSite.PlaceOfServiceTypes.Nursing_Facility;
+				this.PlaceOfService = ListEMServiceSite.PlaceOfServiceTypes.NursingFaclity;
 
 				this.SetupPlaceOfService();
 			}
@@ -447,7 +447,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.EM
 
 			if (this.radioButtonHomeServices.Checked)
 			{
-				this.PlaceOfService = ListEMServiceSite.PlaceOfServiceTypes.Home_Services;
+				this.PlaceOfService = ListEMServiceSite.PlaceOfServiceTypes.HomeServices;
 
 				this.SetupPlaceOfService();
 			}
@@ -462,7 +462,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.EM
 
 			if (this.radioButtonRestHome.Checked)
 			{
-				this.PlaceOfService = ListEMServiceSite.PlaceOfServiceTypes.Rest_Home;
+				this.PlaceOfService = ListEMServiceSite.PlaceOfServiceTypes.RestHome;
 
 				this.SetupPlaceOfService();
 			}
@@ -477,7 +477,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.EM
 
 			if (this.radioButtonHospitalObservation.Checked)
 			{
-				this.PlaceOfService = ListEMServiceSite.PlaceOfServiceTypes.Hospital_Observation;
+				this.PlaceOfService = ListEMServiceSite.PlaceOfServiceTypes.HospitalObervation;
 
 				this.SetupPlaceOfService();
 			}
@@ -492,7 +492,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.EM
 
 			if (this.radioButtonHospitalInpatient.Checked)
 			{
-				this.PlaceOfService = ListEMServiceSite.PlaceOfServiceTypes.Hospital_Inpatient;
+				this.PlaceOfService = ListEMServiceSite.PlaceOfServiceTypes.HospitalInpatient;
 
 				this.SetupPlaceOfService();
 			}
@@ -507,7 +507,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.EM
 
 			if (this.radioButtonHospitalCriticalCare.Checked)
 			{
-				this.PlaceOfService = ListEMServiceSite.PlaceOfServiceTypes.Hospital_Critical_Care;
+				this.PlaceOfService = ListEMServiceSite.PlaceOfServiceTypes.HospitalCriticalCare;
 
 				this.SetupPlaceOfService();
 			}
@@ -522,7 +522,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.EM
 
 			if (this.radioButtonHospitalER.Checked)
 			{
-				this.PlaceOfService = ListEMServiceSite.PlaceOfServiceTypes.Hospital_ER;
+				this.PlaceOfService = ListEMServiceSite.PlaceOfServiceTypes.HospitalER;
 				
 				this.SetupPlaceOfService();
 			}
@@ -733,112 +733,112 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.EM
 			{
 				switch (this.TypeOfService)
 				{
-					case VisitComplexityBase.TypeOfServices.Office_EstablishedPatient:
+					case VisitComplexityBase.TypeOfServices.OfficeEstablishedPatient:
 						this.radioButtonOffice.Checked = true;
 						this.radioButtonTypeOfService1.Checked = true;
 						break;
 
-					case VisitComplexityBase.TypeOfServices.Office_NewPatient:
+					case VisitComplexityBase.TypeOfServices.OfficeNewPatient:
 						this.radioButtonOffice.Checked = true;
 						this.radioButtonTypeOfService2.Checked = true;
 						break;
 
-					case VisitComplexityBase.TypeOfServices.Office_Consultation:
+					case VisitComplexityBase.TypeOfServices.OfficeConsult:
 						this.radioButtonOffice.Checked = true;
 						this.radioButtonTypeOfService3.Checked = true;
 						break;
 
-					case VisitComplexityBase.TypeOfServices.NursingFacility_Initial:
+					case VisitComplexityBase.TypeOfServices.NursingFaclityInitial:
 						this.radioButtonNursingFacility.Checked = true;
 						this.radioButtonTypeOfService2.Checked = true;
 						break;
 
-					case VisitComplexityBase.TypeOfServices.NursingFacility_Subsequent:
+					case VisitComplexityBase.TypeOfServices.NursingFaclitySubsequent:
 						this.radioButtonNursingFacility.Checked = true;
 						this.radioButtonTypeOfService1.Checked = true;
 						break;
 
-					case VisitComplexityBase.TypeOfServices.HomeServices_EstablishedPatient:
+					case VisitComplexityBase.TypeOfServices.HomeServicesEstablishedPatient:
 						this.radioButtonHomeServices.Checked = true;
 						this.radioButtonTypeOfService1.Checked = true;
 						break;
 
-					case VisitComplexityBase.TypeOfServices.HomeServices_NewPatient:
+					case VisitComplexityBase.TypeOfServices.HomeServicesNewPatient:
 						this.radioButtonHomeServices.Checked = true;
 						this.radioButtonTypeOfService2.Checked = true;
 						break;
 
-					case VisitComplexityBase.TypeOfServices.RestHome_EstablishedPatient:
+					case VisitComplexityBase.TypeOfServices.RestHomeEstablishedPatient:
 						this.radioButtonRestHome.Checked = true;
 						this.radioButtonTypeOfService1.Checked = true;
 						break;
 
-					case VisitComplexityBase.TypeOfServices.RestHome_NewPatient:
+					case VisitComplexityBase.TypeOfServices.RestHomeNewPatient:
 						this.radioButtonRestHome.Checked = true;
 						this.radioButtonTypeOfService2.Checked = true;
 						break;
 
-					case VisitComplexityBase.TypeOfServices.HospitalObservation_Initial:
+					case VisitComplexityBase.TypeOfServices.HospitalObervationInitial:
 						this.radioButtonHospitalObservation.Checked = true;
 						this.radioButtonTypeOfService2.Checked = true;
 						break;
 
-					case VisitComplexityBase.TypeOfServices.HospitalObservation_Discharge:
+					case VisitComplexityBase.TypeOfServices.HospitalObervationDischarge:
 						this.radioButtonHospitalObservation.Checked = true;
 						this.radioButtonTypeOfService1.Checked = true;
 						break;
 
-					case VisitComplexityBase.TypeOfServices.HospitalObservation_Inpatient:
+					case VisitComplexityBase.TypeOfServices.HospitalObervationInpatient:
 						this.radioButtonHospitalObservation.Checked = true;
 						this.radioButtonTypeOfService3.Checked = true;
 						break;
 
-					case VisitComplexityBase.TypeOfServices.HospitalInpatient_Initial:
+					case VisitComplexityBase.TypeOfServices.HospitalInpatientInitial:
 						this.radioButtonHospitalInpatient.Checked = true;
 						this.radioButtonTypeOfService2.Checked = true;
 						break;
 
-					case VisitComplexityBase.TypeOfServices.HospitalInpatient_Subsequent:
+					case VisitComplexityBase.TypeOfServices.HospitalInpatientSubsequent:
 						this.radioButtonHospitalInpatient.Checked = true;
 						this.radioButtonTypeOfService1.Checked = true;
 						break;
 
-					case VisitComplexityBase.TypeOfServices.HospitalInpatient_Discharge:
+					case VisitComplexityBase.TypeOfServices.HospitalInpatientDischarge:
 						this.radioButtonHospitalInpatient.Checked = true;
 						this.radioButtonTypeOfService3.Checked = true;
 						break;
 
-					case VisitComplexityBase.TypeOfServices.HospitalInpatient_Inpatient:
+					case VisitComplexityBase.TypeOfServices.HospitalInpatientInpatient:
 						this.radioButtonHospitalInpatient.Checked = true;
 						this.radioButtonTypeOfService4.Checked = true;
 						break;
 
-					case VisitComplexityBase.TypeOfServices.HospitalInpatient_Consultation:
+					case VisitComplexityBase.TypeOfServices.HospitalInpatientConsultation:
 						this.radioButtonHospitalInpatient.Checked = true;
 						this.radioButtonTypeOfService5.Checked = true;
 						break;
 
-					case VisitComplexityBase.TypeOfServices.CriticalCare_Adult:
+					case VisitComplexityBase.TypeOfServices.HospitalCriticalCareAdult:
 						this.radioButtonHospitalCriticalCare.Checked = true;
 						this.radioButtonTypeOfService1.Checked = true;
 						break;
 
-					case VisitComplexityBase.TypeOfServices.CriticalCare_Pediatric: 
+					case VisitComplexityBase.TypeOfServices.HospitalCriticalCarePediatric: 
 						this.radioButtonHospitalCriticalCare.Checked = true;
 						this.radioButtonTypeOfService2.Checked = true;
 						break;
 
-					case VisitComplexityBase.TypeOfServices.CriticalCare_Neonatal: 
+					case VisitComplexityBase.TypeOfServices.HospitalCriticalCareNeonatal: 
 						this.radioButtonHospitalCriticalCare.Checked = true;
 						this.radioButtonTypeOfService3.Checked = true;
 						break;
 
-					case VisitComplexityBase.TypeOfServices.HospitalER_Visit:
+					case VisitComplexityBase.TypeOfServices.HospitalERVisit:
 						this.radioButtonHospitalER.Checked = true;
 						this.radioButtonTypeOfService1.Checked = true;
 						break;
 
-					case VisitComplexityBase.TypeOfServices.HospitalER_AdvancedLifeSupport:
+					case VisitComplexityBase.TypeOfServices.HospitalERAdvancedLifeSupport:
 						this.radioButtonHospitalER.Checked = true;
 						this.radioButtonTypeOfService2.Checked = true;
 						break;
@@ -882,37 +882,37 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.EM
 						this.SetupOffice();
 						break;
 
-					case ListEMServiceSite.PlaceOfServiceTypes.Hospital_Observation:
+					case ListEMServiceSite.PlaceOfServiceTypes.HospitalObervation:
 						this.radioButtonHospitalObservation.Checked = true;
 						this.SetupHospitalObservation();
 						break;	
 
-					case ListEMServiceSite.PlaceOfServiceTypes.Hospital_Inpatient:
+					case ListEMServiceSite.PlaceOfServiceTypes.HospitalInpatient:
 						this.radioButtonHospitalInpatient.Checked = true;
 						this.SetupHospitalInpatient();
 						break;
 
-					case ListEMServiceSite.PlaceOfServiceTypes.Hospital_Critical_Care:
+					case ListEMServiceSite.PlaceOfServiceTypes.HospitalCriticalCare:
 						this.radioButtonHospitalCriticalCare.Checked = true;
 						this.SetupHospitalCriticalCare();
 						break;
 
-					case ListEMServiceSite.PlaceOfServiceTypes.Hospital_ER:
+					case ListEMServiceSite.PlaceOfServiceTypes.HospitalER:
 						this.radioButtonHospitalER.Checked = true;
 						this.SetupHospitalER();
 						break;
 					
-					case ListEMServiceSite.PlaceOfServiceTypes.Nursing_Facility:
+					case ListEMServiceSite.PlaceOfServiceTypes.NursingFaclity:
 						this.radioButtonNursingFacility.Checked = true;
 						this.SetupNursingFaclity();
 						break;
 
-					case ListEMServiceSite.PlaceOfServiceTypes.Home_Services:
+					case ListEMServiceSite.PlaceOfServiceTypes.HomeServices:
 						this.radioButtonHomeServices.Checked = true;
 						this.SetupHomeServices();
 						break;
 
-					case ListEMServiceSite.PlaceOfServiceTypes.Rest_Home:
+					case ListEMServiceSite.PlaceOfServiceTypes.RestHome:
 						this.radioButtonRestHome.Checked = true;
 						this.SetupRestHome();
 						break;
@@ -959,7 +959,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.EM
 			// otherwise Established is the default.
 			if (!this.radioButtonTypeOfService1.Checked && !this.radioButtonTypeOfService2.Checked && !this.radioButtonTypeOfService3.Checked)
 			{
-				if (this.TypeOfService == VisitComplexityBase.TypeOfServices.Office_NewPatient)
+				if (this.TypeOfService == VisitComplexityBase.TypeOfServices.OfficeNewPatient)
 				{
 					this.radioButtonTypeOfService2.Checked = true;
 				}
@@ -971,7 +971,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.EM
 
 			if (this.radioButtonTypeOfService1.Checked)
 			{	
-				this.TypeOfService = VisitComplexityBase.TypeOfServices.Office_EstablishedPatient;
+				this.TypeOfService = VisitComplexityBase.TypeOfServices.OfficeEstablishedPatient;
 
 				this.controlBasedOnDocumentation.EMCalculationMode = EMCalculationModeType.OfficeEstablishedPatient;
 				this.selectorLevelOfService.LabelText = new String[] { "None", "99211", "99212", "99213", "99214", "99215"};
@@ -980,7 +980,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.EM
 			}
 			else if (this.radioButtonTypeOfService2.Checked)
 			{
-				this.TypeOfService = VisitComplexityBase.TypeOfServices.Office_NewPatient;
+				this.TypeOfService = VisitComplexityBase.TypeOfServices.OfficeNewPatient;
 
 				this.controlBasedOnDocumentation.EMCalculationMode = EMCalculationModeType.OfficeNewPatient;
 				// The 2021 list has no 99201, so the same stored index means different codes.
@@ -998,7 +998,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.EM
 			}
 			else
 			{
-				this.TypeOfService = VisitComplexityBase.TypeOfServices.Office_Consultation;
+				this.TypeOfService = VisitComplexityBase.TypeOfServices.OfficeConsult;
 
 				this.controlBasedOnDocumentation.EMCalculationMode = EMCalculationModeType.OfficeConsultation;
 				this.selectorLevelOfService.LabelText = new String[] { "None", "99241", "99242", "99243", "99244", "99245" };
@@ -1011,7 +1011,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.EM
 		private void SetupHospitalObservation()
 		{
 			Uncheck2021();
-			this._placeOfService = ListEMServiceSite.PlaceOfServiceTypes.Hospital_Observation;
+			this._placeOfService = ListEMServiceSite.PlaceOfServiceTypes.HospitalObervation;
 
 			// time is disabled, documentation is default
 			this.groupBoxBasedOnTime.Enabled = false;
@@ -1040,7 +1040,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.EM
 			// type of service indepdent settings
 			if (this.radioButtonTypeOfService1.Checked)
 			{
-				this.TypeOfService = VisitComplexityBase.TypeOfServices.HospitalObservation_Discharge;
+				this.TypeOfService = VisitComplexityBase.TypeOfServices.HospitalObervationDischarge;
 
 				// Discharge has a single code. No calculation runs, neither basis radio stays
 				// checked, and both panels are hidden; the BasedOn getter then reports a
@@ -1054,14 +1054,14 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.EM
 			}
 			else if (this.radioButtonTypeOfService2.Checked)
 			{
-				this.TypeOfService = VisitComplexityBase.TypeOfServices.HospitalObservation_Initial;
+				this.TypeOfService = VisitComplexityBase.TypeOfServices.HospitalObervationInitial;
 
 				this.controlBasedOnDocumentation.EMCalculationMode = EMCalculationModeType.HospitalObservationInitial;
 				this.selectorLevelOfService.LabelText = new String[] { "None", "(1) 99218", "(2) 99219", "(3) 99220" };
 			}
 			else if (this.radioButtonTypeOfService3.Checked)
 			{
-				this.TypeOfService = VisitComplexityBase.TypeOfServices.HospitalObservation_Inpatient;
+				this.TypeOfService = VisitComplexityBase.TypeOfServices.HospitalObervationInpatient;
 
 				this.controlBasedOnDocumentation.EMCalculationMode = EMCalculationModeType.HospitalObservationInpatient;
 				this.SetupInpatientHositalObervation();
@@ -1071,7 +1071,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.EM
 		private void SetupHospitalInpatient()
 		{
 			Uncheck2021();
-			this._placeOfService = ListEMServiceSite.PlaceOfServiceTypes.Hospital_Inpatient;
+			this._placeOfService = ListEMServiceSite.PlaceOfServiceTypes.HospitalInpatient;
 			
 			// time is default
 			this.groupBoxBasedOnTime.Enabled = true;
@@ -1096,7 +1096,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.EM
 			// type of service
 			if (this.radioButtonTypeOfService1.Checked)
 			{
-				this.TypeOfService = VisitComplexityBase.TypeOfServices.HospitalInpatient_Subsequent;
+				this.TypeOfService = VisitComplexityBase.TypeOfServices.HospitalInpatientSubsequent;
 
 				this.controlBasedOnDocumentation.EMCalculationMode = EMCalculationModeType.HospitalInpatientSubsequent;
 				this.selectorLevelOfService.LabelText = new String[] { "None", "(1) 99231", "(2) 99232", "(3) 99233" };
@@ -1104,7 +1104,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.EM
 			}
 			else if (this.radioButtonTypeOfService2.Checked)
 			{
-				this.TypeOfService = VisitComplexityBase.TypeOfServices.HospitalInpatient_Initial;
+				this.TypeOfService = VisitComplexityBase.TypeOfServices.HospitalInpatientInitial;
 
 				this.controlBasedOnDocumentation.EMCalculationMode = EMCalculationModeType.HospitalInpatientInitial;
 				this.selectorLevelOfService.LabelText = new String[] { "None", "(1) 99221", "(2) 99222", "(3) 99223" };
@@ -1112,7 +1112,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.EM
 			}
 			else if (this.radioButtonTypeOfService3.Checked)
 			{
-				this.TypeOfService = VisitComplexityBase.TypeOfServices.HospitalInpatient_Discharge;
+				this.TypeOfService = VisitComplexityBase.TypeOfServices.HospitalInpatientDischarge;
 
 				// Discharge is forced to time with the Based-on group disabled. The calculation
 				// mode stays at the NoneRequired set at the start of setup.
@@ -1124,14 +1124,14 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.EM
 			}
 			else if (this.radioButtonTypeOfService4.Checked)
 			{
-				this.TypeOfService = VisitComplexityBase.TypeOfServices.HospitalInpatient_Inpatient;
+				this.TypeOfService = VisitComplexityBase.TypeOfServices.HospitalInpatientInpatient;
 
 				this.controlBasedOnDocumentation.EMCalculationMode = EMCalculationModeType.HospitalInpatientInpatient;
 				this.SetupInpatientHositalObervation();
 			}
 			else if (this.radioButtonTypeOfService5.Checked)
 			{
-				this.TypeOfService = VisitComplexityBase.TypeOfServices.HospitalInpatient_Consultation;
+				this.TypeOfService = VisitComplexityBase.TypeOfServices.HospitalInpatientConsultation;
 
 				this.controlBasedOnDocumentation.EMCalculationMode = EMCalculationModeType.HospitalInpatientConsultation;
 				this.selectorLevelOfService.LabelText = new String[] { "None", "(1) 99251", "(2) 99252", "(3) 99253", "(4) 99254", "(5) 99255" };
@@ -1142,7 +1142,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.EM
 		private void SetupHospitalCriticalCare()
 		{
 			Uncheck2021();
-			this._placeOfService = ListEMServiceSite.PlaceOfServiceTypes.Hospital_Critical_Care;
+			this._placeOfService = ListEMServiceSite.PlaceOfServiceTypes.HospitalCriticalCare;
 			
 			this.groupBoxBasedOnTime.Enabled = false;
 			this.radioButtonDocumentation.Checked = false;
@@ -1176,13 +1176,13 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.EM
 			// type of service indepdent settings
 			if (this.radioButtonTypeOfService1.Checked)
 			{
-				this.TypeOfService = VisitComplexityBase.TypeOfServices.CriticalCare_Adult;
+				this.TypeOfService = VisitComplexityBase.TypeOfServices.HospitalCriticalCareAdult;
 				this.groupBoxLevelOfService.Visible = false;
 				this.controlCriticalCare.Visible = true;
 			}
 			else if (this.radioButtonTypeOfService2.Checked)
 			{
-				this.TypeOfService = VisitComplexityBase.TypeOfServices.CriticalCare_Pediatric;
+				this.TypeOfService = VisitComplexityBase.TypeOfServices.HospitalCriticalCarePediatric;
 				// The two codes here are initial and subsequent rather than graded levels, so the
 				// gradient line is hidden.
 				this.selectorLevelOfService.ShowGradientLine = false;
@@ -1190,7 +1190,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.EM
 			}
 			else if (this.radioButtonTypeOfService3.Checked)
 			{
-				this.TypeOfService = VisitComplexityBase.TypeOfServices.CriticalCare_Neonatal;
+				this.TypeOfService = VisitComplexityBase.TypeOfServices.HospitalCriticalCareNeonatal;
 				this.selectorLevelOfService.ShowGradientLine = false;
 				this.selectorLevelOfService.LabelText = new String[] { "None", "99295 - Initial Neonatal", "99296 - Subsequent Neonatal" };
 			}
@@ -1199,7 +1199,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.EM
 		private void SetupHospitalER()
 		{
 			Uncheck2021();
-			this._placeOfService = ListEMServiceSite.PlaceOfServiceTypes.Hospital_ER;
+			this._placeOfService = ListEMServiceSite.PlaceOfServiceTypes.HospitalER;
 			
 			// time is disabled, documentation is default
 			this.radioButtonDocumentation.Checked = true;
@@ -1225,7 +1225,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.EM
 			// type of service indepdent settings
 			if (this.radioButtonTypeOfService1.Checked)
 			{
-				this.TypeOfService = VisitComplexityBase.TypeOfServices.HospitalER_Visit;
+				this.TypeOfService = VisitComplexityBase.TypeOfServices.HospitalERVisit;
 
 				this.controlBasedOnDocumentation.EMCalculationMode = EMCalculationModeType.HospitalERVisit;
 				this.radioButtonDocumentation.Checked = true;
@@ -1234,7 +1234,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.EM
 			else
 			{
 				// Advanced life support has a single code and hides every entry panel.
-				this.TypeOfService = VisitComplexityBase.TypeOfServices.HospitalER_AdvancedLifeSupport;
+				this.TypeOfService = VisitComplexityBase.TypeOfServices.HospitalERAdvancedLifeSupport;
 				
 				this.radioButtonDocumentation.Checked = false;
 				this.controlBasedOnDocumentation.Visible = false;
@@ -1247,7 +1247,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.EM
 		private void SetupNursingFaclity()
 		{
 			Uncheck2021();
-			this._placeOfService = ListEMServiceSite.PlaceOfServiceTypes.Nursing_Facility;
+			this._placeOfService = ListEMServiceSite.PlaceOfServiceTypes.NursingFaclity;
 
 			this.groupBoxTypeOfService.Text = " Nursing Facility ";
 			this.radioButtonTypeOfService2.Text = "Initial";
@@ -1268,7 +1268,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.EM
 			// type of service indepdent settings
 			if (this.radioButtonTypeOfService2.Checked)
 			{
-				this.TypeOfService = VisitComplexityBase.TypeOfServices.NursingFacility_Initial;
+				this.TypeOfService = VisitComplexityBase.TypeOfServices.NursingFaclityInitial;
 
 				this.controlBasedOnDocumentation.EMCalculationMode = EMCalculationModeType.NursingFaclityInitial;
 				this.selectorLevelOfService.LabelText = new String[] { "None", "(1) 99304", "(2) 99305", "(3) 99306" };
@@ -1276,7 +1276,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.EM
 			}
 			else if (this.radioButtonTypeOfService1.Checked)
 			{
-				this.TypeOfService = VisitComplexityBase.TypeOfServices.NursingFacility_Subsequent;
+				this.TypeOfService = VisitComplexityBase.TypeOfServices.NursingFaclitySubsequent;
 
 				this.controlBasedOnDocumentation.EMCalculationMode = EMCalculationModeType.NursingFaclitySubsequent;
 				this.selectorLevelOfService.LabelText = new String[] { "None", "(1) 99307", "(2) 99308", "(3) 99309", "(4) 99310" };
@@ -1289,7 +1289,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.EM
 		private void SetupHomeServices()
 		{
 			Uncheck2021();
-			this._placeOfService = ListEMServiceSite.PlaceOfServiceTypes.Home_Services;
+			this._placeOfService = ListEMServiceSite.PlaceOfServiceTypes.HomeServices;
 
 			this.groupBoxTypeOfService.Text = " Home Services ";
 			this.SetupEstablishedNew();
@@ -1306,7 +1306,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.EM
 			// type of service indepdent settings
 			if (this.radioButtonTypeOfService1.Checked)
 			{
-				this.TypeOfService = VisitComplexityBase.TypeOfServices.HomeServices_EstablishedPatient;
+				this.TypeOfService = VisitComplexityBase.TypeOfServices.HomeServicesEstablishedPatient;
 
 				this.controlBasedOnDocumentation.EMCalculationMode = EMCalculationModeType.HomeServicesEstablishedPatient;
 				this.selectorLevelOfService.LabelText = new String[] { "None", "(1) 99347", "(2) 99348", "(3) 99349", "(4) 99350" };
@@ -1314,7 +1314,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.EM
 			}
 			else if (this.radioButtonTypeOfService2.Checked)
 			{
-				this.TypeOfService = VisitComplexityBase.TypeOfServices.HomeServices_NewPatient;
+				this.TypeOfService = VisitComplexityBase.TypeOfServices.HomeServicesNewPatient;
 				
 				this.controlBasedOnDocumentation.EMCalculationMode = EMCalculationModeType.HomeServicesNewPatient;
 				this.selectorLevelOfService.LabelText = new String[] { "None", "(1) 99341", "(2) 99342", "(3) 99343", "(4) 99344", "(5) 99345" };
@@ -1326,7 +1326,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.EM
 		private void SetupRestHome()
 		{
 			Uncheck2021();
-			this._placeOfService = ListEMServiceSite.PlaceOfServiceTypes.Rest_Home;
+			this._placeOfService = ListEMServiceSite.PlaceOfServiceTypes.RestHome;
 
 			this.groupBoxTypeOfService.Text = " Rest Home ";
 			// Only Rest Home shows the place detail group. SaveData stores a detail only for this
@@ -1346,7 +1346,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.EM
 			// type of service indepdent settings
 			if (this.radioButtonTypeOfService1.Checked)
 			{
-				this.TypeOfService = VisitComplexityBase.TypeOfServices.RestHome_EstablishedPatient;
+				this.TypeOfService = VisitComplexityBase.TypeOfServices.RestHomeEstablishedPatient;
 
 				this.controlBasedOnDocumentation.EMCalculationMode = EMCalculationModeType.RestHomeEstablishedPatient;
 				this.selectorLevelOfService.LabelText = new String[] { "None", "(1) 99334", "(2) 99335", "(3) 99336", "(4) 99337" };
@@ -1354,7 +1354,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.EM
 			}
 			else if (this.radioButtonTypeOfService2.Checked)
 			{
-				this.TypeOfService = VisitComplexityBase.TypeOfServices.RestHome_NewPatient;
+				this.TypeOfService = VisitComplexityBase.TypeOfServices.RestHomeNewPatient;
 				
 				this.controlBasedOnDocumentation.EMCalculationMode = EMCalculationModeType.RestHomeNewPatient;
 				this.selectorLevelOfService.LabelText = new String[] { "None", "(1) 99324", "(2) 99325", "(3) 99326", "(4) 99327", "(5) 99328" };
@@ -1371,7 +1371,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.EM
 		/// </summary>
 		private string[] GetSelectedEMCode()
 		{
-			if (this.TypeOfService != VisitComplexityBase.TypeOfServices.CriticalCare_Adult)
+			if (this.TypeOfService != VisitComplexityBase.TypeOfServices.HospitalCriticalCareAdult)
 			{
 				this._selectedEMCodes = null;
 				if (this.selectorLevelOfService.IndexValue != 0) 

@@ -152,7 +152,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.EM
         private int AdjustLevelOfService(int levelOfService, bool upOne)
         {
             // CPT guidelines to move
-            if (levelOfService > 0 && PlaceOfService == ListEMServiceSite.PlaceOfServiceTypes.Office && TypeOfService == VisitComplexityBase.TypeOfServices.PhysicianAndOtherQhpFaceToFaceService)
+            if (levelOfService > 0 && PlaceOfService == ListEMServiceSite.PlaceOfServiceTypes.Office && TypeOfService == VisitComplexityBase.TypeOfServices.OfficeNewPatient)
             {
                 if (upOne)
                 {

@@ -33,8 +33,8 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
         /// Set by RefreshEnrollmentRequestStatus and read by GetPageHtml for the printed title. It
         /// stays Undefined if no status branch matches.
         /// </summary>
-        private eEnrollmentsOutbound.enumTransmitStatus _curEnrollStatus = eEnrollmentsOutbound.enumTransmitStatus.Undefined; // 500
-        private eDemographicsOutbound.enumTransmitStatus _curDemoStatus = eDemographicsOutbound.enumTransmitStatus.Undefined; // 500
+        private eEnrollmentsOutbound.enumTransmitStatus _curEnrollStatus = eEnrollmentsOutbound.enumTransmitStatus.Unknown_File_Received_From_Carrier; // 500
+        private eDemographicsOutbound.enumTransmitStatus _curDemoStatus = eDemographicsOutbound.enumTransmitStatus.Unknown_File_Received_From_Carrier; // 500
 
         #endregion
 
@@ -267,45 +267,45 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             {
                 sType = "Patient Enrollment Status";
 
-                if (this._curEnrollStatus == eEnrollmentsOutbound.enumTransmitStatus.RequestBuildError)
+                if (this._curEnrollStatus == eEnrollmentsOutbound.enumTransmitStatus.Error_Transmitting_To_DralanoVault)
                     sMsgStatus = "Request could not be sent to Dralano Vault"; // 10
-                else if (this._curEnrollStatus == eEnrollmentsOutbound.enumTransmitStatus.ValidationError)
+                else if (this._curEnrollStatus == eEnrollmentsOutbound.enumTransmitStatus.Error_Converting_To_X12_Format)
                     sMsgStatus = "Validation Errors"; // 30
-                else if (this._curEnrollStatus == eEnrollmentsOutbound.enumTransmitStatus.TransmitError)
+                else if (this._curEnrollStatus == eEnrollmentsOutbound.enumTransmitStatus.Error_Receiving_Ack_File_From_ClearingHouse_FTP_Site)
                     sMsgStatus = "Request could not be sent to carriers FTP site"; // 50
-                else if (this._curEnrollStatus == eEnrollmentsOutbound.enumTransmitStatus.ResponseRejectedByCarrier001)
+                else if (this._curEnrollStatus == eEnrollmentsOutbound.enumTransmitStatus.Response997_Accepted_But_Errors_Were_Noted)
                     sMsgStatus = "Enrollment request was rejected by carrier"; // 71
-                else if (this._curEnrollStatus == eEnrollmentsOutbound.enumTransmitStatus.ResponseSyntaxError999)
+                else if (this._curEnrollStatus == eEnrollmentsOutbound.enumTransmitStatus.Response997_Rejected_Message_Authentication_Code_Failed)
                     sMsgStatus = "Enrollment request was rejected by carrier"; // 72
-                else if (this._curEnrollStatus == eEnrollmentsOutbound.enumTransmitStatus.ResponseRejectedByCarrier824)
+                else if (this._curEnrollStatus == eEnrollmentsOutbound.enumTransmitStatus.Response997_Rejected)
                     sMsgStatus = "Enrollment request was rejected by carrier"; // 74
-                else if (this._curEnrollStatus == eEnrollmentsOutbound.enumTransmitStatus.ResponseRejectedByCarrier834)
+                else if (this._curEnrollStatus == eEnrollmentsOutbound.enumTransmitStatus.Response997_Rejected_Assurance_Failed_Validity_Tests)
                     sMsgStatus = "Enrollment request was rejected by carrier"; // 75
-                else if (this._curEnrollStatus == eEnrollmentsOutbound.enumTransmitStatus.ResponseRejectedByCarrier997)
+                else if (this._curEnrollStatus == eEnrollmentsOutbound.enumTransmitStatus.Response997_Reject_Content_After_Decryption_Could_Not_Be_Analyzed)
                     sMsgStatus = "Enrollment request was rejected by carrier"; // 76
-                else if (this._curEnrollStatus == eEnrollmentsOutbound.enumTransmitStatus.RequestWasNACKedByRALMEBEX) //90
+                else if (this._curEnrollStatus == eEnrollmentsOutbound.enumTransmitStatus.Intermediate_Status_001_Rejected) //90
                     sMsgStatus = "Enrollment request was rejected by carrier";
-                else if (this._curEnrollStatus == eEnrollmentsOutbound.enumTransmitStatus.ResponseRejectedByCarrier820) //200
+                else if (this._curEnrollStatus == eEnrollmentsOutbound.enumTransmitStatus.Final_Status_Rejected) //200
                     sMsgStatus = "Enrollment request was rejected by carrier";
                 else
-                    sMsgStatus = "Unknown Status : " + eEnrollmentsOutbound.enumTransmitStatus.ResponseRejectedByCarrier820.ToString();
+                    sMsgStatus = "Unknown Status : " + eEnrollmentsOutbound.enumTransmitStatus.Final_Status_Rejected.ToString();
             }
             else
             {
                 sType = "Patient Demographics";
 
 
-                if (this._curDemoStatus == eDemographicsOutbound.enumTransmitStatus.RequestBuildError)
+                if (this._curDemoStatus == eDemographicsOutbound.enumTransmitStatus.Error_Transmitting_To_DralanoVault)
                     sMsgStatus = "Request could not be sent to Dralano Vault"; // 10
-                else if (this._curDemoStatus == eDemographicsOutbound.enumTransmitStatus.ValidationError)
+                else if (this._curDemoStatus == eDemographicsOutbound.enumTransmitStatus.Error_Creating_Request_Format)
                     sMsgStatus = "Validation Errors"; // 30
-                else if (this._curDemoStatus == eDemographicsOutbound.enumTransmitStatus.TransmitError)
+                else if (this._curDemoStatus == eDemographicsOutbound.enumTransmitStatus.Error_Receiving_Ack_File_From_ClearingHouse_FTP_Site)
                     sMsgStatus = "Request could not be sent to carriers FTP site"; // 50
-                else if (this._curDemoStatus == eDemographicsOutbound.enumTransmitStatus.ResponseSyntaxError999)
+                else if (this._curDemoStatus == eDemographicsOutbound.enumTransmitStatus.Intermediate_Status_001_Rejected)
                     sMsgStatus = "Demographics request was rejected by carrier"; // 70
-                else if (this._curDemoStatus == eDemographicsOutbound.enumTransmitStatus.RequestWasNACKedByMRC) //90
+                else if (this._curDemoStatus == eDemographicsOutbound.enumTransmitStatus.Intermediate_Status_002_Rejected) //90
                     sMsgStatus = "Demographics request was rejected by carrier";
-                else if (this._curDemoStatus == eDemographicsOutbound.enumTransmitStatus.ResponseRejectedByCarrier820) //200
+                else if (this._curDemoStatus == eDemographicsOutbound.enumTransmitStatus.Final_Status_Rejected) //200
                     sMsgStatus = "Demographics request was rejected by carrier";
                 else
                     sMsgStatus = "Unknown Status : ";
@@ -516,53 +516,53 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
                 // Statuses are matched on the stored integer ID against the enum values. If the ID
                 // matches no branch, _curEnrollStatus keeps its prior value (Undefined on first
                 // load), no detail control is shown, and the print button ends up hidden.
-                if (objEnrollRequests[0].TransmitStatusID == Convert.ToInt32(eEnrollmentsOutbound.enumTransmitStatus.Unknown)) // 0 
+                if (objEnrollRequests[0].TransmitStatusID == Convert.ToInt32(eEnrollmentsOutbound.enumTransmitStatus.Submitted_By_PRM)) // 0 
                 {
                     InitializeDetailStatusListBox("Waiting for Job Engine to submit request to DralanoVault.");
                     btnResubmit.Enabled = false;
-                    this._curEnrollStatus = eEnrollmentsOutbound.enumTransmitStatus.Unknown;
+                    this._curEnrollStatus = eEnrollmentsOutbound.enumTransmitStatus.Submitted_By_PRM;
                 }
-                else if (objEnrollRequests[0].TransmitStatusID == Convert.ToInt32(eEnrollmentsOutbound.enumTransmitStatus.RequestBuildError)) // 10
+                else if (objEnrollRequests[0].TransmitStatusID == Convert.ToInt32(eEnrollmentsOutbound.enumTransmitStatus.Error_Transmitting_To_DralanoVault)) // 10
                 {
                     InitializeDetailStatusListBox("Please check Application Server log for errors.");
                     btnResubmit.Enabled = true;
-                    this._curEnrollStatus = eEnrollmentsOutbound.enumTransmitStatus.RequestBuildError;
+                    this._curEnrollStatus = eEnrollmentsOutbound.enumTransmitStatus.Error_Transmitting_To_DralanoVault;
                 }
-                else if (objEnrollRequests[0].TransmitStatusID == Convert.ToInt32(eEnrollmentsOutbound.enumTransmitStatus.DralanoVaultIsProcessing)) // 20
+                else if (objEnrollRequests[0].TransmitStatusID == Convert.ToInt32(eEnrollmentsOutbound.enumTransmitStatus.Successfully_Transmitted_To_DralanoVault)) // 20
                 {
                     InitializeDetailStatusListBox("Waiting for DralanoVault to process request.");
                     btnResubmit.Enabled = false;
-                    this._curEnrollStatus = eEnrollmentsOutbound.enumTransmitStatus.DralanoVaultIsProcessing;
+                    this._curEnrollStatus = eEnrollmentsOutbound.enumTransmitStatus.Successfully_Transmitted_To_DralanoVault;
                 }
-                else if (objEnrollRequests[0].TransmitStatusID == Convert.ToInt32(eEnrollmentsOutbound.enumTransmitStatus.ValidationError)) // 30
+                else if (objEnrollRequests[0].TransmitStatusID == Convert.ToInt32(eEnrollmentsOutbound.enumTransmitStatus.Error_Converting_To_X12_Format)) // 30
                 {
                     ExtractConversionError(objEnrollRequests[0].ErrorValidationXML);
                     btnResubmit.Enabled = true;
-                    this._curEnrollStatus = eEnrollmentsOutbound.enumTransmitStatus.ValidationError;
+                    this._curEnrollStatus = eEnrollmentsOutbound.enumTransmitStatus.Error_Converting_To_X12_Format;
                 }
-                else if (objEnrollRequests[0].TransmitStatusID == Convert.ToInt32(eEnrollmentsOutbound.enumTransmitStatus.TransmittingRequest)) // 40
+                else if (objEnrollRequests[0].TransmitStatusID == Convert.ToInt32(eEnrollmentsOutbound.enumTransmitStatus.Successfully_Converted_To_X12_Format)) // 40
                 {
                     InitializeDetailStatusListBox("Sending X12 Enrollment to carrier's FTP site.");
                     btnResubmit.Enabled = false;
-                    this._curEnrollStatus = eEnrollmentsOutbound.enumTransmitStatus.TransmittingRequest;
+                    this._curEnrollStatus = eEnrollmentsOutbound.enumTransmitStatus.Successfully_Converted_To_X12_Format;
                 }
-                else if (objEnrollRequests[0].TransmitStatusID == Convert.ToInt32(eEnrollmentsOutbound.enumTransmitStatus.TransmitError)) // 50
+                else if (objEnrollRequests[0].TransmitStatusID == Convert.ToInt32(eEnrollmentsOutbound.enumTransmitStatus.Error_Receiving_Ack_File_From_ClearingHouse_FTP_Site)) // 50
                 {
                     // For a transmit error, the status label is replaced with fixed text, and the
                     // raw TransmitStatus text moves into the detail list.
                     lblCurrentStatusText.Text = "Could not send Enrollment request to carrier's FTP site.  Check credentials.";
                     InitializeDetailStatusListBox(objEnrollRequests[0].TransmitStatus);
                     btnResubmit.Enabled = true;
-                    this._curEnrollStatus = eEnrollmentsOutbound.enumTransmitStatus.TransmitError;
+                    this._curEnrollStatus = eEnrollmentsOutbound.enumTransmitStatus.Error_Receiving_Ack_File_From_ClearingHouse_FTP_Site;
                 }
-                else if (objEnrollRequests[0].TransmitStatusID == Convert.ToInt32(eEnrollmentsOutbound.enumTransmitStatus.TransmitSuccess)) // 60
+                else if (objEnrollRequests[0].TransmitStatusID == Convert.ToInt32(eEnrollmentsOutbound.enumTransmitStatus.Successfully_Received_Ack_File_From_ClearingHouse_FTP_Site)) // 60
                 {
                     lblCurrentStatusText.Text = "Enrollment successfully sent to carrier's FTP site.";
                     InitializeDetailStatusListBox(objEnrollRequests[0].TransmitStatus);
                     btnResubmit.Enabled = true;
-                    this._curEnrollStatus = eEnrollmentsOutbound.enumTransmitStatus.TransmitSuccess;
+                    this._curEnrollStatus = eEnrollmentsOutbound.enumTransmitStatus.Successfully_Received_Ack_File_From_ClearingHouse_FTP_Site;
                 }
-                else if (objEnrollRequests[0].TransmitStatusID == Convert.ToInt32(eEnrollmentsOutbound.enumTransmitStatus.ResponseRejectedByCarrier001)) // 71
+                else if (objEnrollRequests[0].TransmitStatusID == Convert.ToInt32(eEnrollmentsOutbound.enumTransmitStatus.Response997_Accepted_But_Errors_Were_Noted)) // 71
                 {
                     Extract997Error(this.lbDetailedStatus, objEnrollRequests[0].ErrorValidationXML);
                     btnResubmit.Enabled = true;
@@ -570,81 +570,81 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
                     // to SubmitEnrollment. The same pattern follows every rejected or NACKed
                     // status in both refresh methods.
                     this._requestUid = System.Guid.Empty;
-                    this._curEnrollStatus = eEnrollmentsOutbound.enumTransmitStatus.ResponseRejectedByCarrier001;
+                    this._curEnrollStatus = eEnrollmentsOutbound.enumTransmitStatus.Response997_Accepted_But_Errors_Were_Noted;
                 }
-                else if (objEnrollRequests[0].TransmitStatusID == Convert.ToInt32(eEnrollmentsOutbound.enumTransmitStatus.ResponseSyntaxError999)) // 72
+                else if (objEnrollRequests[0].TransmitStatusID == Convert.ToInt32(eEnrollmentsOutbound.enumTransmitStatus.Response997_Rejected_Message_Authentication_Code_Failed)) // 72
                 {
                     Extract997Error(this.lbDetailedStatus, objEnrollRequests[0].ErrorValidationXML);
                     btnResubmit.Enabled = true;
                     this._requestUid = System.Guid.Empty;
-                    this._curEnrollStatus = eEnrollmentsOutbound.enumTransmitStatus.ResponseSyntaxError999;
+                    this._curEnrollStatus = eEnrollmentsOutbound.enumTransmitStatus.Response997_Rejected_Message_Authentication_Code_Failed;
                 }
-                else if (objEnrollRequests[0].TransmitStatusID == Convert.ToInt32(eEnrollmentsOutbound.enumTransmitStatus.ResponseRejectedByCarrier824)) // 74
+                else if (objEnrollRequests[0].TransmitStatusID == Convert.ToInt32(eEnrollmentsOutbound.enumTransmitStatus.Response997_Rejected)) // 74
                 {
                     Extract997Error(this.lbDetailedStatus, objEnrollRequests[0].ErrorValidationXML);
                     btnResubmit.Enabled = true;
                     this._requestUid = System.Guid.Empty;
-                    this._curEnrollStatus = eEnrollmentsOutbound.enumTransmitStatus.ResponseRejectedByCarrier824;
+                    this._curEnrollStatus = eEnrollmentsOutbound.enumTransmitStatus.Response997_Rejected;
                 }
-                else if (objEnrollRequests[0].TransmitStatusID == Convert.ToInt32(eEnrollmentsOutbound.enumTransmitStatus.ResponseRejectedByCarrier834)) // 75
+                else if (objEnrollRequests[0].TransmitStatusID == Convert.ToInt32(eEnrollmentsOutbound.enumTransmitStatus.Response997_Rejected_Assurance_Failed_Validity_Tests)) // 75
                 {
                     Extract997Error(this.lbDetailedStatus, objEnrollRequests[0].ErrorValidationXML);
                     btnResubmit.Enabled = true;
                     this._requestUid = System.Guid.Empty;
-                    this._curEnrollStatus = eEnrollmentsOutbound.enumTransmitStatus.ResponseRejectedByCarrier834;
+                    this._curEnrollStatus = eEnrollmentsOutbound.enumTransmitStatus.Response997_Rejected_Assurance_Failed_Validity_Tests;
                 }
-                else if (objEnrollRequests[0].TransmitStatusID == Convert.ToInt32(eEnrollmentsOutbound.enumTransmitStatus.ResponseRejectedByCarrier997)) // 76
+                else if (objEnrollRequests[0].TransmitStatusID == Convert.ToInt32(eEnrollmentsOutbound.enumTransmitStatus.Response997_Reject_Content_After_Decryption_Could_Not_Be_Analyzed)) // 76
                 {
                     Extract997Error(this.lbDetailedStatus, objEnrollRequests[0].ErrorValidationXML);
                     btnResubmit.Enabled = true;
                     this._requestUid = System.Guid.Empty;
-                    this._curEnrollStatus = eEnrollmentsOutbound.enumTransmitStatus.ResponseRejectedByCarrier997;
+                    this._curEnrollStatus = eEnrollmentsOutbound.enumTransmitStatus.Response997_Reject_Content_After_Decryption_Could_Not_Be_Analyzed;
                 }
-                else if (objEnrollRequests[0].TransmitStatusID == Convert.ToInt32(eEnrollmentsOutbound.enumTransmitStatus.Response140_framework_Success)) // 80
+                else if (objEnrollRequests[0].TransmitStatusID == Convert.ToInt32(eEnrollmentsOutbound.enumTransmitStatus.Response997_Accepted)) // 80
                 {
                     InitializeDetailStatusListBox("Request passed syntax check.  Now being processed by carrier.");
                     btnResubmit.Enabled = false;
-                    this._curEnrollStatus = eEnrollmentsOutbound.enumTransmitStatus.Response140_framework_Success;
+                    this._curEnrollStatus = eEnrollmentsOutbound.enumTransmitStatus.Response997_Accepted;
                 }
-                else if (objEnrollRequests[0].TransmitStatusID == Convert.ToInt32(eEnrollmentsOutbound.enumTransmitStatus.RequestWasNACKedByRALMEBEX)) // 90
+                else if (objEnrollRequests[0].TransmitStatusID == Convert.ToInt32(eEnrollmentsOutbound.enumTransmitStatus.Intermediate_Status_001_Rejected)) // 90
                 {
                     ExtractIntermediate001Error(objEnrollRequests[0].ErrorValidationXML);
                     btnResubmit.Enabled = true;
                     this._requestUid = System.Guid.Empty;
-                    this._curEnrollStatus = eEnrollmentsOutbound.enumTransmitStatus.RequestWasNACKedByRALMEBEX;
+                    this._curEnrollStatus = eEnrollmentsOutbound.enumTransmitStatus.Intermediate_Status_001_Rejected;
                 }
-                else if (objEnrollRequests[0].TransmitStatusID == Convert.ToInt32(eEnrollmentsOutbound.enumTransmitStatus.ResponseWaitingForLANTAVIA820)) // 95
+                else if (objEnrollRequests[0].TransmitStatusID == Convert.ToInt32(eEnrollmentsOutbound.enumTransmitStatus.Intermediate_Status_001_Accepted)) // 95
                 {
                     InitializeDetailStatusListBox("Request sent to RALMEBEX for processing.");
                     btnResubmit.Enabled = false;
-                    this._curEnrollStatus = eEnrollmentsOutbound.enumTransmitStatus.ResponseWaitingForLANTAVIA820;
+                    this._curEnrollStatus = eEnrollmentsOutbound.enumTransmitStatus.Intermediate_Status_001_Accepted;
                 }
-                else if (objEnrollRequests[0].TransmitStatusID == Convert.ToInt32(eEnrollmentsOutbound.enumTransmitStatus.ResponseRejectedByCarrier820)) // 200
+                else if (objEnrollRequests[0].TransmitStatusID == Convert.ToInt32(eEnrollmentsOutbound.enumTransmitStatus.Final_Status_Rejected)) // 200
                 {
                     ExtractFinalStatusError(objEnrollRequests[0].ErrorValidationXML);
                     btnResubmit.Enabled = true;
                     this._requestUid = System.Guid.Empty;
-                    this._curEnrollStatus = eEnrollmentsOutbound.enumTransmitStatus.ResponseRejectedByCarrier820;
+                    this._curEnrollStatus = eEnrollmentsOutbound.enumTransmitStatus.Final_Status_Rejected;
                 }
-                else if (objEnrollRequests[0].TransmitStatusID == Convert.ToInt32(eEnrollmentsOutbound.enumTransmitStatus.WasAcceptedByCarrier820)) // 205
+                else if (objEnrollRequests[0].TransmitStatusID == Convert.ToInt32(eEnrollmentsOutbound.enumTransmitStatus.Final_Status_Accepted)) // 205
                 {
                     InitializeDetailStatusListBox("Enrollment accepted and processed by carrier.");
                     btnResubmit.Enabled = false;
-                    this._curEnrollStatus = eEnrollmentsOutbound.enumTransmitStatus.WasAcceptedByCarrier820;
+                    this._curEnrollStatus = eEnrollmentsOutbound.enumTransmitStatus.Final_Status_Accepted;
                 }
 
                 // Printing is offered only for the failure and rejection statuses. Every
                 // in-progress or success status hides the print button.
-                if (this._curEnrollStatus == eEnrollmentsOutbound.enumTransmitStatus.RequestBuildError ||   // 10
-                    this._curEnrollStatus == eEnrollmentsOutbound.enumTransmitStatus.ValidationError ||    // 30
-                    this._curEnrollStatus == eEnrollmentsOutbound.enumTransmitStatus.TransmitError ||    // 50
-                    this._curEnrollStatus == eEnrollmentsOutbound.enumTransmitStatus.ResponseRejectedByCarrier001 || // 71
-                    this._curEnrollStatus == eEnrollmentsOutbound.enumTransmitStatus.ResponseSyntaxError999 || //72
-                    this._curEnrollStatus == eEnrollmentsOutbound.enumTransmitStatus.ResponseRejectedByCarrier824 || //74
-                    this._curEnrollStatus == eEnrollmentsOutbound.enumTransmitStatus.ResponseRejectedByCarrier834 || //75
-                    this._curEnrollStatus == eEnrollmentsOutbound.enumTransmitStatus.ResponseRejectedByCarrier997 || //76
-                    this._curEnrollStatus == eEnrollmentsOutbound.enumTransmitStatus.RequestWasNACKedByRALMEBEX || //90
-                    this._curEnrollStatus == eEnrollmentsOutbound.enumTransmitStatus.ResponseRejectedByCarrier820) //200
+                if (this._curEnrollStatus == eEnrollmentsOutbound.enumTransmitStatus.Error_Transmitting_To_DralanoVault ||   // 10
+                    this._curEnrollStatus == eEnrollmentsOutbound.enumTransmitStatus.Error_Converting_To_X12_Format ||    // 30
+                    this._curEnrollStatus == eEnrollmentsOutbound.enumTransmitStatus.Error_Receiving_Ack_File_From_ClearingHouse_FTP_Site ||    // 50
+                    this._curEnrollStatus == eEnrollmentsOutbound.enumTransmitStatus.Response997_Accepted_But_Errors_Were_Noted || // 71
+                    this._curEnrollStatus == eEnrollmentsOutbound.enumTransmitStatus.Response997_Rejected_Message_Authentication_Code_Failed || //72
+                    this._curEnrollStatus == eEnrollmentsOutbound.enumTransmitStatus.Response997_Rejected || //74
+                    this._curEnrollStatus == eEnrollmentsOutbound.enumTransmitStatus.Response997_Rejected_Assurance_Failed_Validity_Tests || //75
+                    this._curEnrollStatus == eEnrollmentsOutbound.enumTransmitStatus.Response997_Reject_Content_After_Decryption_Could_Not_Be_Analyzed || //76
+                    this._curEnrollStatus == eEnrollmentsOutbound.enumTransmitStatus.Intermediate_Status_001_Rejected || //90
+                    this._curEnrollStatus == eEnrollmentsOutbound.enumTransmitStatus.Final_Status_Rejected) //200
                 {
                     btnPrintResults.Enabled = true;
                     btnPrintResults.Visible = true;
@@ -909,68 +909,68 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
                     lblSubmissionIDText.Text = "NA";
                 }
                 #region Get Status Information
-                if (objDemoRequests[0].TransmitStatusID == Convert.ToInt32(eDemographicsOutbound.enumTransmitStatus.Unknown)) // 0 
+                if (objDemoRequests[0].TransmitStatusID == Convert.ToInt32(eDemographicsOutbound.enumTransmitStatus.Submitted_By_PRM)) // 0 
                 {
                     InitializeDetailStatusListBox("Waiting for Job Engine to submit Demographics to DralanoVault.");
                     btnResubmit.Enabled = false;
-                    this._curDemoStatus = eDemographicsOutbound.enumTransmitStatus.Unknown;
+                    this._curDemoStatus = eDemographicsOutbound.enumTransmitStatus.Submitted_By_PRM;
                 }
-                else if (objDemoRequests[0].TransmitStatusID == Convert.ToInt32(eDemographicsOutbound.enumTransmitStatus.RequestBuildError)) // 10
+                else if (objDemoRequests[0].TransmitStatusID == Convert.ToInt32(eDemographicsOutbound.enumTransmitStatus.Error_Transmitting_To_DralanoVault)) // 10
                 {
                     InitializeDetailStatusListBox("Please check Application Server log for errors.");
                     btnResubmit.Enabled = true;
-                    this._curDemoStatus = eDemographicsOutbound.enumTransmitStatus.RequestBuildError;
+                    this._curDemoStatus = eDemographicsOutbound.enumTransmitStatus.Error_Transmitting_To_DralanoVault;
                 }
-                else if (objDemoRequests[0].TransmitStatusID == Convert.ToInt32(eDemographicsOutbound.enumTransmitStatus.DralanoVaultIsProcessing)) // 20
+                else if (objDemoRequests[0].TransmitStatusID == Convert.ToInt32(eDemographicsOutbound.enumTransmitStatus.Successfully_Transmitted_To_DralanoVault)) // 20
                 {
                     InitializeDetailStatusListBox("Waiting for DralanoVault to process Demographics.");
                     btnResubmit.Enabled = false;
-                    this._curDemoStatus = eDemographicsOutbound.enumTransmitStatus.DralanoVaultIsProcessing;
+                    this._curDemoStatus = eDemographicsOutbound.enumTransmitStatus.Successfully_Transmitted_To_DralanoVault;
                 }
-                else if (objDemoRequests[0].TransmitStatusID == Convert.ToInt32(eDemographicsOutbound.enumTransmitStatus.ValidationError)) // 30
+                else if (objDemoRequests[0].TransmitStatusID == Convert.ToInt32(eDemographicsOutbound.enumTransmitStatus.Error_Creating_Request_Format)) // 30
                 {
                     ExtractDemographicsErrors(objDemoRequests[0].ErrorValidationXML, "Validation Errors");
                     btnResubmit.Enabled = true;
-                    this._curDemoStatus = eDemographicsOutbound.enumTransmitStatus.ValidationError;
+                    this._curDemoStatus = eDemographicsOutbound.enumTransmitStatus.Error_Creating_Request_Format;
                 }
-                else if (objDemoRequests[0].TransmitStatusID == Convert.ToInt32(eDemographicsOutbound.enumTransmitStatus.TransmittingRequest)) // 40
+                else if (objDemoRequests[0].TransmitStatusID == Convert.ToInt32(eDemographicsOutbound.enumTransmitStatus.Successfully_Created_Request_Format)) // 40
                 {
                     InitializeDetailStatusListBox("Sending Demographics transaction to carrier's FTP site.");
                     btnResubmit.Enabled = false;
-                    this._curDemoStatus = eDemographicsOutbound.enumTransmitStatus.TransmittingRequest;
+                    this._curDemoStatus = eDemographicsOutbound.enumTransmitStatus.Successfully_Created_Request_Format;
                 }
-                else if (objDemoRequests[0].TransmitStatusID == Convert.ToInt32(eDemographicsOutbound.enumTransmitStatus.TransmitError)) // 50
+                else if (objDemoRequests[0].TransmitStatusID == Convert.ToInt32(eDemographicsOutbound.enumTransmitStatus.Error_Receiving_Ack_File_From_ClearingHouse_FTP_Site)) // 50
                 {
                     lblCurrentStatusText.Text = "Could not send Demographics to carrier's FTP site.  Check credentials.";
                     InitializeDetailStatusListBox(objDemoRequests[0].TransmitStatus);
                     btnResubmit.Enabled = true;
-                    this._curDemoStatus = eDemographicsOutbound.enumTransmitStatus.TransmitError;
+                    this._curDemoStatus = eDemographicsOutbound.enumTransmitStatus.Error_Receiving_Ack_File_From_ClearingHouse_FTP_Site;
                 }
-                else if (objDemoRequests[0].TransmitStatusID == Convert.ToInt32(eDemographicsOutbound.enumTransmitStatus.Response140_framework_Success)) // 60
+                else if (objDemoRequests[0].TransmitStatusID == Convert.ToInt32(eDemographicsOutbound.enumTransmitStatus.Successfully_Received_Ack_File_From_ClearingHouse_FTP_Site)) // 60
                 {
                     // Unlike enrollment's TransmitSuccess, this demographics success status leaves
                     // Resubmit disabled.
                     lblCurrentStatusText.Text = "Demographics successfully sent to carrier's FTP site.";
                     InitializeDetailStatusListBox(objDemoRequests[0].TransmitStatus);
                     btnResubmit.Enabled = false;
-                    this._curDemoStatus = eDemographicsOutbound.enumTransmitStatus.Response140_framework_Success;
+                    this._curDemoStatus = eDemographicsOutbound.enumTransmitStatus.Successfully_Received_Ack_File_From_ClearingHouse_FTP_Site;
                 }
-                else if (objDemoRequests[0].TransmitStatusID == Convert.ToInt32(eDemographicsOutbound.enumTransmitStatus.ResponseSyntaxError999)) // 70
+                else if (objDemoRequests[0].TransmitStatusID == Convert.ToInt32(eDemographicsOutbound.enumTransmitStatus.Intermediate_Status_001_Rejected)) // 70
                 {
                     ExtractDemographicsErrors(objDemoRequests[0].ErrorValidationXML, "Validation Errors");
                     btnResubmit.Enabled = true;
                     this._requestUid = System.Guid.Empty;
-                    this._curDemoStatus = eDemographicsOutbound.enumTransmitStatus.ResponseSyntaxError999;
+                    this._curDemoStatus = eDemographicsOutbound.enumTransmitStatus.Intermediate_Status_001_Rejected;
                 }
-                else if (objDemoRequests[0].TransmitStatusID == Convert.ToInt32(eDemographicsOutbound.enumTransmitStatus.RequestWasNACKedByRALMEBEX)) // 80
+                else if (objDemoRequests[0].TransmitStatusID == Convert.ToInt32(eDemographicsOutbound.enumTransmitStatus.Intermediate_Status_001_Accepted)) // 80
                 {
                     // For demographics, this enum member is treated as an in-progress step, not as
                     // an error. Resubmit stays off, and no error extraction runs.
                     InitializeDetailStatusListBox("Request sent to second phase for processing.");
                     btnResubmit.Enabled = false;
-                    this._curDemoStatus = eDemographicsOutbound.enumTransmitStatus.RequestWasNACKedByRALMEBEX;
+                    this._curDemoStatus = eDemographicsOutbound.enumTransmitStatus.Intermediate_Status_001_Accepted;
                 }
-                else if (objDemoRequests[0].TransmitStatusID == Convert.ToInt32(eDemographicsOutbound.enumTransmitStatus.RequestWasNACKedByMRC)) // 90
+                else if (objDemoRequests[0].TransmitStatusID == Convert.ToInt32(eDemographicsOutbound.enumTransmitStatus.Intermediate_Status_002_Rejected)) // 90
                 {
                     // Validation errors, syntax errors, the MRC NACK and the final rejection all
                     // share ExtractDemographicsErrors with the same header. Only the printed title
@@ -978,36 +978,36 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
                     ExtractDemographicsErrors(objDemoRequests[0].ErrorValidationXML, "Validation Errors");
                     btnResubmit.Enabled = true;
                     this._requestUid = System.Guid.Empty;
-                    this._curDemoStatus = eDemographicsOutbound.enumTransmitStatus.RequestWasNACKedByMRC;
+                    this._curDemoStatus = eDemographicsOutbound.enumTransmitStatus.Intermediate_Status_002_Rejected;
                 }
-                else if (objDemoRequests[0].TransmitStatusID == Convert.ToInt32(eDemographicsOutbound.enumTransmitStatus.ResponseWaitingForLANTAVIA820)) // 95
+                else if (objDemoRequests[0].TransmitStatusID == Convert.ToInt32(eDemographicsOutbound.enumTransmitStatus.Intermediate_Status_002_Accepted)) // 95
                 {
                     InitializeDetailStatusListBox("Request sent to final phase for processing.");
                     btnResubmit.Enabled = false;
-                    this._curDemoStatus = eDemographicsOutbound.enumTransmitStatus.ResponseWaitingForLANTAVIA820;
+                    this._curDemoStatus = eDemographicsOutbound.enumTransmitStatus.Intermediate_Status_002_Accepted;
                 }
-                else if (objDemoRequests[0].TransmitStatusID == Convert.ToInt32(eDemographicsOutbound.enumTransmitStatus.ResponseRejectedByCarrier820)) // 200
+                else if (objDemoRequests[0].TransmitStatusID == Convert.ToInt32(eDemographicsOutbound.enumTransmitStatus.Final_Status_Rejected)) // 200
                 {
                     ExtractDemographicsErrors(objDemoRequests[0].ErrorValidationXML, "Validation Errors");
                     btnResubmit.Enabled = true;
                     this._requestUid = System.Guid.Empty;
-                    this._curDemoStatus = eDemographicsOutbound.enumTransmitStatus.ResponseRejectedByCarrier820;
+                    this._curDemoStatus = eDemographicsOutbound.enumTransmitStatus.Final_Status_Rejected;
                 }
-                else if (objDemoRequests[0].TransmitStatusID == Convert.ToInt32(eDemographicsOutbound.enumTransmitStatus.WasAcceptedByCarrier820)) // 205
+                else if (objDemoRequests[0].TransmitStatusID == Convert.ToInt32(eDemographicsOutbound.enumTransmitStatus.Final_Status_Accepted)) // 205
                 {
                     InitializeDetailStatusListBox("Demograhics accepted and processed by carrier.");
                     btnResubmit.Enabled = false;
-                    this._curDemoStatus = eDemographicsOutbound.enumTransmitStatus.WasAcceptedByCarrier820;
+                    this._curDemoStatus = eDemographicsOutbound.enumTransmitStatus.Final_Status_Accepted;
                 }
 
                 // This is the demographics counterpart of the enrollment print rule. It uses the
                 // demographics enum and a shorter set of failure statuses.
-                if (this._curDemoStatus == eDemographicsOutbound.enumTransmitStatus.RequestBuildError ||   // 10
-                    this._curDemoStatus == eDemographicsOutbound.enumTransmitStatus.ValidationError ||    // 30
-                    this._curDemoStatus == eDemographicsOutbound.enumTransmitStatus.TransmitError ||    // 50
-                    this._curDemoStatus == eDemographicsOutbound.enumTransmitStatus.ResponseSyntaxError999 || //70
-                    this._curDemoStatus == eDemographicsOutbound.enumTransmitStatus.RequestWasNACKedByMRC || //90
-                    this._curDemoStatus == eDemographicsOutbound.enumTransmitStatus.ResponseRejectedByCarrier820) //200
+                if (this._curDemoStatus == eDemographicsOutbound.enumTransmitStatus.Error_Transmitting_To_DralanoVault ||   // 10
+                    this._curDemoStatus == eDemographicsOutbound.enumTransmitStatus.Error_Creating_Request_Format ||    // 30
+                    this._curDemoStatus == eDemographicsOutbound.enumTransmitStatus.Error_Receiving_Ack_File_From_ClearingHouse_FTP_Site ||    // 50
+                    this._curDemoStatus == eDemographicsOutbound.enumTransmitStatus.Intermediate_Status_001_Rejected || //70
+                    this._curDemoStatus == eDemographicsOutbound.enumTransmitStatus.Intermediate_Status_002_Rejected || //90
+                    this._curDemoStatus == eDemographicsOutbound.enumTransmitStatus.Final_Status_Rejected) //200
                 {
                     btnPrintResults.Enabled = true;
                     btnPrintResults.Visible = true;

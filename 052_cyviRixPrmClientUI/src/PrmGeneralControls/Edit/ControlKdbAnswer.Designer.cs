@@ -4,7 +4,6 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 {
     partial class ControlKdbAnswer
     {
-        private System.Drawing.Size Size;
         /// <summary> 
         /// Required designer variable.
         /// </summary>

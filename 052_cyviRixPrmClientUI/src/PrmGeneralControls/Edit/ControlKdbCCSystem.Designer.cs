@@ -2,7 +2,6 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 {
     partial class ControlKdbCCSystem
     {
-        private System.Drawing.Size Size;
         /// <summary> 
         /// Required designer variable.
         /// </summary>

@@ -2,8 +2,6 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 {
     partial class ControlKdbHpiCategory
     {
-        private System.Drawing.SizeF AutoScaleDimensions;
-        private System.Drawing.Size Size;
         private System.ComponentModel.IContainer components;
 
         private void InitializeComponent()

@@ -399,7 +399,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             // 
             // textBoxAllowableFileExtensions
             // 
-            this.textBoxAllowableFileExtensions.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.Text_MultiLine;
+            this.textBoxAllowableFileExtensions.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.None;
             this.textBoxAllowableFileExtensions.Label = this.lblAllowableFileExtensions;
             this.textBoxAllowableFileExtensions.Location = new System.Drawing.Point(194, 96);
             this.textBoxAllowableFileExtensions.Multiline = true;

@@ -159,7 +159,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 			// 
 			this._textBoxProdMailboxPassword.ColumnName = "ProductionMailboxPassword";
 			this._textBoxProdMailboxPassword.ControlContextKey = "ProductionMailboxPassword";
-			this._textBoxProdMailboxPassword.InputDataFormatting = InputDataFormattingType.AlphaNumeric;
+			this._textBoxProdMailboxPassword.InputDataFormatting = InputDataFormattingType.None;
 			this._textBoxProdMailboxPassword.Label = this._labelProdMailboxPassword;
 			this._textBoxProdMailboxPassword.Location = new System.Drawing.Point(452, 118);
 			this._textBoxProdMailboxPassword.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
@@ -183,7 +183,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 			// 
 			this._textBoxProdMailboxName.ColumnName = "ProductionMailboxName";
 			this._textBoxProdMailboxName.ControlContextKey = "ProductionMailboxName";
-			this._textBoxProdMailboxName.InputDataFormatting = InputDataFormattingType.AlphaNumeric;
+			this._textBoxProdMailboxName.InputDataFormatting = InputDataFormattingType.None;
 			this._textBoxProdMailboxName.Label = this._labelProdMailboxName;
 			this._textBoxProdMailboxName.Location = new System.Drawing.Point(147, 118);
 			this._textBoxProdMailboxName.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
@@ -207,7 +207,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 			// 
 			this._textBoxProdHTTPPassword.ColumnName = "ProductionHTTPPassword";
 			this._textBoxProdHTTPPassword.ControlContextKey = "ProductionHTTPPassword";
-			this._textBoxProdHTTPPassword.InputDataFormatting = InputDataFormattingType.AlphaNumeric;
+			this._textBoxProdHTTPPassword.InputDataFormatting = InputDataFormattingType.None;
 			this._textBoxProdHTTPPassword.Label = this._labelProdHTTPPassword;
 			this._textBoxProdHTTPPassword.Location = new System.Drawing.Point(452, 54);
 			this._textBoxProdHTTPPassword.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
@@ -231,7 +231,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 			// 
 			this._textboxProdHTTPUserName.ColumnName = "ProductionHTTPUserName";
 			this._textboxProdHTTPUserName.ControlContextKey = "ProductionHTTPUserName";
-			this._textboxProdHTTPUserName.InputDataFormatting = InputDataFormattingType.AlphaNumeric;
+			this._textboxProdHTTPUserName.InputDataFormatting = InputDataFormattingType.None;
 			this._textboxProdHTTPUserName.Label = this._labelProdHTTPUserName;
 			this._textboxProdHTTPUserName.Location = new System.Drawing.Point(147, 54);
 			this._textboxProdHTTPUserName.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
@@ -268,7 +268,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 									| System.Windows.Forms.AnchorStyles.Right)));
 			this._textProdMailboxUrl.ColumnName = "ProductionMailboxUrl";
 			this._textProdMailboxUrl.ControlContextKey = "ProductionMailboxUrl";
-			this._textProdMailboxUrl.InputDataFormatting = InputDataFormattingType.AlphaNumeric;
+			this._textProdMailboxUrl.InputDataFormatting = InputDataFormattingType.None;
 			this._textProdMailboxUrl.Label = this._labelProdMailboxUrl;
 			this._textProdMailboxUrl.Location = new System.Drawing.Point(147, 86);
 			this._textProdMailboxUrl.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
@@ -294,7 +294,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 									| System.Windows.Forms.AnchorStyles.Right)));
 			this._textBoxProdGatewayUrl.ColumnName = "ProductionGatewayUrl";
 			this._textBoxProdGatewayUrl.ControlContextKey = "ProductionGatewayUrl";
-			this._textBoxProdGatewayUrl.InputDataFormatting = InputDataFormattingType.AlphaNumeric;
+			this._textBoxProdGatewayUrl.InputDataFormatting = InputDataFormattingType.None;
 			this._textBoxProdGatewayUrl.Label = this._textProdGatewayUrl;
 			this._textBoxProdGatewayUrl.Location = new System.Drawing.Point(147, 22);
 			this._textBoxProdGatewayUrl.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
@@ -330,7 +330,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 			// 
 			this._textBoxQAMailBoxPassword.ColumnName = "QAMailboxPassword";
 			this._textBoxQAMailBoxPassword.ControlContextKey = "QAMailboxPassword";
-			this._textBoxQAMailBoxPassword.InputDataFormatting = InputDataFormattingType.AlphaNumeric;
+			this._textBoxQAMailBoxPassword.InputDataFormatting = InputDataFormattingType.None;
 			this._textBoxQAMailBoxPassword.Label = this._labelQAMailBoxPassword;
 			this._textBoxQAMailBoxPassword.Location = new System.Drawing.Point(452, 116);
 			this._textBoxQAMailBoxPassword.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
@@ -354,7 +354,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 			// 
 			this._textBoxQAMailboxName.ColumnName = "QAMailboxName";
 			this._textBoxQAMailboxName.ControlContextKey = "QAMailboxName";
-			this._textBoxQAMailboxName.InputDataFormatting = InputDataFormattingType.AlphaNumeric;
+			this._textBoxQAMailboxName.InputDataFormatting = InputDataFormattingType.None;
 			this._textBoxQAMailboxName.Label = this._labelQAMailboxName;
 			this._textBoxQAMailboxName.Location = new System.Drawing.Point(147, 116);
 			this._textBoxQAMailboxName.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
@@ -378,7 +378,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 			// 
 			this._textBoxQAHTTPPassword.ColumnName = "QAHTTPPassword";
 			this._textBoxQAHTTPPassword.ControlContextKey = "QAHTTPPassword";
-			this._textBoxQAHTTPPassword.InputDataFormatting = InputDataFormattingType.AlphaNumeric;
+			this._textBoxQAHTTPPassword.InputDataFormatting = InputDataFormattingType.None;
 			this._textBoxQAHTTPPassword.Label = this._labelQAHTTPPassword;
 			this._textBoxQAHTTPPassword.Location = new System.Drawing.Point(452, 52);
 			this._textBoxQAHTTPPassword.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
@@ -402,7 +402,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 			// 
 			this._textBoxQAHTTPUserName.ColumnName = "QAHTTPUserName";
 			this._textBoxQAHTTPUserName.ControlContextKey = "QAHTTPUserName";
-			this._textBoxQAHTTPUserName.InputDataFormatting = InputDataFormattingType.AlphaNumeric;
+			this._textBoxQAHTTPUserName.InputDataFormatting = InputDataFormattingType.None;
 			this._textBoxQAHTTPUserName.Label = this._labelQAHTTPUserName;
 			this._textBoxQAHTTPUserName.Location = new System.Drawing.Point(147, 52);
 			this._textBoxQAHTTPUserName.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
@@ -439,7 +439,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 									| System.Windows.Forms.AnchorStyles.Right)));
 			this._textBoxQAMailboxUrl.ColumnName = "QAMailboxUrl";
 			this._textBoxQAMailboxUrl.ControlContextKey = "QAMailboxUrl";
-			this._textBoxQAMailboxUrl.InputDataFormatting = InputDataFormattingType.AlphaNumeric;
+			this._textBoxQAMailboxUrl.InputDataFormatting = InputDataFormattingType.None;
 			this._textBoxQAMailboxUrl.Label = this._labelQAMailboxUrl;
 			this._textBoxQAMailboxUrl.Location = new System.Drawing.Point(147, 84);
 			this._textBoxQAMailboxUrl.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
@@ -465,7 +465,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 									| System.Windows.Forms.AnchorStyles.Right)));
 			this._textBoxQAGatewayUrl.ColumnName = "QAGatewayUrl";
 			this._textBoxQAGatewayUrl.ControlContextKey = "QAGatewayUrl";
-			this._textBoxQAGatewayUrl.InputDataFormatting = InputDataFormattingType.AlphaNumeric;
+			this._textBoxQAGatewayUrl.InputDataFormatting = InputDataFormattingType.None;
 			this._textBoxQAGatewayUrl.Label = this._labelQAGatewayUrl;
 			this._textBoxQAGatewayUrl.Location = new System.Drawing.Point(147, 20);
 			this._textBoxQAGatewayUrl.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);

@@ -1022,7 +1022,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             this.textBoxInsurancePercent.ColumnName = "InsurancePercent";
             this.textBoxInsurancePercent.ControlContextKey = "InsurancePercent";
             this.textBoxInsurancePercent.Enabled = false;
-            this.textBoxInsurancePercent.InputDataFormatting = InputDataFormattingType.Percent;
+            this.textBoxInsurancePercent.InputDataFormatting = InputDataFormattingType.Short;
             this.textBoxInsurancePercent.Label = this.lblInsurancePercent;
             this.textBoxInsurancePercent.Location = new System.Drawing.Point(628, 179);
             this.textBoxInsurancePercent.Mask = null;

@@ -489,7 +489,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             // 
             this.textBoxDischargeTime.ColumnName = null;
             this.textBoxDischargeTime.ControlContextKey = null;
-            this.textBoxDischargeTime.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.Time;
+            this.textBoxDischargeTime.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.TimeClock;
             this.textBoxDischargeTime.Label = this.lblDischargeTime;
             this.textBoxDischargeTime.Location = new System.Drawing.Point(110, 100);
             this.textBoxDischargeTime.Mask = null;
@@ -517,7 +517,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             // 
             this.textBoxAdmissionTime.ColumnName = null;
             this.textBoxAdmissionTime.ControlContextKey = null;
-            this.textBoxAdmissionTime.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.Time;
+            this.textBoxAdmissionTime.InputDataFormatting = cyviRix.Prm.Client.UI.BaseControls.InputDataFormattingType.TimeClock;
             this.textBoxAdmissionTime.Label = this.lblAdmissionTime;
             this.textBoxAdmissionTime.Location = new System.Drawing.Point(110, 13);
             this.textBoxAdmissionTime.Mask = null;

@@ -172,7 +172,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             this.findEditorFontSize.BorderStyle = global::System.Windows.Forms.BorderStyle.None;
             this.findEditorFontSize.DisplayOrderColumn = null;
             this.findEditorFontSize.FindTableName = "ListMisc";
-            this.findEditorFontSize.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Right;
+            this.findEditorFontSize.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.findEditorFontSize.LabelText = "Font Size";
             this.findEditorFontSize.Location = new global::System.Drawing.Point(153, 1);
             this.findEditorFontSize.Name = "findEditorFontSize";

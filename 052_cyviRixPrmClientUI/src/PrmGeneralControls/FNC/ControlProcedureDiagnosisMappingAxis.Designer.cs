@@ -176,25 +176,25 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
             if (bInitDone)
             {
                 prmCheckBoxDefaultToProcPanel.Enabled = procPanelItems != null && procPanelItems.Count > 0;
-                prmCheckBoxDefaultToProcPanel.Checked = PrmApplication.ApplicationContext.CurrentUser.GetSetting<bool>(SettingType.CaloryOutTake, "ProcPanelDefault", false);
+                prmCheckBoxDefaultToProcPanel.Checked = PrmApplication.ApplicationContext.CurrentUser.GetSetting<bool>(SettingType.FNC, "ProcPanelDefault", false);
                 prmRadioButtonDiagVsCPT.Checked = true;
-                prmRadioButtonCPTVsDiag.Checked = PrmApplication.ApplicationContext.CurrentUser.GetSetting<bool>(SettingType.CaloryOutTake, "CPTVsDiag", false);
+                prmRadioButtonCPTVsDiag.Checked = PrmApplication.ApplicationContext.CurrentUser.GetSetting<bool>(SettingType.FNC, "CPTVsDiag", false);
 
                 if (prmRadioButtonDiagVsProcPanel.Enabled = procPanelItems!=null && procPanelItems.Count > 0)
                 {
-                    prmRadioButtonDiagVsProcPanel.Checked = PrmApplication.ApplicationContext.CurrentUser.GetSetting<bool>(SettingType.CaloryOutTake, "DiagVsProcPanel", false);
+                    prmRadioButtonDiagVsProcPanel.Checked = PrmApplication.ApplicationContext.CurrentUser.GetSetting<bool>(SettingType.FNC, "DiagVsProcPanel", false);
                 }
                 else
                 {
-                    PrmApplication.ApplicationContext.CurrentUser.SetSetting(SettingType.CaloryOutTake, "DiagVsProcPanel",false);
+                    PrmApplication.ApplicationContext.CurrentUser.SetSetting(SettingType.FNC, "DiagVsProcPanel",false);
                 }
                 if (prmRadioButtonProcPanelVsDiag.Enabled = procPanelItems != null && procPanelItems.Count > 0)
                 {
-                    prmRadioButtonProcPanelVsDiag.Checked = PrmApplication.ApplicationContext.CurrentUser.GetSetting<bool>(SettingType.CaloryOutTake, "ProcPanelVsDiag", false);
+                    prmRadioButtonProcPanelVsDiag.Checked = PrmApplication.ApplicationContext.CurrentUser.GetSetting<bool>(SettingType.FNC, "ProcPanelVsDiag", false);
                 }
                 else
                 {
-                    PrmApplication.ApplicationContext.CurrentUser.SetSetting(SettingType.CaloryOutTake, "ProcPanelVsDiag", false);
+                    PrmApplication.ApplicationContext.CurrentUser.SetSetting(SettingType.FNC, "ProcPanelVsDiag", false);
                 }
                 
                 // Very first time, both are false, the option to default to procedure panel, then activate it.
@@ -203,7 +203,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
                     if (prmCheckBoxDefaultToProcPanel.Checked)
                     {
                         prmRadioButtonDiagVsProcPanel.Checked = true;
-                        PrmApplication.ApplicationContext.CurrentUser.SetSetting(SettingType.CaloryOutTake, "DiagVsProcPanel", true);
+                        PrmApplication.ApplicationContext.CurrentUser.SetSetting(SettingType.FNC, "DiagVsProcPanel", true);
                     }
                 }
 
@@ -321,12 +321,12 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
                 this.controlProcedureDiagnosisMapping1.SetView = 0;
                 lastOption = SheetDataView.DIAGVSCPT;
             }
-            PrmApplication.ApplicationContext.CurrentUser.SetSetting(SettingType.CaloryOutTake,"DiagVsCPT", this.prmRadioButtonDiagVsCPT.Checked);
+            PrmApplication.ApplicationContext.CurrentUser.SetSetting(SettingType.FNC,"DiagVsCPT", this.prmRadioButtonDiagVsCPT.Checked);
         }
 
         private void prmRadioButtonCPTVsDiag_CheckedChanged(object sender, EventArgs e)
         {
-            PrmApplication.ApplicationContext.CurrentUser.SetSetting(SettingType.CaloryOutTake, "CPTVsDiag", this.prmRadioButtonCPTVsDiag.Checked);
+            PrmApplication.ApplicationContext.CurrentUser.SetSetting(SettingType.FNC, "CPTVsDiag", this.prmRadioButtonCPTVsDiag.Checked);
             if (this.prmRadioButtonCPTVsDiag.Checked)
             {
                 this.controlProcedureDiagnosisMapping1.SetView = 1;
@@ -341,7 +341,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
                 this.controlProcedureDiagnosisMapping1.SetView = 2;
                 lastOption = SheetDataView.DIAGVSPROCPANEL;
             }
-            PrmApplication.ApplicationContext.CurrentUser.SetSetting(SettingType.CaloryOutTake, "DiagVsProcPanel", this.prmRadioButtonDiagVsProcPanel.Checked);
+            PrmApplication.ApplicationContext.CurrentUser.SetSetting(SettingType.FNC, "DiagVsProcPanel", this.prmRadioButtonDiagVsProcPanel.Checked);
         }
 
         private void prmRadioButtonProcPanelVsDiag_CheckedChanged(object sender, EventArgs e)
@@ -351,12 +351,12 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
                 this.controlProcedureDiagnosisMapping1.SetView = 3;
                 lastOption = SheetDataView.PROCPANELVSDIAG;
             }
-            PrmApplication.ApplicationContext.CurrentUser.SetSetting(SettingType.CaloryOutTake, "ProcPanelVsDiag", this.prmRadioButtonProcPanelVsDiag.Checked);
+            PrmApplication.ApplicationContext.CurrentUser.SetSetting(SettingType.FNC, "ProcPanelVsDiag", this.prmRadioButtonProcPanelVsDiag.Checked);
         }
 
         private void prmCheckBoxDisplayProcPanel_CheckedChanged(object sender, EventArgs e)
         {
-            PrmApplication.ApplicationContext.CurrentUser.SetSetting(SettingType.CaloryOutTake, "ProcPanelDefault", this.prmCheckBoxDefaultToProcPanel.Checked);
+            PrmApplication.ApplicationContext.CurrentUser.SetSetting(SettingType.FNC, "ProcPanelDefault", this.prmCheckBoxDefaultToProcPanel.Checked);
         }
 
         private void controlProcedureDiagnosisMapping1_ModifiedChanged(object sender, EventArgs e)

@@ -10,7 +10,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC {
         }
 
         private void InitializeComponent() {
-            this.controlWebBrowser = new cyviRix.Prm.Client.UI.Mobile.MobileBrowser.ControlMobileBrowser(cyviRix.Prm.Client.Interfaces.EmbeddedBrowserEngine.Chromium);
+            this.controlWebBrowser = new cyviRix.Prm.Client.UI.Mobile.MobileBrowser.ControlMobileBrowser(cyviRix.Prm.Client.Interfaces.EmbeddedBrowserEngine.CefSharp);
             this.SuspendLayout();
             // 
             // controlWebBrowser

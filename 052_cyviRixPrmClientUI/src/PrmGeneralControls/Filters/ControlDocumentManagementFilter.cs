@@ -586,7 +586,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Filters
                         // Save is also returned to FormSearch.
                         docMgmtContext.SaveChanges(true, 30);
                         statusCaption = "Successfully imported " + iObject.FileName;
-                        return FormSearch.ProcessButtonActions.Save;
+                        return FormSearch.ProcessButtonActions.Refresh;
                     }
                 }
                 catch (System.IO.IOException e)
@@ -642,7 +642,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Filters
 
             statusCaption = (processed ? "Successfully compressed " : " Did not compress") + iObject.FileName;
 
-            return processed ? FormSearch.ProcessButtonActions.Save : 0;
+            return processed ? FormSearch.ProcessButtonActions.Refresh : 0;
         }
 
         protected FormSearch.ProcessButtonActions CompressImage(IEntityObject eo, PrmSpreadSingleSheetNeo spread, int row, out string statusText)
@@ -664,7 +664,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Filters
                 // clicked.
                 _client.Call.ConvertImage(iObject.AttachmentUid, compressImageProperties);
 
-                return FormSearch.ProcessButtonActions.Save;
+                return FormSearch.ProcessButtonActions.Refresh;
             }
             catch (Framework.Exceptions.WarningException e)
             {
@@ -702,7 +702,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Filters
                 {
                     _client.Call.RotateImage(iObject.AttachmentUid, rotation);
                 }
-                return FormSearch.ProcessButtonActions.Save;
+                return FormSearch.ProcessButtonActions.Refresh;
             }
             catch (Framework.Exceptions.WarningException e)
             {

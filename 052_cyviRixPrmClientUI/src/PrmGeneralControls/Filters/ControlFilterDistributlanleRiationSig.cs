@@ -224,7 +224,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Filters
             // providers each gives 6. This step also runs when no providers were chosen.
             statusText = "Successful distribution of " + processedCount + " items";
 
-            return FormSearch.ProcessButtonActions.Save;
+            return FormSearch.ProcessButtonActions.Refresh;
         }
 
         private FormSearch.ProcessButtonActions ProcessDeleteComplete(IEntityObject eo, PrmSpreadSingleSheetNeo spread, int row, out string statusText)

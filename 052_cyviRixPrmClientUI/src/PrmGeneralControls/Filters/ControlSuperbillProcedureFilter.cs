@@ -1084,13 +1084,13 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Filters
 		private FormSearch.ProcessButtonActions RefreshStatus(IEntityObject eo, PrmSpreadSingleSheetNeo spread, int row, out string statusText)
 		{
 			statusText = string.Empty;
-			return FormSearch.ProcessButtonActions.RefreshStatus;
+			return FormSearch.ProcessButtonActions.Refresh;
 		}
 
 		private FormSearch.ProcessButtonActions RefreshAtEnd(IEntityObject eo, PrmSpreadSingleSheetNeo spread, int row, out string statusText)
 		{
 			statusText = string.Empty;
-			return FormSearch.ProcessButtonActions.RefreshStatus;
+			return FormSearch.ProcessButtonActions.Refresh;
 		}
 
         /// <summary>
@@ -1286,7 +1286,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Filters
             if (balance != null)
                 balance.WriteOffDetailsForPatient(superbill.SuperbillUid);
 
-            return FormSearch.ProcessButtonActions.Highlight;
+            return FormSearch.ProcessButtonActions.Refresh;
         }
 
         /// <summary>
@@ -1487,7 +1487,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Filters
                     }
                 }
             }
-            return FormSearch.ProcessButtonActions.RefreshStatus;
+            return FormSearch.ProcessButtonActions.Refresh;
         }
 
         #region Superbill UI Functions

@@ -10,6 +10,7 @@ using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.BusinessObject.Interfaces;
 using cyviRix.Prm.Client.UtilityLibrary;
+using Message = System.Windows.Forms.Message;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
 {

@@ -10,6 +10,7 @@ using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.BusinessObject;
 using System.Data;
+using Message = cyviRix.Prm.BusinessObject.Message;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc
 {

@@ -322,13 +322,13 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralForms.FNC
 			}
 
 
-			chkShowIndex.Checked = PrmApplication.ApplicationContext.CurrentUser.GetSetting<bool>(SettingType.WebEditor, "ShowIndex", false);
-			terseFormatCheckbox.Checked = PrmApplication.ApplicationContext.CurrentUser.GetSetting<bool>(SettingType.WebEditor, "OPSTerseStyle", false);
+			chkShowIndex.Checked = PrmApplication.ApplicationContext.CurrentUser.GetSetting<bool>(SettingType.OPS, "ShowIndex", false);
+			terseFormatCheckbox.Checked = PrmApplication.ApplicationContext.CurrentUser.GetSetting<bool>(SettingType.OPS, "OPSTerseStyle", false);
 			// This must follow the terse-style load: setting terseFormatCheckbox.Checked can fire
 			// its handler and clear the addendum box, and the saved addendum value is only applied
 			// after that.
 			chkAddendumNote.Enabled = terseFormatCheckbox.Checked; // The addendum note setting is only used in terse format.
-			chkAddendumNote.Checked = PrmApplication.ApplicationContext.CurrentUser.GetSetting<bool>(SettingType.WebEditor, "ShowAddendumNote", false);
+			chkAddendumNote.Checked = PrmApplication.ApplicationContext.CurrentUser.GetSetting<bool>(SettingType.OPS, "ShowAddendumNote", false);
 
 			string type = "ControlMedicationHxFilter";
 			// SubType is empty when the form has no parent.
@@ -338,13 +338,13 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralForms.FNC
 			findTextControlMedicationHxFilter.ControlContext.Add("SubType", subtype, false, false);
 			findTextControlMedicationHxFilter.ControlContext.Add("UserPRMUid", PrmApplication.RuntimeContext.CurrentUserGuid, false, false);
 			// Guid.Empty is passed when no filter has been saved.
-			findTextControlMedicationHxFilter.LoadData(PrmApplication.ApplicationContext.CurrentUser.GetSetting<Guid>(SettingType.WebEditor, "OPSMedicationHxSortFilterUid", Guid.Empty));
-			includeLabVisitsCheckBox.Checked = PrmApplication.ApplicationContext.CurrentUser.GetSetting<bool>(SettingType.WebEditor, "IncludeLabVisits", false);
-			includePrivateVisitsCheckBox.Checked = PrmApplication.ApplicationContext.CurrentUser.GetSetting<bool>(SettingType.WebEditor, "IncludePrivateVisits", false);
-			includeRefillVisitsCheckBox.Checked = PrmApplication.ApplicationContext.CurrentUser.GetSetting<bool>(SettingType.WebEditor, "IncludeRefillVisits", false);
-			includeStrikeOutVisitsCheckBox.Checked = PrmApplication.ApplicationContext.CurrentUser.GetSetting<bool>(SettingType.WebEditor, "IncludeStrikeOutVisits", false);
+			findTextControlMedicationHxFilter.LoadData(PrmApplication.ApplicationContext.CurrentUser.GetSetting<Guid>(SettingType.OPS, "OPSMedicationHxSortFilterUid", Guid.Empty));
+			includeLabVisitsCheckBox.Checked = PrmApplication.ApplicationContext.CurrentUser.GetSetting<bool>(SettingType.OPS, "IncludeLabVisits", false);
+			includePrivateVisitsCheckBox.Checked = PrmApplication.ApplicationContext.CurrentUser.GetSetting<bool>(SettingType.OPS, "IncludePrivateVisits", false);
+			includeRefillVisitsCheckBox.Checked = PrmApplication.ApplicationContext.CurrentUser.GetSetting<bool>(SettingType.OPS, "IncludeRefillVisits", false);
+			includeStrikeOutVisitsCheckBox.Checked = PrmApplication.ApplicationContext.CurrentUser.GetSetting<bool>(SettingType.OPS, "IncludeStrikeOutVisits", false);
 			// This is the only visit setting that defaults to included.
-			includeConfidentialCommentsCheckBox.Checked = PrmApplication.ApplicationContext.CurrentUser.GetSetting<bool>(SettingType.WebEditor, "IncludeVisitConfidentialComments", true);
+			includeConfidentialCommentsCheckBox.Checked = PrmApplication.ApplicationContext.CurrentUser.GetSetting<bool>(SettingType.OPS, "IncludeVisitConfidentialComments", true);
 		}
 
 		private void _buttonOK_Click(object sender, EventArgs e)
@@ -378,16 +378,16 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralForms.FNC
 
 			PrmApplication.ApplicationContext.CurrentUser.OPSOrder = preOrder;
 			PrmApplication.ApplicationContext.CurrentUser.OPSOption = option;
-			PrmApplication.ApplicationContext.CurrentUser.SetSetting(SettingType.WebEditor, "ShowIndex", chkShowIndex.Checked, false);
-			PrmApplication.ApplicationContext.CurrentUser.SetSetting(SettingType.WebEditor, "OPSTerseStyle", terseFormatCheckbox.Checked, false);
+			PrmApplication.ApplicationContext.CurrentUser.SetSetting(SettingType.OPS, "ShowIndex", chkShowIndex.Checked, false);
+			PrmApplication.ApplicationContext.CurrentUser.SetSetting(SettingType.OPS, "OPSTerseStyle", terseFormatCheckbox.Checked, false);
 			// A disabled addendum box is always saved as false, whatever its check state.
-			PrmApplication.ApplicationContext.CurrentUser.SetSetting(SettingType.WebEditor, "ShowAddendumNote", chkAddendumNote.Enabled && chkAddendumNote.Checked, false);
-			PrmApplication.ApplicationContext.CurrentUser.SetSetting(SettingType.WebEditor, "OPSMedicationHxSortFilterUid", findTextControlMedicationHxFilter.SelectedGuid, false);
-			PrmApplication.ApplicationContext.CurrentUser.SetSetting(SettingType.WebEditor, "IncludeLabVisits", includeLabVisitsCheckBox.Checked, false);
-			PrmApplication.ApplicationContext.CurrentUser.SetSetting(SettingType.WebEditor, "IncludePrivateVisits", includePrivateVisitsCheckBox.Checked, false);
-			PrmApplication.ApplicationContext.CurrentUser.SetSetting(SettingType.WebEditor, "IncludeRefillVisits", includeRefillVisitsCheckBox.Checked, false);
-			PrmApplication.ApplicationContext.CurrentUser.SetSetting(SettingType.WebEditor, "IncludeStrikeOutVisits", includeStrikeOutVisitsCheckBox.Checked, false);
-			PrmApplication.ApplicationContext.CurrentUser.SetSetting(SettingType.WebEditor, "IncludeVisitConfidentialComments", includeConfidentialCommentsCheckBox.Checked, false);
+			PrmApplication.ApplicationContext.CurrentUser.SetSetting(SettingType.OPS, "ShowAddendumNote", chkAddendumNote.Enabled && chkAddendumNote.Checked, false);
+			PrmApplication.ApplicationContext.CurrentUser.SetSetting(SettingType.OPS, "OPSMedicationHxSortFilterUid", findTextControlMedicationHxFilter.SelectedGuid, false);
+			PrmApplication.ApplicationContext.CurrentUser.SetSetting(SettingType.OPS, "IncludeLabVisits", includeLabVisitsCheckBox.Checked, false);
+			PrmApplication.ApplicationContext.CurrentUser.SetSetting(SettingType.OPS, "IncludePrivateVisits", includePrivateVisitsCheckBox.Checked, false);
+			PrmApplication.ApplicationContext.CurrentUser.SetSetting(SettingType.OPS, "IncludeRefillVisits", includeRefillVisitsCheckBox.Checked, false);
+			PrmApplication.ApplicationContext.CurrentUser.SetSetting(SettingType.OPS, "IncludeStrikeOutVisits", includeStrikeOutVisitsCheckBox.Checked, false);
+			PrmApplication.ApplicationContext.CurrentUser.SetSetting(SettingType.OPS, "IncludeVisitConfidentialComments", includeConfidentialCommentsCheckBox.Checked, false);
 			findTextControlMedicationHxFilter.ObjectContext.SaveChanges(true, 30, null, null);
 		}
 

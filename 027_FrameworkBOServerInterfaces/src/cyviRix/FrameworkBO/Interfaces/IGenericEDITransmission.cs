@@ -28,6 +28,7 @@ namespace cyviRix.FrameworkBO.Interfaces
         int StatusPercentComplete { get; }
         string StatusMessage { get; }
         void SetTestMode(bool isTestMode);
+        void SetTransmissionSettings(global::ApplicationServer.Interfaces.CorepointTransmissionSettings settings);
         bool Cancel { get; set; }
         void UpdateSuperbillStatuses(Guid statusUid, Guid claimBatchUid, bool updateToGreaterDisplayOrderOnly);
         object Start(object[] parameters, IContext[] contexts);

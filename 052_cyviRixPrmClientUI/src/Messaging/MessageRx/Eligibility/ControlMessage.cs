@@ -12,6 +12,7 @@ using cyviRix.Prm.Client.Framework.ExceptionManagement;
 using cyviRix.Prm.Client.UI.Framework.Forward;
 using cyviRix.Prm.Client.UI.Framework;
 using cyviRix.Prm.BusinessObject;
+using Message = cyviRix.Prm.BusinessObject.Message;
 
 namespace cyviRix.Prm.Client.UI.Messaging.MessageRx.Eligibility
 {

@@ -13,6 +13,7 @@ using cyviRix.Prm.BusinessObject;
 using Neo;
 using cyviRix.Prm.Client.UI.Catalog;
 using Neo.ApplicationFramework.Interfaces.Model;
+using Message = cyviRix.Prm.BusinessObject.Message;
 namespace cyviRix.Prm.Client.UI.Messaging.MessageRx.MedicationHistory {
 	/// <summary>
 	/// Medication-history message screen; reuses the base message layout and binds the body to the

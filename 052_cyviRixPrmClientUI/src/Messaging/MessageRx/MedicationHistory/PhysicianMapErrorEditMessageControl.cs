@@ -11,6 +11,7 @@ using Neo.Core.Util;
 using cyviRix.Prm.BusinessObject;
 using Neo.Core.Qualifiers;
 using cyviRix.Prm.Client.Data;
+using Message = cyviRix.Prm.BusinessObject.Message;
 
 namespace cyviRix.Prm.Client.UI.Messaging.MessageRx.MedicationHistory
 {

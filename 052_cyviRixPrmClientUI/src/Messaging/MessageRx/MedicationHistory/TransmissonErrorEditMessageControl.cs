@@ -12,6 +12,7 @@ using Neo.Core;
 using cyviRix.Prm.Client.UI.Framework.Forms;
 using cyviRix.Prm.Client.UI.Framework;
 using cyviRix.Prm.BusinessObject;
+using Message = cyviRix.Prm.BusinessObject.Message;
 
 namespace cyviRix.Prm.Client.UI.Messaging.MessageRx.MedicationHistory
 {

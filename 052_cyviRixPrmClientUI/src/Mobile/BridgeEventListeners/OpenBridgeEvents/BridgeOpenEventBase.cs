@@ -11,6 +11,8 @@ namespace cyviRix.Prm.Client.UI.Mobile.BridgeEventListeners.OpenBridgeEvents
     {
         public abstract void Open(BridgeEvent data, string eventManagerId, IBridgeEventManager bridgeEventManager, IPrmForm hostForm);
 
-        public abstract void Dispose();
+        public virtual void Dispose()
+        {
+        }
     }
 }

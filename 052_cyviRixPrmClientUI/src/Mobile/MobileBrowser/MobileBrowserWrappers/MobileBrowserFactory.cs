@@ -8,17 +8,17 @@ namespace cyviRix.Prm.Client.UI.Mobile.MobileBrowser.MobileBrowserWrappers
     {
         #region IMobileBrowserFactory Implementation
 
-        public IMobileBrowser CreateMobileBrowser(EmbeddedBrowserEngine embeddedBrowserEngine = EmbeddedBrowserEngine.Chromium, bool createHandle = false)
+        public IMobileBrowser CreateMobileBrowser(EmbeddedBrowserEngine embeddedBrowserEngine = EmbeddedBrowserEngine.CefSharp, bool createHandle = false)
         {
             // Make sure we choose a valid option.
-            if (!EmbeddedBrowserEngine.Chromium.HasFlag(embeddedBrowserEngine))
+            if (!EmbeddedBrowserEngine.CefSharp.HasFlag(embeddedBrowserEngine))
             {
-                embeddedBrowserEngine = EmbeddedBrowserEngine.Chromium;
+                embeddedBrowserEngine = EmbeddedBrowserEngine.CefSharp;
             }
 
             // After the fallback above this branch is always taken, so the throw below is not
             // reached for flag-style enum values.
-            if (embeddedBrowserEngine == EmbeddedBrowserEngine.Chromium)
+            if (embeddedBrowserEngine == EmbeddedBrowserEngine.CefSharp)
             {
                 return CreateChromeMobileBrowser(createHandle);
             }

@@ -128,7 +128,7 @@ namespace cyviRix.Prm.Client.UI.Mobile.RoutingClasses.CommonWell
                                 // The browser receives its options as an object array holding one
                                 // PatientOptionsDto.
                                 object[] options = { new PatientOptionsDto() { PatientUid = patientUid.Value, ProviderUid = providerUid.Value } };
-                                ControlMobileBrowser.Start(parentForm, EmbeddedBrowserEngine.ChromeBrowser, "CommonWell", options, typeof(FormEdit));
+                                ControlMobileBrowser.Start(parentForm, EmbeddedBrowserEngine.CefSharp, "CommonWell", options, typeof(FormEdit));
                             }
                         }
                     }

@@ -56,7 +56,7 @@ namespace cyviRix.Prm.Client.UI.Mobile.RoutingClasses.FacilityPortal
             };
 
             var _ = MobileBrowser.ControlMobileBrowser.Start(parentWindow,
-                EmbeddedBrowserEngine.Cef,
+                EmbeddedBrowserEngine.CefSharp,
                 "Facility Portal Configuration",
                 dto);
         }

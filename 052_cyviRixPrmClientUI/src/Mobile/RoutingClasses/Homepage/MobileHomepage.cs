@@ -53,7 +53,7 @@ namespace cyviRix.Prm.Client.UI.Mobile.RoutingClasses.Homepage
             };
 
             var _ = ControlMobileBrowser.Start(parentWindow,
-                EmbeddedBrowserEngine.Cef,
+                EmbeddedBrowserEngine.CefSharp,
                 "Prm Homepage",
                 dto);
         }
@@ -75,7 +75,7 @@ namespace cyviRix.Prm.Client.UI.Mobile.RoutingClasses.Homepage
             };
 
             ControlMobileBrowser.Start(parentWindow,
-                EmbeddedBrowserEngine.Cef,
+                EmbeddedBrowserEngine.CefSharp,
                 "Prm Homepage",
                 new object[] { dto, mobilePageOptions },
                 typeof(IMainForm));

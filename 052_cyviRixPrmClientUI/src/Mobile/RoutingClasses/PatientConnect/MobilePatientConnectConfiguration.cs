@@ -86,7 +86,7 @@ namespace cyviRix.Prm.Client.UI.Mobile.RoutingClasses.PatientConnect
 
             // Opens a non-modal Chrome-based browser window whose route is found by this display
             // name.
-            ControlMobileBrowser.Start(parentWindow, EmbeddedBrowserEngine.Chrome, "Patient Connect Configuration", optionsDto);
+            ControlMobileBrowser.Start(parentWindow, EmbeddedBrowserEngine.CefSharp, "Patient Connect Configuration", optionsDto);
         }
 
         #region DTO

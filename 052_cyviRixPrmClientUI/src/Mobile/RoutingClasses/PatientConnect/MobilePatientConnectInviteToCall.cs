@@ -56,7 +56,7 @@ namespace cyviRix.Prm.Client.UI.Mobile.RoutingClasses.PatientConnect
                 ProviderIds = new List<Guid>()
             };
 
-            ControlMobileBrowser.Start(parentWindow, EmbeddedBrowserEngine.Chrome, MobileRoutingName, optionsDto);
+            ControlMobileBrowser.Start(parentWindow, EmbeddedBrowserEngine.CefSharp, MobileRoutingName, optionsDto);
         }
 
         /// <summary>
@@ -88,7 +88,7 @@ namespace cyviRix.Prm.Client.UI.Mobile.RoutingClasses.PatientConnect
 
                 controlMobileBrowser.MobileRoutingParameters = new object[] { optionsDto };
                 // Blocks until the dialog closes; _inviteToCallResult is read only after that.
-                mobileRouting.StartDialog(parentForm, controlMobileBrowser, (Type)null, EmbeddedBrowserEngine.Chrome);
+                mobileRouting.StartDialog(parentForm, controlMobileBrowser, (Type)null, EmbeddedBrowserEngine.CefSharp);
 
                 // The result is read before the using blocks dispose the routing instance.
                 return mobileRoutingView._inviteToCallResult != null ? (DialogResult.OK, mobileRoutingView._inviteToCallResult) : (DialogResult.Cancel, null);

@@ -625,7 +625,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Clinical
             this.findRecTimeType.ControlContextKey = "RecurTimeTypeUid";
             this.findRecTimeType.DisplayOrderColumn = null;
             this.findRecTimeType.FindTableName = "ListTimeType";
-            this.findRecTimeType.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Right;
+            this.findRecTimeType.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.findRecTimeType.LabelText = "Units ";
             this.findRecTimeType.Location = new System.Drawing.Point(113, 18);
             this.findRecTimeType.Name = "findRecTimeType";
@@ -771,7 +771,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Clinical
             this.findAgeTimeType.ControlContextKey = "AgeTimeTypeUid";
             this.findAgeTimeType.FindTableName = "ListTimeType";
             this.findAgeTimeType.Label = this.lblAge;
-            this.findAgeTimeType.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Right;
+            this.findAgeTimeType.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.findAgeTimeType.LabelText = "Units ";
             this.findAgeTimeType.Location = new System.Drawing.Point(150, 22);
             this.findAgeTimeType.Name = "findAgeTimeType";

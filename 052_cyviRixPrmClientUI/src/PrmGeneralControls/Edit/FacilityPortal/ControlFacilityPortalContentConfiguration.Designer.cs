@@ -39,7 +39,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.FacilityPortal
             this.userAndUserGroupFindControl.BackColor = System.Drawing.SystemColors.Control;
             this.userAndUserGroupFindControl.FindTableName = "ViewFindUserAndUserGroupAndFacilityPortalGroup";
             this.userAndUserGroupFindControl.NameColumnName = "ViewFindUserAndUserGroupAndFacilityPortalGroup.Name";
-            this.userAndUserGroupFindControl.LabelPosition = BaseControls.FindControlLabelPosition.Right;
+            this.userAndUserGroupFindControl.LabelPosition = BaseControls.FindControlLabelPosition.LabelLeft;
             this.userAndUserGroupFindControl.LabelText = "Message Routing";
             this.userAndUserGroupFindControl.MultiSelect = true;
             this.userAndUserGroupFindControl.LeftSideOffset = 122;

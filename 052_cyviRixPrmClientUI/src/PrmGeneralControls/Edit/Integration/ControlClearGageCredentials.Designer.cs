@@ -132,7 +132,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Integration
             this.findControlFinancialCenter.ColumnName = "";
             this.findControlFinancialCenter.ControlContextKey = "";
             this.findControlFinancialCenter.FindTableName = "FinancialCenter";
-            this.findControlFinancialCenter.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.Normal;
+            this.findControlFinancialCenter.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.findControlFinancialCenter.LabelText = "Financial Center";
             this.findControlFinancialCenter.LeftSideOffset = 91;
             this.findControlFinancialCenter.Location = new System.Drawing.Point(6, 14);

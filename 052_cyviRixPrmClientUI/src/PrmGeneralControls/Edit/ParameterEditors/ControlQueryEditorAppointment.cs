@@ -292,7 +292,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.ParameterEditors
             // 
             this.typeFindControl.BackColor = System.Drawing.SystemColors.Control;
             this.typeFindControl.FindTableName = "ListAppointmentType";
-            this.typeFindControl.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.DefaultControl;
+            this.typeFindControl.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.typeFindControl.LabelText = "Type";
             this.typeFindControl.LeftSideOffset = 60;
             this.typeFindControl.Location = new System.Drawing.Point(5, 5);
@@ -308,7 +308,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.ParameterEditors
             // 
             this.statusFindControl.BackColor = System.Drawing.SystemColors.Control;
             this.statusFindControl.FindTableName = "ListAppointmentStatus";
-            this.statusFindControl.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.DefaultControl;
+            this.statusFindControl.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.statusFindControl.LabelText = "Status";
             this.statusFindControl.LeftSideOffset = 60;
             this.statusFindControl.Location = new System.Drawing.Point(5, 38);

@@ -226,7 +226,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.ParameterEditors
             // 
             this.attachmentTypeFindControl.BackColor = System.Drawing.SystemColors.Control;
             this.attachmentTypeFindControl.FindTableName = "ListAttachmentType";
-            this.attachmentTypeFindControl.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.DefaultControl;
+            this.attachmentTypeFindControl.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.attachmentTypeFindControl.LabelText = "Attachment Type(s)";
             this.attachmentTypeFindControl.LeftSideOffset = 143;
             this.attachmentTypeFindControl.Location = new System.Drawing.Point(5, 5);

@@ -181,7 +181,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.ParameterEditors
             // 
             this.caseTypeFindControl.BackColor = System.Drawing.SystemColors.Control;
             this.caseTypeFindControl.FindTableName = "ListCaseType";
-            this.caseTypeFindControl.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.DefaultControl;
+            this.caseTypeFindControl.LabelPosition = cyviRix.Prm.Client.UI.BaseControls.FindControlLabelPosition.LabelLeft;
             this.caseTypeFindControl.LabelText = "Case Type";
             this.caseTypeFindControl.LeftSideOffset = 88;
             this.caseTypeFindControl.Location = new System.Drawing.Point(17, 4);

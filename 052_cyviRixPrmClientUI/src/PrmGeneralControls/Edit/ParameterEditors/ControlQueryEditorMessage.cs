@@ -12,6 +12,7 @@ using cyviRix.Framework.Xml;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.FrameworkBO.Util.ChartAccess;
 using Neo.Core;
+using Message = cyviRix.Prm.BusinessObject.Message;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.ParameterEditors
 {

@@ -184,7 +184,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Scheduler
                         break;
                     // Blocking keeps the appointment type editable but filters it with the
                     // Blocking context. Unlike Event, the patient info group stays as it is.
-                    case Appointment.ScheduleTypes.Blocking:
+                    case Appointment.ScheduleTypes.BlockingEvent:
                         _buttonFindApptSlot.Enabled = false;
                         findProvider.Label.Enabled = false;
                         findProvider.Enabled = false;
@@ -351,7 +351,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Scheduler
 
             // Re-shows the confirmation call controls only for regular appointments. Other
             // schedule types hid them above.
-            if (_appointment.ScheduleType == Appointment.ScheduleTypes.Appointment)
+            if (_appointment.ScheduleType == Appointment.ScheduleTypes.PatientVisit)
             {
                 SetConfirmationCallControlVisibility(true);
             }

@@ -291,8 +291,8 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Scheduler
                             return false;
                         }
                         break;
-                    case AppointmentBase.ScheduleTypes.Appointment:
-                    case AppointmentBase.ScheduleTypes.Blocking:
+                    case AppointmentBase.ScheduleTypes.PatientVisit:
+                    case AppointmentBase.ScheduleTypes.BlockingEvent:
                         if (_appointment.AppointmentType.GroupVisit)
                         {
                             MessageBox.Show(this, "Appointment Type needs to be a non-Group Visit.", "Invalid End Time", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -315,7 +315,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Scheduler
 
             // The call confirmation status is cleared when there is no phone or the entry is not a
             // plain appointment, since no confirmation call applies.
-            if (_appointment.Phone == null || _appointment.ScheduleType == AppointmentBase.ScheduleTypes.Block || _appointment.ScheduleType == AppointmentBase.ScheduleTypes.Blocking || _appointment.ScheduleType == AppointmentBase.ScheduleTypes.GroupVisit)
+            if (_appointment.Phone == null || _appointment.ScheduleType == AppointmentBase.ScheduleTypes.Event || _appointment.ScheduleType == AppointmentBase.ScheduleTypes.BlockingEvent || _appointment.ScheduleType == AppointmentBase.ScheduleTypes.GroupVisit)
             {
                 _appointment.CallConfirmStatus = null;
             }
@@ -416,7 +416,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Scheduler
         {
             switch (scheduleType)
             {
-                case AppointmentBase.ScheduleTypes.Appointment:
+                case AppointmentBase.ScheduleTypes.PatientVisit:
                     controlPhoneSms.Enabled = true;
                     _labelPhone.Enabled = true;
                     _labelPhoneType.Enabled = true;
@@ -459,7 +459,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Scheduler
                     }
                     break;
 
-                case AppointmentBase.ScheduleTypes.Block:
+                case AppointmentBase.ScheduleTypes.Event:
                     findApptType.Label.Enabled = false;
                     findApptType.Enabled = false;
                     findApptType.ControlContext.Remove("Blocking");
@@ -516,7 +516,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Scheduler
                     controlPhoneSms.PhoneTypeFindTextControl.Clear();
                     break;
 
-                case AppointmentBase.ScheduleTypes.Blocking:
+                case AppointmentBase.ScheduleTypes.BlockingEvent:
                     controlPhoneSms.Enabled = false;
                     _labelPhone.Enabled = false;
                     _labelPhoneType.Enabled = false;

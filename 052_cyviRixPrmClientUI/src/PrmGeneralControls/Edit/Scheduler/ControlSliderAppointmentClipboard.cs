@@ -164,7 +164,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Scheduler
 		private void BusinessObjectUpdated(Type businessObject, Guid uid, params object[] parms)
 		{
 			// Any appointment change, whatever its uid, refreshes the whole display.
-			RefreshDisplay(IDesktopControl_RefreshReasons.ObjectUpdate);
+			RefreshDisplay(IDesktopControl_RefreshReasons.Manual);
 		}
 
 		private void InitAppointmentClipboard()

@@ -289,20 +289,20 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Scheduler
             _buttonNew.Enabled = _findTextWaitingList.SelectedItems.Count > 0;
             _buttonPrint.Enabled = _findTextWaitingList.SelectedItems.Count > 0;
 
-            RefreshDisplay(IDesktopControl_RefreshReasons.ListSelectionChanged);
+            RefreshDisplay(IDesktopControl_RefreshReasons.Manual);
         }
         private void _checkShowInactiveIems_CheckedChanged(object sender, EventArgs e) {
-            RefreshDisplay(IDesktopControl_RefreshReasons.ListSelectionChanged);
+            RefreshDisplay(IDesktopControl_RefreshReasons.Manual);
 
         }
 
         private void _buttonSort_Click(object sender, EventArgs e) {
             if (SortData())
-                RefreshDisplay(IDesktopControl_RefreshReasons.ListSelectionChanged);
+                RefreshDisplay(IDesktopControl_RefreshReasons.Manual);
         }
 
         private void _buttonRefresh_Click(object sender, EventArgs e) {
-            RefreshDisplay(IDesktopControl_RefreshReasons.ListSelectionChanged);
+            RefreshDisplay(IDesktopControl_RefreshReasons.Manual);
         }
 
         private void _buttonPrint_Click(object sender, EventArgs e) {
@@ -320,13 +320,13 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Scheduler
                 Guid newWaitListUid = WaitingListUtls.ModifyWaitingListDetailDialog(ParentForm, Guid.Empty, waitingListUid);
                 // Refreshes only when the dialog returns a non-empty id.
                 if (!newWaitListUid.Equals(Guid.Empty))
-                    RefreshDisplay(IDesktopControl_RefreshReasons.ListSelectionChanged);
+                    RefreshDisplay(IDesktopControl_RefreshReasons.Manual);
             }
         }
         #endregion
         #region Protected Methods
         private void BusinessObjectUpdated(Type businessObject, Guid uid, params Object[] parms) {
-            RefreshDisplay(IDesktopControl_RefreshReasons.ListSelectionChanged);
+            RefreshDisplay(IDesktopControl_RefreshReasons.Manual);
         }
 
         /// <summary>
@@ -361,7 +361,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Scheduler
 
                 using (FormEdit dlg = new FormEdit("Sort Order", new PrmDataObject(sortListRepresentative), new ControlWaitingListSortSetup(oSortXML)))
                     if (dlg.ShowDialog(this) == DialogResult.OK) {
-                        RefreshDisplay(IDesktopControl_RefreshReasons.ListSelectionChanged);
+                        RefreshDisplay(IDesktopControl_RefreshReasons.Manual);
                         return true;
                     }
 

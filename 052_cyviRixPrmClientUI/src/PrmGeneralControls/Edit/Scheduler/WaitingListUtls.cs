@@ -401,7 +401,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Scheduler
         {
             // Works on the user's desktop-control settings element; a new SortItems element is
             // added to it in memory, and storing the settings is left to the caller.
-            XmlElement oDataXML = PrmApplication.ApplicationContext.CurrentUser.GetSettingElement(SettingType.DesktopUserControl);
+            XmlElement oDataXML = PrmApplication.ApplicationContext.CurrentUser.GetSettingElement(SettingType.Desktop);
             XmlElement oSortXML = (XmlElement)oDataXML.SelectSingleNode("//SortItems");
 
             if (oSortXML == null)

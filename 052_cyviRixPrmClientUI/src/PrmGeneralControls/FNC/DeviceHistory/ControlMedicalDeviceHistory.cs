@@ -118,7 +118,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.DeviceHistory
 
 		private void CreateMobileWebBrowser()
 		{
-			_controlWebBrowser = new ControlMobileBrowser(EmbeddedBrowserEngine.Chromium);
+			_controlWebBrowser = new ControlMobileBrowser(EmbeddedBrowserEngine.CefSharp);
 			SuspendLayout();
 			_controlWebBrowser.Dock = DockStyle.Fill;
 			_controlWebBrowser.Location = new System.Drawing.Point(0, 0);

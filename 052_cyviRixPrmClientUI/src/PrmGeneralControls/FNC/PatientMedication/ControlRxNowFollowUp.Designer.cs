@@ -19,7 +19,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.PatientMedication
 
         private void InitializeComponent()
         {
-            this.controlWebBrowser = new ControlMobileBrowser(cyviRix.Prm.Client.Interfaces.EmbeddedBrowserEngine.Cef);
+            this.controlWebBrowser = new ControlMobileBrowser(cyviRix.Prm.Client.Interfaces.EmbeddedBrowserEngine.CefSharp);
             this.SuspendLayout();
             // 
             // controlWebBrowser

@@ -26,6 +26,7 @@ using Prm.Client.UI.WinFormControls.FNC.Chemistry.Microbiology;
 using Prm.Client.UI.WinFormControls.FNC.Hematology;
 using Prm.Client.UI.WinFormControls.FNC.Other;
 using Prm.Client.UI.WinFormControls.FNC.Pathology;
+using Message = cyviRix.Prm.BusinessObject.Message;
 
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.ResultTracking

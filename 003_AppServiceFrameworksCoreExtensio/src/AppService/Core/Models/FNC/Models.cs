@@ -87,7 +87,7 @@ namespace AppService.Core.Models.FNC
 
     public partial class SaveDiagnosesResultDto
     {
-        public string dxs { get; set; }
+        public List<global::cyviRix.Prm.BusinessObject.DxDto> dxs { get; set; }
     }
 
     public partial class VisitInfoDto

@@ -182,12 +182,10 @@ namespace AppService.Core.Models.IntegrationPartners
 
     public partial class PatientResponse
     {
-        public string identifier { get; set; }
     }
 
     public partial class PersonResponse
     {
-        public string details { get; set; }
         public string lola { get; set; }
     }
 

@@ -26,8 +26,14 @@ namespace AppService.Core.Models.Patients
         public Guid PatientId { get; set; }
     }
 
-    public partial class AllergyType
+    /// <summary>
+    /// The first word of the allergy history group name (drug, environment and food allergy groups).
+    /// </summary>
+    public enum AllergyType
     {
+        Drug,
+        Environment,
+        Food
     }
 
     public partial class ChangeExternalPatientDto
@@ -584,7 +590,7 @@ namespace AppService.Core.Models.Patients
     {
         public Guid CreatedById { get; set; }
         public IEnumerable<PatientRxRefillMedicationDto> Medications { get; set; }
-        public Guid? PatientId { get; set; }
+        public Guid PatientId { get; set; }
         public string Reason { get; set; }
         public Guid RequestedPharmacyId { get; set; }
     }

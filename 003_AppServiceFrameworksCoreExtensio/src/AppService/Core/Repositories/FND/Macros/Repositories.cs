@@ -7,6 +7,8 @@ namespace AppService.Core.Repositories.FND.Macros
 {
     public interface IFndMacroActionActivator
     {
+        /// <summary>Runs the action the macro names (its ActionAQN) on the visit.</summary>
+        void ProcessActionAQN(global::Neo.Core.ObjectContext objectContext, global::AppService.Core.Models.Macros.ProcessMacroActionParameters processParameters, global::AppService.Core.Models.Macros.MacroExecutionResultDto results);
     }
 
     public partial interface IFndMacroDiagnoses
