@@ -8,6 +8,7 @@ using System.Xml.Linq;
 using System.Xml.XPath;
 using System.Linq;
 using cyviRix.Framework.Xml;
+using cyviRix.Framework.Interfaces;
 using ApplicationServer.Interfaces;
 using cyviRix.FrameworkBO.ExceptionLogging;
 using Neo.Database;

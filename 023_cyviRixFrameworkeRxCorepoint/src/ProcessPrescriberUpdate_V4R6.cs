@@ -67,7 +67,7 @@ namespace cyviRix.Framework.eRxCorepoint
                     bool processsOrganization = false;
 
                     //unzip data
-                    errorMessages = eRxCorepointUtil.Unzip(_prescriberResponseElement);
+                    errorMessages = eRxCorepointUtil.Unzip(_prescriberResponseElement, String.Empty, true);
 
                     if (errorMessages != null && errorMessages.Count() > 0)
                     {

@@ -13,6 +13,7 @@ using Neo.Database;
 using Neo.Core.Qualifiers;
 using cyviRix.Framework.Context;
 using cyviRix.Framework.Xml;
+using cyviRix.FrameworkBO.Util;
 using FrameworkBO.Util.Surescripts;
 
 namespace cyviRix.Framework.eRxCorepoint
@@ -430,7 +431,7 @@ namespace cyviRix.Framework.eRxCorepoint
                     #region ProviderDirectoryUpdateMessage
                     //Look For Existing Object With Matching SPI
                     //This object cannot be Import/Update if PRM Context Can Match First name, last name and NPI
-                    List<ProviderDirectory> providerLIst = new ProviderDirectoryFactory(objectContext).Find("SPI = {0}", provSPI);
+                    List<ProviderDirectory> providerLIst = new ProviderDirectoryFactory(objectContext).Find("SPI = {0}", provSPI).ToList();
 
                     foreach (ProviderDirectory provDir in providerLIst)
                     {

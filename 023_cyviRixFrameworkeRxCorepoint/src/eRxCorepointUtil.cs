@@ -45,7 +45,7 @@ namespace cyviRix.Framework.eRxCorepoint
         public static IEntityObjectList<ListIntegrationPartner> GetIntegrationPartner(this ObjectContext objectContext, List<Guid> IntegrationPartners)
         {
             DynamicQualifier dq = new DynamicQualifier();
-            dq.AppendInCondition(ListIntegrationPartner.ColumnNames.IntegrationPartnerUid, IntegrationPartners.ToArray());
+            dq.AppendInCondition(ListIntegrationPartner.Columns.IntegrationPartnerUid, IntegrationPartners.ToArray());
             ListIntegrationPartnerFactory factory = new ListIntegrationPartnerFactory(objectContext);
             FetchSpecification fs = new FetchSpecification(factory.EntityMap);
             fs.Qualifier = dq.Qualifer;
@@ -64,7 +64,7 @@ namespace cyviRix.Framework.eRxCorepoint
             using (ObjectContextUnloadType our = new ObjectContextUnloadType(objectContext, new Type[] { typeof(ListPharmacyClearinghouse) }))
             {
                 DynamicQualifier dq = new DynamicQualifier();
-                dq.AppendCondition(ListPharmacyClearinghouse.ColumnNames.Inactive, DynamicQualifier.ComparisonType.Equal, false);
+                dq.AppendCondition(ListPharmacyClearinghouse.Columns.Inactive, DynamicQualifier.ComparisonType.Equal, false);
                 ListPharmacyClearinghouseFactory factory = new ListPharmacyClearinghouseFactory(objectContext);
                 FetchSpecification fs = new FetchSpecification(factory.EntityMap);
                 // Returns the first active clearinghouse, or null when none is active.
@@ -85,7 +85,7 @@ namespace cyviRix.Framework.eRxCorepoint
             using (ObjectContextUnloadType our = new ObjectContextUnloadType(objectContext, new Type[] { typeof(ListPharmacyClearinghouse) }))
             {
                 DynamicQualifier dq = new DynamicQualifier();
-                dq.AppendCondition(ListPharmacyClearinghouse.ColumnNames.PharmacyClearinghouseUid, DynamicQualifier.ComparisonType.Equal, pharmacyClearinghouseUid);
+                dq.AppendCondition(ListPharmacyClearinghouse.Columns.PharmacyClearinghouseUid, DynamicQualifier.ComparisonType.Equal, pharmacyClearinghouseUid);
                 ListPharmacyClearinghouseFactory factory = new ListPharmacyClearinghouseFactory(objectContext);
                 FetchSpecification fs = new FetchSpecification(factory.EntityMap);
                 fs.FetchLimit = 1;
@@ -239,7 +239,7 @@ namespace cyviRix.Framework.eRxCorepoint
 
             // The node name must match an entity map name. If nothing matches, no object is looked
             // up or created, and only an eo the caller passed in receives the attributes.
-            entityMap = ((EntityMapFactoryBase)DefaultEntityMapFactory.SharedInstance).GetMap(node.Name, false);
+            entityMap = DefaultEntityMapFactory.SharedInstance.GetMap(node.Name, false);
 
             if (objectContext != null && entityMap != null)
             {
@@ -291,7 +291,7 @@ namespace cyviRix.Framework.eRxCorepoint
 
             foreach (XmlNode node_childNode in node.ChildNodes)
             {
-                IEntityMap childEntityMap = ((EntityMapFactoryBase)DefaultEntityMapFactory.SharedInstance).GetMap(node_childNode.Name);
+                IEntityMap childEntityMap = DefaultEntityMapFactory.SharedInstance.GetMap(node_childNode.Name);
                 IEntityObject childEO = null;
                 RelationInfo relationInfo = null;
 
@@ -346,8 +346,8 @@ namespace cyviRix.Framework.eRxCorepoint
                 DynamicQualifier dq = new DynamicQualifier();
                 // Only the eRxWSSureScripts partner is considered, and only when its Inactive is
                 // false.
-                dq.AppendCondition(ListIntegrationPartner.ColumnNames.IntegrationPartnerUid, DynamicQualifier.ComparisonType.Equal, SystemGuid.eRxWSSureScripts); //default eRx SurePS partner
-                dq.AppendCondition(ListIntegrationPartner.ColumnNames.Inactive, DynamicQualifier.ComparisonType.Equal, false);
+                dq.AppendCondition(ListIntegrationPartner.Columns.IntegrationPartnerUid, DynamicQualifier.ComparisonType.Equal, SystemGuid.eRxWSSureScripts); //default eRx SurePS partner
+                dq.AppendCondition(ListIntegrationPartner.Columns.Inactive, DynamicQualifier.ComparisonType.Equal, false);
                 ListIntegrationPartnerFactory factory = new ListIntegrationPartnerFactory(objectContext);
                 FetchSpecification fs = new FetchSpecification(factory.EntityMap);
                 fs.FetchLimit = 1;
@@ -379,7 +379,7 @@ namespace cyviRix.Framework.eRxCorepoint
             using (ObjectContext objectContext = dbContext.GetObjectContext("IsIntegrationPartnerEnabled"))
             {
                 DynamicQualifier dq = new DynamicQualifier();
-                dq.AppendCondition(ListIntegrationPartner.ColumnNames.IntegrationPartnerUid, DynamicQualifier.ComparisonType.Equal, SystemGuid.PharmacyClearinghouseSureScriptsUid); //default eRx SurePS partner
+                dq.AppendCondition(ListIntegrationPartner.Columns.IntegrationPartnerUid, DynamicQualifier.ComparisonType.Equal, SystemGuid.PharmacyClearinghouseSureScriptsUid); //default eRx SurePS partner
                 ListIntegrationPartnerFactory factory = new ListIntegrationPartnerFactory(objectContext);
                 FetchSpecification fs = new FetchSpecification(factory.EntityMap);
                 fs.Qualifier = dq.Qualifer;
@@ -390,7 +390,7 @@ namespace cyviRix.Framework.eRxCorepoint
                 {
                     partnerName = lip.Name;
                     // A null Inactive counts as disabled, not enabled.
-                    if(!lip.IsDBNullValue(ListIntegrationPartner.ColumnNames.Inactive) && !lip.Inactive)
+                    if(!lip.IsDBNullValue(ListIntegrationPartner.Columns.Inactive) && !lip.Inactive)
                     {
                         enabled = true;
                     }
@@ -412,13 +412,13 @@ namespace cyviRix.Framework.eRxCorepoint
                 IEntityObjectList<ListIntegrationPartner> lips = GetIntegrationPartner(objectContext, eRxCorepointConstant._eRxServiceIntegrationPartners) ;
                 // At least one listed partner must have Inactive explicitly false. The
                 // clearinghouse row must then also be explicitly active.
-                enabled = lips != null && lips.Count > 0 && lips.OfType<ListIntegrationPartner>().Any(s => !s.IsDBNullValue(ListIntegrationPartner.ColumnNames.Inactive) && !s.Inactive);
+                enabled = lips != null && lips.Count > 0 && lips.OfType<ListIntegrationPartner>().Any(s => !s.IsDBNullValue(ListIntegrationPartner.Columns.Inactive) && !s.Inactive);
                
                 if (enabled)
                 {//is clearing house active ?
                     
                    ListPharmacyClearinghouse lph = GetPharmacyClearinghouse(objectContext, SystemGuid.ListIntegrationPartnerSurescriptseRxServiceUid);
-                   enabled = lph != null && !lph.IsDBNullValue(ListPharmacyClearinghouse.ColumnNames.Inactive) && !lph.Inactive;
+                   enabled = lph != null && !lph.IsDBNullValue(ListPharmacyClearinghouse.Columns.Inactive) && !lph.Inactive;
                 }
             }
             return enabled;
@@ -472,9 +472,9 @@ namespace cyviRix.Framework.eRxCorepoint
             {
                 // A null source or "SureScripts" counts as SureScripts. Any other source value is
                 // flagged as non-SureScripts.
-                bool isNonSureScriptsSource = mho.IsDBNullValue(eRxMedicationHistoryOutbound.ColumnNames.eMedHxSource) || mho.eMedHxSource.Equals("SureScripts") ? false : true;
+                bool isNonSureScriptsSource = mho.IsDBNullValue(eRxMedicationHistoryOutbound.Columns.eMedHxSource) || mho.eMedHxSource.Equals("SureScripts") ? false : true;
 
-                eRxMessageXML.UpdateeRxMedicationHistoryDownloadStatus(mho.Context, mho.PatientUid, mho.ProviderUid, eRxStatusUid, mho.OrderNumber, mho.OrderDateTime, mho.RequestDateFrom, mho.RequestDateTo, isNonSureScriptsSource, !mho.IsDBNullValue(eRxMedicationHistoryOutbound.ColumnNames.SendResponse) ? mho.SendResponse : string.Empty);
+                eRxMessageXML.UpdateeRxMedicationHistoryDownloadStatus(mho.Context, mho.PatientUid, mho.ProviderUid, eRxStatusUid, mho.OrderNumber, mho.OrderDateTime, mho.RequestDateFrom, mho.RequestDateTo, isNonSureScriptsSource, !mho.IsDBNullValue(eRxMedicationHistoryOutbound.Columns.SendResponse) ? mho.SendResponse : string.Empty);
 
             }
             catch (Exception e)
@@ -628,7 +628,7 @@ namespace cyviRix.Framework.eRxCorepoint
         {
             bool retrieveResponseFromQueue = false;
             // Outbounds with a null or false Successful never queue a follow-up.
-            if (!outbound.IsDBNullValue(eRxPRVBRDOutbound.ColumnNames.Successful) && outbound.Successful)
+            if (!outbound.IsDBNullValue(eRxPRVBRDOutbound.Columns.Successful) && outbound.Successful)
             {
                 XElement queryRetrieveRequestElement, responseElement;
                 try
@@ -879,7 +879,7 @@ namespace cyviRix.Framework.eRxCorepoint
         {
             // Does nothing unless the object is an eRxOutbound linked to a visit medication. A
             // null status clears the stored status.
-            if (outbound != null && outbound is eRxOutbound && !outbound.IsDBNullValue(eRxOutbound.ColumnNames.RelVisitMedicationUid))
+            if (outbound != null && outbound is eRxOutbound && !outbound.IsDBNullValue(eRxOutbound.Columns.RelVisitMedicationUid))
             {
                 RelVisitMedication rvm = (outbound as eRxOutbound).RelVisitMedication;
                 if (eRxStatusUid.HasValue)
@@ -888,7 +888,7 @@ namespace cyviRix.Framework.eRxCorepoint
                 }
                 else
                 {
-                    rvm.SetProperty(RelVisitMedication.ColumnNames.eRxStatusUid, null);
+                    rvm.SetProperty(RelVisitMedication.Columns.eRxStatusUid, null);
                 }
             }
         }
@@ -926,7 +926,7 @@ namespace cyviRix.Framework.eRxCorepoint
         /// </summary>
         /// <param name="rpm"></param>
         /// <param name="eRxStatusUid"></param>
-        public static void SeteRxStatus(RelPatientMedication rpm, Nullable<Guid> eRxStatusUid, Nullable<RelPatientMedicationBase.Statuss> status, string description)
+        public static void SeteRxStatus(RelPatientMedication rpm, Nullable<Guid> eRxStatusUid, Nullable<RelPatientMedicationBase.Statuss> status, string description = null)
         {
             if (rpm == null)
             {
@@ -936,8 +936,8 @@ namespace cyviRix.Framework.eRxCorepoint
             // eRxStatusUid must have a value, because the cast throws InvalidOperationException on
             // null. A null status or an empty description clears that column.
             rpm.DataXML.eRxStatusUid = (Guid)eRxStatusUid;
-            rpm.SetProperty(RelPatientMedication.ColumnNames.Status, status.HasValue ? status.Value : (object)null);
-            rpm.SetProperty(RelPatientMedication.ColumnNames.StatusMessage, !string.IsNullOrEmpty(description) ? description : (object)null);
+            rpm.SetProperty(RelPatientMedication.Columns.Status, status.HasValue ? status.Value : (object)null);
+            rpm.SetProperty(RelPatientMedication.Columns.StatusMessage, !string.IsNullOrEmpty(description) ? description : (object)null);
         }
 
         /// <summary>
@@ -945,7 +945,7 @@ namespace cyviRix.Framework.eRxCorepoint
         /// </summary>
         /// <param name="rvm"></param>
         /// <param name="eRxStatusUid"></param>
-        public static void SeteRxStatus(RelVisitMedication rvm, Nullable<Guid> eRxStatusUid, Nullable<RelVisitMedicationBase.Statuss> status, string description)
+        public static void SeteRxStatus(RelVisitMedication rvm, Nullable<Guid> eRxStatusUid, Nullable<RelVisitMedicationBase.Statuss> status, string description = null)
         {
             if (rvm == null)
             {
@@ -955,8 +955,8 @@ namespace cyviRix.Framework.eRxCorepoint
             // eRxStatusUid must have a value, because the cast throws on null. A null status or an
             // empty description clears that column.
             rvm.eRxStatusUid = (Guid)eRxStatusUid;
-            rvm.SetProperty(RelVisitMedication.ColumnNames.Status, status.HasValue ? status.Value : (object)null);
-            rvm.SetProperty(RelVisitMedication.ColumnNames.StatusMessage, !string.IsNullOrEmpty(description) ? description : (object)null);
+            rvm.SetProperty(RelVisitMedication.Columns.Status, status.HasValue ? status.Value : (object)null);
+            rvm.SetProperty(RelVisitMedication.Columns.StatusMessage, !string.IsNullOrEmpty(description) ? description : (object)null);
         }
 
         /// <summary>
@@ -967,13 +967,13 @@ namespace cyviRix.Framework.eRxCorepoint
         {
             // No-op for a null outbound or one without a visit medication. The medication is
             // fetched again through the outbound's context before it is changed.
-            if (outbound == null || outbound.IsDBNullValue(eRxOutboundBase.ColumnNames.RelVisitMedicationUid))
+            if (outbound == null || outbound.IsDBNullValue(eRxOutbound.Columns.RelVisitMedicationUid))
             {
                 return;
             }
 
             DynamicQualifier dynQualifier = new DynamicQualifier(); 
-            dynQualifier.AppendCondition(RelVisitMedication.ColumnNames.RelVisitMedicationUid, DynamicQualifier.ComparisonType.Equal, outbound.RelVisitMedicationUid);
+            dynQualifier.AppendCondition(RelVisitMedication.Columns.RelVisitMedicationUid, DynamicQualifier.ComparisonType.Equal, outbound.RelVisitMedicationUid);
             FetchSpecification<RelVisitMedication> spec = new FetchSpecification<RelVisitMedication>()
             {
                 Qualifier = dynQualifier.Qualifer,
@@ -983,8 +983,8 @@ namespace cyviRix.Framework.eRxCorepoint
             RelVisitMedication rvm = outbound.Context.GetObject<RelVisitMedication>(spec);
             if (rvm != null)
             {
-                rvm.SetProperty(RelVisitMedication.ColumnNames.Status, status.HasValue ? status.Value : (object)null);
-                rvm.SetProperty(RelVisitMedication.ColumnNames.StatusMessage, !string.IsNullOrEmpty(description) ? description : (object)null);
+                rvm.SetProperty(RelVisitMedication.Columns.Status, status.HasValue ? status.Value : (object)null);
+                rvm.SetProperty(RelVisitMedication.Columns.StatusMessage, !string.IsNullOrEmpty(description) ? description : (object)null);
             }
         }
 
@@ -1327,7 +1327,7 @@ namespace cyviRix.Framework.eRxCorepoint
                 IEntityObjectList<ClaimFormatValue> p_entplist = cfvf.FetchEntityList("eRxMapReferenceNumberToPhysician", "@ClaimFormatValueTypeUid", ClaimFormatValueTypeUid, "@Referencenumber", sReferenceNumber);
 
                 // No rows, or a first row without a provider, is reported as no match.
-                if (p_entplist.Count == 0 || p_entplist[0].IsDBNullValue(ClaimFormatValue.ColumnNames.ProviderUid))
+                if (p_entplist.Count == 0 || p_entplist[0].IsDBNullValue(ClaimFormatValue.Columns.ProviderUid))
                 {
                     errorMessage = "No matching provider found (" + sTypeName + " (" + sReferenceType + "): " + sReferenceNumber + ")";
                     return false;
@@ -1451,7 +1451,7 @@ namespace cyviRix.Framework.eRxCorepoint
         /// </summary>
 		public static Guid RequestId(TransmissionData td)
         {
-            if (td == null || td.IsDBNullValue(TransmissionData.ColumnNames.RequestId))
+            if (td == null || td.IsDBNullValue(TransmissionData.Columns.RequestId))
             {
                 return Guid.Empty;
             }
@@ -1473,7 +1473,7 @@ namespace cyviRix.Framework.eRxCorepoint
         /// </summary>
 		public static Guid ForeignObjectUid(TransmissionOutbound tob)
         {
-            if (tob == null || tob.IsDBNullValue(TransmissionOutbound.ColumnNames.ForeignObjectUid))
+            if (tob == null || tob.IsDBNullValue(TransmissionOutbound.Columns.ForeignObjectUid))
             {
                 return Guid.Empty;
             }

@@ -991,7 +991,7 @@ namespace cyviRix.Framework.eRxCorepoint
             // required; a missing one throws a NullReferenceException.
             XmlElement element = GetXmlElement(pharmacyElement, "StoreName");
             masterPharmacy.Name = element.InnerText.Trim();
-            masterPharmacy.UserDefined = UserDefined.No;
+            masterPharmacy.UserDefined = 0;
             masterPharmacy.Inactive = false;
 
             element = GetXmlElement(pharmacyElement, "Address");

@@ -281,7 +281,7 @@ namespace cyviRix.Framework.eRxCorepoint
                     {
                         (eRxOutbound as RelPatientMedication).DataXML.TransmissionInfo.ProcessStatus = errorMessage;
                         (eRxOutbound as RelPatientMedication).DataXML.TransmissionInfo.Successful = false;
-                        (eRxOutbound as RelPatientMedication).Status = RelPatientMedication.Statuss.eRxError;
+                        (eRxOutbound as RelPatientMedication).Status = RelPatientMedication.Statuss.Error;
                         (eRxOutbound as RelPatientMedication).StatusMessage = errorMessage;
                         eRxCorepointUtil.CreateSendErrorMessage(eRxOutbound);
                         // This return leaves the using block without reaching SaveChanges below.
@@ -299,7 +299,7 @@ namespace cyviRix.Framework.eRxCorepoint
                             RelVisitMedication relVisitMedication = new RelVisitMedicationFactory(objectContext).FindObject(changeRxItem.RelVisitMedicationUid);
                             if (relVisitMedication != null)
                             {
-                                relVisitMedication.Status = RelVisitMedication.Statuss.eRxError;
+                                relVisitMedication.Status = RelVisitMedication.Statuss.Error;
                                 relVisitMedication.StatusMessage = errorMessage;
                             }
                         }

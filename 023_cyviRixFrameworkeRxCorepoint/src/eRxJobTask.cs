@@ -70,7 +70,7 @@ namespace cyviRix.Framework.eRxCorepoint
 
                     // A successful run clears the last error date; on an exception this is skipped
                     // and the exception is logged and reported instead of rethrown.
-                    eo.JobSchedule.SetProperty(JobSchedule.FLD_LAST_ERROR_DATE, null);
+                    eo.JobSchedule.SetProperty(JobSchedule.Columns.LastErrorDate, null);
 
                     eo.Context.SaveChanges(true, 3636);
                 }              
@@ -123,7 +123,7 @@ namespace cyviRix.Framework.eRxCorepoint
             using (Neo.Core.Util.ObjectContextUnloadType oCtx = new Neo.Core.Util.ObjectContextUnloadType(_appointment.Context, typeof(eRxBenefitsDownload)))
             {
                 eRxBenefitsDownload eRxBenefits_download = GeteRxBenefitsDownload(_appointment);
-                if (eRxBenefits_download != null && !eRxBenefits_download.IsDBNullValue(eRxBenefitsDownload.FLD_RX_BENEFITS_REQUEST_DATE))
+                if (eRxBenefits_download != null && !eRxBenefits_download.IsDBNullValue(eRxBenefitsDownload.Columns.RXBenefitsRequestDate))
                 {
                     dtRxBenefits_LastRequestDate = eRxBenefits_download.RXBenefitsRequestDate;
                 }
@@ -139,7 +139,7 @@ namespace cyviRix.Framework.eRxCorepoint
             using (Neo.Core.Util.ObjectContextUnloadType oCtx = new Neo.Core.Util.ObjectContextUnloadType(_appointment.Context, typeof(eRxBenefitsDownload)))
             {
                 eRxBenefitsDownload eRxBenefits_download = GeteRxBenefitsDownload(_appointment);
-                if (eRxBenefits_download != null && !eRxBenefits_download.IsDBNullValue(eRxBenefitsDownload.FLD_E_MED_HX_FILL_DATA_REQUEST_DATE))
+                if (eRxBenefits_download != null && !eRxBenefits_download.IsDBNullValue(eRxBenefitsDownload.Columns.eMedHXFillDataRequestDate))
                 {
                     dteMedHX_LastRequestDate = eRxBenefits_download.eMedHXFillDataRequestDate;
                 }
@@ -166,7 +166,7 @@ namespace cyviRix.Framework.eRxCorepoint
             // Used when the eligibility message type is missing or has no RestrictTo value.
             double RestrictTo = 3;//3 days by default
             ListeRxMessageType eRxMessageType_RxBenefit = eRxCorepointUtil.GeteRxMessageType(objectContext, SystemGuid.eRxMessageType_eligibity);
-            if (eRxMessageType_RxBenefit != null && !eRxMessageType_RxBenefit.IsDBNullValue(ListeRxMessageType.FLD_RESTRICT_TO))
+            if (eRxMessageType_RxBenefit != null && !eRxMessageType_RxBenefit.IsDBNullValue(ListeRxMessageType.Columns.RestrictTo))
             {
                 RestrictTo = eRxMessageType_RxBenefit.RestrictTo;
             }

@@ -113,7 +113,7 @@ namespace cyviRix.Framework.eRxCorepoint
                 job.GenerateErrorReport(dbContext, moduleName, JobScheduleUid, errorMessage, logger);
                 // Reported twice: once against the job schedule and once as a general error
                 // report.
-                ErrorReport.ReportException(dbContext, new Exception(errorMessage), new StackTrace(true), "ERX services shutdown", null, "", null);
+                cyviRix.FrameworkBO.Util.ErrorReport.ReportException(dbContext, new Exception(errorMessage), new StackTrace(true), "ERX services shutdown", null, "", null);
             }
             return _isePrescribingEnabled;
         }
@@ -122,13 +122,13 @@ namespace cyviRix.Framework.eRxCorepoint
         /// Limited to the six eRx job schedules; a null inactive matches them all, otherwise only
         /// those with that inactive flag.
         /// </summary>
-        public static IEntityObjectList<JobSchedule> GetJobSchedule(this JobBase job, ObjectContext objectContext, bool? inactive)
+        public static IEntityObjectList<JobSchedule> GetJobSchedule(this JobBase job, ObjectContext objectContext, bool? inactive = null)
         {
             JobScheduleFactory factory = new JobScheduleFactory(objectContext);
             FetchSpecification fs = new FetchSpecification(factory.EntityMap);
             DynamicQualifier qualifier = new DynamicQualifier();
 
-            qualifier.AppendInCondition(JobSchedule.FLD_JOB_UID,
+            qualifier.AppendInCondition(JobSchedule.Columns.JobUid,
                 new List<object>() 
                 { 
                     SystemGuid.JobScheduleeRxServiceCreateeMedHxMessagesUID,
@@ -140,7 +140,7 @@ namespace cyviRix.Framework.eRxCorepoint
                 });
 
             if (inactive != null)
-                qualifier.AppendCondition(JobSchedule.FLD_INACTIVE, DynamicQualifier.ComparisonType.Equal, inactive.Value);
+                qualifier.AppendCondition(JobSchedule.Columns.Inactive, DynamicQualifier.ComparisonType.Equal, inactive.Value);
 
             fs.Qualifier = qualifier.Qualifer;
             return factory.Find(fs);
@@ -178,7 +178,7 @@ namespace cyviRix.Framework.eRxCorepoint
             if (a != null)
             {
                 //On ERX Selection of prescriber, forcing us to check the prescriber of the appointment first
-                if (!a.IsDBNullValue(Appointment.FLD_PROVIDER_UID) && a.Provider.IsePrescribingEnabled)
+                if (!a.IsDBNullValue(Appointment.Columns.ProviderUid) && a.Provider.IsePrescribingEnabled)
                 {
                     providerUid = a.ProviderUid;
                     personUid = a.Provider.PersonUid;
@@ -187,8 +187,8 @@ namespace cyviRix.Framework.eRxCorepoint
                 // The billing fallback also requires a provider to be set, so an appointment with
                 // only a billing provider returns false.
                 if (!isEprescribing && 
-                    !a.IsDBNullValue(Appointment.FLD_PROVIDER_UID) && 
-                    !a.IsDBNullValue(Appointment.FLD_BILLING_PROVIDER_UID))
+                    !a.IsDBNullValue(Appointment.Columns.ProviderUid) && 
+                    !a.IsDBNullValue(Appointment.Columns.BillingProviderUid))
                 {
                     if (!a.ProviderUid.Equals(a.BillingProviderUid) &&
                         a.BillingProvider.IsePrescribingEnabled)

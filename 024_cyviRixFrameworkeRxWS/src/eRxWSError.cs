@@ -6,6 +6,12 @@ namespace cyviRix.Framework.eRxWS
 {
     internal class eRxWSError
     {
+        public enum Code
+        {
+            Error = -1,
+            Success = 0
+        }
+
         public enum eRxWSErrorCode
         {
             eRxWS_Unknown_Exception = -1,

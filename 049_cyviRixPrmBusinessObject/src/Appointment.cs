@@ -24,7 +24,7 @@ namespace cyviRix.Prm.BusinessObject
     /// <summary>
     /// Object representing single instance of an actual appointment
     /// </summary>
-	public class Appointment : AppointmentBase, IScheduleEvent
+	public partial class Appointment : AppointmentBase, IScheduleEvent
 	{
         protected const string ENCOUNTER_NODE = "Encounter";
         protected const string NOTIFICATIONS_NODE = "Notifications";

@@ -752,7 +752,9 @@ namespace cyviRix.Prm.BusinessObject
             Established = 0,
             Outstanding = 1,
             Locked = 2,
-            HasChanges = 3
+            HasChanges = 3,
+            Error = 4,
+            Executed = 5
         }
 
         /// <summary>

@@ -12,7 +12,7 @@ namespace cyviRix.Prm.BusinessObject
 	/// <summary>
 	/// 	Summary description for ClaimFormatValue.
 	/// </summary>
-	public class ClaimFormatValue : ClaimFormatValueBase
+	public partial class ClaimFormatValue : ClaimFormatValueBase
 	{
 		/// <summary>
 		/// The row and context are held by the base entity; instances come from the factories.

@@ -14,7 +14,7 @@ namespace cyviRix.Prm.BusinessObject
     /// <summary>
     /// Job Schedule
     /// </summary>
-    public class JobSchedule : JobScheduleBase
+    public partial class JobSchedule : JobScheduleBase
     {
         #region properties
 

@@ -8,7 +8,7 @@ using Neo.Core;
 
 namespace cyviRix.Prm.BusinessObject
 {
-    public class ListIntegrationPartner : ListIntegrationPartnerBase
+    public partial class ListIntegrationPartner : ListIntegrationPartnerBase
     {
         /// <summary>
         /// This is a class constructor that takes a <see cref="Neo.Core.ObjectContext">Context</see>. 

@@ -12,7 +12,7 @@ namespace cyviRix.Prm.BusinessObject
     /// InterfaceDetails, with root attributes for general flags and Prod and QA child elements for
     /// credentials.
     /// </summary>
-    public class ListPharmacyClearinghouse : ListPharmacyClearinghouseBase
+    public partial class ListPharmacyClearinghouse : ListPharmacyClearinghouseBase
     {
         /// <summary>
         /// Parsed copy of InterfaceDetails, built on first access and reused after that.

@@ -14,7 +14,7 @@ namespace cyviRix.Prm.BusinessObject
 	/// Product-wide settings stored one row per name, with one column per value type. The public
 	/// generic getters and setters choose the column from the type argument.
 	/// </summary>
-	public class ListProductParameter : ListProductParameterBase
+	public partial class ListProductParameter : ListProductParameterBase
 	{
 		#region protected
 		/// <summary>

@@ -22,7 +22,7 @@ namespace cyviRix.Prm.BusinessObject
 	///		</code>
 	///	</para>
 	/// </remarks>
-	public class ListeRxMessageType : ListeRxMessageTypeBase
+	public partial class ListeRxMessageType : ListeRxMessageTypeBase
 	{
 		#region Constructor
 

@@ -33,7 +33,7 @@ namespace cyviRix.Prm.BusinessObject
         /// </summary>
         public enum NotificationTypeEnum
         {
-            text, html, rtf
+            text, html, rtf, Error, INFORMATION, userMessage
         }
         public NotificationTypeEnum NotificationType { get; set; }
 

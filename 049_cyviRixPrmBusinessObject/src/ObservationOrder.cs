@@ -11,7 +11,7 @@ using cyviRix.Prm.BusinessObject.Interfaces;
 
 namespace cyviRix.Prm.BusinessObject
 {
-    public class ObservationOrder : ObservationOrderBase, IVisitItem
+    public partial class ObservationOrder : ObservationOrderBase, IVisitItem
     {
         public ObservationOrder(DataRow aRow, ObjectContext aContext) : base(aRow, aContext) { }
 
@@ -437,7 +437,8 @@ namespace cyviRix.Prm.BusinessObject
             Preliminary = 12,
             Incomplete = 13,
             PartialComplete = 14,
-            Signed = 15
+            Signed = 15,
+            Corrected = 16
         }
 
         public static Guid LIST_OBSERVATION_ORDER_RESULT_STATUS_CANCELLED = new Guid("6B6A1578-26D1-452D-A198-DCCFBCD9094F");

@@ -736,6 +736,7 @@ namespace cyviRix.Prm.BusinessObject
 			CompleteNote,
 			SendOrder,
 			CloseNote,
+			LeavingOfficeVisit,
 		}
 		/// <summary>
 		/// IsDBNullValue checks to see an instance of a property is DBNull. 

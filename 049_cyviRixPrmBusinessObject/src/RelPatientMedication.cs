@@ -13,7 +13,7 @@ namespace cyviRix.Prm.BusinessObject
     /// A patient's medication entry, with rules for whether it is active, deleted, refillable or
     /// changeable.
     /// </summary>
-    public class RelPatientMedication : RelPatientMedicationBase
+    public partial class RelPatientMedication : RelPatientMedicationBase
     {
         protected internal RelPatientMedication(System.Data.DataRow aRow, ObjectContext aContext)
 			: base(aRow, aContext)

@@ -567,6 +567,9 @@ namespace cyviRix.Prm.BusinessObject
 			EPCSGold_Queued = 31,
 			EPCSGold_Transmitted = 32,
 			EPCSGold_TransmissionError = 33,
+			Success = 37,
+			Error = 42,
+			eRxMessageSent = 43,
 		}
 		#region Finder Methods
 		#endregion

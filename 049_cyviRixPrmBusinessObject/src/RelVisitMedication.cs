@@ -22,7 +22,7 @@ namespace cyviRix.Prm.BusinessObject
     /// Visit medication row: assigns its fulfillment number, prunes stale diagnosis and problem
     /// links, and exposes signature, e-prescribing and prior-authorization state.
     /// </summary>
-    public class RelVisitMedication : RelVisitMedicationBase, IVisitItem
+    public partial class RelVisitMedication : RelVisitMedicationBase, IVisitItem
     {
         /// <summary>
         /// Set only by the ReadyToPrescribe setter on a false-to-true change; nothing here resets

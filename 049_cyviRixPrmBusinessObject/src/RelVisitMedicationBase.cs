@@ -1991,6 +1991,13 @@ if (cstm != null) {
             Sent = 39,
             eRxRefillAccept_Success = 40,
             eRxCancel_Success = 41,
+            Error = 42,
+            eRxMessageSent = 43,
+            Dispensed = 44,
+            NewRxSent = 45,
+            PAYERSELECTED = 46,
+            SUBMITTED = 47,
+            CommunicationError = 48,
         }
         ///<summary>
         /// There are no comments for ePAStatuss in the schema.
@@ -2004,6 +2011,7 @@ if (cstm != null) {
             Sent = 2,
             Error = 3,
             Acknowledged = 4,
+            Submitted = 5,
         }
     }
 }

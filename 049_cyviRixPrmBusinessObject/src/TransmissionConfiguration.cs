@@ -4,7 +4,7 @@ using cyviRix.Framework.Xml;
 
 namespace cyviRix.Prm.BusinessObject
 {
-    public class TransmissionConfiguration : TransmissionConfigurationBase
+    public partial class TransmissionConfiguration : TransmissionConfigurationBase
     {
         protected internal TransmissionConfiguration(System.Data.DataRow aRow, Neo.Core.ObjectContext aContext)
             : base(aRow, aContext)

@@ -6,7 +6,7 @@ namespace cyviRix.Prm.BusinessObject
     /// Business object over a TransmissionData row; all state and behaviour come from the base
     /// class.
     /// </summary>
-    public class TransmissionData : TransmissionDataBase
+    public partial class TransmissionData : TransmissionDataBase
     {
         protected internal TransmissionData(System.Data.DataRow aRow, Neo.Core.ObjectContext aContext)
             : base(aRow, aContext)

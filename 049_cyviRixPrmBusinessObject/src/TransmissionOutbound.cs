@@ -5,7 +5,7 @@ namespace cyviRix.Prm.BusinessObject
     /// <summary>
     /// Business object over a TransmissionOutbound row; adds nothing to its base class.
     /// </summary>
-    public class TransmissionOutbound : TransmissionOutboundBase
+    public partial class TransmissionOutbound : TransmissionOutboundBase
     {
         protected internal TransmissionOutbound(System.Data.DataRow aRow, Neo.Core.ObjectContext aContext)
             : base(aRow, aContext)

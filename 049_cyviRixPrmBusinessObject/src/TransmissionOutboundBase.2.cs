@@ -19,7 +19,11 @@ namespace cyviRix.Prm.BusinessObject
             TransmissionFailed = 35,
             Transmitted = 50,
             Successful = 100,
-            Failed = 500
+            Failed = 500,
+            Processing = 501,
+            Processed = 502,
+            Rejected = 503,
+            Loading = 504
         }
     }
 }

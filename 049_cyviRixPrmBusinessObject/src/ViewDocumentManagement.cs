@@ -38,5 +38,16 @@ namespace cyviRix.Prm.BusinessObject.Interfaces
 	/// <summary>A document row of the document management views.</summary>
 	public interface IViewDocumentManagement
 	{
+		Guid AttachmentUid { get; }
+		Guid PatientUid { get; }
+		Guid AttachmentGroupUid { get; }
+		Guid RelAttachmentGroupUid { get; }
+		string AttachmentName { get; }
+		string AttachmentGroup { get; }
+		string AttachmentMethod { get; }
+		string FileName { get; }
+		string FilePath { get; }
+		string FileExtension { get; }
+		bool IsLinked { get; }
 	}
 }

@@ -3,7 +3,7 @@ using Neo.Core;
 
 namespace cyviRix.Prm.BusinessObject
 {
-	public class ViewPayerCredit : ViewPayerCreditBase
+	public partial class ViewPayerCredit : ViewPayerCreditBase
 	{
 		protected internal ViewPayerCredit(DataRow aRow, ObjectContext aContext) : base(aRow, aContext)
 		{

@@ -6,7 +6,7 @@ namespace cyviRix.Prm.BusinessObject
     /// <summary>
     /// Benefits download record.
     /// </summary>
-    public class eRxBenefitsDownload : eRxBenefitsDownloadBase
+    public partial class eRxBenefitsDownload : eRxBenefitsDownloadBase
     {
         protected internal eRxBenefitsDownload(DataRow aRow, ObjectContext aContext)
             : base(aRow, aContext)

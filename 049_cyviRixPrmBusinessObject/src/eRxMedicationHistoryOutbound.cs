@@ -14,7 +14,7 @@ namespace cyviRix.Prm.BusinessObject
 	/// Outbound medication history request. It builds the eRx XML, validates it and reports send
 	/// errors to users.
 	/// </summary>
-	public class eRxMedicationHistoryOutbound : eRxMedicationHistoryOutboundBase
+	public partial class eRxMedicationHistoryOutbound : eRxMedicationHistoryOutboundBase
 	{
 		protected internal eRxMedicationHistoryOutbound(System.Data.DataRow aRow, ObjectContext aContext) : base(aRow, aContext) {}
 

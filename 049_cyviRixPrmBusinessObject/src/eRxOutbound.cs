@@ -12,7 +12,7 @@ namespace cyviRix.Prm.BusinessObject
     /// <summary>
     /// Outbound prescription. It adds vendor and version properties and builds send error messages.
     /// </summary>
-    public class eRxOutbound : eRxOutboundBase
+    public partial class eRxOutbound : eRxOutboundBase
     {
         protected internal eRxOutbound(System.Data.DataRow aRow, ObjectContext aContext) : base(aRow, aContext) { }
 

@@ -9,7 +9,7 @@ namespace cyviRix.Prm.BusinessObject
 	/// <summary>
 	/// Outbound PRVBRD row. All behaviour comes from its base class.
 	/// </summary>
-	public class eRxPRVBRDOutbound : eRxPRVBRDOutboundBase
+	public partial class eRxPRVBRDOutbound : eRxPRVBRDOutboundBase
 	{
 		protected internal eRxPRVBRDOutbound(System.Data.DataRow aRow, ObjectContext aContext) : base(aRow, aContext) {}
         

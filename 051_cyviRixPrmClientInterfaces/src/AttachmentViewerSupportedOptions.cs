@@ -10,6 +10,9 @@ namespace cyviRix.Prm.Client.Interfaces
         InteractiveMode = 0x2,
         ZoomMode = 0x4,
         Rotating = 0x8,
-        Flipping = 0x10
+        Flipping = 0x10,
+        MultipleImage = 0x20,
+        PrintAttachment = 0x40,
+        Download = 0x80
     }
 }

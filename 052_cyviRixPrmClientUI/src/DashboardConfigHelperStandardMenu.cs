@@ -120,7 +120,7 @@ namespace cyviRix.Prm.Client.UI
 				// Callers that pass no parameters get a default options object, so Start always
 				// receives one argument.
 				if (parms == null) parms = new object[] {new DefaultEmbeddedOptionsDto()};
-				ControlMobileBrowser.Start(MenuPrmForm, EmbeddedBrowserEngine.T_SafeSystemWebBrowser, mobileBrowserTarget, parms);
+				ControlMobileBrowser.Start(MenuPrmForm, EmbeddedBrowserEngine.InternetExplorer, mobileBrowserTarget, parms);
 			}
 		}
 

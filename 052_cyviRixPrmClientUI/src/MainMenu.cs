@@ -17,6 +17,8 @@ using JsBridge.Models;
 using Neo.Core;
 using Newtonsoft.Json.Linq;
 using Prm.Client.UI.InstantMessaging;
+using cyviRix.Prm.Client.UI.Messaging;
+using Message = cyviRix.Prm.BusinessObject.Message;
 
 namespace cyviRix.Prm.Client.UI
 {
@@ -138,6 +140,112 @@ namespace cyviRix.Prm.Client.UI
                 {
                     formEdit.ShowDialog(parent);
                 }
+            }
+        }
+
+        public static void NewTaskMessage(Form parent) { NewTaskMessage(parent, Guid.Empty); }
+
+        public static void NewTaskMessage(Form parent, Guid patientUid) { NewTaskMessage(parent, patientUid, Guid.Empty); }
+
+        public static void NewTaskMessage(Form parent, Guid patientUid, Guid parentMessageUid)
+        {
+            NewTaskMessage(parent, Guid.Empty, patientUid, parentMessageUid, null, false);
+        }
+
+        /// <summary>A new task; with procedureTask the task text lists the procedures of the note's visit.</summary>
+        public static void NewTaskMessage(Form parent, Guid messageSubTypeUid, Guid patientUid, Guid parentMessageUid, IVisitNote visitNote, bool procedureTask = false)
+        {
+            NewMessage(parent, SystemGuid.TaskMessageType, messageSubTypeUid, patientUid, parentMessageUid, visitNote, message =>
+            {
+                new MessageTaskFactory(message.Context).CreateObject(message.MessageUid);
+                if (procedureTask && visitNote?.Visit != null)
+                    message.MessageTaskMessage.Note = FormMessage.CreateProcedureTaskMessage(message.Context.GetLocalObject<Visit>(visitNote.Visit.VisitUid), false);
+            });
+        }
+
+        public static void NewCallMessage(Form parent, Guid patientUid = default(Guid))
+        {
+            NewMessage(parent, SystemGuid.TCMessageType, Guid.Empty, patientUid, Guid.Empty, null, message => new MessageTCFactory(message.Context).CreateObject(message.MessageUid));
+        }
+
+        public static void NewAuthorizationMessage(Form parent, Guid patientUid = default(Guid), IVisitNote visitNote = null, bool readOnly = false)
+        {
+            NewMessage(parent, SystemGuid.AuthorizationMessageType, Guid.Empty, patientUid, Guid.Empty, visitNote, message => new MessageAuthorizationFactory(message.Context).CreateObject(message.MessageUid));
+        }
+
+        public static void NewPatientLabOrderMessage(Form parent, Guid patientUid = default(Guid), IVisitNote visitNote = null)
+        {
+            NewMessage(parent, SystemGuid.PatientLabOrderMessageType, Guid.Empty, patientUid, Guid.Empty, visitNote, message => new MessagePatientLabOrderFactory(message.Context).CreateObject(message.MessageUid));
+        }
+
+        public static void NewVaccineAdministrationMessage(Form parent, Guid patientUid = default(Guid), IVisitNote visitNote = null)
+        {
+            NewMessage(parent, SystemGuid.VaccineAdministrationMessageType, Guid.Empty, patientUid, Guid.Empty, visitNote, message => new MessageVaccineAdministrationFactory(message.Context).CreateObject(message.MessageUid));
+        }
+
+        public static void NewPatientReferralMessage(Form parent, Guid patientUid = default(Guid), IVisitNote visitNote = null)
+        {
+            NewMessage(parent, SystemGuid.PatientReferralMessageType, Guid.Empty, patientUid, Guid.Empty, visitNote, message => new MessagePatientReferralFactory(message.Context).CreateObject(message.MessageUid));
+        }
+
+        public static void NewPatientPortalOrInternetMessage(Form parent, Guid patientUid = default(Guid))
+        {
+            NewMessage(parent, SystemGuid.SurveyMessageType, Guid.Empty, patientUid, Guid.Empty, null, message => new MessageSurveyFactory(message.Context).CreateObject(message.MessageUid));
+        }
+
+        public static void NewPremiumPatientPortalOrInternetMessage(Form parent, Guid patientUid)
+        {
+            NewMessage(parent, SystemGuid.SurveyPremiumMessageType, Guid.Empty, patientUid, Guid.Empty, null, message => new MessageSurveyFactory(message.Context).CreateObject(message.MessageUid));
+        }
+
+        public static void NewPatientAmendmentMessage(Form parent, Guid patientUid = default(Guid), IVisitNote visitNote = null)
+        {
+            NewMessage(parent, SystemGuid.AmendmentMessageType, Guid.Empty, patientUid, Guid.Empty, visitNote, null);
+        }
+
+        public static void NewPatientFacilityPortalMessage(Form parent, Guid patientUid)
+        {
+            NewMessage(parent, SystemGuid.FacilityPortalMessageType, Guid.Empty, patientUid, Guid.Empty, null, null);
+        }
+
+        public static void NewRxRefillRequest(Form parent, Guid patientUid)
+        {
+            NewMessage(parent, SystemGuid.RxRefillRequestMessageType, Guid.Empty, patientUid, Guid.Empty, null, null);
+        }
+
+        /// <summary>
+        /// Creates a message of the type (its detail row by createDetail) in a context of its own and
+        /// opens it in the message form; nothing is saved until the form saves it.
+        /// </summary>
+        private static void NewMessage(Form parent, Guid messageTypeUid, Guid messageSubTypeUid, Guid patientUid, Guid parentMessageUid, IVisitNote visitNote, Action<Message> createDetail)
+        {
+            ObjectContext context = PrmApplication.ApplicationContext.CreateDefaultObjectContext();
+            try
+            {
+                Message message = new MessageFactory(context).CreateObject();
+                message.MessageTypeUid = messageTypeUid;
+                message.CreatedByUid = PrmApplication.RuntimeContext.CurrentUserGuid;
+                if (messageSubTypeUid != Guid.Empty)
+                    message.MessageSubTypeUid = messageSubTypeUid;
+                if (patientUid != Guid.Empty)
+                    message.PersonUid = patientUid;
+                if (parentMessageUid != Guid.Empty)
+                    message.ParentMessageUid = parentMessageUid;
+                if (visitNote?.Visit != null)
+                    message.VisitUid = visitNote.Visit.VisitUid;
+                createDetail?.Invoke(message);
+
+                var form = new FormMessage(new PrmDataObject(message));
+                form.FormClosed += (sender, e) => context.Dispose();
+                if (parent != null)
+                    form.Show(parent);
+                else
+                    form.Show();
+            }
+            catch
+            {
+                context.Dispose();
+                throw;
             }
         }
     }

@@ -159,6 +159,10 @@ namespace cyviRix.Prm.Client.UI.BaseControls
         {
             get;
         }
+        TextFieldCollection TextFields
+        {
+            get;
+        }
         bool TextOnly
         {
             get;
@@ -176,6 +180,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
         /// <param name="binaryStreamType">BinaryStreamType</param>
         /// <param name="loadSettings">LoadSettings</param>
         void Load(byte[] binaryData, BinaryStreamType binaryStreamType, LoadSettings loadSettings);
+        void Load(byte[] binaryData, BinaryStreamType binaryStreamType);
         void Redo();
         /// <summary>
         /// Select everything in the control.

@@ -92,6 +92,21 @@ namespace cyviRix.Prm.Client.UI.BaseControls
             return default(TDataObject);
         }
 
+        /// <summary>
+        /// The row whose Tag is the data object, or null when no row shows it.
+        /// </summary>
+        public Row GetRowForDataObject( object dataObject )
+        {
+            foreach ( Row row in this.Sheet.Rows )
+            {
+                if ( row.Tag != null && row.Tag.Equals( dataObject ) )
+                {
+                    return row;
+                }
+            }
+            return null;
+        }
+
         protected void OnLoadedData()
         {
             // Raised without any subscriber being required; does nothing when none are attached.

@@ -197,6 +197,9 @@ namespace Crownwood.DotNetMagic.Controls
         public bool IDE2005HeaderBorder { get; set; }
         public bool IDE2005PixelBorder { get; set; }
         public bool TextTips { get; set; }
+        /// <summary>Text color of the tab headers whose page sets none.</summary>
+        public Color TextColor { get { return textColor; } set { textColor = value; Invalidate(); } }
+        private Color textColor = Color.Empty;
         public bool OfficeDockSides { get; set; }
         public bool AllowDragReorder { get; set; }
         public bool Multiline { get; set; }
@@ -332,7 +335,7 @@ namespace Crownwood.DotNetMagic.Controls
                     bool selected = page == selectedTab;
                     Color back = selected ? (page.SelectBackColor.IsEmpty ? SystemColors.Window : page.SelectBackColor)
                                           : (page.InactiveBackColor.IsEmpty ? SystemColors.Control : page.InactiveBackColor);
-                    Color fore = selected ? (page.SelectTextColor.IsEmpty ? SystemColors.ControlText : page.SelectTextColor)
+                    Color fore = selected ? (page.SelectTextColor.IsEmpty ? (textColor.IsEmpty ? SystemColors.ControlText : textColor) : page.SelectTextColor)
                                           : (page.InactiveTextColor.IsEmpty ? SystemColors.GrayText : page.InactiveTextColor);
                     using (Brush b = new SolidBrush(back))
                         g.FillRectangle(b, r);

@@ -340,6 +340,9 @@ namespace FarPoint.Win.Spread.CellType
         private FpCheckBox box;
 
         public string Caption { get; set; }
+        /// <summary>Caption shown while checked / unchecked; where unset, Caption is shown.</summary>
+        public string TextTrue { get; set; }
+        public string TextFalse { get; set; }
         public bool ThreeState { get; set; }
 
         public override string Format(object obj)
@@ -382,12 +385,14 @@ namespace FarPoint.Win.Spread.CellType
             PaintBackground(g, r, appearance, isSelected);
             int size = Math.Min(13, Math.Min(r.Width, r.Height) - 2);
             if (size <= 0) { return; }
-            int x = string.IsNullOrEmpty(Caption) && appearance.HorizontalAlignment != CellHorizontalAlignment.Left ? r.X + (r.Width - size) / 2 : r.X + 2;
+            bool isChecked = IsChecked(value);
+            string text = (isChecked ? TextTrue : TextFalse) ?? Caption;
+            int x = string.IsNullOrEmpty(text) && appearance.HorizontalAlignment != CellHorizontalAlignment.Left ? r.X + (r.Width - size) / 2 : r.X + 2;
             var box = new Rectangle(x, r.Y + (r.Height - size) / 2, size, size);
-            ControlPaint.DrawCheckBox(g, box, (IsChecked(value) ? ButtonState.Checked : ButtonState.Normal) | ButtonState.Flat);
-            if (!string.IsNullOrEmpty(Caption))
+            ControlPaint.DrawCheckBox(g, box, (isChecked ? ButtonState.Checked : ButtonState.Normal) | ButtonState.Flat);
+            if (!string.IsNullOrEmpty(text))
             {
-                PaintText(g, new Rectangle(box.Right + 2, r.Y, Math.Max(0, r.Right - box.Right - 2), r.Height), appearance, Caption, isSelected, false);
+                PaintText(g, new Rectangle(box.Right + 2, r.Y, Math.Max(0, r.Right - box.Right - 2), r.Height), appearance, text, isSelected, false);
             }
         }
     }

@@ -80,6 +80,7 @@ namespace FarPoint.Win.Spread
         public SelectionStyles SelectionStyle { get; set; }
         public bool AutoGenerateColumns { get; set; }
         public bool AutoUpdateNotes { get; set; }
+        public int ColumnHeaderRowCount { get { return ColumnHeader.RowCount; } set { ColumnHeader.RowCount = value; Invalidate(); } }
         public bool ColumnHeaderVisible { get { return ColumnHeader.Visible; } set { ColumnHeader.Visible = value; Invalidate(); } }
         public bool RowHeaderVisible { get { return RowHeader.Visible; } set { RowHeader.Visible = value; Invalidate(); } }
         public HeaderAutoText ColumnHeaderAutoText { get { return ColumnHeader.AutoText; } set { ColumnHeader.AutoText = value; Invalidate(); } }

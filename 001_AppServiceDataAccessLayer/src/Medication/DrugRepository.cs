@@ -482,9 +482,9 @@ namespace AppService.DataAccessLayer.Medication
                 PharmacyUid = searchDto.PharmacyId,
                 PMBC_PreviousParameters = searchDto.PreviousPMBCParameters,
                 ProposedRelVisitMedicationUid = dto.RelVisitMedicationId,
-                ProviderUid = searchDto.ProviderId.HasValue && searchDto.ProviderId != Guid.Empty ? searchDto.ProviderId.Value : _currentUserContext.CurrentUser.UserId,
+                ProviderUid = searchDto.ProviderId != Guid.Empty ? searchDto.ProviderId : _currentUserContext.CurrentUser.UserId,
                 RFS_PreviousParameters = searchDto.PreviousRFSParameters,
-                Quantity = searchDto.TotalQuantity?.ToString(),
+                Quantity = searchDto.TotalQuantity.ToString(),
                 UnitOfMeasureUid = searchDto.UnitOfMeasureId,
                 DispenseAsWritten = searchDto.DispenseAsWritten,
             };

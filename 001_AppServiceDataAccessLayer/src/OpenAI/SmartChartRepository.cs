@@ -142,7 +142,7 @@ namespace AppService.DataAccessLayer.OpenAI
                 if (visitSmartChart.Status == VisitSmartChartBase.Statuss.Generated)
                 {
                     var existingActions = visitSmartChart.SmartChartActionVisitSmartChart.ToList();
-                    if (existingActions.Any(x => x.Status == SmartChartActionBase.Statuss.Active))
+                    if (existingActions.Any(x => x.Status == SmartChartActionBase.Statuss.Applied))
                     {
                         return CommandResult.Failure<GenerateVisitSmartChartResponseDto>(
                             "AI Summary has already been generated for this visit.");

@@ -72,7 +72,7 @@ namespace AppService.DataAccessLayer.PatientProblemStory
                     }
 
                     var patientHistoryUtility = new cyviRix.Prm.BusinessObject.NonEntityObjects.PatientHistory.PersistentNoteHistoryUtility(patientProblemDiagnosisHistory.PatientUid, NeoDate.Today, objectContext);
-                    var patientPersistentNoteHistory = patientHistoryUtility.AddPersistentNote(PatientPersistentNoteHistory.DataTypeIds.PatientProblem, patientProblemDiagnosisHistory.GroupingUid, Guid.Empty, addPatientProblemStoryDTO.NotesHTML);
+                    var patientPersistentNoteHistory = patientHistoryUtility.AddPersistentNote(PatientPersistentNoteHistory.DataTypeIds.ProblemDiagnosis, patientProblemDiagnosisHistory.GroupingUid, Guid.Empty, addPatientProblemStoryDTO.NotesHTML, cyviRix.Prm.BusinessObject.NonEntityObjects.StringConverts.StringFormatType.HTMLFormat);
 
                     try
                     {

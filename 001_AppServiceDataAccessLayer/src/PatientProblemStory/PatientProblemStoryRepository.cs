@@ -112,7 +112,7 @@ namespace AppService.DataAccessLayer.PatientProblemStory
                 var persistentNote = patientHistory.AddPersistentNote(PatientPersistentNoteHistoryBase.DataTypeIds.ProblemDiagnosis,
                                                                      problemDiagnosisHistory.GroupingUid,
                                                                      Guid.Empty,
-                                                                     addPatientProblemStoryDTO.NotesHTML);
+                                                                     addPatientProblemStoryDTO.NotesHTML, cyviRix.Prm.BusinessObject.NonEntityObjects.StringConverts.StringFormatType.HTMLFormat);
 
                 
                 try

@@ -79,7 +79,7 @@ namespace AppService.DataAccessLayer.Patients
                     // The generator uses the shared DBContext and not the local context. An empty
                     // Guid stands for "no provider", and the fourth id is always empty here.
                     var patientChartBytes = _customChartPrintGenerator.GeneratePdfFromCustomNote(_dbContextProvider.DBContext, viewCompleteChartParameter.GuidValue, patientId,
-                        patient.ProviderId.GetValueOrDefault(Guid.Empty), Guid.Empty, additionalParamsXml, _currentUserContext.CurrentUser.Username, ErrorReportNoteToSave);
+                        patient.ProviderId, Guid.Empty, additionalParamsXml, _currentUserContext.CurrentUser.Username, ErrorReportNoteToSave);
                     var patientChartDetails = new PatientCompleteChartDto()
                     {
                         PatientChart = patientChartBytes,

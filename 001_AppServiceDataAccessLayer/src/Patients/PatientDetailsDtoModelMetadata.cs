@@ -30,7 +30,7 @@ namespace AppService.DataAccessLayer.Patients
             CloneRule<string, string>(dto => dto.LastName, entity => entity.LastName);
             // Birth date uses the nullable clone because the property types differ in nullability
             // between the form and the entity.
-            CloneNullableRule<DateTime, DateTime>(dto => dto.DateOfBirth, entity => entity.BirthDate);
+            CloneNullableRule(dto => dto.DateOfBirth, entity => entity.BirthDate);
 
             CloneRule<string, string>(dto => dto.SocialSecurityNumber, entity => entity.SSN);
 

@@ -17,6 +17,7 @@ using AppService.Frameworks.Core.Mappers;
 using Dapper;
 using FrameworkBO.Util.PatientPortal;
 using cyviRix.FrameworkBO.Interfaces;
+using cyviRix.FrameworkBO.Util.PrintSet;
 using cyviRix.Prm.BusinessObject;
 using AppService.Core.Models.FND.PatientStory;
 using AppService.DataAccessLayer.Attachments;
@@ -227,7 +228,7 @@ namespace AppService.DataAccessLayer.Patients
                 var patientWithDateSearch = new Collection<PatientDto>();
                 foreach (PatientDto dto in patientsWithoutDateSearch)
                 {
-                    if(dto.BirthDate == dob)
+                    if(dto.BirthDate.ToString("MM/dd/yyyy") == dob)
                         patientWithDateSearch.Add(dto);
                 }
                 return patientWithDateSearch;

@@ -19,7 +19,7 @@ namespace AppService.DataAccessLayer.Patients
         public PersonWebDto GetByLogin(string login)
         {
             // Reads through this context are audited under the given label.
-            using (var context = _dbContextProvider.GetDefaultObjectContext().AuditReads("PersonWeb UserName"))
+            using (var context = _dbContextProvider.GetDefaultObjectContext(nameof(PersonWebRepository)).AuditReads("PersonWeb UserName"))
             {
                 // If no login matches, userLogin is null and the DTO comes back with null PersonId
                 // and Username instead of null.

@@ -1,6 +1,7 @@
 using AppService.Core.Models.Messages.Commands;
 using AppService.Core.Models.Notifications;
 using AppService.Core.Repositories;
+using AppService.Frameworks.Core.Extensions;
 using AppService.Frameworks.Validation;
 using Neo.Core;
 using Neo.Core.Qualifiers;

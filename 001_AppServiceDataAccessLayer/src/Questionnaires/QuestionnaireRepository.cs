@@ -577,7 +577,7 @@ namespace AppService.DataAccessLayer.Questionnaires
                };
 
                var patientImmunizationAdultItems = _listRepository.GetSubFindTableItemsVaccineHistory(questionnaireSection.SectionAdultVaccineAdminSubFindTableUid);
-               immunizationsHxAnswersModel.ImmunizationAdultAnswers = patientImmunizationAdultItems.MapType<QuestionnaireImmunizationCardDto>(questionnaireSection.Param(), patientImmunizationMetaData).ToList();
+               immunizationsHxAnswersModel.ImmunizationAdultAnswers = patientImmunizationAdultItems.MapType<QuestionnaireImmunizationCardDto>(questionnaireSection.Param(), patientImmunizationMetaData.Param()).ToList();
 
                // The same metadata object is reused for the pediatric card. The adult mapping has
                // already run through ToList, so changing the flags here does not affect adult
@@ -585,7 +585,7 @@ namespace AppService.DataAccessLayer.Questionnaires
                patientImmunizationMetaData.IsAdultCard = false;
                patientImmunizationMetaData.IsPediatricCard = true;
                var patientImmunizationPediatricItems = _listRepository.GetSubFindTableItemsVaccineHistory(questionnaireSection.SectionPediatricVaccineAdminSubFindTableUid);
-               immunizationsHxAnswersModel.ImmunizationPediatricAnswers = patientImmunizationPediatricItems.MapType<QuestionnaireImmunizationCardDto>(questionnaireSection.Param(), patientImmunizationMetaData).ToList();
+               immunizationsHxAnswersModel.ImmunizationPediatricAnswers = patientImmunizationPediatricItems.MapType<QuestionnaireImmunizationCardDto>(questionnaireSection.Param(), patientImmunizationMetaData.Param()).ToList();
 
                //Determine if patient has taken pre-existing vaccinations.
                var qualifier = new FluentDynamicQualifier()

@@ -307,7 +307,7 @@ namespace AppService.DataAccessLayer.RxWorkflow
             rxRefillItem.PharmacyUid = rxMessageData.PharmacyUid;
             rxRefillItem.RequestSupervisingProviderUid = rxMessageData.RequestSupervisingProviderUid;
             rxRefillItem.SupervisingProviderUid = rxMessageData.SupervisingProviderUid;
-            rxRefillItem.ProviderUid = rxMessageData.ProviderUid;
+            rxRefillItem.ProviderUid = rxMessageData.ProviderUid.GetValueOrDefault();
             rxRefillItem.ServiceSiteUid = rxMessageData.ServiceSiteUid;
             rxRefillItem.SendCompletionToUserGuid = rxMessageData.SendCompletionToUserGuid;
 
@@ -372,7 +372,7 @@ namespace AppService.DataAccessLayer.RxWorkflow
             changeRxItem.RequestSupervisingProviderUid = rxMessageData.RequestSupervisingProviderUid;
             changeRxItem.SupervisingProviderUid = rxMessageData.SupervisingProviderUid;
             changeRxItem.ServiceSiteUid = rxMessageData.ServiceSiteUid;
-            changeRxItem.ProviderUid = rxMessageData.ProviderUid;
+            changeRxItem.ProviderUid = rxMessageData.ProviderUid.GetValueOrDefault();
             changeRxItem.SendCompletionToUserGuid = rxMessageData.SendCompletionToUserGuid;
 
             changeRxItem.medid = changeRxItemDto.medid.HasValue ? changeRxItemDto.medid : null;

@@ -134,7 +134,7 @@ namespace AppService.DataAccessLayer.Settings
 
             // Validation runs before the create delegate. That delegate maps the saved entity
             // while the context is still open; the context is disposed when this method returns.
-            return oc.ValidateAndSave(command, _createValidator, CreatePatientDashboardConfigurationsV2);
+            return RepositoryHelper.ValidateAndSave(oc, command, _createValidator, CreatePatientDashboardConfigurationsV2);
         }
 
         public CommandResult<PatientDashboardConfigurationV2Dto> UpdatePatientDashboardConfigurationsV2(
@@ -142,7 +142,7 @@ namespace AppService.DataAccessLayer.Settings
         {
             using var oc = _dbContextProvider.GetDefaultObjectContext("Dashboard Settings Repository");
 
-            return oc.ValidateAndSave(command, _updateValidator, UpdatePatientDashboardConfigurationsV2);
+            return RepositoryHelper.ValidateAndSave(oc, command, _updateValidator, UpdatePatientDashboardConfigurationsV2);
         }
 
         public CommandResult DeletePatientDashboardConfigurationsV2(Guid configId)

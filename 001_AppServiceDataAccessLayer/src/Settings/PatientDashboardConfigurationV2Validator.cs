@@ -27,9 +27,9 @@ namespace AppService.DataAccessLayer.Settings
             RuleFor(e => e.Name).NotNull().NotEmpty();
 
             // Column span limit grows with screen size: phone 1, tablet up to 2, desktop up to 3.
-            RuleFor(e => e.PhoneTiles).SetCollectionValidator(new WidgetValidator(1, tileDescriptorIds));
-            RuleFor(e => e.TabletTiles).SetCollectionValidator(new WidgetValidator(2, tileDescriptorIds));
-            RuleFor(e => e.DesktopTiles).SetCollectionValidator(new WidgetValidator(3, tileDescriptorIds));
+            RuleForEach(e => e.PhoneTiles).SetValidator(new WidgetValidator(1, tileDescriptorIds));
+            RuleForEach(e => e.TabletTiles).SetValidator(new WidgetValidator(2, tileDescriptorIds));
+            RuleForEach(e => e.DesktopTiles).SetValidator(new WidgetValidator(3, tileDescriptorIds));
         }
 
         public class WidgetValidator : AbstractValidator<TileV2Dto>

@@ -33,7 +33,7 @@ namespace AppService.DataAccessLayer.Superbills
             List<SuperbillDto> superbillsDtos = new List<SuperbillDto> { };
             using (ObjectContext dbContext = _dbContextProvider.GetDefaultObjectContext("SuperbillRepo"))
             {
-                DynamicQualifier qualifier = superbillSearch.ReformatSearchToSqlQualifier();
+                DynamicQualifier qualifier = CommonUtilities.ReformatSearchToSqlQualifier(superbillSearch);
                 if (string.IsNullOrEmpty(qualifier.Predicates))
                 {
                     // An empty predicate means the search carried no criteria, so nothing is

@@ -181,7 +181,7 @@ namespace AppService.DataAccessLayer.Users
                     _userId = userUid;
                     // The cache is read before the user row. The timestamp comparison below
                     // decides whether this copy can be used.
-                    var cachedItem = _dralanoCache.Get<Tuple<XmlDocument, DateTime>>(CacheKey);
+                    var cachedItem = _dralanoCache.Get<Tuple<PartialThreadSafeXmlDocument, DateTime>>(CacheKey);
 
                     using var objectContext = _dbContextProvider.GetDefaultObjectContext("PrmCurrentUser");
                     var userPRM = objectContext.GetObjectFromTable<UserPRM>(userUid);
@@ -213,13 +213,13 @@ namespace AppService.DataAccessLayer.Users
                         return false;
 
                     //Initializing document with all data from net server
-                    document = new XmlDocument();
+                    document = new PartialThreadSafeXmlDocument(loading);
 
                     var currentUserElement = document.CreateElement("CurrentUser");
                     document.AppendChild(currentUserElement);
 
                     // Append license values
-                    currentUserElement.AppendDocument(xmlLicense);
+                    currentUserElement.AppendChild(document.ImportNode(xmlLicense.DocumentElement, true));
 
                     var properties = document.CreateElement("Properties");
                     currentUserElement.AppendChild(properties);
@@ -460,7 +460,7 @@ namespace AppService.DataAccessLayer.Users
 
                 if (attClinicalNoteTypeUid == clinicalNoteTypeUid)
                 {
-                    var noteElement = clinicalElement.GetChildElement(modelType);
+                    var noteElement = XmlUtil.GetChildElement(clinicalElement, modelType);
 
                     if (noteElement == null)
                         continue;
@@ -483,7 +483,7 @@ namespace AppService.DataAccessLayer.Users
                 if (attClinicalNoteTypeUid == Guid.Empty && tempFmtTemplateUid == Guid.Empty)
                 {
                     // This is a default, use it if we have nothing
-                    var noteElement = clinicalElement.GetChildElement(modelType);
+                    var noteElement = XmlUtil.GetChildElement(clinicalElement, modelType);
 
                     if (noteElement != null)
                         tempFmtTemplateUid = noteElement.GetAttributeValue(nameof(GeneralUidObject.Uid), Guid.Empty);
@@ -505,7 +505,7 @@ namespace AppService.DataAccessLayer.Users
                         break;
                     case "rpn":
                         // First check user settings
-                        tempFmtTemplateUid = GetSetting(SettingType.Medications, "FormattingTemplateUid", SystemGuid.DefaultRPNTemplate);
+                        tempFmtTemplateUid = GetSetting("Medications", "FormattingTemplateUid", SystemGuid.DefaultRPNTemplate);
                         break;
                     case "checkoutplan":
                         if (tempFmtTemplateUid == Guid.Empty)

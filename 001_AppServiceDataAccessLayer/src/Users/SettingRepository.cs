@@ -111,7 +111,7 @@ namespace AppService.DataAccessLayer.Users
             string message;
             bool isUserConfigExist;
             _userSettingsRepository.Init(userId, out message, out isUserConfigExist, ignoreCache);
-            string json = _userSettingsRepository.GetSetting<string>(settingType, settingName);
+            string json = _userSettingsRepository.GetSetting<string>(settingType, settingName, null);
             if (json == null)
             {
                 return defaultValue;
@@ -387,7 +387,7 @@ namespace AppService.DataAccessLayer.Users
         {
             string settings = _userSettingsRepository.GetSetting<string>(
                 "DralanoNow",
-                "UserSettings");
+                "UserSettings", null);
 
             if (settings == null)
             {

@@ -343,7 +343,7 @@ namespace AppService.DataAccessLayer.Visits
             if (visitDto.IsCompleted && !visit.IsCompleted)
             {
                 visit.IsCompleted = true;
-                var completeVisitActionItemResult = _fndDpnService.CreateOrderAction(objectContext, visit.VisitUid, RelDpnGroupOrderActionBase.OrderActionTimes.CompletingVisitNote, loggedInUser, cau);
+                var completeVisitActionItemResult = _fndDpnService.CreateOrderAction(objectContext, visit.VisitUid, RelDpnGroupOrderActionBase.OrderActionTimes.CompleteNote, loggedInUser, cau);
                 if (!completeVisitActionItemResult.IsSuccess)
                 {
                     return completeVisitActionItemResult;

@@ -145,7 +145,7 @@ namespace ASCX12N837
             seg.closeDataSegment();
         }
 
-        public loop openLoop(string loopName, string loopDescription, string uniqueIDType, string uniqueID)
+        public loop openLoop(string loopName, string loopDescription, string uniqueIDType = null, string uniqueID = null)
         {
             // Only one loop may be open at a time; nested loops must be opened from the loop
             // itself.

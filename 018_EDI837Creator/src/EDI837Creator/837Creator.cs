@@ -8,6 +8,7 @@ using System.Configuration;
 using System.Threading;
 using System.Collections.Specialized;
 using ASCX12N837;
+using Exception = System.Exception;
 using EDI837Xmitter;
 using cyviRix.Framework.Xml;
 using cyviRix.Framework.Context;

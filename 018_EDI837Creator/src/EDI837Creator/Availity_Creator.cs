@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using ASCX12N837;
-using ASCX12Envelope;
+using Exception = System.Exception;
 using System.Xml.XPath;
 using System.Xml;
 using System.Reflection;

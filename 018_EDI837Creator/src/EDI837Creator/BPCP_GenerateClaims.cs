@@ -9,7 +9,7 @@ using ApplicationServer.Interfaces;
 using Framework.Activation;
 using cyviRix.Framework.Context;
 using cyviRix.Framework.Interfaces;
-using cyviRix.Framework.Util.Logging;
+using static cyviRix.Framework.Util.Logging;
 using cyviRix.FrameworkBO.Interfaces;
 using cyviRix.Prm.BusinessObject;
 using log4net;
@@ -218,11 +218,11 @@ namespace EDI837Creator
         }
 
         /// <summary>
-        /// Marks the batch as generated once detail generation has finished.
+        /// Marks the batch completed once detail generation has finished.
         /// </summary>
         public void SetStatusAfterDetailGeneration(BatchProcess batchProcess)
         {
-            batchProcess.Status = Statuss.Generated;
+            batchProcess.Status = Statuss.Completed;
         }
 
         public IBatchProcessPreviewSummaryResult PreviewGenerateSummary(ListBatchProcessType batchProcessType,
@@ -321,7 +321,7 @@ namespace EDI837Creator
         #endregion
         #region Private Fields
 
-        protected ILog logger = MyLogger.CurrentLogger;
+        protected ILog logger = MyLogger;
         #endregion
     }
 }

@@ -209,9 +209,9 @@ namespace EDI837Creator
                 // batch's own context.
                 using (ObjectContext oc = batchProcess.Context.CreateSiblingContext())
                 {
-                    // Marks the batch Uploading before any generation, so a batch that fails
-                    // midway shows Uploading or Error rather than its earlier status.
-                    SetBatchProcessStatus(oc, batchProcess.BatchProcessUid, BatchProcess.Statuss.Uploading);
+                    // Marks the batch Transmitting before any generation, so a batch that fails
+                    // midway shows Transmitting or Error rather than its earlier status.
+                    SetBatchProcessStatus(oc, batchProcess.BatchProcessUid, BatchProcess.Statuss.Transmitting);
                     ClaimBatch objClaimBatch = null;
                     BatchProcessFactory bpFactory = new BatchProcessFactory(oc);
                     BatchProcess objBatchProcess = bpFactory.FindObject(batchProcess.BatchProcessUid);
@@ -274,9 +274,9 @@ namespace EDI837Creator
                     }
 
                     // Saves the claim file, its link on the claim batch and the IntermediateXml
-                    // before the status moves to Complete and transmission starts.
+                    // before the status moves to Completed and transmission starts.
                     oc.SaveChanges();
-                    SetBatchProcessStatus(oc, batchProcess.BatchProcessUid, BatchProcess.Statuss.Complete);
+                    SetBatchProcessStatus(oc, batchProcess.BatchProcessUid, BatchProcess.Statuss.Completed);
 
                     BPPI_Transmit tx = new BPPI_Transmit();
                     string msg = "";

@@ -9,9 +9,7 @@ using log4net;
 using cyviRix.Framework;
 using cyviRix.Framework.Util;
 using cyviRix.Framework.Xml;
-using cyviRix.ApplicationServer.Process;
 using cyviRix.Prm.BusinessObject;
-using Neo.Framework.Logging;
 
 namespace EDI837Creator
 {

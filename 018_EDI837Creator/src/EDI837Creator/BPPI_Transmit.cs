@@ -155,10 +155,10 @@ namespace EDI837Creator
             switch (protocol)
             {
                 case "FTP":
-                    protocol_ = TransferProtocol.TransferProtocolFTP;
+                    protocol_ = TransferProtocol.FTP;
                     break;
                 case "SSL":
-                    protocol_ = TransferProtocol.TransferProtocolSSL;
+                    protocol_ = TransferProtocol.FTPSSL;
                     break;
                 // An unrecognised or missing protocol falls through to SFTP.
                 case "SFTP":

@@ -72,7 +72,7 @@ namespace EDI837Creator
             GetExternalId getExternalId = new GetExternalId();
             // Each call takes the next external id for ClaimBatch.SubmissionNumber, so repeated
             // calls never return the same number twice.
-            int nextId = (int)getExternalId.Start(dbContext, "ClaimBatch", "SubmissionNumber");
+            int nextId = (int)getExternalId.Execute(dbContext, new object[] { "ClaimBatch", "SubmissionNumber" });
             return nextId;
         }
         public bool IsSubmissionNumberUnique(IDBContext dbContext, int idToCheck)
@@ -336,7 +336,7 @@ namespace EDI837Creator
                             agg.LastFiledDate = rptDate;
                             // FirstFiledDate is set only once, on the first filing. After that,
                             // only LastFiledDate moves forward.
-                            if (agg.FirstFiledDate == default(DateTime?))
+                            if (!agg.FirstFiledDate.HasValue)
                                 agg.FirstFiledDate = agg.LastFiledDate;
                         }
                     }
@@ -380,7 +380,7 @@ namespace EDI837Creator
                 ClaimBatchDetailFactory cbdFactory = new ClaimBatchDetailFactory(objCon);
                 IEntityObjectList<ClaimBatchDetail> cbdl = cbdFactory.Find("ClaimBatchUid = {0}", claimBatchUid);
                 SuperbillFactory superbillFactory = new SuperbillFactory(objCon);
-                cbdl.Sort("DisplayOrder", "ClaimBatchUid");
+                cbdl.Sort(new[] { "DisplayOrder", "ClaimBatchUid" }, SortDirection.Ascending);
 
                 if (debugLog != null)
                 {
@@ -529,22 +529,22 @@ namespace EDI837Creator
                 }
                 using (ObjectContext oc = dbContext.GetObjectContext("GenerateXMLClaims_Master"))
                 {
-                    ClaimBatchFactory cbFactory = new ClaimBatchFactory(oc);
-                    ClaimBatch cb = cbFactory.FindObject(claimBatchUid);
+                    ClaimBatchFactory batchFactory = new ClaimBatchFactory(oc);
+                    ClaimBatch batch = batchFactory.FindObject(claimBatchUid);
                     using (InterfaceExport export = new InterfaceExport())
                     {
                         Qual = new DynamicQualifier();
                         Qual.AppendCondition("ClaimBatchUid", DynamicQualifier.ComparisonType.Equal, claimBatchUid);
 
                         XmlDocument claimXML = null;
-                        claimXML = getCP_genXMLClaims_Results(dbContext, cb.ClaimBatchUid);
+                        claimXML = getCP_genXMLClaims_Results(dbContext, batch.ClaimBatchUid);
 
                         eClaimFileFactory eClaimFactory = new eClaimFileFactory(oc);
                         eClaimFile eClaim = eClaimFactory.CreateObject();
                         xmlData = claimXML.OuterXml;
                         eClaim.SourceXML = xmlData;
 
-                        eClaim.ClaimClearingHouseUid = cb.ClaimClearingHouseUid;
+                        eClaim.ClaimClearingHouseUid = batch.ClaimClearingHouseUid;
                         eClaim.CreateDate = DateTime.Now;
                         eClaim.TransmissionStatusUid = new Guid("37671B78-BEC4-44CF-BABC-5A60CFA25F50");
                         eClaim.ClaimCount = cbdl.Count;
@@ -559,7 +559,7 @@ namespace EDI837Creator
                         eClaimDetails.ClaimCount = cbdl.Count;
                         eClaimDetails.ErrorCount = eClaim.ClaimCount - eClaim.SubmitCount;
 
-                        cb.EClaimFileUid = eClaim.EClaimFileUid;
+                        batch.EClaimFileUid = eClaim.EClaimFileUid;
                         oc.SaveChanges(true);
                     }
                     Creator.iPercent += Convert.ToInt16(100);
@@ -823,7 +823,7 @@ namespace EDI837Creator
                 ClaimBatchDetailFactory cbdFactory = new ClaimBatchDetailFactory(oc);
                 IEntityObjectList<ClaimBatchDetail> cbdl = cbdFactory.Find("ClaimBatchUid = {0}", claimBatchUid);
                 SuperbillFactory superbillFactory = new SuperbillFactory(oc);
-                cbdl.Sort("DisplayOrder", "ClaimBatchUid");
+                cbdl.Sort(new[] { "DisplayOrder", "ClaimBatchUid" }, SortDirection.Ascending);
                 
                 if (debugLog != null)
                 {

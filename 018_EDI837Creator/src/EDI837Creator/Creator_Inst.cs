@@ -11,6 +11,7 @@ using System.Text;
 using System.Threading;
 
 using ASCX12N837;
+using Exception = System.Exception;
 using Framework.Activation;
 using log4net;
 using log4net.Config;

@@ -4,8 +4,6 @@ using System.Data;
 using System.Xml;
 using System.Xml.XPath; //XPathNavigator
 using cyviRix.Framework.Configuration;
-using cyviRix.Framework.EnterpriseServices;
-using cyviRix.Framework.Data;
 
 namespace EDI837Creator
 {

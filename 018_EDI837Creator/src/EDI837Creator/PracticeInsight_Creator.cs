@@ -1,12 +1,9 @@
 using System;
-using cyviRix.Framework.Data;
 using System.Data;
 using ASCX12N837;
 using System.Xml;
-using cyviRix.Prm.SiteFacadeServiceBase;
 using System.Diagnostics;
 using System.Linq;
-using InterfaceEngine;     // IPMEventLogger
 using log4net;
 
 using System.Data.SqlClient;

@@ -2797,7 +2797,7 @@ namespace EDI837Creator
             }
         }
 
-        public void DTP(ASCX12N837.DataSegmentContainer segmentContainer, XmlNode Node, string Qualifier, string formatQualifier, string date1Name, string date2Name)
+        public void DTP(ASCX12N837.DataSegmentContainer segmentContainer, XmlNode Node, string Qualifier, string formatQualifier, string date1Name, string date2Name = null)
         {
             try
             {
@@ -4311,7 +4311,7 @@ namespace EDI837Creator
         {
             scrubXml = new XmlDocument();
             // The carrier is looked up by CorporationUid using the PAYER CarrierID.
-            using (ObjectContext context = dbContext.GetObjectContext(GetType().ToString(), true, (ICompositionRoot)null))
+            using (ObjectContext context = dbContext.GetObjectContext(GetType().ToString(), true, (cyviRix.Framework.Interfaces.ICompositionRoot)null))
             {
                 // With no carrier found, scrubXml stays an empty document, and scrubError then
                 // returns false for every lookup.

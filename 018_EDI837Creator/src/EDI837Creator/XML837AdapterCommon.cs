@@ -1,11 +1,7 @@
 using ASCX12N837;
 using cyviRix.Framework.Configuration;
 using cyviRix.Framework.Context;
-using cyviRix.Framework.Data;
-using cyviRix.Framework.EnterpriseServices;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.ObjectCollection;
-using cyviRix.Prm.SiteFacadeServiceBase;
 using log4net;
 using log4net.Core;
 using log4net.Repository.Hierarchy;

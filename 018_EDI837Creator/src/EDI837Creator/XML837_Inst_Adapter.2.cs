@@ -72,7 +72,7 @@ namespace EDI837Creator
                     // When the scrub rule is active the specialty PRV is always written, so a
                     // missing taxonomy surfaces as an error. When it is not, PRV is written only
                     // if a taxonomy code is present.
-                    if (this.scrubError(this.scrubXml, "Rendering Provider's Taxonomy Code (Specialty)", "1"))
+                    if (scrubError(this.scrubXml, "Rendering Provider's Taxonomy Code (Specialty)", "1"))
                         this.PRV_Specialty(loop, rendererNode, "BI");
                     else
                         if (this.getNodeValue(rendererNode, "providerTaxonomyCode") != null && this.getNodeValue(rendererNode, "providerTaxonomyCode") != "")
@@ -113,7 +113,7 @@ namespace EDI837Creator
                 if (pCodeType != null && pCodeType != "" && this.getNodeValue(providerNode, "IDType") == "XX")
                     this.REF(loop, providerNode, "NPISecIDType", "NPISecID", "Billing Provider ETIN or SSN is required when Prmary ID is NPI", "Loop2010AA");
 
-                if (this.scrubError(this.scrubXml, "Practice/Group ID and Rendering Provider's ETIN or SSN", "1"))
+                if (scrubError(this.scrubXml, "Practice/Group ID and Rendering Provider's ETIN or SSN", "1"))
                 {
                     // Under this scrub rule, a group ID equal to the billing provider's primary ID
                     // is rejected, because the primary and secondary numbers must differ.
@@ -131,7 +131,7 @@ namespace EDI837Creator
                     // In both branches, an active scrub rule forces the group REF, which surfaces
                     // missing values as errors. Without it, the REF is sent only when both the ID
                     // type and the ID are non-empty.
-                    if (this.scrubError(this.scrubXml, "Practice/Group ID Type", "1") || this.scrubError(this.scrubXml, "Practice/Group ID", "1"))
+                    if (scrubError(this.scrubXml, "Practice/Group ID Type", "1") || scrubError(this.scrubXml, "Practice/Group ID", "1"))
                         this.REF(loop, ProviderGroupInfoNode, "providerGroupIDType", "providerGroupID", "Provider Group ID", "Loop2010AA");
                     else
                         if (this.getNodeValue(ProviderGroupInfoNode, "providerGroupIDType") != null && this.getNodeValue(ProviderGroupInfoNode, "providerGroupIDType") != "" &&
@@ -140,7 +140,7 @@ namespace EDI837Creator
                 }
                 else
                 {
-                    if (this.scrubError(this.scrubXml, "Rendering Provider ID Type", "1") || this.scrubError(this.scrubXml, "Rendering Provider ID", "1"))
+                    if (scrubError(this.scrubXml, "Rendering Provider ID Type", "1") || scrubError(this.scrubXml, "Rendering Provider ID", "1"))
                         this.REF(loop, ProviderGroupInfoNode, "providerGroupIDType", "providerGroupID", "Provider Group ID", "Loop2010AA");
                     else
                         if (this.getNodeValue(ProviderGroupInfoNode, "providerGroupIDType") != null && this.getNodeValue(ProviderGroupInfoNode, "providerGroupIDType") != "" &&
@@ -214,8 +214,8 @@ namespace EDI837Creator
             if (!string.IsNullOrEmpty(PayToAddress1))
             {
                 segment = segmentContainer.openDataSegment("N3");
-                addANDataElement(segment, "address1", this.ReplaceSpecialChar("N301", PayToAddress1, false, false), true, "N301", "Address Line 1in Node: " + fcNode.Name, 1, 55);
-                addANDataElement(segment, "address2", this.ReplaceSpecialChar("N302", PayToAddress2, false, false), false, "N302", "Address Line 2 in Node: " + fcNode.Name, 1, 55);
+                addANDataElement(segment, "address1", ReplaceSpecialChar("N301", PayToAddress1, false, false), true, "N301", "Address Line 1in Node: " + fcNode.Name, 1, 55);
+                addANDataElement(segment, "address2", ReplaceSpecialChar("N302", PayToAddress2, false, false), false, "N302", "Address Line 2 in Node: " + fcNode.Name, 1, 55);
                 segmentContainer.closeDataSegment(segment);
             }
 
@@ -541,7 +541,7 @@ namespace EDI837Creator
             var siteType = this.getNodeValue(claimNode, "siteType");
             var hospitalizationStartDate = this.getNodeValue(claimNode, "hospitalizationStartDate");
 
-            if (SiteTypes.Contains(siteType) && this.scrubError(this.scrubXml, "Hospitalized from date required for inpatient claims with POS 21, 51, 61.", "1"))
+            if (SiteTypes.Contains(siteType) && scrubError(this.scrubXml, "Hospitalized from date required for inpatient claims with POS 21, 51, 61.", "1"))
             {
                 if (string.IsNullOrEmpty(hospitalizationStartDate))
                 {
@@ -822,7 +822,7 @@ namespace EDI837Creator
                         , "BK", primDiag
 
                         , id_AdmDiagCode, admittingDiag
-                        , id_ExtCauseQual, externalInjuryDiag);
+                        , id_ExtCauseQual, externalInjuryDiag, "", "", "", "", "", "", "", "", "", "");
 
 
                     var drgProc = getNodeValue(claimUBNode, "drgProc");

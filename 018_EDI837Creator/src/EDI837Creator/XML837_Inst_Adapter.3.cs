@@ -122,7 +122,7 @@ namespace EDI837Creator
                         // payer-specific REF is written anyway. Otherwise the REF is written only
                         // when there is a full secondary pair and no primary NPI pair. bPrint is
                         // cleared after either path, which blocks the NPI-secondary REF below.
-                        if (this.scrubError(this.scrubXml, "Referring Provider ID Type", "1") || this.scrubError(this.scrubXml, "Referring Provider ID", "1"))
+                        if (scrubError(this.scrubXml, "Referring Provider ID Type", "1") || scrubError(this.scrubXml, "Referring Provider ID", "1"))
                         {
                             this.REF((DataSegmentContainer)loop2, srcNode, "rIDType_Dr", "rID_Dr", "Attending Physician Payer Specific Identification (UPIN, medLicense, etc.)", "Loop2310A");
                             this.bPrint = false;
@@ -244,7 +244,7 @@ namespace EDI837Creator
                     }
                     if ((sNodeValue != null) && (sNodeValue != "SY"))
                     {
-                        if (this.scrubError(this.scrubXml, "Operating Provider ID Type", "1") || this.scrubError(this.scrubXml, "Rendering Provider ID", "1"))
+                        if (scrubError(this.scrubXml, "Operating Provider ID Type", "1") || scrubError(this.scrubXml, "Rendering Provider ID", "1"))
                         {
                             this.REF((DataSegmentContainer)loop2, srcNode, "rIDType", "rID", "Operating Provider Payer Specific Identification (UPIN, medLicense, etc.)", "Loop2310B");
                         }
@@ -753,7 +753,7 @@ namespace EDI837Creator
                 if (Guid.TryParse(this.primaryCarrierID, out var pcartyid) && Guid.TryParse(this.getNodeValue(Node, "insuranceplanuid"), out var planguid)
                     && pcartyid != Guid.Empty && planguid != Guid.Empty)
                 {
-                    using (var context = XML837AdapterCommon.dbContext.GetObjectContext(this.GetType().ToString(), true, (Neo.Core.ICompositionRoot)null))
+                    using (var context = XML837AdapterCommon.dbContext.GetObjectContext(this.GetType().ToString(), true, (cyviRix.Framework.Interfaces.ICompositionRoot)null))
                     {
                         var objCarrier = new InsurancePlanFactory(context).FindObject(pcartyid);
                         if (objCarrier != null)

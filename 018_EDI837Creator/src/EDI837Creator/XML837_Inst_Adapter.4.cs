@@ -5,7 +5,6 @@ using System;
 using System.Linq;
 using ASCX12N837;
 using cyviRix.Prm.BusinessObject;
-using FRM = Framework.BO.Common;
 
 namespace EDI837Creator
 {
@@ -409,7 +408,7 @@ namespace EDI837Creator
 		}
 
 		public void DTP(DataSegmentContainer segmentContainer, XmlNode Node, string Qualifier, string formatQualifier, 
-			string date1Name, string date2Name)
+			string date1Name, string date2Name = null)
 		{
 			try
 			{

@@ -8,7 +8,6 @@ using Neo.Core;
 using Neo.Framework;
 using ASCX12N837;
 using cyviRix.Prm.BusinessObject;
-using InterfaceEngine.PersistentClasses;
 
 using log4net;
 
@@ -329,7 +328,7 @@ namespace EDI837Creator
         {
             scrubXml = new XmlDocument();
 
-            using (var oc = dbContext.GetObjectContext(this.GetType().ToString(), true, (ICompositionRoot)null))
+            using (var oc = dbContext.GetObjectContext(this.GetType().ToString(), true, (cyviRix.Framework.Interfaces.ICompositionRoot)null))
             {
                 XmlNode nodePayer = subscriberNode.SelectSingleNode("PAYER");
 

@@ -2,7 +2,6 @@ using System;
 using System.Xml;
 using System.Linq;
 using cyviRix.Framework;
-using cyviRix.Framework.Data;
 using ASCX12N837;
 
 namespace EDI837Creator

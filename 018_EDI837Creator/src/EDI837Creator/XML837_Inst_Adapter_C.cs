@@ -4,7 +4,6 @@ using System.Configuration;
 using System.Linq;
 using System.Xml;
 using ASCX12N837;
-using cyviRix.Framework.Global;
 using cyviRix.Framework.Util;
 using log4net;
 

@@ -5,7 +5,6 @@ using cyviRix.Framework.Interfaces;
 using cyviRix.Prm.BusinessObject;
 using Neo.Core;
 using Neo.Framework;
-using Neo.Framework.Interfaces;
 
 namespace EDI837Creator_GARVIVEX
 {

@@ -92,7 +92,7 @@ namespace cyviRix.Framework.eRxCorepoint.JobTask
                                 erxPRVBRDOutbound.SendResponse = errorMsg;
 
                                 // Update the PharmacyJobHistory row with error status
-                                global::FrameworkBO.Util.Surescripts.ProcessPharmacyUpdate_V24.UpdateDownloadPharmacyJobHistory(dbContext, erxPRVBRDOutbound);
+                                cyviRix.Framework.eRx.ProcessPharmacyUpdate_V24.UpdateDownloadPharmacyJobHistory(dbContext, erxPRVBRDOutbound);
                             }
 
                             // Saved per message so that one failure does not roll back the
@@ -143,7 +143,7 @@ namespace cyviRix.Framework.eRxCorepoint.JobTask
                             e.SendResponse = processException == null ? erxOutbound.SendResponse : e.SendResponse = processException.ToString();
 
                             // Update the PharmacyJobHistory row with error status
-                            global::FrameworkBO.Util.Surescripts.ProcessPharmacyUpdate_V24.UpdateDownloadPharmacyJobHistory(dbContext, e);
+                            cyviRix.Framework.eRx.ProcessPharmacyUpdate_V24.UpdateDownloadPharmacyJobHistory(dbContext, e);
 
                             os.SaveChanges(true, 3636);
                         }

@@ -8,6 +8,7 @@ using log4net;
 using log4net.Core;
 using FrameworkBO;
 using FrameworkBO.Util.Surescripts;
+using cyviRix.Framework.eRx;
 
 namespace cyviRix.Framework.eRxCorepoint.Transmission
 {

@@ -5,6 +5,7 @@ using cyviRix;
 using cyviRix.Framework;
 using cyviRix.Prm.BusinessObject;
 using FrameworkBO.Util.Surescripts;
+using cyviRix.Framework.eRx;
 namespace cyviRix.Framework.eRxCorepoint.Transmission
 {
     /// <summary>

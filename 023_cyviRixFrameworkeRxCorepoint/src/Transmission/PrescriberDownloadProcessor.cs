@@ -75,7 +75,7 @@ namespace cyviRix.Framework.eRxCorepoint.Transmission
             // wrapper, the fallback below uses the base64 data content instead.
             var rawMessage = string.Empty;
             var extraData = string.Empty;
-            if (!transmissionData.IsDBNullValue(TransmissionData.FieldNames.RawMessage) && !string.IsNullOrEmpty(transmissionData.RawMessage) && transmissionData.RawMessage.StartsWith("<Response"))
+            if (!transmissionData.IsDBNullValue(TransmissionData.Columns.RawMessage) && !string.IsNullOrEmpty(transmissionData.RawMessage) && transmissionData.RawMessage.StartsWith("<Response"))
             {
                 eRxCorepointUtil.DataFromRawMessage(transmissionData.RawMessage, out rawMessage, out extraData);
             }
@@ -126,7 +126,7 @@ namespace cyviRix.Framework.eRxCorepoint.Transmission
         protected void UpdateLastSuccessfullDownloadDate(eRxPRVBRDOutbound outbound)
         {
             // A null Successful column is treated as not successful.
-            if (!outbound.IsDBNullValue(eRxPRVBRDOutbound.FieldNames.Successful) && outbound.Successful)
+            if (!outbound.IsDBNullValue(eRxPRVBRDOutbound.Columns.Successful) && outbound.Successful)
             {
                 var ph = eRxCorepointUtil.GetPharmacyClearinghouse(outbound.Context, SystemGuid.PharmacyClearinghouseSureScriptsUid);
                 if (ph != null)

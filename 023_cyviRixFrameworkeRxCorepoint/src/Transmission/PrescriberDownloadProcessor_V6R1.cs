@@ -23,7 +23,7 @@ namespace cyviRix.Framework.eRxCorepoint.Transmission
         {
             var rawMessage = string.Empty;
             var extraData = string.Empty;
-            if (!transmissionData.IsDBNullValue(TransmissionData.FieldNames.RawMessage) && !string.IsNullOrEmpty(transmissionData.RawMessage) && transmissionData.RawMessage.StartsWith("<Response"))
+            if (!transmissionData.IsDBNullValue(TransmissionData.Columns.RawMessage) && !string.IsNullOrEmpty(transmissionData.RawMessage) && transmissionData.RawMessage.StartsWith("<Response"))
             {
                 eRxCorepointUtil.DataFromRawMessage(transmissionData.RawMessage, out rawMessage, out extraData);
             }

@@ -6,7 +6,6 @@ using cyviRix.Framework.Util;
 using cyviRix.Prm.BusinessObject;
 using log4net;
 using Neo.Core;
-using JobEngine = cyviRix.FrameworkEngine.eRxCorepoint.JobEngine;
 
 namespace cyviRix.Framework.eRxCorepoint.Transmission
 {

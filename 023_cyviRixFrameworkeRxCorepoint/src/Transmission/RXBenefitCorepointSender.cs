@@ -8,7 +8,6 @@ using cyviRix.Prm.BusinessObject;
 using log4net;
 using Neo.Core;
 using ApplicationServer.Interfaces;
-using JobEngine = cyviRix.FrameworkEngine.eRxCorepoint.JobEngine;
 
 namespace cyviRix.Framework.eRxCorepoint.Transmission
 {

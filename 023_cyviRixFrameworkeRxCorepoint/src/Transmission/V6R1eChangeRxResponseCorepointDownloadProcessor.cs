@@ -3,10 +3,9 @@ using cyviRix.FrameworkBO.Services.NCPDP;
 
 using cyviRix.Framework.Interfaces;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.BusinessObject.MessageChangeRxData;
+using static cyviRix.Prm.BusinessObject.MessageChangeRxData;
 
 using Neo.Core;
-using Neo.Core.ObjectContext;
 
 using log4net;
 

@@ -218,7 +218,7 @@ namespace cyviRix.Framework.eRxCorepoint.Transmission
 
                         rvm.eRxRequest.EPATransportTransmissionInfo.ProcessStatus = CodeToString(objectContext, rm.Body.Code, rm.Body.Description, rm.Body.DescriptionCode);
                         rvm.ePAStatus = RelVisitMedication.ePAStatuss.Error;
-                        rvm.SetStatus(RelVisitMedication.Statuss.ERROR, "ePA Request Failed: " + rvm.eRxRequest.EPATransportTransmissionInfo.ProcessStatus);
+                        rvm.SetStatus(RelVisitMedication.Statuss.Error, "ePA Request Failed: " + rvm.eRxRequest.EPATransportTransmissionInfo.ProcessStatus);
                         rvm.eRxRequest.SetChanged(true);
 
                         tob.Status = TransmissionOutbound.Statuss.Rejected;
@@ -240,7 +240,7 @@ namespace cyviRix.Framework.eRxCorepoint.Transmission
 
                     rvm.eRxRequest.EPATransportTransmissionInfo.ProcessStatus = td.DataContent;
                     rvm.ePAStatus = RelVisitMedication.ePAStatuss.Error;
-                    rvm.SetStatus(RelVisitMedication.Statuss.ERROR, "ePA Request Failed: " + td.DataContent);
+                    rvm.SetStatus(RelVisitMedication.Statuss.Error, "ePA Request Failed: " + td.DataContent);
                     rvm.eRxRequest.SetChanged(true);
 
                     tob.Status = TransmissionOutbound.Statuss.Rejected;

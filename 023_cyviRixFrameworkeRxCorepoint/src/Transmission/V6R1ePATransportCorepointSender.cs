@@ -117,7 +117,7 @@ namespace cyviRix.Framework.eRxCorepoint.Transmission
                         relVisitMedication.ePAResults = null;
                         relVisitMedication.ePAMessageID = transmissionOutbound.TransmissionOutboundUid.ToString("N");
                         relVisitMedication.ePAStatus = RelVisitMedication.ePAStatuss.Error;
-                        relVisitMedication.SetStatus(RelVisitMedication.Statuss.ERROR, "ePA Request Failed: " + errorText);
+                        relVisitMedication.SetStatus(RelVisitMedication.Statuss.Error, "ePA Request Failed: " + errorText);
 
                         objectContext.SaveChanges(true, 3636);
                     }

@@ -2,6 +2,7 @@ using System;
 using cyviRix.Framework.Interfaces;
 using cyviRix.Framework.Util;
 using cyviRix.Prm.BusinessObject;
+using eRxRequestStatus = cyviRix.Prm.BusinessObject.RelVisitMedicationBase.Statuss;
 using cyviRix.FrameworkBO.Services.NCPDP;
 using cyviRix.Framework.Service;
 using cyviRix.Framework.Audit;

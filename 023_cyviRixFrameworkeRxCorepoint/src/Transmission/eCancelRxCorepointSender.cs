@@ -80,7 +80,7 @@ namespace cyviRix.Framework.eRxCorepoint.Transmission
                         // A success clears any error text left by an earlier failed attempt.
                         rpm.DataXML.TransmissionInfo.ProcessStatus = null;
                         eRxCorepointUtil.SeteRxStatus(rpm, SystemGuid.eRxSentSuccessfulStatusUid,
-                            RelPatientMedication.Statuss.CancellationSent, string.Empty);
+                            RelPatientMedication.Statuss.Cancelled_Sent, string.Empty);
                     }
                     else
                     {

@@ -449,10 +449,10 @@ namespace cyviRix.Framework.eRxCorepoint.Transmission
                                 }
                             }
 
-                            IEnumerable<XmlElement> colMedicationDispensed = XmlUtil.SelectNodes(oXmlRxHistoryResponse, "RxHistoryResponse.eRxService/MedicationDispensed").OfType<XmlElement>();
-                            if (colMedicationDispensed != null)
+                            IEnumerable<XmlElement> colResponseMedicationDispensed = XmlUtil.SelectNodes(oXmlRxHistoryResponse, "RxHistoryResponse.eRxService/MedicationDispensed").OfType<XmlElement>();
+                            if (colResponseMedicationDispensed != null)
                             {
-                                foreach (XmlElement oElementMedicationDispensed in colMedicationDispensed)
+                                foreach (XmlElement oElementMedicationDispensed in colResponseMedicationDispensed)
                                 {
                                     XmlElement oElementHistorySourcePharmacy, oElementHistorySourcePrescriber;
                                     // Every Pharmacy and Prescriber, and every P2 or PC history

@@ -32,7 +32,7 @@ namespace cyviRix.Framework.eRxWS.Interface
         /// The param array is passed to TypeResolver along with the type name; for interface
         /// details its order must match what the resolved type expects.
         /// </summary>
-        public static IeRxWSInterfaceDetails CreateIeRxWSInterfaceDetails(string p_sInterfaceDetailsAQN, object[] param)
+        public static IeRxWSInterfaceDetails CreateIeRxWSInterfaceDetails(string p_sInterfaceDetailsAQN, params object[] param)
         {
             return TypeResolver.CreateInstance(p_sInterfaceDetailsAQN, param) as IeRxWSInterfaceDetails;
         }

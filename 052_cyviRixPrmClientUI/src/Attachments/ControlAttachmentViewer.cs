@@ -554,7 +554,7 @@ namespace cyviRix.Prm.Client.UI.Attachments
             disclosureData.Reason = "Opened in external viewer";
             disclosureData.RecipientName = "external viewer";
             disclosureData.RecipientDescription = "Attachment was opened in an external viewer";
-            CreateRecordDisclosureAudit( disclosureData, RecordDisclosureAudit.DisclosureMethods.AttachmentOpened );
+            CreateRecordDisclosureAudit( disclosureData, RecordDisclosureAudit.DisclosureMethods.Other );
         }
 
         /// <summary>
@@ -603,7 +603,7 @@ namespace cyviRix.Prm.Client.UI.Attachments
                 {
                     PatientUid = currentAttachment.RelAttachmentGroup.PersonUid,
                     DisclosureMethod = disclosureMethod,
-                    DisclosureType = RecordDisclosureAudit.DisclosureTypes.Patient,
+                    DisclosureType = RecordDisclosureAudit.DisclosureTypes.MedicalHistory,
                     VisitUid = currentAttachment.RelAttachmentGroup.VisitUid,
                     AttachmentGroupUid = currentAttachment.RelAttachmentGroup.AttachmentGroupUid,
                     DocumentName = currentAttachment.RelAttachmentGroup.AttachmentGroup.Name,

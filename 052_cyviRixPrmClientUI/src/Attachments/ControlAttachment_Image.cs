@@ -426,9 +426,9 @@ namespace cyviRix.Prm.Client.UI.Attachments
             {
                 return
                     AttachmentViewerSupportedOptions.ViewMode |
-                    AttachmentViewerSupportedOptions.Zoom |
-                    AttachmentViewerSupportedOptions.Rotate |
-                    AttachmentViewerSupportedOptions.FlipReflect |
+                    AttachmentViewerSupportedOptions.ZoomMode |
+                    AttachmentViewerSupportedOptions.Rotating |
+                    AttachmentViewerSupportedOptions.Flipping |
                     AttachmentViewerSupportedOptions.MultipleImage;
             }
         }

@@ -175,7 +175,7 @@ namespace cyviRix.Prm.Client.UI.Attachments
         #region IAttachmentViewer Members
 
         public AttachmentViewerSupportedOptions SupportedOptions {
-            get { return AttachmentViewerSupportedOptions.Default; }
+            get { return AttachmentViewerSupportedOptions.ViewMode; }
         }
 
         #endregion

@@ -279,7 +279,7 @@ namespace cyviRix.Prm.Client.UI.Billing
 						case ARBatchStateEnum.Complete:
 							calmethod = true;
 							break;
-						case ARBatchStateEnum.None:
+						case ARBatchStateEnum.Undefined:
 						case ARBatchStateEnum.Closed:
 							arbDefault = null; //make sure we don't hold this value
 							break;
@@ -616,7 +616,7 @@ namespace cyviRix.Prm.Client.UI.Billing
 				var payerCreditList = (List<Guid>)_context["AR_PayerCreditList"];
 
 				foreach (var item in payerCreditList)
-					qualifier.AppendMultipleOrCondition(ViewPayerCredit.FIELD_NAME_PAYER_CREDIT_UID, payerCreditList.ToArray());
+					qualifier.AppendMultipleOrCondition(ViewPayerCredit.PropertyNames.PayerCreditUid, payerCreditList.ToArray());
 			}
 
 			int counter = 0;
@@ -654,29 +654,29 @@ namespace cyviRix.Prm.Client.UI.Billing
 			}
 
 			if (chkShowOnlyUnappliedPayerCredits.Checked)
-				qualifier.AppendCondition(ViewPayerCredit.FIELD_NAME_IS_FULLY_ALLOCATED, false);
+				qualifier.AppendCondition(ViewPayerCredit.PropertyNames.IsFullyAllocated, false);
 
 			if (!this.chkIncludeVoidItems.Checked)
-				qualifier.AppendCondition(ViewPayerCredit.FIELD_NAME_VOID, false);
+				qualifier.AppendCondition(ViewPayerCredit.PropertyNames.Void, false);
 
 			if (this.chkShowOnlyWithInactiveSuperbills.Checked)
-				qualifier.AppendCondition(ViewPayerCredit.FIELD_NAME_HAS_ACTIVE_SUPERBILLS, false);
+				qualifier.AppendCondition(ViewPayerCredit.PropertyNames.HasActiveSuperbills, false);
 
 			// A selected type matches either the payment type or the default refund payment type.
 			if (findPaymentType.SelectedItems.Count > 0)
 			{
 				qualifier.BeginGroupCondition(DynamicQualifier.ConjunctorType.Or);
-				qualifier.AppendMultipleOrCondition(ViewPayerCredit.FIELD_NAME_PAYMENT_TYPE_UID, findPaymentType.SelectedGuids);
-				qualifier.AppendMultipleOrCondition(ViewPayerCredit.FIELD_NAME_DEFAULT_REFUND_PAYMENT_TYPE_UID, findPaymentType.SelectedGuids);
+				qualifier.AppendMultipleOrCondition(ViewPayerCredit.PropertyNames.PaymentTypeUid, findPaymentType.SelectedGuids);
+				qualifier.AppendMultipleOrCondition(ViewPayerCredit.PropertyNames.DefaultRefundPaymentTypeUid, findPaymentType.SelectedGuids);
 				qualifier.EndGroupCondition();
 			}
 
 			// An unchecked payer kind keeps only rows whose uid for that kind is empty. With both
 			// unchecked, only rows where both uids are empty remain.
 			if (!this.chkIncludeInsurance.Checked)
-				qualifier.AppendCondition(ViewPayerCredit.FIELD_NAME_INSURANCE_PAYER_UID, Guid.Empty);
+				qualifier.AppendCondition(ViewPayerCredit.PropertyNames.InsurancePayerUid, Guid.Empty);
 			if (!this.chkIncludeResponsibleParty.Checked)
-				qualifier.AppendCondition(ViewPayerCredit.FIELD_NAME_ACCOUNT_RESPONSIBLE_PARTY_UID, Guid.Empty);
+				qualifier.AppendCondition(ViewPayerCredit.PropertyNames.AccountResponsiblePartyUid, Guid.Empty);
 
             base.GenerateQualifier(qualifier);
 		}
@@ -696,12 +696,12 @@ namespace cyviRix.Prm.Client.UI.Billing
 			string propertyName = spread.GetColumnPropertyName(column);
 			switch(propertyName)
 			{
-				case ViewPayerCredit.FIELD_NAME_REFERENCE_NUMBER:
+				case ViewPayerCredit.PropertyNames.ReferenceNumber:
 					IEntityObject eo = spread.GetDataObjectForRow(row);
 					// A deposit with a responsible party opens the responsible-party editor,
 					// otherwise the insurance editor. The search runs again afterwards to show the
 					// edits.
-					object o = eo.GetProperty(ViewPayerCredit.FIELD_NAME_DEPOSIT_UID);
+					object o = eo.GetProperty(ViewPayerCredit.PropertyNames.DepositUid);
 					if (o != null && o is Guid)
 					{
 						Deposit dep = new DepositFactory(objectContext).FindObject((Guid)o);
@@ -716,9 +716,9 @@ namespace cyviRix.Prm.Client.UI.Billing
 						this.MyControlFilter.PerformSearch();
 					}
 					break;
-				case ViewPayerCredit.FIELD_NAME_RESPONSIBLE_PARTY_FULL_NAME:
+				case ViewPayerCredit.PropertyNames.ResponsiblePartyFullName:
 					IEntityObject eo2 = spread.GetDataObjectForRow(row);
-					Guid arpGuid = (Guid)eo2.GetProperty(ViewPayerCredit.FIELD_NAME_ACCOUNT_RESPONSIBLE_PARTY_UID);
+					Guid arpGuid = (Guid)eo2.GetProperty(ViewPayerCredit.PropertyNames.AccountResponsiblePartyUid);
 					if (arpGuid != Guid.Empty)
 					{
 						AccountResponsibleParty arp = new AccountResponsiblePartyFactory(eo2.Context).FindObject(arpGuid);
@@ -730,7 +730,7 @@ namespace cyviRix.Prm.Client.UI.Billing
 					break;
 				// The editor is chosen by the payer credit's deposit, just as for the reference
 				// number column.
-				case ViewPayerCredit.FIELD_NAME_NOTE:
+				case ViewPayerCredit.PropertyNames.Note:
 					IEntityObject eo3 = spread.GetDataObjectForRow(row);
 					object o3 = eo3.GetProperty("PayerCreditUid");
 					if (o3 != null && o3 is Guid)

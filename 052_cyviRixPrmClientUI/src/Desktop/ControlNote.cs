@@ -201,9 +201,9 @@ namespace cyviRix.Prm.Client.UI.Desktop
                 // Approved, 1 BothApproved incomplete and 1 complete give All 7, Unapproved 3,
                 // Approved 4.
                 this.NotesCountUnapproved = visitCoSignFactory.Find("(IsApproved = {0}) OR (IsApproved = {1} AND IsCompleted = 0)",
-                    VisitCoSignBase.IsApproveds.NotApproved, VisitCoSignBase.IsApproveds.BothApproved).Count;
+                    VisitCoSignBase.IsApproveds.WaitingForApprove, VisitCoSignBase.IsApproveds.WaitingForAttention).Count;
                 this.NotesCountApproved = visitCoSignFactory.Find("(IsApproved = {0}) OR (IsApproved = {1} AND IsCompleted = 1)",
-                    VisitCoSignBase.IsApproveds.Approved, VisitCoSignBase.IsApproveds.BothApproved).Count;
+                    VisitCoSignBase.IsApproveds.Approved, VisitCoSignBase.IsApproveds.WaitingForAttention).Count;
 
             }
 

@@ -390,7 +390,7 @@ namespace cyviRix.Prm.Client.UI.FNC
             this.MinimumSize = new System.Drawing.Size(400, 300);
             this.Name = "FormOPS";
             this.ShowPopups = true;
-            this.RemarkType = RemarkTypes.OPS;
+            this.RemarkType = RemarkTypes.Clinical;
             this.toolStripContainer.ResumeLayout(false);
             this.toolStripContainer.PerformLayout();
             this.prmPanel.ResumeLayout(false);
@@ -982,7 +982,7 @@ namespace cyviRix.Prm.Client.UI.FNC
         {
             using (new PrmCursor(this))
             {
-                ControlRemarks.OpenPatientRemarks(this, this.PatientUid, Prm.Client.Interfaces.RemarkTypes.OPS);
+                ControlRemarks.OpenPatientRemarks(this, this.PatientUid, Prm.Client.Interfaces.RemarkTypes.Clinical);
             }
         }
 
@@ -1005,7 +1005,7 @@ namespace cyviRix.Prm.Client.UI.FNC
         {
             using (new PrmCursor(this))
             {
-                ControlRemarkEntry.NewRemark(this, this.PatientUid, Prm.Client.Interfaces.RemarkTypes.OPS);
+                ControlRemarkEntry.NewRemark(this, this.PatientUid, Prm.Client.Interfaces.RemarkTypes.Clinical);
             }
         }
 
@@ -1063,7 +1063,7 @@ namespace cyviRix.Prm.Client.UI.FNC
             }
         }
 
-        private bool FormatDisclosure(ObjectContext context, bool qualifiesAsClinicalSummary, BusinessObject.RecordDisclosureAuditBase.DisclosureMethods disclosureMethod = BusinessObject.RecordDisclosureAuditBase.DisclosureMethods.ElectronicPrint)
+        private bool FormatDisclosure(ObjectContext context, bool qualifiesAsClinicalSummary, BusinessObject.RecordDisclosureAuditBase.DisclosureMethods disclosureMethod = BusinessObject.RecordDisclosureAuditBase.DisclosureMethods.Print)
         {
             bool isDisclosureSuccessful = false;
             var disclosureReason = new ControlDisclosureReason();
@@ -1082,7 +1082,7 @@ namespace cyviRix.Prm.Client.UI.FNC
                 {
                     // Only a confirmed dialog creates the audit. The returned flag is what lets
                     // the caller go ahead and print.
-                    var chartSection = qualifiesAsClinicalSummary ? BusinessObject.RecordDisclosureAuditBase.DisclosureTypes.ClinicalSummaryAndSpecifiedSections : BusinessObject.RecordDisclosureAuditBase.DisclosureTypes.EntirzenmeRiaRecord;
+                    var chartSection = qualifiesAsClinicalSummary ? BusinessObject.RecordDisclosureAuditBase.DisclosureTypes.ClinicalSummary : BusinessObject.RecordDisclosureAuditBase.DisclosureTypes.CompleteChart;
                     this.CreateRecordDisclosureAudit(this.PatientUid, disclosureReason, chartSection, disclosureMethod);
                     isDisclosureSuccessful = true;
                 }

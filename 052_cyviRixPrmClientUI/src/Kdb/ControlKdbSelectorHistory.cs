@@ -49,7 +49,7 @@ namespace cyviRix.Prm.Client.UI.Kdb
             // The continuation runs on the synchronization context captured here, so list and
             // cursor updates happen on the UI thread. This method must therefore be called from
             // the UI thread.
-            this.objectContextCache.FetchEntityListAsync<ListHistoryGroup>(fetchSpecification, false, GetObjectsRules.Default).ContinueWith(t =>
+            this.objectContextCache.GetObjectsAsync<ListHistoryGroup>(fetchSpecification, false, GetObjectsRules.Default).ContinueWith(t =>
             {
                 t.Result.Sort(new Comparer(clinicCenterUid, providerUid));
                 // The initial group takes precedence over the passed uid only until it has been
@@ -103,7 +103,7 @@ namespace cyviRix.Prm.Client.UI.Kdb
 
 			var fetchSpecification = new FetchSpecification(typeof(ListQuestion));
 			fetchSpecification.Qualifier = Qualifier.Format("HistoryGroupUid={0}", historyGroupUid);
-			this.objectContextCache.FetchEntityListAsync<ListQuestion>(fetchSpecification, false, GetObjectsRules.Default).ContinueWith(t =>
+			this.objectContextCache.GetObjectsAsync<ListQuestion>(fetchSpecification, false, GetObjectsRules.Default).ContinueWith(t =>
             {
                 t.Result.Sort(new Comparer(clinicCenterUid, providerUid));
                 // Without an initial question, the question that is already active stays selected
@@ -137,7 +137,7 @@ namespace cyviRix.Prm.Client.UI.Kdb
 			fetchSpecification.Qualifier = Qualifier.Format("AnswerGroupUid={0}", answerGroupUid);
 			// Loads the related ListAnswer along with each relation row.
 			fetchSpecification.Spans = new string[] { "ListAnswer" };
-			this.objectContextCache.FetchEntityListAsync<RelAnswerGroupAnswer>(fetchSpecification, false, GetObjectsRules.Default).ContinueWith(t =>
+			this.objectContextCache.GetObjectsAsync<RelAnswerGroupAnswer>(fetchSpecification, false, GetObjectsRules.Default).ContinueWith(t =>
             {
                 t.Result.Sort(new Comparer(clinicCenterUid, providerUid));
                 LoadList(this.listAnswer.List, t.Result, null, Guid.Empty);

@@ -257,7 +257,7 @@ namespace cyviRix.Prm.Client.UI.Kdb
             };
             // The continuation runs on the UI synchronization context, so it can touch the list
             // and the cursor. The cursor stays AppStarting until it runs.
-            objectContextCache.FetchEntityListAsync<ListPETemplate>(spec, false, GetObjectsRules.Default).ContinueWith(t =>
+            objectContextCache.GetObjectsAsync<ListPETemplate>(spec, false, GetObjectsRules.Default).ContinueWith(t =>
             {
                 // The initial template key wins once. After that it is cleared, so later reloads
                 // keep the user's active item instead of jumping back.
@@ -317,7 +317,7 @@ namespace cyviRix.Prm.Client.UI.Kdb
             };
             // When the whole template is loaded, lower levels are read from the database;
             // otherwise the cache rules apply.
-            objectContextCache.FetchEntityListAsync<RelPETemplateSystem>(spec, false, loadEntireTemplate ? GetObjectsRules.Default : GetObjectsRules.Default).ContinueWith(t =>
+            objectContextCache.GetObjectsAsync<RelPETemplateSystem>(spec, false, loadEntireTemplate ? GetObjectsRules.Default : GetObjectsRules.Default).ContinueWith(t =>
             {
                 // An empty result clears this list and every list below it.
                 if (t.Result.Count == 0)
@@ -350,7 +350,7 @@ namespace cyviRix.Prm.Client.UI.Kdb
                 new PropertyComparer("BusinessObject.EffectiveDisplayOrder"),
                 new PropertyComparer("BusinessObject.EffectiveName")
             };
-            objectContextCache.FetchEntityListAsync<RelPETemplateSymptom>(spec, false, loadEntireTemplate ? GetObjectsRules.Default : GetObjectsRules.Default).ContinueWith(t =>
+            objectContextCache.GetObjectsAsync<RelPETemplateSymptom>(spec, false, loadEntireTemplate ? GetObjectsRules.Default : GetObjectsRules.Default).ContinueWith(t =>
             {
                 if (t.Result.Count == 0)
                 {
@@ -385,7 +385,7 @@ namespace cyviRix.Prm.Client.UI.Kdb
                 new PropertyComparer("BusinessObject.EffectiveDisplayOrder"),
                 new PropertyComparer("BusinessObject.EffectiveName")
             };
-            objectContextCache.FetchEntityListAsync<RelPETemplateDescription>(spec, false, loadEntireTemplate ? GetObjectsRules.Default : GetObjectsRules.Default).ContinueWith(t =>
+            objectContextCache.GetObjectsAsync<RelPETemplateDescription>(spec, false, loadEntireTemplate ? GetObjectsRules.Default : GetObjectsRules.Default).ContinueWith(t =>
             {
                 if (t.Result.Count == 0)
                 {

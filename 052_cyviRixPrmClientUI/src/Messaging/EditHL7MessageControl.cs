@@ -712,9 +712,9 @@ namespace cyviRix.Prm.Client.UI.Messaging
 
                     // Only an order whose status is exactly Approved is moved back to Resulted;
                     // Corrected and other statuses are left alone.
-                    if (ov.ObservationOrder.ResultStatusIDNull.HasValue && ov.ObservationOrder.ResultStatusID == (int)ObservationOrder.ResultStatusEnum.Approved)
+                    if (ov.ObservationOrder.ResultStatusIDNull.HasValue && ov.ObservationOrder.ResultStatusID == (int)ObservationOrder.ResultStatusEnum.APPROVED)
                     {
-                        ov.ObservationOrder.ResultStatusID = (int)ObservationOrder.ResultStatusEnum.Resulted;
+                        ov.ObservationOrder.ResultStatusID = (int)ObservationOrder.ResultStatusEnum.RESULTED;
                     }
                     
                     break;
@@ -813,7 +813,7 @@ namespace cyviRix.Prm.Client.UI.Messaging
                 // the visibility filter, so a hidden order is reverted too. Modified is raised
                 // because the change lives only in the in-memory row and has to be written back on
                 // save.
-                if (oo.ResultStatusID == (int)ObservationOrder.ResultStatusEnum.Approved)
+                if (oo.ResultStatusID == (int)ObservationOrder.ResultStatusEnum.APPROVED)
                 {
                     foreach (RelAttachmentGroup r in oo.RelAttachmentGroupObservationOrder)
                     {
@@ -823,7 +823,7 @@ namespace cyviRix.Prm.Client.UI.Messaging
                             {
                                 oo.ApproveDate = NeoDate.Null;
                                 oo.ApproveProviderUid = Guid.Empty;
-                                oo.ResultStatusID = (int)ObservationOrder.ResultStatusEnum.Resulted;
+                                oo.ResultStatusID = (int)ObservationOrder.ResultStatusEnum.RESULTED;
                                 oo.ObservationOrderResultStatusUid = ObservationOrder.LIST_OBSERVATION_ORDER_RESULT_STATUS_RESULTED;
 
                                 // This method does data inside the data row and needs to be marked
@@ -840,7 +840,7 @@ namespace cyviRix.Prm.Client.UI.Messaging
                 // Approved, or when its uid is among relObservationOrderUids. The orders linked to
                 // this message, or the single order in order mode, therefore always appear, even
                 // while approved orders are hidden.
-                if (showApproved || oo.ResultStatusID != (int)ObservationOrder.ResultStatusEnum.Approved || relObservationOrderUids.Contains(oo.ObservationOrderUid))
+                if (showApproved || oo.ResultStatusID != (int)ObservationOrder.ResultStatusEnum.APPROVED || relObservationOrderUids.Contains(oo.ObservationOrderUid))
                 {
                     //first - column header
                     PrmCellTreeValue ptv = new PrmCellTreeValue(0, oo.ObservationOrderUid.ToString(), string.Empty, true, false, false, null, null);
@@ -863,7 +863,7 @@ namespace cyviRix.Prm.Client.UI.Messaging
                         {
                             if (oo.ResultStatusIDNull.HasValue)
                             {
-                                if (oo.ResultStatusID == (int)ObservationOrder.ResultStatusEnum.Resulted ||
+                                if (oo.ResultStatusID == (int)ObservationOrder.ResultStatusEnum.RESULTED ||
                                     oo.ResultStatusID == (int)ObservationOrder.ResultStatusEnum.Corrected)
                                 {
                                     PrmButtonCellType bt = new PrmButtonCellType();
@@ -1059,7 +1059,7 @@ namespace cyviRix.Prm.Client.UI.Messaging
 
                                 switch (ObservationValue.GetAbnormalFlag(ov.AbnormalFlagCode))
                                 {
-                                    case ObservationValue.AbnormalFlagEnum.None:
+                                    case ObservationValue.AbnormalFlagEnum.Undefined:
                                     case ObservationValue.AbnormalFlagEnum.Normal:
                                         this.spdMain.ActiveSheet.Cells[currentRow, (int)Result_ColumnNumbers.HL].ForeColor = System.Drawing.Color.Black;
                                         // A value with no lab flag or a Normal flag is still shown
@@ -1597,7 +1597,7 @@ namespace cyviRix.Prm.Client.UI.Messaging
                 // Update database to indicate this observation order has been approved.
                 oo.ApproveDate = currentDateTime;
                 oo.ApproveProviderUid = PrmApplication.RuntimeContext.CurrentUserGuid;
-                oo.ResultStatusID = (int)ObservationOrder.ResultStatusEnum.Approved;
+                oo.ResultStatusID = (int)ObservationOrder.ResultStatusEnum.APPROVED;
 
                 // Update the appearance of this order's row in the spread to indicate that it has been approved.
                 this.spdMain.ActiveSheet.Cells[e.Row, (int)Order_ColumnNumbers.Approved].CellType = null;
@@ -1981,7 +1981,7 @@ namespace cyviRix.Prm.Client.UI.Messaging
                     {
                         if (oo.ResultStatusIDNull.HasValue)
                         {
-                            if (oo.ResultStatusID == (int)ObservationOrder.ResultStatusEnum.Resulted ||
+                            if (oo.ResultStatusID == (int)ObservationOrder.ResultStatusEnum.RESULTED ||
                                 oo.ResultStatusID == (int)ObservationOrder.ResultStatusEnum.Corrected)
                             {
                                 hasApproveCached = true;
@@ -1989,7 +1989,7 @@ namespace cyviRix.Prm.Client.UI.Messaging
                                 // so do its values.
                                 oo.ApproveDate = currentDateTime;
                                 oo.ApproveProviderUid = PrmApplication.RuntimeContext.CurrentUserGuid;
-                                oo.ResultStatusID = (int)ObservationOrder.ResultStatusEnum.Approved;
+                                oo.ResultStatusID = (int)ObservationOrder.ResultStatusEnum.APPROVED;
 
                                 this.spdMain.ActiveSheet.Cells[i, Order_ColumnNumbers.Approved].CellType = null;
                                 this.spdMain.ActiveSheet.Cells[i, Order_ColumnNumbers.Approved].Value = currentDateTime.ToShortDateString();

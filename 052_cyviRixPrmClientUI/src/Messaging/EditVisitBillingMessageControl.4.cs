@@ -284,10 +284,10 @@ namespace cyviRix.Prm.Client.UI.Messaging
                 {
                     switch (selectedSBP.ARBatchState)
                     {
-                        case ARBatchStateEnum.InClosedBatch:
+                        case ARBatchStateEnum.Closed:
                             closeText.InitializeColumn("cyviRix.Prm.Client.Data.ImageList.completebatch.png", "cyviRix.Prm.Client.Data");
                             break;
-                        case ARBatchStateEnum.InOpenBatch:
+                        case ARBatchStateEnum.Open:
                             closeText.InitializeColumn("cyviRix.Prm.Client.Data.ImageList.closedbatch.png", "cyviRix.Prm.Client.Data");
                             break;
                         default:

@@ -685,15 +685,15 @@ namespace cyviRix.Prm.Client.UI.Messaging
                                     // the open batch image.
                                     switch (procedure.ARBatchState)
                                     {
-                                        case ARBatchStateEnum.ARBatchStateEnum_Open:
+                                        case ARBatchStateEnum.Open:
                                             cell.InitializeColumn(@"cyviRix.Prm.Client.Data.ImageList.openbatch.png",
                                                 "cyviRix.Prm.Client.Data");
                                             break;
-                                        case ARBatchStateEnum.ARBatchStateEnum_Complete:
+                                        case ARBatchStateEnum.Complete:
                                             cell.InitializeColumn(@"cyviRix.Prm.Client.Data.ImageList.completebatch.png",
                                                 "cyviRix.Prm.Client.Data");
                                             break;
-                                        case ARBatchStateEnum.ARBatchStateEnum_Closed:
+                                        case ARBatchStateEnum.Closed:
                                             cell.InitializeColumn(@"cyviRix.Prm.Client.Data.ImageList.closedbatch.png",
                                                 "cyviRix.Prm.Client.Data");
                                             break;

@@ -3,7 +3,9 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using cyviRix.Prm.Client.Data;
+using cyviRix.Framework.Context;
 using cyviRix.Prm.Client.Interfaces;
+using cyviRix.Prm.Client.Interfaces.Mobile;
 using cyviRix.Prm.Client.UI.BaseControls;
 using JsBridge.Interfaces;
 using Newtonsoft.Json;
@@ -27,6 +29,14 @@ namespace cyviRix.Prm.Client.UI.Mobile
 			Name = attribute?.Name ?? GetType().Name;
 			_state = attribute?.State;
 		}
+
+		/// <summary>With useEditForm the page is shown in an edit form (OK and Cancel) instead of a close form.</summary>
+		protected MobileRoutingBase(bool useEditForm) : this()
+		{
+			UseEditForm = useEditForm;
+		}
+
+		protected bool UseEditForm { get; }
 
 		public TOptions Options { get; protected set; }
 
@@ -188,6 +198,8 @@ namespace cyviRix.Prm.Client.UI.Mobile
 			if (formType != null && typeof(PrmForm).IsAssignableFrom(formType) && !formType.IsAbstract
 				&& formType.GetConstructor(new[] { typeof(string), typeof(PrmDOUserControl) }) != null)
 				form = (PrmForm)Activator.CreateInstance(formType, Title, control);
+			if (form == null && UseEditForm)
+				form = new FormEdit(Title, (PrmDataObject)null, control);
 			if (form == null)
 				form = new FormClose(Title, control);
 			if (HideDialogButtons && form is FormClose formClose)

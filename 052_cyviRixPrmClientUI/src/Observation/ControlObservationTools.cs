@@ -161,7 +161,7 @@ namespace cyviRix.Prm.Client.UI.Observation
                     var data = new RecordDisclosureAuditCreationData(currentUserUid, currentUserName)
                     {
                         PatientUid = patient.PersonUid,
-                        DisclosureMethod = RecordDisclosureAuditBase.DisclosureMethods.Electronic,
+                        DisclosureMethod = RecordDisclosureAuditBase.DisclosureMethods.SaveToFile,
                         DisclosureType = RecordDisclosureAuditBase.DisclosureTypes.Print,
                         DisclosureRecipientUid = patient.PersonUid,
                         DisclosedToDescription = patient.Person.FullName,

@@ -48,7 +48,7 @@ namespace cyviRix.Prm.Client.UI.PaymentEntry
                     // or any combination of flags, leaves it editable with nothing preloaded.
                     switch (transaction)
                     {
-                        case ListCreditType.TransactionTypes.ALL:
+                        case ListCreditType.TransactionTypes.All:
                             break;
                         case ListCreditType.TransactionTypes.Payment:
                             _findType.LoadData(SystemGuid.TransactionType_Payment);

@@ -860,7 +860,7 @@ namespace cyviRix.Prm.Client.UI.PaymentEntry
                         return false;
                     }
                 }
-                if (arb.ARBatchState == ARBatchStateEnum.Sealed)
+                if (arb.ARBatchState == ARBatchStateEnum.Closed)
                 {
                     return false;
                 }

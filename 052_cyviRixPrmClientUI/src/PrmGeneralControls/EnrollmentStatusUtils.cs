@@ -109,7 +109,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls
                 toEntry.TransmissionType = tc.TransmissionType;
                 // The status New and the SaveChanges call below are what queue this row for
                 // pickup; nothing is persisted before SaveChanges.
-                toEntry.Status = TransmissionOutbound.Statuss.New;
+                toEntry.Status = TransmissionOutbound.Statuss.Unprocessed;
                 toEntry.Description = "Download reports request";
                 toEntry.RawMessage = xmlmessage;
                 toEntry.TransmissionControlXML = string.Empty;
@@ -211,7 +211,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls
                 TransmissionOutbound toEntry = toFact.CreateObject();
                 
                 toEntry.TransmissionType = tc.TransmissionType;
-                toEntry.Status = TransmissionOutbound.Statuss.New;
+                toEntry.Status = TransmissionOutbound.Statuss.Unprocessed;
                 toEntry.Description = "Submitted via Enrollment-Demographics Toolbar";
                 // The outbound row points to the demographics row only through this control XML.
                 // The monitoring service reads the uid from it, so the element name must match
@@ -330,7 +330,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls
                 TransmissionOutbound toEntry = toFact.CreateObject();
                 
                 toEntry.TransmissionType = tc.TransmissionType;
-                toEntry.Status = TransmissionOutbound.Statuss.New;
+                toEntry.Status = TransmissionOutbound.Statuss.Unprocessed;
                 toEntry.Description = "Submitted via Enrollment-Demographics Toolbar";
                 // This links the queue entry to the enrollment row in the same way as the
                 // demographics path, using EnrollmentOutboundUid.

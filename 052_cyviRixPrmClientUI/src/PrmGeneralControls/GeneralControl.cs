@@ -466,7 +466,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls
                         {
                             // A stored default that is closed or completed is removed from the
                             // user and not shown. OK then stays disabled.
-                            if (selectedBatch.ARBatchState == ARBatchStateEnum.Closed || selectedBatch.ARBatchState == ARBatchStateEnum.Completed)
+                            if (selectedBatch.ARBatchState == ARBatchStateEnum.Closed || selectedBatch.ARBatchState == ARBatchStateEnum.Complete)
                             {
                                 PrmApplication.ApplicationContext.CurrentUser.SetARBatch(null);
                             }

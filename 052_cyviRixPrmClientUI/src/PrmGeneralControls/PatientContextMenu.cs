@@ -292,7 +292,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls
                             Appointment appt = new AppointmentFactory (myData).FindFirst ("AppointmentUid = {0}", appointmentUid);
                             // A missing appointment or a room with no type both count as not
                             // telehealth.
-                            if (appt != null && appt.Room?.RoomType == ListRoom.RoomTypes.Remote)
+                            if (appt != null && appt.Room?.RoomType == ListRoom.RoomTypes.VideoCall)
                             {
                                 isTelehealthEncounter = true;
                             }

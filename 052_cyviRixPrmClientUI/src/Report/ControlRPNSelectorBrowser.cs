@@ -692,7 +692,7 @@ namespace cyviRix.Prm.Client.UI.Report
                 PRMRecordDisclosureAuditCreationData data = new PRMRecordDisclosureAuditCreationData();
                 data.PatientUid = this.patient.Person.PersonUid;
                 data.DisclosureMethod = disclosureMethod;
-                data.DisclosureType = RecordDisclosureAudit.DisclosureTypes.Certified;
+                data.DisclosureType = RecordDisclosureAudit.DisclosureTypes.Print;
                 data.VisitUid = visitUid;
                 data.AttachmentGroupUid = attachmentGroupUid;
                 data.DocumentName = documentName;
@@ -1054,7 +1054,7 @@ namespace cyviRix.Prm.Client.UI.Report
 
                             // Result types other than these three add nothing to the page.
                             switch ((RPNResultType) result.RPNResultTypeID) {
-                                case RPNResultType.Observation:
+                                case RPNResultType.ObservationOrder:
                                     sb.Append(OPSReport.CreateRPNObservationOrderReport(result.RPNResultUid, rpnOptions));
                                     break;
                                 case RPNResultType.VisitAttachment:

@@ -192,10 +192,10 @@ namespace cyviRix.Prm.Client.UI.Report
             disclosureAuditData.CustomNotePrintUid = parms.CustomNotePrintUid;
             disclosureAuditData.IsPortal = RecordDisclosureAuditBase.IsPortals.No;
             disclosureAuditData.DisclosureMethod = output == Output.Print
-                ? RecordDisclosureAuditBase.DisclosureMethods.Printed
-                : RecordDisclosureAuditBase.DisclosureMethods.PrintedToFile;
+                ? RecordDisclosureAuditBase.DisclosureMethods.Print
+                : RecordDisclosureAuditBase.DisclosureMethods.SaveToFile;
             disclosureAuditData.DisclosureType = RecordDisclosureAuditBase.DisclosureTypes.Print;
-            disclosureAuditData.Status = RecordDisclosureAuditBase.Statuss.Success;
+            disclosureAuditData.Status = RecordDisclosureAuditBase.Statuss.SuccessDelivered.ToString();
 
             // Render the chart
             // Render the chart before printing so we don't have any unpredictable popup errors
@@ -256,11 +256,11 @@ namespace cyviRix.Prm.Client.UI.Report
                         disclosureAuditCreationData.IsPortal =
                             RecordDisclosureAuditBase.IsPortals.No;
                         disclosureAuditCreationData.DisclosureMethod =
-                            RecordDisclosureAuditBase.DisclosureMethods.PrintedToFile;
+                            RecordDisclosureAuditBase.DisclosureMethods.SaveToFile;
                         disclosureAuditCreationData.DisclosureType =
                             RecordDisclosureAuditBase.DisclosureTypes.Print;
                         disclosureAuditCreationData.Status =
-                            RecordDisclosureAuditBase.Statuss.Success;
+                            RecordDisclosureAuditBase.Statuss.SuccessDelivered.ToString();
 
                         // ZipOnly must be set before PrintOneChart is called.
                         customChartPrint.ZipOnly = true;

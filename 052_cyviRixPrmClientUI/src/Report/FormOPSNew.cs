@@ -510,7 +510,7 @@ namespace cyviRix.Prm.Client.UI.Report {
             this.recordDisclosureAuditCreator = new RecordDisclosureAuditCreator();
             PatientUid = inPatientUid;
             ShowPopups = true;
-            RemarkType = RemarkTypes.RPN;
+            RemarkType = RemarkTypes.Clinical;
             SetDataObject(dataobject);
             providerUid = PrmApplication.RuntimeContext.CurrentProviderGuid;
             // One switch name per patient, so each patient's summary can be found as its own
@@ -764,7 +764,7 @@ namespace cyviRix.Prm.Client.UI.Report {
 
         private void menuGetRemark_Click(object sender, EventArgs e) {
             using (PrmCursor cur = new PrmCursor(this)) {
-                ControlRemarks.OpenPatientRemarks(this, this.PatientUid, RemarkTypes.RPN);
+                ControlRemarks.OpenPatientRemarks(this, this.PatientUid, RemarkTypes.Clinical);
             }
         }
 
@@ -782,7 +782,7 @@ namespace cyviRix.Prm.Client.UI.Report {
 
         private void menuNewRemark_Click(object sender, EventArgs e) {
             using (PrmCursor cur = new PrmCursor(this)) {
-                ControlRemarkEntry.NewRemark(this, this.PatientUid, RemarkTypes.RPN);
+                ControlRemarkEntry.NewRemark(this, this.PatientUid, RemarkTypes.Clinical);
             }
         }
 
@@ -876,7 +876,7 @@ namespace cyviRix.Prm.Client.UI.Report {
         /// before it returns. disclosureMethod defaults to Electronic, and the only caller here
         /// passes true for the clinical-summary flag.
         /// </summary>
-        private bool RequestDisclosureReason(ListFormattingTemplate formattingTemplate, bool qualifiesAsClinicalSummary, RecordDisclosureAuditBase.DisclosureMethods disclosureMethod = RecordDisclosureAuditBase.DisclosureMethods.Electronic) {
+        private bool RequestDisclosureReason(ListFormattingTemplate formattingTemplate, bool qualifiesAsClinicalSummary, RecordDisclosureAuditBase.DisclosureMethods disclosureMethod = RecordDisclosureAuditBase.DisclosureMethods.SaveToFile) {
             bool ok = false;
 
             using (ObjectContext bc = PrmApplication.ApplicationContext.CreateDefaultObjectContext()) {

@@ -488,8 +488,8 @@ namespace cyviRix.Prm.Client.UI.Report
                 // reads as waiting.
                 if (visit.IsCompleted &&
                     (
-                        visit.VisitCoSignVisit[0].IsApproved == VisitCoSignBase.IsApproveds.Yes
-                        || visit.VisitCoSignVisit[0].IsApproved == VisitCoSignBase.IsApproveds.Updated
+                        visit.VisitCoSignVisit[0].IsApproved == VisitCoSignBase.IsApproveds.Approved
+                        || visit.VisitCoSignVisit[0].IsApproved == VisitCoSignBase.IsApproveds.WaitingForAttention
                     ))
                 {
                     txt.Append("Approved by " + visit.VisitCoSignVisit[0].Cosign.FullName + ".    ");
@@ -773,7 +773,7 @@ namespace cyviRix.Prm.Client.UI.Report
                 {
                     strText += mobjHtmlWriter.NewLine();
                     strText += mobjHtmlWriter.GetTextBold("Approving Provider: ");
-                    if (objCoSign.IsApproved == VisitCoSignBase.IsApproveds.Yes)
+                    if (objCoSign.IsApproved == VisitCoSignBase.IsApproveds.Approved)
                     {
                         strText += mobjHtmlWriter.GetTextBold(objCoSign.Cosign.FullName);
                     }
@@ -919,7 +919,7 @@ namespace cyviRix.Prm.Client.UI.Report
 
                 // Only a completed cosign approved as Yes replaces the visit provider's signature.
                 // Updated or pending approvals fall back to the visit provider below.
-                if (objCoSign.IsCompleted && objCoSign.IsApproved == VisitCoSignBase.IsApproveds.Yes)
+                if (objCoSign.IsCompleted && objCoSign.IsApproved == VisitCoSignBase.IsApproveds.Approved)
                 {
                     strProviderSignature += "Approving Provider: ";
                     strProviderSignature += objCoSign.Cosign.FullName;
@@ -982,7 +982,7 @@ namespace cyviRix.Prm.Client.UI.Report
                 // client prefers to use the cosign's real name
                 objCoSign.Context.UnMarkAsLoaded(typeof(Person));
 
-                if (objCoSign.IsCompleted && objCoSign.IsApproved == VisitCoSignBase.IsApproveds.Yes)
+                if (objCoSign.IsCompleted && objCoSign.IsApproved == VisitCoSignBase.IsApproveds.Approved)
                 {
                     if (objProviderSignature == null)
                     {

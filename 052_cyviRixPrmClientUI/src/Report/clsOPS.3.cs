@@ -544,7 +544,7 @@ namespace cyviRix.Prm.Client.UI.Report
                     strProvHdr = strProvHdr + mobjHtmlWriter.NewLine();
                     strProvHdr = strProvHdr + mobjHtmlWriter.GetTextBold("Approving Provider: ");
 
-                    if (objVisitCoSign.IsApproved == VisitCoSignBase.IsApproveds.Yes)
+                    if (objVisitCoSign.IsApproved == VisitCoSignBase.IsApproveds.Approved)
                     {
                         strProvHdr = strProvHdr + mobjHtmlWriter.GetTextBold(objVisitCoSign.Cosign.FullName);
                     }

@@ -212,7 +212,7 @@ namespace cyviRix.Prm.Client.UI.Scheduler
             // stored type.
             controlScheduleType.Visible = IsNewAppointment;
 
-            ParentDOForm.RemarkType = RemarkTypes.Patient;
+            ParentDOForm.RemarkType = RemarkTypes.Demographic;
 
             tabControl.SelectedIndex = 0;
 
@@ -1076,7 +1076,7 @@ namespace cyviRix.Prm.Client.UI.Scheduler
             }
             if (ParentDOForm != null)
             {
-                ControlRemarks.DisplayRemarks(ParentDOForm, appointment.PatientUid, RemarkTypes.Patient);
+                ControlRemarks.DisplayRemarks(ParentDOForm, appointment.PatientUid, RemarkTypes.Demographic);
             }
 
             if (appointment.PatientUid != Guid.Empty)
@@ -2475,13 +2475,13 @@ namespace cyviRix.Prm.Client.UI.Scheduler
             this.controlRecurrence.RecurrenceEndBy = ((cyviRix.Framework.Types.PrmDateTime)(resources.GetObject("controlRecurrence.RecurrenceEndBy")));
             this.controlRecurrence.RecurrenceEndType = ScheduleRecurrenceUtility.RecurrenceEndTypeEnum.NoEndDate;
             this.controlRecurrence.RecurrencePatternDailyEvery = 1;
-            this.controlRecurrence.RecurrencePatternDailyType = ScheduleRecurrenceUtility.RecurrencePatternDailyTypeEnum.Weekdays;
+            this.controlRecurrence.RecurrencePatternDailyType = ScheduleRecurrenceUtility.RecurrencePatternDailyTypeEnum.Weekday;
             this.controlRecurrence.RecurrencePatternMonthlyDayOfMonth = 1;
             this.controlRecurrence.RecurrencePatternMonthlyEvery = 1;
             this.controlRecurrence.RecurrencePatternMonthlyTheDayOfMonth = ScheduleRecurrenceUtility.RecurrencePatternMonthlyTheDayOfMonthEnum.None;
-            this.controlRecurrence.RecurrencePatternMonthlyTheDaySelect = ScheduleRecurrenceUtility.RecurrencePatternMonthlyTheDaySelectEnum.Day;
+            this.controlRecurrence.RecurrencePatternMonthlyTheDaySelect = ScheduleRecurrenceUtility.RecurrencePatternMonthlyTheDaySelectEnum.None;
             this.controlRecurrence.RecurrencePatternMonthlyTheEvery = 1;
-            this.controlRecurrence.RecurrencePatternMonthlyType = ScheduleRecurrenceUtility.RecurrencePatternMonthlyTypeEnum.DayOfMonth;
+            this.controlRecurrence.RecurrencePatternMonthlyType = ScheduleRecurrenceUtility.RecurrencePatternMonthlyTypeEnum.Day;
             this.controlRecurrence.RecurrencePatternWeekly = 1;
             this.controlRecurrence.RecurrencePatternWeeklyFriday = false;
             this.controlRecurrence.RecurrencePatternWeeklyMonday = false;

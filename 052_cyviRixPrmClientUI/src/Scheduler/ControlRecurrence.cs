@@ -405,23 +405,23 @@ namespace cyviRix.Prm.Client.UI.Scheduler
                 if (findTextControlRecurrencePatternMonthlyTheDayOfMonth.SelectedGuid == new System.Guid("F1E71F1B-8025-4875-9DFC-141BCEAF3444"))
                     return RecurrencePatternMonthlyTheDayOfMonthEnum.Day;
                 if (findTextControlRecurrencePatternMonthlyTheDayOfMonth.SelectedGuid == new System.Guid("B3121D9E-9769-4831-8F4E-0678E3F49C13"))
-                    return RecurrencePatternMonthlyTheDayOfMonthEnum.WeekDay;
+                    return RecurrencePatternMonthlyTheDayOfMonthEnum.Weekday;
                 if (findTextControlRecurrencePatternMonthlyTheDayOfMonth.SelectedGuid == new System.Guid("EED139E3-4D95-45B4-95BE-50F6B619D43B"))
-                    return RecurrencePatternMonthlyTheDayOfMonthEnum.MondayDay;
+                    return RecurrencePatternMonthlyTheDayOfMonthEnum.Monday;
                 if (findTextControlRecurrencePatternMonthlyTheDayOfMonth.SelectedGuid == new System.Guid("F0917C45-D974-46D5-B914-57B8E602362B"))
-                    return RecurrencePatternMonthlyTheDayOfMonthEnum.TuesdayDay;
+                    return RecurrencePatternMonthlyTheDayOfMonthEnum.Tuesday;
                 if (findTextControlRecurrencePatternMonthlyTheDayOfMonth.SelectedGuid == new System.Guid("B4658BCB-78BF-46DD-A1F8-52021AC160E1"))
-                    return RecurrencePatternMonthlyTheDayOfMonthEnum.WednesdayDay;
+                    return RecurrencePatternMonthlyTheDayOfMonthEnum.Wednesday;
                 if (findTextControlRecurrencePatternMonthlyTheDayOfMonth.SelectedGuid == new System.Guid("F5B6EC8F-FFA2-4489-A916-9916BE193ECC"))
-                    return RecurrencePatternMonthlyTheDayOfMonthEnum.ThursdayDay;
+                    return RecurrencePatternMonthlyTheDayOfMonthEnum.Thursday;
                 if (findTextControlRecurrencePatternMonthlyTheDayOfMonth.SelectedGuid == new System.Guid("DA34F712-ED05-455F-97C8-0C6B8DC49C4F"))
-                    return RecurrencePatternMonthlyTheDayOfMonthEnum.FridayDay;
+                    return RecurrencePatternMonthlyTheDayOfMonthEnum.Friday;
                 if (findTextControlRecurrencePatternMonthlyTheDayOfMonth.SelectedGuid == new System.Guid("F15B441F-054F-4A74-BB14-4441BA6DE158"))
-                    return RecurrencePatternMonthlyTheDayOfMonthEnum.SaturdayDay;
+                    return RecurrencePatternMonthlyTheDayOfMonthEnum.Saturday;
                 if (findTextControlRecurrencePatternMonthlyTheDayOfMonth.SelectedGuid == new System.Guid("CF007109-4E97-435A-A37C-F0DAFBFD7DBE"))
-                    return RecurrencePatternMonthlyTheDayOfMonthEnum.SundayDay;
+                    return RecurrencePatternMonthlyTheDayOfMonthEnum.Sunday;
                 if (findTextControlRecurrencePatternMonthlyTheDayOfMonth.SelectedGuid == new System.Guid("3C47E0D9-0A04-4420-99B7-496E319900C5"))
-                    return RecurrencePatternMonthlyTheDayOfMonthEnum.WeekendDay;
+                    return RecurrencePatternMonthlyTheDayOfMonthEnum.Weekend;
                 return RecurrencePatternMonthlyTheDayOfMonthEnum.None;
             }
             set
@@ -431,31 +431,31 @@ namespace cyviRix.Prm.Client.UI.Scheduler
                     case RecurrencePatternMonthlyTheDayOfMonthEnum.Day:
                         findTextControlRecurrencePatternMonthlyTheDayOfMonth.SetSelectedItem(new System.Guid("F1E71F1B-8025-4875-9DFC-141BCEAF3444"));
                         break;
-                    case RecurrencePatternMonthlyTheDayOfMonthEnum.WeekDay:
+                    case RecurrencePatternMonthlyTheDayOfMonthEnum.Weekday:
                         findTextControlRecurrencePatternMonthlyTheDayOfMonth.SetSelectedItem(new System.Guid("B3121D9E-9769-4831-8F4E-0678E3F49C13"));
                         break;
-                    case RecurrencePatternMonthlyTheDayOfMonthEnum.MondayDay:
+                    case RecurrencePatternMonthlyTheDayOfMonthEnum.Monday:
                         findTextControlRecurrencePatternMonthlyTheDayOfMonth.SetSelectedItem(new System.Guid("EED139E3-4D95-45B4-95BE-50F6B619D43B"));
                         break;
-                    case RecurrencePatternMonthlyTheDayOfMonthEnum.TuesdayDay:
+                    case RecurrencePatternMonthlyTheDayOfMonthEnum.Tuesday:
                         findTextControlRecurrencePatternMonthlyTheDayOfMonth.SetSelectedItem(new System.Guid("F0917C45-D974-46D5-B914-57B8E602362B"));
                         break;
-                    case RecurrencePatternMonthlyTheDayOfMonthEnum.WednesdayDay:
+                    case RecurrencePatternMonthlyTheDayOfMonthEnum.Wednesday:
                         findTextControlRecurrencePatternMonthlyTheDayOfMonth.SetSelectedItem(new System.Guid("B4658BCB-78BF-46DD-A1F8-52021AC160E1"));
                         break;
-                    case RecurrencePatternMonthlyTheDayOfMonthEnum.ThursdayDay:
+                    case RecurrencePatternMonthlyTheDayOfMonthEnum.Thursday:
                         findTextControlRecurrencePatternMonthlyTheDayOfMonth.SetSelectedItem(new System.Guid("F5B6EC8F-FFA2-4489-A916-9916BE193ECC"));
                         break;
-                    case RecurrencePatternMonthlyTheDayOfMonthEnum.FridayDay:
+                    case RecurrencePatternMonthlyTheDayOfMonthEnum.Friday:
                         findTextControlRecurrencePatternMonthlyTheDayOfMonth.SetSelectedItem(new System.Guid("DA34F712-ED05-455F-97C8-0C6B8DC49C4F"));
                         break;
-                    case RecurrencePatternMonthlyTheDayOfMonthEnum.SaturdayDay:
+                    case RecurrencePatternMonthlyTheDayOfMonthEnum.Saturday:
                         findTextControlRecurrencePatternMonthlyTheDayOfMonth.SetSelectedItem(new System.Guid("F15B441F-054F-4A74-BB14-4441BA6DE158"));
                         break;
-                    case RecurrencePatternMonthlyTheDayOfMonthEnum.SundayDay:
+                    case RecurrencePatternMonthlyTheDayOfMonthEnum.Sunday:
                         findTextControlRecurrencePatternMonthlyTheDayOfMonth.SetSelectedItem(new System.Guid("CF007109-4E97-435A-A37C-F0DAFBFD7DBE"));
                         break;
-                    case RecurrencePatternMonthlyTheDayOfMonthEnum.WeekendDay:
+                    case RecurrencePatternMonthlyTheDayOfMonthEnum.Weekend:
                         findTextControlRecurrencePatternMonthlyTheDayOfMonth.SetSelectedItem(new System.Guid("3C47E0D9-0A04-4420-99B7-496E319900C5"));
                         break;
                     default:

@@ -355,7 +355,7 @@ namespace AppService.DataAccessLayer.Messages.AttachmentApprovalMessages
             {
                 ApproveDate = commandDto.ApproveDate,
                 Approved = commandDto.Approved,
-                Approver = _aaMessageEntityRepository.GetPerson(commandDto.ApproveProviderUid),
+                Approver = commandDto.ApproveProviderUid == null ? null : _aaMessageEntityRepository.GetPerson(commandDto.ApproveProviderUid.Value),
                 AssignedUsers = (commandDto.AssignedUsers ?? new List<MessageUserDto>()).MapType<AssignedUserValue>(),
                 Id = commandDto.Id,
                 LockInstanceId = commandDto.LockInstanceId,
@@ -407,7 +407,7 @@ namespace AppService.DataAccessLayer.Messages.AttachmentApprovalMessages
         {
             var linkedOrders = _linkedOrdersService.GetLinkedOrders(objectContext, agUid);
             dto.OrderDescription = _linkedOrdersService.BuildDescription(linkedOrders);
-            dto.PatientHasOutstandingOrder = _patientOrdersService.HasOutstandingOrders(objectContext, dto.Patient.Id);
+            dto.PatientHasOutstandingOrder = _patientOrdersService.HasOutstandingOrders(objectContext, dto.Patient.Id.Value);
             
             SetOrdersInResponse(linkedOrders, dto);
         }

@@ -82,7 +82,7 @@ namespace AppService.DataAccessLayer.Messages.PharmacyMessages
             var command = new UpdatePharmacyRefillMessageCommand
             {
                 AcceptRefillRequest = dto.AcceptRefillRequest == null ? null : (AcceptRefillRequestType?)(int)dto.AcceptRefillRequest,
-                AssignedUsers = dto.AssignedUsers.GetEmptyIfNull().Select(x => x.Map()).ToList(),
+                AssignedUsers = dto.AssignedUsers.GetEmptyIfNull().Select(x => MessageDetailMapper.Map(x)).ToList(),
                 Body = dto.Body,
                 DueDate = dto.DueDate,
                 Header = dto.Header,
@@ -96,7 +96,7 @@ namespace AppService.DataAccessLayer.Messages.PharmacyMessages
                 ServiceSite = dto.ServiceSite == null ? null : _rxRefillMessageEntityRepository.GetServiceSite(dto.ServiceSite.Id),
                 Note = dto.LatestNote,
                 PharmacyComments = dto.PharmacyComments,
-                RefillQuantity = dto.ExtraRefills,
+                RefillQuantity = dto.ExtraRefills.GetValueOrDefault(),
                 ResponseMessageRecepientId = dto.CompletionResponseReceiver?.UserId,
                 Urgency = dto.Urgency == null ? null : _rxRefillMessageEntityRepository.GetUrgency(dto.Urgency.Id),
                 EpcsSignature = dto.AcceptRefillRequest.HasValue && dto.AcceptRefillRequest.Value != 0 ? dto.EpcsSignature : null,
@@ -215,7 +215,7 @@ namespace AppService.DataAccessLayer.Messages.PharmacyMessages
         {
             var clinicVisit = new CreateVisitCommand(transactionId)
             {
-                Patient = _visitEntityRepository.GetPatientValue(message.Patient.Id),
+                Patient = _visitEntityRepository.GetPatientValue(message.Patient.Id.Value),
                 Date = DateTime.Now,
                 MarkReadyToPrescribe = true,
             };

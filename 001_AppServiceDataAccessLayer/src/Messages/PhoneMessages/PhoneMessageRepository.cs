@@ -38,13 +38,13 @@ namespace AppService.DataAccessLayer.Messages.PhoneMessages
         {
             // Update returns the general message detail shape, not the phone-specific one, so
             // callers get only the shared fields.
-            return _phoneMessageEntityService.UpdatePhoneMessage(command.Map()).Convert(e => _messageMapperService.MapToMessageDetailDto(e));
+            return _phoneMessageEntityService.UpdatePhoneMessage(MessageDetailMapper.Map(command)).Convert(e => _messageMapperService.MapToMessageDetailDto(e));
         }
 
         public CommandResult<PhoneMessageDetailDto> CreatePhoneMessage(CreatePhoneMessageCommandDto command)
         {
             // Create returns the phone-specific detail, unlike update.
-            return _phoneMessageEntityService.CreatePhoneMessage(command.Map()).Convert<PhoneMessageDetailDto>();
+            return _phoneMessageEntityService.CreatePhoneMessage(MessageDetailMapper.Map(command)).Convert<PhoneMessageDetailDto>();
         }
     }
 }

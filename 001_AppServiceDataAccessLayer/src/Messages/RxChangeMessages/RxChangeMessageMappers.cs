@@ -474,7 +474,7 @@ namespace AppService.DataAccessLayer.Messages.RxChangeMessages
         public static MessageChangeRxData.ChangeRxItem MapRxChangeMessageDTOtoChangeRxItem(RxChangeMessageDTO rxMessageData, ChangeRxItemDto changeRxItemDto, MessageChangeRxData.ChangeRxItem changeRxItem)
         {
             changeRxItem.PharmacyUid = rxMessageData.PharmacyUid;
-            changeRxItem.ProviderUid = rxMessageData.ProviderUid;
+            changeRxItem.ProviderUid = rxMessageData.ProviderUid.GetValueOrDefault();
             changeRxItem.RequestSupervisingProviderUid = rxMessageData.RequestSupervisingProviderUid;
             changeRxItem.SupervisingProviderUid = rxMessageData.SupervisingProviderUid;
             changeRxItem.ServiceSiteUid = rxMessageData.ServiceSiteUid;
@@ -530,7 +530,7 @@ namespace AppService.DataAccessLayer.Messages.RxChangeMessages
             rxRefillItem.SupervisingProviderUid = rxMessageData.SupervisingProviderUid;
             rxRefillItem.FowardNoteApprovalToSupervisor = rxMessageData.FowardNoteApprovalToSupervisor;
 
-            rxRefillItem.ProviderUid = rxMessageData.ProviderUid;
+            rxRefillItem.ProviderUid = rxMessageData.ProviderUid.GetValueOrDefault();
             rxRefillItem.ServiceSiteUid = rxMessageData.ServiceSiteUid;
             rxRefillItem.SendCompletionToUserGuid = rxMessageData.SendCompletionToUserGuid;
 

@@ -218,7 +218,7 @@ namespace AppService.DataAccessLayer.Messages.RxChangeMessages
                 return CommandResult.Failure<RxRefillMessageResultDto>("patientId is invalid");
             }
 
-            var msg = oc.CreateObject<Message_Rx_Refill_Request>([]);
+            var msg = oc.CreateObject<Message_Rx_Refill_Request>();
             resultDto.MessageId = msg.MessageUid;
 
             msg.CreatedByUid = _currentUserContext.CurrentUser.UserId;
@@ -508,7 +508,7 @@ namespace AppService.DataAccessLayer.Messages.RxChangeMessages
         private Guid GetDefaultSupervisingProviderId(Guid userId, Guid patientUid, Guid? providerUid, ObjectContext oc)
         {
             if (!providerUid.HasValue) return Guid.Empty;
-            var provider = AppService.Frameworks.Core.Extensions.GuidExtensions.AsNonNullable(providerUid!);
+            var provider = providerUid.AsNonNullable();
             var supervisor = cyviRix.Prm.BusinessObject.RelProviderSupervisor.GetAutoLinkSupervisor(oc, userId, patientUid, provider);
             if (!supervisor.HasValue) return Guid.Empty;
             return supervisor.AsNonNullable();
@@ -596,7 +596,7 @@ namespace AppService.DataAccessLayer.Messages.RxChangeMessages
                             patientId: command.Patient.Id,
                             pharmacyId: command.Pharmacy?.Id ?? Guid.Empty,
                             providerId: command.Provider?.Id ?? Guid.Empty) ??
-                            oc.CreateObject<Message_Rx_Refill_Request>([]);
+                            oc.CreateObject<Message_Rx_Refill_Request>();
 
             // The portal message is recorded as created by the patient, not by a staff user.
             msg.CreatedByUid = command.Patient.Id;

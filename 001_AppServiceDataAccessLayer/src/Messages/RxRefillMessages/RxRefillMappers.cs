@@ -67,10 +67,9 @@ namespace AppService.DataAccessLayer.Messages.RxRefillMessages
 		{
 			// Only the newest note by CreatedDate is exposed. An empty Notes collection gives a
 			// null note, which the null-conditional below turns into a null LatestNote.
-			var latestNote = entity.Notes
+			var latestNote = MessageDetailMapper.MapMessageNote(entity.Notes
 				.OrderByDescending(x => x.CreatedDate)
-				.FirstOrDefault()
-				.MapMessageNote();
+				.FirstOrDefault());
 
 			var result = new RxRefillMessageDto
 			{
@@ -187,10 +186,9 @@ namespace AppService.DataAccessLayer.Messages.RxRefillMessages
 		/// </summary>
 		RxRefillMessageDtoV2 ITypeMapper<RxRefillMessageEntity, RxRefillMessageDtoV2>.Map(RxRefillMessageEntity entity)
 		{
-			var latestNote = entity.Notes
+			var latestNote = MessageDetailMapper.MapMessageNote(entity.Notes
 				.OrderByDescending(x => x.CreatedDate)
-				.FirstOrDefault()
-				.MapMessageNote();
+				.FirstOrDefault());
 
 			var result = new RxRefillMessageDtoV2
 			{

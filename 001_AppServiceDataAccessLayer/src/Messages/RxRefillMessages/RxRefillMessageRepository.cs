@@ -206,7 +206,7 @@ public class RxRefillMessageRepository : MessageRepositoryBase, IRxRefillMessage
         return
             new RxRefillMedicationCommand
             {
-                Id = medication.Id ?? Guid.NewGuid(),
+                Id = medication.Id == Guid.Empty ? Guid.NewGuid() : medication.Id,
                 MedicationRequested = medication.MedicationRequested,
                 AcceptRefillRequest = medication.AcceptRefillRequest,
                 RequestComment = medication.RequestComment,
@@ -216,7 +216,7 @@ public class RxRefillMessageRepository : MessageRepositoryBase, IRxRefillMessage
                 PatientMedication = medication.PatientMedicationId == null
                                         ? null
                                         : _rxRefillMessageEntityRepository.GetPatientMedication(medication.PatientMedicationId.Value),
-                Sig = medication.Prescription.MapPrescription(providerId, medication.IsPatientMedication),
+                Sig = VisitMappers.MapPrescription(medication.Prescription, providerId, medication.IsPatientMedication),
                 IsPatientMedication = medication.IsPatientMedication
             };
     }
@@ -243,7 +243,7 @@ public class RxRefillMessageRepository : MessageRepositoryBase, IRxRefillMessage
                 MarkReadyToePrescribe = medication.MarkReadyToePrescribe,
                 RequestComment = medication.RequestComment,
                 ResponseComment = medication.ResponseComment,
-                TotalExtraRefills = medication.TotalExtraRefills,
+                TotalExtraRefills = (short)medication.TotalExtraRefills,
                 VisitMedication = visitMedicationCommand,
                 PatientMedication = medication.PatientMedicationId == null
                                         ? null

@@ -56,7 +56,7 @@ namespace AppService.DataAccessLayer.OptOut.Commands
             // Only the UIDs are sent to the repository. Parties returned twice stay duplicated in
             // this list.
             var uidList = list.Select(x => x.AccountResponsiblePartyUid).ToList();
-            optOutRepository.OptOutOfEmail(uidList, AccountResponsiblePartyBase.SendPaperlessStatementss.ERedStatements);
+            optOutRepository.OptOutOfEmail(uidList, AccountResponsiblePartyBase.SendPaperlessStatementss.No);
         }
 
         private ActionResult CreateTaskMessage(string messageText)

@@ -47,7 +47,7 @@ namespace AppService.DataAccessLayer.Patients.Mappers
         /// Builds the full lab result view. With no observation order the notes are empty and the
         /// value list is empty, so callers never get null collections from this path.
         /// </summary>
-        public static PatientLabResultsDto MapPatientLabResults(ObservationOrder observationOrder, ViewResultTracking viewResultTracking, IEnumerable<AttachmentDto> attachmentInfos)
+        public static PatientLabResultsDto MapPatientLabResults(ObservationOrder observationOrder, ViewResultTracking viewResultTracking, IEnumerable<DbAttachmentDto> attachmentInfos)
         {
             var labResults = new PatientLabResultsDto
             {
@@ -101,7 +101,7 @@ namespace AppService.DataAccessLayer.Patients.Mappers
         /// Portal variant with no observation order: notes are always empty and the value list is
         /// always empty.
         /// </summary>
-        public static PatientLabResultsDto MapPatientLabResults(ViewResultTracking viewResultTracking, IEnumerable<AttachmentDto> attachmentInfos)
+        public static PatientLabResultsDto MapPatientLabResults(ViewResultTracking viewResultTracking, IEnumerable<DbAttachmentDto> attachmentInfos)
         {
             var labResults = new PatientLabResultsDto
             {

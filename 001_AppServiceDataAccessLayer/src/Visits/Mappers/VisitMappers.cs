@@ -548,7 +548,7 @@ namespace AppService.DataAccessLayer.Visits.Mappers
                         Refills = instruction.Refills,
                         PharmacyInstruction = instruction.PharmacyInstruction,
                         InternalNote = instruction.InternalNote,
-                        DisplayOrder = instruction.DisplayOrder,
+                        DisplayOrder = (short?)instruction.DisplayOrder,
                         SigComment = instruction.SigComment
                     };
 

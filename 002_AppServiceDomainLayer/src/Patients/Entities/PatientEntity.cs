@@ -20,6 +20,10 @@ namespace AppService.DomainLayer.Patients.Entities
         public PatientEntity(Guid patientId) : base(patientId)
         { }
 
+        public IEnumerable<global::AppService.Frameworks.DomainModels.DomainModels.Rules.IDomainRuleResult> InitialRuleViolations { get; set; }
+
+        public bool? HasInitialRuleViolations => InitialRuleViolations?.Any(x => !x.IsValid);
+
         public string MedicalRecordNumber { get; set; }
         public string ExternalId { get; set; }
         public bool PendingUpdateRequest { get; set; }

@@ -53,6 +53,13 @@ namespace AppService.DomainLayer.Visits.Entities
         public DateTime Date { get; set; }
 
         /// <summary>
+        /// The rules the entity broke when it was loaded; null until it is checked.
+        /// </summary>
+        public System.Collections.Generic.IEnumerable<Frameworks.DomainModels.DomainModels.Rules.IDomainRuleResult> InitialRuleViolations { get; set; }
+
+        public bool? HasInitialRuleViolations => InitialRuleViolations?.Any(x => !x.IsValid);
+
+        /// <summary>
         /// Passed as is from client. May be null.
         /// Not set in domain model ctor or ds load.
         /// </summary>

@@ -13,7 +13,6 @@ using Neo.Core.Util;
 using Neo.Core.Qualifiers;
 
 using ICSharpCode.SharpZipLib.Zip;
-using ICSharpCode.SharpZipLib.Checksums;
 using Neo.Database;
 
 namespace cyviRix.Framework.eRxWS.Transmission.RxHub

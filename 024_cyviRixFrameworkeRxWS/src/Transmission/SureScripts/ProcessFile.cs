@@ -7,7 +7,7 @@ using Neo.Core;
 using cyviRix.Framework.eRxWS.Interface;
 
 using ICSharpCode.SharpZipLib.Zip;
-using ICSharpCode.SharpZipLib.Checksums;
+using ICSharpCode.SharpZipLib.Checksum;
 using Neo.Database;
 
 namespace cyviRix.Framework.eRxWS.Transmission.SureScripts

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace cyviRix.FrameworkBO.Util.ChartAccess
 {
@@ -34,5 +35,9 @@ namespace cyviRix.FrameworkBO.Util.ChartAccess
         {
             return Find(p => p.PatientUid == patientUid);
         }
+
+        public List<Guid> RestrictedPatientUids => this.Where(p => p.IsPatientRestricted).Select(p => p.PatientUid).ToList();
+
+        public List<Guid> RestrictedVisitUids => this.SelectMany(p => p.RestrictedVisitUids).ToList();
     }
 }

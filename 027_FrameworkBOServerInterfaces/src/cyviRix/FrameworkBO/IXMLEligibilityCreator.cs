@@ -6,7 +6,7 @@ namespace cyviRix.FrameworkBO
     public interface IXMLEligibilityCreator
     {
         string GenerateXMLRequest(IDBContext dbContext, Guid eligibilityRequestUid);
-        ValueTuple<bool, string> CheckSubmissionNumber(IDBContext dbContext, Guid eligibilityRequestUid);
+        (bool isValid, string errorMessage) CheckSubmissionNumber(IDBContext dbContext, Guid eligibilityRequestUid);
         string GetXmlFromExportInterface(IDBContext dbContext, Guid eligibilityRequestUid);
         string ApplyEligibilityClaimFormat(IDBContext dbContext, Guid eligibilityRequestUid, string xmlrequest);
     }

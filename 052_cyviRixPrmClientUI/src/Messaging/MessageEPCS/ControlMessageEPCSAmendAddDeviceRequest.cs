@@ -138,7 +138,7 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageEPCS {
             // without a banner, and each later check adds its own banner.
             if (_epcsAddDeviceMessage.IsMessageCompleted) {
                 isProviderAllowedToSignMessage = false;
-            } else if (_epcsAddDeviceMessage.MessageDataXML.CurrentState == MessageEpcsSignatureRightsData.EpcsSignatureRightsLifeCycleStates.ProviderAmendCompleted) {
+            } else if (_epcsAddDeviceMessage.MessageDataXML.CurrentState == MessageEpcsSignatureRightsData.EpcsSignatureRightsLifeCycleStates.AmendAddDeviceTargetDone) {
                 _msgEpcsUtils.UpdateWarningBanner(controlWarning, "Add EPCS Device", "This message has already been processed for " + _epcsAddDeviceMessage.MessageDataXML.ProviderDirectoryProviderName + ".");
                 isProviderAllowedToSignMessage = false;
             } else if (_msgEpcsUtils.HasMessageExpired(_epcsAddDeviceMessage)) {
@@ -158,9 +158,9 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageEPCS {
             prmLabelExpirationText.Text = _msgEpcsUtils.GetEpcsMessageExpirationStatusText(_epcsAddDeviceMessage);
 
             // The target radios only display the requested type. The designer keeps them disabled.
-            if (_epcsAddDeviceMessage.MessageDataXML.TargetEpcsPinType == MessageEpcsSignatureRightsData.EpcsPinType.FobSmartCard) {
+            if (_epcsAddDeviceMessage.MessageDataXML.TargetEpcsPinType == MessageEpcsSignatureRightsData.EpcsPinType.HID) {
                 prmRadioButtonTargetHID.Checked = true;
-            } else if (_epcsAddDeviceMessage.MessageDataXML.TargetEpcsPinType == MessageEpcsSignatureRightsData.EpcsPinType.Dongle) {
+            } else if (_epcsAddDeviceMessage.MessageDataXML.TargetEpcsPinType == MessageEpcsSignatureRightsData.EpcsPinType.USB) {
                 prmRadioButtonTargetUSB.Checked = true;
             }
 
@@ -172,7 +172,7 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageEPCS {
 
             try {
                 if (isProviderAllowedToSignMessage) {
-                    if (_epcsAddDeviceMessage.MessageDataXML.CurrentState == MessageEpcsSignatureRightsData.EpcsSignatureRightsLifeCycleStates.RequiresNewProviderPinEntry) {
+                    if (_epcsAddDeviceMessage.MessageDataXML.CurrentState == MessageEpcsSignatureRightsData.EpcsSignatureRightsLifeCycleStates.AmendAddDeviceTargetProvider) {
                         // Only the provider the request is for may finish it, identified by
                         // ProviderUid matching the signed-in person.
                         if (_isReaderOfMessageProviderAddingEpcsDevice) {
@@ -181,9 +181,9 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageEPCS {
                                 _epcsNetAmendProvider = _epcsNetMessageService.GetEpcsNetAmendProvider(_providerDirectoryTarget, ref _signingInstance);
 
                                 prmPanelEpcsPinType.Visible = true;
-                                if (_epcsAddDeviceMessage.MessageDataXML.TargetEpcsPinType == MessageEpcsSignatureRightsData.EpcsPinType.FobSmartCard) {
+                                if (_epcsAddDeviceMessage.MessageDataXML.TargetEpcsPinType == MessageEpcsSignatureRightsData.EpcsPinType.HID) {
                                     prmRadioButtonHID.Checked = true;
-                                } else if (_epcsAddDeviceMessage.MessageDataXML.TargetEpcsPinType == MessageEpcsSignatureRightsData.EpcsPinType.Dongle) {
+                                } else if (_epcsAddDeviceMessage.MessageDataXML.TargetEpcsPinType == MessageEpcsSignatureRightsData.EpcsPinType.USB) {
                                     prmRadioButtonUSB.Checked = true;
                                 }
                                 // The PIN type is fixed to the request's target type and cannot be
@@ -196,7 +196,7 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageEPCS {
                         } else {
                             _msgEpcsUtils.UpdateWarningBanner(controlWarning, "Add EPCS Device", "Only the requesting provider can add the device.");
                         }
-                    } else if (_epcsAddDeviceMessage.MessageDataXML.CurrentState == MessageEpcsSignatureRightsData.EpcsSignatureRightsLifeCycleStates.RequiresVouchProviderPinEntry) {
+                    } else if (_epcsAddDeviceMessage.MessageDataXML.CurrentState == MessageEpcsSignatureRightsData.EpcsSignatureRightsLifeCycleStates.AmendAddDeviceVouchProvider) {
                         // Vouching requires the signed-in user to have a legacy EPCS provider
                         // record.
                         if (_isLoggedInUserAnEpcsProvider) {
@@ -221,11 +221,11 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageEPCS {
         /// Other states keep the designer's "adding" captions.
         /// </summary>
         private void UpdateViewTitleAndButtonCaption(MessageEpcsSignatureRightsData.EpcsSignatureRightsLifeCycleStates currentState) {
-            if (currentState == MessageEpcsSignatureRightsData.EpcsSignatureRightsLifeCycleStates.RequiresNewProviderPinEntry) {
+            if (currentState == MessageEpcsSignatureRightsData.EpcsSignatureRightsLifeCycleStates.AmendAddDeviceTargetProvider) {
                 prmLabelTitle.Text = "Adding an EPCS device for the following provider:";
                 prmLabelSignatureTitle.Text = "Provider Signature for Adding an EPCS device:";
                 prmButtonAddEpcsDevice.Text = "Add EPCS Device";
-            } else if (currentState == MessageEpcsSignatureRightsData.EpcsSignatureRightsLifeCycleStates.RequiresVouchProviderPinEntry) {
+            } else if (currentState == MessageEpcsSignatureRightsData.EpcsSignatureRightsLifeCycleStates.AmendAddDeviceVouchProvider) {
                 prmLabelTitle.Text = "Approving an EPCS device for the following provider:";
                 prmLabelSignatureTitle.Text = "Provider Signature for Approving an EPCS device:";
                 prmButtonAddEpcsDevice.Text = "Approve EPCS Device";
@@ -260,7 +260,7 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageEPCS {
                 _msgEpcsUtils.UpdateWarningBanner(controlWarning, "EPCS Error", "Vouching EPCS Person Id is invalid.");
                 return false;
             }
-            if (_epcsAddDeviceMessage.MessageDataXML.EpcsSignaturePinType == MessageEpcsSignatureRightsData.EpcsPinType.NotDefined) {
+            if (_epcsAddDeviceMessage.MessageDataXML.EpcsSignaturePinType == MessageEpcsSignatureRightsData.EpcsPinType.None) {
                 _msgEpcsUtils.UpdateWarningBanner(controlWarning, "EPCS Error", "Vouching EPCS PIN Type is invalid.");
                 return false;
             }
@@ -293,7 +293,7 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageEPCS {
 
             try {
                 EpcsNetMessageService.EpcsNetDeviceSignResult signStatus = null;
-                if (_epcsAddDeviceMessage.MessageDataXML.CurrentState == MessageEpcsSignatureRightsData.EpcsSignatureRightsLifeCycleStates.RequiresNewProviderPinEntry) {
+                if (_epcsAddDeviceMessage.MessageDataXML.CurrentState == MessageEpcsSignatureRightsData.EpcsSignatureRightsLifeCycleStates.AmendAddDeviceTargetProvider) {
                     using (PrmCursor waitCursor = new PrmCursor(this.ParentForm)) {
                         // The PIN type comes from the request's target type, not from the radios.
                         // The radios are locked to that type in this stage anyway.
@@ -317,10 +317,10 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageEPCS {
                     }
                     // Set before completing the form, because the MessageCompleted handler allows
                     // completion only when the state equals ProviderAmendCompleted.
-                    _epcsAddDeviceMessage.MessageDataXML.CurrentState = MessageEpcsSignatureRightsData.EpcsSignatureRightsLifeCycleStates.ProviderAmendCompleted;
+                    _epcsAddDeviceMessage.MessageDataXML.CurrentState = MessageEpcsSignatureRightsData.EpcsSignatureRightsLifeCycleStates.AmendAddDeviceTargetDone;
                     MessageBox.Show(this.ParentForm, "EPCS device has been added successfully for " + _epcsAddDeviceMessage.MessageDataXML.ProviderDirectoryProviderName + ".", "Add EPCS Device");
                     ((FormMessage)this.ParentForm)._buttonComplete_Click(this, new EventArgs());
-                } else if (_epcsAddDeviceMessage.MessageDataXML.CurrentState == MessageEpcsSignatureRightsData.EpcsSignatureRightsLifeCycleStates.RequiresVouchProviderPinEntry) {
+                } else if (_epcsAddDeviceMessage.MessageDataXML.CurrentState == MessageEpcsSignatureRightsData.EpcsSignatureRightsLifeCycleStates.AmendAddDeviceVouchProvider) {
                     using (PrmCursor waitCursor = new PrmCursor(this.ParentForm)) {
                         // The vouching provider signs with the PIN type chosen on screen, tracked
                         // in _selectedPinType.
@@ -344,19 +344,19 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageEPCS {
                     // One radio is always checked here because the click handler returns earlier
                     // when neither is. NotDefined therefore never reaches the message from this
                     // path.
-                    MessageEpcsSignatureRightsData.EpcsPinType pinType = MessageEpcsSignatureRightsData.EpcsPinType.NotDefined;
+                    MessageEpcsSignatureRightsData.EpcsPinType pinType = MessageEpcsSignatureRightsData.EpcsPinType.None;
                     if (prmRadioButtonUSB.Checked) {
-                        pinType = MessageEpcsSignatureRightsData.EpcsPinType.Dongle;
+                        pinType = MessageEpcsSignatureRightsData.EpcsPinType.USB;
                     } 
                     if (prmRadioButtonHID.Checked) {
-                        pinType = MessageEpcsSignatureRightsData.EpcsPinType.FobSmartCard;
+                        pinType = MessageEpcsSignatureRightsData.EpcsPinType.HID;
                     }
                     _epcsAddDeviceMessage.MessageDataXML.EpcsSignaturePinType = pinType;
 
                     // Moves the request to the target provider's stage. The signature, person and
                     // PIN type written just above are what AreMessageDataXmlSignatureValuesValid
                     // checks in that stage.
-                    _epcsAddDeviceMessage.MessageDataXML.CurrentState = MessageEpcsSignatureRightsData.EpcsSignatureRightsLifeCycleStates.RequiresNewProviderPinEntry;
+                    _epcsAddDeviceMessage.MessageDataXML.CurrentState = MessageEpcsSignatureRightsData.EpcsSignatureRightsLifeCycleStates.AmendAddDeviceTargetProvider;
 
                     // All current recipients are removed and only the target provider is added, so
                     // after vouching the message reaches no one else.
@@ -436,7 +436,7 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageEPCS {
         /// ProviderAmendCompleted.
         /// </summary>
         public bool ControlMessageEPCSAmendAddDeviceRequest_MessageCompleted(object sender, EventArgs e) {
-            return _msgEpcsUtils.CanUserCompleteEpcsMessage(_epcsAddDeviceMessage.MessageDataXML.Action, _epcsAddDeviceMessage.MessageDataXML.CurrentState, MessageEpcsSignatureRightsData.EpcsSignatureRightsLifeCycleStates.ProviderAmendCompleted, this.ParentForm);
+            return _msgEpcsUtils.CanUserCompleteEpcsMessage(_epcsAddDeviceMessage.MessageDataXML.Action, _epcsAddDeviceMessage.MessageDataXML.CurrentState, MessageEpcsSignatureRightsData.EpcsSignatureRightsLifeCycleStates.AmendAddDeviceTargetDone, this.ParentForm);
         }
         #endregion Methods
 

@@ -78,7 +78,7 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageEPCS
         /// </summary>
         public override bool SaveData(bool bBypassRequiredCheck)
         {
-            if (_epcsGrantMessage.MessageDataXML.CurrentState == MessageEpcsSignatureRightsData.EpcsSignatureRightsLifeCycleStates.Accepted &&
+            if (_epcsGrantMessage.MessageDataXML.CurrentState == MessageEpcsSignatureRightsData.EpcsSignatureRightsLifeCycleStates.GrantTargetProvider &&
                 _epcsNetProvider != null)
             {
                 MessageBox.Show(ParentForm,
@@ -119,7 +119,7 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageEPCS
             // For the hosted service, the prescriber status is refreshed from the service first so
             // the flags read below reflect it. Any failure is swallowed, and the screen falls back
             // to what is already stored.
-            if (_epcsGrantMessage.MessageDataXML.TargetEpcsPinType == MessageEpcsSignatureRightsData.EpcsPinType.EpcsD3)
+            if (_epcsGrantMessage.MessageDataXML.TargetEpcsPinType == MessageEpcsSignatureRightsData.EpcsPinType.DFG)
             {
                 string username = string.Empty, machinename = string.Empty;
                 ControlFindDatabase.GetLoggedOnUser(out username, out machinename);
@@ -193,13 +193,13 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageEPCS
             // The checks run in priority order and only the first match sets a banner. A message
             // that is already completed stops the flow silently. Even when stopped, the title,
             // expiration text and target PIN type are still filled in.
-            if (_epcsGrantMessage.MessageDataXML.TargetEpcsPinType != MessageEpcsSignatureRightsData.EpcsPinType.EpcsD3)
+            if (_epcsGrantMessage.MessageDataXML.TargetEpcsPinType != MessageEpcsSignatureRightsData.EpcsPinType.DFG)
             {
                 if (_epcsGrantMessage.IsMessageCompleted)
                 {
                     bCanContinue = false;
                 }
-                else if (_epcsGrantMessage.MessageDataXML.CurrentState == MessageEpcsSignatureRightsData.EpcsSignatureRightsLifeCycleStates.Completed)
+                else if (_epcsGrantMessage.MessageDataXML.CurrentState == MessageEpcsSignatureRightsData.EpcsSignatureRightsLifeCycleStates.GrantDone)
                 {
                     _msgEpcsUtils.UpdateWarningBanner(controlWarning, "EPCS Grant Information", "This message has already been processed for " + _epcsGrantMessage.MessageDataXML.ProviderDirectoryProviderName + ".");
                     bCanContinue = false;
@@ -226,7 +226,7 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageEPCS
                     bCanContinue = false;
                 }
                 else if (_msgEpcsUtils.SignerSID(Context, _providerDirectoryTarget.ProviderUid) ==
-                     _msgEpcsUtils.SignerSID(Context, _userPrm.PersonUid) && _epcsGrantMessage.MessageDataXML.CurrentState == MessageEpcsSignatureRightsData.EpcsSignatureRightsLifeCycleStates.Created)
+                     _msgEpcsUtils.SignerSID(Context, _userPrm.PersonUid) && _epcsGrantMessage.MessageDataXML.CurrentState == MessageEpcsSignatureRightsData.EpcsSignatureRightsLifeCycleStates.GrantVouchProvider)
                 {
                     _msgEpcsUtils.UpdateWarningBanner(controlWarning, "EPCS Grant Information", "Provider not authorized to enable EPCS for this provider.  Logged in provider and provider requesting EPCS rights share the same Windows account.");
                     bCanContinue = false;
@@ -236,11 +236,11 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageEPCS
             
                 // The Target radios only show the requested type. For any other value the designer
                 // default (HID) stays checked.
-                if (_epcsGrantMessage.MessageDataXML.TargetEpcsPinType == MessageEpcsSignatureRightsData.EpcsPinType.Device)
+                if (_epcsGrantMessage.MessageDataXML.TargetEpcsPinType == MessageEpcsSignatureRightsData.EpcsPinType.HID)
                 {
                     prmRadioButtonTargetHID.Checked = true;
                 }
-                else if (_epcsGrantMessage.MessageDataXML.TargetEpcsPinType == MessageEpcsSignatureRightsData.EpcsPinType.Usb)
+                else if (_epcsGrantMessage.MessageDataXML.TargetEpcsPinType == MessageEpcsSignatureRightsData.EpcsPinType.USB)
                 {
                     prmRadioButtonTargetUSB.Checked = true;
                 }
@@ -253,7 +253,7 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageEPCS
                 {
                     if (bCanContinue)
                     {
-                        if (_epcsGrantMessage.MessageDataXML.CurrentState == MessageEpcsSignatureRightsData.EpcsSignatureRightsLifeCycleStates.Accepted)
+                        if (_epcsGrantMessage.MessageDataXML.CurrentState == MessageEpcsSignatureRightsData.EpcsSignatureRightsLifeCycleStates.GrantTargetProvider)
                         {
                             // Accepting is limited to the target provider. The signature fields
                             // written by the approver must be present before a device object is
@@ -280,7 +280,7 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageEPCS
                                 _msgEpcsUtils.UpdateWarningBanner(controlWarning, "EPCS Grant Information", "Only the provider requesting EPCS rights can grant EPCS rights.");
                             }
                         }
-                        else if (_epcsGrantMessage.MessageDataXML.CurrentState == MessageEpcsSignatureRightsData.EpcsSignatureRightsLifeCycleStates.Created)
+                        else if (_epcsGrantMessage.MessageDataXML.CurrentState == MessageEpcsSignatureRightsData.EpcsSignatureRightsLifeCycleStates.GrantVouchProvider)
                         {
                             // Vouching is limited to a logged-in user who holds an active EPCS
                             // record.
@@ -405,12 +405,12 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageEPCS
 
         private void UpdateViewTitleAndButtonCaption(MessageEpcsSignatureRightsData.EpcsSignatureRightsLifeCycleStates currentState)
         {
-            if (currentState == MessageEpcsSignatureRightsData.EpcsSignatureRightsLifeCycleStates.Accepted)
+            if (currentState == MessageEpcsSignatureRightsData.EpcsSignatureRightsLifeCycleStates.GrantTargetProvider)
             {
                 prmLabelTitle.Text = "Accepting EPCS rights to the following provider:";
                 prmButtonGrantEPCSRights.Text = "Accept EPCS Rights";
             }
-            else if (currentState == MessageEpcsSignatureRightsData.EpcsSignatureRightsLifeCycleStates.Created)
+            else if (currentState == MessageEpcsSignatureRightsData.EpcsSignatureRightsLifeCycleStates.GrantVouchProvider)
             {
                 prmLabelTitle.Text = "Approving EPCS rights to the following provider:";
                 prmButtonGrantEPCSRights.Text = "Approve EPCS Rights";
@@ -476,7 +476,7 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageEPCS
 
             // An unspecified PIN type is allowed only when the message marks the first EPCS
             // provider.
-            if (_epcsGrantMessage.MessageDataXML.EpcsSignaturePinType == MessageEpcsSignatureRightsData.EpcsPinType.Unspecified &&
+            if (_epcsGrantMessage.MessageDataXML.EpcsSignaturePinType == MessageEpcsSignatureRightsData.EpcsPinType.None &&
                 !_epcsGrantMessage.MessageDataXML.IsFirstProviderEpcs)
             {
                 _msgEpcsUtils.UpdateWarningBanner(controlWarning, "EPCS Grant Error", "Vouching EPCS PIN Type is invalid.");
@@ -496,13 +496,13 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageEPCS
             {
                 prmPanelEpcsPinType.Visible = true;
 
-                if (_epcsGrantMessage.MessageDataXML.TargetEpcsPinType == MessageEpcsSignatureRightsData.EpcsPinType.Device)
+                if (_epcsGrantMessage.MessageDataXML.TargetEpcsPinType == MessageEpcsSignatureRightsData.EpcsPinType.HID)
                 {
                     // Setting Checked raises EpcsPinType_CheckedChanged, which clears and
                     // re-enables the credential boxes for that type.
                     prmRadioButtonHID.Checked = true;
                 }
-                else if (_epcsGrantMessage.MessageDataXML.TargetEpcsPinType == MessageEpcsSignatureRightsData.EpcsPinType.Usb)
+                else if (_epcsGrantMessage.MessageDataXML.TargetEpcsPinType == MessageEpcsSignatureRightsData.EpcsPinType.USB)
                 {
                     prmRadioButtonUSB.Checked = true;
                 }
@@ -540,7 +540,7 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageEPCS
             {
                 EpcsNetMessageService.EpcsNetDeviceSignResult result = null;
 
-                if (_epcsGrantMessage.MessageDataXML.CurrentState == MessageEpcsSignatureRightsData.EpcsSignatureRightsLifeCycleStates.Accepted)
+                if (_epcsGrantMessage.MessageDataXML.CurrentState == MessageEpcsSignatureRightsData.EpcsSignatureRightsLifeCycleStates.GrantTargetProvider)
                 {
                     using (new PrmCursor(ParentForm))
                     {
@@ -569,14 +569,14 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageEPCS
                     }
 
                     _epcsGrantMessage.MessageDataXML.CurrentState =
-                        MessageEpcsSignatureRightsData.EpcsSignatureRightsLifeCycleStates.Completed;
+                        MessageEpcsSignatureRightsData.EpcsSignatureRightsLifeCycleStates.GrantDone;
 
                     _epcsNetMessageService.EpcsGrantPostProcessing(_providerDirectoryTarget.ProviderUid, Context);
 
                     MessageBox.Show(ParentForm, "EPCS rights have been successfully granted to " + _epcsGrantMessage.MessageDataXML.ProviderDirectoryProviderName + ".", "Grant EPCS Rights");
                     ((FormMessage) ParentForm)._buttonComplete_Click(this, EventArgs.Empty);
                 }
-                else if (_epcsGrantMessage.MessageDataXML.CurrentState == MessageEpcsSignatureRightsData.EpcsSignatureRightsLifeCycleStates.Created)
+                else if (_epcsGrantMessage.MessageDataXML.CurrentState == MessageEpcsSignatureRightsData.EpcsSignatureRightsLifeCycleStates.GrantVouchProvider)
                 {
                     using (new PrmCursor(ParentForm))
                     {
@@ -607,20 +607,20 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageEPCS
 
                     // Only one radio can be checked; the guard at the top of this handler rules
                     // out neither, so Unspecified is never stored from here.
-                    var pinType = MessageEpcsSignatureRightsData.EpcsPinType.Unspecified;
+                    var pinType = MessageEpcsSignatureRightsData.EpcsPinType.None;
                     if (prmRadioButtonUSB.Checked)
                     {
-                        pinType = MessageEpcsSignatureRightsData.EpcsPinType.Usb;
+                        pinType = MessageEpcsSignatureRightsData.EpcsPinType.USB;
                     }
                     if (prmRadioButtonHID.Checked)
                     {
-                        pinType = MessageEpcsSignatureRightsData.EpcsPinType.Device;
+                        pinType = MessageEpcsSignatureRightsData.EpcsPinType.HID;
                     }
 
                     _epcsGrantMessage.MessageDataXML.EpcsSignaturePinType = pinType;
 
                     _epcsGrantMessage.MessageDataXML.CurrentState =
-                        MessageEpcsSignatureRightsData.EpcsSignatureRightsLifeCycleStates.Accepted;
+                        MessageEpcsSignatureRightsData.EpcsSignatureRightsLifeCycleStates.GrantTargetProvider;
 
                     // Reset the users to just the target provider
                     var messageUsers = new MessageUserFactory(Context).Find("MessageUid={0}", _epcsGrantMessage.MessageUid);
@@ -719,7 +719,7 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageEPCS
         public bool ControlMessageEPCSGrantRequest_MessageCompleted(object sender, EventArgs e)
         {
             // Messages that are imported from the service already have been completed
-            if (_epcsGrantMessage.MessageDataXML.TargetEpcsPinType == MessageEpcsSignatureRightsData.EpcsPinType.EpcsD3)
+            if (_epcsGrantMessage.MessageDataXML.TargetEpcsPinType == MessageEpcsSignatureRightsData.EpcsPinType.DFG)
             {
                 // Hosted service messages are marked completed by the service, so completing them
                 // locally is always allowed.
@@ -727,7 +727,7 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageEPCS
             }
 
             return _msgEpcsUtils.CanUserCompleteEpcsMessage(_epcsGrantMessage.MessageDataXML.Action, _epcsGrantMessage.MessageDataXML.CurrentState,
-                MessageEpcsSignatureRightsData.EpcsSignatureRightsLifeCycleStates.Completed, ParentForm);
+                MessageEpcsSignatureRightsData.EpcsSignatureRightsLifeCycleStates.GrantDone, ParentForm);
         }
 
         private void prmLinkLabelPOB_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)

@@ -900,7 +900,7 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageRx
                         {
                             // Resetting status and transmission info marks the prescription as not
                             // yet processed before it is resent.
-                            retryRvm.Status = RelVisitMedicationBase.Statuss.Pending;
+                            retryRvm.Status = RelVisitMedicationBase.Statuss.Prescribed_Queued;
                             retryRvm.StatusMessage = string.Empty;
                             if (retryRvm.eRxRequest.TransmissionInfo == null)
                                 retryRvm.eRxRequest.TransmissionInfo = new cyviRix.Prm.BusinessObject.NCPDP.TransmissionInfo();
@@ -940,7 +940,7 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageRx
                             rxOb.SetProperty("LastTransmissionAttempt", null);
                             rxOb.SetProperty("SuccessfulTransmissionTimestamp", null);
 
-                            retryRvm.Status = RelVisitMedicationBase.Statuss.Pending;
+                            retryRvm.Status = RelVisitMedicationBase.Statuss.Prescribed_Queued;
                             retryRvm.StatusMessage = string.Empty;
                             retryRvm.eRxStatusUid = SystemGuid.eRxEPCSGold0SignatureRequiredUid;
                             retryRvm.eRxRequest.TransmissionInfo.OrderID = rxOb.TransmissionOutboundUid.ToString("N");
@@ -975,7 +975,7 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageRx
                             var relPatMed = new RelPatientMedicationFactory(this.DataObject.Context).FindObject(this._messageRx.RelPatientMedicationUid);
                             if (relPatMed != null)
                             {
-                                relPatMed.Status = RelPatientMedicationBase.Statuss.Pending;
+                                relPatMed.Status = RelPatientMedicationBase.Statuss.Prescribed_Queued;
                                 relPatMed.StatusMessage = string.Empty;
                                 if (relPatMed.DataXML.TransmissionInfo == null)
                                     relPatMed.DataXML.TransmissionInfo = new cyviRix.Prm.BusinessObject.NCPDP.TransmissionInfo();
@@ -1016,7 +1016,7 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageRx
                                         var retryRvm = this._prescribeService.TransmissionErrorRelVisitMedication(ob, this._messageRx);
                                         if (retryRvm != null)
                                         {
-                                            retryRvm.Status = RelVisitMedicationBase.Statuss.Pending;
+                                            retryRvm.Status = RelVisitMedicationBase.Statuss.Prescribed_Queued;
                                             retryRvm.StatusMessage = string.Empty;
                                         }
 
@@ -1044,7 +1044,7 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageRx
                                             rxOb.SetProperty("LastTransmissionAttempt", null);
                                             rxOb.SetProperty("SuccessfulTransmissionTimestamp", null);
 
-                                            retryRvm.Status = RelVisitMedicationBase.Statuss.Pending;
+                                            retryRvm.Status = RelVisitMedicationBase.Statuss.Prescribed_Queued;
                                             retryRvm.StatusMessage = string.Empty;
                                             retryRvm.eRxStatusUid = SystemGuid.eRxEPCSGold0SignatureRequiredUid;
                                             retryRvm.eRxRequest.TransmissionInfo.ProcessStatus = string.Empty;
@@ -1106,7 +1106,7 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageRx
                                     var retryRvm = this._prescribeService.TransmissionErrorRelVisitMedication(ob, this._messageRx);
                                     if (retryRvm != null)
                                     {
-                                        retryRvm.Status = RelVisitMedicationBase.Statuss.Pending;
+                                        retryRvm.Status = RelVisitMedicationBase.Statuss.Prescribed_Queued;
                                         retryRvm.StatusMessage = string.Empty;
                                     }
 
@@ -1134,7 +1134,7 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageRx
                                         rxOb.SetProperty("LastTransmissionAttempt", null);
                                         rxOb.SetProperty("SuccessfulTransmissionTimestamp", null);
 
-                                        retryRvm.Status = RelVisitMedicationBase.Statuss.Pending;
+                                        retryRvm.Status = RelVisitMedicationBase.Statuss.Prescribed_Queued;
                                         retryRvm.StatusMessage = string.Empty;
                                         retryRvm.eRxStatusUid = SystemGuid.eRxEPCSGold0SignatureRequiredUid;
                                         retryRvm.eRxRequest.TransmissionInfo.ProcessStatus = string.Empty;
@@ -1180,7 +1180,7 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageRx
                     // A cancelled or failed print returns false so the message stays open.
                     if (ClientPrint.PrintPrescription(this, retryRvm, false))
                     {
-                        retryRvm.Status = RelVisitMedicationBase.Statuss.PrintedByUser;
+                        retryRvm.Status = RelVisitMedicationBase.Statuss.PrintedOrFaxed;
                         // The status records that the prescription went out on paper, which stops
                         // it being treated as still pending electronic delivery.
                         retryRvm.StatusMessage = "User printed this prescription; it did not go out electronically.";

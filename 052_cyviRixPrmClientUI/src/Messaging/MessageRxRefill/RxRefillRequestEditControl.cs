@@ -708,7 +708,7 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageRxRefill {
             visitCoSign = newRxRefillVisit.Context.CreateObject<VisitCoSign>();
             visitCoSign.VisitUid = newRxRefillVisit.VisitUid;
             visitCoSign.CosignUid = rxChangeMessageDTO.SupervisingProviderUid;
-            visitCoSign.IsApproved = VisitCoSign.IsApproveds.Undefined;
+            visitCoSign.IsApproved = VisitCoSign.IsApproveds.WaitingForApprove;
             visitCoSign.CompletedUid = cyviRix.Prm.Client.Data.PrmApplication.RuntimeContext.CurrentUserGuid;
             visitCoSign.IsCompleted = newRxRefillVisit.IsCompleted;
             visitCoSign.ForwardDate = DateTime.Now;

@@ -114,7 +114,7 @@ namespace cyviRix.Prm.Client.UI.Mobile.BridgeEventListeners
                 // once.
                 foreach (var remarkType in patientForms.Select(openForm => ((PrmDOForm)openForm).RemarkType).Where(
                              remarkType =>
-                                 remarkType != RemarkTypes.NoRemarkType && !remarkTypes.Contains(remarkType)))
+                                 remarkType != RemarkTypes.Unknown && !remarkTypes.Contains(remarkType)))
                 {
                     remarkTypes.Add(remarkType);
                 }

@@ -214,7 +214,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.EM
 							// control's.
 							if (anicode == "13" || anicode == "14")
 							{
-								this.visitComplexty.PlaceOfServiceDetail = VisitComplexityBase.PlaceOfServiceDetails.Asst_Living_Faclty;
+								this.visitComplexty.PlaceOfServiceDetail = VisitComplexityBase.PlaceOfServiceDetails.ALF;
 							}
 							else if (anicode == "33")
 							{
@@ -242,11 +242,11 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.EM
 
 					// The counseling text goes to whichever time panel matches the stored basis; a
 					// documentation basis leaves both panels unchanged.
-					if (this.BasedOn == VisitComplexityBase.BasedOnTypeIDs.Based_On_Time && !string.IsNullOrEmpty(visitComplexty.CounselingDescription))
+					if (this.BasedOn == VisitComplexityBase.BasedOnTypeIDs.Time && !string.IsNullOrEmpty(visitComplexty.CounselingDescription))
 					{
 						controlBasedOnTime.CounselingDescription = visitComplexty.CounselingDescription;
 					}			
-					else if (this.BasedOn == VisitComplexityBase.BasedOnTypeIDs._2021standard_Time && !string.IsNullOrEmpty(visitComplexty.CounselingDescription))
+					else if (this.BasedOn == VisitComplexityBase.BasedOnTypeIDs.Time2021 && !string.IsNullOrEmpty(visitComplexty.CounselingDescription))
 					{
 						controlEM2021.CounselingDescription = visitComplexty.CounselingDescription;
 					}
@@ -270,15 +270,15 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.EM
 							this.radioButtonDetailNone.Checked = true;
 							break;
 
-						case VisitComplexityBase.PlaceOfServiceDetails.Domiciliary:
+						case VisitComplexityBase.PlaceOfServiceDetails.DOM:
 							this.radioButtonDetailDOM.Checked = true;
 							break;
 
-						case VisitComplexityBase.PlaceOfServiceDetails.Asst_Living_Faclty:
+						case VisitComplexityBase.PlaceOfServiceDetails.ALF:
 							this.radioButtonDetailALF.Checked = true;
 							break;
 
-						case VisitComplexityBase.PlaceOfServiceDetails.Adult_Foster_Care:
+						case VisitComplexityBase.PlaceOfServiceDetails.AFC:
 							this.radioButtonDetailAFC.Checked = true;
 							break;
 					}
@@ -310,14 +310,14 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.EM
 
 					// Both time bases clear the manual PE and history levels. Documentation clears
 					// the counseling text and lets the documentation control save its own fields.
-					if (this.BasedOn == VisitComplexityBase.BasedOnTypeIDs.Based_On_Time)
+					if (this.BasedOn == VisitComplexityBase.BasedOnTypeIDs.Time)
 					{
 						this.visitComplexty.FaceToFaceTime = this.controlBasedOnTime.TimeInMinutes;
 						this.visitComplexty.CounselingDescription = this.controlBasedOnTime.CounselingDescription;
 						this.visitComplexty.PEManualLevelNull = null;
 						this.visitComplexty.HistoryManualLevelNull = null;
 					}
-					else if (this.BasedOn == VisitComplexityBase.BasedOnTypeIDs._2021standard_Time)
+					else if (this.BasedOn == VisitComplexityBase.BasedOnTypeIDs.Time2021)
 					{
 						this.visitComplexty.FaceToFaceTime = this.controlEM2021.TimeInMinutes;
 						this.visitComplexty.CounselingDescription = this.controlEM2021.CounselingDescription;
@@ -341,15 +341,15 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.EM
 					{
 						if (this.radioButtonDetailDOM.Checked)
 						{
-							this.visitComplexty.PlaceOfServiceDetail = VisitComplexityBase.PlaceOfServiceDetails.Domiciliary;
+							this.visitComplexty.PlaceOfServiceDetail = VisitComplexityBase.PlaceOfServiceDetails.DOM;
 						}
 						else if (this.radioButtonDetailALF.Checked)
 						{
-							this.visitComplexty.PlaceOfServiceDetail = VisitComplexityBase.PlaceOfServiceDetails.Asst_Living_Faclty;
+							this.visitComplexty.PlaceOfServiceDetail = VisitComplexityBase.PlaceOfServiceDetails.ALF;
 						}
 						else if (this.radioButtonDetailAFC.Checked)
 						{
-							this.visitComplexty.PlaceOfServiceDetail = VisitComplexityBase.PlaceOfServiceDetails.Adult_Foster_Care;
+							this.visitComplexty.PlaceOfServiceDetail = VisitComplexityBase.PlaceOfServiceDetails.AFC;
 						}
 					}
 				}
@@ -566,22 +566,22 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.EM
 				{
 					if (this.radioButtonTime.Checked)
 					{
-						this.BasedOn = VisitComplexityBase.BasedOnTypeIDs._2021standard_Time;
+						this.BasedOn = VisitComplexityBase.BasedOnTypeIDs.Time2021;
 					}
 					else
 					{
-						this.BasedOn = VisitComplexityBase.BasedOnTypeIDs._2021standard_MDM;
+						this.BasedOn = VisitComplexityBase.BasedOnTypeIDs.DecisionMaking2021;
 					}
 				}
 				else
 				{
 					if (this.radioButtonTime.Checked)
 					{
-						this.BasedOn = VisitComplexityBase.BasedOnTypeIDs.Based_On_Time;
+						this.BasedOn = VisitComplexityBase.BasedOnTypeIDs.Time;
 					}
 					else
 					{
-						this.BasedOn = VisitComplexityBase.BasedOnTypeIDs.Based_On_Documentation;
+						this.BasedOn = VisitComplexityBase.BasedOnTypeIDs.Documentation;
 					}
 				}
 			}
@@ -1482,7 +1482,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.EM
 		}
 
 		[Description("Gets or sets based on documentation.")]
-		[DefaultValue(VisitComplexityBase.BasedOnTypeIDs.Based_On_Documentation)]
+		[DefaultValue(VisitComplexityBase.BasedOnTypeIDs.Documentation)]
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
 		public VisitComplexityBase.BasedOnTypeIDs BasedOn
 		{
@@ -1494,38 +1494,38 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.EM
 				{
 					if (chkBox2021.Checked)
 					{
-						return VisitComplexityBase.BasedOnTypeIDs._2021standard_Time;
+						return VisitComplexityBase.BasedOnTypeIDs.Time2021;
 					}
-					return VisitComplexityBase.BasedOnTypeIDs.Based_On_Time;
+					return VisitComplexityBase.BasedOnTypeIDs.Time;
 				}
 				
 				if (chkBox2021.Checked)
 				{
-					return VisitComplexityBase.BasedOnTypeIDs._2021standard_MDM;
+					return VisitComplexityBase.BasedOnTypeIDs.DecisionMaking2021;
 				}
-				return VisitComplexityBase.BasedOnTypeIDs.Based_On_Documentation;
+				return VisitComplexityBase.BasedOnTypeIDs.Documentation;
 			}
 
 			set
 			{
 				switch (value)
 				{
-					case VisitComplexityBase.BasedOnTypeIDs.Based_On_Time:
+					case VisitComplexityBase.BasedOnTypeIDs.Time:
 						chkBox2021.Checked = false;
 						this.radioButtonTime.Checked = true;
 						break;
 
-					case VisitComplexityBase.BasedOnTypeIDs.Based_On_Documentation:
+					case VisitComplexityBase.BasedOnTypeIDs.Documentation:
 						chkBox2021.Checked = false;
 						this.radioButtonDocumentation.Checked = true;
 						break;
 
-					case VisitComplexityBase.BasedOnTypeIDs._2021standard_Time:
+					case VisitComplexityBase.BasedOnTypeIDs.Time2021:
 						chkBox2021.Checked = false;
 						this.radioButtonTime.Checked = true;
 						break;
 
-					case VisitComplexityBase.BasedOnTypeIDs._2021standard_MDM:
+					case VisitComplexityBase.BasedOnTypeIDs.DecisionMaking2021:
 						chkBox2021.Checked = false;
 						this.radioButtonDocumentation.Checked = true;
 						break;

@@ -110,7 +110,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.EM
                 }
                 else
                 {
-                    VisitComplexity.BasedOnTypeID = VisitComplexityBase.BasedOnTypeIDs.MedicalDecisionMaking;
+                    VisitComplexity.BasedOnTypeID = VisitComplexityBase.BasedOnTypeIDs.DecisionMaking2021;
                 }
             }
         }

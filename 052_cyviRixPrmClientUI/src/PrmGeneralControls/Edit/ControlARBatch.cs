@@ -223,18 +223,18 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             //Notes: Batch Grid -> 'Edit' button is the only pathway for marking Batch Complete
             //The 'Edit' button is enabled via the Batch SecurityMask.Modify flag (located in 'VFAR_Batch' table in DB)
             //
-            if (arbatch.ARBatchState != ARBatchStateEnum.Locked && arbatch.ARBatchState != ARBatchStateEnum.Closed && BatchSecurityMask.Complete)
+            if (arbatch.ARBatchState != ARBatchStateEnum.Complete && arbatch.ARBatchState != ARBatchStateEnum.Closed && BatchSecurityMask.Complete)
             {
                 _chkComplete.Enabled = true;
             }
 
             //Additional right to mark Batch Complete when Batch is Locked (ABT-137)
-            if (arbatch.ARBatchState == ARBatchStateEnum.Locked && arbatch.ARBatchState != ARBatchStateEnum.Closed && BatchSecurityMask.Override)
+            if (arbatch.ARBatchState == ARBatchStateEnum.Complete && arbatch.ARBatchState != ARBatchStateEnum.Closed && BatchSecurityMask.Override)
             {
                 _chkComplete.Enabled = true;
             }
 
-            if (arbatch.ARBatchState != ARBatchStateEnum.Locked && arbatch.ARBatchState != ARBatchStateEnum.Closed)
+            if (arbatch.ARBatchState != ARBatchStateEnum.Complete && arbatch.ARBatchState != ARBatchStateEnum.Closed)
             {
                 if (BatchSecurityMask.Modify || BatchSecurityMask.Override)
                     _chkDefaultBatch.Enabled = true;

@@ -135,7 +135,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
         {
             using (ObjectContext objectContext = PrmApplication.ApplicationContext.CreateDefaultObjectContext())
             {
-                if (RequestDisclosureReason(objectContext, this.DocumentName, RecordDisclosureAudit.DisclosureMethods.Printed))
+                if (RequestDisclosureReason(objectContext, this.DocumentName, RecordDisclosureAudit.DisclosureMethods.Print))
                 {
                     // Output happens only if the dialog returned OK and the audit was created.
                     textControl.Print("CompleteChartFor" + patientFindControl.Text);
@@ -147,7 +147,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
         {
             using (ObjectContext objectContext = PrmApplication.ApplicationContext.CreateDefaultObjectContext())
             {
-                if (RequestDisclosureReason(objectContext, this.DocumentName, RecordDisclosureAudit.DisclosureMethods.Electronic))
+                if (RequestDisclosureReason(objectContext, this.DocumentName, RecordDisclosureAudit.DisclosureMethods.SaveToFile))
                 {
                     textControl.Save();
                 }
@@ -186,7 +186,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
                      Guid.Empty,
                      dlgDisclosureReason.DisclosureReason,
                      templateName,
-                     RecordDisclosureAudit.DisclosureTypes.Clinical, // fixed for Chart
+                     RecordDisclosureAudit.DisclosureTypes.ClinicalSummary, // fixed for Chart
                      disclosureMethods);
 
                 if (context.HasChanges == true)
@@ -236,11 +236,11 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
                 creationData.DocumentName = documentName;
                 creationData.SetDisclosureReason(disclosureReason);
                 string appendedDescription = string.Empty;
-                if (RecordDisclosureAudit.DisclosureMethods.Printed == disclosureMethod)
+                if (RecordDisclosureAudit.DisclosureMethods.Print == disclosureMethod)
                 {
                     appendedDescription = $"Printed {creationData.DocumentName} {DateTime.Now.ToShortDateString()}";
                 }
-                else if (RecordDisclosureAudit.DisclosureMethods.Electronic == disclosureMethod)
+                else if (RecordDisclosureAudit.DisclosureMethods.SaveToFile == disclosureMethod)
                 {
                     appendedDescription = $"Saved to file {creationData.DocumentName} {DateTime.Now.ToShortDateString()}";
                 }

@@ -510,7 +510,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 			RelDpnGroupOrderAction relDpnGroupOrderAction = (RelDpnGroupOrderAction)dataObjectParm.EO;
 			switch (relDpnGroupOrderAction.OrderActionTable)
 			{
-				case RelDpnGroupOrderAction.OrderActionTables.MessageType:
+				case RelDpnGroupOrderAction.OrderActionTables.ListMessageType:
 				    this.findTextControlTypeUid.SetSelectedItem(relDpnGroupOrderAction.MessageTypeUid);
 				    if (relDpnGroupOrderAction.MessageTypeUid != Guid.Empty)
 				    {
@@ -539,7 +539,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
                         this.findTextControlFailureOrderAction.Visible = false;
 			        }
 					break;
-				case RelDpnGroupOrderAction.OrderActionTables.FaxServer:
+				case RelDpnGroupOrderAction.OrderActionTables.ListFaxServer:
 				    this.findTextControlTypeUid.SetSelectedItem(relDpnGroupOrderAction.FaxServerUid);
 				    if (relDpnGroupOrderAction.FaxServerUid != Guid.Empty)
 				    {
@@ -556,7 +556,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
                     this.prmLinkLabelFailureOrderAction.Visible = false;
                     this.findTextControlFailureOrderAction.Visible = false;
 					break;
-				case RelDpnGroupOrderAction.OrderActionTables.ProductParameter:
+				case RelDpnGroupOrderAction.OrderActionTables.ListProductParameter:
 				    this.findTextControlTypeUid.SetSelectedItem(relDpnGroupOrderAction.ProductParameterUid);
 				    if (relDpnGroupOrderAction.ProductParameterUid != Guid.Empty)
 				    {
@@ -916,7 +916,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 		    // Each branch empties the three other uid fields before setting the chosen one, so at
 		    // most one of the four is non-empty at a time.
 		    RelDpnGroupOrderAction.OrderActionTables uidType = relDpnGroupOrderAction.OrderActionTable;
-            if (uidType == RelDpnGroupOrderAction.OrderActionTables.MessageType)
+            if (uidType == RelDpnGroupOrderAction.OrderActionTables.ListMessageType)
             {
                 this.prmCheckBoxAutoSendWithFailure.Visible = false;
                 this.prmCheckBoxAutoSendWithFailure.Enabled = false;
@@ -943,7 +943,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
                 this.findTextControlMessageSubType.ControlContext.Add(ListMessageSubType.PropertyNames.MessageTypeUid, relDpnGroupOrderAction.MessageTypeUid, true, true);
                 this.findTextControlMessageSubType.LoadData(Guid.Empty);
             }
-            else if (uidType == RelDpnGroupOrderAction.OrderActionTables.FaxServer)
+            else if (uidType == RelDpnGroupOrderAction.OrderActionTables.ListFaxServer)
             {
                 this.prmCheckBoxAutoSendWithFailure.Visible = false;
                 this.prmCheckBoxAutoSendWithFailure.Enabled = false;
@@ -965,7 +965,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
                 this.findTextControlHeaderFormattingTemplate.Visible = false;
                 this.findTextControlBodyFormattingTemplate.Visible = false;
             }
-            else if (uidType == RelDpnGroupOrderAction.OrderActionTables.ProductParameter)
+            else if (uidType == RelDpnGroupOrderAction.OrderActionTables.ListProductParameter)
             {
                 relDpnGroupOrderAction.MessageTypeUid = Guid.Empty;
                 relDpnGroupOrderAction.HL7PartnerMessageUid = Guid.Empty;
@@ -1042,13 +1042,13 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
                         var relDpnGroupOrderAction2 = result[0];
                         switch (relDpnGroupOrderAction2.OrderActionTable)
                         {
-                            case RelDpnGroupOrderAction.OrderActionTables.MessageType:
+                            case RelDpnGroupOrderAction.OrderActionTables.ListMessageType:
                                 this.findTextControlFailureOrderAction.SetSelectedItem(relDpnGroupOrderAction2.MessageTypeUid);
                                 break;
-                            case RelDpnGroupOrderAction.OrderActionTables.FaxServer:
+                            case RelDpnGroupOrderAction.OrderActionTables.ListFaxServer:
                                 this.findTextControlFailureOrderAction.SetSelectedItem(relDpnGroupOrderAction2.FaxServerUid);
                                 break;
-                            case RelDpnGroupOrderAction.OrderActionTables.ProductParameter:
+                            case RelDpnGroupOrderAction.OrderActionTables.ListProductParameter:
                                 this.findTextControlFailureOrderAction.SetSelectedItem(relDpnGroupOrderAction2.ProductParameterUid);
                                 break;
                             case RelDpnGroupOrderAction.OrderActionTables.HL7PartnerMessage:

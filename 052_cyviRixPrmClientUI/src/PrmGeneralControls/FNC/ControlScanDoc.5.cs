@@ -5,7 +5,6 @@ using System.Deployment.Application;
 using FarPoint.Win.Spread.CellType;
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.Model;
-using OWT = Microsoft.Office.Interop.Word;
 using TXTextControl;
 
 using Neo.Core;

@@ -1567,7 +1567,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Filters
                 // Only batches in the AtFilingAndSecondarySecured state are checked for reassign
                 // permission, each batch once. Rows in other states pass straight to the batch
                 // dialog.
-                if (sp.ARBatchState == ARBatchStateEnum.AtFilingAndSecondarySecured && !rowsToChange.Contains(sp.ARBatch))
+                if (sp.ARBatchState == ARBatchStateEnum.Complete && !rowsToChange.Contains(sp.ARBatch))
                     rowsToChange.Add(sp.ARBatch);
             }
 

@@ -127,7 +127,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Filters
 			ARBatch arBatch = new ARBatchFactory(objectContextToPullDefaultBatchInto).FindObject(batchUid);
 			if (arBatch != null)
 			{
-				if (arBatch.ARBatchState == ARBatchStateEnum.Open || arBatch.ARBatchState == ARBatchStateEnum.TemporarilyIncomplete)
+				if (arBatch.ARBatchState == ARBatchStateEnum.Open || arBatch.ARBatchState == ARBatchStateEnum.Open)
 				{
 					return batchUid;
 				}

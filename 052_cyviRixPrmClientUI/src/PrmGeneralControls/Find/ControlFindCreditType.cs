@@ -27,7 +27,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
             System.Collections.ArrayList exclusionList = new System.Collections.ArrayList();
 
             // None means no restriction, so the list stays empty and nothing is hidden.
-            if (allowableTypes != ListCreditType.TransactionTypes.None)
+            if (allowableTypes != ListCreditType.TransactionTypes.All)
             {
                 exclusionList.Add(SystemGuid.TransactionType_Payment);
                 exclusionList.Add(SystemGuid.TransactionType_Adjustment);
@@ -75,7 +75,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
             InitializeComponent();
             // When "TransactionTypes" is absent, the default is None, which means every type is
             // offered.
-            ListCreditType.TransactionTypes allowableTypes = ListCreditType.TransactionTypes.None;
+            ListCreditType.TransactionTypes allowableTypes = ListCreditType.TransactionTypes.All;
             if (ControlContext.Contains("TransactionTypes"))
             {
                 allowableTypes = (ListCreditType.TransactionTypes)ControlContext["TransactionTypes"];
@@ -106,13 +106,13 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
         /// </summary>
         public static void AppendFindQualifierContext(bool fromControlFindBase, ControlContext controlContext, DynamicQualifier qualifier, System.Collections.ArrayList udfParameters)
         {
-            ListCreditType.TransactionTypes allowableTypes = ListCreditType.TransactionTypes.None;
+            ListCreditType.TransactionTypes allowableTypes = ListCreditType.TransactionTypes.All;
             if (controlContext.Contains("TransactionTypes"))
             {
                 allowableTypes = (ListCreditType.TransactionTypes)controlContext["TransactionTypes"];
             }
 
-            if (allowableTypes != ListCreditType.TransactionTypes.None)
+            if (allowableTypes != ListCreditType.TransactionTypes.All)
             {
                 qualifier.BeginGroupCondition(DynamicQualifier.ConjunctorType.Or);
                 if ((int)ListCreditType.TransactionTypes.Payment == ((int)ListCreditType.TransactionTypes.Payment & (int)allowableTypes))

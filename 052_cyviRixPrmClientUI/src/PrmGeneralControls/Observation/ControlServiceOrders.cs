@@ -176,14 +176,14 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Observation
                     }
 
                     System.Guid observationOrderUid = System.Guid.Empty;
-                    if (vrt.RPNResultTypeID == (short)ViewResultTracking.RPNResultType.ObservationOrder)
+                    if (vrt.RPNResultTypeID == (short)RPNResultType.ObservationOrder)
                     {
                         observationOrderUid = vrt.RPNResultUid;
                     }
 
                     System.Guid attachmentsUid = System.Guid.Empty;
-                    if ((vrt.RPNResultTypeID == (short)ViewResultTracking.RPNResultType.DocumentsAttachments) ||
-                        (vrt.RPNResultTypeID == (short)ViewResultTracking.RPNResultType.ImagesAttachments))
+                    if ((vrt.RPNResultTypeID == (short)RPNResultType.VisitAttachment) ||
+                        (vrt.RPNResultTypeID == (short)RPNResultType.PatientAttachment))
                     {
                         attachmentsUid = vrt.RPNResultUid;
                     }
@@ -352,37 +352,37 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Observation
             // status descending.
             fetch.SortOrderings = new PropertyComparer[]
             {
-                new PropertyComparer(ViewResultTracking.ColumnNames.VisitDate, SortDirection.Descending),
-                new PropertyComparer(ViewResultTracking.ColumnNames.DueDate, SortDirection.Descending),
-                new PropertyComparer(ViewResultTracking.ColumnNames.UrgencyDisplayOrder, SortDirection.Ascending),
-                new PropertyComparer(ViewResultTracking.ColumnNames.Status, SortDirection.Descending)
+                new PropertyComparer(ViewResultTracking.PropertyNames.VisitDate, SortDirection.Descending),
+                new PropertyComparer(ViewResultTracking.PropertyNames.DueDate, SortDirection.Descending),
+                new PropertyComparer(ViewResultTracking.PropertyNames.UrgencyDisplayOrder, SortDirection.Ascending),
+                new PropertyComparer(ViewResultTracking.PropertyNames.Status, SortDirection.Descending)
             };
 
             DynamicQualifier dq = new DynamicQualifier();
             // Only the appointment's patient is queried; this needs InitDOControl to have set
             // _appointment, or the dereference throws.
-            dq.AppendCondition(ViewResultTracking.ColumnNames.PatientUid, _appointment.PatientUid);
-            // Unchecked hides orders whose result status is RVUVerified, so "approved" means
+            dq.AppendCondition(ViewResultTracking.PropertyNames.PatientUid, _appointment.PatientUid);
+            // Unchecked hides orders whose result status is APPROVED, so "approved" means
             // verified here.
             if (this.cbShowApprovedOrders.Checked == false)
             {
-                dq.AppendCondition(ViewResultTracking.ColumnNames.ResultStatusID, DynamicQualifier.ComparisonType.NotEqual, (short)ViewResultTracking.ResultStatus.RVUVerified);
+                dq.AppendCondition(ViewResultTracking.PropertyNames.ResultStatusID, DynamicQualifier.ComparisonType.NotEqual, (short)ObservationOrder.ResultStatusEnum.APPROVED);
             }
             // Unchecked limits rows to the appointment's provider; checked drops the provider
             // condition entirely.
             if (this.cbShowAllProvidersOrders.Checked == false)
             {
-                dq.AppendCondition(ViewResultTracking.ColumnNames.ProviderUid, _appointment.ProviderUid);
+                dq.AppendCondition(ViewResultTracking.PropertyNames.ProviderUid, _appointment.ProviderUid);
             }
             // Only observation-order rows are fetched, so the document and image attachment paths
             // in spdMain_CellClick are not reached through this query.
-            dq.AppendCondition(ViewResultTracking.ColumnNames.RPNResultTypeID, (short)ViewResultTracking.RPNResultType.ObservationOrder);
+            dq.AppendCondition(ViewResultTracking.PropertyNames.RPNResultTypeID, (short)RPNResultType.ObservationOrder);
 
             // The two OrderType conditions sit in their own group so the group's conjunctor
             // governs just "SO" and "SP" and not the conditions above.
             dq.BeginGroupCondition(Neo.Core.Qualifiers.DynamicQualifier.ConjunctorType.And);
-            dq.AppendCondition(ViewResultTracking.ColumnNames.OrderType, "SO");
-            dq.AppendCondition(ViewResultTracking.ColumnNames.OrderType, "SP");
+            dq.AppendCondition(ViewResultTracking.PropertyNames.OrderType, "SO");
+            dq.AppendCondition(ViewResultTracking.PropertyNames.OrderType, "SP");
             dq.EndGroupCondition();      
 
             fetch.Qualifier = dq.Qualifer;
@@ -408,16 +408,16 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Observation
             foreach (ViewResultTracking vrt in vrList)
             {
                 this.spdMain.ActiveSheet.Cells[rowIndex, Orders_ColumnNumbers.VisitDate].CellType = tCell;
-                this.spdMain.ActiveSheet.Cells[rowIndex, Orders_ColumnNumbers.VisitDate].Text = vrt.IsDBNullValue(ViewResultTracking.ColumnNames.VisitDate) ? string.Empty : vrt.VisitDate.ToString("MM/dd/yyyy");
+                this.spdMain.ActiveSheet.Cells[rowIndex, Orders_ColumnNumbers.VisitDate].Text = vrt.IsDBNullValue(ViewResultTracking.PropertyNames.VisitDate) ? string.Empty : vrt.VisitDate.ToString("MM/dd/yyyy");
                 this.spdMain.ActiveSheet.Cells[rowIndex, Orders_ColumnNumbers.DueDate].CellType = tCell;
-                this.spdMain.ActiveSheet.Cells[rowIndex, Orders_ColumnNumbers.DueDate].Text = vrt.IsDBNullValue(ViewResultTracking.ColumnNames.DueDate) ? string.Empty : vrt.DueDate.ToString("MM/dd/yyyy");
+                this.spdMain.ActiveSheet.Cells[rowIndex, Orders_ColumnNumbers.DueDate].Text = vrt.IsDBNullValue(ViewResultTracking.PropertyNames.DueDate) ? string.Empty : vrt.DueDate.ToString("MM/dd/yyyy");
                 this.spdMain.ActiveSheet.Cells[rowIndex, Orders_ColumnNumbers.Provider].CellType = tCell;
-                this.spdMain.ActiveSheet.Cells[rowIndex, Orders_ColumnNumbers.Provider].Text = vrt.IsDBNullValue(ViewResultTracking.ColumnNames.ProviderName) ? string.Empty : vrt.ProviderName;
+                this.spdMain.ActiveSheet.Cells[rowIndex, Orders_ColumnNumbers.Provider].Text = vrt.IsDBNullValue(ViewResultTracking.PropertyNames.ProviderName) ? string.Empty : vrt.ProviderName;
                 this.spdMain.ActiveSheet.Cells[rowIndex, Orders_ColumnNumbers.Provider].HorizontalAlignment = CellHorizontalAlignment.Left;
                 this.spdMain.ActiveSheet.Cells[rowIndex, Orders_ColumnNumbers.ResultStatus].CellType = tCell;
-                this.spdMain.ActiveSheet.Cells[rowIndex, Orders_ColumnNumbers.ResultStatus].Text = vrt.IsDBNullValue(ViewResultTracking.ColumnNames.Status) ? string.Empty : vrt.Status;
+                this.spdMain.ActiveSheet.Cells[rowIndex, Orders_ColumnNumbers.ResultStatus].Text = vrt.IsDBNullValue(ViewResultTracking.PropertyNames.Status) ? string.Empty : vrt.Status;
                 this.spdMain.ActiveSheet.Cells[rowIndex, Orders_ColumnNumbers.Urgency].CellType = tCell;
-                this.spdMain.ActiveSheet.Cells[rowIndex, Orders_ColumnNumbers.Urgency].Text = vrt.IsDBNullValue(ViewResultTracking.ColumnNames.UrgencyName) ? string.Empty : vrt.UrgencyName;
+                this.spdMain.ActiveSheet.Cells[rowIndex, Orders_ColumnNumbers.Urgency].Text = vrt.IsDBNullValue(ViewResultTracking.PropertyNames.UrgencyName) ? string.Empty : vrt.UrgencyName;
 
                 // Urgency display orders 1 and 2 are drawn red on yellow; they are also the first
                 // ones in the ascending sort.
@@ -434,7 +434,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Observation
                 abnormalFlag = string.Empty;
                 // Flag codes are compared upper-cased, so "c" and "C" both read as Critical; an
                 // unknown code leaves the cell empty and uncoloured.
-                if (vrt.IsDBNullValue(ViewResultTracking.ColumnNames.AbnormalFlagCode) == false)
+                if (vrt.IsDBNullValue(ViewResultTracking.PropertyNames.AbnormalFlagCode) == false)
                 {
                     if (vrt.AbnormalFlagCode.ToUpper() == "C") //critical
                     {
@@ -473,10 +473,10 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Observation
                 composedVisitProcedure = string.Empty;
                 // With no procedure name the attachment type is used; if both are null the cell
                 // stays plain text and cannot be clicked.
-                if (vrt.IsDBNullValue(ViewResultTracking.ColumnNames.VisitProcedureName))
+                if (vrt.IsDBNullValue(ViewResultTracking.PropertyNames.VisitProcedureName))
                 {
                     //may be an attachment/document
-                    if (vrt.IsDBNullValue(ViewResultTracking.ColumnNames.AttachmentType) == false)
+                    if (vrt.IsDBNullValue(ViewResultTracking.PropertyNames.AttachmentType) == false)
                     {
                         composedVisitProcedure = vrt.AttachmentType.Trim();
                     }

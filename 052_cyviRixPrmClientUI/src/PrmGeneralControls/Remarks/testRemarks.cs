@@ -113,11 +113,11 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Remarks
 
                 if (PatientOrMember == 1)
                 {
-                    BaseControls.ControlRemarks.DisplayRemarks(this, person.PersonUid, Interfaces.RemarkTypes.Patient);
+                    BaseControls.ControlRemarks.DisplayRemarks(this, person.PersonUid, Interfaces.RemarkTypes.Demographic);
                 }
                 else
                 {
-                    BaseControls.ControlRemarks.DisplayRemarks(this, person.PersonUid, Interfaces.RemarkTypes.Member);
+                    BaseControls.ControlRemarks.DisplayRemarks(this, person.PersonUid, Interfaces.RemarkTypes.Demographic);
                 }
             }
         }

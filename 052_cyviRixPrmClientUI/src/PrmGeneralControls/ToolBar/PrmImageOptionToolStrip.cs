@@ -365,19 +365,19 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.ToolBar
         else
         {
           this.Visible = true;
-          this.trackBar.Visible = ((this._supportedOptions & AttachmentViewerSupportedOptions.Zoom)
-                                    == AttachmentViewerSupportedOptions.Zoom);
+          this.trackBar.Visible = ((this._supportedOptions & AttachmentViewerSupportedOptions.ZoomMode)
+                                    == AttachmentViewerSupportedOptions.ZoomMode);
 
-          this.buttonFlipHorizontal.Visible = ((this._supportedOptions & AttachmentViewerSupportedOptions.Flip)
-            == AttachmentViewerSupportedOptions.Flip);
-          this.buttonFlipVertical.Visible = ((this._supportedOptions & AttachmentViewerSupportedOptions.Flip)
-            == AttachmentViewerSupportedOptions.Flip);
-          this.buttonScrollMode.Visible = ((this._supportedOptions & AttachmentViewerSupportedOptions.ScrollMode)
-            == AttachmentViewerSupportedOptions.ScrollMode);
-          this.buttonRotateLeft.Visible = ((this._supportedOptions & AttachmentViewerSupportedOptions.Rotate)
-            == AttachmentViewerSupportedOptions.Rotate);
-          this.buttonRotateRight.Visible = ((this._supportedOptions & AttachmentViewerSupportedOptions.Rotate)
-            == AttachmentViewerSupportedOptions.Rotate);
+          this.buttonFlipHorizontal.Visible = ((this._supportedOptions & AttachmentViewerSupportedOptions.Flipping)
+            == AttachmentViewerSupportedOptions.Flipping);
+          this.buttonFlipVertical.Visible = ((this._supportedOptions & AttachmentViewerSupportedOptions.Flipping)
+            == AttachmentViewerSupportedOptions.Flipping);
+          this.buttonScrollMode.Visible = ((this._supportedOptions & AttachmentViewerSupportedOptions.InteractiveMode)
+            == AttachmentViewerSupportedOptions.InteractiveMode);
+          this.buttonRotateLeft.Visible = ((this._supportedOptions & AttachmentViewerSupportedOptions.Rotating)
+            == AttachmentViewerSupportedOptions.Rotating);
+          this.buttonRotateRight.Visible = ((this._supportedOptions & AttachmentViewerSupportedOptions.Rotating)
+            == AttachmentViewerSupportedOptions.Rotating);
         }
       }
     }

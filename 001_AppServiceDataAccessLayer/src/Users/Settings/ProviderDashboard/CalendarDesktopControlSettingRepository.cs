@@ -5,6 +5,7 @@ using System.Xml.Linq;
 using AppService.Caching.InMemory;
 using AppService.Core.Models.Users.Settings.ProviderDashboard;
 using AppService.Core.Repositories;
+using AppService.Frameworks.Core.Extensions;
 using cyviRix.Framework.Interfaces;
 using cyviRix.FrameworkBO.Interfaces;
 using cyviRix.Prm.BusinessObject;
@@ -57,7 +58,9 @@ namespace AppService.DataAccessLayer.Users.Settings.ProviderDashboard
 
 				var fetchIds = calendarIds.SelectMany(e => e.CalendarIds).ToList();
 
-				var calendars = _calendarRepository.GetCalendarsByIds(fetchIds, context);
+				var calendarFactory = new ListCalendarFactory(context);
+				var calendars = fetchIds.Select(id => calendarFactory.FindFirst("CalendarUid = {0}", id)).Where(c => c != null)
+					.MapType<AppService.Core.Models.Appointments.SubTypes.CalendarDto>().ToList();
 
 
 				return calendarIds

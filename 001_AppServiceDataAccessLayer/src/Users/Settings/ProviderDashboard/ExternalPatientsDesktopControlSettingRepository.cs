@@ -67,7 +67,7 @@ namespace AppService.DataAccessLayer.Users.Settings.ProviderDashboard
 
                 // Filter ids are resolved in a single call for all tiles rather than one lookup
                 // per tile.
-                var externalPatientFilters = _listRepository.GetExternalPatientFilters(filterIds);
+                var externalPatientFilters = _listRepository.GetExternalPatientFilters().Where(f => filterIds.Contains(f.Id)).ToList();
 
                 // Cross reference back to the users control setting zindex, order and column.
                 return externalFilters.Select(e =>

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Xml.Linq;
 using AppService.Caching.InMemory;
 using AppService.Core.Models.Users.Settings.ProviderDashboard;
 using AppService.Core.Repositories;

@@ -105,6 +105,10 @@ namespace AppService.DomainLayer.Messages.Common.Entities
 
         public bool AutoComplete { get; set; }
 
+        public IEnumerable<global::AppService.Frameworks.DomainModels.DomainModels.Rules.IDomainRuleResult> InitialRuleViolations { get; set; }
+
+        public bool? HasInitialRuleViolations => InitialRuleViolations == null ? (bool?)null : global::System.Linq.Enumerable.Any(InitialRuleViolations, x => !x.IsValid);
+
         public PatientValue Patient { get; set; }
         public Guid? LastReadById { get; set; }
 

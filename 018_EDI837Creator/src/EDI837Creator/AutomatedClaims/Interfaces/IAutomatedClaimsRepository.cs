@@ -1,4 +1,3 @@
-using cyviRix.Framework.BusinessObject;
 using cyviRix.Framework.Interfaces;
 using cyviRix.Prm.BusinessObject;
 using log4net;

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 
 using Neo.Core;
-using Neo.ApplicationFramework.Interfaces;
 using Neo.Framework;
 
 using cyviRix.Prm.BusinessObject;

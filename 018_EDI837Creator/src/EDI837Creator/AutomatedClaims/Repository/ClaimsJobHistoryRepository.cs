@@ -1,5 +1,4 @@
 using Neo.Core;
-using Neo.ApplicationFramework.Interfaces;
 using Neo.Framework;
 
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using Neo.Core;
-using cyviRix.Framework.BusinessObject;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Framework.Interfaces;
 using cyviRix.Framework.Xml;
@@ -435,8 +434,7 @@ namespace EDI837Creator.AutomatedClaims.Repository
 
             foreach (Provider pr in provList)
             {
-               IEntityObjectList<Provider> claimProviderList = ObjectContext.EntityMapFactory.CreateEntityList<Provider>();
-               SuperbillList.Find(claimProviderList, "ClaimingProviderUid = {0}", new object[] { pr.PersonUid });
+               IEntityObjectList claimProviderList = SuperbillList.Find("ClaimingProviderUid = {0}", new object[] { pr.PersonUid });
                filteredProviderSuperbillList = claimProviderList;
                if (filteredProviderSuperbillList.Count > 0)
                {

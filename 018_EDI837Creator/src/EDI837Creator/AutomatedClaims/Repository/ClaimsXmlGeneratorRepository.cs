@@ -4,7 +4,6 @@ using System.Linq;
 using System.Xml;
 
 using Neo.Core;
-using Neo.ApplicationFramework.Interfaces;
 using Neo.Framework;
 
 using cyviRix.Framework.Interfaces;

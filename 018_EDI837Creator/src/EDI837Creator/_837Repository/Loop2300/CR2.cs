@@ -1,4 +1,3 @@
-using cyviRix.Framework.BusinessObject;
 using cyviRix.Framework.Interfaces;
 using Neo.Core;
 using System;

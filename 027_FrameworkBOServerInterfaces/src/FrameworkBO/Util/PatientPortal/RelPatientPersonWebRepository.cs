@@ -8,7 +8,7 @@ namespace FrameworkBO.Util.PatientPortal
     /// Portal links between patients and the web persons who may see them; changes stay in the context
     /// until the caller saves it.
     /// </summary>
-    public class RelPatientPersonWebRepository
+    public partial class RelPatientPersonWebRepository
     {
         private readonly ObjectContext _objectContext;
 

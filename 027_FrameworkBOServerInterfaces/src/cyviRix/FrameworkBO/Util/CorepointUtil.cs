@@ -2,7 +2,11 @@ using System;
 using System.Configuration;
 using System.Net;
 using System.Text;
+using System.Xml;
+using System.Xml.Linq;
 using cyviRix.Framework.Interfaces;
+using cyviRix.Prm.BusinessObject;
+using Neo.Core;
 
 namespace cyviRix.FrameworkBO.Util
 {
@@ -36,6 +40,33 @@ namespace cyviRix.FrameworkBO.Util
             {
                 throw new InvalidOperationException("The Corepoint interface engine server is not reachable at " + url + ": " + ex.Message, ex);
             }
+        }
+
+        /// <summary>
+        /// Has the engine create the mailbox of the transmission configuration, and saves the mailbox, user name and
+        /// password of the reply on it.
+        /// </summary>
+        public static void SyncCreateMailbox(IDBContext dbContext, ObjectContext objectContext, TransmissionConfiguration tc)
+        {
+            XElement request = new XElement("CreateMailbox", new XElement("MachineID", tc.CorepointMachineID), new XElement("TestMode", tc.TestMode));
+            CorepointNewMailboxInformation mailbox = ParseNewMailboxSettings(CallCorepointSync(dbContext, "CreateMailbox", request.ToString()));
+            tc.CorepointClientID = mailbox.ClientID;
+            tc.CorepointUsername = mailbox.Username;
+            tc.CorepointPassword = mailbox.Password;
+            objectContext.SaveChanges();
+        }
+
+        /// <summary>Reads the DataExchangeSettings reply of a mailbox creation.</summary>
+        public static CorepointNewMailboxInformation ParseNewMailboxSettings(string reply)
+        {
+            XmlDocument document = new XmlDocument();
+            document.LoadXml(reply);
+            return new CorepointNewMailboxInformation
+            {
+                ClientID = document.SelectSingleNode("//DataExchangeSettings/Mailbox")?.InnerText,
+                Username = document.SelectSingleNode("//DataExchangeSettings/UserName")?.InnerText,
+                Password = document.SelectSingleNode("//DataExchangeSettings/Password")?.InnerText
+            };
         }
     }
 }

@@ -9,6 +9,9 @@ namespace cyviRix.Framework.Interfaces
     {
         string ConnectString { get; }
 
+        /// <summary>The app server port the context belongs to.</summary>
+        int Port { get; }
+
         /// <summary>
         /// A new object context on this database; the caller names the component that uses it.
         /// </summary>

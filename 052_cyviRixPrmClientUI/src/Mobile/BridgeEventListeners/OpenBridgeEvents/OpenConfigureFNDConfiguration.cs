@@ -36,7 +36,7 @@ namespace cyviRix.Prm.Client.UI.Mobile.BridgeEventListeners.OpenBridgeEvents
                 optionsDto.ConfigId = args.ConfigId;
             }
 
-            const EmbeddedBrowserEngine engineType = EmbeddedBrowserEngine.TX;
+            const EmbeddedBrowserEngine engineType = EmbeddedBrowserEngine.CefSharp;
             const string tileName = "Full Note Dashboard Configuration";
             var options = new[] { optionsDto };
             ControlMobileBrowser.Start(form, engineType, tileName, options);

@@ -18,7 +18,7 @@ namespace cyviRix.Prm.Client.UI.Mobile.BridgeEventListeners.OpenBridgeEvents
         {
             // This hard cast throws if the host is not a PrmForm.
             var form = (PrmForm) hostForm;
-            const EmbeddedBrowserEngine engineType = EmbeddedBrowserEngine.TX;
+            const EmbeddedBrowserEngine engineType = EmbeddedBrowserEngine.CefSharp;
             const string tileName = "FND Dx Tile Configuration";
             // The request payload is never read, so every request opens the same default
             // configuration.

@@ -713,7 +713,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Scheduler
             
             ViewFindRoom room = (ViewFindRoom)_findTextRoom.SelectedEntityObject;
 
-            if (room.RoomType == (int)ListRoom.RoomTypes.Video)
+            if (room.RoomType == (int)ListRoom.RoomTypes.VideoCall)
             {
                 return true;
             }

@@ -777,7 +777,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Scheduler
                 return false;
             }
 
-            return room.RoomType == ListRoomBase.RoomTypes.Telehealth;
+            return room.RoomType == ListRoomBase.RoomTypes.VideoCall;
         }
 
         private void _findTextRoom_Leave(object sender, EventArgs e)

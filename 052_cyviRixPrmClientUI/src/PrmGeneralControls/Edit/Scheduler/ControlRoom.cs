@@ -116,10 +116,10 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Scheduler
                 case ListRoom.RoomTypes.InPerson:
                     rbInPerson.Checked = true;
                     break;
-                case ListRoom.RoomTypes.Telephone:
+                case ListRoom.RoomTypes.PhoneCall:
                     rbTelephone.Checked = true;
                     break;
-                case ListRoom.RoomTypes.Video:
+                case ListRoom.RoomTypes.VideoCall:
                     rbVideo.Checked = true;
                     break;
             }
@@ -132,11 +132,11 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Scheduler
             ListRoom.RoomTypes roomType = ListRoom.RoomTypes.InPerson;
             if (rbTelephone.Checked)
             {
-                roomType = ListRoom.RoomTypes.Telephone;
+                roomType = ListRoom.RoomTypes.PhoneCall;
             }
             else if (rbVideo.Checked)
             {
-                roomType = ListRoom.RoomTypes.Video;
+                roomType = ListRoom.RoomTypes.VideoCall;
             }
 
             listRoom.RoomType = roomType;

@@ -133,7 +133,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Scheduler
 			{
 				return false;
 			}
-			if (room.RoomType == ListRoomBase.RoomTypes.Telehealth)
+			if (room.RoomType == ListRoomBase.RoomTypes.VideoCall)
 			{
 				return true;
 			}

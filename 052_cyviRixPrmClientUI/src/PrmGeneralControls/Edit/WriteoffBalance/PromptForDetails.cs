@@ -41,7 +41,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.WriteoffBalance
                     // the control edits this same object and CreateWriteoffBalanceArguments can
                     // wrap it afterwards.
                     Remark remark = _models.RemarkModel.CreateRemark(objectContext);
-                    control.Init(remark, true, true, RemarkTypes.Remark, writeoffType);
+                    control.Init(remark, true, true, RemarkTypes.Billing, writeoffType);
                     // A direct cast that throws InvalidCastException unless the caller passes an
                     // actual List<Guid>; other IList<Guid> implementations fail here.
                     control.SelectedEntityUids = (List<Guid>)selectedEntityUids;

@@ -549,7 +549,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.CaseMgmt
 			// orders are ignored.
 			IEntityObjectList<ObservationOrder> vitalList = factory.Find("PatientUid = {0} AND VisitUid = {1}",
 				this._visitNote.PatientUid,this._visitNote.VisitUid);
-            vitalList.Sort(ObservationOrder.ColumnNames.LastModifiedDate, SortDirection.Descending);
+            vitalList.Sort(ObservationOrder.PropertyNames.LastModifiedDate, SortDirection.Descending);
 			if (vitalList !=null && vitalList.Count > 0)
 			{
 				ObservationValueFactory valueFactory = new ObservationValueFactory(this._visitNote.VitalChildObjectContext);

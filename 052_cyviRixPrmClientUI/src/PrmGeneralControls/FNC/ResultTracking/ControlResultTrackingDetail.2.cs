@@ -485,16 +485,16 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.ResultTracking
 
                     switch (objObservationOrder.AbnormalFlag)
                     {
-                        case ObservationOrder.AbnormalFlagEnum.eCritical:
+                        case ObservationOrder.AbnormalFlagEnum.Critical:
                             rbResultCritical.Checked = true;
                             break;
-                        case ObservationOrder.AbnormalFlagEnum.eAlert:
+                        case ObservationOrder.AbnormalFlagEnum.Alert:
                             rbResultAlert.Checked = true;
                             break;
-                        case ObservationOrder.AbnormalFlagEnum.eAbnormal:
+                        case ObservationOrder.AbnormalFlagEnum.Abnormal:
                             rbResultAbnormal.Checked = true;
                             break;
-                        case ObservationOrder.AbnormalFlagEnum.eNormal:
+                        case ObservationOrder.AbnormalFlagEnum.Normal:
                             rbResultNormal.Checked = true;
                             break;
                     }

@@ -132,7 +132,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.ResultTracking
                     var absType = ObservationValue.GetAbnormalFlag(objObservationValue.AbnormalFlagCode);
                     switch (absType)
                     {
-                        case ObservationValue.AbnormalFlagEnum.None:
+                        case ObservationValue.AbnormalFlagEnum.Undefined:
                         case ObservationValue.AbnormalFlagEnum.Normal:
                             spdMain.ActiveSheet.Cells[intRowCount, 3].ForeColor = Color.Black;
                             if (objObservationValue.TestNormalAgainstRange() !=
@@ -146,8 +146,8 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.ResultTracking
                             }
                             break;
                         case ObservationValue.AbnormalFlagEnum.Abnormal:
-                        case ObservationValue.AbnormalFlagEnum.ExceedUpperLimit:
-                        case ObservationValue.AbnormalFlagEnum.LessThanLimit:
+                        case ObservationValue.AbnormalFlagEnum.High:
+                        case ObservationValue.AbnormalFlagEnum.Low:
                             spdMain.ActiveSheet.Cells[intRowCount, 3].ForeColor = Color.Red;
                             spdMain.ActiveSheet.Cells[intRowCount, 2].ForeColor = Color.Red;
                             break;

@@ -205,7 +205,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.ResultTracking
 
                     // The filter is reset to template grouping by order date so that the given
                     // observation is placed in a predictable group.
-                    filter.Init(ViewResultTracking.DateTypes.OrderDate, ControlResultsPatientFilter.sortType.Template, "", "");
+                    filter.Init(ViewResultTracking.DateTypes.Ordered, ControlResultsPatientFilter.sortType.Template, "", "");
 
                     Neo.Core.FetchSpecification fs = filter.GenerateFetchSpecification(ObjectContext);
                     PerformSearchAndSelect(fs, filter.sortBy, _observationUid);
@@ -889,7 +889,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.ResultTracking
 			{
 				controlResultTrackingPatientOverview1.patientUid = _patientUid;
                 // With NoDate the overview gets an empty date property name.
-                controlResultTrackingPatientOverview1.LoadDB(controlSearch.dateType == ViewResultTracking.DateTypes.NoDate ? "" : controlSearch.dateValue);
+                controlResultTrackingPatientOverview1.LoadDB(controlSearch.dateType == ViewResultTracking.DateTypes.None ? "" : controlSearch.dateValue);
 				prmTreeView1.SelectedNode = prmTreeView1.Nodes[0];
 				DisplayDetailControl(DetailControls.ControlResultTrackingPatientOverview);
 			}
@@ -1030,10 +1030,10 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.ResultTracking
                         dateValue = "";
                         switch (dateType)
                         {
-							case ViewResultTracking.DateTypes.ExtractDate:
+							case ViewResultTracking.DateTypes.Collected:
 								dateValue = viewResultTracking.ExtractDate.ToShortDateString();
 								break;
-							case ViewResultTracking.DateTypes.OrderDate:
+							case ViewResultTracking.DateTypes.Ordered:
 								dateValue = viewResultTracking.OrderDate.ToShortDateString();
 								break;
 							// The default case appears before the PerformDate and ReceiveDate
@@ -1042,14 +1042,14 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.ResultTracking
 							default:
 								dateValue = viewResultTracking.OrderDate.ToShortDateString();
 								break;
-							case ViewResultTracking.DateTypes.PerformDate:
+							case ViewResultTracking.DateTypes.Performed:
 								dateValue = viewResultTracking.PerformDate.ToShortDateString();
 								break;
-							case ViewResultTracking.DateTypes.ReceiveDate:
+							case ViewResultTracking.DateTypes.Received:
 								dateValue = viewResultTracking.ReceiveDate.ToShortDateString();
 								break;
-							case ViewResultTracking.DateTypes.NoDate:
-                            case ViewResultTracking.DateTypes.ResultDate:
+							case ViewResultTracking.DateTypes.None:
+                            case ViewResultTracking.DateTypes.Resulted:
                                 dateValue = viewResultTracking.ResultDate.ToShortDateString();
                                 break;
 
@@ -1263,13 +1263,13 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.ResultTracking
 					dateValue = "";
 					switch (dateType)
 					{
-						case ViewResultTracking.DateTypes.OrderDate:
+						case ViewResultTracking.DateTypes.Ordered:
 						default:
 							dateValue = viewResultTracking.OrderDate.ToShortDateString();
 							break;
-						case ViewResultTracking.DateTypes.PerformDate:
-						case ViewResultTracking.DateTypes.ReceiveDate:
-						case ViewResultTracking.DateTypes.ResultDate:
+						case ViewResultTracking.DateTypes.Performed:
+						case ViewResultTracking.DateTypes.Received:
+						case ViewResultTracking.DateTypes.Resulted:
 							dateValue = viewResultTracking.ResultDate.ToShortDateString();
 							break;
 					}
@@ -1297,7 +1297,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.ResultTracking
 			controlResultTrackingPatientOverview1.displayItems = controlSearch.ResultCheck;
             controlResultTrackingPatientOverview1.Add(viewResultTrackingList, 
                 vrtList, 
-                controlSearch.dateType == ViewResultTracking.DateTypes.NoDate ? "" : controlSearch.dateValue, 
+                controlSearch.dateType == ViewResultTracking.DateTypes.None ? "" : controlSearch.dateValue, 
                 controlSearch.dateType,
                 _sortBy == ControlResultsPatientFilter.sortType.Template ? viewResultTrackingList[0].ObservationUid : Guid.Empty,
 				_sortBy, controlSearch.MedicationMNIDs);
@@ -1313,7 +1313,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.ResultTracking
 			controlResultTrackingPatientOverview1.displayItems = controlSearch.ResultCheck;
 			controlResultTrackingPatientOverview1.Add(ObjectContext.EntityMapFactory.CreateEntityList<ViewResultTracking>(),
                 vrtList,
-                controlSearch.dateType == ViewResultTracking.DateTypes.NoDate ? "" : controlSearch.dateValue,
+                controlSearch.dateType == ViewResultTracking.DateTypes.None ? "" : controlSearch.dateValue,
                 controlSearch.dateType,
 				observation.ObservationUid, _sortBy, controlSearch.MedicationMNIDs);
         }
@@ -1334,7 +1334,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.ResultTracking
 			object obj = null;
 			RPNResultType type = (RPNResultType)viewResultTracking.RPNResultTypeID;
 			id = viewResultTracking.RPNResultUid;
-			if (type == RPNResultType.Observation)
+			if (type == RPNResultType.ObservationOrder)
 			{
 				findResultTypeAndAttachment(id, ref type, out obj);
 			}
@@ -1352,10 +1352,10 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.ResultTracking
 			object obj=null;
 			switch (type)
 			{
-				case RPNResultType.VisitProcedure:
+				case RPNResultType.VisitAttachment:
 					obj = findVisitAttachment(uid, false);
 					break;
-				case RPNResultType.Patient:
+				case RPNResultType.PatientAttachment:
 					obj = findPatientAttachment(uid, false);
 					break;
 			}
@@ -1370,21 +1370,21 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.ResultTracking
 		private bool findResultTypeAndAttachment(Guid uid, ref RPNResultType type, out object attachment)
         {
 			// Old datamodel may have RPN.RPNResultType of 1, whereas the dashboard now points to VisitAttachmentGroup
-			if ((type == RPNResultType.VisitProcedure) || (type == RPNResultType.Observation))
+			if ((type == RPNResultType.VisitAttachment) || (type == RPNResultType.ObservationOrder))
             {
 				if (findVisitAttachmentFromObservationOrderUid(uid, out attachment))
                 {
-					type = RPNResultType.VisitProcedure;
+					type = RPNResultType.VisitAttachment;
 					return true;
                 }
             }
 			if (findPatientAttachmentFromObservationOrderUid(uid, out attachment))
             {
-				type = RPNResultType.Patient;
+				type = RPNResultType.PatientAttachment;
 				return true;
             }
 			
-            type = RPNResultType.Observation;
+            type = RPNResultType.ObservationOrder;
 			attachment = null;
 			return false;
         }
@@ -1487,7 +1487,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.ResultTracking
 						case ObservationOrder.AbnormalFlagEnum.Critical:
 							node = GetGroupNode("Critical");
 							break;
-						case ObservationOrder.AbnormalFlagEnum.None:
+						case ObservationOrder.AbnormalFlagEnum.Undefined:
 							node = GetGroupNode("Unknown");
 							break;
 					}
@@ -1501,13 +1501,13 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.ResultTracking
 					dateValue = "";
 					switch (dateType)
 					{
-						case ViewResultTracking.DateTypes.OrderDate:
+						case ViewResultTracking.DateTypes.Ordered:
 						default:
 							dateValue = viewResultTracking.OrderDate.ToShortDateString();
 							break;
-						case ViewResultTracking.DateTypes.PerformDate:
-						case ViewResultTracking.DateTypes.ReceiveDate:
-						case ViewResultTracking.DateTypes.ResultDate:
+						case ViewResultTracking.DateTypes.Performed:
+						case ViewResultTracking.DateTypes.Received:
+						case ViewResultTracking.DateTypes.Resulted:
 							dateValue = viewResultTracking.ResultDate.ToShortDateString();
 							break;
 					}
@@ -1761,13 +1761,13 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.ResultTracking
             {
 				switch ((RPNResultType)viewResultTracking.RPNResultTypeID)
 				{
-					case RPNResultType.VisitProcedure:
+					case RPNResultType.VisitAttachment:
 						controlAttachmentViewer.LoadAttachment(ControlAttachmentViewer.LoadUidType.RelAttachmentGroup,viewResultTracking.RPNResultUid);
 						break;
-					case RPNResultType.Observation:
+					case RPNResultType.ObservationOrder:
 						controlAttachmentViewer.LoadAttachment(ControlAttachmentViewer.LoadUidType.ObservationOrder, viewResultTracking.RPNResultUid);
 						break;
-					case RPNResultType.Patient:
+					case RPNResultType.PatientAttachment:
 						controlAttachmentViewer.LoadAttachment(ControlAttachmentViewer.LoadUidType.RelAttachmentGroup, viewResultTracking.RPNResultUid);
 						break;
 				}

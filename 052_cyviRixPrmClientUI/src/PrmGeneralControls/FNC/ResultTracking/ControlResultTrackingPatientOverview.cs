@@ -835,7 +835,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.ResultTracking
 
                                         switch (abnormalFlag)
                                         {
-                                            case ObservationValue.AbnormalFlagEnum.None:
+                                            case ObservationValue.AbnormalFlagEnum.Undefined:
                                             case ObservationValue.AbnormalFlagEnum.Normal:
                                                 if (observationValue.TestNormalAgainstRange() != ObservationValue.RangeEnum.None)
                                                 {
@@ -997,7 +997,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.ResultTracking
                         prmSpread1.ActiveSheet.Cells[rowIdx, colIdx].HorizontalAlignment = FarPoint.Win.Spread.CellHorizontalAlignment.Center;
                         var abnormalFlag = viewResultTracking.AbnormalFlag;
 
-                        SetCellValue(model, true, rowIdx, colIdx, abnormalFlag != ObservationOrder.AbnormalFlagEnum.None ? abnormalFlag.ToString() : "");
+                        SetCellValue(model, true, rowIdx, colIdx, abnormalFlag != ObservationOrder.AbnormalFlagEnum.Undefined ? abnormalFlag.ToString() : "");
 
                         // Flag values above 1 in the enum are shown in red. A cell that ends up
                         // empty is reset to black.

@@ -112,7 +112,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.ResultTracking
 
           strQualifier += "PatientUid = {0}";
           objOrderList = objOrderFactory.Find(strQualifier, new object[] { PatientUid });
-          objOrderList.Sort(ObservationOrder.ColumnNames.ResultDate, Neo.Core.SortDirection.Descending);
+          objOrderList.Sort(ObservationOrder.PropertyNames.ResultDate, Neo.Core.SortDirection.Descending);
 
           return objOrderList;
       }
@@ -149,27 +149,27 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.ResultTracking
                 case cRESULT_DATE_TYPE_ORDERED:
                     strQualifier += "PatientUid = {0} and (OrderDate >= {1} and OrderDate <= {2})";
                     objOrderList = objOrderFactory.Find(strQualifier, new object[] { PatientUid, dtStart, dtEnd });
-                    objOrderList.Sort(ObservationOrder.ColumnNames.ResultDate, Neo.Core.SortDirection.Descending);
+                    objOrderList.Sort(ObservationOrder.PropertyNames.ResultDate, Neo.Core.SortDirection.Descending);
                     break;
                 case cRESULT_DATE_TYPE_COLLECTED:
                     strQualifier += "PatientUid = {0} and (ExtractDate >= {1} and ExtractDate <= {2})";
                     objOrderList = objOrderFactory.Find(strQualifier, new object[] { PatientUid, dtStart, dtEnd });
-                    objOrderList.Sort(ObservationOrder.ColumnNames.ResultDate, Neo.Core.SortDirection.Descending);
+                    objOrderList.Sort(ObservationOrder.PropertyNames.ResultDate, Neo.Core.SortDirection.Descending);
                     break;
                 case cRESULT_DATE_TYPE_RECEIVED:
                     strQualifier += "PatientUid = {0} and (ReceiveDate >= {1} and ReceiveDate <= {2})";
                     objOrderList = objOrderFactory.Find(strQualifier, new object[] { PatientUid, dtStart, dtEnd });
-                    objOrderList.Sort(ObservationOrder.ColumnNames.ResultDate, Neo.Core.SortDirection.Descending);
+                    objOrderList.Sort(ObservationOrder.PropertyNames.ResultDate, Neo.Core.SortDirection.Descending);
                     break;
                 case cRESULT_DATE_TYPE_PERFORMED:
                     strQualifier += "PatientUid = {0} and (PerformDate >= {1} and PerformDate <= {2})";
                     objOrderList = objOrderFactory.Find(strQualifier, new object[] { PatientUid, dtStart, dtEnd });
-                    objOrderList.Sort(ObservationOrder.ColumnNames.ResultDate, Neo.Core.SortDirection.Descending);
+                    objOrderList.Sort(ObservationOrder.PropertyNames.ResultDate, Neo.Core.SortDirection.Descending);
                     break;
                 case cRESULT_DATE_TYPE_RESULTED:
                     strQualifier += "PatientUid = {0} and (ResultDate >= {1} and ResultDate <= {2})";
                     objOrderList = objOrderFactory.Find(strQualifier, new object[] { PatientUid, dtStart, dtEnd });
-                    objOrderList.Sort(ObservationOrder.ColumnNames.ResultDate, Neo.Core.SortDirection.Descending);
+                    objOrderList.Sort(ObservationOrder.PropertyNames.ResultDate, Neo.Core.SortDirection.Descending);
                     break;
                 // Any date type outside 1 through 5, including 0 when nothing is selected, returns
                 // null instead of a list.
@@ -198,7 +198,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.ResultTracking
 
           strQualifier += "PatientUid = {0} and ObservationUid = {1}";
           objOrderList = objOrderFactory.Find(strQualifier, new object[] { PatientUid, ObservationUid });
-          objOrderList.Sort(ObservationOrder.ColumnNames.ResultDate, Neo.Core.SortDirection.Descending);
+          objOrderList.Sort(ObservationOrder.PropertyNames.ResultDate, Neo.Core.SortDirection.Descending);
 
           return objOrderList;
       }
@@ -231,27 +231,27 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.ResultTracking
                 case cRESULT_DATE_TYPE_ORDERED:
                     strQualifier += "PatientUid = {0} and ObservationUid = {1} and (OrderDate >= {2} and OrderDate <= {3})";
                     objOrderList = objOrderFactory.Find(strQualifier, new object[] { PatientUid, ObservationUid, dtStart, dtEnd });
-                    objOrderList.Sort(ObservationOrder.ColumnNames.ResultDate, Neo.Core.SortDirection.Descending);
+                    objOrderList.Sort(ObservationOrder.PropertyNames.ResultDate, Neo.Core.SortDirection.Descending);
                     break;
                 case cRESULT_DATE_TYPE_COLLECTED:
                     strQualifier += "PatientUid = {0} and ObservationUid = {1} and (ExtractDate >= {2} and ExtractDate <= {3})";
                     objOrderList = objOrderFactory.Find(strQualifier, new object[] { PatientUid, ObservationUid, dtStart, dtEnd });
-                    objOrderList.Sort(ObservationOrder.ColumnNames.ResultDate, Neo.Core.SortDirection.Descending);
+                    objOrderList.Sort(ObservationOrder.PropertyNames.ResultDate, Neo.Core.SortDirection.Descending);
                     break;
                 case cRESULT_DATE_TYPE_RECEIVED:
                     strQualifier += "PatientUid = {0} and ObservationUid = {1} and (ReceiveDate >= {2} and ReceiveDate <= {3})";
                     objOrderList = objOrderFactory.Find(strQualifier, new object[] { PatientUid, ObservationUid, dtStart, dtEnd });
-                    objOrderList.Sort(ObservationOrder.ColumnNames.ResultDate, Neo.Core.SortDirection.Descending);
+                    objOrderList.Sort(ObservationOrder.PropertyNames.ResultDate, Neo.Core.SortDirection.Descending);
                     break;
                 case cRESULT_DATE_TYPE_PERFORMED:
                     strQualifier += "PatientUid = {0} and ObservationUid = {1} and (PerformDate >= {2} and PerformDate <= {3})";
                     objOrderList = objOrderFactory.Find(strQualifier, new object[] { PatientUid, ObservationUid, dtStart, dtEnd });
-                    objOrderList.Sort(ObservationOrder.ColumnNames.ResultDate, Neo.Core.SortDirection.Descending);
+                    objOrderList.Sort(ObservationOrder.PropertyNames.ResultDate, Neo.Core.SortDirection.Descending);
                     break;
                 case cRESULT_DATE_TYPE_RESULTED:
                     strQualifier += "PatientUid = {0} and ObservationUid = {1} and (ResultDate >= {2} and ResultDate <= {3})";
                     objOrderList = objOrderFactory.Find(strQualifier, new object[] { PatientUid, ObservationUid, dtStart, dtEnd });
-                    objOrderList.Sort(ObservationOrder.ColumnNames.ResultDate, Neo.Core.SortDirection.Descending);
+                    objOrderList.Sort(ObservationOrder.PropertyNames.ResultDate, Neo.Core.SortDirection.Descending);
                     break;
                 default:
                     objOrderList = null;
@@ -320,7 +320,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.ResultTracking
 
             // Sorting by ObservationUid groups orders of the same test together. The later
             // ResultDate ordering is not kept at this point.
-            listObservationOrder.Sort(ObservationOrder.ColumnNames.ObservationUid, Neo.Core.SortDirection.Ascending);
+            listObservationOrder.Sort(ObservationOrder.PropertyNames.ObservationUid, Neo.Core.SortDirection.Ascending);
             listObservation = new ArrayList();
 
             foreach (ObservationOrder objItem in listObservationOrder)
@@ -498,7 +498,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.ResultTracking
 
                 //ResultDate
                 spdTest.ActiveSheet.Cells[0, intCount].HorizontalAlignment = FarPoint.Win.Spread.CellHorizontalAlignment.Center;
-                if (!objOrder.IsDBNullValue(ObservationOrder.ColumnNames.ResultDate))
+                if (!objOrder.IsDBNullValue(ObservationOrder.PropertyNames.ResultDate))
                 {
                     objModel.SetValue(intRow, intCount, objOrder.ResultDateTime.ToShortDateString());
                 }
@@ -508,7 +508,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.ResultTracking
                 spdTest.ActiveSheet.Cells[intRow, intCount].HorizontalAlignment = FarPoint.Win.Spread.CellHorizontalAlignment.Center;
                 // A null status is set to 0 on the order entity itself before its status name is
                 // looked up.
-                if (objOrder.IsDBNullValue(ObservationOrder.ColumnNames.ResultStatusID))
+                if (objOrder.IsDBNullValue(ObservationOrder.PropertyNames.ResultStatusID))
                 {
                     objOrder.ResultStatusID = 0;
                 }
@@ -728,30 +728,30 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.ResultTracking
 
         /// <summary>
         /// The string produced has the form "(ResultStatusID = 1 or ... or ResultStatusID = 9)",
-        /// using the column name from ObservationOrder.ColumnNames.
+        /// using the column name from ObservationOrder.PropertyNames.
         /// </summary>
         private string mGetAllResultStatusQualifier()
         {
             string strQualifier = "";
 
             strQualifier = "(";
-            strQualifier += ObservationOrder.ColumnNames.ResultStatusID + " = 1";
+            strQualifier += ObservationOrder.PropertyNames.ResultStatusID + " = 1";
             strQualifier += " or ";
-            strQualifier += ObservationOrder.ColumnNames.ResultStatusID + " = 2";
+            strQualifier += ObservationOrder.PropertyNames.ResultStatusID + " = 2";
             strQualifier += " or ";
-            strQualifier += ObservationOrder.ColumnNames.ResultStatusID + " = 3";
+            strQualifier += ObservationOrder.PropertyNames.ResultStatusID + " = 3";
             strQualifier += " or ";
-            strQualifier += ObservationOrder.ColumnNames.ResultStatusID + " = 4";
+            strQualifier += ObservationOrder.PropertyNames.ResultStatusID + " = 4";
             strQualifier += " or ";
-            strQualifier += ObservationOrder.ColumnNames.ResultStatusID + " = 5";
+            strQualifier += ObservationOrder.PropertyNames.ResultStatusID + " = 5";
             strQualifier += " or ";
-            strQualifier += ObservationOrder.ColumnNames.ResultStatusID + " = 6";
+            strQualifier += ObservationOrder.PropertyNames.ResultStatusID + " = 6";
             strQualifier += " or ";
-            strQualifier += ObservationOrder.ColumnNames.ResultStatusID + " = 7";
+            strQualifier += ObservationOrder.PropertyNames.ResultStatusID + " = 7";
             strQualifier += " or ";
-            strQualifier += ObservationOrder.ColumnNames.ResultStatusID + " = 8";
+            strQualifier += ObservationOrder.PropertyNames.ResultStatusID + " = 8";
             strQualifier += " or ";
-            strQualifier += ObservationOrder.ColumnNames.ResultStatusID + " = 9";
+            strQualifier += ObservationOrder.PropertyNames.ResultStatusID + " = 9";
             strQualifier += ")";
 
             return strQualifier;

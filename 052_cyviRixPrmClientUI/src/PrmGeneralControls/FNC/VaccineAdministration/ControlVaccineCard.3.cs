@@ -50,11 +50,11 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.VaccineAdministration
             credData.DisclosureDescription = "Vaccine Card: " + this.currentVaccineAdmin.Name + " has been printed on " + NeoDate.Today.ToShortDateString() + " for this patient.";
             // Only the visit path sets a disclosure reason and a visit uid.
             credData.DisclosureReason = "Released to Patient";
-            credData.IsPortal = RecordDisclosureAudit.IsPortals.Printed;
-            credData.DisclosureMethod = RecordDisclosureAudit.DisclosureMethods.Printed;
-            credData.DisclosureType = RecordDisclosureAudit.DisclosureTypes.VisitDocument;
+            credData.IsPortal = RecordDisclosureAudit.IsPortals.No;
+            credData.DisclosureMethod = RecordDisclosureAudit.DisclosureMethods.Print;
+            credData.DisclosureType = RecordDisclosureAudit.DisclosureTypes.Immunizations;
             credData.RecipientType = RecordDisclosureAudit.RecipientTypes.Patient;
-            credData.Status = RecordDisclosureAudit.Statuss.Disclosed;
+            credData.Status = RecordDisclosureAudit.Statuss.SuccessDelivered.ToString();
             credData.RequestedDate = NeoDate.Today;
             credData.DocumentName = this.currentVaccineAdmin.Name;
             credData.VisitUid = visit.VisitUid;
@@ -77,11 +77,11 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.VaccineAdministration
                 credData.DisclosedToDescription = patient.Person.FullName;
                 // set values related to the request
                 credData.DisclosureDescription = "Vaccine Card: " + this.currentVaccineAdmin.Name + " has been printed on " + NeoDate.Today.ToShortDateString() + " for this patient.";
-                credData.IsPortal = RecordDisclosureAudit.IsPortals.Printed;
-                    credData.DisclosureMethod = RecordDisclosureAudit.DisclosureMethods.Printed;
-                credData.DisclosureType = RecordDisclosureAudit.DisclosureTypes.VisitDocument;
+                credData.IsPortal = RecordDisclosureAudit.IsPortals.No;
+                    credData.DisclosureMethod = RecordDisclosureAudit.DisclosureMethods.Print;
+                credData.DisclosureType = RecordDisclosureAudit.DisclosureTypes.Immunizations;
                 credData.RecipientType = RecordDisclosureAudit.RecipientTypes.Patient;
-                credData.Status = RecordDisclosureAudit.Statuss.Disclosed;
+                credData.Status = RecordDisclosureAudit.Statuss.SuccessDelivered.ToString();
                 credData.RequestedDate = NeoDate.Today;
                 credData.DocumentName = this.currentVaccineAdmin.Name;
 

@@ -53,6 +53,13 @@ namespace cyviRix.Prm.WebBrowser
 
 		public bool Enable3DBorders { get; set; }
 
+		/// <summary>Whether the browser's own context menu is offered.</summary>
+		public bool showWebMenu
+		{
+			get { return axWebBrowser.IsWebBrowserContextMenuEnabled; }
+			set { axWebBrowser.IsWebBrowserContextMenuEnabled = value; }
+		}
+
 		public bool ScriptErrorsSuppressed
 		{
 			get { return axWebBrowser.ScriptErrorsSuppressed; }

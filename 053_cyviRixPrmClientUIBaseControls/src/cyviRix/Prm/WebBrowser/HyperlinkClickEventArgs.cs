@@ -19,5 +19,11 @@ namespace cyviRix.Prm.WebBrowser
         public string Path { get; }
 
         public string Query { get; }
+
+        /// <summary>Set by a handler that dealt with the link: the browser does not follow it.</summary>
+        public bool Handled { get; set; }
+
+        /// <summary>Set by a handler to close the dialog that shows the browser.</summary>
+        public bool CloseDialog { get; set; }
     }
 }

@@ -28,6 +28,7 @@ namespace AppService.Core.Models.Notifications
     {
         public const string Appointments = "Appointments";
         public const string ChloroquineApproval = "ChloroquineApproval";
+        public const string EFormReminder = "EFormReminder";
         public const string Labs = "Labs";
         public const string Messages = "Messages";
         public const string NonRefillabllanleRiationApproval = "NonRefillabllanleRiationApproval";

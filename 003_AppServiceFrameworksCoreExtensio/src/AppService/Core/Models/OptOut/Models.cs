@@ -2,8 +2,24 @@ using System;
 
 namespace AppService.Core.Models.OptOut
 {
-    public partial class CommandWithRequestDataAndResult<T>
+    /// <summary>
+    /// A receiver bound to its request data, run later through Execute.
+    /// </summary>
+    public partial class CommandWithRequestDataAndResult<T> : global::AppService.Core.Services.OptOut.ICommandWithActionResult
     {
+        private readonly global::AppService.Core.Services.OptOut.ICommandReceiverWithRequestDataAndResult<T> _receiver;
+        private readonly T _requestData;
+
+        public CommandWithRequestDataAndResult(global::AppService.Core.Services.OptOut.ICommandReceiverWithRequestDataAndResult<T> receiver, T requestData)
+        {
+            _receiver = receiver;
+            _requestData = requestData;
+        }
+
+        public global::cyviRix.Framework.Interfaces.ActionResult Execute()
+        {
+            return _receiver.Execute(_requestData);
+        }
     }
 
     public partial class EmailOptOutDto

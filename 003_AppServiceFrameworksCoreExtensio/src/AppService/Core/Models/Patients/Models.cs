@@ -518,6 +518,7 @@ namespace AppService.Core.Models.Patients
         public DateTime Date { get; set; }
         public string Description { get; set; }
         public Guid DiseaseId { get; set; }
+        public int DisplayOrder { get; set; }
         public string Duration { get; set; }
         public string Icd10Code { get; set; }
         public string Icd9Code { get; set; }

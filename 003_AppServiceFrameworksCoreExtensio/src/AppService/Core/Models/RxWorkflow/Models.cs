@@ -33,14 +33,16 @@ namespace AppService.Core.Models.RxWorkflow
         public bool HasErrorMessages { get; set; }
         public bool HasValidationMessages { get; set; }
         public bool IsSuccess { get; set; }
-        public List<QueueUpdateResponseItemDto> Responses { get; set; }
+        public List<QueueUpdateResponseItemDto> Responses { get; set; } = new List<QueueUpdateResponseItemDto>();
     }
 
     public partial class QueueUpdateResponseItemDto
     {
+        public List<string> ErrorMessages { get; set; } = new List<string>();
         public int ForeignKeyIndex { get; set; }
         public int ItemIndex { get; set; }
         public Guid Uid { get; set; }
+        public List<string> ValidationMessages { get; set; } = new List<string>();
     }
 
     public partial class RxUnmatchedMessageAssignmentDto

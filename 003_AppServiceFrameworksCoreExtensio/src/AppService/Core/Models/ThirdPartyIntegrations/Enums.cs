@@ -5,11 +5,6 @@ namespace AppService.Core.Models.ThirdPartyIntegrations
         Gs1
     }
 
-    public enum PdrProdClient
-    {
-        Instance
-    }
-
     public enum PdrServiceError
     {
         Unknown,
@@ -18,10 +13,5 @@ namespace AppService.Core.Models.ThirdPartyIntegrations
         NoBriefInformation,
         UnexpectedError,
         XmlResult
-    }
-
-    public enum PdrStagingClient
-    {
-        Instance
     }
 }

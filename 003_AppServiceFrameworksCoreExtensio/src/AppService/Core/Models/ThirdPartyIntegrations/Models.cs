@@ -53,7 +53,7 @@ namespace AppService.Core.Models.ThirdPartyIntegrations
     public partial class PdrDocumentationRequestDto
     {
         public string BriefMode { get; set; }
-        public int MedId { get; set; }
+        public int? MedId { get; set; }
         public string NDC { get; set; }
         public Guid? PatientId { get; set; }
     }

@@ -16,12 +16,13 @@ namespace AppService.Core.Models.ValvivexAI
     public partial class SmartChartActionUpdateStatusDto
     {
         public Guid? SmartChartActionUid { get; set; }
+        public global::cyviRix.Prm.BusinessObject.SmartChartActionBase.Statuss Status { get; set; }
     }
 
     public partial class SoapNoteRequestDto
     {
-        public int DetailLevel { get; set; }
-        public object[] VisitId { get; set; }
+        public global::AppService.Core.Models.Users.Settings.AMBIDetailLevelPreferences DetailLevel { get; set; }
+        public Guid VisitId { get; set; }
     }
 
     public partial class SpeechConfigDto

@@ -37,6 +37,7 @@ namespace AppService.Core.Repositories.Messages
     {
         MessageDetailDto GetMessage(Guid id);
         NotificationDto GetMessagesNotification(Guid userId, Guid messageFilterId);
+        IEnumerable<global::AppService.Core.Models.Lists.MessageFilterDto> GetMessageFiltersByIds(List<Guid> ids);
     }
 
     public interface IPatientPortalMessageRepository

@@ -7,6 +7,7 @@ namespace AppService.Core.Services.OptOut
 {
     public interface ICommandReceiverWithRequestDataAndResult<T>
     {
+        global::cyviRix.Framework.Interfaces.ActionResult Execute(T requestData);
     }
 
     public partial interface ICommandWithActionResult

@@ -44,8 +44,9 @@ namespace AppService.Core.Services.Users
     {
         string GenerateHtmlFromTemplate(global::cyviRix.Framework.Interfaces.IDBContext dBContext, Guid visitId, Guid formattingTemplateId);
         byte[] GeneratePdfFromTemplateWithErrorLogging(global::cyviRix.Framework.Interfaces.IDBContext dBContext, Guid visitId, Guid templateId, string username, string errorReportNoteToSave);
-        byte[] GeneratePdfFromTemplateWithErrorLogging(global::cyviRix.Framework.Interfaces.IDBContext dBContext, Guid[] facilityPortalVisits, Guid templateId, string username, string facilityPortalErrorReportNoteToSave, string networkParameters);
-        byte[] GeneratePdfFromTemplateWithErrorLogging(global::cyviRix.Framework.Interfaces.IDBContext dBContext, Guid visitId, Guid templateId, string username, string facilityPortalErrorReportNoteToSave, DocumentSaveSettings saveSettings, string networkParameters);
+        byte[] GeneratePdfFromTemplateWithErrorLogging(global::cyviRix.Framework.Interfaces.IDBContext dBContext, IList<global::AppService.Core.Models.UserSettings.FormattingTemplateIdentifier> templates, string username, string facilityPortalErrorReportNoteToSave, global::System.Collections.Specialized.NameValueCollection networkParameters);
+        byte[] GeneratePdfFromTemplateWithErrorLogging(global::cyviRix.Framework.Interfaces.IDBContext dBContext, Guid[] facilityPortalVisits, Guid templateId, string username, string facilityPortalErrorReportNoteToSave, global::System.Collections.Specialized.NameValueCollection networkParameters);
+        byte[] GeneratePdfFromTemplateWithErrorLogging(global::cyviRix.Framework.Interfaces.IDBContext dBContext, Guid visitId, Guid templateId, string username, string facilityPortalErrorReportNoteToSave, DocumentSaveSettings saveSettings, global::System.Collections.Specialized.NameValueCollection networkParameters);
     }
 
     public partial interface IFndEduFormService

@@ -265,10 +265,6 @@ namespace AppService.Core.Services.Users
         CommandResult<MessageCountsDto> GetMessageCounts(global::Neo.Core.ObjectContext oc, Guid userId, List<Guid> filterIds, int arg4);
     }
 
-    public interface IPDPMPService
-    {
-    }
-
     public interface IPatientAttachmentService
     {
         CommandResult<AdvancedDirectiveAttachmentGroupDto> GetPatientAdvancedDirective(global::Neo.Core.ObjectContext context, Guid patientId);
@@ -308,10 +304,15 @@ namespace AppService.Core.Services.Users
 
     public interface ISmartChartAIResultsProcessingService
     {
+        /// <summary>The prompt additions for the visit, from the user's settings.</summary>
+        string AiCompletionsPreProcessing(global::Neo.Core.ObjectContext objectContext, global::cyviRix.Prm.BusinessObject.Interfaces.ICurrentUserBase currentUser, global::cyviRix.Prm.BusinessObject.Visit visit);
+        global::AppService.Core.Models.ValvivexAI.FND.SoapNoteResponseDto ProcessSoapNoteDto(global::Neo.Core.ObjectContext objectContext, global::cyviRix.Prm.BusinessObject.Interfaces.ICurrentUserBase currentUser, Guid userId, global::cyviRix.Prm.BusinessObject.Visit visit, global::AppService.Core.Models.ValvivexAI.FND.SoapNoteResponseDto soapNote);
     }
 
     public interface ISmartChartService
     {
+        global::cyviRix.Prm.BusinessObject.VisitSmartChart GetCreateVisitSmartChart(global::Neo.Core.ObjectContext objectContext, Guid visitId);
+        CommandResult<global::cyviRix.Prm.BusinessObject.VisitSmartChart> CreateSmartChartActions(global::Neo.Core.ObjectContext objectContext, global::cyviRix.Prm.BusinessObject.VisitSmartChart visitSmartChart, global::AppService.Core.Models.ValvivexAI.FND.SoapNoteResponseDto soapNote);
     }
 
     public partial interface ITemplateGenerator

@@ -34,6 +34,7 @@ namespace AppService.Frameworks.Core.Mappers
     public interface IAutoTypeMapper<TSource, TDestination>
     {
         TDestination Map(TSource source);
+        TDestination Map(TSource source, TDestination destination);
     }
 
     public class AutoTypeMapper<TSource, TDestination> : IAutoTypeMapper<TSource, TDestination>
@@ -48,6 +49,11 @@ namespace AppService.Frameworks.Core.Mappers
         public TDestination Map(TSource source)
         {
             return _mapper.Map<TSource, TDestination>(source);
+        }
+
+        public TDestination Map(TSource source, TDestination destination)
+        {
+            return _mapper.Map(source, destination);
         }
     }
 

@@ -207,13 +207,20 @@ namespace AppService.Frameworks.Validation.ModelMetadata
             _clonedFrom = clonedFrom;
         }
 
-        protected void CloneRule<TProperty, TFromProperty>(Expression<Func<T, TProperty>> field, Expression<Func<TFrom, TFromProperty>> from, Func<T, bool> condition = null)
+        /// <summary>
+        /// Adds the field with a copy of the settings of the other model's field; the copy is returned for changes of its own.
+        /// A field the other model lacks is not added.
+        /// </summary>
+        protected FieldRuleSettings CloneRule<TProperty, TFromProperty>(Expression<Func<T, TProperty>> field, Expression<Func<TFrom, TFromProperty>> from, Func<T, bool> condition = null)
         {
             var source = _clonedFrom?.Fields.FirstOrDefault(f => f.Name == from.GetFullPropertyName());
+            var settings = source?.Settings.Copy() ?? new FieldRuleSettings();
             if (source != null)
             {
-                AddField(NewField(field, condition)).Settings = source.Settings;
+                AddField(NewField(field, condition)).Settings = settings;
             }
+
+            return settings;
         }
 
         protected void CloneNullableRule<TProperty, TFromProperty>(Expression<Func<T, TProperty>> field, Expression<Func<TFrom, TFromProperty>> from, Func<T, bool> condition = null)

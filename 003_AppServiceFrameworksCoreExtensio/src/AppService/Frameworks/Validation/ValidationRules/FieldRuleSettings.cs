@@ -18,6 +18,11 @@ namespace AppService.Frameworks.Validation.ValidationRules
 
         public string ValidationGroup { get; set; }
 
+        public FieldRuleSettings Copy()
+        {
+            return (FieldRuleSettings)MemberwiseClone();
+        }
+
         public virtual IEnumerable<string> Check(string fieldName, object value, bool required)
         {
             if (required && IsEmptyValue(value))

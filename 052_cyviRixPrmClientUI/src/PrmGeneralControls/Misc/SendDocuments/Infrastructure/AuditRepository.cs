@@ -70,7 +70,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.SendDocuments.Infrastruc
             {
                 // Direct mail audits are marked Active explicitly. Other send types keep whatever
                 // Status the data already carries.
-                rdacd.Status = RecordDisclosureAudit.Statuss.Active;
+                rdacd.Status = RecordDisclosureAudit.Statuss.SuccessPending.ToString();
             }
 
             this.recordDisclosureAuditCreator.CreateAudit(objectContext, rdacd);
@@ -81,7 +81,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.SendDocuments.Infrastruc
             if (summary == null)
             {
                 rdacd.AttachmentGroupUid = sendableAttachment.AttachmentGroupUid;
-                rdacd.DisclosureType = RecordDisclosureAudit.DisclosureTypes.Medical;
+                rdacd.DisclosureType = RecordDisclosureAudit.DisclosureTypes.MedicalHistory;
                 return;
             }
 
@@ -91,15 +91,15 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.SendDocuments.Infrastruc
 
             // Only Medical is refined, so a type already set to CDA or LabSummary is kept. CDA
             // wins over LabSummary.
-            if (rdacd.DisclosureType == RecordDisclosureAudit.DisclosureTypes.Medical)
+            if (rdacd.DisclosureType == RecordDisclosureAudit.DisclosureTypes.MedicalHistory)
             {
                 if (summary.IsCda)
                 {
-                    rdacd.DisclosureType = RecordDisclosureAudit.DisclosureTypes.CDA;
+                    rdacd.DisclosureType = RecordDisclosureAudit.DisclosureTypes.ContinuityOfCareDocument;
                 }
                 else if (summary.IsClinicalSummary)
                 {
-                    rdacd.DisclosureType = RecordDisclosureAudit.DisclosureTypes.LabSummary;
+                    rdacd.DisclosureType = RecordDisclosureAudit.DisclosureTypes.ClinicalSummary;
                 }
             }
 

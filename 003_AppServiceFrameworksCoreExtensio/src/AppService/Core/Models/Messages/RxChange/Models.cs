@@ -17,6 +17,7 @@ namespace AppService.Core.Models.Messages.RxChange
         public bool IsInitialized { get; set; }
         public bool IsUiPanelCollapsed { get; set; }
         public string ManualMedicationRequested { get; set; }
+        public cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script.RxMedication[] MedicationRequested { get; set; }
         public string ManualRequestComment { get; set; }
         public Guid MedicationSIGUid { get; set; }
         public string PMBCMessageID { get; set; }

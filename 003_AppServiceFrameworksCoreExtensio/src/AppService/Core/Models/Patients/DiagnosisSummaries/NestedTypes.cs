@@ -25,7 +25,7 @@ namespace AppService.Core.Models.Patients.DiagnosisSummaries
             public Guid RelPatientMedicationId { get; set; }
             public bool RequiresPA { get; set; }
             public DateTime StartDate { get; set; }
-            public DateTime StopDate { get; set; }
+            public DateTime? StopDate { get; set; }
         }
 
         public partial class OutstandingProcedureDto

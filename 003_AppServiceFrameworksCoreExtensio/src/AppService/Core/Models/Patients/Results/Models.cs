@@ -33,7 +33,7 @@ namespace AppService.Core.Models.Patients.Results
 
     public partial class PatientLabResultsDto
     {
-        public IEnumerable<AttachmentDto> AttachmentInfos { get; set; }
+        public IEnumerable<DbAttachmentDto> AttachmentInfos { get; set; }
         public string Notes { get; set; }
         public PatientResultsDto Result { get; set; }
         public IEnumerable<PatientLabResultValueDto> Results { get; set; }

@@ -5,7 +5,7 @@ namespace AppService.Core.Models.ValvivexAI.FND
 {
     public partial class GenerateVisitSmartChartResponseDto
     {
-        public int DetailLevel { get; set; }
+        public global::AppService.Core.Models.Users.Settings.AMBIDetailLevelPreferences DetailLevel { get; set; }
         public bool SummaryGenerated { get; set; }
         public VisitSmartChartDto VisitSmartChart { get; set; }
     }
@@ -13,7 +13,7 @@ namespace AppService.Core.Models.ValvivexAI.FND
     public partial class SmartChartDto
     {
         public JArray ChatSessionsJson { get; set; }
-        public int DetailLevel { get; set; }
+        public global::AppService.Core.Models.Users.Settings.AMBIDetailLevelPreferences DetailLevel { get; set; }
         public bool SummaryGenerated { get; set; }
         public Guid VisitId { get; set; }
         public VisitSmartChartDto VisitSmartChart { get; set; }

@@ -22,6 +22,7 @@ namespace AppService.Core.Repositories.Users.Settings
 
     public interface IJsonSettingsFactory
     {
+        global::Newtonsoft.Json.JsonSerializerSettings CreateSerializerSettings();
     }
 
     public partial interface ISettingRepository

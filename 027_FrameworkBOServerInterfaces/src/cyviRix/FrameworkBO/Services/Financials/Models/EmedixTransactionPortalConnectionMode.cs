@@ -1,4 +1,5 @@
 using System;
+using FrameworkBO.Server.Financials.Clearinghouse.eMedix;
 
 namespace cyviRix.FrameworkBO.Services.Financials.Models
 {
@@ -6,7 +7,7 @@ namespace cyviRix.FrameworkBO.Services.Financials.Models
     {
         public bool IsClaim { get; set; }
         public bool IsStatement { get; set; }
-        public string Type { get; set; }
+        public EmedixTransactionPortalConnectionModeTypeEnum Type { get; set; }
         public Guid Uid { get; set; }
     }
 }

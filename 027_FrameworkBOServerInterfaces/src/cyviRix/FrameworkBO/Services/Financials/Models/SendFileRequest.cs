@@ -1,11 +1,12 @@
 using System;
+using FrameworkBO.Server.Financials.Clearinghouse.eMedix;
 
 namespace cyviRix.FrameworkBO.Services.Financials.Models
 {
     public class SendFileRequest
     {
         public byte[] Attachment { get; set; }
-        public string FileType { get; set; }
-        public Guid SourceId { get; set; }
+        public FileTypeEnum FileType { get; set; }
+        public SourceIdEnum SourceId { get; set; }
     }
 }

@@ -45,5 +45,6 @@ namespace AppService.Core.Models.IMO.Common.Commands
 
     public partial class ImoTermDetailDto
     {
+        public string LexicalCode { get; set; }
     }
 }

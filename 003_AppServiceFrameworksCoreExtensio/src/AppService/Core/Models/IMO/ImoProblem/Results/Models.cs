@@ -34,12 +34,24 @@ namespace AppService.Core.Models.IMO.ImoProblem.Results
 
     public partial class ImoSearchResultDto
     {
+        public ImoSearchResultDto() { }
+
+        /// <summary>The terms found, and the "did you mean" suggestions for the search text.</summary>
+        public ImoSearchResultDto(System.Collections.Generic.IEnumerable<ImoTermDto> results, System.Collections.Generic.IEnumerable<string> didYouMean)
+        {
+            Results = results ?? new System.Collections.Generic.List<ImoTermDto>();
+            DidYouMean = didYouMean ?? new System.Collections.Generic.List<string>();
+        }
+
+        public System.Collections.Generic.IEnumerable<string> DidYouMean { get; set; }
         public bool HideHCCScore { get; set; }
         public System.Collections.Generic.IEnumerable<ImoTermDto> Results { get; set; }
     }
 
-    public partial class ImoTermDetailResultDto
+    public partial class ImoTermDetailResultDto : KeyedResultDto<Common.Commands.ImoTermDetailDto, string>
     {
+        public ImoTermDetailResultDto() : base(null, null) { }
+        public ImoTermDetailResultDto(System.Collections.Generic.IEnumerable<Common.Commands.ImoTermDetailDto> results, System.Collections.Generic.IEnumerable<string> failures) : base(results, failures) { }
     }
 
     public partial class ImoTermDto
@@ -48,17 +60,26 @@ namespace AppService.Core.Models.IMO.ImoProblem.Results
         {
         }
 
-        public ImoTermDto(string _lexCode1, string _lexCode2, ImoDiagnosisDto icd, string snomedConceptID)
+        public ImoTermDto(string termId, string lexicalCode, ImoDiagnosisDto icd, string snomedConceptID)
         {
+            TermId = termId;
+            LexicalCode = lexicalCode;
             PrimaryDiagnosis = icd;
+            SnomedConceptId = snomedConceptID;
         }
+
+        public string TermId { get; set; }
+        public string LexicalCode { get; set; }
+        public string SnomedConceptId { get; set; }
 
         public ImoDiagnosisDto PrimaryDiagnosis { get; set; }
         public System.Collections.Generic.List<ImoDiagnosisDto> SecondaryDiagnoses { get; set; } = new System.Collections.Generic.List<ImoDiagnosisDto>();
     }
 
-    public partial class ImoTermResultDto
+    public partial class ImoTermResultDto : KeyedResultDto<ImoTermDto, string>
     {
+        public ImoTermResultDto() : base(null, null) { }
+        public ImoTermResultDto(System.Collections.Generic.IEnumerable<ImoTermDto> results, System.Collections.Generic.IEnumerable<string> failures) : base(results, failures) { }
     }
 
     public partial class PRM_SessionResponse

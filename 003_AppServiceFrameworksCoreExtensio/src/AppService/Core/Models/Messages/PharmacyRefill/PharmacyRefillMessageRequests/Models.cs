@@ -8,6 +8,6 @@ namespace AppService.Core.Models.Messages.PharmacyRefill.PharmacyRefillMessageRe
     {
         public bool IsPatientMedication { get; set; }
         public Guid? PatientMedicationId { get; set; }
-        public List<PrescriptionDto> Prescriptions { get; set; }
+        public List<Visits.VisitDetailDto.PrescriptionDto> Prescriptions { get; set; }
     }
 }

@@ -36,6 +36,7 @@ namespace AppService.Core.Models.Users.Settings.ProviderDashboard
 
     public partial class NotesProviderDashboardTileSettingDto
     {
+        public global::AppService.Core.Models.FNC.Rx.NoteFilterDto NotesFilter { get; set; }
     }
 
     public partial class PrintSetDto
