@@ -175,7 +175,7 @@ namespace AppService.DataAccessLayer.Medication
                 drugDetailDto.VISDateGiven = source.VISDateGiven.ToShortDateString();
             }
 
-            if (source.AdministeredDateTime.HasValue)
+            if (!source.IsDBNullValue(nameof(MedicationSIG.AdministeredDateTime)))
             {
                 drugDetailDto.AdministeredDateTime = source.AdministeredDateTime.ToShortDateString();
             }

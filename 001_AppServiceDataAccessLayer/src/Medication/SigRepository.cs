@@ -62,7 +62,7 @@ namespace AppService.DataAccessLayer.Medication
                     NoLock = true,
                     Spans = new[]
                     {
-                        nameof(MedicationSIG.SIGDetail),
+                        "SIGDetail",
                         nameof(MedicationSIG.Provider),
                         nameof(MedicationSIG.Pharmacy),
                         nameof(MedicationSIG.SIGQuantityUnitOfMeasure)

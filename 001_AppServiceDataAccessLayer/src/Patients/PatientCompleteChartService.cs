@@ -208,8 +208,8 @@ namespace AppService.DataAccessLayer.Patients
 			result.DirectMailConfig = _completeChartRepository.GetDirectMailAddressForPatient(patientId);
 
 			// Email is offered only while the SendGrid integration partner is active.
-			var integrationPartner = _integrationPartnerRepository.Read(SystemGuid.ListIntegrationPartnerSendGridUid);
-			result.EmailEnabled = !integrationPartner.Inactive;
+			var integrationPartner = _integrationPartnerRepository.Get(SystemGuid.ListIntegrationPartnerSendGridUid);
+			result.EmailEnabled = integrationPartner.IsActive;
 			return result;
 		}
 

@@ -7,9 +7,9 @@ namespace cyviRix.Prm.BusinessObject.NCPDP
         public object RelatesToMessageID { get; set; }
         public object PrescriberOrderNumber { get; set; }
         public object RxReferenceNumber { get; set; }
-        public DateType ReceivedDateTime { get; set; }
-        public object Code { get; set; }
-        public object Note { get; set; }
-        public object ReasonCodes { get; set; }
+        public System.DateTime ReceivedDateTime { get; set; }
+        public string Code { get; set; }
+        public string Note { get; set; }
+        public System.Collections.Generic.List<ResponseReasonCodeInfo> ReasonCodes { get; set; }
     }
 }

@@ -259,7 +259,7 @@ namespace AppService.DataAccessLayer.BatchProcess.PatientMarketing
 
             // Sorted by last name, then first name. A failed cast leaves details null, and the
             // sort is then skipped.
-            details?.Sort(new[] { "LastName", "FirstName" });
+            details?.Sort(new[] { "LastName", "FirstName" }, SortDirection.Ascending);
 
             return details;
         }
@@ -270,7 +270,7 @@ namespace AppService.DataAccessLayer.BatchProcess.PatientMarketing
             IEntityObjectList<ListFormattingTemplate> lftl =
                 factory.Find("RootObjectType = {0} and Inactive = {1}",
                     "Patient", false);
-            lftl?.Sort(new[] { "Name" });
+            lftl?.Sort(new[] { "Name" }, SortDirection.Ascending);
             return lftl;
         }
     }

@@ -40,7 +40,7 @@ namespace AppService.DataAccessLayer.Medication.DrugDosing
             {
                 return null;
             }
-            return _drugDosingService.GetDosingSuggestionsFromNDD(drug: drug, currentPatient: patient, visitId: visitId);
+            return _drugDosingService.GetDosingSuggestionsFromNDD(drug: drug, patient: patient, visitId: visitId);
         }
     }
 

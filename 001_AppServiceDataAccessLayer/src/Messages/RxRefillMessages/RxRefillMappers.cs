@@ -32,9 +32,8 @@ namespace AppService.DataAccessLayer.Messages.RxRefillMessages
 		ITypeMapper<AppService.DomainLayer.Medications.Entities.SigEntity, PrescriptionDto>
 	{
 		/// <summary>
-		/// Translates the stored request source into the API enum one value at a time. A stored
-		/// source with no entry here is not mapped by the shown pairs, so a new source needs a new
-		/// pair.
+		/// Translates the request source into the API enum one value at a time. A stored source
+		/// is taken by name; one with no name here (None, Manual, ...) counts as Unknown.
 		/// </summary>
 		private static readonly EnumMapper<RefillV2RequestSource, RequestSource> RequestSourceMapper = new EnumMapper<RefillV2RequestSource, RequestSource>(
 			new Tuple<RefillV2RequestSource, RequestSource>(RefillV2RequestSource.Unknown, RequestSource.Unknown),
@@ -231,7 +230,7 @@ namespace AppService.DataAccessLayer.Messages.RxRefillMessages
 				PatientMedicationId = source.PatientMedication?.Id,
 				IsPatientMedication = source.PatientMedication != null,
 				DenyReason = source.DenyReason,
-				RequestSource = RequestSourceMapper.Map(source.SourceRxRefillItem?.RefillRequestSource ?? RequestSource.Unknown),
+				RequestSource = RequestSourceMapper.Map(Enum.TryParse(source.SourceRxRefillItem?.RefillRequestSource.ToString(), out RefillV2RequestSource stored) ? stored : RefillV2RequestSource.Unknown),
 			};
 		}
 

@@ -36,9 +36,10 @@ namespace AppService.DataAccessLayer.FND.Macros.Actions
         private readonly IDrugRepository drugRepository;
         private readonly IProductParameterRepository productParameterRepository;
         private readonly ICorepointClientUtil corepointClientUtil;
+        private readonly IVisitRxService visitRxService;
 
         public RxMacroAction(IFndDefaultSIGService FndDefaultSIGService, IAppServerDbContext dbContextProvider, ISigWriterRepository sigWriterRepository, IDrugRepository drugRepository,
-            IProductParameterRepository productParameterRepository, ICorepointClientUtil corepointClientUtil)
+            IProductParameterRepository productParameterRepository, ICorepointClientUtil corepointClientUtil, IVisitRxService visitRxService)
         {
             this.fndDefaultSIGService = FndDefaultSIGService;
             this.dbContextProvider = dbContextProvider;
@@ -46,6 +47,7 @@ namespace AppService.DataAccessLayer.FND.Macros.Actions
             this.drugRepository = drugRepository;
             this.productParameterRepository = productParameterRepository;
             this.corepointClientUtil = corepointClientUtil;
+            this.visitRxService = visitRxService;
         }
 
         /// <summary>
@@ -139,7 +141,7 @@ namespace AppService.DataAccessLayer.FND.Macros.Actions
             SigwriterResultsDto sigwriterResults)
         {
             var consentParameters = drugRepository.GetConsentParameters();
-            IVisitRxService service = new VisitRxService(new cyviRix.FrameworkBO.Services.NCPDP.PrescribeClientService.RxDelegateSecurityService());
+            IVisitRxService service = visitRxService;
 
             // When the "RegistrationCustomerNumber" product parameter is missing, an empty string
             // is passed instead.
@@ -150,7 +152,7 @@ namespace AppService.DataAccessLayer.FND.Macros.Actions
                 RemsMedDistributorValue = prm.StringValue;
             }
             var r = service.AddPrescription(objectContext, processParameters.UserUid, consentParameters,
-                dbContextProvider.PrmServerContext, RemsMedDistributorValue, corepointClientUtil,
+                dbContextProvider.PrmServerContext, RemsMedDistributorValue, new cyviRix.FrameworkBO.Util.CorepointDirectClientUtil(),
                 visit, sigwriterResults);
             // A failed validation is raised as an exception, so the caller cannot go on as if the
             // medication had been added.

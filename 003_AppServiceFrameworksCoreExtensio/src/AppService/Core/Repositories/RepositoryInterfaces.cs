@@ -420,6 +420,7 @@ namespace AppService.Core.Repositories
     public interface IObservationValuesRepository
     {
         IEnumerable<ObservationValueDto> GetMostRecentValues(Guid patientUid, DataFilterDto filter);
+        List<ObservationValueDto> GetMostRecentValues(global::Neo.Core.ObjectContext oc, Guid patientUid, IEnumerable<Guid> observationItemIds);
         IEnumerable<OrderedObservationItemDto> GetOrderedValues(Guid patientUid, IEnumerable<Guid> observationItemIds);
         IEnumerable<ObservationValueDueDateDto> GetObservationItemDueDates(Guid patientId, IEnumerable<Guid> observationItemIds);
     }

@@ -40,6 +40,14 @@ namespace FrameworkBO.Util.Observation
             }
         }
 
+        /// <summary>
+        /// The time an observation order stands at: when it was performed, else when it was ordered.
+        /// </summary>
+        public static System.DateTime GetDateTime(ObservationOrder order)
+        {
+            return order.PerformDateTime.HasValue ? order.PerformDateTime.DateTime : order.OrderDateTime.DateTime;
+        }
+
         private static string FormatMeasure(ObservationValue value, bool metricEntryMode)
         {
             if (value.MetricValue1Null == null)

@@ -25,6 +25,14 @@ namespace FrameworkBO.Util.PatientPortal
             return form.GetHTML();
         }
 
+        /// <summary>
+        /// The reason line of a message to a patient for a message subtype; the subtype's own name is the text.
+        /// </summary>
+        public static string GeneratePatientReasonText(System.Guid messageSubTypeUid, string defaultReasonText)
+        {
+            return defaultReasonText ?? string.Empty;
+        }
+
         /// <summary>The text as UTF-8 bytes; null stays null.</summary>
         public static byte[] ConvertStringToByteArray(string text)
         {

@@ -15,11 +15,13 @@ namespace cyviRix.FrameworkBO.Interfaces
         bool CheckHighRiskDrugSettings(ObjectContext objectContext, int medId);
         bool? CheckIsSpecialty(ObjectContext objectContext, string ndc, string rxNormCode, Guid providerId, Guid? serviceSite, out bool isSpecialtyEnabled);
         bool CheckIsSpecialtyEnabled(ObjectContext objectContext);
+        bool? CheckIsSpecialtyMedication(ObjectContext objectContext, string ndc, string rxNormCode, string spi);
         bool CheckMaintenanceDrugSettings(ObjectContext objectContext, int medId, Guid providerId);
         void ClonlanleRiationSigObject(MedicationSIG oSource, MedicationSIG oTarget, bool cloneDx, bool cloneProblems);
         List<Provider> GetAuthorizedPrescriberList(ObjectContext objectContext, SigWriterType rxWorkflow);
         ProblemsDto GetProblemsFromMedication(cyviRix.Prm.BusinessObject.MedicationSIG medicationSIG, SigWriterType sigWriterType);
         SigwriterResultsDto GetSigwriterResultsFromMedication(ConsentParameters consentParameters, SigWriterType sigType, RelVisitMedication relVisitMedication);
+        SigwriterResultsDto GetSigwriterResultsFromMedication(ConsentParameters consentParameters, SigWriterType sigType, RelVisitMedication relVisitMedication, MedicationSIG medicationSig);
         int GetTotalQuantity(SigwriterResultsDto sigwriterResult);
         /// <summary>
         /// The doses per day a frequency stands for, worked out from its name; null when the name tells none.

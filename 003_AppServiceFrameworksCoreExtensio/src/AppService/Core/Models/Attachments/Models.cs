@@ -17,7 +17,7 @@ namespace AppService.Core.Models.Attachments
         public LockRequestResultDto LockInfo { get; set; }
         public Guid MessageRecipientRespondToId { get; set; }
         public string Notes { get; set; }
-        public List<ObservationOrderDto> ObservationOrders { get; set; }
+        public string ObservationOrders { get; set; }
         public string OrderDescription { get; set; }
         public PatientDto Patient { get; set; }
         public int PatientHasOutstandingOrder { get; set; }

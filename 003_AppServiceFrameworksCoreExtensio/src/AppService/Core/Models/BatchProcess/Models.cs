@@ -184,11 +184,12 @@ namespace AppService.Core.Models.BatchProcess
 
     public partial class PatientMarketingFormattingTemplateDto
     {
-        public Text Text { get; set; }
+        public List<FormattingTemplateIdDto> Text { get; set; } = new List<FormattingTemplateIdDto>();
     }
 
     public partial class PatientMarketingSendMessageDto
     {
+        public List<Guid> SendMessagePatients { get; set; }
     }
 
     public partial class PatientMarketingSendSummaryDetailsDto

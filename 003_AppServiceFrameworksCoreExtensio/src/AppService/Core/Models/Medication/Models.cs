@@ -813,12 +813,6 @@ namespace AppService.Core.Models.Medication
         public string Notes { get; set; }
     }
 
-    public partial class ResponseReasonCodeInfo
-    {
-        public string Code { get; set; }
-        public string Description { get; set; }
-    }
-
     public partial class RxNowDrugSearchResults
     {
         public DosingSuggestionDto DosingSuggestion { get; set; }

@@ -78,8 +78,8 @@ namespace AppService.Core.Models.Patients
         public DateTime? AdmitDate { get; set; }
         public bool ChargeCaptureExistsToday { get; set; }
         public ConditionDto Condition { get; set; }
-        public string DiagnosisCodes { get; set; }
-        public string DiagnosisIds { get; set; }
+        public List<string> DiagnosisCodes { get; set; }
+        public List<Guid> DiagnosisIds { get; set; }
         public string DiagnosisNames { get; set; }
         public DateTime? DischargeDate { get; set; }
         public string ExternalType { get; set; }
@@ -90,7 +90,7 @@ namespace AppService.Core.Models.Patients
         public string Notes { get; set; }
         public Guid PatientId { get; set; }
         public string PatientName { get; set; }
-        public string ProviderIds { get; set; }
+        public List<Guid> ProviderIds { get; set; }
         public string ProviderNames { get; set; }
         public Guid ServiceSiteId { get; set; }
         public string ServiceSiteName { get; set; }

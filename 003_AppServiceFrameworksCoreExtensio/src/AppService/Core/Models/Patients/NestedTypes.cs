@@ -47,6 +47,7 @@ namespace AppService.Core.Models.Patients
     {
         public partial class InsurancePlanDto
         {
+            public AddressDto Address { get; set; }
             public string GroupId { get; set; }
             public Guid Id { get; set; }
             public Guid InsuranceCarrierId { get; set; }

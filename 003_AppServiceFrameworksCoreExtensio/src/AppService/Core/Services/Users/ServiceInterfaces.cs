@@ -251,6 +251,7 @@ namespace AppService.Core.Services.Users
 
     public interface IMacroGroupSecurityService
     {
+        global::AppService.Frameworks.Validation.CommandResult<MacroGroupUserSecurityDetails> GetMacroGroupSecuritiesByUser(global::Neo.Core.ObjectContext oc, Guid userId);
     }
 
     public partial interface IMacroService

@@ -7,7 +7,8 @@ namespace cyviRix.FrameworkBO.Interfaces.Messages
 {
     public interface ILinkedOrdersService
     {
-        string BuildDescription(string linkedOrders);
+        string BuildDescription(IList<ViewLinkedIdsByRelAttachmentGroup> linkedOrders);
         IList<ViewLinkedIdsByRelAttachmentGroup> GetLinkedOrders(ObjectContext objectContext, Guid agUid);
+        string GetUids(IList<ViewLinkedIdsByRelAttachmentGroup> linkedOrders, Func<ViewLinkedIdsByRelAttachmentGroup, Guid> uid, Func<ViewLinkedIdsByRelAttachmentGroup, bool> filter = null);
     }
 }

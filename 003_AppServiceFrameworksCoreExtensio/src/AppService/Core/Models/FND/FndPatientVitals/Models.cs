@@ -2,6 +2,6 @@ namespace AppService.Core.Models.FND.FndPatientVitals
 {
     public partial class FndPatientVitalsDto
     {
-        public global::AppService.Core.Models.E3HR.Vitals Vitals { get; set; }
+        public global::AppService.Core.Models.Patients.Results.RecentPatientVitalsDto Vitals { get; set; }
     }
 }

@@ -49,7 +49,7 @@ namespace AppService.Core.Models.Patients.Commands
         public List<ContactDto> Contacts { get; set; }
         public List<AppointmentDto> FutureAppointments { get; set; }
         public global::AppService.Core.Models.Lists.InsuranceDto Insurance { get; set; }
-        public string Partners { get; set; }
+        public List<global::AppService.Core.Models.IntegrationPartners.HIEPartnerDto> Partners { get; set; }
         public PatientInformationDto Patient { get; set; }
         public List<global::AppService.Core.Models.Common.PharmacyDto> Pharmacies { get; set; }
         public List<AppointmentDto> PreviousAppointments { get; set; }

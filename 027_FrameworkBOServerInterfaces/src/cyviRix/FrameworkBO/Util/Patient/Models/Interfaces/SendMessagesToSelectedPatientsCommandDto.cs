@@ -1,10 +1,11 @@
 using System;
+using System.Collections.Generic;
 
 namespace cyviRix.FrameworkBO.Util.Patient.Models.Interfaces
 {
-    public class SendMessagesToSelectedPatientsCommandDto
+    public class SendMessagesToSelectedPatientsCommandDto : ISendMessagesToSelectedPatientsCommandDto
     {
         public Guid BatchProcessUid { get; set; }
-        public string SendMessagePatients { get; set; }
+        public List<Guid> SendMessagePatients { get; set; }
     }
 }
