@@ -18,7 +18,7 @@ namespace AppService.DataAccessLayer.PDPMP
 
 		public List<PDPMPPartner> GetPartners(ObjectContext objectContext, IPrmCurrentUserSettingsRepository userSettings)
 		{
-			return new List<PDPMPPartner>();
+			throw new NotSupportedException("The prescription drug monitoring program service is not available in this installation.");
 		}
 	}
 }
