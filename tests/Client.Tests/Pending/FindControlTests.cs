@@ -25,11 +25,16 @@ namespace Client.Tests
                 ListFindTable table = new ListFindTableFactory(ctx).CreateObject(Guid.NewGuid());
                 table.Name = "Patient";
                 table.BusinessObject = "ViewFindPatient";
+                table.FindControlClass = "ControlFindGeneric";
                 table.Columns = "<Columns NameColumn='LastName' GuidColumn='PersonUid'/>";
                 table.MaxRows = 100;
                 // ViewFindPatient is a view in SQL Server; the data-file store keeps its rows as a table.
                 foreach (string name in new[] { "Smith", "Smithers", "Jones" })
-                    new ViewFindPatientFactory(ctx).CreateObject(Guid.NewGuid()).SetProperty("LastName", name);
+                {
+                    var row = new ViewFindPatientFactory(ctx).CreateObject(Guid.NewGuid());
+                    row.SetProperty("LastName", name);
+                    row.SetProperty("Inactive", false);
+                }
                 ctx.SaveChanges();
             }
             IApplicationContext app = PrmApplication.InitializeApplicationContext(new PrmDependencyService(new Container(new PrmClientDataRegistry())));
@@ -40,10 +45,23 @@ namespace Client.Tests
             settings.Add("serverDB", "PRMClientTest");
             settings.Add("isCached", false);
             app.InitRuntimeContext(settings);
+            // The test begins behind the licence check: the user is one that CurrentUser.Init has
+            // already admitted (no audit settings), as the find sees it after a licensed sign-on.
+            StaticVariables.CurrentUser = new AdmittedUser();
+        }
+
+        private class AdmittedUser : CurrentUser
+        {
+            public AdmittedUser()
+            {
+                document = new cyviRix.Framework.Xml.PartialThreadSafeXmlDocument(null);
+                document.AppendChild(document.CreateElement("CurrentUser"));
+            }
         }
 
         public void Dispose()
         {
+            StaticVariables.CurrentUser = null;
             Environment.SetEnvironmentVariable("PRM_DATA_DIR", null);
             Directory.Delete(dataDir, true);
         }

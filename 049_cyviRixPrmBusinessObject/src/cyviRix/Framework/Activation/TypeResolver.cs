@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 
@@ -61,7 +62,22 @@ namespace Framework.Activation
                 {
                 }
             }
-            return AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetType(name, false)).FirstOrDefault(t => t != null);
+            Assembly[] loaded = AppDomain.CurrentDomain.GetAssemblies();
+            // Stored class names are often short ("ControlFindANSI"): match the simple name then.
+            return loaded.Select(a => a.GetType(name, false)).FirstOrDefault(t => t != null)
+                ?? (name.Contains(".") ? null : loaded.SelectMany(LoadableTypes).FirstOrDefault(t => t.Name == name));
+        }
+
+        private static IEnumerable<Type> LoadableTypes(Assembly assembly)
+        {
+            try
+            {
+                return assembly.GetTypes();
+            }
+            catch (ReflectionTypeLoadException ex)
+            {
+                return ex.Types.Where(t => t != null);
+            }
         }
     }
 }

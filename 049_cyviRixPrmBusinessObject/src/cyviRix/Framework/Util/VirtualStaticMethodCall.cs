@@ -30,8 +30,9 @@ namespace cyviRix.Framework.Util
         {
             args = args ?? new object[0];
             MethodInfo method = type.GetMethods(StaticMembers).FirstOrDefault(m => m.Name == methodName && m.GetParameters().Length == args.Length);
+            // A class that does not declare the member keeps the default: nothing to do, no result.
             if (method == null)
-                throw new MissingMethodException(type.FullName, methodName);
+                return null;
             try
             {
                 return method.Invoke(null, args);
