@@ -43,6 +43,7 @@ namespace AppService.DomainLayer
 			// later Use sets the default, while scanned validators stay as additional instances.
 			For(typeof(IValidator<>)).Use(typeof(DomainEntityValidator<>));
 			For(typeof(IValidator<>)).Use(typeof(Messages.Common.CommonMessageEntityValidator<>));
+			For<Medications.Interfaces.CyviRixtionsServicesFacade>().Use<Medications.MedicationsServicesFacade>();
 		}
 
 		#endregion

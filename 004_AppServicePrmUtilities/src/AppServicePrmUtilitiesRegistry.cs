@@ -14,6 +14,7 @@ namespace AppService.PrmUtilities
                 x.AssemblyContainingType<AppServicePrmUtilitiesRegistry>();
                 x.WithDefaultConventions();
             });
+            For<DataAccess.RenvoTraUService>().Use<DataAccess.MxUService>();
         }
     }
 }

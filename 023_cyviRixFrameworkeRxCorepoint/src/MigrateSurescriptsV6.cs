@@ -1,5 +1,6 @@
 using ApplicationServer.Interfaces;
 using Neo.Core;
+using FrameworkBO.Util.NCPDPD;
 using Neo.Framework;
 using System;
 using System.Collections.Generic;

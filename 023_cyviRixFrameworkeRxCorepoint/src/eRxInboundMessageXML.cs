@@ -359,12 +359,12 @@ namespace cyviRix.Framework.eRxCorepoint
                 element = (XmlElement)docElement.SelectSingleNode("ssm:To", _nsmgr);
                 // MailToTryParse splits the To text into the ID and its qualifier; failure rejects
                 // the message.
-                if (!_format.MailToTryParse(element.InnerText.Trim(), ref _receiverID, ref _receiverIDQualifier))
+                if (!_format.MailToTryParse(element.InnerText.Trim(), out _receiverID, out _receiverIDQualifier))
                     throw new Exception("Message contains invalid receiver information.");
 
                 _senderIDQualifier = string.Empty;
                 element = (XmlElement)docElement.SelectSingleNode("ssm:From", _nsmgr);
-                if (!_format.MailToTryParse(element.InnerText.Trim(), ref _senderID, ref _senderIDQualifier))
+                if (!_format.MailToTryParse(element.InnerText.Trim(), out _senderID, out _senderIDQualifier))
                     throw new Exception("Message contains invalid sender information.");
 
                 _messageID = docElement.SelectSingleNode("ssm:MessageID", _nsmgr).InnerText.Trim();

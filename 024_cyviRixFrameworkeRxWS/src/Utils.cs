@@ -29,6 +29,9 @@ namespace cyviRix.Framework.eRxWS
     /// </summary>
     public static class Utils
     {
+        /// <summary>Attempts of a send or download before it gives up; HandleRetry allows the same five.</summary>
+        public const int MaxRetryCount = 5;
+
         #region Wait
 
         public static bool Wait(IDBContext p_IDBContext, int p_nRetryAttempt, string applicationComponent)
@@ -415,7 +418,7 @@ namespace cyviRix.Framework.eRxWS
                 fetchSpecification.FetchLimit = 1;
                 fetchSpecification.Qualifier = qualifier.Qualifer;
                 fetchSpecification.SortOrderings = new PropertyComparer[] { new PropertyComparer("LastModifiedDate", SortDirection.Ascending) };
-                return factory.FindFirst((IFetchSpecification)fetchSpecification);
+                return factory.FindFirst(fetchSpecification);
             }
         }
 

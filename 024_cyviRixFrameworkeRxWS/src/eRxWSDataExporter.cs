@@ -8,6 +8,7 @@ using Neo.Core.Util;
 using log4net;
 
 using cyviRix.Framework.Interfaces;
+using cyviRix.Framework.Util;
 using cyviRix.Framework.InterfaceEngine.DralanoVault;
 
 using cyviRix.Framework.eRxWS.Interface;

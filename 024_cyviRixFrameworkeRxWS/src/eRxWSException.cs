@@ -17,7 +17,7 @@ namespace cyviRix.Framework.eRxWS
         public static void LogException( IDBContext dbContext, string ModuleName, Guid JobScheduleUid, Exception ex, ILog logger)
         {
             eRxWSJobScheduleExceptionLogging objeRxWSExceptionLog = new eRxWSJobScheduleExceptionLogging();
-            objeRxWSExceptionLog.LogException(dbContext, ModuleName, JobScheduleUid, ex, logger);
+            objeRxWSExceptionLog.GenerateErrorReport(dbContext, ModuleName, JobScheduleUid, ex, logger);
         }
 
         /// <summary>
@@ -36,8 +36,7 @@ namespace cyviRix.Framework.eRxWS
         /// </summary>
         public static void LogError(string ModuleName, string p_sErrorMessage, ILog logger)
         {
-            eRxWSJobScheduleExceptionLogging objeRxWSExceptionLog = new eRxWSJobScheduleExceptionLogging();
-            objeRxWSExceptionLog.LogError(ModuleName, p_sErrorMessage, logger);
+            logger?.Error(ModuleName + ": " + p_sErrorMessage);
         }
 
         /// <summary>
@@ -47,7 +46,7 @@ namespace cyviRix.Framework.eRxWS
         public static void LogError(IDBContext dbContext, string ModuleName, Guid JobScheduleUid, string p_sErrorMessage, ILog logger)
         {
             eRxWSJobScheduleExceptionLogging objeRxWSExceptionLog = new eRxWSJobScheduleExceptionLogging();
-            objeRxWSExceptionLog.LogError(dbContext, ModuleName, JobScheduleUid, p_sErrorMessage, logger);
+            objeRxWSExceptionLog.GenerateErrorReport(dbContext, ModuleName, JobScheduleUid, p_sErrorMessage, logger);
         }
     }
 }

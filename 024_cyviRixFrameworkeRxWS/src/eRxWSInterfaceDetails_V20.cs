@@ -99,7 +99,7 @@ namespace cyviRix.Framework.eRxWS
             sHTTPPassword_Outgoing = string.Empty;
             switch (p_UrlType)
             {
-                case Framework.eRxWS.Interface.UrlType.eRx:
+                case Framework.eRxWS.Interface.UrlType.MessagingService:
                     sHTTPUsername_Outgoing = HTTPUsername_Outgoing;
                     sHTTPPassword_Outgoing = HTTPPassword_Outgoing;
                     sPostURL = PostUrl;

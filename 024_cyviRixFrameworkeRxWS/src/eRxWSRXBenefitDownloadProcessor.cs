@@ -252,7 +252,7 @@ namespace cyviRix.Framework.eRxWS
         /// </summary>
         protected void ResponseX12ToXML(IDBContext dbContext, eRxWSRXBenefitMessage eligibilityOutbound, log4net.ILog logger)
         {
-            ApplicationServer.Interfaces.IX12InboundMessage inboundMessageMgr = null;
+            global::ApplicationServer.Interfaces.IX12InboundMessage inboundMessageMgr = null;
             XmlDocument responseDocument = null;
             try
             {

@@ -361,7 +361,7 @@ namespace cyviRix.Framework.eRxWS
                         }
                         VieweRxWSlanleRiationHistoryMessageToSend eRXWSlanleRiationHistoryMessageToSend = Utils.GetVieweRxWSlanleRiationHistoryMessageToSend(eMedHxOutbound.Context, eMedHxOutbound.eRxWSlanleRiationHistoryMessageUid);
 
-                        IeRxWSInterfaceDetails eRxWSInterfaceDetails = eRxWSInterface.CreateIeRxWSInterfaceDetails(eRXWSlanleRiationHistoryMessageToSend.InterfaceDetailsAQN, eRxWS.Interface.UrlType.MessagingService, eRXWSlanleRiationHistoryMessageToSend.TranslatorAQN, eRXWSlanleRiationHistoryMessageToSend.InterfaceDetails);
+                        IeRxWSInterfaceDetails eRxWSInterfaceDetails = eRxWSInterface.CreateIeRxWSInterfaceDetails(eRXWSlanleRiationHistoryMessageToSend.InterfaceDetailsAQN, cyviRix.Framework.eRxWS.Interface.UrlType.MessagingService, eRXWSlanleRiationHistoryMessageToSend.TranslatorAQN, eRXWSlanleRiationHistoryMessageToSend.InterfaceDetails);
                         Guid eRxWSPrescriberUid = Utils.GeteRxWSPrescriberUid(dbContext, eRxWSInterfaceDetails, eMedHxOutbound.eRxWSClinicCenterUid, eMedHxOutbound.MessageXML, _format);
                         Utils.UpdateeRxWSlanleRiationHistoryMessageAudit(dbContext, eMedHxOutbound.eRxWSlanleRiationHistoryMessageUid, eMedHxOutbound.eRxWSClinicCenterUid, eRxWSPrescriberUid, patientID, dateLastFilled, associatedMf);
                     }
@@ -433,7 +433,7 @@ namespace cyviRix.Framework.eRxWS
             string errorMessage = string.Empty;
 
             VieweRxWSlanleRiationHistoryMessageToSend eRXWSlanleRiationHistoryMessageToSend = Utils.GetVieweRxWSlanleRiationHistoryMessageToSend(eMedHxOutbound.Context, eMedHxOutbound.eRxWSlanleRiationHistoryMessageUid);
-            IeRxWSInterfaceDetails eRxWSInterfaceDetails = eRxWSInterface.CreateIeRxWSInterfaceDetails(eRXWSlanleRiationHistoryMessageToSend.InterfaceDetailsAQN, eRxWS.Interface.UrlType.MessagingService, eRXWSlanleRiationHistoryMessageToSend.TranslatorAQN, eRXWSlanleRiationHistoryMessageToSend.InterfaceDetails);
+            IeRxWSInterfaceDetails eRxWSInterfaceDetails = eRxWSInterface.CreateIeRxWSInterfaceDetails(eRXWSlanleRiationHistoryMessageToSend.InterfaceDetailsAQN, cyviRix.Framework.eRxWS.Interface.UrlType.MessagingService, eRXWSlanleRiationHistoryMessageToSend.TranslatorAQN, eRXWSlanleRiationHistoryMessageToSend.InterfaceDetails);
 
             string senderID;
             string senderIDCode;

@@ -7,7 +7,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.Financials
     /// <summary>
     /// Completes A/R batches on their own, outside the caller's pending changes.
     /// </summary>
-    public static class FinancialCenterClosingHelper
+    public static partial class FinancialCenterClosingHelper
     {
         public static void ProcessCompleteBatchNoReturn(ObjectContext objectContextForSiblingCreation, Guid arBatchUid)
         {

@@ -192,7 +192,9 @@ namespace cyviRix.Prm.BusinessObject
 			Float = 4, /// <summary>
 /// Bit value (true or false)
 /// </summary>
-			Bit = 5, 		}
+			Bit = 5,
+			NA = 6
+		}
 
 
 		/// <summary>

@@ -15,6 +15,12 @@ namespace cyviRix.Prm.BusinessObject
     /// </summary>
     public class MasterPharmacy : MasterPharmacyBase
     {
+        /// <summary>ServiceLevelCode values; a pharmacy first met in an inbound message gets NewPharmacy.</summary>
+        public enum ServiceLevelCodes
+        {
+            NewPharmacy = 3
+        }
+
         private XDocument _downloadXML = null;
 
         public MasterPharmacy(DataRow aRow, ObjectContext aContext)

@@ -6,6 +6,7 @@ namespace cyviRix.Prm.Client.Interfaces
     public enum LoseFocusMsgType
     {
         None,
-        SigwriterOpen
+        SigwriterOpen,
+        FocusNotRestored
     }
 }

@@ -159,7 +159,7 @@ namespace cyviRix.Prm.Client.UI
             var patientPersonWeb = personWebDataStore.Get(_account.AccountResponsibleParty.PersonUid, _account.Person.PersonUid);
             // The box is checked only when an active portal link exists. Ignore Patient Age is
             // then enabled and loaded from that link.
-            _checkBoxResponsiblePartyWebAccess.Checked = patientPersonWeb != null && patientPersonWeb.Inactive == RelPatientPersonWeb.Inactives.Active;
+            _checkBoxResponsiblePartyWebAccess.Checked = patientPersonWeb != null && patientPersonWeb.Inactive == RelPatientPersonWeb.Inactives.False;
             if (_checkBoxResponsiblePartyWebAccess.Checked)
             {
                 _checkBoxIgnorePatientAge.Enabled = true;
@@ -1049,7 +1049,7 @@ namespace cyviRix.Prm.Client.UI
                     var personWeb = personWebDataStore.Get(_account.AccountResponsibleParty.PersonUid, _account.Person.PersonUid);
                     if (originalResponsiblePartyUid != responsiblePartyUid)
                     {
-                        _checkBoxResponsiblePartyWebAccess.Checked = (personWeb != null && personWeb.Inactive == RelPatientPersonWeb.Inactives.Active);
+                        _checkBoxResponsiblePartyWebAccess.Checked = (personWeb != null && personWeb.Inactive == RelPatientPersonWeb.Inactives.False);
                     }
                     var personWebFactory = new PersonWebFactory(_account.Context);
                     var personWeb2 = personWebFactory.FindObject(_account.AccountResponsibleParty.PersonUid);
@@ -2725,7 +2725,7 @@ namespace cyviRix.Prm.Client.UI
                 accountPeriod.SyncAlternateAccountPeriods();
             }
 
-            var HelperInfo = new RecomputeSyncHelper(this, Guid.Empty, false);
+            var HelperInfo = new RecomputeSyncHelper(this, Guid.Empty, false, null);
 
             var result = ControlSuperbillProcedureFilterBase.RecomputeFinancialsResult.Undefined;
             var audit = WorkflowLog.Create("Save Account Changes (Evaluate For Financial Changes)");

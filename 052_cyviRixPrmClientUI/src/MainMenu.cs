@@ -26,7 +26,7 @@ namespace cyviRix.Prm.Client.UI
     /// The main window's commands: the tool strip buttons (by name) and the screens other parts of
     /// the client open by calling the static members.
     /// </summary>
-    public class MainMenu
+    public partial class MainMenu
     {
         private readonly FormDesktop formDesktop;
 

@@ -129,6 +129,8 @@ namespace FarPoint.Win.Spread
         public int Index { get { return index; } }
         public Rows Parent { get { return new Rows(area); } }
 
+        /// <summary>Inserts a row before this one.</summary>
+        public void Add() { area.Sheet.AddRows(area, index, 1); }
         public void Remove() { area.Sheet.RemoveRows(area, index, 1); }
         public void ResetBackColor() { Axis.Style.backColor = null; area.Sheet.Invalidate(); }
 

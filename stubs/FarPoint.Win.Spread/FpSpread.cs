@@ -181,6 +181,8 @@ namespace FarPoint.Win.Spread
         /// <summary>Only one viewport is kept: the call is accepted and changes nothing.</summary>
         public void SetActiveViewport(int sheetIndex, int rowViewportIndex, int columnViewportIndex) { }
 
+        public void SetActiveViewport(int rowViewportIndex, int columnViewportIndex) { }
+
         public int GetPrintPageCount(int sheet)
         {
             if (sheet < 0 || sheet >= Sheets.Count) { return 0; }

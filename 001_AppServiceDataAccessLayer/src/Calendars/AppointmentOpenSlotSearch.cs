@@ -9,6 +9,7 @@ using System.Xml;
 using AppService.Core.Models.Calendars;
 using cyviRix.Framework.Interfaces;
 using cyviRix.FrameworkBO.Interfaces;
+using cyviRix.FrameworkBO.Schedule;
 
 #endregion
 

@@ -21,6 +21,7 @@ namespace AppService.DataAccessLayer.FNC
     using cyviRix.FrameworkBO.Services.NCPDP;
     using cyviRix.FrameworkBO.Util;
     using cyviRix.FrameworkBO.Util.Surescripts;
+    using cyviRix.FrameworkBO.Util.Surescripts.Epa;
     using cyviRix.Prm.BusinessObject;
     using cyviRix.EPCS;
     using cyviRix.Prm.BusinessObject.Interfaces;

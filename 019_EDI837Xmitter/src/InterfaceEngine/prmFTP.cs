@@ -9,7 +9,8 @@ namespace cyviRix.Framework.InterfaceEngine.Transmission
     {
         Default,
         FTP,
-        FTPSSL
+        FTPSSL,
+        TransferProtocolSFTP
     }
 
     public enum States
@@ -53,6 +54,8 @@ namespace cyviRix.Framework.InterfaceEngine.Transmission
     {
         public static prmIFTP Create(TransferProtocol protocol)
         {
+            if (protocol == TransferProtocol.TransferProtocolSFTP)
+                return new prmSshFTP();
             return new prmFTP(protocol);
         }
     }

@@ -249,7 +249,7 @@ namespace cyviRix.Framework.eRxCorepoint.Generator
                     #region Attributes
 
                     new XAttribute("MessageUid", _prescribeService.Scrub(msg.MessageUid)),
-                    new XAttribute("MessageXML", _prescribeService.Scrub(changeRxItem.RequestInfo.RequestMessage_V10_6MUSCRIPT.ToXElement().ToString())),
+                    new XAttribute("MessageXML", _prescribeService.Scrub(cyviRix.Framework.Xml.XElementObjectSerializer.ToXElement(changeRxItem.RequestInfo.RequestMessage_V10_6MUSCRIPT).ToString())),
 
                     // NOTE: not include the unselected requested medication. assuming the array contains index in ascending order
                     new XAttribute("EDIFACT", EDIFactMapFromNCPDP.RemoveUnselectedRequestedMedications(changeRxItem.RequestInfo.EDIFACTMessage, changeRxItem.AcceptChangeRequestIndex)),

@@ -177,7 +177,7 @@ namespace cyviRix.Framework.eRxWS.Generator
             // MessageXML element is expected and its decoded text is returned as is.
             if (elementMessage != null)
             {
-                ApplicationServer.Interfaces.IeRxProcessor oeRxProcessor = global::Framework.Activation.TypeResolver.CreateInstance<ApplicationServer.Interfaces.IeRxProcessor>("cyviRix.Framework.eRx.InboundScriptSyncTask, eRx");
+                global::ApplicationServer.Interfaces.IeRxProcessor oeRxProcessor = global::Framework.Activation.TypeResolver.CreateInstance<global::ApplicationServer.Interfaces.IeRxProcessor>("cyviRix.Framework.eRx.InboundScriptSyncTask, eRx");
                 try
                 {
                     message = oeRxProcessor.MessageToXML(dbContext, Utils.FromBase64(elementMessage.InnerText.Trim()), true).OuterXml;

@@ -37,9 +37,9 @@ namespace cyviRix.Framework.eRxWS.Interface
             return TypeResolver.CreateInstance(p_sInterfaceDetailsAQN, param) as IeRxWSInterfaceDetails;
         }
 
-        public static ApplicationServer.Interfaces.eRxWS.IeRxWSDirectoryService CreateIeRxWSDirectoryService(string p_sDirectoryServiceAQN)
+        public static global::ApplicationServer.Interfaces.eRxWS.IeRxWSDirectoryService CreateIeRxWSDirectoryService(string p_sDirectoryServiceAQN)
         {
-            return TypeResolver.CreateInstance(p_sDirectoryServiceAQN) as ApplicationServer.Interfaces.eRxWS.IeRxWSDirectoryService;
+            return TypeResolver.CreateInstance(p_sDirectoryServiceAQN) as global::ApplicationServer.Interfaces.eRxWS.IeRxWSDirectoryService;
         }
 
         public static IeRxWSDownloadFile CreateIeRxWSDownloadFile(string p_sDownloadFileAQN)

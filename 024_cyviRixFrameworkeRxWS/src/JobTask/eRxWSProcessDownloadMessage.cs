@@ -33,7 +33,7 @@ namespace cyviRix.Framework.eRxWS.JobTask
 
         #region AppServerJob
 
-        public override void Start(ApplicationServer.Interfaces.Jobs.IJobHost jobHost)
+        public override void Start(global::ApplicationServer.Interfaces.Jobs.IJobHost jobHost)
         {
             try
             {

@@ -53,7 +53,7 @@ namespace cyviRix.Framework.eRxWS.JobTask
 
         #region AppServerJob
 
-        public override void Start(ApplicationServer.Interfaces.Jobs.IJobHost jobHost)
+        public override void Start(global::ApplicationServer.Interfaces.Jobs.IJobHost jobHost)
         {
             // The lock keeps the per-run fields, such as the overrides and _errors, from being
             // shared by concurrent runs of one instance.

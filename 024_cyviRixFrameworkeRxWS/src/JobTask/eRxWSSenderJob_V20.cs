@@ -30,7 +30,7 @@ namespace cyviRix.Framework.eRxWS.JobTask
 
       
 
-        public override void Start(ApplicationServer.Interfaces.Jobs.IJobHost jobHost)
+        public override void Start(global::ApplicationServer.Interfaces.Jobs.IJobHost jobHost)
         {
             lock (this)
             {

@@ -144,7 +144,7 @@ namespace cyviRix.Prm.Client.UI.Attachments
                     attachment.ThumbnailAttachmentContent = imported.thumbnailBuffer;
                     attachment.ThumbnailAttachmentContentType = imported.thumbnailContentType;
                     attachment.GraphicNoteUid = imported.graphicNoteUid;
-                    attachment.ViewMode = Attachment.ViewModes.Normal;
+                    attachment.ViewMode = Attachment.ViewModes.Actual;
                     attachment.ConsentFormUid = imported.consentFormUid;
                     attachment.ConsentFormHash = imported.consentFormHash;
                     attachment.ConsentFormSignature = imported.consentFormSignature;

@@ -24,7 +24,6 @@ using System.ServiceModel;
 using cyviRix.Prm.Client.Functional.StructuredDataEntryUtility;
 using HtmlSanitization;
 using cyviRix.Prm.Client.UI.Dialogs;
-using LeadtoolsSupport;
 using System.ServiceModel.Channels;
 using cyviRix.Framework;
 using cyviRix.Prm.Services.DataDocStructure;
@@ -34,24 +33,13 @@ using cyviRix.Framework.Formats.Conversion;
 
 namespace cyviRix.Prm.Client.UI.Attachments
 {
-    [System.ComponentModel.DesignTimeVisible(false)]
-    public partial class ControlAttachmentViewer : PrmEOUserControl, IControlAsyncEdit, IControlAsyncView, IRalreRexumentHandler
+    public partial class ControlAttachmentViewer
     {
         /// <summary>
         /// Shared logger taken from the framework logging setup, not one created per class.
         /// </summary>
         protected static log4net.ILog logger = Framework.Util.Logging.MyLogger;
         #region Class Level Declaration
-        /// <summary>
-        /// Names which kind of record a UID handed to the viewer for loading refers to.
-        /// </summary>
-        public enum LoadUidType
-        {
-            RelAttachmentGroup,
-            Attachment,
-            ObservationOrder,
-            AttachmentGroup
-        }
         /// <summary>
         /// Callback signature that takes the name of the attachment whose background load status is
         /// reported.

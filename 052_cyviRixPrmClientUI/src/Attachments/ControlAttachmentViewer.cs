@@ -48,6 +48,7 @@ namespace cyviRix.Prm.Client.UI.Attachments
             RelAttachmentGroup = 0,
             AttachmentGroup = 1,
             Attachment = 2,
+            ObservationOrder = 3,
         }
         #endregion
         #region Private Fields

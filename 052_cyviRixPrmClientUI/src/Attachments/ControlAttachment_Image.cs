@@ -37,7 +37,7 @@ namespace cyviRix.Prm.Client.UI.Attachments
         private bool _hasMultiPages;
         private bool _readOnly;
         private bool _modified;
-        private AttachmentBase.ViewModes currentViewMode = AttachmentBase.ViewModes.Width;
+        private AttachmentBase.ViewModes currentViewMode = AttachmentBase.ViewModes.FitWidth;
         private bool isInZoomMode = false;
         private int vScrollBarWidth;
         private int hScrollBarHeight;
@@ -470,12 +470,12 @@ namespace cyviRix.Prm.Client.UI.Attachments
                     (double)(rasterImageViewer.Height - 4) / rasterImageViewer.Image.Height,
                     (double)(rasterImageViewer.Width - 4) / rasterImageViewer.Image.Width);
                     break;
-                case AttachmentBase.ViewModes.Height:
+                case AttachmentBase.ViewModes.FitHeight:
                     // The horizontal scroll bar height is reserved for the same reason when a wide
                     // page is fitted to height.
                     zoomFactor = ((double)(rasterImageViewer.Height - hScrollBarHeight) / rasterImageViewer.Image.Height);
                     break;
-                case AttachmentBase.ViewModes.Width:
+                case AttachmentBase.ViewModes.FitWidth:
                     // The vertical scroll bar width is reserved because a tall page at full width
                     // overflows vertically, and the bar would otherwise cover the right edge.
                     zoomFactor = ((double)(rasterImageViewer.Width - vScrollBarWidth) / rasterImageViewer.Image.Width);

@@ -142,33 +142,7 @@ namespace cyviRix.Prm.Client.UI.Attachments
         /// <param name="textControl"></param>
         public void FixSymbolFonts(ITextControl textControl)
         {
-            // With a null control the method does nothing.
-            if (textControl == null) return;
-
-            string[] symbolsToReplace = { "☑", "☐", "🔘" };
-            string fontName = "Segoe UI Symbol";
-
-            // Keeps the caller's selection so it can be put back once the symbol search is done.
-            int currentSelectionStart = textControl.Selection?.Start ?? 0;
-            int currentSelectionLength = textControl.Selection?.Length ?? 0;
-
-            //Place Initial/document start as our selection but save current selection property.
-            textControl.Select(0, 0);
-            //Loops for chars to be replaced
-            foreach (var symbol in symbolsToReplace)
-            {
-                // Each match is selected by Find. Moving Start one character past the match makes
-                // the next search continue after it rather than find it again.
-                while (textControl.Find(symbol, textControl.Selection.Start, TXTextControl.FindOptions.NoMessageBox) != -1)
-                {
-                    textControl.Selection.FontName = fontName;
-                    textControl.Selection.Start++;//move our selection cursor+1 char after found string.
-                }
-                //Restore our selection Property per symbol replaced!
-                textControl.Select(currentSelectionStart, currentSelectionLength);
-            }
-            //Finally.. place our cursor where it was..
-            textControl.Select(currentSelectionStart, currentSelectionLength);
+            new FrameworkBO.FormattingTemplates.TXTextControlServices.TXTextControlFormattingService().FixSymbolFonts(textControl);
         }
 
 

@@ -744,7 +744,7 @@ namespace cyviRix.Prm.Client.UI.Billing
                 // the active-process check and the process created refer to the same type.
                 bp.BatchProcessTypeUid = new System.Guid(@"10000101-0000-0000-0000-000000000008");  //This is the Financials Auto Payment Allocation BPM
                 bp.Name = @"Auto Allocate Patient Payments";
-                bp.Status = BatchProcess.Statuss.Created;
+                bp.Status = BatchProcess.Statuss.NotStarted;
                 bp.SummaryXml = String.Format(@"<summary Name=""{0}"" BatchProcessUid=""{1}"" />", bp.Name, bp.BatchProcessUid.ToString());
                 bp.AutoStartDetail = true;
 

@@ -36,7 +36,7 @@ namespace cyviRix.Prm.Client.UI.Collections
         private void initCollectionHistoryForm(Guid AccountResponsiblePartyUid)
         {
             _accountResponsiblePartyUid = AccountResponsiblePartyUid;
-            gridCollectionHistory.SelectionStyle = PrmSpreadSingleSheet.SelectionStyleType.RowSelection;
+            gridCollectionHistory.SelectionStyle = PrmSpreadSingleSheet.SelectionStyleType.ListBox_SingleSelection;
             LoadCollectionHistory();
         }
 

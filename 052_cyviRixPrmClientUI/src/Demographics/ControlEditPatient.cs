@@ -1608,7 +1608,7 @@ namespace cyviRix.Prm.Client.UI.Demographics
 			// 
 			// motherMaidenFirstNameTextBox
 			// 
-			this.motherMaidenFirstNameTextBox.CharacterCasing = cyviRix.Prm.Client.UI.BaseControls.CharacterCasing.ProperCase;
+			this.motherMaidenFirstNameTextBox.CharacterCasing = cyviRix.Prm.Client.UI.BaseControls.CharacterCasing.AutoCaps;
 			this.motherMaidenFirstNameTextBox.ColumnName = "Person.MotherMaidenFirstName";
 			this.motherMaidenFirstNameTextBox.ControlContextKey = "Person.MotherMaidenFirstName";
 			this.motherMaidenFirstNameTextBox.Location = new System.Drawing.Point(413, 103);
@@ -1657,7 +1657,7 @@ namespace cyviRix.Prm.Client.UI.Demographics
 			// 
 			// prmTextBoxMotherMaidenName
 			// 
-			this.prmTextBoxMotherMaidenName.CharacterCasing = cyviRix.Prm.Client.UI.BaseControls.CharacterCasing.ProperCase;
+			this.prmTextBoxMotherMaidenName.CharacterCasing = cyviRix.Prm.Client.UI.BaseControls.CharacterCasing.AutoCaps;
 			this.prmTextBoxMotherMaidenName.ColumnName = "Person.MotherMaidenName";
 			this.prmTextBoxMotherMaidenName.ControlContextKey = "Person.MotherMaidenName";
 			this.prmTextBoxMotherMaidenName.InputDataFormatting = InputDataFormattingType.Lastname;

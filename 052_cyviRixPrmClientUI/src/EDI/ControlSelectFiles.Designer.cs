@@ -132,7 +132,7 @@ namespace cyviRix.Prm.Client.UI.EDI
             this.prmSplitContainer1.SplitterWidth = 8;
             this.prmSplitContainer1.TabIndex = 60;
             this.prmSplitContainer1.UseAnimations = false;
-            this.prmSplitContainer1.VisualStyle = cyviRix.Prm.Client.UI.BaseControls.PrmSplitter.VisualStyles.VS2003;
+            this.prmSplitContainer1.VisualStyle = cyviRix.Prm.Client.UI.BaseControls.PrmSplitter.VisualStyles.Default;
             // 
             // prmLabel2
             // 

@@ -116,19 +116,19 @@ namespace cyviRix.Prm.Client.UI.EduForm
             DateTime nextPrintingDate = DateTime.MinValue;
             switch (refa.RecurTimeType.TimeTypeValue)
             {
-                case ListTimeType.TimeType.DayTime:
+                case ListTimeType.TimeType.Days:
                     nextPrintingDate = lastPrinted.AddDays(refa.RecurrenceInterval);
                     break;
-                case ListTimeType.TimeType.Weekly:
+                case ListTimeType.TimeType.Weeks:
                     // Weekly intervals are counted as 7 days each.
                     nextPrintingDate = lastPrinted.AddDays(refa.RecurrenceInterval * 7);
                     break;
-                case ListTimeType.TimeType.Monthly:
+                case ListTimeType.TimeType.Months:
                     // AddMonths clamps to the end of the month, so 31 January plus one month gives
                     // 28 or 29 February.
                     nextPrintingDate = lastPrinted.AddMonths(refa.RecurrenceInterval);
                     break;
-                case ListTimeType.TimeType.Yearly:
+                case ListTimeType.TimeType.Years:
                     nextPrintingDate = lastPrinted.AddYears(refa.RecurrenceInterval);
                     break;
                 default:

@@ -368,7 +368,7 @@ namespace cyviRix.Prm.Client.UI.Email
             // Enum.Parse throws when the extension is not a name or number of Types, so the value
             // must come from that enum.
             var statusExtensionValue = (cyviRix.Prm.BusinessObject.EmailUnsubscribeGroupBase.Types)Enum.Parse(typeof(cyviRix.Prm.BusinessObject.EmailUnsubscribeGroupBase.Types), statusExtension);
-            if(statusExtensionValue == cyviRix.Prm.BusinessObject.EmailUnsubscribeGroupBase.Types.None)
+            if(statusExtensionValue == cyviRix.Prm.BusinessObject.EmailUnsubscribeGroupBase.Types.Undefined)
             {
                 return status;
             }

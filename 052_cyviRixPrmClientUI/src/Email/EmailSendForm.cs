@@ -54,7 +54,7 @@ namespace cyviRix.Prm.Client.UI.Email
       _cbxGroup.Items.AddRange(groupsArray);
       // Only sets the combo box's edit text, so no item is selected; SendIt parses whatever text
       // the box holds when Send is clicked.
-      _cbxGroup.SelectedText = EmailUnsubscribeGroupBase.Types.None.ToString();
+      _cbxGroup.SelectedText = EmailUnsubscribeGroupBase.Types.Undefined.ToString();
       Controls.Add(_cbxGroup);
       _txtSubject = new PrmTextBox { Text = "Subject ...", Dock = DockStyle.Top };
       Controls.Add(_txtSubject);

@@ -249,7 +249,7 @@ namespace cyviRix.Prm.Client.UI.FNC
             bool canLoseFocus = TabFncNowControls.Aggregate(true, (current, fncNowControl) =>
                                                   {
                                                       var result = fncNowControl.PrepareToLoseFocus(true);
-                                                      if (result.CanLoseFocus == false && result.MsgType == LoseFocusMsgType.SigWriterOpen)
+                                                      if (result.CanLoseFocus == false && result.MsgType == LoseFocusMsgType.SigwriterOpen)
                                                           sigwriterOpenPlaces.Add(result.Msg);
                                                       return current && result.CanLoseFocus;
                                                   });

@@ -134,7 +134,7 @@ namespace cyviRix.Prm.Client.UI.FNC
                     }
                     // Sets the remembered state even when nothing was toggled, so later
                     // SwitchToRxTab calls restore auto-hide.
-                    rxTabState = PrmSliderStateValues.AutoHideRight;
+                    rxTabState = PrmSliderStateValues.Collapsed;
                 }
             }
         }
@@ -146,7 +146,7 @@ namespace cyviRix.Prm.Client.UI.FNC
         public void SwitchToRxTab(IPrmSlider sliderRxSummary, IPrmDockingManager dockingManager)
         {
             otherTabState = sliderRxSummary.State;
-            if (otherTabState == PrmSliderStateValues.AutoHideRight)
+            if (otherTabState == PrmSliderStateValues.Collapsed)
                 SetNewState(otherTabState, sliderRxSummary, dockingManager);
             else
                 SetNewState(rxTabState, sliderRxSummary, dockingManager);
@@ -212,7 +212,7 @@ namespace cyviRix.Prm.Client.UI.FNC
         protected void SetNewState(PrmSliderStateValues newState, IPrmSlider sliderRxSummary, IPrmDockingManager dockingManager)
         {
             // A disabled slider is never shown, hidden or toggled.
-            if (sliderRxSummary.State == PrmSliderStateValues.Disabled)
+            if (sliderRxSummary.State == PrmSliderStateValues.Hidden)
             {
                 return;
             }
@@ -224,12 +224,12 @@ namespace cyviRix.Prm.Client.UI.FNC
 
             // ToggleContentAutoHide flips the current mode, so it is called only when the current
             // state differs from the wanted one; calling it again would undo the change.
-            if (newState == PrmSliderStateValues.PinnedRight)
+            if (newState == PrmSliderStateValues.Pinned)
             {
-                if (sliderRxSummary.State == PrmSliderStateValues.AutoHideRight)
+                if (sliderRxSummary.State == PrmSliderStateValues.Collapsed)
                     dockingManager.ToggleContentAutoHide(sliderRxSummary.Content);
             }
-            else if (newState == PrmSliderStateValues.AutoHideRight && sliderRxSummary.State == PrmSliderStateValues.PinnedRight)
+            else if (newState == PrmSliderStateValues.Collapsed && sliderRxSummary.State == PrmSliderStateValues.Pinned)
             {
                 dockingManager.ToggleContentAutoHide(sliderRxSummary.Content);
             }

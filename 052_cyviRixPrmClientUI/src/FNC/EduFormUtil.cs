@@ -47,15 +47,15 @@ namespace cyviRix.Prm.Client.UI.FNC
         }
         private async void VisitProcedureVisit_Changed(object sender, EntityObjectEventArgs e)
         {
-            await ValidateEduForms(LoadValidateEduFormsModes.ItemProcedure);
+            await ValidateEduForms(LoadValidateEduFormsModes.Procedure);
         }
         private async void VisitDiagnosisVisit_Changed(object sender, EntityObjectEventArgs e)
         {
-            await ValidateEduForms(LoadValidateEduFormsModes.ItemDiagnosis);
+            await ValidateEduForms(LoadValidateEduFormsModes.Diagnosis);
         }
         private async void VisitCCVisit_Changed(object sender, EntityObjectEventArgs e)
         {
-            await ValidateEduForms(LoadValidateEduFormsModes.ItemCC);
+            await ValidateEduForms(LoadValidateEduFormsModes.CCSymptom);
         }
         private async void ObservationVisit_Changed(object sender, EntityObjectEventArgs e)
         {
@@ -66,12 +66,12 @@ namespace cyviRix.Prm.Client.UI.FNC
             // pass. Untagged events, and events with any other tag, still validate.
             if (ew == null || ew.Tag != "RemoveEduFormProcedure")
             {
-                await ValidateEduForms(LoadValidateEduFormsModes.ItemObservation);
+                await ValidateEduForms(LoadValidateEduFormsModes.Observation);
             }
         }
         private async void PatientHistoryPatient_Changed(object sender, EntityObjectEventArgs e)
         {
-            await ValidateEduForms(LoadValidateEduFormsModes.ItemSocialHistory);
+            await ValidateEduForms(LoadValidateEduFormsModes.Smoker);
         }
 
         // Protected Methods
@@ -832,32 +832,32 @@ namespace cyviRix.Prm.Client.UI.FNC
                     {
                         switch (loadMode)
                         {
-                            case LoadValidateEduFormsModes.ItemObservation:
+                            case LoadValidateEduFormsModes.Observation:
                                 {
                                     this.HandleVitalObservation(relefa);
                                     break;
                                 }
-                            case LoadValidateEduFormsModes.ItemBMI:
+                            case LoadValidateEduFormsModes.BMI:
                                 {
                                     this.HandleBMI(relefa);
                                     break;
                                 }
-                            case LoadValidateEduFormsModes.ItemSocialHistory:
+                            case LoadValidateEduFormsModes.Smoker:
                                 {
                                     this.HandleSmoker(relefa);
                                     break;
                                 }
-                            case LoadValidateEduFormsModes.ItemCC:
+                            case LoadValidateEduFormsModes.CCSymptom:
                                 {
                                     this.HandleCCSymptom(relefa);
                                     break;
                                 }
-                            case LoadValidateEduFormsModes.ItemDiagnosis:
+                            case LoadValidateEduFormsModes.Diagnosis:
                                 {
                                     this.HandleDiagnosis(relefa);
                                     break;
                                 }
-                            case LoadValidateEduFormsModes.ItemProcedure:
+                            case LoadValidateEduFormsModes.Procedure:
                                 {
                                     this.HandleProcedure(relefa);
                                     break;

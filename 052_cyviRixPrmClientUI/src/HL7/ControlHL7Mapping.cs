@@ -56,7 +56,7 @@ namespace cyviRix.Prm.Client.UI.HL7 {
                         | System.Windows.Forms.AnchorStyles.Right));
             this.spdMain.Location = new System.Drawing.Point(8, 8);
             this.spdMain.Name = "spdMain";
-            this.spdMain.SelectionStyle = cyviRix.Prm.Client.UI.BaseControls.PrmSpreadSingleSheet.SelectionStyleType.UnitSelection;
+            this.spdMain.SelectionStyle = cyviRix.Prm.Client.UI.BaseControls.PrmSpreadSingleSheet.SelectionStyleType.None;
             this.spdMain.Size = new System.Drawing.Size(424, 344);
             this.spdMain.TabIndex = 0;
             this.spdMain.Change += new FarPoint.Win.Spread.ChangeEventHandler(this.spdMain_Change);

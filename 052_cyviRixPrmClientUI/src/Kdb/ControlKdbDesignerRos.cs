@@ -147,14 +147,14 @@ namespace cyviRix.Prm.Client.UI.Kdb
 
         // At Office or Provider level, permissions come from the selected office or provider, not
         // from the Everyone-level mask.
-        if (this.sliderKdbCriteria.Control.Display != KdbUtilities.KdbLevel.Everyone)
+        if (this.sliderKdbCriteria.Control.Display != KdbUtilities.KdbLevel.Global)
         {
-          Guid groupUid = (this.sliderKdbCriteria.Control.Display == KdbUtilities.KdbLevel.Office) ? this.sliderKdbCriteria.Control.ClinicCenterUid : this.sliderKdbCriteria.Control.ProviderUid;
+          Guid groupUid = (this.sliderKdbCriteria.Control.Display == KdbUtilities.KdbLevel.ClinicCenter) ? this.sliderKdbCriteria.Control.ClinicCenterUid : this.sliderKdbCriteria.Control.ProviderUid;
           // With no office or provider chosen, both lists are read-only: no hide check column, no
           // reordering, no editing.
           if (groupUid == Guid.Empty)
           {
-            this.listSystem.List.ShowCheckColumn = this.listSymptom.List.ShowCheckColumn = PrmSelectListView.CheckColumn.None;
+            this.listSystem.List.ShowCheckColumn = this.listSymptom.List.ShowCheckColumn = PrmSelectListView.CheckColumn.hidden;
             this.listSystem.List.AllowOrdering = this.listSymptom.List.AllowOrdering = false;
             this.listSystem.AllowEdit = this.listSymptom.AllowEdit = false;
           }
@@ -164,13 +164,13 @@ namespace cyviRix.Prm.Client.UI.Kdb
             SecurityMask mask = PrmApplication.ApplicationContext.SecurityAccessControl.GetSecurityAccessControlKdb("rossystemsymptom", groupUid);
             // The check column hides items for this office or provider, so it needs Modify rights
             // on that group.
-            this.listSystem.List.ShowCheckColumn = this.listSymptom.List.ShowCheckColumn = mask.Modify ? PrmSelectListView.CheckColumn.SingleState : PrmSelectListView.CheckColumn.None;
+            this.listSystem.List.ShowCheckColumn = this.listSymptom.List.ShowCheckColumn = mask.Modify ? PrmSelectListView.CheckColumn.independent : PrmSelectListView.CheckColumn.hidden;
             if (mask.Modify == true) { controlWarning.WarningList.RemoveWarning("rossystemsymptom"); }
             else { controlWarning.WarningList.AddWarning("rossystemsymptom", "You do not have rights to Hide Symptom items for this " + this.sliderKdbCriteria.Control.Description); }
             this.listSystem.ButtonNew.Visible = this.listSymptom.ButtonNew.Visible = mask.New;
             this.listSystem.ButtonModify.Visible = this.listSymptom.ButtonModify.Visible = mask.Modify;
             this.listSystem.ButtonDelete.Visible = this.listSymptom.ButtonDelete.Visible = mask.Delete;
-            this.listSystem.List.ShowCheckColumn = this.listSymptom.List.ShowCheckColumn = mask.Modify ? PrmSelectListView.CheckColumn.SingleState : PrmSelectListView.CheckColumn.None;
+            this.listSystem.List.ShowCheckColumn = this.listSymptom.List.ShowCheckColumn = mask.Modify ? PrmSelectListView.CheckColumn.independent : PrmSelectListView.CheckColumn.hidden;
             this.listSystem.List.AllowOrdering = this.listSymptom.List.AllowOrdering = mask.Modify;
             this.menuSetDefaults.Enabled = mask.Modify;
 
@@ -180,7 +180,7 @@ namespace cyviRix.Prm.Client.UI.Kdb
         {
           // At the Everyone level nothing can be hidden, so there is no check column. Reordering
           // needs Modify rights granted at the Everyone level.
-          this.listSystem.List.ShowCheckColumn = this.listSymptom.List.ShowCheckColumn = PrmSelectListView.CheckColumn.None;
+          this.listSystem.List.ShowCheckColumn = this.listSymptom.List.ShowCheckColumn = PrmSelectListView.CheckColumn.hidden;
           this.listSystem.List.AllowOrdering = this.listSymptom.List.AllowOrdering = (this.sacRosSystemSymptom.Modify == true && this.sacRosSystemSymptom.Everyone == true);
           controlWarning.WarningList.RemoveWarning("rossystemsymptom");
           controlWarning.WarningList.RemoveWarning("criteria");
@@ -192,7 +192,7 @@ namespace cyviRix.Prm.Client.UI.Kdb
         }
 
         // The help label only applies when the hide check column is shown.
-        this.ShowHideHelpLabel = (this.listSystem.List.ShowCheckColumn != PrmSelectListView.CheckColumn.None);
+        this.ShowHideHelpLabel = (this.listSystem.List.ShowCheckColumn != PrmSelectListView.CheckColumn.hidden);
       }
     }
 
@@ -272,7 +272,7 @@ namespace cyviRix.Prm.Client.UI.Kdb
           RosSystem system = ((PrmToolStripMenuItem)sender).Tag as RosSystem;
           // Any level other than Office is treated as Provider. The menu is hidden at the Everyone
           // level.
-          bool clinicCenter = (this.sliderKdbCriteria.Control.Display == KdbUtilities.KdbLevel.Office);
+          bool clinicCenter = (this.sliderKdbCriteria.Control.Display == KdbUtilities.KdbLevel.ClinicCenter);
           Guid uid = (clinicCenter == true) ? this.sliderKdbCriteria.Control.ClinicCenterUid : this.sliderKdbCriteria.Control.ProviderUid;
           RemoveOverride(system, clinicCenter, uid);
           LoadSystem();
@@ -372,7 +372,7 @@ namespace cyviRix.Prm.Client.UI.Kdb
         this.menuExport.Enabled = this.menuClearOverride.Enabled = true;
         // Overrides exist only per office or provider, so clearing them is offered only below the
         // Everyone level.
-        this.menuClearOverride.Visible = ((this.sliderKdbCriteria != null) && (this.sliderKdbCriteria.Control.Display != KdbUtilities.KdbLevel.Everyone));
+        this.menuClearOverride.Visible = ((this.sliderKdbCriteria != null) && (this.sliderKdbCriteria.Control.Display != KdbUtilities.KdbLevel.Global));
       }
     }
 

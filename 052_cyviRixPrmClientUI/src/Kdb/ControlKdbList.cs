@@ -390,7 +390,7 @@ namespace cyviRix.Prm.Client.UI.Kdb
                 if( k.EffectiveDisplayOrder != item.DisplayOrder )
                     {
                     OnItemsModified( item,
-                                            new PrmSelectListBoxItem.ItemModifiedEventArgs( PrmSelectListBoxItem.ModifiedProperties.DISPLAY_ORDER ) );
+                                            new PrmSelectListBoxItem.ItemModifiedEventArgs( PrmSelectListBoxItem.ModifiedProperties.DisplayOrder ) );
                     }
                 }
             }

@@ -51,7 +51,7 @@ namespace cyviRix.Prm.Client.UI.Kdb
             this.list.MultiSelect = false;
             this.list.Name = "list";
             this.list.ReadOnlyCheckBoxes = false;
-            this.list.ShowCheckColumn = cyviRix.Prm.Client.UI.BaseControls.PrmSelectListView.CheckColumn.UNCHECKED;
+            this.list.ShowCheckColumn = cyviRix.Prm.Client.UI.BaseControls.PrmSelectListView.CheckColumn.independent;
             this.list.Size = new System.Drawing.Size( 267, 316 );
             this.list.TabIndex = 4;
             this.list.Text = "Text";

@@ -424,14 +424,14 @@ namespace cyviRix.Prm.Client.UI.Kdb
             // findings. Those middle levels are selected by the finding handler.
             set
             {
-                listType.List.ShowCheckColumn = (value ? PrmSelectListView.CheckColumn.Yes : PrmSelectListView.CheckColumn.None);
-                listParentSystem.List.ShowCheckColumn = (value ? PrmSelectListView.CheckColumn.Yes : PrmSelectListView.CheckColumn.None);
+                listType.List.ShowCheckColumn = (value ? PrmSelectListView.CheckColumn.independent : PrmSelectListView.CheckColumn.hidden);
+                listParentSystem.List.ShowCheckColumn = (value ? PrmSelectListView.CheckColumn.independent : PrmSelectListView.CheckColumn.hidden);
                 listParentSystem.List.ReadOnlyCheckBoxes = value;
-                listSystem.List.ShowCheckColumn = (value ? PrmSelectListView.CheckColumn.Yes : PrmSelectListView.CheckColumn.None);
+                listSystem.List.ShowCheckColumn = (value ? PrmSelectListView.CheckColumn.independent : PrmSelectListView.CheckColumn.hidden);
                 listSystem.List.ReadOnlyCheckBoxes = value;
-                listSymptom.List.ShowCheckColumn = (value ? PrmSelectListView.CheckColumn.Yes : PrmSelectListView.CheckColumn.None);
+                listSymptom.List.ShowCheckColumn = (value ? PrmSelectListView.CheckColumn.independent : PrmSelectListView.CheckColumn.hidden);
                 listSymptom.List.ReadOnlyCheckBoxes = value;
-                listFinding.List.ShowCheckColumn = (value ? PrmSelectListView.CheckColumn.Yes : PrmSelectListView.CheckColumn.None);
+                listFinding.List.ShowCheckColumn = (value ? PrmSelectListView.CheckColumn.independent : PrmSelectListView.CheckColumn.hidden);
                 base.MultiSelect = value;
             }
         }
@@ -469,13 +469,13 @@ namespace cyviRix.Prm.Client.UI.Kdb
         {
             using (new PrmCursor(this))
             {
-                if (e.ModifiedProperties == PrmSelectListBoxItem.ModifiedProperties.Check)
+                if (e.ModifiedProperties == PrmSelectListBoxItem.ModifiedProperties.Checked)
                 {
                     // The check state is copied to IsSelected first, so the New or Deleted state
                     // passed below follows the box.
                     sender.IsSelected = sender.IsChecked;
                     ListPETemplate listPETemplate = (ListPETemplate)sender.Tag;
-                    selectedPEItems.AddRemovePETemplate(listPETemplate, (sender.IsSelected ? States.New : States.Deleted));
+                    selectedPEItems.AddRemovePETemplate(listPETemplate, (sender.IsSelected ? States.Added : States.Removed));
                     Modified = true;
                 }
                 else if (e.ModifiedProperties == PrmSelectListBoxItem.ModifiedProperties.DisplayOrder)
@@ -500,7 +500,7 @@ namespace cyviRix.Prm.Client.UI.Kdb
         {
             using (new PrmCursor(this))
             {
-                if (e.ModifiedProperties == PrmSelectListBoxItem.ModifiedProperties.Check)
+                if (e.ModifiedProperties == PrmSelectListBoxItem.ModifiedProperties.Checked)
                 {
                     // For the middle levels a check only mirrors IsSelected. No record is added to
                     // selectedPEItems here; only templates and findings are added or removed.
@@ -522,7 +522,7 @@ namespace cyviRix.Prm.Client.UI.Kdb
         {
             using (new PrmCursor(this))
             {
-                if (e.ModifiedProperties == PrmSelectListBoxItem.ModifiedProperties.Check)
+                if (e.ModifiedProperties == PrmSelectListBoxItem.ModifiedProperties.Checked)
                 {
                     sender.IsSelected = sender.IsChecked;
                 }
@@ -542,7 +542,7 @@ namespace cyviRix.Prm.Client.UI.Kdb
         {
             using (new PrmCursor(this))
             {
-                if (e.ModifiedProperties == PrmSelectListBoxItem.ModifiedProperties.Check)
+                if (e.ModifiedProperties == PrmSelectListBoxItem.ModifiedProperties.Checked)
                 {
                     sender.IsSelected = sender.IsChecked;
                 }
@@ -562,7 +562,7 @@ namespace cyviRix.Prm.Client.UI.Kdb
         {
             using (new PrmCursor(this))
             {
-                if (e.ModifiedProperties == PrmSelectListBoxItem.ModifiedProperties.Check)
+                if (e.ModifiedProperties == PrmSelectListBoxItem.ModifiedProperties.Checked)
                 {
                     sender.IsSelected = sender.IsChecked;
                     // Checking a finding marks every active ancestor as selected, from symptom up
@@ -641,7 +641,7 @@ namespace cyviRix.Prm.Client.UI.Kdb
                     }
                     // The finding is added or removed after the ancestor and panel updates above,
                     // with a state taken from the same IsSelected value.
-                    selectedPEItems.AddRemovePEDescription((RelPETemplateDescription)sender.Tag, (sender.IsSelected ? States.New : States.Deleted));
+                    selectedPEItems.AddRemovePEDescription((RelPETemplateDescription)sender.Tag, (sender.IsSelected ? States.Added : States.Removed));
                     Modified = true;
                 }
                 else if (e.ModifiedProperties == PrmSelectListBoxItem.ModifiedProperties.DisplayOrder)
@@ -697,7 +697,7 @@ namespace cyviRix.Prm.Client.UI.Kdb
                     }
                     else
                     {
-                        description.BilateralValue = VisitPE.BilateralityValues.Both;
+                        description.BilateralValue = VisitPE.BilateralityValues.Bilateral;
                     }
                 }
             }

@@ -646,7 +646,7 @@ namespace cyviRix.Prm.Client.UI.Kdb
             this.listDescription.Location = new System.Drawing.Point(0, 0);
             this.listDescription.Margin = new System.Windows.Forms.Padding(4);
             this.listDescription.Name = "listDescription";
-            this.listDescription.SelectionStyle = PrmSelectListBox.SelectionStyles.Multiple;
+            this.listDescription.SelectionStyle = PrmSelectListBox.SelectionStyles.MultipleSelectOnClick;
             this.listDescription.Size = new System.Drawing.Size(236, 241);
             this.listDescription.TabIndex = 12;
             this.listDescription.Text = "Finding";

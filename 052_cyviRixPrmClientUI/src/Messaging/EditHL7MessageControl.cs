@@ -7,6 +7,7 @@ using System.Text;
 using System.Windows.Forms;
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
+using FarPoint.Win.Spread.Model;
 
 using Neo.Core;
 using Neo.Framework;
@@ -1065,7 +1066,7 @@ namespace cyviRix.Prm.Client.UI.Messaging
                                         // A value with no lab flag or a Normal flag is still shown
                                         // red when TestNormalAgainstRange reports it outside the
                                         // normal range. The H/L cell stays black in that case.
-                                        if (ov.TestNormalAgainstRange() != ObservationValue.RangeEnum.Normal)
+                                        if (ov.TestNormalAgainstRange() != ObservationValue.RangeEnum.InRange)
                                         {
                                             this.spdMain.ActiveSheet.Cells[currentRow, (int)Result_ColumnNumbers.Value].ForeColor = System.Drawing.Color.Red;
                                             break;

@@ -341,7 +341,7 @@ namespace cyviRix.Prm.Client.UI.Observation
                             labelLink.Visible = true;
                             labelNormal.Visible = false;
                             break;
-                        case ObservationLabelMode.NoLabel:
+                        case ObservationLabelMode.None:
                             labelLink.Visible = false;
                             labelNormal.Visible = false;
                             break;

@@ -569,7 +569,7 @@ namespace cyviRix.Prm.Client.UI.Observation
 				this._reviewAsFlow = false;
 				this._withPercent = false;
 				this._useWHO = false;
-				this._reviewUnitOption = ReviewUnitOptions.None;
+				this._reviewUnitOption = ReviewUnitOptions.Auto;
 			}
 		}
 
@@ -798,7 +798,7 @@ namespace cyviRix.Prm.Client.UI.Observation
 		}
 
 		[Category(" Fabrikam")]
-		[DefaultValue(ReviewUnitOptions.None)]
+		[DefaultValue(ReviewUnitOptions.Auto)]
 		[Description("Gets the loaded default setting for \"ReveiwUnitOption\".")]
 		public ReviewUnitOptions ReviewUnitOption
 		{

@@ -146,7 +146,7 @@ namespace cyviRix.Prm.Client.UI.Observation
         {
             // Only OutOfNormal turns red; every other range result keeps the normal color.
             ObservationValue.RangeEnum rangeEnum = observationValue.TestVitalAgainstRange(readOnlyContext, DataObject.Context, index);
-            if(rangeEnum == ObservationValue.RangeEnum.OutOfNormal)
+            if(rangeEnum == ObservationValue.RangeEnum.OutOfRange)
             {
                 return OutOfRangeTextColor;
             }
@@ -763,7 +763,7 @@ namespace cyviRix.Prm.Client.UI.Observation
                         // The entry mode only changes the display when units follow the entry mode
                         // (Auto or Current); other unit options ignore it.
                         if(_reviewUnitOption == ReviewUnitOptions.Auto ||
-                           _reviewUnitOption == ReviewUnitOptions.Current)
+                           _reviewUnitOption == ReviewUnitOptions.Auto)
                         {
                             this.LoadCells();
                         }

@@ -17,7 +17,7 @@ namespace cyviRix.Prm.Client.UI.Observation
     [DesignTimeVisible(false)]
     public class PrmPanelObservation : PrmPanel
     {
-        private ObservationLabelMode _labelMode = ObservationLabelMode.NormalLabel;
+        private ObservationLabelMode _labelMode = ObservationLabelMode.Normal;
         private ObservationFindLabelPosition _findLabelPosition = ObservationFindLabelPosition.LabelInside;
         private bool _metricEntryMode;
         private bool _readOnly;
@@ -199,7 +199,7 @@ namespace cyviRix.Prm.Client.UI.Observation
             }
         }
 
-        [DefaultValue(ObservationLabelMode.NormalLabel),
+        [DefaultValue(ObservationLabelMode.Normal),
         Description("Gets or sets shown label mode.  \"NoLabel\", \"HyperLink\" or \"Normal\".  Effects can only be seen at runtime.")]
         public ObservationLabelMode LabelMode
         {

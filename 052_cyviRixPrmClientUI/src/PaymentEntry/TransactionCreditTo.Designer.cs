@@ -55,7 +55,7 @@ namespace cyviRix.Prm.Client.UI.PaymentEntry
             this.prmSuperbillInsSpread.Margin = new System.Windows.Forms.Padding(5, 5, 5, 5);
             this.prmSuperbillInsSpread.Name = "prmSuperbillInsSpread";
             this.prmSuperbillInsSpread.RowCount = 10;
-            this.prmSuperbillInsSpread.SelectionStyle = PrmSpreadSingleSheet.SelectionStyleType.Cell;
+            this.prmSuperbillInsSpread.SelectionStyle = PrmSpreadSingleSheet.SelectionStyleType.None;
             this.prmSuperbillInsSpread.Size = new System.Drawing.Size(656, 288);
             this.prmSuperbillInsSpread.TabIndex = 0;
             this.prmSuperbillInsSpread.TextTipPolicy = FarPoint.Win.Spread.TextTipPolicy.Floating;

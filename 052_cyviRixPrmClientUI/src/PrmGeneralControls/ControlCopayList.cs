@@ -77,7 +77,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls
             this.PrmSpreadSingleSheetEO2.Modified = false;
             this.PrmSpreadSingleSheetEO2.Name = "PrmSpreadSingleSheetEO2";
             this.PrmSpreadSingleSheetEO2.SaveWhenModified = true;
-            this.PrmSpreadSingleSheetEO2.SelectionStyle = cyviRix.Prm.Client.UI.BaseControls.PrmSpreadSingleSheet.SelectionStyleType.FullRow;
+            this.PrmSpreadSingleSheetEO2.SelectionStyle = cyviRix.Prm.Client.UI.BaseControls.PrmSpreadSingleSheet.SelectionStyleType.ListBox_SingleSelection;
             this.PrmSpreadSingleSheetEO2.Size = new System.Drawing.Size(632, 336);
             this.PrmSpreadSingleSheetEO2.TabIndex = 0;
             this.PrmSpreadSingleSheetEO2.DataObjectDoubleClick += new cyviRix.Prm.Client.UI.BaseControls.PrmSpreadSingleSheetDataTemplate<Neo.Core.IEntityObject>.DataObjectClickEventHandler(this.PrmSpreadSingleSheetEO2_NeoEntitySelected);

@@ -148,7 +148,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls
                 Account account = aFact.Find("AccountUid={0}", accountUid)[0];
 
                 // Validate The Primary Payer / Insurance Carrier         
-                validation = this.ValidateInsuranceCarrier(account, ListClaimClearingHouse.ClearingHouseTypes.Demographics, ref transmissionConfigurationUid);
+                validation = this.ValidateInsuranceCarrier(account, ListClaimClearingHouse.ClearingHouseTypes.Demographic, ref transmissionConfigurationUid);
                 if (!string.IsNullOrEmpty(validation))
                 {
                     validation = "Cannot submit demographics request." + System.Environment.NewLine + System.Environment.NewLine + validation;
@@ -449,7 +449,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls
                                             errorList.AppendFormat("An enrollment clearing house must be associated with the primary Insurance Carrier (Payer).");
                                         }
                                     }
-                                    else if (clearingHouseType == ListClaimClearingHouse.ClearingHouseTypes.Demographics)
+                                    else if (clearingHouseType == ListClaimClearingHouse.ClearingHouseTypes.Demographic)
                                     {
                                         if (inCarrier.DemographicsClearingHouse != null)
                                         {

@@ -379,7 +379,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls
                                 if (claimClearingHouse.TransmissionConfigurationClaimClearingHouse != null && claimClearingHouse.TransmissionConfigurationClaimClearingHouse.Count >= 1)
                                     enableEnrollmentButton = true;
                             }
-                            else if (claimClearingHouse.ClearingHouseType == ListClaimClearingHouse.ClearingHouseTypes.Demographics)
+                            else if (claimClearingHouse.ClearingHouseType == ListClaimClearingHouse.ClearingHouseTypes.Demographic)
                             {
                                 if (claimClearingHouse.TransmissionConfigurationClaimClearingHouse != null && claimClearingHouse.TransmissionConfigurationClaimClearingHouse.Count >= 1)
                                     enableDemographicsButton = true;
@@ -447,7 +447,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls
                 EnrollmentStatusUtils submissionUtils = new EnrollmentStatusUtils();
                 EnrollmentStatusUtils.HighLevelEnrollmentStatus status = submissionUtils.GetHighLevelDemgraphicsStatus(state);
 
-                if (status == EnrollmentStatusUtils.HighLevelEnrollmentStatus.Unknown_Unsubmitted)
+                if (status == EnrollmentStatusUtils.HighLevelEnrollmentStatus.Unsubmitted)
                 {
                     // On success, the call may fill the ref uids. They are then used by the status
                     // view and by cancel.
@@ -559,7 +559,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls
                 EnrollmentStatusUtils submissionUtils = new EnrollmentStatusUtils();
                 EnrollmentStatusUtils.HighLevelEnrollmentStatus status = submissionUtils.GetHighLevelEnrollmentStatus(state);
 
-                if (status == EnrollmentStatusUtils.HighLevelEnrollmentStatus.Unknown_Unsubmitted)
+                if (status == EnrollmentStatusUtils.HighLevelEnrollmentStatus.Unsubmitted)
                 {
                     // On success, the ref uids may be filled. They are later passed to the status
                     // view and to cancel.

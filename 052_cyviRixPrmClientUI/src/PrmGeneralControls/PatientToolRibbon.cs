@@ -1733,7 +1733,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls
 			{
 				this.CloseToolBarExtension(true);
 
-				ControlePAAccelerator.ShowPatientDialog(this.MenuRibbon.RibbonPrmForm, AcceleratorTypes.PriorAuth, this.patientUid, PrmApplication.ApplicationContext.CurrentUser.CurrentUserUid, "");
+				ControlePAAccelerator.ShowPatientDialog(this.MenuRibbon.RibbonPrmForm, AcceleratorTypes.ePA, this.patientUid, PrmApplication.ApplicationContext.CurrentUser.CurrentUserUid, "");
 			}
 		}
 

@@ -1624,7 +1624,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls
 		/// <param name="e"></param>
 		private void buttonePAAccelerator_Click(object sender, EventArgs e)
 		{
-			ControlePAAccelerator.ShowPatientDialog(this.parentForm, AcceleratorTypes.ClinicalPriorAuthorization, this.patientUid, PrmApplication.ApplicationContext.CurrentUser.CurrentUserUid, "");
+			ControlePAAccelerator.ShowPatientDialog(this.parentForm, AcceleratorTypes.ePA, this.patientUid, PrmApplication.ApplicationContext.CurrentUser.CurrentUserUid, "");
 		}
 
 		/// <summary>

@@ -24,13 +24,13 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralForms
         protected LogonOptions()
         {
             InitializeComponent();
-            this.spreadUsers.SelectionStyle = PrmSpreadSingleSheet.SelectionStyleType.Row;
+            this.spreadUsers.SelectionStyle = PrmSpreadSingleSheet.SelectionStyleType.ListBox_SingleSelection;
         }
 
         public LogonOptions(ObjectContext objectContext)
         {
             InitializeComponent();
-            this.spreadUsers.SelectionStyle = PrmSpreadSingleSheet.SelectionStyleType.Row;
+            this.spreadUsers.SelectionStyle = PrmSpreadSingleSheet.SelectionStyleType.ListBox_SingleSelection;
         }
 
         #region Clean up any resources being used.

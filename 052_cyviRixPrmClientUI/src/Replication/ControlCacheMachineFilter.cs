@@ -58,9 +58,9 @@ namespace cyviRix.Prm.Client.UI.Replication
 			if( checkModeNormal.Checked )
                 qualifier.AppendCondition("ReplicationMode", ViewCacheMachine.ReplicationModes.Normal);
 			if( checkModeUpload.Checked )
-                qualifier.AppendCondition("ReplicationMode", ViewCacheMachine.ReplicationModes.QueuedUploadOnly);
+                qualifier.AppendCondition("ReplicationMode", ViewCacheMachine.ReplicationModes.UploadOnly);
 			if( checkModePause.Checked )
-                qualifier.AppendCondition("ReplicationMode", ViewCacheMachine.ReplicationModes.Paused);
+                qualifier.AppendCondition("ReplicationMode", ViewCacheMachine.ReplicationModes.Pause);
 			qualifier.EndGroupCondition();
             // When checked, a row must have both upload and download failures above zero.
             if (checkOnlyIncludeFailures.Checked)
@@ -159,12 +159,12 @@ namespace cyviRix.Prm.Client.UI.Replication
 		
 		protected FormSearch.ProcessButtonActions SetUpload(IEntityObject eo, PrmSpreadSingleSheetNeo spread, int row, out string statusText)
 		{
-            return SetReplicationMode(eo as ViewCacheMachine, ViewCacheMachine.ReplicationModes.QueuedUploadOnly, out statusText);
+            return SetReplicationMode(eo as ViewCacheMachine, ViewCacheMachine.ReplicationModes.UploadOnly, out statusText);
 		}
 		
 		protected FormSearch.ProcessButtonActions SetPause(IEntityObject eo, PrmSpreadSingleSheetNeo spread, int row, out string statusText)
 		{
-            return SetReplicationMode(eo as ViewCacheMachine, ViewCacheMachine.ReplicationModes.Paused, out statusText);
+            return SetReplicationMode(eo as ViewCacheMachine, ViewCacheMachine.ReplicationModes.Pause, out statusText);
 		}
 		
 		/// <summary>

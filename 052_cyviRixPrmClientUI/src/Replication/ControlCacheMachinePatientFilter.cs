@@ -169,7 +169,7 @@ namespace cyviRix.Prm.Client.UI.Replication
                 // IncludeDeleted lets rows already marked deleted still be loaded. The row is kept
                 // and only its Action changes to Remove.
                 RelCacheMachinePatient relCacheMachinePatient = objectContext.GetObjectFromTable<RelCacheMachinePatient>(dataObject.CacheMachinePatientUid, ObjectContext.LoadRules.Preferred);
-                relCacheMachinePatient.Action = RelCacheMachinePatient.Actions.Remove;
+                relCacheMachinePatient.Action = RelCacheMachinePatient.Actions.Purge;
 
                 statusText = "Purge Patient " + dataObject.Patient;
 

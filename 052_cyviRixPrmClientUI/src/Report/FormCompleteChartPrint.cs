@@ -776,7 +776,7 @@ namespace cyviRix.Prm.Client.UI.Report
             this.progress.Margin = new System.Windows.Forms.Padding(4);
             this.progress.MinimumSize = new System.Drawing.Size(28, 27);
             this.progress.Name = "progress";
-            this.progress.Rotation = MatrixCircularProgressControl.Direction.Clockwise;
+            this.progress.Rotation = MatrixCircularProgressControl.Direction.CLOCKWISE;
             this.progress.Size = new System.Drawing.Size(835, 198);
             this.progress.StartAngle = 270F;
             this.progress.TabIndex = 0;

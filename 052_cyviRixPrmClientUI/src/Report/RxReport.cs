@@ -4,7 +4,7 @@ using cyviRix.Framework.RTF;
 using cyviRix.FrameworkBO.Interfaces;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.Convert;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.VisitNote;
+using cyviRix.Prm.Client.UI.PrmGeneralControls.FNC;
 using cyviRix.Prm.Client.UtilityLibrary;
 using Neo.Core;
 using Neo.Framework;

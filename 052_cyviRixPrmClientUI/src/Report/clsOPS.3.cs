@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Data;
 using Neo.Core;
-using Neo.ObjectData;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.UtilityLibrary;
 using cyviRix.Prm.Client.UI.BaseControls;

@@ -397,7 +397,7 @@ namespace cyviRix.Prm.Client.UI.Report
                 }
             }
 
-            return GetVisitContent(objVisit, cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.VisitNote.FNCTabs.vital, null, htmlBuffer.ToString());
+            return GetVisitContent(objVisit, cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.VisitNote.FNCTabs.vitals, null, htmlBuffer.ToString());
         }
 
         /// <summary>

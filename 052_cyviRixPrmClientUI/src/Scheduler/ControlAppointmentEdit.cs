@@ -876,7 +876,7 @@ namespace cyviRix.Prm.Client.UI.Scheduler
                 if (!string.IsNullOrEmpty(appTrigString))
                 {
                     // Delegate exception handling to controlAppointmnet, which knows to present dialogs for the known cases
-                    SaveExceptionDispositionEnum disposition = SaveExceptionDispositionEnum.ReportException;
+                    SaveExceptionDispositionEnum disposition = SaveExceptionDispositionEnum.Throw;
                     // A null retry means the case is not handled, and the exception is rethrown
                     // with the step trace and a deposit and ledger report. False means the user
                     // chose to stop, so the save reports failure. True repeats the save below.

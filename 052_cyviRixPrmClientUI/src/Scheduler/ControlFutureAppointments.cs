@@ -95,7 +95,7 @@ namespace cyviRix.Prm.Client.UI.Scheduler
 
             FetchSpecification fs = new FetchSpecification(typeof(ViewAppointment));
             DynamicQualifier dq = new DynamicQualifier();
-            dq.AppendCondition(ViewAppointment.PropertyName.PatientUid, appointment.PatientUid);
+            dq.AppendCondition(nameof(ViewAppointment.PatientUid), appointment.PatientUid);
 
             // With both date boxes checked no date condition is added, and the list runs newest
             // first.
@@ -110,7 +110,7 @@ namespace cyviRix.Prm.Client.UI.Scheduler
                 {
                     // Today's earlier appointments also match here, because the bound is midnight
                     // today, not the current time.
-                    dq.AppendCondition(ViewAppointment.PropertyName.StartDateTime, DynamicQualifier.ComparisonType.GreaterThanOrEqual, DateTime.Today);
+                    dq.AppendCondition(nameof(ViewAppointment.StartDateTime), DynamicQualifier.ComparisonType.GreaterThanOrEqual, DateTime.Today);
                     fs.SortOrderings = new PropertyComparer[] { new PropertyComparer("StartDateTime", SortDirection.Ascending) };
                 }
                 // If both date boxes are unchecked, both conditions apply, so only today's
@@ -120,7 +120,7 @@ namespace cyviRix.Prm.Client.UI.Scheduler
                 {
                     // The cutoff is the start of tomorrow, so appointments later today still count
                     // on the past side. Today is therefore included whichever box is checked.
-                    dq.AppendCondition(ViewAppointment.PropertyName.StartDateTime, DynamicQualifier.ComparisonType.LessThan, DateTime.Today.AddDays(1));
+                    dq.AppendCondition(nameof(ViewAppointment.StartDateTime), DynamicQualifier.ComparisonType.LessThan, DateTime.Today.AddDays(1));
                     fs.SortOrderings = new PropertyComparer[] { new PropertyComparer("StartDateTime", SortDirection.Descending) };
                 }
             }
@@ -128,13 +128,13 @@ namespace cyviRix.Prm.Client.UI.Scheduler
             // A Guid.Empty calendar on the appointment means no calendar filter, even when the box
             // is unchecked. The same rule holds for provider and service site below.
             if (this.checkIncludeAllCalendars.Checked == false && appointment.CalendarUid != Guid.Empty)
-                dq.AppendCondition(ViewAppointment.PropertyName.CalendarUid, appointment.CalendarUid);
+                dq.AppendCondition(nameof(ViewAppointment.CalendarUid), appointment.CalendarUid);
 
             if (this.checkIncludeAllProviders.Checked == false && appointment.ProviderUid != Guid.Empty)
-                dq.AppendCondition(ViewAppointment.PropertyName.ProviderUid, appointment.ProviderUid);
+                dq.AppendCondition(nameof(ViewAppointment.ProviderUid), appointment.ProviderUid);
 
             if (this.checkIncludeAllServiceSites.Checked == false && appointment.ServiceSiteUid != Guid.Empty)
-                dq.AppendCondition(ViewAppointment.PropertyName.ServiceSiteUid, appointment.ServiceSiteUid);
+                dq.AppendCondition(nameof(ViewAppointment.ServiceSiteUid), appointment.ServiceSiteUid);
 
             fs.Qualifier = dq.Qualifer;
 

@@ -94,13 +94,15 @@ namespace AppService.DataAccessLayer.Patients.Mappers
         {
             ObservationValue obsValue = GetObservationValueForCell(obsValues, obsItem, column);
 
-            // With no default setting the value is formatted as non-metric; units are not
-            // converted when source and target units already match.
-            string value = obsValue != null ? ObservationFormatter.FormatValue(obsValue, obsDefaultSetting != null ? obsDefaultSetting.IsMetric : false, ReviewUnitOptions.NoConversionWhenSameUnits): null;
+            // With no default setting the value is formatted as non-metric; the units follow the
+            // entry mode.
+            string value = obsValue != null ? ObservationFormatter.FormatValue(obsValue, obsDefaultSetting != null ? obsDefaultSetting.IsMetric : false, ReviewUnitOptions.Auto): null;
             return new VitalObservation
             {
                 Column = column,
                 Value = value,
+                ObservationValueId = obsValue?.ObservationValueUid,
+                MetricValue1 = (double?)obsValue?.MetricValue1Null,
                 IsInRange = obsValue == null || obsValue.TestAgainstRange() == ObservationValue.RangeEnum.InRange,
             };
         } 

@@ -8,7 +8,7 @@ namespace AppService.Core
     {
         public AppServiceCoreRegistry()
         {
-            For<IDralanoCache>().Singleton().Use<DralanoCache>();
+            For<IDralanoCache>().Singleton().Use(() => new DralanoCache());
             For(typeof(IAutoTypeMapper<,>)).Use(typeof(AutoTypeMapper<,>));
         }
     }

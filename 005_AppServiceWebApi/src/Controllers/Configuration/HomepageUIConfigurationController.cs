@@ -1,6 +1,5 @@
 using System;
 using System.Web.Http;
-using System.Web.ModelBinding;
 using AppService.Core.Models.Configuration;
 using cyviRix.FrameworkBO.Interfaces.Configuration;
 
@@ -39,7 +38,7 @@ namespace AppService.WebApi.Controllers.Configuration
 
         [Route("isValidName")]
         [HttpGet]
-        public IHttpActionResult IsValidName([QueryString]string configName)
+        public IHttpActionResult IsValidName([FromUri]string configName)
         {
             return HandleWithValidationActionResult(()=>_homepageUiConfigurationRepository.IsValidName(configName));
         }

@@ -269,7 +269,7 @@ namespace cyviRix.Framework.eRxWS.Transmission.RxHub
                     result = http.DownloadDirectory(postURL,
                                                     p_oInterfaceDetails.HTTPRxHubUsername_Outgoing,
                                                     p_oInterfaceDetails.HTTPRxHubPassword_Outgoing,
-                                                    out response);
+                                                    ref response);
                     if (eRxWSError.Success(result) == true)
                     {
                         break;

@@ -183,11 +183,11 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageAuthorization
                 caseAuthorizationUid = caseAuthorization.CaseAuthorizationUid;
 
                 relCaseAuthorizationDxList =
-                    caseAuthorization.RelCaseAuthorizationDxCaseAuthorization.GetSortedList( RelCaseAuthorizationDx.DisplayOrderEntityColumn,
+                    caseAuthorization.RelCaseAuthorizationDxCaseAuthorization.GetSortedList( nameof(RelCaseAuthorizationDx.DisplayOrder),
                         SortDirection.Ascending );
 
                 relCaseAuthorizationCodeSetList = caseAuthorization.RelCaseAuthorizationCodeSetCaseAuthorization.Find(
-                    $"{RelCaseAuthorizationCodeSet.CaseAuthorizationUidEntityColumn} = {{0}}",
+                    $"{nameof(RelCaseAuthorizationCodeSet.CaseAuthorizationUid)} = {{0}}",
                     caseAuthorizationUid );
 
                 if ( _messageAuthorization.Visit != null )
@@ -201,9 +201,9 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageAuthorization
                 // diagnosis nor code-set rows, so stored mappings are never replaced.
                 if ( visit != null && relCaseAuthorizationCodeSetList.Count == 0 && relCaseAuthorizationDxList.Count == 0 )
                 {
-                    IEntityObjectList<VisitDiagnosis> visitDiagnosisList = visit.VisitDiagnosisVisit.GetSortedList( VisitDiagnosis.DisplayOrderEntityColumn,
+                    IEntityObjectList<VisitDiagnosis> visitDiagnosisList = visit.VisitDiagnosisVisit.GetSortedList( nameof(VisitDiagnosis.DisplayOrder),
                         SortDirection.Ascending );
-                    IEntityObjectList<VisitProcedure> visitProcedureList = visit.VisitProcedureVisit.GetSortedList( VisitProcedure.DisplayOrderEntityColumn,
+                    IEntityObjectList<VisitProcedure> visitProcedureList = visit.VisitProcedureVisit.GetSortedList( nameof(VisitProcedure.DisplayOrder),
                         SortDirection.Ascending );
 
                     relCaseAuthorizationDxList = CreateRelCaseAuthorizationDxList( visitDiagnosisList, caseAuthorizationUid );
@@ -235,7 +235,7 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageAuthorization
                     {
                         IEntityObjectList<RelProcedureCaseAuthorizationCodeSet> relProcedureCaseAuthorizationCodeSetOnCodeSet =
                             item.RelProcedureCaseAuthorizationCodeSetRelCaseAuthorizationCodeSet.Find(
-                                $"{RelProcedureCaseAuthorizationCodeSet.RelCaseAuthorizationCodeSetUidEntityColumn} = {{0}}", item.RelCaseAuthorizationCodeSetUid );
+                                $"{nameof(RelProcedureCaseAuthorizationCodeSet.RelCaseAuthorizationCodeSetUid)} = {{0}}", item.RelCaseAuthorizationCodeSetUid );
                         if ( relProcedureCaseAuthorizationCodeSetOnCodeSet.Count == 1 )
                         {
                             RelProcedureCaseAuthorizationCodeSet rel = relProcedureCaseAuthorizationCodeSetOnCodeSet[0];
@@ -270,7 +270,7 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageAuthorization
 
                 // A message with no person puts the control into init mode, which suppresses the
                 // diagnosis and consultation handlers until the end of InitData.
-                if ( message.IsDBNullValue( Message.PersonUidEntityColumn ) )
+                if ( message.IsDBNullValue( nameof(Message.PersonUid) ) )
                 {
                     isInit = true;
                 }
@@ -283,9 +283,9 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageAuthorization
                 {
                     SetupControlsUsingVisit( visit );
 
-                    IEntityObjectList<VisitDiagnosis> visitDiagnosisList = visit.VisitDiagnosisVisit.GetSortedList( VisitDiagnosis.DisplayOrderEntityColumn,
+                    IEntityObjectList<VisitDiagnosis> visitDiagnosisList = visit.VisitDiagnosisVisit.GetSortedList( nameof(VisitDiagnosis.DisplayOrder),
                         SortDirection.Ascending );
-                    IEntityObjectList<VisitProcedure> visitProcedureList = visit.VisitProcedureVisit.GetSortedList( VisitProcedure.DisplayOrderEntityColumn,
+                    IEntityObjectList<VisitProcedure> visitProcedureList = visit.VisitProcedureVisit.GetSortedList( nameof(VisitProcedure.DisplayOrder),
                         SortDirection.Ascending );
 
                     relCaseAuthorizationDxList = CreateRelCaseAuthorizationDxList( visitDiagnosisList, caseAuthorizationUid );
@@ -338,7 +338,7 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageAuthorization
         public void SetDiagnosisList( ViewFindVisit viewFindVisit )
         {
             var viewDiagnosisVisitFactory = new ViewDiagnosisVisitFactory( DataObject.Context );
-            IEntityObjectList<ViewDiagnosisVisit> viewDiagnosisVisitList = viewDiagnosisVisitFactory.Find( ViewDiagnosisVisit.VisitUidEntityColumn, viewFindVisit.VisitUid );
+            IEntityObjectList<ViewDiagnosisVisit> viewDiagnosisVisitList = viewDiagnosisVisitFactory.Find( nameof(ViewDiagnosisVisit.VisitUid), viewFindVisit.VisitUid );
             foreach ( ViewDiagnosisVisit viewDiagnosisVisit in viewDiagnosisVisitList )
             {
                 SetFindTextDiagnosisItem( viewDiagnosisVisit );
@@ -475,7 +475,7 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageAuthorization
                         AddCodeSetProcedure( relCaseAuthorizationCodeSet, vp.ProcedureUid );
 
                         //create a relation per diagnosis associated with the message procedure
-                        IEntityObjectList<VisitProcedureDiagnosis> visitProcedureDiagnosisList = vp.VisitProcedureDiagnosisVisitProcedure.Find( VisitProcedureDiagnosis.VisitProcedureUidEntityColumn, vp.VisitProcedureUid );
+                        IEntityObjectList<VisitProcedureDiagnosis> visitProcedureDiagnosisList = vp.VisitProcedureDiagnosisVisitProcedure.Find( nameof(VisitProcedureDiagnosis.VisitProcedureUid), vp.VisitProcedureUid );
                         foreach ( VisitProcedureDiagnosis visitProcedureDiagnosis in visitProcedureDiagnosisList )
                         {
                             if ( visitProcedureDiagnosis != null )
@@ -621,8 +621,8 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageAuthorization
                 }
 
                 var viewDiagnosisVisitFactory = new ViewDiagnosisVisitFactory( DataObject.Context );
-                IEntityObjectList<ViewDiagnosisVisit> viewDiagnosisVisitList = viewDiagnosisVisitFactory.Find( ViewDiagnosisVisit.VisitUidEntityColumn, _findVisit.SelectedGuid );
-                IEntityObjectList<VisitProcedure> visitProcedureList = visit.VisitProcedureVisit.GetSortedList( VisitDiagnosis.DisplayOrderEntityColumn,
+                IEntityObjectList<ViewDiagnosisVisit> viewDiagnosisVisitList = viewDiagnosisVisitFactory.Find( nameof(ViewDiagnosisVisit.VisitUid), _findVisit.SelectedGuid );
+                IEntityObjectList<VisitProcedure> visitProcedureList = visit.VisitProcedureVisit.GetSortedList( nameof(VisitDiagnosis.DisplayOrder),
                     SortDirection.Ascending );
 
                 // The case is taken from the visit only when none is chosen. The case handler then
@@ -728,7 +728,7 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageAuthorization
 
             relCaseAuthorizationDxList = ObjectContext.EntityMapFactory.CreateEntityList<RelCaseAuthorizationDx>();
 
-            relCaseAuthorizationDxList = caseAuthorization.RelCaseAuthorizationDxCaseAuthorization.GetSortedList( RelCaseAuthorizationDx.DisplayOrderEntityColumn,
+            relCaseAuthorizationDxList = caseAuthorization.RelCaseAuthorizationDxCaseAuthorization.GetSortedList( nameof(RelCaseAuthorizationDx.DisplayOrder),
                 SortDirection.Ascending );
 
             // The second pass deletes authorization rows whose diagnosis is no longer selected.
@@ -755,7 +755,7 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageAuthorization
 
 
             }
-            relCaseAuthorizationDxList = caseAuthorization.RelCaseAuthorizationDxCaseAuthorization.GetSortedList( RelCaseAuthorizationDx.DisplayOrderEntityColumn,
+            relCaseAuthorizationDxList = caseAuthorization.RelCaseAuthorizationDxCaseAuthorization.GetSortedList( nameof(RelCaseAuthorizationDx.DisplayOrder),
                 SortDirection.Ascending );
             // Modified is reset after the adds and deletes, so the true assignments above do not
             // survive this handler.
@@ -770,7 +770,7 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageAuthorization
                 prmUserControlSpread1.Tag = relCaseAuthorizationDxList;
             }
 
-            relCaseAuthorizationCodeSetList = caseAuthorization.RelCaseAuthorizationCodeSetCaseAuthorization.GetSortedList( RelCaseAuthorizationCodeSet.DisplayOrderEntityColumn,
+            relCaseAuthorizationCodeSetList = caseAuthorization.RelCaseAuthorizationCodeSetCaseAuthorization.GetSortedList( nameof(RelCaseAuthorizationCodeSet.DisplayOrder),
                 SortDirection.Ascending );
 
             // While a reload is in progress the grid is not rebound. InitData and the visit
@@ -791,7 +791,7 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageAuthorization
             // re-enables the grid.
             if ( _checkBoxConsultation.Checked && !isInit )
             {
-                relCaseAuthorizationCodeSetList = caseAuthorization.RelCaseAuthorizationCodeSetCaseAuthorization.GetSortedList( RelCaseAuthorizationCodeSet.DisplayOrderEntityColumn,
+                relCaseAuthorizationCodeSetList = caseAuthorization.RelCaseAuthorizationCodeSetCaseAuthorization.GetSortedList( nameof(RelCaseAuthorizationCodeSet.DisplayOrder),
                     SortDirection.Ascending );
 
                 // If the single code set already holds procedure 99243, the control is already in
@@ -802,7 +802,7 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageAuthorization
                     {
                         IEntityObjectList<RelProcedureCaseAuthorizationCodeSet> relProcedureCaseAuthorizationCodeSetOnCodeSet =
                             item.RelProcedureCaseAuthorizationCodeSetRelCaseAuthorizationCodeSet.Find(
-                                $"{RelProcedureCaseAuthorizationCodeSet.RelCaseAuthorizationCodeSetUidEntityColumn} = {{0}}", item.RelCaseAuthorizationCodeSetUid );
+                                $"{nameof(RelProcedureCaseAuthorizationCodeSet.RelCaseAuthorizationCodeSetUid)} = {{0}}", item.RelCaseAuthorizationCodeSetUid );
                         if ( relProcedureCaseAuthorizationCodeSetOnCodeSet.Count > 0 && relProcedureCaseAuthorizationCodeSetOnCodeSet[0].Procedure.Code == "99243" )
                         {
                             return;
@@ -834,7 +834,7 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageAuthorization
                         // before the code set itself.
                         IEntityObjectList<RelProcedureCaseAuthorizationCodeSet> relProcedureCaseAuthorizationCodeSetOnCodeSet =
                             item.RelProcedureCaseAuthorizationCodeSetRelCaseAuthorizationCodeSet.Find(
-                                $"{RelProcedureCaseAuthorizationCodeSet.RelCaseAuthorizationCodeSetUidEntityColumn} = {{0}}", item.RelCaseAuthorizationCodeSetUid );
+                                $"{nameof(RelProcedureCaseAuthorizationCodeSet.RelCaseAuthorizationCodeSetUid)} = {{0}}", item.RelCaseAuthorizationCodeSetUid );
                         foreach ( RelProcedureCaseAuthorizationCodeSet rel in relProcedureCaseAuthorizationCodeSetOnCodeSet )
                         {
                             rel.Delete();
@@ -848,7 +848,7 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageAuthorization
 
                         relCaseAuthorizationDxCodeSetList =
                             relCaseAuthorizationDxCodeSetFactory.Find(
-                                $"{RelCaseAuthorizationDxCodeSet.RelCaseAuthorizationCodeSetUidEntityColumn} = {{0}}", item.RelCaseAuthorizationCodeSetUid );
+                                $"{nameof(RelCaseAuthorizationDxCodeSet.RelCaseAuthorizationCodeSetUid)} = {{0}}", item.RelCaseAuthorizationCodeSetUid );
                         foreach ( RelCaseAuthorizationDxCodeSet rel in relCaseAuthorizationDxCodeSetList )
                         {
                             rel.Delete();
@@ -866,14 +866,14 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageAuthorization
                     // list.
                     string where = "Code ='99243'";
                     IEntityObjectList<ListProcedure> listProcedure = procedureFactory.FetchEntityList( "GetProcedureCodeRange", "@whereClause", where );
-                    listProcedure.Sort( ListProcedure.CodeEntityColumn, SortDirection.Ascending );
+                    listProcedure.Sort( nameof(ListProcedure.Code), SortDirection.Ascending );
                     foreach ( ListProcedure item in listProcedure )
                     {
                         RelCaseAuthorizationCodeSet relCaseAuthorizationCodeSet = CreateNewRelCaseAuthorizationCodeSet( 1, null );
 
                         caseAuthorization.RelCaseAuthorizationCodeSetCaseAuthorization.Add( relCaseAuthorizationCodeSet );
 
-                        relCaseAuthorizationCodeSetList = caseAuthorization.RelCaseAuthorizationCodeSetCaseAuthorization.GetSortedList( RelCaseAuthorizationCodeSet.DisplayOrderEntityColumn,
+                        relCaseAuthorizationCodeSetList = caseAuthorization.RelCaseAuthorizationCodeSetCaseAuthorization.GetSortedList( nameof(RelCaseAuthorizationCodeSet.DisplayOrder),
                             SortDirection.Ascending );
 
                         AddCodeSetProcedure( relCaseAuthorizationCodeSet, item.ProcedureUid );
@@ -911,7 +911,7 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageAuthorization
                 PatientCase patientCase = patientCaseFactory.FindFirst( "PatientCaseUid={0}", _findPatientCase.SelectedGuid );
                 // A case counts as closed when EndDate is not null. A case that is not found
                 // counts as open.
-                if ( patientCase != null && !patientCase.IsDBNullValue( PatientCase.EndDateEntityColumn ) )
+                if ( patientCase != null && !patientCase.IsDBNullValue( nameof(PatientCase.EndDate) ) )
                 {
                     return true;
                 }
@@ -1109,7 +1109,7 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageAuthorization
                 AutoGenerateAuthorizationName();
 
                 var _patientCaseFactory = new PatientCaseFactory( DataObject.Context );
-                PatientCase _patientCase = _patientCaseFactory.FindFirst( $"{PatientCase.PatientCaseUidEntityColumn}={{0}}", _findPatientCase.SelectedGuid );
+                PatientCase _patientCase = _patientCaseFactory.FindFirst( $"{nameof(PatientCase.PatientCaseUid)}={{0}}", _findPatientCase.SelectedGuid );
                 if ( _patientCase != null && _patientCase.ReferredByProvider != null )
                 {
                     UpdateReferringProvider( _patientCase.ReferredByProvider );
@@ -1130,7 +1130,7 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageAuthorization
             {
                 // Completing a message requires at least one row in the Service Requested grid;
                 // bBypassRequiredCheck skips this check.
-                if ( !_messageAuthorization.Message.IsDBNullValue( Message.DateCompletedEntityColumn ) && prmUserControlSpread1.EntityObjectList.Count == 0 )
+                if ( !_messageAuthorization.Message.IsDBNullValue( nameof(Message.DateCompleted) ) && prmUserControlSpread1.EntityObjectList.Count == 0 )
                 {
                     MessageBox.Show( "You must enter a value into the Service Requested / Code Set.", "Required Field Error", MessageBoxButtons.OK, MessageBoxIcon.Warning );
                     prmUserControlSpread1.Focus();
@@ -1268,7 +1268,7 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageAuthorization
                 if ( hasChanges )
                 {
                     relCaseAuthorizationCodeSetList = caseAuthorization.RelCaseAuthorizationCodeSetCaseAuthorization.Find(
-                    $"{RelCaseAuthorizationCodeSet.CaseAuthorizationUidEntityColumn} = {{0}}",
+                    $"{nameof(RelCaseAuthorizationCodeSet.CaseAuthorizationUid)} = {{0}}",
                     caseAuthorizationUid );
                     prmUserControlSpread1.EntityObjectList = relCaseAuthorizationCodeSetList;
                 }
@@ -1330,7 +1330,7 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageAuthorization
             // A changed person, compared as strings of current and proposed values, clears every
             // input and marks a reload. The grid clear and indicator refresh run on any column
             // change.
-            if ( e.Column.ColumnName == Message.PersonUidEntityColumn && e.Row[e.Column, DataRowVersion.Current].ToString() != e.ProposedValue.ToString() )
+            if ( e.Column.ColumnName == nameof(Message.PersonUid) && e.Row[e.Column, DataRowVersion.Current].ToString() != e.ProposedValue.ToString() )
             {
                 reloadData = true;
                 ClearData( Controls, null );
@@ -1422,7 +1422,7 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageAuthorization
                 caseAuthorizationFactory = new CaseAuthorizationFactory( DataObject.Context );
             }
 
-            return caseAuthorizationFactory.FindFirst( $"{CaseAuthorization.CaseAuthorizationUidEntityColumn}", caseAuthorizationUid );
+            return caseAuthorizationFactory.FindFirst( $"{nameof(CaseAuthorization.CaseAuthorizationUid)}", caseAuthorizationUid );
         }
 
         /// <summary>

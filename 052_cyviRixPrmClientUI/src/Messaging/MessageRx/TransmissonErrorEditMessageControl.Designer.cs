@@ -408,7 +408,7 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageRx
                 }
                 else
                 {
-                    if (this._messageRx.eRxOutbound.RelVisitMedication.FulfillmentMethod != RelVisitMedication.FulfillmentMethods.ELECTRONIC)
+                    if (this._messageRx.eRxOutbound.RelVisitMedication.FulfillmentMethod != RelVisitMedication.FulfillmentMethods.ePrescribe)
                     {
                         this._radioButtonRetryeRx.Checked = false;
                         this._radioButtonRetryeRx.Enabled = false;

@@ -584,7 +584,7 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageRx
                 {
                     switch (retryRvm.FulfillmentMethod)
                     {
-                        case RelVisitMedicationBase.FulfillmentMethods.Electronic:
+                        case RelVisitMedicationBase.FulfillmentMethods.ePrescribe:
                             this._radioButtonRetryeRx.Enabled = this.canRetryeRx();
 
                             // Any duplicate or signing finding keeps retry enabled but unselected
@@ -599,7 +599,7 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageRx
                                 this._radioButtonRetryeRx.Checked = this.canRetryeRx();
                             break;
 
-                        case RelVisitMedicationBase.FulfillmentMethods.Printed:
+                        case RelVisitMedicationBase.FulfillmentMethods.Print:
                             // For a printed prescription retry stays disabled; its caption shows
                             // the print date instead.
                             this._radioButtonRetryeRx.Text = string.Format("Script Was Printed {0}", retryRvm.FulfillmentDateTimeNull?.ToShortDateString());

@@ -186,7 +186,7 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageRxRefill
                 // every item; only the description, note and medication link vary per item.
                 messageRxRefillRequest.MessageDataXML.RxRefillItems.Add(new MessageRxRefillData.RxRefillItem
                 {
-                    RefillRequestSource = MessageRxRefillData.RequestSource.ManualPatientRxIncompleteMessageComposition,
+                    RefillRequestSource = MessageRxRefillData.RequestSource.Manual,
 
                     IsInitialized = false,
 

@@ -43,12 +43,12 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageSystemNotification
             string notificationData = _message.MessageDataXML.Notification;
             switch (_message.MessageDataXML.NotificationType)
             {
-                case MessageSystemNotificationData.NotificationTypeEnum.PLAIN_TEXT:
+                case MessageSystemNotificationData.NotificationTypeEnum.text:
                     // HTML-encoding makes markup in the text show literally. \r\n is replaced
                     // before lone \n and \r, so one Windows line break gives one <br/>, not two.
                     notificationData = "<html><body>" + System.Web.HttpUtility.HtmlEncode(notificationData).Replace("\r\n", "<br/>").Replace("\n", "<br/>").Replace("\r", "<br/>") + "</body></head>";
                     break;
-                case MessageSystemNotificationData.NotificationTypeEnum.HTML:
+                case MessageSystemNotificationData.NotificationTypeEnum.html:
                     // Content of this type goes through the RTF-to-HTML converter before being
                     // wrapped.
                     notificationData = "<html><body>" + Framework.RTF.RTF.Rtf2html(notificationData) + "</body></head>";

@@ -148,7 +148,7 @@ namespace cyviRix.Prm.Client.UI.Mobile.BridgeEventListeners
                     cyviRix.Prm.Client.Interfaces.Mobile.BridgeEventListeners.PatientFormsService.PatientFormsChangedArg()
                     {
                         Action = cyviRix.Prm.Client.Interfaces.Mobile.BridgeEventListeners.PatientFormsService.
-                            PatientFormsServiceEnum.Added,
+                            PatientFormsServiceEnum.AddPatientMenu,
                         PatientId = Guid.Empty
                     };
 
@@ -169,10 +169,10 @@ namespace cyviRix.Prm.Client.UI.Mobile.BridgeEventListeners
             // action throws an exception.
             switch (eventArg.Action)
             {
-                case cyviRix.Prm.Client.Interfaces.Mobile.BridgeEventListeners.PatientFormsService.PatientFormsServiceEnum.Added:
+                case cyviRix.Prm.Client.Interfaces.Mobile.BridgeEventListeners.PatientFormsService.PatientFormsServiceEnum.AddPatientMenu:
                     _bridgeEventManager.FireEvent(_id, "patientSelected", new { PatientId = eventArg.PatientId});
                     break;
-                case cyviRix.Prm.Client.Interfaces.Mobile.BridgeEventListeners.PatientFormsService.PatientFormsServiceEnum.Removed:
+                case cyviRix.Prm.Client.Interfaces.Mobile.BridgeEventListeners.PatientFormsService.PatientFormsServiceEnum.RemovePatientMenu:
                     _bridgeEventManager.FireEvent(_id, "patientRemoved", new { PatientId = eventArg.PatientId});
                     break;
                 default:

@@ -151,7 +151,7 @@ namespace cyviRix.Prm.Client.UI.Mobile.BridgeEventListeners
             // it.
             openedForm.Closed += PatientForm_Closed;
             // Add is raised for every newly registered window, not only a patient's first.
-            this.RaiseChangedEvent(PatientFormsServiceEnum.Add, patientUid);
+            this.RaiseChangedEvent(PatientFormsServiceEnum.AddPatientMenu, patientUid);
         }
 
         public void PatientForm_Closed(object sender, EventArgs e)
@@ -175,7 +175,7 @@ namespace cyviRix.Prm.Client.UI.Mobile.BridgeEventListeners
                     {
                         patientForms.Clear();
                         patientForms = null;
-                        this.RaiseChangedEvent(PatientFormsServiceEnum.Remove, patientId);
+                        this.RaiseChangedEvent(PatientFormsServiceEnum.RemovePatientMenu, patientId);
                     }
                 }
             }

@@ -202,7 +202,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.EM
                             // The complexity level is the median of the three worksheet scores;
                             // for example, 2, 4 and 3 give 3.
                             selectorMedicalDecisionMaking.IndexValue = GetMiddle(VisitComplexity.DocumentMdmDx5, VisitComplexity.DocumentMdmData7, VisitComplexity.DocumentMdmRisk);
-                            VisitComplexity.DocumentMdmBasedOn = VisitComplexityBase.DocumentMdmBasedOns.GuideLines;
+                            VisitComplexity.DocumentMdmBasedOn = VisitComplexityBase.DocumentMdmBasedOns.Guideline;
 						}
 					}
 				}

@@ -372,7 +372,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 				saveException.InnerException.Message.IndexOf("closed batch") > -1)
 			{
 				System.Windows.Forms.MessageBox.Show(this, "Cannot update completed or closed batch.", "Error Saving Batch");
-				saveExceptionDisposition = SaveExceptionDispositionEnum.DoNotRethrowException;
+				saveExceptionDisposition = SaveExceptionDispositionEnum.Ignore;
 			}
 
 			((PrmDOForm)ParentForm).SaveException -= new SaveExceptionEventHandler(ControlDeposit_SaveException);

@@ -45,7 +45,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit {
             }
 
             //Display Type
-            if (mobjListAttachmentType.DisplayTypeID == ListAttachmentType.DisplayTypeIDs.Results) {
+            if (mobjListAttachmentType.DisplayTypeID == ListAttachmentType.DisplayTypeIDs.Result) {
                 // Checking Result here runs its handler during load. That forces
                 // ShowInPatientPortal to true and sets Modified.
                 this.chkDisplayResult.Checked = true;

@@ -53,7 +53,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             InitializeComponent();
             // This has to come after InitializeComponent, because the spread does not exist before
             // it runs.
-            spreadSecurityList.SelectionStyle = PrmSpreadSingleSheet.SelectionStyleType.CellSelect;
+            spreadSecurityList.SelectionStyle = PrmSpreadSingleSheet.SelectionStyleType.None;
         }
 
         /// <summary>

@@ -464,7 +464,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             bool enableFinancialCenter = PrmApplication.ApplicationContext.CurrentUser.GetPracticeSetting<bool>("EnableDepositsByFinancialCenter");
             if (enableFinancialCenter)
             {
-                _financialCenterGuid = _deposit.IsDBNullValue(Deposit.ColumnNames.TargetFinancialCenterUid) ? getParentAppointment().FinancialCenterUid : _deposit.TargetFinancialCenterUid;
+                _financialCenterGuid = _deposit.IsDBNullValue(nameof(Deposit.TargetFinancialCenterUid)) ? getParentAppointment().FinancialCenterUid : _deposit.TargetFinancialCenterUid;
             }
             _findTextFinancialCenter.Visible = enableFinancialCenter;
             _lblFinancialCenter.Visible = enableFinancialCenter;       
@@ -686,10 +686,10 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
                 _findDatePayment.Required = false;
                 _textReference.Required = false;
                 ReferenceNumber = "";
-                _deposit.SetProperty(Deposit.ColumnNames.DepositDate, null);
+                _deposit.SetProperty(nameof(Deposit.DepositDate), null);
                 _findDatePayment.LoadData();
                 _findTextBatch.Required = false;
-                _deposit.SetProperty(Deposit.ColumnNames.ARBatchUid, null);
+                _deposit.SetProperty(nameof(Deposit.ARBatchUid), null);
                 _findTextBatch.LoadData();
             }
             else
@@ -699,7 +699,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
                 _findDatePayment.Required = true;
                 _textReference.Required = true;
 
-                if (_deposit.IsDBNullValue(Deposit.ColumnNames.DepositDate))
+                if (_deposit.IsDBNullValue(nameof(Deposit.DepositDate)))
                 {
                     DateTime? depositdate = _findDatePayment.DateTimeValueNull;
 
@@ -757,15 +757,15 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
         {
             switch (e.Column.ColumnName)
             {
-                case Deposit.ColumnNames.Amount:
-                    this.SetRequiredFields(e.ProposedValue, Deposit.ColumnNames.PaymentTypeUid);
+                case nameof(Deposit.Amount):
+                    this.SetRequiredFields(e.ProposedValue, nameof(Deposit.PaymentTypeUid));
                     // Focus moves to the method unless the amount is being cleared while no method
                     // is set.
-                    if (e.ProposedValue != System.DBNull.Value || !_deposit.IsDBNullValue(Deposit.ColumnNames.PaymentTypeUid))
+                    if (e.ProposedValue != System.DBNull.Value || !_deposit.IsDBNullValue(nameof(Deposit.PaymentTypeUid)))
                         _findTextPaymentMethod.Focus();
                     break;
-                case Deposit.ColumnNames.PaymentTypeUid:
-                    this.SetRequiredFields(e.ProposedValue, Deposit.ColumnNames.Amount);
+                case nameof(Deposit.PaymentTypeUid):
+                    this.SetRequiredFields(e.ProposedValue, nameof(Deposit.Amount));
                     break;
             }
         }

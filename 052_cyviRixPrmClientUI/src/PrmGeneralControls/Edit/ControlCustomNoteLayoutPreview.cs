@@ -207,7 +207,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             RecordDisclosureAudit.DisclosureMethods disclosureMethod)
         {
             DynamicQualifier qualifier = new DynamicQualifier();
-            qualifier.AppendCondition(Person.PropertyNames.PersonUid, DynamicQualifier.ComparisonType.Equal, personUid);
+            qualifier.AppendCondition(nameof(Person.PersonUid), DynamicQualifier.ComparisonType.Equal, personUid);
             FetchSpecification<Person> fetchSpecPatient = new FetchSpecification<Person>();
             fetchSpecPatient.FetchLimit = 1;
             fetchSpecPatient.Qualifier = qualifier.Qualifer;

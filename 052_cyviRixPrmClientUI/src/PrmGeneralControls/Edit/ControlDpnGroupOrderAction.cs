@@ -531,7 +531,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
                         this.findTextControlHeaderFormattingTemplate.Visible = true;
                         this.findTextControlBodyFormattingTemplate.Visible = true;
                         this.findTextControlMessageSubType.ControlContext.Clear();
-                        this.findTextControlMessageSubType.ControlContext.Add(ListMessageSubType.PropertyNames.MessageTypeUid, relDpnGroupOrderAction.MessageTypeUid, true, true);
+                        this.findTextControlMessageSubType.ControlContext.Add(nameof(ListMessageSubType.MessageTypeUid), relDpnGroupOrderAction.MessageTypeUid, true, true);
 
                         this.prmCheckBoxAutoSendWithFailure.Visible = false;
                         this.prmCheckBoxAutoSendWithFailure.Enabled = false;
@@ -618,7 +618,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 				if (iso != null && iso.FailureRelDpnGroupOrderActionUid != Guid.Empty)
 				{
                     RelDpnGroupOrderActionFactory factory = new RelDpnGroupOrderActionFactory(this.Context);
-				    var result = factory.Find(RelDpnGroupOrderAction.PropertyNames.RelDpnGroupOrderActionUid + " = {0}", iso.FailureRelDpnGroupOrderActionUid);
+				    var result = factory.Find(nameof(RelDpnGroupOrderAction.RelDpnGroupOrderActionUid) + " = {0}", iso.FailureRelDpnGroupOrderActionUid);
 				    if (result.Count > 0)
 				    {
 				        result[0].Delete();
@@ -632,7 +632,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 				if (iso != null && iso.FailureRelDpnGroupOrderActionUid != Guid.Empty)
 				{
                     RelDpnGroupOrderActionFactory factory = new RelDpnGroupOrderActionFactory(this.Context);
-				    var result = factory.Find(RelDpnGroupOrderAction.PropertyNames.RelDpnGroupOrderActionUid + " = {0}", iso.FailureRelDpnGroupOrderActionUid);
+				    var result = factory.Find(nameof(RelDpnGroupOrderAction.RelDpnGroupOrderActionUid) + " = {0}", iso.FailureRelDpnGroupOrderActionUid);
 				    if (result.Count > 0)
 				    {
                         // The fallback's OrderActionTime follows whichever time the parent has
@@ -640,15 +640,15 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
                         // time.
                         if (this.prmRadioButtonCloseNote.Checked)
                         {
-                            result[0].OrderActionTime = RelDpnGroupOrderAction.OrderActionTimes.NoteClose;
+                            result[0].OrderActionTime = RelDpnGroupOrderAction.OrderActionTimes.CloseNote;
                         }
                         else if (this.prmRadioButtonCompleteNote.Checked)
                         {
-                            result[0].OrderActionTime = RelDpnGroupOrderAction.OrderActionTimes.NoteComplete;
+                            result[0].OrderActionTime = RelDpnGroupOrderAction.OrderActionTimes.CompleteNote;
                         }
                         else if (this.prmRadioButtonSaveNote.Checked)
                         {
-                            result[0].OrderActionTime = RelDpnGroupOrderAction.OrderActionTimes.NoteSave;
+                            result[0].OrderActionTime = RelDpnGroupOrderAction.OrderActionTimes.SaveNote;
                         }
                         else if (this.prmRadioButtonSendOrder.Checked)
                         {
@@ -940,7 +940,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
                 // The context is cleared before the filter is added, so subtypes are limited to
                 // the current message type only and filters do not stack.
                 this.findTextControlMessageSubType.ControlContext.Clear();
-                this.findTextControlMessageSubType.ControlContext.Add(ListMessageSubType.PropertyNames.MessageTypeUid, relDpnGroupOrderAction.MessageTypeUid, true, true);
+                this.findTextControlMessageSubType.ControlContext.Add(nameof(ListMessageSubType.MessageTypeUid), relDpnGroupOrderAction.MessageTypeUid, true, true);
                 this.findTextControlMessageSubType.LoadData(Guid.Empty);
             }
             else if (uidType == RelDpnGroupOrderAction.OrderActionTables.ListFaxServer)
@@ -1036,7 +1036,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
                     this.prmCheckBoxAutoSendWithFailure.Checked = true;
 
                     RelDpnGroupOrderActionFactory factory = new RelDpnGroupOrderActionFactory(this.Context);
-                    var result = factory.Find(RelDpnGroupOrderAction.PropertyNames.RelDpnGroupOrderActionUid + " = {0}", relDpnGroupOrderAction.FailureRelDpnGroupOrderActionUid);
+                    var result = factory.Find(nameof(RelDpnGroupOrderAction.RelDpnGroupOrderActionUid) + " = {0}", relDpnGroupOrderAction.FailureRelDpnGroupOrderActionUid);
                     if (result.Count > 0)
                     {
                         var relDpnGroupOrderAction2 = result[0];
@@ -1202,7 +1202,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
                 }
 
                 RelDpnGroupOrderActionFactory factory = new RelDpnGroupOrderActionFactory(this.Context);
-                var result = factory.Find(RelDpnGroupOrderAction.PropertyNames.RelDpnGroupOrderActionUid + " = {0}", relDpnGroupOrderAction.FailureRelDpnGroupOrderActionUid);
+                var result = factory.Find(nameof(RelDpnGroupOrderAction.RelDpnGroupOrderActionUid) + " = {0}", relDpnGroupOrderAction.FailureRelDpnGroupOrderActionUid);
                 if (result.Count > 0)
                 {
                     relDpnGroupOrderAction2 = result[0];
@@ -1220,7 +1220,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             if (relDpnGroupOrderAction.FailureRelDpnGroupOrderActionUid != Guid.Empty)
             {
                 RelDpnGroupOrderActionFactory factory = new RelDpnGroupOrderActionFactory(this.Context);
-                var result = factory.Find(RelDpnGroupOrderAction.PropertyNames.RelDpnGroupOrderActionUid + " = {0}", relDpnGroupOrderAction.FailureRelDpnGroupOrderActionUid);
+                var result = factory.Find(nameof(RelDpnGroupOrderAction.RelDpnGroupOrderActionUid) + " = {0}", relDpnGroupOrderAction.FailureRelDpnGroupOrderActionUid);
                 if (result.Count > 0)
                 {
                     relDpnGroupOrderAction2 = result[0];
@@ -1254,7 +1254,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             if (relDpnGroupOrderAction == null) return;
 
             RelDpnGroupOrderActionFactory factory = new RelDpnGroupOrderActionFactory(this.Context);
-            var result = factory.Find(RelDpnGroupOrderAction.PropertyNames.RelDpnGroupOrderActionUid + " = {0}", relDpnGroupOrderAction.FailureRelDpnGroupOrderActionUid);
+            var result = factory.Find(nameof(RelDpnGroupOrderAction.RelDpnGroupOrderActionUid) + " = {0}", relDpnGroupOrderAction.FailureRelDpnGroupOrderActionUid);
             if (result.Count == 0)
             {
                 return;

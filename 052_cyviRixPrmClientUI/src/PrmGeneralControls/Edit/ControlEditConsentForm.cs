@@ -124,7 +124,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 
             // The builder is put into read-only state before the saved layout and items are
             // loaded.
-            formBuilder.SetFormState( FormLibrary.PageState.ReadOnly );
+            formBuilder.SetFormState( FormLibrary.PageState.Final );
 
             // When licensing failed, the constructor returned before creating mainController, so
             // noLANTAVIALove keeps it from being used here.

@@ -481,7 +481,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 						| System.Windows.Forms.AnchorStyles.Right)));
             this.spreadRelation.Location = new System.Drawing.Point(0, 0);
             this.spreadRelation.Name = "spreadRelation";
-            this.spreadRelation.SelectionStyle = cyviRix.Prm.Client.UI.BaseControls.PrmSpreadSingleSheet.SelectionStyleType.RowMode;
+            this.spreadRelation.SelectionStyle = cyviRix.Prm.Client.UI.BaseControls.PrmSpreadSingleSheet.SelectionStyleType.ListBox_SingleSelection;
             this.spreadRelation.Size = new System.Drawing.Size(336, 100);
             this.spreadRelation.TabIndex = 37;
             this.spreadRelation.CellClick += new FarPoint.Win.Spread.CellClickEventHandler(this.spreadRelation_CellClick);
@@ -561,7 +561,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 					this.panelRelation.Controls.Add (this.groupProvider);
 				}
 					
-				this.spreadRelation.SelectionStyle = PrmSpreadSingleSheet.SelectionStyleType.RowMode;
+				this.spreadRelation.SelectionStyle = PrmSpreadSingleSheet.SelectionStyleType.ListBox_SingleSelection;
 				this.LoadGrid ();
 			}
 

@@ -1895,15 +1895,15 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 
             // The tooltip shows the practice-wide setting that "Use practice taxable option"
             // inherits. Any other Taxability value leaves the tooltip unchanged.
-            if (practiceSettings.Taxability == Taxability.Healthcare)
+            if (practiceSettings.Taxability == Taxability.HealthcareTaxable)
             {
                 prmRadioButtonUsePracticeTaxableOption.ToolTipText = "Healthcare taxable";
             }
-            else if (practiceSettings.Taxability == Taxability.Sales)
+            else if (practiceSettings.Taxability == Taxability.SalesTaxable)
             {
                 prmRadioButtonUsePracticeTaxableOption.ToolTipText = "Sales taxable";
             }
-            else if (practiceSettings.Taxability == Taxability.None)
+            else if (practiceSettings.Taxability == Taxability.NotTaxable)
             {
                 prmRadioButtonUsePracticeTaxableOption.ToolTipText = "Not taxable";
             }

@@ -635,7 +635,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             this.listRequiredControls.Dock = System.Windows.Forms.DockStyle.Fill;
             this.listRequiredControls.Location = new System.Drawing.Point(0, 0);
             this.listRequiredControls.Name = "listRequiredControls";
-            this.listRequiredControls.SelectionStyle = cyviRix.Prm.Client.UI.BaseControls.PrmSelectListBox.SelectionStyles.CheckboxesVisible;
+            this.listRequiredControls.SelectionStyle = cyviRix.Prm.Client.UI.BaseControls.PrmSelectListBox.SelectionStyles.MultipleSelectOnClick;
             this.listRequiredControls.Size = new System.Drawing.Size(335, 393);
             this.listRequiredControls.TabIndex = 0;
             this.listRequiredControls.UseExpandButton = false;

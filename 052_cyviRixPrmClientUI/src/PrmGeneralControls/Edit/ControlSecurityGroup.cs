@@ -16,7 +16,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
     public ControlSecurityGroup()
     {
       InitializeComponent();
-      spreadSecurityList.SelectionStyle = PrmSpreadSingleSheet.SelectionStyleType.RowSpan;
+      spreadSecurityList.SelectionStyle = PrmSpreadSingleSheet.SelectionStyleType.None;
     }
 
     protected override void Dispose(bool disposing)

@@ -71,7 +71,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             this.prmSpreadDates.Name = "prmSpreadDates";
             this.prmSpreadDates.RowSplitBoxPolicy = FarPoint.Win.Spread.SplitBoxPolicy.Never;
             this.prmSpreadDates.SelectionBlockOptions = FarPoint.Win.Spread.SelectionBlockOptions.Cells;
-            this.prmSpreadDates.SelectionStyle = cyviRix.Prm.Client.UI.BaseControls.PrmSpread.SelectionStyleType.SelectionColors;
+            this.prmSpreadDates.SelectionStyle = cyviRix.Prm.Client.UI.BaseControls.PrmSpread.SelectionStyleType.None;
             this.prmSpreadDates.Sheets.AddRange(new FarPoint.Win.Spread.SheetView[] {
             this.prmSpreadDates_Sheet1});
             this.prmSpreadDates.Size = new System.Drawing.Size(320, 101);

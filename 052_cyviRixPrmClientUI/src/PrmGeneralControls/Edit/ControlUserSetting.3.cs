@@ -609,7 +609,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit {
 			listbox.Location = new Point(16, 47);
 			listbox.Margin = new Padding(4);
 			listbox.Name = "listbox";
-			listbox.SelectionStyle = PrmSelectListBox.SelectionStyles.RowSelection;
+			listbox.SelectionStyle = PrmSelectListBox.SelectionStyles.SingleSelectOnClick;
 			listbox.Size = new Size(138, 24);
 			listbox.TabIndex = 8;
 			listbox.UseExpandButton = false;

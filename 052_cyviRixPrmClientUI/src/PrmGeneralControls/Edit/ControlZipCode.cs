@@ -178,7 +178,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             // 
             // prmTextBoxCity
             // 
-            this.prmTextBoxCity.CharacterCasing = cyviRix.Prm.Client.UI.BaseControls.CharacterCasing.Proper;
+            this.prmTextBoxCity.CharacterCasing = cyviRix.Prm.Client.UI.BaseControls.CharacterCasing.AutoCaps;
             this.prmTextBoxCity.ColumnName = "City";
             this.prmTextBoxCity.ControlContextKey = "City";
             this.prmTextBoxCity.Label = this.prmLabelCity;

@@ -6,6 +6,7 @@ using System.Drawing;
 using System.ComponentModel;
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
+using Appearance = FarPoint.Win.Spread.Appearance;
 using System.Collections;
 using cyviRix.Prm.Client.Data;
 using System.Resources;

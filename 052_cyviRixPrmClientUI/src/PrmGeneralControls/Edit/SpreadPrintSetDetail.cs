@@ -86,7 +86,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 			this.spread.Location = new System.Drawing.Point(0, 0);
 			this.spread.Name = "spread";
 			this.spread.SelectionBlockOptions = FarPoint.Win.Spread.SelectionBlockOptions.Cells;
-			this.spread.SelectionStyle = cyviRix.Prm.Client.UI.BaseControls.PrmSpread.SelectionStyleType.CellBorderSelect;
+			this.spread.SelectionStyle = cyviRix.Prm.Client.UI.BaseControls.PrmSpread.SelectionStyleType.None;
 			this.spread.Sheets.AddRange(new FarPoint.Win.Spread.SheetView[] {
 																				this.spread_Sheet1});
 			this.spread.Size = new System.Drawing.Size(704, 190);

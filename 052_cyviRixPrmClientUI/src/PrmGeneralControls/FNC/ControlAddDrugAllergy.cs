@@ -72,7 +72,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
 
             // OnLoad runs after InitializeComponent, so these settings override the designer's.
             // For example, UseExpandButton ends up false.
-            this.listAnswer.SelectionStyle = cyviRix.Prm.Client.UI.BaseControls.PrmSelectListBox.SelectionStyles.Check;
+            this.listAnswer.SelectionStyle = cyviRix.Prm.Client.UI.BaseControls.PrmSelectListBox.SelectionStyles.MultipleSelectOnClick;
             this.listAnswer.HasLabelSearchBox = true;
             this.listAnswer.LabelIsHyperlink = false;
             this.listAnswer.HasSelectClearAll = false;

@@ -14,7 +14,6 @@ using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.UI.BaseInterfaceImplementation;
 using cyviRix.Prm.Client.UI.UtilityLibrary;
 using cyviRix.Prm.Client.UI.UtilityLibrary.CCNS.AuthPort;
-using cyviRix.Prm.Client.UI.VisitNote;
 using Neo.Core.Validation;
 using Neo.Features.Common;
 using Neo.Features.Common.ObjectModel;

@@ -841,7 +841,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
          {
             // Sets the selection style early so a null question still gets Single. It is set again
             // after the items are reloaded.
-            this.listAnswer.SelectionStyle = (question != null && question.AllowMultiple ? PrmSelectListBox.SelectionStyles.Multiple : PrmSelectListBox.SelectionStyles.Single);
+            this.listAnswer.SelectionStyle = (question != null && question.AllowMultiple ? PrmSelectListBox.SelectionStyles.MultipleSelectOnClick : PrmSelectListBox.SelectionStyles.SingleSelectOnClick);
 
             // set to add Yes/No radio options for Family History Answers
             if (this.historyGroupUid == SystemGuid.HistoryGroupFamilyHistory)
@@ -892,7 +892,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
                }
 
                // Set again after Items.Clear and AddRange, which may reset the style.
-               this.listAnswer.SelectionStyle = (question.AllowMultiple ? PrmSelectListBox.SelectionStyles.Multiple : PrmSelectListBox.SelectionStyles.Single);
+               this.listAnswer.SelectionStyle = (question.AllowMultiple ? PrmSelectListBox.SelectionStyles.MultipleSelectOnClick : PrmSelectListBox.SelectionStyles.SingleSelectOnClick);
                this.listAnswer.Visible = true;
             }
             else
@@ -1029,7 +1029,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
          this.splitterQA.SplitterWidth = 8;
          this.splitterQA.TabIndex = 0;
          this.splitterQA.UseAnimations = false;
-         this.splitterQA.VisualStyle = PrmSplitter.VisualStyles.Standard;
+         this.splitterQA.VisualStyle = PrmSplitter.VisualStyles.Default;
          // 
          // buttonQuestionAll
          // 
@@ -1051,7 +1051,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
          this.listQuestion.Margin = new System.Windows.Forms.Padding(4);
          this.listQuestion.MinColumnWidth = 100;
          this.listQuestion.Name = "listQuestion";
-         this.listQuestion.SelectionStyle = PrmSelectListBox.SelectionStyles.MultipleNoPropogation;
+         this.listQuestion.SelectionStyle = PrmSelectListBox.SelectionStyles.MultipleSelectOnClick;
          this.listQuestion.Size = new System.Drawing.Size(247, 317);
          this.listQuestion.TabIndex = 2;
          this.listQuestion.UseExpandButton = false;
@@ -1082,7 +1082,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
          this.listAnswer.MinColumnWidth = 100;
          this.listAnswer.Name = "listAnswer";
          this.listAnswer.RadioOnLeft = true;
-         this.listAnswer.SelectionStyle = PrmSelectListBox.SelectionStyles.Single;
+         this.listAnswer.SelectionStyle = PrmSelectListBox.SelectionStyles.SingleSelectOnClick;
          this.listAnswer.Size = new System.Drawing.Size(278, 317);
          this.listAnswer.TabIndex = 7;
          this.listAnswer.UseExpandButton = false;

@@ -879,7 +879,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
             this.spread.Name = "Spread1";
             this.spread.RowSplitBoxPolicy = FarPoint.Win.Spread.SplitBoxPolicy.Never;
             this.spread.SelectionBlockOptions = FarPoint.Win.Spread.SelectionBlockOptions.Cells;
-            this.spread.SelectionStyle = PrmSpread.SelectionStyleType.HybridStyle;
+            this.spread.SelectionStyle = PrmSpread.SelectionStyleType.None;
             this.spread.Size = new System.Drawing.Size(400, 304);
             this.spread.TabIndex = 1;
             this.spread.TextTipPolicy = FarPoint.Win.Spread.TextTipPolicy.Floating;

@@ -36,10 +36,10 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
     {
       // Only the child list carries check boxes. The parent list shows its marks through
       // SetupParentList.
-      this.listChildDrugClass.SelectionStyle = PrmSelectListBox.SelectionStyles.SelectableCheckItems;
+      this.listChildDrugClass.SelectionStyle = PrmSelectListBox.SelectionStyles.MultipleSelectOnClick;
       this.listChildDrugClass.ShowCheckColumn = true;
 
-      this.listParentDrugClass.SelectionStyle = PrmSelectListBox.SelectionStyles.Normal;
+      this.listParentDrugClass.SelectionStyle = PrmSelectListBox.SelectionStyles.None;
       this.listParentDrugClass.ShowCheckColumn = false;
 
       // Turn off some options.

@@ -222,7 +222,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
                 }
                 else
                 {
-                    AttachmentItem.ViewMode = Attachment.ViewModes.Compact;
+                    AttachmentItem.ViewMode = Attachment.ViewModes.Fit;
                 }
 
                 if (!objAttachmentRecord.IsDBNullValue("DisplayOrder"))
@@ -519,7 +519,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
             AttachmentItem.AttachmentUid = TheAttachmentUid;
             AttachmentItem.AttachmentGroupUid = System.Guid.Empty;
             AttachmentItem.AttachmentTypeUid = System.Guid.Empty;
-            AttachmentItem.ViewMode = Attachment.ViewModes.Compact;
+            AttachmentItem.ViewMode = Attachment.ViewModes.Fit;
             // New items take the currently active spreadsheet row.
             AttachmentItem.Row = mActiveRow;
             AttachmentItem.AttachmentContentType = Path.GetExtension(FilePath);
@@ -545,7 +545,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
                     {
                         // The stored thumbnail is JPEG bytes. The in-memory ThumbnailImage is
                         // disposed and cleared so the display is built from those bytes.
-                        AttachmentItem.ThumbnailAttachmentContent = original.CreateThumbnail().ImageToJpgBytes(true);
+                        AttachmentItem.ThumbnailAttachmentContent = Uty.ImageToJpgBytes(Uty.CreateThumbnail(original), true);
                         if (AttachmentItem.ThumbnailImage != null)
                         {
                             AttachmentItem.ThumbnailImage.Dispose();
@@ -553,7 +553,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
                         AttachmentItem.ThumbnailImage = null;
                         // A second thumbnail is made only to signal that the image loaded; it is
                         // disposed at the end of the method.
-                        img = original.CreateThumbnail();
+                        img = Uty.CreateThumbnail(original);
                         break;
                     }
                 default:
@@ -570,7 +570,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
                 AttachmentItem.ThumbnailAttachmentContent = null;
                 if (imageListView.Images.Count == 0 && img == null)
                 {
-                    AttachmentItem.ThumbnailAttachmentContent = pictureNoPicture.Image.CreateThumbnail().ImageToJpgBytes(true);
+                    AttachmentItem.ThumbnailAttachmentContent = Uty.ImageToJpgBytes(Uty.CreateThumbnail(pictureNoPicture.Image), true);
                     if (AttachmentItem.ThumbnailImage != null)
                     {
                         AttachmentItem.ThumbnailImage.Dispose();

@@ -62,7 +62,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
             this.listScheduledEduForms.Location = new System.Drawing.Point(0, 0);
             this.listScheduledEduForms.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
             this.listScheduledEduForms.Name = "listScheduledEduForms";
-            this.listScheduledEduForms.SelectionStyle = cyviRix.Prm.Client.UI.BaseControls.PrmSelectListBox.SelectionStyles.CheckBox;
+            this.listScheduledEduForms.SelectionStyle = cyviRix.Prm.Client.UI.BaseControls.PrmSelectListBox.SelectionStyles.MultipleSelectOnClick;
             this.listScheduledEduForms.Size = new System.Drawing.Size(265, 320);
             this.listScheduledEduForms.TabIndex = 1;
             this.listScheduledEduForms.Text = "Scheduled forms to add to Plan Instruction";

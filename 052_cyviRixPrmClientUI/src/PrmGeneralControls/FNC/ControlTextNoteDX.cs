@@ -631,7 +631,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
                 return;
 
             Cell theClickedCell = SpreadTextNote.ActiveSheet.Cells[e.Row, e.Column];
-            if (theClickedCell.CellType is CheckBoxCellType)
+            if (theClickedCell.CellType is FarPoint.Win.Spread.CellType.CheckBoxCellType)
             {
                 Cell cell = SpreadTextNote.ActiveSheet.Cells[e.Row, DX_ColumnNumbers.DPNFlag];
                 PrmCellTreeValue cellTree = (PrmCellTreeValue)cell.Value;

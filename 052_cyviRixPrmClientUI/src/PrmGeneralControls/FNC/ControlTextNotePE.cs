@@ -42,7 +42,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
             // the call cannot leave a null delegate.
             EventHandler<TreeCellEventArgs> btnDelClicked = ButtonDeleteClicked;
             if (btnDelClicked != null)
-                btnDelClicked(this, new Client.UI.BaseControls.TreeCellEventArgs(value));
+                btnDelClicked(this, new TreeCellEventArgs(value));
         }
         #endregion
 

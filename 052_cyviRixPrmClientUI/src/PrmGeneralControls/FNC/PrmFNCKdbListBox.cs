@@ -75,7 +75,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
 		{
 			// Only changes to the checked state get special handling below; all other
 			// modifications go straight to the base class.
-			if ((modifiedProperties & PrmSelectListBoxItem.ModifiedProperties.IsChecked) != PrmSelectListBoxItem.ModifiedProperties.IsChecked)
+			if ((modifiedProperties & PrmSelectListBoxItem.ModifiedProperties.Checked) != PrmSelectListBoxItem.ModifiedProperties.Checked)
 			{
 				base.OnItemModified(row, column, item, modifiedProperties);
 				return;

@@ -50,7 +50,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
             IEntityObjectList<RelSurveySurveySection> _surveySections = relSurveysurveysectionfactory.Find("SurveyUid = {0}", new object[] { survey.SurveyUid });
             // Sections, questions and answers are each sorted ascending by their own DisplayOrder,
             // so the preview follows the order set in the survey configuration.
-            _surveySections.Sort(RelSurveySurveySection.Columns.DisplayOrder, SortDirection.Ascending);
+            _surveySections.Sort(nameof(RelSurveySurveySection.DisplayOrder), SortDirection.Ascending);
             sb.Append("<table border=\"3\" width=\"100%\">");
             foreach (RelSurveySurveySection relSurveySurveySection in _surveySections)
             {
@@ -66,7 +66,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
                     // controls, and the right column holds the linked KDB/ROS/problem item.
                     sb.Append("<tr><th>Questionnaire</th><th>KDB/ROS/Problem Question</th></tr>");
                     IEntityObjectList<RelSurveySectionSurveyQuestion> _questions = relSurveySectionsurveyquestionfactory.Find("SurveySectionUid = {0}", new object[] { relSurveySurveySection.SurveySectionUid });
-                    _questions.Sort(RelSurveySectionSurveyQuestion.Columns.DisplayOrder, SortDirection.Ascending);
+                    _questions.Sort(nameof(RelSurveySectionSurveyQuestion.DisplayOrder), SortDirection.Ascending);
 
                     foreach (RelSurveySectionSurveyQuestion _question in _questions)
                     {
@@ -92,7 +92,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
                             //Questionnaire
 
                             IEntityObjectList<RelSurveyAnswerGroupSurveyAnswer> _ctrlAnswers = relsurveyAnswerGroupSurveyAnswerfactory.Find("SurveyAnswerGroupUid = {0}", new object[] { _question.SurveyQuestion.SurveyAnswerGroupUid });
-                            _ctrlAnswers.Sort(RelSurveyAnswerGroupSurveyAnswer.Columns.DisplayOrder, SortDirection.Ascending);
+                            _ctrlAnswers.Sort(nameof(RelSurveyAnswerGroupSurveyAnswer.DisplayOrder), SortDirection.Ascending);
                             bool requireNarrative;
                             switch (_question.SurveyQuestion.SurveyControlType.Name)
                             {
@@ -375,11 +375,11 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
                         IEntityObjectList<VaccineAdminItem> vaccineAdminItems = ObjectContext.EntityMapFactory.CreateEntityList<VaccineAdminItem>();
                         foreach (SubFindTableItem item in adult)
                         {
-                            vaccineAdminItems = vaccineAdminItemFactory.Find(VaccineAdminItem.Columns.VaccineAdminUid, item.ItemUid);
+                            vaccineAdminItems = vaccineAdminItemFactory.Find(nameof(VaccineAdminItem.VaccineAdminUid), item.ItemUid);
                         }
                         foreach (var _vacItem in vaccineAdminItems)
                         {
-                            var list_Vaccines = listVaccineFactory.Find(ListVaccine.Columns.VaccineUid, _vacItem.VaccineUid);
+                            var list_Vaccines = listVaccineFactory.Find(nameof(ListVaccine.VaccineUid), _vacItem.VaccineUid);
                             // Only the first vaccine matching the uid is used. A lookup that
                             // returns null or nothing skips that item and does not stop the loop.
                             ListVaccine vaccine = list_Vaccines?.FirstOrDefault();
@@ -411,11 +411,11 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
                         sb.Append("<br>");
                         foreach (SubFindTableItem item in pediatric)
                         {
-                            vaccineAdminItems = vaccineAdminItemFactory.Find(VaccineAdminItem.Columns.VaccineAdminUid, item.ItemUid);
+                            vaccineAdminItems = vaccineAdminItemFactory.Find(nameof(VaccineAdminItem.VaccineAdminUid), item.ItemUid);
                         }
                         foreach (var _vacItem in vaccineAdminItems)
                         {
-                            var list_Vaccines = listVaccineFactory.Find(ListVaccine.Columns.VaccineUid, _vacItem.VaccineUid);
+                            var list_Vaccines = listVaccineFactory.Find(nameof(ListVaccine.VaccineUid), _vacItem.VaccineUid);
                             ListVaccine vaccine = list_Vaccines?.FirstOrDefault();
                             if (vaccine != null)
                             {
@@ -447,7 +447,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
                     // Family-history sections draw their items from two separate sub-find tables
                     // on the section: first problems, then relationships. Each item becomes an
                     // unchecked checkbox row.
-                    sub_FamilyProblemItems = subFindTableItemFactory.Find(SubFindTableItem.Columns.SubFindTableUid, relSurveySurveySection.SurveySection.FamilyHxProblemSubFindTableUid);
+                    sub_FamilyProblemItems = subFindTableItemFactory.Find(nameof(SubFindTableItem.SubFindTableUid), relSurveySurveySection.SurveySection.FamilyHxProblemSubFindTableUid);
                     sb.Append("<tr><th align=\"center\" style=\"color:blue\">Section: " + writer.HTMLEncode(relSurveySurveySection.SurveySection.Name) + "</td></tr>");
                     sb.Append("<tr><th style =\"text-align:Center\" > Family Problem List </th></tr>");
 
@@ -465,7 +465,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
                     sub_FamilyProblemItems = ObjectContext.EntityMapFactory.CreateEntityList<SubFindTableItem>();
                     // The same list variable is reused for the relationship table. The problem
                     // rows have already been written at this point.
-                    sub_FamilyProblemItems = subFindTableItemFactory.Find(SubFindTableItem.Columns.SubFindTableUid, relSurveySurveySection.SurveySection.FamilyHxRelationshipSubFindTableUid);
+                    sub_FamilyProblemItems = subFindTableItemFactory.Find(nameof(SubFindTableItem.SubFindTableUid), relSurveySurveySection.SurveySection.FamilyHxRelationshipSubFindTableUid);
                     sb.Append("<th style =\"text-align:Center\"> Family Relationship List </th>");
 
                     foreach (var item in sub_FamilyProblemItems)
@@ -485,7 +485,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
                     var sub_ProblemItems = ObjectContext.EntityMapFactory.CreateEntityList<SubFindTableItem>();
                     // Problem-list sections read their items from the section's
                     // ProblemHxSubFindTableUid table.
-                    sub_ProblemItems = subFindTableItemFactory.Find(SubFindTableItem.Columns.SubFindTableUid, relSurveySurveySection.SurveySection.ProblemHxSubFindTableUid);
+                    sub_ProblemItems = subFindTableItemFactory.Find(nameof(SubFindTableItem.SubFindTableUid), relSurveySurveySection.SurveySection.ProblemHxSubFindTableUid);
                     sb.Append("<tr><th align=\"center\" style=\"color:blue\">Section: " + writer.HTMLEncode(relSurveySurveySection.SurveySection.Name) + "</td></tr>");
                     sb.Append("<tr><th style =\"text-align:Center\" > Patient Problem List </th></tr>");
 

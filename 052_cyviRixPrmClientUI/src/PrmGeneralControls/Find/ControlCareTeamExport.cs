@@ -352,7 +352,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
             this.listExport.LabelIsHyperlink = false;
             this.listExport.Location = new System.Drawing.Point ( 107 , 77 );
             this.listExport.Name = "listExport";
-            this.listExport.SelectionStyle = cyviRix.Prm.Client.UI.BaseControls.PrmSelectListBox.SelectionStyles.Multiple;
+            this.listExport.SelectionStyle = cyviRix.Prm.Client.UI.BaseControls.PrmSelectListBox.SelectionStyles.MultipleSelectOnClick;
             this.listExport.Size = new System.Drawing.Size ( 332 , 246 );
             this.listExport.TabIndex = 6;
             // 

@@ -59,7 +59,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
                 {
                     patientFindControl.LoadData(patientUid);
 
-                    FindDBAccess.XmlFindAttributes.PrePopulate = ListFindTableBase.Prepopulates.PrePopulate;
+                    FindDBAccess.XmlFindAttributes.PrePopulate = ListFindTableBase.Prepopulates.All;
                 }
             }
             

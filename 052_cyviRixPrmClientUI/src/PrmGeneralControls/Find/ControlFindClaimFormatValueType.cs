@@ -22,7 +22,7 @@ using cyviRix.Prm.Client.UI.PrmGeneralControls.Edit;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
 {
-	public class ControlFindClaimFormatValueType : cyviRix.Prm.Client.UI.BaseControls.ControlFindGeneric
+	public class ControlFindClaimFormatValueType : cyviRix.Prm.Client.UI.PrmGeneralControls.Find.ControlFindGeneric
 	{
 		/// <summary>
 		/// Required designer variable.

@@ -222,7 +222,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
 			cyviRix.Prm.BusinessObject.ListClaimClearingHouse objNew = objFactory.CreateObject();
 			// The type is set before the dialog opens, so the new record starts out as a
 			// patient-demographics clearinghouse.
-			objNew.ClearingHouseType = cyviRix.Prm.BusinessObject.ListClaimClearingHouseBase.ClearingHouseTypes.PatientDemographics;
+			objNew.ClearingHouseType = cyviRix.Prm.BusinessObject.ListClaimClearingHouseBase.ClearingHouseTypes.Demographic;
 
 			using( FormEdit form = new FormEdit( "Patient Demographics Clearinghouse", 
 				new cyviRix.Prm.Client.Data.PrmDataObject( objNew ) , 

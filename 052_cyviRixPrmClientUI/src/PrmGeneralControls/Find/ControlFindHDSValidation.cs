@@ -18,7 +18,7 @@ using Newtonsoft.Json;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
 {
-	public class ControlFindHDSValidation : cyviRix.Prm.Client.UI.BaseControls.ControlFindGeneric
+	public class ControlFindHDSValidation : cyviRix.Prm.Client.UI.PrmGeneralControls.Find.ControlFindGeneric
 	{
 		private readonly cyviRix.Prm.Client.UI.BaseControls.FindDBAccess _findDbAccess;
 

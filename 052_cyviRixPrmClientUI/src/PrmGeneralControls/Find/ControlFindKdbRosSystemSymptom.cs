@@ -103,7 +103,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
 				{
 					// Ordering is only allowed when the provider's ROS sort is User, because any
 					// other sort would override the order kept here.
-					if (provider.ROSOrder != ProviderBase.ROSOrders.User)
+					if (provider.ROSOrder != ProviderBase.ROSOrders.UserDefined)
 					{
 						// Adding under the key "ROSSort" lets a later call remove this same
 						// warning.

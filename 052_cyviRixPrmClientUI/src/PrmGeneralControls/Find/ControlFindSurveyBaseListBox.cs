@@ -930,6 +930,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
 
 							if (findForm != null)
 							{
+								this.OnFindDialog( findForm, listBox == listGroup );
 								findForm.ControlFind.AllowNewOnly = true;
 								if (findForm.ShowDialog( this ) == DialogResult.Cancel)
 								{
@@ -1254,6 +1255,13 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
 		/// Called just before the FormEdit is shown
 		/// </summary>
 		protected virtual void OnEditDialog( FormEdit fe, bool group )
+		{
+		}
+
+		/// <summary>
+		/// Called just before the FormFind for a new entry is shown
+		/// </summary>
+		protected virtual void OnFindDialog( FormFind fd, bool group )
 		{
 		}
 

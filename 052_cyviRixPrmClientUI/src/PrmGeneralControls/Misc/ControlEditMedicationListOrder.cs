@@ -187,7 +187,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc
             this.spread.Name = "spread";
             this.spread.RowSplitBoxPolicy = FarPoint.Win.Spread.SplitBoxPolicy.Never;
             this.spread.SelectionBlockOptions = FarPoint.Win.Spread.SelectionBlockOptions.Cells;
-            this.spread.SelectionStyle = cyviRix.Prm.Client.UI.BaseControls.PrmSpread.SelectionStyleType.RowSelect;
+            this.spread.SelectionStyle = cyviRix.Prm.Client.UI.BaseControls.PrmSpread.SelectionStyleType.ListBox_SingleSelection;
             this.spread.Sheets.AddRange(new FarPoint.Win.Spread.SheetView[] {
             this.spdSig_Sheet1});
             this.spread.Size = new System.Drawing.Size(304, 355);

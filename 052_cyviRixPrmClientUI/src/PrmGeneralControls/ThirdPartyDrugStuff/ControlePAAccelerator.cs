@@ -35,7 +35,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.ThirdPartyDrugStuff
         /// Resolved once per instance at field initialization, before any constructor body runs.
         /// </summary>
         protected IPrmEpaAccelerator epaa = PrmApplication.ApplicationContext.DependencyService.GetInstance<IPrmEpaAccelerator>();
-        protected AcceleratorTypes acceleratorType = AcceleratorTypes.PriorAuthorizationAccelerator;
+        protected AcceleratorTypes acceleratorType = AcceleratorTypes.ePA;
 
         protected Guid patientUid = Guid.Empty;
         protected Guid providerUid = Guid.Empty;
@@ -78,7 +78,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.ThirdPartyDrugStuff
 
 			// For prior authorization the picker and the title strip are hidden, leaving only the
 			// browser.
-			if (acceleratorType == AcceleratorTypes.PriorAuthorizationAccelerator)
+			if (acceleratorType == AcceleratorTypes.ePA)
 			{ 
                 panelOptions.Visible = false;
                 panelDisplay.Visible = false;
@@ -285,7 +285,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.ThirdPartyDrugStuff
                 {
                     switch (acceleratorType)
                     {
-                        case AcceleratorTypes.PriorAuthorizationAccelerator:
+                        case AcceleratorTypes.ePA:
                             caption += ControlePAAccelerator.captionPA;
                             break;
                     }
@@ -521,7 +521,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.ThirdPartyDrugStuff
 				if (autoSelectAcceleratorType)
 				{
 					autoSelectAcceleratorType = false;
-					acceleratorType = AcceleratorTypes.PriorAuthorizationAccelerator;
+					acceleratorType = AcceleratorTypes.ePA;
 					Application.DoEvents();
 				}
 
@@ -556,7 +556,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.ThirdPartyDrugStuff
                     }
                     else if (!String.IsNullOrEmpty(taskID))
                     {
-                        if (acceleratorType == AcceleratorTypes.PriorAuthorizationAccelerator)
+                        if (acceleratorType == AcceleratorTypes.ePA)
                         {
                             url = url.Replace("#/worklist", "#/process");
                         }

@@ -173,11 +173,11 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.ThirdPartyDrugStuff {
             {
                 prescriptionError = "Missing provider SPI.";
             }
-            else if (string.IsNullOrEmpty(patientID) && acceleratorType == AcceleratorTypes.ePAWork)
+            else if (string.IsNullOrEmpty(patientID) && acceleratorType == AcceleratorTypes.ePA)
             {
                 prescriptionError = "Missing patient External ID.";
             }
-            else if ((string.IsNullOrEmpty(payorID) || string.IsNullOrEmpty(subscriberID)) && acceleratorType != AcceleratorTypes.ePAWork)
+            else if ((string.IsNullOrEmpty(payorID) || string.IsNullOrEmpty(subscriberID)) && acceleratorType != AcceleratorTypes.ePA)
             {
                 prescriptionError = "Missing patient eligibility information (payer ID or subscriber ID).";
             }

@@ -369,7 +369,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralForms.Edit
             
             this.existingPatientPersonWeb = relPatientPersonWebFactory.FindFirst("PersonUid = {0} and PatientUid = {0}", new object[] { this.personWeb.PersonUid });
 
-			return this.existingPatientPersonWeb != null && this.existingPatientPersonWeb.Inactive == RelPatientPersonWebBase.Inactives.No;
+			return this.existingPatientPersonWeb != null && this.existingPatientPersonWeb.Inactive == RelPatientPersonWebBase.Inactives.False;
 		}
 
 		protected override void OnDoneLoadingFormData(object sender, EventArgs e)
@@ -461,7 +461,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralForms.Edit
 				}
 				else
 				{
-					repo.DisableRelationship(this.personWeb.PersonUid, this.personWeb.PersonUid, RelPatientPersonWebBase.Inactives.Yes);
+					repo.DisableRelationship(this.personWeb.PersonUid, this.personWeb.PersonUid, RelPatientPersonWebBase.Inactives.True);
 				}
 			}
 			base.SaveData();

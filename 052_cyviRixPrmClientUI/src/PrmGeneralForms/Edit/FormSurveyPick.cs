@@ -76,7 +76,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralForms.Edit
             this.spreadSurveys.Location = new Point(-1, -2);
             this.spreadSurveys.Name = "spreadSurveys";
             this.spreadSurveys.SelectionBlockOptions = SelectionBlockOptions.Cells;
-            this.spreadSurveys.SelectionStyle = PrmSpread.SelectionStyleType.SelectionBlockSelect;
+            this.spreadSurveys.SelectionStyle = PrmSpread.SelectionStyleType.None;
             this.spreadSurveys.Sheets.AddRange(new SheetView[] { this.spreadSurveys_SheetView });
             this.spreadSurveys.Size = new Size(0x20a, 0xea);
             this.spreadSurveys.TabIndex = 6;

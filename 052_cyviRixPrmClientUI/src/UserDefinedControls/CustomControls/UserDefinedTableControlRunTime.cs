@@ -76,7 +76,7 @@ namespace cyviRix.Prm.Client.UI.UserDefinedControls.CustomControls
             this.spread.Location = new System.Drawing.Point(160, 8);
             this.spread.Name = "spread";
             this.spread.SelectionBlockOptions = FarPoint.Win.Spread.SelectionBlockOptions.Cells;
-            this.spread.SelectionStyle = cyviRix.Prm.Client.UI.BaseControls.PrmSpread.SelectionStyleType.CellRange;
+            this.spread.SelectionStyle = cyviRix.Prm.Client.UI.BaseControls.PrmSpread.SelectionStyleType.None;
             this.spread.Sheets.AddRange(new FarPoint.Win.Spread.SheetView[] {
             this.spread_Sheet1});
             this.spread.Size = new System.Drawing.Size(496, 128);

@@ -10,6 +10,7 @@ namespace cyviRix.Framework
         public FrameworkRegistry()
         {
             IncludeRegistry<ClientEndpointRegistry>();
+            For<FrameworkBO.Services.NCPDP.IPrescribeService>().Use<FrameworkBO.Services.NCPDP.PrescribeService>();
         }
     }
 }

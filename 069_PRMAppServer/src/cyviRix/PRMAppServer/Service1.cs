@@ -74,11 +74,20 @@ namespace cyviRix.PrmAppServer
 
             // Networking counters are only added when performance counters are enabled in the
             // system.net settings section of the exe config.
-            System.Configuration.Configuration config = System.Configuration.ConfigurationManager.OpenExeConfiguration(
-                System.Configuration.ConfigurationUserLevel.None);
-            System.Net.Configuration.NetSectionGroup sectionGroup = System.Net.Configuration.NetSectionGroup.GetSectionGroup(config);
+            bool networkingCounters = false;
+            try
+            {
+                System.Configuration.Configuration config = System.Configuration.ConfigurationManager.OpenExeConfiguration(
+                    System.Configuration.ConfigurationUserLevel.None);
+                System.Net.Configuration.NetSectionGroup sectionGroup = System.Net.Configuration.NetSectionGroup.GetSectionGroup(config);
+                networkingCounters = sectionGroup.Settings.PerformanceCounters.Enabled;
+            }
+            catch (NotImplementedException)
+            {
+                // Mono has no system.net performance counter settings.
+            }
 
-            if (sectionGroup.Settings.PerformanceCounters.Enabled)
+            if (networkingCounters)
             {
                 AddInstanceCounter(".NET CLR Networking 4.0.0.0", "Bytes Sent", true);
                 AddInstanceCounter(".NET CLR Networking 4.0.0.0", "Bytes Received", true);

@@ -101,7 +101,7 @@ namespace AppService.DataAccessLayer.FND.Macros.PreProcess
                             // entry for the panel; this flag together with the inner break ends
                             // both loops, so a panel never appears twice.
                             bool vitalsFound = false;
-                            foreach (VitalRowDto<ComprehensivePatientVitalsDto.VitalObservation> vitalRow in results2.Vitals.Rows)
+                            foreach (VitalRow vitalRow in results2.Vitals.Rows)
                             {
                                 foreach (var observation in vitalRow.Observations)
                                 {

@@ -1,5 +1,4 @@
 using System;
-using AppService.Core.Models.FNC.Dx;
 
 namespace FrameworkBO.Util.ChartDocParsing
 {
@@ -8,7 +7,7 @@ namespace FrameworkBO.Util.ChartDocParsing
         public string Description { get; set; }
         public DateTime? EndDate { get; set; }
         public string EndDateString { get; set; }
-        public ProblemDto Problem { get; set; }
+        public CodedValue Problem { get; set; }
         public DateTime? StartDate { get; set; }
         public string StartDateString { get; set; }
         public string Status { get; set; }

@@ -7,7 +7,7 @@ namespace FrameworkBO.Util.Observation
     /// <summary>
     /// Display text of observation (result and vital) values.
     /// </summary>
-    public static class ObservationFormatter
+    public static partial class ObservationFormatter
     {
         /// <summary>
         /// The value as its item's data type reads it. A measured value shows in metric units when

@@ -13,7 +13,7 @@ namespace cyviRix.FrameworkBO.Util
     /// <summary>
     /// Calls the Corepoint interface engine, an outside server, at the address of the CorepointSyncUrl app setting.
     /// </summary>
-    public static class CorepointUtil
+    public static partial class CorepointUtil
     {
         /// <summary>
         /// Posts the request XML for the action and returns the engine's reply XML. Throws when no address is

@@ -21,6 +21,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MUSCRIPT
         PPONumber,
         PatientAccountNumber,
         PayerID,
+        PharmacyPatientID,
         PriorAuthorization,
         ProcessorIdentificationNumber,
         PromotionNumber,

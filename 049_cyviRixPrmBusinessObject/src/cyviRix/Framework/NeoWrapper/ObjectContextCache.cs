@@ -5,7 +5,7 @@ namespace cyviRix.Framework.NeoWrapper
     /// <summary>
     /// An object context kept for reading lists that change seldom (lookup tables).
     /// </summary>
-    public class ObjectContextCache : ObjectContext
+    public partial class ObjectContextCache : ObjectContext
     {
         public ObjectContextCache(string connectionString) : base(connectionString)
         {

@@ -808,11 +808,11 @@ namespace cyviRix.Prm.Client.UI.Attachments.ClinicalInformationReconciliation.Co
 
             // Both lists always share one sort criterion. The button text names the criterion now
             // applied.
-            if (this.SortCriteriaLeftList == SortCriteria.SortByDate)
+            if (this.SortCriteriaLeftList == SortCriteria.Date)
             {
-                this.SortCriteriaLeftList = SortCriteria.SortByName;
+                this.SortCriteriaLeftList = SortCriteria.Name;
 
-                this.SortCriteriaRightList = SortCriteria.SortByName;
+                this.SortCriteriaRightList = SortCriteria.Name;
 
                 this.toolStripButtonSort.Text = "Sort By Name";
 
@@ -822,9 +822,9 @@ namespace cyviRix.Prm.Client.UI.Attachments.ClinicalInformationReconciliation.Co
             }
             else
             {
-                this.SortCriteriaLeftList = SortCriteria.SortByDate;
+                this.SortCriteriaLeftList = SortCriteria.Date;
 
-                this.SortCriteriaRightList = SortCriteria.SortByDate;
+                this.SortCriteriaRightList = SortCriteria.Date;
 
                 this.toolStripButtonSort.Text = "Sort By Date";
 
@@ -2028,9 +2028,9 @@ namespace cyviRix.Prm.Client.UI.Attachments.ClinicalInformationReconciliation.Co
 
             if (sortCriterion == SettingsSortCriterionSortByDate)
             {
-                this.SortCriteriaLeftList = SortCriteria.SortByName;
+                this.SortCriteriaLeftList = SortCriteria.Name;
 
-                this.SortCriteriaRightList = SortCriteria.SortByName;
+                this.SortCriteriaRightList = SortCriteria.Name;
 
                 this.toolStripButtonSort.Text = "Sort By Name";
 
@@ -2040,9 +2040,9 @@ namespace cyviRix.Prm.Client.UI.Attachments.ClinicalInformationReconciliation.Co
             }
             else
             {
-                this.SortCriteriaLeftList = SortCriteria.SortByDate;
+                this.SortCriteriaLeftList = SortCriteria.Date;
 
-                this.SortCriteriaRightList = SortCriteria.SortByDate;
+                this.SortCriteriaRightList = SortCriteria.Date;
 
                 this.toolStripButtonSort.Text = "Sort By Date";
 
@@ -2278,7 +2278,7 @@ namespace cyviRix.Prm.Client.UI.Attachments.ClinicalInformationReconciliation.Co
             this.prmSelectListViewHxLeftList.MultiSelect = false;
             this.prmSelectListViewHxLeftList.Name = "prmSelectListViewHxLeftList";
             this.prmSelectListViewHxLeftList.ReadOnlyCheckBoxes = false;
-            this.prmSelectListViewHxLeftList.ShowCheckColumn = BaseControls.PrmSelectListView.CheckColumn.Left;
+            this.prmSelectListViewHxLeftList.ShowCheckColumn = BaseControls.PrmSelectListView.CheckColumn.independent;
             this.prmSelectListViewHxLeftList.Size = new System.Drawing.Size(317, 196);
             this.prmSelectListViewHxLeftList.TabIndex = 100;
             this.prmSelectListViewHxLeftList.Text = "eRx History";

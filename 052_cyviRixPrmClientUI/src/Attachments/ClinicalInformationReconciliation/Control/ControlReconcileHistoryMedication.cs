@@ -143,14 +143,14 @@ namespace cyviRix.Prm.Client.UI.Attachments.ClinicalInformationReconciliation.Co
         public void SortLeftListItems(SortCriteria sortCriteriaLeftList, PrmSelectListView leftList)
         {
             // Every criterion other than Dateascending sorts newest first.
-            SortCriteria androidSortCriteria = sortCriteriaLeftList == SortCriteria.Dateascending ? SortCriteria.Dateascending : SortCriteria.Datedescending;
+            SortCriteria androidSortCriteria = sortCriteriaLeftList == SortCriteria.Ascending ? SortCriteria.Ascending : SortCriteria.Descending;
             leftList.Items.Sort(new ComparerConnectableObject<CloChartDocumentMedication>(androidSortCriteria), false);
         }
 
         public void SortRightListItems(SortCriteria sortCriteriaRightList, PrmSelectListView rightList)
         {
             // Every criterion other than Dateascending sorts newest first.
-            SortCriteria androidSortCriteria = sortCriteriaRightList == SortCriteria.Dateascending ? SortCriteria.Dateascending : SortCriteria.Datedescending;
+            SortCriteria androidSortCriteria = sortCriteriaRightList == SortCriteria.Ascending ? SortCriteria.Ascending : SortCriteria.Descending;
             rightList.Items.Sort(new ComparerConnectableObject<CloPrmMedication>(androidSortCriteria), false);
         }
 

@@ -249,14 +249,14 @@ namespace cyviRix.Prm.Client.UI.Attachments.ClinicalInformationReconciliation.Co
 
         public void SortLeftListItems(SortCriteria sortCriteriaLeftList, PrmSelectListView leftList)
         {
-            // Anything other than OrderByProblem sorts descending, including unrelated criteria.
-            var sortCriteriaIsDescending = sortCriteriaLeftList == SortCriteria.OrderByProblem ? SortCriteria.OrderByProblem : SortCriteria.OrderByProblemDescending;
+            // Anything other than Name sorts descending, including unrelated criteria.
+            var sortCriteriaIsDescending = sortCriteriaLeftList == SortCriteria.Name ? SortCriteria.Name : SortCriteria.Descending;
             leftList.Items.Sort(new ComparerConnectableObject<CloChartDocumentProblem>(sortCriteriaIsDescending), false);
         }
 
         public void SortRightListItems(SortCriteria sortCriteriaRightList, PrmSelectListView rightList)
         {
-            var sortCriteriaIsDescending = sortCriteriaRightList == SortCriteria.OrderByProblem ? SortCriteria.OrderByProblem : SortCriteria.OrderByProblemDescending;
+            var sortCriteriaIsDescending = sortCriteriaRightList == SortCriteria.Name ? SortCriteria.Name : SortCriteria.Descending;
             rightList.Items.Sort(new ComparerConnectableObject<CloPrmProblem>(sortCriteriaIsDescending), false);
         }
 

@@ -63,7 +63,7 @@ namespace cyviRix.Prm.Client.UI.Mobile.BridgeEventListeners.OpenBridgeEvents
                 calendarFilters = guid == Guid.Empty ? new Guid[0] : new[] { guid };
             }
             // The view type is always Day on this path.
-            var url = BuildSchedulerUrl(calendarFilters, date, ScheduleViewType.Day);
+            var url = BuildSchedulerUrl(calendarFilters, date, ScheduleViewType.OneDay);
             PrmForm.StartThreadedForm("cyviRix.Prm.Client.UI.PrmFormBrowser", url, "Scheduler");
         }
 

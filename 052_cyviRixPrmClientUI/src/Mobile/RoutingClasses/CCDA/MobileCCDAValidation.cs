@@ -1,12 +1,5 @@
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.UI.Leadtools;
 using cyviRix.Prm.Client.UI.Mobile.MobileBrowser;
-using cyviRix.Prm.Client.UI.Mobile.RoutingClasses.PatientList;
-using cyviRix.Prm.Client.UI.StandardCommands;
-using cyviRix.Prm.Client.UI.TabMDI;
-using cyviRix.Prm.Client.UI.XPWnd;
-using cyviRix.Prm.Client.Util;
-using cyviRix.Prm.Client.WebApi.EDocuments;
 using Newtonsoft.Json;
 using System;
 using static cyviRix.Prm.Client.UI.Mobile.RoutingClasses.CommonWell.Factories.CommonWellDocumentListFactory;

@@ -46,7 +46,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Integration
 
             // Looks up the one partner record for this integration by its fixed system uid. If no
             // record exists, the XML string passed on is null.
-            listIntegrationPartner = new ListIntegrationPartnerFactory(DataObject.EO.Context).FindUnique(ListIntegrationPartnerBase.FieldNames.IntegrationPartnerUid.ToString() + "={0}", SystemGuid.ListIntegrationPartnerPointClickCareUid);
+            listIntegrationPartner = new ListIntegrationPartnerFactory(DataObject.EO.Context).FindUnique(nameof(ListIntegrationPartnerBase.IntegrationPartnerUid).ToString() + "={0}", SystemGuid.ListIntegrationPartnerPointClickCareUid);
             string xmlString = listIntegrationPartner?.AdditionalOutboundXML;
             PointClickCareIntegrationPartner = new PointClickCareIntegrationPartner(xmlString);
 
@@ -64,7 +64,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Integration
             {
                 SelectedItem formattingModelSelectedItem = new SelectedItem();
                 
-                ListFormattingTemplate listFormattingTemplate = new ListFormattingTemplateFactory(DataObject.EO.Context).FindUnique(ListFormattingTemplate.FieldNames.FormattingTemplateUid + "={0}", formattingTemplateUid);
+                ListFormattingTemplate listFormattingTemplate = new ListFormattingTemplateFactory(DataObject.EO.Context).FindUnique(nameof(ListFormattingTemplate.FormattingTemplateUid) + "={0}", formattingTemplateUid);
                 formattingModelSelectedItem.Name = listFormattingTemplate.Name;
                 formattingModelSelectedItem.GuidKey = listFormattingTemplate.FormattingTemplateUid;
                 findControlFormattingModel.SelectedItems.Add(formattingModelSelectedItem);
@@ -82,7 +82,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Integration
             // the stored record.
             foreach(SelectedItem item in findControlFormattingModel.SelectedItems)
             {
-                ListFormattingTemplate listFormattingTemplate = new ListFormattingTemplateFactory(DataObject.EO.Context).FindUnique(ListFormattingTemplate.FieldNames.FormattingTemplateUid + "={0}", item.GuidKey);
+                ListFormattingTemplate listFormattingTemplate = new ListFormattingTemplateFactory(DataObject.EO.Context).FindUnique(nameof(ListFormattingTemplate.FormattingTemplateUid) + "={0}", item.GuidKey);
                 formattingModelUids.Add(listFormattingTemplate.FormattingTemplateUid);
             }
 

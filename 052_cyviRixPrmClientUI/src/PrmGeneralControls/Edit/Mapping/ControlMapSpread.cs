@@ -244,7 +244,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Mapping
                     // OUTGOING needs each to item to occur once. INCOMING needs each substitution
                     // text to occur once. BOTH needs both, and marks both columns before
                     // reporting.
-                    if (mapsource.MapDirection == MapSource.MapDirections.OUTGOING)
+                    if (mapsource.MapDirection == MapSource.MapDirections.Outgoing)
                     {
                         // Rows with no to item share Guid.Empty, so two such rows break the
                         // OUTGOING rule.
@@ -262,7 +262,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Mapping
                         }
                     }
 
-                    if (mapsource.MapDirection == MapSource.MapDirections.INCOMING)
+                    if (mapsource.MapDirection == MapSource.MapDirections.Incoming)
                     {
                         // Strings are compared by value here, so two empty or two null
                         // substitution texts count as duplicates under INCOMING and BOTH.
@@ -280,7 +280,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Mapping
                         }
                     }
 
-                    if (mapsource.MapDirection == MapSource.MapDirections.BOTH)
+                    if (mapsource.MapDirection == MapSource.MapDirections.Both)
                     {
                         List<MapItemRow> mapFromRows = subsTextsList.FindAll(delegate (MapItemRow m) { return m.substitutionText == mapItem.SubstitutionText; });
                         List<MapItemRow> mapToRows = subsTextsList.FindAll(delegate (MapItemRow m) { return m.findTableToItemUid == mapItem.FindTableToItemUid; });

@@ -297,7 +297,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Observation
                 // which LoadData reads back as the N/A radio.
                 if (this.radioValueType_Float.Checked) { listObservationItem.ValueTypeID = ListObservationItem.ValueTypeIDs.Float; }
                 else if (this.radioValueType_Integer.Checked) { listObservationItem.ValueTypeID = ListObservationItem.ValueTypeIDs.Integer; }
-                else if (this.radioValueType_DateTime.Checked) { listObservationItem.ValueTypeID = ListObservationItem.ValueTypeIDs.DateTime; }
+                else if (this.radioValueType_DateTime.Checked) { listObservationItem.ValueTypeID = ListObservationItem.ValueTypeIDs.Datetime; }
                 else if (this.radioValueType_String.Checked){ listObservationItem.ValueTypeID = ListObservationItem.ValueTypeIDs.String; }
                 else if (this.radioValueType_Bit.Checked){ listObservationItem.ValueTypeID = ListObservationItem.ValueTypeIDs.Bit; }
                 else{ listObservationItem.ValueTypeIDNull = ListObservationItem.ValueTypeIDs.NA; }
@@ -342,7 +342,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Observation
             // A missing value selects N/A. So does any value not matched by the checks below.
             if (!listObservationItem.ValueTypeIDNull.HasValue) { radioValueType_NA.SetChecked(true, false); return; }
             if (listObservationItem.ValueTypeID == ListObservationItem.ValueTypeIDs.Bit) { radioValueType_Bit.SetChecked(true, false); return; }
-            if (listObservationItem.ValueTypeID == ListObservationItem.ValueTypeIDs.DateTime) { radioValueType_DateTime.SetChecked(true, false); return; }
+            if (listObservationItem.ValueTypeID == ListObservationItem.ValueTypeIDs.Datetime) { radioValueType_DateTime.SetChecked(true, false); return; }
             if (listObservationItem.ValueTypeID == ListObservationItem.ValueTypeIDs.Float) { radioValueType_Float.SetChecked(true, false); return; }
             if (listObservationItem.ValueTypeID == ListObservationItem.ValueTypeIDs.Integer) { radioValueType_Integer.SetChecked(true, false); return; }
             if (listObservationItem.ValueTypeID == ListObservationItem.ValueTypeIDs.String) { radioValueType_String.SetChecked(true, false); return; }

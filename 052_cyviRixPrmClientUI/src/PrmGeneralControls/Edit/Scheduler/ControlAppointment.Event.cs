@@ -297,7 +297,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Scheduler
                 if (blocked)   //Fall-back determinate of Appointment Blocked
                 {
                     MessageBox.Show(null, message, "Appointment Blocked", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    saveExceptionDisposition = SaveExceptionDispositionEnum.StopSave;
+                    saveExceptionDisposition = SaveExceptionDispositionEnum.Cancel;
                     return false;
                 }
 
@@ -305,7 +305,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Scheduler
                 if (CheckForAllocatedAppointment(context, _appointment))
                 {
                     _appointment.TriggerOverride = false;
-                    saveExceptionDisposition = SaveExceptionDispositionEnum.AllowOverride;
+                    saveExceptionDisposition = SaveExceptionDispositionEnum.Ignore;
                     return true;
                 }
 
@@ -328,7 +328,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Scheduler
                             if (appts.Count >= 1)
                             {
                                 MessageBox.Show(null, message, "Appointment Overlap", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                                saveExceptionDisposition = SaveExceptionDispositionEnum.StopSave;
+                                saveExceptionDisposition = SaveExceptionDispositionEnum.Cancel;
                                 return false;
                             }
                         }
@@ -344,12 +344,12 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Scheduler
                         // TriggerOverride is cleared on both override paths before the
                         // AllowOverride disposition is returned.
                         _appointment.TriggerOverride = false;
-                        saveExceptionDisposition = SaveExceptionDispositionEnum.AllowOverride;
+                        saveExceptionDisposition = SaveExceptionDispositionEnum.Ignore;
                         return true;
                     }
                     else
                     {
-                        saveExceptionDisposition = SaveExceptionDispositionEnum.StopSave;
+                        saveExceptionDisposition = SaveExceptionDispositionEnum.Cancel;
                         return false;
                     }
                 }
@@ -360,7 +360,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Scheduler
                     "Appointment Overlap",
                     MessageBoxButtons.OK,
                     MessageBoxIcon.Error);
-                saveExceptionDisposition = SaveExceptionDispositionEnum.StopSave;
+                saveExceptionDisposition = SaveExceptionDispositionEnum.Cancel;
                 return false;
             }
         }

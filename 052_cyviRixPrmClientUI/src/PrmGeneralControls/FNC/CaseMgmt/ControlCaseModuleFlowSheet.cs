@@ -392,7 +392,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.CaseMgmt
             this.prmSplitContainer1.SplitterWidth = 8;
             this.prmSplitContainer1.TabIndex = 39;
             this.prmSplitContainer1.UseAnimations = false;
-            this.prmSplitContainer1.VisualStyle = cyviRix.Prm.Client.UI.BaseControls.PrmSplitter.VisualStyles.Standard;
+            this.prmSplitContainer1.VisualStyle = cyviRix.Prm.Client.UI.BaseControls.PrmSplitter.VisualStyles.Default;
 
             // 
             // uctlQuestionList
@@ -406,7 +406,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.CaseMgmt
             this.uctlQuestionList.Name = "uctlQuestionList";
             this.uctlQuestionList.ParentUid = new System.Guid("00000000-0000-0000-0000-000000000011");
             this.uctlQuestionList.Qualifier = "HistoryGroupUid={0}";
-            this.uctlQuestionList.SelectionStyle = cyviRix.Prm.Client.UI.BaseControls.PrmSelectListBox.SelectionStyles.RenderSelectedText;
+            this.uctlQuestionList.SelectionStyle = cyviRix.Prm.Client.UI.BaseControls.PrmSelectListBox.SelectionStyles.None;
             this.uctlQuestionList.ShowCheckColumn = false;
             this.uctlQuestionList.Size = new System.Drawing.Size(255, 261);
             this.uctlQuestionList.TabIndex = 3;
@@ -426,7 +426,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.CaseMgmt
             this.uctlAnswerList.MinColumnWidth = 100;
             this.uctlAnswerList.Name = "uctlAnswerList";
             this.uctlAnswerList.Qualifier = "AnswerGroupUid={0}";
-            this.uctlAnswerList.SelectionStyle = cyviRix.Prm.Client.UI.BaseControls.PrmSelectListBox.SelectionStyles.RenderSelectedText;
+            this.uctlAnswerList.SelectionStyle = cyviRix.Prm.Client.UI.BaseControls.PrmSelectListBox.SelectionStyles.None;
             this.uctlAnswerList.ShowCheckColumn = false;
             this.uctlAnswerList.Size = new System.Drawing.Size(432, 261);
             this.uctlAnswerList.TabIndex = 8;
@@ -515,7 +515,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.CaseMgmt
 
 			// A question with no answer group has no answers; the list is emptied so answers of
 			// the previous question are not shown.
-			if (objQuestion.IsDBNullValue(ViewFindQuestion.ColumnNames.AnswerGroupUid))
+			if (objQuestion.IsDBNullValue(nameof(ViewFindQuestion.AnswerGroupUid)))
 			{
 				uctlAnswerList.Items.Clear();
 				return;
@@ -558,9 +558,9 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.CaseMgmt
 				if (valueList ==null || valueList.Count == 0)
 					return result;
 
-				if (!valueList[0].IsDBNullValue(ObservationValue.ColumnNames.MetricValue1))
+				if (!valueList[0].IsDBNullValue(nameof(ObservationValue.MetricValue1)))
 					result[0] = MetricConversions.RemoveTrailingZeros(valueList[0].MetricValue1.ToString());
-				if (!valueList[0].IsDBNullValue(ObservationValue.ColumnNames.MetricValue2))
+				if (!valueList[0].IsDBNullValue(nameof(ObservationValue.MetricValue2)))
 					result[1] = MetricConversions.RemoveTrailingZeros(valueList[0].MetricValue2.ToString());
 			}
 
@@ -982,7 +982,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.CaseMgmt
 				if (this._moduleData != null)
 				{
 					// An ended case starts out closed, so no <New> row is added for it.
-					closeFlowsheet = !this._visit.PatientCase.IsDBNullValue(PatientCase.ColumnNames.EndDate);
+					closeFlowsheet = !this._visit.PatientCase.IsDBNullValue(nameof(PatientCase.EndDate));
 					if (this._moduleData.ModuleData != null && this._moduleData.ModuleData != "")
 					{
 						XmlDocument xmlModuleDoc = new XmlDocument();
@@ -1066,7 +1066,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.CaseMgmt
 											closeFlowsheet = true;
 											parent_row = maxRowCnt;
 											// Current Visit and Close Visit
-											if (!this._visit.PatientCase.IsDBNullValue(PatientCase.ColumnNames.EndDate))
+											if (!this._visit.PatientCase.IsDBNullValue(nameof(PatientCase.EndDate)))
 											{
 												this.spread.ActiveSheet.Cells[maxRowCnt * 2, 0, maxRowCnt * 2, this.spread.ActiveSheet.ColumnCount - 1].BackColor = Color.LightGray;
 												this.spread.ActiveSheet.Cells[maxRowCnt * 2, 0, maxRowCnt * 2, this.spread.ActiveSheet.ColumnCount - 1].Locked = true;
@@ -1370,7 +1370,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.CaseMgmt
 			LoadFetalCount();
 			PopulateSpread();
             // A case with an end date is shown read-only.
-            if (!this._visit.PatientCase.IsDBNullValue(PatientCase.ColumnNames.EndDate))
+            if (!this._visit.PatientCase.IsDBNullValue(nameof(PatientCase.EndDate)))
             {
                 SetControlsEnabledState(false);
             }

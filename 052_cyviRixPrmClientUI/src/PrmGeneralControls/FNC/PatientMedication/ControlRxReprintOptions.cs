@@ -81,7 +81,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.PatientMedication
             // Prefill only for a failed electronic transmission while Reprint is selected, and
             // only into an empty box, so text the user typed is never overwritten.
             if (this.groupBoxReprintReason.Enabled && 
-                rvm.FulfillmentMethod == RelVisitMedication.FulfillmentMethods.Electronic && 
+                rvm.FulfillmentMethod == RelVisitMedication.FulfillmentMethods.ePrescribe && 
                 string.IsNullOrEmpty(textBoxRetryReason.Text))
             {
                 StringBuilder sb = new StringBuilder();

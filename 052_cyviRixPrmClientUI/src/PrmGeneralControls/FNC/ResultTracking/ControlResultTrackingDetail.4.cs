@@ -447,7 +447,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.ResultTracking
                     {
                         if (objObservationValue.ObservationItem.DataTypeIDNull.HasValue)
                         {
-                            if (objObservationValue.ObservationItem.DataTypeID == ListObservationItem.DataTypeIDs.INTEGER)
+                            if (objObservationValue.ObservationItem.DataTypeID == ListObservationItem.DataTypeIDs.IntegerValue)
                             {
                                 int result;
                                 if (int.TryParse(objObservationValue.StringValue, out result))
@@ -455,7 +455,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.ResultTracking
                                     objObservationValue.IntegerValue = result;
                                 }
                             }
-                            else if (objObservationValue.ObservationItem.DataTypeID == ListObservationItem.DataTypeIDs.FLOAT)
+                            else if (objObservationValue.ObservationItem.DataTypeID == ListObservationItem.DataTypeIDs.FloatValue)
                             {
                                 float result;
                                 if (float.TryParse(objObservationValue.StringValue, out result))
@@ -463,7 +463,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.ResultTracking
                                     objObservationValue.FloatValue = result;
                                 }
                             }
-                            else if (objObservationValue.ObservationItem.DataTypeID == ListObservationItem.DataTypeIDs.DATETIME)
+                            else if (objObservationValue.ObservationItem.DataTypeID == ListObservationItem.DataTypeIDs.DateTimeValue)
                             {
                                 DateTime result;
                                 if (DateTime.TryParse(objObservationValue.StringValue, out result))
@@ -471,7 +471,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.ResultTracking
                                     objObservationValue.DateTimeValue = result;
                                 }
                             }
-                            else if (objObservationValue.ObservationItem.DataTypeID == ListObservationItem.DataTypeIDs.METRIC)
+                            else if (objObservationValue.ObservationItem.DataTypeID == ListObservationItem.DataTypeIDs.MetricValue)
                             {
                                 decimal result;
                                 if (decimal.TryParse(objObservationValue.StringValue, out result))

@@ -145,7 +145,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.ResultTracking
             this.spdTemplate.Location = new System.Drawing.Point(8, 40);
             this.spdTemplate.Name = "spdTemplate";
             this.spdTemplate.SelectionBlockOptions = FarPoint.Win.Spread.SelectionBlockOptions.Cells;
-            this.spdTemplate.SelectionStyle = PrmSpread.SelectionStyleType.Default;
+            this.spdTemplate.SelectionStyle = PrmSpread.SelectionStyleType.None;
             this.spdTemplate.Sheets.AddRange(new FarPoint.Win.Spread.SheetView[] {
             this.spdTemplate_Sheet1});
             this.spdTemplate.Size = new System.Drawing.Size(192, 496);
@@ -173,7 +173,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.ResultTracking
             this.spdTest.Location = new System.Drawing.Point(208, 42);
             this.spdTest.Name = "spdTest";
             this.spdTest.SelectionBlockOptions = FarPoint.Win.Spread.SelectionBlockOptions.Cells;
-            this.spdTest.SelectionStyle = PrmSpread.SelectionStyleType.Default;
+            this.spdTest.SelectionStyle = PrmSpread.SelectionStyleType.None;
             this.spdTest.Sheets.AddRange(new FarPoint.Win.Spread.SheetView[] {
             this.spdTest_Sheet1});
             this.spdTest.Size = new System.Drawing.Size(576, 496);

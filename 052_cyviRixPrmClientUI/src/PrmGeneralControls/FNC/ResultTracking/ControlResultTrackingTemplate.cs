@@ -517,7 +517,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.ResultTracking
                 //Observation Value
                 intRow++;
                 listValue = objOrder.ObservationValueObservationOrder.GetSortedList(
-                    ObservationValue.ColumnNames.DisplayOrder, Neo.Core.SortDirection.Ascending);
+                    nameof(ObservationValue.DisplayOrder), Neo.Core.SortDirection.Ascending);
                 if (listValue != null && listValue.Count > 0)
                 {
                     // Item rows start at row 2 and run for as many rows as the observation has
@@ -533,7 +533,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.ResultTracking
                         {
                             // Any value outside the normal range is shown in red, and normal
                             // values are shown in black.
-                            if (objValue.TestNormalAgainstRange() != ObservationValue.RangeEnum.Normal)
+                            if (objValue.TestNormalAgainstRange() != ObservationValue.RangeEnum.InRange)
                                 spdTest.ActiveSheet.Cells[i, intCount].ForeColor = Color.Red;
                             else
                                 spdTest.ActiveSheet.Cells[i, intCount].ForeColor = Color.Black;

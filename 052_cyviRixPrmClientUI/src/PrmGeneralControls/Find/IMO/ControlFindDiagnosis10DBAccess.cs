@@ -84,15 +84,15 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find.IMO
         public override void Prepopulate()
         {
 
-            if (xmlFindAttributes.PrePopulate ==  ListFindTableBase.Prepopulates.NONE) return;
+            if (xmlFindAttributes.PrePopulate ==  ListFindTableBase.Prepopulates.None) return;
 
             List<GenericDiagnosis> diagnoses = null;
 
-            if (xmlFindAttributes.PrePopulate == ListFindTableBase.Prepopulates.MOST_RECENTLY_USED)
+            if (xmlFindAttributes.PrePopulate == ListFindTableBase.Prepopulates.MRU)
             {
                 diagnoses = PrepopulateMRU(ObjectContext, this.PrepopulateUserUid);
             }
-            else if (xmlFindAttributes.PrePopulate == ListFindTableBase.Prepopulates.MOST_FREQUENTLY_USED ||
+            else if (xmlFindAttributes.PrePopulate == ListFindTableBase.Prepopulates.MFU_Frequency ||
                     xmlFindAttributes.PrePopulate == ListFindTableBase.Prepopulates.MOST_FREQUENTLY_USED_1_MONTH)
             {
                 diagnoses = PrepopulateMFU(ObjectContext, this.PrepopulateUserUid);

@@ -124,7 +124,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.Audit
             this.spdMain.Location = new System.Drawing.Point(3, 3);
             this.spdMain.Name = "spdMain";
             this.spdMain.SelectionBlockOptions = FarPoint.Win.Spread.SelectionBlockOptions.Cells;
-            this.spdMain.SelectionStyle = cyviRix.Prm.Client.UI.BaseControls.PrmSpread.SelectionStyleType.Cell;
+            this.spdMain.SelectionStyle = cyviRix.Prm.Client.UI.BaseControls.PrmSpread.SelectionStyleType.None;
             this.spdMain.Sheets.AddRange(new FarPoint.Win.Spread.SheetView[] {
             this.spdMain_Sheet1});
             this.spdMain.Size = new System.Drawing.Size(778, 514);

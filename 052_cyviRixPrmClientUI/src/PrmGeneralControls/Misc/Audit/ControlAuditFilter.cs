@@ -399,7 +399,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.Audit
 			if (this.SearchType == SearchEventArgs.EventArgType.KeyList)
 			{
 				// when search switches from KeyList to List, must renable all the filter controls
-				this.SearchType = SearchEventArgs.EventArgType.List;
+				this.SearchType = SearchEventArgs.EventArgType.IList;
 				this.findPatient.Enabled = true;
 				this.findUser.Enabled = true;
 				this.txtDescription.Enabled = true;

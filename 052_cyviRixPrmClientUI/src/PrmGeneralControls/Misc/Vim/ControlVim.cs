@@ -1170,7 +1170,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.Vim
                 },
                 basicInformation = new BasicInformation
                 {
-                    status = this._visitNote.IsCompleted ? VimEncounterStatus.closed : VimEncounterStatus.inProgress,
+                    status = this._visitNote.IsCompleted ? VimEncounterStatus.LOCKED : VimEncounterStatus.UNLOCKED,
                     encounterDateOfService = this._visitNote.VisitDate.ToString("yyyy-MM-dd")
                 },
                 provider = new EncounterProvider

@@ -236,7 +236,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.Voice
 
 			// While recording, the length keeps growing, so the thumb is pinned at the end of a
 			// fixed 0..10 scale.
-			if (VoiceStatus == VoiceStatusType.Record)
+			if (VoiceStatus == VoiceStatusType.Recording)
 			{
 				this.trackBar.Maximum = 10;
 				this.trackBar.Value = 10;
@@ -282,7 +282,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.Voice
 
 		private void trackBar_MouseUp(object sender, MouseEventArgs e)
 		{
-			if ((voiceToolStrip.CurrentSize > 0) && (voiceToolStrip.VoiceStatus == VoiceStatusType.Stop) && (stoppedOnMouseDown == false))
+			if ((voiceToolStrip.CurrentSize > 0) && (voiceToolStrip.VoiceStatus == VoiceStatusType.Stopped) && (stoppedOnMouseDown == false))
 			{
 				voiceToolStrip.PlayVoice();
 			}
@@ -293,7 +293,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.Voice
 
 		private void trackBar_MouseDown(object sender, MouseEventArgs e)
 		{
-			if (voiceToolStrip.VoiceStatus == VoiceStatusType.Play)
+			if (voiceToolStrip.VoiceStatus == VoiceStatusType.Playing)
 			{
 				voiceToolStrip.StopVoice();
 				stoppedOnMouseDown = true;

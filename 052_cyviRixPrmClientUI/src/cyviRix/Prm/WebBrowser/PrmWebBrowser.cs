@@ -158,7 +158,9 @@ namespace cyviRix.Prm.WebBrowser
 		{
 			if (HyperlinkClicked == null || e.Url == null || e.Url.ToString() == "about:blank" || !e.Url.IsAbsoluteUri)
 				return;
-			HyperlinkClicked(this, new HyperlinkClickEventArgs(e.Url, e.Url.AbsolutePath, e.Url.Query.TrimStart('?')));
+			var args = new HyperlinkClickEventArgs(e.Url, e.Url.AbsolutePath, e.Url.Query.TrimStart('?'));
+			HyperlinkClicked(this, args);
+			e.Cancel = args.Handled;
 		}
 
 		private void AxWebBrowser_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)

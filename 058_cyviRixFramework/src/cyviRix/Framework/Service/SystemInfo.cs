@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Diagnostics;
 using System.IO;
 using System.Text;
@@ -88,7 +89,8 @@ namespace cyviRix.Framework.Service
             using (Process process = Process.GetCurrentProcess())
             {
                 info.AppendLine("Threads " + process.Threads.Count);
-                foreach (ProcessThread thread in process.Threads)
+                // Mono lists threads it can't describe as null.
+                foreach (ProcessThread thread in process.Threads.Cast<ProcessThread>().Where(t => t != null))
                     info.AppendLine(string.Format("  {0} {1}", thread.Id, thread.ThreadState));
             }
             return info.ToString();

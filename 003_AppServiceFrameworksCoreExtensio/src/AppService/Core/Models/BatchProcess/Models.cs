@@ -145,14 +145,6 @@ namespace AppService.Core.Models.BatchProcess
         public Guid Uid { get; set; }
     }
 
-    public partial class PatientDocumentActions
-    {
-    }
-
-    public partial class PatientDocumentBatchContentLoader
-    {
-    }
-
     public partial class PatientDocumentContentDto
     {
         public string Data { get; set; }

@@ -35,8 +35,4 @@ namespace AppService.Core.Models.Calendars
     {
         public Guid[] SelectedCalendarIds { get; set; }
     }
-
-    public partial class Schedule
-    {
-    }
 }

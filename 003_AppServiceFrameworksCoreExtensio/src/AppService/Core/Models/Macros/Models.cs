@@ -13,10 +13,6 @@ namespace AppService.Core.Models.Macros
     {
     }
 
-    public partial class MacroActionBase
-    {
-    }
-
     public partial class MacroActionValueDto
     {
         /// <summary>What the note does with Value: process it as macro text or insert it as it is.</summary>

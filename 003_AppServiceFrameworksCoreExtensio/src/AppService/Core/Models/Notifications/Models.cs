@@ -14,6 +14,7 @@ namespace AppService.Core.Models.Notifications
     public static class NotificationType
     {
         public const string Appointment = "Appointment";
+        public const string Message = "Message";
         public const string Note = "Note";
         public const string RxRefillApprovals = "RxRefillApprovals";
     }

@@ -4,8 +4,4 @@ namespace AppService.Core.Models.RxCoupon
     {
         public bool IsAvailable { get; set; }
     }
-
-    public partial class RxCouponPrintParametersLoader
-    {
-    }
 }

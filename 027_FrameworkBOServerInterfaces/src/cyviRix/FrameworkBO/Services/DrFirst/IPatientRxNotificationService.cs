@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Xml.Linq;
 using cyviRix.Framework.Context;
 using cyviRix.Framework.Interfaces;
 using cyviRix.FrameworkBO.Util;
@@ -13,6 +14,7 @@ namespace cyviRix.FrameworkBO.Services.DrFirst
         CorepointDirectClientUtil CorepointClientUtil { get; set; }
         string GetDefaultSMSPhoneNumber(PRMServerContext prmServerContext, List<RelVisitMedication> rvmList);
         bool PatientRxNotificationIsActive(List<RelVisitMedication> rvmList);
+        XDocument GeneratePatientRxNotificationRequest(RelVisitMedication rvm);
         void ProcessChangeRxResponse(IDBContext dbContext, Guid transmissionDataUid);
         void ProcessNewRxResponse(IDBContext dbContext, Guid transmissionDataUid);
         void ProcessRxRenewalResponse(IDBContext dbContext, Guid transmissionDataUid);

@@ -31,7 +31,7 @@ namespace cyviRix.Prm.Client.UI.Mobile.BridgeEventListeners.OpenBridgeEvents.Uns
                     var patientId = newVariable.ToObject<OpenViewEpaAcceleratorEventArgs>().PatientId;
                     var providerId = newVariable.ToObject<OpenViewEpaAcceleratorEventArgs>().ProviderId;
 
-                    ControlePAAccelerator.ShowPatientDialog(mainForm, AcceleratorTypes.EPA, patientId, providerId, "");
+                    ControlePAAccelerator.ShowPatientDialog(mainForm, AcceleratorTypes.ePA, patientId, providerId, "");
 
                     return;
                 }

@@ -53,7 +53,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.CDS.Catalog
 
                 LogIt(caption + "PES Response Error: " + errorMsg);
 
-                warnCtrl.Mode = cyviRix.Prm.Client.UI.BaseControls.PrmControlWarning.ModeType.Error;
+                warnCtrl.Mode = cyviRix.Prm.Client.UI.BaseControls.PrmControlWarning.ModeType.Critical;
                 DisplayWarning(warnCtrl, "", "Response From Patient Evaluation Service", errorMsg);
 
             }

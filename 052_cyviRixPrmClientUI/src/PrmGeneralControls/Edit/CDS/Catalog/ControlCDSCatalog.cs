@@ -70,7 +70,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.CDS.Catalog
 			// Without valid service credentials the screen can't view or publish rules, so the
 			// view options and the whole parent form become read-only.
 			if (!cdsUtil.CheckCredentials()) {
-                controlWarning.Mode = PrmControlWarning.ModeType.Error;
+                controlWarning.Mode = PrmControlWarning.ModeType.Critical;
 				cdsStatus.DisplayWarning(controlWarning, "",
 					"CDS Patient Evaluation Service Credentials",
 					"CDS rules cannot be viewed or published without valid credentials to connect to the online Patient Evaluation Service. Verify correct CDS credentials in the Clinical Settings section of Practice Settings.");

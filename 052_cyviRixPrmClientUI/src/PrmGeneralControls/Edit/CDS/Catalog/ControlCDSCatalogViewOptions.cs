@@ -157,7 +157,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.CDS.Catalog
             // still blocked, but no message is shown.
             if (!prmRadioButtonAllCareTeams.Checked && !prmRadioButtonSelectedCareTeams.Checked && !prmRadioButtonSelectedProviders.Checked)
             {
-                OnUIError("Unassigned Catalog", "The catalog has not been assigned!", PrmControlWarning.ModeType.Error);
+                OnUIError("Unassigned Catalog", "The catalog has not been assigned!", PrmControlWarning.ModeType.Critical);
                 return true;
             }
 
@@ -170,7 +170,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.CDS.Catalog
                 IEntityObjectList<ListClinicCenter> careTeams = careTeamFactory.FindAllObjects();
                 if (careTeams.Count == 0)
                 {
-                    OnUIError("Care Team Error", "This catalog cannot be applied to all care teams because no care teams exist.", PrmControlWarning.ModeType.Error);
+                    OnUIError("Care Team Error", "This catalog cannot be applied to all care teams because no care teams exist.", PrmControlWarning.ModeType.Critical);
                     return true;
                 }
             }
@@ -178,13 +178,13 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.CDS.Catalog
             {
                 if (prmRadioButtonSelectedCareTeams.Checked && findTextControlCareTeam.SelectedItems.Count == 0)
                 {
-                    OnUIError("Required Data", "Care Team selection required!", PrmControlWarning.ModeType.Error);
+                    OnUIError("Required Data", "Care Team selection required!", PrmControlWarning.ModeType.Critical);
                     return true;
                 }
 
                 if (prmRadioButtonSelectedProviders.Checked && findTextControlProvider.SelectedItems.Count == 0)
                 {
-                    OnUIError("Required Data", "Provider selection required!", PrmControlWarning.ModeType.Error);
+                    OnUIError("Required Data", "Provider selection required!", PrmControlWarning.ModeType.Critical);
                     return true;
                 }
             }
@@ -271,7 +271,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.CDS.Catalog
             }
         }
 
-        private void OnUIError(string caption, string errMsg, PrmControlWarning.ModeType modeType = PrmControlWarning.ModeType.Error)
+        private void OnUIError(string caption, string errMsg, PrmControlWarning.ModeType modeType = PrmControlWarning.ModeType.Critical)
         {
             if (UIError != null)
             {

@@ -568,7 +568,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.FNC.ResultTracking
                 {
                     radioValueType_Bit.SetChecked(true, false);                    
                 }
-                else if (objRelObservationItemLaboratory.ObservationItem.ValueTypeID == ListObservationItem.ValueTypeIDs.DateAndTime)
+                else if (objRelObservationItemLaboratory.ObservationItem.ValueTypeID == ListObservationItem.ValueTypeIDs.Datetime)
                 {
                     radioValueType_DateTime.SetChecked(true, false);                    
                 }
@@ -802,7 +802,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.FNC.ResultTracking
                 }
                 else if (radioValueType_DateTime.Checked)
                 {
-                    return ListObservationItem.ValueTypeIDs.DateAndTime;
+                    return ListObservationItem.ValueTypeIDs.Datetime;
                 }
                 else if (radioValueType_String.Checked)
                 {

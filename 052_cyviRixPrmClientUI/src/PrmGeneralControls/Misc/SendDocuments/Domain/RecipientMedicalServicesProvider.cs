@@ -143,7 +143,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.SendDocuments.Domain
         {
             if (!string.IsNullOrEmpty(directAddressToArguments?.DirectAddress) && _directEmailAvailable)
             {
-                var preference = PrmApplication.ApplicationContext.CurrentUser.GetOtherSettings<CurrentUser.SendDocumentSentTypePreferences>("SendDocumentSendTypePreference", CurrentUser.SendDocumentSentTypePreferences.DirectCommunicationEmail);
+                var preference = PrmApplication.ApplicationContext.CurrentUser.GetOtherSettings<CurrentUser.SendDocumentSentTypePreferences>("SendDocumentSendTypePreference", CurrentUser.SendDocumentSentTypePreferences.DirectMessage);
                 if (preference == CurrentUser.SendDocumentSentTypePreferences.Fax && !String.IsNullOrEmpty(_faxNumber) && _faxAvailable)
                 {
                     return SendType.Fax;

@@ -135,7 +135,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.SendDocuments.Domain
             {
                 var preference = PrmApplication.ApplicationContext.CurrentUser.GetOtherSettings<CurrentUser.SendDocumentSentTypePreferences>(
                     "SendDocumentSendTypePreference",
-                    CurrentUser.SendDocumentSentTypePreferences.DirectCommunicationEmail);
+                    CurrentUser.SendDocumentSentTypePreferences.DirectMessage);
                 if (preference == CurrentUser.SendDocumentSentTypePreferences.Fax && !String.IsNullOrEmpty(_faxNumber) && _faxAvailable)
                 {
                     return SendType.Fax;

@@ -78,7 +78,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.SendDocuments.Domain
 
             // DirectEmail is the fallback when the user has no stored
             // "SendDocumentSendTypePreference" setting.
-            var sendDocumentSentTypePreferencesField = CurrentUser.SendDocumentSentTypePreferences.DirectEmail;
+            var sendDocumentSentTypePreferencesField = CurrentUser.SendDocumentSentTypePreferences.DirectMessage;
             var sendDocumentSentTypePreferences = PrmApplication.ApplicationContext.CurrentUser.GetOtherSettings<CurrentUser.SendDocumentSentTypePreferences>(
                 "SendDocumentSendTypePreference", sendDocumentSentTypePreferencesField);
 

@@ -26,11 +26,25 @@ namespace cyviRix.Framework.InterfaceEngine.DralanoVault
     }
 
     /// <summary>
-    /// Base of the export generators: writes the message of one outbound row.
+    /// Base of the export generators: writes the message of one outbound row. ExportData writes it from the row's
+    /// view and saves what it changes.
     /// </summary>
     public abstract class GenericCorepointDataExporter : ICorepointDataExporter
     {
-        public abstract string GenerateExport(IDBContext dbContext, Guid transmissionOutboundUid, out bool saveDone);
+        public virtual string GenerateExport(IDBContext dbContext, Guid transmissionOutboundUid, out bool saveDone)
+        {
+            using (ObjectContext objectContext = dbContext.GetObjectContext(GetType().ToString(), true))
+            {
+                ViewTransmissionOutbound outbound = new ViewTransmissionOutboundFactory(objectContext).FindObject(transmissionOutboundUid);
+                if (outbound == null)
+                    throw new InvalidOperationException("No outbound transmission " + transmissionOutboundUid + " to export.");
+                string message = ExportData(dbContext, objectContext, outbound);
+                saveDone = true;
+                return message;
+            }
+        }
+
+        protected abstract string ExportData(IDBContext dbContext, ObjectContext objectContext, ViewTransmissionOutbound outboundMsg);
     }
 
     /// <summary>

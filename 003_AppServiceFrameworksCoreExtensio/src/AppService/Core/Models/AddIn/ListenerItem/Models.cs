@@ -89,11 +89,6 @@ namespace AppService.Core.Models.AddIn.ListenerItem
         public List<DepressionScreeningListener> ListenerItems { get; set; }
     }
 
-    public partial class GrowthChartPercent
-    {
-        public bool UseWHO { get; set; }
-    }
-
     public partial class PositiveSmokingListener
     {
         public bool? CurrentSmoker { get; set; }

@@ -112,17 +112,6 @@ namespace AppService.Core.Models.FNC.Rx
         public Guid VisitId { get; set; }
     }
 
-    public partial class PatientMedicationHxSortCriteria
-    {
-        public string ActiveFilter { get; set; }
-        public bool FilterActive { get; set; }
-        public string FilterMaintenance { get; set; }
-        public string MaintenanceFilter { get; set; }
-        public string SortGroup0 { get; set; }
-        public string SortGroup1 { get; set; }
-        public string SortGroup2 { get; set; }
-    }
-
     public partial class RxHistoryDto
     {
         public List<RxHistoryMedicationGroupDto> Groups { get; set; }

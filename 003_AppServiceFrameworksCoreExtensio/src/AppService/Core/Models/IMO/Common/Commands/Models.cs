@@ -40,7 +40,7 @@ namespace AppService.Core.Models.IMO.Common.Commands
         public int? Page { get; set; }
         public string SearchTerm { get; set; }
         public ImoGender Sex { get; set; }
-        public ImoTermBase ShowFields { get; set; }
+        public IEnumerable<string> ShowFields { get; set; }
     }
 
     public partial class ImoTermDetailDto

@@ -10,9 +10,12 @@ namespace AppService.Core.Models.IMO.ImoProblem.Results
         {
         }
 
-        public ImoCountResultDto(int arg1)
+        public ImoCountResultDto(int count)
         {
+            Count = count;
         }
+
+        public int Count { get; set; }
     }
 
     public partial class ImoDiagnosisDto

@@ -1,7 +1,0 @@
-namespace AppService.Core.Models.IMO.Common.Commands
-{
-    public enum ImoTermBase
-    {
-        MappedFields
-    }
-}

@@ -1,0 +1,11 @@
+namespace FrameworkBO.Util.ClincalDocument.ClinicalInformationReconciliation.Compare
+{
+    public enum SortCriteria
+    {
+        None,
+        Name,
+        Date,
+        Ascending,
+        Descending
+    }
+}

@@ -1,0 +1,60 @@
+using System;
+using System.IO;
+using System.IO.Compression;
+using System.Text;
+using cyviRix.Framework.eRxCorepoint;
+using Xunit;
+
+namespace FrameworkBO.Tests
+{
+    /// <summary>Inbound eRx messages from the interface engine: payload unpacking and the SCRIPT envelope.</summary>
+    public class ERxCorepointTests
+    {
+        private const string Status106 =
+            "<Status.eRxService xmlns=\"http://www.ncpdp.org/schema/SCRIPT\" version=\"010\" release=\"006\" MessageID=\"M-1\" " +
+            "RelatesToMessageID=\"R-1\" SentTime=\"2026-12-13T10:00:00\"><To Qualifier=\"P\">1234567</To><From Qualifier=\"D\">6543210001</From>" +
+            "<Status><Code>010</Code></Status></Status.eRxService>";
+
+        [Fact]
+        public void ZippedPayloadIsUnpacked()
+        {
+            var buffer = new MemoryStream();
+            using (var archive = new ZipArchive(buffer, ZipArchiveMode.Create, true))
+            using (var writer = new StreamWriter(archive.CreateEntry("message.xml").Open()))
+                writer.Write(Status106);
+
+            Assert.Equal(Status106, Convert.ToBase64String(buffer.ToArray()).UnZip());
+        }
+
+        [Fact]
+        public void PayloadThatIsNoArchivePassesThrough()
+        {
+            Assert.Equal(Status106, Convert.ToBase64String(Encoding.UTF8.GetBytes(Status106)).UnZip());
+            Assert.Equal(Status106, Status106.UnZip());
+        }
+
+        [Fact]
+        public void ScriptEnvelopeGivesTypeAddressesAndOrderNumber()
+        {
+            var message = new eRxInboundMessageXML();
+            Assert.True(message.LoadXML(null, Status106, true, null));
+
+            Assert.Equal("Status", message.MessageType);
+            Assert.Equal("10.6", message.NCPDP_Version);
+            Assert.Equal("1234567", message.ReceiverID);
+            Assert.Equal("P", message.ReceiverIDQualifier);
+            Assert.Equal("6543210001", message.SenderID);
+            Assert.Equal("D", message.SenderIDQualifier);
+            Assert.Equal("M-1", message.MessageID);
+            // Without a PrescriberOrderNumber the message it answers stands in for it.
+            Assert.Equal("R-1", message.PrescriberOrderNumber);
+        }
+
+        [Fact]
+        public void NewerScriptReleaseIsRejected()
+        {
+            var ex = Assert.Throws<NotImplementedException>(() => new eRxInboundMessageXML().LoadXML(null, Status106.Replace("release=\"006\"", "release=\"007\""), true, null));
+            Assert.Equal("Received Version not supported=10.7, Highest Version Supported=10.6", ex.Message);
+        }
+    }
+}
