@@ -70,7 +70,7 @@ namespace cyviRix.Prm.BusinessObject
     }
     public static class KdbUtilities
     {
-        public enum KdbLevel { Global, ClinicCenter, Provider }
+        public enum KdbLevel { Global, ClinicCenter, Provider, None }
 
         /// <summary>
         /// Orders catalogue items by their resolved display order, then by resolved name, using the

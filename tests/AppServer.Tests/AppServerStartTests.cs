@@ -54,6 +54,7 @@ namespace AppServer.Tests
                 string wsdl = null;
                 Assert.True(WaitFor(() => (wsdl = TryGet("http://127.0.0.1:2522/WebService?wsdl")) != null), "the SOAP service did not answer");
                 Assert.Contains("GetPatient", wsdl);
+                Assert.Contains("Patient Portal", TryGet("http://127.0.0.1:2522/portal/index.html"));
 
                 // Seeded while the server runs (it reads the data file again when it changes). PRM.config:
                 // dbconnection Database "PRM" is PRM.xml in the data folder; mobileAPI port 2522.

@@ -303,7 +303,7 @@ namespace cyviRix.Prm.Client.UI.Kdb
             // held. Every other source moves.
             PrmSelectListView.DragSourceEventArgs args = e as PrmSelectListView.DragSourceEventArgs;
             if( ( args != null ) && ( args.Source.Name == "listCopy" ) )
-                e.Effect = ( Uty.IsKeyDown( e.KeyState, Uty.KeyState.K_CONTROL ) ? DragDropEffects.Copy : DragDropEffects.Move );
+                e.Effect = ( Uty.IsKeyDown( e.KeyState, Uty.KeyState.Control ) ? DragDropEffects.Copy : DragDropEffects.Move );
             else
                 e.Effect = DragDropEffects.Move;
 

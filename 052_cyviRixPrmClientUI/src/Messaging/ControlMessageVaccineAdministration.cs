@@ -131,7 +131,7 @@ namespace cyviRix.Prm.Client.UI.Messaging
 
         private async System.Threading.Tasks.Task<bool> CreateVisitNote()
         {
-            readOnlyContext = ApplicationContext.CreateDefaultObjectContextCache();
+            readOnlyContext = PrmApplication.ApplicationContext.CreateDefaultObjectContextCache();
             visitNote = new VisitNote(message.Context);
             visitNote.ReadOnlyContext = readOnlyContext;
             // The message context reads through the cache created here. The cache is disposed
@@ -149,7 +149,7 @@ namespace cyviRix.Prm.Client.UI.Messaging
             }
             ((ObjectContext)readOnlyContext).ExtendedProperties["ProviderUid"] = visitNote.ProviderKdbUid;
             ((ObjectContext)readOnlyContext).ExtendedProperties["ClinicCenterUid"] = visitNote.ClinicCenterUid;
-            IPrmChartAccessUtilities chartAccess = ApplicationContext.DependencyService.GetInstance<IPrmChartAccessUtilities>();
+            IPrmChartAccessUtilities chartAccess = PrmApplication.ApplicationContext.DependencyService.GetInstance<IPrmChartAccessUtilities>();
             // Chart access restrictions for the patient are loaded before the record control is
             // initialised.
             chartAccess.LoadRestrictedUidLists(visitNote.Visit.Patient.PersonUid);

@@ -23,9 +23,10 @@ namespace cyviRix.Prm.Client.UI.Report
         private const string FILTERED_BY_RESTRICTED_VISIT = "Filtered by Restricted Visit Note";
         private const string RESTRICTED_ACCESS = "Restricted Access";
         private const string ALL_HISTORY_FILTERED_BY_RESTRICTED_VISIT = "All history is filtered by a restricted visit note.";
+        private const short DisplayTypeQuestionTable = 2;
         private const string PROVIDER_NOT_IN_LIST = "The provider of this visit is not in the selected provider list.";
 
-        private readonly string privateBanner = "<b>[PRIVATE]</b> ";
+        private readonly string privateBanner = "[Private Visit] ";
         private readonly Guid _CurrentUserGuid = PrmApplication.RuntimeContext.CurrentUserGuid;
 
         private ObjectContext objectContext = PrmApplication.ApplicationContext.CreateDefaultObjectContext();
@@ -169,8 +170,7 @@ namespace cyviRix.Prm.Client.UI.Report
         public void Dispose()
         {
             mobjHtmlWriter.Clear();
-            if (objectContext is IDisposable disposable)
-                disposable.Dispose();
+            objectContext?.Dispose();
             objectContext = null;
         }
 
@@ -274,7 +274,10 @@ namespace cyviRix.Prm.Client.UI.Report
 
         #region sections
 
-        /// <summary>The patient's history entries of the history group named strKeyType as one section.</summary>
+        /// <summary>
+        /// The patient's history entries of the history group named strKeyType as one section: a
+        /// question table group as a table with a column per question, else as question/answer rows.
+        /// </summary>
         private void AddHistorySection(Guid patientUid, string strKeyType)
         {
             ListHistoryGroup group = new ListHistoryGroupFactory(objectContext).FindFirst("Name = {0}", strKeyType);
@@ -284,7 +287,7 @@ namespace cyviRix.Prm.Client.UI.Report
             if (strKeyType == "Medical History" || strKeyType == "Active Problem")
                 pdxl = new PatientProblemDiagnosisHistoryFactory(objectContext).Find("PatientUid = {0}", patientUid);
 
-            if (group != null && !group.UseTree && pdxl == null && phl.Count > 0)
+            if (group != null && group.DisplayTypeID == DisplayTypeQuestionTable && pdxl == null && phl.Count > 0)
                 GetPatientHistoryTableView(patientUid, strKeyType, phl, group.ClassTypeID);
             else if (phl != null || pdxl != null)
                 GetPatientHistory(patientUid, strKeyType, phl, pdxl);

@@ -13,7 +13,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 	/// <summary>
 	/// User control created to support Neo.Framework based application.
 	/// </summary>
-	public class ControlSurveyQuestionEdit : cyviRix.Prm.Client.UI.BaseControls.ControlGenericList
+	public class ControlSurveyQuestionEdit : ControlGenericList
 	{
 		private cyviRix.Prm.Client.UI.BaseControls.FindTextControl findTextControlTargetType;
 		private cyviRix.Prm.Client.UI.BaseControls.PrmLabel labelTargetType;

@@ -42,7 +42,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.ThirdPartyDrugStuff {
             {
                 prescriptionError = InactiveMsg;
             }
-            else if (!ApplicationContext.SecurityAccessControl.ValidateAllowAccess(null, "electronicpriorauthorization", true))
+            else if (!PrmApplication.ApplicationContext.SecurityAccessControl.ValidateAllowAccess(null, "electronicpriorauthorization", true))
             {
                 prescriptionError = NoPermissionMsg;
             }
@@ -165,7 +165,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.ThirdPartyDrugStuff {
             {
                 prescriptionError = InactiveMsg;
             }
-            else if (!ApplicationContext.SecurityAccessControl.ValidateAllowAccess(null, "electronicpriorauthorization", true))
+            else if (!PrmApplication.ApplicationContext.SecurityAccessControl.ValidateAllowAccess(null, "electronicpriorauthorization", true))
             {
                 prescriptionError = NoPermissionMsg;
             }
@@ -224,7 +224,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.ThirdPartyDrugStuff {
             {
                 return epac.HTMLErrorMsg(InactiveMsg);
             }
-            else if (!ApplicationContext.SecurityAccessControl.ValidateAllowAccess(null, "electronicpriorauthorization", true))
+            else if (!PrmApplication.ApplicationContext.SecurityAccessControl.ValidateAllowAccess(null, "electronicpriorauthorization", true))
             {
                 return epac.HTMLErrorMsg(NoPermissionMsg);
             }
@@ -248,7 +248,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.ThirdPartyDrugStuff {
             {
                 return epac.HTMLErrorMsg(InactiveMsg);
             }
-            else if (!ApplicationContext.SecurityAccessControl.ValidateAllowAccess(null, "electronicpriorauthorization", true))
+            else if (!PrmApplication.ApplicationContext.SecurityAccessControl.ValidateAllowAccess(null, "electronicpriorauthorization", true))
             {
                 return epac.HTMLErrorMsg(NoPermissionMsg);
             }
@@ -275,7 +275,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.ThirdPartyDrugStuff {
             {
                 return epac.HTMLErrorMsg(InactiveMsg);
             }
-            else if (!ApplicationContext.SecurityAccessControl.ValidateAllowAccess(null, "electronicpriorauthorization", true))
+            else if (!PrmApplication.ApplicationContext.SecurityAccessControl.ValidateAllowAccess(null, "electronicpriorauthorization", true))
             {
                 return epac.HTMLErrorMsg(NoPermissionMsg);
             }
@@ -297,7 +297,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.ThirdPartyDrugStuff {
             {
                 return epac.HTMLErrorMsg(InactiveMsg);
             }
-            else if (!ApplicationContext.SecurityAccessControl.ValidateAllowAccess(null, "electronicpriorauthorization", true))
+            else if (!PrmApplication.ApplicationContext.SecurityAccessControl.ValidateAllowAccess(null, "electronicpriorauthorization", true))
             {
                 return epac.HTMLErrorMsg(NoPermissionMsg);
             }

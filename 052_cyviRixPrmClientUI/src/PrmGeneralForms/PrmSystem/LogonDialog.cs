@@ -908,7 +908,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralForms.PrmSystem
                     {
                         todaySignature = Guid.Empty;
                     }
-                    else if (validateUser.SignatureTypeID == ProviderBase.SignatureTypeIds.CaptureAtLogonOnly)
+                    else if (validateUser.SignatureTypeID == ProviderBase.SignatureTypeIds.None)
                     {
                         todaySignature = validateUser.TodayProviderSignatureUid;
                     }
@@ -922,8 +922,8 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralForms.PrmSystem
                                 return false;
                         }
                     }
-                    else if (validateUser.SignatureTypeID == ProviderBase.SignatureTypeIds.MandatoryCaptureAtLogon ||
-                            (validateUser.SignatureTypeID == ProviderBase.SignatureTypeIds.DefaultCaptureAtLogon &&
+                    else if (validateUser.SignatureTypeID == ProviderBase.SignatureTypeIds.OncePerLogin ||
+                            (validateUser.SignatureTypeID == ProviderBase.SignatureTypeIds.OncePerDay &&
                              validateUser.TodayProviderSignatureUid == Guid.Empty))
                     {
                         if (!SolicitSignature(objectContext, validateUser, out todaySignature))
@@ -1084,7 +1084,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralForms.PrmSystem
                         {
                             // Declining is allowed only when the type is not mandatory and there
                             // is a signature for today, which is then reused.
-                            if (validateUser.SignatureTypeID == ProviderBase.SignatureTypeIds.MandatoryCaptureAtLogon ||
+                            if (validateUser.SignatureTypeID == ProviderBase.SignatureTypeIds.OncePerLogin ||
                                 validateUser.TodayProviderSignatureUid == Guid.Empty)
                             {
                                 MessageBox.Show("A signature is required to continue.", "Signature Error");
@@ -1112,13 +1112,13 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralForms.PrmSystem
             {
                 // The dialog requires a signature when the type is mandatory or no signature
                 // exists for today.
-                captureSignature.SignatureRequired = (validateUser.SignatureTypeID == ProviderBase.SignatureTypeIds.MandatoryCaptureAtLogon ||
+                captureSignature.SignatureRequired = (validateUser.SignatureTypeID == ProviderBase.SignatureTypeIds.OncePerLogin ||
                                     validateUser.TodayProviderSignatureUid == Guid.Empty);
 
                 DialogResult result = captureSignature.ShowDialog(this);
                 if (result == DialogResult.Cancel)
                 {
-                    if (validateUser.SignatureTypeID == ProviderBase.SignatureTypeIds.MandatoryCaptureAtLogon ||
+                    if (validateUser.SignatureTypeID == ProviderBase.SignatureTypeIds.OncePerLogin ||
                        validateUser.TodayProviderSignatureUid == Guid.Empty)
                     {
                         MessageBox.Show("A signature is required to continue.", "Signature Error");
