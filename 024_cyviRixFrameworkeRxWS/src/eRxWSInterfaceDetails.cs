@@ -3,6 +3,7 @@ using System.IO;
 using System.Xml;
 using System.Reflection;
 using cyviRix.Framework.eRxWS.Interface;
+using ApplicationServer.Interfaces.eRxWS;
 
 namespace cyviRix.Framework.eRxWS
 {

@@ -162,6 +162,9 @@ namespace cyviRix.Prm.BusinessObject
 		#endregion
 
 
+		/// <summary>Values of Processed: a new message starts at Start.</summary>
+		public enum Processeds : short { Start = 0, OutboundProcessed = 1, Processed = 2 }
+
 		#region Processed
 		/// <summary>
 		/// This property maps to the column labeled: Processed in table labeled: eRxWSRXBenefitMessage. 

@@ -177,6 +177,9 @@ namespace cyviRix.Prm.BusinessObject
             }
         }
 
+        /// <summary>Values of Processed: a new message starts at Start.</summary>
+        public enum Processeds : short { Start = 0, OutboundProcessed = 1, Processed = 2 }
+
         /// <summary>
         /// The constructor defaults this to 0 on new rows; it is one of the columns IsComplete
         /// requires.

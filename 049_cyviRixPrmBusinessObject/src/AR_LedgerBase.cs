@@ -674,6 +674,8 @@ namespace cyviRix.Prm.BusinessObject
             Distribution = 2,
             Adjustment = 3,
             Transfer = 4,
+            // The code gives no stored value for DepositDistribution; it takes the next free one.
+            DepositDistribution = 5,
         }
 	}
 

@@ -21,6 +21,10 @@ namespace cyviRix.Prm.BusinessObject
 			  VitalHistory = 5,
 			  UserDefined = 6,
 			  AssessmentForm = 7,
+			  // The code gives no stored values for these three; they take the next free ones.
+			  SimpleObservation = 8,
+			  TempChart = 9,
+			  NurseTriage = 10,
 		}
 
 		#region Columns

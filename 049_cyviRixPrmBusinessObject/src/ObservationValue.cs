@@ -42,7 +42,9 @@ namespace cyviRix.Prm.BusinessObject
 			Normal,
 			Abnormal,
 			Low,
-			High
+			High,
+			Alert,
+			Critical
 		}
 
 		/// <summary>

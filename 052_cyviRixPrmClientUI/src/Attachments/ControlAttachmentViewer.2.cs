@@ -338,7 +338,7 @@ namespace cyviRix.Prm.Client.UI.Attachments
 						using (new ObjectContextUnloadType(this.currentAttachment.Context, new Type[] { typeof(RelAttachmentGroup), typeof(VisitProcedureOrderAction) }))
 						{
 							Guid attachmentGroupUid = this.currentAttachment.AttachmentGroupUid;
-							if (this.attachmentSource == UDFAttachmentGroup.AttachmentContextTypes.Images)
+							if (this.attachmentSource == UDFAttachmentGroup.AttachmentContextTypes.ObservationOrder)
 							{
 								// Orders are only unlinked when this is the last attachment in its
 								// group, so other attachments keep their order links.

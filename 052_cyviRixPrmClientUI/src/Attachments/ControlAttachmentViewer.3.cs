@@ -421,7 +421,7 @@ namespace cyviRix.Prm.Client.UI.Attachments
 			using (ControlAttachmentViewer ac = ff.MainControl)
 			{
 				ac.attachmentSourceUid = accountResponsiblePartyUid == Guid.Empty ? patientUid : accountResponsiblePartyUid;
-				ac.attachmentSource = (accountResponsiblePartyUid != Guid.Empty) ? UDFAttachmentGroup.AttachmentContextTypes.ResponsibleParty : UDFAttachmentGroup.AttachmentContextTypes.Person;
+				ac.attachmentSource = (accountResponsiblePartyUid != Guid.Empty) ? UDFAttachmentGroup.AttachmentContextTypes.ResponsibleParty : UDFAttachmentGroup.AttachmentContextTypes.Patient;
 				// A separate context is used so that looking up the existing attachment does not
 				// load objects into form.ObjectContext.
 				using (ObjectContext coc = PrmApplication.ApplicationContext.CreateDefaultObjectContext()) //Create a object context for displaying an attachment

@@ -209,7 +209,7 @@ namespace cyviRix.Prm.Client.UI.Billing
 				AR_LedgerDetailFactory ldf = new AR_LedgerDetailFactory(objectContext);
 				// The earliest non-void original credit detail on the deposit gives the batch the
 				// deposit currently sits in. Deletion needs that batch to be Open.
-				IEntityObjectList<AR_LedgerDetail> ldl = ldf.Find("DepositUid = {0} AND IsCredit = {1} AND Ledger.EntryType = {2}", apc.DepositUid, 1, AR_Ledger.EntryTypes.Original);
+				IEntityObjectList<AR_LedgerDetail> ldl = ldf.Find("DepositUid = {0} AND IsCredit = {1} AND Ledger.EntryType = {2}", apc.DepositUid, 1, AR_Ledger.EntryTypes.Payment);
 				ldl = removeVoids(ldl);
 
 				ldl.SortByCreatedDate(SortDirection.Ascending);
@@ -268,7 +268,7 @@ namespace cyviRix.Prm.Client.UI.Billing
 				// The earliest non-void original credit of the payer credit picks the batch the
 				// delete is posted to. Complete means the batch must be uncompleted first. None or
 				// Closed falls back to the deposit's current batch, and Open is kept.
-				ldl = ldf.Find("PayerCreditUid = {0} AND IsCredit = {1} AND Ledger.EntryType = {2} AND Ledger.VoidLedgerUid = {3}", apc.PayerCreditUid, 1, AR_Ledger.EntryTypes.Original, null);
+				ldl = ldf.Find("PayerCreditUid = {0} AND IsCredit = {1} AND Ledger.EntryType = {2} AND Ledger.VoidLedgerUid = {3}", apc.PayerCreditUid, 1, AR_Ledger.EntryTypes.Payment, null);
 				ldl = removeVoids(ldl);
 				ldl.SortByCreatedDate(SortDirection.Ascending);
 				if (ldl.Count > 0)
@@ -443,7 +443,7 @@ namespace cyviRix.Prm.Client.UI.Billing
 				return null;
 
 			AR_LedgerDetailFactory ldf = new AR_LedgerDetailFactory(apc.Context);
-			AR_LedgerDetail ld = ldf.FindFirst("PayerCreditUid = {0} AND IsCredit = {1} AND Ledger.EntryType = {2}", apc.PayerCreditUid, true, AR_Ledger.EntryTypes.Original);
+			AR_LedgerDetail ld = ldf.FindFirst("PayerCreditUid = {0} AND IsCredit = {1} AND Ledger.EntryType = {2}", apc.PayerCreditUid, true, AR_Ledger.EntryTypes.Payment);
 			
 			ARBatchFactory arbf = new ARBatchFactory(apc.Context);
 			arb = arbf.FindObject(ld.Ledger.ArBatchUid);

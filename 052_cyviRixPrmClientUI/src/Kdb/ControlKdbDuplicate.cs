@@ -24,7 +24,7 @@ namespace cyviRix.Prm.Client.UI.Kdb
         {
             findNew.FindTableName = findTableName;
             // Administrator override is placed in the lookup context before base.LoadData runs.
-            findNew.FindDBAccess.ControlContext.Add("OverrideSecurity", new SecurityMask(SecurityMask.SecurityMaskValues.Administrator));
+            findNew.FindDBAccess.ControlContext.Add("OverrideSecurity", new SecurityMask(SecurityMask.MASK_ALL));
             base.LoadData();
             // Called with a null sender to match findNew's enabled state to the radio checked in
             // the designer, which is Merge, so the lookup starts disabled.

@@ -191,11 +191,11 @@ namespace cyviRix.Prm.Client.UI.Kdb
             // Any other value leaves _bookingTime unchanged.
             if (value == "3441D3CE-37A1-43A0-A1E7-4E86EC57CC8F")
             {
-              _bookingTime = PatientReferralBase.BookingTimes.ByObservationDate;
+              _bookingTime = PatientReferralBase.BookingTimes.PatientBooking;
             }
             else if (value == "CB0E7D99-351B-4A61-83E2-A9FA8F4345F3")
             {
-              _bookingTime = PatientReferralBase.BookingTimes.Stat;
+              _bookingTime = PatientReferralBase.BookingTimes.OfficeBooking;
             }
             break;
 
@@ -203,7 +203,7 @@ namespace cyviRix.Prm.Client.UI.Kdb
           // Because it overwrites _bookingTime, whichever of BookingTime and AppointmentDate comes
           // last in the document wins.
           case "AppointmentDate":
-            _bookingTime = PatientReferralBase.BookingTimes.SpecifiedDate;
+            _bookingTime = PatientReferralBase.BookingTimes.ScheduledBooking;
             DateTime appointmentDate;
             if (DateTime.TryParse(value, out appointmentDate))
             {

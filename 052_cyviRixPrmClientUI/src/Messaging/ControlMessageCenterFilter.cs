@@ -1404,7 +1404,7 @@ namespace cyviRix.Prm.Client.UI.Messaging
         #region SearchType
         public override cyviRix.Prm.Client.UI.BaseControls.SearchEventArgs.EventArgType SearchType
         {
-            get { return SearchEventArgs.EventArgType.Message; }
+            get { return SearchEventArgs.EventArgType.IList; }
         }
         #endregion
         

@@ -80,12 +80,12 @@ namespace cyviRix.Prm.Client.UI.PaymentEntry
 					AR_LedgerDetailFactory factory = new AR_LedgerDetailFactory( this.Context );
 					// Allocations that already exist are captured before allocating, so only those
 					// AutoAllocate creates are announced below.
-					IEntityObjectList<AR_LedgerDetail> existingAllocations = factory.Find( "PayerCreditUid = {0} AND Ledger.EntryType = {1}", payerCredit.PayerCreditUid, AR_Ledger.EntryTypes.SplitCharge );
+					IEntityObjectList<AR_LedgerDetail> existingAllocations = factory.Find( "PayerCreditUid = {0} AND Ledger.EntryType = {1}", payerCredit.PayerCreditUid, AR_Ledger.EntryTypes.Distribution );
 					payerCredit.AutoAllocate( defaultBatch.ARBatchUid );
 
 					if( PrmApplication.ApplicationContext != null )
 					{
-						IEntityObjectList<AR_LedgerDetail> newAllocations = factory.Find( "PayerCreditUid = {0} AND Ledger.EntryType = {1}", payerCredit.PayerCreditUid, AR_Ledger.EntryTypes.SplitCharge );
+						IEntityObjectList<AR_LedgerDetail> newAllocations = factory.Find( "PayerCreditUid = {0} AND Ledger.EntryType = {1}", payerCredit.PayerCreditUid, AR_Ledger.EntryTypes.Distribution );
 						foreach( var allocation in newAllocations )
 						{
 							// Only allocations created by this save, and not in the earlier

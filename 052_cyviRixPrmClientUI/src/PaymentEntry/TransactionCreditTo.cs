@@ -78,7 +78,7 @@ namespace cyviRix.Prm.Client.UI.PaymentEntry
                         // Non-transaction ledger entries count in full, but from the transaction
                         // entry only credit details count. The earliest ledger with a positive
                         // owner wins.
-                        if ((arl.EntryType != AR_Ledger.EntryTypes.TRANSACTION || ard.IsCredit) &&
+                        if ((arl.EntryType != AR_Ledger.EntryTypes.Charge || ard.IsCredit) &&
                             ard.LiabilityOwnerNull.GetValueOrDefault(0) > 0)
                         {
                             art.creditToLiability = this._SelectedLiabilityOwner = ard.LiabilityOwnerNull.Value;

@@ -727,11 +727,11 @@ namespace cyviRix.Prm.Client.UI.PaymentEntry
                     // A closed batch on the insurance deposit, or failing that on the ARP deposit,
                     // takes the Payment flag out of the combined set for a row with no credit type
                     // yet. Every other type in the set stays offered.
-                    creditTypeFind.FindControl.FindDBAccess.ControlContext.Add("TransactionTypes", (ListCreditType.TransactionTypes)(ListCreditType.TransactionTypes.MU_COB_ChargeNonEOB & ~ListCreditType.TransactionTypes.Payment));
+                    creditTypeFind.FindControl.FindDBAccess.ControlContext.Add("TransactionTypes", (ListCreditType.TransactionTypes)((ListCreditType.TransactionTypes.Payment | ListCreditType.TransactionTypes.Adjustment | ListCreditType.TransactionTypes.CollectableAdjustment | ListCreditType.TransactionTypes.Remark | ListCreditType.TransactionTypes.Transfer | ListCreditType.TransactionTypes.Charge | ListCreditType.TransactionTypes.CarrierTransfer) & ~ListCreditType.TransactionTypes.Payment));
                 }
                 else
                 {
-                    creditTypeFind.FindControl.FindDBAccess.ControlContext.Add("TransactionTypes", (ListCreditType.TransactionTypes)ListCreditType.TransactionTypes.MU_COB_ChargeNonEOB);
+                    creditTypeFind.FindControl.FindDBAccess.ControlContext.Add("TransactionTypes", (ListCreditType.TransactionTypes)(ListCreditType.TransactionTypes.Payment | ListCreditType.TransactionTypes.Adjustment | ListCreditType.TransactionTypes.CollectableAdjustment | ListCreditType.TransactionTypes.Remark | ListCreditType.TransactionTypes.Transfer | ListCreditType.TransactionTypes.Charge | ListCreditType.TransactionTypes.CarrierTransfer));
                 }
 
                 return;
@@ -743,7 +743,7 @@ namespace cyviRix.Prm.Client.UI.PaymentEntry
             ListCreditType.TransactionTypes transactionTypes = 0;
             if (listct.TransactionTypeUid.Equals(SystemGuid.TransactionType_Charge))
             {
-                transactionTypes = ListCreditType.TransactionTypes.ChargeEOB;
+                transactionTypes = ListCreditType.TransactionTypes.Charge;
             }
             else if (listct.TransactionTypeUid.Equals(SystemGuid.TransactionType_Payment))
             {
@@ -763,7 +763,7 @@ namespace cyviRix.Prm.Client.UI.PaymentEntry
             }
             else if (listct.TransactionTypeUid.Equals(SystemGuid.TransactionType_CarrierTransfer))
             {
-                transactionTypes = ListCreditType.TransactionTypes.TransferALC;
+                transactionTypes = ListCreditType.TransactionTypes.CarrierTransfer;
             }
 
             creditTypeFind.FindControl.FindDBAccess.ControlContext.Add("TransactionTypes", transactionTypes);
@@ -1030,7 +1030,7 @@ namespace cyviRix.Prm.Client.UI.PaymentEntry
                 }
 
                 AR_LedgerDetailFactory f = new AR_LedgerDetailFactory(Context);
-                IEntityObjectList<AR_LedgerDetail> lds = f.Find("PayerCreditUid = {0} AND Ledger.EntryType = {1}", payerCreditUid, AR_Ledger.EntryTypes.PayerCredit);
+                IEntityObjectList<AR_LedgerDetail> lds = f.Find("PayerCreditUid = {0} AND Ledger.EntryType = {1}", payerCreditUid, AR_Ledger.EntryTypes.Distribution);
                 foreach (AR_LedgerDetail ld in lds)
                 {
                     max = max - ld.Amount;

@@ -348,7 +348,7 @@ namespace cyviRix.Prm.Client.UI.PaymentEntry
             // Among this transaction's debit details for the procedure, the oldest one whose
             // ledger has an opposite-side detail linked to a deposit is returned. If there is
             // none, the result is null.
-            IEntityObjectList<AR_LedgerDetail> ardsbp = factory.Find("Ledger.TransactionUid = {0} AND SuperbillProcedureUid = {1} AND Ledger.EntryType = {2}", _art.TransactionUid, sbp.SuperbillProcedureUid, AR_Ledger.EntryTypes.Debit);
+            IEntityObjectList<AR_LedgerDetail> ardsbp = factory.Find("Ledger.TransactionUid = {0} AND SuperbillProcedureUid = {1} AND Ledger.EntryType = {2}", _art.TransactionUid, sbp.SuperbillProcedureUid, AR_Ledger.EntryTypes.Distribution);
             if (ardsbp.Count == 0) return null;
             ardsbp.SortByCreatedDate(SortDirection.Ascending);
             AR_LedgerDetail rt = null;

@@ -927,7 +927,7 @@ namespace cyviRix.Prm.Client.UI.PaymentEntry
 
 			AR_LedgerDetailFactory ldfact = new AR_LedgerDetailFactory(sb.Context);
 			DynamicQualifier dq = new DynamicQualifier();
-			dq.AppendCondition("Ledger.EntryType", AR_LedgerBase.EntryTypes.Invoice);
+			dq.AppendCondition("Ledger.EntryType", AR_LedgerBase.EntryTypes.Charge);
 			// This groups the per-procedure conditions the same way as the total payment query,
 			// here for Invoice entries.
 			dq.BeginGroupCondition(DynamicQualifier.ConjunctorType.And);

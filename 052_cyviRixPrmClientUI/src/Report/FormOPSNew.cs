@@ -409,7 +409,7 @@ namespace cyviRix.Prm.Client.UI.Report {
             if (this.controlSelectGraphicNote != null) {
                 this.controlSelectGraphicNote.EnforceVisitSecurity = true;
                 this.controlSelectGraphicNote.SetChartAccessUtilitiesObject = this.cau;
-                this.controlSelectGraphicNote.InitData(this.ObjectContext, UDFAttachmentGroup.AttachmentContextTypes.GraphicalHistory, _patientUid, null);
+                this.controlSelectGraphicNote.InitData(this.ObjectContext, UDFAttachmentGroup.AttachmentContextTypes.Visit, _patientUid, null);
                 this.controlSelectGraphicNote.LoadDataAndUI();
             }
         }

@@ -105,7 +105,7 @@ namespace cyviRix.Prm.Client.UI.Statements
         {
             // Only unprinted statements that have an attachment move to Printed; a false result
             // means there is nothing to save.
-            if (sbc.AttachmentUid == Guid.Empty || sbc.CompletionStatus != StatementBatchDetailBase.CompletionStatuss.Unprinted)
+            if (sbc.AttachmentUid == Guid.Empty || sbc.CompletionStatus != StatementBatchDetailBase.CompletionStatuss.None)
                 return false;
 
             var repo = new FrameworkBO.Repositories.Statements.ElectronicStatementRepository();

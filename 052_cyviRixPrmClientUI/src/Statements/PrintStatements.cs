@@ -135,7 +135,7 @@ namespace cyviRix.Prm.Client.UI.Statements
         {
             // Only queued statements with an attachment move to Printed; any other status stays as
             // it is.
-            if (sbc.AttachmentUid == Guid.Empty || sbc.CompletionStatus != StatementBatchDetailBase.CompletionStatuss.Queued)
+            if (sbc.AttachmentUid == Guid.Empty || sbc.CompletionStatus != StatementBatchDetailBase.CompletionStatuss.None)
             {
                 return false;
             }

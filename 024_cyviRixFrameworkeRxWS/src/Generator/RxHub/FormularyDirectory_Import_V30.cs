@@ -1,6 +1,7 @@
 using cyviRix.Framework.Interfaces;
 using cyviRix.Framework.Util;
 using log4net;
+using cyviRix.Framework.eRxWS.Process.RxHub;
 using System.Collections.Generic;
 using System.Data;
 

@@ -749,6 +749,20 @@ namespace cyviRix.Framework.eRxWS.Parser.RxHub
             return generateResponse(p_oInterfaceDetails, p_oeRxWSMessagesToSend.MessageXML, request, response, logger);
         }
 
+        public virtual string generateResponse(Neo.Core.ObjectContext objectContext, IeRxWSInterfaceDetails p_oInterfaceDetails, VieweRxWSMessagesToSend p_oeRxWSMessagesToSend, string request, string response, log4net.ILog logger)
+        {
+            return generateResponse(p_oInterfaceDetails, p_oeRxWSMessagesToSend.MessageXML, request, response, logger);
+        }
+
+        /// <summary>
+        /// Error replies are read as ProcessInbound_RxHub reads them.
+        /// </summary>
+        public virtual int decodeResponse(IeRxWSInterfaceDetails p_oInterfaceDetails, string response, out int errorCode, out string errorMsg, log4net.ILog logger)
+        {
+            using (ProcessInbound_RxHub oProcessor = new ProcessInbound_RxHub())
+                return oProcessor.decodeResponse(p_oInterfaceDetails, response, out errorCode, out errorMsg, logger);
+        }
+
         public string ErrorMsg
         {
             get { return m_sError; }

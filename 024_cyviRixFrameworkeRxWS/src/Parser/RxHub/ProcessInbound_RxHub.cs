@@ -156,6 +156,21 @@ namespace cyviRix.Framework.eRxWS.Parser.RxHub
             }
             return iRet;
         }
+
+        /// <summary>
+        /// Benefit and medication history replies are built by the V20 processor.
+        /// </summary>
+        public virtual string generateResponse(IDBContext dbContext, IeRxWSInterfaceDetails p_oInterfaceDetails, VieweRxWSRXBenefitMessageToSend p_oeRxWSMessagesToSend, string request, string response, ILog logger)
+        {
+            using (ProcessInboundV20_RxHub oProcessor = new ProcessInboundV20_RxHub())
+                return oProcessor.generateResponse(dbContext, p_oInterfaceDetails, p_oeRxWSMessagesToSend, request, response, logger);
+        }
+
+        public virtual string generateResponse(IDBContext dbContext, IeRxWSInterfaceDetails p_oInterfaceDetails, VieweRxWSlanleRiationHistoryMessageToSend p_oeRxWSMessagesToSend, string request, string response, ILog logger)
+        {
+            using (ProcessInboundV20_RxHub oProcessor = new ProcessInboundV20_RxHub())
+                return oProcessor.generateResponse(dbContext, p_oInterfaceDetails, p_oeRxWSMessagesToSend, request, response, logger);
+        }
         #endregion
 
         #region Public Properties

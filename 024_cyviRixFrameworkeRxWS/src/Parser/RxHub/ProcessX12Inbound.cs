@@ -146,6 +146,13 @@ namespace cyviRix.Framework.eRxWS.Parser.RxHub
             return _errorMessage;
         }
 
+        /// <summary>
+        /// Replies of this format are stored as parsed; a newer format overrides this to rewrite its reply.
+        /// </summary>
+        public virtual void ConvertTo(string version, XmlDocument responseDocument)
+        {
+        }
+
         #region HB
         protected virtual XmlDocument X12ToHBXML(string relatesToMessageID, string orderNumber, string requestDate)
         {

@@ -8,6 +8,7 @@ using System.Data.SqlClient;
 using Neo.Database;
 using log4net;
 using cyviRix.Framework.eRxWS.Interface;
+using cyviRix.Framework.eRxWS.Generator;
 
 namespace cyviRix.Framework.eRxWS.Process.RxHub
 {

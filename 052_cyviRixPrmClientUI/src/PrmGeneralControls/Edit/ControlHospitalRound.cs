@@ -165,7 +165,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             controlSelectGraphicNote.AttachSliderToForm(ParentDOForm, null);
 
             controlSelectGraphicNote.InitData(ParentDOForm.ObjectContext,
-                UDFAttachmentGroup.AttachmentContextTypes.PatientGraphicalNotes, patientUid, null);
+                UDFAttachmentGroup.AttachmentContextTypes.Patient, patientUid, null);
             controlSelectGraphicNote.LoadDataAndUI();
         }
 

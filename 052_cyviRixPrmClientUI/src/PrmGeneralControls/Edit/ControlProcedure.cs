@@ -1807,7 +1807,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             // as text only, with no selected item.
             if (listProcedure.FDB_MEDIDNull != null)
             {
-                cyviRix.FrameworkBO.Util.RxFDB.DrugItem drugItem = new FNC.DrugCommon().LoadDispensableDrug(this, listProcedure.FDB_MEDID, 0, string.Empty, listProcedure.Context);
+                cyviRix.FrameworkBO.Util.RxFDB.DrugItem drugItem = new PrmGeneralControls.FNC.DrugCommon().LoadDispensableDrug(this, listProcedure.FDB_MEDID, 0, string.Empty, listProcedure.Context);
                 if (drugItem != null)
                 {
                     findMedication.SetText(drugItem.Description);

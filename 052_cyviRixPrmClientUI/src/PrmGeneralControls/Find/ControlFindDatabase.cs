@@ -269,7 +269,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
         /// </summary>
         public override SecurityMask GetSecurityAccessControl()
         {
-            return new SecurityMask(SecurityMask.SecurityMaskValues.CopyAccessControl | SecurityMask.SecurityMaskValues.ModifyAccessControl | SecurityMask.SecurityMaskValues.NewAccessControl);
+            return new SecurityMask(SecurityMask.SecurityMaskValues.Modify | SecurityMask.SecurityMaskValues.New);
         }
 
         /// <summary>

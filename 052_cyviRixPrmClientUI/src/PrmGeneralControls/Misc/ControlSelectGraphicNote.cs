@@ -4,6 +4,7 @@ using Crownwood.DotNetMagic.Docking;
 using Neo.Core;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.Interfaces;
+using cyviRix.Prm.Client.UI.Attachments;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.GraphicNote;
 
@@ -23,7 +24,12 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc
         private Guid? secondaryUid;
         private IChartAccessUtilities chartAccessUtilities;
 
+        public delegate void StructuredDataEventHandler(object sender, StructuredDataEventArgs e);
+
         public event EventHandler Changed;
+
+        /// <summary>Data read from a note's attachment (an identification card) for the host to apply.</summary>
+        public event StructuredDataEventHandler StructuredDataAvailable;
 
         public ControlSelectGraphicNote()
         {

@@ -56,7 +56,10 @@ namespace AppService.Core.Security
         WriteVisitInfo,
         cnPageDemographics,
         cnPageRecentVisits,
-        cnPageVisitActionItems
+        cnPageVisitActionItems,
+        EmrSendOrdersOnBehalfOf,
+        EmrCompleteNoteOnBehalfOf,
+        EmrAddendCompletedNoteOnBehalfOf
     }
 
     public enum PermissionTypes

@@ -115,7 +115,7 @@ namespace cyviRix.Prm.Client.UI.Mobile.BridgeEventListeners.OpenBridgeEvents
             if (patientAdvancedDirectiveRelAttachmentGroupUId == Guid.Empty)
             {
                 // The returned FormAsync is stored but never read afterwards.
-                formAsync = PrmForm.StartThreadedFormAsync(typeof(ControlAttachmentViewer), UDFAttachmentGroup.AttachmentContextTypes.PatientChart, patientId, false, true, SystemGuid.AttachmentTypeAdvancedDirective, false);
+                formAsync = PrmForm.StartThreadedFormAsync(typeof(ControlAttachmentViewer), UDFAttachmentGroup.AttachmentContextTypes.Patient, patientId, false, true, SystemGuid.AttachmentTypeAdvancedDirective, false);
             }
             else
             {

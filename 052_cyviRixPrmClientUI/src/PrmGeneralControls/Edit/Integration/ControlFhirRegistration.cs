@@ -6,6 +6,7 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using System.Xml.Serialization;
+using AppService.Frameworks.Core.Extensions;
 using cyviRix.FrameworkBO.Services.IntegrationPartner;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.Data;
@@ -230,19 +231,19 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Integration
                 // type change. GetRegistrationStepsFromString maps captions back to steps, so the
                 // caption decides which step is saved.
                 var indexOfFinalStep =
-                    chkBxRegistrationStatus.Items.FindIndex(p => p.Caption == RegistrationStep.IntegrationSetupCompleted.ToDescriptionString());
+                    chkBxRegistrationStatus.Items.FindIndex(p => p.Caption == RegistrationStep.IntegrationSetupCompleted.GetDescription());
                 if (indexOfFinalStep != -1)
                 {
-                    chkBxRegistrationStatus.Items[indexOfFinalStep].Caption = RegistrationStep.RegistrationCodesSentToNuvem.ToDescriptionString();
+                    chkBxRegistrationStatus.Items[indexOfFinalStep].Caption = RegistrationStep.RegistrationCodesSentToNuvem.GetDescription();
                 }
             }
             else
             {
                 var indexOfFinalStep =
-                    chkBxRegistrationStatus.Items.FindIndex(p => p.Caption == RegistrationStep.RegistrationCodesSentToNuvem.ToDescriptionString());
+                    chkBxRegistrationStatus.Items.FindIndex(p => p.Caption == RegistrationStep.RegistrationCodesSentToNuvem.GetDescription());
                 if (indexOfFinalStep != -1)
                 {
-                    chkBxRegistrationStatus.Items[indexOfFinalStep].Caption = RegistrationStep.IntegrationSetupCompleted.ToDescriptionString();
+                    chkBxRegistrationStatus.Items[indexOfFinalStep].Caption = RegistrationStep.IntegrationSetupCompleted.GetDescription();
                 }
             }
         
@@ -337,7 +338,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Integration
                 }
                 PrmSelectListBoxItem item = new PrmSelectListBoxItem
                 {
-                    Caption = rt.ToDescriptionString(),
+                    Caption = rt.GetDescription(),
                     IsChecked = completedSteps.Contains(rt)
                 };
                 chkBxRegistrationStatus.Items.Add(item);
@@ -360,7 +361,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Integration
             {
                 foreach (RegistrationStep rs in Enum.GetValues(typeof(RegistrationStep)))
                 {
-                    if (checkedItem.Caption == rs.ToDescriptionString())
+                    if (checkedItem.Caption == rs.GetDescription())
                     {
                         checkedSteps.Add(rs);
                     }

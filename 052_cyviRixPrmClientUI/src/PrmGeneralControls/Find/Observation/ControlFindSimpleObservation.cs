@@ -43,7 +43,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find.Observation
         /// </summary>
         public static void AppendFindQualifierContext(bool fromControlFindBase, ControlContext controlContext, DynamicQualifier qualifier, ArrayList udfParameters)
         {
-            qualifier.AppendCondition("ObservationTypeID", ListObservationBase.ObservationTypeIDs.Simple);
+            qualifier.AppendCondition("ObservationTypeID", ListObservationBase.ObservationTypeIDs.SimpleObservation);
         }
 
         #endregion

@@ -356,7 +356,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.Audit
 					// superbill 
 					if (controlContext.SuperbillUid != Guid.Empty)
 					{
-						this.SearchType = SearchEventArgs.EventArgType.KeyList;
+						this.SearchType = SearchEventArgs.EventArgType.StoredProcedure;
                         superbillUid = controlContext.SuperbillUid;
 
 						this.ColumnDefinitionName = "ViewAuditReviewSuperbill";
@@ -396,7 +396,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.Audit
 		/// </summary>
 		public override void Clear()
 		{
-			if (this.SearchType == SearchEventArgs.EventArgType.KeyList)
+			if (this.SearchType == SearchEventArgs.EventArgType.StoredProcedure)
 			{
 				// when search switches from KeyList to List, must renable all the filter controls
 				this.SearchType = SearchEventArgs.EventArgType.IList;
@@ -418,7 +418,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.Audit
 		/// </summary>
 		public override bool PerformSearchOnLoad
 		{
-			get { return (this.SearchType == SearchEventArgs.EventArgType.KeyList); }
+			get { return (this.SearchType == SearchEventArgs.EventArgType.StoredProcedure); }
 		}
 
         /// <summary>
@@ -448,7 +448,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.Audit
 
 			// In key-list mode the stored procedure supplies the rows, so description and type
 			// conditions are not added.
-			if (this.SearchType != SearchEventArgs.EventArgType.KeyList)
+			if (this.SearchType != SearchEventArgs.EventArgType.StoredProcedure)
 			{
 				if (this.txtDescription.Text.Length > 0)
 				{

@@ -9,6 +9,7 @@ namespace AppService.Core.Models.FND.ActivitySinceLastVisit
 
     public partial class ActivitySinceLastVisitSummaryDto
     {
+        public string NotesHTML { get; set; }
     }
 
     public partial class AslvEvent
