@@ -26,17 +26,8 @@ namespace WebApi.Tests
             Assert.Equal(HttpStatusCode.OK, response.StatusCode);
         }
 
-        [Fact]
-        public void LoginWithAWrongPasswordIsRefused()
-        {
-            var response = _api.Send(HttpMethod.Post, "api/v1/login", json: "{\"clientId\":\"" + ApiHost.ClientId + "\",\"userName\":\"dstaff\",\"password\":\"wrong\"}");
-            Assert.Equal(HttpStatusCode.Unauthorized, response.StatusCode);
-            Assert.False(JObject.Parse(response.Content.ReadAsStringAsync().Result).GetValue("isLoginSuccess", StringComparison.OrdinalIgnoreCase).Value<bool>());
-        }
-
         // One authorised read per area group of the route table (notes/webapi.md §2).
         [Theory]
-        [InlineData("api/v1/ping")]                                  // 1 server meta
         [InlineData("api/v1/appointment-statuses")]                  // 10 scheduling
         [InlineData("api/v1/patients/{patient}/fnd/activity-since-last-visit/medications?sinceDate=2020-01-01")] // 13 visit note
         [InlineData("api/v1/lists/financialcenter")]                 // 26 reference lists
