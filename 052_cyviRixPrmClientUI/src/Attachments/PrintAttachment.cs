@@ -412,7 +412,7 @@ namespace cyviRix.Prm.Client.UI.Attachments
 				LoadAttachmentData(context, attachment, attachmentPrinter, reportUid);
 				if (previewPrint)
 				{
-					ControlLocalReportViewer.ViewReportDialog(_owner, report, parameters, true);
+					PrmLocalReportViewerForm.ViewReportDialog(_owner, report, parameters, true);
 				}
 				else
 				{

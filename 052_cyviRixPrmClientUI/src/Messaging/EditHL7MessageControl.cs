@@ -2083,7 +2083,7 @@ namespace cyviRix.Prm.Client.UI.Messaging
                 {
                     nvc.Add("ObservationOrderUid", oo.ObservationOrderUid.ToString());
                 }
-                ControlLocalReportViewer.ViewReport(SystemGuid.ReportHL7LabReport, nvc, true);
+                PrmLocalReportViewerForm.ViewReport(SystemGuid.ReportHL7LabReport, nvc, true);
             }
         }
 

@@ -114,7 +114,7 @@ namespace cyviRix.Prm.Client.UI.PaymentEntry
                 }
             }
             paramterList.Add("ERAClaimPaymentInfoUid", eraPayUid.ToString());
-            cyviRix.Prm.Client.UI.Report.ControlLocalReportViewer.ViewReport(SystemGuid.ReportERA, paramterList, true);
+            cyviRix.Prm.Client.UI.Report.PrmLocalReportViewerForm.ViewReport(SystemGuid.ReportERA, paramterList, true);
        }
         
 		/// <summary>

@@ -1371,7 +1371,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls
                         return;
                     System.Collections.Specialized.NameValueCollection parameters = new System.Collections.Specialized.NameValueCollection ();
                     parameters.Add ("AppointmentUid", appointmentUid.ToString ());
-                    ControlLocalReportViewer.ViewReport (SystemGuid.AppointmentChargeTicket, parameters, true);
+                    PrmLocalReportViewerForm.ViewReport (SystemGuid.AppointmentChargeTicket, parameters, true);
                 }
             }
         }

@@ -146,6 +146,18 @@ namespace cyviRix.Prm.Client.UI.Report
 			cyviRix.Prm.Client.UI.BaseControls.PrmForm.StartThreadedForm("cyviRix.Prm.Client.UI.Report.PrmLocalReportViewerForm", new object[] { objReport, Parameters, EnablePrint });
 		}
 
+		/// <summary>
+		/// Shows the report in a modal viewer; returns whether the user printed it.
+		/// </summary>
+		public static bool ViewReportDialog(IWin32Window owner, cyviRix.Prm.BusinessObject.ListReport objReport, System.Collections.Specialized.NameValueCollection Parameters, bool EnablePrint)
+		{
+			using (PrmLocalReportViewerForm form = new PrmLocalReportViewerForm(objReport, Parameters, EnablePrint))
+			{
+				form.ShowDialog(owner);
+				return form.PrintbuttonClicked;
+			}
+		}
+
 		private void btnPrint_Click(object sender, System.EventArgs e)
 		{
 			PrintReport();

@@ -256,7 +256,7 @@ namespace cyviRix.Prm.Client.UI.Statements
 
                     if (printPreview)
                     {
-                        result = ControlLocalReportViewer.ViewReportDialog(parentForm, reportByBatch, statementParameters, true);
+                        result = PrmLocalReportViewerForm.ViewReportDialog(parentForm, reportByBatch, statementParameters, true);
 
                         // Cancelling the viewer or answering No leaves the batch action and
                         // statement dates unchanged and returns false.

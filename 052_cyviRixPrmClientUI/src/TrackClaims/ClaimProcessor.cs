@@ -436,7 +436,7 @@ namespace cyviRix.Prm.Client.UI.TrackClaims
                         parameters.Add("ClaimBatchUid", claimBatchGuid.ToString());
                         if (ControlSelectClaimFormLayout.isPrintPreview == true)
                         {
-                            if (cyviRix.Prm.Client.UI.Report.ControlLocalReportViewer.ViewReportDialog(null, listReport, parameters, true))
+                            if (cyviRix.Prm.Client.UI.Report.PrmLocalReportViewerForm.ViewReportDialog(null, listReport, parameters, true))
                                 printSuccessful = true;
                         }
                         else

@@ -30,7 +30,7 @@ namespace cyviRix.Prm.Client.UI.PatientMenu.MenuItems
             {
                 { "AppointmentUid", appointmentUid.ToString() }
             };
-            ControlLocalReportViewer.ViewReport(SystemGuid.AppointmentChargeTicket, nameValueCollection, true);
+            PrmLocalReportViewerForm.ViewReport(SystemGuid.AppointmentChargeTicket, nameValueCollection, true);
         }
     }
 }

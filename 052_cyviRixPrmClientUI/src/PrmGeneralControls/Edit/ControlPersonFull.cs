@@ -39,8 +39,6 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
     {
         private PrmLabel prmLabel1;
         private PrmLabel prmLabel2;
-        private ControlAddress controlAddressPrimary;
-        private ControlAddress controlAddressSecondary;
         private PrmGroupBox _groupboxAddresses;
         private PrmLinkLabel labelDriverLicenseNumber;
         private PrmTextBox textDriverLicenseNumber;

@@ -186,7 +186,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
                     string message = System.String.Empty;
                     int percentComplete = 0;
                     
-                    WCFConnectionCache.Invoke<IServiceTaskManager> ((WCFConnectionCache.Meth<IServiceTaskManager>) (service => service.GetStatus (id, ref isComplete, ref message, ref percentComplete)), ((ServerContext)((IPRMServerPairContext)PrmApplication.RuntimeContext).Server).GetURI, (IDataStoreProfiler)null, (EventHandler<RetryEventArgs>) null, (System.Net.NetworkCredential)null, true);
+                    WCFConnectionCache.Invoke<IServiceTaskManager> ((WCFConnectionCache.Meth<IServiceTaskManager>) (service => service.GetStatus (id, out isComplete, out message, out percentComplete)), ((ServerContext)((IPRMServerPairContext)PrmApplication.RuntimeContext).Server).GetURI, null, (EventHandler<RetryEventArgs>) null, (System.Net.NetworkCredential)null, true);
                     
                     if (isComplete)
                     {
@@ -233,7 +233,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
                 // polling, fetching or saving failed.
                 if (id != Guid.Empty)
                 {
-                    WCFConnectionCache.Invoke<IServiceTaskManager> ((WCFConnectionCache.Meth<IServiceTaskManager>) (service => service.Dispose (id)), ((ServerContext)((IPRMServerPairContext)PrmApplication.RuntimeContext).Server).GetURI, (IDataStoreProfiler)null, (EventHandler<RetryEventArgs>) null, (System.Net.NetworkCredential)null, true);
+                    WCFConnectionCache.Invoke<IServiceTaskManager> ((WCFConnectionCache.Meth<IServiceTaskManager>) (service => service.Dispose (id)), ((ServerContext)((IPRMServerPairContext)PrmApplication.RuntimeContext).Server).GetURI, null, (EventHandler<RetryEventArgs>) null, (System.Net.NetworkCredential)null, true);
                 }
 
                 ((PrmButton)((PrmForm)this.ParentDOForm).AcceptButton).Enabled = true;

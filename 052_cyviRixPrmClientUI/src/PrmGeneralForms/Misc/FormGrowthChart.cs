@@ -512,7 +512,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralForms.Misc
 
                     if (previewPrint)
                     {
-                        ControlLocalReportViewer.ViewReportDialog(this, report, parameters, true);
+                        PrmLocalReportViewerForm.ViewReportDialog(this, report, parameters, true);
                     }
                     else
                     {

@@ -74,7 +74,14 @@ namespace cyviRix.Framework.Util
             {
                 if (LogManager.GetRepository().Configured)
                     return;
-                Directory.CreateDirectory(LogFolder);
+                try
+                {
+                    Directory.CreateDirectory(LogFolder);
+                }
+                catch (UnauthorizedAccessException)
+                {
+                    // A user who may not write the common folder runs without a log file; log4net reports it.
+                }
                 PatternLayout layout = new PatternLayout("%date [%thread] %-5level %logger - %message%newline%exception");
                 layout.ActivateOptions();
                 RollingFileAppender appender = new RollingFileAppender

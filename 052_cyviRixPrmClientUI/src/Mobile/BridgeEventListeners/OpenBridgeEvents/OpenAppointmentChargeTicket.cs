@@ -43,7 +43,7 @@ namespace cyviRix.Prm.Client.UI.Mobile.BridgeEventListeners.OpenBridgeEvents
 
             // The report is chosen by its fixed system id; the collection keys must match the
             // report's parameter names.
-            ControlLocalReportViewer.ViewReport(SystemGuid.AppointmentChargeTicket, p, true);
+            PrmLocalReportViewerForm.ViewReport(SystemGuid.AppointmentChargeTicket, p, true);
         }
 
         public override void Dispose()

@@ -1,6 +1,5 @@
   using System;
 using cyviRix.Prm.Client.Data;
-using cyviRix.Prm.Services.Interfaces;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.CreditCard
 {

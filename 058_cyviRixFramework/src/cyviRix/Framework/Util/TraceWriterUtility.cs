@@ -31,7 +31,15 @@ namespace cyviRix.Framework.Util
                 }
                 if (string.IsNullOrEmpty(value))
                     return;
-                Directory.CreateDirectory(value);
+                try
+                {
+                    Directory.CreateDirectory(value);
+                }
+                catch (UnauthorizedAccessException)
+                {
+                    // A user who may not write the common folder runs without a trace file.
+                    return;
+                }
                 listener = new TextWriterTraceListener(Path.Combine(value, "Trace" + (ApplicationPort == 0 ? "" : ApplicationPort.ToString()) + ".log"));
                 Trace.Listeners.Add(listener);
                 Trace.AutoFlush = true;
