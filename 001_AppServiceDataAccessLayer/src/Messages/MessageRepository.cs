@@ -6,7 +6,7 @@ using AppService.Core.Models.Messages;
 using AppService.Core.Models.Notifications;
 using AppService.Core.Repositories.Messages;
 using AppService.DataAccessLayer.Messages.Mappers;
-using AppService.DataAccessLayer.Notes;
+using cyviRix.FrameworkBO.Util;
 using AppService.DomainLayer.Messages.Messages.Interfaces;
 using cyviRix.FrameworkBO.Interfaces;
 using cyviRix.Prm.BusinessObject;
@@ -56,7 +56,7 @@ namespace AppService.DataAccessLayer.Messages
 
                 var fetchSpec = new FetchSpecification(ObjectContext.EntityMapFactory.GetMap(typeof(ViewMessageFilter), true))
                 {
-                    Qualifier = VisitFilterCriteria.GetDynamicQualifier<ViewMessageFilter>(filter.Criteria, out _).Qualifer
+                    Qualifier = ExternalPatientFilter.GetDynamicQualifier<ViewMessageFilter>(filter.Criteria, out _).Qualifer
                 };
                 messages.Count = oc.GetObjects<ViewMessageFilter>(fetchSpec).Count;
             }

@@ -26,6 +26,12 @@ namespace cyviRix.FrameworkBO.Util
 
         public DynamicQualifier GetDynamicQualiferForExternalPatientFilter(string criteria, out int limit)
         {
+            return GetDynamicQualifier<ViewHospitalRound>(criteria, out limit);
+        }
+
+        /// <summary>The same reading of saved filter criteria over the columns of another view.</summary>
+        public static DynamicQualifier GetDynamicQualifier<TView>(string criteria, out int limit)
+        {
             limit = 0;
             var qualifier = new DynamicQualifier();
             if (string.IsNullOrWhiteSpace(criteria))
@@ -50,7 +56,7 @@ namespace cyviRix.FrameworkBO.Util
                     continue;
                 }
 
-                var property = typeof(ViewHospitalRound).GetProperty(name);
+                var property = typeof(TView).GetProperty(name);
                 var type = property == null ? null : Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType;
                 if (type == typeof(Guid) && Guid.TryParse(value, out var id) && id != Guid.Empty)
                 {
