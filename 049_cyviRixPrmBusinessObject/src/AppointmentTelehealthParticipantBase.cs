@@ -963,7 +963,8 @@ namespace cyviRix.Prm.BusinessObject
 			/// The default the constructor assigns to new rows.
 			/// </summary>
 			Contact = 0,
-			ExternalProvider = 1
+			ExternalProvider = 1,
+			Patient = 2
 		}
 
 	}

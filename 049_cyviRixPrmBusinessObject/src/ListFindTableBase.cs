@@ -666,6 +666,12 @@ namespace cyviRix.Prm.BusinessObject
             /// </summary>
             MFU_Alpha = 4,
 
+            /// <summary>The find opens without listing rows.</summary>
+            Hidden = 5,
+
+            /// <summary>The rows used most in the last month.</summary>
+            MOST_FREQUENTLY_USED_1_MONTH = 6,
+
         }
         #endregion
         #region IEntityObject Members

@@ -33,6 +33,7 @@ namespace cyviRix.Prm.BusinessObject
             ProblemDiagnosis = 17,
             ProcedureHistory = 18,
             ProcedureHistoryItem = 19,
+            QuestionnaireHistoryGroup = 20,
         }
 
         public enum GroupType

@@ -92,6 +92,14 @@ namespace cyviRix.Prm.BusinessObject
 		public virtual bool FaxControlledSubstances { get { return GetRowValue<bool>("FaxControlledSubstances", false); } set { SetRowValue<bool>("FaxControlledSubstances", value, false); } }
 		public virtual bool PrintSampleRx { get { return GetRowValue<bool>("PrintSampleRx", false); } set { SetRowValue<bool>("PrintSampleRx", value, false); } }
 		public virtual bool RequireDiagnosisBeforeOrdersCanBeSent { get { return GetRowValue<bool>("RequireDiagnosisBeforeOrdersCanBeSent", false); } set { SetRowValue<bool>("RequireDiagnosisBeforeOrdersCanBeSent", value, false); } }
+		public virtual bool UsePatientServiceSiteForAppointmentDefault { get { return GetRowValue<bool>("UsePatientServiceSiteForAppointmentDefault", false); } set { SetRowValue<bool>("UsePatientServiceSiteForAppointmentDefault", value, false); } }
+		public virtual int ReplicationAppointmentHours { get { return GetRowValue<int>("ReplicationAppointmentHours", false); } set { SetRowValue<int>("ReplicationAppointmentHours", value, false); } }
+		public virtual int ReplicationAttachmentSizeKB { get { return GetRowValue<int>("ReplicationAttachmentSizeKB", false); } set { SetRowValue<int>("ReplicationAttachmentSizeKB", value, false); } }
+		public virtual int TriggerRemovePatientSeconds { get { return GetRowValue<int>("TriggerRemovePatientSeconds", false); } set { SetRowValue<int>("TriggerRemovePatientSeconds", value, false); } }
+		public virtual int ReplicationRemovePatientHours { get { return GetRowValue<int>("ReplicationRemovePatientHours", false); } set { SetRowValue<int>("ReplicationRemovePatientHours", value, false); } }
+		public virtual int ReplicationYearsofPastDateOfServiceInstall { get { return GetRowValue<int>("ReplicationYearsofPastDateOfServiceInstall", false); } set { SetRowValue<int>("ReplicationYearsofPastDateOfServiceInstall", value, false); } }
+		public virtual string eRxDownloadSetting { get { return GetRowValue<string>("eRxDownloadSetting", false); } set { SetRowValue<string>("eRxDownloadSetting", value, false); } }
+		public virtual bool VaccineCardPrintLandscape { get { return GetRowValue<bool>("VaccineCardPrintLandscape", false); } set { SetRowValue<bool>("VaccineCardPrintLandscape", value, false); } }
 		public override void Validate()
 		{
 			if (_MainAddress != null) SetRowValue<string>("MainAddress", _MainAddress.Serialize(), false);

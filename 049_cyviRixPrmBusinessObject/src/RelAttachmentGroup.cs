@@ -14,5 +14,11 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			get { return AttachmentGroup?.AttachmentAttachmentGroup; }
 		}
+
+		/// <summary>True when an approval message was made for the attachments of the group (the link holds its message).</summary>
+		public bool HasApprovalMessage
+		{
+			get { return MessageUid != System.Guid.Empty; }
+		}
 	}
 }

@@ -42,7 +42,8 @@ namespace cyviRix.Prm.BusinessObject
             Third = 3,
             Fourth = 4,
             Fifth = 5,
-            Last = 6
+            Last = 6,
+            LastSecond = 7
         }
 
         public enum RecurrencePatternMonthlyTheDayOfMonthEnum
@@ -267,7 +268,8 @@ namespace cyviRix.Prm.BusinessObject
                                 // Last (6) adds five weeks, and so does any ordinal past the
                                 // month. The loop below then walks back to the latest matching
                                 // weekday in the month, which gives "last" its meaning.
-                                dt = dt.AddDays(7 * ((int)recurrencePatternMonthlyTheDaySelect - 1));
+                                bool lastSecond = recurrencePatternMonthlyTheDaySelect == RecurrencePatternMonthlyTheDaySelectEnum.LastSecond;
+                                dt = dt.AddDays(7 * ((int)(lastSecond ? RecurrencePatternMonthlyTheDaySelectEnum.Last : recurrencePatternMonthlyTheDaySelect) - 1));
 
                                 while (dt > lastDayOfMonth) //need to go backward
                                 {
@@ -276,12 +278,18 @@ namespace cyviRix.Prm.BusinessObject
                                     dt = dt.AddDays(-1); //go back to the last day of month
                                     for (; dt.DayOfWeek != dayOfWeek; dt = dt.AddDays(-1)) { }
                                 }
+                                // The second-to-last is the last one a week earlier.
+                                if (lastSecond)
+                                    dt = dt.AddDays(-7);
                                 break;
                             case RecurrencePatternMonthlyTheDayOfMonthEnum.Weekday:
-                                if (recurrencePatternMonthlyTheDaySelect == RecurrencePatternMonthlyTheDaySelectEnum.Last)
+                                if (recurrencePatternMonthlyTheDaySelect == RecurrencePatternMonthlyTheDaySelectEnum.Last
+                                    || recurrencePatternMonthlyTheDaySelect == RecurrencePatternMonthlyTheDaySelectEnum.LastSecond)
                                 {
                                     dt = lastDayOfMonth;
                                     for (; dt.DayOfWeek == DayOfWeek.Saturday || dt.DayOfWeek == DayOfWeek.Sunday; dt = dt.AddDays(-1)) { }
+                                    if (recurrencePatternMonthlyTheDaySelect == RecurrencePatternMonthlyTheDaySelectEnum.LastSecond)
+                                        for (dt = dt.AddDays(-1); dt.DayOfWeek == DayOfWeek.Saturday || dt.DayOfWeek == DayOfWeek.Sunday; dt = dt.AddDays(-1)) { }
                                 }
                                 else
                                 {
@@ -299,10 +307,13 @@ namespace cyviRix.Prm.BusinessObject
                                 }
                                 break;
                             case RecurrencePatternMonthlyTheDayOfMonthEnum.Weekend:
-                                if (recurrencePatternMonthlyTheDaySelect == RecurrencePatternMonthlyTheDaySelectEnum.Last)
+                                if (recurrencePatternMonthlyTheDaySelect == RecurrencePatternMonthlyTheDaySelectEnum.Last
+                                    || recurrencePatternMonthlyTheDaySelect == RecurrencePatternMonthlyTheDaySelectEnum.LastSecond)
                                 {
                                     dt = lastDayOfMonth;
                                     for (; dt.DayOfWeek != DayOfWeek.Saturday && dt.DayOfWeek != DayOfWeek.Sunday; dt = dt.AddDays(-1)) { }
+                                    if (recurrencePatternMonthlyTheDaySelect == RecurrencePatternMonthlyTheDaySelectEnum.LastSecond)
+                                        for (dt = dt.AddDays(-1); dt.DayOfWeek != DayOfWeek.Saturday && dt.DayOfWeek != DayOfWeek.Sunday; dt = dt.AddDays(-1)) { }
                                 }
                                 else
                                 {

@@ -14,6 +14,12 @@ namespace cyviRix.Prm.BusinessObject
         /// </summary>
         public Guid Uid { get { return RelAnswerGroupAnswerUid; } }
 
+        /// <summary>The view's table name.</summary>
+        public static string SchemaTableName
+        {
+            get { return ObjectContext.EntityMapFactory.GetMap(typeof(ViewAnswer)).TableName; }
+        }
+
         public IKdbOverride GetClinicCenterKdbHide(Guid clinicCenterUid, Boolean createIfNotFound)
         {
             // Finds the override keyed by the clinic center Uid string. The one-argument overload

@@ -14,6 +14,8 @@ namespace cyviRix.Prm.BusinessObject
 		}
 		public virtual System.Guid SuperbillUid { get { return GetRowValue<System.Guid>("SuperbillUid", true); } set { SetRowValue<System.Guid>("SuperbillUid", value, true); } }
 		public virtual System.Guid FinancialCenterUid { get { return GetRowValue<System.Guid>("FinancialCenterUid", false); } set { SetRowValue<System.Guid>("FinancialCenterUid", value, false); } }
+		public virtual string SuperbillExternalID { get { return GetRowValue<string>("SuperbillExternalID", false); } set { SetRowValue<string>("SuperbillExternalID", value, false); } }
+		public virtual System.Guid eReportRowUid { get { return GetRowValue<System.Guid>("eReportRowUid", false); } set { SetRowValue<System.Guid>("eReportRowUid", value, false); } }
 		public virtual FinancialCenter FinancialCenter
 		{
 			get { return (FinancialCenter)GetRelatedObject("FinancialCenter", GetRowValue<object>("FinancialCenterUid")); }

@@ -11,7 +11,7 @@ namespace cyviRix.Prm.BusinessObject
 	public class ViewClaimReportMap : EntityMap
 	{
 		private static readonly string[] pkcolumns = { "SuperbillUid" };
-		private static readonly string[] columns = { "SuperbillUid", "FinancialCenterUid" };
+		private static readonly string[] columns = { "SuperbillUid", "FinancialCenterUid", "SuperbillExternalID", "eReportRowUid" };
 		public override Type ObjectType { get { return typeof(ViewClaimReport); } }
 		public override string TableName { get { return "ViewClaimReport"; } }
 		public override string[] PrimaryKeyColumns { get { return pkcolumns; } }
@@ -28,6 +28,8 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			table.Columns.Add("SuperbillUid", typeof(System.Guid)).AllowDBNull = false;
 			table.Columns.Add("FinancialCenterUid", typeof(System.Guid)).AllowDBNull = true;
+			table.Columns.Add("SuperbillExternalID", typeof(string)).AllowDBNull = true;
+			table.Columns.Add("eReportRowUid", typeof(System.Guid)).AllowDBNull = true;
 			table.PrimaryKey = Array.ConvertAll(pkcolumns, c => table.Columns[c]);
 		}
 	}

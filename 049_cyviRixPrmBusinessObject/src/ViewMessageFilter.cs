@@ -1011,7 +1011,7 @@ namespace cyviRix.Prm.BusinessObject
 
 namespace cyviRix.Prm.BusinessObject
 {
-	public class ViewMessageFilter : ViewMessageFilterBase
+	public partial class ViewMessageFilter : ViewMessageFilterBase
 	{
 		protected internal ViewMessageFilter(System.Data.DataRow aRow, Neo.Core.ObjectContext aContext) : base(aRow, aContext)
 		{

@@ -60,6 +60,10 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				return GetRowValue<string>("Name", true);
 			}
+			set
+			{
+				SetRowValue<string>("Name", value, true);
+			}
 		}
 		
 		public virtual System.Guid ControlTypeUid 
@@ -75,6 +79,10 @@ namespace cyviRix.Prm.BusinessObject
 			get 
 			{
 				return GetRowValue<int>("DisplayOrder", false);
+			}
+			set
+			{
+				SetRowValue<int>("DisplayOrder", value, false);
 			}
 		}
 		
@@ -108,6 +116,10 @@ namespace cyviRix.Prm.BusinessObject
 			get 
 			{
 				return GetRowValue<string>("LabelText", false);
+			}
+			set
+			{
+				SetRowValue<string>("LabelText", value, false);
 			}
 		}
 		

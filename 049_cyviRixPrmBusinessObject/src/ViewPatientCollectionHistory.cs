@@ -514,6 +514,9 @@ namespace cyviRix.Prm.BusinessObject
 {
 	public class ViewPatientCollectionHistory : ViewPatientCollectionHistoryBase
 	{
+		/// <summary>The CollectionAlert text of a row whose collection alert is raised and not yet acknowledged.</summary>
+		public const string COLLECTION_ALERT_ALERTED = "Alerted";
+
 		protected internal ViewPatientCollectionHistory(System.Data.DataRow aRow, Neo.Core.ObjectContext aContext) : base(aRow, aContext)
 		{
 		}

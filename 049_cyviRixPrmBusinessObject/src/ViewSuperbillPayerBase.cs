@@ -17,6 +17,9 @@ namespace cyviRix.Prm.BusinessObject
 		public virtual System.Guid FinancialCenterUid { get { return GetRowValue<System.Guid>("FinancialCenterUid", false); } set { SetRowValue<System.Guid>("FinancialCenterUid", value, false); } }
 		public virtual int Errors { get { return GetRowValue<int>("Errors", false); } set { SetRowValue<int>("Errors", value, false); } }
 		public virtual int Warnings { get { return GetRowValue<int>("Warnings", false); } set { SetRowValue<int>("Warnings", value, false); } }
+		public virtual System.Guid ClaimFormatTypeUid { get { return GetRowValue<System.Guid>("ClaimFormatTypeUid", false); } set { SetRowValue<System.Guid>("ClaimFormatTypeUid", value, false); } }
+		public virtual bool ClaimFormatTypeIsPaper { get { return GetRowValue<bool>("ClaimFormatTypeIsPaper", false); } set { SetRowValue<bool>("ClaimFormatTypeIsPaper", value, false); } }
+		public virtual bool? ClaimFormatTypeIsPaperNull { get { return IsDBNullValue("ClaimFormatTypeIsPaper") ? (bool?)null : ClaimFormatTypeIsPaper; } }
 		public virtual System.Guid ClaimClearingHouseUid { get { return GetRowValue<System.Guid>("ClaimClearingHouseUid", false); } set { SetRowValue<System.Guid>("ClaimClearingHouseUid", value, false); } }
 		public virtual string ExternalID { get { return GetRowValue<string>("ExternalID", false); } set { SetRowValue<string>("ExternalID", value, false); } }
 		public virtual FinancialCenter FinancialCenter

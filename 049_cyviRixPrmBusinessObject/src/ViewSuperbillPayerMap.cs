@@ -11,7 +11,7 @@ namespace cyviRix.Prm.BusinessObject
 	public class ViewSuperbillPayerMap : EntityMap
 	{
 		private static readonly string[] pkcolumns = { "SuperbillUid", "InsuranceOrder" };
-		private static readonly string[] columns = { "SuperbillUid", "InsuranceOrder", "FinancialCenterUid", "Errors", "Warnings", "ClaimClearingHouseUid", "ExternalID" };
+		private static readonly string[] columns = { "SuperbillUid", "InsuranceOrder", "FinancialCenterUid", "Errors", "Warnings", "ClaimClearingHouseUid", "ExternalID", "ClaimFormatTypeUid", "ClaimFormatTypeIsPaper" };
 		public override Type ObjectType { get { return typeof(ViewSuperbillPayer); } }
 		public override string TableName { get { return "ViewSuperbillPayer"; } }
 		public override string[] PrimaryKeyColumns { get { return pkcolumns; } }
@@ -33,6 +33,8 @@ namespace cyviRix.Prm.BusinessObject
 			table.Columns.Add("Warnings", typeof(int)).AllowDBNull = true;
 			table.Columns.Add("ClaimClearingHouseUid", typeof(System.Guid)).AllowDBNull = true;
 			table.Columns.Add("ExternalID", typeof(string)).AllowDBNull = true;
+			table.Columns.Add("ClaimFormatTypeUid", typeof(System.Guid)).AllowDBNull = true;
+			table.Columns.Add("ClaimFormatTypeIsPaper", typeof(bool)).AllowDBNull = true;
 			table.PrimaryKey = Array.ConvertAll(pkcolumns, c => table.Columns[c]);
 		}
 	}

@@ -6,10 +6,9 @@ namespace cyviRix.Prm.Client.Interfaces
     /// Lets screens ask which visits, medications, procedures and diagnoses are restricted or
     /// private for a patient, so protected chart data can be hidden.
     /// </summary>
-    public interface IChartAccessUtilities
+    public interface IChartAccessUtilities : cyviRix.FrameworkBO.Interfaces.IChartAccessUtility
     {
         System.Collections.Generic.List<System.Guid> GetCopyOfRestrictedRelVisitMedicationUids(Guid patientUid);
-        bool IsRestrictedVisitUid(Guid visitUid);
         bool IsRestrictedRelVisitMedicationUid(Guid patientUid, Guid visitMedicationUid);
         bool IsRestrictedProcedureUid(Guid patientUid, Guid listProcedureUid);
         /// <summary>
@@ -18,7 +17,8 @@ namespace cyviRix.Prm.Client.Interfaces
         bool IsRestrictedDiagnosis(Guid patientUid, string code9, string code10);
         bool IsPrivateRelVisitMedicationUid(Guid patientUid, Guid visitMedicationUid);
         bool IsPrivateVisitUid(Guid patientUid, Guid visitUid);
-        System.Collections.Generic.List<Guid> GetCopyRestrictedVisitUids { get; }
         int NumberOfRestrictedVisits { get; }
+        int NumberOfPrivateVisits(Guid patientUid);
+        void LoadOnlyRestrictedPatientAndVisitUids(System.Collections.Generic.List<Guid> patientUids);
     }
 }

@@ -19,6 +19,7 @@ namespace cyviRix.Prm.Client.Interfaces
         /// </summary>
         None = 1,
         HyperLink = 2,
-        Normal = 3
+        Normal = 3,
+        AboveTextBox = 4
     }
 }

@@ -124,7 +124,7 @@ namespace cyviRix.Prm.Client.UI
                     // The message form is opened by type name through StartThreadedForm, so
                     // renaming FormMessage breaks this without a compile error.
                     Guid messageUid = (Guid)mcToolStripMenuItem.Tag;
-                    PrmForm.StartThreadedForm("cyviRix.Prm.Client.UI.Messaging.FormMessage", messageUid);
+                    PrmForm.StartThreadedForm("cyviRix.Prm.Client.UI.Messaging.FormMessage", new object[] { messageUid });
                     break;
                 case "mcAppointmentFromWL":
                     // Each waiting-list action gets its own object context, which is disposed when

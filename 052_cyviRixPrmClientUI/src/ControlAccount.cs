@@ -21,7 +21,6 @@ using System;
  using cyviRix.Prm.Client.UI.PrmGeneralForms.Edit;
  using cyviRix.Prm.Client.UtilityLibrary;
  using Neo.Core;
- using Neo.Core.Util.ColumnChangeBroker;
  using Neo.Framework;
  using Neo.Database;
  using cyviRix.Framework.Xml;
@@ -996,7 +995,7 @@ namespace cyviRix.Prm.Client.UI
                 var personWebDataStore = new global::FrameworkBO.Util.PatientPortal.RelPatientPersonWebRepository(_account.Context);
                 if (_account.AccountResponsibleParty != null)
                 {
-                    var previousPatientPersonWeb = personWebDataStore.DisableRelationship(_account.AccountResponsibleParty.PersonUid, _account.Person.PersonUid, RelPatientPersonWeb.Inactives.ByPatient);
+                    var previousPatientPersonWeb = personWebDataStore.DisableRelationship(_account.AccountResponsibleParty.PersonUid, _account.Person.PersonUid, RelPatientPersonWeb.Inactives.Deactivated_From_RP);
                     if (previousPatientPersonWeb != null)
                     {
                         previousPatientPersonWeb.LastModifiedByUid = PrmApplication.RuntimeContext.CurrentUserGuid;
@@ -1256,7 +1255,7 @@ namespace cyviRix.Prm.Client.UI
             }
             if (_account != null)
             {
-                _enrollmentToolStrip = EnrollmentToolStrip.AddEnrollmentToolStrip((Form)ParentForm, _account);
+                _enrollmentToolStrip = EnrollmentToolStrip.AddEnrollmentToolStrip((PrmForm)ParentForm, _account);
             }
         }
 
@@ -1319,7 +1318,7 @@ namespace cyviRix.Prm.Client.UI
             var userName = "";
             // If the person already has PRM user credentials, those are used. The password is
             // cleared and no new credentials are required.
-            if (personWeb.UsePrmUserCredentials(ref userName))
+            if (personWeb.UsePrmUserCredentials(out userName))
             {
                 personWeb.UserName = userName;
                 personWeb.Password = null;
@@ -1390,7 +1389,7 @@ namespace cyviRix.Prm.Client.UI
                 catch (Exception ex)
                 {
                     // Errors from the dialog are reported, and the edit counts as not accepted.
-                    PrmApplication.ApplicationContext.RaiseUnhandledException(control, ex);
+                    PrmApplication.ApplicationContext.RaiseUnhandledException(control, ex, false);
                 }
             }
             return false;
@@ -2197,7 +2196,7 @@ namespace cyviRix.Prm.Client.UI
                 
                 // Delete returns false with a reason when the insurance cannot be removed. The
                 // user is then pointed to a new period.
-                if (accountInsurance.Delete(ref message))
+                if (accountInsurance.Delete(out message))
                 {
                     SuspendLayout();
 
@@ -2270,7 +2269,7 @@ namespace cyviRix.Prm.Client.UI
         {
             var ea = (ControlAccountInsurance.EnrollmentEventArgs)e;
             _enrollmentToolStrip =
-                EnrollmentToolStrip.AddEnrollmentToolStrip((Form)ParentForm, _account, ea.InsuranceCarrierUid);
+                EnrollmentToolStrip.AddEnrollmentToolStrip((PrmForm)ParentForm, _account, ea.InsuranceCarrierUid);
         }
 
 
@@ -2581,7 +2580,7 @@ namespace cyviRix.Prm.Client.UI
                 }
                 else
                 {
-                    var personWeb = personWebDataStore.DisableRelationship(_account.AccountResponsibleParty.PersonUid, _account.PersonUid, RelPatientPersonWeb.Inactives.ByPatient);
+                    var personWeb = personWebDataStore.DisableRelationship(_account.AccountResponsibleParty.PersonUid, _account.PersonUid, RelPatientPersonWeb.Inactives.Deactivated_From_RP);
                     if (personWeb != null)
                     {
                         personWeb.LastModifiedByUid = PrmApplication.RuntimeContext.CurrentUserGuid;
@@ -2743,22 +2742,22 @@ namespace cyviRix.Prm.Client.UI
                     if (targetedList.Count > 0)
                     {
                         result = ControlSuperbillProcedureFilterBase.RecomputeFinancials(_account.Context, targetedList, _account.PersonUid, HelperInfo, AllowWarningOnDateRange: true, NoRecomputeMessageBox: null, audit: audit);
-                        audit.Add(string.Format("RecomputeFinancialsResult = {0}", result.ToString()), bAlsoToMsgBox: true);
+                        audit.Add(string.Format("RecomputeFinancialsResult = {0}", result.ToString()), true);
                         // The save may continue only when the recompute made no changes or only
                         // reported that changes were not saved. Any other result stops the save.
                         return (result == ControlSuperbillProcedureFilterBase.RecomputeFinancialsResult.ChangesNotSavedMessageOnly || result == ControlSuperbillProcedureFilterBase.RecomputeFinancialsResult.NoChanges);
                     }
                     else
-                    { audit.Add("No PotentiallyAffectedSuperbills Found", bAlsoToMsgBox: true); }
+                    { audit.Add("No PotentiallyAffectedSuperbills Found", true); }
                 }
                 else
-                { audit.Add("No Account Changes Found", bAlsoToMsgBox: true); }
+                { audit.Add("No Account Changes Found", true); }
             }
             catch (Exception ex)
             {
                 Exception = true;
-                audit.Add(ex.Message, bAlsoToMsgBox: true);
-                audit.Add(ex.StackTrace, bAlsoToMsgBox: true);
+                audit.Add(ex.Message, true);
+                audit.Add(ex.StackTrace, true);
             }
             finally
             {
@@ -2836,9 +2835,9 @@ namespace cyviRix.Prm.Client.UI
                     _account.PatienteRxEligibilityUid = findTextControlEligibilityCoverage.SelectedGuid;
                 }
 
-                using (var e = new PrmGeneralControls.FNC.eRx.ControleRxPatientEligibility())
+                using (var eligibilityControl = new PrmGeneralControls.FNC.eRx.ControleRxPatientEligibility())
                 {
-                    using (var dlg = new BaseControls.FormEdit("Display Rx Benefits Coverage For " + _account.Person.LastName + ", " + _account.Person.FirstName, new PrmDataObject(_account), e, "Display Rx Benefits Coverage"))
+                    using (var dlg = new BaseControls.FormEdit("Display Rx Benefits Coverage For " + _account.Person.LastName + ", " + _account.Person.FirstName, new PrmDataObject(_account), eligibilityControl, "Display Rx Benefits Coverage"))
                     {
                         if (dlg.ShowDialog(Parent) == DialogResult.OK)
                         {

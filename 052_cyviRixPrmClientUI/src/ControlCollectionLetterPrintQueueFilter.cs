@@ -4,7 +4,6 @@ using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Find;
 using cyviRix.Prm.Client.UI.Print;
-using cyviRix.Prm.Client.UI.SecurityControls;
 using Neo.Core;
 using Neo.Framework;
 using System;
@@ -64,7 +63,7 @@ namespace cyviRix.Prm.Client.UI
         {
             // Both the print permission and financial-data access are required; otherwise the
             // screen silently does not open.
-            if(!PrmApplication.ApplicationContext.SecurityAccessControl.ValidateAllowAccess((IWin32Window)null, "printcollectionletters") ||
+            if(!PrmApplication.ApplicationContext.SecurityAccessControl.ValidateAllowAccess((Form)null, "printcollectionletters") ||
                 !ControlFindFinancialCenterFindDBAccess.CanViewFinancialData())
                 return;
 

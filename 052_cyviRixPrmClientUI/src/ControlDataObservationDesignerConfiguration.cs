@@ -1,6 +1,7 @@
 namespace cyviRix.Prm.Client.UI
 {
     using cyviRix.Prm.Client.Data;
+    using cyviRix.Prm.Client.Interfaces;
     using cyviRix.Prm.Client.UI.BaseControls;
     using System;
     using System.ComponentModel;

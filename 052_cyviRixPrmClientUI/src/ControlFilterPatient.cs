@@ -7,7 +7,6 @@ using System.Collections;
 
 using Neo.Core;
 using Neo.Core.Qualifiers;
-using Framework.Security;
 
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.Data;
@@ -154,7 +153,7 @@ namespace cyviRix.Prm.Client.UI
                     qualifier.BeginGroupCondition(DynamicQualifier.ConjunctorType.And);
                     // Keeps only patients linked to this party through
                     // ViewPatientResponsiblePartyPatient.
-                    qualifier.BeginInSubQuery(nameof(ViewPatientResponsiblePartyPatient));
+                    qualifier.BeginInSubQuery("ViewPatientResponsiblePartyPatient");
                     qualifier.AppendInCondition("ResponsiblePartyUid", relGuids);
                     qualifier.EndInSubQuery();
                     qualifier.EndGroupCondition();
@@ -164,7 +163,7 @@ namespace cyviRix.Prm.Client.UI
             if (_findPatientProgram.SelectedGuids.Length > 0)
             {
                 qualifier.BeginGroupCondition(DynamicQualifier.ConjunctorType.And);
-                qualifier.BeginInSubQuery(nameof(RelPatientProgramPatient));
+                qualifier.BeginInSubQuery("RelPatientProgramPatient");
                 qualifier.AppendInCondition("PatientProgramUid", _findPatientProgram.SelectedGuids);
 
                 // A missing effective date counts as already started; the check includes today.
@@ -230,7 +229,7 @@ namespace cyviRix.Prm.Client.UI
             // check comes first, so users without Demographics access get nothing.
             if (header.ToUpper() == "NAME")
             {
-                if (!PrmApplication.ApplicationContext.SecurityAccessControl.ValidateAllowAccess(this, "Demographics"))
+                if (!PrmApplication.ApplicationContext.SecurityAccessControl.ValidateAllowAccess(this.ParentForm, "Demographics"))
                     return;
 
                 // Each row's Tag must hold its ViewFindPatient.

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.Xml;
 using Neo.Core;
 using Neo.Framework;
-using Neo.Query;
 using cyviRix.Framework.Events;
 using cyviRix.Framework.Exceptions;
 using cyviRix.Framework.Xml;

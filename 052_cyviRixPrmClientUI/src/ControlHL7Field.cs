@@ -157,7 +157,7 @@ namespace cyviRix.Prm.Client.UI
           // buttonMapping_Click reads this id back from Tag.
           this.buttonMapping.Tag = lft.Id;
 
-          XmlElement found = (XmlElement)controlHL7PartnerMessage.XmlFindTableMapping.GetNode(lft.Id);
+          XmlElement found = controlHL7PartnerMessage.XmlFindTableMapping.GetRootNode()[lft.Id];
           // If a lookup mapping already exists for this table, new records are turned off.
           if (found != null)
           {
@@ -233,7 +233,7 @@ namespace cyviRix.Prm.Client.UI
         string findTableId = (string)((PrmButton)sender).Tag;
         var entity = (InterfaceMessageStructure)DataObject.GO;
 
-        XmlLib xmlLib = this.spread.Tag as XmlLib;
+        XmlDoc xmlLib = this.spread.Tag as XmlDoc;
 
         // The dialog edits the partner message's shared mapping XML, so OK only needs to mark this
         // row modified.

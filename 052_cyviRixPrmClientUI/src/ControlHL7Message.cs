@@ -20,6 +20,7 @@ namespace cyviRix.Prm.Client.UI
 	using cyviRix.Framework.Service;
 	using cyviRix.FrameworkBO.Util;
 	using FarPoint.Win.Spread;
+	using cyviRix.Prm.Client.UI.EDI;
 	
 	/// <summary>
 	/// UserControl class for ViewMessages object.
@@ -46,9 +47,9 @@ namespace cyviRix.Prm.Client.UI
 			InitializeComponent();
 			message = Message;
 	
-			if (Sender is ControlHL7ErrorFilter)
+			if (Sender is EDI.ControlEDIErrorFilter)
 			{
-				thisParent = (cyviRix.Prm.Client.UI.ControlHL7ErrorFilter)Sender;
+				thisParent = (EDI.ControlEDIErrorFilter)Sender;
 			}
 		}
 
@@ -77,7 +78,7 @@ namespace cyviRix.Prm.Client.UI
 
 		#region Windows Form Designer generated code
 		private System.ComponentModel.IContainer components;
-        private ControlHL7ErrorFilter thisParent;
+        private EDI.ControlEDIErrorFilter thisParent;
         private FormEdit thisFormEdit;
         private PrmSplitContainer splitContainerLeftRight;
         private PrmSplitContainer prmSplitContainer1;
@@ -855,8 +856,8 @@ namespace cyviRix.Prm.Client.UI
             thisFormEdit.ApplyButtonClick += new FormEdit.ApplyButtonClickHandler(FormEdit_ApplyButtonClick);
 			
 			// thisParent is assigned only when the constructor's Sender was a
-			// ControlHL7ErrorFilter, and this subscription relies on it.
-			thisParent.LoadAnotherMessage += new EventHandler<SelectedMessageChangeEventArgs>(ControlHL7ErrorFilter_LoadAnotherMessage);
+			// ControlEDIErrorFilter, and this subscription relies on it.
+			thisParent.LoadAnotherMessage += new EventHandler<EDI.SelectedMessageChangeEventArgs>(ControlHL7ErrorFilter_LoadAnotherMessage);
 
 			thisFormEdit.IsNew = false; 
 			thisFormEdit.ShowApplyButton = true;
@@ -1776,14 +1777,14 @@ namespace cyviRix.Prm.Client.UI
 		/// This allows us to grab another message from a datagrid on another form, while retaining the same viewer
 		/// essentially this makes the "replacement" of data just like a contingent processing form would - supervised
 		/// </summary>
-		private void ControlHL7ErrorFilter_LoadAnotherMessage(object sender, SelectedMessageChangeEventArgs e)
+		private void ControlHL7ErrorFilter_LoadAnotherMessage(object sender, EDI.SelectedMessageChangeEventArgs e)
 		{
 			// Only a message requested through this control's Next or Previous button is loaded.
 			// Events raised for other reasons, a null message, or the message already shown are
 			// ignored.
 			if (processNewMessage && e.IsMessageChanged == true && e.NewMessage != null && message != e.NewMessage)
 			{
-				message = e.NewMessage;
+				message = (ViewMessages)e.NewMessage;
 				InitialLoad();
 
 				// have to do this to prevent both left/right arrow clicks from being executed (only one should process)

@@ -30,7 +30,7 @@ namespace cyviRix.Prm.Client.UI {
                 !ControlFindFinancialCenterFindDBAccess.CanViewFinancialData()) {
                 return;
             }
-            BaseControls.PrmForm.StartThreadedForm("cyviRix.Prm.Client.UI.BaseControls.FormSearch", "cyviRix.Prm.Client.UI.ControlInsurancePromiseFilter", "Insurance Promise Filter");
+            BaseControls.PrmForm.StartThreadedForm("cyviRix.Prm.Client.UI.BaseControls.FormSearch", new object[] { "cyviRix.Prm.Client.UI.ControlInsurancePromiseFilter", "Insurance Promise Filter" });
         }
 
         public override void FormSearchAfterCreateToolStrips() {

@@ -1,3 +1,5 @@
+using AppService.Core.Services.Users;
+using cyviRix.Prm.Client.UI.Mobile.MobileBrowser;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -10,7 +10,6 @@ using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Edit;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.AsyncProgress;
-using global::FrameworkInterfaces;
 using FarPoint.Win.Spread;
 using cyviRix.Prm.Client.UI.PrmGeneralControls;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.CaseMgmt;

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Text;
 using System.IO;
 using System.Xml.Serialization;
+using cyviRix.Prm.Client.UI.EDI;
 
 namespace cyviRix.Prm.Client.UI
 {

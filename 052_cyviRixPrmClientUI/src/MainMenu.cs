@@ -96,6 +96,18 @@ namespace cyviRix.Prm.Client.UI
             ControlNoteBase.OpenNote(parent, SystemGuid.ClinicalNoteType_FNC, patientUid, appointmentUid, visitUid);
         }
 
+        /// <summary>
+        /// The note of the type for the visit or appointment; without either, a new note of the type
+        /// for the provider.
+        /// </summary>
+        public static void OpenFullNoteComposer(Form parent, Guid patientUid, Guid providerUid, Guid appointmentUid, Guid visitUid, Guid clinicCenterUid, Guid clinicalNoteTypeUid)
+        {
+            if (appointmentUid != Guid.Empty || visitUid != Guid.Empty)
+                ControlNoteBase.OpenNote(parent as PrmForm, clinicalNoteTypeUid, patientUid, appointmentUid, visitUid);
+            else
+                ControlNoteBase.OpenNoteProviderServiceSite(parent as PrmForm, clinicalNoteTypeUid, patientUid, providerUid, Guid.Empty);
+        }
+
         public static void OpenNoteApproval(PrmForm parent, Guid patientUid, Guid providerUid, Guid appointmentUid, Guid visitUid, Guid clinicCenterUid)
         {
             FormNoteApproval.OpenNoteApproval(parent, patientUid, providerUid, appointmentUid, visitUid, clinicCenterUid);

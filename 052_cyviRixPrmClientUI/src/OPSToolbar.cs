@@ -72,7 +72,7 @@ using System;using System.Collections;using System.Collections.Generic;using Sys
                                                 findVisitDate });
 			}
 			// The ImageIndex values 121, 27 and 138 set above are positions in this shared list.
-			this.ImageList = ApplicationContext.MenuToolbarImageList;
+			this.ImageList = PrmApplication.ApplicationContext.MenuToolbarImageList;
 		}protected override void Dispose (bool disposing) {
 			if (disposing && (components != null)) {
 				components.Dispose ();

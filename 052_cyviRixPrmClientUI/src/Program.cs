@@ -3,10 +3,12 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using cyviRix.Framework;
 using cyviRix.Prm.Client.Data;
+using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.Interfaces.Mobile.BridgeEventListeners;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.UI.Mobile.BridgeEventListeners;
 using cyviRix.Prm.Client.UI.Mobile.BridgeEventListeners.OpenBridgeEvents;
+using cyviRix.Prm.Client.UI.PrmGeneralControls.ThirdPartyDrugStuff;
 using cyviRix.Prm.Client.UI.PrmGeneralForms.PrmSystem;
 using StructureMap;
 
@@ -34,6 +36,7 @@ namespace cyviRix.Prm.Client.UI
                 c.AddRegistry<PrmClientUIBaseControlsRegistry>();
                 c.AddRegistry<ClientEndpointRegistry>();
                 c.For<IBridgeOpenEventFactory>().Use<BridgeOpenEventFactory>();
+                c.For<IPrmEpaAccelerator>().Use<ePAAccelerator>();
             });
             IApplicationContext application = PrmApplication.InitializeApplicationContext(new PrmDependencyService(container));
             try

@@ -133,7 +133,7 @@ using System;using System.Collections.Generic;using System.Text;using cyviRix.Pr
 			// The ImageIndex values set above (27, 28, 166) are positions in this application-wide
 			// list, so reordering the list changes these icons. The Print button in OPSToolbar
 			// also uses 27, so both print buttons show the same image.
-			this.ImageList = ApplicationContext.MenuToolbarImageList;
+			this.ImageList = PrmApplication.ApplicationContext.MenuToolbarImageList;
 		}protected override void Dispose (bool disposing) {
 			if (disposing && (components != null)) {
 				components.Dispose ();

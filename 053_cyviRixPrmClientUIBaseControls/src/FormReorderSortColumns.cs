@@ -17,6 +17,9 @@ namespace cyviRix.Prm.Client.UI.BaseControls
         private readonly PrmSpreadSingleSheet spread;
         private readonly ListBox listColumns = new ListBox();
 
+        /// <summary>Whether sorting may be chosen besides the order; this dialog offers the column order only.</summary>
+        public bool AllowSortSpread { get; set; } = true;
+
         public FormReorderSortColumns(string caption, PrmSpreadSingleSheet spread)
         {
             this.spread = spread;

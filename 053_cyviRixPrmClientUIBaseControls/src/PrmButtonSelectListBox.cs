@@ -45,7 +45,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
 
 		#endregion
 	
-		public enum ButtonType { Delete, Text, Image }
+		public enum ButtonType { Delete, Text, Image, DuplicateQuestion }
 		
 		protected List<ButtonColumnData> leftButtons;
 		protected List<ButtonColumnData> rightButtons;

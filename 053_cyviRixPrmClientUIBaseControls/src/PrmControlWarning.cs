@@ -26,7 +26,8 @@ namespace cyviRix.Prm.Client.UI.BaseControls
         {
             Information = 1,
             Warning = 2,
-            Critical = 3
+            Critical = 3,
+            Timeline = 4
         }
         #endregion
         #region members
@@ -150,6 +151,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
                     switch (this.mode)
                     {
                         case ModeType.Information:
+                        case ModeType.Timeline:
                             base.BackColor = Color.White;
                             break;
                         case ModeType.Warning:

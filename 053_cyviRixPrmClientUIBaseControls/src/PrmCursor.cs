@@ -16,6 +16,12 @@ namespace cyviRix.Prm.Client.UI.BaseControls
         protected Control control;
         protected Stopwatch sw;
 
+        /// <summary>The wait cursor on the active form (the whole application when none is active).</summary>
+        public PrmCursor()
+            : this(Form.ActiveForm)
+        {
+        }
+
         public PrmCursor(Control control)
             : base()
         {

@@ -28,6 +28,8 @@ namespace cyviRix.Prm.Client.UI.BaseControls
         public delegate void FormActivatedHandler(object sender, EventArgs e);
 
         public event FormActivatedHandler FormActivated;
+        /// <summary>Raised when the form starts to close (OK or Cancel), before ClosingBeforeSave; cancelling keeps it open.</summary>
+        public event CancelEventHandler ClosingBefore;
         public event CancelEventHandler ClosingBeforeSave;
         public event EventHandler ClosingAfterSave;
         public event EventHandler DoneLoadingFormData;
@@ -344,6 +346,11 @@ namespace cyviRix.Prm.Client.UI.BaseControls
         /// </summary>
         protected override void OnClosing(CancelEventArgs e)
         {
+            if (!DesignMode && ClosingBefore != null)
+            {
+                ClosingBefore(this, e);
+                if (e.Cancel) return;
+            }
             if (!DesignMode && DialogResult == DialogResult.OK && !IsReadOnly && AutoFireLoadSave)
             {
                 if (ClosingBeforeSave != null) ClosingBeforeSave(this, e);

@@ -1159,7 +1159,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
 		/// </summary>
 		/// <param name="formClass">the form class to run</param>
 		/// <param name="parameters">the parameters to assign</param>
-		public static void StartThreadedForm(string formClass, object[] parameters)
+		public static void StartThreadedForm(string formClass, params object[] parameters)
 		{
 			Type _classType = TypeResolver.GetTypeWithPartialName(formClass, true);
 			if (_classType == null)

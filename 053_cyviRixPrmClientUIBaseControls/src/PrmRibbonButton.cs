@@ -101,12 +101,15 @@ namespace cyviRix.Prm.Client.UI.BaseControls
         [Category(" Dralano"), DefaultValue(true)]
         public bool ShowButton { get; set; }
 
+        private bool? hasContent;
+
         /// <summary>
-        /// True when the button has something to run or a menu to open.
+        /// True when the button has something to run or a menu to open; a value set by the caller wins.
         /// </summary>
         public bool HasContent
         {
-            get { return !string.IsNullOrEmpty(InvokeXML) || ContextMenuStrip != null && ContextMenuStrip.Items.Count > 0; }
+            get { return hasContent ?? (!string.IsNullOrEmpty(InvokeXML) || ContextMenuStrip != null && ContextMenuStrip.Items.Count > 0); }
+            set { hasContent = value; }
         }
 
         public int TextHeight(string text)

@@ -343,6 +343,7 @@ namespace FarPoint.Win.Spread.CellType
         /// <summary>Caption shown while checked / unchecked; where unset, Caption is shown.</summary>
         public string TextTrue { get; set; }
         public string TextFalse { get; set; }
+        public string TextIndeterminate { get; set; }
         public bool ThreeState { get; set; }
 
         public override string Format(object obj)

@@ -232,6 +232,8 @@ namespace FarPoint.Win.Spread
         }
 
         /// <summary>Saves the sheet as a tab-separated text file (the columns as shown, with their labels).</summary>
+        public bool SaveExcel(string fileName) => SaveExcel(fileName, default(FarPoint.Excel.ExcelSaveFlags));
+
         public bool SaveExcel(string fileName, FarPoint.Excel.ExcelSaveFlags flags)
         {
             SheetView sheet = ActiveSheet;
@@ -306,6 +308,8 @@ namespace FarPoint.Win.Spread
         public int GetViewportBottomRow(int rowViewportIndex) { return LastVisibleRow(GetLayout()); }
         public void SetViewportTopRow(int rowViewportIndex, int row) { SetTop(row); }
         public void SetViewportLeftColumn(int columnViewportIndex, int column) { SetLeft(column); }
+        /// <summary>The stand-in keeps one scroll position, the active sheet's: another sheet's is not kept.</summary>
+        public void SetViewportLeftColumn(int sheetIndex, int columnViewportIndex, int column) { if (sheetIndex == ActiveSheetIndex) SetLeft(column); }
 
         private void SetTop(int row)
         {

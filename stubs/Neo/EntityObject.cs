@@ -43,7 +43,7 @@ namespace Neo.Core
         void Validate();
         void UpdateCompleted(EventArgs args = null);
         void Remove(bool removeForeignKeyReferences = true);
-        void Reload();
+        bool Reload();
         IEntityObjectRelation GetManyRelation(string relationName);
         void SetPropertyIfDifferent(string propName, object value);
         void SetPropertyPathIfDifferent(string path, object value);
@@ -64,6 +64,9 @@ namespace Neo.Core
         public virtual T GetProperty<T>(string propName) => ObjectHelper.ConvertType<T>(GetProperty(propName));
 
         public virtual bool IsDBNullValue(string propName) => GetProperty(propName) == null;
+
+        /// <summary>True for an entry the practice made itself rather than one shipped (a non-zero UserDefined value).</summary>
+        public virtual bool IsUserDefined => false;
 
         public abstract void Delete();
 
@@ -126,6 +129,15 @@ namespace Neo.Framework
         public EntityMap EntityMap => emap;
 
         public DataRowState RowState => row.RowState;
+
+        public override bool IsUserDefined
+        {
+            get
+            {
+                var version = row.RowState == DataRowState.Deleted ? DataRowVersion.Original : DataRowVersion.Default;
+                return row.Table.Columns.Contains("UserDefined") && !(row["UserDefined", version] is DBNull) && Convert.ToInt64(row["UserDefined", version]) != 0;
+            }
+        }
         public override bool IsCreated => row.RowState == DataRowState.Added;
         public override bool IsDeleted => row.RowState == DataRowState.Deleted;
         public override bool IsDetached => row.RowState == DataRowState.Detached;
@@ -159,9 +171,10 @@ namespace Neo.Framework
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propName));
         }
 
-        internal event EventHandler<EntityObjectEventArgs> Deleted;
+        /// <summary>Raised when the object is deleted from its context.</summary>
+        public event EventHandler<EntityObjectEventArgs> RowDelete;
 
-        internal void RaiseDeleted() => Deleted?.Invoke(this, new EntityObjectEventArgs(this));
+        internal void RaiseDeleted() => RowDelete?.Invoke(this, new EntityObjectEventArgs(this));
 
         // ---- row access -------------------------------------------------------------------------------
 
@@ -417,8 +430,9 @@ namespace Neo.Framework
         /// <summary>Tells the listeners (this object's, and those of the relations holding it) that an edit is complete.</summary>
         public virtual void UpdateCompleted(EventArgs args = null)
         {
-            RowUpdateComplete?.Invoke(this, new EntityObjectEventArgs(this));
-            if (context != null) foreach (var r in context.RelationsHolding(this)) r.RaiseUpdateComplete(this);
+            var e = args as EntityObjectEventArgs ?? new EntityObjectEventArgs(this);
+            RowUpdateComplete?.Invoke(this, e);
+            if (context != null) foreach (var r in context.RelationsHolding(this)) r.RaiseUpdateComplete(this, e);
         }
 
         /// <summary>Takes the object out of its context without deleting it from the data store.</summary>
@@ -427,11 +441,14 @@ namespace Neo.Framework
             if (!IsDetached) context.Evict(this);
         }
 
-        /// <summary>Reads the object again from the data store (unsaved changes are lost).</summary>
-        public virtual void Reload()
+        /// <summary>
+        /// Reads the object again from the data store (unsaved changes are lost); false when the store no longer holds
+        /// its row. A new or detached object has nothing to read: true.
+        /// </summary>
+        public virtual bool Reload()
         {
-            if (IsCreated || IsDetached) return;
-            context.GetObjectFromTable(emap, PrimaryKeyValues, ObjectContext.LoadRules.ForceReload);
+            if (IsCreated || IsDetached) return true;
+            return context.ReloadRow(emap, PrimaryKeyValues);
         }
 
         public virtual IEntityObject Clone() => Clone(context, null);

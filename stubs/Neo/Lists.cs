@@ -22,6 +22,7 @@ namespace Neo.Core
         void Sort(params PropertyComparer[] sortOrderings);
         IEntityObjectList Find(string qualifierFormat, params object[] parameters);
         IEntityObjectList Find(Qualifier qualifier);
+        void Find(IList target, string qualifierFormat, params object[] parameters);
         IEntityObject FindFirst(string qualifierFormat, params object[] parameters);
         IEntityObject FindObject(params object[] primaryKeyValues);
         void Clear(bool removeForeignKeyReferences);
@@ -74,6 +75,17 @@ namespace Neo.Framework
         public IEntityObject EntityObject { get; }
     }
 
+    /// <summary>Event arguments carrying the tag of the edit that raised them (e.g. the control that made it).</summary>
+    public class EntityObjectEventTagArgs : EntityObjectEventArgs
+    {
+        public EntityObjectEventTagArgs(IEntityObject entityObject, string tag) : base(entityObject)
+        {
+            Tag = tag;
+        }
+
+        public string Tag { get; }
+    }
+
     /// <summary>Called when a column of an entity object changes.</summary>
     public delegate void UpdateEventHandler(object sender, DataColumnChangeEventArgs e);
 
@@ -87,7 +99,7 @@ namespace Neo.Framework
     {
         bool Holds(IEntityObject eo);
         void RaiseDeleted(IEntityObject eo);
-        void RaiseUpdateComplete(IEntityObject eo);
+        void RaiseUpdateComplete(IEntityObject eo, EntityObjectEventArgs args);
     }
 
     /// <summary>What EntityObjectList and the relation collections share: list access, find and sort.</summary>
@@ -107,9 +119,9 @@ namespace Neo.Framework
             if (suppressed == 0) ListChanged?.Invoke(this, new System.ComponentModel.ListChangedEventArgs(type, index));
         }
 
-        internal void OnRowUpdateComplete(IEntityObject eo)
+        internal void OnRowUpdateComplete(IEntityObject eo, EntityObjectEventArgs args = null)
         {
-            if (suppressed == 0) RowUpdateComplete?.Invoke(this, new EntityObjectEventArgs(eo));
+            if (suppressed == 0) RowUpdateComplete?.Invoke(this, args ?? new EntityObjectEventArgs(eo));
         }
 
         internal void OnRowDeleted(IEntityObject eo)
@@ -121,11 +133,11 @@ namespace Neo.Framework
         protected void Watch(T item, bool on)
         {
             if (!(item is EntityObject eo)) return;
-            if (on) { eo.RowUpdateComplete += ItemUpdateComplete; eo.Deleted += ItemDeleted; }
-            else { eo.RowUpdateComplete -= ItemUpdateComplete; eo.Deleted -= ItemDeleted; }
+            if (on) { eo.RowUpdateComplete += ItemUpdateComplete; eo.RowDelete += ItemDeleted; }
+            else { eo.RowUpdateComplete -= ItemUpdateComplete; eo.RowDelete -= ItemDeleted; }
         }
 
-        private void ItemUpdateComplete(object sender, EntityObjectEventArgs e) => OnRowUpdateComplete(e.EntityObject);
+        private void ItemUpdateComplete(object sender, EntityObjectEventArgs e) => OnRowUpdateComplete(e.EntityObject, e);
 
         private void ItemDeleted(object sender, EntityObjectEventArgs e) => OnRowDeleted(e.EntityObject);
 
@@ -243,7 +255,7 @@ namespace Neo.Framework
         }
 
         /// <summary>Fills target with the objects of this list that match the qualifier.</summary>
-        protected void Find(IList target, string qualifierFormat, params object[] parameters)
+        public void Find(IList target, string qualifierFormat, params object[] parameters)
         {
             var q = Qualifier.Format(qualifierFormat, parameters);
             foreach (var item in Items.ToList())
@@ -599,7 +611,7 @@ namespace Neo.Framework
             RowAddedUpdatedDeleted?.Invoke(this, new EntityObjectEventArgs(eo));
         }
 
-        public void RaiseUpdateComplete(IEntityObject eo) => OnRowUpdateComplete(eo);
+        public void RaiseUpdateComplete(IEntityObject eo, EntityObjectEventArgs args) => OnRowUpdateComplete(eo, args);
     }
 
     public static class ObjectRelationBase

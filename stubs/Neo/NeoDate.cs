@@ -127,6 +127,8 @@ namespace Neo.Core
         public static bool operator <=(DateTime a, NeoDate b) => Compare(new NeoDate(a), b) <= 0;
         public static bool operator >=(DateTime a, NeoDate b) => Compare(new NeoDate(a), b) >= 0;
         public static TimeSpan operator -(NeoDate a, DateTime b) => a.DateTime - b;
+
+        public TimeSpan Subtract(DateTime value) => DateTime - value;
         // A NeoDate? without a value (null) is the empty date, so "date == null" tests for the empty date.
         public static bool operator ==(NeoDate a, NeoDate? b) => Compare(a, b ?? Null) == 0;
         public static bool operator !=(NeoDate a, NeoDate? b) => Compare(a, b ?? Null) != 0;

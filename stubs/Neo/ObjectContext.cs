@@ -553,6 +553,15 @@ namespace Neo.Core
             return GetObjectForRow(row, map);
         }
 
+        /// <summary>Reads the row of the key again from the store into the context; false when the store has no such row.</summary>
+        internal bool ReloadRow(EntityMap map, object[] key)
+        {
+            CheckNotDisposed();
+            var fetched = FetchFromStore(new FetchSpecification(map, KeyQualifier(map, key)));
+            MergeRows(map, fetched, true);
+            return fetched != null && fetched.Rows.Count > 0;
+        }
+
         private static Qualifier KeyQualifier(EntityMap map, object[] key)
         {
             var pk = map.PrimaryKeyColumns;

@@ -51,6 +51,9 @@ namespace System.Deployment.Application
         public event DeploymentProgressChangedEventHandler DownloadFileGroupProgressChanged;
         public event DownloadFileGroupCompletedEventHandler DownloadFileGroupCompleted;
 
+        /// <summary>Where updates come from; a deployment this stand-in never has gives none.</summary>
+        public Uri UpdateLocation => null;
+
         public bool IsFileGroupDownloaded(string groupName) => false;
         public void DownloadFileGroupAsync(string groupName) { }
         public void DownloadFileGroupAsyncCancel(string groupName) { }

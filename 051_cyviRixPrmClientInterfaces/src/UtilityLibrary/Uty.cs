@@ -56,6 +56,47 @@ namespace cyviRix.Prm.Client.UtilityLibrary
         [DllImport("user32.dll")]
         public static extern int ReleaseDC(IntPtr hWnd, IntPtr hDC);
 
+        /// <summary>The nearest parent of the control that is a T; null when none is.</summary>
+        public static T GetParentControl<T>(Control control) where T : Control
+        {
+            return GetParentControlInterface<T>(control);
+        }
+
+        /// <summary>A T among the children of the control's parents (nearest parent first): e.g. the editor beside the control's host; null when none.</summary>
+        public static T GetSubclassOfParent<T>(Control control) where T : Control
+        {
+            for (Control parent = control?.Parent; parent != null; parent = parent.Parent)
+            {
+                T found = parent.Controls.OfType<T>().FirstOrDefault();
+                if (found != null)
+                    return found;
+            }
+            return null;
+        }
+
+        /// <summary>The first descendant of the control that is a T (depth first); null when none is.</summary>
+        public static T GetChildControl<T>(Control parent) where T : Control
+        {
+            foreach (Control child in parent.Controls)
+            {
+                T found = child as T ?? GetChildControl<T>(child);
+                if (found != null)
+                    return found;
+            }
+            return null;
+        }
+
+        /// <summary>The nearest parent of the control (walking Parent upwards) that implements T; null when none does.</summary>
+        public static T GetParentControlInterface<T>(Control control) where T : class
+        {
+            for (Control parent = control?.Parent; parent != null; parent = parent.Parent)
+            {
+                if (parent is T found)
+                    return found;
+            }
+            return null;
+        }
+
         public static bool IsStringEmpty(this string s)
         {
             return s == null || s.Trim().Length == 0;

@@ -31,7 +31,14 @@ namespace cyviRix.Prm.Client.UI.Attachments
 		public static NameValueCollection Create(Attachment attachment, Patient patient)
 		{
 			// The current user's full name is read even when the option bit leaves it unused.
-			var printedByName = PrmApplication.ApplicationContext.CurrentUser.FullName;
+			return Create(attachment, patient, PrmApplication.ApplicationContext.CurrentUser.FullName);
+		}
+
+		/// <summary>
+		/// Same, with the name printed as "printed by".
+		/// </summary>
+		public static NameValueCollection Create(Attachment attachment, Patient patient, string printedByName)
+		{
 			var headerText = CreateHeaderParameter(attachment, patient);
 			// These keys are the ones AttachmentOutputFormatting reads. An empty string is stored
 			// when the matching option bit is off.

@@ -88,7 +88,7 @@ namespace cyviRix.Prm.Client.UI.Attachments
 		/// </summary>
 		/// <param name="type">The attachment type.</param>
 		/// <returns>The normalized attachment type. Returns <see cref="string.Empty"/> when normalized attachment type cannot be found.</returns>
-		private static string GetNormalizedAttachmentType(string type)
+		public static string GetNormalizedAttachmentType(string type)
 		{
 			// Null, empty or whitespace-only input gives an empty string.
 			if (string.IsNullOrWhiteSpace(type))

@@ -7,7 +7,6 @@ using System.Xml.Linq;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using Neo.Core;
-using Neo.Types;
 using cyviRix.Framework;
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.BusinessObject;
@@ -272,9 +271,9 @@ namespace cyviRix.Prm.Client.UI.Attachments
 				return false;
 			}
 			addIn = addInList[0];
-			using (IAddInAttachment addInAttachment = (IAddInAttachment)global::Framework.Activation.TypeResolver.CreateInstance(addIn.AssemblyQualifiedName))
+			using (IAddInAttachment addInAttachment = (IAddInAttachment)global::Framework.Activation.TypeResolver.CreateInstance(addIn.AcquirerAssemblyQualifiedName))
 			{
-				bool cancel;
+				bool includeInSummary;
 				IAddIn_AttachmentInfo[] atts;
 				// This is only an initial value. Import overwrites it through its out parameter,
 				// so the type that is actually stored comes from the add-in.
@@ -283,10 +282,10 @@ namespace cyviRix.Prm.Client.UI.Attachments
 
 				addInAttachment.Init(addIn, parent);
 
-				// A failed import and a user cancel both return true while attachmentUid is still
+				// A failed or cancelled import returns true while attachmentUid is still
 				// Guid.Empty. Callers therefore have to check the uid, not only the result, to
 				// tell whether anything was created.
-				if (!addInAttachment.Import(out atts, out attachmentType, out cancel, out structuredData) || cancel)
+				if (!addInAttachment.Import(out atts, ref attachmentType, out includeInSummary, out structuredData))
 					return true;
 
 				if (atts == null)

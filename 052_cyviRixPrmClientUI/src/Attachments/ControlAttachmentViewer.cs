@@ -16,16 +16,13 @@ using Neo.Core;
 using Neo.Core.Util;
 using Neo.Extensions;
 using Neo.Framework;
-using Prm.Client.UtilityLibrary.Logging;
 
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.UI.ShellBase;
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.ToolBar;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.GraphicNote;
-using cyviRix.Prm.Client.UI.DataFindLayer;
 using cyviRix.Framework.NeoWrapper;
 using cyviRix.Prm.Client.UI.Report;
 using cyviRix.FrameworkBO;
@@ -544,7 +541,7 @@ namespace cyviRix.Prm.Client.UI.Attachments
         /// </summary>
         private void DiscloseOpenedInExternalViewer()
         {
-            if ( DisclosureLogged || currentAttachment.IsCreated || currentAttachment.RelAttachmentGroup.Patient == null )
+            if ( DisclosureLogged || currentAttachment.IsCreated || currentAttachment.RelAttachmentGroup.Person?.PatientPerson == null )
             {
                 return; //nothing to do here atm.
             }
@@ -612,7 +609,7 @@ namespace cyviRix.Prm.Client.UI.Attachments
 
 
                 data.SetDisclosureReason( disclosureReason );
-                data.FillInDisclosureDescription( person );
+                data.FillInDisclosureDescription( person, "  " + disclosureMethod + " " + data.DocumentName );
 
                 // The creator is created on first use, so one that was already assigned is kept.
                 if ( recordDisclosureAuditCreator == null )

@@ -63,9 +63,9 @@ namespace cyviRix.Prm.Client.UI.Attachments
                 // starts as Guid.Empty.
                 if (attachment.RelAttachmentGroup != null)
                 {
-                    if (attachment.RelAttachmentGroup.Patient != null)
+                    if (attachment.RelAttachmentGroup.Person?.PatientPerson != null)
                     {
-                        this.patientUid = attachment.RelAttachmentGroup.Patient.PersonUid;
+                        this.patientUid = attachment.RelAttachmentGroup.Person.PatientPerson.PersonUid;
                     }
                     
                     // Only the first linked message counts. Approved or rejected makes the plan
@@ -105,16 +105,14 @@ namespace cyviRix.Prm.Client.UI.Attachments
 
             // The care plan object carries the JSON, patient id and name, and transmission type.
             // SaveAttachment later calls it to write data back.
-            this.mobilePersiviaCarePlan = new MobilePersiviaCarePlan()
-                                              {
-                                                  Options = new MobilePersiviaUtil.CarePlanDto()
+            this.mobilePersiviaCarePlan = new MobilePersiviaCarePlan();
+            this.mobilePersiviaCarePlan.Init(null, new object[] { new MobilePersiviaUtil.CarePlanDto()
                                                       {
                                                           CarePlanJson = json,
                                                           PatientId = this.patientUid,
                                                           PatientName = patient.FullName,
                                                           TransmissionType = _transmissionType
-                                                      }
-                                              };
+                                                      } });
 
             // The browser control is created, given the parent form, bound to the patient and
             // loaded before it is docked and added to this control.

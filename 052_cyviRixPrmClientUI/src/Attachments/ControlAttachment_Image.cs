@@ -10,12 +10,8 @@ using Leadtools.ImageProcessing;
 using Leadtools.Drawing;
 
 using cyviRix.Prm.Client.Data;
-using cyviRix.Prm.Client.Data.Common;
-using cyviRix.Prm.Client.Data.PrmObjectProxy;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.Utility;
 using cyviRix.Prm.Client.Interfaces;
-using cyviRix.App.Translation;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.ToolBar;
 using cyviRix.ApplicationServer.Images;

@@ -6,7 +6,6 @@ using cyviRix.Prm.Client.Data;
 using System.ComponentModel.Design;
 using cyviRix.Prm.BusinessObject.Interfaces;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.UI.Utility.AttachmentViewerControl.Utility;
 
 
 namespace cyviRix.Prm.Client.UI.Attachments
@@ -38,13 +37,13 @@ namespace cyviRix.Prm.Client.UI.Attachments
         {
 
             InitializeComponent();
-			this.SetCaption("DICOM Image Viewer");
+			this.SetCaption("DICOM Image Viewer", null);
         }
 		public FormDICOMViewer(Patient patient, Visit visit)
 		{
 			InitializeComponent();
 
-			this.SetCaption("DICOM Image Viewer");
+			this.SetCaption("DICOM Image Viewer", null);
 			controlAttachment_Dicom1.LoadPatientDICOM(patient,visit);
 		}
         #endregion

@@ -13,7 +13,6 @@ using FrameworkBO.Util.AttachmentOutput;
 using Framework;
 using Framework.Activation;
 using Neo.Core;
-using FrameworkBO.Util.AttachmentHelper;
 using cyviRix.ApplicationServer.Images;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.UI.BaseControls;

@@ -3,7 +3,6 @@ using System.Collections.Specialized;
 using System.Xml;
 using cyviRix.Framework.Interfaces;
 using cyviRix.FrameworkBO.Interfaces.Util.AttachmentOutput;
-using cyviRix.BusinessObject.Util;
 using cyviRix.Framework.Util;
 using FrameworkBO.FormattingTemplates;
 using FrameworkBO.Util;
@@ -12,14 +11,12 @@ using FrameworkBO.Util.Cat1Config;
 using FrameworkBO.Util.ChartDocParsing;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.BusinessObject.Interfaces;
-using cyviRix.Prm.BusinessObject.Util;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.WebBrowser;
 using Neo.Core;
 using System.Text;
-using cyviRix.Prm.Client.UI.Utility.AttachmentViewerControl.Utility;
 
 namespace cyviRix.Prm.Client.UI.Attachments
 {
@@ -142,7 +139,7 @@ namespace cyviRix.Prm.Client.UI.Attachments
         /// <param name="textControl"></param>
         public void FixSymbolFonts(ITextControl textControl)
         {
-            new FrameworkBO.FormattingTemplates.TXTextControlServices.TXTextControlFormattingService().FixSymbolFonts(textControl);
+            new global::FrameworkBO.FormattingTemplates.TXTextControlServices.TXTextControlFormattingService().FixSymbolFonts(textControl);
         }
 
 
@@ -252,7 +249,7 @@ namespace cyviRix.Prm.Client.UI.Attachments
                 string attachmentStreamContent = EncodingUtil.BytesToString(attachmentStream.ToArray());
 
                 // iAMsupport #226480: we were missing group level note, in group level printing|Also just missing attach. groups level..
-                if ((attachment.PrintingOptions & (int)PrintingOptionType.PrintNotesWhenPrintingAttachment) == (int)PrintingOptionType.PrintNotesWhenPrintingAttachment)
+                if ((attachment.PrintingOptions & (int)Attachment.PrintingOptionsBitValues.IncludeNote) == (int)Attachment.PrintingOptionsBitValues.IncludeNote)
                 {
                     string notes = string.Empty;
                     if (attachment.AttachmentGroup != null)

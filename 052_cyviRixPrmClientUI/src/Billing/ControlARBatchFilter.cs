@@ -490,7 +490,7 @@ namespace cyviRix.Prm.Client.UI.Billing
 
                         try
                         {
-                            b.ChangeARBatch(targetBatchUid, ref reason, batchLog);
+                            b.ChangeARBatch(targetBatchUid, out reason, batchLog);
 
                             // A non-empty reason means the change was refused. That context is
                             // then not saved.

@@ -16,7 +16,6 @@ using FarPoint.Win.Spread.CellType;
 using cyviRix.Framework;
 using cyviRix.Framework.Xml;
 using cyviRix.Framework.Reporting;
-using cyviRix.Framework.Windows;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.Interfaces;
@@ -25,10 +24,7 @@ using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.UI.BaseControls.Find;
 using cyviRix.Prm.Client.UI.PaymentEntry;
 using cyviRix.Prm.Client.UI.PrmGeneralControls;
-using cyviRix.Prm.Client.UI.PQRSControls;
 using cyviRix.Prm.Client.UI.Print;
-using cyviRix.Prm.Client.UI.TaskScheduler;
-using cyviRix.Prm.Client.UI.ToolStrip;
 using cyviRix.Prm.Client.UtilityLibrary;
 
 namespace cyviRix.Prm.Client.UI.Billing
@@ -515,11 +511,11 @@ namespace cyviRix.Prm.Client.UI.Billing
                 // found, no payer condition is added for the selected patients.
                 List<Guid> accountUids = new List<Guid>();
                 AccountFactory factory = new AccountFactory(objectContext);
-                IEntityObjectList<Account> accounts = null;
+                IEntityObjectList<BusinessObject.Account> accounts = null;
                 foreach (Guid selectedPersonUid in _findPatient.SelectedGuids)
                 {
                     accounts = factory.Find("PersonUid = {0}", selectedPersonUid);
-                    foreach (Account ptaccount in accounts)
+                    foreach (BusinessObject.Account ptaccount in accounts)
                     {
                         accountUids.Add(ptaccount.AccountResponsiblePartyUid);
                     }

@@ -12,7 +12,6 @@ using FarPoint.Win.Spread.CellType;
 
 using Neo.Core;
 using Neo.Core.Qualifiers;
-using Neo.Core.Reflection;
 using Neo.Framework;
 
 using cyviRix.Framework.Xml;
@@ -243,7 +242,7 @@ namespace cyviRix.Prm.Client.UI.Billing
 							{
 								uids.Add(oc_oc_ld.LedgerUid);
 							}
-							oc.RemoveTable(AR_LedgerDetail.TABLE_NAME, false);
+							oc.RemoveTable(typeof(AR_LedgerDetail).Name, false);
 							DynamicQualifier dq = new DynamicQualifier();
 							dq.AppendInCondition("LedgerUid", uids.ToArray());
 							// Among the ledgers of this credit, a detail on any other deposit is
@@ -494,9 +493,9 @@ namespace cyviRix.Prm.Client.UI.Billing
 
 			if (_context != null)
 			{
-				if (_context.ContainsKey(ARBatch.FIELD_NAME_AR_BATCH_UID))
+				if (_context.ContainsKey("ARBatchUid"))
 				{
-					this._findBatch.LoadData((Guid)_context[ARBatch.FIELD_NAME_AR_BATCH_UID]);
+					this._findBatch.LoadData((Guid)_context["ARBatchUid"]);
 					this.chkIncludeInsurance.Checked = true;
 					this.chkIncludeResponsibleParty.Checked = true;
 				}
@@ -529,7 +528,7 @@ namespace cyviRix.Prm.Client.UI.Billing
 				{
 					AccountFactory af = new AccountFactory(objectContext);
 					Guid g = (Guid)_context["AccountUid"];
-					Account ac = af.FindObject(g);
+					BusinessObject.Account ac = af.FindObject(g);
 					if (ac != null)
 					{
 						findPayer.LoadData(ac.AccountResponsiblePartyUid);
@@ -921,7 +920,7 @@ namespace cyviRix.Prm.Client.UI.Billing
                     foreach (Guid payerCreditUid in payerCreditUids)
                     {
                         AR_PayerCredit payerCredit = oc.GetObjectFromTable<AR_PayerCredit>(payerCreditUid, ObjectContext.LoadRules.Preferred);
-                        result = payerCredit.ChangeARBatch(targetBatchUid, ref msgStatus);
+                        result = payerCredit.ChangeARBatch(targetBatchUid, out msgStatus);
                         msgResultLine += "Payer Credit: " + payerCredit.Deposit.ReferenceNumber + " Date: " + payerCredit.Deposit.DepositDate.ToShortDateString();
                         if (!string.IsNullOrEmpty(msgStatus))
                             msgResultLine += " " + msgStatus;

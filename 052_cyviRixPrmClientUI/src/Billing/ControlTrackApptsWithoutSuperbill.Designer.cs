@@ -17,7 +17,6 @@ namespace cyviRix.Prm.Client.UI.Billing
 
 	using Prm.Client.UI.BaseControls;
 	using Prm.Client.UI.BaseControls.Find;
-    using Prm.Client.UI.BaseControls.Find.Qualifier;
 	using Prm.Client.UI.PrmGeneralControls;
 	using Prm.Client.UI.PrmGeneralControls.Find;
 	using Prm.Client.UI.PrmGeneralForms;
@@ -440,7 +439,7 @@ namespace cyviRix.Prm.Client.UI.Billing
                     if (appt != null && appt.VisitAppointment.Count > 0 && superbill != null)
                     {
                         superbill.VisitUid = appt.VisitAppointment[0].VisitUid;
-                        superbill.SynchronizeWithVisit();
+                        superbill.SynchronizeWithVisit(true, true);
                     }
 
                     if (superbill != null && superbill.IsComplete)

@@ -6,12 +6,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Collections;
 
-using Neo.ApplicationFramework.Interfaces;
 using Neo.Core;
 using Neo.Core.Qualifiers;
-using Neo.Core.Warnings;
-using Neo.ApplicationFramework.Controls;
-using Neo.ApplicationFramework.Qualifiers;
 
 using cyviRix.Framework;
 using cyviRix.Framework.Context;
@@ -20,7 +16,6 @@ using cyviRix.Framework.Service;
 using cyviRix.Framework.Util;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.BusinessObject.Interfaces;
-using cyviRix.Prm.BusinessObject.Business.Billing;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UI.PrmGeneralControls;

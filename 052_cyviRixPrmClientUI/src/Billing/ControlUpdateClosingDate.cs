@@ -8,7 +8,6 @@ using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.BusinessObject.NonEntityObjects.Financials;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.Filters.Financials;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.Audit;
 using FarPoint.Win.Spread;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Filters;

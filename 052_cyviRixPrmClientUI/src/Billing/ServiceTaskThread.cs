@@ -1,11 +1,10 @@
 using System;
 
 using Neo.Core;
-using cyviRix.Prm.Client.UI.BaseControls.Window.FormProcessingStatus;
+using static cyviRix.Prm.Client.UI.BaseControls.Window.FormProcessingStatus;
 
 using cyviRix.Framework.Context;
 using cyviRix.Framework.Interfaces;
-using FrameworkBO.Entity;
 using System.ServiceModel;
 using cyviRix.Framework.Service;
 using cyviRix.Framework.Net;

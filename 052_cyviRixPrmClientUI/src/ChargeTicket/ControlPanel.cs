@@ -10,7 +10,6 @@ using cyviRix.Prm.Client.UtilityLibrary;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Find.IMO;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Edit;
-using Neo.Framework.Mapping;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.BusinessObject.Interfaces;
 using cyviRix.Prm.Client.Data;
@@ -229,12 +228,12 @@ namespace cyviRix.Prm.Client.UI.ChargeTicket
     {
       // A copy is taken because rows are removed from the relation collection further down.
       List<IDiagnosis> dataObjectList = new List<IDiagnosis>();
-      foreach (IDiagnosis diagnosis in (EntityObjectCollection<RelDiagnosisPanelDiagnosis>)diagnosisPanel.RelDiagnosisPanelDiagnosisDiagnosisPanel)
+      foreach (IDiagnosis diagnosis in diagnosisPanel.RelDiagnosisPanelDiagnosisDiagnosisPanel)
       {
         dataObjectList.Add(diagnosis);
       }
       // This relies on findItems having been swapped for the diagnosis control in InitDOControl.
-      IList<IDiagnosis> selectedItems = ((PrmGeneralControls.Find.FindDiagnosis)findItems).SelectedDiagnoses;
+      IList<IDiagnosis> selectedItems = ((PrmGeneralControls.Find.IMO.MobileFindDiagnosis)findItems).SelectedDiagnoses;
       foreach (IDiagnosis newDiagnosis in selectedItems)
       {
         // An unmatched selection becomes a new relation row. A matched one only gets its

@@ -33,7 +33,7 @@ namespace cyviRix.Prm.Client.UI.Chiron
                     return false;
                 }
 
-                XmlElement settings = PrmApplication.ApplicationContext.CurrentUser.GetElement(@"IntegrationPartners/Partner[@Uid=""" + SystemGuid.ListIntegrationPartnerChironUid + @"""]");
+                XmlElement settings = PrmApplication.ApplicationContext.CurrentUser.GetElement(@"IntegrationPartners/Partner[@Uid=""" + SystemGuid.ListIntegrationPartnerChironUid + @"""]", false);
                 return prmProvider.UseTelemedicine && settings != null && settings.HasAttribute("AdditionalOutboundXml");
             }
         }
@@ -44,7 +44,7 @@ namespace cyviRix.Prm.Client.UI.Chiron
             if (IsUserEnabled(currentUser))
             {
                 // Retrieve credentials from the integration partner settings
-                XmlElement settings = currentUser.GetElement(@"IntegrationPartners/Partner[@Uid=""" + SystemGuid.ListIntegrationPartnerChironUid + @"""]");
+                XmlElement settings = currentUser.GetElement(@"IntegrationPartners/Partner[@Uid=""" + SystemGuid.ListIntegrationPartnerChironUid + @"""]", false);
                 // IsUserEnabled already required the element and attribute, but the attribute may
                 // still be empty.
                 string credentialsXml = settings.GetAttribute("AdditionalOutboundXml");
@@ -138,7 +138,7 @@ namespace cyviRix.Prm.Client.UI.Chiron
         {
             var chironRepo = new ChironRepository(chironCredentials.ClientId, chironCredentials.ClientSecret, chironCredentials.SSOUrl, chironCredentials.CorepointUrl, "TEST");
             var userGUID = PrmApplication.ApplicationContext.CurrentUser.CurrentUserUid.ToString();
-            var practiceGuid = PrmApplication.ApplicationContext.CurrentUser.GetPracticeSetting<Guid>(PracticeSettingsField.PracticeSettingsUid);
+            var practiceGuid = PrmApplication.ApplicationContext.CurrentUser.GetPracticeSetting<Guid>(PracticeSettingsField.PracticeSettingsUid.ToString());
             var result = chironRepo.GetProviders(practiceGuid.ToString(), userGUID);
             if (!result.hasError)
             {

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.BusinessObject.Message;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.Data;
 

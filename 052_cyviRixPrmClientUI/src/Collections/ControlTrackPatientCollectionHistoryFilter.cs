@@ -10,13 +10,9 @@ using System.Text;
 using System.Windows.Forms;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.UI.Common;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Find;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Misc;
-using cyviRix.Prm.Client.UI.PrmProcessingControls;
 using cyviRix.Prm.Client.UtilityLibrary;
-using cyviRix.Prm.Client.UtilityLibrary.PrmUtilities;
-using cyviRix.Prm.App.Interface.Enum;
 
 namespace cyviRix.Prm.Client.UI.Collections
 {
@@ -216,7 +212,7 @@ namespace cyviRix.Prm.Client.UI.Collections
                 string note = String.Empty;
                 // Cancelling the editor returns before any record is created and without searching
                 // again.
-                if (!PrmRtfNote.EditNote(this, "Collection Note", ctx, "ListGeneralNote", FormLoadDataUtil.GetXmlTableName(TableNameList.CollectionHistory), false, ref note))
+                if (!PrmRtfNote.EditNote(this, "Collection Note", ctx, "ListGeneralNote", "CollectionHistory", false, ref note))
                 {
                     return;
                 }

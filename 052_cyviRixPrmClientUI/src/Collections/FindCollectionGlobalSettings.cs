@@ -2,21 +2,15 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Neo.Core;
 using Neo.Framework;
-using Neo.Services;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.Data;
-using cyviRix.Prm.Client.BusinessControls.Find;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Misc;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Find;
-using cyviRix.Prm.Client.UI.PrmProcessingControls;
-using cyviRix.Prm.Client.UtilityLibrary.PrmUtilities;
 using cyviRix.Prm.Client.UtilityLibrary;
-using cyviRix.Prm.Client.UI.Common;
 using cyviRix.Prm.Client.UI.BaseControls.Find;
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.WebBrowser;
-using cyviRix.Prm.Client.Data.Orders;
 
 namespace cyviRix.Prm.Client.UI.Collections
 {

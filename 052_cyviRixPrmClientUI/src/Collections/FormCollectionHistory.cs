@@ -9,6 +9,7 @@ using Neo.Database;
 #endregion
 
 #region Using cyviRix.Prm
+using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.UtilityLibrary;
 using cyviRix.Prm.BusinessObject;

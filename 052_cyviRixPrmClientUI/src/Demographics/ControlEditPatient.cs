@@ -8,10 +8,8 @@ using Crownwood.DotNetMagic.Controls;
 using TabPage = Crownwood.DotNetMagic.Controls.TabPage;
 
 using Neo;
-using Neo.ApplicationFramework.Interfaces;
 using Neo.Core;
 using Neo.Database;
-using Neo.Security.Authentication;
 
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.Data;
@@ -21,7 +19,6 @@ using cyviRix.Prm.Client.UI.Attachments;
 using cyviRix.Prm.Client.UI.PrmGeneralControls;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Edit;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Misc;
-using cyviRix.Prm.Client.UI.PrmDynamicUI;
 using cyviRix.Prm.Client.UtilityLibrary;
 
 using cyviRix.Framework.Util;

@@ -263,6 +263,28 @@ namespace cyviRix.Prm.Client.UI.Desktop
             get { return entityList; }
         }
 
+        /// <summary>
+        /// The column the user chose in the sort setup (SortData) for this list, or empty.
+        /// </summary>
+        protected string SortColumn
+        {
+            get { return CurrentSort?.GetAttribute("column") ?? string.Empty; }
+        }
+
+        protected SortDirection SortDirection
+        {
+            get { return CurrentSort?.GetAttribute("sortdirection") == "Descending" ? SortDirection.Descending : SortDirection.Ascending; }
+        }
+
+        private XmlElement CurrentSort
+        {
+            get
+            {
+                XmlElement node = (XmlElement)xmlData.SelectSingleNode("//Sort");
+                return node != null && node.GetAttribute("listtype") == sortListType ? node : null;
+            }
+        }
+
         #region Event Handlers
 
         /// <summary>

@@ -15,12 +15,9 @@ using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.UI;
-using cyviRix.Prm.Client.UI.AlertsAndNotifications;
 using cyviRix.Prm.Client.UI.BaseControls;
 
-using cyviRix.HTMLSanitization;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.DocumentLinking;
-using cyviRix.Prm.Client.Data.PrmServiceSoap;
 
 namespace cyviRix.Prm.Client.UI.Desktop {
   #region Document Linking
@@ -155,6 +152,7 @@ namespace cyviRix.Prm.Client.UI.Desktop {
         entityList = ObjectContext.FetchEntityList("LoadDocumentLinkingDesktop", new object[] { "@documentLinkingFolderTypeUids", sb.ToString(), "@allFolders", this.radioButtonReviewAll.Checked, "@LockExistenceTime", ControlDocumentLinking.LockExistenceTime });
 
         base.RefreshData(refreshReasons);
+        _lastRefreshed = DateTime.Now;
 
         // Invoke runs UpdateLastRefresh on the thread that owns the handle and waits for it.
         Invoke(new MethodInvoker(UpdateLastRefresh));
@@ -183,6 +181,8 @@ namespace cyviRix.Prm.Client.UI.Desktop {
     }
 
     #region Background Methods
+    private DateTime _lastRefreshed;
+
     protected void UpdateLastRefresh() {
       this.labelLastRefreshTime.Text = "Last Refreshed: " + _lastRefreshed.ToString("MM/dd/yyyy hh:mm tt");
       this.labelLastRefreshTime.Visible = true;
@@ -352,7 +352,7 @@ namespace cyviRix.Prm.Client.UI.Desktop {
     /// <summary>
     /// Every request uses this accelerator type.
     /// </summary>
-    protected FrameworkBO.Util.Surescripts.Epa.AcceleratorTypes acceleratorType = FrameworkBO.Util.Surescripts.Epa.AcceleratorTypes.OpenFillOrder;
+    protected FrameworkBO.Util.Surescripts.Epa.AcceleratorTypes acceleratorType = FrameworkBO.Util.Surescripts.Epa.AcceleratorTypes.ePA;
 
     #region DesignerCode
     private System.ComponentModel.IContainer components;

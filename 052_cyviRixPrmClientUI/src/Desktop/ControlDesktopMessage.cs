@@ -17,6 +17,7 @@ using cyviRix.Prm.Client.UI.Messaging;
 using cyviRix.Prm.Client.UI.Print;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.Interfaces;
+using cyviRix.Prm.Client.UI.Mobile.RoutingClasses.AttachmentApproval;
 
 using Neo.Core;
 using Message = cyviRix.Prm.BusinessObject.Message;
@@ -34,7 +35,7 @@ namespace cyviRix.Prm.Client.UI.Desktop
 
 		private System.ComponentModel.IContainer components;
         protected FormDesktop formDesktop = null;
-        protected cyviRix.Framework.Exceptions.FilterSearchException filterSearchException = null;
+        protected FilterSearchException filterSearchException = null;
         private AttachmentApprovalMessageFilterUtility _attachmentApprovalFilterUtility = new AttachmentApprovalMessageFilterUtility();
 
 		public ControlDesktopMessage(Form parentForm, string data, int refreshInterval) : base(parentForm, data, refreshInterval)

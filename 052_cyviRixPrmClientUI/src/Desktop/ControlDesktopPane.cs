@@ -6,8 +6,6 @@ using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.UI.BaseControls;
 using Neo.Core;
-using Neo.Core.ObjectContext;
-using Prm.Client.UtilityLibrary.Helpers;
 
 namespace cyviRix.Prm.Client.UI.Desktop
 {
@@ -143,7 +141,7 @@ namespace cyviRix.Prm.Client.UI.Desktop
         {
             if (deskopControlUid != Guid.Empty)
             {
-                ListDesktopControl ldc = (ListDesktopControl)this.DataObject.Context.GetObjectFromTable("ListDesktopControl", deskopControlUid, null, LoadRules.Preferred);
+                ListDesktopControl ldc = (ListDesktopControl)this.DataObject.Context.GetObjectFromTable("ListDesktopControl", deskopControlUid, null, ObjectContext.LoadRules.Preferred);
                 if (ldc.MinRefreshInterval == 0)
                 {
                     radioDisabled.Checked = true;
@@ -177,7 +175,7 @@ namespace cyviRix.Prm.Client.UI.Desktop
             }
 
             Guid desktopGuid = find.SelectedGuid;
-            ListDesktopControl ldc = (ListDesktopControl)this.DataObject.Context.GetObjectFromTable("ListDesktopControl", desktopGuid, null, LoadRules.Preferred);
+            ListDesktopControl ldc = (ListDesktopControl)this.DataObject.Context.GetObjectFromTable("ListDesktopControl", desktopGuid, null, ObjectContext.LoadRules.Preferred);
             numeric.Value = ldc.RefreshInterval;
 
             this.SetRefreshInterval(desktopGuid, numeric, radioDisabled, radioRefresh);

@@ -6,6 +6,7 @@ namespace cyviRix.Prm.Client.UI.Desktop
     using System.Xml;
     using Neo.Core;
     using cyviRix.Prm.BusinessObject;
+    using cyviRix.Prm.Client.Data;
     using cyviRix.Prm.Client.UI.BaseControls;
     using cyviRix.Prm.Client.UI.BaseControls.Standard;
     using cyviRix.Prm.Client.Interfaces;

@@ -10,9 +10,7 @@ using cyviRix.Framework.Exceptions;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.Interfaces;
-using cyviRix.Prm.Client.Data.PrmServiceSoap;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.Ebilling;
 
 namespace cyviRix.Prm.Client.UI.Desktop {
   /// <summary>

@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using cyviRix.Prm.Client.Interfaces;
-using cyviRix.Prm.Client.UI.Mobile.BridgeEventListeners.OpenBridgeEvents.OpenBridgeEventDtos.UnsentPrescriptionEvents;
+using static cyviRix.Prm.Client.UI.Mobile.BridgeEventListeners.OpenBridgeEvents.OpenBridgeEventDtos.UnsentPrescriptionEvents;
 
 namespace cyviRix.Prm.Client.UI.Desktop
 {
@@ -21,11 +21,10 @@ namespace cyviRix.Prm.Client.UI.Desktop
             // The web view is scoped to the current user's id.
             controlWebBrowser.MobileRoutingParameters = new object[]{new OptionsDto
                 {
-                    UserPrmId = Data.PrmApplication.RuntimeContext.CurrentUserGuid,
+                    UserPrmId = cyviRix.Prm.Client.Data.PrmApplication.RuntimeContext.CurrentUserGuid,
                     IsPrmDesktop = true
                 }};
 
-            Modified = true;
             controlWebBrowser.Visible = true;
 
             // This check runs after the base constructor and the routing setup, so those have

@@ -15,7 +15,6 @@ using cyviRix.FrameworkBO.Util;
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.UI.Print;
 using Neo.Core;
-using cyviRix.Prm.Client.UI.User;
 
 namespace cyviRix.Prm.Client.UI.Desktop
 {

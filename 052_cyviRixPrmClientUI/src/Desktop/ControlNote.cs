@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Xml;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.Interfaces;
-using Neo.Core.ObjectContext;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UI.BaseControls;
 using System.ComponentModel;
@@ -178,7 +177,7 @@ namespace cyviRix.Prm.Client.UI.Desktop
         {
             if (this._findTextNoteFilter.SelectedGuid == Guid.Empty)
             {
-                this.entityList = EntityMapFactory.CreateEntityList<ViewVisitNote>();
+                this.entityList = Neo.Core.ObjectContext.EntityMapFactory.CreateEntityList<ViewVisitNote>();
 
                 //need referencee before getting unapproved/apporved notes below, set to 0
                 this.NotesCountAll = 0;

@@ -7,7 +7,6 @@ using Neo;
 using cyviRix.Prm.Client.Data;
 using System.Security;
 using cyviRix.Prm.Client.UI.BaseControls;
-using Neo.ApplicationFramework.Controls.BindingNavigation;
 using cyviRix.Prm.WebBrowser;
 
 namespace cyviRix.Prm.Client.UI.Desktop

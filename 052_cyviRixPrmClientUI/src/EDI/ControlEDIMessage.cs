@@ -12,13 +12,11 @@ using cyviRix.Framework.Util;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.UI.BaseControls.Classes;
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.UI;
 using cyviRix.Prm.Client.UI.PrmGeneralForms.Misc;
 using ApplicationServer.Interfaces;
 using Neo.Framework;
-using IApplicationContext = cyviRix.Prm.BusinessObject.Interfaces.IApplicationContext;
 
 namespace cyviRix.Prm.Client.UI.EDI
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using cyviRix.Prm.BusinessObject;
 using System.Xml.Linq;
-using cyviRix.Prm.Client.Utilities;
 using System.Xml;
 using System.IO;
 using Leadtools.Codecs;

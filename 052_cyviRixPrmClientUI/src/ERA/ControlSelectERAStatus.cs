@@ -1,13 +1,11 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using cyviRix.Prm.Client.Data.Manager;
 using Neo.Core;
 
 using System.Drawing;
 
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.UI.Common;
 using cyviRix.FrameworkBO.Services.Financials.Models;
 using System.Linq;
 

@@ -7,16 +7,15 @@ using System.IO;
 using System.Windows.Forms;
 using System.Xml;
 using cyviRix.FrameworkBO.TransactionPortal;
-using cyviRix.Prm.Client.Data.Manager;
 using Neo.Core;
 
 
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.FrameworkBO.MapperModel;
 using cyviRix.FrameworkBO.Services.Financials.Models;
 using cyviRix.FrameworkBO.Interfaces.ClientEndpoints;
+using cyviRix.FrameworkBO.Services.Financials.Interfaces;
 
 namespace cyviRix.Prm.Client.UI.ERA
 {
@@ -420,7 +419,7 @@ namespace cyviRix.Prm.Client.UI.ERA
 
                 if (!hideMessage)
                 {
-                    MessageBox.Show($"Got {Responses.Length} Responses");
+                    MessageBox.Show($"Got {Responses.Count} Responses");
                 }
 
             }

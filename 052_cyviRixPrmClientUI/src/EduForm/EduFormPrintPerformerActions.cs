@@ -103,7 +103,7 @@ namespace cyviRix.Prm.Client.UI.EduForm
                 if (!DoesEduFormHasContent(visitEduForm))
                     return null;
 
-                documentContentDto.ContentType = global::FrameworkBO.Util.AttachmentOutput.AttachmentTypeNormalizer.GetAttachmentType(visitEduForm.EduForm.Attachment);
+                documentContentDto.ContentType = Attachments.AttachmentTypeNormalizer.GetAttachmentType(visitEduForm.EduForm.Attachment);
                 documentContentDto.Content = null;
             }
 
@@ -167,7 +167,7 @@ namespace cyviRix.Prm.Client.UI.EduForm
             if (string.IsNullOrEmpty(documentContentDto.ContentType))
                 return null;
 
-            var contentType = global::FrameworkBO.Util.AttachmentOutput.AttachmentTypeNormalizer.GetNormalizedAttachmentType(documentContentDto.ContentType);
+            var contentType = Attachments.AttachmentTypeNormalizer.GetNormalizedAttachmentType(documentContentDto.ContentType);
             var attachmentUid = vef.EduForm?.AttachmentUid ?? Guid.Empty;
 
             Logger.InfoFormat("EduForm Priniting - contentType {0} VisitEduFormUid {1} AttachmentUid {2}", contentType, vef.VisitEduFormUid, attachmentUid);
@@ -247,7 +247,7 @@ namespace cyviRix.Prm.Client.UI.EduForm
                 return false;
             }
 
-            return global::FrameworkBO.Util.AttachmentOutput.AttachmentTypeNormalizer.IsImageTypeAttachment(attachment.FileNameWithExtension);
+            return Attachments.AttachmentTypeNormalizer.IsImageTypeAttachment(attachment.FileNameWithExtension);
         }
 
         private bool DoesEduFormHasContent(VisitEduForm vef)

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
+using AppService.Frameworks.Core.Extensions;
 using cyviRix.Framework.Util;
 using cyviRix.FrameworkBO.Interfaces.ClientEndpoints;
 using cyviRix.FrameworkBO.Services.Email.Models;

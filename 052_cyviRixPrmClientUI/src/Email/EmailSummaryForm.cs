@@ -176,7 +176,7 @@ namespace cyviRix.Prm.Client.UI.Email
         }
         private void CallSyncList()
         {
-            var data = emailClientEndpoint.ReadBlockStatusAll(FrameworkBO.Interfaces.ClientEndpoints.BlockStatusSourceEnum.SendGridSync);
+            var data = emailClientEndpoint.ReadBlockStatusAll(FrameworkBO.Services.Email.Models.BlockStatusSourceEnum.SendGridSync);
         }
 
         private void RefreshEmailList()

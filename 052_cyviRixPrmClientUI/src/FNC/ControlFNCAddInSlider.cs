@@ -8,13 +8,10 @@ using System.Windows.Forms;
 using System.Xml;
 using System.Xml.Linq;
 
-using cyviRix.BackgroundJobProcessor;
 using cyviRix.Framework.Xml;
 using cyviRix.Framework.NeoWrapper;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.Client.Data.FNCAddIn;
-using cyviRix.Prm.Client.Data.Launch;
-using cyviRix.Prm.Client.Data.WeightCalculator;
+using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.UI.BaseControls;
 

@@ -12,26 +12,22 @@ using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.FNC;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.NoteProcessor;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Observation;
 using cyviRix.Prm.Client.UtilityLibrary;
 using cyviRix.FrameworkBO.Interfaces.FollowUp;
 using cyviRix.Prm.Client.Interfaces.Mobile;
 using Neo.Core;
 using Neo.Database;
-using RdlEngine;
 using Neo.Framework;
 using Neo.Core.Util;
 using cyviRix.Framework.NeoWrapper;
 using cyviRix.Framework.Events;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.NoteEvents;
 using System.Xml;
 using Prm.Client.UtilityLibrary;
-using cyviRix.Framework.HtmlUtility;
 
 namespace cyviRix.Prm.Client.UI.FNC
 {
-    public partial class ControlNoteBase : PrmDOUserControl, IControlEditAsync, IControlViewAsync, IControlView, IFNCParent, IWin32Window, IControlConfiguration, IFormSwitchControl, IVisit, IControlHelp, IControlVoice, IFormTitle, IControlFollowUpContainer
+    public partial class ControlNoteBase : PrmDOUserControl, IControlEditAsync, IControlViewAsync, IControlView, IFNCParent, IWin32Window, IControlConfiguration, IFormSwitchControl, cyviRix.Prm.Client.Interfaces.IVisit, IControlHelp, IControlVoice, IFormTitle, IControlFollowUpContainer
     {
         private SaveFNCUtil _saveFNCUtil;
         private FNCTabPage pageCase;

@@ -10,46 +10,24 @@ using cyviRix.Framework;
 using cyviRix.Framework.Exceptions;
 using cyviRix.Framework.Xml;
 using cyviRix.FrameworkBO;
-using cyviRix.FrameworkBO.BusinessObject;
-using cyviRix.FrameworkBO.DataExchange.PrmToHHHHClient;
 using cyviRix.FrameworkBO.Interfaces;
-using cyviRix.FrameworkBO.Interfaces.Clearinghouse;
 using cyviRix.FrameworkBO.Interfaces.FollowUp;
 using cyviRix.FrameworkBO.Rx;
-using cyviRix.FrameworkBO.WebService;
-using cyviRix.PQRSUtil;
 using cyviRix.Prm;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.BusinessObject.Chart;
-using cyviRix.Prm.BusinessObject.Chart.FNC;
-using cyviRix.Prm.BusinessObject.Health;
 using cyviRix.Prm.BusinessObject.Interfaces;
 using cyviRix.Prm.Client.Data;
-using cyviRix.Prm.Client.Data.Interfaces;
-using cyviRix.Prm.Client.EDISubmission;
-using cyviRix.Prm.Client.EDISubmission.DataStructures;
-using cyviRix.Prm.Client.EP;
-using cyviRix.Prm.Client.FormLibrary;
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.Interfaces.Mobile;
-using cyviRix.Prm.Client.Integration;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.UI.Dialog;
 using cyviRix.Prm.Client.UI.Mobile;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.FNC;
 using cyviRix.Prm.Client.UI.PrmGeneralForms.FNC;
-using cyviRix.Prm.Client.UI.PrmGeneralForms.Orders;
-using cyviRix.Prm.Client.UI.PrmGeneralForms.Worklist;
-using cyviRix.Prm.Client.UI.PrmGeneralGraphicControls;
-using cyviRix.Prm.Client.UI.Reports;
 using Leadtools.Codecs;
 using Leadtools.Dicom;
-using MatchingSystem.Helpers;
-using ObleFen.Prm.MobileIntegration;
 using Microsoft.Win32;
 using Neo.Core;
 using Neo.Framework;
-using SonicLicense;
 using StructureMap;
 using System;
 using System.Collections;
@@ -72,11 +50,7 @@ using System.Windows.Forms;
 using System.Xml;
 using System.Xml.Linq;
 using System.Xml.XPath;
-using static cyviRix.Prm.Client.EDISubmission.Statics;
-using static cyviRix.Prm.Client.UI.FNC.ClinicalSupport;
 ///declare alias 
-using Application = cyviRix.Prm.Client.UI.BaseControls.Application;
-using XText = cyviRix.Framework.Xml.XText;
 using MessageBox = System.Windows.Forms.MessageBox;
 
 namespace cyviRix.Prm.Client.UI.FNC
@@ -84,7 +58,7 @@ namespace cyviRix.Prm.Client.UI.FNC
     /// <summary>
     /// Base class for implementing logic for Note.
     /// </summary>
-    public partial class ControlNoteBase : PrmDOUserControl, IControlEditAsync, IControlViewAsync, IFNCParent, IControlConfiguration, IFormSwitchControl, IVisit, IControlHelp, IControlVoice, IFormTitle, IControlFollowUpContainer
+    public partial class ControlNoteBase : PrmDOUserControl, IControlEditAsync, IControlViewAsync, IFNCParent, IControlConfiguration, IFormSwitchControl, cyviRix.Prm.Client.Interfaces.IVisit, IControlHelp, IControlVoice, IFormTitle, IControlFollowUpContainer
     {
         #region Protected Methods
 

@@ -8,56 +8,16 @@ using System.Threading.Tasks;
 using System.Web;
 using System.Windows.Forms;
 
-using Framework.LogService;
 
 using cyviRix.Framework.NeoWrapper;
-using cyviRix.Framework.Log;
-using cyviRix.Oasis.OasisCommon;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.BusinessObject.RestRequestManager;
-using cyviRix.Prm.BusinessObjectData.StoredProcedure;
 using cyviRix.Prm.Client.Data;
-using cyviRix.Prm.Client.Data.Launch;
-using cyviRix.Prm.Client.Data.WeightCalculator;
-using cyviRix.Prm.Client.Data.WorkQueue;
 using cyviRix.Prm.Client.Interfaces;
-using cyviRix.Prm.Client.UI.Analytics.Charting;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.UI.BaseControls.Hl7;
-using cyviRix.Prm.Client.UI.BaseControls.Script;
 using cyviRix.Prm.Client.UI.BaseControls.Voice;
-using cyviRix.Prm.Client.UI.ClientAnalysis.WorkQueue;
-using cyviRix.Prm.Client.UI.DataEditing;
-using cyviRix.Prm.Client.UI.FNC.Dx;
-using cyviRix.Prm.Client.UI.FNC.Med;
-using cyviRix.Prm.Client.UI.Hs;
 using cyviRix.Prm.Client.UI.Kdb;
-using cyviRix.Prm.Client.UI.Microsoft.Office.Interop.Word;
 using cyviRix.Prm.Client.UI.PrmGeneralForms;
-using cyviRix.Prm.Client.UI.PrmGeneralForms.Authentication;
-using cyviRix.Prm.Client.UI.PrmGeneralForms.Authorization;
-using cyviRix.Prm.Client.UI.PrmGeneralForms.Beacon;
-using cyviRix.Prm.Client.UI.PrmGeneralForms.Data;
 using cyviRix.Prm.Client.UI.PrmGeneralForms.FNC;
-using cyviRix.Prm.Client.UI.PrmGeneralForms.KSR;
-using cyviRix.Prm.Client.UI.PrmGeneralForms.ePrescribing;
-using cyviRix.Prm.Client.UI.PrmGeneralForms.ePrescribing.MedicationOperation;
-using cyviRix.Prm.Client.UI.PrmGeneralForms.Media;
-using cyviRix.Prm.Client.UI.PrmGeneralForms.Notification;
-using cyviRix.Prm.Client.UI.PrmGeneralForms.PCR;
-using cyviRix.Prm.Client.UI.PrmGeneralForms.Registration;
-using cyviRix.Prm.Client.UI.PrmGeneralForms.Rehab;
-using cyviRix.Prm.Client.UI.PrmGeneralForms.SH;
-using cyviRix.Prm.Client.UI.PrmGeneralForms.Scanning;
-using cyviRix.Prm.Client.UI.PrmGeneralForms.UserAdmin;
-using cyviRix.Prm.Client.UI.Sfd;
-using cyviRix.Prm.Client.UI.SH;
-using cyviRix.Prm.Client.UI.Weight;
-using cyviRix.Prm.Client.UI.Wfk.Document;
-using cyviRix.Prm.Extender.PrmAccessAdapter;
-using cyviRix.Prm.HL7;
-using cyviRix.Prm.Report;
-using cyviRix.Prm.Utility.SharedLibrary;
 
 using Leadtools.Dicom;
 
@@ -65,11 +25,8 @@ using Neo;
 using Neo.Core;
 using Neo.Database;
 using Neo.Framework;
-using Neo.Framework.Common;
 
-using PCESClient.Services;
 
-using Prm.Client.Sds;
 using Prm.Client.UtilityLibrary;
 
 using ApplicationServer.Interfaces;

@@ -10,16 +10,10 @@ using System.Security.Cryptography;
 using System.Xml;
 
 using Framework.Activation;
-using Framework.Data;
-using Framework.DomainService;
 
 using AppService.Core;
 
 using Neo.Core;
-using Neo.Core.DomainService;
-using Neo.Core.DomainService.ApplicationServer;
-using Neo.Core.Exceptions;
-using Neo.Core.Extensions;
 using Neo.Core.Util;
 
 using cyviRix.Prm.BusinessObject;
@@ -27,7 +21,6 @@ using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.UI.BaseControls.Voice;
-using cyviRix.Prm.Client.UI.PrmDOGeneralListControls;
 using cyviRix.Prm.Client.UI.PrmGeneralControls;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.FNC;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Misc;
@@ -35,22 +28,14 @@ using cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.JalvoTec;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.Voice;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.Vim;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Edit;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.Queue;
 using cyviRix.Prm.Client.UI.PrmGeneralForms.Misc;
-using cyviRix.Prm.Client.UI.PrmGeneralForms.Event;
 using cyviRix.Framework.Events;
 using cyviRix.Framework.Util;
-using cyviRix.Framework.Util.Logging;
+using static cyviRix.Framework.Util.Logging;
 using cyviRix.Framework.Xml;
-using cyviRix.Prm.Utility;
-using cyviRix.Prm.Reporting;
-using cyviRix.Prm.CommonServices;
 using cyviRix.FrameworkBO;
 using cyviRix.FrameworkBO.Util;
 using cyviRix.Framework.Exceptions;
-using cyviRix.FrameworkBO.Util.IntegrationPartners.JalvoTec;
-using cyviRix.FrameworkBO.Util.Insurance;
-using cyviRix.FrameworkBO.DataAccess;
 
 namespace cyviRix.Prm.Client.UI.FNC {
     public partial class ControlNoteBase : PrmDOUserControl, IControlEditAsync, IControlViewAsync, IControlView, IFNCParent, IWin32Window, IControlConfiguration, IFormSwitchControl, IVisit, IControlHelp, IControlVoice, IFormTitle, cyviRix.FrameworkBO.Interfaces.FollowUp.IControlFollowUpContainer {
@@ -169,7 +154,7 @@ namespace cyviRix.Prm.Client.UI.FNC {
             buttonClearAll = new PrmToolStripButton("buttonClearAll", "Clear All", "Clear All", buttonClearAll_Click, PrmApplication.ApplicationContext.MenuToolbarImageList.Images[23]);
             this.buttonClearAll.DisplayStyle = ToolStripItemDisplayStyle.Image;
             // Clear All is hidden, not removed, when the user lacks the "inactiveclearall" access.
-            if (!PrmApplication.ApplicationContext.SecurityAccessControl.ValidateAllowAccess(this, "inactiveclearall", true))
+            if (!PrmApplication.ApplicationContext.SecurityAccessControl.ValidateAllowAccess(this.FindForm(), "inactiveclearall", true))
                 this.buttonClearAll.Visible = false;
             //---MFU buttonMFU
             var buttonMFU = new PrmToolStripButton("buttonMFU", "Most Frequently Used", "Most Frequently Used", this.buttonMFU_Click, (Image)ResourceLoader.GetEmbeddedResourceImage("cyviRix.Prm.Client.Data.ImageList.mfu.png", "cyviRix.Prm.Client.Data"));

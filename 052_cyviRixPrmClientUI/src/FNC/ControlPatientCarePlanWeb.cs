@@ -197,7 +197,7 @@ namespace cyviRix.Prm.Client.UI.FNC
 
         private static bool IsUserAllowedToShow(IWin32Window owner)
         {
-            if (!PrmApplication.ApplicationContext.SecurityAccessControl.ValidateAllowAccess(owner, "ClinicalInformation;FNC"))
+            if (!PrmApplication.ApplicationContext.SecurityAccessControl.ValidateAllowAccess(owner as Form, "ClinicalInformation;FNC"))
             {
                 return false;
             }

@@ -6,7 +6,6 @@ using Crownwood.DotNetMagic.Docking;
 using log4net;
 using Neo.Framework;
 
-using FrameworkClient = cyviRix.Framework.Client;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.UI.BaseControls;

@@ -3,13 +3,11 @@ using System;
 using log4net;
 
 using Neo.Framework;
-using FrameworkClient = cyviRix.Framework.Client;
 
 using cyviRix.Framework.NeoWrapper;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.Interfaces;
-using cyviRix.Prm.Client.UI.Events;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.FNC;
 

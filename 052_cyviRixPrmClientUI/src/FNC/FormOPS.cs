@@ -8,8 +8,9 @@ using System.Text;
 using System.Windows.Forms;
 using FrameworkBO.FormattingTemplates;
 using cyviRix.Framework.Exceptions;
-using cyviRix.Framework.Util.Logging;
+using static cyviRix.Framework.Util.Logging;
 using cyviRix.FrameworkBO.Interfaces;
+using cyviRix.Prm.Client.UI.Forms.Templates;
 using cyviRix.FrameworkBO.Util.DisclosureReason;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.BusinessObject.Interfaces;
@@ -29,7 +30,6 @@ using Neo.Core;
 using Neo.Core.Qualifiers;
 using Neo.Framework;
 using TXTextControl;
-using WebBrowser;
 
 namespace cyviRix.Prm.Client.UI.FNC
 {
@@ -48,7 +48,7 @@ namespace cyviRix.Prm.Client.UI.FNC
         private Guid _AppointmentUid = Guid.Empty;
         private bool _bMainMenu = true;
         private OPSToolbar toolBarOPS;
-        private static ILog logger = MyLogger.GetLogger();
+        private static ILog logger = MyLogger;
         private PrmToolStrip incompleteVisitsToolStrip;
         private VisitNote _visitNote;
 
@@ -105,7 +105,7 @@ namespace cyviRix.Prm.Client.UI.FNC
             PatientUid = myPatientUid;
             SetDataObject(_dataobject);
             this._ProviderUid = PrmApplication.RuntimeContext.CurrentProviderGuid;
-            this.FormSwitchName = "FormOPS-" + _patientUid.ToString();
+            this.FormSwitchName = "FormOPS-" + PatientUid.ToString();
         }
 
         /// <summary>
@@ -424,11 +424,11 @@ namespace cyviRix.Prm.Client.UI.FNC
                     // When a visit note is given, the report is built for that note. Either
                     // overload writes the markup into the builder, and that builder is what gets
                     // displayed.
-                    ops = op.CreateOPSReport(this._ProviderUid, _patientUid, sb, true, this._visitNote);
+                    ops = op.CreateOPSReport(this._ProviderUid, PatientUid, sb, true, this._visitNote);
                 }
                 else
                 {
-                    ops = op.CreateOPSReport(this._ProviderUid, this._patientUid, sb, true);
+                    ops = op.CreateOPSReport(this._ProviderUid, this.PatientUid, sb, true);
                 }
 
                 Console.WriteLine("Creating OPS Report {0} milliseconds", sw_code.ElapsedMilliseconds.ToString());
@@ -475,12 +475,12 @@ namespace cyviRix.Prm.Client.UI.FNC
             ViewFindVisitFactory fac = new ViewFindVisitFactory(this.ObjectContext);
             this.toolBarOPS.FindVisitDate.FindTableName = "ViewFindVisit";
             this.toolBarOPS.FindVisitDate.ColumnName = "VisitDate";
-            this.toolBarOPS.FindVisitDate.ControlContext.Add("PatientUid", _patientUid);
+            this.toolBarOPS.FindVisitDate.ControlContext.Add("PatientUid", PatientUid);
             this.SetVisitViewingOptions();
 
             // Every visit of the patient is listed. The visit type filter applies to the find
             // control, not to this menu list.
-            IEntityObjectList<ViewFindVisit> list = fac.Find("PatientUid = {0}", _patientUid);
+            IEntityObjectList<ViewFindVisit> list = fac.Find("PatientUid = {0}", PatientUid);
             foreach (ViewFindVisit v in list)
             {
                 text = string.Format(this.DSNull(v.VisitDate), "mm/dd/yyyy");
@@ -527,7 +527,7 @@ namespace cyviRix.Prm.Client.UI.FNC
             // for this patient.
             this.controlSelectGraphicNote.EnforceVisitSecurity = true;
             this.controlSelectGraphicNote.SetChartAccessUtilitiesObject = this._cau;
-            this.controlSelectGraphicNote.InitData(this.ObjectContext, UDFAttachmentGroup.AttachmentContextTypes.Visit, this._patientUid, null);
+            this.controlSelectGraphicNote.InitData(this.ObjectContext, UDFAttachmentGroup.AttachmentContextTypes.Visit, this.PatientUid, null);
             this.controlSelectGraphicNote.LoadDataAndUI();
         }
 
@@ -602,7 +602,7 @@ namespace cyviRix.Prm.Client.UI.FNC
             // At most five incomplete visits are fetched, newest first.
             FetchSpecification fs = new FetchSpecification(fac.EntityMap, null, 5);
             var qualifier = new DynamicQualifier();
-            qualifier.AppendCondition("PatientUid", this._patientUid);
+            qualifier.AppendCondition("PatientUid", this.PatientUid);
             qualifier.AppendCondition("IsCompleted", false);
             // Unless the provider includes private visits, only lab, refill and untyped visits
             // qualify. The null entry is what lets visits with no type through.
@@ -752,7 +752,7 @@ namespace cyviRix.Prm.Client.UI.FNC
                 // A restricted visit is opened only for users in the emergency chart access group,
                 // and only after the grant succeeds and is logged. Everyone else is refused with a
                 // message.
-                if (this._cau.IsRestrictedVisitUid(VisitUid))
+                if (((cyviRix.Prm.Client.Interfaces.IChartAccessUtilities)this._cau).IsRestrictedVisitUid(VisitUid))
                 {
                     // if the visit is restricted and the user is in the emergency patient access
                     // group, then grant access to the patient at this point.
@@ -761,7 +761,7 @@ namespace cyviRix.Prm.Client.UI.FNC
                         // instead, we will log the access and allow it...
                         this.SetStatusText("Checking restricted visit note access...");
                         // A failed grant leaves the flag false, and the visit is not opened.
-                        patientAccessGranted = this._cau.GrantAccessToPatient(_patientUid);
+                        patientAccessGranted = this._cau.GrantAccessToPatient(PatientUid);
                         if (patientAccessGranted)
                         {
                             this.SetStatusText("Access granted to restricted visits.  Opening Full Note Composer.");
@@ -776,7 +776,7 @@ namespace cyviRix.Prm.Client.UI.FNC
                 {
                     // The composer opens first and this window closes afterwards. The one-second
                     // pause gives the composer time to start before this form goes away.
-                    MainMenu.OpenFullNoteComposer(this, this._patientUid, this._ProviderUid, this._AppointmentUid, VisitUid, this._ClinicCenterUid, clinicalNoteTypeUid);
+                    MainMenu.OpenFullNoteComposer(this, this.PatientUid, this._ProviderUid, this._AppointmentUid, VisitUid, this._ClinicCenterUid, clinicalNoteTypeUid);
                     System.Threading.Thread.Sleep(1000);
                     this.Close();
                 }
@@ -798,8 +798,8 @@ namespace cyviRix.Prm.Client.UI.FNC
                     // After the options change, the caption, the summary and the visit filter are
                     // all rebuilt, so they show the new settings.
                     PatientFactory p2 = new PatientFactory(this.ObjectContext);
-                    Patient pp = p2.FindObject(_patientUid);
-                    this.ResetCaption(_patientUid, pp.Caption);
+                    Patient pp = p2.FindObject(PatientUid);
+                    this.ResetCaption(PatientUid, pp.Caption);
                     this.statusLabelText.Text = "loading one page summary...";
                     read_patient_summary();
                     this.SetVisitViewingOptions();
@@ -1039,7 +1039,7 @@ namespace cyviRix.Prm.Client.UI.FNC
                     headerTemplate.ParseTemplateParameters();
 
                     // interpret header
-                    textInterpreter.InterpretHeader(headerTemplate, _patientUid, tx, headerTemplate.PageNumberLocation, headerTemplate.PageNumberStyle, headerTemplate.SuppressLogo, null, null);
+                    textInterpreter.InterpretHeader(headerTemplate, PatientUid, tx, headerTemplate.PageNumberLocation, headerTemplate.PageNumberStyle, headerTemplate.SuppressLogo, null, null);
                         // When the header template is marked as a clinical summary, printing waits
                         // on the disclosure-reason dialog. Cancelling that dialog prints nothing
                         // and writes no audit. Any other template prints straight away.
@@ -1198,15 +1198,15 @@ namespace cyviRix.Prm.Client.UI.FNC
         {
             // Chart access rules are loaded per patient, so a patient id is required. An empty id
             // throws instead of quietly skipping the restriction checks.
-            if (this._patientUid == System.Guid.Empty)
+            if (this.PatientUid == System.Guid.Empty)
             {
                 throw new System.ApplicationException("FormOPS.InitializeChartAccessObject has thrown an exception.  PatientUid is not defined.");
             }
             this._cau = PrmApplication.ApplicationContext.DependencyService.GetInstance<IPrmChartAccessUtilities>();
-            this._cau.LoadRestrictedUidLists(this._patientUid);
+            this._cau.LoadRestrictedUidLists(this.PatientUid);
             PatientFactory p2 = new PatientFactory(this.ObjectContext);
-            Patient pp = p2.FindObject(_patientUid);
-            this.ResetCaption(_patientUid, pp.Caption);
+            Patient pp = p2.FindObject(PatientUid);
+            this.ResetCaption(PatientUid, pp.Caption);
         }
 
         /// <summary>

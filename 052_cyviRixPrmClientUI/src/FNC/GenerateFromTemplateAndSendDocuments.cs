@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using Neo.Core;
 using cyviRix.FrameworkBO.Util.DisclosureReason;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.BusinessObject.ViewFindFormattingModelCDA;
+using static cyviRix.Prm.BusinessObject.ViewFindFormattingModelCDA;
 
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UI.PrmGeneralControls;

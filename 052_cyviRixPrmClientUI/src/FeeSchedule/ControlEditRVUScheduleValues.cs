@@ -306,7 +306,7 @@ namespace cyviRix.Prm.Client.UI.FeeSchedule
         }
         void _spread_DataObjectSaved(object sender, PrmSpreadSingleSheetDataTemplate<IEntityObject>.DataObjectEventArgs e)
         {
-            _formEdit.AcceptButton.Enabled = true;
+            ((Control)_formEdit.AcceptButton).Enabled = true;
         }
 
         private void _checkBoxShowInactive_CheckedChanged(object sender, EventArgs e)

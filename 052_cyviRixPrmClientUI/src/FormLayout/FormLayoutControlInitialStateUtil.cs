@@ -44,7 +44,7 @@ namespace cyviRix.Prm.Client.UI.FormLayout
             {
                 // A matching container such as PrmGroupBox is added before its nested matches,
                 // which are still collected below.
-                if (control is PrmCheckBox || control is FindTextControl ||control is ControlProcedureUnits || control is FindDiagnosis || control is PrmGroupBox
+                if (control is PrmCheckBox || control is FindTextControl ||control is ControlProcedureUnits || control is PrmGeneralControls.Find.IMO.MobileFindDiagnosis || control is PrmGroupBox
                     ||control is PrmRadioButton || control is PrmTextBox)
                 {
                     controls.Add(control);

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using AppService.Core.EntityModel.Modules.Patients;
 using AppService.Core.Models.IntegrationPartners;
 using Neo.Core;
 using cyviRix.Prm.BusinessObject;

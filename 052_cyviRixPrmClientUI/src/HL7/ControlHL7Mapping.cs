@@ -16,7 +16,7 @@ namespace cyviRix.Prm.Client.UI.HL7 {
         private System.ComponentModel.Container components;
         private ObjectContext objectContext;
         private string findTableName;
-        private cyviRix.Framework.Xml.XmlLib xmlFindTableMappings;
+        private cyviRix.Prm.Client.UtilityLibrary.XmlDoc xmlFindTableMappings;
         private IReadXmlFindAttributes findAttributes;
 
         protected ControlHL7Mapping() {
@@ -25,9 +25,9 @@ namespace cyviRix.Prm.Client.UI.HL7 {
         }
 
         /// <summary>
-        /// The mapping document is shared, so SaveData edits the caller's XmlLib in place.
+        /// The mapping document is shared, so SaveData edits the caller's XmlDoc in place.
         /// </summary>
-        public ControlHL7Mapping(ObjectContext objectContext, string findTableName, cyviRix.Framework.Xml.XmlLib xmlFindTableMappings)
+        public ControlHL7Mapping(ObjectContext objectContext, string findTableName, cyviRix.Prm.Client.UtilityLibrary.XmlDoc xmlFindTableMappings)
             : this() {
             this.objectContext = objectContext;
             this.findTableName = findTableName;
@@ -101,7 +101,7 @@ namespace cyviRix.Prm.Client.UI.HL7 {
         /// the document. Always returns true.
         /// </summary>
         public override bool SaveData(bool bBypassRequiredCheck) {
-            XmlElement xmlTable = (XmlElement)xmlFindTableMappings.GetNode(findTableName);
+            XmlElement xmlTable = xmlFindTableMappings.GetRootNode()[findTableName];
             if (xmlTable != null) {
                 xmlFindTableMappings.GetRootNode().RemoveChild(xmlTable);
             }
@@ -146,7 +146,7 @@ namespace cyviRix.Prm.Client.UI.HL7 {
 
         #region Generic Method
         protected string GetMappedValue(Guid uid) {
-            XmlElement xmlTable = (XmlElement)xmlFindTableMappings.GetNode(findTableName);
+            XmlElement xmlTable = xmlFindTableMappings.GetRootNode()[findTableName];
             if (xmlTable == null) return null;
 
             // The Guid's default "D" format contains no quotes, so the XPath literal stays well

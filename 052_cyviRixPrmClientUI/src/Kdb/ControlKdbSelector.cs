@@ -4,19 +4,15 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Crownwood.DotNetMagic.Docking;
-using DataObjects;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.BusinessObject.Interfaces;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.UI.Pad;
 using cyviRix.Prm.Client.UtilityLibrary;
 using Neo;
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Windows;
 using cyviRix.Framework.NeoWrapper;
-using PluginFrameWork;
 using cyviRix.Prm.Client.Interfaces;
 using FrameworkBO.Util;
 using System.Collections.Generic;
@@ -447,7 +443,7 @@ namespace cyviRix.Prm.Client.UI.Kdb
 				}
 				filename = dlg.FileName;
 			}
-			var formSpinningProgress = new FormSpinningProgress((ParentForm != null) ? (IWin32Window)ParentForm : this);
+			var formSpinningProgress = new FormSpinningProgress((ParentForm != null) ? (IWin32Window)ParentForm : this, false);
 			formSpinningProgress.Start(this, "ExportXml", KdbItem, filename, eo);
 		}
 
@@ -476,7 +472,7 @@ namespace cyviRix.Prm.Client.UI.Kdb
 				MessageBox.Show("The file was not a valid XML file and could not be loaded. " + ex.Message);
 				return;
 			}
-			var formSpinningProgress = new FormSpinningProgress((ParentForm != null) ? (IWin32Window)ParentForm : this);
+			var formSpinningProgress = new FormSpinningProgress((ParentForm != null) ? (IWin32Window)ParentForm : this, false);
 			formSpinningProgress.Start(this, "ImportXml", document, objectContextCache, defaultData);
 		}
 
@@ -988,7 +984,7 @@ namespace cyviRix.Prm.Client.UI.Kdb
 			}
 			foreach (var item in parentItem.Children)
 			{
-				DeleteOverride(item, clinicCenterUid, providerUid);
+				DeleteOverride((IKdb)item, clinicCenterUid, providerUid);
 			}
 		}
 

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using Neo.Core;
 
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.BusinessObject.KdbUtilities;
+using static cyviRix.Prm.BusinessObject.KdbUtilities;
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UI.BaseControls;
@@ -71,7 +71,7 @@ namespace cyviRix.Prm.Client.UI.Kdb
 			var historyGroup = new ListHistoryGroupFactory(this.objectContextCache).FindObject(historyGroupUid);
 			// && binds tighter than ||, so the null check guards only the ClassTypeID test. An
 			// empty uid also takes this read-only branch and just clears both lists.
-			if (historyGroup != null && historyGroup.ClassTypeID == (int)ClassType.QuestionnaireHistoryGroup || // ListHistoryGroup can be QuestionnaireHistoryGroup
+			if (historyGroup != null && historyGroup.ClassTypeID == (int)ListHistoryGroup.ClassType.QuestionnaireHistoryGroup || // ListHistoryGroup can be QuestionnaireHistoryGroup
 				historyGroupUid == Guid.Empty ||
 				historyGroupUid == SystemGuid.HistoryGroupMedicationHistory ||
 				historyGroupUid == SystemGuid.HistoryGroupFlowsheet ||

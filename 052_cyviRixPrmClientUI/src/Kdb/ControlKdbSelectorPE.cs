@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Neo.Core;
-using Neo.Core.Schema;
 
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.Data;

@@ -11,6 +11,7 @@ using cyviRix.FrameworkBO.Interfaces.FacilityPortal;
 using cyviRix.Prm.Client.UI.BL;
 using cyviRix.Prm.Client.Data;
 using System.Text;
+using AppService.Core.Services.Users;
 
 namespace cyviRix.Prm.Client.UI.Messaging
 {

@@ -29,7 +29,7 @@ namespace cyviRix.Prm.Client.UI.Messaging
         private void InitializeComponent()
         {
             this.splitter = new cyviRix.Prm.Client.UI.BaseControls.Standard.PrmSplitContainer();
-            this.controlMessageHeader = new cyviRix.Prm.Client.UI.Messaging.ControlMessageHeader();
+            this.controlMessageHeader = new cyviRix.Prm.Client.UI.Messaging.ControlMessage();
             this.tabControl = new cyviRix.Prm.Client.UI.BaseControls.PrmTabControl();
             this.splitter.Panel1.SuspendLayout();
             this.splitter.Panel2.SuspendLayout();
@@ -107,7 +107,7 @@ namespace cyviRix.Prm.Client.UI.Messaging
         #endregion
 
         private cyviRix.Prm.Client.UI.BaseControls.Standard.PrmSplitContainer splitter;
-        private ControlMessageHeader controlMessageHeader;
+        private ControlMessage controlMessageHeader;
         private cyviRix.Prm.Client.UI.BaseControls.PrmTabControl tabControl;
     }
 }

@@ -92,12 +92,12 @@ namespace cyviRix.Prm.Client.UI.Messaging
         {
             ListMessageType _mt = objectContext.GetObjectFromTable<ListMessageType>(messageTypeUid);
             // An empty HeaderAQN falls back to the default header type; any other name must
-            // resolve to a ControlMessageHeader.
+            // resolve to a ControlMessage.
             string _controlClassName = String.IsNullOrEmpty(_mt.HeaderAQN)
-                ? "cyviRix.Prm.Client.UI.Messaging.ControlMessageHeader"
+                ? "cyviRix.Prm.Client.UI.Messaging.ControlMessage"
                 : _mt.HeaderAQN;
 
-            var _controlMessageHeader = TypeResolver.CreateInstance<ControlMessageHeader>(_controlClassName);
+            var _controlMessageHeader = TypeResolver.CreateInstance<ControlMessage>(_controlClassName);
 
             _controlMessageHeader.Dock = DockStyle.Fill;
 

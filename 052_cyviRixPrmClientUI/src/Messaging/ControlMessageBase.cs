@@ -30,7 +30,7 @@ namespace cyviRix.Prm.Client.UI.Messaging
 		protected FindTextControl _findMessageSubType;
 		protected FindTextControl _findUrgency;
 		protected FindTextControl _findViewUserPrmUserGroup;
-		protected PrmTextBox _textBoxReason;
+		protected PrmSpellCheckNote _textBoxReason;
 		protected PrmTextBox _textPracticeProvider;
 		protected PrmLabel _labelPracticeProvider;
 		protected PrmLabel _labelDueDate;
@@ -54,7 +54,7 @@ namespace cyviRix.Prm.Client.UI.Messaging
 			_findMessageSubType = new FindTextControl { Name = "_findMessageSubType", ColumnName = "MessageSubTypeUid", FindTableName = "ListMessageSubType" };
 			_findUrgency = new FindTextControl { Name = "_findUrgency", ColumnName = "MessageUrgencyUid", FindTableName = "ListMessageUrgency" };
 			_findViewUserPrmUserGroup = new FindTextControl { Name = "_findViewUserPrmUserGroup", FindTableName = "ViewFindUserAndUserGroup", MultiSelect = true };
-			_textBoxReason = new PrmTextBox { Name = "_textBoxReason", ColumnName = "Header" };
+			_textBoxReason = new PrmSpellCheckNote { Name = "_textBoxReason", ColumnName = "Header" };
 			_textPracticeProvider = new PrmTextBox { Name = "_textPracticeProvider", ReadOnly = true, TabStop = false };
 			_labelPracticeProvider = new PrmLabel { Name = "_labelPracticeProvider", Text = "Provider", AutoSize = true };
 			_labelDueDate = new PrmLabel { Name = "_labelDueDate", Text = "Due Date", AutoSize = true };
@@ -62,7 +62,7 @@ namespace cyviRix.Prm.Client.UI.Messaging
 
 			_findTextPatient.SelectionChanged += _findTextPatient_SelectionChanged;
 			_findMessageSubType.SelectionChanged += _findMessageSubType_SelectionChanged;
-			_findUrgency.SelectionChanged += (sender, e) => UrgencyChanged?.Invoke(this, EventArgs.Empty);
+			_findUrgency.SelectionChanged += (sender, e) => UrgencyChanged?.Invoke(this, new MessageUrgencyChangedEventArgs(_findUrgency.SelectedGuid));
 			_findViewUserPrmUserGroup.SelectionChanged += (sender, e) => AssignedToChanged?.Invoke(this, EventArgs.Empty);
 			_findDueDate.SelectionChanged += (sender, e) => DueDateChanged?.Invoke(this, new MessageDueDateChangedEventArgs(DueDate));
 
@@ -127,6 +127,8 @@ namespace cyviRix.Prm.Client.UI.Messaging
 			_message.StrikeOut = true;
 			StrikeoutActivated?.Invoke(this, new StrikeOutEventArgs(strikeOutReason));
 		}
+
+		public virtual bool ShowCompleteButton => true;
 
 		public virtual bool ShowUncompleteButton => true;
 
@@ -207,7 +209,7 @@ namespace cyviRix.Prm.Client.UI.Messaging
 
 		private void _findTextPatient_SelectionChanged(object sender, EventArgs e)
 		{
-			PatientChanged?.Invoke(this, EventArgs.Empty);
+			PatientChanged?.Invoke(this, new MessagePatientChangedEventArgs(_findTextPatient.SelectedGuid));
 		}
 	}
 
@@ -219,5 +221,15 @@ namespace cyviRix.Prm.Client.UI.Messaging
 		}
 
 		public DateTime? DueDate { get; }
+	}
+
+	public class MessageUrgencyChangedEventArgs : EventArgs
+	{
+		public MessageUrgencyChangedEventArgs(Guid urgencyUid)
+		{
+			UrgencyUid = urgencyUid;
+		}
+
+		public Guid UrgencyUid { get; }
 	}
 }

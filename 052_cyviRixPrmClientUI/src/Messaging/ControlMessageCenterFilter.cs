@@ -848,7 +848,7 @@ namespace cyviRix.Prm.Client.UI.Messaging
 			} 
 			catch (Exception ex)
 			{
-				throw new FilterSearchException(ex.InnerException.Message, ex.InnerException);
+				throw new cyviRix.Prm.Client.UI.BaseControls.FilterSearchException(ex.InnerException.Message, ex.InnerException);
 			}
 
 			FetchSpecification fs = new FetchSpecification(typeof(ViewMessageFilter));
@@ -947,7 +947,7 @@ namespace cyviRix.Prm.Client.UI.Messaging
 		#region FormSearchLoad.
 		public override void FormSearchLoad(PrmSpreadSingleSheetNeo spread)
 		{
-			SecurityAccessControl securityAccessControl = cyviRix.Prm.Client.Data.PrmApplication.ApplicationContext.SecurityAccessControl;
+			var securityAccessControl = cyviRix.Prm.Client.Data.PrmApplication.ApplicationContext.SecurityAccessControl;
 
 			// -1 means the grid has no check column, so no cell is locked.
 			int index = spread.GetFirstCheckColumn();
@@ -1370,7 +1370,7 @@ namespace cyviRix.Prm.Client.UI.Messaging
                             Qualifier qualifier = messageFilter.GetQualifier(xmlContext, PrmApplication.RuntimeContext.CurrentUserGuid, context);
                                 
 
-                            bValidate = !(qualifier.EvaluateWithObject((IGeneralObject)eo));
+                            bValidate = !(qualifier.EvaluateWithObject(eo));
                         }
                     }
 

@@ -8,7 +8,6 @@ using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.UI.PrmGeneralForms.Edit;
 using cyviRix.Prm.Client.UI.PrmGeneralControls;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Edit;
-using cyviRix.Prm.Client.SystemUtility;
 using cyviRix.Prm.Client.UI.PaymentEntry;
 using Message = cyviRix.Prm.BusinessObject.Message;
 
@@ -68,7 +67,7 @@ namespace cyviRix.Prm.Client.UI.Messaging
 			MessageInstantMessage messageInstantMessage = message.MessageInstantMessageMessage;
 			if (messageInstantMessage.Superbill != null)
 			{
-				using (FormSuperbill form = PrmDOForm.CreateForm("FormSuperbill", new object[] { new PrmDataObject(messageInstantMessage.Superbill) }) as FormSuperbill)
+				using (FormSuperbill form = PrmDOForm.CreateForm("FormSuperbill", new PrmDataObject(messageInstantMessage.Superbill)) as FormSuperbill)
 				{
 					form.ShowDialog();
 				}
@@ -81,9 +80,7 @@ namespace cyviRix.Prm.Client.UI.Messaging
 			MessageInstantMessage messageInstantMessage = message.MessageInstantMessageMessage;
 			if (messageInstantMessage.Visit != null)
 			{
-				// Requires the visit's Provider to be loaded, because the clinic center is read
-				// through it.
-				MainMenu.OpenFullNoteComposer(ParentDOForm, messageInstantMessage.Visit.PatientUid, messageInstantMessage.Visit.ProviderUid, messageInstantMessage.Visit.AppointmentUid, messageInstantMessage.Visit.VisitUid, messageInstantMessage.Visit.Provider.ClinicCenterUid, messageInstantMessage.Visit.ClinicalNoteTypeUid);
+				MainMenu.OpenFullNoteComposer(ParentDOForm, messageInstantMessage.Visit.PatientUid, messageInstantMessage.Visit.AppointmentUid, messageInstantMessage.Visit.VisitUid);
 			}
 		}
 

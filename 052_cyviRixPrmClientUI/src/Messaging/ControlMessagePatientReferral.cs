@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using cyviRix.Prm.Client.Data;
-using cyviRix.Prm.Client.UI.TreeBranch;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Framework.Types;
 using cyviRix.Prm.BusinessObject;

@@ -10,15 +10,11 @@ using System.Runtime.InteropServices;
 using Neo.Core;
 using Neo.Framework;
 using FrameworkBO.Util.PatientPortal;
-using FrameworkBO.Util.Notifications;
 using cyviRix.Prm.BusinessObject;
 
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.Interfaces;
-using cyviRix.Prm.Client.Interfaces.Interfaces;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.UI.Messaging.Forms;
-using cyviRix.Prm.Client.UI.BaseForms;
 using AppService.Core.Models.Notifications;
 using AppService.Core.Models.PatientPortal;
 

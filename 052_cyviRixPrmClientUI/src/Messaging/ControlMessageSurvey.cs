@@ -6,7 +6,6 @@ using Neo.Core;
 using Neo.Framework;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.SystemUtility;
 using cyviRix.Prm.Client.Data;
 
 namespace cyviRix.Prm.Client.UI.Messaging
@@ -131,7 +130,7 @@ namespace cyviRix.Prm.Client.UI.Messaging
 					|| _message.MessageSubTypeUid == SystemGuid.PatientDemographicsQuestionSubMessageType
 					|| _message.MessageSubTypeUid == SystemGuid.PatientBillingQuestionSubMessageType
 					|| _message.MessageSubTypeUid == SystemGuid.PatientSubmitLoginAssistanceType
-					|| this._message.MessageSubType.IsUserDefined)
+					|| this._message.MessageSubType.UserDefined != 0)
 				{
 					// Applies to the patient question subtypes, login assistance and any
 					// user-defined subtype. It hides the reason and locks the patient and subtype.

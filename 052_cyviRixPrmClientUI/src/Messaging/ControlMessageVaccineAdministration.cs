@@ -12,8 +12,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Threading;
-using cyviRix.Prm.Client.UI.Search;
-using cyviRix.Prm.Client.UI.Surescripts;
 using System.Threading.Tasks;
 using cyviRix.FrameworkBO.Interfaces;
 

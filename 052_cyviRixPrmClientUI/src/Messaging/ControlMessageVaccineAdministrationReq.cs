@@ -4,8 +4,6 @@ using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.FNC;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.VaccineAdministration;
-using cyviRix.Prm.Client.UI.SearchForms;
-using cyviRix.Prm.Client.UI.Surescripts;
 using Neo.Core;
 using Neo.Core.Qualifiers;
 using System;

@@ -5,7 +5,6 @@ using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UI.BaseControls;
 using JR.Utils.GUI.Forms;
 using Neo.Core;
-using Neo.ApplicationFramework.Tools.Validation2;
 using cyviRix.Prm.Client.UI;
 using Application=System.Windows.Forms.Application;
 using Control=System.Windows.Forms.Control;
@@ -16,12 +15,9 @@ using TextBox=System.Windows.Forms.TextBox;
 using cyviRix.Prm.BusinessObject;
 using AppService.Core.Models.PatientPortal;
 using AppService.Core.Models;
-using NDBS.Core;
 using FrameworkBO.Util.PatientPortal;
-using AppService.Core.Models.Workflow;
 using cyviRix.FrameworkBO.DravaTo.Models;
 using cyviRix.FrameworkBO.Interfaces.ClientEndpoints;
-using static AppService.Core.Models.AderoConstants;
 
 namespace cyviRix.Prm.Client.UI.Messaging
 {

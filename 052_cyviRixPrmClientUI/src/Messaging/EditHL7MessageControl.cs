@@ -1790,7 +1790,7 @@ namespace cyviRix.Prm.Client.UI.Messaging
                 // Edits are made in a child context that is saved only when the dialog returns OK.
                 // Cancelling discards them. UpdateNotes is raised before the child context is
                 // saved.
-                using (var childContext = this.DataObject.Context.CreateChildContext("ResultTrackingDetail"))
+                using (var childContext = this.DataObject.Context.CreateChildContext())
                 {
                     using (FormResultTrackingDetail fm = new FormResultTrackingDetail())
                     {

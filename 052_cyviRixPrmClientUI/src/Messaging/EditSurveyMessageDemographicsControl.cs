@@ -9,12 +9,9 @@ using System.Text;
 
 using Neo.Framework;
 
-using Neo.Client.Controls;
 using Neo;
 using Neo.Core;
-using Prm.Client.Resources;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.BusinessObject.BLL;
 using cyviRix.Prm.BusinessObject.Interfaces;
 
 using cyviRix.Prm.Client.Data;

@@ -43,6 +43,9 @@ namespace cyviRix.Prm.Client.UI.Messaging
 		private readonly Button _buttonComplete;
 		private readonly Button _buttonStrikeOut;
 		private bool _isReadOnly;
+		private readonly Dictionary<string, string> _warnings = new Dictionary<string, string>();
+		private Label _labelWarnings;
+		private PrmSlider<cyviRix.Prm.Client.UI.FNC.ControlVisitRxSummary> _sliderRxSummary;
 
 		public FormMessage(Guid messageUid) : this(LoadMessage(messageUid), true)
 		{
@@ -179,6 +182,49 @@ namespace cyviRix.Prm.Client.UI.Messaging
 			PrmDOUserControl.LoadData();
 		}
 
+		/// <summary>Raised when a note opened by AddNewNote is closed with OK; the sender is the note's FormEdit.</summary>
+		public event EventHandler NoteAdd;
+
+		/// <summary>The observation orders the message's editor shows; null until the editor sets it.</summary>
+		public List<Guid> ObservationOrderList { get; set; }
+
+		/// <summary>Opens the lab comment note editor over this form; the note form's Tag holds the given tag.</summary>
+		public void AddNewNote(string caption, bool useRichTextBox, object tag)
+		{
+			using (FormEdit noteForm = PrmRtfSpellCheckNote.GetFormEdit(caption, _message.Context, "ListGeneralNote", "RESULTS"))
+			{
+				noteForm.ControlContext.Add("UserPRMUid", PrmApplication.RuntimeContext.CurrentUserGuid, true, true);
+				((PrmRtfSpellCheckNote)noteForm.PrmDOUserControl).UseRichTextBox = useRichTextBox;
+				noteForm.Tag = tag;
+				if (noteForm.ShowDialog(this) == DialogResult.OK)
+					NoteAdd?.Invoke(noteForm, EventArgs.Empty);
+			}
+		}
+
+		/// <summary>Shows the patient's prescriptions for the visit note in the Rx Summary slider beside the message.</summary>
+		public async void InitRxSummarySlider(cyviRix.Prm.Client.Interfaces.IVisitNote visitNote)
+		{
+			if (_sliderRxSummary == null)
+			{
+				var summary = new cyviRix.Prm.Client.UI.FNC.ControlVisitRxSummary();
+				_sliderRxSummary = new PrmSlider<cyviRix.Prm.Client.UI.FNC.ControlVisitRxSummary>(this, summary, "Rx Summary", summary.ImageIndex, summary.State);
+			}
+			await _sliderRxSummary.Control.LoadDataAsync(visitNote, this, null);
+			_sliderRxSummary.Control.LoadUI();
+		}
+
+		/// <summary>Shows a warning above the message; a later warning of the same type replaces the earlier one.</summary>
+		public void AddWarningMessage(string warningType, string warningMessage)
+		{
+			_warnings[warningType] = warningMessage;
+			if (_labelWarnings == null)
+			{
+				_labelWarnings = new Label { Name = "labelWarnings", Dock = DockStyle.Top, AutoSize = true, ForeColor = System.Drawing.Color.DarkRed, Padding = new Padding(3) };
+				Controls.Add(_labelWarnings);
+			}
+			_labelWarnings.Text = string.Join(Environment.NewLine, _warnings.Values);
+		}
+
 		/// <summary>Marks an Rx message as being saved (true) or done (false).</summary>
 		public static void RxMessageSaveLock(Guid messageUid, bool locked)
 		{
@@ -275,6 +321,7 @@ namespace cyviRix.Prm.Client.UI.Messaging
 		{
 			base.OnFormClosed(e);
 			AfterFormClosing?.Invoke(this, EventArgs.Empty);
+			_sliderRxSummary?.Dispose();
 			if (_ownContext != null && !_ownContext.IsDisposed)
 				_ownContext.Dispose();
 		}

@@ -10,9 +10,7 @@ using Neo.Core;
 using cyviRix.Framework.Xml;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.BusinessObject.Interfaces;
-using cyviRix.Prm.BusinessObject.MedicationProfile;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.UI.MedicationProfile;
 
 using System.Web;
 using Framework.Activation;
@@ -45,7 +43,7 @@ namespace cyviRix.Prm.Client.UI.Messaging
                 XDocument doc = XDocument.Parse(m.MessageSubType.ConfigurationXML);
                 if (!String.IsNullOrEmpty(XUtil.GetElementValue<String>(doc, "//ForeignBusinessObjectAQN", null)))
                 {
-                    return (IMessageImpl)context.CreateObject(global::Framework.Activation.TypeResolver.GetTypeUsingMapping(XUtil.GetElementValue<String>(doc, "//ForeignBusinessObjectAQN", null)), pk);
+                    return (IMessageImpl)context.CreateObject(global::Framework.Activation.TypeResolver.GetTypeWithPartialName(XUtil.GetElementValue<String>(doc, "//ForeignBusinessObjectAQN", null)), pk);
                 }
             }
 
@@ -55,7 +53,7 @@ namespace cyviRix.Prm.Client.UI.Messaging
                 if (!String.IsNullOrEmpty(XUtil.GetElementValue<String>(doc, "//ForeignBusinessObjectAQN", null)))
                 {
 
-                    return (IMessageImpl)context.CreateObject(global::Framework.Activation.TypeResolver.GetTypeUsingMapping(XUtil.GetElementValue<String>(doc, "//ForeignBusinessObjectAQN", null)), pk);
+                    return (IMessageImpl)context.CreateObject(global::Framework.Activation.TypeResolver.GetTypeWithPartialName(XUtil.GetElementValue<String>(doc, "//ForeignBusinessObjectAQN", null)), pk);
                 }
             }
 
@@ -335,7 +333,7 @@ namespace cyviRix.Prm.Client.UI.Messaging
                 var doc = XDocument.Parse(message.MessageSubType.ConfigurationXML);
                 if (!String.IsNullOrEmpty(XUtil.GetElementValue<String>(doc, "//ForeignBusinessObjectAQN", null)))
                 {
-                    Type foreignType = global::Framework.Activation.TypeResolver.GetTypeUsingMapping(XUtil.GetElementValue<String>(doc, "//ForeignBusinessObjectAQN", null));
+                    Type foreignType = global::Framework.Activation.TypeResolver.GetTypeWithPartialName(XUtil.GetElementValue<String>(doc, "//ForeignBusinessObjectAQN", null));
                 }
             }
 
@@ -344,23 +342,23 @@ namespace cyviRix.Prm.Client.UI.Messaging
                 var doc = XDocument.Parse(message.MessageType.ConfigurationXML);
                 if (!String.IsNullOrEmpty(XUtil.GetElementValue<String>(doc, "//ForeignBusinessObjectAQN", null)))
                 {
-                    Type foreignType = global::Framework.Activation.TypeResolver.GetTypeUsingMapping(XUtil.GetElementValue<String>(doc, "//ForeignBusinessObjectAQN", null));
+                    Type foreignType = global::Framework.Activation.TypeResolver.GetTypeWithPartialName(XUtil.GetElementValue<String>(doc, "//ForeignBusinessObjectAQN", null));
                 }
             }
 
             // The branch is picked from the type this factory was built with. A message whose own
             // MessageTypeUid differs is still loaded through this factory's type.
-            if (MessageRx.MessageType.Equals(oMessageType.MessageTypeUid))
+            if (cyviRix.Prm.BusinessObject.MessageRx.MessageType.Equals(oMessageType.MessageTypeUid))
             {
                 var rx = new MessageRxFactory(m.Context);
                 return rx.FindObject(m.MessageUid);
             }
-            else if (MessageRxRefill.MessageType.Equals(oMessageType.MessageTypeUid))
+            else if (cyviRix.Prm.BusinessObject.MessageRxRefill.MessageType.Equals(oMessageType.MessageTypeUid))
             {
                 var rx = new MessageRxRefillFactory(m.Context);
                 return rx.FindObject(m.MessageUid);
             }
-            else if (MessageERxRefillRequest.MessageType.Equals(oMessageType.MessageTypeUid))
+            else if (cyviRix.Prm.BusinessObject.MessageERxRefillRequest.MessageType.Equals(oMessageType.MessageTypeUid))
             {
                 var rx = new MessageERxRefillRequestFactory(m.Context);
                 return rx.FindObject(m.MessageUid);
@@ -410,7 +408,7 @@ namespace cyviRix.Prm.Client.UI.Messaging
                 var msg = new MessageFactory(m.Context);
                 return msg.FindObject(m.MessageUid);
             }
-            else if (MessageAuthorization.MessageType.Equals(oMessageType.MessageTypeUid))
+            else if (cyviRix.Prm.BusinessObject.MessageAuthorization.MessageType.Equals(oMessageType.MessageTypeUid))
             {
                 var mAuth = new MessageAuthorizationFactory(m.Context);
                 return mAuth.FindObject(m.MessageUid);

@@ -19,7 +19,7 @@ namespace cyviRix.Prm.Client.UI.Messaging
         public PatientPortalMessageRouting()
         {
             _patientPortalMessageRoutingService = new PatientPortalMessageRoutingService();
-            _objectContext = ApplicationContext.CreateDefaultObjectContext();
+            _objectContext = PrmApplication.ApplicationContext.CreateDefaultObjectContext();
         }
 
         public void Dispose()

@@ -14,7 +14,6 @@ using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.UI.Mobile.BaseClasses;
 using cyviRix.Prm.Client.UI.Mobile.RoutingClasses.History;
 using cyviRix.Prm.Client.UI.Mobile.RoutingClasses.Patients;
 using cyviRix.Prm.Client.UI.PrmGeneralControls;
@@ -106,7 +105,7 @@ namespace cyviRix.Prm.Client.UI.Mobile
                 Visit visit = new VisitFactory(context).FindObject(_visitUid);
                 if (visit != null)
                 {
-                    WorkflowLog workflowLog = WorkflowLog.Create("Visit.SyncSuperbills", WorkflowLogAccessMode.SystemEvent);
+                    WorkflowLog workflowLog = WorkflowLog.Create("Visit.SyncSuperbills", WorkflowLogType.RootLog);
                     try
                     {
                         visit.SyncSuperbills(PrmApplication.ApplicationContext.CurrentUser.ARBatchUid, true, workflowLog);
@@ -379,7 +378,7 @@ namespace cyviRix.Prm.Client.UI.Mobile
         }
 
         FormAssessmentForFND frmAsessments = new FormAssessmentForFND(HostForm, visitGuid, visitAssessmentGuid, "Edit Assessments");
-        DialogResult dialog = frmAsessments.ShowInDialog(HostForm);
+        DialogResult dialog = frmAsessments.ShowInDialog(HostForm as IWin32Window);
 
         var AssessmentsUpdatedDto = new AssessmentsUpdatedDto()
         {
@@ -465,7 +464,7 @@ namespace cyviRix.Prm.Client.UI.Mobile
         // send back to WebClient
         var prmPath = (data.Data["prmPath"]).ToString();
         var attribute = (data.Data["attribute"]).ToString();
-        XmlElement element = PrmApplication.ApplicationContext.CurrentUser.GetElement(prmPath);
+        XmlElement element = PrmApplication.ApplicationContext.CurrentUser.GetElement(prmPath, false);
         // A missing attribute is sent back as an empty string, so the page cannot tell an unset
         // value from an empty one.
         string attributeVal = element.HasAttribute(attribute) ? element.GetAttribute(attribute) : "";
@@ -477,7 +476,7 @@ namespace cyviRix.Prm.Client.UI.Mobile
         var prmPath = (data.Data["prmPath"]).ToString();
         var attribute = (data.Data["attribute"]).ToString();
         var value = (data.Data["value"]).ToString();
-        XmlElement element = PrmApplication.ApplicationContext.CurrentUser.GetElement(prmPath);
+        XmlElement element = PrmApplication.ApplicationContext.CurrentUser.GetElement(prmPath, false);
 
         // Creates the attribute when it is missing, so a setting saved for the first time has
         // somewhere to go.
@@ -505,7 +504,7 @@ namespace cyviRix.Prm.Client.UI.Mobile
             // The type and procedureUid values from the page are put into the XPath text exactly
             // as given.
             string xpath = $"//CurrentUser/Settings/DynamicProcedureNote/{type}/Procedure[@ProcedureUid='{procedureUid}']";
-            XmlElement element = PrmApplication.ApplicationContext.CurrentUser.GetElement(xpath);
+            XmlElement element = PrmApplication.ApplicationContext.CurrentUser.GetElement(xpath, false);
             // Both attributes are sent back as empty strings when missing, so the page always gets
             // both fields.
             string attributeVal = element.HasAttribute("PreSelectedDpnGroupUid") ? element.GetAttribute("PreSelectedDpnGroupUid") : "";

@@ -50,7 +50,11 @@ namespace cyviRix.Prm.Client.UI.Mobile
 
 		public string Name { get; }
 
-		public string State => _state;
+		public string State
+		{
+			get { return _state; }
+			protected set { _state = value; }
+		}
 
 		public virtual string Title => Name;
 
@@ -221,6 +225,14 @@ namespace cyviRix.Prm.Client.UI.Mobile
 	/// </summary>
 	public abstract class MobileRoutingBase<TOptions, TData> : MobileRoutingBase<TOptions>
 	{
+		protected MobileRoutingBase()
+		{
+		}
+
+		protected MobileRoutingBase(bool useEditForm) : base(useEditForm)
+		{
+		}
+
 		public override bool Init(string state, object[] parms)
 		{
 			bool result = base.Init(state, parms);

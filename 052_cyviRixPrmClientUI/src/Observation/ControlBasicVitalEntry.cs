@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using cyviRix.Prm.Client.Data;
-using cyviRix.Prm.Client.Data.DataControl;
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.UI.PrmGeneralForms.Misc;
@@ -88,7 +87,7 @@ namespace cyviRix.Prm.Client.UI.Observation
             if (vitalInfo.ValidWeight)
             {
                 double kg = 0.0;
-                vitalInfo.Weight(ref kg);
+                vitalInfo.Weight(out kg);
                 controlWeight.Modified = true;
                 controlWeight.Kilogram = kg;
             }

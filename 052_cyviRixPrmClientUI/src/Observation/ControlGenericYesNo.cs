@@ -1,4 +1,4 @@
-using cyviRix.Prm.Client.Observation;
+using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.Interfaces;
 using System;
 using System.Windows.Forms;

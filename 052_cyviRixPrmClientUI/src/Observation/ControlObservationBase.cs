@@ -236,7 +236,7 @@ namespace cyviRix.Prm.Client.UI.Observation
                     FindTextControl findTextControl = ctrl as FindTextControl;
                     if (findTextControl != null)
                     {
-                        findTextControl.LabelPosition = _findLabelPosition;
+                        findTextControl.LabelPosition = (FindControlLabelPosition)_findLabelPosition;
                     }
                 }
             }

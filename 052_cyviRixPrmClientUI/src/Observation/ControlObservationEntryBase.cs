@@ -4,8 +4,7 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using Neo.Core.Qualifiers;
 using Neo.Core;
-using Neo.Core.FetchSpecifications;
-using Neo.Core.ObjectContext;
+using static Neo.Core.ObjectContext;
 using Neo.Framework;
 using System.Data;
 
@@ -24,7 +23,6 @@ using System.Linq;
 using System.Xml;
 using System.Xml.Linq;
 using System.Xml.XPath;
-using Framework.Collections;
 
 
 namespace cyviRix.Prm.Client.UI.Observation

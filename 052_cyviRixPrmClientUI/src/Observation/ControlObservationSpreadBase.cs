@@ -6,23 +6,17 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel;
 
-using Neo.Exceptions;
 using Neo.Core;
-using Neo.Core.Types;
 using Neo.Core.Util;
-using Neo.Core.Entity;
 using Neo.Core.Qualifiers;
-using Neo.Core.Transactions;
 using Neo.Framework;
 
 using cyviRix.Framework;
 using cyviRix.Framework.NeoWrapper;
 using cyviRix.Framework.Audit;
-using cyviRix.Framework.Administration;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UI;
-using cyviRix.Prm.Client.UI.BaseForms;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.FNC;
 using FrameworkBO.Util.Observation;

@@ -63,7 +63,7 @@ namespace cyviRix.Prm.Client.UI.Observation
                     FindTextControl findTextCtr = ctr as FindTextControl;
                     if (findTextCtr != null)
                     {
-                        findTextCtr.LabelPosition = _findLabelPosition;
+                        findTextCtr.LabelPosition = (FindControlLabelPosition)_findLabelPosition;
                     }
                 }
             }

@@ -3,7 +3,7 @@ using System.Text;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.AsyncProgress;
 using cyviRix.Framework.Interfaces;
 using Neo.Core;
-using cyviRix.FrameworkBO.Util.BatchProcessing.PatientDocumentBatch;
+using cyviRix.Prm.BusinessObject.NonEntityObjects.PatientDocumentBatch;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Misc;
 using cyviRix.Framework.Util;

@@ -6,7 +6,7 @@ using System.Drawing.Printing;
 using cyviRix.Framework.Interfaces;
 using cyviRix.FrameworkBO.Util;
 using Neo.Core;
-using cyviRix.FrameworkBO.Util.BatchProcessing.PatientDocumentBatch;
+using cyviRix.Prm.BusinessObject.NonEntityObjects.PatientDocumentBatch;
 using System.Windows.Forms;
 
 namespace cyviRix.Prm.Client.UI.PatientDocuments

@@ -48,8 +48,7 @@ namespace cyviRix.Prm.Client.UI.PatientDocuments
         }
 
         /// <summary>
-        /// The clone keeps the recipient and tracking but keeps the email error retry count instead
-        /// of resetting it.
+        /// The clone keeps the recipient and the send type.
         /// </summary>
         public ISendDocumentsSendable CloneSenable(ISendDocumentsSendable sendable)
         {
@@ -57,7 +56,7 @@ namespace cyviRix.Prm.Client.UI.PatientDocuments
             {
                 ISendAttachmentDocumentsService sendDocumentsService = factory.CreateService(null, true, null, true);
                 ISendDocumentsSendable clone = sendDocumentsService.CloneSendable(sendable, sendable.RecipientUid, sendable.RecipientType,
-                                        withTracking: true, resetEmailErrorRetryCount: false);
+                                        disableRecipientSelectionIfSpecified: true, resetDefaultSendType: false);
                 return clone;
             }
         }

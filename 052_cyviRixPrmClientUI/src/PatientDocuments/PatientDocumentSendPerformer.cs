@@ -1,10 +1,9 @@
 using System;
 using System.Collections.Generic;
-using cyviRix.FrameworkBO.Util.BatchProcessing.PatientDocumentBatch;
+using cyviRix.Prm.BusinessObject.NonEntityObjects.PatientDocumentBatch;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.AsyncProgress;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.SendDocuments.Infrastructure;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.SendDocuments.Infrastructure.Factory;
-using cyviRix.Prm.Client.Data.PatientDocumentDataProxy;
 using cyviRix.Framework.Interfaces;
 using Neo.Core;
 

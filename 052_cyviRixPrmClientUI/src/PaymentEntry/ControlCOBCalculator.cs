@@ -218,7 +218,7 @@ namespace cyviRix.Prm.Client.UI.PaymentEntry
                     foreach (SuperbillProcedure sbpEntry in spbList)
                     {
                         TransactionSBPCOBCalc cobEntry = new TransactionSBPCOBCalc(artrans);
-                        cobEntry.Init(sbpEntry.SuperbillProcedureUid, (Neo.Core.TransactionContext)null, sbpEntry.Context);
+                        cobEntry.Init(sbpEntry.SuperbillProcedureUid, (ITransactionEditing)null, sbpEntry.Context);
                         cobEntriesList.Add(cobEntry);
                     }
 

@@ -14,20 +14,18 @@ using cyviRix.Framework.Util;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.BusinessObject.Interfaces;
 using cyviRix.Prm.Client.Data;
-using cyviRix.Prm.Client.Data.BusinessObjectAppServerWrapper;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.UI.PrmGeneralControls;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Edit;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.CreditCard;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Misc;
-using cyviRix.Prm.Client.Utilities.Data;
 using Neo;
 using Neo.Core;
 using Neo.Framework;
 
 namespace cyviRix.Prm.Client.UI.PaymentEntry
 {
-    public class ControlDeposit : PrmDOUserControl, cyviRix.Prm.Client.Interfaces.IControlAsyncEdit, cyviRix.Prm.Client.Interfaces.IControlAsyncView, cyviRix.Prm.Client.Interfaces.IControlView, cyviRix.Prm.Client.Interfaces.IControlConfiguration
+    public partial class ControlDeposit : PrmDOUserControl, cyviRix.Prm.Client.Interfaces.IControlAsyncEdit, cyviRix.Prm.Client.Interfaces.IControlAsyncView, cyviRix.Prm.Client.Interfaces.IControlView, cyviRix.Prm.Client.Interfaces.IControlConfiguration
     {
         protected Guid _depositUid = Guid.Empty;
         protected Guid _lockInstance = Guid.NewGuid();
@@ -451,7 +449,7 @@ namespace cyviRix.Prm.Client.UI.PaymentEntry
             bool deleted = false;
             try
             {
-                WorkflowLog wrkflwLog = WorkflowLog.Create("Delete Void", WorkflowLog.LogLevelEnum.Detail);
+                WorkflowLog wrkflwLog = WorkflowLog.Create("Delete Void");
                 // Deposit details are fetched into the context first so that Delete and the audit
                 // can reach the ledger details and distributions.
                 fetchDetailData(objectContext, depositUid);
@@ -518,7 +516,7 @@ namespace cyviRix.Prm.Client.UI.PaymentEntry
         /// <param name="deposit"></param>
         public static void CreateDeleteDepositWorkflowAudit(ObjectContext objectContext, Deposit deposit)
         {
-            WorkflowLog mainLog = WorkflowLog.Create("Delete Deposit", WorkflowLog.LogLevelEnum.Detail);
+            WorkflowLog mainLog = WorkflowLog.Create("Delete Deposit");
             try
             {
                 if (deposit.RowState == DataRowState.Deleted || deposit.RowState == DataRowState.Detached)
@@ -666,7 +664,7 @@ namespace cyviRix.Prm.Client.UI.PaymentEntry
                 if (deposit.HasCreditCardRecords)
                 {
                     //Must first handle void of any credit card transactions
-                    WorkflowLog ccLog = WorkflowLog.Create("Void Credit Card Transaction", WorkflowLog.LogLevelEnum.Detail);
+                    WorkflowLog ccLog = WorkflowLog.Create("Void Credit Card Transaction");
                     ccLog.Add(string.Format("Deposit: {0}", deposit.DepositUid), true);
                     ccLog.Add(string.Format("Reference Number: {0}", deposit.ReferenceNumber), true);
                     ccLog.Add(string.Format("Payer ({0}): {1}", deposit.IsPatientPayment ? "Patient" : "Insurance", deposit.WhoPaidUid), true);

@@ -7,12 +7,8 @@ using System.Collections.Specialized;
 
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.BusinessObject.Lookups;
-using cyviRix.Prm.BusinessObject.Enums;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.UI.PrmGeneralForms.Lookup;
 using cyviRix.Prm.Client.UI.PrmGeneralForms.Edit;
-using cyviRix.Prm.Client.UI.Protocol;
 using cyviRix.Prm.Client.UI.DailyUpdate;
 using cyviRix.Prm.Client.UI.Demographics;
 using cyviRix.Prm.Client.UI.PaymentEntry;
@@ -30,7 +26,7 @@ namespace cyviRix.Prm.Client.UI.PaymentEntry
 		private PrmToolStripLabel labelSuperbillStatus;
 
 		private Superbill superbill = null;
-		private Account account = null;
+		private BusinessObject.Account account = null;
 		private ERATransactionSetDeposit etsd = null;
 		private AR_Transaction tbart = null;
 
@@ -204,10 +200,10 @@ namespace cyviRix.Prm.Client.UI.PaymentEntry
 						etsd = etsdf.FindFirst("DepositUid = {0}", tbart.InsuranceDepositUid );
 					}
 				}
-				else if( dataObject.GO is Account )
+				else if( dataObject.GO is BusinessObject.Account )
 				{
 					this.superbill = null;
-					this.account = (Account)dataObject.GO;
+					this.account = (BusinessObject.Account)dataObject.GO;
 					etsd = null;
 				}	
 			}	

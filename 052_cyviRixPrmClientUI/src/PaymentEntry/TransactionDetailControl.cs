@@ -609,7 +609,7 @@ namespace cyviRix.Prm.Client.UI.PaymentEntry
                 SuperbillProcedure procedure = sbpEntry.superbillProcedure;
                 if (procedure != null)
                 {
-                    PrmCellFindControlValue val = new PrmCellFindControlValue(procedure.Procedure.Code, procedure.SuperbillProcedureUid);
+                    PrmCellFindControlValue val = new PrmCellFindControlValue(procedure.Procedure.Code, procedure.SuperbillProcedureUid, null);
                     if (val != null)
                     {
                         int controlIndex = prmSpreadTransactionDetail.GetColumnIndexByName(SuperbillProcedureStr);
@@ -623,7 +623,7 @@ namespace cyviRix.Prm.Client.UI.PaymentEntry
                 Guid? creditTypeUid = sbpEntry.CreditTypeUid;
                 if (creditTypeUid != null)
                 {
-                    PrmCellFindControlValue val = new PrmCellFindControlValue(sbpEntry.CreditTypeName, sbpEntry.CreditTypeUid.Value);
+                    PrmCellFindControlValue val = new PrmCellFindControlValue(sbpEntry.CreditTypeName, sbpEntry.CreditTypeUid.Value, null);
                     if (val != null)
                     {
                         int controlIndex = prmSpreadTransactionDetail.GetColumnIndexByName(CreditTypeStr);
@@ -637,7 +637,7 @@ namespace cyviRix.Prm.Client.UI.PaymentEntry
                 ListERACode groupERACode = sbpEntry.groupERACode;
                 if (groupERACode != null)
                 {
-                    PrmCellFindControlValue val = new PrmCellFindControlValue(groupERACode.Code, groupERACode.ERACodeUid);
+                    PrmCellFindControlValue val = new PrmCellFindControlValue(groupERACode.Code, groupERACode.ERACodeUid, null);
                     if (val != null)
                     {
                         int controlIndex = prmSpreadTransactionDetail.GetColumnIndexByName(GroupCodeStr);
@@ -651,7 +651,7 @@ namespace cyviRix.Prm.Client.UI.PaymentEntry
                 ListERACode reasonERACode = sbpEntry.reasonERACode;
                 if (reasonERACode != null)
                 {
-                    PrmCellFindControlValue val = new PrmCellFindControlValue(reasonERACode.Code, reasonERACode.ERACodeUid);
+                    PrmCellFindControlValue val = new PrmCellFindControlValue(reasonERACode.Code, reasonERACode.ERACodeUid, null);
                     if (val != null)
                     {
                         int controlIndex = prmSpreadTransactionDetail.GetColumnIndexByName(ReasonCodeStr);
@@ -1319,7 +1319,7 @@ namespace cyviRix.Prm.Client.UI.PaymentEntry
                 return;
             }
 
-            PrmDataObject pdo = new PrmDataObject(val);
+            PrmDataObject pdo = new PrmDataObject((IGeneralObject)val);
 
             using (FormEdit formEdit = new FormEdit("Transaction Note", pdo, new PaymentEntryNoteControl()))
             {

@@ -10,14 +10,6 @@ using cyviRix.Prm.BusinessObject;
 namespace cyviRix.Prm.Client.UI.PaymentEntry
 {
     /// <summary>
-    /// Calculated marks changes that the code makes itself. User marks direct edits.
-    /// </summary>
-    enum PaymentEntryMode
-    {
-        User,
-        Calculated
-    }
-    /// <summary>
     /// The view object for transactions with Superbill Procedures.  This refinement
     /// of TransactionSBPEntry distributes a payment amount across the
     /// SuperbillProcedures of the transaction.

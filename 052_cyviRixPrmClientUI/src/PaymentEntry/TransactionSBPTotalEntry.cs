@@ -518,7 +518,7 @@ namespace cyviRix.Prm.Client.UI.PaymentEntry
 				foreach (SuperbillProcedure sbp in sbl.SuperbillProcedureSuperbill.GetReadOnlyList())
 				{
 					totalCharge += sbp.TotalChargeNull ?? default(decimal);
-					contractual += sbp.SumOfContractuals() ?? default(decimal);
+					contractual += sbp.SumOfContractuals(null) ?? default(decimal);
 				}
 
 				decimal? actualAmount = totalCharge - contractual;

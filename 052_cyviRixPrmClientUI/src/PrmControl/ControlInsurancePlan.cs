@@ -6,12 +6,10 @@ using Neo.Core;
 using Neo.Core.Util;
 
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.BusinessObject.Interface;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Edit;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Map.InsuranceNetworkProvider;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.Data.SearchHelpers;
 
 namespace cyviRix.Prm.Client.UI.PrmControl
 {

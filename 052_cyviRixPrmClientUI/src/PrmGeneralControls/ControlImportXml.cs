@@ -1,4 +1,3 @@
-using FrameworkBO.Util.ImportExport;
 using cyviRix.Framework.Service;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UI;

@@ -33,7 +33,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls
         const int cDEMOGRAPHICS_FAIL_IMAGE_INDEX = 191;
 
         private Person _person;
-        private Account _account;
+        private BusinessObject.Account _account;
         private PrmForm _parentForm;
         private PrmToolStripButton _buttonEnrollment = null;
         private PrmToolStripButton _buttonDemographics = null;
@@ -53,12 +53,12 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls
             get { return _toolbarButtonsEnabled; }
         }
 
-        public EnrollmentToolStrip(PrmForm parentForm, Account account)
+        public EnrollmentToolStrip(PrmForm parentForm, BusinessObject.Account account)
         {
             Init(parentForm, account, Guid.Empty);
         }
 
-        public EnrollmentToolStrip(PrmForm parentForm, Account account, Guid insuranceCarrierUid)
+        public EnrollmentToolStrip(PrmForm parentForm, BusinessObject.Account account, Guid insuranceCarrierUid)
         {
             Init(parentForm, account, insuranceCarrierUid);
         }
@@ -67,7 +67,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls
         /// Both constructors end here. insuranceCarrierUid == Guid.Empty means "any active clearing
         /// house". Otherwise only that carrier's enrollment and demographics clearing houses count.
         /// </summary>
-        protected void Init(PrmForm parentForm, Account account, Guid insuranceCarrierUid)
+        protected void Init(PrmForm parentForm, BusinessObject.Account account, Guid insuranceCarrierUid)
         {
             _parentForm = parentForm;
             _account = account;
@@ -350,7 +350,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls
         /// <summary>
         /// Both flags are reset first, so any path that finds nothing leaves both buttons off.
         /// </summary>
-        protected void CanEnableClearingHousesButtons(Account account, Guid insuranceCarrierUid, ref bool enableEnrollmentButton, ref bool enableDemographicsButton)
+        protected void CanEnableClearingHousesButtons(BusinessObject.Account account, Guid insuranceCarrierUid, ref bool enableEnrollmentButton, ref bool enableDemographicsButton)
         {
             enableEnrollmentButton = false;
             enableDemographicsButton = false;
@@ -659,7 +659,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls
         /// has a button. Returns null when neither clearing house type is available, so callers
         /// must check for null.
         /// </summary>
-        public static EnrollmentToolStrip AddEnrollmentToolStrip(PrmForm form, Account account)
+        public static EnrollmentToolStrip AddEnrollmentToolStrip(PrmForm form, BusinessObject.Account account)
         {
             Control control = null;
             // The loop walks backwards because Remove shifts the indexes of the controls after the
@@ -695,7 +695,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls
         /// Same as the overload above, but only the given carrier's clearing houses decide which
         /// buttons appear.
         /// </summary>
-        public static EnrollmentToolStrip AddEnrollmentToolStrip(PrmForm form, Account account, Guid insuranceCarrierUid)
+        public static EnrollmentToolStrip AddEnrollmentToolStrip(PrmForm form, BusinessObject.Account account, Guid insuranceCarrierUid)
         {
             Control control = null;
             // The loop walks backwards so removing a control does not skip the one that follows

@@ -9,37 +9,27 @@ using System.Drawing;
 #region Framework
 using Neo.Core;
 using AppService.Frameworks.Core.Extensions;
-using cyviRix.Framework.ApplicationDomain;
 using cyviRix.Framework.Exceptions;
-using cyviRix.Framework.Serialization;
 using cyviRix.Framework.Xml;
-using cyviRix.Framework.Zip;
 using global::Framework.Activation;
 #endregion
 #region cyviRix
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.BusinessObject.CustomObjects.PQRS;
 using cyviRix.Prm.BusinessObject.Interfaces;
 using cyviRix.Prm.BusinessObject.NonEntityObjects;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.UI.Common;
-using cyviRix.Prm.Client.UI.DiagChooser;
 using cyviRix.Prm.Client.UI.FNC;
 using cyviRix.Prm.Client.UI.HIEPartner;
-using cyviRix.Prm.Client.UI.Library;
 using cyviRix.Prm.Client.UI.Mobile.RoutingClasses;
 using cyviRix.Prm.Client.UI.Mobile.RoutingClasses.PatientConnect;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Edit;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Scheduler;
 using cyviRix.Prm.Client.UI.PrmGeneralForms.Misc;
-using cyviRix.Prm.Client.UI.PQRS;
 using cyviRix.Prm.Client.UI.Report;
 using cyviRix.Prm.Client.UI.Scheduler;
-using cyviRix.Prm.Client.UI.SecureEMail;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.FNC;
-using cyviRix.Prm.Client.UI.PartnerNotification;
 #endregion
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls
 {
@@ -362,7 +352,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls
                 newAppointment.Name = "mcUpdateAppt";
                 newAppointment.Tag = appointmentUid;
                 newAppointment.ImageIndex = 11;
-                newAppointment.SetSecurityIds ("Schedule");
+                newAppointment.SetSecurityIds (new string[] { "Schedule" });
                 contextMenu.Items.Add (newAppointment);
 
                 // Telehealth entries appear only for remote-room appointments, as set in the
@@ -440,7 +430,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls
                     // View Visit Note For All Visit
                     //
                     PrmToolStripMenuItem viewvisit_button = new PrmToolStripMenuItem ();
-                    viewvisit_button.SetSecurityIds ("ClinicalInformation", "FNC");
+                    viewvisit_button.SetSecurityIds (new string[] { "ClinicalInformation", "FNC" });
                     // Example: for a group visit of Jane Doe with a completed SOAP note on
                     // 3/4/2024 the text becomes "Jane Doe: View Completed SOAP 3/4/2024..."; with
                     // no note type the word "Note" is used.
@@ -466,7 +456,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls
                         // Note approval for the visit
                         //
                         PrmToolStripMenuItem viewvisitNoteApproval_button = new PrmToolStripMenuItem ();
-                        viewvisitNoteApproval_button.SetSecurityIds ("ClinicalInformation", "FNC");
+                        viewvisitNoteApproval_button.SetSecurityIds (new string[] { "ClinicalInformation", "FNC" });
                         viewvisitNoteApproval_button.Text = String.Format ("Note Approval, {0}...",
                             menu.visitDate.ToString ("d"));
                         viewvisitNoteApproval_button.ImageIndex = menu.IsCompleted == true ? 124 : 123;
@@ -517,7 +507,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls
                                 img = PrmApplication.ApplicationContext.MenuToolbarImageList.Images[120];
                             }
                             PrmToolStripMenuItem ptsmi = new PrmToolStripMenuItem ("Create New " + clinicalNoteType, "Creates a new note", eventHandlerVisit, null, img);
-                            ptsmi.SetSecurityIds ("ClinicalInformation", "FNC");
+                            ptsmi.SetSecurityIds (new string[] { "ClinicalInformation", "FNC" });
                             // Tag order is fixed: note type, patient, appointment, provider,
                             // service site. The create handlers read positions 0 to 2 by index.
                             ptsmi.Tag = new Guid[] { clinicalNoteTypeUid, patientUid, appointmentUid, providerUid, serviceSiteUid };
@@ -547,7 +537,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls
                                 img = PrmApplication.ApplicationContext.MenuToolbarImageList.Images[120];
                             }
                             PrmToolStripMenuItem ptsmi = new PrmToolStripMenuItem ("Create New " + clinicalNoteType, "Creates a new note", eventHandlerVisit, null, img);
-                            ptsmi.SetSecurityIds ("ClinicalInformation", "FNC");
+                            ptsmi.SetSecurityIds (new string[] { "ClinicalInformation", "FNC" });
                             ptsmi.Tag = new Guid[] { clinicalNoteTypeUid, patientUid, appointmentUid, providerUid, serviceSiteUid };
                             contextMenu.Items.Add (ptsmi);
                         }
@@ -560,7 +550,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls
             if (eventHandlerSuperbill != null)
             {
                 PrmToolStripMenuItem newSB = new PrmToolStripMenuItem ("Create New Superbill...", eventHandlerSuperbill);
-                newSB.SetSecurityIds ("BillingFunctions", "tracksuperbills");
+                newSB.SetSecurityIds (new string[] { "BillingFunctions", "tracksuperbills" });
                 newSB.Name = "mcCreateSuperbill";
                 // The superbill Tag holds the appointment uid, or the external patient uid when
                 // there is no appointment.
@@ -836,7 +826,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls
             // DEMO
             //
             PrmToolStripMenuItem demographics_button = new PrmToolStripMenuItem ("Open Demographic...", demographics_Click);
-            demographics_button.SetSecurityIds ("demographics");
+            demographics_button.SetSecurityIds (new string[] { "demographics" });
             demographics_button.Name = "mcDemographic";
             demographics_button.Tag = patientUid;
             demographics_button.ImageIndex = 12;
@@ -844,7 +834,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls
             // OPS
             //
             PrmToolStripMenuItem ops_button = new PrmToolStripMenuItem ("Open One Page Summary...", ops_Click);
-            ops_button.SetSecurityIds ("ClinicalInformation", "OPS");
+            ops_button.SetSecurityIds (new string[] { "ClinicalInformation", "OPS" });
             ops_button.Name = "mcOPS";
             ops_button.Tag = patientUid;
             ops_button.ImageIndex = 17;
@@ -852,7 +842,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls
             // RPN
             //
             PrmToolStripMenuItem rpn_button = new PrmToolStripMenuItem ("Review Past Notes...", rpn_Click);
-            rpn_button.SetSecurityIds ("ClinicalInformation", "RPN");
+            rpn_button.SetSecurityIds (new string[] { "ClinicalInformation", "RPN" });
             rpn_button.Name = "mcReviewPastNotes";
             rpn_button.Tag = patientUid;
             rpn_button.ImageIndex = 15;
@@ -860,7 +850,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls
             // HX
             //
             PrmToolStripMenuItem hx_button = new PrmToolStripMenuItem ("Patient History...", hx_Click);
-            hx_button.SetSecurityIds ("ClinicalInformation", "Hx");
+            hx_button.SetSecurityIds (new string[] { "ClinicalInformation", "Hx" });
             hx_button.Name = "mcHx";
             hx_button.Tag = new Guid[] { patientUid, appointmentUid };
             hx_button.ImageIndex = 77;
@@ -868,7 +858,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls
             // RT
             //
             PrmToolStripMenuItem results_button = new PrmToolStripMenuItem ("Patient Results...", results_Click);
-            results_button.SetSecurityIds ("ClinicalInformation", "resulttracking");
+            results_button.SetSecurityIds (new string[] { "ClinicalInformation", "resulttracking" });
             results_button.Name = "mcPatientResults";
             results_button.Tag = patientUid;
             results_button.ImageIndex = 14;
@@ -878,7 +868,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls
             PrmToolStripMenuItem chargeTicketButton = new PrmToolStripMenuItem ("Appointment Charge Ticket...", appointmentchargeticketReportButton_Click);
             // The charge ticket reuses the ClinicalInformation and Hx security ids of the history
             // item.
-            chargeTicketButton.SetSecurityIds ("ClinicalInformation", "Hx");
+            chargeTicketButton.SetSecurityIds (new string[] { "ClinicalInformation", "Hx" });
             chargeTicketButton.Name = "chargeticket";
             chargeTicketButton.Tag = new Guid [] { patientUid, appointmentUid };
             chargeTicketButton.ImageIndex = 57;

@@ -12,7 +12,7 @@ using System.Xml.Serialization;
 using System.Windows.Forms;
 
 using AppService.Frameworks.Core.Extensions;
-using cyviRix.FrameworkBO.Financials.Collection;
+using AppService.Core.Models.IntegrationPartners;
 using cyviRix.FrameworkBO.Interfaces;
 using cyviRix.FrameworkBO.Util.Surescripts.Epa;
 using cyviRix.FrameworkBO.WebServices;
@@ -25,7 +25,8 @@ using cyviRix.Framework.Exceptions;
 using cyviRix.Framework.NeoWrapper;
 
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.BusinessObject.Exceptions;
+using cyviRix.Prm.BusinessObject.NonEntityObjects;
+using cyviRix.Prm.Client.UI.Mobile.PatientInformation;
 using cyviRix.Prm.BusinessObject.Interfaces;
 
 using Neo;
@@ -47,11 +48,9 @@ using cyviRix.Prm.Client.UI.Properties;
 using cyviRix.Prm.Client.UI.Report;
 using cyviRix.Prm.Client.UI.PrmGeneralForms.Misc;
 using cyviRix.Prm.Client.UI.Scheduler;
-using cyviRix.Prm.Client.UI.Filters;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Edit;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.ThirdPartyDrugStuff;
 using cyviRix.Prm.Client.UI.PrmGeneralForms.Edit;
-using cyviRix.Prm.Client.UI.Mobile.PatientInformation;
 using cyviRix.Prm.Client.UI.Mobile.MobileBrowser;
 
 using _FormFind = cyviRix.Prm.Client.UI.BaseControls.FormFind;
@@ -97,7 +96,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls
 		protected Guid patientUid;
 		protected Guid visitUid;
 		protected FNC.VisitNote visitNote;
-		private Observation.GraphObservation graphObservation;
+		private cyviRix.Prm.Client.UI.Observation.GraphObservation graphObservation;
 		
 		private Task loadTask;
 		private Task buildAlertTask;
@@ -2051,7 +2050,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls
 
 				PatientToolRibbon tbPatient = new PatientToolRibbon(patientUid, patientToolBarMode);
 
-				menuRibbon.AddButton(tbPatient);
+				menuRibbon.AddButton(tbPatient, true);
 
 				menuRibbon.CompleteInitialize();
 				prmForm.Controls.Add(menuRibbon);

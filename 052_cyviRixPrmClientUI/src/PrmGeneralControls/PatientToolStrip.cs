@@ -15,14 +15,12 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls
 	using System.Xml.Serialization;
 	using AppService.Core.Models.IntegrationPartners;
 	using cyviRix.FrameworkBO;
-	using cyviRix.FrameworkBO.Financials.Collection;
 	using cyviRix.FrameworkBO.Interfaces;
 	using cyviRix.FrameworkBO.Interfaces.ClientEndpoints;
-	using cyviRix.FrameworkBO.Services.Pregnancy;
 	using cyviRix.FrameworkBO.Util.Surescripts.Epa;
 	using cyviRix.FrameworkBO.WebServices;
 	using cyviRix.FrameworkBO.WebServices.RestClients.ClearGage.DTO;
-	using global::FrameworkBO.Util.IntegrationPartners.Common;
+	using cyviRix.FrameworkBO.WebServices.RestClients.ClearGage;
 	using cyviRix.Framework.Context;
 	using cyviRix.Framework.Exceptions;
 	using cyviRix.Framework.NeoWrapper;
@@ -30,14 +28,16 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls
 	using cyviRix.Framework.Util;
 	using cyviRix.Framework.Xml;
 	using cyviRix.Prm.BusinessObject;
+	using cyviRix.Prm.BusinessObject.NonEntityObjects;
+	using global::FrameworkBO.Util.IntegrationPartners.Common;
+	using cyviRix.FrameworkBO.Services.Pregnancy;
+	using cyviRix.Prm.Client.UI.Mobile.RoutingClasses.PatientResponsibilityEstimator;
+	using cyviRix.Prm.Client.UI.Mobile.PatientInformation;
 	using cyviRix.Prm.Client.Data;
 	using cyviRix.Prm.Client.Interfaces;
 	using cyviRix.Prm.Client.UI.BaseControls;
 	using cyviRix.Prm.Client.UI.BaseControls.Voice;
 	using cyviRix.Prm.Client.UI.FNC;
-	using cyviRix.Prm.Client.UI.Filters;
-	using cyviRix.Prm.Client.UI.Mobile.PatientInformation;
-	using cyviRix.Prm.Client.UI.Mobile.RoutingClasses.PatientResponsibilityEstimator;
 	using cyviRix.Prm.Client.UI.Observation;
 	using cyviRix.Prm.Client.UI.PrmGeneralControls.Edit;
 	using cyviRix.Prm.Client.UI.PrmGeneralControls.FNC;
@@ -53,7 +53,6 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls
 	using Neo.Core.Util;
 	using Neo.Database;
 	using Neo.Extensions;
-	using Neo.Extensions.Database;
 
 	/// <summary>
 	/// Toolbar shown on patient screens. Its buttons act on the patient, appointment, visit and
@@ -352,7 +351,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls
 			// The payment-management button is added only when the current user's ClearGage
 			// partner element carries an AdditionalOutboundXml attribute. The same XPath is read
 			// again in buttonPaymentManagementOption_Click.
-			XmlElement xClearGage = PrmApplication.ApplicationContext.CurrentUser.GetElement("IntegrationPartners/Partner[@Uid=\"" + SystemGuid.ListIntegrationPartnerClearGageUid.ToString() + "\"]");
+			XmlElement xClearGage = PrmApplication.ApplicationContext.CurrentUser.GetElement("IntegrationPartners/Partner[@Uid=\"" + SystemGuid.ListIntegrationPartnerClearGageUid.ToString() + "\"]", false);
 			// Both branches add the same fixed buttons in the same order. The only difference is
 			// the leading payment-management drop-down.
 			if (xClearGage != null && xClearGage.HasAttribute("AdditionalOutboundXml"))
@@ -2366,7 +2365,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls
 
 				using (ObjectContext oc = PrmApplication.ApplicationContext.CreateDefaultObjectContext())
 				{
-					XmlElement xCredentials = PrmApplication.ApplicationContext.CurrentUser.GetElement("IntegrationPartners/Partner[@Uid=\"" + SystemGuid.ListIntegrationPartnerClearGageUid.ToString() + "\"]");
+					XmlElement xCredentials = PrmApplication.ApplicationContext.CurrentUser.GetElement("IntegrationPartners/Partner[@Uid=\"" + SystemGuid.ListIntegrationPartnerClearGageUid.ToString() + "\"]", false);
 
 					if (xCredentials != null)
 					{

@@ -37,7 +37,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralForms
         }
 
         public FormCreateFirstUser(ObjectContext objectContext, string username, string sid)
-            : base(objectContext, Guid.Empty)
+            : base(objectContext)
         {
             InitializeComponent();
             this.username = username;

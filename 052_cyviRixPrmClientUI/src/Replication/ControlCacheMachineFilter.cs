@@ -185,7 +185,7 @@ namespace cyviRix.Prm.Client.UI.Replication
                 // The status text is built before the mode is assigned and uses the name just
                 // loaded from the table.
                 statusText = string.Format("Updated {0} to mode {1}", lcm.Name, mode);
-                lcm.ReplicationMode = mode;
+                lcm.ReplicationMode = (ListCacheMachine.ReplicationModes)mode;
                 oc.SaveChanges();
 			}
 			return FormSearch.ProcessButtonActions.PerformSearch;

@@ -40,7 +40,7 @@ namespace cyviRix.Prm.Client.UI.Replication
             if (((cyviRix.Framework.Context.IPRMServerPairContext)PrmApplication.RuntimeContext).IsCached)
             {
                 MessageBox.Show(this, "This function only runs when connected to the Master server", "Requires Master Server");
-                throw new cyviRix.Framework.Exceptions.LoadException();
+                throw new LoadException();
             }
         }
 

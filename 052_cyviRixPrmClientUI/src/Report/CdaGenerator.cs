@@ -3,9 +3,7 @@ using FrameworkBO.Util.Cat1Config;
 using cyviRix.Framework.Exceptions;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.Data;
-using cyviRix.PQRS.ClientUtil;
 using Neo.Core;
-using PQRSUtil.Cat1;
 
 namespace cyviRix.Prm.Client.UI.Report
 {

@@ -128,7 +128,7 @@ namespace cyviRix.Prm.Client.UI.Report
                 return;
             }
 
-            var okToolTip = basicPatientForm.AcceptButton;
+            var okToolTip = (PrmButton)basicPatientForm.AcceptButton;
             okToolTip.ToolTipText = "Press Ok to add a new Record Disclosure Audit entry.";
 
             var applyButton = basicPatientForm.ApplyButton;

@@ -3,7 +3,6 @@ using Crownwood.DotNetMagic.Controls;
 using FarPoint.Win.Spread.CellType;
 using FrameworkBO.FormattingTemplates;
 using FrameworkBO.FormattingTemplates.TXTextControlServices;
-using FrameworkInterfaces;
 using cyviRix.FrameworkBO.Interfaces;
 using cyviRix.FrameworkBO.Util;
 using cyviRix.FrameworkBO.Util.DisclosureReason;
@@ -20,10 +19,8 @@ using cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.SendDocuments.Infrastructure
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.SendDocuments.Domain;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.SendDocuments.Service;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.SendDocuments.Infrastructure;
-using cyviRix.Framework.Clients;
 using cyviRix.Framework.Service;
 using cyviRix.Framework.Xml;
-using cyviRix.Prm.Client.UI.Billing.Panels;
 using cyviRix.Prm.Client.UtilityLibrary;
 using JR.Utils.GUI.Forms;
 using Neo.Core;
@@ -31,7 +28,6 @@ using Neo.Core.Qualifiers;
 using Neo.Extensions;
 using Neo.Framework;
 using Prm.Client.UtilityLibrary;
-using SonicLicense;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -47,6 +43,7 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using System.Xml;
 using Message = cyviRix.Prm.BusinessObject.Message;
+using cyviRix.Prm.Client.UI.Forms.Templates;
 
 namespace cyviRix.Prm.Client.UI.Report
 {
@@ -473,7 +470,7 @@ namespace cyviRix.Prm.Client.UI.Report
                                     newPageNumberStyle = newPageNumberStyleNode.InnerText;
                                 }
                             }
-                            CustomNoteParameters customNoteParameters = new CustomNoteParameters();
+                            ListCustomNotePrint.CustomNoteParameters customNoteParameters = new ListCustomNotePrint.CustomNoteParameters();
                             customNoteParameters.attachmentTemplate = template.FormattingTemplateUid;
                             customNoteParameters.CustomNoteName = template.Name;
 
@@ -743,7 +740,7 @@ namespace cyviRix.Prm.Client.UI.Report
             template.ParseTemplateParameters();
 
             #region Create CustomNoteParameters
-            CustomNoteParameters customNoteParameters = new CustomNoteParameters();
+            ListCustomNotePrint.CustomNoteParameters customNoteParameters = new ListCustomNotePrint.CustomNoteParameters();
             customNoteParameters.attachmentTemplate = templateUid;
             customNoteParameters.CustomNoteName = template.Name;
 
@@ -1409,7 +1406,7 @@ namespace cyviRix.Prm.Client.UI.Report
                                                             // leaves the spinner in place and keeps lastVisitUid
                                                             // unchanged, so the next selection of this visit
                                                             // regenerates instead of reusing stale text.
-                                                            if (ExceptionUI.HandleTaskException(t, showDialog: true) ||
+                                                            if (ExceptionUI.HandleTaskException(t) ||
                                                                 t.Result == null) {
                                                                 return;
                                                             }

@@ -9,7 +9,6 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using cyviRix.Framework.Util;
-using cyviRix.Framework.Util.Print;
 using cyviRix.Framework.Xml;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.BusinessObject.Interfaces;
@@ -232,7 +231,7 @@ namespace cyviRix.Prm.Client.UI.Report
 
                     var pdfUtil = await _pdfUtilFactory.CreateAsync();
                     // The page count is passed to the printer selection.
-                    int pageCount = pdfUtil.GetPageCount(documentDataWithDisclosureHeader.Document);
+                    int pageCount = pdfUtil.GetPageCount(documentDataWithDisclosureHeader.Document, null);
                     PrinterSettings printerSettings = Printer.GetPrinter(pageCount,
                         false, false);
 

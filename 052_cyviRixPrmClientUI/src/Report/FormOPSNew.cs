@@ -19,17 +19,14 @@ using cyviRix.Prm.BusinessObject.Interfaces;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.UI.BaseControls.DataSelectors;
 using cyviRix.Prm.Client.UI.PrmGeneralControls;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.FNC;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Misc;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.PatientSummary;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.ReviewPastNotes;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.ToolBar;
 using cyviRix.Prm.Client.UI.Report;
 using cyviRix.FrameworkBO.Interfaces;
 using cyviRix.FrameworkBO.Util;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.EPrescription;
+using cyviRix.Prm.Client.UI.Forms.Templates;
 
 namespace cyviRix.Prm.Client.UI.Report {
     public class FormOPSNew : PrmDOForm {
@@ -95,9 +92,9 @@ namespace cyviRix.Prm.Client.UI.Report {
             PatientFactory pf = new PatientFactory(ObjectContext);
             Patient patient = pf.FindObject(inPatientUid);
             // The form's patient uid is the Person uid, not the Patient object's key. Audits, the
-            // caption and all later queries use _patientUid.
-            _patientUid = patient.PersonUid;
-            ResetCaption(_patientUid, patient.Caption);
+            // caption and all later queries use PatientUid.
+            PatientUid = patient.PersonUid;
+            ResetCaption(PatientUid, patient.Caption);
 
             PrmDataObject dataobject = new PrmDataObject(patient);
             cau = PrmApplication.ApplicationContext.DependencyService.GetInstance<IPrmChartAccessUtilities>();
@@ -151,7 +148,7 @@ namespace cyviRix.Prm.Client.UI.Report {
 
             this.toolBarOPS.FindVisitDate.FindTableName = "ViewFindVisit";
             this.toolBarOPS.FindVisitDate.ColumnName = "VisitDate";
-            this.toolBarOPS.FindVisitDate.ControlContext.Add("PatientUid", this._patientUid);
+            this.toolBarOPS.FindVisitDate.ControlContext.Add("PatientUid", this.PatientUid);
             this.toolBarOPS.FindVisitDate.SelectionChanged += new System.EventHandler(this.FindVisitDate_SelectionChanged);
 
             this.toolBarOPS.ButtonNew.Click += new System.EventHandler(this.menuNew_Click);
@@ -195,7 +192,7 @@ namespace cyviRix.Prm.Client.UI.Report {
 
             // pat is not used afterwards.
             Patient pat = this.DataObject.GO as Patient;
-            PatientToolStrip.AddPatientToolStrip(this, _patientUid, Guid.Empty, Guid.Empty, Guid.Empty, PatientToolStrip.HideButtonsEnum.OPS);
+            PatientToolStrip.AddPatientToolStrip(this, PatientUid, Guid.Empty, Guid.Empty, Guid.Empty, PatientToolStrip.HideButtonsEnum.OPS);
         }
 
         protected override void OnCreateMenuStrips() {
@@ -409,7 +406,7 @@ namespace cyviRix.Prm.Client.UI.Report {
             if (this.controlSelectGraphicNote != null) {
                 this.controlSelectGraphicNote.EnforceVisitSecurity = true;
                 this.controlSelectGraphicNote.SetChartAccessUtilitiesObject = this.cau;
-                this.controlSelectGraphicNote.InitData(this.ObjectContext, UDFAttachmentGroup.AttachmentContextTypes.Visit, _patientUid, null);
+                this.controlSelectGraphicNote.InitData(this.ObjectContext, UDFAttachmentGroup.AttachmentContextTypes.Visit, PatientUid, null);
                 this.controlSelectGraphicNote.LoadDataAndUI();
             }
         }
@@ -515,7 +512,7 @@ namespace cyviRix.Prm.Client.UI.Report {
             providerUid = PrmApplication.RuntimeContext.CurrentProviderGuid;
             // One switch name per patient, so each patient's summary can be found as its own
             // window.
-            FormSwitchName = "FormOPS-" + _patientUid.ToString();
+            FormSwitchName = "FormOPS-" + PatientUid.ToString();
         }
 
 
@@ -554,7 +551,7 @@ namespace cyviRix.Prm.Client.UI.Report {
             // Fetches at most 5 incomplete visits, oldest first.
             FetchSpecification spec = new FetchSpecification(factory.EntityMap, null, 5);
             Neo.Core.Qualifiers.DynamicQualifier dq = new Neo.Core.Qualifiers.DynamicQualifier();
-            dq.AppendCondition("PatientUid", _patientUid);
+            dq.AppendCondition("PatientUid", PatientUid);
             dq.AppendCondition("IsCompleted", false);
             // With private visits hidden, only lab, refill or untyped visits are listed. The null
             // entry matches visits with no type.
@@ -610,7 +607,7 @@ namespace cyviRix.Prm.Client.UI.Report {
         #region EventHandlers
         private void OpenVisit(System.Guid VisitUid, System.Guid clinicalNoteTypeUid) {
             using (PrmCursor cur = new PrmCursor(this)) {
-                MainMenu.OpenFullNoteComposer(this, _patientUid, providerUid, Guid.Empty, VisitUid, clinicCenterUid, clinicalNoteTypeUid);
+                FNC.ControlNoteBase.OpenNote(this, clinicalNoteTypeUid, PatientUid, Guid.Empty, VisitUid);
                 // if this isn't done, the click event gets passed through to VisitOpen
                 System.Threading.Thread.Sleep(1000);
                 // The summary closes once a note is opened. Every visit path (toolbar,
@@ -680,7 +677,7 @@ namespace cyviRix.Prm.Client.UI.Report {
                 using (ObjectContext childContext = GetChildObjectContext()) {
                     // Saving the setting before LoadOPSView matters because LoadOPSView reads the
                     // template from the user setting, not from the picker.
-                    PrmApplication.ApplicationContext.CurrentUser.SetSetting(SettingType.OPS, "TemplateUid", toolBarOPS.FindTemplate.SelectedGuid);
+                    PrmApplication.ApplicationContext.CurrentUser.SetSetting(SettingType.OPS, "TemplateUid", toolBarOPS.FindTemplate.SelectedGuid, false);
                     childContext.SaveChanges();
                 }
                 // Clears the old output before the new template is interpreted into the same
@@ -963,7 +960,7 @@ namespace cyviRix.Prm.Client.UI.Report {
                 this.warningMessageControl.HideWarnings = false;
                 this.warningMessageControl.Location = new System.Drawing.Point(0, 24);
                 this.warningMessageControl.Name = "prmControlWarning1";
-                this.warningMessageControl.Size = new System.Drawing.Size(this.ToolStripContainer.Size.Width, 49);
+                this.warningMessageControl.Size = new System.Drawing.Size(this.toolStripContainer.Size.Width, 49);
                 this.warningMessageControl.TabIndex = 0;
                 this.warningMessageControl.Visible = true;
                 base.ToolStripContainer.TopLevelControl.Controls.Add(this.warningMessageControl);
@@ -1034,7 +1031,7 @@ namespace cyviRix.Prm.Client.UI.Report {
             this.prmPanel1.AutoUseParentDataObject = true;
             this.prmPanel1.ColumnName = null;
             this.prmPanel1.ControlContextKey = null;
-            this.prmPanel1.Controls.Add(this.outputTextControl);
+            this.prmPanel1.Controls.Add((System.Windows.Forms.Control)this.outputTextControl);
             this.prmPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.prmPanel1.Location = new System.Drawing.Point(0, 0);
             this.prmPanel1.Name = "prmPanel1";

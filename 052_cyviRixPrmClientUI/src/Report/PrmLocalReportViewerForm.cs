@@ -182,7 +182,7 @@ namespace cyviRix.Prm.Client.UI.Report
 
             if ((_objReport.Name == "EDI Claim Files") || (_objReport.Name == "ERA Rejections") || (_objReport.Name == "PQRI Rule Compliance Report"))
             {
-                cyviRix.Framework.Reporting.ReportPrintSettings printsettings = new cyviRix.FrameworkBO.Util.PrintSet.PrintSetHelper().GetReportPrintSettings(_objReport.Context, cyviRix.Prm.Client.Data.PrmApplication.ApplicationContext.CurrentUser.PrintSetUid, _objReport);
+                AppService.Core.Services.DocumentGeneration.ReportPrintSettings printsettings = new cyviRix.FrameworkBO.Util.PrintSet.PrintSetHelper().GetReportPrintSettings(_objReport.Context, cyviRix.Prm.Client.Data.PrmApplication.ApplicationContext.CurrentUser.PrintSetUid, _objReport);
                 result = ClientPrint.PrintReport(this, _objReport, _parameters, true /* Open in dialog */);
             }
             else
@@ -436,7 +436,7 @@ namespace cyviRix.Prm.Client.UI.Report
         {
             // Millisecond ranges from 0 to 999; for example, a call at 12:00:00.042 writes
             // XmlTextException42.txt.
-            System.IO.FileStream fs = cyviRix.Framework.Util.CommonStorageLib.CreateFile("XmlTextException" + DateTime.Now.Millisecond.ToString() + ".txt");
+            System.IO.FileStream fs = (System.IO.FileStream)cyviRix.Framework.Util.CommonStorageLib.CreateFile("XmlTextException" + DateTime.Now.Millisecond.ToString() + ".txt");
 
             System.IO.StreamWriter sw = new System.IO.StreamWriter(fs);
             if (sw != null)

@@ -3,11 +3,11 @@ using System.Text;
 using cyviRix.Framework.RTF;
 using cyviRix.FrameworkBO.Interfaces;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.Client.Convert;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.FNC;
 using cyviRix.Prm.Client.UtilityLibrary;
 using Neo.Core;
 using Neo.Framework;
+using cyviRix.Prm.Client.Interfaces;
 
 namespace cyviRix.Prm.Client.UI.Report
 {

@@ -24,7 +24,6 @@ namespace cyviRix.Prm.Client.UI.Report
             clsOPSRec mobjOpspatientmed = null;
             Guid phmRecId = Guid.Empty;
             String strLastEditDate = "";
-            DrugCommonUtility objDrugUtil = new DrugCommonUtility();
             String strHTML = "";
             cyviRix.Prm.BusinessObject.RelPatientMedicationFactory ObjrelpatientmedifFact = null;
             IEntityObjectList<cyviRix.Prm.BusinessObject.RelPatientMedication> ObjrelpatientmedList;
@@ -134,7 +133,7 @@ namespace cyviRix.Prm.Client.UI.Report
                             // Prefer the full-text SIG instruction when it is present. Otherwise
                             // fall back to the description built from the drug.
                             if (!PatientMedEntityObj.MedicationSIG.IsDBNullValue("FullTextSIG"))
-                                strDspText.Append(objDrugUtil.GetMedicationInstruction(PatientMedEntityObj.MedicationSIG, 0));
+                                strDspText.Append(AppService.DomainLayer.Patients.MedicationHelper.GetMedicationInstruction(PatientMedEntityObj.MedicationSIG, "", false, 0, false));
                             else
                                 strDspText.Append(DrugCommon.GetDrugDescriptionFromPatientMed(PatientMedEntityObj, true));
 
@@ -225,7 +224,6 @@ namespace cyviRix.Prm.Client.UI.Report
 
             DateTime noMedsDate = CheckForNoMeds(visit.PatientUid, visit.VisitDate, objContext);
 
-            DrugCommonUtility drugCommonUtility = new DrugCommonUtility();
 
             DateTime hxDate = System.Convert.ToDateTime(visit.VisitDate.ToShortDateString());
 
@@ -309,7 +307,7 @@ namespace cyviRix.Prm.Client.UI.Report
                     // MedicationSIG is non-null here because entries without it were never added
                     // to sortList.
                     if (! PatientMedEntityObj.MedicationSIG.IsDBNullValue("FullTextSIG"))
-                        strDspText.Append(drugCommonUtility.GetMedicationInstruction(PatientMedEntityObj.MedicationSIG, 0));
+                        strDspText.Append(AppService.DomainLayer.Patients.MedicationHelper.GetMedicationInstruction(PatientMedEntityObj.MedicationSIG, "", false, 0, false));
                     else
                         strDspText.Append(DrugCommon.GetDrugDescriptionFromPatientMed(PatientMedEntityObj, true) );
 

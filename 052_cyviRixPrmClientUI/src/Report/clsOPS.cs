@@ -537,7 +537,6 @@ namespace cyviRix.Prm.Client.UI.Report
         #region getPatientPrescription
         private void GetPatientPrescription(Guid patientUid, object visitNote, bool blnFromMemory, DateTime visitDate)
         {
-            FrameworkBO.FNC.DrugCommonUtility fncDrug = new cyviRix.FrameworkBO.FNC.DrugCommonUtility();
             string empty = string.Empty;
             string strFormatedContent = string.Empty;
             string strDate = string.Empty;
@@ -700,7 +699,7 @@ namespace cyviRix.Prm.Client.UI.Report
                         // check below; Add only accepted entries with a SIG.
                         if (!patMed.MedicationSIG.IsDBNullValue("FullTextSIG"))
                         {
-                            bldDetails.Append(fncDrug.GetMedicationInstruction(patMed.MedicationSIG, 0));
+                            bldDetails.Append(AppService.DomainLayer.Patients.MedicationHelper.GetMedicationInstruction(patMed.MedicationSIG, "", false, 0, false));
                         }
                         else
                         {

@@ -119,8 +119,8 @@ namespace cyviRix.Prm.Client.UI.Rx
 
             // The form and filter are given by full type name strings, so renaming or moving this
             // class breaks this call.
-            PrmForm.StartThreadedForm("cyviRix.Prm.Client.UI.BaseControls.FormSearch", "cyviRix.Prm.Client.UI.Rx.ControlRxTrackingFilter"
-                , "Track Prescriptions");
+            PrmForm.StartThreadedForm("cyviRix.Prm.Client.UI.BaseControls.FormSearch", new object[] { "cyviRix.Prm.Client.UI.Rx.ControlRxTrackingFilter"
+                , "Track Prescriptions" });
         }
 
         protected override void OnParentChanged(EventArgs e)

@@ -13,19 +13,13 @@ using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.UI.FNC;
 using cyviRix.Prm.Client.UI.PaymentEntry;
-using cyviRix.Prm.Client.UI.PQRS;
 using cyviRix.Prm.Client.UI.PrmGeneralControls;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.Common;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Scheduler;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.FNC;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Observation;
-using cyviRix.Prm.Client.UI.UIComponents.Mail;
-using cyviRix.Prm.Client.UI.ViewPatientDetail;
 using cyviRix.Prm.Client.UtilityLibrary;
 using Neo.Core;
-using Neo.Core.Util.ColumnChangeBroker;
 using static cyviRix.Prm.BusinessObject.ScheduleRecurrenceUtility;
-using cyviRix.Prm.Client.UI.Utility;
 using cyviRix.Framework.Types;
 using cyviRix.Framework.Exceptions;
 using cyviRix.Framework.Reporting;
@@ -747,7 +741,7 @@ namespace cyviRix.Prm.Client.UI.Scheduler
             // original row version, so both values stay null.
             if (!appointment.IsCreated)
             {
-                object o1 = ((EntityObject<Appointment>)appointment).Row["StartDateTime", DataRowVersion.Original];
+                object o1 = ((Neo.Framework.EntityObject<Appointment>)appointment).Row["StartDateTime", DataRowVersion.Original];
                 if (o1 != DBNull.Value && o1 != null)
                 {
                     DateTime orig = (DateTime)o1;
@@ -756,7 +750,7 @@ namespace cyviRix.Prm.Client.UI.Scheduler
                     appointmentStartTimeOfNoRecurrenceInProgress = orig.ToLocalTime();
                 }
 
-                object o2 = ((EntityObject<Appointment>)appointment).Row["CalendarUid", DataRowVersion.Original];
+                object o2 = ((Neo.Framework.EntityObject<Appointment>)appointment).Row["CalendarUid", DataRowVersion.Original];
                 if (o2 is Guid)
                 {
                     appointmentCalendarUidOfNoRecurrenceIInProgress = (Guid)o2;
@@ -868,7 +862,7 @@ namespace cyviRix.Prm.Client.UI.Scheduler
             catch (Exception exception)
             {
                 // The innermost exception holds the SQL error text that GetAppTrigString parses.
-                Exception inner = ErrorMessage.InnerMostException(exception);
+                Exception inner = exception.GetBaseException();
                 if (workflowLog != null)
                     workflowLog.Add("Exception: " + inner.Message, true);
 
@@ -1176,7 +1170,7 @@ namespace cyviRix.Prm.Client.UI.Scheduler
 
             // All stops at the first feature that is denied, so the features after it are not
             // checked.
-            return securityIds.All(securityId => PrmApplication.ApplicationContext.SecurityAccessControl.ValidateAllowAccess(parent, securityId));
+            return securityIds.All(securityId => PrmApplication.ApplicationContext.SecurityAccessControl.ValidateAllowAccess(parent as Form, securityId));
         }
 
         private void controlAppointment_AppointmentStatusChanged(object sender, EventArgs e)
@@ -1536,7 +1530,7 @@ namespace cyviRix.Prm.Client.UI.Scheduler
                 }
             }
             // Every slider attribute change ends with the collection reminder.
-            this.AbortBecausePatientInCollection(appointment.PatientUid, appointment.AccountUid, true, IsNewAppointment);
+            AbortBecausePatientInCollection(appointment.PatientUid, appointment.AccountUid, true, IsNewAppointment);
         }
 
         /// <summary>
@@ -1605,7 +1599,7 @@ namespace cyviRix.Prm.Client.UI.Scheduler
             // The cancel prompts apply only to a stored appointment whose status changed to a
             // canceled one during this edit. Links as primary are checked before links as
             // resource.
-            if (appointment != null && appointment.AppointmentStatusUid != Guid.Empty && appointment.AppointmentStatus.IsCanceledStatus && !appointment.IsCreated && ((EntityObject<Appointment>)appointment).Row["AppointmentStatusUid", DataRowVersion.Original] != ((EntityObject<Appointment>)appointment).Row["AppointmentStatusUid", DataRowVersion.Current])
+            if (appointment != null && appointment.AppointmentStatusUid != Guid.Empty && appointment.AppointmentStatus.IsCanceledStatus && !appointment.IsCreated && ((Neo.Framework.EntityObject<Appointment>)appointment).Row["AppointmentStatusUid", DataRowVersion.Original] != ((Neo.Framework.EntityObject<Appointment>)appointment).Row["AppointmentStatusUid", DataRowVersion.Current])
             {
                 if (appointment.RelAppointmentResourceAppointmentAppointment.Count > 0)
                 {
@@ -1767,7 +1761,7 @@ namespace cyviRix.Prm.Client.UI.Scheduler
                 ICalendarLookup lookup = PrmApplication.ApplicationContext.DependencyService.GetInstance<ICalendarLookup>();
                 // The lookup service chooses the calendar from the current user and the selected
                 // calendars.
-                calendarUid = lookup.DetermineCalendarForNewAppointment(dbCtx, PrmApplication.RuntimeContext.CurrentUserGuid, selectedCalendarIds);
+                calendarUid = lookup.DetermineCalendarForNewAppointment(dbCtx, PrmApplication.RuntimeContext.CurrentUserGuid, selectedCalendarIds.ToArray());
             }
 
             PrmForm.StartThreadedFormAsync(typeof(ControlAppointmentEdit), patientUid, calendarUid, Guid.Empty, defaultAppointmentDate);
@@ -1869,7 +1863,7 @@ namespace cyviRix.Prm.Client.UI.Scheduler
         {
             // Calls ValidateAllowAccess directly instead of CheckSecurity, for the same single
             // "Schedule" feature.
-            if (!PrmApplication.ApplicationContext.SecurityAccessControl.ValidateAllowAccess(parentForm, "Schedule"))
+            if (!PrmApplication.ApplicationContext.SecurityAccessControl.ValidateAllowAccess(parentForm as Form, "Schedule"))
                 return false;
 
             if (modal)
@@ -1878,7 +1872,7 @@ namespace cyviRix.Prm.Client.UI.Scheduler
                 {
                     // OK is enabled before the dialog shows, so the moved appointment can be
                     // accepted without further edits.
-                    formAsync.AcceptButton.Enabled = true;
+                    ((Control)formAsync.AcceptButton).Enabled = true;
                     if (formAsync.ShowDialog(parentForm) == DialogResult.Cancel) return false;
                 }
             }
@@ -2473,7 +2467,7 @@ namespace cyviRix.Prm.Client.UI.Scheduler
             this.controlRecurrence.Name = "controlRecurrence";
             this.controlRecurrence.RecurrenceEndAfter = 1;
             this.controlRecurrence.RecurrenceEndBy = ((cyviRix.Framework.Types.PrmDateTime)(resources.GetObject("controlRecurrence.RecurrenceEndBy")));
-            this.controlRecurrence.RecurrenceEndType = ScheduleRecurrenceUtility.RecurrenceEndTypeEnum.NoEndDate;
+            this.controlRecurrence.RecurrenceEndType = ScheduleRecurrenceUtility.RecurrenceEndTypeEnum.EndAfter;
             this.controlRecurrence.RecurrencePatternDailyEvery = 1;
             this.controlRecurrence.RecurrencePatternDailyType = ScheduleRecurrenceUtility.RecurrencePatternDailyTypeEnum.Weekday;
             this.controlRecurrence.RecurrencePatternMonthlyDayOfMonth = 1;
@@ -2679,10 +2673,10 @@ namespace cyviRix.Prm.Client.UI.Scheduler
                 return buildMessage;
             }
 
-            static public List<(string, Guid)> GetPatientAccountRestrictedCollectionStatus(IEntityObjectList<Account> accounts)
+            static public List<(string, Guid)> GetPatientAccountRestrictedCollectionStatus(IEntityObjectList<BusinessObject.Account> accounts)
             {
                 List<(string, Guid)> restrictedAccounts = new List<(string, Guid)>(accounts.Count);
-                foreach (Account account in accounts)
+                foreach (BusinessObject.Account account in accounts)
                     restrictedAccounts.Add((account.Name, account.AccountUid));
 
                 return restrictedAccounts;
@@ -2697,7 +2691,7 @@ namespace cyviRix.Prm.Client.UI.Scheduler
                     var factory = new AccountFactory(objectContext);
                     // The stored procedure returns the person's accounts in restricted status. The
                     // context is disposed once the list is built.
-                    IEntityObjectList<Account> accounts = factory.FetchEntityList(sp, "@PersonUid", PersonUid);
+                    IEntityObjectList<BusinessObject.Account> accounts = factory.FetchEntityList(sp, "@PersonUid", PersonUid);
                     return GetPatientAccountRestrictedCollectionStatus(accounts);
                 }
             }

@@ -209,7 +209,7 @@ namespace cyviRix.Prm.Client.UI.Scheduler
                 
                 // For a resource appointment the report is keyed to the appointment returned
                 // through resourceAppt rather than to this one.
-                if (appt.IsResource(ref resourceAppt) == true)
+                if (appt.IsResource(out resourceAppt) == true)
                     MainMenu.ViewReportAppointment_AppointmentContext(this.ParentDOForm, resourceAppt.AppointmentUid, resourceAppt.PatientUid, calendarUid, providerUid, servSiteUid, startTime);
                 else
                     MainMenu.ViewReportAppointment_AppointmentContext(this.ParentDOForm, appt.AppointmentUid, appt.PatientUid, calendarUid, providerUid, servSiteUid, startTime);

@@ -14,7 +14,6 @@ using cyviRix.Prm.Client.UI.BaseControls.Spread;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Find;
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Framework.Common;
 using Neo.Core.Qualifiers;
 
 namespace cyviRix.Prm.Client.UI.Scheduler
@@ -157,7 +156,7 @@ namespace cyviRix.Prm.Client.UI.Scheduler
         /// </summary>
         private bool DeleteGroupPatient(RelGroupAppointmentPatient relGroupAppointmentPatient)
         {
-            if (PrmApplication.ApplicationContext.SecurityAccessControl.ValidateAllowAccess(this, "schedule") == false)
+            if (PrmApplication.ApplicationContext.SecurityAccessControl.ValidateAllowAccess(this.ParentForm, "schedule") == false)
             {
                 return false;
             }
@@ -353,9 +352,9 @@ namespace cyviRix.Prm.Client.UI.Scheduler
                     // Account objects are unloaded around the lookup so it reads current data
                     // instead of cached accounts. A patient with no active main account gets an
                     // empty AccountUid and must have one picked before saving.
-                    using (new ObjectContextUnloadType(this.childContext, typeof(Account)))
+                    using (new ObjectContextUnloadType(this.childContext, typeof(BusinessObject.Account)))
                     {
-                        Account account = accountFactory.FindFirst("PersonUid = {0} and IsMain = 1 and Inactive = 0", rgap.PatientUid);
+                        BusinessObject.Account account = accountFactory.FindFirst("PersonUid = {0} and IsMain = 1 and Inactive = 0", rgap.PatientUid);
                         rgap.AccountUid = account == null ? Guid.Empty : account.AccountUid;
                     }
                 }
@@ -487,7 +486,7 @@ namespace cyviRix.Prm.Client.UI.Scheduler
                     this.spdMain.ActiveSheet.Cells[idx, (int)SPREAD_COLUMNS.PatientName].Text = rgap.Patient.Person.FullName;
                     // An empty status shows as blank text, since an empty Uid has no status object
                     // to name.
-                    var appointmentStatus = new PrmCellFindControlValue(rgap.AppointmentStatusUid == Guid.Empty ? "" : rgap.AppointmentStatus.Name, rgap.AppointmentStatusUid);
+                    var appointmentStatus = new PrmCellFindControlValue(rgap.AppointmentStatusUid == Guid.Empty ? "" : rgap.AppointmentStatus.Name, rgap.AppointmentStatusUid, null);
                     this.spdMain.ActiveSheet.Cells[idx, (int)SPREAD_COLUMNS.AppointmentStatus].Value = appointmentStatus;
 
                     // Each account editor is limited to the row patient's own accounts through the
@@ -592,9 +591,9 @@ namespace cyviRix.Prm.Client.UI.Scheduler
                     rgap.AppointmentStatusUid = this.findTextControlAppointmentStatus.SelectedGuid;
                     rgap.PatientGroupUid = item.SubFindTableUid;
 
-                    using (new ObjectContextUnloadType(this.childContext, typeof(Account)))
+                    using (new ObjectContextUnloadType(this.childContext, typeof(BusinessObject.Account)))
                     {
-                        Account account = accountFactory.FindFirst("PersonUid = {0} and IsMain = 1 and Inactive = 0", rgap.PatientUid);
+                        BusinessObject.Account account = accountFactory.FindFirst("PersonUid = {0} and IsMain = 1 and Inactive = 0", rgap.PatientUid);
                         rgap.AccountUid = account == null ? Guid.Empty : account.AccountUid;
                     }
                 }
@@ -691,7 +690,7 @@ namespace cyviRix.Prm.Client.UI.Scheduler
 
             // These types are unloaded so the future appointments and their rows are read fresh,
             // not from what the child context already holds.
-            using (new ObjectContextUnloadType(this.childContext, typeof(Appointment), typeof(Account), typeof(RelGroupAppointmentPatient), typeof(SubFindTable), typeof(SubFindTableItem)))
+            using (new ObjectContextUnloadType(this.childContext, typeof(Appointment), typeof(BusinessObject.Account), typeof(RelGroupAppointmentPatient), typeof(SubFindTable), typeof(SubFindTableItem)))
             {
                 AccountFactory accountFactory = new AccountFactory(this.childContext);
                 AppointmentFactory appFactory = new AppointmentFactory(this.childContext);
@@ -732,7 +731,7 @@ namespace cyviRix.Prm.Client.UI.Scheduler
 
                             // No Account unload here, unlike the other add paths, because the
                             // surrounding scope already unloads Account.
-                            Account account = accountFactory.FindFirst("PersonUid = {0} and IsMain = 1 and Inactive = 0", rgap.PatientUid);
+                            BusinessObject.Account account = accountFactory.FindFirst("PersonUid = {0} and IsMain = 1 and Inactive = 0", rgap.PatientUid);
                             rgap.AccountUid = account == null ? Guid.Empty : account.AccountUid;
                         }
                     }

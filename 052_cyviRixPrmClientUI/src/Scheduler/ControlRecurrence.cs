@@ -146,7 +146,7 @@ namespace cyviRix.Prm.Client.UI.Scheduler
                 if (value == PrmDateTime.Null)
                     findDateBoxRecurrenceEndBy.ClearData();
                 else
-                    findDateBoxRecurrenceEndBy.DateTimeValue = value;
+                    findDateBoxRecurrenceEndBy.DateTimeValue = (DateTime)value;
             }
         }
 
@@ -472,7 +472,7 @@ namespace cyviRix.Prm.Client.UI.Scheduler
         public List<DateTime> CreateRecurrenceSchedule(DateTime startDateTime)
         {
             return ScheduleRecurrenceUtility.CreateRecurrenceSchedule(startDateTime,
-                    RecurrenceType, RecurrenceEndType, RecurrenceEndAfter, RecurrenceEndBy,
+                    RecurrenceType, RecurrenceEndType, RecurrenceEndAfter, (DateTime)RecurrenceEndBy,
                     RecurrencePatternDailyType, RecurrencePatternDailyEvery, RecurrencePatternWeekly, RecurrencePatternWeeklySunday,
                     RecurrencePatternWeeklyMonday, RecurrencePatternWeeklyTuesday, RecurrencePatternWeeklyWednesday,
                     RecurrencePatternWeeklyThursday, RecurrencePatternWeeklyFriday, RecurrencePatternWeeklySaturday, RecurrencePatternMonthlyType,
@@ -496,7 +496,7 @@ namespace cyviRix.Prm.Client.UI.Scheduler
                     controlRecurrence.RecurrenceType,
                     controlRecurrence.RecurrenceEndType,
                     controlRecurrence.RecurrenceEndAfter,
-                    controlRecurrence.RecurrenceEndBy,
+                    (DateTime)controlRecurrence.RecurrenceEndBy,
                     controlRecurrence.RecurrencePatternDailyType,
                     controlRecurrence.RecurrencePatternDailyEvery,
                     controlRecurrence.RecurrencePatternWeekly,

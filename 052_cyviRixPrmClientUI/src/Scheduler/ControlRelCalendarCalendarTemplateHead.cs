@@ -2,11 +2,9 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Neo.ApplicationFramework.Interfaces;
 
 using Neo.ApplicationFramework.Common;
 using cyviRix.Prm.Client.Data;
-using BoService = cyviRix.Prm.Client.BoAppService;
 using cyviRix.Prm.Client.UI.BaseControls;
 
 
@@ -205,7 +203,7 @@ namespace cyviRix.Prm.Client.UI.Scheduler
 				((FormEdit)ParentForm).AutoFireLoadSave = false;
 
 				_relItem.Delete();
-				DataObject.Context.SaveChanges( true, BoAppService.UpdateModifiedObjectContextOptions.NoHouseRulesCheck, null, null );
+				DataObject.Context.SaveChanges( true, 30, null, null );
 
 				this.Modified = true;
 

@@ -11,18 +11,15 @@ using Neo.Core;
 using Neo.Database;
 
 using cyviRix.Framework.Context;
-using cyviRix.FrameworkBO.Util.BatchProcessing.StatementBatch;
 
 using cyviRix.Prm.Client.Data;
-using cyviRix.Prm.Client.Data.CustomDataCommands;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.UI.Report;
-using cyviRix.Prm.Client.UI.Forms.UserSecurityLogin;
 
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.Client.Data.Helpers;
 
 using cyviRix.Prm.Client.Interfaces;
+using cyviRix.Prm.BusinessObject.NonEntityObjects.StatementBatch;
 
 
 namespace cyviRix.Prm.Client.UI.Statements

@@ -1,14 +1,12 @@
-using cyviRix.Framework.Common;
 using cyviRix.Framework.Util;
-using cyviRix.FrameworkBO.Util.BatchProcessing.StatementBatch;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.Data;
-using cyviRix.Prm.Client.UI.Common;
 using Neo.Core;
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
+using cyviRix.Prm.BusinessObject.NonEntityObjects.StatementBatch;
 
 namespace cyviRix.Prm.Client.UI.Statements
 {

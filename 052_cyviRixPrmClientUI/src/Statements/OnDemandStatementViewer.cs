@@ -57,7 +57,7 @@ namespace cyviRix.Prm.Client.UI.Statements
             var options = new MobilePageOptions { SameWindow = true };
             browser.mobilePageOptions = options;
             browser.MobileRoutingName = route;
-            RoutingClasses.MobileBatchProcessUtil.OptionsDto dto = new RoutingClasses.MobileBatchProcessUtil.OptionsDto
+            Mobile.RoutingClasses.MobileBatchProcessUtil.OptionsDto dto = new Mobile.RoutingClasses.MobileBatchProcessUtil.OptionsDto
             {
                 Id = batchProcessUid,
                 warningmessage = warningmessage

@@ -8,11 +8,10 @@ using FrameworkBO.BatchProcessHandlers.Statements;
 using FrameworkBO.Util;
 using cyviRix.Framework.Interfaces;
 using cyviRix.FrameworkBO.Repositories.Interfaces;
-using cyviRix.FrameworkBO.Repositories.Statements;
-using cyviRix.FrameworkBO.Util.BatchProcessing.StatementBatch;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UI.Print;
+using cyviRix.Prm.BusinessObject.NonEntityObjects.StatementBatch;
 
 namespace cyviRix.Prm.Client.UI.Statements
 {

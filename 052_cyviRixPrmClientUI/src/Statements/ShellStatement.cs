@@ -1,6 +1,6 @@
 using System.Drawing.Printing;
 using cyviRix.Framework.Util;
-using cyviRix.FrameworkBO.Util.BatchProcessing.StatementBatch;
+using cyviRix.Prm.BusinessObject.NonEntityObjects.StatementBatch;
 
 namespace cyviRix.Prm.Client.UI.Statements
 {

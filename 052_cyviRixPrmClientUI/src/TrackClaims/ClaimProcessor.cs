@@ -3,19 +3,17 @@ using System.Windows.Forms;
 using System.Text;
 using Neo.Core;
 using Neo.Framework;
-using cyviRix.Framework.UILibrary.Shell.Framework;
 using cyviRix.FrameworkBO.Util.PrintSet;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UI.Report;
-using cyviRix.Prm.Client.Interfaces.Forms;
 using System.Collections.Specialized;
-using cyviRix.Prm.Client.Util;
 using cyviRix.Prm.BusinessObject.Interfaces;
 using System.Collections;
 using cyviRix.Framework.Reporting;
 using cyviRix.Framework.Context;
 using System.Xml;
+using AppService.Core.Services.DocumentGeneration;
 
 namespace cyviRix.Prm.Client.UI.TrackClaims
 {

@@ -6,29 +6,17 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Windows.Forms;
 using System.Xml;
-using Framework.Common.Biz.GlobalVariables;
-using FrameworkBO.QualifierEngine.Dtos;
-using cyviRix.FrameworkBO.Framework.Qualifiers.Converters;
-using cyviRix.FrameworkBO.QualifierEngine.Dtos;
-using cyviRix.FrameworkBO.QualifierEngine.Dtos.EntityComponents.DataElements;
-using cyviRix.FrameworkBO.QualifierEngine.Dtos.EntityComponents.Qualifiers;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.UI.BaseControls.Window;
 using cyviRix.Prm.Client.UI.Billing;
 using cyviRix.Prm.Client.UI.PrmGeneralControls;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.AdvFind;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Find;
 using cyviRix.Prm.Client.UtilityLibrary;
 using Neo.Core;
-using Neo.Core.Data;
 using Neo.Core.Qualifiers;
 using Neo.Framework;
-using Neo.Framework.Mapping;
-using Neo.Framework.Metadata.Mapping.Bases;
-using PropertyMetadata = cyviRix.Prm.Client.Interfaces.PropertyMetadata;
-using TransactionAttribute = Neo.Core.TransactionAttribute;
 
 namespace cyviRix.Prm.Client.UI.TrackClaims
 {
@@ -475,7 +463,7 @@ namespace cyviRix.Prm.Client.UI.TrackClaims
             }
 
             qualifier.BeginGroupCondition(DynamicQualifier.ConjunctorType.And);
-                qualifier.AppendMultipleOrCondition("ARBatchUid", DynamicQualifier.ComparisonType.Equal, _findBatch.SelectedGuids.ConvertToObjectArray());
+                qualifier.AppendMultipleOrCondition("ARBatchUid", DynamicQualifier.ComparisonType.Equal, Uty.ConvertToObjectArray(_findBatch.SelectedGuids));
             qualifier.EndGroupCondition();
         }
 

@@ -661,7 +661,7 @@ namespace cyviRix.Prm.Client.UI.TrackClaims
                 // A rejected superbill keeps its status and its external ID is added to the
                 // failure list, e.g. "A1" then "A1, B7". HandleButtonClick_End reports the list
                 // once the run finishes.
-                if( !superbill.IsValidSuperbillStatus( ss, ref error ) )
+                if( !superbill.IsValidSuperbillStatus( ss, out error ) )
                 {
                     _errFailedSuperbillStatusUpdate = _errFailedSuperbillStatusUpdate + ( _errFailedSuperbillStatusUpdate.Length > 0 ? ", " : "" ) + superbill.ExternalID;
                 }

@@ -19,12 +19,10 @@ using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.UI.PrmGeneralControls;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Filters;
 using cyviRix.Prm.Client.UI.BaseControls.Window;
-using cyviRix.Prm.Client.Data.BusinessQuery;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.BusinessObject.Interfaces;
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.UI.Billing;
-using cyviRix.Prm.Client.Utilities;
 
 namespace cyviRix.Prm.Client.UI.TrackClaims
 {

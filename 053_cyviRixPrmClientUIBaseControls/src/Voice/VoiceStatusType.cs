@@ -17,6 +17,8 @@ namespace cyviRix.Prm.Client.UI.BaseControls.Voice
         Playing = 4,
         Deleting = 5,
         User_Disabled = 6,
-        Missing_Sound_Device = 7
+        Missing_Sound_Device = 7,
+        Empty = 8,
+        Paused = 9
     }
 }

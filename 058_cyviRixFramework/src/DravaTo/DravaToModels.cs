@@ -4,11 +4,6 @@ using Newtonsoft.Json;
 
 namespace cyviRix.FrameworkBO.Models.DravaTo
 {
-    public class EncryptedId
-    {
-        public string EncryptedValue { get; set; }
-    }
-
     /// <summary>
     /// Base of every message posted to DravaTo: the vendor id it carries and the send/reply record kept for the message log.
     /// </summary>

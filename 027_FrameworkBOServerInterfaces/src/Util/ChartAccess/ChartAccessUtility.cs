@@ -25,6 +25,19 @@ namespace cyviRix.FrameworkBO.Util.ChartAccess
             restrictedPatients = GetRestrictedUidLists(new List<Guid> { patientUid }) ?? new RestrictedPatientList();
         }
 
+        /// <summary>Loads only the restricted patients and visits of the listed patients (as IsRestrictedVisitUid answers for them).</summary>
+        public void LoadOnlyRestrictedPatientAndVisitUids(List<Guid> patientUids)
+        {
+            restrictedPatients = GetOnlyRestrictedPatientAndVisitUids(patientUids) ?? new RestrictedPatientList();
+        }
+
+        /// <summary>How many of the patient's visits are private for this user (0 when none, or not loaded).</summary>
+        public int NumberOfPrivateVisits(Guid patientUid)
+        {
+            RestrictedPatient patient = restrictedPatients.GetPatient(patientUid);
+            return patient == null ? 0 : patient.PrivateVisitUids.Count;
+        }
+
         /// <summary>The patient's uid when the chart is restricted, else Guid.Empty.</summary>
         public Guid GetRestrictedPatient(Guid patientUid)
         {

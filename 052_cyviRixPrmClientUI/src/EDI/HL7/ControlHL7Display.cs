@@ -511,7 +511,7 @@ namespace cyviRix.Prm.Client.UI.EDI.HL7
          int? tag;
          string value;
 
-         if (this.DisplayType == DisplayTypes.Standard)
+         if (this.DisplayType == EDIDisplayType.RAW)
          {
             if (this.spreadDisplay.ActiveSheet.RowCount > 0)
             {

@@ -2,8 +2,6 @@ using System;
 using System.Windows.Forms;
 using Neo.Framework;
 using Neo.Core;
-using Neo.Core.Interfaces;
-using Neo.ApplicationFramework.Interfaces;
 
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.BusinessObject;
@@ -77,7 +75,7 @@ namespace cyviRix.Prm.Client.UI.EDI.ePA
                             // radio is checked by default, so the browser opens on it.
                             dataList.Sort("LastModifiedDate", SortDirection.Descending);
                             // A null DataContent leaves responseData null.
-                            responseData = dataList[0].DataContent?.FromBase64();
+                            responseData = cyviRix.FrameworkBO.Util.GeneralUtil.TryBase64Decode(dataList[0].DataContent);
                             webBrowser.axWebBrowser.DocumentText = responseData;
                         }
                         else

@@ -3,7 +3,6 @@ using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.UI.Mobile;
 using cyviRix.Prm.Client.UI.Mobile.RoutingClasses;
 using cyviRix.Prm.Client.UI.PrmGeneralControls;
-using cyviRix.Prm.Client.UI.Resources.CoreUI;
 using System;
 
 

@@ -2,16 +2,13 @@
 
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.Data;
-using cyviRix.Prm.Client.Interfaces.General;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.Authorization;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.Customization;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Find;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Find.IMO;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Misc;
 using cyviRix.Prm.Client.UtilityLibrary;
 using Neo.Core;
-using Neo.Core.Util.ColumnChangeBroker;
+using static Neo.Core.Util.ColumnChangeBroker;
 using Neo.Framework;
 using System;
 using System.Collections;
@@ -31,7 +28,7 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageAuthorization
     /// </summary>
     public class ControlMessageAuthorization : PrmDOFormEditControl
     {
-        private MessageAuthorization _messageAuthorization;
+        private cyviRix.Prm.BusinessObject.MessageAuthorization _messageAuthorization;
 
         private Visit visit;
         private CaseAuthorizationFactory caseAuthorizationFactory;

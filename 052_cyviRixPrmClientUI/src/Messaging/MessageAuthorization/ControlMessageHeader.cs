@@ -4,14 +4,12 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using Neo.Core;
-using Neo.Core.Util.ColumnChangeBroker;
+using static Neo.Core.Util.ColumnChangeBroker;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.UtilityLibrary;
 using Uty = cyviRix.Prm.Client.UtilityLibrary.Uty;
-using cyviRix.Prm.Client.UI.Core.UIControl;
 using cyviRix.Prm.Client.UI.BaseControls;
 using System.Data.Common;
-using cyviRix.Prm.Client.UI.BaseModule;
 
 namespace cyviRix.Prm.Client.UI.Messaging.MessageAuthorization
 {

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using cyviRix.Prm.Client.Data;
-using Neo.Core.Application;
 using cyviRix.Prm.BusinessObject;
 
 namespace cyviRix.Prm.Client.UI.Messaging.MessageERxRefillRequest

@@ -4,9 +4,7 @@ using System.Windows.Forms;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.UtilityLibrary;
 using Neo.Core;
-using Neo.Core.UI.Controls;
 using Uty = cyviRix.Prm.Client.UtilityLibrary.Uty;
-using cyviRix.Prm.Client.UI.Core.UIControl;
 using cyviRix.Prm.Client.UI.BaseControls;
 
 namespace cyviRix.Prm.Client.UI.Messaging.MessageLabOrders

@@ -6,7 +6,6 @@ using System.ComponentModel;
 
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.Data;
-using cyviRix.Prm.Client.Utilities;
 using Message = cyviRix.Prm.BusinessObject.Message;
 
 namespace cyviRix.Prm.Client.UI.Messaging.MessagePatientAmendment

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Neo.ApplicationFramework.Interfaces;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UI.BaseControls;

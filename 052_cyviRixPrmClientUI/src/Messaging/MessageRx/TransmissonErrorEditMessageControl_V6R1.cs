@@ -23,6 +23,7 @@ using Prm.Client.UtilityLibrary.Utility;
 
 using Message = cyviRix.Prm.BusinessObject.Message;
 using LoadRules = Neo.Core.ObjectContext.LoadRules;
+using AppService.Frameworks.Core.Extensions;
 
 namespace cyviRix.Prm.Client.UI.Messaging.MessageRx
 {

@@ -1,7 +1,7 @@
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Neo.Core.Util.ColumnChangeBroker;
+using static Neo.Core.Util.ColumnChangeBroker;
 using cyviRix.Prm.Client.Data;
 using Neo.Framework;
 using cyviRix.Prm.Client.UI.BaseControls;

@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
-using Neo.Core.Util.ColumnChangeBroker;
+using static Neo.Core.Util.ColumnChangeBroker;
 using cyviRix.Prm.Client.Data;
 using Neo.Framework;
 using cyviRix.Prm.Client.UI.BaseControls;

@@ -6,6 +6,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using cyviRix.Prm.Client.UI.PrmGeneralForms;
 
 namespace cyviRix.Prm.Client.UI.Messaging.MessageRxRefill
 {
@@ -15,7 +16,7 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageRxRefill
         #region Member Variable
         private string _warningText = string.Empty;
         private string _infoText = string.Empty;
-        private MessageERxRefillRequest _messageERxRefillRequest;
+        private cyviRix.Prm.BusinessObject.MessageERxRefillRequest _messageERxRefillRequest;
         private RelPatientMedication _pharmacyRequestedMedication;
         #endregion
         public MessageERxRefillRequestUpdate()
@@ -40,7 +41,7 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageRxRefill
             base.InitDOControl(dataObject);
             // _messageERxRefillRequest is only set after the base call. Until then
             // RelVisitMedication returns null, and MedicationSIG would throw if it were read.
-            _messageERxRefillRequest = (MessageERxRefillRequest)dataObject.GO;
+            _messageERxRefillRequest = (cyviRix.Prm.BusinessObject.MessageERxRefillRequest)dataObject.GO;
 
             this._groupBoxMedication.Text = _messageERxRefillRequest.eRxMedicationUtility.MedicationNameFromXML;
             // This first render has no send state, warning, info or ids. setPrescribingOption

@@ -16,7 +16,7 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageRxRefill
     {
         private cyviRix.Prm.BusinessObject.Message _message;
         private cyviRix.Prm.BusinessObject.MessageRxRefill _messageRxRefill;
-        private MessageERxRefillRequest _messageERxRefillRequest;
+        private cyviRix.Prm.BusinessObject.MessageERxRefillRequest _messageERxRefillRequest;
 
         private System.ComponentModel.IContainer components;
         private PrmLabel _labelPharmacy;
@@ -97,7 +97,7 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageRxRefill
             else
             {
                 // The eRx request is itself the row, so this list always holds exactly one entry.
-                var entityList = ObjectContext.EntityMapFactory.CreateEntityList<MessageERxRefillRequest>();
+                var entityList = ObjectContext.EntityMapFactory.CreateEntityList<cyviRix.Prm.BusinessObject.MessageERxRefillRequest>();
                 ((IEntityObjectList)entityList).Add(_messageERxRefillRequest);
                 _spreadMedication.EntityObjectList = (System.Collections.IList)entityList;
             }

@@ -5,15 +5,10 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using Neo.Core;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.ApplicationService.Common;
-using cyviRix.Prm.ApplicationServer.Common;
-using cyviRix.Prm.Client.Core;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.UI;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.UI.Common;
-using cyviRix.Prm.Client.UI.Dialog;
 using Message = cyviRix.Prm.BusinessObject.Message;
 
 namespace cyviRix.Prm.Client.UI.Messaging.MessageRxRefill
@@ -69,9 +64,9 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageRxRefill
         {
             // Only these two object types set _message. With any other type, _message keeps its
             // previous value.
-            if(dataObject.GO is MessageERxRefillRequest)
+            if(dataObject.GO is cyviRix.Prm.BusinessObject.MessageERxRefillRequest)
             {
-                _message = ((MessageERxRefillRequest)dataObject.GO).Message;
+                _message = ((cyviRix.Prm.BusinessObject.MessageERxRefillRequest)dataObject.GO).Message;
             }
             else if (dataObject.GO is MessageRxRefillMedication)
             {

@@ -577,7 +577,7 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageRxRefill {
       rxRefillItem.RequestSupervisingProviderUid = rxMessageData.RequestSupervisingProviderUid;
       rxRefillItem.SupervisingProviderUid = rxMessageData.SupervisingProviderUid;
       rxRefillItem.FowardNoteApprovalToSupervisor = rxMessageData.FowardNoteApprovalToSupervisor;
-      rxRefillItem.ProviderUid = rxMessageData.ProviderUid;
+      rxRefillItem.ProviderUid = rxMessageData.ProviderUid ?? Guid.Empty;
       rxRefillItem.ServiceSiteUid = rxMessageData.ServiceSiteUid;
       rxRefillItem.SendCompletionToUserGuid = rxMessageData.SendCompletionToUserGuid;
       rxRefillItem.medid = changeRxItemDto.medid ?? null;
@@ -746,7 +746,7 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageRxRefill {
                 // Sending, prior authorization requests and the save all happen inside this
                 // eRxOutbound unload scope.
                 using (var ul1 = new ObjectContextUnloadType(oc, new Type[] { typeof(eRxOutbound) })) {
-                  _prescribeClientService.SendRxRefill(messageRxRefillRequest, rxMessageData.PersonUid, rxMessageData.currentUserUid);
+                  _prescribeClientService.SendRxRefill(messageRxRefillRequest, rxMessageData.PersonUid, rxMessageData.currentUserUid ?? Guid.Empty);
                   foreach (var rxRefillItem in messageRxRefillRequest.MessageDataXML.RxRefillItems) {
                     // Only items that received a visit medication get a prior authorization
                     // request.
@@ -775,7 +775,7 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageRxRefill {
         }
         else {
           this.rxVisitUid = Guid.Empty;
-          _prescribeClientService.SendRxRefill(messageRxRefillRequest, rxMessageData.PersonUid, rxMessageData.currentUserUid);
+          _prescribeClientService.SendRxRefill(messageRxRefillRequest, rxMessageData.PersonUid, rxMessageData.currentUserUid ?? Guid.Empty);
           this.messageDataReadyToBeSaved = true;
           this.Modified = true;
           oc.SaveChanges(true);

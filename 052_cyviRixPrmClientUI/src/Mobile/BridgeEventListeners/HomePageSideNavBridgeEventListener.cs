@@ -1,6 +1,4 @@
-using cyviRix.Prm.BusinessObject.ServiceDtos.PrmServices;
 using cyviRix.Prm.Client.Data;
-using cyviRix.Prm.Client.Data.PrmObjectProvider;
 using cyviRix.Prm.Client.Interfaces;
 using Neo.Framework;
 using System;
@@ -16,7 +14,6 @@ using cyviRix.Framework.Util;
 using cyviRix.Framework.Xml;
 using cyviRix.Prm.Client.UI.Mobile.BridgeEventListeners.OpenBridgeEvents.OpenBridgeEventDtos;
 using ChromeBrowser;
-using cyviRix.Prm.Client.Mobile.Bridge;
 
 namespace cyviRix.Prm.Client.UI.Mobile.BridgeEventListeners
 {

@@ -1,5 +1,4 @@
 using cyviRix.Prm.Client.Data;
-using cyviRix.Prm.Client.Data.PrmObjectProvider;
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.FrameworkBO.WebServices.RestClients.Dralano;
 using Neo.Core;

@@ -58,7 +58,7 @@ namespace cyviRix.Prm.Client.UI.Mobile.RoutingClasses
 
         private void ShowPatient(PatientIdentification id)
         {
-            MainMenu.OpenPatientDemographics(HostForm, id.PatientUid);
+            MainMenu.OpenPatientDemographics((System.Windows.Forms.Form)HostForm, id.PatientUid);
         }
 
         private void ShowVisit(VisitIdentification id)

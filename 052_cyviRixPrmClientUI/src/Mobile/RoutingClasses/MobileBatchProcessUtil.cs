@@ -11,6 +11,7 @@ using cyviRix.Prm.Client.UI.PrmGeneralControls.ToolBar;
 using cyviRix.Prm.BusinessObject;
 using JsBridge.Interfaces;
 using Neo.Core;
+using BatchProcessService = cyviRix.FrameworkBO.BatchProcessHandlers.BatchProcessService;
 
 namespace cyviRix.Prm.Client.UI.Mobile.RoutingClasses
 {
@@ -204,11 +205,11 @@ namespace cyviRix.Prm.Client.UI.Mobile.RoutingClasses
                 button.Enabled = false;
                 try
                 {
-                    using (FormTextBox frm = new FormTextBox())
+                    using (FormInputBox frm = new FormInputBox())
                     {
-                        frm.Text = "Rename Batch Process";
-                        frm.InputLabel = "Enter new Batch Process Name:";
-                        frm.InputText = batchProcessData.Name;
+                        frm.FormCaption = "Rename Batch Process";
+                        frm.FormPrompt = "Enter new Batch Process Name:";
+                        frm.InputResponse = batchProcessData.Name;
                         if (frm.ShowDialog() != DialogResult.OK) return;
 
                         using (ObjectContext objCtx = PrmApplication.ApplicationContext.CreateDefaultObjectContext())
@@ -223,7 +224,7 @@ namespace cyviRix.Prm.Client.UI.Mobile.RoutingClasses
                             // The new name is set on both the DTO and the entity before the title
                             // event fires; the save follows, so a failed save leaves the title
                             // already changed.
-                            batchProcessData.Name = bp.Name = frm.InputText;
+                            batchProcessData.Name = bp.Name = frm.InputResponse;
                             OnTitleChanged();
 
                             objCtx.SaveChanges();

@@ -2,10 +2,9 @@ namespace cyviRix.Prm.Client.UI.Mobile.RoutingClasses
 {
     using System;
     using System.Windows.Forms;
-    using cyviRix.Prm.Client.Interfaces.PrmGeneralControls;
     using JsBridge.Interfaces;
     using JsBridge.Models;
-    using cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.PatientMedication.ControlRxNowCpp;
+    using static cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.PatientMedication.ControlRxNowCpp;
 
     /// <summary>
     /// Routes the "cpp-rx" page and turns its bridge messages into desktop events. Handlers run

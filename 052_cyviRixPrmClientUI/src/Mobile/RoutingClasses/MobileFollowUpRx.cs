@@ -1,7 +1,6 @@
 namespace cyviRix.Prm.Client.UI.Mobile.RoutingClasses
 {
     using System;
-    using cyviRix.Prm.Client.Interfaces.PrmGeneralControls;
     using JsBridge.Interfaces;
     using JsBridge.Models;
 

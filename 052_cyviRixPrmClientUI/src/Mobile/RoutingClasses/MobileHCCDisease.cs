@@ -6,7 +6,6 @@ namespace cyviRix.Prm.Client.UI.Mobile.RoutingClasses
     using System.Windows.Forms;
     using Neo.Core;
     using cyviRix.Prm.Client.UI.PrmGeneralControls.FNC;
-    using cyviRix.Prm.Client.UI.New_CDS;
     using cyviRix.Prm.Client.UI.BaseControls;
 
     /// <summary>

@@ -210,7 +210,7 @@ namespace cyviRix.Prm.Client.UI.Mobile.RoutingClasses
             if(!result.Success && !string.IsNullOrWhiteSpace(result.Error))
             {
                 var Exception = new Exception(result.Error);
-                ExceptionUI.ReportException(Exception, null, Name + "::CanLeavePatientCarePlanResult - " + result.Reason);
+                ExceptionUI.ReportException(Exception, null, Name + "::CanLeavePatientCarePlanResult - " + result.Reason, cyviRix.Prm.BusinessObject.ErrorReportBase.Origins.Client);
             }
         }
 
@@ -385,7 +385,7 @@ namespace cyviRix.Prm.Client.UI.Mobile.RoutingClasses
             if(!result.Success && !string.IsNullOrWhiteSpace(result.Error))
             {
                 var Exception = new Exception(result.Error);
-                ExceptionUI.ReportException(Exception, null, Name + "::DemographicsSaved - " + result.Reason);
+                ExceptionUI.ReportException(Exception, null, Name + "::DemographicsSaved - " + result.Reason, cyviRix.Prm.BusinessObject.ErrorReportBase.Origins.Client);
             }
         }
 

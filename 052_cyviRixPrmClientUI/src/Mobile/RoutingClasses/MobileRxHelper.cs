@@ -16,7 +16,6 @@ using AppService.Core.Models.Lists;
 
 using cyviRix.FrameworkBO.Interfaces;
 
-using cyviRix.FrameworkBO.Interfaces.GroupedPatientMedicationList;
 using AppService.Core.Models.Medication;
 
 using cyviRix.Prm.Client.Interfaces;

@@ -184,7 +184,8 @@ namespace cyviRix.Prm.Client.UI.Mobile.RoutingClasses
                 ExceptionUI.ReportException(
                     exception,
                     null,
-                    Name + "::FNCSaved - " + result.Reason
+                    Name + "::FNCSaved - " + result.Reason,
+                    cyviRix.Prm.BusinessObject.ErrorReportBase.Origins.Client
                 );
             }
         }
@@ -230,6 +231,27 @@ namespace cyviRix.Prm.Client.UI.Mobile.RoutingClasses
             {
                 Bridge.FireEvent(queueEvent.Key, queueEvent.Value);
             }
+        }
+
+        /// <summary>
+        /// Opens the general note editor of the request's note type with its text and ink; true,
+        /// with the edited RTF, when the user closes it with OK.
+        /// </summary>
+        protected bool EditNotes(AppService.Core.Models.FNC.Rx.EditGenericNotesRequest request, Neo.Core.ObjectContext objectContext, Action<PrmRtfSpellCheckNote> configure, out AppService.Core.Models.FNC.Rx.EditGenericNotesResult result)
+        {
+            result = null;
+            using (FormEdit form = new FormEdit("Notes", typeof(PrmRtfSpellCheckNote), objectContext, "ListGeneralNote"))
+            {
+                PrmRtfSpellCheckNote note = (PrmRtfSpellCheckNote)form.PrmDOUserControl;
+                configure?.Invoke(note);
+                note.SetText(request.Notes, request.InkValue, objectContext);
+                note.NoteType = request.GeneralNoteType;
+                form.ControlContext.Add("UserPRMUid", cyviRix.Prm.Client.Data.PrmApplication.RuntimeContext.CurrentUserGuid, true);
+                if (form.ShowDialog(HostForm as IWin32Window) != DialogResult.OK)
+                    return false;
+                result = new AppService.Core.Models.FNC.Rx.EditGenericNotesResult { NotesRtf = note.GetText(!note.UseRichTextBox) };
+            }
+            return true;
         }
     }
 }

@@ -1,16 +1,14 @@
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.BusinessObject.NonEntityObjects;
 using System;
-using EP.Mobile.Frameworks.Server.MobileRouting.Attributes;
 using Neo;
 using Neo.Core;
 using Neo.Framework;
 using cyviRix.Prm.Client.UI.BaseControls;
-using Neo.Core.Serializer;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.FNC;
 using cyviRix.Prm.Client.UI.FNC.Controls;
 using System.Windows.Forms;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.Enum;
+using cyviRix.Prm.BusinessObject.NonEntityObjects.PatientHistory;
 
 namespace cyviRix.Prm.Client.UI.Mobile.RoutingClasses
 {
@@ -296,7 +294,7 @@ namespace cyviRix.Prm.Client.UI.Mobile.RoutingClasses
 
         private void InactivateDiagnosis(DiagnosisInactivation obj)
         {
-            var utility = new PatientProblemDiagnosisUtility(obj.PatientId, obj.VisitId, new NeoDate(obj.VisitDate), Context.ObjectContext);
+            var utility = new ProblemDiagnosisUtility(obj.PatientId, obj.VisitId, new NeoDate(obj.VisitDate), Context.ObjectContext, new cyviRix.Framework.Context.CurrentUserDto());
             // The web view is told about the inactivation only when the utility reports success. A
             // failure sends no event.
             if (utility.InactivatePatientProblemDiagnosis(obj.VisitDiagnosisId))

@@ -1,25 +1,18 @@
 using AppService.Core.Extensions;
-using AppService.Core.Interfaces.DependencyInjection;
 using AppService.Core.Models.FNC.Rx;
 using AppService.Core.Models.Medication;
-using cyviRix.FrameworkBO.GlobalSearch.CDSInterface;
-using cyviRix.FrameworkBO.Interfaces.Security;
-using cyviRix.FrameworkBO.Util.History.Medication;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.Data;
-using cyviRix.Prm.Client.Data.ApplicationServices;
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.Interfaces.Mobile;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.UI.FNC;
 using cyviRix.Prm.Client.UI.Mobile.RoutingClasses.History;
-using cyviRix.Prm.Client.UI.MobileComponents;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.FNC;
 using JsBridge.Models;
 using Neo.Core;
 using Neo.Core.Qualifiers;
 using Neo.Framework;
-using Neo.Framework.Threading;
 using Prm.Client.UtilityLibrary;
 using System;
 using System.Data;
@@ -82,7 +75,7 @@ namespace cyviRix.Prm.Client.UI.Mobile.RoutingClasses
 
             base.AddBridgeEventListeners();
             
-            Bridge.AddScopedEventListener<MobileHistoryMedication.LoadRxHistoryDto>("load-rx-history", OnLoadRxHistory);
+            Bridge.AddScopedEventListener<LoadRxHistoryDto>("load-rx-history", OnLoadRxHistory);
 
             Bridge.AddScopedEventListener("sigwriter-open", new Action<BridgeEvent>(OpeningSigwriter));
             Bridge.AddScopedEventListener("sigwriter-close", new Action<BridgeEvent>(ClosingSigwriter));
@@ -96,7 +89,7 @@ namespace cyviRix.Prm.Client.UI.Mobile.RoutingClasses
             Bridge.AddScopedEventListener("visitmedication-openinfo", new Action<InfoButtonDto>(LaunchRxInfo));
             Bridge.AddScopedEventListener("visitmedication-print", new Action<VmResult>(PrintRx));
 
-            Bridge.AddScopedEventListener<MobileHistoryMedication.ModifyMedicationFilterDto>("modify-medication-filter", OnModifyMedicationFilter);
+            Bridge.AddScopedEventListener<ModifyMedicationFilterDto>("modify-medication-filter", OnModifyMedicationFilter);
 
             Bridge.AddScopedEventListener<EditNotesRequest>("edit-rx-comment", OnEditRxComment);
             Bridge.AddScopedEventListener("latest-rx-comment", new Action<BridgeEvent>(OnLatestRxComment));
@@ -210,7 +203,7 @@ namespace cyviRix.Prm.Client.UI.Mobile.RoutingClasses
             MobileRxHelper.UpdatePatientTakesNoMeds(Context.VisitNote, request);
         }
 
-        private void OnModifyMedicationFilter(MobileHistoryMedication.ModifyMedicationFilterDto modifyMedicationFilterDto)
+        private void OnModifyMedicationFilter(ModifyMedicationFilterDto modifyMedicationFilterDto)
         {
             // A new filter picker is built for each request, and the field always points at the
             // latest one so OnChanglanleRiationFilter reads the selection from the dialog that
@@ -249,7 +242,7 @@ namespace cyviRix.Prm.Client.UI.Mobile.RoutingClasses
             Bridge.FireEvent("modify-medication-filter-result", medFilterDto);
         }
 
-        private void OnLoadRxHistory(MobileHistoryMedication.LoadRxHistoryDto request)
+        private void OnLoadRxHistory(LoadRxHistoryDto request)
         {
             // History is loaded off the UI thread so the form stays responsive; the result goes
             // back through the bridge from the worker thread, and an exception here is not seen by
@@ -367,7 +360,7 @@ namespace cyviRix.Prm.Client.UI.Mobile.RoutingClasses
             // The existing ink is carried into the editor so a text edit does not drop a
             // handwritten RX comment.
             var existingInk = _visitCommentService.GetInkForControl(visitComment.RXComment);
-            var notesRtf = _visitCommentService.GetCommentRtfFromHtml(request.Notes);
+            var notesRtf = _visitCommentService.GetCommentRtfFromHtml(visitComment.RXComment, request.Notes);
 
             var editGenericNotesRequest = new EditGenericNotesRequest() { GeneralNoteType = RXVisitCommentNoteType, InkValue = existingInk, Notes = notesRtf};
             var value = EditNotes(

@@ -4,15 +4,11 @@ using System;
 using System.Data.SqlClient;
 
 using cyviRix.Prm.WebBrowser;
-using cyviRix.Prm.WebBrowser.Protocol;
 
 using cyviRix.Prm.BusinessObject;
 
 using cyviRix.Prm.Client.Data;
 
-using cyviRix.Prm.Client.UI.Reminders;
-using cyviRix.Prm.Client.UI.ActionItems;
-using cyviRix.Prm.Client.UI.Migrations;
 using cyviRix.Prm.Client.Interfaces;
 
 namespace cyviRix.Prm.Client.UI.PageHandlers.Reports

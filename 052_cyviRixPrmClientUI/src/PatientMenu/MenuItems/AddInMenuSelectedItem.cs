@@ -17,7 +17,7 @@ namespace cyviRix.Prm.Client.UI.PatientMenu.MenuItems
     {
         public string Name => "addIn";
 
-        public int DisplayOrder => PatientMenuItemDisplayOrder.AddInDisplayOrder;
+        public int DisplayOrder => (int)PatientMenuItemDisplayOrder.AddInDisplayOrder;
 
         public void OpenSelection(PrmForm prmForm, ActionMenuRequestDto request)
         {

@@ -1,6 +1,5 @@
 using System.Collections.Specialized;
 using AppService.Core.Models.AppointmentQueue;
-using cyviRix.FrameworkBO.PatientMenu;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.UI.Report;
@@ -13,7 +12,7 @@ namespace cyviRix.Prm.Client.UI.PatientMenu.MenuItems
     public class AppointmentChargeTicketMenuSelectedItem : PrmPatientMenuItemBase, IPatientMenuSelectedItem
     {
         public string Name => "chargeticket";
-        public int DisplayOrder => PatientMenuItemDisplayOrder.AppointmentChargeTicketDisplayOrder;
+        public int DisplayOrder => (int)PatientMenuItemDisplayOrder.AppointmentChargeTicketDisplayOrder;
 
         public void OpenSelection(PrmForm prmForm, ActionMenuRequestDto request)
         {

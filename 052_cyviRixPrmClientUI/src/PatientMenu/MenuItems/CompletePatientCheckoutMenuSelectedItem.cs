@@ -22,7 +22,7 @@ namespace cyviRix.Prm.Client.UI.PatientMenu.MenuItems
     {
         public string Name => "completePatientCheckout";
 
-        public int DisplayOrder => PatientMenuItemDisplayOrder.CompletePatientCheckoutDisplayOrder;
+        public int DisplayOrder => (int)PatientMenuItemDisplayOrder.CompletePatientCheckoutDisplayOrder;
 
         private readonly Guid ReadyToDischargeId = Guid.Parse("C8F3CD36-FF13-4088-8181-81ED9B14DBD1");
         /// <summary>

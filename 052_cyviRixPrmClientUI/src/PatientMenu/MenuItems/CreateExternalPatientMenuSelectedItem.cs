@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
 using AppService.Core.Models.AppointmentQueue;
-using cyviRix.FrameworkBO.PatientMenu;
-using cyviRix.Prm.Client.BusinessLogic;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Edit;
@@ -17,7 +15,7 @@ namespace cyviRix.Prm.Client.UI.PatientMenu.MenuItems
     public class CreateExternalPatientMenuSelectedItem : PrmPatientMenuItemBase, IPatientMenuSelectedItem
     {
         public string Name => "newExternalPatient";
-        public int DisplayOrder => PatientMenuItemDisplayOrder.NewExternalPatientDisplayOrder;
+        public int DisplayOrder => (int)PatientMenuItemDisplayOrder.NewExternalPatientDisplayOrder;
 
         public void OpenSelection(PrmForm prmForm, ActionMenuRequestDto request)
         {
@@ -30,9 +28,7 @@ namespace cyviRix.Prm.Client.UI.PatientMenu.MenuItems
 
             using (new PrmCursor(prmForm))
             {
-                // The final flag is true only for a non-empty patient id; Guid.Empty passes the
-                // HasValue check but yields false here.
-                ControlHospitalRoundAsync.UpdateExternalPatient(prmForm, Guid.Empty, patientUid, false, patientUid != Guid.Empty);
+                MainMenu.OpenExternalPatientAsync(prmForm, Guid.Empty, patientUid, false);
             }
         }
     }

@@ -16,7 +16,7 @@ namespace cyviRix.Prm.Client.UI.PatientMenu.MenuItems
     {
         public string Name => "mcDeleteWaitingListDetail";
 
-        public int DisplayOrder => PatientMenuItemDisplayOrder.DeleteWaitingListDisplayOrder;
+        public int DisplayOrder => (int)PatientMenuItemDisplayOrder.DeleteWaitingListDisplayOrder;
 
         public void OpenSelection(PrmForm prmForm, ActionMenuRequestDto request)
         {

@@ -16,7 +16,7 @@ namespace cyviRix.Prm.Client.UI.PatientMenu.MenuItems
     {
         public string Name => "discharge";
 
-        public int DisplayOrder => PatientMenuItemDisplayOrder.DischargeExternalPatientDisplayOrder;
+        public int DisplayOrder => (int)PatientMenuItemDisplayOrder.DischargeExternalPatientDisplayOrder;
 
         public void OpenSelection(PrmForm prmForm, ActionMenuRequestDto request)
         {

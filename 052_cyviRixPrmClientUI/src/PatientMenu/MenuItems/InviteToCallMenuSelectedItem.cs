@@ -10,7 +10,7 @@ namespace cyviRix.Prm.Client.UI.PatientMenu.MenuItems
     {
         public string Name => "invitetocall";
 
-        public int DisplayOrder => PatientMenuItemDisplayOrder.InviteToCallDisplayOrder;
+        public int DisplayOrder => (int)PatientMenuItemDisplayOrder.InviteToCallDisplayOrder;
 
         public void OpenSelection(PrmForm prmForm, ActionMenuRequestDto request)
         {

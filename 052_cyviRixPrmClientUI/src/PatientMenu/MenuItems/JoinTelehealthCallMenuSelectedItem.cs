@@ -14,7 +14,7 @@ namespace cyviRix.Prm.Client.UI.PatientMenu.MenuItems
     public class JoinTelehealthCallMenuSelectedItem : PrmPatientMenuItemBase, IPatientMenuSelectedItem
     {
         public string Name => "telehealthAppointment";
-        public int DisplayOrder => PatientMenuItemDisplayOrder.JoinTelehealthCallDisplayOrder;
+        public int DisplayOrder => (int)PatientMenuItemDisplayOrder.JoinTelehealthCallDisplayOrder;
 
         public void OpenSelection(PrmForm prmForm, ActionMenuRequestDto request)
         {
@@ -28,7 +28,7 @@ namespace cyviRix.Prm.Client.UI.PatientMenu.MenuItems
 
             using (new PrmCursor(prmForm))
             {
-                PrmForm.StartThreadedForm("cyviRix.Prm.Client.UI.PrmGeneralForms.Misc.FormTelemedicine", appointmentUid);
+                PrmForm.StartThreadedForm("cyviRix.Prm.Client.UI.PrmGeneralForms.Misc.FormTelemedicine", new object[] { appointmentUid });
             }
         }
     }

@@ -19,7 +19,7 @@ namespace cyviRix.Prm.Client.UI.PatientMenu.MenuItems
     {
         public string Name => "mcAppointmentFromWL";
 
-        public int DisplayOrder => PatientMenuItemDisplayOrder.NewAppointmentFromWaitingListDisplayOrder;
+        public int DisplayOrder => (int)PatientMenuItemDisplayOrder.NewAppointmentFromWaitingListDisplayOrder;
 
         public void OpenSelection(PrmForm prmForm, ActionMenuRequestDto request)
         {

@@ -14,7 +14,7 @@ namespace cyviRix.Prm.Client.UI.PatientMenu.MenuItems
     {
 
         public string Name => "newSuperbill";
-        public int DisplayOrder => PatientMenuItemDisplayOrder.NewSuperbillDisplayOrder;
+        public int DisplayOrder => (int)PatientMenuItemDisplayOrder.NewSuperbillDisplayOrder;
 
         public void OpenSelection(PrmForm prmForm, ActionMenuRequestDto request)
         {
@@ -30,10 +30,8 @@ namespace cyviRix.Prm.Client.UI.PatientMenu.MenuItems
                 return;
             }
 
-            // External patient and appointment ids may be absent; AsNonNullable passes them on in
-            // non-nullable form.
-            MainMenu.NewSuperbill(prmForm, request.ActionMenuRequestData.ExternalPatientId.AsNonNullable(),
-                request.ActionMenuRequestData.PatientId.AsNonNullable(), request.ActionMenuRequestData.AppointmentId.AsNonNullable());
+            // The appointment id may be absent; AsNonNullable passes it on in non-nullable form.
+            MainMenu.NewSuperbill(prmForm, request.ActionMenuRequestData.PatientId.AsNonNullable(), request.ActionMenuRequestData.AppointmentId.AsNonNullable());
         }
     }
 }

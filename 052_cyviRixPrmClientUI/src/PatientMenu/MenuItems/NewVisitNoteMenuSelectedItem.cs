@@ -20,7 +20,7 @@ namespace cyviRix.Prm.Client.UI.PatientMenu.MenuItems
     public class NewVisitNoteMenuSelectedItem : PrmPatientMenuItemBase, IPatientMenuSelectedItem
     {
         public string Name => "newVisitNote";
-        public int DisplayOrder => PatientMenuItemDisplayOrder.NewVisitNoteDisplayOrder;
+        public int DisplayOrder => (int)PatientMenuItemDisplayOrder.NewVisitNoteDisplayOrder;
 
         public void OpenSelection(PrmForm prmForm, ActionMenuRequestDto request)
         {
@@ -168,7 +168,7 @@ namespace cyviRix.Prm.Client.UI.PatientMenu.MenuItems
         {
             using (new PrmCursor(prmForm))
             {
-                PrmForm.StartThreadedForm("cyviRix.Prm.Client.UI.PrmGeneralForms.Misc.FormTelemedicine", request.ActionMenuRequestData.AppointmentId.AsNonNullable());
+                PrmForm.StartThreadedForm("cyviRix.Prm.Client.UI.PrmGeneralForms.Misc.FormTelemedicine", new object[] { request.ActionMenuRequestData.AppointmentId.AsNonNullable() });
             }
         }
     }

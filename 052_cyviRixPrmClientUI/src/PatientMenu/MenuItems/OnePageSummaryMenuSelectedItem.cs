@@ -11,7 +11,7 @@ namespace cyviRix.Prm.Client.UI.PatientMenu.MenuItems
     {
         public string Name => "mcOPS";
 
-        public int DisplayOrder => PatientMenuItemDisplayOrder.OnePageSummaryDisplayOrder;
+        public int DisplayOrder => (int)PatientMenuItemDisplayOrder.OnePageSummaryDisplayOrder;
 
         public void OpenSelection(PrmForm prmForm, ActionMenuRequestDto request)
         {

@@ -11,7 +11,7 @@ namespace cyviRix.Prm.Client.UI.PatientMenu.MenuItems
     {
         public string Name => "mcDemographic";
 
-        public int DisplayOrder => PatientMenuItemDisplayOrder.OpenDemographicsDisplayOrder;
+        public int DisplayOrder => (int)PatientMenuItemDisplayOrder.OpenDemographicsDisplayOrder;
 
         public void OpenSelection(PrmForm prmForm, ActionMenuRequestDto request)
         {

@@ -11,7 +11,7 @@ namespace cyviRix.Prm.Client.UI.PatientMenu.MenuItems
     {
         public string Name => "mcPremiumPatientPortal";
 
-        public int DisplayOrder => PatientMenuItemDisplayOrder.OpenPremiumPatientPortalDisplayOrder;
+        public int DisplayOrder => (int)PatientMenuItemDisplayOrder.OpenPremiumPatientPortalDisplayOrder;
 
         public void OpenSelection(PrmForm prmForm, ActionMenuRequestDto request)
         {

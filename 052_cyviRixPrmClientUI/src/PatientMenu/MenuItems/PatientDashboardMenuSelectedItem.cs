@@ -14,7 +14,7 @@ namespace cyviRix.Prm.Client.UI.PatientMenu.MenuItems
     public class PatientDashboardMenuSelectedItem : PrmPatientMenuItemBase, IPatientMenuSelectedItem
     {
         public string Name => "patientDashboard";
-        public int DisplayOrder => PatientMenuItemDisplayOrder.PatientDashboardDisplayOrder;
+        public int DisplayOrder => (int)PatientMenuItemDisplayOrder.PatientDashboardDisplayOrder;
         public void OpenSelection(PrmForm prmForm, ActionMenuRequestDto request)
         {
             if (!CheckMenuSecurity(prmForm, request))

@@ -1,8 +1,6 @@
 using System.Windows.Forms;
 using AppService.Core.Models.AppointmentQueue;
 using AppService.Frameworks.Core.Extensions;
-using cyviRix.FrameworkBO.PatientMenu;
-using cyviRix.Prm.Client.BusinessLogic;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.UI.BaseControls;
@@ -17,7 +15,7 @@ namespace cyviRix.Prm.Client.UI.PatientMenu.MenuItems
     public class PatientHistoryMenuSelectedItem : PrmPatientMenuItemBase, IPatientMenuSelectedItem
     {
         public string Name => "mcHx";
-        public int DisplayOrder => PatientMenuItemDisplayOrder.PatientHistoryDisplayOrder;
+        public int DisplayOrder => (int)PatientMenuItemDisplayOrder.PatientHistoryDisplayOrder;
         public void OpenSelection(PrmForm prmForm, ActionMenuRequestDto request)
         {
             if (!CheckMenuSecurity(prmForm, request))

@@ -14,7 +14,7 @@ namespace cyviRix.Prm.Client.UI.PatientMenu.MenuItems
     {
         public string Name => "patientMessage";
 
-        public int DisplayOrder => PatientMenuItemDisplayOrder.PatientMessageDisplayOrder;
+        public int DisplayOrder => (int)PatientMenuItemDisplayOrder.PatientMessageDisplayOrder;
 
         public void OpenSelection(PrmForm prmForm, ActionMenuRequestDto request)
         {

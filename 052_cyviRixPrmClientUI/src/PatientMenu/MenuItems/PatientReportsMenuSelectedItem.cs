@@ -2,7 +2,6 @@ using System.Collections.Specialized;
 using System.Windows.Forms;
 using AppService.Core.Models.AppointmentQueue;
 using AppService.Frameworks.Core.Extensions;
-using cyviRix.FrameworkBO.PatientMenu;
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.UI.Report;
@@ -16,7 +15,7 @@ namespace cyviRix.Prm.Client.UI.PatientMenu.MenuItems
     public class PatientReportsMenuSelectedItem : PrmPatientMenuItemBase, IPatientMenuSelectedItem
     {
         public string Name => "patientReports";
-        public int DisplayOrder => PatientMenuItemDisplayOrder.PatientReportsTicketDisplayOrder;
+        public int DisplayOrder => (int)PatientMenuItemDisplayOrder.PatientReportsTicketDisplayOrder;
         public void OpenSelection(PrmForm prmForm, ActionMenuRequestDto request)
         {
             // VisitUid receives the appointment id, so report parameters for visit and appointment

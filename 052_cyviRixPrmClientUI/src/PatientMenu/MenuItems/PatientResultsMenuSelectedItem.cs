@@ -10,7 +10,7 @@ namespace cyviRix.Prm.Client.UI.PatientMenu.MenuItems
     public class PatientResultsMenuSelectedItem : PrmPatientMenuItemBase, IPatientMenuSelectedItem
     {
         public string Name => "mcPatientResults";
-        public int DisplayOrder => PatientMenuItemDisplayOrder.PatientResultsDisplayOrder;
+        public int DisplayOrder => (int)PatientMenuItemDisplayOrder.PatientResultsDisplayOrder;
         public void OpenSelection(PrmForm prmForm, ActionMenuRequestDto request)
         {
             if (!CheckMenuSecurity(prmForm, request))

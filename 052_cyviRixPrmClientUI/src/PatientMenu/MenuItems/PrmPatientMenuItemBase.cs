@@ -21,7 +21,7 @@ namespace cyviRix.Prm.Client.UI.PatientMenu.MenuItems
             }
 
             // Every listed id must pass; All stops at the first denial.
-            return request.ActionMenuDetail.SecurityIds.All(securityId => PrmApplication.ApplicationContext.SecurityAccessControl.ValidateAllowAccess(prmForm, securityId));
+            return request.ActionMenuDetail.SecurityIds.All(securityId => PrmApplication.ApplicationContext.SecurityAccessControl.ValidateAllowAccess(prmForm, securityId.ToString()));
         }
     }
 }

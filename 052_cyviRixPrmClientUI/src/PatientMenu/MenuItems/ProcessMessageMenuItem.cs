@@ -13,7 +13,7 @@ namespace cyviRix.Prm.Client.UI.PatientMenu.MenuItems
     {
         public string Name => "mcUpdateMsg";
 
-        public int DisplayOrder => PatientMenuItemDisplayOrder.ProcessMessageDisplayOrder;
+        public int DisplayOrder => (int)PatientMenuItemDisplayOrder.ProcessMessageDisplayOrder;
 
         public void OpenSelection(PrmForm prmForm, ActionMenuRequestDto request)
         {

@@ -12,7 +12,7 @@ namespace cyviRix.Prm.Client.UI.PatientMenu.MenuItems
     public class ReviewPastNotesMenuSelectedItem : PrmPatientMenuItemBase, IPatientMenuSelectedItem
     {
         public string Name => "mcReviewPastNotes";
-        public int DisplayOrder => PatientMenuItemDisplayOrder.ReviewPastNotesDisplayOrder;
+        public int DisplayOrder => (int)PatientMenuItemDisplayOrder.ReviewPastNotesDisplayOrder;
         public void OpenSelection(PrmForm prmForm, ActionMenuRequestDto request)
         {
             if (!CheckMenuSecurity(prmForm, request))

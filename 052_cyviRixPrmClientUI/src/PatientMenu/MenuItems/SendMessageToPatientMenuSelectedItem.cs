@@ -12,7 +12,7 @@ namespace cyviRix.Prm.Client.UI.PatientMenu.MenuItems
     public class SendMessageToPatientMenuSelectedItem : PrmPatientMenuItemBase, IPatientMenuSelectedItem
     {
         public string Name => "sendMessageToPatient";
-        public int DisplayOrder => PatientMenuItemDisplayOrder.SendMessageToPatient;
+        public int DisplayOrder => (int)PatientMenuItemDisplayOrder.SendMessageToPatient;
 
         public void OpenSelection(PrmForm prmForm, ActionMenuRequestDto request)
         {

@@ -13,7 +13,7 @@ namespace cyviRix.Prm.Client.UI.PatientMenu.MenuItems
     public class UpdateAppointmentMenuSelectedItem : PrmPatientMenuItemBase, IPatientMenuSelectedItem
     {
         public string Name => "mcUpdateAppt";
-        public int DisplayOrder => PatientMenuItemDisplayOrder.UpdateAppointmentDisplayOrder;
+        public int DisplayOrder => (int)PatientMenuItemDisplayOrder.UpdateAppointmentDisplayOrder;
         public void OpenSelection(PrmForm prmForm, ActionMenuRequestDto request)
         {
             if (!CheckMenuSecurity(prmForm, request))

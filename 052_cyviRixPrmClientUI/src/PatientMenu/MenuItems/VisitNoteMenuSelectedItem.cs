@@ -13,7 +13,7 @@ namespace cyviRix.Prm.Client.UI.PatientMenu.MenuItems
     public class VisitNoteMenuSelectedItem : PrmPatientMenuItemBase, IPatientMenuSelectedItem
     {
         public string Name => "ViewNote";
-        public int DisplayOrder => PatientMenuItemDisplayOrder.VisitNoteDisplayOrder;
+        public int DisplayOrder => (int)PatientMenuItemDisplayOrder.VisitNoteDisplayOrder;
 
         public void OpenSelection(PrmForm prmForm, ActionMenuRequestDto request)
         {

@@ -11,7 +11,6 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.EM
 
 	using cyviRix.Prm.BusinessObject;
 	using cyviRix.Prm.Client.Data;
-	using cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.VisitNote;
 	using cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.EMBulletEngine;
 
 	/// <summary>
@@ -103,7 +102,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.EM
 		#region events
 		public event EventHandler<GotoFNCArgs> GotoFNC;
 
-		protected void OnGotoFNC(FNCTabs fncTabs)
+		protected void OnGotoFNC(FNC.VisitNote.FNCTabs fncTabs)
 		{
 			if (this.GotoFNC != null)
 			{

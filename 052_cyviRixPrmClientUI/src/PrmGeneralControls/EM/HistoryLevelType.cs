@@ -1,22 +1,22 @@
-using Neo.Core.Utility;
+using System.ComponentModel;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.EM
 {
   /// <summary>
-  /// The EnumDescription text gives the label shown for each level; the members run from lowest to
+  /// The Description text gives the label shown for each level; the members run from lowest to
   /// highest.
   /// </summary>
   public enum HistoryLevelType
   {
-    [EnumDescription("NONE")]
+    [Description("NONE")]
     None,
-    [EnumDescription("PROBLEM FOCUSED")]
+    [Description("PROBLEM FOCUSED")]
     ProblemFocused,
-    [EnumDescription("EXPANDED PROBLEM FOCUSED")]
+    [Description("EXPANDED PROBLEM FOCUSED")]
     ExpandedProblemFocused,
-    [EnumDescription("DETAILED")]
+    [Description("DETAILED")]
     Detailed,
-    [EnumDescription("COMPREHENSIVE")]
+    [Description("COMPREHENSIVE")]
     Comprehensive,
   }
 }

@@ -17,7 +17,6 @@ using cyviRix.Prm.BusinessObject;
 using Neo.Core;
 using Neo;
 using cyviRix.Framework.NeoWrapper;
-using cyviRix.Framework.NeoWrapper.Subscriptions;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 {

@@ -280,7 +280,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             // The using block disposes the dialog once the modal window closes.
             using (FormTracking form = new FormTracking("Collection History", 
                 typeof(ControlTrackPatientCollectionHistoryFilter), 
-                _accountResponsibleParty.AccountResponsiblePartyUid))
+                new object[] { _accountResponsibleParty.AccountResponsiblePartyUid }))
             {
                 form.ShowDialog(this);
             }

@@ -1,4 +1,3 @@
-using Framework.FormHelpers;
 using cyviRix.Framework.Exceptions;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.BusinessObject.Interfaces;
@@ -407,7 +406,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
                 SetEnabled(false);
 
                 bool loadBackupBeingEdited = true;
-                bool isDeletable = _deposit.IsDeleteable(ref loadBackupBeingEdited);
+                bool isDeletable = _deposit.IsDeleteable(out loadBackupBeingEdited);
                 if (isDeletable)
                 {
                     _buttonVoid.Text = "&Delete Payment";

@@ -2,10 +2,7 @@ using System;
 using System.Windows.Forms;
 
 using cyviRix.Prm.BusinessObject;
-using Framework.Data;
-using Framework.LockService;
 using FrameworkBO;
-using ActionRule = FrameworkBO.ActionRule;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 {

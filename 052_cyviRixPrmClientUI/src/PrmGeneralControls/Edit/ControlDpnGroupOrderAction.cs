@@ -911,7 +911,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
                 return;
             }
 
-            relDpnGroupOrderAction.OrderActionTable = viewOrderAction.OrderActionTable;
+            relDpnGroupOrderAction.OrderActionTable = (RelDpnGroupOrderAction.OrderActionTables)viewOrderAction.OrderActionTable;
 
 		    // Each branch empties the three other uid fields before setting the chosen one, so at
 		    // most one of the four is non-empty at a time.
@@ -1283,7 +1283,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
                 // OrderActionTable records which kind it is. The comparison in
                 // findTextControlFailureOrderAction_SelectionChanged relies on this field.
                 newRelDpnGroupOrderAction.MessageTypeUid = uid;
-                newRelDpnGroupOrderAction.OrderActionTable = uidType;
+                newRelDpnGroupOrderAction.OrderActionTable = (RelDpnGroupOrderAction.OrderActionTables)uidType;
 
                 var childDataObj = new cyviRix.Prm.Client.Data.PrmDataObject(newRelDpnGroupOrderAction);
                 var ctrlTemplate = new ControlDpnGroupOrderAction();

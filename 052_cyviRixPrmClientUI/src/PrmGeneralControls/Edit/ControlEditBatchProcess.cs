@@ -1,4 +1,5 @@
 using cyviRix.FrameworkBO.BatchProcessHandlers;
+using BatchProcessService = cyviRix.FrameworkBO.BatchProcessHandlers.BatchProcessService;
 using cyviRix.Framework.Util;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.Data;
@@ -134,7 +135,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 			checkAutoStartDetail.Checked = 
 				IsAutoStartEnabled(batchProcess.Context, batchProcessTypeUid);
 
-            panelError.Visible = (batchProcess.Status == ProcessStatus.Error);
+            panelError.Visible = (batchProcess.Status == BatchProcess.Statuss.Error);
 
             EnableButtons();
 		}
@@ -260,8 +261,8 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 
             statusTask.ContinueWith(t =>
             {
-                // Any status other than NotRunning counts as running.
-                if (t.Result != BatchProcessService.RunningStatuses.NotRunning)
+                // Any status other than Idle counts as running.
+                if (t.Result != BatchProcessService.RunningStatuses.Idle)
                 {
                     // The Batch Process is currently "Running" so it should allow the "Reset" capability...
                     EnableButtonsResetAllowed();
@@ -440,7 +441,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
         {
             return
                 await batchProcessClientEndpoint.GetRunningStatusAsync(batchProcess.BatchProcessUid) !=
-                BatchProcessService.RunningStatuses.NotRunning;
+                BatchProcessService.RunningStatuses.Idle;
         }
 
         async Task CancelBatchProcess()

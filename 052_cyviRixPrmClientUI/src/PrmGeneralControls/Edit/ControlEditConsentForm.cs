@@ -10,7 +10,6 @@ using FormLibrary.Items;
 using System.Drawing;
 using cyviRix.Prm.Client.Data;
 using System.Xml;
-using cyviRix.Prm.Client.Data.EntityObjects;
 using System.Reflection;
 using Neo.Core;
 using cyviRix.Framework.Util;
@@ -19,6 +18,7 @@ using System.IO;
 using Obvaza.SonicLicense;
 using FormLibrary.Creator.UI;
 using FormLibrary.Creator.UI.Forms;
+using FormLibrary.UI.Editor;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 {

@@ -162,7 +162,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 
             // Stored users and groups go into one list; each selected Uid removes one stored
             // match, so order does not matter (stored A,B and selected B,A needs no save).
-            foreach (var item in messageRoute.RoutingUserXML.Items)
+            foreach (UidList.item item in messageRoute.RoutingUserXML.Items)
             {
                 guids.Add(item.Uid);
                 // The attributes below are joined with ';', so a semicolon in a name would shift
@@ -174,7 +174,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
                 fkIndexes.Add("1");
             }
 
-            foreach (var item in messageRoute.RoutingUserGroupXML.Items)
+            foreach (UidList.item item in messageRoute.RoutingUserGroupXML.Items)
             {
                 guids.Add(item.Uid);
                 names.Add(item.Name.Replace(";", " "));
@@ -203,12 +203,12 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             List<Guid> dbUids = new List<Guid>();
 
             ListMessageRouting messageRoute = this.DataObject.EO as ListMessageRouting;
-            foreach (var item in messageRoute.RoutingUserXML.Items)
+            foreach (UidList.item item in messageRoute.RoutingUserXML.Items)
             {
                 dbUids.Add(item.Uid);
             }
 
-            foreach (var item in messageRoute.RoutingUserGroupXML.Items)
+            foreach (UidList.item item in messageRoute.RoutingUserGroupXML.Items)
             {
                 dbUids.Add(item.Uid);
             }

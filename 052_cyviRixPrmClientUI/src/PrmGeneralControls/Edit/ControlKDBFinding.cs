@@ -4,7 +4,6 @@ using Neo.Framework;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.BusinessObject;
-using Framework = cyviRix.Prm.Client.UI.PrmGeneralControls.Framework;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 {

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Framework.Core;
 using Neo.Core;
 using Neo.Framework;
 using cyviRix.Prm.BusinessObject;

@@ -566,7 +566,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 			}
 
             // Commits a pending relation row edit before the form saves.
-            this.ParentForm.ClosingBeforeSave += new CancelEventHandler(ControlKdbBase_ClosingBeforeSave);
+            this.ParentDOForm.ClosingBeforeSave += new CancelEventHandler(ControlKdbBase_ClosingBeforeSave);
 		}
 
 		public override bool SaveData(bool bBypassRequiredCheck)
@@ -576,7 +576,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 			Guid uid = (Guid)eo.PrimaryKeyValues[0];
 
 			// The current uid is passed so that the item does not count as a duplicate of itself.
-			if (DBUtility.AlreadyExists (this.DataObject.Context, eo.GetType().ToString() , "Name", this.textName.Text, uid))
+			if (cyviRix.Framework.Util.DBUtility.AlreadyExists (this.DataObject.Context, eo.GetType().ToString() , "Name", this.textName.Text, uid))
 			{
                 MessageBox.Show(this, "An item with the name of " + this.textName.Text + " already exists.  Each one must have a unique name", "Duplicate Item");
                 return false;
@@ -715,7 +715,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 
                 // A non-empty Tag on column 0 names the property to sort by, and that column is
                 // then frozen.
-                IFetchSpecification fs = new FetchSpecification(this.SpreadRelationTable);
+                FetchSpecification fs = new FetchSpecification(ObjectContext.EntityMapFactory.GetMap(this.SpreadRelationTable));
 				if (! Uty.IsStringEmpty((string)this.spreadRelation.Columns[0].Tag))
 				{
 					fs.SortOrderings = new Neo.Core.PropertyComparer[] { new Neo.Core.PropertyComparer((string)this.spreadRelation.Columns[0].Tag, Neo.Core.SortDirection.Ascending) };
@@ -957,7 +957,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
         {
             if (guid != Guid.Empty &&!Uty.IsStringEmpty(storedProcedure))
             {
-                this.ParentForm.DoneLoadingFormData += new EventHandler(this.ControlKdbBase_DoneLoadingFormData);
+                this.ParentDOForm.DoneLoadingFormData += new EventHandler(this.ControlKdbBase_DoneLoadingFormData);
 
                 // we need to determine PGUid and CCUid prior to loading b/c we may need it to calc listUid and PCCUid
 

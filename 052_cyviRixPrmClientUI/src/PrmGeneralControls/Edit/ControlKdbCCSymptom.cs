@@ -529,10 +529,10 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
                 // The HPI rows are spanned into the same fetch, so each category is copied with
                 // its questions.
                 fetch.Spans = new[] { "RelCCSymptomHpi" };
-                foreach (RelCCSymptomHpiCategory category in context.GetObjects(fetch, Neo.Core.GetObjectsRules.Default))
+                foreach (RelCCSymptomHpiCategory category in context.GetObjects(fetch, false, Neo.Core.GetObjectsRules.Default))
                 {
                     // Each source category is copied under this record's RelCCSystemSymptomUid.
-                    category.Copy(relcc.RelCCSystemSymptomUid, Guid.Empty, Guid.Empty, true, true, KdbOverrideCopy.CopyAll());
+                    category.Copy<RelCCSymptomHpiCategory>(relcc.RelCCSystemSymptomUid, Guid.Empty, Guid.Empty, true, true, KdbOverrideCopy.CopyAll());
                 }
             }
 

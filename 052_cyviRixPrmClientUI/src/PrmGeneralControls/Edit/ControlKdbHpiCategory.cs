@@ -1,13 +1,11 @@
 using System;
 using System.Windows.Forms;
-using FrameworkUI;
 using cyviRix.Prm.Client.UI.BaseControls;
 using Neo.Core;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.Data;
 using Neo.Database;
 using System.Threading.Tasks;
-using cyviRix.Prm.Client.UI.PrmUserInterfaceComms;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 {

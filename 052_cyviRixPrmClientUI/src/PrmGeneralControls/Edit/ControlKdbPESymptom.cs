@@ -187,7 +187,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 		{
 			// Reset on every load so an earlier 1995 mode does not carry over.
 			is95Rules = false;
-			if (!((Control)this).DesignMode)
+			if (!this.DesignMode)
 			{
 				FormEdit form = ((Control)this).FindForm() as FormEdit;
 				if (form != null && ((PrmForm)form).ControlContext.Contains("EMExaminationDescriptionUid"))
@@ -206,7 +206,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 				}
 			}
 			base.LoadData();
-			if (((Control)this).DesignMode)
+			if (this.DesignMode)
 			{
 				return;
 			}

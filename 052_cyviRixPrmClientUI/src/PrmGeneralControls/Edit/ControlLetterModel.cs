@@ -7,16 +7,9 @@ using System.IO;
 using Neo.Core;
 using Neo.Framework;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.BusinessObject.DataAccess;
 using cyviRix.Prm.Client.Data;
-using cyviRix.FrameworkBO.DataAccess;
-using cyviRix.Prm.Client.Enum;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.UI.Event;
 using cyviRix.Prm.Client.UI.PrmGeneralControls;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.EzReports;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.Patient;
-using cyviRix.Prm.Client.Utilities.Print;
 using cyviRix.FrameworkBO.Util;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit

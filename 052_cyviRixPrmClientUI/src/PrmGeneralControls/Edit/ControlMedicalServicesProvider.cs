@@ -7,20 +7,14 @@ using System.Windows.Forms;
 
 using cyviRix.Prm.Client.Data;
 using Neo;
-using Neo.ApplicationFramework.Common;
-using Neo.ApplicationFramework.Interfaces;
 
 using cyviRix.Prm.Client.UI.PrmGeneralControls;
-using cyviRix.Prm.Client.UI.TreeViews;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.Utility;
-using cyviRix.Prm.Client.UI.BaseControls.UserControlImage;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.BusinessObject.NonEntityObjects.DirectMail;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.DirectMail;
 
 
-using Neo.Types.ActiveData;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Edit;
 using Neo.Core;
 #endregion

@@ -3,7 +3,6 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
     using cyviRix.Prm.BusinessObject;
     using cyviRix.Prm.Client.UI.BaseControls;
     using Neo.Core;
-    using Neo.Framework.XmlProperty;
 
     partial class ControlNoteInitialTab
     {

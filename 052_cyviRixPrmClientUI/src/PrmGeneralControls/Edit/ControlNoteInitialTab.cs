@@ -2,7 +2,6 @@ using System.Windows.Forms;
 using System;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.UI.BaseControls;
-using Neo.Framework.XmlProperty;
 using System.Xml;
 using cyviRix.Framework.Xml;
 using Neo.Core;

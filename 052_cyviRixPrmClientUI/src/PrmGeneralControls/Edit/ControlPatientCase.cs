@@ -18,21 +18,12 @@ using System.Net.Mail;
 using System.Deployment.Application;
 
 using Neo;
-using Neo.Common;
-using Neo.Landac;
 using FarPoint.Win.Spread;
-using Neo.ApplicationServices;
-using Neo.ApplicationServices.Client.Exceptions;
-using Neo.Images.Util;
 using Neo.Framework;
 using Neo.Core;
 using Neo.Core.Util;
-using Neo.Core.Data;
-using Neo.Core.Configuration;
-using PartsBase;
 
 using cyviRix.Prm.BusinessObject;
-using cyviRix.PrmBO;
 using cyviRix.Framework.Xml;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.Interfaces;

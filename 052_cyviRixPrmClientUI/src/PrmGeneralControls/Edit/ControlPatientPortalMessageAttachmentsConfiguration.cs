@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Framework.Util;
+using FrameworkBO.Util.DirectMail;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 {

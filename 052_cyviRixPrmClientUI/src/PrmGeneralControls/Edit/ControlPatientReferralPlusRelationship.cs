@@ -6,7 +6,6 @@ using System.Windows.Forms;
 
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.Data;
-using cyviRix.Prm.Client.SC;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.UtilityLibrary;
 using System.Xml;
@@ -208,7 +207,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
         {
             // The suffix is the millisecond part of the current time, so names run from
             // XmlTextException0.txt to XmlTextException999.txt.
-            FileStream lFile = Framework.Util.CommonStorageLib.CreateFile("XmlTextException" + System.DateTime.Now.Millisecond.ToString() + ".txt");
+            Stream lFile = Framework.Util.CommonStorageLib.CreateFile("XmlTextException" + System.DateTime.Now.Millisecond.ToString() + ".txt");
             StreamWriter lSteam = new StreamWriter(lFile);
             if (lSteam != null)
             {

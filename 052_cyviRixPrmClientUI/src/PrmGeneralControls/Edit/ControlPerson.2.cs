@@ -6,6 +6,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Text;
 using System.Windows.Forms;
+using AppService.Frameworks.Core.Extensions;
 using FarPoint.Win.Spread;
 using cyviRix.Framework.Util;
 using cyviRix.FrameworkBO.Interfaces.ClientEndpoints;
@@ -15,25 +16,13 @@ using cyviRix.FrameworkBO.Services.Notifications.Models;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.Interfaces;
-using cyviRix.Prm.Client.Interfaces.Privacy;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.CCMCPO.Edit;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.CCMCPO.List;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.DUR;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Find;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.Information;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.Privacy;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.CommunicationPreferences;
 
-using FrameworkBO.Interfaces;
 using cyviRix.FrameworkBO.Services;
 
 using Neo.Core;
-using Neo.Core.ComponentModel;
 using Neo.Framework;
-using Prm.Client.UtilityLibrary.CommonInterfaces;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.Problem.List;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.Problem.Edit;
-using FrameworkBO.Interfaces.ClientEndpoints;
 using cyviRix.Framework.Services;
 using Newtonsoft.Json;
 
@@ -791,13 +780,13 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             using (Neo.Core.ObjectContext childOc = oc.CreateSiblingContext())
             {
                 PatientFactory patientFactory = new PatientFactory(childOc);
-                Person p = (Person)patientFactory.FindObject(personUid);
+                Patient p = patientFactory.FindObject(personUid);
 
                 // It returns true only when a new patient record was created and saved; an
                 // existing patient gives false and nothing is saved.
                 if (p == null)
                 {
-                    p = (Person)patientFactory.CreateObject(personUid);
+                    p = patientFactory.CreateObject(personUid);
                     childOc.SaveChanges(true);
                     return true;
                 }

@@ -8,7 +8,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using cyviRix.FrameworkBO.Enumerations;
 using cyviRix.FrameworkBO.Interfaces.ClientEndpoints;
 using cyviRix.FrameworkBO.Services.Email.Models;
 using cyviRix.Prm.BusinessObject;
@@ -19,10 +18,7 @@ using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.UI.BaseControls.Standard;
 using cyviRix.Prm.Client.UI.Email;
 using cyviRix.Prm.Client.UI.Forms;
-using cyviRix.Prm.Client.UI.ObjectBrowser;
-using cyviRix.Prm.Client.UI.Patient;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.CommunicationPreferences;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.Search;
 using JR.Utils.GUI.Forms;
 using Neo;
 using Neo.Core;
@@ -350,7 +346,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit {
             // and dialogs that run this pass each cost one service round trip per filled address.
             EmailBlockStatus emailBlockStatus = emailClientEndpoint.GetEmailBlockStatusWithProviderRefresh(emailAddress);
             EmailBlockStatusState emailBlockStatusState =
-                emailBlockStatus.GetBlockStatusState(Marketing);
+                emailBlockStatus.GetBlockStatusState(PatientMarketing);
 
             // A box is locked when the address is wholly invalid or cannot receive Marketing
             // messages, even if other groups can still be sent to.
@@ -423,18 +419,18 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit {
             // The host-wide block is lifted only when sending to All is refused, and the Marketing
             // group block only when that group is refused. Either call, both calls or neither may
             // run.
-            if (!emailAlertInformation.EmailBlockStatus.GetBlockStatusState(All).CanSend) {
+            if (!emailAlertInformation.EmailBlockStatus.GetBlockStatusState(Global).CanSend) {
                 EmailMainForm.ProcessStatusChange(
                     emailAlertInformation.EmailAddress,
                     EmailStatusEnum.HostBlockRemoved,
-                    All);
+                    Global);
             }
 
-            if (!emailAlertInformation.EmailBlockStatus.GetBlockStatusState(Marketing).CanSendGroup) {
+            if (!emailAlertInformation.EmailBlockStatus.GetBlockStatusState(PatientMarketing).CanSendGroup) {
                 EmailMainForm.ProcessStatusChange(
                     emailAlertInformation.EmailAddress,
                     EmailStatusEnum.HostBlockGroupRemoved,
-                    Marketing);
+                    PatientMarketing);
             }
         }
 

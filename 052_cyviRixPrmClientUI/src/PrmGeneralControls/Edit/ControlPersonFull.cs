@@ -9,10 +9,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Neo;
 using Neo.Core;
-using Neo.ApplicationFramework;
-using Neo.Collections;
-using Neo.Interfaces;
-using Neo.Validation;
 using cyviRix.Framework.NeoWrapper;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.Data;
@@ -780,7 +776,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
                     OnPatientAttachmentChange();
 
                     SetDriverLicenseLinkColor();
-                    ((FormAsync)(ParentDOForm)).AcceptButton.Enabled = true;
+                    ((Control)((FormAsync)(ParentDOForm)).AcceptButton).Enabled = true;
                 }
             }
         }
@@ -913,7 +909,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
         {
             // The prompt is skipped when the accept button has focus. Yes lets the form close; No
             // cancels the close.
-            if (addressHistoryModified && !(((FormAsync)(ParentDOForm)).AcceptButton.Focused))
+            if (addressHistoryModified && !((Control)((FormAsync)(ParentDOForm)).AcceptButton).Focused)
             {
                 DialogResult qr = MessageBox.Show("You have changed values in Address History,\nare you sure you want to discard these changes?", "Address History Changes", MessageBoxButtons.YesNo);
                 if (qr == DialogResult.Yes)

@@ -6,8 +6,7 @@ using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Misc;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.UIBuilding;
-using Neo.Core.Util.ColumnChangeBroker;
+using static Neo.Core.Util.ColumnChangeBroker;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 {

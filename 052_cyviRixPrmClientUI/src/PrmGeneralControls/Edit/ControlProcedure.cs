@@ -9,17 +9,12 @@ using System.Linq;
 using Neo.Core;
 using Neo.Framework;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.BusinessObject.AppSettings;
 using cyviRix.Prm.BusinessObject.Interfaces;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.Interfaces;
-using cyviRix.Prm.Client.Interfaces.Data;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.UI.BaseDialogs;
 using cyviRix.Prm.Client.UI.PrmGeneralControls;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Mapping;
-using cyviRix.Prm.Client.UI.PrmGeneralDialogs;
-using cyviRix.Prm.Client.UI.PrmGeneralDialogs.FNC;
 using cyviRix.Prm.Client.UtilityLibrary;
 
 using cyviRix.FrameworkBO;

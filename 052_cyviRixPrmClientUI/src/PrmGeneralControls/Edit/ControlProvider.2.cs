@@ -11,7 +11,6 @@ using System.Xml.Linq;
 using Neo.Core;
 using Neo.Database;
 using Neo.Framework;
-using Prm.Client.UtilityLibrary.Permissions;
 using FarPoint.Win.Spread;
 using Framework.Activation;
 using cyviRix.FrameworkBO.Services.NCPDP;

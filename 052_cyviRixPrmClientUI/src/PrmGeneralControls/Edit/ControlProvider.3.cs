@@ -4,37 +4,19 @@ using System.Windows.Forms;
 
 using Neo.Core;
 using Neo.Framework;
-using ePrismMessaging;
 using FrameworkBO.Util.DirectMail.Normailized;
-using cyviRix.FrameworkBO.Interfaces.Configs.Workers;
 using cyviRix.FrameworkBO.Util;
-using cyviRix.FrameworkBO.Util.Lookup.Specialties;
-using cyviRix.Framework.Workers.References;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.BusinessObject.NonEntityObjects;
 using cyviRix.Prm.BusinessObject.NonEntityObjects.DirectMessage.Nitor;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Map.InsuranceNetworkProvider;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.Print.Configurator;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.PrmExceptions;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.ReportConfigurator;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.ToolBar;
-using cyviRix.Prm.Client.Utility.Prm.Enum;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.DirectMail.Nitor;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.References_Rules.Authorization_Instructions;
-using cyviRix.Prm.Client.Utility.Prm.Reference;
-using OutboundArbitration = cyviRix.Prm.Client.UI.PrmGeneralControls.Authorization_Instructions.OutboundArbitration;
-using cyviRix.Framework.DirectMessage;
 using cyviRix.Framework.Audit;
-using cyviRix.Framework.Workers;
 using cyviRix.FrameworkBO.Interfaces;
 using StructureMap;
-using FrameworkInterfaces.Utility.Telehealth;
-using cyviRix.FrameworkBO.Util.ErrorHandling.Messages;
-using cyviRix.FrameworkBO.Interfaces.Assets;
-using cyviRix.FrameworkBO.Util.Cache.UserCache.Services;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.SystemReports;
+using AppService.Core.Services.Users;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 {
@@ -222,11 +204,11 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             {
                 return;
             }
-            // CREATE_INSTANCE_IF_RECORD_DOES_NOT_EXIST means a user record keyed by the person uid
+            // A user record keyed by the person uid
             // is created when none exists, so a provider who is a user always ends up with both
             // licensed flags set.
-            UserPRM user = provider.Context.GetObjectFromTable<UserPRM>(provider.PersonUid,
-                LoadRule.CREATE_INSTANCE_IF_RECORD_DOES_NOT_EXIST);
+            UserPRM user = provider.Context.GetObjectFromTable<UserPRM>(provider.PersonUid)
+                ?? provider.Context.CreateObject<UserPRM>(provider.PersonUid);
             if (user != null)
             {
                 // Both flags are set together, so one true and one false ends as both true.

@@ -6,9 +6,6 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
     using System.Windows.Forms;
     using cyviRix.Prm.Client.Data;
     using cyviRix.Prm.Client.UI.BaseControls;
-    using cyviRix.Prm.Client.UI.PrmGeneralControls.FindControls.TextControl;
-    using cyviRix.Prm.Client.UI.PrmGeneralControls.FindControls;
-    using Neo.ApplicationFramework.Controls;
 
     public partial class ControlProvider : cyviRix.Prm.Client.UI.BaseControls.PrmDOFormEditControl, cyviRix.Prm.Client.Interfaces.IControlConfiguration
     {

@@ -8,13 +8,6 @@ using Neo.Core;
 using FarPoint.Win.Spread;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.BusinessObject.Security;
-using cyviRix.Prm.BusinessObject.CPOE;
-using PracticeSettingTenant = cyviRix.Prm.BusinessObject.PracticeSettingTenant;
-using OID = cyviRix.Prm.BusinessObject.OID;
-using cyviRix.Prm.BusinessObject.Imaging;
-using cyviRix.Prm.Client.Data.CPOE;
-using cyviRix.Prm.BusinessObject.UDScreen;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 {

@@ -207,7 +207,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
                         Type type;
                         try
                         {
-                            type = Framework.Activation.TypeResolver.GetTypeWithPartialName(formType, true);
+                            type = global::Framework.Activation.TypeResolver.GetTypeWithPartialName(formType, true);
                         }
                         catch (Exception e)
                         {
@@ -331,7 +331,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
                 Type type;
                 try
                 {
-                    type = Framework.Activation.TypeResolver.GetTypeWithPartialName((string)element.Attribute("Type"), true);                        
+                    type = global::Framework.Activation.TypeResolver.GetTypeWithPartialName((string)element.Attribute("Type"), true);                        
                 }
                 catch (Exception e)
                 {
@@ -348,7 +348,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
         #region Event Handlers
         private void treeForms_SizeChanged(object sender, EventArgs e)
         {
-            this.treeForms.ResizeActiveSheet(1);
+            this.treeForms.ResizeActiveSheet(1, 50, true);
         }
 
         private void treeForms_ActiveRowChanged(object sender, FarPoint.Win.Spread.EnterCellEventArgs e)

@@ -5,14 +5,9 @@ using System.Windows.Forms;
 using Neo.Core;
 using Neo.Framework;
 using cyviRix.Prm.Client.Data;
-using cyviRix.Prm.Client.Business;
-using cyviRix.Prm.Client.ServiceClient;
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.PrmClient.Constant;
-using cyviRix.Prm.Client.Constant;
-using Framework = cyviRix.Prm.Client.UI.PrmGeneralControls.Framework;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 {

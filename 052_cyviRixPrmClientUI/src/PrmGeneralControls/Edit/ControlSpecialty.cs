@@ -3,11 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.BusinessObject;
-using DataObjectStatus = Neo.DataObjectStatus;
-using cyviRix.Prm.Client.DataProxy;
 using cyviRix.Prm.Client.Data;
-using Framework.Utility;
-using cyviRix.Prm.Client.UI.SharedResources;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 {

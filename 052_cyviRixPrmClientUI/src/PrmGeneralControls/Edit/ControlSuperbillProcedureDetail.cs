@@ -8,22 +8,14 @@ using Neo;
 using Neo.Core;
 using Neo.Framework;
 using cyviRix.Framework.Reporting;
-using cyviRix.FrameworkBO.Data;
-using cyviRix.FrameworkBO.General;
 using cyviRix.FrameworkBO.Util;
 using cyviRix.FrameworkBO.Util.RxFDB;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.UI.BaseControls.Search;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.BillingRule.Rules;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.FNC;
-using cyviRix.Prm.Client.UI.PrmPTDMFund;
-using cyviRix.Prm.Client.UI.PrmPTDMFund.FundSearch;
-using cyviRix.Prm.Client.UI.PrmPTDMFund.ISqlRequest;
-using cyviRix.Prm.Client.UI.PrmPTDMFund.LtcProgram;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UtilityLibrary;
-using cyviRix.Prm.Client.UI.Reports;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 {
@@ -294,7 +286,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
                     // Rate: 0.05".
                     if (superbillProcedure.ProcedureServiceDateStart != null)
                     {
-                        superbillProcedure.Superbill.ServiceSite.GetTaxRates(superbillProcedure.ProcedureServiceDateStart, ref industryRate, ref placeOfServiceRate);
+                        superbillProcedure.Superbill.ServiceSite.GetTaxRates(superbillProcedure.ProcedureServiceDateStart, out industryRate, out placeOfServiceRate);
                         if (superbillProcedure.Taxability == Taxability.HealthcareTaxable)
                             tooltipText += "Tax Rate: " + placeOfServiceRate;
                         else if (superbillProcedure.Taxability == Taxability.SalesTaxable)

@@ -217,7 +217,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             this.checkBoxDontClaim.SaveWhenModified = true;
             this.checkBoxDontClaim.Size = new System.Drawing.Size(20, 20);
             this.checkBoxDontClaim.TabIndex = 6;
-            this.checkBoxDontClaim.SaveDataException += new cyviRix.Framework.Events.HandleExceptionEventHandler(this.checkBoxDontClaim_SaveDataException);
+            this.checkBoxDontClaim.SaveDataException += new cyviRix.Prm.Client.UI.BaseControls.HandleExceptionEventHandler(this.checkBoxDontClaim_SaveDataException);
             this.checkBoxDontClaim.CheckedChanged += new System.EventHandler(this.checkBoxDontClaim_CheckedChanged);
             // 
             // labelDisplayOrder
@@ -543,7 +543,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
         /// user answers Yes. A Closed batch only shows a message. Other exception types are left
         /// for the caller.
         /// </summary>
-        private void checkBoxDontClaim_SaveDataException(object sender, cyviRix.Framework.Events.HandleExceptionEventArgs e)
+        private void checkBoxDontClaim_SaveDataException(object sender, cyviRix.Prm.Client.UI.BaseControls.HandleExceptionEventArgs e)
         {
             if (ParentForm is FormSuperbill && e != null && e.Exception != null && e.Exception is AR_LedgerBatchCompleteOrClosedException)
             {
@@ -1561,7 +1561,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
                 var helper = superbillProcedure.Superbill.LedgerSyncHelper;
                 if (helper != null)
                 {
-                    helper.AllowBatchAutoUncompleteOnlyCallTemporarily(superbillProcedure.Context, superbillProcedure.ARBatchUid, ref returnCompleted);
+                    helper.AllowBatchAutoUncompleteOnlyCallTemporarily(superbillProcedure.Context, superbillProcedure.ARBatchUid, out returnCompleted);
                 }
                 // A missing helper leaves returnCompleted false, so the unlock counts as failed.
                 if (returnCompleted)

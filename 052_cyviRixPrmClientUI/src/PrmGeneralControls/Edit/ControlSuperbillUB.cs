@@ -5,7 +5,6 @@ using System.Data;
 using System.Windows.Forms;
 
 using Neo.Core;
-using Neo.Core.Util.ColumnChangeBroker;
 
 using cyviRix.Framework.Types;
 using cyviRix.Prm.Client.UI.BaseControls;
@@ -1913,7 +1912,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 
         private void SetEI837defaults()
         {
-            if (Account.GetCarrierUidWithElectronicClamFormatType(
+            if (cyviRix.Prm.BusinessObject.Account.GetCarrierUidWithElectronicClamFormatType(
                 this.Context, this.superbill.AccountUid, this.superbill.ServiceDateStart,
                 SystemGuid.ListClaimFormatType_ElectronicInstitutional837) == null)
             {

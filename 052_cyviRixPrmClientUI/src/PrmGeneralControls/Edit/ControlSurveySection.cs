@@ -8,13 +8,9 @@ using System.Windows.Forms;
 using Neo;
 using Neo.Core;
 using Neo.Framework;
-using FrameworkBO = Neo.Framework.BusinessObject;
-using Neo.FrameworkUI;
 using BO = cyviRix.Prm.BusinessObject;
 using UI = cyviRix.Prm.Client.UI;
 using Data = cyviRix.Prm.Client.Data;
-using cyviRix.Prm.Client.Data.FindForms;
-using Validation = Neo.Framework.Validation;
 
 #endregion
 

@@ -45,9 +45,8 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             // arguments.
             _textBoxName_TextBoxChanged(null, null);
 
-            // System and unique-system entries keep their name fixed.
-            if (transcriptionStatusType.UserDefined == (int)ListGenericBase.UserDefinedEnum.System
-                || transcriptionStatusType.UserDefined == (int)ListGenericBase.UserDefinedEnum.UniqueSystem)
+            // Shipped entries keep their name fixed.
+            if (!transcriptionStatusType.IsUserDefined)
             {
                 _textBoxName.ReadOnly = true;
             }

@@ -2,15 +2,9 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Text;
-using Framework.Utility;
-using DataObjectStatus = Neo.DataObjectStatus;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.UI.UserControls;
-using cyviRix.Prm.Client.UI.UserControls.Dialogs;
-using cyviRix.Prm.Client.UI.SharedResources;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.Client.DataProxy;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 {

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.UI.Mobile.RoutingClasses.Identity;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 {

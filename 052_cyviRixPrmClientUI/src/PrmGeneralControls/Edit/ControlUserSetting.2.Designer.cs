@@ -2,8 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-using cyviRix.Prm.Common;
-using cyviRix.Framework.DotNetMagic;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.BusinessObject;
 using System.ComponentModel;

@@ -11,16 +11,9 @@ using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Find;
-using cyviRix.Prm.Client.UI.PrmTasks;
 
 using Prm.Client.UtilityLibrary;
 using ApplicationServer.Interfaces;
-using FrameworkInterfaces.Core;
-using cyviRix.Framework.Core;
-using ApplicationServer.Frameworks.Validation;
-using cyviRix.Framework.Core.Extension;
-using cyviRix.Framework.Core.States;
-using cyviRix.Framework.Core.SystemManager.Mvc;
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.FrameworkBO.ActionsEngine.Dtos;
 #endregion

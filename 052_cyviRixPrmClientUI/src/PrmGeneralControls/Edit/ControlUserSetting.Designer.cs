@@ -132,7 +132,6 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             this.labelMaxFollowupVisit.TabIndex = 87;
             this.labelMaxFollowupVisit.Text = "Max Follow Up Visits";
             this.labelMaxFollowupVisit.TextAlign = global::System.Drawing.ContentAlignment.MiddleLeft;
-            this.numMaxFollowUpVisit.ColumnName = "MinWidth";
             this.numMaxFollowUpVisit.ControlContextKey = "MinWidth";
             this.numMaxFollowUpVisit.IsZeroValidValue = false;
             this.numMaxFollowUpVisit.Location = new global::System.Drawing.Point(114, 179);

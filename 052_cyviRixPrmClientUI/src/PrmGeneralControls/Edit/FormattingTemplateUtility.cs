@@ -7,7 +7,6 @@ using cyviRix.Framework;
 using cyviRix.Framework.Xml;
 using System.IO;
 using System.Globalization;
-using cyviRix.Framework.Helpers;
 
 using System.Windows.Forms;
 using System.Xml;

@@ -8,7 +8,6 @@ using System.Xml;
 using Neo.Core;
 using Neo.Core.Qualifiers;
 using Neo.Framework;
-using Neo.Framework.Action;
 
 using cyviRix;
 using cyviRix.Prm.BusinessObject;

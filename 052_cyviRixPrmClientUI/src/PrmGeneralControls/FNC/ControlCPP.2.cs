@@ -6,19 +6,12 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using FarPoint.Win.Spread;
-using cyviRix.FrameworkBO.ObjectModel;
 using cyviRix.FrameworkBO.Services;
-using cyviRix.FrameworkBO.ViewModels;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.UI.BaseInterfaceImplementation;
-using cyviRix.Prm.Client.UI.UtilityLibrary;
-using cyviRix.Prm.Client.UI.UtilityLibrary.CCNS.AuthPort;
-using Neo.Core.Validation;
-using Neo.Features.Common;
-using Neo.Features.Common.ObjectModel;
 using cyviRix.FrameworkBO.Interfaces;
 using cyviRix.Prm.Client.Interfaces;
+using AppService.Core.Models.FNC;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
 {

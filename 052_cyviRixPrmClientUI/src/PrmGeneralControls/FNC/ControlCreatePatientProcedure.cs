@@ -4,8 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using Framework = global::Neo.Framework;
-using FrameworkBO = global::Neo.ApplicationFramework.BusinessObjects;
-using TaskExecution = global::Neo.ApplicationFramework.TaskExecution;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.UI.BaseControls.TimeFrame;
 using cyviRix.Prm.BusinessObject;

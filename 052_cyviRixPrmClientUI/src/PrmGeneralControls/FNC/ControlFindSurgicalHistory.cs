@@ -92,7 +92,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
                 // Link rows carry no other object, so the name is passed empty.
                 BeginInvoke(new OnSelectedDelegate(OnProcedureSelected), proceduceUid, "");
                 PrepopulateFind prepopFind = new PrepopulateFind(findProcedure.FindDBAccess.XmlFindAttributes.FindTableUid, findProcedure.FindDBAccess.PrepopulateUserUid,
-                    findProcedure.FindDBAccess.XmlFindAttributes.PrePopulate, proceduceUid);
+                    findProcedure.FindDBAccess.XmlFindAttributes.PrePopulate, new[] { proceduceUid });
                 prepopFind.UpdateASync();
             }
         }

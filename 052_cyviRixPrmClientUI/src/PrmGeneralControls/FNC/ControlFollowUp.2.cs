@@ -12,7 +12,6 @@ using cyviRix.Prm.Client.UI.FNC;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UtilityLibrary;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.Client.UI.Popup;
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
 {
     public partial class ControlFollowUp : PrmDOUserControl, IControl, IFNCSliderReadOnlyAsync

@@ -11,30 +11,16 @@ using Neo.Framework;
 using Neo.Core;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.BusinessObject;
-using Neo.ApplicationFramework.Interface;
 using cyviRix.FrameworkBO.Interfaces;
 using cyviRix.Prm.Client.UI.BaseControls;
-using AppService.Core.Interface;
-using AppService.Core.BusinessObject.Patient;
-using cyviRix.Prm.Lib;
-using cyviRix.Prm.Lib.Interfaces;
-using MedFyi.Clients.API;
 using Newtonsoft.Json;
 using AppService.Core;
-using AppService.Core.Client.BusinessObject.Prm;
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Find.IMO;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.IndexControl;
-using cyviRix.Prm.Framework.Utility;
-using cyviRix.Prm.Client.UI.MedicationForm.Prm;
-using AppService.Core.Impl.DTO.FNC;
 using Newtonsoft.Json.Linq;
-using static AppService.Core.Impl.Deserializer.CCDAParser;
-using AppService.Core.Models.Plan.Print;
-using AppService.Core.CmbsService.Card;
 using Patient = cyviRix.Prm.BusinessObject.Patient;
-using cyviRix.Prm.Framework.Print;
 using System.Threading.Tasks;
+using AppService.Core.Models.FNC;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
 {
@@ -128,7 +114,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
                             {
                                 cyviRix.Prm.BusinessObject.VisitCC eo = s as cyviRix.Prm.BusinessObject.VisitCC;
                                 var item1 = _ccService.ConvertToPrmCC(eo, readOnlyContext);
-                                item1.FollowupFlagNull = followUpFlag; item1.Notes = GetVisitItemNotes(eo.Notes, followUpFlag);
+                                item1.FollowUpFlagNull = followUpFlag; item1.Notes = GetVisitItemNotes(eo.Notes, followUpFlag);
                                 return item1;
                             });
 
@@ -138,7 +124,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
                                 {
                                     await fncParent.NoteBusinessObject.StartUITaskAsync(() => fncParent.NoteBusinessObject.RemoveCCs(vccs)).ContinueWith(t =>
                                     {
-                                        if (t.HandleTaskException())
+                                        if (ExceptionUI.HandleTaskException(t))
                                             return;
                                         t.Result?.UpdateCompleted();
                                     });
@@ -147,7 +133,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
                                 {
                                     await fncParent.NoteBusinessObject.StartUITaskAsync(() => fncParent.NoteBusinessObject.AddCCs(vccs)).ContinueWith(t =>
                                     {
-                                        if (t.HandleTaskException())
+                                        if (ExceptionUI.HandleTaskException(t))
                                             return;
                                         t.Result?.UpdateCompleted();
                                     });
@@ -171,16 +157,16 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
                                 {
                                     await fncParent.NoteBusinessObject.StartUITaskAsync(() => fncParent.NoteBusinessObject.RemoveHpis(vhpis)).ContinueWith(t =>
                                     {
-                                        if (t.HandleTaskException())
+                                        if (ExceptionUI.HandleTaskException(t))
                                             return;
                                         t.Result?.UpdateCompleted();
                                     });
                                 }
                                 else
                                 {
-                                    await fncParent.NoteBusinessObject.StartUITaskAsync(() => fncParent.NoteBusinessObject.AddHpis(vhpis)).ContinueWith(t =>
+                                    await fncParent.NoteBusinessObject.StartUITaskAsync(() => fncParent.NoteBusinessObject.AddHpis(vhpis, null)).ContinueWith(t =>
                                     {
-                                        if (t.HandleTaskException())
+                                        if (ExceptionUI.HandleTaskException(t))
                                             return;
                                         t.Result?.UpdateCompleted();
                                     });
@@ -205,7 +191,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
                                 {
                                     await fncParent.NoteBusinessObject.StartUITaskAsync(() => fncParent.NoteBusinessObject.RemoveRoss(vrss)).ContinueWith(t =>
                                     {
-                                        if (t.HandleTaskException())
+                                        if (ExceptionUI.HandleTaskException(t))
                                             return;
                                         t.Result?.UpdateCompleted();
                                     });
@@ -214,7 +200,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
                                 {
                                     await fncParent.NoteBusinessObject.StartUITaskAsync(() => fncParent.NoteBusinessObject.AddRoss(vrss, null, false)).ContinueWith(t =>
                                     {
-                                        if (t.HandleTaskException())
+                                        if (ExceptionUI.HandleTaskException(t))
                                             return;
                                         t.Result?.UpdateCompleted();
                                     });
@@ -248,7 +234,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
                                 {
                                     await fncParent.NoteBusinessObject.StartUITaskAsync(() => fncParent.NoteBusinessObject.RemovePEs(vpes)).ContinueWith(t =>
                                     {
-                                        if (t.HandleTaskException())
+                                        if (ExceptionUI.HandleTaskException(t))
                                             return;
                                         t.Result?.UpdateCompleted();
                                     });
@@ -257,7 +243,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
                                 {
                                     await fncParent.NoteBusinessObject.StartUITaskAsync(() => fncParent.NoteBusinessObject.AddPEs(vpes, null, true)).ContinueWith(t =>
                                     {
-                                        if (t.HandleTaskException())
+                                        if (ExceptionUI.HandleTaskException(t))
                                             return;
                                         t.Result?.UpdateCompleted();
                                     });
@@ -337,9 +323,9 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
                                 }
                                 else
                                 {
-                                    await fncParent.NoteBusinessObject.StartUITaskAsync(() => fncParent.NoteBusinessObject.AddDxs(dxs, noCheck:true)).ContinueWith(t =>
+                                    await fncParent.NoteBusinessObject.StartUITaskAsync(() => fncParent.NoteBusinessObject.AddDxs(dxs, checkExists: false)).ContinueWith(t =>
                                     {
-                                        if (t.HandleTaskException())
+                                        if (ExceptionUI.HandleTaskException(t))
                                             return;
                                         UpdatePlanNow();
                                     });
@@ -379,7 +365,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
                                                         // nothing is updated. On success the clone is marked
                                                         // complete and passed to the patient's HM rule
                                                         // details.
-                                                        if (t.HandleTaskException())
+                                                        if (ExceptionUI.HandleTaskException(t))
                                                             return null;
                                                         t.Result?.UpdateCompleted();
                                                         _visitNote.Visit.Patient.AddPatientHMRuleDetail(t.Result);

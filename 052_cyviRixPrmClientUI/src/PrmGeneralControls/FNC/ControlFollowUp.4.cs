@@ -19,33 +19,16 @@ using cyviRix.Prm.BusinessObject.Interfaces;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.UI.Controllers;
 using cyviRix.Prm.Client.UI.FNC;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Find;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Find.IMO;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.DiagnosisPlanActions;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.HchPi;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.Plan;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.Plan.Information;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.Restricted;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.Security;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.Sp;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.Std;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.SuggestedCosts;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.Swp;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.Orders.Dx;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.Orders.Dx.Find;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.Patients;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.Patients.PatientClinicalTrial;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.Patients.PatientRestrictedVisitNote;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.Patients.SuggestedCosts;
 using Neo;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
 using Prm.Client.UtilityLibrary;
 using StructureMap;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.BillableItems;
+using cyviRix.Prm.Client.UtilityLibrary;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
 {
@@ -461,10 +444,10 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
 			_spread.SuspendLayout();
 			_spread.ClearTree();
 			_spread.ActiveSheet.ColumnHeaderVisible = true;
-			int index = _spread.AddColumn(new PrmAdditionalColumnData("Date", listDateWidth, defaultValue: true));
-			int index2 = _spread.AddColumn(new PrmAdditionalColumnData("Description", listDescriptionWidth, defaultValue: false));
-			int index3 = _spread.AddColumn(new PrmAdditionalColumnData("Rendering Provider", listProviderWidth, defaultValue: false));
-			int index4 = _spread.AddColumn(new PrmAdditionalColumnData("Provider", listProviderWidth, defaultValue: false));
+			int index = _spread.AddColumn(new PrmAdditionalColumnData("Date", listDateWidth, expandable: true));
+			int index2 = _spread.AddColumn(new PrmAdditionalColumnData("Description", listDescriptionWidth, expandable: false));
+			int index3 = _spread.AddColumn(new PrmAdditionalColumnData("Rendering Provider", listProviderWidth, expandable: false));
+			int index4 = _spread.AddColumn(new PrmAdditionalColumnData("Provider", listProviderWidth, expandable: false));
 			TextCellType cellType = new TextCellType
 			{
 				Multiline = true

@@ -6,28 +6,11 @@ using FarPoint.Win.Spread.Model;
 using Neo.Core.Util;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.Data;
-using cyviRix.Prm.Client.Data.CacheDataProvider;
-using cyviRix.Prm.Client.UI.Assessment.AssessmentPQRS;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.UI.BaseReportForm;
-using cyviRix.Prm.Client.UI.PrmAlert;
-using cyviRix.Prm.Client.UI.PrmChart;
-using cyviRix.Prm.Client.UI.PrmCommonControls.Windows.Common;
-using cyviRix.Prm.Client.UI.PrmCommonControls.Windows.FNC;
-using cyviRix.Prm.Client.UI.PrmCommonControls.Windows.PNT;
-using cyviRix.Prm.Client.UI.PrmForm;
 using cyviRix.Prm.Client.UI.PrmGeneralControls;
-using UtilityLibrary.DrawShapeTracker;
-using cyviRix.Prm.Client.UtilityLibrary.Common.Spread;
-using cyviRix.Prm.Client.Visit;
 using cyviRix.Prm.Client.Interfaces;
-using cyviRix.Prm.Client.UtilityLibrary.Common;
 using System.Threading.Tasks;
 using Neo.Core;
-using cyviRix.Prm.Client.UI.FNC.Core.Common;
-using cyviRix.Prm.Client.UI.FNC.Core.Plan;
-using cyviRix.Prm.Client.UI.FNC.Core.PlanNow;
-using cyviRix.Prm.Client.UI.FNC.PrintForm;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
 {

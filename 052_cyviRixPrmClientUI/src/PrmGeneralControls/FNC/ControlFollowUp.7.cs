@@ -11,13 +11,10 @@ using Neo.Core.Util;
 using cyviRix.Prm.Client.UtilityLibrary;
 using System.Text;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.Client.UI.BaseControls.CellTypes;
 using cyviRix.Framework.NeoWrapper;
 using Neo.Core.Qualifiers;
 using System.Threading;
 using Neo.Database;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.Search;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.OrderManagement;
 using Neo.Framework;
 using System.Threading.Tasks;
 using System.Xml;
@@ -177,7 +174,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
 
             // Take the index before adding so that `row` refers to the row about to be created.
             int row = prmTreeSpreadFU.NewRowIndex();
-            prmTreeSpreadFU.AddParentRow(new PrmCellTreeValue(0, "a7", "Other"));
+            prmTreeSpreadFU.AddParentRow(new PrmCellTreeValue(0, "a7", "Other", false, null));
             // The parent row spans all 7 columns. Child text spans columns 1 to 5, leaving column
             // 6 for the checkbox.
             prmTreeSpreadFU.ActiveSheet.Cells[row, 0].ColumnSpan = 7;
@@ -233,7 +230,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
             }
 
             int row = prmTreeSpreadFU.NewRowIndex();
-            prmTreeSpreadFU.AddParentRow(new PrmCellTreeValue(0, "a6", "Assessment Form"));
+            prmTreeSpreadFU.AddParentRow(new PrmCellTreeValue(0, "a6", "Assessment Form", false, null));
             prmTreeSpreadFU.ActiveSheet.Cells[row, 0].ColumnSpan = 7;
 
             colVisitAssessmentForm.Sort("DisplayOrder");
@@ -291,7 +288,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
             }
 
             int row = prmTreeSpreadFU.NewRowIndex();
-            prmTreeSpreadFU.AddParentRow(new PrmCellTreeValue(0, "a6", "Plan"));
+            prmTreeSpreadFU.AddParentRow(new PrmCellTreeValue(0, "a6", "Plan", false, null));
             prmTreeSpreadFU.ActiveSheet.Cells[row, 0].ColumnSpan = 7;
 
             colVisitPlanDiagnosis.Sort("DisplayOrder");
@@ -396,7 +393,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
             }
 
             int row = prmTreeSpreadFU.NewRowIndex();
-            prmTreeSpreadFU.AddParentRow(new PrmCellTreeValue(0, "a6", "Plan"));
+            prmTreeSpreadFU.AddParentRow(new PrmCellTreeValue(0, "a6", "Plan", false, null));
             prmTreeSpreadFU.ActiveSheet.Cells[row, 0].ColumnSpan = 7;
 
             // Patient Instructions

@@ -5,7 +5,6 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using Neo.Core;
 using Neo.Framework;
-using Neo.SystemObject;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.UI.FNC;
@@ -13,17 +12,12 @@ using cyviRix.Prm.Client.Data;
 using Neo.Core.Util;
 using System.Xml;
 using cyviRix.Prm.Client.Interfaces;
-using Neo.Core.QueryProcessors.Sql;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Find.IMO;
-using Neo.Core.QueryProcessors;
-using Neo.Framework.Configuration;
 using FarPoint.Win.Spread;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.FNCHelper.HPI;
 using FarPoint.Win.Spread.CellType;
 using cyviRix.Framework.NeoWrapper;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.PatientMedication;
 using log4net;
-using cyviRix.Framework.Util.Logging;
 using cyviRix.Framework.Util;
 using cyviRix.FrameworkBO.Interfaces;
 
@@ -31,7 +25,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
 {
     public partial class ControlFollowUp : PrmDOUserControl, IControl, IFNCSliderReadOnlyAsync
     {
-        static protected ILog logger = MyLogger.MyLog;
+        static protected ILog logger = Logging.MyLogger;
 
         private void AddRemoveVisitPlanDiagnosis(VisitPlanDiagnosis vpd, bool newItem)
         {
@@ -270,8 +264,8 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
             // Otherwise the edits stay in the object context.
             if (_visitNote.Visit.BackgroundSave != null)
             {
-                _visitNote.Visit.BackgroundSave.Add(true, visitComment);     // bool immediately, params Neo.Core.IEntityObject[] entityObjects
-                _visitNote.Visit.BackgroundSave.Add(true, saveList.ToArray());
+                _visitNote.Visit.BackgroundSave.Add(visitComment);
+                _visitNote.Visit.BackgroundSave.Add(saveList.ToArray());
             }
 
             OnPlanNowChanged();
@@ -317,7 +311,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
                     else
                     {
                         visitPE.Notes = GetVisitItemNotes(item.Notes, FollowUpFlag);
-                        visitPE.UpdateCompleted("ControlFollowUp");
+                        visitPE.UpdateCompleted(new EntityObjectEventTagArgs(visitPE, "ControlFollowUp"));
                     }
                 }
                 else if (visitPE != null)
@@ -493,9 +487,9 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
             if (_objectContext == null)
             {
                 _objectContext = PrmApplication.ApplicationContext.CreateDefaultObjectContext();
-                if (readOnlyContext.ExtendedProperties.ContainsKey("ClinicCenterUid"))
+                if (readOnlyContext.ExtendedProperties.Contains("ClinicCenterUid"))
                     _objectContext.ExtendedProperties["ClinicCenterUid"] = readOnlyContext.ExtendedProperties["ClinicCenterUid"];
-                if (readOnlyContext.ExtendedProperties.ContainsKey("ProviderUid"))
+                if (readOnlyContext.ExtendedProperties.Contains("ProviderUid"))
                     _objectContext.ExtendedProperties["ProviderUid"] = readOnlyContext.ExtendedProperties["ProviderUid"];
             }
 

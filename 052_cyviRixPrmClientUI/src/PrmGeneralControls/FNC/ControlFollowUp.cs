@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using cyviRix.FrameworkBO.Entity.WebInterface;
 using cyviRix.FrameworkBO.Interfaces;
 using cyviRix.FrameworkBO.Interfaces.FollowUp;
 using cyviRix.FrameworkBO.Util;
@@ -14,13 +13,6 @@ using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.UI.BaseControls.Standard;
-using cyviRix.Prm.Client.UI.ContextMenus;
-using cyviRix.Prm.Client.UI.EPRF;
-using cyviRix.Prm.Client.UI.MDI;
-using cyviRix.Prm.Client.UI.UserSettings;
-using cyviRix.Prm.Client.UI.WP180PopUp;
-using cyviRix.Prm.Client.UI.WP190PopUp;
-using cyviRix.Prm.Client.UI.Wpf.DGNS;
 using cyviRix.Prm.Client.UtilityLibrary;
 using Leadtools;
 using Neo.Core;
@@ -97,7 +89,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC {
         protected cyviRix.Prm.Client.Interfaces.IFNCParent fncParent;
         private cyviRix.FrameworkBO.Interfaces.FollowUp.IFollowUpUtil _followUpUtil;
         private bool inSelectAll;
-        protected cyviRix.FrameworkBO.Interfaces.IChartAccessUtilities _chartAccessUtils;
+        protected cyviRix.Prm.Client.Interfaces.IChartAccessUtilities _chartAccessUtils;
         public cyviRix.FrameworkBO.Interfaces.FollowUp.IFollowUpUtil followUpUtil {
             get {
                 return _followUpUtil;

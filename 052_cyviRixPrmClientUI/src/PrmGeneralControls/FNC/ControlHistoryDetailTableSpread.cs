@@ -17,7 +17,6 @@ using cyviRix.Framework.Exceptions;
 
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.BusinessObject.Interfaces;
-using cyviRix.Prm.BusinessObject.KdbUtilities;
 
 using cyviRix.Prm.Client.Interfaces;
 

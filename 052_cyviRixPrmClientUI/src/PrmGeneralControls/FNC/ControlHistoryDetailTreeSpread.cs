@@ -9,21 +9,16 @@ using FarPoint.Win.Spread.CellType;
 using cyviRix.Framework.Audit;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.Interfaces;
-using cyviRix.Prm.Client.Interfaces.Plans;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.Lab;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.BusinessObject.Interfaces;
 using Neo.Core;
 using Neo.Core.Qualifiers;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Core.Configuration;
 using cyviRix.Prm.Client.UI.BaseControls.Spread;
-using cyviRix.AppService.Core.Versioning;
 using System.Drawing.Text;
 using cyviRix.Prm.Client.UI.PrmGeneralControls;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.Orders;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
 {

@@ -12,7 +12,6 @@ using Neo.Core.Qualifiers;
 using Neo.Extensions;
 
 using Neo.Framework;
-using Neo.Framework.Design;
 
 using cyviRix.Framework.NeoWrapper;
 
@@ -31,7 +30,6 @@ using PatientHistoryDetailBase = cyviRix.Prm.BusinessObject.PatientHistoryDetail
 using cyviRix.Prm.Client.UI.BaseControls.Standard;
 using NeoControl = cyviRix.Prm.Client.UI.BaseControls.Standard.PrmSplitContainer;
 using cyviRix.Prm.Client.Data;
-using cyviRix.Prm.Client.UI.BaseControls.DevInterfaces;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
 {
@@ -49,7 +47,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
       protected ObjectContextCache readOnlyContext = null;
       protected IHistoryResult controlHistorySpread = null;
       protected Guid historyGroupUid = Guid.Empty;
-      protected cyviRix.FrameworkBO.Interfaces.IChartAccessUtilities cau = null;
+      protected cyviRix.Prm.Client.Interfaces.IChartAccessUtilities cau = null;
       protected cyviRix.Prm.Client.UI.BaseControls.FindTextControl findDrugAllergy;
       private bool suppressDelete = false;
 
@@ -69,7 +67,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
 
       [Browsable(false)]
       [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-      public cyviRix.FrameworkBO.Interfaces.IChartAccessUtilities RestrictedChart
+      public cyviRix.Prm.Client.Interfaces.IChartAccessUtilities RestrictedChart
       {
          get { return this.cau; }
          set { this.cau = value; }

@@ -13,8 +13,6 @@ using Neo.Framework;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.BusinessObject.Interfaces;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.SAD;
-using cyviRix.Prm.Client.Text;
 using cyviRix.Framework.NeoWrapper;
 using cyviRix.Framework.Exceptions;
 using cyviRix.Prm.Client.Interfaces;

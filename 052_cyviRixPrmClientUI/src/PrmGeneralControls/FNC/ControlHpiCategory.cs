@@ -8,7 +8,6 @@ using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.Interfaces;
 
 using Neo.Core;
-using cyviRix.Prm.Client.UI.Utility;
 using Neo.Framework;
 using cyviRix.Prm.Client.Data;
 using Prm.Client.UtilityLibrary;

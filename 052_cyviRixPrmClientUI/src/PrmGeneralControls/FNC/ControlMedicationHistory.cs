@@ -9,6 +9,7 @@ using cyviRix.Framework.NeoWrapper;
 using cyviRix.Framework.Events;
 using Neo.Core;
 using cyviRix.FrameworkBO.Interfaces;
+using AppService.Core.Models.FNC.Rx;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
 {

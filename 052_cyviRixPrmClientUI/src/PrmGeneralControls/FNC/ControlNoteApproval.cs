@@ -7,10 +7,8 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using Neo.ApplicationFramework.Common;
 using Neo.Core;
 using FrameworkBO.FormattingTemplates;
-using FrameworkBO.FormattingTemplates.TemplateInterpreter;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.Interfaces;
@@ -19,16 +17,13 @@ using cyviRix.Prm.Client.UI.FNC;
 using cyviRix.Framework.Xml;
 using TXTextControl;
 using System.Xml;
-using cyviRix.Prm.Client.UI.HelpForms;
 using cyviRix.FrameworkBO.Interfaces;
 using cyviRix.FrameworkBO.Util;
 using Neo;
 using cyviRix.Framework.Service;
 using cyviRix.Prm.BusinessObject.Interfaces;
-using cyviRix.Prm.Client.UI.BaseControls.DataWrappers;
 using Neo.Framework;
 using cyviRix.FrameworkBO;
-using cyviRix.Prm.BusinessObject.ListComparer.Compare;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using Newtonsoft.Json;
@@ -120,7 +115,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
                 // The attachment count comes back asynchronously; the continuation runs on the UI
                 // thread. Errors caused by the control already being disposed are ignored, because
                 // the screen may close before the query returns.
-                _visit.Context.DbDataStore.ExecuteScalarAsync<int>(cmd)
+                _visit.Context.ExecuteScalarAsync<int>(cmd)
                  .ContinueWith((t) =>
                  {
                      if (t.Exception != null)
@@ -172,7 +167,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
                 {
                     // On a task error or a null result the method returns early and the spinner
                     // stays; the finally block still enables OK.
-                    if (t.HandleTaskException(true)) return;
+                    if (ExceptionUI.HandleTaskException(t, true)) return;
                     if (t.Result == null) return;
 
                     // Remove the output control if it exists
@@ -223,10 +218,10 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
 
             // For restricted visits the access-denied template replaces the user's note approval
             // template.
-            if (iChart.IsRestrictedVisitUid(visit.VisitUid))
+            if (((IChartAccessUtilities)iChart).IsRestrictedVisitUid(visit.VisitUid))
                 templateObjectUid = SystemGuid.AccessDeniedTemplate;
 
-            UIParameters uiP = new UIParameters();
+            TemplateInterpreter.UIParameters uiP = new TemplateInterpreter.UIParameters();
 
             string xpath = string.Format("Settings/MedicationHxFilter/Filter[@Type='{0}' and @SubType='{1}']", "ControlMedicationHxFilter", "ControlMedicationHistoryMedication History");
             XmlElement xmlElement = PrmApplication.ApplicationContext.CurrentUser.GetElement(xpath, false);

@@ -329,8 +329,8 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
             {
                 bool hccDisplayCategoryValue = PrmApplication.ApplicationContext.CurrentUser.GetOtherSettings<bool>("HCCCategoryValue", false);
 
-                HCCDiseaseReportDto hccdrs = _hccDiseaseService.HCCResultReport(oc, copyRestrictedVisitUids, visitNote.PatientUid, currentVisitNote == null ? Guid.Empty : currentVisitNote.VisitUid,
-                    visitNote.VisitDate, false);
+                HCCDiseaseReportDto hccdrs = _hccDiseaseService.HCCResultReportRestricted(oc, copyRestrictedVisitUids, visitNote.PatientUid, currentVisitNote == null ? Guid.Empty : currentVisitNote.VisitUid,
+                    PrmApplication.ApplicationContext.CurrentUser.CurrentUserUid, visitNote.VisitDate, false);
 
                 string year = visitNote.VisitDate.Year.ToString();
                 // The user setting picks between the integer category count and the three-decimal

@@ -186,7 +186,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
                 }
                 else
                 {
-                    PrmApplication.ApplicationContext.CurrentUser.SetSetting(SettingType.FNC, "DiagVsProcPanel",false);
+                    PrmApplication.ApplicationContext.CurrentUser.SetSetting(SettingType.FNC, "DiagVsProcPanel",false, false);
                 }
                 if (prmRadioButtonProcPanelVsDiag.Enabled = procPanelItems != null && procPanelItems.Count > 0)
                 {
@@ -194,7 +194,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
                 }
                 else
                 {
-                    PrmApplication.ApplicationContext.CurrentUser.SetSetting(SettingType.FNC, "ProcPanelVsDiag", false);
+                    PrmApplication.ApplicationContext.CurrentUser.SetSetting(SettingType.FNC, "ProcPanelVsDiag", false, false);
                 }
                 
                 // Very first time, both are false, the option to default to procedure panel, then activate it.
@@ -203,7 +203,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
                     if (prmCheckBoxDefaultToProcPanel.Checked)
                     {
                         prmRadioButtonDiagVsProcPanel.Checked = true;
-                        PrmApplication.ApplicationContext.CurrentUser.SetSetting(SettingType.FNC, "DiagVsProcPanel", true);
+                        PrmApplication.ApplicationContext.CurrentUser.SetSetting(SettingType.FNC, "DiagVsProcPanel", true, false);
                     }
                 }
 
@@ -321,12 +321,12 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
                 this.controlProcedureDiagnosisMapping1.SetView = 0;
                 lastOption = SheetDataView.DIAGVSCPT;
             }
-            PrmApplication.ApplicationContext.CurrentUser.SetSetting(SettingType.FNC,"DiagVsCPT", this.prmRadioButtonDiagVsCPT.Checked);
+            PrmApplication.ApplicationContext.CurrentUser.SetSetting(SettingType.FNC,"DiagVsCPT", this.prmRadioButtonDiagVsCPT.Checked, false);
         }
 
         private void prmRadioButtonCPTVsDiag_CheckedChanged(object sender, EventArgs e)
         {
-            PrmApplication.ApplicationContext.CurrentUser.SetSetting(SettingType.FNC, "CPTVsDiag", this.prmRadioButtonCPTVsDiag.Checked);
+            PrmApplication.ApplicationContext.CurrentUser.SetSetting(SettingType.FNC, "CPTVsDiag", this.prmRadioButtonCPTVsDiag.Checked, false);
             if (this.prmRadioButtonCPTVsDiag.Checked)
             {
                 this.controlProcedureDiagnosisMapping1.SetView = 1;
@@ -341,7 +341,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
                 this.controlProcedureDiagnosisMapping1.SetView = 2;
                 lastOption = SheetDataView.DIAGVSPROCPANEL;
             }
-            PrmApplication.ApplicationContext.CurrentUser.SetSetting(SettingType.FNC, "DiagVsProcPanel", this.prmRadioButtonDiagVsProcPanel.Checked);
+            PrmApplication.ApplicationContext.CurrentUser.SetSetting(SettingType.FNC, "DiagVsProcPanel", this.prmRadioButtonDiagVsProcPanel.Checked, false);
         }
 
         private void prmRadioButtonProcPanelVsDiag_CheckedChanged(object sender, EventArgs e)
@@ -351,12 +351,12 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
                 this.controlProcedureDiagnosisMapping1.SetView = 3;
                 lastOption = SheetDataView.PROCPANELVSDIAG;
             }
-            PrmApplication.ApplicationContext.CurrentUser.SetSetting(SettingType.FNC, "ProcPanelVsDiag", this.prmRadioButtonProcPanelVsDiag.Checked);
+            PrmApplication.ApplicationContext.CurrentUser.SetSetting(SettingType.FNC, "ProcPanelVsDiag", this.prmRadioButtonProcPanelVsDiag.Checked, false);
         }
 
         private void prmCheckBoxDisplayProcPanel_CheckedChanged(object sender, EventArgs e)
         {
-            PrmApplication.ApplicationContext.CurrentUser.SetSetting(SettingType.FNC, "ProcPanelDefault", this.prmCheckBoxDefaultToProcPanel.Checked);
+            PrmApplication.ApplicationContext.CurrentUser.SetSetting(SettingType.FNC, "ProcPanelDefault", this.prmCheckBoxDefaultToProcPanel.Checked, false);
         }
 
         private void controlProcedureDiagnosisMapping1_ModifiedChanged(object sender, EventArgs e)

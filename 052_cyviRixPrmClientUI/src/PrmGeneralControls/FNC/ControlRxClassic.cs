@@ -1,3 +1,4 @@
+using cyviRix.FrameworkBO.Interfaces;
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
 {
    using System;

@@ -5,7 +5,6 @@ using cyviRix.Prm.BusinessObject.Interfaces;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.Interfaces.Mobile;
-using cyviRix.Prm.Client.PrmFramework;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.UI.Mobile.MobileBrowser;
 using cyviRix.Prm.Client.UI.Mobile.RoutingClasses;
@@ -127,7 +126,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
             {
                 // The current visit is passed, not visitId; with no visit note it is null.
                 var history = historyRxService.GetRxHistory(objContext, patientId, this.visitNote?.Visit, filterId, url, false, false);
-                return history;
+                return history.Result;
             }
         }
 

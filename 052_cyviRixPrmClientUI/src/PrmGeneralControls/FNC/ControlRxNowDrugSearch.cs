@@ -6,7 +6,6 @@ using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.UI.Mobile.MobileBrowser;
-using cyviRix.Prm.Client.UI.Mobile.RoutingClasses.SIGWriter;
 using Neo.Core;
 using AppService.Core.Models.Medication;
 using System.ComponentModel;

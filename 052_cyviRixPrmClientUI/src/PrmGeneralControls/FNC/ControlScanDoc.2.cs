@@ -6,12 +6,8 @@ using System.Windows.Forms;
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
 
-using Neo.ApplicationFramework.Interfaces;
-using Neo.ApplicationFramework.Interop;
-using Neo.UserInterface;
 using Neo.Core;
 using Neo.Framework;
-using Neo.Framework.Interfaces;
 
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.Data;
@@ -19,7 +15,6 @@ using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.FNC;
 using cyviRix.Prm.Client.UtilityLibrary;
-using cyviRix.Prm.BusinessObject.DataAccess;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
 {

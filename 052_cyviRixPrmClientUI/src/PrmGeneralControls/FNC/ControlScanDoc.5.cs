@@ -13,7 +13,6 @@ using log4net;
 
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.INQ;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
 {
@@ -105,7 +104,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
                     // have an ordered service.
                     if ((blnShowInResultTracking == true) && (tAttachmentGroup.ObservationOrderUid != Guid.Empty))
                     {
-                        if (DateTime.Compare(tAttachmentGroup.ObservationOrder.ResultDateTime, tDateTimeMinimum) != 0)
+                        if (DateTime.Compare((DateTime)tAttachmentGroup.ObservationOrder.ResultDateTime, tDateTimeMinimum) != 0)
                         {
                             findResultDate.DateTimeValue = tAttachmentGroup.ObservationOrder.ResultDateTime.Date;
                         }
@@ -145,7 +144,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
                     findResultDate.Text = "";
                     if ((blnShowInResultTracking == true) && (tAttachmentGroup.ObservationOrderUid != Guid.Empty))
                     {
-                        if (DateTime.Compare(tAttachmentGroup.ObservationOrder.ResultDateTime, tDateTimeMinimum) != 0)
+                        if (DateTime.Compare((DateTime)tAttachmentGroup.ObservationOrder.ResultDateTime, tDateTimeMinimum) != 0)
                         {
                             findResultDate.DateTimeValue = tAttachmentGroup.ObservationOrder.ResultDateTime.Date;
                         }
@@ -193,7 +192,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
                     findResultDate.Text = "";
                     if ((blnShowInResultTracking == true) && (tAttachmentGroup.ObservationOrderUid != Guid.Empty))
                     {
-                        if (DateTime.Compare(tAttachmentGroup.ObservationOrder.ResultDateTime, tDateTimeMinimum) != 0)
+                        if (DateTime.Compare((DateTime)tAttachmentGroup.ObservationOrder.ResultDateTime, tDateTimeMinimum) != 0)
                         {
                             findResultDate.DateTimeValue = tAttachmentGroup.ObservationOrder.ResultDateTime.Date;
                         }

@@ -115,7 +115,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
                 if (attachment.CompressionUid != Guid.Empty && data.Length != attachment.UncompressedAttachmentContentSize)
                 {
                     ICompression compression = ListCompression.GetCompression(this.objectContext, attachment.CompressionUid);
-                    data = cyviRix.Framework.Util.CompressionLib.Decompress(attachment.AttachmentContent);
+                    data = compression.Decompress(attachment.AttachmentContent);
                 }
 
                 // CreateNew throws if the file appeared after the existence check above, so an

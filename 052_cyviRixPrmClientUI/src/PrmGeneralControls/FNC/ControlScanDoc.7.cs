@@ -4,30 +4,18 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 
-using ApplicationService;
-using ApplicationService.Interfaces;
-using ApplicationServiceGateway;
 
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
 
 using Neo;
-using Neo.ApplicationFramework;
-using Neo.ApplicationFramework.Controls;
-using Neo.ApplicationFramework.Interfaces;
-using Neo.ApplicationFramework.Tools.ObjectComparer;
-using Neo.Common.Win;
 using Neo.Core;
 
 using cyviRix.Framework.Types;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.UI.PrmHome.Print;
-using cyviRix.Prm.Client.UI.PrmProceduresAndTreatments;
 using cyviRix.Prm.Client.UtilityLibrary;
-using cyviRix.Prm.Client.UI.PrmProceduresAndTreatments;
-using cyviRix.Prm.Client.Data.Popup;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
 {

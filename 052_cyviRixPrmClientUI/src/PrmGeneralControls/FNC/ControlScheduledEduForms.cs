@@ -154,7 +154,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
 
             // Validation runs on a worker thread and is not awaited, so LoadData returns before it
             // finishes.
-            Task.Run(() => this.ValidateEduForms(LoadValidateEduFormsModes.OnlyVisitScheduledEduForms));
+            Task.Run(() => this.ValidateEduForms(LoadValidateEduFormsModes.None));
         }
 
         public void LoadScheduledEduForms()
@@ -182,7 +182,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
                 {
                     try
                     {
-                        RxCouponDownloadResponseDto dalnelioDocuments = await new RxCouponService().GetRxDocumentsAsync(this.visitNote.ObjectContext, rvm, this.visitNote.LoginName);
+                        RxCouponDownloadResponseDto dalnelioDocuments = await new RxCouponService().GetRxDocumentsAsync(this.visitNote.ObjectContext, rvm.RelVisitMedicationUid, this.visitNote.LoginName);
                         if (dalnelioDocuments != null && dalnelioDocuments.IsAvailable)
                         {
                             orxresult = true;

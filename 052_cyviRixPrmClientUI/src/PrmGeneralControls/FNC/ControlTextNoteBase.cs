@@ -9,7 +9,6 @@ using Leadtools;
 using Neo.Core;
 using Neo.Core.Util;
 using Neo.Framework;
-using Neo.Reporting;
 
 using cyviRix.Framework;
 using cyviRix.Framework.Exceptions;

@@ -11,16 +11,12 @@ using FarPoint.Win.Spread;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.BusinessObject.Interfaces;
 using cyviRix.Prm.BusinessObject.NonEntityObjects.PatientHistory;
-using cyviRix.Prm.BusinessObject.Utilities;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.UI.BaseControls.Spread;
-using cyviRix.Prm.Client.UI.Misc;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Find;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Find.IMO;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.Interfaces;
-using cyviRix.Prm.Client.UI.Mobile.MobileDiagnosisSearch;
 using Neo.Core;
 using Neo.Framework;
 #endregion
@@ -246,7 +242,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
 
                 SpreadTextNote.ClearRows();
 
-                IEntityObjectList<ViewDPNGroupDiagnosis> dpnList = base.FNCDefinition.LoadViewDPNGroupDiagnosis(visit.Context);
+                IEntityObjectList<ViewDPNGroupDiagnosis> dpnList = FNCDefinition.LoadViewDPNGroupDiagnosis(visit.Context);
 
                 //
                 // For each visit diagnosis that needs to be displayed
@@ -421,7 +417,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
                     #region DPN
 
                     //Checking for DPN Text
-                    if (visitDiagnosis != null && base.FNCDefinition.IsICDTemplateMatch(visitDiagnosis, dpnList))
+                    if (visitDiagnosis != null && FNCDefinition.IsICDTemplateMatch(visitDiagnosis, dpnList))
                     {
                         bool hasDPN = !String.IsNullOrEmpty(visitDiagnosis.DpnXml);
 

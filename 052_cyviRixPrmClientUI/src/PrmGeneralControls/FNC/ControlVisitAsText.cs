@@ -11,6 +11,7 @@ using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.UI.Report;
+using cyviRix.Prm.Client.UI.Forms.Templates;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
 {

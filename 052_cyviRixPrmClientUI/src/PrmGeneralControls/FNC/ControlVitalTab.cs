@@ -91,7 +91,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
 
             // Bursts of edits are coalesced: PerformVitalsChanged runs once after 250 ms without a
             // further call, with at most 10 attempts.
-            debouncer.Debounce(() => { PerformVitalsChanged(e); }, delayTimeInMilliSeconds: 250, maxAttempts: 10);
+            debouncer.Debounce(() => { PerformVitalsChanged(e); }, delay: 250, frequency: 10);
         }
 
         /// <summary>
@@ -952,7 +952,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
         /// </summary>
         public void buttonVitalAddIn_Click(object sender, EventArgs e)
         {
-            using (new PrmCursor())
+            using (new PrmCursor(this))
             {
                 VoiceCapture.ForceStop();
                 PrmToolStripButton button = ((PrmToolStripButton)sender);
@@ -995,7 +995,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
                     viewAddIn.Visit = acquireIn.Visit;
                 }
                 VitalInfo vitalInfo = null;
-                viewAddIn.Import(ref vitalInfo);
+                viewAddIn.Import(out vitalInfo);
                 melvoriaClosingPanel.Show();
                 viewAddIn.Dispose();
                 melvoriaClosingPanel.Hide();
@@ -1013,7 +1013,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
         /// </summary>
         public void MenuItemVitalAddIn_Click(object sender, EventArgs e)
         {
-            using (new PrmCursor())
+            using (new PrmCursor(this))
             {
                 VoiceCapture.ForceStop();
                 PrmToolStripMenuItem button = ((PrmToolStripMenuItem)sender);
@@ -1056,7 +1056,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
                     viewAddIn.Visit = acquireIn.Visit;
                 }
                 VitalInfo vitalInfo = null;
-                viewAddIn.Import(ref vitalInfo);
+                viewAddIn.Import(out vitalInfo);
                 melvoriaClosingPanel.Show();
                 viewAddIn.Dispose();
                 melvoriaClosingPanel.Hide();

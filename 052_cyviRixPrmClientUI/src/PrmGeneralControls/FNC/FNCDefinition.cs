@@ -145,5 +145,26 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
             for (int row = 0; row < sheet.RowCount; row++)
                 sheet.Rows[row].Height = sheet.GetPreferredRowHeight(row);
         }
+
+        /// <summary>
+        /// The dynamic procedure note groups with the diagnosis ranges they apply to.
+        /// </summary>
+        public static IEntityObjectList<ViewDPNGroupDiagnosis> LoadViewDPNGroupDiagnosis(ObjectContext context)
+        {
+            return new ViewDPNGroupDiagnosisFactory(context).FindAllObjects();
+        }
+
+        /// <summary>
+        /// True when the diagnosis falls in the range of one of the groups.
+        /// </summary>
+        public static bool IsICDTemplateMatch(IDiagnosis diagnosis, IEntityObjectList<ViewDPNGroupDiagnosis> dpnList)
+        {
+            if (diagnosis == null || dpnList == null) return false;
+            foreach (ViewDPNGroupDiagnosis dpn in dpnList)
+            {
+                if (diagnosis.IsInRange(dpn)) return true;
+            }
+            return false;
+        }
     }
 }

@@ -994,7 +994,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
             // ePA status adds one extra line when ready or in error. Other statuses add nothing.
             switch (rvm.ePAStatus)
             {
-                case RelVisitMedicationBase.ePAStatuss.SendStatus:
+                case RelVisitMedicationBase.ePAStatuss.Ready:
                     PrescriptionDetailList.Add("<b>ePA request is ready to be sent.</b>");
                     break;
                 case RelVisitMedicationBase.ePAStatuss.Error:
@@ -1003,7 +1003,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
             }
 
             // The SPE line is added only when a pharmacy is set on the SIG.
-            if (rvm.SpoStatus == RelVisitMedicationBase.SpoStatuss.SendStatus && rvm.MedicationSIG.PharmacyUid != Guid.Empty)
+            if (rvm.SpoStatus == RelVisitMedicationBase.SpoStatuss.Ready && rvm.MedicationSIG.PharmacyUid != Guid.Empty)
                 PrescriptionDetailList.Add("<b>SPE request is ready to be sent.</b>");
 
             RxWorkflowStatusEnabled = rxWorkflowStatusEnabled;

@@ -7,11 +7,10 @@ using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.Interfaces;
 using Neo.Core;
 using Neo.Framework;
-using Neo.Framework.Winform;
 using cyviRix.Framework.Exceptions;
 using cyviRix.Prm.Client.UI.Report;
-using FrameworkBO.Util.NCPDP;
 using FrameworkBO.Util;
+using cyviRix.FrameworkBO.Services.NCPDP;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
 {
@@ -40,17 +39,18 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
 
         bool MarkReadyToPrescribe()
         {
-            OperationSecurityAccessControl securityAccessControl = PrmApplication.ApplicationContext.SecurityAccessControl;
+            cyviRix.FrameworkBO.Interfaces.ISecurityAccessControl securityAccessControl = PrmApplication.ApplicationContext.SecurityAccessControl;
             // Sending needs RxSend, which is checked without a form. Writing needs RxWrite and
             // RxRefill, which are checked against the parent form in HasRefillSecurity.
             if (!securityAccessControl.ValidateAllowAccess(null, "RxSend"))
             {
                 return false;
             }
-            var rxList = ePrescribeUtil.MarkReadyToPrescribe(_visitNoteDrugRefill.Visit);
+            IPrescribeService prescribeService = PrmApplication.ApplicationContext.DependencyService.GetInstance<IPrescribeService>();
+            var rxList = prescribeService.MarkReadyToPrescribe(_visitNoteDrugRefill.Visit);
             // This is the default print list. It is replaced by the dialog's choice, or cleared on
             // cancel.
-            visitNoteBase.PrintMedications = ePrescribeUtil.PrintRelVisitMedication(_visitNoteDrugRefill.Visit);
+            visitNoteBase.PrintMedications = prescribeService.PrintRelVisitMedication(_visitNoteDrugRefill.Visit);
 
             bool allConnfirm = true;
             foreach (RelVisitMedication rxm in _visitNoteDrugRefill.Visit.RelVisitMedicationVisit)
@@ -75,7 +75,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
                         // On cancel, the ready marks from above are undone and nothing is printed,
                         // updated or submitted.
                         this.visitNoteBase.PrintMedications = null;
-                        ePrescribeUtil.CancelMarkReadyToPrescribe(rxList);
+                        prescribeService.CancelMarkReadyToPrescribe(rxList);
                         return false;
                     }
                     else
@@ -89,7 +89,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
             DrugCommon common = new DrugCommon();
             common.UpdatePatientMedication(_visitNoteDrugRefill);
 
-            ePrescribeUtil.SubmitERx(_visitNoteDrugRefill.Visit, PrmApplication.RuntimeContext.CurrentUserGuid, null, false);
+            prescribeService.SubmitERx(_visitNoteDrugRefill.Visit, PrmApplication.RuntimeContext.CurrentUserGuid, null, null, false);
 
             return true;
         }
@@ -361,7 +361,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
                 new DeveloperException("Property \"ParentPrmDOForm\" cannot be null.");
             }
 
-            OperationSecurityAccessControl securityAccessControl = PrmApplication.ApplicationContext.SecurityAccessControl;
+            cyviRix.FrameworkBO.Interfaces.ISecurityAccessControl securityAccessControl = PrmApplication.ApplicationContext.SecurityAccessControl;
             return securityAccessControl.ValidateAllowAccess(this._parentPrmDOForm, "RxWrite;RxRefill");
         }
 

@@ -12,46 +12,32 @@ using FarPoint.Win.Spread.CellType;
 using FarPoint.Win.Spread.Model;
 using cyviRix.Framework.Configuration;
 using cyviRix.Framework.Context;
-using cyviRix.Framework.Server;
 using cyviRix.Framework.Service;
 using cyviRix.Framework.Xml;
 using cyviRix.FrameworkBO;
-using cyviRix.FrameworkBO.DynamicForms.Data.FormItem;
-using cyviRix.FrameworkBO.DynamicForms.Data.FormularyInterface;
-using cyviRix.FrameworkBO.HealthMaintenance.ApplyHMRules;
-using cyviRix.FrameworkBO.Mail;
 using cyviRix.FrameworkBO.Util;
 using cyviRix.FrameworkBO.Util.DisclosureReason;
 using cyviRix.FrameworkBO.WebServices;
 using cyviRix.FrameworkBO.WebServices.RestClients.Dralano;
-using cyviRix.Prm.BusinessLogic.RuleGeneratedNotifications;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.BusinessObject.Interfaces;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.Interfaces.Mobile;
-using cyviRix.Prm.Client.Interfaces.Print;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.UI.Dincludes;
-using cyviRix.Prm.Client.UI.FaxUtilityManager;
-using cyviRix.Prm.Client.UI.FMM;
 using cyviRix.Prm.Client.UI.FNC;
-using cyviRix.Prm.Client.UI.FormularyInterface;
-using cyviRix.Prm.Client.UI.Html;
 using cyviRix.Prm.Client.UI.Kdb;
 using cyviRix.Prm.Client.UI.PrmGeneralControls;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.SendDocuments.Domain;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.SendDocuments.Infrastructure;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.SendDocuments.Infrastructure.Factory;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.SendDocuments.Service;
-using cyviRix.Prm.Client.UI.Providers;
 using cyviRix.Prm.Client.UI.Report;
 using log4net;
 using Neo;
 using Neo.Core;
 using Neo.Core.Qualifiers;
 using Neo.Database;
-using Neo.Db;
 using Neo.Framework;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
@@ -739,7 +725,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
                         Templates = cyviRix.Prm.BusinessObject.ViewFindFormattingModelCDA.FormattingModelCDA.CreateFromFormattingTemplateUids(childContext, templateUids)
                     };
                     GenerateFromTemplateAndSendDocuments doc2Send = new GenerateFromTemplateAndSendDocuments(data);
-                    doc2Send.Generate();
+                    doc2Send.Generate(NeoDate.Null, NeoDate.Null);
                 }
 
                 // The form is hidden only when closing goes on. After a cancel it stays as the

@@ -8,13 +8,11 @@ using Neo;
 using Neo.Framework;
 using Neo.Core;
 using Neo.Core.Qualifiers;
-using Neo.ObjectBuilder.IO;
 
 using Prm.Client.UtilityLibrary;
 
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.BusinessObject.NonEntityObjects.PatientHistory;
-using static cyviRix.Prm.Client.UI.LoggedInUsers;
 
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
@@ -293,7 +291,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
             TimespanControlProperties tspcp = new TimespanControlProperties();
             tspcp.DateTimeProperties.AddToDate = lTimeFrame.AddToDate;
             tspcp.DateTimeProperties.UserBirthDate = lTimeFrame.UseBirthDate;
-            tspcp.DateTimeProperties.TimespanUnit = lTimeFrame.TimespanUnitType;
+            tspcp.DateTimeProperties.TimespanUnit = (TimespanUnits)lTimeFrame.TimespanUnitType;
             tspcp.TimeFrameUid = lTimeFrame.TimeFrameUid;
             tspcp.EditText = lTimeFrame.Name;
             tspcp.DateTimeProperties.EventDate = DateTime.Now;

@@ -5,23 +5,10 @@ using System.Data.SqlClient;
 using System.Xml.Schema;
 using System.Xml.Serialization;
 using Neo;
-using Neo.ApplicationFramework.Common;
-using Neo.ApplicationFramework.Controls;
-using Neo.ApplicationFramework.Interfaces;
-using Neo.ApplicationFramework.Tools;
-using Neo.Controls;
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
-using cyviRix.Prm.Client.Controls;
 using FrameworkBO = cyviRix.Prm.BusinessObject;
-using Framework.Data;
-using Framework.Legacy;
-using AppService = ApplicationServer.Proxies.ServiceProxy.ForBrowser.Service;
-using cyviRix.Framework.Client.Data;
-using cyviRix.Prm.Client.Data.Common;
-using PrmBOHelper = cyviRix.Prm.Client.UI.PrmBOHelper;
 using cyviRix.Prm.Client.UI.Report;
-using BOUtility = cyviRix.Prm.Client.UI.BOUtility;
 using cyviRix.Prm.Client.UI.BaseControls;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
@@ -41,7 +28,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
         /// Returns an empty string when the answer has no predetermined target, so callers can
         /// append the result unconditionally.
         /// </summary>
-        private static string GetPreviewPredeterminedSurveyAnswerHtml(FrameworkBO.RelSurveyAnswerGroupSurveyAnswer _sag, HtmlWriter _writer)
+        private static string GetPreviewPredeterminedSurveyAnswerHtml(cyviRix.Prm.BusinessObject.RelSurveyAnswerGroupSurveyAnswer _sag, HtmlWriter _writer)
         {
             System.Text.StringBuilder sb = new System.Text.StringBuilder();
 

@@ -7,7 +7,6 @@ using System.Text;
 using System.Xml;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.UI.Report;
-using cyviRix.Prm.Client.UI.Services;
 using Neo;
 using Neo.Core;
 using Neo.Core.Qualifiers;

@@ -279,15 +279,14 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
                 }
 
                 DrugCommon drugCommon = new DrugCommon();
-                DrugCommonUtility drugCommonUtility = new DrugCommonUtility();
 
                 // The visit's SIG is cloned over the template's SIG. A matched template row is
                 // therefore refreshed with the visit's values, not kept as it was.
-                drugCommon.ClonlanleRiationSIGObject(relVisitMedication.MedicationSIG, cppMedicationSIG, false, false);
+                PrmApplication.ApplicationContext.DependencyService.GetInstance<cyviRix.FrameworkBO.Interfaces.IFncService>().ClonlanleRiationSIGObject(relVisitMedication.MedicationSIG, cppMedicationSIG, false, false);
 
                 // The instruction text, built with a limit argument of 500, becomes both the name
                 // and FullTextSIG.
-                cpp.Name = cppMedicationSIG.FullTextSIG = drugCommonUtility.GetMedicationInstruction(cppMedicationSIG, 500);
+                cpp.Name = cppMedicationSIG.FullTextSIG = AppService.DomainLayer.Patients.MedicationHelper.GetMedicationInstruction(cppMedicationSIG, "", false, 500, false);
                 // Dates are cleared so the template carries no dates from this visit.
                 drugCommon.ClearMedicationDate(cppMedicationSIG);
             }

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using cyviRix.Framework.Events;
@@ -133,6 +134,41 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
         public Provider GetProvider(Guid providerUid)
         {
             return objectContext.GetObjectFromTable<Provider>(providerUid);
+        }
+
+        /// <summary>
+        /// The visit's recorded vital signs as "name value units", comma separated, in display
+        /// order.
+        /// </summary>
+        public string VitalSignsString
+        {
+            get
+            {
+                if (visit == null) return string.Empty;
+                return string.Join(", ", visit.ObservationValueVisit.Cast<ObservationValue>()
+                    .Where(v => v.IsVitals && !v.IsDeleted && !string.IsNullOrEmpty(v.ObservationValue))
+                    .OrderBy(v => v.DisplayOrder)
+                    .Select(v => (v.Name + " " + v.ObservationValue + " " + v.MeasurementUnits).Trim()));
+            }
+        }
+
+        /// <summary>
+        /// When the signed-in user is a provider but not the visit's billing and rendering
+        /// provider, asks whether to become them and applies the answers to the visit.
+        /// </summary>
+        public void SaveLoginUserAsBilllingProvider(IWin32Window owner)
+        {
+            Guid userUid = PrmApplication.RuntimeContext.CurrentUserGuid;
+            if (visit == null || visit.IsCompleted || !UserPRM.IsProvider(objectContext, userUid)) return;
+            if (ProviderBillingUid == userUid && ProviderRenderingUid == userUid) return;
+
+            using (var control = new PrmGeneralControls.FNC.ControlSaveAsBillingProvider(this))
+            using (var form = new BaseControls.FormEdit("Save As Provider", new PrmDataObject(visit), control))
+            {
+                if (form.ShowDialog(owner) != DialogResult.OK) return;
+                if (control.ChangeBillingProvider) visit.ProviderUid = userUid;
+                if (control.ChangeRenderingProvider) visit.RenderingProviderUid = userUid;
+            }
         }
 
         /// <summary>

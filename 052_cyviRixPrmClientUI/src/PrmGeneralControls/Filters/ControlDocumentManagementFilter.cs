@@ -10,7 +10,6 @@ using ApplicationServer.Interfaces;
 using FarPoint.Win.Spread;
 
 using cyviRix.ApplicationServer.Images;
-using cyviRix.ApplicationServer.Images.PrmImageUtilities;
 using cyviRix.Framework.Context;
 using cyviRix.Framework.Net;
 using cyviRix.Prm.BusinessObject;
@@ -414,7 +413,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Filters
             ControlWarning.HideWarnings = false;
             ControlWarning.Visible = true;
 
-            string caption = e.SendType == SendType.UserSelected ? "Send Document " : SendTypeHelper.AsText(e.SendType);
+            string caption = e.SendType == SendType.None ? "Send Document " : SendTypeHelper.AsText(e.SendType);
             string errMsg = !string.IsNullOrEmpty(e.FileName)
                                 ? string.Format("Send Document {0}: {1}", e.FileName, e.ErrorText)
                                 : e.ErrorText;
@@ -662,7 +661,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Filters
             {
                 // Uses the client and options set up when the Change Image Format button was
                 // clicked.
-                _client.Call.ConvertImage(iObject.AttachmentUid, compressImageProperties);
+                _client.Channel.ConvertImage(iObject.AttachmentUid, compressImageProperties);
 
                 return FormSearch.ProcessButtonActions.Refresh;
             }
@@ -700,7 +699,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Filters
                 }
                 else
                 {
-                    _client.Call.RotateImage(iObject.AttachmentUid, rotation);
+                    _client.Channel.RotateImage(iObject.AttachmentUid, rotation);
                 }
                 return FormSearch.ProcessButtonActions.Refresh;
             }

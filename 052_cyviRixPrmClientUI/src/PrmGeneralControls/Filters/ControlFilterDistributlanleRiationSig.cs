@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.UI.BaseControls.FormSearch;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Find.Clinical;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.FNC;
 using Neo;

@@ -59,8 +59,12 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Filters
             // Starting with an empty root means DocumentElement is never null for AppendChild.
             this.xmlData.LoadXml("<criteria />");
 
-            this.xmlCriteria = ResourceLoader.GetEmbeddedXmlDocument(this.GetType(),
-                                "cyviRix.Prm.Client.UI.PrmGeneralControls.Filters.ClinicalFilters.Criteria.xml");
+            this.xmlCriteria = new XmlDocument();
+            using (System.IO.Stream criteria = ResourceLoader.GetEmbeddedResource(this.GetType(),
+                                "cyviRix.Prm.Client.UI.PrmGeneralControls.Filters.ClinicalFilters.Criteria.xml"))
+            {
+                this.xmlCriteria.Load(criteria);
+            }
 
             this.InitializeSpreadColumns();
         }

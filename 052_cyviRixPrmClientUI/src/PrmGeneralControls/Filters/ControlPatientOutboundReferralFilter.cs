@@ -237,7 +237,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Filters
     #region processing button methods
     protected Neo.Core.IEntityObjectList GetSelectedItems()
     {
-      Neo.Core.IEntityObjectList list = ((BaseControls.FormSearch)ParentForm).SelectedEntityObjectList();
+      Neo.Core.IEntityObjectList list = (Neo.Core.IEntityObjectList)((BaseControls.FormSearch)ParentForm).SelectedEntityObjectList();
 
       // The message appears only for an empty list. A null list is returned without a message.
       if (list != null && list.Count == 0)
@@ -634,7 +634,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Filters
     {
       // The suffix is the millisecond part of the current time, 0 to 999, for example
       // XmlTextException437.txt.
-      FileStream fs = CommonStorageLib.CreateFile("XmlTextException" + DateTime.Now.Millisecond.ToString() + ".txt");
+      Stream fs = CommonStorageLib.CreateFile("XmlTextException" + DateTime.Now.Millisecond.ToString() + ".txt");
       StreamWriter sw = new StreamWriter(fs);
       if (sw != null)
       {

@@ -4,20 +4,15 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Data;
 
-using Neo.ApplicationFramework;
-using Neo.ApplicationFramework.Controls;
-using Neo.ApplicationFramework.Interfaces;
 
 using Neo.Core;
 using Neo.Core.Qualifiers;
 
-using Neo.Data;
 
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.UtilityLibrary;
-using cyviRix.Prm.Client.Interfaces.Glide;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Edit;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find

@@ -5,21 +5,14 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using Neo;
-using Neo.ApplicationFramework;
-using Neo.ApplicationFramework.Controls;
 using Neo.Core;
 using Neo.Core.Qualifiers;
 
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.BusinessObject.ListClasses;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Edit;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.BatchEdit;
-using cyviRix.Prm.Client.UI.PrmMaintenanceControls.Edit;
-using cyviRix.Prm.Client.UI.PrmMaintenanceControls.Reports;
 using cyviRix.Prm.Client.UtilityLibrary;
 using cyviRix.Prm.Client.Data;
-using Neo.Data;
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
 {
     /// <summary>

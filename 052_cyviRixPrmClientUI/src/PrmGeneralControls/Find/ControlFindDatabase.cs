@@ -4,13 +4,11 @@ using System.Collections;
 using System.Collections.Generic;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.Data;
-using Neo.Core.Attributes;
 using Neo.Core;
 using cyviRix.Framework.Util;
 using Neo.Core.Qualifiers;
 using System.Xml;
 using cyviRix.Framework.Xml;
-using Neo.Core.BusinessLogic.ConfigProvider;
 using cyviRix.Prm.Client.UtilityLibrary;
 using cyviRix.Prm.Client.UI.PrmGeneralForms.Edit;
 using FarPoint.Win.Spread;
@@ -477,7 +475,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
 
             string id = guid.ToString();
 
-            XmlElement rootNode = ((XmlLib)xmlDatabases).GetRootNode();
+            XmlElement rootNode = xmlDatabases.GetRootNode();
 
             if (rootNode == null)
                 return;
@@ -517,7 +515,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
         {
             this.EntityObjectResultList.Clear();
 
-            XmlElement rootNode = ((XmlLib)xmlDatabases).GetRootNode();
+            XmlElement rootNode = xmlDatabases.GetRootNode();
 
             if (rootNode == null)
                 return;
@@ -527,7 +525,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
             // Filtering runs on an XDocument parsed from the XmlDoc's OuterXml, so result rows are
             // XElement copies detached from xmlDatabases; changing them does not change the
             // document that gets saved.
-            XDocument doc = XDocument.Parse(((XmlLib)xmlDatabases).XmlDocument.OuterXml);
+            XDocument doc = XDocument.Parse(xmlDatabases.XmlDocument.OuterXml);
 
             var q = doc.Descendants("configuration");
 
@@ -714,12 +712,12 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
         {
             string id = guid.ToString();
 
-            XmlElement rootNode = ((XmlLib)xmlDatabases).GetRootNode();
+            XmlElement rootNode = xmlDatabases.GetRootNode();
 
             if (rootNode == null)
                 return null;
 
-            XDocument doc = XDocument.Parse(((XmlLib)xmlDatabases).XmlDocument.OuterXml);
+            XDocument doc = XDocument.Parse(xmlDatabases.XmlDocument.OuterXml);
 
             var q = from p in doc.Descendants("configuration")
                     where new Guid(p.Attribute(xmlFindAttributes.GuidColumn).Value) == guid
@@ -738,7 +736,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
         {
             get
             {
-                return ((XmlLib)xmlDatabases).GetRootNode();
+                return xmlDatabases.GetRootNode();
             }
         }
 

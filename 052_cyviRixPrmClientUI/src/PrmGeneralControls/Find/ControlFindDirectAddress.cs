@@ -6,14 +6,12 @@ using System.Runtime.InteropServices;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.Interfaces;
-using cyviRix.Prm.Client.UI.Base;
 using cyviRix.Prm.Client.UtilityLibrary;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.BusinessObject.NonEntityObjects.DirectMessage;
 using cyviRix.Framework.Context;
 
 using Neo.Core;
-using Neo.Windows.BusinessObject;
 using Neo.Core.Qualifiers;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find

@@ -6,10 +6,8 @@ using System.Collections;
 using System.Windows.Forms;
 using System.Drawing;
 
-using Neo.ApplicationFramework;
 using Neo.Core.Qualifiers;
 using Neo.Core;
-using Neo.Windows;
 
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UtilityLibrary;

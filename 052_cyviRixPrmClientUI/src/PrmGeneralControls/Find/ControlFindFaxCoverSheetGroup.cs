@@ -30,7 +30,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
                     // The context value must be a Guid[], or the cast throws. A group matches if
                     // it is linked to any site in the array, so two uids match groups at either
                     // site.
-                    qualifier.AppendMultipleOrCondition("RelServiceSiteFaxCoverSheetGroupFaxCoverSheetGroup.ServiceSiteUid", (Guid[])controlContext["ServiceSiteUid"].Value);
+                    qualifier.AppendMultipleOrCondition("RelServiceSiteFaxCoverSheetGroupFaxCoverSheetGroup.ServiceSiteUid", (Guid[])controlContext.GetValue("ServiceSiteUid").Value);
                 }
             }
 

@@ -13,8 +13,8 @@ using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.ProviderIdentity;
 using cyviRix.Prm.Client.UtilityLibrary;
-using cyviRix.FrameworkBO.WebServices.RestClients.NPPES.JsonResponseObjects;
 using Newtonsoft.Json;
+using cyviRix.FrameworkBO.WebServices.RestClients.NPPES.JsonResponseObjects;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
 {

@@ -725,13 +725,13 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
 			SecurityMask securityMask = null;
 			if ( systemUid != Guid.Empty )
 			{
-				securityMask = PrmApplication.ApplicationContext.SecurityAccessControl.GetSecurityAccessControlKdb(XmlFindAttributes.FindTableUid, systemUid);
+				securityMask = PrmApplication.ApplicationContext.SecurityAccessControl.GetSecurityAccessControlKdb(XmlFindAttributes.FindTableUid.ToString(), systemUid);
 			}
 			// When both are chosen, the provider's permissions replace the care team's, because
 			// the provider check runs second.
 			if ( providerUid != Guid.Empty )
 			{
-				securityMask = PrmApplication.ApplicationContext.SecurityAccessControl.GetSecurityAccessControlKdb(XmlFindAttributes.FindTableUid, providerUid);
+				securityMask = PrmApplication.ApplicationContext.SecurityAccessControl.GetSecurityAccessControlKdb(XmlFindAttributes.FindTableUid.ToString(), providerUid);
 			}
 			// With no care team or provider chosen there is no mask, so no permission check runs
 			// and the base dialog opens.

@@ -145,7 +145,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find {
 		/// </summary>
 		public static void AppendFindQualifierContext(bool fromControlFindBase, ControlContext controlContext, DynamicQualifier qualifier, ArrayList udfParameters) {
 			if (fromControlFindBase) return;
-			if (controlContext["CCSystemUid"] != null) qualifier.AppendCondition("CCSystemUid", controlContext["CCSystemUid"].Value);
+			if (controlContext["CCSystemUid"] != null) qualifier.AppendCondition("CCSystemUid", controlContext.GetValue("CCSystemUid").Value);
 			qualifier.AppendCondition("Dynamic.Hide", false);
 		}
 

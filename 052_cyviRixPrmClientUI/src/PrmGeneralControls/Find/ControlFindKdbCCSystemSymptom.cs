@@ -47,7 +47,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find {
 			// searches that system's symptoms.
 			if (parentDOForm != null) {
 				if (parentDOForm.ControlContext["CCSystemUid"] != null) {
-					Guid ccSystemUid = (Guid)parentDOForm.ControlContext["CCSystemUid"].Value;
+					Guid ccSystemUid = (Guid)parentDOForm.ControlContext.GetValue("CCSystemUid").Value;
 					this.listGroup.SetActiveItem(ccSystemUid);
 					this.LoadItems();
 				}
@@ -55,10 +55,10 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find {
 				// matched by scanning items; the first match wins, and no match leaves the
 				// selection as it was.
 				if (parentDOForm.ControlContext["RelCCSystemSymptomUid"] != null) {
-					this.listItem.ActiveItemUid = (Guid)parentDOForm.ControlContext["RelCCSystemSymptomUid"].Value;
+					this.listItem.ActiveItemUid = (Guid)parentDOForm.ControlContext.GetValue("RelCCSystemSymptomUid").Value;
 				}
 				else if (parentDOForm.ControlContext["CCSymptomUid"] != null) {
-					Guid ccSymptomUid = (Guid)parentDOForm.ControlContext["CCSymptomUid"].Value;
+					Guid ccSymptomUid = (Guid)parentDOForm.ControlContext.GetValue("CCSymptomUid").Value;
 					foreach (PrmSelectListBoxItem item in this.listItem.Items) {
 						// Each item's Tag must be a ViewFindCCSymptom, or the cast throws.
 						ViewFindCCSymptom viewFindCCSymptom = (ViewFindCCSymptom)item.Tag;

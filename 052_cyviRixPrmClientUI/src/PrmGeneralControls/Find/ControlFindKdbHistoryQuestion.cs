@@ -60,12 +60,12 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find {
 				// The group is activated and its items loaded before the question is selected, so
 				// the question can be found among those items.
 				if (parentDOForm.ControlContext["HistoryGroupUid"] != null) {
-					Guid historyGroupUid = (Guid)parentDOForm.ControlContext["HistoryGroupUid"].Value;
+					Guid historyGroupUid = (Guid)parentDOForm.ControlContext.GetValue("HistoryGroupUid").Value;
 					this.listGroup.SetActiveItem(historyGroupUid);
 					this.LoadItems();
 				}
 				if (parentDOForm.ControlContext["QuestionUid"] != null) {
-					this.listItem.SetActiveItem((Guid)parentDOForm.ControlContext["QuestionUid"].Value);
+					this.listItem.SetActiveItem((Guid)parentDOForm.ControlContext.GetValue("QuestionUid").Value);
 				}
 			}
 		}

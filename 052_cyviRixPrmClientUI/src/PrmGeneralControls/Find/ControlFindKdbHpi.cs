@@ -174,18 +174,18 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find {
 				// The handler is called directly after loading the symptom, so groups, the system
 				// text and security all follow the restored symptom.
 				if (parentDOForm.ControlContext["RelCCSystemSymptomUid"] != null) {
-					Guid relCCSystemSymptomUid = (Guid)parentDOForm.ControlContext["RelCCSystemSymptomUid"].Value;
+					Guid relCCSystemSymptomUid = (Guid)parentDOForm.ControlContext.GetValue("RelCCSystemSymptomUid").Value;
 					this.findSymptom.LoadData(relCCSystemSymptomUid);
 					findSymptom_SelectionChanged(findSymptom, EventArgs.Empty);
 				}
 				// Category and description are selected after the handler has loaded the groups
 				// for that symptom.
 				if (parentDOForm.ControlContext["RelCCSymptomHpiCategoryUid"] != null) {
-					Guid relCCSymptomHpiCategoryUid = (Guid)parentDOForm.ControlContext["RelCCSymptomHpiCategoryUid"].Value;
+					Guid relCCSymptomHpiCategoryUid = (Guid)parentDOForm.ControlContext.GetValue("RelCCSymptomHpiCategoryUid").Value;
 					this.listGroup.SetActiveItem(relCCSymptomHpiCategoryUid);
 				}
 				if (parentDOForm.ControlContext["HpiUid"] != null) {
-					this.listItem.SetActiveItem((Guid)parentDOForm.ControlContext["HpiUid"].Value);
+					this.listItem.SetActiveItem((Guid)parentDOForm.ControlContext.GetValue("HpiUid").Value);
 				}
 			}
 		}

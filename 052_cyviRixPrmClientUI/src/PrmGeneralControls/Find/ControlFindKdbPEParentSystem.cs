@@ -1,10 +1,7 @@
 using System;
 using System.ComponentModel;
-using Neo.Core.ObjectContext;
-using Neo.Core.DataContainer;
 using Neo.Framework;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.UI.Classes;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Edit;
 using cyviRix.Prm.BusinessObject;
 
@@ -64,12 +61,12 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
             {
                 if (edf.ControlContext["PETemplateUid"] != null)
                 {
-                    Guid uid = (Guid)edf.ControlContext["PETemplateUid"].Value;
+                    Guid uid = (Guid)edf.ControlContext.GetValue("PETemplateUid").Value;
                     this.listGroup.SetActiveItem(uid);
                 }
                 if (edf.ControlContext["RelPETemplateParentSystemUid"] != null)
                 {
-                    newItemUid = (Guid)edf.ControlContext["RelPETemplateParentSystemUid"].Value;
+                    newItemUid = (Guid)edf.ControlContext.GetValue("RelPETemplateParentSystemUid").Value;
                     this.LoadItems();
                 }
             }

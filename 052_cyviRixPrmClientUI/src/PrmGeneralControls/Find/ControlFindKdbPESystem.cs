@@ -9,10 +9,8 @@ using System.Windows.Forms;
 using FarPoint.Win.Spread;
 
 using Neo.Framework;
-using Neo.ApplicationFramework;
 using Neo.Core;
 using Neo.Core.Qualifiers;
-using Neo.Windows;
 
 using cyviRix.Prm.Client.UtilityLibrary;
 using cyviRix.Prm.Client.UI.BaseControls;

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using Neo.Core.ObjectContext;
 using Neo.Core.Qualifiers;
 using Neo.Framework;
 
@@ -33,8 +32,8 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
 		/// </summary>
 		protected override void OnLoad(EventArgs e)
 		{
-			this.groupEntityMap = (EntityMap)EntityMapFactory.GetMap("RosSystem");
-			this.itemEntityMap = (EntityMap)EntityMapFactory.GetMap("RelRosSystemSymptom");
+			this.groupEntityMap = (EntityMap)Neo.Core.ObjectContext.EntityMapFactory.GetMap("RosSystem");
+			this.itemEntityMap = (EntityMap)Neo.Core.ObjectContext.EntityMapFactory.GetMap("RelRosSystemSymptom");
 
 			this.newGroupFindTableName = null;
 			this.newItemFindTablaName = "ListSymptom";

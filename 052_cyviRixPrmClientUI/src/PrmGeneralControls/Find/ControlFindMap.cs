@@ -59,7 +59,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
 
             // The business object type is resolved from the configured name and passed to
             // LoadDataObject below.
-            System.Type type = Framework.Activation.TypeResolver.GetTypeWithPartialName(this.XmlFindAttributes.BusinessObjectName, true);
+            System.Type type = global::Framework.Activation.TypeResolver.GetTypeWithPartialName(this.XmlFindAttributes.BusinessObjectName, true);
 
 			// The modifyDialog to bring up is on the FindDBAccess
 			// Get the type of the modify dialog
@@ -138,6 +138,39 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
 			
 			return controlContext;
 		}
+
+        private void findTextControlTableFrom_SelectionChanged(object sender, EventArgs e)
+        {
+            SetItemTable(findTextControlTableFrom, findTextControlItemFrom);
+        }
+
+        private void findTextControlTableTo_SelectionChanged(object sender, EventArgs e)
+        {
+            SetItemTable(findTextControlTableTo, findTextControlItemTo);
+        }
+
+        /// <summary>
+        /// The item box finds in the table chosen in the table box; with no table chosen it is
+        /// cleared and disabled.
+        /// </summary>
+        private void SetItemTable(FindTextControl tableControl, FindTextControl itemControl)
+        {
+            string tableName = string.Empty;
+            if (tableControl.SelectedGuid != Guid.Empty)
+            {
+                using (ObjectContext context = PrmApplication.ApplicationContext.CreateDefaultObjectContext())
+                {
+                    ListFindTable findTable = context.GetObjectFromTable<ListFindTable>(tableControl.SelectedGuid);
+                    if (findTable != null)
+                        tableName = findTable.Name;
+                }
+            }
+
+            if (itemControl.FindTableName != tableName)
+                itemControl.Clear();
+            itemControl.FindTableName = tableName;
+            itemControl.Enabled = tableName.Length > 0;
+        }
 
         #region Clean up any resources being used.
 		/// <summary> 

@@ -1,8 +1,8 @@
 using System.Windows.Forms;
 using Neo.Core.Qualifiers;
-using Neo.Core.DataAccess;
 using cyviRix.Prm.Client.UtilityLibrary;
 using System.Collections;
+using cyviRix.Prm.BusinessObject;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
 {
@@ -28,7 +28,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
         {
             if (!fromControlFindBase)
             {
-                qualifier.AppendCondition("ObservationTypeID", (short)ObservationType.Lab);
+                qualifier.AppendCondition("ObservationTypeID", (short)ListObservation.ObservationTypeIDs.Lab);
             }
         }
     }

@@ -95,7 +95,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
                         {
                             this.GUID = control.NewUid;
 
-                            context.SaveChanges(true, (int)ActivityLogEvent.ChangeRecord);
+                            context.SaveChanges(true, (int)global::AppService.Core.Models.Lists.Enums_Lists.AuditAction.DataChange);
 
                             return true;
                         }
@@ -144,7 +144,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
                                 edit.IsResizable = true;
                                 if (edit.ShowDialog(this.ParentForm) == DialogResult.OK)
                                 {
-                                    context.SaveChanges(true, (int)ActivityLogEvent.ChangeRecord);
+                                    context.SaveChanges(true, (int)global::AppService.Core.Models.Lists.Enums_Lists.AuditAction.DataChange);
                                     this.GUID = viewOutstandingOrder.Uid;
                                 }
                             }
@@ -163,7 +163,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
                                 edit.IsResizable = true;
                                 if (edit.ShowDialog(this.ParentForm) == DialogResult.OK)
                                 {
-                                    context.SaveChanges(true, (int)ActivityLogEvent.ChangeRecord);
+                                    context.SaveChanges(true, (int)global::AppService.Core.Models.Lists.Enums_Lists.AuditAction.DataChange);
                                     this.GUID = viewOutstandingOrder.Uid;
                                 }
                             }

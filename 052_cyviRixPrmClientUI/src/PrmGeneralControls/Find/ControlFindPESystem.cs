@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Edit;
 using cyviRix.Prm.Client.UtilityLibrary;
-using Neo.Core.ObjectContext;
 using Neo.Core.Qualifiers;
 using cyviRix.Prm.BusinessObject;
 

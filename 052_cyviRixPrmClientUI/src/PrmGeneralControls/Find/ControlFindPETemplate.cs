@@ -4,7 +4,6 @@ using System.Drawing;
 using cyviRix.Prm.Client.UI.BaseControls;
 using Neo.Core.Qualifiers;
 using cyviRix.Prm.BusinessObject;
-using Neo.Core.ObjectContext;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Edit;
 using System.Collections;
 using cyviRix.Prm.Client.UtilityLibrary;

@@ -4,9 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using Neo.ApplicationFramework.Common;
-using Neo.ApplicationFramework.Controls;
-using Neo.ApplicationFramework.Interfaces;
 
 using Neo.Core;
 using Neo.Core.Qualifiers;
@@ -246,7 +243,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
             using ( ObjectContext objectContext = PrmApplication.ApplicationContext.CreateDefaultObjectContext() )
             {
                 //Check if account does not exist
-                Account account = null;
+                BusinessObject.Account account = null;
                 if ( guidParm != Guid.Empty )
                 {
                     AccountFactory factory = new AccountFactory( objectContext );
@@ -260,7 +257,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
                     {
                         throw new Exception( "Invalid context: Guid expected in ControlFindArgs." );
                     }
-                    account = Account.NewPersonAccount( (Guid)ControlContext[ "PersonUid" ], objectContext );
+                    account = BusinessObject.Account.NewPersonAccount( (Guid)ControlContext[ "PersonUid" ], objectContext );
                 }
 
                 // An account that cannot be found opens no dialog and returns false.

@@ -7,7 +7,6 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find {
 	using cyviRix.Prm.Client.UtilityLibrary;
 	using cyviRix.Prm.Client.Data;
 	using cyviRix.Prm.Client.Interfaces;
-	using cyviRix.Prm.Client.UI.PrmClient;
 	using cyviRix.Prm.Client.UI.BaseControls;
 	using cyviRix.Prm.BusinessObject;
 	

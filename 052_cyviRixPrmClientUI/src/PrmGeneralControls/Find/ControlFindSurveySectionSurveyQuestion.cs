@@ -183,21 +183,21 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
 				// before filled.
 				if(parent.ControlContext["RelSurveySurveySectionUid"] != null)
 				{
-					Guid uid = (Guid)parent.ControlContext["RelSurveySurveySectionUid"].Value; 
+					Guid uid = (Guid)parent.ControlContext.GetValue("RelSurveySurveySectionUid").Value; 
 					findSurvey.LoadData(uid);
 					// Called directly so groups and security follow the preset questionnaire.
 					findSurvey_SelectionChanged(findSurvey, EventArgs.Empty);
 				}
 				if(parent.ControlContext["SurveySectionUid"] != null)
 				{
-					Guid uid = (Guid)parent.ControlContext["SurveySectionUid"].Value; 
+					Guid uid = (Guid)parent.ControlContext.GetValue("SurveySectionUid").Value; 
 					listGroup.SetSelected(uid, true);
 					LoadItems();
 				}
 
 				if(parent.ControlContext["SurveyQuestionUid"] != null)
 				{
-					listItem.SetSelected((Guid)parent.ControlContext["SurveyQuestionUid"].Value, true);
+					listItem.SetSelected((Guid)parent.ControlContext.GetValue("SurveyQuestionUid").Value, true);
 				}
 			}
 		}

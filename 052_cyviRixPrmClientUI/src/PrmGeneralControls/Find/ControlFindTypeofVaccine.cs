@@ -6,12 +6,10 @@ using System.Data;
 using System.Windows.Forms;
 
 using Neo.Core;
-using Neo.Core.Cache;
 using Neo.Core.Qualifiers;
 using Neo.Framework;
 
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.BusinessObject.Support;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.UI.BaseControls;

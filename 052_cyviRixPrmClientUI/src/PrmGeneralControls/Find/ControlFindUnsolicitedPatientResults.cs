@@ -6,14 +6,11 @@ using System.Linq;
 using System.Windows.Forms;
 
 using Neo.Core;
-using Neo.Core.CodeDom;
 using Neo.Core.Qualifiers;
 
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.BusinessObject.VTF;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.UI.GeneralControls;
 using cyviRix.Prm.Client.UtilityLibrary;
 
 using FarPoint.Win.Spread;

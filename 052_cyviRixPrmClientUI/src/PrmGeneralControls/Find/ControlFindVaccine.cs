@@ -195,7 +195,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
             // whose IDs are OR-ed together, or the cast throws.
             if( !fromControlFindBase && controlContext.Contains("VaccineUid") )
             {
-                qualifier.AppendMultipleOrCondition( "VaccineUid", (Guid[]) controlContext["VaccineUid"].Value );
+                qualifier.AppendMultipleOrCondition( "VaccineUid", (Guid[]) controlContext.GetValue("VaccineUid").Value );
             }
         }
 	}

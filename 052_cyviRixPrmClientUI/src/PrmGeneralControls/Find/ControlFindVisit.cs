@@ -13,6 +13,7 @@ using cyviRix.Prm.Client.UtilityLibrary;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.FrameworkBO.Interfaces;
 using cyviRix.Prm.Client.Interfaces;
+using Neo.Core;
 
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find

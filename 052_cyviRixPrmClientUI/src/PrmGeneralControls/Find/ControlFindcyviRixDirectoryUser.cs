@@ -7,7 +7,6 @@ using System.Text;
 using System.Windows.Forms;
 using Neo.Core;
 using Neo.Core.Qualifiers;
-using Neo.Core.Udf;
 using cyviRix.Framework.Context;
 using cyviRix.Framework.Interfaces;
 using cyviRix.Framework.Security;
@@ -233,7 +232,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
             cyviRix.Framework.Interfaces.UserDirectoryEntry searchOption = o as UserDirectoryEntry;
             // Missing or zero-length values come back as null, not as an empty string. handled is
             // always set to true.
-            if (searchOption[name] != null && searchOption[name].Length > 0)
+            if (searchOption[name] != null && searchOption[name].ToString().Length > 0)
             {
                 value = searchOption[name].ToString();
             }

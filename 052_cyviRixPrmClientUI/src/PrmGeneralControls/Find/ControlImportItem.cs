@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.UI.PrmGeneralScreens;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
 {

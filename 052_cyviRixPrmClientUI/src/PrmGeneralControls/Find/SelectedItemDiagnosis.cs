@@ -4,24 +4,12 @@ using System.Linq;
 using System.Windows.Forms;
 using System.ComponentModel;
 
-using Mdi.IO;
-using Mdi.Security;
-using Mdi.Types;
-using Mdi.Windows.Forms;
 using FarPoint.Win.Spread;
 using Neo;
-using Neo.ApplicationFramework.Interfaces;
-using Neo.ApplicationFramework.Common;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Common.Exceptions;
 using cyviRix.Prm.Client.Data;
-using DefaultValues = cyviRix.Prm.Client.Data.DefaultValues;
 using cyviRix.Prm.BusinessObject;
-using UserAccess = cyviRix.Prm.Common.UserAccess;
-using BusinessObjects = cyviRix.Prm.Client.BusinessObject;
 using BO = cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.Client.UI.ClinicalNoteUI;
-using cyviRix.Prm.Client.Interfaces.StateMessages;
 using cyviRix.Prm.Client.UI.PrmGeneralControls;
 using AppService.Frameworks.Core.Mappers;
 using AppService.Core.Models.IMO.ImoProblem.Results;
@@ -48,14 +36,12 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
         {
             // No "DiagnosisUid" key is added, so Code10, Code9 and CodeDescription read and write
             // these keys. There is no "LexicalCode" entry, so LexicalCode reads as null.
-            EntityObjectDictionary = new Dictionary<string, object>();
             EntityObjectDictionary.Add("Code09", code09);
             EntityObjectDictionary.Add("Code10", code10);
             EntityObjectDictionary.Add("CodeDescription10", codeDescription);
         }
         internal SelectedItemDiagnosis(string code09, string code10, string codeDescription, long? lexCode, long? snomedCode)
         {
-            EntityObjectDictionary = new Dictionary<string, object>();
             EntityObjectDictionary.Add("Code09", code09);
             EntityObjectDictionary.Add("Code10", code10);
             EntityObjectDictionary.Add("CodeDescription10", codeDescription);
@@ -65,7 +51,6 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
 
         internal SelectedItemDiagnosis(string code09, string code10, string codeDescription, long? lexCode, string snomedCodeString)
         {
-            EntityObjectDictionary = new Dictionary<string, object>();
             EntityObjectDictionary.Add("Code09", code09);
             EntityObjectDictionary.Add("Code10", code10);
             EntityObjectDictionary.Add("CodeDescription10", codeDescription);
@@ -296,7 +281,8 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
         {
             get
             {
-                object temp = GetDictionaryItem("Billable10");
+                object temp;
+                EntityObjectDictionary.TryGetValue("Billable10", out temp);
                 // Only an explicit false marks a code as not billable. A missing entry, null or a
                 // non-bool value counts as billable.
                 return temp == null || !(temp is bool) || (bool)temp;

@@ -5,7 +5,7 @@ using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Framework.Exceptions;
 using Neo.Core.Qualifiers;
-using Neo.Core.FetchSpecification;
+using static Neo.Core.FetchSpecification;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
 {

@@ -28,7 +28,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc
         Visit _visit = null;
         Guid selectedAccountPeriodGuid;
         IEntityObjectList<RelCaseAuthorizationCodeSet> rcacsl = null;
-        Account _account = null;
+        BusinessObject.Account _account = null;
         PatientCase patientCase = null;
         private PrmSpellCheckNote prmNote1;
         
@@ -283,7 +283,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc
                     spread.Cells[i, ACCOUNT_PERIOD_EFFECTIVE_DATE_COLUMN].Value = accountPeriod.EffectiveDate.ToString("d");
                 }
 
-                if (accountPeriod.IsDBNullValue(nameof(AccountPeriod.ExpirationDate).ColumnName))
+                if (accountPeriod.IsDBNullValue(nameof(AccountPeriod.ExpirationDate)))
                 {
                     spread.Cells[i, ACCOUNT_PERIOD_EXPIRATION_DATE_COLUMN].Value = "None";
                 }
@@ -313,7 +313,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc
             {
                 // A case counts as closed when its EndDate column is not null.
                 PatientCase pc = pcf.FindFirst("PatientCaseUid={0}", _findPatientCase.SelectedGuid);
-                if (pc != null && !pc.IsDBNullValue(nameof(PatientCase.EndDate).ColumnName))
+                if (pc != null && !pc.IsDBNullValue(nameof(PatientCase.EndDate)))
                 {
                     return true;
                 }

@@ -20,7 +20,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc
                     components.Dispose();
                 }
 
-                PrmApplication.ApplicationContext.ApplicationNotificationFactory.UnSubscribeBusinessObjectUpdated(typeof(Superbill), this);
+                cyviRix.Prm.Client.Data.PrmApplication.ApplicationContext.ApplicationNotificationFactory.UnSubscribeBusinessObjectUpdated(typeof(cyviRix.Prm.BusinessObject.Superbill), this);
             }
             base.Dispose(disposing);
         }

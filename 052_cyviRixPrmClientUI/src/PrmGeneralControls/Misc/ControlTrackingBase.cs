@@ -6,10 +6,8 @@ using System.Threading;
 using System.Windows.Forms;
 
 using Neo.Core;
-using Neo.Core.Messaging;
 using Neo.Core.Qualifiers;
 using Neo.Framework;
-using Neo.Apps.OCX;
 
 using FarPoint.Win;
 using FarPoint.Win.Spread;
@@ -20,8 +18,8 @@ using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UI;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.UI.BaseControls.Find;
-using cyviRix.Prm.Client.UI.BaseControls.Window.FormProcessingStatus;
 using cyviRix.Prm.Client.UtilityLibrary;
+using static cyviRix.Prm.Client.UI.BaseControls.Window.FormProcessingStatus;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc
 {

@@ -3,11 +3,8 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using FarPoint.Win.Spread;
-using Neo.ApplicationFramework.Common.Debug;
-using Neo.ApplicationFramework.Common;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UI.BaseControls;
-using Neo.ApplicationFramework.Controls;
 using Prm.Client.UtilityLibrary;
 using FarPoint.Win.Spread.CellType;
 using System.Xml;
@@ -229,7 +226,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc
                     {
                         cyviRix.Prm.Client.UI.UserDefinedControls.CustomControls.UserDefinedCustomControl c;
 
-                        c = Framework.Activation.TypeResolver.CreateInstance(((cyviRix.Prm.BusinessObject.ListControlType)udc.ControlType).RunTimeClass) as cyviRix.Prm.Client.UI.UserDefinedControls.CustomControls.UserDefinedCustomControl;
+                        c = global::Framework.Activation.TypeResolver.CreateInstance(((cyviRix.Prm.BusinessObject.ListControlType)udc.ControlType).RunTimeClass) as cyviRix.Prm.Client.UI.UserDefinedControls.CustomControls.UserDefinedCustomControl;
 
                         if (c != null)
                         {

@@ -3,9 +3,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Drawing;
 
-using Neo.ApplicationFramework.Common.Debug;
-using Neo.ApplicationFramework.Common;
-using Neo.ApplicationFramework.Controls;
 
 using Prm.Client.UtilityLibrary;
 

@@ -3,8 +3,9 @@ using System;
 using cyviRix.Framework.Util;
 using cyviRix.Prm.BusinessObject.NonEntityObjects;
 
-using FrameworkBO.Values;
 using Neo.Core;
+using FrameworkBO.Values;
+using cyviRix.Prm.BusinessObject;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc
 {

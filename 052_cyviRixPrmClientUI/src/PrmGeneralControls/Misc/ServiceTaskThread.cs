@@ -6,8 +6,8 @@ using Neo.Core;
 
 using cyviRix.Framework.Net;
 using cyviRix.Framework.Service;
-using cyviRix.Prm.Client.UI.BaseControls.Window.FormProcessingStatus;
 using cyviRix.Prm.Client.Data;
+using static cyviRix.Prm.Client.UI.BaseControls.Window.FormProcessingStatus;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc
 {

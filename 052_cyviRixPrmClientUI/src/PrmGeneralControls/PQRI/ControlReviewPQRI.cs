@@ -8,7 +8,6 @@ using cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.ResultTracking;
 using cyviRix.Prm.Client.UI.BaseControls.Standard;
 using Crownwood.DotNetMagic.Controls;
 using FarPoint.Win.Spread;
-using cyviRix.FrameworkBO.Util.PQRI;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.PQRI
 {

@@ -235,11 +235,11 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.ThirdPartyDrugStuff
 			// overwrite each other.
 			if (patientOnlyMode)
             {
-				selectedProviderUids = PrmApplication.ApplicationContext.CurrentUser.GetSetting<String>("epaproviderspatientonly", "ProviderUids");
+				selectedProviderUids = PrmApplication.ApplicationContext.CurrentUser.GetSetting<String>("epaproviderspatientonly", "ProviderUids", String.Empty);
 			}
 			else
             {
-				selectedProviderUids = PrmApplication.ApplicationContext.CurrentUser.GetSetting<String>("epaproviders", "ProviderUids");
+				selectedProviderUids = PrmApplication.ApplicationContext.CurrentUser.GetSetting<String>("epaproviders", "ProviderUids", String.Empty);
 			}
 
 			// The stored value is semicolon-separated GUIDs, as written by
@@ -429,7 +429,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.ThirdPartyDrugStuff
             // then the selected providers in selection order, then the first ProviderDirectory
             // entry with a valid SPI and ePA enabled. If all of these fail, an empty SPI is passed
             // on.
-            if (String.IsNullOrEmpty(spi) && !patient.IsDBNull("ProviderUid"))
+            if (String.IsNullOrEmpty(spi) && !patient.IsDBNullValue("ProviderUid"))
             {
                 spi = ePACommon.GetSureScriptsProviderID(patient.Provider);
 
@@ -497,7 +497,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.ThirdPartyDrugStuff
 				string payerID = string.Empty;
 				string patientNumber = string.Empty;
 
-				if (!patient.IsDBNull("ExternalID"))
+				if (!patient.IsDBNullValue("ExternalID"))
 				{
 					patientNumber = patient.ExternalID;
 				}
@@ -506,11 +506,11 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.ThirdPartyDrugStuff
 				// records, both are sent empty.
 				if (patient.PatienteRxEligibilityPatient.Count > 0)
 				{
-					if (!patient.PatienteRxEligibilityPatient[0].IsDBNull("SubscriberID"))
+					if (!patient.PatienteRxEligibilityPatient[0].IsDBNullValue("SubscriberID"))
 					{
 						patientNumberFamily = patient.PatienteRxEligibilityPatient[0].SubscriberID;
 					}
-					if (!patient.PatienteRxEligibilityPatient[0].IsDBNull("PayorID"))
+					if (!patient.PatienteRxEligibilityPatient[0].IsDBNullValue("PayorID"))
 					{
 						payerID = patient.PatienteRxEligibilityPatient[0].PayorID;
 					}
@@ -536,7 +536,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.ThirdPartyDrugStuff
                 // On failure the call supplies its own document through emptyHtmlDocument,
                 // replacing the default assigned above, and that document is shown instead of
                 // navigating.
-                if (epaa.GetPatientAcceleratorPostData(findPatient.ObjectContext, acceleratorType, patientNumber, patientNumberFamily, payerID, spi, out postData, out url, out emptyHtmlDocument))
+                if (epaa.GetPatientAcceleratorPostData(findPatient.ObjectContext, acceleratorType, patientNumber, patientNumberFamily, payerID, spi, ref postData, ref url, ref emptyHtmlDocument))
                 {
                     if (parentFormEdit != null)
                     {
@@ -637,7 +637,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.ThirdPartyDrugStuff
 			string url = string.Empty;
 			string emptyHtmlDocument = epaa.EmptyHTMLDocument();
 
-			if (epaa.GetProviderAcceleratorPostData(findProvider.ObjectContext, acceleratorType, providerList, out postData, out url, out emptyHtmlDocument))
+			if (epaa.GetProviderAcceleratorPostData(findProvider.ObjectContext, acceleratorType, providerList, ref postData, ref url, ref emptyHtmlDocument))
 			{
 				if (parentFormEdit != null)
 				{

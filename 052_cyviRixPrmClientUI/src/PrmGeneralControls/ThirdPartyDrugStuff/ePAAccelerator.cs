@@ -1,5 +1,3 @@
-using Neo.ApplicationFramework.Common.Configuration;
-using Neo.ApplicationFramework.Interfaces;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -10,9 +8,10 @@ using Neo.Core;
 using cyviRix.FrameworkBO.Util.Surescripts.Epa;
 using System.Web;
 using cyviRix.Prm.Client.Data;
+using cyviRix.Prm.Client.Interfaces;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.ThirdPartyDrugStuff {
-    public class ePAAccelerator {
+    public class ePAAccelerator : IPrmEpaAccelerator {
 
         /// <summary>
         /// Builds the portal post data for a list of providers. Returns true with postData and url
@@ -20,7 +19,8 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.ThirdPartyDrugStuff {
         /// HTML error page.
         /// </summary>
         public bool GetProviderAcceleratorPostData(
-              AcceleratorTypes acceleratorType
+              ObjectContext objectContext
+            , AcceleratorTypes acceleratorType
             , IEntityObjectList<Provider> providerList
             , ref string postData
             , ref string url
@@ -144,7 +144,8 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.ThirdPartyDrugStuff {
         /// is always required.
         /// </summary>
         public bool GetPatientAcceleratorPostData(
-              AcceleratorTypes acceleratorType
+              ObjectContext objectContext
+            , AcceleratorTypes acceleratorType
             , string patientID
             , string subscriberID 
             , string payorID

@@ -1,27 +1,16 @@
 using System;
 using System.Collections.Generic;
 using Neo.Core;
-using Neo.ApplicationFramework.Common;
-using Neo.ApplicationFramework.Interfaces;
-using Neo.ApplicationFramework.Controls.Configuration;
-using Neo.ApplicationFramework.Tools.ObjectProvider;
 
 using System.ServiceModel;
-using ApplicationServer.Service;
 
 
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.VELVENO;
-using cyviRix.Prm.Client.Interfaces.VELVENO;
 
-using Prm = cyviRix.Prm.Client.UI.PrmGeneralControls.VELVENO;
-
-using cyviRix.Prm.Client.Data.VELVENO;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.Client.Data.JPH;
 
-namespace cyviRix.Prm.Client.UI.PrmGeneralControls.VELVENO
+namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
 {
     public partial class SurveyImport
     {

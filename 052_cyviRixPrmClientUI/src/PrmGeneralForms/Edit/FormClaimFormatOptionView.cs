@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Neo.Core.MetaData;
 using cyviRix.Prm.Client.UI.BaseControls;
 using Neo.Core;
 using cyviRix.Prm.BusinessObject;

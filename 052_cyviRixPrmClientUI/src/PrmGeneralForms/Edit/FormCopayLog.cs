@@ -17,12 +17,12 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralForms.Edit
 
         public FormCopayLog() {
             InitializeComponent();
-            SetCaption("Copay Log");
+            SetCaption("Copay Log", null);
         }
 
         public FormCopayLog(PrmDataObject dataObjectParm) : base(dataObjectParm) {
             InitializeComponent();
-            SetCaption("Copay Log");
+            SetCaption("Copay Log", null);
         }
 
         /// <summary>

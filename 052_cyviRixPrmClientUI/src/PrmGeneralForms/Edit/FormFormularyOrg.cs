@@ -2,14 +2,12 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using AppService.Core.Common;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.WebBrowser;
 using Neo.ApplicationFramework.Common;
-using Neo.ApplicationFramework.Interfaces;
 using Timer=System.Timers.Timer;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralForms.Edit

@@ -74,7 +74,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralForms.Edit
 			controlAddressPrimary.TextZip.Required = true;
 			textSSN.Required = true;
 			findDateBirth.Required = true;
-			SetCaption("Personal Identity Information");
+			SetCaption("Personal Identity Information", null);
 			IsNew = true;
 		}
 		/// <summary>

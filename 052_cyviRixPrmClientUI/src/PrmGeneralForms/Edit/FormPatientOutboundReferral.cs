@@ -7,10 +7,7 @@ using cyviRix.Prm.BusinessObject;
 using FarPoint.Win.Spread;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.UI.BaseControls.Specialized;
-using cyviRix.Prm.Client.UI.BaseForms;
 using cyviRix.Prm.Client.UI.PrmGeneralControls;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.Data;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Edit;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralForms.Edit
@@ -67,7 +64,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralForms.Edit
 		public FormPatientOutboundReferral()
 		{
 			InitializeComponent();
-			SetCaption("Patient Provider Tracking");
+			SetCaption("Patient Provider Tracking", null);
 		}
 
 		public FormPatientOutboundReferral(PrmDataObject dataObjectParm) : base(dataObjectParm)
@@ -198,11 +195,11 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralForms.Edit
             
 			if (this.IsNew && relation.Patient == null)
 			{
-				SetCaption("New Patient Provider Tracking - Select Patient");
+				SetCaption("New Patient Provider Tracking - Select Patient", null);
 			}
 			else if (relation.Patient != null && relation.Patient.Person != null)
 			{
-				SetCaption("Patient Provider Tracking For - " + relation.Patient.Person.FullName);
+				SetCaption("Patient Provider Tracking For - " + relation.Patient.Person.FullName, null);
 			}
 
 			// needsToolbar stops a second patient toolbar when OnCreateToolStrips has already

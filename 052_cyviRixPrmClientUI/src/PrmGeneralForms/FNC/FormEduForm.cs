@@ -7,19 +7,15 @@ using System.Drawing.Printing;
 using System.Windows.Forms;
 
 using Neo.ApplicationFramework.Common;
-using Neo.ApplicationFramework.Controls;
 
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.Data;
 using ObjectContext = Neo.Core.ObjectContext;
-using ReadOnlyContext = Neo.Core.ReadOnlyContext;
 
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.UI.PrmGeneralControls;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.FNC;
-using cyviRix.Prm.Client.Utility;
-using cyviRix.Prm.Client.Utility.Helpers;
 using cyviRix.Prm.WebBrowser;
 using Newtonsoft.Json;
 

@@ -8,12 +8,10 @@ using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.FNC;
 using Neo.ApplicationFramework.Common;
-using Neo.ApplicationFramework.Controls;
 
 using ObjectContext = Neo.Core.ObjectContext;
-using ReadOnlyContext = Neo.Core.ReadOnlyContext;
-using Neo.ApplicationFramework.Tools.ScriptHelper;
 using Neo.Core;
+using cyviRix.Prm.Client.UI.BaseControls;
 
 #endregion namespace
 

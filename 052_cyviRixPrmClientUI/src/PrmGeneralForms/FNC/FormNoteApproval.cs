@@ -6,7 +6,6 @@ using log4net;
 
 using Neo.Core;
 using Neo.Framework;
-using Neo.Framework.Interfaces;
 
 using cyviRix.Framework.Interfaces;
 using cyviRix.Framework.Locking;
@@ -15,8 +14,6 @@ using cyviRix.Prm.Client.UI.FNC;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Common;
-using cyviRix.Prm.Common.Client;
 using cyviRix.Prm.Client.UI.Mobile.BridgeEventListeners;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralForms.FNC
@@ -71,7 +68,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralForms.FNC
             IsResizable = true;
 
             _owner = owner;
-            _patientUid = patientUid;
+            PatientUid = patientUid;
             _providerUid = providerUid;
             _appointmentUid = appointmentUid;
             _visitUid = visitUid;
@@ -182,7 +179,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralForms.FNC
             if (_controlNoteApproval.LaunchFNC)
             {
                 this.Visible = false;
-                ControlNoteBase.OpenNote(this, visit.ClinicalNoteTypeUid, _patientUid, _appointmentUid, _visitUid, false);
+                ControlNoteBase.OpenNote(this, visit.ClinicalNoteTypeUid, PatientUid, _appointmentUid, _visitUid, false);
             }
         }
 

@@ -14,6 +14,7 @@ using cyviRix.FrameworkBO.Util;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.UI.PrmGeneralForms.Edit;
 using cyviRix.Framework.Audit;
+using cyviRix.FrameworkBO.Interfaces.Patients;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralForms.Misc
 {

@@ -56,7 +56,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralForms.Misc
             this.parentForm = parent;
             this.visitUid = visitUid;
             this.visitAssessmentFormUid = visitAssessmentUid;
-            this.SetCaption(caption);
+            this.SetCaption(caption, null);
             this.FormSwitchName = caption;
         }
 

@@ -10,22 +10,17 @@ using Microsoft.Win32;
 
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.Data;
-using cyviRix.Prm.Client.Data.Query;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.UI.Util;
-using cyviRix.Prm.Client.UI.PatientView;
 
 
 
 using cyviRix.Framework.Context;
-using cyviRix.Framework.Filters;
 using cyviRix.Prm.BusinessObject.Interfaces;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Framework.Util;
 using cyviRix.Framework.Service;
 
 using cyviRix.FrameworkBO;
-using cyviRix.FrameworkBO.EPCS;
 using System.Runtime.InteropServices;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralForms.Misc
@@ -150,7 +145,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralForms.Misc
       // Only the millisecond part of the time is used, so names run from 0 to 999; millisecond 45
       // gives AlphaIIResponse\AlphaIIResponse45.Xml under BasmeltaLia.
       string fileName = string.Format(relativeFileName + "AlphaIIResponse{0}.Xml", DateTime.Now.Millisecond);
-      FileStream fileStream = CommonStorageLib.CreateFile(fileName);
+      FileStream fileStream = (FileStream)CommonStorageLib.CreateFile(fileName);
       StreamWriter sw = new StreamWriter(fileStream);
       sw.BaseStream.Seek(0, SeekOrigin.End);
 

@@ -19,11 +19,10 @@ using cyviRix.Prm.Client.UI.PrmGeneralControls.Misc;
 using cyviRix.Prm.Client.UI.Report;
 using cyviRix.Prm.Client;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.FrameworkBO.Common;
 using cyviRix.FrameworkBO.Interfaces;
 using cyviRix.FrameworkBO.Util.PrintSet;
 using cyviRix.Framework.Reporting;
-using cyviRix.FrameworkInterfaces;
+using AppService.Core.Services.DocumentGeneration;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralForms.Misc
 {

@@ -1,5 +1,4 @@
 using cyviRix.Prm.Client.Data;
-using cyviRix.Prm.Client.Framework;
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.UI.BaseControls;
 using System;

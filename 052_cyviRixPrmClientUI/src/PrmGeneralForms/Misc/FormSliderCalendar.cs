@@ -413,7 +413,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralForms.Misc
 								controlTimeFrame.Properties.Value = data.DefaultValue.ToString();
 							controlTimeFrame.Properties.DateTimeProperties.AddToDate = data.AddToDate;
 							controlTimeFrame.Properties.DateTimeProperties.UserBirthDate = data.UseBirthDate;
-							controlTimeFrame.Properties.DateTimeProperties.TimespanUnit = data.TimespanUnitType;
+							controlTimeFrame.Properties.DateTimeProperties.TimespanUnit = Enum.TryParse(data.TimespanUnitType.ToString(), out TimespanUnits unit) ? unit : TimespanUnits.None;
 							// Refresh the time frame because the properties may have changed
 							controlTimeFrame.OnEnter();
 						}

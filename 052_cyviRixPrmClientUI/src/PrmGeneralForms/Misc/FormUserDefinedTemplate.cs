@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Neo.ApplicationFramework.Interfaces;
 using Neo.Core;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.Data;
@@ -10,14 +9,9 @@ using cyviRix.Prm.Client.UI.BaseControls;
 using HtmlAgilityPack;
 
 using Prm.Client.UtilityLibrary;
-using Neo.ApplicationFramework.Controls;
-using RdlViewer;
 using System.ServiceModel;
-using cyviRix.Prm.Client.Data.SecurityService;
 using Framework.Util;
 using System.Dynamic;
-using cyviRix.Prm.BusinessObject.ClientScript;
-using cyviRix.Prm.BusinessObject.ClientScript.PatientInfo;
 using cyviRix.Prm.Client.UI.PrmGeneralControls;
 
 

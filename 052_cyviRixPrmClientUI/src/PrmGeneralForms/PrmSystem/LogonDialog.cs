@@ -22,7 +22,6 @@ using cyviRix.FrameworkBO.Util;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UtilityLibrary;
 using FrameworkBO.Util;
-using cyviRix.Prm.Client.UI.PrmReports;
 using cyviRix.Prm.WebBrowser;
 using cyviRix.Prm.Client.UI.BaseControls;
 
@@ -878,7 +877,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralForms.PrmSystem
                             }
 
                             validateUserUid = logonOptions.UserUid;
-                            validateUser = (ValidateUser)objectContext.GetObjectFromTable(validateUserUid, typeof(ValidateUser));
+                            validateUser = (ValidateUser)objectContext.GetObjectFromTable(typeof(ValidateUser), validateUserUid);
                         }
                     }
                     else if (validateUserUid == Guid.Empty)

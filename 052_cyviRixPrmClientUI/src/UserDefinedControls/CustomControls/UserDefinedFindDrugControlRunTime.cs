@@ -4,12 +4,8 @@ using System.Runtime.InteropServices;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.FNC;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Edit; 
-using cyviRix.Prm.Client.UI.PrmGeneralControls.AssessmentSummary;
 using cyviRix.Prm.Client.UI.UserDefinedControls.CustomControls;
-using cyviRix.Prm.Client.UI.Services;
 
-using PrmWinService = cyviRix.Prm.Client.Data.PrmWinService;
-using SD = cyviRix.Prm.BusinessObject.SD;
 using cyviRix.Prm.Client.Interfaces;
 
 namespace cyviRix.Prm.Client.UI.UserDefinedControls.CustomControls

@@ -45,7 +45,7 @@ namespace cyviRix.Prm.Client.UI.UserDefinedControls.CustomControls
         {
             string sData = null;
             bool bResult = false;
-            bResult = this.prmNumericUpDown.SaveDataString(bBypassRequiredCheck, ref sData);
+            bResult = this.prmNumericUpDown.SaveDataString(bBypassRequiredCheck, out sData);
             strData = sData;
             return bResult;
         }

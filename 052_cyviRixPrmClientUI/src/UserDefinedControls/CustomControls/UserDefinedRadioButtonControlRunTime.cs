@@ -4,7 +4,7 @@ namespace cyviRix.Prm.Client.UI.UserDefinedControls.CustomControls
     using System;
     using System.Drawing;
     using System.Windows.Forms;
-    using Framework.Activation;
+    using global::Framework.Activation;
     using cyviRix.Prm.Client.UI.BaseControls;
     using cyviRix.Prm.Client.UtilityLibrary;
     using System.Xml;

@@ -85,7 +85,7 @@ namespace cyviRix.Prm.Client.UI.UserDefinedControls.CustomControls
             bool bRetVal = false;
             string sData = null;
 
-            bRetVal = prmTextBoxControl.SaveDataString(bBypassRequiredCheck, ref sData);
+            bRetVal = prmTextBoxControl.SaveDataString(bBypassRequiredCheck, out sData);
 
             strData = sData;
             return bRetVal;

@@ -22,7 +22,7 @@ namespace cyviRix.Prm.Client.UI.UserDefinedControls.CustomControls
     /// round-trip through the XML elements written in SaveUserDefinedData.
     /// </summary>
     [DesignTimeVisible(false)]
-    public class UserDefinedTextRangeControlDesignTime : cyviRix.Prm.Client.UI.UserDefinedControls.UserDefinedCustomControl
+    public class UserDefinedTextRangeControlDesignTime : UserDefinedCustomControl
     {
         #region Constructors and Destructor
 

@@ -10,6 +10,6 @@ namespace FrameworkBO.Util.ChartDocParsing
         public CodedValue Problem { get; set; }
         public DateTime? StartDate { get; set; }
         public string StartDateString { get; set; }
-        public string Status { get; set; }
+        public CodedValue Status { get; set; }
     }
 }

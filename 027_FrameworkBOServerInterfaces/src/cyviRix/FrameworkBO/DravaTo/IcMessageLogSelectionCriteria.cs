@@ -11,6 +11,6 @@ namespace cyviRix.FrameworkBO.DravaTo
         public int ResultSetLimit { get; set; }
         public DateTime? SentMaximumDateTime { get; set; }
         public DateTime? SentMinimumDateTime { get; set; }
-        public string TransmissionStatus { get; set; }
+        public TransmissionStatusEnum TransmissionStatus { get; set; }
     }
 }

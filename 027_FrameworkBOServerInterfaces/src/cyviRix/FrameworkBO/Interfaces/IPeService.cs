@@ -6,5 +6,6 @@ namespace cyviRix.FrameworkBO.Interfaces
     public interface IPeService
     {
         PrmPE ConvertToPrmPE(VisitPE eo, ObjectContextCache readOnlyContext);
+        PrmPE ConvertToPrmPE(CppPEDescription cppPEDescription, ObjectContextCache readOnlyContext);
     }
 }

@@ -17,8 +17,8 @@ namespace cyviRix.FrameworkBO.Interfaces
         XmlNodeList GetSecurityObjects(Guid batchProcessTypeSecurityUid);
         bool IsSecurityAllowed(string permissionDescription);
         bool IsSecurityAllowed(string permissionDescription, Guid parentUserId);
-        bool ValidateAllowAccess(Form prmForm, string securityId);
-        bool ValidateAllowAccess(Form parentForm, string securityValue, bool suppressMessage);
-        bool ValidateFindTablePermssion(Form arg1, string arg2, bool arg3, bool arg4, bool arg5);
+        bool ValidateAllowAccess(IWin32Window prmForm, string securityId);
+        bool ValidateAllowAccess(IWin32Window parentForm, string securityValue, bool suppressMessage);
+        bool ValidateFindTablePermssion(IWin32Window arg1, string arg2, bool arg3, bool arg4, bool arg5);
     }
 }

@@ -81,12 +81,12 @@ namespace cyviRix.FrameworkBO
             return ObjectMask(FindSecurity(permissionDescription), parentUserId).Allow;
         }
 
-        public bool ValidateAllowAccess(Form prmForm, string securityId)
+        public bool ValidateAllowAccess(IWin32Window prmForm, string securityId)
         {
             return ValidateAllowAccess(prmForm, securityId, false);
         }
 
-        public bool ValidateAllowAccess(Form parentForm, string securityValue, bool suppressMessage)
+        public bool ValidateAllowAccess(IWin32Window parentForm, string securityValue, bool suppressMessage)
         {
             bool allowed = GetPermission(securityValue).Allow;
             if (!allowed && !suppressMessage)
@@ -94,7 +94,7 @@ namespace cyviRix.FrameworkBO
             return allowed;
         }
 
-        public bool ValidateFindTablePermssion(Form form, string findTableName, bool checkNew, bool checkModify, bool checkDelete)
+        public bool ValidateFindTablePermssion(IWin32Window form, string findTableName, bool checkNew, bool checkModify, bool checkDelete)
         {
             SecurityMask mask = GetFindTablePermission(findTableName);
             bool allowed = mask.Select && (!checkNew || mask.New) && (!checkModify || mask.Modify) && (!checkDelete || mask.Delete);

@@ -77,6 +77,11 @@ namespace cyviRix.Framework.Context
             get { return User == null ? Guid.Empty : User.UserGuid; }
         }
 
+        public cyviRix.FrameworkBO.Util.DisclosureReason.AuditData AuditData
+        {
+            get { return new cyviRix.FrameworkBO.Util.DisclosureReason.AuditData(CurrentUserGuid, User?.Login, Environment.MachineName); }
+        }
+
         public Guid CurrentProviderGuid { get; private set; }
 
         public Guid CurrentProviderSignatureGuid { get; set; }

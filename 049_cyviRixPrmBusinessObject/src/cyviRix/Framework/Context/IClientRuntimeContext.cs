@@ -29,6 +29,9 @@ namespace cyviRix.Framework.Context
 
         Guid CurrentUserGuid { get; }
 
+        /// <summary>Who the signed-in user is, and on which machine, as audited actions record it.</summary>
+        cyviRix.FrameworkBO.Util.DisclosureReason.AuditData AuditData { get; }
+
         /// <summary>The signed-on user when the user is a provider, else empty.</summary>
         Guid CurrentProviderGuid { get; }
 

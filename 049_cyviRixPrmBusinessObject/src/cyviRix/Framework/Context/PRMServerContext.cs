@@ -38,6 +38,9 @@ namespace cyviRix.Framework.Context
             get { return Server; }
         }
 
+        /// <summary>The service-bus relay the client reaches this server through, when it uses one.</summary>
+        public RelayServerSettings RelayServer { get; set; }
+
         public bool IsMaster { get; }
 
         public DBContext PrmDatabase { get; set; }

@@ -5,6 +5,8 @@ namespace cyviRix.Framework.Events
 {
     public delegate void GenericEventHandler<T>(object sender, GenericEventArgs<T> e);
 
+    public delegate void GenericCancelEventHandler<T>(object sender, GenericCancelEventArgs<T> e);
+
     /// <summary>
     /// Event data carrying one value.
     /// </summary>
@@ -29,5 +31,15 @@ namespace cyviRix.Framework.Events
         }
 
         public T Value { get; set; }
+    }
+
+    /// <summary>
+    /// Event data carrying a string.
+    /// </summary>
+    public class StringEventArgs : GenericEventArgs<string>
+    {
+        public StringEventArgs(string value) : base(value)
+        {
+        }
     }
 }

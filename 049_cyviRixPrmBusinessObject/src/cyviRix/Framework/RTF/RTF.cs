@@ -14,6 +14,12 @@ namespace cyviRix.Framework.RTF
     {
         private const string InkMarker = "InkStream:";
 
+        /// <summary>True when the RTF holds an ink stream (the marker GetInkFromRtf looks for).</summary>
+        public static bool isRtfInk(string rtf)
+        {
+            return rtf != null && rtf.IndexOf(InkMarker, StringComparison.Ordinal) >= 0;
+        }
+
         /// <summary>
         /// Finds the note's ink: its base64 ink bytes, the graphic note it was drawn on (or the size
         /// in twips it was drawn at), and the note's RTF without the ink paragraph. False when the

@@ -1,6 +1,8 @@
 using System;
 using System.IO;
+using System.Xml;
 using System.Xml.Linq;
+using cyviRix.Prm.Client.UtilityLibrary;
 
 namespace cyviRix.Framework.Util
 {
@@ -41,6 +43,24 @@ namespace cyviRix.Framework.Util
         {
             string path = Path.Combine(Folder, fileName);
             return File.Exists(path) ? XDocument.Load(path) : null;
+        }
+
+        /// <summary>The named XML file of the common folder; an empty document when there is none.</summary>
+        public static XmlDoc OpenXml(string fileName) => Open(Path.Combine(Folder, fileName));
+
+        public static void SaveXml(string fileName, XmlDoc doc) => doc.XmlDocument.Save(Path.Combine(Folder, fileName));
+
+        /// <summary>The named XML file of the user's own folder; an empty document when there is none.</summary>
+        public static XmlDoc OpenUserFolderXml(string fileName) => Open(UserBasmeltaLia + fileName);
+
+        public static void SaveUserFolderXml(string fileName, XmlDoc doc) => doc.XmlDocument.Save(UserBasmeltaLia + fileName);
+
+        private static XmlDoc Open(string path)
+        {
+            var document = new XmlDocument();
+            if (File.Exists(path) && new FileInfo(path).Length > 0)
+                document.Load(path);
+            return new XmlDoc(document);
         }
 
         public static void SaveFile(string fileName, string contents)

@@ -85,7 +85,7 @@ namespace cyviRix.Prm.Client.UI.Attachments.ClinicalInformationReconciliation.Ch
 				{
 					// Example: "Penicillin Hives  [3/4/2020]"; the trailing space from the last
 					// reaction plus this leading space give two spaces.
-					s.Append(" [" + MedicationAllergy.OnsetDate.ToShortDateString() + "]");
+					s.Append(" [" + MedicationAllergy.OnsetDate.Value.ToShortDateString() + "]");
 				}
 			}
 
@@ -324,7 +324,7 @@ namespace cyviRix.Prm.Client.UI.Attachments.ClinicalInformationReconciliation.Ch
 			string data = "";
 			if (MedicationAllergy.OnsetDate != null)
 			{
-				data = MedicationAllergy.OnsetDate.ToShortDateString();
+				data = MedicationAllergy.OnsetDate.Value.ToShortDateString();
 			}
 			return FormatHtmlTableRow("Onset Date", data);
 		}

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Text;
-using cyviRix.Prm.Client.UI.Converters.CcdFiles.V1.ClinicalDocument;
 using cyviRix.Prm.Client.UI.Report;
 using cyviRix.Prm.Client.UI.Attachments.ClinicalInformationReconciliation.ChartDocumentHistory;
 using FrameworkBO.Util.ChartDocParsing;

@@ -1,6 +1,6 @@
 using System;
 using FrameworkBO.Util.ChartDocParsing;
-using FrameworkBO.Util.ClincalDocument.ClinicalInformationReconciliation.ChartDocument;
+using cyviRix.Prm.Client.UI.Attachments.ClinicalInformationReconciliation.ChartDocument;
 using Neo.Core;
 
 namespace cyviRix.Prm.Client.UI.Attachments.ClinicalInformationReconciliation.ChartDocument

@@ -1,5 +1,5 @@
 using System;
-using FrameworkBO.Util.ClincalDocument.ClinicalInformationReconciliation.PrmProblem;
+using cyviRix.Prm.Client.UI.Attachments.ClinicalInformationReconciliation.PrmProblem;
 using cyviRix.Prm.Client.UI.Attachments.ClinicalInformationReconciliation.ChartDocument;
 
 namespace cyviRix.Prm.Client.UI.Attachments.ClinicalInformationReconciliation.ConnectableList

@@ -130,16 +130,16 @@ namespace cyviRix.Prm.Client.UI.Attachments.ClinicalInformationReconciliation.Co
             // The UI SortCriteria is converted to the comparer's own enum, and every value other
             // than Name sorts by date.
             var sCriteria = sortCriteriaLeftList == SortCriteria.Name
-                ? FrameworkBO.Util.ClincalDocument.ClinicalInformationReconciliation.Compare.SortCriteria.Name
-                : FrameworkBO.Util.ClincalDocument.ClinicalInformationReconciliation.Compare.SortCriteria.Date;
+                ? global::FrameworkBO.Util.ClincalDocument.ClinicalInformationReconciliation.Compare.SortCriteria.Name
+                : global::FrameworkBO.Util.ClincalDocument.ClinicalInformationReconciliation.Compare.SortCriteria.Date;
             leftList.Items.Sort(new Compare.ComparerConnectableObject<CloChartDocumentMedicationAllergy>(sCriteria));
         }
 
         public void SortRightListItems(SortCriteria sortCriteriaRightList, PrmSelectListView rightList)
         {
             var sCriteria = sortCriteriaRightList == SortCriteria.Name
-                ? FrameworkBO.Util.ClincalDocument.ClinicalInformationReconciliation.Compare.SortCriteria.Name
-                : FrameworkBO.Util.ClincalDocument.ClinicalInformationReconciliation.Compare.SortCriteria.Date;
+                ? global::FrameworkBO.Util.ClincalDocument.ClinicalInformationReconciliation.Compare.SortCriteria.Name
+                : global::FrameworkBO.Util.ClincalDocument.ClinicalInformationReconciliation.Compare.SortCriteria.Date;
             rightList.Items.Sort(new Compare.ComparerConnectableObject<CloPrmMedicationAllergy>(sCriteria));
         }
 

@@ -2,9 +2,9 @@ using System.Windows.Forms;
 using FrameworkBO.Util.ChartDocParsing;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.UI.Search;
 using Neo.Core;
 using cyviRix.Prm.Client.Data;
+using cyviRix.Prm.Client.UI.Attachments.ClinicalInformationReconciliation.ConnectableList;
 
 
 namespace cyviRix.Prm.Client.UI.Attachments.ClinicalInformationReconciliation.Control

@@ -4,6 +4,7 @@ using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.UI.BaseControls;
 using Neo.Core;
 using cyviRix.Prm.Client.Data;
+using cyviRix.Prm.Client.UI.Attachments.ClinicalInformationReconciliation.ConnectableList;
 
 
 namespace cyviRix.Prm.Client.UI.Attachments.ClinicalInformationReconciliation.Control

@@ -5,22 +5,21 @@ using System.Linq;
 
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.BusinessObject.NonEntityObjects.ProblemDiagnosis;
+using cyviRix.Prm.BusinessObject.NonEntityObjects.PatientHistory;
 using cyviRix.Prm.Client.UI.Attachments.ClinicalInformationReconciliation.ChartDocument;
 using cyviRix.Prm.Client.UI.Attachments.ClinicalInformationReconciliation.Compare;
 using cyviRix.Prm.Client.UI.Attachments.ClinicalInformationReconciliation.ConnectableList;
 using cyviRix.Prm.Client.UI.Attachments.ClinicalInformationReconciliation.Form;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.UI.Control;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.FNC;
 using cyviRix.Prm.WebBrowser;
 
 using FrameworkBO.Util.ChartDocParsing;
-using FrameworkBO.Util.ClincalDocument.ClinicalInformationReconciliation.ChartDocument;
+using cyviRix.Prm.Client.UI.Attachments.ClinicalInformationReconciliation.ChartDocument;
 using FrameworkBO.Util.ClincalDocument.ClinicalInformationReconciliation.Compare;
-using FrameworkBO.Util.ClincalDocument.ClinicalInformationReconciliation.PrmProblem;
+using cyviRix.Prm.Client.UI.Attachments.ClinicalInformationReconciliation.PrmProblem;
 
 using Neo.Core;
-using Neo.Core.Extended;
 using Neo.Core.Qualifiers;
 using Neo.Core.Util;
 

@@ -1,11 +1,9 @@
 using System;
 using System.Text;
-using FrameworkBO.Util.CEDS;
-using FrameworkBO.Util.ClincalDocument.ClinicalInformationReconciliation.PrmProblem;
+using cyviRix.Prm.Client.UI.Attachments.ClinicalInformationReconciliation.PrmProblem;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.UI.Report;
 using Neo.Core;
-using Neo.Web.UI;
 
 namespace cyviRix.Prm.Client.UI.Attachments.ClinicalInformationReconciliation.PrmProblem
 {

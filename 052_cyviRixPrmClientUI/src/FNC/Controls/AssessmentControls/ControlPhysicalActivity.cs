@@ -1,4 +1,3 @@
-using cyviRix.Framework.Data;
 using cyviRix.Framework.Types;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.BusinessObject.Interfaces;
@@ -166,7 +165,7 @@ namespace cyviRix.Prm.Client.UI.FNC.Controls.AssessmentControls
 				obOrder.VisitUid = this.visitNote.VisitUid;
 				obOrder.PatientUid = this.visitNote.PatientUid;
 				obOrder.ObservationUid = SystemGuid.AssessmentForms_PhysicalActivity;
-				obOrder.ResultStatusID = (short)ObservationOrderResultStatus.Final;
+				obOrder.ResultStatusID = (short)ObservationOrder.ResultStatusEnum.Final;
 				// All three dates come from one DateTime.Now, so the result, perform and order
 				// dates match.
 				Core.NeoDate recordDate = obOrder.ResultDate = (Core.NeoDate)(obOrder.ResultDateTime = (PrmDateTime)DateTime.Now);

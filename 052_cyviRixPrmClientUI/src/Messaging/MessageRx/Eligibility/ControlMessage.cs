@@ -2,15 +2,8 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using cyviRix.Prm.Client.Data;
-using cyviRix.Prm.Client.Data.Dal;
-using cyviRix.Prm.Client.Framework.Validation;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.Data.Enumerations;
-using cyviRix.Prm.Client.Framework.StringLibrary;
 using Neo.Core;
-using cyviRix.Prm.Client.Framework.ExceptionManagement;
-using cyviRix.Prm.Client.UI.Framework.Forward;
-using cyviRix.Prm.Client.UI.Framework;
 using cyviRix.Prm.BusinessObject;
 using Message = cyviRix.Prm.BusinessObject.Message;
 

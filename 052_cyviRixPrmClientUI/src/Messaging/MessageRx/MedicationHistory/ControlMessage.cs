@@ -1,18 +1,10 @@
 using System.ComponentModel;
 using System.Windows.Forms;
-using Neo.ApplicationFramework.Interfaces;
-using Neo.ApplicationFramework.Controls;
-using Neo.ApplicationFramework.Controllers;
-using Neo.ApplicationFramework.Controllers.ControlGroup;
-using Neo.ApplicationFramework.Common;
-using Neo.ApplicationFramework.Common.CommonControls;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UI;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.BusinessObject;
 using Neo;
-using cyviRix.Prm.Client.UI.Catalog;
-using Neo.ApplicationFramework.Interfaces.Model;
 using Message = cyviRix.Prm.BusinessObject.Message;
 namespace cyviRix.Prm.Client.UI.Messaging.MessageRx.MedicationHistory {
 	/// <summary>

@@ -3,14 +3,8 @@ using System.Windows.Forms;
 using System.ComponentModel;
 
 using cyviRix.Prm.Client.Data;
-using cyviRix.Prm.Client.Data.Dal;
-using cyviRix.Prm.Client.Framework.ExceptionManagement;
-using cyviRix.Prm.Client.Framework.StringLibrary;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.Framework.Validation;
 using Neo.Core;
-using cyviRix.Prm.Client.UI.Framework.Forms;
-using cyviRix.Prm.Client.UI.Framework;
 using cyviRix.Prm.BusinessObject;
 using Message = cyviRix.Prm.BusinessObject.Message;
 

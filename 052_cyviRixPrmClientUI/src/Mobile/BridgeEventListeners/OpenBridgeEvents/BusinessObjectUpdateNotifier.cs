@@ -1,22 +1,18 @@
-using cyviRix.Framework.BaseClasses;
 using cyviRix.Framework.Exceptions;
 using cyviRix.Framework.NeoWrapper;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.Interfaces;
-using cyviRix.Prm.Client.Interfaces.DataModels;
 using cyviRix.Prm.Client.Interfaces.Mobile.BridgeEventListeners;
-using cyviRix.Prm.Client.Interfaces.Mobile.BridgeEventListeners.OpenBridgeEvents;
 using cyviRix.Prm.Client.UI.Mobile.RoutingClasses;
 using cyviRix.Prm.Client.UI.PrmGeneralControls;
-using cyviRix.Prm.Client.UI.Resources.CoreUI;
 using JsBridge.Models;
 using Neo;
 using Neo.Core;
-using Neo.Core.DataApps.TableBrowser;
 using Neo.Framework;
 using Newtonsoft.Json.Linq;
 using System;
 using System.Windows.Forms;
+using cyviRix.Prm.Client.UI.Mobile.BridgeEventListeners.OpenBridgeEvents.OpenBridgeEventDtos;
 
 namespace cyviRix.Prm.Client.UI.Mobile.BridgeEventListeners.OpenBridgeEvents
 {

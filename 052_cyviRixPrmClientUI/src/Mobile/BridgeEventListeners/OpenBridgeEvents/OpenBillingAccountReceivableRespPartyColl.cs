@@ -5,7 +5,6 @@ using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.UI.PrmGeneralControls;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Filters;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Find;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.View;
 using JsBridge.Models;
 
 namespace cyviRix.Prm.Client.UI.Mobile.BridgeEventListeners.OpenBridgeEvents

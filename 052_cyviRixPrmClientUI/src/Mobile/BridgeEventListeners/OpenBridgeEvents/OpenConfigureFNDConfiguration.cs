@@ -3,7 +3,7 @@ using cyviRix.Prm.Client.Interfaces.Mobile.BridgeEventListeners;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.UI.Mobile.BridgeEventListeners.OpenBridgeEvents.OpenBridgeEventDtos;
 using cyviRix.Prm.Client.UI.Mobile.MobileBrowser;
-using cyviRix.Prm.Client.UI.Mobile.RoutingClasses.FND.FNDConfiguration;
+using static cyviRix.Prm.Client.UI.Mobile.RoutingClasses.FND.FNDConfiguration;
 using JsBridge.Models;
 using Newtonsoft.Json.Linq;
 using System.Windows.Forms;

@@ -2,7 +2,7 @@ using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.Interfaces.Mobile.BridgeEventListeners;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.UI.Mobile.MobileBrowser;
-using cyviRix.Prm.Client.UI.Mobile.RoutingClasses.FND.FndDxConfiguration;
+using static cyviRix.Prm.Client.UI.Mobile.RoutingClasses.FND.FndDxConfiguration;
 using JsBridge.Models;
 
 namespace cyviRix.Prm.Client.UI.Mobile.BridgeEventListeners.OpenBridgeEvents

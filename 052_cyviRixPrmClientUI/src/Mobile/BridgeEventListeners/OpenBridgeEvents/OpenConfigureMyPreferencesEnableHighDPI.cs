@@ -1,14 +1,11 @@
 using System.Windows.Forms;
 using cyviRix.Framework.Exceptions;
 using cyviRix.Framework.Util;
-using cyviRix.Framework.Util.Interfaces;
 using cyviRix.Framework.Xml;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.Interfaces.Mobile.BridgeEventListeners;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.UI.WindowsForm.UC.Module.Provider;
-using cyviRix.Prm.Common.Preferences;
 using JsBridge.Models;
 using ChromeBrowser;
 

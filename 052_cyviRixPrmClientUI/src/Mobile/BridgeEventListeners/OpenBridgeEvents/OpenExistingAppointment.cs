@@ -32,7 +32,7 @@ namespace cyviRix.Prm.Client.UI.Mobile.BridgeEventListeners.OpenBridgeEvents
             var id = eventData.ToObject<OpenExistingAppointmentArgs>().AppointmentId;
 
             // The host form is handed over as the parent of the edit screen.
-            ControlAppointmentEdit.ModifyAppointmentWithOkAction(Parent, id);
+            ControlAppointmentEdit.ModifyAppointmentWithOkAction(Parent, id, null);
         }
 
         public override void Dispose()

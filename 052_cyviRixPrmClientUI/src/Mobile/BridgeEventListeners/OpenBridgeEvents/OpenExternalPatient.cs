@@ -3,11 +3,11 @@ using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.Interfaces.Mobile.BridgeEventListeners;
-using cyviRix.Prm.Client.Interfaces.Parameters.DemographicsGeneral;
 using cyviRix.Prm.Client.UI.BaseControls;
 using JsBridge.Models;
 using Newtonsoft.Json.Linq;
 using JetBrains.Annotations;
+using cyviRix.Prm.Client.UI.Mobile.BridgeEventListeners.OpenBridgeEvents.OpenBridgeEventDtos;
 
 namespace cyviRix.Prm.Client.UI.Mobile.BridgeEventListeners.OpenBridgeEvents
 {

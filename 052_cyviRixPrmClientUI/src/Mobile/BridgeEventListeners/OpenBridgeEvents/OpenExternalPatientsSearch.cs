@@ -7,6 +7,7 @@ using cyviRix.Prm.Client.UI.BaseControls;
 using JsBridge.Models;
 using Newtonsoft.Json.Linq;
 using JetBrains.Annotations;
+using cyviRix.Prm.Client.UI.Mobile.BridgeEventListeners.OpenBridgeEvents.OpenBridgeEventDtos;
 
 namespace cyviRix.Prm.Client.UI.Mobile.BridgeEventListeners.OpenBridgeEvents
 {

@@ -37,7 +37,7 @@ namespace cyviRix.Prm.Client.UI.Mobile.BridgeEventListeners.OpenBridgeEvents
 
                 var AddIn = PrmApplication.ApplicationContext.CurrentUser.GetAddIn(BusinessObject.CurrentUserBase.AddIn.Desktop);
                 // The uid is put straight into the XPath to find the matching item element.
-                var Addin = Framework.Xml.XmlUtil.GetElement(AddIn, "./item[@Uid=\"" + id + "\"]");
+                var Addin = Framework.Xml.XmlUtil.GetElement(AddIn, "./item[@Uid=\"" + id + "\"]", false);
 
                 // A uid not in the user's own add-in list is rejected, so only the user's add-ins
                 // can be opened.

@@ -28,8 +28,8 @@ namespace cyviRix.Prm.Client.UI.Mobile.BridgeEventListeners.OpenBridgeEvents
             {
                 return;
             }
-            // Creating a patient also needs the find-patient permission.
-            if (!PrmApplication.ApplicationContext.SecurityAccessControl.ValidateFindTablePermssion(parent, "ViewFindPatient"))
+            // Creating a patient also needs the find-patient permission to add new rows.
+            if (!PrmApplication.ApplicationContext.SecurityAccessControl.ValidateFindTablePermssion(parent, "ViewFindPatient", true, false, false))
             {
                 return;
             }

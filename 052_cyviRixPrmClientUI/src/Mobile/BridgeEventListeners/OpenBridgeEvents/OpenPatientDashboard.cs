@@ -3,6 +3,7 @@ using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.Interfaces.Mobile.BridgeEventListeners;
 using cyviRix.Prm.Client.UI.BaseControls;
 using JsBridge.Models;
+using cyviRix.Prm.Client.UI.Mobile.BridgeEventListeners.OpenBridgeEvents.OpenBridgeEventDtos;
 
 namespace cyviRix.Prm.Client.UI.Mobile.BridgeEventListeners.OpenBridgeEvents
 {

@@ -7,6 +7,7 @@ using cyviRix.Prm.Client.UI.Observation;
 using cyviRix.Prm.Client.UI.PrmGeneralForms.Misc;
 using Newtonsoft.Json.Linq;
 using JetBrains.Annotations;
+using cyviRix.Prm.Client.UI.Mobile.BridgeEventListeners.OpenBridgeEvents.OpenBridgeEventDtos;
 
 namespace cyviRix.Prm.Client.UI.Mobile.BridgeEventListeners.OpenBridgeEvents
 {

@@ -29,7 +29,7 @@ namespace cyviRix.Prm.Client.UI.Mobile.BridgeEventListeners.OpenBridgeEvents
             {
                 if (data.Data.TryGetValue("Data", out JToken datavalue))
                 {
-                    var args = datavalue.ToObject<OpenSuperbillArgs>();
+                    var args = datavalue.ToObject<OpenBridgeEventDtos.OpenNewSuperbillArgs>();
                     var patientId = args.PatientId;
                     var apptId = args.AppointmentId;
 

@@ -34,7 +34,7 @@ namespace cyviRix.Prm.Client.UI.Mobile.MobileBrowser.MobileBrowserWrappers
         /// </summary>
         protected virtual IJsBridgeContext CreateJsBridgeContext()
         {
-            var settings = Util.DefaultJsonSerializerSettings.Create();
+            var settings = cyviRix.FrameworkBO.Util.DefaultJsonSerializerSettings.Create();
             var context = new PrmJsBridgeContext(this, settings);
             return context;
         }

@@ -4,7 +4,6 @@ using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.Data;
 
 using JsBridge;
-using JsBridge.Decorators;
 using JsBridge.Interfaces;
 using JsBridge.Models;
 

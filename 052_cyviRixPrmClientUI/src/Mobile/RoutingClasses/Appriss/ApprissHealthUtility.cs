@@ -1,7 +1,7 @@
 using cyviRix.Framework.Audit;
 using cyviRix.Framework.DataBaseUtility;
 using cyviRix.Framework.NeoWrapper;
-using cyviRix.Framework.Util.Logging;
+using cyviRix.Framework.Util;
 using cyviRix.FrameworkBO.Services.Appriss;
 using cyviRix.FrameworkBO.WebServices.RestClients.ApprissHealth;
 using cyviRix.FrameworkBO.WebServices.RestClients.ApprissHealth.DTO;

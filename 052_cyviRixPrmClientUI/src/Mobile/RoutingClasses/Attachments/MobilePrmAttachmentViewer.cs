@@ -38,7 +38,7 @@ namespace cyviRix.Prm.Client.UI.Mobile.RoutingClasses.Attachments
         {
             var sendPartialData = Bridge.JsonDeserialize<PartialPrintParams>(bridgeEvent.JsonData);
             // Options supplies the send delegate; unless a caller replaces it, the default returns
-            // SendDocumentResult.NONE and nothing is saved.
+            // SendDocumentResult.HandleWithDefault and nothing is saved here.
             var result = Options.TrySendDocument(SendType.SaveToFile, sendPartialData);
 
             // The page waits on this "-result" event name, so renaming it on one side only leaves

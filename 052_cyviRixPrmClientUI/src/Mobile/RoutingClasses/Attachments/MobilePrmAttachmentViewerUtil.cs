@@ -38,7 +38,7 @@ namespace cyviRix.Prm.Client.UI.Mobile.RoutingClasses.Attachments
             /// delegate cannot be sent as JSON.
             /// </summary>
             [JsonIgnore]
-            public Func<SendType, PartialPrintParams, SendDocumentResult> TrySendDocument { get; set; } = (x, y) => { return SendDocumentResult.NONE; };
+            public Func<SendType, PartialPrintParams, SendDocumentResult> TrySendDocument { get; set; } = (x, y) => { return SendDocumentResult.HandleWithDefault; };
         }
 
         #endregion Models

@@ -1,10 +1,5 @@
 using System;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.UI.Mobile.RoutingClasses.FND.FNDConfigModels;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.General.CustomEventArgs;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.Lookup;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.Lookup.Domain;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.Lookup.Interfaces;
 using JsBridge.Interfaces;
 using cyviRix.Prm.Client.Interfaces;
 

@@ -1,9 +1,4 @@
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.UI.Mobile.RoutingClasses.FND.FNDConfigModels;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.General.CustomEventArgs;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.Lookup;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.Lookup.Domain;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.Lookup.Interfaces;
 
 namespace cyviRix.Prm.Client.UI.Mobile.RoutingClasses.FND
 {

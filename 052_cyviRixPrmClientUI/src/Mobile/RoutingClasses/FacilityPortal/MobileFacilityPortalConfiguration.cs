@@ -58,7 +58,7 @@ namespace cyviRix.Prm.Client.UI.Mobile.RoutingClasses.FacilityPortal
             var _ = MobileBrowser.ControlMobileBrowser.Start(parentWindow,
                 EmbeddedBrowserEngine.CefSharp,
                 "Facility Portal Configuration",
-                dto);
+                new object[] { dto });
         }
     }
 }

@@ -318,7 +318,7 @@ namespace cyviRix.Prm.Client.UI.Mobile.RoutingClasses.History
         public void OnRefreshProblemDiagnosisList()
         {
             if (suppressRefreshBridgeEvent == true) return;
-            this.Bridge.FireEvent<object>("refreshProblemDiagnosisList", null);
+            this.Bridge.FireEvent("refreshProblemDiagnosisList", null);
         }
         #endregion
         public Guid ProviderId { get; set; }

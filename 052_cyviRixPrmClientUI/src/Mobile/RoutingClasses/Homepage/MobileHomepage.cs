@@ -55,7 +55,7 @@ namespace cyviRix.Prm.Client.UI.Mobile.RoutingClasses.Homepage
             var _ = ControlMobileBrowser.Start(parentWindow,
                 EmbeddedBrowserEngine.CefSharp,
                 "Prm Homepage",
-                dto);
+                new object[] { dto });
         }
 
         /// <summary>

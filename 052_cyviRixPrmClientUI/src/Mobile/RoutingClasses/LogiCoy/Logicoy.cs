@@ -1,6 +1,5 @@
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.UI.BaseControls;
-using JsBridge.Decorators;
 using JsBridge.Interfaces;
 using JsBridge.Models;
 

@@ -5,17 +5,14 @@ using System.Windows.Forms;
 using AppService.Core.Models.FNC.Rx;
 using AppService.Core.Models.Medication;
 using cyviRix.FrameworkBO.Interfaces;
-using cyviRix.FrameworkBO.Util.History.Medication;
 using cyviRix.Prm.BusinessObject.Interfaces;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.Interfaces.Mobile;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.UI.Mobile.RoutingClasses.History;
-using cyviRix.Prm.Client.UI.Mobile.RoutingClasses.Templates;
 using cyviRix.Prm.Client.UI.Messaging;
 using cyviRix.Prm.Client.UI.Messaging.MessageRxRefill;
-using cyviRix.Prm.Client.UI.Visits;
 using JsBridge.Interfaces;
 using JsBridge.Models;
 using Neo.Core;
@@ -72,15 +69,15 @@ namespace cyviRix.Prm.Client.UI.Mobile.RoutingClasses.Messages
             Bridge.AddScopedEventListener("rxchange-messageinfo-updated", (Action<MessageInfoUpdatedDto>)OnMessageInfoUpdated);
             Bridge.AddScopedEventListener("rxchange-messageinfo-providerid-updated", (Action<MessageInfoUpdatedDto>)OnProviderUpdated);
             Bridge.AddScopedEventListener("rxchange-validation-results", (Action<RxRefillValidationResultsDto>)OnRxChangeValidationResults);
-            Bridge.AddScopedEventListener("load-rx-history", (Action<MobileHistoryMedication.LoadRxHistoryDto>)OnLoadRxHistory);
+            Bridge.AddScopedEventListener("load-rx-history", (Action<LoadRxHistoryDto>)OnLoadRxHistory);
             Bridge.AddScopedEventListener("patienttakesnomeds-update", (Action<PatientTakesNoMedicationsDto>)OnPatientTakesNoMedsUpdated);
             Bridge.AddScopedEventListener("refill-from-hx-only", (Action<RefillFromHxOnlyRequest>)OnRefillFromHxOnly);
             Bridge.AddScopedEventListener("visitmedication-openinfo", (Action<InfoButtonDto>)LaunchRxInfo);
             Bridge.AddScopedEventListener("visitmedication-print", (Action<VmResult>)PrintRx);
             Bridge.AddScopedEventListener("visitmedication-update", (Action<VmResult>)OnVisitMedicationUpdated);
-            Bridge.AddScopedEventListener("update-is-selected", (Action<MobileHistoryMedication.UpdateIsSelectedRequest>)OnUpdateIsSelected);
+            Bridge.AddScopedEventListener("update-is-selected", (Action<UpdateIsSelectedRequest>)OnUpdateIsSelected);
             Bridge.AddScopedEventListener("transitionofcare-update", (Action<TransitionOfCareDto>)OnTransitionOfCareUpdated);
-            Bridge.AddScopedEventListener("modify-medication-filter", (Action<MobileHistoryMedication.ModifyMedicationFilterDto>)OnModifyMedicationFilter);
+            Bridge.AddScopedEventListener("modify-medication-filter", (Action<ModifyMedicationFilterDto>)OnModifyMedicationFilter);
         }
 
         /// <summary>
@@ -92,7 +89,7 @@ namespace cyviRix.Prm.Client.UI.Mobile.RoutingClasses.Messages
         {
             _rxRefillRequestNewMessage.SetMessageReason(string.Empty, string.Empty);
 
-            var patientUid = ((MessagePatientChangedEventArgs) e).PersonUid;
+            var patientUid = ((cyviRix.Prm.Client.UI.Messaging.MessagePatientChangedEventArgs) e).PersonUid;
             var request = new RxRefillPatientChanged { MessageId = _rxRefillRequestNewControl.MessageId, PatientId = patientUid };
             _rxRefillRequestNewMessage.OnPatientIdChanged(patientUid);
 
@@ -240,13 +237,13 @@ namespace cyviRix.Prm.Client.UI.Mobile.RoutingClasses.Messages
         /// A request with no patient gets an empty history without reaching the history service.
         /// The web view therefore always receives "loaded-rx-history" in reply.
         /// </summary>
-        private void OnLoadRxHistory(MobileHistoryMedication.LoadRxHistoryDto request)
+        private void OnLoadRxHistory(LoadRxHistoryDto request)
         {
             if (request.PatientId == Guid.Empty)
             {
                 var emptyHistory = new RxHistoryDto
                 {
-                    Groups = new List<RxHistoryDto.RxHistoryMedicationGroupDto>(),
+                    Groups = new List<RxHistoryMedicationGroupDto>(),
                     PatientTakesNoMeds = new PatientTakesNoMedicationsDto(),
                     TotalHistoryMedications = 0
                 };
@@ -286,7 +283,7 @@ namespace cyviRix.Prm.Client.UI.Mobile.RoutingClasses.Messages
             using (var objectContext = PrmApplication.ApplicationContext.CreateDefaultObjectContext())
             {
                 var rxHistoryDto = historyRxService.GetRxHistory(objectContext, patientId, visitNote?.Visit, filterId, infoButtonUrl, false, false);
-                return rxHistoryDto;
+                return rxHistoryDto.Result;
             }
         }
 
@@ -302,7 +299,7 @@ namespace cyviRix.Prm.Client.UI.Mobile.RoutingClasses.Messages
         /// always points to the latest one. OnChanglanleRiationFilter reads the selected filter from
         /// that field.
         /// </summary>
-        private void OnModifyMedicationFilter(MobileHistoryMedication.ModifyMedicationFilterDto modifyMedicationFilterDto)
+        private void OnModifyMedicationFilter(ModifyMedicationFilterDto modifyMedicationFilterDto)
         {
             _findTextControlMedicationHxFilter = new FindTextControl();
             _findTextControlMedicationHxFilter.FindTableName = "EditListFilter";
@@ -314,12 +311,12 @@ namespace cyviRix.Prm.Client.UI.Mobile.RoutingClasses.Messages
             var filterRequestType = "ControlMedicationHxFilter";
             // The subtype comes from the web view's PrmState, so the picker lists only filters
             // that match the current history view.
-            var xmlSubType = MedicationHistoryUtility.ConvertToXmlFilterSubtype(modifyMedicationFilterDto.PrmState);
+            var xmlSubType = cyviRix.Prm.BusinessObject.MedicationHistoryUtility.ConvertToXmlFilterSubtype(modifyMedicationFilterDto.PrmState);
             _findTextControlMedicationHxFilter.ControlContext.Add("SendControlContext", "true");
             _findTextControlMedicationHxFilter.ControlContext.Add("Type", filterRequestType);
             _findTextControlMedicationHxFilter.ControlContext.Add("SubType", xmlSubType);
             _findTextControlMedicationHxFilter.ControlContext.Add("UserPRMUid", PrmApplication.RuntimeContext.CurrentUserGuid);
-            _findTextControlMedicationHxFilter.ShowDialog();
+            _findTextControlMedicationHxFilter.ShowDialog("", true);
         }
 
         private void OnChanglanleRiationFilter(object obj, EventArgs e)
@@ -371,7 +368,7 @@ namespace cyviRix.Prm.Client.UI.Mobile.RoutingClasses.Messages
         }
 
         #endregion
-        private void OnUpdateIsSelected(MobileHistoryMedication.UpdateIsSelectedRequest request)
+        private void OnUpdateIsSelected(UpdateIsSelectedRequest request)
         {
         }
 

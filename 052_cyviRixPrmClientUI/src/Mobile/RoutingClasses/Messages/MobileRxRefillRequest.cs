@@ -67,7 +67,7 @@ namespace cyviRix.Prm.Client.UI.Mobile.RoutingClasses.Messages
 
         private void OnPatientChanged(object sender, EventArgs e)
         {
-            var eventArgs = e as MessagePatientChangedEventArgs;
+            var eventArgs = e as cyviRix.Prm.Client.UI.Messaging.MessagePatientChangedEventArgs;
             if (eventArgs != null)
             {
                 var personId = eventArgs.PersonUid;

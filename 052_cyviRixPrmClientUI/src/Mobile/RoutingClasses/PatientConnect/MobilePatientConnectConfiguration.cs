@@ -2,13 +2,11 @@ using System;
 using System.Windows.Forms;
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.UI.Mobile.MobileBrowser;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.TimeZoneMapper;
 using cyviRix.FrameworkBO.WebServices.RestClients.Dralano;
 using System.Collections.Generic;
 using cyviRix.Framework.Context;
 using JsBridge.Interfaces;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.UI.OmniMed.PatientInformation.PatientHeader;
 
 namespace cyviRix.Prm.Client.UI.Mobile.RoutingClasses.PatientConnect
 {
@@ -86,7 +84,7 @@ namespace cyviRix.Prm.Client.UI.Mobile.RoutingClasses.PatientConnect
 
             // Opens a non-modal Chrome-based browser window whose route is found by this display
             // name.
-            ControlMobileBrowser.Start(parentWindow, EmbeddedBrowserEngine.CefSharp, "Patient Connect Configuration", optionsDto);
+            ControlMobileBrowser.Start(parentWindow, EmbeddedBrowserEngine.CefSharp, "Patient Connect Configuration", new object[] { optionsDto });
         }
 
         #region DTO

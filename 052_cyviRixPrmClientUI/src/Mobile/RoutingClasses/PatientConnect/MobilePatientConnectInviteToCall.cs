@@ -1,12 +1,10 @@
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.UI.Mobile.MobileBrowser;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.TimeZoneMapper;
 using cyviRix.FrameworkBO.WebServices.RestClients.Dralano;
 using System.Collections.Generic;
 using cyviRix.Framework.Context;
 using JsBridge.Interfaces;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.UI.OmniMed.PatientInformation.PatientHeader;
 using System;
 using System.Windows.Forms;
 using static cyviRix.Prm.Client.Interfaces.EmbeddedBrowserEngine;
@@ -56,7 +54,7 @@ namespace cyviRix.Prm.Client.UI.Mobile.RoutingClasses.PatientConnect
                 ProviderIds = new List<Guid>()
             };
 
-            ControlMobileBrowser.Start(parentWindow, EmbeddedBrowserEngine.CefSharp, MobileRoutingName, optionsDto);
+            ControlMobileBrowser.Start(parentWindow, EmbeddedBrowserEngine.CefSharp, MobileRoutingName, new object[] { optionsDto });
         }
 
         /// <summary>
@@ -76,7 +74,7 @@ namespace cyviRix.Prm.Client.UI.Mobile.RoutingClasses.PatientConnect
             };
 
             using (var controlMobileBrowser = new ControlMobileBrowser())
-            using (var mobileRouting = MobileRoutingFactory.LoadMobileRouting(MobileRoutingName, "", optionsDto))
+            using (var mobileRouting = MobileRoutingFactory.LoadMobileRouting(MobileRoutingName, "", new object[] { optionsDto }))
             {
                 // The factory resolves routes by name, so this check catches a name that maps to
                 // another class.

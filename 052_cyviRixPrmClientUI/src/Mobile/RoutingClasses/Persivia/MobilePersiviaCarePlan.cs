@@ -8,7 +8,6 @@ using Neo.Framework;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.Data;
-using AttributeExtension = Neo.Extensions.AttributeExtensions;
 using Neo.Extensions;
 
 namespace cyviRix.Prm.Client.UI.Mobile.RoutingClasses.Persivia
@@ -102,7 +101,7 @@ namespace cyviRix.Prm.Client.UI.Mobile.RoutingClasses.Persivia
         /// </summary>
         public void saveAttachment(Attachment attachment) {
             _attachment = attachment;
-            Bridge.FireEvent("updateCarePlan");
+            Bridge.FireEvent("updateCarePlan", null);
 
             System.Threading.SpinWait.SpinUntil(() =>
             {

@@ -6,7 +6,6 @@ using Neo.Framework;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.Data;
-using AttributeExtension = Neo.Extensions.AttributeExtensions;
 using Neo.Extensions;
 
 namespace cyviRix.Prm.Client.UI.Mobile.RoutingClasses.Persivia

@@ -51,7 +51,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.BillingRule
                 {
                     // An explicit cast, so a type that is not a ControlStandardBillTimeRule throws
                     // InvalidCastException, while a null result passes through.
-                    cbtr = (ControlStandardBillTimeRule)Framework.Activation.TypeResolver.CreateInstance(btrAddIn.ConfigurationAssemblyQualifiedName);
+                    cbtr = (ControlStandardBillTimeRule)global::Framework.Activation.TypeResolver.CreateInstance(btrAddIn.ConfigurationAssemblyQualifiedName);
 
                     // Add the Billable Time Rule control to the tab control
                     if (cbtr != null)
@@ -79,7 +79,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.BillingRule
             {
                 if (fsrAddIn.ConfigurationAssemblyQualifiedName != null)
                 {
-                    cfsr = (ControlStandardFeeRule)Framework.Activation.TypeResolver.CreateInstance(fsrAddIn.ConfigurationAssemblyQualifiedName);
+                    cfsr = (ControlStandardFeeRule)global::Framework.Activation.TypeResolver.CreateInstance(fsrAddIn.ConfigurationAssemblyQualifiedName);
 
                     // Add the Fee Sched Rule control to the tab control
                     if (cfsr != null)

@@ -7,15 +7,9 @@ using System.Text;
 using System.Windows.Forms;
 
 using cyviRix.Prm.Client.Data;
-using cyviRix.Prm.Client.Interfaces.Framework;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Edit;
-using Neo.ApplicationFramework.Common.Logging;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.Search;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.Create;
-using Neo.ApplicationFramework.Common;
-using Neo.ApplicationFramework.Common.Data;
 using Neo.Core;
 using Neo.Core.Qualifiers;
 

@@ -1,4 +1,3 @@
-using Commerce.OpenCommerceServices;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.UI.BaseControls;
 using System;

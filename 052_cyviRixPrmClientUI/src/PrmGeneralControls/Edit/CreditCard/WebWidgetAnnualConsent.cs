@@ -3,15 +3,12 @@ using System.Windows.Forms;
 using Neo.Core;
 using Neo.Framework;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.UI.Common;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.CreditCard;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.Common;
 using cyviRix.Prm.Client.UI.Mobile.RoutingClasses;
 using cyviRix.Prm.Client.UI.Report;
 using cyviRix.Prm.Client.UI.Print;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.Client.UI.Document;
 using cyviRix.Framework.Reporting;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.CreditCard

@@ -7,8 +7,6 @@ using cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.CreditCard;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.UI.Common;
-using cyviRix.Framework.Controls;
 using cyviRix.Prm.BusinessObject.Interfaces;
 using cyviRix.Prm.Client.UI.Report;
 using cyviRix.Framework.Reporting;

@@ -17,13 +17,6 @@ using HtmlAgilityPack;
 
 using Neo;
 using Neo.Core;
-using ApplicationServer.Core;
-using ApplicationServer.Core.Data;
-using ApplicationServer.Core.Log;
-using ApplicationServer.Interfaces.V11R1;
-using ApplicationServer.Interfaces.V12R2;
-using FrameworkInterfaces;
-using FrameworkInterfaces.V11R1;
 
 using StructureMap;
 

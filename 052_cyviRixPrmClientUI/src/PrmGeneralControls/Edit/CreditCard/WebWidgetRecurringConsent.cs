@@ -3,21 +3,12 @@ using System.Windows.Forms;
 
 using Neo;
 using Neo.Core;
-using ApplicationServer.Core;
-using ApplicationServer.Core.Data;
-using ApplicationServer.Core.Log;
-using ApplicationServer.Interfaces.V11R1;
-using ApplicationServer.Interfaces.V12R2;
-using FrameworkInterfaces;
-using FrameworkInterfaces.V11R1;
 
 using log4net;
 
-using cyviRix.Prm.BusinessObject.Client;
 using cyviRix.Prm.BusinessObject.Interfaces;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.Interfaces;
-using cyviRix.Prm.BusinessObject.Workflow;
 
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.UI.Print;

@@ -10,7 +10,6 @@ using cyviRix.Prm.Client.UI.PrmGeneralControls.FNC;
 using BO = cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.BusinessObject;
 using System.Data;
-using Neo.Core.Collections;
 using cyviRix.FrameworkBO.Services.ChartAccess.Interfaces;
 using System.Collections.Generic;
 using System.Linq;

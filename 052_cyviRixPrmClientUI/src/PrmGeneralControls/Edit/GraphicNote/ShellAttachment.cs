@@ -446,7 +446,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.GraphicNote
 				bool saved = false;
 				// The add-in fills attInfo and sets saved; only then are the buffer and discrete
 				// data copied back and listeners notified.
-				addIn.Display(ref attInfo, this.readOnly, ref saved);
+				addIn.Display(ref attInfo, this.readOnly, out saved);
 
 				if (saved) {
 					attachment.AttachmentContentSize = attInfo.buffer.Length;

@@ -1,6 +1,7 @@
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Integration
 {
     using cyviRix.FrameworkBO.WebServices.RestClients.ClearGage.DTO;
+    using AppService.Core.Models.IntegrationPartners;
     using cyviRix.Prm.BusinessObject;
     using cyviRix.Prm.Client.Data;
     using cyviRix.Prm.Client.Interfaces;

@@ -14,11 +14,9 @@ using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.Browse;
 
 using cyviRix.Framework;
 using cyviRix.Framework.Service;
-using cyviRix.Framework.BusinessObject;
 
 #endregion
 
@@ -72,7 +70,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Integration
 			base.LoadData();
 
 			ListIntegrationPartner integrationPartner = new ListIntegrationPartnerFactory(DataObject.EO.Context).FindUnique(
-				string.Format("{0}={{0}}", ListIntegrationPartnerFields.IntegrationPartnerUid),
+				string.Format("{0}={{0}}", "IntegrationPartnerUid"),
 				SystemGuid.ListIntegrationPartnerConnectiveRxRTPSUid);
 
 			XmlDocument document = new XmlDocument();
@@ -86,7 +84,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Integration
 			{
 				// The Guid attribute holds a person UID, so the lookup is by PersonUid rather than
 				// by a provider key.
-				Provider provider = new ProviderFactory(DataObject.EO.Context).FindUnique(string.Format("{0}={{0}}", ProviderFields.PersonUid),
+				Provider provider = new ProviderFactory(DataObject.EO.Context).FindUnique(string.Format("{0}={{0}}", "PersonUid"),
 				providerNode.Attributes["Guid"].Value);
 
 				SelectedItem oItem = new SelectedItem();
@@ -120,7 +118,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Integration
 		public override bool SaveData(bool bBypassRequiredCheck)
 		{
 			ListIntegrationPartner integrationPartner = new ListIntegrationPartnerFactory(DataObject.EO.Context)
-					.FindUnique(string.Format("{0}={{0}}", ListIntegrationPartnerFields.IntegrationPartnerUid),
+					.FindUnique(string.Format("{0}={{0}}", "IntegrationPartnerUid"),
 						SystemGuid.ListIntegrationPartnerConnectiveRxRTPSUid);
 
 			// The settings element is rebuilt from scratch, so any attribute or child not written
@@ -144,7 +142,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Integration
 			foreach (SelectedItem selectedProvider in findControlProvider.SelectedItems)
 			{
 
-				Provider prov = new ProviderFactory(DataObject.EO.Context).FindUnique(string.Format("{0}={{0}}", ProviderFields.PersonUid),
+				Provider prov = new ProviderFactory(DataObject.EO.Context).FindUnique(string.Format("{0}={{0}}", "PersonUid"),
 					selectedProvider.GuidKey);
 
 				// This stores PersonUid, the same key that LoadData searches on.

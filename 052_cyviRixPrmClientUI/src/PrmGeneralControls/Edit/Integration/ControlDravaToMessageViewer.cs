@@ -6,11 +6,10 @@ using System.Windows.Forms;
 using Neo.Core;
 using cyviRix.FrameworkBO.DravaTo;
 using cyviRix.Prm.Client.Data;
-using cyviRix.Prm.Client.UI.ApplicationUI;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.FrameworkBO.Interfaces.Dravato;
-using cyviRix.Prm.BusinessObject.Logging;
 using cyviRix.FrameworkBO.Interfaces.ClientEndpoints;
+using cyviRix.FrameworkBO.DravaTo.Models;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Integration
 {

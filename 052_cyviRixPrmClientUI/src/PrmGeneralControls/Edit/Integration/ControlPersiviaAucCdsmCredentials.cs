@@ -9,6 +9,7 @@ using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.UI.BaseControls;
 using Neo.Extensions;
+using Neo.Core;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Integration
 {

@@ -4,20 +4,8 @@ using System.Windows.Forms;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.BusinessObject.Events;
 using cyviRix.Prm.Client.Interfaces;
-using cyviRix.ADT;
 using cyviRix.Prm.Client.UI.Print;
-using cyviRix.Prm.Client.Interfaces.Connector;
-using cyviRix.Prm.Client.UI.Edit.EagleLab;
-using cyviRix.Api.HumanNameFormatter;
-using cyviRix.Prm.BusinessObject.Events.VCR_Form_Assistant.Service;
-using cyviRix.Prm.BusinessObject.StepImplementation;
-using cyviRix.VoiceRecognition;
-using cyviRix.Prm.Client.Data.Interfaces;
-using cyviRix.Prm.Client.Data.Logger;
-using cyviRix.Prm.BusinessObject.Synchronizer;
-using cyviRix.Integration.PointClickCare.Api;
 using cyviRix.FrameworkBO.WebServices.RestClients.PointClickCare;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Integration

@@ -9,13 +9,10 @@ using cyviRix.Prm.Client.Interfaces.Dto;
 using cyviRix.Framework.Xml;
 using cyviRix.FrameworkBO.Interfaces.ClientEndpoints;
 using cyviRix.FrameworkBO.Services.Connect.Providers.VALVIVEX;
-using cyviRix.FrameworkBO.BusinessObject;
 using cyviRix.FrameworkBO.Services.Connect.Models;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.CommunicationPreferences;
-using cyviRix.Prm.Client.Utilities;
-using cyviRix.Prm.Client.Utilities.Helpers;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Integration
 {

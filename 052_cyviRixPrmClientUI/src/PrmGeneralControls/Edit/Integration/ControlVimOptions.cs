@@ -60,7 +60,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Integration
                 }
             }
 
-            findControlOptOut.ShowSelectedItems(showNameInControl: false);
+            findControlOptOut.ShowSelectedItems(false);
         }
 
         public override bool SaveData(bool bBypassRequiredCheck)

@@ -3,7 +3,6 @@
 using System;
 using System.Windows.Forms;
 using ApplicationServer.Interfaces;
-using cyviRix.Framework.BusinessObject;
 using cyviRix.Framework.Service;
 
 using cyviRix.Prm.BusinessObject;
@@ -51,7 +50,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Integration
 			using (ObjectContext entityContext = PrmApplication.ApplicationContext.CreateDefaultObjectContext())
 			{
 				DynamicQualifier q = new DynamicQualifier();
-				q.AppendCondition(TransmissionConfigurationFields.IntegrationPartnerUid,
+				q.AppendCondition("IntegrationPartnerUid",
 					DynamicQualifier.ComparisonType.Equal, integrationPartnerUid);
 
 				TransmissionConfigurationFactory tcf = new TransmissionConfigurationFactory(entityContext);

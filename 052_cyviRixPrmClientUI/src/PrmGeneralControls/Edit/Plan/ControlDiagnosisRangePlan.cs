@@ -1,11 +1,7 @@
 using System.Windows.Forms;
 using Neo.Core;
-using Neo.Core.DataAccessLayer;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.Client.Data.Framework;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.UI.PrmComponents.PrmTreeView;
-using APCore = cyviRix.Prm.Core;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Plan
 {

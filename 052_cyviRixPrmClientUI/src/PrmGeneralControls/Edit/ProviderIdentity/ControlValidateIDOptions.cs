@@ -5,22 +5,13 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.ProviderIdentity
     using System;
     using System.Windows.Forms;
     using Neo.Core;
-    using CommonException = Neo.CommonException;
-    using Neo.AopFramework;
-    using Neo.ApplicationFramework.Management.ApplicationServer;
     using cyviRix.Prm.BusinessObject;
-    using cyviRix.Prm.BusinessObject.Enum;
     using cyviRix.Prm.BusinessObject.Interfaces;
     using cyviRix.Prm.Client.Data;
     using cyviRix.Prm.Client.Interfaces;
     using cyviRix.Prm.Client.UI.BaseControls;
-    using cyviRix.Prm.Client.Utility;
-    using cyviRix.Prm.Client.UI.PrmFramework;
     using cyviRix.Framework.Util;
-    using cyviRix.Framework.License;
     using cyviRix.Framework.Audit;
-    using cyviRix.Framework.UI.BaseControl;
-    using cyviRix.Prm.Client.UI.PrmGeneralControls.Display;
 
     
     

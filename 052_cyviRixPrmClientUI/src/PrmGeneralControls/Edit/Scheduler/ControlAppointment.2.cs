@@ -5,8 +5,6 @@ using System.Linq;
 using System.Text;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using Neo.ApplicationFramework.Common;
-using Neo.ApplicationFramework.Interfaces;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UI.BaseControls;
@@ -14,7 +12,6 @@ using cyviRix.Prm.Client.UI.Scheduler;
 using cyviRix.FrameworkBO.Interfaces.InviteToCall;
 using Prm.Client.UtilityLibrary;
 using cyviRix.Framework.Audit;
-using cyviRix.Prm.Client.Interfaces.RC;
 using AppService.Core.Models.InviteToCall;
 using Neo.Framework;
 using Neo.Core;
@@ -609,7 +606,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Scheduler
                 return false;
             }
 
-            IPrmSecurityAccessControl obj = PrmApplication.ApplicationContext.SecurityAccessControl;
+            cyviRix.FrameworkBO.Interfaces.ISecurityAccessControl obj = PrmApplication.ApplicationContext.SecurityAccessControl;
 
             // Users without the override right are blocked without being asked. The rest are
             // asked, and answering No blocks the action. Because of short-circuit evaluation, the

@@ -4,12 +4,7 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 
-using Neo.ApplicationFramework.Interfaces;
-using Neo.ApplicationFramework.Common;
-using Neo.ApplicationFramework.Controls;
-using Neo.ApplicationFramework.Attributes;
 using Neo.Core;
-using Neo.Core.Util.ColumnChangeBroker;
 
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
@@ -18,12 +13,8 @@ using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.BusinessObject.PreAuthProcessing;
-using cyviRix.Prm.Client.UI.PopupWindows.Find;
-using cyviRix.PrmGeneralControls.Edit.Scheduler;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Scheduler;
 using System.ServiceModel;
-using Prm.Client.Data.PracticeRepository;
 using System.Text.RegularExpressions;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Scheduler
@@ -616,6 +607,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Scheduler
         /// </summary>
         public void AttachAppointmentUpdateHandler()
         {
+            _patientUidSeen = _appointment != null ? _appointment.PatientUid : Guid.Empty;
             AttachEntityObjectUpdateEventHandler(_appointment, _appointment_Updated);
         }
 

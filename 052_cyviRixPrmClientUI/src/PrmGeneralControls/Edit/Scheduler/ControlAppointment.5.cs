@@ -6,24 +6,12 @@ using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.UtilityLibrary;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.UI.BaseFormDialogs.Edit;
-using cyviRix.Prm.Client.UI.BaseFormDialogs.Edit.Embedded;
-using cyviRix.Prm.Client.UI.BaseFormDialogs.Browse;
-using cyviRix.Prm.Client.UI.BaseControls.ExtraRows;
-using cyviRix.Prm.Client.UI.BrowseForm.Dialog;
-using cyviRix.Prm.Client.UI.BaseControls.DataBinds;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Person;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.Browse.Query;
-using cyviRix.Prm.Client.UI.Navigation;
 using Leadtools.Dicom;
-using cyviRix.Prm.Client.Service.Call;
 using FarPoint.Win.Spread.CellType;
 using FarPoint.Win.Spread.Model;
 using FarPoint.Win.Spread;
 using Neo;
 using System.Net.Http;
-using ApplicationServer.Interfaces.NetworksDataService;
-using ApplicationServer.Interfaces.ServicesRequests.NetworksDataService;
 using System.ServiceModel;
 #endregion
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Scheduler {

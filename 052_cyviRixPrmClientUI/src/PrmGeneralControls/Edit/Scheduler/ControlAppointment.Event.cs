@@ -311,14 +311,14 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Scheduler
 
                 // Overbooking is offered only on resource-level calendars and only to users with
                 // the 'appointmentoverbook' right; every other case ends in the error below.
-                if (_appointment.Calendar.BookingLevel == BookingLevelEnum.Resource
+                if ((BookingLevelEnum)_appointment.Calendar.BookingLevel == BookingLevelEnum.Resource
                     && PrmApplication.ApplicationContext.SecurityAccessControl.ValidateAllowAccess(null, "appointmentoverbook", true))
                 {
                     //if user has 'appointmentoverbook' rights, then as long as the appointment to override does not fall on a provider calendar, then the overbook is permitted. 
                     AppointmentFactory apptFactory = new AppointmentFactory(context);
                     foreach (RelAppointmentResourceAppointment rara in _appointment.RelAppointmentResourceAppointmentAppointment)
                     {
-                        if (rara.ResourceAppointment.Calendar.BookingLevel == BookingLevelEnum.Provider)
+                        if ((BookingLevelEnum)rara.ResourceAppointment.Calendar.BookingLevel == BookingLevelEnum.Provider)
                         {
                             //The appointment falls on a provider calendar. Let's see if there are any appointment on that provider calendar - - -
                             Neo.Core.IEntityObjectList<Appointment> appts = apptFactory.Find("CalendarUid={0} AND StartDateTime={1}", new object[] { rara.ResourceAppointment.CalendarUid, rara.ResourceAppointment.StartDateTime });

@@ -1,11 +1,8 @@
-using Framework.ServiceAgents.Core;
-using RdlViewer;
 using System.Windows.Forms.Design;
 using System.ComponentModel.Design;
 using System.Windows.Forms;
 using System;
 using System.ComponentModel;
-using cyviRix.FrameworkBO.Accounting.ClientPremium;
 using cyviRix.FrameworkBO.Services.Connect.Models;
 using cyviRix.FrameworkBO.Services.Connect;
 using cyviRix.FrameworkBO.Interfaces.ClientEndpoints;
@@ -14,13 +11,8 @@ using System.Net.Mime;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.UI.BaseControls.Standard;
-using cyviRix.Prm.Client.Data.ClientAppService;
 using cyviRix.Prm.Client.Data;
-using cyviRix.Prm.Client.Data.BusinessLogic;
-using cyviRix.Prm.Client.Data.Localization;
 using cyviRix.Prm.Client.Interfaces;
-using cyviRix.Prm.Common.Service.ReportAccess;
-using cyviRix.Prm.Common.Utilities;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Scheduler
 {
@@ -164,15 +156,9 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Scheduler
 
         private PersonForConnect _personForConnect;
 
-        private enum ProviderNonParticipating
-        {
-            Set,
-            Reset
-        }
-
         /// <summary>
-        /// Records whether the provider non-participating state is being set or reset. The flag
-        /// below marks when that update is in progress.
+        /// The provider's participation with the patient's primary payer, found by
+        /// SetProviderNonParticipating; the flag below marks when that update is in progress.
         /// </summary>
         private ProviderNonParticipating providerNonParticipating;
         private bool inSetProviderNonParticipating = false;

@@ -10,10 +10,8 @@ using Neo.Framework;
 using cyviRix.Prm.BusinessObject.NonEntityObjects.Financials.ChargeEstimates;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.Data;
-using cyviRix.Prm.Client.Data.Windows;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.UI.Scheduler;
-using Neo.Core.Util.ColumnChangeBroker;
 using cyviRix.Prm.BusinessObject.Interfaces;
 using cyviRix.Framework.Exceptions;
 using cyviRix.Framework.Reporting;
@@ -543,7 +541,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Scheduler
             // ControlAppointmentEdit.
             var ae = ControlAppointmentEdit.GetParentAppointmentEdit(this);
 
-            WorkflowLog patPayAppointmentWorkflowLog = WorkflowLog.Create("ControlAppointmentPayment:SaveMasterServerDeposits() --> cae.AppointmentUid:" + ae.AppointmentUid, (int)MacroInterop.Activity.Patient);
+            WorkflowLog patPayAppointmentWorkflowLog = WorkflowLog.Create("ControlAppointmentPayment:SaveMasterServerDeposits() --> cae.AppointmentUid:" + ae.AppointmentUid);
             // Macros run only after both contexts have been saved, and both runs share one
             // workflow log.
             Appointment.ExecuteDepositMacrosInOutsideContext(_depositVisitContext, ae.AppointmentUid, patPayAppointmentWorkflowLog);
@@ -599,7 +597,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Scheduler
             PaymentElementDiagnostics.ThrowExceptionForProblemDepositsAndArledgers(_siteMasterContext.objectContext); 
             _siteMasterContext.objectContext.SaveChanges();
 
-            WorkflowLog patPayAppointmentWorkflowLog = WorkflowLog.Create("ControlAppointmentPayment:SaveMasterServerDeposits() --> cae.AppointmentUid:" + _appointment.AppointmentUid, (int)MacroInterop.Activity.Patient);
+            WorkflowLog patPayAppointmentWorkflowLog = WorkflowLog.Create("ControlAppointmentPayment:SaveMasterServerDeposits() --> cae.AppointmentUid:" + _appointment.AppointmentUid);
             Appointment.ExecuteDepositMacrosInOutsideContext(_siteMasterContext.objectContext, _appointment.AppointmentUid, patPayAppointmentWorkflowLog);
 
             // Built after the master save and the macros. This only sets the XML on _appointment;
@@ -829,7 +827,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Scheduler
 
             #region Tooltip Setup and Population  
 
-            Account account = _appointment.Account;
+            BusinessObject.Account account = _appointment.Account;
 
             if (account == null)
             {

@@ -624,7 +624,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Scheduler
 
         private void prmLinkLabelEligibility_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            MainMenu.OpenEligibility(this, this._appointment.AccountUid);
+            MainMenu.OpenEligibility(this.ParentForm, this._appointment.AccountUid);
 
             AccountPeriod accountPeriod = _appointment.Account.GetAccountPeriod(DateTime.Today);
         }

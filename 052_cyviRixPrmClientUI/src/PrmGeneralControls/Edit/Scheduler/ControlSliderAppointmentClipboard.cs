@@ -75,7 +75,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Scheduler
 		/// <filterpriority>1</filterpriority>
 		protected override void OnLoad(System.EventArgs e)
 		{
-			_webBrowser.EnableCopyContextMenu = false;
+			_webBrowser.showWebMenu = false;
 			base.OnLoad(e);
 		}
 

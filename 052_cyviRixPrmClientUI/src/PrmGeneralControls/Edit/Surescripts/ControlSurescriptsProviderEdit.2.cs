@@ -8,12 +8,9 @@ using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.BusinessObject.NonEntityObjects.DirectMessage.Nitor;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Edit;
-using cyviRix.Prm.Client.UI.PrmMdi.GeneralMdi;
 using Neo;
 using Neo.Core;
 using cyviRix.Prm.Client.Data;
-using FrameworkBO.CliDataClient.SupportingObjects;
-using FrameworkBO.CliDataClient.Helpers;
 using cyviRix.EPCS;
 using FrameworkBO.Values;
 

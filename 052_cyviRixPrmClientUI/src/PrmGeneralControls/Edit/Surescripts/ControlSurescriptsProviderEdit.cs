@@ -10,14 +10,9 @@ using FrameworkBO;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.Data;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.Browse.Surescripts;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Provider;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Organization;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.DirectMail;
-using EP.EPCS;
 using ApplicationServer.Interfaces;
-using ApplicationServer.Interfaces.BusinessObject;
-using cyviRix.Prm.BusinessObject.NonEntityObjects.Entity;
 using cyviRix.Prm.BusinessObject.NonEntityObjects.Surescripts;
 using System.Xml.Linq;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Edit;
@@ -171,7 +166,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Surescripts
                 var user = new UserPRMFactory(Context).FindObject(PrmApplication.RuntimeContext.CurrentUserGuid);
 
                 // If they have agreed to organizational ID Proofing, allow names to be changed.
-                if (EPCSGold.IsClinicalAdministrator(user) && !EPCSGold.IsProviderEPCSGold(Context, providerDirectory.ProviderUid) && (EPCSGold.GetOrganization(Context) != null))
+                if (IsClinicalAdministrator(user) && !EPCSGold.IsProviderEPCSGold(Context, providerDirectory.ProviderUid) && (EPCSGold.GetOrganization(Context) != null))
                 {
                     prmTextBoxProviderDirectoryLastName.ReadOnly = false;
                     prmTextBoxProviderDirectoryFirstName.ReadOnly = false;
@@ -417,8 +412,8 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Surescripts
             EnableCertificateToPrescribeLabelLinkIfDiffers();
             EnableREMSHealthcareProviderEnrollmentIDLabelLinkIfDiffers();
             EnableUPINLabelLinkIfDiffers();
-            EnabllanleRiareNumberLabelLinkIfDiffers();
-            EnabllanleRiaidNumberLabelLinkIfDiffers();
+            EnableMedicareNumberLabelLinkIfDiffers();
+            EnableMedicaidNumberLabelLinkIfDiffers();
             EnableSocialSecurityLabelLinkIfDiffers();
             EnableData2000WaiverIDLabelLinkIfDiffers();
             EnableStateControlSubstanceNumberLabelLinkIfDiffers();

@@ -3,14 +3,12 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Application.Client.UI;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UI.Report;
 using cyviRix.Prm.Client;
 using Framework.Activation;
-using cyviRix.FormLibrary;
 
 using Neo.Core;
 using Neo.Framework;

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Application.Client.UI;
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.UI.Report;
 using cyviRix.Prm.Client.UI.BaseControls;

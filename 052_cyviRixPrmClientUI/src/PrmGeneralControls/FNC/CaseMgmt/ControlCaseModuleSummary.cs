@@ -12,14 +12,11 @@ using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.UI.Logic.UserDefinedControlsLogic;
 using cyviRix.Prm.Client.UI.UserDefinedControls.CustomControls;
 using cyviRix.Prm.WebBrowser;
-using cyviRix.Prm.Framework.Interfaces;
 using cyviRix.Prm.Client.UI.Report;
 using Prm.Client.UtilityLibrary;
 
-using Framework.Logging;
 #endregion
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.CaseMgmt

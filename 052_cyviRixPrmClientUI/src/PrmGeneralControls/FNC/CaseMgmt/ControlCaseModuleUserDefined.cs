@@ -12,11 +12,9 @@
     using cyviRix.Prm.Client.Data;
     using cyviRix.Prm.Client.Interfaces;
     using cyviRix.Prm.Client.UI.BaseControls;
-    using cyviRix.Prm.Client.UI.Logic.UserDefinedControlsLogic;
     using cyviRix.Prm.Client.UI.UserDefinedControls.CustomControls;
     using Neo.Core;
     using Framework.Activation;
-    using Framework.Logging; 
 #endregion
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.CaseMgmt

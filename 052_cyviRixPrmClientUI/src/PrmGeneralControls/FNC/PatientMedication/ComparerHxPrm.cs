@@ -111,8 +111,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.PatientMedication
             {
                 if (rpm.MedicationSIG != null)
                 {
-                    DrugCommonUtility drugCommon = new DrugCommonUtility();
-                    temp = drugCommon.GetMedicationInstruction(rpm.MedicationSIG, 0, true);
+                    temp = AppService.DomainLayer.Patients.MedicationHelper.GetMedicationInstruction(rpm.MedicationSIG, "", true, 0, false);
 
                     if (temp.Length == 0 && !rpm.MedicationSIG.IsDBNullValue("FullTextSIG"))
                     {

@@ -42,7 +42,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.PatientTrackingEvent
                 using (ObjectContext objectContext = PrmApplication.ApplicationContext.CreateDefaultObjectContext())
                 {
                     PatientTrackingEventFactory eventFactory = new PatientTrackingEventFactory(objectContext);
-                    PatientTrackingEvent evnt = eventFactory.CreateObject();
+                    cyviRix.Prm.BusinessObject.PatientTrackingEvent evnt = eventFactory.CreateObject();
 
                     evnt.PatientUid = patientUid;
                     evnt.PatientTrackingEventTypeUid = patientTrackingEventTypeUid;

@@ -5,20 +5,17 @@ using System.Windows.Forms;
 
 // Add's
 using Neo;
-using Neo.Agents;
 using FarPoint.Win.Spread;
 
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.UI.BaseForms;
-using cyviRix.Prm.Client.UI.Laboratory;
 using cyviRix.Prm.Client.UI.PrmGeneralForms.FNC.ResultTracking;
-using cyviRix.Prm.Client.UI.PrmGeneralForms.Common;
 
 using Framework;
 using cyviRix.Framework.Util;
 using cyviRix.Prm.Client.UI.Messaging;
+using Neo.Core;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.ResultTracking
 {

@@ -8,16 +8,10 @@ using Microsoft.Win32;
 using Framework;
 using Neo.Core;
 using Neo.Framework;
-using Neo.Framework.UI;
-using Neo.Framework.UI.Actions;
-using Neo.Framework.UI.Controls;
-using Neo.Framework.UI.DataMaintenance;
 
 using AppService.Core;
 using AppService.Frameworks.Validation;
 
-using ApplicationService.AppInterface;
-using ApplicationService.BizInterface;
 
 using FarPoint.Win;
 using FarPoint.Win.Spread;
@@ -28,23 +22,10 @@ using cyviRix.Framework.Util;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.UI.FormLibrary.FormAppointment;
-using cyviRix.Prm.Client.UI.FormLibrary.FormMaintenance;
-using cyviRix.Prm.Client.UI.FormLibrary.FormPatient;
 using cyviRix.Prm.Client.UI.PrmGeneralControls;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.Authority;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.ResultOverview;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.ResultTracking;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.FMT.Unit;
-using cyviRix.Prm.Client.UI.Printing;
-using cyviRix.Prm.Client.UI.Printing.vo;
-using cyviRix.Prm.Client.UI.Printing.EPrescription;
 using cyviRix.Prm.BusinessObject;
 using System.Linq;
-using FormConst = cyviRix.Prm.Client.Data.FormMappingConst;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.ITF;
-using cyviRix.Prm.Client.Data.BaseData;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.Imaging;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.ResultTracking
 {
@@ -136,7 +117,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.ResultTracking
                         case ObservationValue.AbnormalFlagEnum.Normal:
                             spdMain.ActiveSheet.Cells[intRowCount, 3].ForeColor = Color.Black;
                             if (objObservationValue.TestNormalAgainstRange() !=
-                            ObservationValue.RangeEnum.NoConfine)
+                            ObservationValue.RangeEnum.InRange)
                             {
                                 spdMain.ActiveSheet.Cells[intRowCount, 2].ForeColor = Color.Red;
                             }

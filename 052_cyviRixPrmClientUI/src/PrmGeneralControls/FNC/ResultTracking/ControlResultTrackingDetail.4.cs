@@ -6,26 +6,15 @@ using System.Threading.Tasks;
 using Neo;
 using Neo.Core;   //SER-23890 ObjectContext
 using Neo.Framework;
-using Neo.Interface;
-using Neo.Utility;
 
 using FarPoint.Win.Spread;
 
-using FrameworkInterfaces.MessageProcessing;
-using FrameworkBO.MessageProcessing;
 
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.Client.UI.PrmDataControls;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.Configuration;
 
 using Prm.Client.UtilityLibrary;
-using Prm.Client.UI.WinFormControls.FNC.Chemistry;
-using Prm.Client.UI.WinFormControls.FNC.Chemistry.Microbiology;
-using Prm.Client.UI.WinFormControls.FNC.Hematology;
-using Prm.Client.UI.WinFormControls.FNC.Other;
-using Prm.Client.UI.WinFormControls.FNC.Pathology;
 using Message = cyviRix.Prm.BusinessObject.Message;
 
 
@@ -211,12 +200,12 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.ResultTracking
 
             // If only the deleteResult checkbox checked, don't use selectedResultStatusID
             short? selectedResultStatusID = _isDelete
-                                                ? (short?)ListResultStatus.DELETED
+                                                ? (short?)ObservationOrder.ResultStatusEnum.CANCELLED
                                                 : ObservationOrder.GetResultStatusID(findResultStatusID.SelectedGuid, mobjContext);
 
 
             // If reviewed status is selected, check to make sure the REVIEW checkbox is selected.
-            if (selectedResultStatusID == (int)ListResultStatus.REVIEWED && !lblReviewed.Checked)
+            if (selectedResultStatusID == (int)ObservationOrder.ResultStatusEnum.REVIEWED && !lblReviewed.Checked)
                 {
                 // Reviewed status is accepted only when the Reviewed box is checked.
                 MessageBox.Show("An Order Status of Reviewed requires the lab to be selected as Reviewed.",
@@ -228,7 +217,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.ResultTracking
                 }
 
             // If approved status is selected, check to make sure the APPROVED checkbox is selected.
-            if (selectedResultStatusID == (int)ListResultStatus.APPROVED && !lblApprovedBy.Checked)
+            if (selectedResultStatusID == (int)ObservationOrder.ResultStatusEnum.APPROVED && !lblApprovedBy.Checked)
                 {
                 // Approved status likewise needs the Approved box.
                 MessageBox.Show("An Order Status of Approved requires the lab to be selected as Approved.",

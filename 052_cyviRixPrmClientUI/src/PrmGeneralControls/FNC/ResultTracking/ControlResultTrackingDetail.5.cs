@@ -8,15 +8,11 @@ using System.Linq;
 using System.Windows.Forms;
 using FarPoint.Win.Spread;
 using Neo.Core;
-using Neo.Components;
-using Neo.EntityBuilder;
-using cyviRix.Prm.Client.UI.FormLibrary;
 using System.Runtime.InteropServices;
 using cyviRix.Framework.NeoWrapper;
 using cyviRix.Prm.Client.Interfaces;
 using FarPoint.Win;
 using cyviRix.FrameworkBO.Interfaces;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.Controls;
 #pragma warning disable CS0219 // Unused local variable issue
 #pragma warning disable CS0168 // Variable Declared but not Used.
 

@@ -1133,7 +1133,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.ResultTracking
 					}
 					else
 					{
-                        dlgResults.Init(null, patient, tempObjectContext, ObservationOrderUid, patientTemplateType, null);
+                        dlgResults.Init(null, patient, tempObjectContext, ObservationOrderUid, patientTemplateType);
 					}
 
 					if (dlgResults.ShowDialog() == DialogResult.OK)
@@ -1211,7 +1211,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.ResultTracking
                         }
                         else
                         {
-                            dlgResults.Init(null, patient, tempObjectContext, observationOrderUid, patientTemplateType, null);
+                            dlgResults.Init(null, patient, tempObjectContext, observationOrderUid, patientTemplateType);
                         }
 
                         if (dlgResults.ShowDialog() == DialogResult.OK)

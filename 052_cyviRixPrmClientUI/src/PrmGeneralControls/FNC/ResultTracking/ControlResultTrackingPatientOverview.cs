@@ -837,7 +837,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.ResultTracking
                                         {
                                             case ObservationValue.AbnormalFlagEnum.Undefined:
                                             case ObservationValue.AbnormalFlagEnum.Normal:
-                                                if (observationValue.TestNormalAgainstRange() != ObservationValue.RangeEnum.None)
+                                                if (observationValue.TestNormalAgainstRange() != ObservationValue.RangeEnum.InRange)
                                                 {
                                                     prmSpread1.ActiveSheet.Cells[itemRowIndex, colIdx].ForeColor = Color.Red;
                                                 }

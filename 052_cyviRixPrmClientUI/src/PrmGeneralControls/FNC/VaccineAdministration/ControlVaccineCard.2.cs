@@ -5,10 +5,6 @@ using System.Text;
 using System.Windows.Forms;
 
 using Neo.Core;
-using Neo.ApplicationFramework.Common;
-using Neo.ApplicationFramework.Interfaces;
-using Neo.ApplicationFramework.Services;
-using Neo.ApplicationFramework.Controls;
 
 using FarPoint.Win.Spread.CellType;
 using FarPoint.Win.Spread;

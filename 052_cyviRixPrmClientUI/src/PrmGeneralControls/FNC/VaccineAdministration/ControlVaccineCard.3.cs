@@ -11,11 +11,8 @@ using FarPoint.Win.Spread.CellType;
 using Neo.Core;
 
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.BusinessObject.Person;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.SpreadQuery;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.VaccineAdministration.PrmVaccAdmin;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.VaccineAdministration
 {

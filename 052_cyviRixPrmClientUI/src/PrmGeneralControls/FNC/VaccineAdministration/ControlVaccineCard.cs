@@ -1,16 +1,12 @@
 #region Using Directives
 
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.Client.Business;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.UI.BaseControls.Spread;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.FND.Contacts;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.FND.Location;
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
 using Neo.Core;
 using Neo.Database;
-using Neo.UI;
 using System;
 using System.Data;
 using System.Drawing;

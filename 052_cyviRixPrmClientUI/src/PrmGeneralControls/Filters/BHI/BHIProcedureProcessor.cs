@@ -5,14 +5,10 @@ using AppService.Frameworks.Validation;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.Utility.Lib.Constants;
 using Neo;
 using Neo.Core;
 using Neo.Framework;
-using cyviRix.Prm.Client.Configuration;
 using cyviRix.Prm.BusinessObject.Interfaces;
-using cyviRix.Prm.Client.PRMData;
-using Framework.Module;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Filters.BHI
 {

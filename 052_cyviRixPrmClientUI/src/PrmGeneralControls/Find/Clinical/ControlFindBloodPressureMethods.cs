@@ -6,13 +6,6 @@ using System.ComponentModel;
 using System.Drawing;
 
 using cyviRix.Prm.Client.UtilityLibrary;
-using cyviRix.Prm.Client.Data.Database;
-using NeoIntf = Neo.ApplicationFramework.Interfaces;
-using cyviRix.Platform.IM.Prm.Client.Interface;
-using cyviRix.Platform.IM.Prm.BusinessObject;
-using cyviRix.Platform.IM.Prm.BusinessObject.Search;
-using Neo.ApplicationFramework.Interfaces;
-using Neo.ApplicationFramework.Common;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.Data;
 using Neo.Core;

@@ -2,7 +2,6 @@ using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Misc;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.RecodeXML;
 using cyviRix.Prm.Client.UtilityLibrary;
 using Neo.Core;
 using Neo.Core.Qualifiers;
@@ -12,7 +11,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using RecodeXML = cyviRix.Prm.Client.UI.PrmGeneralControls.RecodeXML;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find.Drug
 {

@@ -6,7 +6,6 @@ using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.FNC;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Misc;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.RecodeXML;
 using cyviRix.Prm.Client.UtilityLibrary;
 using Neo.Core;
 using Neo.Core.Qualifiers;

@@ -1,12 +1,10 @@
 using System.Collections;
 using System.Windows.Forms;
 using Neo.Core;
-using Neo.Core.DataAccess;
 using Neo.Core.Qualifiers;
-using Neo.Core.TransactionFramework;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.BusinessObject.BusinessObjects;
 using System.Collections.Generic;
+using cyviRix.Prm.BusinessObject;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find.Drug
 {
@@ -33,11 +31,11 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find.Drug
             if (this.checkOnlyUserDefined.Visible && this.checkOnlyUserDefined.Enabled
                 && this.checkOnlyUserDefined.Checked)
             {
-                qualifier.AppendCondition(nameof(Country.UserDefined), DynamicQualifier.ComparisonType.Equal, 1);
+                qualifier.AppendCondition(nameof(ListMedicationStateScheduled.UserDefined), DynamicQualifier.ComparisonType.Equal, 1);
             }
             else if (this.checkUserDefined.Visible && !this.checkUserDefined.Checked)
             {
-                qualifier.AppendCondition(nameof(Country.UserDefined), DynamicQualifier.ComparisonType.NotEqual, 1);
+                qualifier.AppendCondition(nameof(ListMedicationStateScheduled.UserDefined), DynamicQualifier.ComparisonType.NotEqual, 1);
             }
 
             List<int> schedules = new List<int>();
@@ -64,7 +62,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find.Drug
             // With no box checked, schedule is not filtered. Checked schedules are ORed, so II and
             // IV give Schedule = 2 or Schedule = 4.
             if (schedules.Count > 0) {
-                qualifier.AppendMultipleOrCondition(nameof(State.Schedule),
+                qualifier.AppendMultipleOrCondition(nameof(ListMedicationStateScheduled.Schedule),
                     DynamicQualifier.ComparisonType.Equal, schedules.ToArray());
             }
         }

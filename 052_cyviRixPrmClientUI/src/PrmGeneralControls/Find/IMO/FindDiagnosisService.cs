@@ -6,7 +6,6 @@ using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UI.PrmGeneralControls;
 using Neo;
 using Neo.Core;
-using Neo.Server.Data;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find.IMO
 {

@@ -202,8 +202,11 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.Audit
             this.spdMain.ActiveSheet.ColumnCount = cMAX_COLUMN_COUNT;
 
 			// Locks every column so the grid is read-only while still sortable.
-			this.spdMain.ActiveSheet.Columns.Get(cCOLUMN_TABLE, cCOLUMN_PRIMARYKEY).Locked = true;
-			this.spdMain.ActiveSheet.Columns[cCOLUMN_TABLE, cCOLUMN_PRIMARYKEY].AllowAutoSort = true;
+			for (int column = cCOLUMN_TABLE; column <= cCOLUMN_PRIMARYKEY; column++)
+			{
+			    this.spdMain.ActiveSheet.Columns[column].Locked = true;
+			    this.spdMain.ActiveSheet.Columns[column].AllowAutoSort = true;
+			}
             // The count cCOLUMN_PRIMARYKEY + 1 = 6 covers every column from index 0.
             this.spdMain.ActiveSheet.SetColumnShowSortIndicator(0, cCOLUMN_PRIMARYKEY+1, true);
         }

@@ -1,24 +1,9 @@
 using System.Windows.Forms;
-using cyviRix.Prm.BusinessObject.DataTransfer;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.BusinessObject.BusinessObjects;
-using cyviRix.Prm.BusinessObject.BusinessObjects.ListTypes;
 using System.Linq.Expressions;
-using cyviRix.Prm.Client.BusinessObject;
 using System.Data.SqlTypes;
-using cyviRix.Prm.Client.BusinessObject.BusinessRules;
-using cyviRix.Prm.BusinessLibrary.BusinessService;
-using Reports.RdlEngine;
 using Neo;
-using cyviRix.Prm.Client.BusinessObject.BusinessServices;
 using FrameworkBO;
-using cyviRix.Prm.BusinessObject.BusinessObjects.VersionChecks;
-using cyviRix.Prm.BusinessObject.UtilityObjects;
-using Prm = cyviRix.Prm.BusinessObject.BusinessObjects;
-using cyviRix.Prm.Client.UI.BaseForms.EntityViewer;
-using Neo.BusinessObject;
-using cyviRix.Prm.Client.UI.ServiceLinesControls;
-using cyviRix.Prm.Client.UI.BaseForms.Validation;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.BatchProcessing
 {

@@ -11,10 +11,10 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.JalvoTec
     using cyviRix.Prm.Client.UI.BaseControls;
     using cyviRix.Prm.Client.UI.Messaging;
     using cyviRix.Framework.NeoWrapper;
-    using cyviRix.FrameworkBO.Util.IntegrationPartners.JalvoTec;
     using cyviRix.Prm.Client.UI.FNC;
     using Crownwood.DotNetMagic.Docking;
     using cyviRix.Framework.Events;
+    using cyviRix.FrameworkBO.Util.IntegrationPartners.JalvoTec;
 
     public partial class ControlJalvoTecAttestation : PrmUserControl, IControlConfiguration, IFNCSliderAsync,
         IFNCSliderReadOnlyAsync
@@ -169,7 +169,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.JalvoTec
             if (fm == null)
                 return;
 
-            fm._buttonOK.Enabled = true;
+            fm.OKButton.Enabled = true;
         }
 
         /// <summary>

@@ -5,7 +5,6 @@ using Neo.Core;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.BusinessObject.NonEntityObjects.NameFormat;
 using Neo.Framework;
-using FrameworkBO.Util.NameFormat;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.NameFormat
 {

@@ -19,7 +19,6 @@ using cyviRix.Prm.Client.UI.FNC;
 using System.Xml;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.UI.Messaging;
-using cyviRix.Prm.Client.Utility;
 
 using CefSharp;
 using CefSharp.WinForms;
@@ -29,9 +28,9 @@ using AppService.Frameworks.Core.Mappers;
 
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.ValvivexVimInterface;
 
 using System.Threading.Tasks;
+using cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.ValvivexVimInterface;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.Vim
 {
@@ -415,7 +414,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.Vim
                         {
                             string codeSearch = code;
                             MobileFindDiagnosis form = new MobileFindDiagnosis();
-                            List<IDiagnosis> listDxSelected = form.ShowMobileFindDiagnosis(base.ParentForm, codeSearch, true, null, true);
+                            List<IDiagnosis> listDxSelected = form.ShowMobileFindDiagnosis(base.ParentForm, codeSearch, true, null, true, false);
                             if ((listDxSelected != null) && (listDxSelected.Count > 0))
                             {
                                 DxDto currentDx = new DxDto();
@@ -628,7 +627,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.Vim
             {
                 return;
             }
-            okForm._buttonOK.Enabled = true;
+            okForm.OKButton.Enabled = true;
         }
 
         #endregion IFNCSlider

@@ -126,10 +126,10 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.Voice
                 {
                     // Only in a writable host form: cancel is hidden and accept takes its place as
                     // "Close", leaving it as the single exit.
-                    formEdit.CancelButton.Visible = false;
-                    formEdit.AcceptButton.Left = formEdit.CancelButton.Left;
-                    formEdit.AcceptButton.Text = "Close";
-                    formEdit.AcceptButton.Enabled = true;
+                    formEdit.CANCELButton.Visible = false;
+                    formEdit.OKButton.Left = formEdit.CANCELButton.Left;
+                    formEdit.OKButton.Text = "Close";
+                    formEdit.OKButton.Enabled = true;
                     formEdit.SetCaption("Review Transcribed Text", "Read Only");
                 }
             }
@@ -169,7 +169,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.Voice
             if (ParentForm != null && ParentForm is FormEdit)
             {
                 FormEdit formEdit = (FormEdit)ParentForm;
-                formEdit.AcceptButton.Enabled = true;
+                formEdit.OKButton.Enabled = true;
             }
         }
 

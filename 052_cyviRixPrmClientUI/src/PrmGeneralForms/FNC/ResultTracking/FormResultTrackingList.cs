@@ -3,7 +3,6 @@ using System.Collections;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using cyviRix.Prm.Client.UI.Utility;
 using Prm.Client.UtilityLibrary;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.FNC;
 using cyviRix.Prm.BusinessObject;

@@ -1,9 +1,6 @@
 using cyviRix.FrameworkBO.Services.Attachments;
 using cyviRix.FrameworkBO.Services.Attachments.Interfaces;
-using cyviRix.FrameworkBO.Services.Attachments.Models;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.Client.Data.SecurityService;
-using Neo.ApplicationFramework.Interfaces;
 using Prm.Client.UtilityLibrary;
 using System;
 using System.Data;

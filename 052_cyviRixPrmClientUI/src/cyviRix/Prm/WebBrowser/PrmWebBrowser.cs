@@ -32,6 +32,7 @@ namespace cyviRix.Prm.WebBrowser
 			axWebBrowser.Name = "axWebBrowser";
 			axWebBrowser.Navigating += AxWebBrowser_Navigating;
 			axWebBrowser.PreviewKeyDown += AxWebBrowser_PreviewKeyDown;
+			axWebBrowser.ObjectForScripting = new PrmExternalHandler();
 			Controls.Add(axWebBrowser);
 		}
 
@@ -39,9 +40,9 @@ namespace cyviRix.Prm.WebBrowser
 		public ObjectContext ObjectContext { get; set; }
 
 		/// <summary>The object the page's script calls through window.external.</summary>
-		public object CSharpExternalHandler
+		public PrmExternalHandler CSharpExternalHandler
 		{
-			get { return axWebBrowser.ObjectForScripting; }
+			get { return axWebBrowser.ObjectForScripting as PrmExternalHandler; }
 			set { axWebBrowser.ObjectForScripting = value; }
 		}
 

@@ -19,6 +19,9 @@ namespace cyviRix.Framework.Interfaces
         object GetResult(Guid id);
 
         [OperationContract]
+        void Cancel(Guid id);
+
+        [OperationContract]
         void Dispose(Guid id);
     }
 }

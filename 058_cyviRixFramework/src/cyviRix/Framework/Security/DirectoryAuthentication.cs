@@ -1,4 +1,6 @@
 using System;
+using System.Linq;
+using cyviRix.Framework.Interfaces;
 using System.DirectoryServices.AccountManagement;
 using System.Runtime.CompilerServices;
 
@@ -37,6 +39,47 @@ namespace cyviRix.Framework.Security
             using (GroupPrincipal group = GroupPrincipal.FindByIdentity(groupContext, groupName))
             using (UserPrincipal user = UserPrincipal.FindByIdentity(userContext, userName))
                 return group != null && user != null && user.IsMemberOf(group);
+        }
+
+        /// <summary>
+        /// The users of the machine's directory (the domain's, when the machine is in one) matching every criterion
+        /// given: account name, last and first name, email ("*" a wildcard), object guid, SID.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static UserDirectoryEntry[] Search(UserDirectoryEntry searchOption)
+        {
+            string domain = Environment.UserDomainName == Environment.MachineName ? null : Environment.UserDomainName;
+            using (PrincipalContext context = CreateContext(null, domain))
+            using (UserPrincipal filter = new UserPrincipal(context))
+            {
+                if (!string.IsNullOrEmpty(searchOption.AccountName)) filter.SamAccountName = searchOption.AccountName;
+                if (!string.IsNullOrEmpty(searchOption.LastName)) filter.Surname = searchOption.LastName;
+                if (!string.IsNullOrEmpty(searchOption.FirstName)) filter.GivenName = searchOption.FirstName;
+                if (!string.IsNullOrEmpty(searchOption.Email)) filter.EmailAddress = searchOption.Email;
+                using (PrincipalSearcher searcher = new PrincipalSearcher(filter))
+                {
+                    // A loop, not lambdas: a closure class would name AccountManagement types in its fields, and
+                    // where that assembly is absent (Mono) loading the class then fails for every type scan.
+                    var found = new System.Collections.Generic.List<UserDirectoryEntry>();
+                    foreach (UserPrincipal u in searcher.FindAll().OfType<UserPrincipal>())
+                    {
+                        if (!string.IsNullOrEmpty(searchOption.Guid) && !string.Equals(u.Guid?.ToString(), searchOption.Guid, StringComparison.OrdinalIgnoreCase)) continue;
+                        if (!string.IsNullOrEmpty(searchOption.SID) && !string.Equals(u.Sid?.Value, searchOption.SID, StringComparison.OrdinalIgnoreCase)) continue;
+                        found.Add(new UserDirectoryEntry
+                        {
+                            AccountName = u.SamAccountName,
+                            LastName = u.Surname,
+                            FirstName = u.GivenName,
+                            Email = u.EmailAddress,
+                            PhoneNumber = u.VoiceTelephoneNumber,
+                            Description = u.Description,
+                            SID = u.Sid?.Value,
+                            Guid = u.Guid?.ToString()
+                        });
+                    }
+                    return found.ToArray();
+                }
+            }
         }
 
         private static PrincipalContext CreateContext(string contextType, string domain)

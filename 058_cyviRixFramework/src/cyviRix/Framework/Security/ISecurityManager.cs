@@ -22,5 +22,8 @@ namespace cyviRix.Framework.Security
         [OperationContract]
         void LogonMobile(Guid userUid, string workstation, string databaseServer, string databaseName, bool isReplicationDatabase,
             out int port, out bool ssl, out string url, out string token, out string apiKey);
+
+        [OperationContract]
+        UserDirectoryEntry[] DirectorySearch(UserDirectoryEntry searchOption);
     }
 }

@@ -155,6 +155,12 @@ namespace cyviRix.Framework.Security
             return true;
         }
 
+        /// <summary>The directory's users matching the search (see DirectoryAuthentication.Search).</summary>
+        public UserDirectoryEntry[] DirectorySearch(UserDirectoryEntry searchOption)
+        {
+            return DirectoryAuthentication.Search(searchOption);
+        }
+
         public void Logoff()
         {
             string sessionId = CallSessionId();

@@ -73,6 +73,12 @@ namespace cyviRix.Framework.Security
             apiKey = answerKey;
         }
 
+        /// <summary>The users of the server's directory matching the search.</summary>
+        public static UserDirectoryEntry[] cyviRixDirectorySearch(IContext server, UserDirectoryEntry searchOption)
+        {
+            return Invoke(server, service => service.DirectorySearch(searchOption));
+        }
+
         private static PRMServerContext GetServer(IContext context)
         {
             return context as PRMServerContext ?? (context as ClientRuntimeContext)?.Server;

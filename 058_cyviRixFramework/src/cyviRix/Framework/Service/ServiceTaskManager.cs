@@ -86,6 +86,16 @@ namespace cyviRix.Framework.Service
         }
 
         /// <summary>
+        /// Asks the running task to stop; it stays on the list, for its result, until disposed.
+        /// </summary>
+        public void Cancel(Guid id)
+        {
+            AsyncTask task = GetAsyncTask(id);
+            if (task.Instance != null && !task.IsComplete)
+                task.Instance.Cancel = true;
+        }
+
+        /// <summary>
         /// The task's result; the exception it threw is thrown again here.
         /// </summary>
         public object GetResult(Guid id)

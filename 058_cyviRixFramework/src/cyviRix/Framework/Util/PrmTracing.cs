@@ -20,6 +20,11 @@ namespace cyviRix.Framework.Util
             get { return log.IsInfoEnabled; }
         }
 
+        public bool IsTraceErrorEnabled
+        {
+            get { return log.IsErrorEnabled; }
+        }
+
         public void TraceError(string format, params object[] args)
         {
             log.Error(Format(format, args));

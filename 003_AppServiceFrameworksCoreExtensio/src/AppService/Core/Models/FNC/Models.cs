@@ -81,8 +81,11 @@ namespace AppService.Core.Models.FNC
         public Guid? SelectedQuomUid { get; set; }
     }
 
+    /// <summary>A chief complaint of a visit note as the note's business object adds or removes it.</summary>
     public partial class PrmCC
     {
+        public short? FollowUpFlagNull { get; set; }
+        public string Notes { get; set; }
     }
 
     public partial class SaveDiagnosesResultDto

@@ -7,11 +7,11 @@ namespace AppService.Core.Models.FacilityPortal
     public partial class CreateFacilityPortalMessageDto
     {
         public string Body { get; set; }
-        public DateTime DueDate { get; set; }
+        public DateTime? DueDate { get; set; }
         public Guid MessageSubTypeId { get; set; }
         public Guid PatientId { get; set; }
         public string Subject { get; set; }
-        public string ToUserAndUserGroupIds { get; set; }
+        public List<Guid> ToUserAndUserGroupIds { get; set; }
         public Guid UrgencyId { get; set; }
     }
 

@@ -122,16 +122,6 @@ namespace AppService.Core.Models.IntegrationPartners
         public const string XML = "XML";
     }
 
-    public partial class ObjectContextAsync<T>
-    {
-        public string CommunicationExceptionEvent { get; set; }
-    }
-
-    public partial class ObjectContextAsyncBase<T>
-    {
-        public string CommunicationExceptionEvent { get; set; }
-    }
-
     public partial class ParametersDTO
     {
         public string clientID { get; set; }

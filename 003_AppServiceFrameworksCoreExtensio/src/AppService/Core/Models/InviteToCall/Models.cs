@@ -9,14 +9,14 @@ namespace AppService.Core.Models.InviteToCall
 
     public partial class InviteToCallGetAppointmentListByPersonRequestDto
     {
-        public string ParticipantType { get; set; }
+        public global::cyviRix.Prm.BusinessObject.AppointmentTelehealthParticipantBase.ParticipantTypes ParticipantType { get; set; }
         public Guid PatientUid { get; set; }
         public Guid PersonUid { get; set; }
     }
 
     public partial class InviteToCallGetAppointmentListByPersonResponseDto
     {
-        public string AppointmentUidList { get; set; }
+        public List<Guid> AppointmentUidList { get; set; }
     }
 
     public partial class InviteToCallGetParticipantsRequestDto
@@ -27,9 +27,9 @@ namespace AppService.Core.Models.InviteToCall
     public partial class InviteToCallGetParticipantsResultDto
     {
         public List<Guid> AppointmentTelehealthParticipantIds { get; set; }
-        public IEnumerable<Guid> ContactIds { get; set; }
+        public List<Guid> ContactIds { get; set; }
         public bool GetSuccess { get; set; }
-        public IEnumerable<Guid> ProviderIds { get; set; }
+        public List<Guid> ProviderIds { get; set; }
     }
 
     public partial class InviteToCallParticipantsByPatientIdRequestDto
@@ -46,7 +46,7 @@ namespace AppService.Core.Models.InviteToCall
 
     public partial class InviteToCallUninvitePersonFromAppointmentListRequestDto
     {
-        public string AppointmentUidList { get; set; }
+        public List<Guid> AppointmentUidList { get; set; }
         public Guid PersonUid { get; set; }
     }
 

@@ -8,6 +8,7 @@ namespace cyviRix.FrameworkBO.Interfaces.ClientEndpoints
     public interface IEmailClientEndpoint
     {
         bool ResetIsBlocked();
+        EmailSendResponse SendTestEmailOnly(Email email, NotificationEventCallbackDefinition notificationEventCallbackDefinition);
         IEnumerable<EmailStatusDto> ReadEmailStatusList(string emailAddressFilter);
         bool ProcessEmailStatusChangeRequest(EmailStatusChangeRequest emailStatusChangeRequest, Guid modifiedByUid);
         EmailTrackingAndResponseDetail ReadEmailTrackingAndResponseDetail(Guid emailTrackingUid);

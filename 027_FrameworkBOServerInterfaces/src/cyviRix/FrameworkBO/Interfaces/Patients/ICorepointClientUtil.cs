@@ -4,6 +4,8 @@ namespace cyviRix.FrameworkBO.Interfaces.Patients
 {
     public interface ICorepointClientUtil
     {
-        string SendSyncCorepointMessage(PRMServerContext serverContext, string arg2, string arg3);
+        string SendSyncCorepointMessage(PRMServerContext serverContext, string interfaceName, string request);
+
+        string SendSyncCorepointMessageWithTimeout(IClientRuntimeContext runtimeContext, string interfaceName, string request, int timeoutSeconds);
     }
 }

@@ -54,6 +54,36 @@ namespace cyviRix.FrameworkBO.Util.DisclosureReason
         public string Status { get; set; }
         public Guid VisitUid { get; set; }
 
+        /// <summary>Sets every field back to its default, in place.</summary>
+        public void Init()
+        {
+            foreach (var property in GetType().GetProperties())
+            {
+                if (property.CanWrite)
+                    property.SetValue(this, property.PropertyType.IsValueType ? Activator.CreateInstance(property.PropertyType) : null);
+            }
+        }
+
+        /// <summary>DisclosedBy: the name of the person DisclosedByUid (when set).</summary>
+        public void SetDisclosedByText(ObjectContext context)
+        {
+            if (DisclosedByUid == Guid.Empty)
+                return;
+            var person = context.GetObjectFromTable<Person>(DisclosedByUid);
+            if (person != null)
+                DisclosedBy = person.FullName;
+        }
+
+        /// <summary>DisclosureReason: the name of the reason DisclosureReasonUid (when set).</summary>
+        public void SetReasonText(ObjectContext context)
+        {
+            if (DisclosureReasonUid == Guid.Empty)
+                return;
+            var reason = context.GetObjectFromTable<ListDisclosureReason>(DisclosureReasonUid);
+            if (reason != null)
+                DisclosureReason = reason.Name;
+        }
+
         /// <summary>
         /// Takes the reason and the recipient the user chose.
         /// </summary>

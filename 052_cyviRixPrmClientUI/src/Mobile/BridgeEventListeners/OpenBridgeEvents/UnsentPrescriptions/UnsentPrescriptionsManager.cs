@@ -4,7 +4,7 @@ using cyviRix.Prm.Client.Data;
 using cyviRix.FrameworkBO.WebServices.RestClients.Dralano;
 using cyviRix.Prm.Client.Interfaces.Mobile.BridgeEventListeners;
 using JSBridge = JsBridge.Models;
-using cyviRix.Prm.Client.UI.Mobile.BridgeEventListeners.OpenBridgeEvents.OpenBridgeEventDtos.UnsentPrescriptionEvents;
+using static cyviRix.Prm.Client.UI.Mobile.BridgeEventListeners.OpenBridgeEvents.OpenBridgeEventDtos.UnsentPrescriptionEvents;
 using Newtonsoft.Json.Linq;
 using System;
 using System.Collections.Generic;
@@ -112,7 +112,7 @@ namespace cyviRix.Prm.Client.UI.Mobile.BridgeEventListeners.OpenBridgeEvents.Uns
             if (unsavedChanges != null && unsavedChanges.IsDirty)
             {
                 e.Cancel = true;
-                bridgeEventManager.FireEvent(null, "onClosePrescriptionQueueFromDesktop");
+                bridgeEventManager.FireEvent(null, "onClosePrescriptionQueueFromDesktop", null);
             }
         }
 

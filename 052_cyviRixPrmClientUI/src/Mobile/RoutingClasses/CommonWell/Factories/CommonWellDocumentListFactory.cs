@@ -1,6 +1,6 @@
-using FrameworkBO.WebServices.RestClients.CommonWell.JsonPatientResponseObjects;
 using Newtonsoft.Json;
 using System;
+using AppService.Core.Models.IntegrationPartners;
 
 namespace cyviRix.Prm.Client.UI.Mobile.RoutingClasses.CommonWell.Factories
 {

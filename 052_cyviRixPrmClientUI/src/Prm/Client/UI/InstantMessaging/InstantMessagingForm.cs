@@ -160,7 +160,7 @@ namespace Prm.Client.UI.InstantMessaging
                         // and you get a modal dialog box that must happen on the main UI thread, which would hang all the other forms.
                         // So instead create a separate thread for IM.
                         // We will call "FlashWindow" on this form to pop it on top when a new chat occurs.
-                        StartThreadedForm("Prm.Client.UI.InstantMessaging.InstantMessagingForm", windowState);
+                        StartThreadedForm("Prm.Client.UI.InstantMessaging.InstantMessagingForm", new object[] { windowState });
                         // This waits with no timeout. If the threaded form never reaches Load, the
                         // caller stays blocked here while holding _lockObject.
                         _instanceCreatedEvent.WaitOne();

@@ -48,9 +48,9 @@ namespace Prm.Client.UI.InstantMessaging
 
 				// Putting the caret at the end before scrolling keeps the newest text in view
 				// after each update.
-				_chatOutput.PrmRichTextBox1.Select(_chatOutput.Text.Length, 1);
+				_chatOutput.Select(_chatOutput.Text.Length, 1);
 
-				_chatOutput.PrmRichTextBox1.ScrollToCaret();
+				_chatOutput.ScrollToCaret();
 				}
 			}
 
@@ -85,7 +85,7 @@ namespace Prm.Client.UI.InstantMessaging
 			{
 			// Handlers read InputText before it is cleared, so the text still holds the newline.
 			// With no subscriber, the newline stays in the box and nothing is sent.
-			if( _chatInput.PrmRichTextBox1.RichTextBox.Text.Contains( "\n" ) && MessageEntered != null )
+			if( _chatInput.Text.Contains( "\n" ) && MessageEntered != null )
 				{
 				MessageEntered.Invoke( this );
 

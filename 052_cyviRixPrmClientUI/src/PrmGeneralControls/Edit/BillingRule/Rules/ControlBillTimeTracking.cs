@@ -239,7 +239,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.BillingRule.Rules
             if (visitproc.IsPerformed && visitproc.Visit.GetInsurancePlan() != null)
             {
                 string errorMsg = "";
-                FeeSchedulePeriod fp = FeeSchedule.GetAllowedSchedulePeriod(visitproc.Visit.GetInsurancePlan(),
+                FeeSchedulePeriod fp = cyviRix.Prm.BusinessObject.FeeSchedule.GetAllowedSchedulePeriod(visitproc.Visit.GetInsurancePlan(),
                     visitproc.Visit.VisitDate, visitproc.Visit.VisitDate, out errorMsg);
                 if (fp != null)
                 {
@@ -256,7 +256,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.BillingRule.Rules
                             if (ps != null && ps.DisplaySBStartStopTimes)
                             {
                                 fpfs = fs;
-                                Nullable<int> intUnits = fpfs.GetBillTimeUnitsIfAppropriate(visitproc.BillTimeXml, visitproc.BillStartTime, visitproc.BillEndTime);
+                                Nullable<int> intUnits = fpfs.GetBillTimeUnitsIfAppropriate(visitproc.BillTimeXml, (DateTime)visitproc.BillStartTime, (DateTime)visitproc.BillEndTime);
                                 if (intUnits != null)
                                 {
                                     qtyUnits = (int)intUnits;
@@ -614,7 +614,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.BillingRule.Rules
 
                 else if (visitproc.Visit.DefaultStartTime != null && visitproc.Visit.DefaultEndTime != null)
                 {
-                    if (ValidateStartEndTime(visitproc.Visit.DefaultStartTime, visitproc.Visit.DefaultEndTime, visitproc.Visit.VisitDate))
+                    if (ValidateStartEndTime((DateTime)visitproc.Visit.DefaultStartTime, (DateTime)visitproc.Visit.DefaultEndTime, visitproc.Visit.VisitDate))
                     {
                         // An empty sheet gets one row before the defaults are written into row 0.
                         if (prmSpreadSingleSheet1.Rows.Count == 0)

@@ -12,7 +12,6 @@ using FrameworkBO;
 using FrameworkBO.Util;
 using cyviRix.Framework.Service;
 using FrameworkBO.Util.DiagnosisOne;
-using cyviRix.Prm.Client.UI.CDS;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.CDS.Catalog
 {

@@ -12,8 +12,6 @@ using FarPoint.Win.Spread.CellType;
 using FarPoint.Win.Spread.Model;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Document;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.View.List;
 using D1_PESService = FrameworkBO.D1_PESService;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.CDS.Catalog {

@@ -9,6 +9,9 @@ using cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071RxMap;
 using cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT;
 using System.Text;
 using System.Xml.Linq;
+using cyviRix.FrameworkBO.Interfaces.Patients;
+using Error = cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script.Error;
+using Status = cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script.Status;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Organization.Surescripts
 {
@@ -152,7 +155,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Organization.Surescripts
             {
                 switch (id.Type)
                 {
-                    case RxIdentification.RxIdentificationType.SureScriptsRoutingID:
+                    case RxIdentification.RxIdentificationType.OrganizationID:
                         newOrganizationID = id.Identifier;
                         break;
                 }

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using cyviRix.FrameworkBO.WebServices.RestClients.RALMEFENImmsLink.DTO;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.Client.Data.Nwb.ServiceGateway;
 using System.Text;
 using cyviRix.Prm.Client.UI.BaseControls;
 

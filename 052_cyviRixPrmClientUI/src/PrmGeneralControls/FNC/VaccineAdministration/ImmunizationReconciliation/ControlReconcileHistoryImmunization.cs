@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.Client.Interfaces.AttachmentInterfaces.ClinicalInformationReconciliation;
 using cyviRix.Prm.Client.UI.Attachments.ClinicalInformationReconciliation;
 using cyviRix.Prm.Client.UI.Attachments.ClinicalInformationReconciliation.Compare;
 using cyviRix.Prm.Client.UI.Attachments.ClinicalInformationReconciliation.ConnectableList;
@@ -14,6 +13,7 @@ using Neo.Core.Qualifiers;
 using cyviRix.FrameworkBO.WebServices.RestClients.RALMEFENImmsLink.DTO;
 using cyviRix.Prm.WebBrowser;
 using FrameworkBO.Util.ClincalDocument.ClinicalInformationReconciliation.Compare;
+using FrameworkBO.Util.ChartDocParsing;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.VaccineAdministration.ImmunizationReconciliation
 {

@@ -7,6 +7,7 @@ using cyviRix.Prm.Client.Data;
 using Neo.Core;
 using cyviRix.FrameworkBO.WebServices.RestClients.RALMEFENImmsLink.DTO;
 using cyviRix.Prm.BusinessObject;
+using FrameworkBO.Util.ChartDocParsing;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.VaccineAdministration.ImmunizationReconciliation
 {

@@ -5,7 +5,8 @@ using Neo.Core;
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.SendDocuments.Domain
 {
     /// <summary>
-    /// Kind of party receiving the documents; None means not yet chosen.
+    /// Kind of party receiving the documents; None means not yet chosen, NoRecipientRequired a send
+    /// (such as print) that has no recipient.
     /// </summary>
     public enum RecipientTypes
     {
@@ -15,6 +16,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.SendDocuments.Domain
         ServiceSite,
         Patient,
         OtherRecipient,
+        NoRecipientRequired = -1,
     }
 
     /// <summary>

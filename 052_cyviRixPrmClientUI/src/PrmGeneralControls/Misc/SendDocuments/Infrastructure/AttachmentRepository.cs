@@ -1,5 +1,6 @@
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.SendDocuments.Infrastructure
 {
+    using Domain;
     using Neo.Core;
     using BusinessObject;
     using Client.UI.Attachments;

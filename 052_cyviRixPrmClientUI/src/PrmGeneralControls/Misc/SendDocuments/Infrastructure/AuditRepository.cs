@@ -7,6 +7,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.SendDocuments.Infrastruc
     using Framework.Util;
     using Client.Data;
     using BusinessObject;
+    using Domain;
     using Domain.Model;
     using FrameworkBO;
     using FrameworkBO.Interfaces;
@@ -142,23 +143,23 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.SendDocuments.Infrastruc
             {
                 switch (sendDocumentsModel.SendType)
                 {
-                    case Domain.Model.SendType.None:
+                    case Domain.SendType.None:
                         break;
-                    case Domain.Model.SendType.Fax:
+                    case Domain.SendType.Fax:
                         // These cases read Fax, DirectAddressTo or SaveToFile directly, so the
                         // object matching the send type must be present.
                         desc = desc + " (Fax: " + sendDocumentsModel.Fax.FaxNumber + ")";
                         break;
-                    case Domain.Model.SendType.DirectCommunicationEmail:
+                    case Domain.SendType.DirectCommunicationEmail:
                         desc = desc + " (DirectEmail: " + sendDocumentsModel.DirectAddressTo.DirectAddress + ")";
                         break;
-                    case Domain.Model.SendType.SaveToFile:
+                    case Domain.SendType.SaveToFile:
                         desc = desc + " (SaveToFile: " + sendDocumentsModel.SaveToFile.FileName + ")";
                         break;
-                    case Domain.Model.SendType.Print:
+                    case Domain.SendType.Print:
                         desc += " (Print)";
                         break;
-                    case Domain.Model.SendType.SecureMail:
+                    case Domain.SendType.SecureMail:
                         desc += " (SecureMail)";
                         break;
                     default:

@@ -1,5 +1,6 @@
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.SendDocuments.Infrastructure
 {
+    using Domain;
     using BusinessObject;
     using BusinessObject.NonEntityObjects.DirectMessage;
     using Client.Data;

@@ -2,20 +2,15 @@ using System;
 using Microsoft.DirectX.DirectSound;
 using cyviRix.FrameworkBO.Interfaces;
 using cyviRix.Framework.Interfaces;
-using cyviRix.Framework.Services.RulesEngine;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.UI.Edit;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.UpdateSuperbills;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.SendDocuments.Domain;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.SendDocuments.Domain.Attachments;
-using cyviRix.Framework.EventAggregator;
 using cyviRix.Prm.Client.Data;
 using Neo.Core;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.SendDocuments.Service;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.SendDocuments.UI.Presentation;
 using System.Collections.Generic;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.Medication.Controls.QS;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.Medication.UI.Presentation;
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.SendDocuments.Domain.Model;
 using cyviRix.Framework;
@@ -59,7 +54,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.SendDocuments.Infrastruc
 			_ioc = new IocContainer();
 			disposable = new List<IDisposable>();
 			// edit config => non error cross cutting
-			var eventAggregator = new EventAggregator.EventAggregator().DisposeWith(disposable);
+			var eventAggregator = new cyviRix.Framework.EventAggregator.EventAggregator().DisposeWith(disposable);
 			var sendDocumentEvents = new SendDocumentEvents(eventAggregator);
 
 			// The abortOnError flag given here decides for the whole service whether CrossCutting

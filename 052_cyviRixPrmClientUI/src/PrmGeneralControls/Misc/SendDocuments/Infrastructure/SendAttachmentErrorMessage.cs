@@ -1,6 +1,7 @@
 using System;
 using cyviRix.Framework.Interfaces;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.SendDocuments.Domain;
+using FrameworkBO.FNC;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.SendDocuments.Infrastructure
 {

@@ -2,7 +2,7 @@ namespace cyviRix.FrameworkBO.Services.Financials.Interfaces
 {
     public class RequestFileResponse
     {
-        public string FileContent { get; set; }
+        public byte[] FileContent { get; set; }
         public string Message { get; set; }
         public bool Success { get; set; }
     }

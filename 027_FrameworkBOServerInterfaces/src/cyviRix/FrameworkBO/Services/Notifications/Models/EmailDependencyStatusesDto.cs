@@ -1,10 +1,11 @@
-using AppService.Core.Models.IntegrationPartners;
-
 namespace cyviRix.FrameworkBO.Services.Notifications.Models
 {
     public class EmailDependencyStatusesDto
     {
-        public IntegrationPartnerDto IntegrationPartner { get; set; }
-        public string LicenseKey { get; set; }
+        public DependencyStatusDto LicenseKey { get; set; }
+        public DependencyStatusDto IntegrationPartner { get; set; }
+        public DependencyStatusDto EmailSendJob { get; set; }
+        public DependencyStatusDto EmailSendJobSchedule { get; set; }
+        public DependencyStatusDto DralanoValutDownloaderJobSchedule { get; set; }
     }
 }

@@ -1,10 +1,11 @@
-using AppService.Core.Models.IntegrationPartners;
-
 namespace cyviRix.FrameworkBO.Services.Notifications.Models
 {
     public class SmsDependencyStatusesDto
     {
-        public IntegrationPartnerDto IntegrationPartner { get; set; }
-        public string LicenseKey { get; set; }
+        public DependencyStatusDto LicenseKey { get; set; }
+        public DependencyStatusDto IntegrationPartner { get; set; }
+        public DependencyStatusDto SmsSendJob { get; set; }
+        public DependencyStatusDto SmsSendJobSchedule { get; set; }
+        public DependencyStatusDto DralanoValutDownloaderJobSchedule { get; set; }
     }
 }

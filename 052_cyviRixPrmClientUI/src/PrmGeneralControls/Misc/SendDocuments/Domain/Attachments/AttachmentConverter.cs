@@ -3,7 +3,7 @@ using FrameworkBO.Util.AttachmentOutput;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.UI.BaseControls.Standard;
-using cyviRix.Prm.Client.UI.Report.ImageUtility;
+using cyviRix.Prm.Client.UI.Attachments;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.SendDocuments.Domain.Attachments
 {

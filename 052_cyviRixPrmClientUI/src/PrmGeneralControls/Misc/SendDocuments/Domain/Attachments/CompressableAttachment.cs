@@ -1,5 +1,6 @@
 using System;
 using cyviRix.Framework.Util;
+using cyviRix.FrameworkBO.Interfaces;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.SendDocuments.Domain.Attachments
 {

@@ -9,6 +9,7 @@ using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.BusinessObject.NonEntityObjects.DirectMessage;
 using cyviRix.Prm.BusinessObject.NonEntityObjects.DirectMessage.Nitor;
 using Neo.Core;
+using FrameworkBO.Util.AttachmentOutput;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.SendDocuments.Domain.Attachments
 {

@@ -5,6 +5,7 @@ using cyviRix.FrameworkBO.Interfaces.Util.AttachmentOutput;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.UI.BaseControls.Standard;
 using TXTextControl;
+using cyviRix.Prm.Client.UI.Attachments;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.SendDocuments.Domain.Attachments
 {

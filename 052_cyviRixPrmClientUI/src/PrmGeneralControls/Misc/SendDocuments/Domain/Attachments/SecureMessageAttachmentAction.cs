@@ -13,11 +13,9 @@ using cyviRix.Prm.BusinessObject.Interfaces;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UI.Attachments;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.SendDocuments.Domain.SecureMessages;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.SendDocuments.Infrastructure;
 using Neo.Core;
 using System.IO;
-using cyviRix.FrameworkBO.Smtp;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.SendDocuments.Domain.Attachments
 {

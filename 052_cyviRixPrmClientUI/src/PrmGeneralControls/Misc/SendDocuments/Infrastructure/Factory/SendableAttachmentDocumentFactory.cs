@@ -1,12 +1,8 @@
 using System;
 using System.Drawing.Printing;
 using Neo.Core;
-using cyviRix.Framework.Services.LookupTable.Common;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.UI.Edit;
-using cyviRix.Prm.Client.UI.FaxManagementSendWithCoverSheet;
-using cyviRix.Prm.Client.UI.Misc;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.SendDocuments.Domain;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.SendDocuments.Domain.Model;
 using cyviRix.Prm.Client.UI.Report;
@@ -108,7 +104,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.SendDocuments.Infrastruc
 
 			// With resetDefaultSendType false the copied send type is kept, unless it is
 			// Undefined, which would leave the clone with no way to send.
-			if (resetDefaultSendType || sendDocumentsModel.SendType == SendDocumentsModel.SendTypes.Undefined) {
+			if (resetDefaultSendType || sendDocumentsModel.SendType == SendType.None) {
 				sendDocumentsModelValidator.SetDefaultSendTypeFromDataGiven(objectContext, sendDocumentsModel);
 			}
 

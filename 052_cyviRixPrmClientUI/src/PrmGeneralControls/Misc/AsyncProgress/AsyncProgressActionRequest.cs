@@ -1,0 +1,23 @@
+using System;
+using System.Collections.Generic;
+
+namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.AsyncProgress
+{
+    /// <summary>
+    /// Describes one batch of uids: labels for the dialog and completion behaviour.
+    /// </summary>
+    public class AsyncProgressActionRequest
+    {
+        /// <summary>
+        /// Used in the empty-batch message, as "No {ActionContentType} to process."
+        /// </summary>
+        public string ActionContentType { get; set; }
+        public string ActionName { get; set; }
+        public ICollection<Guid> Uids { get; set; }
+
+        public string FormTitle { get; set; }
+        public string ProcessingLabel { get; set; }
+        public bool IsCloseOnCompletion { get; set; }
+        public bool IsPerformActionWithAllUidsEnabled { get; set; }
+    }
+}
