@@ -537,6 +537,27 @@ namespace cyviRix.Prm.BusinessObject
         }
 
         /// <summary>
+        /// The procedure's standing charge entry (transfer entry when transfer is set) whose debit
+        /// the liability owner holds; null when there is none.
+        /// </summary>
+        public static AR_Ledger ReadCharge(SuperbillProcedure superbillProcedure, int liabilityOwner, bool transfer)
+        {
+            return StandingEntries(superbillProcedure, transfer ? EntryTypes.Transfer : EntryTypes.Charge)
+                .LastOrDefault(l => l.Debit != null && l.Debit.LiabilityOwner == liabilityOwner);
+        }
+
+        /// <summary>
+        /// The earliest standing charge or transfer debit of the procedure the liability owner
+        /// holds; null when there is none.
+        /// </summary>
+        public static AR_LedgerDetail GetInitialCharge(SuperbillProcedure superbillProcedure, int liabilityOwner)
+        {
+            return StandingEntries(superbillProcedure, null)
+                .Where(l => l.EntryType == EntryTypes.Charge || l.EntryType == EntryTypes.Transfer)
+                .Select(l => l.Debit).FirstOrDefault(d => d != null && d.LiabilityOwner == liabilityOwner);
+        }
+
+        /// <summary>
         /// The debit of the procedure's standing charge held by the liability owner, else the
         /// charge's debit.
         /// </summary>

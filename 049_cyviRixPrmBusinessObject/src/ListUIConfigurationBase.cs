@@ -11,6 +11,12 @@ namespace cyviRix.Prm.BusinessObject
     [ExcludeFromCodeCoverageAttribute]
     public class ListUIConfigurationBase : EntityObject<ListUIConfiguration> 
     {
+        /// <summary>Kinds of UI configuration that are listed by name.</summary>
+        public enum DataTypeIds
+        {
+            DashboardLayout
+        }
+
         /// <summary>
         /// Handles are created once in the constructor and exposed read-only through the matching
         /// properties.

@@ -341,7 +341,8 @@ namespace cyviRix.Prm.BusinessObject {
 			Manual,
 			Patient,
 			InboundVoiceCall,
-			Tablet
+			Tablet,
+			ProviderCommunication
 		}
 
 		/// <summary>

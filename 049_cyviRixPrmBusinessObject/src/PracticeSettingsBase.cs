@@ -100,6 +100,7 @@ namespace cyviRix.Prm.BusinessObject
 		public virtual int ReplicationYearsofPastDateOfServiceInstall { get { return GetRowValue<int>("ReplicationYearsofPastDateOfServiceInstall", false); } set { SetRowValue<int>("ReplicationYearsofPastDateOfServiceInstall", value, false); } }
 		public virtual string eRxDownloadSetting { get { return GetRowValue<string>("eRxDownloadSetting", false); } set { SetRowValue<string>("eRxDownloadSetting", value, false); } }
 		public virtual bool VaccineCardPrintLandscape { get { return GetRowValue<bool>("VaccineCardPrintLandscape", false); } set { SetRowValue<bool>("VaccineCardPrintLandscape", value, false); } }
+		public virtual bool CodeValidationAtSuperbillEnabled { get { return GetRowValue<bool>("CodeValidationAtSuperbillEnabled", false); } set { SetRowValue<bool>("CodeValidationAtSuperbillEnabled", value, false); } }
 		public override void Validate()
 		{
 			if (_MainAddress != null) SetRowValue<string>("MainAddress", _MainAddress.Serialize(), false);

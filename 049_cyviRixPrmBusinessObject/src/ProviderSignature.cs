@@ -528,5 +528,44 @@ namespace cyviRix.Prm.BusinessObject
 					current = signature;
 			return current;
 		}
+
+		/// <summary>
+		/// The signature drawn on a width x height picture of the back colour, fitted in it: the stored picture
+		/// when IsImage, else the stored ink strokes; an empty picture when there is no signature.
+		/// </summary>
+		public System.Drawing.Image GetSignatureImage(int width, int height, System.Drawing.Color backColor)
+		{
+			System.Drawing.Bitmap image = new System.Drawing.Bitmap(System.Math.Max(width, 1), System.Math.Max(height, 1));
+			using (System.Drawing.Graphics graphics = System.Drawing.Graphics.FromImage(image))
+			{
+				graphics.Clear(backColor);
+				byte[] data = IsDBNullValue("Signature") ? null : Signature;
+				if (data == null || data.Length == 0)
+					return image;
+				if (IsImage)
+				{
+					using (System.IO.MemoryStream stream = new System.IO.MemoryStream(data))
+					using (System.Drawing.Image picture = System.Drawing.Image.FromStream(stream))
+					{
+						float scale = System.Math.Min((float)image.Width / picture.Width, (float)image.Height / picture.Height);
+						graphics.DrawImage(picture, 0, 0, picture.Width * scale, picture.Height * scale);
+					}
+					return image;
+				}
+				Microsoft.Ink.Ink ink = new Microsoft.Ink.Ink();
+				ink.Load(data);
+				System.Drawing.Rectangle box = ink.Strokes.GetBoundingBox();
+				Microsoft.Ink.Renderer renderer = new Microsoft.Ink.Renderer();
+				System.Drawing.Point corner = new System.Drawing.Point(box.Right, box.Bottom);
+				renderer.InkSpaceToPixel(graphics, ref corner);
+				if (corner.X > 0 && corner.Y > 0)
+				{
+					float scale = System.Math.Min((float)image.Width / corner.X, (float)image.Height / corner.Y) * 0.99f;
+					renderer.Scale(scale, scale);
+				}
+				renderer.Draw(graphics, ink.Strokes);
+			}
+			return image;
+		}
 	}
 }

@@ -15,6 +15,39 @@ namespace cyviRix.Prm.BusinessObject
 		}
 
 		/// <summary>
+		/// After this assignment is saved: the calendar's other plain (not recurring) assignments on the same
+		/// layer (ZIndex) give way to it - one that starts earlier now ends the day before this one starts,
+		/// one that starts within this one starts the day after it ends, or is removed when it ends within it.
+		/// The changes are saved.
+		/// </summary>
+		public void CleanOverlap()
+		{
+			if (!string.IsNullOrEmpty(RecurrencePattern) || !StartDate.HasValue)
+				return;
+			DateTime start = StartDate.DateTime.Date;
+			DateTime end = EndDate.HasValue ? EndDate.DateTime.Date : DateTime.MaxValue.Date;
+			bool changed = false;
+			foreach (RelCalendarCalendarTemplateHead other in new RelCalendarCalendarTemplateHeadFactory(Context).Find("CalendarUid = {0}", CalendarUid))
+			{
+				if (other == this || other.ZIndex != ZIndex || !string.IsNullOrEmpty(other.RecurrencePattern) || !other.StartDate.HasValue)
+					continue;
+				DateTime otherStart = other.StartDate.DateTime.Date;
+				DateTime otherEnd = other.EndDate.HasValue ? other.EndDate.DateTime.Date : DateTime.MaxValue.Date;
+				if (otherEnd < start || otherStart > end)
+					continue;
+				if (otherStart < start)
+					other.EndDate = new NeoDate(start.AddDays(-1));
+				else if (otherEnd > end)
+					other.StartDate = new NeoDate(end.AddDays(1));
+				else
+					other.Delete();
+				changed = true;
+			}
+			if (changed)
+				Context.SaveChanges();
+		}
+
+		/// <summary>
 		/// Whether the template is assigned on the date: between StartDate and EndDate (none: open-ended)
 		/// and, with a monthly RecurrencePattern, on the day it names in every month-th month from the
 		/// start: day="n" (radio 1, the month's last day where it is shorter), or the prefix and unit

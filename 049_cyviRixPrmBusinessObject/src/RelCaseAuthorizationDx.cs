@@ -3,7 +3,7 @@ using Neo.Core;
 
 namespace cyviRix.Prm.BusinessObject
 {
-	public class RelCaseAuthorizationDx : RelCaseAuthorizationDxBase
+	public class RelCaseAuthorizationDx : RelCaseAuthorizationDxBase, IDiagnosis
 	{
 		protected internal RelCaseAuthorizationDx(DataRow aRow, ObjectContext aContext) : base(aRow, aContext)
 		{
@@ -15,6 +15,21 @@ namespace cyviRix.Prm.BusinessObject
 		public RelCaseAuthorizationDx Diagnosis
 		{
 			get { return this; }
+		}
+
+		public string Code
+		{
+			get { return IMO_ICD_Helper.Code(this); }
+		}
+
+		public DiagnosisCodeType CodeType
+		{
+			get { return IMO_ICD_Helper.CodeType(this); }
+		}
+
+		public string FullDescription
+		{
+			get { return IMO_ICD_Helper.BuildFullDescription(this, true); }
 		}
 	}
 }

@@ -737,6 +737,7 @@ namespace cyviRix.Prm.BusinessObject
 			SendOrder,
 			CloseNote,
 			LeavingOfficeVisit,
+			PERFORMED,
 		}
 		/// <summary>
 		/// IsDBNullValue checks to see an instance of a property is DBNull. 

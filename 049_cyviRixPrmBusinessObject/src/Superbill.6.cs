@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using Neo.Core;
 using cyviRix.Framework.Reporting;
 using cyviRix.Prm.BusinessObject.NonEntityObjects.Financials;
@@ -60,6 +61,45 @@ namespace cyviRix.Prm.BusinessObject
             _financialCenterUid = uid;
             if (setDefault) DefaultFinancialCenterUid = uid;
             workflowLog?.Add("Financial center: " + uid);
+        }
+
+        /// <summary>
+        /// Gives the superbill the financial attributes that are set (financial center, service site, rendering
+        /// and claiming provider): false with validation (what, why) when one does not exist, false with
+        /// noteText when the new financial center is closed through the superbill's service date. A superbill in
+        /// a completed batch gets the batch reopened through the helper while it changes.
+        /// </summary>
+        public bool UpdateSuperbillFinancialAttributes(SuperbillFinancialAttributes attributes, NonEntityObjects.Financials.LedgerSyncHelper ledgerSyncHelper,
+            out KeyValuePair<string, string>? validation, out string noteText, WorkflowLog workflowLog)
+        {
+            validation = null;
+            noteText = null;
+            FinancialCenter financialCenter = null;
+            if (attributes.FinancialCenterUid.HasValue && (financialCenter = new FinancialCenterFactory(Context).FindObject(attributes.FinancialCenterUid.Value)) == null)
+                validation = new KeyValuePair<string, string>("FinancialCenter", "the financial center does not exist");
+            else if (attributes.ServiceSiteUid.HasValue && new ListServiceSiteFactory(Context).FindObject(attributes.ServiceSiteUid.Value) == null)
+                validation = new KeyValuePair<string, string>("ServiceSite", "the service site does not exist");
+            else if (attributes.RenderingProviderUid.HasValue && new ProviderFactory(Context).FindObject(attributes.RenderingProviderUid.Value) == null)
+                validation = new KeyValuePair<string, string>("RenderingProvider", "the rendering provider does not exist");
+            else if (attributes.ClaimingProviderUid.HasValue && new ProviderFactory(Context).FindObject(attributes.ClaimingProviderUid.Value) == null)
+                validation = new KeyValuePair<string, string>("ClaimingProvider", "the claiming provider does not exist");
+            if (validation != null)
+                return false;
+            if (financialCenter != null && financialCenter.ARClosedThroughDate.HasValue && ServiceDateStart.HasValue && ServiceDateStart.DateTime.Date <= financialCenter.ARClosedThroughDate.DateTime.Date)
+            {
+                noteText = "the financial center " + financialCenter.Name + " is closed through " + financialCenter.ARClosedThroughDate.DateTime.ToShortDateString();
+                return false;
+            }
+            if (DefaultBatch != null && DefaultBatch.IsLocked && ledgerSyncHelper != null)
+            {
+                bool uncompleteHandled;
+                ledgerSyncHelper.AllowBatchAutoUncompleteOnlyCallTemporarily(Context, DefaultBatch.ARBatchUid, out uncompleteHandled);
+            }
+            if (attributes.FinancialCenterUid.HasValue) SetFinancialCenterUid(attributes.FinancialCenterUid.Value, true, workflowLog);
+            if (attributes.ServiceSiteUid.HasValue) SetServiceSiteUid(attributes.ServiceSiteUid.Value, true, workflowLog);
+            if (attributes.RenderingProviderUid.HasValue) SetRenderingProviderUid(attributes.RenderingProviderUid.Value, true, workflowLog);
+            if (attributes.ClaimingProviderUid.HasValue) SetClaimingProviderUid(attributes.ClaimingProviderUid.Value, true, workflowLog);
+            return true;
         }
 
         public Provider RenderingProvider

@@ -249,6 +249,25 @@ namespace cyviRix.Prm.BusinessObject
         }
 
         /// <summary>
+        /// A new superbill copied from this one (a new id of its financial center, not tied to the visit or
+        /// appointment), with its UB extension, diagnoses and procedures; the caller saves it.
+        /// </summary>
+        public Superbill CloneSuperbill()
+        {
+            Superbill clone = (Superbill)Clone(Context);
+            mapNonPersisted(this, clone);
+            clone.ExternalID = GetUniqueExternalID(FinancialCenter, 0);
+            clone.Visit = null;
+            clone.Appointment = null;
+            CloneSuperbillUB(clone, Context, SuperbillUid);
+            foreach (SuperbillDiagnosis diagnosis in SuperbillDiagnosisSuperbill.GetSortedList("DisplayOrder", SortDirection.Ascending))
+                clone.SuperbillDiagnosisSuperbill.Add((SuperbillDiagnosis)diagnosis.Clone(Context));
+            foreach (SuperbillProcedure procedure in SuperbillProcedureSuperbill.GetSortedList("DisplayOrder", SortDirection.Ascending))
+                clone.SuperbillProcedureSuperbill.Add((SuperbillProcedure)procedure.Clone(Context));
+            return clone;
+        }
+
+        /// <summary>
         /// Moves the procedure (with its financials) to the target superbill, after its procedures, and
         /// notes the move on both.
         /// </summary>

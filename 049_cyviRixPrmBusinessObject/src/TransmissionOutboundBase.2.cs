@@ -23,7 +23,8 @@ namespace cyviRix.Prm.BusinessObject
             Processing = 501,
             Processed = 502,
             Rejected = 503,
-            Loading = 504
+            Loading = 504,
+            AwaitingDoctorsApprovalForAS = 505
         }
     }
 }

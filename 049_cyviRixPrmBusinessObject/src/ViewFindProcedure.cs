@@ -137,5 +137,6 @@ namespace cyviRix.Prm.BusinessObject.Interfaces
 		int FDB_MEDID { get; }
 		int? FDB_MEDIDNull { get; }
 		string RevenueCode { get; }
+		bool DefaultDontClaim { get; }
 	}
 }

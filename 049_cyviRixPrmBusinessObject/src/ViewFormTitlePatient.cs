@@ -6,9 +6,12 @@ namespace cyviRix.Prm.BusinessObject
   /// <summary>
   /// Search-view row for patient form titles, with no added behaviour.
   /// </summary>
-  public class ViewFormTitlePatient : ViewFormTitlePatientBase
+  public class ViewFormTitlePatient : ViewFormTitlePatientBase, Interfaces.IViewFormTitle
   {
     protected internal ViewFormTitlePatient(DataRow aRow, ObjectContext aContext) : base(aRow, aContext) { }
+
+    public System.Guid NewUid { get; set; }
+    public System.Delegate Action1Delegate { get; set; }
     
   }
 }

@@ -21,6 +21,16 @@ namespace cyviRix.Prm.BusinessObject
         private bool _selected;
         private string _errormsg = "";
 
+        /// <summary>The status of the superbill (the view has no status column).</summary>
+        public Guid SuperbillStatusUid
+        {
+            get
+            {
+                Superbill superbill = new SuperbillFactory(Context).FindObject(SuperbillUid);
+                return superbill == null ? Guid.Empty : superbill.SuperbillStatusUid;
+            }
+        }
+
         protected internal ViewSuperbillPayer(DataRow aRow, ObjectContext aContext)
             : base(aRow, aContext)
         {

@@ -1633,6 +1633,8 @@ namespace cyviRix.Prm.BusinessObject.Interfaces
 	{
 		System.Guid SuperbillUid { get; }
 		string ExternalID { get; }
+		System.Guid SuperbillStatusUid { get; }
+		bool Reload();
 	}
 
 	/// <summary>A superbill row of the scrub views, with its liability and authorization amounts.</summary>
@@ -1646,6 +1648,7 @@ namespace cyviRix.Prm.BusinessObject.Interfaces
 	/// <summary>A superbill procedure row of the scrub views.</summary>
 	public interface IViewSuperbillProcedure
 	{
+		System.Guid SuperbillProcedureUid { get; }
 	}
 
 	/// <summary>A visit row that shows whether the visit is locked.</summary>

@@ -72,7 +72,9 @@ namespace cyviRix.Prm.BusinessObject
 			None = 0,
 			Differential = 1,
 			PreOp = 2,
-			PostOp = 3
+			PostOp = 3,
+			Final = 4,
+			Rule_Out = 5
 		}
 
 		#region Accessors

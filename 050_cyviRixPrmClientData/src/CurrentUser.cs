@@ -47,6 +47,7 @@ namespace cyviRix.Prm.Client.Data
             None,
             DirectMessage,
             Fax,
+            DirectEmailDefaultOtherwiseFax,
         }
         public enum InkInputOptions
         {
@@ -833,6 +834,14 @@ namespace cyviRix.Prm.Client.Data
                 // Save
                 objectContext.SaveChanges();
             }
+        }
+
+        /// <summary>Drops the user's saved UI layout (toolbars, ribbon, control settings) and saves.</summary>
+        public void ResetConfiguration()
+        {
+            xConfiguration = new XElement("uiconfiguration");
+            RibbonConfiguration = null;
+            Save();
         }
 
         public XmlNodeList GetUIControls(System.Guid uiControlTypeUid)

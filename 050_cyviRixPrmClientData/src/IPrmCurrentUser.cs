@@ -64,6 +64,7 @@ namespace cyviRix.Prm.Client.Data
         /// Writes the current user settings back to storage.
         /// </summary>
         void Save();
+        void ResetConfiguration();
         void SetARBatch(Guid arbatchUid);
 
         void SetIntialValueOverrides(Dictionary<string,Guid> initialValueOverrides);

@@ -20,5 +20,6 @@ namespace cyviRix.Prm.Client.Interfaces
         int NumberOfRestrictedVisits { get; }
         int NumberOfPrivateVisits(Guid patientUid);
         void LoadOnlyRestrictedPatientAndVisitUids(System.Collections.Generic.List<Guid> patientUids);
+        void LoadOnlyRestrictedObservationOrderUids(Guid patientUid);
     }
 }

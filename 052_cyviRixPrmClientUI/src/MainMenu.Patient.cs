@@ -31,5 +31,26 @@ namespace cyviRix.Prm.Client.UI
         {
             ControlPatientCarePlanWeb.ShowPatientCarePlanWeb(parent, patientUid);
         }
+
+        /// <summary>
+        /// The patient's care console: the patient's recalls (repeating health-maintenance orders).
+        /// </summary>
+        public static void PatientCareConsole(Form parent, Guid patientUid)
+        {
+            PrmGeneralControls.Filters.ControlPatientRecallFilter.PatientRecall(parent as BaseControls.PrmForm, patientUid);
+        }
+
+        /// <summary>
+        /// After confirmation, drops the user's saved window layouts, tool strips and ribbon so
+        /// the defaults apply from the next start.
+        /// </summary>
+        public static void ResetConfiguration(BaseControls.PrmForm parent)
+        {
+            if (MessageBox.Show(parent, "Reset your window, toolbar and ribbon layout to the defaults? The change applies after you restart.", "Reset Configuration", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+            {
+                return;
+            }
+            Data.PrmApplication.ApplicationContext.CurrentUser.ResetConfiguration();
+        }
     }
 }

@@ -44,6 +44,14 @@ namespace cyviRix.Prm.Client.UI.BaseControls
         [Category(" Dralano"), DefaultValue(false)]
         public bool AllowFindDialog { get; set; }
 
+        /// <summary>Whether scroll bars show when the text outgrows the box.</summary>
+        [Category(" Dralano"), DefaultValue(true)]
+        public bool AutoScroll
+        {
+            get { return ScrollBars != RichTextBoxScrollBars.None; }
+            set { ScrollBars = value ? RichTextBoxScrollBars.Both : RichTextBoxScrollBars.None; }
+        }
+
         public bool HasInk
         {
             get { return InkGroup.IsMatch(Rtf ?? string.Empty); }

@@ -37,6 +37,11 @@ namespace FarPoint.Win.Spread.CellType
     }
 
     /// <summary>Base of the cell types: formats with ToString, paints text, edits in a text box.</summary>
+    /// <summary>The text box a text or general cell is edited in (FpSpread.EditingControl while such a cell is edited).</summary>
+    public class GeneralEditor : TextBox
+    {
+    }
+
     public abstract class BaseCellType : ICellType, IEditor, IRenderer, IFormatter
     {
         private TextBox textEditor;
@@ -63,7 +68,7 @@ namespace FarPoint.Win.Spread.CellType
 
         public virtual Control GetEditorControl(Appearance appearance, float zoomFactor)
         {
-            if (textEditor == null || textEditor.IsDisposed) { textEditor = new TextBox { BorderStyle = BorderStyle.None }; }
+            if (textEditor == null || textEditor.IsDisposed) { textEditor = new GeneralEditor { BorderStyle = BorderStyle.None }; }
             if (appearance != null)
             {
                 textEditor.BackColor = appearance.BackColor.IsEmpty ? SystemColors.Window : appearance.BackColor;

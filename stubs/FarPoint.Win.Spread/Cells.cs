@@ -121,8 +121,12 @@ namespace FarPoint.Win.Spread
     {
         internal readonly Area area;
         private readonly int index;
+        private readonly int last;
 
-        internal Row(Area area, int index) { this.area = area; this.index = index; }
+        internal Row(Area area, int index) : this(area, index, index) { }
+
+        /// <summary>The rows index..last: setting a value sets it on each.</summary>
+        internal Row(Area area, int index, int last) { this.area = area; this.index = index; this.last = Math.Max(index, last); }
 
         private Axis Axis { get { return area.RowAxis(index); } }
 
@@ -151,7 +155,7 @@ namespace FarPoint.Win.Spread
             set { area.Sheet.RowHeader.SetLabel(index, value); }
         }
 
-        public Color BackColor { get { return Axis.Style.BackColor; } set { Axis.Style.BackColor = value; area.Sheet.Invalidate(); } }
+        public Color BackColor { get { return Axis.Style.BackColor; } set { for (int i = index; i <= last; i++) { area.RowAxis(i).Style.BackColor = value; } area.Sheet.Invalidate(); } }
         public Color ForeColor { get { return Axis.Style.ForeColor; } set { Axis.Style.ForeColor = value; area.Sheet.Invalidate(); } }
         public Font Font { get { return Axis.Style.Font; } set { Axis.Style.Font = value; area.Sheet.Invalidate(); } }
         public bool Locked { get { return Axis.Style.locked ?? area.DefaultStyle.Locked; } set { Axis.Style.Locked = value; } }
@@ -168,8 +172,12 @@ namespace FarPoint.Win.Spread
     {
         internal readonly Area area;
         private readonly int index;
+        private readonly int last;
 
-        internal Column(Area area, int index) { this.area = area; this.index = index; }
+        internal Column(Area area, int index) : this(area, index, index) { }
+
+        /// <summary>The columns index..last: setting Width, Visible, Resizable or Locked sets it on each.</summary>
+        internal Column(Area area, int index, int last) { this.area = area; this.index = index; this.last = Math.Max(index, last); }
 
         private Axis Axis { get { return area.ColumnAxis(index); } }
 
@@ -183,13 +191,13 @@ namespace FarPoint.Win.Spread
             get { return index < 0 ? area.DefaultColumnWidth : area.ColumnWidth(index); }
             set
             {
-                if (index < 0) { area.Sheet.SetDefaultColumnWidth(area, value); } else { Axis.Size = value; }
+                if (index < 0) { area.Sheet.SetDefaultColumnWidth(area, value); } else { for (int i = index; i <= last; i++) { area.ColumnAxis(i).Size = value; } }
                 area.Sheet.Invalidate();
             }
         }
 
-        public bool Visible { get { return Axis.Visible; } set { Axis.Visible = value; area.Sheet.Invalidate(); } }
-        public bool Resizable { get { return Axis.Resizable; } set { Axis.Resizable = value; } }
+        public bool Visible { get { return Axis.Visible; } set { for (int i = index; i <= last; i++) { area.ColumnAxis(i).Visible = value; } area.Sheet.Invalidate(); } }
+        public bool Resizable { get { return Axis.Resizable; } set { for (int i = index; i <= last; i++) { area.ColumnAxis(i).Resizable = value; } } }
         public object Tag { get { return Axis.Tag; } set { Axis.Tag = value; } }
         public bool CanFocus { get { return Axis.CanFocus ?? true; } set { Axis.CanFocus = value; } }
 
@@ -206,7 +214,7 @@ namespace FarPoint.Win.Spread
         public Color BackColor { get { return Axis.Style.BackColor; } set { Axis.Style.BackColor = value; area.Sheet.Invalidate(); } }
         public Color ForeColor { get { return Axis.Style.ForeColor; } set { Axis.Style.ForeColor = value; area.Sheet.Invalidate(); } }
         public Font Font { get { return Axis.Style.Font; } set { Axis.Style.Font = value; area.Sheet.Invalidate(); } }
-        public bool Locked { get { return Axis.Style.locked ?? area.DefaultStyle.Locked; } set { Axis.Style.Locked = value; } }
+        public bool Locked { get { return Axis.Style.locked ?? area.DefaultStyle.Locked; } set { for (int i = index; i <= last; i++) { area.ColumnAxis(i).Style.Locked = value; } } }
         public ICellType CellType { get { return Axis.Style.CellType; } set { Axis.Style.CellType = value; area.Sheet.Invalidate(); } }
         public CellHorizontalAlignment HorizontalAlignment { get { return Axis.Style.HorizontalAlignment; } set { Axis.Style.HorizontalAlignment = value; area.Sheet.Invalidate(); } }
         public CellVerticalAlignment VerticalAlignment { get { return Axis.Style.VerticalAlignment; } set { Axis.Style.VerticalAlignment = value; area.Sheet.Invalidate(); } }
@@ -242,6 +250,8 @@ namespace FarPoint.Win.Spread
 
         public Row this[int index] { get { return Get(index); } }
         public Row Get(int index) { return new Row(area, index); }
+        public Row this[int row, int row2] { get { return Get(row, row2); } }
+        public Row Get(int row, int row2) { return new Row(area, row, row2); }
         public Row Default { get { return new Row(area, -1); } }
 
         public void Add(int row, int count) { area.Sheet.AddRows(area, row, count); }
@@ -263,6 +273,8 @@ namespace FarPoint.Win.Spread
 
         public Column this[int index] { get { return Get(index); } }
         public Column Get(int index) { return new Column(area, index); }
+        public Column this[int column, int column2] { get { return Get(column, column2); } }
+        public Column Get(int column, int column2) { return new Column(area, column, column2); }
         public Column Default { get { return new Column(area, -1); } }
 
         public void Add(int column, int count) { area.Sheet.AddColumns(area, column, count); }

@@ -254,6 +254,29 @@ namespace FarPoint.Win.Spread
             System.IO.File.WriteAllText(fileName, sb.ToString());
             return true;
         }
+
+        /// <summary>
+        /// Loads a spreadsheet saved as text (tab-separated as SaveExcel writes it, or comma-separated) into
+        /// the active sheet, one row a line; binary workbooks can't be read by this stand-in.
+        /// </summary>
+        public bool OpenExcel(string fileName)
+        {
+            SheetView sheet = ActiveSheet;
+            if (sheet == null) { return false; }
+            string[] lines = System.IO.File.ReadAllLines(fileName);
+            char separator = lines.Length > 0 && lines[0].IndexOf('\t') < 0 && lines[0].IndexOf(',') >= 0 ? ',' : '\t';
+            var rows = new List<string[]>();
+            foreach (string line in lines) { rows.Add(line.Split(separator)); }
+            int columns = 0;
+            foreach (string[] row in rows) { columns = Math.Max(columns, row.Length); }
+            sheet.RowCount = rows.Count;
+            sheet.ColumnCount = columns;
+            for (int r = 0; r < rows.Count; r++)
+            {
+                for (int c = 0; c < rows[r].Length; c++) { sheet.SetText(r, c, rows[r][c].Trim('"')); }
+            }
+            return true;
+        }
         #endregion
 
         #region scrolling

@@ -390,6 +390,11 @@ namespace Neo.Framework
                 this.list?.Suppress(true);
             }
 
+            /// <summary>As the other, while the one item is moved in the list.</summary>
+            public Suppress(IEntityObjectList<T> list, IEntityObject item, string reason) : this(list, reason)
+            {
+            }
+
             public void Dispose()
             {
                 list?.Suppress(false);

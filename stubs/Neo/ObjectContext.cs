@@ -231,6 +231,36 @@ namespace Neo.Core
 
         public ObjectContext CreateChildContext() => new ObjectContext(this, false);
 
+        /// <summary>
+        /// Reads the objects of the specification again from the data store, in place of the cached copies.
+        /// </summary>
+        public IEntityObjectList ReplaceObjects(IFetchSpecification fetchSpec)
+        {
+            RemoveTable(fetchSpec.EntityMap.TableName, false);
+            return GetObjects(fetchSpec);
+        }
+
+        public IEntityObjectList<T> ReplaceObjects<T>(IFetchSpecification fetchSpec)
+        {
+            RemoveTable((fetchSpec.EntityMap ?? EntityMapFactory.GetMap(typeof(T))).TableName, false);
+            return GetObjects<T>(fetchSpec);
+        }
+
+        /// <summary>A context on the same data store (a sibling, not a child) that starts with copies of this context's rows.</summary>
+        public object Clone()
+        {
+            var clone = CreateSiblingContext();
+            lock (sync)
+            {
+                foreach (DataTable t in DataSet.Tables)
+                {
+                    var map = MapOfTable(t.TableName);
+                    if (map != null) clone.MergeRows(map, CopyRows(t, t.Rows.Cast<DataRow>()), false);
+                }
+            }
+            return clone;
+        }
+
         public ObjectContext CreateChildContext(bool copy) => new ObjectContext(this, copy);
 
         internal bool IsRelatedTo(ObjectContext other)

@@ -14,5 +14,11 @@ namespace cyviRix.EPCS
             ViewProviderEPCSGold gold = new ViewProviderEPCSGoldFactory(context).FindObject(providerUid);
             return gold != null && !gold.Inactive;
         }
+
+        /// <summary>EPCS Gold enrols a provider only after the identity proofing, so an enrolled provider counts as proofed.</summary>
+        public static bool IsProviderIDProofed(ObjectContext context, Guid providerUid)
+        {
+            return IsProviderEPCSGold(context, providerUid);
+        }
     }
 }

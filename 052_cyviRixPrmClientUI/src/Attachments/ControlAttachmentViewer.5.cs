@@ -269,7 +269,7 @@ namespace cyviRix.Prm.Client.UI.Attachments
         /// Shows the current attachment in the viewer its handler names, with its status and
         /// menus; an attachment whose handler opens externally is opened once in that program.
         /// </summary>
-        protected void LoadAttachment()
+        public void LoadAttachment()
         {
             this.panelImageViewer.RemoveControl();
             DisableMenus();
@@ -467,7 +467,7 @@ namespace cyviRix.Prm.Client.UI.Attachments
 
         #region Menu and tool strip handlers
 
-        private void menuFileOpenWith_Click(object sender, EventArgs e)
+        protected virtual void menuFileOpenWith_Click(object sender, EventArgs e)
         {
             if (this.currentAttachment != null) OpenAttachmentInViewer();
         }

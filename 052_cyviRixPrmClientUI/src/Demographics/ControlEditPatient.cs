@@ -22,6 +22,7 @@ using cyviRix.Prm.Client.UI.PrmGeneralControls.Misc;
 using cyviRix.Prm.Client.UtilityLibrary;
 
 using cyviRix.Framework.Util;
+using cyviRix.FrameworkBO.WebServices.RestClients.Telemedicine.Chiron;
 using cyviRix.FrameworkBO.WebServices.RestClients.Telemedicine.Chiron.DTO;
 
 namespace cyviRix.Prm.Client.UI.Demographics

@@ -16,6 +16,7 @@ using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.UI.BaseControls.Voice;
 using cyviRix.Prm.Client.UI.Kdb;
+using cyviRix.Prm.Client.UI.PrmGeneralControls.FNC;
 using cyviRix.Prm.Client.UI.PrmGeneralForms;
 using cyviRix.Prm.Client.UI.PrmGeneralForms.FNC;
 

@@ -36,6 +36,7 @@ using cyviRix.Framework.Xml;
 using cyviRix.FrameworkBO;
 using cyviRix.FrameworkBO.Util;
 using cyviRix.Framework.Exceptions;
+using cyviRix.FrameworkBO.Util.IntegrationPartners.JalvoTec;
 
 namespace cyviRix.Prm.Client.UI.FNC {
     public partial class ControlNoteBase : PrmDOUserControl, IControlEditAsync, IControlViewAsync, IControlView, IFNCParent, IWin32Window, IControlConfiguration, IFormSwitchControl, IVisit, IControlHelp, IControlVoice, IFormTitle, cyviRix.FrameworkBO.Interfaces.FollowUp.IControlFollowUpContainer {

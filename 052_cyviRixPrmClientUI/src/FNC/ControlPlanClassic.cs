@@ -33,6 +33,7 @@ namespace cyviRix.Prm.Client.UI.FNC
         #region Members
 
         protected IVisitNote visitNote;
+        private IFNCParent fncParent;
         private bool patientRecallCreated;
         private PatientRecall visitFollowup;
         protected bool inRowAddedUpdatedDeleted;
@@ -377,6 +378,7 @@ namespace cyviRix.Prm.Client.UI.FNC
         public void InitParams(IVisitNote visitNote, ObjectContextCache readOnlyContext, IFNCParent fncParent)
         {
             this.visitNote = visitNote;
+            this.fncParent = fncParent;
 
             // InitParams must run before LoadData and the event handlers, since they all read
             // visitNote.
@@ -387,6 +389,23 @@ namespace cyviRix.Prm.Client.UI.FNC
         public void SaveConfiguration(string name)
         {
         }
+
+        /// <summary>
+        /// The follow-up panel changed Plan NOW items: the plan is no longer the classic one and the
+        /// note's Plan NOW tab (the care plan page) is shown when it has one.
+        /// </summary>
+        public void SwitchToPlanNOW()
+        {
+            Save(true);
+            this.visitNote.IsCurrentlyClassic = false;
+            IFNCTabPage planNowTab = this.fncParent == null ? null : this.fncParent.GetFNCTab(typeof(ControlPatientCarePlanWeb));
+            if (planNowTab != null)
+            {
+                this.fncParent.SwitchTab(planNowTab);
+                planNowTab.Reload();
+            }
+        }
+
         public void Reload()
         {
             LoadData();

@@ -1039,7 +1039,7 @@ namespace cyviRix.Prm.Client.UI.FNC
                     headerTemplate.ParseTemplateParameters();
 
                     // interpret header
-                    textInterpreter.InterpretHeader(headerTemplate, PatientUid, tx, headerTemplate.PageNumberLocation, headerTemplate.PageNumberStyle, headerTemplate.SuppressLogo, null, null);
+                    textInterpreter.InterpretHeader(headerTemplate, PatientUid, tx, headerTemplate.PageNumberLocation, headerTemplate.PageNumberStyle, headerTemplate.SuppressLogo);
                         // When the header template is marked as a clinical summary, printing waits
                         // on the disclosure-reason dialog. Cancelling that dialog prints nothing
                         // and writes no audit. Any other template prints straight away.

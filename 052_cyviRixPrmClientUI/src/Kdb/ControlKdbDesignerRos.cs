@@ -80,7 +80,7 @@ namespace cyviRix.Prm.Client.UI.Kdb
       // warning.
       if (symptoms.Find("RosSystemUid={0} AND RosSymptomUid={1}", system.RosSystemUid, symptom.RosSymptomUid).Count > 0)
       {
-        this.controlWarning.WarningList.AddWarning("dragdrop", Guid.Empty, "The symptom was not moved because it already exists", ControlWarning.Levels.Warning);
+        this.controlWarning.WarningList.AddWarning("dragdrop", Guid.Empty, "The symptom was not moved because it already exists");
         return;
       }
       this.controlWarning.WarningList.RemoveWarning("dragdrop");

@@ -8,7 +8,6 @@ using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.FrameworkBO.FacilityPortal;
 using cyviRix.FrameworkBO.Interfaces.FacilityPortal;
-using cyviRix.Prm.Client.UI.BL;
 using cyviRix.Prm.Client.Data;
 using System.Text;
 using AppService.Core.Services.Users;

@@ -22,7 +22,6 @@ using cyviRix.Prm.Client.UI.Attachments;
 using cyviRix.Prm.Client.UI.BaseControls.Spread;
 using cyviRix.Prm.Client.UI.BaseControls.Voice;
 using cyviRix.Prm.Client.UI.PrmGeneralForms.FNC.ResultTracking;
-using cyviRix.Prm.Client.UI.PrmGeneralForms.FNC.Workspaces.MessageHL7;
 using cyviRix.Prm.Client.UI.PrmGeneralForms.Misc;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.ResultTracking;
 using cyviRix.Prm.Client.UI.Report;

@@ -25,7 +25,7 @@ using TXTextControl;
 using BinaryType = cyviRix.FrameworkBO.Util.ServerCustomChartPrintDtos.BinaryType;
 using DisclosureHeaderFooterParameters = System.Collections.Specialized.NameValueCollection;
 using DocumentData = cyviRix.FrameworkBO.Util.ServerCustomChartPrintDtos.DocumentData;
-using Files = cyviRix.FrameworkBO.Util.ServerCustomChartPrintDtos.Files;
+using Files = cyviRix.FrameworkBO.Util.ServerCustomChartPrintDtos.ReturnData.FileData;
 using ICustomChartPrintClientEndpoint = cyviRix.FrameworkBO.Interfaces.ClientEndpoints.ICustomChartPrintClientEndpoint;
 using IPdfUtil = cyviRix.FrameworkBO.Interfaces.PDFAttachment.IPdfUtil;
 using IPdfUtilFactory = cyviRix.FrameworkBO.Interfaces.PDFAttachment.IPdfUtilFactory;
@@ -325,7 +325,7 @@ namespace cyviRix.Prm.Client.UI.Report
                         // Load the File
                         using (var fileContext = PrmApplication.ApplicationContext.CreateDefaultObjectContext())
                         {
-                            labelProgress.Text = "Loading File " + file.Name;
+                            labelProgress.Text = "Loading File " + file.FileName;
 
                             // Each attachment is fetched in its own context, with the
                             // RawAttachment span asked for alongside it.

@@ -48,8 +48,7 @@ namespace cyviRix.Prm.Client.UI.Statements
 
             using (var objectContext = PrmApplication.ApplicationContext.CreateDefaultObjectContext())
             {
-                var repo = new FrameworkBO.Repositories.Statements.ElectronicStatementRepository();
-                var bpp = new StatementBatchProcessRepository(repo);
+                var bpp = new StatementBatchProcessRepository();
 
                 var sbc = bpp.GetStatementDocumentForPrinting(objectContext, batchProcessDetailUid);
 
@@ -106,8 +105,7 @@ namespace cyviRix.Prm.Client.UI.Statements
             if (sbc.AttachmentUid == Guid.Empty || sbc.CompletionStatus != StatementBatchDetailBase.CompletionStatuss.None)
                 return false;
 
-            var repo = new FrameworkBO.Repositories.Statements.ElectronicStatementRepository();
-            var bpp = new StatementBatchProcessRepository(repo);
+            var bpp = new StatementBatchProcessRepository();
             bpp.SetCompletionStatus(objectContext, sbc.StatementBatchDetailUid, StatementBatchDetailBase.CompletionStatuss.Printed);
             return true;
         }

@@ -49,7 +49,7 @@ namespace cyviRix.Prm.Client.UI.Statements
             // wait on the others.
             using (ObjectContext objectContext = PrmApplication.ApplicationContext.CreateDefaultObjectContext())
             {
-                var repo = new StatementBatchProcessRepository(new ElectronicStatementRepository());
+                var repo = new StatementBatchProcessRepository();
                 var sbc = repo.GetStatementDocumentForPrinting(objectContext, batchProcessDetailUid);
 
                 // Portal-only statements are skipped but counted as success, so they do not stop a
@@ -139,7 +139,7 @@ namespace cyviRix.Prm.Client.UI.Statements
                 return false;
             }
 
-            var repo2 = new StatementBatchProcessRepository(new ElectronicStatementRepository());
+            var repo2 = new StatementBatchProcessRepository();
             repo2.SetCompletionStatus(objectContext, sbc.StatementBatchDetailUid, StatementBatchDetailBase.CompletionStatuss.Printed);
             return true;
         }

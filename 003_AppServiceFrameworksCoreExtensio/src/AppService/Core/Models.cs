@@ -20,11 +20,6 @@ namespace AppService.Core
         public int TabIndex { get; set; }
     }
 
-    public partial class ControlRecordCareManagementMinutes
-    {
-        public bool Enabled { get; set; }
-    }
-
     public partial class Enter
     {
     }

@@ -19,6 +19,7 @@ namespace FrameworkBO.FormattingTemplates
         int Pages { get; }
         TXTextControl.SectionCollection Sections { get; }
         TXTextControl.Selection Selection { get; }
+        TXTextControl.TextFieldCollection TextFields { get; }
 
         ITextControl Clone();
         void Clear();

@@ -31,6 +31,12 @@ namespace cyviRix.FrameworkBO.Util.ChartAccess
             restrictedPatients = GetOnlyRestrictedPatientAndVisitUids(patientUids) ?? new RestrictedPatientList();
         }
 
+        /// <summary>Loads only the patient's restricted observation orders (and the visits they belong to).</summary>
+        public void LoadOnlyRestrictedObservationOrderUids(Guid patientUid)
+        {
+            restrictedPatients = GetOnlyRestrictedObservationOrderUids(new List<Guid> { patientUid }) ?? new RestrictedPatientList();
+        }
+
         /// <summary>How many of the patient's visits are private for this user (0 when none, or not loaded).</summary>
         public int NumberOfPrivateVisits(Guid patientUid)
         {

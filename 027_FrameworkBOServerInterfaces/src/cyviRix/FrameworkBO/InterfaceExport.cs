@@ -65,6 +65,26 @@ namespace cyviRix.FrameworkBO
             return output;
         }
 
+        /// <summary>The objects of a list exported by a layout (or all their columns when the layout is a name), one element each.</summary>
+        public XmlDocument Export(string format, IEntityObjectList entities)
+        {
+            var output = new XmlDocument();
+            XmlDocument layout = null;
+            foreach (IEntityObject entity in entities)
+            {
+                if (layout == null)
+                {
+                    layout = GetFormat(format, entity.EntityMap.TableName, out _, out _, out _);
+                    output.AppendChild(output.CreateElement(XmlConvert.EncodeLocalName(layout.DocumentElement.Name)));
+                }
+                GetFormat(format, entity.EntityMap.TableName, out var table, out _, out _);
+                AppendRow(output, GetColumns(layout, entity.EntityMap), table, entity.Row);
+            }
+            if (layout == null)
+                output.AppendChild(output.CreateElement(XmlConvert.EncodeLocalName(string.IsNullOrWhiteSpace(format) || format.TrimStart().StartsWith("<") ? "Export" : format)));
+            return output;
+        }
+
         /// <summary>
         /// The layout of a format: an export layout as given, or for a format name (or none) a
         /// layout of all columns of the table under a root of that name.

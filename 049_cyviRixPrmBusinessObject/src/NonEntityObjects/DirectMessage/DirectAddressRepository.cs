@@ -28,6 +28,11 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.DirectMessage {
             return Find(objectContext, "ProviderUid = {1} AND DirectAddress = {2}", integrationPartnerUid, providerUid, directAddress);
         }
 
+        public static ViewSenderDirectAddress GetFirstDirectAddressForProvider(ObjectContext objectContext,
+            Guid integrationPartnerUid, Guid providerUid) {
+            return Find(objectContext, "ProviderUid = {1}", integrationPartnerUid, providerUid, null);
+        }
+
         public static ViewSenderDirectAddress GetDirectAddressForServiceSite(ObjectContext objectContext,
             Guid integrationPartnerUid, Guid serviceSiteUid, string directAddress) {
             if (serviceSiteUid == Guid.Empty) {

@@ -1,4 +1,3 @@
-using AppService.Core.Interface;
 using AppService.Core.Models.EPCS;
 using cyviRix.EPCS;
 using cyviRix.Prm.BusinessObject;

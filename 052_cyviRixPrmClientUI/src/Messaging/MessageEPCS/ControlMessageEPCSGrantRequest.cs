@@ -2,19 +2,14 @@ using System;
 using System.Windows.Forms;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.Data;
-using cyviRix.Prm.Client.Data.ApplicationServerProxy;
-using cyviRix.Prm.Client.Data.SecureProxy.SecurityServerProxy;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Find;
 using cyviRix.EPCS;
-using cyviRix.Prm.Client.UI.Attached;
 using Neo.Framework;
 using System.Collections.Generic;
-using DrFirstEPCS;
 using cyviRix.Prm.Client.UI.Desktop;
 using Neo.Core.Util;
 using cyviRix.FrameworkBO.Util;
-using cyviRix.Prm.Client.UI.Misc;
 
 namespace cyviRix.Prm.Client.UI.Messaging.MessageEPCS
 {

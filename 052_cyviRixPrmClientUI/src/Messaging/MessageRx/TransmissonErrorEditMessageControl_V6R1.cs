@@ -18,8 +18,6 @@ using cyviRix.Prm.Client.UI.PrmGeneralControls.Find;
 using FrameworkBO.Util.NCPDPD;
 using cyviRix.Prm.BusinessObject.NCPDP;
 using cyviRix.Prm.Client.Interfaces;
-using cyviRix.Prm.Client.UI.Utility;
-using Prm.Client.UtilityLibrary.Utility;
 
 using Message = cyviRix.Prm.BusinessObject.Message;
 using LoadRules = Neo.Core.ObjectContext.LoadRules;

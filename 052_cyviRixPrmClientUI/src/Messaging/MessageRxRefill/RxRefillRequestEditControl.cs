@@ -673,7 +673,7 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageRxRefill {
         messageRxRefillRequest.MessageDataXML.SetChanged(true);
 
         var consentParams = Prm.Client.UI.PrmGeneralControls.FNC.ControlRxNowSIGWriter.GetConsentParameters();
-        Visit newRxRefillVisit = this._prescribeClientService.CreateRxRefillMedications(messageRxRefillRequest, rxMessageData.PersonUid, rxMessageData.currentUserUid, PrmApplication.RuntimeContext.Server, PrmApplication.ApplicationContext.CurrentUser.CustomerNumber, consentParams);
+        Visit newRxRefillVisit = this._prescribeClientService.CreateRxRefillMedications(messageRxRefillRequest, rxMessageData.PersonUid, rxMessageData.currentUserUid ?? Guid.Empty, PrmApplication.RuntimeContext.Server, PrmApplication.ApplicationContext.CurrentUser.CustomerNumber, consentParams);
 
         // A null visit means nothing needs prescribing. Only the reply is sent and saved, and no
         // signing is started.

@@ -12,6 +12,7 @@ using System.Xml;
 using cyviRix.Prm.Client.Interfaces.Mobile.BridgeEventListeners;
 using cyviRix.Framework.Util;
 using cyviRix.Framework.Xml;
+using cyviRix.Prm.Client.UtilityLibrary;
 using cyviRix.Prm.Client.UI.Mobile.BridgeEventListeners.OpenBridgeEvents.OpenBridgeEventDtos;
 using ChromeBrowser;
 

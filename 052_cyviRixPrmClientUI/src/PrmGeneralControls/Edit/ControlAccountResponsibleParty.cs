@@ -59,6 +59,15 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
         }
 
         /// <summary>
+        /// The name the user chose to search for instead of creating a duplicate party, when the
+        /// party editor offers that choice; null otherwise.
+        /// </summary>
+        public string SearchForExistingEntity
+        {
+            get { return (partyEditor as ControlPersonCorporation)?.SearchForExistingEntity; }
+        }
+
+        /// <summary>
         /// Edits the responsible party in a dialog and saves its context on OK.
         /// </summary>
         public static DialogResult ShowAccountResponsibleParty(AccountResponsibleParty accountResponsibleParty)

@@ -37,6 +37,21 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
         : cyviRix.Prm.Client.UI.BaseControls.PrmDOUserControl
     {
         #region Private Methods
+        /// <summary>
+        /// Offers the contact methods the person has filled in (plus "Declined") as the preferred
+        /// contact method; a stored choice that is no longer among them stays selectable.
+        /// </summary>
+        private void InitPreferredContactMethodFindControl()
+        {
+            string current = ((Person)DataObject.GO).PreferredContactMethod;
+            comboPreferredContactMethod.Items.Clear();
+            foreach (PreferredContactMethodParameter method in BuildPreferredContactMethodList())
+                comboPreferredContactMethod.Items.Add(method.Name);
+            if (!string.IsNullOrEmpty(current) && !comboPreferredContactMethod.Items.Contains(current))
+                comboPreferredContactMethod.Items.Add(current);
+            comboPreferredContactMethod.SelectedItem = string.IsNullOrEmpty(current) ? null : current;
+        }
+
         private List<PreferredContactMethodParameter> BuildPreferredContactMethodList()
         {
             List<PreferredContactMethodParameter> list = new List<PreferredContactMethodParameter>();

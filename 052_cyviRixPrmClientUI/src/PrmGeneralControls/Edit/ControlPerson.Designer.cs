@@ -84,6 +84,8 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
         protected PrmCheckBox checkBoxEmail2MessagingAllowed;
         protected PrmLabel prmLabelEmail2OptInMessage;
         protected PrmCheckBox prmCheckBoxDeclinedEmail;
+        protected PrmLabel labelPreferredContactMethod;
+        protected PrmComboBox comboPreferredContactMethod;
         protected PrmButton prmButtonCommunicationPreferences;
         protected FindTextControl findTextRace;
         protected FindTextControl findTextEthnicity;
@@ -249,11 +251,13 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             prmLabelEmail2OptInMessage = new PrmLabel();
             prmCheckBoxDeclinedEmail = new PrmCheckBox { Text = "Declined Email" };
             prmButtonCommunicationPreferences = new PrmButton(components) { Text = "Communication Preferences", Visible = false };
+            labelPreferredContactMethod = new PrmLabel { Text = "Preferred Contact Method" };
+            comboPreferredContactMethod = new PrmComboBox { ColumnName = "PreferredContactMethod", DropDownStyle = ComboBoxStyle.DropDownList };
             AddRows(groupBoxContact, controlPhone1, chkBoxPhone1MessagingAllowed, controlPhone2, chkBoxPhone2MessagingAllowed,
                 controlPhone3, chkBoxPhone3MessagingAllowed, controlPhone4, chkBoxPhone4MessagingAllowed, labelPhoneMessageAllowed,
                 labelEmail1, textEmail1, pnlEmailStatus1, checkBoxEmail1MessagingAllowed, prmLabelEmail1OptInMessage,
                 labelEmail2, textEmail2, pnlEmailStatus2, checkBoxEmail2MessagingAllowed, prmLabelEmail2OptInMessage,
-                prmCheckBoxDeclinedEmail, prmButtonCommunicationPreferences);
+                prmCheckBoxDeclinedEmail, prmButtonCommunicationPreferences, labelPreferredContactMethod, comboPreferredContactMethod);
 
             findTextRace = FindList("ListRace", null, "Race");
             findTextEthnicity = FindList("ListEthnicity", null, "Ethnicity");

@@ -14,13 +14,10 @@ using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.UI.BaseControls;
-using cyviRix.Prm.Client.UI.Misc;
 using cyviRix.Prm.Client.UtilityLibrary;
 using cyviRix.Prm.Client.UI.Demographics;
 using cyviRix.Prm.Client.UI.Attachments;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.Standard;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Misc;
-using cyviRix.Prm.Client.UI.PrmGeneralControls.PropertyHelpers;
 
 #endregion Using Directives
 

@@ -12,6 +12,7 @@ using cyviRix.Prm.BusinessObject.NonEntityObjects.DirectMessage.Nitor;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Map.InsuranceNetworkProvider;
+using cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.DirectMail.Nitor;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.ToolBar;
 using cyviRix.Framework.Audit;
 using cyviRix.FrameworkBO.Interfaces;
@@ -314,7 +315,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 
         private void SetLicensedForTelehealthCheckBoxEnabled(ObjectContext oc)
         {
-            var service = new cyviRix.FrameworkBO.Util.DralerexTelehealthConfigService();
+            var service = PrmApplication.ApplicationContext.DependencyService.GetInstance<IDralerexTelehealthConfigService>();
 
             var isLicensed = service.IsTelehealthLicensed(oc);
 
@@ -332,7 +333,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             }
 
             var oc = this.EO.Context;
-            var service = new cyviRix.FrameworkBO.Util.DralerexTelehealthConfigService();
+            var service = PrmApplication.ApplicationContext.DependencyService.GetInstance<IDralerexTelehealthConfigService>();
             bool available = service.IsLicenseAvailable(oc, providerUid);
 
             if (!available)

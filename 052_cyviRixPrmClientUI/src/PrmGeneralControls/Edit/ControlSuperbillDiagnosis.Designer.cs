@@ -23,7 +23,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit {
         /// </summary>
         private void InitializeComponent()
         {
-            this.findTextDiagnosis = new cyviRix.Prm.Client.UI.PrmGeneralControls.Find.FindDiagnosis();
+            this.findTextDiagnosis = new cyviRix.Prm.Client.UI.PrmGeneralControls.Find.IMO.MobileFindDiagnosis();
             ((System.ComponentModel.ISupportInitialize)(this.findTextDiagnosis)).BeginInit();
             this.SuspendLayout();
             // 
@@ -65,6 +65,6 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit {
 
         #endregion
 
-        private cyviRix.Prm.Client.UI.PrmGeneralControls.Find.FindDiagnosis findTextDiagnosis;
+        private cyviRix.Prm.Client.UI.PrmGeneralControls.Find.IMO.MobileFindDiagnosis findTextDiagnosis;
     }
 }

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UI.BaseControls;
+using cyviRix.Prm.Client.UI.Mobile.RoutingClasses.Identity;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 {
@@ -90,6 +91,47 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             // branches have just set; turning sync off therefore also disables the reminder
             // minutes.
             checkReminder_CheckedChanged(null, null);
+        }
+
+        /// <summary>
+        /// Shows the schedule panel of the chosen repeat (the time base's name: seconds, minutes,
+        /// hourly, daily, weekly, monthly, or once) and makes its time fields required while sync
+        /// is on.
+        /// </summary>
+        private void findSyncRepeatOnceEvery_SelectionChanged(object sender, System.EventArgs e)
+        {
+            string timeBase = (findSyncRepeatOnceEvery.SelectedTag ?? string.Empty).ToLower();
+            panelSeconds.Visible = timeBase == "seconds";
+            panelMinutes.Visible = timeBase == "minutes";
+            panelHourly.Visible = timeBase == "hourly";
+            panelDaily.Visible = timeBase == "daily";
+            panelWeekly.Visible = timeBase == "weekly";
+            panelMonthly.Visible = timeBase == "monthly";
+            panelOnce.Visible = timeBase == "runonce";
+
+            MakeTimeBaseRequiredFalse();
+            if (!checkSyncPRM.Checked)
+                return;
+            textBoxSeconds.Required = panelSeconds.Visible;
+            textBoxMinutes.Required = panelMinutes.Visible;
+            textBoxMinutesPassHour.Required = panelHourly.Visible;
+            textBoxDailyTime.Required = panelDaily.Visible;
+            textBoxWeeklyTime.Required = panelWeekly.Visible;
+            textBoxDayOfMonth.Required = panelMonthly.Visible;
+            textBoxMonthTime.Required = panelMonthly.Visible;
+            textBoxStartTime.Required = panelOnce.Visible;
+        }
+
+        private void MakeTimeBaseRequiredFalse()
+        {
+            textBoxSeconds.Required = false;
+            textBoxMinutes.Required = false;
+            textBoxMinutesPassHour.Required = false;
+            textBoxDailyTime.Required = false;
+            textBoxWeeklyTime.Required = false;
+            textBoxDayOfMonth.Required = false;
+            textBoxMonthTime.Required = false;
+            textBoxStartTime.Required = false;
         }
 
         /// <summary>

@@ -106,7 +106,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
             String rtfText = this.textBoxNote.Text;
 
             if (BaseControls.PrmRtfSpellCheckNote.EditNote(this, "Drug Allergy Note", this._parentObjectContext,
-                "ListGeneralNote", Neo.Core.Qualifier.Format("LocationType = {0}", "ROS_Item"), false, ref rtfText))
+                "ListGeneralNote", "ROS_Item", false, ref rtfText))
             {
                 this.textBoxNote.Text = rtfText;
 

@@ -480,7 +480,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
 				num = _spread.NewRowIndex();
 				string text2 = item.VisitDate.ToString("d") + Environment.NewLine + item.ClinicalNoteType.Name;
 				IEnumerable<VisitDiagnosis> visitDiagnosisVisitEnum = item.VisitDiagnosisVisit.GetSortedList("DisplayOrder");
-				_spread.AddChildRow(new PrmCellTreeValue(0, "a1", text2, hasBorder: true, isTreeElement: false, isTreeCollapsed: false, hasBackgroundColor: true, item, item));
+				_spread.AddChildRow(new PrmCellTreeValue(0, "a1", text2, true, false, false, true, item, item));
 				string text3 = string.Empty;
 				foreach (VisitDiagnosis item2 in visitDiagnosisVisitEnum)
 				{
@@ -519,7 +519,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
 					}
 				}
 			}
-			_spread.SetPreferredRowHeight(isSetPreferred: false);
+			_spread.SetPreferredRowHeight(false);
 			_spread.SetAlternatingColorRows();
 			_spread.ResumeLayout(performLayout: true);
 		}

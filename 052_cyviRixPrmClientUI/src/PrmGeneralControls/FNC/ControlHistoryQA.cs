@@ -596,7 +596,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
 
          this.listQuestion.ResetButton();
          if (hg.AllowDuplicate)
-            this.listQuestion.AddButton(false, PrmButtonSelectListBox.ButtonType.DuplicateQuestion, cyviRix.Prm.Client.Data.ImageList.MakeMultiples);
+            this.listQuestion.AddButton(false, PrmButtonSelectListBox.ButtonType.DuplicateQuestion, "+");
 
          bool displayHeader = (hg.DisplayTypeID == DisplayTypeQuestionTable);
 

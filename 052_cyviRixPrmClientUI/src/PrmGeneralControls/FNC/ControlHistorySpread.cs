@@ -159,7 +159,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
             }
             else if (hg.HistoryGroupUid == SystemGuid.HistoryGroupImmunizationHistory)
             {
-                this.patientHistoryList.Sort(new ImmunizationComparer());
+                this.patientHistoryList.Sort(new ComparerPatientImmunizationHistory());
             }
             else
             {

@@ -169,6 +169,12 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
             return;
         }
 
+        /// <summary>Loads the patient's medication history again.</summary>
+        public void RefreshHistory()
+        {
+            controlMedicationHx1.LoadControl(visitNote);
+        }
+
         public bool IsSelected
         {
             get

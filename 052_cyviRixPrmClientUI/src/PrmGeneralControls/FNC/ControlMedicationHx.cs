@@ -60,6 +60,13 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
         public bool AllowDiscontinue { get; set; } = true;
         public bool AllowRefill { get; set; } = true;
 
+        /// <summary>A read-only list offers no refill or delete (the same as AllowChange false).</summary>
+        public bool ReadOnly
+        {
+            get { return !this.AllowChange; }
+            set { this.AllowChange = !value; }
+        }
+
         public IVisitNote VisitNoteDrugRefill
         {
             get { return this.refill.VisitNoteDrugRefill; }

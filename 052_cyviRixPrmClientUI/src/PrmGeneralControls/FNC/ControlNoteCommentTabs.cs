@@ -111,6 +111,33 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
         }
     }
 
+    /// <summary>History of present illness tab: HPI comment and the HPI categories.</summary>
+    public class ControlHpi : ControlNoteCommentTab
+    {
+        private readonly ControlHpiCategory controlHpiCategory;
+
+        public ControlHpi() : this(new ControlHpiCategory())
+        {
+        }
+
+        private ControlHpi(ControlHpiCategory hpiCategory) : base("HpiComment", "HPI", hpiCategory)
+        {
+            controlHpiCategory = hpiCategory;
+            Name = "ControlHpi";
+        }
+
+        public override void InitParams(IVisitNote visitNote, ObjectContextCache readOnlyContext, IFNCParent fncParent)
+        {
+            base.InitParams(visitNote, readOnlyContext, fncParent);
+            controlHpiCategory.InitParams(visitNote, null, false);
+        }
+
+        protected override void LoadContent()
+        {
+            controlHpiCategory.Reload();
+        }
+    }
+
     /// <summary>Review of systems tab: ROS comment and the visit's ROS findings.</summary>
     public class ControlRos : ControlNoteCommentTab
     {

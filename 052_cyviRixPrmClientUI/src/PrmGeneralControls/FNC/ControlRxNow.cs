@@ -76,6 +76,15 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
 
         #endregion
 
+        /// <summary>
+        /// Leaving the Rx page lets the view check it may lose focus (it warns while the SIG writer
+        /// is still open).
+        /// </summary>
+        public void LeavePage()
+        {
+            PrepareToLoseFocus();
+        }
+
         #region Completions...
 
         public void CompleteRefillFromHxOnly(RefillFromHxOnlyRequest request)

@@ -10,6 +10,7 @@ using Neo.Core;
 using AppService.Core.Models.Medication;
 using System.ComponentModel;
 using cyviRix.Prm.BusinessObject.Interfaces;
+using MobileDrugSearch = cyviRix.Prm.Client.UI.Mobile.MobileDrugSearch;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC {
     [DesignTimeVisible(false)]

@@ -186,11 +186,11 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
                             }
                             objObservationOrder.AttachmentTypeUid = mTypeGuid;
                             // The result status is only ever raised to
-                            // ResultViewedByOrderingProvider, never lowered; orders already at or
+                            // REVIEWED (viewed by the ordering provider), never lowered; orders already at or
                             // past it keep their status.
-                            if (objObservationOrder.ResultStatusID < (Int16)cyviRix.Prm.BusinessObject.ResultStatusEnumeration.ResultViewedByOrderingProvider)
+                            if (objObservationOrder.ResultStatusID < (Int16)ObservationOrder.ResultStatusEnum.REVIEWED)
                             {
-                                objObservationOrder.ResultStatusID = (Int16)cyviRix.Prm.BusinessObject.ResultStatusEnumeration.ResultViewedByOrderingProvider;
+                                objObservationOrder.ResultStatusID = (Int16)ObservationOrder.ResultStatusEnum.REVIEWED;
                             }
 
                             if (objObservationOrder.IsDBNullValue("CaseTypePhaseUid") && objObservationOrder.Visit != null && objObservationOrder.Visit.PatientCase != null)

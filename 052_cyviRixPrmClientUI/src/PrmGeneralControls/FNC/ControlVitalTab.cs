@@ -652,7 +652,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
             }
             else
             {
-                controlReviewObservation.InitParms(readOnlyContext, visitNote, primaryInsurancePayerUid);
+                controlReviewObservation.InitParms(readOnlyContext, visit, primaryInsurancePayerUid);
             }
 
             controlReviewObservation.SetObservations(controlObservationTools.ObservationDefaultSettingUid,

@@ -7,7 +7,6 @@ using System.Text;
 using System.Windows.Forms;
 using System.Xml;
 using System.Xml.XPath;
-using AppService.Core.Models.ExportDefinition;
 using FarPoint.Win.Spread.CellType;
 using FarPoint.Win.Spread.Model;
 using cyviRix.Framework.Configuration;
@@ -116,7 +115,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
                 {
                     // Medical services providers are sent as referral-based recipients; every
                     // other recipient is sent as a plain provider.
-                    RecipientTypes recipientType = sendRcipientProvider.IsMedicalServicesProvider ? RecipientTypes.ReferralBased : RecipientTypes.Provider;
+                    RecipientTypes recipientType = sendRcipientProvider.IsMedicalServicesProvider ? RecipientTypes.MedicalServicesProvider : RecipientTypes.Provider;
                     // Only the first recipient builds a sendable from scratch, with the disclosure
                     // audit, fax cover sheet, sender and title. Each later recipient clones the
                     // previous sendable, so all recipients share the first one's title and cover

@@ -94,6 +94,194 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
             }
         }
         /// <summary>
+        /// Writes the answers of this survey's active, unimported KDB responses into the patient's
+        /// history, for questions of the normal history groups (the dependent, surgical and
+        /// medication groups have their own steps).
+        /// </summary>
+        private static void ImportSurveyNormal(Guid RelSurveyPatientUid, Guid PatientUid, DateTime vDate,
+            ObjectContext objectContext)
+        {
+            SurveyResponseFactory _surveyResponseFactory = new SurveyResponseFactory(objectContext);
+            IEntityObjectList<SurveyResponse> _surveyResponseList = _surveyResponseFactory.Find(
+                "(PatientUid = {0})" +
+                "and (RelSurveyPatientUid = {1})" +
+                "and (Inactive = false)" +
+                "and (Imported = false)" +
+                "and (TargetType = 'KDB')",
+                PatientUid, RelSurveyPatientUid);
+            foreach (SurveyResponse _surveyResponse in _surveyResponseList)
+            {
+                if (_surveyResponse.QuestionUid != Guid.Empty && !string.IsNullOrEmpty(_surveyResponse.AnswerText)
+                    && _surveyResponse.Question != null && IsNormalHistoryGroup(_surveyResponse.Question.HistoryGroupUid)
+                    && !IsDependentHistoryGroup(_surveyResponse.Question.HistoryGroupUid))
+                {
+                    ImportHistoryAnswer(_surveyResponse, _surveyResponse.Question, vDate, objectContext);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Writes the answers of this survey's active, unimported responses that carry no direct
+        /// target but a predetermined KDB question into the patient's history.
+        /// </summary>
+        private static void ImportSurveyPredeterminedKDB(Guid RelSurveyPatientUid, Guid PatientUid,
+            VisitNoteBase _visitNoteBase, DateTime _vDate, ObjectContext objectContext)
+        {
+            SurveyResponseFactory _surveyResponseFactory = new SurveyResponseFactory(objectContext);
+            IEntityObjectList<SurveyResponse> _surveyResponseList = _surveyResponseFactory.Find(
+                "(PatientUid = {0})" +
+                "and (RelSurveyPatientUid = {1})" +
+                "and (Inactive = false)" +
+                "and (Imported = false)" +
+                "and (TargetType = 'None')",
+                PatientUid, RelSurveyPatientUid);
+            foreach (SurveyResponse _surveyResponse in _surveyResponseList)
+            {
+                if (_surveyResponse.IsDBNullValue("PredeterminedTargetType") == false
+                    && _surveyResponse.PredeterminedTargetType == "KDB"
+                    && _surveyResponse.PredeterminedQuestionUid != Guid.Empty
+                    && _surveyResponse.PredeterminedQuestion != null
+                    && IsNormalHistoryGroup(_surveyResponse.PredeterminedQuestion.HistoryGroupUid)
+                    && !IsDependentHistoryGroup(_surveyResponse.PredeterminedQuestion.HistoryGroupUid))
+                {
+                    ImportHistoryAnswer(_surveyResponse, _surveyResponse.PredeterminedQuestion, _vDate, objectContext);
+                }
+            }
+        }
+
+        /// <summary>
+        /// The answer goes onto the patient's existing history detail of the question (the import
+        /// asked before overwriting newer answers, see IsLatestData); without one a new active
+        /// history entry with that detail is made, as the patient's own input.
+        /// </summary>
+        private static void ImportHistoryAnswer(SurveyResponse _surveyResponse, ListQuestion _question, DateTime vDate,
+            ObjectContext objectContext)
+        {
+            PatientHistoryDetailFactory _patientHistoryDetailFactory = new PatientHistoryDetailFactory(objectContext);
+            PatientHistoryDetail _detail = _patientHistoryDetailFactory.FindFirst(
+                "PatientHistory.PatientUid = {0}and PatientHistory.HistoryGroupUid = {1}and QuestionUid = {2}",
+                _surveyResponse.PatientUid, _question.HistoryGroupUid, _question.QuestionUid);
+            PatientHistory _patientHistory;
+            if (_detail == null)
+            {
+                _patientHistory = new PatientHistoryFactory(objectContext).CreateObject();
+                _patientHistory.ActiveStateUid = SystemGuid.HistoryStateActive;
+                _patientHistory.PatientUid = _surveyResponse.PatientUid;
+                _patientHistory.HistoryGroupUid = _question.HistoryGroupUid;
+                _patientHistory.ActiveDate = (NeoDate)vDate;
+                _patientHistory.SetProperty("InactiveDate", null);
+                _patientHistory.OriginCreateTime = DateTime.Now;
+
+                _detail = _patientHistoryDetailFactory.CreateObject();
+                _patientHistory.PatientHistoryDetailPatientHistory.Add(_detail);
+                _detail.PatientHistoryUid = _patientHistory.PatientHistoryUid;
+                _detail.QuestionUid = _question.QuestionUid;
+                _detail.QuestionName = surveyQuestionText(_question.Name);
+            }
+            else
+            {
+                _patientHistory = _detail.PatientHistory;
+            }
+
+            _detail.AnswerUid = _surveyResponse.AnswerUid;
+            _detail.AnswerName = surveyAnswerText(_surveyResponse);
+            _detail.LastModifiedByUid = _surveyResponse.PatientUid;
+            _patientHistory.IsPatientInput = true;
+            _patientHistory.LastModifiedByUid = _surveyResponse.PatientUid;
+            if (!string.IsNullOrEmpty(_surveyResponse.Explanation))
+            {
+                _patientHistory.Notes = _surveyResponse.Explanation;
+            }
+        }
+
+        /// <summary>
+        /// Adds or updates a review-of-systems row for each active, unimported response of this
+        /// survey targeted at ROS, with the patient's finding (denied or not) as the deny flag.
+        /// </summary>
+        private static void ImportSurveyRos(Guid RelSurveyPatientUid, Guid PatientUid, ObjectContext objectContext,
+            VisitNoteBase _visitNoteBase)
+        {
+            VisitRosFactory _visitRosFactory = new VisitRosFactory(objectContext);
+            SurveyResponseFactory _surveyResponseFactory = new SurveyResponseFactory(objectContext);
+            IEntityObjectList<SurveyResponse> _surveyResponseList = _surveyResponseFactory.Find(
+                "(PatientUid = {0})" +
+                "and (RelSurveyPatientUid = {1})" +
+                "and (Inactive = false)" +
+                "and (Imported = false)" +
+                "and (TargetType = 'ROS')",
+                PatientUid, RelSurveyPatientUid);
+            foreach (SurveyResponse _surveyResponse in _surveyResponseList)
+            {
+                if (_surveyResponse.RelRosSystemSymptomUid == Guid.Empty)
+                {
+                    continue;
+                }
+
+                RelRosSystemSymptom _systemSymptom = _surveyResponse.RelRosSystemSymptom;
+                // As in the predetermined import, one visit ROS row per system and symptom.
+                VisitRos _visitRos = _visitRosFactory.FindFirst(
+                    "(VisitUid = {0}) and (RosSystemUid = {1}) and (RosSymptomUid = {2})",
+                    _visitNoteBase.VisitUid, _systemSymptom.RosSystemUid, _systemSymptom.RosSymptomUid);
+                if (_visitRos == null)
+                {
+                    _visitRos = _visitRosFactory.CreateObject();
+                    _visitRos.VisitUid = _visitNoteBase.VisitUid;
+                    _visitRos.RosSystemUid = _systemSymptom.RosSystemUid;
+                    _visitRos.RosSymptomUid = _systemSymptom.RosSymptomUid;
+                    _visitRos.Notes = _surveyResponse.Explanation;
+                }
+                else if (_surveyResponse.Explanation != null && _surveyResponse.Explanation.Trim() != "")
+                {
+                    if (_visitRos.Notes == null || _visitRos.Notes.Trim() == "")
+                    {
+                        _visitRos.Notes = _surveyResponse.Explanation;
+                    }
+                    else if (_visitRos.Notes != _surveyResponse.Explanation)
+                    {
+                        _visitRos.Notes = _visitRos.Notes + " " + _surveyResponse.Explanation;
+                    }
+                }
+                _visitRos.RosSystemName = _systemSymptom.RosSystem.RosSystem.Name;
+                _visitRos.RosSymptomName = _systemSymptom.RosSymptom.Name;
+                _visitRos.RosSystemDisplayOrder = _systemSymptom.RosSystem.DisplayOrder;
+                _visitRos.RosSystemSystemDisplayOrder = _systemSymptom.RosSystem.SystemDisplayOrder;
+                _visitRos.DisplayOrder = _systemSymptom.DisplayOrder;
+                _visitRos.DenyFlag = _surveyResponse.RosDenyFlag;
+                _visitRos.IsPatientInput = true;
+            }
+        }
+
+        /// <summary>
+        /// Adds a problem for each active, unimported response of this survey that carries no
+        /// direct target but a predetermined problem (disease).
+        /// </summary>
+        private static void ImportSurveyPredeterminedProblems(Guid RelSurveyPatientUid, Guid PatientUid,
+            VisitNoteBase _visitNoteBase, DateTime _vDate, ObjectContext objectContext)
+        {
+            SurveyResponseFactory _surveyResponseFactory = new SurveyResponseFactory(objectContext);
+            IEntityObjectList<SurveyResponse> _surveyResponseList = _surveyResponseFactory.Find(
+                "(PatientUid = {0})" +
+                "and (RelSurveyPatientUid = {1})" +
+                "and (Inactive = false)" +
+                "and (Imported = false)" +
+                "and (TargetType = 'None')",
+                PatientUid, RelSurveyPatientUid);
+            foreach (SurveyResponse _surveyResponse in _surveyResponseList)
+            {
+                if (_surveyResponse.IsDBNullValue("PredeterminedTargetType") == false
+                    && _surveyResponse.PredeterminedTargetType == "Problem"
+                    && _surveyResponse.PredeterminedDiseaseUid != Guid.Empty)
+                {
+                    AddPatientProblemEntry(PatientUid, _surveyResponse.PredeterminedDiseaseUid, _surveyResponse.ProblemStatusUid,
+                        _surveyResponse.SurveyQuestionUid,
+                        _surveyResponse.IsDBNullValue("SurveyAnswerUid") ? Guid.Empty : _surveyResponse.SurveyAnswerUid,
+                        _surveyResponse.IsDBNullValue("Explanation") ? string.Empty : _surveyResponse.Explanation,
+                        _visitNoteBase, _vDate, objectContext, _surveyResponse);
+                }
+            }
+        }
+
+        /// <summary>
         /// Adds a problem for each active, unimported response of this survey targeted at Problem
         /// that names a disease; responses without a disease are ignored.
         /// </summary>

@@ -16,6 +16,18 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
     public partial class SurveyImport
     {
         /// <summary>
+        /// The vaccine administration forms the immunization section asks about: its adult or its
+        /// pediatric sub find table.
+        /// </summary>
+        private static IEntityObjectList<SubFindTableItem> GetVaccinationListType(bool adult, RelSurveySurveySection relSurveySurveySection, ObjectContext objectContext)
+        {
+            // The section keeps the adult and the pediatric vaccine administration forms it asks
+            // about in two sub find tables.
+            Guid subFindTableUid = adult ? relSurveySurveySection.SurveySection.AdultVaccineAdminSubFindTableUid : relSurveySurveySection.SurveySection.PediatricVaccineAdminSubFindTableUid;
+            return new SubFindTableItemFactory(objectContext).Find(nameof(SubFindTableItem.SubFindTableUid), subFindTableUid);
+        }
+
+        /// <summary>
         /// Builds the whole preview as one HTML string: a centred title, then a single table
         /// holding every section of the survey in display order. Each section renders in one of
         /// four ways. Active sections without patient-history questions list their questions and

@@ -549,5 +549,55 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
             return html2print.ToString();
         }
 
+        /// <summary>
+        /// Builds the table rows for an immunization-history section. It lists the vaccines of
+        /// this response that are not on the patient's chart yet (nor listed by an earlier
+        /// section: listImmunization collects them over the whole survey), or a notice when there
+        /// are none.
+        /// </summary>
+        public static string BuildPatientImmunizationAnswerHtml(Person person, RelSurveyPatient rsp, RelSurveySurveySection rss, ViewQuestionnaireDetail vqd, ObjectContext objectContext, IEntityObjectList<SurveyResponseImmunizationHistory> listImmunization)
+        {
+            StringBuilder html2print = new StringBuilder();
+            HtmlWriter html = new HtmlWriter();
+
+            var qualifier = new DynamicQualifier();
+            qualifier.AppendCondition("SurveyResponseUid", vqd.SurveyResponseUid);
+            var surveyResponseImmunizationHistories = new SurveyResponseImmunizationHistoryFactory(objectContext).Find(qualifier.Qualifer);
+
+            qualifier = new DynamicQualifier();
+            qualifier.AppendCondition("PatientUid", rsp.PatientUid);
+            var immunizationHistories = new ImmunizationHistoryFactory(objectContext).Find(qualifier.Qualifer);
+
+            int alreadyListed = listImmunization.Count;
+            GetImmunizationUpdate(surveyResponseImmunizationHistories, immunizationHistories, rsp.PatientUid, listImmunization);
+
+            html2print.Append("<tr><th colspan=\"2\" align=\"center\" style=\"color:blue\">Section: " + html.HTMLEncode(rss.SurveySection.Name) + "</th></tr>");
+            html2print.Append("<tr valign=\"top\">");
+            html2print.Append("<td colspan=\"2\">" + html.HTMLEncode("Please enter the vaccines you have had.") + "</td>");
+            html2print.Append("</tr>");
+            if (listImmunization.Count > alreadyListed)
+            {
+                html2print.Append("<tr>");
+                html2print.Append("<th width=\"50%\">Vaccine</th>");
+                html2print.Append("<th width=\"50%\">Date Given</th>");
+                html2print.Append("</tr>");
+                for (int i = alreadyListed; i < listImmunization.Count; i++)
+                {
+                    SurveyResponseImmunizationHistory answer = listImmunization[i];
+                    cyviRix.Prm.BusinessObject.NonEntityObjects.PatientHistory.TimespanControlProperties tscp = GetTimespanControlProperties(answer.AdminDateTimeFrameUid, answer.AdminTimeFrameFuzzyDate, answer.AdminDateTimeFrameValue, objectContext, person.Birthdate);
+                    string adminDateString = string.IsNullOrEmpty(tscp.EditText) ? "No Timeframe Entered" : tscp.EditText;
+                    html2print.Append("<tr><td>" + html.HTMLEncode(answer.VaccineName) + "</td><td>" + html.HTMLEncode(adminDateString) + "</td></tr>");
+                }
+            }
+            else
+            {
+                html2print.Append("<br />");
+                html2print.Append("<h3 style =\"text-align:center\">All questionnaire items contained in this section have already been imported into Immunization History.</h3>");
+                html2print.Append("<h3 style=\"text-align:center\">No updates have been made.</h3>");
+                html2print.Append("<br />");
+            }
+            return html2print.ToString();
+        }
+
     }
 }

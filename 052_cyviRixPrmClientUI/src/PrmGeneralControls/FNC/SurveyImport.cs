@@ -396,6 +396,41 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC {
 
 
 		/// <summary>
+		/// Imports the medications the patient named in the survey's medication history into the
+		/// patient's medication list, from the visit date; a drug already on the list is skipped.
+		/// The history tab, when there is one, reloads its medications after.
+		/// </summary>
+		private static void ImportSurveyMedication(Guid relSurveyPatientUid, Guid patientUid, DateTime vDate, Neo.Core.ObjectContext objectContext, ControlHistoryTab controlHistoryTab, DateTime visitDate)
+		{
+			DynamicQualifier dynamicQualifier = new DynamicQualifier();
+			dynamicQualifier.AppendCondition("PatientUid", patientUid);
+			dynamicQualifier.AppendCondition("RelSurveyPatientUid", relSurveyPatientUid);
+			dynamicQualifier.AppendCondition("SelectedAnswer", true);
+			dynamicQualifier.AppendCondition("HistoryGroupUid", SystemGuid.HistoryGroupMedicationHistory);
+			IEntityObjectList<ViewQuestionnaireDetail> medicationResponses = new ViewQuestionnaireDetailFactory(objectContext).Find(dynamicQualifier.Qualifer);
+
+			bool imported = false;
+			RelPatientMedicationFactory relPatientMedicationFactory = new RelPatientMedicationFactory(objectContext);
+			foreach (ViewQuestionnaireDetail vqd in medicationResponses)
+			{
+				if (string.IsNullOrEmpty(vqd.DrugName) || relPatientMedicationFactory.Find("PatientUid = {0} AND MedicationSIG.DrugName = {1}", patientUid, vqd.DrugName).Count > 0)
+					continue;
+
+				MedicationSIG medicationSig = new MedicationSIGFactory(objectContext).CreateObject();
+				medicationSig.DrugName = vqd.DrugName;
+				medicationSig.Name = vqd.DrugName;
+				RelPatientMedication relPatientMedication = relPatientMedicationFactory.CreateObject();
+				relPatientMedication.PatientUid = patientUid;
+				relPatientMedication.MedicationSIG = medicationSig;
+				relPatientMedication.ActiveDate = vDate;
+				imported = true;
+			}
+
+			if (imported && controlHistoryTab != null)
+				controlHistoryTab.LoadData();
+		}
+
+		/// <summary>
 		/// Imports the patient problems from surveys
 		/// </summary>
 		/// <param name="relSurveyPatientUid"></param>

@@ -40,7 +40,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
         /// <summary>
         /// A note on the visit for the patient and provider of visitNoteBase, in its context.
         /// </summary>
-        public VisitNote(VisitNoteBase visitNoteBase, Visit visit)
+        public VisitNote(IVisitNoteBase visitNoteBase, Visit visit)
             : base(visitNoteBase.PatientUid, visitNoteBase.ProviderKdbUid, visitNoteBase.ObjectContext)
         {
             this.visit = visit;
@@ -72,6 +72,16 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
             if (visit.ProviderUid != Guid.Empty)
                 SetProviderKdb(visit.ProviderUid);
             return Task.FromResult(LockVisit(owner));
+        }
+
+        /// <summary>
+        /// The 5-argument Init for callers that also pass the composer's two load options
+        /// (FormAssessmentForFND passes true, true); this note loads and locks the visit the same
+        /// way whatever they say.
+        /// </summary>
+        public Task<bool> Init(IWin32Window owner, Guid patientUid, Guid visitUid, Guid appointmentUid, Guid clinicalNoteTypeUid, bool option1, bool option2)
+        {
+            return Init(owner, patientUid, visitUid, appointmentUid, clinicalNoteTypeUid);
         }
 
         /// <summary>

@@ -16,7 +16,6 @@ using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Edit;
 using cyviRix.Prm.Client.UtilityLibrary;
 
-using Utilities;
 using System.Linq;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find

@@ -21,6 +21,17 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
 {
     public class ControlFindDatabase : ControlFindBase
     {
+        /// <summary>
+        /// Column positions of the database list: the section (guid) column, the id and the
+        /// connection's server name.
+        /// </summary>
+        private enum DatabaseColumns
+        {
+            Section,
+            ExternalId,
+            ServerName
+        }
+
         private PrmLabel _labelID;
         private PrmTextBox _textExternalID;
         private System.ComponentModel.IContainer components = null;

@@ -2,6 +2,7 @@ using System.Windows.Forms;
 using AppService.Core.Models.Security;
 using AppService.Core.Security;
 using cyviRix.Framework.Context;
+using cyviRix.FrameworkBO.Util;
 using cyviRix.FrameworkBO.Util.Surescripts.Epa;
 using cyviRix.Prm.BusinessObject.Interfaces;
 using cyviRix.Prm.Client.Data;
@@ -11,6 +12,8 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc
 {
     public class PrmEpaCommonService : EpaCommonServiceBase, IPrmEpaCommonService
     {
+        readonly CorepointClientUtil CorepointClientUtil = new CorepointClientUtil();
+
         /// <summary>
         /// owner and suppressMessage reach every permission check the base makes. Only IsAllowed is
         /// returned from the result. CurrentUser must implement ICurrentUserBase or the cast throws

@@ -249,5 +249,19 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
             
         }
 
+        /// <summary>
+        /// The anchor question of a history group: its answer starts a history entry. That is the
+        /// group's required question; menstrual history anchors on the last-period question.
+        /// </summary>
+        private static Guid HistoryGroupAnchorQuestionUid(Guid historyGroupUid)
+        {
+            if (historyGroupUid == SystemGuid.HistoryGroupMenstrualHistory)
+                return SystemGuid.PatientHistory_AnchorQuestion_Menstrual;
+            using (ObjectContext objectContext = PrmApplication.ApplicationContext.CreateDefaultObjectContext())
+            {
+                ListHistoryGroup historyGroup = new ListHistoryGroupFactory(objectContext).FindObject(historyGroupUid);
+                return historyGroup == null ? Guid.Empty : historyGroup.RequiredQuestionUid;
+            }
+        }
     }
 }

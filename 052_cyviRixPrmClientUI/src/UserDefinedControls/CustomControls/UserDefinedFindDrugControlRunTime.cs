@@ -69,7 +69,7 @@ namespace cyviRix.Prm.Client.UI.UserDefinedControls.CustomControls
         {
             // Only the drug name is kept as the answer. Other details of the selected drug item
             // are not stored.
-            this.Answer = e.DrugItem.Name;
+            this.Answer = e.DrugItem.Description;
             // The SelectedDrugChangeEventArgs are forwarded unchanged, so subscribers can cast
             // back to reach the drug item.
             OnChanged(e); 

@@ -165,6 +165,8 @@ namespace FrameworkBO.Util.DirectMail
             public Guid ProviderUid { get; set; }
             public Guid TaskMessagePersonUid { get; set; }
             public Guid CreatedTaskMessageUid { get; set; }
+            public Guid SendingProviderUid { get; set; }
+            public Guid SendingServiceSiteUid { get; set; }
         }
 
         public class TransmissionData

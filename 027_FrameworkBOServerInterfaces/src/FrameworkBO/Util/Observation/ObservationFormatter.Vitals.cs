@@ -34,6 +34,19 @@ namespace FrameworkBO.Util.Observation
             }
         }
 
+        /// <summary>
+        /// The value as the entry mode reads it (a pair as "120/80", with " mmHg" when withUnits), followed
+        /// by the names of its picked modifiers when withModifiers is set.
+        /// </summary>
+        public static string FormatValue(ObservationValue value, bool metricEntryMode, bool withUnits, bool withModifiers)
+        {
+            if (value == null)
+                return string.Empty;
+            if (value.MetricValue2Null != null)
+                return GetBloodPressure(withUnits, withModifiers, value);
+            return WithModifiers(FormatValue(value, metricEntryMode), withModifiers, value);
+        }
+
         public static string RemoveTrailingZeros(string value)
         {
             return MetricConversions.RemoveTrailingZeros(value);

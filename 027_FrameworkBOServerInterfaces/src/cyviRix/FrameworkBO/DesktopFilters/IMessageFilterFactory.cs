@@ -2,5 +2,6 @@ namespace cyviRix.FrameworkBO.DesktopFilters
 {
     public interface IMessageFilterFactory
     {
+        cyviRix.FrameworkBO.Util.MessageFilter Create();
     }
 }

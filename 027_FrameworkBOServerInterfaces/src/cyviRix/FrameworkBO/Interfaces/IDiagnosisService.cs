@@ -8,5 +8,6 @@ namespace cyviRix.FrameworkBO.Interfaces
     {
         DxDto ConvertToDto(VisitDiagnosis egVD);
         IEnumerable<DxDto> GetLifeLongDiagnoses(Patient patient, NeoDate visitDate);
+        bool IsDiagnosisTerminated(Neo.Core.ObjectContext objectContext, IDiagnosis dx);
     }
 }

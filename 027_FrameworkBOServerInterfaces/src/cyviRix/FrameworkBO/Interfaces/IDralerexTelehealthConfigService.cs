@@ -6,5 +6,7 @@ namespace cyviRix.FrameworkBO.Interfaces
     {
         string GetTelehealthApiKey(ObjectContext oc);
         bool IsTelehealthLicensed(ObjectContext objectContext);
+        /// <summary>Whether a telehealth seat is free for the provider (or the provider already holds one).</summary>
+        bool IsLicenseAvailable(ObjectContext objectContext, System.Guid providerUid);
     }
 }

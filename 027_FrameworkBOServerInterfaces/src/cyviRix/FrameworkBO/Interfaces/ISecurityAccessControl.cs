@@ -9,6 +9,8 @@ namespace cyviRix.FrameworkBO.Interfaces
     {
         SecurityMask GetARBatchSecurityMask(Guid ownerUid, Guid currentUserGuid);
         SecurityMask GetFindTablePermission(string findTableName);
+        SecurityMask GetMessagePermission(ViewMessageFilter filter);
+        SecurityMask GetMessagePermission(cyviRix.Prm.BusinessObject.Message message);
         SecurityMask GetPermission(Guid chartAccessControlsSecurityUid);
         SecurityMask GetPermission(string securityId);
         SecurityMask GetPermission(Guid objectUid, Guid securityUid);

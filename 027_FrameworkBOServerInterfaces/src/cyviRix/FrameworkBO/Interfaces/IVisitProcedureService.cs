@@ -14,6 +14,10 @@ namespace cyviRix.FrameworkBO.Interfaces
     public interface IVisitProcedureService
     {
         ProcedureDto ConvertToDto(ListProcedure procedure);
+        /// <summary>Adds a copy of a visit procedure (as the clone request describes it) to the visit.</summary>
+        Task<CommandResult<CreatedVisitProcedure>> CloneVisitProcedure(ObjectContext context, CurrentUserDto user, Visit visit, VisitProcedureCloneRequestDto request);
+        /// <summary>Whether the procedure may be added to the visit; the errors say why not.</summary>
+        ValidationResults IsCreateAllowed(Visit visit, VisitProcedureCreateValidationRequestDto request);
         Task<CommandResult<CreatedVisitProcedure>> CreateVisitProcedure(ObjectContext context, CurrentUserDto _user, CurrentUserSettingsDto _currentUserSettings, Visit _visit, VisitProcedureCreateRequestDto request);
         /// <summary>Item1 tells whether the procedure was deleted; Item2 holds the reason when it was not.</summary>
         Tuple<bool, string> DeleteVisitProcedure(ObjectContext context, CurrentUserDto user, Visit visit, VisitProcedure visitProcedure, VisitProcedureDeleteRequestDto request);

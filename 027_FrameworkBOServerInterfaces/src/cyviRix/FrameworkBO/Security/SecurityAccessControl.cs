@@ -50,6 +50,26 @@ namespace cyviRix.FrameworkBO
             return overrideUid == Guid.Empty ? Mask(security) : ObjectMask(security, overrideUid);
         }
 
+        /// <summary>
+        /// The user's permission on a message (Complete: may complete it): the security of the message's type
+        /// when the type has one, else the grant on that type within the message center security.
+        /// </summary>
+        public SecurityMask GetMessagePermission(ViewMessageFilter filter)
+        {
+            return MessageTypePermission(filter.MessageTypeUid);
+        }
+
+        public SecurityMask GetMessagePermission(cyviRix.Prm.BusinessObject.Message message)
+        {
+            return MessageTypePermission(message.MessageTypeUid);
+        }
+
+        private SecurityMask MessageTypePermission(Guid messageTypeUid)
+        {
+            XmlElement security = FindSecurity(messageTypeUid);
+            return security != null ? Mask(security) : ObjectMask(FindSecurity("messagecenter"), messageTypeUid);
+        }
+
         /// <summary>What the securities of the security group grant together.</summary>
         public SecurityMask GetSecurityGroupMask(Guid securityGroupUid)
         {

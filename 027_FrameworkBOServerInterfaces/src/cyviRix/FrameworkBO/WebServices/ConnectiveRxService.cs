@@ -1,4 +1,5 @@
 using System;
+using System.Threading.Tasks;
 using cyviRix.Prm.BusinessObject;
 using Neo.Core;
 
@@ -11,6 +12,21 @@ namespace cyviRix.FrameworkBO.WebServices
     /// </summary>
     public class ConnectiveRxService
     {
+        private readonly string baseUrl;
+
+        public ConnectiveRxService(string baseUrl, string corepointBaseUrl, string licenseKey, string partnerId, string environmentName)
+        {
+            this.baseUrl = baseUrl;
+        }
+
+        /// <summary>
+        /// The HTML of the vaccine forecast ConnectiveRx recommends for the patient at the visit.
+        /// </summary>
+        public static Task<string> GetVaccineRecommendations(ObjectContext objectContext, ListIntegrationPartner partner, Visit visit, Patient patient)
+        {
+            return Task.FromException<string>(new NotSupportedException("The ConnectiveRx service (vaccine recommendations for patient " + patient?.PersonUid + ") is not available in this installation."));
+        }
+
         /// <summary>
         /// Tells ConnectiveRx that the vaccines of the completed visit were administered.
         /// </summary>

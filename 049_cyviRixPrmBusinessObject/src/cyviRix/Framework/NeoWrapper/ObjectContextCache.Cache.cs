@@ -18,21 +18,6 @@ namespace cyviRix.Framework.NeoWrapper
         }
 
         /// <summary>
-        /// Reads the objects of the specification again from the data store, in place of the cached copies.
-        /// </summary>
-        public IEntityObjectList ReplaceObjects(IFetchSpecification fetchSpec)
-        {
-            RemoveTable(fetchSpec.EntityMap.TableName, false);
-            return GetObjects(fetchSpec);
-        }
-
-        public IEntityObjectList<T> ReplaceObjects<T>(IFetchSpecification fetchSpec)
-        {
-            RemoveTable((fetchSpec.EntityMap ?? EntityMapFactory.GetMap(typeof(T))).TableName, false);
-            return GetObjects<T>(fetchSpec);
-        }
-
-        /// <summary>
         /// Whether the object may be deleted: no object of its to-many relations refers to it.
         /// </summary>
         public bool VerifyDelete(IEntityObject entityObject)

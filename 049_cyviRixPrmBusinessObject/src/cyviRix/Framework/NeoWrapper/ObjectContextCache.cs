@@ -10,5 +10,8 @@ namespace cyviRix.Framework.NeoWrapper
         public ObjectContextCache(string connectionString) : base(connectionString)
         {
         }
+
+        /// <summary>Whether the cached entities are only read; a designer that edits them clears it.</summary>
+        public bool ReadOnly { get; set; }
     }
 }

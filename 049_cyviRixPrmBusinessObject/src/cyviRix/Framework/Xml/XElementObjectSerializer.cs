@@ -26,7 +26,7 @@ namespace cyviRix.Framework.Xml
         /// <summary>
         /// As ToXElement, without the xsi/xsd namespace declarations.
         /// </summary>
-        public static XElement ToXElementWithoutNamespaces<T>(T obj)
+        public static XElement ToXElementWithoutNamespaces<T>(this T obj)
         {
             var ns = new XmlSerializerNamespaces();
             ns.Add(string.Empty, string.Empty);

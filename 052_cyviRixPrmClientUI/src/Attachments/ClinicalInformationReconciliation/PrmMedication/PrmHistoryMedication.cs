@@ -199,9 +199,7 @@ namespace cyviRix.Prm.Client.UI.Attachments.ClinicalInformationReconciliation.Pr
             {
                 if (rpm.MedicationSIG != null)
                 {
-                    var drugCommonUtility = new DrugCommonUtility();
-
-                    returnString = drugCommonUtility.GetMedicationInstruction(rpm.MedicationSIG, 0, true);
+                    returnString = AppService.DomainLayer.Patients.MedicationHelper.GetMedicationInstruction(rpm.MedicationSIG, "", false, 0, true);
                     // An empty formatted instruction falls back to the stored full text; if that
                     // is DB null too, the text stays empty.
                     if (returnString.Length == 0)

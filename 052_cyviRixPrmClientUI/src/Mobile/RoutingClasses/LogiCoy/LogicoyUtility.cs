@@ -10,6 +10,7 @@ using cyviRix.Framework.Util;
 using cyviRix.FrameworkBO.Services.LogiCoy;
 using cyviRix.FrameworkBO.WebServices.RestClients.LogiCoy;
 using cyviRix.FrameworkBO.WebServices.RestClients.LogiCoy.DTO;
+using cyviRix.FrameworkBO.WebServices.RestClients.ApprissHealth;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.BusinessObject.Interfaces;
 using cyviRix.Prm.Client.Data;

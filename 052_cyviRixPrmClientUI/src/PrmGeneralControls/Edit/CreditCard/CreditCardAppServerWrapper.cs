@@ -54,7 +54,7 @@ namespace cyviRix.Prm.Client.UI
             AnnualConsentAggregateByAccountResponsibleParty aggregate = null;
             response?.AnnualConsentAggregatesByArp?.TryGetValue(accountResponsiblePartyUid, out aggregate);
             int count = aggregate?.ConsentList?.Count ?? 0;
-            return new AreConsentAnnualsOnFileResponseType { AreCreditCardsOnFile = count > 0, NumRecords = count };
+            return new AreConsentAnnualsOnFileResponseType { AreCreditCardsOnFile = count > 0, NumRecords = count, ConsentIds = aggregate?.ConsentList };
         }
 
         public GetNewSessionKeyResponseType GetNewSessionKey(Guid userUid)
@@ -181,6 +181,8 @@ namespace cyviRix.Prm.Client.UI
     {
         public bool AreCreditCardsOnFile { get; set; }
         public int NumRecords { get; set; }
+        /// <summary>The consents on file (their ids), for choosing the card; null when none.</summary>
+        public System.Collections.Generic.List<int> ConsentIds { get; set; }
     }
 
     public class GetNewSessionKeyResponseType

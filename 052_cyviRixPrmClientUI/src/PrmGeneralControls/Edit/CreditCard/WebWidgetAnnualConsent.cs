@@ -70,7 +70,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.CreditCard
         /// </summary>
         public void Show()
         {
-            ConsentResult _easyPayResult = CreditCardReader.EasypayAnnualConsent.ShowWidget(_parentControl, _accountResponsiblePartyUid, _creditCardNote);
+            ConsentResult _easyPayResult = Mobile.RoutingClasses.CreditCardReader.EasypayAnnualConsent.ShowWidget(_parentControl, _accountResponsiblePartyUid, _creditCardNote);
             if (_easyPayResult.IsCancel)
             {
                 ConsentID = 0;

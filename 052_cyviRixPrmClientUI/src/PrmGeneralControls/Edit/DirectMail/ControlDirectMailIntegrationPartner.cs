@@ -11,7 +11,6 @@ using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.DirectMail;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.DirectMail.Nitor;
-using cyviRix.Prm.Client.UI.PrmInterface;
 using Neo.Framework;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.DirectMail

@@ -23,7 +23,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.DirectMail
             }
             if (directMessageIntegrationPartner.IsNitor)
             {
-                return new Nitor.NitorDirectAddressEdit(viewSenderDirectAddress);
+                return new Edit.Nitor.NitorDirectAddressEdit(viewSenderDirectAddress);
             }
             return null;
         }
@@ -37,7 +37,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.DirectMail
             }
             if (directMessageIntegrationPartner.IsNitor)
             {
-                return new Nitor.NitorDirectAddressEdit(relProviderIntegrationPartner);
+                return new Edit.Nitor.NitorDirectAddressEdit(relProviderIntegrationPartner);
             }
             return null;
         }
@@ -64,7 +64,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.DirectMail
             }
             if (directMessageIntegrationPartner.IsNitor)
             {
-                return new Nitor.NitorDirectAddressEdit(relIntegrationPartnerDirectAddress);
+                return new Edit.Nitor.NitorDirectAddressEdit(relIntegrationPartnerDirectAddress);
             }
             return null;
         }

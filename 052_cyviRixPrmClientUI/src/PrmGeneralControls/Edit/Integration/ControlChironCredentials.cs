@@ -9,6 +9,7 @@ using System.Xml.Serialization;
 using Neo.Core;
 using Neo.Framework;
 
+using cyviRix.FrameworkBO.WebServices.RestClients.Telemedicine.Chiron;
 using cyviRix.FrameworkBO.WebServices.RestClients.Telemedicine.Chiron.DTO;
 
 using cyviRix.Prm.BusinessObject;

@@ -41,7 +41,6 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.AddIns
                     ResultMessage = "FncCompleteNoteValidator addin is not configured." };
             }
 
-            var addin = new cyviRix.FrameworkBO.AddIns.FncCompleteNoteValidator.CaseRequiredProcedureCodes.AddInCaseRequiredProcedureCodes();
 
             var result = RunCanCompletNoteRemotely(visit.Context, visit, patient, person, visitProcedures, visitDiagnoses, addInUid);
             return result;

@@ -1619,7 +1619,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.VaccineAdministration
         {
             this.visitNote = visitNote;
             patient = visitNote.Patient;
-            IFNCParent fncParent = this.FindParentControl<IFNCParent>();
+            IFNCParent fncParent = ControlUtility.FindParentControl<IFNCParent>(this);
             controlVaccineCard1.Init(visitNote, fncParent);
 
             PrmDataObject dataObject = new PrmDataObject(visitNote.Patient);

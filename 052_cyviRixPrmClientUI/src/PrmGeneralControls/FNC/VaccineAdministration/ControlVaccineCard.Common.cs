@@ -280,6 +280,16 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.VaccineAdministration
             return false;
         }
 
+        /// <summary>
+        /// True when the entry's vaccine procedure is on this card's visit and marked performed
+        /// (the vaccine was given on the visit).
+        /// </summary>
+        private bool ProcedureAdministeredOnVisit(ImmunizationHistory hist)
+        {
+            return visit != null && hist.VisitProcedureUid != Guid.Empty && hist.VisitProcedure != null
+                && hist.VisitProcedure.VisitUid == visit.VisitUid && hist.VisitProcedure.IsPerformed;
+        }
+
         public bool AllowEditsOnCompletedNote { set { allowEditsOnCompletedNote = value; } }
         /// <summary>
         /// Edits are always allowed when there is no visit or the visit is open. For a completed

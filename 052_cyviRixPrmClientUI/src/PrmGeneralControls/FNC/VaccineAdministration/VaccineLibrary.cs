@@ -131,6 +131,105 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.VaccineAdministration
             return forms;
         }
 
+        /// <summary>The care team (clinic center) of the user's settings; null when none is set.</summary>
+        public ListClinicCenter FindUserCareTeam(ObjectContext context, Guid userUid)
+        {
+            UserPRM user = new UserPRMFactory(context).FindObject(userUid);
+            if (user == null || user.UserSetting == null || user.UserSetting.ClinicCenterUid == Guid.Empty)
+                return null;
+            return user.UserSetting.ClinicCenter;
+        }
+
+        /// <summary>
+        /// A copy of the administration entry in the same context, so the entry can be shown in
+        /// several vaccine groups of the card; keepVisitProcedure keeps the copy on the same visit
+        /// procedure (editing its SOSP then updates every copy).
+        /// </summary>
+        public ImmunizationHistory CloneHistory(ImmunizationHistory hist, bool keepVisitProcedure)
+        {
+            if (hist == null)
+                return null;
+            ImmunizationHistory copy = (ImmunizationHistory)hist.Clone(objectContext);
+            if (!keepVisitProcedure)
+                copy.VisitProcedureUid = Guid.Empty;
+            return copy;
+        }
+
+        /// <summary>
+        /// The schedule of dose doseNum from the vaccine's Schedule XML, one element per dose as the
+        /// schedule editor rows hold it: &lt;Schedule&gt;&lt;Dose Num="1" UseAge="true" Value="2"
+        /// Duration="{time-frame unit uid}"/&gt;...&lt;/Schedule&gt;. useAge is true when the value is
+        /// the patient's age, false when it is the interval since the previous dose; unit is the
+        /// time-frame unit's Val (days, weeks, months, years). False when the dose has no schedule.
+        /// </summary>
+        public bool GetDoseSchedule(string schedule, int doseNum, ref bool useAge, ref int value, ref string unit)
+        {
+            if (string.IsNullOrEmpty(schedule))
+                return false;
+            System.Xml.XmlDocument document = new System.Xml.XmlDocument();
+            document.LoadXml(schedule);
+            System.Xml.XmlElement dose = document.SelectSingleNode("Schedule/Dose[@Num='" + doseNum + "']") as System.Xml.XmlElement;
+            if (dose == null)
+                return false;
+            ListMisc duration = new ListMiscFactory(objectContext).FindObject(new Guid(dose.GetAttribute("Duration")));
+            if (duration == null)
+                return false;
+            useAge = bool.Parse(dose.GetAttribute("UseAge"));
+            value = int.Parse(dose.GetAttribute("Value"));
+            unit = duration.Val;
+            return true;
+        }
+
+        /// <summary>
+        /// Puts a new entry on the card's vaccine of its vaccine type: when the card holds exactly
+        /// one vaccine of that type the entry gets it. With several (a combination) the entry keeps
+        /// no vaccine, and the card shows it in each of their groups (see CloneHistory).
+        /// </summary>
+        public void SplitCombo(ImmunizationHistory hist, IEntityObjectList<VaccineAdminItem> vaccinesOnCard)
+        {
+            if (hist == null || hist.VaccineUid != Guid.Empty || hist.TypeofVaccineUid == Guid.Empty)
+                return;
+            IEntityObjectList<ListVaccine> related = RelatedVaccines(hist.TypeofVaccineUid, vaccinesOnCard);
+            if (related.Count == 1)
+                hist.VaccineUid = related.Cast<ListVaccine>().First().VaccineUid;
+        }
+
+        /// <summary>
+        /// The vaccine type a vaccine procedure stands for: null when the procedure is linked to
+        /// none, the type itself when it is linked to one, else the one the user picks.
+        /// </summary>
+        public ListTypeofVaccine PickTypeofVaccineBasedOnProcedure(ListProcedure procedure, System.Windows.Forms.Form owner)
+        {
+            var types = new RelProcedureTypeofVaccineFactory(objectContext).Find("ProcedureUid = {0}", procedure.ProcedureUid)
+                .Cast<RelProcedureTypeofVaccine>()
+                .Select(r => new ListTypeofVaccineFactory(objectContext).FindObject(r.TypeofVaccineUid))
+                .Where(t => t != null).ToList();
+            if (types.Count <= 1)
+                return types.FirstOrDefault();
+
+            using (var form = new System.Windows.Forms.Form())
+            using (var list = new System.Windows.Forms.ListBox())
+            using (var ok = new System.Windows.Forms.Button())
+            {
+                form.Text = "Select Vaccine Type: " + procedure.Name;
+                form.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+                form.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+                form.MinimizeBox = form.MaximizeBox = false;
+                form.ClientSize = new System.Drawing.Size(320, 220);
+                list.Dock = System.Windows.Forms.DockStyle.Fill;
+                list.DisplayMember = "Name";
+                list.DataSource = types;
+                list.DoubleClick += (s, e) => form.DialogResult = System.Windows.Forms.DialogResult.OK;
+                ok.Text = "OK";
+                ok.Dock = System.Windows.Forms.DockStyle.Bottom;
+                ok.DialogResult = System.Windows.Forms.DialogResult.OK;
+                form.Controls.Add(list);
+                form.Controls.Add(ok);
+                form.AcceptButton = ok;
+                return form.ShowDialog(owner) == System.Windows.Forms.DialogResult.OK ? list.SelectedItem as ListTypeofVaccine : null;
+            }
+        }
+
         private static string AgeGroupQualifier(bool pediatric, bool adult, bool misc, string path)
         {
             string qualifier = path + "Inactive = 0";

@@ -58,6 +58,60 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find.IMO
 			return collector.Diagnoses;
 		}
 
+		/// <summary>
+		/// The diagnosis search page with the search filters of source (none when source is null),
+		/// single selection, after configure has adjusted the options; the diagnoses picked, empty
+		/// when cancelled.
+		/// </summary>
+		public static List<IDiagnosis> ShowMobileFindDiagnosis2(IWin32Window owner, MobileFindDiagnosis source, Func<MobileDiagnosisSearch.OptionsDto, MobileDiagnosisSearch.OptionsDto> configure)
+		{
+			var options = new MobileDiagnosisSearch.OptionsDto { MultiSelect = false };
+			if (source != null)
+			{
+				options.OnlyBillable = source.FilterToBillableCodes;
+				options.HideResults = source.HideResults;
+				options.DiagnosisRange = source.DiagnosisRange;
+				options.DiagnosisSearchDefinitionName = source.DiagnosisSearchDefinitionName;
+				options.LexicalCodes = source.LexicalCodes;
+				options.SearchDefinitionSpecifiedCodeUse = source.SearchDefinitionUseOfSpecifiedCode;
+			}
+			if (configure != null)
+				options = configure(options);
+			return ShowSearch(owner, options);
+		}
+
+		/// <summary>
+		/// When the visit diagnosis' ICD-10 code is terminated (DiagnosisCodeTerminated), lets the user
+		/// pick the code that replaces it, searched from the old code, and maps the pick onto the
+		/// visit diagnosis; a cancelled search leaves it as it is.
+		/// </summary>
+		public static void FindSubsequentDiagnosis(IWin32Window owner, VisitDiagnosis visitDiagnosis)
+		{
+			if (visitDiagnosis == null || string.IsNullOrEmpty(visitDiagnosis.Code10))
+				return;
+			var terminated = new Neo.Core.FetchSpecification(typeof(DiagnosisCodeTerminated));
+			terminated.Qualifier = Neo.Core.Qualifier.Format("Code = {0}", visitDiagnosis.Code10);
+			terminated.FetchLimit = 1;
+			if (visitDiagnosis.Context.GetObject<DiagnosisCodeTerminated>(terminated) == null)
+				return;
+
+			List<IDiagnosis> selections = ShowSearch(owner, new MobileDiagnosisSearch.OptionsDto { Query = visitDiagnosis.Code10, OnlyBillable = true, MultiSelect = false });
+			if (selections.Count > 0)
+				visitDiagnosis.MapTo(selections[0]);
+		}
+
+		private static List<IDiagnosis> ShowSearch(IWin32Window owner, MobileDiagnosisSearch.OptionsDto options)
+		{
+			var collector = new DiagnosesCollector();
+			using (var search = new MobileDiagnosisSearch())
+			{
+				search.Init(null, new object[] { options });
+				if (search.StartDialog(owner, null, null, EmbeddedBrowserEngine.CefSharp) == DialogResult.OK)
+					search.Save(collector);
+			}
+			return collector.Diagnoses;
+		}
+
 		private class DiagnosesCollector : IMobileDiagnosesHandler
 		{
 			public List<IDiagnosis> Diagnoses { get; } = new List<IDiagnosis>();

@@ -256,6 +256,21 @@ namespace cyviRix.FrameworkBO.Services.NCPDP
             }
         }
 
+        /// <summary>
+        /// Takes the ready mark back from medications not yet prescribed, and the queue or failed-validation
+        /// status MarkReadyToPrescribe gave them.
+        /// </summary>
+        public void CancelMarkReadyToPrescribe(IEnumerable<RelVisitMedication> relVisitMedications)
+        {
+            foreach (var rvm in relVisitMedications.Where(IsOpen))
+            {
+                rvm.ReadyToPrescribe = false;
+                if (rvm.eRxStatusUid == SystemGuid.eRxQueueForRxRefillAcceptUid || rvm.eRxStatusUid == SystemGuid.eRxQueueForTransmissionStatusUid
+                    || rvm.eRxStatusUid == SystemGuid.eRxFailedValidationStatusUid)
+                    rvm.eRxStatusUid = Guid.Empty;
+            }
+        }
+
         private static bool IsElectronic(RelVisitMedication rvm)
         {
             if (rvm.FulfillmentMethod == RelVisitMedicationBase.FulfillmentMethods.ePrescribe)
@@ -345,6 +360,26 @@ namespace cyviRix.FrameworkBO.Services.NCPDP
         #endregion
 
         #region Submit
+
+        public void SubmitERx(Visit visit, Guid userId, int faxSequentialNumber, List<RelVisitMedication> submitted, List<RelVisitMedication> rvmResubmitList, bool interactive)
+        {
+            SubmitERx(visit, userId, submitted, rvmResubmitList, interactive);
+        }
+
+        /// <summary>
+        /// A warning when the request's message already names a patient and another one is picked: the
+        /// pharmacy's request was matched to that patient.
+        /// </summary>
+        public (string warning, string warningDetail, string errorMsg) PatientChangeWarning(Message message, Guid selectedPatientId)
+        {
+            if (message == null || message.PersonUid == Guid.Empty || message.PersonUid == selectedPatientId)
+                return (null, null, null);
+            Person current = new PersonFactory(message.Context).FindObject(message.PersonUid);
+            Person selected = new PersonFactory(message.Context).FindObject(selectedPatientId);
+            return ("The selected patient is not the patient this request was matched to.",
+                "Matched: " + (current == null ? message.PersonUid.ToString() : current.FullName) + "   Selected: " + (selected == null ? selectedPatientId.ToString() : selected.FullName),
+                string.Empty);
+        }
 
         public void SubmitERx(Visit visit, Guid userId, List<RelVisitMedication> rvmResubmitList = null)
         {

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using cyviRix.Framework.Context;
 using cyviRix.Framework.Interfaces;
@@ -69,6 +70,38 @@ namespace cyviRix.Framework.Audit
         public static void WriteAuditWithChangesAndTable(string description, string type, Guid patientUid, string changes, string tableName, Guid userUid)
         {
             WriteAudit(ObjectContextFactory.GetDatabase(ClientRuntimeContext.CurrentRuntimeContext), Environment.MachineName, description, type, patientUid, changes, userUid, tableName, Guid.Empty);
+        }
+
+        /// <summary>
+        /// The audit event configurations that send an alert message, by name, with the users and user
+        /// groups the alert is routed to; read from the database once and kept until reset.
+        /// </summary>
+        private static Dictionary<string, List<AuditEventMessageRoutingGroup>> auditMessageRouting;
+
+        public static Dictionary<string, List<AuditEventMessageRoutingGroup>> GetAuditMessageRouting(ObjectContext objectContext)
+        {
+            var routing = auditMessageRouting;
+            if (routing == null)
+            {
+                routing = new ListAuditEventConfigurationFactory(objectContext).Find("Inactive = {0} AND SendAlertMessage = {1}", false, true)
+                    .GroupBy(c => c.Name ?? string.Empty)
+                    .ToDictionary(g => g.Key, g => g.SelectMany(c => c.AuditEventMessageRoutingGroupAuditEventConfiguration).ToList());
+                auditMessageRouting = routing;
+            }
+            return routing;
+        }
+
+        /// <summary>Drops the kept alert routing so it is read again (after the configurations changed).</summary>
+        public static void ResetAuditMessageRouting()
+        {
+            auditMessageRouting = null;
+        }
+
+        /// <summary>The server's side of ResetAuditMessageRouting, which the client calls by name.</summary>
+        public object ResetAuditMessageRouting_Instance()
+        {
+            ResetAuditMessageRouting();
+            return null;
         }
     }
 }

@@ -154,10 +154,6 @@ namespace AppService.Core.Models.IntegrationPartners
         public string typeCode { get; set; }
     }
 
-    public partial class PatientCollectionStatusByAccount
-    {
-    }
-
     public partial class PatientLinkChange
     {
         public string assuranceLevel { get; set; }

@@ -84,14 +84,20 @@ namespace AppService.Core.Models.PatientPortal
 
     public partial class IcPatientPortalMessageDetail
     {
-        public string Direction { get; set; }
+        public enum MessageDirectionType
+        {
+            In,
+            Out
+        }
+
+        public MessageDirectionType Direction { get; set; }
         public Guid PersonUid { get; set; }
     }
 
     public partial class IcPatientPortalMessageDto
     {
         public IcPatientPortalMessageFrom From { get; set; }
-        public string MessageBody { get; set; }
+        public IcPatientPortalMessageBody MessageBody { get; set; } = new IcPatientPortalMessageBody();
         public IcPatientPortalMessageDetail MessageDetail { get; set; }
         public IcPatientPortalMessageHeader MessageHeader { get; set; }
         public IcPatientPortalMessageSubType MessageSubType { get; set; }
@@ -101,6 +107,24 @@ namespace AppService.Core.Models.PatientPortal
         public string SentTime { get; set; }
         public IcPatientPortalMessageTo To { get; set; }
         public List<IcPatientPortalMessageTo> ToList { get; set; }
+    }
+
+    public partial class IcPatientPortalMessageBody
+    {
+        public string Text { get; set; }
+    }
+
+    /// <summary>The portal message as the XML the patient portal stores (XmlSerializer).</summary>
+    public static class IcPatientPortalMessageDtoHelper
+    {
+        public static string ToXml(IcPatientPortalMessageDto dto)
+        {
+            using (var writer = new System.IO.StringWriter())
+            {
+                new System.Xml.Serialization.XmlSerializer(typeof(IcPatientPortalMessageDto)).Serialize(writer, dto);
+                return writer.ToString();
+            }
+        }
     }
 
     public partial class IcPatientPortalMessageFrom

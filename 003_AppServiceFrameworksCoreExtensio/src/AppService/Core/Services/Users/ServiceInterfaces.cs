@@ -32,6 +32,10 @@ namespace AppService.Core.Services.Users
     public interface IAMBIConfigService
     {
         bool IsProviderLicensed(global::Neo.Core.ObjectContext objectContext, Guid providerId);
+        /// <summary>Whether the practice holds an AMBI licence.</summary>
+        bool IsLicensed(global::Neo.Core.ObjectContext objectContext);
+        /// <summary>Whether an AMBI seat is free for the provider (or the provider already holds one).</summary>
+        bool IsLicenseAvailable(global::Neo.Core.ObjectContext objectContext, Guid providerId);
     }
 
     public interface IActivitySinceLastVisitService
@@ -333,6 +337,8 @@ namespace AppService.Core.Services.Users
         CommandResult<UIConfigurationDto> GetConfig(global::Neo.Core.ObjectContext objectContext, Guid configId, Guid userId);
         CommandResult<UIConfigurationDto> Save(global::Neo.Core.ObjectContext objectContext, UIConfigurationDto uiConfig);
         CommandResult<UIConfigurationDto> SaveAs(global::Neo.Core.ObjectContext objectContext, UIConfigurationDto uiConfig);
+        /// <summary>The configurations of the data type (a ListUIConfigurationBase.DataTypeIds name).</summary>
+        IList<UIConfigurationDto> GetUIConfigurationList(global::Neo.Core.ObjectContext objectContext, string dataType);
     }
 
     public interface IUIFilterService

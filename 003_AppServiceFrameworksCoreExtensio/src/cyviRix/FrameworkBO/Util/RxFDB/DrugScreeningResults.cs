@@ -8,6 +8,8 @@ namespace cyviRix.FrameworkBO.Util.RxFDB
         public ActXWarning ActXScreening { get; set; }
         public AllergyWarning Allergies { get; set; }
         public string DisclaimerText { get; set; }
+        /// <summary>The options the screening ran with (its Xml is the criteria string).</summary>
+        public cyviRix.Prm.BusinessObject.NonEntityObjects.DrugScreening.DrugScreeningCriteria DrugScreeningCriteria { get; set; }
         public DuplicateIngredientWarning DuplicateIngredients { get; set; }
         public DuplicateTherapyWarning DuplicateTherapy { get; set; }
         public string Error { get; set; }

@@ -1,8 +1,9 @@
 namespace FrameworkBO.Util.DataFormatters.ContentSourceFormatters
 {
-    public enum ContentSourceFormatterBase
+    /// <summary>Names of the attributes every content-source field setting may carry.</summary>
+    public abstract class ContentSourceFormatterBase
     {
-        AdditionalAttributes,
-        DynamicId
+        public const string AdditionalAttributes = "AdditionalAttributes";
+        public const string DynamicId = "DynamicId";
     }
 }

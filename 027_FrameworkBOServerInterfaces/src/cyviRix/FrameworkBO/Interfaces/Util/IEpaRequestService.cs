@@ -16,9 +16,9 @@ namespace cyviRix.FrameworkBO.Interfaces.Util
         CommandResult<EpaResultDto> SendEpaRequest(RelVisitMedication relVisitMedication, EpaInitiation epaInitiation);
 
         CommandResult<EpaResultDto> SendSpoAndEpaRequest(ObjectContext objectContext, RelVisitMedication relVisitMedication,
-            Func<RelVisitMedication, ObjectContext, (bool isValid, EpaInitiation epi, EpaInitiation.EPAInitiationMessage epam)> createEpi, string server);
+            Func<RelVisitMedication, ObjectContext, (bool isValid, EpaInitiation epi, EpaInitiation.EPAInitiationMessage epam)> createEpi, cyviRix.Framework.Context.PRMServerContext server);
 
         bool SpoAndValidate(ObjectContext objectContext, RelVisitMedication relVisitMedication,
-            Func<RelVisitMedication, ObjectContext, (bool isValid, EpaInitiation epi, EpaInitiation.EPAInitiationMessage epam)> createEpi, string server);
+            Func<RelVisitMedication, ObjectContext, (bool isValid, EpaInitiation epi, EpaInitiation.EPAInitiationMessage epam)> createEpi, cyviRix.Framework.Context.PRMServerContext server);
     }
 }

@@ -34,6 +34,19 @@ namespace cyviRix.FrameworkBO.Services.DrFirst
             return rvmList?.Select(rvm => rvm.eRxRequest.PatientRxNotificationPhoneNumber).FirstOrDefault(phone => !string.IsNullOrEmpty(phone));
         }
 
+        /// <summary>
+        /// The number last saved for a notification on one of the patient's prescriptions - those the provider
+        /// wrote first; null when none is.
+        /// </summary>
+        public string GetDefaultSMSPhoneNumber(PRMServerContext prmServerContext, Patient patient, Guid providerUid)
+        {
+            var prescriptions = new RelVisitMedicationFactory(patient.Context).Find("Visit.PatientUid = {0}", patient.PersonUid).Cast<RelVisitMedication>()
+                .Where(rvm => rvm.eRxRequest != null && !string.IsNullOrEmpty(rvm.eRxRequest.PatientRxNotificationPhoneNumber))
+                .OrderByDescending(rvm => rvm.Visit != null && rvm.Visit.ProviderUid == providerUid)
+                .ThenByDescending(rvm => rvm.LastModifiedDate);
+            return prescriptions.Select(rvm => rvm.eRxRequest.PatientRxNotificationPhoneNumber).FirstOrDefault();
+        }
+
         public XDocument GeneratePatientRxNotificationRequest(RelVisitMedication rvm)
         {
             return new XDocument(new XElement("PatientRxNotification",

@@ -40,6 +40,8 @@ namespace cyviRix.FrameworkBO.Services.NCPDP
         List<RelVisitMedication> MarkReadyToPrescribe(Visit visit, bool interactive = false);
         int ReadyToPrescribeCount(Visit visit);
         void MarkReadyToPrescribe(IEnumerable<RelVisitMedication> relVisitMedications);
+        /// <summary>Undoes MarkReadyToPrescribe of the medications it returned (the user cancelled).</summary>
+        void CancelMarkReadyToPrescribe(IEnumerable<RelVisitMedication> relVisitMedications);
         MessageChangeRxData GetMessageChangeRxData(Message message);
         MessageRxRefillData GetMessageRxRefillData(Message message);
         bool NotesFreeExclusion(ObjectContext context, string notesFreeString);
@@ -53,6 +55,10 @@ namespace cyviRix.FrameworkBO.Services.NCPDP
         Guid StringToGuid(string requestId);
         void SubmitERx(Visit visit, Guid userId, List<RelVisitMedication> rvmResubmitList = null);
         void SubmitERx(Visit visit, Guid userId, List<RelVisitMedication> submitted, List<RelVisitMedication> rvmResubmitList, bool interactive);
+        /// <summary>As the other; faxSequentialNumber numbers faxed prescriptions, which this electronic submission does not send.</summary>
+        void SubmitERx(Visit visit, Guid userId, int faxSequentialNumber, List<RelVisitMedication> submitted, List<RelVisitMedication> rvmResubmitList, bool interactive);
+        /// <summary>The warning (and its detail and any error) to show when another patient is picked for a refill or change request than the message's.</summary>
+        (string warning, string warningDetail, string errorMsg) PatientChangeWarning(Message message, Guid selectedPatientId);
         RelVisitMedication TransmissionErrorRelVisitMedication(TransmissionOutbound ob, MessageElectronicTransmissionErrorData _messageRx);
         void TransmissionErrorRetry(TransmissionOutbound ob, MessageElectronicTransmissionErrorData _messageRx);
         bool ValidateCancelRx(RelPatientMedication rpm, Guid pharmacyId, Guid providerId, Guid supervisingProviderId, Guid loggedInUserId, Guid serviceSiteId, out List<string> errors);

@@ -23,6 +23,12 @@ namespace cyviRix.FrameworkBO.Util.DocumentLinking
             this.documentLinkingFolderTypeUid = documentLinkingFolderTypeUid;
         }
 
+        /// <summary>Imports into the database of the client's server.</summary>
+        public ImportDocumentsForLinking(cyviRix.Framework.Context.IClientRuntimeContext runtimeContext, string directoryName, Guid documentLinkingFolderTypeUid)
+            : this(runtimeContext.Server.PrmDatabase, directoryName, documentLinkingFolderTypeUid)
+        {
+        }
+
         public event EventHandler<EventUpdateProgressArgs> UpdateProgress;
 
         /// <summary>Set to stop the import before the next file.</summary>

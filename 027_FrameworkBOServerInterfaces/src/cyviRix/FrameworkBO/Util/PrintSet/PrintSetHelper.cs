@@ -17,5 +17,13 @@ namespace cyviRix.FrameworkBO.Util.PrintSet
         {
             return new ReportPrintSettings();
         }
+
+        /// <summary>The printer the print set sends education forms to; null when it has none.</summary>
+        public string GetEduFormsPrinterName(ObjectContext objectContext, Guid printSetUid)
+        {
+            ListPrintSet printSet = new ListPrintSetFactory(objectContext).FindObject(printSetUid);
+            PrintSetDetail detail = printSet == null ? null : printSet.GetFirstEduFormsPrintSetDetail();
+            return detail == null || string.IsNullOrEmpty(detail.PrinterName) ? null : detail.PrinterName;
+        }
     }
 }

@@ -13,8 +13,17 @@ namespace cyviRix.FrameworkBO.Util.Voice
     /// </summary>
     public partial class ImportTranscribedFile
     {
+        /// <summary>Content type of the attachment that holds a note's in-note (by section) dictation.</summary>
+        public const string AttachmentContentType = "innotedictation";
+
         public bool DeleteFileAfterProcessing { get; set; }
         public string ResultMsg { get; private set; }
+
+        /// <summary>The voice attachment of the last imported file when it was an in-note dictation, else empty.</summary>
+        public Guid LastInNoteVoiceAttachmentUid { get; private set; }
+
+        /// <summary>The transcribed text of the last imported in-note dictation, to merge into the note.</summary>
+        public InNoteTextSection InNoteSection { get; private set; }
 
         public static bool IsStringEmpty(string text)
         {
@@ -27,6 +36,8 @@ namespace cyviRix.FrameworkBO.Util.Voice
         /// </summary>
         public bool ImportFile(string fileName, ObjectContext context)
         {
+            LastInNoteVoiceAttachmentUid = Guid.Empty;
+            InNoteSection = null;
             string name = Path.GetFileNameWithoutExtension(fileName);
             VoiceAttachment voiceAttachment = new VoiceAttachmentFactory(context).Find("DateSent != null and DateMerged = null")
                 .FirstOrDefault(v => !IsStringEmpty(v.Attachment?.FileName)
@@ -59,6 +70,11 @@ namespace cyviRix.FrameworkBO.Util.Voice
             transcription.AttachmentData = content;
             voiceAttachment.DateReceived = DateTime.Now;
             context.SaveChanges(true);
+            if (string.Equals(dictation.AttachmentContentType, AttachmentContentType, StringComparison.OrdinalIgnoreCase))
+            {
+                LastInNoteVoiceAttachmentUid = voiceAttachment.AttachmentUid;
+                InNoteSection = new InNoteTextSection { RawFileText = System.Text.Encoding.Default.GetString(content) };
+            }
 
             if (DeleteFileAfterProcessing)
                 File.Delete(fileName);

@@ -42,6 +42,12 @@ namespace cyviRix.FrameworkBO.Util.Voice
             }
         }
 
+        /// <summary>The names of the sections that hold a recording, in the order they were dictated.</summary>
+        public IEnumerable<string> SegmentNames
+        {
+            get { return Read().Keys; }
+        }
+
         private Dictionary<string, byte[]> Read()
         {
             var segments = new Dictionary<string, byte[]>();

@@ -48,7 +48,7 @@ namespace cyviRix.Prm.Client.UI.Mobile.BridgeEventListeners.OpenBridgeEvents.Ope
 
                         if (result == DialogResult.OK)
                         {
-                            context.SaveChanges(true, AuditLogging.PatientCase_Modify);
+                            context.SaveChanges(true, (int)global::AppService.Core.Models.Lists.Enums_Lists.AuditAction.DataChange);
                         }
                     }
                 }

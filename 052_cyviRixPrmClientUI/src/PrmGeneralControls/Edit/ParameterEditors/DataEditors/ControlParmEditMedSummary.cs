@@ -37,13 +37,13 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.ParameterEditors.DataEdi
             }
             set {
                 string altFieldName;
-                string field;
+                string @field;
                 // The field name must be set through SetControlParameters or FieldName first.
                 altFieldName = currentFieldname.Substring(0, currentFieldname.Length);
                 // Removes every occurrence of the field name to recover the suffix. A missing
                 // DataField gives null.
-                field = value.GetAttributeValue("DataField")?.Replace(altFieldName, string.Empty);
-                switch(field)
+                @field = value.GetAttributeValue("DataField")?.Replace(altFieldName, string.Empty);
+                switch(@field)
                 {
                     case Current_Med:
                         radioCurrentMed.Checked = true;

@@ -7,8 +7,4 @@ namespace AppService.Core.Models.Medication.Epa
     public partial class EpaResultDto
     {
     }
-
-    public partial class PrmEpaInitiation
-    {
-    }
 }

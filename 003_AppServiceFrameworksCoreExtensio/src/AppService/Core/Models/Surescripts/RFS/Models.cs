@@ -29,9 +29,4 @@ namespace AppService.Core.Models.Surescripts.RFS
         public DateTime StartDate { get; set; }
         public DateTime StopDate { get; set; }
     }
-
-    public partial class MobileRxFormularyDetails
-    {
-        public FormularyDetailsDto FormularyDetailsData { get; set; }
-    }
 }

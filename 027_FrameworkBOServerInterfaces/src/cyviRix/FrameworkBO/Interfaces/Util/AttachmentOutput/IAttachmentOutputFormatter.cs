@@ -1,8 +1,10 @@
 namespace cyviRix.FrameworkBO.Interfaces.Util.AttachmentOutput
 {
-    public interface IAttachmentOutputFormatter
+    public interface IAttachmentOutputFormatter : System.IDisposable
     {
         void AddDisclosureHeaderAndFooter();
+        void AddDisclosureHeaderOnly();
+        void ClearInteractiveFields();
         void RemoveEmptyPages();
         byte[] SaveForPrint();
     }

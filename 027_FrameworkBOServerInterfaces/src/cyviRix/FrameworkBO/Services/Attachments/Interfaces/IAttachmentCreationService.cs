@@ -5,6 +5,6 @@ namespace cyviRix.FrameworkBO.Services.Attachments.Interfaces
 {
     public interface IAttachmentCreationService
     {
-        Attachment CreateAttachment(ObjectContext objectContext, string attachmentGroup);
+        Attachment CreateAttachment(ObjectContext objectContext, AttachmentGroupCreationData attachmentGroup);
     }
 }

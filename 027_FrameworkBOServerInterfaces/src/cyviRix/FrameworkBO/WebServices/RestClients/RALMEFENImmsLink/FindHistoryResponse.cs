@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using AppService.Core.Models.Patients.Commands;
+using cyviRix.FrameworkBO.WebServices.RestClients.RALMEFENImmsLink.DTO;
 
 namespace cyviRix.FrameworkBO.WebServices.RestClients.RALMEFENImmsLink
 {

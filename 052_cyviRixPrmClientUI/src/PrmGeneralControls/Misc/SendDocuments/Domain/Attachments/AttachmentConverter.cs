@@ -22,6 +22,14 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.SendDocuments.Domain.Att
         }
 
         /// <summary>
+        /// Uses the text control factory registered with the application.
+        /// </summary>
+        public AttachmentConverter(byte[] bytes, string origFileNameWithExtension)
+            : this(cyviRix.Prm.Client.Data.PrmApplication.ApplicationContext.DependencyService.GetInstance<IPrmTextControlFactory>(), bytes, origFileNameWithExtension)
+        {
+        }
+
+        /// <summary>
         /// Does nothing for non-image files, leaving the attachment unconverted; for images the
         /// bytes are loaded into a hidden text control and saved as PDF.
         /// </summary>

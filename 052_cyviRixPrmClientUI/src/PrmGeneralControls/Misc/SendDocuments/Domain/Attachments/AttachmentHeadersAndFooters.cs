@@ -94,7 +94,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.SendDocuments.Domain.Att
                 form.ShowInTaskbar = false;
                 form.AllowTransparency = true;
                 form.Opacity = 0;
-                form.Controls.Add(prmTextControl);
+                form.Controls.Add((Control)prmTextControl);
                 form.Show();
                 form.Update();
 
@@ -107,7 +107,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.SendDocuments.Domain.Att
                 // Empty pages are removed before the header and footer are added, so only the
                 // remaining pages get stamped.
                 attachmentOutputFormatting.RemoveEmptyPages(prmTextControl);
-                attachmentOutputFormatting.AddDisclosureHeaderAndFooter(prmTextControl, isPdfFile: false);
+                attachmentOutputFormatting.AddDisclosureHeaderAndFooter(prmTextControl, binaryStreamType: false);
                 string richText;
                 prmTextControl.Save(out richText, stringStreamType);
                 updatedBytes = EncodingUtil.StringToBytes(richText);
@@ -128,7 +128,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.SendDocuments.Domain.Att
                 form.ShowInTaskbar = false;
                 form.AllowTransparency = true;
                 form.Opacity = 0;
-                form.Controls.Add(prmTextControl);
+                form.Controls.Add((Control)prmTextControl);
                 form.Show();
                 form.Update();
 
@@ -136,7 +136,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.SendDocuments.Domain.Att
                 prmTextControl.Load(originalBytes, binaryStreamType);
                 var attachmentOutputFormatting = new AttachmentOutputFormatting(parameters);
                 attachmentOutputFormatting.RemoveEmptyPages(prmTextControl);
-                attachmentOutputFormatting.AddDisclosureHeaderAndFooter(prmTextControl, isPdfFile: true);
+                attachmentOutputFormatting.AddDisclosureHeaderAndFooter(prmTextControl, binaryStreamType: true);
                 // The original PDF's title, subject, author and creation date are carried over
                 // only when it has a title. A missing subject or author becomes an empty string,
                 // and without a title default save settings are used.

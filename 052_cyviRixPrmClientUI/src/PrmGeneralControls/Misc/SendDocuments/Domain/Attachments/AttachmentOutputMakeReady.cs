@@ -88,7 +88,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.SendDocuments.Domain.Att
         {
             // Attachments with no formatting template are left as they are, with no stamp and no
             // conversion.
-            if (attachment.AttachmentBase.FormattingTemplateUid == Guid.Empty)
+            if (attachment.FormattingTemplateUid == Guid.Empty)
                 return;
             // Stamping must come first, because it picks RTF or PDF handling from
             // FileNameWithExtension, which still holds the original name here.

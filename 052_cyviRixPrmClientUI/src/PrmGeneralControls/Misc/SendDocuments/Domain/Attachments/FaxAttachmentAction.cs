@@ -120,9 +120,9 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.SendDocuments.Domain.Att
             if (!String.IsNullOrEmpty(_crossCutting.SendDocumentsConfiguration.FaxNumberPrefix))
             {
                 return _crossCutting.SendDocumentsConfiguration.FaxNumberPrefix +
-                    PhoneNumberUtil.CleanFaxNumber(faxArguments.FaxNumber);
+                    PhoneNumberUtil.PhoneAsNumbersOnly(faxArguments.FaxNumber);
             }
-            return PhoneNumberUtil.CleanFaxNumber(faxArguments.FaxNumber);
+            return PhoneNumberUtil.PhoneAsNumbersOnly(faxArguments.FaxNumber);
         }
     }
 }

@@ -70,7 +70,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.SendDocuments.Domain.Att
                     form.ShowInTaskbar = false;
                     form.AllowTransparency = true;
                     form.Opacity = 0;
-                    form.Controls.Add(textControl);
+                    form.Controls.Add((System.Windows.Forms.Control)textControl);
                     form.Show();
                     form.Update();
 

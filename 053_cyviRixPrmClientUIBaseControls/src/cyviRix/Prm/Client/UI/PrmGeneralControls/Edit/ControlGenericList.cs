@@ -54,10 +54,9 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
         }
 
         [Browsable(false)]
-        public string TextNotes
+        public PrmTextBox TextNotes
         {
-            get { return _textBoxNotes.Text; }
-            set { _textBoxNotes.Text = value; }
+            get { return _textBoxNotes; }
         }
 
         /// <summary>

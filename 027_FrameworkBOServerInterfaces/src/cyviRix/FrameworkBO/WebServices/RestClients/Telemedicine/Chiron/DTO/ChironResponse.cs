@@ -3,5 +3,7 @@ namespace cyviRix.FrameworkBO.WebServices.RestClients.Telemedicine.Chiron.DTO
     public class ChironResponse<T>
     {
         public bool hasError { get; set; }
+        public T data { get; set; }
+        public ChironErrorDetails errorDetails { get; set; }
     }
 }

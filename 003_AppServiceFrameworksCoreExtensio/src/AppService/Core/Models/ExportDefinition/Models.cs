@@ -1,6 +1,0 @@
-namespace AppService.Core.Models.ExportDefinition
-{
-    public partial class DpnOrderAction
-    {
-    }
-}

@@ -1,8 +1,0 @@
-using System;
-
-namespace AppService.Frameworks.Core.Extensions
-{
-    public partial class PatientCollectionStatusByAccount
-    {
-    }
-}
