@@ -2,6 +2,8 @@ using System;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using cyviRix.Framework;
+using cyviRix.FrameworkBO.DesktopFilters;
+using cyviRix.FrameworkBO.Interfaces;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.Interfaces.Mobile.BridgeEventListeners;
@@ -9,6 +11,7 @@ using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.UI.Mobile.BridgeEventListeners;
 using cyviRix.Prm.Client.UI.Mobile.BridgeEventListeners.OpenBridgeEvents;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.ThirdPartyDrugStuff;
+using cyviRix.Prm.Client.UI.PrmGeneralForms.Misc.Telemedicine;
 using cyviRix.Prm.Client.UI.PrmGeneralForms.PrmSystem;
 using StructureMap;
 
@@ -37,6 +40,14 @@ namespace cyviRix.Prm.Client.UI
                 c.AddRegistry<ClientEndpointRegistry>();
                 c.For<IBridgeOpenEventFactory>().Use<BridgeOpenEventFactory>();
                 c.For<IPrmEpaAccelerator>().Use<ePAAccelerator>();
+                c.For<IBridgeOpenEventService>().Use<BridgeOpenEventService>();
+                c.For<IBridgeEventManager>().Use<BridgeEventManager>();
+                c.For<IMessageFilterFactory>().Use<MessageFilterFactory>();
+                c.For<IDrugScreeningParametersFactory>().Use<cyviRix.FrameworkBO.Util.RxFDB.DrugScreeningParametersFactory>();
+                c.For<IDiagnosisService>().Use<cyviRix.FrameworkBO.FNC.DiagnosisService>();
+                c.For<IAttachmentOutputMakeReadyService>().Use<global::FrameworkBO.Util.AttachmentOutput.AttachmentOutputMakeReadyService>();
+                c.For<ITelemedicineAttachmentCreator>().Use<TelemedicineAttachmentCreator>();
+                c.For<IPrmMacroService>().Use<PrmMacroService>();
             });
             IApplicationContext application = PrmApplication.InitializeApplicationContext(new PrmDependencyService(container));
             try

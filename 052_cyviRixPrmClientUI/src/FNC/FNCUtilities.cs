@@ -989,18 +989,6 @@ namespace cyviRix.Prm.Client.UI.FNC
             return promptText.ToString();
         }
 
-        //***********************************************************************************************************
-        // Determines if a Summary of Care should be created for the visit.
-        public static void SetSummaryOfCarePresent(Visit visit)
-        {
-            if (visit.VisitComplexityVisit == null)
-                return;
-
-            using (ObjectContext oc = PrmApplication.ApplicationContext.CreateDefaultObjectContext())
-            {
-                global::FrameworkBO.FNC.FncUtilities.SetSummaryOfCarePresent(visit, oc, PrmApplication.ApplicationContext.CurrentUser.ExcludeFinancialCenterEM);
-            }
-        }
         //************************************************************
         //if the user has not already chosen an visitType to the visit complexity page, the determination of New (or) Established Patient is made automatically from database.
         //applies only where the category is 'New'

@@ -24,6 +24,7 @@ namespace cyviRix.Prm.Client.UI.Mobile.RoutingClasses.History.VaccineAdmin
 
         public class OptionsDto
         {
+            public System.Collections.Generic.List<cyviRix.FrameworkBO.WebServices.RestClients.RALMEFENImmsLink.ForecastDetail> ForecastList { get; set; }
         }
     }
 }
