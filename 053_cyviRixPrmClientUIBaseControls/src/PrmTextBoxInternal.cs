@@ -628,6 +628,15 @@ namespace cyviRix.Prm.Client.UI.BaseControls
 
         #endregion
 
+        // As TextBoxBase does on .NET (Mono's takes the parent's): a box without a color of its own shows
+        // the window text color; PrmTextBox's ForeColor is this box's, so the parent's would be this again.
+        private Color foreColor = Color.Empty;
+        public override Color ForeColor
+        {
+            get { return foreColor.IsEmpty ? SystemColors.WindowText : foreColor; }
+            set { foreColor = value; base.ForeColor = ForeColor; }
+        }
+
         // Shared subroutine
         protected void OnSetRequired()
         {

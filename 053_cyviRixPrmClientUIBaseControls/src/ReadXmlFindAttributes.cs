@@ -144,6 +144,26 @@ namespace cyviRix.Prm.Client.UI.BaseControls
 
         private static IReadXmlFindAttributes Load(string tableName)
         {
+            // Before a database is chosen (the logon dialog's list of databases) the find table is
+            // read from FindTables.xml beside the client: ListFindTable rows as attributes, Columns
+            // as a child element.
+            if (PrmApplication.RuntimeContext == null)
+            {
+                XElement row = XElement.Load(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "FindTables.xml")).Elements("ListFindTable")
+                    .FirstOrDefault(e => string.Equals((string)e.Attribute("Name"), tableName, StringComparison.OrdinalIgnoreCase));
+                if (row == null)
+                    throw new ApplicationException("The find table " + tableName + " could not be found");
+                ListFindTable local = new ListFindTableFactory(new ObjectContext()).CreateObject(Guid.Parse((string)row.Attribute("FindTableUid")));
+                foreach (XAttribute a in row.Attributes().Where(a => a.Name != "FindTableUid"))
+                {
+                    var property = typeof(ListFindTable).GetProperty(a.Name.LocalName);
+                    property.SetValue(local, property.PropertyType.IsEnum ? Enum.Parse(property.PropertyType, a.Value) : Convert.ChangeType(a.Value, property.PropertyType));
+                }
+                local.Columns = row.Elements("Columns").Elements().Select(c => c.ToString()).FirstOrDefault();
+                var localAttributes = new ReadXmlFindAttributes(local, local.BusinessObject);
+                lock (tablesLock) tables[tableName] = localAttributes;
+                return localAttributes;
+            }
             using (ObjectContext context = PrmApplication.ApplicationContext.CreateDefaultObjectContext())
             {
                 ListFindTable table = new ListFindTableFactory(context).Find("Name = {0} OR Id = {0}", tableName).Cast<ListFindTable>().FirstOrDefault();

@@ -50,11 +50,36 @@ namespace cyviRix.Prm.Client.UtilityLibrary
         [DllImport("user32.dll")]
         public static extern int GetSystemMetrics(int index);
 
-        [DllImport("user32.dll")]
-        public static extern IntPtr GetWindowDC(IntPtr hWnd);
+        [DllImport("user32.dll", EntryPoint = "GetWindowDC")]
+        private static extern IntPtr NativeGetWindowDC(IntPtr hWnd);
 
-        [DllImport("user32.dll")]
-        public static extern int ReleaseDC(IntPtr hWnd, IntPtr hDC);
+        [DllImport("user32.dll", EntryPoint = "ReleaseDC")]
+        private static extern int NativeReleaseDC(IntPtr hWnd, IntPtr hDC);
+
+        // Without user32 (Mono on X11) the window's Graphics stands for its device context until ReleaseDC.
+        private static readonly System.Collections.Generic.Dictionary<IntPtr, System.Drawing.Graphics> windowGraphics = new System.Collections.Generic.Dictionary<IntPtr, System.Drawing.Graphics>();
+
+        public static IntPtr GetWindowDC(IntPtr hWnd)
+        {
+            try { return NativeGetWindowDC(hWnd); }
+            catch (EntryPointNotFoundException) { }
+            catch (DllNotFoundException) { }
+            System.Drawing.Graphics g = System.Drawing.Graphics.FromHwnd(hWnd);
+            IntPtr hDC = g.GetHdc();
+            lock (windowGraphics) windowGraphics[hDC] = g;
+            return hDC;
+        }
+
+        public static int ReleaseDC(IntPtr hWnd, IntPtr hDC)
+        {
+            System.Drawing.Graphics g;
+            lock (windowGraphics)
+                if (windowGraphics.TryGetValue(hDC, out g)) windowGraphics.Remove(hDC);
+            if (g == null) return NativeReleaseDC(hWnd, hDC);
+            g.ReleaseHdc(hDC);
+            g.Dispose();
+            return 1;
+        }
 
         /// <summary>The nearest parent of the control that is a T; null when none is.</summary>
         public static T GetParentControl<T>(Control control) where T : Control
