@@ -84,6 +84,53 @@ namespace Framework.Tests
         }
 
         [Fact]
+        public void The_combined_services_job_moves_the_services_of_a_patients_second_superbill_of_a_day_onto_the_first()
+        {
+            Guid patientUid = Guid.NewGuid(), firstUid, secondUid, movedUid, scheduleUid;
+            using (ObjectContext oc = db.GetObjectContext("seed"))
+            {
+                new PracticeSettingsFactory(oc).CreateObject(Guid.NewGuid()).DefaultSystemARBatchOwnerUid = Guid.NewGuid();
+                ListAddIn addIn = new ListAddInFactory(oc).CreateObject(Guid.NewGuid());
+                addIn.Name = "Combined Services";
+                addIn.ConfigurationData = "<CombinedServices DaysToReview=\"5\" DaysToDelayReview=\"0\"/>";
+                Func<string, Superbill> superbill = id =>
+                {
+                    Superbill sb = new SuperbillFactory(oc).CreateObject(Guid.NewGuid());
+                    sb.ExternalID = id;
+                    sb.PatientUid = patientUid;
+                    sb.AccountUid = Guid.NewGuid();
+                    sb.SuperbillStatusUid = SystemGuid.ListSuperbillStatus_Queued;
+                    sb.ServiceDateStart = sb.ServiceDateEnd = DateTime.Today.AddDays(-1);
+                    SuperbillProcedure procedure = new SuperbillProcedureFactory(oc).CreateObject(Guid.NewGuid());
+                    procedure.SuperbillUid = sb.SuperbillUid;
+                    ListProcedure code = new ListProcedureFactory(oc).CreateObject(Guid.NewGuid());
+                    code.Code = "99213";
+                    code.ShortDescription = code.LongDescription = "Office visit";
+                    procedure.ManuallySetFeeAllowed = true;
+                    procedure.ProcedureUid = code.ProcedureUid;
+                    procedure.ProcedureServiceDateStart = procedure.ProcedureServiceDateEnd = sb.ServiceDateStart;
+                    return sb;
+                };
+                firstUid = superbill("1001").SuperbillUid;
+                Superbill second = superbill("1002");
+                secondUid = second.SuperbillUid;
+                movedUid = second.SuperbillProcedureSuperbill.Cast<SuperbillProcedure>().Single().SuperbillProcedureUid;
+                scheduleUid = Schedule(oc, typeof(CombinedServicesJob), "", runImmediately: true);
+                oc.SaveChanges();
+            }
+
+            RunEngineUntil(() => Histories(scheduleUid).Any(h => h.DateEndedNull.HasValue));
+
+            using (ObjectContext oc = db.GetObjectContext("check"))
+            {
+                Assert.Equal(firstUid, new SuperbillProcedureFactory(oc).FindObject(movedUid).SuperbillUid);
+                Assert.Empty(new SuperbillFactory(oc).FindObject(secondUid).SuperbillProcedureSuperbill.Cast<SuperbillProcedure>().Where(p => !p.IsVoid));
+                RelSuperbillCombinedServices rel = new RelSuperbillCombinedServicesFactory(oc).FindAllObjects().Cast<RelSuperbillCombinedServices>().Single();
+                Assert.Equal(firstUid, rel.TargetSuperbillUid);
+            }
+        }
+
+        [Fact]
         public void A_job_that_throws_is_logged_and_recorded_and_the_engine_goes_on()
         {
             Guid failing, succeeding;
