@@ -33,23 +33,7 @@ namespace cyviRix.Prm.Client.UI
             AppDomain.CurrentDomain.UnhandledException += ExceptionUI.OnUnhandledException;
             TaskScheduler.UnobservedTaskException += ExceptionUI.OnUnobservedTaskException;
 
-            Container container = new Container(c =>
-            {
-                c.AddRegistry<PrmClientDataRegistry>();
-                c.AddRegistry<PrmClientUIBaseControlsRegistry>();
-                c.AddRegistry<ClientEndpointRegistry>();
-                c.For<IBridgeOpenEventFactory>().Use<BridgeOpenEventFactory>();
-                c.For<IPrmEpaAccelerator>().Use<ePAAccelerator>();
-                c.For<IBridgeOpenEventService>().Use<BridgeOpenEventService>();
-                c.For<IBridgeEventManager>().Use<BridgeEventManager>();
-                c.For<IMessageFilterFactory>().Use<MessageFilterFactory>();
-                c.For<IDrugScreeningParametersFactory>().Use<cyviRix.FrameworkBO.Util.RxFDB.DrugScreeningParametersFactory>();
-                c.For<IDiagnosisService>().Use<cyviRix.FrameworkBO.FNC.DiagnosisService>();
-                c.For<IAttachmentOutputMakeReadyService>().Use<global::FrameworkBO.Util.AttachmentOutput.AttachmentOutputMakeReadyService>();
-                c.For<ITelemedicineAttachmentCreator>().Use<TelemedicineAttachmentCreator>();
-                c.For<IPrmMacroService>().Use<PrmMacroService>();
-            });
-            IApplicationContext application = PrmApplication.InitializeApplicationContext(new PrmDependencyService(container));
+            IApplicationContext application = PrmApplication.InitializeApplicationContext(new PrmDependencyService(CreateContainer()));
             try
             {
                 using (LogonDialog logon = new LogonDialog())
@@ -86,6 +70,29 @@ namespace cyviRix.Prm.Client.UI
             {
                 application.Shutdown();
             }
+        }
+
+        /// <summary>
+        /// The client's container: the client registries and the services the screens take from it.
+        /// </summary>
+        public static Container CreateContainer()
+        {
+            return new Container(c =>
+            {
+                c.AddRegistry<PrmClientDataRegistry>();
+                c.AddRegistry<PrmClientUIBaseControlsRegistry>();
+                c.AddRegistry<ClientEndpointRegistry>();
+                c.For<IBridgeOpenEventFactory>().Use<BridgeOpenEventFactory>();
+                c.For<IPrmEpaAccelerator>().Use<ePAAccelerator>();
+                c.For<IBridgeOpenEventService>().Use<BridgeOpenEventService>();
+                c.For<IBridgeEventManager>().Use<BridgeEventManager>();
+                c.For<IMessageFilterFactory>().Use<MessageFilterFactory>();
+                c.For<IDrugScreeningParametersFactory>().Use<cyviRix.FrameworkBO.Util.RxFDB.DrugScreeningParametersFactory>();
+                c.For<IDiagnosisService>().Use<cyviRix.FrameworkBO.FNC.DiagnosisService>();
+                c.For<IAttachmentOutputMakeReadyService>().Use<global::FrameworkBO.Util.AttachmentOutput.AttachmentOutputMakeReadyService>();
+                c.For<ITelemedicineAttachmentCreator>().Use<TelemedicineAttachmentCreator>();
+                c.For<IPrmMacroService>().Use<PrmMacroService>();
+            });
         }
     }
 }
