@@ -10,6 +10,7 @@ using cyviRix.Prm.Client.Interfaces.Mobile.BridgeEventListeners;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.UI.Mobile.BridgeEventListeners;
 using cyviRix.Prm.Client.UI.Mobile.BridgeEventListeners.OpenBridgeEvents;
+using cyviRix.Prm.Client.UI.PrmGeneralControls.Misc;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.ThirdPartyDrugStuff;
 using cyviRix.Prm.Client.UI.PrmGeneralForms.Misc.Telemedicine;
 using cyviRix.Prm.Client.UI.PrmGeneralForms.PrmSystem;
@@ -92,6 +93,20 @@ namespace cyviRix.Prm.Client.UI
                 c.For<IAttachmentOutputMakeReadyService>().Use<global::FrameworkBO.Util.AttachmentOutput.AttachmentOutputMakeReadyService>();
                 c.For<ITelemedicineAttachmentCreator>().Use<TelemedicineAttachmentCreator>();
                 c.For<IPrmMacroService>().Use<PrmMacroService>();
+                c.For<ICcService>().Use<cyviRix.FrameworkBO.FNC.CcService>();
+                c.For<IHpiService>().Use<cyviRix.FrameworkBO.FNC.HpiService>();
+                c.For<IRosService>().Use<cyviRix.FrameworkBO.FNC.RosService>();
+                c.For<IPeService>().Use<cyviRix.FrameworkBO.FNC.PeService>();
+                c.For<ISigwriterService>().Use<PrmSigwriterService>();
+                c.For<IVisitRxService>().Use<PrmVisitRxService>();
+                c.For<AppService.Core.Models.FNC.Rx.IHistoryRxService>().Use<PrmHistoryRxService>();
+                c.For<INddDrugScreeningService>().Use<cyviRix.FrameworkBO.Util.RxFDB.NddDrugScreeningService>();
+                c.For<cyviRix.FrameworkBO.Interfaces.FND.IFndDpnService>().Use<cyviRix.FrameworkBO.FND.FndDpnService>();
+                c.For<AppService.Core.Services.Users.IAMBIConfigService>().Use<cyviRix.FrameworkBO.Services.License.AMBIConfigService>();
+                c.For<IDralerexTelehealthConfigService>().Use<cyviRix.FrameworkBO.Services.License.DralerexTelehealthConfigService>();
+                c.For<cyviRix.FrameworkBO.Interfaces.FacilityPortal.IFacilityPortalSettingsService>().Use<cyviRix.FrameworkBO.FacilityPortal.FacilityPortalSettingsService>();
+                c.For<cyviRix.FrameworkBO.Services.Email.Interfaces.IEmailService>().Use<cyviRix.FrameworkBO.Services.Email.EmailService>();
+                c.For<cyviRix.FrameworkBO.Interfaces.Notifications.IPatientPortalNotificationService>().Use<cyviRix.FrameworkBO.Services.Notifications.PatientPortalNotificationService>();
             });
         }
     }

@@ -84,6 +84,12 @@ namespace AppService.Core.Models.FNC
     /// <summary>A chief complaint of a visit note as the note's business object adds or removes it.</summary>
     public partial class PrmCC
     {
+        public Guid RelCCSystemSymptomUid { get; set; }
+        public Guid CCSystemUid { get; set; }
+        public string CCSystemName { get; set; }
+        public Guid CCSymptomUid { get; set; }
+        public string CCSymptomName { get; set; }
+        public string Preposition { get; set; }
         public short? FollowUpFlagNull { get; set; }
         public string Notes { get; set; }
     }

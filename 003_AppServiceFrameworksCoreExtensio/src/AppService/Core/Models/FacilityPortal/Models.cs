@@ -31,6 +31,8 @@ namespace AppService.Core.Models.FacilityPortal
 
     public partial class FacilityPortalConfigurationsDto
     {
+        /// <summary>The users and user groups the facility portal's messages go to.</summary>
+        public List<UserAndUserGroupDto> UsersAndUserGroups { get; set; }
 
         public partial class UserAndUserGroupDto
         {

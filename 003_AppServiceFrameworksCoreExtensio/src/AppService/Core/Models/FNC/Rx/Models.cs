@@ -121,10 +121,20 @@ namespace AppService.Core.Models.FNC.Rx
 
     public partial class RxHistoryMedicationDto
     {
+        public Guid RelPatientMedicationId { get; set; }
+        public string Name { get; set; }
+        public string DrugName { get; set; }
+        public DateTime? StartDate { get; set; }
+        public DateTime? StopDate { get; set; }
+        public bool IsActive { get; set; }
+        public bool IsMaintenance { get; set; }
     }
 
+    /// <summary>The medications of one group of the history filter (Name: the group's path).</summary>
     public partial class RxHistoryMedicationGroupDto
     {
+        public string Name { get; set; }
+        public List<RxHistoryMedicationDto> Medications { get; set; }
     }
 
     public partial class RxWorkflowStatusDto

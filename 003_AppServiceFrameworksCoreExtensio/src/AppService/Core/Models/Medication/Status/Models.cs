@@ -78,6 +78,7 @@ namespace AppService.Core.Models.Medication.Status
 
     public partial class GroupedPatientMedicationList
     {
+        public List<PmlPatientMedication> Medications { get; set; } = new List<PmlPatientMedication>();
     }
 
     public partial class MedicationSig

@@ -9,8 +9,11 @@ namespace AppService.Core.Models.Medication.Status
 {
     public partial class GroupedPatientMedicationList
     {
+        /// <summary>A patient medication and whether it is active at the date it was grouped for.</summary>
         public partial class PmlPatientMedication
         {
+            public global::cyviRix.Prm.BusinessObject.RelPatientMedication RelPatientMedication { get; set; }
+            public bool IsActive { get; set; }
         }
     }
 

@@ -14,7 +14,7 @@ using cyviRix.FrameworkBO.Util.RxFDB;
 using cyviRix.Prm.BusinessObject;
 using Neo.Core;
 
-namespace AppService.DataAccessLayer.Medication
+namespace cyviRix.FrameworkBO.Rx
 {
     /// <summary>
     /// The sig writer's rules over a medication SIG and its details: dates, quantities, frequencies, the
@@ -24,11 +24,13 @@ namespace AppService.DataAccessLayer.Medication
     /// </summary>
     public class SigwriterService : ISigwriterService
     {
-        private readonly IRxDrugService _rxDrugService;
+        private readonly IDelegateSecurityService _delegateSecurityService;
+        private readonly IRxDrugService _rxDrugService = new RxDrugService();
 
-        public SigwriterService(IRxDrugService rxDrugService)
+        /// <summary>The delegate security decides for whom the current user may prescribe.</summary>
+        public SigwriterService(IDelegateSecurityService delegateSecurityService)
         {
-            _rxDrugService = rxDrugService;
+            _delegateSecurityService = delegateSecurityService;
         }
 
         /// <summary>The last day the fills cover: each of the first fill and the refills lasts the duration.</summary>
@@ -137,10 +139,11 @@ namespace AppService.DataAccessLayer.Medication
             }
         }
 
-        /// <summary>The active providers.</summary>
+        /// <summary>The active providers the current user may create prescriptions for.</summary>
         public List<Provider> GetAuthorizedPrescriberList(ObjectContext objectContext, SigWriterType rxWorkflow)
         {
-            return new ProviderFactory(objectContext).Find("Inactive = {0}", false).Cast<Provider>().ToList();
+            return new ProviderFactory(objectContext).Find("Inactive = {0}", false).Cast<Provider>()
+                .Where(p => _delegateSecurityService.CanCreatePrescriptionAsEmrProvider(p)).ToList();
         }
 
         /// <summary>The first active diagnosis of the medication that carries a SNOMED concept.</summary>

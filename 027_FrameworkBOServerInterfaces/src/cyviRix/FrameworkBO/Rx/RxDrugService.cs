@@ -8,7 +8,7 @@ using AppService.Core.Services.Users;
 using cyviRix.Prm.BusinessObject;
 using Neo.Core;
 
-namespace AppService.DataAccessLayer.Medication
+namespace cyviRix.FrameworkBO.Rx
 {
     /// <summary>
     /// Drug lookups for the sig writer: the drug search procedures, package sizes, and the patient-consent
