@@ -7,9 +7,11 @@ using System.Text.RegularExpressions;
 using System.Threading;
 using cyviRix.Framework.Context;
 using cyviRix.Framework.Utility;
+using cyviRix.FrameworkBO.EventDrivenData;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.PrmAppServer;
 using Neo.Core;
+using PRMAppServer;
 using Xunit;
 
 namespace AppServer.Tests
@@ -107,6 +109,30 @@ namespace AppServer.Tests
                 Assert.True(server.Join(TimeSpan.FromMinutes(3)), "Enter did not stop the server");
             }
             Assert.Null(TryGet("http://127.0.0.1:2522/WebService?wsdl"));
+        }
+
+        [Fact]
+        public void The_data_broker_task_starts_on_the_database_prm_config_names()
+        {
+            // PRM.config gives the task parameters="dbconnection": the dbconnection element's SQLServer and Database.
+            var context = new ServerRuntimeContext(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PRM.config"));
+            AppDomain.CurrentDomain.SetData("RuntimeContext", context);
+            var db = new DBContext("127.0.0.1", "PRM");
+            using (ObjectContext oc = db.GetObjectContext("seed"))
+            {
+                ListProductParameter edd = new ListProductParameterFactory(oc).CreateObject(SystemGuid.EDDProductParameter);
+                edd.ParameterName = "EventDrivenData";
+                edd.XMLValue = "<Features />";
+                oc.SaveChanges();
+            }
+
+            StartUpTask broker = context.StartUpTasks.Single(t => t.aqn.StartsWith(typeof(EDDDataBrokerTask).FullName + ","));
+            var task = new EDDDataBrokerTask(null, new EDDService());
+            Assert.True(task.Startup(log4net.LogManager.GetLogger(typeof(AppServerStartTests)), broker.parameters));
+            // Watching the request table, it noted the cleanup of what it made in that database.
+            using (ObjectContext oc = db.GetObjectContext("check"))
+                Assert.NotEmpty(new EDDCleanupStoredProcedureFactory(oc).Find("AppserverName = {0}", "PRMAppService2520"));
+            Assert.True(task.Stop());
         }
 
         private static string CallGetPatient(string patientId)

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
+using System.Linq;
 using System.Xml;
 using cyviRix.Framework.Configuration;
 using cyviRix.Framework.Interfaces;
@@ -54,8 +55,15 @@ namespace cyviRix.Framework.Context
             DBConnection = new DBContext(Attribute(root, "dbconnection", "SQLServer"), Attribute(root, "dbconnection", "Database"));
             EnableJobEngine = ToBool(Attribute(root, "jobEngine", "enabled"));
 
+            // A task's parameters naming an element of the file (parameters="dbconnection") are that element's
+            // attribute values (SQLServer, Database); any other text is passed as it stands.
             foreach (XmlElement task in root.SelectNodes("startuptasks/task"))
-                StartUpTasks.Add(new StartUpTask(task.GetAttribute("aqn"), task.GetAttribute("parameters")));
+            {
+                string parameters = task.GetAttribute("parameters");
+                XmlElement named = root[parameters];
+                StartUpTasks.Add(new StartUpTask(task.GetAttribute("aqn"), named == null ? new object[] { parameters }
+                    : named.Attributes.Cast<XmlAttribute>().Select(a => (object)a.Value).ToArray()));
+            }
 
             MobileAPIXml = (XmlElement)root.SelectSingleNode("mobileAPI");
             if (MobileAPIXml != null)
@@ -174,10 +182,10 @@ namespace cyviRix.Framework.Context
         public string SecurityProviderAQN { get; }
     }
 
-    /// <summary>A startup task of PRM.config: its type and parameter string.</summary>
+    /// <summary>A startup task of PRM.config: its type and the parameters its Startup gets.</summary>
     public class StartUpTask
     {
-        public StartUpTask(string aqn, string parameters)
+        public StartUpTask(string aqn, object[] parameters)
         {
             this.aqn = aqn;
             this.parameters = parameters;
@@ -185,6 +193,6 @@ namespace cyviRix.Framework.Context
 
         public readonly string aqn;
 
-        public readonly string parameters;
+        public readonly object[] parameters;
     }
 }
