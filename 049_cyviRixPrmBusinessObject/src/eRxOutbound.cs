@@ -24,15 +24,15 @@ namespace cyviRix.Prm.BusinessObject
         {
             if (propName == "eRxVendorName")
             {
-                return this.eRxVendorName;
+                return eRxVendorName;
             }
             else if (propName == "eRxApplicationName")
             {
-                return this.eRxApplicationName;
+                return eRxApplicationName;
             }
             else if (propName == "eRxAppVersion")
             {
-                return this.eRxAppVersion;
+                return eRxAppVersion;
             }
             else
                 return base.GetProperty(propName);
@@ -127,17 +127,17 @@ namespace cyviRix.Prm.BusinessObject
             }
         }
 
-        public string eRxVendorName
+        public static string eRxVendorName
         {
             get { return ResourceLoader.GetProductString("CompanyNameShort").Trim(); }
         }
 
-        public string eRxApplicationName
+        public static string eRxApplicationName
         {
             get { return ResourceLoader.GetProductString("ProductNameShort").Trim(); }
         }
 
-        public string eRxAppVersion
+        public static string eRxAppVersion
         {
             // The version is read from the FrameworkBO.dll assembly, not the calling assembly.
             get { return EnvironmentLib.GetAssemblyVersion("FrameworkBO.dll").Trim(); }

@@ -14,6 +14,7 @@ using System.Text;
 using System.Web.Services;
 using System.Xml;
 using System.Xml.Linq;
+using cyviRix.ApplicationServer.Images;
 using cyviRix.Framework;
 using cyviRix.Framework.Context;
 using cyviRix.Framework.Exceptions;

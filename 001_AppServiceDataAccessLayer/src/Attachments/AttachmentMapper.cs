@@ -1,4 +1,5 @@
 using AppService.Core.Models.Attachments;
+using cyviRix.ApplicationServer.Images;
 using cyviRix.Prm.BusinessObject;
 using System;
 using System.Drawing;

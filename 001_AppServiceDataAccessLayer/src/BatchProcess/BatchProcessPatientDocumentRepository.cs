@@ -10,6 +10,7 @@ using FrameworkBO;
 using cyviRix.FrameworkBO;
 using cyviRix.FrameworkBO.Interfaces;
 using cyviRix.Prm.BusinessObject;
+using cyviRix.Prm.BusinessObject.NonEntityObjects.PatientDocumentBatch;
 using Neo.Core;
 
 namespace AppService.DataAccessLayer.BatchProcess

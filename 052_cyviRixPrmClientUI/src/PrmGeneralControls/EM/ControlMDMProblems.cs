@@ -16,8 +16,14 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.EM
         private PrmRadioButton[] radios;
 
         public ControlMDMProblems()
+            : this("ControlMDMProblems", "Problems", "Number and complexity of problems addressed at the encounter.")
         {
-            InitializeComponent();
+        }
+
+        /// <summary>Another element of the same five levels (ControlMDMRisk), under its own title.</summary>
+        protected ControlMDMProblems(string name, string title, string description)
+        {
+            InitializeComponent(name, title, description);
         }
 
         [Description("Get or set level. Values are 0 - 4. Default is 0.")]
@@ -41,12 +47,12 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.EM
             }
         }
 
-        private void InitializeComponent()
+        private void InitializeComponent(string name, string title, string description)
         {
             string[] levels = { "None", "Minimal", "Low", "Moderate", "High" };
             SuspendLayout();
-            labelTitle1 = new PrmLabel { Name = "labelTitle1", Text = "Problems", Location = new Point(3, 3), Size = new Size(120, 20), TextAlign = ContentAlignment.MiddleCenter };
-            labelTitle2 = new PrmLabel { Name = "labelTitle2", Text = "Number and complexity of problems addressed at the encounter.", Location = new Point(130, 3), Size = new Size(560, 20), TextAlign = ContentAlignment.BottomLeft };
+            labelTitle1 = new PrmLabel { Name = "labelTitle1", Text = title, Location = new Point(3, 3), Size = new Size(120, 20), TextAlign = ContentAlignment.MiddleCenter };
+            labelTitle2 = new PrmLabel { Name = "labelTitle2", Text = description, Location = new Point(130, 3), Size = new Size(560, 20), TextAlign = ContentAlignment.BottomLeft };
             Controls.Add(labelTitle1);
             Controls.Add(labelTitle2);
             radios = new PrmRadioButton[levels.Length];
@@ -56,7 +62,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.EM
                 Controls.Add(radios[i]);
             }
             radios[0].Checked = true;
-            Name = "ControlMDMProblems";
+            Name = name;
             Size = new Size(700, 160);
             ResumeLayout(false);
         }

@@ -12,7 +12,7 @@ namespace cyviRix.ApplicationServer.Images
     {
         /// <summary>
         /// The picture with the ink on it. The ink was laid over the picture shown at screenDpi, so it is
-        /// scaled from that resolution to the picture's own.
+        /// scaled from that resolution to the picture's own; 0 (no screen known) draws it unscaled.
         /// </summary>
         public Image Combine(Attachment attachment, float screenDpi)
         {
@@ -28,7 +28,8 @@ namespace cyviRix.ApplicationServer.Images
             using (Graphics g = Graphics.FromImage(combined))
             {
                 var renderer = new Renderer();
-                renderer.Scale(screenDpi / g.DpiX, screenDpi / g.DpiY);
+                if (screenDpi > 0)
+                    renderer.Scale(screenDpi / g.DpiX, screenDpi / g.DpiY);
                 renderer.Draw(g, ink.Strokes);
             }
             return combined;

@@ -1,11 +1,11 @@
 using System;
 using System.Collections.Specialized;
 
-using cyviRix.Prm.Client.UI.BaseControls;
+using FrameworkBO.FormattingTemplates;
 
 using TXTextControl;
 
-namespace cyviRix.Prm.Client.UI.Attachments {
+namespace FrameworkBO.Util.AttachmentOutput {
 
 	/// <summary>
 	/// AttachmentOutputFormatting class used to manage all the output formatting related processing information
@@ -30,7 +30,7 @@ namespace cyviRix.Prm.Client.UI.Attachments {
 		/// </summary>
 		/// <param name="textControl">IXtextControl instance</param>
 		/// <param name="binaryStreamType">flag used to determine whether the content type is binary or discrete</param>
-		public void AddDisclosureHeaderAndFooter(IPrmTextControl textControl, bool binaryStreamType) {
+		public void AddDisclosureHeaderAndFooter(ITextControl textControl, bool binaryStreamType) {
 
 			// With no data nothing is added, and the document is left exactly as it was.
 			if (headerAndFooterData == null) {
@@ -53,7 +53,7 @@ namespace cyviRix.Prm.Client.UI.Attachments {
 		/// </summary>
 		/// <param name="textControl">IXtextControl instance</param>
 		/// <param name="binaryStreamType">flag used to determine whether the content type is binary or discrete</param>
-		public void AddDisclosureHeaderOnly(IPrmTextControl textControl, bool binaryStreamType) {
+		public void AddDisclosureHeaderOnly(ITextControl textControl, bool binaryStreamType) {
 
 			if (headerAndFooterData == null) {
 				return;
@@ -115,7 +115,7 @@ namespace cyviRix.Prm.Client.UI.Attachments {
 		/// this method is used to remove empty pages, if any
 		/// </summary>
 		/// <param name="textControl">IXtextControl instance</param>
-		public void RemoveEmptyPages(IPrmTextControl textControl) {
+		public void RemoveEmptyPages(ITextControl textControl) {
 			textControl.ViewMode = ViewMode.WebLayout;
 			int pages = textControl.GetPages().Count;
 			int start = 0;
@@ -191,7 +191,7 @@ namespace cyviRix.Prm.Client.UI.Attachments {
 		/// <param name="section">section instance</param>
 		/// <param name="header">header metadata</param>
 		/// <param name="binaryStreamType">flag used to determine whether the content type is binary or discrete</param>
-		private void AddDisclosureHeader(IPrmTextControl textControl, Section section, string header, bool binaryStreamType) {
+		private void AddDisclosureHeader(ITextControl textControl, Section section, string header, bool binaryStreamType) {
 			HeaderFooter headerProperty = section.HeadersAndFooters.GetItem(HeaderFooterType.Header);
 
 			if (headerProperty != null) {

@@ -3,9 +3,8 @@ using Neo.Framework;
 using cyviRix.Prm.BusinessObject;
 using System;
 using System.Collections.Specialized;
-using cyviRix.Prm.Client.Data;
 
-namespace cyviRix.Prm.Client.UI.Attachments
+namespace FrameworkBO.Util.AttachmentOutput
 {
 	/// <summary>
 	/// Provides helping methods for managing attachment print parameters.
@@ -23,19 +22,7 @@ namespace cyviRix.Prm.Client.UI.Attachments
 		private const int AddFooterOption = 2;
 
 		/// <summary>
-		/// Create the attachment print parameters.
-		/// </summary>
-		/// <param name="attachment">The attachment.</param>
-		/// <param name="patient">The patient.</param>
-		/// <returns>The attachment print parameters.</returns>
-		public static NameValueCollection Create(Attachment attachment, Patient patient)
-		{
-			// The current user's full name is read even when the option bit leaves it unused.
-			return Create(attachment, patient, PrmApplication.ApplicationContext.CurrentUser.FullName);
-		}
-
-		/// <summary>
-		/// Same, with the name printed as "printed by".
+		/// Create the attachment print parameters, with the name printed as "printed by".
 		/// </summary>
 		public static NameValueCollection Create(Attachment attachment, Patient patient, string printedByName)
 		{
@@ -53,10 +40,10 @@ namespace cyviRix.Prm.Client.UI.Attachments
 
 		/// <summary>
 		/// Builds the parameters straight from the given values, without checking the attachment's
-		/// printing options.
+		/// printing options; without a visit date the header is the patient alone.
 		/// </summary>
 		public static NameValueCollection CreateWithoutAttachment(Patient patient, string printedByName,
-		                                                          NeoDate visitDate)
+		                                                          NeoDate visitDate = default(NeoDate))
 		{
 			var printedBy = printedByName;
 			var headerText = CreateHeaderParameterForPatient(patient, visitDate);

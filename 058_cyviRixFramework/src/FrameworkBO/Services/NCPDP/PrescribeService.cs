@@ -29,17 +29,17 @@ namespace cyviRix.FrameworkBO.Services.NCPDP
     {
         public static string eRxVendorName
         {
-            get { return ResourceLoader.GetProductString("CompanyNameShort").Trim(); }
+            get { return eRxOutbound.eRxVendorName; }
         }
 
         public static string eRxApplicationName
         {
-            get { return ResourceLoader.GetProductString("ProductNameShort").Trim(); }
+            get { return eRxOutbound.eRxApplicationName; }
         }
 
         public static string eRxAppVersion
         {
-            get { return EnvironmentLib.GetAssemblyVersion("FrameworkBO.dll").Trim(); }
+            get { return eRxOutbound.eRxAppVersion; }
         }
 
         #region Values written into the exports

@@ -2,6 +2,7 @@
 
 using System.Collections.Specialized;
 using System.Windows.Forms;
+using FrameworkBO.Util.AttachmentOutput;
 using cyviRix.Framework.Util;
 using cyviRix.FrameworkBO;
 using cyviRix.FrameworkBO.Util;

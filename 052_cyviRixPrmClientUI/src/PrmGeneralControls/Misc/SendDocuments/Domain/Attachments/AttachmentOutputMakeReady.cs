@@ -3,7 +3,9 @@
 using System;
 using cyviRix.Framework.Util;
 using cyviRix.Prm.BusinessObject;
+using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.UI.Attachments;
+using FrameworkBO.Util.AttachmentOutput;
 using Neo.Core;
 
 #endregion
@@ -126,7 +128,8 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.SendDocuments.Domain.Att
 
             var attachmentHeadersAndFooters =
                 new AttachmentHeadersAndFooters(AttachmentBytes, FileNameWithExtension);
-            var parameters = AttachmentPrintParameters.Create(attachment, patient);
+            // The current user's full name is read even when the option bit leaves it unused.
+            var parameters = AttachmentPrintParameters.Create(attachment, patient, PrmApplication.ApplicationContext.CurrentUser.FullName);
             attachmentHeadersAndFooters.AddHeadersAndFootersIfMissing(parameters);
             updatedAttachmentBytes = attachmentHeadersAndFooters.AttachmentBytes;
             // From here until the conversion runs, FileNameWithExtension returns an empty string
