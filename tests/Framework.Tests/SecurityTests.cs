@@ -26,6 +26,7 @@ namespace Framework.Tests
         private readonly string dataDir;
         private readonly DBContext db;
         private readonly Guid userUid = Guid.NewGuid();
+        private readonly string accountsFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DirectoryAccounts.txt");
 
         public SecurityTests()
         {
@@ -40,11 +41,14 @@ namespace Framework.Tests
                 user.SID = Sid;
                 objectContext.SaveChanges();
             }
+            // A directory account of the stand-in, password ann-Pa55.
+            File.WriteAllText(accountsFile, "ann:CLINIC:AAECAwQFBgcICQoLDA0ODw==$63s1nV+w0+jL+SBAqerJNioFUDxqvUDFNT108HGxWUA=:" + Sid + "::Ann:Lee\n");
         }
 
         public void Dispose()
         {
             ExceptionMarshallingMessageInspector.CustomSessionId = Guid.Empty;
+            File.Delete(accountsFile);
             try { Directory.Delete(dataDir, true); } catch (IOException) { }
         }
 
@@ -73,11 +77,26 @@ namespace Framework.Tests
         }
 
         [Fact]
-        public void A_wrong_password_is_refused()
+        public void A_directory_account_signs_on_with_its_password_as_its_database_user()
         {
-            UserCredentials credentials = new UserCredentials("ann", "not-the-password", "CLINIC") { DbContextString = db.DBContextString };
+            Guid sessionId = Guid.NewGuid();
+            ExceptionMarshallingMessageInspector.CustomSessionId = sessionId;
+            UserCredentials credentials = new UserCredentials("ann", "ann-Pa55", "CLINIC") { DbContextString = db.DBContextString };
 
-            Assert.False(new SecurityManager().Logon(ref credentials));
+            Assert.True(SecurityManagerClient.Logon(db, ref credentials));
+
+            Assert.Equal(Sid, credentials.SID);
+            Assert.Equal(userUid, SecurityManager.GetSessionState(sessionId.ToString())["UserPRMUid"]);
+        }
+
+        [Theory]
+        [InlineData("ann", "not-the-password")]
+        [InlineData("bob", "ann-Pa55")]
+        public void A_wrong_password_or_an_unknown_account_is_refused(string userName, string password)
+        {
+            UserCredentials credentials = new UserCredentials(userName, password, "CLINIC") { DbContextString = db.DBContextString };
+
+            Assert.False(SecurityManagerClient.Logon(db, ref credentials));
         }
 
         [Fact]

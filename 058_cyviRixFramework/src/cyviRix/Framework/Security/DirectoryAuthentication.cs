@@ -7,10 +7,10 @@ using System.Runtime.CompilerServices;
 namespace cyviRix.Framework.Security
 {
     /// <summary>
-    /// User names and passwords checked against the Windows directory. Callers catch the errors:
-    /// a runtime without System.DirectoryServices.AccountManagement fails on the first call.
+    /// User names and passwords checked against the Windows directory (under Mono, the stand-in of
+    /// System.DirectoryServices.AccountManagement). Callers catch the directory's errors.
     /// </summary>
-    internal static class DirectoryAuthentication
+    public static class DirectoryAuthentication
     {
         /// <summary>
         /// True when the password is the user's (contextType Domain, Machine or ApplicationDirectory;
@@ -58,8 +58,6 @@ namespace cyviRix.Framework.Security
                 if (!string.IsNullOrEmpty(searchOption.Email)) filter.EmailAddress = searchOption.Email;
                 using (PrincipalSearcher searcher = new PrincipalSearcher(filter))
                 {
-                    // A loop, not lambdas: a closure class would name AccountManagement types in its fields, and
-                    // where that assembly is absent (Mono) loading the class then fails for every type scan.
                     var found = new System.Collections.Generic.List<UserDirectoryEntry>();
                     foreach (UserPrincipal u in searcher.FindAll().OfType<UserPrincipal>())
                     {
