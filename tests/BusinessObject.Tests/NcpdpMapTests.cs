@@ -1,4 +1,7 @@
+using System.Linq;
+using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script;
+using cyviRix.Prm.BusinessObject.NonEntityObjects.Surescripts;
 using Xunit;
 using V10 = cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MUSCRIPT;
 using V17 = cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT;
@@ -73,6 +76,44 @@ namespace BusinessObject.Tests
             Assert.Equal("G", rx.Body.ChangeRequestType);
             Assert.False(rx.Body.ReturnReceipt);
             Assert.Null(rx.Header);
+        }
+
+        // Renewal requests as the interface engine hands them on: SCRIPT 2017071 (no namespace) and 10.6.
+        const string Renewal2017071 = "<Message TransactionDomain=\"SCRIPT\" TransactionVersion=\"20170715\"><Header><MessageID>M-17</MessageID></Header><Body><RxRenewalRequest>" +
+            "<Patient><HumanPatient><Name><LastName>Doe</LastName><FirstName>Jane</FirstName></Name><Gender>F</Gender><DateOfBirth><Date>1960-01-02</Date></DateOfBirth></HumanPatient></Patient>" +
+            "<MedicationPrescribed><DrugDescription>Lisinopril 10 MG Tab</DrugDescription></MedicationPrescribed></RxRenewalRequest></Body></Message>";
+        const string Refill106 = "<Message xmlns=\"http://www.ncpdp.org/schema/SCRIPT\" version=\"010\" release=\"006\"><Header><MessageID>M-10</MessageID></Header><Body><RefillRequest>" +
+            "<Patient><Name><LastName>Roe</LastName><FirstName>Rick</FirstName></Name><Gender>M</Gender></Patient>" +
+            "<MedicationPrescribed><DrugDescription>Metformin 500 MG Tab</DrugDescription></MedicationPrescribed></RefillRequest></Body></Message>";
+
+        [Fact]
+        public void RenewalRequestsOfBothVersionsAreReadAndKeptInTheRefillMessage()
+        {
+            using (var file = new DataFile())
+            {
+                System.Guid uid;
+                using (var ctx = file.Open())
+                {
+                    var message = ctx.CreateObject<Message_Rx_Refill_Request>();
+                    uid = message.MessageUid;
+                    var renewal = new MessageRxRefillData.RxRefillItem();
+                    renewal.RequestInfo.RequestMessage_V2017071SCRIPT = Renewal2017071.LoadDataXML<V17.MessageType>("Message", "<Message />");
+                    var refill = new MessageRxRefillData.RxRefillItem();
+                    refill.RequestInfo.RequestMessage_V10_6MUSCRIPT = Refill106.LoadDataXML<V10.MessageType>("Message", "<Message />");
+                    message.SetRowValue<MessageRxRefillData>("MessageDataXML", new MessageRxRefillData { RxRefillItems = { renewal, refill } }, false);
+                    ctx.SaveChanges();
+                }
+
+                using (var ctx = file.Open())
+                {
+                    var rx = ctx.GetObjectFromTable<Message_Rx_Refill_Request>(uid).MessageDataXML.RxRefillItems.Select(i => i.RxMessageFromRxRefillRequest).ToList();
+                    Assert.Equal(new[] { "M-17", "M-10" }, rx.Select(m => m.Header.MessageID));
+                    Assert.Equal(new[] { "Doe", "Roe" }, rx.Select(m => m.Body.Patient.Person.Name.LastName));
+                    Assert.Equal(new[] { "F", "M" }, rx.Select(m => m.Body.Patient.GenderCode));
+                    Assert.Equal(new System.DateTime(1960, 1, 2), rx[0].Body.Patient.DateOfBirth);
+                    Assert.Equal(new[] { "Lisinopril 10 MG Tab", "Metformin 500 MG Tab" }, rx.Select(m => m.Body.MedicationPrescribed.DrugDescription));
+                }
+            }
         }
     }
 }

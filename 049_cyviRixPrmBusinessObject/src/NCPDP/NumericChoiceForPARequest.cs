@@ -4,6 +4,7 @@ namespace cyviRix.Prm.BusinessObject.NCPDP {
     [global::System.SerializableAttribute()]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute("NumericChoiceForPARequest_NCPDP")]
     public partial class NumericChoiceForPARequest : NumericTypeBasic {
         
         /// <summary>

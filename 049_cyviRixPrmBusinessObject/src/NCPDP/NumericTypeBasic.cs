@@ -5,6 +5,7 @@ namespace cyviRix.Prm.BusinessObject.NCPDP {
     [global::System.Xml.Serialization.XmlIncludeAttribute(typeof(NumericChoiceForPARequest))]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute("NumericTypeBasic_NCPDP")]
     public partial class NumericTypeBasic : object, global::System.ComponentModel.INotifyPropertyChanged {
         
         private bool isNumericField;

@@ -1,6 +1,7 @@
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MUSCRIPT
 {
     [System.Serializable]
+    [System.Xml.Serialization.XmlTypeAttribute("AddressType_V10_6")]
     public partial class AddressType
     {
         public string AddressLine1 { get; set; }

@@ -1,7 +1,7 @@
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MUSCRIPT
 {
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.ncpdp.org/schema/structures")]
+    [System.Xml.Serialization.XmlTypeAttribute("BaseBenefitsCoordination_V10_6", Namespace = "http://www.ncpdp.org/schema/SCRIPT")]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(RxHistoryBenefitsCoordination))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(BenefitsCoordinationRestricted))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(BenefitsCoordination))]

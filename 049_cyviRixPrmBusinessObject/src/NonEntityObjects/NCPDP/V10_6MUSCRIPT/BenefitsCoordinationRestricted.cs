@@ -1,6 +1,7 @@
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MUSCRIPT
 {
     [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute("BenefitsCoordinationRestricted_V10_6")]
     public class BenefitsCoordinationRestricted : BaseBenefitsCoordination
     {
     }

@@ -19,7 +19,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MUSCRIPT
         public Pharmacist Pharmacist { get; set; }
         public Pharmacy Pharmacy { get; set; }
         public PrescriberGeneralChoice Prescriber { get; set; }
-        public Provider Provider { get; set; }
+        public global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT.Provider Provider { get; set; }
     
         [System.Xml.Serialization.XmlElementAttribute(DataType = "date")]
         public System.DateTime AnticipatedReturnDate { get; set; }

@@ -13,7 +13,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MUSCRIPT
         public bool ReturnReceiptSpecified { get; set; }
         public string RequestReferenceNumber { get; set; }
         public string FollowUpRequest { get; set; }
-        public Attachment ClinicalInfoAttachment { get; set; }
+        public global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT.Attachment ClinicalInfoAttachment { get; set; }
         public BaseBenefitsCoordination BenefitsCoordination { get; set; }
         public DiagnosisGeneral DiagnosisGeneral { get; set; }
         public global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT.Facility Facility { get; set; }
@@ -21,7 +21,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MUSCRIPT
         public Pharmacist Pharmacist { get; set; }
         public MandatoryAddressPharmacy Pharmacy { get; set; }
         public global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT.MandatoryPrescriberChoice Prescriber { get; set; }
-        public Provider Provider { get; set; }
+        public global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT.Provider Provider { get; set; }
         public GlobalServiceType Service { get; set; }
     
         [System.Xml.Serialization.XmlElementAttribute(DataType = "date")]

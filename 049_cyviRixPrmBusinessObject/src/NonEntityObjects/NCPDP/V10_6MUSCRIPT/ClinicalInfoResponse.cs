@@ -18,7 +18,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MUSCRIPT
         public Pharmacist Pharmacist { get; set; }
         public MandatoryAddressPharmacy Pharmacy { get; set; }
         public global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT.MandatoryPrescriberChoice Prescriber { get; set; }
-        public Provider Provider { get; set; }
+        public global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT.Provider Provider { get; set; }
         public SpecializedServiceType Service { get; set; }
         public ClinicalInformationResponseType Response { get; set; }
         public Consent Consent { get; set; }
@@ -28,7 +28,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MUSCRIPT
         public ClinicalInfoTypesRequested[] ClinicalInfoTypesRequested { get; set; }
     
         [System.Xml.Serialization.XmlElementAttribute("ClinicalInfoAttachment")]
-        public Attachment[] ClinicalInfoAttachment { get; set; }
+        public global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT.Attachment[] ClinicalInfoAttachment { get; set; }
         public string Note { get; set; }
     }
 }

@@ -1,7 +1,13 @@
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MUSCRIPT
 {
+    /// <summary>A SCRIPT code kept as the text the message carries (its code list is not in the code).</summary>
     [System.Serializable]
-    public enum Consent
+    [System.Xml.Serialization.XmlTypeAttribute("Consent_V10_6")]
+    public struct Consent
     {
+        [System.Xml.Serialization.XmlText]
+        public string Value;
+
+        public override string ToString() { return Value; }
     }
 }

@@ -2,7 +2,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MUSCRIPT
 {
     using System;
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.ncpdp.org/schema/SCRIPT")]
+    [System.Xml.Serialization.XmlTypeAttribute("DateType_V10_6", Namespace = "http://www.ncpdp.org/schema/SCRIPT")]
     [System.Xml.Serialization.XmlRootAttribute("DateOfBirth", Namespace = "http://www.ncpdp.org/schema/SCRIPT", IsNullable = false)]
     public partial class DateType
     {

@@ -1,7 +1,7 @@
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MUSCRIPT
 {
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.ncpdp.org/schema/specialized")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.ncpdp.org/schema/SCRIPT")]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(ServiceType))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(MTMServiceDocumentationType))]
     public class GlobalServiceType
@@ -16,7 +16,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MUSCRIPT
     
         [System.Xml.Serialization.XmlElementAttribute("TypeOfService", typeof(QualifiedEldeNorhText))]
         [System.Xml.Serialization.XmlElementAttribute("TypeOfServiceFreeText", typeof(string))]
-        public NoteType Item { get; set; }
+        public object Item { get; set; }
     
         [System.Xml.Serialization.XmlElementAttribute("TargetedTypeOfService", typeof(QualifiedEldeNorhText))]
         [System.Xml.Serialization.XmlElementAttribute("TargetedTypeOfServiceFreeText", typeof(string))]

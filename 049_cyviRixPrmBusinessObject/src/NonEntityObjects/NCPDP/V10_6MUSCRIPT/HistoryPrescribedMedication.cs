@@ -56,7 +56,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MUSCRIPT
     
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool RxFillIndicatorSpecified { get; set; }
-        public Patient Patient { get; set; }
+        public global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT.Patient Patient { get; set; }
     
         [System.Xml.Serialization.XmlElementAttribute("Wound")]
         public WoundStructure[] Wound { get; set; }

@@ -8,7 +8,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MUSCRIPT
     [XmlInclude(typeof(OptionalPrescriber))]
     [XmlInclude(typeof(Prescriber))]
     [XmlInclude(typeof(MandatoryPrescriber))]
-    [XmlType(Namespace = "http://www.ncpdp.org/schema/structures")]
+    [XmlType(Namespace = "http://www.ncpdp.org/schema/SCRIPT")]
     public class HistoryPrescriber
     {
         public ProviderID Identification { get; set; }

@@ -1,6 +1,7 @@
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MUSCRIPT
 {
     [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute("Instruction_V10_6", Namespace = "http://www.ncpdp.org/schema/SCRIPT")]
     public class Instruction
     {
         [System.Xml.Serialization.XmlElementAttribute("AdministrationIndicator", typeof(AdministrationIndicator))]

@@ -1,6 +1,7 @@
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MUSCRIPT
 {
     [System.Serializable]
+    [System.Xml.Serialization.XmlTypeAttribute("ItemsChoiceType1_V10_6", Namespace = "http://www.ncpdp.org/schema/SCRIPT", IncludeInSchema = false)]
     public enum ItemsChoiceType1
     {
         BINLocationNumber,
@@ -29,5 +30,13 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MUSCRIPT
         SocialSecurity,
         StateLicenseNumber,
         UPIN,
+        AdministrationIndicator,
+        DoseAdministration,
+        IndicationClarifyingFreeText,
+        IndicationForUse,
+        InstructionIndicator,
+        MaximumDoseRestriction,
+        MultipleTimingModifier,
+        TimingAndDuration,
     }
 }

@@ -1,6 +1,7 @@
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MUSCRIPT
 {
     [System.Serializable]
+    [System.Xml.Serialization.XmlTypeAttribute("ItemsChoiceType3_V10_6")]
     public enum ItemsChoiceType3
     {
         BINLocationNumber,

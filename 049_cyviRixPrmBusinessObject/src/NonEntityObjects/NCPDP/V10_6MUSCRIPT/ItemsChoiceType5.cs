@@ -1,7 +1,10 @@
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MUSCRIPT
 {
     [System.Serializable]
-    public partial class ItemsChoiceType5
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.ncpdp.org/schema/SCRIPT", IncludeInSchema = false)]
+    public enum ItemsChoiceType5
     {
+        EffectiveDate,
+        ExpirationDate,
     }
 }

@@ -15,7 +15,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MUSCRIPT
         public string FollowUpRequest { get; set; }
     
         [System.Xml.Serialization.XmlElementAttribute("ClinicalInfoAttachment")]
-        public Attachment[] ClinicalInfoAttachment { get; set; }
+        public global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT.Attachment[] ClinicalInfoAttachment { get; set; }
     
         [System.Xml.Serialization.XmlElementAttribute("BenefitsCoordination")]
         public BenefitsCoordination[] BenefitsCoordination { get; set; }
@@ -25,7 +25,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MUSCRIPT
         public Pharmacist Pharmacist { get; set; }
         public Pharmacy Pharmacy { get; set; }
         public PrescriberGeneralChoice Prescriber { get; set; }
-        public Provider Provider { get; set; }
+        public global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT.Provider Provider { get; set; }
         public SpecializedServiceType Service { get; set; }
     
         [System.Xml.Serialization.XmlElementAttribute(DataType = "date")]

@@ -1,7 +1,7 @@
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MUSCRIPT
 {
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.ncpdp.org/schema/datatypes")]
+    [System.Xml.Serialization.XmlTypeAttribute("MeasurementType_V10_6", Namespace = "http://www.ncpdp.org/schema/SCRIPT")]
     public class MeasurementType
     {
         public string VitalSign { get; set; }

@@ -1,7 +1,7 @@
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MUSCRIPT
 {
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.ncpdp.org/schema/SCRIPT")]
+    [System.Xml.Serialization.XmlTypeAttribute("NameType_V10_6", Namespace = "http://www.ncpdp.org/schema/SCRIPT")]
     [System.Xml.Serialization.XmlRootAttribute("Pharmacist", Namespace = "http://www.ncpdp.org/schema/SCRIPT", IsNullable = false)]
     public partial class NameType
     {

@@ -4,7 +4,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MUSCRIPT
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(MandatoryPharmacy))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(MandatoryAddressPharmacy))]
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.ncpdp.org/schema/structures")]
+    [System.Xml.Serialization.XmlTypeAttribute("OptionalPharmacy_V10_6", Namespace = "http://www.ncpdp.org/schema/SCRIPT")]
     public class OptionalPharmacy
     {
         public PharmacyID Identification { get; set; }

@@ -3,6 +3,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MUSCRIPT
     using System.Xml.Serialization;
 
     [System.Serializable]
+    [System.Xml.Serialization.XmlTypeAttribute("PatientRelationshipCode_V10_6")]
     public enum PatientRelationshipCode
     {
         [XmlEnum("0")]

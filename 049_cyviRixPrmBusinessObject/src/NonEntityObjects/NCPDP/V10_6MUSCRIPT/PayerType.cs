@@ -3,6 +3,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MUSCRIPT
     using System.Xml.Serialization;
 
     [System.Serializable]
+    [System.Xml.Serialization.XmlTypeAttribute("PayerType_V10_6")]
     public enum PayerType
     {
         [XmlEnum("1")]

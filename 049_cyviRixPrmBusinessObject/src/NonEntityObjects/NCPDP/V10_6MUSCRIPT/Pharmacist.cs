@@ -2,7 +2,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MUSCRIPT
 {
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(CFRxEntryTechnician))]
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.ncpdp.org/schema/structures")]
+    [System.Xml.Serialization.XmlTypeAttribute("Pharmacist_V10_6", Namespace = "http://www.ncpdp.org/schema/SCRIPT")]
     public class Pharmacist
     {
         public PharmacistID Identification { get; set; }

@@ -1,6 +1,7 @@
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MUSCRIPT
 {
     [System.Serializable]
+    [System.Xml.Serialization.XmlTypeAttribute("Pharmacy_V10_6")]
     public partial class Pharmacy
     {
         public AddressType Address { get; set; }

@@ -1,6 +1,7 @@
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2013101SCRIPT
 {
     [System.Serializable]
+    [System.Xml.Serialization.XmlTypeAttribute("AddressType_V2013101")]
     public partial class AddressType
     {
         public string AddressLine1 { get; set; }

@@ -5,7 +5,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2013101SCRIPT {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.ncpdp.org/schema/structures")]
+    [System.Xml.Serialization.XmlTypeAttribute("BaseBenefitsCoordination_V2013101", Namespace="http://www.ncpdp.org/schema/structures")]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(RxHistoryBenefitsCoordination))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(BenefitsCoordinationRestricted))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(BenefitsCoordination))]

@@ -1120,7 +1120,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2013101SCRIPT
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.ncpdp.org/schema/structures")]
+    [System.Xml.Serialization.XmlTypeAttribute("Pharmacist_V2013101", Namespace="http://www.ncpdp.org/schema/structures")]
     public class Pharmacist
     {
         

@@ -5,6 +5,6 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2013101SCRIPT
     {
         [System.Xml.Serialization.XmlElementAttribute("NeededNoLaterThanDate", typeof(System.DateTime))]
         [System.Xml.Serialization.XmlElementAttribute("ShippingMethod", typeof(string))]
-        public System.DateTime Item { get; set; }
+        public object Item { get; set; }
     }
 }

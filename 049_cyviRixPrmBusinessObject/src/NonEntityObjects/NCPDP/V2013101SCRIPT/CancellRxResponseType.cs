@@ -7,6 +7,6 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2013101SCRIPT
         [System.Xml.Serialization.XmlElementAttribute("ApprovedWithChanges", typeof(ApprovedAbstractType))]
         [System.Xml.Serialization.XmlElementAttribute("Denied", typeof(global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT.DeniedCancelType))]
         [System.Xml.Serialization.XmlElementAttribute("Replace", typeof(NoteType))]
-        public System.DateTime Item { get; set; }
+        public object Item { get; set; }
     }
 }

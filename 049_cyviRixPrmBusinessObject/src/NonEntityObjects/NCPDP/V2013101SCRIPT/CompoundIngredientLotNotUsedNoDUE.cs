@@ -1,6 +1,7 @@
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2013101SCRIPT
 {
     [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute("CompoundIngredientLotNotUsedNoDUE_V2013101")]
     public partial class CompoundIngredientLotNotUsedNoDUE
     {
         public global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT.IngredientLotNotUsedForPAandREM CompoundIngredient { get; set; }

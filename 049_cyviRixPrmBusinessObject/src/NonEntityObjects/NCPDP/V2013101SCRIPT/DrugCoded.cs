@@ -5,7 +5,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2013101SCRIPT {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.ncpdp.org/schema/datatypes")]
+    [System.Xml.Serialization.XmlTypeAttribute("DrugCoded_V2013101", Namespace="http://www.ncpdp.org/schema/datatypes")]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(CFDrugCoded))]
     public partial class DrugCoded {
         

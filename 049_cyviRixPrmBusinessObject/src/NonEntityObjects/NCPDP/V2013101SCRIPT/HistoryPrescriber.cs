@@ -14,7 +14,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2013101SCRIPT
     [GeneratedCode("xsd", "4.6.1055.0")]
     [DebuggerStepThrough]
     [DesignerCategory("code")]
-    [XmlType(Namespace = "http://www.ncpdp.org/schema/structures")]
+    [XmlType("HistoryPrescriber_V2013101", Namespace = "http://www.ncpdp.org/schema/structures")]
     public class HistoryPrescriber {
 
         private ProviderID identificationField;

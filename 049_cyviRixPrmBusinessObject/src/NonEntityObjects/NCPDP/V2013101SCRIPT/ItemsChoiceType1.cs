@@ -1,6 +1,7 @@
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2013101SCRIPT
 {
     [System.Serializable]
+    [System.Xml.Serialization.XmlTypeAttribute("ItemsChoiceType1_V2013101")]
     public enum ItemsChoiceType1
     {
         BINLocationNumber,
@@ -28,5 +29,21 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2013101SCRIPT
         SocialSecurity,
         StateLicenseNumber,
         UPIN,
+        [System.Xml.Serialization.XmlEnumAttribute("http://www.ncpdp.org/schema/structures:AdministrationIndicator")]
+        AdministrationIndicator,
+        [System.Xml.Serialization.XmlEnumAttribute("http://www.ncpdp.org/schema/structures:DoseAdministration")]
+        DoseAdministration,
+        [System.Xml.Serialization.XmlEnumAttribute("http://www.ncpdp.org/schema/structures:IndicationClarifyingFreeText")]
+        IndicationClarifyingFreeText,
+        [System.Xml.Serialization.XmlEnumAttribute("http://www.ncpdp.org/schema/structures:IndicationForUse")]
+        IndicationForUse,
+        [System.Xml.Serialization.XmlEnumAttribute("http://www.ncpdp.org/schema/structures:InstructionIndicator")]
+        InstructionIndicator,
+        [System.Xml.Serialization.XmlEnumAttribute("http://www.ncpdp.org/schema/structures:MaximumDoseRestriction")]
+        MaximumDoseRestriction,
+        [System.Xml.Serialization.XmlEnumAttribute("http://www.ncpdp.org/schema/structures:MultipleTimingModifier")]
+        MultipleTimingModifier,
+        [System.Xml.Serialization.XmlEnumAttribute("http://www.ncpdp.org/schema/structures:TimingAndDuration")]
+        TimingAndDuration,
     }
 }

@@ -420,7 +420,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2013101SCRIPT {
 
         private Supervisor supervisorField;
 
-        private Medication[] itemsField;
+        private object[] itemsField;
 
         private ItemsChoiceType2[] itemsElementNameField;
 
@@ -559,7 +559,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2013101SCRIPT {
         [System.Xml.Serialization.XmlElementAttribute("MedicationDispensedAdministered", typeof(HistoryDispensedMedication))]
         [System.Xml.Serialization.XmlElementAttribute("MedicationPrescribed", typeof(HistoryPrescribedMedication))]
         [System.Xml.Serialization.XmlChoiceIdentifierAttribute("ItemsElementName")]
-        public Medication[] Items {
+        public object[] Items {
             get {
                 return this.itemsField;
             }

@@ -1,6 +1,7 @@
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2013101SCRIPT
 {
     [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute("NewRxPrescribedMedication_V2013101")]
     public partial class NewRxPrescribedMedication
     {
         public string DrugDescription { get; set; }
@@ -47,6 +48,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2013101SCRIPT
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool SplitScriptSpecified { get; set; }
         public string[] ManufacturerName { get; set; }
+        [System.Xml.Serialization.XmlArrayItemAttribute("LotNumber")]
         public LotNumber[] LotNumber { get; set; }
     
         [System.Xml.Serialization.XmlElementAttribute("RxFillIndicator")]
@@ -127,11 +129,14 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2013101SCRIPT
         public DateType EffectiveDate { get; set; }
         public DateType ExpirationDate { get; set; }
         public DateType SoldDate { get; set; }
+        [System.Xml.Serialization.XmlArrayItemAttribute("DrugCoded")]
         public DrugCoded[] DrugCoded { get; set; }
+        [System.Xml.Serialization.XmlArrayItemAttribute("DrugCoverageStatusCode")]
         public DrugCoverageStatusCode[] DrugCoverageStatusCode { get; set; }
         public string PriorAuthorization { get; set; }
         [System.Xml.Serialization.XmlIgnore]
         public bool SubstitutionsSpecified { get; set; }
+        [System.Xml.Serialization.XmlArrayItemAttribute("TimeZone")]
         public TimeZone[] TimeZone { get; set; }
     }
 }

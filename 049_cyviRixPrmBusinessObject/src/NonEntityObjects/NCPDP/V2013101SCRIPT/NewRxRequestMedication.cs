@@ -1,9 +1,11 @@
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2013101SCRIPT
 {
     [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute("NewRxRequestMedication_V2013101")]
     public partial class NewRxRequestMedication
     {
         public string DrugDescription { get; set; }
+        [System.Xml.Serialization.XmlArrayItemAttribute("DrugCoded")]
         public DrugCoded[] DrugCoded { get; set; }
         public Quantity[] Quantity { get; set; }
         public string[] DaysSupply { get; set; }
@@ -20,6 +22,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2013101SCRIPT
         public string PriorAuthorization { get; set; }
         public string[] Note { get; set; }
         public DrugUseEvaluation[] DrugUseEvaluation { get; set; }
+        [System.Xml.Serialization.XmlArrayItemAttribute("DrugCoverageStatusCode")]
         public DrugCoverageStatusCode[] DrugCoverageStatusCode { get; set; }
     
         [System.Xml.Serialization.XmlIgnoreAttribute()]
@@ -34,6 +37,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2013101SCRIPT
     
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool DoNotFillSpecified { get; set; }
+        [System.Xml.Serialization.XmlArrayItemAttribute("TimeZone")]
         public TimeZone[] TimeZone { get; set; }
         public string[] RefillsRemaining { get; set; }
         public string[] HistoryPrescriberOrderNumber { get; set; }
@@ -53,6 +57,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2013101SCRIPT
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool SplitScriptSpecified { get; set; }
         public string[] ManufacturerName { get; set; }
+        [System.Xml.Serialization.XmlArrayItemAttribute("LotNumber")]
         public LotNumber[] LotNumber { get; set; }
         public RxFillIndicator RxFillIndicator { get; set; }
     

@@ -5,6 +5,6 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2013101SCRIPT
     {
         [System.Xml.Serialization.XmlElementAttribute("Approved", typeof(PAApprovedForCancel))]
         [System.Xml.Serialization.XmlElementAttribute("Denied", typeof(PADeniedForCancelType))]
-        public System.DateTime Item { get; set; }
+        public object Item { get; set; }
     }
 }

@@ -8,7 +8,9 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2013101SCRIPT
         public global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2013101SCRIPT.DateType[] DeliveredOnDate { get; set; }
         public Diagnosis Diagnosis { get; set; }
         public DoNotFillCode[] DoNotFill { get; set; }
+        [System.Xml.Serialization.XmlArrayItemAttribute("DrugCoded")]
         public DrugCoded[] DrugCoded { get; set; }
+        [System.Xml.Serialization.XmlArrayItemAttribute("DrugCoverageStatusCode")]
         public DrugCoverageStatusCode[] DrugCoverageStatusCode { get; set; }
         public string DrugDescription { get; set; }
         public DrugUseEvaluation[] DrugUseEvaluation { get; set; }
@@ -17,6 +19,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2013101SCRIPT
         public string[] HistoryPrescriberOrderNumber { get; set; }
         public HistorySource[] HistorySource { get; set; }
         public global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2013101SCRIPT.DateType[] LastFillDate { get; set; }
+        [System.Xml.Serialization.XmlArrayItemAttribute("LotNumber")]
         public LotNumber[] LotNumber { get; set; }
         public string[] ManufacturerName { get; set; }
         public string[] Note { get; set; }
@@ -37,6 +40,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2013101SCRIPT
         public bool SplitScriptSpecified { get; set; }
         public SubstitutionCode Substitutions { get; set; }
         public bool SubstitutionsSpecified { get; set; }
+        [System.Xml.Serialization.XmlArrayItemAttribute("TimeZone")]
         public TimeZone[] TimeZone { get; set; }
         public global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2013101SCRIPT.DateType[] WrittenDate { get; set; }
     }

@@ -3,6 +3,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2013101SCRIPT
     using System.Xml.Serialization;
 
     [System.Serializable]
+    [System.Xml.Serialization.XmlTypeAttribute("QuantityCodeListQualifier_V2013101")]
     public enum QuantityCodeListQualifier
     {
         CF,

@@ -4,6 +4,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2013101SCRIPT
     using System.Xml.Serialization;
 
     [SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute("RefillRequestDispensedMedication_V2013101")]
     public class RefillRequestDispensedMedication
     {
         public string DrugDescription { get; set; }

@@ -11,7 +11,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2013101SCRIPT
     
         [System.Xml.Serialization.XmlElementAttribute("TypeOfService", typeof(QualifiedEldeNorhText))]
         [System.Xml.Serialization.XmlElementAttribute("TypeOfServiceFreeText", typeof(string))]
-        public System.DateTime Item { get; set; }
+        public object Item { get; set; }
     
         [System.Xml.Serialization.XmlElementAttribute("TargetedTypeOfService", typeof(QualifiedEldeNorhText))]
         [System.Xml.Serialization.XmlElementAttribute("TargetedTypeOfServiceFreeText", typeof(string))]

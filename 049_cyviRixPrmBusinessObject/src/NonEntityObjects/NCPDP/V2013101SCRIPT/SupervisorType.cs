@@ -5,6 +5,6 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2013101SCRIPT
     {
         [System.Xml.Serialization.XmlElementAttribute("NonVeterinarian", typeof(Supervisor))]
         [System.Xml.Serialization.XmlElementAttribute("Veterinarian", typeof(global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT.VetSupervisorMirrorSupervisor))]
-        public System.DateTime Item { get; set; }
+        public object Item { get; set; }
     }
 }

@@ -1,7 +1,6 @@
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
 {
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.ncpdp.org/schema/datatypes")]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(CFDrugCoded))]
     public partial class DrugCoded
     {

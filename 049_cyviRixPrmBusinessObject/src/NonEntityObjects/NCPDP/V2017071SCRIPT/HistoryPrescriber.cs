@@ -8,7 +8,6 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
     [XmlInclude(typeof(OptionalPrescriber))]
     [XmlInclude(typeof(Prescriber))]
     [XmlInclude(typeof(MandatoryPrescriber))]
-    [XmlType(Namespace = "http://www.ncpdp.org/schema/structures")]
     public class HistoryPrescriber
     {
         public ProviderID Identification { get; set; }

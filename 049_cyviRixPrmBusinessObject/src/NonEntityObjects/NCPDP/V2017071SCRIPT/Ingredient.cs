@@ -1,7 +1,6 @@
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
 {
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.ncpdp.org/schema/SCRIPT")]
     public partial class Ingredient
     {
         public string CompoundIngredientItemDescription { get; set; }

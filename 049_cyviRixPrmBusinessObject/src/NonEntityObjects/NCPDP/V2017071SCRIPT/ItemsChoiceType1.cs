@@ -1,6 +1,7 @@
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
 {
     [System.Serializable]
+    [System.Xml.Serialization.XmlTypeAttribute("ItemsChoiceType1_V2017071")]
     public enum ItemsChoiceType1
     {
         BINLocationNumber,
@@ -28,5 +29,13 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
         SocialSecurity,
         StateLicenseNumber,
         UPIN,
+        AdministrationIndicator,
+        DoseAdministration,
+        IndicationClarifyingFreeText,
+        IndicationForUse,
+        InstructionIndicator,
+        MaximumDoseRestriction,
+        MultipleTimingModifier,
+        TimingAndDuration,
     }
 }

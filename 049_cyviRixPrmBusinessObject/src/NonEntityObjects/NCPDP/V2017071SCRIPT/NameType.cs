@@ -1,8 +1,6 @@
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
 {
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.ncpdp.org/schema/SCRIPT")]
-    [System.Xml.Serialization.XmlRootAttribute("Pharmacist", Namespace = "http://www.ncpdp.org/schema/SCRIPT", IsNullable = false)]
     public partial class NameType
     {
         public string LastName { get; set; }

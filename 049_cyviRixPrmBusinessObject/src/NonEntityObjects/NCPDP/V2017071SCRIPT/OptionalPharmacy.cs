@@ -4,7 +4,6 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(MandatoryPharmacy))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(MandatoryAddressPharmacy))]
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.ncpdp.org/schema/structures")]
     public class OptionalPharmacy
     {
         public PharmacyID Identification { get; set; }

@@ -2,7 +2,6 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
 {
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(CFRxEntryTechnician))]
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.ncpdp.org/schema/structures")]
     public class Pharmacist
     {
         public PharmacistID Identification { get; set; }

@@ -3,7 +3,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
     [System.SerializableAttribute()]
     public class REMSInitiationResponse : REMSResponseAbstract
     {
-        [System.Xml.Serialization.XmlElementAttribute(Order = 0)]
+        [System.Xml.Serialization.XmlElementAttribute()]
         public REMSResponseStructureRestricted Response { get; set; }
     }
 }

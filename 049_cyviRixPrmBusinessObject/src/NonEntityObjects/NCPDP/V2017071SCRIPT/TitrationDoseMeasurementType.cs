@@ -1,6 +1,7 @@
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
 {
     [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute("TitrationDoseMeasurementType_V2017071")]
     public partial class TitrationDoseMeasurementType
     {
         public string VitalSign { get; set; }

@@ -7,6 +7,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute("PAApprovedDetailForAppeal_V2018071")]
     public partial class PAApprovedDetailForAppeal {
         
         private string pACaseIDField;
@@ -86,6 +87,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute("PAReasonClosedCodeTypeForAppeal_V2018071")]
     public partial class PAReasonClosedCodeTypeForAppeal {
         
         private string pACaseIDField;
@@ -179,6 +181,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute("PADeniedTypeForAppeal_V2018071")]
     public partial class PADeniedTypeForAppeal {
         
         private string pACaseIDField;
@@ -238,6 +241,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
     [System.Xml.Serialization.XmlInclude(typeof(PAInitiationRequest))]
     [System.Xml.Serialization.XmlInclude(typeof(PACancelRequest))]
     [System.Xml.Serialization.XmlInclude(typeof(PAAppealRequest))]
+    [System.Xml.Serialization.XmlTypeAttribute("PARequestAbstract_V2018071")]
     public abstract partial class PARequestAbstract : PACommon {
     }
     
@@ -245,6 +249,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute("PARequest_V2018071")]
     public partial class PARequest : PARequestAbstract {
         
         private AttachmentWithControlNumber attachmentField;
@@ -276,6 +281,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute("PAModelType_V2018071")]
     public partial class PAModelType {
         
         private object itemField;
@@ -297,6 +303,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute("PASolicitedType_V2018071")]
     public partial class PASolicitedType {
         
         private string pACaseIDField;
@@ -340,6 +347,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute("PAUnsolicitedType_V2018071")]
     public partial class PAUnsolicitedType {
         
         private string pACaseIDField;
@@ -383,6 +391,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute("PAInitiationRequest_V2018071")]
     public partial class PAInitiationRequest : PARequestAbstract {
     }
     
@@ -390,6 +399,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute("PACancelRequest_V2018071")]
     public partial class PACancelRequest : PARequestAbstract {
         
         private PACancelRequestStructure requestField;
@@ -409,6 +419,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute("PACancelRequestStructure_V2018071")]
     public partial class PACancelRequestStructure {
         
         private string pACaseIDField;
@@ -490,6 +501,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute("PAAppealRequest_V2018071")]
     public partial class PAAppealRequest : PARequestAbstract {
         
         private AttachmentWithControlNumber attachmentField;
@@ -521,6 +533,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute("PAAppealRequestType_V2018071")]
     public partial class PAAppealRequestType {
         
         private string pACaseIDField;

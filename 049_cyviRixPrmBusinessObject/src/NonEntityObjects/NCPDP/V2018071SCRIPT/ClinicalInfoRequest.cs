@@ -21,7 +21,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
 
         private string followUpRequestField;
 
-        private Attachment clinicalInfoAttachmentField;
+        private global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT.Attachment clinicalInfoAttachmentField;
 
         private BaseBenefitsCoordination benefitsCoordinationField;
 
@@ -37,7 +37,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
 
         private MandatoryPrescriberChoice prescriberField;
 
-        private Provider providerField;
+        private global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT.Provider providerField;
 
         private GlobalServiceType serviceField;
 
@@ -142,7 +142,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
         }
 
         /// <remarks/>
-        public Attachment ClinicalInfoAttachment
+        public global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT.Attachment ClinicalInfoAttachment
         {
             get
             {
@@ -246,7 +246,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
         }
 
         /// <remarks/>
-        public Provider Provider
+        public global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT.Provider Provider
         {
             get
             {

@@ -31,7 +31,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
 
         private MandatoryPrescriberChoice prescriberField;
 
-        private Provider providerField;
+        private global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT.Provider providerField;
 
         private SpecializedServiceType serviceField;
 
@@ -43,7 +43,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
 
         private ClinicalInfoTypesRequested[] clinicalInfoTypesRequestedField;
 
-        private Attachment[] clinicalInfoAttachmentField;
+        private global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT.Attachment[] clinicalInfoAttachmentField;
 
         private string noteField;
 
@@ -193,7 +193,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
         }
 
         /// <remarks/>
-        public Provider Provider
+        public global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT.Provider Provider
         {
             get
             {
@@ -273,7 +273,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
 
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute("ClinicalInfoAttachment")]
-        public Attachment[] ClinicalInfoAttachment
+        public global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT.Attachment[] ClinicalInfoAttachment
         {
             get
             {

@@ -4,6 +4,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(CompoundIngredientLotNotUsed))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(CFCompoundIngredientLotNotUsed))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(CFCompoundIngredient))]
+    [System.Xml.Serialization.XmlTypeAttribute("CompoundIngredient_V2018071")]
     public partial class CompoundIngredient
     {
         [System.Xml.Serialization.XmlElementAttribute("CompoundIngredient")]

@@ -1,6 +1,7 @@
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
 {
     [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute("CompoundQuantity_V2018071")]
     public partial class CompoundQuantity
     {
         public string Value { get; set; }

@@ -2,7 +2,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
 {
     using System;
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.ncpdp.org/schema/datatypes")]
+    [System.Xml.Serialization.XmlTypeAttribute("DateType_V2018071", Namespace = "http://www.ncpdp.org/schema/datatypes")]
     public partial class DateType
     {
         [System.Xml.Serialization.XmlElementAttribute("Date", typeof(System.DateTime), DataType = "date")]

@@ -3,6 +3,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
     using System.Xml.Serialization;
 
     [System.Serializable]
+    [System.Xml.Serialization.XmlTypeAttribute("DrugAdminReasonCode_V2018071")]
     public enum DrugAdminReasonCode
     {
         [XmlEnum("01")]

@@ -1,7 +1,13 @@
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
 {
+    /// <summary>A SCRIPT code kept as the text the message carries (its code list is not in the code).</summary>
     [System.Serializable]
-    public enum InstructionIndicator
+    [System.Xml.Serialization.XmlTypeAttribute("InstructionIndicator_V2018071")]
+    public struct InstructionIndicator
     {
+        [System.Xml.Serialization.XmlText]
+        public string Value;
+
+        public override string ToString() { return Value; }
     }
 }

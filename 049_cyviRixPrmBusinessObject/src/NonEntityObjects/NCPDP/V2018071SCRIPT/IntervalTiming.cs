@@ -1,7 +1,7 @@
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
 {
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.ncpdp.org/schema/structures")]
+    [System.Xml.Serialization.XmlTypeAttribute("IntervalTiming_V2018071", Namespace = "http://www.ncpdp.org/schema/structures")]
     public partial class IntervalTiming
     {
         [System.Xml.Serialization.XmlElementAttribute(Order = 0)]

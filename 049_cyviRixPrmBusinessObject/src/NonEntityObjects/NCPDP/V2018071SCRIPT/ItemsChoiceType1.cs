@@ -28,5 +28,13 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
         SocialSecurity,
         StateLicenseNumber,
         UPIN,
+        AdministrationIndicator,
+        DoseAdministration,
+        IndicationClarifyingFreeText,
+        IndicationForUse,
+        InstructionIndicator,
+        MaximumDoseRestriction,
+        MultipleTimingModifier,
+        TimingAndDuration,
     }
 }

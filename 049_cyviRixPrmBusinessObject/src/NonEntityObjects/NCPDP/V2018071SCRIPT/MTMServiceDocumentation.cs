@@ -21,7 +21,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
 
         private string followUpRequestField;
 
-        private Attachment[] clinicalInfoAttachmentField;
+        private global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT.Attachment[] clinicalInfoAttachmentField;
 
         private BenefitsCoordination[] benefitsCoordinationField;
 
@@ -37,7 +37,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
 
         private PrescriberGeneralChoice prescriberField;
 
-        private Provider providerField;
+        private global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT.Provider providerField;
 
         private MTMServiceDocumentationType serviceField;
 
@@ -147,7 +147,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
 
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute("ClinicalInfoAttachment")]
-        public Attachment[] ClinicalInfoAttachment
+        public global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT.Attachment[] ClinicalInfoAttachment
         {
             get
             {
@@ -252,7 +252,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
         }
 
         /// <remarks/>
-        public Provider Provider
+        public global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT.Provider Provider
         {
             get
             {

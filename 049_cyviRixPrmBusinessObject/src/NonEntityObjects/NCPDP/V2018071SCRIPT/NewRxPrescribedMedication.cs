@@ -19,18 +19,22 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
     
         [System.Xml.Serialization.XmlElementAttribute("DrugUseEvaluation")]
         public DrugUseEvaluation[] DrugUseEvaluation { get; set; }
+        [System.Xml.Serialization.XmlArrayItemAttribute("PriorAuthorizationStatus")]
         public PriorAuthorizationStatus[] PriorAuthorizationStatus { get; set; }
     
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool PriorAuthorizationStatusSpecified { get; set; }
+        [System.Xml.Serialization.XmlArrayItemAttribute("Sig")]
         public Sig[] Sig { get; set; }
         public string[] PharmacyRequestedRefills { get; set; }
+        [System.Xml.Serialization.XmlArrayItemAttribute("DoNotFill")]
         public DoNotFill[] DoNotFill { get; set; }
     
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool DoNotFillSpecified { get; set; }
         public string[] RefillsRemaining { get; set; }
         public string[] HistoryPrescriberOrderNumber { get; set; }
+        [System.Xml.Serialization.XmlArrayItemAttribute("OrderCaptureMethod")]
         public OrderCaptureMethod[] OrderCaptureMethod { get; set; }
     
         [System.Xml.Serialization.XmlIgnoreAttribute()]
@@ -47,6 +51,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool SplitScriptSpecified { get; set; }
         public string[] ManufacturerName { get; set; }
+        [System.Xml.Serialization.XmlArrayItemAttribute("LotNumber")]
         public LotNumber[] LotNumber { get; set; }
     
         [System.Xml.Serialization.XmlElementAttribute("RxFillIndicator")]
@@ -128,8 +133,10 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
         public bool DispensedPackageMethodSpecified { get; set; }
         public global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT.DispensedPackageMethod DispensedPackageMethod { get; set; }
         public DrugCoded[] DrugCoded { get; set; }
+        [System.Xml.Serialization.XmlArrayItemAttribute("DrugCoverageStatusCode")]
         public DrugCoverageStatusCode[] DrugCoverageStatusCode { get; set; }
         public string NumberOfPackagesDispensed { get; set; }
+        [System.Xml.Serialization.XmlArrayItemAttribute("PADaysSupplyDosePerDay")]
         public PADaysSupplyDosePerDay[] PADaysSupplyDosePerDay { get; set; }
         public Patient Patient { get; set; }
         public string REMSPatientRiskCategory { get; set; }

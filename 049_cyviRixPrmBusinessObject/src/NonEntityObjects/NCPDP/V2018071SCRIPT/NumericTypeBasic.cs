@@ -2,6 +2,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
 {
     [global::System.SerializableAttribute()]
     [global::System.Xml.Serialization.XmlIncludeAttribute(typeof(global::cyviRix.Prm.BusinessObject.NCPDP.NumericChoiceForPARequest))]
+    [System.Xml.Serialization.XmlTypeAttribute("NumericTypeBasic_V2018071")]
     public partial class NumericTypeBasic : object, global::System.ComponentModel.INotifyPropertyChanged
     {
         private bool isNumericField;

@@ -12,6 +12,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(PAInitiationRequest))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(PACancelRequest))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(PAAppealRequest))]
+    [System.Xml.Serialization.XmlTypeAttribute("PACommon_V2018071")]
     public abstract class PACommon
     {
 
@@ -25,7 +26,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
 
         private cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT.BenefitsCoordination[] benefitsCoordinationField;
 
-        private cyviRix.Prm.BusinessObject.Patient patientField;
+        private PatientMandatoryAddressType patientField;
 
         private cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT.Pharmacy pharmacyField;
 
@@ -37,7 +38,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
 
         private cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT.Supervisor supervisorField;
 
-        private Provider providerField;
+        private global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT.Provider providerField;
 
         public string RequestReferenceNumber
         {
@@ -101,7 +102,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
             }
         }
 
-        public cyviRix.Prm.BusinessObject.Patient Patient
+        public PatientMandatoryAddressType Patient
         {
             get
             {
@@ -173,7 +174,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
             }
         }
 
-        public Provider Provider
+        public global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT.Provider Provider
         {
             get
             {

@@ -29,7 +29,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
 
         private SupervisorOptionalType supervisorField;
 
-        private Provider providerField;
+        private global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT.Provider providerField;
 
         private PAResponseStructureRestricted responseField;
 
@@ -167,7 +167,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
             }
         }
 
-        public Provider Provider
+        public global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT.Provider Provider
         {
             get
             {

@@ -5,6 +5,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(PAOpenTypeResponseForAppeal))]
+    [System.Xml.Serialization.XmlTypeAttribute("PAOpenTypeResponse_V2018071")]
     public class PAOpenTypeResponse
     {
 

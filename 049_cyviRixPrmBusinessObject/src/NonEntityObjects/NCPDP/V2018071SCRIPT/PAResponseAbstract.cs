@@ -6,6 +6,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(PAResponse))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(PAAppealResponse))]
+    [System.Xml.Serialization.XmlTypeAttribute("PAResponseAbstract_V2018071")]
     public abstract class PAResponseAbstract : PACommon
     {
     }

@@ -3,6 +3,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
     [global::System.SerializableAttribute()]
     [global::System.Xml.Serialization.XmlIncludeAttribute(typeof(SelectTypeForRequest))]
     [global::System.Xml.Serialization.XmlIncludeAttribute(typeof(PASelectTypeForRequest))]
+    [System.Xml.Serialization.XmlTypeAttribute("PASelectType_V2018071")]
     public partial class PASelectType : object, global::System.ComponentModel.INotifyPropertyChanged
     {
         private bool selectMultipleField;

@@ -8,6 +8,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute("PAandREMsPrescribedMedication_V2018071")]
     public class PAandREMsPrescribedMedication {
         
         private string drugDescriptionField;
@@ -500,6 +501,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute("DrugCodedForPAandREM_V2018071")]
     public class DrugCodedForPAandREM {
         
         private ProductCode productCodeField;
@@ -551,6 +553,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute("CompoundLotNotUsedNoDUE_V2018071")]
     public class CompoundLotNotUsedNoDUE {
         
         private string finalCompoundPharmaceuticalDosageFormField;
@@ -581,6 +584,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute("CompoundIngredientLotNotUsedNoDUE_V2018071")]
     public class CompoundIngredientLotNotUsedNoDUE {
         
         private IngredientLotNotUsedForPAandREM compoundIngredientField;
@@ -621,6 +625,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute("IngredientLotNotUsedForPAandREM_V2018071")]
     public class IngredientLotNotUsedForPAandREM {
         
         private string compoundIngredientItemDescriptionField;

@@ -2,7 +2,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
 {
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(CFRxEntryTechnician))]
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.ncpdp.org/schema/structures")]
+    [System.Xml.Serialization.XmlTypeAttribute("Pharmacist_V2018071", Namespace = "http://www.ncpdp.org/schema/structures")]
     public class Pharmacist
     {
         public PharmacistID Identification { get; set; }

@@ -1,7 +1,7 @@
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
 {
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.ncpdp.org/schema/SCRIPT")]
+    [System.Xml.Serialization.XmlTypeAttribute("PharmacyType_V2018071", Namespace = "http://www.ncpdp.org/schema/SCRIPT")]
     public partial class PharmacyType
     {
         public global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MUSCRIPT.MandatoryProviderIDType Identification { get; set; }

@@ -1,6 +1,7 @@
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
 {
     [System.Serializable]
+    [System.Xml.Serialization.XmlTypeAttribute("Prescriber_V2018071")]
     public partial class Prescriber
     {
         public AddressType Address { get; set; }

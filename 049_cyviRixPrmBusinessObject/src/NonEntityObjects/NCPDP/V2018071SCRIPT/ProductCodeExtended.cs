@@ -1,6 +1,7 @@
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
 {
     [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute("ProductCodeExtended_V2018071")]
     public partial class ProductCodeExtended
     {
         public string NDC { get; set; }

@@ -1,7 +1,13 @@
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
 {
+    /// <summary>A SCRIPT code kept as the text the message carries (its code list is not in the code).</summary>
     [System.Serializable]
-    public enum ProfessionalServiceCode
+    [System.Xml.Serialization.XmlTypeAttribute("ProfessionalServiceCode_V2018071")]
+    public struct ProfessionalServiceCode
     {
+        [System.Xml.Serialization.XmlText]
+        public string Value;
+
+        public override string ToString() { return Value; }
     }
 }

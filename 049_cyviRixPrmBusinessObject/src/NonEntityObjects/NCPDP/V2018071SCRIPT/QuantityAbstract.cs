@@ -3,6 +3,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(QuantityWithoutSecondQuantity))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(Quantity))]
+    [System.Xml.Serialization.XmlTypeAttribute("QuantityAbstract_V2018071")]
     public class QuantityAbstract
     {
         public string Value { get; set; }

@@ -5,6 +5,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
     {
         public Extension Extension { get; set; }
         public HeaderType Header { get; set; }
+        [System.Xml.Serialization.XmlArrayItemAttribute("QuestionDetailForResponseType")]
         public QuestionDetailForResponseType[] Question { get; set; }
     }
 }

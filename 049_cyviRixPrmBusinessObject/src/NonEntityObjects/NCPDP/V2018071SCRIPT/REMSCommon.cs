@@ -38,7 +38,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
 
         private SupervisorOptionalType supervisorField;
 
-        private Provider providerField;
+        private global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT.Provider providerField;
 
         /// <remarks/>
         public string RequestReferenceNumber
@@ -158,7 +158,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
         }
 
         /// <remarks/>
-        public Provider Provider
+        public global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT.Provider Provider
         {
             get
             {

@@ -37,6 +37,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute("AttachmentWithControlNumber_V2018071")]
     public class AttachmentWithControlNumber {
         
         private string attachmentControlNumberField;
@@ -214,6 +215,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute("DateGroupWithEffectiveExpiredDate_V2018071")]
     public class DateGroupWithEffectiveExpiredDate {
         
         private DateType effectiveDateField;
@@ -318,6 +320,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute("PAAuthorizationDetails_V2018071")]
     public class PAAuthorizationDetails {
         
         private PharmacyType pharmacyTypeField;
@@ -472,6 +475,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute("QuestionSetGroupForResponse_V2018071")]
     public class QuestionSetGroupForResponse {
         
         private QuestionSetHeader headerField;
@@ -514,6 +518,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(QuestionSetHeaderWithComment))]
+    [System.Xml.Serialization.XmlTypeAttribute("QuestionSetHeader_V2018071")]
     public class QuestionSetHeader {
         
         private string questionSetIDField;
@@ -587,6 +592,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute("QuestionSetHeaderWithComment_V2018071")]
     public class QuestionSetHeaderWithComment : QuestionSetHeader {
         
         private string questionSetCommentField;
@@ -605,6 +611,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute("QuestionDetailForResponseType_V2018071")]
     public class QuestionDetailForResponseType : QuestionDetailCommonType {
         
         private QuestionType questionTypeField;
@@ -623,6 +630,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute("QuestionType_V2018071")]
     public class QuestionType {
         
         private object itemField;
@@ -645,6 +653,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute("DateTypeFlag_V2018071")]
     public class DateTypeFlag {
         
         private bool isDateTimeRequiredField;
@@ -664,6 +673,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(AnswerForTextType))]
+    [System.Xml.Serialization.XmlTypeAttribute("FreeTextTypeBasic_V2018071")]
     public class FreeTextTypeBasic {
         
         private bool isFreeTextField;
@@ -682,6 +692,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute("AnswerForTextType_V2018071")]
     public class AnswerForTextType : FreeTextTypeBasic {
         
         private CompletedAnswerChoiceForFreeTextType answerField;
@@ -700,6 +711,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute("CompletedAnswerChoiceForFreeTextType_V2018071")]
     public class CompletedAnswerChoiceForFreeTextType {
         
         private object itemField;

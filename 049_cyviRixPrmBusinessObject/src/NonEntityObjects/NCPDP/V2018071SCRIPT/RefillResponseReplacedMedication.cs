@@ -22,18 +22,22 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
     
         [XmlElementAttribute("DrugUseEvaluation")]
         public DrugUseEvaluation[] DrugUseEvaluation { get; set; }
+        [System.Xml.Serialization.XmlArrayItemAttribute("PriorAuthorizationStatus")]
         public PriorAuthorizationStatus[] PriorAuthorizationStatus { get; set; }
     
         [XmlIgnoreAttribute()]
         public bool PriorAuthorizationStatusSpecified { get; set; }
+        [System.Xml.Serialization.XmlArrayItemAttribute("Sig")]
         public Sig[] Sig { get; set; }
         public string[] PharmacyRequestedRefills { get; set; }
+        [System.Xml.Serialization.XmlArrayItemAttribute("DoNotFill")]
         public DoNotFill[] DoNotFill { get; set; }
     
         [XmlIgnoreAttribute()]
         public bool DoNotFillSpecified { get; set; }
         public string[] RefillsRemaining { get; set; }
         public string[] HistoryPrescriberOrderNumber { get; set; }
+        [System.Xml.Serialization.XmlArrayItemAttribute("OrderCaptureMethod")]
         public OrderCaptureMethod[] OrderCaptureMethod { get; set; }
     
         [XmlIgnoreAttribute()]
@@ -50,6 +54,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
         [XmlIgnoreAttribute()]
         public bool SplitScriptSpecified { get; set; }
         public string[] ManufacturerName { get; set; }
+        [System.Xml.Serialization.XmlArrayItemAttribute("LotNumber")]
         public LotNumber[] LotNumber { get; set; }
     
         [XmlElementAttribute("RxFillIndicator")]
@@ -123,12 +128,14 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
         public bool DispensedPackageMethodSpecified { get; set; }
         public global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT.DispensedPackageMethod DispensedPackageMethod { get; set; }
         public DrugCoded[] DrugCoded { get; set; }
+        [System.Xml.Serialization.XmlArrayItemAttribute("DrugCoverageStatusCode")]
         public DrugCoverageStatusCode[] DrugCoverageStatusCode { get; set; }
         public bool FlavoringRequestedSpecified { get; set; }
         public global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT.FlavoringRequested FlavoringRequested { get; set; }
         public bool InjuryRelatedSpecified { get; set; }
         public global::cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT.InjuryRelated InjuryRelated { get; set; }
         public string NumberOfPackagesDispensed { get; set; }
+        [System.Xml.Serialization.XmlArrayItemAttribute("PADaysSupplyDosePerDay")]
         public PADaysSupplyDosePerDay[] PADaysSupplyDosePerDay { get; set; }
         public Patient Patient { get; set; }
         public string REMSPatientRiskCategory { get; set; }

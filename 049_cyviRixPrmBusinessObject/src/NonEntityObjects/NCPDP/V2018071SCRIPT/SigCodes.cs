@@ -1,6 +1,7 @@
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
 {
     [System.Serializable]
+    [System.Xml.Serialization.XmlTypeAttribute("SigCodes_V2018071")]
     public partial class SigCodes
     {
     }

@@ -1,6 +1,7 @@
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
 {
     [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute("Vehicle_V2018071")]
     public class Vehicle
     {
         [System.Xml.Serialization.XmlElementAttribute(Order = 0)]

@@ -1,6 +1,7 @@
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071SCRIPT
 {
     [System.Serializable]
+    [System.Xml.Serialization.XmlTypeAttribute("VeterinarianID_V2018071")]
     public partial class VeterinarianID
     {
         public string CertificateToPrescribe { get; set; }

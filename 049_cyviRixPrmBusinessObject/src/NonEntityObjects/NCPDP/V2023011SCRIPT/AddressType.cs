@@ -1,6 +1,7 @@
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
 {
     [System.Serializable]
+    [System.Xml.Serialization.XmlTypeAttribute("AddressType_V2023011")]
     public partial class AddressType
     {
         public string AddressLine1 { get; set; }

@@ -24,7 +24,9 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
     
         [System.Xml.Serialization.XmlElementAttribute(Order = 6)]
         public string AdministrationTimingClarifyingFreeText { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order = 7)]
         public object AdministrationTimingValue { get; set; }
+        [System.Xml.Serialization.XmlArrayAttribute(Order = 8)]
         public Extension[] Extension { get; set; }
     }
 }

@@ -9,6 +9,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(ClinicalInformationResponseType))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(CFRxOrderCancelResponseType))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(CFProductInquiryResponseType))]
+    [System.Xml.Serialization.XmlTypeAttribute("SpecializedResponseAbstractType_V2023011")]
     public class SpecializedResponseAbstractType
     {
 
@@ -186,6 +187,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute("ApprovedWithChangesType_V2023011")]
     public class ApprovedWithChangesType
     {
 
@@ -361,6 +363,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute("ClinicalInformationFormatSupported_V2023011")]
     public class ClinicalInformationFormatSupported
     {
 
@@ -1701,6 +1704,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute("CFDrugCoded_V2023011")]
     public class CFDrugCoded
     {
 

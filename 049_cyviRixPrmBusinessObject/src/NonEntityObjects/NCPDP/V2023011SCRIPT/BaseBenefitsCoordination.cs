@@ -35,6 +35,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool ServiceTypeCodedSpecified { get; set; }
         public DateType AvailabilityDate { get; set; }
+        [System.Xml.Serialization.XmlArrayItemAttribute("DrugCoverageStatusCode")]
         public DrugCoverageStatusCode[] DrugCoverageStatusCode { get; set; }
         public Extension[] Extension { get; set; }
         public string InterchangeControlNumber { get; set; }

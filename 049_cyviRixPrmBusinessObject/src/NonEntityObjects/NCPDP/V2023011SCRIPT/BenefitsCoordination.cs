@@ -1,6 +1,7 @@
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
 {
     [System.Serializable]
+    [System.Xml.Serialization.XmlTypeAttribute("BenefitsCoordination_V2023011")]
     public partial class BenefitsCoordination
     {
         public AddressType Address { get; set; }
@@ -10,6 +11,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
         public CommunicationNumbersType CommunicationNumbers { get; set; }
         public Consent Consent { get; set; }
         public bool ConsentSpecified { get; set; }
+        [System.Xml.Serialization.XmlArrayItemAttribute("DrugCoverageStatusCode")]
         public DrugCoverageStatusCode[] DrugCoverageStatusCode { get; set; }
         public Extension[] Extension { get; set; }
         public string GroupID { get; set; }

@@ -16,9 +16,11 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute("BenefitsCoordinationRestricted_V2023011")]
     public class BenefitsCoordinationRestricted : BaseBenefitsCoordination
     {
         public DateType AvailabilityDate { get; set; }
+        [System.Xml.Serialization.XmlArrayItemAttribute("DrugCoverageStatusCode")]
         public DrugCoverageStatusCode[] DrugCoverageStatusCode { get; set; }
         public Extension[] Extension { get; set; }
         public string InterchangeControlNumber { get; set; }

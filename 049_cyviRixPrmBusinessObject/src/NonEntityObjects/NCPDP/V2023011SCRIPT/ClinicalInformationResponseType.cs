@@ -7,6 +7,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute("ClinicalInformationResponseType_V2023011")]
     public partial class ClinicalInformationResponseType : SpecializedResponseAbstractType {
     }
 }

@@ -7,6 +7,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(CommunicationNumbersTypeRestricted))]
+    [System.Xml.Serialization.XmlTypeAttribute("CommunicationNumbersType_V2023011")]
     public partial class CommunicationNumbersType
     {
         private PhoneType primaryTelephoneField;
@@ -147,6 +148,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute("CommunicationNumbersTypeRestricted_V2023011")]
     public partial class CommunicationNumbersTypeRestricted : CommunicationNumbersType
     {
     }

@@ -8,6 +8,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(CFCompoundIngredient))]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute("CompoundIngredient_V2023011")]
     public partial class CompoundIngredient
     {
         private Ingredient compoundIngredient1Field;

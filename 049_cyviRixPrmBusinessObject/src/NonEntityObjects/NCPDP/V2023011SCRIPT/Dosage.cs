@@ -1,6 +1,7 @@
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
 {
     [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute("Dosage_V2023011")]
     public class Dosage
     {
         [System.Xml.Serialization.XmlElementAttribute(Order = 0)]
@@ -17,7 +18,9 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
     
         [System.Xml.Serialization.XmlElementAttribute("DoseUnitOfMeasure", Order = 4)]
         public DoseUnitOfMeasureCode DoseUnitOfMeasure1 { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order = 5)]
         public object DoseValue { get; set; }
+        [System.Xml.Serialization.XmlArrayAttribute(Order = 6)]
         public Extension[] Extension { get; set; }
     }
 }

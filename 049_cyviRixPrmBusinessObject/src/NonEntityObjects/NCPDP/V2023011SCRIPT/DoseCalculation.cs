@@ -1,6 +1,7 @@
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
 {
     [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute("DoseCalculation_V2023011")]
     public class DoseCalculation
     {
         [System.Xml.Serialization.XmlElementAttribute(Order = 0)]
@@ -32,8 +33,11 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
     
         [System.Xml.Serialization.XmlElementAttribute(Order = 9)]
         public DoseUnitOfMeasureCode DoseUnitOfMeasure { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order = 10)]
         public object CalculatedDoseValue { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order = 11)]
         public object DoseBasisValue { get; set; }
+        [System.Xml.Serialization.XmlArrayAttribute(Order = 12)]
         public Extension[] Extension { get; set; }
     }
 }

@@ -1,6 +1,7 @@
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
 {
     [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute("DoseUnitOfMeasureCode_V2023011")]
     public class DoseUnitOfMeasureCode
     {
         public string Text { get; set; }

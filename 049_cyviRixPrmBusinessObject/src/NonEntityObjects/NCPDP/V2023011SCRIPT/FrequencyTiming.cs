@@ -15,6 +15,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
     
         [System.Xml.Serialization.XmlElementAttribute(Order = 3)]
         public SigCode FrequencyUnits { get; set; }
+        [System.Xml.Serialization.XmlArrayAttribute(Order = 4)]
         public Extension[] Extension { get; set; }
     }
 }

@@ -1,7 +1,13 @@
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
 {
+    /// <summary>A SCRIPT code kept as the text the message carries (its code list is not in the code).</summary>
     [System.Serializable]
-    public enum HospiceIndicator
+    [System.Xml.Serialization.XmlTypeAttribute("HospiceIndicator_V2023011")]
+    public struct HospiceIndicator
     {
+        [System.Xml.Serialization.XmlText]
+        public string Value;
+
+        public override string ToString() { return Value; }
     }
 }

@@ -1,6 +1,7 @@
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
 {
     [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute("Indication_V2023011")]
     public class Indication
     {
         [System.Xml.Serialization.XmlElementAttribute(Order = 0)]
@@ -23,9 +24,11 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
     
         [System.Xml.Serialization.XmlElementAttribute(Order = 6)]
         public SigCode IndicationValueUnitOfMeasure { get; set; }
+        [System.Xml.Serialization.XmlArrayAttribute(Order = 7)]
         public Extension[] Extension { get; set; }
         [System.Xml.Serialization.XmlIgnore]
         public bool IndicationRelationSpecified { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order = 8)]
         public IndicationRelationValue IndicationRelation { get; set; }
     }
 }

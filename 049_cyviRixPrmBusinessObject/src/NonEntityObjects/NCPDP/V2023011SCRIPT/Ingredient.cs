@@ -8,6 +8,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(CFIngredient))]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute("Ingredient_V2023011")]
     public partial class Ingredient
     {
         private string compoundIngredientItemDescriptionField;

@@ -15,7 +15,9 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
     
         [System.Xml.Serialization.XmlElementAttribute(Order = 3)]
         public SigCode IntervalUnits { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order = 4)]
         public object IntervalValue { get; set; }
+        [System.Xml.Serialization.XmlArrayAttribute(Order = 5)]
         public Extension[] Extension { get; set; }
     }
 }

@@ -1,6 +1,7 @@
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
 {
     [System.Serializable]
+    [System.Xml.Serialization.XmlTypeAttribute("ItemsChoiceType1_V2023011")]
     public enum ItemsChoiceType1
     {
         BINLocationNumber,
@@ -28,5 +29,13 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
         SocialSecurity,
         StateLicenseNumber,
         UPIN,
+        AdministrationIndicator,
+        DoseAdministration,
+        IndicationClarifyingFreeText,
+        IndicationForUse,
+        InstructionIndicator,
+        MaximumDoseRestriction,
+        MultipleTimingModifier,
+        TimingAndDuration,
     }
 }

@@ -1,6 +1,7 @@
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
 {
     [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute("MaximumDoseRestriction_V2023011")]
     public class MaximumDoseRestriction
     {
         public string MaximumDoseRestrictionNumericValue { get; set; }

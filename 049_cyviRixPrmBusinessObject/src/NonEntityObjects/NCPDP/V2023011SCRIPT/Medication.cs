@@ -849,6 +849,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute("HistoryPrescriberChoice_V2023011")]
     public partial class HistoryPrescriberChoice
     {
         /// <remarks/>
@@ -863,6 +864,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     #region VetPrescriberMirrorHistoryPrescriber
     /// <remarks/>
+    [System.Xml.Serialization.XmlTypeAttribute("VetPrescriberMirrorHistoryPrescriber_V2023011")]
     public partial class VetPrescriberMirrorHistoryPrescriber
     {
         /// <remarks/>

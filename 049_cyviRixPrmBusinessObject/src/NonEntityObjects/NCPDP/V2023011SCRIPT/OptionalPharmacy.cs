@@ -4,7 +4,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(MandatoryPharmacy))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(MandatoryAddressPharmacy))]
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.ncpdp.org/schema/structures")]
+    [System.Xml.Serialization.XmlTypeAttribute("OptionalPharmacy_V2023011", Namespace = "http://www.ncpdp.org/schema/structures")]
     public class OptionalPharmacy
     {
         public PharmacyID Identification { get; set; }

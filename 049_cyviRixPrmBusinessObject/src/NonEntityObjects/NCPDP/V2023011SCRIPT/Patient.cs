@@ -7,6 +7,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(PatientMandatoryAddress))]
+    [System.Xml.Serialization.XmlTypeAttribute("Patient_V2023011")]
     public partial class Patient : PatientFullAbstract
     {
     }

@@ -7,6 +7,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(PatientMandatoryAddressType))]
+    [System.Xml.Serialization.XmlTypeAttribute("PatientType_V2023011")]
     public partial class PatientType : PatientFullTypeAbstract
     {
     }
@@ -17,6 +18,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(PatientType))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(PatientMandatoryAddressType))]
+    [System.Xml.Serialization.XmlTypeAttribute("PatientFullTypeAbstract_V2023011")]
     public partial class PatientFullTypeAbstract
     {
         private object itemField;
@@ -42,6 +44,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(Patient))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(PatientMandatoryAddress))]
+    [System.Xml.Serialization.XmlTypeAttribute("PatientFullAbstract_V2023011")]
     public partial class PatientFullAbstract
     {
         private PatientID identificationField;

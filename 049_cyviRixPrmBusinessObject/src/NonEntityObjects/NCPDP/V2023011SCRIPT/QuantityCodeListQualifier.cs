@@ -3,6 +3,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
     using System.Xml.Serialization;
 
     [System.Serializable]
+    [System.Xml.Serialization.XmlTypeAttribute("QuantityCodeListQualifier_V2023011")]
     public enum QuantityCodeListQualifier
     {
         CF,

@@ -1,6 +1,7 @@
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
 {
     [System.Serializable]
+    [System.Xml.Serialization.XmlTypeAttribute("QuantityWithoutSecondQuantity_V2023011")]
     public partial class QuantityWithoutSecondQuantity
     {
     }

@@ -1,6 +1,7 @@
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
 {
     [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute("Sig_V2023011")]
     public class Sig
     {
         [System.Xml.Serialization.XmlElementAttribute(Order = 0)]
@@ -50,6 +51,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
     
         [System.Xml.Serialization.XmlElementAttribute(Order = 15)]
         public string ClarifyingFreeText { get; set; }
+        [System.Xml.Serialization.XmlArrayAttribute(Order = 16)]
         public Extension[] Extension { get; set; }
     }
 }

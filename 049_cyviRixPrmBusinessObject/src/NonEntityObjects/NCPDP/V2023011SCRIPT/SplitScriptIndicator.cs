@@ -1,7 +1,13 @@
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
 {
+    /// <summary>A SCRIPT code kept as the text the message carries (its code list is not in the code).</summary>
     [System.Serializable]
-    public enum SplitScriptIndicator
+    [System.Xml.Serialization.XmlTypeAttribute("SplitScriptIndicator_V2023011")]
+    public struct SplitScriptIndicator
     {
+        [System.Xml.Serialization.XmlText]
+        public string Value;
+
+        public override string ToString() { return Value; }
     }
 }

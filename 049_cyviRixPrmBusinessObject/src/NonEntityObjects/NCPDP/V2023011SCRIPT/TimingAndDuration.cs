@@ -1,6 +1,7 @@
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
 {
     [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute("TimingAndDuration_V2023011")]
     public class TimingAndDuration
     {
         [System.Xml.Serialization.XmlElementAttribute("AdministrationTiming", typeof(AdministrationTiming))]

@@ -1,6 +1,7 @@
 namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
 {
     [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute("Vehicle_V2023011")]
     public class Vehicle
     {
         [System.Xml.Serialization.XmlElementAttribute(Order = 0)]
@@ -23,7 +24,9 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT
     
         [System.Xml.Serialization.XmlElementAttribute(Order = 6)]
         public string VehicleClarifyingFreeText { get; set; }
+        [System.Xml.Serialization.XmlArrayAttribute(Order = 7)]
         public Extension[] Extension { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(Order = 8)]
         public object VehicleValue { get; set; }
     }
 }

@@ -1,0 +1,19 @@
+namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT
+{
+    [System.SerializableAttribute()]
+    public class Attachment
+    {
+        public string AttachmentSource { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute(DataType = "base64Binary")]
+        public byte[] AttachmentData { get; set; }
+
+        [System.Xml.Serialization.XmlArrayItemAttribute("TemplateID", IsNullable = false)]
+        public string[] CDA { get; set; }
+        public CCRVersion CCR { get; set; }
+        public MIMEType MIMEType { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute("Extension")]
+        public Extension[] Extension { get; set; }
+    }
+}
