@@ -14,8 +14,8 @@ namespace cyviRix.Framework.eRx
         private char m_cDecimalNotation = '.';
         private char m_cReleaseIndicator = '^';
         /// <summary>
-        /// Repetition, decimal and release characters are fixed defaults and are never read from
-        /// the message.
+        /// Decimal and release characters are fixed defaults; the repetition separator is read from
+        /// ISA11 where the message gives one (5010), else this default stands.
         /// </summary>
         private char m_cRepetitionSeparator = '~';
 
@@ -23,13 +23,11 @@ namespace cyviRix.Framework.eRx
         private XmlDocument m_oXmlMessage;
 
         /// <summary>
-        /// Throws ApplicationException if the text doesn't start with ISA or contains no later
-        /// "GS". A null input throws NullReferenceException.
+        /// Throws ApplicationException if the text doesn't start with ISA or is shorter than the
+        /// ISA segment. A null input throws NullReferenceException.
         /// </summary>
         public X12EligibilityParser(string sX12Message)
         {
-            string sMsg;
-
             if (!sX12Message.StartsWith("ISA", StringComparison.OrdinalIgnoreCase))
             {
                 throw new ApplicationException("Invalid X12 Eligibility message.");
@@ -47,22 +45,21 @@ namespace cyviRix.Framework.eRx
             // The character right after "ISA" defines the data element separator.
             m_cDataElementSeparator = Convert.ToChar(sX12Message.Substring(m_iCurrentPositionInMessage++, 1));
 
-            // The first "GS" found is treated as the end of ISA, so a "GS" appearing inside an ISA
-            // field would cut the header too short.
-            int iEndISASegment = m_sX12Message.IndexOf("GS", m_iCurrentPositionInMessage);
-            if (iEndISASegment == -1)
+            // The ISA segment has a fixed length of 106 characters: ISA11 stands at 82, ISA16 (the
+            // component separator) at 104 and the segment terminator at 105; any line break after it
+            // is left to the segment reading.
+            if (sX12Message.Length < 106)
             {
                 throw new ApplicationException("Invalid X12 Eligibility message.");
             }
+            m_cComponentDataElementSeparator = sX12Message[104];
+            m_cSegmentTerminator = sX12Message[105];
+            // 5010 gives the repetition separator in ISA11; 4010 has the standards identifier "U" there.
+            if (!char.IsLetterOrDigit(sX12Message[82]))
+                m_cRepetitionSeparator = sX12Message[82];
 
-            // Takes the text between that separator and one character before "GS". Its last two
-            // characters are taken as the component separator and the segment terminator, for
-            // example "...*:~" before GS gives ':' and '~'.
-            sMsg = sX12Message.Substring(m_iCurrentPositionInMessage, iEndISASegment - m_iCurrentPositionInMessage - 1);
-            m_cComponentDataElementSeparator = Convert.ToChar(sMsg.Substring(sMsg.Length - 2, 1));
-            m_cSegmentTerminator = Convert.ToChar(sMsg.Substring(sMsg.Length - 1, 1));
-
-            // proceed to parse the remainder of the X12 message.
+            // proceed to parse the X12 message from its ISA segment on.
+            m_iCurrentPositionInMessage = 0;
             this.parseMessageToXml();
         }
 
@@ -110,13 +107,15 @@ namespace cyviRix.Framework.eRx
                 // Loop through it and ignore ending "^" separators.
                 bool isEndOfElementRepitition = false;
                 int iCurrentDataElementPosition = 0;
-                // Each '~'-separated repetition becomes its own node with the same element number;
-                // an element without '~' yields one node, even when empty.
+                // Each repetition (split at ISA11's separator) becomes its own node with the same element number;
+                // an element without one yields one node, even when empty.
                 while (!isEndOfElementRepitition)
                 {
-                    string sDataElementRepitition =
+                    // ISA11 and ISA16 are the separators themselves, so the ISA's elements stay whole.
+                    string sDataElementRepitition = sSegmentType == "ISA" ? sDataElement :
                         this.getNextRepDataElement(sDataElement, ref iCurrentDataElementPosition,
                                                    ref isEndOfElementRepitition);
+                    isEndOfElementRepitition |= sSegmentType == "ISA";
                     oXmlSegmentNode.AppendChild(buildNodeFromDataElement(oXmlSegmentNode, sSegmentType,
                                                                          sDataElementRepitition, iDataElementNumber));
                 }
@@ -148,8 +147,10 @@ namespace cyviRix.Framework.eRx
 
             while (!isEndOfDataElement)
             {
-                sDataComponent = this.getNextDataComponent(sDataElement, ref iCurrentDataElementPosition,
-                                                            ref isEndOfDataElement);
+                sDataComponent = sSegmentType == "ISA" ? sDataElement :
+                    this.getNextDataComponent(sDataElement, ref iCurrentDataElementPosition,
+                                              ref isEndOfDataElement);
+                isEndOfDataElement |= sSegmentType == "ISA";
                 oXmlElementNode.AppendChild(buildNodeFromDataComponent(oXmlElementNode,
                                                                         sElementNodeName, sDataComponent, iDataComponentNumber));
                 iDataComponentNumber++;
@@ -187,7 +188,8 @@ namespace cyviRix.Framework.eRx
                 if (m_sX12Message.Length == iNextSegmentPosition + 1)
                     isEndOfMessage = true;
 
-                sSegment = m_sX12Message.Substring(m_iCurrentPositionInMessage, iNextSegmentPosition - m_iCurrentPositionInMessage);
+                // A line break after a terminator starts the next line; it is no part of the segment.
+                sSegment = m_sX12Message.Substring(m_iCurrentPositionInMessage, iNextSegmentPosition - m_iCurrentPositionInMessage).Trim('\r', '\n');
                 m_iCurrentPositionInMessage = iNextSegmentPosition + 1;
             }
             return sSegment;

@@ -1,22 +1,17 @@
 using System;
 using System.Collections.Generic;
 using System.Xml;
-using cyviRix.FrameworkBO.Util;
+using cyviRix.Framework.eRx;
 
 namespace cyviRix.Framework.eRxWS.Parser
 {
     /// <summary>
-    /// X12 reply parser base: splits the X12 text into the same XML layout as
-    /// cyviRix.Framework.eRx.X12EligibilityParser (root/SEG-010/SEG-010-01, numbered in tens, one node per
-    /// repetition) and holds the X12 code lists the reply converters read.
+    /// X12 reply parser base: the X12 text is parsed by cyviRix.Framework.eRx.X12EligibilityParser
+    /// (root/SEG-010/SEG-010-01, numbered in tens, one node per repetition); this adds the node access
+    /// and the X12 code lists the reply converters read.
     /// </summary>
     public abstract class X12_Parser_V10
     {
-        private string m_sX12Message;
-        private char m_cDataElementSeparator = '*';
-        private char m_cComponentDataElementSeparator = ':';
-        private char m_cSegmentTerminator = '~';
-        private char m_cRepetitionSeparator = '^';
         private XmlDocument m_oXmlMessage;
 
         protected X12_Parser_V10()
@@ -25,7 +20,7 @@ namespace cyviRix.Framework.eRxWS.Parser
             m_oXmlMessage.LoadXml("<root></root>");
         }
 
-        protected X12_Parser_V10(string sX12Message) : this()
+        protected X12_Parser_V10(string sX12Message)
         {
             parseMessageToXml(sX12Message);
         }
@@ -37,60 +32,9 @@ namespace cyviRix.Framework.eRxWS.Parser
             return m_oXmlMessage;
         }
 
-        /// <summary>
-        /// The separators are read from the fixed-width ISA segment: element separator at 3, repetition
-        /// separator at ISA11 (82), component separator at 104 and the segment terminator at 105.
-        /// </summary>
         protected void parseMessageToXml(string sX12Message)
         {
-            if (sX12Message == null || !sX12Message.StartsWith("ISA", StringComparison.OrdinalIgnoreCase) || sX12Message.Length < 106)
-                throw new ApplicationException("Invalid X12 message.");
-
-            m_sX12Message = sX12Message;
-            m_cDataElementSeparator = sX12Message[3];
-            m_cComponentDataElementSeparator = sX12Message[104];
-            m_cSegmentTerminator = sX12Message[105];
-            char cRepetition = sX12Message[82];
-            // 4010 carries 'U' (standards identifier) in ISA11: no repetition separator.
-            m_cRepetitionSeparator = char.IsLetterOrDigit(cRepetition) ? '\0' : cRepetition;
-
-            m_oXmlMessage = new XmlDocument();
-            m_oXmlMessage.LoadXml("<root></root>");
-            foreach (string sRaw in m_sX12Message.Split(m_cSegmentTerminator))
-            {
-                string sSegment = sRaw.Trim('\r', '\n');
-                if (sSegment.Length > 0)
-                    m_oXmlMessage.DocumentElement.AppendChild(buildNodeFromSegment(sSegment));
-            }
-        }
-
-        private XmlElement buildNodeFromSegment(string sSegment)
-        {
-            formatting oFormat = new formatting();
-            string[] elements = sSegment.Split(m_cDataElementSeparator);
-            XmlElement oSegmentNode = m_oXmlMessage.CreateElement(elements[0].Trim());
-            for (int i = 1; i < elements.Length; i++)
-            {
-                string sElementName = elements[0].Trim() + "-" + oFormat.zeroPadString(Convert.ToString(i * 10), 3);
-                string[] repetitions = (m_cRepetitionSeparator == '\0' || elements[0] == "ISA")
-                    ? new[] { elements[i] } : elements[i].Split(m_cRepetitionSeparator);
-                foreach (string sRepetition in repetitions)
-                {
-                    XmlElement oElementNode = m_oXmlMessage.CreateElement(sElementName);
-                    string[] components = elements[0] == "ISA" ? new[] { sRepetition } : sRepetition.Split(m_cComponentDataElementSeparator);
-                    for (int c = 0; c < components.Length; c++)
-                    {
-                        XmlElement oComponentNode = m_oXmlMessage.CreateElement(sElementName + "-" + oFormat.zeroPadString(Convert.ToString(c + 1), 2));
-                        oComponentNode.InnerText = components[c];
-                        oElementNode.AppendChild(oComponentNode);
-                    }
-                    oSegmentNode.AppendChild(oElementNode);
-                }
-            }
-            XmlElement oRawNode = m_oXmlMessage.CreateElement("SEG");
-            oRawNode.InnerText = sSegment;
-            oSegmentNode.AppendChild(oRawNode);
-            return oSegmentNode;
+            m_oXmlMessage = new X12EligibilityParser(sX12Message).getMessageAsXML();
         }
 
         #region Node access
