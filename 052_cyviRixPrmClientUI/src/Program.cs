@@ -92,6 +92,7 @@ namespace cyviRix.Prm.Client.UI
                 c.For<IAttachmentOutputMakeReadyService>().Use<global::FrameworkBO.Util.AttachmentOutput.AttachmentOutputMakeReadyService>();
                 c.For<ITelemedicineAttachmentCreator>().Use<TelemedicineAttachmentCreator>();
                 c.For<IPrmMacroService>().Use<PrmMacroService>();
+                c.For<cyviRix.FrameworkBO.Services.NCPDP.IPrescribeService>().Use<cyviRix.FrameworkBO.Services.NCPDP.PrescribeService>();
             });
         }
     }

@@ -40,7 +40,8 @@ namespace cyviRix.Prm.Client.UI.BaseControls
             MainControl.Dock = DockStyle.Fill;
 
             ClientSize = new Size(MainControl.Width, MainControl.Height + panelButtons.Height);
-            Controls.Add(MainControl);
+            // The control fills the tool strip container, whose top panel holds the toolbars it adds.
+            ToolStripContainer.ContentPanel.Controls.Add(MainControl);
             Controls.Add(panelButtons);
             MainControl.BringToFront();
             AcceptButton = buttonOK;

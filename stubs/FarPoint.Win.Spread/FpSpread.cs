@@ -61,7 +61,8 @@ namespace FarPoint.Win.Spread
             {
                 if (value == activeSheetIndex) { return; }
                 StopCellEditing();
-                activeSheetIndex = value; topRow = leftColumn = 0;
+                // An index past the sheets (a designer's -1) leaves the first sheet active while there is one.
+                activeSheetIndex = value >= 0 && value < Sheets.Count ? value : (Sheets.Count > 0 ? 0 : -1); topRow = leftColumn = 0;
                 Invalidate();
             }
         }

@@ -21,6 +21,8 @@ namespace ClientUI.Tests
         {
             Directory.CreateDirectory(DataDir);
             Environment.SetEnvironmentVariable("PRM_DATA_DIR", DataDir);
+            // The client's windows pump messages on several threads; Mono's X input method is not safe for that.
+            Environment.SetEnvironmentVariable("MONO_WINFORMS_XIM_STYLE", "disabled");
         }
 
         public ObjectContext OpenDatabase()
@@ -49,6 +51,8 @@ namespace ClientUI.Tests
             {
                 document = new cyviRix.Framework.Xml.PartialThreadSafeXmlDocument(null);
                 document.AppendChild(document.CreateElement("CurrentUser"));
+                // The empty settings CurrentUser.Init gives a user who has stored none.
+                document.DocumentElement.AppendChild(document.CreateElement("Settings"));
             }
         }
 

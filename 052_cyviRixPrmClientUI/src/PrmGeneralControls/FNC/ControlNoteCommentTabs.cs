@@ -30,6 +30,8 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
             this.controlComment.NoteType = noteType;
             this.controlComment.Size = new System.Drawing.Size(784, 41);
             this.controlComment.UseRichTextBox = true;
+            // The tab loads and saves the comment itself, so the note's visit is not its data object.
+            this.controlComment.AutoUseParentDataObject = false;
             this.controlComment.Leave += (s, e) => SaveComment();
             content.Dock = DockStyle.Fill;
             this.Controls.Add(content);
