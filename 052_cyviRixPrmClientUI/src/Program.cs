@@ -108,6 +108,9 @@ namespace cyviRix.Prm.Client.UI
                 c.For<cyviRix.FrameworkBO.Services.Email.Interfaces.IEmailService>().Use<cyviRix.FrameworkBO.Services.Email.EmailService>();
                 c.For<cyviRix.FrameworkBO.Interfaces.Notifications.IPatientPortalNotificationService>().Use<cyviRix.FrameworkBO.Services.Notifications.PatientPortalNotificationService>();
                 c.For<cyviRix.FrameworkBO.Services.NCPDP.IPrescribeService>().Use<cyviRix.FrameworkBO.Services.NCPDP.PrescribeService>();
+                c.For<cyviRix.FrameworkBO.Services.Attachments.Interfaces.IAttachmentCreationService>().Use<cyviRix.FrameworkBO.Services.Attachments.AttachmentCreationService>();
+                c.For<global::FrameworkBO.Server.Interfaces.PatientResponsibilityEstimator.IPatientResponsibilityEstimatorService>().Use<global::FrameworkBO.Server.PatientResponsibilityEstimator.PatientResponsibilityEstimatorService>();
+                c.For<global::FrameworkBO.Server.Interfaces.PatientResponsibilityEstimator.IPatientResponsibilityEstimatorApiRepository>().Use<global::FrameworkBO.Server.PatientResponsibilityEstimator.PatientResponsibilityEstimatorApiRepository>();
             });
         }
     }

@@ -1,3 +1,5 @@
+using cyviRix.Framework.Interfaces;
+using cyviRix.FrameworkBO.Interfaces;
 using StructureMap;
 
 namespace FrameworkBO.Server
@@ -16,6 +18,9 @@ namespace FrameworkBO.Server
                 scan.Include(t => t.Namespace != null && t.Namespace.StartsWith("FrameworkBO.Server"));
                 scan.WithDefaultConventions();
             });
+            // The estimator service opens its contexts through IObjectContextCreator, as the client's container
+            // gives it; here that is the database of the request or job.
+            Forward<IAppServerDbContext, IObjectContextCreator>();
         }
     }
 }
