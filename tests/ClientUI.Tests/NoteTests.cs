@@ -20,8 +20,7 @@ namespace ClientUI.Tests
             session.Dispose();
         }
 
-        // Opening a note reaches stored procedures, which the Neo stand-in can't run, and the patient
-        // toolbar's price-estimator service, which nothing implements yet (README, What the client can't do yet).
+        // Opening a note reaches stored procedures, which the Neo stand-in can't run (README, What the client can't do yet).
         [Fact(Skip = "needs SQL Server: GetRestrictedPatients, LoadPatientRxInfo, CreatePatientCareManagementTitle")]
         public void ANoteOpenedFromTheAppointmentSavesItsChiefComplaint()
         {

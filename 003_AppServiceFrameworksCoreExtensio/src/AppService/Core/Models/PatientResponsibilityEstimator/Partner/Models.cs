@@ -23,7 +23,6 @@ namespace AppService.Core.Models.PatientResponsibilityEstimator.Partner
         public string EstimateId { get; set; }
         public string PatientFirstName { get; set; }
         public string PatientLastName { get; set; }
-        public decimal? PatientResponsibility { get; set; }
     }
 
     public partial class GetEstimatePdfResponse
