@@ -26,7 +26,7 @@ namespace FrameworkBO.Server.PatientResponsibilityEstimator
         {
             string value = ConfigurationManager.AppSettings[name];
             if (string.IsNullOrEmpty(value))
-                throw new InvalidOperationException("The estimate service setting '" + name + "' is missing.");
+                throw new ConfigurationErrorsException("The estimate service setting '" + name + "' is missing.");
             return value;
         }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Linq;
 using System.Threading.Tasks;
 using AppService.Core.Models.PatientResponsibilityEstimate.Service;
@@ -117,26 +118,37 @@ namespace FrameworkBO.Server.PatientResponsibilityEstimator
             CommandResult<GetGatherDetailsResponse> details = GetGatherDetails(new GetGatherDetailsRequest { PatientUid = request.PatientUid, AppointmentUid = request.AppointmentUid });
             if (details.ConvertIfFailure(out CommandResult<CreateSessionResponse> failure))
                 return failure;
-            var session = new PostSessionRequest { CustomerId = _apiRepository.GetEmedixCredentials().CustomerId, Details = details.Result };
-            CommandResult<PostSessionResponse> posted = await _apiRepository.PostSession(AccessToken, session);
+            CommandResult<PostSessionResponse> posted = await CallPartner(token => _apiRepository.PostSession(token,
+                new PostSessionRequest { CustomerId = _apiRepository.GetEmedixCredentials().CustomerId, Details = details.Result }));
             return posted.Convert(x => new CreateSessionResponse { SessionToken = x.SessionToken });
         }
 
-        private string AccessToken => _apiRepository.GetEmedixPRECredentials().ApiKey;
+        /// <summary>A call to the partner with the practice's access token; a missing setting is reported as its failure.</summary>
+        private async Task<CommandResult<T>> CallPartner<T>(Func<string, Task<CommandResult<T>>> call)
+        {
+            try
+            {
+                return await call(_apiRepository.GetEmedixPRECredentials().ApiKey);
+            }
+            catch (ConfigurationErrorsException ex)
+            {
+                return CommandResult.Failure<T>(ex.Message);
+            }
+        }
 
         public Task<CommandResult<GetEstimateJsonResponse>> GetEstimateJson(GetEstimateRequest request)
         {
-            return _apiRepository.GetEstimateJson(AccessToken, request);
+            return CallPartner(token => _apiRepository.GetEstimateJson(token, request));
         }
 
         public Task<CommandResult<GetEstimateHtmlResponse>> GetEstimateHtml(GetEstimateRequest request)
         {
-            return _apiRepository.GetEstimateHtml(AccessToken, request);
+            return CallPartner(token => _apiRepository.GetEstimateHtml(token, request));
         }
 
         public Task<CommandResult<GetEstimatePdfResponse>> GetEstimatePdf(GetEstimateRequest request)
         {
-            return _apiRepository.GetEstimatePdf(AccessToken, request);
+            return CallPartner(token => _apiRepository.GetEstimatePdf(token, request));
         }
 
         public async Task<CommandResult<AttachEstimatePdfToPatientResponse>> GetAndAttachEstimatePdfToPatient(AttachEstimatePdfToPatientRequest request)
