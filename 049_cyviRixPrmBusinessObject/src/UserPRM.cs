@@ -365,6 +365,15 @@ namespace cyviRix.Prm.BusinessObject
 				case SettingType.AngularListEditor:
 					name = "AngularListEditor";
 					break;
+				case SettingType.AppointmentClipboard:
+				case SettingType.ColumnDefinition:
+				case SettingType.NoteType:
+				case SettingType.PractitionerNoteType:
+				case SettingType.GeneralNoteTypes:
+				case SettingType.FindControlUserBehavior:
+				case SettingType.AppointmentBook:
+					name = type.ToString();
+					break;
 				default:
 					// An enum value without a case throws, so each new SettingType needs a mapping
 					// here.

@@ -1282,12 +1282,10 @@ namespace cyviRix.Prm.Client.Data
         {
             using (ObjectContext objectContext = this.CreateDefaultObjectContext())
             {
-                PracticeSettingsFactory factory = new PracticeSettingsFactory(objectContext);
-                IEntityObjectList<PracticeSettings> eoList = factory.FetchEntityList("GetPracticeSettings");
+                PracticeSettings practiceSettings = PracticeSettings.GetPracticeSettings(objectContext, false);
 
-                if (eoList != null && eoList.Count != 0)
+                if (practiceSettings != null)
                 {
-                    PracticeSettings practiceSettings = eoList[0];
                     this.DisableExceptionIgnoreButtonCount = practiceSettings.DisableExceptionIgnoreButtonCount;
                     this.DisableInstantMessaging = practiceSettings.DisableIM;
                 }

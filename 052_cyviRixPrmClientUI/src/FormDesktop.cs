@@ -34,6 +34,7 @@ namespace cyviRix.Prm.Client.UI
                 menuToolbarImageList.Images.Add(new Bitmap(16, 16));
             }
 
+            Name = "FormDesktop";
             Text = PrmApplication._ProductNameShort;
             WindowState = FormWindowState.Maximized;
             panelDesktop.Dock = DockStyle.Fill;

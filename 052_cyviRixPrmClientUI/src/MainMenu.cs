@@ -10,6 +10,7 @@ using cyviRix.Prm.Client.UI.PaymentEntry;
 using cyviRix.Prm.Client.UI.Mobile.BridgeEventListeners.OpenBridgeEvents;
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Edit;
+using cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Scheduler;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.ResultTracking;
 using cyviRix.Prm.Client.UI.PrmGeneralForms.FNC;
 using cyviRix.Prm.Client.UI.Report;
@@ -55,6 +56,7 @@ namespace cyviRix.Prm.Client.UI
                 case "RPN": openType = "findPatientRPN"; break;
                 case "OPS": openType = "findPatientOPS"; break;
                 case "startPage": formDesktop.RedrawDisplay(); return;
+                case "WaitingList": ShowWaitingList(); return;
                 default: throw new DeveloperException("The main menu command " + name + " is not handled");
             }
 
@@ -62,6 +64,16 @@ namespace cyviRix.Prm.Client.UI
             {
                 service.OpenWindow(new BridgeEvent { Name = openType, Data = new JObject { ["Type"] = openType } }, null, null, formDesktop);
             }
+        }
+
+        /// <summary>
+        /// The waiting list slider in a window of its own, where it shows its sort, print and refresh buttons.
+        /// </summary>
+        private void ShowWaitingList()
+        {
+            PrmForm form = new PrmForm { Name = "WaitingList", Text = "Waiting List", Size = new System.Drawing.Size(800, 600) };
+            form.ToolStripContainer.ContentPanel.Controls.Add(new ControlSliderWaitingList(form, null, 0) { Dock = DockStyle.Fill });
+            form.Show(formDesktop);
         }
 
         public static void ShowMessage(PrmForm parent, Guid messageUid)

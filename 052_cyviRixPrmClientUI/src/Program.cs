@@ -4,12 +4,17 @@ using System.Windows.Forms;
 using cyviRix.Framework;
 using cyviRix.FrameworkBO.DesktopFilters;
 using cyviRix.FrameworkBO.Interfaces;
+using cyviRix.FrameworkBO.FacilityPortal;
+using cyviRix.FrameworkBO.Interfaces.FacilityPortal;
+using cyviRix.FrameworkBO.Interfaces.Schedule;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.Interfaces.Mobile.BridgeEventListeners;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.UI.Mobile.BridgeEventListeners;
 using cyviRix.Prm.Client.UI.Mobile.BridgeEventListeners.OpenBridgeEvents;
+using cyviRix.Prm.Client.UI.PatientMenu;
+using cyviRix.Prm.Client.UI.PatientMenu.MenuItems;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.ThirdPartyDrugStuff;
 using cyviRix.Prm.Client.UI.PrmGeneralForms.Misc.Telemedicine;
 using cyviRix.Prm.Client.UI.PrmGeneralForms.PrmSystem;
@@ -92,6 +97,16 @@ namespace cyviRix.Prm.Client.UI
                 c.For<IAttachmentOutputMakeReadyService>().Use<global::FrameworkBO.Util.AttachmentOutput.AttachmentOutputMakeReadyService>();
                 c.For<ITelemedicineAttachmentCreator>().Use<TelemedicineAttachmentCreator>();
                 c.For<IPrmMacroService>().Use<PrmMacroService>();
+                c.For<ICalendarLookup>().Use<AppService.DataAccessLayer.Calendars.CalendarLookup>();
+                c.For<IFacilityPortalServiceSiteService>().Use<FacilityPortalUserGroupService>();
+                c.For<IFacilityPortalPatientProgramService>().Use<FacilityPortalUserGroupService>();
+                c.For<cyviRix.FrameworkBO.Services.NCPDP.IPrescribeService>().Use<cyviRix.FrameworkBO.Services.NCPDP.PrescribeService>();
+                c.Scan(scan =>
+                {
+                    scan.AssemblyContainingType<PatientMenuService>();
+                    scan.AddAllTypesOf<IPatientMenuSelectedItem>();
+                });
+                c.For<IPatientMenuService>().Use<PatientMenuService>();
             });
         }
     }

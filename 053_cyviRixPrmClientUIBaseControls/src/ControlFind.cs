@@ -234,6 +234,12 @@ namespace cyviRix.Prm.Client.UI.BaseControls
         {
             Form form = FindForm();
             if (form == null) return;
+            // In a single selection the picked item is the grid's active row.
+            if (result == DialogResult.OK && !MultiSelect && SelectedItems.Count == 0 && spread.ActiveRowIndex >= 0)
+            {
+                IEntityObject eo = spread.GetDataObjectForRow<IEntityObject>(spread.ActiveRowIndex);
+                if (eo != null) findDBAccess.AddSelectedItem(eo);
+            }
             if (result == DialogResult.OK && MultiSelect && SelectedItems.Count == 0 && !allowAnEmptyMultiSelect) return;
             form.DialogResult = result;
             form.Close();

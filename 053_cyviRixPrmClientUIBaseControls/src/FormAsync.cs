@@ -1,14 +1,21 @@
 using System;
 using System.ComponentModel;
+using System.Linq;
 using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
+using cyviRix.Prm.Client.Data;
+using cyviRix.Prm.Client.Interfaces;
+using Neo.Core;
 
 namespace cyviRix.Prm.Client.UI.BaseControls
 {
     /// <summary>
     /// A form that hosts one control, created from its type and the arguments given, with OK, Cancel and
-    /// Apply buttons. The form started on its own thread sets WaitForStart once it is shown.
+    /// Apply buttons. The form started on its own thread sets WaitForStart once it is shown. A leading
+    /// object context the control takes no constructor for is the form's context. A control that is an
+    /// IControlAsyncView loads its data into the form's context and sets the caption; an IControlAsyncEdit
+    /// validates and saves its data itself when the form closes with OK.
     /// </summary>
     public class FormAsync : PrmDOForm
     {
@@ -19,7 +26,14 @@ namespace cyviRix.Prm.Client.UI.BaseControls
 
         public FormAsync(Type controlType, params object[] args)
         {
-            MainControl = (Control)Activator.CreateInstance(controlType, args ?? new object[0]);
+            args = args ?? new object[0];
+            if (args.Length > 0 && args[0] is ObjectContext && !HasConstructor(controlType, args))
+            {
+                SetObjectContext((ObjectContext)args[0], false);
+                args = args.Skip(1).ToArray();
+            }
+            MainControl = (Control)Activator.CreateInstance(controlType, args);
+            AutoSaveToDatabase = !(MainControl is IControlAsyncEdit);
             Name = controlType.Name;
             Text = MainControl.Text;
 
@@ -76,6 +90,57 @@ namespace cyviRix.Prm.Client.UI.BaseControls
         public Button ApplyButton
         {
             get { return buttonApply; }
+        }
+
+        private static bool HasConstructor(Type type, object[] args)
+        {
+            return type.GetConstructors().Any(c => c.GetParameters().Length == args.Length
+                && c.GetParameters().Zip(args, (p, a) => a == null ? !p.ParameterType.IsValueType : p.ParameterType.IsInstanceOfType(a)).All(match => match));
+        }
+
+        protected override void InitData()
+        {
+            IControlAsyncView view = MainControl as IControlAsyncView;
+            if (view == null)
+            {
+                base.InitData();
+                return;
+            }
+            object initObject;
+            if (!view.LoadDataFromAppServer(ObjectContext, out initObject))
+            {
+                BeginInvoke(new MethodInvoker(Close));
+                return;
+            }
+            if (initObject is PrmDataObject)
+                SetDataObject((PrmDataObject)initObject);
+            base.InitData();
+            view.AttachControlsToForm(this);
+            view.InitUI(ObjectContext, initObject);
+            string formName, context;
+            view.GetCaption(out formName, out context);
+            SetCaption(formName, context);
+        }
+
+        protected override bool ValidateRequired()
+        {
+            IControlAsyncEdit edit = MainControl as IControlAsyncEdit;
+            if (edit == null)
+                return base.ValidateRequired();
+            string message;
+            if (edit.ValidateData(out message))
+                return true;
+            if (!string.IsNullOrEmpty(message))
+                MessageBox.Show(this, message, Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            return false;
+        }
+
+        protected override void SaveData()
+        {
+            base.SaveData();
+            IControlAsyncEdit edit = MainControl as IControlAsyncEdit;
+            if (edit != null)
+                edit.SaveDataToAppServer(ObjectContext);
         }
 
         protected override void OnShown(EventArgs e)

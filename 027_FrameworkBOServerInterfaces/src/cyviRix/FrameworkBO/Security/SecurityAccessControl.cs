@@ -106,9 +106,10 @@ namespace cyviRix.FrameworkBO
             return ValidateAllowAccess(prmForm, securityId, false);
         }
 
+        /// <summary>Several ids joined by ';' (e.g. "ClinicalInformation;FNC") must each be allowed.</summary>
         public bool ValidateAllowAccess(IWin32Window parentForm, string securityValue, bool suppressMessage)
         {
-            bool allowed = GetPermission(securityValue).Allow;
+            bool allowed = securityValue.Split(';').All(id => GetPermission(id).Allow);
             if (!allowed && !suppressMessage)
                 MessageBox.Show(parentForm, "You do not have permission to access " + securityValue + ".", "Security Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             return allowed;

@@ -4,13 +4,32 @@ namespace cyviRix.Framework.Util
 {
     public static class ResourceLoader
     {
+        private static System.Xml.XmlDocument productStrings;
+
         /// <summary>
-        /// A product string (company or product name, ...), as the host program's settings give it;
-        /// empty when they give none.
+        /// A product string (company or product name, ...), as the host program's settings give it,
+        /// else as the product file Product.xml gives it; empty when neither gives one.
         /// </summary>
         public static string GetProductString(string name)
         {
-            return ConfigurationManager.AppSettings[name] ?? string.Empty;
+            string value = ConfigurationManager.AppSettings[name];
+            if (value != null)
+                return value;
+            if (productStrings == null)
+            {
+                System.Xml.XmlDocument document = new System.Xml.XmlDocument();
+                try
+                {
+                    using (System.IO.Stream stream = GetProductResource("Product.xml"))
+                        document.Load(stream);
+                }
+                catch (System.ApplicationException)
+                {
+                    // A program without the product file has no product strings beyond its settings.
+                }
+                productStrings = document;
+            }
+            return productStrings.DocumentElement?.SelectSingleNode("string[@name='" + name + "']")?.InnerText ?? string.Empty;
         }
     
         /// <summary>
