@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using AppService.Core.Models.Notifications;
 using cyviRix.FrameworkBO.Interfaces.Notifications;
@@ -108,6 +109,8 @@ namespace cyviRix.Prm.Client.UI
                     var result = service.SendNewInfoNotification(objectContext, personUid, notification, PrmApplication.RuntimeContext.CurrentUserGuid);
                     if (result.IsFailure)
                         throw new InvalidOperationException(result.GetValidationResultErrorMessages());
+                    if (!result.Result.IsSuccess)
+                        throw new InvalidOperationException(string.Join(" ", result.Result.SendStatues.Select(s => s.Result.GetResultDetails())));
                 }
             }
             catch (Exception ex)

@@ -45,6 +45,8 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
             this.splitContainer.Panel2.SuspendLayout();
             this.splitContainer.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.prmSplitContainer1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this._spread)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.prmTreeSpreadFU)).BeginInit();
             this.prmSplitContainer1.Panel1.SuspendLayout();
             this.prmSplitContainer1.Panel2.SuspendLayout();
             this.prmSplitContainer1.SuspendLayout();
@@ -163,6 +165,8 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
             this.Controls.Add(this.splitContainer);
             this.Name = "ControlFollowUp";
             this.Size = new System.Drawing.Size(800, 500);
+            ((System.ComponentModel.ISupportInitialize)(this._spread)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.prmTreeSpreadFU)).EndInit();
             this.prmPanelPlan.ResumeLayout(false);
             this.prmSplitContainer1.Panel1.ResumeLayout(false);
             this.prmSplitContainer1.Panel2.ResumeLayout(false);
