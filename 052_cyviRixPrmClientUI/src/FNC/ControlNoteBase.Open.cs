@@ -164,10 +164,13 @@ namespace cyviRix.Prm.Client.UI.FNC {
             IEntityObjectList<RelFormLayoutClinicalNoteType> tabs = this.clinicalNoteType.Tabs;
             tabs.Sort("DisplayOrder");
             foreach (RelFormLayoutClinicalNoteType tab in tabs) {
-                FNCTabPage page = new FNCTabPage();
+                Type controlType = TypeResolver.GetTypeWithPartialName(tab.FormLayout.UIControl.AQN, false);
+                string data = tab.FormLayout.Data;
+                // A CPP tab is made for the CPP its form layout's configuration names.
+                FNCTabPage page = controlType == typeof(Controls.ControlCppTab) ? new FNCTabPage(null, () => new Controls.ControlCppTab(data)) : new FNCTabPage();
                 page.Text = String.IsNullOrEmpty(tab.Caption) ? tab.FormLayout.Name : tab.Caption;
                 page.Name = page.Text;
-                page.Tag = TypeResolver.GetTypeWithPartialName(tab.FormLayout.UIControl.AQN, false);
+                page.Tag = controlType;
                 page.VoiceSegment = tab.VoiceSegment;
                 page.VoiceLabel = tab.VoiceLabel;
                 page.Comment = tab.Comment;
