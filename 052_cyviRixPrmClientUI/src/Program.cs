@@ -119,6 +119,9 @@ namespace cyviRix.Prm.Client.UI
                 c.For<ICalendarLookup>().Use<AppService.DataAccessLayer.Calendars.CalendarLookup>();
                 c.For<IFacilityPortalServiceSiteService>().Use<FacilityPortalUserGroupService>();
                 c.For<IFacilityPortalPatientProgramService>().Use<FacilityPortalUserGroupService>();
+                c.For<IVisitProcedureUtil>().Use<FNC.VisitProcedureUtil>();
+                c.For<IVisitProcedureUtilFactory>().Use<FNC.VisitProcedureUtilFactory>();
+                c.For<FNC.IVisitProcedureHelperFactory>().Use<FNC.VisitProcedureHelperFactory>();
                 c.Scan(scan =>
                 {
                     scan.AssemblyContainingType<PatientMenuService>();

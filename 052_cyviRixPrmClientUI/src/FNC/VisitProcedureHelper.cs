@@ -30,7 +30,7 @@ namespace cyviRix.Prm.Client.UI.FNC
     /// procedures. Screening, vaccine picking and messages go through Control.Invoke on fncParent
     /// so dialogs run on that control's thread.
     /// </summary>
-    public class VisitProcedureHelper : IVisitProcedureHelper
+    public class VisitProcedureHelper : IVisitProcedureHelper, cyviRix.Prm.Client.Interfaces.IVisitProcedureHelper
     {
         private readonly IFNCParent fncParent;
         private readonly IPrmSettingRepository prmSettingRepository;
