@@ -1,0 +1,49 @@
+using System;
+using System.Windows.Forms;
+using cyviRix.Prm.BusinessObject;
+using cyviRix.Prm.Client.Interfaces;
+using cyviRix.Prm.Client.UI.PrmGeneralControls.FNC;
+using Xunit;
+
+namespace ClientUI.Tests
+{
+    // The note's CPP tab takes the visit procedure util from the client's container; the follow-up panel
+    // carries an item's notes to the visit through it.
+    public class VisitProcedureUtilTests
+    {
+        [Fact]
+        public void CppTabOpensAndTheUtilCarriesFollowUpNotes()
+        {
+            using (var session = new ClientSession())
+            {
+                Guid visitUid, cppUid = Guid.NewGuid(), procedureUid = Guid.NewGuid();
+                using (var ctx = session.OpenDatabase())
+                {
+                    visitUid = session.SeedVisit(ctx).VisitUid;
+                    ListProcedure procedure = new ListProcedureFactory(ctx).CreateObject(procedureUid);
+                    procedure.Code = "99213";
+                    procedure.ShortDescription = procedure.LongDescription = "Office visit";
+                    new ListCppFactory(ctx).CreateObject(cppUid).Name = "Diabetes";
+                    CppSP sp = new CppSPFactory(ctx).CreateObject();
+                    sp.CppUid = cppUid; sp.ProcedureUid = procedureUid; sp.Name = "Office visit";
+                    ctx.SaveChanges();
+                }
+                session.Start(Guid.NewGuid(), false);
+
+                using (var ctx = session.OpenDatabase())
+                using (var form = new Form())
+                {
+                    Visit visit = new VisitFactory(ctx).FindObject(visitUid);
+                    ControlCpp cpp = new ControlCpp();
+                    form.Controls.Add(cpp);
+                    cpp.Init(form, visit, cppUid, null, null);
+
+                    IVisitProcedureUtil util = ClientSession.Service<IVisitProcedureUtilFactory>().Create();
+                    util.Init(visit, form, null);
+                    Assert.Equal("since Monday--Worsened", util.GetVisitItemNotes("since Monday", 2));
+                    Assert.Equal("since Monday", util.GetVisitItemNotes("since Monday", 3));
+                }
+            }
+        }
+    }
+}
