@@ -23,14 +23,13 @@ namespace cyviRix.Prm.Client.UI.FNC
         /// <summary>Follow-up status texts, indexed by the follow-up flag (as ControlFollowUp's FollowUpStatus).</summary>
         private static readonly string[] FollowUpStatus = new string[] { "", "--Improved", "--Worsened", "", "--Resolved" };
 
-        private Visit visit;
         private IWin32Window parentWindowHandle;
         private IFNCParent fncParent;
         private cyviRix.Prm.Client.Interfaces.IVisitProcedureHelper helper;
 
+        /// <summary>Each operation is handed its visit; the window and note host are kept for the helper.</summary>
         public void Init(Visit visit, IWin32Window parentWindowHandle, IFNCParent fncParent)
         {
-            this.visit = visit;
             this.parentWindowHandle = parentWindowHandle;
             this.fncParent = fncParent;
             this.helper = null;
