@@ -106,6 +106,7 @@ namespace cyviRix.Prm.Client.UI
                 c.For<IVisitRxService>().Use<PrmVisitRxService>();
                 c.For<AppService.Core.Models.FNC.Rx.IHistoryRxService>().Use<PrmHistoryRxService>();
                 c.For<INddDrugScreeningService>().Use<cyviRix.FrameworkBO.Util.RxFDB.NddDrugScreeningService>();
+                c.For<IDrugScreeningHelper>().Use<cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.DrugScreeningHelper>();
                 c.For<cyviRix.FrameworkBO.Interfaces.FND.IFndDpnService>().Use<cyviRix.FrameworkBO.FND.FndDpnService>();
                 c.For<AppService.Core.Services.Users.IAMBIConfigService>().Use<cyviRix.FrameworkBO.Services.License.AMBIConfigService>();
                 c.For<IDralerexTelehealthConfigService>().Use<cyviRix.FrameworkBO.Services.License.DralerexTelehealthConfigService>();

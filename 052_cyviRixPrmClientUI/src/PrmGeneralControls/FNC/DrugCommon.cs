@@ -140,7 +140,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
 
         /// <summary>
         /// Screens one drug (medId) against the patient's allergies before it is put on the visit.
-        /// True when allergy warnings were found and shown; notifyDialogResult is then the user's
+        /// True when allergy warnings were found, or the screening failed, and that was shown; notifyDialogResult is then the user's
         /// answer to "continue?" (Yes or No), otherwise None.
         /// </summary>
         public bool SingllanleRiationAllergyScreening(Form owner, Patient patient, Visit visit, int medId, DateTime visitDate, out DialogResult notifyDialogResult)
@@ -154,10 +154,11 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
                 .CreateForNewRx(PrmApplication.RuntimeContext.CurrentUserGuid, drug, new System.Collections.Generic.List<DrugItem>(), patient, visit, visitDate, Guid.Empty, patient.Context);
             NddDrugScreeningResultDto result = PrmApplication.ApplicationContext.DependencyService.GetInstance<INddDrugScreeningService>()
                 .PerformNddDrugScreening(patient.Context, parameters);
-            if (result == null || result.AllergyResult == null || result.AllergyResult.Warnings == null || result.AllergyResult.Warnings.Count == 0)
+            bool failed = result != null && !string.IsNullOrEmpty(result.Error);
+            if (!failed && (result == null || result.AllergyResult == null || result.AllergyResult.Warnings == null || result.AllergyResult.Warnings.Count == 0))
                 return false;
 
-            notifyDialogResult = MessageBox.Show(owner, result.PlainText + Environment.NewLine + Environment.NewLine + "Continue?", "Drug Allergy Screening",
+            notifyDialogResult = MessageBox.Show(owner, (failed ? result.Error : result.PlainText) + Environment.NewLine + Environment.NewLine + "Continue?", "Drug Allergy Screening",
                 MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
             return true;
         }

@@ -54,11 +54,12 @@ namespace cyviRix.FrameworkBO.Util.RxFDB
         public NddDrugScreeningResultDto PerformNddDrugScreening(ObjectContext objectContext, DrugScreeningParameters parameters)
         {
             var result = NewResult(parameters.NewDrug);
-            if (parameters.NewDrug == null)
-                return result;
             try
             {
-                Screen(objectContext, parameters, parameters.NewDrug.MEDID, parameters.NewDrug.GCNSeqNo, parameters.NewDrug.Description, result);
+                if (parameters.NewDrug != null)
+                    Screen(objectContext, parameters, parameters.NewDrug.MEDID, parameters.NewDrug.GCNSeqNo, parameters.NewDrug.Description, result);
+                else if (parameters.AllergyItem != null || parameters.DiagnosisItem != null)
+                    ScreenAgainstAddedItem(objectContext, parameters, result);
             }
             catch (Exception ex)
             {
@@ -96,6 +97,7 @@ namespace cyviRix.FrameworkBO.Util.RxFDB
                 DuplicateTherapyResult = new NddDrugScreeningResultDto.DuplicateTherapyScreeningDto { Warnings = new List<NddDrugScreeningResultDto.DuplicateTherapyWarningDto>() },
                 DuplicateIngredientResult = new NddDrugScreeningResultDto.DuplicateIngredientScreeningDto { Warnings = new List<NddDrugScreeningResultDto.DuplicateIngredientWarningDto>() },
                 AllergyResult = new NddDrugScreeningResultDto.AllergyScreeningDto { Warnings = new List<NddDrugScreeningResultDto.AllergyWarningDto>() },
+                MedicalConditionResult = new NddDrugScreeningResultDto.MedicalConditionScreeningDto { Findings = new List<NddDrugScreeningResultDto.MedicalConditionFindingDto>() },
                 PlainText = string.Empty,
                 Status = "Success"
             };
@@ -155,6 +157,70 @@ namespace cyviRix.FrameworkBO.Util.RxFDB
                     {
                         result.AllergyResult.Warnings.Add(new NddDrugScreeningResultDto.AllergyWarningDto { MedicationName = aa.MedicationName, AllergenName = aa.AllergenName, CrossSensitivity = aa.CrossSensitivity, Ingredient = aa.Ingredient, InactiveIngredient = aa.InactiveIngredient, SpecificAllergenGroup = aa.SpecificAllergenGroup });
                         lines.Add(NDD_AllergyAlert.ScreeningMessage(aa, false));
+                    }
+                }
+            }
+            if (lines.Count > 0)
+                result.PlainText += string.Join(Environment.NewLine, lines) + Environment.NewLine;
+        }
+
+        /// <summary>
+        /// The patient's current medications screened against an allergy or a medical condition being added, as the
+        /// provider's options ask (screen on adding; the new allergy only or all of the patient's). A condition is
+        /// screened by the ICD codes of its disease (the history answer's, else its question's).
+        /// </summary>
+        private void ScreenAgainstAddedItem(ObjectContext oc, DrugScreeningParameters parameters, NddDrugScreeningResultDto result)
+        {
+            DrugScreeningCriteria criteria = GetCriteria(oc, parameters);
+            List<MedicationSIG> medications = CurrentMedicationSigs(oc, parameters);
+            var lines = new List<string>();
+            using (var allergies = new ExistingAllergies())
+            using (var diseases = new ExistingDisease())
+            {
+                ListQuestion question = parameters.AllergyItem?.Question;
+                if (question != null && criteria.chkBoxScreenAddingAllergy.Checked && !criteria.radioNewAllergyOnly.Checked)
+                    foreach (var allergy in parameters.Allergies)
+                        allergies.InsertRow(int.TryParse(allergy.FDBIDType, out int type) ? type : 0, allergy.FDB_HIC_SEQN, string.Empty);
+                else if (question != null && criteria.chkBoxScreenAddingAllergy.Checked && question.FDB_HIC_SEQNNull != null)
+                    allergies.InsertRow(int.TryParse(question.FDBIDType, out int type) ? type : 0, question.FDB_HIC_SEQN, parameters.AllergyItem.QuestionName);
+
+                PatientHistoryDetail detail = parameters.DiagnosisItem as PatientHistoryDetail
+                    ?? (parameters.DiagnosisItem as PatientHistory)?.PatientHistoryDetailPatientHistory.Cast<PatientHistoryDetail>().FirstOrDefault();
+                Guid diseaseUid = detail == null ? Guid.Empty : detail.Answer != null && detail.Answer.DiseaseUid != Guid.Empty ? detail.Answer.DiseaseUid : detail.Question?.DiseaseUid ?? Guid.Empty;
+                if (diseaseUid != Guid.Empty && criteria.chkBoxScreenAddingDx.Checked)
+                    foreach (RelDiagnosisDisease code in new RelDiagnosisDiseaseFactory(oc).Find("DiseaseUid = {0}", diseaseUid))
+                        diseases.InsertRow(string.IsNullOrEmpty(code.Code10) ? code.Code9 : code.Code10, code.CodeDescription);
+
+                foreach (MedicationSIG sig in medications)
+                {
+                    using (var existing = new ExistingActivlanleRiations())
+                    {
+                        foreach (MedicationSIG other in medications.Where(m => m != sig))
+                            existing.InsertRow(other.DrugName, other.FDB_MEDID, other.FDB_GCN_SEQNO, 0);
+                        if (allergies.Table.Rows.Count > 0)
+                        {
+                            foreach (var aa in NDD_AllergyAlert.PerformScreening(oc, criteria.chkBoxBaseIngredient.Checked, criteria.chkBoxIngredient.Checked, criteria.chkBoxAllergenClass.Checked,
+                                         criteria.chkBoxCrossSensitivity.Checked, sig.FDB_MEDID, sig.FDB_GCN_SEQNO, 0, sig.DrugName, existing.Table, allergies.Table))
+                            {
+                                result.AllergyResult.Warnings.Add(new NddDrugScreeningResultDto.AllergyWarningDto { MedicationName = aa.MedicationName, AllergenName = aa.AllergenName, CrossSensitivity = aa.CrossSensitivity, Ingredient = aa.Ingredient, InactiveIngredient = aa.InactiveIngredient, SpecificAllergenGroup = aa.SpecificAllergenGroup });
+                                lines.Add(NDD_AllergyAlert.ScreeningMessage(aa, false));
+                            }
+                        }
+                        if (diseases.Table.Rows.Count > 0)
+                        {
+                            // Levels run 1 (most severe) to 3; every level is kept.
+                            foreach (var ddc in NDD_DrugDiseaseContraindications.PerformScreening(oc, sig.FDB_MEDID, sig.FDB_GCN_SEQNO, 0, sig.DrugName, diseases.Table, existing.Table, (NDD_DDCMSeverityLevelFilter)3))
+                            {
+                                SeverityRanking severity = ddc.GetSeverity();
+                                result.MedicalConditionResult.Findings.Add(new NddDrugScreeningResultDto.MedicalConditionFindingDto
+                                {
+                                    MedicationName = ddc.MedicationName, DiseaseDescription = ddc.DiseaseDescription, FdbDescription = ddc.FDBDescription,
+                                    Severity = new NddDrugScreeningResultDto.FindingSeverityDto { Severity = severity.Severity, ShortDescription = severity.ShortDescription, NormalizedSeverity = (int)severity.NormalizedSeverity, Description = ddc.SeverityDescription }
+                                });
+                                result.OverallSeverityLevel = Math.Max(result.OverallSeverityLevel ?? 0, (int)severity.NormalizedSeverity);
+                                lines.Add(NDD_DrugDiseaseContraindications.SceeningMessage(ddc, false));
+                            }
+                        }
                     }
                 }
             }
