@@ -17,7 +17,8 @@ namespace cyviRix.FrameworkBO.Util.RxFDB
     /// knowledge base (its NDD_Load* procedures): drug to drug interactions, duplicate therapy, duplicate
     /// ingredients and allergies, as the prescribing provider's drug screening options turn them on. The
     /// current medications are the patient's active history medications, the visit's prescriptions and the other
-    /// drugs of the screening, less the SIGs being screened. A knowledge base that cannot be reached is
+    /// drugs of the screening, less the SIGs being screened. Without a proposed drug, the current medications are
+    /// screened against the allergy or medical condition being added. A knowledge base that cannot be reached is
     /// reported in the result's Error.
     /// </summary>
     public class NddDrugScreeningService : INddDrugScreeningService
