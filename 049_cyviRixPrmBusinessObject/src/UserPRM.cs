@@ -365,6 +365,9 @@ namespace cyviRix.Prm.BusinessObject
 				case SettingType.AngularListEditor:
 					name = "AngularListEditor";
 					break;
+				case SettingType.ColumnDefinition:
+					name = "ColumnDefinition";
+					break;
 				default:
 					// An enum value without a case throws, so each new SettingType needs a mapping
 					// here.

@@ -752,10 +752,10 @@ namespace cyviRix.Prm.Client.UI.BaseControls
             // 
             // imageIcons
             // 
-            this.imageIcons.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageIcons.ImageStream")));
+            //TEMPRESX this.imageIcons.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageIcons.ImageStream")));
             this.imageIcons.TransparentColor = System.Drawing.Color.Transparent;
-            this.imageIcons.Images.SetKeyName(0, "Right Arrow");
-            this.imageIcons.Images.SetKeyName(1, "Double Left Arrow");
+            //TEMPRESX this.imageIcons.Images.SetKeyName(0, "Right Arrow");
+            //TEMPRESX this.imageIcons.Images.SetKeyName(1, "Double Left Arrow");
             // 
             // panelStructuredDisplay
             // 

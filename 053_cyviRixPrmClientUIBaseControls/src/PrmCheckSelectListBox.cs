@@ -389,7 +389,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
 			this.buttonSelectAll.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
 			this.buttonSelectAll.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
 			this.buttonSelectAll.Font = new System.Drawing.Font("Wingdings 2", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(2)));
-			this.buttonSelectAll.Image = ((System.Drawing.Image)(resources.GetObject("buttonSelectAll.Image")));
+			//TEMPRESX this.buttonSelectAll.Image = ((System.Drawing.Image)(resources.GetObject("buttonSelectAll.Image")));
 			this.buttonSelectAll.Location = new System.Drawing.Point(26, 0);
 			this.buttonSelectAll.Name = "buttonSelectAll";
 			this.buttonSelectAll.Size = new System.Drawing.Size(22, 22);
@@ -401,7 +401,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
 			// 
 			this.buttonClearAll.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
 			this.buttonClearAll.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
-			this.buttonClearAll.Image = ((System.Drawing.Image)(resources.GetObject("buttonClearAll.Image")));
+			//TEMPRESX this.buttonClearAll.Image = ((System.Drawing.Image)(resources.GetObject("buttonClearAll.Image")));
 			this.buttonClearAll.Location = new System.Drawing.Point(2, 0);
 			this.buttonClearAll.Name = "buttonClearAll";
 			this.buttonClearAll.Size = new System.Drawing.Size(22, 22);

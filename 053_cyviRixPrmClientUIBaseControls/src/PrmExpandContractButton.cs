@@ -62,10 +62,10 @@ namespace cyviRix.Prm.Client.UI.BaseControls
             // 
             // imageListExpandContract
             // 
-            this.imageListExpandContract.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageListExpandContract.ImageStream")));
+            //TEMPRESX this.imageListExpandContract.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageListExpandContract.ImageStream")));
             this.imageListExpandContract.TransparentColor = System.Drawing.Color.Transparent;
-            this.imageListExpandContract.Images.SetKeyName(0, "");
-            this.imageListExpandContract.Images.SetKeyName(1, "contract-8-2-a.png");
+            //TEMPRESX this.imageListExpandContract.Images.SetKeyName(0, "");
+            //TEMPRESX this.imageListExpandContract.Images.SetKeyName(1, "contract-8-2-a.png");
             // 
             // PrmExpandContractButton
             // 

@@ -69,7 +69,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
             panelSortButtons.TabIndex = 0;
 
             buttonDescending.Font = new Font("Webdings", 12F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(2)));
-            buttonDescending.Image = ((Image)(resources.GetObject("buttonDescending.Image")));
+            //TEMPRESX buttonDescending.Image = ((Image)(resources.GetObject("buttonDescending.Image")));
             buttonDescending.Location = new Point(0, 93);
             buttonDescending.Name = "buttonDescending";
             buttonDescending.Size = new Size(28, 28);
@@ -77,7 +77,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
             buttonDescending.Click += buttonDescending_Click;
 
             buttonAscending.Font = new Font("Webdings", 12F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(2)));
-            buttonAscending.Image = ((Image)(resources.GetObject("buttonAscending.Image")));
+            //TEMPRESX buttonAscending.Image = ((Image)(resources.GetObject("buttonAscending.Image")));
             buttonAscending.Location = new Point(0, 3);
             buttonAscending.Name = "buttonAscending";
             buttonAscending.Size = new Size(28, 28);

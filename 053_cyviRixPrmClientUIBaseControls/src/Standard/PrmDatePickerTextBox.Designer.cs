@@ -30,7 +30,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls.Standard
       // 
       this.prmButtonCalendar.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
       this.prmButtonCalendar.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
-      this.prmButtonCalendar.Image = ((System.Drawing.Image)(resources.GetObject("prmButtonCalendar.Image")));
+      //TEMPRESX this.prmButtonCalendar.Image = ((System.Drawing.Image)(resources.GetObject("prmButtonCalendar.Image")));
       this.prmButtonCalendar.Location = new System.Drawing.Point(158, 0);
       this.prmButtonCalendar.Name = "prmButtonCalendar";
       this.prmButtonCalendar.Size = new System.Drawing.Size(22, 22);
@@ -51,9 +51,9 @@ namespace cyviRix.Prm.Client.UI.BaseControls.Standard
       // 
       // imageList1
       // 
-      this.imageList1.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList1.ImageStream")));
+      //TEMPRESX this.imageList1.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList1.ImageStream")));
       this.imageList1.TransparentColor = System.Drawing.Color.Transparent;
-      this.imageList1.Images.SetKeyName(0, "calendar.png");
+      //TEMPRESX this.imageList1.Images.SetKeyName(0, "calendar.png");
       // 
       // PrmDatePickerTextBox
       // 

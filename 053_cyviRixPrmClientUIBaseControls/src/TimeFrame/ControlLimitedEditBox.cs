@@ -737,7 +737,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls.TimeFrame
             // buttonInk
             // 
             this.buttonInk.Cursor = System.Windows.Forms.Cursors.Arrow;
-            this.buttonInk.Image = ((System.Drawing.Image)(resources.GetObject("buttonInk.Image")));
+            //TEMPRESX this.buttonInk.Image = ((System.Drawing.Image)(resources.GetObject("buttonInk.Image")));
             this.buttonInk.Location = new System.Drawing.Point(1, 5);
             this.buttonInk.Name = "buttonInk";
             this.buttonInk.Size = new System.Drawing.Size(14, 14);

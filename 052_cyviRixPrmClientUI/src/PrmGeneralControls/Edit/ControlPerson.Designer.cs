@@ -14,7 +14,12 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
         public event PersonNameChangedEventHandler PersonNameChanged;
         public event EventHandler<PersonDeathDateChangedEventArgs> DeathDateChanged;
 
-        private readonly IEmailClientEndpoint emailClientEndpoint;
+        // Taken when an address is checked: the e-mail endpoint's services are the server's, and a person
+        // without an address is edited without them.
+        private IEmailClientEndpoint emailClientEndpoint
+        {
+            get { return PrmApplication.ApplicationContext.DependencyService.GetInstance<IEmailClientEndpoint>(); }
+        }
         private readonly IPrmEmailUtility _prmEmailUtility;
         private bool loadingData;
         private bool smsEnabled;
@@ -106,7 +111,6 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             InitializeComponent();
             if (!DesignMode)
             {
-                emailClientEndpoint = PrmApplication.ApplicationContext.DependencyService.GetInstance<IEmailClientEndpoint>();
                 _prmEmailUtility = new PrmEmailUtility();
             }
         }

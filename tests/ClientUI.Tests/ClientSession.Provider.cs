@@ -1,0 +1,110 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using cyviRix.Prm.BusinessObject;
+using cyviRix.Prm.Client.Data;
+using cyviRix.Prm.Client.UI.BaseControls;
+using Neo.Core;
+
+namespace ClientUI.Tests
+{
+    // The provider editor's part of the session: a provider, the provider find table (its edit form is the
+    // provider editor), the find tables the editor's controls and grids name, the user's grant to modify
+    // providers, and the user's part in the modal form.
+    internal partial class ClientSession
+    {
+        public const string ProviderFindTable = "ViewProvider";
+
+        private static readonly string[] ProviderEditorFindTables =
+        {
+            "ListGender", "ListGenderIdentity", "ListSexualOrientation", "ListPronoun", "ListPhoneType", "ListRace",
+            "ListEthnicity", "ListLanguage", "ListMaritalStatus", "ListDominantHand", "FindDrugNameAHFSClass", "ListUserGroup",
+            "ListGraphicNote", "ViewFindUserAndUserGroup", "ViewFindUser", "ViewInternalCorporation", "Transcriptionist",
+            "ListKdbConfiguration", "ListDiagnosisRangePlan", "CDSCatalog", "ViewInsuranceCarrier", "ListEduFormAssociation",
+            "ListCoverageType", "FinancialCenter", "ListServiceSite", "ListSpecialty", "ListClinicCenter", "FeeSchedule",
+            "ListProviderCareType", "ProviderIDNumbers", "securitysecuritygroup", "ListReportRdl",
+        };
+
+        /// <summary>A provider (Ann Lee), the find tables, and the user's grant to select and modify providers; saved.</summary>
+        public Guid SeedProvider(ObjectContext ctx, Guid userUid)
+        {
+            var person = new PersonFactory(ctx).CreateObject();
+            person.LastName = "Lee";
+            person.FirstName = "Ann";
+            Guid providerUid = new ProviderFactory(ctx).CreateObject(person.PersonUid).PersonUid;
+            var tables = new ListFindTableFactory(ctx);
+            ListFindTable table = tables.CreateObject(Guid.NewGuid());
+            table.Name = ProviderFindTable;
+            table.BusinessObject = "ViewProvider";
+            table.EditBusinessObject = "Provider";
+            table.FindControlClass = "cyviRix.Prm.Client.UI.PrmGeneralControls.Find.ControlFindProvider";
+            table.EditFormType = "cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.ControlProvider";
+            foreach (string name in ProviderEditorFindTables)
+            {
+                ListFindTable other = tables.CreateObject(Guid.NewGuid());
+                other.Name = name;
+                other.Columns = "<Columns/>";
+            }
+            ListSecurity security = new ListSecurityFactory(ctx).CreateObject(table.FindTableUid);
+            security.Name = security.Id = ProviderFindTable;
+            security.Inactive = false;
+            security.SecurityGroupUid = Guid.NewGuid();
+            SecurityUserGroup grant = new SecurityUserGroupFactory(ctx).CreateObject(Guid.NewGuid());
+            grant.SecurityUid = grant.ObjectUid = table.FindTableUid;
+            grant.ObjectName = ProviderFindTable;
+            grant.UserDefined = 0;
+            grant.LastModifiedDate = DateTime.Now;
+            grant.UserPRMUid = userUid;
+            grant.Permission = new SecurityMask(SecurityMask.SecurityMaskValues.Select | SecurityMask.SecurityMaskValues.Modify);
+            ctx.SaveChanges();
+            return providerUid;
+        }
+
+        /// <summary>What the logon loads for the user: the settings (none saved) and the access control.</summary>
+        public void LoadUser(Guid userUid)
+        {
+            var xml = ((CurrentUserBase)StaticVariables.CurrentUser).Xml;
+            xml.DocumentElement.AppendChild(xml.CreateElement("Settings"));
+            PrmApplication.ApplicationContext.LoadAccessControl(userUid);
+        }
+
+        /// <summary>
+        /// Runs open (which shows a modal form) and does the user's part once the form shows: the edit form goes to
+        /// act; any other form (an error) is closed and its text returned, as is a form still open after a minute.
+        /// </summary>
+        public static string OnEditForm(Action<FormEdit> act, Action open)
+        {
+            string other = null;
+            EventHandler idle = null;
+            idle = (s, e) =>
+            {
+                Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible);
+                System.IO.File.AppendAllText("/tmp/i19b/trace.txt", "idle " + string.Join(",", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + ":" + f.Visible + ":" + f.Text)) + "\n");
+                if (form == null) return;
+                if (!(form is FormEdit)) foreach (var fi in form.GetType().GetFields(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)) if (fi.FieldType == typeof(string)) System.IO.File.AppendAllText("/tmp/i19b/trace.txt", fi.Name + "=" + fi.GetValue(form) + "\n");
+                Application.Idle -= idle;
+                if (form is FormEdit) { try { act((FormEdit)form); } catch (Exception ex) { System.IO.File.AppendAllText("/tmp/i19b/trace.txt", ex.ToString()); throw; } System.IO.File.AppendAllText("/tmp/i19b/trace.txt", "acted\n"); }
+                else { other = form.GetType().Name + ": " + string.Join(" ", form.Controls.Cast<Control>().Select(c => c.Text)); form.Close(); }
+            };
+            using (var watchdog = new Timer { Interval = 60000 })
+            {
+                watchdog.Tick += (s, e) => { watchdog.Stop(); other = "still open"; foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Close(); };
+                Application.Idle += idle;
+                watchdog.Start();
+                try { open(); }
+                finally { Application.Idle -= idle; }
+            }
+            return other;
+        }
+
+        public static T Find<T>(Control root, Func<T, bool> match) where T : Control
+        {
+            foreach (Control c in root.Controls)
+            {
+                T found = c is T && match((T)c) ? (T)c : Find(c, match);
+                if (found != null) return found;
+            }
+            return null;
+        }
+    }
+}
