@@ -366,7 +366,12 @@ namespace cyviRix.Prm.BusinessObject
 					name = "AngularListEditor";
 					break;
 				case SettingType.ColumnDefinition:
-					name = "ColumnDefinition";
+				case SettingType.NoteType:
+				case SettingType.PractitionerNoteType:
+				case SettingType.GeneralNoteTypes:
+				case SettingType.FindControlUserBehavior:
+				case SettingType.AppointmentBook:
+					name = type.ToString();
 					break;
 				default:
 					// An enum value without a case throws, so each new SettingType needs a mapping
