@@ -106,6 +106,7 @@ namespace cyviRix.Prm.Client.UI
                 c.For<IDralerexTelehealthConfigService>().Use<cyviRix.FrameworkBO.Services.License.DralerexTelehealthConfigService>();
                 c.For<cyviRix.FrameworkBO.Interfaces.FacilityPortal.IFacilityPortalSettingsService>().Use<cyviRix.FrameworkBO.FacilityPortal.FacilityPortalSettingsService>();
                 c.For<cyviRix.FrameworkBO.Services.Email.Interfaces.IEmailService>().Use<cyviRix.FrameworkBO.Services.Email.EmailService>();
+                c.For<cyviRix.FrameworkBO.Services.Connect.Interfaces.IConnectService>().Use<cyviRix.FrameworkBO.Services.Connect.ConnectService>();
                 c.For<cyviRix.FrameworkBO.Interfaces.Notifications.IPatientPortalNotificationService>().Use<cyviRix.FrameworkBO.Services.Notifications.PatientPortalNotificationService>();
                 c.For<cyviRix.FrameworkBO.Services.NCPDP.IPrescribeService>().Use<cyviRix.FrameworkBO.Services.NCPDP.PrescribeService>();
             });

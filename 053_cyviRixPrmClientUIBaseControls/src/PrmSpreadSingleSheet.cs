@@ -1066,7 +1066,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
         protected void SetColumnType(XElement elementColumn, Column column, bool hyperlink)
         {
             // Based on type, sets up col
-            string datatype = XUtil.GetAttributeValue(elementColumn, "datatype").ToLower();
+            string datatype = (XUtil.GetAttributeValue(elementColumn, "datatype") ?? "").ToLower();
 
             // Hyperlink cells support only the formats listed here. Any other datatype, or a bool
             // without truevalue and falsevalue, throws and stops SetupSpread.

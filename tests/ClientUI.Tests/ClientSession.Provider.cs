@@ -9,8 +9,7 @@ using Neo.Core;
 namespace ClientUI.Tests
 {
     // The provider editor's part of the session: a provider, the provider find table (its edit form is the
-    // provider editor), the find tables the editor's controls and grids name, the user's grant to modify
-    // providers, and the user's part in the modal form.
+    // provider editor), the find tables the editor's controls and grids name, and the user's grant to modify providers.
     internal partial class ClientSession
     {
         public const string ProviderFindTable = "ViewProvider";
@@ -33,15 +32,14 @@ namespace ClientUI.Tests
             person.FirstName = "Ann";
             Guid providerUid = new ProviderFactory(ctx).CreateObject(person.PersonUid).PersonUid;
             var tables = new ListFindTableFactory(ctx);
-            ListFindTable table = tables.CreateObject(Guid.NewGuid());
-            table.Name = ProviderFindTable;
-            table.BusinessObject = "ViewProvider";
+            ListFindTable table = tables.CreateObject();
+            table.Name = table.BusinessObject = ProviderFindTable;
             table.EditBusinessObject = "Provider";
             table.FindControlClass = "cyviRix.Prm.Client.UI.PrmGeneralControls.Find.ControlFindProvider";
             table.EditFormType = "cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.ControlProvider";
             foreach (string name in ProviderEditorFindTables)
             {
-                ListFindTable other = tables.CreateObject(Guid.NewGuid());
+                ListFindTable other = tables.CreateObject();
                 other.Name = name;
                 other.Columns = "<Columns/>";
             }
@@ -49,7 +47,7 @@ namespace ClientUI.Tests
             security.Name = security.Id = ProviderFindTable;
             security.Inactive = false;
             security.SecurityGroupUid = Guid.NewGuid();
-            SecurityUserGroup grant = new SecurityUserGroupFactory(ctx).CreateObject(Guid.NewGuid());
+            SecurityUserGroup grant = new SecurityUserGroupFactory(ctx).CreateObject();
             grant.SecurityUid = grant.ObjectUid = table.FindTableUid;
             grant.ObjectName = ProviderFindTable;
             grant.UserDefined = 0;
@@ -60,17 +58,9 @@ namespace ClientUI.Tests
             return providerUid;
         }
 
-        /// <summary>What the logon loads for the user: the settings (none saved) and the access control.</summary>
-        public void LoadUser(Guid userUid)
-        {
-            var xml = ((CurrentUserBase)StaticVariables.CurrentUser).Xml;
-            xml.DocumentElement.AppendChild(xml.CreateElement("Settings"));
-            PrmApplication.ApplicationContext.LoadAccessControl(userUid);
-        }
-
         /// <summary>
-        /// Runs open (which shows a modal form) and does the user's part once the form shows: the edit form goes to
-        /// act; any other form (an error) is closed and its text returned, as is a form still open after a minute.
+        /// Runs open (which shows a modal form) and, once the form shows, does the user's part on the edit form;
+        /// any other form (an error) is closed and its text returned, as is a form still open after a minute.
         /// </summary>
         public static string OnEditForm(Action<FormEdit> act, Action open)
         {
@@ -79,12 +69,15 @@ namespace ClientUI.Tests
             idle = (s, e) =>
             {
                 Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible);
-                System.IO.File.AppendAllText("/tmp/i19b/trace.txt", "idle " + string.Join(",", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + ":" + f.Visible + ":" + f.Text)) + "\n");
                 if (form == null) return;
-                if (!(form is FormEdit)) foreach (var fi in form.GetType().GetFields(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)) if (fi.FieldType == typeof(string)) System.IO.File.AppendAllText("/tmp/i19b/trace.txt", fi.Name + "=" + fi.GetValue(form) + "\n");
                 Application.Idle -= idle;
-                if (form is FormEdit) { try { act((FormEdit)form); } catch (Exception ex) { System.IO.File.AppendAllText("/tmp/i19b/trace.txt", ex.ToString()); throw; } System.IO.File.AppendAllText("/tmp/i19b/trace.txt", "acted\n"); }
-                else { other = form.GetType().Name + ": " + string.Join(" ", form.Controls.Cast<Control>().Select(c => c.Text)); form.Close(); }
+                if (form is FormEdit) act((FormEdit)form);
+                else
+                {
+                    other = form.Text + ": " + string.Join(" ", Texts(form));
+                    if (form.CancelButton != null) form.CancelButton.PerformClick(); // an error dialog's Ignore
+                    else form.Close();
+                }
             };
             using (var watchdog = new Timer { Interval = 60000 })
             {

@@ -53,6 +53,8 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             SetLicensedForTelehealthCheckBoxEnabled(context);
             SetLicensedForAMBICheckBoxEnabled(context);
             GenerateToolBar();
+            // The provider's own maintenance drug classes (the control loads them for the provider).
+            _controlMaintenanceDrugClass.ProviderUid = provider.PersonUid;
         }
 
         public override bool SaveData(bool bBypassRequiredCheck)
