@@ -365,6 +365,7 @@ namespace cyviRix.Prm.BusinessObject
 				case SettingType.AngularListEditor:
 					name = "AngularListEditor";
 					break;
+				case SettingType.AppointmentClipboard:
 				case SettingType.ColumnDefinition:
 				case SettingType.NoteType:
 				case SettingType.PractitionerNoteType:

@@ -4,12 +4,17 @@ using System.Windows.Forms;
 using cyviRix.Framework;
 using cyviRix.FrameworkBO.DesktopFilters;
 using cyviRix.FrameworkBO.Interfaces;
+using cyviRix.FrameworkBO.FacilityPortal;
+using cyviRix.FrameworkBO.Interfaces.FacilityPortal;
+using cyviRix.FrameworkBO.Interfaces.Schedule;
 using cyviRix.Prm.Client.Data;
 using cyviRix.Prm.Client.Interfaces;
 using cyviRix.Prm.Client.Interfaces.Mobile.BridgeEventListeners;
 using cyviRix.Prm.Client.UI.BaseControls;
 using cyviRix.Prm.Client.UI.Mobile.BridgeEventListeners;
 using cyviRix.Prm.Client.UI.Mobile.BridgeEventListeners.OpenBridgeEvents;
+using cyviRix.Prm.Client.UI.PatientMenu;
+using cyviRix.Prm.Client.UI.PatientMenu.MenuItems;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.Misc;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.ThirdPartyDrugStuff;
 using cyviRix.Prm.Client.UI.PrmGeneralForms.Misc.Telemedicine;
@@ -109,6 +114,21 @@ namespace cyviRix.Prm.Client.UI
                 c.For<cyviRix.FrameworkBO.Services.Connect.Interfaces.IConnectService>().Use<cyviRix.FrameworkBO.Services.Connect.ConnectService>();
                 c.For<cyviRix.FrameworkBO.Interfaces.Notifications.IPatientPortalNotificationService>().Use<cyviRix.FrameworkBO.Services.Notifications.PatientPortalNotificationService>();
                 c.For<cyviRix.FrameworkBO.Services.NCPDP.IPrescribeService>().Use<cyviRix.FrameworkBO.Services.NCPDP.PrescribeService>();
+                c.For<cyviRix.FrameworkBO.Services.Attachments.Interfaces.IAttachmentCreationService>().Use<cyviRix.FrameworkBO.Services.Attachments.AttachmentCreationService>();
+                c.For<global::FrameworkBO.Server.Interfaces.PatientResponsibilityEstimator.IPatientResponsibilityEstimatorService>().Use<global::FrameworkBO.Server.PatientResponsibilityEstimator.PatientResponsibilityEstimatorService>();
+                c.For<global::FrameworkBO.Server.Interfaces.PatientResponsibilityEstimator.IPatientResponsibilityEstimatorApiRepository>().Use<global::FrameworkBO.Server.PatientResponsibilityEstimator.PatientResponsibilityEstimatorApiRepository>();
+                c.For<ICalendarLookup>().Use<AppService.DataAccessLayer.Calendars.CalendarLookup>();
+                c.For<IFacilityPortalServiceSiteService>().Use<FacilityPortalUserGroupService>();
+                c.For<IFacilityPortalPatientProgramService>().Use<FacilityPortalUserGroupService>();
+                c.For<IVisitProcedureUtil>().Use<FNC.VisitProcedureUtil>();
+                c.For<IVisitProcedureUtilFactory>().Use<FNC.VisitProcedureUtilFactory>();
+                c.For<FNC.IVisitProcedureHelperFactory>().Use<FNC.VisitProcedureHelperFactory>();
+                c.Scan(scan =>
+                {
+                    scan.AssemblyContainingType<PatientMenuService>();
+                    scan.AddAllTypesOf<IPatientMenuSelectedItem>();
+                });
+                c.For<IPatientMenuService>().Use<PatientMenuService>();
             });
         }
     }
