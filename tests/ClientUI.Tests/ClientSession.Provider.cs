@@ -74,7 +74,7 @@ namespace ClientUI.Tests
                 if (form is FormEdit) act((FormEdit)form);
                 else
                 {
-                    other = form.Text + ": " + string.Join(" ", Texts(form));
+                    other = form.Text + ": " + string.Join(" ", form.Controls.Cast<Control>().Select(c => c.Text));
                     if (form.CancelButton != null) form.CancelButton.PerformClick(); // an error dialog's Ignore
                     else form.Close();
                 }
