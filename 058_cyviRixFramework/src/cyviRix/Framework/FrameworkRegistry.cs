@@ -11,6 +11,7 @@ namespace cyviRix.Framework
         {
             IncludeRegistry<ClientEndpointRegistry>();
             For<FrameworkBO.Services.NCPDP.IPrescribeService>().Use<FrameworkBO.Services.NCPDP.PrescribeService>();
+            For<FrameworkBO.Services.Connect.Interfaces.IConnectService>().Use<FrameworkBO.Services.Connect.ConnectService>();
         }
     }
 }
