@@ -96,6 +96,9 @@ namespace ClientUI.Tests
                 document.DocumentElement.AppendChild(document.CreateElement("Settings"));
                 accessibleFinancialCenterUids = new List<Guid>();
                 accessibleBatchProcessTypeUids = new List<Guid>();
+                // Init's SetupConfiguration leaves a user with no saved layout an empty window configuration.
+                typeof(CurrentUser).GetField("xConfiguration", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .SetValue(this, new System.Xml.Linq.XElement("uiconfiguration"));
             }
         }
 
