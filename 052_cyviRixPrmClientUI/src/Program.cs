@@ -124,6 +124,9 @@ namespace cyviRix.Prm.Client.UI
                 c.For<IVisitProcedureUtil>().Use<FNC.VisitProcedureUtil>();
                 c.For<IVisitProcedureUtilFactory>().Use<FNC.VisitProcedureUtilFactory>();
                 c.For<FNC.IVisitProcedureHelperFactory>().Use<FNC.VisitProcedureHelperFactory>();
+                c.For<cyviRix.FrameworkBO.Interfaces.IVisitProcedureService>().Use<PrmGeneralControls.FNC.PrmVisitProcedureServer>();
+                c.For<AppService.Core.Services.Users.ICurrentUserContext>().Use<cyviRix.Prm.Client.Data.ClientCurrentUserContext>();
+                c.For<AppService.Core.Services.Users.ICurrentUserMappingService>().Use<AppService.DataAccessLayer.Users.CurrentUserMappingService>();
                 c.Scan(scan =>
                 {
                     scan.AssemblyContainingType<PatientMenuService>();

@@ -7,12 +7,12 @@ using Xunit;
 
 namespace ClientUI.Tests
 {
-    // The note's CPP tab takes the visit procedure util from the client's container; the follow-up panel
-    // carries an item's notes to the visit through it.
+    // The note's CPP tab takes the visit procedure util from the client's container; it adds the CPP's
+    // procedures to the visit through it, and the follow-up panel carries an item's notes to the visit.
     public class VisitProcedureUtilTests
     {
         [Fact]
-        public void CppTabOpensAndTheUtilCarriesFollowUpNotes()
+        public async System.Threading.Tasks.Task CppTabOpensAndTheUtilAddsItsProcedureToTheVisit()
         {
             using (var session = new ClientSession())
             {
@@ -42,6 +42,17 @@ namespace ClientUI.Tests
                     util.Init(visit, form, null);
                     Assert.Equal("since Monday--Worsened", util.GetVisitItemNotes("since Monday", 2));
                     Assert.Equal("since Monday", util.GetVisitItemNotes("since Monday", 3));
+
+                    // As the CPP tab adds a performed procedure (its SP entry) through the util's helper.
+                    VisitProcedure added = await util.CreateVisitProcedure(visit, Guid.Empty, new ListProcedureFactory(ctx).FindObject(procedureUid), "Office visit", Guid.Empty, true);
+                    Assert.NotNull(added);
+                    ctx.SaveChanges();
+                }
+                using (var ctx = session.OpenDatabase())
+                {
+                    VisitProcedure vp = (VisitProcedure)new VisitFactory(ctx).FindObject(visitUid).VisitProcedureVisit.FindFirst("ProcedureUid = {0}", procedureUid);
+                    Assert.True(vp.IsPerformed);
+                    Assert.Equal("99213", vp.Code);
                 }
             }
         }
