@@ -46,6 +46,11 @@ namespace ClientUI.Tests
                     // As the CPP tab adds a performed procedure (its SP entry) through the util's helper.
                     VisitProcedure added = await util.CreateVisitProcedure(visit, Guid.Empty, new ListProcedureFactory(ctx).FindObject(procedureUid), "Office visit", Guid.Empty, true);
                     Assert.NotNull(added);
+                    // An order with results keeps the procedure on the visit.
+                    ObservationOrder order = new ObservationOrderFactory(ctx).CreateObject(Guid.NewGuid());
+                    order.VisitProcedureUid = added.VisitProcedureUid; order.VisitUid = visitUid; order.PatientUid = visit.PatientUid;
+                    order.ResultStatusID = ObservationOrder.RESULTSTATUSID_RESULTED;
+                    Assert.False(util.RemoveVisitProcedure(visit, added));
                     ctx.SaveChanges();
                 }
                 using (var ctx = session.OpenDatabase())
