@@ -88,6 +88,9 @@ namespace cyviRix.Prm.Client.UI
                 c.AddRegistry<PrmClientDataRegistry>();
                 c.AddRegistry<PrmClientUIBaseControlsRegistry>();
                 c.AddRegistry<ClientEndpointRegistry>();
+                // The client endpoints run in the client, on the client's own database.
+                c.For<IAppServerDbContext>().Use(() => new cyviRix.FrameworkBO.Util.DependencyResolver.AppServerJobDbContext(cyviRix.Framework.Context.PRMServerContext.Current.PrmDatabase));
+                c.For<IPrmBatchProcessClientEndpoint>().Use<PrmBatchProcessClientEndpoint>();
                 c.For<IBridgeOpenEventFactory>().Use<BridgeOpenEventFactory>();
                 c.For<IPrmEpaAccelerator>().Use<ePAAccelerator>();
                 c.For<IBridgeOpenEventService>().Use<BridgeOpenEventService>();
