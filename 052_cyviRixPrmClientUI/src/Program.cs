@@ -115,6 +115,16 @@ namespace cyviRix.Prm.Client.UI
                 c.For<IDralerexTelehealthConfigService>().Use<cyviRix.FrameworkBO.Services.License.DralerexTelehealthConfigService>();
                 c.For<cyviRix.FrameworkBO.Interfaces.FacilityPortal.IFacilityPortalSettingsService>().Use<cyviRix.FrameworkBO.FacilityPortal.FacilityPortalSettingsService>();
                 c.For<cyviRix.FrameworkBO.Services.Email.Interfaces.IEmailService>().Use<cyviRix.FrameworkBO.Services.Email.EmailService>();
+                c.For<cyviRix.FrameworkBO.Services.Email.Interfaces.IEmailStatusRepository>().Use<cyviRix.FrameworkBO.Services.Email.EmailStatusRepository>();
+                c.For<cyviRix.FrameworkBO.Services.Email.Interfaces.IEmailStatusChangeService>().Use<cyviRix.FrameworkBO.Services.Email.EmailStatusChangeService>();
+                c.For<cyviRix.FrameworkBO.Services.Email.Interfaces.IEmailTrackingAndResponseDetailService>().Use<cyviRix.FrameworkBO.Services.Email.EmailTrackingAndResponseDetailService>();
+                c.For<cyviRix.FrameworkBO.Services.Email.Interfaces.IEmailTrackingRepository>().Use<cyviRix.FrameworkBO.Services.Email.EmailTrackingRepository>();
+                c.For<cyviRix.FrameworkBO.Services.Email.Interfaces.IEmailStatusBlockService>().Use<cyviRix.FrameworkBO.Services.Email.EmailStatusBlockService>();
+                c.For<cyviRix.FrameworkBO.Services.Email.Interfaces.IEmailSuppressionService>().Use<cyviRix.FrameworkBO.Services.Email.EmailSuppressionService>();
+                c.For<cyviRix.FrameworkBO.Services.Email.Interfaces.IEmailUnsubscribeGroupRepository>().Use<cyviRix.FrameworkBO.Services.Email.EmailUnsubscribeGroupRepository>();
+                c.For<cyviRix.FrameworkBO.Services.Email.Interfaces.IEmailProviderService>().Use<cyviRix.FrameworkBO.Services.Email.EmailProviderService>();
+                c.For<cyviRix.FrameworkBO.Services.Email.Interfaces.ISendGridSuppressionService>().Use<cyviRix.FrameworkBO.Services.Email.SendGridSuppressionService>();
+                c.For<cyviRix.FrameworkBO.Services.Email.Interfaces.IEmailProviderSyncService>().Use<cyviRix.FrameworkBO.Services.Email.EmailProviderSyncService>();
                 c.For<cyviRix.FrameworkBO.Services.Connect.Interfaces.IConnectService>().Use<cyviRix.FrameworkBO.Services.Connect.ConnectService>();
                 c.For<cyviRix.FrameworkBO.Interfaces.Notifications.IPatientPortalNotificationService>().Use<cyviRix.FrameworkBO.Services.Notifications.PatientPortalNotificationService>();
                 c.For<cyviRix.FrameworkBO.Services.NCPDP.IPrescribeService>().Use<cyviRix.FrameworkBO.Services.NCPDP.PrescribeService>();

@@ -12,6 +12,16 @@ namespace cyviRix.Framework
             IncludeRegistry<ClientEndpointRegistry>();
             For<FrameworkBO.Services.NCPDP.IPrescribeService>().Use<FrameworkBO.Services.NCPDP.PrescribeService>();
             For<FrameworkBO.Services.Connect.Interfaces.IConnectService>().Use<FrameworkBO.Services.Connect.ConnectService>();
+            For<FrameworkBO.Services.Email.Interfaces.IEmailStatusRepository>().Use<FrameworkBO.Services.Email.EmailStatusRepository>();
+            For<FrameworkBO.Services.Email.Interfaces.IEmailStatusChangeService>().Use<FrameworkBO.Services.Email.EmailStatusChangeService>();
+            For<FrameworkBO.Services.Email.Interfaces.IEmailTrackingAndResponseDetailService>().Use<FrameworkBO.Services.Email.EmailTrackingAndResponseDetailService>();
+            For<FrameworkBO.Services.Email.Interfaces.IEmailTrackingRepository>().Use<FrameworkBO.Services.Email.EmailTrackingRepository>();
+            For<FrameworkBO.Services.Email.Interfaces.IEmailStatusBlockService>().Use<FrameworkBO.Services.Email.EmailStatusBlockService>();
+            For<FrameworkBO.Services.Email.Interfaces.IEmailSuppressionService>().Use<FrameworkBO.Services.Email.EmailSuppressionService>();
+            For<FrameworkBO.Services.Email.Interfaces.IEmailUnsubscribeGroupRepository>().Use<FrameworkBO.Services.Email.EmailUnsubscribeGroupRepository>();
+            For<FrameworkBO.Services.Email.Interfaces.IEmailProviderService>().Use<FrameworkBO.Services.Email.EmailProviderService>();
+            For<FrameworkBO.Services.Email.Interfaces.ISendGridSuppressionService>().Use<FrameworkBO.Services.Email.SendGridSuppressionService>();
+            For<FrameworkBO.Services.Email.Interfaces.IEmailProviderSyncService>().Use<FrameworkBO.Services.Email.EmailProviderSyncService>();
         }
     }
 }
