@@ -27,14 +27,14 @@ namespace cyviRix.FrameworkBO.Services.Email
 
         public EmailBlockStatus ReadBlockStatus(string emailAddress)
         {
-            var context = this.appServerDbContext.GetDefaultObjectContext("EmailStatusBlockService");
+            using var context = this.appServerDbContext.GetDefaultObjectContext("EmailStatusBlockService");
             bool hostBlocked = new EmailStatusBlockFactory(context).Find("EmailAddress = {0}", emailAddress).Count > 0;
             return BuildBlockStatus(hostBlocked, new EmailStatusFactory(context).Find("EmailAddress = {0}", emailAddress));
         }
 
         public Dictionary<string, EmailBlockStatus> ReadBlockStatusAll()
         {
-            var context = this.appServerDbContext.GetDefaultObjectContext("EmailStatusBlockService");
+            using var context = this.appServerDbContext.GetDefaultObjectContext("EmailStatusBlockService");
             var blocked = new HashSet<string>(new EmailStatusBlockFactory(context).FindAllObjects().Select(b => b.EmailAddress), StringComparer.OrdinalIgnoreCase);
             return new EmailStatusFactory(context).FindAllObjects()
                 .Select(s => new { s.EmailAddress, Status = s })

@@ -26,7 +26,7 @@ namespace cyviRix.FrameworkBO.Services.Email
 
         public void Process(EmailStatusChangeRequest emailStatusChangeRequest, Guid modifiedByUid)
         {
-            var context = this.appServerDbContext.GetDefaultObjectContext("EmailStatusChangeService");
+            using var context = this.appServerDbContext.GetDefaultObjectContext("EmailStatusChangeService");
             EmailUnsubscribeGroupBase.Types type;
             if (!Enum.TryParse(emailStatusChangeRequest.NotificationSendGroup.ToString(), out type))
             {

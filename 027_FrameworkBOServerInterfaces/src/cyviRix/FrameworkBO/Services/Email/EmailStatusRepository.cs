@@ -20,7 +20,7 @@ namespace cyviRix.FrameworkBO.Services.Email
         /// <summary>The statuses whose address is like the filter (a LIKE pattern), newest first.</summary>
         public IEnumerable<EmailStatusDto> ReadEmailStatusList(string emailAddressFilter)
         {
-            var context = this.appServerDbContext.GetDefaultObjectContext("EmailStatusRepository");
+            using var context = this.appServerDbContext.GetDefaultObjectContext("EmailStatusRepository");
             return new EmailStatusFactory(context).Find("EmailAddress like {0}", emailAddressFilter)
                 .OrderByDescending(s => s.LastModifiedDate)
                 .Select(s => new EmailStatusDto

@@ -19,7 +19,7 @@ namespace cyviRix.FrameworkBO.Services.Email
 
         public EmailTrackingAndResponseDetail Read(Guid emailTrackingUid)
         {
-            var context = this.appServerDbContext.GetDefaultObjectContext("EmailTrackingAndResponseDetailService");
+            using var context = this.appServerDbContext.GetDefaultObjectContext("EmailTrackingAndResponseDetailService");
             var tracking = new EmailTrackingFactory(context).FindObject(emailTrackingUid);
             var response = new EmailResponseFactory(context).Find("EmailTrackingUid = {0}", emailTrackingUid)
                 .OrderByDescending(r => r.CreatedDateTime).FirstOrDefault();

@@ -19,7 +19,7 @@ namespace cyviRix.FrameworkBO.Services.Email
         /// <summary>The last mail tracked to the address; no uid when none was.</summary>
         public EmailTrackingDto ReadEmailTrackingLastRecord(string emailAddress)
         {
-            var context = this.appServerDbContext.GetDefaultObjectContext("EmailTrackingRepository");
+            using var context = this.appServerDbContext.GetDefaultObjectContext("EmailTrackingRepository");
             var last = new EmailTrackingFactory(context).Find("EmailAddress = {0}", emailAddress)
                 .OrderByDescending(t => t.LastModifiedDate).FirstOrDefault();
             return new EmailTrackingDto { EmailTrackingUid = last?.EmailTrackingUid };

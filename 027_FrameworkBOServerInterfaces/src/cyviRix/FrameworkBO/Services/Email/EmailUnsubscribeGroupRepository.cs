@@ -22,8 +22,8 @@ namespace cyviRix.FrameworkBO.Services.Email
         /// <summary>The provider's reference of the send group's unsubscribe group; null when it has none.</summary>
         public string ReadByNotificationSendGroup(NotificationSendGroup notificationSendGroup)
         {
-            EmailUnsubscribeGroup group;
-            return ReadGroups().TryGetValue(notificationSendGroup, out group) ? group.ReferenceId : null;
+            string referenceId;
+            return ReadGroups().TryGetValue(notificationSendGroup, out referenceId) ? referenceId : null;
         }
 
         public Dictionary<NotificationSendGroup, EmailUnsubscribeGroupDto> ReadList()
@@ -31,16 +31,17 @@ namespace cyviRix.FrameworkBO.Services.Email
             return ReadGroups().ToDictionary(g => g.Key, g => new EmailUnsubscribeGroupDto());
         }
 
-        private Dictionary<NotificationSendGroup, EmailUnsubscribeGroup> ReadGroups()
+        /// <summary>The provider's reference of each send group's unsubscribe group.</summary>
+        private Dictionary<NotificationSendGroup, string> ReadGroups()
         {
-            var context = this.appServerDbContext.GetDefaultObjectContext("EmailUnsubscribeGroupRepository");
-            var groups = new Dictionary<NotificationSendGroup, EmailUnsubscribeGroup>();
+            using var context = this.appServerDbContext.GetDefaultObjectContext("EmailUnsubscribeGroupRepository");
+            var groups = new Dictionary<NotificationSendGroup, string>();
             foreach (var group in new EmailUnsubscribeGroupFactory(context).FindAllObjects().Where(g => !g.Inactive))
             {
                 NotificationSendGroup sendGroup;
                 if (Enum.TryParse(group.Type.ToString(), out sendGroup))
                 {
-                    groups[sendGroup] = group;
+                    groups[sendGroup] = group.ReferenceId;
                 }
             }
             return groups;
