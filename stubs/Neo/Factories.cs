@@ -78,12 +78,12 @@ namespace Neo.Framework
             return list.Count == 0 ? null : (IEntityObject)list[0];
         }
 
-        /// <summary>A stored procedure: needs SQL Server.</summary>
-        public IEntityObjectList FindStoredProcedure(string storedProcedure, params object[] nameValuePairs) => throw new SqlServerRequiredException(storedProcedure);
+        /// <summary>The objects of this factory's table that a stored procedure answers (see StoredProcedure.cs).</summary>
+        public IEntityObjectList FindStoredProcedure(string storedProcedure, params object[] nameValuePairs) => Context.RunProcedure(storedProcedure, nameValuePairs, EntityMap, false);
 
-        public IEntityObjectList FetchEntityList(string storedProcedure, params object[] nameValuePairs) => throw new SqlServerRequiredException(storedProcedure);
+        public IEntityObjectList FetchEntityList(string storedProcedure, params object[] nameValuePairs) => FindStoredProcedure(storedProcedure, nameValuePairs);
 
-        public IEntityObjectList ReplaceEntityList(string storedProcedure, params object[] nameValuePairs) => throw new SqlServerRequiredException(storedProcedure);
+        public IEntityObjectList ReplaceEntityList(string storedProcedure, params object[] nameValuePairs) => Context.RunProcedure(storedProcedure, nameValuePairs, EntityMap, true);
 
         /// <summary>The exception of a failed find, with the table named.</summary>
         protected Exception WriteFindDebugInfo(Exception e)
@@ -127,7 +127,7 @@ namespace Neo.Framework
         public new T FindFirst(FetchSpecification fetchSpec) => (T)base.FindFirst(fetchSpec);
         public new T FindFirst(Qualifier qualifier) => (T)base.FindFirst(qualifier);
         public new T FindUnique(string qualifierFormat, params object[] parameters) => (T)base.FindUnique(qualifierFormat, parameters);
-        public new IEntityObjectList<T> FindStoredProcedure(string storedProcedure, params object[] nameValuePairs) => throw new SqlServerRequiredException(storedProcedure);
+        public new IEntityObjectList<T> FindStoredProcedure(string storedProcedure, params object[] nameValuePairs) => Typed(base.FindStoredProcedure(storedProcedure, nameValuePairs));
 
         /// <summary>The qualifier as given; sorting is set on a FetchSpecification.</summary>
         public Qualifier GetSortedQualifier(Qualifier qualifier) => qualifier;

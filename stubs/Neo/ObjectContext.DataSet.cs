@@ -3,6 +3,8 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using Neo.Core.Util;
+using Neo.Framework;
 
 namespace Neo.Core
 {
@@ -24,22 +26,44 @@ namespace Neo.Core
                     throw new ArgumentException("The data set's table " + fetched.TableName + " is no entity table.", nameof(dataSet));
                 MergeRows(map, fetched, overwriteChanges);
                 if (markAsLoaded) MarkAsLoaded(map.TableName);
-                if (first != null) continue;
-
-                var table = Table(map);
-                var pk = map.PrimaryKeyColumns;
-                var rows = new List<DataRow>();
-                foreach (DataRow source in fetched.Rows)
-                {
-                    if (source.RowState == DataRowState.Deleted) continue;
-                    var row = pk.Length > 0 && pk.All(fetched.Columns.Contains)
-                        ? FindLocalRow(table, map, pk.Select(c => source[c]).ToArray())
-                        : null;
-                    if (row != null && !rows.Contains(row)) rows.Add(row);
-                }
-                first = ToList(map, rows);
+                if (first == null) first = ObjectsOfRows(map, fetched);
             }
             return first;
+        }
+
+        /// <summary>
+        /// Takes a stored procedure's result sets: those named after entity tables are merged as fetched rows; answers the
+        /// objects of the wanted map's first result set (of the first entity result set when none is wanted), else none.
+        /// </summary>
+        internal IEntityObjectList TakeResultSets(DataSet result, EntityMap wanted, bool overwriteChanges)
+        {
+            IEntityObjectList answer = null;
+            foreach (DataTable fetched in result.Tables)
+            {
+                var map = MapOfTable(fetched.TableName);
+                if (map == null) continue;
+                MergeRows(map, fetched, overwriteChanges);
+                if (answer == null && (wanted == null || string.Equals(map.TableName, wanted.TableName, StringComparison.OrdinalIgnoreCase)))
+                    answer = ObjectsOfRows(map, fetched);
+            }
+            return answer ?? (wanted != null ? ToList(wanted, new DataRow[0]) : new EntityObjectList());
+        }
+
+        /// <summary>The context's objects of the fetched rows, in their order.</summary>
+        private IEntityObjectList ObjectsOfRows(EntityMap map, DataTable fetched)
+        {
+            var table = Table(map);
+            var pk = map.PrimaryKeyColumns;
+            var rows = new List<DataRow>();
+            foreach (DataRow source in fetched.Rows)
+            {
+                if (source.RowState == DataRowState.Deleted) continue;
+                var row = pk.Length > 0 && pk.All(fetched.Columns.Contains)
+                    ? FindLocalRow(table, map, pk.Select(c => source[c]).ToArray())
+                    : null;
+                if (row != null && !rows.Contains(row)) rows.Add(row);
+            }
+            return ToList(map, rows);
         }
     }
 }

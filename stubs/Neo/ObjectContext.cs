@@ -798,10 +798,10 @@ namespace Neo.Core
 
         public IEntityObjectList<T> GetObjects<T>(Qualifier qualifier) => GetObjects<T>(new FetchSpecification(MapOf(typeof(T)), qualifier));
 
-        /// <summary>A stored procedure: needs SQL Server.</summary>
-        public IEntityObjectList GetObjects(string storedProcedure, params object[] nameValuePairs) => throw new SqlServerRequiredException(storedProcedure);
+        /// <summary>The objects a stored procedure answers (see StoredProcedure.cs).</summary>
+        public IEntityObjectList GetObjects(string storedProcedure, params object[] nameValuePairs) => RunProcedure(storedProcedure, nameValuePairs, null, false);
 
-        public IEntityObjectList<T> GetObjects<T>(string storedProcedure, params object[] nameValuePairs) => throw new SqlServerRequiredException(storedProcedure);
+        public IEntityObjectList<T> GetObjects<T>(string storedProcedure, params object[] nameValuePairs) => ToTypedList<T>(RunProcedure(storedProcedure, nameValuePairs, MapOf(typeof(T)), false));
 
         private IFetchSpecification WithMap<T>(IFetchSpecification spec)
         {
@@ -826,10 +826,12 @@ namespace Neo.Core
         /// <summary>The object with the key; the spans (relations to prefetch) load on first use here.</summary>
         public T GetObject<T>(Guid primaryKey, params string[] spans) => GetObjectFromTable<T>(primaryKey, LoadRules.Preferred);
 
-        /// <summary>A stored procedure: needs SQL Server.</summary>
-        public IEntityObject GetObject(string storedProcedure, params object[] nameValuePairs) => throw new SqlServerRequiredException(storedProcedure);
+        /// <summary>The first object a stored procedure answers, or null.</summary>
+        public IEntityObject GetObject(string storedProcedure, params object[] nameValuePairs) => First(GetObjects(storedProcedure, nameValuePairs));
 
-        public T GetObject<T>(string storedProcedure, params object[] nameValuePairs) => throw new SqlServerRequiredException(storedProcedure);
+        public T GetObject<T>(string storedProcedure, params object[] nameValuePairs) => FetchObjectGraph<T>(storedProcedure, nameValuePairs);
+
+        private static IEntityObject First(IEntityObjectList list) => list.Count == 0 ? null : (IEntityObject)list[0];
 
         public T GetLocalObject<T>(object primaryKey) => (T)GetObjectFromTable(MapOf(typeof(T)), KeyOf(primaryKey), LoadRules.LocalOnly);
 
@@ -880,26 +882,64 @@ namespace Neo.Core
         public Task<IEntityObjectList<T>> GetObjectsAsync<T>(string storedProcedure, params object[] nameValuePairs) => Task.Run(() => FetchEntityList<T>(storedProcedure, nameValuePairs));
         public Task<T> GetObjectFromTableAsync<T>(object primaryKey, LoadRules rules = LoadRules.Preferred) => Task.Run(() => GetObjectFromTable<T>(primaryKey, rules));
 
-        // ---- stored procedures and SQL: only SQL Server can run them ----------------------------------------
+        // ---- stored procedures: the program's StoredProcedure classes run them; SQL text needs SQL Server -----
 
-        public IEntityObjectList FetchEntityList(string storedProcedure, params object[] nameValuePairs) => throw new SqlServerRequiredException(storedProcedure);
-        public IEntityObjectList<T> FetchEntityList<T>(string storedProcedure, params object[] nameValuePairs) => throw new SqlServerRequiredException(storedProcedure);
-        public IEntityObjectList FetchEntityListWithTimeout(string storedProcedure, int timeout, params object[] nameValuePairs) => throw new SqlServerRequiredException(storedProcedure);
-        public T FetchObjectGraph<T>(string storedProcedure, params object[] nameValuePairs) => throw new SqlServerRequiredException(storedProcedure);
-        public IEntityObjectList ReplaceEntityList(string storedProcedure, params object[] nameValuePairs) => throw new SqlServerRequiredException(storedProcedure);
-        public IEntityObjectList<T> ReplaceEntityList<T>(string storedProcedure, params object[] nameValuePairs) => throw new SqlServerRequiredException(storedProcedure);
-        public int ExecuteNonQuery(IDataStoreCommand command) => throw new SqlServerRequiredException(command?.CommandText);
-        public int ExecuteNonQuery(string commandText) => throw new SqlServerRequiredException(commandText);
-        public int ExecuteNonQuery(string commandText, object parameters) => throw new SqlServerRequiredException(commandText);
-        public int ExecuteNonQuery(IDataStoreCommand[] commands) => throw new SqlServerRequiredException(commands?.FirstOrDefault()?.CommandText);
-        public object ExecuteScalar(IDataStoreCommand command) => throw new SqlServerRequiredException(command?.CommandText);
-        public object ExecuteScalar(string commandText, List<IDataParameter> parameters) => throw new SqlServerRequiredException(commandText);
-        public Task<T> ExecuteScalarAsync<T>(IDataStoreCommand command)
+        /// <summary>
+        /// Runs the procedure on the data store at the root of the context chain, merges its result sets named after
+        /// entity tables into the context as fetched rows, and answers the objects of the wanted map's result set
+        /// (the first entity result set's when no map is wanted).
+        /// </summary>
+        internal IEntityObjectList RunProcedure(string storedProcedure, object[] nameValuePairs, EntityMap wanted, bool overwriteChanges)
         {
-            var failed = new TaskCompletionSource<T>();
-            failed.SetException(new SqlServerRequiredException(command?.CommandText));
-            return failed.Task;
+            CheckNotDisposed();
+            var db = DbDataStore ?? throw new SqlServerRequiredException(storedProcedure);
+            return TakeResultSets(db.FetchDataSet(storedProcedure, nameValuePairs), wanted, overwriteChanges);
         }
+
+        private StoredProcedureCall RunCommand(IDataStoreCommand command)
+        {
+            CheckNotDisposed();
+            var db = DbDataStore ?? throw new SqlServerRequiredException(command?.CommandText);
+            return StoredProcedures.Run(db, command);
+        }
+
+        private static DataStoreCommand Command(string commandText, IEnumerable<IDataParameter> parameters)
+        {
+            var command = new DataStoreCommand(commandText);
+            foreach (var p in parameters ?? new IDataParameter[0]) command.Parameters.Add(p);
+            return command;
+        }
+
+        private static object Scalar(StoredProcedureCall call)
+        {
+            var first = call.Result.Tables.Count == 0 ? null : call.Result.Tables[0];
+            return first == null || first.Rows.Count == 0 || first.Columns.Count == 0 ? null : first.Rows[0][0];
+        }
+
+        public IEntityObjectList FetchEntityList(string storedProcedure, params object[] nameValuePairs) => RunProcedure(storedProcedure, nameValuePairs, null, false);
+        public IEntityObjectList<T> FetchEntityList<T>(string storedProcedure, params object[] nameValuePairs) => GetObjects<T>(storedProcedure, nameValuePairs);
+        public IEntityObjectList FetchEntityListWithTimeout(string storedProcedure, int timeout, params object[] nameValuePairs) => FetchEntityList(storedProcedure, nameValuePairs);
+        public T FetchObjectGraph<T>(string storedProcedure, params object[] nameValuePairs)
+        {
+            var list = RunProcedure(storedProcedure, nameValuePairs, MapOf(typeof(T)), false);
+            return list.Count == 0 ? default(T) : (T)list[0];
+        }
+        public IEntityObjectList ReplaceEntityList(string storedProcedure, params object[] nameValuePairs) => RunProcedure(storedProcedure, nameValuePairs, null, true);
+        public IEntityObjectList<T> ReplaceEntityList<T>(string storedProcedure, params object[] nameValuePairs) => ToTypedList<T>(RunProcedure(storedProcedure, nameValuePairs, MapOf(typeof(T)), true));
+        public int ExecuteNonQuery(IDataStoreCommand command) => RunCommand(command).RowsAffected;
+        public int ExecuteNonQuery(string commandText) => ExecuteNonQuery(new DataStoreCommand(commandText));
+
+        /// <summary>SQL text or a procedure with parameters: IDataParameters, or an object whose properties are the parameters.</summary>
+        public int ExecuteNonQuery(string commandText, object parameters)
+        {
+            var list = parameters as IEnumerable<IDataParameter> ?? parameters?.GetType().GetProperties().Select(p => (IDataParameter)new DbDataParameter("@" + p.Name, p.GetValue(parameters)));
+            return ExecuteNonQuery(Command(commandText, list));
+        }
+
+        public int ExecuteNonQuery(IDataStoreCommand[] commands) => commands.Sum(c => ExecuteNonQuery(c));
+        public object ExecuteScalar(IDataStoreCommand command) => Scalar(RunCommand(command));
+        public object ExecuteScalar(string commandText, List<IDataParameter> parameters) => ExecuteScalar(Command(commandText, parameters));
+        public Task<T> ExecuteScalarAsync<T>(IDataStoreCommand command) => Task.Run(() => (T)ObjectHelper.ConvertType(ExecuteScalar(command), typeof(T)));
 
         // ---- saving ---------------------------------------------------------------------------------------
 
@@ -948,10 +988,8 @@ namespace Neo.Core
 
         private void SaveChangesToStore()
         {
-            if (DataStoreCommands.Count > 0)
-                throw new SqlServerRequiredException(DataStoreCommands[0].CommandText);
             var changed = GetChangedRows().ToList();
-            if (changed.Count == 0) return;
+            if (changed.Count == 0) { RunDataStoreCommands(); return; }
             // Objects write their cached custom types into their rows.
             foreach (var pair in changed)
                 foreach (var row in pair.Value.Where(r => r.RowState != DataRowState.Deleted).ToList())
@@ -977,6 +1015,18 @@ namespace Neo.Core
                     }
             }
             foreach (var pair in changed) TouchTable(pair.Key.TableName);
+            RunDataStoreCommands();
+        }
+
+        /// <summary>The queued commands run after the save's changes (a child context hands them on to its parent).</summary>
+        private void RunDataStoreCommands()
+        {
+            var commands = DataStoreCommands.ToList();
+            DataStoreCommands.Clear();
+            if (ParentContext != null)
+                foreach (var c in commands) ParentContext.DataStoreCommands.Add(c);
+            else
+                foreach (var c in commands) RunCommand(c);
         }
 
         public Task SaveChangesAsync(bool useTransaction = true, int timeout = 30, string auditString = null) => Task.Run(() => SaveChanges(useTransaction, timeout, auditString));
