@@ -1408,7 +1408,10 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralForms.PrmSystem
 
         private void buttonOK_Click(object sender, EventArgs e)
         {
-            BeginInvoke(new MethodInvoker(Close));
+            // A logon that failed has cancelled the close and cleared DialogResult: the dialog
+            // stays open for another attempt.
+            if (DialogResult == DialogResult.OK)
+                BeginInvoke(new MethodInvoker(Close));
         }
 
         #endregion
