@@ -10,6 +10,7 @@ using AppService.Frameworks.Validation;
 using cyviRix.Framework.Context;
 using cyviRix.FrameworkBO.Interfaces;
 using cyviRix.Prm.BusinessObject;
+using cyviRix.Prm.BusinessObject.NonEntityObjects.PatientHistory;
 using Neo.Core;
 
 namespace cyviRix.FrameworkBO.FNC
@@ -82,7 +83,10 @@ namespace cyviRix.FrameworkBO.FNC
             });
             if (!validation.IsValid)
                 return CommandResult.Failure<CreatedVisitProcedure>(validation);
-            return CommandResult.Success(new CreatedVisitProcedure { VisitProcedure = _creation.Create(user, visit, procedure, create) });
+            VisitProcedure visitProcedure = _creation.Create(user, visit, procedure, create);
+            // The procedure goes into the patient's procedure history, merged as the client's merge check decided.
+            new ProcedureHistoryUtility(visit.PatientUid, visit.VisitUid, visit.VisitDate, context, create.RestrictedVisitIds, Guid.Empty).AddPatientProcedure(visitProcedure, create.PatientProcedureHistoryMergeDto);
+            return CommandResult.Success(new CreatedVisitProcedure { VisitProcedure = visitProcedure });
         }
 
         public Tuple<bool, string> DeleteVisitProcedure(ObjectContext context, CurrentUserDto user, Visit visit, VisitProcedure visitProcedure, VisitProcedureDeleteRequestDto request)
@@ -104,18 +108,12 @@ namespace cyviRix.FrameworkBO.FNC
         }
 
         /// <summary>
-        /// For a performed procedure that adds to a history group: the patient's history entry of that procedure
-        /// (on a visit that is not restricted) the new one merges with; null when there is none.
+        /// For a performed procedure of a procedure history term: whether it completes an open order of that term
+        /// in the patient's history (CreateVisitProcedure merges it there).
         /// </summary>
-        public string MergeHistoryRequiredOnAddPatientProcedure(ObjectContext objectContext, Visit visit, Guid procedureUid, bool isServicePerformed, List<Guid> restrictedVisitUids)
+        public PatientProcedureHistoryMergeDto MergeHistoryRequiredOnAddPatientProcedure(ObjectContext objectContext, Visit visit, Guid procedureUid, bool isServicePerformed, List<Guid> restrictedVisitUids)
         {
-            ListProcedure procedure = new ListProcedureFactory(objectContext).FindObject(procedureUid);
-            if (!isServicePerformed || procedure == null || procedure.HistoryGroupUid == Guid.Empty)
-                return null;
-            PatientHistory history = new PatientHistoryFactory(objectContext).Find("PatientUid = {0} AND HistoryGroupUid = {1}", visit.PatientUid, procedure.HistoryGroupUid)
-                .Cast<PatientHistory>().FirstOrDefault(h => h.VisitProcedure != null && h.VisitProcedure.ProcedureUid == procedureUid
-                                                            && (restrictedVisitUids == null || !restrictedVisitUids.Contains(h.VisitUid)));
-            return history?.PatientHistoryUid.ToString();
+            return new ProcedureHistoryUtility(visit.PatientUid, visit.VisitUid, visit.VisitDate, objectContext, restrictedVisitUids, Guid.Empty).PerformMergeOnAddProcedure(procedureUid, isServicePerformed);
         }
     }
 }

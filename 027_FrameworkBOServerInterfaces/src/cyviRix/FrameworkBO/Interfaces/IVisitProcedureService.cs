@@ -23,6 +23,6 @@ namespace cyviRix.FrameworkBO.Interfaces
         Tuple<bool, string> DeleteVisitProcedure(ObjectContext context, CurrentUserDto user, Visit visit, VisitProcedure visitProcedure, VisitProcedureDeleteRequestDto request);
         bool IsMedicationAllergyScreeningRequired(ObjectContext objectContext, Guid procedureUid, bool arg3);
         bool IsProcedureRelatedToVaccine(ObjectContext objectContext, Guid procedureUid);
-        string MergeHistoryRequiredOnAddPatientProcedure(ObjectContext objectContext, Visit visit, Guid procedureUid, bool isServicePerformed, List<Guid> restrictedVisitUids);
+        cyviRix.Prm.BusinessObject.NonEntityObjects.PatientHistory.PatientProcedureHistoryMergeDto MergeHistoryRequiredOnAddPatientProcedure(ObjectContext objectContext, Visit visit, Guid procedureUid, bool isServicePerformed, List<Guid> restrictedVisitUids);
     }
 }

@@ -26,7 +26,7 @@ namespace AppService.Core.Models.VisitProcedures
         public bool IsAllowDuplicates { get; set; }
         public bool IsCopyProcedureNotes { get; set; }
         public bool IsPerformed { get; set; }
-        public string PatientProcedureHistoryMergeDto { get; set; }
+        public cyviRix.Prm.BusinessObject.NonEntityObjects.PatientHistory.PatientProcedureHistoryMergeDto PatientProcedureHistoryMergeDto { get; set; }
         public Guid ProcedureId { get; set; }
         public string ProcedureName { get; set; }
         public Guid ProcedurePanelId { get; set; }
