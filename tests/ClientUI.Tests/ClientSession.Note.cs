@@ -119,10 +119,10 @@ namespace ClientUI.Tests
         }
 
         /// <summary>
-        /// Closes the first message box with the caption that shows within a minute (it blocks the thread
-        /// that showed it); the caption, or null when none showed.
+        /// Watches for a message box with the caption (it blocks the thread that shows it): within a minute,
+        /// reports its caption to shown and closes it.
         /// </summary>
-        public Thread CloseMessageBox(string caption, Action<string> shown)
+        public void CloseMessageBox(string caption, Action<string> shown)
         {
             Thread watcher = new Thread(() =>
             {
@@ -139,7 +139,6 @@ namespace ClientUI.Tests
                 }
             }) { IsBackground = true };
             watcher.Start();
-            return watcher;
         }
     }
 }
