@@ -1000,8 +1000,13 @@ namespace Neo.Core
                 var map = pair.Key;
                 foreach (var row in pair.Value.Where(r => r.RowState == DataRowState.Added || r.RowState == DataRowState.Modified))
                     foreach (DataColumn c in row.Table.Columns)
+                    {
+                        // A new row's required LastModifiedDate left empty takes the time of the save, the database's column default.
+                        if (row[c] is DBNull && row.RowState == DataRowState.Added && c.ColumnName == "LastModifiedDate" && c.DataType == typeof(DateTime) && map.IsRequired(c.ColumnName))
+                            row[c] = DateTime.UtcNow;
                         if (row[c] is DBNull && (map.IsRequired(c.ColumnName) || map.PrimaryKeyColumns.Contains(c.ColumnName)))
                             throw new RequiredColumnIsNullException("Required column " + map.TableName + "." + c.ColumnName + " is empty.");
+                    }
             }
             store.SaveChangesInObjectContext(this);
             lock (sync)
