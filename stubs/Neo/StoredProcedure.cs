@@ -3,7 +3,8 @@
 // found in the loaded assemblies as the XMap classes are, and run over the data file's rows. Every call form that
 // names a procedure (GetObject(s), FetchEntityList, FetchObjectGraph, FindStoredProcedure, ReplaceEntityList,
 // ISqlDataStore.FetchDataSet, a procedure command in ExecuteNonQuery/ExecuteScalar or DataStoreCommands) runs it
-// through StoredProcedures.Run; a name no procedure answers throws SqlServerRequiredException naming it.
+// through StoredProcedures.Run; a name no procedure answers throws SqlServerRequiredException naming it. A view
+// (an IsView map) named by such a procedure is computed by it on every fetch (StoredProcedures.View).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -177,6 +178,26 @@ namespace Neo.Core
             if (string.Equals(text, "null", StringComparison.OrdinalIgnoreCase)) return DBNull.Value;
             if (text.StartsWith("'") && text.EndsWith("'") && text.Length >= 2) return text.Substring(1, text.Length - 2).Replace("''", "'");
             return decimal.Parse(text, CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>
+        /// The rows of a view the program defines (a procedure named after the view, run without arguments; its first
+        /// result set holds the rows), in the shape of the view's table; null for a view no procedure answers.
+        /// </summary>
+        internal static DataTable View(ISqlDataStore store, EntityMap map)
+        {
+            var procedure = Find(map.TableName);
+            if (procedure == null) return null;
+            var result = Run(store, procedure, new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase)).Result;
+            var table = map.CreateDataTable();
+            table.TableName = map.TableName;
+            foreach (var column in table.Columns.Cast<DataColumn>().Where(c => !table.PrimaryKey.Contains(c)))
+                column.AllowDBNull = true;
+            if (result.Tables.Count > 0)
+                foreach (DataRow r in result.Tables[0].Rows)
+                    table.Rows.Add(table.Columns.Cast<DataColumn>().Select(c => r.Table.Columns.Contains(c.ColumnName) ? r[c.ColumnName] : DBNull.Value).ToArray());
+            table.AcceptChanges();
+            return table;
         }
 
         private static StoredProcedureCall Run(ISqlDataStore store, StoredProcedure procedure, Dictionary<string, object> arguments)

@@ -27,14 +27,14 @@ namespace cyviRix.FrameworkBO.Util
         public DataSet GetMessageViewWithCriteria(IDBContext dbContext, string xmlContext, Guid currentUserUid)
         {
             using (ObjectContext objectContext = dbContext.GetObjectContext("MessageFilter", true))
-                return ToDataSet(Select<ViewMessageFilter>(objectContext, xmlContext));
+                return ToDataSet<ViewMessageFilter>(Select<ViewMessageFilter>(objectContext, xmlContext));
         }
 
         /// <summary>Server: the messages of a saved filter.</summary>
         public DataSet GetMessageView(IDBContext dbContext, Guid filterUid, Guid currentUserUid)
         {
             using (ObjectContext objectContext = dbContext.GetObjectContext("MessageFilter", true))
-                return ToDataSet(Select<ViewMessageFilter>(objectContext, Criteria(objectContext, filterUid)));
+                return ToDataSet<ViewMessageFilter>(Select<ViewMessageFilter>(objectContext, Criteria(objectContext, filterUid)));
         }
 
         /// <summary>
@@ -72,7 +72,8 @@ namespace cyviRix.FrameworkBO.Util
             return objectContext.GetObjects(fetch);
         }
 
-        internal static DataSet ToDataSet(IEntityObjectList rows)
+        /// <summary>The rows as the view's table (an empty one when there are none, so the client takes the view as read).</summary>
+        internal static DataSet ToDataSet<TView>(IEntityObjectList rows)
         {
             DataSet dataSet = new DataSet();
             DataTable table = null;
@@ -84,6 +85,13 @@ namespace cyviRix.FrameworkBO.Util
                     dataSet.Tables.Add(table);
                 }
                 table.ImportRow(row.Row);
+            }
+            if (table == null)
+            {
+                Neo.Framework.EntityMap map = ObjectContext.EntityMapFactory.GetMap(typeof(TView));
+                table = map.CreateDataTable();
+                table.TableName = map.TableName;
+                dataSet.Tables.Add(table);
             }
             return dataSet;
         }
@@ -100,7 +108,7 @@ namespace cyviRix.FrameworkBO.Util
         public DataSet GetVisitListByFilter(IDBContext dbContext, Guid filterUid, Guid currentUserUid)
         {
             using (ObjectContext objectContext = dbContext.GetObjectContext("VisitFilter", true))
-                return MessageFilter.ToDataSet(MessageFilter.Select<ViewVisitFilter>(objectContext, MessageFilter.Criteria(objectContext, filterUid)));
+                return MessageFilter.ToDataSet<ViewVisitFilter>(MessageFilter.Select<ViewVisitFilter>(objectContext, MessageFilter.Criteria(objectContext, filterUid)));
         }
 
         public void Dispose()

@@ -69,7 +69,8 @@ namespace cyviRix.Framework.Service
 
         /// <summary>
         /// Runs the method (as StartSyncTaskWithMethod) and takes the rows of the data set it answers into the context
-        /// as fetched rows (replacing what the context holds of them); the caller then reads them from the context.
+        /// as fetched rows (replacing what the context holds of them) and its tables as loaded; the caller then reads
+        /// them from the context.
         /// </summary>
         public static IEntityObjectList GetDataFromServer(IContext server, ObjectContext context, Type type, string methodName, params object[] args)
         {
@@ -77,7 +78,7 @@ namespace cyviRix.Framework.Service
             if (!(answer is DataSet dataSet))
                 throw new InvalidOperationException(type.FullName + "." + methodName + " answered no data set.");
             using (dataSet)
-                return context.FetchEntityList(dataSet, true, false);
+                return context.FetchEntityList(dataSet, true, true);
         }
 
         /// <summary>GetDataFromServer on a thread pool thread.</summary>
