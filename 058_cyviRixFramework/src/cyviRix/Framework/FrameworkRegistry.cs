@@ -22,6 +22,8 @@ namespace cyviRix.Framework
             For<FrameworkBO.Services.Email.Interfaces.IEmailProviderService>().Use<FrameworkBO.Services.Email.EmailProviderService>();
             For<FrameworkBO.Services.Email.Interfaces.ISendGridSuppressionService>().Use<FrameworkBO.Services.Email.SendGridSuppressionService>();
             For<FrameworkBO.Services.Email.Interfaces.IEmailProviderSyncService>().Use<FrameworkBO.Services.Email.EmailProviderSyncService>();
+            For<FrameworkBO.Interfaces.ICorepointDownloaderFactory>().Use<InterfaceEngine.DralanoVault.CorepointDownloaderFactory>();
+            For<FrameworkBO.Interfaces.ICorepointDownloadProcessorFactory>().Use<InterfaceEngine.DralanoVault.CorepointDownloadProcessorFactory>();
         }
     }
 }

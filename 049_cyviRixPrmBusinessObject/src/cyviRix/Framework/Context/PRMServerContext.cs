@@ -23,7 +23,13 @@ namespace cyviRix.Framework.Context
 
         public static PRMServerContext Current
         {
-            get { return current ?? ClientRuntimeContext.CurrentRuntimeContext?.Server; }
+            get
+            {
+                // On the app server it is the server of its own runtime context (PRM.config).
+                if (current == null && ServerRuntimeContext.CurrentRuntimeContext is ServerRuntimeContext server)
+                    current = new PRMServerContext(server.Server, server.Port, server.DBConnection.Server, server.DBConnection.Database, true);
+                return current ?? ClientRuntimeContext.CurrentRuntimeContext?.Server;
+            }
             set { current = value; }
         }
 
