@@ -52,6 +52,8 @@ namespace ClientUI.Tests
                 File.WriteAllText(databases, "<root><configuration section=\"" + Guid.NewGuid() + "\" name=\"" + Connection + "\" applicationserver=\"localhost\" applicationserverport=\"" + port
                     + "\" sqlserver=\"(local)\" serverdatabase=\"" + ClientSession.Database + "\" localdatabase=\"\" applicationlocalport=\"0\" local=\"false\" inactive=\"false\" /></root>");
                 ServiceActivation.StartServer(null, null);
+                // As in a client that has just started, no database is chosen yet (earlier tests leave one).
+                PrmApplication.InitUnitTest(null, null);
                 try
                 {
                     DialogResult result = DialogResult.None;
