@@ -104,6 +104,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
             IControlAsyncView view = MainControl as IControlAsyncView;
             if (view == null)
             {
+                CreateStrips();
                 base.InitData();
                 return;
             }
@@ -113,6 +114,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
                 BeginInvoke(new MethodInvoker(Close));
                 return;
             }
+            CreateStrips();
             if (initObject is PrmDataObject)
                 SetDataObject((PrmDataObject)initObject);
             base.InitData();
@@ -121,6 +123,20 @@ namespace cyviRix.Prm.Client.UI.BaseControls
             string formName, context;
             view.GetCaption(out formName, out context);
             SetCaption(formName, context);
+        }
+
+        /// <summary>
+        /// The control's sliders, tool strips and menu strips, which PrmForm leaves to a FormAsync: made once the
+        /// control has its data, before the data is bound and loaded.
+        /// </summary>
+        private void CreateStrips()
+        {
+            if (MainControl is IControlSliders)
+                ((IControlSliders)MainControl).CreateSliders(this);
+            if (MainControl is IControlToolStrips)
+                ((IControlToolStrips)MainControl).CreateToolStrips(this);
+            if (MainControl is IControlMenuStrips)
+                ((IControlMenuStrips)MainControl).CreateMenuStrips(this);
         }
 
         protected override bool ValidateRequired()

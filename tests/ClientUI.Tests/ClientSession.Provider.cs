@@ -32,12 +32,13 @@ namespace ClientUI.Tests
             person.FirstName = "Ann";
             Guid providerUid = new ProviderFactory(ctx).CreateObject(person.PersonUid).PersonUid;
             var tables = new ListFindTableFactory(ctx);
-            ListFindTable table = tables.CreateObject();
+            // A new database ships the provider find table (and some of the others); the rest are added here.
+            ListFindTable table = tables.FindFirst("Name = {0}", ProviderFindTable) ?? tables.CreateObject();
             table.Name = table.BusinessObject = ProviderFindTable;
             table.EditBusinessObject = "Provider";
             table.FindControlClass = "cyviRix.Prm.Client.UI.PrmGeneralControls.Find.ControlFindProvider";
             table.EditFormType = "cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.ControlProvider";
-            foreach (string name in ProviderEditorFindTables)
+            foreach (string name in ProviderEditorFindTables.Where(n => tables.FindFirst("Name = {0}", n) == null))
             {
                 ListFindTable other = tables.CreateObject();
                 other.Name = name;

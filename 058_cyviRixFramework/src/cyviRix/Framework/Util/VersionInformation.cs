@@ -21,7 +21,8 @@ namespace cyviRix.Framework.Util
             switch (action)
             {
                 case VersionInformationAction.GetDataServerInfo:
-                    throw new SqlServerRequiredException("VersionInfo");
+                    using (ObjectContext objectContext = dbContext.GetObjectContext("VersionInformation"))
+                        return objectContext.DbDataStore.FetchDataSet("VersionInfo");
                 default:
                     throw new ArgumentOutOfRangeException(nameof(args), action, "Unknown version information action");
             }
