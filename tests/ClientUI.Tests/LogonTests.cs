@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using cyviRix.Framework.Security;
@@ -19,7 +20,7 @@ namespace ClientUI.Tests
 {
     // 052: the logon dialog of the client's start, with a connection of its database list naming an app
     // server: a wrong password is refused and leaves the dialog open for another attempt; the right one
-    // then signs on through the app server's security manager and goes on to the version check and the
+    // then signs on through the app server's security manager, passes the version check and goes on to the
     // licence page (where the licence stand-in stops it).
     public class LogonTests
     {
@@ -73,9 +74,10 @@ namespace ClientUI.Tests
                     Assert.True(client.IsAlive && dialog.Visible, "the logon dialog closed after the refused attempt");
 
                     SignOn(dialog, "ann-Pa55");
-                    // No database version answers here, so the version check reports it before the licence page.
-                    Close(session.WaitForForm<Form>(f => f.Text == "Product Version Check"));
+                    // The database's version (VersionInfo) is the one this client expects: no version warning
+                    // shows before the licence page.
                     PrmFormBrowserClose licence = session.WaitForForm<PrmFormBrowserClose>(f => true);
+                    Assert.DoesNotContain(Application.OpenForms.Cast<Form>().ToArray(), f => f.Text == "Product Version Check");
                     Assert.Equal(userUid, SecurityManager.GetSessionState(ExceptionMarshallingMessageInspector.CustomSessionId.ToString())["UserPRMUid"]);
 
                     // Closing the licence page unfixed refuses the logon (Login Failure); Cancel then ends the dialog.
