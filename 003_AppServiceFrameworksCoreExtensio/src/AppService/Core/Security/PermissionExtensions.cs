@@ -5,11 +5,12 @@ namespace AppService.Core.Security
     public static class PermissionExtensions
     {
         /// <summary>
-        /// The permission's name as the security tables hold it (its [Description]).
+        /// The permission's name as the security tables hold it: the id of its security in lower case (SecurityRepository
+        /// matches it to the lower-cased object names of the user's access control).
         /// </summary>
         public static string GetDescription(this Permission permission)
         {
-            return EnumExtensions.GetDescription(permission);
+            return EnumExtensions.GetDescription(permission).ToLowerInvariant();
         }
 
         /// <summary>
