@@ -97,7 +97,7 @@ namespace ClientUI.Tests
             cyviRix.Prm.Client.UI.MainMenu.OpenFullNoteComposer(Desktop, PatientUid, ProviderUid, AppointmentUid, visitUid, Guid.Empty, NoteTypeUid);
             FormAsync form = WaitForForm<FormAsync>(f => f.MainControl is ControlNoteBase && !open.Contains(f));
             ControlNoteBase note = (ControlNoteBase)form.MainControl;
-            WaitFor(() => OnNote(note, () => note.VisitNote != null && note.ToolStripFNC != null));
+            WaitFor(() => OnNote(note, () => note.VisitNote != null && note.ToolStripFNC != null && note.IsTaskBusy == null));
             return note;
         }
 
@@ -106,8 +106,8 @@ namespace ClientUI.Tests
             return (T)note.Invoke(action);
         }
 
-        /// <summary>Waits (handling the calling thread's messages) until done; a minute at most.</summary>
-        public void WaitFor(Func<bool> done)
+        /// <summary>Waits (handling the calling thread's messages) until done; a minute at most, then tells the open forms and the state.</summary>
+        public void WaitFor(Func<bool> done, Func<string> state = null)
         {
             for (int i = 0; i < 600 && !done(); i++)
             {
@@ -115,7 +115,8 @@ namespace ClientUI.Tests
                 Thread.Sleep(100);
             }
             if (!done())
-                throw new TimeoutException();
+                throw new TimeoutException((state == null ? "" : state() + "; ") + "open forms: "
+                    + string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + " '" + f.Text + "'")));
         }
 
         /// <summary>

@@ -30,7 +30,8 @@ namespace ClientUI.Tests
                     ((ToolStripButton)note.ToolStripFNC.Items["buttonSaveFNC"]).PerformClick();
                     return note.VisitUid;
                 });
-                session.WaitFor(() => session.OnNote(note, () => !note.VisitNote.ObjectContext.HasChanges));
+                session.WaitFor(() => session.OnNote(note, () => !note.VisitNote.ObjectContext.HasChanges),
+                    () => "note busy with: " + session.OnNote(note, () => note.IsTaskBusy));
                 session.OnNote(note, () => { note.ParentForm.Close(); return 0; });
                 using (ObjectContext ctx = session.OpenDatabase())
                     Assert.Equal(session.AppointmentUid, new VisitFactory(ctx).FindObject(visitUid).AppointmentUid);
