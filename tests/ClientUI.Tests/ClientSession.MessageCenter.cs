@@ -22,7 +22,8 @@ namespace ClientUI.Tests
             message.MessageTypeUid = SystemGuid.ERxRefillMessageType;
             new MessageERxRefillRequestFactory(ctx).CreateObject(message.MessageUid);
             MessageERxRefillRequest request = message.MessageERxRefillRequestMessage;
-            request.Body = "Electronic Prescription Refill Request from Main Street Pharmacy for  Doe, Jane ";
+            Person patient = new PersonFactory(ctx).FindObject(patientUid);
+            request.Body = "Electronic Prescription Refill Request from Main Street Pharmacy for  " + patient.LastName + ", " + patient.FirstName + " ";
             request.ProviderUid = providerUid;
             request.MessageID = "M-10";
             request.RxReferenceNumber = "PH-77";

@@ -26,8 +26,8 @@ namespace ClientUI.Tests
                     new UserPRMFactory(ctx).CreateObject(doctor.PersonUid);
                     session.SeedDesktop(ctx, providerUid, "messagecenter");
                     patientUid = session.SeedPatient(ctx, "Doe", "Jane");
-                    session.SeedPatient(ctx, "Abbott", "Carl");
                     messageUid = session.SeedRefillRequest(ctx, providerUid, patientUid, "RX-1001");
+                    session.SeedRefillRequest(ctx, providerUid, session.SeedPatient(ctx, "Abbott", "Carl"), "RX-1002");
                     ctx.SaveChanges();
                 }
                 session.Start(providerUid, true);

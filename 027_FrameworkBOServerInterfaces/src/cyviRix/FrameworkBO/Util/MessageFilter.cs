@@ -12,7 +12,8 @@ namespace cyviRix.FrameworkBO.Util
     /// <summary>
     /// The messages a message center filter shows (ViewMessageFilter): the filter's saved criteria (the filter
     /// controls, &lt;Control Name=".." Value=".."/&gt;) read as ExternalPatientFilter reads them, a control named
-    /// after a ViewMessageFilter column filtering on it. The server methods answer the rows as a data set.
+    /// after a ViewMessageFilter column filtering on it, and the message center's own pickers and status radios
+    /// (AppendMessageCenterCriteria). The server methods answer the rows as a data set.
     /// </summary>
     public class MessageFilter : IDisposable
     {
@@ -20,21 +21,42 @@ namespace cyviRix.FrameworkBO.Util
         public Qualifier GetQualifier(string xmlContext, Guid currentUserUid, ObjectContext oc)
         {
             int limit;
-            return ExternalPatientFilter.GetDynamicQualifier<ViewMessageFilter>(xmlContext, out limit).Qualifer;
+            DynamicQualifier qualifier = ExternalPatientFilter.GetDynamicQualifier<ViewMessageFilter>(xmlContext, out limit);
+            AppendMessageCenterCriteria(qualifier, xmlContext);
+            return qualifier.Qualifer;
+        }
+
+        /// <summary>
+        /// The message center's own controls (ControlMessageCenterFilter): a picker _findText&lt;Name&gt; filters the
+        /// column its ControlContextKey names, &lt;Name&gt;Uid, on the ids it holds (Guid="a;b"); the Incomplete and
+        /// Complete radios filter IsCompleted.
+        /// </summary>
+        internal static void AppendMessageCenterCriteria(DynamicQualifier qualifier, string criteria)
+        {
+            if (string.IsNullOrWhiteSpace(criteria))
+                return;
+            foreach (XElement control in XElement.Parse("<root>" + criteria + "</root>").Descendants("Control"))
+            {
+                string name = (string)control.Attribute("Name") ?? string.Empty, guids = (string)control.Attribute("Guid");
+                if (name.StartsWith("_findText") && !string.IsNullOrEmpty(guids) && typeof(ViewMessageFilter).GetProperty(name.Substring(9) + "Uid") != null)
+                    qualifier.AppendMultipleOrCondition(name.Substring(9) + "Uid", guids.Split(';').Select(g => (object)new Guid(g)).ToArray());
+                else if ((name == "_radioIncomplete" || name == "_radioComplete") && (string)control.Attribute("Value") == "true")
+                    qualifier.AppendCondition("IsCompleted", name == "_radioComplete");
+            }
         }
 
         /// <summary>Server: the messages the criteria select.</summary>
         public DataSet GetMessageViewWithCriteria(IDBContext dbContext, string xmlContext, Guid currentUserUid)
         {
             using (ObjectContext objectContext = dbContext.GetObjectContext("MessageFilter", true))
-                return ToDataSet<ViewMessageFilter>(Select<ViewMessageFilter>(objectContext, xmlContext));
+                return ToDataSet<ViewMessageFilter>(Select<ViewMessageFilter>(objectContext, xmlContext, AppendMessageCenterCriteria));
         }
 
         /// <summary>Server: the messages of a saved filter.</summary>
         public DataSet GetMessageView(IDBContext dbContext, Guid filterUid, Guid currentUserUid)
         {
             using (ObjectContext objectContext = dbContext.GetObjectContext("MessageFilter", true))
-                return ToDataSet<ViewMessageFilter>(Select<ViewMessageFilter>(objectContext, Criteria(objectContext, filterUid)));
+                return ToDataSet<ViewMessageFilter>(Select<ViewMessageFilter>(objectContext, Criteria(objectContext, filterUid), AppendMessageCenterCriteria));
         }
 
         /// <summary>
@@ -50,7 +72,7 @@ namespace cyviRix.FrameworkBO.Util
                 {
                     ViewUserFilter filter = new ViewUserFilterFactory(objectContext).FindFirst("FilterUid = {0}", filterUid);
                     counts.Add(new XElement("Filter", new XAttribute("Uid", filterUid), new XAttribute("Name", filter == null ? string.Empty : filter.Name ?? string.Empty),
-                        new XAttribute("Count", filter == null ? 0 : Select<ViewMessageFilter>(objectContext, filter.Criteria).Count)));
+                        new XAttribute("Count", filter == null ? 0 : Select<ViewMessageFilter>(objectContext, filter.Criteria, AppendMessageCenterCriteria).Count)));
                 }
                 return counts.ToString();
             }
@@ -62,10 +84,11 @@ namespace cyviRix.FrameworkBO.Util
             return filter == null || filter.IsDBNullValue("Criteria") ? null : filter.Criteria;
         }
 
-        internal static IEntityObjectList Select<TView>(ObjectContext objectContext, string criteria)
+        internal static IEntityObjectList Select<TView>(ObjectContext objectContext, string criteria, Action<DynamicQualifier, string> appendCriteria = null)
         {
             int limit;
             DynamicQualifier qualifier = ExternalPatientFilter.GetDynamicQualifier<TView>(criteria, out limit);
+            appendCriteria?.Invoke(qualifier, criteria);
             FetchSpecification fetch = new FetchSpecification(ObjectContext.EntityMapFactory.GetMap(typeof(TView)), qualifier.Qualifer);
             if (limit > 0)
                 fetch.FetchLimit = limit;
