@@ -138,6 +138,7 @@ namespace cyviRix.Prm.Client.UI
                 c.For<IVisitProcedureUtilFactory>().Use<FNC.VisitProcedureUtilFactory>();
                 c.For<FNC.IVisitProcedureHelperFactory>().Use<FNC.VisitProcedureHelperFactory>();
                 c.For<cyviRix.FrameworkBO.Interfaces.IVisitProcedureService>().Use<PrmGeneralControls.FNC.PrmVisitProcedureServer>();
+                c.For<cyviRix.FrameworkBO.Interfaces.InviteToCall.IInviteToCallService>().Use<cyviRix.FrameworkBO.Appointments.InviteToCallService>();
                 c.For<AppService.Core.Services.Users.ICurrentUserContext>().Use<cyviRix.Prm.Client.Data.ClientCurrentUserContext>();
                 c.For<AppService.Core.Services.Users.ICurrentUserMappingService>().Use<AppService.DataAccessLayer.Users.CurrentUserMappingService>();
                 c.Scan(scan =>

@@ -37,10 +37,11 @@ namespace cyviRix.Prm.Client.UI.BaseControls
             Name = controlType.Name;
             Text = MainControl.Text;
 
+            // The buttons close the form themselves, as FormEdit's do: a form started on its own thread is not modal.
             buttonOK.Text = "&OK";
-            buttonOK.DialogResult = DialogResult.OK;
+            buttonOK.Click += (s, e) => { DialogResult = DialogResult.OK; Close(); };
             buttonCancel.Text = "&Cancel";
-            buttonCancel.DialogResult = DialogResult.Cancel;
+            buttonCancel.Click += (s, e) => { DialogResult = DialogResult.Cancel; Close(); };
             buttonApply.Text = "&Apply";
             buttonApply.Visible = false;
             foreach (PrmButton b in new[] { buttonApply, buttonOK, buttonCancel })

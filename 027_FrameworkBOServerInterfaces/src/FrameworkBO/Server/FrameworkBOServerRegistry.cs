@@ -21,6 +21,8 @@ namespace FrameworkBO.Server
             // The estimator service opens its contexts through IObjectContextCreator, as the client's container
             // gives it; here that is the database of the request or job.
             Forward<IAppServerDbContext, IObjectContextCreator>();
+            // The REST API's invite-to-call repository and the appointment editor take the telehealth participants from it.
+            For<cyviRix.FrameworkBO.Interfaces.InviteToCall.IInviteToCallService>().Use<cyviRix.FrameworkBO.Appointments.InviteToCallService>();
         }
     }
 }
