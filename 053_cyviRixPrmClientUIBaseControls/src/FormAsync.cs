@@ -105,6 +105,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
             IControlAsyncView view = MainControl as IControlAsyncView;
             if (view == null)
             {
+                CreateStrips();
                 base.InitData();
                 return;
             }
@@ -114,6 +115,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
                 BeginInvoke(new MethodInvoker(Close));
                 return;
             }
+            CreateStrips();
             if (initObject is PrmDataObject)
                 SetDataObject((PrmDataObject)initObject);
             base.InitData();
@@ -122,6 +124,20 @@ namespace cyviRix.Prm.Client.UI.BaseControls
             string formName, context;
             view.GetCaption(out formName, out context);
             SetCaption(formName, context);
+        }
+
+        /// <summary>
+        /// The control's sliders, tool strips and menu strips, which PrmForm leaves to a FormAsync: made once the
+        /// control has its data, before the data is bound and loaded.
+        /// </summary>
+        private void CreateStrips()
+        {
+            if (MainControl is IControlSliders)
+                ((IControlSliders)MainControl).CreateSliders(this);
+            if (MainControl is IControlToolStrips)
+                ((IControlToolStrips)MainControl).CreateToolStrips(this);
+            if (MainControl is IControlMenuStrips)
+                ((IControlMenuStrips)MainControl).CreateMenuStrips(this);
         }
 
         protected override bool ValidateRequired()

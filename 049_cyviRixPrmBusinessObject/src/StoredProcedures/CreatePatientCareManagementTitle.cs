@@ -1,4 +1,4 @@
-// The database's stored procedure CreatePatientCareManagementTitle, written for the data-file store (SQL Server runs the database's T-SQL): answers the title of the patient's care management in effect on @AsOfDate (its care types' names), blank when none is.
+// The database's stored procedure CreatePatientCareManagementTitle, written for the data-file store (SQL Server runs the database's T-SQL): answers the patient toolbar's care management title, one cell.
 using System;
 using System.Data;
 using System.Linq;
@@ -6,6 +6,11 @@ using Neo.Core;
 
 namespace cyviRix.Prm.BusinessObject.StoredProcedures
 {
+    /// <summary>
+    /// The title names the care types (CCM, CPO, ...) of the patient's care management cases that are accepted
+    /// and in effect on @AsOfDate, as the note's care management minutes take them; no row when there are none,
+    /// so the toolbar shows no title.
+    /// </summary>
     public class CreatePatientCareManagementTitle : StoredProcedure
     {
         public CreatePatientCareManagementTitle() : base("CreatePatientCareManagementTitle", "@PatientUid", "@AsOfDate")
@@ -14,13 +19,19 @@ namespace cyviRix.Prm.BusinessObject.StoredProcedures
 
         public override void Run(StoredProcedureCall call)
         {
-            DateTime asOf = call.Get("AsOfDate", DateTime.Now);
-            var names = new PatientCareManagementFactory(call.Context).Find("PatientUid = {0}", call.Get<Guid>("PatientUid"))
-                .Where(m => (m.IsDBNullValue("EffectiveDate") || m.EffectiveDate.DateTime <= asOf) && (m.IsDBNullValue("ExpirationDate") || m.ExpirationDate.DateTime >= asOf))
-                .Select(m => m.CareType?.Name).Where(n => !string.IsNullOrEmpty(n)).Distinct();
-            var title = new DataTable();
+            DateTime asOf = call.Get("@AsOfDate", DateTime.Now);
+            string[] careTypes = new PatientCareManagementFactory(call.Context)
+                .Find("PatientUid = {0} AND EffectiveDate <= {1}", call.Get<Guid>("@PatientUid"), asOf)
+                .Cast<PatientCareManagement>()
+                .Where(cm => cm.StatusUid == SystemGuid.CareManagementsStatusAccepted && (cm.ExpirationDate == NeoDate.Null || cm.ExpirationDate > asOf))
+                .Select(cm => cm.CareType == null ? null : cm.CareType.Name)
+                .Where(name => !string.IsNullOrEmpty(name))
+                .Distinct()
+                .ToArray();
+            DataTable title = new DataTable();
             title.Columns.Add("Title", typeof(string));
-            title.Rows.Add(string.Join(", ", names));
+            if (careTypes.Length > 0)
+                title.Rows.Add(string.Join(", ", careTypes));
             call.Return(title);
         }
     }
