@@ -350,6 +350,8 @@ namespace cyviRix.Prm.Client.UI.BaseControls
             row.Init(isHeader, this, dataObject);
             InitUserControlDO(control as IControlLoadSave, dataObject, isHeader);
             if (!isHeader && control is IControlLoadSave) ((IControlLoadSave)control).LoadData();
+            // A header row has no data object and takes none from the spread's, so its editors never save into it.
+            else if (isHeader && control is IDOControl) ((IDOControl)control).AutoUseParentDataObject = false;
             if (!isHeader)
             {
                 var delete = new Button { Text = "X", Width = DeleteButtonWidth, Height = DeleteButtonWidth, FlatStyle = FlatStyle.Flat };

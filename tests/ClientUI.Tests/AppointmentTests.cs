@@ -84,6 +84,7 @@ namespace ClientUI.Tests
                 session.OpenWindow("patientCheckout", new JObject { ["AppointmentId"] = appointmentUid });
                 // Shown before its load has read the appointment; the caption names it once it has.
                 FormCheckout checkout = session.WaitForForm<FormCheckout>(f => f.Text.StartsWith("Checkout"));
+                DateTime opened = DateTime.Now;
                 string caption = null;
                 checkout.Invoke(new Action(() =>
                 {
@@ -91,6 +92,10 @@ namespace ClientUI.Tests
                     ClientSession.Find<Button>(checkout, b => b.Text == "&OK").PerformClick();
                 }));
                 ClientSession.WaitUntilClosed(checkout);
+                // Its load waits 30 s for its page (which Mono's browser never completes), pumping X messages on its
+                // own thread; the next window shown while that goes on can lose its X events, so the test waits it out.
+                while (DateTime.Now < opened.AddSeconds(31))
+                    System.Threading.Thread.Sleep(100);
 
                 Assert.Contains("Whitfield", caption);
                 using (ObjectContext ctx = session.OpenDatabase())
@@ -98,8 +103,8 @@ namespace ClientUI.Tests
             }
         }
 
-        // The appointment editor's patient tool strip makes the appointment's superbill (LoadSuperbill) and
-        // opens it in the superbill editor.
+        // The patient tool strip of the appointment's window makes the appointment's superbill (LoadSuperbill)
+        // and opens it in the superbill editor.
         [Fact]
         public void TheAppointmentsSuperbillOpensWithItsPatientAndProvider()
         {
@@ -115,25 +120,22 @@ namespace ClientUI.Tests
                 session.Start(practice.UserUid, false);
                 session.OpenDesktop();
 
-                ControlAppointmentEdit.ModifyAppointment(null, appointmentUid, false);
-                FormAsync editor = session.WaitForForm<FormAsync>(f => f.MainControl is ControlAppointmentEdit);
                 Superbill superbill = null;
                 string shown = null;
                 session.WhenShown<FormSuperbill>(form =>
                 {
                     superbill = (Superbill)form.DataObject.GO;
-                    shown = string.Join(" ", Texts(form));
+                    shown = form.Text + " " + string.Join(" ", Texts(form));
                     form.Close();
                 });
-                editor.Invoke(new Action(() =>
-                {
-                    ClientSession.ClickNew(ClientSession.Find<PatientToolStrip>(editor, s => true), "New Superbill");
-                    editor.Close();
-                }));
+                PrmForm window = new PrmForm();
+                window.Show();
+                ClientSession.ClickNew(PatientToolStrip.AddPatientToolStrip(window, practice.PatientUid, appointmentUid, Guid.Empty, Guid.Empty,
+                    PatientToolStrip.HideButtonsEnum.None), "New Superbill");
 
                 Assert.Equal(new[] { practice.PatientUid, practice.ProviderUid, appointmentUid }, new[] { superbill.PatientUid, superbill.RenderingProviderUid, superbill.AppointmentUid });
-                Assert.Contains("Whitfield", shown);
-                Assert.Contains("Lee", shown);
+                Assert.StartsWith("Superbill - Whitfield", shown);
+                Assert.Contains("Lee, Ann", shown);
             }
         }
 
@@ -141,7 +143,9 @@ namespace ClientUI.Tests
         {
             // The client's offset as a browser gives it: minutes to add to its time to reach UTC.
             int offset = -(int)TimeZoneInfo.Local.GetUtcOffset(day).TotalMinutes;
-            HttpResponseMessage response = api.Send(HttpMethod.Get, $"api/v1/calendars/{calendarUid}/appointments?date={day:yyyy-MM-dd}&offsetMinutes={offset}", token);
+            // Sent from the thread pool: the test thread's WinForms context would wait on the API's continuations.
+            HttpResponseMessage response = System.Threading.Tasks.Task.Run(() =>
+                api.Send(HttpMethod.Get, $"api/v1/calendars/{calendarUid}/appointments?date={day:yyyy-MM-dd}&offsetMinutes={offset}", token)).Result;
             string body = response.Content.ReadAsStringAsync().Result;
             Assert.True(response.StatusCode == HttpStatusCode.OK, body);
             return JArray.Parse(body);

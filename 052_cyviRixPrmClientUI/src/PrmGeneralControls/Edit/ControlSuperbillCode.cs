@@ -123,6 +123,8 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             this.spreadProcedures.EnableNew = true;
             this.spreadProcedures.IncludeHeader = true;
             this.spreadProcedures.EntityObjectType = typeof(SuperbillProcedure);
+            // The blank line for a new procedure belongs to the superbill, whose batch and context its row reads.
+            this.spreadProcedures.RelationColumnName = "SuperbillUid";
             this.spreadProcedures.UserControlType = typeof(ControlSuperbillProcedureSpread);
             this.spreadProcedures.Name = "spreadProcedures";
             this.labelTotal.Dock = DockStyle.Bottom;

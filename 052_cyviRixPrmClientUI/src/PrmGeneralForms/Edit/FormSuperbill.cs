@@ -56,6 +56,9 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralForms.Edit
                 controlSuperbillInformation.LoadData();
             }
             base.OnLoad(e);
+            // The caption names the superbill's patient, as checkout's names the appointment's.
+            if (Superbill != null && Superbill.Patient != null)
+                SetCaption("Superbill", Superbill.Patient.Caption);
             UpdateDefaultBatchLabel();
             SetButtonDeleteAttributes();
             SetButtonUnlockProcedureAttributes();

@@ -1,0 +1,34 @@
+// The database's view ViewProvider, written for the data-file store (SQL Server computes the database's view): each provider with its person's name columns, as the provider find boxes list and name them.
+using System;
+using System.Data;
+using System.Linq;
+using Neo.Core;
+
+namespace cyviRix.Prm.BusinessObject.StoredProcedures.Views
+{
+    public class ViewProvider : StoredProcedure
+    {
+        public ViewProvider() : base("ViewProvider")
+        {
+        }
+
+        public override void Run(StoredProcedureCall call)
+        {
+            DataTable rows = ObjectContext.EntityMapFactory.GetMap(typeof(global::cyviRix.Prm.BusinessObject.ViewProvider)).CreateDataTable();
+            rows.TableName = "ViewProvider";
+            foreach (DataColumn column in rows.Columns.Cast<DataColumn>().Where(c => !rows.PrimaryKey.Contains(c)))
+                column.AllowDBNull = true;
+            foreach (Provider provider in new ProviderFactory(call.Context).FindAllObjects())
+            {
+                Person person = provider.Person;
+                DataRow row = rows.NewRow();
+                row["PersonUid"] = provider.PersonUid;
+                foreach (string column in new[] { "Prefix", "FirstName", "MiddleName", "LastName", "Suffix", "Inactive" })
+                    row[column] = person.Row[column];
+                row["FullName"] = person.FullName;
+                rows.Rows.Add(row);
+            }
+            call.Return(rows);
+        }
+    }
+}
