@@ -39,6 +39,7 @@ namespace ClientUI.Tests
                 PatientToolStrip strip = session.PatientToolStripOf(practice.PatientUid);
                 ClientSession.ClickNew(strip, "New Appointment");
                 FormAsync editor = session.WaitForForm<FormAsync>(f => f.MainControl is ControlAppointmentEdit);
+                ClientSession.EndThreadWhenClosed(editor);
                 session.FillAndSaveAppointment(editor, "Dr. Lee", "Office Visit", Day);
                 ClientSession.WaitUntilClosed(editor);
 
@@ -85,6 +86,11 @@ namespace ClientUI.Tests
                 // Shown before its load has read the appointment; the caption names it once it has.
                 FormCheckout checkout = session.WaitForForm<FormCheckout>(f => f.Text.StartsWith("Checkout"));
                 DateTime opened = DateTime.Now;
+                ClientSession.EndThreadWhenClosed(checkout);
+                // Its load waits 30 s for its page (which Mono's browser never completes), pumping messages; the
+                // user presses OK once it is over, so the form's thread ends with it.
+                while (DateTime.Now < opened.AddSeconds(31))
+                    System.Threading.Thread.Sleep(100);
                 string caption = null;
                 checkout.Invoke(new Action(() =>
                 {
@@ -92,10 +98,6 @@ namespace ClientUI.Tests
                     ClientSession.Find<Button>(checkout, b => b.Text == "&OK").PerformClick();
                 }));
                 ClientSession.WaitUntilClosed(checkout);
-                // Its load waits 30 s for its page (which Mono's browser never completes), pumping X messages on its
-                // own thread; the next window shown while that goes on can lose its X events, so the test waits it out.
-                while (DateTime.Now < opened.AddSeconds(31))
-                    System.Threading.Thread.Sleep(100);
 
                 Assert.Contains("Whitfield", caption);
                 using (ObjectContext ctx = session.OpenDatabase())

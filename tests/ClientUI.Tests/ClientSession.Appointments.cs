@@ -82,6 +82,15 @@ namespace ClientUI.Tests
                 .DropDownItems.Cast<ToolStripItem>().First(i => i.Text == item).PerformClick();
         }
 
+        /// <summary>
+        /// Ends the message loop of the form's own thread when the form closes: under Mono the loop goes on after
+        /// its form is gone, and a window shown later on another thread can then wait forever for its X events.
+        /// </summary>
+        public static void EndThreadWhenClosed(Form form)
+        {
+            form.Invoke(new Action(() => form.FormClosed += (s, e) => Application.ExitThread()));
+        }
+
         /// <summary>Waits up to a minute for the form, closed on its own thread, to be gone (and its save done).</summary>
         public static void WaitUntilClosed(Form form)
         {
