@@ -27,12 +27,9 @@ namespace ClientUI.Tests
                 {
                     Assert.Equal(new[] { "CC", "HPI" }, TabTexts(note));
                     Comment(note).Text = "Cough for three days";
+                    ((ToolStripButton)note.ToolStripFNC.Items["buttonSaveFNC"]).PerformClick();
                     return note.VisitUid;
                 });
-                // The user clicks Save once the note's tool strip offers it.
-                ToolStripButton save = session.OnNote(note, () => (ToolStripButton)note.ToolStripFNC.Items["buttonSaveFNC"]);
-                session.WaitFor(() => session.OnNote(note, () => save.Enabled && save.Available));
-                session.OnNote(note, () => { save.PerformClick(); return 0; });
                 session.WaitFor(() => session.OnNote(note, () => !note.VisitNote.ObjectContext.HasChanges),
                     () => "note busy with: " + session.OnNote(note, () => note.IsTaskBusy));
                 session.OnNote(note, () => { note.ParentForm.Close(); return 0; });
