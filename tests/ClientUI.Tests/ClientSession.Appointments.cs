@@ -3,6 +3,7 @@ using System.Linq;
 using System.Windows.Forms;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.UI.BaseControls;
+using cyviRix.Prm.Client.UI.BaseControls.Standard;
 using cyviRix.Prm.Client.UI.PrmGeneralControls;
 using Neo.Core;
 using Xunit;
@@ -101,7 +102,8 @@ namespace ClientUI.Tests
 
         /// <summary>
         /// On the appointment editor's thread, as the user does: types the calendar's and the type's names,
-        /// picks the day from the date box's calendar and presses OK.
+        /// sets the time (10:00 to 10:30: the editor starts at the time of day it opens, which may be outside
+        /// the calendar's office hours), picks the day from the date box's calendar and presses OK.
         /// </summary>
         public void FillAndSaveAppointment(FormAsync editor, string calendar, string type, DateTime day)
         {
@@ -109,6 +111,8 @@ namespace ClientUI.Tests
             {
                 Find<FindTextControl>(editor, c => c.Name == "_findTextCalendar").ShowDialog(calendar, false);
                 Find<FindTextControl>(editor, c => c.Name == "findApptType").ShowDialog(type, false);
+                Find<PrmTimePicker>(editor, c => c.Name == "_timePickerStart").Value = DateTime.Today.AddHours(10);
+                Find<PrmTimePicker>(editor, c => c.Name == "_timePickerEnd").Value = DateTime.Today.AddHours(10.5);
                 WhenShown<CalendarForm>(pick => { pick.Text = day.ToString("d"); pick.DialogResult = DialogResult.OK; });
                 Find<FindDateBox>(editor, c => c.Name == "_findDateAppt").buttonFind_Click(null, EventArgs.Empty);
                 Find<Button>(editor, b => b.Text == "&OK").PerformClick();

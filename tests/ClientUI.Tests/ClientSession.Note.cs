@@ -103,7 +103,10 @@ namespace ClientUI.Tests
 
         public T OnNote<T>(ControlNoteBase note, Func<T> action)
         {
-            return (T)note.Invoke(action);
+            IAsyncResult result = note.BeginInvoke(action);
+            if (!result.AsyncWaitHandle.WaitOne(TimeSpan.FromMinutes(1)))
+                throw new TimeoutException("The note's thread did not answer within a minute");
+            return (T)note.EndInvoke(result);
         }
 
         /// <summary>Waits (handling the calling thread's messages) until done; a minute at most, then tells the open forms and the state.</summary>

@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
 using cyviRix.Framework.Util;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.Data;
@@ -17,12 +19,20 @@ namespace ClientUI.Tests
         public const string Database = "PRMClientUITest";
         public readonly string DataDir = Path.Combine(Path.GetTempPath(), "prm-clientui-" + Guid.NewGuid().ToString("N"));
 
+        // Under Mono every thread's WindowsFormsSynchronizationContext posts to one control, made on the thread
+        // that makes the process's first control: in the client its main thread, which runs the desktop. Here the
+        // test's thread stands for it, so an await resumes while the test waits (WaitFor handles its messages).
+        private static readonly FieldInfo InvokeControl = typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.NonPublic | BindingFlags.Static);
+
         public ClientSession()
         {
             Directory.CreateDirectory(DataDir);
             Environment.SetEnvironmentVariable("PRM_DATA_DIR", DataDir);
             // The client's windows pump messages on several threads; Mono's X input method is not safe for that.
             Environment.SetEnvironmentVariable("MONO_WINFORMS_XIM_STYLE", "disabled");
+            Control control = new Control();
+            control.CreateControl();
+            InvokeControl?.SetValue(null, control);
         }
 
         public ObjectContext OpenDatabase()
