@@ -59,6 +59,21 @@ namespace AppService.DataAccessLayer
             this.Forward<IDBContextProvider, IAppServerDbContext>();
 
             For<ICustomChartPrintClientEndpoint>().Use<CustomChartPrintClientEndpoint>();
+
+            // Classes whose interface names miss the IName -> Name convention.
+            For<AppService.Core.Repositories.FND.CyviRixtionRepository>().Use<FND.MedicationRepository>();
+            For<AppService.Core.Services.History.CyviRixlDeviceService>().Use<History.MedicalDeviceService>();
+            For<AppService.Core.Repositories.History.CyviRixlDeviceRepository>().Use<History.MedicalDeviceRepository>();
+            For<AppService.Core.Repositories.FENBENIA.IEKOSGuarantorRepository>().Use<FENBENIA.FENBENIAGuarantorRepository>();
+            For<AppService.Core.Services.FENBENIA.IEKOSGuarantorService>().Use<FENBENIA.FENBENIAGuarantorService>();
+            For<AppService.Core.Repositories.FENBENIA.IEKOSPatientRepository>().Use<FENBENIA.FENBENIAPatientRepository>();
+            For<AppService.Core.Services.FENBENIA.IEKOSPatientService>().Use<FENBENIA.FENBENIAPatientService>();
+            For<AppService.Core.Repositories.FENBENIA.IEKOSProviderRepository>().Use<FENBENIA.FENBENIAProviderRepository>();
+            For<AppService.Core.Services.FENBENIA.IEKOSProviderService>().Use<FENBENIA.FENBENIAProviderService>();
+            For<AppService.Core.Repositories.FENBENIA.IEKOSSuperbillRepository>().Use<FENBENIA.FENBENIASuperbillRepository>();
+            For<AppService.Core.Services.FENBENIA.IEKOSSuperbillService>().Use<FENBENIA.FENBENIASuperbillService>();
+            For<AppService.Core.Repositories.FENBENIA.IEKOSSystemListRepository>().Use<FENBENIA.FENBENIASystemListRepository>();
+            For<AppService.Core.Services.FENBENIA.IEKOSSystemListService>().Use<FENBENIA.FENBENIASystemListService>();
         }
     }
 }

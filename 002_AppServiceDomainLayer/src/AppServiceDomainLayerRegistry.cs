@@ -44,6 +44,10 @@ namespace AppService.DomainLayer
 			For(typeof(IValidator<>)).Use(typeof(DomainEntityValidator<>));
 			For(typeof(IValidator<>)).Use(typeof(Messages.Common.CommonMessageEntityValidator<>));
 			For<Medications.Interfaces.CyviRixtionsServicesFacade>().Use<Medications.MedicationsServicesFacade>();
+			For<History.Interfaces.CyviRixlDeviceEntityService>().Use<History.Services.MedicalDeviceEntityService>();
+			For<History.Interfaces.CyviRixlDeviceEntityRepository>().Use<History.Repositories.MedicalDeviceEntityRepository>();
+			For<IDomainRepository<History.Entities.MedicalDeviceEntity>>().Use<History.Repositories.MedicalDeviceEntityRepository>();
+			For<History.Interfaces.CyviRixlDeviceEntityFactory>().Use<History.Factories.MedicalDeviceEntityFactory>();
 		}
 
 		#endregion

@@ -145,7 +145,8 @@ namespace Neo.Core.Util
 
         public static object FromXml(string xml, Type type)
         {
-            if (string.IsNullOrWhiteSpace(xml)) return type.IsValueType ? Activator.CreateInstance(type) : null;
+            // No XML yet (a new row's data column) is a new, empty object where the type can make one.
+            if (string.IsNullOrWhiteSpace(xml)) return type.IsValueType || (!type.IsAbstract && type.GetConstructor(Type.EmptyTypes) != null) ? Activator.CreateInstance(type) : null;
             if (typeof(ICustomTypeSerialization).IsAssignableFrom(type) && type.GetConstructor(Type.EmptyTypes) != null)
             {
                 var c = (ICustomTypeSerialization)Activator.CreateInstance(type);

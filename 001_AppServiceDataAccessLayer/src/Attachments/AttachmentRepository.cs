@@ -184,6 +184,7 @@ namespace AppService.DataAccessLayer.Attachments
         {
             using (var objectContext = _dbContextProvider.GetDefaultObjectContext(nameof(AttachmentRepository) + ".SaveAttachment"))
             {
+                editAttachmentDto.AttachmentId = id;
                 return _attachmentService.SaveAttachment(objectContext, editAttachmentDto);
             }
         }

@@ -54,6 +54,11 @@ namespace AppService.Core.Models.Attachments
 
     public partial class AttachmentHandlerOptionsDto
     {
+        public Guid AttachmentHandlerId { get; set; }
+        public bool AutoOpen { get; set; }
+        public string Name { get; set; }
+        public string PrinterAQN { get; set; }
+        public string ViewerAQN { get; set; }
     }
 
     public partial class DbAttachmentDto
@@ -80,5 +85,7 @@ namespace AppService.Core.Models.Attachments
 
     public partial class EditAttachmentDto
     {
+        public Guid AttachmentId { get; set; }
+        public string Content { get; set; }
     }
 }

@@ -2,5 +2,6 @@ namespace AppService.Core.Models.FND.VisitComment
 {
     public partial class FndVisitCommentDto
     {
+        public string Content { get; set; }
     }
 }
