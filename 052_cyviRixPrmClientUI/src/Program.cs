@@ -101,6 +101,8 @@ namespace cyviRix.Prm.Client.UI
                 c.For<IAttachmentOutputMakeReadyService>().Use<global::FrameworkBO.Util.AttachmentOutput.AttachmentOutputMakeReadyService>();
                 c.For<ITelemedicineAttachmentCreator>().Use<TelemedicineAttachmentCreator>();
                 c.For<IPrmMacroService>().Use<PrmMacroService>();
+                c.For<global::FrameworkBO.Server.Interfaces.DocumentGeneration.ICustomChartPrint>().Use<global::FrameworkBO.Server.DocumentGeneration.CustomChartPrint>();
+                c.For<cyviRix.FrameworkBO.Interfaces.IRecordDisclosureAuditCreator>().Use<cyviRix.FrameworkBO.Util.DisclosureReason.RecordDisclosureAuditCreator>();
                 c.For<ICcService>().Use<cyviRix.FrameworkBO.FNC.CcService>();
                 c.For<IHpiService>().Use<cyviRix.FrameworkBO.FNC.HpiService>();
                 c.For<IRosService>().Use<cyviRix.FrameworkBO.FNC.RosService>();

@@ -1,0 +1,109 @@
+using System;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Http;
+using cyviRix.Prm.BusinessObject;
+using Neo.Core;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace WebApi.Tests
+{
+    /// <summary>
+    /// Documents and attachments: the controllers that serve them build, a patient's attachment is added, listed and
+    /// served (its original, a TIFF page as an image, a generated-document link).
+    /// </summary>
+    public class DocumentTests : IClassFixture<ApiHost>
+    {
+        private readonly ApiHost _api;
+
+        public DocumentTests(ApiHost api)
+        {
+            _api = api;
+        }
+
+        [Fact]
+        public void TheDocumentControllersBuild()
+        {
+            Assert.Empty(_api.ControllersThatDoNotBuild("PatientControllers.PatientPortalChartController", "VisitController", "AttachmentController",
+                "GeneratedDocuments.GeneratedDocumentsController", "PatientControllers.PatientsAttachmentController", "PatientControllers.ConsentController",
+                "PatientControllers.PatientFormController", "FacilityPortalControllers.FacilityPortalVisitController", "FacilityPortalControllers.FacilityPortalResultsController"));
+        }
+
+        [Fact]
+        public void APatientsAttachmentIsAddedListedAndServed()
+        {
+            string token = _api.StaffToken();
+            Guid attachmentId = AddAttachment(token, "Intake form", "txt", System.Text.Encoding.ASCII.GetBytes("allergic to penicillin"));
+
+            var original = _api.Send(HttpMethod.Get, "api/v1/attachments/" + attachmentId + "?retainOriginalFormat=true", token);
+            Assert.Equal("allergic to penicillin", original.Content.ReadAsStringAsync().Result);
+
+            // The link the desktop hands out is redeemed without the caller's token.
+            string url = JsonConvert.DeserializeObject<string>(_api.Send(HttpMethod.Get, "api/v1/attachments-url/" + attachmentId, token).Content.ReadAsStringAsync().Result);
+            var linked = _api.Send(HttpMethod.Get, url);
+            Assert.Equal("allergic to penicillin", linked.Content.ReadAsStringAsync().Result);
+        }
+
+        [Fact]
+        public void ATiffPageIsServedAsAnImageOfTheAskedSizeAndAPagePastTheLastIsNotFound()
+        {
+            string token = _api.StaffToken();
+            byte[] tiff;
+            using (var bitmap = new Bitmap(200, 100))
+            using (var stream = new MemoryStream())
+            {
+                bitmap.Save(stream, ImageFormat.Tiff);
+                tiff = stream.ToArray();
+            }
+            Guid attachmentId = AddAttachment(token, "Scan", "tif", tiff);
+
+            var page = _api.Send(HttpMethod.Get, "api/v1/attachments/" + attachmentId + "?height=50&width=50&page=1", token);
+            Assert.Equal("image/png", page.Content.Headers.ContentType.MediaType);
+            using (var image = Image.FromStream(new MemoryStream(page.Content.ReadAsByteArrayAsync().Result)))
+            {
+                Assert.Equal(new Size(50, 25), image.Size);
+            }
+
+            Assert.Equal(HttpStatusCode.NotFound, _api.Send(HttpMethod.Get, "api/v1/attachments/" + attachmentId + "?height=50&width=50&page=2", token).StatusCode);
+        }
+
+        /// <summary>Adds the attachment to the patient through the REST API and answers its id from the patient's attachment list.</summary>
+        private Guid AddAttachment(string token, string name, string extension, byte[] content)
+        {
+            Guid typeUid = Guid.NewGuid();
+            using (var ctx = new ObjectContext(_api.Db.ConnectString))
+            {
+                new ListAttachmentTypeFactory(ctx).CreateObject(typeUid).Name = "Clinical documents";
+                ctx.SaveChanges();
+                if (new ListSecurityFactory(ctx).FindFirst("Id={0}", "PlanOfCare_Edit") == null)
+                {
+                    var security = new ListSecurityFactory(ctx).CreateObject(Guid.NewGuid());
+                    security.Id = security.Name = "PlanOfCare_Edit";
+                    security.SecurityGroupUid = Guid.NewGuid();
+                    var grant = new SecurityUserGroupFactory(ctx).CreateObject(Guid.NewGuid());
+                    grant.SecurityUid = grant.ObjectUid = security.SecurityUid;
+                    grant.ObjectName = security.Id;
+                    grant.UserPRMUid = _api.UserUid;
+                    grant.Permission = new SecurityMask(SecurityMask.MASK_ALL);
+                    ctx.SaveChanges();
+                }
+            }
+            string patient = "api/v1/patients/" + _api.PatientUid + "/attachments";
+            var added = _api.Send(HttpMethod.Post, patient, token, JsonConvert.SerializeObject(new { PatientId = _api.PatientUid, AttachmentTypeId = typeUid, Name = name, Extension = extension, Image = Convert.ToBase64String(content) }));
+            Assert.True(added.IsSuccessStatusCode, added.StatusCode + " " + added.Content.ReadAsStringAsync().Result);
+
+            var groups = JArray.Parse(_api.Send(HttpMethod.Get, patient, token).Content.ReadAsStringAsync().Result);
+            var group = (JObject)groups.Single(g => (string)((JObject)g).GetValue("name", StringComparison.OrdinalIgnoreCase) == name);
+            using (var ctx = new ObjectContext(_api.Db.ConnectString))
+            {
+                var relation = new RelAttachmentGroupFactory(ctx).FindObject((Guid)group.GetValue("relAttachmentGroupId", StringComparison.OrdinalIgnoreCase));
+                return new AttachmentFactory(ctx).FindFirst("AttachmentGroupUid={0}", relation.AttachmentGroupUid).AttachmentUid;
+            }
+        }
+    }
+}
