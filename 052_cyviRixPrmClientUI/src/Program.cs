@@ -113,6 +113,11 @@ namespace cyviRix.Prm.Client.UI
                 c.For<cyviRix.FrameworkBO.Interfaces.FND.IFndDpnService>().Use<cyviRix.FrameworkBO.FND.FndDpnService>();
                 c.For<AppService.Core.Services.Users.IAMBIConfigService>().Use<cyviRix.FrameworkBO.Services.License.AMBIConfigService>();
                 c.For<IDralerexTelehealthConfigService>().Use<cyviRix.FrameworkBO.Services.License.DralerexTelehealthConfigService>();
+                c.For<IDralerexTelehealthService>().Use<cyviRix.FrameworkBO.Services.Telehealth.DralerexTelehealthService>();
+                c.For<cyviRix.FrameworkBO.Interfaces.Dravato.IDravaToConfigurationClientService>().Use<cyviRix.FrameworkBO.DravaTo.DravaToConfigurationClientService>();
+                c.For<cyviRix.FrameworkBO.WebServices.RestClients.Dralano.Macros.ILegacyMacroRepository>().Use<cyviRix.FrameworkBO.WebServices.RestClients.Dralano.Macros.LegacyMacroRepository>();
+                c.For<cyviRix.FrameworkBO.Services.SMSMessaging.Interfaces.ISMSConfigurationService>().Use<cyviRix.FrameworkBO.Util.SMSServices.SMSConfigurationService>();
+                c.For<cyviRix.FrameworkBO.Interfaces.Util.AttachmentOutput.IAttachmentFormatterFactory>().Use<global::FrameworkBO.Util.AttachmentOutput.AttachmentFormatterFactory>();
                 c.For<cyviRix.FrameworkBO.Interfaces.FacilityPortal.IFacilityPortalSettingsService>().Use<cyviRix.FrameworkBO.FacilityPortal.FacilityPortalSettingsService>();
                 c.For<cyviRix.FrameworkBO.Services.Email.Interfaces.IEmailService>().Use<cyviRix.FrameworkBO.Services.Email.EmailService>();
                 c.For<cyviRix.FrameworkBO.Services.Email.Interfaces.IEmailStatusRepository>().Use<cyviRix.FrameworkBO.Services.Email.EmailStatusRepository>();
