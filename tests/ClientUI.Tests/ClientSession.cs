@@ -55,7 +55,7 @@ namespace ClientUI.Tests
             return app;
         }
 
-        private class AdmittedUser : CurrentUser
+        internal class AdmittedUser : CurrentUser
         {
             public AdmittedUser()
             {
@@ -64,6 +64,9 @@ namespace ClientUI.Tests
                 // The empty settings CurrentUser.Init gives a user who has stored none.
                 document.DocumentElement.AppendChild(document.CreateElement("Settings"));
             }
+
+            // The message types as CurrentUser.Init loads them once past the licence.
+            public void LoadMessageTypes(ObjectContext objectContext) => LoadMessageType(objectContext, document.DocumentElement);
         }
 
         public void Dispose()

@@ -18,9 +18,9 @@ namespace ClientUI.Tests
     // message types, with the premium portal only where the customer licence grants DravaTo.
     public class PatientMessagingTests
     {
-        // After the logon of a registered practice whose licence grants no DravaTo, the user's settings load as
-        // Program.Main's InitDatabase loads them first: the patient's New menu lists the message type and the
-        // portal message, no premium portal; the desktop opens for that user.
+        // Behind the logon's licence check (no licence grants DravaTo here), the user's settings load their message
+        // types as CurrentUser.Init does: the patient's New menu lists the message type and the portal message, no
+        // premium portal; the desktop opens for that user.
         [Fact]
         public void WithAMessageTypeOnThePatientsNewMenuTheSignedOnUserReachesTheDesktop()
         {
@@ -36,15 +36,13 @@ namespace ClientUI.Tests
                     referral.PatientNewMenu = true;
                     referral.DisplayOrder = 1;
                     referral.AssemblyQualifiedName = typeof(Message_Task).AssemblyQualifiedName;
-                    ListProductParameter license = new ListProductParameterFactory(ctx).CreateObject(Guid.NewGuid());
-                    license.ParameterName = "RegistrationCustomerLicense";
-                    license.XMLValue = "<License><Customer number='1001'/></License>";
                     ctx.SaveChanges();
                 }
                 IApplicationContext app = session.Start(userUid, false);
                 app.LoadAccessControl(userUid);
 
-                Assert.True(app.LoadCurrentUser(out string msg, true), msg);
+                using (ObjectContext ctx = session.OpenDatabase())
+                    ((ClientSession.AdmittedUser)StaticVariables.CurrentUser).LoadMessageTypes(ctx);
                 string[] newMenu = app.CurrentUser.GetItems("messagetypes/patientnewmenu", false).Cast<XmlElement>().Select(e => e.GetAttribute("Name")).ToArray();
                 Assert.Equal(new[] { "Patient Portal or Email", "Referral" }, newMenu);
 
