@@ -15,6 +15,7 @@ namespace AppService.Core.Models.AppointmentQueue
 
     public partial class ActionMenuDetailsDto
     {
+        public List<ActionMenuDetailDto> ActionMenuDetails { get; set; } = new List<ActionMenuDetailDto>();
     }
 
     public partial class ActionMenuRequestData
@@ -36,11 +37,37 @@ namespace AppService.Core.Models.AppointmentQueue
 
     public partial class AppointmentQueueDetailDto
     {
+        public Guid AppointmentId { get; set; }
+        public string AppointmentStatusName { get; set; }
+        public Guid? AppointmentStatusId { get; set; }
+        public string AppointmentTypeName { get; set; }
+        public Guid? AppointmentTypeId { get; set; }
+        public Guid? CalendarId { get; set; }
+        public string CalendarName { get; set; }
+        public DateTime? CheckedInDateTime { get; set; }
+        public DateTime? DateOfBirth { get; set; }
+        public DateTime? DischargedDateTime { get; set; }
+        public DateTime EndDateTime { get; set; }
+        public string GenderInitial { get; set; }
+        public Guid? PatientId { get; set; }
+        public string PatientName { get; set; }
+        public string PhoneNumber { get; set; }
+        public Guid? ProviderId { get; set; }
+        public string ProviderName { get; set; }
+        public string Reason { get; set; }
+        public Guid? RoomId { get; set; }
+        public string RoomName { get; set; }
+        public short RoomOccupancyStatus { get; set; }
+        public DateTime ScheduledDateTime { get; set; }
+        public Guid? VisitId { get; set; }
     }
 
     public partial class AppointmentQueueDetailListDto
     {
+        public List<AppointmentQueueDetailDto> Appointments { get; set; } = new List<AppointmentQueueDetailDto>();
         public EDDResultStatusDto EDDResultStatus { get; set; }
+        /// <summary>True when the day holds more of the queue's appointments than the result limit let through.</summary>
+        public bool IsLimited { get; set; }
     }
 
     public partial class AppointmentQueueRequestDto
@@ -48,15 +75,22 @@ namespace AppService.Core.Models.AppointmentQueue
         public List<Guid> CalendarIds { get; set; }
         public DateTime? EndDate { get; set; }
         public bool FetchAll { get; set; }
+        /// <summary>The client's event-driven data profile, when it asks to be told only of changes.</summary>
+        public Guid? ProfileId { get; set; }
         public DateTime? StartDate { get; set; }
     }
 
     public partial class AppointmentRoomUpdateRequest
     {
+        public Guid AppointmentId { get; set; }
+        /// <summary>The room the patient is taken to; none takes the patient out of the room.</summary>
+        public Guid? RoomId { get; set; }
     }
 
     public partial class AppointmentStatusUpdateRequest
     {
+        public Guid AppointmentId { get; set; }
+        public Guid AppointmentStatusId { get; set; }
     }
 
     public partial class VisitAppointmentChangedDto

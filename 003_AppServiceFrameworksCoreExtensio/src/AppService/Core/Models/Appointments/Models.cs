@@ -174,5 +174,8 @@ namespace AppService.Core.Models.Appointments
 
     public partial class RoomRequestDto
     {
+        public bool IncludeInactive { get; set; }
+        /// <summary>The service sites whose rooms are asked for (with the rooms of no site); none asks for every room.</summary>
+        public List<Guid> ServiceSiteIds { get; set; }
     }
 }

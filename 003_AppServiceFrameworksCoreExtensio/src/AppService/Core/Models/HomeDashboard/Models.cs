@@ -10,6 +10,11 @@ namespace AppService.Core.Models.HomeDashboard
 
     public partial class HomeDashboardUserConfigurationDto
     {
+        public Guid? Id { get; set; }
+        public Guid InstanceId { get; set; }
+        public bool IsPrimaryControl { get; set; }
+        public string TileData { get; set; }
+        public Guid TypeId { get; set; }
         public Guid? UserId { get; set; }
     }
 

@@ -102,8 +102,15 @@ namespace AppService.Core.Models.Lists
         public Guid Id { get; set; }
     }
 
+    /// <summary>A list the list editor offers: a find control shown in the list editor.</summary>
     public partial class FindTableDto
     {
+        public bool AllowMaintenance { get; set; }
+        public bool AllowNew { get; set; }
+        public Guid FindTableId { get; set; }
+        public Guid Id { get; set; }
+        public string FindControlId { get; set; }
+        public string Name { get; set; }
     }
 
     public partial class GenderDto
@@ -215,6 +222,14 @@ namespace AppService.Core.Models.Lists
 
     public partial class ListReportDto
     {
+        public bool ContextReport { get; set; }
+        public string FolderName { get; set; }
+        public Guid Id { get; set; }
+        public string Name { get; set; }
+        public string Notes { get; set; }
+        public bool PatientReport { get; set; }
+        /// <summary>The report's selected definition (ListReportRdl), which the report viewer runs.</summary>
+        public Guid? ReportRdlId { get; set; }
     }
 
     public partial class MaritalStatusDto
@@ -332,6 +347,14 @@ namespace AppService.Core.Models.Lists
 
     public partial class ReportFiltersListDto
     {
+        public List<ReportFilterDto> Filters { get; set; } = new List<ReportFilterDto>();
+    }
+
+    /// <summary>The value one of a report's parameter controls was given.</summary>
+    public partial class ReportFilterDto
+    {
+        public string Name { get; set; }
+        public string Value { get; set; }
     }
 
     public partial class RosDto

@@ -82,6 +82,8 @@ namespace AppService.Core.Models.Macros
 
     public partial class MacroDeleteResultDto
     {
+        public bool IsDeleted { get; set; }
+        public Guid MacroId { get; set; }
     }
 
     public partial class MacroExecutionResultDto

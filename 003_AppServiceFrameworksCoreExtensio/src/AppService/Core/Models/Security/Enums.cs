@@ -49,7 +49,7 @@ namespace AppService.Core.Models.Security
         ClientId = 1L << 10,
         ConfidentialClient = 1L << 11,
         Desktop = 1L << 12,
-        Dralano = 1L << 13,
+        Dralano = UserTokenType, // the web client's users, as DralanoControllerBase takes them
         EClinicalWorks = 1L << 14,
         FacilityPortal = 1L << 15,
         FacilityPortalSettingsToken = 1L << 16,

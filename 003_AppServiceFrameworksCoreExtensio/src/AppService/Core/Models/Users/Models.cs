@@ -125,5 +125,16 @@ namespace AppService.Core.Models.Users
 
     public partial class ViewFindUserDto
     {
+        public string ExternalId { get; set; }
+        public string FirstName { get; set; }
+        public string FormattedName { get; set; }
+        public Guid Id { get; set; }
+        public bool Inactive { get; set; }
+        public string LastName { get; set; }
+        public string Login { get; set; }
+        public string MiddleName { get; set; }
+        public string Prefix { get; set; }
+        public string Suffix { get; set; }
+        public string Type { get; set; }
     }
 }

@@ -83,6 +83,14 @@ namespace AppService.Core.Models.Appointments.SubTypes
 
     public partial class RoomDto
     {
+        public int DisplayOrder { get; set; }
+        public string ExternalId { get; set; }
+        public Guid Id { get; set; }
+        public bool Inactive { get; set; }
+        public string Name { get; set; }
+        public string Notes { get; set; }
+        public short RoomType { get; set; }
+        public Guid? ServiceSiteId { get; set; }
     }
 
     public partial class ServiceSiteDto
