@@ -142,6 +142,36 @@ namespace WebApi.Tests
         }
 
         [Fact]
+        public void WithEventDrivenDataTheQueueAnswersTheStatusAloneWhileNothingChanged()
+        {
+            Guid calendarUid = Guid.NewGuid();
+            using (var ctx = new ObjectContext(_api.Db.ConnectString))
+            {
+                var edd = new ListProductParameterFactory(ctx).FindObject(SystemGuid.EDDProductParameter) ?? new ListProductParameterFactory(ctx).CreateObject(SystemGuid.EDDProductParameter);
+                edd.ParameterName = "EventDrivenData";
+                var calendar = new ListCalendarFactory(ctx).CreateObject(calendarUid);
+                calendar.Name = "Dr. Ray";
+                calendar.DisplayInterval = 15;
+                var appointment = new AppointmentFactory(ctx).CreateObject(Guid.NewGuid());
+                appointment.PatientUid = _api.PatientUid;
+                appointment.CalendarUid = calendarUid;
+                appointment.FinancialCenterUid = Guid.NewGuid();
+                appointment.StartDateTime = DateTime.Today.AddHours(11);
+                appointment.EndDateTime = DateTime.Today.AddHours(11.25);
+                ctx.SaveChanges();
+            }
+            string request = "{\"calendarIds\":[\"" + calendarUid + "\"],\"profileId\":\"" + Guid.NewGuid() + "\"}";
+
+            var first = Json(HttpMethod.Post, "api/v1/appointment-queue/appointments", request);
+            var second = Json(HttpMethod.Post, "api/v1/appointment-queue/appointments", request);
+
+            Assert.Equal("True", (string)first["eddResultStatus"]["changeDetected"]);
+            Assert.Single((JArray)first["appointments"]);
+            Assert.Equal("False", (string)second["eddResultStatus"]["changeDetected"]);
+            Assert.Empty((JArray)second["appointments"]);
+        }
+
+        [Fact]
         public void TheSiteSettingsAreReadAndOneIsChanged()
         {
             var settings = Json(HttpMethod.Get, "api/v1/settings/site-settings");

@@ -37,9 +37,9 @@ namespace AppService.DataAccessLayer.Filters
         /// <summary>Saves the filter as the user's own: the user's filter is updated, any other one is copied for the user.</summary>
         public CommandResult<UIFilterDto> CreateOrUpdate(ObjectContext objectContext, UIFilterDto filterDto, Guid userId)
         {
-            if (filterDto == null || filterDto.FilterTypeId == Guid.Empty)
+            if (filterDto == null || filterDto.FilterTypeId == Guid.Empty || string.IsNullOrWhiteSpace(filterDto.Name))
             {
-                return CommandResult.Failure<UIFilterDto>("A filter needs its filter type.");
+                return CommandResult.Failure<UIFilterDto>("A filter needs its filter type and a name.");
             }
 
             var factory = new ListUIFilterFactory(objectContext);
@@ -56,6 +56,9 @@ namespace AppService.DataAccessLayer.Filters
                 filter.UIFilterTypeUid = filterDto.FilterTypeId;
                 filter.RestrictedToUid = userId;
                 filter.ExternalID = filterDto.SubType;
+                // The user's own filter: the user keeps it, and no security group guards it.
+                filter.AllowMaintenance = true;
+                filter.HasSecurity = false;
             }
 
             filter.Name = filterDto.Name;

@@ -44,6 +44,13 @@ namespace AppService.DataAccessLayer.Macros
         /// <summary>Saves the macro (a new one when its Id names none) with the diagnoses and procedures it adds.</summary>
         public ListMacro SaveMacro(ObjectContext oc, MacroDefinitionDto macroDefinition)
         {
+            // A macro belongs to a macro group (its security and the list's grouping come from it).
+            Guid.TryParse(macroDefinition.MacroGroup?.MacroGroupId, out Guid groupUid);
+            if (new ListMacroGroupFactory(oc).FindObject(groupUid) == null)
+            {
+                throw new ArgumentException($"The macro group {macroDefinition.MacroGroup?.MacroGroupId} does not exist.", nameof(macroDefinition));
+            }
+
             var factory = new ListMacroFactory(oc);
             Guid.TryParse(macroDefinition.Id, out Guid macroUid);
             var macro = macroUid == Guid.Empty ? null : factory.FindObject(macroUid);
@@ -65,10 +72,7 @@ namespace AppService.DataAccessLayer.Macros
             macro.VisitRequired = macroDefinition.IsVisitRequired;
             macro.PreProcessAQN = macroDefinition.PreProcessAQN;
             macro.ActionAQN = macroDefinition.ActionAQN;
-            if (Guid.TryParse(macroDefinition.MacroGroup?.MacroGroupId, out Guid groupUid))
-            {
-                macro.MacroGroupUid = groupUid;
-            }
+            macro.MacroGroupUid = groupUid;
 
             foreach (var dx in macro.ListMacroDiagnosisMacro.ToList())
             {

@@ -50,7 +50,7 @@ namespace AppService.Core.Models.FindControl
     public partial class FindControlExportItemsRequestDto
     {
         public bool IncludeSystemItems { get; set; }
-        public IEnumerable ItemIds { get; set; }
+        public global::System.Collections.Generic.List<global::System.Guid> ItemIds { get; set; }
     }
 
     public partial class FindControlImportItemsRequestDto
