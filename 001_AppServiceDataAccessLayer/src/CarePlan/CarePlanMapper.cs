@@ -5,6 +5,7 @@ using cyviRix.Prm.BusinessObject.NonEntityObjects.CarePlan;
 using cyviRix.Prm.BusinessObject.NonEntityObjects.History.CarePlan;
 using cyviRix.Prm.BusinessObject.NonEntityObjects.History.CarePlan.Reviews;
 using cyviRix.Prm.BusinessObject.NonEntityObjects.PatientHistory;
+using FrameworkBO.Server.CarePlan;
 using Neo.Core;
 using System;
 

@@ -34,7 +34,7 @@ using AppService.Core.Models.Visits;
 using AppService.Core.Models.Users.Settings;
 using AppService.Core.Repositories.Users.Settings;
 using AppService.Core.Models.Medication;
-using AppService.Core.Services.Movement.Models;
+using FrameworkBO.Server.Interfaces.FND;
 using AppService.Core.Services.Movement;
 using AppService.Core.Exceptions;
 using cyviRix.FrameworkBO.Interfaces.FND.generated;

@@ -23,6 +23,9 @@ namespace FrameworkBO.Server
             Forward<IAppServerDbContext, IObjectContextCreator>();
             // The REST API's invite-to-call repository and the appointment editor take the telehealth participants from it.
             For<cyviRix.FrameworkBO.Interfaces.InviteToCall.IInviteToCallService>().Use<cyviRix.FrameworkBO.Appointments.InviteToCallService>();
+            // The care plan service is named as CarePlanMapper calls it, not after its interface; the note's care plan service alike.
+            For<CarePlan.Interfaces.IServerCarePlanService>().Use<CarePlan.CarePlanService>();
+            For<CarePlan.Interfaces.IServerFndCarePlanService>().Use<CarePlan.FndCarePlanService>();
         }
     }
 }

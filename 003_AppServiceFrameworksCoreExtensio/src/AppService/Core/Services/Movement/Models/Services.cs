@@ -1,6 +1,0 @@
-namespace AppService.Core.Services.Movement.Models
-{
-    public interface IActiveProblemService
-    {
-    }
-}
