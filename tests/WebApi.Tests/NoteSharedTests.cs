@@ -2,8 +2,6 @@ using System;
 using System.Linq;
 using System.Net;
 using System.Net.Http;
-using AppService.Caching.InMemory;
-using cyviRix.Framework.Xml;
 using cyviRix.Prm.BusinessObject;
 using Neo.Core;
 using Newtonsoft.Json.Linq;
@@ -37,7 +35,7 @@ namespace WebApi.Tests
         public void ADiagnosisAddedToAVisitIsReadBackOnceAndGoesIntoThePatientsHistory()
         {
             Guid visitUid = SeedVisit();
-            AdmitUser();
+            _api.AdmitUser(_api.UserUid);
             string token = _api.StaffToken();
             string route = $"api/v1/patients/{_api.PatientUid}/fnc/{visitUid}/dx";
 
@@ -70,7 +68,7 @@ namespace WebApi.Tests
                 SeedProblem(ctx, "J45.909", "Asthma", SystemGuid.ProblemStatus_Resolved);
                 ctx.SaveChanges();
             }
-            AdmitUser();
+            _api.AdmitUser(_api.UserUid);
 
             var response = _api.Send(HttpMethod.Get, $"api/v1/patients/{_api.PatientUid}/hd/active-problems", _api.StaffToken());
             string body = response.Content.ReadAsStringAsync().Result;
@@ -137,22 +135,6 @@ namespace WebApi.Tests
             problem.ProblemStatusUid = statusUid;
             problem.ActiveDate = DateTime.Today.AddYears(-1);
             problem.Sequence = DateTime.UtcNow;
-        }
-
-        /// <summary>
-        /// The user's settings as the REST API holds them after a licensed sign-on: the test begins behind the
-        /// licence check, with a user who has stored no settings.
-        /// </summary>
-        private void AdmitUser()
-        {
-            DateTime modified;
-            using (var ctx = new ObjectContext(_api.Db.ConnectString))
-            {
-                modified = new UserPRMFactory(ctx).FindObject(_api.UserUid).LastModifiedDate;
-            }
-            var document = new PartialThreadSafeXmlDocument(null);
-            document.AppendChild(document.CreateElement("CurrentUser")).AppendChild(document.CreateElement("Settings"));
-            _api.Container.GetInstance<IDralanoCache>().Add("prmCurrentUserXml:" + _api.UserUid, Tuple.Create(document, modified));
         }
 
         private Guid SeedVisit()
