@@ -78,6 +78,8 @@ namespace AppService.DataAccessLayer
             For<AppService.Core.Services.FENBENIA.IEKOSSuperbillService>().Use<FENBENIA.FENBENIASuperbillService>();
             For<AppService.Core.Repositories.FENBENIA.IEKOSSystemListRepository>().Use<FENBENIA.FENBENIASystemListRepository>();
             For<AppService.Core.Services.FENBENIA.IEKOSSystemListService>().Use<FENBENIA.FENBENIASystemListService>();
+            For<AppService.Core.Repositories.GalraNor.IEKOSDataSyncRepository>().Use<FENBENIA.FENBENIADataSyncRepository>();
+            For<AppService.Core.Services.General.IEKOSDataSyncService>().Use<FENBENIA.FENBENIADataSyncService>();
         }
     }
 }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Xml;
 using AppService.Core.Models.External;
+using AppService.Core.Repositories.HL7Api;
 using cyviRix.Framework.Interfaces;
 using cyviRix.Framework.NeoWrapper;
 using cyviRix.Prm.BusinessObject;
@@ -19,8 +20,10 @@ namespace cyviRix.FrameworkBO
     /// AttachmentTargetType (Patient, Visit, Order, Referral), AttachmentTypeUid and optionally
     /// GroupUid, CurrentUserUid, ReviewerUid (repeated), UserGroupUid, MessageUrgencyUid,
     /// UrgentMessageFlag and Notes.
+    /// It also takes HL7 v2 messages from partners (the HL7 API, the integration service's SubmitHL7Message): each
+    /// one is stored as an unprocessed HL7Message of the partner message that receives its type and event.
     /// </summary>
-    public class InterfaceImport
+    public class InterfaceImport : IInterfaceImport
     {
         protected string _defaultMessageNote = "Please review the imported document.";
 
@@ -306,6 +309,90 @@ namespace cyviRix.FrameworkBO
             var urgencies = new ListMessageUrgencyFactory(objectContext).Find("Inactive = false").Cast<ListMessageUrgency>().OrderBy(u => u.DisplayOrder).ToList();
             return urgencies.FirstOrDefault(u => u.IsDefault)
                 ?? urgencies.FirstOrDefault(u => u.UrgentTypeID == ListMessageUrgency.URGENT_TYPE_ID_ROUTINE);
+        }
+
+        /// <summary>
+        /// Stores the HL7 message of the partner whose ExternalId is externalId as an unprocessed HL7Message of the
+        /// partner's active receiving message of that type and event, with its XML (ParseHL7, the partner's segment
+        /// separators). The reply is &lt;Status&gt;RESULT_OK&lt;/Status&gt;; an unknown partner or message is an error.
+        /// </summary>
+        public string SubmitHL7Message(IDBContext dbContext, string externalId, string messageCode, string messageEvent, string message)
+        {
+            using (var objectContext = ObjectContextFactory.CreateDefaultObjectContext(dbContext, "InterfaceImport.SubmitHL7Message"))
+            {
+                var partner = new HL7PartnerFactory(objectContext).FindFirst("ExternalId = {0} and Inactive = 0", externalId)
+                    ?? throw new ImportExportException("No active HL7 partner has the ExternalId " + externalId + ".");
+                var partnerMessage = new HL7PartnerMessageFactory(objectContext)
+                    .Find("HL7PartnerUid = {0} and MessageEvent = {1} and Inactive = 0 and Receive = 1", partner.HL7PartnerUid, messageEvent)
+                    .FirstOrDefault(m => (m.MessageType ?? string.Empty).StartsWith(messageCode ?? string.Empty, StringComparison.OrdinalIgnoreCase))
+                    ?? throw new ImportExportException("HL7 partner " + partner.Name + " receives no " + messageCode + "^" + messageEvent + " message.");
+
+                var hl7Message = new HL7MessageFactory(objectContext).CreateObject();
+                hl7Message.HL7PartnerMessageUid = partnerMessage.HL7PartnerMessageUid;
+                hl7Message.RawMessage = message;
+                hl7Message.XmlMessage = (string)new Util.ParseHL7().Execute(dbContext,
+                    new object[] { partnerMessage.MessageType, HL7Partner.ConvertCommaByteListToString(partner.SegmentSeparator), message });
+                hl7Message.Status = HL7MessageStatus.Unprocessed;
+                int.TryParse(GetFieldValue(message, "MSH.10"), out var controlId);
+                hl7Message.MessageControlID = controlId;
+                objectContext.SaveChanges(true);
+                return "<Status>RESULT_OK</Status>";
+            }
+        }
+
+        /// <summary>
+        /// The messages of a batch: each MSH segment starts one, its segments joined by carriage returns; the batch
+        /// and file envelope segments (FHS, BHS, BTS, FTS) are dropped.
+        /// </summary>
+        public IEnumerable<string> BatchSeparator(string hl7Messages)
+        {
+            var messages = new List<List<string>>();
+            foreach (var segment in (hl7Messages ?? string.Empty).Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                var name = segment.Length >= 3 ? segment.Substring(0, 3) : segment;
+                if (name == "FHS" || name == "BHS" || name == "BTS" || name == "FTS")
+                    continue;
+                if (name == "MSH")
+                    messages.Add(new List<string>());
+                if (messages.Count > 0)
+                    messages[messages.Count - 1].Add(segment);
+            }
+            return messages.Select(m => string.Join("\r", m)).ToList();
+        }
+
+        /// <summary>
+        /// The value at an HL7 path SEG.field[.component] (e.g. MSH.9.1) of the message's first such segment and the
+        /// field's first repetition, with the message's own delimiters; empty when it is not there.
+        /// </summary>
+        public string GetFieldValue(string hl7Message, string field)
+        {
+            var path = (field ?? string.Empty).Split('.');
+            if (string.IsNullOrEmpty(hl7Message) || path.Length < 2 || !int.TryParse(path[1], out var number))
+                return string.Empty;
+            char fieldSeparator = '|', component = '^', repetition = '~';
+            var msh = hl7Message.IndexOf("MSH", StringComparison.Ordinal);
+            if (msh >= 0 && hl7Message.Length > msh + 6)
+            {
+                fieldSeparator = hl7Message[msh + 3];
+                component = hl7Message[msh + 4];
+                repetition = hl7Message[msh + 5];
+            }
+            var segment = hl7Message.Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries)
+                .FirstOrDefault(s => s.StartsWith(path[0] + fieldSeparator, StringComparison.Ordinal));
+            if (segment == null)
+                return string.Empty;
+            // MSH-1 is the field separator itself, so MSH's fields stand one place before their number.
+            var index = path[0] == "MSH" ? number - 1 : number;
+            if (path[0] == "MSH" && number == 1)
+                return fieldSeparator.ToString();
+            var fields = segment.Split(fieldSeparator);
+            if (index < 1 || index >= fields.Length)
+                return string.Empty;
+            var value = path[0] == "MSH" && number == 2 ? fields[index] : fields[index].Split(repetition)[0];
+            if (path.Length < 3 || !int.TryParse(path[2], out var componentNumber))
+                return value;
+            var components = value.Split(component);
+            return componentNumber >= 1 && componentNumber <= components.Length ? components[componentNumber - 1] : string.Empty;
         }
     }
 }

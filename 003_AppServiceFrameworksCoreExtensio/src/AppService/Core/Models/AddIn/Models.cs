@@ -5,8 +5,17 @@ using AppService.Core.Models.Lists;
 
 namespace AppService.Core.Models.AddIn
 {
+    /// <summary>
+    /// A FHIR client add-in: its ListAddIn row's id and name, and its ConfigurationData (this class as XML): the app's
+    /// launch address and whether it needs a patient or a visit to launch in.
+    /// </summary>
     public partial class FHIRClientConfiguration
     {
+        public Guid AddInUid { get; set; }
+        public string Name { get; set; }
+        public string LaunchUrl { get; set; }
+        public bool PatientContext { get; set; }
+        public bool VisitContext { get; set; }
     }
 
     public partial class NoteProcessorConfiguration
