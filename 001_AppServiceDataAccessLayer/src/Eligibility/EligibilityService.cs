@@ -23,7 +23,7 @@ namespace AppService.DataAccessLayer.Eligibility
             var dateOfService = (getEligibilityDTO.DateOfService ?? DateTime.Today).Date;
             var request = new EligibilityRequestFactory(objectContext).Find("PatientUid = {0}", getEligibilityDTO.PatientId)
                 .Where(r => getEligibilityDTO.PersonInsurancePlanId == null || r.PersonInsurancePlanUid == getEligibilityDTO.PersonInsurancePlanId)
-                .Where(r => r.EligibilityStatus != null && (!r.DateOfService.HasValue || r.DateOfService.DateTime.Date <= dateOfService))
+                .Where(r => r.EligibilityStatus != null && r.DateOfService.DateTime.Date <= dateOfService)
                 .OrderByDescending(r => r.RequestDateTime)
                 .FirstOrDefault();
             if (request == null)
