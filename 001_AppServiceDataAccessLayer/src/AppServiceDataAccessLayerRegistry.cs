@@ -1,3 +1,4 @@
+using AppService.Core.Models.EventDrivenData;
 using AppService.Core.Models.Users.Settings.ProviderDashboard;
 using AppService.Core.Repositories.Users.Settings;
 using AppService.Core.Services.Patients.DiagnosisSummaries;
@@ -52,6 +53,9 @@ namespace AppService.DataAccessLayer
                 x.AddAllTypesOf<IMacroPreProcessor>();
 
                 x.AddAllTypesOf<JsonConverter>();
+
+                // Event-driven data: each closed IEDDDataChangeChecker<T> by its checker class.
+                x.ConnectImplementationsToTypesClosing(typeof(IEDDDataChangeChecker<>));
             });
 
             // Requests for IDBContextProvider resolve to the same registration as

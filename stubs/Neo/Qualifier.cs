@@ -18,13 +18,17 @@ namespace Neo.Core
     /// A condition on the properties of an entity. Grammar of Format strings: comparisons
     /// <c>path op value</c> with op one of = == != &lt;&gt; &lt; &gt; &lt;= &gt;= like, not like, in, not in, is [not] null;
     /// joined by and/or, grouped by parentheses, negated by not. A path is a property or a dotted relation path
-    /// (Patient.Person.LastName); a value is {n} (a parameter), 'text', a number, true/false, NULL or another path.
+    /// (Patient.Person.LastName); a value is {n} (a parameter), 'text', a number, true/false, NULL or another path. A bare path
+    /// with one parameter is the path equal to it.
     /// Like SQL Server: a comparison with NULL (other than = NULL / != NULL) is false, and text compares ignoring case.
     /// </summary>
     public abstract class Qualifier
     {
         public static Qualifier Format(string format, params object[] parameters)
         {
+            // A bare path with one value (FindFirst("ExternalID", id)) is the path equal to the value.
+            if (parameters != null && parameters.Length == 1 && Regex.IsMatch(format ?? string.Empty, @"^\s*[A-Za-z_][A-Za-z0-9_.]*\s*$"))
+                format = format.Trim() + " = {0}";
             return QualifierParser.Parse(format, parameters ?? new object[] { null });
         }
 

@@ -232,6 +232,20 @@ namespace AppService.Core.Models.BatchProcess
 
     public partial class ViewBatchProcessCombinedUdsDto
     {
+        public string BatchProcessName { get; set; }
+        public bool GenerationComplete { get; set; }
+        public List<ViewBatchProcessDetailCombinedUdsDto> Details { get; set; }
+    }
+
+    /// <summary>One health center report of a combined UDS batch (a batch process detail).</summary>
+    public partial class ViewBatchProcessDetailCombinedUdsDto
+    {
+        public Guid BatchProcessDetailUid { get; set; }
+        public Guid BatchProcessUid { get; set; }
+        public Guid Uid { get; set; }
+        public bool Generated { get; set; }
+        public bool HasError { get; set; }
+        public string Error { get; set; }
     }
 
     public partial class ViewBatchProcessCreditCardConsentsDto

@@ -161,8 +161,13 @@ namespace AppService.Core.Models.Patients
         public AllergyType Type { get; set; }
     }
 
-    public partial class PatientAllergyStatusEnum
+    /// <summary>What a patient's allergy group says: nothing recorded, no known allergies, no information available, or allergies.</summary>
+    public enum PatientAllergyStatusEnum
     {
+        NotRecorded,
+        NoKnownAllergies,
+        NoInformationAvailable,
+        HasAllergies
     }
 
     public partial class PatientAppointmentDto

@@ -24,6 +24,7 @@ namespace AppService.Core.Models.Visits
     public partial class EDDVisitNoteRequestDto
     {
         public Guid FilterId { get; set; }
+        public Guid? ProfileId { get; set; }
     }
 
     public partial class HistoryParameters

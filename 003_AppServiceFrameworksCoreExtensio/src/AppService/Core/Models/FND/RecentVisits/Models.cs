@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 namespace AppService.Core.Models.FND.RecentVisits
 {
@@ -17,5 +18,6 @@ namespace AppService.Core.Models.FND.RecentVisits
 
     public partial class RecentVisitsDto
     {
+        public List<RecentVisitDto> Visits { get; set; }
     }
 }
