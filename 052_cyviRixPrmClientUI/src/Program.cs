@@ -117,6 +117,7 @@ namespace cyviRix.Prm.Client.UI
                 c.For<IDralerexTelehealthConfigService>().Use<cyviRix.FrameworkBO.Services.License.DralerexTelehealthConfigService>();
                 c.For<IDralerexTelehealthService>().Use<cyviRix.FrameworkBO.Services.Telehealth.DralerexTelehealthService>();
                 c.For<cyviRix.FrameworkBO.Interfaces.Dravato.IDravaToConfigurationClientService>().Use<cyviRix.FrameworkBO.DravaTo.DravaToConfigurationClientService>();
+                c.For<global::FrameworkBO.Server.DravaTo.Interfaces.IDravaToIcMessageLogger>().Use<global::FrameworkBO.Server.DravaTo.DravaToIcMessageLogger>();
                 c.For<cyviRix.FrameworkBO.WebServices.RestClients.Dralano.Macros.ILegacyMacroRepository>().Use<cyviRix.FrameworkBO.WebServices.RestClients.Dralano.Macros.LegacyMacroRepository>();
                 c.For<cyviRix.FrameworkBO.Services.SMSMessaging.Interfaces.ISMSConfigurationService>().Use<cyviRix.FrameworkBO.Util.SMSServices.SMSConfigurationService>();
                 c.For<cyviRix.FrameworkBO.Interfaces.Util.AttachmentOutput.IAttachmentFormatterFactory>().Use<global::FrameworkBO.Util.AttachmentOutput.AttachmentFormatterFactory>();

@@ -3,7 +3,9 @@ using System.Linq;
 using System.Windows.Forms;
 using cyviRix.Prm.Client.UI;
 using cyviRix.Prm.Client.UI.BaseControls;
+using cyviRix.Prm.Client.UI.Mobile.BridgeEventListeners;
 using cyviRix.Prm.BusinessObject;
+using cyviRix.Prm.Client.Data;
 using Neo.Core;
 using Newtonsoft.Json.Linq;
 using Xunit;
@@ -13,6 +15,49 @@ namespace ClientUI.Tests
     // 052: the desktop, opened as the client's start opens it after a licensed logon, and its commands.
     public class DesktopTests
     {
+        // Behind the logon's licence check (the admitted user), the start goes on as Program.Main does after the user's
+        // settings: InitDatabase's pregnancy diagnoses (the codes mapped to the pregnancy disease, each ICD-9 code once) and
+        // EasyPay settings, the system settings, then the desktop as the main form.
+        [Fact]
+        public void BehindTheLicenceTheStartGoesOnFromTheUsersSettingsToTheDesktop()
+        {
+            using (ClientSession session = new ClientSession())
+            {
+                Guid userUid = Guid.NewGuid();
+                using (ObjectContext context = session.OpenDatabase())
+                {
+                    session.SeedDesktop(context, userUid);
+                    foreach (var (disease, code9, code10) in new[] { (SystemGuid.Disease_Pregnancy, "V22.2", "Z33.1"), (SystemGuid.Disease_Pregnancy, "V22.2", "Z33.3"),
+                                                                    (SystemGuid.Disease_Pregnancy, "V23.9", "O09.90"), (Guid.NewGuid(), "250.00", "E11.9") })
+                    {
+                        RelDiagnosisDisease code = new RelDiagnosisDiseaseFactory(context).CreateObject(Guid.NewGuid());
+                        code.DiseaseUid = disease;
+                        code.Code9 = code9;
+                        code.Code10 = code10;
+                        code.UserDefined = 0;
+                    }
+                    context.SaveChanges();
+                }
+                IApplicationContext app = session.Start(userUid, false);
+                app.LoadAccessControl(userUid);
+
+                using (ObjectContext context = app.CreateDefaultObjectContext())
+                    Assert.Equal(new[] { "V22.2", "V23.9" }, GenericDiagnosis.GetPregnancyDiagnosisList(context).OrderBy(c => c));
+                app.LoadEasyPayConnection();
+                app.LoadSystemSettings();
+                using (FormDesktop desktop = new FormDesktop())
+                using (PatientFormsService patientFormsService = new PatientFormsService())
+                {
+                    app.SetMainForm(desktop);
+                    app.SetPatientFormsService(patientFormsService);
+                    desktop.Show();
+                    Assert.True(desktop.Visible);
+                }
+                app.SaveConfiguration();
+                app.Exit();
+            }
+        }
+
         [Fact]
         public void TheDesktopsPatientFindPicksTheSeededPatientByName()
         {

@@ -24,6 +24,7 @@ namespace cyviRix.Framework
             For<FrameworkBO.Services.Email.Interfaces.IEmailProviderSyncService>().Use<FrameworkBO.Services.Email.EmailProviderSyncService>();
             For<FrameworkBO.Interfaces.ICorepointDownloaderFactory>().Use<InterfaceEngine.DralanoVault.CorepointDownloaderFactory>();
             For<FrameworkBO.Interfaces.ICorepointDownloadProcessorFactory>().Use<InterfaceEngine.DralanoVault.CorepointDownloadProcessorFactory>();
+            For<global::FrameworkBO.Server.DravaTo.Interfaces.IDravaToIcMessageLogger>().Use<global::FrameworkBO.Server.DravaTo.DravaToIcMessageLogger>();
         }
     }
 }
