@@ -12,7 +12,10 @@ namespace cyviRix.Prm.BusinessObject
     /// One entry of the A/R journal: a debit and a credit detail of equal and opposite amounts
     /// (credits are stored negative, so the details of an entry add up to zero). Entries are not
     /// edited once made: a change reverses the entry (a copy with negated amounts whose
-    /// VoidLedgerUid names the entry it voids) and posts a new one.
+    /// VoidLedgerUid names the entry it voids) and posts a new one. What a detail names is what its
+    /// amount belongs to: a charge's debit the procedure (its other side is income), a payment's
+    /// credit the deposit (its other side is cash), so a procedure's or a deposit's details add up
+    /// to what is owed on it or left of it.
     /// </summary>
     public class AR_Ledger : AR_LedgerBase
     {
@@ -205,7 +208,7 @@ namespace cyviRix.Prm.BusinessObject
             AR_Ledger ledger = NewEntry(superbillProcedure.Context, EntryTypes.Charge, NeoDate.Today, null, batch);
             AR_LedgerDetail debit = NewDetail(ledger, null, false, amount);
             Describe(debit, superbillProcedure);
-            AR_LedgerDetail credit = NewDetail(ledger, debit, true, -amount);
+            NewDetail(ledger, null, true, -amount);
             return ledger;
         }
 
@@ -247,11 +250,12 @@ namespace cyviRix.Prm.BusinessObject
             if (amount == 0)
                 return null;
             AR_Ledger ledger = NewEntry(deposit.Context, EntryTypes.Payment, deposit.DepositDate.HasValue ? deposit.DepositDate : NeoDate.Today, transaction, batch);
-            AR_LedgerDetail debit = NewDetail(ledger, null, false, amount);
-            debit.DepositUid = deposit.DepositUid;
-            debit.InsurancePayerUid = deposit.WhoPaidInsuranceCarrierUid;
-            debit.LiabilityOwner = deposit.WhoPaidInsuranceCarrierUid != Guid.Empty ? 1 : 0;
-            NewDetail(ledger, debit, true, -amount);
+            NewDetail(ledger, null, false, amount);
+            AR_LedgerDetail credit = NewDetail(ledger, null, true, -amount);
+            credit.DepositUid = deposit.DepositUid;
+            credit.InsurancePayerUid = deposit.WhoPaidInsuranceCarrierUid;
+            credit.AccountResponsiblePartyUid = deposit.ResponsiblePartyUid;
+            credit.LiabilityOwner = deposit.WhoPaidInsuranceCarrierUid != Guid.Empty ? 1 : 0;
             return ledger;
         }
 
@@ -272,8 +276,6 @@ namespace cyviRix.Prm.BusinessObject
             debit.IncomeAccountUid = creditTypeUid;
             AR_LedgerDetail credit = NewDetail(ledger, chargeDetail, true, -amount.Value);
             credit.IncomeAccountUid = creditTypeUid;
-            credit.DepositUid = paymentDetail.DepositUid;
-            credit.PayerCreditUid = paymentDetail.PayerCreditUid;
             return ledger;
         }
 

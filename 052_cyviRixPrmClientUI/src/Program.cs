@@ -91,6 +91,7 @@ namespace cyviRix.Prm.Client.UI
                 // The client endpoints run in the client, on the client's own database.
                 c.For<IAppServerDbContext>().Use(() => new cyviRix.FrameworkBO.Util.DependencyResolver.AppServerJobDbContext(cyviRix.Framework.Context.PRMServerContext.Current.PrmDatabase));
                 c.For<IPrmBatchProcessClientEndpoint>().Use<PrmBatchProcessClientEndpoint>();
+                c.For<cyviRix.FrameworkBO.Interfaces.IBatchProcessingService>().Use<cyviRix.FrameworkBO.BatchProcessHandlers.BatchProcessService.BatchProcessingService>();
                 c.For<IBridgeOpenEventFactory>().Use<BridgeOpenEventFactory>();
                 c.For<IPrmEpaAccelerator>().Use<ePAAccelerator>();
                 c.For<IBridgeOpenEventService>().Use<BridgeOpenEventService>();

@@ -21,11 +21,15 @@ namespace Neo.Core
         Descending
     }
 
-    /// <summary>Where GetObjects looks: the data store (Default) or only the objects already in the context.</summary>
+    /// <summary>
+    /// Where GetObjects looks: the data store (Default) or only the objects already in the context (LoadedOnly alone);
+    /// LoadedOnly | Default looks as Default does.
+    /// </summary>
+    [Flags]
     public enum GetObjectsRules
     {
-        Default,
-        LoadedOnly
+        Default = 1,
+        LoadedOnly = 2
     }
 
     /// <summary>Marks an entity that holds custom-typed (XML) columns.</summary>

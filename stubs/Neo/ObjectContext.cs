@@ -917,6 +917,8 @@ namespace Neo.Core
         }
 
         public IEntityObjectList FetchEntityList(string storedProcedure, params object[] nameValuePairs) => RunProcedure(storedProcedure, nameValuePairs, null, false);
+        /// <summary>As FetchEntityList; overwriteChanges: the fetched rows replace the context's changed ones.</summary>
+        public IEntityObjectList FetchEntityList(string storedProcedure, bool overwriteChanges, params object[] nameValuePairs) => RunProcedure(storedProcedure, nameValuePairs, null, overwriteChanges);
         public IEntityObjectList<T> FetchEntityList<T>(string storedProcedure, params object[] nameValuePairs) => GetObjects<T>(storedProcedure, nameValuePairs);
         public IEntityObjectList FetchEntityListWithTimeout(string storedProcedure, int timeout, params object[] nameValuePairs) => FetchEntityList(storedProcedure, nameValuePairs);
         public T FetchObjectGraph<T>(string storedProcedure, params object[] nameValuePairs)

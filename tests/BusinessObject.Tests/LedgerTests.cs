@@ -40,8 +40,8 @@ namespace BusinessObject.Tests
                     var reversal = new AR_LedgerFactory(ctx).FindFirst("VoidLedgerUid = {0}", firstUid);
                     Assert.Equal(-120m, reversal.Debit.Amount);
                     var details = new AR_LedgerDetailFactory(ctx).Find("DepositUid = {0}", depositUid);
-                    Assert.Equal(6, details.Count);
-                    Assert.Equal(0m, details.Sum(d => d.Amount));
+                    Assert.Equal(3, details.Count);
+                    Assert.Equal(-80m, details.Sum(d => d.Amount));
                     Assert.Equal(80m, new DepositFactory(ctx).FindObject(depositUid).Amount);
                 }
             }

@@ -111,6 +111,24 @@ namespace cyviRix.Prm.Client.UI.PaymentEntry
             refreshAmount();
         }
 
+        /// <summary>
+        /// Writes the fields into the deposit, then posts its payment entry as they now give it (a changed amount
+        /// reverses the entry and posts it again).
+        /// </summary>
+        public override bool SaveData(bool bBypassRequiredCheck)
+        {
+            if (!base.SaveData(bBypassRequiredCheck))
+            {
+                return false;
+            }
+            Deposit deposit = DataObject == null ? null : DataObject.GO as Deposit;
+            if (deposit != null && !deposit.IsDeleted && deposit.FinancialsModified)
+            {
+                AR_Ledger.SyncPayment(deposit);
+            }
+            return true;
+        }
+
         protected void ShowUnallocated(Deposit deposit)
         {
             labelUnallocated.Text = deposit == null ? string.Empty : "Unallocated: " + deposit.UndistributedBalance.ToString("C");

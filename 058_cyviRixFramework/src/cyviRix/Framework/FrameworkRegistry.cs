@@ -10,6 +10,8 @@ namespace cyviRix.Framework
         public FrameworkRegistry()
         {
             IncludeRegistry<ClientEndpointRegistry>();
+            For<FrameworkBO.Interfaces.IBatchProcessingService>().Use<FrameworkBO.BatchProcessHandlers.BatchProcessService.BatchProcessingService>();
+            For<FrameworkBO.Repositories.Interfaces.IBatchProcessCreator>().Use<FrameworkBO.Repositories.BatchProcessCreator>();
             For<FrameworkBO.Services.NCPDP.IPrescribeService>().Use<FrameworkBO.Services.NCPDP.PrescribeService>();
             For<FrameworkBO.Services.Connect.Interfaces.IConnectService>().Use<FrameworkBO.Services.Connect.ConnectService>();
             For<FrameworkBO.Services.Email.Interfaces.IEmailStatusRepository>().Use<FrameworkBO.Services.Email.EmailStatusRepository>();
