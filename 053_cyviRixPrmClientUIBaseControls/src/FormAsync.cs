@@ -44,6 +44,10 @@ namespace cyviRix.Prm.Client.UI.BaseControls
             buttonCancel.Click += (s, e) => { DialogResult = DialogResult.Cancel; Close(); };
             buttonApply.Text = "&Apply";
             buttonApply.Visible = false;
+            // Controls find the buttons by name (the deposit editor places its New button beside buttonApply).
+            buttonOK.Name = "buttonOK";
+            buttonCancel.Name = "buttonCancel";
+            buttonApply.Name = "buttonApply";
             foreach (PrmButton b in new[] { buttonApply, buttonOK, buttonCancel })
             {
                 b.Size = new Size(80, 28);

@@ -3,6 +3,7 @@ using System.Linq;
 using System.Windows.Forms;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.UI.BaseControls;
+using cyviRix.Prm.Client.UI.PaymentEntry;
 using Neo.Core;
 using Newtonsoft.Json.Linq;
 
@@ -30,7 +31,7 @@ namespace ClientUI.Tests
             return party.AccountResponsiblePartyUid;
         }
 
-        /// <summary>A superbill of the patient's account with one procedure charged in the batch, the patient liable.</summary>
+        /// <summary>A superbill of the patient's account with one procedure charged in the batch (as a migration brings it), the patient liable.</summary>
         public Superbill SeedSuperbill(ObjectContext ctx, Guid patientUid, Guid batchUid, decimal charge)
         {
             Superbill sb = new SuperbillFactory(ctx).CreateObject(Guid.NewGuid());
@@ -40,12 +41,14 @@ namespace ClientUI.Tests
             sb.ServiceDateStart = sb.ServiceDateEnd = DateTime.Today.AddDays(-7);
             sb.SuperbillStatusUid = SystemGuid.ListSuperbillStatus_Preliminary;
             new SuperbillAggregateFactory(ctx).CreateObject(sb.SuperbillUid).CurrentLiabilityOwner = 0;
+            // The charge takes its liability owner from the superbill's stored aggregate.
+            ctx.SaveChanges();
             ListProcedure code = new ListProcedureFactory(ctx).CreateObject(Guid.NewGuid());
             code.Code = "99213";
             code.ShortDescription = code.LongDescription = "Office visit";
             SuperbillProcedure procedure = new SuperbillProcedureFactory(ctx).CreateObject(Guid.NewGuid());
             procedure.SuperbillUid = sb.SuperbillUid;
-            procedure.ARBatchUid = batchUid;
+            procedure.SetArBatchForMigration("seed", new ARBatchFactory(ctx).FindObject(batchUid));
             procedure.ManuallySetFeeAllowed = true;
             procedure.ProcedureUid = code.ProcedureUid;
             procedure.ProcedureServiceDateStart = procedure.ProcedureServiceDateEnd = sb.ServiceDateStart;
@@ -86,6 +89,90 @@ namespace ClientUI.Tests
                 payments.Controls.Find("spread", true).OfType<PrmSpreadSingleSheetNeo>().Single()));
             WaitFor(() => (bool)payments.Invoke(new Func<bool>(() => grid.RowCount > 0)));
             return Tuple.Create(payments, grid);
+        }
+    
+        /// <summary>Clicks the window's tool strip button, on the window's thread without waiting for it.</summary>
+        public void ClickToolButton(FormSearch form, string text)
+        {
+            form.BeginInvoke(new Action(() => form.ToolStripButtons.First(b => b != null && b.Text == text).PerformClick()));
+        }
+
+        /// <summary>
+        /// Fills the responsible party payment editor as a clerk does (payer, reference number, amount, payment type
+        /// and batch; the date is today) and clicks OK.
+        /// </summary>
+        public void EnterPayment(Guid responsiblePartyUid, string reference, decimal amount, Guid paymentTypeUid, Guid batchUid)
+        {
+            FormAsync editor = WaitForForm<FormAsync>(f => f.MainControl is ControlDepositARP);
+            // The form loads its fields once it shows: the clerk types after that.
+            WaitFor(() => (bool)editor.Invoke(new Func<bool>(() => Descendants(editor).Any(c => c.Name == "buttonNew"))));
+            editor.Invoke(new Action(() =>
+            {
+                Control[] fields = Descendants(editor.MainControl).ToArray();
+                // A pick in a find box selects the item and marks the box changed.
+                void Pick(string column, Guid uid)
+                {
+                    FindTextControl find = fields.OfType<FindTextControl>().First(c => c.ColumnName == column);
+                    find.LoadData(uid);
+                    find.Modified = true;
+                }
+                Pick("ResponsiblePartyUid", responsiblePartyUid);
+                Pick("PaymentTypeUid", paymentTypeUid);
+                Pick("ARBatchUid", batchUid);
+                // Typing marks a box changed.
+                void Type(string column, string text)
+                {
+                    PrmTextBox box = fields.OfType<PrmTextBox>().First(c => c.ColumnName == column);
+                    box.Text = text;
+                    box.Modified = true;
+                }
+                Type("ReferenceNumber", reference);
+                Type("AmountInverse", amount.ToString("0.00"));
+            }));
+            editor.BeginInvoke(new Action(() => ((Button)editor.AcceptButton).PerformClick()));
+            WaitFor(() => !editor.Visible);
+        }
+
+        /// <summary>Checks the grid's row of the deposit (its Selected box).</summary>
+        public void SelectDeposit(Tuple<FormSearch, PrmSpreadSingleSheetNeo> payments, Guid depositUid)
+        {
+            payments.Item1.Invoke(new Action(() =>
+            {
+                PrmSpreadSingleSheetNeo grid = payments.Item2;
+                int row = Enumerable.Range(0, grid.RowCount).First(r => ((ViewDeposit)grid.GetDataObjectForRow(r)).DepositUid == depositUid);
+                grid.SetCellValueByName(row, "Selected", true);
+            }));
+        }
+
+        /// <summary>
+        /// Watches for a message box with the caption (it blocks the thread that shows it): within a minute,
+        /// clicks its button of the text.
+        /// </summary>
+        public void AnswerMessageBox(string caption, string button)
+        {
+            new System.Threading.Thread(() =>
+            {
+                for (int i = 0; i < 600; i++)
+                {
+                    Form box = Application.OpenForms.Cast<Form>().ToArray().FirstOrDefault(f => f.Visible && f.Text == caption);
+                    if (box != null)
+                    {
+                        box.BeginInvoke(new Action(() => Descendants(box).OfType<Button>().First(b => b.Text.Replace("&", "") == button).PerformClick()));
+                        return;
+                    }
+                    System.Threading.Thread.Sleep(100);
+                }
+            }) { IsBackground = true }.Start();
+        }
+
+        private static System.Collections.Generic.IEnumerable<Control> Descendants(Control control)
+        {
+            foreach (Control child in control.Controls)
+            {
+                yield return child;
+                foreach (Control grandChild in Descendants(child))
+                    yield return grandChild;
+            }
         }
     }
 }

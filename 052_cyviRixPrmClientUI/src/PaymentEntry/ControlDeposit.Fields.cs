@@ -87,7 +87,8 @@ namespace cyviRix.Prm.Client.UI.PaymentEntry
         }
 
         /// <summary>
-        /// After the deposit is bound: its lock, transactions, payer credits, attachments and summary.
+        /// After the deposit is bound: its lock, its defaults (today, the user's batch), and once InitUI made them, its
+        /// transactions, payer credits, attachments and summary.
         /// </summary>
         protected void LoadDepositDetails()
         {
@@ -104,6 +105,24 @@ namespace cyviRix.Prm.Client.UI.PaymentEntry
             {
                 deposit.ARBatchUid = PrmApplication.ApplicationContext.CurrentUser.ARBatchUid;
             }
+            if (transactionDepositDetails != null)
+            {
+                LoadDepositSliders();
+            }
+        }
+
+        /// <summary>The form loads the fields after InitUI; the sliders InitUI made follow them.</summary>
+        public override void LoadData()
+        {
+            base.LoadData();
+            if (transactionDepositDetails != null && DataObject != null && DataObject.GO is Deposit)
+            {
+                LoadDepositSliders();
+            }
+        }
+
+        private void LoadDepositSliders()
+        {
             transactionDepositDetails.LoadData();
             payerCredit.LoadData();
             RegenerateAttachmentSlider();
