@@ -133,14 +133,25 @@ namespace ClientUI.Tests
             WaitFor(() => !editor.Visible);
         }
 
-        /// <summary>Checks the grid's row of the deposit (its Selected box).</summary>
+        /// <summary>
+        /// Checks the grid's row of the deposit (its Selected box) once the window handled what was posted to it (the
+        /// searches a saved deposit's notice asks for).
+        /// </summary>
         public void SelectDeposit(Tuple<FormSearch, PrmSpreadSingleSheetNeo> payments, Guid depositUid)
         {
+            for (int i = 0; i < 3; i++)
+            {
+                payments.Item1.Invoke(new Action(() => { }));
+                System.Threading.Thread.Sleep(300);
+            }
             payments.Item1.Invoke(new Action(() =>
             {
                 PrmSpreadSingleSheetNeo grid = payments.Item2;
                 int row = Enumerable.Range(0, grid.RowCount).First(r => ((ViewDeposit)grid.GetDataObjectForRow(r)).DepositUid == depositUid);
-                grid.SetCellValueByName(row, "Selected", true);
+                // As the clerk does: the row's Selected cell made active, and the space bar ticks it.
+                grid.Sheet.SetActiveCell(row, grid.GetFirstCheckColumn());
+                typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(grid.Spread, new object[] { new KeyEventArgs(Keys.Space) });
             }));
         }
 
