@@ -49,5 +49,45 @@ namespace ClientUI.Tests
                 payments.Item1.Invoke(new Action(payments.Item1.Close));
             }
         }
+
+        [Fact]
+        public void ANewResponsiblePartyPaymentIsPostedAndListed()
+        {
+            using (ClientSession session = new ClientSession())
+            {
+                Guid userUid, batchUid, partyUid, typeUid;
+                using (ObjectContext ctx = session.OpenDatabase())
+                {
+                    Person clerk = new PersonFactory(ctx).CreateObject();
+                    clerk.LastName = "Keller";
+                    userUid = new UserPRMFactory(ctx).CreateObject(clerk.PersonUid).PersonUid;
+                    session.SeedDesktop(ctx, userUid, "batchpayments");
+                    batchUid = session.SeedBatch(ctx, "Front desk");
+                    Guid patientUid = session.SeedPatient(ctx, "Doe", "Jane");
+                    partyUid = session.SeedSelfPay(ctx, patientUid);
+                    typeUid = session.SeedPaymentType(ctx, "Check");
+                    session.SeedDeposit(ctx, batchUid, partyUid, typeUid, "CK-100", 40m);
+                    ctx.SaveChanges();
+                }
+                session.Start(userUid, false);
+                session.OpenDesktop();
+                var payments = session.OpenBatchPayments(batchUid);
+
+                session.ClickToolButton(payments.Item1, "New Responsible Party Payment");
+                session.EnterPayment(partyUid, "CK-200", 30m, typeUid, batchUid);
+
+                session.WaitFor(() => (bool)payments.Item1.Invoke(new Func<bool>(() => payments.Item2.RowCount == 2)));
+                using (ObjectContext ctx = session.OpenDatabase())
+                {
+                    ViewDeposit posted = new ViewDepositFactory(ctx).FindFirst("ReferenceNumber = {0}", "CK-200");
+                    Assert.Equal(partyUid, posted?.WhoPaidPersonUid);
+                    Assert.Equal(batchUid, posted.ARBatchUid);
+                    Assert.Equal(30m, posted.AmountInverse);
+                    Assert.Equal(30m, posted.UnallocatedAmountInverse);
+                }
+                Assert.DoesNotContain(Application.OpenForms.Cast<Form>().ToArray(), f => f.GetType().Name == "ExceptionUI");
+                payments.Item1.Invoke(new Action(payments.Item1.Close));
+            }
+        }
     }
 }
