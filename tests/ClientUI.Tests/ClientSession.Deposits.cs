@@ -31,11 +31,11 @@ namespace ClientUI.Tests
             return party.AccountResponsiblePartyUid;
         }
 
-        /// <summary>A superbill of the patient's account with one procedure charged in the batch (as a migration brings it), the patient liable.</summary>
-        public Superbill SeedSuperbill(ObjectContext ctx, Guid patientUid, Guid batchUid, decimal charge)
+        /// <summary>A superbill of the patient's account the party pays with one procedure charged in the batch (as a migration brings it), the patient liable.</summary>
+        public Superbill SeedSuperbill(ObjectContext ctx, Guid patientUid, Guid responsiblePartyUid, Guid batchUid, decimal charge)
         {
             Superbill sb = new SuperbillFactory(ctx).CreateObject(Guid.NewGuid());
-            sb.AccountUid = new AccountFactory(ctx).FindFirst("PersonUid = {0}", patientUid).AccountUid;
+            sb.AccountUid = new AccountFactory(ctx).FindFirst("PersonUid = {0} AND AccountResponsiblePartyUid = {1}", patientUid, responsiblePartyUid).AccountUid;
             sb.PatientUid = patientUid;
             sb.ARBatchUid = batchUid;
             sb.ServiceDateStart = sb.ServiceDateEnd = DateTime.Today.AddDays(-7);
