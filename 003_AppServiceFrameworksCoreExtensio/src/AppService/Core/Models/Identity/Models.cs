@@ -26,6 +26,12 @@ namespace AppService.Core.Models.Identity
 
     public partial class PersonIdentityRegistrationDto
     {
+        public Guid PersonId { get; set; }
+        public string FirstName { get; set; }
+        public string LastName { get; set; }
+        public DateTime? DateOfBirth { get; set; }
+        public string EmailAddress { get; set; }
+        public string Username { get; set; }
     }
 
     public partial class PersonIdentityRegistrationResponseDto
@@ -44,6 +50,8 @@ namespace AppService.Core.Models.Identity
 
     public partial class SmartFhirLaunchContextResponseDto
     {
+        /// <summary>The launch value the SMART app is started with.</summary>
+        public string Launch { get; set; }
     }
 
     public partial class TokenReponseDto
@@ -54,6 +62,10 @@ namespace AppService.Core.Models.Identity
 
     public partial class UsersRegistrationResponseDto
     {
+        /// <summary>The identity subject the registration made.</summary>
+        public Guid SubjectId { get; set; }
+        public string VerificationMessage { get; set; }
+        public string VerificationUrl { get; set; }
     }
 
     public partial class MFARequestDto

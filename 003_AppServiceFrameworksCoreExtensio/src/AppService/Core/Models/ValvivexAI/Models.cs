@@ -11,6 +11,10 @@ namespace AppService.Core.Models.ValvivexAI
     public partial class SmartChartActionUpdateDto
     {
         public Guid SmartChartActionUid { get; set; }
+        public Guid VisitSmartChartUid { get; set; }
+        public Guid SmartChartActionTypeUid { get; set; }
+        public string Data { get; set; }
+        public global::cyviRix.Prm.BusinessObject.SmartChartActionBase.Statuss Status { get; set; }
     }
 
     public partial class SmartChartActionUpdateStatusDto

@@ -30,5 +30,20 @@ namespace AppService.Core.Models.ValvivexAI.FND
 
     public partial class VisitSmartChartDto
     {
+        public Guid VisitSmartChartId { get; set; }
+        public Guid VisitId { get; set; }
+        public global::cyviRix.Prm.BusinessObject.VisitSmartChartBase.Statuss Status { get; set; }
+        public DateTime LastModifiedDate { get; set; }
+        public System.Collections.Generic.List<SmartChartActionDto> Actions { get; set; }
+    }
+
+    /// <summary>A chart action the AI summary suggests for the visit.</summary>
+    public partial class SmartChartActionDto
+    {
+        public Guid SmartChartActionUid { get; set; }
+        public Guid SmartChartActionTypeUid { get; set; }
+        public string ActionType { get; set; }
+        public string Data { get; set; }
+        public global::cyviRix.Prm.BusinessObject.SmartChartActionBase.Statuss Status { get; set; }
     }
 }

@@ -2,10 +2,12 @@ namespace AppService.Core.Models.ValvivexAI.OpenAI
 {
     public partial class CompletionRequestDto
     {
+        public string Prompt { get; set; }
     }
 
     public partial class CompletionResponseDto
     {
+        public string Content { get; set; }
     }
 
     public partial class SpeechServiceTokenResponseDto
