@@ -19,7 +19,10 @@ namespace AppService.Core.Models.HCCDisease
         public decimal Value { get; set; }
     }
 
+    /// <summary>A suspected diagnosis of the patient the provider denies, with the reason.</summary>
     public partial class HCCSuspectedDeniedReasonDto
     {
+        public global::System.Guid SuspectedDiagnosisId { get; set; }
+        public string DeniedReason { get; set; }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 namespace AppService.Core.Models.FND.AppointmentHistory
 {
@@ -15,11 +16,15 @@ namespace AppService.Core.Models.FND.AppointmentHistory
         public string Type { get; set; }
     }
 
+    /// <summary>The patient's appointments, newest first.</summary>
     public partial class AppointmentHistoryDtos
     {
+        public List<AppointmentHistoryDto> Appointments { get; set; } = new List<AppointmentHistoryDto>();
     }
 
+    /// <summary>The appointment statuses to list (all when none is given).</summary>
     public partial class AppointmentStatusIdsDto
     {
+        public List<Guid> AppointmentStatusIds { get; set; }
     }
 }

@@ -3,8 +3,11 @@ using System.Collections.Generic;
 
 namespace AppService.Core.Models.FND.Macros
 {
+    /// <summary>The text a macro gives, and whether the note processes it as macro text or inserts it as it is.</summary>
     public partial class MacroActionValueDto
     {
+        public global::AppService.Core.Models.Macros.MacroActionValueDto.Actions Action { get; set; }
+        public string Value { get; set; }
     }
 
     public partial class MacroAddDxDto
@@ -51,6 +54,8 @@ namespace AppService.Core.Models.FND.Macros
 
     public partial class MacroDeleteResultDto
     {
+        public bool IsDeleted { get; set; }
+        public Guid MacroId { get; set; }
     }
 
     /// <summary>The macro execution result of the note screens, which also tells whether drug screening warned.</summary>
@@ -66,6 +71,8 @@ namespace AppService.Core.Models.FND.Macros
 
     public partial class MacroGetDto
     {
+        public string PatientId { get; set; }
+        public string VisitId { get; set; }
     }
 
     public partial class MacroGroupDto
