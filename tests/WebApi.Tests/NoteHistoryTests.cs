@@ -258,6 +258,38 @@ namespace WebApi.Tests
             Assert.Equal("Amoxicillin 500 mg tid", (string)Assert.Single(sigs)["name"]);
         }
 
+        [Fact]
+        public void TheHccTotalsCountEachCategoryOnceWithItsHighestFactor()
+        {
+            Guid visitUid = SeedVisit(DateTime.Today);
+            using (var ctx = new ObjectContext(_api.Db.ConnectString))
+            {
+                foreach (var (category, factor) in new[] { (19, 0.1m), (19, 0.3m), (85, 0.2m) })
+                {
+                    var problem = new PatientProblemDiagnosisHistoryFactory(ctx).CreateObject();
+                    problem.GroupingUid = problem.PatientProblemDiagnosisHistoryUid;
+                    problem.PatientUid = _api.PatientUid;
+                    problem.IsCurrentHistoryRow = true;
+                    problem.ProblemStatusUid = SystemGuid.ProblemStatus_Active;
+                    problem.ActiveDate = DateTime.Today.AddYears(-1);
+                    problem.Sequence = DateTime.UtcNow;
+                    problem.HccModelCat = category;
+                    problem.HccCommunityFactors = factor;
+                }
+                var dx = new VisitDiagnosisFactory(ctx).CreateObject(Guid.NewGuid());
+                dx.VisitUid = visitUid;
+                dx.HccModelCat = 19;
+                dx.HccCommunityFactors = 0.3m;
+                ctx.SaveChanges();
+            }
+
+            var totals = Json(HttpMethod.Get, $"api/v1/patients/{_api.PatientUid}/visit/{visitUid}/hccdiseasereport")["hccDiseaseTotal"];
+
+            Assert.Equal(2, (int)totals["activeHistory"]["hccCategoryTotal"]);
+            Assert.Equal(0.5m, (decimal)totals["activeHistory"]["value"]);
+            Assert.Equal(1, (int)totals["currentYear"]["hccCategoryTotal"]);
+        }
+
         private JObject Json(HttpMethod method, string url, string body = null) => JObject.Parse(Send(method, url, body));
 
         private string Send(HttpMethod method, string url, string body = null)

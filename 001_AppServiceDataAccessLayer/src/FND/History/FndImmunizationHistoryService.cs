@@ -143,7 +143,9 @@ namespace AppService.DataAccessLayer.FND.History
             history.VaccineDose = dto.Dose;
             history.VaccineUnits = dto.Units;
             history.VaccineLotNo = dto.LotNumber;
-            history.ExpirationDate = dto.ExpirationDate;
+            // The column takes DateTime.MinValue for an empty date, so an expiration is only written when given.
+            if (dto.ExpirationDate.HasValue)
+                history.ExpirationDate = dto.ExpirationDate.Value;
             history.VaccineSiteUid = dto.VaccineSiteId;
             history.VaccineRouteUid = dto.VaccineRouteId;
             history.VaccineMfrUid = dto.VaccineMfrId;
@@ -225,7 +227,7 @@ namespace AppService.DataAccessLayer.FND.History
                 Dose = history.VaccineDose,
                 Units = history.VaccineUnits,
                 LotNumber = history.VaccineLotNo,
-                ExpirationDate = history.ExpirationDate,
+                ExpirationDate = NeoDate.IsNullOrEmpty(history.ExpirationDate) ? (DateTime?)null : history.ExpirationDate,
                 VaccineSiteId = history.VaccineSiteUid,
                 VaccineRouteId = history.VaccineRouteUid,
                 VaccineMfrId = history.VaccineMfrUid,
