@@ -117,7 +117,7 @@ public partial class Visit : VisitBase, IFinancialNote
       }
     }
 
-    public static Visit NewAppointmentVisit(Appointment appointment, ObjectContext aContext) {
+    public static Visit NewAppointmentVisit(Appointment appointment, ObjectContext aContext, Guid visitUid = default(Guid)) {
 		if (appointment == null) {
 			return null;
 		}
@@ -125,7 +125,7 @@ public partial class Visit : VisitBase, IFinancialNote
 			return null;
 		}
 		var factory = new VisitFactory(aContext);
-		var newVisit = factory.CreateObject();
+		var newVisit = visitUid == Guid.Empty ? factory.CreateObject() : factory.CreateObject(visitUid);
 		newVisit.AppointmentUid = appointment.AppointmentUid;
 		newVisit.PatientUid = appointment.PatientUid;
 		newVisit.PatientCaseUid = appointment.PatientCaseUid;

@@ -227,8 +227,11 @@ namespace AppService.Core.Models.Common
         public string PhoneNumber { get; set; }
     }
 
+    /// <summary>A time frame answer: the time frame (ListTimeFrame) and the value typed into its blank.</summary>
     public partial class TimeFrameInputDto
     {
+        public Guid TimeFrameId { get; set; }
+        public string Value { get; set; }
     }
 
     public partial class TimeFrameTypeDto

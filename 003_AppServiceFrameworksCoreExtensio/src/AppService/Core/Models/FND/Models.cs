@@ -9,6 +9,8 @@ namespace AppService.Core.Models.FND
 {
     public partial class ClinicalNoteTypeDto
     {
+        public Guid Id { get; set; }
+        public string Name { get; set; }
     }
 
     public partial class DefaultVisitDto

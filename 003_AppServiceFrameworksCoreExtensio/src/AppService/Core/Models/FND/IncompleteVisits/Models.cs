@@ -17,7 +17,12 @@ namespace AppService.Core.Models.FND.IncompleteVisits
         public Guid VisitId { get; set; }
     }
 
+    /// <summary>The providers of an incomplete visit; an empty rendering or supervising provider clears it.</summary>
     public partial class VisitUpdateProviderDto
     {
+        public Guid VisitId { get; set; }
+        public Guid BillingProviderId { get; set; }
+        public Guid? RenderingProviderId { get; set; }
+        public Guid? SupervisingProviderId { get; set; }
     }
 }

@@ -22,12 +22,18 @@ namespace AppService.Core.Models.FND.VisitAssessment
         public IEnumerable<string> Warnings { get; set; }
     }
 
+    /// <summary>The assessment forms of the patient's other visits, newest visit first.</summary>
     public partial class HistoricalVisitAssessmentDtos
     {
+        public List<VisitAssessmentDto> Assessments { get; set; }
     }
 
+    /// <summary>An assessment form laid out by its formatting template.</summary>
     public partial class ViewAssessmentDto
     {
+        public Guid VisitAssessmentId { get; set; }
+        public string Name { get; set; }
+        public string Html { get; set; }
     }
 
     public partial class VisitAssessmentDto
@@ -42,7 +48,10 @@ namespace AppService.Core.Models.FND.VisitAssessment
         public Guid VisitId { get; set; }
     }
 
+    /// <summary>The assessment forms of a visit (VisitAssessmentForm), in display order.</summary>
     public partial class VisitAssessmentDtos
     {
+        public Guid VisitId { get; set; }
+        public List<VisitAssessmentDto> Assessments { get; set; }
     }
 }

@@ -1,0 +1,193 @@
+using System;
+using System.Linq;
+using System.Net;
+using System.Net.Http;
+using cyviRix.Prm.BusinessObject;
+using Neo.Core;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace WebApi.Tests
+{
+    /// <summary>
+    /// The visit's own routes of the note: its information, diagnoses, procedures, vitals, charge ticket and checkout,
+    /// on a seeded patient, appointment and visit of a provider whose clinic center has a charge ticket.
+    /// </summary>
+    public class NoteVisitTests : IClassFixture<ApiHost>
+    {
+        private readonly ApiHost _api;
+        private readonly Guid _providerUid = Guid.NewGuid();
+        private readonly Guid _appointmentUid = Guid.NewGuid();
+        private readonly Guid _visitUid = Guid.NewGuid();
+        private readonly Guid _procedureUid = Guid.NewGuid();
+        private readonly Guid _financialCenterUid = Guid.NewGuid();
+        private readonly string _visitRoute;
+
+        public NoteVisitTests(ApiHost api)
+        {
+            _api = api;
+            _visitRoute = $"api/v1/patients/{_api.PatientUid}/visit/{_visitUid}/fnd";
+            using (var ctx = new ObjectContext(_api.Db.ConnectString))
+            {
+                var doctor = new PersonFactory(ctx).CreateObject(_providerUid);
+                doctor.FirstName = "Ann";
+                doctor.LastName = "Lee";
+                var clinic = new ListClinicCenterFactory(ctx).CreateObject();
+                clinic.Name = "Family practice";
+                var ticket = new ListChargeTicketSPFactory(ctx).CreateObject();
+                ticket.Name = "Office";
+                clinic.ChargeTicketSPUid = ticket.ChargeTicketSPUid;
+                new ProviderFactory(ctx).CreateObject(_providerUid).ClinicCenterUid = clinic.ClinicCenterUid;
+                var category = new ListProcedureCategoryFactory(ctx).CreateObject();
+                category.Name = "Injections";
+                var ticketCategory = new RelChargeTicketCategorySPFactory(ctx).CreateObject(Guid.NewGuid());
+                ticketCategory.ChargeTicketSPUid = ticket.ChargeTicketSPUid;
+                ticketCategory.ProcedureCategoryUid = category.ProcedureCategoryUid;
+                var procedure = new ListProcedureFactory(ctx).CreateObject(_procedureUid);
+                procedure.Code = "96372";
+                procedure.ShortDescription = "Injection";
+                procedure.LongDescription = "Therapeutic injection";
+                var ticketItem = new RelChargeTicketSPFactory(ctx).CreateObject(Guid.NewGuid());
+                ticketItem.RelChargeTicketCategorySPUid = ticketCategory.RelChargeTicketCategorySPUid;
+                ticketItem.ProcedureUid = _procedureUid;
+                var weight = new ListObservationItemFactory(ctx).FindObject(SystemGuid.Vital_MetricWeight) ?? new ListObservationItemFactory(ctx).CreateObject(SystemGuid.Vital_MetricWeight);
+                weight.Name = "Weight (kg)";
+                weight.IsVitals = true;
+                weight.DataTypeID = ListObservationItem.DataTypeIDs.MetricValue;
+                new FinancialCenterFactory(ctx).CreateObject(_financialCenterUid).Name = "Main";
+                var calendar = new ListCalendarFactory(ctx).CreateObject();
+                calendar.Name = "Dr Lee";
+                var appointment = new AppointmentFactory(ctx).CreateObject(_appointmentUid);
+                appointment.CalendarUid = calendar.CalendarUid;
+                appointment.PatientUid = _api.PatientUid;
+                appointment.ProviderUid = _providerUid;
+                appointment.FinancialCenterUid = _financialCenterUid;
+                appointment.StartDateTime = DateTime.Today.AddHours(9);
+                appointment.EndDateTime = DateTime.Today.AddHours(9.5);
+                var visit = new VisitFactory(ctx).CreateObject(_visitUid);
+                visit.PatientUid = _api.PatientUid;
+                visit.AppointmentUid = _appointmentUid;
+                visit.VisitDate = DateTime.Today.AddHours(9);
+                visit.FinancialCenterUid = _financialCenterUid;
+                visit.ProviderUid = _providerUid;
+                ctx.SaveChanges();
+            }
+            _api.AdmitUser(_api.UserUid);
+        }
+
+        [Fact]
+        public void TheVisitsControllersBuild()
+        {
+            Assert.Empty(_api.ControllersThatDoNotBuild("FND.FndVisitCheckoutController", "FND.FndVisitDiagnosisController", "FND.FndVisitProcedureController",
+                "FND.FndPatientVitalsController", "FND.FndVisitAssessmentsController", "FND.ChargeTicketController", "FND.ARBatchController",
+                "FND.VisitInformationController", "FND.PatientStoryController", "FND.IncompleteVisitController", "FND.VisitChecklistController",
+                "FND.FndTimeFrameController", "FND.FndUserSettingController", "FND.FndController", "FNC.FncController"));
+        }
+
+        [Fact]
+        public void TheVisitsInformationIsReadAndAChangeSaved()
+        {
+            string route = $"api/v1/patients/{_api.PatientUid}/fnd/visitinformation/{_visitUid}/content";
+            JObject info = Json(HttpMethod.Get, route);
+            Assert.Equal("Lee, Ann", (string)info["billingProvider"]["fullName"]);
+            Assert.Equal(_appointmentUid, (Guid)info["appointment"]["id"]);
+
+            info["authorizationCode"] = "AUTH-7";
+            JObject saved = Json(HttpMethod.Post, route, info.ToString());
+
+            Assert.Equal("AUTH-7", (string)saved["authorizationCode"]);
+            using (var ctx = new ObjectContext(_api.Db.ConnectString))
+                Assert.Equal("AUTH-7", new VisitFactory(ctx).FindObject(_visitUid).AuthorizationCode);
+        }
+
+        [Fact]
+        public void ADiagnosisAddedToTheVisitIsListedOnItsDiagnosisTile()
+        {
+            Json(HttpMethod.Post, $"api/v1/patients/{_api.PatientUid}/fnc/{_visitUid}/dx", "[{\"Code10\":\"E11.9\",\"CodeDescription\":\"Type 2 diabetes\"}]");
+
+            var dx = (JObject)Assert.Single(JArray.Parse(Send(HttpMethod.Get, _visitRoute + "/visitdx/dxList")));
+
+            Assert.Equal("E11.9", (string)dx["code10"]);
+            Assert.Equal("Type 2 diabetes", (string)dx["name"]);
+            Assert.NotNull((Guid?)dx["problemDiagnosisHistoryId"]);
+        }
+
+        [Fact]
+        public void AProcedureAddedToTheVisitIsReadBackAmongItsPerformedOnes()
+        {
+            JObject added = Json(HttpMethod.Post, _visitRoute + "/visit-procedure/addprocedure", "{\"procedureId\":\"" + _procedureUid + "\",\"isPerformed\":true}");
+
+            var performed = (JObject)Assert.Single(JArray.Parse(Send(HttpMethod.Get, _visitRoute + "/visit-procedure/sp")));
+            Assert.Equal((Guid)added["visitProcedure"]["id"], (Guid)performed["id"]);
+            Assert.Equal("96372", (string)performed["code"]);
+            Assert.Empty(JArray.Parse(Send(HttpMethod.Get, _visitRoute + "/visit-procedure/so")));
+            using (var ctx = new ObjectContext(_api.Db.ConnectString))
+                Assert.True(new VisitProcedureFactory(ctx).FindObject((Guid)performed["id"]).IsPerformed);
+        }
+
+        [Fact]
+        public void AVitalRecordedOnTheVisitIsReadBack()
+        {
+            JObject recorded = Json(HttpMethod.Post, $"api/v1/patients/{_api.PatientUid}/fnd/vitals/update",
+                "{\"visitId\":\"" + _visitUid + "\",\"values\":[{\"observationItemId\":\"" + SystemGuid.Vital_MetricWeight + "\",\"value\":\"70\"}]}");
+
+            JObject vitals = Json(HttpMethod.Get, $"api/v1/patients/{_api.PatientUid}/fnd/vitals?maxVisits=1&visitId={_visitUid}");
+            var column = (JObject)Assert.Single((JArray)vitals["vitals"]["columns"]);
+            Assert.Equal((Guid)recorded["observationOrderId"], (Guid)column["observationOrderId"]);
+            var weight = (JObject)vitals["vitals"]["rows"].Single(r => (string)r["name"] == "Weight");
+            Assert.Equal("70", (string)weight["observations"].Single()["value"]);
+            using (var ctx = new ObjectContext(_api.Db.ConnectString))
+                Assert.Equal(_visitUid, new ObservationOrderFactory(ctx).FindObject((Guid)recorded["observationOrderId"]).VisitUid);
+        }
+
+        [Fact]
+        public void TheChargeTicketAddsAProcedureOfItsCategoryAndMarksItOnTheVisit()
+        {
+            JObject added = Json(HttpMethod.Post, $"api/v1/patients/{_api.PatientUid}/fnd/chargeTicket/visit/{_visitUid}/visit-procedure/add",
+                "[{\"procedureId\":\"" + _procedureUid + "\",\"isPerformed\":true}]");
+
+            JArray ticket = JArray.Parse(Send(HttpMethod.Get, $"api/v1/patients/{_api.PatientUid}/fnd/chargeTicket/list/{_visitUid}/SP"));
+            var item = (JObject)ticket.Single(c => (string)c["name"] == "Injections")["items"].Single();
+            Assert.Equal(_procedureUid, (Guid)item["procedureId"]);
+            Assert.Equal((Guid)added["visitProcedureIds"].Single(), (Guid)item["visitProcedureId"]);
+        }
+
+        [Fact]
+        public void CheckingOutCompletesTheVisitAndReadiesItsAppointmentForDischarge()
+        {
+            Assert.Equal("true", Send(HttpMethod.Post, _visitRoute + $"/visit-checkout/visit/{Guid.Empty}/update", "{\"isCompleted\":true}"));
+
+            Assert.True((bool)Json(HttpMethod.Get, _visitRoute + "/visit-checkout/visit-detail")["isCompleted"]);
+            using (var ctx = new ObjectContext(_api.Db.ConnectString))
+            {
+                Assert.NotNull(new VisitFactory(ctx).FindObject(_visitUid).CompletedDateNull);
+                Assert.Equal(SystemGuid.ReadyToDischageAppointmentStatusUid, new AppointmentFactory(ctx).FindObject(_appointmentUid).AppointmentStatusUid);
+            }
+        }
+
+        [Fact]
+        public void AVitalRemovedFromACompletedVisitIsStruckOutAndNoLongerRead()
+        {
+            Guid orderUid = (Guid)Json(HttpMethod.Post, $"api/v1/patients/{_api.PatientUid}/fnd/vitals/update",
+                "{\"visitId\":\"" + _visitUid + "\",\"values\":[{\"observationItemId\":\"" + SystemGuid.Vital_MetricWeight + "\",\"value\":\"71\"}]}")["observationOrderId"];
+            Send(HttpMethod.Post, _visitRoute + $"/visit-checkout/visit/{Guid.Empty}/update", "{\"isCompleted\":true}");
+
+            Assert.Equal("true", Send(HttpMethod.Post, $"api/v1/patients/{_api.PatientUid}/fnd/vitals/delete",
+                "{\"visitId\":\"" + _visitUid + "\",\"observationOrderId\":\"" + orderUid + "\"}"));
+
+            Assert.DoesNotContain(Json(HttpMethod.Get, $"api/v1/patients/{_api.PatientUid}/fnd/vitals?maxVisits=0")["vitals"]["columns"], c => (Guid)c["observationOrderId"] == orderUid);
+            using (var ctx = new ObjectContext(_api.Db.ConnectString))
+                Assert.True(new ObservationOrderFactory(ctx).FindObject(orderUid).IsDelete);
+        }
+
+        private JObject Json(HttpMethod method, string url, string json = null) => JObject.Parse(Send(method, url, json));
+
+        private string Send(HttpMethod method, string url, string json = null)
+        {
+            var response = _api.Send(method, url, _api.StaffToken(), json);
+            string body = response.Content.ReadAsStringAsync().Result;
+            Assert.True(response.StatusCode == HttpStatusCode.OK, response.StatusCode + " " + body);
+            return body;
+        }
+    }
+}
