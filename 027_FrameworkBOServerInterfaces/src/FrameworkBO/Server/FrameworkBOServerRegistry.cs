@@ -26,6 +26,8 @@ namespace FrameworkBO.Server
             // The care plan service is named as CarePlanMapper calls it, not after its interface; the note's care plan service alike.
             For<CarePlan.Interfaces.IServerCarePlanService>().Use<CarePlan.CarePlanService>();
             For<CarePlan.Interfaces.IServerFndCarePlanService>().Use<CarePlan.FndCarePlanService>();
+            // The DravaTo callback routes' event handler, of the portal's callback event requests.
+            For<DravaTo.Interfaces.IIcCallbackEventRequestHandler<AppService.Core.Models.DravaTo.IcCallbackEventRequestDto>>().Use<DravaTo.IcCallbackEventRequestHandler>();
         }
     }
 }

@@ -2,6 +2,7 @@ namespace FrameworkBO.Common.BusinessObjects
 {
     public enum SendResponseResultType
     {
-        Succeeded
+        Succeeded,
+        Failed
     }
 }

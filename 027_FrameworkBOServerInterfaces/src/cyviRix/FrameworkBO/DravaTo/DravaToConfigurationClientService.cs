@@ -81,12 +81,12 @@ namespace cyviRix.FrameworkBO.DravaTo
         public bool IsDravaToSetupScheduleActive(ObjectContext ctx) => Scheduled(ctx, "PremiumPatientPortalSetupJob");
         public bool IsDravaToBillingScheduleActive(ObjectContext ctx) => Scheduled(ctx, "PremiumPatientPortalBillingJob");
 
-        private static ListProductParameter Parameter(ObjectContext ctx, string name) => ProductParameterUtility.ReadByName2(ctx, "DravaTo." + name);
+        internal static ListProductParameter Parameter(ObjectContext ctx, string name) => ProductParameterUtility.ReadByName2(ctx, "DravaTo." + name);
 
         private static bool Flag(ObjectContext ctx, string name) => Parameter(ctx, name)?.BoolValueNull ?? false;
 
         /// <summary>The parameter to write, made when the database holds none.</summary>
-        private static ListProductParameter Write(ObjectContext ctx, string name)
+        internal static ListProductParameter Write(ObjectContext ctx, string name)
         {
             ListProductParameter parameter = Parameter(ctx, name);
             if (parameter == null)

@@ -1,0 +1,7 @@
+namespace FrameworkBO.Common.BusinessObjects
+{
+    public class SendResponse
+    {
+        public SendResponseResultType SendResult { get; set; }
+    }
+}
