@@ -3,12 +3,25 @@ using System.Collections.Generic;
 
 namespace AppService.Core.Models.FND.DST
 {
+    /// <summary>
+    /// A text (HTML) of a diagnosis of the visit on the decision support tile: its assessment, plan or problem story,
+    /// or its problem's care plan goal, intervention or goal review.
+    /// </summary>
     public partial class DstDxTextDto
     {
+        public Guid VisitDiagnosisId { get; set; }
+        public Guid ProblemDxHistoryId { get; set; }
+        public string Text { get; set; }
     }
 
+    /// <summary>An observation item of the tile's configuration with the patient's last value of it (Value2: a blood pressure's second).</summary>
     public partial class DstObservationDto
     {
+        public Guid ObservationItemId { get; set; }
+        public string Name { get; set; }
+        public string Value1 { get; set; }
+        public string Value2 { get; set; }
+        public DateTime? ValueDate { get; set; }
     }
 
     /// <summary>

@@ -17,8 +17,11 @@ namespace AppService.Core.Models.FND.FndVisitProcedure
         public string Message { get; set; }
     }
 
+    /// <summary>A procedure (OrderServiceDetailDto: its ProcedureId) to add to the visit of the diagnosis, linked to it.</summary>
     public partial class DstAddVisitProcedureDxDto
     {
+        public Guid VisitDiagnosisId { get; set; }
+        public OrderServiceDetailDto VisitProcedure { get; set; }
     }
 
     /// <summary>A diagnosis of the visit and whether it is linked to the procedure (VisitProcedureDiagnosis).</summary>
