@@ -115,16 +115,22 @@ namespace ClientUI.Tests
         }
 
         /// <summary>
-        /// Acts on the first visible form of type T once it shows (a modal dialog, or a window on a
-        /// thread of its own), on that form's thread.
+        /// Acts on the first visible form of type T that shows after the call (a modal dialog, or a
+        /// window on a thread of its own), on that form's thread.
         /// </summary>
         public void WhenShown<T>(Action<T> action) where T : Form
         {
+            Form[] before = Application.OpenForms.Cast<Form>().ToArray();
             new Thread(() =>
             {
-                T form;
-                while ((form = Shown<T>(f => true)) == null)
+                T form = null;
+                while (form == null)
+                {
                     Thread.Sleep(100);
+                    // The forms' own threads open and close forms while this one looks.
+                    try { form = Shown<T>(f => !before.Contains(f)); }
+                    catch (InvalidOperationException) { }
+                }
                 form.BeginInvoke(new Action(() => action(form)));
             }) { IsBackground = true }.Start();
         }
