@@ -538,6 +538,9 @@ namespace Neo.Framework
         public void InitializeRow(DataRow row, object argument)
         {
             var pk = row.Table.PrimaryKey;
+            // An entity object given as the key (a row keyed by the row it belongs to) gives its own key.
+            if (argument is IEntityObject owner)
+                argument = owner.Row.Table.PrimaryKey.Select(c => owner.Row[c]).ToArray();
             var given = argument as object[] ?? (argument == null ? new object[0] : new[] { argument });
             for (int i = 0; i < pk.Length; i++)
             {

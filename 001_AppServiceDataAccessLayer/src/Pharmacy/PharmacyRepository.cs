@@ -2,6 +2,7 @@ using AppService.Core.Models.Pharmacy;
 using AppService.Core.Repositories;
 using AppService.Frameworks.Validation;
 using cyviRix.FrameworkBO.Interfaces;
+using FrameworkBO.Server.Interfaces.Pharmacy;
 
 namespace AppService.DataAccessLayer.Pharmacy;
 

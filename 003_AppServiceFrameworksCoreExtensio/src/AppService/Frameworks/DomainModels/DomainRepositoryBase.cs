@@ -11,7 +11,8 @@ namespace AppService.Frameworks.DomainModels
         public abstract CommandResult SaveEntity(T entity);
 
         /// <summary>
-        /// Saves, then reads the entity back; a failed save is returned without reading.
+        /// Saves, then reads the entity back, unless the save answers the entity it stored; a failed save is
+        /// returned without reading.
         /// </summary>
         public virtual CommandResult<T> SaveAndGetEntity(T entity)
         {
@@ -21,7 +22,7 @@ namespace AppService.Frameworks.DomainModels
                 return CommandResult.Failure<T>(result);
             }
 
-            return CommandResult.Success(Get(entity.Id));
+            return result is CommandResult<T> saved && saved.Result != null ? saved : CommandResult.Success(Get(entity.Id));
         }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Xml.Linq;
@@ -66,16 +67,21 @@ namespace cyviRix.FrameworkBO.Util
         public string GetMessageViewCounts(IDBContext dbContext, Guid[] filterUids, Guid currentUserUid, int operation)
         {
             using (ObjectContext objectContext = dbContext.GetObjectContext("MessageFilter", true))
+                return new XElement("MessageCounts", GetMessageViewCounts(objectContext, filterUids)
+                    .Select(c => new XElement("Filter", new XAttribute("Uid", c.Uid), new XAttribute("Name", c.Name), new XAttribute("Count", c.Count)))).ToString();
+        }
+
+        /// <summary>How many messages each saved filter selects (an unknown filter: no name, none).</summary>
+        public static List<(Guid Uid, string Name, int Count)> GetMessageViewCounts(ObjectContext objectContext, IEnumerable<Guid> filterUids)
+        {
+            var counts = new List<(Guid Uid, string Name, int Count)>();
+            foreach (Guid filterUid in filterUids ?? new Guid[0])
             {
-                XElement counts = new XElement("MessageCounts");
-                foreach (Guid filterUid in filterUids ?? new Guid[0])
-                {
-                    ViewUserFilter filter = new ViewUserFilterFactory(objectContext).FindFirst("FilterUid = {0}", filterUid);
-                    counts.Add(new XElement("Filter", new XAttribute("Uid", filterUid), new XAttribute("Name", filter == null ? string.Empty : filter.Name ?? string.Empty),
-                        new XAttribute("Count", filter == null ? 0 : Select<ViewMessageFilter>(objectContext, filter.Criteria, AppendMessageCenterCriteria).Count)));
-                }
-                return counts.ToString();
+                ViewUserFilter filter = new ViewUserFilterFactory(objectContext).FindFirst("FilterUid = {0}", filterUid);
+                counts.Add((filterUid, filter == null ? string.Empty : filter.Name ?? string.Empty,
+                    filter == null ? 0 : Select<ViewMessageFilter>(objectContext, filter.Criteria, AppendMessageCenterCriteria).Count));
             }
+            return counts;
         }
 
         internal static string Criteria(ObjectContext objectContext, Guid filterUid)

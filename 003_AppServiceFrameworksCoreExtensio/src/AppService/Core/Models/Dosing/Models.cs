@@ -32,6 +32,16 @@ namespace AppService.Core.Models.Dosing
 
     public partial class PatientDosingDetailsDto
     {
+        public int AgeInDays { get; set; }
+        public decimal? BodySurfaceArea { get; set; }
+        public string Gender { get; set; }
+        public decimal? HeightCm { get; set; }
+        public DateTime? HeightDate { get; set; }
+        public List<string> IcdCodes { get; set; }
+        public Guid PatientId { get; set; }
+        public Guid? VisitId { get; set; }
+        public decimal? WeightKg { get; set; }
+        public DateTime? WeightDate { get; set; }
     }
 
     public partial class VariableDoseRangesDto

@@ -43,7 +43,9 @@ namespace AppService.Core.Models.FacilityPortal
 
     public partial class FacilityPortalReplyMessageDto
     {
+        public string Body { get; set; }
         public Guid MessageId { get; set; }
+        public string Subject { get; set; }
     }
 
     public partial class FpMessageTypeAndSuTypeParamsDto
@@ -54,10 +56,30 @@ namespace AppService.Core.Models.FacilityPortal
 
     public partial class FpMessagesCountsResultDto
     {
+        public int MessageCount { get; set; }
+        public Guid MessageSubTypeId { get; set; }
+        public string MessageSubTypeName { get; set; }
+        public Guid? MessageUrgencyId { get; set; }
+        public string MessageUrgencyName { get; set; }
     }
 
     public partial class FpMessagesReceivedDto
     {
+        public string From { get; set; }
+        public string Header { get; set; }
+        public bool IsCompleted { get; set; }
+        public bool IsRead { get; set; }
+        public Guid MessageId { get; set; }
+        public Guid MessageSubTypeId { get; set; }
+        public string MessageSubTypeName { get; set; }
+        public Guid PatientId { get; set; }
+        public string PatientName { get; set; }
+        public DateTime? SentDateTime { get; set; }
+        public string Subject { get; set; }
+        public int ThreadLength { get; set; }
+        public string UrgencyHtmlColor { get; set; }
+        public Guid UrgencyId { get; set; }
+        public string UrgencyName { get; set; }
     }
 
     public partial class FpPatientProgramDto
@@ -68,6 +90,10 @@ namespace AppService.Core.Models.FacilityPortal
 
     public partial class FpReceivedMessageParamsDto
     {
+        public bool IncludeCompleted { get; set; }
+        public Guid? MessageSubTypeId { get; set; }
+        public Guid? PatientId { get; set; }
+        public Guid? UrgencyId { get; set; }
     }
 
     public partial class FpServiceSiteDto
@@ -78,6 +104,15 @@ namespace AppService.Core.Models.FacilityPortal
 
     public partial class FpThreadMessageDto
     {
+        public string Body { get; set; }
+        public bool FacilityPortalMessageRead { get; set; }
+        public string From { get; set; }
+        public int MessageThreadId { get; set; }
+        public bool PrmMessageRead { get; set; }
+        public DateTime? SentDateTime { get; set; }
+        public string Subject { get; set; }
+        public string To { get; set; }
+        public string UrgencyName { get; set; }
     }
 
     public partial class FpUserPropertiesDto

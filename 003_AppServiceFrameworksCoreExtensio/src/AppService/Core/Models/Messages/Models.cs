@@ -17,6 +17,14 @@ namespace AppService.Core.Models.Messages
 
     public partial class MessageCountsDto
     {
+        public List<MessageFilterCountDto> Filters { get; set; }
+    }
+
+    public partial class MessageFilterCountDto
+    {
+        public int Count { get; set; }
+        public Guid Id { get; set; }
+        public string Name { get; set; }
     }
 
     public partial class MessageDetailDto : global::AppService.Core.Models.Messages.MessageDetailDtoBase

@@ -56,7 +56,6 @@ namespace AppService.Core.Models.Security
         Frw = 1L << 17,
         IntegrationPartner = 1L << 18,
         InternalToken = 1L << 19,
-        LoggedInToken = 1L << 20,
         MachineAccount = 1L << 21,
         MobileAPIAccess = 1L << 22,
         PartnerAccess = 1L << 23,
@@ -88,6 +87,7 @@ namespace AppService.Core.Models.Security
         TelehealthToken = TelehealthAccess,
         User = Service | Desktop,
         UserTokenType = User | VendorToken | TerminalToken,
+        LoggedInToken = UserTokenType, // a signed-on user's token (the pharmacy import's)
         All = ~0L
     }
 }

@@ -26,7 +26,8 @@ namespace AppService.Core.Models.Users
         public string DeviceInformation { get; set; }
         public string Email { get; set; }
         public IEnumerable<string> Features { get; set; }
-        public bool IsFacilityPortalUser { get; set; }
+        /// <summary>Signed on through the facility portal (its token), as the document services tell a facility user.</summary>
+        public bool IsFacilityPortalUser => TokenType.HasFlag(AppService.Core.Models.Security.TokenType.FacilityPortalUser);
         public bool IsPRMUser { get; set; }
         public bool IsReplicationDatabase { get; set; }
         public TokenType TokenType { get; set; }

@@ -14,8 +14,10 @@ namespace AppService.Frameworks.DomainModels.DomainModels
     {
         private readonly Dictionary<string, RuleViolation> _ruleViolations = new Dictionary<string, RuleViolation>();
 
+        /// <summary>A new entity, with a new id (the repositories store its rows under it).</summary>
         protected DomainEntity()
         {
+            Id = Guid.NewGuid();
             State = EntityState.New;
         }
 
