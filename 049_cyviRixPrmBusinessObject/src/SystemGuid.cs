@@ -174,6 +174,7 @@ namespace cyviRix.Prm.BusinessObject
         public static readonly Guid DefaultVisitTemplate = new Guid("10f65cf6-3e1e-5eaf-b6a0-e634032fd569");
         public static readonly Guid DesktopControl_Calendar = new Guid("62d80bc9-7e43-5707-8931-c91f0eaea7ce");
         public static readonly Guid DesktopControl_Message = new Guid("d48bc4db-4c31-5ad8-bd02-d4f150ed8c11");
+        public static readonly Guid DesktopControl_Note = new Guid("6f1c0b7e-2d4a-5c39-9e85-0a7b3d2f14c6");
         public static readonly Guid DesktopControl_Telemedicine = new Guid("36c00e6b-d248-52be-b377-e293a3daad2e");
         public static readonly Guid DirectMailWithAttachmentMessageSubType = new Guid("05410f12-8f6a-50d1-b27c-f7a7b9eae529");
         public static readonly Guid DirectMailWithoutAttachmentMessageSubType = new Guid("9a779dad-122c-5e6c-9010-549d61314863");
@@ -737,7 +738,7 @@ namespace cyviRix.Prm.BusinessObject
         public static readonly Guid RxHubParticipantIDClaimFormatValueTypeUid = new Guid("2dee1ffd-bc0a-557a-8c1c-3fd7e43d039c");
         public static readonly Guid RxMessageType = new Guid("d244aca0-4ad9-5749-a719-1a824d2ee920");
         public static readonly Guid RxRefillMessageType = new Guid("4434bba8-81b3-5e06-98fe-4546e306fb46");
-        public static readonly Guid RxRefillRequestMessageType = new Guid("ba0a8133-72d0-5e10-aaaa-bc2e55a4804a");
+        public static readonly Guid RxRefillRequestMessageType = new Guid("eb31df6b-3685-4639-81f6-026f6278e1dc");
         public static readonly Guid RxRefillResponseMessageSubType = new Guid("fd781a34-b47e-5400-973f-534527cc082e");
         public static readonly Guid RxWorkflowStatus_ePA = new Guid("c68e5b87-c808-53db-af9d-525032e04e37");
         public static readonly Guid RxWorkflowStatus_SPE = new Guid("27097084-9173-5e31-af66-d9dc179a220f");

@@ -128,6 +128,10 @@ namespace cyviRix.Prm.Client.UI
                 c.For<cyviRix.FrameworkBO.Services.Connect.Interfaces.IConnectService>().Use<cyviRix.FrameworkBO.Services.Connect.ConnectService>();
                 c.For<cyviRix.FrameworkBO.Interfaces.Notifications.IPatientPortalNotificationService>().Use<cyviRix.FrameworkBO.Services.Notifications.PatientPortalNotificationService>();
                 c.For<cyviRix.FrameworkBO.Services.NCPDP.IPrescribeService>().Use<cyviRix.FrameworkBO.Services.NCPDP.PrescribeService>();
+                c.For<cyviRix.FrameworkBO.Services.NCPDP.IPrescribeClientService>().Use<cyviRix.FrameworkBO.Services.NCPDP.PrescribeClientService>();
+                c.For<IPrmEpaRequestService>().Use<PrmEpaRequestService>();
+                c.For<cyviRix.FrameworkBO.Interfaces.Util.IEpaRequestService>().Use<cyviRix.FrameworkBO.Util.Surescripts.Epa.EpaRequestService>();
+                c.For<IPrmEpaCommonService>().Use<PrmEpaCommonService>();
                 c.For<cyviRix.FrameworkBO.Services.Attachments.Interfaces.IAttachmentCreationService>().Use<cyviRix.FrameworkBO.Services.Attachments.AttachmentCreationService>();
                 c.For<global::FrameworkBO.Server.Interfaces.PatientResponsibilityEstimator.IPatientResponsibilityEstimatorService>().Use<global::FrameworkBO.Server.PatientResponsibilityEstimator.PatientResponsibilityEstimatorService>();
                 c.For<global::FrameworkBO.Server.Interfaces.PatientResponsibilityEstimator.IPatientResponsibilityEstimatorApiRepository>().Use<global::FrameworkBO.Server.PatientResponsibilityEstimator.PatientResponsibilityEstimatorApiRepository>();

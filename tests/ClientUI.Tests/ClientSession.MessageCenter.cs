@@ -2,7 +2,9 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using cyviRix.Prm.BusinessObject;
+using cyviRix.Prm.BusinessObject.NonEntityObjects.Surescripts;
 using cyviRix.Prm.Client.UI.BaseControls;
+using cyviRix.Prm.Client.UI.Messaging;
 using Neo.Core;
 using Message = cyviRix.Prm.BusinessObject.Message;
 
@@ -36,6 +38,44 @@ namespace ClientUI.Tests
             user.MessageUid = message.MessageUid;
             user.UserUid = providerUid;
             return message.MessageUid;
+        }
+
+        /// <summary>
+        /// As eRxMessageXML_V6R1 files a pharmacy's 2017071 renewal request: the renewal request message for the
+        /// patient, holding the request for the drug, to the prescriber.
+        /// </summary>
+        public Guid SeedRenewalRequest(ObjectContext ctx, Guid providerUid, Guid patientUid, string drug)
+        {
+            Message_Rx_Refill_Request message = ctx.CreateObject<Message_Rx_Refill_Request>();
+            message.SetRowValue<MessageRxRefillData>("MessageDataXML", new MessageRxRefillData(), false);
+            message.Header = "Electronic Prescription Renewal Request from Main Street Pharmacy for Doe, Jane";
+            message.PersonUid = patientUid;
+            MessageRxRefillData.RxRefillItem item = new MessageRxRefillData.RxRefillItem { ProviderUid = providerUid, PrescriberOrderNumber = "RX-1001" };
+            item.RequestInfo.RequestMessage_V2017071SCRIPT = ("<Message TransactionDomain=\"SCRIPT\" TransactionVersion=\"20170715\"><Header><MessageID>M-17</MessageID>"
+                + "<PrescriberOrderNumber>RX-1001</PrescriberOrderNumber></Header><Body><RxRenewalRequest><MedicationPrescribed><DrugDescription>" + drug
+                + "</DrugDescription></MedicationPrescribed></RxRenewalRequest></Body></Message>")
+                .LoadDataXML<cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071SCRIPT.MessageType>("Message", "<Message />");
+            message.MessageDataXML.RxRefillItems.Add(item);
+            message.MessageDataXML.SetChanged(true);
+            MessageUser user = new MessageUserFactory(ctx).CreateObject();
+            user.MessageUid = message.MessageUid;
+            user.UserUid = providerUid;
+            return message.MessageUid;
+        }
+
+        /// <summary>
+        /// Clicks the Created link of the grid's row in the Message Center, which opens the message in its editor
+        /// (a window of its own); answers the editor.
+        /// </summary>
+        public FormMessage OpenFromMessageCenter(Tuple<FormSearch, PrmSpreadSingleSheetNeo> center, int row)
+        {
+            center.Item1.Invoke(new Action(() =>
+            {
+                PrmSpreadSingleSheetNeo grid = center.Item2;
+                int created = Enumerable.Range(0, grid.ColumnCount).Single(c => grid.Columns[c].Label == "Created");
+                ((ControlFilter)center.Item1.Controls.Find("controlFilter", true).Single()).controlFilterBase.HandleHyperlinkClick(grid, row, created);
+            }));
+            return WaitForForm<FormMessage>(f => true);
         }
 
         /// <summary>

@@ -11,6 +11,7 @@ namespace cyviRix.Framework
         {
             IncludeRegistry<ClientEndpointRegistry>();
             For<FrameworkBO.Services.NCPDP.IPrescribeService>().Use<FrameworkBO.Services.NCPDP.PrescribeService>();
+            For<FrameworkBO.Services.NCPDP.IPrescribeClientService>().Use<FrameworkBO.Services.NCPDP.PrescribeClientService>();
             For<FrameworkBO.Services.Connect.Interfaces.IConnectService>().Use<FrameworkBO.Services.Connect.ConnectService>();
             For<FrameworkBO.Services.Email.Interfaces.IEmailStatusRepository>().Use<FrameworkBO.Services.Email.EmailStatusRepository>();
             For<FrameworkBO.Services.Email.Interfaces.IEmailStatusChangeService>().Use<FrameworkBO.Services.Email.EmailStatusChangeService>();

@@ -87,6 +87,8 @@ namespace cyviRix.FrameworkBO.Services.NCPDP
 
         public MessageRxRefillData GetMessageRxRefillData(Message message)
         {
+            if (message is Message_Rx_Refill_Request renewal)
+                return renewal.MessageDataXML;
             return (message as IMessageRxRefillRequest)?.MessageDataXML;
         }
 

@@ -13,6 +13,7 @@ namespace AppService.Core.Models.Messages
 
     public partial class EDDMessageRequestDto
     {
+        public Guid FilterId { get; set; }
     }
 
     public partial class MessageCountsDto
@@ -85,6 +86,13 @@ namespace AppService.Core.Models.Messages
     public partial class MessageInkNote
     {
         public string InkImage { get; set; }
+    }
+
+    public partial class MessagePermissionsDto
+    {
+        public bool CanComplete { get; set; }
+        public bool IsAssigned { get; set; }
+        public bool IsCompleted { get; set; }
     }
 
     public partial class MessageNoteDto

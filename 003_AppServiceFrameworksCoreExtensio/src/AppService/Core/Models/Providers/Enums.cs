@@ -16,7 +16,7 @@ namespace AppService.Core.Models.Providers
 
     public enum RxRefillResponseApprovedStatus
     {
-        Accepted,
-        AcceptedWithChanges
+        Accepted = 1,
+        AcceptedWithChanges = 2
     }
 }

@@ -278,6 +278,12 @@ namespace AppService.Core.Models.Visits
 
     public partial class VisitNoteDto
     {
+        public bool IsCompleted { get; set; }
+        public Guid PatientId { get; set; }
+        public string PatientName { get; set; }
+        public string Reason { get; set; }
+        public DateTime VisitDate { get; set; }
+        public Guid VisitId { get; set; }
     }
 
     public partial class VisitProcedureDto

@@ -27,6 +27,8 @@ namespace AppService.Core.Models.Medication.Status
 
     public partial class ChangePrescriptionFromHistoryOnlyResponseDto
     {
+        public Guid MedicationSigId { get; set; }
+        public Guid RelPatientMedicationId { get; set; }
     }
 
     public partial class ChangePrescriptionFromHxDto
@@ -151,6 +153,7 @@ namespace AppService.Core.Models.Medication.Status
 
     public partial class StartChangeFromHistoryOnlyResponseDto
     {
+        public SigwriterResultsDto Prescription { get; set; }
     }
 
     public partial class StartChangeRequestDto

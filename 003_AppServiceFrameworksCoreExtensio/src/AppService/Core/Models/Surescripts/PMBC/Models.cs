@@ -10,6 +10,7 @@ namespace AppService.Core.Models.Surescripts.PMBC
         bool RequiresPA { get; }
     }
 
+    [System.Xml.Serialization.XmlType("PMBCResponseDto")]
     public partial class ResponseDto
     {
         public List<string> ErrorMessages { get; set; }

@@ -2,6 +2,7 @@ using AppService.Core.Models.RXDisposition;
 
 namespace AppService.Core.Models.Surescripts.RTPS
 {
+    [System.Xml.Serialization.XmlType("RTPSResponseDto")]
     public partial class ResponseDto
     {
         public string ResponseID { get; set; }

@@ -34,7 +34,7 @@ namespace AppService.Core.Models.Users.Settings.ProviderDashboard
         public MessageFilterDto MessageFilter { get; set; }
     }
 
-    public partial class NotesProviderDashboardTileSettingDto
+    public partial class NotesProviderDashboardTileSettingDto : global::AppService.Core.Models.Users.Settings.ProviderDashboard.ProviderDashboardTileSettingDto
     {
         public global::AppService.Core.Models.FNC.Rx.NoteFilterDto NotesFilter { get; set; }
     }

@@ -12,6 +12,7 @@ namespace AppService.Core.Models.Users.Settings.ProviderDashboard
             CalendarUserControl,
             ExternalPatients,
             Messages,
+            Notes,
         }
     }
 }
