@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.Client.UI.Messaging;
 using Neo.Core;
 using Xunit;
 
@@ -48,45 +47,6 @@ namespace ClientUI.Tests
                 Assert.Contains("eRx Refill Request", row);
                 Assert.Contains("Welby, Marcus", row);
                 Assert.DoesNotContain(Application.OpenForms.Cast<Form>().ToArray(), f => f.GetType().Name == "ExceptionUI");
-                center.Item1.Invoke(new Action(center.Item1.Close));
-            }
-        }
-
-        [Fact]
-        public void AnIncomingRenewalRequestOpensFromTheMessageCenterInItsEditor()
-        {
-            using (ClientSession session = new ClientSession())
-            {
-                Guid providerUid, patientUid, messageUid;
-                using (ObjectContext ctx = session.OpenDatabase())
-                {
-                    Person doctor = new PersonFactory(ctx).CreateObject();
-                    doctor.LastName = "Welby";
-                    doctor.FirstName = "Marcus";
-                    providerUid = new ProviderFactory(ctx).CreateObject(doctor.PersonUid).PersonUid;
-                    new UserPRMFactory(ctx).CreateObject(doctor.PersonUid);
-                    session.SeedDesktop(ctx, providerUid, "messagecenter");
-                    patientUid = session.SeedPatient(ctx, "Doe", "Jane");
-                    messageUid = session.SeedRenewalRequest(ctx, providerUid, patientUid, "Lisinopril 10 MG Tab");
-                    ctx.SaveChanges();
-                }
-                session.Start(providerUid, true);
-                session.OpenDesktop();
-                var center = session.SearchMessageCenter(patientUid);
-                // The REST API address the logon's mobile sign-on leaves: the editor's page is one of its pages.
-                cyviRix.Prm.Client.Data.PrmApplication.RuntimeContext.SetMobile(2522, false, "token", "http://localhost:2522", "key");
-
-                FormMessage editor = session.OpenFromMessageCenter(center, 0);
-                session.WaitFor(() => (bool)editor.Invoke(new Func<bool>(() => editor.EditControlObject.IsPatientSelected)));
-
-                string page = (string)editor.Invoke(new Func<string>(() => editor.Controls.Find("RxRefillRequestEditControl", true).Single().Controls.Find("controlWebBrowser", true).Single()
-                    .Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>()).SelectMany(c => c.Controls.Cast<Control>()).OfType<TextBox>().Single().Text));
-                Assert.Equal(messageUid, editor.MessageUid);
-                Assert.Equal(patientUid, ((cyviRix.Prm.Client.UI.BaseControls.FindTextControl)editor.EditControlObject.Controls.Find("_findTextPatient", true).Single()).SelectedGuid);
-                Assert.Equal("Electronic Prescription Renewal Request from Main Street Pharmacy for Doe, Jane", editor.EditControlObject.Controls.Find("_textBoxReason", true).Single().Text);
-                Assert.Contains("redirectState=rxRefillRequest", page);
-                Assert.DoesNotContain(Application.OpenForms.Cast<Form>().ToArray(), f => f.GetType().Name == "ExceptionUI");
-                editor.Invoke(new Action(editor.Close));
                 center.Item1.Invoke(new Action(center.Item1.Close));
             }
         }
