@@ -13,6 +13,7 @@ namespace cyviRix.Framework
             For<FrameworkBO.Interfaces.IBatchProcessingService>().Use<FrameworkBO.BatchProcessHandlers.BatchProcessService.BatchProcessingService>();
             For<FrameworkBO.Repositories.Interfaces.IBatchProcessCreator>().Use<FrameworkBO.Repositories.BatchProcessCreator>();
             For<FrameworkBO.Services.NCPDP.IPrescribeService>().Use<FrameworkBO.Services.NCPDP.PrescribeService>();
+            For<FrameworkBO.Services.NCPDP.IPrescribeClientService>().Use<FrameworkBO.Services.NCPDP.PrescribeClientService>();
             For<FrameworkBO.Services.Connect.Interfaces.IConnectService>().Use<FrameworkBO.Services.Connect.ConnectService>();
             For<FrameworkBO.Services.Email.Interfaces.IEmailStatusRepository>().Use<FrameworkBO.Services.Email.EmailStatusRepository>();
             For<FrameworkBO.Services.Email.Interfaces.IEmailStatusChangeService>().Use<FrameworkBO.Services.Email.EmailStatusChangeService>();
