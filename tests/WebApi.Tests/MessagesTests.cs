@@ -32,9 +32,8 @@ namespace WebApi.Tests
         public void TheMessageDosingPharmacyAndChargeCaptureControllersBuild()
         {
             Assert.Empty(_api.ControllersThatDoNotBuild("FacilityPortalControllers.FacilityPortalMessagesController", "Messages.PrmFacilityPortalMessageController",
-                "Dosing.DosingController", "Pharmacies.PharmacyController", "ChargeCaptureController"));
-            // Their own types resolve; IMessageService is written elsewhere.
-            Assert.All(_api.ControllersThatDoNotBuild("AttachmentApprovalMessageController", "Messages.MessageController"), f => Assert.Contains(".IMessageService'", f));
+                "Dosing.DosingController", "Pharmacies.PharmacyController", "ChargeCaptureController",
+                "AttachmentApprovalMessageController", "Messages.MessageController"));
         }
 
         [Fact]

@@ -27,11 +27,9 @@ namespace WebApi.Tests
         }
 
         [Fact]
-        public void TheDrugControllerBuildsAndThePrescriptionControllersWaitOnlyOnTypesWrittenElsewhere()
+        public void ThePrescriptionControllersBuild()
         {
-            Assert.Empty(_api.ControllersThatDoNotBuild("DrugController"));
-            Assert.All(_api.ControllersThatDoNotBuild("FNC.RxController", "History.HxMedicationController"),
-                f => Assert.Matches(@"\.(IEpaAcceleratorService|IPrescribeClientService|IRxMessageService)'", f));
+            Assert.Empty(_api.ControllersThatDoNotBuild("DrugController", "FNC.RxController", "History.HxMedicationController"));
         }
 
         [Fact]
