@@ -21,12 +21,16 @@ namespace cyviRix.Prm.Client.Data
 
         public T GetInstance<T>() where T : class
         {
-            return container.GetInstance<T>();
+            return (T)GetInstance(typeof(T));
         }
 
+        /// <summary>
+        /// The registered instance; null for an interface or abstract type with nothing registered
+        /// (the screens and business objects fall back or leave the part out). A class is built.
+        /// </summary>
         public object GetInstance(Type type)
         {
-            return container.GetInstance(type);
+            return container.TryGetInstance(type) ?? (type.IsAbstract ? null : container.GetInstance(type));
         }
 
         public void Dispose()

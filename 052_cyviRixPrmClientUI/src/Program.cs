@@ -83,6 +83,7 @@ namespace cyviRix.Prm.Client.UI
         /// </summary>
         public static Container CreateContainer()
         {
+            cyviRix.Prm.Client.Data.Mappers.AutoMapperConfigure.Init();
             return new Container(c =>
             {
                 c.AddRegistry<PrmClientDataRegistry>();
@@ -141,6 +142,13 @@ namespace cyviRix.Prm.Client.UI
                 c.For<cyviRix.FrameworkBO.Interfaces.InviteToCall.IInviteToCallService>().Use<cyviRix.FrameworkBO.Appointments.InviteToCallService>();
                 c.For<AppService.Core.Services.Users.ICurrentUserContext>().Use<cyviRix.Prm.Client.Data.ClientCurrentUserContext>();
                 c.For<AppService.Core.Services.Users.ICurrentUserMappingService>().Use<AppService.DataAccessLayer.Users.CurrentUserMappingService>();
+                c.For<cyviRix.Framework.Interfaces.ILoggedInUserService>().Use<cyviRix.Framework.Services.ClientRuntimeContextLoggedInUserService>();
+                c.For<INoteBusinessObjectFactory>().Use<FNC.NoteBusinessObjectFactory>();
+                c.For<AppService.Core.Repositories.IAddInNoteProcessorRepository>().Use<AppService.DataAccessLayer.AddIn.AddInNoteProcessorRepository>();
+                c.For<cyviRix.FrameworkBO.Interfaces.FNC.IVisitCommentService>().Use<cyviRix.FrameworkBO.FNC.VisitCommentService>();
+                // The client's AutoMapper maps (the client data's AutoMapperConfigure), for the mappers the screens take.
+                c.For<AutoMapper.IMapper>().Use(cyviRix.Prm.Client.Data.Mappers.AutoMapperConfigure.Mapper);
+                c.For(typeof(AppService.Frameworks.Core.Mappers.IAutoTypeMapper<,>)).Use(typeof(AppService.Frameworks.Core.Mappers.AutoTypeMapper<,>));
                 c.Scan(scan =>
                 {
                     scan.AssemblyContainingType<PatientMenuService>();

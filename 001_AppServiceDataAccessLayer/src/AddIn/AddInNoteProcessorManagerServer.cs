@@ -22,14 +22,15 @@ namespace AppService.DataAccessLayer.AddIn
     /// Gathers a visit's data into NoteProcessorValue entries, runs the active note-processor
     /// add-ins on them, then adds or removes diagnoses and procedures on the visit. State such as
     /// the visit, user and settings is held in fields between calls, so one instance serves one
-    /// Process call at a time.
+    /// Process call at a time. The client's open note runs the same steps on its own visit
+    /// (052 AddInNoteProcessorManager), applying the results through the note.
     /// </summary>
     public class AddInNoteProcessorManagerServer : IAddInNoteProcessorManagerServer, IDisposable
     {
         #region Members
 
         private readonly IAppServerDbContext _dbContextProvider;
-        private IAddInNoteProcessorRepository _addInNoteProcessor;
+        protected IAddInNoteProcessorRepository _addInNoteProcessor;
         private readonly INoteBusinessObjectServer _nbos;
         private readonly IVisitProcedureService _visitProcedureService;
 
@@ -37,13 +38,13 @@ namespace AppService.DataAccessLayer.AddIn
         /// Set by Process before any Generate method runs; every Generate method reads the visit,
         /// its patient and its context from here.
         /// </summary>
-        private Visit _visit;
-        private CurrentUserDto _user;
+        protected Visit _visit;
+        protected CurrentUserDto _user;
         /// <summary>
         /// Input keys that the active add-ins listen to, as returned by the repository for the
         /// add-in uids found in Process.
         /// </summary>
-        private List<NoteProcessorValue> _itemsToListenDefault;
+        protected List<NoteProcessorValue> _itemsToListenDefault;
         private CurrentUserSettingsDto _currentUserSettings;
 
         private bool disposed;
@@ -381,7 +382,7 @@ namespace AppService.DataAccessLayer.AddIn
         /// Only active add-ins linked to the note-processor add-in type are returned. An empty list
         /// makes Process stop before loading the visit.
         /// </summary>
-        private List<Guid> GetValidAddIns(ObjectContext objectContext)
+        protected List<Guid> GetValidAddIns(ObjectContext objectContext)
         {
             var addInUids = new List<Guid>();
 
@@ -413,7 +414,7 @@ namespace AppService.DataAccessLayer.AddIn
         /// building one item is swallowed so the other items still feed the processors; the visit
         /// and insurance entries are always added.
         /// </summary>
-        private List<NoteProcessorValue> GetResultDefault()
+        protected List<NoteProcessorValue> GetResultDefault()
         {
             var result = new List<NoteProcessorValue>();
 
@@ -479,7 +480,7 @@ namespace AppService.DataAccessLayer.AddIn
         /// one is kept only if it is ACTIVE. For example, ACTIVE then INACTIVE for the same code
         /// leaves nothing, while INACTIVE then ACTIVE leaves the ACTIVE entry.
         /// </summary>
-        private void ProcessResultDefault(IReadOnlyCollection<NoteProcessorValue> entries)
+        protected void ProcessResultDefault(IReadOnlyCollection<NoteProcessorValue> entries)
         {
             if (entries == null || entries.Count == 0) { return; }
 
@@ -535,7 +536,7 @@ namespace AppService.DataAccessLayer.AddIn
         /// ACTIVE adds the diagnosis; INACTIVE removes the matching visit diagnosis only if it is
         /// still live. The flag is set so callers can tell that diagnoses changed.
         /// </summary>
-        private void ProcessDiagnosis(NoteProcessorValue entry)
+        protected virtual void ProcessDiagnosis(NoteProcessorValue entry)
         {
             var code9 = entry.Value1?.ToString();
             var code10 = entry.Value2?.ToString();
@@ -576,7 +577,7 @@ namespace AppService.DataAccessLayer.AddIn
         /// the code. INACTIVE deletes the first visit procedure with that code while it is still
         /// live.
         /// </summary>
-        private void ProcessProcedure(NoteProcessorValue entry)
+        protected virtual void ProcessProcedure(NoteProcessorValue entry)
         {
             AutoLinkDxCpts autoLinkDxCptFlag = AutoLinkDxCpts.NoAutoLink;
             if (_visit != null && _visit.Provider != null && _visit.Provider.AutoLinkDxCpt != AutoLinkDxCpts.NoAutoLink)

@@ -40,11 +40,13 @@ namespace cyviRix.Prm.Client.UI.FNC {
             get { return GetFNCTab(typeof(ControlPlanClassic))?.FNCControl as ControlPlanClassic; }
         }
 
-        /// <summary>The add-in note processors, resolved on first use.</summary>
+        /// <summary>The add-in note processors of this note, made on first use.</summary>
         protected IAddInNoteProcessorManager NoteProcessorManager {
             get {
                 if (this.noteProcessorManager == null) {
-                    this.noteProcessorManager = PrmApplication.ApplicationContext.DependencyService.GetInstance<IAddInNoteProcessorManager>();
+                    IPrmDependencyService services = PrmApplication.ApplicationContext.DependencyService;
+                    this.noteProcessorManager = new AddInNoteProcessorManager(this, services.GetInstance<cyviRix.FrameworkBO.Interfaces.IAppServerDbContext>(),
+                        services.GetInstance<AppService.Core.Repositories.IAddInNoteProcessorRepository>(), services.GetInstance<cyviRix.Framework.Interfaces.ILoggedInUserService>());
                 }
                 return this.noteProcessorManager;
             }
@@ -75,7 +77,10 @@ namespace cyviRix.Prm.Client.UI.FNC {
             get { return this.NoteProcessorManager; }
         }
 
-        /// <summary>The note's tab set (tabs, rows and their actions), resolved on first use.</summary>
+        /// <summary>
+        /// The classic note's tab set (tabs, rows and their actions) where one is registered; this
+        /// note has none, so null (the CPP tab and select only hand it on).
+        /// </summary>
         public NoteTabs NoteTabs {
             get {
                 if (this.noteTabs == null) {

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using System.Xml;
@@ -117,34 +118,76 @@ namespace cyviRix.Prm.Client.UI.FNC
             return FollowUpFlag > 0 && FollowUpFlag < FollowUpStatus.Length ? notes + FollowUpStatus[FollowUpFlag] : notes;
         }
 
+        /// <summary>
+        /// The immunization history entries of the procedure follow its negation: a vaccine given
+        /// a negation reason was refused, one without was given.
+        /// </summary>
         public void ImmunizationNegation(VisitProcedure objvproc)
         {
-            throw new NotImplementedException();
+            foreach (ImmunizationHistory history in objvproc.ImmunizationHistoryVisitProcedure)
+            {
+                if (!history.IsDelete)
+                    history.PatientRefused = objvproc.NegationReasonUid != Guid.Empty;
+            }
         }
 
+        /// <summary>
+        /// The performed E/M procedures of the visit (not struck out), and their codes as one
+        /// comma-separated list for VisitProcedureEMExists and Check_99291_99292.
+        /// </summary>
         public List<Guid> GetVisitProcedureSPEMList(VisitBase visitBase, out string emCodeList)
         {
-            throw new NotImplementedException();
+            List<Guid> uids = new List<Guid>();
+            List<string> codes = new List<string>();
+            foreach (VisitProcedure vp in visitBase.VisitProcedureVisit.Find("IsPerformed = {0} and IsEM = {0} and IsDelete = {1}", true, false))
+            {
+                uids.Add(vp.VisitProcedureUid);
+                codes.Add(vp.Code);
+            }
+            emCodeList = string.Join(",", codes);
+            return uids;
         }
 
+        /// <summary>True when the visit's E/M codes hold another code than the new one.</summary>
         public bool VisitProcedureEMExists(string newCode, string emCodeList)
         {
-            throw new NotImplementedException();
+            return EMCodes(emCodeList).Any(code => code != newCode);
         }
 
+        /// <summary>
+        /// True when the new code and the visit's E/M codes are all critical care codes (99291
+        /// for the first hour, 99292 for each further half hour), which are billed together.
+        /// </summary>
         public bool Check_99291_99292(string newCode, string emCodeList)
         {
-            throw new NotImplementedException();
+            string[] criticalCare = { "99291", "99292" };
+            return criticalCare.Contains(newCode) && EMCodes(emCodeList).All(code => criticalCare.Contains(code));
         }
 
+        private static IEnumerable<string> EMCodes(string emCodeList)
+        {
+            return (emCodeList ?? string.Empty).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(code => code.Trim());
+        }
+
+        /// <summary>
+        /// Gives the procedure the negation reason of that name (an empty name clears it); a
+        /// vaccine's immunization history follows. A name no active reason has changes nothing.
+        /// </summary>
         public void SetNegationReason(VisitProcedure vp, string negationReason)
         {
-            throw new NotImplementedException();
+            ListNegationReason reason = string.IsNullOrEmpty(negationReason) ? null
+                : new ListNegationReasonFactory(vp.Context).FindFirst("Name = {0} and Inactive = {1}", negationReason, false);
+            if (reason == null && !string.IsNullOrEmpty(negationReason))
+                return;
+            vp.NegationReasonUid = reason == null ? Guid.Empty : reason.NegationReasonUid;
+            ImmunizationNegation(vp);
+            vp.UpdateCompleted();
         }
 
+        /// <summary>The procedures of the list that the visit holds, performed or ordered as asked (not struck out).</summary>
         public List<Guid> GetCurrentProcedureList(Visit visit, List<Guid> procedureUidList, bool isPerformed)
         {
-            throw new NotImplementedException();
+            return procedureUidList.Where(uid => visit.VisitProcedureVisit.FindFirst("ProcedureUid = {0} and IsPerformed = {1} and IsDelete = {2}", uid, isPerformed, false) != null).ToList();
         }
 
         /// <summary>

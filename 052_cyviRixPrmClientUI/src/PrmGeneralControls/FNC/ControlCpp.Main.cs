@@ -53,6 +53,11 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
             this._noteTabs = noteTabs;
             this.readOnlyVisitNote = visitNote;
             this.fncParent = FindFncParent(ownerForm);
+            if (this.fncParent == null && this.Parent != null)
+            {
+                this.Parent.ParentChanged -= Host_ParentChanged;
+                this.Parent.ParentChanged += Host_ParentChanged;
+            }
             if (visitNote != null && visitNote.ReadOnlyContext == null)
             {
                 readonlyContext = PrmApplication.ApplicationContext.CreateDefaultObjectContextCache();
@@ -73,6 +78,17 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
             selectedPlanEntries.Clear();
             cpp = new ListCppFactory(visit.Context).FindObject(cppUid);
             LoadCpp();
+        }
+
+        /// <summary>The note host, once the note's tab (initialised before the tab holds it) joins the note.</summary>
+        private void Host_ParentChanged(object sender, EventArgs e)
+        {
+            if (fncParent == null)
+            {
+                fncParent = FindFncParent(null);
+                if (fncParent != null)
+                    vpu = fncParent.VisitProcedureUtil;
+            }
         }
 
         private IFNCParent FindFncParent(Form ownerForm)

@@ -152,6 +152,20 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
             }
         }
 
+        /// <summary>A diagnosis the user removed from the list is taken off the note.</summary>
+        private async void controlTextNoteDx_ItemDeleted(object sender, Neo.Framework.EntityObjectEventArgs e)
+        {
+            try
+            {
+                await this.fncParent.NoteBusinessObject.RemoveDx((VisitDiagnosis)e.EntityObject);
+                this.controlTextNoteDx.LoadSpread();
+            }
+            catch (Exception ex)
+            {
+                ExceptionUI.DisplayException(ex);
+            }
+        }
+
         private void controlTextNoteDx_TotalHccChanged(object sender, EventArgs e)
         {
             decimal total = this.visitNote.Visit.VisitDiagnosisVisit.Cast<VisitDiagnosis>()
@@ -215,6 +229,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
             this.controlTextNoteDx.Dock = DockStyle.Fill;
             this.controlTextNoteDx.Name = "controlTextNoteDx";
             this.controlTextNoteDx.TotalHccChanged += new EventHandler(this.controlTextNoteDx_TotalHccChanged);
+            this.controlTextNoteDx.ItemDeleted += this.controlTextNoteDx_ItemDeleted;
             // 
             // panelDiagnosisCategories
             // 
