@@ -5,6 +5,7 @@ using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.UI.FNC;
 using cyviRix.Prm.Client.UI.FNC.Controls;
 using cyviRix.Prm.Client.UI.PrmGeneralControls.FNC;
+using Mobile = cyviRix.Prm.Client.UI.Mobile;
 using Neo.Core;
 using Xunit;
 
@@ -105,9 +106,104 @@ namespace ClientUI.Tests
                 session.WaitFor(() => session.OnNote(note, () => Live(visit.VisitCCVisit) == 1));
                 Assert.Equal("Headache", session.OnNote(note, () => visit.VisitCCVisit.Cast<VisitCC>().Single().CCSymptomName));
 
+                // The panel ticks the item as improved once it has carried it over.
+                session.WaitFor(() => session.OnNote(note, () => Enumerable.Range(0, items.ActiveSheet.RowCount).Any(r => items.ActiveSheet.Cells[r, 8].Value is true)));
                 session.OnNote(note, () => { Button("prmButtonNone", followUp).PerformClick(); return 0; });
                 session.WaitFor(() => session.OnNote(note, () => Live(visit.VisitCCVisit) == 0));
                 session.OnNote(note, () => { note.ParentForm.Close(); return 0; });
+            }
+        }
+
+        // The note's Rx tab opens its page with the visit's routing (MobileVisitRx, which takes the
+        // visit comment service); the Vim side panel, where the practice has the Vim service, is built
+        // with its diagnosis mapper.
+        [Fact]
+        public void TheRxTabAndTheVimPanelOpen()
+        {
+            using (ClientSession session = new ClientSession())
+            {
+                session.SeedNote();
+                using (ObjectContext ctx = session.OpenDatabase())
+                {
+                    AddTab(ctx, session, "Rx", typeof(ControlRxNow), SystemGuid.UIControl_Note_RX);
+                    ListProductParameter vim = new ListProductParameterFactory(ctx).CreateObject();
+                    vim.ParameterName = "VIM_Service_Enabled"; vim.BoolValue = true; vim.Inactive = false; vim.UserDefined = 0; vim.LastModifiedDate = DateTime.Now;
+                    ListIntegrationPartner partner = new ListIntegrationPartnerFactory(ctx).CreateObject(new Guid("10A67E8E-924D-445C-8B1E-2045CCAC28DB"));
+                    partner.Name = "Vim"; partner.Inactive = false; partner.TestMode = false; partner.UserDefined = 0; partner.OrganizationEditDeleteAllowed = partner.ProviderEditDeleteAllowed = partner.SearchAvailable = false;
+                    partner.ConsentStatus = 0; partner.ConsentRequired = partner.ConsentSharingProtection = partner.UsesApi = partner.AllowApiUse = false; partner.LastModifiedDate = DateTime.Now;
+                    ctx.SaveChanges();
+                }
+                session.OpenDesktopAsProvider();
+
+                ControlNoteBase note = session.OpenNote(Guid.Empty);
+                Mobile.MobileBrowser.ControlMobileBrowser page = session.OnNote(note, () =>
+                {
+                    note.SwitchTab(note.GetFNCTab(typeof(ControlRxNow)));
+                    return ((Control)note.GetFNCTab(typeof(ControlRxNow)).FNCControl).Controls.OfType<Mobile.MobileBrowser.ControlMobileBrowser>().Single();
+                });
+                session.WaitFor(() => session.OnNote(note, () => page.MobileRouting is cyviRix.Prm.Client.UI.Mobile.RoutingClasses.MobileVisitRx), () => session.OnNote(note, () => "routing " + page.MobileRouting + " name " + page.MobileRoutingName + " vis " + page.Visible + " created " + page.IsHandleCreated));
+
+                Assert.True(session.OnNote(note, () =>
+                {
+                    note.SliderMenu.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "Vim").PerformClick();
+                    return note.GetFNCSlider<cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.Vim.ControlVim>("Vim", false).Content.Visible;
+                }));
+                // The panel's diagnoses become the note's through the client's maps.
+                DxDto dx;
+                using (ObjectContext ctx = session.OpenDatabase())
+                {
+                    VisitDiagnosis diagnosis = new VisitDiagnosisFactory(ctx).CreateObject();
+                    diagnosis.Code10 = "E11.9"; diagnosis.CodeDescription = "Type 2 diabetes mellitus";
+                    dx = ClientSession.Service<AppService.Frameworks.Core.Mappers.IAutoTypeMapper<IDiagnosis, DxDto>>().Map(diagnosis);
+                }
+                Assert.Equal(new[] { "E11.9", "Type 2 diabetes mellitus" }, new[] { dx.Code10, dx.CodeDescription });
+                session.OnNote(note, () => { note.ParentForm.Close(); return 0; });
+            }
+        }
+
+        // A heart rate typed on the note's vitals tab (the practice's standard vitals layout) is
+        // told to the note's add-in note processors and saved with the note.
+        [Fact]
+        public void AVitalEnteredOnTheVitalsTabIsSaved()
+        {
+            using (ClientSession session = new ClientSession())
+            {
+                session.SeedNote();
+                using (ObjectContext ctx = session.OpenDatabase())
+                {
+                    AddTab(ctx, session, "Vitals", typeof(ControlVitalTab), Guid.NewGuid());
+                    ListObservationItem item = new ListObservationItemFactory(ctx).CreateObject(SystemGuid.Vital_HR_Value_Sitting);
+                    item.Name = "Heart Rate"; item.Inactive = item.AllowMultiple = false; item.UserDefined = 0; item.LastModifiedDate = DateTime.Now;
+                    ViewObservationCustomSetting layout = new ViewObservationCustomSettingFactory(ctx).CreateObject(Guid.NewGuid());
+                    layout.SetProperty("ObservationCustomUserUid", SystemGuid.StandardCustomVitals);
+                    layout.SetProperty("ObservationItemUid", item.ObservationItemUid);
+                    layout.SetProperty("ControlTypeUid", Guid.NewGuid());
+                    layout.SetProperty("RunTimeClass", typeof(cyviRix.Prm.Client.UI.Observation.ControlHeartRate).FullName);
+                    layout.SetProperty("LabelText", "Heart Rate");
+                    layout.SetProperty("CustomObservationName", "Standard Vitals");
+                    layout.SetProperty("ObservationItemName", "Heart Rate");
+                    layout.SetProperty("DisplayOrder", 1);
+                    layout.SetProperty("ReviewDefined", false);
+                    layout.SetProperty("IncludeDividingLine", false);
+                    ctx.SaveChanges();
+                }
+                session.OpenDesktopAsProvider();
+
+                ControlNoteBase note = session.OpenNote(Guid.Empty);
+                session.OnNote(note, () =>
+                {
+                    note.SwitchTab(note.GetFNCTab(typeof(ControlVitalTab)));
+                    // Typed: the box is modified, then holds the text.
+                    TextBox rate = ((Control)note.GetFNCTab(typeof(ControlVitalTab)).FNCControl).Controls.Find("textBoxBPM", true).Single().Controls.OfType<TextBox>().Single();
+                    rate.Modified = true;
+                    rate.Text = "72";
+                    return 0;
+                });
+                // The tab tells the processors once typing pauses (250 ms), with the note open.
+                System.Threading.Thread.Sleep(1000);
+                Guid visitUid = Save(session, note);
+                using (ObjectContext ctx = session.OpenDatabase())
+                    Assert.Equal(72m, new ObservationValueFactory(ctx).FindFirst("VisitUid = {0} and ObservationItemUid = {1}", visitUid, SystemGuid.Vital_HR_Value_Sitting).MetricValue1);
             }
         }
 

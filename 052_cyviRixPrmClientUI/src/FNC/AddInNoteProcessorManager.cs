@@ -41,6 +41,10 @@ namespace cyviRix.Prm.Client.UI.FNC
         /// <summary>Guid.Empty among the keys stands for any input (a result was tracked).</summary>
         public void Process(IEnumerable<Guid> keys)
         {
+            // Nothing is processed while the note closes or once it has closed.
+            System.Windows.Forms.Control note = fncParent as System.Windows.Forms.Control;
+            if (Disabled || (note != null && (note.IsDisposed || !note.IsHandleCreated)))
+                return;
             if (fncParent.InvokeRequired)
             {
                 List<Guid> copy = keys.ToList();

@@ -247,6 +247,10 @@ namespace cyviRix.Prm.Client.UI.FNC {
         protected IFNCControl CreateFncControl(IFNCTabPage tabPage, Type controlType, bool reload) {
             FNCTabPage page = (FNCTabPage)tabPage;
             IFNCControl control = page.CreateTabControl != null ? page.CreateTabControl() as IFNCControl : (IFNCControl)Activator.CreateInstance(controlType);
+            // The tab's control knows the note's form (its status strip, ...) before the page holds it, as a side panel's does.
+            if (control is PrmUserControl) {
+                ((PrmUserControl)control).ParentForm = this.ParentForm as PrmForm;
+            }
             control.InitParams(this.visitNote, this.readOnlyContext, this);
             control.Dock = DockStyle.Fill;
             page.FNCControl = control;

@@ -65,9 +65,16 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls
             this.controlWebBrowser.LoadData();
         }
 
+        /// <summary>
+        /// The note reloads a tab's control once it has made it: the page is loaded then, and
+        /// refreshed on later reloads.
+        /// </summary>
         public virtual void Reload()
         {
-            RefreshPage();
+            if (this.Routing == null)
+                LoadData();
+            else
+                RefreshPage();
         }
 
         /// <summary>
