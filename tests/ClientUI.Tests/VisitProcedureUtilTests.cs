@@ -61,5 +61,42 @@ namespace ClientUI.Tests
                 }
             }
         }
+            // A vaccine given a negation reason was refused, as its immunization history says; a name no
+        // active reason has changes nothing; no name clears the reason.
+        [Fact]
+        public void ANegationReasonMarksTheVaccineRefused()
+        {
+            using (var session = new ClientSession())
+            {
+                Guid visitUid;
+                using (var ctx = session.OpenDatabase())
+                {
+                    visitUid = session.SeedVisit(ctx).VisitUid;
+                    ListNegationReason reason = new ListNegationReasonFactory(ctx).CreateObject();
+                    reason.Name = "Patient refusal";
+                    reason.Inactive = false;
+                    ctx.SaveChanges();
+                }
+                session.Start(Guid.NewGuid(), false);
+
+                using (var ctx = session.OpenDatabase())
+                {
+                    VisitProcedure vp = new VisitProcedureFactory(ctx).CreateObject();
+                    vp.VisitUid = visitUid;
+                    vp.Code = "90658";
+                    ImmunizationHistory history = new ImmunizationHistoryFactory(ctx).CreateObject();
+                    history.VisitProcedureUid = vp.VisitProcedureUid;
+                    IVisitProcedureUtil util = ClientSession.Service<IVisitProcedureUtilFactory>().Create();
+
+                    util.SetNegationReason(vp, "Patient refusal");
+                    Assert.True(history.PatientRefused);
+                    util.SetNegationReason(vp, "Forgot");
+                    Assert.True(history.PatientRefused);
+                    util.SetNegationReason(vp, "");
+                    Assert.False(history.PatientRefused);
+                    Assert.Equal(Guid.Empty, vp.NegationReasonUid);
+                }
+            }
+        }
     }
 }
