@@ -296,6 +296,51 @@ namespace WebApi.Tests
             }
         }
 
+        [Fact]
+        public void ATaskMessageMadeThroughItsRouteIsSavedAsATaskAndAnsweredWithItsId()
+        {
+            using (var ctx = new ObjectContext(_api.Db.ConnectString))
+            {
+                if (new ListMessageUrgencyFactory(ctx).FindObject(SystemGuid.MessageUrgency_Routine) == null)
+                    new ListMessageUrgencyFactory(ctx).CreateObject(SystemGuid.MessageUrgency_Routine).Name = "Routine";
+                // The routes' permission, on a security of its own.
+                var security = new ListSecurityFactory(ctx).CreateObject(Guid.NewGuid());
+                security.Id = security.Name = "Message";
+                security.SecurityGroupUid = Guid.NewGuid();
+                var grant = new SecurityUserGroupFactory(ctx).CreateObject(Guid.NewGuid());
+                grant.SecurityUid = grant.ObjectUid = security.SecurityUid;
+                grant.ObjectName = security.Id;
+                grant.UserPRMUid = _api.UserUid;
+                grant.Permission = new SecurityMask(SecurityMask.MASK_ALL);
+                ctx.SaveChanges();
+            }
+            JToken made = Send(HttpMethod.Post, "api/v1/messages/task", "{\"task\":\"Call the pharmacy\",\"patientId\":\"" + _api.PatientUid
+                + "\",\"urgencyId\":\"" + SystemGuid.MessageUrgency_Routine + "\",\"assignedUsers\":[{\"isUser\":true,\"userId\":\"" + _api.UserUid + "\"}]}");
+            Guid id = (Guid)made["id"];
+            Assert.NotEqual(Guid.Empty, id);
+            using (var ctx = new ObjectContext(_api.Db.ConnectString))
+                Assert.Equal(SystemGuid.TaskMessageType, new MessageFactory(ctx).FindObject(id).MessageTypeUid);
+        }
+
+        [Fact]
+        public void APharmacyIsFoundByItsNameWithItsAddress()
+        {
+            using (var ctx = new ObjectContext(_api.Db.ConnectString))
+            {
+                // The practice's pharmacy and its row in the pharmacy view.
+                var listed = new ListPharmacyFactory(ctx).CreateObject(Guid.NewGuid());
+                listed.Name = "Maple Street Pharmacy";
+                var pharmacy = new ViewPharmacyFactory(ctx).CreateObject(listed.PharmacyUid);
+                pharmacy.SetProperty("Name", "Maple Street Pharmacy");
+                pharmacy.SetProperty("Address1", "12 Maple St");
+                pharmacy.SetProperty("Inactive", false);
+                ctx.SaveChanges();
+            }
+            JToken found = Send(HttpMethod.Get, "api/v1/lists/pharmacies?query=Maple").Single();
+            Assert.Equal("Maple Street Pharmacy", (string)found["name"]);
+            Assert.Equal("12 Maple St", (string)found["address"]["address1"]);
+        }
+
         private JToken Send(HttpMethod method, string url, string json = null)
         {
             var response = _api.Send(method, url, _api.StaffToken(), json);

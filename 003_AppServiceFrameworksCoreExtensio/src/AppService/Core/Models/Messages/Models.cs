@@ -34,7 +34,6 @@ namespace AppService.Core.Models.Messages
         public MessagePersonDto CompletedBy { get; set; }
         public DateTime? CompletedDate { get; set; }
         public DateTime CreatedDate { get; set; }
-        public object[] Id { get; set; }
         public Guid? LastReadById { get; set; }
         public LockRequestResultDto LockInfo { get; set; }
         public List<SubMessageDto> Tasks { get; set; }
