@@ -105,8 +105,9 @@ namespace cyviRix.Prm.Client.UI.BaseControls
         protected override void OnButtonClicked(EditorNotifyEventArgs e)
         {
             // The base button handling is posted to run after the current editor notification
-            // completes rather than inside it.
-            BeginInvoke(new OnButtonClickedDelegate(base.OnButtonClicked),e);
+            // completes rather than inside it. A lambda calls the base: Mono's DynamicInvoke of a delegate made
+            // from base.OnButtonClicked dispatches virtually, back to this override, which posts itself forever.
+            BeginInvoke(new Action(() => base.OnButtonClicked(e)));
         }
 
         protected override void OnError(ErrorEventArgs e)

@@ -1,5 +1,7 @@
 using System;
+using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.UI.BaseControls;
@@ -156,6 +158,26 @@ namespace ClientUI.Tests
         }
 
         /// <summary>
+        /// Clicks the deposit's cell of the grid's column (named by its property or its datatype) as the clerk
+        /// does, a mouse press in its middle, on the window's thread without waiting for it.
+        /// </summary>
+        public void ClickCell(Tuple<FormSearch, PrmSpreadSingleSheetNeo> payments, Guid depositUid, string column)
+        {
+            payments.Item1.BeginInvoke(new Action(() =>
+            {
+                PrmSpreadSingleSheetNeo grid = payments.Item2;
+                int row = Enumerable.Range(0, grid.RowCount).First(r => ((ViewDeposit)grid.GetDataObjectForRow(r)).DepositUid == depositUid);
+                int col = Enumerable.Range(0, grid.ColumnCount).First(c => grid.GetColumnPropertyName(c) == column || (string)grid.GetColumnProperties(c).Attribute("datatype") == column);
+                grid.Spread.ShowCell(0, 0, row, col, FarPoint.Win.Spread.VerticalPosition.Nearest, FarPoint.Win.Spread.HorizontalPosition.Nearest);
+                // Where the cell lies on the screen is the spread's own layout.
+                BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
+                object layout = typeof(FarPoint.Win.Spread.FpSpread).GetMethod("GetLayout", flags).Invoke(grid.Spread, null);
+                Rectangle cell = (Rectangle)typeof(FarPoint.Win.Spread.FpSpread).GetMethod("CellRect", flags).Invoke(grid.Spread, new[] { layout, row, col });
+                typeof(Control).GetMethod("OnMouseDown", flags).Invoke(grid.Spread, new object[] { new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0) });
+            }));
+        }
+
+        /// <summary>
         /// Watches for a message box with the caption (it blocks the thread that shows it): within a minute,
         /// clicks its button of the text.
         /// </summary>
@@ -176,7 +198,7 @@ namespace ClientUI.Tests
             }) { IsBackground = true }.Start();
         }
 
-        private static System.Collections.Generic.IEnumerable<Control> Descendants(Control control)
+        internal static System.Collections.Generic.IEnumerable<Control> Descendants(Control control)
         {
             foreach (Control child in control.Controls)
             {
