@@ -233,5 +233,78 @@ namespace ClientUI.Tests
                 payments.Item1.Invoke(new Action(payments.Item1.Close));
             }
         }
+
+        [Fact]
+        public void TrackClaimsOpens()
+        {
+            using (ClientSession session = new ClientSession())
+            {
+                Guid userUid;
+                using (ObjectContext ctx = session.OpenDatabase())
+                {
+                    Person clerk = new PersonFactory(ctx).CreateObject();
+                    clerk.LastName = "Keller";
+                    userUid = new UserPRMFactory(ctx).CreateObject(clerk.PersonUid).PersonUid;
+                    session.SeedDesktop(ctx, userUid, "trackclaims");
+                    ctx.SaveChanges();
+                }
+                session.Start(userUid, false);
+                session.OpenDesktop();
+
+                session.OpenWindow("billingClaimsProcessClaims");
+
+                FormSearch claims = session.WaitForForm<FormSearch>(f => f.Text.StartsWith("Process Claims"));
+                claims.Invoke(new Action(() => Assert.Single(claims.Controls.Find("ControlTrackClaimsFilter", true))));
+                Assert.DoesNotContain(Application.OpenForms.Cast<Form>().ToArray(), f => f.GetType().Name == "ExceptionUI");
+                claims.Invoke(new Action(claims.Close));
+            }
+        }
+
+        [Fact]
+        public void TheBatchEditorOpensARunningBatch()
+        {
+            using (ClientSession session = new ClientSession())
+            {
+                Guid userUid, batchUid;
+                using (ObjectContext ctx = session.OpenDatabase())
+                {
+                    Person clerk = new PersonFactory(ctx).CreateObject();
+                    clerk.LastName = "Keller";
+                    userUid = new UserPRMFactory(ctx).CreateObject(clerk.PersonUid).PersonUid;
+                    session.SeedDesktop(ctx, userUid);
+                    ListBatchProcessType type = new ListBatchProcessTypeFactory(ctx).CreateObject(Guid.NewGuid());
+                    type.Name = "Claims";
+                    BatchProcess batch = new BatchProcessFactory(ctx).CreateObject(Guid.NewGuid());
+                    batch.BatchProcessTypeUid = type.BatchProcessTypeUid;
+                    batch.Name = "March claims";
+                    batch.Status = BatchProcess.Statuss.NotStarted;
+                    batch.CreatedDateTime = DateTime.UtcNow;
+                    // Its summary is running, as the service records a run.
+                    batch.RunStartDateTime = DateTime.UtcNow;
+                    batch.RunMode = BatchProcess.RunModes.Summary;
+                    batchUid = batch.BatchProcessUid;
+                    ctx.SaveChanges();
+                }
+                session.Start(userUid, false);
+                session.OpenDesktop();
+
+                // As FormEdit.ShowModal opens an edit control over a stored row.
+                new System.Threading.Thread(() =>
+                {
+                    ObjectContext ctx = PrmApplication.ApplicationContext.CreateDefaultObjectContext();
+                    PrmDataObject batch = new PrmDataObject((IGeneralObject)new BatchProcessFactory(ctx).FindObject(batchUid));
+                    using (FormEdit form = new FormEdit("Modify Batch Process", batch, new cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.ControlEditBatchProcess(Guid.Empty)))
+                        form.ShowDialog();
+                }) { IsBackground = true }.Start();
+
+                FormEdit editor = session.WaitForForm<FormEdit>(f => f.PrmDOUserControl is cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.ControlEditBatchProcess);
+                session.WaitFor(() => (bool)editor.Invoke(new Func<bool>(() => editor.Controls.Find("textName", true).Single().Text == "March claims")));
+                // The batch process endpoint answers the batch running: it can be reset, not saved.
+                session.WaitFor(() => (bool)editor.Invoke(new Func<bool>(() => editor.ApplyButton.Visible && editor.ApplyButton.Text == "Reset")));
+                editor.Invoke(new Action(() => Assert.False(editor.OKButton.Visible)));
+                Assert.DoesNotContain(Application.OpenForms.Cast<Form>().ToArray(), f => f.GetType().Name == "ExceptionUI");
+                editor.Invoke(new Action(editor.Close));
+            }
+        }
     }
 }
