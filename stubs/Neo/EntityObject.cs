@@ -448,7 +448,10 @@ namespace Neo.Framework
         public virtual bool Reload()
         {
             if (IsCreated || IsDetached) return true;
-            return context.ReloadRow(emap, PrimaryKeyValues);
+            bool found = context.ReloadRow(emap, PrimaryKeyValues);
+            // The lists that show the object hear of the values read, as of an update.
+            UpdateCompleted();
+            return found;
         }
 
         public virtual IEntityObject Clone() => Clone(context, null);

@@ -134,8 +134,9 @@ namespace ClientUI.Tests
                 });
                 using (ObjectContext ctx = session.OpenDatabase())
                     Assert.Equal(70m, new SuperbillProcedureFactory(ctx).Find("SuperbillUid = {0}", superbillUid).Cast<SuperbillProcedure>().Sum(p => p.PatientBalance));
-                // The click's end enables the search again.
+                // The click's end enables the search again; the row shows what is left of the payment.
                 session.WaitFor(() => (bool)payments.Item1.Invoke(new Func<bool>(() => payments.Item1.Controls.Find("buttonSearch", true).Single().Enabled)));
+                payments.Item1.Invoke(new Action(() => Assert.Contains(Enumerable.Range(0, 2), r => payments.Item2.Sheet.Cells[r, 1].Text == "CK-200" && payments.Item2.Sheet.Cells[r, 7].Text == "$0.00")));
                 Assert.DoesNotContain(Application.OpenForms.Cast<Form>().ToArray(), f => f.GetType().Name == "ExceptionUI");
                 payments.Item1.Invoke(new Action(payments.Item1.Close));
             }
