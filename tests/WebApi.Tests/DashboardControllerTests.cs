@@ -24,7 +24,7 @@ namespace WebApi.Tests
             // The user's access control is cached at its first check, so the grants come first.
             using (var ctx = new ObjectContext(_api.Db.ConnectString))
             {
-                foreach (var permission in new[] { "Base", "EditlistsAccesstab" })
+                foreach (var permission in new[] { "Base", "EditlistsAccesstab", "EditDashboards" })
                 {
                     if (new ListSecurityFactory(ctx).FindFirst("Id = {0}", permission) != null)
                         continue;
@@ -188,6 +188,31 @@ namespace WebApi.Tests
         }
 
         [Fact]
+        public void APatientDashboardOfThePracticeIsChangedAndReadBack()
+        {
+            string id = (string)Json(HttpMethod.Post, "api/v1/settings/patient-dashboards/", "{\"name\":\"Resident\",\"phoneTiles\":[" + Tile("allergies", 1) + "]}")["id"];
+            Json(HttpMethod.Put, "api/v1/settings/patient-dashboards/" + id, "{\"name\":\"Rounds\",\"phoneTiles\":[" + Tile("vitals", 11) + "," + Tile("attachments", 13) + "]}");
+
+            var read = JArray.Parse(Send(HttpMethod.Get, "api/v1/settings/patient-dashboards/")).Single(d => (string)d["id"] == id);
+
+            Assert.Equal("Rounds", (string)read["name"]);
+            // The attachments tile needs a feature (AttachmentWidget) the client did not name.
+            Assert.Equal("vitals", (string)((JArray)read["phoneTiles"]).Single()["name"]);
+        }
+
+        [Fact]
+        public void TheUserSettingsReadPastTheirCacheStopAtTheLicence()
+        {
+            _api.AdmitUser(_api.UserUid);
+            Assert.Equal(_api.UserUid, (Guid)Json(HttpMethod.Post, "api/v1/settings/user-settings", "[]")["userId"]);
+
+            var refused = _api.Send(HttpMethod.Post, "api/v1/settings/user-settings?ignoreCache=true", _api.StaffToken(), "[]");
+
+            Assert.Equal(HttpStatusCode.BadRequest, refused.StatusCode);
+            Assert.Contains("not licensed", refused.Content.ReadAsStringAsync().Result);
+        }
+
+        [Fact]
         public void ThePatientHeaderNamesThePatient()
         {
             var header = Json(HttpMethod.Get, "api/v1/patients/" + _api.PatientUid + "/header");
@@ -224,6 +249,9 @@ namespace WebApi.Tests
             Assert.Equal("Daily appointments", (string)listed["name"]);
             Assert.NotNull((string)listed["reportRdlId"]);
         }
+
+        private static string Tile(string name, int descriptor) =>
+            "{\"id\":\"" + Guid.NewGuid() + "\",\"name\":\"" + name + "\",\"heading\":\"" + name + "\",\"columnSpan\":1,\"tileDescriptorId\":\"259e6a7b-64a8-437c-82b7-0000000000" + descriptor.ToString("00") + "\"}";
 
         private JObject Json(HttpMethod method, string url, string json = null) => JObject.Parse(Send(method, url, json));
 

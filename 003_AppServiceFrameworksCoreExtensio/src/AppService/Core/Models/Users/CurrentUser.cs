@@ -6,11 +6,11 @@ namespace AppService.Core.Models.Users
     public partial class CurrentUser
     {
         /// <summary>
-        /// Whether the user's client has the feature; no feature list means none.
+        /// Whether the user's client has the feature; no feature named needs none, and no feature list means none.
         /// </summary>
         public bool IsFeatureSupported(string feature)
         {
-            return Features != null && Features.Contains(feature);
+            return string.IsNullOrEmpty(feature) || Features != null && Features.Contains(feature);
         }
 
         /// <summary>
