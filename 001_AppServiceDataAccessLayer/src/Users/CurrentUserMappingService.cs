@@ -46,6 +46,9 @@ namespace AppService.DataAccessLayer.Users
                 WarnWhenEditingCompleteNote = currentUser.GetPracticeSetting<bool>("WarnWhenEditingCompleteNote").ToString(),
                 DisplaySBStartStopTimes = currentUser.GetPracticeSetting<bool>("DisplaySBStartStopTimes").ToString(),
                 Licenses = currentUser.License?.OuterXml,
+                FHIRClientAddIns = new ListUserSettingFactory(context).FindObject(currentUser.UserSettingUid)?.FHIRClientAddIns.items
+                    .Select(a => new AddInDto { Id = a.Uid })
+                    .ToList(),
                 ClinicalNoteTypes = currentUser.GetClinicalNoteTypes()
                     .Select(t => new ClinicalNoteTypeDto { Id = t.Uid, Name = t.Name, DisplayOrder = t.DisplayOrder })
                     .ToList()

@@ -241,7 +241,7 @@ namespace AppService.WebApi.CustomAttributes
 
 		private bool IsDravaToAuthorized(HttpActionContext actionContext)
 		{
-			string parameter = actionContext.Request.Headers.Authorization.ToString();
+			string parameter = actionContext.Request.Headers.Authorization?.ToString();
 			string text = actionContext.Request.Content.ReadAsStringAsync().GetAwaiter().GetResult();
 			actionContext.RequestContext.IncludeErrorDetail = true;
 			string value = "Uri: " + actionContext.Request.RequestUri.ToString();

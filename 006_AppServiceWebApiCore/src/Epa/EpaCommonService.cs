@@ -1,5 +1,7 @@
 using AppService.Core.Models.Security;
 using AppService.Core.Security;
+using AppService.Core.Services.Users;
+using AppService.Frameworks.Validation;
 using FrameworkBO.Server.Interfaces.EPA;
 using FrameworkBO.Server.Interfaces.Security;
 using FrameworkBO.Server.Interfaces.UserSettings;
@@ -20,12 +22,16 @@ namespace AppService.WebApi.Core.Epa
         private readonly ISecurityService
             _securityService;
 
+        private readonly ICurrentUserContext
+            _currentUserContext;
+
         private const string
             EpaUserLoadError = "The ePA settings could not be loaded for the current user.";
 
         public EpaCommonService(IPrmCurrentUserSettingsRepository prmCurrentUserSettingsRepository,
-            ISecurityService securityService)
+            ISecurityService securityService, ICurrentUserContext currentUserContext)
         {
+            _currentUserContext = currentUserContext;
             _prmCurrentUserSettingsRepository = prmCurrentUserSettingsRepository;
             _securityService = securityService;
         }
@@ -43,6 +49,15 @@ namespace AppService.WebApi.Core.Epa
             // Each right the shared rules ask for is checked for this userId through the security
             // service.
             return IsSendEpaAllowed(_prmCurrentUserSettingsRepository, x => HasPermission(userId, x));
+        }
+
+        /// <summary>
+        /// The accelerator is shown to the user the request's token signed on, under the same rules as sending.
+        /// </summary>
+        public override CommandResult IsUserAllowedToShowEPAAccelerator()
+        {
+            var result = IsSendEpaAllowed(_currentUserContext.CurrentUser.UserId);
+            return result.IsAllowed ? CommandResult.Success() : CommandResult.Failure(string.Join(" ", result.Messages));
         }
 
         private bool HasPermission(Guid userId, Permission permission)

@@ -59,7 +59,8 @@ namespace AppService.Core.Security
         cnPageVisitActionItems,
         EmrSendOrdersOnBehalfOf,
         EmrCompleteNoteOnBehalfOf,
-        EmrAddendCompletedNoteOnBehalfOf
+        EmrAddendCompletedNoteOnBehalfOf,
+        ElectronicPriorAuthorization
     }
 
     public enum PermissionTypes
