@@ -443,7 +443,10 @@ namespace Neo.Core
                     .ToLookup(r => KeyOf(r[col]));
                 indexes[key] = index;
             }
-            return index[KeyOf(ValueComparer.Normalize(value))];
+            // The value is looked up as the column's type (a Guid column found by its text), as CompareValues compares.
+            object typed = ValueComparer.Normalize(value);
+            if (typed != null && ValueComparer.TryConvert(typed, table.Columns[column].DataType, out var converted)) typed = converted;
+            return index[KeyOf(typed)];
         }
 
         internal static object KeyOf(object v)

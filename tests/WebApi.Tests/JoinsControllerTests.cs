@@ -46,6 +46,24 @@ namespace WebApi.Tests
         }
 
         [Fact]
+        public void AFenbeniaPatientUpdateFindsThePatientByItsRemoteIdAndRenamesIt()
+        {
+            using (var ctx = new ObjectContext(_api.Db.ConnectString))
+            {
+                Grant(ctx, "EligibilityTaskCreate");
+                Grant(ctx, "EditPatient");
+                new PracticeSettingsFactory(ctx).CreateObject(Guid.NewGuid());
+                ctx.SaveChanges();
+            }
+
+            var update = _api.Send(HttpMethod.Put, "api/v1/fenbenia/Patient/" + _api.PatientUid, _api.StaffToken(),
+                "{\"MessageID\":\"M-1\",\"FirstName\":\"Patricia\",\"LastName\":\"Testa\"}");
+
+            Assert.True(update.StatusCode == HttpStatusCode.OK, update.StatusCode + " " + update.Content.ReadAsStringAsync().Result);
+            Assert.Equal("Testa", (string)JObject.Parse(Get("api/v1/patients/" + _api.PatientUid + "/demographics")).GetValue("lastName", StringComparison.OrdinalIgnoreCase));
+        }
+
+        [Fact]
         public void ARenewalOfThePatientsMedicationIsRequested()
         {
             Guid medicationUid = Guid.NewGuid();
