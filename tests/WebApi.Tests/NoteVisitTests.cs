@@ -113,6 +113,35 @@ namespace WebApi.Tests
         }
 
         [Fact]
+        public void ANoteWrittenAsTheDesktopsNoteWritesItReadsTheSameHere()
+        {
+            using (var ctx = new ObjectContext(_api.Db.ConnectString))
+            {
+                var security = new ListSecurityFactory(ctx).CreateObject(Guid.NewGuid());
+                security.Id = security.Name = "LogInEmr";
+                security.SecurityGroupUid = Guid.NewGuid();
+                var grant = new SecurityUserGroupFactory(ctx).CreateObject(Guid.NewGuid());
+                grant.SecurityUid = grant.ObjectUid = security.SecurityUid;
+                grant.ObjectName = security.Id;
+                grant.UserPRMUid = _api.UserUid;
+                grant.Permission = new SecurityMask(SecurityMask.MASK_ALL);
+                // As the desktop's note: the comment it opens, its CC tab's comment and a diagnosis of its Dx tab.
+                var visit = new VisitFactory(ctx).FindObject(_visitUid);
+                VisitComment.GetLastVisitComment(ctx, visit, _api.UserUid, true);
+                visit.GetLastVisitComment().SetProperty("CCComment", @"{\rtf1\ansi Cough for three days\par}");
+                visit.AddDiagnosis(new DxDto { Code10 = "J06.9", CodeDescription = "Acute upper respiratory infection" }, false, true,
+                    new cyviRix.Framework.Context.CurrentUserDto { UserUid = _api.UserUid, Login = "test" }, out _);
+                ctx.SaveChanges();
+            }
+
+            Assert.Equal("Cough for three days", (string)Json(HttpMethod.Get, $"api/v1/visitcomment/{_visitUid}?visitComment=CCComment")["visitComment"]);
+            var dx = (JObject)Assert.Single(JArray.Parse(Send(HttpMethod.Get, _visitRoute + "/visitdx/dxList")));
+            Assert.Equal("J06.9", (string)dx["code10"]);
+            Assert.Null((string)dx["code9"]);
+            Assert.Equal("Acute upper respiratory infection", (string)dx["name"]);
+        }
+
+        [Fact]
         public void AProcedureAddedToTheVisitIsReadBackAmongItsPerformedOnes()
         {
             JObject added = Json(HttpMethod.Post, _visitRoute + "/visit-procedure/addprocedure", "{\"procedureId\":\"" + _procedureUid + "\",\"isPerformed\":true}");

@@ -12,7 +12,7 @@ namespace FrameworkBO.Server.FND
             {
                 Id = visitDiagnosis.VisitDiagnosisUid,
                 VisitId = visitDiagnosis.VisitUid,
-                Code9 = visitDiagnosis.Code,
+                Code9 = visitDiagnosis.Code9,
                 Code10 = visitDiagnosis.Code10,
                 Name = visitDiagnosis.Name,
                 Notes = visitDiagnosis.Notes,
