@@ -443,7 +443,10 @@ namespace Neo.Core
                     .ToLookup(r => KeyOf(r[col]));
                 indexes[key] = index;
             }
-            return index[KeyOf(ValueComparer.Normalize(value))];
+            // The value as the column's type, as SQL Server converts it (a Guid column sought by its text).
+            object sought = ValueComparer.Normalize(value);
+            if (sought != null && ValueComparer.TryConvert(sought, table.Columns[column].DataType, out var converted)) sought = converted;
+            return index[KeyOf(sought)];
         }
 
         internal static object KeyOf(object v)

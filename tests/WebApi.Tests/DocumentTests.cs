@@ -35,6 +35,22 @@ namespace WebApi.Tests
         }
 
         [Fact]
+        public void ThePortalsPracticeConsentIsReadUnacceptedWhileThePracticePublishedNone()
+        {
+            string token = _api.Container.GetInstance<AppService.WebApi.Core.Interfaces.IJsonWebTokenHandler>().GetToken(new AppService.Core.Models.Users.CurrentUser
+            {
+                CachePartition = ApiHost.ClientId, ClientId = ApiHost.ClientId, DeviceId = Guid.NewGuid().ToString(),
+                UserId = _api.PatientUid, Username = @"PRM\ptest", TokenType = AppService.Core.Models.Security.TokenType.PatientPortalLogin
+            });
+
+            var response = _api.Send(HttpMethod.Get, "api/patient/v1/consents/" + _api.PatientUid + "/practiceconsent", token);
+            string body = response.Content.ReadAsStringAsync().Result;
+
+            Assert.True(response.StatusCode == HttpStatusCode.OK, response.StatusCode + " " + body);
+            Assert.False((bool)JObject.Parse(body)["isAccepted"]);
+        }
+
+        [Fact]
         public void APatientsAttachmentIsAddedListedAndServed()
         {
             string token = _api.StaffToken();

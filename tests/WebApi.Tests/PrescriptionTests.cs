@@ -29,7 +29,8 @@ namespace WebApi.Tests
         [Fact]
         public void ThePrescriptionControllersBuild()
         {
-            Assert.Empty(_api.ControllersThatDoNotBuild("DrugController", "FNC.RxController", "History.HxMedicationController"));
+            Assert.Empty(_api.ControllersThatDoNotBuild("DrugController", "FNC.RxController", "History.HxMedicationController",
+                "Messages.RxChangeMessageController", "RxWorkflow.RxWorkflowController"));
         }
 
         [Fact]

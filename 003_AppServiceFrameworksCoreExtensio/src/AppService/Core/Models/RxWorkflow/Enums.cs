@@ -2,9 +2,10 @@ namespace AppService.Core.Models.RxWorkflow
 {
     public enum RxWorkflowPrescriptionQueueType
     {
-        RelVisitMedication,
-        RxChangeRequest,
-        RxRefillRequest
+        // the workflow queue's foreign key codes (ViewRxWorkflowQueue2.RxWorkFlowForeignKeyType)
+        RelVisitMedication = 1,
+        RxRefillRequest = 2,
+        RxChangeRequest = 3
     }
 
     public enum SendRxFrom

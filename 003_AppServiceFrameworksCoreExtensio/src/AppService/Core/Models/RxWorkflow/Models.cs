@@ -47,10 +47,40 @@ namespace AppService.Core.Models.RxWorkflow
 
     public partial class RxUnmatchedMessageAssignmentDto
     {
+        public int ForeignKeyIndex { get; set; }
+        public int ItemIndex { get; set; }
+        public Guid PatientUid { get; set; }
+        public Guid Uid { get; set; }
     }
 
     public partial class RxWorkflowQueueDto
     {
+        public int? FdbMedid { get; set; }
+        public int ForeignKeyIndex { get; set; }
+        public string FullTextSig { get; set; }
+        public bool? IsReadyToPrescribe { get; set; }
+        public int ItemIndex { get; set; }
+        public string MedicationSigDrugName { get; set; }
+        public Guid MedicationSIGUid { get; set; }
+        public DateTime? PatientBirthdate { get; set; }
+        public string PatientFirstName { get; set; }
+        public string PatientGender { get; set; }
+        public string PatientLastName { get; set; }
+        public string PatientMiddleName { get; set; }
+        public Guid PatientUid { get; set; }
+        public Guid PharmacyId { get; set; }
+        public string ProviderFirstName { get; set; }
+        public string ProviderLastName { get; set; }
+        public Guid ProviderUid { get; set; }
+        public short? RelVisitMedicationStatus { get; set; }
+        public DateTime? RxWorkflowQueuedDateTime { get; set; }
+        public string RxWorkflowStatusName { get; set; }
+        public Guid RxWorkflowStatusUid { get; set; }
+        public Guid ServiceSiteUid { get; set; }
+        public Guid SupervisingProviderUid { get; set; }
+        public Guid Uid { get; set; }
+        public DateTime? VisitDate { get; set; }
+        public Guid VisitUid { get; set; }
     }
 
     public partial class RxWorkflowQueueSearchDto
