@@ -115,11 +115,9 @@ namespace WebApi.Tests
 
             var groups = JArray.Parse(_api.Send(HttpMethod.Get, patient, token).Content.ReadAsStringAsync().Result);
             var group = (JObject)groups.Single(g => (string)((JObject)g).GetValue("name", StringComparison.OrdinalIgnoreCase) == name);
-            using (var ctx = new ObjectContext(_api.Db.ConnectString))
-            {
-                var relation = new RelAttachmentGroupFactory(ctx).FindObject((Guid)group.GetValue("relAttachmentGroupId", StringComparison.OrdinalIgnoreCase));
-                return new AttachmentFactory(ctx).FindFirst("AttachmentGroupUid={0}", relation.AttachmentGroupUid).AttachmentUid;
-            }
+            // The list answers the patient's attachment groups; a group's route its attachments with their ids.
+            var detail = JObject.Parse(_api.Send(HttpMethod.Get, patient + "/" + (Guid)group.GetValue("relAttachmentGroupId", StringComparison.OrdinalIgnoreCase), token).Content.ReadAsStringAsync().Result);
+            return (Guid)detail["attachments"].Single()["attachmentId"];
         }
     }
 }
