@@ -71,6 +71,20 @@ namespace WebApi.Tests
             }
         }
 
+        [Fact]
+        public void ARefillWithoutAPatientIsValidOnlyWhenEveryItemIsDenied()
+        {
+            Seed();
+            string token = _api.StaffToken();
+            string Validate(string denyReason) => _api.Send(HttpMethod.Post, "api/v1/messages/rx-change-refill/validateRxRefill", token,
+                "{\"providerUid\":\"" + _api.UserUid + "\",\"changeRxItems\":[{\"eRxMessageDenyReasonUid\":\"" + denyReason + "\"}]}").Content.ReadAsStringAsync().Result;
+
+            var answered = JObject.Parse(Validate(Guid.Empty.ToString()));
+            Assert.True((bool)answered["validationErrorFound"]);
+            Assert.Equal("Please select a patient.", (string)answered["changeRxItems"][0]["validationErrors"].Single());
+            Assert.False((bool)JObject.Parse(Validate(Guid.NewGuid().ToString()))["validationErrorFound"]);
+        }
+
         private Guid Seed(bool matched = true)
         {
             using (var ctx = new ObjectContext(_api.Db.ConnectString))

@@ -61,7 +61,7 @@ namespace AppService.DataAccessLayer.Messages.RxChangeMessages
 
         public CommandResult<RxChangeMessageDTO> GetRxChangeEPAMessage(Guid id) => Read(id, null, (oc, m) => m is Message_Electronic_Prior_Authorization_Info_Request);
 
-        public CommandResult<RxChangeMessageDTO> GetRxUnmatchedRequestMessageByItemIndex(Guid messageId, int itemIndex) => Read(messageId, new List<int> { itemIndex }, (oc, m) => m.PersonUid == Guid.Empty);
+        public CommandResult<RxChangeMessageDTO> GetRxUnmatchedRequestMessageByItemIndex(Guid messageId, int itemIndex) => Read(messageId, new List<int> { itemIndex }, (oc, m) => m is Message_Rx_Refill_Request || m is Message_Electronic_Rx_Change_Request);
 
         public CommandResult<RxChangeMessageDTO> GetRxChangeMessageOnPatientChange(Guid messageId, RxChangeOnPatientChangeDto dto) => GetRxChangeMessage(messageId);
 
