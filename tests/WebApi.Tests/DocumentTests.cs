@@ -35,6 +35,22 @@ namespace WebApi.Tests
         }
 
         [Fact]
+        public void ThePortalsPracticeConsentIsReadUnacceptedWhileThePracticePublishedNone()
+        {
+            string token = _api.Container.GetInstance<AppService.WebApi.Core.Interfaces.IJsonWebTokenHandler>().GetToken(new AppService.Core.Models.Users.CurrentUser
+            {
+                CachePartition = ApiHost.ClientId, ClientId = ApiHost.ClientId, DeviceId = Guid.NewGuid().ToString(),
+                UserId = _api.PatientUid, Username = @"PRM\ptest", TokenType = AppService.Core.Models.Security.TokenType.PatientPortalLogin
+            });
+
+            var response = _api.Send(HttpMethod.Get, "api/patient/v1/consents/" + _api.PatientUid + "/practiceconsent", token);
+            string body = response.Content.ReadAsStringAsync().Result;
+
+            Assert.True(response.StatusCode == HttpStatusCode.OK, response.StatusCode + " " + body);
+            Assert.False((bool)JObject.Parse(body)["isAccepted"]);
+        }
+
+        [Fact]
         public void APatientsAttachmentIsAddedListedAndServed()
         {
             string token = _api.StaffToken();
@@ -99,11 +115,9 @@ namespace WebApi.Tests
 
             var groups = JArray.Parse(_api.Send(HttpMethod.Get, patient, token).Content.ReadAsStringAsync().Result);
             var group = (JObject)groups.Single(g => (string)((JObject)g).GetValue("name", StringComparison.OrdinalIgnoreCase) == name);
-            using (var ctx = new ObjectContext(_api.Db.ConnectString))
-            {
-                var relation = new RelAttachmentGroupFactory(ctx).FindObject((Guid)group.GetValue("relAttachmentGroupId", StringComparison.OrdinalIgnoreCase));
-                return new AttachmentFactory(ctx).FindFirst("AttachmentGroupUid={0}", relation.AttachmentGroupUid).AttachmentUid;
-            }
+            // The list answers the patient's attachment groups; a group's route its attachments with their ids.
+            var detail = JObject.Parse(_api.Send(HttpMethod.Get, patient + "/" + (Guid)group.GetValue("relAttachmentGroupId", StringComparison.OrdinalIgnoreCase), token).Content.ReadAsStringAsync().Result);
+            return (Guid)detail["attachments"].Single()["attachmentId"];
         }
     }
 }
