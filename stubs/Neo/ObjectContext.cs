@@ -503,7 +503,11 @@ namespace Neo.Core
             }
         }
 
-        /// <summary>A new object in this context with the values (and key) of an object of another context.</summary>
+        /// <summary>
+        /// An object in this context with the values (and key) of an object of another context, which
+        /// that context writes to the store: a new copy stands for the stored row, so this context's
+        /// save does not insert it a second time.
+        /// </summary>
         public IEntityObject CopyCreateObject(IEntityObject source)
         {
             var map = MapOf(source.GetType());
@@ -517,6 +521,7 @@ namespace Neo.Core
                     row = table.NewRow();
                     CopyValues(source.Row, row);
                     table.Rows.Add(row);
+                    row.AcceptChanges();
                 }
                 else CopyValues(source.Row, row);
                 return GetObjectForRow(row, map);

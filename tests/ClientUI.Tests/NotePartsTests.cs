@@ -162,7 +162,7 @@ namespace ClientUI.Tests
         }
 
         // A heart rate typed on the note's vitals tab (the practice's standard vitals layout) is
-        // told to the note's add-in note processors and saved with the note.
+        // told to the note's add-in note processors and saved when the tab is left, then with the note.
         [Fact]
         public void AVitalEnteredOnTheVitalsTabIsSaved()
         {
@@ -201,6 +201,8 @@ namespace ClientUI.Tests
                 });
                 // The tab tells the processors once typing pauses (250 ms), with the note open.
                 System.Threading.Thread.Sleep(1000);
+                // Left for another tab, the vitals tab writes its values at once; the note's save keeps them.
+                session.OnNote(note, () => { note.SwitchTab(note.GetFNCTab(typeof(ControlCC))); return 0; });
                 Guid visitUid = Save(session, note);
                 using (ObjectContext ctx = session.OpenDatabase())
                     Assert.Equal(72m, new ObservationValueFactory(ctx).FindFirst("VisitUid = {0} and ObservationItemUid = {1}", visitUid, SystemGuid.Vital_HR_Value_Sitting).MetricValue1);
