@@ -15,6 +15,10 @@ namespace cyviRix.Prm.WebBrowser
 
 		private string _htmlContent = string.Empty;
 
+		// Set once the hosted browser begins a navigation: it has an engine that loads and completes documents.
+		// Mono's WebBrowser without a browser engine never begins one and stays busy, so nothing is waited for.
+		private bool _engineLoads;
+
 		public event EventHandler<HyperlinkClickEventArgs> HyperlinkClicked;
 
 		public event KeyEventHandler FunctionKeyPressed;
@@ -31,6 +35,7 @@ namespace cyviRix.Prm.WebBrowser
 			axWebBrowser.Dock = DockStyle.Fill;
 			axWebBrowser.Name = "axWebBrowser";
 			axWebBrowser.Navigating += AxWebBrowser_Navigating;
+			axWebBrowser.Navigating += (s, e) => _engineLoads = true;
 			axWebBrowser.PreviewKeyDown += AxWebBrowser_PreviewKeyDown;
 			axWebBrowser.ObjectForScripting = new PrmExternalHandler();
 			Controls.Add(axWebBrowser);
@@ -151,7 +156,7 @@ namespace cyviRix.Prm.WebBrowser
 		private void WaitForDocument()
 		{
 			DateTime until = DateTime.Now.AddSeconds(30);
-			while (axWebBrowser.ReadyState != WebBrowserReadyState.Complete && axWebBrowser.IsBusy && DateTime.Now < until)
+			while (_engineLoads && axWebBrowser.ReadyState != WebBrowserReadyState.Complete && axWebBrowser.IsBusy && DateTime.Now < until)
 				Application.DoEvents();
 		}
 
