@@ -219,6 +219,27 @@ namespace ClientUI.Tests
             });
         }
 
+        // The Dx tab opens without an error: its problem column searches the patient's problems (find table PatientProblems).
+        [Fact]
+        public void TheDxTabOpens()
+        {
+            using (ClientSession session = new ClientSession())
+            {
+                session.SeedNote();
+                using (ObjectContext ctx = session.OpenDatabase())
+                {
+                    AddTab(ctx, session, "Dx", typeof(ControlDx), Guid.NewGuid());
+                    ctx.SaveChanges();
+                }
+                session.OpenDesktopAsProvider();
+                ControlNoteBase note = session.OpenNote(Guid.Empty);
+                session.OnNote(note, () => { note.BeginInvoke(new Action(() => note.SwitchTab(note.GetFNCTab(typeof(ControlDx))))); return 0; });
+                System.Threading.Thread.Sleep(10000);
+                Assert.DoesNotContain(Application.OpenForms.Cast<Form>().ToArray(), f => f.Visible && f.GetType().Name == "ExceptionUI");
+                session.OnNote(note, () => { note.ParentForm.Close(); return 0; });
+            }
+        }
+
         /// <summary>A tab of the seeded note type whose form layout shows the control, of the UI control uid given.</summary>
         private static ListFormLayout AddTab(ObjectContext ctx, ClientSession session, string caption, Type control, Guid uiControlUid)
         {
