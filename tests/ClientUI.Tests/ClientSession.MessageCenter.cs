@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.BusinessObject.NonEntityObjects.Surescripts;
 using cyviRix.Prm.Client.UI.BaseControls;
+using cyviRix.Prm.Client.UI.Messaging;
 using Neo.Core;
 using Message = cyviRix.Prm.BusinessObject.Message;
 
@@ -60,6 +61,21 @@ namespace ClientUI.Tests
             user.MessageUid = message.MessageUid;
             user.UserUid = providerUid;
             return message.MessageUid;
+        }
+
+        /// <summary>
+        /// Clicks the Created link of the grid's row in the Message Center, which opens the message in its editor
+        /// (a window of its own); answers the editor.
+        /// </summary>
+        public FormMessage OpenFromMessageCenter(Tuple<FormSearch, PrmSpreadSingleSheetNeo> center, int row)
+        {
+            center.Item1.Invoke(new Action(() =>
+            {
+                PrmSpreadSingleSheetNeo grid = center.Item2;
+                int created = Enumerable.Range(0, grid.ColumnCount).Single(c => grid.Columns[c].Label == "Created");
+                ((ControlFilter)center.Item1.Controls.Find("controlFilter", true).Single()).controlFilterBase.HandleHyperlinkClick(grid, row, created);
+            }));
+            return WaitForForm<FormMessage>(f => true);
         }
 
         /// <summary>
