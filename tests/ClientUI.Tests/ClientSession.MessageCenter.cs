@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.BusinessObject.NonEntityObjects.Surescripts;
@@ -65,17 +66,26 @@ namespace ClientUI.Tests
 
         /// <summary>
         /// Clicks the Created link of the grid's row in the Message Center, which opens the message in its editor
-        /// (a window of its own); answers the editor.
+        /// (a window of its own); answers the editor. Mono's X11 driver lets any window's thread read the event
+        /// that a text box's scroll waits for on another thread, so this test's and the Message Center's threads
+        /// handle no messages until the editor's window is built.
         /// </summary>
         public FormMessage OpenFromMessageCenter(Tuple<FormSearch, PrmSpreadSingleSheetNeo> center, int row)
         {
+            FormMessage editor = null;
             center.Item1.Invoke(new Action(() =>
             {
                 PrmSpreadSingleSheetNeo grid = center.Item2;
                 int created = Enumerable.Range(0, grid.ColumnCount).Single(c => grid.Columns[c].Label == "Created");
                 ((ControlFilter)center.Item1.Controls.Find("controlFilter", true).Single()).controlFilterBase.HandleHyperlinkClick(grid, row, created);
+                for (int i = 0; i < 600 && editor == null; i++)
+                {
+                    Thread.Sleep(100);
+                    editor = Application.OpenForms.Cast<Form>().ToArray().OfType<FormMessage>().FirstOrDefault(f => f.IsHandleCreated);
+                }
+                editor?.Invoke(new Action(() => { }));
             }));
-            return WaitForForm<FormMessage>(f => true);
+            return editor ?? WaitForForm<FormMessage>(f => true);
         }
 
         /// <summary>

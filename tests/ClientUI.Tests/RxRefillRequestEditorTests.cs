@@ -11,11 +11,9 @@ namespace ClientUI.Tests
 {
     // 052: the renewal request the Message Center lists opens from its Created link in its editor
     // (RxRefillRequestEditControl), whose Rx summary slider and page load without waiting on the browsers.
-    // Skipped: more often than not the editor's thread hangs in Mono's X11 driver as it builds the window
-    // (ScrollWindow's XIfEvent for a GraphicsExpose/NoExpose event that the Message Center's thread has read).
     public class RxRefillRequestEditorTests
     {
-        [Fact(Skip = "Mono's X11 driver: the editor's thread waits in ScrollWindow for an X event another window's thread reads")]
+        [Fact]
         public void TheListedRenewalRequestOpensInItsEditorForItsPatientAndItsPage()
         {
             using (ClientSession session = new ClientSession())
