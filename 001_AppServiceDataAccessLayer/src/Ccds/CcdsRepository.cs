@@ -800,7 +800,7 @@ namespace AppService.DataAccessLayer.Ccds
 				return patientGuid;
 
 			// identifier is coming through as the NPID, need to retrieve patient
-			var exernalId = new PatientFactory(context).FindFirst("ExternalID = {0}", identifier);
+			var exernalId = new PatientFactory(context).FindFirst("ExternalID", identifier);
 			return exernalId?.PersonUid ?? System.Guid.Empty;
 		}
 		/// <summary>

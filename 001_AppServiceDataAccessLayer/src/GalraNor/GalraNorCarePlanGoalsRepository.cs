@@ -80,7 +80,7 @@ namespace AppService.DataAccessLayer.GalraNor
                         throw new Exception($"Failed to find patient problem with PatientProblemUid  PatientProblemUid {query.PatientProblemUid}");
                     }
 
-                    var visit = new VisitFactory(objectContext).FindUnique("VisitUid = {0}", patientProblemDiagnosisHistory.VisitUid);
+                    var visit = new VisitFactory(objectContext).FindUnique("VisitUid", patientProblemDiagnosisHistory.VisitUid);
                     if (visit == null)
                     {
                         throw new Exception($"Failed to find visit associated with PatientProblemUid {query.PatientProblemUid}");

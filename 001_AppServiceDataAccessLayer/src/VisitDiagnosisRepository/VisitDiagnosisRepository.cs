@@ -418,7 +418,7 @@ namespace AppService.DataAccessLayer.VisitDiagnosisRepository
             filters.Sort((x, y) => y.Sequence.CompareTo(x.Sequence));
 
             VisitDiagnosisFactory vfactory = new VisitDiagnosisFactory(oc);
-            return vfactory.FindFirst("VisitUid = {0}", filters[0].VisitUid);
+            return vfactory.FindFirst("VisitUid", filters[0].VisitUid);
         }
 
         public VisitDiagnosisPlanDto CreatePlanResponseDTO(VisitDiagnosis visitDiagnosis)

@@ -354,7 +354,7 @@ namespace cyviRix.Prm.Client.UI.Observation
 				using (new ObjectContextUnloadType(context, typeof(BusinessObject.ViewObservationCustomSetting)))
 				{
                     FetchSpecification<BusinessObject.ViewObservationCustomSetting> fs = new FetchSpecification<BusinessObject.ViewObservationCustomSetting>(context);
-					fs.Qualifier = Qualifier.Format("ObservationCustomUserUid = {0}", observationCustomUserUid);
+					fs.Qualifier = Qualifier.Format("ObservationCustomUserUid", observationCustomUserUid);
 					fs.SortOrderings = new PropertyComparer[] { new PropertyComparer("DisplayOrder") };
 					IEntityObjectList<BusinessObject.ViewObservationCustomSetting> settings = fs.GetObjects(false);
 
