@@ -9,15 +9,15 @@ namespace cyviRix.Prm.BusinessObject
 {
 	/// <summary>
 	/// A diagnosis added to or removed from the visit's note, with the patient's problem/diagnosis
-	/// history entry of the visit (as the note's Dx list changes a code): shared by the client's
-	/// note business object and the app server's.
+	/// history entry of the visit (as the note's Dx list changes a code).
 	/// </summary>
 	public partial class Visit
 	{
 		/// <summary>
 		/// The visit's diagnosis of the codes when checkExists finds one (added false); else a new
-		/// one from dx, first in the list or (add2Bottom) last, with its history entry, queued on the
-		/// visit's background save when it has one. The user is named on the rows.
+		/// one from dx, first in the list or (add2Bottom) last, with its history entry (the problem it is
+		/// linked to, unless auto-linking found one), queued on the visit's background save when it has
+		/// one. The user is named on the rows.
 		/// </summary>
 		public VisitDiagnosis AddDiagnosis(DxDto dx, bool add2Bottom, bool checkExists, CurrentUserDto user, out bool added)
 		{
@@ -59,6 +59,11 @@ namespace cyviRix.Prm.BusinessObject
 			PatientProblemDiagnosisHistory history = problems.AddProblemDiagnosis(visitDiagnosis, true);
 			if (history != null && Provider != null && Provider.AutoLinkingDiagnosisProblem)
 				problems.AddFindProblemDiagnosisForVisitDiagnosis(visitDiagnosis, history);
+			if (history != null && visitDiagnosis.PatientProblemDiagnosisHistoryUid == Guid.Empty)
+			{
+				visitDiagnosis.PatientProblemDiagnosisHistoryUid = history.PatientProblemDiagnosisHistoryUid;
+				visitDiagnosis.ProblemGroupingUid = history.GroupingUid;
+			}
 			VisitComplexity.ComplexityChanged(this, new ListHistoryGroupFactory(Context).FindObject(SystemGuid.HistoryGroupProblemDiagnosis), true);
 			if (BackgroundSave != null)
 			{

@@ -276,51 +276,6 @@ namespace cyviRix.Prm.BusinessObject
 			Remove(false);
 		}
 
-		/// <summary>
-		/// Puts a diagnosis on the visit (an addendum on a completed visit) from the note's diagnosis values. A
-		/// diagnosis added to the bottom, or one that sorts to the bottom, goes last; any other goes before the
-		/// first diagnosis that sorts to the bottom. Nothing here saves.
-		/// </summary>
-		public static VisitDiagnosis Create(Visit visit, DxDto dx, bool add2Bottom, System.Guid currentUserGuid, string loginName)
-		{
-			VisitDiagnosis newVisitDiagnosis = visit.VisitItemCreate<VisitDiagnosis>(loginName, currentUserGuid);
-			newVisitDiagnosis.Code9 = dx.Code9;
-			newVisitDiagnosis.Code10 = dx.Code10;
-			newVisitDiagnosis.CodeDescription = dx.CodeDescription;
-			newVisitDiagnosis.Notes = dx.Notes;
-			newVisitDiagnosis.DSMAxis = dx.DSMAxis;
-			newVisitDiagnosis.LifeLong = dx.LifeLong ?? false;
-			newVisitDiagnosis.SortToBottom = dx.Sort2Bottom ?? false;
-			newVisitDiagnosis.FollowupFlagNull = dx.FollowUpFlagNull;
-			newVisitDiagnosis.DiagnosisPanelUid = dx.PanelUid;
-			newVisitDiagnosis.LexicalCodeNull = dx.LexicalCodeNull;
-			newVisitDiagnosis.LexicalDescription = dx.PrimaryLexicalDescription;
-			newVisitDiagnosis.ParentLexicalCodeNull = dx.ParentLexicalCodeNull;
-			newVisitDiagnosis.SnomedCTConceptIdNull = dx.SnomedCTConceptIdNull;
-			newVisitDiagnosis.HccCommunityFactorsNull = dx.HccCommunityFactorsNull;
-			newVisitDiagnosis.HccModelCatNull = dx.HccModelCatNull;
-			newVisitDiagnosis.LastModifiedByUid = currentUserGuid;
-			newVisitDiagnosis.LastModifiedDate = DateTime.Now;
-
-			int displayOrder = 1;
-			bool last = add2Bottom || newVisitDiagnosis.SortToBottom;
-			foreach (VisitDiagnosis visitDiagnosis in visit.VisitDiagnosisVisit.GetSortedList("DisplayOrder", SortDirection.Ascending))
-			{
-				if (visitDiagnosis == newVisitDiagnosis || visitDiagnosis.IsDeleted)
-				{
-					continue;
-				}
-				if (!last && newVisitDiagnosis.DisplayOrder == 0 && visitDiagnosis.SortToBottom)
-				{
-					newVisitDiagnosis.DisplayOrder = displayOrder++;
-				}
-				if (visitDiagnosis.DisplayOrder != displayOrder) { visitDiagnosis.DisplayOrder = displayOrder; }
-				displayOrder++;
-			}
-			if (newVisitDiagnosis.DisplayOrder == 0) { newVisitDiagnosis.DisplayOrder = displayOrder; }
-			return newVisitDiagnosis;
-		}
-
 		public static void ForgetServerDeletedObjectsFromContext(ObjectContext desktopContext, ObjectContext serverContext, Visit visit)
 		{
 			var desktopDiagnosisList = new FetchSpecification<VisitDiagnosis>(desktopContext) { Qualifier = Qualifier.Format("VisitUid = {0}", visit.VisitUid) }.GetLocalObjects();

@@ -7,26 +7,25 @@ using AppService.Core.Models.IMO.ImoProblem.Results;
 using cyviRix.Framework.Context;
 using cyviRix.FrameworkBO.Interfaces;
 using cyviRix.Prm.BusinessObject;
-using cyviRix.Prm.BusinessObject.NonEntityObjects.PatientHistory;
 using Neo.Core;
 
 namespace cyviRix.FrameworkBO.FNC
 {
     /// <summary>
-    /// The note's diagnosis adds and removes on the server: a diagnosis goes on the visit (VisitDiagnosis.Create) and
-    /// into the patient's problem and diagnosis history (ProblemDiagnosisUtility), in the visit's object context;
-    /// nothing here saves.
+    /// The note's diagnosis adds and removes on the server: a diagnosis goes on the visit with its entry in the
+    /// patient's problem and diagnosis history (Visit.AddDiagnosis, as on the client's note), in the visit's object
+    /// context; nothing here saves.
     /// </summary>
     public class NoteBusinessObjectServer : INoteBusinessObjectServer
     {
         /// <summary>
-        /// With checkExists, a diagnosis the visit already has (same codes, not deleted) is not added again; it is
-        /// only recorded in the history when it is not yet. Answers the visit's diagnosis.
+        /// With checkExists, a diagnosis the visit already has (same codes, not deleted) is not added again. Answers
+        /// the visit's diagnosis.
         /// </summary>
         public Task<VisitDiagnosis> AddDx(DxDto dx, CurrentUserDto user, object diagnosisAddIn, ObjectContext context, Visit visit,
             bool add2Bottom = false, bool checkExists = true)
         {
-            return Task.FromResult(AddDx(dx, user, visit, add2Bottom, checkExists, new ProblemDiagnosisUtility(visit, user), out _));
+            return Task.FromResult(visit.AddDiagnosis(dx, add2Bottom, checkExists, user, out _));
         }
 
         /// <summary>
@@ -36,10 +35,9 @@ namespace cyviRix.FrameworkBO.FNC
             bool add2Bottom = false, bool checkExists = true)
         {
             var results = new List<AddDxResultsDto>();
-            var history = new ProblemDiagnosisUtility(visit, user);
             foreach (DxDto dx in dxs)
             {
-                VisitDiagnosis visitDx = AddDx(dx, user, visit, add2Bottom, checkExists, history, out bool added);
+                VisitDiagnosis visitDx = visit.AddDiagnosis(dx, add2Bottom, checkExists, user, out bool added);
                 if (added)
                 {
                     results.Add(new AddDxResultsDto { VisitDx = visitDx });
@@ -87,26 +85,6 @@ namespace cyviRix.FrameworkBO.FNC
                 }
             }
             return Tuple.Create(primary, bilateral);
-        }
-
-        private static VisitDiagnosis AddDx(DxDto dx, CurrentUserDto user, Visit visit, bool add2Bottom, bool checkExists, ProblemDiagnosisUtility history, out bool added)
-        {
-            VisitDiagnosis visitDx = checkExists ? visit.FindVisitDiagnosis(dx.Code9, dx.Code10) : null;
-            added = visitDx == null;
-            if (added)
-            {
-                visitDx = VisitDiagnosis.Create(visit, dx, add2Bottom, user?.UserUid ?? Guid.Empty, user?.Login);
-            }
-            if (visitDx.PatientProblemDiagnosisHistoryUid == Guid.Empty)
-            {
-                PatientProblemDiagnosisHistory ppdh = history.AddProblemDiagnosis(visitDx, true);
-                if (ppdh != null)
-                {
-                    visitDx.PatientProblemDiagnosisHistoryUid = ppdh.PatientProblemDiagnosisHistoryUid;
-                    visitDx.ProblemGroupingUid = ppdh.GroupingUid;
-                }
-            }
-            return visitDx;
         }
     }
 }
