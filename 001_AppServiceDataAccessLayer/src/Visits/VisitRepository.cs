@@ -24,6 +24,7 @@ using AppService.WebApi.Core;
 using FrameworkBO.FormattingTemplates;
 using FrameworkBO.MobileLogging;
 using FrameworkBO.Server;
+using FrameworkBO.Server.FND;
 using FrameworkBO.Server.Interfaces.FacilityPortal;
 using FrameworkBO.Server.Interfaces.UserSettings;
 using FrameworkBO.Util.AttachmentOutput;
@@ -516,7 +517,7 @@ namespace AppService.DataAccessLayer.Visits
 
                     if (updateVisitResult.IsSuccess)
                     {
-                        SyncSuperbills(objectContext, visitDto);
+                        FndVisitCheckoutService.SyncSuperbills(objectContext, visitDto.Id);
                     }
                     objectContext.SaveChanges();
                 }
@@ -528,60 +529,6 @@ namespace AppService.DataAccessLayer.Visits
                 }
                 return CommandResult.Success(visitDto);
             }
-        }
-
-        private void SyncSuperbills(ObjectContext objectContext, VisitIsCompletedDto visitDto)
-        {
-            WorkflowLog workflowLog = WorkflowLog.Create("FndVisitCheckoutService - CreateSuperbill", 2);
-            try
-            {
-                workflowLog.Add("buildSuperbillStatusMap - Start");
-                var superbillStatusMap = BuildSuperbillStatusMap(objectContext, visitDto);
-                workflowLog.Add("buildSuperbillStatusMap - Complete");
-                var messageId = $"FinancialsProcessor.CalledFromFndVisitCheckoutService-CreateSuperbill CallUid: {Guid.NewGuid()}";
-                workflowLog.Add($"Calling Async ExecuteFromClient with Visit: {visitDto.Id}");
-                workflowLog.Add("With Section Name: " + messageId);
-                var superbillProcessProcessor = new VisitSuperbillFinancialsProcessor();
-                var dbContext = new DBContext(((ISqlDataStore)objectContext.DbDataStore).DatabaseServer, ((ISqlDataStore)objectContext.DbDataStore).Database);
-                superbillProcessProcessor.ExecuteFromFnd(dbContext, visitDto.Id, superbillStatusMap.ToSerializedString(), messageId);
-                workflowLog.Add("Called Async ExecuteFromClient");
-            }
-            catch (Exception ex)
-            {
-                workflowLog.Add("Exception In CreateSuperbill");
-                workflowLog.Add("Message: " + ex.Message);
-                workflowLog.Add("Call Stack: " + ex.StackTrace);
-            }
-            finally
-            {
-                using (var newContext = objectContext.CreateSiblingContext())
-                {
-                    var workflowAuditWriteArgs = new WorkflowAuditWriteArgs()
-                    {
-                        WorkflowDescription = "FndVisitCheckoutService - CreateSuperbill",
-                        WorkflowLog = workflowLog
-                    };
-
-                    AuditWorkflowLog.WriteWorkflowAuditWithSafeSave(
-                        newContext, workflowAuditWriteArgs);
-                }
-            }
-        }
-
-        private SuperbillStatusMap BuildSuperbillStatusMap(ObjectContext objectContext, VisitIsCompletedDto visitDto)
-        {
-             var fetchSpec = new FetchSpecification<Superbill>(objectContext) 
-                               {
-                                   Qualifier = Qualifier.Format("VisitUid={0}", visitDto.Id),
-                               };
-            var superbills = objectContext.GetObjects<Superbill>(fetchSpec);
-            var superbillStatusMap = new SuperbillStatusMap();
-            foreach (Superbill superbill in superbills)
-            {
-                superbillStatusMap.AddMapping(superbill.ExternalID, superbill.SuperbillStatusUid);
-            }
-
-            return superbillStatusMap;
         }
 
         private bool IsPropertlyLinked(ObjectContext context, Visit visit,

@@ -201,7 +201,7 @@ namespace FrameworkBO.Server.FND
             }
             objectContext.SaveChanges(true, 30, visit.CreateAuditString());
             if (visit.IsCompleted)
-                CreateSuperbills(objectContext, visit);
+                SyncSuperbills(objectContext, visit.VisitUid);
             return CommandResult.Success(true);
         }
 
@@ -404,17 +404,25 @@ namespace FrameworkBO.Server.FND
                 + new PersonFactory(objectContext).FindObject(userId)?.FullName;
         }
 
-        /// <summary>The visit's superbills, made by the superbill financials processor as the completed note asks.</summary>
-        private static void CreateSuperbills(ObjectContext objectContext, Visit visit)
+        /// <summary>
+        /// The visit's superbills, made by the superbill financials processor as the completed note asks (the note's
+        /// checkout here and the visit's checkout of the REST API); what went wrong is written to the workflow audit.
+        /// </summary>
+        public static void SyncSuperbills(ObjectContext objectContext, Guid visitUid)
         {
             WorkflowLog workflowLog = WorkflowLog.Create("FndVisitCheckoutService - CreateSuperbill", 2);
             try
             {
-                var superbillStatusMap = new SuperbillStatusMap();
-                foreach (Superbill superbill in new SuperbillFactory(objectContext).Find("VisitUid = {0}", visit.VisitUid))
-                    superbillStatusMap.AddMapping(superbill.ExternalID, superbill.SuperbillStatusUid);
-                new VisitSuperbillFinancialsProcessor().ExecuteFromFnd(DatabaseOf(objectContext), visit.VisitUid, superbillStatusMap.ToSerializedString(),
-                    $"FinancialsProcessor.CalledFromFndVisitCheckoutService-CreateSuperbill CallUid: {Guid.NewGuid()}");
+                workflowLog.Add("buildSuperbillStatusMap - Start");
+                var superbillStatusMap = BuildSuperbillStatusMap(objectContext, visitUid);
+                workflowLog.Add("buildSuperbillStatusMap - Complete");
+                var messageId = $"FinancialsProcessor.CalledFromFndVisitCheckoutService-CreateSuperbill CallUid: {Guid.NewGuid()}";
+                workflowLog.Add($"Calling Async ExecuteFromClient with Visit: {visitUid}");
+                workflowLog.Add("With Section Name: " + messageId);
+                var superbillProcessProcessor = new VisitSuperbillFinancialsProcessor();
+                var dbContext = new DBContext(((ISqlDataStore)objectContext.DbDataStore).DatabaseServer, ((ISqlDataStore)objectContext.DbDataStore).Database);
+                superbillProcessProcessor.ExecuteFromFnd(dbContext, visitUid, superbillStatusMap.ToSerializedString(), messageId);
+                workflowLog.Add("Called Async ExecuteFromClient");
             }
             catch (Exception ex)
             {
@@ -426,13 +434,32 @@ namespace FrameworkBO.Server.FND
             {
                 using (var newContext = objectContext.CreateSiblingContext())
                 {
-                    AuditWorkflowLog.WriteWorkflowAuditWithSafeSave(newContext, new WorkflowAuditWriteArgs
+                    var workflowAuditWriteArgs = new WorkflowAuditWriteArgs()
                     {
                         WorkflowDescription = "FndVisitCheckoutService - CreateSuperbill",
                         WorkflowLog = workflowLog
-                    });
+                    };
+
+                    AuditWorkflowLog.WriteWorkflowAuditWithSafeSave(
+                        newContext, workflowAuditWriteArgs);
                 }
             }
+        }
+
+        private static SuperbillStatusMap BuildSuperbillStatusMap(ObjectContext objectContext, Guid visitUid)
+        {
+             var fetchSpec = new FetchSpecification<Superbill>(objectContext) 
+                               {
+                                   Qualifier = Qualifier.Format("VisitUid={0}", visitUid),
+                               };
+            var superbills = objectContext.GetObjects<Superbill>(fetchSpec);
+            var superbillStatusMap = new SuperbillStatusMap();
+            foreach (Superbill superbill in superbills)
+            {
+                superbillStatusMap.AddMapping(superbill.ExternalID, superbill.SuperbillStatusUid);
+            }
+
+            return superbillStatusMap;
         }
 
         private static DBContext DatabaseOf(ObjectContext objectContext)
