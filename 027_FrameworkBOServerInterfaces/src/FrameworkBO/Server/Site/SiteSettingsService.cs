@@ -1,6 +1,4 @@
-using System.Linq;
 using System.Threading.Tasks;
-using System.Xml;
 using AppService.Core.Models.Site;
 using cyviRix.FrameworkBO.Interfaces;
 using cyviRix.Prm.BusinessObject;
@@ -36,15 +34,6 @@ namespace FrameworkBO.Server.Site
                 if (settings.AppointmentQueueResultLimit < 1)
                 {
                     settings.AppointmentQueueResultLimit = ResultLimitDefault;
-                }
-
-                string license = parameters.FindFirst("ParameterName = {0}", "RegistrationCustomerLicense")?.XMLValue;
-                if (!string.IsNullOrEmpty(license))
-                {
-                    var document = new XmlDocument { XmlResolver = null };
-                    document.LoadXml(license);
-                    settings.IsLicensed = true;
-                    settings.LicensedAssets = document.SelectNodes("//Asset[@Name]").OfType<XmlElement>().Select(a => a.GetAttribute("Name")).Distinct().ToList();
                 }
 
                 return Task.FromResult(settings);

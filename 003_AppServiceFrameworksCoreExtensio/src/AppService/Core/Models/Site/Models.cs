@@ -1,5 +1,3 @@
-using System.Collections.Generic;
-
 namespace AppService.Core.Models.Site
 {
     /// <summary>The settings of the practice's installation the web clients need, read from its product parameters.</summary>
@@ -11,8 +9,5 @@ namespace AppService.Core.Models.Site
         public string CustomerNumber { get; set; }
         /// <summary>Whether clients are told of changes (the event-driven data product parameter is active), so they send a profile id.</summary>
         public bool EventDrivenData { get; set; }
-        public bool IsLicensed { get; set; }
-        /// <summary>The products the stored customer licence grants (its Asset names).</summary>
-        public List<string> LicensedAssets { get; set; } = new List<string>();
     }
 }
