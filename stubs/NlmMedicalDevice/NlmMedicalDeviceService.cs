@@ -1,7 +1,6 @@
 // Stand-in for the NLM device identifier service (the national library's UDI lookup and parsing), which can't be
-// reached here and whose requests the source does not give. Its address is the app setting "NlmMedicalDeviceUrl";
-// every call answers that the service is not available, as the device routes answer a lookup that failed.
-using System.Configuration;
+// reached here and whose requests and address the source does not give: every call answers that the service is not
+// available, as the device routes answer a lookup that failed.
 using System.Threading.Tasks;
 using AppService.Core.Models.ThirdPartyIntegrations;
 using AppService.Core.Services.ThirdPartyIntegrations;
@@ -16,20 +15,14 @@ namespace AppService.DataAccessLayer.ThirdPartyIntegrations
     {
         public Task<CommandResult<NlmMedicalDeviceLookupResponseDto>> DeviceLookup(NlmMedicalDeviceLookupRequestDto searchCriteria, MedicalDeviceFormatEnum responseFormat)
         {
-            return Task.FromResult(CommandResult.Failure<NlmMedicalDeviceLookupResponseDto>(NotAvailable()));
+            return Task.FromResult(CommandResult.Failure<NlmMedicalDeviceLookupResponseDto>(NotAvailable));
         }
 
         public Task<CommandResult<NlmMedicalDeviceUdiParseResponseDto>> ParseUdi(NlmMedicalDeviceUdiParseRequestDto request)
         {
-            return Task.FromResult(CommandResult.Failure<NlmMedicalDeviceUdiParseResponseDto>(NotAvailable()));
+            return Task.FromResult(CommandResult.Failure<NlmMedicalDeviceUdiParseResponseDto>(NotAvailable));
         }
 
-        private static string NotAvailable()
-        {
-            var url = ConfigurationManager.AppSettings["NlmMedicalDeviceUrl"];
-            return string.IsNullOrEmpty(url)
-                ? "The NLM device service is not available: the setting 'NlmMedicalDeviceUrl' is missing."
-                : "The NLM device service at " + url + " is not available.";
-        }
+        private const string NotAvailable = "The NLM device service is not available.";
     }
 }

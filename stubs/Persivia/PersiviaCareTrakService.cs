@@ -1,8 +1,7 @@
 // Opening Persivia CareTrak for a visit: the program's part is the CareTrak integration partner (active or not) and the
-// visit; CareTrak itself is Persivia's outside server, which is not here and whose requests the tree does not give.
-// Standing in for it, an open request answers as the code treats an unreachable service: a failure naming the address
-// (the app setting PersiviaCareTrakUrl) or saying that none is set.
-using System.Configuration;
+// visit; CareTrak itself is Persivia's outside server, which is not here and whose requests and address the tree does
+// not give. Standing in for it, an open request answers as the code treats an unreachable service: a failure saying
+// that the service is not reachable.
 using System.Threading.Tasks;
 using AppService.Core.Models.Persivia;
 using AppService.Frameworks.Validation;
@@ -21,10 +20,7 @@ namespace cyviRix.FrameworkBO.Services.Persivia
                 return Task.FromResult(CommandResult.Failure<CareTrakOpenUiResponseDto>("The Persivia CareTrak integration is not active in this database."));
             if (new VisitFactory(objectContext).FindObject(request.VisitUid) == null)
                 return Task.FromResult(CommandResult.Failure<CareTrakOpenUiResponseDto>("No visit has the id " + request.VisitUid + ".", 404));
-            string url = ConfigurationManager.AppSettings["PersiviaCareTrakUrl"];
-            return Task.FromResult(CommandResult.Failure<CareTrakOpenUiResponseDto>(string.IsNullOrEmpty(url)
-                ? "The Persivia CareTrak service is not reachable: no address is set (app setting PersiviaCareTrakUrl)."
-                : "The Persivia CareTrak service at " + url + " is not reachable."));
+            return Task.FromResult(CommandResult.Failure<CareTrakOpenUiResponseDto>("The Persivia CareTrak service is not reachable."));
         }
     }
 }

@@ -1,7 +1,6 @@
 // Stand-in for the vendor's platform AI services (speech configuration, chat completions), an outside service that can't
-// be had here and whose requests the tree does not give: each call answers as the code treats an unreachable service, a
-// failure naming the address (the app setting PlatformServicesAIUrl) or saying that none is set.
-using System.Configuration;
+// be had here and whose requests and address the tree does not give: each call answers as the code treats an
+// unreachable service, a failure (503) saying that the service is not reachable.
 using System.Threading.Tasks;
 using AppService.Core.Models.ValvivexAI.OpenAI;
 using AppService.Frameworks.Validation;
@@ -19,10 +18,7 @@ namespace AppService.DataAccessLayer.OpenAI
 
         private static Task<CommandResult<T>> Unreachable<T>()
         {
-            string url = ConfigurationManager.AppSettings["PlatformServicesAIUrl"];
-            return Task.FromResult(CommandResult.Failure<T>(string.IsNullOrEmpty(url)
-                ? "The platform AI service is not reachable: no address is set (app setting PlatformServicesAIUrl)."
-                : "The platform AI service at " + url + " is not reachable.", 503));
+            return Task.FromResult(CommandResult.Failure<T>("The platform AI service is not reachable.", 503));
         }
     }
 }

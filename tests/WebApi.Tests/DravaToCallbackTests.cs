@@ -11,8 +11,8 @@ using Xunit;
 namespace WebApi.Tests
 {
     /// <summary>
-    /// The premium patient portal's (DravaTo's) callback routes: the controller builds, and a callback authenticates
-    /// with the credentials the practice sent the portal, then reaches the event handler, which keeps the licence check.
+    /// The premium patient portal's (DravaTo's) callback routes: a callback authenticates with the credentials the
+    /// practice sent the portal, which the practice keeps nowhere here (the source names no place for them).
     /// </summary>
     public class DravaToCallbackTests : IClassFixture<ApiHost>
     {
@@ -23,16 +23,9 @@ namespace WebApi.Tests
             _api = api;
         }
 
+        // Credentials made and marked sent are not kept, so the callback is refused before its handler and queues nothing.
         [Fact]
-        public void TheCallbackControllerBuilds()
-        {
-            Assert.Empty(_api.ControllersThatDoNotBuild("DravaTo.DravaToCallbackController"));
-        }
-
-        // With the sent credentials the event reaches its handler, which refuses it (no licence holds DravaTo) and
-        // queues nothing; other credentials are refused before it.
-        [Fact]
-        public void AnEventCallbackIsAuthenticatedByTheSentCredentialsAndRefusedWithoutTheLicence()
+        public void AnEventCallbackIsRefusedWithoutCredentialsThePracticeKept()
         {
             string loginPass;
             using (var ctx = new ObjectContext(_api.Db.ConnectString))
@@ -45,14 +38,11 @@ namespace WebApi.Tests
             }
 
             var refused = Callback(loginPass);
-            Assert.Equal(HttpStatusCode.BadRequest, refused.StatusCode);
-            Assert.Contains("DravaTo is not licensed.", refused.Content.ReadAsStringAsync().Result);
+
+            Assert.Equal(HttpStatusCode.Unauthorized, refused.StatusCode);
+            Assert.Equal("DravaTo credentials not valid", refused.Content.ReadAsStringAsync().Result);
             using (var ctx = new ObjectContext(_api.Db.ConnectString))
                 Assert.Empty(new IcBackgroundTaskQueueFactory(ctx).FindAllObjects());
-
-            var other = Callback(loginPass.Split(':')[0] + ":not-the-password");
-            Assert.Equal(HttpStatusCode.Unauthorized, other.StatusCode);
-            Assert.Equal("DravaTo credentials not valid", other.Content.ReadAsStringAsync().Result);
         }
 
         private HttpResponseMessage Callback(string loginPass)

@@ -8,7 +8,6 @@ using cyviRix.FrameworkBO.DravaTo;
 using cyviRix.FrameworkBO.Interfaces;
 using cyviRix.FrameworkBO.Interfaces.Dravato;
 using FrameworkBO.Server.Interfaces.DravaTo;
-using FrameworkBO.WebServices;
 using Neo.Core;
 
 namespace FrameworkBO.Server.DravaTo
@@ -16,20 +15,16 @@ namespace FrameworkBO.Server.DravaTo
     /// <summary>
     /// The credentials the premium patient portal (DravaTo) calls the callback routes back with, and the subscription
     /// state. The practice's credentials are a user name and password, "user:password" (what the portal logs in
-    /// with), held as their base64 form (the Basic authorization parameter the portal sends) in the product parameter
-    /// "DravaTo.CallbackCredentials"; those last sent to the portal in "DravaTo.SentCallbackCredentials". A callback is
-    /// authorized only with the credentials sent. The callback URLs are under the product parameter
-    /// "DravaTo.CallbackBaseURL" (this REST API's address as the portal reaches it) and name the practice's client id.
-    /// Writes are saved by the caller.
+    /// with), in their base64 form (the Basic authorization parameter the portal sends). The source names no place
+    /// where the practice keeps the credentials it made and those it sent the portal, nor the address the portal calls
+    /// back: none is kept, so no callback is authorized and there is no callback URL.
     /// </summary>
     public class DravaToSecurityService : IDravaToSecurityService
     {
-        private readonly IAppServerDbContext _dbContextProvider;
         private readonly IDravaToConfigurationClientService _configuration;
 
         public DravaToSecurityService(IAppServerDbContext dbContextProvider, IDravaToConfigurationClientService configuration)
         {
-            _dbContextProvider = dbContextProvider;
             _configuration = configuration;
         }
 
@@ -63,36 +58,29 @@ namespace FrameworkBO.Server.DravaTo
 
         public bool IsAuthorized(string username, string password)
         {
-            if (string.IsNullOrEmpty(username) || string.IsNullOrEmpty(password))
-                return false;
-            using (ObjectContext context = _dbContextProvider.GetDefaultObjectContext(nameof(DravaToSecurityService)))
-                return Lpp(username + ":" + password) == Value(context, "SentCallbackCredentials");
+            return false;
         }
 
-        /// <summary>New credentials, a user name and a random password, in place of the practice's current ones.</summary>
+        /// <summary>New credentials, a user name and a random password (not kept).</summary>
         public (string userNameLoginPass, string userNameLpp) CreateCredentials(ObjectContext objectContext)
         {
             byte[] secret = new byte[24];
             using (var random = RandomNumberGenerator.Create())
                 random.GetBytes(secret);
             string loginPass = "dravato" + Guid.NewGuid().ToString("N").Substring(0, 12) + ":" + Convert.ToBase64String(secret);
-            string lpp = Lpp(loginPass);
-            DravaToConfigurationClientService.Write(objectContext, "CallbackCredentials").StringValue = lpp;
-            return (loginPass, lpp);
+            return (loginPass, Lpp(loginPass));
         }
 
         public (string userNameLoginPass, string userNameLpp) GetSentCredentials(ObjectContext objectContext)
         {
-            string lpp = Value(objectContext, "SentCallbackCredentials");
-            return (string.IsNullOrEmpty(lpp) ? null : Encoding.UTF8.GetString(Convert.FromBase64String(lpp)), lpp);
+            return (null, null);
         }
 
-        /// <summary>Licensed, and not subscribed, marked for a new subscription, or holding credentials not sent yet.</summary>
+        /// <summary>Licensed, and not subscribed or marked for a new subscription.</summary>
         public bool RequiresSubscription(ObjectContext objectContext)
         {
             return _configuration.IsDravaToLicensed(objectContext)
-                && (!IsSubscribed(objectContext) || _configuration.GetForceResubscribeStatus(objectContext)
-                    || Value(objectContext, "CallbackCredentials") != Value(objectContext, "SentCallbackCredentials"));
+                && (!IsSubscribed(objectContext) || _configuration.GetForceResubscribeStatus(objectContext));
         }
 
         /// <summary>Subscribed while the licence no longer holds DravaTo.</summary>
@@ -101,20 +89,14 @@ namespace FrameworkBO.Server.DravaTo
             return IsSubscribed(objectContext) && !_configuration.IsDravaToLicensed(objectContext);
         }
 
-        /// <summary>The URL of the callback route (e.g. "api/v1/dravato/callback/send-document"); null without a base URL.</summary>
+        /// <summary>The URL of the callback route; null: no base URL is kept.</summary>
         public string GetCallbackUrl(ObjectContext objectContext, string endpoint)
         {
-            string baseUrl = Value(objectContext, "CallbackBaseURL");
-            if (string.IsNullOrEmpty(baseUrl))
-                return null;
-            return baseUrl.TrimEnd('/') + "/" + endpoint.TrimStart('/') + "?clientId="
-                + Uri.EscapeDataString(RegistrationSvc.GetRegistrationInfo(objectContext).CustomerNumber ?? string.Empty);
+            return null;
         }
 
         public void ClearCredentials(ObjectContext objectContext)
         {
-            DravaToConfigurationClientService.Write(objectContext, "CallbackCredentials").StringValue = null;
-            DravaToConfigurationClientService.Write(objectContext, "SentCallbackCredentials").StringValue = null;
         }
 
         public void SetSubscriptionUpdate(ObjectContext objectContext, bool value = false) => _configuration.SetForceResubscribeStatus(objectContext, value);
@@ -123,14 +105,11 @@ namespace FrameworkBO.Server.DravaTo
 
         public void SetSentUserNameLpp(ObjectContext objectContext, string userNameLpp)
         {
-            DravaToConfigurationClientService.Write(objectContext, "SentCallbackCredentials").StringValue = userNameLpp;
         }
 
         public bool IsSubscribed(ObjectContext objectContext) => _configuration.GetSubscriptionStatus(objectContext);
 
         private static string Lpp(string loginPass) => Convert.ToBase64String(Encoding.UTF8.GetBytes(loginPass));
-
-        private static string Value(ObjectContext context, string name) => DravaToConfigurationClientService.Parameter(context, name)?.StringValue;
 
         private static string ClientIdOf(string data)
         {

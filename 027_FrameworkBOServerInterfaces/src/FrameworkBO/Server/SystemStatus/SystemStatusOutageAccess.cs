@@ -1,15 +1,11 @@
-// Client of the vendor's system status service, an outside server that can't be had here: it asks the address of the
-// app setting SystemStatusUrl (JSON of the outages); unset or unreachable, it answers no status, which the system
-// status service reports as Unknown.
+// Client of the vendor's system status service, an outside server that can't be had here and whose address and answer
+// the tree does not give: it answers no status, which the system status service reports as Unknown.
 using System;
-using System.Configuration;
-using System.Net.Http;
 using System.Threading.Tasks;
 using AppService.Core.Models.SystemStatus;
 using FrameworkBO.MobileLogging;
 using FrameworkBO.Server.Interfaces.SystemStatus;
 using Neo.Core;
-using Newtonsoft.Json;
 
 namespace FrameworkBO.Server.SystemStatus
 {
@@ -28,29 +24,10 @@ namespace FrameworkBO.Server.SystemStatus
 
         public ISystemStatusOutageAccessConnectivity systemStatusOutageAccessConnectivity { get; set; }
 
-        public async Task<SystemStatusOutageDetails> GetAsync(IObjectContextAsync objectContext)
+        public Task<SystemStatusOutageDetails> GetAsync(IObjectContextAsync objectContext)
         {
-            string url = ConfigurationManager.AppSettings["SystemStatusUrl"];
-            if (string.IsNullOrWhiteSpace(url))
-            {
-                _logger.Info("No SystemStatusUrl is set: the system status is unknown.");
-                return null;
-            }
-
-            try
-            {
-                using (var client = new HttpClient { Timeout = TimeSpan.FromSeconds(10) })
-                {
-                    await systemStatusOutageAccessConnectivity.AttachAuthentificationHeader(objectContext, client);
-                    string json = await systemStatusOutageAccessConnectivity.GetHttpResponseStringAsync(new HttpRequestMessage(HttpMethod.Get, url), client);
-                    return JsonConvert.DeserializeObject<SystemStatusOutageDetails>(json);
-                }
-            }
-            catch (Exception ex) when (ex is HttpRequestException || ex is TaskCanceledException || ex is JsonException || ex is UriFormatException || ex is InvalidOperationException)
-            {
-                _logger.Error("The system status service at " + url + " can't be reached", ex);
-                return null;
-            }
+            _logger.Info("The system status service is not reachable: the system status is unknown.");
+            return Task.FromResult<SystemStatusOutageDetails>(null);
         }
 
         public void Update(SystemStatusOutageDetails outageDetails)

@@ -1,13 +1,12 @@
 using System;
 using System.Net.Http;
 using System.Threading.Tasks;
-using cyviRix.Prm.BusinessObject;
 using FrameworkBO.Server.Interfaces.SystemStatus;
 using Neo.Core;
 
 namespace FrameworkBO.Server.SystemStatus
 {
-    /// <summary>The HTTP steps of asking the vendor's status service; the practice is named by its customer number.</summary>
+    /// <summary>The HTTP steps of asking the vendor's status service; the source gives no header the service takes.</summary>
     public class SystemStatusOutageAccessConnectivity : ISystemStatusOutageAccessConnectivity
     {
         public async Task<string> GetHttpResponseStringAsync(HttpRequestMessage request, HttpClient client)
@@ -19,17 +18,10 @@ namespace FrameworkBO.Server.SystemStatus
             }
         }
 
-        /// <summary>Adds the practice's customer number (product parameter RegistrationCustomerNumber); false when there is none.</summary>
+        /// <summary>Adds no header (false): the source names none.</summary>
         public Task<bool> AttachAuthentificationHeader(IObjectContextAsync context, HttpClient client)
         {
-            var customer = new ListProductParameterFactory((ObjectContext)context).FindFirst("ParameterName = {0}", "RegistrationCustomerNumber");
-            if (string.IsNullOrEmpty(customer?.StringValue))
-            {
-                return Task.FromResult(false);
-            }
-
-            client.DefaultRequestHeaders.Add("CustomerNumber", customer.StringValue);
-            return Task.FromResult(true);
+            return Task.FromResult(false);
         }
     }
 }

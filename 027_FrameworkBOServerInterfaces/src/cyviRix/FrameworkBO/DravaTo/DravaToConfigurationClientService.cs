@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using cyviRix.FrameworkBO.Interfaces.Dravato;
 using cyviRix.FrameworkBO.Repositories.ProductParameters;
-using cyviRix.FrameworkBO.Services.License;
 using cyviRix.Prm.BusinessObject;
 using FrameworkBO.WebServices;
 using Neo.Core;
@@ -11,29 +10,24 @@ namespace cyviRix.FrameworkBO.DravaTo
 {
     /// <summary>
     /// The premium patient portal (DravaTo) settings as the client reads and writes them in the caller's context:
-    /// the licence is the asset of the practice's customer licence, the partner's settings and switches are the
-    /// "DravaTo.*" product parameters, the portal jobs are the ListJob rows of their job classes, and errors are
-    /// the IcMessageLog rows not transmitted. Writes are saved by the caller.
+    /// the partner's settings and switches are the "DravaTo.*" product parameters, the portal jobs are the ListJob
+    /// rows of their job classes, and errors are the IcMessageLog rows not transmitted. The source names no asset of
+    /// the customer licence for DravaTo, so no licence holds it: DravaTo is not licensed and has no licence key; nor does
+    /// it name the portal's address, so there is none.
+    /// Writes are saved by the caller.
     /// </summary>
     public class DravaToConfigurationClientService : IDravaToConfigurationClientService
     {
-        /// <summary>The customer licence's product code of DravaTo; the code names none, so this one is chosen here.</summary>
-        public const string LicenseAsset = "DRAVATO";
-
         private const string JobNamespace = "cyviRix.Framework.PremiumPatientPortal.";
 
-        public bool IsDravaToLicensed(ObjectContext objectContext) => CustomerLicenseAssets.Count(objectContext, LicenseAsset) > 0;
+        public bool IsDravaToLicensed(ObjectContext objectContext) => false;
 
-        public string GetDravaToLicenseKey(ObjectContext ctx)
-        {
-            string key = CustomerLicenseAssets.Find(ctx, LicenseAsset)?.GetAttribute("LicenseKey");
-            return string.IsNullOrEmpty(key) ? null : key;
-        }
+        public string GetDravaToLicenseKey(ObjectContext ctx) => null;
 
         public string GetDralanoClientID(ObjectContext ctx) => RegistrationSvc.GetRegistrationInfo(ctx).CustomerNumber;
 
         public string GetAuthenticationAddress(ObjectContext ctx) => Parameter(ctx, "AuthenticationAddress")?.StringValue;
-        public string GetBaseURL(ObjectContext ctx) => Parameter(ctx, "BaseURL")?.StringValue;
+        public string GetBaseURL(ObjectContext ctx) => null;
         public string GetClientID(ObjectContext ctx) => Parameter(ctx, "ClientID")?.StringValue;
         public string GetVendorID(ObjectContext ctx) => Parameter(ctx, "VendorID")?.StringValue;
         public void SetVendorID(ObjectContext ctx, string text) => Write(ctx, "VendorID").StringValue = text;
