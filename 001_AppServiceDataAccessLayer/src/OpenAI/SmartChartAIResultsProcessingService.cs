@@ -13,11 +13,10 @@ namespace AppService.DataAccessLayer.OpenAI
         /// <summary>The AMBI detail level the user chose in the user settings (other setting AmbiDetail); empty when none.</summary>
         public string AiCompletionsPreProcessing(ObjectContext objectContext, ICurrentUserBase currentUser, Visit visit)
         {
-            string detail = currentUser?.GetOtherSettings<string>("AmbiDetail", null);
-            return string.IsNullOrEmpty(detail) ? string.Empty : "The user prefers the " + detail + " detail level.";
+            return currentUser?.GetOtherSettings<string>("AmbiDetail", null) ?? string.Empty;
         }
 
-        /// <summary>The note as the service answered it: the soap note of this build carries no sections to fit to the user.</summary>
+        /// <summary>The note as the service answered it, unchanged.</summary>
         public SoapNoteResponseDto ProcessSoapNoteDto(ObjectContext objectContext, ICurrentUserBase currentUser, Guid userId, Visit visit, SoapNoteResponseDto soapNote)
         {
             return soapNote;

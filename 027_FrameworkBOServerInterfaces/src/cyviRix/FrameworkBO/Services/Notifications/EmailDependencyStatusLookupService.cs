@@ -1,7 +1,9 @@
 using System;
 using System.Linq;
+using cyviRix.Framework.Reporting;
 using cyviRix.FrameworkBO.Interfaces;
 using cyviRix.FrameworkBO.Services.Email.Interfaces;
+using cyviRix.FrameworkBO.Services.Email.Models;
 using cyviRix.FrameworkBO.Services.Notifications.Interfaces;
 using cyviRix.FrameworkBO.Services.Notifications.Models;
 using cyviRix.Prm.BusinessObject;
@@ -10,19 +12,22 @@ using Neo.Core;
 namespace cyviRix.FrameworkBO.Services.Notifications
 {
     /// <summary>
-    /// Whether what e-mail notifications depend on is in place: the e-mail provider's licence key and integration
-    /// partner (both come with the provider's set-up), an active e-mail sending job and an active schedule of it, and
+    /// Whether what e-mail notifications depend on is in place: the e-mail provider's licence key (the key of its
+    /// configuration; a provider not set up has none) and integration partner (it comes with the provider's set-up), an
+    /// active e-mail sending job and an active schedule of it, and
     /// an active schedule of the DralanoVault downloader job. A statement batch made while any of them is missing
     /// can't send paperless (e-mail) statements, so its paperless statements are held back.
     /// </summary>
     public class EmailDependencyStatusLookupService : IEmailDependencyStatusLookupService
     {
         private readonly IEmailProviderService emailProviderService;
+        private readonly IEmailService emailService;
         private readonly IAppServerDbContext dbContextProvider;
 
-        public EmailDependencyStatusLookupService(IEmailProviderService emailProviderService, IAppServerDbContext dbContextProvider)
+        public EmailDependencyStatusLookupService(IEmailProviderService emailProviderService, IEmailService emailService, IAppServerDbContext dbContextProvider)
         {
             this.emailProviderService = emailProviderService;
+            this.emailService = emailService;
             this.dbContextProvider = dbContextProvider;
         }
 
@@ -34,7 +39,7 @@ namespace cyviRix.FrameworkBO.Services.Notifications
                 var sendJobs = ActiveJobs(objectContext, "Email");
                 return new EmailDependencyStatusesDto
                 {
-                    LicenseKey = Status(NotificationDependencyType.LicenseKey, providerSetUp),
+                    LicenseKey = Status(NotificationDependencyType.LicenseKey, HasLicenseKey()),
                     IntegrationPartner = Status(NotificationDependencyType.IntegrationPartner, providerSetUp),
                     EmailSendJob = Status(NotificationDependencyType.EmailSendJob, sendJobs.Length > 0),
                     EmailSendJobSchedule = Status(NotificationDependencyType.EmailSendJobSchedule, HasActiveSchedule(objectContext, sendJobs)),
@@ -53,6 +58,20 @@ namespace cyviRix.FrameworkBO.Services.Notifications
             bool allEnabled = new[] { statuses.LicenseKey, statuses.IntegrationPartner, statuses.EmailSendJob, statuses.EmailSendJobSchedule, statuses.DralanoValutDownloaderJobSchedule }
                 .All(status => status.IsEnabled);
             return new InteruptStatementResult { Interupt = !allEnabled };
+        }
+
+        private bool HasLicenseKey()
+        {
+            try
+            {
+                EmailProviderConfiguration configuration = emailService.GetEmailProviderConfiguration(
+                    WorkflowLog.Create("EmailDependencyStatusLookupService.HasLicenseKey", 2));
+                return !string.IsNullOrEmpty(configuration?.ApiKey);
+            }
+            catch (EmailServiceNotSetupException)
+            {
+                return false;
+            }
         }
 
         private static DependencyStatusDto Status(NotificationDependencyType type, bool isEnabled)
