@@ -266,6 +266,7 @@ namespace cyviRix.Prm.Client.Data.Mappers
                             dst.CodeDescription = src.DiagnosisDescription;
                         });
 
+                cfg.CreateMap<ChargeTicketItemDiagnosis, DxDto>();
                 cfg.CreateMap<CppDiagnosis, DxDto>();
                 cfg.CreateMap<PatientProblemDiagnosisHistory, DxDto>();
                 cfg.CreateMap<VisitDiagnosis, DxDto>();

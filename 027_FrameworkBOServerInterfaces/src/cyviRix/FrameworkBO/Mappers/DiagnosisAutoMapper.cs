@@ -5,8 +5,10 @@ using cyviRix.Prm.BusinessObject;
 namespace cyviRix.FrameworkBO.Mappers
 {
     /// <summary>
-    /// The diagnosis maps the note shares with the app server: a charge ticket's diagnosis, and a diagnosis of an IMO
-    /// term (its codes as IMODiagnosisSearchUtility reads a term's primary one), become the note's diagnosis values.
+    /// The diagnosis maps the note shares with the app server: a diagnosis of an IMO term (its codes as
+    /// IMODiagnosisSearchUtility reads a term's primary one) becomes the note's diagnosis values, and so does a charge
+    /// ticket's diagnosis, which the app server's note diagnosis route (001 DxRepository) maps; the client maps that one
+    /// in its own configuration too (050 AutoMapperConfigure).
     /// </summary>
     public class DiagnosisAutoMapper : Profile
     {
