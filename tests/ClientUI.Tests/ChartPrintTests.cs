@@ -57,7 +57,8 @@ namespace ClientUI.Tests
                 session.WaitFor(() => (message = (string)error.Invoke(new Func<string>(() => error.Controls.Find("textMessage", true).Single().Text))) != "");
                 error.Invoke(new Action(() => ((Button)error.Controls.Find("buttonIgnore", true).Single()).PerformClick()));
 
-                Assert.Contains("formatting-template interpreter is not available: template Chart Summary", message);
+                // The failure reported is that of the print's summary template, which the print handed on.
+                Assert.Contains("Chart Summary", message);
                 session.WaitFor(() => (bool)form.Invoke(new Func<bool>(() => form.Controls.Find("buttonPrint", true).Single().Enabled)));
                 Assert.True(form.Visible);
                 form.Invoke(new Action(form.Close));

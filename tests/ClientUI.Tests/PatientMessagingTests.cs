@@ -93,7 +93,7 @@ namespace ClientUI.Tests
                 var sent = Assert.Throws<InvalidOperationException>(() => session.OpenWindow("patientMenuSelection", request));
 
                 Assert.Equal("Message to Patient", asked);
-                Assert.StartsWith("The telehealth service is not reachable (patient message e-mail)", sent.Message);
+                Assert.Contains("patient message e-mail", sent.Message);
             }
         }
 

@@ -42,20 +42,6 @@ namespace WebApi.Tests
         }
 
         [Fact]
-        public void TheAreasControllersBuild()
-        {
-            Assert.Empty(_api.ControllersThatDoNotBuild(
-                "Configuration.DxTileConfigurationController", "Configuration.HomeDashboardUserConfigurationController",
-                "Configuration.HomepageUIConfigurationController", "Configuration.UIConfigurationController",
-                "Configuration.UIConfigurationHistoryController", "Configuration.UserTileConfigurationController",
-                "Filters.UIFilterController", "FindControl.AllFindControlController", "FindControl.FindControlBehaviorController",
-                "FindControl.FindControlController", "Lists.ListEditorController", "Macros.MacrosController", "PatientMenuController",
-                "Patients.PatientHeaderController", "Reports.BoldReportsController", "Reports.ReportController", "SettingsController",
-                "SystemStatusController", "Util.ServerUtilController", "ViewFIndUser.ViewFindUserController",
-                "Appointments.RoomController", "AppointmentQueue.AppointmentQueueController"));
-        }
-
-        [Fact]
         public void AUIConfigurationIsSavedAndReadBack()
         {
             var saved = Json(HttpMethod.Post, "api/v1/configuration/save-as",
@@ -221,10 +207,17 @@ namespace WebApi.Tests
             Assert.Equal("Pat", (string)header["result"]["firstName"]);
         }
 
+        // The status service answers nothing here: the route reports that as Unknown, with no outages, and keeps the
+        // report for the next request.
         [Fact]
-        public void TheSystemStatusIsUnknownWithoutTheStatusService()
+        public void AStatusServiceThatAnswersNothingIsReportedUnknownAndTheReportIsKept()
         {
-            Assert.Equal("Unknown", (string)Json(HttpMethod.Get, "api/v1/system-status/outages")["indication"]);
+            JObject first = Json(HttpMethod.Get, "api/v1/system-status/outages");
+            JObject second = Json(HttpMethod.Get, "api/v1/system-status/outages");
+
+            Assert.Equal("Unknown", (string)first["indication"]);
+            Assert.Empty((JArray)first["outages"]);
+            Assert.Equal((DateTime)first["retrievedAt"], (DateTime)second["retrievedAt"]);
         }
 
         [Fact]

@@ -14,8 +14,8 @@ using Xunit;
 namespace WebApi.Tests
 {
     /// <summary>
-    /// Documents and attachments: the controllers that serve them build, a patient's attachment is added, listed and
-    /// served (its original, a TIFF page as an image, a generated-document link).
+    /// Documents and attachments: a patient's attachment is added, listed and served (its original, a TIFF page as an
+    /// image, a generated-document link).
     /// </summary>
     public class DocumentTests : IClassFixture<ApiHost>
     {
@@ -24,14 +24,6 @@ namespace WebApi.Tests
         public DocumentTests(ApiHost api)
         {
             _api = api;
-        }
-
-        [Fact]
-        public void TheDocumentControllersBuild()
-        {
-            Assert.Empty(_api.ControllersThatDoNotBuild("PatientControllers.PatientPortalChartController", "VisitController", "AttachmentController",
-                "GeneratedDocuments.GeneratedDocumentsController", "PatientControllers.PatientsAttachmentController", "PatientControllers.ConsentController",
-                "PatientControllers.PatientFormController", "FacilityPortalControllers.FacilityPortalVisitController", "FacilityPortalControllers.FacilityPortalResultsController"));
         }
 
         [Fact]

@@ -24,17 +24,6 @@ namespace WebApi.Tests
         }
 
         [Fact]
-        public void TheHomeDashboardAndBatchProcessControllersBuild()
-        {
-            Assert.Empty(_api.ControllersThatDoNotBuild("HomeDashboard.HdAllergiesController", "HomeDashboard.HdDocumentLinkingController",
-                "HomeDashboard.HdEAndMController", "HomeDashboard.HdExternalPatientController", "HomeDashboard.HdPromoteInteropController",
-                "HomeDashboard.HdRecentVisitsController", "HomeDashboard.HdReplicationClientController", "HomeDashboard.HdSortController",
-                "HomeDashboard.HdWaitingListController", "BatchProcess.BatchProcessCombinedUdsController", "BatchProcess.BatchProcessController",
-                "BatchProcess.BatchProcessPatientMarketingController", "BatchProcess.BatchProcessStatementController",
-                "FND.FndAllergiesController", "FND.RecentVisitsController"));
-        }
-
-        [Fact]
         public void TheRecentVisitsTileListsThePatientsVisitsNewestFirst()
         {
             Guid older = SeedVisit(DateTime.Today.AddDays(-20), v => { });

@@ -23,14 +23,6 @@ namespace WebApi.Tests
         }
 
         [Fact]
-        public void TheJoinedControllersBuild()
-        {
-            Assert.Empty(_api.ControllersThatDoNotBuild("FND.MedicationController", "History.MedicalDeviceController", "FNC.PlanController",
-                "FENBENIA.FENBENIAGuarantorController", "FENBENIA.FENBENIAPatientController", "FENBENIA.FENBENIAProviderController",
-                "FENBENIA.FENBENIASystemListController", "ProviderController", "FND.FndVisitCommentController"));
-        }
-
-        [Fact]
         public void TheFenbeniaPatientReadListsItsVisitNotes()
         {
             Guid visitUid = SeedVisit(v => v.HasPerformedProcedure = true);

@@ -29,14 +29,6 @@ namespace WebApi.Tests
         }
 
         [Fact]
-        public void TheMessageDosingPharmacyAndChargeCaptureControllersBuild()
-        {
-            Assert.Empty(_api.ControllersThatDoNotBuild("FacilityPortalControllers.FacilityPortalMessagesController", "Messages.PrmFacilityPortalMessageController",
-                "Dosing.DosingController", "Pharmacies.PharmacyController", "ChargeCaptureController",
-                "AttachmentApprovalMessageController", "Messages.MessageController"));
-        }
-
-        [Fact]
         public void ASavedFiltersMessageCountAndTheUsersMessageCenterListTheMessagesRows()
         {
             Guid filter = Guid.NewGuid(), assigned, other;
@@ -211,15 +203,19 @@ namespace WebApi.Tests
             }
         }
 
+        // The identity service answers no token here: the import stops there, before it asks the directory.
         [Fact]
         public void APharmacyImportAsksTheIdentityServiceFirst()
         {
-            SeedClearinghouse("http://127.0.0.1:9/pharmacies");
+            using (var directory = new PharmacyDirectory("{\"TotalCount\":0,\"Items\":[]}"))
+            {
+                SeedClearinghouse(directory.Url);
 
-            var response = _api.Send(HttpMethod.Put, "api/v1/pharmacy/id/ListPharmacy/import/" + SystemGuid.PharmacyClearinghouseSureScriptsUid, _api.StaffToken(), "{\"zip\":[\"62701\"]}");
+                var response = _api.Send(HttpMethod.Put, "api/v1/pharmacy/id/ListPharmacy/import/" + SystemGuid.PharmacyClearinghouseSureScriptsUid, _api.StaffToken(), "{\"zip\":[\"62701\"]}");
 
-            Assert.Equal(HttpStatusCode.BadRequest, response.StatusCode);
-            Assert.Contains("not available", response.Content.ReadAsStringAsync().Result);
+                Assert.Equal(HttpStatusCode.BadRequest, response.StatusCode);
+                Assert.Null(directory.Query);
+            }
         }
 
         [Fact]

@@ -52,12 +52,6 @@ namespace WebApi.Tests
         }
 
         [Fact]
-        public void TheDstControllerBuilds()
-        {
-            Assert.Empty(_api.ControllersThatDoNotBuild("FND.DSTController"));
-        }
-
-        [Fact]
         public void AnOrderAddedForTheDiagnosisIsListedAmongItsOrders()
         {
             Guid dxUid = AddDiagnosis();

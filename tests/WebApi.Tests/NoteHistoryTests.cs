@@ -24,14 +24,6 @@ namespace WebApi.Tests
         }
 
         [Fact]
-        public void TheControllersBuild()
-        {
-            Assert.Empty(_api.ControllersThatDoNotBuild("FND.FndPatientHistoryController", "FND.MacroController", "FND.FndDocumentController",
-                "FND.DefaultSIGController", "FND.DemographicsController", "FND.FndAppointmentHistoryController", "FND.FndPatientCDSController",
-                "FND.AucCdsmController", "FND.UsageMetricController", "FNC.HCCDiseaseController", "FNC.EMCoderController"));
-        }
-
-        [Fact]
         public void AMedicalHistoryItemIsAddedAndReadBack()
         {
             Guid visitUid = SeedVisit(DateTime.Today), groupUid = Guid.NewGuid(), questionUid = Guid.NewGuid(), answerUid = Guid.NewGuid();

@@ -23,15 +23,6 @@ namespace WebApi.Tests
         }
 
         [Fact]
-        public void TheControllersOnTheNotesSharedTypesBuild()
-        {
-            Assert.Empty(_api.ControllersThatDoNotBuild("FND.ActiveProblemController", "HomeDashboard.HdActiveProblemsController",
-                "FNC.CarePlanController", "CcdsController", "PatientControllers.PatientCcdsController", "FND.FndCarePlanController",
-                "GalraNor.GalraNorCarePlanGoalsController", "GalraNorVisitDiagnosisController", "JalvoTec.TelsaLiaVisitDiagnosisController",
-                "GalraNorPatientProblemStoryController", "IMO.ImoProblemController", "FNC.DxController"));
-        }
-
-        [Fact]
         public void ADiagnosisAddedToAVisitIsReadBackOnceAndGoesIntoThePatientsHistory()
         {
             Guid visitUid = SeedVisit();

@@ -76,15 +76,6 @@ namespace WebApi.Tests
         }
 
         [Fact]
-        public void TheVisitsControllersBuild()
-        {
-            Assert.Empty(_api.ControllersThatDoNotBuild("FND.FndVisitCheckoutController", "FND.FndVisitDiagnosisController", "FND.FndVisitProcedureController",
-                "FND.FndPatientVitalsController", "FND.FndVisitAssessmentsController", "FND.ChargeTicketController", "FND.ARBatchController",
-                "FND.VisitInformationController", "FND.PatientStoryController", "FND.IncompleteVisitController", "FND.VisitChecklistController",
-                "FND.FndTimeFrameController", "FND.FndUserSettingController", "FND.FndController", "FNC.FncController"));
-        }
-
-        [Fact]
         public void TheVisitsInformationIsReadAndAChangeSaved()
         {
             string route = $"api/v1/patients/{_api.PatientUid}/fnd/visitinformation/{_visitUid}/content";

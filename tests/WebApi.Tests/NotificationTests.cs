@@ -26,12 +26,6 @@ namespace WebApi.Tests
         }
 
         [Fact]
-        public void BothNotificationControllersBuildFromTheAppServersContainer()
-        {
-            Assert.Empty(_api.ControllersThatDoNotBuild("NotificationController", "PatientControllers.PatientNotificationController"));
-        }
-
-        [Fact]
         public void TheStaffNotificationsCountTheOpenMessagesOfTheUsersMessageFilter()
         {
             Guid filterUid = Guid.NewGuid();

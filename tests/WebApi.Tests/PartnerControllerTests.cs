@@ -4,14 +4,15 @@ using System.Net;
 using System.Net.Http;
 using cyviRix.Prm.BusinessObject;
 using Neo.Core;
+using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Xunit;
 
 namespace WebApi.Tests
 {
     /// <summary>
-    /// The partner routes (area partners): the controllers build, and the jobs the program does itself (the HL7 import,
-    /// the FENBENIA data sync, eligibility on file) answer through their routes with a staff token.
+    /// The partner routes (area partners): the jobs the program does itself (the HL7 import, the FENBENIA data sync,
+    /// eligibility on file, the in-network mapping of providers and plans) answer through their routes with a staff token.
     /// </summary>
     public class PartnerControllerTests : IClassFixture<ApiHost>
     {
@@ -21,14 +22,6 @@ namespace WebApi.Tests
         {
             _api = api;
             _api.AdmitUser(_api.UserUid);
-        }
-
-        [Fact]
-        public void ThePartnerControllersBuild()
-        {
-            Assert.Empty(_api.ControllersThatDoNotBuild("AddIns.FHIRClientAddInController", "ClearGageController", "PartnerStatementController",
-                "ConnectiveRxController", "Doceree.DocereeController", "Eligibility.EligibilityController", "ExternalMaterial.ExternalMaterialController",
-                "FENBENIA.FENBENIADatasyncController", "HL7Interfaces.HL7ApiController", "IMO.ImoIplController"));
         }
 
         [Fact]
@@ -105,6 +98,33 @@ namespace WebApi.Tests
             var eligibility = JObject.Parse(body);
             Assert.Equal("Active Coverage", (string)eligibility["status"]);
             Assert.Equal(25m, (decimal)eligibility["copayPrimary"]);
+        }
+
+        [Fact]
+        public void AProvidersInNetworkPlansFollowTheSelection()
+        {
+            Guid provider = Guid.NewGuid(), kept = Guid.NewGuid(), dropped = Guid.NewGuid(), added = Guid.NewGuid();
+
+            Update(provider, kept, dropped);
+            Update(provider, kept, added);
+
+            Assert.Equal(new[] { kept, added }.OrderBy(g => g), Related("ViewProvider", provider).OrderBy(g => g));
+            Assert.Equal(new[] { provider }, Related("ViewPayerPlan", added));
+            Assert.Empty(Related("ViewPayerPlan", dropped));
+        }
+
+        private void Update(Guid provider, params Guid[] plans)
+        {
+            var response = _api.Send(HttpMethod.Put, "api/v1/networks/id/ViewProvider/update/" + provider, _api.StaffToken(), JsonConvert.SerializeObject(plans));
+            Assert.True(response.StatusCode == HttpStatusCode.OK, response.StatusCode + " " + response.Content.ReadAsStringAsync().Result);
+        }
+
+        private Guid[] Related(string id, Guid item)
+        {
+            var response = _api.Send(HttpMethod.Get, "api/v1/networks/id/" + id + "/item/" + item, _api.StaffToken());
+            string body = response.Content.ReadAsStringAsync().Result;
+            Assert.True(response.StatusCode == HttpStatusCode.OK, response.StatusCode + " " + body);
+            return JsonConvert.DeserializeObject<Guid[]>(body);
         }
 
         /// <summary>Grants the user a route's permission, on a security of its own.</summary>

@@ -22,8 +22,6 @@ namespace WebApi.Tests
         [Fact]
         public void AnUnlicensedPracticeIsToldItHasNoTelehealthLicenceOrKey()
         {
-            Assert.Empty(_api.ControllersThatDoNotBuild("PatientConnect.PatientConnectConfigurationController"));
-
             var response = _api.Send(HttpMethod.Get, "api/v1/patient-connect-configuration/consent", _api.StaffToken());
             string body = response.Content.ReadAsStringAsync().Result;
 

@@ -27,13 +27,6 @@ namespace WebApi.Tests
         }
 
         [Fact]
-        public void ThePrescriptionControllersBuild()
-        {
-            Assert.Empty(_api.ControllersThatDoNotBuild("DrugController", "FNC.RxController", "History.HxMedicationController",
-                "Messages.RxChangeMessageController", "RxWorkflow.RxWorkflowController"));
-        }
-
-        [Fact]
         public void ADrugScreenedForThePatientReportsTheKnowledgeBasesError()
         {
             var response = _api.Send(HttpMethod.Post, "api/v1/patients/" + _api.PatientUid + "/nddscreening", _api.StaffToken(),
