@@ -38,6 +38,7 @@ namespace WebApi.Tests
                 ticket.Name = "Office";
                 clinic.ChargeTicketSPUid = ticket.ChargeTicketSPUid;
                 new ProviderFactory(ctx).CreateObject(_providerUid).ClinicCenterUid = clinic.ClinicCenterUid;
+                new UserPRMFactory(ctx).CreateObject(_providerUid);
                 var category = new ListProcedureCategoryFactory(ctx).CreateObject();
                 category.Name = "Injections";
                 var ticketCategory = new RelChargeTicketCategorySPFactory(ctx).CreateObject(Guid.NewGuid());
@@ -70,6 +71,11 @@ namespace WebApi.Tests
                 visit.VisitDate = DateTime.Today.AddHours(9);
                 visit.FinancialCenterUid = _financialCenterUid;
                 visit.ProviderUid = _providerUid;
+                visit.RenderingProviderUid = _providerUid;
+                var noteType = new ListClinicalNoteTypeFactory(ctx).CreateObject();
+                noteType.Name = "Office visit";
+                noteType.HasServicesPerformed = true;
+                visit.ClinicalNoteTypeUid = noteType.ClinicalNoteTypeUid;
                 ctx.SaveChanges();
             }
             _api.AdmitUser(_api.UserUid);
@@ -173,8 +179,18 @@ namespace WebApi.Tests
         }
 
         [Fact]
-        public void CheckingOutCompletesTheVisitAndReadiesItsAppointmentForDischarge()
+        public void CheckingOutCompletesTheVisitMakesItsSuperbillAndReadiesItsAppointmentForDischarge()
         {
+            using (var ctx = new ObjectContext(_api.Db.ConnectString))
+            {
+                var responsible = new AccountResponsiblePartyFactory(ctx).CreateObject(Guid.NewGuid());
+                responsible.PersonUid = _api.PatientUid;
+                var account = new AccountFactory(ctx).CreateObject(Guid.NewGuid());
+                account.PersonUid = _api.PatientUid;
+                account.AccountResponsiblePartyUid = responsible.AccountResponsiblePartyUid;
+                account.IsMain = true;
+                ctx.SaveChanges();
+            }
             Assert.Equal("true", Send(HttpMethod.Post, _visitRoute + $"/visit-checkout/visit/{Guid.Empty}/update", "{\"isCompleted\":true}"));
 
             Assert.True((bool)Json(HttpMethod.Get, _visitRoute + "/visit-checkout/visit-detail")["isCompleted"]);
@@ -182,6 +198,7 @@ namespace WebApi.Tests
             {
                 Assert.NotNull(new VisitFactory(ctx).FindObject(_visitUid).CompletedDateNull);
                 Assert.Equal(SystemGuid.ReadyToDischageAppointmentStatusUid, new AppointmentFactory(ctx).FindObject(_appointmentUid).AppointmentStatusUid);
+                Assert.NotEmpty(new SuperbillFactory(ctx).Find("VisitUid = {0}", _visitUid));
             }
         }
 
