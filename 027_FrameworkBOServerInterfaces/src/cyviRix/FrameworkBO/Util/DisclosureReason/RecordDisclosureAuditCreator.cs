@@ -37,7 +37,8 @@ namespace cyviRix.FrameworkBO.Util.DisclosureReason
             audit.RecipientType = creationData.RecipientType;
             audit.VisitUid = creationData.VisitUid;
             audit.PatientReferralUid = creationData.PatientReferralUid;
-            audit.RequestedDate = creationData.RequestedDate;
+            if (creationData.RequestedDate.HasValue)
+                audit.RequestedDate = creationData.RequestedDate;
             audit.RequestedOfProviderUid = creationData.RequestedOfProviderUid;
             audit.LastModifiedByUid = creationData.LastModifiedByUid == Guid.Empty ? creationData.DisclosedByUid : creationData.LastModifiedByUid;
 
