@@ -53,7 +53,8 @@ namespace AppService.Frameworks.Core.Extensions
             var args = new[] { source }.Concat(parameters.Select(p => p.Value)).ToArray();
 
             // The mapper of the exact types first, then one for the source's base types and
-            // interfaces, then any registered mapper whose types the values fit.
+            // interfaces, then any registered mapper whose types the values fit (its destination the
+            // one asked for, else one that is of the type asked for, as a list is an IEnumerable).
             foreach (var sourceType in SourceTypes(types[0]))
             {
                 var closed = open.MakeGenericType(new[] { sourceType }.Concat(types.Skip(1)).Concat(new[] { typeof(TDestination) }).ToArray());
@@ -64,7 +65,8 @@ namespace AppService.Frameworks.Core.Extensions
                 }
             }
 
-            var fitting = container?.Model.AllInstances.FirstOrDefault(i => Fits(i.PluginType, open, types, typeof(TDestination)));
+            var fitting = container?.Model.AllInstances.FirstOrDefault(i => Fits(i.PluginType, open, types, typeof(TDestination), true))
+                          ?? container?.Model.AllInstances.FirstOrDefault(i => Fits(i.PluginType, open, types, typeof(TDestination), false));
             if (fitting != null)
             {
                 var mapper = container.GetInstance(fitting.PluginType, fitting.Name);
@@ -74,7 +76,7 @@ namespace AppService.Frameworks.Core.Extensions
             throw new InvalidOperationException(string.Format("No type mapper from {0} to {1} is registered.", source.GetType().FullName, typeof(TDestination).FullName));
         }
 
-        private static bool Fits(Type pluginType, Type open, Type[] types, Type destination)
+        private static bool Fits(Type pluginType, Type open, Type[] types, Type destination, bool exactDestination)
         {
             if (!pluginType.IsGenericType || pluginType.GetGenericTypeDefinition() != open)
             {
@@ -82,7 +84,7 @@ namespace AppService.Frameworks.Core.Extensions
             }
 
             var arguments = pluginType.GetGenericArguments();
-            return arguments[arguments.Length - 1] == destination
+            return (exactDestination ? arguments[arguments.Length - 1] == destination : destination.IsAssignableFrom(arguments[arguments.Length - 1]))
                    && types.Select((t, i) => arguments[i].IsAssignableFrom(t)).All(x => x);
         }
 

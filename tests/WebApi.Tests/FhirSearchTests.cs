@@ -1,0 +1,159 @@
+using System;
+using System.Linq;
+using System.Net;
+using System.Net.Http;
+using AppService.Core.Models.Security;
+using cyviRix.Prm.BusinessObject;
+using Neo.Core;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace WebApi.Tests
+{
+    /// <summary>
+    /// The FHIR and CCDS searches of a patient (by its external id): the patient itself, its conditions, allergies,
+    /// procedures, medication statements and appointments, and not another patient's; the CCDA request audits its
+    /// disclosure.
+    /// </summary>
+    public class FhirSearchTests : IClassFixture<ApiHost>
+    {
+        private readonly ApiHost _api;
+        private readonly string _externalId;
+
+        public FhirSearchTests(ApiHost api)
+        {
+            _api = api;
+            using (var ctx = new ObjectContext(_api.Db.ConnectString))
+            {
+                var patient = new PatientFactory(ctx).FindObject(_api.PatientUid);
+                _externalId = patient.ExternalID;
+                if (_externalId != null)
+                    return;
+                patient.ExternalID = _externalId = "P" + Guid.NewGuid().ToString("N").Substring(0, 8);
+                var other = ClinicalSeed.Patient(ctx, "Olive", "Other", "O" + _externalId);
+                var doctor = ClinicalSeed.Provider(ctx, "Ann", "Lee");
+                doctor.ExternalID = "D" + _externalId;
+                var status = new ListAppointmentStatusFactory(ctx).CreateObject();
+                status.Name = "Scheduled";
+                var calendar = new ListCalendarFactory(ctx).CreateObject();
+                calendar.Name = "Dr Lee";
+                var center = new FinancialCenterFactory(ctx).CreateObject();
+                center.Name = "Main";
+                foreach (var (patientUid, what) in new[] { (_api.PatientUid, "mine"), (other.PersonUid, "other") })
+                {
+                    var problem = new PatientProblemDiagnosisHistoryFactory(ctx).CreateObject();
+                    problem.PatientUid = patientUid;
+                    problem.IsCurrentHistoryRow = true;
+                    problem.Name = "Asthma " + what;
+                    problem.Code10 = "J45.909";
+                    var history = new PatientHistoryFactory(ctx).CreateObject();
+                    history.PatientUid = patientUid;
+                    history.HistoryGroupUid = SystemGuid.HistoryGroupDrugAllergy;
+                    history.HistoryGroupName = "Drug Allergy";
+                    var allergy = new PatientHistoryDetailFactory(ctx).CreateObject();
+                    allergy.PatientHistoryUid = history.PatientHistoryUid;
+                    allergy.QuestionName = "Penicillin " + what;
+                    var procedure = new PatientProcedureHistoryFactory(ctx).CreateObject();
+                    procedure.PatientUid = patientUid;
+                    procedure.IsCurrentHistoryRow = true;
+                    procedure.Code = "93000";
+                    procedure.TermName = "ECG " + what;
+                    var sig = new MedicationSIGFactory(ctx).CreateObject();
+                    sig.DispenseAsWritten = sig.IsSampleGiven = sig.IsMaintenanceDrug = sig.IsAdministered = sig.IsRefill = false;
+                    sig.IsRevised = sig.IsBRIRIREN = sig.IsHighRiskDrug = sig.BrandMedicallyNecessary = false;
+                    sig.Name = sig.DrugName = "Albuterol " + what;
+                    sig.FDB_MEDID = 1;
+                    sig.UserDefined = 0;
+                    sig.NDC = "00173068220";
+                    var medication = new RelPatientMedicationFactory(ctx).CreateObject();
+                    medication.PatientUid = patientUid;
+                    medication.MedicationSIGUid = sig.MedicationSIGUid;
+                    var appointment = new AppointmentFactory(ctx).CreateObject();
+                    appointment.PatientUid = patientUid;
+                    appointment.ProviderUid = doctor.PersonUid;
+                    appointment.AppointmentStatusUid = status.AppointmentStatusUid;
+                    appointment.CalendarUid = calendar.CalendarUid;
+                    appointment.FinancialCenterUid = center.FinancialCenterUid;
+                    appointment.Reason = what;
+                    appointment.StartDateTime = DateTime.Today.AddHours(9);
+                    appointment.EndDateTime = DateTime.Today.AddHours(9.5);
+                }
+                ClinicalSeed.SaveOnServer(_api, ctx);
+            }
+        }
+
+        [Fact]
+        public void ThePatientSearchFindsThePatientByItsExternalId()
+        {
+            JObject bundle = Search("api/v1/ccds/name?patientid=" + _externalId);
+
+            var patient = (JObject)Assert.Single(Resources(bundle));
+            Assert.Contains(patient["identifier"], i => (string)i["value"] == _api.PatientUid.ToString());
+            Assert.Equal("Test", (string)patient["name"][0]["family"]);
+        }
+
+        [Fact]
+        public void TheConditionSearchListsThePatientsConditionsOnly()
+        {
+            var condition = Assert.Single(Resources(Search("api/v1/fhir/condition?patient=" + _externalId)));
+
+            Assert.Equal("Patient/" + _externalId, (string)condition["subject"]["reference"]);
+            Assert.Equal("active", (string)condition["clinicalStatus"]);
+        }
+
+        [Fact]
+        public void TheAllergySearchListsThePatientsAllergiesOnly()
+        {
+            Assert.Equal(new[] { "Penicillin mine" }, Resources(Search("api/v1/fhir/allergyintolerance?patient=" + _externalId)).Select(a => (string)a["code"]["text"]));
+        }
+
+        [Fact]
+        public void TheProcedureSearchListsThePatientsProceduresOnly()
+        {
+            Assert.Equal(new[] { "ECG mine" }, Resources(Search("api/v1/ccds/procedures?patient=" + _externalId)).Select(p => (string)p["code"]["coding"][0]["display"]));
+        }
+
+        [Fact]
+        public void TheMedicationStatementSearchListsThePatientsMedicationsOnly()
+        {
+            Assert.Equal(new[] { "Albuterol mine" }, Resources(Search("api/v1/ccds/medications?patient=" + _externalId))
+                .Select(m => (string)m["medicationCodeableConcept"]["coding"][0]["display"]));
+        }
+
+        [Fact]
+        public void TheAppointmentSearchListsThePatientsAppointmentsOnly()
+        {
+            var appointment = (JObject)Assert.Single(Resources(Search("api/v1/fhir/appointment?patient=" + _externalId)));
+
+            Assert.Equal("booked", (string)appointment["status"]);
+            Assert.Contains(appointment["participant"], p => (string)p["actor"]["reference"] == "Patient/" + _externalId);
+        }
+
+        [Fact]
+        public void TheCcdaRequestAuditsItsDisclosure()
+        {
+            string token = ClinicalSeed.Token(_api, TokenType.MachineAccount, _api.UserUid);
+
+            _api.Send(HttpMethod.Get, "api/v1/ccds/ccda?patientId=" + _externalId, token);
+
+            using (var ctx = new ObjectContext(_api.Db.ConnectString))
+            {
+                var audit = Assert.Single(new RecordDisclosureAuditFactory(ctx).Find("PatientUid = {0}", _api.PatientUid).Cast<RecordDisclosureAudit>());
+                Assert.Equal(DateTime.Today, ((DateTime)audit.RequestedDate).Date);
+            }
+        }
+
+        private JObject Search(string route)
+        {
+            var response = _api.Send(HttpMethod.Get, route, _api.StaffToken());
+            string body = response.Content.ReadAsStringAsync().Result;
+            Assert.True(response.StatusCode == HttpStatusCode.OK, response.StatusCode + " " + body);
+            return JObject.Parse(body);
+        }
+
+        private static JToken[] Resources(JObject bundle)
+        {
+            return ((JArray)bundle["entry"] ?? new JArray()).Select(e => e["resource"]).ToArray();
+        }
+    }
+}
