@@ -76,9 +76,7 @@ namespace AppService.DataAccessLayer.Calendars
 
 				var appointmentDate = apptDateNode.Attributes["AppointmentDate"].InnerText.Trim();
 
-				// The "//" path searches from the document root, not from this date node. Every
-				// date therefore reads the first AppointmentFreeTimeSlots in the whole reply.
-				var freeTimeNode = apptDateNode.SelectSingleNode("//AppointmentFreeTimeSlots");
+				var freeTimeNode = apptDateNode.SelectSingleNode("AppointmentFreeTimeSlots");
 
 				if (freeTimeNode != null)
 				{
@@ -90,9 +88,7 @@ namespace AppService.DataAccessLayer.Calendars
 							var endTime = CombineDateAndTime(appointmentDate, timeSlotNode.Attributes["EndTime"].InnerText.Trim());
 							var appointmentTypeName = timeSlotNode.Attributes["AppointmentTypeName"].InnerText.Trim();
 							var appointmentTypeUid = Guid.Parse(timeSlotNode.Attributes["AppointmentTypeUid"].InnerText.Trim());
-							// This path is also rooted at the document, so every slot is paired
-							// with the first Calendars element in the reply.
-							var calendarTimeNode = timeSlotNode.SelectSingleNode("//Calendars");
+							var calendarTimeNode = timeSlotNode.SelectSingleNode("Calendars");
 
 							if (calendarTimeNode == null) continue;
 
