@@ -1,5 +1,6 @@
 using System;
 using AppService.Core.Services.Users;
+using AppService.Frameworks.Core.Extensions;
 using AppService.Frameworks.Validation;
 using cyviRix.Framework.Context;
 using cyviRix.FrameworkBO.Interfaces;
@@ -35,7 +36,7 @@ namespace AppService.DataAccessLayer.Medication.DrugScreening
                 return CommandResult.Failure<DrugScreeningResultDto>("visitDiagnosisId is invalid");
 
             var parameters = _drugScreeningParametersFactory.CreateForMedicalConditionScreening(currentUser.UserUid, visit.Patient, visit, diagnosis, objectContext);
-            return CommandResult.Success(DrugScreeningService.ToDrugScreeningResult(_nddDrugScreeningService.PerformNddDrugScreening(objectContext, parameters)));
+            return CommandResult.Success(DrugScreeningService.ToDrugScreeningResults(_nddDrugScreeningService.PerformNddDrugScreening(objectContext, parameters)).Map<DrugScreeningResultDto>());
         }
     }
 }

@@ -11,6 +11,6 @@ namespace cyviRix.FrameworkBO.Interfaces
     {
         IEnumerable<DosingOrderInformation> DosingOrderInformationList(IDBContext dBContext, DrugItem drugItem, string treatmentType, string packageSize, int allowedRefills);
 
-        DrugScreeningResultDto PerformDrugScreening(ObjectContext objectContext, DrugScreeningParameters parameters);
+        DrugScreeningResults PerformDrugScreening(ObjectContext objectContext, DrugScreeningParameters parameters);
     }
 }

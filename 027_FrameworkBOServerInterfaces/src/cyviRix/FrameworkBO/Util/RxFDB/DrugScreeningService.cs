@@ -53,33 +53,33 @@ namespace cyviRix.FrameworkBO.Util.RxFDB
             }
         }
 
-        public DrugScreeningResultDto PerformDrugScreening(ObjectContext objectContext, DrugScreeningParameters parameters)
+        public DrugScreeningResults PerformDrugScreening(ObjectContext objectContext, DrugScreeningParameters parameters)
         {
-            return ToDrugScreeningResult(_nddDrugScreeningService.PerformNddDrugScreening(objectContext, parameters));
+            return ToDrugScreeningResults(_nddDrugScreeningService.PerformNddDrugScreening(objectContext, parameters));
         }
 
-        /// <summary>An NDD screening's findings as the screening result's messages per category.</summary>
-        public static DrugScreeningResultDto ToDrugScreeningResult(NddDrugScreeningResultDto ndd)
+        /// <summary>An NDD screening's findings as the screening results' messages per category.</summary>
+        public static DrugScreeningResults ToDrugScreeningResults(NddDrugScreeningResultDto ndd)
         {
-            return new DrugScreeningResultDto
+            return new DrugScreeningResults
             {
                 Error = ndd.Error,
                 Status = ndd.Status,
-                PlainText = ndd.PlainText,
+                PlainTextResults = ndd.PlainText,
                 DisclaimerText = ndd.DisclaimerText,
-                NewDrugWarning = ndd.ProposedDrug == null ? null : new DrugScreeningResultDto.NewDrugDto { DrugName = ndd.ProposedDrug.Name, IsUserDefined = ndd.ProposedDrug.IsUserDefined },
-                Interactions = new DrugScreeningResultDto.InteractionDto
+                UserDefinedDrugWarning = ndd.ProposedDrug == null ? null : new DrugScreeningResults.NewDrugWarning { DrugName = ndd.ProposedDrug.Name, IsUserDefined = ndd.ProposedDrug.IsUserDefined },
+                Interactions = new DrugScreeningResults.InteractionWarning
                 {
                     Messages = ndd.InteractionResult.Findings.Select(f => f.FirstMedicationName + " / " + f.SecondMedicationName + ": " + f.Description).ToList(),
-                    ScreenMessages = ndd.InteractionResult.Findings.Select(f => new DrugScreeningResultDto.InteractionDto.DdimScreenResultDto { ScreenMessage = f.Effects, Severity = f.Severity?.ShortDescription }).ToList()
+                    ScreenMessages = ndd.InteractionResult.Findings.Select(f => new DrugScreeningResults.InteractionWarning.DdimScreenResult { ScreenMessage = f.Effects, Severity = f.Severity?.ShortDescription }).ToList()
                 },
-                DuplicateTherapy = new DrugScreeningResultDto.DuplicateTherapyDto { Messages = ndd.DuplicateTherapyResult.Warnings.Select(w => w.FirstMedicationName + " / " + w.SecondMedicationName + ": " + w.ClassDescription).ToList() },
-                DuplicateIngredients = new DrugScreeningResultDto.DuplicateIngredientDto { Messages = ndd.DuplicateIngredientResult.Warnings.Select(w => w.FirstMedicationName + " / " + w.SecondMedicationName + ": " + w.IngredientList).ToList() },
-                Allergies = new DrugScreeningResultDto.AllergyDto { Messages = ndd.AllergyResult.Warnings.Select(w => w.MedicationName + ": " + w.AllergenName).ToList() },
-                MedicalCondition = new DrugScreeningResultDto.MedicalConditionDto
+                DuplicateTherapy = new DrugScreeningResults.DuplicateTherapyWarning { Messages = ndd.DuplicateTherapyResult.Warnings.Select(w => w.FirstMedicationName + " / " + w.SecondMedicationName + ": " + w.ClassDescription).ToList() },
+                DuplicateIngredients = new DrugScreeningResults.DuplicateIngredientWarning { Messages = ndd.DuplicateIngredientResult.Warnings.Select(w => w.FirstMedicationName + " / " + w.SecondMedicationName + ": " + w.IngredientList).ToList() },
+                Allergies = new DrugScreeningResults.AllergyWarning { Messages = ndd.AllergyResult.Warnings.Select(w => w.MedicationName + ": " + w.AllergenName).ToList() },
+                MedicalConditions = new DrugScreeningResults.MedicalConditionWarning
                 {
                     Messages = ndd.MedicalConditionResult.Findings.Select(f => f.MedicationName + ": " + f.DiseaseDescription).ToList(),
-                    ScreenMessages = ndd.MedicalConditionResult.Findings.Select(f => new DrugScreeningResultDto.MedicalConditionDto.ScreenMessageDto { ScreenMessage = f.FdbDescription, Severity = f.Severity?.ShortDescription }).ToList()
+                    ScreenMessages = ndd.MedicalConditionResult.Findings.Select(f => new DrugScreeningResults.MedicalConditionWarning.ScreenMessage { Message = f.FdbDescription, Severity = f.Severity?.ShortDescription }).ToList()
                 }
             };
         }
