@@ -27,7 +27,7 @@ namespace WebApi.Tests
             {
                 var patient = new PatientFactory(ctx).FindObject(_api.PatientUid);
                 _externalId = patient.ExternalID;
-                if (_externalId != null)
+                if (new PatientFactory(ctx).FindAllObjects().Count > 1)
                     return;
                 patient.ExternalID = _externalId = "P" + Guid.NewGuid().ToString("N").Substring(0, 8);
                 var other = ClinicalSeed.Patient(ctx, "Olive", "Other", "O" + _externalId);
