@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using Neo.Core;
 using Neo.Core.Qualifiers;
@@ -338,6 +339,15 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Filters
             _checkBoxExpandFilter_CheckedChanged(this, null);
         }
 
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            // The find arguments it was opened with (a patient's, a batch's superbills) are applied as Clear
+            // applies them, unless a saved filter was chosen.
+            if (!DesignMode && !MyControlFilter.SavedFilterSelected)
+                this.Clear();
+        }
+
         protected override void OnParentChanged(EventArgs e)
         {
             base.OnParentChanged(e);
@@ -377,10 +387,12 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Filters
                 if (superbillList.Count > 0)
                     qualifier.AppendMultipleOrCondition("SuperbillUid", superbillList.ToArray());
             }
-            if (!_checkBoxExpandFilter.Checked || !_checkBoxSuperbillReversals.Checked)
-                qualifier.AppendCondition("IsVoid", DynamicQualifier.ComparisonType.Equal, "false");
             if (_checkBoxInsurancePlanNone.Checked)
                 qualifier.AppendCondition("PrimaryInsurancePlanUid", DynamicQualifier.ComparisonType.Equal, Guid.Empty);
+            // The builder leaves out a disabled control, and the patients the window was opened for are locked in
+            // a disabled one: the search is of their superbills.
+            if (!_findPatient.Enabled && _findPatient.SelectedItems.Count > 0)
+                qualifier.AppendMultipleOrCondition("PatientUid", DynamicQualifier.ComparisonType.Equal, _findPatient.SelectedGuids.Cast<object>().ToArray());
             ProcessBatchFilterAsNeeded(_findBatch, objectContext, qualifier);
         }
 

@@ -1,0 +1,60 @@
+// The database's view ViewCollectionsAccountResponsiblePartySearch, written for the data-file store (SQL Server computes the database's view): each responsible party in collections (one with a collection status) with its balance, its payment amount and due date, its collection status and level and its payer credit balance (the responsible parties in collections search reads it).
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using Neo.Core;
+
+namespace cyviRix.Prm.BusinessObject.StoredProcedures.Views
+{
+    public class ViewCollectionsAccountResponsiblePartySearch : StoredProcedure
+    {
+        public ViewCollectionsAccountResponsiblePartySearch() : base("ViewCollectionsAccountResponsiblePartySearch")
+        {
+        }
+
+        public override void Run(StoredProcedureCall call)
+        {
+            ObjectContext oc = call.Context;
+            DataTable rows = ObjectContext.EntityMapFactory.GetMap(typeof(global::cyviRix.Prm.BusinessObject.ViewCollectionsAccountResponsiblePartySearch)).CreateDataTable();
+            rows.TableName = "ViewCollectionsAccountResponsiblePartySearch";
+            foreach (DataColumn column in rows.Columns.Cast<DataColumn>().Where(c => !rows.PrimaryKey.Contains(c)))
+                column.AllowDBNull = true;
+            foreach (AccountResponsibleParty party in new AccountResponsiblePartyFactory(oc).FindAllObjects())
+            {
+                if (party.CollectionStatusUid == Guid.Empty)
+                    continue;
+                DataRow row = rows.NewRow();
+                Fill(row, party);
+                row["ARFilterName"] = row["ARName"];
+                row["PayerCreditBalance"] = -new AR_LedgerDetailFactory(oc).Find("PayerCreditUid != {0} AND AccountResponsiblePartyUid = {1}", null, party.AccountResponsiblePartyUid)
+                    .Cast<AR_LedgerDetail>().Sum(d => d.Amount);
+                rows.Rows.Add(row);
+            }
+            call.Return(rows);
+        }
+
+        /// <summary>
+        /// The party's columns shared with the collection letter queue: its name, its balance in collections (what the
+        /// party owes of the charges of the accounts it pays for), its payment amount, the date its collection status
+        /// runs out as the payment's due date, and its collection status and level.
+        /// </summary>
+        internal static void Fill(DataRow row, AccountResponsibleParty party)
+        {
+            ObjectContext oc = party.Context;
+            row["AccountResponsiblePartyUid"] = party.AccountResponsiblePartyUid;
+            row["ExternalID"] = party.Row["ExternalID"];
+            row["ARName"] = (object)party.Name ?? DBNull.Value;
+            List<SuperbillProcedure> charges = new AccountFactory(oc).Find("AccountResponsiblePartyUid = {0}", party.AccountResponsiblePartyUid).Cast<Account>()
+                .SelectMany(a => new SuperbillFactory(oc).Find("AccountUid = {0}", a.AccountUid).Cast<Superbill>())
+                .SelectMany(s => new SuperbillProcedureFactory(oc).Find("SuperbillUid = {0}", s.SuperbillUid).Cast<SuperbillProcedure>()).Where(p => !p.IsVoid).ToList();
+            row["BalanceInCollections"] = charges.Sum(p => p.PatientBalance);
+            row["PaymentDueDate"] = party.Row["CollectionStatusExpirationDate"];
+            row["PaymentAmount"] = party.PaymentAmount;
+            row["CollectionStatusUid"] = party.Row["CollectionStatusUid"];
+            row["CollectionStatus"] = (object)party.CollectionStatus?.Name ?? DBNull.Value;
+            row["CollectionStatusLevelUid"] = party.Row["CollectionStatusLevelUid"];
+            row["CollectionStatusLevel"] = (object)party.CollectionStatusLevel?.Name ?? DBNull.Value;
+        }
+    }
+}

@@ -1,0 +1,103 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using cyviRix.Prm.BusinessObject;
+using cyviRix.Prm.Client.UI.BaseControls;
+using Neo.Core;
+using Xunit;
+
+namespace ClientUI.Tests
+{
+    // 052: the batch searches of the side navigation: financial batches (ControlARBatchFilter over ViewARBatch, grid
+    // ViewARBatchFilter, a batch opening in its editor through LoadARBatch), and the batch processes of the statements
+    // and of document batch processing (ControlFilterBatchProcess over ViewBatchProcess).
+    public class BillingBatchTests
+    {
+        [Fact]
+        public void FinancialBatchesListTheOpenBatchAndOpenIt()
+        {
+            using (ClientSession session = new ClientSession())
+            {
+                Guid userUid, openUid;
+                using (ObjectContext ctx = session.OpenDatabase())
+                {
+                    userUid = session.SeedClerk(ctx, "ARBatch");
+                    openUid = session.SeedBatch(ctx, "Front desk");
+                    new ARBatchFactory(ctx).FindObject(session.SeedBatch(ctx, "Old desk")).Inactive = true;
+                    ctx.SaveChanges();
+                }
+                session.Start(userUid, false);
+                session.OpenDesktop();
+
+                var batches = session.OpenSearch("billingFinancialBatch", "Batches");
+                Assert.Equal(new[] { openUid }, session.Listed<ViewARBatch>(batches).Select(b => b.ARBatchUid));
+                Assert.Contains("Front desk", session.RowText(batches, b => true));
+
+                session.ClickCell(batches, "Name", 0);
+                FormEdit editor = session.WaitForForm<FormEdit>(f => f.Text == "Modify Batch");
+                session.WaitFor(() => (bool)editor.Invoke(new Func<bool>(() => editor.Controls.Find("prmTextBoxName", true).Single().Text == "Front desk")));
+                ClientSession.AssertNoError();
+                editor.Invoke(new Action(editor.Close));
+                batches.Item1.Invoke(new Action(batches.Item1.Close));
+            }
+        }
+
+        [Fact]
+        public void TheStatementsBatchListListsTheStatementBatches()
+        {
+            using (ClientSession session = new ClientSession())
+            {
+                Guid userUid, statementsUid, claimsUid;
+                using (ObjectContext ctx = session.OpenDatabase())
+                {
+                    userUid = session.SeedClerk(ctx, "batchprocess");
+                    statementsUid = SeedBatchProcess(ctx, SystemGuid.StatementsBatchProcessTypeUid, "Statements", "May statements");
+                    claimsUid = SeedBatchProcess(ctx, Guid.NewGuid(), "Claims", "May claims");
+                    ctx.SaveChanges();
+                }
+                session.Start(userUid, false);
+                session.OpenDesktop();
+
+                var statements = session.OpenSearch("billingAccountReceivableStatement", "Batch Process");
+                Assert.Equal(new[] { statementsUid }, session.Listed<ViewBatchProcess>(statements).Select(b => b.BatchProcessUid));
+                Assert.Contains("May statements", session.RowText(statements, b => true));
+                statements.Item1.Invoke(new Action(statements.Item1.Close));
+            }
+        }
+
+        [Fact]
+        public void DocumentBatchProcessingListsEveryBatchProcess()
+        {
+            using (ClientSession session = new ClientSession())
+            {
+                Guid userUid, statementsUid, claimsUid;
+                using (ObjectContext ctx = session.OpenDatabase())
+                {
+                    userUid = session.SeedClerk(ctx, "batchprocess");
+                    statementsUid = SeedBatchProcess(ctx, SystemGuid.StatementsBatchProcessTypeUid, "Statements", "May statements");
+                    claimsUid = SeedBatchProcess(ctx, Guid.NewGuid(), "Claims", "May claims");
+                    ctx.SaveChanges();
+                }
+                session.Start(userUid, false);
+                session.OpenDesktop();
+
+                var batches = session.OpenSearch("documentBatchProcessing", "Batch Process");
+                Assert.Equal(new[] { statementsUid, claimsUid }.OrderBy(u => u), session.Listed<ViewBatchProcess>(batches).Select(b => b.BatchProcessUid).OrderBy(u => u));
+                Assert.Contains("Claims", session.RowText(batches, b => ((ViewBatchProcess)b).BatchProcessUid == claimsUid));
+                batches.Item1.Invoke(new Action(batches.Item1.Close));
+            }
+        }
+
+        private static Guid SeedBatchProcess(ObjectContext ctx, Guid typeUid, string typeName, string name)
+        {
+            ListBatchProcessType type = new ListBatchProcessTypeFactory(ctx).CreateObject(typeUid);
+            type.Name = typeName;
+            BatchProcess batch = new BatchProcessFactory(ctx).CreateObject(Guid.NewGuid());
+            batch.BatchProcessTypeUid = typeUid;
+            batch.Name = name;
+            batch.Status = BatchProcess.Statuss.NotStarted;
+            batch.CreatedDateTime = DateTime.UtcNow;
+            return batch.BatchProcessUid;
+        }
+    }
+}
