@@ -93,5 +93,86 @@ namespace ClientUI.Tests
                 closing.Invoke(new Action(closing.Close));
             }
         }
+
+        [Fact]
+        public void EdiResponsesListTheReceivedRemittance()
+        {
+            using (ClientSession session = new ClientSession())
+            {
+                Guid userUid, setUid;
+                using (ObjectContext ctx = session.OpenDatabase())
+                {
+                    userUid = session.SeedClerk(ctx);
+                    ERAInterchangeControl interchange = new ERAInterchangeControlFactory(ctx).CreateObject(Guid.NewGuid());
+                    interchange.SetProperty("RawMessage", "ISA*00*...~");
+                    interchange.SetProperty("SenderID", "ACME");
+                    interchange.SetProperty("ReceiverID", "PRACTICE");
+                    interchange.SetProperty("DateTime", DateTime.Today);
+                    interchange.SetProperty("UsageIndicator", "P");
+                    ERAFunctionalGroup group = new ERAFunctionalGroupFactory(ctx).CreateObject(Guid.NewGuid());
+                    group.ERAInterchangeControlUid = interchange.ERAInterchangeControlUid;
+                    group.SetProperty("SenderCode", "ACME");
+                    group.SetProperty("ReceiverCode", "PRACTICE");
+                    group.SetProperty("DateTime", DateTime.Today);
+                    group.SetProperty("ControlNumber", "1");
+                    ERATransactionSet set = new ERATransactionSetFactory(ctx).CreateObject(Guid.NewGuid());
+                    set.ERAFunctionalGroupUid = group.ERAFunctionalGroupUid;
+                    set.PayerName = "Acme Health";
+                    set.ReferenceID = "EFT-7788";
+                    set.TotalMonetaryAmount = 125m;
+                    foreach (string[] value in new[] { new[] { "ControlNumber", "0001" }, new[] { "TransactionHandlingCode", "I" }, new[] { "CreditDebitFlagCode", "C" },
+                        new[] { "PaymentMethodCode", "ACH" }, new[] { "TraceTypeCode", "1" }, new[] { "OriginatingCompanyIdentifier", "1512345678" } })
+                        set.SetProperty(value[0], value[1]);
+                    set.SetProperty("CheckIssueDate", DateTime.Today);
+                    setUid = set.ERATransactionSetUid;
+                    ctx.SaveChanges();
+                }
+                session.Start(userUid, false);
+                session.OpenDesktop();
+
+                var responses = session.OpenSearch("billingPaymentsEDIResponses", "EDI Responses");
+                ViewERATransactionSet listed = Assert.Single(session.Listed<ViewERATransactionSet>(responses));
+                Assert.Equal(setUid, listed.ERATransactionSetUid);
+                Assert.Equal("ISA*00*...~", listed.RawMessage);
+                string[] row = session.RowText(responses, r => true);
+                Assert.Contains("Acme Health", row);
+                Assert.Contains("EFT-7788", row);
+                Assert.Contains("$125.00", row);
+                responses.Item1.Invoke(new Action(responses.Item1.Close));
+            }
+        }
+
+        [Fact]
+        public void CardConsentBatchesListTheirPayments()
+        {
+            using (ClientSession session = new ClientSession())
+            {
+                Guid userUid, detailUid;
+                using (ObjectContext ctx = session.OpenDatabase())
+                {
+                    userUid = session.SeedClerk(ctx);
+                    // The view's rows, as the card consent batch's handler (not in the tree) would leave them.
+                    ViewBatchProcessDetailCreditCardConsents detail = new ViewBatchProcessDetailCreditCardConsentsFactory(ctx).CreateObject(Guid.NewGuid());
+                    detail.SetProperty("BatchProcessUid", Guid.NewGuid());
+                    detail.SetProperty("AccountResponsiblePartyUid", Guid.NewGuid());
+                    detail.SetProperty("HasError", 0);
+                    detail.SetProperty("Generated", 1);
+                    detail.SetProperty("AccountResponsiblePartyFullName", "Doe, Jane");
+                    detail.SetProperty("PaymentAmount", 60m);
+                    detail.SetProperty("Status", "Approved");
+                    detailUid = detail.BatchProcessDetailUid;
+                    ctx.SaveChanges();
+                }
+                session.Start(userUid, false);
+                session.OpenDesktop();
+
+                var consents = session.OpenSearch("billingCreditCardBatchProcOfCCConsent", "Batch Processing of Credit Card Consents");
+                Assert.Equal(new[] { detailUid }, session.Listed<ViewBatchProcessDetailCreditCardConsents>(consents).Select(d => d.BatchProcessDetailUid));
+                string[] row = session.RowText(consents, d => true);
+                Assert.Contains("Doe, Jane", row);
+                Assert.Contains("$60.00", row);
+                consents.Item1.Invoke(new Action(consents.Item1.Close));
+            }
+        }
     }
 }

@@ -79,7 +79,6 @@ namespace ClientUI.Tests
 
                 var superbills = session.OpenSearch("billingPatient", "Track Superbills - Doe, Jane", new JObject { ["BillingType"] = "Superbills", ["PatientId"] = janeUid });
                 Assert.Equal(new[] { wantedUid }, session.Listed<ViewSuperbill>(superbills).Select(s => s.SuperbillUid));
-                superbills.Item1.Invoke(new Action(superbills.Item1.Close));
             }
         }
 
@@ -112,6 +111,69 @@ namespace ClientUI.Tests
                 Assert.Equal(new[] { unbilledUid }, session.Listed<ViewVisitsWithoutSuperbill>(visits).Select(v => v.VisitUid));
                 Assert.Contains("Doe, Jane", session.RowText(visits, v => true));
                 visits.Item1.Invoke(new Action(visits.Item1.Close));
+            }
+        }
+
+        [Fact]
+        public void TrackSuperbillProceduresListTheChargesOfTheSuperbill()
+        {
+            using (ClientSession session = new ClientSession())
+            {
+                Guid userUid, chargeUid;
+                using (ObjectContext ctx = session.OpenDatabase())
+                {
+                    userUid = session.SeedClerk(ctx, "tracksuperbills", "ViewSuperbill");
+                    Guid batchUid = session.SeedBatch(ctx, "Front desk");
+                    Guid janeUid = session.SeedPatient(ctx, "Doe", "Jane");
+                    Superbill wanted = session.SeedSuperbill(ctx, janeUid, session.SeedSelfPay(ctx, janeUid), batchUid, 100m);
+                    wanted.ExternalID = "SB-100";
+                    chargeUid = new SuperbillProcedureFactory(ctx).FindFirst("SuperbillUid = {0}", wanted.SuperbillUid).SuperbillProcedureUid;
+                    Guid johnUid = session.SeedPatient(ctx, "Roe", "John");
+                    session.SeedSuperbill(ctx, johnUid, session.SeedSelfPay(ctx, johnUid), batchUid, 50m).ExternalID = "SB-200";
+                    ctx.SaveChanges();
+                }
+                session.Start(userUid, false);
+                session.OpenDesktop();
+
+                var charges = session.OpenSearch("billingTrackSuperbillsTrackSBProcedures", "Track Superbill Procedures");
+                Assert.Equal(2, session.Listed<ViewSuperbillProcedureScrub>(charges).Count);
+                charges.Item1.Invoke(new Action(() => charges.Item1.Controls.Find("_txtExternalID", true).Single().Text = "SB-100"));
+                charges = session.OpenSearch(charges);
+                Assert.Equal(new[] { chargeUid }, session.Listed<ViewSuperbillProcedureScrub>(charges).Select(c => c.SuperbillProcedureUid));
+                string[] row = session.RowText(charges, c => true);
+                Assert.Contains("99213", row);
+                Assert.Contains("Front desk", row);
+                charges.Item1.Invoke(new Action(charges.Item1.Close));
+            }
+        }
+
+        [Fact]
+        public void AppointmentsWithoutSuperbillListADischargedAppointment()
+        {
+            using (ClientSession session = new ClientSession())
+            {
+                ClientSession.AppointmentPractice practice;
+                Guid dischargedUid;
+                using (ObjectContext ctx = session.OpenDatabase())
+                {
+                    practice = session.SeedAppointmentPractice(ctx);
+                    session.SeedDesktop(ctx, practice.UserUid, "trackappointmentswithoutsuperbill");
+                    dischargedUid = session.SeedAppointment(ctx, practice, DateTime.Today.AddHours(9));
+                    new AppointmentFactory(ctx).FindObject(dischargedUid).AppointmentStatusUid = new ListAppointmentStatusFactory(ctx).FindFirst("Name = {0}", "Discharged").AppointmentStatusUid;
+                    // One of a month ago, before the search's default span (the last two weeks).
+                    session.SeedAppointment(ctx, practice, DateTime.Today.AddDays(-30).AddHours(10));
+                    ctx.SaveChanges();
+                }
+                session.Start(practice.UserUid, false);
+                session.OpenDesktop();
+
+                var appointments = session.OpenSearch("billingTrackSuperbillsApptWithoutSB", "Appointments Without Superbill");
+                Assert.Equal(new[] { dischargedUid }, session.Listed<ViewAppointmentsWithoutSuperbill>(appointments).Select(a => a.AppointmentUid));
+                string[] row = session.RowText(appointments, a => true);
+                Assert.Contains("Whitfield, Nora", row);
+                Assert.Contains("Dr. Lee", row);
+                Assert.Contains("Discharged", row);
+                appointments.Item1.Invoke(new Action(appointments.Item1.Close));
             }
         }
     }

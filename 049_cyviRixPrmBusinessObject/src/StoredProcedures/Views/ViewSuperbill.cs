@@ -64,6 +64,10 @@ namespace cyviRix.Prm.BusinessObject.StoredProcedures.Views
                     "LastPatientPaymentDate", "LastInsurancePaymentCarrierUid", "LastInsurancePaymentDate" })
                     Set(column, aggregate.Row[column]);
             }
+            // The level of the insurance (or the patient) now liable, named by its InsuranceOrder list entry.
+            int order = aggregate?.CurrentLiabilityOwner ?? 0;
+            Set("InsuranceOrder", order);
+            Set("InsuranceLevelName", new ListMiscFactory(oc).Find("ListType = {0}", "InsuranceOrder").Cast<ListMisc>().FirstOrDefault(m => m.Val == order.ToString())?.Name);
             Set("PatientName", Name(oc, superbill.PatientUid));
             Set("RenderingProviderName", Name(oc, renderingUid));
             Set("ClaimingProviderName", Name(oc, claimingUid));

@@ -50,6 +50,9 @@ namespace cyviRix.Prm.BusinessObject.StoredProcedures.Views
                     ARBatch batch = charge.ARBatch ?? (superbill.ARBatchUid == Guid.Empty ? null : new ARBatchFactory(oc).FindObject(superbill.ARBatchUid));
                     row["ArBatchUid"] = batch == null ? DBNull.Value : (object)batch.ARBatchUid;
                     row["ArBatchName"] = (object)batch?.Name ?? DBNull.Value;
+                    // The view's key takes in the charge's follow-ups (by whom, how many); no follow-up is kept here.
+                    row["LastFollowupModifiedByUid"] = Guid.Empty;
+                    row["LastFollowupAll"] = 0L;
                     rows.Rows.Add(row);
                 }
             }
