@@ -128,7 +128,7 @@ namespace cyviRix.Framework.eRxCorepoint
             FetchSpecification fs = new FetchSpecification(factory.EntityMap);
             DynamicQualifier qualifier = new DynamicQualifier();
 
-            qualifier.AppendInCondition(JobSchedule.Columns.JobUid,
+            qualifier.AppendInCondition("JobScheduleUid",
                 new List<object>() 
                 { 
                     SystemGuid.JobScheduleeRxServiceCreateeMedHxMessagesUID,
