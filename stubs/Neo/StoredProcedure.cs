@@ -153,6 +153,9 @@ namespace Neo.Core
             var text = (command?.CommandText ?? "").Trim();
             var parameters = (command?.Parameters ?? new List<IDataParameter>()).ToDictionary(p => p.ParameterName.TrimStart('@'), p => p.Value, StringComparer.OrdinalIgnoreCase);
             var exec = Regex.Match(text, @"^exec(?:ute)?\s+([\w\.\[\]]+)\s*(.*)$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+            // As the first statement of a batch, a procedure runs without EXEC ("name 'a', 2").
+            if (!exec.Success && Find(text.Split(' ')[0]) != null)
+                exec = Regex.Match(text, @"^([\w\.\[\]]+)\s+(.*)$", RegexOptions.Singleline);
             if (!exec.Success)
             {
                 if (text.Contains(" ")) throw new SqlServerRequiredException(text);
