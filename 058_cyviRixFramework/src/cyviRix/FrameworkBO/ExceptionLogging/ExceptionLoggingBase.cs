@@ -2,6 +2,8 @@ using System;
 using System.Linq;
 using System.Text.RegularExpressions;
 using cyviRix.Framework.Interfaces;
+using cyviRix.Framework.Service;
+using cyviRix.JobEngine.Jobs;
 using cyviRix.Prm.BusinessObject;
 using FrameworkBO.WebServices;
 using log4net;
@@ -10,8 +12,9 @@ using Neo.Core;
 namespace cyviRix.FrameworkBO.ExceptionLogging
 {
     /// <summary>
-    /// Exception logging of the scheduled jobs: logs the error, stamps the failing schedule with
-    /// LastErrorDate (the job monitors read it), and reports failed schedules to the support monitor.
+    /// Exception logging of the scheduled jobs: logs the error, lists it in the job info of the schedule's run in
+    /// progress, stamps the failing schedule with LastErrorDate (the job monitors read it), and reports failed schedules
+    /// to the support monitor.
     /// </summary>
     public class ExceptionLoggingBase
     {
@@ -28,6 +31,14 @@ namespace cyviRix.FrameworkBO.ExceptionLogging
         public virtual void GenerateErrorReport(IDBContext dbContext, string moduleName, Guid jobScheduleUid, string jobInfo, ILog logger)
         {
             logger?.Error(moduleName + ": " + jobInfo);
+            // The schedule's run in progress on this server lists the error (its first line) in its job info.
+            JobHost run = TaskManager.RunningAsyncTasks.Select(t => t.Instance).OfType<JobHost>()
+                .FirstOrDefault(h => h.JobHistory != null && h.JobHistory.JobScheduleUid == jobScheduleUid && !h.JobHistory.DateEndedNull.HasValue);
+            if (run != null && !string.IsNullOrEmpty(jobInfo))
+            {
+                string error = jobInfo.Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries)[0];
+                run.JobHistory.JobInfo = string.IsNullOrEmpty(run.JobHistory.JobInfo) ? error : run.JobHistory.JobInfo + Environment.NewLine + error;
+            }
             try
             {
                 using (ObjectContext ctx = dbContext.GetObjectContext(GetType().ToString()))
