@@ -7,7 +7,7 @@ namespace FrameworkBO.WebServices
 {
     /// <summary>
     /// Startup task of the DALNELIO bridge: starts the bridge service on the local program cache and
-    /// brings the cached program images up to date with the rules engine.
+    /// brings the cached program images up to date with the cache server when cache.immediateUpdate is on.
     /// </summary>
     public class DALNELIO : IStartupTask
     {
@@ -20,7 +20,14 @@ namespace FrameworkBO.WebServices
             _logger = appServerLogger;
             try
             {
-                Bridge = new BridgeService(new BridgeCache());
+                BridgeCache cache = new BridgeCache();
+                Bridge = new BridgeService(cache);
+                // cache.immediateUpdate: refresh the program cache from the cache server as the bridge starts.
+                if (!Configuration.GetPropertyBool(Configuration.CACHE_IMMEDIATEUPDATE, true))
+                {
+                    _logger?.Info("DALNELIO: bridge started on the program cache " + cache.CachePath);
+                    return true;
+                }
                 Bridge.ProcessCacheImagesRequest(true, null);
                 _logger?.Info("DALNELIO: bridge started, program cache refreshed");
                 return true;
