@@ -53,7 +53,8 @@ namespace Leadtools.Codecs
 
         /// <summary>
         /// Writes pages firstPage..lastPage (-1: to the end). TIFF formats write all of them into one file; the other
-        /// formats write the first. CCITT compression is asked for where the format names it.
+        /// formats write the first. CCITT compression is asked for where the format names it; where GDI+ writes no indexed TIFF
+        /// (libgdiplus), black and white or grey pages are written as 24-bit pixels.
         /// </summary>
         public void Save(RasterImage image, Stream stream, RasterImageFormat format, int bitsPerPixel, int firstPage, int lastPage, int firstSavePageNumber, CodecsSavePageMode pageMode)
         {
@@ -71,8 +72,34 @@ namespace Leadtools.Codecs
                 return;
             }
 
-            ImageCodecInfo tiff = Array.Find(ImageCodecInfo.GetImageEncoders(), c => c.FormatID == ImageFormat.Tiff.Guid);
             EncoderValue compression = format == RasterImageFormat.CcittGroup4 && bitsPerPixel == 1 ? EncoderValue.CompressionCCITT4 : EncoderValue.CompressionLZW;
+            MemoryStream tiffFile = new MemoryStream();
+            try
+            {
+                SaveTiff(pages, tiffFile, compression);
+            }
+            catch (NotImplementedException)
+            {
+                // libgdiplus writes no indexed (black and white, grey) TIFF pages: their pixels are written as 24-bit ones, LZW compressed.
+                tiffFile = new MemoryStream();
+                SaveTiff(pages.ConvertAll(TrueColour), tiffFile, EncoderValue.CompressionLZW);
+            }
+            tiffFile.Position = 0;
+            tiffFile.CopyTo(stream);
+        }
+
+        private static Bitmap TrueColour(Bitmap page)
+        {
+            Bitmap copy = new Bitmap(page.Width, page.Height, PixelFormat.Format24bppRgb);
+            copy.SetResolution(page.HorizontalResolution, page.VerticalResolution);
+            using (Graphics g = Graphics.FromImage(copy))
+                g.DrawImage(page, 0, 0, page.Width, page.Height);
+            return copy;
+        }
+
+        private static void SaveTiff(List<Bitmap> pages, Stream stream, EncoderValue compression)
+        {
+            ImageCodecInfo tiff = Array.Find(ImageCodecInfo.GetImageEncoders(), c => c.FormatID == ImageFormat.Tiff.Guid);
             using (EncoderParameters first = new EncoderParameters(2))
             {
                 first.Param[0] = new EncoderParameter(System.Drawing.Imaging.Encoder.Compression, (long)compression);

@@ -14,8 +14,6 @@ namespace Leadtools
         public RasterImage(Bitmap firstPage)
         {
             pages.Add(firstPage ?? throw new ArgumentNullException(nameof(firstPage)));
-            XResolution = (int)Math.Round(firstPage.HorizontalResolution);
-            YResolution = (int)Math.Round(firstPage.VerticalResolution);
         }
 
         internal RasterImage(IEnumerable<Bitmap> bitmaps)
@@ -23,8 +21,6 @@ namespace Leadtools
             pages.AddRange(bitmaps);
             if (pages.Count == 0)
                 throw new ArgumentException("An image needs at least one page.");
-            XResolution = (int)Math.Round(pages[0].HorizontalResolution);
-            YResolution = (int)Math.Round(pages[0].VerticalResolution);
         }
 
         public event EventHandler Changed;
@@ -45,8 +41,18 @@ namespace Leadtools
         public int PageCount { get { return pages.Count; } }
         public int Width { get { return Current.Width; } }
         public int Height { get { return Current.Height; } }
-        public int XResolution { get; set; }
-        public int YResolution { get; set; }
+        /// <summary>The resolution of the current page (dots per inch), as the page is saved.</summary>
+        public int XResolution
+        {
+            get { return (int)Math.Round(Current.HorizontalResolution); }
+            set { Current.SetResolution(value, Current.VerticalResolution); }
+        }
+
+        public int YResolution
+        {
+            get { return (int)Math.Round(Current.VerticalResolution); }
+            set { Current.SetResolution(Current.HorizontalResolution, value); }
+        }
         public int BitsPerPixel { get { return Image.GetPixelFormatSize(Current.PixelFormat); } }
 
         internal Bitmap Current { get { return pages[page - 1]; } }
@@ -79,7 +85,9 @@ namespace Leadtools
             List<Bitmap> copies = new List<Bitmap>();
             foreach (Bitmap b in pages)
                 copies.Add(new Bitmap(b));
-            return new RasterImage(copies) { XResolution = XResolution, YResolution = YResolution, page = page };
+            for (int i = 0; i < pages.Count; i++)
+                copies[i].SetResolution(pages[i].HorizontalResolution, pages[i].VerticalResolution);
+            return new RasterImage(copies) { page = page };
         }
 
         public void Dispose()

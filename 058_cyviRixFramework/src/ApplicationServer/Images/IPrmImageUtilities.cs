@@ -1,7 +1,7 @@
 using System;
 using System.ServiceModel;
-using cyviRix.Framework.Interfaces;
-using cyviRix.Prm.Client.UI;
+using ApplicationServer.Interfaces;
+using cyviRix.Framework.Context;
 
 namespace cyviRix.ApplicationServer.Images
 {
@@ -13,7 +13,7 @@ namespace cyviRix.ApplicationServer.Images
     public interface IPrmImageUtilities
     {
         [OperationContract]
-        void SetDBContext(IDBContext dbContext);
+        void SetDBContext(DBContext dbContext);
 
         /// <summary>
         /// Rewrites the attachment's image in the format, colour mode, depth and resolution given.

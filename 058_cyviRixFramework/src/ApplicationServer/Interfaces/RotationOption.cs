@@ -1,7 +1,7 @@
-namespace cyviRix.Prm.Client.UI
+namespace ApplicationServer.Interfaces
 {
     /// <summary>
-    /// How a scanned document is turned: a quarter turn either way, or upside down.
+    /// How a scanned document is turned (the client's rotate options; IPrmImageUtilities.RotateImage): a quarter turn either way, or upside down.
     /// </summary>
     public enum RotationOption
     {

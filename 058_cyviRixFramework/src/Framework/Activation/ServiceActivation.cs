@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.ServiceModel;
 using System.Xml;
+using cyviRix.ApplicationServer.Images;
 using cyviRix.Framework.Interfaces;
 using cyviRix.Framework.Security;
 using cyviRix.Framework.Service;
@@ -26,7 +27,8 @@ namespace Framework.Activation
         private static readonly Dictionary<Type, Type> services = new Dictionary<Type, Type>
         {
             { typeof(IServiceTaskManager), typeof(ServiceTaskManager) },
-            { typeof(ISecurityManager), typeof(SecurityManager) }
+            { typeof(ISecurityManager), typeof(SecurityManager) },
+            { typeof(IPrmImageUtilities), typeof(PrmImageUtilities) }
         };
 
         public static IEnumerable<ServiceHost> Hosts
