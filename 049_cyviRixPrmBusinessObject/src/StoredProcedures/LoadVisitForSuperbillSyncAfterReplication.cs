@@ -1,6 +1,4 @@
-// The database's stored procedure LoadVisitForSuperbillSyncAfterReplication, written for the data-file store (SQL Server runs the database's T-SQL):
-// answers the visit of @uid with what its superbills are made and synchronized from: its financial center, its provider and
-// its superbills (the superbill generation reads them from the context).
+// The database's stored procedure LoadVisitForSuperbillSyncAfterReplication, written for the data-file store (SQL Server runs the database's T-SQL): answers the visit @uid with its financial center, its provider and its superbills with their procedures and diagnoses, as the superbill sync reads them from the context.
 using System;
 using System.Linq;
 using Neo.Core;
@@ -15,11 +13,18 @@ namespace cyviRix.Prm.BusinessObject.StoredProcedures
 
         public override void Run(StoredProcedureCall call)
         {
-            Visit visit = new VisitFactory(call.Context).FindObject(call.Get<Guid>("uid"));
+            Guid visitUid = call.Get<Guid>("uid");
+            Visit visit = new VisitFactory(call.Context).FindObject(visitUid);
             call.Return(new[] { visit });
-            call.Return(new[] { visit?.FinancialCenter });
-            call.Return(new[] { visit?.Provider });
-            call.Return(visit == null ? new Superbill[0] : visit.SuperbillVisit.Cast<Superbill>());
+            call.Return(new[] { visit == null ? null : new FinancialCenterFactory(call.Context).FindObject(visit.FinancialCenterUid) });
+            call.Return(new[] { visit == null ? null : new ProviderFactory(call.Context).FindObject(visit.ProviderUid) });
+            Superbill[] superbills = visit == null ? new Superbill[0] : new SuperbillFactory(call.Context).Find("VisitUid = {0}", visitUid).ToArray();
+            call.Return(superbills);
+            foreach (Superbill superbill in superbills)
+            {
+                call.Return(new SuperbillProcedureFactory(call.Context).Find("SuperbillUid = {0}", superbill.SuperbillUid).ToArray());
+                call.Return(new SuperbillDiagnosisFactory(call.Context).Find("SuperbillUid = {0}", superbill.SuperbillUid).ToArray());
+            }
         }
     }
 }
