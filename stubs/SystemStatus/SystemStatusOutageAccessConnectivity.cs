@@ -1,3 +1,4 @@
+// The HTTP steps of the client of the vendor's system status service (see SystemStatusOutageAccess.cs beside it), an outside server that can't be had here.
 using System;
 using System.Net.Http;
 using System.Threading.Tasks;
