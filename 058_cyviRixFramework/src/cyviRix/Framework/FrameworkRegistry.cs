@@ -27,7 +27,12 @@ namespace cyviRix.Framework
             For<FrameworkBO.Services.Email.Interfaces.IEmailProviderSyncService>().Use<FrameworkBO.Services.Email.EmailProviderSyncService>();
             For<FrameworkBO.Interfaces.ICorepointDownloaderFactory>().Use<InterfaceEngine.DralanoVault.CorepointDownloaderFactory>();
             For<FrameworkBO.Interfaces.ICorepointDownloadProcessorFactory>().Use<InterfaceEngine.DralanoVault.CorepointDownloadProcessorFactory>();
+            For<FrameworkBO.Interfaces.ICorepointSenderFactory>().Use<InterfaceEngine.DralanoVault.CorepointSenderFactory>();
             For<global::FrameworkBO.Server.DravaTo.Interfaces.IDravaToIcMessageLogger>().Use<global::FrameworkBO.Server.DravaTo.DravaToIcMessageLogger>();
+            For<global::FrameworkBO.Server.DravaTo.Interfaces.IDravaToConfigurationService>().Use<global::FrameworkBO.Server.DravaTo.DravaToConfigurationService>();
+            For<global::FrameworkBO.Server.DravaTo.Interfaces.IDravaToWebEndPoint>().Use<global::FrameworkBO.Server.DravaTo.DravaToWebEndPoint>();
+            For<global::FrameworkBO.Server.DravaTo.Interfaces.IDravaToMessageAcquisitionService>().Use<global::FrameworkBO.Server.DravaTo.DravaToMessageAcquisitionService>();
+            For<global::FrameworkBO.Server.DravaTo.Interfaces.IIcJobChecker>().Use<global::FrameworkBO.Server.DravaTo.IcJobChecker>();
         }
     }
 }

@@ -26,6 +26,7 @@ namespace cyviRix.PrmAppServer
             // inherits from the base container.
             IncludeRegistry<FrameworkRegistry>();
             IncludeRegistry<AppServiceCoreRegistry>();
+            IncludeRegistry<AppService.DataAccessLayer.AppServiceDataAccessLayerRegistry>();
             IncludeRegistry<FrameworkBORegistry>();
             IncludeRegistry<FrameworkBOServerRegistry>();
             IncludeRegistry<InterfaceEngineRegistry>();

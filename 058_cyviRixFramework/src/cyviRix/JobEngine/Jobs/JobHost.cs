@@ -105,8 +105,8 @@ namespace cyviRix.JobEngine.Jobs
 
         /// <summary>
         /// A run that threw is Failed with the exception's message (and the schedule's LastErrorDate
-        /// set); one the job did not mark is Success. Successful runs beyond the schedule's history
-        /// depth are deleted.
+        /// set); one the job did not mark is Success, with the job's last status message when it left
+        /// one. Successful runs beyond the schedule's history depth are deleted.
         /// </summary>
         private void Finish(ObjectContext objectContext, JobSchedule schedule, Exception error)
         {
@@ -125,7 +125,7 @@ namespace cyviRix.JobEngine.Jobs
                     history.Status = (short)JobHistory.JobStatus.Success;
                 failed = history.Status == (short)JobHistory.JobStatus.Failed;
                 if (!failed && string.IsNullOrEmpty(history.JobInfo))
-                    history.JobInfo = "Success";
+                    history.JobInfo = string.IsNullOrEmpty(StatusMessage) ? "Success" : StatusMessage;
             }
             history.DateEnded = DateTime.Now;
             history.NeedNotification = (short)((failed ? schedule.Job.NotifyOnFailure : schedule.Job.NotifyOnSuccess) ? 1 : 0);

@@ -17,4 +17,12 @@ namespace cyviRix.Framework.InterfaceEngine.DralanoVault
     public class CorepointDownloadProcessorFactory : ICorepointDownloadProcessorFactory
     {
     }
+
+    /// <summary>
+    /// The sender factory the send jobs (DralanoVaultSenderJob) are built with; the jobs create a row's sender by the
+    /// name its configuration gives (CorepointSenderAQN).
+    /// </summary>
+    public class CorepointSenderFactory : ICorepointSenderFactory
+    {
+    }
 }
