@@ -70,6 +70,16 @@ namespace AppServer.Tests
                 return new JobHistoryFactory(oc).Find("JobScheduleUid = {0}", scheduleUid).Single();
         }
 
+        /// <summary>A new row's columns the database requires and the test leaves empty, at their type's plain value.</summary>
+        public static void Plain(IEntityObject row)
+        {
+            foreach (System.Data.DataColumn column in row.Row.Table.Columns)
+                if (row.Row[column] is DBNull && row.EntityMap.IsRequired(column.ColumnName))
+                    row.Row[column] = column.DataType == typeof(string) ? string.Empty
+                        : column.DataType == typeof(DateTime) ? DateTime.Now
+                        : Activator.CreateInstance(column.DataType);
+        }
+
         public void Dispose()
         {
             scheduler.Cancel = true;
