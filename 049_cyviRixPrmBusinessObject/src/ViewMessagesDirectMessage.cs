@@ -277,8 +277,7 @@ namespace cyviRix.Prm.BusinessObject
 		}
 		public override bool IsView
 		{
-			// The entity reports itself as a plain table, not a view.
-			get { return false; }
+			get { return true; }
 		}
 		public override bool IsUDFView
 		{

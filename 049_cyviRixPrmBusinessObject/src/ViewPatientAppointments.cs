@@ -9,7 +9,10 @@ namespace cyviRix.Prm.BusinessObject
 	/// Represents a "ViewPatientAppointments" object.
 	/// </summary>
 	[ExcludeFromCodeCoverage]
-	public partial class ViewPatientAppointments 
+	public partial class ViewPatientAppointments : ViewPatientAppointmentsBase
 	{
+		protected internal ViewPatientAppointments(System.Data.DataRow aRow, ObjectContext aContext) : base(aRow, aContext)
+		{
+		}
 	}
 }

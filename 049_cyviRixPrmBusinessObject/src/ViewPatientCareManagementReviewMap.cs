@@ -18,6 +18,13 @@ namespace cyviRix.Prm.BusinessObject
 		public override string[] Columns { get { return columns; } }
 		public override bool IsView { get { return true; } }
 		public override bool IsRequired(string propName) { return Array.IndexOf(pkcolumns, propName) >= 0; }
+		protected override IDictionary GetRelationInfos()
+		{
+			IDictionary r = new Hashtable();
+			r.Add("Patient", new RelationInfo(Factory, typeof(Patient), typeof(ViewPatientCareManagementReview), "PersonUid", "PatientUid"));
+			r.Add("Provider", new RelationInfo(Factory, typeof(Provider), typeof(ViewPatientCareManagementReview), "PersonUid", "ProviderUid"));
+			return r;
+		}
 		protected override void WriteBasicSchema(DataTable table)
 		{
 			table.Columns.Add("PatientCareManagementUid", typeof(System.Guid)).AllowDBNull = false;
