@@ -161,12 +161,20 @@ namespace FarPoint.Win.Spread.CellType
         public void Dispose() { }
     }
 
-    /// <summary>The default cell type: any value, shown with ToString.</summary>
+    /// <summary>The default cell type: any value, shown with ToString; a text that is a date is taken as that date.</summary>
     public class GeneralCellType : BaseCellType
     {
         public bool ReadOnly { get; set; }
         public bool WordWrap { get; set; }
         internal override bool WrapText { get { return WordWrap; } }
+
+        public override object Parse(string s)
+        {
+            DateTime date;
+            if (!string.IsNullOrEmpty(s) && s.IndexOfAny(new[] { '/', '-' }) > 0 && DateTime.TryParse(s, CultureInfo.CurrentCulture, DateTimeStyles.AllowWhiteSpaces, out date))
+                return date;
+            return s;
+        }
     }
 
     public class EmptyCellType : BaseCellType

@@ -6,7 +6,7 @@ using cyviRix.Prm.Client.UI.BaseControls;
 namespace cyviRix.Prm.Client.UI.Filters
 {
     /// <summary>
-    /// The orders not yet resulted (ViewOutstandingOrders), shown in FormSearch; opened for one
+    /// The orders not yet resulted nor deleted (ViewOutstandingOrders), shown in FormSearch; opened for one
     /// patient it lists only that patient's orders, from every visit.
     /// </summary>
     public class ControlFilterOutstandingOrders : ControlFilterBase
@@ -29,6 +29,8 @@ namespace cyviRix.Prm.Client.UI.Filters
         protected override void GenerateQualifier(DynamicQualifier qualifier)
         {
             base.GenerateQualifier(qualifier);
+            qualifier.AppendCondition("Resulted", 0);
+            qualifier.AppendCondition("IsDelete", 0);
             if (patientUid != Guid.Empty)
                 qualifier.AppendCondition("PatientUid", patientUid);
         }

@@ -1,4 +1,7 @@
+using System;
 using Neo.Core;
+using Neo.Core.Qualifiers;
+using cyviRix.FrameworkBO.Util;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.UI.BaseControls;
 
@@ -6,7 +9,8 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Filters
 {
     /// <summary>
     /// The external patients (hospital rounds, ViewHospitalRound), shown in FormSearch and on the
-    /// desktop's external patient pane.
+    /// desktop's external patient pane; a saved filter passed to FormSearch (or picked) selects them by its
+    /// criteria (its controls named after the view's columns, as the home dashboard's external patients read them).
     /// </summary>
     public class ControlFilterExternalPatient : ControlFilterBase
     {
@@ -23,6 +27,14 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Filters
             BusinessObject = typeof(ViewHospitalRound).Name;
             ColumnDefinitionName = typeof(ViewHospitalRound).Name;
             Name = "ControlFilterExternalPatient";
+        }
+
+        protected override void GenerateQualifier(DynamicQualifier qualifier)
+        {
+            base.GenerateQualifier(qualifier);
+            ListFilter filter = SelectedFilterUid == Guid.Empty ? null : new ListFilterFactory(objectContext).FindObject(SelectedFilterUid);
+            if (filter != null)
+                ExternalPatientFilter.AppendCriteria<ViewHospitalRound>(qualifier, filter.Criteria);
         }
     }
 }

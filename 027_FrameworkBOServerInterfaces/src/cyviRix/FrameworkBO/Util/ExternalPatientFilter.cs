@@ -32,11 +32,18 @@ namespace cyviRix.FrameworkBO.Util
         /// <summary>The same reading of saved filter criteria over the columns of another view.</summary>
         public static DynamicQualifier GetDynamicQualifier<TView>(string criteria, out int limit)
         {
-            limit = 0;
             var qualifier = new DynamicQualifier();
+            limit = AppendCriteria<TView>(qualifier, criteria);
+            return qualifier;
+        }
+
+        /// <summary>Adds the saved criteria's conditions to the qualifier; answers their row limit, 0 when they set none.</summary>
+        public static int AppendCriteria<TView>(DynamicQualifier qualifier, string criteria)
+        {
+            int limit = 0;
             if (string.IsNullOrWhiteSpace(criteria))
             {
-                return qualifier;
+                return limit;
             }
 
             var document = new XmlDocument();
@@ -72,7 +79,7 @@ namespace cyviRix.FrameworkBO.Util
                 }
             }
 
-            return qualifier;
+            return limit;
         }
 
         public void Dispose()
