@@ -84,6 +84,7 @@ namespace AppServer.Tests
         {
             scheduler.Cancel = true;
             engine.Wait(10000);
+            new ServiceTaskManager().Dispose(engine.ID);
             try { Directory.Delete(dataDir, true); } catch (IOException) { }
         }
     }
