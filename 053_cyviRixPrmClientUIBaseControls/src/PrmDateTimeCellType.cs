@@ -229,9 +229,12 @@ namespace cyviRix.Prm.Client.UI.BaseControls
                         {
                             // Set background color.
                             paintBox.BackColor = back;
-                            // The panel is rendered rather than paintBox itself, so the panel's
+                            // The panel is rendered rather than paintBox alone, so the panel's
                             // clipping keeps the picker's border and button out of the image.
                             panelPaint.DrawToBitmap(image, new Rectangle(0, 0, panelPaint.Width, panelPaint.Height));
+                            // Mono's DrawToBitmap draws the control alone (Windows draws the controls in it too): the
+                            // picker is drawn at its place in the panel.
+                            paintBox.DrawToBitmap(image, paintBox.Bounds);
                             g.DrawImageUnscaled(image, new Rectangle(r.X, r.Y, r.Width, paintBox.Height));
 
                             // Hide the date area when there is no date

@@ -161,12 +161,22 @@ namespace FarPoint.Win.Spread.CellType
         public void Dispose() { }
     }
 
-    /// <summary>The default cell type: any value, shown with ToString.</summary>
+    /// <summary>The default cell type: any value, shown with ToString; text set to it is read as a number or a date where it is one.</summary>
     public class GeneralCellType : BaseCellType
     {
         public bool ReadOnly { get; set; }
         public bool WordWrap { get; set; }
         internal override bool WrapText { get { return WordWrap; } }
+
+        public override object Parse(string s)
+        {
+            double d;
+            DateTime date;
+            if (string.IsNullOrWhiteSpace(s)) { return s; }
+            if (double.TryParse(s, NumberStyles.Number, CultureInfo.CurrentCulture, out d)) { return d; }
+            if (DateTime.TryParse(s, CultureInfo.CurrentCulture, DateTimeStyles.None, out date)) { return date; }
+            return s;
+        }
     }
 
     public class EmptyCellType : BaseCellType

@@ -201,6 +201,10 @@ namespace cyviRix.Prm.Client.UI.BaseControls.Spread
                                 {
                                     ctrlPaint.BackColor = backColor;
                                     ctrlPaint.DrawToBitmap(bitmap, new Rectangle(0, 0, panelPaint.Width, panelPaint.Height));
+                                    // Mono's DrawToBitmap draws the control alone (Windows draws the controls in it
+                                    // too): the spinner's text box and buttons are drawn at their places.
+                                    foreach (Control part in ctrlPaint.Controls)
+                                        part.DrawToBitmap(bitmap, part.Bounds);
                                     // The bitmap is stretched to the cell width and to the font
                                     // height plus 3 px.
                                     g.DrawImage(bitmap, new Rectangle(r.X, r.Y, r.Width, font.Height + 3));
