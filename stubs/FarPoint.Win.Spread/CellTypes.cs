@@ -161,7 +161,7 @@ namespace FarPoint.Win.Spread.CellType
         public void Dispose() { }
     }
 
-    /// <summary>The default cell type: any value, shown with ToString; a text that is a date is taken as that date.</summary>
+    /// <summary>The default cell type: any value, shown with ToString; text set to it is read as a number or a date where it is one.</summary>
     public class GeneralCellType : BaseCellType
     {
         public bool ReadOnly { get; set; }
@@ -170,9 +170,11 @@ namespace FarPoint.Win.Spread.CellType
 
         public override object Parse(string s)
         {
+            double d;
             DateTime date;
-            if (!string.IsNullOrEmpty(s) && s.IndexOfAny(new[] { '/', '-' }) > 0 && DateTime.TryParse(s, CultureInfo.CurrentCulture, DateTimeStyles.AllowWhiteSpaces, out date))
-                return date;
+            if (string.IsNullOrWhiteSpace(s)) { return s; }
+            if (double.TryParse(s, NumberStyles.Number, CultureInfo.CurrentCulture, out d)) { return d; }
+            if (DateTime.TryParse(s, CultureInfo.CurrentCulture, DateTimeStyles.None, out date)) { return date; }
             return s;
         }
     }
