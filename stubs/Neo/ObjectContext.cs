@@ -792,8 +792,16 @@ namespace Neo.Core
             CheckNotDisposed();
             var map = MapOfSpec(fetchSpec);
             bool local = rules == GetObjectsRules.LoadedOnly || IsLoaded(map.TableName);
-            if (!local) MergeRows(map, FetchFromStore(fetchSpec), false);
-            return ToList(map, SelectLocalRows(map, fetchSpec, !local));
+            DataTable fetched = local ? null : FetchFromStore(fetchSpec);
+            if (!local) MergeRows(map, fetched, false);
+            List<DataRow> rows = SelectLocalRows(map, fetchSpec, !local);
+            // A view holds what the store computes now: a row it answered before and no longer answers is not answered.
+            if (fetched != null && StoredProcedures.IsView(map) && map.PrimaryKeyColumns.Length > 0)
+            {
+                var answered = new HashSet<string>(fetched.Rows.Cast<DataRow>().Select(r => string.Join("|", map.PrimaryKeyColumns.Select(c => r[c]))));
+                rows = rows.Where(r => r.RowState != DataRowState.Unchanged || answered.Contains(string.Join("|", map.PrimaryKeyColumns.Select(c => r[c])))).ToList();
+            }
+            return ToList(map, rows);
         }
 
         public IEntityObjectList<T> GetObjects<T>(IFetchSpecification fetchSpec) => ToTypedList<T>(GetObjects(WithMap<T>(fetchSpec)));
