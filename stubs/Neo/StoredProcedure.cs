@@ -4,8 +4,7 @@
 // names a procedure (GetObject(s), FetchEntityList, FetchObjectGraph, FindStoredProcedure, ReplaceEntityList,
 // ISqlDataStore.FetchDataSet, a procedure command in ExecuteNonQuery/ExecuteScalar or DataStoreCommands) runs it
 // through StoredProcedures.Run; a name no procedure answers throws SqlServerRequiredException naming it. A view
-// (an IsView map, or a table named View... whose map calls it a table) named by such a procedure is computed by it on
-// every fetch (StoredProcedures.View).
+// (an IsView map) named by such a procedure is computed by it on every fetch (StoredProcedures.View).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -154,6 +153,9 @@ namespace Neo.Core
             var text = (command?.CommandText ?? "").Trim();
             var parameters = (command?.Parameters ?? new List<IDataParameter>()).ToDictionary(p => p.ParameterName.TrimStart('@'), p => p.Value, StringComparer.OrdinalIgnoreCase);
             var exec = Regex.Match(text, @"^exec(?:ute)?\s+([\w\.\[\]]+)\s*(.*)$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+            // As the first statement of a batch, a procedure runs without EXEC ("name 'a', 2").
+            if (!exec.Success && Find(text.Split(' ')[0]) != null)
+                exec = Regex.Match(text, @"^([\w\.\[\]]+)\s+(.*)$", RegexOptions.Singleline);
             if (!exec.Success)
             {
                 if (text.Contains(" ")) throw new SqlServerRequiredException(text);
@@ -180,9 +182,6 @@ namespace Neo.Core
             if (text.StartsWith("'") && text.EndsWith("'") && text.Length >= 2) return text.Substring(1, text.Length - 2).Replace("''", "'");
             return decimal.Parse(text, CultureInfo.InvariantCulture);
         }
-
-        /// <summary>Whether the table is a view of the database: its map says so, or its name begins with "View" (a view whose map calls it a table).</summary>
-        internal static bool IsView(EntityMap map) => map.IsView || map.TableName.StartsWith("View", StringComparison.Ordinal);
 
         /// <summary>
         /// The rows of a view the program defines (a procedure named after the view, run without arguments; its first
