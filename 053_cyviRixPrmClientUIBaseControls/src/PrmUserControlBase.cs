@@ -62,10 +62,16 @@ namespace cyviRix.Prm.Client.UI.BaseControls
             set { controlContextKey = value; }
         }
 
+        /// <summary>
+        /// Takes the enabled and visible state from the context; an editable control counts as modified, as the text
+        /// box does, so the value the context gave it is saved.
+        /// </summary>
         public virtual void InitControlFromContext(ControlContextValue cv)
         {
             Enabled = cv.IsEnabled;
             Visible = cv.IsVisible;
+            if (Enabled)
+                Modified = true;
         }
 
         /// <summary>

@@ -926,9 +926,10 @@ namespace Neo.Core
         public IEntityObjectList FetchEntityList(string storedProcedure, bool overwriteChanges, params object[] nameValuePairs) => RunProcedure(storedProcedure, nameValuePairs, null, overwriteChanges);
         public IEntityObjectList<T> FetchEntityList<T>(string storedProcedure, params object[] nameValuePairs) => GetObjects<T>(storedProcedure, nameValuePairs);
         public IEntityObjectList FetchEntityListWithTimeout(string storedProcedure, int timeout, params object[] nameValuePairs) => FetchEntityList(storedProcedure, nameValuePairs);
+        /// <summary>The first object of the procedure's result set of T's table (of its first result set where T is an interface).</summary>
         public T FetchObjectGraph<T>(string storedProcedure, params object[] nameValuePairs)
         {
-            var list = RunProcedure(storedProcedure, nameValuePairs, MapOf(typeof(T)), false);
+            var list = RunProcedure(storedProcedure, nameValuePairs, typeof(T).IsInterface ? null : MapOf(typeof(T)), false);
             return list.Count == 0 ? default(T) : (T)list[0];
         }
         public IEntityObjectList ReplaceEntityList(string storedProcedure, params object[] nameValuePairs) => RunProcedure(storedProcedure, nameValuePairs, null, true);
