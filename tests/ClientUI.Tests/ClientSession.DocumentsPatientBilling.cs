@@ -2,7 +2,9 @@ using System;
 using System.Collections;
 using System.Linq;
 using System.Windows.Forms;
+using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.UI.BaseControls;
+using Neo.Core;
 
 namespace ClientUI.Tests
 {
@@ -10,6 +12,40 @@ namespace ClientUI.Tests
     // search window's search.
     internal partial class ClientSession
     {
+        public Guid SeedAttachmentType(ObjectContext ctx, string name)
+        {
+            ListAttachmentType type = new ListAttachmentTypeFactory(ctx).CreateObject();
+            type.Name = name;
+            return type.AttachmentTypeUid;
+        }
+
+        /// <summary>
+        /// A document (an attachment group of the type with one text file), filed in the patient's chart when a patient
+        /// is given.
+        /// </summary>
+        public Attachment SeedDocument(ObjectContext ctx, string fileName, Guid attachmentTypeUid, Guid patientUid = default(Guid))
+        {
+            AttachmentGroup group = new AttachmentGroupFactory(ctx).CreateObject();
+            group.Name = System.IO.Path.GetFileNameWithoutExtension(fileName);
+            group.AttachmentTypeUid = attachmentTypeUid;
+            Attachment attachment = new AttachmentFactory(ctx).CreateObject();
+            attachment.AttachmentGroupUid = group.AttachmentGroupUid;
+            attachment.AttachmentTypeUid = attachmentTypeUid;
+            attachment.Name = group.Name;
+            attachment.FileName = fileName;
+            attachment.AttachmentContentType = System.IO.Path.GetExtension(fileName);
+            byte[] content = System.Text.Encoding.ASCII.GetBytes("scanned " + fileName);
+            attachment.AttachmentContentSize = content.Length;
+            attachment.RawAttachment.AttachmentContent = content;
+            if (patientUid != Guid.Empty)
+            {
+                RelAttachmentGroup filed = new RelAttachmentGroupFactory(ctx).CreateObject();
+                filed.AttachmentGroupUid = group.AttachmentGroupUid;
+                filed.PersonUid = patientUid;
+            }
+            return attachment;
+        }
+
         /// <summary>
         /// Types the text into the screen's find box of the name and leaves it, on the screen's thread, as the user
         /// does: the box looks the text up in its find table and takes the one row it finds. Answers the row's key.

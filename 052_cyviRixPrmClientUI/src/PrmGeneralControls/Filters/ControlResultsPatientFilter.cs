@@ -38,6 +38,12 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Filters
             ColumnDefinitionName = typeof(ViewResultTracking).Name;
         }
 
+        /// <summary>The filter of the patient's results (the patient result tracking's filter).</summary>
+        public ControlResultsPatientFilter(Guid patientUid) : this()
+        {
+            this.patientUid = patientUid.ToString();
+        }
+
         private void InitializeComponent()
         {
             this.SuspendLayout();
