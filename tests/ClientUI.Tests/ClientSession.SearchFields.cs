@@ -1,0 +1,72 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using cyviRix.Prm.Client.Interfaces.Mobile.BridgeEventListeners;
+using cyviRix.Prm.Client.UI.BaseControls;
+using cyviRix.Prm.Client.UI.Mobile.BridgeEventListeners.OpenBridgeEvents;
+using JsBridge.Models;
+using Newtonsoft.Json.Linq;
+
+namespace ClientUI.Tests
+{
+    // The search fields of the desktop's screens: a side navigation command run with the page's event manager (the
+    // events the screen sends back to the page are kept), and a search field of a screen given the text a user types.
+    internal partial class ClientSession
+    {
+        /// <summary>The events a screen fired back to the side navigation's page (listener, name, data).</summary>
+        public readonly List<Tuple<string, string, object>> PageEvents = new List<Tuple<string, string, object>>();
+
+        /// <summary>Runs the side navigation's command as the home page's "open" event does, with the page's event manager.</summary>
+        public void OpenWindowFromPage(string type, JObject data)
+        {
+            JObject request = new JObject { ["Type"] = type, ["Data"] = data };
+            using (BridgeOpenEventService service = new BridgeOpenEventService())
+                service.OpenWindow(new BridgeEvent { Name = type, Data = request }, "home", new PageEventManager(PageEvents), Desktop);
+        }
+
+        /// <summary>
+        /// In the search window of that title: the filter's fields filled (on the window's thread), then Search clicked;
+        /// answers the window and its grid once the grid lists rows.
+        /// </summary>
+        public Tuple<FormSearch, PrmSpreadSingleSheetNeo> SearchWith(string title, Action<FormSearch> fill)
+        {
+            FormSearch form = WaitForForm<FormSearch>(f => f.Text == title);
+            PrmSpreadSingleSheetNeo grid = null;
+            // The filter loads its fields once the window shows.
+            WaitFor(() => (bool)form.Invoke(new Func<bool>(() => form.Controls.Find("controlFilter", true).Length > 0)));
+            form.Invoke(new Action(() =>
+            {
+                grid = form.Controls.Find("spread", true).OfType<PrmSpreadSingleSheetNeo>().Single();
+                fill(form);
+                ((ControlFilter)form.Controls.Find("controlFilter", true).Single()).ButtonSearch.PerformClick();
+            }));
+            WaitFor(() => (bool)form.Invoke(new Func<bool>(() => grid.RowCount > 0)));
+            return Tuple.Create(form, grid);
+        }
+
+        /// <summary>Types the text into the search field named and lets it search: true when it took a row.</summary>
+        public static bool TypeInto(Control root, string field, string text)
+        {
+            return Find<FindTextControl>(root, c => c.Name == field).ShowDialog(text, false);
+        }
+
+        private class PageEventManager : IBridgeEventManager
+        {
+            private readonly List<Tuple<string, string, object>> events;
+
+            public PageEventManager(List<Tuple<string, string, object>> events)
+            {
+                this.events = events;
+            }
+
+            public void FireEvent(string listenerId, string eventName, object data) => events.Add(Tuple.Create(listenerId, eventName, data));
+            public void Setup(JsBridge.Interfaces.IJsBridgeScopedContext bridge) { }
+            public void AddBridgeEventListener<T>(Type listenerType, T setupDto) where T : IBridgeEventListenerSetupDto { }
+            public void RemoveBridgeEventListener(string listenerId) { }
+            public void AddScopedEventListener(string listenerId, string eventName, Action<BridgeEvent> action) { }
+            public void RemoveScopedEventListener(string listenerId, string eventName, Action<BridgeEvent> action) { }
+            public void Dispose() { }
+        }
+    }
+}
