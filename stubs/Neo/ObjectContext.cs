@@ -928,7 +928,8 @@ namespace Neo.Core
         public IEntityObjectList FetchEntityListWithTimeout(string storedProcedure, int timeout, params object[] nameValuePairs) => FetchEntityList(storedProcedure, nameValuePairs);
         public T FetchObjectGraph<T>(string storedProcedure, params object[] nameValuePairs)
         {
-            var list = RunProcedure(storedProcedure, nameValuePairs, MapOf(typeof(T)), false);
+            // Asked for as IEntityObject, the graph's root is the first object the procedure answers.
+            var list = RunProcedure(storedProcedure, nameValuePairs, typeof(T).IsInterface ? null : MapOf(typeof(T)), false);
             return list.Count == 0 ? default(T) : (T)list[0];
         }
         public IEntityObjectList ReplaceEntityList(string storedProcedure, params object[] nameValuePairs) => RunProcedure(storedProcedure, nameValuePairs, null, true);

@@ -45,6 +45,46 @@ namespace ClientUI.Tests
             return Tuple.Create(form, grid);
         }
 
+        /// <summary>
+        /// Runs open (which shows a modal dialog on this thread) and, once a new dialog of type T shows, does the user's
+        /// part on it; a dialog still open after a minute is closed and reported (as is an error shown meanwhile).
+        /// </summary>
+        public static string OnDialog<T>(Action<T> act, Action open) where T : Form
+        {
+            Form[] before = Application.OpenForms.Cast<Form>().ToArray();
+            string other = null;
+            EventHandler idle = null;
+            idle = (s, e) =>
+            {
+                Form error = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f is ExceptionUI);
+                if (error != null)
+                {
+                    other = error.Text;
+                    Application.Idle -= idle;
+                    return;
+                }
+                T form = Application.OpenForms.Cast<Form>().OfType<T>().FirstOrDefault(f => f.Visible && !before.Contains(f));
+                if (form == null) return;
+                Application.Idle -= idle;
+                try { act(form); }
+                catch (Exception x) { other = x.ToString(); form.Close(); }
+            };
+            using (var watchdog = new System.Windows.Forms.Timer { Interval = 60000 })
+            {
+                watchdog.Tick += (s, e) =>
+                {
+                    watchdog.Stop();
+                    other = other ?? "still open";
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => !before.Contains(f)).ToList()) f.Close();
+                };
+                Application.Idle += idle;
+                watchdog.Start();
+                try { open(); }
+                finally { Application.Idle -= idle; }
+            }
+            return other;
+        }
+
         /// <summary>Types the text into the search field named and lets it search: true when it took a row.</summary>
         public static bool TypeInto(Control root, string field, string text)
         {

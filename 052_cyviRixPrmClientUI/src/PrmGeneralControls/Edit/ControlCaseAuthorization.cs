@@ -19,7 +19,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
         private readonly PrmListBox listAuthorizations = new PrmListBox { Dock = DockStyle.Left, Width = 200, DisplayMember = "Name" };
         private readonly PrmButton buttonNew = new PrmButton { Text = "New Authorization", Dock = DockStyle.Bottom, Height = 26 };
         private readonly Panel panelList = new Panel { Dock = DockStyle.Left, Width = 200 };
-        private readonly ControlCaseAuthorizationApproval approval = new ControlCaseAuthorizationApproval { Dock = DockStyle.Fill, Visible = false };
+        private readonly ControlCaseAuthorizationApproval approval = new ControlCaseAuthorizationApproval { Dock = DockStyle.Fill, Visible = false, AutoUseParentDataObject = false };
         private PatientCase patientCase;
         private CaseAuthorization selected;
 
@@ -56,6 +56,12 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
         public override bool SaveData(bool bBypassRequiredCheck)
         {
             return SaveModifiedApprovals();
+        }
+
+        /// <summary>The approval editor's required fields count only while it shows an authorization.</summary>
+        public override bool ValidateRequiredInContainer(Control container)
+        {
+            return selected == null || base.ValidateRequiredInContainer(container);
         }
 
         /// <summary>Reloads the list, keeping the selected authorization.</summary>

@@ -1,0 +1,58 @@
+using System;
+using cyviRix.Prm.BusinessObject;
+using cyviRix.Prm.Client.UI.BaseControls;
+using Neo.Core;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace ClientUI.Tests
+{
+    // 052: the patient's new case (newPatientCase): its case type field finds the practice's case type by the text typed,
+    // and OK saves the patient's case of that type.
+    public class CaseScreensTests
+    {
+        [Fact]
+        public void TheNewCaseSavesTheCaseTypeFoundByName()
+        {
+            using (ClientSession session = new ClientSession())
+            {
+                Guid userUid = Guid.NewGuid(), patientUid, workUid = Guid.Empty;
+                using (ObjectContext ctx = session.OpenDatabase())
+                {
+                    session.SeedDesktop(ctx, userUid);
+                    patientUid = session.SeedPatient(ctx, "Whitfield", "Nora");
+                    foreach (string name in new[] { "Auto Accident", "Workers Comp" })
+                    {
+                        ListCaseType type = new ListCaseTypeFactory(ctx).CreateObject();
+                        type.Name = name;
+                        type.Inactive = false;
+                        if (name == "Workers Comp")
+                            workUid = type.CaseTypeUid;
+                    }
+                    ctx.SaveChanges();
+                }
+                session.Start(userUid, false);
+                session.OpenDesktop();
+                session.Desktop.FormClosing += (s, e) => System.IO.File.AppendAllText("/tmp/h44b-errors.txt", "CLOSING " + e.CloseReason + "\n" + Environment.StackTrace + "\n");
+
+                bool tookType = false;
+                Assert.Null(ClientSession.OnDialog<FormEdit>(form =>
+                {
+                    PrmTextBox name = ClientSession.Find<PrmTextBox>(form, t => t.Name == "txtName");
+                    name.Text = "Back injury";
+                    name.Modified = true;
+                    tookType = ClientSession.TypeInto(form, "findCaseType", "Work");
+                    ClientSession.Find<PrmButton>(form, b => b.Text == "&OK").PerformClick();
+                }, () => session.OpenWindow("newPatientCase", new JObject { ["PatientId"] = patientUid })));
+
+                Assert.True(tookType);
+                using (ObjectContext ctx = session.OpenDatabase())
+                {
+                    PatientCase patientCase = new PatientCaseFactory(ctx).FindFirst("PatientUid = {0}", patientUid);
+                    Assert.Equal(workUid, patientCase.CaseTypeUid);
+                    Assert.Equal("Back injury", patientCase.Name);
+                }
+            }
+        }
+    }
+}
