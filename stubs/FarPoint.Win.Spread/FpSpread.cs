@@ -258,12 +258,13 @@ namespace FarPoint.Win.Spread
 
         /// <summary>
         /// Loads a spreadsheet saved as text (tab-separated as SaveExcel writes it, or comma-separated) into
-        /// the active sheet, one row a line; binary workbooks can't be read by this stand-in.
+        /// the active sheet, one row a line (a spread without sheets gets the file's sheet); binary workbooks
+        /// can't be read by this stand-in.
         /// </summary>
         public bool OpenExcel(string fileName)
         {
+            if (ActiveSheet == null) { Sheets.Add(new SheetView("Sheet1")); }
             SheetView sheet = ActiveSheet;
-            if (sheet == null) { return false; }
             string[] lines = System.IO.File.ReadAllLines(fileName);
             char separator = lines.Length > 0 && lines[0].IndexOf('\t') < 0 && lines[0].IndexOf(',') >= 0 ? ',' : '\t';
             var rows = new List<string[]>();

@@ -33,19 +33,20 @@ namespace Neo.Framework
 
         protected XmlProperty(IEntityObject owner, string propertyName, string rootName) : this(owner, propertyName, rootName, false) { }
 
-        protected XmlProperty(IEntityObject owner, string propertyName, string rootName, bool readOnly)
+        /// <summary>attributes: the properties are kept as attributes of the root (as SelectionColor's ForeColor is read).</summary>
+        protected XmlProperty(IEntityObject owner, string propertyName, string rootName, bool attributes)
         {
             Owner = owner;
             PropertyName = propertyName;
             RootName = rootName;
-            ReadOnly = readOnly;
+            PropertiesAsAttributes = attributes;
             if (owner is EntityObject eo) PropertyChanged += eo.CustomTypePropertyChanged;
         }
 
         public IEntityObject Owner { get; }
         public string PropertyName { get; }
         public string RootName { get; }
-        public bool ReadOnly { get; }
+        public bool PropertiesAsAttributes { get; }
         public override ObjectContext Context => Owner?.Context;
 
         public event PropertyChangedEventHandler PropertyChanged;
@@ -121,8 +122,7 @@ namespace Neo.Framework
 
         public override void SetProperty(string propName, object value)
         {
-            if (ReadOnly) throw new InvalidOperationException(PropertyName + " is read-only.");
-            XmlValues.Write(Root, propName, value, false);
+            XmlValues.Write(Root, propName, value, PropertiesAsAttributes);
         }
 
         public override bool IsDBNullValue(string propName) => XmlValues.Find(Root, propName) == null;

@@ -17,6 +17,22 @@ namespace ClientUI.Tests
         /// <summary>The events a screen fired back to the side navigation's page (listener, name, data).</summary>
         public readonly List<Tuple<string, string, object>> PageEvents = new List<Tuple<string, string, object>>();
 
+        /// <summary>
+        /// A find table that the attachment screens' system data ships (the attachment types), in its plainest form, where
+        /// this data file lacks it.
+        /// </summary>
+        public static void SeedFindTable(Neo.Core.ObjectContext ctx, string name, string guidColumn)
+        {
+            cyviRix.Prm.BusinessObject.ListFindTableFactory tables = new cyviRix.Prm.BusinessObject.ListFindTableFactory(ctx);
+            if (tables.FindFirst("Name = {0}", name) != null)
+                return;
+            cyviRix.Prm.BusinessObject.ListFindTable table = tables.CreateObject();
+            table.Name = table.BusinessObject = name;
+            table.FindControlClass = "ControlFindGeneric";
+            table.Columns = "<Columns GuidColumn='" + guidColumn + "' NameColumn='Name'/>";
+            table.MaxRows = 100;
+        }
+
         /// <summary>Runs the side navigation's command as the home page's "open" event does, with the page's event manager.</summary>
         public void OpenWindowFromPage(string type, JObject data)
         {
@@ -83,6 +99,29 @@ namespace ClientUI.Tests
                 finally { Application.Idle -= idle; }
             }
             return other;
+        }
+
+        /// <summary>
+        /// Watches for a message box with the caption (it blocks the thread that shows it): within a minute, reports its
+        /// message and closes it.
+        /// </summary>
+        public static void ReadMessageBox(string caption, Action<string> message)
+        {
+            new System.Threading.Thread(() =>
+            {
+                for (int i = 0; i < 600; i++)
+                {
+                    System.Threading.Thread.Sleep(100);
+                    Form box;
+                    try { box = Application.OpenForms.Cast<Form>().ToArray().FirstOrDefault(f => f.Visible && f.Text == caption && f.GetType().Name == "MessageBoxForm"); }
+                    catch (InvalidOperationException) { continue; }
+                    if (box == null)
+                        continue;
+                    message((string)box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(box));
+                    box.BeginInvoke(new Action(box.Close));
+                    return;
+                }
+            }) { IsBackground = true }.Start();
         }
 
         /// <summary>Types the text into the search field named and lets it search: true when it took a row.</summary>

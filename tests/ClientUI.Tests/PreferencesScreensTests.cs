@@ -1,0 +1,115 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using cyviRix.Prm.BusinessObject;
+using cyviRix.Prm.BusinessObject.Interfaces;
+using cyviRix.Prm.Client.Data;
+using cyviRix.Prm.Client.UI.BaseControls;
+using cyviRix.Prm.Client.UI.PrmGeneralControls.Edit;
+using cyviRix.Prm.Client.UI.PrmGeneralForms.Edit;
+using Neo.Core;
+using Xunit;
+
+namespace ClientUI.Tests
+{
+    // 052: my preferences. The current setting (configureMyPreferencesModifyCurrentSetting) opens the user's setting,
+    // whose clinical note types field finds a note type by the text typed, and OK keeps it in the setting. The current
+    // user (configureMyPreferencesModifyCurrentUser) opens the signed-on user (LoadUser), whose user setting field finds
+    // a setting by name, and OK saves it as the user's.
+    public class PreferencesScreensTests
+    {
+        [Fact]
+        public void TheCurrentSettingKeepsTheNoteTypeFoundByName()
+        {
+            using (ClientSession session = new ClientSession())
+            {
+                Guid userUid = Guid.NewGuid(), settingUid, examUid = Guid.Empty;
+                using (ObjectContext ctx = session.OpenDatabase())
+                {
+                    session.SeedDesktop(ctx, userUid);
+                    settingUid = SeedSetting(ctx, "Front Office");
+                    ClientSession.SeedFindTable(ctx, "ListAttachmentType", "AttachmentTypeUid");
+                    foreach (string name in new[] { "Office Visit", "Physical Exam" })
+                    {
+                        ListClinicalNoteType type = new ListClinicalNoteTypeFactory(ctx).CreateObject();
+                        type.Name = name;
+                        type.Inactive = false;
+                        if (name == "Physical Exam")
+                            examUid = type.ClinicalNoteTypeUid;
+                    }
+                    ctx.SaveChanges();
+                }
+                session.Start(userUid, false);
+                session.OpenDesktop();
+                // As CurrentUser.Init leaves the signed-on user's setting among the user's properties.
+                PrmApplication.ApplicationContext.CurrentUser.GetElement("UserSettingUid", true).InnerText = settingUid.ToString();
+
+                session.OpenWindow("configureMyPreferencesModifyCurrentSetting");
+                FormModifyCurrentSetting form = session.WaitForForm<FormModifyCurrentSetting>(f => true);
+                bool took = false;
+                session.WaitFor(() => (bool)form.Invoke(new Func<bool>(() =>
+                {
+                    // The setting's editor has read the setting (its loading lets the window's messages run meanwhile).
+                    ControlUserSetting editor = ClientSession.Find<ControlUserSetting>(form, c => true);
+                    if (editor == null || !(bool)typeof(ControlUserSetting).GetField("afterLoad", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(editor))
+                        return false;
+                    took = ClientSession.TypeInto(form, "controlClinicalNoteSetting", "Phys");
+                    ClientSession.Find<PrmButton>(form, b => b.Text == "&OK").PerformClick();
+                    return true;
+                })));
+                ClientSession.WaitUntilClosed(form);
+
+                Assert.True(took);
+                using (ObjectContext ctx = session.OpenDatabase())
+                    Assert.Equal(new[] { examUid }, new ListUserSettingFactory(ctx).FindObject(settingUid).ClinicalNoteTypes.Items.Cast<IFindControlData>().Select(i => i.Uid));
+            }
+        }
+
+        [Fact]
+        public void TheCurrentUserSavesTheSettingFoundByName()
+        {
+            using (ClientSession session = new ClientSession())
+            {
+                Guid userUid = Guid.NewGuid(), settingUid;
+                using (ObjectContext ctx = session.OpenDatabase())
+                {
+                    session.SeedDesktop(ctx, userUid);
+                    Person person = new PersonFactory(ctx).CreateObject(userUid);
+                    person.LastName = "Clerk";
+                    UserPRM user = new UserPRMFactory(ctx).CreateObject(userUid);
+                    user.Login = "clerk";
+                    SeedSetting(ctx, "Billing");
+                    settingUid = SeedSetting(ctx, "Front Office");
+                    ctx.SaveChanges();
+                }
+                session.Start(userUid, false);
+                session.OpenDesktop();
+
+                session.OpenWindow("configureMyPreferencesModifyCurrentUser");
+                FormConfigureMyPreferences form = session.WaitForForm<FormConfigureMyPreferences>(f => true);
+                bool took = false;
+                session.WaitFor(() => (bool)form.Invoke(new Func<bool>(() =>
+                {
+                    if (form.DataObject == null || ClientSession.Find<FindTextControl>(form, c => c.Name == "findUserSetting") == null)
+                        return false;
+                    took = ClientSession.TypeInto(form, "findUserSetting", "Front");
+                    ClientSession.Find<PrmButton>(form, b => b.Text == "&OK").PerformClick();
+                    return true;
+                })));
+                ClientSession.WaitUntilClosed(form);
+
+                Assert.True(took);
+                using (ObjectContext ctx = session.OpenDatabase())
+                    Assert.Equal(settingUid, new UserPRMFactory(ctx).FindObject(userUid).UserSettingUid);
+            }
+        }
+
+        private static Guid SeedSetting(ObjectContext ctx, string name)
+        {
+            ListUserSetting setting = new ListUserSettingFactory(ctx).CreateObject();
+            setting.Name = name;
+            setting.Inactive = false;
+            return setting.UserSettingUid;
+        }
+    }
+}
