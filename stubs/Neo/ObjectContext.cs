@@ -937,7 +937,6 @@ namespace Neo.Core
         /// <summary>The first object of the procedure's result set of T's table (of its first result set where T is an interface).</summary>
         public T FetchObjectGraph<T>(string storedProcedure, params object[] nameValuePairs)
         {
-            // Asked for as IEntityObject, the graph's root is the first object the procedure answers.
             var list = RunProcedure(storedProcedure, nameValuePairs, typeof(T).IsInterface ? null : MapOf(typeof(T)), false);
             return list.Count == 0 ? default(T) : (T)list[0];
         }
