@@ -4,7 +4,8 @@
 // names a procedure (GetObject(s), FetchEntityList, FetchObjectGraph, FindStoredProcedure, ReplaceEntityList,
 // ISqlDataStore.FetchDataSet, a procedure command in ExecuteNonQuery/ExecuteScalar or DataStoreCommands) runs it
 // through StoredProcedures.Run; a name no procedure answers throws SqlServerRequiredException naming it. A view
-// (an IsView map) named by such a procedure is computed by it on every fetch (StoredProcedures.View).
+// (an IsView map, or a table named View... whose map calls it a table) named by such a procedure is computed by it on
+// every fetch (StoredProcedures.View).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -182,6 +183,9 @@ namespace Neo.Core
             if (text.StartsWith("'") && text.EndsWith("'") && text.Length >= 2) return text.Substring(1, text.Length - 2).Replace("''", "'");
             return decimal.Parse(text, CultureInfo.InvariantCulture);
         }
+
+        /// <summary>Whether the table is a view of the database: its map says so, or its name begins with "View" (a view whose map calls it a table).</summary>
+        internal static bool IsView(EntityMap map) => map.IsView || map.TableName.StartsWith("View", StringComparison.Ordinal);
 
         /// <summary>
         /// The rows of a view the program defines (a procedure named after the view, run without arguments; its first
