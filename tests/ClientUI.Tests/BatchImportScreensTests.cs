@@ -41,7 +41,7 @@ namespace ClientUI.Tests
                     ClientSession.Find<ComboBox>(dialog, c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = sheet;
                     ClientSession.Find<Button>(dialog, b => b.Text.Replace("&", "") == "Open").PerformClick();
                 }));
-                session.WaitFor(() => (bool)form.Invoke(new Func<bool>(() => form.Sheet.RowCount == 3)));
+                session.WaitFor(() => (bool)form.Invoke(new Func<bool>(() => form.Sheet != null && form.Sheet.RowCount == 3)));
 
                 session.CloseMessageBox(form.Text, shown => { });
                 form.BeginInvoke(new Action(() => form.Controls.OfType<Panel>().SelectMany(p => p.Controls.OfType<Button>()).First(b => b.Text == "&Import").PerformClick()));

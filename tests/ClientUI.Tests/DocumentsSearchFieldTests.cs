@@ -34,6 +34,9 @@ namespace ClientUI.Tests
                     groupUid = document.AttachmentGroupUid;
                     UnlinkedDocument unlinked = new UnlinkedDocumentFactory(ctx).CreateObject();
                     unlinked.AttachmentUid = document.AttachmentUid;
+                    ListDocumentLinkingFolderType folder = new ListDocumentLinkingFolderTypeFactory(ctx).CreateObject();
+                    folder.Name = "Scans";
+                    unlinked.DocumentLinkingFolderTypeUid = folder.DocumentLinkingFolderTypeUid;
                     ctx.SaveChanges();
                 }
                 session.Start(userUid, false);

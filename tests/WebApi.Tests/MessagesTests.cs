@@ -323,13 +323,11 @@ namespace WebApi.Tests
         {
             using (var ctx = new ObjectContext(_api.Db.ConnectString))
             {
-                // The practice's pharmacy and its row in the pharmacy view.
+                // The practice's pharmacy with its address (the pharmacy view lists it).
                 var listed = new ListPharmacyFactory(ctx).CreateObject(Guid.NewGuid());
                 listed.Name = "Maple Street Pharmacy";
-                var pharmacy = new ViewPharmacyFactory(ctx).CreateObject(listed.PharmacyUid);
-                pharmacy.SetProperty("Name", "Maple Street Pharmacy");
-                pharmacy.SetProperty("Address1", "12 Maple St");
-                pharmacy.SetProperty("Inactive", false);
+                listed.Address.Address1 = "12 Maple St";
+                listed.Inactive = false;
                 ctx.SaveChanges();
             }
             JToken found = Send(HttpMethod.Get, "api/v1/lists/pharmacies?query=Maple").Single();
