@@ -34,7 +34,7 @@ namespace cyviRix.Prm.BusinessObject.StoredProcedures.Views
         }
 
         /// <summary>"Last, First Middle" as a person's full name reads; a contact with no person's name is known by its Name.</summary>
-        private static object FullName(InsurancePayerContact contact)
+        internal static object FullName(InsurancePayerContact contact)
         {
             string fullName = contact.LastName ?? string.Empty;
             if (!string.IsNullOrEmpty(contact.FirstName))
