@@ -13,6 +13,13 @@ namespace cyviRix.FrameworkBO.Util
             throw new NotSupportedException("The document template engine is not available on this server.");
         }
 
+        /// <summary>A visit's text in RTF by its formatting template (review past notes); the engine renders it.</summary>
+        public string GenerateVisitTextAsRTFExt(Guid userUid, Guid visitUid, Guid patientUid, Guid templateUid, object brokenGlassPatientUids,
+            object brokenGlassVisitUids, object options, object parameters, object visitAssessmentFormUid)
+        {
+            throw new NotSupportedException("The document template engine is not available on this server.");
+        }
+
         public void Dispose()
         {
         }
