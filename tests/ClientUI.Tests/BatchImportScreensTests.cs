@@ -43,7 +43,8 @@ namespace ClientUI.Tests
                 }));
                 session.WaitFor(() => (bool)form.Invoke(new Func<bool>(() => form.Sheet != null && form.Sheet.RowCount == 3)));
 
-                session.CloseMessageBox(form.Text, shown => { });
+                // The finished message box (the form's own caption) shows on the thread the import resumes on: the test's.
+                session.WhenShown<Form>(box => box.Close());
                 form.BeginInvoke(new Action(() => form.Controls.OfType<Panel>().SelectMany(p => p.Controls.OfType<Button>()).First(b => b.Text == "&Import").PerformClick()));
                 session.WaitFor(() =>
                 {
