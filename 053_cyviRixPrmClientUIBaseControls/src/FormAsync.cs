@@ -23,6 +23,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
         private readonly PrmButton buttonOK = new PrmButton();
         private readonly PrmButton buttonCancel = new PrmButton();
         private readonly PrmButton buttonApply = new PrmButton();
+        private bool validated;
 
         public FormAsync(Type controlType, params object[] args)
         {
@@ -37,9 +38,11 @@ namespace cyviRix.Prm.Client.UI.BaseControls
             Name = controlType.Name;
             Text = MainControl.Text;
 
-            // The buttons close the form themselves, as FormEdit's do: a form started on its own thread is not modal.
+            // The buttons close the form themselves, as FormEdit's do: a form started on its own thread is not modal. OK
+            // closes only once the control's data validates, so a control that does not validate keeps the form open
+            // (the document linking import runs on OK and closes the form itself).
             buttonOK.Text = "&OK";
-            buttonOK.Click += (s, e) => { DialogResult = DialogResult.OK; Close(); };
+            buttonOK.Click += (s, e) => { if (!IsReadOnly && AutoFireLoadSave && !(validated = ValidateRequired())) return; DialogResult = DialogResult.OK; Close(); validated = false; };
             buttonCancel.Text = "&Cancel";
             buttonCancel.Click += (s, e) => { DialogResult = DialogResult.Cancel; Close(); };
             buttonApply.Text = "&Apply";
@@ -146,6 +149,8 @@ namespace cyviRix.Prm.Client.UI.BaseControls
 
         protected override bool ValidateRequired()
         {
+            if (validated)
+                return true;
             IControlAsyncEdit edit = MainControl as IControlAsyncEdit;
             if (edit == null)
                 return base.ValidateRequired();
