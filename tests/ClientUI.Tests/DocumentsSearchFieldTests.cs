@@ -45,8 +45,10 @@ namespace ClientUI.Tests
                 session.Desktop.MainMenu.ClickMenu("DocumentLinking");
                 FormAsync linking = session.WaitForForm<FormAsync>(f => f.MainControl is ControlDocumentLinking);
                 session.WaitFor(() => (bool)linking.Invoke(new Func<bool>(() => ClientSession.Descendants(linking).Any(c => c.Name == "buttonLink" && c.Enabled))));
-                Assert.Equal(patientUid, session.TypeInFind(linking, "findPatient", "Whit"));
-                Assert.Equal(typeUid, session.TypeInFind(linking, "findAttachmentType", "Lab"));
+                // The link panel's boxes: the document viewer holds a hidden attachment type box of the same name.
+                Control panel = (Control)linking.Invoke(new Func<Control>(() => ClientSession.Descendants(linking).Single(c => c.Name == "panelLink")));
+                Assert.Equal(patientUid, session.TypeInFind(panel, "findPatient", "Whit"));
+                Assert.Equal(typeUid, session.TypeInFind(panel, "findAttachmentType", "Lab"));
                 linking.Invoke(new Action(() => ((Button)ClientSession.Descendants(linking).Single(c => c.Name == "buttonLink")).PerformClick()));
 
                 using (ObjectContext ctx = session.OpenDatabase())
@@ -97,7 +99,7 @@ namespace ClientUI.Tests
                 {
                     UnlinkedDocument imported = new UnlinkedDocumentFactory(ctx).FindAllObjects().Single();
                     Assert.Equal(folderUid, imported.DocumentLinkingFolderTypeUid);
-                    Assert.Equal("fax-0001.txt", imported.Attachment.FileName);
+                    Assert.Equal("fax-0001.txt", imported.Attachment.FileNameWithExtension);
                 }
                 Assert.Empty(Directory.GetFiles(source));
                 linking.Invoke(new Action(linking.Close));
