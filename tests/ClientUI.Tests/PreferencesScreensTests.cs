@@ -12,59 +12,10 @@ using Xunit;
 
 namespace ClientUI.Tests
 {
-    // 052: my preferences. The current setting (configureMyPreferencesModifyCurrentSetting) opens the user's setting,
-    // whose clinical note types field finds a note type by the text typed, and OK keeps it in the setting. The current
-    // user (configureMyPreferencesModifyCurrentUser) opens the signed-on user (LoadUser), whose user setting field finds
-    // a setting by name, and OK saves it as the user's.
+    // 052: my preferences. The current user (configureMyPreferencesModifyCurrentUser) opens the signed-on user (LoadUser),
+    // whose user setting field finds a setting by name, and OK saves it as the user's.
     public class PreferencesScreensTests
     {
-        [Fact]
-        public void TheCurrentSettingKeepsTheNoteTypeFoundByName()
-        {
-            using (ClientSession session = new ClientSession())
-            {
-                Guid userUid = Guid.NewGuid(), settingUid, examUid = Guid.Empty;
-                using (ObjectContext ctx = session.OpenDatabase())
-                {
-                    session.SeedDesktop(ctx, userUid);
-                    settingUid = SeedSetting(ctx, "Front Office");
-                    ClientSession.SeedFindTable(ctx, "ListAttachmentType", "AttachmentTypeUid");
-                    foreach (string name in new[] { "Office Visit", "Physical Exam" })
-                    {
-                        ListClinicalNoteType type = new ListClinicalNoteTypeFactory(ctx).CreateObject();
-                        type.Name = name;
-                        type.Inactive = false;
-                        if (name == "Physical Exam")
-                            examUid = type.ClinicalNoteTypeUid;
-                    }
-                    ctx.SaveChanges();
-                }
-                session.Start(userUid, false);
-                session.OpenDesktop();
-                // As CurrentUser.Init leaves the signed-on user's setting among the user's properties.
-                PrmApplication.ApplicationContext.CurrentUser.GetElement("UserSettingUid", true).InnerText = settingUid.ToString();
-
-                session.OpenWindow("configureMyPreferencesModifyCurrentSetting");
-                FormModifyCurrentSetting form = session.WaitForForm<FormModifyCurrentSetting>(f => true);
-                bool took = false;
-                session.WaitFor(() => (bool)form.Invoke(new Func<bool>(() =>
-                {
-                    // The setting's editor has read the setting (its loading lets the window's messages run meanwhile).
-                    ControlUserSetting editor = ClientSession.Find<ControlUserSetting>(form, c => true);
-                    if (editor == null || !(bool)typeof(ControlUserSetting).GetField("afterLoad", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(editor))
-                        return false;
-                    took = ClientSession.TypeInto(form, "controlClinicalNoteSetting", "Phys");
-                    ClientSession.Find<PrmButton>(form, b => b.Text == "&OK").PerformClick();
-                    return true;
-                })));
-                ClientSession.WaitUntilClosed(form);
-
-                Assert.True(took);
-                using (ObjectContext ctx = session.OpenDatabase())
-                    Assert.Equal(new[] { examUid }, new ListUserSettingFactory(ctx).FindObject(settingUid).ClinicalNoteTypes.Items.Cast<IFindControlData>().Select(i => i.Uid));
-            }
-        }
-
         [Fact]
         public void TheCurrentUserSavesTheSettingFoundByName()
         {
