@@ -25,9 +25,6 @@ namespace AppServer.Tests
 
         public JobEngineSession()
         {
-            // Mono reads a config section lazily and not safely across threads: jobs on the engine's threads that read
-            // the WCF client section at once (the eRx jobs' IeRxService) can find it without endpoints. Read it first.
-            _ = ((System.ServiceModel.Configuration.ClientSection)System.Configuration.ConfigurationManager.GetSection("system.serviceModel/client")).Endpoints.Count;
             Directory.CreateDirectory(DataDir);
             Environment.SetEnvironmentVariable("PRM_DATA_DIR", DataDir);
             context = new ServerRuntimeContext(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PRM.config"));
