@@ -77,7 +77,7 @@ namespace cyviRix.Framework.Context
                     DefaultDomain = MobileAPIXml.GetAttribute("defaultDomain"),
                     PracticeState = MobileAPIXml.GetAttribute("practiceState")
                 };
-                MobileAPIKey = MobileAPIXml.GetAttribute("key");
+                MobileAPIKey = RestAPIXml?.GetAttribute("apiKey");
                 SSLThumbprint = MobileAPIXml.GetAttribute("sslThumbprint");
             }
 
