@@ -113,19 +113,20 @@ namespace Neo.Core
         public static bool operator >=(NeoDate a, NeoDate b) => Compare(a, b) >= 0;
         public static TimeSpan operator -(NeoDate a, NeoDate b) => a.DateTime - b.DateTime;
 
-        // Mixed comparisons, so that a NeoDate compares with a DateTime without ambiguity (both convert implicitly).
-        public static bool operator ==(NeoDate a, DateTime b) => Compare(a, new NeoDate(b)) == 0;
-        public static bool operator !=(NeoDate a, DateTime b) => Compare(a, new NeoDate(b)) != 0;
-        public static bool operator <(NeoDate a, DateTime b) => Compare(a, new NeoDate(b)) < 0;
-        public static bool operator >(NeoDate a, DateTime b) => Compare(a, new NeoDate(b)) > 0;
-        public static bool operator <=(NeoDate a, DateTime b) => Compare(a, new NeoDate(b)) <= 0;
-        public static bool operator >=(NeoDate a, DateTime b) => Compare(a, new NeoDate(b)) >= 0;
-        public static bool operator ==(DateTime a, NeoDate b) => Compare(new NeoDate(a), b) == 0;
-        public static bool operator !=(DateTime a, NeoDate b) => Compare(new NeoDate(a), b) != 0;
-        public static bool operator <(DateTime a, NeoDate b) => Compare(new NeoDate(a), b) < 0;
-        public static bool operator >(DateTime a, NeoDate b) => Compare(new NeoDate(a), b) > 0;
-        public static bool operator <=(DateTime a, NeoDate b) => Compare(new NeoDate(a), b) <= 0;
-        public static bool operator >=(DateTime a, NeoDate b) => Compare(new NeoDate(a), b) >= 0;
+        // Mixed comparisons, so that a NeoDate compares with a DateTime without ambiguity (both convert implicitly): the
+        // NeoDate compares as its DateTime, so an empty date is DateTime.MinValue there.
+        public static bool operator ==(NeoDate a, DateTime b) => a.DateTime == b;
+        public static bool operator !=(NeoDate a, DateTime b) => a.DateTime != b;
+        public static bool operator <(NeoDate a, DateTime b) => a.DateTime < b;
+        public static bool operator >(NeoDate a, DateTime b) => a.DateTime > b;
+        public static bool operator <=(NeoDate a, DateTime b) => a.DateTime <= b;
+        public static bool operator >=(NeoDate a, DateTime b) => a.DateTime >= b;
+        public static bool operator ==(DateTime a, NeoDate b) => a == b.DateTime;
+        public static bool operator !=(DateTime a, NeoDate b) => a != b.DateTime;
+        public static bool operator <(DateTime a, NeoDate b) => a < b.DateTime;
+        public static bool operator >(DateTime a, NeoDate b) => a > b.DateTime;
+        public static bool operator <=(DateTime a, NeoDate b) => a <= b.DateTime;
+        public static bool operator >=(DateTime a, NeoDate b) => a >= b.DateTime;
         public static TimeSpan operator -(NeoDate a, DateTime b) => a.DateTime - b;
 
         public TimeSpan Subtract(DateTime value) => DateTime - value;

@@ -90,6 +90,7 @@ namespace WebApi.Tests
             var patient = (JObject)Assert.Single(Resources(bundle));
             Assert.Contains(patient["identifier"], i => (string)i["value"] == _api.PatientUid.ToString());
             Assert.Equal("Test", (string)patient["name"][0]["family"]);
+            Assert.False((bool)patient["deceasedBoolean"]);
         }
 
         [Fact]
