@@ -23,6 +23,9 @@ namespace ClientUI.Tests
 
         public ImageServiceTests()
         {
+            // Under Mono a call sent on the connection kept open from the call before to the server in this same process
+            // is now and then never answered: each call opens a connection of its own.
+            System.Net.ServicePointManager.MaxServicePointIdleTime = 0;
             File.WriteAllText(config, "<configuration><serverendpoint Port=\"" + port + "\"/></configuration>");
             ServiceActivation.StartServer(null, null);
             session.Start(Guid.NewGuid(), port);
