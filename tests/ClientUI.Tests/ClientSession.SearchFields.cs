@@ -49,8 +49,9 @@ namespace ClientUI.Tests
         {
             FormSearch form = WaitForForm<FormSearch>(f => f.Text == title);
             PrmSpreadSingleSheetNeo grid = null;
-            // The filter loads its fields once the window shows.
-            WaitFor(() => (bool)form.Invoke(new Func<bool>(() => form.Controls.Find("controlFilter", true).Length > 0)));
+            // The filter loads its fields, and runs the search the window opens with, before the window shows: a search
+            // started before then can be listed over by that one.
+            WaitUntilShown(form);
             form.Invoke(new Action(() =>
             {
                 grid = form.Controls.Find("spread", true).OfType<PrmSpreadSingleSheetNeo>().Single();
