@@ -34,7 +34,7 @@ namespace ClientUI.Tests
                 Assert.Contains("Front desk", session.RowText(batches, b => true));
 
                 session.ClickCell(batches, "Name", 0);
-                FormEdit editor = session.WaitForForm<FormEdit>(f => f.Text == "Modify Batch");
+                FormEdit editor = session.WaitForForm<FormEdit>(f => f.Text.StartsWith("Modify Batch"));
                 session.WaitFor(() => (bool)editor.Invoke(new Func<bool>(() => editor.Controls.Find("prmTextBoxName", true).Single().Text == "Front desk")));
                 ClientSession.AssertNoError();
                 editor.Invoke(new Action(editor.Close));

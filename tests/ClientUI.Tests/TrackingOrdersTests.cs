@@ -67,7 +67,7 @@ namespace ClientUI.Tests
                 Assert.Contains("Unknown provider LEE", session.RowTexts(search, 0));
                 Form[] open = Application.OpenForms.Cast<Form>().ToArray();
                 session.ClickCell(search, 0, "LastModifiedDate");
-                FormEdit editor = session.WaitForForm<FormEdit>(f => f.Text == "Interface Message" && !open.Contains(f));
+                FormEdit editor = session.WaitForForm<FormEdit>(f => f.Text.StartsWith("Interface Message") && !open.Contains(f));
                 // The editor shows the message with its error once it has loaded.
                 session.WaitFor(() => session.ShownErrors.Length > 0
                     || ClientSession.OnWindow(editor, () => ClientSession.Descendants(editor).Single(c => c.Name == "txtError").Text) == "Unknown provider LEE");
