@@ -155,7 +155,9 @@ namespace ClientUI.Tests
 
         private static T Shown<T>(Func<T, bool> match) where T : Form
         {
-            return Application.OpenForms.Cast<Form>().ToArray().OfType<T>().FirstOrDefault(f => f.Visible && match(f));
+            // Other threads' forms open and close while this one looks: it then looks again at the next turn.
+            try { return Application.OpenForms.Cast<Form>().ToArray().OfType<T>().FirstOrDefault(f => f.Visible && match(f)); }
+            catch (InvalidOperationException) { return null; }
         }
     }
 }
