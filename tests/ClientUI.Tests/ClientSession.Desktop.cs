@@ -127,9 +127,7 @@ namespace ClientUI.Tests
                 while (form == null)
                 {
                     Thread.Sleep(100);
-                    // The forms' own threads open and close forms while this one looks.
-                    try { form = Shown<T>(f => !before.Contains(f)); }
-                    catch (InvalidOperationException) { }
+                    form = Shown<T>(f => !before.Contains(f));
                 }
                 form.BeginInvoke(new Action(() => action(form)));
             }) { IsBackground = true }.Start();
@@ -155,7 +153,7 @@ namespace ClientUI.Tests
 
         private static T Shown<T>(Func<T, bool> match) where T : Form
         {
-            // Other threads' forms open and close while this one looks: it then looks again at the next turn.
+            // The forms' own threads open and close forms while this one looks: it then looks again at the next turn.
             try { return Application.OpenForms.Cast<Form>().ToArray().OfType<T>().FirstOrDefault(f => f.Visible && match(f)); }
             catch (InvalidOperationException) { return null; }
         }

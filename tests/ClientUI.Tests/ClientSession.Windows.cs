@@ -29,8 +29,7 @@ namespace ClientUI.Tests
                 while (form == null || !(bool)ShownRaised.GetValue(form))
                 {
                     Thread.Sleep(100);
-                    try { form = form ?? Shown<T>(f => !before.Contains(f)); }
-                    catch (InvalidOperationException) { }
+                    form = form ?? Shown<T>(f => !before.Contains(f));
                 }
                 form.BeginInvoke(new Action(() => action(form)));
             }) { IsBackground = true }.Start();
