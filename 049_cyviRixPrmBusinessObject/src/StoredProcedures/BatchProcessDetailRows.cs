@@ -2,7 +2,6 @@
 // database's T-SQL): a batch's details with their patient (the detail's Uid) and the values their detail XML holds.
 using System;
 using System.Data;
-using System.Linq;
 using System.Xml.Linq;
 using Neo.Core;
 
@@ -10,17 +9,6 @@ namespace cyviRix.Prm.BusinessObject.StoredProcedures
 {
     internal static class BatchProcessDetailRows
     {
-        /// <summary>An empty table of the view's columns.</summary>
-        public static DataTable Table(Type view)
-        {
-            var map = ObjectContext.EntityMapFactory.GetMap(view);
-            DataTable rows = map.CreateDataTable();
-            rows.TableName = map.TableName;
-            foreach (DataColumn column in rows.Columns.Cast<DataColumn>().Where(c => !rows.PrimaryKey.Contains(c)))
-                column.AllowDBNull = true;
-            return rows;
-        }
-
         /// <summary>
         /// The detail's row: its uids and error; the columns the view has of HasError (it has an error), Generated (it
         /// has its detail XML), IsSelectable (generated without an error), Selected, and of the person Uid names (its

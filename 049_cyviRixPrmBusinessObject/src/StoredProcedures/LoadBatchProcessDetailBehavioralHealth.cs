@@ -17,7 +17,7 @@ namespace cyviRix.Prm.BusinessObject.StoredProcedures
 
         public override void Run(StoredProcedureCall call)
         {
-            var rows = BatchProcessDetailRows.Table(typeof(ViewBatchProcessDetailBehavioralHealth));
+            var rows = ViewTable.Empty(typeof(ViewBatchProcessDetailBehavioralHealth));
             foreach (BatchProcessDetail detail in new BatchProcessDetailFactory(call.Context).Find("BatchProcessUid = {0}", call.Get<Guid>("batchProcessUid")))
             {
                 var row = BatchProcessDetailRows.Row(rows, detail, "PersonUid");

@@ -16,7 +16,7 @@ namespace cyviRix.Prm.BusinessObject.StoredProcedures
 
         public override void Run(StoredProcedureCall call)
         {
-            var rows = BatchProcessDetailRows.Table(call.Get<bool>("refreshOnly") ? typeof(ViewBatchProcessDetailPatientDocumentsRefresh) : typeof(ViewBatchProcessDetailPatientDocuments));
+            var rows = ViewTable.Empty(call.Get<bool>("refreshOnly") ? typeof(ViewBatchProcessDetailPatientDocumentsRefresh) : typeof(ViewBatchProcessDetailPatientDocuments));
             foreach (BatchProcessDetail detail in new BatchProcessDetailFactory(call.Context).Find("BatchProcessUid = {0}", call.Get<Guid>("batchProcessUid")))
             {
                 var row = BatchProcessDetailRows.Row(rows, detail, "PatientUid");
