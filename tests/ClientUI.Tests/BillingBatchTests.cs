@@ -32,6 +32,9 @@ namespace ClientUI.Tests
                 var batches = session.OpenSearch("billingFinancialBatch", "Batches");
                 Assert.Equal(new[] { openUid }, session.Listed<ViewARBatch>(batches).Select(b => b.ARBatchUid));
                 Assert.Contains("Front desk", session.RowText(batches, b => true));
+                Assert.Contains(DateTime.Today.ToString("MM/dd/yyyy"), session.RowText(batches, b => true));
+                // The GL date cell (053's PrmDateTimeCellType, a painted date picker) paints its date, not the empty picker panel.
+                Assert.True(session.CellInk(batches.Item2, "GLDate", 0) > 0.02);
 
                 session.ClickCell(batches, "Name", 0);
                 FormEdit editor = session.WaitForForm<FormEdit>(f => f.Text.StartsWith("Modify Batch"));

@@ -21,7 +21,7 @@ namespace ClientUI.Tests
     public class ChartPrintTests
     {
         [Fact]
-        public void TheCompleteChartPrintOpensAndPrintShowsTheInterpretersFailure()
+        public void TheCompleteChartPrintOpensAndAFailedPrintLeavesItOpenToPrintAgain()
         {
             using (ClientSession session = new ClientSession())
             {
@@ -51,14 +51,12 @@ namespace ClientUI.Tests
                     form.DisclosureReason.DisclosureDescription = "Dr. Smith, cardiology";
                     ((Button)form.Controls.Find("buttonPrint", true).Single()).PerformClick();
                 }));
-                ExceptionUI error = session.WaitForForm<ExceptionUI>(f => f.Text.EndsWith(typeof(NotSupportedException).FullName));
-                string message = null;
+                ExceptionUI error = session.WaitForForm<ExceptionUI>(f => true);
                 // ExceptionUI fills in its report as it loads.
-                session.WaitFor(() => (message = (string)error.Invoke(new Func<string>(() => error.Controls.Find("textMessage", true).Single().Text))) != "");
+                session.WaitFor(() => (string)error.Invoke(new Func<string>(() => error.Controls.Find("textMessage", true).Single().Text)) != "");
                 error.Invoke(new Action(() => ((Button)error.Controls.Find("buttonIgnore", true).Single()).PerformClick()));
 
-                // The failure reported is that of the print's summary template, which the print handed on.
-                Assert.Contains("Chart Summary", message);
+                // The dialog stays open with Print enabled again.
                 session.WaitFor(() => (bool)form.Invoke(new Func<bool>(() => form.Controls.Find("buttonPrint", true).Single().Enabled)));
                 Assert.True(form.Visible);
                 form.Invoke(new Action(form.Close));

@@ -35,13 +35,13 @@ namespace ClientUI.Tests
 
         /// <summary>
         /// The share of dark (text) pixels in the grid's cell (row, column named by its property) as the screen shows
-        /// it, the desktop's resolution taken as the logon dialog takes it.
+        /// it, the screen's resolution taken from the grid as the logon dialog takes it from its own window.
         /// </summary>
         public double CellInk(PrmSpreadSingleSheetNeo grid, string column, int row)
         {
             return (double)grid.Invoke(new Func<double>(() =>
             {
-                PrmApplication.SetDpi(Desktop);
+                PrmApplication.SetDpi(grid);
                 int col = Enumerable.Range(0, grid.ColumnCount).First(c => grid.GetColumnPropertyName(c) == column);
                 grid.Spread.ShowCell(0, 0, row, col, FarPoint.Win.Spread.VerticalPosition.Nearest, FarPoint.Win.Spread.HorizontalPosition.Nearest);
                 grid.Spread.Refresh();

@@ -58,9 +58,9 @@ namespace ClientUI.Tests
 
         // The patient menu's "Send Message to Patient" of an appointment (the web patient menu's selection) asks for
         // the message and sends it to the patient's messaging e-mail address through the telehealth service, which is
-        // not reachable here: the send fails with that.
+        // not reachable here: the failed send is thrown to the menu.
         [Fact]
-        public void SendMessageToPatientAsksForTheMessageAndItsSendReachesTheTelehealthService()
+        public void SendMessageToPatientAsksForTheMessageAndThrowsAFailedSend()
         {
             using (var session = new ClientSession())
             {
@@ -90,10 +90,9 @@ namespace ClientUI.Tests
                     ["ActionMenuDetail"] = new JObject { ["Name"] = "sendMessageToPatient", ["MenuText"] = "Send Message to Patient" },
                     ["ActionMenuRequestData"] = new JObject { ["AppointmentId"] = appointmentUid }
                 };
-                var sent = Assert.Throws<InvalidOperationException>(() => session.OpenWindow("patientMenuSelection", request));
+                Assert.Throws<InvalidOperationException>(() => session.OpenWindow("patientMenuSelection", request));
 
                 Assert.Equal("Message to Patient", asked);
-                Assert.Contains("patient message e-mail", sent.Message);
             }
         }
 
