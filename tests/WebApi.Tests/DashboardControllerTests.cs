@@ -11,7 +11,7 @@ namespace WebApi.Tests
 {
     /// <summary>
     /// The dashboard area's controllers (configuration, find controls, lists, rooms and the appointment queue, settings,
-    /// the patient header, system status, reports) through their routes, with a staff token on the host's data.
+    /// the patient header and its details, system status, reports) through their routes, with a staff token on the host's data.
     /// </summary>
     public class DashboardControllerTests : IClassFixture<ApiHost>
     {
@@ -205,6 +205,12 @@ namespace WebApi.Tests
 
             Assert.Equal("Test", (string)header["result"]["lastName"]);
             Assert.Equal("Pat", (string)header["result"]["firstName"]);
+        }
+
+        [Fact]
+        public void ThePatientsHeaderDetailsAnswer()
+        {
+            Assert.NotNull(Json(HttpMethod.Get, "api/v1/patients/" + _api.PatientUid + "/details"));
         }
 
         // The status service answers nothing here: the route reports that as Unknown, with no outages, and keeps the
