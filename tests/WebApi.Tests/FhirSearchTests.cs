@@ -13,7 +13,7 @@ namespace WebApi.Tests
     /// <summary>
     /// The FHIR and CCDS searches of a patient (by its external id): the patient itself, its conditions, allergies,
     /// procedures, medication statements and appointments, and not another patient's; the CCDA request audits its
-    /// disclosure.
+    /// disclosure, and the CCDA of a day is made only for the patient's visits of that day.
     /// </summary>
     public class FhirSearchTests : IClassFixture<ApiHost>
     {
@@ -142,6 +142,32 @@ namespace WebApi.Tests
                 var audit = Assert.Single(new RecordDisclosureAuditFactory(ctx).Find("PatientUid = {0}", _api.PatientUid).Cast<RecordDisclosureAudit>());
                 Assert.Equal(DateTime.Today, ((DateTime)audit.RequestedDate).Date);
             }
+        }
+
+        // The day's visits are listed first (the patient's attachment list): a day without visits answers no document,
+        // while a listed visit's CCDA is then to be made, which can't be done here (the request fails).
+        [Fact]
+        public void TheCcdaOfADayIsMadeOnlyForAVisitOfThatDay()
+        {
+            string other = "O" + _externalId;
+            using (var ctx = new ObjectContext(_api.Db.ConnectString))
+            {
+                var visit = new VisitFactory(ctx).CreateObject();
+                visit.PatientUid = new PatientFactory(ctx).FindFirst("ExternalID", other).PersonUid;
+                visit.VisitDate = new DateTime(2001, 2, 3, 9, 0, 0);
+                visit.FinancialCenterUid = Guid.NewGuid();
+                visit.ProviderUid = ClinicalSeed.Provider(ctx, "Ann", "Lee").PersonUid;
+                ctx.SaveChanges();
+            }
+            string token = ClinicalSeed.Token(_api, TokenType.MachineAccount, _api.UserUid);
+            string route = "api/v1/ccds/ccda?patientId=" + other + "&date=";
+
+            var dayWithout = _api.Send(HttpMethod.Get, route + "2001-02-04", token);
+            var dayWith = _api.Send(HttpMethod.Get, route + "2001-02-03", token);
+
+            Assert.Equal(HttpStatusCode.OK, dayWithout.StatusCode);
+            Assert.Equal("", dayWithout.Content.ReadAsStringAsync().Result);
+            Assert.Equal(HttpStatusCode.InternalServerError, dayWith.StatusCode);
         }
 
         private JObject Search(string route)
