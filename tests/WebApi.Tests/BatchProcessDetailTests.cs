@@ -11,7 +11,8 @@ namespace WebApi.Tests
 {
     /// <summary>
     /// The details of batch processes, one detail per patient: a health information export and a patient documents
-    /// batch whose detail names a visit and holds its generated document.
+    /// batch whose detail names a visit and holds its generated document; a statements batch's summary, one detail per
+    /// statement.
     /// </summary>
     public class BatchProcessDetailTests : IClassFixture<ApiHost>
     {
@@ -59,6 +60,35 @@ namespace WebApi.Tests
             Assert.Equal(visitUid, (Guid)detail["visitUid"]);
             Assert.Equal("Incomplete", (string)detail["documentStatus"]);
             Assert.True((bool)detail["generated"]);
+        }
+
+        [Fact]
+        public void TheStatementsSummaryCountsASelectedPrintedStatement()
+        {
+            Guid batchUid;
+            using (var ctx = new ObjectContext(_api.Db.ConnectString))
+            {
+                var party = new AccountResponsiblePartyFactory(ctx).CreateObject();
+                party.PersonUid = _api.PatientUid;
+                var statement = new StatementBatchDetailFactory(ctx).CreateObject();
+                statement.StatementBatchUid = Guid.NewGuid();
+                statement.AccountResponsiblePartyUid = party.AccountResponsiblePartyUid;
+                statement.CompletionStatus = StatementBatchDetailBase.CompletionStatuss.Printed;
+                var batch = new BatchProcessFactory(ctx).CreateObject();
+                batch.BatchProcessTypeUid = SystemGuid.StatementsBatchProcessTypeUid;
+                batch.Name = "Statements";
+                var detail = new BatchProcessDetailFactory(ctx).CreateObject(statement.StatementBatchDetailUid);
+                detail.BatchProcessUid = batchUid = batch.BatchProcessUid;
+                detail.Uid = statement.StatementBatchDetailUid;
+                detail.Selected = true;
+                ctx.SaveChanges();
+            }
+
+            var summary = JObject.Parse(Get($"api/v1/batchprocess/{batchUid}/getsummarystatements"));
+
+            Assert.Equal(1, (int)summary["totalSelected"]);
+            Assert.Equal(1, (int)summary["totalProcessed"]);
+            Assert.Equal(0m, (decimal)summary["totalBalance"]);
         }
 
         private Guid Batch(string name, Guid visitUid, string detailXml)

@@ -38,7 +38,7 @@ namespace cyviRix.Prm.BusinessObject.StoredProcedures
             call.Return(owing);
         }
 
-        private static Guid FinancialCenterOf(Superbill superbill)
+        internal static Guid FinancialCenterOf(Superbill superbill)
         {
             SuperbillAggregate aggregate = superbill.SuperbillAggregateSuperbill;
             return aggregate != null && aggregate.FinancialCenterUid != Guid.Empty ? aggregate.FinancialCenterUid : superbill.DefaultFinancialCenterUid;
