@@ -145,7 +145,8 @@ namespace WebApi.Tests
         }
 
         // The day's visits are listed first (the patient's attachment list): a day without visits answers no document,
-        // while a listed visit's CCDA is then to be made, which can't be done here (the request fails).
+        // while a listed visit's document is named with the organisation id (its seed made at its start value) and its
+        // CCDA is then to be made, which can't be done here (the request fails).
         [Fact]
         public void TheCcdaOfADayIsMadeOnlyForAVisitOfThatDay()
         {
@@ -157,6 +158,8 @@ namespace WebApi.Tests
                 visit.VisitDate = new DateTime(2001, 2, 3, 9, 0, 0);
                 visit.FinancialCenterUid = Guid.NewGuid();
                 visit.ProviderUid = ClinicalSeed.Provider(ctx, "Ann", "Lee").PersonUid;
+                if (new PracticeSettingsFactory(ctx).FindAllObjects().Count == 0)
+                    new PracticeSettingsFactory(ctx).CreateObject(Guid.NewGuid());
                 ctx.SaveChanges();
             }
             string token = ClinicalSeed.Token(_api, TokenType.MachineAccount, _api.UserUid);
@@ -168,6 +171,8 @@ namespace WebApi.Tests
             Assert.Equal(HttpStatusCode.OK, dayWithout.StatusCode);
             Assert.Equal("", dayWithout.Content.ReadAsStringAsync().Result);
             Assert.Equal(HttpStatusCode.InternalServerError, dayWith.StatusCode);
+            using (var ctx = new ObjectContext(_api.Db.ConnectString))
+                Assert.Equal(1, new eRxWSSeedTableFactory(ctx).Find("SeedName = {0}", "SureScriptsRLE").Cast<eRxWSSeedTable>().Single().SeedValue);
         }
 
         private JObject Search(string route)
