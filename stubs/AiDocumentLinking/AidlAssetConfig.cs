@@ -1,12 +1,10 @@
+// Stands in for the customer licence's asset of AI document linking, which the source does not name: no licence holds
+// it, so AI document linking is never licensed.
 using cyviRix.FrameworkBO.Interfaces;
 using Neo.Core;
 
 namespace cyviRix.FrameworkBO
 {
-    /// <summary>
-    /// Whether the customer licence holds AI document linking. The source names no asset of the customer licence for
-    /// it, so no licence holds it: AI document linking is not licensed.
-    /// </summary>
     public class AidlAssetConfig : IAidlAssetConfig
     {
         public bool HasLicensed(ObjectContext objectContext) => false;

@@ -1,14 +1,12 @@
+// Stands in for the server task that sends a superbill's or visit's codes ({"Superbill" or "Visit", uid}) to the
+// AlphaII code validation service and answers its results, an outside service that can't be had here: the task fails
+// with an error naming it.
 using System;
 using cyviRix.Framework.Interfaces;
 using cyviRix.Framework.Service;
 
 namespace cyviRix.FrameworkBO.Util
 {
-    /// <summary>
-    /// Server task that sends a superbill's or visit's codes ({"Superbill" or "Visit", uid}) to the AlphaII
-    /// code validation service and answers its results. Stand-in: that outside service can't be had here, so
-    /// the task fails with an error naming it.
-    /// </summary>
     public class CodeValidationViaAlphaIIRequester : ISyncTask
     {
         public object Execute(IDBContext dbContext, object[] args)

@@ -1,13 +1,11 @@
+// Stands in for the Appriss PDMP (prescription drug monitoring) report service reached through Corepoint, an outside
+// service that can't be had here: a report request fails with an error naming it.
 using System;
 using System.Collections.Generic;
 using Neo.Core;
 
 namespace cyviRix.FrameworkBO.Services.Appriss
 {
-    /// <summary>
-    /// Stand-in for the Appriss PDMP (prescription drug monitoring) report service reached through Corepoint;
-    /// that outside service can't be had here, so a report request fails with an error naming it.
-    /// </summary>
     public class ApprissHealthService
     {
         public ApprissHealthService(string url, string userName, string password, string mode)

@@ -1,11 +1,10 @@
+// Stands in for the Chiron telemedicine REST service (practices, users, providers, patients) and its single sign-on,
+// outside services that can't be had here: every call answers an error response naming it, and the login address
+// can't be had.
 using cyviRix.FrameworkBO.WebServices.RestClients.Telemedicine.Chiron.DTO;
 
 namespace cyviRix.FrameworkBO.WebServices.RestClients.Telemedicine.Chiron
 {
-    /// <summary>
-    /// Stand-in for the Chiron telemedicine REST service (practices, users, providers, patients); that outside
-    /// service can't be had here, so every call answers an error response naming it.
-    /// </summary>
     public class ChironRepository
     {
         internal const string NotAvailable = "The Chiron telemedicine service is not available in this installation.";
@@ -29,7 +28,6 @@ namespace cyviRix.FrameworkBO.WebServices.RestClients.Telemedicine.Chiron
         }
     }
 
-    /// <summary>Stand-in for the Chiron single sign-on: the login address can't be had here.</summary>
     public class ChironAuthService
     {
         public ChironAuthService(string clientId, string clientSecret, string ssoUrl, string corepointUrl, string environment)

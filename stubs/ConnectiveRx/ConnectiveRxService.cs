@@ -1,3 +1,5 @@
+// Stands in for the ConnectiveRx vaccine service reached through Corepoint (the partner's AdditionalOutboundXML names
+// its addresses and keys), an outside service that can't be had here: every call fails with an error naming it.
 using System;
 using System.Threading.Tasks;
 using cyviRix.Prm.BusinessObject;
@@ -5,11 +7,6 @@ using Neo.Core;
 
 namespace cyviRix.FrameworkBO.WebServices
 {
-    /// <summary>
-    /// Stand-in for the ConnectiveRx vaccine service reached through Corepoint (the partner's
-    /// AdditionalOutboundXML names its addresses and keys); that outside service can't be had here,
-    /// so every call fails with an error naming it.
-    /// </summary>
     public class ConnectiveRxService
     {
         private readonly string baseUrl;

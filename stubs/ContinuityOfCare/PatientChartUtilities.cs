@@ -1,3 +1,6 @@
+// Stands in for the continuity of care document (CDA) generator and its send channels: the generator renders a CDA
+// section through the formatting-template engine, which this server does not have, so a document is never made and
+// nothing is sent either; each call answers with an error naming what it needed.
 using System;
 using AppService.Core.Services.Patients;
 using AppService.Frameworks.Validation;
@@ -5,11 +8,6 @@ using cyviRix.Framework.Interfaces;
 
 namespace AppService.DataAccessLayer.Patients
 {
-    /// <summary>
-    /// Stand-in for the continuity of care document (CDA) generator, which renders a CDA section through the
-    /// formatting-template engine that this server does not have: a document is never made, so nothing is
-    /// sent either; each call answers with an error naming what it needed.
-    /// </summary>
     public class PatientChartUtilities : IPatientChartUtilities
     {
         public CommandResult<string> GetCcdDocument(IDBContext dbContext, Guid patientId, string releasedTo, Guid cdaSectionUid, bool isHtml, DateTime? startDate, DateTime? endDate)

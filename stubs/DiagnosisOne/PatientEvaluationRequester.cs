@@ -1,12 +1,10 @@
+// Stands in for the server task the client calls by method name for the Diagnosis One patient evaluation service
+// (catalogs, rules, evaluations, INR order form), an outside service that can't be had here: catalog calls answer
+// with an error reply naming it and the others fail with that error.
 using System;
 
 namespace FrameworkBO.Util.DiagnosisOne
 {
-    /// <summary>
-    /// Server task the client calls by method name for the Diagnosis One patient evaluation service
-    /// (catalogs, rules, evaluations, INR order form). Stand-in: that outside service can't be had
-    /// here, so catalog calls answer with an error reply naming it and the others fail with that error.
-    /// </summary>
     public class PatientEvaluationRequester
     {
         private const string NotAvailable = "The Diagnosis One patient evaluation service is not available in this installation.";

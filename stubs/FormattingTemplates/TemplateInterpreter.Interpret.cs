@@ -1,3 +1,5 @@
+// Stands in for the formatting-template interpreter's filling of a text control (see TemplateInterpreter.cs): every
+// interpretation fails with NotSupportedException naming the template.
 using System;
 using cyviRix.FrameworkBO.Util;
 using cyviRix.Prm.BusinessObject;

@@ -1,3 +1,5 @@
+// Stands in for the formatting-template interpreter's settings from the client (see TemplateInterpreter.cs): where to
+// read, the screen resolution and the user.
 using System;
 using cyviRix.Framework.Context;
 

@@ -1,10 +1,8 @@
+// Stands in for the licence server the client's licence checks reach through the app server (SyncTaskManagerClient, at
+// sign-on and from the operations menu), an outside server that can't be had here: it refuses every registration, so no
+// database or app server is ever licensed.
 namespace FrameworkBO.Util
 {
-    /// <summary>
-    /// The licence checks the client runs on the app server (through SyncTaskManagerClient) at sign-on and from the
-    /// operations menu. The licence server cannot be reached here: its stand-in refuses every registration, so no
-    /// database or app server is ever licensed.
-    /// </summary>
     public static class LicenseVerification
     {
         /// <summary>The marker the client reads as "no licence yet: offer to register the database".</summary>
@@ -29,7 +27,7 @@ namespace FrameworkBO.Util
         /// <summary>Fetches the database's licence again from the licence server; false when it refuses.</summary>
         public static bool Relicense() => LicenseServerRegisters("license");
 
-        // Stand-in for the licence server: every request is refused.
+        // Every request is refused.
         private static bool LicenseServerRegisters(string request) => false;
     }
 }

@@ -1,13 +1,11 @@
+// Stands in for the LogiCoy PDMP report service reached through Corepoint, an outside service that can't be had here:
+// a report request fails with an error naming it.
 using System;
 using System.Collections.Generic;
 using Neo.Core;
 
 namespace cyviRix.FrameworkBO.Services.LogiCoy
 {
-    /// <summary>
-    /// Stand-in for the LogiCoy PDMP report service reached through Corepoint; that outside service can't be
-    /// had here, so a report request fails with an error naming it.
-    /// </summary>
     public class LogicoyService
     {
         public LogicoyService(string url, string userName, string password, string endpoint)

@@ -1,3 +1,6 @@
+// Stands in for the Mitochon (OSTEIM drug sample) eligibility service reached through Corepoint, an outside service
+// that can't be had here: no visit is reported eligible (empty badge text), and telling the rendering provider fails
+// with an error naming it.
 using System;
 using System.Threading.Tasks;
 using cyviRix.Prm.BusinessObject;
@@ -5,11 +8,6 @@ using Neo.Core;
 
 namespace FrameworkBO.WebServices
 {
-    /// <summary>
-    /// Stand-in for the Mitochon (OSTEIM drug sample) eligibility service reached through Corepoint; that
-    /// outside service can't be had here, so no visit is reported eligible (empty badge text) and nothing
-    /// is sent on.
-    /// </summary>
     public class MitochonService
     {
         private readonly string corepointUrl;

@@ -1,13 +1,11 @@
+// Stands in for the RALMEFEN ImmsLink state immunization registry service (the partner's AdditionalOutboundXML names
+// its address and keys), an outside service that can't be had here: the history query gets no answer (null), which
+// the client reports as no response.
 using cyviRix.Prm.BusinessObject;
 using Neo.Core;
 
 namespace cyviRix.FrameworkBO.WebServices.RestClients.RALMEFENImmsLink
 {
-    /// <summary>
-    /// Stand-in for the RALMEFEN ImmsLink state immunization registry service (the partner's
-    /// AdditionalOutboundXML names its address and keys); that outside service can't be had here, so
-    /// the history query gets no answer (null), which the client reports as no response.
-    /// </summary>
     public class RALMEFENImmsLinkService
     {
         private readonly ListIntegrationPartner partner;

@@ -1,3 +1,6 @@
+// Stands in for the client of the coupon partners' web services (DALNELIO/ConnectiveRx and Doceree) and their endpoint,
+// outside services that can't be had here: no coupon document is ever available, and a print confirmation is logged as
+// not sent (to the address and environment the partner settings give).
 using System;
 using System.Threading.Tasks;
 using AppService.Core.Models.RxCoupon;
@@ -7,11 +10,6 @@ using Neo.Core;
 
 namespace cyviRix.FrameworkBO.Services.RxCoupon
 {
-    /// <summary>
-    /// Stand-in for the client of the coupon partners' web services (DALNELIO/ConnectiveRx and Doceree). Those
-    /// outside services can't be had here: no coupon document is ever available, and a print confirmation is
-    /// logged as not sent.
-    /// </summary>
     public class RxCouponService : IRxCouponService
     {
         private static readonly ILog Log = LogManager.GetLogger(typeof(RxCouponService));
@@ -45,10 +43,7 @@ namespace cyviRix.FrameworkBO.Services.RxCoupon
         }
     }
 
-    /// <summary>
-    /// Stand-in for the coupon partners' web service endpoint: holds the address and environment the partner
-    /// settings give, and sends nothing (the service can't be reached here).
-    /// </summary>
+    /// <summary>The coupon partners' web service endpoint: holds the address and environment the partner settings give.</summary>
     public class RXCouponServiceRepository
     {
         private static readonly ILog Log = LogManager.GetLogger(typeof(RXCouponServiceRepository));

@@ -1,12 +1,10 @@
+// Stands in for the T-SQL import of SQL Server, which the Neo data store (stubs/Neo) does not have: the polling server
+// task {xml data} that imports an XML data file with T-SQL into the database fails naming SQL Server.
 using System;
 using cyviRix.Framework.Interfaces;
 
 namespace cyviRix.Framework.Service
 {
-    /// <summary>
-    /// Polling server task {xml data}: imports an XML data file with T-SQL into the database. That needs SQL
-    /// Server, which the Neo stand-in data store does not provide, so the task fails naming it.
-    /// </summary>
     public class ImportTSql : IServiceTask
     {
         public bool Cancel { get; set; }

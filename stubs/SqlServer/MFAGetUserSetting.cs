@@ -1,15 +1,13 @@
-// The database's stored procedure MFAGetUserSetting, written for the data-file store (SQL Server runs the database's T-SQL): answers whether multi-factor authentication is on for the user @PersonUid, one cell.
+// Stands in for the database's stored procedure MFAGetUserSetting (SQL Server runs the database's T-SQL, which is not in
+// the tree): whether multi-factor authentication is on for the user @PersonUid, one cell. Nothing in the tree keeps a
+// user's MFA choice (the user editor's MFA options are saved nowhere), so MFA is off for every user.
+// MFARepository.MFACheckUser asks it before it starts an MFA session.
 using System;
 using System.Data;
 using Neo.Core;
 
 namespace cyviRix.Prm.BusinessObject.StoredProcedures
 {
-    /// <summary>
-    /// The source names no place where a user's choice or the system's setting of MFA is kept (the database's own
-    /// procedure is not in the tree), so MFA is off for every user. MFARepository.MFACheckUser asks it before it starts
-    /// an MFA session.
-    /// </summary>
     public class MFAGetUserSetting : StoredProcedure
     {
         public MFAGetUserSetting() : base("MFAGetUserSetting", "@PersonUid")
