@@ -14,5 +14,10 @@ namespace FrameworkBO.FormattingTemplates
         {
             throw new NotSupportedException("The formatting-template interpreter is not available: template " + templateUid + " for visit " + visitUid + " can't be interpreted.");
         }
+
+        public string InterpretToHtml(IDBContext dbContext, Guid visitUid, Guid templateUid)
+        {
+            throw new NotSupportedException("The formatting-template interpreter is not available: template " + templateUid + " for visit " + visitUid + " can't be rendered.");
+        }
     }
 }

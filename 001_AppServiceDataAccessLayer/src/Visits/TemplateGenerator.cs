@@ -23,7 +23,7 @@ namespace AppService.DataAccessLayer.Visits
 
         public string GenerateHtmlFromTemplate(IDBContext dBContext, Guid visitId, Guid formattingTemplateId)
         {
-            throw new NotSupportedException("The formatting-template interpreter has no HTML output here: template " + formattingTemplateId + " for visit " + visitId + " can't be rendered.");
+            return new TemplateInterpreter().InterpretToHtml(dBContext, visitId, formattingTemplateId);
         }
 
         public byte[] GeneratePdfFromTemplateWithErrorLogging(IDBContext dBContext, Guid visitId, Guid templateId, string username, string errorReportNoteToSave)

@@ -104,12 +104,7 @@ namespace AppService.DataAccessLayer.BatchProcess.Statement
                 if (partner == null)
                     return new ActionResult { IsSuccess = false, ResultMessage = "Electronic statements are not enabled: the practice has no active electronic statements partner." };
 
-                int count = Details(objectContext, batchProcessUid, processDetailUids).Count();
-                return new ActionResult
-                {
-                    IsSuccess = false,
-                    ResultMessage = $"The {count} statement(s) were not submitted: the electronic statements partner {partner.Name} is not reachable from this server."
-                };
+                return ElectronicStatementsPartner.Submit(partner, Details(objectContext, batchProcessUid, processDetailUids));
             }
         }
 

@@ -76,13 +76,12 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.ThirdPartyDrugStuff
         }
 
         /// <summary>
-        /// Stand-in for the Surescripts ePA token service, which can't be had here: it hands out
-        /// no token and answers with an error.
+        /// The token of the Surescripts ePA token service for the portal pages.
         /// </summary>
         public EPAAuthTokenMessage GetTokenFromSurescripts(AcceleratorTypes acceleratorType, List<string> spiList,
             string patientID, string subscriberID, string payorID, string providerSPI)
         {
-            return new EPAAuthTokenMessage { ErrorMessage = "The Surescripts ePA token service is not available." };
+            return SurescriptsEpaService.GetToken(acceleratorType, spiList, patientID, subscriberID, payorID, providerSPI);
         }
 
         /// <summary>

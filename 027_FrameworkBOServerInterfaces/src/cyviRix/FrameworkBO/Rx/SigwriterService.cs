@@ -11,6 +11,7 @@ using AppService.Core.Models.Patients;
 using AppService.Core.Services.Users;
 using cyviRix.FrameworkBO.Interfaces;
 using cyviRix.FrameworkBO.Util.RxFDB;
+using cyviRix.FrameworkBO.WebServices.RestClients.SureScripts;
 using cyviRix.Prm.BusinessObject;
 using Neo.Core;
 
@@ -84,7 +85,7 @@ namespace cyviRix.FrameworkBO.Rx
 
         public bool? CheckIsSpecialtyMedication(ObjectContext objectContext, string ndc, string rxNormCode, string spi)
         {
-            throw new NotSupportedException("The Surescripts specialty medication lookup is not available.");
+            return SureScriptsRepository.CheckIsSpecialty(objectContext, ndc, rxNormCode, spi);
         }
 
         /// <summary>

@@ -12,8 +12,8 @@ namespace cyviRix.FrameworkBO.Util
 
     /// <summary>
     /// The Callarex HIE portal: set up when its product parameter is active and holds the portal settings
-    /// (XML with clientApplicationId, assigningAuth and URL). As a server task it signs the request into the
-    /// SAML address of the portal - stand-in: that signing service of the outside portal can't be had here.
+    /// (XML with clientApplicationId, assigningAuth and URL). As a server task it has the portal's signing service
+    /// sign the request into the SAML address of the portal.
     /// </summary>
     public class CallarexHIE
     {
@@ -29,7 +29,7 @@ namespace cyviRix.FrameworkBO.Util
         /// <summary>The address that opens the patient in the portal.</summary>
         public string GenerateSAMLResponse(CallarexObject request)
         {
-            throw new NotSupportedException("The Callarex HIE SAML service (patient " + request?.patientID + ") is not available in this installation.");
+            return CallarexSamlService.GenerateSAMLResponse(request);
         }
     }
 }

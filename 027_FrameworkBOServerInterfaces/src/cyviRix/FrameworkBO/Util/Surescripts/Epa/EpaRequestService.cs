@@ -10,16 +10,13 @@ namespace cyviRix.FrameworkBO.Util.Surescripts.Epa
 {
     /// <summary>
     /// Electronic prior authorization (ePA) of a visit medication through Surescripts. The initiation is
-    /// built and validated here (createEpi); sending it is a stand-in: the Surescripts ePA service can't be
-    /// reached from this installation, so a valid request ends in a failure naming it.
+    /// built and validated here (createEpi) and sent to the Surescripts ePA service.
     /// </summary>
     public class EpaRequestService : IEpaRequestService
     {
-        private const string NotAvailable = "The Surescripts electronic prior authorization service is not available in this installation.";
-
         public CommandResult<EpaResultDto> SendEpaRequest(RelVisitMedication relVisitMedication, EpaInitiation epaInitiation)
         {
-            return CommandResult.Failure<EpaResultDto>(ValidationResults.CreateFromError(NotAvailable), NotAvailable);
+            return SurescriptsEpaService.Send(relVisitMedication, epaInitiation);
         }
 
         public CommandResult<EpaResultDto> SendSpoAndEpaRequest(ObjectContext objectContext, RelVisitMedication relVisitMedication,
