@@ -1,9 +1,11 @@
 // Stands in for LEADTOOLS' Leadtools.Codecs: loads and saves what System.Drawing can (TIFF pages, BMP, PNG, JPEG, GIF).
+// LEADTOOLS' PDF engine and DICOM codec are not here: reading a PDF or a DICOM file, or writing a PDF, fails naming them.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Text;
 
 namespace Leadtools.Codecs
 {
@@ -11,6 +13,8 @@ namespace Leadtools.Codecs
 
     public class RasterCodecs : IDisposable
     {
+        private const string PdfEngineMissing = "Reading or writing PDF needs the LEADTOOLS PDF engine, which is not available here.";
+
         public RasterImage Load(string fileName)
         {
             using (FileStream fs = File.OpenRead(fileName))
@@ -23,6 +27,11 @@ namespace Leadtools.Codecs
             MemoryStream copy = new MemoryStream();
             stream.CopyTo(copy);
             copy.Position = 0;
+            byte[] head = copy.ToArray();
+            if (head.Length >= 4 && Encoding.ASCII.GetString(head, 0, 4) == "%PDF")
+                throw new NotSupportedException(PdfEngineMissing);
+            if (head.Length >= 132 && Encoding.ASCII.GetString(head, 128, 4) == "DICM")
+                throw new NotSupportedException("Reading DICOM images needs the LEADTOOLS DICOM codec, which is not available here.");
             List<Bitmap> pages = new List<Bitmap>();
             using (Image image = Image.FromStream(copy))
             {
@@ -65,6 +74,8 @@ namespace Leadtools.Codecs
                 pages.Add(image.Pages[i - 1]);
             if (pages.Count == 0)
                 throw new ArgumentException("No pages to save.");
+            if (format == RasterImageFormat.RasPdf)
+                throw new NotSupportedException(PdfEngineMissing);
 
             if (format != RasterImageFormat.Tif && format != RasterImageFormat.TifLzw && format != RasterImageFormat.CcittGroup4)
             {
@@ -150,7 +161,7 @@ namespace Leadtools.Codecs
 
 namespace Leadtools
 {
-    public enum RasterImageFormat { Unknown, Tif, TifLzw, CcittGroup4, Bmp, Png, Gif, Jpeg, Jpeg411, Jpeg422 }
+    public enum RasterImageFormat { Unknown, Tif, TifLzw, CcittGroup4, Bmp, Png, Gif, Jpeg, Jpeg411, Jpeg422, RasPdf }
 
     [Flags]
     public enum RasterSizeFlags { None = 0, Resample = 1, Bicubic = 2 }

@@ -34,14 +34,12 @@ namespace cyviRix.ApplicationServer.Images
 
         /// <summary>
         /// Writes the image again as the format asks: each page in black and white (1 bit), grey (8 bits) or colour (the
-        /// bits per pixel given), at the resolution given (when given); a fax is a black and white Group 4 TIFF. PDF needs
-        /// the PDF engine, which is not here.
+        /// bits per pixel given), at the resolution given (when given); a fax is a black and white Group 4 TIFF; a PDF is
+        /// written by the LEADTOOLS codecs' PDF engine.
         /// </summary>
         public void ConvertImage(Guid attachmentUid, PrmImageProperties imageProperties)
         {
             ImageFormats format = imageProperties.ImageFormat;
-            if (format == ImageFormats.Pdf)
-                throw new ImageException("Converting images to PDF needs the PDF engine, which is not available on this server.");
             ImageOutputTypes outputType = format == ImageFormats.Fax ? ImageOutputTypes.BlackWhite : imageProperties.OutputType;
             ChangeImage(attachmentUid, (image, attachment) =>
             {
@@ -108,11 +106,22 @@ namespace cyviRix.ApplicationServer.Images
                     {
                         throw new ImageException("The attachment " + attachmentUid + " is not an image this server can read.", ex);
                     }
+                    catch (NotSupportedException ex)
+                    {
+                        throw new ImageException(ex.Message, ex);
+                    }
                     using (image)
                     using (MemoryStream output = new MemoryStream())
                     {
                         RasterImageFormat format = change(image, attachment);
-                        codecs.Save(image, output, format, image.BitsPerPixel);
+                        try
+                        {
+                            codecs.Save(image, output, format, image.BitsPerPixel);
+                        }
+                        catch (NotSupportedException ex)
+                        {
+                            throw new ImageException(ex.Message, ex);
+                        }
                         attachment.AttachmentData = output.ToArray();
                     }
                 }
@@ -129,6 +138,7 @@ namespace cyviRix.ApplicationServer.Images
                 case ImageFormats.Jpg: extension = "jpg"; return RasterImageFormat.Jpeg;
                 case ImageFormats.Png: extension = "png"; return RasterImageFormat.Png;
                 case ImageFormats.Fax: extension = "tif"; return RasterImageFormat.CcittGroup4;
+                case ImageFormats.Pdf: extension = "pdf"; return RasterImageFormat.RasPdf;
                 default: extension = "tif"; return RasterImageFormat.Tif;
             }
         }
@@ -156,12 +166,13 @@ namespace cyviRix.ApplicationServer.Images
         }
 
         /// <summary>
-        /// LEADTOOLS is unlocked with its licence file and developer key. The LEADTOOLS library here
-        /// (stubs/Leadtools) takes no licence, so nothing is unlocked: the step only logs that it is skipped.
+        /// LEADTOOLS is unlocked with its licence file and developer key, which the tree does not hold: while the
+        /// library is not unlocked (its kernel expired), the step only logs that.
         /// </summary>
         public static void UnlockLeadTool()
         {
-            Logging.LogMessage(Logging.MyLogger, "LEADTOOLS not unlocked: no LEADTOOLS licence is installed.");
+            if (RasterSupport.KernelExpired)
+                Logging.LogMessage(Logging.MyLogger, "LEADTOOLS not unlocked: no LEADTOOLS licence is installed.");
         }
 
         /// <summary>

@@ -5,13 +5,16 @@ using System.IO;
 using cyviRix.Framework.Interfaces;
 using cyviRix.Framework.Service;
 using cyviRix.Prm.BusinessObject;
+using Leadtools;
+using Leadtools.Codecs;
+using Leadtools.ImageProcessing;
 using Neo.Core;
 
 namespace cyviRix.ApplicationServer.Images
 {
     /// <summary>
-    /// Server methods on an attachment's document. A picture is turned with System.Drawing; turning a PDF needs
-    /// the PDF engine, which is not rebuilt here, so that fails naming it.
+    /// Server methods on an attachment's document. A picture is turned with System.Drawing, a PDF by the LEADTOOLS
+    /// codecs' PDF engine.
     /// </summary>
     public class PrmPDF
     {
@@ -23,8 +26,6 @@ namespace cyviRix.ApplicationServer.Images
                 Attachment attachment = new AttachmentFactory(objectContext).FindObject(attachmentUid);
                 if (attachment == null || attachment.RawAttachment == null)
                     return false;
-                if (string.Equals(attachment.FileExtension?.TrimStart('.'), "pdf", StringComparison.OrdinalIgnoreCase))
-                    throw new NotSupportedException("Turning PDF documents needs the PDF engine, which is not available on this server.");
                 RotateFlipType turn;
                 switch (Convert.ToString(rotation))
                 {
@@ -32,18 +33,43 @@ namespace cyviRix.ApplicationServer.Images
                     case "Counterclockwise": turn = RotateFlipType.Rotate270FlipNone; break;
                     default: turn = RotateFlipType.Rotate180FlipNone; break;
                 }
-                using (var input = new MemoryStream(attachment.RawAttachment.AttachmentContent))
-                using (Image picture = Image.FromStream(input))
-                using (var output = new MemoryStream())
+                if (string.Equals(attachment.FileExtension?.TrimStart('.'), "pdf", StringComparison.OrdinalIgnoreCase))
                 {
-                    ImageFormat format = picture.RawFormat;
-                    picture.RotateFlip(turn);
-                    picture.Save(output, format);
-                    attachment.RawAttachment.AttachmentContent = output.ToArray();
-                    attachment.AttachmentContentSize = attachment.RawAttachment.AttachmentContent.Length;
+                    attachment.RawAttachment.AttachmentContent = TurnPdf(attachment.RawAttachment.AttachmentContent, turn);
                 }
+                else
+                {
+                    using (var input = new MemoryStream(attachment.RawAttachment.AttachmentContent))
+                    using (Image picture = Image.FromStream(input))
+                    using (var output = new MemoryStream())
+                    {
+                        ImageFormat format = picture.RawFormat;
+                        picture.RotateFlip(turn);
+                        picture.Save(output, format);
+                        attachment.RawAttachment.AttachmentContent = output.ToArray();
+                    }
+                }
+                attachment.AttachmentContentSize = attachment.RawAttachment.AttachmentContent.Length;
                 objectContext.SaveChanges();
                 return true;
+            }
+        }
+
+        /// <summary>Every page of the PDF turned as the picture would be, through the LEADTOOLS codecs' PDF engine.</summary>
+        private static byte[] TurnPdf(byte[] pdf, RotateFlipType turn)
+        {
+            using (RasterCodecs codecs = new RasterCodecs())
+            using (RasterImage document = codecs.Load(new MemoryStream(pdf)))
+            using (MemoryStream output = new MemoryStream())
+            {
+                RotateCommand command = new RotateCommand { Angle = turn == RotateFlipType.Rotate90FlipNone ? 9000 : turn == RotateFlipType.Rotate270FlipNone ? -9000 : 18000 };
+                for (int page = 1; page <= document.PageCount; page++)
+                {
+                    document.Page = page;
+                    command.Run(document);
+                }
+                codecs.Save(document, output, RasterImageFormat.RasPdf, document.BitsPerPixel);
+                return output.ToArray();
             }
         }
     }

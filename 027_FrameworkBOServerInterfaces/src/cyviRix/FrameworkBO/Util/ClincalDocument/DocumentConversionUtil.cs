@@ -2,6 +2,8 @@ using System;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using Leadtools;
+using Leadtools.Codecs;
 
 namespace cyviRix.FrameworkBO.Util.ClincalDocument
 {
@@ -25,11 +27,17 @@ namespace cyviRix.FrameworkBO.Util.ClincalDocument
         }
 
         /// <summary>
-        /// No DICOM decoder is available here: the conversion fails with a clear error.
+        /// A DICOM image, read by the LEADTOOLS codecs (their DICOM codec), as JPEG.
         /// </summary>
         public static string DicomToJpeg(string base64Image)
         {
-            throw new NotSupportedException("DICOM images can't be converted for display on this server.");
+            using (var codecs = new RasterCodecs())
+            using (var image = codecs.Load(new MemoryStream(Convert.FromBase64String(base64Image))))
+            using (var output = new MemoryStream())
+            {
+                codecs.Save(image, output, RasterImageFormat.Jpeg, 24);
+                return Convert.ToBase64String(output.ToArray());
+            }
         }
     }
 }
