@@ -15,16 +15,17 @@ namespace FrameworkBO.Server.DravaTo
     /// <summary>
     /// The credentials the premium patient portal (DravaTo) calls the callback routes back with, and the subscription
     /// state. The practice's credentials are a user name and password, "user:password" (what the portal logs in
-    /// with), in their base64 form (the Basic authorization parameter the portal sends). The source names no place
-    /// where the practice keeps the credentials it made and those it sent the portal, nor the address the portal calls
-    /// back: none is kept, so no callback is authorized and there is no callback URL.
+    /// with), in their base64 form (the Basic authorization parameter the portal sends). The credentials sent and the
+    /// address the portal calls back are kept by the partner's store (DravaToPartnerStore).
     /// </summary>
     public class DravaToSecurityService : IDravaToSecurityService
     {
+        private readonly IAppServerDbContext _dbContextProvider;
         private readonly IDravaToConfigurationClientService _configuration;
 
         public DravaToSecurityService(IAppServerDbContext dbContextProvider, IDravaToConfigurationClientService configuration)
         {
+            _dbContextProvider = dbContextProvider;
             _configuration = configuration;
         }
 
@@ -56,9 +57,14 @@ namespace FrameworkBO.Server.DravaTo
             return credentials;
         }
 
+        /// <summary>Whether the user name and password are those the practice sent the portal.</summary>
         public bool IsAuthorized(string username, string password)
         {
-            return false;
+            using (ObjectContext context = _dbContextProvider.GetDefaultObjectContext(nameof(DravaToSecurityService)))
+            {
+                string sent = GetSentCredentials(context).userNameLoginPass;
+                return sent != null && sent == username + ":" + password;
+            }
         }
 
         /// <summary>New credentials, a user name and a random password (not kept).</summary>
@@ -73,7 +79,7 @@ namespace FrameworkBO.Server.DravaTo
 
         public (string userNameLoginPass, string userNameLpp) GetSentCredentials(ObjectContext objectContext)
         {
-            return (null, null);
+            return DravaToPartnerStore.SentCredentials(objectContext);
         }
 
         /// <summary>Licensed, and not subscribed or marked for a new subscription.</summary>
@@ -89,23 +95,19 @@ namespace FrameworkBO.Server.DravaTo
             return IsSubscribed(objectContext) && !_configuration.IsDravaToLicensed(objectContext);
         }
 
-        /// <summary>The URL of the callback route; null: no base URL is kept.</summary>
+        /// <summary>The URL of the callback route.</summary>
         public string GetCallbackUrl(ObjectContext objectContext, string endpoint)
         {
-            return null;
+            return DravaToPartnerStore.CallbackUrl(objectContext, endpoint);
         }
 
-        public void ClearCredentials(ObjectContext objectContext)
-        {
-        }
+        public void ClearCredentials(ObjectContext objectContext) => DravaToPartnerStore.ClearCredentials(objectContext);
 
         public void SetSubscriptionUpdate(ObjectContext objectContext, bool value = false) => _configuration.SetForceResubscribeStatus(objectContext, value);
 
         public void SetIsSubscribed(ObjectContext objectContext, bool value = false) => _configuration.SetSubscriptionStatus(objectContext, value);
 
-        public void SetSentUserNameLpp(ObjectContext objectContext, string userNameLpp)
-        {
-        }
+        public void SetSentUserNameLpp(ObjectContext objectContext, string userNameLpp) => DravaToPartnerStore.KeepSentCredentials(objectContext, userNameLpp);
 
         public bool IsSubscribed(ObjectContext objectContext) => _configuration.GetSubscriptionStatus(objectContext);
 

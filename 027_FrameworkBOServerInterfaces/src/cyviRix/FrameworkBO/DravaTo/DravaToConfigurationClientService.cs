@@ -11,23 +11,22 @@ namespace cyviRix.FrameworkBO.DravaTo
     /// <summary>
     /// The premium patient portal (DravaTo) settings as the client reads and writes them in the caller's context:
     /// the partner's settings and switches are the "DravaTo.*" product parameters, the portal jobs are the ListJob
-    /// rows of their job classes, and errors are the IcMessageLog rows not transmitted. The source names no asset of
-    /// the customer licence for DravaTo, so no licence holds it: DravaTo is not licensed and has no licence key; nor does
-    /// it name the portal's address, so there is none.
+    /// rows of their job classes, and errors are the IcMessageLog rows not transmitted. The licence, its key and the
+    /// portal's address are the partner's (DravaToPartnerStore).
     /// Writes are saved by the caller.
     /// </summary>
     public class DravaToConfigurationClientService : IDravaToConfigurationClientService
     {
         private const string JobNamespace = "cyviRix.Framework.PremiumPatientPortal.";
 
-        public bool IsDravaToLicensed(ObjectContext objectContext) => false;
+        public bool IsDravaToLicensed(ObjectContext objectContext) => DravaToPartnerStore.IsLicensed(objectContext);
 
-        public string GetDravaToLicenseKey(ObjectContext ctx) => null;
+        public string GetDravaToLicenseKey(ObjectContext ctx) => DravaToPartnerStore.LicenseKey(ctx);
 
         public string GetDralanoClientID(ObjectContext ctx) => RegistrationSvc.GetRegistrationInfo(ctx).CustomerNumber;
 
         public string GetAuthenticationAddress(ObjectContext ctx) => Parameter(ctx, "AuthenticationAddress")?.StringValue;
-        public string GetBaseURL(ObjectContext ctx) => null;
+        public string GetBaseURL(ObjectContext ctx) => DravaToPartnerStore.BaseUrl(ctx);
         public string GetClientID(ObjectContext ctx) => Parameter(ctx, "ClientID")?.StringValue;
         public string GetVendorID(ObjectContext ctx) => Parameter(ctx, "VendorID")?.StringValue;
         public void SetVendorID(ObjectContext ctx, string text) => Write(ctx, "VendorID").StringValue = text;

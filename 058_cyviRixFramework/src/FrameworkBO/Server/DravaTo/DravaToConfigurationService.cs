@@ -11,9 +11,8 @@ namespace FrameworkBO.Server.DravaTo
 {
     /// <summary>
     /// The premium patient portal (DravaTo) settings as the server's portal jobs read them on the job's database: the
-    /// same settings the client edits (DravaToConfigurationClientService). DravaTo is not licensed (the source names no
-    /// asset of the customer licence for it); the integration is active while it is licensed and not paused. The source
-    /// names no setting of the job error recipients, so there are none.
+    /// same settings the client edits (DravaToConfigurationClientService); the integration is active while it is licensed
+    /// and not paused. The job error recipients are the partner's (DravaToPartnerStore).
     /// </summary>
     public class DravaToConfigurationService : IDravaToConfigurationService
     {
@@ -37,7 +36,7 @@ namespace FrameworkBO.Server.DravaTo
         public string GetMessageLogRetentionDays() => Read(_settings.GetMessageLogRetentionDays).ToString();
         public bool IsDravaToLicensed() => Read(_settings.IsDravaToLicensed);
         public bool IsDravaToIntegrationActive() => Read(c => _settings.IsDravaToLicensed(c) && !_settings.IsDravaToJobPaused(c));
-        public DravaToJobNotification GetDravaToErrorMessageRecipients() => null;
+        public DravaToJobNotification GetDravaToErrorMessageRecipients() => Read(DravaToPartnerStore.ErrorMessageRecipients);
 
         private T Read<T>(Func<ObjectContext, T> read)
         {
