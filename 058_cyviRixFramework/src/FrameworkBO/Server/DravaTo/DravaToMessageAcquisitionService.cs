@@ -4,6 +4,7 @@ using System.Linq;
 using cyviRix.FrameworkBO.Interfaces;
 using cyviRix.FrameworkBO.Models.DravaTo;
 using cyviRix.FrameworkBO.Models.DravaTo.SaveAppointment;
+using cyviRix.FrameworkBO.ServerLogging.Interfaces;
 using cyviRix.Prm.BusinessObject;
 using FrameworkBO.Server.DravaTo.Interfaces;
 using Neo.Core;
@@ -12,9 +13,11 @@ namespace FrameworkBO.Server.DravaTo
 {
     /// <summary>
     /// The DravaTo job's outbound messages: each change to send to the portal is an IcTransacted row named after its
-    /// message (DravaToApiName), with the objects it is about (IcRelTransacted); the payloads of a kind are one message
-    /// for each of its rows not yet transmitted, and recording a transmit date marks the row transmitted at that time.
-    /// The user the portal is missing is the one message named DravaToMissingUser, sent once.
+    /// message (DravaToApiName), with the objects it is about (IcRelTransacted); the payloads of a kind would be one
+    /// message for each of its rows not yet transmitted, and recording a transmit date marks the row transmitted at that
+    /// time. The user the portal is missing is the one message named DravaToMissingUser, sent once. The source gives the
+    /// portal's message models (DravaToModels) no member but the vendor id the web client sets, so no change's data can
+    /// go into a message: no message is made, and the changes stay queued, logged as not sent.
     /// </summary>
     public class DravaToMessageAcquisitionService : IDravaToMessageAcquisitionService
     {
@@ -100,14 +103,13 @@ namespace FrameworkBO.Server.DravaTo
         private List<T> Payloads<T>(string apiName = null) where T : new()
         {
             var payloads = new List<T>();
+            string name = apiName ?? typeof(T).Name;
             using (ObjectContext context = _dbContextProvider.GetDefaultObjectContext(nameof(DravaToMessageAcquisitionService)))
             {
-                foreach (IcTransacted change in new IcTransactedFactory(context).Find("DravaToApiName = {0}", apiName ?? typeof(T).Name).Where(t => !t.Transmitted))
-                {
-                    T payload = new T();
-                    _queued[payload] = change.IcTransactedUid;
-                    payloads.Add(payload);
-                }
+                // The message model has no member to fill from the change: no message is made for it.
+                int waiting = new IcTransactedFactory(context).Find("DravaToApiName = {0}", name).Count(t => !t.Transmitted);
+                if (waiting > 0)
+                    new DravaToLogger().Instance().Warn(waiting + " queued " + name + " change(s) not sent: the portal's " + typeof(T).Name + " message carries no data of a change.");
             }
             return payloads;
         }

@@ -13,7 +13,8 @@ namespace cyviRix.FrameworkBO.Services.Connect
     /// <summary>
     /// The Valvivex Connect job's work with the connect partner: the initial sync sends the practice's appointment
     /// types, locations and providers; then each upcoming appointment (not cancelled, from now on) is sent, and its
-    /// status asked.
+    /// status asked. The source gives the appointment the partner takes (AppointmentForConnect) no members, so none of
+    /// an appointment's data can go into it: no appointment is sent, and each is logged as not sent.
     /// </summary>
     public class ValvivexConnectJobProcessor : IValvivexConnectJobProcessor
     {
@@ -33,14 +34,12 @@ namespace cyviRix.FrameworkBO.Services.Connect
             return sent;
         }
 
-        public async Task<bool> ProcessUpcommingAppointmentsAsync(ILog log)
+        public Task<bool> ProcessUpcommingAppointmentsAsync(ILog log)
         {
-            foreach (Guid appointmentUid in UpcomingAppointments())
-            {
-                string id = await _connectService.SendAppointment(new AppointmentForConnect());
-                log.Debug("ValvivexConnectJob - appointment " + appointmentUid + " sent as " + id);
-            }
-            return true;
+            Guid[] appointments = UpcomingAppointments();
+            foreach (Guid appointmentUid in appointments)
+                log.Warn("ValvivexConnectJob - appointment " + appointmentUid + " not sent: the connect appointment model carries no data of an appointment");
+            return Task.FromResult(appointments.Length == 0);
         }
 
         public async Task<bool> ProcessStatusUpdatesAsync(ILog log)
