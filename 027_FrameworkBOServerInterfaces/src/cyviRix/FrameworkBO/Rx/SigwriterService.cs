@@ -21,7 +21,7 @@ namespace cyviRix.FrameworkBO.Rx
     /// The sig writer's rules over a medication SIG and its details: dates, quantities, frequencies, the
     /// drug class settings and the mapping between a SIG and the sig writer's results.
     /// The Surescripts specialty medication lookup is an outside service that is not available here:
-    /// the specialty check reads as not enabled and a direct lookup fails with a clear error.
+    /// the specialty check reads as not enabled and a direct lookup asks it (SureScriptsRepository).
     /// </summary>
     public class SigwriterService : ISigwriterService
     {
