@@ -11,6 +11,7 @@ using AppService.Core.Models.Patients;
 using AppService.Core.Services.Users;
 using cyviRix.FrameworkBO.Interfaces;
 using cyviRix.FrameworkBO.Util.RxFDB;
+using cyviRix.FrameworkBO.WebServices.RestClients.SureScripts;
 using cyviRix.Prm.BusinessObject;
 using Neo.Core;
 
@@ -20,7 +21,7 @@ namespace cyviRix.FrameworkBO.Rx
     /// The sig writer's rules over a medication SIG and its details: dates, quantities, frequencies, the
     /// drug class settings and the mapping between a SIG and the sig writer's results.
     /// The Surescripts specialty medication lookup is an outside service that is not available here:
-    /// the specialty check reads as not enabled and a direct lookup fails with a clear error.
+    /// the specialty check reads as not enabled and a direct lookup asks it (SureScriptsRepository).
     /// </summary>
     public class SigwriterService : ISigwriterService
     {
@@ -84,7 +85,7 @@ namespace cyviRix.FrameworkBO.Rx
 
         public bool? CheckIsSpecialtyMedication(ObjectContext objectContext, string ndc, string rxNormCode, string spi)
         {
-            throw new NotSupportedException("The Surescripts specialty medication lookup is not available.");
+            return SureScriptsRepository.CheckIsSpecialty(objectContext, ndc, rxNormCode, spi);
         }
 
         /// <summary>
