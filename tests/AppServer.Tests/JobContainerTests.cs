@@ -17,9 +17,6 @@ namespace AppServer.Tests
     /// </summary>
     public class JobContainerTests
     {
-        // The batch statement jobs wait for the statement repositories, which nothing implements yet (README).
-        private static readonly string[] Waiting = { "BatchStatementProcessingJob", "EmedixUnviewedStatementProcessingJob" };
-
         [Fact]
         public void Every_job_class_of_the_app_server_is_built_from_the_job_container()
         {
@@ -27,7 +24,7 @@ namespace AppServer.Tests
             using (ICompositionRoot jobRoot = host.Root.GetInstance<ICompositionRootFactory>().CreateJobCompositionRoot(host.Db))
             {
                 var failures = new List<string>();
-                List<Type> jobs = JobClasses().Where(t => !Waiting.Contains(t.Name)).ToList();
+                List<Type> jobs = JobClasses().ToList();
                 foreach (Type job in jobs)
                 {
                     try

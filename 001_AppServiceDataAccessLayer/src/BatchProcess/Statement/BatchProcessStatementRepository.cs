@@ -251,8 +251,17 @@ namespace AppService.DataAccessLayer.BatchProcess.Statement
 
         public CommandResult<BatchProcessGetUnviewedPortalStatementsResponseDto> GetPortalStatmentsUnviewed(BatchProcessGetUnviewedPortalStatementsRequestDto request)
         {
+            return GetPortalStatmentsUnviewed(this.dbContextProvider, request);
+        }
+
+        /// <summary>
+        /// The lookup of GetPortalStatmentsUnviewed on the provider's database; the app server's statement jobs make it
+        /// through BatchProcessStatementServerRepository.
+        /// </summary>
+        internal static CommandResult<BatchProcessGetUnviewedPortalStatementsResponseDto> GetPortalStatmentsUnviewed(IAppServerDbContext dbContextProvider, BatchProcessGetUnviewedPortalStatementsRequestDto request)
+        {
             var batchProcessesDetailUids = new Dictionary<Guid, List<Guid>>();
-            using (var objectContext = this.dbContextProvider.GetDefaultObjectContext("BatchProcessRepository.GetPortalStatmentsUnviewed", null))
+            using (var objectContext = dbContextProvider.GetDefaultObjectContext("BatchProcessRepository.GetPortalStatmentsUnviewed", null))
             {
                 BatchProcessDetailFactory batchProcessDetailFactory = new BatchProcessDetailFactory(objectContext);
                 // Only completed statements that nobody has viewed yet and whose date falls inside
