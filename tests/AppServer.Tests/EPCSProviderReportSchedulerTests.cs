@@ -9,7 +9,7 @@ namespace AppServer.Tests
     /// <summary>
     /// The shipped EPCS data job (EPCSProviderReportScheduler), switched on as the client does once a provider holds EPCS
     /// rights: it sets up each EPCS provider's monthly medication report on the shipped scheduled reports job, named by the
-    /// shipped product parameter "EPCS Montly Report Name".
+    /// shipped product parameter "EPCS Montly Report Name", for the shipped report 'eRx Medication Audit'.
     /// </summary>
     public class EPCSProviderReportSchedulerTests : IDisposable
     {
@@ -26,13 +26,6 @@ namespace AppServer.Tests
             using (ObjectContext oc = session.Open())
             {
                 new PracticeSettingsFactory(oc).CreateObject(Guid.NewGuid()).SetProperty("Name", "Lakeside Clinic");
-                // The medication audit report of a database's reports (its folder names the message subtype).
-                ListReportFolder folder = new ListReportFolderFactory(oc).CreateObject(Guid.NewGuid());
-                folder.Name = "EPCS";
-                ListReport report = (ListReport)new ListReportFactory(oc).CreateObject(new object[] { new Guid("81295972-1DE9-451C-8E9B-32FFD7697124") });
-                report.Name = "eRx Medication Audit";
-                report.ReportFolderUid = folder.ReportFolderUid;
-
                 Person person = new PersonFactory(oc).CreateObject(providerUid);
                 person.FirstName = "Ann";
                 person.LastName = "Lee";
