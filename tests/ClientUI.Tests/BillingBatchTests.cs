@@ -90,7 +90,8 @@ namespace ClientUI.Tests
 
         private static Guid SeedBatchProcess(ObjectContext ctx, Guid typeUid, string typeName, string name)
         {
-            ListBatchProcessType type = new ListBatchProcessTypeFactory(ctx).CreateObject(typeUid);
+            // The statements type ships with a new database.
+            ListBatchProcessType type = new ListBatchProcessTypeFactory(ctx).FindObject(typeUid) ?? new ListBatchProcessTypeFactory(ctx).CreateObject(typeUid);
             type.Name = typeName;
             BatchProcess batch = new BatchProcessFactory(ctx).CreateObject(Guid.NewGuid());
             batch.BatchProcessTypeUid = typeUid;
