@@ -25,10 +25,7 @@ namespace cyviRix.Prm.BusinessObject.StoredProcedures
             ObjectContext oc = call.Context;
             HashSet<Guid> selected = new HashSet<Guid>((call.Get<string>("FinancialCenterUids") ?? "")
                 .Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(s => new Guid(s.Trim())));
-            DataTable rows = ObjectContext.EntityMapFactory.GetMap(typeof(AR_ViewFinancialCenterClosingSummary)).CreateDataTable();
-            rows.TableName = "AR_ViewFinancialCenterClosingSummary";
-            foreach (DataColumn column in rows.Columns.Cast<DataColumn>().Where(c => !rows.PrimaryKey.Contains(c)))
-                column.AllowDBNull = true;
+            DataTable rows = ViewTable.Empty(typeof(AR_ViewFinancialCenterClosingSummary));
             foreach (FinancialCenter center in new FinancialCenterFactory(oc).Find("Inactive = {0}", false))
             {
                 DataRow row = rows.NewRow();

@@ -42,8 +42,7 @@ namespace cyviRix.Prm.BusinessObject.StoredProcedures
                     links = Enumerable.Empty<KeyValuePair<Guid, string>>();
                     break;
             }
-            DataTable rows = ObjectContext.EntityMapFactory.GetMap(typeof(NameValuePair)).CreateDataTable();
-            rows.TableName = "NameValuePair";
+            DataTable rows = ViewTable.Empty(typeof(NameValuePair));
             foreach (KeyValuePair<Guid, string> link in links)
                 rows.Rows.Add(link.Key.ToString(), (object)link.Value ?? DBNull.Value);
             call.Return(rows);

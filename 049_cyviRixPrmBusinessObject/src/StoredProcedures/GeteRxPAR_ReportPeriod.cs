@@ -24,8 +24,7 @@ namespace cyviRix.Prm.BusinessObject.StoredProcedures
         {
             DateTime date = call.Get<DateTime>("dtDate", DateTime.UtcNow).Date.AddDays(-7 * weeksBack);
             DateTime first = date.AddDays(-(int)date.DayOfWeek);
-            DataTable period = ObjectContext.EntityMapFactory.GetMap(typeof(VieweRxPAR_ReportPeriod)).CreateDataTable();
-            period.TableName = "VieweRxPAR_ReportPeriod";
+            DataTable period = ViewTable.Empty(typeof(VieweRxPAR_ReportPeriod));
             period.Rows.Add(Guid.NewGuid(), first, first.AddDays(6));
             call.Return(period);
         }

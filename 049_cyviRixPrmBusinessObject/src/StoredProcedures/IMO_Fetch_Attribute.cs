@@ -19,8 +19,7 @@ namespace cyviRix.Prm.BusinessObject.StoredProcedures
         public override void Run(StoredProcedureCall call)
         {
             string code10 = Normalize(call.Get<string>("@code10"));
-            DataTable rows = ObjectContext.EntityMapFactory.GetMap(typeof(global::cyviRix.Prm.BusinessObject.IMO_Fetch_Attribute)).CreateDataTable();
-            rows.TableName = "IMO_Fetch_Attribute";
+            DataTable rows = ViewTable.Empty(typeof(global::cyviRix.Prm.BusinessObject.IMO_Fetch_Attribute));
             IMO_ProblemIT_Attribute attribute = code10.Length == 0 ? null : new IMO_ProblemIT_AttributeFactory(call.Context).Find("Inactive = {0}", false)
                 .Where(a => Covers(a.Range, code10))
                 .OrderBy(a => a.DisplayOrder)

@@ -19,8 +19,7 @@ namespace cyviRix.Prm.BusinessObject.StoredProcedures
         {
             Guid userUid = call.Get<Guid>("UserPRMUid");
             HashSet<Guid> groups = Groups(call.Context, userUid);
-            DataTable accessControl = ObjectContext.EntityMapFactory.GetMap(typeof(AccessControl)).CreateDataTable();
-            accessControl.TableName = "AccessControl";
+            DataTable accessControl = ViewTable.Empty(typeof(AccessControl));
             accessControl.PrimaryKey = new DataColumn[0];
             var grants = new SecurityUserGroupFactory(call.Context).FindAllObjects()
                 .Where(g => g.UserPRMUid == userUid || groups.Contains(g.UserGroupUid))

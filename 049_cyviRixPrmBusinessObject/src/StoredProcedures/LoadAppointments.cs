@@ -23,9 +23,7 @@ namespace cyviRix.Prm.BusinessObject.StoredProcedures
             DateTime from = StoredTime(call.Get<DateTime>("startDate").Date, offsets.Length > 0 ? offsets[0] : (int?)null);
             DateTime to = StoredTime(call.Get<DateTime>("endDate").Date.AddDays(1), offsets.Length > 1 ? offsets[1] : offsets.Length > 0 ? offsets[0] : (int?)null);
 
-            var map = ObjectContext.EntityMapFactory.GetMap(typeof(ViewAppointment));
-            DataTable view = map.CreateDataTable();
-            view.TableName = map.TableName;
+            DataTable view = ViewTable.Empty(typeof(ViewAppointment));
             var appointments = new AppointmentFactory(call.Context);
             foreach (Guid calendarUid in calendars)
                 foreach (Appointment appointment in appointments.Find("CalendarUid = {0} AND StartDateTime >= {1} AND StartDateTime < {2}", calendarUid, from, to))

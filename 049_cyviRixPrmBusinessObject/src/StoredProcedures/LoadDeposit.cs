@@ -1,7 +1,6 @@
 // The database's stored procedure LoadDeposit, written for the data-file store (SQL Server runs the database's T-SQL): answers the deposit @DepositUid with its row of ViewDeposit, its ledger entries and their details, its transactions and its payer credits, as the deposit editor opens it.
 using System;
 using System.Data;
-using System.Linq;
 using Neo.Core;
 
 namespace cyviRix.Prm.BusinessObject.StoredProcedures
@@ -19,10 +18,7 @@ namespace cyviRix.Prm.BusinessObject.StoredProcedures
             Deposit deposit = depositUid == Guid.Empty ? null : new DepositFactory(call.Context).FindObject(depositUid);
             if (deposit == null)
                 return;
-            DataTable view = ObjectContext.EntityMapFactory.GetMap(typeof(ViewDeposit)).CreateDataTable();
-            view.TableName = "ViewDeposit";
-            foreach (DataColumn column in view.Columns.Cast<DataColumn>().Where(c => !view.PrimaryKey.Contains(c)))
-                column.AllowDBNull = true;
+            DataTable view = ViewTable.Empty(typeof(ViewDeposit));
             view.Rows.Add(Views.ViewDeposit.Row(view, deposit));
             call.Return(view);
         }

@@ -18,9 +18,7 @@ namespace cyviRix.Prm.BusinessObject.StoredProcedures
         public override void Run(StoredProcedureCall call)
         {
             DateTime since = call.Get<DateTime>("SinceDate");
-            var map = ObjectContext.EntityMapFactory.GetMap(typeof(FNDAslvLab));
-            DataTable view = map.CreateDataTable();
-            view.TableName = map.TableName;
+            DataTable view = ViewTable.Empty(typeof(FNDAslvLab));
             foreach (ObservationOrder order in new ObservationOrderFactory(call.Context).Find("PatientUid = {0} AND IsDelete = {1}", call.Get<Guid>("PatientUid"), false)
                 .Cast<ObservationOrder>().Where(o => (o.OrderDate.HasValue && o.OrderDate.DateTime >= since) || (o.ResultDate.HasValue && o.ResultDate.DateTime >= since))
                 .OrderByDescending(o => o.OrderDate.DateTime))

@@ -21,9 +21,7 @@ namespace cyviRix.Prm.BusinessObject.StoredProcedures
 
         public override void Run(StoredProcedureCall call)
         {
-            var map = ObjectContext.EntityMapFactory.GetMap(typeof(ViewVisitNote));
-            DataTable view = map.CreateDataTable();
-            view.TableName = map.TableName;
+            DataTable view = ViewTable.Empty(typeof(ViewVisitNote));
             ListNoteFilter filter = new ListNoteFilterFactory(call.Context).FindObject(call.Get<Guid>("NoteFilterUid"));
             var visits = new Dictionary<Guid, Visit>();
             if (filter != null && filter.ShowIncomplete)

@@ -1,6 +1,6 @@
-// The database's stored procedure LoadPatientByRXPON, written for the data-file store (SQL Server runs the database's T-SQL): the patient (as ViewFindPatient) of the outbound prescription with the prescriber order number.
 using System.Data;
 using Neo.Core;
+// The database's stored procedure LoadPatientByRXPON, written for the data-file store (SQL Server runs the database's T-SQL): the patient (as ViewFindPatient) of the outbound prescription with the prescriber order number.
 
 namespace cyviRix.Prm.BusinessObject.StoredProcedures
 {
@@ -14,8 +14,7 @@ namespace cyviRix.Prm.BusinessObject.StoredProcedures
         {
             string orderNumber = call.Get<string>("OrderNumber");
             eRxOutbound outbound = string.IsNullOrEmpty(orderNumber) ? null : new eRxOutboundFactory(call.Context).FindFirst("OrderNumber = {0}", orderNumber);
-            DataTable patients = ObjectContext.EntityMapFactory.GetMap(typeof(ViewFindPatient)).CreateDataTable();
-            patients.TableName = "ViewFindPatient";
+            DataTable patients = ViewTable.Empty(typeof(ViewFindPatient));
             if (outbound != null && !outbound.IsDBNullValue("PatientUid"))
             {
                 DataRow row = patients.NewRow();

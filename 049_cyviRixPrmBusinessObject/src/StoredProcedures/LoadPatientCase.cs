@@ -20,10 +20,7 @@ namespace cyviRix.Prm.BusinessObject.StoredProcedures
             Guid patientCaseUid = call.Get<Guid>("p_PatientCaseUid");
             call.Return(new[] { new PatientCaseFactory(call.Context).FindObject(patientCaseUid) });
 
-            DataTable codes = ObjectContext.EntityMapFactory.GetMap(typeof(ViewPatientCaseSummaryExtendedCodeAndUnits)).CreateDataTable();
-            codes.TableName = "ViewPatientCaseSummaryExtendedCodeAndUnits";
-            foreach (DataColumn column in codes.Columns.Cast<DataColumn>().Where(c => !codes.PrimaryKey.Contains(c)))
-                column.AllowDBNull = true;
+            DataTable codes = ViewTable.Empty(typeof(ViewPatientCaseSummaryExtendedCodeAndUnits));
             var procedures = new SuperbillFactory(call.Context).Find("PatientCaseUid = {0}", patientCaseUid)
                 .SelectMany(s => new SuperbillProcedureFactory(call.Context).Find("SuperbillUid = {0}", s.SuperbillUid)).ToList();
             foreach (CaseAuthorization authorization in new CaseAuthorizationFactory(call.Context).Find("PatientCaseUid = {0}", patientCaseUid).Where(a => !a.Inactive))

@@ -2,7 +2,6 @@
 // answers the diagnosis codes of the disease @guid (its RelDiagnosisDisease rows) as rows of the GenericDiagnosis view.
 using System;
 using System.Data;
-using System.Linq;
 using Neo.Core;
 
 namespace cyviRix.Prm.BusinessObject.StoredProcedures
@@ -19,10 +18,7 @@ namespace cyviRix.Prm.BusinessObject.StoredProcedures
 
         public override void Run(StoredProcedureCall call)
         {
-            DataTable rows = ObjectContext.EntityMapFactory.GetMap(typeof(GenericDiagnosis)).CreateDataTable();
-            rows.TableName = "GenericDiagnosis";
-            foreach (DataColumn column in rows.Columns.Cast<DataColumn>().Where(c => !rows.PrimaryKey.Contains(c)))
-                column.AllowDBNull = true;
+            DataTable rows = ViewTable.Empty(typeof(GenericDiagnosis));
             foreach (RelDiagnosisDisease code in new RelDiagnosisDiseaseFactory(call.Context).Find("DiseaseUid = {0}", call.Get<Guid>("@guid")))
             {
                 DataRow row = rows.NewRow();

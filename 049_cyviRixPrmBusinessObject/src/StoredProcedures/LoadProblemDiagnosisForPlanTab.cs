@@ -18,9 +18,7 @@ namespace cyviRix.Prm.BusinessObject.StoredProcedures
         public override void Run(StoredProcedureCall call)
         {
             Guid patientUid = call.Get<Guid>("patientUid"), visitUid = call.Get<Guid>("visitUid");
-            var map = ObjectContext.EntityMapFactory.GetMap(typeof(PlanTabDiagnosis));
-            DataTable view = map.CreateDataTable();
-            view.TableName = map.TableName;
+            DataTable view = ViewTable.Empty(typeof(PlanTabDiagnosis));
             Visit visit = new VisitFactory(call.Context).FindObject(visitUid);
             if (visit != null && visit.PatientUid == patientUid)
                 foreach (VisitDiagnosis diagnosis in new VisitDiagnosisFactory(call.Context).Find("VisitUid = {0} AND IsDelete = {1}", visitUid, false)

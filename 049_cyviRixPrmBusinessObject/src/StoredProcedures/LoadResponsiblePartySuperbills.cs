@@ -18,8 +18,7 @@ namespace cyviRix.Prm.BusinessObject.StoredProcedures
             ObjectContext oc = call.Context;
             Guid responsiblePartyUid = call.Get<Guid>("responsiblePartyUid");
             Guid financialCenterUid = call.Get<Guid>("FinancialCenterUid");
-            DataTable rows = ObjectContext.EntityMapFactory.GetMap(typeof(AR_ViewSuperbillAggregate)).CreateDataTable();
-            rows.TableName = "AR_ViewSuperbillAggregate";
+            DataTable rows = ViewTable.Empty(typeof(AR_ViewSuperbillAggregate));
             List<Superbill> owing = new List<Superbill>();
             foreach (Account account in new AccountFactory(oc).Find("AccountResponsiblePartyUid = {0}", responsiblePartyUid))
             {

@@ -16,10 +16,7 @@ namespace cyviRix.Prm.BusinessObject.StoredProcedures
 
         public override void Run(StoredProcedureCall call)
         {
-            DataTable rows = ObjectContext.EntityMapFactory.GetMap(typeof(ViewVisitsWithoutSuperbill)).CreateDataTable();
-            rows.TableName = "ViewVisitsWithoutSuperbill";
-            foreach (DataColumn column in rows.Columns.Cast<DataColumn>().Where(c => !rows.PrimaryKey.Contains(c)))
-                column.AllowDBNull = true;
+            DataTable rows = ViewTable.Empty(typeof(ViewVisitsWithoutSuperbill));
             foreach (Visit visit in new VisitFactory(call.Context).Find("SuperbillRequired = {0}", true).Where(v => v.SuperbillVisit.Count == 0))
             {
                 DataRow row = rows.NewRow();

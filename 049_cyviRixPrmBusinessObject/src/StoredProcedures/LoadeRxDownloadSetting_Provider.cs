@@ -30,9 +30,7 @@ namespace cyviRix.Prm.BusinessObject.StoredProcedures
                 values[(string)control.Attribute("Name") ?? ""] = (string)control.Attribute("Value");
             bool Flag(string control) => values.TryGetValue(control, out string v) && bool.TryParse(v, out bool b) && b;
 
-            var map = ObjectContext.EntityMapFactory.GetMap(typeof(VieweRxDownloadSetting_Provider));
-            DataTable view = map.CreateDataTable();
-            view.TableName = map.TableName;
+            DataTable view = ViewTable.Empty(typeof(VieweRxDownloadSetting_Provider));
             DataRow row = view.NewRow();
             row["ProviderUid"] = provider.PersonUid;
             row["DownloadeMedHx"] = Flag("_checkeMedHx");

@@ -21,10 +21,7 @@ namespace cyviRix.Prm.BusinessObject.StoredProcedures.Views
         public override void Run(StoredProcedureCall call)
         {
             ObjectContext oc = call.Context;
-            DataTable rows = ObjectContext.EntityMapFactory.GetMap(typeof(global::cyviRix.Prm.BusinessObject.AR_ViewTransactions)).CreateDataTable();
-            rows.TableName = "AR_ViewTransactions";
-            foreach (DataColumn column in rows.Columns.Cast<DataColumn>().Where(c => !rows.PrimaryKey.Contains(c)))
-                column.AllowDBNull = true;
+            DataTable rows = ViewTable.Empty(typeof(global::cyviRix.Prm.BusinessObject.AR_ViewTransactions));
             foreach (AR_Transaction transaction in new AR_TransactionFactory(oc).FindAllObjects())
             {
                 DataRow row = rows.NewRow();

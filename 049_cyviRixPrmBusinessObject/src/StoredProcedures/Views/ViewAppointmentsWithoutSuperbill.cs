@@ -15,10 +15,7 @@ namespace cyviRix.Prm.BusinessObject.StoredProcedures.Views
         public override void Run(StoredProcedureCall call)
         {
             ObjectContext oc = call.Context;
-            DataTable rows = ObjectContext.EntityMapFactory.GetMap(typeof(global::cyviRix.Prm.BusinessObject.ViewAppointmentsWithoutSuperbill)).CreateDataTable();
-            rows.TableName = "ViewAppointmentsWithoutSuperbill";
-            foreach (DataColumn column in rows.Columns.Cast<DataColumn>().Where(c => !rows.PrimaryKey.Contains(c)))
-                column.AllowDBNull = true;
+            DataTable rows = ViewTable.Empty(typeof(global::cyviRix.Prm.BusinessObject.ViewAppointmentsWithoutSuperbill));
             var billed = new SuperbillFactory(oc).FindAllObjects().Cast<Superbill>().Select(s => s.AppointmentUid).ToLookup(uid => uid);
             foreach (Appointment appointment in new AppointmentFactory(oc).FindAllObjects())
             {

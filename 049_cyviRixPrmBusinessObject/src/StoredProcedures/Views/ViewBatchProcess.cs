@@ -18,10 +18,7 @@ namespace cyviRix.Prm.BusinessObject.StoredProcedures.Views
 
         public override void Run(StoredProcedureCall call)
         {
-            DataTable rows = ObjectContext.EntityMapFactory.GetMap(typeof(global::cyviRix.Prm.BusinessObject.ViewBatchProcess)).CreateDataTable();
-            rows.TableName = "ViewBatchProcess";
-            foreach (DataColumn column in rows.Columns.Cast<DataColumn>().Where(c => !rows.PrimaryKey.Contains(c)))
-                column.AllowDBNull = true;
+            DataTable rows = ViewTable.Empty(typeof(global::cyviRix.Prm.BusinessObject.ViewBatchProcess));
             var details = new BatchProcessDetailFactory(call.Context).FindAllObjects().Cast<BatchProcessDetail>().ToLookup(detail => detail.BatchProcessUid);
             foreach (BatchProcess batchProcess in new BatchProcessFactory(call.Context).FindAllObjects())
             {

@@ -1,7 +1,6 @@
 // The database's view ViewBatchProcessDetailClaims, written for the data-file store (SQL Server computes the database's view): each claim of a claims batch (a batch process detail whose claim batch detail has its id) with its superbill's patient, providers, service site and dates, as the claims batch screen lists them.
 using System;
 using System.Data;
-using System.Linq;
 using Neo.Core;
 
 namespace cyviRix.Prm.BusinessObject.StoredProcedures.Views
@@ -14,10 +13,7 @@ namespace cyviRix.Prm.BusinessObject.StoredProcedures.Views
 
         public override void Run(StoredProcedureCall call)
         {
-            DataTable rows = ObjectContext.EntityMapFactory.GetMap(typeof(global::cyviRix.Prm.BusinessObject.ViewBatchProcessDetailClaims)).CreateDataTable();
-            rows.TableName = "ViewBatchProcessDetailClaims";
-            foreach (DataColumn column in rows.Columns.Cast<DataColumn>().Where(c => !rows.PrimaryKey.Contains(c)))
-                column.AllowDBNull = true;
+            DataTable rows = ViewTable.Empty(typeof(global::cyviRix.Prm.BusinessObject.ViewBatchProcessDetailClaims));
             foreach (BatchProcessDetail detail in new BatchProcessDetailFactory(call.Context).FindAllObjects())
             {
                 ClaimBatchDetail claim = new ClaimBatchDetailFactory(call.Context).FindObject(detail.BatchProcessDetailUid);

@@ -2,7 +2,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Linq;
 using Neo.Core;
 
 namespace cyviRix.Prm.BusinessObject.StoredProcedures.Views
@@ -20,10 +19,7 @@ namespace cyviRix.Prm.BusinessObject.StoredProcedures.Views
         public override void Run(StoredProcedureCall call)
         {
             ObjectContext oc = call.Context;
-            DataTable rows = ObjectContext.EntityMapFactory.GetMap(typeof(global::cyviRix.Prm.BusinessObject.ViewClaimReport)).CreateDataTable();
-            rows.TableName = "ViewClaimReport";
-            foreach (DataColumn column in rows.Columns.Cast<DataColumn>().Where(c => !rows.PrimaryKey.Contains(c)))
-                column.AllowDBNull = true;
+            DataTable rows = ViewTable.Empty(typeof(global::cyviRix.Prm.BusinessObject.ViewClaimReport));
             foreach (eReportRows report in new eReportRowsFactory(oc).FindAllObjects())
             {
                 Superbill superbill = report.superbillUid == Guid.Empty ? null : new SuperbillFactory(oc).FindObject(report.superbillUid);

@@ -1,7 +1,6 @@
 // The database's view ViewCollectionLetterPrintQueue, written for the data-file store (SQL Server computes the database's view): each collection letter waiting in the print queue with its responsible party (as ViewCollectionsAccountResponsiblePartySearch gives it), the letter (its attachment group), when it was made and last printed (the print collection letters search reads it).
 using System;
 using System.Data;
-using System.Linq;
 using Neo.Core;
 
 namespace cyviRix.Prm.BusinessObject.StoredProcedures.Views
@@ -16,10 +15,7 @@ namespace cyviRix.Prm.BusinessObject.StoredProcedures.Views
         public override void Run(StoredProcedureCall call)
         {
             ObjectContext oc = call.Context;
-            DataTable rows = ObjectContext.EntityMapFactory.GetMap(typeof(global::cyviRix.Prm.BusinessObject.ViewCollectionLetterPrintQueue)).CreateDataTable();
-            rows.TableName = "ViewCollectionLetterPrintQueue";
-            foreach (DataColumn column in rows.Columns.Cast<DataColumn>().Where(c => !rows.PrimaryKey.Contains(c)))
-                column.AllowDBNull = true;
+            DataTable rows = ViewTable.Empty(typeof(global::cyviRix.Prm.BusinessObject.ViewCollectionLetterPrintQueue));
             foreach (CollectionLetterPrintQueue letter in new CollectionLetterPrintQueueFactory(oc).Find("Inactive = {0}", false))
             {
                 RelAttachmentGroup rel = new RelAttachmentGroupFactory(oc).FindObject(letter.RelAttachmentGroupUid);

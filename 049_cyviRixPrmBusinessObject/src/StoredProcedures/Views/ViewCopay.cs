@@ -14,13 +14,8 @@ namespace cyviRix.Prm.BusinessObject.StoredProcedures.Views
 
         public override void Run(StoredProcedureCall call)
         {
-            DataTable rows = ObjectContext.EntityMapFactory.GetMap(typeof(global::cyviRix.Prm.BusinessObject.ViewCopay)).CreateDataTable();
-            rows.TableName = "ViewCopay";
-            foreach (DataColumn column in rows.Columns.Cast<DataColumn>().Where(c => !rows.PrimaryKey.Contains(c)))
-                column.AllowDBNull = true;
-            DataTable deposits = ObjectContext.EntityMapFactory.GetMap(typeof(global::cyviRix.Prm.BusinessObject.ViewDeposit)).CreateDataTable();
-            foreach (DataColumn column in deposits.Columns.Cast<DataColumn>().Where(c => !deposits.PrimaryKey.Contains(c)))
-                column.AllowDBNull = true;
+            DataTable rows = ViewTable.Empty(typeof(global::cyviRix.Prm.BusinessObject.ViewCopay));
+            DataTable deposits = ViewTable.Empty(typeof(global::cyviRix.Prm.BusinessObject.ViewDeposit));
             foreach (Deposit deposit in new DepositFactory(call.Context).FindAllObjects().Cast<Deposit>().Where(d => d.DepositMacroUid != Guid.Empty))
             {
                 DataRow paid = ViewDeposit.Row(deposits, deposit);

@@ -14,10 +14,7 @@ namespace cyviRix.Prm.BusinessObject.StoredProcedures.Views
 
         public override void Run(StoredProcedureCall call)
         {
-            DataTable rows = ObjectContext.EntityMapFactory.GetMap(typeof(global::cyviRix.Prm.BusinessObject.ViewDeposit)).CreateDataTable();
-            rows.TableName = "ViewDeposit";
-            foreach (DataColumn column in rows.Columns.Cast<DataColumn>().Where(c => !rows.PrimaryKey.Contains(c)))
-                column.AllowDBNull = true;
+            DataTable rows = ViewTable.Empty(typeof(global::cyviRix.Prm.BusinessObject.ViewDeposit));
             foreach (Deposit deposit in new DepositFactory(call.Context).FindAllObjects())
                 rows.Rows.Add(Row(rows, deposit));
             call.Return(rows);

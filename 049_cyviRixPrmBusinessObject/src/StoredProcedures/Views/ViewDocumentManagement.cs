@@ -1,7 +1,6 @@
 // The database's view ViewDocumentManagement, written for the data-file store (SQL Server computes the database's view): each attachment of an attachment group linked to a chart (a patient, visit, responsible party, message, observation, deposit, procedure history, referral or provider relationship), with its group's name and type, the patient and where and how it is attached, as document management lists them.
 using System;
 using System.Data;
-using System.Linq;
 using Neo.Core;
 
 namespace cyviRix.Prm.BusinessObject.StoredProcedures.Views
@@ -14,10 +13,7 @@ namespace cyviRix.Prm.BusinessObject.StoredProcedures.Views
 
         public override void Run(StoredProcedureCall call)
         {
-            DataTable rows = ObjectContext.EntityMapFactory.GetMap(typeof(global::cyviRix.Prm.BusinessObject.ViewDocumentManagement)).CreateDataTable();
-            rows.TableName = "ViewDocumentManagement";
-            foreach (DataColumn column in rows.Columns.Cast<DataColumn>().Where(c => !rows.PrimaryKey.Contains(c)))
-                column.AllowDBNull = true;
+            DataTable rows = ViewTable.Empty(typeof(global::cyviRix.Prm.BusinessObject.ViewDocumentManagement));
             ObjectContext oc = call.Context;
             foreach (RelAttachmentGroup relation in new RelAttachmentGroupFactory(oc).FindAllObjects())
             {

@@ -16,10 +16,7 @@ namespace cyviRix.Prm.BusinessObject.StoredProcedures.Views
         public override void Run(StoredProcedureCall call)
         {
             ObjectContext oc = call.Context;
-            DataTable rows = ObjectContext.EntityMapFactory.GetMap(typeof(global::cyviRix.Prm.BusinessObject.ViewERATransactionSet)).CreateDataTable();
-            rows.TableName = "ViewERATransactionSet";
-            foreach (DataColumn column in rows.Columns.Cast<DataColumn>().Where(c => !rows.PrimaryKey.Contains(c)))
-                column.AllowDBNull = true;
+            DataTable rows = ViewTable.Empty(typeof(global::cyviRix.Prm.BusinessObject.ViewERATransactionSet));
             foreach (ERATransactionSet set in new ERATransactionSetFactory(oc).FindAllObjects())
             {
                 DataRow row = rows.NewRow();

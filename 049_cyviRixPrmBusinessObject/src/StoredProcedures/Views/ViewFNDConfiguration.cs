@@ -14,10 +14,7 @@ namespace cyviRix.Prm.BusinessObject.StoredProcedures.Views
 
         public override void Run(StoredProcedureCall call)
         {
-            DataTable rows = ObjectContext.EntityMapFactory.GetMap(typeof(global::cyviRix.Prm.BusinessObject.ViewFNDConfiguration)).CreateDataTable();
-            rows.TableName = "ViewFNDConfiguration";
-            foreach (DataColumn column in rows.Columns.Cast<DataColumn>().Where(c => !rows.PrimaryKey.Contains(c)))
-                column.AllowDBNull = true;
+            DataTable rows = ViewTable.Empty(typeof(global::cyviRix.Prm.BusinessObject.ViewFNDConfiguration));
             foreach (ListUIConfiguration configuration in new ListUIConfigurationFactory(call.Context).Find("UIConfigurationDataTypeUid = {0}", SystemGuid.UIConfigurationDataTypeFND))
             {
                 DataRow row = rows.NewRow();

@@ -1,7 +1,6 @@
 // The database's view ViewFaxQueue, written for the data-file store (SQL Server computes the database's view): each fax of the fax queue (FaxQueue) with its patient's, its user's, its fax server's and its cover sheet's names, as fax tracking lists them.
 using System;
 using System.Data;
-using System.Linq;
 using Neo.Core;
 
 namespace cyviRix.Prm.BusinessObject.StoredProcedures.Views
@@ -15,10 +14,7 @@ namespace cyviRix.Prm.BusinessObject.StoredProcedures.Views
         public override void Run(StoredProcedureCall call)
         {
             ObjectContext oc = call.Context;
-            DataTable rows = ObjectContext.EntityMapFactory.GetMap(typeof(global::cyviRix.Prm.BusinessObject.ViewFaxQueue)).CreateDataTable();
-            rows.TableName = "ViewFaxQueue";
-            foreach (DataColumn column in rows.Columns.Cast<DataColumn>().Where(c => !rows.PrimaryKey.Contains(c)))
-                column.AllowDBNull = true;
+            DataTable rows = ViewTable.Empty(typeof(global::cyviRix.Prm.BusinessObject.ViewFaxQueue));
             foreach (FaxQueue fax in new FaxQueueFactory(oc).FindAllObjects())
             {
                 DataRow row = rows.NewRow();

@@ -18,10 +18,7 @@ namespace cyviRix.Prm.BusinessObject.StoredProcedures.Views
 
         public override void Run(StoredProcedureCall call)
         {
-            DataTable rows = ObjectContext.EntityMapFactory.GetMap(typeof(global::cyviRix.Prm.BusinessObject.ViewFindDocumentBatch)).CreateDataTable();
-            rows.TableName = "ViewFindDocumentBatch";
-            foreach (DataColumn column in rows.Columns.Cast<DataColumn>().Where(c => !rows.PrimaryKey.Contains(c)))
-                column.AllowDBNull = true;
+            DataTable rows = ViewTable.Empty(typeof(global::cyviRix.Prm.BusinessObject.ViewFindDocumentBatch));
             var patients = new DocumentBatchPatientFactory(call.Context).FindAllObjects().Cast<DocumentBatchPatient>().ToLookup(patient => patient.DocumentBatchUid);
             foreach (DocumentBatch batch in new DocumentBatchFactory(call.Context).FindAllObjects())
             {

@@ -14,10 +14,7 @@ namespace cyviRix.Prm.BusinessObject.StoredProcedures.Views
 
         public override void Run(StoredProcedureCall call)
         {
-            DataTable rows = ObjectContext.EntityMapFactory.GetMap(typeof(global::cyviRix.Prm.BusinessObject.ViewFindFormattingModelCDA)).CreateDataTable();
-            rows.TableName = "ViewFindFormattingModelCDA";
-            foreach (DataColumn column in rows.Columns.Cast<DataColumn>().Where(c => !rows.PrimaryKey.Contains(c)))
-                column.AllowDBNull = true;
+            DataTable rows = ViewTable.Empty(typeof(global::cyviRix.Prm.BusinessObject.ViewFindFormattingModelCDA));
             foreach (ListFormattingTemplate template in new ListFormattingTemplateFactory(call.Context).FindAllObjects())
                 rows.Rows.Add(Row(rows, template.Row, template.FormattingTemplateUid, false));
             foreach (ListCDASection section in new ListCDASectionFactory(call.Context).FindAllObjects())

@@ -1,7 +1,6 @@
 // The database's view ViewFindLockedPatient, written for the data-file store (SQL Server computes the database's view): each lock held (Lock rows with IsLocked) on a patient, with who holds it and the patient's name and identity columns, as the unlock patient filter lists them.
 using System;
 using System.Data;
-using System.Linq;
 using Neo.Core;
 
 namespace cyviRix.Prm.BusinessObject.StoredProcedures.Views
@@ -15,10 +14,7 @@ namespace cyviRix.Prm.BusinessObject.StoredProcedures.Views
         public override void Run(StoredProcedureCall call)
         {
             ObjectContext oc = call.Context;
-            DataTable rows = ObjectContext.EntityMapFactory.GetMap(typeof(global::cyviRix.Prm.BusinessObject.ViewFindLockedPatient)).CreateDataTable();
-            rows.TableName = "ViewFindLockedPatient";
-            foreach (DataColumn column in rows.Columns.Cast<DataColumn>().Where(c => !rows.PrimaryKey.Contains(c)))
-                column.AllowDBNull = true;
+            DataTable rows = ViewTable.Empty(typeof(global::cyviRix.Prm.BusinessObject.ViewFindLockedPatient));
             foreach (Lock held in new LockFactory(oc).Find("IsLocked = {0}", true))
             {
                 Patient patient = new PatientFactory(oc).FindObject(held.LockedUid);

@@ -17,10 +17,7 @@ namespace cyviRix.Prm.BusinessObject.StoredProcedures.Views
 
         public override void Run(StoredProcedureCall call)
         {
-            DataTable rows = ObjectContext.EntityMapFactory.GetMap(typeof(global::cyviRix.Prm.BusinessObject.ViewFindPatientHeaderDetails)).CreateDataTable();
-            rows.TableName = "ViewFindPatientHeaderDetails";
-            foreach (DataColumn column in rows.Columns.Cast<DataColumn>().Where(c => !rows.PrimaryKey.Contains(c)))
-                column.AllowDBNull = true;
+            DataTable rows = ViewTable.Empty(typeof(global::cyviRix.Prm.BusinessObject.ViewFindPatientHeaderDetails));
             foreach (Patient patient in new PatientFactory(call.Context).FindAllObjects())
             {
                 Person person = patient.Person;

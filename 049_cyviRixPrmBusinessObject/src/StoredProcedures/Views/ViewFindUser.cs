@@ -1,7 +1,6 @@
 // The database's view ViewFindUser, written for the data-file store (SQL Server computes the database's view): each user (UserPRM) with its person's names, as the user find boxes list and name them.
 using System;
 using System.Data;
-using System.Linq;
 using Neo.Core;
 
 namespace cyviRix.Prm.BusinessObject.StoredProcedures.Views
@@ -14,10 +13,7 @@ namespace cyviRix.Prm.BusinessObject.StoredProcedures.Views
 
         public override void Run(StoredProcedureCall call)
         {
-            DataTable rows = ObjectContext.EntityMapFactory.GetMap(typeof(global::cyviRix.Prm.BusinessObject.ViewFindUser)).CreateDataTable();
-            rows.TableName = "ViewFindUser";
-            foreach (DataColumn column in rows.Columns.Cast<DataColumn>().Where(c => !rows.PrimaryKey.Contains(c)))
-                column.AllowDBNull = true;
+            DataTable rows = ViewTable.Empty(typeof(global::cyviRix.Prm.BusinessObject.ViewFindUser));
             foreach (UserPRM user in new UserPRMFactory(call.Context).FindAllObjects())
             {
                 Person person = new PersonFactory(call.Context).FindObject(user.PersonUid);

@@ -15,10 +15,7 @@ namespace cyviRix.Prm.BusinessObject.StoredProcedures.Views
 
         public override void Run(StoredProcedureCall call)
         {
-            DataTable rows = ObjectContext.EntityMapFactory.GetMap(typeof(global::cyviRix.Prm.BusinessObject.ViewHospitalRound)).CreateDataTable();
-            rows.TableName = "ViewHospitalRound";
-            foreach (DataColumn column in rows.Columns.Cast<DataColumn>().Where(c => !rows.PrimaryKey.Contains(c)))
-                column.AllowDBNull = true;
+            DataTable rows = ViewTable.Empty(typeof(global::cyviRix.Prm.BusinessObject.ViewHospitalRound));
             var providers = new RelHospitalRoundProviderFactory(call.Context).FindAllObjects().Cast<RelHospitalRoundProvider>().ToLookup(p => p.HospitalRoundUid);
             var diagnoses = new RelHospitalRoundDiagnosisFactory(call.Context).FindAllObjects().Cast<RelHospitalRoundDiagnosis>().ToLookup(d => d.HospitalRoundUid);
             foreach (HospitalRound round in new HospitalRoundFactory(call.Context).FindAllObjects())

@@ -14,10 +14,7 @@ namespace cyviRix.Prm.BusinessObject.StoredProcedures.Views
 
         public override void Run(StoredProcedureCall call)
         {
-            DataTable rows = ObjectContext.EntityMapFactory.GetMap(typeof(global::cyviRix.Prm.BusinessObject.ViewInsuranceCarrier)).CreateDataTable();
-            rows.TableName = "ViewInsuranceCarrier";
-            foreach (DataColumn column in rows.Columns.Cast<DataColumn>().Where(c => !rows.PrimaryKey.Contains(c)))
-                column.AllowDBNull = true;
+            DataTable rows = ViewTable.Empty(typeof(global::cyviRix.Prm.BusinessObject.ViewInsuranceCarrier));
             foreach (InsuranceCarrier carrier in new InsuranceCarrierFactory(call.Context).FindAllObjects())
             {
                 DataRow row = rows.NewRow();

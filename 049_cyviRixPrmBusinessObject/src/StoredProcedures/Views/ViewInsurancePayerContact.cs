@@ -1,7 +1,6 @@
 // The database's view ViewInsurancePayerContact, written for the data-file store (SQL Server computes the database's view): each insurance payer contact with its payer's and plan's names, its gender and its full name, as the contact find boxes list and name them.
 using System;
 using System.Data;
-using System.Linq;
 using Neo.Core;
 
 namespace cyviRix.Prm.BusinessObject.StoredProcedures.Views
@@ -14,10 +13,7 @@ namespace cyviRix.Prm.BusinessObject.StoredProcedures.Views
 
         public override void Run(StoredProcedureCall call)
         {
-            DataTable rows = ObjectContext.EntityMapFactory.GetMap(typeof(global::cyviRix.Prm.BusinessObject.ViewInsurancePayerContact)).CreateDataTable();
-            rows.TableName = "ViewInsurancePayerContact";
-            foreach (DataColumn column in rows.Columns.Cast<DataColumn>().Where(c => !rows.PrimaryKey.Contains(c)))
-                column.AllowDBNull = true;
+            DataTable rows = ViewTable.Empty(typeof(global::cyviRix.Prm.BusinessObject.ViewInsurancePayerContact));
             foreach (InsurancePayerContact contact in new InsurancePayerContactFactory(call.Context).FindAllObjects())
             {
                 DataRow row = rows.NewRow();

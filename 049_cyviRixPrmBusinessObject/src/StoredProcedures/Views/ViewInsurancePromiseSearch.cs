@@ -1,7 +1,6 @@
 // The database's view ViewInsurancePromiseSearch, written for the data-file store (SQL Server computes the database's view): each insurance payer promise with its contact's name, first phone and e-mail, and the payer and plan of its contact (the insurance promise filter lists it).
 using System;
 using System.Data;
-using System.Linq;
 using Neo.Core;
 
 namespace cyviRix.Prm.BusinessObject.StoredProcedures.Views
@@ -14,10 +13,7 @@ namespace cyviRix.Prm.BusinessObject.StoredProcedures.Views
 
         public override void Run(StoredProcedureCall call)
         {
-            DataTable rows = ObjectContext.EntityMapFactory.GetMap(typeof(global::cyviRix.Prm.BusinessObject.ViewInsurancePromiseSearch)).CreateDataTable();
-            rows.TableName = "ViewInsurancePromiseSearch";
-            foreach (DataColumn column in rows.Columns.Cast<DataColumn>().Where(c => !rows.PrimaryKey.Contains(c)))
-                column.AllowDBNull = true;
+            DataTable rows = ViewTable.Empty(typeof(global::cyviRix.Prm.BusinessObject.ViewInsurancePromiseSearch));
             foreach (InsurancePayerPromise promise in new InsurancePayerPromiseFactory(call.Context).FindAllObjects())
             {
                 InsurancePayerContact contact = promise.InsurancePayerContact;

@@ -1,7 +1,6 @@
 // The database's view ViewJobHistory, written for the data-file store (SQL Server computes the database's view): each run of a job schedule (JobHistory) with its schedule's and its job's names, as the job history lists it.
 using System;
 using System.Data;
-using System.Linq;
 using Neo.Core;
 
 namespace cyviRix.Prm.BusinessObject.StoredProcedures.Views
@@ -14,10 +13,7 @@ namespace cyviRix.Prm.BusinessObject.StoredProcedures.Views
 
         public override void Run(StoredProcedureCall call)
         {
-            DataTable rows = ObjectContext.EntityMapFactory.GetMap(typeof(global::cyviRix.Prm.BusinessObject.ViewJobHistory)).CreateDataTable();
-            rows.TableName = "ViewJobHistory";
-            foreach (DataColumn column in rows.Columns.Cast<DataColumn>().Where(c => !rows.PrimaryKey.Contains(c)))
-                column.AllowDBNull = true;
+            DataTable rows = ViewTable.Empty(typeof(global::cyviRix.Prm.BusinessObject.ViewJobHistory));
             foreach (JobHistory history in new JobHistoryFactory(call.Context).FindAllObjects())
             {
                 DataRow row = rows.NewRow();

@@ -1,7 +1,6 @@
 // The database's view ViewMasterPharmacy, written for the data-file store (SQL Server computes the database's view): each master pharmacy of the pharmacy directory with its clearinghouse's name and its address's parts (the pharmacy editor's master pharmacy field finds them).
 using System;
 using System.Data;
-using System.Linq;
 using Neo.Core;
 
 namespace cyviRix.Prm.BusinessObject.StoredProcedures.Views
@@ -14,10 +13,7 @@ namespace cyviRix.Prm.BusinessObject.StoredProcedures.Views
 
         public override void Run(StoredProcedureCall call)
         {
-            DataTable rows = ObjectContext.EntityMapFactory.GetMap(typeof(global::cyviRix.Prm.BusinessObject.ViewMasterPharmacy)).CreateDataTable();
-            rows.TableName = "ViewMasterPharmacy";
-            foreach (DataColumn column in rows.Columns.Cast<DataColumn>().Where(c => !rows.PrimaryKey.Contains(c)))
-                column.AllowDBNull = true;
+            DataTable rows = ViewTable.Empty(typeof(global::cyviRix.Prm.BusinessObject.ViewMasterPharmacy));
             foreach (MasterPharmacy pharmacy in new MasterPharmacyFactory(call.Context).FindAllObjects())
             {
                 DataRow row = rows.NewRow();

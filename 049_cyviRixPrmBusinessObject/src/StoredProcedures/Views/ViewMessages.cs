@@ -16,10 +16,7 @@ namespace cyviRix.Prm.BusinessObject.StoredProcedures.Views
         public override void Run(StoredProcedureCall call)
         {
             ObjectContext oc = call.Context;
-            DataTable rows = ObjectContext.EntityMapFactory.GetMap(typeof(global::cyviRix.Prm.BusinessObject.ViewMessages)).CreateDataTable();
-            rows.TableName = "ViewMessages";
-            foreach (DataColumn column in rows.Columns.Cast<DataColumn>().Where(c => !rows.PrimaryKey.Contains(c)))
-                column.AllowDBNull = true;
+            DataTable rows = ViewTable.Empty(typeof(global::cyviRix.Prm.BusinessObject.ViewMessages));
             var errors = new HL7MessageErrorFactory(oc).FindAllObjects().Cast<HL7MessageError>().ToLookup(e => e.HL7MessageUid);
             foreach (HL7Message message in new HL7MessageFactory(oc).FindAllObjects())
             {

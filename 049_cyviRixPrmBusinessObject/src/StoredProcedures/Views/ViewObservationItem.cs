@@ -1,7 +1,6 @@
-// The database's view ViewObservationItem, written for the data-file store (SQL Server computes the database's view): each observation item with the columns the observation screens read; a panel's own label and order stay on its RelObservationCustomUser rows.
 using System.Data;
-using System.Linq;
 using Neo.Core;
+// The database's view ViewObservationItem, written for the data-file store (SQL Server computes the database's view): each observation item with the columns the observation screens read; a panel's own label and order stay on its RelObservationCustomUser rows.
 
 namespace cyviRix.Prm.BusinessObject.StoredProcedures.Views
 {
@@ -13,10 +12,7 @@ namespace cyviRix.Prm.BusinessObject.StoredProcedures.Views
 
         public override void Run(StoredProcedureCall call)
         {
-            DataTable rows = ObjectContext.EntityMapFactory.GetMap(typeof(global::cyviRix.Prm.BusinessObject.ViewObservationItem)).CreateDataTable();
-            rows.TableName = "ViewObservationItem";
-            foreach (DataColumn column in rows.Columns.Cast<DataColumn>().Where(c => !rows.PrimaryKey.Contains(c)))
-                column.AllowDBNull = true;
+            DataTable rows = ViewTable.Empty(typeof(global::cyviRix.Prm.BusinessObject.ViewObservationItem));
             foreach (ListObservationItem item in new ListObservationItemFactory(call.Context).FindAllObjects())
             {
                 DataRow row = rows.NewRow();

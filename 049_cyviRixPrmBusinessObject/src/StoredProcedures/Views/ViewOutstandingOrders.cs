@@ -1,7 +1,6 @@
 // The database's view ViewOutstandingOrders, written for the data-file store (SQL Server computes the database's view): each observation order that is not cancelled nor inactive (ForeignKeyIndex 0, the order kind the client's ViewOutstandingOrderType names first) with its patient, ordering provider, visit, procedure, laboratory, result status and urgency, whether it is resulted and whether it is deleted, as the outstanding orders list them.
 using System;
 using System.Data;
-using System.Linq;
 using Neo.Core;
 
 namespace cyviRix.Prm.BusinessObject.StoredProcedures.Views
@@ -19,10 +18,7 @@ namespace cyviRix.Prm.BusinessObject.StoredProcedures.Views
         public override void Run(StoredProcedureCall call)
         {
             ObjectContext oc = call.Context;
-            DataTable rows = ObjectContext.EntityMapFactory.GetMap(typeof(global::cyviRix.Prm.BusinessObject.ViewOutstandingOrders)).CreateDataTable();
-            rows.TableName = "ViewOutstandingOrders";
-            foreach (DataColumn column in rows.Columns.Cast<DataColumn>().Where(c => !rows.PrimaryKey.Contains(c)))
-                column.AllowDBNull = true;
+            DataTable rows = ViewTable.Empty(typeof(global::cyviRix.Prm.BusinessObject.ViewOutstandingOrders));
             foreach (ObservationOrder order in new ObservationOrderFactory(oc).FindAllObjects())
             {
                 if (order.Cancel || order.Inactive)

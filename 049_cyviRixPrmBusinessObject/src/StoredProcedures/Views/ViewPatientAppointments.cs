@@ -15,10 +15,7 @@ namespace cyviRix.Prm.BusinessObject.StoredProcedures.Views
         public override void Run(StoredProcedureCall call)
         {
             ObjectContext oc = call.Context;
-            DataTable rows = ObjectContext.EntityMapFactory.GetMap(typeof(global::cyviRix.Prm.BusinessObject.ViewPatientAppointments)).CreateDataTable();
-            rows.TableName = "ViewPatientAppointments";
-            foreach (DataColumn column in rows.Columns.Cast<DataColumn>().Where(c => !rows.PrimaryKey.Contains(c)))
-                column.AllowDBNull = true;
+            DataTable rows = ViewTable.Empty(typeof(global::cyviRix.Prm.BusinessObject.ViewPatientAppointments));
             var groupPatients = new RelGroupAppointmentPatientFactory(oc).FindAllObjects().Cast<RelGroupAppointmentPatient>().ToLookup(p => p.AppointmentUid);
             foreach (Appointment appointment in new AppointmentFactory(oc).FindAllObjects())
             {

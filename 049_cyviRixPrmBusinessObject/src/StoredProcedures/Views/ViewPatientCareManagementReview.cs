@@ -19,10 +19,7 @@ namespace cyviRix.Prm.BusinessObject.StoredProcedures.Views
         public override void Run(StoredProcedureCall call)
         {
             ObjectContext oc = call.Context;
-            DataTable rows = ObjectContext.EntityMapFactory.GetMap(typeof(global::cyviRix.Prm.BusinessObject.ViewPatientCareManagementReview)).CreateDataTable();
-            rows.TableName = "ViewPatientCareManagementReview";
-            foreach (DataColumn column in rows.Columns.Cast<DataColumn>().Where(c => !rows.PrimaryKey.Contains(c)))
-                column.AllowDBNull = true;
+            DataTable rows = ViewTable.Empty(typeof(global::cyviRix.Prm.BusinessObject.ViewPatientCareManagementReview));
             var logs = new PatientCareManagementLogFactory(oc).FindAllObjects().Cast<PatientCareManagementLog>()
                 .Where(l => !l.IsDBNullValue("LogDate") && !(l.Row["IsDelete"] is bool deleted && deleted)).ToLookup(l => l.PatientUid);
             foreach (PatientCareManagement careManagement in new PatientCareManagementFactory(oc).FindAllObjects())

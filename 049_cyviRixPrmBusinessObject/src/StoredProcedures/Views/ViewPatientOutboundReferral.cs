@@ -1,7 +1,6 @@
 // The database's view ViewPatientOutboundReferral, written for the data-file store (SQL Server computes the database's view): each referral of a patient (PatientReferral) with its patient-provider relationship (the provider referred to, the role, service site and medical services provider), its status, the referring provider and its owner, by uid and by name, as referral tracking lists and filters them.
 using System;
 using System.Data;
-using System.Linq;
 using Neo.Core;
 
 namespace cyviRix.Prm.BusinessObject.StoredProcedures.Views
@@ -14,10 +13,7 @@ namespace cyviRix.Prm.BusinessObject.StoredProcedures.Views
 
         public override void Run(StoredProcedureCall call)
         {
-            DataTable rows = ObjectContext.EntityMapFactory.GetMap(typeof(global::cyviRix.Prm.BusinessObject.ViewPatientOutboundReferral)).CreateDataTable();
-            rows.TableName = "ViewPatientOutboundReferral";
-            foreach (DataColumn column in rows.Columns.Cast<DataColumn>().Where(c => !rows.PrimaryKey.Contains(c)))
-                column.AllowDBNull = true;
+            DataTable rows = ViewTable.Empty(typeof(global::cyviRix.Prm.BusinessObject.ViewPatientOutboundReferral));
             foreach (PatientReferral referral in new PatientReferralFactory(call.Context).FindAllObjects())
             {
                 PatientProviderRelationship relationship = new PatientProviderRelationshipFactory(call.Context).FindObject(referral.PatientProviderRelationshipUid);

@@ -16,10 +16,7 @@ namespace cyviRix.Prm.BusinessObject.StoredProcedures.Views
         public override void Run(StoredProcedureCall call)
         {
             ObjectContext oc = call.Context;
-            DataTable rows = ObjectContext.EntityMapFactory.GetMap(typeof(global::cyviRix.Prm.BusinessObject.ViewPatientProviderRelationship)).CreateDataTable();
-            rows.TableName = "ViewPatientProviderRelationship";
-            foreach (DataColumn column in rows.Columns.Cast<DataColumn>().Where(c => !rows.PrimaryKey.Contains(c)))
-                column.AllowDBNull = true;
+            DataTable rows = ViewTable.Empty(typeof(global::cyviRix.Prm.BusinessObject.ViewPatientProviderRelationship));
             var referrals = new PatientReferralFactory(oc).FindAllObjects().Cast<PatientReferral>().ToLookup(r => r.PatientProviderRelationshipUid);
             foreach (PatientProviderRelationship relationship in new PatientProviderRelationshipFactory(oc).FindAllObjects())
             {

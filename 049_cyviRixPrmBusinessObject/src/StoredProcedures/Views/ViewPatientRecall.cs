@@ -16,10 +16,7 @@ namespace cyviRix.Prm.BusinessObject.StoredProcedures.Views
         public override void Run(StoredProcedureCall call)
         {
             ObjectContext oc = call.Context;
-            DataTable rows = ObjectContext.EntityMapFactory.GetMap(typeof(global::cyviRix.Prm.BusinessObject.ViewPatientRecall)).CreateDataTable();
-            rows.TableName = "ViewPatientRecall";
-            foreach (DataColumn column in rows.Columns.Cast<DataColumn>().Where(c => !rows.PrimaryKey.Contains(c)))
-                column.AllowDBNull = true;
+            DataTable rows = ViewTable.Empty(typeof(global::cyviRix.Prm.BusinessObject.ViewPatientRecall));
             var conditions = new RelPatientConditionFactory(oc).FindAllObjects().Cast<RelPatientCondition>().ToLookup(c => c.PatientUid);
             var programs = new RelPatientProgramFactory(oc).FindAllObjects().Cast<RelPatientProgram>().ToLookup(p => p.PatientUid);
             foreach (PatientRecall recall in new PatientRecallFactory(oc).FindAllObjects())

@@ -25,10 +25,7 @@ namespace cyviRix.Prm.BusinessObject.StoredProcedures.Views
         public override void Run(StoredProcedureCall call)
         {
             ObjectContext oc = call.Context;
-            DataTable rows = ObjectContext.EntityMapFactory.GetMap(typeof(global::cyviRix.Prm.BusinessObject.ViewPayerCredit)).CreateDataTable();
-            rows.TableName = "ViewPayerCredit";
-            foreach (DataColumn column in rows.Columns.Cast<DataColumn>().Where(c => !rows.PrimaryKey.Contains(c)))
-                column.AllowDBNull = true;
+            DataTable rows = ViewTable.Empty(typeof(global::cyviRix.Prm.BusinessObject.ViewPayerCredit));
             foreach (AR_PayerCredit payerCredit in new AR_PayerCreditFactory(oc).FindAllObjects())
             {
                 DataRow row = rows.NewRow();

@@ -1,7 +1,6 @@
 // The database's view ViewPayerPlan, written for the data-file store (SQL Server computes the database's view): each insurance plan with its payer's (insurance carrier's) name and identifiers, its address (the payer's where the plan uses it) and phone, as the insurance plan lists and pickers show them.
 using System;
 using System.Data;
-using System.Linq;
 using Neo.Core;
 
 namespace cyviRix.Prm.BusinessObject.StoredProcedures.Views
@@ -14,10 +13,7 @@ namespace cyviRix.Prm.BusinessObject.StoredProcedures.Views
 
         public override void Run(StoredProcedureCall call)
         {
-            DataTable rows = ObjectContext.EntityMapFactory.GetMap(typeof(global::cyviRix.Prm.BusinessObject.ViewPayerPlan)).CreateDataTable();
-            rows.TableName = "ViewPayerPlan";
-            foreach (DataColumn column in rows.Columns.Cast<DataColumn>().Where(c => !rows.PrimaryKey.Contains(c)))
-                column.AllowDBNull = true;
+            DataTable rows = ViewTable.Empty(typeof(global::cyviRix.Prm.BusinessObject.ViewPayerPlan));
             foreach (InsurancePlan plan in new InsurancePlanFactory(call.Context).FindAllObjects())
             {
                 DataRow row = rows.NewRow();

@@ -1,7 +1,6 @@
 // The database's view ViewProvider, written for the data-file store (SQL Server computes the database's view): each provider with its person's name columns, as the provider find boxes list and name them.
 using System;
 using System.Data;
-using System.Linq;
 using Neo.Core;
 
 namespace cyviRix.Prm.BusinessObject.StoredProcedures.Views
@@ -14,10 +13,7 @@ namespace cyviRix.Prm.BusinessObject.StoredProcedures.Views
 
         public override void Run(StoredProcedureCall call)
         {
-            DataTable rows = ObjectContext.EntityMapFactory.GetMap(typeof(global::cyviRix.Prm.BusinessObject.ViewProvider)).CreateDataTable();
-            rows.TableName = "ViewProvider";
-            foreach (DataColumn column in rows.Columns.Cast<DataColumn>().Where(c => !rows.PrimaryKey.Contains(c)))
-                column.AllowDBNull = true;
+            DataTable rows = ViewTable.Empty(typeof(global::cyviRix.Prm.BusinessObject.ViewProvider));
             foreach (Provider provider in new ProviderFactory(call.Context).FindAllObjects())
             {
                 Person person = provider.Person;

@@ -1,7 +1,6 @@
 // The database's view ViewRPNAttachment, written for the data-file store (SQL Server computes the database's view): each attachment group linked to a patient, with its type's and its visit's date and type, as the patient's attachment list shows them.
 using System;
 using System.Data;
-using System.Linq;
 using Neo.Core;
 
 namespace cyviRix.Prm.BusinessObject.StoredProcedures.Views
@@ -14,10 +13,7 @@ namespace cyviRix.Prm.BusinessObject.StoredProcedures.Views
 
         public override void Run(StoredProcedureCall call)
         {
-            DataTable rows = ObjectContext.EntityMapFactory.GetMap(typeof(global::cyviRix.Prm.BusinessObject.ViewRPNAttachment)).CreateDataTable();
-            rows.TableName = "ViewRPNAttachment";
-            foreach (DataColumn column in rows.Columns.Cast<DataColumn>().Where(c => !rows.PrimaryKey.Contains(c)))
-                column.AllowDBNull = true;
+            DataTable rows = ViewTable.Empty(typeof(global::cyviRix.Prm.BusinessObject.ViewRPNAttachment));
             foreach (RelAttachmentGroup relation in new RelAttachmentGroupFactory(call.Context).FindAllObjects())
             {
                 AttachmentGroup group = relation.AttachmentGroup;

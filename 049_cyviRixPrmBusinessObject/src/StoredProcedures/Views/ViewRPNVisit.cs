@@ -1,7 +1,6 @@
 // The database's view ViewRPNVisit, written for the data-file store (SQL Server computes the database's view): each visit of a patient with its billing and rendering providers' names, its note's state and type, and its case, as the patient's record lists visits.
 using System;
 using System.Data;
-using System.Linq;
 using Neo.Core;
 
 namespace cyviRix.Prm.BusinessObject.StoredProcedures.Views
@@ -14,10 +13,7 @@ namespace cyviRix.Prm.BusinessObject.StoredProcedures.Views
 
         public override void Run(StoredProcedureCall call)
         {
-            DataTable rows = ObjectContext.EntityMapFactory.GetMap(typeof(global::cyviRix.Prm.BusinessObject.ViewRPNVisit)).CreateDataTable();
-            rows.TableName = "ViewRPNVisit";
-            foreach (DataColumn column in rows.Columns.Cast<DataColumn>().Where(c => !rows.PrimaryKey.Contains(c)))
-                column.AllowDBNull = true;
+            DataTable rows = ViewTable.Empty(typeof(global::cyviRix.Prm.BusinessObject.ViewRPNVisit));
             foreach (Visit visit in new VisitFactory(call.Context).FindAllObjects())
             {
                 DataRow row = rows.NewRow();

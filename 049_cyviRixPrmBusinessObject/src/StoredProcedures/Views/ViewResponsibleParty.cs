@@ -15,11 +15,8 @@ namespace cyviRix.Prm.BusinessObject.StoredProcedures.Views
         public override void Run(StoredProcedureCall call)
         {
             ObjectContext oc = call.Context;
-            DataTable rows = ObjectContext.EntityMapFactory.GetMap(typeof(global::cyviRix.Prm.BusinessObject.ViewResponsibleParty)).CreateDataTable();
-            rows.TableName = "ViewResponsibleParty";
-            foreach (DataColumn column in rows.Columns.Cast<DataColumn>().Where(c => !rows.PrimaryKey.Contains(c)))
-                column.AllowDBNull = true;
-            DataTable balances = ObjectContext.EntityMapFactory.GetMap(typeof(AR_ViewSuperbillAggregate)).CreateDataTable();
+            DataTable rows = ViewTable.Empty(typeof(global::cyviRix.Prm.BusinessObject.ViewResponsibleParty));
+            DataTable balances = ViewTable.Empty(typeof(AR_ViewSuperbillAggregate));
             foreach (AccountResponsibleParty party in new AccountResponsiblePartyFactory(oc).FindAllObjects())
             {
                 DataRow row = rows.NewRow();

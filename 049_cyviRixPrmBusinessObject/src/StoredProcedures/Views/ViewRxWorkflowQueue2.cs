@@ -3,7 +3,6 @@
 // not yet processed by the workflow, keyed by its row (visit medication or message) and item, with its patient, prescriber and drug.
 using System;
 using System.Data;
-using System.Linq;
 using cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script;
 using Neo.Core;
 
@@ -17,10 +16,7 @@ namespace cyviRix.Prm.BusinessObject.StoredProcedures.Views
 
         public override void Run(StoredProcedureCall call)
         {
-            DataTable rows = ObjectContext.EntityMapFactory.GetMap(typeof(global::cyviRix.Prm.BusinessObject.ViewRxWorkflowQueue2)).CreateDataTable();
-            rows.TableName = "ViewRxWorkflowQueue2";
-            foreach (DataColumn column in rows.Columns.Cast<DataColumn>().Where(c => !rows.PrimaryKey.Contains(c)))
-                column.AllowDBNull = true;
+            DataTable rows = ViewTable.Empty(typeof(global::cyviRix.Prm.BusinessObject.ViewRxWorkflowQueue2));
             foreach (RelVisitMedication rvm in new RelVisitMedicationFactory(call.Context).Find("RxWorkflowStatusUid != {0}", Guid.Empty))
             {
                 DataRow row = NewRow(rows, rvm.RelVisitMedicationUid, global::cyviRix.Prm.BusinessObject.ViewRxWorkflowQueue2.RxWorkFlowForeignKeyType.UnsentPrescription, 0);

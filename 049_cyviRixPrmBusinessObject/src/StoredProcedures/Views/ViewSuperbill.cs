@@ -21,10 +21,7 @@ namespace cyviRix.Prm.BusinessObject.StoredProcedures.Views
         public override void Run(StoredProcedureCall call)
         {
             ObjectContext oc = call.Context;
-            DataTable rows = ObjectContext.EntityMapFactory.GetMap(typeof(global::cyviRix.Prm.BusinessObject.ViewSuperbill)).CreateDataTable();
-            rows.TableName = "ViewSuperbill";
-            foreach (DataColumn column in rows.Columns.Cast<DataColumn>().Where(c => !rows.PrimaryKey.Contains(c)))
-                column.AllowDBNull = true;
+            DataTable rows = ViewTable.Empty(typeof(global::cyviRix.Prm.BusinessObject.ViewSuperbill));
             foreach (Superbill superbill in new SuperbillFactory(oc).FindAllObjects())
             {
                 List<SuperbillProcedure> charges = new SuperbillProcedureFactory(oc).Find("SuperbillUid = {0}", superbill.SuperbillUid).Cast<SuperbillProcedure>().Where(p => !p.IsVoid).ToList();

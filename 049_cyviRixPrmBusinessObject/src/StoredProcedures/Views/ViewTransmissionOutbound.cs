@@ -22,11 +22,7 @@ namespace cyviRix.Prm.BusinessObject.StoredProcedures.Views
         internal static DataTable Rows(ObjectContext context, Type viewType, IEnumerable<TransmissionOutbound> outbounds)
         {
             var configurations = new TransmissionConfigurationFactory(context).FindAllObjects();
-            var map = ObjectContext.EntityMapFactory.GetMap(viewType);
-            DataTable rows = map.CreateDataTable();
-            rows.TableName = map.TableName;
-            foreach (DataColumn column in rows.Columns.Cast<DataColumn>().Where(c => !rows.PrimaryKey.Contains(c)))
-                column.AllowDBNull = true;
+            DataTable rows = ViewTable.Empty(viewType);
             foreach (TransmissionOutbound outbound in outbounds)
             {
                 TransmissionConfiguration configuration = configurations.FirstOrDefault(c => c.TransmissionType == outbound.TransmissionType);

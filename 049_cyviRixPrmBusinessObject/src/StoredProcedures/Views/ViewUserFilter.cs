@@ -1,7 +1,6 @@
 // The database's function view ViewUserFilter, written for the data-file store (SQL Server computes the database's view): each saved filter (ListFilter) with its criteria, sort and columns, as the filter bars and the message counts read them; the function's arguments (the filter type and the user) are not passed to a view here, so no filter is the user's default and none carries the user's own link.
 using System;
 using System.Data;
-using System.Linq;
 using Neo.Core;
 
 namespace cyviRix.Prm.BusinessObject.StoredProcedures.Views
@@ -14,10 +13,7 @@ namespace cyviRix.Prm.BusinessObject.StoredProcedures.Views
 
         public override void Run(StoredProcedureCall call)
         {
-            DataTable rows = ObjectContext.EntityMapFactory.GetMap(typeof(global::cyviRix.Prm.BusinessObject.ViewUserFilter)).CreateDataTable();
-            rows.TableName = "ViewUserFilter";
-            foreach (DataColumn column in rows.Columns.Cast<DataColumn>().Where(c => !rows.PrimaryKey.Contains(c)))
-                column.AllowDBNull = true;
+            DataTable rows = ViewTable.Empty(typeof(global::cyviRix.Prm.BusinessObject.ViewUserFilter));
             foreach (ListFilter filter in new ListFilterFactory(call.Context).FindAllObjects())
             {
                 DataRow row = rows.NewRow();

@@ -1,7 +1,6 @@
 // The database's view ViewVisitFilter, written for the data-file store (SQL Server computes the database's view): each visit with its patient's medical record number, its provider's name, its visit type and whether it is completed, and the reason, check-in, type and status of its appointment, as the visit center and the visit note filters list visits.
 using System;
 using System.Data;
-using System.Linq;
 using Neo.Core;
 
 namespace cyviRix.Prm.BusinessObject.StoredProcedures.Views
@@ -15,10 +14,7 @@ namespace cyviRix.Prm.BusinessObject.StoredProcedures.Views
         public override void Run(StoredProcedureCall call)
         {
             ObjectContext oc = call.Context;
-            DataTable rows = ObjectContext.EntityMapFactory.GetMap(typeof(global::cyviRix.Prm.BusinessObject.ViewVisitFilter)).CreateDataTable();
-            rows.TableName = "ViewVisitFilter";
-            foreach (DataColumn column in rows.Columns.Cast<DataColumn>().Where(c => !rows.PrimaryKey.Contains(c)))
-                column.AllowDBNull = true;
+            DataTable rows = ViewTable.Empty(typeof(global::cyviRix.Prm.BusinessObject.ViewVisitFilter));
             foreach (Visit visit in new VisitFactory(oc).FindAllObjects())
             {
                 DataRow row = rows.NewRow();

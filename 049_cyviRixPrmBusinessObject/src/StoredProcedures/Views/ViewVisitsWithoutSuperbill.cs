@@ -20,10 +20,7 @@ namespace cyviRix.Prm.BusinessObject.StoredProcedures.Views
         public override void Run(StoredProcedureCall call)
         {
             ObjectContext oc = call.Context;
-            DataTable rows = ObjectContext.EntityMapFactory.GetMap(typeof(global::cyviRix.Prm.BusinessObject.ViewVisitsWithoutSuperbill)).CreateDataTable();
-            rows.TableName = "ViewVisitsWithoutSuperbill";
-            foreach (DataColumn column in rows.Columns.Cast<DataColumn>().Where(c => !rows.PrimaryKey.Contains(c)))
-                column.AllowDBNull = true;
+            DataTable rows = ViewTable.Empty(typeof(global::cyviRix.Prm.BusinessObject.ViewVisitsWithoutSuperbill));
             var billed = new SuperbillFactory(oc).FindAllObjects().Cast<Superbill>().Select(s => s.VisitUid).ToLookup(uid => uid);
             foreach (Visit visit in new VisitFactory(oc).FindAllObjects())
             {

@@ -1,7 +1,6 @@
 // The database's view ViewVoiceAttachmentReport, written for the data-file store (SQL Server computes the database's view): each dictation (voice attachment) with its visit's patient and provider, its transcriptionist, its attachment's type, file and content type, its dates and its status, as the voice transcription log lists them.
 using System;
 using System.Data;
-using System.Linq;
 using Neo.Core;
 
 namespace cyviRix.Prm.BusinessObject.StoredProcedures.Views
@@ -18,10 +17,7 @@ namespace cyviRix.Prm.BusinessObject.StoredProcedures.Views
 
         public override void Run(StoredProcedureCall call)
         {
-            DataTable rows = ObjectContext.EntityMapFactory.GetMap(typeof(global::cyviRix.Prm.BusinessObject.ViewVoiceAttachmentReport)).CreateDataTable();
-            rows.TableName = "ViewVoiceAttachmentReport";
-            foreach (DataColumn column in rows.Columns.Cast<DataColumn>().Where(c => !rows.PrimaryKey.Contains(c)))
-                column.AllowDBNull = true;
+            DataTable rows = ViewTable.Empty(typeof(global::cyviRix.Prm.BusinessObject.ViewVoiceAttachmentReport));
             ObjectContext oc = call.Context;
             foreach (VoiceAttachment voice in new VoiceAttachmentFactory(oc).FindAllObjects())
             {

@@ -1,7 +1,6 @@
 // The database's view VieweRxMedicationHistoryOutbound, written for the data-file store (SQL Server computes the database's view): each medication history request sent (or to be sent) to the pharmacy clearinghouse with the names of its patient, provider, clearinghouse and message type, as medication history tracking lists them.
 using System;
 using System.Data;
-using System.Linq;
 using Neo.Core;
 
 namespace cyviRix.Prm.BusinessObject.StoredProcedures.Views
@@ -16,10 +15,7 @@ namespace cyviRix.Prm.BusinessObject.StoredProcedures.Views
         public override void Run(StoredProcedureCall call)
         {
             ObjectContext oc = call.Context;
-            DataTable rows = ObjectContext.EntityMapFactory.GetMap(typeof(global::cyviRix.Prm.BusinessObject.VieweRxMedicationHistoryOutbound)).CreateDataTable();
-            rows.TableName = "VieweRxMedicationHistoryOutbound";
-            foreach (DataColumn column in rows.Columns.Cast<DataColumn>().Where(c => !rows.PrimaryKey.Contains(c)))
-                column.AllowDBNull = true;
+            DataTable rows = ViewTable.Empty(typeof(global::cyviRix.Prm.BusinessObject.VieweRxMedicationHistoryOutbound));
             foreach (eRxMedicationHistoryOutbound outbound in new eRxMedicationHistoryOutboundFactory(oc).FindAllObjects())
             {
                 DataRow row = rows.NewRow();
