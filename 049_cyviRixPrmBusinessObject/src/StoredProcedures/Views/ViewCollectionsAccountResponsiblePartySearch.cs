@@ -1,6 +1,5 @@
 // The database's view ViewCollectionsAccountResponsiblePartySearch, written for the data-file store (SQL Server computes the database's view): each responsible party in collections (one with a collection status) with its balance, its payment amount and due date, its collection status and level and its payer credit balance (the responsible parties in collections search reads it).
 using System;
-using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using Neo.Core;
@@ -33,19 +32,16 @@ namespace cyviRix.Prm.BusinessObject.StoredProcedures.Views
 
         /// <summary>
         /// The party's columns shared with the collection letter queue: its name, its balance in collections (what the
-        /// party owes of the charges of the accounts it pays for), its payment amount, the date its collection status
-        /// runs out as the payment's due date, and its collection status and level.
+        /// patient owes on the superbills in automated collections of the accounts it pays for, as the collections
+        /// processing counts it), its payment amount, the date its collection status runs out as the payment's due date,
+        /// and its collection status and level.
         /// </summary>
         internal static void Fill(DataRow row, AccountResponsibleParty party)
         {
-            ObjectContext oc = party.Context;
             row["AccountResponsiblePartyUid"] = party.AccountResponsiblePartyUid;
             row["ExternalID"] = party.Row["ExternalID"];
             row["ARName"] = (object)party.Name ?? DBNull.Value;
-            List<SuperbillProcedure> charges = new AccountFactory(oc).Find("AccountResponsiblePartyUid = {0}", party.AccountResponsiblePartyUid).Cast<Account>()
-                .SelectMany(a => new SuperbillFactory(oc).Find("AccountUid = {0}", a.AccountUid).Cast<Superbill>())
-                .SelectMany(s => new SuperbillProcedureFactory(oc).Find("SuperbillUid = {0}", s.SuperbillUid).Cast<SuperbillProcedure>()).Where(p => !p.IsVoid).ToList();
-            row["BalanceInCollections"] = charges.Sum(p => p.PatientBalance);
+            row["BalanceInCollections"] = Collections.SuperbillsInCollections(party).Sum(Collections.PatientBalance);
             row["PaymentDueDate"] = party.Row["CollectionStatusExpirationDate"];
             row["PaymentAmount"] = party.PaymentAmount;
             row["CollectionStatusUid"] = party.Row["CollectionStatusUid"];
