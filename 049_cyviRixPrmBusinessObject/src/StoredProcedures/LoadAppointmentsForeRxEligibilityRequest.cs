@@ -1,6 +1,7 @@
 // The database's stored procedure LoadAppointmentsForeRxEligibilityRequest, written for the data-file store (SQL Server runs the database's T-SQL):
 // answers the patients' appointments starting on the days @ApptStart through @ApptStop (dates as the caller's short date
-// text), in order of their start, for which the eRx jobs ask the clearinghouse for the patients' eligibility (Rx benefits).
+// text), in order of their start, for which the eRx jobs ask the clearinghouse for the patients' eligibility (Rx benefits);
+// LoadAppointmentsForeRxMedicationHistoryRequest answers the same for their medication history.
 using System;
 using System.Globalization;
 using System.Linq;
@@ -10,7 +11,11 @@ namespace cyviRix.Prm.BusinessObject.StoredProcedures
 {
     public class LoadAppointmentsForeRxEligibilityRequest : StoredProcedure
     {
-        public LoadAppointmentsForeRxEligibilityRequest() : base("LoadAppointmentsForeRxEligibilityRequest", "@ApptStart", "@ApptStop")
+        public LoadAppointmentsForeRxEligibilityRequest() : this("LoadAppointmentsForeRxEligibilityRequest")
+        {
+        }
+
+        protected LoadAppointmentsForeRxEligibilityRequest(string name) : base(name, "@ApptStart", "@ApptStop")
         {
         }
 

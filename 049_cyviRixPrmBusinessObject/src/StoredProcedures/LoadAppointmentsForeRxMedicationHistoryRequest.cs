@@ -1,25 +1,12 @@
 // The database's stored procedure LoadAppointmentsForeRxMedicationHistoryRequest, written for the data-file store (SQL Server runs the database's T-SQL):
-// answers the patients' appointments starting on the days @ApptStart through @ApptStop (dates as the caller's short date
-// text), in order of their start, for which the eRx jobs ask the clearinghouse for the patients' medication history.
-using System;
-using System.Globalization;
-using System.Linq;
-using Neo.Core;
-
+// the appointments of LoadAppointmentsForeRxEligibilityRequest, for which the eRx jobs ask the clearinghouse for the
+// patients' medication history.
 namespace cyviRix.Prm.BusinessObject.StoredProcedures
 {
-    public class LoadAppointmentsForeRxMedicationHistoryRequest : StoredProcedure
+    public class LoadAppointmentsForeRxMedicationHistoryRequest : LoadAppointmentsForeRxEligibilityRequest
     {
-        public LoadAppointmentsForeRxMedicationHistoryRequest() : base("LoadAppointmentsForeRxMedicationHistoryRequest", "@ApptStart", "@ApptStop")
+        public LoadAppointmentsForeRxMedicationHistoryRequest() : base("LoadAppointmentsForeRxMedicationHistoryRequest")
         {
-        }
-
-        public override void Run(StoredProcedureCall call)
-        {
-            DateTime start = DateTime.Parse(call.Get<string>("ApptStart"), CultureInfo.CurrentCulture).Date;
-            DateTime stop = DateTime.Parse(call.Get<string>("ApptStop"), CultureInfo.CurrentCulture).Date.AddDays(1);
-            call.Return(new AppointmentFactory(call.Context).Find("StartDateTime >= {0} AND StartDateTime < {1}", start, stop)
-                .Where(a => a.PatientUid != Guid.Empty).OrderBy(a => a.StartDateTime));
         }
     }
 }
