@@ -3,6 +3,7 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
 using cyviRix.FrameworkBO.Interfaces;
+using cyviRix.FrameworkBO.Repositories.ProductParameters;
 using cyviRix.FrameworkBO.Util;
 using cyviRix.Prm.BusinessObject;
 using FrameworkBO.Server.Interfaces.Caching;
@@ -13,7 +14,7 @@ namespace FrameworkBO.Server.Caching
     /// <summary>
     /// Product parameters by name, read from the database once and kept until cleared or reloaded: a value is the
     /// parameter's value of the type asked (integer, boolean, decimal, date or string), the default when the database
-    /// holds no such parameter or no such value.
+    /// holds no such active parameter or no such value.
     /// </summary>
     public class ProductParameterCache : IProductParameterCache
     {
@@ -39,7 +40,7 @@ namespace FrameworkBO.Server.Caching
             if (forceReload || !_entries.TryGetValue(key, out var entry))
             {
                 using (ObjectContext context = _dbContextProvider.GetDefaultObjectContext(nameof(ProductParameterCache)))
-                    entry = (new ListProductParameterFactory(context).FindFirst("ParameterName = {0}", key), DateTime.Now);
+                    entry = (ProductParameterUtility.ReadByName2(context, key), DateTime.Now);
                 _entries[key] = entry;
             }
             object value = Value(entry.parameter, typeof(T));
