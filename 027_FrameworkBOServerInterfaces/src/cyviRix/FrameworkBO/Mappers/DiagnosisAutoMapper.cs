@@ -5,16 +5,13 @@ using cyviRix.Prm.BusinessObject;
 namespace cyviRix.FrameworkBO.Mappers
 {
     /// <summary>
-    /// The diagnosis maps the note shares with the app server: a diagnosis of an IMO term (its codes as
-    /// IMODiagnosisSearchUtility reads a term's primary one) becomes the note's diagnosis values, and so does a charge
-    /// ticket's diagnosis, which the app server's note diagnosis route (001 DxRepository) maps; the client maps that one
-    /// in its own configuration too (050 AutoMapperConfigure).
+    /// The diagnosis map the note shares with the app server: a diagnosis of an IMO term (its codes as
+    /// IMODiagnosisSearchUtility reads a term's primary one) becomes the note's diagnosis values.
     /// </summary>
     public class DiagnosisAutoMapper : Profile
     {
         public DiagnosisAutoMapper()
         {
-            CreateMap<ChargeTicketItemDiagnosis, DxDto>();
             CreateMap<ImoTermDto.ImoDiagnosisDto, DxDto>()
                 .ConvertUsing(d => ToDx(d));
         }
