@@ -128,7 +128,7 @@ namespace cyviRix.Framework.eRxCorepoint
             FetchSpecification fs = new FetchSpecification(factory.EntityMap);
             DynamicQualifier qualifier = new DynamicQualifier();
 
-            qualifier.AppendInCondition("JobScheduleUid",
+            qualifier.AppendInCondition(JobSchedule.Columns.JobScheduleUid,
                 new List<object>() 
                 { 
                     SystemGuid.JobScheduleeRxServiceCreateeMedHxMessagesUID,

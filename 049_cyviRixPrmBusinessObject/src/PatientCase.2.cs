@@ -648,7 +648,7 @@ namespace cyviRix.Prm.BusinessObject
             /* Even if we include exclusions in the fetch, the list of related entities will still look for them.
             * Forcing them to be "loaded" before we call the .Find() will cause the relationship to only be aware
             * of what we've included in the fetch qualifier */
-            Context.FetchEntityList( "LoadPatientCase", "@p_PatientCaseUid", PatientCaseUid );
+            Context.FetchEntityList( "LoadPatientCase", "@p_PatientCaseUid ", PatientCaseUid );
 
             // GetLocalObjects searches only objects already in the context, so the fetch above
             // must run first.

@@ -277,7 +277,8 @@ namespace cyviRix.Prm.BusinessObject
 		}
 		public override bool IsView
 		{
-			get { return true; }
+			// The entity reports itself as a plain table, not a view.
+			get { return false; }
 		}
 		public override bool IsUDFView
 		{

@@ -229,7 +229,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
                         {
                             // Set background color.
                             paintBox.BackColor = back;
-                            // The panel is rendered rather than paintBox alone, so the panel's
+                            // The panel is rendered rather than paintBox itself, so the panel's
                             // clipping keeps the picker's border and button out of the image.
                             panelPaint.DrawToBitmap(image, new Rectangle(0, 0, panelPaint.Width, panelPaint.Height));
                             // Mono's DrawToBitmap draws the control alone (Windows draws the controls in it too): the

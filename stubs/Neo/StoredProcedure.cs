@@ -129,16 +129,16 @@ namespace Neo.Core
             }
         }
 
-        /// <summary>Runs the procedure with its arguments: name/value pairs ("@name", value, ...) or values in parameter order.</summary>
+        /// <summary>Runs the procedure with its arguments: name/value pairs ("@name", value, ...; blanks around a name aside) or values in parameter order.</summary>
         public static StoredProcedureCall Run(ISqlDataStore store, string name, object[] arguments)
         {
             var procedure = Find(name) ?? throw new SqlServerRequiredException(name);
             arguments = arguments ?? new object[0];
             var bound = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
             bool named = arguments.Length > 0 && arguments.Length % 2 == 0
-                && Enumerable.Range(0, arguments.Length / 2).All(i => arguments[2 * i] is string s && procedure.Parameters.Contains(s.TrimStart('@'), StringComparer.OrdinalIgnoreCase));
+                && Enumerable.Range(0, arguments.Length / 2).All(i => arguments[2 * i] is string s && procedure.Parameters.Contains(s.Trim().TrimStart('@'), StringComparer.OrdinalIgnoreCase));
             if (named)
-                for (int i = 0; i < arguments.Length; i += 2) bound[((string)arguments[i]).TrimStart('@')] = arguments[i + 1];
+                for (int i = 0; i < arguments.Length; i += 2) bound[((string)arguments[i]).Trim().TrimStart('@')] = arguments[i + 1];
             else
             {
                 if (arguments.Length > procedure.Parameters.Length)

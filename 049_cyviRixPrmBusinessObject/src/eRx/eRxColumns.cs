@@ -23,7 +23,7 @@ namespace cyviRix.Prm.BusinessObject
     {
         public static class Columns
         {
-            public const string JobUid = "JobUid";
+            public const string JobScheduleUid = "JobScheduleUid";
             public const string Inactive = "Inactive";
             public const string LastErrorDate = "LastErrorDate";
         }
