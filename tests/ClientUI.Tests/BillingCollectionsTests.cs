@@ -67,17 +67,20 @@ namespace ClientUI.Tests
                 string[] row = session.RowText(parties, p => true);
                 Assert.Contains("Doe, Jane", row);
                 Assert.Contains("Collection Agency", row);
+                // The balance in collections counts the superbill in automated collections alone, as the collections job does.
                 Assert.Contains("$100.00", row);
                 parties.Item1.Invoke(new Action(parties.Item1.Close));
             }
         }
 
-        /// <summary>A patient paying for himself, owing a charge, whose party is in collections.</summary>
+        /// <summary>A patient paying for himself, owing two charges, one of them in automated collections, whose party is in collections.</summary>
         private static Guid SeedInCollections(ClientSession session, ObjectContext ctx, string lastName, string firstName)
         {
             Guid patientUid = session.SeedPatient(ctx, lastName, firstName);
             Guid partyUid = session.SeedSelfPay(ctx, patientUid);
-            session.SeedSuperbill(ctx, patientUid, partyUid, session.SeedBatch(ctx, "Front desk"), 100m);
+            Guid batchUid = session.SeedBatch(ctx, "Front desk");
+            session.SeedSuperbill(ctx, patientUid, partyUid, batchUid, 100m).DateEnteredAutomatedCollections = DateTime.Today;
+            session.SeedSuperbill(ctx, patientUid, partyUid, batchUid, 50m);
             ListCollectionStatus status = new ListCollectionStatusFactory(ctx).CreateObject(Guid.NewGuid());
             status.Name = "Collection Agency";
             AccountResponsibleParty party = new AccountResponsiblePartyFactory(ctx).FindObject(partyUid);
