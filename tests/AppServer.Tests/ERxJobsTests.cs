@@ -50,27 +50,7 @@ namespace AppServer.Tests
             Guid patientUid, scheduleUid;
             using (ObjectContext oc = session.Open())
             {
-                new PracticeSettingsFactory(oc).CreateObject(Guid.NewGuid());
-                Person doctor = new PersonFactory(oc).CreateObject(Guid.NewGuid());
-                doctor.LastName = "Lee";
-                Provider provider = new ProviderFactory(oc).CreateObject(doctor.PersonUid);
-                // The provider's eRx download preference: Rx benefits (ControleRxDownloadPreference's saved controls).
-                provider.UsePracticeSettingseRxDownloadSetting = false;
-                provider.eRxDownloadSetting = "<Control Name=\"_checkRxBenefits\" Value=\"True\"/>";
-                Person patient = new PersonFactory(oc).CreateObject(Guid.NewGuid());
-                patient.LastName = "Lopez";
-                new PatientFactory(oc).CreateObject(patient.PersonUid);
-                patientUid = patient.PersonUid;
-                ListCalendar calendar = new ListCalendarFactory(oc).CreateObject(Guid.NewGuid());
-                calendar.Name = "Dr. Lee";
-                calendar.DisplayInterval = 15;
-                Appointment appointment = new AppointmentFactory(oc).CreateObject(Guid.NewGuid());
-                appointment.CalendarUid = calendar.CalendarUid;
-                appointment.PatientUid = patientUid;
-                appointment.ProviderUid = doctor.PersonUid;
-                appointment.FinancialCenterUid = Guid.NewGuid();
-                appointment.StartDateTime = DateTime.Today.AddDays(1).AddHours(9);
-                appointment.EndDateTime = appointment.StartDateTime.AddMinutes(15);
+                patientUid = ComingAppointment(oc, "_checkRxBenefits");
                 scheduleUid = session.Schedule(oc, "cyviRix.Framework.eRx.JobTask.CreateEligibilityMessagesFromCalendar, cyviRix.Framework.eRx");
                 oc.SaveChanges();
             }
@@ -79,6 +59,49 @@ namespace AppServer.Tests
 
             using (ObjectContext oc = session.Open())
                 Assert.True(new eRxEligibilityOutboundFactory(oc).Find("PatientUid = {0}", patientUid).Count == 1, run.Info);
+        }
+
+        [Fact]
+        public void The_medication_history_job_requests_the_history_of_the_patients_of_the_coming_appointments()
+        {
+            Guid patientUid, scheduleUid;
+            using (ObjectContext oc = session.Open())
+            {
+                patientUid = ComingAppointment(oc, "_checkeMedHx");
+                scheduleUid = session.Schedule(oc, "cyviRix.Framework.eRx.JobTask.CreatlanleRiationHistoryMessagesFromCalendar, cyviRix.Framework.eRx");
+                oc.SaveChanges();
+            }
+
+            var run = session.RunDue(scheduleUid);
+
+            using (ObjectContext oc = session.Open())
+                Assert.True(new eRxMedicationHistoryOutboundFactory(oc).Find("PatientUid = {0}", patientUid).Count == 1, run.Info);
+        }
+
+        /// <summary>A patient's appointment tomorrow with a provider whose eRx download preference has the check box on; the patient's uid.</summary>
+        private static Guid ComingAppointment(ObjectContext oc, string download)
+        {
+            new PracticeSettingsFactory(oc).CreateObject(Guid.NewGuid());
+            Person doctor = new PersonFactory(oc).CreateObject(Guid.NewGuid());
+            doctor.LastName = "Lee";
+            Provider provider = new ProviderFactory(oc).CreateObject(doctor.PersonUid);
+            // The provider's eRx download preference (ControleRxDownloadPreference's saved controls).
+            provider.UsePracticeSettingseRxDownloadSetting = false;
+            provider.eRxDownloadSetting = "<Control Name=\"" + download + "\" Value=\"True\"/>";
+            Person patient = new PersonFactory(oc).CreateObject(Guid.NewGuid());
+            patient.LastName = "Lopez";
+            new PatientFactory(oc).CreateObject(patient.PersonUid);
+            ListCalendar calendar = new ListCalendarFactory(oc).CreateObject(Guid.NewGuid());
+            calendar.Name = "Dr. Lee";
+            calendar.DisplayInterval = 15;
+            Appointment appointment = new AppointmentFactory(oc).CreateObject(Guid.NewGuid());
+            appointment.CalendarUid = calendar.CalendarUid;
+            appointment.PatientUid = patient.PersonUid;
+            appointment.ProviderUid = doctor.PersonUid;
+            appointment.FinancialCenterUid = Guid.NewGuid();
+            appointment.StartDateTime = DateTime.Today.AddDays(1).AddHours(9);
+            appointment.EndDateTime = appointment.StartDateTime.AddMinutes(15);
+            return patient.PersonUid;
         }
 
         private static int FreePort()
