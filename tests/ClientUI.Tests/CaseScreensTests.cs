@@ -33,7 +33,6 @@ namespace ClientUI.Tests
                 }
                 session.Start(userUid, false);
                 session.OpenDesktop();
-                session.Desktop.FormClosing += (s, e) => System.IO.File.AppendAllText("/tmp/h44b-errors.txt", "CLOSING " + e.CloseReason + "\n" + Environment.StackTrace + "\n");
 
                 bool tookType = false;
                 Assert.Null(ClientSession.OnDialog<FormEdit>(form =>
