@@ -23,7 +23,7 @@ namespace cyviRix.Prm.BusinessObject.StoredProcedures
         {
             ObjectContext oc = call.Context;
             var rows = ViewTable.Empty(call.Get<bool>("refreshOnly") ? typeof(ViewBatchProcessDetailStatementsRefresh) : typeof(ViewBatchProcessDetailStatements));
-            DataTable balances = ObjectContext.EntityMapFactory.GetMap(typeof(AR_ViewSuperbillAggregate)).CreateDataTable();
+            DataTable balances = ViewTable.Empty(typeof(AR_ViewSuperbillAggregate));
             foreach (BatchProcessDetail detail in new BatchProcessDetailFactory(oc).Find("BatchProcessUid = {0}", call.Get<Guid>("batchProcessUid")))
             {
                 var row = BatchProcessDetailRows.Row(rows, detail, "PersonUid");
