@@ -16,9 +16,10 @@ namespace cyviRix.FrameworkBO.Util.Statements
     }
 
     /// <summary>
-    /// Server task: a statement for a patient's account responsible party on demand - an on-demand statement
-    /// batch process (same uid as its statement batch) with one detail whose statement document is generated
-    /// at once (all the party's accounts, or the main account only). The client shows and then deletes it.
+    /// Server task: a statement for the responsible party of a patient's account (the main account first) on
+    /// demand - an on-demand statement batch process (same uid as its statement batch) with one detail whose
+    /// statement document is generated at once (all the party's accounts, or the main account only). The client
+    /// shows and then deletes it.
     /// </summary>
     public class OnDemandStatement
     {
@@ -26,7 +27,7 @@ namespace cyviRix.FrameworkBO.Util.Statements
         {
             using (ObjectContext objectContext = dbContext.GetObjectContext("OnDemandStatement", true))
             {
-                Account account = new AccountFactory(objectContext).Find("PersonUid = {0}", patientUid).FirstOrDefault(a => a.AccountResponsiblePartyUid != Guid.Empty);
+                Account account = new AccountFactory(objectContext).Find("PersonUid = {0}", patientUid).OrderByDescending(a => a.IsMain).FirstOrDefault(a => a.AccountResponsiblePartyUid != Guid.Empty);
                 if (account == null)
                     return new OnDemandStatementResult { WarningMessage = "The patient has no account with a responsible party to send a statement to." };
 
