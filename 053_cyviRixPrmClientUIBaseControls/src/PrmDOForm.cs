@@ -216,7 +216,8 @@ namespace cyviRix.Prm.Client.UI.BaseControls
         }
 
         /// <summary>
-        /// Binds the controls to the data object, loading or creating it from the guid first.
+        /// Binds the controls to the data object, loading or creating it from the guid first. Without one, a
+        /// control's change still enables OK.
         /// </summary>
         protected virtual void InitData()
         {
@@ -227,6 +228,8 @@ namespace cyviRix.Prm.Client.UI.BaseControls
             }
             if (dataObject != null)
                 DOControlUtility.InitDOControl(dataObject, Controls, ChildControlModifiedChanged);
+            else
+                DOControlUtility.InitModifiedChanged(Controls, ChildControlModifiedChanged);
         }
 
         protected virtual void LoadData()
