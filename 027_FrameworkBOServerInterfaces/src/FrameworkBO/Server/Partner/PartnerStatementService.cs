@@ -9,13 +9,11 @@ namespace FrameworkBO.Server.Partner
 {
     /// <summary>
     /// Statements asked for by a statement partner (the integration partners PartnerStatement and ClearGage). The
-    /// partner must be set up and active in the database; the statements themselves are made by the database's statement
-    /// procedures (the batch's superbills, InsertStatementBatchDetailSuperbill), which the data-file store does not run,
-    /// so for an active partner the request fails naming them.
+    /// partner must be set up and active in the database. The source gives the partner's statement run neither its
+    /// request nor its answer (their models hold no members), so for an active partner the request fails saying so.
     /// </summary>
     public class PartnerStatementService : IPartnerStatementService
     {
-        private const string StatementProcedure = "InsertStatementBatchDetailSuperbill";
         private readonly IAppServerDbContext _dbContextProvider;
 
         public PartnerStatementService(IAppServerDbContext dbContextProvider)
@@ -38,7 +36,7 @@ namespace FrameworkBO.Server.Partner
             return CommandResult.Failure<PartnerStatementCreateStatementXmlFileResultDto>(Refusal(SystemGuid.ListIntegrationPartnerPartnerStatementUid, "statement partner"));
         }
 
-        /// <summary>Why the partner's statements can't be made: the partner is not set up or inactive, or SQL Server is needed.</summary>
+        /// <summary>Why the partner's statements can't be made: the partner is not set up or inactive, or its statement run is not in the source.</summary>
         private string Refusal(System.Guid integrationPartnerUid, string partnerName)
         {
             using (var context = _dbContextProvider.GetDefaultObjectContext("PartnerStatementService"))
@@ -46,7 +44,7 @@ namespace FrameworkBO.Server.Partner
                 var partner = new ListIntegrationPartnerFactory(context).FindObject(integrationPartnerUid);
                 if (partner == null || partner.Inactive)
                     return "The " + partnerName + " integration is not active in this database.";
-                return "Statements for " + partner.Name + " are made by the database's statement procedure " + StatementProcedure + ", which needs SQL Server.";
+                return "Statements for " + partner.Name + " can't be made here: the partner's statement run is not in this program.";
             }
         }
     }
