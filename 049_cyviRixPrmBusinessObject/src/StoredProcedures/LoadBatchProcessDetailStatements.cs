@@ -23,7 +23,6 @@ namespace cyviRix.Prm.BusinessObject.StoredProcedures
         {
             ObjectContext oc = call.Context;
             var rows = ViewTable.Empty(call.Get<bool>("refreshOnly") ? typeof(ViewBatchProcessDetailStatementsRefresh) : typeof(ViewBatchProcessDetailStatements));
-            DataTable balances = ViewTable.Empty(typeof(AR_ViewSuperbillAggregate));
             foreach (BatchProcessDetail detail in new BatchProcessDetailFactory(oc).Find("BatchProcessUid = {0}", call.Get<Guid>("batchProcessUid")))
             {
                 var row = BatchProcessDetailRows.Row(rows, detail, "PersonUid");
@@ -47,16 +46,12 @@ namespace cyviRix.Prm.BusinessObject.StoredProcedures
                     BatchProcessDetailRows.Set(row, "ArpExternalID", party.Row["ExternalID"]);
                     BatchProcessDetailRows.Set(row, "LastStatementDate", party.Row["LastStatementDate"]);
                     BatchProcessDetailRows.Set(row, "SendPaperlessStatements", party.SendPaperlessStatements == AccountResponsiblePartyBase.SendPaperlessStatementss.Yes && !call.Get<bool>("blockSendPaperlessStatements"));
-                    List<Superbill> superbills = new AccountFactory(oc).Find("AccountResponsiblePartyUid = {0}", party.AccountResponsiblePartyUid).Cast<Account>()
-                        .SelectMany(a => new SuperbillFactory(oc).Find("AccountUid = {0}", a.AccountUid).Cast<Superbill>()).ToList();
-                    Func<IEnumerable<Superbill>, decimal> owed = s => s.Sum(b => (decimal)LoadResponsiblePartySuperbills.AggregateRow(balances, b)["UnAssignedLiabilityBalance"]);
-                    decimal ofCenter = statement.FinancialCenterUid == Guid.Empty ? owed(superbills)
-                        : owed(superbills.Where(b => LoadResponsiblePartySuperbills.FinancialCenterOf(b) == statement.FinancialCenterUid));
-                    BatchProcessDetailRows.Set(row, "ArpPatientBalance", owed(superbills));
+                    List<Statements.Owed> owing = Statements.Owing(oc, party.AccountResponsiblePartyUid, false);
+                    decimal ofCenter = owing.Where(o => statement.FinancialCenterUid == Guid.Empty || LoadResponsiblePartySuperbills.FinancialCenterOf(o.Superbill) == statement.FinancialCenterUid).Sum(o => o.Patient);
+                    BatchProcessDetailRows.Set(row, "ArpPatientBalance", owing.Sum(o => o.Patient));
                     BatchProcessDetailRows.Set(row, "ArpPatientBalanceFinancialCenter", ofCenter);
                     BatchProcessDetailRows.Set(row, "Balance", ofCenter);
-                    BatchProcessDetailRows.Set(row, "PayerCreditBalance", -new AR_LedgerDetailFactory(oc).Find("PayerCreditUid != {0} AND AccountResponsiblePartyUid = {1}", null, party.AccountResponsiblePartyUid)
-                        .Cast<AR_LedgerDetail>().Sum(d => d.Amount));
+                    BatchProcessDetailRows.Set(row, "PayerCreditBalance", Statements.PayerCredits(oc, party.AccountResponsiblePartyUid, Guid.Empty));
                 }
                 rows.Rows.Add(row);
             }

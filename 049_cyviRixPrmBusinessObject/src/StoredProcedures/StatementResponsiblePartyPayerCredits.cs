@@ -16,11 +16,7 @@ namespace cyviRix.Prm.BusinessObject.StoredProcedures
 
         public override void Run(StoredProcedureCall call)
         {
-            Guid partyUid = call.Get<Guid>("AccountResponsiblePartyUid");
-            Guid financialCenterUid = call.Get<Guid>("FinancialCenterUid");
-            decimal credits = -new AR_LedgerDetailFactory(call.Context).Find("PayerCreditUid != {0} AND PayerCredit.Deposit.DepositUid != {0}", null).Cast<AR_LedgerDetail>()
-                .Where(d => d.PayerCredit.Deposit.ResponsiblePartyUid == partyUid && (financialCenterUid == Guid.Empty || d.FinancialCenterUid == financialCenterUid))
-                .Sum(d => d.Amount);
+            decimal credits = Statements.PayerCredits(call.Context, call.Get<Guid>("AccountResponsiblePartyUid"), call.Get<Guid>("FinancialCenterUid"));
             DataTable result = new DataTable();
             result.Columns.Add("PayerCredits", typeof(decimal));
             result.Rows.Add(credits);

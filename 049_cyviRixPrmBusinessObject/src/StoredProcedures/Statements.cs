@@ -26,7 +26,7 @@ namespace cyviRix.Prm.BusinessObject.StoredProcedures
         /// <summary>The superbills of the party's accounts (of its main account only) with an insurance or patient balance.</summary>
         public static List<Owed> Owing(ObjectContext oc, Guid partyUid, bool mainAccountOnly)
         {
-            DataTable balances = ObjectContext.EntityMapFactory.GetMap(typeof(AR_ViewSuperbillAggregate)).CreateDataTable();
+            DataTable balances = ViewTable.Empty(typeof(AR_ViewSuperbillAggregate));
             return new AccountFactory(oc).Find("AccountResponsiblePartyUid = {0}", partyUid).Cast<Account>()
                 .Where(a => !mainAccountOnly || a.IsMain)
                 .SelectMany(a => new SuperbillFactory(oc).Find("AccountUid = {0}", a.AccountUid).Cast<Superbill>())
@@ -37,6 +37,14 @@ namespace cyviRix.Prm.BusinessObject.StoredProcedures
                 })
                 .Where(o => o.Insurance != 0m || o.Patient != 0m)
                 .ToList();
+        }
+
+        /// <summary>What is left of the payer credits of the party's deposits (of the financial center only, when given).</summary>
+        public static decimal PayerCredits(ObjectContext oc, Guid partyUid, Guid financialCenterUid)
+        {
+            return -new AR_LedgerDetailFactory(oc).Find("PayerCreditUid != {0} AND PayerCredit.Deposit.DepositUid != {0}", null).Cast<AR_LedgerDetail>()
+                .Where(d => d.PayerCredit.Deposit.ResponsiblePartyUid == partyUid && (financialCenterUid == Guid.Empty || d.FinancialCenterUid == financialCenterUid))
+                .Sum(d => d.Amount);
         }
 
         /// <summary>

@@ -23,8 +23,7 @@ namespace cyviRix.Prm.BusinessObject.StoredProcedures.Views
                 DataRow row = rows.NewRow();
                 Fill(row, party);
                 row["ARFilterName"] = row["ARName"];
-                row["PayerCreditBalance"] = -new AR_LedgerDetailFactory(oc).Find("PayerCreditUid != {0} AND AccountResponsiblePartyUid = {1}", null, party.AccountResponsiblePartyUid)
-                    .Cast<AR_LedgerDetail>().Sum(d => d.Amount);
+                row["PayerCreditBalance"] = Statements.PayerCredits(oc, party.AccountResponsiblePartyUid, Guid.Empty);
                 rows.Rows.Add(row);
             }
             call.Return(rows);

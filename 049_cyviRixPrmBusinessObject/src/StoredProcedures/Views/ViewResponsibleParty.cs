@@ -16,7 +16,6 @@ namespace cyviRix.Prm.BusinessObject.StoredProcedures.Views
         {
             ObjectContext oc = call.Context;
             DataTable rows = ViewTable.Empty(typeof(global::cyviRix.Prm.BusinessObject.ViewResponsibleParty));
-            DataTable balances = ViewTable.Empty(typeof(AR_ViewSuperbillAggregate));
             foreach (AccountResponsibleParty party in new AccountResponsiblePartyFactory(oc).FindAllObjects())
             {
                 DataRow row = rows.NewRow();
@@ -53,11 +52,8 @@ namespace cyviRix.Prm.BusinessObject.StoredProcedures.Views
                     row["Type"] = "Corporation";
                     row["Inactive"] = party.Corporation != null && party.Corporation.Inactive;
                 }
-                row["PersonBalanceAll"] = new AccountFactory(oc).Find("AccountResponsiblePartyUid = {0}", party.AccountResponsiblePartyUid).Cast<Account>()
-                    .SelectMany(a => new SuperbillFactory(oc).Find("AccountUid = {0}", a.AccountUid).Cast<Superbill>())
-                    .Sum(s => (decimal)LoadResponsiblePartySuperbills.AggregateRow(balances, s)["UnAssignedLiabilityBalance"]);
-                row["PayerCreditBalance"] = -new AR_LedgerDetailFactory(oc).Find("PayerCreditUid != {0} AND PayerCredit.Deposit.DepositUid != {0}", null).Cast<AR_LedgerDetail>()
-                    .Where(d => d.PayerCredit.Deposit.ResponsiblePartyUid == party.AccountResponsiblePartyUid).Sum(d => d.Amount);
+                row["PersonBalanceAll"] = Statements.Owing(oc, party.AccountResponsiblePartyUid, false).Sum(o => o.Patient);
+                row["PayerCreditBalance"] = Statements.PayerCredits(oc, party.AccountResponsiblePartyUid, Guid.Empty);
                 rows.Rows.Add(row);
             }
             call.Return(rows);
