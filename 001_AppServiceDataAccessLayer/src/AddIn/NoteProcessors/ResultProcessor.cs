@@ -115,18 +115,22 @@ namespace AppService.DataAccessLayer.AddIn.NoteProcessors
             {
                 var latestResultDate = results.Max(r => r.Date);
                 // When several results share the latest date, the first in request order wins.
-                // Convert throws on a non-numeric value.
-                var level = Convert.ToDecimal(results.First(r => r.Date == latestResultDate).Value1);
+                // A non-numeric value adds no procedure.
+                decimal level;
+                var isNumeric = TryGetLevel(results.First(r => r.Date == latestResultDate).Value1, out level);
                 var procedureCodes = _config.ListenerItems.Select(i => i.CptCode.ToUpper());
                 var previousProcedures = request.Where(r =>
                     r.Type == NoteProcessorType.Procedure
                     && procedureCodes.Contains(r.Value1.ToString().ToUpper())
                     && r.Date <= visitDate
                     ).ToList();
-                // ResolveProcedure may return null in the HgA1C path, and that null is still added
-                // to the output.
-                var procedure = ResolveProcedure(level, latestResultDate);
-                output.Add(procedure);
+                // ResolveProcedure returns null when no listener matches, and then nothing is added.
+                if (isNumeric)
+                {
+                    var procedure = ResolveProcedure(level, latestResultDate);
+                    if (procedure != null)
+                        output.Add(procedure);
+                }
             }
             var processor = new AddInNoteProcessorBase();
             // An add and a delete of the same code cancel, so an unchanged procedure is left
@@ -135,6 +139,20 @@ namespace AppService.DataAccessLayer.AddIn.NoteProcessors
             return output;
         }
 
+
+        private static bool TryGetLevel(object value, out decimal level)
+        {
+            try
+            {
+                level = Convert.ToDecimal(value);
+                return true;
+            }
+            catch (FormatException)
+            {
+                level = 0;
+                return false;
+            }
+        }
 
         /// <summary>
         /// Compares a result to the configurations Listenr items to determine which procedure to touse
@@ -168,9 +186,8 @@ namespace AppService.DataAccessLayer.AddIn.NoteProcessors
             }
             else
             {
-                // First throws when no listener range fits, unlike the HgA1C loop, which leaves
-                // the match null.
-                matchedListener = _listeners.First(c =>
+                // When no listener range fits, the match is left null, as in the HgA1C loop.
+                matchedListener = _listeners.FirstOrDefault(c =>
                 (c.RangeLow == null && (level < c.RangeHigh && c.RangeHigh != null))
                          || (c.RangeHigh == null && level > c.RangeLow && c.RangeLow != null)
                          || ((level >= c.RangeLow && c.RangeLow != null) && (level <= c.RangeHigh && c.RangeHigh != null))
