@@ -41,11 +41,10 @@ namespace AppService.DataAccessLayer.Appointments
         public PatientPortalNotificationDto GetAppointmentsNotification(Guid patientId)
         {
             // StartDate is today with the time of day dropped, so appointments earlier today still
-            // count. The round trip through a "MM/dd/yyyy" string relies on the current culture
-            // parsing that format back.
+            // count.
             var searchCriteria = new PatientAppointmentSearchDto
             {
-                StartDate = DateTime.Parse(DateTime.Now.ToString("MM/dd/yyyy")),
+                StartDate = DateTime.Now.Date,
                 EndDate = DateTime.MaxValue,
                 SortDirection = SortDirectionEnum.Desc, // Default sort direction
                 FetchLimit = _fetchLimit
@@ -84,7 +83,8 @@ namespace AppService.DataAccessLayer.Appointments
             else
             {
                 // A reversed range is not swapped; it is widened to the full range instead.
-                if (DateTime.Compare(searchCriteria.StartDate, searchCriteria.EndDate) > 0)
+                if (searchCriteria.EndDate != DateTime.MinValue &&
+                    DateTime.Compare(searchCriteria.StartDate, searchCriteria.EndDate) > 0)
                 {
                     searchCriteria.StartDate = DateTime.Parse("1/1/1800");
                     searchCriteria.EndDate = DateTime.MaxValue;
@@ -105,9 +105,8 @@ namespace AppService.DataAccessLayer.Appointments
                     searchCriteria.SortDirection = SortDirectionEnum.Desc;
                 }
 
-                // An unset StartDate (default(DateTime)) becomes the 1800 floor. This runs after
-                // the reversal check, so an unset EndDate is compared as MinValue first, which
-                // resets the range whenever StartDate is set.
+                // An unset StartDate (default(DateTime)) becomes the 1800 floor. The reversal
+                // check skips an unset EndDate, which is made open-ended below.
                 if (searchCriteria.StartDate == DateTime.MinValue)
                 {
                     searchCriteria.StartDate = DateTime.Parse("1/1/1800");
