@@ -91,7 +91,7 @@ namespace AppService.DataAccessLayer.E3HR
 
         /// <summary>
         /// Appends the referral comment to the visit's SO comment. Patient and visit must both
-        /// exist, but the visit is looked up by VisitUid alone, so it is not checked to belong to
+        /// exist, and the visit is looked up together with that patient, so it must belong to
         /// that patient. Every outcome is logged, and validation failures return 400.
         /// </summary>
         public CommandResult<string> CreateE3HRProviderReferral(ObjectContext objectContext, E3HRProviderReferralDTO e3hrPRDTO)
@@ -126,7 +126,7 @@ namespace AppService.DataAccessLayer.E3HR
                     LogToTransmissionData(objectContext, description, JsonConvert.SerializeObject(e3hrPRDTO), errorMessage);
                     return CommandResult.Failure<string>(errorMessage, 400);
                 }
-                var visit = new VisitFactory(objectContext).FindUnique("VisitUid = {0}", e3hrPRDTO.VisitUid);
+                var visit = new VisitFactory(objectContext).FindUnique("PatientUid = {0} and VisitUid = {1}", patient.PersonUid, e3hrPRDTO.VisitUid);
                 if (visit == null)
                 {
                     errorMessage = $"Could not find visit.";
@@ -226,7 +226,7 @@ namespace AppService.DataAccessLayer.E3HR
                     return CommandResult.Failure<string>(errorMessage, 400);
                 }
                 // Stored in the field, which CreateVisiPE and the comment block below read.
-                e3hrVisit = new VisitFactory(objectContext).FindUnique("VisitUid = {0}", e3hrPEDTO.VisitUid);
+                e3hrVisit = new VisitFactory(objectContext).FindUnique("PatientUid = {0} and VisitUid = {1}", patient.PersonUid, e3hrPEDTO.VisitUid);
                 if (e3hrVisit == null)
                 {
                     errorMessage = $"Could not find visit.";
@@ -1296,8 +1296,8 @@ namespace AppService.DataAccessLayer.E3HR
             ValidationResults validationResults = new ValidationResults();
             try
             {
-                // Unlike the other handlers, this one matches patient and visit together, so a
-                // visit belonging to a different patient is not found.
+                // Matches patient and visit together, so a visit belonging to a different patient
+                // is not found.
                 e3hrVisit = new VisitFactory(objectContext).FindFirst("PatientUid={0} and VisitUid={1}", e3hrVitalsDTO.PatientUid, e3hrVitalsDTO.VisitUid);
                 if (e3hrVisit == null)
                 {
@@ -1458,14 +1458,14 @@ namespace AppService.DataAccessLayer.E3HR
                     LogToTransmissionData(objectContext, description, JsonConvert.SerializeObject(e3HRMedicationHistoryDTO), errorMsg);
                     return CommandResult.Failure<E3HRMedicationHistoryDTO>(validationResults);
                 }
-                // The visit is not checked against the patient found above.
+                // The visit is looked up together with the patient found above.
                 if (string.IsNullOrWhiteSpace(e3HRMedicationHistoryDTO.VisitUid))
                 {
                     errorMessage = $"VisitUid is empty";
                     LogToTransmissionData(objectContext, description, JsonConvert.SerializeObject(e3HRMedicationHistoryDTO), errorMessage);
                     return CommandResult.Failure<E3HRMedicationHistoryDTO>(errorMessage, 400);
                 }
-                var visit = new VisitFactory(objectContext).FindUnique("VisitUid = {0}", e3HRMedicationHistoryDTO.VisitUid);
+                var visit = new VisitFactory(objectContext).FindUnique("PatientUid = {0} and VisitUid = {1}", patient.PersonUid, e3HRMedicationHistoryDTO.VisitUid);
                 if (visit == null)
                 {
                     errorMessage = $"Could not find visit.";
