@@ -2063,11 +2063,10 @@ namespace AppService.DataAccessLayer.FENBENIA
                 }
             }
 
-            // The match is on ProcedureUid, not SuperbillProcedureUid, so every line on the
-            // superbill with the same procedure as the requested one takes this branch. Those
-            // lines move the patient share too. With the totals above and a target of 1, this
-            // branch transfers both 50 and 15.
-            if (sbp.ProcedureUid == remoteProcedure.ProcedureUid)
+            // The match is on SuperbillProcedureUid, so only the requested line takes this
+            // branch. That line moves the patient share too. With the totals above and a target
+            // of 1, this branch transfers both 50 and 15.
+            if (sbp.SuperbillProcedureUid == remoteProcedure.SuperbillProcedureUid)
             {
                 foreach (KeyValuePair<int, decimal> item in liabilityOwnerCollection)
                 {
