@@ -176,7 +176,7 @@ namespace AppService.DataAccessLayer.FNC
             using (var context = _dbContextProvider.GetDefaultObjectContext("CarePlanRepository"))
             using (new ObjectContextUnloadType(context, typeof(PatientHistory), typeof(PatientHistoryDetail)))
             {
-                result = _serverCarePlanService.GetPatientHistoryList(context, patientId, historyGroupId).ToList();
+                result = _serverCarePlanService.GetPatientHistoryList(context, patientId, historyGroupId, visitUid).ToList();
             }
             return result;
         }
