@@ -343,13 +343,13 @@ namespace AppService.DataAccessLayer.FNC
 
                 if (dxsToBeAdded.Count > 0)
                 {
-                    // Loads the visit in a child context, but AddDxs is given the parent
-                    // visit.Context along with the child-context visit.
+                    // Loads the visit in a child context, and AddDxs is given that child
+                    // context along with the child-context visit.
                     using var childContext = ObjectContextFactory.CreateChildContext(visit.Context, "AutoAddDxFromProcedureMapping");
 
                     var v = new VisitFactory(childContext).FindObject(visit.VisitUid);
 
-                    var results = _noteBusinessObjectServer.AddDxs(dxsToBeAdded.AsEnumerable(), user, null, visit.Context, v, true, true).Result;
+                    var results = _noteBusinessObjectServer.AddDxs(dxsToBeAdded.AsEnumerable(), user, null, childContext, v, true, true).Result;
                     var updateDx = new List<Guid>();
 
                     foreach (var r in results)
