@@ -61,9 +61,8 @@ namespace AppService.DataAccessLayer.FNC
             {
                 var visit = context.GetObject<Visit>(visitId);
 
-                // A missing visit makes GetObject's result null and this comparison throw; a
-                // mismatched pair returns null instead of data.
-                if (visit.PatientUid != patientId)
+                // A missing visit or a mismatched pair returns null instead of data.
+                if (visit == null || visit.PatientUid != patientId)
                 {
                     // we don't want anyone to get Patient info from a URL with a corrupt or corresponding but not related visitUid and patientUid combination
                     return null;
