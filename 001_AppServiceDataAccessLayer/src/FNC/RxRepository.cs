@@ -258,6 +258,10 @@ namespace AppService.DataAccessLayer.FNC
           if (providerDefaultSigId != null)
           {
             providerDefaultSig = localProviderDefaultSigFactory.FindObject(providerDefaultSigId);
+            if (providerDefaultSig == null)
+            {
+              return CommandResult.Failure<DefaultSigDto>("providerDefaultSigId is invalid");
+            }
             medicationSig = providerDefaultSig.MedicationSIG;
             medicationSig.LastModifiedByUid = _currentUserContext.CurrentUser.UserId;
 
@@ -1175,7 +1179,7 @@ namespace AppService.DataAccessLayer.FNC
 
         sigwriterResult.Instruction.Days = days;
 
-        if (sigwriterResult.Instruction.Frequency != null && (sigwriterResult.Instruction.Frequency.Name != "Unit(s)" ||
+        if (sigwriterResult.Instruction.Frequency != null && (sigwriterResult.Instruction.Frequency.Name != "Unit(s)" &&
                                                               sigwriterResult.Instruction.Frequency.Name != "Drop(s)"))
         {
           sigwriterResult.Instruction.Frequency.DosesPerDay =
