@@ -155,9 +155,9 @@ namespace AppService.DataAccessLayer.FND
             using (var oc = _dbContextProvider.GetDefaultObjectContext("ActiveProblemRepository.AddDx"))
             {
                 var currentUser = new CurrentUserDto {Login = _currentUserContext.CurrentUser.Username, UserUid = _currentUserContext.CurrentUser.UserId};
-                // The inner result's payload is rewrapped as a success, so a failure reported by
-                // the service does not reach the caller as a failure.
-                return CommandResult.Success((await _activeProblemService.AddDxs(currentUser,oc, patientId, visitId, dxs)).Result);
+                // The service result is returned as is, so a failure reported by the service
+                // reaches the caller as a failure.
+                return await _activeProblemService.AddDxs(currentUser,oc, patientId, visitId, dxs);
             }
         }
 
@@ -176,9 +176,9 @@ namespace AppService.DataAccessLayer.FND
             using (var oc = _dbContextProvider.GetDefaultObjectContext("ActiveProblemRepository.AddDiagnosisToHistory"))
             {
                 var currentUser = new CurrentUserDto {Login = _currentUserContext.CurrentUser.Username, UserUid = _currentUserContext.CurrentUser.UserId};
-                // Result blocks the calling thread until the service task finishes, and the
-                // context stays open meanwhile; the payload is always rewrapped as a success.
-                return CommandResult.Success(_activeProblemService.AddDiagnosisToHistory(currentUser, oc, patientId, visitId, imoTermDtos).Result);
+                // The service result is returned as is, so a failure reported by the service
+                // reaches the caller as a failure.
+                return _activeProblemService.AddDiagnosisToHistory(currentUser, oc, patientId, visitId, imoTermDtos);
             }
         }
 
