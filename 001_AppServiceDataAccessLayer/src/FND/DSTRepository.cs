@@ -308,11 +308,11 @@ namespace AppService.DataAccessLayer.FND
                     // filter are still excluded.
                     if (string.IsNullOrEmpty(diagnosis.Code9))
                     {
-                        searchDxList = searchDxList?.Where(x => x != null && x.Code10 == diagnosis.Code10).Distinct().ToList();
+                        searchDxList = searchDxList?.Where(x => x != null && string.Equals(x.Code10, diagnosis.Code10, StringComparison.OrdinalIgnoreCase)).Distinct().ToList();
                     }
                     else
                     {
-                        searchDxList = searchDxList?.Where(x => x != null && x.Code10 == diagnosis.Code10 && x.Code9 == diagnosis.Code9).Distinct().ToList();
+                        searchDxList = searchDxList?.Where(x => x != null && string.Equals(x.Code10, diagnosis.Code10, StringComparison.OrdinalIgnoreCase) && string.Equals(x.Code9, diagnosis.Code9, StringComparison.OrdinalIgnoreCase)).Distinct().ToList();
                     }
 
                     isDiscontinue = searchDxList != null && searchDxList.Count > 0;
