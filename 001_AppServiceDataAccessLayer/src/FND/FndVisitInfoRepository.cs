@@ -350,7 +350,7 @@ namespace AppService.DataAccessLayer.FND
                 if (config != null && !config.IsDBNullValue(nameof(config.Data)))
                 {
                     var tiles = JObject.Parse(config.Data)["TileConfigs"];
-                    var targetTile = tiles.Where(x => x["clinicalNoteTypeId"] != null);
+                    var targetTile = (tiles ?? new JArray()).Where(x => x["clinicalNoteTypeId"] != null);
                     if (targetTile.Count() > 0)
                     {
                         // Only the first tile that has a clinicalNoteTypeId is used, and any later
