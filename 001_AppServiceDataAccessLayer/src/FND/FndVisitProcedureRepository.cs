@@ -277,6 +277,11 @@ namespace AppService.DataAccessLayer.FND
                 // save and its audit entry include it.
                 user.SaveSettingsXml();
                 objectContext.SaveChanges(true, 30, FndAuditHelper.CreateAuditString(objectContext, visitId));
+
+                // The cached DPN settings are replaced with the saved ones, read past the settings
+                // cache, so the next read sees the new preselection.
+                var dpnCacheKey = $"{CacheKeyBaseUserSettingsWithDPN}{_currentUserContext.CurrentUser.UserId.ToString()}";
+                _dralanoCache.Add(dpnCacheKey, _settingRepository.GetUserSettingsWithDPN(_currentUserContext.CurrentUser.UserId, true));
                 return CommandResult.Success<bool>(true);
             }
         }
