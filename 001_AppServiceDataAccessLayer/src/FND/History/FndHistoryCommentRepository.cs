@@ -74,6 +74,10 @@ namespace AppService.DataAccessLayer.FND.History
                                 break;
                             }
                         }
+                        if (pat == null)
+                        {
+                            pat = histCommentList[0];
+                        }
                     }
                 }
 
