@@ -109,9 +109,10 @@ namespace AppService.DataAccessLayer.FND.Macros.Actions
                                                 // Trailing unit suffixes are cut at the last space.
                                                 // For example, "Weight (kg)" becomes "Weight". Any
                                                 // other description is kept whole.
-                                                if (observationValue.Description.EndsWith(" (kg)")
+                                                if (observationValue.Description != null
+                                                    && (observationValue.Description.EndsWith(" (kg)")
                                                     || observationValue.Description.EndsWith(" (cm)")
-                                                    || observationValue.Description.EndsWith(" (C)"))
+                                                    || observationValue.Description.EndsWith(" (C)")))
                                                 {
 
 
@@ -121,7 +122,7 @@ namespace AppService.DataAccessLayer.FND.Macros.Actions
                                                 }
                                                 else
                                                 {
-                                                    observationValueName = observationValue.Description;
+                                                    observationValueName = observationValue.Description ?? "(name missing)";
                                                 }
 
                                                 // Each entry has the form "Name: value (date)"
