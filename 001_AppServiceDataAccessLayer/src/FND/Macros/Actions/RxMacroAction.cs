@@ -120,6 +120,7 @@ namespace AppService.DataAccessLayer.FND.Macros.Actions
 
             var sigwriterResults = sigWriterRepository.GetSigwriterResultsFromSelectedDrug(processParameters.PatientUid, processParameters.VisitUid,
                 SigWriterType.MedPlus, drugSelectedDto);
+            if (sigwriterResults == null) return null;
             IncludeProblemDiagnosisIfPresent(processParameters, sigwriterResults);
             return sigwriterResults;
         }
