@@ -54,7 +54,7 @@ namespace AppService.DataAccessLayer.FND.Macros
         /// <summary>
         /// Runs every listed macro against one visit inside a single object context, so all
         /// procedures, diagnoses, actions and goals are saved together by one SaveChanges at the
-        /// end. visitId must have a value, because .Value is read before the null visit check.
+        /// end. A null visitId is treated like a missing visit and returns a failure result.
         /// </summary>
         public async Task<CommandResult<MacroExecutionResultDto>> ExecuteMacroBackendAsync(Guid patientId, Guid? visitId, MacroExecutionDto macroExecutionDto)
         {
@@ -87,7 +87,7 @@ namespace AppService.DataAccessLayer.FND.Macros
                     Errors = new List<string>()
                 };
 
-                Visit visit = objectContext.GetObject<Visit>(visitId.Value);
+                Visit visit = visitId.HasValue ? objectContext.GetObject<Visit>(visitId.Value) : null;
                 if (visit == null)
                 {
                     return CommandResult.Failure<MacroExecutionResultDto>("No visit found with Id = " + visitId);
