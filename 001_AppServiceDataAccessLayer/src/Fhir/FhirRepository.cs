@@ -876,7 +876,7 @@ namespace AppService.DataAccessLayer.Fhir
                 arguments["@Family"] = patient.name?[0]?.family;
                 // If given is null, the comparison with 0 is false and first/middle names stay
                 // DBNull.
-                if (patient.name?[0]?.given.Count > 0)
+                if (patient.name?[0]?.given?.Count > 0)
                 {
                     arguments["@FirstName"] = patient.name?[0]?.given?[0];
                     if (patient.name?[0]?.given.Count > 1)
@@ -1074,11 +1074,11 @@ namespace AppService.DataAccessLayer.Fhir
                             break;
 
                         case "actor":
-                            // Any actor value containing "patient" counts as a patient reference,
+                            // Any actor value containing "patient", in any letter case, counts as a patient reference,
                             // and everything else is treated as a practitioner. The id is whatever
                             // follows the first '/', or the whole value when there is no '/'
                             // (IndexOf returns -1, so Substring(0)).
-                            arguments["@Type"] = parameter.value.Contains("patient") ? "patient" : "practitioner";
+                            arguments["@Type"] = parameter.value.ToLower().Contains("patient") ? "patient" : "practitioner";
                             arguments["@ExternalID"] = parameter.value.Substring(parameter.value.IndexOf('/') + 1);
                             break;
                         case "appointment":
@@ -1169,7 +1169,7 @@ namespace AppService.DataAccessLayer.Fhir
                 {
                     return null;
                 }
-                var observationList = historyDetails.Map<IEnumerable<Core.Models.Fhir.Resources.Observation>>().ToList();
+                var observationList = historyDetails.Map<IEnumerable<Core.Models.Fhir.Resources.Observation>>()?.ToList() ?? new List<Core.Models.Fhir.Resources.Observation>();
                 var vitalList = observationValues.Map<IEnumerable<Core.Models.Fhir.Resources.Observation>>();
                 if (vitalList != null)
                 {
