@@ -30,7 +30,7 @@ namespace AppService.DataAccessLayer.Fhir.Mappers
                 },
                 comment = appointment.Reason,
                 participantStatus = GetAppointmentStatus(appointment),
-                actor = new Reference()
+                actor = appointment.Provider == null ? null : new Reference()
                 {
                     reference = "Practitioner/" + appointment.Provider.ExternalID
                 }
@@ -51,8 +51,8 @@ namespace AppService.DataAccessLayer.Fhir.Mappers
 
         private string GetAppointmentStatus(Appointment appointment)
         {
-            // Only the "canceled" spelling maps to declined here; "cancelled" and every unlisted
-            // status fall through to needs-action.
+            // Both the "canceled" and "cancelled" spellings map to declined here; every unlisted
+            // status falls through to needs-action.
             switch (appointment.AppointmentStatus.Name.ToLower())
             {
                 case "checked in":
@@ -62,6 +62,7 @@ namespace AppService.DataAccessLayer.Fhir.Mappers
                     // Statuses where the appointment still stands are all reported as accepted.
                     return "accepted";
                 case "canceled":
+                case "cancelled":
                     return "declined";
                 default:
                     return "needs-action";
