@@ -20,7 +20,7 @@ namespace AppService.DataAccessLayer.Fhir.Mappers
             
             // A negative offset already prints its minus sign, so a plus is added only for zero or
             // positive; dropping the last colon part turns "-05:00:00" into "-05:00".
-            DateTime = source.ToString("yyyy-MM-ddTHH:mm:ss") + (offSet < TimeSpan.Zero ? string.Empty : "+") + offSet.ToString().Substring(0,offSet.ToString().LastIndexOf(":"));
+            DateTime = universal.ToLocalTime().ToString("yyyy-MM-ddTHH:mm:ss") + (offSet < TimeSpan.Zero ? string.Empty : "+") + offSet.ToString().Substring(0,offSet.ToString().LastIndexOf(":"));
         }
 
         public override string ToString()
