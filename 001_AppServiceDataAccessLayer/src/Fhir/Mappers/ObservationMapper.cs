@@ -161,24 +161,24 @@ namespace AppService.DataAccessLayer.Fhir.Mappers
          // we haven't parsed any readings and have nothing to return
          if (lowerLimit == false && upperLimit == false) { return null; }
 
-         // If only one limit parses, the other is still emitted with value 0; for example min
-         // "3.5" and max "" give low 3.5 and high 0.
+         // If only one limit parses, the other is left out; for example min
+         // "3.5" and max "" give low 3.5 and no high.
          return new Observation.ReferenceRange
          {
-            low = new SimpleQuantity
+            low = lowerLimit ? new SimpleQuantity
             {
                value = lowerValue.ToString(),
                unit = MapUnits(value),
                system = "http://unitsofmeasure.org",
                code = value.MeasurementUnits
-            },
-            high = new SimpleQuantity
+            } : null,
+            high = upperLimit ? new SimpleQuantity
             {
                value = upperValue.ToString(),
                unit = MapUnits(value),
                system = "http://unitsofmeasure.org",
                code = value.MeasurementUnits
-            },
+            } : null,
             type = string.IsNullOrEmpty(value.MeasurementUnits)
                ? null
                : new CodeableConcept
@@ -263,7 +263,7 @@ namespace AppService.DataAccessLayer.Fhir.Mappers
                {
                   coding = new List<Coding>
                   {
-                     new Coding { code = "social-history", system = "Social History", display = "http://hl7.org/fhir/observation-category" }
+                     new Coding { code = "social-history", system = "http://hl7.org/fhir/observation-category", display = "Social History" }
                   }
                },
                subject = new Reference { reference = $"Patient/{value.PatientHistory?.Patient?.ExternalID}" },
