@@ -160,7 +160,7 @@ namespace AppService.DataAccessLayer.FindControl
         {
             using (var context = _dbContextProvider.GetDefaultObjectContext(nameof(FindControlRepository)))
             {
-                var key = $"AngularListEditor/{Id}";
+                var key = $"AngularListEditor/{_currentUserContext.CurrentUser.UserId}/{Id}";
 
                 if (!breakCache)
                 {
