@@ -72,6 +72,7 @@ namespace AppService.DataAccessLayer.History
             // An empty NDC from a failed parse makes Substring throw ArgumentOutOfRangeException,
             // so check IsError before formatting. A 10-digit NDC such as 1234567890 gives
             // 12345-678-90.
+            if (IsError) return ndc;
             return ndc.Substring(0, 5) + "-" + ndc.Substring(5, 3) + "-" + ndc.Substring(8, 2);
         }
 
@@ -308,11 +309,11 @@ namespace AppService.DataAccessLayer.History
                 {
                     // This requires the "17" AI at index 16, just after the 16-character GTIN
                     // element.
-                    if (barcode.Substring(16, "17".Length) == "17")
+                    if (barcode.Length >= 16 + "17".Length && barcode.Substring(16, "17".Length) == "17")
                     {
                         int yy = 0, mm = 0, dd = 0;
                         bool valid = false;
-                        string value = barcode.Substring(16 + "17".Length, 6);
+                        string value = barcode.Length >= 16 + "17".Length + 6 ? barcode.Substring(16 + "17".Length, 6) : string.Empty;
 
                         if (!string.IsNullOrEmpty(value) && Int32.TryParse(value.Substring(0, 2), out yy) && (yy >= 0 && yy <= 99))
                         {
@@ -404,7 +405,7 @@ namespace AppService.DataAccessLayer.History
                 {
                     // The lot is expected after the "10" AI at index 24 and runs to the end of the
                     // string. If the AI is missing, an empty string is returned with no error set.
-                    if (barcode.Substring(24, "10".Length) == "10")
+                    if (barcode.Length >= 24 + "10".Length && barcode.Substring(24, "10".Length) == "10")
                     {
                         return barcode.Substring(24 + "10".Length, barcode.Length - (24 + "10".Length));
                     }
