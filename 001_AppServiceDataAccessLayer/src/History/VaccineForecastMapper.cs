@@ -13,11 +13,11 @@ namespace AppService.DataAccessLayer.History
             // A null forecast yields an empty DTO rather than null.
             if(source == null) return new VaccineForecastDto();
 
-            // Throws if the CVX code has no active vaccine type, and the casts throw when either
+            // The vaccine type name is null if the CVX code has no active vaccine type, and the casts throw when either
             // due date is null.
             return new VaccineForecastDto
             {
-                TypeOfVaccineName = source.CVXCode.ListTypeofVaccineCVXCode.ToList().Where(tov => !tov.Inactive).FirstOrDefault().Name,
+                TypeOfVaccineName = source.CVXCode.ListTypeofVaccineCVXCode.ToList().Where(tov => !tov.Inactive).FirstOrDefault()?.Name,
                 CVXCode = source.CVXCode.Name,
                 CVXCodeDescr = source.CVXCode.CVXShortDesc,
                 DateVaccineDue = (DateTime) source.DateVaccineDue,
