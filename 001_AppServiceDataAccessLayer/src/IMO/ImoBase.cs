@@ -508,7 +508,7 @@ namespace AppService.DataAccessLayer.IMO
                         return objectContext;
                     }), fetchWrite: false);
 
-                    var imoClientCacheKey = ImoClientCacheKey(useStandaloneService);
+                    var imoClientCacheKey = ImoClientCacheKey(useStandaloneService) + "." + _productName;
 
                     imoClient = _dralanoCache.Get<HttpClient>(imoClientCacheKey);
                     route = _dralanoCache.Get<string>(_routeParameterKey);
@@ -524,10 +524,9 @@ namespace AppService.DataAccessLayer.IMO
                         if (imoClient == null)
                         {
                             imoClient = GetImoClient(lppFactory, useStandaloneService);
-                            // The client is cached forever under a key that depends only on
-                            // standalone or hosted mode, not on the product. Every product service
-                            // in the same mode shares one client, and the first product to create
-                            // it fixes its base address.
+                            // The client is cached forever under a key that depends on standalone
+                            // or hosted mode and on the product, so each product keeps its own
+                            // client and base address.
                             _dralanoCache.Add(imoClientCacheKey, imoClient, DralanoCache.GetForeverDisposableCachePolicy());
                         }
 
@@ -542,8 +541,8 @@ namespace AppService.DataAccessLayer.IMO
 
                         if (imoClient.DefaultRequestHeaders.Authorization == null)
                         {
-                            // The header is set on the shared cached client, so it applies to
-                            // every later request in this mode. A null result, when a key or
+                            // The header is set on the cached client, so it applies to every
+                            // later request for this product in this mode. A null result, when a key or
                             // secret is missing, leaves it unset so that the next call tries
                             // again.
                             imoClient.DefaultRequestHeaders.Authorization = GetAuthorizationHeader(lppFactory, useStandaloneService);
