@@ -410,7 +410,7 @@ namespace AppService.DataAccessLayer.IntegrationPartners.CommonWell
             int repositoryResponse = GetResponseAndSendError(parameterDto.CommonWellApiRepository.downgradePatientNetworkLink(networkDto.LinkedPatient._links.downgrade.href));
             if (repositoryResponse == 1)
             {
-                completeData = InitializePatient(lip.Context, lip, parameterDto, patientUid);
+                completeData = InitializePatient(lip.Context, lip, parameterDto, patientUid) ?? new CommonWellCompletePatientInfoDto();
                 completeData.DocumentList = GetDocumentList(lip, networkDto.CurrentPatient, parameterDto, patientUid);
             }
 
