@@ -249,9 +249,9 @@ namespace AppService.DataAccessLayer.IntegrationPartners
                     existingDocument.Completed = documentReferenceDto.Completed;
                     existingDocument.ProviderUid = newProvide;
                     // Only month/day/year dates are accepted, e.g. "3/07/2024" or "03/7/2024";
-                    // "3/7/2024" fits none of these and falls back to now.
+                    // "3/7/2024" is accepted as well.
                     var formats = new[]
-                        {"MM/dd/yyyy", "M/dd/yyyy", "MM/d/yyyy"};
+                        {"MM/dd/yyyy", "M/dd/yyyy", "MM/d/yyyy", "M/d/yyyy"};
                     DateTime lastModifiedDate;
                     if (DateTime.TryParseExact(documentReferenceDto.DateCreated, formats, System.Globalization.CultureInfo.InvariantCulture,
                         System.Globalization.DateTimeStyles.None, out lastModifiedDate))
