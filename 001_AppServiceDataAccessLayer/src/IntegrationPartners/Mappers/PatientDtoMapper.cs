@@ -1,3 +1,4 @@
+using System.Linq;
 using AppService.Core.Models.Fhir.Resources;
 using AppService.Core.Models.Fhir.Structures;
 using AppService.Core.Models.IntegrationPartners;
@@ -12,10 +13,10 @@ namespace AppService.DataAccessLayer.IntegrationPartners.Mappers
     {
         public PatientDto Map(Bundle<Patient> source)
         {
-            // An empty entry or identifier list throws on indexing instead of returning null.
+            // An empty or missing entry or identifier list returns null.
             if (source == null ||
                 source.entry == null ||
-                string.IsNullOrWhiteSpace(source.entry[0]?.resource?.identifier[0]?.value))
+                string.IsNullOrWhiteSpace(source.entry.FirstOrDefault()?.resource?.identifier?.FirstOrDefault()?.value))
             {
                 return null;
             }
