@@ -390,7 +390,7 @@ namespace AppService.DataAccessLayer.IntegrationPartners
 
             signedXml.LoadXml((XmlElement)signatureBlock[0]);
 
-            return signedXml.CheckSignature(rsaKey);
+            return signedXml.CheckSignature(cert, false);
         }
     }
 }
