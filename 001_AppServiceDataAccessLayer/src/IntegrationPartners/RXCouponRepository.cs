@@ -15,6 +15,7 @@ using cyviRix.Prm.BusinessObject;
 using Neo.Database;
 using Neo.Extensions;
 using System;
+using System.Collections.Generic;
 using System.Threading.Tasks;
 
 namespace AppService.DataAccessLayer.IntegrationPartners
@@ -48,6 +49,7 @@ namespace AppService.DataAccessLayer.IntegrationPartners
                 {
                     string patientNotes = "";
                     var personUid = Guid.Empty;
+                    var unsignedEduForms = new HashSet<object>();
                     foreach (var visitEduForm in visitEduForms)
                     {
                         var relVisitMedFactory = new RelVisitMedicationFactory(oc);
@@ -62,6 +64,7 @@ namespace AppService.DataAccessLayer.IntegrationPartners
                                 {
                                     if (relVisitMed == null || !relVisitMed.ReadyToPrescribe)
                                     {
+                                        unsignedEduForms.Add(visitEduForm);
                                         continue; // Prescription has not been signed
                                     }
 
@@ -83,7 +86,10 @@ namespace AppService.DataAccessLayer.IntegrationPartners
                     }
 
                     if (string.IsNullOrEmpty(patientNotes))
+                    {
+                        oc.SaveChanges(true);
                         return;
+                    }
 
                     var m = new CreatePortalMessageCommandDto
                     {
@@ -102,7 +108,7 @@ namespace AppService.DataAccessLayer.IntegrationPartners
                     {
                         foreach (var visitEduForm in visitEduForms)
                         {
-                            if (!string.IsNullOrEmpty(visitEduForm.Notes) && !visitEduForm.IsDelete)
+                            if (!string.IsNullOrEmpty(visitEduForm.Notes) && !visitEduForm.IsDelete && !unsignedEduForms.Contains(visitEduForm))
                             {
                                 var notes = visitEduForm.Notes;
                                 visitEduForm.Notes = null;
