@@ -65,7 +65,7 @@ namespace AppService.DataAccessLayer.IntegrationPartners.SureScripts
             };
             _httpClient = new HttpClient(handler);
             // Every request from this instance carries the base home community id header, and the
-            // request methods add more entries to the same shared list.
+            // request methods add more entries to their own copies of this list.
             _headers.Add(new HeaderInfo() { Key = "Originator-Home-Community-Id", Value = _partnerDocumentService.DRALANO_OID });
         }
 
@@ -268,9 +268,9 @@ namespace AppService.DataAccessLayer.IntegrationPartners.SureScripts
 
             var requestMessage = new HttpRequestMessage(HttpMethod.Post, config.CorepointUrl);
 
-            // This refers to the shared _headers list, not a copy, so these Add calls accumulate
-            // across calls on the same instance.
-            var headers = _headers;
+            // This is a copy of the shared _headers list, so these Add calls do not change it for
+            // later calls on the same instance.
+            var headers = new List<HeaderInfo>(_headers);
             headers.Add(new HeaderInfo() { Key = "Originator-Home-Community-Id", Value = _partnerDocumentService.DRALANO_OID + "." + _partnerDocumentService.getCustomerRegistrationNumber() });
             headers.Add(new HeaderInfo() { Key = "Originator-Organization-Name", Value = _partnerDocumentService.getOrgName() });
 
@@ -278,14 +278,14 @@ namespace AppService.DataAccessLayer.IntegrationPartners.SureScripts
             var content = new StringContent(
                 JsonConvert.SerializeObject(new CorepointResource
                 {
-                    Body = Convert.ToBase64String(Encoding.ASCII.GetBytes(Newtonsoft.Json.JsonConvert.SerializeObject(fhirPatient))),
+                    Body = Convert.ToBase64String(Encoding.UTF8.GetBytes(Newtonsoft.Json.JsonConvert.SerializeObject(fhirPatient))),
                     Resource = config.PatientRequestUri,
                     Method = "POST",
                     Action = "",
                     Async = "true",
                     Service = "SurescriptsRLE",
                     Environment = config.Environment,
-                    Headers = _headers,
+                    Headers = headers,
                     QueryParams = new List<HeaderInfo>()
                 })
                 , Encoding.UTF8, "application/json");
@@ -324,7 +324,7 @@ namespace AppService.DataAccessLayer.IntegrationPartners.SureScripts
 
             var requestMessage = new HttpRequestMessage(HttpMethod.Post, config.CorepointUrl);
 
-            var headers = _headers;
+            var headers = new List<HeaderInfo>(_headers);
             headers.Add(new HeaderInfo() { Key = "Originator-Home-Community-Id", Value = _partnerDocumentService.DRALANO_OID + "." + _partnerDocumentService.getCustomerRegistrationNumber() });
             headers.Add(new HeaderInfo() { Key = "Originator-Organization-Name", Value = _partnerDocumentService.getOrgName() });
             headers.Add(new HeaderInfo() { Key = "Originator-Message-Id", Value = _partnerDocumentService.DRALANO_OID  });
@@ -378,7 +378,7 @@ namespace AppService.DataAccessLayer.IntegrationPartners.SureScripts
             // "Binary" resource.
             var queryparams = uri.ParseQueryString();
 
-            var headers = _headers;
+            var headers = new List<HeaderInfo>(_headers);
             headers.Add(new HeaderInfo() { Key = "Originator-Home-Community-Id", Value = _partnerDocumentService.DRALANO_OID + "." + _partnerDocumentService.getCustomerRegistrationNumber() });
             headers.Add(new HeaderInfo() { Key = "Originator-Organization-Name", Value = _partnerDocumentService.getOrgName() });
 
@@ -415,7 +415,11 @@ namespace AppService.DataAccessLayer.IntegrationPartners.SureScripts
             content.Headers.ContentType.CharSet = null;
             requestMessage.Content = content;
             var response = _httpClient.SendAsync(requestMessage).Result;
-            // The body is read whatever the status code is. The text is turned back into UTF-8
+            if (!response.IsSuccessStatusCode)
+            {
+                return null;
+            }
+            // The body is read only for a successful status. The text is turned back into UTF-8
             // bytes, so for non-XML documents the bytes are base64 text, and CreateAttachment
             // decodes them.
             var str = response.Content.ReadAsStringAsync().Result;
@@ -492,6 +496,12 @@ namespace AppService.DataAccessLayer.IntegrationPartners.SureScripts
                             Url = document.Url
                         };
                         var referenceFile = DownloadDocument(def);
+                        // A failed download stays pending, so a later call tries it again.
+                        if (referenceFile == null)
+                        {
+                            docsToSave.Add(document);
+                            continue;
+                        }
                         var uid = CreateAttachment(referenceFile, document, patientDto.PatientUid, patientDto.ProviderUid);
                         document.AttachmentUid = uid;
                         // Save becomes ApprovedAccepted once filed, and Approve keeps its status.
@@ -797,6 +807,10 @@ namespace AppService.DataAccessLayer.IntegrationPartners.SureScripts
         public Binary GetDocument(string attachmentId, string requesterName, string requesterOrg, bool base64 = true)
         {
             var attachment = GetAttachment(attachmentId, requesterName, requesterOrg, base64);
+            if (attachment?.document == null)
+            {
+                return null;
+            }
             return new Binary { contentType = attachment.document.mimeType, content = attachment.document.document };
         }
 
@@ -924,6 +938,10 @@ namespace AppService.DataAccessLayer.IntegrationPartners.SureScripts
         public string display(XmlDocument documentToDisplay, XMLChartDocumentType docType)
         {
             var xslDoc = GetXsl(documentToDisplay, docType);
+            if (xslDoc.DocumentElement == null)
+            {
+                return System.Net.WebUtility.HtmlEncode(documentToDisplay.OuterXml);
+            }
             var xslTransformer = new System.Xml.Xsl.XslCompiledTransform();
             xslTransformer.Load(xslDoc);
             using var writer = new StringWriter();
@@ -943,8 +961,8 @@ namespace AppService.DataAccessLayer.IntegrationPartners.SureScripts
                     return returnDoc;
                 }
                 var docTypeUid = ClinicalDocumentType.ToDocumentTypeId(docType);
-                // An unknown document type returns an empty XmlDocument, which display then hands
-                // to the transformer.
+                // An unknown document type returns an empty XmlDocument, for which display then
+                // shows the escaped raw XML.
                 if (docTypeUid == Guid.Empty)
                 {
                     return returnDoc;
@@ -1017,7 +1035,7 @@ namespace AppService.DataAccessLayer.IntegrationPartners.SureScripts
             {
                 // Plain text is HTML-encoded so the document's characters are shown literally, not
                 // read as markup.
-                return "<div style=\"font-family: Verdana, Tahoma, sans-serif; font-size: 16px; \">" + System.Net.WebUtility.HtmlEncode(data) + "</div>";
+                return "<div style=\"font-family: Verdana, Tahoma, sans-serif; font-size: 16px; \">" + System.Net.WebUtility.HtmlEncode(Encoding.UTF8.GetString(Convert.FromBase64String(data))) + "</div>";
             }
             // Types not listed are returned without a prefix.
             return data;
