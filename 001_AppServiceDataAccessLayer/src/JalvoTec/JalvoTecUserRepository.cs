@@ -42,7 +42,7 @@ namespace AppService.DataAccessLayer.JalvoTec
                         if (!userGroupDtos.Any(t => t.UserGroupUid == member.UserGroupUid))
                         {
                             var userGroup     = new ListUserGroupFactory(oc).FindFirst("UserGroupUid = {0}", member.UserGroupUid);
-                            var userGroupType = new ListUserGroupTypeFactory(oc).FindFirst("UserGroupTypeUid = {0}", userGroup.UserGroupTypeUid);
+                            var userGroupType = userGroup == null ? null : new ListUserGroupTypeFactory(oc).FindFirst("UserGroupTypeUid = {0}", userGroup.UserGroupTypeUid);
                             var userGroupDto  = new JalvoTecUserGroupDto();
 
                             // Missing group or type records leave the names null instead of
