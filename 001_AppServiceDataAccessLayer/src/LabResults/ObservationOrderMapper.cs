@@ -86,10 +86,10 @@ public static class ObservationOrderMapper
                 dto.Vitals.Add( new VitalSign(VitalSign.VitalName.Temperature, observationValue.ObservationItem?.LOINC?.Name, ((double) observationValue.MetricValue1).ToString(CultureInfo.InvariantCulture)));
             else if ( observationValue.ObservationItemUid == SystemGuid.Vital_MetricBloodPressure1)
             {
-                // Both the systolic and diastolic entries are built from MetricValue1, so they
-                // carry the same number.
+                // The systolic entry is built from MetricValue1 and the diastolic entry from
+                // MetricValue2.
                 dto.Vitals.Add( new VitalSign(VitalSign.VitalName.Systolic, observationValue.ObservationItem?.LOINC?.Name, ((double) observationValue.MetricValue1).ToString(CultureInfo.InvariantCulture)));
-                dto.Vitals.Add( new VitalSign(VitalSign.VitalName.Diastolic, observationValue.ObservationItem?.LOINC?.Name, ((double)observationValue.MetricValue1).ToString(CultureInfo.InvariantCulture)));
+                dto.Vitals.Add( new VitalSign(VitalSign.VitalName.Diastolic, observationValue.ObservationItem?.LOINC?.Name, ((double)observationValue.MetricValue2).ToString(CultureInfo.InvariantCulture)));
             }
         }
 
