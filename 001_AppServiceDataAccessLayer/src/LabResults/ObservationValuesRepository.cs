@@ -37,6 +37,7 @@ namespace AppService.DataAccessLayer.LabResults
 		            ON oo.ObservationOrderUid = ov.ObservationOrderUid
 	            WHERE
 		            oo.PatientUid = @PatientUid
+		            AND oo.IsDelete = 0
 		            AND ov.ObservationItemUid IN @ObservationItemIds
             )
 
