@@ -58,7 +58,7 @@ namespace AppService.DataAccessLayer.Locking
                 LockType = (lockInfo.LockType ?? LockType.Undefined).ToString(),
                 HostName = lockInfo.HostName,
                 LockedById = lockInfo.LockBy,
-                LockAcquired = lockInfo.ValidLock || lockInfo.LockInstance == request.InstanceId,
+                LockAcquired = lockInfo.ValidLock && lockInfo.LockInstance == request.InstanceId,
                 RefreshNeeded = lockInfo.RefreshNeeded,
             };
         }
