@@ -136,8 +136,11 @@ namespace AppService.DataAccessLayer.Locking
         private void CacheResult(LockInfoDto lockInfo, ListLockParentType lockParentType, bool isUserAllowed, TokenType allowedTokenType)
         {
             // Add throws if the key is already present; it is reached only after
-            // TryGetAllowedTokenType missed for this key.
-            LockTypeAllowedTokenType.Add(GetCacheKey(lockInfo), allowedTokenType);
+            // TryGetAllowedTokenType missed for this key. A missing LockType is never cached.
+            if (lockInfo?.LockType != null)
+            {
+                LockTypeAllowedTokenType.Add(GetCacheKey(lockInfo), allowedTokenType);
+            }
 
             TokenType currentUserTokenType = _currentUserContext.CurrentUser.TokenType;
             // Each concept in the group inherits the group's allowed set, so a later single-lock
