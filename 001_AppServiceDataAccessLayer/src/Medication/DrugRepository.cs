@@ -905,6 +905,7 @@ namespace AppService.DataAccessLayer.Medication
             // 205] becomes "101,205".
             var medIdsString = string.Join(",", medIds);
             var query = string.Format(DrugRepositoryQueries.DrugSelectQuery, medIdsString);
+            _currentUserSettingsRepository.Init(_currentUserContext.CurrentUser.UserId);
 
             using var conn = new SqlConnection(_dbContextProvider.DBContext.ConnectString);
             return conn.Query<DrugDto, string, DrugDto>(query, 
@@ -914,8 +915,8 @@ namespace AppService.DataAccessLayer.Medication
                         drug.UnitId = unit.Uid;
                         drug.UnitName = unit.Name;
                         drug.UnitOfMeasureId = ViewFindDispensable.GetUnitOfMeasure(doseForm);
-                        // Consent medications are read here without calling Init, so they reflect
-                        // whatever user the settings repository was last initialised for.
+                        // Consent medications are read here for the current user, whose settings
+                        // are initialised above.
                         drug.RequiresConsent = _rxDrugService.GetRequiresConsent(drug, _currentUserSettingsRepository.GetConsentMedications());
                         return drug;
                     },
