@@ -138,10 +138,16 @@ namespace AppService.DataAccessLayer.Messages.AttachmentApprovalMessages
                         relAttachmentGroup.AttachmentGroupUid);
                     
                     attachmentApprovalMessageDto.DocumentName = attachments?.Name;
-                    attachmentApprovalMessageDto.AttachmentInfos.ToList()[0].LastModifiedDate = attachments?.LastModifiedDate.ToString("g");
+                    if (attachmentApprovalMessageDto.AttachmentInfos.Any())
+                    {
+                        attachmentApprovalMessageDto.AttachmentInfos.ToList()[0].LastModifiedDate = attachments?.LastModifiedDate.ToString("g");
+                    }
                 }
                 
-                GetOrders(context, relAttachmentGroup.AttachmentGroupUid, attachmentApprovalMessageDto);
+                if (relAttachmentGroup != null)
+                {
+                    GetOrders(context, relAttachmentGroup.AttachmentGroupUid, attachmentApprovalMessageDto);
+                }
                 if (attachmentApprovalMessageDto.AttachmentInfos.Any())
                 {
                     Guid? attachmentType = attachmentApprovalMessageDto.AttachmentInfos.ElementAt(0).AttachmentType;
