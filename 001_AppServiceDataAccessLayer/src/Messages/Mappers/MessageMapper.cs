@@ -66,7 +66,7 @@ namespace AppService.DataAccessLayer.Messages.Mappers
                                      Gender         = patient.Person.Gender.Name,
                                      Age            = patient.Person.Age,
                                      BirthDate      = patient.Person.Birthdate.ToString("MM/dd/yyyy"),
-                                     DeathDate      = patient.Person.Deathdate.ToString("MM/dd/yyyy"),
+                                     DeathDate      = !patient.Person.Deathdate.Equals(DateTime.MinValue) ? patient.Person.Deathdate.ToString("MM/dd/yyyy") : null,
                                      ExternalId     = patient.Person.PatientPerson.ExternalID,
                                      PrimaryInsurance = MapInsurance(loadedPatient.PrimaryInsurance),
                                      Pharmacies       = loadedPatient.Pharmacies.Select(x => MapPharmacy(x)).ToList(),
