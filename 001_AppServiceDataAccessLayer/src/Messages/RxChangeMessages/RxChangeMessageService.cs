@@ -114,6 +114,10 @@ namespace AppService.DataAccessLayer.Messages.RxChangeMessages
             {
                 return CommandResult.Failure<RxRefillMessageResultDto>("Falied to load patient.");
             }
+            if (rxRefillRequest.Medications == null || rxRefillRequest.Medications.Any() == false)
+            {
+                return CommandResult.Failure<RxRefillMessageResultDto>("No Medications in Request.");
+            }
             // The command's provider falls back through several sources, so a null provider here
             // means none of those sources produced a usable id.
             var patientRxRefillRequestCommand = BuildCreateCommand(rxRefillRequest, patientEntity);
