@@ -31,7 +31,7 @@ namespace AppService.DataAccessLayer.PatientProblemStory
             {
                 using (var objectContext = _dbContextProvider.GetDefaultObjectContext("PatientProblemStoryRepository.GetPatientProblemStory"))
                 {
-                    var patientProblemDiagnosisHistory = new PatientProblemDiagnosisHistoryFactory(objectContext).FindUnique($"GroupingUid = {{0}} and IsCurrentHistoryRow = 1", patientProblemDiagnosisHxUid);
+                    var patientProblemDiagnosisHistory = new PatientProblemDiagnosisHistoryFactory(objectContext).FindUnique($"(GroupingUid = {{0}} or PatientProblemDiagnosisHistoryUid = {{0}}) and IsCurrentHistoryRow = 1", patientProblemDiagnosisHxUid);
                     if (patientProblemDiagnosisHistory == null)
                     {
                         throw new Exception($"Failed to find Patient Problem with Id {patientProblemDiagnosisHxUid}");
