@@ -62,8 +62,8 @@ namespace AppService.DataAccessLayer.Patients.DiagnosisSummaries {
             var qbuilder = new Neo.Core.Qualifiers.FluentDynamicQualifier()
                 .AppendCondition("PatientUid", patientId)
                 .BeginGroupCondition()
-                .AppendInCondition("MedicationSIG.RelMedicationDiagnosisMedicationSIG.Code9", tile.DiagnosisICD9Codes.ToArray())
-                .AppendInCondition("MedicationSIG.RelMedicationDiagnosisMedicationSIG.Code10", tile.DiagnosisICD10Codes.ToArray())
+                .AppendInCondition("MedicationSIG.RelMedicationDiagnosisMedicationSIG.Code9", tile.DiagnosisICD9Codes.GetEmptyIfNull().ToArray())
+                .AppendInCondition("MedicationSIG.RelMedicationDiagnosisMedicationSIG.Code10", tile.DiagnosisICD10Codes.GetEmptyIfNull().ToArray())
             .EndGroupCondition();
 
             var spec = new FetchSpecification(ObjectContext.EntityMapFactory.GetMap(typeof(RelPatientMedication), true)) {
