@@ -46,12 +46,12 @@ namespace AppService.DataAccessLayer.Patients.DiagnosisSummaries.MeasurementType
 					.ToDictionary(x => x.Key,
 						x => new
 						{
-							Performed = x.Where(y => y.PerformVisitProcedure == null
+							Ordered = x.Where(y => y.PerformVisitProcedure == null
 													&& !y.PerformDate.HasValue
 													&& !y.ResultDate.HasValue)
 								.OrderByDescending(y => y.OrderDate)
 							.FirstOrDefault(),
-							Ordered = x.Where(y => y.PerformVisitProcedure != null
+							Performed = x.Where(y => y.PerformVisitProcedure != null
 													|| y.PerformDate.HasValue
 													|| y.ResultDate.HasValue)
 								.OrderByDescending(y => GetCoalesceDate(y))
