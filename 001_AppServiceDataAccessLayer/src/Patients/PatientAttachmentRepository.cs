@@ -73,7 +73,7 @@ namespace AppService.DataAccessLayer.Patients
 
         /// <summary>
         /// Only looks up the link row by relAttachmentGroupId and then reloads the graph by its
-        /// AttachmentGroupUid. patientId takes no part in the lookup. Returns null when the link,
+        /// AttachmentGroupUid. The link must belong to patientId. Returns null when the link,
         /// the group or all of its attachments are missing.
         /// </summary>
         public PatientAttachmentGroupDetailDto GetPatientAttachmentGroup(Guid patientId, Guid relAttachmentGroupId)
@@ -84,7 +84,7 @@ namespace AppService.DataAccessLayer.Patients
                     new RelAttachmentGroupFactory(context).FindFirst("RelAttachmentGroupUid = {0}",
                                                                      relAttachmentGroupId);
 
-                if (relAttachmentGroup == null) return null;
+                if (relAttachmentGroup == null || relAttachmentGroup.PersonUid != patientId) return null;
 
                 // The reloaded graph replaces the first result, so the null checks below test the
                 // graph and not the original row.
@@ -246,7 +246,7 @@ namespace AppService.DataAccessLayer.Patients
 
         /// <summary>
         /// The patient graph is loaded only to return null when the patient has no attachments. The
-        /// query below is not filtered by patientId, so it matches groups of every patient.
+        /// query below is limited to groups linked to patientId.
         /// </summary>
         public IEnumerable<PatientDocumentDto> GetPatientDocumentsSinceLastVisit(Guid patientId, DateTime visitDate, 
             Guid[] attachmentTypes, bool attachmentTypeIsExclusion)
@@ -266,6 +266,13 @@ namespace AppService.DataAccessLayer.Patients
                 // For a visit at 2:00 on day N, only groups modified after 2:00 on day N+1 are
                 // returned.
                 dq.AppendCondition("LastModifiedDate", DynamicQualifier.ComparisonType.GreaterThan, visitDate.AddDays(1));
+
+                var patientGroupIds = new RelAttachmentGroupFactory(context)
+                    .Find("PersonUid = {0}", patientId)
+                    .Cast<RelAttachmentGroup>()
+                    .Select(x => x.AttachmentGroupUid)
+                    .ToArray();
+                dq.AppendInCondition("AttachmentGroupUid", patientGroupIds);
 
                 // An empty type list applies no type filter in either mode. A null list throws at
                 // Count().
