@@ -60,7 +60,7 @@ namespace AppService.DataAccessLayer.Patients
     public class PatientRepository: IPatientRepository
     {
         /// <summary>
-        /// This is the number of days added to the current UTC time to form the minimum result date
+        /// This is the number of days subtracted from the current UTC time to form the minimum result date
         /// in GetLabsNotification.
         /// </summary>
         public static readonly int NewLabResultsPastDueDays = 15;
@@ -866,7 +866,7 @@ namespace AppService.DataAccessLayer.Patients
                 dq.AppendCondition("IsCurrentHistoryRow", true);
                 dq.AppendCondition("IsCurrentHistoryRow", null);
                 dq.EndOr();
-                if(!searchDto.ActiveOnly)
+                if(searchDto.ActiveOnly)
                 {
                     dq.AppendCondition("IsDelete", false);
                     dq.AppendCondition("InactiveDate", null);
@@ -1172,7 +1172,7 @@ ORDER BY voo.[DueDate] ASC, lmu.[DisplayOrder] ASC
             var labResults = GetPatientLabResults(
                 patientId,
                 DefaultPatientLabResultStatuses,
-                DateTime.UtcNow.AddDays(NewLabResultsPastDueDays));
+                DateTime.UtcNow.AddDays(-NewLabResultsPastDueDays));
 
             return new PatientPortalNotificationDto()
             {
