@@ -857,7 +857,7 @@ namespace AppService.DataAccessLayer.Questionnaires
          var patientHistoryItems = objectContext.GetObjects(specifications).Cast<PatientHistory>().ToList();
          if (patientHistoryItems.Count > 0)
          {
-            return new PatientHistoryDetailFactory(objectContext).Find("QuestionUid={0}", question.QuestionId);
+            return new PatientHistoryDetailFactory(objectContext).Find("QuestionUid={0} and PatientHistory.PatientUid={1}", question.QuestionId, question.PatientId);
          }
 
          return null;
