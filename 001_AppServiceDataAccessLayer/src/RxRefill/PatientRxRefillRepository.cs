@@ -78,13 +78,12 @@ namespace AppService.DataAccessLayer.RxRefill
                 if (pendingMessageResult != null)
                 {
                     patientRxRefillDto = RxRefillRequestMessageOverride(patientRxRefillDto, pendingMessageResult);
-                    // Inactive medications are dropped only when a pending message exists;
-                    // otherwise the list comes back unfiltered.
-                    if (filterInactive)
-                    {
-                        var filteredList = patientRxRefillDto.Medications.Where(med => med.IsActive).ToList();
-                         patientRxRefillDto.Medications = filteredList;
-                    }
+                }
+                // Inactive medications are dropped whenever the caller asks for it.
+                if (filterInactive && patientRxRefillDto != null)
+                {
+                    var filteredList = patientRxRefillDto.Medications.Where(med => med.IsActive).ToList();
+                     patientRxRefillDto.Medications = filteredList;
                 }
                 // May be null when the patient entity maps to null and no pending message is
                 // found.
