@@ -327,8 +327,8 @@ namespace AppService.DataAccessLayer.Security
             var isValidUser = false;
             if (personWeb.PatientSecurityAnswerList != null)
             {
-                isValidUser = true;
                 var dbUserPortalSecurityQuestions = personWeb.Map<PatientSecurityQuestionsDto>();
+                isValidUser = dbUserPortalSecurityQuestions.Questions.Any();
 
                 foreach (var question in dbUserPortalSecurityQuestions.Questions)
                 {
