@@ -285,10 +285,11 @@ namespace AppService.DataAccessLayer.Settings
             // as well as update.
             dest.UserDefined = 1;
             // With no explicit order, the dashboard count at save time is used. With 4 stored
-            // dashboards a new one gets 4 and sorts last. On update the count includes the row
-            // itself.
+            // dashboards a new one gets 4 and sorts last. On update the existing order is kept.
             dest.DisplayOrder =
-                source.DisplayOrder ?? (short)new ListPatientDashboardFactory(oc).FindAllObjects().Cast<ListPatientDashboard>().Count();
+                source.DisplayOrder ?? (source is UpdatePatientDashboardConfigurationV2Command
+                    ? dest.DisplayOrder
+                    : (short)new ListPatientDashboardFactory(oc).FindAllObjects().Cast<ListPatientDashboard>().Count());
             // A null or empty tile list is stored as null, not as an empty configuration. The
             // device query then leaves this dashboard out for that device.
             dest.PhoneConfiguration =
