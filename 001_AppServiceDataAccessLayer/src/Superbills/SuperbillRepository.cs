@@ -83,6 +83,11 @@ namespace AppService.DataAccessLayer.Superbills
                     qualifier.AppendCondition("VisitUid", superbillStatus.VisitId);
                 }
 
+                if (string.IsNullOrEmpty(qualifier.Predicates))
+                {
+                    return CommandResult.Failure<SuperbillStatusDto>("Invalid SuperbillId.");
+                }
+
                 // FetchLimit 1 takes the first match only, so ids matching several sheets update
                 // just one.
                 var qSpec = new FetchSpecification(ObjectContext.EntityMapFactory.GetMap(typeof(Superbill))) { Qualifier = qualifier.Qualifer, FetchLimit = 1 };
