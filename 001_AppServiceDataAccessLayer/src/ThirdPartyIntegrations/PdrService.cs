@@ -126,9 +126,9 @@ namespace AppService.DataAccessLayer.ThirdPartyIntegrations
                 
             if (rootElement != null)
             {
-                // "status" is selected without the "df" prefix, so it matches only a child element
-                // that is in no namespace.
-                var statusNode = rootElement.SelectSingleNode("status", nsmgr);
+                // "status" is selected with the "df" prefix, so it matches a child element in the
+                // root's namespace.
+                var statusNode = rootElement.SelectSingleNode("df:status", nsmgr);
                 if (statusNode != null && statusNode.Attributes != null)
                 {
                     // If either attribute is missing this throws a NullReferenceException. The
