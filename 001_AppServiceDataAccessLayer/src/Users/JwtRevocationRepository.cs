@@ -50,9 +50,10 @@ namespace AppService.DataAccessLayer.Users
 
             DateTime result = DateTime.MinValue;
 
-            // The cache key is the fixed parameter name with no user or database in it, so every
-            // database shares one cached value.
-            DateTime? cachedRevokeDate = _dralanoCache.Get<DateTime?>(RevokeDateParameterName);
+            // The cache key holds the parameter name plus the database server and name, so each
+            // database has its own cached value.
+            string cacheKey = GetCacheKey(currentUser);
+            DateTime? cachedRevokeDate = _dralanoCache.Get<DateTime?>(cacheKey);
             if (cachedRevokeDate.HasValue)
             {
                 result = cachedRevokeDate.Value;
@@ -78,7 +79,7 @@ namespace AppService.DataAccessLayer.Users
                     // MinValue is cached too when no row exists, so a missing parameter is looked
                     // up at most once a minute.
                     _dralanoCache.Add(
-                        RevokeDateParameterName,
+                        cacheKey,
                         result,
                         new MemoryCacheEntryOptions
                         {
@@ -124,8 +125,13 @@ namespace AppService.DataAccessLayer.Users
 
                 // The cache entry is dropped only after the save succeeds, so readers fetch the
                 // new time rather than wait out the one-minute expiry.
-                _dralanoCache.Remove(RevokeDateParameterName);
+                _dralanoCache.Remove(GetCacheKey(_currentUserContext.CurrentUser));
             }
+        }
+
+        private static string GetCacheKey(CurrentUser user)
+        {
+            return $"{RevokeDateParameterName}|{user.DatabaseServer}|{user.DatabaseName}";
         }
     }
 }
