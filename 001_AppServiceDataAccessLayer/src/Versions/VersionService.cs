@@ -129,17 +129,17 @@ namespace AppService.DataAccessLayer.Versions
         {
             var appServiceVersion = GetAssemblyVersionFromType(serviceLayerType);
             var prmAssemblyVersion = GetAssemblyVersionFromType(PrmVersionLookupType);
-            // Database values can be null here if no active version row exists, which makes the
-            // property reads below throw.
+            // Database values can be null here if no active version row exists, in which case the
+            // database build and version are reported empty.
             var prmVersions = _versionRepository.GetPrmDatabaseVersion();
 
             return new ProductVersionsDto
             {
                 ClientId = _currentUserContext.CurrentUserDatabaseConfig != null ? _currentUserContext.CurrentUserDatabaseConfig.Id : "",
                 AppServiceVersion = appServiceVersion,
-                PrmDatabaseBuild = prmVersions.PRMBuild,
+                PrmDatabaseBuild = prmVersions?.PRMBuild,
                 PrmAssemblyVersion = prmAssemblyVersion,
-                PrmDatabaseVersion = $"{prmVersions.PRMVersion} seq #{prmVersions.PRMSeq}"
+                PrmDatabaseVersion = $"{prmVersions?.PRMVersion} seq #{prmVersions?.PRMSeq}"
             };
         }
 
