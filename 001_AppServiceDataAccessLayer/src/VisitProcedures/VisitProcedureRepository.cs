@@ -96,6 +96,11 @@ namespace AppService.DataAccessLayer.VisitProcedures
                         addedVisitProcedures.Add(visitProcedureDto, visitProcedure);
                     }
 
+                    if (validationResults.Errors.Any())
+                    {
+                        return CommandResult.Failure<List<VisitProcedureDto>>(visitProceduresDto, validationResults);
+                    }
+
                     try
                     {
                         dc.SaveChanges();
@@ -227,7 +232,8 @@ namespace AppService.DataAccessLayer.VisitProcedures
             // its VisitProcedureUid.
             if (observationOrder == null)
             {
-                observationOrder = new ObservationOrderFactory(oc).FindFirst("VisitProcedureUid = {0} and VisitUid = {1}", visitProcedure.VisitProcedureUid, visit.VisitUid);
+                observationOrder = new ObservationOrderFactory(oc).FindFirst("VisitProcedureUid = {0} and VisitUid = {1}", visitProcedure.VisitProcedureUid, visit.VisitUid)
+                    ?? new ObservationOrderFactory(oc).CreateObject();
             }
 
             observationOrder.PatientUid = visit.PatientUid;
