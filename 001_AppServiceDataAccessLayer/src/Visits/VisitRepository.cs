@@ -514,6 +514,10 @@ namespace AppService.DataAccessLayer.Visits
                     }
 
                     var updateVisitResult = UpdateCheckoutVisit(objectContext, _userSettingsRepository, visit, visitDto, _chartAccessUtility);
+                    if (!updateVisitResult.IsSuccess)
+                    {
+                        return updateVisitResult.Convert(r => visitDto);
+                    }
 
                     if (updateVisitResult.IsSuccess)
                     {
