@@ -159,14 +159,12 @@ namespace AppService.DomainLayer.Appointments.Common.Entities
 			// end, does not conflict.
 			slots = slots.Where(e => adjStartDate < e.EndDateTime.ToUniversalTime() && e.StartDateTime.ToUniversalTime() < adjEndDate);
 
-			// Slots of the appointment's own type don't conflict. A start time shared by two or
-			// more remaining slots is dropped completely; for example, two slots at 9:00 give no
-			// conflict, but one alone does.
+			// Slots of the appointment's own type don't conflict. Remaining slots that share a
+			// start time are combined into one entry, preferring a blocking slot.
 			var combinedBlockedSlots = slots
 				.Where(e => appointmentType == null || e.AppointmentTypeId != appointmentType.Id)
 				.GroupBy(e => e.StartDateTime)
-				.Where(e => e.Count() == 1)
-				.Select(e => e.First())
+				.Select(e => e.OrderByDescending(s => s.IsBlocking).First())
 				.ToList();
 
 			// Overbooking needs the facade permission and no blocking slot among the conflicts.
