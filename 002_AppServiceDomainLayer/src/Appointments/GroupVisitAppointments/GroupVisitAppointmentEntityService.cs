@@ -32,6 +32,11 @@ namespace AppService.DomainLayer.Appointments.GroupVisitAppointments
 
         public CommandResult<GroupVisitAppointmentEntity> CreateAppointment(CreateGroupVisitAppointmentCommand command)
         {
+            if (!_repository.GetGroupVisitPatientValues(command.Patients).IsSuccess)
+            {
+                return CommandResult.Failure<GroupVisitAppointmentEntity>("Group Visit Appointment cannot be created because a patient does not exist.");
+            }
+
             var entity = _factory.New();
 
             ApplyCommand(entity, command);
@@ -48,6 +53,11 @@ namespace AppService.DomainLayer.Appointments.GroupVisitAppointments
             if (entity == null)
             {
                 return CommandResult.Failure<GroupVisitAppointmentEntity>("Group Visit Appointment cannot be updated because it does not exist.");
+            }
+
+            if (!_repository.GetGroupVisitPatientValues(command.Patients).IsSuccess)
+            {
+                return CommandResult.Failure<GroupVisitAppointmentEntity>("Group Visit Appointment cannot be updated because a patient does not exist.");
             }
 
             ApplyCommand(entity, command);
@@ -91,8 +101,8 @@ namespace AppService.DomainLayer.Appointments.GroupVisitAppointments
             entity.Reason = command.Reason;            
             entity.StartDateTime = command.StartDate;
 
-            // If any requested patient is not found, the entity keeps its current patients and the
-            // command still goes on to validation and save.
+            // Callers check the requested patients first; if a lookup still fails here, the entity
+            // keeps its current patients.
             var patientValues = _repository.GetGroupVisitPatientValues(command.Patients);
             if (patientValues.IsSuccess)
             {
