@@ -113,7 +113,7 @@ namespace AppService.DomainLayer.Appointments.PatientVisitAppointments.Entities
         /// </summary>
         private void EvaluatePatientCannotChange(Guid? oldPatientId)
         {
-            bool condition = State == EntityState.New || !_patientSet || (oldPatientId.HasValue && oldPatientId.Value == _patient.Id);
+            bool condition = State == EntityState.New || !_patientSet || (oldPatientId.HasValue && oldPatientId.Value == _patient?.Id);
             AddOrRemoveRuleViolation(condition, "Cannot change an Appointment's Patient.");
         }
 
