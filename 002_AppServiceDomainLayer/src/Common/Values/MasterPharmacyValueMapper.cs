@@ -27,8 +27,7 @@ namespace AppService.DomainLayer.Common.Values
         }
 
         /// <summary>
-        /// PharmacyClearinghouse is dereferenced directly, so a stored pharmacy with no
-        /// clearinghouse throws here.
+        /// A stored pharmacy with no clearinghouse maps its clearinghouse flags as false.
         /// </summary>
         public MasterPharmacyValue Map(MasterPharmacy source)
         {
@@ -43,8 +42,8 @@ namespace AppService.DomainLayer.Common.Values
                 source.ServiceLevelCodeNull,
                 source.IsFaxOnly,
                 source.IsEPCSPharmacy,
-                source.PharmacyClearinghouse.InactivateFaxOnly,
-                source.PharmacyClearinghouse.Inactive,
+                source.PharmacyClearinghouse?.InactivateFaxOnly ?? false,
+                source.PharmacyClearinghouse?.Inactive ?? false,
                 source.MailOrderEnabled,
                 source.Address.Map<AddressValue>(),
                 source.Inactive,
