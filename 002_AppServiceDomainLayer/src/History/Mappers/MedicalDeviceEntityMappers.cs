@@ -67,7 +67,8 @@ namespace AppService.DomainLayer.History.Mappers
 
         /// <summary>
         /// Besides copying entity fields, this parses both XML strings. LoadXml throws on a null,
-        /// empty or malformed string, so a record without valid XML cannot be mapped.
+        /// empty or malformed string, so a record without valid device XML cannot be mapped; an
+        /// empty unique-device XML string is not parsed.
         /// </summary>
         public MedicalDeviceDto Map(MedicalDeviceEntity source, IList<MedicalDeviceStatusDto> medicalDeviceStatuses)
         {
@@ -227,7 +228,10 @@ namespace AppService.DomainLayer.History.Mappers
         private void MapUniqueDeviceXmlToMedicalDeviceDto(MedicalDeviceDto medicalDeviceDto, string uniqueDeviceXml)
         {
             var document = new XmlDocument();
-            document.LoadXml(uniqueDeviceXml);
+            if (!string.IsNullOrEmpty(uniqueDeviceXml))
+            {
+                document.LoadXml(uniqueDeviceXml);
+            }
 
             medicalDeviceDto.ExpirationDate = ReturnNodeInnerText(document.SelectSingleNode("//NlmMedicalDeviceUdiDto/ExpirationDate"), "NlmMedicalDeviceUdiDto.ExpirationDate");
             medicalDeviceDto.UniqueDeviceIdentifier = ReturnNodeInnerText(document.SelectSingleNode("//NlmMedicalDeviceUdiDto/UniqueDeviceIdentifier"), "NlmMedicalDeviceUdiDto.UniqueDeviceIdentifier");
