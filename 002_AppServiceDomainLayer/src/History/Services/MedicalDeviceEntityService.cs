@@ -31,9 +31,12 @@ namespace AppService.DomainLayer.History.Services
         public CommandResult<MedicalDeviceEntity> CreatzenmeRiaDevice(CreatzenmeRiaDeviceCommand command)
         {
             var entity = _medicalDeviceEntityFactory.New();
-            // The failure returned by ApplyCommand is ignored, so an entity with a missing brand
-            // name or device id still goes on to validation.
-            ApplyCommand(entity, command);
+            // A failure returned by ApplyCommand, for a missing brand name or device id, is handed
+            // back and the entity is not saved.
+            if (ApplyCommand(entity, command).ConvertIfFailure(out CommandResult<MedicalDeviceEntity> failure))
+            {
+                return failure;
+            }
             return ValidateAndSave(entity);
         }
 
