@@ -121,7 +121,7 @@ namespace AppService.DomainLayer.Lists
             // A frequency matches on its name ignoring case, on the exact text "daily" mapped to
             // QD, or on its patient instructions. The first match in list order wins.
             var frequency = _listMedicationRepository.GetMedicationFrequencies()
-                .FirstOrDefault(x => x.Name.Equals(name, StringComparison.OrdinalIgnoreCase) || (x.Name.Equals("QD") && name.Equals("daily")) || (!string.IsNullOrEmpty(x.PatientInstructions) && x.PatientInstructions.Equals(name, StringComparison.OrdinalIgnoreCase)));
+                .FirstOrDefault(x => x.Name.Equals(name, StringComparison.OrdinalIgnoreCase) || (x.Name.Equals("QD") && "daily".Equals(name)) || (!string.IsNullOrEmpty(x.PatientInstructions) && x.PatientInstructions.Equals(name, StringComparison.OrdinalIgnoreCase)));
 
             if (frequency != null)
                 return frequency.Map<MedicationFrequencyValue>();
