@@ -95,7 +95,7 @@ namespace AppService.DomainLayer.Medications.Entities
         public string AuthorCode { get; set; }
 
         // for UI ref Instructions collection
-        public SigInstructionsEntity SingleInstructions => Instructions.Count() == 1 ? Instructions.First() : null;
+        public SigInstructionsEntity SingleInstructions => Instructions != null && Instructions.Count() == 1 ? Instructions.First() : null;
 
         public string ReasonForOverride { get; set; }
         public string DrugScreeningResult { get; set; }
@@ -194,7 +194,7 @@ namespace AppService.DomainLayer.Medications.Entities
         /// </summary>
         private void DeriveFullText()
         {
-            if (string.IsNullOrEmpty(Name))
+            if (string.IsNullOrEmpty(Name) || Instructions == null)
             {
                 FullText = string.Empty;
                 return;
