@@ -4,6 +4,7 @@ using AppService.DomainLayer.Visits.Values;
 using AppService.Frameworks.DomainModels.DomainModels;
 using cyviRix.FrameworkBO.Interfaces;
 using System;
+using System.Security;
 using System.Text;
 
 namespace AppService.DomainLayer.Medications.Entities
@@ -197,8 +198,8 @@ namespace AppService.DomainLayer.Medications.Entities
         }
 
         /// <summary>
-        /// Values are inserted without XML escaping, so a quote or angle bracket in a text field
-        /// goes straight into the markup.
+        /// Values are XML-escaped before they are inserted, so a quote or angle bracket in a text
+        /// field stays inside its attribute.
         /// </summary>
         public string SigXmlControls  // generate the xml string for the Sig text builder routine on the client
         {
@@ -326,7 +327,7 @@ namespace AppService.DomainLayer.Medications.Entities
         private string GetTextControlXml(string controlName, string value)
         {
             return string.Format(
-                "<Control Name=\"{0}\" ControlType=\"PrmTextBoxInternal\" Value=\"{1}\" Label=\"\" />", controlName, value);
+                "<Control Name=\"{0}\" ControlType=\"PrmTextBoxInternal\" Value=\"{1}\" Label=\"\" />", controlName, SecurityElement.Escape(value));
         }
     }
 }
