@@ -45,7 +45,7 @@ namespace AppService.DomainLayer.Medications
                 if (sigDetail.Frequency != null)
                 {
                     // Patient-facing wording is preferred over the frequency name when both exist.
-                    string frequencyText = sigDetail.Frequency.PatientInstructions ?? sigDetail.Frequency.Name;
+                    string frequencyText = !String.IsNullOrEmpty(sigDetail.Frequency.PatientInstructions) ? sigDetail.Frequency.PatientInstructions : sigDetail.Frequency.Name;
 
                     if (!String.IsNullOrEmpty(frequencyText))
                         sb.Append("; " + frequencyText);
