@@ -36,8 +36,7 @@ namespace AppService.DomainLayer.Medications
         /// Returns null if the drug parameter is null.</returns>
         public SigInstructionsEntity New(DrugValue drug)
         {
-            // A null drug yields no entity at all, so callers of New and CloneNew must handle a
-            // null result.
+            // A null drug yields no entity at all, so callers of New must handle a null result.
             if (drug == null)
             {
                 // In Baseline, it is okay to have a null drug reference
@@ -120,9 +119,9 @@ namespace AppService.DomainLayer.Medications
         /// </summary>
         public SigInstructionsEntity CloneNew(SigInstructionsEntity entity)
         {
-            // New returns null for a null drug, so the assignments below would then throw; the
-            // source entity must carry a drug.
-            var newEntity = New(entity.Drug);
+            // New returns null for a null drug, so a plain entity is created in that case and the
+            // drug is copied below.
+            var newEntity = New(entity.Drug) ?? new SigInstructionsEntity();
             newEntity.AsNeeded = entity.AsNeeded;
             newEntity.Comment = entity.Comment;
             newEntity.Direction = entity.Direction;
