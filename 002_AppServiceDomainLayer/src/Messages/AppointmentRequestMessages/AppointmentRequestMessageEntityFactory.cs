@@ -80,9 +80,9 @@ namespace AppService.DomainLayer.Messages.AppointmentRequestMessages
             Throw.IfNull(loadedMessage, "loadedMessage");
             Throw.IfNull(loadedMessage.Message, "loadedMessage.Message");
 
-            // Rejects the message only when both the type and the subtype differ; a match on
-            // either one is enough to pass.
-            if (loadedMessage.Message.MessageTypeUid != SystemGuid.SurveyMessageType && loadedMessage.Message.MessageSubTypeUid != SystemGuid.PatientAppointmentRequestSubMessageType)
+            // Rejects the message when either the type or the subtype differs; both must match
+            // to pass.
+            if (loadedMessage.Message.MessageTypeUid != SystemGuid.SurveyMessageType || loadedMessage.Message.MessageSubTypeUid != SystemGuid.PatientAppointmentRequestSubMessageType)
             {
                 throw new Exception("Cannot apply command to a Message which is not an Appointment Request Message");
             }
