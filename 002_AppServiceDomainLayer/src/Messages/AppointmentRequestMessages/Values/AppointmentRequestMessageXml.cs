@@ -5,6 +5,7 @@ using cyviRix.Prm.BusinessObject;
 using System.IO;
 using System.Text;
 using System.Xml;
+using System.Globalization;
 using AppService.Frameworks.Core.Extensions;
 
 namespace AppService.DomainLayer.Messages.AppointmentRequestMessages.Values
@@ -27,7 +28,7 @@ namespace AppService.DomainLayer.Messages.AppointmentRequestMessages.Values
 			CalendarId = xmlDocument.FunnelGuid("//Appointment/Calendar");
 			// The request time is read back from the separate Date and Time elements; the combined
 			// DateTime element is not read here.
-			RequestDateTime = Convert.ToDateTime(xmlDocument.FunnelString("//Appointment/Date") + " " + xmlDocument.FunnelString("//Appointment/Time"));
+			RequestDateTime = Convert.ToDateTime(xmlDocument.FunnelString("//Appointment/Date") + " " + xmlDocument.FunnelString("//Appointment/Time"), CultureInfo.InvariantCulture);
 			Reason = xmlDocument.FunnelString("//Appointment/Reason");
 		}
 
@@ -74,8 +75,8 @@ namespace AppService.DomainLayer.Messages.AppointmentRequestMessages.Values
 					xmlWriter.WriteElementString("Calendar", Convert.ToString(CalendarId));
 					// Date and Time use a 12-hour clock with AM/PM, e.g. 03/07/2024 and 02:30 PM
 					// for 14:30, which the reading constructor joins and parses.
-					xmlWriter.WriteElementString("Date", RequestDateTime.ToString("MM/dd/yyyy"));
-					xmlWriter.WriteElementString("Time", RequestDateTime.ToString("hh:mm tt"));
+					xmlWriter.WriteElementString("Date", RequestDateTime.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture));
+					xmlWriter.WriteElementString("Time", RequestDateTime.ToString("hh:mm tt", CultureInfo.InvariantCulture));
 					// This value uses a 24-hour clock with a pipe between date and time, e.g.
 					// 2024-03-07|14:30:00.
 					xmlWriter.WriteElementString("DateTime", RequestDateTime.ToString("yyyy-MM-dd|HH:mm:ss"));
