@@ -181,9 +181,9 @@ namespace AppService.DomainLayer.Messages.AttachmentApprovalMessages
                 {
                     var cmd = new SqlCommand(sql, conn, tran);
                     cmd.Parameters.AddWithValue("@LastModifiedDate", entity.ApproveDate.GetValueOrDefault(DateTime.Now));
-                    // Approver is read without a null check here, unlike the approval rows, which
-                    // fall back to Guid.Empty when there is no approver.
-                    cmd.Parameters.AddWithValue("@LastModifiedByUid", entity.Approver.Id);
+                    // Approver falls back to Guid.Empty when there is none, as for the approval
+                    // rows.
+                    cmd.Parameters.AddWithValue("@LastModifiedByUid", entity.Approver != null ? entity.Approver.Id : Guid.Empty);
                     cmd.Parameters.AddWithValue("@Approved", entity.IsApproved ? 1 : 0);
                     cmd.Parameters.AddWithValue("@Rejected", entity.IsRejected ? 1 : 0);
                     cmd.Parameters.AddWithValue("@MessageUid", entity.Id);
