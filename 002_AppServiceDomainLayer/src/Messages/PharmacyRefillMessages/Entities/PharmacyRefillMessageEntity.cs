@@ -95,8 +95,7 @@ namespace AppService.DomainLayer.Messages.PharmacyRefillMessages.Entities
                 if (PharmacyRefillRequest == null || PharmacyRefillRequest.MatchedMedication == null)
                     return false;
 
-                if (PharmacyRefillRequest.IsControlledSubstanceRequest ||
-                    PharmacyRefillRequest.MatchedMedication.IsControlledSubstance)
+                if (PharmacyRefillRequest.MatchedMedication.IsControlledSubstance)
                 {
                     // DEA class "1" is always refused. Every other controlled class, including
                     // "2", depends only on CanePrescribe.
