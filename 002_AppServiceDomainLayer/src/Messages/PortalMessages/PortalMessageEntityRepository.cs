@@ -244,7 +244,7 @@ namespace AppService.DomainLayer.Messages.PortalMessages
             {
                 var iNote = objectContext.CreateObject<MessageNote>();
                 iNote.CreatedByUid = note.CreatedBy.Id;
-                iNote.CreatedDateTime = iNote.CreatedDateTime;
+                iNote.CreatedDateTime = note.CreatedDate;
                 iNote.Message = message;
                 iNote.Note = note.Note;
                 message.MessageNoteMessage.Add(iNote);
