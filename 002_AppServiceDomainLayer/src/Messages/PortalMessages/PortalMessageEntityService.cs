@@ -95,7 +95,9 @@ namespace AppService.DomainLayer.Messages.PortalMessages
             // A survey message that is still incomplete for this patient is reused rather than a
             // new one being created, so each patient has at most one open survey message from this
             // path. A new entity is created only when none is found.
-            var entity =_repository.GetIncompletedPortalMessage(SystemGuid.PatientSurveySubMessageType,command.PatientId);
+            var entity = command.SubTypeId == SystemGuid.PatientSurveySubMessageType
+                ? _repository.GetIncompletedPortalMessage(SystemGuid.PatientSurveySubMessageType,command.PatientId)
+                : null;
             if (entity == null)
             {
                 entity = _factory.New();
