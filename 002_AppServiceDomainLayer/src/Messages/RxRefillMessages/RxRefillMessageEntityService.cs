@@ -126,7 +126,7 @@ namespace AppService.DomainLayer.Messages.RxRefillMessages
             // Any accepted medication whose drug carries a federal DEA class other than null or
             // "0" must have MarkReadyToePrescribe set. The check runs before the transaction
             // starts, so a failing request never touches the entity or opens a visit.
-            if (command.Medications.Any(
+            if (command.Medications.ExceptNulls().Any(
                 rxRefillMedicationCommandV2 =>
                 {
                     if (rxRefillMedicationCommandV2.AcceptRefillRequest)
