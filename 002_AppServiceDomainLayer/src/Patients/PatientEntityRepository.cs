@@ -526,7 +526,7 @@ namespace AppService.DomainLayer.Patients
             entity.DriversLicenseNumber = messageSurveyValue.DriverLicenseNumber;
             entity.DriversLicenseState = messageSurveyValue.DriverLicenseState;
 
-            if (messageSurveyValue.Insurance != null)
+            if (messageSurveyValue.Insurance != null && entity.Insurance.Value != null)
             {
                 // Reading Insurance.Value runs the insurance loader at this point. The fields are
                 // changed on that loaded value, so later reads see the survey data.
