@@ -56,9 +56,9 @@ namespace AppService.DomainLayer.Questionnaire.PatientQuestionnaire
             }
             else //reload what is there in the file contents and append to it
             {
-                // The stored bytes are read as ASCII, while StopAuditing writes them with
-                // Encoding.Default, so characters outside ASCII will not read back the same.
-                _auditXmlDocument = XDocument.Parse(Encoding.ASCII.GetString(_neoSurveyAttachmentEntry.FileContents));
+                // The stored bytes are read with Encoding.Default, the same encoding StopAuditing
+                // writes them with.
+                _auditXmlDocument = XDocument.Parse(Encoding.Default.GetString(_neoSurveyAttachmentEntry.FileContents));
                 _auditRootElement = _auditXmlDocument.Root;
             }
             // Set on every start, so the last patient who opened the log is recorded as the
