@@ -326,11 +326,11 @@ namespace AppService.DomainLayer.Superbills
       {
          chargeCaptureProcedure.ChargeCaptureProcedureUid = procedure.ChargeCaptureProcedureUid;
          chargeCaptureProcedure.ChargeCaptureUid = chargeCaptureUid;
-         // A null diagnosis list is stored as the string form of an empty sequence, so the column
+         // A null diagnosis list is stored as an empty string, so the column
          // is never null.
          chargeCaptureProcedure.DiagnosesList = procedure.DiagnosesList == null
-                                                   ? Enumerable.Empty<Guid>().ToString()
-                                                   : procedure.DiagnosesList.ToString();
+                                                   ? string.Empty
+                                                   : string.Join(",", procedure.DiagnosesList);
          chargeCaptureProcedure.ProcedureUid = procedure.ProcedureId;
          chargeCaptureProcedure.DisplayOrder = procedure.DisplayOrder;
          chargeCaptureProcedure.LastModifiedByUid = _currentUserContext.CurrentUser.UserId;
