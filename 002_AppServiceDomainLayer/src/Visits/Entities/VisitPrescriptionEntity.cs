@@ -271,12 +271,12 @@ namespace AppService.DomainLayer.Visits.Entities
                                 erxStatusId = ERxStatuses.ERxControlledDrugStatusUid;
                             }
                         }
-                        else if (serviceSiteId.HasValue && _visitServicesFacade.GetServiceSiteHasDefaultCoverPage(serviceSiteId.Value))
+                        else if (serviceSiteId.HasValue && !_visitServicesFacade.GetServiceSiteHasDefaultCoverPage(serviceSiteId.Value))
                         {
                             erxStatusId = ERxStatuses.FaxCoverLetterNotSet;
                         }
                     }
-                    else if (sig.Instructions.Count > 1)
+                    else if (sig.Instructions != null && sig.Instructions.Count > 1)
                     {
                         erxStatusId = ERxStatuses.CompoundDrugCannotBeEPrescribed;
                     }
