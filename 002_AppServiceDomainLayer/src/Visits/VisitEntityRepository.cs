@@ -268,10 +268,10 @@ namespace AppService.DomainLayer.Visits
             using var objectContext = _dbContextProvider.GetDefaultObjectContext("VisitRepo");
             var patient = new PersonFactory(objectContext).FindObject(patientId);
             // Returns null when the patient is missing or has no main account. Note that the
-            // patient object itself is what gets mapped to AccountValue.
+            // patient's main account is what gets mapped to AccountValue.
             if ((patient?.MainAccount) is not null)
             {
-                return patient.Map<AccountValue>();
+                return patient.MainAccount.Map<AccountValue>();
             }
             return null;
         }
