@@ -150,8 +150,7 @@ namespace AppService.DomainLayer.Visits
         }
 
         /// <summary>
-        /// Sig is dereferenced without a check, so a prescription must always carry a Sig before it
-        /// reaches this mapper.
+        /// Sig may be missing; the sig fields and drug fields then stay at their defaults.
         /// </summary>
         public VisitMedicationDto Map(VisitPrescriptionEntity source)
         {
@@ -161,8 +160,8 @@ namespace AppService.DomainLayer.Visits
             VisitMedicationDto dto = new VisitMedicationDto
             {
                 Id = source.Id,
-                FullSigText = source.Sig.FullText,
-                Instructions = source.Sig.Instructions.Select(x => new VisitMedicationDto.VisitMedicationInstructionsDto {
+                FullSigText = source.Sig?.FullText,
+                Instructions = source.Sig?.Instructions.Select(x => new VisitMedicationDto.VisitMedicationInstructionsDto {
                     Directions = x.Direction,
                     SigText = x.SigText,
                     Quantity = x.TotalQuantity,
@@ -175,7 +174,7 @@ namespace AppService.DomainLayer.Visits
             };
 
             // The drug fields stay at their defaults when the sig has no drug.
-            if (source.Sig.Drug != null)
+            if (source.Sig?.Drug != null)
             {
                 dto.Description = source.Sig.Drug.Description;
                 // A missing class id becomes 0.
