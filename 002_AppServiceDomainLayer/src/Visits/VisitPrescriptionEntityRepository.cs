@@ -106,7 +106,7 @@ namespace AppService.DomainLayer.Visits
                     
                     // A null result leaves the formulary's specialty values unchanged. When a
                     // value is returned, its download time is stamped in UTC.
-                    if (isSpeciality.HasValue)
+                    if (isSpeciality.HasValue && entity.Formulary != null)
                     {
                         entity.Formulary.IsSpecialtySureScripts = isSpeciality.Value;
                         entity.Formulary.SpecialtySureScriptsDownloadDateTime = DateTime.UtcNow;
@@ -116,9 +116,12 @@ namespace AppService.DomainLayer.Visits
             else
             {
                 visitMedication.SpoStatus = RelVisitMedication.SpoStatuss.None;
-                // This is overwritten by UpdateFormularyFromEntity just below whenever both the
-                // formulary information and the formulary data are present.
-                visitMedication.FormularyXML.IsSpecialtySureScripts = false;
+                // The entity's formulary is cleared too, so UpdateFormularyFromEntity just below
+                // keeps the flag false.
+                if (visitMedication.FormularyXML != null)
+                    visitMedication.FormularyXML.IsSpecialtySureScripts = false;
+                if (entity.Formulary != null)
+                    entity.Formulary.IsSpecialtySureScripts = false;
             }
 
             // Runs after the specialty step so that a specialty result written into
