@@ -181,7 +181,7 @@ namespace cyviRix.EPCS
 					VisitId = visitEntity.Id,
 					RelVisitMedicationId = rvm.Id,
 					DigitalSignatureXML = rvm.DigitalSignatureXml,
-					eRxRefillAccept = false,
+					eRxRefillAccept = true,
 
 					medid = rvm.Sig.Drug.MedId,
 					ndc = rvm.Sig.Drug.Ndc,
