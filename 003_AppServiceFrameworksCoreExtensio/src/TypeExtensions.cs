@@ -55,7 +55,7 @@ namespace AppService.Frameworks.Core.Extensions
             string name = type.Name;
             // Nested or array types built from generics fall through here and keep their plain
             // Name.
-            if (!type.IsGenericType) return name;
+            if (!type.IsGenericType || name.IndexOf('`') < 0) return name;
             
             // Get prefix of qualified name before reaching 
             // into GenericType arguments...
