@@ -268,7 +268,10 @@ namespace AppService.PrmUtilities
                 out attachmentGroup,
                 out rag);
 
-            attachmentGroup.AttachmentTypeUid = new Guid(root.AttachmentTypeUid);
+            if (!string.IsNullOrEmpty(root.AttachmentTypeUid))
+            {
+                attachmentGroup.AttachmentTypeUid = new Guid(root.AttachmentTypeUid);
+            }
             attachmentGroup.Notes = root.Notes;
 
             Attachment attachment = CreateAttachment(procAttachObj.ObjectContext, attachmentGroup, attachmentType, procAttachObj.MetaDataJson);
