@@ -31,7 +31,12 @@ namespace AppService.PrmUtilities.Rtf
             {
                 using (var ms = new MemoryStream(topGraphic.AttachmentContent))
                 {
-                    image = new Bitmap(ms);
+                    using (var source = new Bitmap(ms))
+                    {
+                        var copy = new Bitmap(source);
+                        copy.SetResolution(source.HorizontalResolution, source.VerticalResolution);
+                        image = copy;
+                    }
                     var zoomFactor = image.Width > 1250 ? 1250f/ image.Width : 1;
 
                     image = DrawInkOntoImage(image, ink.Strokes);
