@@ -63,7 +63,7 @@ namespace AppService.WebApi.Controllers.AddIns
                 var fhirClientUids = settings.FHIRClientAddIns.Select(fc => fc.Id).ToArray();
                 return Ok(_addInFHIRClientRepository.SelectFHIRClientConfigurations(patientContext, visitContext, fhirClientUids));
             }
-            return null;
+            return Ok(new object[0]);
         }
     }
 }
