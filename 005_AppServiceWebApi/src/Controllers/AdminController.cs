@@ -40,7 +40,7 @@ namespace AppService.WebApi.Controllers
 
         [HttpPut]
         [Route("api/v1/portal-background")]
-        [AllowAnonymous]
+        [PrmAuthorize(Permissions = new[] { Permission.Utility_Admin })]
         public IHttpActionResult UpdatePortalBackgroundImage(BackgroundUpdateRequestDto requestDto)
         {
             return HandleWithValidationActionResult(() => {
@@ -55,7 +55,7 @@ namespace AppService.WebApi.Controllers
 
         [HttpDelete]
         [Route("api/v1/portal-background/{clientId}")]
-        [AllowAnonymous]
+        [PrmAuthorize(Permissions = new[] { Permission.Utility_Admin })]
         public IHttpActionResult UpdatePortalBackgroundImage(String clientId)
         {
             return HandleWithValidationActionResult(() => {
