@@ -89,6 +89,7 @@ namespace AppService.WebApi.Controllers.FENBENIA
 
         [Route("api/v1/fenbenia/UpdateClaimStatus/{ClaimID}")]
         [HttpPut]
+        [PrmAuthorize(Permissions = new AppService.Core.Security.Permission[] { AppService.Core.Security.Permission.AllowAll })]
         public IHttpActionResult UpdateSuperbillStatus(Guid ClaimID, [FromBody] FENBENIAClaimUpdateDTO fenbeNiaClaimUpdateDTO)
         {
             if (fenbeNiaClaimUpdateDTO == null)
