@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Web.Http;
 using AppService.Core.Models.FND.FndVisitDiagnosis;
 using AppService.Core.Repositories.FND;
+using AppService.Frameworks.Validation;
 using AppService.WebApi.Core;
 using AppService.WebApi.CustomAttributes;
 
@@ -46,6 +48,9 @@ namespace AppService.WebApi.Controllers.FND
         {
             return HandleWithValidationActionResult(() =>
             {
+                var visitDiagnoses = _fndVisitDiagnosisRepository.GetVisitDiagnosisList(patientId, visitId);
+                if (visitDiagnoses.IsFailure || !visitDiagnoses.Result.Any(d => d.Id == visitDxId))
+                    return CommandResult.Failure<bool>("The visit diagnosis was not found.");
                 return _fndVisitDiagnosisRepository.DeleteVisitDiagnosis(visitDxId);
             });
         }
