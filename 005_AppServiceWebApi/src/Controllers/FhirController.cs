@@ -205,12 +205,12 @@ namespace AppService.WebApi.Controllers
             string pid = parms.Find(x=>x.name.ToLower() == "patient").value;
             if (pid is null)
             {
-                return null;
+                return Ok();
             }
             Bundle<Resource> docReferences = _sureScriptsRLERepository.GetDocumentList(pid.ToGuidOrDefault().Value, /*_auditPartnerUser:*/true);
             if (docReferences.total < 1)
             {
-                return null;
+                return Ok();
             }
             return Ok(docReferences);
         }
