@@ -169,12 +169,12 @@ namespace AppService.WebApi.Controllers.Lists
         }
 
         /// <summary>
-        /// The route has no placeholder and the parameter has no FromUri, so Web API's default
-        /// binding rules decide how userGroupUsersUids is read for this GET.
+        /// The route has no placeholder, so the parameter is marked FromUri and
+        /// userGroupUsersUids is read from the query string for this GET.
         /// </summary>
         [Route("api/v1/lists/users/byuid")]
         [HttpGet]
-        public IEnumerable<UserGroupUserDto> GetUserGroupUsersByUid(IEnumerable<Guid> userGroupUsersUids)
+        public IEnumerable<UserGroupUserDto> GetUserGroupUsersByUid([FromUri] IEnumerable<Guid> userGroupUsersUids)
         {
             // This calls the repository overload that takes uids, not the parameterless one used
             // by GetUserGroupUsers.
