@@ -48,6 +48,7 @@ namespace AppService.WebApi.Controllers
         {
             return HandleWithValidationActionResult(() =>
             {
+                command.Id = id;
                 return _serviceOrderApprovalMessageRepository.Update(command);
             });
         }
