@@ -62,6 +62,7 @@ namespace AppService.WebApi.Controllers
 
         [Route("api/v1/messages/task/Alltasks/{id:Guid}")]
         [HttpGet]
+        [PrmAuthorize(Permissions = new[] { Permission.Message})]
         public ParentTaskMessageDto GetAllTaskMessage(Guid id)
         {
             var result = _taskMessageRepository.GetAllTaskMessages(id);           
