@@ -45,6 +45,7 @@ namespace AppService.WebApi.CustomAttributes
 		private bool AllowedTokenType(HttpActionContext actionContext, ICurrentUserContext currentUserContext)
 		{
 			var AllowedTokenTypeResult =
+				currentUserContext.CurrentUser != null &&
 				!currentUserContext.CurrentUser.TokenType.Equals(TokenType.None) &&
 				AllowedTokens.HasFlag(currentUserContext.CurrentUser.TokenType);
 
