@@ -36,6 +36,11 @@ namespace AppService.WebApi.Http
         {
             // Resolved from the request's container; no container, no user context or no user all
             // mean no caching.
+            if (response.RequestMessage == null)
+            {
+                return false;
+            }
+
             var currentUserContext = response.RequestMessage.GetInstance<AppService.Core.Services.Users.ICurrentUserContext>();
             if (currentUserContext == null)
             {
