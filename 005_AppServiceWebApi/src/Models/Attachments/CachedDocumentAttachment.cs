@@ -81,6 +81,11 @@ namespace AppService.WebApi.Models.Attachments
             }
 
 
+            if (enablePreemptiveConversion && attachment != null)
+            {
+                RunPreemptiveConversion(settings, attachment.PageCount ?? 0);
+            }
+
             return attachment;
         }
 
