@@ -47,6 +47,10 @@ namespace AppService.WebApi.Services.Attachments
             {
                 cacheKey += "-InlinePdf";
             }
+            if (attachmentRequest.RetainOriginalFormat)
+            {
+                cacheKey += "-Original";
+            }
 
             CachedAttachment cachedAttachment = _dralanoCache.Get<CachedAttachment>(cacheKey);
             if (cachedAttachment == null)
