@@ -115,8 +115,13 @@ namespace AppService.WebApi.Services.Documents
             };
 
             var token = Uri.EscapeUriString(_generatedDocumentJsonWebTokenHandler.GetToken(visitSummaryToken));
-            // Same as above, but the request must come through the provider base path.
-            var url = httpRequest.RequestUri.OriginalString.Substring(0, httpRequest.RequestUri.OriginalString.IndexOf(ProviderBaseUrl, StringComparison.InvariantCultureIgnoreCase));
+            // Same as above, but the request may come through the provider, the patient portal or the facility portal base path.
+            var baseIndex = httpRequest.RequestUri.OriginalString.IndexOf(ProviderBaseUrl, StringComparison.InvariantCultureIgnoreCase);
+            if (baseIndex < 0)
+                baseIndex = httpRequest.RequestUri.OriginalString.IndexOf(PatientPortalBaseUrl, StringComparison.InvariantCultureIgnoreCase);
+            if (baseIndex < 0)
+                baseIndex = httpRequest.RequestUri.OriginalString.IndexOf(FacilityPortalBaseUrl, StringComparison.InvariantCultureIgnoreCase);
+            var url = httpRequest.RequestUri.OriginalString.Substring(0, baseIndex);
             return $"{url}/api/v1/generated-documents/attachments/{attachmentId}.pdf?clientId={visitSummaryToken.ClientId}&token={token}";
         }
     }
