@@ -58,11 +58,11 @@ namespace AxERCACTIVEXLib {
                     // is never changed in place.
                     System.EventHandler newDelegate = ((System.EventHandler)(System.Delegate.Combine(existingDelegate, value)));
                     // CompareExchange returns the value the field held before the attempt. The
-                    // while condition compares this with the current field to decide whether to
-                    // try again.
-                    existingDelegate = System.Threading.Interlocked.CompareExchange(ref this.onClickEvent, newDelegate, existingDelegate);
+                    // loop ends when this equals the snapshot, meaning the swap took place, and
+                    // otherwise tries again.
+                    if ((System.Threading.Interlocked.CompareExchange(ref this.onClickEvent, newDelegate, existingDelegate) == existingDelegate)) { break; }
                 }
-                while ((existingDelegate != this.onClickEvent));
+                while (true);
             }
             remove {
                 System.EventHandler existingDelegate;
@@ -87,9 +87,9 @@ namespace AxERCACTIVEXLib {
                 do {
                     existingDelegate = this.onReportDataChangedEvent;
                     System.EventHandler newDelegate = ((System.EventHandler)(System.Delegate.Combine(existingDelegate, value)));
-                    existingDelegate = System.Threading.Interlocked.CompareExchange(ref this.onReportDataChangedEvent, newDelegate, existingDelegate);
+                    if ((System.Threading.Interlocked.CompareExchange(ref this.onReportDataChangedEvent, newDelegate, existingDelegate) == existingDelegate)) { break; }
                 }
-                while ((existingDelegate != this.onReportDataChangedEvent));
+                while (true);
             }
             remove {
                 System.EventHandler existingDelegate;
@@ -111,9 +111,9 @@ namespace AxERCACTIVEXLib {
                 do {
                     existingDelegate = this.onReviewEndingEvent;
                     System.EventHandler newDelegate = ((System.EventHandler)(System.Delegate.Combine(existingDelegate, value)));
-                    existingDelegate = System.Threading.Interlocked.CompareExchange(ref this.onReviewEndingEvent, newDelegate, existingDelegate);
+                    if ((System.Threading.Interlocked.CompareExchange(ref this.onReviewEndingEvent, newDelegate, existingDelegate) == existingDelegate)) { break; }
                 }
-                while ((existingDelegate != this.onReviewEndingEvent));
+                while (true);
             }
             remove {
                 System.EventHandler existingDelegate;
@@ -131,9 +131,9 @@ namespace AxERCACTIVEXLib {
                 do {
                     existingDelegate = this.onDoSpiroPostEvent;
                     System.EventHandler newDelegate = ((System.EventHandler)(System.Delegate.Combine(existingDelegate, value)));
-                    existingDelegate = System.Threading.Interlocked.CompareExchange(ref this.onDoSpiroPostEvent, newDelegate, existingDelegate);
+                    if ((System.Threading.Interlocked.CompareExchange(ref this.onDoSpiroPostEvent, newDelegate, existingDelegate) == existingDelegate)) { break; }
                 }
-                while ((existingDelegate != this.onDoSpiroPostEvent));
+                while (true);
             }
             remove {
                 System.EventHandler existingDelegate;
@@ -151,9 +151,9 @@ namespace AxERCACTIVEXLib {
                 do {
                     existingDelegate = this.onReturnToSpiroTestEvent;
                     System.EventHandler newDelegate = ((System.EventHandler)(System.Delegate.Combine(existingDelegate, value)));
-                    existingDelegate = System.Threading.Interlocked.CompareExchange(ref this.onReturnToSpiroTestEvent, newDelegate, existingDelegate);
+                    if ((System.Threading.Interlocked.CompareExchange(ref this.onReturnToSpiroTestEvent, newDelegate, existingDelegate) == existingDelegate)) { break; }
                 }
-                while ((existingDelegate != this.onReturnToSpiroTestEvent));
+                while (true);
             }
             remove {
                 System.EventHandler existingDelegate;
@@ -171,9 +171,9 @@ namespace AxERCACTIVEXLib {
                 do {
                     existingDelegate = this.onRequestSerialCompareEvent;
                     System.EventHandler newDelegate = ((System.EventHandler)(System.Delegate.Combine(existingDelegate, value)));
-                    existingDelegate = System.Threading.Interlocked.CompareExchange(ref this.onRequestSerialCompareEvent, newDelegate, existingDelegate);
+                    if ((System.Threading.Interlocked.CompareExchange(ref this.onRequestSerialCompareEvent, newDelegate, existingDelegate) == existingDelegate)) { break; }
                 }
-                while ((existingDelegate != this.onRequestSerialCompareEvent));
+                while (true);
             }
             remove {
                 System.EventHandler existingDelegate;
@@ -191,9 +191,9 @@ namespace AxERCACTIVEXLib {
                 do {
                     existingDelegate = this.onRequestSpiroTrendingEvent;
                     System.EventHandler newDelegate = ((System.EventHandler)(System.Delegate.Combine(existingDelegate, value)));
-                    existingDelegate = System.Threading.Interlocked.CompareExchange(ref this.onRequestSpiroTrendingEvent, newDelegate, existingDelegate);
+                    if ((System.Threading.Interlocked.CompareExchange(ref this.onRequestSpiroTrendingEvent, newDelegate, existingDelegate) == existingDelegate)) { break; }
                 }
-                while ((existingDelegate != this.onRequestSpiroTrendingEvent));
+                while (true);
             }
             remove {
                 System.EventHandler existingDelegate;
@@ -211,9 +211,9 @@ namespace AxERCACTIVEXLib {
                 do {
                     existingDelegate = this.onSpiroConfigChangedEvent;
                     System.EventHandler newDelegate = ((System.EventHandler)(System.Delegate.Combine(existingDelegate, value)));
-                    existingDelegate = System.Threading.Interlocked.CompareExchange(ref this.onSpiroConfigChangedEvent, newDelegate, existingDelegate);
+                    if ((System.Threading.Interlocked.CompareExchange(ref this.onSpiroConfigChangedEvent, newDelegate, existingDelegate) == existingDelegate)) { break; }
                 }
-                while ((existingDelegate != this.onSpiroConfigChangedEvent));
+                while (true);
             }
             remove {
                 System.EventHandler existingDelegate;
@@ -231,9 +231,9 @@ namespace AxERCACTIVEXLib {
                 do {
                     existingDelegate = this.onCommonConfigChangedEvent;
                     System.EventHandler newDelegate = ((System.EventHandler)(System.Delegate.Combine(existingDelegate, value)));
-                    existingDelegate = System.Threading.Interlocked.CompareExchange(ref this.onCommonConfigChangedEvent, newDelegate, existingDelegate);
+                    if ((System.Threading.Interlocked.CompareExchange(ref this.onCommonConfigChangedEvent, newDelegate, existingDelegate) == existingDelegate)) { break; }
                 }
-                while ((existingDelegate != this.onCommonConfigChangedEvent));
+                while (true);
             }
             remove {
                 System.EventHandler existingDelegate;
