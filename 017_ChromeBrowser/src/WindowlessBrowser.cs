@@ -40,24 +40,27 @@ namespace ChromeBrowser
 					{
 						// Disposal runs on another thread, not inside the browser's own event
 						// callback.
+						resultTaskSource.TrySetResult(true);
 						await Task.Run(() =>
 						{
-							browser?.Dispose();
+							ChromiumWebBrowser toDispose = System.Threading.Interlocked.Exchange(ref browser, null);
 							// Set to null so that whichever of the two handlers runs second skips
 							// disposal.
-							browser = null;
-							resultTaskSource.TrySetResult(true);
+							toDispose?.Dispose();
 						});
 					}
 				};
 
 				browser.LoadError += async (sender, e) =>
 				{
+					if (!e.Frame.IsMain)
+					{
+						return;
+					}
+					resultTaskSource.TrySetResult(false);
 					await Task.Run(() =>
 					{
-						browser?.Dispose();
-						browser = null;
-						resultTaskSource.TrySetResult(false);
+						System.Threading.Interlocked.Exchange(ref browser, null)?.Dispose();
 					});
 				};
 			});
