@@ -285,7 +285,7 @@ namespace ASCX12N837
 				}
 				else
 				{
-					System.Text.RegularExpressions.Regex regexp = new System.Text.RegularExpressions.Regex(@"(?<sign>[+-]?)(?<1>[0-9]+)?(.+(?<2>[0-9]+))?", System.Text.RegularExpressions.RegexOptions.Compiled);
+					System.Text.RegularExpressions.Regex regexp = new System.Text.RegularExpressions.Regex(@"(?<sign>[+-]?)(?<1>[0-9]+)?(\.(?<2>[0-9]+))?", System.Text.RegularExpressions.RegexOptions.Compiled);
 					System.Text.RegularExpressions.Match m = regexp.Match(rawValue);
 
 					// At least one digit group must match, so a sign alone or punctuation alone is
@@ -520,7 +520,7 @@ namespace ASCX12N837
 				throw new ParameterConversionException(rawDate, rawDate, rawDate);
 			}
 
-			if (result.Length != 8)
+			if (result.Length != 16)
 			{
 				throw new ParameterConversionException();
 			}
