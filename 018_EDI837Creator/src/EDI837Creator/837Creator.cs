@@ -57,7 +57,7 @@ namespace EDI837Creator
         //--Thread to operate progress--//
         public static void funcProperties()
         {
-            while (true)
+            while (thread == Thread.CurrentThread)
             {
                 if (strMessage.StartsWith("finish"))
                 {
@@ -685,6 +685,7 @@ namespace EDI837Creator
 
             fileCount = 0;
             iPercent = 0;
+            bCancel = false;
             // The background progress thread calls funExit, which aborts the main thread, once
             // bCancel is set and iPercent is below 100. iPercent is reset to 0 here, so a cancel
             // during the run aborts this call.
@@ -717,6 +718,7 @@ namespace EDI837Creator
             finally
             {
                 logMessage("*** END [" + DateTime.Now.ToString() + "] *****************************************************");
+                thread = null;
             }
 
             return returnObj;
