@@ -239,7 +239,27 @@ namespace EDI837Creator
                         loop1000A(TS, nodesubmitter, fcNode);
                         loop1000B(TS, nodereceiver);
                     }
-                    providerHL_singleClaim(TS, tempList1.Item(iResult), fcNode);
+                    try
+                    {
+                        providerHL_singleClaim(TS, tempList1.Item(iResult), fcNode);
+                    }
+                    catch (ASCX12N837.Exception claimErr)
+                    {
+                        if (claimErr.hierarchicalLevel == null)
+                        {
+                            claimErr.hierarchicalLevel = "Provider HL";
+                        }
+                        EventLog.logUserLevelError(
+                            "ERROR",
+                            claimErr.toErrorDescription(),
+                            "",
+                            currentProvider,
+                            currentSubscriberID,
+                            currentPatientID,
+                            currentSuperbillID,
+                            currentPayerID,
+                            currentelecPayerID);
+                    }
                 }
             }
             catch (ASCX12N837.Exception err)
@@ -651,7 +671,7 @@ namespace EDI837Creator
             {
                 FreqCode = claimFrequencyCodes.Split(new char[] { ';' });
                 sResubmissionReasonCode = FreqCode[0];
-                sResubmissionReference = FreqCode[1];
+                sResubmissionReference = FreqCode.Length > 1 ? FreqCode[1] : "";
             }
 
             try
