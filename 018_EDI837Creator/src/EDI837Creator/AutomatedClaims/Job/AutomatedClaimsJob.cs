@@ -40,6 +40,7 @@ namespace EDI837Creator.AutomatedClaims.Job
             if (auClaimsRepository != null) auClaimsRepository.Dispose();
             auClaimsRepository = null;
             auClaimsService = null;
+            xgr = null;
         }
 
         public void Process(JobHistory jh, IDBContext dbCntx, string sParams)
