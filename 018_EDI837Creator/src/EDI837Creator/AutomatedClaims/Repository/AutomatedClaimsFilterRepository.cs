@@ -127,23 +127,23 @@ namespace EDI837Creator.AutomatedClaims.Repository
             for (int i = 0; i < words.Length; i++)
             {
                 // The first word decides the result. "filter=Name" gives "Name", words starting
-                // with "insurance" are skipped, and any other first word is itself taken as the
-                // filter name.
-                if (words[i].ToLower().StartsWith("filter"))
+                // with "insurance", "upload", "download" or "clearinghouseuid" are skipped, and any
+                // other first word, trimmed, is itself taken as the filter name.
+                if (words[i].Trim().ToLower().StartsWith("filter"))
                 {
-                    nameFilter = string.Join(string.Empty, words[i].Skip(6));
+                    nameFilter = string.Join(string.Empty, words[i].Trim().Skip(6));
                     nameFilter = nameFilter.Replace("=", "");
                     nameFilter = nameFilter.Trim();
                     return nameFilter;
                 }
-                else if (words[i].ToLower().StartsWith("insurance"))
+                else if (words[i].Trim().ToLower().StartsWith("insurance") || words[i].Trim().ToLower().StartsWith("upload") || words[i].Trim().ToLower().StartsWith("download") || words[i].Trim().ToLower().StartsWith("clearinghouseuid"))
                 {
                     // Lets "Insurance=2,MyFilter" still give "MyFilter" as the filter name.
                     continue;  // Adding this to support the way it was
                 }
                 else
                 {
-                    return words[i];
+                    return words[i].Trim();
                 }
             }
             return nameFilter;
@@ -191,13 +191,14 @@ namespace EDI837Creator.AutomatedClaims.Repository
             string[] words = jobScheduleParams.Split(delimiterChars);
             for (int i = 0; i < words.Length; i++)
             {
-                // Expects a form like "Upload=true" split on space or "=". "Upload" alone throws
-                // an index error, and text that is not a Boolean throws a FormatException. Default
-                // is true.
+                // Expects a form like "Upload=true" split on space or "=", ignoring empty parts.
+                // "Upload" alone keeps the default, and text that is not a Boolean throws a
+                // FormatException. Default is true.
                 if (words[i].Trim().ToLower().StartsWith("upload"))
                 {
-                    string[] nameArray =  words[i].Trim().Split(cmdDelimiters);
-                    isUploading =Convert.ToBoolean(nameArray[1]);
+                    string[] nameArray =  words[i].Trim().Split(cmdDelimiters, StringSplitOptions.RemoveEmptyEntries);
+                    if (nameArray.Length > 1)
+                        isUploading =Convert.ToBoolean(nameArray[1]);
                     return isUploading;
                 }
             }
@@ -215,11 +216,12 @@ namespace EDI837Creator.AutomatedClaims.Repository
 
                 if (words[i].Trim().ToLower().Trim().StartsWith("download"))
                 {
-                    // Unlike the upload case, the word is not trimmed before splitting, so a
-                    // leading space yields an empty first element. "download=true" preceded by a
-                    // space then reads "download" as the value and throws.
-                    string[] nameArray = words[i].Split(cmdDelimiters);
-                    isDownloading = Convert.ToBoolean(nameArray[1]);
+                    // As in the upload case, the word is trimmed and split ignoring empty parts,
+                    // so a leading space or spaces around "=" are accepted, and "Download" alone
+                    // keeps the default.
+                    string[] nameArray = words[i].Trim().Split(cmdDelimiters, StringSplitOptions.RemoveEmptyEntries);
+                    if (nameArray.Length > 1)
+                        isDownloading = Convert.ToBoolean(nameArray[1]);
                     return isDownloading;
                 }
             }
