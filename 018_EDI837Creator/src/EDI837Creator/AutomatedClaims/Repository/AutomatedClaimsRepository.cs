@@ -257,8 +257,8 @@ namespace EDI837Creator.AutomatedClaims.Repository
             {
                 return false;
             }
-            // Clamped to MaximumAllowed through the maxCount setter. The query itself still
-            // receives the unclamped MaxItems.
+            // Clamped to MaximumAllowed through the maxCount setter. The query receives the
+            // clamped value.
             this.maxCount = this.MaxItems;
 
             // Replaces and disposes any context left over from a previous Read.
@@ -272,7 +272,7 @@ namespace EDI837Creator.AutomatedClaims.Repository
                                         "@ClaimClearingHouseUid", this.ClearingHouseUid,
                                         "@ClaimFormatTypeUid", this.ClaimFormatTypeUid,
                                         "@InsuranceOrder", this.InsuranceOrder,
-                                        "@maxCount", this.MaxItems);
+                                        "@maxCount", this.maxCount);
 
             #region Load ViewSuperbillPayerCurrentCarrier Claims
             if (automatedClaimsList == null || automatedClaimsList.Count <= 0)
@@ -299,9 +299,9 @@ namespace EDI837Creator.AutomatedClaims.Repository
             }
 
             HybridDictionary hd = scrubResult.Contains("scrubSuperbills") ? (HybridDictionary)scrubResult["scrubSuperbills"] : null;
-            // An empty scrub result, or an empty load, returns early without assigning
-            // ScrubbedClaimsList. The list keeps whatever value it held before.
-            if (hd == null || hd.Count <= 0) { return true; }
+            // An empty scrub result passes every loaded claim through. An empty load returns
+            // early without assigning ScrubbedClaimsList. The list keeps whatever value it held before.
+            if (hd == null || hd.Count <= 0) { ScrubbedClaimsList = automatedClaimsList; return true; }
             if (automatedClaimsList == null || automatedClaimsList.Count <= 0) { return true; }
 
             this.ScrubbedClaimsList = new Neo.Framework.EntityObjectList<ViewSuperbillPayerCurrentCarrier>();
