@@ -284,6 +284,10 @@ namespace EDI837Creator.AutomatedClaims.Repository
       protected object[] getClaimBatchArray(IEntityObjectList selectedSuperbillList, Guid[] InsuranceUids, int InsuranceOrder, cyviRix.Prm.BusinessObject.ListClaimFormatType claimFormatType, cyviRix.Prm.BusinessObject.ListClaimClearingHouse claimClearingHouse)
       {
          ArrayList junk = new ArrayList();
+         if (claimClearingHouse == null)
+         {
+            return junk.ToArray();
+         }
          using (ObjectContext claimingObjectContext = dbCntx.GetObjectContext("ClaimsProcessorRepository.getClaimBatchArray", true, null))
          {
             ArrayList currentClaimBatches = new ArrayList();
