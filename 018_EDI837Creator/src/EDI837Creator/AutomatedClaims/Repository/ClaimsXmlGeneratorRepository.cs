@@ -119,10 +119,10 @@ namespace EDI837Creator.AutomatedClaims.Repository
                         using (ObjectContext eClaimFileContext = dbCntx.GetObjectContext("ClaimsXmlGeneratorRepository.GetClaimBatchUids"))
                         {
                             ClaimBatchFactory claimBatchFactory = new ClaimBatchFactory(eClaimFileContext);
-                            // The batch is looked up by its eClaim file. The lookup is
-                            // dereferenced without a null check, so a missing batch throws before
-                            // the inserted count is tested.
+                            // The batch is looked up by its eClaim file. A group with no
+                            // matching batch is skipped.
                             ClaimBatch claimBatch = claimBatchFactory.FindUnique("EClaimFileUid = {0}", eClaimFileUid);
+                            if (claimBatch == null) { continue; }
                             ClaimBatchDetailFactory claimBatchDetailFactory = new ClaimBatchDetailFactory(eClaimFileContext);
                             IEntityObjectList<ClaimBatchDetail> claimBatches = claimBatchDetailFactory.Find("ClaimBatchUid = {0}", claimBatch.ClaimBatchUid);
                             if (_acInsertedCount > 0)
