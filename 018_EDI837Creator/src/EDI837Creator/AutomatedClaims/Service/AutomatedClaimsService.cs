@@ -214,11 +214,12 @@ namespace EDI837Creator.AutomatedClaims.Service
                     hdResult = new HybridDictionary();
                 }
 
-                // Add throws if these keys already exist from an earlier result stored in
-                // hdResult. The method still returns false after a caught exception, so callers
-                // must check hdResult to see the failure.
-                hdResult.Add("IsTransmissionError", true);
-                hdResult.Add("StatusMessage", ex.Message);
+                // The indexer overwrites these keys if they already exist from an earlier result
+                // stored in hdResult. The method returns true after a caught exception, and
+                // hdResult holds the failure message.
+                hdResult["IsTransmissionError"] = true;
+                hdResult["StatusMessage"] = ex.Message;
+                isTransmissionError = true;
             }
             return isTransmissionError;
         }
