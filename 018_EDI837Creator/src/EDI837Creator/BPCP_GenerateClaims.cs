@@ -140,6 +140,9 @@ namespace EDI837Creator
                 sw.Stop();
 
                 logMessage(string.Format("Transmitted Claim {0} XML for BatchProcessDetail[{1}] Elapsed[{2}]", bpd.BatchProcessUid, bpd.BatchProcessDetailUid, sw.Elapsed.ToString()));
+
+                if (!status)
+                    throw new InvalidOperationException(string.Format("Transmission failed for BatchProcessDetail[{0}]: {1}", bpd.BatchProcessDetailUid, rtnString));
             }
 
             swTotal.Stop();
@@ -211,7 +214,7 @@ namespace EDI837Creator
             {
                 claimXML = getCP_genXMLClaims_Results(oc, batchProcess.BatchProcessUid);
 
-                batchProcess.IntermediateXml = claimXML.OuterXml;
+                batchProcess.IntermediateXml = claimXML?.OuterXml ?? "";
 
                 UploadBatchProcess(batchProcess);
             }
