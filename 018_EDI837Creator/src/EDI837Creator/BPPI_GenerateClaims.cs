@@ -54,7 +54,7 @@ namespace EDI837Creator
                 0,
                 batchProcessDetail.BatchProcessUid.ToString(),
                 batchProcessDetail.BatchProcessDetailUid.ToString(),
-                cbdTemp.SuperbillUid));
+                cbdTemp != null ? (object)cbdTemp.SuperbillUid : null));
 
             if (cbdTemp != null)
             {
@@ -87,7 +87,10 @@ namespace EDI837Creator
                     // claim batch.
                     XmlDocument claimsXml = getCP_genXMLClaims(oc, cbdTemp.ClaimBatchUid, cbdTemp.SuperbillUid, 1);
 
-                    batchProcessDetail.DetailXml = claimsXml.OuterXml;
+                    if (claimsXml != null)
+                    {
+                        batchProcessDetail.DetailXml = claimsXml.OuterXml;
+                    }
 
                     // Check for bproc errors
                     if (!checkClaimBatchDetailResults(claimsXml, batchProcessDetail))
@@ -144,6 +147,12 @@ namespace EDI837Creator
                     bpd.BatchProcessUid,
                     bpd.BatchProcessDetailUid,
                     swSend.Elapsed.ToString()));
+                if (!resp)
+                {
+                    bpd.Error = String.Format("Transmission failed: {0}", respMsg);
+                    logger.Error(String.Format("Transmission failed for BatchProcessDetail[{0}]: {1}",
+                        bpd.BatchProcessDetailUid, respMsg));
+                }
             }
             sw.Stop();
             logMessage(String.Format("Uploaded Claim {0} XML for BatchProcessDetail[{1}] Elapsed[{2}]",
@@ -183,6 +192,13 @@ namespace EDI837Creator
                     bp.BatchProcessUid,
                     bp.BatchProcessUid,
                     swSend.Elapsed.ToString()));
+                if (!resp)
+                {
+                    bp.Error = String.Format("Transmission failed: {0}", respMsg);
+                    bp.Status = cyviRix.Prm.BusinessObject.BatchProcess.Statuss.Error;
+                    logger.Error(String.Format("Transmission failed for BatchProcess[{0}]: {1}",
+                        bp.BatchProcessUid, respMsg));
+                }
             }
             sw.Stop();
             logMessage(String.Format("Uploaded Claim {0} XML for BatchProcessDetail[{1}] Elapsed[{2}]",
