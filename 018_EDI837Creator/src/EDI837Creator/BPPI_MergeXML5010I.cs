@@ -37,7 +37,7 @@ namespace EDI837Creator
             XElement xClearingHouse = masterDoc.XPathSelectElement("ClaimBatchEnd/ClaimBatch/ListClaimClearingHouse/ClaimFormatValue[@SubmitterID]");
             string idSubmitter = XUtil.GetAttributeValue<string>(xClearingHouse, "SubmitterID", "");
             // When no submitter ID is found, the practice's ElectronicSubmitterID is used.
-            if (idSubmitter == null)
+            if (string.IsNullOrEmpty(idSubmitter))
             {
                 XElement xPracticeSetting = masterDoc.XPathSelectElement("ClaimBatchEnd/ClaimBatch/PracticeSettings");
                 idSubmitter = XUtil.GetAttributeValue<string>(xPracticeSetting, "ElectronicSubmitterID", "");
@@ -366,10 +366,9 @@ namespace EDI837Creator
             List<string> arraySegmentElement = new List<string>();
             arraySegmentElement.Add("HI");
             string dc_code = bUseICD10 ? "ABJ" : "BJ";
-            arraySegmentElement.Add(dc_code);
             string dc8 = diagCode.Replace(".", "");
-            arraySegmentElement.Add(dc8);
-            if (arraySegmentElement.Count > 1)
+            arraySegmentElement.Add(string.Format("{0}:{1}", dc_code, dc8));
+            if (!string.IsNullOrEmpty(dc8))
             {
                 AddSegment(arraySegmentElement, xOut);
             }
@@ -391,10 +390,9 @@ namespace EDI837Creator
             List<string> arraySegmentElement = new List<string>();
             arraySegmentElement.Add("HI");
              string dc_code = bUseICD10 ? "APR" : "PR";
-            arraySegmentElement.Add(dc_code);
             string dc8 = diagCode.Replace(".", "");
-            arraySegmentElement.Add(dc8);
-            if (arraySegmentElement.Count > 1)
+            arraySegmentElement.Add(string.Format("{0}:{1}", dc_code, dc8));
+            if (!string.IsNullOrEmpty(dc8))
             {
                 AddSegment(arraySegmentElement, xOut);
             }
@@ -418,10 +416,9 @@ namespace EDI837Creator
             List<string> arraySegmentElement = new List<string>();
             arraySegmentElement.Add("HI");
             string dc_code = bUseICD10 ? "ABN" : "BN";
-            arraySegmentElement.Add(dc_code);
             string dc8 = diagCode.Replace(".", "");
-            arraySegmentElement.Add(dc8);
-            if (arraySegmentElement.Count > 1)
+            arraySegmentElement.Add(string.Format("{0}:{1}", dc_code, dc8));
+            if (!string.IsNullOrEmpty(dc8))
             {
                 AddSegment(arraySegmentElement, xOut);
             }
@@ -462,11 +459,13 @@ namespace EDI837Creator
                 diagAttrName = "Diag10";
             }
 
-            // Diagnoses are ordered by the DisplayOrder attribute read as a string.
+            // Diagnoses are ordered by the DisplayOrder attribute read as a number.
             IEnumerable<XElement> elements = xSB.XPathSelectElements("ClaimSuperbill/Superbill/SuperbillDiagnosis").OrderBy(
                 s =>
                 {
-                    return (string)s.Attribute("DisplayOrder");
+                    int order;
+                    int.TryParse((string)s.Attribute("DisplayOrder"), out order);
+                    return order;
                 });
             List<string> arraySegmentElement18 = new List<string>();
             arraySegmentElement18.Add("HI");
