@@ -37,7 +37,7 @@ namespace EDI837Creator
             // SubmitterID
             XElement ClaimFormatValue = masterDoc.XPathSelectElement("ClaimBatchEnd/ClaimBatch/ListClaimClearingHouse/ClaimFormatValue[@SubmitterID]");
             SubmitterID = XUtil.GetAttributeValue<string>(ClaimFormatValue, "SubmitterID", "");
-            if (SubmitterID == null)
+            if (string.IsNullOrEmpty(SubmitterID))
             {
                 ClaimFormatValue = masterDoc.XPathSelectElement("ClaimBatchEnd/ClaimBatch/PracticeSettings");
                 SubmitterID = XUtil.GetAttributeValue<string>(ClaimFormatValue, "ElectronicSubmitterID", "");
@@ -370,9 +370,11 @@ namespace EDI837Creator
                 DiagCode = "Diag10";
             }
 
-            // Diagnoses are ordered by DisplayOrder compared as text, not as a number, so "10"
-            // sorts before "2". The first one in this order becomes the principal diagnosis.
-            IOrderedEnumerable<XElement> xSBDxColl = xSB.XPathSelectElements("ClaimSuperbill/Superbill/SuperbillDiagnosis").OrderBy(s => (string)s.Attribute("DisplayOrder"));
+            // Diagnoses are ordered by DisplayOrder compared as a number, so "2" sorts before
+            // "10". The first one in this order becomes the principal diagnosis.
+            IOrderedEnumerable<XElement> xSBDxColl = xSB.XPathSelectElements("ClaimSuperbill/Superbill/SuperbillDiagnosis")
+                .OrderBy(s => { int n; return int.TryParse((string)s.Attribute("DisplayOrder"), out n) ? n : int.MaxValue; })
+                .ThenBy(s => (string)s.Attribute("DisplayOrder"));
 
             List<string> ValueList = new List<string>();
             ValueList.Add("HI");
@@ -857,7 +859,7 @@ namespace EDI837Creator
                 Composite_SVC_Procedure += ProdCode;
             }
 
-            // Modifiers are ordered by DisplayOrder compared as text, the same way as diagnoses.
+            // Modifiers are ordered by DisplayOrder compared as text.
             IOrderedEnumerable<XElement> xProdModColl = sbProc.XPathSelectElements("SuperbillProcedureModifier").OrderBy(s => (string)s.Attribute("DisplayOrder"));
 
             int Count = 0;
