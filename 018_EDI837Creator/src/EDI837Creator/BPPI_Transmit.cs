@@ -283,12 +283,13 @@ namespace EDI837Creator
             user_pwd = System.Convert.ToBase64String(System.Text.Encoding.Default.GetBytes(user_pwd));
             request.Headers["Authorization"] = "Basic " + user_pwd;
 
-            // Opening the request stream sits outside the try, so connection failures here
-            // propagate as exceptions instead of filling strError.
-            Stream requestStream = request.GetRequestStream();
+            // Opening the request stream sits inside the try, so connection failures here
+            // fill strError instead of propagating as exceptions.
+            Stream requestStream;
             WebResponse webResponse;
             try
             {
+                requestStream = request.GetRequestStream();
                 requestStream.Write(data, 0, data.Length);
                 requestStream.Close();
             }
