@@ -38,12 +38,15 @@ namespace EDI837Creator
                 return;
 
             var attributes = xNode.Attributes();
-            string[] sArray = new string[attributes.Count() + 1];
+            int nMax = attributes
+                .Select(a => int.Parse(Regex.Replace(a.Name.LocalName.Substring(sType.Length), @"[^\d]", "")))
+                .DefaultIfEmpty(0)
+                .Max();
+            string[] sArray = new string[nMax + 1];
             sArray[0] = sType;
 
             // The number after the segment name gives the element position. For "NM103", position
-            // 3 goes in slot 3. The digits must not exceed the attribute count, or the index is
-            // out of range.
+            // 3 goes in slot 3. The array is sized by the highest position present.
             var nStart = sType.Length;
             foreach (var attribute in attributes)
             {
