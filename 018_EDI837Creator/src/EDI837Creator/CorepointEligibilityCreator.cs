@@ -173,6 +173,8 @@ namespace EDI837Creator
                     }
 
                     eligibilityRequest.EligibilityNotes = eligibilityClaimFormatException.Message;
+
+                    oc.SaveChanges();
                 }
             }
 
@@ -576,10 +578,9 @@ namespace EDI837Creator
             var position = 0;
 
             // Encounter Financial Center
-            if (appointment != null)
+            if (appointment?.FinancialCenter?.FinancialCenterUid != null)
             {
-                // Reads appointment.FinancialCenter without a null check, so an appointment
-                // without one throws here.
+                // Skipped when the appointment has no financial center of its own.
                 dict.Add(position++, appointment.FinancialCenter.FinancialCenterUid);
             }
 
