@@ -70,17 +70,18 @@ namespace EDI837Creator
         }
 
         /// <summary>
-        /// This loops forever on a background thread and refreshes the status text every second. A
-        /// cancel requested before 100% aborts the thread that called Start.
+        /// This loops on a background thread while it is the current progress thread and refreshes
+        /// the status text every second. A cancel requested before 100% aborts the thread that
+        /// called Start.
         /// </summary>
         public static void funcProperties()
         {
 
-            for (; ; )
+            for (; thread == System.Threading.Thread.CurrentThread; )
             {
                 strMessage = String.Format("finish {0}% of work.", iPercent);
 
-                if ((bCancel == true) && (iPercent < 100))
+                if ((bCancel == true) && (iPercent < 100) && (thread == System.Threading.Thread.CurrentThread))
                 {
 
                     funExit();
@@ -250,6 +251,8 @@ namespace EDI837Creator
                     {
 
                         object claimsCreatorObject = null;
+                        adapter = null;
+                        claimGenerator = null;
                         // Open a transaction on the _connection
                         superTrans = claimsConnection.BeginTransaction();
 
@@ -437,11 +440,10 @@ namespace EDI837Creator
 
 
                                 // SelectSingleNode returns null when the document has no
-                                // SUBSCRIBER, and the next call then throws, which rolls back the
-                                // batch and stops the loop.
+                                // SUBSCRIBER, and then no claim node is looked up.
                                 XmlNode subscriberNode = dbXMLClaims.SelectSingleNode("//SUBSCRIBER");
                                 logMessage("Select Claim Node");
-                                XmlNode claimNode = subscriberNode.SelectSingleNode("//CLAIM");
+                                XmlNode claimNode = subscriberNode != null ? subscriberNode.SelectSingleNode("//CLAIM") : null;
                                 string financialCenterName = "CH";
 
                                 if (dbXMLClaims != null && dbXMLClaims.DocumentElement != null)
@@ -506,8 +508,7 @@ namespace EDI837Creator
                                     }
                                 }
 
-                                // The adapter is reused for later batches, so its state is reset
-                                // after each one.
+                                // The adapter's state is reset after each batch.
                                 adapter.setToNull(); // set starts as undone
 
                                 // Construct the return object
@@ -890,6 +891,7 @@ namespace EDI837Creator
             fileCount = 0;
 
             iPercent = 0;
+            bCancel = false;
             // The progress thread is background, so it does not keep the process alive after Start
             // returns.
             thread = new Thread(new ThreadStart(funcProperties));
@@ -921,6 +923,7 @@ namespace EDI837Creator
             }
             finally
             {
+                thread = null;
                 logMessage("*** END [" + DateTime.Now.ToString() + "] *****************************************************");
             }
 
