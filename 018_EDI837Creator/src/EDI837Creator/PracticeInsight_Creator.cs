@@ -355,11 +355,11 @@ namespace EDI837Creator
                     {
                         string[] sResubmissionDetails = type.Split(';');
                         sResubmissionCode = sResubmissionDetails[0];
-                        // For references longer than 29 characters, Remove keeps only the first
-                        // Length-29 characters. A 35-character reference keeps 6.
+                        // For references longer than 29 characters, only the first 29 characters
+                        // are kept. A 35-character reference keeps 29.
                         if (sResubmissionDetails[1].Length > 29)
                         {
-                            sOriginalClaimReferenceNumber = sResubmissionDetails[1].Remove(sResubmissionDetails[1].Length - 29);
+                            sOriginalClaimReferenceNumber = sResubmissionDetails[1].Substring(0, 29);
                         }
                         else
                         {
