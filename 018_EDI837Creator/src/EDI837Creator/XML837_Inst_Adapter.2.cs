@@ -574,11 +574,11 @@ namespace EDI837Creator
                     {
                         splitArr = resubmissionCode.Split(';');
                         field1 = splitArr[0];
-                        // Remove(len - 29) keeps the first len - 29 characters. A 35-character
-                        // reference keeps 6, and one of 29 or fewer is kept whole.
+                        // A reference longer than 29 characters keeps its first 29. One of 29 or
+                        // fewer is kept whole.
                         if (splitArr[1].Length > 29)
                         {
-                            field2 = splitArr[1].Remove(splitArr[1].Length - 29);
+                            field2 = splitArr[1].Substring(0, 29);
                         }
                         else
                         {
@@ -590,7 +590,7 @@ namespace EDI837Creator
                         field1 = "";
                         if (resubmissionCode.Length > 29)
                         {
-                            field2 = resubmissionCode.Remove(resubmissionCode.Length - 29);
+                            field2 = resubmissionCode.Substring(0, 29);
                         }
                         else
                         {
