@@ -93,7 +93,7 @@ namespace EDI837Creator
 					}
 
 					string NDC = getNodeValue(procedureNodes.Item(i), "NDC");
-					if (NDC != "")
+					if (!string.IsNullOrEmpty(NDC))
 					{
 						// The drug loop looks up the same PROC node again by index i, so its order
 						// must match procedureNodes.
