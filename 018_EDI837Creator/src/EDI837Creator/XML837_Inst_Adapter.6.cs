@@ -501,13 +501,13 @@ namespace EDI837Creator
 
         /// <summary>
         /// Writes a QTY segment with qualifier CA and unit DA only when the day count is above
-        /// zero. A missing node counts as 0. Any other value must parse as an Int16, otherwise
-        /// Convert.ToInt16 throws. An empty string does not parse.
+        /// zero. A missing, empty or blank node counts as 0. Any other value must parse as an Int16, otherwise
+        /// Convert.ToInt16 throws.
         /// </summary>
         protected void Loop2300_QTY_CoverageDays(DataSegmentContainer segmentContainer, XmlNode claimUBNode)
         {
             string coverageDays = getNodeValue(claimUBNode, "coverageDays");
-            if (coverageDays == null)
+            if (String.IsNullOrWhiteSpace(coverageDays))
             {
                 coverageDays = "0";
             }
@@ -523,7 +523,7 @@ namespace EDI837Creator
         protected void Loop2300_QTY_NonCoveredDays(DataSegmentContainer segmentContainer, XmlNode claimUBNode)
         {
             string nonCoveredDays = getNodeValue(claimUBNode, "nonCoveredDays");
-            if (nonCoveredDays == null)
+            if (String.IsNullOrWhiteSpace(nonCoveredDays))
             {
                 nonCoveredDays = "0";
             }
@@ -539,7 +539,7 @@ namespace EDI837Creator
         protected void Loop2300_QTY_CoInsuranceDays(DataSegmentContainer segmentContainer, XmlNode claimUBNode)
         {
             string coInsuranceDays = getNodeValue(claimUBNode, "coInsuranceDays");
-            if (coInsuranceDays == null)
+            if (String.IsNullOrWhiteSpace(coInsuranceDays))
             {
                 coInsuranceDays = "0";
             }
@@ -555,7 +555,7 @@ namespace EDI837Creator
         protected void Loop2300_QTY_LifetimeReserveDays(DataSegmentContainer segmentContainer, XmlNode claimUBNode)
         {
             string lifetimeReserveDays = getNodeValue(claimUBNode, "lifetimeReserveDays");
-            if (lifetimeReserveDays == null)
+            if (String.IsNullOrWhiteSpace(lifetimeReserveDays))
             {
                 lifetimeReserveDays = "0";
             }
@@ -655,7 +655,7 @@ namespace EDI837Creator
                 }
 
                 // Only a principal procedure qualified BR carries a date. The date qualifier is
-                // set to BR only when a date node exists.
+                // set to D8 only when a date node exists.
                 if (otherProc1ANSI == "BR")
                 {
                     // Date 
@@ -665,7 +665,7 @@ namespace EDI837Creator
                         procedureDate = "";
                     }
                     else
-                        dateTimeQualifier = "BR";
+                        dateTimeQualifier = "D8";
                     // Only values containing "T", as in an ISO timestamp, are reparsed into
                     // yyyyMMdd. Any other value is passed on as it stands.
                     if (procedureDate.Contains("T"))
@@ -732,9 +732,8 @@ namespace EDI837Creator
 
                     aHcCodeInfo._Code_List_Qualifier = codeListQualifier;
                     aHcCodeInfo._Industry_Code = otherProc1;
-                    // dateTimeQualifier is not reassigned inside this loop; it keeps whatever
-                    // value the principal-procedure step left.
-                    aHcCodeInfo._Date_Time_Period_Qualifier = dateTimeQualifier;
+                    // The date qualifier is D8 when this procedure has a date, otherwise empty.
+                    aHcCodeInfo._Date_Time_Period_Qualifier = (procedureDate == "") ? "" : "D8";
                     aHcCodeInfo._Date_Time_Period = procedureDate;
                     HIList.Add(aHcCodeInfo);
                 }
