@@ -645,15 +645,14 @@ namespace EDI837Creator
 			}
 
 
-			// The patient's exceptions are counted here, but the drain loop below empties the
-			// subscriber's queue, not the patient's.
+			// The patient's exceptions are counted here and drained by the loop below.
 			if (PatientHL.Exceptions.Count > 0)
 			{
 				SubscriberHL.rollbackTransaction();
 				retVal++;
-				while (SubscriberHL.Exceptions.Count > 0)
+				while (PatientHL.Exceptions.Count > 0)
 				{
-					ASCX12N837.Exception ex = SubscriberHL.Exceptions.Dequeue();
+					ASCX12N837.Exception ex = PatientHL.Exceptions.Dequeue();
 					logMessage(ex.toErrorDescription(), "E");
                     //log to joblogs in db
                     EventLog.logUserLevelError("ERROR", ex.toErrorDescription(), "", currentProvider,
@@ -661,9 +660,9 @@ namespace EDI837Creator
                         currentPayerID, currentelecPayerID);
                 }
 			}
-			// When no claim was written, this rolls back and counts a failure even if the
-			// exception branch above already did both.
-			if (claimCount > 0)
+			// When no claim was written and no exception was handled above, this rolls back
+			// and counts a failure.
+			else if (claimCount > 0)
 			{
 				SubscriberHL.commitTransaction();
 				SubscriberHL.closeChildHL(PatientHL);
@@ -725,9 +724,8 @@ namespace EDI837Creator
 
 			for (retVal = 0; retVal < nodeList.Count; retVal++)
 			{
-				// singleClaim returns 1 for a failed claim, so 1 minus it adds 0 for a failed
-				// claim and 1 for a written claim.
-				exceptionCnt += 1 - singleClaim(segmentContainer, nodeList[retVal]);
+				// singleClaim returns 1 for a failed claim and 0 for a written claim.
+				exceptionCnt += singleClaim(segmentContainer, nodeList[retVal]);
 			}
 
 			currentSuperbillID = System.Guid.Empty;
@@ -975,9 +973,9 @@ namespace EDI837Creator
 					ISA06Value = isa06.Value.ToString();
 				}
 
-				// && binds tighter than ||, so the ID attribute is copied from
-				// ElectonicSubmitterID when it is present but empty, or when the value is null.
-				if (nm109 != null && Loop1000A_NM109Value == "" || Loop1000A_NM109Value == null)
+				// The ID attribute is copied from ElectonicSubmitterID when it is present but
+				// empty or null, and ElectonicSubmitterID exists.
+				if (nm109 != null && (Loop1000A_NM109Value == "" || Loop1000A_NM109Value == null) && isa06 != null)
 				{
                     submitterNode.Attributes["ID"].Value = submitterNode.Attributes["ElectonicSubmitterID"].Value.ToString();
 				}
