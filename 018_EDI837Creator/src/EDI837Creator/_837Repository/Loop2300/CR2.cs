@@ -94,7 +94,7 @@ namespace EDI837Creator._837Repository.Loop2300
                 XDocument doc = XDocument.Parse(xml);
                 // The UserDefinedXml attribute holds a second XML document as text, and that text
                 // is parsed separately.
-                if (doc.Element("CLAIM").Attribute("UserDefinedXml") == null) return false;
+                if (doc.Element("CLAIM").Attribute("UserDefinedXml") == null) { userDefinedDoc = null; return false; }
                 string userDefinedXml = doc.Element("CLAIM").Attribute("UserDefinedXml").Value;
                 return InitializeWithUserDefinedXml(userDefinedXml);
             }
