@@ -148,34 +148,33 @@ namespace EDI837Creator_GARVIVEX
                     {
                         int loop = 0;
                         string returnValue = "";
-                        // The first row that fits wins, and it may fit at any specificity level:
-                        // provider with site, provider with any site, any provider with site, or a
-                        // row with neither set. List order therefore decides between rows of
-                        // different specificity.
+                        int bestRank = int.MaxValue;
+                        // The most specific fitting row wins, in this order: provider with site,
+                        // provider with any site, any provider with site, or a row with neither set.
+                        // List order decides only between rows of the same specificity.
                         foreach (ClaimFormatValue cf in cfvList)
                         {
+                            int rank;
                             if (cf.ProviderUid == providerGuid && cf.ServiceSiteUid == sb.ServiceSiteUid)
-                            {
-                                returnValue = cf.Value;
-                                break;
-                            }
+                                rank = 0;
                             else if (cf.ProviderUid == providerGuid && cf.IsDBNullValue("ServiceSiteUid"))
-                            {
-                                returnValue = cf.Value;
-                                break;
-                            }
+                                rank = 1;
                             else if (cf.IsDBNullValue("ProviderUid") && cf.ServiceSiteUid == sb.ServiceSiteUid)
-                            {
-                                returnValue = cf.Value;
-                                break;
-                            }
+                                rank = 2;
                             else if (cf.IsDBNullValue("ProviderUid") && cf.IsDBNullValue("ServiceSiteUid"))
+                                rank = 3;
+                            else
                             {
-                                returnValue = cf.Value;
-                                break;
-
+                                loop++;
+                                continue;
                             }
-                            loop++;
+                            if (rank < bestRank)
+                            {
+                                bestRank = rank;
+                                returnValue = cf.Value;
+                            }
+                            if (rank == 0)
+                                break;
 
                         }
                         // loop counts only rows that did not match, so it reaches Count only when
