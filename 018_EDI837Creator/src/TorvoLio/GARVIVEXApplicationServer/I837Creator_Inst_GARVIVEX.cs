@@ -49,15 +49,14 @@ namespace TorvoLio.GARVIVEXApplicationServer
 
                 //Revenue Code
                 string revenueCode = getNodeValue(Node, "revenueCode");
-                // PCS is trimmed for the error messages below and would throw if the node value
-                // were null.
+                // PCS is trimmed for the error messages below; a null node value is treated as empty.
                 string PCS = getNodeValue(Node, "proc");
                 if (revenueCode == null || revenueCode == "")
                 {
                     // The revenue code is reset to empty before the throw and is never written.
                     revenueCode = "";
-                    addClaimError("E", "SV2 - Revenue Code Missing (" + PCS.Trim() + ")");
-                    throw new ASCX12N837.RequiredValueAbsentException("Reveude Code (" + PCS.Trim() + ")");
+                    addClaimError("E", "SV2 - Revenue Code Missing (" + (PCS ?? "").Trim() + ")");
+                    throw new ASCX12N837.RequiredValueAbsentException("Reveude Code (" + (PCS ?? "").Trim() + ")");
                 }
 
                 //SV201- Composite Medical Procedure Identifier
