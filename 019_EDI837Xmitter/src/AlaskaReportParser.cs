@@ -310,10 +310,10 @@ namespace EDI837Xmitter
                         }
 
                         sErrorDesc = sErrorDesc + " " + iErrorNo.ToString() + ") Transaction Set Level Status:" +
-                            AK501ErrorDefinitions[items[1]].ToString();
+                            AK501ErrorDefinitions[items[1]];
 
                         sErrorMsg = sErrorMsg + " " + iErrorNo.ToString() + ") Transaction Set Level Status:" +
-                             AK501ErrorDefinitions[items[1]].ToString();
+                             AK501ErrorDefinitions[items[1]];
 
                         //If rejected then fill error codes
                         for (int i = 2; i < items.Length; i++)
@@ -355,9 +355,9 @@ namespace EDI837Xmitter
                         }
 
                         sErrorDesc = sErrorDesc + " " + iErrorNo.ToString() + ") Transaction Set Level Status:" +
-                            AK501ErrorDefinitions[items[1]].ToString();
+                            AK501ErrorDefinitions[items[1]];
                         sErrorMsg = sErrorMsg + " " + iErrorNo.ToString() + ") Transaction Set Level Status:" +
-                            AK501ErrorDefinitions[items[1]].ToString();
+                            AK501ErrorDefinitions[items[1]];
 
                         //If rejected then fill error codes
                         for (int i = 2; i < items.Length; i++)
@@ -421,9 +421,9 @@ namespace EDI837Xmitter
                     }
 
                     sErrorDesc = sErrorDesc + " " + iErrorNo.ToString() + ") Functional Group Level Status:" +
-                    AK901ErrorDefinitions[items[1]].ToString();
+                    AK901ErrorDefinitions[items[1]];
                     sErrorMsg = sErrorMsg + " " + iErrorNo.ToString() + ") Functional Group Level Status:" +
-                      AK901ErrorDefinitions[items[1]].ToString();
+                      AK901ErrorDefinitions[items[1]];
 
                     if (items.Length > 2)
                     {
