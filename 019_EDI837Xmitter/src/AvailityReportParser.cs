@@ -102,8 +102,7 @@ namespace EDI837Xmitter
 			// sContent holds the whole report at this point, so the checks below test the start of
 			// the report and not a single line.
 			sContent = report;
-			// This is a plain if and not part of the else-if chain, so an EBR-named file is still
-			// tested against the branches below.
+			// An EBR-named file is handled here and is not tested against the branches below.
 			if (filename.EndsWith("EBR") || filename.EndsWith("ebr"))
 			{
 				isAcknoledgementReport = false;
@@ -115,7 +114,7 @@ namespace EDI837Xmitter
 			}
 			// The branches below are checked in order and only the first match runs. A report
 			// containing "ST*277*" that also passes the ACK test is handled as an acknowledgment.
-			if (exprDPR.IsMatch(sContent))
+			else if (exprDPR.IsMatch(sContent))
 			{
 				GetSuperbillStatusUids();
 				sReportName = "DPRReport";
@@ -259,8 +258,7 @@ namespace EDI837Xmitter
 			{
 				while ((sContent = reportReader.ReadLine()) != null)
 				{
-					// Here the EBR check is part of the else-if chain. This differs from
-					// parseReportString.
+					// Here the EBR check is part of the else-if chain, as in parseReportString.
 					if (file.EndsWith("EBR") || file.EndsWith("ebr"))
 					{
 						isAcknoledgementReport = false;
@@ -345,7 +343,7 @@ namespace EDI837Xmitter
 		private void ProcessNSFACKReports(SqlCommand cmd, Guid insertedGuid)
 		{
 			GetSuperbillStatusUids();
-			Regex exprNSF = new Regex(@"^1E|.*");
+			Regex exprNSF = new Regex(@"^1E\|.*");
 			// Field 1 holds the date and field 2 holds the time.
 			sReportDate = sContent.Split('|')[1];
 			sReportTime = sContent.Split('|')[2];
@@ -707,6 +705,7 @@ namespace EDI837Xmitter
 			// terminator.
 			for (int index = 0; index < AckContents.Length - 1; index++)
 			{
+				AckContents[index] = AckContents[index].Trim(delimiters);
 				if (AckContents[index].StartsWith("TA1"))
 				{
 					this.ProcessTA1(AckContents[index]);
@@ -1640,7 +1639,7 @@ namespace EDI837Xmitter
 											",pip.PlanGroupID as 'PlanGroupID' " +
 											",COALESCE(pip.PersonUid,pip.CorporationUid) as 'InsuredUid' " +
 											",CASE WHEN pip.CorporationUid IS NULL THEN 	" +
-											" + per.FirstName + ',' + per.LastName  ELSE corp.Name END as 'InsuaredName' " +
+											" + per.LastName + ',' + per.FirstName  ELSE corp.Name END as 'InsuaredName' " +
 											",pip.CorporationUid " +
 											"from Superbill sb inner join Person pat on sb.PatientUid=pat.PersonUid " +
 											"inner join ViewSuperbillFinancialDetails vsbfd on vsbfd.SuperbillUid = sb.SuperbillUid " +
@@ -1769,7 +1768,7 @@ namespace EDI837Xmitter
 									}
 								}
 								//InsuranceCarrierUid
-								if (dsPayer.Tables[0].Rows[0]["CorporationUid"] != DBNull.Value)
+								if (dsPayer.Tables.Count > 0 && dsPayer.Tables[0].Rows.Count > 0 && dsPayer.Tables[0].Rows[0]["CorporationUid"] != DBNull.Value)
 								{
 									cmdInsert.Parameters["@InsuranceCarrierUid"].Value = new Guid(dsPayer.Tables[0].Rows[0]["CorporationUid"].ToString());
 								}
