@@ -55,7 +55,8 @@ namespace EDI837Xmitter
 
         /// <summary>
         /// Maps X12 acknowledgement code values to text for each element. Lookups elsewhere call
-        /// ToString on the result, so a code that is not listed here throws NullReferenceException.
+        /// ToString on the result, so a code that is not listed here throws NullReferenceException,
+        /// except for AK403, where an unlisted code is shown as is.
         /// </summary>
         private void FillDefinitions()
         {
@@ -295,7 +296,7 @@ namespace EDI837Xmitter
             string returnString = errCnt.ToString() + ") Position In Segment:" + ak4List[1] + "Data Element Reference Number" + ak4List[2];
             if (ak4List.Length > 3)
             {
-                returnString = returnString + "Syntax Error Code:" + AK403ErrorDefinitions[ak4List[3]].ToString();
+                returnString = returnString + "Syntax Error Code:" + (AK403ErrorDefinitions[ak4List[3]] ?? ak4List[3]).ToString();
             }
             if (ak4List.Length > 4)
             {
@@ -498,9 +499,9 @@ namespace EDI837Xmitter
                 }
                 else if (strTokens[iCnt].StartsWith("AK3"))
                 {
-                    // An AK3 replaces the running text instead of appending to it, so errors
-                    // gathered before it are dropped.
-                    errorText = ProcessAK3(strTokens[iCnt], dataElementDelimiter, errCnt);
+                    // An AK3 is appended to the running text, so errors gathered before it are
+                    // kept.
+                    errorText = errorText + ProcessAK3(strTokens[iCnt], dataElementDelimiter, errCnt);
                     errCnt++;
                 }
                 else if (strTokens[iCnt].StartsWith("AK4"))
@@ -574,8 +575,8 @@ namespace EDI837Xmitter
             DateTime? transDate = null;
             content = content.Replace("\r\n", "\n");
             string[] strTokens = content.Split(new string[] { "\n" }, StringSplitOptions.RemoveEmptyEntries);
-            // The final line is never read, including when the file has no trailing newline.
-            for (int iCnt = 0; iCnt < strTokens.Length - 1; iCnt++)
+            // Every non-empty line is read, including the final one.
+            for (int iCnt = 0; iCnt < strTokens.Length; iCnt++)
             {
                 if (strTokens[iCnt].StartsWith("HDR"))
                 {
