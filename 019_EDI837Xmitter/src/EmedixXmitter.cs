@@ -220,7 +220,7 @@ namespace EDI837Xmitter
                     string fileOrGuid = "";
                     fileOrGuid = a.Value;
                     bool importFileStatus = importFile(dbContext, fileOrGuid, ClaimClearinghouseUid);
-                    if (importFileStatus == false) isTransmissionError = importFileStatus;
+                    if (importFileStatus == false) isTransmissionError = true;
                     // return immediately if we are not working with claim batches or we don't have a down load loop... 
                     if (IsUploading == false && (IsDownloading == false || _downloadLoopCountMax <= 0)) return isTransmissionError;
                 }
@@ -365,6 +365,7 @@ namespace EDI837Xmitter
                     Environment.ExitCode = -1;
                     this.isTransmissionError = true;
                     this._StatusMessage = _StatusMessage + "\r\n" + TransmisionEx.Message.ToString();
+                    this.returnErrorMessage += TransmisionEx.Message + "\r\n";
                     pCancel = true;
                 }
             }
