@@ -215,17 +215,17 @@ namespace EDI837Xmitter
         }
         public bool Is835File(string fileName, Guid ClaimClearingHouseUid, string fileData)
         {
-            // This checks the claimClearinghouseUid property, not the parameter, and the second
+            // This checks the claimClearinghouseUid property, not the parameter, and the third
             // space-separated token must be "835".
             if (EmedixXmitter.IsEmedixClearingHouse(claimClearinghouseUid))
             {
                 //filename: 093315 06-27-2019 999 5103475 1.4.835
                 string[] arrfileName = fileName.Split(' ');
-                if (arrfileName.Length < 2)
+                if (arrfileName.Length < 3)
                 {
                     return false;
                 }
-                if (arrfileName[1] == "835")
+                if (arrfileName[2] == "835")
                 {
                     return true;
                 }
@@ -950,6 +950,7 @@ namespace EDI837Xmitter
                     }
                 }
                 sFileData = sFileData + "\n";
+                oc.SaveChanges();
             }
         }
 
@@ -1267,7 +1268,7 @@ namespace EDI837Xmitter
                                         + " ,pip.PlanMemberID 'PlanMemberID',pip.PlanGroupID 'PlanGroupID'"
                                         + " , pip.PersonUid 'InsuredUid'"
                                         + " , CASE WHEN pip.CorporationUid IS NULL THEN "
-										+ " + per.FirstName + ',' + per.LastName   ELSE corp.Name END 'InsuaredName'"
+										+ " + per.LastName + ',' + per.FirstName   ELSE corp.Name END 'InsuaredName'"
 										+ " from Superbill sb"
 										+ " inner join Person pat on sb.PatientUid=pat.PersonUid "
 										+ " inner join ViewSuperbillFinancialDetails vsbfd on vsbfd.SuperbillUid = sb.SuperbillUid "
