@@ -105,9 +105,8 @@ namespace EDI837Xmitter
                 if (sAck2Data.StartsWith("AK2"))
                 {
                     ProcessAK2ForSubmissionNumber(sAck2Data, out submissionNumber);
-                    // The result is true only when no submission number was found. A caller that
-                    // reads true as "found" gets the opposite of what the out value shows.
-                    return string.IsNullOrEmpty(submissionNumber);
+                    // The result is true only when a submission number was found.
+                    return !string.IsNullOrEmpty(submissionNumber);
                 }
             }
             return false;
