@@ -425,7 +425,7 @@ namespace EDI837Xmitter
                     bool importSuccess = importFile(dbCtx, fileName, ClaimClearinghouseUid);
                     if (!importSuccess)
                     {
-                        statusProp.bError = importSuccess;
+                        statusProp.bError = true;
                     }
 
                     if (!IsUploading && (!IsDownloading || downloadLoopCountMax <= 0))
@@ -544,6 +544,7 @@ namespace EDI837Xmitter
                 if (statusProp != null)
                 {
                     statusProp.pStatusMessage = e.Message.ToString();
+                    statusProp.bError = true;
                 }
                 pCancel = true;
             }
@@ -1204,7 +1205,12 @@ namespace EDI837Xmitter
                     {
                         success = SendData(dbContext, batch.ClaimClearingHouseUid, eFile.SourceXML, ref error);
 
-                        if (statusProp != null)
+                        if (!success && statusProp != null)
+                        {
+                            statusProp.bError = true;
+                            statusProp.pStatusMessage = "Transmitting Error: " + error;
+                        }
+                        else if (statusProp != null)
                         {
                             ogDescription = "Claim Submission " + batch.SubmissionNumber + " - Completing.";
                             statusProp.pStatusPercentageComplete = 100;
@@ -1218,8 +1224,11 @@ namespace EDI837Xmitter
                             }
                         }
 
-                        eFile.TransmissionDate = DateTime.UtcNow;
-                        objCtx.SaveChanges();
+                        if (success)
+                        {
+                            eFile.TransmissionDate = DateTime.UtcNow;
+                            objCtx.SaveChanges();
+                        }
                     }
 
                     logMessage(error + " for ClaimBatchUid=" + claimBatchUid.ToString());
@@ -2992,7 +3001,7 @@ namespace EDI837Xmitter
                             eFile.TransmissionStatusUid = SystemGuid.ListClaimBatchStatus_Sent;
                             if (!IsExporting)
                             {
-                                if (newSuperbillStatus == SystemGuid.ListSuperbillStatus_Filed)
+                                if (content.Contains("Upload Complete"))
                                 {
                                     batches[0].Status = "Filed";
                                 }
