@@ -1301,7 +1301,8 @@ namespace EDI837Xmitter
             {
                 fileImage = null;
             }
-            saveBufferToFile("ClaimFile", fileImage, "zip", true);
+            if (fileImage != null)
+                saveBufferToFile("ClaimFile", fileImage, "zip", true);
 
             if (pStatusPercentageComplete <= multFact * 80d + 10)
                 pStatusPercentageComplete = (int)(multFact * 80d) + 10;
@@ -1649,7 +1650,7 @@ namespace EDI837Xmitter
 
                             while (x < Length[y])
                             {
-                                x = x + ztmpInpStream.Read(data, x, int.MaxValue);
+                                x = x + ztmpInpStream.Read(data, x, (int)(Length[y] - x));
                             }
 
 
@@ -2488,7 +2489,7 @@ namespace EDI837Xmitter
                         {
                             cmdInsert.Parameters["@insuredUid"].Value = DBNull.Value;
                         }
-                        if (dsPayer.Tables[0].Rows[0]["CorporationUid"] != System.DBNull.Value)
+                        if (dsPayer.Tables.Count > 0 && dsPayer.Tables[0].Rows.Count > 0 && dsPayer.Tables[0].Rows[0]["CorporationUid"] != System.DBNull.Value)
                         {
                             cmdInsert.Parameters["@InsuranceCarrierUid"].Value = new Guid(dsPayer.Tables[0].Rows[0]["CorporationUid"].ToString());
                         }
@@ -3084,7 +3085,7 @@ namespace EDI837Xmitter
                     bool importResult;
                     importResult = importFile(dbContext, fileOrGuid, ClaimClearinghouseUid);
                     if (!importResult)
-                    { isTransmissionError = importResult; }
+                    { isTransmissionError = true; }
 
                     if (!IsUploading)
                     {
@@ -3123,7 +3124,7 @@ namespace EDI837Xmitter
                 catch (Exception e)
                 {
                     logMessage("TransmissionData Read Error: " + e.Message);
-                    pStatusMessage += e.Message.Substring(0,25);
+                    pStatusMessage += e.Message.Substring(0, Math.Min(25, e.Message.Length));
                 }
 
                 #endregion
@@ -3204,7 +3205,8 @@ namespace EDI837Xmitter
             {
                 logMessage("TEST:: Transmission Error: " + te.Message);
                 returnErrorMessage = returnErrorMessage +"\r\n" + te.Message;
-                transMain.Rollback();
+                if (transMain != null)
+                    transMain.Rollback();
                 Environment.ExitCode = -1;
                 pStatusMessage = pStatusMessage + "\n\n Please verify connection settings for clearinghouse.";
                 pCancel = true;
@@ -3213,7 +3215,8 @@ namespace EDI837Xmitter
             {
                 logMessage("TEST:: Error: " + e.Message);
                 
-                transMain.Rollback();
+                if (transMain != null)
+                    transMain.Rollback();
                 Environment.ExitCode = -1;
                 isTransmissionError = true;
                 pStatusMessage = pStatusMessage + "\r\n" + e.Message.ToString();
