@@ -261,6 +261,9 @@ namespace EDI837Xmitter
                         if (pStatusPercentageComplete <= (80 * multFact) + 10)
                         { pStatusPercentageComplete = (int)(80 * multFact + 10); }
                     }
+                    sqlDr.Close();
+                    cmd.Dispose();
+                    sqlConn.Close();
                     logMessage("TEST::before transmission of file:" + sFileName);
                     if (sFileName != "")
                     {
