@@ -121,6 +121,7 @@ namespace AppService.DataAccessLayer.AddIn.NoteProcessors
                 .OrderByDescending(a => a.Date);
 
             var lastPhq9 = phq9Score.FirstOrDefault();
+            this.firstPHQ9 = this.secondPHQ9 = null;
 
             if(lastPhq9 != null)
             {
@@ -149,8 +150,7 @@ namespace AppService.DataAccessLayer.AddIn.NoteProcessors
             }
 
             // Scores stay null when no screening exists on or before the visit. The fields are
-            // instance state, so values set by an earlier call on the same processor remain in
-            // place.
+            // reset above, so values set by an earlier call on the same processor do not remain.
             if (this.hasMissingValues)
             {
                return null;
