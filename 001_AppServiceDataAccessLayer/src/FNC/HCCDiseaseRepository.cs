@@ -99,11 +99,9 @@ namespace AppService.DataAccessLayer.FNC
                     UserUid = _currentUserContext.CurrentUser.UserId
                 };
 
-                // Only the inner Result is kept; any failure reported by the service in its own
-                // wrapper is not carried forward, and this method always returns Success.
-                var result = (await _activeProblemService.AddDxs(currentUser, oc, patientId, visitId, dxs, true)).Result;                
-
-                return CommandResult.Success(result);
+                // The service result is returned as is, so a failure reported by the service
+                // reaches the caller as a failure.
+                return await _activeProblemService.AddDxs(currentUser, oc, patientId, visitId, dxs, true);
             }
         }
 
