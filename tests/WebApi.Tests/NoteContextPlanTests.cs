@@ -57,6 +57,12 @@ namespace WebApi.Tests
         }
 
         [Fact]
+        public void TheNotesContextOfAVisitThatDoesNotExistIsEmpty()
+        {
+            Assert.Equal("null", Send(HttpMethod.Get, $"api/v1/patients/{_api.PatientUid}/fnc/{Guid.NewGuid()}/context"));
+        }
+
+        [Fact]
         public void TheNotesPlanListsAPlanForTheVisitsDiagnosisThenTheNosPlan()
         {
             Send(HttpMethod.Post, $"api/v1/patients/{_api.PatientUid}/fnc/{_visitUid}/dx", "[{\"Code10\":\"E11.9\",\"CodeDescription\":\"Type 2 diabetes\"}]");

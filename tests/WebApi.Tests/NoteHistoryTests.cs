@@ -282,6 +282,37 @@ namespace WebApi.Tests
             Assert.Equal(1, (int)totals["currentYear"]["hccCategoryTotal"]);
         }
 
+        [Fact]
+        public void AddingDiagnosesFromTheHccReportToAVisitThatDoesNotExistFails()
+        {
+            var result = Json(HttpMethod.Post, $"api/v1/patients/{_api.PatientUid}/visit/{Guid.NewGuid()}/adddxfromhcc",
+                "[{\"Code10\":\"E11.9\",\"CodeDescription\":\"Type 2 diabetes\"}]");
+
+            Assert.False((bool)result["isSuccess"]);
+        }
+
+        [Fact]
+        public void TheHistoryCommentIsTheNewestOfThoseActiveAtTheVisit()
+        {
+            Guid visitUid = SeedVisit(DateTime.Today.AddMonths(-1));
+            using (var ctx = new ObjectContext(_api.Db.ConnectString))
+            {
+                foreach (var (months, text) in new[] { (-6, "Lives alone"), (-3, "Lives with her daughter") })
+                {
+                    var comment = new PatientHistoryCommentFactory(ctx).CreateObject();
+                    comment.PatientUid = _api.PatientUid;
+                    comment.ActiveDate = DateTime.Today.AddMonths(months);
+                    comment.InactiveDate = DateTime.Today;
+                    comment.CommentHTML = text;
+                }
+                ctx.SaveChanges();
+            }
+
+            var read = Json(HttpMethod.Get, $"api/v1/patients/{_api.PatientUid}/visit/{visitUid}/fnd/history/get-comment");
+
+            Assert.Equal("Lives with her daughter", (string)read["comment"]);
+        }
+
         private JObject Json(HttpMethod method, string url, string body = null) => JObject.Parse(Send(method, url, body));
 
         private string Send(HttpMethod method, string url, string body = null)
