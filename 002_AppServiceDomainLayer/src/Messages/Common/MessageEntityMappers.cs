@@ -132,7 +132,7 @@ namespace AppService.DomainLayer.Messages.Common
                 person.Gender?.Name,
                 person.Age,
                 person.Birthdate.ToString("MM/dd/yyyy"),
-                person.Deathdate.ToString("MM/dd/yyyy"),
+                !person.Deathdate.Equals(DateTime.MinValue) ? person.Deathdate.ToString("MM/dd/yyyy") : null,
                 loadedPatient.Patient.ExternalID,
                 person.PreferredPhoneNumber().Map<PhoneNumberValue>(),
                 loadedPatient.Patient.Provider?.Person?.FullName,
