@@ -92,9 +92,8 @@ namespace AppService.DataAccessLayer.Patients
 
             if (getNewlabs == true)
             {
-                // The offset comes from PatientRepository.NewLabResultsPastDueDays; a negative
-                // value puts the cutoff that many days in the past.
-                getNewLabsPastDueDate = DateTime.UtcNow.AddDays(PatientRepository.NewLabResultsPastDueDays);
+                // The cutoff lies PatientRepository.NewLabResultsPastDueDays days in the past.
+                getNewLabsPastDueDate = DateTime.UtcNow.AddDays(-PatientRepository.NewLabResultsPastDueDays);
             }
 
             return _patientRepository.GetPatientLabResults(patientUid, resultStatuses, getNewLabsPastDueDate);
