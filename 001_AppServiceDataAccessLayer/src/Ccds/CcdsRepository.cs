@@ -769,7 +769,7 @@ namespace AppService.DataAccessLayer.Ccds
 					// attachment, inside one CCDAList root. The title and content are appended
 					// without escaping.
 					builder.Append("<CCDA title=\"" + item?.content[0]?.attachment?.title + "\">");
-					builder.Append(document.content);
+					builder.Append(document?.content);
 					builder.Append("</CCDA>");
 				}
 				builder.Append("</CCDAList>");
