@@ -71,6 +71,26 @@ namespace WebApi.Tests
         }
 
         [Fact]
+        public void TheProblemsAskedForActiveOnlyLeaveOutTheResolvedOnes()
+        {
+            using (var ctx = new ObjectContext(_api.Db.ConnectString))
+            {
+                SeedProblem(ctx, "K21.9", "Gastro-esophageal reflux disease", SystemGuid.ProblemStatus_Active);
+                SeedProblem(ctx, "S93.401A", "Sprain of ankle", SystemGuid.ProblemStatus_Resolved);
+                ctx.SaveChanges();
+            }
+            ClinicalSeed.Grant(_api, "AccessEclipseRx");
+
+            var response = _api.Send(HttpMethod.Get, $"api/v1/patients/{_api.PatientUid}/problems/MedicationSig?ActiveOnly=true&PatientId={_api.PatientUid}", _api.StaffToken());
+            string body = response.Content.ReadAsStringAsync().Result;
+
+            Assert.True(response.StatusCode == HttpStatusCode.OK, response.StatusCode + " " + body);
+            var codes = JArray.Parse(body).Select(p => (string)((JObject)p).GetValue("icd10Code", StringComparison.OrdinalIgnoreCase)).ToList();
+            Assert.Contains("K21.9", codes);
+            Assert.DoesNotContain("S93.401A", codes);
+        }
+
+        [Fact]
         public void ThePatientsCarePlanIsReadWithItsCurrentConcernsAndGoals()
         {
             Guid carePlanUid = Guid.NewGuid();
