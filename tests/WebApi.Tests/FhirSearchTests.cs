@@ -131,6 +131,30 @@ namespace WebApi.Tests
         }
 
         [Fact]
+        public void TheVitalSignsGiveTheBloodPressuresSystolicAndDiastolicValues()
+        {
+            using (var ctx = new ObjectContext(_api.Db.ConnectString))
+            {
+                var order = new ObservationOrderFactory(ctx).CreateObject();
+                order.PatientUid = _api.PatientUid;
+                order.PerformDate = DateTime.Now;
+                var pressure = new ObservationValueFactory(ctx).CreateObject();
+                pressure.ObservationOrderUid = order.ObservationOrderUid;
+                pressure.ObservationItemUid = SystemGuid.Vital_MetricBloodPressure1;
+                pressure.MetricValue1 = 120;
+                pressure.MetricValue2 = 80;
+                ctx.SaveChanges();
+            }
+            string token = ClinicalSeed.Token(_api, TokenType.MachineAccount, _api.UserUid);
+
+            var response = _api.Send(HttpMethod.Get, "api/v1/ccds/vitalsigns?patientId=" + _externalId, token);
+            string body = response.Content.ReadAsStringAsync().Result;
+
+            Assert.True(response.StatusCode == HttpStatusCode.OK, response.StatusCode + " " + body);
+            Assert.Equal(new[] { "120", "80" }, JObject.Parse(body)["vitals"].Select(v => (string)v["value"]));
+        }
+
+        [Fact]
         public void TheCcdaRequestAuditsItsDisclosure()
         {
             string token = ClinicalSeed.Token(_api, TokenType.MachineAccount, _api.UserUid);
