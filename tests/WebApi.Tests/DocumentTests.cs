@@ -58,6 +58,27 @@ namespace WebApi.Tests
         }
 
         [Fact]
+        public void APatientsAttachmentGroupIsNotServedUnderAnotherPatient()
+        {
+            string token = _api.StaffToken();
+            AddAttachment(token, "Referral letter", "txt", System.Text.Encoding.ASCII.GetBytes("to cardiology"));
+            Guid otherPatientUid;
+            using (var ctx = new ObjectContext(_api.Db.ConnectString))
+            {
+                otherPatientUid = new PatientFactory(ctx).CreateObject(ClinicalSeed.Person(ctx, "Olga", "Other").PersonUid).PersonUid;
+                ctx.SaveChanges();
+            }
+            var groups = JArray.Parse(_api.Send(HttpMethod.Get, "api/v1/patients/" + _api.PatientUid + "/attachments", token).Content.ReadAsStringAsync().Result);
+            var group = (JObject)groups.Single(g => (string)((JObject)g).GetValue("name", StringComparison.OrdinalIgnoreCase) == "Referral letter");
+
+            var response = _api.Send(HttpMethod.Get, "api/v1/patients/" + otherPatientUid + "/attachments/" + (Guid)group.GetValue("relAttachmentGroupId", StringComparison.OrdinalIgnoreCase), token);
+            string body = response.Content.ReadAsStringAsync().Result;
+
+            Assert.True(response.StatusCode == HttpStatusCode.OK, response.StatusCode + " " + body);
+            Assert.Equal(JTokenType.Null, JToken.Parse(body).Type);
+        }
+
+        [Fact]
         public void ATiffPageIsServedAsAnImageOfTheAskedSizeAndAPagePastTheLastIsNotFound()
         {
             string token = _api.StaffToken();
