@@ -170,7 +170,7 @@ namespace AppService.DomainLayer.Medications.Entities
                 AddSpacing(StartText), AddSpacing(DosageQuantity), AddSpacing(PostDosageQuantityText),
                 AddSpacing(DosageUom == null ? string.Empty : (DosageUom.PrescriptionText ?? DosageUom.Name)), AddSpacing(PostDosageUomText),
                 AddSpacing(Route == null ? string.Empty : (Route.PatientInstructions ?? Route.Name)), AddSpacing(PostRouteText),
-                AddSpacing(Frequency == null ? string.Empty : (Frequency.PatientInstructions ?? Frequency.Name)), AddSpacing(PostFrequencyText),
+                AddSpacing(Frequency == null ? string.Empty : (!string.IsNullOrEmpty(Frequency.PatientInstructions) ? Frequency.PatientInstructions : Frequency.Name)), AddSpacing(PostFrequencyText),
                 AddSpacing(AsNeeded ? "as needed" : string.Empty), AddSpacing(AsNeeded ? PostBririrenText : string.Empty),
                 AddSpacing(BririrenReason != null ? BririrenReason.Name : string.Empty), EndText).Trim();
 
