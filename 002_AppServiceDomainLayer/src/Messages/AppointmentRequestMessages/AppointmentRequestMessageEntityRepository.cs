@@ -49,7 +49,7 @@ namespace AppService.DomainLayer.Messages.AppointmentRequestMessages
 
                 // Same type-or-subtype test as the factory, repeated here so an unsuitable message
                 // yields null before the factory could throw.
-                if (appointmentRequestMessage.Message.MessageTypeUid != SystemGuid.SurveyMessageType && appointmentRequestMessage.Message.MessageSubTypeUid != SystemGuid.PatientAppointmentRequestSubMessageType)
+                if (appointmentRequestMessage.Message.MessageTypeUid != SystemGuid.SurveyMessageType || appointmentRequestMessage.Message.MessageSubTypeUid != SystemGuid.PatientAppointmentRequestSubMessageType)
                     return null;
 
                 return _appointmentRequestMessageEntityFactory.FromAppointmentRequestMessage(appointmentRequestMessage);
