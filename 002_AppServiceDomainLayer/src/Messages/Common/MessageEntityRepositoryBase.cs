@@ -81,7 +81,7 @@ namespace AppService.DomainLayer.Messages.Common
                 // CreatedBy is dereferenced without a check, so every new note must carry an
                 // author or the save throws.
                 newmessageNote.CreatedByUid = e.CreatedBy.Id;
-                newmessageNote.CreatedDateTime = newmessageNote.CreatedDateTime;
+                newmessageNote.CreatedDateTime = e.CreatedDate;
                 newmessageNote.Message = message;
                 newmessageNote.Note = e.Note;
 
