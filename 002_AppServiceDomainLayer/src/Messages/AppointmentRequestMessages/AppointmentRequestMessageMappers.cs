@@ -72,7 +72,7 @@ namespace AppService.DomainLayer.Messages.AppointmentRequestMessages
 			{
 				var messageNote = objectContext.CreateObject<MessageNote>();
 				messageNote.CreatedByUid = item.CreatedBy.Id;
-				messageNote.CreatedDateTime = messageNote.CreatedDateTime;
+				messageNote.CreatedDateTime = item.CreatedDate;
 				messageNote.Message = message;
 				messageNote.Note = item.Note;
 				message.MessageNoteMessage.Add(messageNote);
