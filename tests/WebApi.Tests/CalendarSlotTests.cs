@@ -2,6 +2,10 @@ using System;
 using System.Linq;
 using System.Net;
 using System.Net.Http;
+using AppService.DomainLayer.Appointments.Common.Interfaces;
+using AppService.DomainLayer.Appointments.Common.Values;
+using AppService.DomainLayer.Appointments.PatientVisitAppointments.Entities;
+using AppService.DomainLayer.Common.Values;
 using cyviRix.Prm.BusinessObject;
 using Neo.Core;
 using Newtonsoft.Json.Linq;
@@ -11,7 +15,7 @@ namespace WebApi.Tests
 {
     /// <summary>
     /// A calendar's day template (its template's slots, 9:00 and 9:30 every day) and its open slots: tomorrow's 9:30
-    /// is booked, so tomorrow lists 9:00 only.
+    /// is booked, so tomorrow lists 9:00 only; template slots of another type at an appointment's time conflict with it.
     /// </summary>
     public class CalendarSlotTests : IClassFixture<ApiHost>
     {
@@ -94,6 +98,28 @@ namespace WebApi.Tests
             Assert.Contains(tomorrow.AddHours(9), starts);
             Assert.DoesNotContain(tomorrow.AddHours(9.5), starts);
             Assert.Contains(tomorrow.AddDays(1).AddHours(9.5), starts);
+        }
+
+        [Fact]
+        public void TwoSlotsOfAnotherTypeAtTheAppointmentsTimeAreAConflict()
+        {
+            DateTime nine = DateTime.Today.AddDays(1).AddHours(9);
+            var appointment = new PatientVisitAppointmentEntity(new NoOverbook()) { StartDateTime = nine, EndDateTime = nine.AddMinutes(30) };
+            Guid surgery = Guid.NewGuid();
+            var slots = new[]
+            {
+                new CalendarTemplateDaySlotValue(surgery, "Surgery", nine, nine.AddMinutes(30), false, 540, null, 30),
+                new CalendarTemplateDaySlotValue(surgery, "Surgery", nine, nine.AddMinutes(30), false, 540, null, 30)
+            };
+
+            appointment.EvaluateTemplateDaySlotsInCalendarBlockedTime(slots, new AppointmentTypeValue(_typeUid, "Office visit", null, default(ColorValue), 30, false, null));
+
+            Assert.Contains(appointment.RuleViolations, v => v.Message.Contains("Surgery"));
+        }
+
+        private class NoOverbook : IAppointmentFacade
+        {
+            public bool IsAllowedOverbook() => false;
         }
 
         private JArray Get(string route)

@@ -107,6 +107,30 @@ namespace WebApi.Tests
         }
 
         [Fact]
+        public void AMedicalDeviceStoredWithoutItsUdiIsListedWithItsDeviceDetails()
+        {
+            Guid patientUid = Guid.NewGuid();
+            using (var ctx = new ObjectContext(_api.Db.ConnectString))
+            {
+                var device = new PatientMedicalDeviceHistoryFactory(ctx).CreateObject(Guid.NewGuid());
+                device.GroupingUid = device.PatientMedicalDeviceHistoryUid;
+                device.PatientUid = patientUid;
+                device.IsCurrentHistoryRow = true;
+                device.ActiveDate = DateTime.Today;
+                device.Sequence = DateTime.UtcNow;
+                device.BrandName = "Cardia Pace";
+                device.DeviceId = "00643169007222";
+                device.MedicalDeviceStatusUid = SystemGuid.MedicalDeviceStatus_Active;
+                device.DeviceXml = "<gudid xmlns=\"http://www.fda.gov/cdrh/gudid\"><device><brandName>Cardia Pace</brandName><companyName>Acme Implants</companyName></device></gudid>";
+                ctx.SaveChanges();
+            }
+
+            JObject devices = JObject.Parse(Get("api/v1/history/medical-device/patient/" + patientUid + "/?PatientId=" + patientUid));
+
+            Assert.Equal("Acme Implants", (string)((JObject)devices["activeDevices"].Single())["companyName"]);
+        }
+
+        [Fact]
         public void TheProviderSignsWithTodaysSignatureAndReadsItsCcmCpoLicensing()
         {
             Guid todayUid;
