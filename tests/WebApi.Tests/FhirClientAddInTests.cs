@@ -48,6 +48,29 @@ namespace WebApi.Tests
             Assert.Equal(chosen, clients.Single()["addInUid"].ToObject<Guid>());
         }
 
+        [Fact]
+        public void TheUserSettingRouteAnswersAnEmptyListToAUserWhoseSettingsNameNoFhirClient()
+        {
+            Guid userUid = Guid.NewGuid();
+            using (var ctx = new ObjectContext(_api.Db.ConnectString))
+            {
+                var person = new PersonFactory(ctx).CreateObject(userUid);
+                person.FirstName = "Lee";
+                person.LastName = "Clerk";
+                new UserPRMFactory(ctx).CreateObject(userUid).Login = @"PRM\lclerk";
+                ctx.SaveChanges();
+            }
+            _api.AdmitUser(userUid);
+            string token = _api.Container.GetInstance<AppService.Core.Services.Security.ILoginService>()
+                .DesktopLogin(userUid, "webapi-tests", "workstation", _api.Db.Server, _api.Db.Database, false).JsonWebToken;
+
+            var response = _api.Send(HttpMethod.Get, "api/v1/addin/fhir-clients/user-setting?patientContext=true&visitContext=true", token);
+            string body = response.Content.ReadAsStringAsync().Result;
+
+            Assert.True(response.StatusCode == HttpStatusCode.OK, response.StatusCode + " " + body);
+            Assert.Empty(JArray.Parse(body));
+        }
+
         private static Guid AddIn(ObjectContext ctx, string name)
         {
             var addIn = new ListAddInFactory(ctx).CreateObject(Guid.NewGuid());
