@@ -44,5 +44,27 @@ namespace Claims.Tests
                     if (File.Exists(f)) File.Delete(f);
             }
         }
+
+        [Fact]
+        public void Emedix_run_whose_remittance_import_fails_reports_the_error()
+        {
+            var xmitter = new EmedixXmitter();
+
+            // The ERA processor (eRARules) is not installed here, so the import throws.
+            var result = (System.Collections.IDictionary)xmitter.Start(new object[] { "<ClaimBatches fileOrGuid=\"remittance.835\"/>" },
+                new cyviRix.Framework.Interfaces.IContext[] { new cyviRix.Framework.Context.DBContext("(local)", "claims-tests") });
+
+            Assert.True((bool)result["IsTransmissionError"]);
+            Assert.False(string.IsNullOrEmpty((string)result["StatusMessage"]));
+        }
+
+        [Fact]
+        public void Emedix_remittance_file_is_recognised_by_the_type_in_its_name()
+        {
+            // eMedix names its files time, date, type, submission, version.
+            var parser = new PracticeInsightReportParser("", null, SystemGuid.ClaimClearingHouseEmedixUid);
+
+            Assert.True(parser.Is835File("093315 06-27-2019 835 5103475 1.4.835", SystemGuid.ClaimClearingHouseEmedixUid, ""));
+        }
     }
 }
