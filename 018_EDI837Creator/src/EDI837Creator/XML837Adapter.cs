@@ -696,8 +696,9 @@ namespace EDI837Creator
             }
 
             // The patient level is committed only if at least one claim under it was produced.
-            // Otherwise it is rolled back and counted as an error.
-            if (procCount > 0)
+            // Otherwise, unless an exception was handled above, it is rolled back and counted as
+            // an error.
+            else if (procCount > 0)
             {
                 SubscriberHL.commitTransaction();
                 SubscriberHL.closeChildHL(PatientHL);
@@ -761,9 +762,9 @@ namespace EDI837Creator
 
             for (superbillCount = 0; superbillCount < superbillNodes.Count; superbillCount++)
             {
-                // Counts failures by inverting singleClaim's 0/1 error result. The method returns
-                // how many claims succeeded.
-                errorcount = errorcount + (1 - singleClaim(segmentContainer, superbillNodes[superbillCount]));
+                // singleClaim returns 1 for a failed claim, so this counts failures. The method
+                // returns how many claims succeeded.
+                errorcount = errorcount + singleClaim(segmentContainer, superbillNodes[superbillCount]);
             }
             currentSuperbillID = Guid.Empty;
             currentSuperbillExternalID = "";
