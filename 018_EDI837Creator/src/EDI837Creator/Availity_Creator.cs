@@ -268,7 +268,7 @@ namespace EDI837Creator
                         resubCode = sfreqArray[0];
                         // 29 = Length of "original reference number";
                         if (sfreqArray[1].Length > 29)
-                            OrigRefNo = sfreqArray[1].Remove(sfreqArray[1].Length - 29);
+                            OrigRefNo = sfreqArray[1].Substring(0, 29);
                         else
                             OrigRefNo = sfreqArray[1];
                     }
