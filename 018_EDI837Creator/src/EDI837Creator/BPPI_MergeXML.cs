@@ -397,7 +397,7 @@ namespace EDI837Creator
             XElement xFormat = masterDoc.XPathSelectElement("ClaimBatchEnd/ClaimBatch/ListClaimClearingHouse/ClaimFormatValue[@SubmitterID]");
             string sSubmitterID = xFormat.GetAttributeValue<string>("SubmitterID", "");
 
-            if (sSubmitterID == null)
+            if (string.IsNullOrEmpty(sSubmitterID))
             {
                 xFormat = masterDoc.XPathSelectElement("ClaimBatchEnd/ClaimBatch/PracticeSettings");
                 sSubmitterID = xFormat.GetAttributeValue<string>("ElectronicSubmitterID", "");
@@ -508,7 +508,7 @@ namespace EDI837Creator
 
             xFormat = masterDoc.XPathSelectElement("ClaimBatchEnd/ClaimBatch/ListClaimClearingHouse/ClaimFormatValue[@SubmitterID]");
             string sSubmitterID = xFormat.GetAttributeValue<string>("SubmitterID", "");
-            if (sSubmitterID == null)
+            if (string.IsNullOrEmpty(sSubmitterID))
             {
                 xFormat = masterDoc.XPathSelectElement("ClaimBatchEnd/ClaimBatch/PracticeSettings");
                 sSubmitterID = xFormat.GetAttributeValue<string>("ElectronicSubmitterID", "");
