@@ -244,7 +244,10 @@ namespace EDI837Creator
                         // result reaches the check below as a missing document and sets the batch
                         // to Error.
                         claimBatchXml = getCP_genXMLClaims_Results(oc, objBatchProcess.BatchProcessUid);
-                        objBatchProcess.IntermediateXml = claimBatchXml.OuterXml;
+                        if (claimBatchXml != null)
+                        {
+                            objBatchProcess.IntermediateXml = claimBatchXml.OuterXml;
+                        }
                     }
                     // Check for bproc errors
                     if (!checkClaimBatchResults(claimBatchXml, objBatchProcess))
