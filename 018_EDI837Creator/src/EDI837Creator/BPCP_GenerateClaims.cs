@@ -183,6 +183,9 @@ namespace EDI837Creator
                 sw.Stop();
 
                 logMessage(string.Format("Transmitted Claim {0} XML for BatchProcess[{1}] Elapsed[{2}]", bp.BatchProcessUid, bp.BatchProcessUid, sw.Elapsed.ToString()));
+
+                if (!status)
+                    throw new InvalidOperationException(string.Format("Transmission failed for BatchProcess[{0}]: {1}", bp.BatchProcessUid, rtnString));
             }
 
             swTotal.Stop();
