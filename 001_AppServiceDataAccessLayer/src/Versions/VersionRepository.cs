@@ -32,8 +32,8 @@ namespace AppService.DataAccessLayer.Versions
 
             using (var conn = new SqlConnection(_dbContextProvider.DBContext.ConnectString))
             {
-                // With no row whose Status is 0 this yields null, and GetProductVersions then
-                // dereferences it.
+                // With no row whose Status is 0 this yields null, which GetProductVersions reports
+                // as an empty database build and version.
                 return conn.Query<PrmVersions>(commandText).FirstOrDefault();
             }
         }
