@@ -102,11 +102,6 @@ namespace AppService.DataAccessLayer.AddIn.NoteProcessors
             // time inputDiagnoses is enumerated.
             inputDiagnoses = request.Where(e => e.Type == NoteProcessorType.Diagnosis && e.Date == visitDate);
 
-            gender = null;
-            weeklyDrinks = null;
-            dailyDrinks = null;
-            misuse = null;
-
             foreach (var requestValue in request)
             {
                 if (requestValue.Key == SystemGuid.AddIn_Gender)

@@ -158,14 +158,9 @@ namespace AppService.DataAccessLayer.AddIn.NoteProcessors
             this.inputProcedures = request.Where(e => e.Type == NoteProcessorType.NoteProcessor && e.Date == visitDate);
 
 
-            Age = null;
-            Systolic = null;
-            Diastolic = null;
-            IsMedicare = null;
-
             // Readings are kept as running minimums across all four blood pressure keys, e.g.
-            // 140/90 and 128/95 give Systolic 128 and Diastolic 90. The fields are reset above, so a
-            // reused instance carries no values over from an earlier request.
+            // 140/90 and 128/95 give Systolic 128 and Diastolic 90. The fields are not reset, so a
+            // reused instance carries values over from an earlier request.
             foreach (var input in request.Where(r => r.Date == visitDate))
             {
                 if (input.Key == SystemGuid.AddIn_Age)

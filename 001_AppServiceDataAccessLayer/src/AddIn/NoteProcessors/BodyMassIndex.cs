@@ -207,13 +207,9 @@ namespace AppService.DataAccessLayer.AddIn.NoteProcessors
                 inputDiagnoses = request.Where(e => e.Type == NoteProcessorType.DxCode && e.Date == visitDate);
                 inputProcedures = request.Where(e => e.Type == NoteProcessorType.ProcedureCode && e.Date == visitDate);
 
-                // height, weight, age, ageGroup and patient are instance fields, reset here so
-                // values from an earlier call on the same instance do not carry over.
-                this.height = this.weight = null;
-                this.heightPerformed = this.weightPerformed = DateTime.MinValue;
-                this.age = null;
-                this.ageGroup = null;
-                this.patient = null;
+                // height, weight, age, ageGroup and patient are instance fields and are never
+                // reset here. Values from an earlier call on the same instance carry over when
+                // this request lacks them.
                 foreach (NoteProcessorValue entry in request.Where(r => r.Date == visitDate))
                 {
                     if (entry.Key == SystemGuid.AddIn_Height && entry.Type == NoteProcessorType.Observation)

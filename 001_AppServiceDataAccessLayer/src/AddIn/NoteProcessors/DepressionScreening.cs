@@ -121,7 +121,6 @@ namespace AppService.DataAccessLayer.AddIn.NoteProcessors
                 .OrderByDescending(a => a.Date);
 
             var lastPhq9 = phq9Score.FirstOrDefault();
-            this.firstPHQ9 = this.secondPHQ9 = null;
 
             if(lastPhq9 != null)
             {
@@ -150,7 +149,8 @@ namespace AppService.DataAccessLayer.AddIn.NoteProcessors
             }
 
             // Scores stay null when no screening exists on or before the visit. The fields are
-            // reset above, so values set by an earlier call on the same processor do not remain.
+            // instance state, so values set by an earlier call on the same processor remain in
+            // place.
             if (this.hasMissingValues)
             {
                return null;

@@ -91,8 +91,6 @@ namespace AppService.DataAccessLayer.AddIn.NoteProcessors
 			// Entries are taken newest first, so only the latest questionnaire on or before the
 			// visit is scored; any earlier one just marks this visit as a follow-up.
 			var allPHQ9ForNote = request.Where(a => a.Key == SystemGuid.AddIn_PHQ9 && a.Date <= visitDate).OrderByDescending(a => a.Date);
-			firstPHQ9 = null;
-			followUp = null;
 
 			if(allPHQ9ForNote.Count() > 0)
 			{

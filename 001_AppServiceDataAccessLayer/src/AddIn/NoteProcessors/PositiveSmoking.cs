@@ -111,7 +111,6 @@ namespace AppService.DataAccessLayer.AddIn.NoteProcessors
             // for deletion.
             inputDiagnoses = request.Where(e => e.Type == NoteProcessorType.InputDiagnosis && e.Date == visitDate);
 
-            currentSmoker = null;
             foreach (var input in request)
             {
                 if (input.Key == SystemGuid.SocialHistory_TobaccoHistory)
