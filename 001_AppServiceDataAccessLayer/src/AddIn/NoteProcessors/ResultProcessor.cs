@@ -116,8 +116,7 @@ namespace AppService.DataAccessLayer.AddIn.NoteProcessors
                 var latestResultDate = results.Max(r => r.Date);
                 // When several results share the latest date, the first in request order wins.
                 // A non-numeric value adds no procedure.
-                decimal level;
-                var isNumeric = TryGetLevel(results.First(r => r.Date == latestResultDate).Value1, out level);
+                var isNumeric = decimal.TryParse(results.First(r => r.Date == latestResultDate).Value1.ToString(), out decimal level);
                 var procedureCodes = _config.ListenerItems.Select(i => i.CptCode.ToUpper());
                 var previousProcedures = request.Where(r =>
                     r.Type == NoteProcessorType.Procedure
@@ -139,20 +138,6 @@ namespace AppService.DataAccessLayer.AddIn.NoteProcessors
             return output;
         }
 
-
-        private static bool TryGetLevel(object value, out decimal level)
-        {
-            try
-            {
-                level = Convert.ToDecimal(value);
-                return true;
-            }
-            catch (FormatException)
-            {
-                level = 0;
-                return false;
-            }
-        }
 
         /// <summary>
         /// Compares a result to the configurations Listenr items to determine which procedure to touse
