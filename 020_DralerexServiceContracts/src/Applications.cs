@@ -132,6 +132,7 @@ namespace Dralerex.ServiceContracts
         /// This value sits between its neighbours in declaration order only. Its number, not its
         /// position, identifies it.
         /// </summary>
+        [EnumMember]
         CloverleafCCDA = 87,
         [EnumMember]
         CloverleafVXU = 88,
