@@ -876,12 +876,12 @@ namespace Dralerex.ServiceContracts.CloudCustomerAPI
 		public static class Workflow
 		{
 			/// <summary>
-			/// No slash is joined here, so the result is
-			/// "customer/{customerId:int}workflow/Create", with "workflow" fused to the customer id
-			/// segment.
+			/// A slash is joined here, so the result is
+			/// "customer/{customerId:int}/workflow/Create", with "workflow" in its own segment after
+			/// the customer id.
 			/// </summary>
-			public const string Create = CustomerPrefix + "workflow/Create";
-			public const string Save = CustomerPrefix + "workflow/Save";
+			public const string Create = CustomerPrefix + "/workflow/Create";
+			public const string Save = CustomerPrefix + "/workflow/Save";
 		}
 	}
 
