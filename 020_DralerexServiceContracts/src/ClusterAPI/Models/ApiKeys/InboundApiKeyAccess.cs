@@ -20,9 +20,10 @@ namespace Dralerex.ServiceContracts.ClusterAPI.Models.ApiKeys
         public ApiKeyAccessType AccessType { get; set; }
 
         /// <summary>
-        /// Back-reference to the owning key; serialized as a child element, so a key that lists
-        /// this access again would recurse.
+        /// Back-reference to the owning key; not serialized, so a key that lists
+        /// this access does not recurse.
         /// </summary>
+        [XmlIgnore]
         public InboundApiKey InboundApiKey { get; set; }
 
     }
