@@ -125,6 +125,7 @@ namespace Dralerex.ServiceContracts.ClusterAPI.Models.Interfaces
             customerInterfaceRoute.ReceivingFacility = ReceivingFacility;
             customerInterfaceRoute.SendingApplication = SendingApplication;
             customerInterfaceRoute.SendingFacility = SendingFacility;
+            customerInterfaceRoute.MessageDirection = MessageDirection;
 
             return customerInterfaceRoute;
         }

@@ -23,9 +23,6 @@ namespace Dralerex.ServiceContracts.ClusterAPI.Models.Interfaces
 
         public CompositeMessageType MessageType { get; set; }
 
-        /// <summary>
-        /// ToRoute does not set this, so it keeps the enum's default.
-        /// </summary>
         public MessageDirection MessageDirection { get; set; }
     }
 }
