@@ -53,14 +53,14 @@ namespace Dralerex.ServiceContracts.DocumentUploadService
         [OperationContract]
         [WebInvoke(ResponseFormat = WebMessageFormat.Json,
          BodyStyle = WebMessageBodyStyle.Wrapped,
-         UriTemplate = "GetClientApplicationVersion")]
+         UriTemplate = "GetFacilityDocumentCategoriesAndTags")]
         [FaultContract(typeof(ServiceFault))]
         List<Models.DocumentCategory> GetFacilityDocumentCategoriesAndTags(int customerID);
 
         [OperationContract]
         [WebInvoke(ResponseFormat = WebMessageFormat.Json,
          BodyStyle = WebMessageBodyStyle.Wrapped,
-         UriTemplate = "GetClientApplicationVersion")]
+         UriTemplate = "GetPatientDocumentCategoriesAndTags")]
         [FaultContract(typeof(ServiceFault))]
         List<Models.DocumentCategory> GetPatientDocumentCategoriesAndTags(int customerID);
     }
