@@ -53,14 +53,14 @@ namespace Dralerex.ServiceContracts.EMRService
         [OperationContract]
         [WebInvoke(ResponseFormat = WebMessageFormat.Json,
                     BodyStyle = WebMessageBodyStyle.Wrapped,
-                    UriTemplate="AvailableDate")]
+                    UriTemplate="CreateAppointment")]
         [FaultContract(typeof(ServiceFault))]
         string CreateAppointment(int customerID, Appointment appointment);
 
         [OperationContract]
         [WebInvoke(ResponseFormat = WebMessageFormat.Json,
                     BodyStyle = WebMessageBodyStyle.Wrapped,
-                    UriTemplate = "OnQuestionnaireComplete")]
+                    UriTemplate = "CreateQuestionnaire")]
         [FaultContract(typeof(ServiceFault))]
         int CreateQuestionnaire(int customerID, string patientID);
 
@@ -799,7 +799,7 @@ namespace Dralerex.ServiceContracts.EMRService
         MasterPatient GetPatientDemographics(int customerID, string patientID, string entityID);
 
         [OperationContract]
-        [WebInvoke(ResponseFormat = WebMessageFormat.Json, BodyStyle = WebMessageBodyStyle.Wrapped, UriTemplate = "GetDemographics")]
+        [WebInvoke(ResponseFormat = WebMessageFormat.Json, BodyStyle = WebMessageBodyStyle.Wrapped, UriTemplate = "GetDemographicLookup")]
         [FaultContract(typeof(ServiceFault))]
         DemographicLookUp GetDemographicLookup(int customerID);
 
