@@ -52,7 +52,7 @@ namespace Dralerex.ServiceContracts.EMRService
         /// GetAppointmentItems.
         /// </summary>
         [OperationContract]
-        [WebInvoke(ResponseFormat = WebMessageFormat.Json, BodyStyle = WebMessageBodyStyle.Wrapped, UriTemplate = "AppointmentItems")]
+        [WebInvoke(ResponseFormat = WebMessageFormat.Json, BodyStyle = WebMessageBodyStyle.Wrapped, UriTemplate = "GetAppointmentItems")]
         [FaultContract(typeof(ServiceFault))]
         AppointmentWrapper GetAppointmentItems(int customerID, string lastFacilityID, string patientID, bool isRestrictedToPrimaryProvider);
 
@@ -127,7 +127,7 @@ namespace Dralerex.ServiceContracts.EMRService
         Document GetDocument(int customerID, string orderID, string documentID, string patientID);
 
         [OperationContract]
-        [WebInvoke(ResponseFormat = WebMessageFormat.Json, BodyStyle = WebMessageBodyStyle.Wrapped, UriTemplate = "TestsResults/Document")]
+        [WebInvoke(ResponseFormat = WebMessageFormat.Json, BodyStyle = WebMessageBodyStyle.Wrapped, UriTemplate = "TestsResults/DocumentDetails")]
         [FaultContract(typeof(ServiceFault))]
         Document GetDocumentDetails(int customerID, string orderID, string documentID, string patientID);
 
@@ -228,12 +228,12 @@ namespace Dralerex.ServiceContracts.EMRService
         MessageList GetMessageThread(int customerID, MessagingCriteria portalMessagingCriteria);
 
         [OperationContract]
-        [WebInvoke(ResponseFormat = WebMessageFormat.Json, BodyStyle = WebMessageBodyStyle.Wrapped, UriTemplate = "Messages/Get")]
+        [WebInvoke(ResponseFormat = WebMessageFormat.Json, BodyStyle = WebMessageBodyStyle.Wrapped, UriTemplate = "Messages/GetMessages")]
         [FaultContract(typeof(ServiceFault))]
         MessageList GetMessages(int customerID, MessagingCriteria portalMessagingCriteria, string facilityID = null);
 
         [OperationContract]
-        [WebInvoke(ResponseFormat = WebMessageFormat.Json, BodyStyle = WebMessageBodyStyle.Wrapped, UriTemplate = "GetFacilityAddress")]
+        [WebInvoke(ResponseFormat = WebMessageFormat.Json, BodyStyle = WebMessageBodyStyle.Wrapped, UriTemplate = "GetMyDoctor")]
         [FaultContract(typeof(ServiceFault))]
         MyDoctorDetails GetMyDoctor(int customerID, string patientID);
 
@@ -333,12 +333,12 @@ namespace Dralerex.ServiceContracts.EMRService
         List<Provider> GetProviderCollectionByVisitReason(int customerID, string visitReasonID, string facilityID, string appointmentTypeID);
 
         [OperationContract]
-        [WebInvoke(ResponseFormat = WebMessageFormat.Json, BodyStyle = WebMessageBodyStyle.Wrapped, UriTemplate = "Providers/Get")]
+        [WebInvoke(ResponseFormat = WebMessageFormat.Json, BodyStyle = WebMessageBodyStyle.Wrapped, UriTemplate = "Providers/GetByProviderID")]
         [FaultContract(typeof(ServiceFault))]
         List<Provider> GetProviderNamesByProviderID(int customerID, List<string> providerID);
 
         [OperationContract]
-        [WebInvoke(ResponseFormat = WebMessageFormat.Json, BodyStyle = WebMessageBodyStyle.Wrapped, UriTemplate = "Providers/Get")]
+        [WebInvoke(ResponseFormat = WebMessageFormat.Json, BodyStyle = WebMessageBodyStyle.Wrapped, UriTemplate = "Providers/GetByFacility")]
         [FaultContract(typeof(ServiceFault))]
         List<Provider> GetProviders(int customerID, string facilityID);
 
@@ -472,7 +472,7 @@ namespace Dralerex.ServiceContracts.EMRService
         string SyncServiceUser(ServiceUserRequest request);
 
         [OperationContract]
-        [WebInvoke(ResponseFormat = WebMessageFormat.Json, BodyStyle = WebMessageBodyStyle.Wrapped, UriTemplate = "Messages/Delete")]
+        [WebInvoke(ResponseFormat = WebMessageFormat.Json, BodyStyle = WebMessageBodyStyle.Wrapped, UriTemplate = "Messages/UndoDelete")]
         [FaultContract(typeof(ServiceFault))]
         int UndoDelete(int customerID, MessagingCriteria messagingCriteria);
 
@@ -522,7 +522,7 @@ namespace Dralerex.ServiceContracts.EMRService
         int UpdateServiceEndPoint(string serviceURL, int customerID);
 
         [OperationContract]
-        [WebInvoke(ResponseFormat = WebMessageFormat.Json, BodyStyle = WebMessageBodyStyle.Wrapped, UriTemplate = "Order/Notification")]
+        [WebInvoke(ResponseFormat = WebMessageFormat.Json, BodyStyle = WebMessageBodyStyle.Wrapped, UriTemplate = "Order/UpdateReadStatus")]
         [FaultContract(typeof(ServiceFault))]
         bool UpdateTestResultReadStatus(int customerID, string orderID);
 
