@@ -33,9 +33,9 @@ namespace Dralerex.ServiceContracts.EMRService.Models
         {
             var superScript = this.GetAdditionalInfo();
 
-            // Oxygen must be non-null here or this throws; FiO2 alone cannot produce a superscript
-            // without it.
-            if (!string.IsNullOrEmpty(this.Oxygen.Comment))
+            // Oxygen may be null; FiO2 alone then produces the superscript
+            // without a comment.
+            if (!string.IsNullOrEmpty(this.Oxygen?.Comment))
             {
                 // The FiO2 text comes first and the comment follows after " - ", e.g. "21% - on
                 // room air".
