@@ -30,8 +30,7 @@ namespace Dralerex.ServiceContracts
                 case ApplicationType.ExternalGatewayService: return Applications.ExternalGatewayService;
                 case ApplicationType.FaxPollingService: return Applications.FaxPollingService;
                 case ApplicationType.Formulary: return Applications.Formulary;
-                // HL7PlusLoader has no case in ToBuildApplication. Converting it there and back
-                // therefore throws instead of round-tripping.
+                // HL7PlusLoader also has a case in ToBuildApplication, so it round-trips.
                 case ApplicationType.HL7PlusLoader: return Applications.HL7PlusLoader;
                 case ApplicationType.Insurance: return Applications.Insurance;
                 case ApplicationType.IntakeService: return Applications.IntakeService;
@@ -104,6 +103,7 @@ namespace Dralerex.ServiceContracts
                 case Applications.ExternalGatewayService: return ApplicationType.ExternalGatewayService;
                 case Applications.FaxPollingService: return ApplicationType.FaxPollingService;
                 case Applications.Formulary: return ApplicationType.Formulary;
+                case Applications.HL7PlusLoader: return ApplicationType.HL7PlusLoader;
                 case Applications.Insurance: return ApplicationType.Insurance;
                 case Applications.IntakeService: return ApplicationType.IntakeService;
                 case Applications.InterfaceProcessing: return ApplicationType.InterfaceProcessing;
