@@ -7,7 +7,7 @@ namespace Dralerex.ServiceContracts
         /// identity server expects.
         /// </summary>
         public const string CLIENT_CREDENTIAL_GRANT_TYPE = "client_credentials";
-        public const string TOKEN_ID_RESPONSE_TYPE = "token_id";
+        public const string TOKEN_ID_RESPONSE_TYPE = "id_token";
         /// <summary>
         /// The remaining constants are configuration key names, not the values themselves. Each
         /// client-id key is paired with its secret key.
