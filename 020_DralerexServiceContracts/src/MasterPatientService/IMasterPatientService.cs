@@ -173,7 +173,7 @@ namespace Dralerex.ServiceContracts.MasterPatientService
         bool AddAddress(int masterPatientID, Address address, int customerID, string addressID);
 
         [OperationContract]
-        [WebInvoke(ResponseFormat = WebMessageFormat.Json, BodyStyle = WebMessageBodyStyle.Wrapped, UriTemplate = "Address/Add")]
+        [WebInvoke(ResponseFormat = WebMessageFormat.Json, BodyStyle = WebMessageBodyStyle.Wrapped, UriTemplate = "Email/Add")]
         bool AddEmail(int masterPatientID, Email email, int customerID, string emailID);
 
         [OperationContract]
