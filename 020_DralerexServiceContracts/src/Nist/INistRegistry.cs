@@ -16,6 +16,7 @@ namespace Dralerex.ServiceContracts.Nist
         /// ReplyAction "*" accepts any reply action.
         /// </summary>
         [OperationContractAttribute(Action = "urn:cdc:iisb:2011:connectivityTest", ReplyAction = "*")]
+        [XmlSerializerFormatAttribute]
         [return: MessageParameter(Name = "return")]
         ConnectivityTestResponse ConnectivityTest(ConnectivityTestRequest request);
 
