@@ -18,8 +18,8 @@ namespace Dralerex.ServiceContracts.SureScriptsService.Enumerations
         /// </summary>
         public const string Admission = "435";
         /// <summary>
-        /// 435 = Service
+        /// 472 = Service
         /// </summary>
-        public const string Service = "435";
+        public const string Service = "472";
     }
 }
