@@ -79,16 +79,16 @@ namespace Dralerex.ServiceContracts.SureScriptsService.Models
         }
 
         /// <summary>
-        /// Skips the three area code digits and the character before any 'x'; for "5551234567x12"
-        /// the extension starts at 10, so the length is 6 and the result is "123456".
+        /// Skips the three area code digits and stops before any 'x'; for "5551234567x12"
+        /// the extension starts at 10, so the length is 7 and the result is "1234567".
         /// </summary>
         protected string GetNumber()
         {
             string number = "";
             int extensionPosition = PhoneNumber.IndexOf('x');
-            // Without an extension the length is the total minus four, for example ten characters
-            // give six.
-            int lengthPosCount = (extensionPosition > -1 ? extensionPosition - 4 : PhoneNumber.Length - 4);
+            // Without an extension the length is the total minus three, for example ten characters
+            // give seven.
+            int lengthPosCount = (extensionPosition > -1 ? extensionPosition - 3 : PhoneNumber.Length - 3);
 
             if (PhoneNumber.Length > 0)
             {
