@@ -19,37 +19,37 @@ namespace Dralerex.ServiceContracts.SureScriptsService.Models
         [XmlAttribute("formularyStatus")]
         [DataMember(Name = "formularyStatus")]
         [DefaultValue(-1)]
-        public long FormularyStatus { get; set; }
+        public long FormularyStatus { get; set; } = -1;
 
         [XmlAttribute("unlistedPrescBrandStatus")]
         [DataMember(Name = "unlistedPrescBrandStatus")]
         [DefaultValue(-1)]
-        public int UnlistedPrescriptionBrandStatus { get; set; }
+        public int UnlistedPrescriptionBrandStatus { get; set; } = -1;
 
         [XmlAttribute("unlistedPrescGenericStatus")]
         [DataMember(Name = "unlistedPrescGenericStatus")]
         [DefaultValue(-1)]
-        public int UnlistedPrescriptionGenericStatus { get; set; }
+        public int UnlistedPrescriptionGenericStatus { get; set; } = -1;
 
         [XmlAttribute("unlistedOTCBrandStatus")]
         [DataMember(Name = "unlistedOTCBrandStatus")]
         [DefaultValue(-1)]
-        public int UnlistedOTCBrandStatus { get; set; }
+        public int UnlistedOTCBrandStatus { get; set; } = -1;
 
         [XmlAttribute("unlistedOTCGenericStatus")]
         [DataMember(Name = "unlistedOTCGenericStatus")]
         [DefaultValue(-1)]
-        public int UnlistedOTCGenericStatus { get; set; }
+        public int UnlistedOTCGenericStatus { get; set; } = -1;
 
         [XmlAttribute("unlistedSuppliesStatus")]
         [DataMember(Name = "unlistedSuppliesStatus")]
         [DefaultValue(-1)]
-        public int UnlistedSuppliesStatus { get; set; }
+        public int UnlistedSuppliesStatus { get; set; } = -1;
 
         [XmlAttribute("relativeCostLimit")]
         [DataMember(Name = "relativeCostLimit")]
         [DefaultValue(-1)]
-        public int RelativeCostLimit { get; set; }
+        public int RelativeCostLimit { get; set; } = -1;
 
         /// <summary>
         /// Dispensables and Formularies are written as repeated elements with no wrapper, while the
