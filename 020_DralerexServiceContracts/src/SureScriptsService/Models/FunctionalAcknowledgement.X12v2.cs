@@ -83,10 +83,10 @@ namespace Dralerex.ServiceContracts.SureScriptsService.Models
         public string AK403SyntaxErrorCode { get; set; }
         public string AK403SyntaxErrorCodeDescription { get { return AK403SyntaxErrorCode != null ? SurescriptCodeMapLoader.Description(AK403SyntaxErrorCode, SurescriptTag.AK4SyntaxErrCode) : null; } set { } }
         /// <summary>
-        /// Shares position 6 with the syntax error code, with up to 99 characters holding a copy of
+        /// Sits at position 7, after the syntax error code, with up to 99 characters holding a copy of
         /// the bad element.
         /// </summary>
-        [Location(6, 99, 0)]
+        [Location(7, 99, 0)]
         public string AK404CopyOfBadDataElement { get; set; }
     }
 }
