@@ -11,11 +11,11 @@ namespace Dralerex.ServiceContracts.SureScriptsService.Models
         /// <summary>
         /// Defaults to 1, meaning one transaction set per group.
         /// </summary>
-        [Location(1, 6)]
+        [Location(2, 6)]
         [Default(1)]
         public int TransactionSetsIncluded { get; set; }
 
-        [Location(2, 9)]
+        [Location(3, 9)]
         public string GroupControlNumber { get; set; }
     }
 }
