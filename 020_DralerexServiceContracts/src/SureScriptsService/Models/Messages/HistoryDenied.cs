@@ -11,6 +11,7 @@ namespace Dralerex.ServiceContracts.SureScriptsService.Models.Messages
     public class HistoryDenied
     {
 
+        [XmlElement("DenialReasonCode")]
         public List<string> DenialReasonCode { get; set; }
 
         public string ReferenceNumber { get; set; }
