@@ -39,19 +39,25 @@ namespace Dralerex.ServiceContracts.SureScriptsService.Models.Messages
         /// </summary>
         private static string GenerateUniqueNumber()
         {
-            // Each of the 4 random bytes becomes one decimal digit, so the nonce is always 4
-            // digits. For example, bytes 200,7,255,13 give "0753".
-            byte[] randomBytes = new byte[4];
+            // Each random byte below 250 becomes one decimal digit, so the nonce is always 16
+            // digits. For example, bytes 200,7,255,13 give "073" so far, as 255 is skipped.
+            byte[] randomBytes = new byte[16];
+            StringBuilder digits = new StringBuilder();
             using (RandomNumberGenerator generator = RandomNumberGenerator.Create())
             {
-                generator.GetBytes(randomBytes);
-            }
-
-            StringBuilder digits = new StringBuilder();
-            foreach (byte randomByte in randomBytes)
-            {
-                // A leading zero is kept, because digits are added as text.
-                digits.Append(randomByte % 10);
+                while (digits.Length < 16)
+                {
+                    generator.GetBytes(randomBytes);
+                    foreach (byte randomByte in randomBytes)
+                    {
+                        // A leading zero is kept, because digits are added as text.
+                        // Bytes of 250 and above are skipped so every digit is equally likely.
+                        if (randomByte < 250 && digits.Length < 16)
+                        {
+                            digits.Append(randomByte % 10);
+                        }
+                    }
+                }
             }
             return digits.ToString();
         }
