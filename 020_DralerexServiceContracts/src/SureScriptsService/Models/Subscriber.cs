@@ -178,7 +178,7 @@ namespace Dralerex.ServiceContracts.SureScriptsService.Models
     [Segment("EQ")]
     public class SubscriberBenefitRequest 
     {
-        [Location(1, 2, 0), Default("88")]
+        [Location(2, 2, 0), Default("88")]
         public string EntityIdentifierCode { get; set; }
     }
 
@@ -340,10 +340,10 @@ namespace Dralerex.ServiceContracts.SureScriptsService.Models
     public class TransactionSetTrailer
     {
         /// <summary>
-        /// IncludedSegments is element 1 while SetControlNumber is element 3, so element 2 is left
+        /// IncludedSegments is element 2 and SetControlNumber is element 3, so no element is left
         /// out of this segment.
         /// </summary>
-        [Location(1, 3, 0), Default(19)]
+        [Location(2, 3, 0), Default(19)]
         public int IncludedSegments { get; set; }
 
         /// <summary>
