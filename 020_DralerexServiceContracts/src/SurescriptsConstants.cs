@@ -12,10 +12,10 @@ namespace Dralerex.ServiceContracts
         public static readonly String UTCFormat = "yyyy-MM-ddTHH:mm:ss.fZ";
         public static readonly String LocalFormat = "yyyy-MM-ddTHH:mm:ss";
         /// <summary>
-        /// Arguments are name, date and time; hh is the 12-hour clock with no AM/PM, so 01:30 and
-        /// 13:30 produce the same file name.
+        /// Arguments are name, date and time; HH is the 24-hour clock, so 01:30 and
+        /// 13:30 produce different file names.
         /// </summary>
-        public static readonly String ReportNameFormat = "EAR_{0}_{1:yyyyMMdd}_{2:hhmm}.rpt";
+        public static readonly String ReportNameFormat = "EAR_{0}_{1:yyyyMMdd}_{2:HHmm}.rpt";
         public static readonly String MutuallyDefinedCode = "ZZ";
         public static readonly String UnspecifiedPotencyCode = "C38046";
         public static readonly Int32 MaximumRetryAttempts = 3;
