@@ -54,8 +54,8 @@ namespace Dralerex.ServiceContracts.EnterpriseErx
         public override object ReadJson(JsonReader reader, Type objectType, object existingValue, JsonSerializer serializer)
         {
             // An empty string or the integer 0 becomes null, which means "not set". Any other
-            // string or number is passed on to StringEnumConverter. Every other token throws,
-            // including a JSON null and a float.
+            // string or number, or a JSON null, is passed on to StringEnumConverter. Every other
+            // token throws, including a float.
             switch (reader.TokenType)
             {
                 case JsonToken.String:
@@ -70,6 +70,9 @@ namespace Dralerex.ServiceContracts.EnterpriseErx
                     if ((long)reader.Value == 0)
                         return null;
 
+                    break;
+
+                case JsonToken.Null:
                     break;
 
                 default:
