@@ -133,6 +133,9 @@ namespace Dralerex.ServiceContracts.EnterpriseErx
             //--- validate module context editable external id
             if (request.Module == Module.DiscontinulanleRiation && string.IsNullOrEmpty(request.ModuleEditableExternalID))
                 validations.Add(Create($"ModuleEditableExternalID is required for {request.Module} module.", nameof(TokenRequest.Module)));
+            else if (request.Module == Module.DiscontinulanleRiation && request.ModuleContext != ModuleContext.Modify
+                && (request.MedicationList == null || !request.MedicationList.Any(m => m.ExternalID == request.ModuleEditableExternalID)))
+                validations.Add(Create($"Medication external ID {request.ModuleEditableExternalID} to discontinue is not provided in the medication list.", nameof(TokenRequest.ModuleEditableExternalID)));
 
             //--- validate context modify editable external id       
             if (request.ModuleContext == ModuleContext.Modify)
