@@ -131,9 +131,8 @@ namespace Dralerex.ServiceContracts.Erx.ErxRoutingApi
             // field is excluded.
             foreach (var field in enumType.GetFields(BindingFlags.Public | BindingFlags.Static))
             {
-                // GetCustomAttribute throws AmbiguousMatchException when a field carries more than
-                // one VersionAttribute, although the attribute allows multiple.
-                var attribute = field.GetCustomAttribute<VersionAttribute>();
+                // A field may carry more than one VersionAttribute; only the first one read is used.
+                var attribute = field.GetCustomAttributes<VersionAttribute>().FirstOrDefault();
 
                 cache.Add(field.Name, new VersionTypeCacheItem { 
                     Value = field.GetValue(null),
