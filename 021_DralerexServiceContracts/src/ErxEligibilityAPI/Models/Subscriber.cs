@@ -24,7 +24,7 @@ namespace Dralerex.ServiceContracts.ErxEligibilityAPI.Models
         public string MiddleName { get; set; }
         [MaxLength(10)]
         public string Suffix { get; set; }
-        [Required]
+        [Required, EnumDataType(typeof(Gender))]
         public Gender Gender { get; set; }
         /// <summary>
         /// Nullable with Required, so a missing birth date fails validation instead of becoming
