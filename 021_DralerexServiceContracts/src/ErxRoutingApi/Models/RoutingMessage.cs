@@ -31,7 +31,6 @@ namespace Dralerex.ServiceContracts.ErxRoutingApi.Models
         /// If this message is a request, then this will have a value that points to the
         /// surescripts id where this request was requested.
         /// </summary>
-        [Required]
         [MaxLength(100)]
         public string RelatesToSurescriptsID { get; set; }
 
