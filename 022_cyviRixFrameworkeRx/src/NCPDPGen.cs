@@ -566,11 +566,6 @@ namespace cyviRix.Framework.eRx {
 			int iQuantityIndex = GetSegmentIndex(ref arrOriginalDRUSegment, 6);
 			int iNextIndex = GetSegmentIndex(ref arrOriginalDRUSegment, 7);
 			int iOriginalElements = 3;
-			// Adjacent indexes mean element 6 was empty, so fewer of the original characters are
-			// treated as qualifier overhead.
-			if (iNextIndex - iQuantityIndex == 1) {
-				iOriginalElements = 2;
-			}
 			char[] arrRefillQuantity = sRefillQuantity.ToCharArray();
 			// New length is the prefix, the qualifier overhead, the new quantity and the tail
 			// after element 6. It is never allowed to be shorter than the original.
@@ -683,11 +678,10 @@ namespace cyviRix.Framework.eRx {
 				// Skips the qualifier and its component separator so the index lands on the old
 				// date value.
 				iIndexQualifier += datequalifier.Length + 1;
-				// The format code is searched for only after the new date's length. For example,
-				// with a 14-character timestamp the search starts 14 characters past the value
-				// start.
-				int iIndexDateFormat = sOldDRUSegment.IndexOf(dateFormat, iIndexQualifier + date.Length);
-				if (iIndexDateFormat >= 0) {
+				// The format code, with its leading component separator, is searched for from the
+				// start of the old date value.
+				int iIndexDateFormat = sOldDRUSegment.IndexOf(m_cComponentDataElementSeparator + dateFormat, iIndexQualifier) + 1;
+				if (iIndexDateFormat > 0) {
 					// Backs up over the separator before the format code so that separator is kept
 					// in the rebuilt text.
 					iIndexDateFormat--;
