@@ -247,7 +247,7 @@ namespace cyviRix.Framework.eRx
                     med.SetAttribute("name", name);
 
                     // NDC is optional if ND indicates this value is a national drug code
-                    if (extractRequestNodeValue("DRU-010-04") == "ND")
+                    if (extractRequestNthNodeValue("DRU-010-04", i) == "ND")
                     {
                         med.SetAttribute("ndc", extractRequestNthNodeValue("DRU-010-03", i));
                     }
