@@ -433,12 +433,7 @@ namespace cyviRix.Framework.eRx
             }
         }
 
-        /// <summary>
-        /// The trimmed number is assigned only to the local parameter, because p_sReferenceNumber
-        /// is not by ref. Only the type change to "CTP" reaches the caller, so the caller keeps the
-        /// original number with its CTP prefix.
-        /// </summary>
-        protected void MapReferenceType(ref string p_sReferenceType, string p_sReferenceNumber)
+        protected void MapReferenceType(ref string p_sReferenceType, ref string p_sReferenceNumber)
         {
             if ("0B" == p_sReferenceType)
             {
@@ -482,7 +477,7 @@ namespace cyviRix.Framework.eRx
             string sReferenceNumber = p_sReferenceNumber;
             // This runs before the type lookup so that a "0B" number starting with CTP resolves as
             // the CTP type.
-            MapReferenceType(ref sReferenceType, sReferenceNumber);
+            MapReferenceType(ref sReferenceType, ref sReferenceNumber);
             Guid ClaimFormatValueTypeUid = Guid.Empty;
             if (!MapReferenceType(sReferenceType, ref sTypeName, ref ClaimFormatValueTypeUid))
                 return ClaimFormatValueTypeUid;
