@@ -21,11 +21,10 @@ namespace cyviRix.Framework.eRx
         { }
 
         /// <summary>
-        /// This overload ignores the supplied document and calls the parameterless base
-        /// constructor, so no document is loaded.
+        /// This overload passes the supplied document to the base constructor.
         /// </summary>
         public ProcessInboundXML_V20(XmlDocument oXmlDoc)
-            : base()
+            : base(oXmlDoc)
         { }
 
         public ProcessInboundXML_V20(ObjectContext objectContext, XmlDocument oXmlDoc)
