@@ -25,11 +25,10 @@ namespace cyviRix.Framework.eRx
         { }
 
         /// <summary>
-        /// This overload ignores the supplied document and calls the parameterless base
-        /// constructor.
+        /// This overload passes the supplied document to the base constructor.
         /// </summary>
         public ProcessInboundXML_V24(XmlDocument oXmlDoc)
-            : base()
+            : base(oXmlDoc)
         { }
 
         public ProcessInboundXML_V24(ObjectContext objectContext, XmlDocument oXmlDoc)
