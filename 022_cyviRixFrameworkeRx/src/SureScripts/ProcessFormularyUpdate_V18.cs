@@ -342,8 +342,9 @@ namespace cyviRix.Framework.eRx.SureScripts
 						{
 							// A failure in one element is logged and the loop goes on with the
 							// next element. One bad list therefore does not stop the rest of the
-							// response, and it does not set m_sErrorMessage either.
+							// response, but it is recorded in m_sErrorMessage.
 							Util.Logging.LogError(_logger, $"Failed to import formulary [0] into DB", oEx);
+							this.m_sErrorMessage = String.Format("Error occurs in ProcessFormularyUpdate: {0}", oEx.Message);
 						}
 					}
 
