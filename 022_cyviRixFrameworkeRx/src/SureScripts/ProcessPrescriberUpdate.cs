@@ -178,15 +178,15 @@ namespace cyviRix.Framework.eRx.SureScripts
                         // omitted only when its number is null or empty.
                         string PhoneXml = string.IsNullOrEmpty(Phone1) ? null : eRxMessageXML.PhoneToXml(Phone1, ((ListPhoneType)phoneTypes.FindObject(SystemGuid.PhoneType_Work)).Name, SystemGuid.PhoneType_Work);
                         string FaxXml = string.IsNullOrEmpty(Phone2) ? null : eRxMessageXML.PhoneToXml(Phone2, ((ListPhoneType)phoneTypes.FindObject(SystemGuid.PhoneType_Fax)).Name, SystemGuid.PhoneType_Fax);
-                        // A qualified alternate phone is kept when it has a number or a recognized
-                        // qualifier. Only a missing number with a null or empty qualifier yields
-                        // null. An unknown qualifier maps to PhoneType_Other rather than
+                        // A qualified alternate phone is kept only when it has a number and a
+                        // recognized qualifier. A missing number or a null or empty qualifier
+                        // yields null. An unknown qualifier maps to PhoneType_Other rather than
                         // Guid.Empty, so the phone is kept.
-                        string Phone3Xml = string.IsNullOrEmpty(Phone3) && MapPhoneType(Phone3Qualifier) == Guid.Empty ? null : eRxMessageXML.PhoneToXml(Phone3, ((ListPhoneType)phoneTypes.FindObject(MapPhoneType(Phone3Qualifier))).Name, MapPhoneType(Phone3Qualifier));
-                        string Phone4Xml = string.IsNullOrEmpty(Phone4) && MapPhoneType(Phone4Qualifier) == Guid.Empty ? null : eRxMessageXML.PhoneToXml(Phone4, ((ListPhoneType)phoneTypes.FindObject(MapPhoneType(Phone4Qualifier))).Name, MapPhoneType(Phone4Qualifier));
-                        string Phone5Xml = string.IsNullOrEmpty(Phone5) && MapPhoneType(Phone5Qualifier) == Guid.Empty ? null : eRxMessageXML.PhoneToXml(Phone5, ((ListPhoneType)phoneTypes.FindObject(MapPhoneType(Phone5Qualifier))).Name, MapPhoneType(Phone5Qualifier));
-                        string Phone6Xml = string.IsNullOrEmpty(Phone6) && MapPhoneType(Phone6Qualifier) == Guid.Empty ? null : eRxMessageXML.PhoneToXml(Phone6, ((ListPhoneType)phoneTypes.FindObject(MapPhoneType(Phone6Qualifier))).Name, MapPhoneType(Phone6Qualifier));
-                        string Phone7Xml = string.IsNullOrEmpty(Phone7) && MapPhoneType(Phone7Qualifier) == Guid.Empty ? null : eRxMessageXML.PhoneToXml(Phone7, ((ListPhoneType)phoneTypes.FindObject(MapPhoneType(Phone7Qualifier))).Name, MapPhoneType(Phone7Qualifier));
+                        string Phone3Xml = string.IsNullOrEmpty(Phone3) || MapPhoneType(Phone3Qualifier) == Guid.Empty ? null : eRxMessageXML.PhoneToXml(Phone3, ((ListPhoneType)phoneTypes.FindObject(MapPhoneType(Phone3Qualifier))).Name, MapPhoneType(Phone3Qualifier));
+                        string Phone4Xml = string.IsNullOrEmpty(Phone4) || MapPhoneType(Phone4Qualifier) == Guid.Empty ? null : eRxMessageXML.PhoneToXml(Phone4, ((ListPhoneType)phoneTypes.FindObject(MapPhoneType(Phone4Qualifier))).Name, MapPhoneType(Phone4Qualifier));
+                        string Phone5Xml = string.IsNullOrEmpty(Phone5) || MapPhoneType(Phone5Qualifier) == Guid.Empty ? null : eRxMessageXML.PhoneToXml(Phone5, ((ListPhoneType)phoneTypes.FindObject(MapPhoneType(Phone5Qualifier))).Name, MapPhoneType(Phone5Qualifier));
+                        string Phone6Xml = string.IsNullOrEmpty(Phone6) || MapPhoneType(Phone6Qualifier) == Guid.Empty ? null : eRxMessageXML.PhoneToXml(Phone6, ((ListPhoneType)phoneTypes.FindObject(MapPhoneType(Phone6Qualifier))).Name, MapPhoneType(Phone6Qualifier));
+                        string Phone7Xml = string.IsNullOrEmpty(Phone7) || MapPhoneType(Phone7Qualifier) == Guid.Empty ? null : eRxMessageXML.PhoneToXml(Phone7, ((ListPhoneType)phoneTypes.FindObject(MapPhoneType(Phone7Qualifier))).Name, MapPhoneType(Phone7Qualifier));
                         // Phone8 and its qualifier are always null here, so Phone8Xml is always
                         // null and @Phone8 is always sent as DBNull.
                         string Phone8Xml = string.IsNullOrEmpty(Phone8) && MapPhoneType(Phone8Qualifier) == Guid.Empty ? null : eRxMessageXML.PhoneToXml(Phone8, ((ListPhoneType)phoneTypes.FindObject(MapPhoneType(Phone8Qualifier))).Name, MapPhoneType(Phone8Qualifier));
