@@ -818,14 +818,14 @@ namespace cyviRix.Framework.eRx.SureScripts {
               xmlNS.AddNamespace(NAMESPACE_PREFIX, NAMESPACE_URL);
 
               XmlNode nodeTo; string SPI = string.Empty;
-              if (isSSMVERSION) {
+              // Wrappers that carry the bare SPI in a To element qualified "D" need no mailto
+              // parsing.
+              nodeTo = messageReceived.SelectSingleNode("//" + NAMESPACE_PREFIX + ":To[@Qualifier=\"D\"]", xmlNS);
+              if (nodeTo == null) {
                 nodeTo = messageReceived.SelectSingleNode("//" + NAMESPACE_PREFIX + ":To", xmlNS);
                 SPI = nodeTo.InnerText.Substring(7, nodeTo.InnerText.IndexOf(".spi@") - 7);
               }
               else {
-                // Other wrapper versions carry the bare SPI in a To element qualified "D". No
-                // mailto parsing is needed there.
-                nodeTo = messageReceived.SelectSingleNode("//" + NAMESPACE_PREFIX + ":To[@Qualifier=\"D\"]", xmlNS);
                 SPI = nodeTo.InnerText;
               }
 
