@@ -33,7 +33,7 @@ namespace cyviRix.Framework.eRx
         protected string m_sVersionReleaseIndustryIdentifierCode = "004010X092A1";
 
         /// <summary>
-        /// Set by buildGS, so buildIEA repeats the GS message ID only when GS was built first.
+        /// Set by buildGS to the GS message ID.
         /// </summary>
         protected string m_sIEAInterchangeControlNumber = "";
 
@@ -104,7 +104,7 @@ namespace cyviRix.Framework.eRx
 
         protected virtual string buildGS(string sFunctionalQualifier, string sMessageID)
         {
-            // Records the GS message ID so buildIEA can repeat it.
+            // Records the GS message ID.
             m_sIEAInterchangeControlNumber = sMessageID;
             return (
                 buildMessageSegment("GS"
@@ -236,9 +236,9 @@ namespace cyviRix.Framework.eRx
         protected virtual string buildSE()
         {
             m_iSegmentsInMessage++;
-            // SE always reports 88 segments whatever m_iSegmentsInMessage holds.
+            // SE counts ST through SE; ST and BHT are not in m_iSegmentsInMessage.
             return (buildMessageSegment("SE"
-                , "88"
+                , (m_iSegmentsInMessage + 2).ToString()
                 , "0001")
                 + Convert.ToString(m_cSegmentTerminator));
         }
@@ -256,7 +256,7 @@ namespace cyviRix.Framework.eRx
             m_iSegmentsInMessage++;
             return (buildMessageSegment("IEA"
                 , "1"
-                , m_sIEAInterchangeControlNumber)
+                , m_sInterchangeControlNumber)
                 + Convert.ToString(m_cSegmentTerminator));
         }
         #endregion
