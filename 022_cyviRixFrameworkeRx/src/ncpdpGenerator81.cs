@@ -234,10 +234,9 @@ namespace cyviRix.Framework.eRx
                         {
                         }
                         sNewRefillQuantity++;
-                        // sRefillAmount is written back each pass, so with several medication
-                        // segments the count keeps rising: "2" becomes 3, then 4 on the next pass.
-                        sRefillAmount = sNewRefillQuantity.ToString();
-                        DRUCharArray = SetRefillQuantity(DRUCharArray, sRefillAmount);
+                        // sRefillAmount is left as given, so every medication segment gets the
+                        // same count.
+                        DRUCharArray = SetRefillQuantity(DRUCharArray, sNewRefillQuantity.ToString());
                         break;
                     case "change":
                     case "reject":
@@ -375,9 +374,8 @@ namespace cyviRix.Framework.eRx
             if (agentNode != null) providerAgent = (XmlElement)agentNode;
             messageData.Append(buildPVD("PC", oPharmaProvider, providerAgent));
 
-            // This looks for pharmaChangeReq/supervisor in the outgoing eRx document, not in the
-            // original request.
-            XmlNode node = oXmlRxData.SelectSingleNode("pharmaChangeReq/supervisor");
+            // This looks for pharmaChangeReq/supervisor in the original request.
+            XmlNode node = oOriginalRequest.SelectSingleNode("pharmaChangeReq/supervisor");
             if (node != null)
                 messageData.Append(buildPVD("SU", ((XmlElement)node), null));
 
@@ -1260,10 +1258,8 @@ namespace cyviRix.Framework.eRx
                         }
                         newID += sID;
 
-                        // Add throws when "0B" is already present and newID is not yet a value.
-                        // The check only avoids the add when both the key and the value already
-                        // exist.
-                        if (!oPVDIdentification.ContainsKey(sReferenceType) || !oPVDIdentification.ContainsValue(newID))
+                        // An ID already present for "0B" is kept.
+                        if (!oPVDIdentification.ContainsKey(sReferenceType))
                         {
                             oPVDIdentification.Add(sReferenceType, newID);
                         }
