@@ -74,9 +74,9 @@ namespace cyviRix.Framework.eRx
             messageDocument.LoadXml(this.m_oXmlMessage.OuterXml);
             XmlNodeList nodes = messageDocument.SelectNodes("//SEG");
 
-            foreach (XmlElement node in nodes)
+            for (int i = nodes.Count - 1; i >= 0; i--)
             {
-                node.ParentNode.RemoveChild(node);
+                nodes[i].ParentNode.RemoveChild(nodes[i]);
             }
 
         }
@@ -89,9 +89,9 @@ namespace cyviRix.Framework.eRx
             messageDocument.LoadXml(getMessageAsXML(sNCPDPMessage).OuterXml);
             XmlNodeList nodes = messageDocument.SelectNodes("//SEG");
 
-            foreach (XmlElement node in nodes)
+            for (int i = nodes.Count - 1; i >= 0; i--)
             {
-                node.ParentNode.RemoveChild(node);
+                nodes[i].ParentNode.RemoveChild(nodes[i]);
             }
         }
         /// <summary>
