@@ -50,14 +50,14 @@ namespace cyviRix.Framework.eRxCorepoint
         public String ToXml(Int32 idx, ListPhoneTypeFactory ptf)
         {
             String xml = String.Empty;
-            // Out-of-range indexes return an empty string, while a phone with a blank number and
+            // Out-of-range indexes return an empty string, while a phone with a blank number or
             // no mapped type returns null, so callers see both.
             if (idx < this.Count())
             {
                 DirectoryServicePhone phone = this.ElementAt(idx);
                 if (phone != null)
                 {
-                    xml = String.IsNullOrEmpty(phone.PhoneNumber) && eRxCorepointUtil.MapPhoneType(phone.PhoneType) == System.Guid.Empty ? null : eRxMessageXML.PhoneToXml(phone.PhoneNumber, 
+                    xml = String.IsNullOrEmpty(phone.PhoneNumber) || eRxCorepointUtil.MapPhoneType(phone.PhoneType) == System.Guid.Empty ? null : eRxMessageXML.PhoneToXml(phone.PhoneNumber, 
                         ((ListPhoneTypeBase)ptf.FindObject(eRxCorepointUtil.MapPhoneType(phone.PhoneType))).Name,
                     eRxCorepointUtil.MapPhoneType(phone.PhoneType));
                 }
