@@ -78,10 +78,9 @@ namespace cyviRix.Framework.eRxCorepoint
                 string messageXML = string.Empty;
 
                 // The stored procedure that enables the clearinghouse runs only when the inbound
-                // message type is among the requested configurations. This call dereferences the
-                // list without a null check, so a null list fails here even though the XML build
-                // above tolerates one.
-                if (transmissionConfigurations.Exists(s => s.Equals(SystemGuid.eRxMessageType_inbound)))
+                // message type is among the requested configurations. A null list skips it, as the
+                // XML build above also tolerates one.
+                if (transmissionConfigurations != null && transmissionConfigurations.Exists(s => s.Equals(SystemGuid.eRxMessageType_inbound)))
                 {
                     #region respect setup
 
@@ -193,8 +192,8 @@ namespace cyviRix.Framework.eRxCorepoint
             // send request message to Corepoint
             string ret = CorepointUtil.CallCorepointSync(dbContext, action, contents);
 
-            // Any reply that cannot be parsed is swallowed and leaves errorMessage empty, so it is
-            // handled like a success below.
+            // Any reply that cannot be parsed sets errorMessage, so it is handled like a failure
+            // below.
             try
             {
                 XDocument xdoc = XDocument.Parse(ret);
@@ -206,8 +205,10 @@ namespace cyviRix.Framework.eRxCorepoint
                     errorMessage = string.Format("Integration Partner Error:: Error occurs while process inbound message routing registration request. Error: {1}", inactive ? "unregister" : "register", XUtil.GetElementValue(xdoc, "//response/error", string.Empty));
                 }
             }
-            catch
-            { }
+            catch (Exception ex)
+            {
+                errorMessage = string.Format("Integration Partner Error:: Error occurs while process inbound message routing registration request. Error: {0}", ex.Message);
+            }
 
             // A fresh context is opened because the first one was disposed before the remote call.
             // The row is looked up again by the Uid kept from above.
