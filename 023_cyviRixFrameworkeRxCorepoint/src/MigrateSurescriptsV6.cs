@@ -132,6 +132,7 @@ namespace cyviRix.Framework.eRxCorepoint
                 parameter.ParameterName = "eRx.MigratedToScriptV6";
                 parameter.BoolValue = true;
                 parameter.UserDefined = (short)0;
+                objectContext.SaveChanges(true);
                 return migrated;
             }
         }
