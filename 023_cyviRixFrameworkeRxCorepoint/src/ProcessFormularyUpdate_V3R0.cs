@@ -127,6 +127,8 @@ namespace cyviRix.Framework.eRxCorepoint
                             catch (Exception ex)
                             {
                                 Logging.LogError(_eRxLogger, "Failed to update patient formulary.", ex);
+                                this.m_sErrorMessage = string.Format("Error occurs in ProcessFormularyUpdate: {0}", ex.Message);
+                                this.m_ErrorType = ProcessingErrorType.Unknown;
                             }
                             finally
                             {
