@@ -133,6 +133,8 @@ namespace cyviRix.Framework.eRxCorepoint.Transmission
                         {
                             changeRxItem.TransmissionInfo.SendResponse = "Transmission Error";
                             changeRxItem.SetTransmissionInfoChanged(msg);
+                            _prescribeService.GetMessageChangeRxData(msg).SetChanged(true);
+                            ctx.SaveChanges(true, 3636, null, null);
                             using (var message = new eRxMessageXML_V6R1())
                             {
                                 // Unlike the cancel sender, this passes "Transmission Error" as
