@@ -77,15 +77,19 @@ namespace cyviRix.Framework.eRxCorepoint.Transmission
                 {
                     if (transmissionData.Description == "Status Update" && !String.IsNullOrEmpty(transmissionData.DataContent) && transmissionData.DataContent == "Conversion Successful")
                     {
-                        // Saves the refill data before handling the reply, so
+                        // Saves the refill data before handling the reply;
                         // ProcessUpdateParsedContent changes made afterwards on this context are
-                        // not saved by this method.
+                        // saved once it returns.
                         _prescribeService.GetMessageRxRefillData(message).SetChanged(true);
                         if (objectContext.HasChanges)
                         {
                             objectContext.SaveChanges(true, 3636);
                         }
                         ProcessUpdateParsedContent(objectContext, transmissionData, transmissionOutbound, message, rxRefillItem);
+                        if (objectContext.HasChanges)
+                        {
+                            objectContext.SaveChanges(true, 3636);
+                        }
                     }
                     else
                     {
