@@ -104,8 +104,8 @@ namespace cyviRix.Framework.eRxCorepoint.Transmission
 
         protected void ProcessResponse(IDBContext dbContext, TransmissionData transmissionData)
         {
-            // The guard tests RawMessage, but the decoded payload is DataContent.
-            if (!string.IsNullOrEmpty(transmissionData.RawMessage))
+            // The guard tests DataContent, which is the decoded payload.
+            if (!string.IsNullOrEmpty(transmissionData.DataContent))
             {
                 ProcessResponse(dbContext, eRxCorepointUtil.FromBase64(transmissionData.DataContent));
             }
