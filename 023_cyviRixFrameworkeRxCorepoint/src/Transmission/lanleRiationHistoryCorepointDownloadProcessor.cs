@@ -531,7 +531,7 @@ namespace cyviRix.Framework.eRxCorepoint.Transmission
                                 if (eMedHxOutbound.IsDBNullValue("RequestDateFrom"))
                                 {
                                     // get the InsurancePriority PayerId from response message
-                                    string senderID = XmlUtil.GetElementValue<string>(oXmlRxHistoryResponse.DocumentElement, "RxHistoryResponse.eRxService/From");
+                                    string senderID = XmlUtil.GetElementValue<string>(oXmlRxHistoryResponse.DocumentElement, "From");
 
                                     XmlElement oElement = XmlUtil.SelectNodes(oXmlRxHistoryResponse, "RxHistoryResponse.eRxService/BenefitsCoordination")
                                                          .OfType<XmlElement>()
