@@ -200,6 +200,7 @@ namespace cyviRix.Framework.eRxCorepoint
             List<XmlAttribute> blankAttributes = new List<XmlAttribute>();
             // Blank attributes are collected first and removed afterwards, because removing them
             // during the loop would modify the collection being enumerated.
+            if (node.Attributes != null)
             foreach (XmlAttribute attribute in node.Attributes)
             {
                 if(string.IsNullOrEmpty(attribute.Value))
@@ -1005,7 +1006,10 @@ namespace cyviRix.Framework.eRxCorepoint
                     if (message?.MessageTypeUid != SystemGuid.ChangeRxPriorAuthorizationMessageType)
                     {
                         MessageChangeRxData.ChangeRxItem crItem = prescribeService.GetChangeRxItem(outbound);
-                        EPCSAudit(dbContext, outbound.RawMessage, crItem.TransmissionInfo.ProcessStatus, crItem.TransmissionInfo.Successful);
+                        if (crItem != null)
+                        {
+                            EPCSAudit(dbContext, outbound.RawMessage, crItem.TransmissionInfo.ProcessStatus, crItem.TransmissionInfo.Successful);
+                        }
                     }
                 }
             }
