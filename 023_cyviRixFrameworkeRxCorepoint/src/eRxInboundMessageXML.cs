@@ -352,7 +352,7 @@ namespace cyviRix.Framework.eRxCorepoint
 
                 // The 8.1 layout keeps the addressing fields inside a Header element; a missing
                 // Header, To, From, MessageID or SentTime throws a NullReferenceException.
-                XmlElement docElement = (XmlElement)SelectSingleNode("ssm:Header", _nsmgr);
+                XmlElement docElement = (XmlElement)DocumentElement.SelectSingleNode("ssm:Header", _nsmgr);
                 XmlElement element;
 
                 _receiverIDQualifier = string.Empty;
