@@ -341,7 +341,13 @@ namespace cyviRix.Framework.eRxCorepoint
                         (eRxOutbound as RelPatientMedication).DataXML.TransmissionInfo.ProcessStatus = statusMessage;
                         (eRxOutbound as RelPatientMedication).Status = RelPatientMedication.Statuss.eRxMessageSent;
                         (eRxOutbound as RelPatientMedication).StatusMessage = statusMessage;
-                        // This return leaves the using block without reaching SaveChanges below.
+                        // The changes are saved here because this return leaves the using block
+                        // without reaching SaveChanges below.
+                        (eRxOutbound as RelPatientMedication).DataXML.SetChanged(true);
+                        if (objectContext.HasChanges)
+                        {
+                            objectContext.SaveChanges();
+                        }
                         return;
                     }
                     else if (eRxOutbound is TransmissionOutbound && (eRxOutbound as TransmissionOutbound).TransmissionType.ToUpper() == "CHGRES")
@@ -394,7 +400,13 @@ namespace cyviRix.Framework.eRxCorepoint
                         (eRxOutbound as RelPatientMedication).DataXML.TransmissionInfo.ProcessStatus = verifyMessage;
                         (eRxOutbound as RelPatientMedication).Status = RelPatientMedication.Statuss.eRxMessageSent;
                         (eRxOutbound as RelPatientMedication).StatusMessage = verifyMessage;
-                        // This return leaves the using block without reaching SaveChanges below.
+                        // The changes are saved here because this return leaves the using block
+                        // without reaching SaveChanges below.
+                        (eRxOutbound as RelPatientMedication).DataXML.SetChanged(true);
+                        if (objectContext.HasChanges)
+                        {
+                            objectContext.SaveChanges();
+                        }
                         return;
                     }
                     else if (eRxOutbound is TransmissionOutbound && (eRxOutbound as TransmissionOutbound).TransmissionType.ToUpper() == "CHGRES")
@@ -936,7 +948,7 @@ namespace cyviRix.Framework.eRxCorepoint
             masterPharmacy.Address.Address1 = rxchgRequest.Pharmacy.Address.AddressLine1.Trim();
             // Address2 is only overwritten when the request has a value, so a blank line in the
             // request does not erase the stored one.
-            if (!string.IsNullOrEmpty(rxchgRequest.Pharmacy.Address.AddressLine2.Trim()))
+            if (!string.IsNullOrEmpty(rxchgRequest.Pharmacy.Address.AddressLine2?.Trim()))
             {
                 masterPharmacy.Address.Address2 = rxchgRequest.Pharmacy.Address.AddressLine2.Trim();
             }
