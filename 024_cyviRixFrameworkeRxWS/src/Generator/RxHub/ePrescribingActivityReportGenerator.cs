@@ -342,7 +342,7 @@ namespace cyviRix.Framework.eRxWS.Generator.RxHub
 
                 if (!string.IsNullOrEmpty(sZip))
                 {
-                    _format.formatZipEldeNorhNoPunctuation(sZip);
+                    sZip = _format.formatZipEldeNorhNoPunctuation(sZip);
                 }
   
                 string segmentData = buildARA(p_oInterfaceDetails.HTTPRxHubUsername_Outgoing,
@@ -373,7 +373,7 @@ namespace cyviRix.Framework.eRxWS.Generator.RxHub
                     sZip = par.IsDBNullValue("PrescriberZipCode") ? "" : par.PrescriberZipCode;
                     if (!string.IsNullOrEmpty(sZip))
                     {
-                        _format.formatZipEldeNorhNoPunctuation(sZip);
+                        sZip = _format.formatZipEldeNorhNoPunctuation(sZip);
                     }
                     string sNDC_Code = par.IsDBNullValue("PrescribedNDCCode") ? "" : par.PrescribedNDCCode;
                     if (!string.IsNullOrEmpty(sNDC_Code))
