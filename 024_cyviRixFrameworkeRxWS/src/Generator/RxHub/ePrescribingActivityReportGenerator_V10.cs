@@ -195,7 +195,7 @@ namespace cyviRix.Framework.eRxWS.Generator.RxHub
 
         protected string FormatStr_Time
         {
-            get {return "HHmmssdd";}
+            get {return "HHmmssff";}
         }
         
         /// <summary>
