@@ -135,6 +135,7 @@ namespace cyviRix.Framework.eRxWS.Generator
                                 // buffered output unread, which yields an empty or shortened
                                 // string.
                                 xslt.Transform(originalInputDoc, writer);
+                                writer.Flush();
 
                                 // move pointer to the beginning of the memory stream
                                 msTransform.Seek(0, System.IO.SeekOrigin.Begin);
