@@ -146,18 +146,18 @@ namespace cyviRix.Framework.eRxWS.JobTask
                 transmissionSettings = new CorepointTransmissionSettings(viewTransmissionOutbound);
 
                 // Check for ClientID Override
-                if (String.IsNullOrEmpty(_clientIDOverride) && JobID > 0)
+                string clientIDOverride = _clientIDOverride;
+                if (String.IsNullOrEmpty(clientIDOverride) && JobID > 0)
                 {
-                    // This is stored in the field, so every later message in the same run reuses
-                    // the first message's derived ClientID.
-                    _clientIDOverride = String.Format("{0}_{1}", transmissionSettings.ClientID, JobID.ToString());
+                    // This is derived for each message from that message's own ClientID.
+                    clientIDOverride = String.Format("{0}_{1}", transmissionSettings.ClientID, JobID.ToString());
                 }
 
                 // The machine, connection, username and password overrides apply only when a
                 // ClientID override is in effect.
-                if (!String.IsNullOrEmpty(_clientIDOverride))
+                if (!String.IsNullOrEmpty(clientIDOverride))
                 {
-                    transmissionSettings.ClientID = _clientIDOverride;
+                    transmissionSettings.ClientID = clientIDOverride;
 
                     if (!(String.IsNullOrEmpty(_machineIDOverride)) && !_machineIDOverride.Equals(transmissionSettings.MachineID))
                     {
