@@ -88,10 +88,9 @@ namespace   cyviRix.Framework.eRxWS.JobTask
                         }
                         else
                         {
-                            // Only successful uploads update trackResponse, and each one
-                            // overwrites it, so the last successful upload decides whether
-                            // tracking starts.
-                            trackResponse = webservice.TrackResponse;
+                            // Only successful uploads update trackResponse, and any one
+                            // that asks for tracking makes tracking start.
+                            trackResponse = trackResponse || webservice.TrackResponse;
                         }
 
                         SetProgress(++currentCount, totalCount);
