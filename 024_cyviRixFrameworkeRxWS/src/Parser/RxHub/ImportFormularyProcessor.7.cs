@@ -255,7 +255,7 @@ namespace cyviRix.Framework.eRxWS.Parser.RxHub
                                                 }
                                                 catch (Exception ex)
                                                 {
-                                                    if (cdtRetry >= 4 || !RetryableSqlExceptionMapper.IsRetryableException(ex))
+                                                    if (cdtRetry >= 4 || trans.Connection == null || !RetryableSqlExceptionMapper.IsRetryableException(ex))
                                                     {
                                                         throw;
                                                     }
@@ -275,7 +275,10 @@ namespace cyviRix.Framework.eRxWS.Parser.RxHub
                                 // The rollback comes before the retry check, so each failure
                                 // undoes its partial inserts whether or not another attempt
                                 // follows.
-                                trans.Rollback();
+                                if (trans.Connection != null)
+                                {
+                                    trans.Rollback();
+                                }
                                 if (currentRetry >= 4 || !RetryableSqlExceptionMapper.IsRetryableException(ex))
                                 {
                                     throw;
