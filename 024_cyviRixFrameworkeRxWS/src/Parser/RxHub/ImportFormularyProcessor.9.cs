@@ -296,6 +296,7 @@ namespace cyviRix.Framework.eRxWS.Parser.RxHub
                 Dictionary<string, string> ZipFileNames = new Dictionary<string, string>();
 
                 string SelectStmt = FormularyDirectorySelectStatement(FormularyAndBenefitRecordType, FormularyAndBenefitID, true);
+                string selectFormularyAndBenefitID = FormularyAndBenefitID;
 
                 // Pages are numbered from 1, with _PageSize (500) rows each. The loop stops at the
                 // first page that returns no rows.
@@ -325,7 +326,7 @@ namespace cyviRix.Framework.eRxWS.Parser.RxHub
                                         command.Parameters.Add(_FormularyAndBenefitListTypeParameter, SqlDbType.VarChar, 3).Value = FormularyAndBenefitListType;
                                         // An empty FormularyAndBenefitID is sent as NULL, which
                                         // lets the select cover every ID for the list.
-                                        command.Parameters.Add(_FormularyAndBenefitIDParameter, SqlDbType.VarChar, 50).Value = string.IsNullOrEmpty(FormularyAndBenefitID) ? DBNull.Value : (object)FormularyAndBenefitID;
+                                        command.Parameters.Add(_FormularyAndBenefitIDParameter, SqlDbType.VarChar, 50).Value = string.IsNullOrEmpty(selectFormularyAndBenefitID) ? DBNull.Value : (object)selectFormularyAndBenefitID;
                                         command.Parameters.Add("@RowsPerPage", SqlDbType.Int).Value = _PageSize;
                                         command.Parameters.Add("@PageNumber", SqlDbType.Int).Value = PageNumber;
 
