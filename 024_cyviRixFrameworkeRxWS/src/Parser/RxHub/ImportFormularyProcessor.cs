@@ -383,6 +383,7 @@ namespace cyviRix.Framework.eRxWS.Parser.RxHub
             DateTime EffectiveDate2;
 
             Stopwatch timer;
+            StreamReader sr = null;
             List<string> fields = null;
             Dictionary<string, Guid> ListOfEligibilityFormularyAndBenefitRecords;
             try
@@ -392,7 +393,6 @@ namespace cyviRix.Framework.eRxWS.Parser.RxHub
                 timer = new Stopwatch();
                 timer.Start();
 
-                StreamReader sr;
                 Guid FormularyVendorUid = Guid.Empty;
                 string FormularyAndBenefitRecordIndicator = string.Empty;
                 string FormularyAndBenefitListID = string.Empty;
@@ -565,6 +565,9 @@ namespace cyviRix.Framework.eRxWS.Parser.RxHub
                 fields = null;
 
                 timer = null;
+
+                if (sr != null)
+                    sr.Dispose();
             }
         }
         #endregion
