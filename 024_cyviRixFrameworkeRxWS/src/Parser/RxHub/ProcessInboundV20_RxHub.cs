@@ -774,7 +774,7 @@ namespace cyviRix.Framework.eRxWS.Parser.RxHub
 
         protected string generateResponse(IeRxWSInterfaceDetails p_oInterfaceDetails, string messageXML, string request, string response, log4net.ILog logger)
         {
-            string uid = string.Empty;
+            string uid = Guid.NewGuid().ToString("N");
 
             XmlDocument reqXmlDoc = new XmlDocument();
             reqXmlDoc.LoadXml(messageXML);
