@@ -316,7 +316,7 @@ namespace cyviRix.Framework.eRxWS.Parser.RxHub
                 && p_oeRxWSMessagesToSend.RequestRestrictTo > 0)
             {
                 try {
-                    XmlElement oValidations = (XmlElement)oResponseXml.SelectSingleNode("//requestValidations/requestValidation") as XmlElement;
+                    XmlElement oValidations = (XmlElement)oResponseXml.SelectSingleNode("//requestValidations") as XmlElement;
                     if (oValidations != null)
                     {
                         // Check if we have any data error codes
