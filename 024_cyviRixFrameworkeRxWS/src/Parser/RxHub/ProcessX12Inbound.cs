@@ -271,22 +271,21 @@ namespace cyviRix.Framework.eRxWS.Parser.RxHub
           oXMLMessage.SetAttribute("segmentSyntaxError", sDescription);
           oResXml.DocumentElement.AppendChild(oXMLMessage.CloneNode(true));
 
-          // There is one dataElement per AK4 node. Each value is still read through
-          // extractRequestNodeValue, not from oDECode, so every entry gets the same values.
+          // There is one dataElement per AK4 node, and each value is read from that node.
           XmlNodeList oDataElement = this.getElements("//AK4");
           foreach (XmlNode oDECode in oDataElement)
           {
             oXMLMessage = oResXml.CreateElement("dataElement");
-            oXMLMessage.SetAttribute("positioninSegment", this.extractRequestNodeValue("AK4-010-01"));
-            oXMLMessage.SetAttribute("elementPositioninSegment", this.extractRequestNodeValue("AK4-020-01"));
-            oXMLMessage.SetAttribute("componentDataElementPositioninComposite", this.extractRequestNodeValue("AK4-030-01"));
-            oXMLMessage.SetAttribute("dataElementReferenceNumber", this.extractRequestNodeValue("AK4-040-01"));
+            oXMLMessage.SetAttribute("positioninSegment", this.extractRequestNodeValueFromElement((XmlElement)oDECode, "AK4-010-01"));
+            oXMLMessage.SetAttribute("elementPositioninSegment", this.extractRequestNodeValueFromElement((XmlElement)oDECode, "AK4-020-01"));
+            oXMLMessage.SetAttribute("componentDataElementPositioninComposite", this.extractRequestNodeValueFromElement((XmlElement)oDECode, "AK4-030-01"));
+            oXMLMessage.SetAttribute("dataElementReferenceNumber", this.extractRequestNodeValueFromElement((XmlElement)oDECode, "AK4-040-01"));
 
-            string sCode = this.extractRequestNodeValue("AK4-050-01");
+            string sCode = this.extractRequestNodeValueFromElement((XmlElement)oDECode, "AK4-050-01");
             string AK5DataElementDescription = AK4DataElementSyntaxErrorDescription(sCode);
             oXMLMessage.SetAttribute("dataElementSyntaxErrorCode", sCode);
             oXMLMessage.SetAttribute("dataElementSyntaxError", AK5DataElementDescription);
-            oXMLMessage.SetAttribute("copyofBadDataElement", this.extractRequestNodeValue("AK4-070-01"));
+            oXMLMessage.SetAttribute("copyofBadDataElement", this.extractRequestNodeValueFromElement((XmlElement)oDECode, "AK4-070-01"));
             oResXml.DocumentElement.AppendChild(oXMLMessage.CloneNode(true));
           }
 
@@ -585,10 +584,9 @@ namespace cyviRix.Framework.eRxWS.Parser.RxHub
                 }
                 //maintenanceReasonCode
                 string maintenanceReasonCodeText;
-                // This reads the node named "NS-040-01", not an INS-prefixed one. The value is
-                // used as found.
-                string NS_040_01 = this.extractRequestNodeValueFromElement(nextElement, "NS-040-01");
-                if (NS_040_01.Equals("25"))
+                // This reads the node named "INS-040-01". The value is used as found.
+                string NS_040_01 = this.extractRequestNodeValueFromElement(nextElement, "INS-040-01");
+                if ("25".Equals(NS_040_01))
                 {
                     maintenanceReasonCodeText = "Change in Identifying Data Elements";
                 }
@@ -899,9 +897,8 @@ namespace cyviRix.Framework.eRxWS.Parser.RxHub
         {
           XmlElement nextElement = CreateHLSegment(oXmlSource,oXmlOutput); 
 
-          // This checks for NM1, but a TRN is tried first. So a subscriber loop that starts with
-          // TRN right after the HL, with no AAA between, produces no subscriber.
-          if (nextElement != null && nextElement.Name.Equals("NM1"))
+          // The subscriber loop may start with a TRN or an NM1 right after the HL.
+          if (nextElement != null && (nextElement.Name.Equals("NM1") || nextElement.Name.Equals("TRN")))
           {
             // The sequence follows the segment order of the loop: TRN, NM1, REF, N3, N4, AAA, DMG,
             // INS, DTP, EB. Each step consumes only its own segment type, so reordering these
@@ -986,7 +983,7 @@ namespace cyviRix.Framework.eRxWS.Parser.RxHub
         {
           XmlElement nextElement = CreateHLSegment(oXmlSource, oXmlOutput); 
 
-          if (nextElement != null && nextElement.Name.Equals("NM1"))
+          if (nextElement != null && (nextElement.Name.Equals("NM1") || nextElement.Name.Equals("TRN")))
           {
             XmlElement oXmlDependent = oXmlOutput.OwnerDocument.CreateElement("dependent");
 
