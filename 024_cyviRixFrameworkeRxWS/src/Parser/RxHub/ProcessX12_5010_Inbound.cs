@@ -420,18 +420,18 @@ namespace cyviRix.Framework.eRxWS.Parser.RxHub
 
             // There may be multiple IK4 elements, we should go through each one of them
             XmlNodeList errorListNode = getElements("//IK4");
-            foreach (XmlNode item in errorListNode)
+            foreach (XmlElement item in errorListNode)
             {
                 XmlElement dataElementXml = responseDocument.CreateElement("dataElement");
-                dataElementXml.SetAttribute("positioninSegment", extractRequestNodeValue("IK4-010-01"));
-                dataElementXml.SetAttribute("elementPositioninSegment", extractRequestNodeValue("IK4-020-01"));
-                dataElementXml.SetAttribute("componentDataElementPositioninComposite", extractRequestNodeValue("IK4-030-01"));
-                dataElementXml.SetAttribute("dataElementReferenceNumber", extractRequestNodeValue("IK4-040-01"));
-                var errorCode = extractRequestNodeValue("IK4-050-01");
+                dataElementXml.SetAttribute("positioninSegment", extractRequestNodeValueFromElement(item, "IK4-010-01"));
+                dataElementXml.SetAttribute("elementPositioninSegment", extractRequestNodeValueFromElement(item, "IK4-020-01"));
+                dataElementXml.SetAttribute("componentDataElementPositioninComposite", extractRequestNodeValueFromElement(item, "IK4-030-01"));
+                dataElementXml.SetAttribute("dataElementReferenceNumber", extractRequestNodeValueFromElement(item, "IK4-040-01"));
+                var errorCode = extractRequestNodeValueFromElement(item, "IK4-050-01");
                 var errorDescription = AK4DataElementSyntaxErrorDescription(errorCode);
                 dataElementXml.SetAttribute("dataElementSyntaxErrorCode", errorCode);
                 dataElementXml.SetAttribute("dataElementSyntaxError", errorDescription);
-                dataElementXml.SetAttribute("copyofBadDataElement", extractRequestNodeValue("IK4-070-01"));
+                dataElementXml.SetAttribute("copyofBadDataElement", extractRequestNodeValueFromElement(item, "IK4-070-01"));
                 responseDocument.DocumentElement.AppendChild(dataElementXml.CloneNode(true));
             }
             return responseDocument;
