@@ -265,9 +265,9 @@ namespace cyviRix.Framework.eRxWS.Process.RxHub
                     {
                         // Loop thru all the results
                         int resultSetIndex = 0;
-                        // Stops at the first empty result set. Any later sets are not read, even
-                        // if they hold rows.
-                        while (reader.HasRows)
+                        // Every result set is read, including empty ones, until no more sets
+                        // remain.
+                        while (true)
                         {
                             // Construct DataTable based on the current result set of DataReader
                             DataTable dt = new DataTable();
@@ -418,11 +418,15 @@ namespace cyviRix.Framework.eRxWS.Process.RxHub
                                                     if (!string.IsNullOrEmpty(rowName))
                                                     {
                                                         // Consecutive rows with the same code share one
-                                                        // table, and a new code starts using the current
-                                                        // table under the new name. The same table object
-                                                        // can therefore be added to more than one list.
+                                                        // table, and a new code starts a new table under
+                                                        // the new name.
                                                         if (string.IsNullOrEmpty(formularyFileSummary.TableName) || !formularyFileSummary.TableName.Equals(rowName))
                                                         {
+                                                            if (!string.IsNullOrEmpty(formularyFileSummary.TableName))
+                                                            {
+                                                                formularyFileSummary = dt.Copy();
+                                                                row = formularyFileSummary.NewRow();
+                                                            }
                                                             formularyFileSummary.TableName = rowName;
                                                             List<DataTable> dtItems = null;
                                                             switch (rowName)
