@@ -66,7 +66,7 @@ namespace cyviRix.Framework.eRxWS.Transmission.RxHub
                     // The walk starts at the root URL with an empty directory name. That empty
                     // name is what makes GetFormularyDirectory flush the remaining publisher
                     // folders once the walk ends.
-                    GetFormularyDirectory(p_IDBContext, p_oInterfaceDetails, p_oeRxWSMessageType, string.Empty, formularyDirectoryXML, logger);
+                    result = GetFormularyDirectory(p_IDBContext, p_oInterfaceDetails, p_oeRxWSMessageType, string.Empty, formularyDirectoryXML, logger);
                     DeleteFormularyDirectory(p_IDBContext, string.Empty);
                     // At this point the directoryInfo element lists every directory the walk
                     // visited.
@@ -122,7 +122,7 @@ namespace cyviRix.Framework.eRxWS.Transmission.RxHub
         /// walked. Only the top-level call, which has an empty name, sends the leftover publisher
         /// directories to the database.
         /// </summary>
-        protected void GetFormularyDirectory(IDBContext p_IDBContext, IeRxWSInterfaceDetails p_oInterfaceDetails, VieweRxWSMessageType p_oeRxWSMessageType, string sDirectoryName,XmlDocument formularyDirectoryXML, ILog logger)
+        protected int GetFormularyDirectory(IDBContext p_IDBContext, IeRxWSInterfaceDetails p_oInterfaceDetails, VieweRxWSMessageType p_oeRxWSMessageType, string sDirectoryName,XmlDocument formularyDirectoryXML, ILog logger)
         {
             int result = -1;
             int count = 0;
@@ -244,13 +244,13 @@ namespace cyviRix.Framework.eRxWS.Transmission.RxHub
                         FormularyFilesToDownload(p_IDBContext, formularyPublisherElement, logger);
                         formularyDirectoryXML.DocumentElement.RemoveChild(formularyPublisherElement);
                     }
-                    return;
                 }
                 finally
                 {
                     formularyPublisherElementList = null; 
                 }
             }
+            return result;
         }
 
         protected int GetData(IDBContext p_IDBContext, IeRxWSInterfaceDetails p_oInterfaceDetails, string postURL, ILog logger, out string response)
