@@ -126,6 +126,7 @@ namespace cyviRix.Framework.eRxWS.Transmission.RxHub
             }
             catch(Exception ex)
             {
+                p_oeRxWSResponseXML.MessageID = p_oeRxWSMessagesToSend.MessageID;
                 iReturn = -1;
                 ErrorMessage = string.Format("Unexpected error occured during transmitting message. {0}", cyviRix.Framework.Exceptions.ErrorMessage.FullExceptionAndStack(ex));
                 Logging.LogException(logger, "eRxWSTransmitMessage error:\r\n", ex);
