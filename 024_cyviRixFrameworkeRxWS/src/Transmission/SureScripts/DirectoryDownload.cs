@@ -134,9 +134,8 @@ namespace cyviRix.Framework.eRxWS.Transmission.SureScripts
         }
 
         /// <summary>
-        /// Loads every archive of this type saved today, and GetData deletes each file after
-        /// reading it. So a second run on the same day finds nothing, and archives saved before
-        /// midnight are not picked up after it.
+        /// Loads every saved archive of this type, whatever its date, and GetData deletes each file
+        /// after reading it. So a second run finds nothing until the next download.
         /// </summary>
         protected int ProcessFile(ObjectContext p_oObjectContext, IeRxWSInterfaceDetails p_oInterfaceDetails, VieweRxWSMessageType p_oeRxWSMessageType, enumDirectoryDownload p_DownloadType, out string p_rsErrorDescription)
         {
@@ -155,7 +154,7 @@ namespace cyviRix.Framework.eRxWS.Transmission.SureScripts
             // failure on an earlier file is hidden if a later one succeeds.
             int nReturn = 0;
             string[] filePaths = Directory.GetFiles(p_oInterfaceDetails.DataFilePath,
-                                         DownloadFileNameSearchPattern(p_DownloadType, DateTime.Now.ToString("yyyyMMdd")));
+                                         DownloadFileNameSearchPattern(p_DownloadType, String.Empty));
             p_rsErrorDescription = "";
             foreach (string zipFile in filePaths)
             {
