@@ -266,8 +266,8 @@ namespace cyviRix.Framework.eRxWS.Transmission.SureScripts
                 try
                 {
                     // The load is retried only for SQL errors classed as retryable, while
-                    // Utils.Wait still allows it. Other failures are logged and not rethrown, so
-                    // the caller still sees success.
+                    // Utils.Wait still allows it. Other failures are logged and rethrown, so
+                    // the caller sees the error.
                     for (Int32 iRetryCount = 0; iRetryCount < Utils.MaxRetryCount; iRetryCount++)
                     {
                         DbObjectContextCommand _triggerCommand = null;
@@ -286,13 +286,14 @@ namespace cyviRix.Framework.eRxWS.Transmission.SureScripts
                         }
                         catch (Exception _oSqlException)
                         {
-                            if (RetryableSqlExceptionMapper.IsRetryableException(_oSqlException) &&
+                            if (iRetryCount + 1 < Utils.MaxRetryCount &&
+                                RetryableSqlExceptionMapper.IsRetryableException(_oSqlException) &&
                                 Utils.Wait(p_oObjectContext, iRetryCount))
                             {
                                 continue;
                             }
                             Logging.LogException(logger, "Exception occurs in " + this.GetType().ToString(), _oSqlException);
-                            break;
+                            throw;
 
                         }
                         finally
