@@ -41,7 +41,7 @@ namespace cyviRix.Framework.eRxWS.Transmission.SureScripts
             IeRxWSResponseXML m_oResponseXML = eRxWSInterface.CreateIeRxWSResponseXML(p_oInterfaceDetails.ResponseXMLAQN);
 
             //Create the encoding object. this encoding help converting the text to Byte class.
-            System.Text.Encoding encoding = new System.Text.ASCIIEncoding();
+            System.Text.Encoding encoding = new System.Text.UTF8Encoding(false);
 
             int RespondLength = 0;
 
