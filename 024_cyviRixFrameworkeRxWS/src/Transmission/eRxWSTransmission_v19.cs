@@ -146,12 +146,11 @@ namespace cyviRix.Framework.eRxWS.Transmission
                             using (var responseStream = webResponse.GetResponseStream())
                             {
                                 // Sized from the Content-Length header. If the header is missing
-                                // (-1) the allocation throws, which is reported as
-                                // CommunicationError.
-                                var responseBytes = new byte[webResponse.ContentLength];
+                                // (-1) the whole body is read to its end instead.
+                                var responseBytes = webResponse.ContentLength < 0 ? ReadAllBytes(responseStream) : new byte[webResponse.ContentLength];
                                 try
                                 {
-                                    int total = (int)webResponse.ContentLength;
+                                    int total = webResponse.ContentLength < 0 ? 0 : (int)webResponse.ContentLength;
                                     int offset = 0;
                                     while (0 < total)
                                     {
@@ -232,10 +231,10 @@ namespace cyviRix.Framework.eRxWS.Transmission
                         {
                             using (var responseStream = webResponse.GetResponseStream())
                             {
-                                var responseBytes = new byte[webResponse.ContentLength];
+                                var responseBytes = webResponse.ContentLength < 0 ? ReadAllBytes(responseStream) : new byte[webResponse.ContentLength];
                                 try
                                 {
-                                    int total = (int)webResponse.ContentLength;
+                                    int total = webResponse.ContentLength < 0 ? 0 : (int)webResponse.ContentLength;
                                     int offset = 0;
                                     while (0 < total)
                                     {
@@ -350,10 +349,10 @@ namespace cyviRix.Framework.eRxWS.Transmission
                         {
                             using (var responseStream = webResponse.GetResponseStream())
                             {
-                                // Needs a known Content-Length, the same as PostMessage. A body
+                                // Without a Content-Length the body is read to its end. A body
                                 // larger than about 2 GB cannot fit in one array.
-                                p_pData = new byte[webResponse.ContentLength];
-                                int total = (int)webResponse.ContentLength;
+                                p_pData = webResponse.ContentLength < 0 ? ReadAllBytes(responseStream) : new byte[webResponse.ContentLength];
+                                int total = webResponse.ContentLength < 0 ? 0 : (int)webResponse.ContentLength;
                                 int offset = 0;
                                 while (0 < total)
                                 {
@@ -480,7 +479,7 @@ namespace cyviRix.Framework.eRxWS.Transmission
                                 // would throw if it were missing.
                                 ValidateDownloadDirectory(fileName);
                                 //Read, write the file in chunks so that we avoid the exception "Array dimensions exceeded supported range."
-                                using (FileStream writeStream = File.Exists(fileName) ? File.OpenWrite(fileName) : File.Create(fileName))
+                                using (FileStream writeStream = File.Exists(fileName) ? new FileStream(fileName, FileMode.Truncate, FileAccess.Write, FileShare.None) : File.Create(fileName))
                                 {
                                     Byte[] buffer = new Byte[10 * 1024];
                                     try
@@ -570,7 +569,7 @@ namespace cyviRix.Framework.eRxWS.Transmission
 
         /// <summary>
         /// Writes the body, then joins the response as text in 10 KB chunks. This works without a
-        /// Content-Length, unlike the PostMessage read loop.
+        /// Content-Length.
         /// </summary>
         private int SendRequest(HttpWebRequest request, Encoding enc, byte[] bytes)
         {
@@ -658,6 +657,15 @@ namespace cyviRix.Framework.eRxWS.Transmission
         {
             m_sResponse = "";
             _ex = null;
+        }
+
+        private static byte[] ReadAllBytes(Stream stream)
+        {
+            using (var memory = new MemoryStream())
+            {
+                stream.CopyTo(memory);
+                return memory.ToArray();
+            }
         }
 
         private void ValidateDownloadDirectory(string fileName)
