@@ -168,16 +168,16 @@ namespace cyviRix.Framework.eRxWS
         {
             DateTime requestDate = DateTime.UtcNow;
             // TryParse overwrites requestDate with DateTime.MinValue on failure, so the UtcNow
-            // default never survives. Unparseable input formats as "00010101 120000".
+            // default never survives. Unparseable input formats as "00010101 000000".
             DateTime.TryParse(sRequestDate, out requestDate);
             return formatRequestDate(requestDate);
         }
 
         public static string formatRequestDate(DateTime dtRequestDate)
         {
-            // "hh" is the 12-hour clock with no AM/PM marker, so 14:05:09 and 02:05:09 both give
-            // "hhmmss" = "020509". For example, 2024-03-05 14:05:09 formats as "20240305 020509".
-            return dtRequestDate.ToString("yyyyMMdd hhmmss");
+            // "HH" is the 24-hour clock, so 14:05:09 gives "140509" and 02:05:09 gives "020509".
+            // For example, 2024-03-05 14:05:09 formats as "20240305 140509".
+            return dtRequestDate.ToString("yyyyMMdd HHmmss");
         }
 
         #region GenerateID
@@ -210,9 +210,8 @@ namespace cyviRix.Framework.eRxWS
                 Logging.LogMessage(logger, string.Format("[WriteToFile]: save the content of file to {0}", fileName));
             }
 
-            // OpenWrite does not truncate. Writing over a longer existing file leaves its old tail
-            // bytes after the new content.
-            using (FileStream fs = File.Exists(fileName) ? File.OpenWrite(fileName) : File.Create(fileName))
+            // An existing file is truncated, so none of its old bytes remain after the new content.
+            using (FileStream fs = File.Exists(fileName) ? File.Open(fileName, FileMode.Truncate, FileAccess.Write) : File.Create(fileName))
             {
                 byte[] bytes = new byte[10 * 1024]; //10K bytes
                 try
