@@ -78,6 +78,8 @@ namespace cyviRix.Framework.eRxWS
                         // up again.
                         transmissionData.MessageProcessed = true;
                     }
+
+                    objectContext.SaveChanges();
                 }
                 catch (Exception exc)
                 {
