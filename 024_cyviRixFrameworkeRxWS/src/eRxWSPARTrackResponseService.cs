@@ -202,9 +202,9 @@ namespace cyviRix.Framework.eRxWS
                 DbObjectContextCommand cmd = new DbObjectContextCommand("exec eRxWSPARTrackResponse @processDate");
                 try
                 {
-                    // The date is passed as a culture-dependent short date string, so its format
-                    // follows the process culture.
-                    cmd.AddParameter("@processDate", DateTime.UtcNow.ToShortDateString());
+                    // The date is passed as an unambiguous yyyyMMdd string, independent of the
+                    // process culture.
+                    cmd.AddParameter("@processDate", DateTime.UtcNow.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture));
                     processesRemaining = (bool)objectContext.ExecuteScalar(cmd);
                 }
                 finally
