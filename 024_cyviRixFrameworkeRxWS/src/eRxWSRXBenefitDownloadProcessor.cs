@@ -160,6 +160,7 @@ namespace cyviRix.Framework.eRxWS
                         ex);
             }
             transmissionData.MessageProcessed = true;
+            eligibilityOutbound.Context.SaveChanges();
         }
 
         protected void Process271Response(IDBContext dbContext, TransmissionData transmissionData, eRxWSRXBenefitMessage eligibilityOutbound, log4net.ILog logger)
