@@ -411,6 +411,7 @@ namespace Cms1500Claim
             Cms1500Claim.mainThread = Thread.CurrentThread;
             Cms1500Claim.thread = new Thread(funcProperties);
             Cms1500Claim.thread.IsBackground = true;
+            Cms1500Claim.thread.Start();
             oBatchGuids = (Guid[])parameters[0];
 
             sb = new StringBuilder();
@@ -519,6 +520,7 @@ namespace Cms1500Claim
                                     strInsuredIDNumber = ValidateField("Payer MemberID", FirstNode.Attributes["payerMemberID"].Value.Trim());
                                     if (strInsuredIDNumber != "")
                                     {
+                                        LogError(strInsuredIDNumber, FirstNode.Attributes["superbillID"].Value, oBatchGuids[qindex].ToString());
                                         continue;
                                     }
                                     sb.Append(",'" + FirstNode.Attributes["payerMemberID"].Value.Replace("'", "''") + "'");
@@ -715,11 +717,11 @@ namespace Cms1500Claim
                                         strInsuredIDNumber = FirstNode.Attributes["D2LastName"].Value + ",";
                                         if (FirstNode.Attributes["D2FirstName"].Value != "")
                                         {
-                                            strInsuredIDNumber += " " + FirstNode.Attributes["CB0FirstName"].Value;
+                                            strInsuredIDNumber += " " + FirstNode.Attributes["D2FirstName"].Value;
                                         }
                                         if (FirstNode.Attributes["D2Middle"].Value != "")
                                         {
-                                            strInsuredIDNumber += " " + FirstNode.Attributes["CB0Middle"].Value;
+                                            strInsuredIDNumber += " " + FirstNode.Attributes["D2Middle"].Value;
                                         }
 
                                     }
@@ -803,6 +805,7 @@ namespace Cms1500Claim
                                         strInsuredIDNumber = ValidateField("Payer Name", FirstNode.Attributes["payerName"].Value.Trim());
                                         if (strInsuredIDNumber != "")
                                         {
+                                            LogError(strInsuredIDNumber, FirstNode.Attributes["superbillID"].Value, oBatchGuids[qindex].ToString());
                                             continue;
                                         }
 
@@ -1111,6 +1114,7 @@ namespace Cms1500Claim
                                     strInsuredIDNumber = ValidateField("Payer Name", FirstNode.Attributes["payerName"].Value.Trim());
                                     if (strInsuredIDNumber != "")
                                     {
+                                        LogError(strInsuredIDNumber, FirstNode.Attributes["superbillID"].Value, oBatchGuids[qindex].ToString());
                                         continue;
                                     }
 
@@ -1129,6 +1133,7 @@ namespace Cms1500Claim
                                     sbCMSDetailsValues.Append("NEWID(),'" + FirstNode.Attributes["superbillID"].Value.Replace("'", "''") + "'");
 
                                     double dblAmountSum = 0;
+                                    XmlNode ClaimNode = FirstNode;
 
                                     while (true)
                                     {
@@ -1327,9 +1332,9 @@ namespace Cms1500Claim
 
                                     sb.Append("," + dblAmountSum.ToString());
 
-                                    if (int.Parse(parameters[1].ToString()) == 2)
+                                    if (parameters.Length > 1 && int.Parse(parameters[1].ToString()) == 2)
                                     {
-                                        double dblAmountPayed = double.Parse(FirstNode.Attributes["amountPaid"].Value);
+                                        double dblAmountPayed = double.Parse(ClaimNode.Attributes["amountPaid"].Value);
                                         sb.Append("," + dblAmountPayed.ToString());
                                         sb.Append("," + (dblAmountSum - dblAmountPayed).ToString());
                                     }
@@ -1354,7 +1359,7 @@ namespace Cms1500Claim
                                     try
                                     {
                                         SqlCommand dbCommand = new SqlCommand(
-                                            "Insert into cms1500Claim Values(" + sb.ToString() + ", GetUTCDate(), NULL, NULL, '" + FirstNode.Attributes["CSFacilityID"].Value.Replace("'", "''") + "', NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL)",
+                                            "Insert into cms1500Claim Values(" + sb.ToString() + ", GetUTCDate(), NULL, NULL, '" + ClaimNode.Attributes["CSFacilityID"].Value.Replace("'", "''") + "', NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL)",
                                             oSqlConnectionInsert);
                                         dbCommand.Transaction = transInsert;
                                         dbCommand.ExecuteNonQuery();
@@ -1439,13 +1444,13 @@ namespace Cms1500Claim
                                     if (ProcValue != "")
                                     {
                                         sSqlString = "INSERT INTO eReportRows(eReportRowUid, eReportDetailUid, ClaimReportStatusUid, superbillUid, errorDescription, additionalClaimInformation, errorFlag) VALUES(NEWID(),'" + ReportDetailGuid.ToString() + "', '00000000-0000-0000-0000-000000000010', '" + ProcValue.Replace("'", "''") + "', '" + errEx.Message.Trim().Replace("'", "''") + "', '', 'E')";
-                                    }
-                                    SqlCommand errCommand2 = new SqlCommand(sSqlString, oErrSqlConnection);
+                                        SqlCommand errCommand2 = new SqlCommand(sSqlString, oErrSqlConnection);
 
-                                    errCommand2.CommandType = CommandType.Text;
-                                    errCommand2.Transaction = ErrTransMain;
-                                    errCommand2.ExecuteNonQuery();
-                                    errCommand2.Dispose();
+                                        errCommand2.CommandType = CommandType.Text;
+                                        errCommand2.Transaction = ErrTransMain;
+                                        errCommand2.ExecuteNonQuery();
+                                        errCommand2.Dispose();
+                                    }
                                     ErrTransMain.Commit();
                                     ErrTransMain.Dispose();
                                     oErrSqlConnection.Close();
