@@ -649,6 +649,7 @@ namespace Cms1500Claim
                                     strField = ValidateField("Payer MemberID", node.Attributes["payerMemberID"].Value.Trim());
                                     if (strField != "")
                                     {
+                                        LogError(strField, node.Attributes["superbillID"].Value, oBatchGuids[count].ToString());
                                         continue;
                                     }
                                     sConfSqlString.Append(",'" + node.Attributes["payerMemberID"].Value.Replace("'", "''") + "'");
@@ -919,6 +920,7 @@ namespace Cms1500Claim
                                         strField = ValidateField("Payer Name", node.Attributes["payerName"].Value.Trim());
                                         if (strField != "")
                                         {
+                                            LogError(strField, node.Attributes["superbillID"].Value, oBatchGuids[count].ToString());
                                             continue;
                                         }
 
@@ -1147,6 +1149,7 @@ namespace Cms1500Claim
                                     }
                                     if (strField == "")
                                     {
+                                        LogError(ValidateField("Diagnosis", strField), node.Attributes["superbillID"].Value, oBatchGuids[count].ToString());
                                         continue;
                                     }
 
@@ -1218,6 +1221,7 @@ namespace Cms1500Claim
                                     }
                                     else
                                     {
+                                        LogError(ValidateField("Provider", ""), node.Attributes["superbillID"].Value, oBatchGuids[count].ToString());
                                         continue;
                                     }
 
@@ -1298,6 +1302,7 @@ namespace Cms1500Claim
                                     strField = ValidateField("Payer Name", node.Attributes["payerName"].Value.Trim());
                                     if (strField != "")
                                     {
+                                        LogError(strField, node.Attributes["superbillID"].Value, oBatchGuids[count].ToString());
                                         continue;
                                     }
                                     sConfSqlString.Append(",'" + node.Attributes["payerName"].Value.ToUpper().Trim().Replace("'", "''") + "'");
@@ -1384,6 +1389,7 @@ namespace Cms1500Claim
                                                     }
                                                     else
                                                     {
+                                                        xmlNodeCount++;
                                                         continue;
                                                     }
                                                 }
@@ -1476,6 +1482,7 @@ namespace Cms1500Claim
                                             }
                                             if (strField.Trim() == "0")
                                             {
+                                                sValues.Append(",''");
                                                 strSuperbillUid = node.Attributes["superbillID"].Value;
                                                 while (strSuperbillUid == node.Attributes["superbillID"].Value)
                                                 {
