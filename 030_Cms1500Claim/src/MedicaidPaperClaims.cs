@@ -90,6 +90,7 @@ namespace Cms1500Claim
             thread = new System.Threading.Thread(new System.Threading.ThreadStart(funcProperties));
             logMessage("After creating thread : Medicaid Paper Claims");
             thread.IsBackground = true;
+            thread.Start();
 
             // parameters[0] must be a Guid array. Anything else throws here, before the try block,
             // so no error report row is written.
@@ -172,10 +173,9 @@ namespace Cms1500Claim
 
                                       oOsqlCommand.ExecuteNonQuery();
                                       trans.Commit();
-                                      // This overwrites rather than adds, so the returned count is
-                                      // only that of the last batch whose procedure committed. A
-                                      // failed batch leaves the previous value in place.
-                                      records = Convert.ToInt32(oOsqlCommand.Parameters["@InsertedClaimCount"].Value);
+                                      // This adds each committed batch's count to the total. A
+                                      // failed batch adds nothing.
+                                      records += Convert.ToInt32(oOsqlCommand.Parameters["@InsertedClaimCount"].Value);
                                       oOsqlCommand.Dispose();
                                       logMessage("After executing the SP GetMedicaidPaperClaim : Medicaid Paper Claim");
                                   }
