@@ -19,6 +19,7 @@ namespace InstallationManager
 
         private static LogTracing myTrace;
         private static ApplicationSettings apps;
+        private static bool sendingCrashLog;
 
         #endregion Fields 
 
@@ -253,18 +254,23 @@ namespace InstallationManager
                 dtl.LogFileName = "AppCrash.txt";
                 dtl.WriteLine(DateTime.Now.ToString("MM/dd/yyyy HH:mm:ss # ") + ex.ToString());
                 dtl.Flush();
-                try
+                if (!sendingCrashLog)
                 {
-                    // TESTED fine when unexpected Manager crash occurs
-                    ExecuteCommand("InstallationManager2020.dll", "InstallationManager.MainForm", "SendLogfile", new string[1] { "AppCrash" });
+                    sendingCrashLog = true;
+                    try
+                    {
+                        // TESTED fine when unexpected Manager crash occurs
+                        ExecuteCommand("InstallationManager2020.dll", "InstallationManager.MainForm", "SendLogfile", new string[1] { "AppCrash" });
 
+                    }
+                    catch (Exception) { }
+                    sendingCrashLog = false;
                 }
-                catch (Exception) { }
             }
             // Non-interactive sessions get no message box, so nothing waits for a click.
             if (Environment.UserInteractive)
             {
-                MessageBox.Show(ex.ToString(), apps.TitleBarText, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(ex.ToString(), apps?.TitleBarText, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
