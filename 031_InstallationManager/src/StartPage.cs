@@ -102,7 +102,7 @@ namespace InstallationManager
             {
                 // A non-empty CheckConnection makes Main add an update notice to the title bar.
                 apps.CheckConnection = x.Message;
-                Updater.LocalTrace("Manager Auto update error: " + Updater.BaseURL + " - " + Updater.DownloadFolder + " - " + Updater.AppVer + "\r" + x.Message);
+                Updater?.LocalTrace("Manager Auto update error: " + Updater.BaseURL + " - " + Updater.DownloadFolder + " - " + Updater.AppVer + "\r" + x.Message);
             }
 
             // Closing the form ends Application.Run in Main, whether or not the update succeeded.
