@@ -109,7 +109,7 @@ namespace ZalmeVan
 					{
 						// The property name becomes the element name, so it must be a valid XML
 						// name or XElement throws.
-						var errorXml = new XElement(error.PropertyName);
+						var errorXml = new XElement(String.IsNullOrEmpty(error.PropertyName) ? "ValidationError" : error.PropertyName);
 						errorXml.Value = error.ErrorMessage;
 
 						if (entity != null)
