@@ -61,11 +61,11 @@ namespace ZalmeVan
             {
                 var ts = TimeSpan.FromMilliseconds(ms);
                 // Milliseconds / 10 gives hundredths, shown after the seconds.
-                return string.Format("{0}:{1}:{2}.{3:.00}", ts.Hours, ts.Minutes, ts.Seconds, ts.Milliseconds / 10);
+                return string.Format("{0}:{1}:{2}.{3:00}", ts.Hours, ts.Minutes, ts.Seconds, ts.Milliseconds / 10);
             }
 
             var ts2 = TimeSpan.FromMilliseconds(ms);
-            return string.Format("{0} days {1}:{2}:{3}.{4:.00}", ts2.Days, ts2.Hours, ts2.Minutes, ts2.Seconds, ts2.Milliseconds / 10);
+            return string.Format("{0} days {1}:{2}:{3}.{4:00}", ts2.Days, ts2.Hours, ts2.Minutes, ts2.Seconds, ts2.Milliseconds / 10);
         }
     }
 }
