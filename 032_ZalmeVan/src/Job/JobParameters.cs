@@ -75,9 +75,9 @@ namespace ZalmeVan.Job
                 && mdop_data > 0 && mdop_data < 26)
                 MDOP_DATA = mdop_data;
 
-            if (parameterArgs.Length > 5
-                && !string.IsNullOrEmpty(parameterArgs[5])
-                && int.TryParse(parameterArgs[5], out int data_partition_size)
+            if (parameterArgs.Length > 6
+                && !string.IsNullOrEmpty(parameterArgs[6])
+                && int.TryParse(parameterArgs[6], out int data_partition_size)
                 && data_partition_size > 1000 && data_partition_size < 100000)
                 DATA_PARTITION_SIZE = data_partition_size;
 
