@@ -13,9 +13,9 @@ namespace ZalmeVan.Job
             SqlServerValue != "" &&
             DatabaseNameValue != "";
 
-        public string SqlServerValue => xmlNode?.Attributes is null ? "" : xmlNode.Attributes["SqlServer"].Value;
+        public string SqlServerValue => xmlNode?.Attributes is null ? "" : xmlNode.Attributes["SqlServer"]?.Value ?? "";
 
-        public string DatabaseNameValue => xmlNode?.Attributes is null ? "" : xmlNode.Attributes["DatabaseName"].Value;
+        public string DatabaseNameValue => xmlNode?.Attributes is null ? "" : xmlNode.Attributes["DatabaseName"]?.Value ?? "";
 
         private readonly XmlNode xmlNode;
     }
