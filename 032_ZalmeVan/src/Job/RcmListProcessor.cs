@@ -97,7 +97,7 @@ namespace ZalmeVan.Job
                 prmDatabase = await PrmDatabaseExtensions.GetSiteInformation(prmDatabase, warehouseEndpoint, Dtos.CollectorRunType.CO, logger, databaseXTask.CreateChild("GetSiteInformation"));
                 if (prmDatabase is null)
                 {
-                    logger.Debug("Unable To Get Site Information - ConnectionString: " + connectionString);
+                    logger.Debug($"Unable To Get Site Information - {rcmListItem.SqlServerValue}:{rcmListItem.DatabaseNameValue}");
                     return null;
                 }
 
