@@ -32,6 +32,7 @@ namespace ZalmeVan
 			var formatter = new BinaryFormatter();
 
 			formatter.Serialize(outstream, o);
+			outstream.Position = 0;
 			return outstream;
 		}
 
