@@ -114,10 +114,13 @@ namespace ZalmeVan.Warehouse.QueryDefinition
             var result = await restClient.ExecuteGetTaskAsync<XElement>(restRequest);
 
             // Only the first 120 characters go to the trace and the log, which keeps large
-            // definitions out of them. A null Content would throw in GetFirstCharacters.
+            // definitions out of them. A null Content is passed through by GetFirstCharacters.
             xTask.SetAttributeValue("restResponse", GetFirstCharacters(result.Content));
 
             logger.Debug("QueryDefinitionExtensions.GetVersions restResponse: " + GetFirstCharacters(result.Content));
+
+            if (result.Content == null)
+                throw new InvalidOperationException("QueryDefinitionExtensions.GetDefinition returned no content: " + result.ErrorMessage, result.ErrorException);
 
             // The XML element is deserialized from the JSON body with Newtonsoft rather than taken
             // from RestSharp's typed Data.
@@ -132,7 +135,7 @@ namespace ZalmeVan.Warehouse.QueryDefinition
         /// </summary>
         private static string GetFirstCharacters(string source, int characterCount = 120)
         {
-            if (source.Length <= characterCount)
+            if (source == null || source.Length <= characterCount)
                 return source;
             return source.Substring(0 , characterCount);
         }
