@@ -72,6 +72,7 @@ namespace UB04Creator
             thread = new Thread(funcProperties);
 			logMessage("After creating thread : UB04 Paper Claims");
             thread.IsBackground = true;
+            thread.Start();
             // parameters[0] must be a Guid array. Any other type fails this cast, and a null array
             // fails on Length below.
             oBatchGuids = (Guid[])parameters[0];
@@ -148,10 +149,9 @@ namespace UB04Creator
 									cmd.ExecuteNonQuery();
 									transaction.Commit();
 									// The output parameter is read only after ExecuteNonQuery has
-									// run. records is overwritten on every batch, so it ends up
-									// holding the inserted count of the last batch that succeeded,
-									// not a running total.
-									records = Convert.ToInt32(cmd.Parameters["@InsertedClaimCount"].Value);
+									// run. records adds up the inserted count of every batch
+									// that succeeded, as a running total.
+									records += Convert.ToInt32(cmd.Parameters["@InsertedClaimCount"].Value);
 									cmd.Dispose();
 
 									logMessage("After executing the SP UB04GetClaim : UB04 Paper Claim");
