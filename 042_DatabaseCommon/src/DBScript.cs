@@ -38,20 +38,32 @@ namespace DatabaseCommon
 		{
 			try
 			{
-				// WriteScript overwrites its file, so inside this loop each per-table file ends up
-				// holding only the last table processed.
+				// WriteScript overwrites its file, so the per-table scripts are collected here and
+				// each per-table file is written once after the loop.
+				StringBuilder sbTB = new StringBuilder();
+				StringBuilder sbPK = new StringBuilder();
+				StringBuilder sbFK = new StringBuilder();
+				StringBuilder sbIX = new StringBuilder();
+				StringBuilder sbDF = new StringBuilder();
+				StringBuilder sbTR = new StringBuilder();
 				foreach (Table tb in this.smoDatabase.Tables)
 				{
 					if (!tb.IsSystemObject)
 					{
-						WriteScript(this.DBPrefix + "_TB.sql", this.ExportLocation, ScriptTable(tb));
-						WriteScript(this.DBPrefix + "_PK.sql", this.ExportLocation, ScriptPrimaryKeys(tb));
-						WriteScript(this.DBPrefix + "_FK.sql", this.ExportLocation, ScriptForeignKeys(tb));
-						WriteScript(this.DBPrefix + "_IX.sql", this.ExportLocation, ScriptIndexes(tb, so));
-						WriteScript(this.DBPrefix + "_DF.sql", this.ExportLocation, ScriptDefaults(tb));
-						WriteScript(this.DBPrefix + "_TR.sql", this.ExportLocation, ScriptTriggers(tb, so));
+						sbTB.AppendLine(ScriptTable(tb));
+						sbPK.AppendLine(ScriptPrimaryKeys(tb));
+						sbFK.AppendLine(ScriptForeignKeys(tb));
+						sbIX.AppendLine(ScriptIndexes(tb, so));
+						sbDF.AppendLine(ScriptDefaults(tb));
+						sbTR.AppendLine(ScriptTriggers(tb, so));
 					}
 				}
+				WriteScript(this.DBPrefix + "_TB.sql", this.ExportLocation, sbTB.ToString());
+				WriteScript(this.DBPrefix + "_PK.sql", this.ExportLocation, sbPK.ToString());
+				WriteScript(this.DBPrefix + "_FK.sql", this.ExportLocation, sbFK.ToString());
+				WriteScript(this.DBPrefix + "_IX.sql", this.ExportLocation, sbIX.ToString());
+				WriteScript(this.DBPrefix + "_DF.sql", this.ExportLocation, sbDF.ToString());
+				WriteScript(this.DBPrefix + "_TR.sql", this.ExportLocation, sbTR.ToString());
 
 				WriteScript(this.DBPrefix + "_SP.sql", this.ExportLocation, ScriptStoredProcedures(this.smoDatabase.StoredProcedures, so));
 				WriteScript(this.DBPrefix + "_VW.sql", this.ExportLocation, ScriptViews(this.smoDatabase.Views, so));
@@ -69,13 +81,15 @@ namespace DatabaseCommon
 		{
 			try
 			{
+				StringBuilder sbTB = new StringBuilder();
 				foreach (Table tb in this.smoDatabase.Tables)
 				{
 					if (!tb.IsSystemObject)
 					{
-						WriteScript(this.DBPrefix + "_TB.sql", this.ExportLocation, ScriptTable(tb));
+						sbTB.AppendLine(ScriptTable(tb));
 					}
 				}
+				WriteScript(this.DBPrefix + "_TB.sql", this.ExportLocation, sbTB.ToString());
 				WriteScript(this.DBPrefix + "_VW.sql", this.ExportLocation, ScriptViews(this.smoDatabase.Views, so));
 				WriteScript(this.DBPrefix + "_UDF.sql", this.ExportLocation, ScriptUDF(this.smoDatabase.UserDefinedFunctions, so));
 
