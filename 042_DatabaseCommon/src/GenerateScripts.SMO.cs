@@ -784,7 +784,7 @@ namespace DatabaseCommon
 							// Example: old (A,B,C), new (A,C,B) gives oldColumns (A,B,C). B
 							// differs from C at index 1, so the table counts as moved and is
 							// rebuilt.
-							for (int i = 0; i < oldTable.Columns.Count && i < newTable.Columns.Count; i++)
+							for (int i = 0; i < oldColumns.Count && i < newTable.Columns.Count; i++)
 							{
 								if (newTable.Columns[i].Name != oldColumns[i])
 								{
@@ -1099,7 +1099,8 @@ namespace DatabaseCommon
 		}
 		
 		/// <summary>
-		/// Fixed-size types, and the two PRM types, are written without a length. Everything else
+		/// Fixed-size types, and the two PRM types, are written without a length. Decimal and numeric
+		/// get precision and scale, datetime2 gets its scale. Everything else
 		/// gets a length, and a MaximumLength of -1 becomes "(max)". Example: nvarchar with length
 		/// 50 gives "nvarchar(50)".
 		/// </summary>
@@ -1117,9 +1118,18 @@ namespace DatabaseCommon
 			col.DataType.SqlDataType == SqlDataType.Text || col.DataType.SqlDataType == SqlDataType.UniqueIdentifier || 
 			col.DataType.SqlDataType == SqlDataType.DateTime || col.DataType.SqlDataType == SqlDataType.Float || 
 			col.DataType.SqlDataType == SqlDataType.TinyInt || col.DataType.SqlDataType == SqlDataType.BigInt || 
-			col.DataType.SqlDataType == SqlDataType.SmallInt)
+			col.DataType.SqlDataType == SqlDataType.SmallInt || col.DataType.SqlDataType == SqlDataType.Money ||
+			col.DataType.SqlDataType == SqlDataType.Real)
 			{
 				return col.DataType.Name;
+			}
+			else if (col.DataType.SqlDataType == SqlDataType.Decimal || col.DataType.SqlDataType == SqlDataType.Numeric)
+			{
+				return col.DataType.Name + "(" + col.DataType.NumericPrecision.ToString() + "," + col.DataType.NumericScale.ToString() + ")";
+			}
+			else if (col.DataType.SqlDataType == SqlDataType.DateTime2)
+			{
+				return col.DataType.Name + "(" + col.DataType.NumericScale.ToString() + ")";
 			}
 			else if (col.DataType.Name == "PRMDateTimeUnconverted" || col.DataType.Name == "PRMDate")
 			{
@@ -1355,6 +1365,7 @@ namespace DatabaseCommon
 
 				StringBuilder keys = new StringBuilder();
 				StringBuilder values = new StringBuilder();
+				bool identityInsert = false;
 
 				foreach (Column col in newTable.Columns)
 				{
@@ -1399,6 +1410,7 @@ namespace DatabaseCommon
 							// columnName, which may be the old name. Example: new "Total" with
 							// oldname "Amount" gives INSERT ([Total]) SELECT [Amount].
 							keys.AppendFormat("[{0}]", col.Name);
+							identityInsert |= col.Identity;
 							if (col.DataType.SqlDataType == SqlDataType.Xml)
 							{
 								// XML values go through nvarchar(max), so they are parsed again on
@@ -1427,7 +1439,7 @@ namespace DatabaseCommon
 				}
 
                 // copy the data of the old table into the new table, with identity insert where needed.
-                if (oldTable.Name == "ReplicationQueue")
+                if (identityInsert)
                 {
                     sb.Append("SET IDENTITY_INSERT " + ntablename + " ON");
                     sb.Append(Environment.NewLine);
@@ -1437,7 +1449,7 @@ namespace DatabaseCommon
 				sb.AppendFormat("SELECT {0}\r\nFROM [{1}]{2}", values.ToString(), tablename, Environment.NewLine);
 				sb.Append(Environment.NewLine);
 
-				if (oldTable.Name == "ReplicationQueue")
+				if (identityInsert)
 				{
 					sb.Append("SET IDENTITY_INSERT " + ntablename + " OFF");
 					sb.Append(Environment.NewLine);
