@@ -136,9 +136,9 @@ namespace DatabaseCommon
                     }
                     catch (Exception vex)
                     {
-                        // A failed write is passed to the base listener rather than thrown, so a
+                        // A failed write is passed to the attached debugger rather than thrown, so a
                         // logging error never stops the caller.
-                        base.Write(vex);
+                        Debugger.Log(0, null, vex.ToString());
                     }
                 }
             }
@@ -177,7 +177,7 @@ namespace DatabaseCommon
                     }
                     catch (Exception vex)
                     {
-                        base.WriteLine(vex);
+                        Debugger.Log(0, null, vex.ToString() + Environment.NewLine);
                     }
                 }
 
