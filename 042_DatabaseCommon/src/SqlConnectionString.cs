@@ -35,19 +35,19 @@ namespace DatabaseCommon
         public static string GetSqlConnectionString(string ServerName, string UserName, string Password, string Database, bool TrustedConnection, int TimeOut)
         {
             StringBuilder connectString = new StringBuilder();
-            connectString.AppendFormat("Data Source={0};", ServerName);
+            connectString.AppendFormat("Data Source={0};", QuoteValue(ServerName));
 
             if (TrustedConnection)
                 connectString.Append("Integrated Security=true;");
             else
             {
-                connectString.AppendFormat("User ID={0};", UserName);
-                connectString.AppendFormat("PWD={0};", Password);
+                connectString.AppendFormat("User ID={0};", QuoteValue(UserName));
+                connectString.AppendFormat("PWD={0};", QuoteValue(Password));
             }
 
             // A null database is passed through unchanged; only the empty string is replaced.
             Database = Database == string.Empty ? "master" : Database;
-            connectString.AppendFormat("Initial Catalog={0};", Database);
+            connectString.AppendFormat("Initial Catalog={0};", QuoteValue(Database));
             // A timeout of 0, as used by the default connection string, means wait indefinitely.
             connectString.AppendFormat("Connection TimeOut={0};", TimeOut.ToString());
             connectString.AppendFormat("Application Name={0};", ApplicationName());
@@ -113,6 +113,13 @@ namespace DatabaseCommon
                 return false;
             }
         }
+        private static string QuoteValue(string value)
+        {
+            if (string.IsNullOrEmpty(value))
+                return value;
+            return "\"" + value.Replace("\"", "\"\"") + "\"";
+        }
+
         /// <summary>
         /// Falls back to this assembly when there is no entry assembly, as when it is hosted by
         /// unmanaged code.
