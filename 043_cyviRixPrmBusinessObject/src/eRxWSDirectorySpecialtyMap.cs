@@ -68,10 +68,10 @@ namespace cyviRix.Prm.BusinessObject
         protected override System.Collections.IDictionary GetRelationInfos() { return new System.Collections.Hashtable(0); }
 
         /// <summary>
-        /// Generates the Guid for new rows, even though the declared primary key is
+        /// Takes the caller-supplied value for the declared primary key,
         /// SpecialtyIDValue.
         /// </summary>
-        public override IPkInitializer GetPkInitializer() { return new NewGuidPkInitializer(); }
+        public override IPkInitializer GetPkInitializer() { return new UserPkInitializer(); }
 
         protected override void WriteBasicSchema(System.Data.DataTable table)
         {
@@ -84,8 +84,8 @@ namespace cyviRix.Prm.BusinessObject
             table.Columns.Add("DownloadName", typeof(global::System.String));
             table.Columns.Add("LastModifiedDate", typeof(global::System.DateTime));
             table.Columns.Add("LastModifiedByUid", typeof(global::System.Guid)).AllowDBNull = true;
-            // Must match pkcolumns below; the Guid initializer still fills
-            // eRxWSDirectorySpecialtyUid, but lookups by key use the integer.
+            // Must match pkcolumns below; the key is supplied by the caller, and lookups by
+            // key use the integer.
             table.PrimaryKey = new System.Data.DataColumn[] { table.Columns["SpecialtyIDValue"] };
         }
 

@@ -552,6 +552,18 @@ namespace Neo.Framework
         }
     }
 
+    /// <summary>New rows take the key given to CreateObject (one value, or one per key column).</summary>
+    public class UserPkInitializer : IPkInitializer
+    {
+        public void InitializeRow(DataRow row, object argument)
+        {
+            var pk = row.Table.PrimaryKey;
+            var given = argument as object[] ?? new[] { argument };
+            for (int i = 0; i < pk.Length && i < given.Length; i++)
+                if (given[i] != null) row[pk[i]] = ObjectHelper.ConvertType(given[i], pk[i].DataType);
+        }
+    }
+
     public static class EntityMapFactory
     {
         public static IEntityObjectList<T> CreateEntityList<T>() => DefaultEntityMapFactory.SharedInstance.CreateEntityList<T>();
