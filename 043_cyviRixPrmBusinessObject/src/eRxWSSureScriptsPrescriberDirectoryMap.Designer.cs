@@ -151,7 +151,7 @@ namespace cyviRix.Prm.BusinessObject
 		/// <returns>The Primary Key initializer to set on the object.</returns>
 		public override IPkInitializer GetPkInitializer()
 		{
-			return new NewGuidPkInitializer();
+			return new UserPkInitializer();
 		}
 
 
