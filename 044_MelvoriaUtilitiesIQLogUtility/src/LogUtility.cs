@@ -255,9 +255,9 @@ namespace Melvoria.Utilities.IQLogUtility
                     // and so on down to _1 moving to _2. The live file then moves to _1.
                     for (int index = MaxLogBackups; index > 0; index--)
                     {
-                        // The backup name replaces the plain file name inside the full path. For
+                        // The backup name is placed in the folder of the full path. For
                         // example, ...\MelvoriaIQ.log becomes ...\MelvoriaIQ_3.log when index is 3.
-                        newPath = LogFullPath.Replace(LogFileName, string.Format(LogBackupPattern, index));
+                        newPath = Path.Combine(Path.GetDirectoryName(LogFullPath), string.Format(LogBackupPattern, index));
                         if (File.Exists(newPath))
                         {
                             if (index == MaxLogBackups)
