@@ -477,9 +477,8 @@ namespace FormLibrary.Binding
             {
                 if (r.Name == "Strokes")
                 {
-                    // An empty Strokes element on the first read returns si while it is still
-                    // null.
-                    if (r.NodeType == XmlNodeType.EndElement || r.IsEmptyElement)
+                    // The Strokes end tag returns the signature read so far.
+                    if (r.NodeType == XmlNodeType.EndElement)
                     {
                         if (currentStroke != null)
                         {
@@ -517,6 +516,10 @@ namespace FormLibrary.Binding
                     else
                     {
                         si.Size = new Size(0, 0);
+                    }
+                    if (r.IsEmptyElement)
+                    {
+                        return si;
                     }
                 }
                 else if (r.Name == "Stroke" && r.NodeType != XmlNodeType.EndElement && !r.IsEmptyElement)
@@ -617,7 +620,7 @@ namespace FormLibrary.Binding
                     w.WriteAttributeString("Name", curPair.Key);
                     if (curPair.Value != null && curPair.Value.SigData != null)
                     {
-                        w.WriteAttributeString("DateSigned", curPair.Value.SigData.DateSigned.ToString("MM/dd/yyyy"));
+                        w.WriteAttributeString("DateSigned", curPair.Value.SigData.DateSigned.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture));
                         StoreStrokes(w, curPair.Value.SigData);
                     }
                     w.WriteEndElement();
