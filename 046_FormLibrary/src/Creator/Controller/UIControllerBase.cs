@@ -40,7 +40,8 @@ namespace FormLibrary.Creator.Controller {
 		#region Destructor
 
 		~UIControllerBase() {
-				Dispose();
+				// Managed controls are not touched on the finalizer thread.
+				_Control = null;
 		}
 
 		#endregion
