@@ -40,6 +40,7 @@ namespace FormLibrary.Creator.UI.Forms
         Point? _Origin = null;
 		Rectangle? _Bounds;
 		int _PageListIndex;
+		MainController _BoundController;
         #endregion
 
         #region Properties
@@ -162,8 +163,9 @@ namespace FormLibrary.Creator.UI.Forms
 
 		private void SetUpBindings()
 		{
-			if( Controller == null )
+			if( Controller == null || Controller == _BoundController )
 				return;
+			_BoundController = Controller;
 			Controller.PageChanged += Controller_PageUpdated;
 			Controller.DocumentCleared += Controller_DocumentCleared;
 			Controller.NewDocumentCreated += Controller_NewDocumentCreated;
@@ -302,9 +304,9 @@ namespace FormLibrary.Creator.UI.Forms
 
 				case PageAction.Added: // this is a new page
                     GenerateThumb(args.Index, true);
-				    // The list selection moves to the last page, while the canvas shows the page
+				    // The list selection moves to the added page, and the canvas shows the page
 				    // carried by the event.
-				    pageListBox1.SelectedIndex = Controller.Document.Pages.Count - 1;
+				    pageListBox1.SelectedIndex = args.Index;
 					canvas1.Page = args.Page;
 					break;
 
