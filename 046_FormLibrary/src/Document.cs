@@ -146,11 +146,12 @@ namespace FormLibrary
 
         public void InsertPage(Page page, int index)
         {
-            // Pages after the insertion point shift up by one number. No DocumentUpdated event or
-            // ItemsChanged subscription is set up here, unlike AddPage.
+            // Pages after the insertion point shift up by one number. No DocumentUpdated event is
+            // raised here, unlike AddPage.
             this._Pages.Insert(index, page);
             page.PageNumber = index + 1;
             page.Document = this;
+            page.ItemsChanged += new PageEventHandler<PageEventArgs>(this.p_ItemsChanged);
             for (int i = index + 1; i < this._Pages.Count; i++)
             {
                 this._Pages[i].PageNumber++;
