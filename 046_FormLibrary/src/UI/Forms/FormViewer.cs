@@ -93,7 +93,8 @@ namespace FormLibrary.UI.Forms
                 lblPosition.Text = String.Format("{0}/{1}", _PageNumber + 1, cnt);
 
                 /// Change the page in the canvas
-                this.canvas1.Page = _Doc.Pages[value];
+                if (cnt > 0)
+                    this.canvas1.Page = _Doc.Pages[value];
 
                 /// Update the state of the buttons.
                 bttnFirst.Enabled = bttnPrevious.Enabled = value != 0;
