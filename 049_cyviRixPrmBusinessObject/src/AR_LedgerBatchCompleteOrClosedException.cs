@@ -135,6 +135,25 @@ namespace cyviRix.Prm.BusinessObject
         public AR_LedgerBatchCompleteOrClosedException(SerializationInfo info, StreamingContext context)
             : base(info, context)
         {
+            _arBatchName = info.GetString("ArBatchName");
+            _arBatchState = (ARBatchStateEnum)info.GetValue("ArBatchState", typeof(ARBatchStateEnum));
+            _arbatchUid = (Guid)info.GetValue("ArBatchUid", typeof(Guid));
+            _exceptionType = (ExceptionType)info.GetValue("ExceptionType", typeof(ExceptionType));
+        }
+
+        /// <summary>
+        /// Stores the batch data and exception type for serialization.
+        /// </summary>
+        /// <param name="info">Info</param>
+        /// <param name="context">Context</param>
+        [SecurityPermission(SecurityAction.Demand, SerializationFormatter = true)]
+        public override void GetObjectData(SerializationInfo info, StreamingContext context)
+        {
+            base.GetObjectData(info, context);
+            info.AddValue("ArBatchName", _arBatchName);
+            info.AddValue("ArBatchState", _arBatchState, typeof(ARBatchStateEnum));
+            info.AddValue("ArBatchUid", _arbatchUid, typeof(Guid));
+            info.AddValue("ExceptionType", _exceptionType, typeof(ExceptionType));
         }
         /// <summary>
         /// The exception type.
