@@ -549,10 +549,8 @@ namespace cyviRix.Prm.BusinessObject
             // careful. Pending PP sb status is set to valid (don't change 
             // it).
             if ( // Do not even try to do for pending PP
-                sb.SuperbillStatusUid != SystemGuid.ListSuperbillStatus_Pending_Patient_Payment)
+                sb.SuperbillStatusUid == SystemGuid.ListSuperbillStatus_Pending_Patient_Payment)
             {
-                // Otherwise set the next valid status.
-                sb.SuperbillStatusUid = SystemGuid.ListSuperbillStatus_Insurance_Action;
                 return;
             }
 
