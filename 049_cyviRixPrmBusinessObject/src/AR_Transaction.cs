@@ -342,6 +342,10 @@ namespace cyviRix.Prm.BusinessObject
                         retVal = ARL.ChangeARBatch(targetBatchUid, out check);
                         sb.Append(check);
                         check = "";
+                        if (!retVal)
+                        {
+                            break;
+                        }
                     }
                     catch (AR_LedgerException AE)
                     {
@@ -580,7 +584,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     ledgers.Sort("EntryDate", SortDirection.Ascending);
                     AR_LedgerDetail dtl = ledgers[0].AR_LedgerDetailLedger.FindFirst("FinancialCenterUid != {0}", null);
-                    return dtl.FinancialCenter;
+                    return dtl?.FinancialCenter;
                 }
                 else
                 {
@@ -936,9 +940,9 @@ namespace cyviRix.Prm.BusinessObject
                 return null;
             }
 
-            // A new transaction is created without the deposit it was searched by, so a later
-            // lookup with the same deposit will not find it.
-            return Create(objectContext, superbillUid, Guid.Empty, name);
+            // A new transaction is created with the deposit it was searched by, so a later
+            // lookup with the same deposit will find it.
+            return Create(objectContext, superbillUid, depositUid, name);
         }
         #endregion
         #endregion
