@@ -108,7 +108,7 @@ namespace cyviRix.Prm.BusinessObject
 			 * If not equal then return the result of the comparison.
 			 */ 		
 			 
-			result = objX.SuperbillProcedure.DisplayOrder.CompareTo(objY.SuperbillProcedure.DisplayOrder);
+			result = Nullable.Compare(objX.ProcedureOrder, objY.ProcedureOrder);
 			// We cannot make a decision until we are at the last property and they are still equal
 			if(result != 0) return result;
 			
