@@ -157,9 +157,9 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                // Insurance and patient distributions are summed, with nulls as zero, so the
+                // Insurance distributions only, with null as zero, so the
                 // result is never null.
-                return (InsDistributionNull ?? 0) + (PatientDistributionNull ?? 0);
+                return (InsDistributionNull ?? 0);
             }
         }
 
