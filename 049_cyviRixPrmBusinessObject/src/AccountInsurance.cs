@@ -62,6 +62,7 @@ namespace cyviRix.Prm.BusinessObject {
             int newOrder = this.DisplayOrder + (moveUp ? (-1) : 1);
             AccountInsurance otherOne = this.AccountPeriod.AccountInsuranceAccountPeriod
                 .FindUnique("DisplayOrder = {0}", newOrder);
+            if (otherOne == null) { return; }
             // The neighbour takes the old order before this one takes the new, so the two values
             // are exchanged and no order is left duplicated or empty.
             otherOne.DisplayOrder = this.DisplayOrder;
