@@ -192,7 +192,7 @@ namespace cyviRix.Prm.BusinessObject {
                 , effectiveDate
                 , expirationDate);
             foreach(ViewSuperbillAccountInsurance_All viewSuperbillAccountInsurance_All in list) {
-                superbillList.Add(viewSuperbillAccountInsurance_All.SuperbillUid, viewSuperbillAccountInsurance_All.ExternalID);
+                if(!superbillList.ContainsKey(viewSuperbillAccountInsurance_All.SuperbillUid)) { superbillList.Add(viewSuperbillAccountInsurance_All.SuperbillUid, viewSuperbillAccountInsurance_All.ExternalID); }
             }
             return superbillList;
         }
@@ -234,6 +234,7 @@ namespace cyviRix.Prm.BusinessObject {
                 // Matching by original order finds the alternate row that paired with this one
                 // before any reordering.
                 foreach(AccountInsurance aci in this.AccountInsuranceAccountPeriod) {
+                    if(aci.RowState == DataRowState.Added) { continue; }
                     //iterate through and detect changes for master insurance plan to 
                     AccountInsurance altAci = altPeriod.AccountInsuranceAccountPeriod.FindFirst("DisplayOrder = {0}", aci.Row["DisplayOrder", DataRowVersion.Original]);
                     if(altAci != null) { 
