@@ -131,9 +131,9 @@ namespace cyviRix.Prm.BusinessObject
         protected override IDictionary GetRelationInfos()
         {
             IDictionary lExtendedInfos = new Hashtable( 1 );
-            // Unlike the cache map, this entity is listed as the parent and Superbill as the
-            // child, with no update rule and cascading deletes.
-            lExtendedInfos.Add( "Superbill", new RelationInfo( Factory, typeof( AccountResponsiblePartyCreditCardAuthorizationCache_ApplyToSuperbills ), typeof( Superbill ), "SuperbillUid", "SuperbillUid",Rule.None,Rule.Cascade) );
+            // Superbill is listed as the parent and this entity as the child, with no update
+            // rule and cascading deletes.
+            lExtendedInfos.Add( "Superbill", new RelationInfo( Factory, typeof( Superbill ), typeof( AccountResponsiblePartyCreditCardAuthorizationCache_ApplyToSuperbills ), "SuperbillUid", "SuperbillUid",Rule.None,Rule.Cascade) );
             
             return lExtendedInfos;
         }
@@ -227,14 +227,14 @@ namespace cyviRix.Prm.BusinessObject
         {
             // The relation is added once per DataSet, and only when the Superbill table is
             // present.
-            if ( table.DataSet.Relations[ "AccountResponsiblePartyCreditCardAuthorizationCache_ApplyToSuperbills*Superbill.SuperbillUid" ] == null 
+            if ( table.DataSet.Relations[ "Superbill*AccountResponsiblePartyCreditCardAuthorizationCache_ApplyToSuperbills.SuperbillUid" ] == null 
                 && table.DataSet.Tables.Contains( "Superbill" ) )
             {                
-                // Parent column is this table's SuperbillUid and child is Superbill.SuperbillUid,
-                // so the cascade runs from this table to Superbill.
-                DataRelation dataRelation = table.DataSet.Relations.Add( "AccountResponsiblePartyCreditCardAuthorizationCache_ApplyToSuperbills*Superbill.SuperbillUid", table.DataSet.Tables[ "AccountResponsiblePartyCreditCardAuthorizationCache_ApplyToSuperbills" ].Columns[ "SuperbillUid" ], table.DataSet.Tables["Superbill"].Columns[ "SuperbillUid" ] );
+                // Parent column is Superbill.SuperbillUid and child is this table's SuperbillUid,
+                // so the cascade runs from Superbill to this table.
+                DataRelation dataRelation = table.DataSet.Relations.Add( "Superbill*AccountResponsiblePartyCreditCardAuthorizationCache_ApplyToSuperbills.SuperbillUid", table.DataSet.Tables["Superbill"].Columns[ "SuperbillUid" ], table.DataSet.Tables[ "AccountResponsiblePartyCreditCardAuthorizationCache_ApplyToSuperbills" ].Columns[ "SuperbillUid" ] );
                 dataRelation.ChildKeyConstraint.UpdateRule = Rule.None;
-                // Deleting a row here cascades to the related Superbill row in the DataSet.
+                // Deleting a Superbill row cascades to the related row here in the DataSet.
                 dataRelation.ChildKeyConstraint.DeleteRule = Rule.Cascade;
             }
         }
