@@ -881,9 +881,13 @@ namespace cyviRix.Prm.BusinessObject
                 if (account == null)
                 {
                     // A missing account and a lookup failure both end in a
-                    // MasterServerConnectionException, thrown from the catch below.
+                    // MasterServerConnectionException; a missing account keeps its own flag.
                     throw new MasterServerConnectionException(/*initialConnectionSuccessfull*/true);
                 }
+            }
+            catch (MasterServerConnectionException)
+            {
+                throw;
             }
             catch
             {
@@ -1140,7 +1144,7 @@ namespace cyviRix.Prm.BusinessObject
             set
             {
                 // Only well-formed XML (or null/empty) is accepted. The cached parsed document is
-                // not refreshed here.
+                // dropped so that it is parsed again from the new value.
                 if (string.IsNullOrEmpty(value) == false)
                 {
                     try
@@ -1153,6 +1157,7 @@ namespace cyviRix.Prm.BusinessObject
                     }
                 }
                 base.TelehealthStatus = value;
+                _telehealthStatusXml = null;
             }
         }
 
@@ -2311,14 +2316,13 @@ namespace cyviRix.Prm.BusinessObject
             {
                 if (value != null)
                 {
-                    // When this status is set through SetProperty, only the detail is cleared. The
-                    // CallConfirmStatusUid value itself is never written here, because the method
-                    // returns before reaching base.SetProperty.
+                    // When this status is set through SetProperty, the detail is also cleared.
                     if (((Guid)value).Equals(new Guid("20AF514B-517B-4419-88C9-6725B2469989")))
                     {
                         this.SetProperty("CallConfirmStatusDetail", null);
                     }
                 }
+                base.SetProperty(propName, value);
                 return;
             }
             // Start and end are routed through the overriding properties so the calendar time-zone
@@ -2652,6 +2656,7 @@ namespace cyviRix.Prm.BusinessObject
             private bool _initialConnectionSuccessfull;
             internal MasterServerConnectionException(bool initialConnectionSuccessfull)
             {
+                this._initialConnectionSuccessfull = initialConnectionSuccessfull;
             }
             public bool InitialConnectionSuccessfull
             {
