@@ -131,14 +131,21 @@ namespace cyviRix.Prm.BusinessObject
 		#region IComparer Members
 
 		/// <summary>
-		/// The result depends only on how x's calendar compares with the calendar given to the
-		/// constructor.
+		/// Compares x's calendar with the calendar given to the constructor, then x's times with
+		/// the date range given to the constructor; a slot overlapping the range matches.
 		/// </summary>
 		int IComparer.Compare(object x, object y)
 		{
 			AppointmentFreeTimeSlot aftsX = (AppointmentFreeTimeSlot)x;
 			AppointmentFreeTimeSlot aftsY = (AppointmentFreeTimeSlot)y;
-			return aftsX.CalendarUid.CompareTo(this._calendarUid);
+			int result = aftsX.CalendarUid.CompareTo(this._calendarUid);
+			if (result != 0)
+				return result;
+			if (aftsX.EndDateTime <= this._startDate)
+				return -1;
+			if (aftsX.StartDateTime >= this._endDate)
+				return 1;
+			return 0;
 		}
 		#endregion
 	}
