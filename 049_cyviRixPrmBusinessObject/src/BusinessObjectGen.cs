@@ -420,7 +420,8 @@ dc.AllowDBNull = true;
             }
             // ReferredToProvider and ReferredByProvider both point at ViewProvider.PersonUid, so
             // the relation names carry the child column to keep them distinct.
-            if (table.DataSet.Relations["ViewProvider*ViewPatientOutboundReferral.ReferredToProviderUid"] == null && table.DataSet.Tables.Contains("ViewProvider"))
+            if (table.DataSet.Relations["ViewProvider*ViewPatientOutboundReferral.ReferredToProviderUid"] == null && table.DataSet.Tables.Contains("ViewProvider")
+                && table.Columns.Contains("ReferredToProviderUid"))
             {
                 drel = table.DataSet.Relations.Add("ViewProvider*ViewPatientOutboundReferral.ReferredToProviderUid",
                     table.DataSet.Tables["ViewProvider"].Columns["PersonUid"], table.DataSet.Tables["ViewPatientOutboundReferral"].Columns["ReferredToProviderUid"]);
