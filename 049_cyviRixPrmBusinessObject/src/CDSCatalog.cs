@@ -31,6 +31,7 @@ namespace cyviRix.Prm.BusinessObject
                     IEntityObjectList<Provider> providers = ct.ProviderClinicCenter.Find("Inactive=false", null);
                     this.ApplyToProviders(server, providers, overrideCurrentCatalog);
                 }
+                context.SaveChanges();
             }
         }
 
@@ -58,10 +59,11 @@ namespace cyviRix.Prm.BusinessObject
                     }
                 }
             }
-            // Includes all links, not just ones added above, so providers of earlier linked
+            // Includes all active links, not just ones added above, so providers of earlier linked
             // centers are also updated.
             foreach (RelCDSCatalogClinicCenter rel in this.RelCDSCatalogClinicCenterCDSCatalog)
             {
+                if (rel.Inactive) continue;
                 IEntityObjectList<Provider> providers = rel.ClinicCenter.ProviderClinicCenter.Find("Inactive=false", null);
                 this.ApplyToProviders(server, providers, overrideCurrentCatalog);
             }
