@@ -29,12 +29,12 @@ namespace cyviRix.Prm.BusinessObject
 		}
 
 		/// <summary>
-		/// Writes through the alias name are dropped; set MOARemarkCode1Uid instead.
+		/// Writes through the alias name are passed on to MOARemarkCode1Uid.
 		/// </summary>
 		public override void SetProperty(string propName, object value)
 		{
 			if ( propName == "MOARemarkCodeUid" )
-				return;
+				propName = "MOARemarkCode1Uid";
 
 			base.SetProperty(propName, value);
 		}
