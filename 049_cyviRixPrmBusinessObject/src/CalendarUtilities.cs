@@ -218,9 +218,9 @@ namespace cyviRix.Prm.BusinessObject {
 				return 0;
 			}
 
-			// The list is ascending, so this is the lowest ZIndex plus one, starting at 0 when
+			// The list is ascending, so this is the highest ZIndex plus one, starting at 0 when
 			// empty.
-			return oCalendarTemplateHeadRelations[0].ZIndex+1;
+			return oCalendarTemplateHeadRelations[oCalendarTemplateHeadRelations.Count - 1].ZIndex+1;
 		}
 
 	    
