@@ -23,9 +23,10 @@ namespace cyviRix.Prm.BusinessObject {
                         this.Row["ChargeUid"] = Guid.NewGuid();
                     }
                     if ((this.Row["LiabilityDate"] == DBNull.Value)) {
-                        // All default timestamps are UTC. The date and time getters below convert
-                        // them to local time on read, and their setters convert back to UTC.
-                        this.Row["LiabilityDate"] = DateTime.UtcNow;
+                        // LiabilityDate is stored in local time, as its setter stores it. The other
+                        // default timestamps are UTC; their getters convert them to local time on
+                        // read, and their setters convert back to UTC.
+                        this.Row["LiabilityDate"] = DateTime.Now;
                     }
                     if ((this.Row["LiabilityOwner"] == DBNull.Value)) {
                         // A new charge starts with owner 0 and amount 0, so the two columns
@@ -336,8 +337,12 @@ namespace cyviRix.Prm.BusinessObject {
         public virtual System.DateTime? CreateDateTimeNull {
             get {
                 return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, delegate {
-                    // No row-state check is made here. The non-null branch reads through
-                    // CreateDateTime, which checks the row state.
+                    // A detached or deleted row is not read; it returns null. The non-null branch
+                    // reads through CreateDateTime.
+                    if (((this.RowState == DataRowState.Detached) 
+                                || (this.RowState == DataRowState.Deleted))) {
+                        return ((System.DateTime?)(null));
+                    }
                     object v; 
                     v = this.Row["CreateDateTime"];
                     return ((v == DBNull.Value) ? ((System.DateTime?)(null)) : ((System.DateTime?)(this.CreateDateTime)));
