@@ -26,10 +26,9 @@ namespace cyviRix.Prm.BusinessObject
 				this.Context.EntityObjectLock.PerformUsingWriteLock( emap.TableName, delegate
 				{
 					if ( aRow["ChargeCapturePatientDiagnosisHistoryUid"] == System.DBNull.Value ) { aRow["ChargeCapturePatientDiagnosisHistoryUid"] = System.Guid.NewGuid(); }
-					// LastModifiedDate defaults to UTC, but DateSaved defaults to local time even
-					// though its setter stores UTC.
+					// LastModifiedDate and DateSaved both default to UTC, as their setters store UTC.
 					if ( aRow["LastModifiedDate"] == System.DBNull.Value ) { aRow["LastModifiedDate"] = System.DateTime.UtcNow; }
-					if ( aRow["DateSaved"] == System.DBNull.Value ) { aRow["DateSaved"] = System.DateTime.Now; }
+					if ( aRow["DateSaved"] == System.DBNull.Value ) { aRow["DateSaved"] = System.DateTime.UtcNow; }
 				} );
 			}
 			// The Patient relation is registered for every instance, loaded or new.
