@@ -302,9 +302,8 @@ namespace cyviRix.Prm.BusinessObject
               else
                   return null; 
               }
-            // The setter names ViewSuperbillPayerCurrentCarrierUid as the second column, while the
-            // getter reads SuperbillUid.
-            set { SetRelatedObject(value, "SuperbillUid", "ViewSuperbillPayerCurrentCarrierUid");}
+            // The setter names SuperbillUid as both columns, the same key the getter reads.
+            set { SetRelatedObject(value, "SuperbillUid", "SuperbillUid");}
         }
         
         public virtual ViewSuperbillPayerCurrentCarrier ViewSuperbillPayerCurrentCarrierPreferred
@@ -320,7 +319,7 @@ namespace cyviRix.Prm.BusinessObject
                   return null; 
               });
               }
-            set { SetRelatedObject(value, "SuperbillUid", "ViewSuperbillPayerCurrentCarrierUid");}
+            set { SetRelatedObject(value, "SuperbillUid", "SuperbillUid");}
         }
         
         
