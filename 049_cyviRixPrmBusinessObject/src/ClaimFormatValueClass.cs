@@ -267,8 +267,8 @@ namespace cyviRix.Prm.BusinessObject
 				nameField = "Code";
 			}
 							
-			string val1 = result1 == null ? "" : (string)((IEntityObject)result1).GetProperty(nameField);
-			string val2 = result2 == null ? "" : (string)((IEntityObject)result2).GetProperty(nameField);
+			string val1 = result1 == null ? "" : result1 is string ? (string)result1 : (string)((IEntityObject)result1).GetProperty(nameField);
+			string val2 = result2 == null ? "" : result2 is string ? (string)result2 : (string)((IEntityObject)result2).GetProperty(nameField);
 			int numericResult = val1.CompareTo( val2 );
 
 			// Descending just negates the result, e.g. 1 becomes -1.
