@@ -53,8 +53,8 @@ namespace cyviRix.Prm.BusinessObject {
 		}
 
 		/// <summary>
-		/// True for a new row or a changed plan uid, and logs what changed; edits to copays alone
-		/// on an existing row return false.
+		/// True for a new row, a changed plan uid or a changed copay on an existing row, and logs
+		/// what changed.
 		/// </summary>
 		internal bool HasChangesWithFinancialImpact(WorkflowLog workflowLog = null) {
 			WorkflowLog log = WorkflowLog.Create("Person Insurance Plan (Check Changes)", workflowLog);
@@ -75,6 +75,14 @@ namespace cyviRix.Prm.BusinessObject {
 				log.Add(string.Format("Insurance Plan: From {0}/{1} To {2}/{3}", insurancePayerName, insurancePlanName,
 					this.InsurancePlanUid == Guid.Empty ? "<NA>" : this.InsurancePlan.InsuranceCarrier.Corporation.Name,
 					this.InsurancePlanUid == Guid.Empty ? "<NA>" : InsurancePlanName), default(WorkflowLogStepTagEnum));
+				return true;
+			} else if (this.Row.RowState == DataRowState.Modified && (!this.Row["CopayPrimary", DataRowVersion.Original].Equals(this.Row["CopayPrimary", DataRowVersion.Current])
+				|| !this.Row["CopaySpecialist", DataRowVersion.Original].Equals(this.Row["CopaySpecialist", DataRowVersion.Current])
+				|| !this.Row["CopayOther", DataRowVersion.Original].Equals(this.Row["CopayOther", DataRowVersion.Current]))) {
+				log.Add(string.Format("Insurance Plan Copays: Primary From {0} To {1}, Specialist From {2} To {3}, Other From {4} To {5}",
+					formatCopay(this.Row["CopayPrimary", DataRowVersion.Original]), formatCopay(this.Row["CopayPrimary", DataRowVersion.Current]),
+					formatCopay(this.Row["CopaySpecialist", DataRowVersion.Original]), formatCopay(this.Row["CopaySpecialist", DataRowVersion.Current]),
+					formatCopay(this.Row["CopayOther", DataRowVersion.Original]), formatCopay(this.Row["CopayOther", DataRowVersion.Current])), default(WorkflowLogStepTagEnum));
 				return true;
 			}
 			return false;
