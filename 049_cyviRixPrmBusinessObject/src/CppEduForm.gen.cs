@@ -307,14 +307,15 @@ namespace cyviRix.Prm.BusinessObject
         }
         
         /// <summary>
-        /// Only the two columns that get defaults in the constructor are checked; LastModifiedDate
-        /// is required by the map but not tested here.
+        /// The three columns that get defaults in the constructor are checked, matching the
+        /// columns the map marks as required.
         /// </summary>
         public override bool IsComplete
         {
             get
             {
                 return Row["CppEduFormUid"] != System.DBNull.Value &&
+                Row["LastModifiedDate"] != System.DBNull.Value &&
                 Row["UserDefined"] != System.DBNull.Value;
             }
         }
