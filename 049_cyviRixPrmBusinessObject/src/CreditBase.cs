@@ -161,7 +161,7 @@ namespace cyviRix.Prm.BusinessObject {
                 return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => {
                     if(RowState == DataRowState.Detached || RowState == DataRowState.Deleted) return Decimal.Zero;
                     object v = Row["Quantity"];
-                    return (System.Decimal) (v == System.DBNull.Value? null : v);
+                    return v == System.DBNull.Value? Decimal.Zero : (System.Decimal) v;
                 });
             }
             set {
