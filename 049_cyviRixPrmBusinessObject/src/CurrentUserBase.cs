@@ -807,7 +807,7 @@ namespace cyviRix.Prm.BusinessObject
         /// <returns></returns>
         public T GetPropertyGeneric<T>(string propName, bool isProperty, T defaultValue = default(T))
         {
-            // Same lookup as GetProperty. Note that defaultValue is not used: a missing or empty
+            // Same lookup as GetProperty. A missing element returns defaultValue, and an empty
             // element returns default(T).
             propName = propName.Replace(' ', '_');
             XmlElement element;
@@ -821,7 +821,7 @@ namespace cyviRix.Prm.BusinessObject
             }
             if (element == null)
             {
-                return default(T);
+                return defaultValue;
             }
 
             if (string.IsNullOrEmpty(element.InnerText))
@@ -906,12 +906,18 @@ namespace cyviRix.Prm.BusinessObject
             string xPath = string.Format("//CurrentUser/Settings/{0}[@uid=\"{1}\"]",
                             GetSettingType(SettingType.Messaging), messageTypeUid);
             XmlElement messagingSetting = (XmlElement)document.SelectSingleNode(xPath);
-            // When there is no element for this message type yet, the shared Messaging setting
-            // element is re-tagged with this uid. That means only one message type's display flag
-            // is kept at a time.
+            // When there is no element for this message type yet, an untagged Messaging setting
+            // element is tagged with this uid; if it already belongs to another type, a new
+            // element is added beside it so each type keeps its own display flag.
             if (messagingSetting == null)
             {
                 messagingSetting = GetSettingElement(SettingType.Messaging);
+                if (messagingSetting.HasAttribute("uid"))
+                {
+                    XmlElement created = document.CreateElement(messagingSetting.Name);
+                    messagingSetting.ParentNode.AppendChild(created);
+                    messagingSetting = created;
+                }
                 messagingSetting.SetAttribute("uid", messageTypeUid.ToString());
             }
 
