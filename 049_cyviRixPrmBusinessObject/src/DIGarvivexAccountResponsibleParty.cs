@@ -45,9 +45,9 @@ namespace cyviRix.Prm.BusinessObject {
                     case (int)GarvivexAccountResponsibleParty.PayPeriodType.TwiceAMonth:
                         return (MonthlyIncome*12) / 24;
                     case (int)GarvivexAccountResponsibleParty.PayPeriodType.Monthly:
-                        // This branch divides monthly income by 12 rather than returning it, so
-                        // 1200 monthly gives 100.
-                        return (MonthlyIncome) / 12;
+                        // This branch returns the monthly income as it is, so
+                        // 1200 monthly gives 1200.
+                        return (MonthlyIncome);
                     default:
                         // An unset or unlisted frequency returns the monthly figure unchanged.
                         return MonthlyIncome;
