@@ -1400,7 +1400,7 @@ namespace cyviRix.Prm.BusinessObject
                             {
                                 var procedureNode = transactionNode.AddNode("Calculate amount to allocated to this superbillprocedure");
                                 decimal amountToAllocate = sbp.PatientBalance;
-                                if (amountToAllocate == decimal.Zero)
+                                if (amountToAllocate <= decimal.Zero)
                                 {
                                     procedureNode.Add("Nothing to distribute for this procedure - Continue",true);
                                     continue; //skip this procedure...more procedures might need auto allocations
