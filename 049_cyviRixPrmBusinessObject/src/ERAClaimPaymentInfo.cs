@@ -573,11 +573,10 @@ namespace cyviRix.Prm.BusinessObject
         public AR_Transaction GetClaimTransaction(Guid SuperbillUid)
         {
             // Initialize, if not set
-            if (this.Transactions.Count == 0 && this.Transaction != null)
+            if (this.Transactions.Count == 0 && this.Transaction != null && this.Transaction.Superbill != null)
             {
-                // Seeds the cache with an already-linked transaction, keyed by the requested bill
-                // even if it belongs to another bill.
-                this.Transactions.Add(SuperbillUid, this.Transaction);
+                // Seeds the cache with an already-linked transaction, keyed by its own bill.
+                this.Transactions.Add(this.Transaction.Superbill.SuperbillUid, this.Transaction);
             }
 
             AR_Transaction tx = null;
