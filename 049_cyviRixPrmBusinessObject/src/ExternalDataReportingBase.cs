@@ -165,7 +165,7 @@ default: return false;
 					if (value == null)
 						Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate() { return (object)(Row["LastModifiedDate"] = global::System.DBNull.Value); });
 					else
-						this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+						this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					break;
 				case "LastModifiedByUid":
 					this.LastModifiedByUid = (global::System.Guid)Convert.ChangeType(value == null ? (object)global::System.Guid.Empty : value, typeof(global::System.Guid));
