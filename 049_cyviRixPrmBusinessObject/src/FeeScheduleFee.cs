@@ -456,7 +456,7 @@ namespace cyviRix.Prm.BusinessObject
                 // = 2511.00, /100 = 25.11.
                 if (!this.IsDBNullValue("InsurancePercent") && !this.IsDBNullValue("Fee"))
                     return Convert.ToDecimal((decimal)Convert.ToInt32(((decimal)100 - Convert.ToDecimal(this.InsurancePercent)) * this.Fee) / 100);
-                else if (this.IsDBNullValue("InsurancePercent") && !this.IsDBNullValue("Fee") && this.FeeSchedulePeriod != null && this.FeeSchedulePeriod.FeeSchedule != null && !this.FeeSchedulePeriod.FeeSchedule.IsDBNullValue("InsurancePercent"))
+                else if (this.IsDBNullValue("InsurancePercent") && !this.IsDBNullValue("Fee") && this.FeeSchedulePeriod != null && !this.FeeSchedulePeriod.IsDBNullValue("InsurancePercent"))
                     return Convert.ToDecimal((decimal)Convert.ToInt32(((decimal)100 - Convert.ToDecimal(this.FeeSchedulePeriod.InsurancePercent)) * this.Fee) / 100);
             }
             else
