@@ -347,10 +347,10 @@ namespace cyviRix.Prm.BusinessObject
             if (propName == "ORxBin") { ORxBin = (value == null) ? null : (System.String)Convert.ChangeType(value, typeof(System.String)); return; }
             if (propName == "ORxGroup") { ORxGroup = (value == null) ? null : (System.String)Convert.ChangeType(value, typeof(System.String)); return; }
             if (propName == "ORxPCN") { ORxPCN = (value == null) ? null : (System.String)Convert.ChangeType(value, typeof(System.String)); return; }
-            // Convert.ChangeType does not accept a Nullable<bool> target type, so any non-null
-            // value here ends in an exception; a bool already in hand is better assigned through
+            // Convert.ChangeType does not accept a Nullable<bool> target type, so a non-null
+            // value is converted to bool and then wrapped; a bool already in hand is better assigned through
             // the property directly.
-            if (propName == "IsSpecialtySureScripts") { IsSpecialtySureScripts = (value == null) ? null : (System.Nullable<bool>)Convert.ChangeType(value, typeof(System.Nullable<bool>)); return; }
+            if (propName == "IsSpecialtySureScripts") { IsSpecialtySureScripts = (value == null) ? null : (System.Nullable<bool>)(bool)Convert.ChangeType(value, typeof(System.Boolean)); return; }
             if (propName == "RFSMessageID") { RFSMessageID = (value == null) ? null : (System.String)Convert.ChangeType(value, typeof(System.String)); return; }
             if (propName == "SpecialtySureScriptsDownloadDateTime") { SpecialtySureScriptsDownloadDateTime = (value == null) ? null : (cyviRix.Framework.Types.PrmDateTime)Convert.ChangeType(value, typeof(cyviRix.Framework.Types.PrmDateTime)); return; }
             if (propName == "ConnectiveRxTransactionID") { ConnectiveRxTransactionID = (value == null) ? null : (System.String)Convert.ChangeType(value, typeof(System.String)); return; }
