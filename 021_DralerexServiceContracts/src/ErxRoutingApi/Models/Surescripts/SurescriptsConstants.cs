@@ -11,10 +11,10 @@ namespace Dralerex.ServiceContracts.ErxRoutingApi.Models.Surescripts
         public static readonly string UTCFormat = @"yyyy-MM-ddTHH:mm:ss.fZ";
         public static readonly string LocalFormat = @"yyyy-MM-ddTHH:mm:ss";
         /// <summary>
-        /// Arguments are a name, a date as yyyyMMdd and a time as hhmm. hh is the 12-hour clock, so
-        /// 1 AM and 1 PM give the same file name.
+        /// Arguments are a name, a date as yyyyMMdd and a time as HHmm. HH is the 24-hour clock, so
+        /// 1 AM and 1 PM give different file names.
         /// </summary>
-        public static readonly string ReportNameFormat = @"EAR_{0}_{1:yyyyMMdd}_{2:hhmm}.rpt";
+        public static readonly string ReportNameFormat = @"EAR_{0}_{1:yyyyMMdd}_{2:HHmm}.rpt";
         [SuppressMessage("Microsoft.Naming", "CA1720:IdentifiersShouldNotContainTypeNames")]
         public static readonly string MutuallyDefinedCode = "ZZ";
 
