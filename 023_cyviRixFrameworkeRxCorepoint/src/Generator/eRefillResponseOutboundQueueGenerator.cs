@@ -46,9 +46,9 @@ namespace cyviRix.Framework.eRxCorepoint.Generator
                     if (transmissionConfig == null)
                     {
                         Framework.Util.Logging.LogError(eRxCorepointUtil.Logger, string.Format("Transmission configuration for message '{0}' is not defined.", outbound.eRxMessageTypeUid));
-                        // A missing configuration ends the whole run; rows after it stay
-                        // unprocessed until the next run.
-                        return;
+                        // A missing configuration skips only this row, leaving it for a later
+                        // pass.
+                        continue;
                     }
 
 
