@@ -134,6 +134,7 @@ namespace cyviRix.Framework.eRx.SureScripts
                             {
                                 // don't stop the loop because of an error with one formulary update
                                 Logging.LogError(_logger, string.Format("Failed to import formulary {0} into DB", formularyElement.OuterXml ), formularyE);
+                                m_sErrorMessage = string.Format("Error occurs in ProcessFormularyUpdate: {0}", formularyE.Message);
                             }
                             finally { cmd = null; }
                         }
