@@ -107,6 +107,8 @@ namespace cyviRix.Framework.eRxCorepoint
                                     // A failed element is logged and skipped, so the remaining
                                     // formularies are still loaded and the method continues.
                                     Logging.LogError(_eRxLogger, string.Format("Failed to import formulary {0} into DB", _formularyelement.ToString()), ex);
+                                    this.m_sErrorMessage = string.Format("Error occurs in ProcessFormularyUpdate: {0}", ex.Message);
+                                    this.m_ErrorType = ProcessingErrorType.Unknown;
                                 }
                                 finally
                                 {
