@@ -410,13 +410,13 @@ namespace cyviRix.Framework.eRx.SureScripts
 						{
 							// Patient formularies are refreshed only when the response is not
 							// queued. A queued response waits for the follow-up before patient
-							// data is rebuilt. A failure here is logged and does not set the error
-							// message.
+							// data is rebuilt. A failure here is logged and set as the error message.
 							ProcessFormularyUpdate.LoadPatientFormulary(this._dbContext, this.GetType().ToString());
 						}
 						catch (Exception oEx)
 						{
 							Util.Logging.LogError(_logger, "Failed to update patient formulary.", oEx);
+							this.m_sErrorMessage = String.Format("Error occurs in ProcessFormularyUpdate: {0}", oEx.Message);
 						}
 						#endregion 
 					}
