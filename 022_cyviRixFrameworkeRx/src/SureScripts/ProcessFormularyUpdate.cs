@@ -182,13 +182,13 @@ namespace cyviRix.Framework.eRx.SureScripts
                             try
                             {
                                 // Patient formularies are refreshed only when the response is not
-                                // "AQ"; a failure here is logged and does not change the inbound
-                                // record's result.
+                                // "AQ"; a failure here is logged and set as the error message.
                                 LoadPatientFormulary(oc);
                             }
                             catch (Exception patientFormularyE)
                             {
                                 Logging.LogError(_logger, "Failed to update patient formulary.", patientFormularyE);
+                                m_sErrorMessage = string.Format("Error occurs in ProcessFormularyUpdate: {0}", patientFormularyE.Message);
                             }
                         }
                     }
