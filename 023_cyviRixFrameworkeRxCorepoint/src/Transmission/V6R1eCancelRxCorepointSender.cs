@@ -116,9 +116,9 @@ namespace cyviRix.Framework.eRxCorepoint.Transmission
                         var types = new TransmissionConfigurationFactory(transmissionOutbound.Context).FindObject(SystemGuid.eRxMessageType_new_rx);
                         if (types == null || transmissionOutbound.NumberOfTransmissionAttempts >= types.MaxSendAttempts)
                         {
-                            // Set after the save above, so this SendResponse value is not
-                            // persisted by that save.
                             rpm.DataXML.TransmissionInfo.SendResponse = "Transmission Error";
+                            rpm.DataXML.SetChanged(true);
+                            ctx.SaveChanges(true, 3636, null, null);
                             using (var message = new eRxMessageXML_V6R1())
                             {
                                 message.ProcessMessage(dbContext, transmissionOutbound, rpm.DataXML.TransmissionInfo.ProcessStatus, eRxCorepointUtil.Logger);
