@@ -115,9 +115,10 @@ namespace cyviRix.Framework.eRxCorepoint.Transmission
                         if ((transmissionConfiguration == null) || (transmissionOutbound.NumberOfTransmissionAttempts >= transmissionConfiguration.MaxSendAttempts))
                         {
                             // Unlike the refill sender, the response text here includes the
-                            // trimmed error. It is set after the save, so persisting it depends on
-                            // ProcessMessage.
+                            // trimmed error.
                             relVisitMedication.eRxRequest.TransmissionInfo.SendResponse = "Transmission Error: " + lastError;
+                            relVisitMedication.eRxRequest.SetChanged();
+                            objectContext.SaveChanges();
 
                             using (IeRxMessageXML eRxMessageXML = new eRxMessageXML_V6R1())
                             {
