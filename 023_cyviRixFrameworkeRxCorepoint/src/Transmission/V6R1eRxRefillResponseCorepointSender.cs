@@ -150,9 +150,9 @@ namespace cyviRix.Framework.eRxCorepoint.Transmission
                         if ((transmissionConfiguration == null) || (transmissionOutbound.NumberOfTransmissionAttempts >= transmissionConfiguration.MaxSendAttempts))
                         {
                             rxRefillItem.TransmissionInfo.SendResponse = "Transmission Error";
-                            // This change to SendResponse is made after SaveChanges, so it stays
-                            // unsaved unless ProcessMessage or a later save persists it.
                             rxRefillItem.SetTransmissionInfoChanged(message);
+                            _prescribeService.GetMessageRxRefillData(message).SetChanged();
+                            objectContext.SaveChanges();
 
                             using (IeRxMessageXML eRxMessageXML = new eRxMessageXML_V6R1())
                             {
