@@ -51,6 +51,21 @@ namespace FrameworkBO.Tests
         }
 
         [Fact]
+        public void Script81EnvelopeGivesAddressesFromItsHeader()
+        {
+            var message = new eRxInboundMessageXML();
+            Assert.True(message.LoadXML(null, "<Status.eRxService xmlns=\"http://www.ncpdp.org/schema/SCRIPT\"><Header>" +
+                "<To>mailto:1234567.ncpdp@surescripts.com</To><From>mailto:6543210001.spi@surescripts.com</From><MessageID>M-1</MessageID>" +
+                "<SentTime>2026-12-13T10:00:00</SentTime></Header><Body><Status><Code>010</Code></Status></Body></Status.eRxService>", true, null));
+
+            Assert.Equal("8.1", message.NCPDP_Version);
+            Assert.Equal("1234567", message.ReceiverID);
+            Assert.Equal("ncpdp", message.ReceiverIDQualifier);
+            Assert.Equal("6543210001", message.SenderID);
+            Assert.Equal("M-1", message.MessageID);
+        }
+
+        [Fact]
         public void NewerScriptReleaseIsRejected()
         {
             var ex = Assert.Throws<NotImplementedException>(() => new eRxInboundMessageXML().LoadXML(null, Status106.Replace("release=\"006\"", "release=\"007\""), true, null));
