@@ -71,5 +71,16 @@ namespace FrameworkBO.Tests
             var ex = Assert.Throws<NotImplementedException>(() => new eRxInboundMessageXML().LoadXML(null, Status106.Replace("release=\"006\"", "release=\"007\""), true, null));
             Assert.Equal("Received Version not supported=10.7, Highest Version Supported=10.6", ex.Message);
         }
+
+        [Fact]
+        public void BlankAttributesAreRemovedFromAResponseWithText()
+        {
+            var response = new System.Xml.XmlDocument();
+            response.LoadXml("<Response><Provider LastName=\"Lee\" Suffix=\"\"><Note>Active</Note></Provider></Response>");
+
+            eRxCorepointUtil.RemoveBlankAttributes(response.DocumentElement);
+
+            Assert.Equal("<Response><Provider LastName=\"Lee\"><Note>Active</Note></Provider></Response>", response.OuterXml);
+        }
     }
 }
