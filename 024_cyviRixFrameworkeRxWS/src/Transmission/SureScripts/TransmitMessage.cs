@@ -120,6 +120,7 @@ namespace cyviRix.Framework.eRxWS.Transmission.SureScripts
 
             catch (System.Exception _oException)
             {
+                m_oResponseXML.MessageID = p_oeRxWSMessagesToSend.MessageID;
                 iRespondCode = (int)eRxWSError.Code.Error;
                 ErrorMessage = string.Format("Unexpected error occured during transmitting message. {0}", cyviRix.Framework.Exceptions.ErrorMessage.FullExceptionAndStack(_oException));
                 Logging.LogException(logger, "eRxWSTransmitMessage error:\r\n", _oException);
