@@ -193,9 +193,8 @@ namespace cyviRix.Framework.eRxWS.Transmission.SureScripts
             if (logger.IsInfoEnabled)
                 Logging.LogMessage(logger, "[DownloadFile_Save]: save the content of file to " + filePathName);
 
-            // OpenWrite does not truncate. Cleanup beforehand removes same-named files, but if a
-            // delete failed there, a longer old file keeps its tail.
-            using (FileStream zipStream = File.Exists(filePathName) ? File.OpenWrite(filePathName) : File.Create(filePathName))
+            // An existing file is truncated, so none of its old bytes remain after the new content.
+            using (FileStream zipStream = File.Exists(filePathName) ? File.Open(filePathName, FileMode.Truncate, FileAccess.Write) : File.Create(filePathName))
             {
                 int blocksize = 512;
                 int read = 0;			//  Used to track location in the byte array.
