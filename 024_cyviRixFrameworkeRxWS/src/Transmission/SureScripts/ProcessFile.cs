@@ -219,7 +219,7 @@ namespace cyviRix.Framework.eRxWS.Transmission.SureScripts
 
             // Write to the downloaded file first
             using (FileStream _oFileStream = (File.Exists(p_sDirectoryDownloadFileName)) ?
-                File.OpenWrite(p_sDirectoryDownloadFileName) :
+                File.Open(p_sDirectoryDownloadFileName, FileMode.Truncate, FileAccess.Write) :
                 File.Create(p_sDirectoryDownloadFileName))
             {
                 Int32 blocksize = MaxByteToRead;
