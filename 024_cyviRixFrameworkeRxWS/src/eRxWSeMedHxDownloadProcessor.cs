@@ -149,6 +149,7 @@ namespace cyviRix.Framework.eRxWS
             // Reached after success or after an XmlException. Other errors are rethrown first and
             // leave the data unprocessed.
             transmissionData.MessageProcessed = true;
+            eMedHxOutbound.Context.SaveChanges();
             return;
         }
 
