@@ -242,8 +242,8 @@ namespace cyviRix.Framework.eRxWS.Generator.RxHub
                     // current Processed flags rather than cached entities.
                     using (new ObjectContextUnloadType(p_oObjectContext, typeof(eRxWSPARDetailAggregate), typeof(eRxWSPARDetail)))
                     {
-                    IEntityObjectList<eRxWSPARDetailAggregate> list = p_oObjectContext.FetchEntityList("LoadeRxWSePAR", new object[]{"@dtPeriodBegin", dtPeriodBegin.ToShortDateString(), 
-                                                                                     "@dtPeriodEnd", dtPeriodEnd.ToShortDateString(),
+                    IEntityObjectList<eRxWSPARDetailAggregate> list = p_oObjectContext.FetchEntityList("LoadeRxWSePAR", new object[]{"@dtPeriodBegin", dtPeriodBegin.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture), 
+                                                                                     "@dtPeriodEnd", dtPeriodEnd.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture),
                                                                                       "@nRowToRetrieve", 250}) as IEntityObjectList<eRxWSPARDetailAggregate>;
                    
                     if (list.Count > 0)
