@@ -30,5 +30,25 @@ namespace FrameworkBO.Tests
             Assert.Equal("Pharmacy", ((XmlElement)subscriber.SelectSingleNode("eligibility")).GetAttribute("serviceType"));
             Assert.Equal("GOLD PLAN", ((XmlElement)subscriber.SelectSingleNode("eligibility")).GetAttribute("planCoverageDescription"));
         }
+
+        [Fact]
+        public void Standard4010ReplyWhoseSubscriberLoopOpensWithTraceNumberGivesSubscriber()
+        {
+            // A 4010 271 whose subscriber loop has TRN right after HL, as the standard orders it.
+            string x12 = string.Join("~\r\n",
+                "ISA*00*          *00*          *ZZ*PAYERID        *ZZ*SUBMITTERID    *240101*1200*U*00401*000000124*0*P*:",
+                "GS*HB*PAYERID*SUBMITTERID*20240101*1200*1*X*004010X092A1", "ST*271*0001", "BHT*0022*11*REQ1*20240101*1200",
+                "HL*1**20*1", "NM1*PR*2*ACME HEALTH*****PI*12345", "HL*2*1*21*1", "NM1*1P*1*SMITH*JOHN****XX*1234567893",
+                "HL*3*2*22*0", "TRN*2*93175-012547*9877281234", "NM1*IL*1*DOE*JANE****MI*W123456789", "DMG*D8*19800101*F",
+                "EB*1**30**GOLD PLAN", "SE*11*0001", "GE*1*1", "IEA*1*000000124") + "~\r\n";
+
+            IX12InboundMessage parser = new ProcessInbound_RxHub();
+            XmlDocument reply = parser.reponseMsg(x12, "M1", "O1", "2024-01-01");
+
+            XmlElement subscriber = (XmlElement)reply.SelectSingleNode("ELGRES/coverage/subcriber");
+            Assert.NotNull(subscriber);
+            Assert.Equal("W123456789", subscriber.GetAttribute("MemberID"));
+            Assert.Equal("93175-012547", ((XmlElement)subscriber.SelectSingleNode("traceNumbers/traceNumber")).GetAttribute("referenceIdentification"));
+        }
     }
 }
