@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Xml;
 using ApplicationServer.Interfaces;
 using cyviRix.Framework.eRxWS.Parser.RxHub;
@@ -49,6 +50,22 @@ namespace FrameworkBO.Tests
             Assert.NotNull(subscriber);
             Assert.Equal("W123456789", subscriber.GetAttribute("MemberID"));
             Assert.Equal("93175-012547", ((XmlElement)subscriber.SelectSingleNode("traceNumbers/traceNumber")).GetAttribute("referenceIdentification"));
+        }
+
+        [Fact]
+        public void Standard999ReplyWithTwoElementErrorsGivesBoth()
+        {
+            string x12 = string.Join("~\r\n",
+                "ISA*00*          *00*          *ZZ*PAYERID        *ZZ*SUBMITTERID    *240101*1200*^*00501*000000125*0*P*:",
+                "GS*FA*PAYERID*SUBMITTERID*20240101*1200*1*X*005010X231A1", "ST*999*0001*005010X231A1", "AK1*HS*1*005010X279A1",
+                "AK2*270*0001*005010X279A1", "IK3*NM1*8*2100*8", "IK4*3*1035*1*JANE", "IK4*9*67*7*W1", "IK5*R*5", "AK9*R*1*1*0",
+                "SE*9*0001", "GE*1*1", "IEA*1*000000125") + "~\r\n";
+
+            IX12InboundMessage parser = new ProcessX12_5010_Inbound();
+            XmlDocument reply = parser.reponseMsg(x12, "M1", "O1", "2024-01-01");
+
+            XmlElement[] errors = reply.SelectNodes("ERROR/dataElement").Cast<XmlElement>().ToArray();
+            Assert.Equal(new[] { "3", "9" }, errors.Select(e => e.GetAttribute("positioninSegment")));
         }
     }
 }
