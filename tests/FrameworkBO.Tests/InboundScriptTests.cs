@@ -114,6 +114,18 @@ namespace FrameworkBO.Tests
             }
         }
 
+        [Fact]
+        public void A_response_handed_to_the_eRx_web_service_processor_is_marked_processed()
+        {
+            Guid dataUid = Seed("cyviRix.Framework.eRxWS.eRxWSInboundMessageDownloadProcessor, cyviRix.Framework.eRxWS",
+                "<Response><Type>InboundMessage Response</Type><Content>{0}</Content></Response>", string.Format(Refill106, Spi));
+
+            RunJob();
+
+            using (ObjectContext oc = db.Open())
+                Assert.True(new TransmissionDataFactory(oc).FindObject(dataUid).MessageProcessed);
+        }
+
         /// <summary>The practice's eRx set-up, prescriber, patient, pharmacy and earlier prescription, and the downloaded message.</summary>
         private Guid Seed(string processorAqn, string response, string message)
         {
