@@ -551,6 +551,7 @@ namespace Cms1500Claim
             mainThread = Thread.CurrentThread;
             thread = new Thread(funcProperties);
             thread.IsBackground = true;
+            thread.Start();
             oBatchGuids = (Guid[])parameters[0];
 
             StringBuilder sConfSqlString = new StringBuilder();
@@ -1368,6 +1369,7 @@ namespace Cms1500Claim
                                     double totalDist = 0;
                                     double T_AssignedDist = 0;
                                     double AmountPaid = 0;
+                                    XmlNode claimNode = node;
 
                                     while (true)
                                     {
@@ -1632,7 +1634,7 @@ namespace Cms1500Claim
                                     XmlElement insertNode = oMRxml.CreateElement("INSERT");
                                     insertNode.SetAttribute("Query", "Insert into cms1500Claim Values(" + sConfSqlString.ToString() + ", GetUTCDate(), 0)");
                                     oMRxml.DocumentElement.AppendChild(insertNode);
-                                    sConfSqlString.Append(", GetUTCDate(), NULL, NULL, '" + node.Attributes["CSFacilityID"].Value.Replace("'", "''") + "', NULL, NULL, NULL, NULL, NULL");
+                                    sConfSqlString.Append(", GetUTCDate(), NULL, NULL, '" + claimNode.Attributes["CSFacilityID"].Value.Replace("'", "''") + "', NULL, NULL, NULL, NULL, NULL");
                                     sConfSqlString.Append(strNPIFields);
                                     string onsetFirstQualifier = GetOnsetFirstQualifier(oXmlBatch, strSuperbillUid);
                                     onsetFirstQualifier = string.Format("'{0}'", onsetFirstQualifier == null ? "" : onsetFirstQualifier.Replace("'", "''"));
