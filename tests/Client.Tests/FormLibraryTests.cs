@@ -1,4 +1,6 @@
+using System;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Text;
 using FormLibrary;
@@ -81,6 +83,28 @@ namespace Client.Tests
                 Assert.Single(imported.Pages);
                 Assert.Equal(new Rectangle(0, 0, 400, 300), imported.Pages[0].Bounds);
             }
+        }
+
+        [Fact]
+        public void SignedDateIsKeptWhenStoredOnAMachineThatWritesDatesWithDots()
+        {
+            SignatureBinder stored = new SignatureBinder();
+            stored.LoadSignatures(new MemoryStream(Encoding.ASCII.GetBytes(Signatures)));
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            MemoryStream ms = new MemoryStream();
+            try
+            {
+                CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+                stored.StoreSignatures(ms);
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
+
+            SignatureBinder binder = new SignatureBinder();
+            binder.LoadSignatures(new MemoryStream(ms.ToArray()));
+            Assert.Equal(new DateTime(2024, 3, 4).ToString("MM/dd/yyyy"), binder.GetBoundValue("Patient", null));
         }
 
         [Fact]
