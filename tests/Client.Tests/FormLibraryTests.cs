@@ -108,6 +108,16 @@ namespace Client.Tests
         }
 
         [Fact]
+        public void SignatureStoredWithoutStrokesLoadsWithItsDate()
+        {
+            string signatures = "<?xml version=\"1.0\" encoding=\"us-ascii\"?><Signatures><Signature Name=\"Patient\" DateSigned=\"03/04/2024\">" +
+                "<Strokes PenWidth=\"2\" OriginX=\"0\" OriginY=\"0\" Width=\"0\" Height=\"0\" /></Signature></Signatures>";
+            SignatureBinder binder = new SignatureBinder();
+            binder.LoadSignatures(new MemoryStream(Encoding.ASCII.GetBytes(signatures)));
+            Assert.Equal(new DateTime(2024, 3, 4).ToString("MM/dd/yyyy"), binder.GetBoundValue("Patient", null));
+        }
+
+        [Fact]
         public void ChangedFormFailsItsHash()
         {
             byte[] hash;
