@@ -53,7 +53,7 @@ namespace cyviRix.Prm.BusinessObject
 		
 		public decimal? Unallocated 
 		{ 
-			get{ return (_unallocated.HasValue) ? _unallocated : base.ReceiptBalance;}
+			get{ return (_unallocated.HasValue) ? _unallocated : ReceiptBalance;}
 			set{ _unallocated = value;}
 		}				
 		
