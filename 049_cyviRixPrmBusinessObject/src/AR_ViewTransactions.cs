@@ -132,8 +132,7 @@ namespace cyviRix.Prm.BusinessObject
 		
 		public decimal? Unallocated 
 		{ 
-			// Unlike ReceiptBalance this reads the base value directly when nothing is set.
-			get{ return (_unallocated.HasValue) ? _unallocated : base.ReceiptBalance;}
+			get{ return (_unallocated.HasValue) ? _unallocated : ReceiptBalance;}
 			set{ _unallocated = value;}
 		}				
 		
