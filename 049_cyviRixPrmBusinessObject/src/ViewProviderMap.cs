@@ -263,7 +263,8 @@ namespace cyviRix.Prm.BusinessObject
         rel.ChildKeyConstraint.UpdateRule = Rule.None;
         rel.ChildKeyConstraint.DeleteRule = Rule.None;
       }
-      if (table.DataSet.Relations["ViewProvider*ViewPatientOutboundReferral.ReferredToProviderUid"] == null && table.DataSet.Tables.Contains("ViewPatientOutboundReferral"))
+      if (table.DataSet.Relations["ViewProvider*ViewPatientOutboundReferral.ReferredToProviderUid"] == null && table.DataSet.Tables.Contains("ViewPatientOutboundReferral")
+        && table.DataSet.Tables["ViewPatientOutboundReferral"].Columns.Contains("ReferredToProviderUid"))
       {
         rel = table.DataSet.Relations.Add("ViewProvider*ViewPatientOutboundReferral.ReferredToProviderUid", table.DataSet.Tables["ViewProvider"].Columns["PersonUid"], table.DataSet.Tables["ViewPatientOutboundReferral"].Columns["ReferredToProviderUid"]);
         rel.ChildKeyConstraint.UpdateRule = Rule.None;
