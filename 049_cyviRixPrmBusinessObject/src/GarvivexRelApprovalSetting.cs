@@ -251,10 +251,15 @@ namespace cyviRix.Prm.BusinessObject {
             GarvivexRelApprovalSetting val1 = (GarvivexRelApprovalSetting)x;
             GarvivexRelApprovalSetting val2 = (GarvivexRelApprovalSetting)y;
 
-            // Throws when a record has no ApprovalSettingCategory.
-            int rval = val1.ApprovalSettingCategory.DisplayOrder.CompareTo(val2.ApprovalSettingCategory.DisplayOrder);
-            if (rval == 0) {
-                rval = val1.ApprovalSettingCategory.ApprovalSettingCategoryUid.CompareTo(val2.ApprovalSettingCategory.ApprovalSettingCategoryUid);
+            // Records with no ApprovalSettingCategory sort before those that have one.
+            GarvivexListApprovalSettingCategory cat1 = val1.ApprovalSettingCategory;
+            GarvivexListApprovalSettingCategory cat2 = val2.ApprovalSettingCategory;
+            int rval = (cat1 != null).CompareTo(cat2 != null);
+            if (rval == 0 && cat1 != null) {
+                rval = cat1.DisplayOrder.CompareTo(cat2.DisplayOrder);
+                if (rval == 0) {
+                    rval = cat1.ApprovalSettingCategoryUid.CompareTo(cat2.ApprovalSettingCategoryUid);
+                }
             }
             if (rval == 0) {
                 rval = val1.DisplayOrder.CompareTo(val2.DisplayOrder);
