@@ -274,7 +274,8 @@ namespace cyviRix.Prm.BusinessObject
 				sb.Append("</MessageText></Message>");
 			}
 			sb.Append("</VisitData>");
-			logger.Warn("From bullshit:" + sb.ToString());
+			if (logger.IsDebugEnabled)
+				logger.Debug("GetReportDataXmlMessages: message count: " + nodes.Count + " " + DateTime.Now.ToLongTimeString());
 			using (StringReader sr = new StringReader(sb.ToString()))
 			{
 				DataSet ds = new DataSet();
