@@ -66,7 +66,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 // A string of up to three digits with a value of 255 or less is taken as a single
                 // byte value, not as text. For example, "65" stays "65", but "A" becomes "65".
-                bool isNumber = true;
+                bool isNumber = str.Length > 0;
                 for (int i = 0; i < str.Length; i++)
                     if (!char.IsNumber(str[i]))
                         isNumber = false;
@@ -106,7 +106,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             // A null input gives an empty string. Other input is first normalised, so plain text
             // passes through, for example "Hi" goes to "72,105" and back to "Hi".
-            if(commaByteList == null)
+            if(string.IsNullOrEmpty(commaByteList))
                 return string.Empty;
             
             commaByteList = ConvertStringToCommaByteList(commaByteList);
@@ -136,7 +136,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             // A null input gives an empty array. Otherwise there is one char per comma-separated
             // entry.
-            if (commaByteList == null)
+            if (string.IsNullOrEmpty(commaByteList))
                 return new char[0];
 
             commaByteList = ConvertStringToCommaByteList(commaByteList);
@@ -167,7 +167,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             // A null input gives an empty array. An entry above 255 makes Convert.ToByte throw
             // OverflowException.
-            if (commaByteList == null)
+            if (string.IsNullOrEmpty(commaByteList))
                 return new byte[0];
 
             commaByteList = ConvertStringToCommaByteList(commaByteList);
