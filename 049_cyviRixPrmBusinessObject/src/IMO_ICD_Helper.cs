@@ -507,7 +507,7 @@ namespace cyviRix.Prm.BusinessObject
         {
             // Both codes are joined with a dash, code10 first: code10 "E11.9" and code9 "250.00"
             // give "E11.9-250.00".
-            string code = (!string.IsNullOrWhiteSpace(code10) ? code10 + "-" : string.Empty) +
+            string code = (!string.IsNullOrWhiteSpace(code10) ? code10 + (!string.IsNullOrWhiteSpace(code9) ? "-" : string.Empty) : string.Empty) +
                           (!string.IsNullOrWhiteSpace(code9) ? code9 : string.Empty);
 
             if (string.IsNullOrWhiteSpace(code))
