@@ -246,7 +246,7 @@ namespace cyviRix.Prm.BusinessObject
 						if (value == null)
 							this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Reviewed"] = DBNull.Value);
 						else
-							Reviewed = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+							Reviewed = ((DateTime) Convert.ChangeType(value, typeof(DateTime)));
 						break;
 					case "Transmitted":
 						if (value == null)
