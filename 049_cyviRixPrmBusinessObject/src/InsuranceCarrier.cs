@@ -353,8 +353,8 @@ namespace cyviRix.Prm.BusinessObject
                         //Account payer as Group or an Individual
                         case var _ when listClaimFormatOptionTypeEntity.ClaimFormatValueTypeTypeUid == SystemGuid.ClaimFormatValueTypeType_GroupIndividual_HiddenFindControl:
                             // Comparison is case-insensitive; any value other than "Group" means
-                            // Individual. FixedValue is dereferenced without a null check.
-                            result.Group = claimFormatOption.FixedValue.ToUpper() == Fixedvalue_Group.ToUpper() ? true : false;
+                            // Individual. A missing FixedValue also means Individual.
+                            result.Group = claimFormatOption.FixedValue?.ToUpper() == Fixedvalue_Group.ToUpper() ? true : false;
                             break;
                         case var _ when listClaimFormatOptionTypeEntity.ClaimFormatValueTypeTypeUid == SystemGuid.ClaimFormatValueTypeType_ProcedureList:
                             if (!claimFormatOption.IsDBNullValue("Codes"))
