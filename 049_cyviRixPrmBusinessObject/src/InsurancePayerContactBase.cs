@@ -44,10 +44,10 @@ namespace cyviRix.Prm.BusinessObject
                             // one of the three columns IsComplete requires.
                             if (aRow["Inactive"] == System.DBNull.Value)
                                aRow["Inactive"] = false;
-                            // This stores local DateTime.Now directly in the row, whereas the
-                            // LastModifiedDate setter converts values to UTC before storing them.
+                            // This stores the current UTC time directly in the row, matching the
+                            // LastModifiedDate setter, which converts values to UTC before storing them.
                             if (aRow["LastModifiedDate"] == System.DBNull.Value)
-                               aRow["LastModifiedDate"] = DateTime.Now;
+                               aRow["LastModifiedDate"] = DateTime.UtcNow;
                         })                    ;
             }
 
