@@ -510,10 +510,10 @@ public class JobHistoryMap : EntityMap {
     }
     
     public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName){
-        // These three columns are treated as date-only by the framework.
-        if(propName == "DateStarted") return DateTimeBehavior.DateOnly;
-        if(propName == "DateEnded") return DateTimeBehavior.DateOnly;
-        if(propName == "LastModifiedDate") return DateTimeBehavior.DateOnly;
+        // These three columns keep their full date and time.
+        if(propName == "DateStarted") return DateTimeBehavior.Utc;
+        if(propName == "DateEnded") return DateTimeBehavior.Utc;
+        if(propName == "LastModifiedDate") return DateTimeBehavior.Utc;
         return DateTimeBehavior.None;
     }
     
