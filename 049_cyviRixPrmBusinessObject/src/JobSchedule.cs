@@ -95,7 +95,7 @@ namespace cyviRix.Prm.BusinessObject
                 // result is empty even when a type is set.
                 repeatedIntervalString += this.TimeBaseDailyTime.HasValue ? this.TimeBaseDailyTime.Value.Hour.ToString() + "," : "";
                 repeatedIntervalString += this.TimeBaseDailyTime.HasValue ? this.TimeBaseDailyTime.Value.Minute.ToString() + "," : "";
-                repeatedIntervalString += this.TimeBaseDailyTime.HasValue ? String.Format("{0}", (int)this.TimeBaseDailyType.Value) : "";
+                repeatedIntervalString += this.TimeBaseDailyTime.HasValue && this.TimeBaseDailyType.HasValue ? String.Format("{0}", (int)this.TimeBaseDailyType.Value) : "";
             }
             else if (this.JobScheduleTimeBaseUid == SystemGuid.JobTimeIntervalWeekly)
             {
