@@ -269,9 +269,11 @@ namespace cyviRix.Prm.BusinessObject
 
             if (oldValue == null)
             {
-                // The Original version is read only when the caller gives no old value; this
-                // throws on rows that were just added.
-                oldValue = superbillProcedure.Row[fieldName, DataRowVersion.Original];
+                // The Original version is read only when the caller gives no old value; rows
+                // that were just added have none, so their old value is empty.
+                oldValue = superbillProcedure.Row.HasVersion(DataRowVersion.Original)
+                    ? superbillProcedure.Row[fieldName, DataRowVersion.Original]
+                    : DBNull.Value;
             }
             if (!isValueCurrency)
             {
