@@ -47,7 +47,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 // Clears the fee flag before the status changes, while ChargeCancelationFee still
                 // reads the old status.
-                if (value == true && ChargeCancelationFee == true)
+                if (value == false && ChargeCancelationFee == true)
                 {
                     base.ChargeCancelationFee = false;
                 }
