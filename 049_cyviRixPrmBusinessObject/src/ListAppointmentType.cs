@@ -40,10 +40,9 @@ namespace cyviRix.Prm.BusinessObject
 				// template day would throw here.
 				ListCalendarTemplateDay calendarTemplateDay = calendar.CalendarUtilities.GetCalendarTemplateDay(freeSlot.StartDateTime);
 				// Picks template slots that lie inside, start inside, end inside, or span the free
-				// range. Because AND binds tighter than OR, the Inactive test applies only to the
-				// last condition.
+				// range. The Inactive test applies to all four conditions.
 				IEntityObjectList<ListCalendarTemplateDaySlot> calendarTemplateSlots = calendarTemplateDay.ListCalendarTemplateDaySlotCalendarTemplateDay.
-					Find("(StartTime >= {0} AND EndTime <= {1}) OR (StartTime >= {2} AND StartTime < {3}) OR (EndTime > {4} AND EndTime <= {5}) OR (StartTime < {6} AND EndTime > {7}) AND Inactive = {8}", 
+					Find("((StartTime >= {0} AND EndTime <= {1}) OR (StartTime >= {2} AND StartTime < {3}) OR (EndTime > {4} AND EndTime <= {5}) OR (StartTime < {6} AND EndTime > {7})) AND Inactive = {8}", 
 					start, end, start, end, start, end, start, end, 0);
 
 				if (calendarTemplateSlots.Count > 0)
