@@ -343,9 +343,9 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			switch (propName)
 			{
-				// For the Guid columns, null becomes Guid.Empty rather than DBNull. So
-				// SetProperty("LOINCUid", null) leaves a non-DBNull value, and the LOINC getter
-				// then tries to resolve it.
+				// For the key column and LastModifiedByUid, null becomes Guid.Empty rather than
+				// DBNull. The nullable Guid foreign keys write DBNull for null, so their related
+				// getters return null.
 				case "CP_CarePlanUid": this.CP_CarePlanUid = (System.Guid) System.Convert.ChangeType(value ?? System.Guid.Empty, typeof(System.Guid)); break;
 				// Null writes DBNull directly under the write lock, bypassing the typed setter.
 				// Other values are converted with Convert.ChangeType, which throws for values that
@@ -353,9 +353,9 @@ namespace cyviRix.Prm.BusinessObject
 				case "ExternalID": if (value == null) EntityObjectLockExtension.PerformUsingWriteLock<object>(Context.EntityObjectLock, emap.TableName, () => Row["ExternalID"] = System.DBNull.Value); else this.ExternalID = (string) System.Convert.ChangeType(value, typeof(string)); break;
 				case "Name": if (value == null) EntityObjectLockExtension.PerformUsingWriteLock<object>(Context.EntityObjectLock, emap.TableName, () => Row["Name"] = System.DBNull.Value); else this.Name = (string) System.Convert.ChangeType(value, typeof(string)); break;
 				case "Notes": if (value == null) EntityObjectLockExtension.PerformUsingWriteLock<object>(Context.EntityObjectLock, emap.TableName, () => Row["Notes"] = System.DBNull.Value); else this.Notes = (string) System.Convert.ChangeType(value, typeof(string)); break;
-				case "LOINCUid": this.LOINCUid = (System.Guid) System.Convert.ChangeType(value ?? System.Guid.Empty, typeof(System.Guid)); break;
+				case "LOINCUid": if (value == null) EntityObjectLockExtension.PerformUsingWriteLock<object>(Context.EntityObjectLock, emap.TableName, () => Row["LOINCUid"] = System.DBNull.Value); else this.LOINCUid = (System.Guid) System.Convert.ChangeType(value, typeof(System.Guid)); break;
 				case "SnomedConceptID": if (value == null) EntityObjectLockExtension.PerformUsingWriteLock<object>(Context.EntityObjectLock, emap.TableName, () => Row["SnomedConceptID"] = System.DBNull.Value); else this.SnomedConceptID = (string) System.Convert.ChangeType(value, typeof(string)); break;
-				case "DescriptionUid": this.DescriptionUid = (System.Guid) System.Convert.ChangeType(value ?? System.Guid.Empty, typeof(System.Guid)); break;
+				case "DescriptionUid": if (value == null) EntityObjectLockExtension.PerformUsingWriteLock<object>(Context.EntityObjectLock, emap.TableName, () => Row["DescriptionUid"] = System.DBNull.Value); else this.DescriptionUid = (System.Guid) System.Convert.ChangeType(value, typeof(System.Guid)); break;
 				// Conversion to short throws OverflowException for values outside the short range.
 				case "UserDefined": if (value == null) EntityObjectLockExtension.PerformUsingWriteLock<object>(Context.EntityObjectLock, emap.TableName, () => Row["UserDefined"] = System.DBNull.Value); else this.UserDefined = (short) System.Convert.ChangeType(value, typeof(short)); break;
 				case "Inactive": if (value == null) EntityObjectLockExtension.PerformUsingWriteLock<object>(Context.EntityObjectLock, emap.TableName, () => Row["Inactive"] = System.DBNull.Value); else this.Inactive = (bool) System.Convert.ChangeType(value, typeof(bool)); break;
