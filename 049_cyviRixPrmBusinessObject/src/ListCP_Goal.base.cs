@@ -787,6 +787,9 @@ namespace cyviRix.Prm.BusinessObject
 				if (this.Row["Inactive"] == System.DBNull.Value)
 					return false;
 
+				if (this.Row["LastModifiedDate"] == System.DBNull.Value)
+					return false;
+
 				return true;
 			}
 		}
