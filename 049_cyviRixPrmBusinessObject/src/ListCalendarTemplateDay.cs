@@ -236,6 +236,11 @@ namespace cyviRix.Prm.BusinessObject
                                 newStartTime = Convert.ToInt16((newStartTime / displayInterval) + ((newStartTime % displayInterval == 0) ? 0 : 1));
 								
 								tds.StartTime = Convert.ToInt16(newStartTime * displayInterval);
+								if (tds.StartTime >= tds.EndTime)
+								{
+									tdss.Remove(tds);
+									break;
+								}
 							} // CASE 2: APPOINTMENT STARTS LATER THAN SLOT
 							else
 							{
@@ -252,7 +257,16 @@ namespace cyviRix.Prm.BusinessObject
 								}
 
 								// The original slot is cut to end where the event starts.
-								tds.EndTime = se.StartTime;                            
+								if (se.StartTime > tds.StartTime)
+								{
+									tds.EndTime = se.StartTime;
+								}
+								else
+								{
+									tdss.Remove(tds);
+									uids.Add(se.Uid);
+									break;
+								}
 								uids.Add(se.Uid);							
 							}
 						}// End within an appointment
