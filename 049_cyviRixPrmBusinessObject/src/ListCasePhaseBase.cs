@@ -214,7 +214,7 @@ namespace cyviRix.Prm.BusinessObject
           if (value==null)
             Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, new Func<object>(()=>{ return Row["LastModifiedDate"]=DBNull.Value; } ));
           else
-            LastModifiedDate = ((DateTime) Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+            LastModifiedDate = (DateTime) Convert.ChangeType(value, typeof(System.DateTime));
           break;
         default:
           base.SetProperty(propName, value);
