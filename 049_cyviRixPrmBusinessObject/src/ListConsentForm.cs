@@ -23,8 +23,8 @@ namespace cyviRix.Prm.BusinessObject
         }
         else
         {
-          // ASCII encoding turns any non-ASCII character into '?'.
-          MemoryStream memStream = new MemoryStream(Encoding.ASCII.GetBytes(Form));
+          // UTF-8 encoding keeps non-ASCII characters intact.
+          MemoryStream memStream = new MemoryStream(Encoding.UTF8.GetBytes(Form));
           return memStream;
         }
       }
