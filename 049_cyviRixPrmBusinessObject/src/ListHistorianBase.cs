@@ -30,7 +30,7 @@ namespace cyviRix.Prm.BusinessObject
                                                                         if (this.Row["Inactive"] == System.DBNull.Value) 
                                                                            this.Row["Inactive"] = false;
                                                                         if (this.Row["LastModifiedDate"] == System.DBNull.Value)
-                                                                           this.Row["LastModifiedDate"] = System.DateTime.Now;
+                                                                           this.Row["LastModifiedDate"] = System.DateTime.UtcNow;
                                                                         if (this.Row["UserDefined"] == System.DBNull.Value)
                                                                            this.Row["UserDefined"] = 1;
                                                                         });
