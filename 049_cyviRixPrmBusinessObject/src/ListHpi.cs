@@ -9,7 +9,7 @@ using cyviRix.Prm.BusinessObject.Interfaces;
 
 namespace cyviRix.Prm.BusinessObject
 {
-    public class ListHpi : ListHpiBase, IKdbRootItem
+    public partial class ListHpi : ListHpiBase, IKdbRootItem
     {
         public ListHpi(DataRow aRow, ObjectContext aContext) : base(aRow, aContext) { }
 
