@@ -90,7 +90,7 @@ namespace cyviRix.Prm.BusinessObject
   // The qualifier is built from the format string and its parameters in order; the count of ?
   // placeholders must match.
   Qualifier q = Neo.Core.Qualifier.Format(qualifierFormat, parameters);
-  return base.Find(q);
+  return (IEntityObjectList<ListImmzReaction>) base.Find(q);
  }
 
   /// <summary>
