@@ -42,7 +42,7 @@ namespace cyviRix.Prm.BusinessObject
         
         public ListJob FindObject(Guid arg0)
         {
-            return base.FindObject(arg0);
+            return base.FindObject(new Object[]{ arg0 });
         }
         
         /// <summary>
