@@ -5,6 +5,7 @@ namespace cyviRix.Prm.BusinessObject
     using System.Collections.Generic;
     using System.Collections.Specialized;
     using System.Diagnostics.CodeAnalysis;
+    using System.Linq;
 
     using Neo.Core;
     using Neo.Core.Util;
@@ -954,11 +955,11 @@ namespace cyviRix.Prm.BusinessObject
            switch (propName)
            {
                case "header":
-                   return (T)(object)header;
+                   return (T)(object)GetValues<ListMessageTypeAQN.headerType>("./header").FirstOrDefault();
                case "tabpages":
                    return (T)(object)tabpages;
                case "newmessage":
-                   return (T)(object)newmessage;
+                   return (T)(object)GetValues<ListMessageTypeAQN.newmessageType>("./newmessage").FirstOrDefault();
                default:
                    throw new InvalidPropertyException(string.Format("{0} is not a valid property for class {1}", propName, GetType()));
            }
@@ -975,10 +976,10 @@ namespace cyviRix.Prm.BusinessObject
                 case "header":
                     // Convert.ChangeType only succeeds for a value that already is this type or
                     // implements IConvertible for it. Any other type throws InvalidCastException.
-                    header = (value == null) ? null : (ListMessageTypeAQN.headerType) Convert.ChangeType(value, typeof(ListMessageTypeAQN.headerType));
+                    base.SetProperty(propName, (value == null) ? null : (ListMessageTypeAQN.headerType) Convert.ChangeType(value, typeof(ListMessageTypeAQN.headerType)));
                     break;
                 case "newmessage":
-                    newmessage = (value == null) ? null : (ListMessageTypeAQN.newmessageType) Convert.ChangeType(value, typeof(ListMessageTypeAQN.newmessageType));
+                    base.SetProperty(propName, (value == null) ? null : (ListMessageTypeAQN.newmessageType) Convert.ChangeType(value, typeof(ListMessageTypeAQN.newmessageType)));
                     break;
                 default:
                     throw new InvalidPropertyException(string.Format("{0} is not a valid property for class {1}", propName, GetType()));
