@@ -225,6 +225,11 @@ namespace cyviRix.Prm.BusinessObject
 				if (! this.IsLoading)
 					OnPropertyChanged("AQN", this.GetProperty("AQN"), value);
 
+				// Reading the old value above caches a wrapper built from the old row value; drop it
+				// so the next read builds one from the value stored below.
+				if (aQN != null) aQN.PropertyChanged -= CustomTypePropertyChanged;
+				aQN = null;
+
 				// The serialized string is what goes to the row, not the wrapper object.
 				this.SetRowValue<ListMessageTypeAQN>("AQN", serializedValue, false);
 			}
