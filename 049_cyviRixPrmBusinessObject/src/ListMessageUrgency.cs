@@ -99,10 +99,10 @@ namespace cyviRix.Prm.BusinessObject
 
 			DisplayOrder++;
 			ListMessageUrgencyFactory factory = new ListMessageUrgencyFactory(Context);
-			// Swaps with the neighbour now holding the same order; this assumes active orders are
-			// contiguous and unique.
+			// Swaps with the neighbour now holding the same order, if there is one.
 			ListMessageUrgency urgent = factory.FindFirst("MessageUrgencyUid != {0} AND DisplayOrder = {1} AND Inactive = {2}", MessageUrgencyUid, DisplayOrder, false);
-			urgent.DisplayOrder = (short)(DisplayOrder - 1);
+			if (urgent != null)
+				urgent.DisplayOrder = (short)(DisplayOrder - 1);
 		}
 
 		/// <summary>
@@ -118,7 +118,8 @@ namespace cyviRix.Prm.BusinessObject
 			DisplayOrder--;
 			ListMessageUrgencyFactory factory = new ListMessageUrgencyFactory(Context);
 			ListMessageUrgency urgent = factory.FindFirst("MessageUrgencyUid != {0} AND DisplayOrder = {1} AND Inactive = {2}", MessageUrgencyUid, DisplayOrder, false);
-			urgent.DisplayOrder = (short)(DisplayOrder + 1);
+			if (urgent != null)
+				urgent.DisplayOrder = (short)(DisplayOrder + 1);
 		}
 
 		public override object GetProperty(string propName)
@@ -157,7 +158,7 @@ namespace cyviRix.Prm.BusinessObject
 			{ 
 				// Reactivating an existing row clears its default flag and moves it to the bottom,
 				// so the ordering stays gap-free.
-				if (!IsCreated && !value)
+				if (!IsCreated && !value && base.Inactive)
 				{//Insures that when it is activated again it is the lowest urgency
 					IsDefault = false;
 					SetToLowestUrgency();
@@ -175,7 +176,7 @@ namespace cyviRix.Prm.BusinessObject
 				if (value)
 				{
 					// Clears the previous default before setting this one, keeping at most one
-					// default; the cached uid may point to a stale row.
+					// default.
 					ListMessageUrgency defaultUrgency = Context.GetObjectFromTable<ListMessageUrgency>(DefaultMessageUrgencyUid(Context), ObjectContext.LoadRules.Preferred);
 					if (defaultUrgency != null && defaultUrgency.MessageUrgencyUid != MessageUrgencyUid)//Insures there is only one default
 					{
@@ -184,6 +185,8 @@ namespace cyviRix.Prm.BusinessObject
 				}
 
 				base.IsDefault = value; 
+				if (value)
+					defaultUrgencyUid = MessageUrgencyUid;
 			}
 		}
 	}
