@@ -126,8 +126,8 @@ namespace cyviRix.Prm.BusinessObject
                     "RelPETemplateSystem.PESystem",
                     "RelPETemplateSystem.RelPETemplateSymptom",
                     "RelPETemplateSystem.RelPETemplateSymptom.PESymptom",
-                    "RelPETemplateSystemRelPETemplateParentSystem.RelPETemplateSymptom.RelPETemplateDescription",
-                    "RelPETemplateSystemRelPETemplateParentSystem.RelPETemplateSymptom.RelPETemplateDescription.PEDescription"
+                    "RelPETemplateSystem.RelPETemplateSymptom.RelPETemplateDescription",
+                    "RelPETemplateSystem.RelPETemplateSymptom.RelPETemplateDescription.PEDescription"
                 };
          }
          fs.Qualifier = Qualifier.Format("PETemplateUid={0}", templateUid);
@@ -154,8 +154,8 @@ namespace cyviRix.Prm.BusinessObject
                     "RelPETemplateSystem.PESystem",
                     "RelPETemplateSystem.RelPETemplateSymptom",
                     "RelPETemplateSystem.RelPETemplateSymptom.PESymptom",
-                    "RelPETemplateSystemRelPETemplateParentSystem.RelPETemplateSymptom.RelPETemplateDescription",
-                    "RelPETemplateSystemRelPETemplateParentSystem.RelPETemplateSymptom.RelPETemplateDescription.PEDescription"
+                    "RelPETemplateSystem.RelPETemplateSymptom.RelPETemplateDescription",
+                    "RelPETemplateSystem.RelPETemplateSymptom.RelPETemplateDescription.PEDescription"
                 };
          }
          fs.Qualifier = Qualifier.Format("PETemplateUid={0}", templateUid);
