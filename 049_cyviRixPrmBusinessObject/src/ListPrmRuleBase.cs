@@ -617,6 +617,11 @@ namespace cyviRix.Prm.BusinessObject
           this.ExternalID = (System.String)Convert.ChangeType(value, typeof(System.String));
           break;
         case "PrmRuleGroupUid":
+          if( value == null )
+          {
+          Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () => {return Row["PrmRuleGroupUid"] = System.DBNull.Value;});
+            break;
+          }
           this.PrmRuleGroupUid = (System.Guid)Convert.ChangeType(value==null? System.Guid.Empty : value, typeof(System.Guid));
           break;
         case "Name":
