@@ -211,8 +211,8 @@ namespace cyviRix.Prm.BusinessObject
             {
                 if (valueType == "DateTimeValue")
                 {
-                    // The stored value is cast to DateTime. A null stored value fails this cast.
-                    return (System.DateTime)productParameter.GetProperty(valueType);
+                    // The stored value is cast to DateTime?, so a null stored value yields null.
+                    return (System.DateTime?)productParameter.GetProperty(valueType);
                 }
                 else if (valueType == "XMLValue")
                 {
