@@ -479,7 +479,7 @@ namespace cyviRix.Prm.BusinessObject
                     foreach (ListReportRdl report in this.ListReportRdlReport)
                     {
                         //Break out if we have loaded the selected index.(Only Sr. Reports use this anymore)
-                        if (_RdlIndex > count)                        
+                        if (count > _RdlIndex)                        
                             break;
                         
                         // A row is taken when it is marked selected or sits at the requested
@@ -650,13 +650,13 @@ namespace cyviRix.Prm.BusinessObject
                 Dictionary<string, IReportDefinitionProvider> rptSubReports = new Dictionary<string, IReportDefinitionProvider>();
 
                 // Keyed by target report name; two subreport elements pointing at the same report
-                // make Add throw on the duplicate key. A target that cannot be found is stored as
+                // share one entry. A target that cannot be found is stored as
                 // null.
                 for (int i = 0; i < rptSubReportCollection.Count; i++)
                 {
                     // Each lookup forces a reload of ListReport in this context.
                     ListReport subrpt = GetListSubReport(this.Context, rptSubReportCollection[i]);
-                    rptSubReports.Add(rptSubReportCollection[i],subrpt);
+                    rptSubReports[rptSubReportCollection[i]] = subrpt;
                 }
 
                 return rptSubReports;
@@ -674,8 +674,8 @@ namespace cyviRix.Prm.BusinessObject
                 for (int i = 0; i < rptDrillThroughReportCollection.Count; i++)
                 {
                     ListReport subrpt = GetListDrillthroughReport(this.Context, rptDrillThroughReportCollection[i]);
-                    // A drillthrough target listed twice throws on the duplicate key.
-                    rptDrillThroughReports.Add(rptDrillThroughReportCollection[i], subrpt);
+                    // A drillthrough target listed twice keeps a single entry.
+                    rptDrillThroughReports[rptDrillThroughReportCollection[i]] = subrpt;
                 }
 
                 return rptDrillThroughReports;
@@ -722,9 +722,8 @@ namespace cyviRix.Prm.BusinessObject
             ListReport report = rptFactory.FindFirst("Name = {0}", new object[] { ReportName });
             #region Setting ReportRdlIndex
             // Format selection only runs when Modifier is 5; otherwise the report keeps its
-            // current RDL choice. A name with no match makes report null here and this line
-            // throws.
-            if (report.Modifier == 5)
+            // current RDL choice. A name with no match leaves report null and returns null.
+            if (report != null && report.Modifier == 5)
             {
                 string reportformat;
                 for (int i = 0; i < report.ListReportRdlReport.Count; i++)
