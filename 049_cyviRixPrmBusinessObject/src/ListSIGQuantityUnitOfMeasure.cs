@@ -30,7 +30,7 @@ namespace cyviRix.Prm.BusinessObject
         /// The array takes the current field values when the class initializes, so later
         /// reassignment of a field does not reach it.
         /// </summary>
-        public static readonly Guid[] ImperialUnits = { SIGQtyUOM_Drop, SIGQtyUOM_FluidOz, SIGQtyUOM_MetricDrop, 
+        public static readonly Guid[] ImperialUnits = { SIGQtyUOM_Drop, SIGQtyUOM_FluidOz, 
                                                         SIGQtyUOM_Oz, SIGQtyUOM_Teaspoon, SIGQtyUOM_Tablespoon };
     }
 }
