@@ -377,9 +377,9 @@ namespace cyviRix.Prm.BusinessObject
         {
             switch (propName)
             {
-                    // LastModifiedDate is treated as a date only, with no time part.
+                    // LastModifiedDate is stored in UTC with its time of day.
                     case "LastModifiedDate":
-                        return Neo.Core.DateTimeBehavior.DateOnly;
+                        return Neo.Core.DateTimeBehavior.Utc;
             }
 
             return Neo.Core.DateTimeBehavior.None;
