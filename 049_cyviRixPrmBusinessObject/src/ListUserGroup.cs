@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.ComponentModel.Design;
 using System.Data;
 using System.Data.SqlClient;
@@ -43,8 +44,7 @@ namespace cyviRix.Prm.BusinessObject
         }
 
         /// <summary>
-        /// Nothing prevents cycles; a group that ends up inside itself makes HasUserInGroup recurse
-        /// without end.
+        /// Nothing prevents cycles; HasUserInGroup searches each group at most once per check.
         /// </summary>
         public int AddUserGroup(ListUserGroup parmUserGroup)
         {
@@ -88,9 +88,17 @@ namespace cyviRix.Prm.BusinessObject
 
         public bool HasUserInGroup(Guid UserUid)
         {
+            return HasUserInGroup(UserUid, new Hashtable());
+        }
+
+        private bool HasUserInGroup(Guid UserUid, Hashtable visited)
+        {
             // The Everyone group counts every id as a member without reading its rows.
             if (UserGroupUid == SystemGuid.Everyone)
                 return true;
+            if (visited.ContainsKey(UserGroupUid))
+                return false;
+            visited.Add(UserGroupUid, null);
 
             foreach (UserGroupMember m in UserGroupMemberUserGroup)
             {
@@ -101,7 +109,7 @@ namespace cyviRix.Prm.BusinessObject
                 // true.
                 if (m.MemberUserGroup != null)
                 {
-                    if (m.MemberUserGroup.HasUserInGroup(UserUid))
+                    if (m.MemberUserGroup.HasUserInGroup(UserUid, visited))
                         return true;
                 }
             }
