@@ -38,8 +38,10 @@ namespace cyviRix.Prm.BusinessObject
         public Guid[] SuperbillUids
         {
            get {
-               // The list must be non-null and non-empty. Every comma-separated piece has to parse
+               // A null or empty list reads as an empty array. Every comma-separated piece has to parse
                // as a GUID, or the Guid constructor throws.
+               if (string.IsNullOrEmpty(AttachmentUidList))
+                   return new Guid[0];
                return AttachmentUidList.Split(',').
                        Select( attachmentUid =>
                             {
