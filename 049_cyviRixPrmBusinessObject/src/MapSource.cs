@@ -46,7 +46,7 @@ namespace cyviRix.Prm.BusinessObject
             IEntityObjectList<MapItem> doList = Context.GetObjects<MapItem>(fsDO);
             if (doList.Count > 0)
             {
-                idx = doList[0].DisplayOrder++;
+                idx = (short)(doList[0].DisplayOrder + 1);
             }
             MapItemFactory factory = new MapItemFactory(this.Context);
             MapItem item = factory.CreateObject();
@@ -104,7 +104,7 @@ namespace cyviRix.Prm.BusinessObject
                 IEntityObjectList<MapItem> doList = objectContext.GetObjects<MapItem>(fsDO);
                 if (doList.Count > 0)
                 {
-                    idx = doList[0].DisplayOrder++;
+                    idx = (short)(doList[0].DisplayOrder + 1);
                 }
             }
             if (src == null)
