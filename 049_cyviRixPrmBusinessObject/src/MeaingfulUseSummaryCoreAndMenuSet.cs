@@ -203,9 +203,8 @@ namespace cyviRix.Prm.BusinessObject
 
         public override IPkInitializer GetPkInitializer()
         {
-            // New rows get a key from NewGuidPkInitializer, yet the only key column, RowId, is an
-            // Int32.
-            return new Neo.Framework.NewGuidPkInitializer();
+            // New rows take the key value supplied by the caller for the Int32 RowId column.
+            return new Neo.Framework.UserPkInitializer();
         }
 
         /// <summary>
