@@ -157,9 +157,8 @@ namespace cyviRix.Prm.BusinessObject
 		/// <returns>IPkInitializer</returns>
 		public override IPkInitializer GetPkInitializer()
 		{
-			// A new-Guid initializer is returned, yet the only key column, RowId, is an int;
-			// generating a key on create does not fit this table's key type.
-			return new NewGuidPkInitializer();
+			// The only key column, RowId, is an int: a new row takes the key given, or none.
+			return new UserPkInitializer();
 		}
 		
 		/// <summary>
