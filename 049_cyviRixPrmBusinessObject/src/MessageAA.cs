@@ -83,7 +83,7 @@ namespace cyviRix.Prm.BusinessObject
 			else if (this.Rejected)
 				content.Append("Attachment was rejected. ");
 			
-			if (this.RelAttachmentGroup != null)
+			if (this.RelAttachmentGroup != null && this.RelAttachmentGroup.AttachmentGroup != null)
 			{
 				// Each attachment gets its own link; its file name and id are HTML-encoded before
 				// being written into the markup.
