@@ -36,7 +36,7 @@ namespace cyviRix.Prm.BusinessObject
 				EntityMap emap = (EntityMap)ObjectContext.EntityMapFactory.GetMap(this.Message.GetType(), true);
 				int maxLength = emap.GetPropertyMaxSize("Header");
 
-				if (value.Length > maxLength)
+				if (value != null && value.Length > maxLength)
 					this.Message.Header = value.Substring(0, maxLength);
 				else
 					this.Message.Header = value;
