@@ -337,11 +337,10 @@ namespace cyviRix.Prm.BusinessObject
 
                     // The separator and the prescribed drug are written for every item before any
                     // status check. MedicationPrescribed() returns null when no request message is
-                    // present, so each item needs a decoded request that carries a prescribed
-                    // medication.
+                    // present, and the drug cell is then left empty.
                     sb.Append(
                         "<tr height='2px'><td colspan='2' style='border-top: 1px solid black'>.</td></tr>" +
-                        "<tr valign='top' class='std'><td>Change Requested:</td><td>" + HtmlText(rx.MedicationPrescribed().DrugDescription) + "</td></tr>"
+                        "<tr valign='top' class='std'><td>Change Requested:</td><td>" + HtmlText(rx.MedicationPrescribed()?.DrugDescription) + "</td></tr>"
                     );
 
                     // The status checks run in this order, and the first that matches ends the
@@ -529,7 +528,7 @@ namespace cyviRix.Prm.BusinessObject
 
                     sb.Append(
                         "<tr height='2px'><td colspan='2' style='border-top: 1px solid black'>.</td></tr>" +
-                        "<tr valign='top' class='std'><td>Change Requested:</td><td>" + HtmlText(rx.MedicationPrescribed().DrugDescription) + "</td></tr>"
+                        "<tr valign='top' class='std'><td>Change Requested:</td><td>" + HtmlText(rx.MedicationPrescribed()?.DrugDescription) + "</td></tr>"
                     );
 
                     if (origMessageChangeRxDataMsg != null && origMessageChangeRxDataMsg.StrikeOut && !rx.RxWorkflowProcessed)
