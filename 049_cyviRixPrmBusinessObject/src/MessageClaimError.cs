@@ -53,6 +53,12 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				base.Notes = value;
 
+				if (value == null)
+				{
+					this.Message.Header = null;
+					return;
+				}
+
 				if (value.Length > 5 && value.Substring(0, 5).ToLower() == @"{\rtf")
 				{
 					return; // rich text format
