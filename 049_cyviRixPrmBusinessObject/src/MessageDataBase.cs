@@ -22,55 +22,55 @@ namespace cyviRix.Prm.BusinessObject {
 		/// </summary>
 		public virtual string PayerCreditUidList {
 			get {
-				return GetProperty<string>("PayerCreditUidList");
+				return base.GetProperty<string>("PayerCreditUidList");
 			}
 			set {
-				SetProperty("PayerCreditUidList", value);
+				base.SetProperty("PayerCreditUidList", value);
 			}
 		}
 		
 		public virtual string SuperbillUidList {
 			get {
-				return GetProperty<string>("SuperbillUidList");
+				return base.GetProperty<string>("SuperbillUidList");
 			}
 			set {
-				SetProperty("SuperbillUidList", value);
+				base.SetProperty("SuperbillUidList", value);
 			}
 		}
 		
 		public virtual string Note {
 			get {
-				return GetProperty<string>("Note");
+				return base.GetProperty<string>("Note");
 			}
 			set {
-				SetProperty("Note", value);
+				base.SetProperty("Note", value);
 			}
 		}
 		
 		public virtual string Comment {
 			get {
-				return GetProperty<string>("Comment");
+				return base.GetProperty<string>("Comment");
 			}
 			set {
-				SetProperty("Comment", value);
+				base.SetProperty("Comment", value);
 			}
 		}
 		
 		public virtual string Source {
 			get {
-				return GetProperty<string>("Source");
+				return base.GetProperty<string>("Source");
 			}
 			set {
-				SetProperty("Source", value);
+				base.SetProperty("Source", value);
 			}
 		}
 		
 		public virtual string Acceptance {
 			get {
-				return GetProperty<string>("Acceptance");
+				return base.GetProperty<string>("Acceptance");
 			}
 			set {
-				SetProperty("Acceptance", value);
+				base.SetProperty("Acceptance", value);
 			}
 		}
 		
@@ -80,64 +80,64 @@ namespace cyviRix.Prm.BusinessObject {
 		/// </summary>
 		public virtual System.Guid AmendmentSourceUid {
 			get {
-				return GetProperty<System.Guid>("AmendmentSourceUid");
+				return base.GetProperty<System.Guid>("AmendmentSourceUid");
 			}
 			set {
-				SetProperty("AmendmentSourceUid", value);
+				base.SetProperty("AmendmentSourceUid", value);
 			}
 		}
 		
 		public virtual string AmendmentSource {
 			get {
-				return GetProperty<string>("AmendmentSource");
+				return base.GetProperty<string>("AmendmentSource");
 			}
 			set {
-				SetProperty("AmendmentSource", value);
+				base.SetProperty("AmendmentSource", value);
 			}
 		}
 		
 		public virtual System.Guid RecordDisclosureAuditUid {
 			get {
-				return GetProperty<System.Guid>("RecordDisclosureAuditUid");
+				return base.GetProperty<System.Guid>("RecordDisclosureAuditUid");
 			}
 			set {
-				SetProperty("RecordDisclosureAuditUid", value);
+				base.SetProperty("RecordDisclosureAuditUid", value);
 			}
 		}
 		
 		public virtual string MessageBodyHtml {
 			get {
-				return GetProperty<string>("MessageBodyHtml");
+				return base.GetProperty<string>("MessageBodyHtml");
 			}
 			set {
-				SetProperty("MessageBodyHtml", value);
+				base.SetProperty("MessageBodyHtml", value);
 			}
 		}
 		
 		public virtual System.Guid ProviderDirectoryUid {
 			get {
-				return GetProperty<System.Guid>("ProviderDirectoryUid");
+				return base.GetProperty<System.Guid>("ProviderDirectoryUid");
 			}
 			set {
-				SetProperty("ProviderDirectoryUid", value);
+				base.SetProperty("ProviderDirectoryUid", value);
 			}
 		}
 		
 		public virtual System.Guid MessageUid {
 			get {
-				return GetProperty<System.Guid>("MessageUid");
+				return base.GetProperty<System.Guid>("MessageUid");
 			}
 			set {
-				SetProperty("MessageUid", value);
+				base.SetProperty("MessageUid", value);
 			}
 		}
 		
 		public virtual string AttachmentUidList {
 			get {
-				return GetProperty<string>("AttachmentUidList");
+				return base.GetProperty<string>("AttachmentUidList");
 			}
 			set {
-				SetProperty("AttachmentUidList", value);
+				base.SetProperty("AttachmentUidList", value);
 			}
 		}
 		
