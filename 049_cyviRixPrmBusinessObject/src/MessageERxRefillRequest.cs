@@ -87,9 +87,9 @@ public class MessageERxRefillRequest : MessageERxRefillRequestBase, IMessageImpl
                     {
                         electronicallySent = RelVisitMedication.eRxStatusUid == SystemGuid.eRxSentSuccessfulStatusUid;
                         sb.Append( "<tr valign='top' class='std'><td>Refill <b>APPROVED</b>:</td><td>" + HtmlText( RelVisitMedication.MedicationSIG.Name ) + "<br/>" );
-                        // This reads the first SIG detail without a count check, unlike the
-                        // changed branch below.
-                        sb.Append( HtmlText( RelVisitMedication.MedicationSIG.SIGDetailMedicationSIG[0].SIGString ) );
+                        // This reads the first SIG detail when one exists, as the changed branch
+                        // below does.
+                        sb.Append( HtmlText( RelVisitMedication.MedicationSIG.SIGDetailMedicationSIG.Count > 0 ? RelVisitMedication.MedicationSIG.SIGDetailMedicationSIG[0].SIGString : "" ) );
                         if ( !IsDBNullValue("DAW") && DAW ) {
                             sb.Append( "<br/>" ); 
                             sb.Append( "Dispense as Written" );
@@ -113,7 +113,7 @@ public class MessageERxRefillRequest : MessageERxRefillRequestBase, IMessageImpl
                             {
                                 // The flag is OR-combined, so one successful send among the
                                 // matching medications is enough to show the transmitted notice.
-                                electronicallySent |= RelVisitMedicationUid != Guid.Empty && RelVisitMedication.eRxStatusUid == SystemGuid.eRxSentSuccessfulStatusUid;
+                                electronicallySent |= rvm.eRxStatusUid == SystemGuid.eRxSentSuccessfulStatusUid;
                                 sb.Append( HtmlText(rvm.MedicationSIGUid != Guid.Empty ? rvm.MedicationSIG.Name : "Unknown") +
                                     "<br/>" + 
                                     HtmlText(rvm.MedicationSIGUid != Guid.Empty && rvm.MedicationSIG.SIGDetailMedicationSIG.Count > 0 ? rvm.MedicationSIG.SIGDetailMedicationSIG[0].SIGString : "") + 
