@@ -98,9 +98,11 @@ namespace cyviRix.Prm.BusinessObject
                         messageDataXMLPropChange.PropertyChanged -= new System.ComponentModel.PropertyChangedEventHandler(CustomTypePropertyChanged);
                 }
 
-                // A value that is not a MessageAmendmentData, including null, leaves the cache
-                // null. The next read then reparses the row.
+                // A value that is not a MessageAmendmentData, including null, is written to the
+                // row as given and leaves the cache null. The next read then parses the row.
                 this.messageDataXML = value as MessageAmendmentData;
+                if (this.messageDataXML == null)
+                    base.SetRowValue<DT>(columnName, value, isRequired);
 
                 INotifyPropertyChanged messageDataXMLNewPropChange = messageDataXML as INotifyPropertyChanged;
                 if (messageDataXMLNewPropChange != null)
