@@ -44,8 +44,8 @@ namespace cyviRix.Prm.BusinessObject {
         }
         /// <summary>
         /// Builds the allergy warning text. With htmlTags the drug name is wrapped in the
-        /// "drugname" span class; plain mode gives the same sentence. The names are inserted
-        /// without HTML escaping.
+        /// "drugname" span class; plain mode gives the same sentence. In HTML mode the names
+        /// are HTML-encoded before insertion.
         /// </summary>
         public static string ScreeningMessage(NDD_AllergyAlert aa, bool htmlTags)
         {
@@ -54,9 +54,9 @@ namespace cyviRix.Prm.BusinessObject {
             if (htmlTags)
             {
                 message.Append(@"<span class=""normal"">Use of </span><span class=""drugname"">");
-                message.Append(aa.MedicationName);
+                message.Append(System.Net.WebUtility.HtmlEncode(aa.MedicationName));
                 message.Append(@"</span><span class=""normal""> may result in an allergic reaction based on a reported history of allergy to ");
-                message.Append(aa.AllergenName + ".");
+                message.Append(System.Net.WebUtility.HtmlEncode(aa.AllergenName) + ".");
                 message.Append("</span>");
             }
             else
