@@ -91,7 +91,7 @@ namespace cyviRix.Prm.BusinessObject {
         }
         /// <summary>
         /// Builds the contraindication warning text in HTML or plain form, with the same wording in
-        /// both. The descriptions are inserted without escaping.
+        /// both. In the HTML form the name and descriptions are HTML-encoded.
         /// </summary>
         public static string SceeningMessage(NDD_DrugDiseaseContraindications ddc, bool htmlTags)
         {
@@ -100,10 +100,10 @@ namespace cyviRix.Prm.BusinessObject {
             if (htmlTags)
             {
                 message.Append(@"<span class=""normal"">Use of </span><span class=""drugname"">");
-                message.Append(ddc.MedicationName);
+                message.Append(System.Net.WebUtility.HtmlEncode(ddc.MedicationName));
                 message.Append(@"</span><span class=""normal""> is contraindicated when ");
-                message.Append(ddc.FDBDescription + ", a condition related to ");
-                message.Append(ddc.DiseaseDescription);
+                message.Append(System.Net.WebUtility.HtmlEncode(ddc.FDBDescription) + ", a condition related to ");
+                message.Append(System.Net.WebUtility.HtmlEncode(ddc.DiseaseDescription));
                 message.Append(", exists.");
                 message.Append("</span>");
             }
