@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Net;
 using System.Text;
 using Neo.Core;
 
@@ -39,9 +40,9 @@ namespace cyviRix.Prm.BusinessObject
             if (htmlTags == true)
             {
                 sb.Append("<span class=\"normal\">Use of </span><span class=\"drugname\">");
-                sb.Append(di.MedicationName1);
+                sb.Append(WebUtility.HtmlEncode(di.MedicationName1));
                 sb.Append("</span><span class=\"normal\"> and </span><span class=\"drugname\">");
-                sb.Append(di.MedicationName2);
+                sb.Append(WebUtility.HtmlEncode(di.MedicationName2));
                 sb.Append("</span><span class=\"normal\"> represent a duplication based on the following ingredient");
                 // Uses the plural "ingredients" only when the count is present and above 1. A null
                 // count or a count of 0 or 1 gives the singular.
@@ -53,7 +54,7 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     sb.Append(" ");
                 }
-                sb.Append(di.IngredientList);
+                sb.Append(WebUtility.HtmlEncode(di.IngredientList));
                 sb.Append(".</span>");
             }
             else
