@@ -67,7 +67,7 @@ namespace cyviRix.Prm.BusinessObject
             foreach (NDD_PediatricPrecautions mf in o)
             {
                 int minimumValue = 0;
-                int maximusValue = 0;
+                int maximusValue = int.MaxValue;
 
                 // A missing minimum age counts as 0, so the range starts at birth.
                 if (mf.MinimumPrecautionAgeDaysNull != null)
@@ -76,9 +76,8 @@ namespace cyviRix.Prm.BusinessObject
                    minimumValue = mf.MinimumPrecautionAgeDays;
                 }
 
-                // A missing maximum age also counts as 0, so with any nonzero age such a
-                // precaution is skipped. For example, at age 30 days with no maximum, 30 <= 0
-                // fails.
+                // A missing maximum age leaves the range open above the minimum. For example, at
+                // age 30 days with no maximum, the precaution is kept.
                 if (mf.MaximumPrecautionAgeDaysNull != null)
                 {
 
