@@ -430,10 +430,10 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.DrFirst
                         ret.RxPcn = RxMap((string)ss.Items[i]);
                         break;
                     case LinkAPI.ItemsChoiceType2.Source:
-                        ret.ContentType = RxMap(true, (LinkAPI.CouponSourceType)ss.Items[i]);
+                        ret.Source = RxMap(true, (LinkAPI.CouponSourceType)ss.Items[i]);
                         break;
                     case LinkAPI.ItemsChoiceType2.Status:
-                        ret.ContentType = RxMap(true, (LinkAPI.CouponStatusType)ss.Items[i]);
+                        ret.Status = RxMap(true, (LinkAPI.CouponStatusType)ss.Items[i]);
                         break;
                 }
 
