@@ -14,7 +14,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.DrFirst
         /// <summary>
         /// Nullable, so an unknown state stays distinct from open.
         /// </summary>
-        [XmlElement(IsNullable = false)]
+        [XmlElement]
         public Boolean? Closed { get; set; }
         /// <summary>
         /// Times are kept as the service's text, not parsed into a time type.
