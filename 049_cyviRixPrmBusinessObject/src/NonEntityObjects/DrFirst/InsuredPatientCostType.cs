@@ -9,7 +9,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.DrFirst
     [XmlType(AnonymousType = true, Namespace = SC.NamespaceCore), Serializable()]
     public class InsuredPatientCostType
     {
-        [XmlElement(IsNullable = false)]
+        [XmlElement]
         public Double? CopayAmount { get; set; }
         /// <summary>
         /// Without IsNullable here, a null amount is written as an element marked xsi:nil rather
