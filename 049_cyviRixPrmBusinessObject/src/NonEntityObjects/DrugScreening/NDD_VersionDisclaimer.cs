@@ -110,6 +110,11 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.DrugScreening
         {
             get
             {
+                if (productionDate == (NeoDate)(DateTime?)null)
+                {
+                    throw new InvalidOperationException("The production date is unknown.");
+                }
+
                 // Whole days only. The fraction is truncated, so 2.9 days reports 2.
                 return (int)(DateTime.Now - (DateTime)IssueDate).TotalDays;
             }
