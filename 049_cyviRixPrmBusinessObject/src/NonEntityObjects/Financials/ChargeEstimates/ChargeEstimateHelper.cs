@@ -12,7 +12,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.Financials.ChargeEstimates
         internal static IChargeEstimateDetail GetCopayAndCoinsuranceForEstimate(SuperbillProcedure superbillProcedure)
         {
             PersonInsurancePlan personInsurancePlan = null;
-            PersonInsurancePlan personInsurancePlanSecondary = null;
+            PersonInsurancePlan personInsurancePlanSecondary = personInsurancePlan;
 
             if (personInsurancePlan == null)
             {
@@ -116,7 +116,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.Financials.ChargeEstimates
                 }
                 else
                 {
-                    feeSchedulePeriodCoinsurancePercent = feeScheduleFee.FeeSchedulePeriod.InsurancePercentNull == null ? (decimal?)null : Convert.ToDecimal(feeScheduleFee.FeeSchedulePeriod.InsurancePercentNull);
+                    feeSchedulePeriodCoinsurancePercent = feeScheduleFee.FeeSchedulePeriod.InsurancePercentNull == null ? (decimal?)null : Convert.ToDecimal(100) - Convert.ToDecimal(feeScheduleFee.FeeSchedulePeriod.InsurancePercentNull);
                     coinsurance = 0;
                     return false; //Return false to indicate we did not use the cofee schedule fee and need to move to the next layer for a coinsurance percent
                 }
