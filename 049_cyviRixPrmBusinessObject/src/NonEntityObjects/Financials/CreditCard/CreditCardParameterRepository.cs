@@ -212,7 +212,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.Financials.CreditCard
             {
                 foreach (var pt in PaymentTypes)
                 {
-                    if (pt.InternalCardType != null && CardType.Contains(pt.InternalCardType.ToUpper()))
+                    if (!string.IsNullOrEmpty(pt.InternalCardType) && CardType.Contains(pt.InternalCardType.ToUpper()))
                     {
                         return pt.Uid;
                     }
@@ -371,7 +371,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.Financials.CreditCard
                 {
                     name = f.Name,
                     guid = f.FinancialCenterUid.ToString(),
-                    merchantID = moreThan1merchantId ? (f.MerchantId ?? defaultMerchantId) : defaultMerchantId
+                    merchantID = moreThan1merchantId ? (string.IsNullOrWhiteSpace(f.MerchantId) ? defaultMerchantId : f.MerchantId) : defaultMerchantId
                 });
             }
 
@@ -383,7 +383,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.Financials.CreditCard
             // Convert.ToInt32 of a null string gives 0, so a missing or duplicated default
             // parameter yields merchant id 0, while non-numeric text throws FormatException.
             int defaultMerchantId = GetDefaultMerchantId_Int(context);
-            if (center.IsDBNullValue("MerchantId"))
+            if (center.IsDBNullValue("MerchantId") || string.IsNullOrWhiteSpace(center.MerchantId))
             {
                 return defaultMerchantId;
             }
