@@ -76,6 +76,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.Financials
 			}
 
 			options.WriteToWorkflowLog(breadcrumTrail);
+			bool claimed = false;
 
 			try
 			{
@@ -86,6 +87,8 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.Financials
 					breadcrumTrail.Add(@"Already Processing with Guid " + financialNote.FinancialNoteUid.ToString() + ", continuing to next uid.", true);
 					return false;
 				}
+
+				claimed = true;
 
 				FinancialCenter financialCenter = null;
 				Provider provider = null;
@@ -167,11 +170,10 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.Financials
 			}
 			finally
 			{
-				// Runs on every exit after the try starts, including the early return when the
-				// note was already being processed. In that case it removes the uid that the
-				// other, still-running caller registered, so a third caller could then slip in
-				// while that work is still going on.
-				isFinancialNoteProcessing(financialNote, true);
+				// Runs on every exit after the try starts, but releases the uid only when this
+				// call claimed it, so the early return leaves the other caller's claim in place.
+				if (claimed)
+					isFinancialNoteProcessing(financialNote, true);
 			}
 
 			return true;
@@ -614,6 +616,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.Financials
 						altInsuranceCarrierUid != Guid.Empty &&
 						superbill.AccountUid != Guid.Empty &&
 						account.PrimaryInsurancePlan != null &&
+						superbill.Account.PrimaryInsurancePlan != null &&
 						superbill.Account.PrimaryInsurancePlan.InsurancePlanUid == altInsuranceCarrierUid;
 				// SE-5914 end
 				if (!primaryAccountHasChangedInSameGroup)
