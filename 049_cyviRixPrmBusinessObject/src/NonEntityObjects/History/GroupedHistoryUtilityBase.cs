@@ -288,12 +288,11 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.History
         /// <returns>The most recent item in the history list.</returns>
         protected virtual T SetMostRecentActiveAndExcludeList(Guid groupingUid, List<Guid> PKsToExclude)
         {
-            // Only index 0 of the list (ActiveDate, then Sequence, ascending) can become current.
-            // If that row is excluded or already inactive, no row is made current and null is
-            // returned.
+            // The last row of the list (ActiveDate, then Sequence, ascending) that is not excluded
+            // or already inactive becomes current. If no such row exists, null is returned.
             T currentRow = null;
             IEntityObjectList<T> historyList = GetGroupHistoryList(groupingUid, null);
-            for (int i = 0; i < historyList.Count; i++)
+            for (int i = historyList.Count - 1; i >= 0; i--)
             {
                 T item = historyList[i];
 
@@ -302,7 +301,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.History
                     item.IsCurrentHistoryRow = false;
                     item.Inactive = true;
                 }
-                else if (i == 0)
+                else if (currentRow == null)
                 {
                     item.InactiveDate = null;
                     item.IsCurrentHistoryRow = true;
@@ -329,7 +328,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.History
             {
                 T item = historyList[i];
 
-                if (i == 0)
+                if (i == historyList.Count - 1)
                 {
                     item.InactiveDate = null;
                     item.IsCurrentHistoryRow = true;
@@ -458,8 +457,9 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.History
                 // this is the list that we return
                 IEntityObjectList<T> finalList = ObjectContext.EntityMapFactory.CreateEntityList<T>();
 
-                // sorts the items taking the most recent Sequence the last line of the cluster.
-                workingList.Sort("Sequence", SortDirection.Ascending);
+                // sorts the items by cluster taking the most recent Sequence as the first line of the cluster.
+                workingList.Sort(new PropertyComparer("GroupingUid", SortDirection.Ascending),
+                    new PropertyComparer("Sequence", SortDirection.Descending));
 
                 Guid clusterUid = Guid.Empty;
                 for (int i = 0; i < workingList.Count; i++)
@@ -647,6 +647,8 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.History
         public virtual T PreviousHistoryItem(T phi)
         {
             IEntityObjectList<T> modelList = GetGroupHistoryList(phi.GroupingUid, null);
+            modelList.Sort(new PropertyComparer("ActiveDate", SortDirection.Descending),
+                new PropertyComparer("Sequence", SortDirection.Descending));
             return FindNextHistoryRow(phi, modelList);
         }
 
