@@ -161,17 +161,9 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.RTPBV13RxMap
                 //byte[]
                 if (ss.ItemsElementName[i] == NCPDP.ItemsChoiceType.Base64Binary)
                 {
-                    // Base64 items pass through three steps. The raw bytes are read as text in the
-                    // system default code page, that text is Base64-decoded, and the result is
-                    // read as UTF-8. For example, the bytes of "SGk=" become "Hi". A payload that
-                    // is not valid Base64 text throws FormatException, which aborts the whole
-                    // mapping.
+                    // Base64 items arrive already decoded into raw bytes, which are read as UTF-8.
                     s.Add(Encoding.UTF8.GetString(
-                                Convert.FromBase64String(
-                                    Encoding.Default.GetString(
                                         RxMap((byte[])ss.Items[i])
-                                    )
-                                )
                             )
                     );
                 }
@@ -195,9 +187,9 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.RTPBV13RxMap
                     s.Add(RxMap((decimal)ss.Items[i])?.ToString());
                 }
                 //Extension
-                if (ss.ItemsElementName[i] == NCPDP.ItemsChoiceType.Decimal)
+                if (ss.ItemsElementName[i] == NCPDP.ItemsChoiceType.Extension)
                 {
-                    s.AddRange(RxMap((NCPDP.Extension)ss.Items[i]));
+                    s.AddRange(RxMap((NCPDP.Extension)ss.Items[i]) ?? new string[0]);
                 }
                 //int
                 if (ss.ItemsElementName[i] == NCPDP.ItemsChoiceType.Integer)
