@@ -285,10 +285,6 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.RTPBV2014PilotScript
         private static RxMedication RxMap(BenefitRequestMedicationRequestedInformation ss)
         {
             if (ss == null) return null;
-            ss = new BenefitRequestMedicationRequestedInformation
-            {
-                AlternativlanleRiationInformation = null
-            };
             return RxMap(ss.MedicationRequested);
         }
 
