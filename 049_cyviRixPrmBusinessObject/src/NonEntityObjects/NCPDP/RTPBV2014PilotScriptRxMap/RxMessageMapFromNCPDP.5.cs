@@ -360,7 +360,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.RTPBV2014PilotScript
                 DurationCode = null,
                 EventCode = RxMap(ss.AdministrationTimingEvent),
                 ModifierCode = RxMap(ss.AdministrationTimingModifier),
-                NumericValue = new[] { RxMap(ss.AdministrationTimingNumericValue), RxMap(ss.AdministrationTimingNumericValue) },
+                NumericValue = new[] { RxMap(ss.AdministrationTimingNumericValue), RxMap(ss.AdministrationTimingNumericValue1) },
                 StopIndicator = null,
                 TimePeriodBasis = null,
                 TriggerCode = null,
