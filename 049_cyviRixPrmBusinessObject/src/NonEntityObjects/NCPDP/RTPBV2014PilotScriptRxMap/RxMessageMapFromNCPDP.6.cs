@@ -278,9 +278,8 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.RTPBV2014PilotScript
             myRxMedication.PharmacyResponse = RxMap(ss.PatientSpecificPricingCoverages);
             // Only the first pricing/coverage entry decides ePAEnabled; later entries feed
             // PharmacyResponse but never the prior-auth flag. The null-conditional chain guards a
-            // null array, a null first element and a null PricingCoverage, but an empty array
-            // still throws on index zero.
-            if (ss.PatientSpecificPricingCoverages?[0]?.PricingCoverage?.PriorAuthRequiredSpecified != null)
+            // null array, an empty array, a null first element and a null PricingCoverage.
+            if (ss.PatientSpecificPricingCoverages?.FirstOrDefault()?.PricingCoverage?.PriorAuthRequiredSpecified != null)
             {
                 // The Specified flag is passed alongside PriorAuthRequired so the callee can tell
                 // an absent answer from an explicit false. When the guard fails, ePAEnabled keeps
@@ -300,9 +299,8 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.RTPBV2014PilotScript
                 return null;
             myRxMedication.PharmacyResponse = RxMap(ss.PatientSpecificPricingCoverages);
             // Same first-entry rule as for the requested medication: one prior-auth flag per
-            // alternative, taken from its first coverage entry, and an empty coverage array throws
-            // here.
-            if (ss.PatientSpecificPricingCoverages?[0]?.PricingCoverage?.PriorAuthRequiredSpecified != null)
+            // alternative, taken from its first coverage entry.
+            if (ss.PatientSpecificPricingCoverages?.FirstOrDefault()?.PricingCoverage?.PriorAuthRequiredSpecified != null)
             {
                 myRxMedication.ePAEnabled = RxMap(ss.PatientSpecificPricingCoverages[0].PricingCoverage.PriorAuthRequiredSpecified, ss.PatientSpecificPricingCoverages[0].PricingCoverage.PriorAuthRequired);
             }
