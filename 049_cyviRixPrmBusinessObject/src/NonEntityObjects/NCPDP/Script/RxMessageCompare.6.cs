@@ -39,7 +39,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script
                 xZ.Add(new RxMessageCompareDto() { Section = section, Number = number, Caption = "Substitutions", Value = x.Select(t => RxMessageCodes.SubstitutionCode(t?.Substitutions)).ToArray(), Highlight = x.Exists(t => RxMessageCodes.SubstitutionCode(x[0]?.Substitutions)?.ToLower() != RxMessageCodes.SubstitutionCode(t?.Substitutions)?.ToLower()) });
             // Only the first prescriber order number of each message is shown and compared.
             if (x.Exists(t => !string.IsNullOrEmpty(t?.HistoryPrescriberOrderNumber?[0])))
-                xZ.Add(new RxMessageCompareDto() { Section = section, Number = number, Caption = "Prescriber Order Number", Value = x.Select(t => RxMessageCodes.SubstitutionCode(t?.HistoryPrescriberOrderNumber?[0])).ToArray(), Highlight = x.Exists(t => RxMessageCodes.SubstitutionCode(x[0]?.HistoryPrescriberOrderNumber?[0])?.ToLower() != RxMessageCodes.SubstitutionCode(t?.HistoryPrescriberOrderNumber?[0])?.ToLower()) });
+                xZ.Add(new RxMessageCompareDto() { Section = section, Number = number, Caption = "Prescriber Order Number", Value = x.Select(t => t?.HistoryPrescriberOrderNumber?[0]).ToArray(), Highlight = x.Exists(t => x[0]?.HistoryPrescriberOrderNumber?[0]?.ToLower() != t?.HistoryPrescriberOrderNumber?[0]?.ToLower()) });
             // Nested parts are projected per message with their positions kept. A null medication
             // passes on a null entry, so the columns stay aligned with the messages.
             xZ.AddRange(MapToRxMessageCompare(x.Select(t => t?.DrugCoded).ToList(), section, number));
