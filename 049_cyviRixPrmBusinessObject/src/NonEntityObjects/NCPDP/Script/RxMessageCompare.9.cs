@@ -437,7 +437,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script {
                 sb.Append(ss.TotalCountForOrderGroup);
             }
 
-            return null;
+            return sb.ToString();
         }
 
         /// <summary>
