@@ -454,7 +454,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script
 			// is passed as the row number for each pass.
 			for (int i = 0; i < GetMax(x.Select(t => t?.BenefitsCoordination?.Length).ToList()); i++)
 			{
-				result.AddRange(MapToRxMessageCompare(x.Select(t => (t?.BenefitsCoordination == null || i >= t.BenefitsCoordination.Length) ? null : t.BenefitsCoordination).ToList(), "Correction Benefits Coordination", i));
+				result.AddRange(MapToRxMessageCompare(x.Select(t => (t?.BenefitsCoordination == null || i >= t.BenefitsCoordination.Length) ? null : t.BenefitsCoordination[i]).ToList(), "Correction Benefits Coordination", i));
 			}
 
 			return result;
