@@ -212,9 +212,9 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script
                     case eRxMedicationHxVersion.V6R1:
                         medNodes = xdoc.SelectNodes("//MedicationDispensed");
                         dxdoc = new XmlDocument();
-                        dxdoc.LoadXml(surescriptsHistory.MedicationXML);
-                        // Unlike the V10R6 branch, this copy is loaded from the stored text with
-                        // its namespace left in place.
+                        dxdoc.LoadXml(surescriptsHistory.MedicationXML.Replace(" xmlns=\"http://www.ncpdp.org/schema/SCRIPT\"", ""));
+                        // Like the V10R6 branch, this copy is loaded from the stored text with
+                        // its namespace stripped.
                         xMH = dxdoc.SelectSingleNode("//RxHistoryResponse");
                         for (int i = xMH.ChildNodes.Count - 1; i >= 0; i--) if (xMH.ChildNodes[i].Name == "MedicationDispensed") xMH.RemoveChild(xMH.ChildNodes[i]);
                         xBC = dxdoc;
