@@ -146,7 +146,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script
             // under this record.
             foreach (XmlNode subnode in node.SelectNodes("//pharmacy/phones/phone"))
             {
-                string subnumberType = norm(subnode.Attributes?["number"]?.Value); //PH, WK, FX, BP    (BP = Rx pager)
+                string subnumberType = norm(subnode.Attributes?["type"]?.Value); //PH, WK, FX, BP    (BP = Rx pager)
                 // The first phone is always typed Primary whatever its code. Only later phones are
                 // classified by code, and unknown codes fall back to PrimaryHome.
                 RxCommunicationNumber.RxCommunicationNumberType subtype =
@@ -177,7 +177,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script
             // As with the pharmacy, "//" searches the whole document for provider phones.
             foreach (XmlNode subnode in node.SelectNodes("//provider/phones/phone"))
             {
-                string subnumberType = norm(subnode.Attributes?["number"]?.Value); //PH, WK, FX, BP    (BP = Rx pager)
+                string subnumberType = norm(subnode.Attributes?["type"]?.Value); //PH, WK, FX, BP    (BP = Rx pager)
                 RxCommunicationNumber.RxCommunicationNumberType subtype =
                     isFirstPhoneProv ? RxCommunicationNumber.RxCommunicationNumberType.PrimaryTelephone : // B83
                         subnumberType == "FX" ? RxCommunicationNumber.RxCommunicationNumberType.Fax : // FX
