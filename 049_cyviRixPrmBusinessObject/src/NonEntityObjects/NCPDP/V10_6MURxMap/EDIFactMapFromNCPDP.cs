@@ -1354,7 +1354,10 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MURxMap
                     if (desc.Length <= 35)
                         return string.Empty;
 
-                    return desc.Substring(35);
+                    if (desc.Length <= 35 * 2)
+                        return desc.Substring(35);
+
+                    return desc.Substring(35, 35);
 
                 case 3:
                     if (desc.Length <= 35 * 2)
