@@ -19,7 +19,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MURxMap
                 return null;
             }
             var x = new RxMedicationWithType();
-            x.RxMedicationType = RxMedicationWithType.RxMedicationTypeEnum.MedicationDispensed;
+            x.RxMedicationType = RxMedicationWithType.RxMedicationTypeEnum.MedicationPrescribed;
             x.CompoundInformation = null;
             x.CurrentTreatmentCycle= null;
             // The seventh argument is SoldDate. Passing null here means prescribed entries never
