@@ -175,13 +175,13 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2013101RxMap
       // The output order is fixed: written, last fill, effective, validated, delivered,
       // expiration, sold. This is independent of the parameter order, so reordering these lines
       // changes the order callers see in DateTimes.
-      if (WrittenDate != null) vdt.AddRange(RxMap(Script.RxMedication.RxDateType.WrittenDate, WrittenDate));
-      if (LastFillDate != null) vdt.AddRange(RxMap(Script.RxMedication.RxDateType.LastFillDate, LastFillDate));
-      if (EffectiveDate != null) vdt.AddRange(RxMap(Script.RxMedication.RxDateType.EffectiveDate, EffectiveDate));
-      if (DateValidated != null) vdt.AddRange(RxMap(Script.RxMedication.RxDateType.DateValidated, DateValidated));
-      if (DeliveredOnDate != null) vdt.AddRange(RxMap(Script.RxMedication.RxDateType.DeliveredOnDate, DeliveredOnDate));
-      if (ExpirationDate != null) vdt.AddRange(RxMap(Script.RxMedication.RxDateType.ExpirationDate, ExpirationDate));
-      if (SoldDate != null) vdt.AddRange(RxMap(Script.RxMedication.RxDateType.SoldDate, SoldDate));
+      if (WrittenDate != null) vdt.AddRange(RxMap(Script.RxMedication.RxDateType.WrittenDate, WrittenDate) ?? new Script.RxMedication.RxDateTime[0]);
+      if (LastFillDate != null) vdt.AddRange(RxMap(Script.RxMedication.RxDateType.LastFillDate, LastFillDate) ?? new Script.RxMedication.RxDateTime[0]);
+      if (EffectiveDate != null) vdt.AddRange(RxMap(Script.RxMedication.RxDateType.EffectiveDate, EffectiveDate) ?? new Script.RxMedication.RxDateTime[0]);
+      if (DateValidated != null) vdt.AddRange(RxMap(Script.RxMedication.RxDateType.DateValidated, DateValidated) ?? new Script.RxMedication.RxDateTime[0]);
+      if (DeliveredOnDate != null) vdt.AddRange(RxMap(Script.RxMedication.RxDateType.DeliveredOnDate, DeliveredOnDate) ?? new Script.RxMedication.RxDateTime[0]);
+      if (ExpirationDate != null) vdt.AddRange(RxMap(Script.RxMedication.RxDateType.ExpirationDate, ExpirationDate) ?? new Script.RxMedication.RxDateTime[0]);
+      if (SoldDate != null) vdt.AddRange(RxMap(Script.RxMedication.RxDateType.SoldDate, SoldDate) ?? new Script.RxMedication.RxDateTime[0]);
       // An empty result becomes null rather than an empty array. A medication with no dates of any
       // kind therefore has DateTimes == null, and callers test for null, not for Length == 0.
       if (vdt.Count == 0) 
@@ -350,7 +350,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2013101RxMap
       // The AddRange in the caller copies those null slots into the combined list as well.
       Script.RxMedication.RxDateTime[] rdt = ss.Select(x => RxMap(type, x)).ToArray();
       // An empty input array gives null, the same as a null input. The caller guards each AddRange
-      // with a null check on the input array, not on this result.
+      // with a null check on the input array and substitutes an empty array for a null result.
       return rdt.Length == 0 ? null : rdt;
     }
 
