@@ -72,7 +72,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2013101RxMap
 
         /// <summary>
         /// Flattens several timing groups into one array. A null group or a group with no Items
-        /// gives null from the single-group overload, and AddRange throws on null. A null outer
+        /// gives null from the single-group overload and contributes no entries. A null outer
         /// array yields null, while an empty outer array yields an empty array.
         /// </summary>
         private static RxMedication.RxTimingAndDuration[] RxMap(TimingAndDuration[] ss)
@@ -80,7 +80,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2013101RxMap
             if (ss == null) return null;
             List<RxMedication.RxTimingAndDuration> l = new List<RxMedication.RxTimingAndDuration>();
             foreach (var t in ss)
-                l.AddRange(RxMap(t));
+                l.AddRange(RxMap(t) ?? Enumerable.Empty<RxMedication.RxTimingAndDuration>());
             return l.ToArray();
         }
 
