@@ -214,7 +214,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071RxMap
             var results = new List<RxMedication.RxTimingAndDuration>();
             foreach (var x in ss)
             {
-                results.AddRange(RxMap(x));
+                results.AddRange(RxMap(x) ?? new RxMedication.RxTimingAndDuration[0]);
             }
 
             return results.ToArray();
