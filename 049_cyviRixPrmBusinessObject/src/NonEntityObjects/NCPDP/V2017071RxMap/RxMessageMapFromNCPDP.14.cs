@@ -33,11 +33,12 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071RxMap
 				return null;
 			}
 			
-			// GetOrganizationResponseItem is enumerated without a null check, so a response object
-			// with no item array throws rather than returning an empty directory.
+			// A response object with no item array gives an empty directory.
 			return new RxDirectoryOrganizations 
 			{
-				RxDirectoryOrganization = ss.GetOrganizationResponseItem.Select(x => RxMap(x)).ToArray()
+				RxDirectoryOrganization = ss.GetOrganizationResponseItem == null
+					? new RxDirectoryOrganization[0]
+					: ss.GetOrganizationResponseItem.Select(x => RxMap(x)).ToArray()
 			};
 		}
 		
@@ -366,11 +367,13 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071RxMap
 				return null;
 			}
 			
-			// As with organizations, a null GetProviderLocationResponseItem throws here; an empty
-			// array gives an empty provider list.
+			// As with organizations, a null GetProviderLocationResponseItem or an empty array gives
+			// an empty provider list.
 			return new RxDirectoryProviders 
 			{
-				RxDirectoryProvider = ss.GetProviderLocationResponseItem.Select(x => RxMap(x)).ToArray()
+				RxDirectoryProvider = ss.GetProviderLocationResponseItem == null
+					? new RxDirectoryProvider[0]
+					: ss.GetProviderLocationResponseItem.Select(x => RxMap(x)).ToArray()
 			};
 		}
 	
