@@ -11,8 +11,8 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071RxMap
     public partial class RxMessageMapFromNCPDP<T> where T: RxMessageBody
     {
         /// <summary>
-        /// Overload chosen when the request item is a plain string: it becomes an administration
-        /// timing update and the string goes to CancelSuspension. TimeZone is not set here, unlike
+        /// Overload chosen when the request item is a plain string: it becomes a cancel
+        /// suspension and the string goes to CancelSuspension. TimeZone is not set here, unlike
         /// the suspension and resume overloads, so it keeps the RxDrugAdministrationRequest
         /// default.
         /// </summary>
@@ -24,7 +24,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071RxMap
             EffectiveDate = default(DateTime?),
             ResumeDate = default(DateTime?),
             SuspendDate = default(DateTime?),
-            Type = RxDrugAdministrationRequest.RxDrugAdministrationRequestItemType.AdministrationTimingUpdate
+            Type = RxDrugAdministrationRequest.RxDrugAdministrationRequestItemType.CancelSuspension
         };
 
         /// <summary>
