@@ -181,7 +181,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071RxMap
             // Each block gives back an array of its choice items, so the result can hold more
             // entries than there are blocks.
             foreach (var item in ss)
-                res.AddRange(RxMap(item));
+                res.AddRange(RxMap(item) ?? new RxTimingAndDuration[0]);
             return res.ToArray();
         }
         
