@@ -289,7 +289,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071RxMap
             {
                 NumberExtension = RxMap(ss.Extension),
                 Number = RxMap(ss.Number),
-                SupportsSMS = RxMap(ss.SupportsSMSSpecified, ss.SupportsSMSSpecified),
+                SupportsSMS = RxMap(ss.SupportsSMSSpecified, ss.SupportsSMS),
                 TelephoneCountryCode = RxMap(ss.TelephoneCountryCode),
                 Type = type
             };
