@@ -314,7 +314,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071RxMap
         }
 
         /// <summary>
-        /// Same dispatch as for SupervisorTypeAbstract below. Both the optional supervisor and its
+        /// Similar dispatch to SupervisorTypeAbstract below. Both the optional supervisor and its
         /// veterinary mirror map to RxProvider, and an unknown item gives null.
         /// </summary>
         static Script.RxProvider RxMap(SS.SupervisorOptionalType ss)
@@ -493,7 +493,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071RxMap
         }
 
         /// <summary>
-        /// Only the optional supervisor and its veterinary mirror are recognised here. Any other
+        /// The plain and optional supervisors and their veterinary mirrors are recognised here. Any other
         /// item type maps to null.
         /// </summary>
         static Script.RxProvider RxMap(SS.SupervisorTypeAbstract ss)
@@ -511,6 +511,16 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071RxMap
             if (ss.Item is SS.VetSupervisorMirrorSupervisorOptional)
             {
                 return RxMap((SS.VetSupervisorMirrorSupervisorOptional)ss.Item);
+            }
+
+            if (ss.Item is SS.Supervisor)
+            {
+                return RxMap((SS.Supervisor)ss.Item);
+            }
+
+            if (ss.Item is SS.VetSupervisorMirrorSupervisor)
+            {
+                return RxMap((SS.VetSupervisorMirrorSupervisor)ss.Item);
             }
 
             return null;
