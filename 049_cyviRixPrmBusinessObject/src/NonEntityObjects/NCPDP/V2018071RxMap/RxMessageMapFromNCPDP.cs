@@ -21,7 +21,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071RxMap
                 {
                     DatatypesVersion = RxMap(ss.DatatypesVersion),
                     TransportVersion = RxMap(ss.TransportVersion),
-                    TransactionDomain = RxMap(ss.TransactionVersion),
+                    TransactionDomain = RxMap(ss.TransactionDomain),
                     TransactionVersion = RxMap(ss.TransactionVersion),
                     StructuresVersion = RxMap(ss.StructuresVersion),
                     ECLVersion = RxMap(ss.ECLVersion),
@@ -50,6 +50,11 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071RxMap
         private static string RxMap(string ss)
         {
             return ss;
+        }
+
+        private static string RxMap(TransactionDomain ss)
+        {
+            return ss.ToString();
         }
         /// <summary>
         /// A null header maps to null. Each field is mapped through its own overload, so an absent
