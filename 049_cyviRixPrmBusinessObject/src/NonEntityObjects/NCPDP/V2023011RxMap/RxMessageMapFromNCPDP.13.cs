@@ -183,7 +183,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011RxMap
                 EventCode = default,
                 Extension = RxMap(ss.Extension),
                 ModifierCode = default,
-                NumericValue = default,
+                NumericValue = [.. values],
                 NumericCode = RxMap(ss.MeasurementIntervalValue),
                 StopIndicator = default,
                 TimePeriodBasis = default,
