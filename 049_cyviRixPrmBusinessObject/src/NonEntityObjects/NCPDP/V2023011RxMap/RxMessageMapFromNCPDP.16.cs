@@ -190,11 +190,13 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011RxMap
 					Extension = RxMap(RxMap(ss.Extension), RxMap(ss.DoseValue?.Extension)),
 				});
 
-				// The second value is written into the unit code built just above, so that code
-				// has to exist whenever Value2 is non-empty. For example, Value1 "1" and Value2
+				// The second value is written into the unit code built just above, and an empty
+				// code is created when the dose value has none. For example, Value1 "1" and Value2
 				// "2" give quantity "1" and a unit value of "2".
 				if (!string.IsNullOrEmpty(ss.DoseValue.Value2))
 				{
+					if (lstRxDosage.Last().DoseUnitOfMeasure == null)
+						lstRxDosage.Last().DoseUnitOfMeasure = new cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script.RxCode();
 					lstRxDosage.Last().DoseUnitOfMeasure.Value = RxMap(ss.DoseValue.Value2);
 				}
 			}
