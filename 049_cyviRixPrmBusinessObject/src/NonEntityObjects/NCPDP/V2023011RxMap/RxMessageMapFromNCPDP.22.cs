@@ -95,10 +95,10 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011RxMap
                     // the output follows the current culture's short date pattern.
                     return ss.Item.Date.ToShortDateString();
                 case cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011SCRIPT.ItemChoiceType.DateTime:
-                    // DateTime choice is rendered as a long date only, so any time-of-day part is
-                    // dropped from the comparison value; the Date choice uses the short date form
-                    // instead.
-                    return ss.Item.ToLongDateString();
+                    // DateTime choice is rendered with the current culture's default DateTime
+                    // string, so the time-of-day part is kept in the comparison value; the Date
+                    // choice uses the short date form instead.
+                    return ss.Item.ToString();
                 default:
                     // Any other choice falls back to the default DateTime string of the current
                     // culture, which keeps both date and time.
