@@ -97,7 +97,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011RxMap
               , Extension = RxMap(ss.Extension)
               , ResumeDate = null
               , SuspendDate = null
-              , Type = Script.RxDrugAdministrationRequest.RxDrugAdministrationRequestItemType.AdministrationTimingUpdate
+              , Type = Script.RxDrugAdministrationRequest.RxDrugAdministrationRequestItemType.CancelSuspension
             };
         }
         /// <summary>
