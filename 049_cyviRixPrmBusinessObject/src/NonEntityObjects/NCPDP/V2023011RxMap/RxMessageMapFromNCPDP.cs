@@ -149,7 +149,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011RxMap
                 FromQualifier = RxMap(RxAddressExtractType.Qualifier, ss.From),
                 Mailbox = RxMap(ss.Mailbox),
                 MessageID = RxMap(ss.MessageID),
-                MessageIndicatorFlag = RxMap(ss.MessageIndicatorFlagSpecified, ss.MessageIndicatorFlagSpecified),
+                MessageIndicatorFlag = RxMap(ss.MessageIndicatorFlagSpecified, ss.MessageIndicatorFlag),
                 OtherReferenceNumber = RxMap(ss.OtherReferenceNumber),
                 PrescriberOrderGroup = RxMap(ss.PrescriberOrderGroup),
                 PrescriberOrderNumber = RxMap(ss.PrescriberOrderNumber),
