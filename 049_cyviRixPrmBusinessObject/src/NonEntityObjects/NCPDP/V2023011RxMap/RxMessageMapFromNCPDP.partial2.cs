@@ -140,27 +140,26 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011RxMap
         {
             if (ss == null) { return null; }
             if (ss.Item == null) { return null; }
-            // The match is on text: the item's ToString() result must equal the enum member name.
-            // If the item's type does not override ToString to give that name, no branch matches
-            // and the method returns null.
-            if (ss.Item.ToString() == V2023011SCRIPT.ItemsChoiceType2.Approved.ToString())
+            // The match is on the item's runtime type, checked from the most specific type first.
+            // If the item is of none of these types, no branch matches and the method returns null.
+            if (ss.Item is V2023011SCRIPT.ApprovedWithoutReasonTypeCancel)
             {
                 // The inner cast requires the runtime type to be ApprovedWithoutReasonTypeCancel.
                 // The outer cast then picks the ApprovedAbstractType overload, so that type must
                 // derive from it.
                 return RxMap(RxResponse.RxResponseItemType.Approved, (V2023011SCRIPT.ApprovedAbstractType)(V2023011SCRIPT.ApprovedWithoutReasonTypeCancel)ss.Item);
             }
-            if (ss.Item.ToString() == V2023011SCRIPT.ItemsChoiceType2.ApprovedWithChanges.ToString())
+            if (ss.Item is V2023011SCRIPT.ApprovedAbstractType)
             {
                 return RxMap(RxResponse.RxResponseItemType.ApprovedWithChanges, (V2023011SCRIPT.ApprovedAbstractType)ss.Item);
             }
-            if (ss.Item.ToString() == V2023011SCRIPT.ItemsChoiceType2.Denied.ToString())
+            if (ss.Item is V2023011SCRIPT.DeniedCancelType)
             {
                 // The DeniedCancelType overload is used here, not the DeniedAbstractType one, so
                 // PriorDispensing is kept for cancel denials.
                 return RxMap(RxResponse.RxResponseItemType.Denied, (V2023011SCRIPT.DeniedCancelType)ss.Item);
             }
-            if (ss.Item.ToString() == V2023011SCRIPT.ItemsChoiceType2.Replace.ToString())
+            if (ss.Item is V2023011SCRIPT.NoteType)
             {
                 return RxMap(RxResponse.RxResponseItemType.Replace, (V2023011SCRIPT.NoteType)ss.Item);
             }
