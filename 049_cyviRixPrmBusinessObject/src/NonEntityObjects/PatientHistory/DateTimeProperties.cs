@@ -29,7 +29,19 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.PatientHistory
             {
                 // BeginInvoke raises the warning on a thread-pool thread, so handlers run
                 // asynchronously and GetCalculatedDateTime returns without waiting for them.
-                this.DateTimePropertiesWarning.BeginInvoke(this, e, null, null);
+                foreach (EventHandler<EventDateTimePropertiesWarningArgs> handler in this.DateTimePropertiesWarning.GetInvocationList())
+                {
+                    handler.BeginInvoke(this, e, ar =>
+                    {
+                        try
+                        {
+                            ((EventHandler<EventDateTimePropertiesWarningArgs>)ar.AsyncState).EndInvoke(ar);
+                        }
+                        catch
+                        {
+                        }
+                    }, handler);
+                }
             }
         }
 
