@@ -1067,7 +1067,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.PatientHistory
                                                                          .Find("((Code10 = NULL AND Code9 = {0} AND Code9 != null) OR (Code10 = {1} AND Code9 = {0})) AND InactiveDate = NULL AND VisitUid = {2} AND PatientUid = {3}",
                                                                                  vd.Code9, vd.Code10, this.visitUid, patientUid);
             // If nothing was found, try again with Code10 only
-            if (ppdhList == null && !string.IsNullOrEmpty(vd.Code10))
+            if ((ppdhList == null || ppdhList.Count == 0) && !string.IsNullOrEmpty(vd.Code10))
             {
                     ppdhList = new PatientProblemDiagnosisHistoryFactory(objectContext).Find("Code10 = {0} AND InactiveDate = NULL AND VisitUid = {1} AND PatientUid = {2}", vd.Code10, this.visitUid, patientUid);
             }
