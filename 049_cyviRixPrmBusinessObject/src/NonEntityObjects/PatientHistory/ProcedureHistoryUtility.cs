@@ -275,7 +275,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.PatientHistory
                         && pph.NegationReasonUid == Guid.Empty
                         && pph.HealthCareServiceLocationUid == Guid.Empty))
             {
-                mergeDto.PatientProcedureHistoryId = phi.OrderedVisitProcedureUid;
+                mergeDto.PatientProcedureHistoryId = phi.PatientProcedureHistoryUid;
                 mergeDto.IsMergeRequiredOnAddPatientProcedure = true;
             }
 
