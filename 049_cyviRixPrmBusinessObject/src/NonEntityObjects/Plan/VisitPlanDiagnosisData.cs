@@ -54,8 +54,8 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.Plan
 					from o in nodes
 					where System.Guid.TryParse(o.NodeType, out var currentNodeType) && currentNodeType == nodeType
 					select o);
-				// Every node at this level must have a non-null Nodes list, or SelectMany throws.
-				matches.AddRange(this.FindNodesByNodeType(nodeType, nodes.SelectMany(o => o.Nodes).ToList()));
+				// A node whose Nodes list is null contributes no children.
+				matches.AddRange(this.FindNodesByNodeType(nodeType, nodes.SelectMany(o => o.Nodes ?? Enumerable.Empty<Node>()).ToList()));
 			}
 			return matches;
 		}
