@@ -874,9 +874,8 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.ProblemDiagnosis
                     ppd = AddProblemDiagnosis(relDiagnosisDisease.DiseaseUid);
 
 
-                    // addedPPD is dereferenced here but is checked for null only further down, so
-                    // callers that reach this branch must pass a non-null addedPPD.
-                    ppd.VisitUid = addedPPD.VisitUid;
+                    // The visit key is copied from addedPPD only when one was passed in.
+                    if (addedPPD != null) { ppd.VisitUid = addedPPD.VisitUid; }
                     UpdateOnsetTimeFrame(ppd, CreateOnsetVisitDate());
                 }
 
@@ -976,9 +975,8 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.ProblemDiagnosis
                         ppd = AddProblemDiagnosis(relDiagnosisDisease.DiseaseUid);
 
 
-                        // addedPPD is dereferenced here but is checked for null only further down,
-                        // so callers that reach this branch must pass a non-null addedPPD.
-                        ppd.VisitUid = addedPPD.VisitUid;
+                        // The visit key is copied from addedPPD only when one was passed in.
+                        if (addedPPD != null) { ppd.VisitUid = addedPPD.VisitUid; }
                         UpdateOnsetTimeFrame(ppd, CreateOnsetVisitDate());
                     }
 
