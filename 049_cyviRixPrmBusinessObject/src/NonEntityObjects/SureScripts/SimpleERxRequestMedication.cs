@@ -19,14 +19,17 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.Surescripts
     public class ProviderDirectoryRepository
     {
         /// <summary>
-        /// The flag is compared for equality, so true returns only inactive entries, not active and
-        /// inactive together.
+        /// When the flag is true, active and inactive entries are returned together; otherwise only
+        /// active entries are returned.
         /// </summary>
         public IEntityObjectList<ProviderDirectory> ProviderDirectory(ObjectContext objectContext,
                                                                       Guid integrationPartnerUid, Guid providerUid,
                                                                       bool includeInactive = false)
         {
             ProviderDirectoryFactory providerDirectoryFactory = new ProviderDirectoryFactory(objectContext);
+            if (includeInactive)
+                return providerDirectoryFactory.Find(
+                    "PharmacyClearinghouseUid = {0} AND ProviderUid = {1}", integrationPartnerUid, providerUid);
             return providerDirectoryFactory.Find(
                 "PharmacyClearinghouseUid = {0} AND ProviderUid = {1} AND Inactive={2}", integrationPartnerUid,
                 providerUid, includeInactive);
