@@ -152,8 +152,8 @@ namespace cyviRix.Prm.BusinessObject {
 			});
 		}
 		/// <summary>
-		/// LastModifiedDate is not checked here even though the map marks it as required, because
-		/// the constructor always fills it for created rows.
+		/// LastModifiedDate is checked here because the map marks it as required, even though
+		/// the constructor fills it for created rows.
 		/// </summary>
 		public override bool IsComplete
 		{
@@ -162,6 +162,7 @@ namespace cyviRix.Prm.BusinessObject {
 				if (base.Row["NoteFilterUserUid"] == DBNull.Value) { return false; }
 				if (base.Row["NoteFilterUid"] == DBNull.Value) { return false; }
 				if (base.Row["UserUid"] == DBNull.Value) { return false; }
+				if (base.Row["LastModifiedDate"] == DBNull.Value) { return false; }
 				return true;
 			}
 		}
