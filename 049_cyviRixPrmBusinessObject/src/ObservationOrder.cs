@@ -765,7 +765,7 @@ namespace cyviRix.Prm.BusinessObject
             }
             // RelAttachmentGroup
             IEntityObjectList<RelAttachmentGroup> relAttachmentGroups = ObjectContext.EntityMapFactory.CreateEntityList<RelAttachmentGroup>();
-            for (int i = 0; i < resultObservationOrder.RelAttachmentGroupObservationOrder.Count; i++)
+            for (int i = resultObservationOrder.RelAttachmentGroupObservationOrder.Count - 1; i >= 0; i--)
             {
                 RelAttachmentGroup relAttachmentGroup = resultObservationOrder.RelAttachmentGroupObservationOrder[i];
                 // The link is cleared while the row is copied, and set to this order in the second
