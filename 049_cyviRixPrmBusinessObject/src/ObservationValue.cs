@@ -466,6 +466,10 @@ namespace cyviRix.Prm.BusinessObject
 						break;
 					}
 				}
+				if (vitalMinMax != null)
+				{
+					break;
+				}
 			}
 
 			// No matching range means InRange.
