@@ -145,7 +145,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 return OverdueMessageList_Collection;
             }
-            if (propName == "OrderAuthorizationCompleted")
+            if (propName == "OrderAuthorizationCompleted_Bool")
             {
                 return OrderAuthorizationCompleted_Bool;
             }
@@ -174,7 +174,7 @@ namespace cyviRix.Prm.BusinessObject
             }
             if (propName == "RecurrenceEndBy")
             {
-                this.DueDate = value == null ? null : new Neo.Core.NeoDate(value);
+                this.RecurrenceEndBy = value == null ? null : new Neo.Core.NeoDate(value);
                 return;
             }
             if (propName == "ExtractDateTime")
