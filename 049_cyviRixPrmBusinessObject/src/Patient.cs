@@ -745,18 +745,18 @@ namespace cyviRix.Prm.BusinessObject
         #region open cases
 
         /// <summary>
-        /// When accountUid is empty, any open case counts. The qualifier has no patient filter.
+        /// When accountUid is empty, any open case counts. The qualifier is limited to this patient.
         /// </summary>
         public bool HasOpenCases(Guid accountUid)
         {
             FetchSpecification<PatientCase> fetch = new FetchSpecification<PatientCase>(this.Context);
             if (accountUid != Guid.Empty)
             {
-                fetch.Qualifier = Qualifier.Format("AccountUid={0} AND EndDate = NULL", accountUid);
+                fetch.Qualifier = Qualifier.Format("PatientUid={0} AND AccountUid={1} AND EndDate = NULL", this.PersonUid, accountUid);
             }
             else
             {
-                fetch.Qualifier = Qualifier.Format("EndDate = NULL");
+                fetch.Qualifier = Qualifier.Format("PatientUid={0} AND EndDate = NULL", this.PersonUid);
             }
 
             IEntityObjectList<PatientCase> openCases = fetch.GetObjects();
