@@ -1311,6 +1311,8 @@ if(propName == "PatientCP_GoalHistoryUid")
 					return false;
 				if(base.Row["CreatedDateTime"] == DBNull.Value)
 					return false;
+				if(base.Row["LastModifiedDate"] == DBNull.Value)
+					return false;
 				return true;
 			}
 		}
