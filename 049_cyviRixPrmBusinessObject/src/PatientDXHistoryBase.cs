@@ -309,7 +309,7 @@ public class PatientDXHistoryBase : EntityObject<PatientDXHistory>, IXmlEntityOb
 					return (Int64)0;
 				}
 				var value = Row["SnomedCTConceptId"];
-				return (Int64)(value != DBNull.Value ? value : null); // default value
+				return (Int64)(value != DBNull.Value ? value : (Int64)0); // default value
 			});
 		}
 		set
@@ -605,7 +605,7 @@ public class PatientDXHistoryBase : EntityObject<PatientDXHistory>, IXmlEntityOb
 					return (Int16)0;
 				}
 				var value = Row["VisitDiagnosisType"];
-				return (Int16)(value != DBNull.Value ? value : null); // default value
+				return (Int16)(value != DBNull.Value ? value : (Int16)0); // default value
 			});
 		}
 		set
