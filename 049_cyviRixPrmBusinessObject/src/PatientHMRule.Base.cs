@@ -56,7 +56,7 @@ namespace cyviRix.Prm.BusinessObject
 					}
 					if (this.Row["Notes"] == System.DBNull.Value)
 					{
-						this.Row["Notes"] = "0";
+						this.Row["Notes"] = System.DBNull.Value;
 					}
 					if (this.Row["Inactive"] == System.DBNull.Value)
 					{
