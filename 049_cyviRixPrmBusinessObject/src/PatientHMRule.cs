@@ -165,7 +165,7 @@ namespace cyviRix.Prm.BusinessObject
                 // are set.
                 this.RejectChanges();
 
-                DateTime mostRecentDate;
+                DateTime mostRecentDate = DateTime.MinValue;
 
                 // The removed visit procedure, if given, is excluded from the stored-procedure
                 // lookup.
@@ -184,7 +184,7 @@ namespace cyviRix.Prm.BusinessObject
                    
                 // When nothing is found, MinValue marks "never performed", and both dates below
                 // become today.
-                mostRecentDate = result == null || result == DBNull.Value ? DateTime.MinValue : (DateTime)result;
+                mostRecentDate = result == null || result == DBNull.Value ? mostRecentDate : (DateTime)result;
 
                 RelHMRulePatientOverride patientOverride = this.GetPatientHMRuleOverride();
                 // As in AddPatientHMRuleDetail, this is UTC midnight of the current day.
