@@ -307,7 +307,11 @@ namespace cyviRix.Prm.BusinessObject
         {
             get
             {
-                // Reading this with no detail rows indexes an empty list.
+                // With no detail rows, the default value is returned.
+                if (this.PatientHistoryDetailPatientHistory.Count == 0)
+                {
+                    return default(TimeFrame);
+                }
                 return this.PatientHistoryDetailPatientHistory[0].AnswerTimeFrame;
             }
 
