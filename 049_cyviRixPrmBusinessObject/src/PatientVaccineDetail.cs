@@ -44,7 +44,7 @@ namespace cyviRix.Prm.BusinessObject
                 }
                 if (hist.AdministeredDateTime.HasValue)
                 {
-                    dateAdmin = hist.AdministeredDateTime.ToShortDateString();
+                    dateAdmin = hist.AdministeredDateTime.Value.ToShortDateString();
                 }
                 else if (hist.AdministeredDateName != null)
                 {
