@@ -643,7 +643,7 @@ namespace cyviRix.Prm.BusinessObject
                 if(value == null)
                     this.Context.EntityObjectLock.PerformUsingWriteLock(this.emap.TableName, () => Row["LastDownloadedDateTime"] = DBNull.Value);
                 else
-                  LastDownloadedDateTime = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                  LastDownloadedDateTime = (DateTime)Convert.ChangeType(value, typeof(DateTime));
                 break;
               case "FormularyID":
                 if(value == null)
@@ -685,7 +685,7 @@ namespace cyviRix.Prm.BusinessObject
                 if(value == null)
                     this.Context.EntityObjectLock.PerformUsingWriteLock(this.emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value);
                 else
-                  LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                  LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
                 break;
               case "LastModifiedByUid":
                   LastModifiedByUid = (Guid)Convert.ChangeType(value == null ? Guid.Empty : value, typeof(Guid));
