@@ -80,7 +80,9 @@ namespace cyviRix.Prm.BusinessObject
 		/// </returns>
 		private static int GetMD5Hash(string sourceString, int modulo = 0)
 		{
-			byte[] hash = _md5Provider.ComputeHash(encoding.GetBytes(sourceString));
+			byte[] hash;
+			lock (_md5Provider)
+				hash = _md5Provider.ComputeHash(encoding.GetBytes(sourceString));
 
 			// Takes the last four hash bytes in reverse order, so BitConverter's little-endian
 			// read yields them as a big-endian int: bytes 12..15 = 01 02 03 04 gives 0x01020304.
