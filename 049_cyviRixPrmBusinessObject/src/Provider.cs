@@ -326,7 +326,11 @@ namespace cyviRix.Prm.BusinessObject
         private static int GetMD5Hash(string sourceString, int modulo = 0)
         {
             // Code to produce a md5 hash
-            byte[] result = _md5Provider.ComputeHash(encoding.GetBytes(sourceString));
+            byte[] result;
+            lock (_md5Provider)
+            {
+                result = _md5Provider.ComputeHash(encoding.GetBytes(sourceString));
+            }
             // Takes bytes 12..15 of the 16-byte digest in reverse order, so result[15] becomes the
             // lowest byte of the int on a little-endian machine. The value stored in the identity
             // hash has to be built the same way, or no comparison in IDHashValidated can match.
