@@ -235,10 +235,9 @@ namespace cyviRix.Prm.BusinessObject
                         }
                         if (spiFormatValue == null)
                         {
-                            // This last step omits the FinancialCenterUid condition, so it matches
-                            // any site-less row for the provider, unlike the step before the
-                            // reload.
-                            spiFormatValue = cfvFactory.FindFirst("ProviderUid = {0}  and ServiceSiteUid = {1}  and ClaimFormatValueTypeUid = {2} ", provider.PersonUid, Guid.Empty, SystemGuid.SPIClaimFormatValueTypeUid);
+                            // This last step matches a site-less row for the provider with no
+                            // financial center, like the step before the reload.
+                            spiFormatValue = cfvFactory.FindFirst("ProviderUid = {0}  and ServiceSiteUid = {1}  and FinancialCenterUid = {2}  and ClaimFormatValueTypeUid = {3} ", provider.PersonUid, Guid.Empty, Guid.Empty, SystemGuid.SPIClaimFormatValueTypeUid);
                         }
                     }
                 }
@@ -858,13 +857,12 @@ namespace cyviRix.Prm.BusinessObject
                     && IsServiceLevelEnabled("HighRiskMedication")
                     && IsServiceLevelEnabled("MissingMedication");
             }
-            // Any assignment, true or false, removes all three services, so this setter can never
-            // turn them on.
+            // Assigning adds or removes all three services together.
             set
             {
-                SetServiceLevelEnabled("MedicationAdherence", false);
-                SetServiceLevelEnabled("HighRiskMedication", false);
-                SetServiceLevelEnabled("MissingMedication", false);
+                SetServiceLevelEnabled("MedicationAdherence", value);
+                SetServiceLevelEnabled("HighRiskMedication", value);
+                SetServiceLevelEnabled("MissingMedication", value);
             }
         }
 
