@@ -48,9 +48,9 @@ namespace cyviRix.Prm.BusinessObject
 				relCCSymptomSymptom.CCSystemUid = uid;
 				relCCSymptomSymptom.CCSymptomUid = overrideUid != Guid.Empty ? overrideUid : CCSymptomUid;
 				relCCSymptomSymptom.AgeGroupUid = AgeGroupUid;
-				// With append true, the new link's order is the number of all CCSystem objects,
-				// not the number of symptoms under the target system.
-				relCCSymptomSymptom.DisplayOrder = append ? new CCSystemFactory(Context).FindAllObjects().Count : DisplayOrder;
+				// With append true, the new link is placed after the symptoms already under the
+				// target system.
+				relCCSymptomSymptom.DisplayOrder = append ? NextDisplayOrder(uid, relCCSymptomSymptom) : DisplayOrder;
 				relCCSymptomSymptom.Preposition = Preposition;
 				relCCSymptomSymptom.LicenseCode = LicenseCode;
 				relCCSymptomSymptom.DiagnosisCode9 = DiagnosisCode9;
@@ -97,6 +97,21 @@ namespace cyviRix.Prm.BusinessObject
 				new PropertyComparer($"{nameof(RelCCSymptomHpiCategory.HpiCategory)}.Name")
 			};
 			return fs.GetObjects();
+		}
+
+		private int NextDisplayOrder(Guid systemUid, RelCCSystemSymptom exclude)
+		{
+			FetchSpecification<RelCCSystemSymptom> fs = new FetchSpecification<RelCCSystemSymptom>(Context);
+			fs.Qualifier = Qualifier.Format("CCSystemUid={0}", systemUid);
+			int result = 0;
+			foreach (RelCCSystemSymptom rel in fs.GetObjects())
+			{
+				if (rel != exclude && rel.EffectiveDisplayOrder > result)
+				{
+					result = rel.EffectiveDisplayOrder;
+				}
+			}
+			return result + 1;
 		}
 
 		void hpiCategory_StatusChanged(object sender, string status)
