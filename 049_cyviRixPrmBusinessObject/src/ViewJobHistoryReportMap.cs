@@ -285,11 +285,11 @@ namespace cyviRix.Prm.BusinessObject
 		{ 
 			switch (propName)
 			{ 
-				// Both run dates are flagged DateOnly. Other columns get no date behavior.
+				// Both run dates are stored in UTC. Other columns get no date behavior.
 				case "DateStarted":
-					return Neo.Core.DateTimeBehavior.DateOnly; 
+					return Neo.Core.DateTimeBehavior.Utc; 
 				case "DateEnded":
-					return Neo.Core.DateTimeBehavior.DateOnly; 
+					return Neo.Core.DateTimeBehavior.Utc; 
 				default:
 					return Neo.Core.DateTimeBehavior.None; 
 			}
