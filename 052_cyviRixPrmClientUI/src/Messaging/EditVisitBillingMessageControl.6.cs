@@ -386,7 +386,7 @@ namespace cyviRix.Prm.Client.UI.Messaging
             prmTreeSpreadDx.ActiveSheet.Cells[newRowIndex, 0].Value = DxCodes.Count.ToString();
             
             prmTreeSpreadDx.ActiveSheet.Cells[newRowIndex, 0].Tag = GenerateDxCodeKey(dx);
-            prmTreeSpreadDx.ActiveSheet.Cells[newRowIndex, 1].Value = "(" + dx.Code10 + "-" + dx.Code9 + ") " + dx.CodeDescription;
+            prmTreeSpreadDx.ActiveSheet.Cells[newRowIndex, 1].Value = "(" + dx.Code10 + (string.IsNullOrWhiteSpace(dx.Code9) ? "" : "-" + dx.Code9) + ") " + dx.CodeDescription;
 
             PrmNeoCellImageButton cell = new PrmNeoCellImageButton();
 
