@@ -434,7 +434,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc
         public int AddNewCheckBox(RelCaseAuthorizationDx relCaseAuthorizationDx, int height, ref int x)
         {
             PrmLabel label = new PrmLabel();
-            label.Text = relCaseAuthorizationDx.Diagnosis.Code10 + "-" + relCaseAuthorizationDx.Diagnosis.Code9;
+            label.Text = relCaseAuthorizationDx.Diagnosis.Code10 + (string.IsNullOrWhiteSpace(relCaseAuthorizationDx.Diagnosis.Code9) ? "" : "-" + relCaseAuthorizationDx.Diagnosis.Code9);
             label.Location = new Point(x, 0);
             label.Size = new Size(label.TextWidth, height);
             this.Controls.Add(label);
