@@ -242,7 +242,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
                 // matches the stored text that LoadData checks.
                 mainController.SaveDocument(stream, SystemConstants.FormMergeSecurityKey, out hash);
                 record.FormHash = hash;
-                record.Form = Encoding.ASCII.GetString(stream.ToArray());
+                record.Form = Encoding.UTF8.GetString(stream.ToArray());
             }
             // An empty-string item is treated the same as no selection.
             if (rootObjectListBox.SelectedItem == null || rootObjectListBox.SelectedItem.Equals(""))
@@ -625,8 +625,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
                 }
             }
 
-            // The signature string is turned into ASCII bytes before LoadSignatures reads it, the
-            // same encoding SaveData uses for the form text.
+            // The signature string is turned into ASCII bytes before LoadSignatures reads it.
             using (MemoryStream memory = new MemoryStream(Encoding.ASCII.GetBytes(signature)))
             {
                 SignatureBinder xmlBinder = new SignatureBinder();
