@@ -78,5 +78,15 @@ namespace Framework.Tests
             Assert.True(JobScheduler.IsDue(monthly, new DateTime(2026, 3, 31, 1, 0, 0), new DateTime(2026, 4, 30, 1, 0, 0)));
             Assert.False(JobScheduler.IsDue(monthly, new DateTime(2026, 3, 31, 1, 0, 0), new DateTime(2026, 4, 29, 23, 0, 0)));
         }
+
+        [Fact]
+        public void A_daily_schedule_with_a_time_and_no_day_type_saves_its_time()
+        {
+            JobSchedule daily = Schedule(SystemGuid.JobTimeIntervalDaily, "");
+            daily.TimeBaseDailyTime = new DateTime(2026, 1, 1, 8, 15, 0);
+            daily.TimeBaseDailyType = null;
+            daily.SetRepeatInterval();
+            Assert.Equal("8,15,", daily.JobRepeatInterval);
+        }
     }
 }
