@@ -90,6 +90,37 @@ namespace BusinessObject.Tests
             }
         }
 
+        [Fact]
+        public void AChartAllowedToGroupsThatHoldEachOtherIsRestrictedFromAUserInNeither()
+        {
+            using (var file = new DataFile())
+            {
+                Guid patientUid = Guid.NewGuid();
+                using (var ctx = file.Open())
+                {
+                    var doctors = new ListUserGroupFactory(ctx).CreateObject(Guid.NewGuid());
+                    doctors.Name = "Doctors";
+                    var nurses = new ListUserGroupFactory(ctx).CreateObject(Guid.NewGuid());
+                    nurses.Name = "Nurses";
+                    doctors.AddUserGroup(nurses);
+                    nurses.AddUserGroup(doctors);
+                    new PersonFactory(ctx).CreateObject(patientUid).LastName = "Ames";
+                    new PatientFactory(ctx).CreateObject(patientUid);
+                    var allowed = new ChartAccessFactory(ctx).CreateObject(Guid.NewGuid());
+                    allowed.PatientUid = patientUid;
+                    allowed.UserGroupUid = doctors.UserGroupUid;
+                    ctx.SaveChanges();
+                }
+
+                using (var ctx = file.Open())
+                {
+                    // As the chart access check calls it for the selected patients.
+                    var restricted = new PatientFactory(ctx).FetchEntityList("GetRestrictedPatients", "@in_UserUid", Guid.NewGuid().ToString(), "@in_SelectedPatientUids", patientUid.ToString());
+                    Assert.Equal(new[] { patientUid }, restricted.Cast<Patient>().Select(p => p.PersonUid));
+                }
+            }
+        }
+
         private static readonly Guid Female = Guid.NewGuid();
 
         private static ListHMRule Rule(ObjectContext ctx, Guid uid, string name, int from, int to, Guid unit)
