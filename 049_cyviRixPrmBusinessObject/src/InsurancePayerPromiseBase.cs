@@ -28,13 +28,12 @@ namespace cyviRix.Prm.BusinessObject
                 Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () =>
                 {
                     if (Row["Amount"] == DBNull.Value) Row["Amount"] = 0; // Assert Value Type is not DBNull
-                    // PromiseMade defaults to local DateTime.Now, while LastModifiedDate below is
-                    // also written as local time directly to the row, skipping the UTC conversion
-                    // its setter applies.
+                    // PromiseMade defaults to local DateTime.Now; LastModifiedDate below is
+                    // written as UTC, as its setter stores it.
                     if (Row["PromiseMade"] == DBNull.Value) Row["PromiseMade"] = DateTime.Now; // Assert Value Type is not DBNull
                     if (Row["IsCompleted"] == DBNull.Value) Row["IsCompleted"] = false; // Assert Value Type is not DBNull
                     if (Row["IsBroken"] == DBNull.Value) Row["IsBroken"] = false; // Assert Value Type is not DBNull
-                    if (Row["LastModifiedDate"] == DBNull.Value) Row["LastModifiedDate"] = DateTime.Now; // Assert Value Type is not DBNull
+                    if (Row["LastModifiedDate"] == DBNull.Value) Row["LastModifiedDate"] = DateTime.UtcNow; // Assert Value Type is not DBNull
                 });
             }
             // Collection relations are built before AddRelation registers them, since AddRelation
