@@ -31,8 +31,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				base.Note = value;
 
-				// Unlike MessageAA, a null value throws here.
-				if (value.Length > 5 && value.Substring(0, 5).ToLower() == @"{\rtf")
+				if (value != null && value.Length > 5 && value.Substring(0, 5).ToLower() == @"{\rtf")
 				{
 					return; // rich text format
 				}
@@ -40,7 +39,7 @@ namespace cyviRix.Prm.BusinessObject
 				EntityMap emap = (EntityMap)ObjectContext.EntityMapFactory.GetMap(this.Message.GetType(), true);
 				int maxLength = emap.GetPropertyMaxSize("Header");
 
-				if (value.Length > maxLength)
+				if (value != null && value.Length > maxLength)
 					this.Message.Header = value.Substring(0, maxLength);
 				else
 					this.Message.Header = value;
