@@ -235,9 +235,8 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				base.Note = value;
 
-				// Rich text is kept in the note but not copied into the header; a null value
-				// throws.
-				if (value.Length > 5 && value.Substring(0, 5).ToLower() == @"{\rtf")
+				// Rich text is kept in the note but not copied into the header.
+				if (value != null && value.Length > 5 && value.Substring(0, 5).ToLower() == @"{\rtf")
 				{
 					return; // rich text format
 				}
@@ -245,7 +244,7 @@ namespace cyviRix.Prm.BusinessObject
 				EntityMap emap = (EntityMap)ObjectContext.EntityMapFactory.GetMap(this.Message.GetType(), true);
 				int maxLength = emap.GetPropertyMaxSize("Header");
 
-				if (value.Length > maxLength)
+				if (value != null && value.Length > maxLength)
 					this.Message.Header = value.Substring(0, maxLength);
 				else
 					this.Message.Header = value;
