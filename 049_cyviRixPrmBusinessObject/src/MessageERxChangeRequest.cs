@@ -33,11 +33,11 @@ namespace cyviRix.Prm.BusinessObject
                 base.Body = value;
                 // RTF bodies stop here, so the header keeps its earlier value rather than raw RTF
                 // markup.
-                if (value.Length > 5 && value.Substring(0, 5).ToLower().Equals(@"{\rtf"))
+                if (value != null && value.Length > 5 && value.Substring(0, 5).ToLower().Equals(@"{\rtf"))
                     return;
                 EntityMap em = (EntityMap)(ObjectContext.EntityMapFactory.GetMap(this.Message.GetType(), true));
                 int maxLength = em.GetPropertyMaxSize("Header");
-                if (value.Length > maxLength)
+                if (value != null && value.Length > maxLength)
                 {
                     this.Message.Header = value.Substring(0, maxLength);
                 }
