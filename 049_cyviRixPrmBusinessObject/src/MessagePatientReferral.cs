@@ -56,7 +56,7 @@ namespace cyviRix.Prm.BusinessObject
 
         // RTF text (starting "{\rtf", any case) is stored but never copied into the header. A
         // value of five characters or fewer is always treated as plain text.
-        if ( value.Length > 5 && value.Substring(0, 5).ToLower() == "{\\rtf")
+        if ( value != null && value.Length > 5 && value.Substring(0, 5).ToLower() == "{\\rtf")
           return;
 
         // The header length limit is read from the Message entity map, not hard-coded, so the
@@ -66,7 +66,7 @@ namespace cyviRix.Prm.BusinessObject
 
         // For example, with a limit of 100, a 250-character note gives a header of its first 100
         // characters.
-        if (value.Length > iMaxSize)
+        if (value != null && value.Length > iMaxSize)
           this.Message.Header = value.Substring(0, iMaxSize);
         else
           this.Message.Header = value;
