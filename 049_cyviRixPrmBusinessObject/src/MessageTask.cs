@@ -49,13 +49,13 @@ namespace cyviRix.Prm.BusinessObject
       {
         base.Note = value;
 
-        if (value.Length > 5 && value.Substring(0, 5).ToLower() == "{\\rtf")
+        if (value != null && value.Length > 5 && value.Substring(0, 5).ToLower() == "{\\rtf")
           return;
 
         EntityMap entityMap = (EntityMap)ObjectContext.EntityMapFactory.GetMap(this.Message.GetType(), true);
         int iMaxSize = entityMap.GetPropertyMaxSize("Header");
 
-        if (value.Length > iMaxSize)
+        if (value != null && value.Length > iMaxSize)
           this.Message.Header = value.Substring(0, iMaxSize);
         else
           this.Message.Header = value;
