@@ -35,7 +35,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 base.Body = value;
                 // skip if it's rtf
-                if(value.Length > 5 && value.Substring(0, 5).ToLower() == @"{\rtf")
+                if(value != null && value.Length > 5 && value.Substring(0, 5).ToLower() == @"{\rtf")
                     return;
 
                 // The limit comes from the entity map of the Message type, so changing the Header
@@ -43,7 +43,7 @@ namespace cyviRix.Prm.BusinessObject
                 // body with a maximum of 255 stores the first 255 characters.
                 EntityMap map = (EntityMap)ObjectContext.EntityMapFactory.GetMap(Message.GetType(), true);
                 int max = map.GetPropertyMaxSize("Header");
-                if (value.Length > max)
+                if (value != null && value.Length > max)
                     Message.Header = value.Substring(0, max);
                 else
                     Message.Header = value;
