@@ -36,7 +36,7 @@ namespace cyviRix.Prm.BusinessObject
                 // Rich text notes are stored but never copied to the header, so RTF markup never
                 // becomes the message subject. A value of exactly five characters is still copied
                 // to the header, even when it is "{\rtf".
-                if (value.Length > 5 && value.Substring(0, 5).ToLower() == @"{\rtf")
+                if (value != null && value.Length > 5 && value.Substring(0, 5).ToLower() == @"{\rtf")
                 {
                     return;
                 }
@@ -46,7 +46,7 @@ namespace cyviRix.Prm.BusinessObject
                 // keeps its first 100 characters.
                 EntityMap em = (EntityMap)Neo.Core.ObjectContext.EntityMapFactory.GetMap(Message.GetType(), true);
                 int maxSize = em.GetPropertyMaxSize("Header");
-                if (value.Length > maxSize)
+                if (value != null && value.Length > maxSize)
                 {
                     Message.Header = value.Substring(0, maxSize);
                 } else {
