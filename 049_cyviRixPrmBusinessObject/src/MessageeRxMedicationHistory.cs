@@ -36,12 +36,12 @@ namespace cyviRix.Prm.BusinessObject
             {
                 base.Body = value;
                 // skip if it's rtf
-                if(value.Length > 5 && value.Substring(0, 5).ToLower() == @"{\rtf")
+                if(value != null && value.Length > 5 && value.Substring(0, 5).ToLower() == @"{\rtf")
                     return;
 
                 EntityMap map = (EntityMap)ObjectContext.EntityMapFactory.GetMap(Message.GetType(), true);
                 int max = map.GetPropertyMaxSize("Header");
-                if (value.Length > max)
+                if (value != null && value.Length > max)
                     Message.Header = value.Substring(0, max);
                 else
                     Message.Header = value;
