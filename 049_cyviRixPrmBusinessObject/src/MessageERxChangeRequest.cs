@@ -101,10 +101,9 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     if (this.AcceptChangeRequest == 1)
                     {
-                        // Only the first SIG detail is shown, so the medication's SIG must have at
-                        // least one detail.
+                        // Only the first SIG detail is shown, when the medication's SIG has one.
                         contentBuffer.Append("<tr valign='top' class='std'><td>Change <b>APPROVED</b>:</td><td>" + HtmlText(this.RelVisitMedication.MedicationSIG.Name)
-                            + "<br/>" + HtmlText(this.RelVisitMedication.MedicationSIG.SIGDetailMedicationSIG[0].SIGString));
+                            + "<br/>" + HtmlText(this.RelVisitMedication.MedicationSIG.SIGDetailMedicationSIG.Count > 0 ? this.RelVisitMedication.MedicationSIG.SIGDetailMedicationSIG[0].SIGString : ""));
 
                         if (!IsDBNullValue("DAW") && this.DAW)
                         {
@@ -126,7 +125,7 @@ namespace cyviRix.Prm.BusinessObject
                                     && visitMedication.MedicationSIG.Pharmacy.MasterPharmacyUid == this.eRxInbound.MasterPharmacyUid)
                                 {
                                     contentBuffer.Append(HtmlText(visitMedication.MedicationSIG.Name)
-                                        + "<br/>" + HtmlText(visitMedication.MedicationSIG.SIGDetailMedicationSIG[0].SIGString)
+                                        + "<br/>" + HtmlText(visitMedication.MedicationSIG.SIGDetailMedicationSIG.Count > 0 ? visitMedication.MedicationSIG.SIGDetailMedicationSIG[0].SIGString : "")
                                         + "<br/>");
                                 }
                             }
