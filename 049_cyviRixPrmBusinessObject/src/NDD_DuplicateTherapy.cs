@@ -34,11 +34,11 @@ namespace cyviRix.Prm.BusinessObject
             if (htmlTags == true)
             {
                 sb.Append("<span class=\"normal\">Use of </span><span class=\"drugname\">");
-                sb.Append(dt.MedicationName1);
+                sb.Append(System.Net.WebUtility.HtmlEncode(dt.MedicationName1));
                 sb.Append("</span><span class=\"normal\"> and </span><span class=\"drugname\">");
-                sb.Append(dt.MedicationName2);
+                sb.Append(System.Net.WebUtility.HtmlEncode(dt.MedicationName2));
                 sb.Append("</span><span class=\"normal\"> may represent a duplication in therapy based on their association to the therapeutic drug class ");
-                sb.Append(dt.ClassDescription);
+                sb.Append(System.Net.WebUtility.HtmlEncode(dt.ClassDescription));
                 sb.Append(".</span>");
             }
             else
