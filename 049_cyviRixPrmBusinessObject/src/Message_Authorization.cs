@@ -91,8 +91,8 @@ namespace cyviRix.Prm.BusinessObject
 			if (columnName == "MessageDataXML")
 			{
 				// The handler is removed from the old object before it is replaced, so a discarded
-				// object cannot raise change events. A value of another type sets the cache to
-				// null.
+				// object cannot raise change events. A value of another type, or null, is
+				// written to the row as given and sets the cache to null.
 				if(this.messageDataXML != null)
 				{
 					if(this.messageDataXML is System.ComponentModel.INotifyPropertyChanged messagePropertyChangedImpl)
@@ -101,6 +101,8 @@ namespace cyviRix.Prm.BusinessObject
 					}
 				}
 				this.messageDataXML = value as MessageRxRefillData;
+				if(this.messageDataXML == null)
+					base.SetRowValue<DT>( columnName, value, isRequired );
 				if(this.messageDataXML is System.ComponentModel.INotifyPropertyChanged messagePropertyChangedImpl2
 					&& ObjectContext.GetContext(this).LocalContextType != ObjectContext.ContextType.Server
 					&& ObjectContext.GetContext(this).LocalContextType != ObjectContext.ContextType.NullComponent)
@@ -210,6 +212,8 @@ namespace cyviRix.Prm.BusinessObject
 					}
 				}
 				this.messageDataXML = value as MessageRxRefillData;
+				if(this.messageDataXML == null)
+					base.SetRowValue<DT>( columnName, value, isRequired );
 				if(this.messageDataXML is System.ComponentModel.INotifyPropertyChanged messagePropertyChangedImpl2
 					&& ObjectContext.GetContext(this).LocalContextType != ObjectContext.ContextType.Server
 					&& ObjectContext.GetContext(this).LocalContextType != ObjectContext.ContextType.NullComponent)
