@@ -95,9 +95,11 @@ namespace cyviRix.Prm.BusinessObject
                         messageDataXMLPropChange.PropertyChanged -= new System.ComponentModel.PropertyChangedEventHandler(CustomTypePropertyChanged);
                 }
 
-                // A non-MessageChangeRxData value, or null, empties the cache, and the next read
-                // reparses the row.
+                // A value of another type, or null, is written to the row as given and clears the
+                // cache, so the next read parses the row.
                 this.messageDataXML = value as MessageChangeRxData;
+                if (this.messageDataXML == null)
+                    base.SetRowValue<DT>(columnName, value, isRequired);
 
                 INotifyPropertyChanged messageDataXMLNewPropChange = messageDataXML as INotifyPropertyChanged;
                 if (messageDataXMLNewPropChange != null)
