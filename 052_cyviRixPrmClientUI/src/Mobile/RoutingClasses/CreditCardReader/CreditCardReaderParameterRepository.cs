@@ -213,9 +213,7 @@ namespace cyviRix.Prm.Client.UI.Mobile.RoutingClasses.CreditCardReader
                 // second pass, check the internal card value
                 foreach (PaymentType payment in PaymentTypes)
                 {
-                    // An empty InternalCardType is contained in any string, so such a type matches
-                    // every two-character code; list order decides which wins.
-                    if (cardType.Contains(payment.InternalCardType.ToUpper()))
+                    if (!string.IsNullOrEmpty(payment.InternalCardType) && cardType.Contains(payment.InternalCardType.ToUpper()))
                     {
                         return payment.Uid;
                     }
