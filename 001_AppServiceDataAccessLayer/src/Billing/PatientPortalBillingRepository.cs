@@ -198,7 +198,7 @@ namespace AppService.DataAccessLayer.Billing
             }
 
             // this Financial Center does not have a merchant ID so send back the default merchant Id from CreditCardParameters
-            if (fc.IsDBNullValue(nameof(FinancialCenter.MerchantId)))
+            if (fc.IsDBNullValue(nameof(FinancialCenter.MerchantId)) || string.IsNullOrWhiteSpace(fc.MerchantId))
             {
                 return defaultMerchantId;
             }
