@@ -183,11 +183,9 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011RxMap
             // entries as Items, or the loop throws IndexOutOfRangeException.
             for (var i = 0; i < ss.Items.Count(); i++)
             {
-                // The bytes are first read with the system default encoding as Base64 text. That
-                // text is then decoded, and the result is read as UTF-8. Bytes that are not valid
-                // Base64 text throw FormatException.
+                // Base64 items arrive already decoded into raw bytes, which are read as UTF-8.
                 if (ss.ItemsElementName[i] == ItemsChoiceType.Base64Binary)
-                    result.Add(Encoding.UTF8.GetString(Convert.FromBase64String(Encoding.Default.GetString(RxMap((byte[])ss.Items[i])))));
+                    result.Add(Encoding.UTF8.GetString(RxMap((byte[])ss.Items[i])));
                 if (ss.ItemsElementName[i] == ItemsChoiceType.Boolean)
                     result.Add(RxMap((bool)ss.Items[i])?.ToString());
                 if (ss.ItemsElementName[i] == ItemsChoiceType.DateTime)
