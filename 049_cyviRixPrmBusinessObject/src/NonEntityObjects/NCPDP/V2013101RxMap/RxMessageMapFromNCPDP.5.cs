@@ -115,9 +115,8 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2013101RxMap
             }).ToArray();
         }
         /// <summary>
-        /// Maps one administration-timing element. The single numeric value is placed in both slots
-        /// of NumericValue, so consumers that read a two-value range see a start and an end that
-        /// are equal.
+        /// Maps one administration-timing element. The second numeric value, as in a range, fills
+        /// the second slot of NumericValue.
         /// </summary>
         private static RxMedication.RxTimingAndDuration RxMap(RxMedication.RxTimingAndDuration.RxTimingAndDurationItemType type, AdministrationTiming ss)
         {
@@ -129,7 +128,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2013101RxMap
                 DurationCode = null,
                 EventCode = RxMap(ss.AdministrationTimingEvent),
                 ModifierCode = RxMap(ss.AdministrationTimingModifier),
-                NumericValue = new[]{ RxMap(ss.AdministrationTimingNumericValue), RxMap(ss.AdministrationTimingNumericValue) },
+                NumericValue = new[]{ RxMap(ss.AdministrationTimingNumericValue), RxMap(ss.AdministrationTimingNumericValue1) },
                 StopIndicator = null,
                 TimePeriodBasis = null,
                 TriggerCode = null,
