@@ -288,10 +288,9 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.RTPBV2014PilotScript
 
             var a = new System.Collections.Generic.List<RxTimingAndDuration>();
             foreach (var s in ss) {
-                // AddRange throws ArgumentNullException if the element mapper returns null, which
-                // happens when an element or its Items is null; a null outer array returns null
-                // instead.
-                a.AddRange(RxMap(s));
+                // An element or Items that is null maps to null and adds nothing; a null outer
+                // array returns null instead.
+                a.AddRange(RxMap(s) ?? new RxTimingAndDuration[0]);
             }
 
             return a.ToArray();
