@@ -253,11 +253,11 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071RxMap
             List<RxDateTime> ss = new List<RxDateTime>();
 
             if (WrittenDate != null)
-                ss.AddRange(RxMap(RxDateType.WrittenDate, WrittenDate));
+                ss.AddRange(RxMap(RxDateType.WrittenDate, WrittenDate) ?? new RxDateTime[0]);
             if (LastFillDate != null)
-                ss.AddRange(RxMap(RxDateType.LastFillDate, LastFillDate));
+                ss.AddRange(RxMap(RxDateType.LastFillDate, LastFillDate) ?? new RxDateTime[0]);
             if (DeliveredOnDate != null)
-                ss.AddRange(RxMap(RxDateType.DeliveredOnDate, DeliveredOnDate));
+                ss.AddRange(RxMap(RxDateType.DeliveredOnDate, DeliveredOnDate) ?? new RxDateTime[0]);
             // The recertification date is a single value, not an array, so it is added as one
             // entry instead of through AddRange.
             if (DateRecertified != null)
@@ -265,7 +265,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071RxMap
             // Other medication dates carry their own qualifiers, so they are mapped without a
             // fixed RxDateType, unlike the dates above.
             if (OtherMedicationDate != null)
-                ss.AddRange(RxMap(OtherMedicationDate));
+                ss.AddRange(RxMap(OtherMedicationDate) ?? new RxDateTime[0]);
 
             // When no date of any kind was supplied the result is null rather than an empty array,
             // so consumers must test for null and never see a zero-length DateTimes. For example,
