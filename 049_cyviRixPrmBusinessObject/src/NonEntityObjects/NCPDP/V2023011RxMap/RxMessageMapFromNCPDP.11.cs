@@ -287,7 +287,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011RxMap
             }
             if (OtherMedicationDates != null)
             {
-                rr.AddRange(RxMap(OtherMedicationDates));
+                rr.AddRange(RxMap(OtherMedicationDates) ?? new RxMedication.RxDateTime[0]);
             }
             // An empty list is turned into null so that an absent date set looks the same as in
             // the other mappers, which also return null for missing data.
@@ -310,19 +310,19 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011RxMap
 
             if (WrittenDate != null)
             {
-                rr.AddRange(RxMap(RxMedication.RxDateType.WrittenDate, WrittenDate));
+                rr.AddRange(RxMap(RxMedication.RxDateType.WrittenDate, WrittenDate) ?? new RxMedication.RxDateTime[0]);
             }
             if (LastFillDate != null)
             {
-                rr.AddRange(RxMap(RxMedication.RxDateType.LastFillDate, LastFillDate));
+                rr.AddRange(RxMap(RxMedication.RxDateType.LastFillDate, LastFillDate) ?? new RxMedication.RxDateTime[0]);
             }
             if (DeliveredOnDate != null)
             {
-                rr.AddRange(RxMap(RxMedication.RxDateType.DeliveredOnDate, DeliveredOnDate));
+                rr.AddRange(RxMap(RxMedication.RxDateType.DeliveredOnDate, DeliveredOnDate) ?? new RxMedication.RxDateTime[0]);
             }
             if (OtherMedicationDates != null)
             {
-                rr.AddRange(RxMap(OtherMedicationDates));
+                rr.AddRange(RxMap(OtherMedicationDates) ?? new RxMedication.RxDateTime[0]);
             }
             // Returns null rather than an empty array when no dates of any kind were supplied,
             // matching the single-date overload above.
