@@ -241,10 +241,10 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2023011RxMap
             if (ss == null) { return null; }
             return new Y.RxDirectoryProviders() 
             {
-                RxDirectoryProvider = ss.GetProviderLocationResponseItem.Select(x =>
+                RxDirectoryProvider = ss.GetProviderLocationResponseItem?.Select(x =>
                 {
                     return RxMap(x);
-                }).ToArray()
+                }).ToArray() ?? new Y.RxDirectoryProvider[0]
             };
         }
 
