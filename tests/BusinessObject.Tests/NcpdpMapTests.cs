@@ -78,6 +78,30 @@ namespace BusinessObject.Tests
             Assert.Null(rx.Header);
         }
 
+        [Fact]
+        public void PrescribedHistoryEntryIsKeptAsPrescribed()
+        {
+            var message = new V10.MessageType
+            {
+                Body = new V10.BodyType
+                {
+                    Item = new V10.RxHistoryResponse { Items = new object[] { new V10.HistoryPrescribedMedicationType { DrugDescription = "Lisinopril 10 MG Tab" } } }
+                }
+            };
+            var rx = cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MURxMap.RxMessageMapFromNCPDP<RxHistoryResponse>.MapToRxMessage(message);
+
+            Assert.Equal(RxMedicationWithType.RxMedicationTypeEnum.MedicationPrescribed, rx.Body.RxMedication.Single().RxMedicationType);
+        }
+
+        [Fact]
+        public void OrganizationLookupWithNoResultsGivesAnEmptyDirectory()
+        {
+            var message = new V17.DirectoryMessageType { Body = new V17.DirectoryBodyType { Item = new V17.GetOrganizationResponse() } };
+            var rx = cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071RxMap.RxMessageMapFromNCPDP<RxDirectoryOrganizations>.MapToRxMessage(message);
+
+            Assert.Empty(rx.Body.RxDirectoryOrganization);
+        }
+
         // Renewal requests as the interface engine hands them on: SCRIPT 2017071 (no namespace) and 10.6.
         const string Renewal2017071 = "<Message TransactionDomain=\"SCRIPT\" TransactionVersion=\"20170715\"><Header><MessageID>M-17</MessageID></Header><Body><RxRenewalRequest>" +
             "<Patient><HumanPatient><Name><LastName>Doe</LastName><FirstName>Jane</FirstName></Name><Gender>F</Gender><DateOfBirth><Date>1960-01-02</Date></DateOfBirth></HumanPatient></Patient>" +
