@@ -456,7 +456,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2013101RxMap
                 EffectiveDate = null,
                 ResumeDate = null,
                 SuspendDate = null,
-                Type = RxDrugAdministrationRequest.RxDrugAdministrationRequestItemType.AdministrationTimingUpdate
+                Type = RxDrugAdministrationRequest.RxDrugAdministrationRequestItemType.CancelSuspension
             };
         }
 
