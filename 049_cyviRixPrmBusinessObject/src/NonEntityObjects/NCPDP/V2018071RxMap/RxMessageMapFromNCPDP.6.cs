@@ -11,15 +11,15 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2018071RxMap
         /// </summary>
         static Script.RxDrugAdministrationRequest RxMap(SS.DrugAdministrationRequest ss, string item)
         {
-            // All four drug administration request overloads set Type to
-            // AdministrationTimingUpdate. Which kind of request it was shows only in which fields
-            // are filled: CancelSuspension, SuspendDate, ResumeDate or both dates.
+            // The other three drug administration request overloads set Type to
+            // AdministrationTimingUpdate. Which kind of request they were shows only in which
+            // fields are filled: SuspendDate, ResumeDate or both dates.
             return new Script.RxDrugAdministrationRequest
             {
                 CancelSuspension = RxMap(item),
                 DrugAdminReasonCode = RxMap(ss.DrugAdminReasonCodeSpecified, ss.DrugAdminReasonCode),
                 DrugAdminReasonText = RxMap(ss.DrugAdminReasonText),
-                Type = Script.RxDrugAdministrationRequest.RxDrugAdministrationRequestItemType.AdministrationTimingUpdate,
+                Type = Script.RxDrugAdministrationRequest.RxDrugAdministrationRequestItemType.CancelSuspension,
             };
         }
 
