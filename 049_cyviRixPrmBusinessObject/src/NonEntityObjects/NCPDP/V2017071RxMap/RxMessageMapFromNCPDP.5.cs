@@ -23,15 +23,17 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071RxMap
             return new RxProvider() { Person = new RxPerson() { Address = RxMap(ss.Address), CommunicationNumbers = RxMap(ss.CommunicationNumbers), FormerName = RxMap(ss.FormerName), Identifications = RxMap(ss.Identification), Name = RxMap(ss.Name), }, PracticeLocation = RxMap(ss.PracticeLocation), PrescriberAgent = null, PrescriberPlaceOfService = null, Specialty = RxMap(ss.Specialty) };
         }
         /// <summary>
-        /// Unwraps the choice element: only SupervisorOptional and the veterinary mirror are
-        /// recognised, and any other Item type, like a null wrapper, yields null rather than an
-        /// error.
+        /// Unwraps the choice element: the plain and optional supervisors and their veterinary
+        /// mirrors are recognised, and any other Item type, like a null wrapper, yields null rather
+        /// than an error.
         /// </summary>
         static RxProvider RxMap(V2017071SCRIPT.SupervisorTypeAbstract ss)
         {
             if (ss == null) { return null; }
             if (ss.Item is V2017071SCRIPT.SupervisorOptional) { return RxMap((V2017071SCRIPT.SupervisorOptional)ss.Item); }
             if (ss.Item is V2017071SCRIPT.VetSupervisorMirrorSupervisorOptional) { return RxMap((V2017071SCRIPT.VetSupervisorMirrorSupervisorOptional)ss.Item); }
+            if (ss.Item is V2017071SCRIPT.Supervisor) { return RxMap((V2017071SCRIPT.Supervisor)ss.Item); }
+            if (ss.Item is V2017071SCRIPT.VetSupervisorMirrorSupervisor) { return RxMap((V2017071SCRIPT.VetSupervisorMirrorSupervisor)ss.Item); }
             return null;
         }
         /// <summary>
