@@ -79,7 +79,19 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.PatientHistory
                     EventDifferentHistoryGroupArgs args = new EventDifferentHistoryGroupArgs(doc);
                     // The handler runs asynchronously, so this method returns before the dialog is
                     // answered and nothing is read back from the arguments.
-                    DifferentHistoryGroup.BeginInvoke(this, args, null, null);
+                    foreach (EventHandler<EventDifferentHistoryGroupArgs> handler in DifferentHistoryGroup.GetInvocationList())
+                    {
+                        handler.BeginInvoke(this, args, ar =>
+                        {
+                            try
+                            {
+                                ((EventHandler<EventDifferentHistoryGroupArgs>)ar.AsyncState).EndInvoke(ar);
+                            }
+                            catch
+                            {
+                            }
+                        }, handler);
+                    }
                 }
             }
         }
