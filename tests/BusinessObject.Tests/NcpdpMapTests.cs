@@ -52,6 +52,18 @@ namespace BusinessObject.Tests
         }
 
         [Fact]
+        public void CancelSuspensionRequestIsTypedAsACancelSuspension()
+        {
+            var message = RenewalRequest();
+            ((V17.RxRenewalRequest)message.Body.Item).DrugAdministrationRequest = new[] { new V17.DrugAdministrationRequest { Item = "Y" } };
+
+            var request = cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071RxMap.RxMessageMapFromNCPDP<RxRenewalRequest>.MapToRxMessage(message).Body.DrugAdministrationRequest;
+
+            Assert.Equal(RxDrugAdministrationRequest.RxDrugAdministrationRequestItemType.CancelSuspension, request.Type);
+            Assert.Equal("Y", request.CancelSuspension);
+        }
+
+        [Fact]
         public void BodyOfAnotherKindGivesNoBody()
         {
             Assert.Null(cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V2017071RxMap.RxMessageMapFromNCPDP<Status>.MapToRxMessage(RenewalRequest()).Body);
