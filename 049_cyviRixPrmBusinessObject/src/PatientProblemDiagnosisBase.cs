@@ -857,10 +857,7 @@ namespace cyviRix.Prm.BusinessObject
 						return 0;
 					object temp = Row["VisitDiagnosisType"];
 
-					// DBNull becomes a null that is then unboxed to short, which throws
-					// NullReferenceException; read VisitDiagnosisTypeNull when the column may be
-					// empty.
-					return (short)(temp != DBNull.Value ? temp : null);
+					return (short)(temp != DBNull.Value ? temp : (short)0);
 				} );
 			}
 			set
@@ -915,9 +912,7 @@ namespace cyviRix.Prm.BusinessObject
 						return 0;
 					object temp = Row["SnomedCTConceptId"];
 
-					// DBNull is unboxed to long and throws; read SnomedCTConceptIdNull when the
-					// column may be empty.
-					return (long)(temp != DBNull.Value ? temp : null);
+					return (long)(temp != DBNull.Value ? temp : (long)0);
 				} );
 			}
 			set
