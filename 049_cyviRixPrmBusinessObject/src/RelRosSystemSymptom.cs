@@ -214,9 +214,9 @@ namespace cyviRix.Prm.BusinessObject
         o.RosSystemUid = rosSystemUid;
         o.RosSymptomUid = this.RosSymptomUid;
         o.AgeGroupUid = this.AgeGroupUid;
-        // When appending, the order is the count of all RosSystem rows; for example 12 systems
-        // gives 12.
-        o.DisplayOrder = append ? new RosSystemFactory(this.Context).FindAllObjects().Count : this.DisplayOrder;
+        // When appending, the order is the count of the target system's symptom links, this
+        // copy included, so it goes after the symptoms already there.
+        o.DisplayOrder = append ? f.Find("RosSystemUid={0}", rosSystemUid).Count : this.DisplayOrder;
         o.DenyFlagNull = this.DenyFlagNull;
         o.SnomedConceptID = this.SnomedConceptID;
       }
