@@ -54,10 +54,6 @@ namespace cyviRix.Prm.BusinessObject
 					{
 						this.Row["IsDue"] = false;
 					}
-					if (this.Row["Notes"] == System.DBNull.Value)
-					{
-						this.Row["Notes"] = System.DBNull.Value;
-					}
 					if (this.Row["Inactive"] == System.DBNull.Value)
 					{
 						this.Row["Inactive"] = false;
