@@ -104,5 +104,41 @@ namespace BusinessObject.Tests
                 }
             }
         }
+
+        [Fact]
+        public void DoNotClaimProcedureOnAnInsuredSuperbillIsEstimatedAsDoNotClaim()
+        {
+            using (var file = new DataFile())
+            using (var ctx = file.Open())
+            {
+                var provider = new ProviderFactory(ctx).CreateObject(Guid.NewGuid());
+                new PersonFactory(ctx).CreateObject(provider.PersonUid).LastName = "Reyes";
+                var plan = new InsurancePlanFactory(ctx).CreateObject(Guid.NewGuid());
+                plan.Name = "Acme PPO";
+                plan.UseCarrierNoNetwork = false;
+                var personPlan = new PersonInsurancePlanFactory(ctx).CreateObject(Guid.NewGuid());
+                personPlan.InsurancePlanUid = plan.InsurancePlanUid;
+                var account = new AccountFactory(ctx).CreateObject(Guid.NewGuid());
+                var period = new AccountPeriodFactory(ctx).CreateObject(Guid.NewGuid());
+                period.AccountUid = account.AccountUid;
+                period.EffectiveDate = new NeoDate(2024, 1, 1);
+                var insurance = new AccountInsuranceFactory(ctx).CreateObject(Guid.NewGuid());
+                insurance.AccountPeriodUid = period.AccountPeriodUid;
+                insurance.PersonInsurancePlanUid = personPlan.PersonInsurancePlanUid;
+                insurance.DisplayOrder = 1;
+                var sb = new SuperbillFactory(ctx).CreateObject(Guid.NewGuid());
+                sb.AccountUid = account.AccountUid;
+                sb.ExternalID = "1001";
+                sb.ServiceDateStart = new DateTime(2024, 3, 1);
+                sb.ClaimingProviderUid = provider.PersonUid;
+                var code = new ListProcedureFactory(ctx).CreateObject(Guid.NewGuid());
+                code.Code = "99213";
+                var procedure = new SuperbillProcedureFactory(ctx).CreateObject(Guid.NewGuid());
+                procedure.SuperbillUid = sb.SuperbillUid;
+                procedure.ProcedureUid = code.ProcedureUid;
+                procedure.DontClaim = true;
+                Assert.Contains($"copayAndCoinsuranceSource=\"{CopayAndCoinsuranceSource.TotalChargeDoNotClaim}\"", SuperbillChargeEstimate.GenerateSuperbillChargeEstimate(sb).GetXml());
+            }
+        }
     }
 }

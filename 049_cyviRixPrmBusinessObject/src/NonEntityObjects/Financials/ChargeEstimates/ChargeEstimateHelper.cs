@@ -11,7 +11,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.Financials.ChargeEstimates
         /// </summary>
         internal static IChargeEstimateDetail GetCopayAndCoinsuranceForEstimate(SuperbillProcedure superbillProcedure)
         {
-            PersonInsurancePlan personInsurancePlan = null;
+            PersonInsurancePlan personInsurancePlan = superbillProcedure.PrimaryPersonInsurancePlan;
             PersonInsurancePlan personInsurancePlanSecondary = personInsurancePlan;
 
             if (personInsurancePlan == null)
