@@ -259,7 +259,7 @@ namespace cyviRix.Prm.BusinessObject
                         this.Context.EntityObjectLock.PerformUsingWriteLock(this.emap.TableName,
                             () => this.Row["LastModifiedDate"] = DBNull.Value);
                     else
-                        this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                        this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
                     break;
                 case @"LastModifiedByUid": this.LastModifiedByUid = (Guid)Convert.ChangeType(value ?? Guid.Empty, typeof(Guid)); break;
                 default: base.SetProperty(propName, value); break;
