@@ -24,10 +24,8 @@ namespace cyviRix.Prm.BusinessObject {
 					delegate
 					{
 						if (this.Row["RelDiagnosisProcedureUid"] == DBNull.Value) this.Row["RelDiagnosisProcedureUid"] = Guid.NewGuid();
-						// A new row gets a fresh ProcedureUid as well as its own key, so unless a
-						// caller sets Procedure or ProcedureUid the link points at an identifier
-						// no ListProcedure row is known to have.
-						if (this.Row["ProcedureUid"] == DBNull.Value) this.Row["ProcedureUid"] = Guid.NewGuid();
+						// A new row gets only its own key; ProcedureUid stays null until a caller
+						// sets Procedure or ProcedureUid, so the link never points at an unknown row.
 						// LastModifiedDate is required by IsRequired, so a new row is stamped with
 						// the current UTC time to satisfy that rule before the first save.
 						if (this.Row["LastModifiedDate"] == DBNull.Value) this.Row["LastModifiedDate"] = DateTime.UtcNow;
