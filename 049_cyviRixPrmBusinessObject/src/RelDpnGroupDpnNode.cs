@@ -106,7 +106,7 @@ namespace cyviRix.Prm.BusinessObject
                 // The fetch and MarkAsLoaded refresh the group's in-memory relationship collection
                 // before FindFirst searches it. Without them, a collection loaded earlier could
                 // miss rows and an existing root node would be created a second time.
-                spec.Qualifier = Qualifier.Format("DpnGroupUid = {0}", DpnGroupUid);
+                spec.Qualifier = Qualifier.Format("DpnGroupUid = {0}", dpnGroupUid);
                 spec.Spans = new string[] { "ListDpnGroup", "ListDpnNode" };
                 spec.GetObjects();
                 oldGroup.Context.MarkAsLoaded(typeof(RelDpnGroupDpnNode));
