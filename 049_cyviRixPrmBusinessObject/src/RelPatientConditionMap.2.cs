@@ -410,9 +410,9 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			switch (propName)
 			{
-				// LastModifiedDate is treated as a date-only value.
+				// LastModifiedDate keeps its time of day.
 				case "LastModifiedDate":
-					return DateTimeBehavior.DateOnly;
+					return DateTimeBehavior.None;
 				default:
 					return DateTimeBehavior.None;
 			}
