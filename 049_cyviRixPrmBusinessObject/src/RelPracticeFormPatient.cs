@@ -6,7 +6,7 @@ namespace cyviRix.Prm.BusinessObject
 	/// <summary>
 	/// A plain link entity with no extra behaviour.
 	/// </summary>
-	public class RelPracticeFormPatient : RelPracticeFormPatientBase
+	public partial class RelPracticeFormPatient : RelPracticeFormPatientBase
 	{
 		protected internal RelPracticeFormPatient(DataRow aRow, ObjectContext aContext) : base(aRow, aContext) {}
 	}
