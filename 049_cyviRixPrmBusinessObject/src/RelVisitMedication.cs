@@ -744,10 +744,15 @@ namespace cyviRix.Prm.BusinessObject
                         }
                         // update this when it is not a prescribed medication & current status is not one of ePA status
                         else if (this.Prescribed == false && (
-                            this.Status == Statuss.ePA_Queued ||
-                            this.Status == Statuss.ePA_Sent ||
-                            this.Status == Statuss.ePA_Success ||
-                            this.Status == Statuss.ePA_Error)) 
+                            this.Status == Statuss.None ||
+                            this.Status == Statuss.Incomplete ||
+                            this.Status == Statuss.error_drug_not_found ||
+                            this.Status == Statuss.error_patient_not_found ||
+                            this.Status == Statuss.Success ||
+                            this.Status == Statuss.QueuedForSend ||
+                            this.Status == Statuss.Sent ||
+                            this.Status == Statuss.eRxRefillAccept_Success ||
+                            this.Status == Statuss.eRxCancel_Success)) 
                         {
                             this.Status = status;
                             this.StatusMessage = statusDescription;
