@@ -333,7 +333,7 @@ Neo.Core.Util.ICustomTypeSerialization cstm = value as Neo.Core.Util.ICustomType
 if (cstm != null) {
     val = cstm.Serialize();
 } else {
-    val = Neo.Core.Util.SerializationLib.ToXml(this.eRxRequest);
+    val = Neo.Core.Util.SerializationLib.ToXml(value);
 }
                 this.SetRowValue<RelVisitMedicationeRxRequestData>("eRxRequest", val, false);
             }
@@ -705,7 +705,7 @@ Neo.Core.Util.ICustomTypeSerialization cstm = value as Neo.Core.Util.ICustomType
 if (cstm != null) {
     val = cstm.Serialize();
 } else {
-    val = Neo.Core.Util.SerializationLib.ToXml(this.RxWorkflowXML);
+    val = Neo.Core.Util.SerializationLib.ToXml(value);
 }
                 this.SetRowValue<RelVisitMedicationRxWorkflowData>("RxWorkflowXML", val, false);
             }

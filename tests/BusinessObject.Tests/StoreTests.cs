@@ -80,6 +80,20 @@ namespace BusinessObject.Tests
         }
 
         [Fact]
+        public void PrescriptionWorkflowDataIsStoredAsAssignedAndCanBeCleared()
+        {
+            using (var file = new DataFile())
+            using (var ctx = file.Open())
+            {
+                var prescription = new RelVisitMedicationFactory(ctx).CreateObject(Guid.NewGuid());
+                prescription.RxWorkflowXML = new RelVisitMedicationRxWorkflowData { SigText = "One tablet daily" };
+                Assert.Equal("One tablet daily", prescription.RxWorkflowXML.SigText);
+                prescription.RxWorkflowXML = null;
+                Assert.Null(prescription.RxWorkflowXML.SigText);
+            }
+        }
+
+        [Fact]
         public void DepositWithoutPaymentTypeIsRefusedAndNothingIsWritten()
         {
             using (var file = new DataFile())
