@@ -245,9 +245,9 @@ namespace cyviRix.Prm.BusinessObject
                         {
                             case RecurrencePatternMonthlyTheDayOfMonthEnum.Day:
                                 // Under Day, the ordinal is the day number: First gives the 1st
-                                // and Fifth the 5th. Last (6) gives the 6th, not the month's final
-                                // day; the clamp only guards against running past the month.
-                                dt = dt.AddDays((int)recurrencePatternMonthlyTheDaySelect - 1);
+                                // and Fifth the 5th. Last gives the month's final day; the clamp
+                                // only guards against running past the month.
+                                dt = (recurrencePatternMonthlyTheDaySelect == RecurrencePatternMonthlyTheDaySelectEnum.Last) ? lastDayOfMonth : dt.AddDays((int)recurrencePatternMonthlyTheDaySelect - 1);
 
                                 //keep from going past the end of the month
                                 if (dt > lastDayOfMonth)
