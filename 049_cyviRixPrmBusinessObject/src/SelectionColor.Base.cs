@@ -136,7 +136,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 // Null clears the width and reads back as null. Non-null values go through
                 // Convert.ChangeType before being stored.
-                BorderWidth = (value == null) ? null : (System.Int16?)Convert.ChangeType(value, typeof(System.Int16?));
+                BorderWidth = (value == null) ? null : (System.Int16?)Convert.ChangeType(value, typeof(System.Int16));
 			}
             else
                 throw new InvalidPropertyException(String.Format("{0} is not a valid property for class {1}", propName, this.GetType()));
