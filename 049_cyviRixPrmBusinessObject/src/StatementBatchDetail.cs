@@ -135,6 +135,10 @@ namespace cyviRix.Prm.BusinessObject
             }
 
             XmlNode statementNode = xmlDoc.SelectSingleNode("/StatementBatchDetail/Statement");
+            if (statementNode == null)
+            {
+                throw new BatchProcessDetailException("This responsible party has no financial data within any financial centers to which the current user has security access.  This responsible party may have financial data within other financial centers.");
+            }
             // The portal attributes are added to the first Statement element under the root.
             AddPortalPaymentDetails(Context, statementNode, xmlDoc, AccessCode);
 
@@ -507,9 +511,9 @@ namespace cyviRix.Prm.BusinessObject
             {
                 return false;
             }
-            // A line item passes when its ID contains any of the listed IDs as a substring. For
-            // example, with the list "12,34", the ID "1234" passes because it contains "12".
-            return superbillIdString.Split(',').Any(superbillId.Contains);
+            // A line item passes when its ID equals one of the listed IDs. For
+            // example, with the list "12,34", the ID "1234" does not pass.
+            return superbillIdString.Split(',').Contains(superbillId);
         }
         #endregion
     }
