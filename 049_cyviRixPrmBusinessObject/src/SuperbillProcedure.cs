@@ -1017,7 +1017,7 @@ namespace cyviRix.Prm.BusinessObject
                 AR_Ledger.SyncChargeForDelete(this);
                 //Only delete file if there are no ledger items attached to it
                 //The ledgers would fail.
-                if (AR_LedgerDetailSuperbillProcedure.Count == 0)
+                if (GetActiveLedgerDetailCount(this) == 0)
                 {
                     base.Delete(removeForeignKeyReferences);
                 }
