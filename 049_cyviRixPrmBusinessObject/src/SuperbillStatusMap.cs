@@ -142,9 +142,9 @@ namespace cyviRix.Prm.BusinessObject
 				{
 					foreach (KeyValuePair<string, Guid> kv in _mappings)
 					{
-						// This is a substring test on the whole key, so any key containing the
-						// letter matches; the first one found in enumeration order wins.
-						if ( kv.Key.Contains(sbSuffix))
+						// Only a key ending in the letter matches; the first one found in
+						// enumeration order wins.
+						if ( kv.Key.EndsWith(sbSuffix, StringComparison.Ordinal))
 						{
 							superbill.SuperbillStatusUid = kv.Value;
 							return;
