@@ -375,6 +375,7 @@ namespace cyviRix.Prm.BusinessObject
 				}
 				case "MergeNewObjectUid":
 				{
+					if (Row["MergeNewObjectUid"] == System.DBNull.Value) return null;
 					return MergeNewObjectUid;
 				}
 				case "MergeOriginalName":
