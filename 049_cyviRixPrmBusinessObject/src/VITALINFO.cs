@@ -158,7 +158,7 @@ namespace cyviRix.Prm.BusinessObject
         /// </summary>
         public void SetWeight(int lbs, int ounces)
         {
-            double converted = Convert.ToInt32((lbs * 16 + ounces) * 0.028349525);
+            double converted = (lbs * 16 + ounces) * 0.028349525;
             WeightKgs = converted;
         }
         #endregion
@@ -181,8 +181,8 @@ namespace cyviRix.Prm.BusinessObject
             if (observationDate > DateTime.MinValue)
             { toDate = observationDate; }
 
-            //If person is deceased calculate AGE using their death date
-            if (person.Deathdate.HasValue)
+            //If person is deceased calculate AGE using their death date when it is earlier
+            if (person.Deathdate.HasValue && (DateTime)person.Deathdate < toDate)
                 toDate = (DateTime)person.Deathdate;
 
             //Check if person is detached or deleted
