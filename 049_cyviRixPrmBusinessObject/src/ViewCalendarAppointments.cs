@@ -32,8 +32,8 @@ namespace cyviRix.Prm.BusinessObject
             
             ListCalendarTemplateDay day = Calendar.CalendarUtilities.GetCalendarTemplateDay( afts.StartDateTime );
             // Matches active blocking day slots that lie wholly inside the slot, start inside it,
-            // or end inside it, so partial overlaps at either edge are caught too.
-            IEntityObjectList<ListCalendarTemplateDaySlot> daySlotList = day.ListCalendarTemplateDaySlotCalendarTemplateDay.Find("((StartTime >= {0} AND EndTime <= {1}) OR (StartTime > {2} AND StartTime < {3}) OR (EndTime > {4} AND EndTime < {5})) AND Inactive = {6} AND AppointmentType.Blocking = {7}", new Object[]{st, et, st, et, st, et, 0, 1});
+            // end inside it, or cover it, so partial overlaps at either edge are caught too.
+            IEntityObjectList<ListCalendarTemplateDaySlot> daySlotList = day.ListCalendarTemplateDaySlotCalendarTemplateDay.Find("((StartTime >= {0} AND EndTime <= {1}) OR (StartTime > {2} AND StartTime < {3}) OR (EndTime > {4} AND EndTime < {5}) OR (StartTime <= {8} AND EndTime >= {9})) AND Inactive = {6} AND AppointmentType.Blocking = {7}", new Object[]{st, et, st, et, st, et, 0, 1, st, et});
 
             if(daySlotList.Count > 0)
             {
@@ -101,7 +101,7 @@ namespace cyviRix.Prm.BusinessObject
             double tempMinutes = SearchStartDateTime.Minute % Calendar.DisplayInterval;
             // Minutes needed to reach the next display boundary. With interval 15 and a start at
             // 9:07: 7 % 15 = 7, then 15 - 7 = 8, so the start becomes 9:15.
-            tempMinutes = Calendar.DisplayInterval - tempMinutes;
+            tempMinutes = (tempMinutes == 0) ? 0 : Calendar.DisplayInterval - tempMinutes;
             SearchStartDateTime = SearchStartDateTime.AddMinutes(tempMinutes);
             // The end moves by the same amount, so the search keeps its length.
             SearchEndDateTime = SearchEndDateTime.AddMinutes(tempMinutes);
