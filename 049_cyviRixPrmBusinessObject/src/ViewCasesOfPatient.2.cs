@@ -837,8 +837,8 @@ namespace cyviRix.Prm.BusinessObject {
 		}
 		
 		/// <summary>
-		/// Columns with a DBNull check return null for an empty value. CaseTypePhaseUid and
-		/// CaseTypeUid are returned through their typed getters without that check.
+		/// Columns with a DBNull check return null for an empty value. CaseTypePhaseUid is
+		/// returned through its typed getter without that check.
 		/// </summary>
 		public override object GetProperty(string propName) {
 			switch(propName) {
@@ -882,6 +882,9 @@ namespace cyviRix.Prm.BusinessObject {
 				return Inactive;
 			}
 			case "CaseTypeUid": {
+				if(Row["CaseTypeUid"] == System.DBNull.Value)
+					return null;
+
 				return CaseTypeUid;
 			}
 			default: {
