@@ -203,7 +203,9 @@ namespace cyviRix.Prm.BusinessObject {
 				// and gives it no null allowance.
 				return TransmissionConfigurationUid;
 			case "IntegrationPartnerUid" :
-				// This has no DBNull check, even though the schema allows null for this column.
+				// The schema allows null for this column, so DBNull maps to null.
+				if (this.Row["IntegrationPartnerUid"] == System.DBNull.Value)
+					return null;
 				return IntegrationPartnerUid;
 			case "Name" :
 				// DBNull maps to null for every non-key field so that the typed getter is not
