@@ -582,8 +582,8 @@ namespace cyviRix.Prm.BusinessObject
             get
             {
                 // The row counts as complete only when all three key columns and the method,
-                // location and strike-out columns are non-null; other columns may be null.
-                return Row["RelAttachmentGroupUid"] != DBNull.Value && Row["AttachmentGroupUid"] != DBNull.Value && Row["AttachmentUid"] != DBNull.Value && Row["AttachmentMethod"] != DBNull.Value && Row["AttachmentLocation"] != DBNull.Value && Row["StrikeOut"] != DBNull.Value;
+                // location, strike-out and last-modified columns are non-null; other columns may be null.
+                return Row["RelAttachmentGroupUid"] != DBNull.Value && Row["AttachmentGroupUid"] != DBNull.Value && Row["AttachmentUid"] != DBNull.Value && Row["AttachmentMethod"] != DBNull.Value && Row["AttachmentLocation"] != DBNull.Value && Row["StrikeOut"] != DBNull.Value && Row["LastModifiedDate"] != DBNull.Value;
             }
         }
         
