@@ -46,7 +46,7 @@ namespace cyviRix.Prm.BusinessObject
         public new IEntityObjectList<ViewFinancialCenterClosingBatch> Find(string qualifierFormat, params object[] parameters)
         {
             Qualifier q = Qualifier.Format(qualifierFormat, parameters);
-            return base.Find(q);
+            return (IEntityObjectList<ViewFinancialCenterClosingBatch>)base.Find(q);
         }
 
         /// <summary>
