@@ -48,7 +48,7 @@ namespace cyviRix.Prm.BusinessObject
         public new IEntityObjectList<ViewFinancialCenterClosing> Find(string qualifierFormat, params object[] parameters)
         {
             Qualifier q = Qualifier.Format(qualifierFormat, parameters);
-            return base.Find(q);
+            return (IEntityObjectList<ViewFinancialCenterClosing>)base.Find(q);
         }
 
         /// <summary>
