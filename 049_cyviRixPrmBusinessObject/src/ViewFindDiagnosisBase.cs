@@ -307,10 +307,10 @@ namespace cyviRix.Prm.BusinessObject
 					return this.Row["HccCommunityFactors"] != System.DBNull.Value ? (object)this.HccCommunityFactors : null;
 				case "Complete":
 					return this.Row["Complete"] != System.DBNull.Value ? (object)this.Complete : null;
-				// MasterDiagnosisUid can be null in the schema, yet here it goes straight to the
-				// getter with no DBNull check.
+				// MasterDiagnosisUid can be null in the schema, so it is checked for DBNull like
+				// the other nullable columns.
 				case "MasterDiagnosisUid":
-					return this.MasterDiagnosisUid;
+					return this.Row["MasterDiagnosisUid"] != System.DBNull.Value ? (object)this.MasterDiagnosisUid : null;
 				case "ShortDescription":
 					return this.Row["ShortDescription"] != System.DBNull.Value ? this.ShortDescription : null;
 				case "LongDescription":
