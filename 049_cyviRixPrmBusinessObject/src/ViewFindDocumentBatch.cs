@@ -35,9 +35,9 @@ namespace cyviRix.Prm.BusinessObject
                     return n;
                 }
                 XDocument doc = XDocument.Parse(ReportParametersXml);
-                // Only direct children of the document node are read, so this takes the root
-                // element alone, not nested parameter elements.
-                foreach (XElement el in doc.Elements())
+                // Only direct children of the root element are read, one entry per parameter
+                // element.
+                foreach (XElement el in doc.Root.Elements())
                 {
                     n.Add(el.Name.LocalName, el.Value);
                 }

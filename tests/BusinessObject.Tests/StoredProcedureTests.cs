@@ -121,6 +121,27 @@ namespace BusinessObject.Tests
             }
         }
 
+        [Fact]
+        public void ADocumentBatchListedByItsViewGivesEachOfItsParameters()
+        {
+            using (var file = new DataFile())
+            {
+                Guid batchUid;
+                using (var ctx = file.Open())
+                {
+                    batchUid = DocumentBatch.Create(ctx, "CQMGetMeasureIDs", new System.Collections.Specialized.NameValueCollection { { "Provider", "Lee" }, { "Measure", "CMS165" } }).DocumentBatchUid;
+                    ctx.SaveChanges();
+                }
+
+                using (var ctx = file.Open())
+                {
+                    var parameters = new ViewFindDocumentBatchFactory(ctx).FindObject(batchUid).Parameters;
+                    Assert.Equal(new[] { "Provider", "Measure" }, parameters.AllKeys);
+                    Assert.Equal(new[] { "Lee", "CMS165" }, new[] { parameters["Provider"], parameters["Measure"] });
+                }
+            }
+        }
+
         private static readonly Guid Female = Guid.NewGuid();
 
         private static ListHMRule Rule(ObjectContext ctx, Guid uid, string name, int from, int to, Guid unit)
