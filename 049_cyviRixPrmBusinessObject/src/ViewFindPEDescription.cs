@@ -39,6 +39,10 @@ namespace cyviRix.Prm.BusinessObject
 					return EffectiveSystemName;
 				case "EffectiveSystemDisplayOrder":
 					return EffectiveSystemDisplayOrder;
+				case "EffectiveSymptomName":
+					return EffectiveSymptomName;
+				case "EffectiveSymptomDisplayOrder":
+					return EffectiveSymptomDisplayOrder;
 				case "EffectiveDefaultFlag":
 					return EffectiveDefaultFlag;
 				case "EffectiveNormalFlag":
