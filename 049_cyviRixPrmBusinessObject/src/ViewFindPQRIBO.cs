@@ -224,7 +224,14 @@ namespace cyviRix.Prm.BusinessObject
 					}
 
 				case "PQRIDiseaseGroupUid":
-					return this.PQRIDiseaseGroupUid;
+					if (this.Row["PQRIDiseaseGroupUid"] == System.DBNull.Value)
+					{
+						return null;
+					}
+					else
+					{
+						return this.PQRIDiseaseGroupUid;
+					}
 
 			// Propagate to base class.
 				default:
