@@ -390,8 +390,8 @@ namespace cyviRix.Prm.BusinessObject
 		}
 		
 		/// <summary>
-		/// Null columns are returned as null, not as DBNull or as a default value. PersonUid and
-		/// TransmissionConfigurationUid go straight to their accessors with no DBNull check.
+		/// Null columns are returned as null, not as DBNull or as a default value. PersonUid
+		/// goes straight to its accessor with no DBNull check.
 		/// </summary>
 		public override object GetProperty(string propName)
 		{
@@ -526,6 +526,8 @@ namespace cyviRix.Prm.BusinessObject
 					
 				case "TransmissionConfigurationUid":
 				{
+					if (this.Row["TransmissionConfigurationUid"] == DBNull.Value)
+						return null;
 					return this.TransmissionConfigurationUid;
 				}
 					
