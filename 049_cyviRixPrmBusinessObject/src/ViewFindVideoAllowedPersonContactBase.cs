@@ -340,12 +340,15 @@ namespace cyviRix.Prm.BusinessObject {
         /// </summary>
         public override object GetProperty(string propName) {
             switch (propName) {
-				// The four Guid keys skip the DBNull check and return the typed getter's result
+				// The three person keys skip the DBNull check and return the typed getter's result
 				// directly.
 				case "ContactPersonUid" : return ContactPersonUid;
 				case "PersonContactUid" : return PersonContactUid;
 				case "PersonUid" : return PersonUid;
-				case "ContactRelationshipUid" : return ContactRelationshipUid;
+				case "ContactRelationshipUid" : {
+					if (Row["ContactRelationshipUid"] == DBNull.Value) return null;
+					return ContactRelationshipUid;
+				}
                 case "Relationship" : {
                     if (Row["Relationship"] == DBNull.Value) return null;
                     return Relationship;
