@@ -631,8 +631,7 @@ namespace cyviRix.Prm.BusinessObject
 			// Nullable columns come back as null when DBNull, and value types come back boxed as
 			// nullable. The typed getters would otherwise be handed a DBNull cell.
 			switch(propName) {
-				// PersonUid, PhotoAttachmentUid, PatientConditionUid and ProviderUid are returned
-				// straight from their typed getters, with no DBNull test here.
+				// PersonUid is returned straight from its typed getter, with no DBNull test here.
 				case "PersonUid": return this.PersonUid;
 				case "ExternalID": return Row["ExternalID"] == DBNull.Value ? (System.String)null : this.ExternalID;
 				case "Inactive": return Row["Inactive"] == DBNull.Value ? (System.Boolean?)null : this.Inactive;
@@ -661,7 +660,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "State": return Row["State"] == DBNull.Value ? (System.String)null : this.State;
 				case "Zip": return Row["Zip"] == DBNull.Value ? (System.String)null : this.Zip;
 				case "Gender": return Row["Gender"] == DBNull.Value ? (System.String)null : this.Gender;
-				case "PhotoAttachmentUid": return this.PhotoAttachmentUid;
+				case "PhotoAttachmentUid": return Row["PhotoAttachmentUid"] == DBNull.Value ? (System.Guid?)null : this.PhotoAttachmentUid;
 				case "Phone2": return this.Phone2;
 				case "PhoneNumber2": return Row["PhoneNumber2"] == DBNull.Value ? (System.String)null : this.PhoneNumber2;
 				case "PhoneTypeName2": return Row["PhoneTypeName2"] == DBNull.Value ? (System.String)null : this.PhoneTypeName2;
@@ -673,12 +672,12 @@ namespace cyviRix.Prm.BusinessObject
 				case "PhoneTypeName4": return Row["PhoneTypeName4"] == DBNull.Value ? (System.String)null : this.PhoneTypeName4;
 				case "PatientExternalID": return Row["PatientExternalID"] == DBNull.Value ? (System.String)null : this.PatientExternalID;
 				case "Notes": return Row["Notes"] == DBNull.Value ? (System.String)null : this.Notes;
-				case "PatientConditionUid": return this.PatientConditionUid;
+				case "PatientConditionUid": return Row["PatientConditionUid"] == DBNull.Value ? (System.Guid?)null : this.PatientConditionUid;
 				case "PatientCondition": return Row["PatientCondition"] == DBNull.Value ? (System.String)null : this.PatientCondition;
 				// A DBNull color comes back as a null int? here, matching
 				// PatientConditionColorNull rather than the plain int getter.
 				case "PatientConditionColor": return Row["PatientConditionColor"] == DBNull.Value ? (System.Int32?)null : this.PatientConditionColor;
-				case "ProviderUid": return this.ProviderUid;
+				case "ProviderUid": return Row["ProviderUid"] == DBNull.Value ? (System.Guid?)null : this.ProviderUid;
 				case "Provider": return Row["Provider"] == DBNull.Value ? (System.String)null : this.Provider;
 			}
 			// Property names this view does not define are passed to the base entity, so derived
