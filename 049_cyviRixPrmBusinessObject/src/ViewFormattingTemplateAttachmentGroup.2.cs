@@ -113,14 +113,14 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				return EntityObjectLockExtension.PerformUsingReadLock<NeoDate>(Context.EntityObjectLock, emap.TableName, () =>
 				{
-					// A detached or deleted row gives NeoDate.Null, but a DBNull column gives
-					// default(NeoDate) below. Use IsDBNullValue when a missing date must be
-					// detected.
+					// A detached or deleted row gives NeoDate.Null, and so does a DBNull column
+					// below. Use IsDBNullValue when a missing date must be told apart from a
+					// detached row.
 					if (RowState == DataRowState.Detached || RowState == DataRowState.Deleted) // May be true if object is deleted and column is in Primary Key.
 						return NeoDate.Null;
 					object val = Row["AttachmentDate"];
 					if (val == DBNull.Value) 
-						return default(NeoDate);
+						return NeoDate.Null;
 					// The column is typed DateTime in WriteBasicSchema and wrapped here.
 					// GetPropertyType therefore reports NeoDate, not DateTime.
 					return new NeoDate((DateTime) val);
