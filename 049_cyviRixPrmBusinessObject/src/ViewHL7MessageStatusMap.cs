@@ -231,7 +231,8 @@ namespace cyviRix.Prm.BusinessObject
 		}
 
 		/// <summary>
-		/// Only HL7MessageStatus allows DBNull; the others must agree with IsRequired.
+		/// Only HL7MessageStatus is marked AllowDBNull; Name and DisplayOrder keep the default of
+		/// true here, although IsRequired marks them as mandatory.
 		/// </summary>
 		protected override void WriteBasicSchema(System.Data.DataTable table)
 		{
