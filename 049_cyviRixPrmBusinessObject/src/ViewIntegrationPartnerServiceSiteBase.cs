@@ -159,12 +159,12 @@ namespace cyviRix.Prm.BusinessObject
 			switch (propName)
 			{
 				case "RelIntegrationPartnerServiceSiteUid":
-					// Guid columns go straight to their getter with no DBNull check.
+					// Key Guid columns go straight to their getter with no DBNull check.
 					return RelIntegrationPartnerServiceSiteUid;
 				case "IntegrationPartnerUid":
 					return IntegrationPartnerUid;
 				case "ServiceSiteUid":
-					return ServiceSiteUid;
+					return Row["ServiceSiteUid"] == global::System.DBNull.Value ? (global::System.Guid?)null : this.ServiceSiteUid;
 				case "Name":
 					return Row["Name"] == global::System.DBNull.Value ? (string)null : this.Name;
 				case "IntegrationPartnerName":
@@ -172,7 +172,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "Inactive":
 					return Row["Inactive"] == global::System.DBNull.Value ? (bool?)null : this.Inactive;
 				case "OrganizationDirectoryUid":
-					return OrganizationDirectoryUid;
+					return Row["OrganizationDirectoryUid"] == global::System.DBNull.Value ? (global::System.Guid?)null : this.OrganizationDirectoryUid;
 				default:
 					// Names not listed here go to the base class, which throws ArgumentException
 					// for a property it cannot find.
