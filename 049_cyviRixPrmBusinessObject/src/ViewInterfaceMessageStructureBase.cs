@@ -323,8 +323,8 @@ namespace cyviRix.Prm.BusinessObject
 				case "ConstantValue":
 					return Row["ConstantValue"] == global::System.DBNull.Value ? (string)null : this.ConstantValue;
 				case "InterfaceBusinessObjectUid":
-					// Guid columns go straight to their getter with no DBNull check.
-					return InterfaceBusinessObjectUid;
+					// Guid columns are boxed as Guid? so that DBNull gives null.
+					return Row["InterfaceBusinessObjectUid"] == global::System.DBNull.Value ? (global::System.Guid?)null : this.InterfaceBusinessObjectUid;
 				case "InterfaceBusinessObject":
 					return Row["InterfaceBusinessObject"] == global::System.DBNull.Value ? (string)null : this.InterfaceBusinessObject;
 				case "BusinessObjectRoot":
@@ -334,7 +334,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "Formatting":
 					return Row["Formatting"] == global::System.DBNull.Value ? (string)null : this.Formatting;
 				case "FindTableUid":
-					return FindTableUid;
+					return Row["FindTableUid"] == global::System.DBNull.Value ? (global::System.Guid?)null : this.FindTableUid;
 				case "FindTableName":
 					return Row["FindTableName"] == global::System.DBNull.Value ? (string)null : this.FindTableName;
 				case "FindTableId":
