@@ -62,7 +62,7 @@ namespace cyviRix.Prm.BusinessObject
 					if (RowState == DataRowState.Detached || RowState == DataRowState.Deleted) // May be true if object is deleted and column is in Primary Key.
 						return 0;
 					object val = Row["mnid"];
-					return (int) ((val != DBNull.Value) ? val : null);
+					return (int) ((val != DBNull.Value) ? val : 0);
 				});
 			}
 		}
