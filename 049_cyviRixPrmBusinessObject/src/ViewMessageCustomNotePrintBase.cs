@@ -69,8 +69,8 @@ namespace cyviRix.Prm.BusinessObject
 
     #region ReportUid
     /// <summary>
-    /// ReportUid allows DBNull in the schema. GetProperty returns this getter's result directly,
-    /// without a DBNull check.
+    /// ReportUid allows DBNull in the schema. GetProperty tests the column for DBNull before
+    /// calling this getter.
     /// </summary>
     public virtual System.Guid ReportUid
     {
@@ -235,7 +235,7 @@ namespace cyviRix.Prm.BusinessObject
       // rather than a default value.
       switch (propName)
       {
-        // The Guid columns CustomNotePrintUid, ReportUid and LastModifiedByUid skip the DBNull
+        // The Guid columns CustomNotePrintUid and LastModifiedByUid skip the DBNull
         // test and go straight to the getter.
         case "CustomNotePrintUid":
           return this.CustomNotePrintUid;
@@ -244,7 +244,7 @@ namespace cyviRix.Prm.BusinessObject
         case "CustomizationOptions":
           return base.Row["CustomizationOptions"] == System.DBNull.Value ? null : (object)this.CustomizationOptions;
         case "ReportUid":
-          return this.ReportUid;
+          return base.Row["ReportUid"] == System.DBNull.Value ? null : (object)this.ReportUid;
         case "Notes":
           return base.Row["Notes"] == System.DBNull.Value ? null : (object)this.Notes;
         case "Inactive":
