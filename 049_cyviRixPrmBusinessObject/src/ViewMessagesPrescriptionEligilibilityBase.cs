@@ -353,8 +353,8 @@ namespace cyviRix.Prm.BusinessObject
         }
 
         /// <summary>
-        /// Checks the view's non-nullable columns and also ProviderUid, which the map lets be null;
-        /// a row without a provider is therefore reported as incomplete.
+        /// Checks the view's non-nullable columns, ProviderUid among them: the map requires it
+        /// like PatientUid, so a row without a provider is reported as incomplete.
         /// </summary>
         public override bool IsComplete {
             get {
