@@ -121,8 +121,8 @@ namespace cyviRix.Prm.BusinessObject
 		{
             get
             {
-				// Nullable in the schema. GetProperty returns this getter's value directly instead
-				// of mapping DBNull to null as the string columns do.
+				// Nullable in the schema. GetProperty maps DBNull to null for it, as it does for
+				// the string columns.
 				return GetRowValue<System.Guid>("CareTypeUid",false);
 			}
 		}
@@ -147,8 +147,8 @@ namespace cyviRix.Prm.BusinessObject
 		{
             get
             {
-				// Nullable in the schema and, like CareTypeUid, returned by GetProperty without a
-				// DBNull check.
+				// Nullable in the schema and, like CareTypeUid, mapped to null by GetProperty when
+				// DBNull.
 				return GetRowValue<System.Guid>("ProviderUid",false);
 			}
 		}
@@ -186,7 +186,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
             get
             {
-				// Nullable in the schema and returned by GetProperty without a DBNull check.
+				// Nullable in the schema; GetProperty maps DBNull to null for it.
 				return GetRowValue<System.Guid>("MedicalServicesProviderUid",false);
 			}
 		}
@@ -374,7 +374,13 @@ namespace cyviRix.Prm.BusinessObject
 					else
 						return Notes;
 				}
-				case "CareTypeUid" : return CareTypeUid;
+				case "CareTypeUid" :
+				{
+					if (Row["CareTypeUid"] == System.DBNull.Value)
+						return null;
+					else
+						return CareTypeUid;
+				}
 				case "CareType" :
 				{
 					if (Row["CareType"] == System.DBNull.Value)
@@ -382,7 +388,13 @@ namespace cyviRix.Prm.BusinessObject
 					else
 						return CareType;
 				}
-				case "ProviderUid" : return ProviderUid;
+				case "ProviderUid" :
+				{
+					if (Row["ProviderUid"] == System.DBNull.Value)
+						return null;
+					else
+						return ProviderUid;
+				}
 				case "ProviderNames" :
 				{
 					if (Row["ProviderNames"] == System.DBNull.Value)
@@ -397,7 +409,13 @@ namespace cyviRix.Prm.BusinessObject
 					else
 						return DiagnosisNames;
 				}
-				case "MedicalServicesProviderUid" : return MedicalServicesProviderUid;
+				case "MedicalServicesProviderUid" :
+				{
+					if (Row["MedicalServicesProviderUid"] == System.DBNull.Value)
+						return null;
+					else
+						return MedicalServicesProviderUid;
+				}
 				case "MSPName" :
 				{
 					if (Row["MSPName"] == System.DBNull.Value)
