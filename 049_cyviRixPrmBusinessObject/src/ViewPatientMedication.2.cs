@@ -299,6 +299,8 @@ return EntityObjectLockExtension.PerformUsingReadLock(Context.EntityObjectLock, 
 //-- END --
 //-- BEGIN ReadProperty RelVisitMedicationUid --
 			case "RelVisitMedicationUid":
+				if (Row["RelVisitMedicationUid"] == DBNull.Value)
+					return null;
 				return RelVisitMedicationUid;
 //-- END --
 //-- BEGIN ReadProperty MedicationSIGUid --
