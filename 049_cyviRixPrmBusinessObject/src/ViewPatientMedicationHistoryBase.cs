@@ -296,7 +296,7 @@ public virtual Int32? FDB_HIC_SEQNNull
 				case "OverallStartDate":     return Row["OverallStartDate"] != DBNull.Value ? (object)this.OverallStartDate : null;
 				case "OverallStopDate":     return Row["OverallStopDate"] != DBNull.Value ? (object)this.OverallStopDate : null;
 				case "Notes":     return Row["Notes"] != DBNull.Value ? this.Notes : null;
-				case "ProviderUid":     return this.ProviderUid;
+				case "ProviderUid":     return Row["ProviderUid"] != DBNull.Value ? (object)this.ProviderUid : null;
 				case "MedicationSIGUid":     return this.MedicationSIGUid;
 				case "FDB_MEDID":     return Row["FDB_MEDID"] != DBNull.Value ? (object)this.FDB_MEDID : null;
 				case "RelPatientMedication":     return this.RelPatientMedication;
