@@ -104,11 +104,11 @@ namespace cyviRix.Prm.BusinessObject
 			// A DBNull column comes back as null instead of being passed to the typed accessor.
 			case "UserName" : return Row["UserName"] == DBNull.Value ? null : this.UserName;
 			case "FullName" : return Row["FullName"] == DBNull.Value ? null : this.FullName;
-			// ServiceSiteUid and PatientProgramUid may be DBNull in the schema, yet they are read
-			// without a DBNull check.
-			case "ServiceSiteUid" : return this.ServiceSiteUid;
+			// ServiceSiteUid and PatientProgramUid may be DBNull in the schema, so they are
+			// checked for DBNull before being read.
+			case "ServiceSiteUid" : return Row["ServiceSiteUid"] == DBNull.Value ? null : (object)this.ServiceSiteUid;
 			case "ServiceSiteName" : return Row["ServiceSiteName"] == DBNull.Value ? null : this.ServiceSiteName;
-			case "PatientProgramUid" : return this.PatientProgramUid;
+			case "PatientProgramUid" : return Row["PatientProgramUid"] == DBNull.Value ? null : (object)this.PatientProgramUid;
 			case "PatientProgramName" : return Row["PatientProgramName"] == DBNull.Value ? null : this.PatientProgramName;
             default : 	return base.GetProperty(propName);
             }
