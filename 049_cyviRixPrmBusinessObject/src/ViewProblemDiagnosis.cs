@@ -28,10 +28,13 @@ namespace cyviRix.Prm.BusinessObject
 		}
 
 		/// <summary>
-		/// Always reports ICD9, even when Code returns the Code10 value.
+		/// Reports ICD10 when Code returns the Code10 value, otherwise ICD9.
 		/// </summary>
 		public DiagnosisCodeType CodeType {
 			get {
+				if(!String.IsNullOrEmpty(this.Code10)) {
+					return DiagnosisCodeType.ICD10;
+				}
 				return DiagnosisCodeType.ICD9;
 			}
 		}
