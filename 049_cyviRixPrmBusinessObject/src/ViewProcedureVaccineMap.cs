@@ -554,8 +554,8 @@ public class ViewProcedureVaccineMap : EntityMap
 
                                         /// <summary>
                                         /// AgeGroupUid allows DBNull but is typed as a non-nullable
-                                        /// Guid. GetProperty reads it without a DBNull check,
-                                        /// unlike the other nullable columns.
+                                        /// Guid. GetProperty checks it for DBNull first,
+                                        /// like the other nullable columns.
                                         /// </summary>
                                         public virtual System.Guid AgeGroupUid
                                         {
@@ -722,6 +722,10 @@ public class ViewProcedureVaccineMap : EntityMap
                                                                                     case "AgeGroupUid":
                                                                                   {
                                                                                     Object retVal;
+                                                                                    if (Row["AgeGroupUid"] == DBNull.Value)
+                                                                                    {
+                                                                                      return null;
+                                                                                      }
                                                                                     retVal = AgeGroupUid;
                                                                                     return retVal;
                                                                                     }
