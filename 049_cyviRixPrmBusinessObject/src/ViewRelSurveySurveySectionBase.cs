@@ -132,10 +132,16 @@ namespace cyviRix.Prm.BusinessObject {
             // not read while another thread holds the write lock on it.
             return EntityObjectLockExtension.PerformUsingReadLock(this.Context.EntityObjectLock, emap.TableName, () => 
             { 
-                // Only the nine non-nullable columns are listed; the nullable ones
-                // (LastModifiedByUid, IsModified, ExternalID, Notes) and unknown names fall to
-                // default and report false even when the row holds DBNull.
+                // Every column of the entity is listed, the nullable ones (LastModifiedByUid,
+                // IsModified, ExternalID, Notes) included; unknown names fall to default and
+                // report false.
                 switch (propName) {
+                
+                    case "LastModifiedByUid": 
+                    case "IsModified": 
+                    case "ExternalID": 
+                    case "Notes": 
+                        return base.Row[propName] == System.DBNull.Value;
                 
                     case "RelSurveySurveySectionUid": 
                         if (! (base.Row["RelSurveySurveySectionUid"] == System.DBNull.Value)) {
