@@ -170,7 +170,7 @@ namespace cyviRix.Prm.BusinessObject
 		}
 
 		/// <summary>
-		/// Nullable columns map DBNull to null; the required ones and AccountInsuranceUid are read
+		/// Nullable columns map DBNull to null; the required ones are read
 		/// straight from their typed getters.
 		/// </summary>
 		public override object GetProperty(string propName)
@@ -191,10 +191,9 @@ namespace cyviRix.Prm.BusinessObject
 					return (Row["EffectiveDate"] == DBNull.Value ? null : (object)EffectiveDate);
 				case "ExpirationDate":
 					return (Row["ExpirationDate"] == DBNull.Value ? null : (object)ExpirationDate);
-				// AccountInsuranceUid is nullable in the schema but has no DBNull check here,
-				// unlike the other nullable columns.
+				// AccountInsuranceUid is nullable in the schema, like the other nullable columns.
 				case "AccountInsuranceUid":
-					return AccountInsuranceUid;
+					return (Row["AccountInsuranceUid"] == DBNull.Value ? null : (object)AccountInsuranceUid);
 				case "DisplayOrder":
 					return (Row["DisplayOrder"] == DBNull.Value ? null : (object)DisplayOrder);
 				case "InsurancePlanName":
