@@ -675,6 +675,7 @@ public class ViewSuperbillProcedureBase : Neo.Framework.EntityObject<ViewSuperbi
 			|| this.Row["DiagnosisPointer7"] == System.DBNull.Value 
 			|| this.Row["DiagnosisPointer8"] == System.DBNull.Value 
 			|| this.Row["DontClaim"] == System.DBNull.Value 
+			|| this.Row["LastModifiedDate"] == System.DBNull.Value 
 			|| this.Row["AccountUid"] == System.DBNull.Value 
 			|| this.Row["AccountResponsiblePartyUid"] == System.DBNull.Value 
 			|| this.Row["PersonUid"] == System.DBNull.Value 
