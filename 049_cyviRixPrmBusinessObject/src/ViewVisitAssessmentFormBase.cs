@@ -65,8 +65,8 @@ namespace cyviRix.Prm.BusinessObject
 		}
 
 		/// <summary>
-		/// ObservationOrderUid and GroupingUid are read directly even though IsComplete does not
-		/// require them, so GetProperty never maps DBNull to null for these two.
+		/// ObservationOrderUid and GroupingUid are read directly and IsComplete does not
+		/// require them, so GetProperty maps DBNull to null for these two.
 		/// </summary>
 		public virtual System.Guid ObservationOrderUid
 		{
@@ -117,7 +117,7 @@ namespace cyviRix.Prm.BusinessObject
 		}
 
 		/// <summary>
-		/// Nullable value columns are boxed as null when DBNull. Guid columns go straight through
+		/// Nullable value columns are boxed as null when DBNull. Required Guid columns go straight through
 		/// their getters.
 		/// </summary>
 		public override System.Object GetProperty(System.String propName)
@@ -133,8 +133,8 @@ namespace cyviRix.Prm.BusinessObject
 				case "Data": return (this.Row["Data"] == System.DBNull.Value || this.Row["Data"] == null) ? null : (object)this.Data;
 				case "Text": return (this.Row["Text"] == System.DBNull.Value || this.Row["Text"] == null) ? null : (object)this.Text;
 				case "DisplayOrder": return (this.Row["DisplayOrder"] == System.DBNull.Value || this.Row["DisplayOrder"] == null) ? null : (object)this.DisplayOrder;
-				case "ObservationOrderUid": return this.ObservationOrderUid;
-				case "GroupingUid": return this.GroupingUid;
+				case "ObservationOrderUid": return (this.Row["ObservationOrderUid"] == System.DBNull.Value || this.Row["ObservationOrderUid"] == null) ? null : (object)this.ObservationOrderUid;
+				case "GroupingUid": return (this.Row["GroupingUid"] == System.DBNull.Value || this.Row["GroupingUid"] == null) ? null : (object)this.GroupingUid;
 				default: return base.GetProperty(propName);
 			}
 		}
