@@ -228,7 +228,7 @@ public partial class Visit : VisitBase, IFinancialNote
 	}
 
 	public Guid GetFeeSchedulePeriodUid() {
-		if (this.AccountPeriod == null) {
+		if (this.Account == null || this.AccountPeriod == null) {
 			return Guid.Empty;
 		}
 		var insurancePlan = this.GetInsurancePlan();
@@ -1380,11 +1380,11 @@ public partial class Visit : VisitBase, IFinancialNote
 				base.PETemplateUid = value;
 				var eo = this.Context.GetObjectFromTable<ListPETemplate>(value, ObjectContext.LoadRules.Preferred);
 				// The read-only list is used so that changing each PE row does not affect the
-				// enumeration. The template is loaded without a database hit and must already be
-				// in the context.
+				// enumeration. The template is taken from the context, else loaded; when there is
+				// none (the uid is cleared), the name is cleared.
 				foreach (var visitPe in this.VisitPEVisit.GetReadOnlyList()) {
 					visitPe.PETemplateUid = value;
-					visitPe.PETemplateName = eo.Name;
+					visitPe.PETemplateName = eo?.Name;
 				}
 			}
 		}
