@@ -499,7 +499,7 @@ namespace cyviRix.Prm.BusinessObject
             VisitComment savingComment = (VisitComment)visit.Context.GetObject(fs, GetObjectsRules.Default);
 
             // Only a row added in this session, the newest by DisplayOrder, is pruned.
-            if (savingComment.RowState != DataRowState.Added)
+            if (savingComment == null || savingComment.RowState != DataRowState.Added)
             {
                 return;
             }
@@ -515,8 +515,8 @@ namespace cyviRix.Prm.BusinessObject
                 {
                     fs = new FetchSpecification(typeof(VisitComment));
                     fs.Qualifier = Qualifier.Format(
-                        "VisitUid={0} AND " + typeName + " != {1}",
-                        visit.VisitUid, null);
+                        "VisitUid={0} AND " + typeName + " != {1} AND DisplayOrder < {2}",
+                        visit.VisitUid, null, savingComment.DisplayOrder);
                     
                     fs.SortOrderings =
                         new PropertyComparer[] { new PropertyComparer("DisplayOrder", SortDirection.Descending) };
