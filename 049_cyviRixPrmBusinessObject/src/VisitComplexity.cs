@@ -153,12 +153,12 @@ namespace cyviRix.Prm.BusinessObject
 			}
 			else
 			{
-				// Numeric columns hold a short where only the exact value 1 counts as checked
-				// here; null means never set.
+				// Numeric columns hold a short where the lowest bit counts as checked here;
+				// null means never set.
 				short? checkedStatus = ((short?)visitComplexity.GetProperty(propName));
 				if (checkedStatus.HasValue)
 				{
-					return checkedStatus.Value == 1;
+					return (checkedStatus.Value & 1) == 1;
 				}
 				else
 				{
