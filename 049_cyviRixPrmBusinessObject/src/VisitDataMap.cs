@@ -144,9 +144,9 @@ namespace cyviRix.Prm.BusinessObject
 		protected override IDictionary GetRelationInfos()
 		{
 			IDictionary map = new Hashtable(1);
-			// Here VisitData is passed as the parent and Visit as the child, the reverse of the
-			// order in VisitCoSignMap, and delete cascades.
-			map.Add("Visit", new RelationInfo(Factory, typeof(VisitData), typeof(Visit), "VisitUid", "VisitUid", Rule.None, Rule.Cascade ));
+			// Here Visit is passed as the parent and VisitData as the child, the same
+			// order as in VisitCoSignMap, and delete cascades.
+			map.Add("Visit", new RelationInfo(Factory, typeof(Visit), typeof(VisitData), "VisitUid", "VisitUid", Rule.None, Rule.Cascade ));
 			return map;
 		}
 
@@ -179,11 +179,12 @@ namespace cyviRix.Prm.BusinessObject
 
 		protected override void WriteRelations(DataTable table)
 		{
-			// The DataRelation also makes VisitData the parent, so deleting a VisitData row in the
-			// DataSet cascades to the matching Visit row.
-			if ( table.DataSet.Relations["VisitData*Visit.VisitUid"] == null && table.DataSet.Tables.Contains("Visit"))
+			// The DataRelation also makes Visit the parent, so deleting a Visit row in the
+			// DataSet cascades to the matching VisitData row. It has the name VisitMap gives it,
+			// so whichever map writes it first, it is added once.
+			if ( table.DataSet.Relations["Visit*VisitData.VisitUid"] == null && table.DataSet.Tables.Contains("Visit"))
 			{
-				DataRelation rel = table.DataSet.Relations.Add("VisitData*Visit.VisitUid", table.DataSet.Tables["VisitData"].Columns["VisitUid"], table.DataSet.Tables["Visit"].Columns["VisitUid"] );
+				DataRelation rel = table.DataSet.Relations.Add("Visit*VisitData.VisitUid", table.DataSet.Tables["Visit"].Columns["VisitUid"], table.DataSet.Tables["VisitData"].Columns["VisitUid"] );
 				rel.ChildKeyConstraint.UpdateRule = Rule.None;
 				rel.ChildKeyConstraint.DeleteRule = Rule.Cascade;
 			}
