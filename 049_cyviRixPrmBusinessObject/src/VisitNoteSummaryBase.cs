@@ -232,9 +232,8 @@ namespace cyviRix.Prm.BusinessObject
 		}
 
 		/// <summary>
-		/// Nullable columns return null for DBNull before the typed getter is called; the Guid
-		/// columns AppointmentUid, ClinicalNoteTypeUid, PatientUid and VisitUid skip that check and
-		/// go straight to GetRowValue even though the schema allows null. Unlike IsDBNullValue,
+		/// Nullable columns, including the Guid columns, return null for DBNull before the typed
+		/// getter is called. Unlike IsDBNullValue,
 		/// these row reads happen outside the read lock.
 		/// </summary>
 		public override object GetProperty(string propName)
@@ -242,11 +241,13 @@ namespace cyviRix.Prm.BusinessObject
 			switch(propName)
 			{
 				case "AppointmentUid":
+					if (Row["AppointmentUid"] == DBNull.Value) return null;
 					return AppointmentUid;
 				case "ClinicalNoteType":
 					if (Row["ClinicalNoteType"] == DBNull.Value) return null;
 					return ClinicalNoteType;
 				case "ClinicalNoteTypeUid":
+					if (Row["ClinicalNoteTypeUid"] == DBNull.Value) return null;
 					return ClinicalNoteTypeUid;
 				case "HasIncompleteVisit":
 					if (Row["HasIncompleteVisit"] == DBNull.Value) return null;
@@ -258,11 +259,13 @@ namespace cyviRix.Prm.BusinessObject
 					if (Row["PatientName"] == DBNull.Value) return null;
 					return PatientName;
 				case "PatientUid":
+					if (Row["PatientUid"] == DBNull.Value) return null;
 					return PatientUid;
 				case "VisitDate":
 					if (Row["VisitDate"] == DBNull.Value) return null;
 					return VisitDate;
 				case "VisitUid":
+					if (Row["VisitUid"] == DBNull.Value) return null;
 					return VisitUid;
 			}
 			return base.GetProperty (propName);
