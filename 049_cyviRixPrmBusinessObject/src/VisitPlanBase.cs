@@ -71,7 +71,7 @@ namespace cyviRix.Prm.BusinessObject
             AddRelation("PlanSymptomCondition", EntityMap.GetRelationInfo("PlanSymptomCondition"));
             AddRelation<Visit>("Visit", EntityMap.GetRelationInfo("Visit"),new ObjectRelationBase<Visit>(this, "Visit"
                 , Rule.None
-                , Rule.Cascade));
+                , Rule.None));
 
 
 
