@@ -151,8 +151,8 @@ namespace cyviRix.Prm.BusinessObject
 		
 		/// <summary>
 		/// Capacity 6 matches the six relation names. The first three point from a parent table
-		/// into this one through a nullable foreign key; the last three treat this table as parent,
-		/// keyed on VisitUid, and cascade deletes to the child rows.
+		/// into this one through a nullable foreign key, and Visit through the key VisitUid; the last
+		/// two treat this table as parent, keyed on VisitUid, and cascade deletes to the child rows.
 		/// </summary>
 		protected override IDictionary GetRelationInfos()
 		{
@@ -161,7 +161,7 @@ namespace cyviRix.Prm.BusinessObject
 															relationInfos.Add("FUAppointment", new RelationInfo(Factory, typeof(Appointment), typeof(VisitPlan), "AppointmentUid", "FUAppointmentUid"));
 											relationInfos.Add("PlanBririrenCondition", new RelationInfo(Factory, typeof(ListPlanBririrenCondition), typeof(VisitPlan), "PlanBririrenConditionUid", "PlanBririrenConditionUid"));
 											relationInfos.Add("PlanSymptomCondition", new RelationInfo(Factory, typeof(ListPlanSymptomCondition), typeof(VisitPlan), "PlanSymptomConditionUid", "PlanSymptomConditionUid"));
-											relationInfos.Add("Visit", new RelationInfo(Factory, typeof(VisitPlan), typeof(Visit), "VisitUid", "VisitUid", Rule.None, Rule.Cascade));
+											relationInfos.Add("Visit", new RelationInfo(Factory, typeof(Visit), typeof(VisitPlan), "VisitUid", "VisitUid", Rule.None, Rule.Cascade));
 											relationInfos.Add("VisitDietVisit", new RelationInfo(Factory, typeof(VisitPlan), typeof(VisitDiet), "VisitUid", "VisitUid", Rule.None, Rule.Cascade));
 											relationInfos.Add("VisitExerciseVisit", new RelationInfo(Factory, typeof(VisitPlan), typeof(VisitExercise), "VisitUid", "VisitUid", Rule.None, Rule.Cascade));
 			return relationInfos;
@@ -251,11 +251,12 @@ namespace cyviRix.Prm.BusinessObject
 			}
 
 			// VisitPlan * -> 0..1 Visit
-			if (table.DataSet.Relations["VisitPlan*Visit.VisitUid"] == null && table.DataSet.Tables.Contains("Visit"))
+			if (table.DataSet.Relations["Visit*VisitPlan.VisitUid"] == null && table.DataSet.Tables.Contains("Visit"))
 			{
-				// Visit is the child here even though it reads as one-to-one; deleting the plan
-				// row cascades to the Visit row with the same VisitUid.
-				relation = table.DataSet.Relations.Add("VisitPlan*Visit.VisitUid", table.DataSet.Tables["VisitPlan"].Columns["VisitUid"], table.DataSet.Tables["Visit"].Columns["VisitUid"]);
+				// Visit is the parent row here, so a visit may exist without a plan; deleting the
+				// Visit row cascades to the plan row with the same VisitUid. The relation has the
+				// name VisitMap gives it, so it is added once.
+				relation = table.DataSet.Relations.Add("Visit*VisitPlan.VisitUid", table.DataSet.Tables["Visit"].Columns["VisitUid"], table.DataSet.Tables["VisitPlan"].Columns["VisitUid"]);
 				relation.ChildKeyConstraint.UpdateRule = Rule.None;
 				relation.ChildKeyConstraint.DeleteRule = Rule.Cascade;
 			}
