@@ -855,7 +855,7 @@ namespace cyviRix.Prm.BusinessObject
                                                     if (labBillCode == null)
                                                     {
                                                         if (sbProcedures.Length > 0) { sbProcedures.AppendFormat("{0}", Environment.NewLine); }
-                                                        sbProcedures.AppendFormat("({0}) {1}", vPrm.Procedure.Code, vPrm.Procedure.ShortDescription);
+                                                        sbProcedures.AppendFormat("({0}) {1}", (vPrm.ProcedureUid == Guid.Empty) ? vPrm.Code : vPrm.Procedure.Code, (vPrm.ProcedureUid == Guid.Empty) ? vPrm.Name : vPrm.Procedure.ShortDescription);
                                                         bFlagProcedures = true;
                                                     }
                                                 }
@@ -889,7 +889,7 @@ namespace cyviRix.Prm.BusinessObject
                                                     if (labBillCode == null)
                                                     {
                                                         if (sbProcedures.Length > 0) { sbProcedures.AppendFormat("{0}", Environment.NewLine); }
-                                                        sbProcedures.AppendFormat("({0}) {1}", vPrm.Procedure.Code, vPrm.Procedure.ShortDescription);
+                                                        sbProcedures.AppendFormat("({0}) {1}", (vPrm.ProcedureUid == Guid.Empty) ? vPrm.Code : vPrm.Procedure.Code, (vPrm.ProcedureUid == Guid.Empty) ? vPrm.Name : vPrm.Procedure.ShortDescription);
                                                         bFlagProcedures = true;
                                                     }
                                                 }
