@@ -231,11 +231,14 @@ namespace cyviRix.Prm.BusinessObject
             try
             {
                 // Skip if we've somehow gotten here and this thread and UID is in progress
-                if (_visitUidsInProcess.Contains(visitUid))
+                lock (_visitUidsInProcess)
                 {
-                    return;
+                    if (_visitUidsInProcess.Contains(visitUid))
+                    {
+                        return;
+                    }
+                    _visitUidsInProcess.Add(visitUid);
                 }
-                _visitUidsInProcess.Add(visitUid);
 
                 // Try to start superbill generation
                 List<string> exceptionStackTraces = new List<string>();
@@ -247,13 +250,19 @@ namespace cyviRix.Prm.BusinessObject
                 }
 
                 // Remove this thread and UID which is in progress                
-                _visitUidsInProcess.Remove(visitUid);
+                lock (_visitUidsInProcess)
+                {
+                    _visitUidsInProcess.Remove(visitUid);
+                }
             }
             catch (Exception)
             {
-                if (_visitUidsInProcess.Contains(visitUid))
+                lock (_visitUidsInProcess)
                 {
-                    _visitUidsInProcess.Remove(visitUid);
+                    if (_visitUidsInProcess.Contains(visitUid))
+                    {
+                        _visitUidsInProcess.Remove(visitUid);
+                    }
                 }
                 throw;
             }
@@ -545,9 +554,9 @@ namespace cyviRix.Prm.BusinessObject
                     wfl.Add("LoadVisitBillingReviewMessagesForFix");
 
                     FetchSpecification fetchSpec = new FetchSpecification(typeof(NameValuePair));
-                    // Reads the NameValuePairs from the outer context, not popupContext where the
-                    // fetch ran. Each Value is parsed as a visit Guid.
-                    IEntityObjectList<NameValuePair> visitList = objectContext.GetObjects<NameValuePair>(fetchSpec);
+                    // Reads the NameValuePairs from popupContext, where the fetch ran. Each Value
+                    // is parsed as a visit Guid.
+                    IEntityObjectList<NameValuePair> visitList = popupContext.GetObjects<NameValuePair>(fetchSpec);
                     wfl.Add(string.Format("Found {0} Visits", visitList.Count));
 
                     foreach (NameValuePair vnv in visitList)
