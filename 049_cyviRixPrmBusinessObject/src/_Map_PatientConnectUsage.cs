@@ -520,9 +520,9 @@ namespace cyviRix.Prm.BusinessObject
 				// two calendar dates with no time part.
 				case @"StartDate": return Neo.Core.DateTimeBehavior.DateOnly;
 				case @"EndDate": return Neo.Core.DateTimeBehavior.DateOnly;
-				// LastModifiedDate is date-only as well, so two edits on the same day carry the
-				// same value here.
-				case @"LastModifiedDate": return Neo.Core.DateTimeBehavior.DateOnly;
+				// LastModifiedDate keeps its time part, so two edits on the same day carry
+				// different values here.
+				case @"LastModifiedDate": return Neo.Core.DateTimeBehavior.None;
 				default: return Neo.Core.DateTimeBehavior.None;
 			}
 		}
