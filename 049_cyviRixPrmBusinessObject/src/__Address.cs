@@ -143,9 +143,9 @@ namespace cyviRix.Prm.BusinessObject
 					{
 						sb.Append(" ");
 					}
-					// Uses AppendLine, so a single-line result that includes Country still ends
+					// Uses Append, so a single-line result that includes Country does not end
 					// with a newline.
-					sb.AppendLine(Country);
+					sb.Append(Country);
 				}
 
 				if (sb.Length > 0)
