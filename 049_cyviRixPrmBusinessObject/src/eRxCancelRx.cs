@@ -60,6 +60,7 @@ namespace cyviRix.Prm.BusinessObject
 			// factory or building a message.
 			if(! this.IsEmpty())
 			{
+				ArrayList sent = new ArrayList();
 				try
 				{
             		// *** cancel RX ***
@@ -90,6 +91,7 @@ namespace cyviRix.Prm.BusinessObject
 							// sent in this call.
 							break;
 						}
+						sent.Add(de.Key);
 					}		
 				}
 				catch
@@ -98,9 +100,10 @@ namespace cyviRix.Prm.BusinessObject
 					result = false;
 				}
 
-				// The queue is cleared whether the batch succeeded, failed partway or threw, so
-				// unsent entries are dropped and are not retried by a second call.
-				this.Clear();
+				// After a full batch the queue is cleared; after a failure only the entries that
+				// were sent are removed, so unsent entries stay for a second call.
+				if(result) this.Clear();
+				else foreach(object key in sent) this.Remove(key);
 			}
 
 			return result;
