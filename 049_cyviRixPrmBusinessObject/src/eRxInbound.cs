@@ -278,9 +278,9 @@ namespace cyviRix.Prm.BusinessObject
 
                     if (listCF.Count > 0)
                     {
-                        // Only the first match is checked. When the SPI is not found or belongs to
-                        // another provider, the raw SPI from the message is still returned.
-                        if (listCF[0].ProviderUid.Equals(ProviderUid)) sSPI = listCF[0].Value;
+                        // Only the first match is checked. When the SPI belongs to another
+                        // provider, an empty string is returned; an SPI not on file is returned as is.
+                        if (listCF[0].ProviderUid.Equals(ProviderUid)) sSPI = listCF[0].Value; else sSPI = "";
                     }
                 }
             }
