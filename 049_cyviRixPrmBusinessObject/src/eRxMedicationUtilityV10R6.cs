@@ -315,8 +315,7 @@ namespace cyviRix.Prm.BusinessObject
         }
 
         /// <summary>
-        /// Reads the PrescriberOrderNumber attribute, the same source as
-        /// PrescriberOrderNumberFromXML.
+        /// Reads the RelatesToMessageID attribute.
         /// </summary>
         public override string RelatesToMessageIDFromXML
         {
@@ -324,7 +323,7 @@ namespace cyviRix.Prm.BusinessObject
             {
                 if (MessageElement != null)
                 {
-                    return MessageElement.GetAttribute("PrescriberOrderNumber");
+                    return MessageElement.GetAttribute("RelatesToMessageID");
                 }
                 return "";
             }
@@ -1136,9 +1135,9 @@ namespace cyviRix.Prm.BusinessObject
                     html.Append(this.RefillMedicationHTML(displayRequestDetail, "Refill Requested - Medication Prescribed", xmlDoc.SelectSingleNode("//x:MedicationPrescribed", nsRef), nsRef, rvm));
                     html.Append(this.RefillMedicationHTML(displayRequestDetail, "Refill Requested - Medication Dispensed", xmlDoc.SelectSingleNode("//x:MedicationDispensed", nsRef), nsRef, null));
                     html.Append(this.RefillPatientHTML(displayRequestDetail, "Patient", xmlDoc.SelectSingleNode("//x:Patient", nsRef), nsRef, patient));
-                    // Reading the pharmacy goes through rvm.MedicationSIG, which assumes the
-                    // medication record has a SIG attached whenever rvm is found.
-                    html.Append(this.RefillPharmacyHTML(displayRequestDetail, "Pharmacy", xmlDoc.SelectSingleNode("//x:Pharmacy", nsRef), nsRef, rvm == null ? null : rvm.MedicationSIG.Pharmacy));
+                    // Reading the pharmacy goes through rvm.MedicationSIG, only when the
+                    // medication record has a SIG attached.
+                    html.Append(this.RefillPharmacyHTML(displayRequestDetail, "Pharmacy", xmlDoc.SelectSingleNode("//x:Pharmacy", nsRef), nsRef, rvm == null || rvm.MedicationSIGUid == Guid.Empty ? null : rvm.MedicationSIG.Pharmacy));
                     // RefillFacilityHTML returns null unless displayRequestDetail is true, so the
                     // facility only appears in detailed views.
                     html.Append(this.RefillFacilityHTML(displayRequestDetail, "Facility", xmlDoc.SelectSingleNode("//x:Facility", nsRef), nsRef));
@@ -1167,7 +1166,7 @@ namespace cyviRix.Prm.BusinessObject
 
                     html.Append(this.RefillMedicationHTML(displayRequestDetail, "Refill Requested - Medication Dispensed", xmlDoc.SelectSingleNode("//x:MedicationDispensed", nsMedHxMD), nsMedHxMD, null));
                     html.Append(this.RefillPatientHTML(displayRequestDetail, "Patient", xmlDoc.SelectSingleNode("//x:Patient", nsMedHxMD), nsMedHxMD, patient));
-                    html.Append(this.RefillPharmacyHTML(displayRequestDetail, "Pharmacy", xmlDoc.SelectSingleNode("//x:Pharmacy", nsMedHxMD), nsMedHxMD, rvm == null ? null : rvm.MedicationSIG.Pharmacy));
+                    html.Append(this.RefillPharmacyHTML(displayRequestDetail, "Pharmacy", xmlDoc.SelectSingleNode("//x:Pharmacy", nsMedHxMD), nsMedHxMD, rvm == null || rvm.MedicationSIGUid == Guid.Empty ? null : rvm.MedicationSIG.Pharmacy));
                     html.Append(this.RefillFacilityHTML(displayRequestDetail, "Facility", xmlDoc.SelectSingleNode("//x:Facility", nsMedHxMD), nsMedHxMD));
                     html.Append(this.RefillPrescriberHTML("Prescriber", xmlDoc.SelectSingleNode("//x:Prescriber", nsMedHxMD), nsMedHxMD));
                     html.Append(this.RefillPrescriberHTML("Supervisor", xmlDoc.SelectSingleNode("//x:Supervisor", nsMedHxMD), nsMedHxMD));
