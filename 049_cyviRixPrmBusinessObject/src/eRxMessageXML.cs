@@ -414,7 +414,7 @@ namespace cyviRix.Prm.BusinessObject
 
             // check the phone number
             string sPhoneNumber = "";
-            XmlNodeList oPhones = oSourceXml.SelectNodes("//phone");
+            XmlNodeList oPhones = oSourceXml.SelectNodes(".//phone");
             if (oPhones.Count > 0)
             {
                 foreach (XmlElement oPhone in oPhones)
