@@ -707,7 +707,7 @@ namespace cyviRix.Prm.BusinessObject
         
         /// <summary>
         /// Check order: terminated gives false first, then pharmacy or mail-order eligibility, then
-        /// any eligibility element anywhere in the document whose coverageType is exactly "Active
+        /// any eligibility element within this coverage element whose coverageType is exactly "Active
         /// coverage".
         /// </summary>
         public bool HasCoverage
@@ -722,10 +722,9 @@ namespace cyviRix.Prm.BusinessObject
                     return false;
 
 
-                // "//eligibility" searches the whole owner document, so when constructed from an
-                // XmlElement inside a larger document, nodes outside this coverage element also
-                // count.
-                foreach (XmlNode node in _coverageXML.SelectNodes("//eligibility"))
+                // ".//eligibility" searches only below this coverage element, so nodes of other
+                // coverages in a larger document do not count.
+                foreach (XmlNode node in _coverageXML.SelectNodes(".//eligibility"))
                 {
                     string coverageType = node.Attributes["coverageType"] == null ? "" : node.Attributes["coverageType"].Value;
                     if (coverageType == "Active coverage") return true;
@@ -786,9 +785,9 @@ namespace cyviRix.Prm.BusinessObject
             {
                 List<XmlNode> nodes = new List<XmlNode>();
 
-                // No null check on _coverageXML here, unlike HasCoverage; the "//" path also
-                // returns eligibility nodes from the whole document.
-                foreach (XmlNode node in _coverageXML.SelectNodes("//eligibility"))
+                // No null check on _coverageXML here, unlike HasCoverage; the ".//" path
+                // returns eligibility nodes from this coverage element only.
+                foreach (XmlNode node in _coverageXML.SelectNodes(".//eligibility"))
                 {
                     nodes.Add(node);
                 }
@@ -805,13 +804,13 @@ namespace cyviRix.Prm.BusinessObject
             // attribute value is returned.
             if (valueAtt.Value == "Specialty Pharmacy or LTC (See MSG segment)")
             {
-                // This path reads messageTexts/messageTexts, while EligibilityNode_MessageTexts
-                // reads messageTexts/messageText; the two look at different child names.
-                if (node.SelectNodes("messageTexts/messageTexts[. = 'LTC']").Count > 0)
+                // This path reads messageTexts/messageText, the same child name that
+                // EligibilityNode_MessageTexts reads.
+                if (node.SelectNodes("messageTexts/messageText[. = 'LTC']").Count > 0)
                 {
                     return "LTC";
                 }
-                else if (node.SelectNodes("messageTexts/messageTexts[. = 'SPECIALTY PHARMACY']").Count > 0)
+                else if (node.SelectNodes("messageTexts/messageText[. = 'SPECIALTY PHARMACY']").Count > 0)
                 {
                     return "Specialty Pharmacy";
                 }

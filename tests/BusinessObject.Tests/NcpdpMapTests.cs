@@ -151,5 +151,22 @@ namespace BusinessObject.Tests
                 }
             }
         }
+
+        // An eligibility response with two coverages: each coverage answers for its own eligibility only.
+        [Fact]
+        public void EachCoverageOfAnEligibilityResponseReadsItsOwnEligibility()
+        {
+            var doc = new System.Xml.XmlDocument();
+            doc.LoadXml("<response>" +
+                "<coverage><subcriber><identifications/><eligibility serviceType=\"Specialty Pharmacy or LTC (See MSG segment)\" coverageType=\"Inactive\">" +
+                "<messageTexts><messageText>LTC</messageText></messageTexts></eligibility></subcriber></coverage>" +
+                "<coverage><subcriber><identifications/><eligibility coverageType=\"Active coverage\"/></subcriber></coverage>" +
+                "</response>");
+            var coverages = doc.SelectNodes("//coverage").Cast<System.Xml.XmlElement>().Select(c => new eRxRXBenefitsCoverage(c)).ToList();
+
+            Assert.False(coverages[0].HasCoverage);
+            Assert.True(coverages[1].HasCoverage);
+            Assert.Equal(new[] { "LTC" }, coverages[0].EligibilityNodeList.Select(coverages[0].EligibilityNode_ServiceType));
+        }
     }
 }
