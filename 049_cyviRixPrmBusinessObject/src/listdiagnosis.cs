@@ -49,8 +49,8 @@ namespace cyviRix.Prm.BusinessObject
 
     public DiagnosisCodeType CodeType
     {
-      // Always reports ICD9, even when Code returns the ICD-10 value.
-      get { return DiagnosisCodeType.ICD9; }
+      // Reports the code system of the value that Code returns.
+      get { return string.IsNullOrEmpty(this.DiagnosisCode10) ? DiagnosisCodeType.ICD9 : DiagnosisCodeType.ICD10; }
     }
 
     public string Code9
