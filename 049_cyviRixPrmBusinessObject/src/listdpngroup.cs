@@ -125,12 +125,12 @@ namespace cyviRix.Prm.BusinessObject
           rdgoa.StatusChanged -= new StatusChangedEventHandler(parent_StatusChanged);
         }
 
-        // If the same uid appears twice in the list, the second Add throws on the duplicate key.
+        // The same uid may appear more than once in the list; the indexer keeps a single entry.
         foreach (Guid actionUid in rdgoaFailureActionUids)
         {
           if (rdgoa.RelDpnGroupOrderActionUid == actionUid)
           {
-            actUidMap.Add(rdgoa.RelDpnGroupOrderActionUid, actionCopy.RelDpnGroupOrderActionUid);
+            actUidMap[rdgoa.RelDpnGroupOrderActionUid] = actionCopy.RelDpnGroupOrderActionUid;
           }
         }
       }
