@@ -41,9 +41,12 @@ namespace cyviRix.Prm.Client.Data
 			{
 				targetForm = Uty.GetParentControlInstance<Form>( target);
 			}
-			timer = new System.Timers.Timer();
-			timer.Interval = maxWait;
-			timer.Elapsed += new ElapsedEventHandler( timer_Elapsed );
+			if( maxWait > 0 )
+			{
+				timer = new System.Timers.Timer();
+				timer.Interval = maxWait;
+				timer.Elapsed += new ElapsedEventHandler( timer_Elapsed );
+			}
 		}
 
 		/// <summary>
@@ -56,7 +59,7 @@ namespace cyviRix.Prm.Client.Data
 			// Each Start adds another handler. Fire and Dispose each remove one, so calling Start
 			// twice before a fire leaves an extra subscription.
 			PrmApplication.ApplicationContext.ApplicationIdle += new EventHandler( ApplicationContext_ApplicationIdle );
-			if( timer.Interval > 0 )
+			if( timer != null && timer.Interval > 0 )
 				timer.Start();
 		}
 
