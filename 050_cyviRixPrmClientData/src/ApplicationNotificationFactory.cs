@@ -345,7 +345,8 @@ namespace cyviRix.Prm.Client.Data
 							{
 								// An IParentForm target that is not itself a Control is marshalled
 								// through its form.
-								parentFormControl.Form.BeginInvoke( subscriber.BusinessObjectDelegate, new object[3]{ businessObject, uid, parms} );
+								if( parentFormControl.Form.IsHandleCreated )
+									parentFormControl.Form.BeginInvoke( subscriber.BusinessObjectDelegate, new object[3]{ businessObject, uid, parms} );
 							}
 							else
 							{
