@@ -40,9 +40,9 @@ namespace cyviRix.Prm.Client.Data
 		{
 			this.loadUI = loadUI;
 			this.loadData = loadData;
-			// Each call starts a new thread. The fields are overwritten, so an overlapping
-			// StartLoad changes which delegates an earlier run uses.
-			Thread backgroundThread = new Thread( new ParameterizedThreadStart( this.Load ) );
+			// Each call starts a new thread that uses the delegates passed to this call, so an
+			// overlapping StartLoad does not change which delegates an earlier run uses.
+			Thread backgroundThread = new Thread( new ParameterizedThreadStart( d => this.Run( loadData, loadUI, d ) ) );
 			// STA lets the loader use COM or clipboard components that require a single-threaded
 			// apartment.
 			backgroundThread.SetApartmentState( ApartmentState.STA );
@@ -50,6 +50,11 @@ namespace cyviRix.Prm.Client.Data
 		}
 
 		protected void Load( object data )
+		{
+			Run( loadData, loadUI, data );
+		}
+
+		private void Run( LoadData loadData, Delegate loadUI, object data )
 		{
 			// Dispose only sets a flag and is checked before and after loading. A load already
 			// running is not interrupted, and its result is dropped.
@@ -59,8 +64,14 @@ namespace cyviRix.Prm.Client.Data
 			if( loadData( data ) && !disposed )
 			{
 				// The UI update runs on the control's thread. BeginInvoke throws if the control
-				// has no handle, and that exception is not caught on this thread.
-				control.BeginInvoke( loadUI, new object[]{ data } );
+				// has no handle; the UI update is then dropped.
+				try
+				{
+					control.BeginInvoke( loadUI, new object[]{ data } );
+				}
+				catch( InvalidOperationException )
+				{
+				}
 			}
 		}
 
