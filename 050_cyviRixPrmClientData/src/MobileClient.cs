@@ -60,6 +60,8 @@ namespace cyviRix.Prm.Client.Data
                         }
                     };
                     _currentUrl = mobileUrl;
+                    _currentJwt = null;
+                    _currentApiKey = null;
                     _instance?.Dispose();
                     _instance = null;
                 }
