@@ -85,7 +85,7 @@ namespace cyviRix.Prm.Client.Data
 
             // Mobile settings are stored only after the connection checks pass, so a failed check
             // leaves the earlier values in place.
-            if (!ValidateConnection(parent, serverPort, serverSSL))
+            if (!ValidateConnection(parent, serverPort, serverSSL, $"{mobileUrl}/Html/PrmWeb/index.html"))
                 return false;
 
             PrmApplication.RuntimeContext.SetMobile(serverPort, serverSSL, mobileToken, mobileUrl, mobileAPIKey);
@@ -94,12 +94,17 @@ namespace cyviRix.Prm.Client.Data
 
         public static bool ValidateConnection(IWin32Window parent, int port, bool ssl)
         {
+            return ValidateConnection(parent, port, ssl, PrmWebIndexUrl);
+        }
+
+        private static bool ValidateConnection(IWin32Window parent, int port, bool ssl, string indexUrl)
+        {
             bool result;
             // Over the relay, the index page is requested with session, server and database
             // headers. Any response that does not throw counts as success.
             if (PrmApplication.RuntimeContext.UseRelayServer)
             {
-                var uri = new Uri(PrmWebIndexUrl);
+                var uri = new Uri(indexUrl);
                 System.Net.WebRequest req = System.Net.WebRequest.Create(uri);
                 try
                 {
