@@ -527,10 +527,10 @@ namespace cyviRix.Prm.Client.Data
             bool dralanoRelayUser = false
            )
         {
-            // Credentials are rebuilt when none exist, when userName is null or empty, or when
-            // reset is requested. The re-auth handler passes a null userName, so it always builds
-            // fresh current-user credentials.
-            if ((this.userCreds == null || string.IsNullOrEmpty(userName)) || reset)
+            // Credentials are rebuilt when none exist, when a userName is given, or when
+            // reset is requested. The re-auth handler passes a null userName, so it reuses the
+            // existing credentials.
+            if ((this.userCreds == null || !string.IsNullOrEmpty(userName)) || reset)
             {
                 if (currentUser)
                     this.userCreds = new cyviRix.Framework.Interfaces.UserCredentials(userName, domain);
