@@ -321,7 +321,16 @@ namespace cyviRix.Prm.Client.Data
 
         public IList FetchRows(string fetch, object[] o)
         {
-            return this.FetchRows(fetch, o);
+            if (this.IsEntityObject)
+            {
+                ObjectContext context = this.go.Context;
+                this.neoOF = new ObjectFactory(context, this.go.GetType());
+            }
+            if (this.IsObjectFactory)
+            {
+                return this.neoOF.Find(new FetchSpecification(neoOF.EntityMap, Qualifier.Format(fetch, o)));
+            }
+            return null;
         }
 
 		/// <summary>
