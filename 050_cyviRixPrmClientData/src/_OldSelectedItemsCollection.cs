@@ -270,7 +270,7 @@ namespace cyviRix.Prm.Client.Data
         if ((propertiesToSerialize & PropertiesToSerialize.Name) == PropertiesToSerialize.Name)
         {
           string nameString = e.GetAttributeValue(prefix + nameAttribute);
-          if (!string.IsNullOrEmpty(nameString))
+          if (e.Attribute(prefix + nameAttribute) != null)
             nameString += ";";
           // A name containing ';' would split into extra entries on load and shift every later
           // name.
@@ -280,7 +280,7 @@ namespace cyviRix.Prm.Client.Data
         if ((propertiesToSerialize & PropertiesToSerialize.ExternalId) == PropertiesToSerialize.ExternalId)
         {
           string externalIdString = e.GetAttributeValue(prefix + "ExternalId");
-          if (!string.IsNullOrEmpty(externalIdString))
+          if (e.Attribute(prefix + "ExternalId") != null)
             externalIdString += ";";
           e.SetAttributeValue(prefix + "ExternalId", externalIdString + selectedItem.ExternalId);
         }
@@ -296,7 +296,7 @@ namespace cyviRix.Prm.Client.Data
         if ((propertiesToSerialize & PropertiesToSerialize.ForeignUid) == PropertiesToSerialize.ForeignUid)
         {
           string foreignUid = e.GetAttributeValue(prefix + "ForeignUid");
-          if (!string.IsNullOrEmpty(foreignUid))
+          if (e.Attribute(prefix + "ForeignUid") != null)
             foreignUid += ";";
           // Guid.Empty is written as an empty slot so positions stay aligned; for two items with
           // only the second set, the value is ";<guid>".
@@ -306,7 +306,7 @@ namespace cyviRix.Prm.Client.Data
         if ((propertiesToSerialize & PropertiesToSerialize.Tag) == PropertiesToSerialize.Tag)
         {
           string tag = e.GetAttributeValue(prefix + "Tag");
-          if (!string.IsNullOrEmpty(tag))
+          if (e.Attribute(prefix + "Tag") != null)
             tag += ";";
           e.SetAttributeValue(prefix + "Tag", tag + (selectedItem.Tag == null ? string.Empty : selectedItem.Tag));
         }
@@ -470,8 +470,9 @@ namespace cyviRix.Prm.Client.Data
       else if (y is SelectedItemsCollection)
         yName = ((SelectedItemsCollection)y).Count > 0 ? ((SelectedItemsCollection)y).Item(0).Name : "";
 
-      // When both names are blank this returns -1 either way, so the result depends on argument
-      // order.
+      // When both names are blank they compare as equal.
+      if (xName == "" && yName == "")
+        return 0;
       if (xName == "")
         return -1;          // 1st one is blank so it always goes 1st
       if (yName == "")
