@@ -183,6 +183,7 @@ namespace cyviRix.Prm.Client.UI.Account
 
             base.LoadData();
 
+            this.labelQuickScan.Click -= labelQuickScan_Click;
             this.labelQuickScan.Click += labelQuickScan_Click;
         }
 
@@ -261,7 +262,7 @@ namespace cyviRix.Prm.Client.UI.Account
             {
                 this._findTextRelationshipToInsured.SetSelectedItem(SystemGuid.Relationship_Self);
             }
-            else if (this._findTextInsuranceSubscriber.SelectedGuid == accountInsurance.AccountPeriod.Account.AccountResponsibleParty.PersonUid && accountInsurance.AccountPeriod.Account.ResponsiblePartyRelationshipUid != Guid.Empty)
+            else if (accountInsurance.AccountPeriod.Account.AccountResponsiblePartyUid != Guid.Empty && this._findTextInsuranceSubscriber.SelectedGuid == accountInsurance.AccountPeriod.Account.AccountResponsibleParty.PersonUid && accountInsurance.AccountPeriod.Account.ResponsiblePartyRelationshipUid != Guid.Empty)
             {
                 this._findTextRelationshipToInsured.SetSelectedItem(accountInsurance.AccountPeriod.Account.ResponsiblePartyRelationshipUid);
             }
