@@ -119,6 +119,7 @@ namespace FrameworkBO.Util.AttachmentOutput {
 			textControl.ViewMode = ViewMode.WebLayout;
 			int pages = textControl.GetPages().Count;
 			int start = 0;
+			int kept = 0;
 			PageCollection.PageEnumerator pageEnumerator = textControl.GetPages().GetEnumerator();
 			pageEnumerator.MoveNext();
 
@@ -132,7 +133,12 @@ namespace FrameworkBO.Util.AttachmentOutput {
 					start = currentPage.Start - 1;
 					textControl.Select(start, 1);
 					textControl.Selection.Text = "";
+					pageEnumerator = textControl.GetPages().GetEnumerator();
+					for (int k = 0; k <= kept; k++) {
+						pageEnumerator.MoveNext();
+					}
 				} else {
+					kept++;
 					pageEnumerator.MoveNext();
 				}
 			}
