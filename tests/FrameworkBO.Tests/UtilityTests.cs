@@ -1,6 +1,8 @@
 using cyviRix.FrameworkBO.Util;
 using FrameworkBO.FormattingTemplates;
+using FrameworkBO.Util.AttachmentOutput;
 using FrameworkBO.Util.DirectMail;
+using cyviRix.Prm.BusinessObject;
 using TXTextControl;
 using Xunit;
 
@@ -44,6 +46,21 @@ namespace FrameworkBO.Tests
             Assert.Equal(180.34, MetricConversions.ConverToMetricHeight(5, 11), 6);
             Assert.Equal(22.3, MetricConversions.BodyMassIndex(180.34, 72.5747792), 1);
             Assert.Equal(0.0, MetricConversions.BodyMassIndex(0, 70));
+        }
+
+        // An attachment's printing options: 1 asks for the header, 2 for the footer that names who printed it.
+        [Fact]
+        public void AttachmentPrintParametersFollowTheHeaderAndFooterOptions()
+        {
+            using (var db = new Database())
+            using (var ctx = db.Open())
+            {
+                var attachment = new AttachmentFactory(ctx).CreateObject();
+                attachment.PrintingOptions = 2;
+                Assert.Equal("Ann Lee", AttachmentPrintParameters.Create(attachment, null, "Ann Lee")["PrintedBy"]);
+                attachment.PrintingOptions = 1;
+                Assert.Equal("", AttachmentPrintParameters.Create(attachment, null, "Ann Lee")["PrintedBy"]);
+            }
         }
     }
 }

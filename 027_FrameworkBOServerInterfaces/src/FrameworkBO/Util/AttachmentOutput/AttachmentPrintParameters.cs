@@ -31,8 +31,8 @@ namespace FrameworkBO.Util.AttachmentOutput
 			// when the matching option bit is off.
 			var printParameters = new NameValueCollection
 			{
-				{ "PrintedBy", IsHeaderRequired(attachment) ? printedByName : String.Empty },
-				{ "Header", IsFooterRequired(attachment) ? headerText : String.Empty }
+				{ "PrintedBy", IsFooterRequired(attachment) ? printedByName : String.Empty },
+				{ "Header", IsHeaderRequired(attachment) ? headerText : String.Empty }
 			};
 
 			return printParameters;
@@ -109,7 +109,8 @@ namespace FrameworkBO.Util.AttachmentOutput
 				{
 					var responsibleParty = attachment.AttachmentGroup.RelAttachmentGroupAttachmentGroup[0].AccountResponsibleParty;
 
-					if (attachment.AttachmentGroup.RelAttachmentGroupAttachmentGroup[0].Person != null)
+					if (attachment.AttachmentGroup.RelAttachmentGroupAttachmentGroup[0].Person != null &&
+						attachment.AttachmentGroup.RelAttachmentGroupAttachmentGroup[0].Person.PatientPerson != null)
 					{
 						patientName = attachment.AttachmentGroup.RelAttachmentGroupAttachmentGroup[0].Person.PatientPerson.ReportCaption;
 					}
