@@ -52,7 +52,7 @@ namespace cyviRix.Prm.Client.UI.Attachments.ClinicalInformationReconciliation.Ch
 				{
 					s.Append(MedicationAllergy.Description).Append(" ");
 				}
-				else if (!string.IsNullOrEmpty(MedicationAllergy.Allergen.DisplayName))
+				else if (MedicationAllergy.Allergen != null && !string.IsNullOrEmpty(MedicationAllergy.Allergen.DisplayName))
 				{
 					s.Append(MedicationAllergy.Allergen.DisplayName).Append(" ");
 				}
