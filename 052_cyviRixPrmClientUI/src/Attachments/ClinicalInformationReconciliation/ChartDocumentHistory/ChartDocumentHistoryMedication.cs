@@ -226,9 +226,8 @@ namespace cyviRix.Prm.Client.UI.Attachments.ClinicalInformationReconciliation.Ch
                 }
             }
 
-            // The unsupported code is stored under the RxNorm OID.
-            // GetMapImportMedicationIdForUnknown then returns null for it, so it is still sent
-            // through the RxNorm slot.
+            // The unsupported code is stored under an empty key, outside the NDC and RxNorm
+            // slots, so GetMapImportMedicationIdForUnknown returns it.
             if (unsupportedCode)
             {
                 //only do if we didn't have a supported code.
@@ -238,7 +237,7 @@ namespace cyviRix.Prm.Client.UI.Attachments.ClinicalInformationReconciliation.Ch
                     string mapImportMedicationId = MedicationMappedImportMedications.CreateMapImportMedicationId(codedValue);
                     if (!string.IsNullOrEmpty(mapImportMedicationId))
                     {
-                        medicationIds.Add("2.16.840.1.113883.6.88", mapImportMedicationId);
+                        medicationIds.Add(string.Empty, mapImportMedicationId);
                         medicationCodes.Add(mapImportMedicationId, codedValue);
                     }
                 }
