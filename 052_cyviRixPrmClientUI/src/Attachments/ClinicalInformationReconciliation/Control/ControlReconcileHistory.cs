@@ -396,7 +396,7 @@ namespace cyviRix.Prm.Client.UI.Attachments.ClinicalInformationReconciliation.Co
                     {
                         IConnectableListObject rightListObject = this.ToRightListObject(itemRight);
 
-                        if (rightListObject != null && rightListObject.MyUid == leftListObject.MyUid)
+                        if (rightListObject != null && rightListObject.MyUid == leftListObject.OtherListObjectUid)
                         {
                             SetHighlight(item);
                             SetHighlight(itemRight);
@@ -440,7 +440,7 @@ namespace cyviRix.Prm.Client.UI.Attachments.ClinicalInformationReconciliation.Co
                     {
                         IConnectableListObject leftListObject = this.ToLeftListObject(itemLeft);
 
-                        if (leftListObject != null && rightListObject.MyUid == leftListObject.MyUid)
+                        if (leftListObject != null && rightListObject.MyUid == leftListObject.OtherListObjectUid)
                         {
                             SetHighlight(item);
                             SetHighlight(itemLeft);
