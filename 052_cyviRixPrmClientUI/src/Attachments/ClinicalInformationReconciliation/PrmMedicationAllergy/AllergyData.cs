@@ -26,6 +26,7 @@ namespace cyviRix.Prm.Client.UI.Attachments.ClinicalInformationReconciliation.Pr
         public AllergyData(BusinessObject.PatientHistory history, List<BusinessObject.PatientHistoryDetail> phds)
         {
             reactions = new Dictionary<string, Reaction>();
+            PatientHistoryUid = history.PatientHistoryUid;
             PersonUid = history.PatientUid;
             ActiveDate = history.ActiveDate;
             InactiveDate = history.InactiveDate;
