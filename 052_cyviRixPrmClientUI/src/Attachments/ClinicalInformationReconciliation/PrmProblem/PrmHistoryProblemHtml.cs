@@ -46,7 +46,10 @@ namespace cyviRix.Prm.Client.UI.Attachments.ClinicalInformationReconciliation.Pr
             html.Append("<td>&nbsp;</td>");
          }
 
+         html.Append("</table>");
+         html.Append("</td>");
          html.Append("</tr>");
+         html.Append("</table>");
 
          return html.ToString();
       }
@@ -69,8 +72,8 @@ namespace cyviRix.Prm.Client.UI.Attachments.ClinicalInformationReconciliation.Pr
          }
          if (!string.IsNullOrEmpty(prmProblem.Code9))
          {
-            // The row is shown when Code9 is set, but its value comes from Code.
-            FormatHtmlTableRow("ICD 9 Code", prmProblem.Code, html, writer);
+            // The row is shown when Code9 is set, and its value comes from Code9.
+            FormatHtmlTableRow("ICD 9 Code", prmProblem.Code9, html, writer);
          }
          if (!string.IsNullOrEmpty(prmProblem.Code10))
          {
