@@ -223,8 +223,10 @@ namespace cyviRix.Prm.Client.UI.Attachments {
             try { 
                 using (System.IO.MemoryStream imageStream = new System.IO.MemoryStream(this._attachment.RawAttachment.AttachmentContent)) {
                     // A Bitmap built from a stream needs that stream kept open for the Bitmap's
-                    // lifetime, and here the stream is disposed right after construction.
-                    this.inkPicture.Image = (System.Drawing.Image)(new Bitmap(imageStream));
+                    // lifetime, so the decoded image is copied before the stream is disposed.
+                    using (Bitmap streamBitmap = new Bitmap(imageStream)) {
+                        this.inkPicture.Image = (System.Drawing.Image)(new Bitmap(streamBitmap));
+                    }
                 }
                 this.inkPicture.InkEnabled = false;
                 Ink inkOverlay = new Ink();
@@ -252,7 +254,9 @@ namespace cyviRix.Prm.Client.UI.Attachments {
             // This assumes _attachment is not null. LoadImage only calls it after checking that.
             if (this._attachment.ThumbnailAttachmentContent != null && this._attachment.ThumbnailAttachmentContent.Length != 0) {
                 using (System.IO.MemoryStream imageStream = new System.IO.MemoryStream(this._attachment.ThumbnailAttachmentContent)) {
-                    this.inkPicture.Image = (System.Drawing.Image)(new Bitmap(imageStream));
+                    using (Bitmap streamBitmap = new Bitmap(imageStream)) {
+                        this.inkPicture.Image = (System.Drawing.Image)(new Bitmap(streamBitmap));
+                    }
                 }
             } 
         }
