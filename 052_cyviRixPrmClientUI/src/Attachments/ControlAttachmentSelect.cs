@@ -47,7 +47,7 @@ namespace cyviRix.Prm.Client.UI.Attachments
                 if (listView.SelectedItems.Count == 0)
                     return null;
 
-                return (Attachment)(listView.SelectedItems[0].Tag);
+                return ((ControlAttachmentSelectorTag)listView.SelectedItems[0].Tag).SourceAttachment;
             }
         }
 
@@ -380,9 +380,12 @@ namespace cyviRix.Prm.Client.UI.Attachments
         {
             AttachmentUid = attachment.AttachmentUid;
             _fileName = attachment.FileName;
+            SourceAttachment = attachment;
         }
 
         public Guid AttachmentUid { get; }
+
+        internal Attachment SourceAttachment { get; }
     }
 
 }
