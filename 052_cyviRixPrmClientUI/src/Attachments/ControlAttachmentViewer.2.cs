@@ -389,8 +389,8 @@ namespace cyviRix.Prm.Client.UI.Attachments
 							MoveAttachmentToRejectedServer.UpdateVisitProcedureOrderAction(this.currentAttachment);
 
 							// The Images branch has already deleted the attachment; this keeps it
-							// from being deleted a second time and leaves a modified row alone.
-							if (this.currentAttachment.RowState != System.Data.DataRowState.Deleted && this.currentAttachment.RowState != System.Data.DataRowState.Modified)
+							// from being deleted a second time.
+							if (this.currentAttachment.RowState != System.Data.DataRowState.Deleted)
 							{
 								this.currentAttachment.Delete(false);
 							}
