@@ -61,15 +61,15 @@ namespace cyviRix.Prm.Client.UI.Attachments
 					}
 					if (toolStripAcquisition != null && toolStripAcquisition.MenuItem != null) //Shows/hides acquire attachment menu item, if acquisition tool bar exist.
 					{
-						toolStripAcquisition.MenuItem.Visible = value;
+						toolStripAcquisition.MenuItem.Visible = !value;
 					}
 					if (toolStripApproval != null && toolStripApproval.MenuItem != null) //Shows/hides approval menu item, if approval tool bar exists.
 					{
-						toolStripApproval.MenuItem.Visible = value;
+						toolStripApproval.MenuItem.Visible = !value;
 					}
 					if (toolStripLinkTo != null && toolStripLinkTo.MenuItem != null) //Shows/hides link to menu item, if link to tool bar exists.
 					{
-						toolStripLinkTo.MenuItem.Visible = value;
+						toolStripLinkTo.MenuItem.Visible = !value;
 					}
 				}
 			}
