@@ -48,15 +48,15 @@ namespace cyviRix.Prm.Client.UI.Attachments
             }
             using ( MemoryStream stream = new MemoryStream(attachmentContent) )
             {
-                // ASCII decoding turns every byte above 0x7F into '?'.
-                string myDocument = System.Text.Encoding.ASCII.GetString(stream.ToArray());
+                // Decoded as UTF-8, the encoding SaveAttachment writes; plain ASCII content reads the same.
+                string myDocument = System.Text.Encoding.UTF8.GetString(stream.ToArray());
 
                 browser.LoadHtml(myDocument, true);
             }
         }
  
         /// <summary>
-        /// Stores whatever the browser currently holds, encoded as ASCII, into RawAttachment, which
+        /// Stores whatever the browser currently holds, encoded as UTF-8, into RawAttachment, which
         /// must already exist. Always returns true.
         /// </summary>
         public bool SaveAttachment(Attachment attachment)
@@ -65,7 +65,7 @@ namespace cyviRix.Prm.Client.UI.Attachments
             {
                 string documentText = browser.axWebBrowser.DocumentText;
 
-                Byte[] document2Bytes = System.Text.Encoding.ASCII.GetBytes(documentText);
+                Byte[] document2Bytes = System.Text.Encoding.UTF8.GetBytes(documentText);
                 outputStream.Write(document2Bytes, 0, document2Bytes.Length);
                 attachment.RawAttachment.AttachmentContent = outputStream.ToArray();   
             }
