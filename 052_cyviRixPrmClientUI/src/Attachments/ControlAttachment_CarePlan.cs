@@ -110,7 +110,7 @@ namespace cyviRix.Prm.Client.UI.Attachments
                                                       {
                                                           CarePlanJson = json,
                                                           PatientId = this.patientUid,
-                                                          PatientName = patient.FullName,
+                                                          PatientName = patient != null ? patient.FullName : string.Empty,
                                                           TransmissionType = _transmissionType
                                                       } });
 
@@ -136,7 +136,7 @@ namespace cyviRix.Prm.Client.UI.Attachments
         {
             // Data is written back only when the plan is not read-only. True is returned either
             // way, so the caller goes on with its save.
-            if (_readOnly == false)
+            if (_readOnly == false && this.mobilePersiviaCarePlan != null)
                 this.mobilePersiviaCarePlan.saveAttachment(attachment);
 
             return true;
