@@ -98,6 +98,8 @@ namespace cyviRix.Prm.Client.UI.Attachments
             // The document is opened from memory, with no file path involved.
             m_mainform.OpenPDFFile(pdfBytes, dataLength);
             this.CreateFoxit(m_mainform);
+            // The array stays pinned for as long as the viewer that reads it exists.
+            ((Control)m_mainform.Viewer).Disposed += (sender, e) => pinnedData.Free();
             #endregion
         }
         #endregion
