@@ -105,6 +105,10 @@ namespace cyviRix.Prm.Client.UI.Attachments
             // the right aspect ratio. The ratio uses integer division: 200x100 dpi gives a
             // multiple of 2, the height is doubled and YResolution becomes 200. The same instance
             // is changed and returned.
+            int currentPage = srcImage.Page;
+            for (int page = 1; page <= srcImage.PageCount; page++)
+            {
+            srcImage.Page = page;
             if (srcImage.XResolution != srcImage.YResolution && srcImage.XResolution > 0 && srcImage.YResolution > 0)
             {
                 int newHeight = srcImage.Height;
@@ -125,6 +129,8 @@ namespace cyviRix.Prm.Client.UI.Attachments
                 SizeCommand sizeCommand = new SizeCommand(newWidth, newHeight, RasterSizeFlags.None);
                 sizeCommand.Run(srcImage);
             }
+            }
+            srcImage.Page = currentPage;
             return srcImage;
         }
 
@@ -238,7 +244,10 @@ namespace cyviRix.Prm.Client.UI.Attachments
                 {
                     // The codecs are disposed after loading; the decoded image stays owned by the
                     // viewer.
+                    RasterImage oldImage = rasterImageViewer.Image;
                     rasterImageViewer.Image = ResizeImage(codecs.Load(inStream));
+                    if (oldImage != null)
+                        oldImage.Dispose();
                     RasterPaintProperties prop = rasterImageViewer.PaintProperties;
                     prop.RasterOperation = RasterPaintProperties.SourceCopy;
                     // Resample smooths scans that are shown below their actual size.
@@ -561,6 +570,12 @@ namespace cyviRix.Prm.Client.UI.Attachments
             if (_zoomTrackBarProperties != null)
             {
                 _zoomTrackBarProperties.ToolbarMadeChanges -= _zoomTrackBarProperties_ToolbarMadeChanges;
+            }
+            if (disposing && rasterImageViewer != null && rasterImageViewer.Image != null)
+            {
+                RasterImage image = rasterImageViewer.Image;
+                rasterImageViewer.Image = null;
+                image.Dispose();
             }
             if (disposing && (components != null))
                 components.Dispose();
