@@ -119,6 +119,7 @@ namespace cyviRix.Prm.Client.UI.Attachments
 					}
 					catch (Exception ex)
 					{
+						_exceptionMessage = ex.Message;
 						string selectedPrinter = string.Empty;
 						// A printer failure shows a print dialog and retries once only if the user
 						// picked a printer; the chosen name is not passed to the retry, which
@@ -129,6 +130,7 @@ namespace cyviRix.Prm.Client.UI.Attachments
 							{
 								try
 								{
+									_exceptionMessage = string.Empty;
 									PrintExternal(attachment);
 								}
 								catch (Exception exc)
@@ -147,6 +149,7 @@ namespace cyviRix.Prm.Client.UI.Attachments
 					}
 					catch (Exception ex)
 					{
+						_exceptionMessage = ex.Message;
 						string selectedPrinter = string.Empty;
 						if (IsPrinterError(ex.Message, out selectedPrinter))
 						{
@@ -154,6 +157,7 @@ namespace cyviRix.Prm.Client.UI.Attachments
 							{
 								try
 								{
+									_exceptionMessage = string.Empty;
 									PrintDirect(objectContext, attachment, patient, printAqn, printerSettings);
 								}
 								catch (Exception exc)
@@ -172,6 +176,7 @@ namespace cyviRix.Prm.Client.UI.Attachments
 					}
 					catch (Exception ex)
 					{
+						_exceptionMessage = ex.Message;
 						string selectedPrinter = string.Empty;
 						if (IsPrinterError(ex.Message, out selectedPrinter))
 						{
@@ -179,6 +184,7 @@ namespace cyviRix.Prm.Client.UI.Attachments
 							{
 								try
 								{
+									_exceptionMessage = string.Empty;
 									PrintWithAttachmentPrinter(attachment, patient, printAqn, printerSettings, previewPrint);
 								}
 								catch (Exception exc)
@@ -226,10 +232,10 @@ namespace cyviRix.Prm.Client.UI.Attachments
 
 		private void AddNotesIfRequired(Attachment attachment, IAttachmentPrinter attachmentPrinter, NameValueCollection parameters, string printAqn)
 		{
-			bool hasLineBreak = printAqn == typeof(PrintAttachment_Text).FullName;
+			bool hasLineBreak = printAqn == typeof(PrintAttachment_Text).FullName || printAqn == typeof(PrintAttachment_RTF).FullName;
 
-			// Bit 4 of PrintingOptions selects notes; plain text always passes its notes because
-			// for text the notes value is the document body itself.
+			// Bit 4 of PrintingOptions selects notes; plain text and RTF always pass their notes because
+			// for them the notes value is the document body itself.
 			if (!hasLineBreak && (attachment.PrintingOptions & 4) != 4)
 			{
 				//doesn't include notes in printing
@@ -641,8 +647,8 @@ namespace cyviRix.Prm.Client.UI.Attachments
 				string txt;
 				using (MemoryStream ms = new MemoryStream(attachment.RawAttachment.AttachmentContent))
 				{
-					// Content is read as ASCII, so non-ASCII characters print as '?'.
-					txt = Encoding.ASCII.GetString(ms.ToArray());
+					// Content is read using its byte order mark, or as UTF-8 when it has none.
+					txt = new StreamReader(ms, Encoding.UTF8, true).ReadToEnd();
 
 					// surround note with break string
 					if ((attachment.PrintingOptions & 4) == 4)
