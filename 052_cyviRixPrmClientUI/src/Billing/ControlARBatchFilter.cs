@@ -521,7 +521,8 @@ namespace cyviRix.Prm.Client.UI.Billing
             catch (Exception e)
             {
                 log.Add("Exception: " + e.Message, true);
-                return msg == string.Empty;
+                msg = msg + "Exception: " + e.Message + "\n";
+                return false;
             }
             finally
             {
