@@ -315,11 +315,12 @@ namespace cyviRix.Prm.Client.UI.Billing
 				// delete throws.
 				using (new FormSpinningProgress(ParentForm, true))
 				{
+					bool deleted = false;
 					using (ARBatch.BatchAutoUncompleteHandler batchAutoUncompleteHandler = new ARBatch.BatchAutoUncompleteHandler())
 					{
 						try
 						{
-							DeletePayerCreditWithHandler(apc, arbDefault, batchAutoUncompleteHandler);
+							deleted = DeletePayerCreditWithHandler(apc, arbDefault, batchAutoUncompleteHandler);
 						}
 						finally
 						{
@@ -327,7 +328,10 @@ namespace cyviRix.Prm.Client.UI.Billing
 						}
 					}
 				
-					spread.Rows.Remove(row, 1);
+					if (deleted)
+						spread.Rows.Remove(row, 1);
+					else
+						MessageBox.Show(this, "Payer Credit was not deleted.", "Delete Payer Credit");
 				}
 
 				if (calmethod)
