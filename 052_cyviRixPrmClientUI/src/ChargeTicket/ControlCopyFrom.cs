@@ -432,7 +432,9 @@ namespace cyviRix.Prm.Client.UI.ChargeTicket
 
             bool itemCreated = false;
 
-            Guid parentUid = relChargeTicketCategory.Uid;
+            Guid parentUid = (relChargeTicketCategory != null)
+                                ? relChargeTicketCategory.Uid
+                                : panel.Uid;
 
             FetchSpecification spec;
             if (relChargeTicketCategory is RelChargeTicketCategoryDiagnosis)
@@ -670,9 +672,9 @@ namespace cyviRix.Prm.Client.UI.ChargeTicket
         private int ProcessSearch(ProcessSearchArgument argument)
         {
             int count = 0;
-            if (relChargeTicketCategory != null)
+            if ((relChargeTicketCategory != null) || (panel is ListDiagnosisPanel))
             {
-                if ((relChargeTicketCategory.ChargeTicket.RelItemType == typeof(RelChargeTicketDiagnosis))
+                if (((relChargeTicketCategory != null) && (relChargeTicketCategory.ChargeTicket.RelItemType == typeof(RelChargeTicketDiagnosis)))
                     || ((panel != null)
                         && (panel is ListDiagnosisPanel)))
                 {
