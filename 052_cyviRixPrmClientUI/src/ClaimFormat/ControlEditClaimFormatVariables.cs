@@ -524,7 +524,15 @@ namespace cyviRix.Prm.Client.UI.ClaimFormat
                     }
                 }
 
-                ClaimFormatValue cfv = cfvf.FindFirst(sWhere, param.ToArray());
+                sWhere += (sWhere.Length > 0 ? " AND " : "") + "ClaimFormatValueTypeUid = {" + count++ + "}";
+                param.Add(_claimFormatValueType.ClaimFormatValueTypeUid);
+
+                ClaimFormatValue cfv = cfvl.FindFirst(sWhere, param.ToArray());
+
+                if (cfv == null)
+                {
+                    cfv = cfvf.FindFirst(sWhere, param.ToArray());
+                }
 
                 if(cfv == null)
                 {                    
