@@ -74,6 +74,10 @@ namespace cyviRix.Prm.Client.UI
       {
         fieldXpath = fieldXpath.Substring(i + 1, fieldXpath.Length - i - 1);
       }
+      else
+      {
+        fieldXpath = string.Empty;
+      }
       this.textFieldXPath.Text = fieldXpath;
 
       // This must be set before SetMappingButton and SaveData, which both read the partner message
@@ -166,7 +170,7 @@ namespace cyviRix.Prm.Client.UI
           }
           else
           {
-            this.checkAllowNew.Enabled = true;
+            this.checkAllowNew.Enabled = String.Compare(businessObjectField, "ExternalId", true) != 0;
           }
         }
       }
