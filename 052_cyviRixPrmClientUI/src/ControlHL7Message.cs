@@ -1749,7 +1749,7 @@ namespace cyviRix.Prm.Client.UI
 				// list too.
 				userModifiedHL7ParsedData = hl7ParsedData;
 
-				for (int ix = 0; ix < spreadParsedHML7.ActiveSheet.RowCount-1 ; ix++)
+				for (int ix = 0; ix < spreadParsedHML7.ActiveSheet.RowCount ; ix++)
 				{
 					// values are taken from the New Value column
 					if (spreadParsedHML7.ActiveSheet.Cells[ix, CHANGE_COLUMN].Text != null && spreadParsedHML7.ActiveSheet.Cells[ix, CHANGE_COLUMN].Text != string.Empty)
@@ -1889,27 +1889,28 @@ namespace cyviRix.Prm.Client.UI
 				// into the displayed list's entries.
 				userModifiedHL7ParsedData = hl7ParsedData;
 
-				for (int ix = 0; ix < spreadParsedHML7.ActiveSheet.RowCount-1 ; ix++)
+				for (int ix = 0; ix < spreadParsedHML7.ActiveSheet.RowCount ; ix++)
 				{
 					if (spreadParsedHML7.ActiveSheet.Cells[ix, CHANGE_COLUMN].Text != null && spreadParsedHML7.ActiveSheet.Cells[ix, CHANGE_COLUMN].Text != string.Empty)
 					{
 						userModifiedHL7ParsedData[ix].ChangedFieldValue = spreadParsedHML7.ActiveSheet.Cells[ix, CHANGE_COLUMN].Text;
 					}
 				}
-				// While this is true, the repopulate call below merges the edits into
-				// completeHL7Message instead of reloading the text from message.RawMessage. It
-				// must be reset afterwards so that later view switches reload the stored message.
-				modificationsAreBeingApplied = true;
+				// The edits are merged into completeHL7Message below before saving, so the
+				// repopulate call must not merge them again and this stays false.
+				modificationsAreBeingApplied = false;
 				
 				// save and update when we're dealing with (effectively) a raw message
 				if (!radioButtonExternalFile.Checked)
 				{
+					ApplyMessageCenterModifications();
 					// put the changes into the message table
 					SaveMsgAndXML();
 					PopulateControlFromMessageCenter();
 				}
 				else
 				{
+					ApplyExternalFileModifications();
 					SaveTextFile();
 					PopulateControlFromExternalTextFile();
 				}
