@@ -62,6 +62,47 @@ namespace ClientUI.Tests
             }
         }
 
+        [Fact]
+        public void ADeathDateChangedTwiceStoresOneDeceasedStatus()
+        {
+            using (ClientSession session = new ClientSession())
+            {
+                Guid userUid = Guid.NewGuid(), patientUid;
+                using (ObjectContext context = session.OpenDatabase())
+                {
+                    session.SeedDesktop(context, userUid, "demographics");
+                    patientUid = session.SeedPatient(context, "Whitfield", "Nora");
+                    ListPatientStatus deceased = new ListPatientStatusFactory(context).CreateObject(Guid.NewGuid());
+                    deceased.Name = "Deceased";
+                    context.SaveChanges();
+                }
+                session.Start(userUid, false);
+                session.OpenDesktop();
+                ThreadExceptionEventHandler onError = (s, e) => error = error ?? e.Exception;
+                Application.ThreadException += onError;
+                try
+                {
+                    FindAndEdit(session, form =>
+                    {
+                        FindDateBox death = Controls(form).OfType<FindDateBox>().First(c => c.ColumnName == "Deathdate");
+                        foreach (string date in new[] { "03/02/2026", "03/03/2026" })
+                        {
+                            death.Text = date;
+                            typeof(FindDateBox).GetMethod("OnSelectionChanged", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(death, new object[] { null });
+                        }
+                        Click(form, "&OK");
+                    });
+
+                    Assert.Null(error);
+                    using (ObjectContext context = session.OpenDatabase())
+                    {
+                        Assert.Equal(1, new RelPatientStatusFactory(context).Find("PatientUid={0}", patientUid).Count);
+                    }
+                }
+                finally { Application.ThreadException -= onError; }
+            }
+        }
+
         /// <summary>The find of "find patient demographics" picks the patient; the demographics then open for the edit.</summary>
         private void FindAndEdit(ClientSession session, Action<FormAsync<ControlEditPatient>> edit)
         {

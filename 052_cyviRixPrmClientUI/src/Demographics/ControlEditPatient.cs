@@ -394,7 +394,7 @@ namespace cyviRix.Prm.Client.UI.Demographics
 			Guid deceasedStatusUid = ((ListPatientStatusFactory)(new ListPatientStatusFactory(patient.Context))).FindFirst("Name={0}", "Deceased").PatientStatusUid;
 
 			// DateTime.MinValue means the death date was cleared, so the Deceased status relation
-			// is removed if present. Any other date adds one.
+			// is removed if present. Any other date adds one when none exists yet.
 			if (dtDeathDate == DateTime.MinValue)
 			{
 				RelPatientStatus rptObj = relPtStatusFact.FindFirst("PatientUid={0} and PatientStatusUid={1}", this.patient.PersonUid, deceasedStatusUid.ToString());
@@ -402,7 +402,7 @@ namespace cyviRix.Prm.Client.UI.Demographics
 				if (rptObj != null)
 					rptObj.Delete();
 			}
-			else
+			else if (relPtStatusFact.FindFirst("PatientUid={0} and PatientStatusUid={1}", this.patient.PersonUid, deceasedStatusUid.ToString()) == null)
 			{
 				RelPatientStatus relPtStatus = relPtStatusFact.CreateObject();
 				relPtStatus.PatientUid = this.patient.PersonUid;
