@@ -114,7 +114,7 @@ namespace cyviRix.Prm.Client.UI.Demographics
                     patientConsent.Patient = _patient;
                     patientConsent.HL7PartnerUid = hl7Partner.HL7PartnerUid;
                     patientConsent.ProtectionIndicator = hl7Partner.ConsentSharingProtection ?
-                        Protectionindicators.N.ToString() : Protectionindicators.Y.ToString();
+                        Protectionindicators.Y.ToString() : Protectionindicators.N.ToString();
                 }
                 else
                 {
@@ -191,7 +191,7 @@ namespace cyviRix.Prm.Client.UI.Demographics
                     // IntegrationPartnerUid, and HL7 rows set only HL7PartnerUid.
                     patientConsent.IntegrationPartnerUid = intPartner.IntegrationPartnerUid;
                     patientConsent.ProtectionIndicator = intPartner.ConsentSharingProtection ?
-                        Protectionindicators.N.ToString() : Protectionindicators.Y.ToString();
+                        Protectionindicators.Y.ToString() : Protectionindicators.N.ToString();
                 }
                 else
                 {
