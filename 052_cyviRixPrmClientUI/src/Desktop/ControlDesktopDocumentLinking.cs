@@ -460,6 +460,7 @@ namespace cyviRix.Prm.Client.UI.Desktop {
                 // Passing post data makes this a POST. The body is UTF-8 and matches the
                 // form-urlencoded header.
                 this._webBrowser.axWebBrowser.Navigate(new Uri(uri), "_self", System.Text.Encoding.UTF8.GetBytes(postData), string.Join(Environment.NewLine, headers));
+                _webUrl = uri;
               }
             }
             catch {
@@ -475,7 +476,9 @@ namespace cyviRix.Prm.Client.UI.Desktop {
             _webBrowser.LoadHtml(epaa.EmptyHTMLDocument(), true);
           }
         }
-        base.RefreshData(refreshReasons);
+        // The page was navigated above with its post data. The base refresh would navigate to
+        // _webUrl again without it, so only its showing of the browser is done here.
+        _webBrowser.Visible = true;
       }
       finally {
         refreshing = false;
