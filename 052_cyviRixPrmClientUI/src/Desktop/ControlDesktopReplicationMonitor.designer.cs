@@ -72,6 +72,8 @@ namespace cyviRix.Prm.Client.UI.Desktop
 
         private void _findCacheMachine_SelectionChanged(object sender, EventArgs e)
         {
+            GuidsToXML();
+
             if (_spreadCacheMachine.UserControls.Count > 0)
             {
                 using (PrmSuspendLayout layout = new PrmSuspendLayout(_spreadCacheMachine))
