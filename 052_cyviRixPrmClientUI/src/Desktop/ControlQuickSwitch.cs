@@ -106,15 +106,18 @@ namespace cyviRix.Prm.Client.UI.Desktop
 
             // Button states and icon visibility start from the primary because it is the tile
             // displayed first; the click handler redoes this on each switch.
-            this._buttonPrint.Enabled = primaryControl.AllowPrint;
-            this._buttonSort.Enabled = primaryControl.AllowSort;
+            if (primaryControl != null)
+            {
+                this._buttonPrint.Enabled = primaryControl.AllowPrint;
+                this._buttonSort.Enabled = primaryControl.AllowSort;
 
-            HideIcons(primaryControl.HideIcons);
+                HideIcons(primaryControl.HideIcons);
 
-            //now we have the controls
-            this.panelDisplay.ReplaceControl(primaryControl.Control);
-            // Only the displayed tile is activated; the other waits until it is switched in.
-            this.primaryControl.ActivateDesktop();
+                //now we have the controls
+                this.panelDisplay.ReplaceControl(primaryControl.Control);
+                // Only the displayed tile is activated; the other waits until it is switched in.
+                this.primaryControl.ActivateDesktop();
+            }
 
 
         }
@@ -129,12 +132,14 @@ namespace cyviRix.Prm.Client.UI.Desktop
             // never placed in the panel.
             if (disposing)
             {
-                ((IDesktopControl)this.panelDisplay.Control).DeactivateDesktop();
+                if (this.panelDisplay.Control != null)
+                    ((IDesktopControl)this.panelDisplay.Control).DeactivateDesktop();
                 Uty.UnsubscribeStaticWindowsEvents(this);
 
                 this.panelDisplay.Controls.Remove(this.panelDisplay.Control);
 
-                this.primaryControl.Control.Dispose();
+                if (this.primaryControl != null)
+                    this.primaryControl.Control.Dispose();
                 this.primaryControl = null;
 
                 if (this.secondaryControl != null)
