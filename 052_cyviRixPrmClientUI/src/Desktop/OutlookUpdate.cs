@@ -10,6 +10,7 @@ using System.Threading;
 using System.Runtime.InteropServices;
 using log4net;
 using System.IO;
+using System.Globalization;
 
 namespace cyviRix.Prm.Client.UI.Desktop
 {
@@ -285,9 +286,9 @@ namespace cyviRix.Prm.Client.UI.Desktop
                                 break;
                         }
                         // Formatting to minutes and parsing back drops seconds and milliseconds.
-                        // Parsing relies on the current culture reading month first.
-                        newAppt.Start = DateTime.Parse(apptObj.StartDateTime.ToString("MM/dd/yyyy HH:mm:00"));
-                        newAppt.End = DateTime.Parse(apptObj.EndDateTime.ToString("MM/dd/yyyy HH:mm:00"));
+                        // Both steps use the invariant culture so the month is always read first.
+                        newAppt.Start = DateTime.Parse(apptObj.StartDateTime.ToString("MM/dd/yyyy HH:mm:00", CultureInfo.InvariantCulture), CultureInfo.InvariantCulture);
+                        newAppt.End = DateTime.Parse(apptObj.EndDateTime.ToString("MM/dd/yyyy HH:mm:00", CultureInfo.InvariantCulture), CultureInfo.InvariantCulture);
                         newAppt.Importance = Outlook.OlImportance.olImportanceNormal;
                         // A zero or missing reminder setting turns the reminder off rather than
                         // leaving Outlook's default in place.
@@ -389,12 +390,12 @@ namespace cyviRix.Prm.Client.UI.Desktop
                 {
                     case "month":
                         int ptYr = DateTime.Now.Year;
-                        int ptMonth = DateTime.Now.Month - 1;
+                        int ptMonth = DateTime.Now.Month - tsPastQuantity;
                         int ptDay = DateTime.Now.Day;
-                        if (ptMonth == 0)
+                        while (ptMonth <= 0)
                         {
                             ptYr -= 1;
-                            ptMonth = 12;
+                            ptMonth += 12;
                         }
                         // Clamps the day so the date stays valid. For 31 March the previous month
                         // is February, which gives 28 or 29.
