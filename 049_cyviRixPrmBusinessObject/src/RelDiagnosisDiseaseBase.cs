@@ -26,9 +26,7 @@ namespace cyviRix.Prm.BusinessObject
 					((RelDiagnosisDiseaseMap)EntityMap).TableName, delegate()
 					{						
 						if (Row["RelDiagnosisDiseaseUid"] == DBNull.Value) { Row["RelDiagnosisDiseaseUid"] = System.Guid.NewGuid(); }						
-						// A missing DiseaseUid gets a new random Guid, not a reference to an
-						// existing disease.
-						if (Row["DiseaseUid"] == DBNull.Value) { Row["DiseaseUid"] = System.Guid.NewGuid(); }						
+						// DiseaseUid stays null until a caller sets Disease or DiseaseUid.
 						// Stored in UTC; the LastModifiedDate getter converts back to local time.
 						if (Row["LastModifiedDate"] == DBNull.Value) { Row["LastModifiedDate"] = DateTime.UtcNow; }
 						if (Row["UserDefined"] == DBNull.Value) { Row["UserDefined"] = 1; }	});
