@@ -129,7 +129,7 @@ namespace cyviRix.Prm.BusinessObject
 		
 			// The keys here must match the names in the relations array. The capacity of 2 covers
 			// these two entries.
-			rels.Add("Visit", new RelationInfo(Factory, typeof(VisitCommentExtension), typeof(Visit), "VisitUid", "VisitUid", System.Data.Rule.None, System.Data.Rule.Cascade ));
+			rels.Add("Visit", new RelationInfo(Factory, typeof(Visit), typeof(VisitCommentExtension), "VisitUid", "VisitUid", System.Data.Rule.None, System.Data.Rule.Cascade ));
 		
 			rels.Add("RelVisitConfidentialNoteAccessVisitCommentExtension", new RelationInfo(Factory, typeof(VisitCommentExtension), typeof(RelVisitConfidentialNoteAccess), "VisitUid", "VisitCommentExtensionUid", System.Data.Rule.None, System.Data.Rule.Cascade ));
 		
@@ -173,15 +173,15 @@ namespace cyviRix.Prm.BusinessObject
 			// A relation is added only when it is not already in the DataSet and the Visit table
 			// is loaded, so running this twice adds nothing. If the Visit table is added after
 			// this runs, the relation stays absent until WriteRelations runs again.
-			if (table.DataSet.Relations[ "VisitCommentExtension*Visit.VisitUid" ] == null &&
+			if (table.DataSet.Relations[ "Visit*VisitCommentExtension.VisitUid" ] == null &&
 				table.DataSet.Tables.Contains( "Visit" ) )
 			{
-				// The key column of this table is the parent and Visit.VisitUid is the child. With
-				// the Cascade delete rule, deleting a row here also deletes the matching child
-				// rows in the DataSet.
-				rel = table.DataSet.Relations.Add( "VisitCommentExtension*Visit.VisitUid",
-					table.DataSet.Tables[ "VisitCommentExtension" ].Columns[ "VisitUid" ],
-					table.DataSet.Tables[ "Visit" ].Columns[ "VisitUid" ] );
+				// Visit.VisitUid is the parent and the key column of this table is the child, as
+				// VisitMap names it. With the Cascade delete rule, deleting a Visit row also
+				// deletes the matching row here in the DataSet.
+				rel = table.DataSet.Relations.Add( "Visit*VisitCommentExtension.VisitUid",
+					table.DataSet.Tables[ "Visit" ].Columns[ "VisitUid" ],
+					table.DataSet.Tables[ "VisitCommentExtension" ].Columns[ "VisitUid" ] );
 				rel.ChildKeyConstraint.UpdateRule = System.Data.Rule.None;
 				rel.ChildKeyConstraint.DeleteRule = System.Data.Rule.Cascade;
 			}
