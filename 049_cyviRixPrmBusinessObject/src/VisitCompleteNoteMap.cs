@@ -172,10 +172,9 @@ namespace cyviRix.Prm.BusinessObject
 			IDictionary relations = new Hashtable(3);
 			relations.Add("Attachment", new RelationInfo(this.Factory, typeof(Attachment), typeof(VisitCompleteNote), "AttachmentUid", "AttachmentUid"));
 			relations.Add("FormattingTemplate", new RelationInfo(this.Factory, typeof(ListFormattingTemplate), typeof(VisitCompleteNote), "FormattingTemplateUid", "FormattingTemplateUid"));
-			// Unlike the other two relations, this one names VisitCompleteNote as the parent type
-			// and Visit as the child, with cascade on delete, matching the DataSet relation built
-			// in WriteRelations.
-			relations.Add("Visit", new RelationInfo(this.Factory, typeof(VisitCompleteNote), typeof(Visit), "VisitUid", "VisitUid", Rule.None, Rule.Cascade));
+			// Visit is the parent type and VisitCompleteNote the child, with cascade on delete,
+			// matching the DataSet relation built in WriteRelations.
+			relations.Add("Visit", new RelationInfo(this.Factory, typeof(Visit), typeof(VisitCompleteNote), "VisitUid", "VisitUid", Rule.None, Rule.Cascade));
 			return relations;
 		}
 
@@ -241,12 +240,12 @@ namespace cyviRix.Prm.BusinessObject
 				relation.ChildKeyConstraint.DeleteRule = Rule.Cascade;
 			}
 			// relations For Visit
-			if(table.DataSet.Relations["VisitCompleteNote*Visit.VisitUid"] == null
+			if(table.DataSet.Relations["Visit*VisitCompleteNote.VisitUid"] == null
 				&& table.DataSet.Tables.Contains("Visit"))
 			{
-				// VisitCompleteNote.VisitUid is the parent column, so deleting a note row cascades
-				// to the Visit rows that share its VisitUid.
-				relation = table.DataSet.Relations.Add("VisitCompleteNote*Visit.VisitUid", table.DataSet.Tables["VisitCompleteNote"].Columns["VisitUid"], table.DataSet.Tables["Visit"].Columns["VisitUid"]);
+				// Visit.VisitUid is the parent column, so deleting a Visit row cascades to the note
+				// row that shares its VisitUid. The relation has the name VisitMap gives it.
+				relation = table.DataSet.Relations.Add("Visit*VisitCompleteNote.VisitUid", table.DataSet.Tables["Visit"].Columns["VisitUid"], table.DataSet.Tables["VisitCompleteNote"].Columns["VisitUid"]);
 				relation.ChildKeyConstraint.UpdateRule = Rule.None;
 				relation.ChildKeyConstraint.DeleteRule = Rule.Cascade;
 			}
