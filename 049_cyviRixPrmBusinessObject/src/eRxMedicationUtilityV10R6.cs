@@ -118,7 +118,8 @@ namespace cyviRix.Prm.BusinessObject
         /// <summary>
         /// Returns the message's To value only when it is confirmed for this provider. It checks
         /// the provider directory first, then the SPI claim format values. Otherwise it returns the
-        /// To text unconfirmed, or an empty string when there is no provider, no message or no To.
+        /// To text unconfirmed, or an empty string when there is no provider, no message or no To,
+        /// or when the SPI is on file for another provider.
         /// </summary>
         public override string ProviderSPIFromXML(Guid ProviderUid)
         {
@@ -152,10 +153,14 @@ namespace cyviRix.Prm.BusinessObject
                     if (claimFormatValues.Count != 0)
                     {
                         // Only the first matching row is checked. If it belongs to another
-                        // provider, spi keeps the raw To text and that text is returned.
+                        // provider, an empty string is returned.
                         if (claimFormatValues[0].ProviderUid.Equals(ProviderUid))
                         {
                             spi = claimFormatValues[0].Value;
+                        }
+                        else
+                        {
+                            spi = "";
                         }
                     }
                 }

@@ -60,6 +60,22 @@ namespace BusinessObject.Tests
             }
         }
 
+        /// <summary>A visit's one-to-one parts are its children: deleting one leaves the visit.</summary>
+        [Fact]
+        public void DeletingAOneToOnePartOfAVisitKeepsTheVisit()
+        {
+            using (var file = new DataFile())
+            using (var ctx = file.Open())
+            {
+                var visit = new VisitFactory(ctx).CreateObject();
+                new VisitDataFactory(ctx).CreateObject(visit.VisitUid).Delete();
+                new VisitPlanFactory(ctx).CreateObject(visit.VisitUid).Delete();
+                new VisitCompleteNoteFactory(ctx).CreateObject(visit.VisitUid).Delete();
+                new VisitCommentExtensionFactory(ctx).CreateObject(visit.VisitUid).Delete();
+                Assert.False(visit.IsDeleted || visit.IsDetached);
+            }
+        }
+
         [Fact]
         public void SecondBatchWithTakenNameIsGivenSuffixedName()
         {
