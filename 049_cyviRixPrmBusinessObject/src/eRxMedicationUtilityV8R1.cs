@@ -141,13 +141,14 @@ namespace cyviRix.Prm.BusinessObject
                     FetchSpecification fs = new FetchSpecification(fac.EntityMap);
                     fs.Qualifier = q.Qualifer;
                     IEntityObjectList<ClaimFormatValue> l = fac.Find(fs);
-                    // Only the first match is checked. If it belongs to a different provider, SPI
-                    // keeps the raw value from the message, so this method returns the message's
-                    // "To" value unchanged whenever neither lookup confirms it. It returns an
-                    // empty string only when the message has no usable "To" value.
+                    // Only the first match is checked. If it belongs to a different provider, an
+                    // empty string is returned; an SPI not on file keeps the raw value from the
+                    // message.
                     if (l.Count != 0) {
                         if (l[0].ProviderUid.Equals(ProviderUid)) {
                             SPI = l[0].Value;
+                        } else {
+                            SPI = "";
                         }
                     }
                 }
