@@ -197,7 +197,7 @@ namespace cyviRix.Prm.BusinessObject
         public override string RelatesToMessageIDFromXML {
             get {
                 if (MessageElement != null)
-                    return MessageElement.GetAttribute("PrescriberOrderNumber");
+                    return MessageElement.GetAttribute("RelatesToMessageID");
                 else
                     return "";
             }
