@@ -86,8 +86,8 @@ namespace cyviRix.Prm.Client.UI.Attachments
                 using (MemoryStream stream = new MemoryStream(attachmentContent))
                 {
                     // The decoded text is kept in _message and passed to loadPage as the care plan
-                    // JSON. Bytes above 0x7F decode as '?'.
-                    this._message = new StringBuilder(System.Text.Encoding.ASCII.GetString(stream.ToArray()));
+                    // JSON, decoded as UTF-8, the encoding the care plan is saved in.
+                    this._message = new StringBuilder(System.Text.Encoding.UTF8.GetString(stream.ToArray()));
                     loadPage(this._message.ToString());
                 }
             }
