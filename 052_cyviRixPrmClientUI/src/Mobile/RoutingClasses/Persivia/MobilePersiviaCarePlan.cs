@@ -52,9 +52,9 @@ namespace cyviRix.Prm.Client.UI.Mobile.RoutingClasses.Persivia
             PersonFactory personFactory = new PersonFactory(_attachment.Context);
             var person = personFactory.FindUnique("PersonUid={0}", mpu.CarePlanData.PatientId);
             string docInString = mpu.CarePlanData.CarePlanJson;
-            // ASCII turns every character outside 0-127 into '?', so the stored size is the
-            // character count, e.g. 120 characters give 120 bytes.
-            var encoding = System.Text.Encoding.ASCII;
+            // Stored as UTF-8, which ControlAttachment_CarePlan reads back; the stored size is the
+            // byte count.
+            var encoding = System.Text.Encoding.UTF8;
             _attachment.RawAttachment.AttachmentContent = encoding.GetBytes(docInString);
             _attachment.AttachmentContentSize = _attachment.RawAttachment.AttachmentContent.Length;
             // Queuing needs a message with at least one user attached; without one the content is
