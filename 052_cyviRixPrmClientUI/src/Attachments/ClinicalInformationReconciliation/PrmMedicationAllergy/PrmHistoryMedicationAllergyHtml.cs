@@ -54,6 +54,11 @@ namespace cyviRix.Prm.Client.UI.Attachments.ClinicalInformationReconciliation.Pr
                 }
             }
 
+            html.Append("</table>");
+            html.Append("</td>");
+            html.Append("</tr>");
+            html.Append("</table>");
+
             return html.ToString();
         }
 
